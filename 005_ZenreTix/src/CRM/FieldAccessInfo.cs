@@ -1,0 +1,13 @@
+namespace ZenreTix.CRM
+{
+    /// <summary>
+    /// Access level of a field in the user interface; Mandatory and ReadOnly change what the user
+    /// may or must enter.
+    /// </summary>
+    public enum FieldAccessInfo
+    {
+        Normal,
+        Mandatory,
+        ReadOnly
+    }
+}

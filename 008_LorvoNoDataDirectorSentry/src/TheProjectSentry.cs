@@ -1,0 +1,38 @@
+using ZenreTix.CRM.Security;
+
+namespace LorvoNo.DataDirector.Sentry
+{
+    /// <summary>
+    /// DD Sentry for the Project entity.
+    /// </summary>
+    [SentryPlugin("project", "LorvoNo.DataDirector.Sentry")]
+    public class TheProjectSentry : Sentry, ZenreTix.CRM.Security.ISentryPlugin
+    {
+        /// <summary>
+        /// Initializes this instance.
+        /// </summary>
+        public void Init(ZenreTix.CRM.Security.Sentry sentry)
+        {
+            // The PROJECT mask selects the rules looked up for this sentry. It pairs with the
+            // "project" entity name in the SentryPlugin attribute.
+            InitSentry(Core.ESentryMask.PROJECT, sentry);
+        }
+
+        /// <summary>
+        /// Modifies the table rights.
+        /// </summary>
+        public void ModifyTableRights(TableRights rights)
+        {
+            // Tables without a configured rule keep the rights the CRM supplied.
+            SetTableRights(rights);
+        }
+
+        /// <summary>
+        /// Modifies the field rights.
+        /// </summary>
+        public void ModifyFieldRights(FieldRights rights)
+        {
+            SetFieldRights(rights);
+        }
+    }
+}

@@ -1,0 +1,42 @@
+using System.Runtime.Serialization;
+
+namespace ZenreTix.Data
+{
+    /// <summary>
+    /// Specifies Address type on Person
+    /// </summary>
+    [DataContract(Namespace = "http://www.crmvendor.example/ws/crm/NetServer/11.13.0.0")]
+    public enum AddressType : short
+    {
+        /// <summary>
+        /// Address type is unknown
+        /// </summary>
+        [EnumMember]
+        Unknown = 0,
+
+        /// <summary>
+        /// Values are stored numbers, so existing members must not be renumbered.
+        /// </summary>
+        [EnumMember]
+        ContactPostalAddress = 1,
+
+        [EnumMember]
+        ContactStreetAddress = 2,
+
+        /// <summary>
+        /// Quote addresses sit in their own range: 4 * 2048 + 4 is 8196, and the shipping address
+        /// is the next value, 8197.
+        /// </summary>
+        [EnumMember]
+        QuoteBillingAddress = 4 * 2048 + 4,
+
+        [EnumMember]
+        QuoteShippingAddress = 4 * 2048 + 4 + 1,
+
+        /// <summary>
+        /// This value will never be used for PersonAddress.PredefinedAddrType, but must be used to distinguish between private and company addresses
+        /// </summary>
+        [EnumMember]
+        PersonPrivateAddress = 16387
+    }
+}

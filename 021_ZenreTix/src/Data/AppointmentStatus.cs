@@ -1,0 +1,97 @@
+using System.Runtime.Serialization;
+
+namespace ZenreTix.Data
+{
+    /// <summary>
+    /// Value is Appointment, Status
+    /// </summary>
+    [DataContract(Namespace = "http://www.crmvendor.example/ws/crm/NetServer/11.13.0.0")]
+    public enum AppointmentStatus : short
+    {
+        /// <summary>
+        /// Appointment.Status has an undefined value.
+        /// </summary>
+        [EnumMember]
+        UnknownOrPostIt = 0,
+
+        /// <summary>
+        /// The appointment has no status
+        /// </summary>
+
+        [EnumMember]
+        NotStarted = 1,
+
+        /// <summary>
+        /// Appointment has yet to be processed
+        /// </summary>
+
+        [EnumMember]
+        Started = 2,
+
+        /// <summary>
+        /// This appointment is completed
+        /// </summary>
+        [EnumMember]
+        Completed = 3,
+
+        /// <summary>
+        /// This appointment is hidden
+        /// </summary>
+        [EnumMember]
+        Hidden = 4,
+
+        /// <summary>
+        /// Status for booking
+        /// </summary>
+        [EnumMember]
+        Booking = 5,
+
+        /// <summary>
+        /// Booking has been moved
+        /// </summary>
+        [EnumMember]
+        BookingMoved = 6,
+
+        /// <summary>
+        /// Booking has been moved and the user has acknowledged this
+        /// </summary>
+        [EnumMember]
+        BookingSeen = 7,
+
+        /// <summary>
+        /// Booking has been moved and the user has acknowledged this
+        /// </summary>
+        [EnumMember]
+        BookingMovedSeen = 8,
+
+        /// <summary>
+        /// Booking has been declined
+        /// </summary>
+        [EnumMember]
+        BookingDeclined = 9,
+
+        /// <summary>
+        /// Booking has been deleted
+        /// </summary>
+        [EnumMember]
+        BookingDeleted = 10,
+
+        /// <summary>
+        /// Status for assignment
+        /// </summary>
+        [EnumMember]
+        Assignment = 11,
+
+        /// <summary>
+        /// Assignment has been moved
+        /// </summary>
+        [EnumMember]
+        AssignmentSeen = 12,
+
+        /// <summary>
+        /// Assignment has been declined
+        /// </summary>
+        [EnumMember]
+        AssignmentDeclined = 13
+    }
+}

@@ -1,0 +1,43 @@
+using System.Runtime.Serialization;
+
+namespace ZenreTix.Data
+{
+    // ReSharper disable once CheckNamespace
+    [DataContract(Namespace = "http://www.zenretix.net/ws/crm/NetServer/11.13.0.0")]
+    public enum ShipmentAddrStatus : short
+    {
+        /// <summary>
+        /// These are states for each recipient. Sent, Opened and Clicked are delivery progress, and
+        /// the rest mark why a mail was not delivered.
+        /// </summary>
+        [EnumMember]
+        Unknown = 0,
+        [EnumMember]
+        Ready = 1,
+        [EnumMember]
+        Duplicate = 2,
+        [EnumMember]
+        Blocked = 3,
+        [EnumMember]
+        Sent = 4,
+        [EnumMember]
+        Bounced = 5,
+        [EnumMember]
+        Opened = 6,
+        [EnumMember]
+        Clicked = 7,
+        /// <summary>
+        /// SoftBounced is separate from Bounced (5), and TooManyBounces (11) is a third state.
+        /// </summary>
+        [EnumMember]
+        SoftBounced = 8,
+        [EnumMember]
+        NoSubscription = 9,
+        [EnumMember]
+        Complained = 10,
+        [EnumMember]
+        TooManyBounces = 11,
+        [EnumMember]
+        TestMail = 12
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+
+namespace ZenreTix.Data
+{
+    // ReSharper disable once CheckNamespace
+	[Flags]
+	public enum ShipmentMessageType : short
+    {
+        /// <summary>
+        /// Each format is one bit, so Plain | Html is 3.
+        /// </summary>
+        Plain = 0x1,
+        Html = 0x2,
+        SourceView = 0x4,
+        Sms = 0x8,
+        Document = 0x10
+    }
+}

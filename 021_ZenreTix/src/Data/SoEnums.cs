@@ -1,0 +1,749 @@
+using System.Runtime.Serialization;
+
+namespace ZenreTix.Data
+{
+    /// <summary>
+    /// Every contract enum in this file shares this namespace. Changing it on one enum breaks that
+    /// type's wire compatibility with existing web-service clients.
+    /// </summary>
+    [DataContract(Namespace = "http://www.zenretix.example/ws/crm/NetServer/11.13.0.0")]
+    public enum EventHandlerType
+    {
+        [EnumMember]
+        Unknown = 0,
+
+        /// <summary>
+        /// The values are grouped in hundreds by area: tickets 1xx, UI injection 2xx, system tasks
+        /// 3xx, chat 4xx, screen load/before/after 5xx–7xx, and sales before/after save 10xx/11xx.
+        /// Clients receive the numbers, so existing values must never be renumbered.
+        /// </summary>
+        [EnumMember] NewTicket = 100,
+        [EnumMember] NewTicketFromCustomerCenter = 101,
+        [EnumMember] NewTicketFromEmail = 102,
+        [EnumMember] NewTicketFromCustomerCenterBeforeSave = 103,
+        [EnumMember] NewTicketFromSpmLink = 104,
+        [EnumMember] NewNotifyTicketFromForm = 105,
+        [EnumMember] NewTicketFromForm = 106,
+        [EnumMember] TicketSave = 109,
+        [EnumMember] TicketClosed = 110,
+        [EnumMember] TicketPostponed = 111,
+        [EnumMember] TicketDeleted = 112,
+        [EnumMember] TicketActivated = 113,
+        [EnumMember] TicketReopened = 120,
+        [EnumMember] TicketReopenedFromCustomerCenter = 121,
+        [EnumMember] TicketReopenedFromEmail = 122,
+        [EnumMember] TicketChangedPriority = 140,
+        [EnumMember] TicketChangedCategory = 141,
+        [EnumMember] TicketChangedOwnedBy = 142,
+        [EnumMember] TicketChangedPrimaryCustomer = 143,
+        [EnumMember] TicketChangedTicketStatus = 144,
+        [EnumMember] TicketChangedSlevel = 145,
+        [EnumMember] TicketMessageAdded = 150,
+        [EnumMember] TicketInternalMessageAdded = 151,
+        [EnumMember] TicketExternalMessageAdded = 152,
+        [EnumMember] TicketMessageSentimentCalculated = 153,
+
+        [EnumMember] CompactModeInjection = 200,
+        [EnumMember] CustomerCenterAuthentication = 210,
+
+        [EnumMember] ScheduledTaskFailed = 300,
+        [EnumMember] DbiTaskFailed = 301,
+        [EnumMember] CustomerSetSubscriptions = 302,
+        [EnumMember] ImportMailBeforeProcessing = 303,
+        [EnumMember] ImportMailAfterProcessing = 304,
+        [EnumMember] MainMenu = 305,
+
+        [EnumMember] ChatNewSession = 400,
+        [EnumMember] ChatSessionChangedStatus = 401,
+        [EnumMember] ChatBeforeSaveNewMessage = 402,
+        [EnumMember] ChatAfterSaveNewMessage = 403,
+
+        [EnumMember] ServiceScreenNewTicketLoad = 500,
+        [EnumMember] ServiceScreenNewQuickTicketLoad = 501,
+        [EnumMember] ServiceScreenListTicketMessagesLoad = 502,
+        [EnumMember] ServiceScreenAddMessageLoad = 503,
+        [EnumMember] ServiceScreenEditTicketLoad = 504,
+        [EnumMember] ServiceScreenViewCustomerLoad = 505,
+        [EnumMember] ServiceScreenEditCustomerLoad = 506,
+        [EnumMember] ServiceScreenViewCompanyLoad = 507,
+        [EnumMember] ServiceScreenEditCompanyLoad = 508,
+        [EnumMember] ServiceScreenForwardLoad = 509,
+        [EnumMember] ServiceScreenEditExtraTableLoad = 510,
+
+        /// <summary>
+        /// The last two digits here and in the 700 block match the 500 block for the same screen.
+        /// For example, EditTicket is 504, 604 and 704, so load, before-submit and after-submit
+        /// hooks for one screen can be paired by value modulo 100.
+        /// </summary>
+        [EnumMember] ServiceScreenNewTicketBeforeSubmit = 600,
+        [EnumMember] ServiceScreenNewQuickTicketBeforeSubmit = 601,
+        [EnumMember] ServiceScreenListTicketMessagesBeforeSubmit = 602,
+        [EnumMember] ServiceScreenAddMessageBeforeSubmit = 603,
+        [EnumMember] ServiceScreenEditTicketBeforeSubmit = 604,
+        [EnumMember] ServiceScreenViewCustomerBeforeSubmit = 605,
+        [EnumMember] ServiceScreenEditCustomerBeforeSubmit = 606,
+        [EnumMember] ServiceScreenViewCompanyBeforeSubmit = 607,
+        [EnumMember] ServiceScreenEditCompanyBeforeSubmit = 608,
+        [EnumMember] ServiceScreenForwardBeforeSubmit = 609,
+        [EnumMember] ServiceScreenEditExtraTableBeforeSubmit = 610,
+
+        [EnumMember] ServiceScreenNewTicketAfterSubmit = 700,
+        [EnumMember] ServiceScreenNewQuickTicketAfterSubmit = 701,
+        [EnumMember] ServiceScreenListTicketMessagesAfterSubmit = 702,
+        [EnumMember] ServiceScreenAddMessageAfterSubmit = 703,
+        [EnumMember] ServiceScreenEditTicketAfterSubmit = 704,
+        [EnumMember] ServiceScreenViewCustomerAfterSubmit = 705,
+        [EnumMember] ServiceScreenEditCustomerAfterSubmit = 706,
+        [EnumMember] ServiceScreenViewCompanyAfterSubmit = 707,
+        [EnumMember] ServiceScreenEditCompanyAfterSubmit = 708,
+        [EnumMember] ServiceScreenForwardAfterSubmit = 709,
+        [EnumMember] ServiceScreenEditExtraTableAfterSubmit = 710,
+
+        [EnumMember] SalesBeforeSaveAppointment = 1001,
+        [EnumMember] SalesBeforeSaveStakeholder = 1002,
+        [EnumMember] SalesBeforeSaveQuote = 1003,
+        [EnumMember] SalesBeforeSaveDocument = 1004,
+        [EnumMember] SalesBeforeSaveContact = 1005,
+        [EnumMember] SalesBeforeSavePerson = 1006,
+        [EnumMember] SalesBeforeSaveRelation = 1007,
+        [EnumMember] SalesBeforeSaveSale = 1008,
+        [EnumMember] SalesBeforeSaveProject = 1009,
+        [EnumMember] SalesBeforeSaveSelection = 1010,
+        [EnumMember] SalesBeforeSaveProjectMember = 1011,
+        [EnumMember] SalesBeforeSaveSelectionMember = 1012,
+        [EnumMember] SalesBeforeSaveQuoteLine = 1013,
+        [EnumMember] SalesBeforeSaveApproveQuote = 1014,
+        [EnumMember] SalesBeforeSaveRejectQuote = 1015,
+        [EnumMember] SalesBeforeSaveTicket = 1016,
+        [EnumMember] SalesLoadCustomObject = 1017,
+        [EnumMember] SalesBeforeSaveCustomObject = 1018,
+
+        /// <summary>
+        /// The after-save values are the matching before-save values plus 100 up to 1116. For
+        /// example, Quote is 1003 before and 1103 after. CustomObject breaks the pattern: 1018
+        /// before, but 1117 after.
+        /// </summary>
+        [EnumMember] SalesAfterSaveAppointment = 1101,
+        [EnumMember] SalesAfterSaveStakeholder = 1102,
+        [EnumMember] SalesAfterSaveQuote = 1103,
+        [EnumMember] SalesAfterSaveDocument = 1104,
+        [EnumMember] SalesAfterSaveContact = 1105,
+        [EnumMember] SalesAfterSavePerson = 1106,
+        [EnumMember] SalesAfterSaveRelation = 1107,
+        [EnumMember] SalesAfterSaveSale = 1108,
+        [EnumMember] SalesAfterSaveProject = 1109,
+        [EnumMember] SalesAfterSaveSelection = 1110,
+        [EnumMember] SalesAfterSaveProjectMember = 1111,
+        [EnumMember] SalesAfterSaveSelectionMember = 1112,
+        [EnumMember] SalesAfterSaveQuoteLine = 1113,
+        [EnumMember] SalesAfterSaveApproveQuote = 1114,
+        [EnumMember] SalesAfterSaveRejectQuote = 1115,
+        [EnumMember] SalesAfterSaveTicket = 1116,
+        [EnumMember] SalesAfterSaveCustomObject = 1117,
+        /// <summary>
+        /// These three numbers fill the gap after 1018 in the "before save" block, not the 1100
+        /// range, even though they are listed after the after-save members. New members must check
+        /// both ranges before picking a value.
+        /// </summary>
+        [EnumMember] SalesSplitTicket = 1019,
+        [EnumMember] SalesLoadTicket = 1020,
+        [EnumMember] SalesLoadTicketMessage = 1021,
+    }
+
+
+    [DataContract(Namespace = "http://www.zenretix.example/ws/crm/NetServer/11.13.0.0")]
+    public enum ExecuteOnEvent : short
+    {
+        [EnumMember] Never = 0,
+        [EnumMember] Logon = 1,
+        [EnumMember] Logoff = 2,
+        [EnumMember] LocalUpdate = 3,
+        /// <summary>
+        /// This value is a single high bit, far above the small sequential event codes, so it can
+        /// be combined with one of them in the same short. For example, Logon | Wait is 0x4001. The
+        /// other members are plain values, not flags, so Logon | Logoff yields LocalUpdate.
+        /// </summary>
+        [EnumMember] Wait = 0x4000,
+    }
+
+
+    [DataContract(Namespace = "http://www.zenretix.example/ws/crm/NetServer/11.13.0.0")]
+    public enum ExternalOwner : short
+    {
+        [EnumMember]
+        Unknown = 0,
+        [EnumMember]
+        BusinessTemplates = 1,
+    }
+
+
+    [DataContract(Namespace = "http://www.zenretix.example/ws/crm/NetServer/11.13.0.0")]
+    public enum ExternallyOwnedStatus
+    {
+        [EnumMember] Unknown = 0,
+
+        [EnumMember] TentativelyAccepted = 1,
+        [EnumMember] Accepted = 2,
+        [EnumMember] Declined = 3,
+        [EnumMember] NotResponded = 4,
+    }
+
+
+    [DataContract(Namespace = "http://www.zenretix.example/ws/crm/NetServer/11.13.0.0")]
+    public enum ExternallyOwnedType
+    {
+        [EnumMember] Unknown = 0,
+
+        [EnumMember] Organizer = 1,
+        [EnumMember] Required = 2,
+        [EnumMember] Optional = 3,
+        [EnumMember] Resource = 4,
+    }
+
+
+    [DataContract(Namespace = "http://www.zenretix.example/ws/crm/NetServer/11.13.0.0")]
+    public enum ExtraDataFieldType
+    {
+        /// <summary>
+        /// Members have implicit values 0, 1, 2 by declaration order, so inserting or reordering a
+        /// member changes the serialized numbers.
+        /// </summary>
+        [EnumMember]
+        String,
+        [EnumMember]
+        Url,
+        [EnumMember]
+        Image,
+    }
+
+
+    /// <summary>
+    /// This enum is stored and combined as a bit mask. Each new flag needs the next unused power of
+    /// two; the highest used bit is 0x400000.
+    /// </summary>
+    [System.Flags]
+    public enum ExtraFieldFlags
+    {
+        /// <summary>
+        /// Neutral is zero, so testing HasFlag(Neutral) is always true. Check for "no flags" with
+        /// equality to Neutral instead.
+        /// </summary>
+        Neutral = 0x0,
+        Searchable = 0x1,
+        Public = 0x2,
+        InNewTicket = 0x4,
+        SetWhenClicked = 0x8,
+        CannotChange = 0x10,
+        DropDown = 0x20,
+        Readable = 0x40,
+        DontEscape = 0x80,
+        Deleted = 0x100,
+        IsId = 0x200,
+        IsForeignId = 0x400,
+        ReadOnly = 0x800,
+        UseDefault = 0x1000,
+        ListRelations = 0x2000,
+        ViewInList = 0x4000,
+        HideHeaderIfEmpty = 0x8000,
+        HideFunctions = 0x10000,
+        NotEmpty = 0x20000,
+        Hidden = 0x40000,
+        Indexed = 0x80000,
+        ViewInSearch = 0x100000,
+        ShowWithProperties = 0x200000,
+        ShowRelationInArchives = 0x400000,
+    }
+
+
+    [DataContract(Namespace = "http://www.zenretix.example/ws/crm/NetServer/11.13.0.0")]
+    public enum FieldAccess : short
+    {
+        [EnumMember]
+        Normal = 0,
+        [EnumMember]
+        Mandatory = 1,
+        [EnumMember]
+        ReadOnly = 2,
+    }
+
+
+    [DataContract(Namespace = "http://www.zenretix.example/ws/crm/NetServer/11.13.0.0")]
+    public enum FieldDataType
+    {
+        [EnumMember]
+        Undefined = 0,
+        [EnumMember]
+        dbShortId = 1,
+        [EnumMember]
+        dbDateTimeUTC = 2,
+        [EnumMember]
+        dbDouble = 3,
+        [EnumMember]
+        dbInt = 4,
+        [EnumMember]
+        dbIntId = 5,
+        [EnumMember]
+        dbDateTimeLocal = 6,
+        [EnumMember]
+        dbUShort = 7,
+        [EnumMember]
+        dbShort = 8,
+        /// <summary>
+        /// dbNull sits in the middle of the sequence. Its value, 9, is a stored type code like the
+        /// others and must not be treated as an end marker.
+        /// </summary>
+        [EnumMember]
+        dbNull = 9,
+        [EnumMember]
+        dbUInt = 10,
+        [EnumMember]
+        dbBlob = 11,
+        [EnumMember]
+        dbStringBlob = 12,
+        [EnumMember]
+        dbString = 13,
+        [EnumMember]
+        dbExtendedDateTimeLocal = 14,
+        [EnumMember]
+        dbExtendedDateTimeUTC = 15,
+        [EnumMember]
+        dbTimeLocal = 16,
+        [EnumMember]
+        dbDateLocal = 17,
+        [EnumMember]
+        dbIntIdArr = 18,
+    }
+
+
+    [DataContract(Namespace = "http://www.zenretix.example/ws/crm/NetServer/11.13.0.0")]
+    public enum FieldMetadataType : short
+    {
+        [EnumMember]
+        Checkbox = 0,
+        [EnumMember]
+        Text = 1,
+        [EnumMember]
+        Password = 2,
+        [EnumMember]
+        Integer = 3,
+        [EnumMember]
+        Double = 4,
+        [EnumMember]
+        List = 5,
+        [EnumMember]
+        Date = 6,
+        /// <summary>
+        /// Label is 99, apart from the dense 0–6 range, so code iterating input types up to 6
+        /// excludes it.
+        /// </summary>
+        [EnumMember]
+        Label = 99,
+    }
+
+
+    [DataContract(Namespace = "http://www.zenretix.example/ws/crm/NetServer/11.13.0.0")]
+    public enum FormFieldRestrictionType : short
+    {
+        [EnumMember]
+        NotSet = 0,
+
+        [EnumMember]
+        ReadOnly = 1,
+        [EnumMember]
+        DoNotShow = 2,
+    }
+
+
+    [DataContract(Namespace = "http://www.zenretix.example/ws/crm/NetServer/11.13.0.0")]
+    public enum FormSubmissionStatus : short
+    {
+        [EnumMember]
+        Unknown = 0,
+
+        [EnumMember]
+        InProgress = 1,
+        [EnumMember]
+        EmailVerification = 2,
+        [EnumMember]
+        Submitted = 3,
+        [EnumMember]
+        Processed = 4,
+        [EnumMember]
+        Failed = 5,
+    }
+
+
+    [DataContract(Namespace = "http://www.zenretix.example/ws/crm/NetServer/11.13.0.0")]
+    public enum FormType : short
+    {
+        [EnumMember]
+        Normal = 0,
+
+        [EnumMember]
+        Template = 1,
+    }
+
+
+    [DataContract(Namespace = "http://www.zenretix.example/ws/crm/NetServer/11.13.0.0")]
+    public enum FormsRecaptchaMode
+    {
+        [EnumMember]
+        NotAvailable = 0,
+
+        [EnumMember]
+        GlobalKeysExist = 1,
+        [EnumMember]
+        KeysNeeded = 2,
+    }
+
+
+    [DataContract(Namespace = "http://www.zenretix.example/ws/crm/NetServer/11.13.0.0")]
+    public enum FreeBusy : short
+    {
+        /// <summary>
+        /// Busy is the zero value, so an uninitialised FreeBusy reads as Busy.
+        /// </summary>
+        [EnumMember]
+        Busy = 0,
+        [EnumMember]
+        Free = 1,
+    }
+
+
+    [DataContract(Namespace = "http://www.zenretix.example/ws/crm/NetServer/11.13.0.0")]
+    public enum FreeTextOperator
+    {
+        /// <summary>
+        /// There is no zero member, so a default(FreeTextOperator) value matches no named operator.
+        /// </summary>
+        [EnumMember] Contains = 1,
+        [EnumMember] StartsWith = 2,
+        [EnumMember] ExactMatch = 3,
+    }
+
+
+    [DataContract(Namespace = "http://www.zenretix.example/ws/crm/NetServer/11.13.0.0")]
+    public enum GeneratorEncoding
+    {
+        [EnumMember] Text = 0,
+        [EnumMember] Html = 1,
+        [EnumMember] Xml = 2,
+
+        [EnumMember] MsWord = 3,
+        [EnumMember] MsExcel = 4,
+        [EnumMember] MsPowerpoint = 5,
+        [EnumMember] MvelvoVik2007 = 6,
+        [EnumMember] MvelvoVik2007Xml = 7,
+        [EnumMember] Url = 8,
+        [EnumMember] UrlUnicode = 9,
+        [EnumMember] Pdf = 10,
+        [EnumMember] Mime = 11,
+        [EnumMember] OpenDocument = 12,
+        [EnumMember] OpenDocumentXml = 13,
+        [EnumMember] MsWord2007 = 14,
+    }
+
+    /// <summary>
+    /// These are string keys, so changing a value breaks lookups by that key even though the
+    /// constant name stays the same.
+    /// </summary>
+    public static class GuideStepConstants
+    {
+        public const string GetDeleted = "GetDeleted";
+        public const string IsDeleted = "IsDeleted";
+        public const string GetDeletedLinks = "GetDeletedLinks";
+        public const string DeletedAlias = "DeletedAlias";
+        public const string ProjectTypeIDs = "ProjectTypeIDs";
+    }
+
+
+    [System.Flags]
+    public enum HtmlSanitizerOptions
+    {
+        Default = 0x0,
+
+        RemoveComment = 0x1,
+    }
+
+
+    [DataContract(Namespace = "http://www.zenretix.example/ws/crm/NetServer/11.13.0.0")]
+    public enum ImageEmbedType : int
+    {
+        [EnumMember]
+        Link = 0,
+        [EnumMember]
+        Inline = 1,
+    }
+
+
+    /// <summary>
+    /// Bits come in groups of three per entity: added, updated and no change for person, contact
+    /// and product. This lets one import row report an outcome for several entities at once, for
+    /// example PersonAdded | ContactUpdated = 0x0011.
+    /// </summary>
+    [System.Flags]
+    public enum ImportAction
+    {
+        Unknown = 0x00000000,
+        PersonAdded = 0x0001,
+        PersonUpdated = 0x0002,
+        PersonNoChange = 0x0004,
+        ContactAdded = 0x0008,
+        ContactUpdated = 0x0010,
+        ContactNoChange = 0x0020,
+        ProductAdded = 0x0040,
+        ProductUpdated = 0x0080,
+        ProductNoChange = 0x0100,
+        Obs = 0x0200,
+        ObsERPDuplicate = 0x0400,
+    }
+
+
+    [DataContract(Namespace = "http://www.zenretix.example/ws/crm/NetServer/11.13.0.0")]
+    public enum ImportBlankAction
+    {
+        /// <summary>
+        /// The import option enums in this section start at 1 and have no zero member, so an unset
+        /// or default value matches no defined option.
+        /// </summary>
+        [EnumMember] UsePersonName = 1,
+        [EnumMember] Skip = 2,
+        [EnumMember] ImportPersonWithoutContact = 3,
+    }
+
+
+    [DataContract(Namespace = "http://www.zenretix.example/ws/crm/NetServer/11.13.0.0")]
+    public enum ImportCompanyDuplicateAction
+    {
+        [EnumMember] UseBlankName = 1,
+        [EnumMember] UsePersonName = 2,
+        [EnumMember] Skip = 3,
+    }
+
+
+    [DataContract(Namespace = "http://www.zenretix.example/ws/crm/NetServer/11.13.0.0")]
+    public enum ImportContactDuplicateMatch
+    {
+        [EnumMember] Name = 1,
+        [EnumMember] NameDepartment = 2,
+        [EnumMember] Number = 3,
+        [EnumMember] Code = 4,
+        [EnumMember] OrgNr = 5,
+        [EnumMember] Id = 6,
+    }
+
+
+    [DataContract(Namespace = "http://www.zenretix.example/ws/crm/NetServer/11.13.0.0")]
+    public enum ImportDuplicateAction
+    {
+        [EnumMember] Add = 1,
+        [EnumMember] MergeBlank = 2,
+        [EnumMember] Replace = 3,
+        [EnumMember] Skip = 4,
+    }
+
+
+    /// <summary>
+    /// The entity bits can be combined when one import touches several entity types. For example,
+    /// Person | Contact = 0x3.
+    /// </summary>
+    [System.Flags]
+    public enum ImportEntityType
+    {
+        Unknown = 0x0000,
+        Person = 0x0001,
+        Contact = 0x0002,
+        Product = 0x0004,
+    }
+
+
+    [DataContract(Namespace = "http://www.zenretix.example/ws/crm/NetServer/11.13.0.0")]
+    public enum ImportNewListItem
+    {
+        [EnumMember] AddItemToList = 1,
+        [EnumMember] SetToDefault = 2,
+        [EnumMember] SetToBlank = 3,
+    }
+
+
+    [DataContract(Namespace = "http://www.zenretix.example/ws/crm/NetServer/11.13.0.0")]
+    public enum ImportPersonDuplicateMatch
+    {
+        [EnumMember] FullName = 1,
+        [EnumMember] EMailAddress = 2,
+        [EnumMember] MobilePhone = 3,
+        [EnumMember] Number = 4,
+        [EnumMember] None = 5,
+        [EnumMember] Id = 6,
+    }
+
+
+    [DataContract(Namespace = "http://www.zenretix.example/ws/crm/NetServer/11.13.0.0")]
+    public enum ImportPhoneUrlsEmail
+    {
+        [EnumMember] AddToList = 1,
+        [EnumMember] Replace = 2,
+        [EnumMember] Skip = 3,
+    }
+
+
+    [DataContract(Namespace = "http://www.zenretix.example/ws/crm/NetServer/11.13.0.0")]
+    public enum ImportProductDuplicateMatch
+    {
+        [EnumMember] Name = 1,
+        [EnumMember] Code = 2,
+        [EnumMember] NameCode = 3,
+        [EnumMember] ErpKey = 4,
+    }
+
+
+    /// <summary>
+    /// Despite the Flags attribute, these are sequential values, not bits. Backup (3) equals Queue
+    /// | Import, so test with equality, not HasFlag. Create is 0, so HasFlag(Create) is always
+    /// true.
+    /// </summary>
+    [System.Flags]
+    public enum InboxStatus
+    {
+        Create = 0,
+        Queue = 1,
+        Import = 2,
+        Backup = 3,
+    }
+
+
+    [DataContract(Namespace = "http://www.zenretix.example/ws/crm/NetServer/11.13.0.0")]
+    public enum InterRestrictionOperator
+    {
+        [EnumMember] None = 0,
+        [EnumMember] And = 1,
+        [EnumMember] Or = 2,
+    }
+
+
+    [DataContract(Namespace = "http://www.zenretix.example/ws/crm/NetServer/11.13.0.0")]
+    public enum InvitationStatus
+    {
+        [EnumMember] Unknown = 0,
+
+        /// <summary>
+        /// There is no member with value 3, so a stored 3 matches no named status. None (1) is a
+        /// real status distinct from Unknown (0).
+        /// </summary>
+        [EnumMember] None = 1,
+        [EnumMember] Accepted = 2,
+        [EnumMember] Hidden = 4,
+        [EnumMember] Invitation = 5,
+        [EnumMember] Moved = 6,
+        [EnumMember] Seen = 7,
+        [EnumMember] MovedSeen = 8,
+        [EnumMember] Declined = 9,
+        [EnumMember] Cancelled = 10,
+    }
+
+
+    [DataContract(Namespace = "http://www.zenretix.example/ws/crm/NetServer/11.13.0.0")]
+    public enum KbAccessLevel : int
+    {
+        /// <summary>
+        /// The levels rise in openness from 1 to 4, so comparisons by value order them from Private
+        /// to Public. There is no zero member.
+        /// </summary>
+        [EnumMember]
+        Private = 1,
+        [EnumMember]
+        Internal = 2,
+        [EnumMember]
+        PublicAuthenticated = 3,
+        [EnumMember]
+        Public = 4,
+    }
+
+
+    public enum LayoutUnits
+    {
+        Centimeters = 1,
+        Inches = 2,
+    }
+
+
+    public enum LicenceType
+    {
+        WholeSystem = 1,
+        Database = 2,
+        Associate = 3,
+    }
+
+
+    [DataContract(Namespace = "http://www.zenretix.example/ws/crm/NetServer/11.13.0.0")]
+    public enum LocalizedTextType
+    {
+        [EnumMember] Unknown = 0,
+
+        [EnumMember] Label = 1,
+        [EnumMember] Table = 2,
+        [EnumMember] Column = 3,
+        [EnumMember] ImportField = 4,
+        [EnumMember] ImportObject = 5,
+        [EnumMember] ImportGUICategory = 6,
+        [EnumMember] StartupHints = 7,
+        /// <summary>
+        /// Values are sparse. Gaps such as 8–10 and 25–40 have no member, so these numbers cannot
+        /// be used as dense array indexes.
+        /// </summary>
+        [EnumMember] FunctionRightLabel = 11,
+        [EnumMember] FunctionRightDesc = 12,
+        [EnumMember] StatusMonitorName = 16,
+        [EnumMember] UdefContactLabel = 19,
+        [EnumMember] UdefPersonLabel = 20,
+        [EnumMember] UdefProjectLabel = 21,
+        [EnumMember] UdefSaleLabel = 22,
+        [EnumMember] UdefAppointmentLabel = 23,
+        [EnumMember] UdefDocumentLabel = 24,
+        [EnumMember] PushNotificationText = 41,
+    }
+
+
+    [DataContract(Namespace = "http://www.zenretix.example/ws/crm/NetServer/11.13.0.0")]
+    public enum LogEvent : short
+    {
+        [EnumMember] None = 0,
+        [EnumMember] Create = 1,
+        [EnumMember] Edit = 2,
+        [EnumMember] Delete = 3,
+        [EnumMember] Lock = 4,
+        [EnumMember] Unlock = 5,
+    }
+
+
+    [System.Flags]
+    public enum LoginFlags : short
+    {
+        /// <summary>
+        /// This flag enum has no zero member. An empty set is just 0, which prints as "0" rather
+        /// than a name.
+        /// </summary>
+        HideIEWarning = 1,
+    }
+
+
+    public enum MDOSortOrder
+    {
+        ByRank = 0,
+        Alphabetic = 1,
+    }
+
+
+    [DataContract(Namespace = "http://www.zenretix.example/ws/crm/NetServer/11.13.0.0")]
+    public enum MailClient
+    {
+        /// <summary>
+        /// ClientDefault is zero, so an unset MailClient means the default client rather than a
+        /// specific one.
+        /// </summary>
+        [EnumMember] ClientDefault = 0,
+        [EnumMember] ZenreTix = 1,
+        [EnumMember] Outlook = 2,
+        [EnumMember] LotusNotes = 3,
+    }
+}

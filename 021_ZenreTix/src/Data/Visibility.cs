@@ -1,0 +1,16 @@
+namespace ZenreTix.Data
+{
+    /// <summary>
+    /// All is 0 and is the default when no visibility is set.
+    /// </summary>
+    [System.Runtime.Serialization.DataContractAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/11.13.0.0")]
+    public enum Visibility : int
+    {
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        All = 0,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Associate = 1,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Group = 2,
+    }
+}

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace ZenreTix.Diagnostics
+{
+    public interface IDiagnosticSnapshot
+    {
+        List<WorkList> MakeWorkLists(string contextIdentifier);
+    }
+}

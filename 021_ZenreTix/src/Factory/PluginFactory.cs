@@ -1,0 +1,139 @@
+using System;
+using System.Collections.Generic;
+
+namespace ZenreTix.Factory
+{
+    public static class PluginFactory
+    {
+        static Dictionary<Type, Dictionary<string, PluginInfo>> _fromTypeName = new Dictionary<Type, Dictionary<string, PluginInfo>>();
+        static Dictionary<Type, List<PluginInfo>> _fromType = new Dictionary<Type, List<PluginInfo>>();
+        static List<PluginInfo> _all = new List<PluginInfo>();
+
+        static PluginFactory()
+        {
+            ClassFactory.Init();
+        }
+
+        public static IPlugin Create(Type type, string name)
+        {
+            PluginInfo info = GetPluginInfo(type, name);
+            if (info != null)
+                return info.Create();
+            return null;
+        }
+
+        public static TPlugin Create<TPlugin>(string name) where TPlugin : class, IPlugin
+        {
+            PluginInfo info = GetPluginInfo(typeof(TPlugin), name);
+            if (info != null)
+                return (TPlugin)info.Create();
+            return null;
+        }
+
+        public static IPlugin[] Create(Type type)
+        {
+            return Create<IPlugin>(GetPluginInfo(type));
+        }
+
+        public static TPlugin[] Create<TPlugin>() where TPlugin : class, IPlugin
+        {
+            return Create<TPlugin>(GetPluginInfo(typeof(TPlugin)));
+        }
+
+        public static IPlugin[] Create(params PluginInfo[] infos)
+        {
+            return Create<IPlugin>(infos);
+        }
+
+        public static TPlugin[] Create<TPlugin>(params PluginInfo[] infos) where TPlugin : class, IPlugin
+        {
+            if (infos != null)
+            {
+                PluginInfo[] orderedInfo = GetPluginInfo(new List<PluginInfo>(infos));
+                TPlugin[] plugins = new TPlugin[orderedInfo.Length];
+                for (int i = 0; i < plugins.Length; i++)
+                    plugins[i] = (TPlugin)orderedInfo[i].Create();
+                return plugins;
+            }
+            return null;
+        }
+
+        public static PluginInfo[] GetPluginInfo()
+        {
+            return GetPluginInfo(_all);
+        }
+
+        public static PluginInfo[] GetPluginInfo(Type type)
+        {
+            if (_fromType.ContainsKey(type))
+                return GetPluginInfo(_fromType[type]);
+            return new PluginInfo[0];
+        }
+
+        public static PluginInfo GetPluginInfo(Type type, string name)
+        {
+            if (_fromTypeName.ContainsKey(type) && _fromTypeName[type].ContainsKey(name))
+                return _fromTypeName[type][name];
+            return null;
+        }
+
+        static PluginInfo[] GetPluginInfo(List<PluginInfo> info)
+        {
+            PluginInfo[] orderedInfo = new PluginInfo[info.Count];
+            info.CopyTo(orderedInfo);
+
+            Predicate<PluginInfo> pluginContainsPrioritizedAttribute =
+                delegate(PluginInfo thePlugin)
+                {
+                    return ((thePlugin.Attribute as PrioritizedPluginAttribute) != null);
+                };
+
+            if (Array.Exists(orderedInfo, pluginContainsPrioritizedAttribute))
+            {
+                Comparison<PluginInfo> pluginComparison = delegate(PluginInfo left, PluginInfo right)
+                {
+                    PrioritizedPluginAttribute leftPrioritizedPlugin = left.Attribute as PrioritizedPluginAttribute;
+                    PrioritizedPluginAttribute rightPrioritizedPlugin = right.Attribute as PrioritizedPluginAttribute;
+
+                    if ((leftPrioritizedPlugin != null) && (rightPrioritizedPlugin != null))
+                        return leftPrioritizedPlugin.Priority.CompareTo(rightPrioritizedPlugin.Priority);
+                    else if ((leftPrioritizedPlugin == null) && (rightPrioritizedPlugin != null))
+                        return 1;
+                    else if ((leftPrioritizedPlugin != null) && (rightPrioritizedPlugin == null))
+                        return -1;
+                    else
+                        return 0;
+                };
+
+                Array.Sort(orderedInfo, pluginComparison);
+            }
+
+            return orderedInfo;
+        }
+
+        internal static void Add(PluginInfo info)
+        {
+            _all.Add(info);
+
+            List<PluginInfo> fromType = null;
+            if (!_fromType.TryGetValue(info.PluginType, out fromType))
+            {
+                fromType = new List<PluginInfo>();
+                _fromType.Add(info.PluginType, fromType);
+            }
+            fromType.Add(info);
+
+            Dictionary<string, PluginInfo> fromTypeName = null;
+            if (!_fromTypeName.TryGetValue(info.PluginType, out fromTypeName))
+            {
+                fromTypeName = new Dictionary<string, PluginInfo>(StringComparer.InvariantCultureIgnoreCase);
+                _fromTypeName.Add(info.PluginType, fromTypeName);
+            }
+
+            if (!fromTypeName.ContainsKey(info.Name))
+            {
+                fromTypeName.Add(info.Name, info);
+            }
+        }
+    }
+}

@@ -1,0 +1,32 @@
+using ZenreTix.Text;
+
+using ZenreTix;
+using ZenreTix.CRM.Archive;
+using ZenreTix.CRM.Data;
+using ZenreTix.CRM.Security;
+using ZenreTix.CRM.ArchiveLists.Archive;
+using ZenreTix.Data.Exceptions;
+
+namespace ZenreTix.CRM.ArchiveLists.Archive
+{
+    /// <summary>
+    /// A new archive provider type used for finding QuoteLines using advanced restrictions
+    /// </summary>
+	[ArchiveProvider(ProviderName, int.MaxValue / 2)]
+	public class QuoteLineSelectionCombinedProviderV2 : CombinedSelectionProviderBase
+    {
+        /// <summary>
+        /// the quote line selection combined provider name.
+        /// </summary>
+        public const string ProviderName = "QuoteLineSelectionCombinedV2";
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="QuoteLineSelectionCombinedProviderV2" /> class.
+        /// </summary>
+        public QuoteLineSelectionCombinedProviderV2()
+            : base(false, QuoteLineSelectionStaticProviderV2.ProviderName)
+        {
+        }
+
+    }
+}

@@ -1,0 +1,32 @@
+using ZenreTix.Text;
+
+using ZenreTix;
+using ZenreTix.CRM.Archive;
+using ZenreTix.CRM.Data;
+using ZenreTix.CRM.Security;
+using ZenreTix.CRM.ArchiveLists.Archive;
+using ZenreTix.Data.Exceptions;
+
+namespace ZenreTix.CRM.ArchiveLists.Archive
+{
+	/// <summary>
+	/// A new archive provider type used for finding sales using advanced restrictions
+	/// </summary>
+	[ArchiveProvider(ProviderName, int.MaxValue / 2)]
+	public class SaleSelectionCombinedProviderV2 : CombinedSelectionProviderBase
+    {
+        /// <summary>
+        /// the sale selection combined provider name.
+        /// </summary>
+        public const string ProviderName = "SaleSelectionCombinedV2";
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="SaleSelectionCombinedProviderV2" /> class.
+        /// </summary>
+        public SaleSelectionCombinedProviderV2()
+            : base(false, SaleSelectionStaticProviderV2.ProviderName)
+        {
+        }
+
+    }
+}

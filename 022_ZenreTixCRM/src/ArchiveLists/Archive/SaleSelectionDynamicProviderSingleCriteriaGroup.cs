@@ -1,0 +1,64 @@
+using System.Resources;
+
+using ZenreTix.CRM.Logic.Channel.Mail;
+using ZenreTix.CRM.Logic.Communication;
+using ZenreTix.CRM.Logic.QuerySecurity;
+using ZenreTix.CRM.QuickFilters;
+using ZenreTix.CRM.Search;
+using ZenreTix.CRM.Services;
+using ZenreTix.CRM.Services.Columns;
+using ZenreTix.CRM.Services.Rows;
+using ZenreTix.CRM.SourceNote;
+using ZenreTix.CRM.Tables;
+using ZenreTix.Data.Access;
+using ZenreTix.Extensions;
+using ZenreTix.FeatureToggles;
+
+using ZenreTix.Util;
+using ZenreTix;
+using ZenreTix.Data;
+using ZenreTix.Data.SQL;
+using ZenreTix.Data.SQL.Clauses;
+using ZenreTix.Data.Exceptions;
+using ZenreTix.Data.Schema;
+using ZenreTix.Data.Dictionary.Xml;
+using ZenreTix.CRM.Security;
+using ZenreTix.CRM;
+using ZenreTix.CRM.Archive;
+using ZenreTix.CRM.Data;
+using ZenreTix.CRM.Options;
+using ZenreTix.SqlTypeResolver;
+using ZenreTix.CRM.SaleExtenders;
+using ZenreTix.CRM.QuoteLineExtenders;
+
+namespace ZenreTix.CRM.ArchiveLists.Archive
+{
+    /// <summary>
+    /// Criteria-based sale selection over the sale table, handling one criteria group.
+    /// </summary>
+    [ArchiveProvider(ProviderName, int.MaxValue / 2)]
+
+    public class SaleSelectionDynamicProviderSingleCriteriaGroup : DynamicSelectionProviderBaseV2<ArchiveRow, SaleSaleExtender, SaleTableInfo>
+    {
+        /// <summary>
+        /// the sale selection provider name.
+        /// </summary>
+        public const string ProviderName = "SaleDynamicSelectionSingleCriteriaGroup";
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="SaleSelectionDynamicProviderSingleCriteriaGroup" /> class.
+        /// </summary>
+        public SaleSelectionDynamicProviderSingleCriteriaGroup()
+            :this(SaleExtenderBase.Features.FindOrSelection)
+        {
+        }
+
+        /// <summary>
+        /// The row type is "sale", with a resource-key label.
+        /// </summary>
+        public SaleSelectionDynamicProviderSingleCriteriaGroup(SaleExtenderBase.Features features)
+            : base(new ArchiveRowTypeInfo("sale", "[SR_COMMON_SALE]", false), new SaleSaleExtender(features))
+        {
+        }
+    }
+}

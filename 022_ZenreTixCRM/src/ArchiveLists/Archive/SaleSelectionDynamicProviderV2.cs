@@ -1,0 +1,55 @@
+using System.Resources;
+
+using ZenreTix.CRM.Logic.Channel.Mail;
+using ZenreTix.CRM.Logic.Communication;
+using ZenreTix.CRM.Logic.QuerySecurity;
+using ZenreTix.CRM.QuickFilters;
+using ZenreTix.CRM.Search;
+using ZenreTix.CRM.Services;
+using ZenreTix.CRM.Services.Columns;
+using ZenreTix.CRM.Services.Rows;
+using ZenreTix.CRM.SourceNote;
+using ZenreTix.CRM.Tables;
+using ZenreTix.Data.Access;
+using ZenreTix.Extensions;
+using ZenreTix.FeatureToggles;
+
+using ZenreTix.Util;
+using ZenreTix;
+using ZenreTix.Data;
+using ZenreTix.Data.SQL;
+using ZenreTix.Data.SQL.Clauses;
+using ZenreTix.Data.Exceptions;
+using ZenreTix.Data.Schema;
+using ZenreTix.Data.Dictionary.Xml;
+using ZenreTix.CRM.Security;
+using ZenreTix.CRM;
+using ZenreTix.CRM.Archive;
+using ZenreTix.CRM.Data;
+using ZenreTix.CRM.Options;
+using ZenreTix.SqlTypeResolver;
+using ZenreTix.CRM.SaleExtenders;
+using ZenreTix.CRM.QuoteLineExtenders;
+
+namespace ZenreTix.CRM.ArchiveLists.Archive
+{
+    /// <summary>
+    /// Sale selection that groups several criteria sets. All logic is in
+    /// DynamicSelectionMultiCriteriaGroupBase.
+    /// </summary>
+    [ArchiveProvider(ProviderName, int.MaxValue / 2)]
+    public class SaleSelectionDynamicProviderV2 : DynamicSelectionMultiCriteriaGroupBase
+    {
+        /// <summary>
+        /// the sale selection provider name.
+        /// </summary>
+        public const string ProviderName = "SaleDynamicSelectionV2";
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="SaleSelectionDynamicProviderV2" /> class.
+        /// </summary>
+        public SaleSelectionDynamicProviderV2()
+        {
+        }
+    }
+}

@@ -1,0 +1,22 @@
+namespace ZenreTix.CRM.ArchiveLists
+{
+	using ZenreTix.Data;
+	using ZenreTix.Data.SQL;
+	using ZenreTix.CRM.Data;
+	using ZenreTix.Exceptions;
+
+	/// <summary>
+	/// Keeps track of Ejscript table (in the Query.primary position) and its extended properties.
+	/// </summary>
+	public sealed class EjscriptEjscriptExtender : EjscriptExtenderBase
+	{
+		/// <summary>
+		/// 
+		/// </summary>
+		/// <returns></returns>
+		protected override EjscriptTableInfo SetJoin() {
+			// This is the primary table, so no join is added.
+			return TablesInfo.GetEjscriptTableInfo();
+		}
+	}
+}

@@ -1,0 +1,33 @@
+using ZenreTix.CRM.Data;
+using ZenreTix.CRM.Data.GraphUtils;
+using ZenreTix.Data;
+using ZenreTix.Data.SQL;
+
+namespace ZenreTix.CRM.ArchiveLists
+{
+    /// <summary>
+    /// Summary description for ProjectAppointmentExtender.
+    /// </summary>
+    public class ProjectAppointmentExtender : AppointmentExtenderBase
+    {
+        public ProjectAppointmentExtender(Features features) : base (features) {}
+
+        public ProjectAppointmentExtender() : base(Features.None) {}
+
+        /// <summary>
+        /// Lists appointments of the project.
+        /// </summary>
+        protected override AppointmentTableInfo SetJoin()
+        {
+            AppointmentTableInfo ourTable = TablesInfo.GetAppointmentTableInfo();
+            ProjectTableInfo prjInfo = (ProjectTableInfo)Parent.TableToExtend;
+
+            SetLeftOuterOrInnerJoin(prjInfo.ProjectId.Equal(ourTable.ProjectId));
+
+            // ANDed onto the whole query rather than the join, so only rows whose DocumentId is 0
+            // remain.
+            RootQuery.Query.RestrictionAnd(ourTable.DocumentId.Equal(S.Parameter(0)));
+            return ourTable;
+        }
+    }
+}

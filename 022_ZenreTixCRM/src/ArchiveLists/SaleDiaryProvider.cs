@@ -1,0 +1,57 @@
+using System;
+using ZenreTix.CRM.Data;
+using ZenreTix.Data;
+using ZenreTix.Data.SQL;
+
+namespace ZenreTix.CRM.ArchiveLists
+{
+    [ArchiveProvider(Name = ProviderName, Priority = 1073741823)]
+    public class SaleDiaryProvider : SaleProvider
+    {
+        public new const string ProviderName = "SaleDiary";
+
+        // The Diary Views filter the sales result directly in the query 
+        // with the Done and Saledate parameter
+        // filterInfo = doneTodayFilter -> Current day of Diary
+        // filterInfo = all             -> Not done for All days
+        public SaleDiaryProvider() : base(ActivityArchiveKind.DiaryActivity)
+        {
+            // The preference is true by default, so the not-done filter is the default choice.
+            bool useNotDoneFilter = !SoPreference.GetBool("Visual", "FilterCompletedFromTodo", false);            //  default is to filter ...
+            _wantDoneNotDoneFilter = useNotDoneFilter ? DoneNotDoneFilter.NotDoneFilter : DoneNotDoneFilter.AllFilter;
+            // This assignment overrides the preference result, so the diary always uses the
+            // not-done filter.
+            _wantDoneNotDoneFilter = DoneNotDoneFilter.NotDoneFilter;
+        }
+
+        public override void PostProcessQuery()
+        {
+            base.PostProcessQuery();
+            // Runs after the base query is built so the done filter is ANDed onto the final
+            // restriction.
+            ApplyDoneNotDoneFilter();
+        }
+
+        private void ApplyDoneNotDoneFilter()
+        {
+            if (_wantDoneNotDoneFilter == DoneNotDoneFilter.DoneTodayFilter)
+            {
+                DateTime start = DateTime.Today;
+                // Last second of today, e.g. today 00:00:00 gives an end of today 23:59:59 for an
+                // inclusive Between.
+                DateTime end = start.AddDays(1).AddSeconds(-1);
+
+                // Acknowledged sales dated today, or any open or cancelled sale regardless of
+                // date.
+                Query.Query.RestrictionAnd((_ourSaleTable.Done.Equal(S.Parameter(SaleDone.TaggedAcknowledged)))
+                        .And(_ourSaleTable.Saledate.Between(S.Parameter(start), S.Parameter(end)))
+                        .Or(_ourSaleTable.Done.In(S.Parameter(SaleDone.Open), S.Parameter(SaleDone.Cancelled))));
+            }
+            else if (_wantDoneNotDoneFilter == DoneNotDoneFilter.NotDoneFilter)
+            {
+                // Only open or cancelled sales are treated as not done.
+                Query.Query.RestrictionAnd(_ourSaleTable.Done.In(S.Parameter(SaleDone.Open), S.Parameter(SaleDone.Cancelled)));
+            }
+        }
+    }
+}

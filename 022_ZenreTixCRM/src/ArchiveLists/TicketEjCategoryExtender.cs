@@ -1,0 +1,39 @@
+namespace ZenreTix.CRM.ArchiveLists
+{
+  using ZenreTix.CRM.Data;
+  using ZenreTix.Data;
+  using ZenreTix.Util;
+
+  /// <summary>
+  /// Provides the ability to easily extract the relevant fields for a category when there is a ticket.
+  /// </summary>
+  public class TicketEjCategoryExtender : EjCategoryExtenderBase
+  {
+    private EjCategoryTableInfo _primaryTable = TablesInfo.GetEjCategoryTableInfo();
+
+    /// <summary>Constructor</summary>
+    public TicketEjCategoryExtender()
+      : base(ArchiveLists.EjCategoryExtenderBase.Features.None)
+    {
+    }
+
+    ///<inheritdoc/>
+    protected override EjCategoryTableInfo SetJoin()
+    {
+      TicketTableInfo leftHandTable = (TicketTableInfo)Parent.TableToExtend;
+      // Joins on the ticket's current category. TicketOrigCategoryExtender uses the original
+      // category instead.
+      SetLeftOuterOrInnerJoin(leftHandTable.Category.Equal(_primaryTable.EjCategoryId));
+      return _primaryTable;
+    }
+
+    /// <inheritdoc />
+    public override TableInfo TableToExtend
+    {
+      get
+      {
+        return _primaryTable;
+      }
+    }
+  }
+}

@@ -1,0 +1,7 @@
+namespace ZenreTix.CRM.Entities.Providers
+{
+    public interface ISimpleProjectInfoPopulator
+    {
+        SimpleProjectInfo GetSimpleInfo(int primaryId);
+    }
+}

@@ -1,0 +1,7 @@
+namespace ZenreTix.CRM.Entities.Providers
+{
+    public interface ISimpleSaleInfoPopulator
+    {
+        SimpleSaleInfo GetSimpleInfo(int primaryId);
+    }
+}

@@ -1,0 +1,10 @@
+using ZenreTix;
+
+namespace ZenreTix.CRM.Entities.Providers
+{
+    public interface ISimpleSelectionInfoPopulator
+    {
+        SimpleSelectionInfo GetSimpleInfo(int primaryId);
+
+    }
+}

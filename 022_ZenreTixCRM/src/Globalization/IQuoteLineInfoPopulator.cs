@@ -1,0 +1,9 @@
+using ZenreTix;
+
+namespace ZenreTix.CRM.Globalization;
+
+public interface IQuoteLineInfoPopulator
+{
+    ZenreTix.CRM.QuoteLineInfo GetSimpleInfo(int primaryId);
+
+}

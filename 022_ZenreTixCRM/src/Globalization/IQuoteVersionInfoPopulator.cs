@@ -1,0 +1,9 @@
+using ZenreTix;
+
+namespace ZenreTix.CRM.Globalization;
+
+public interface IQuoteVersionInfoPopulator
+{
+    ZenreTix.CRM.QuoteVersionInfo GetSimpleInfo(int primaryId);
+
+}

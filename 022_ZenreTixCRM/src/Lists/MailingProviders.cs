@@ -1,0 +1,113 @@
+using ZenreTix.Contracts.Plugins;
+using System.Collections.Generic;
+
+namespace ZenreTix.CRM.Lists
+{
+    /// <summary>
+    /// If we can get here we need no further checks. If the user is not allowed to see the list it will not show in drop-down. Since the permissions are actually what
+    /// controls visibility of the input box that inputs listname="..."
+    /// </summary>
+    [MDOProviderPlugin(ProviderName)]
+    public class HtmlMailingProvider : ISoListProvider
+    {
+        public const string ProviderName = "htmlmailing";
+        /// <summary>
+        /// Each extra id must stay unique among the providers that share the shipment table, or
+        /// their histories mix.
+        /// </summary>
+        public const int extraId = 1;
+
+        public HistoryInfo HistoryInfo => new HistoryInfo(ProviderName, ZenreTix.Data.TablesInfo.GetSShipmentTableInfo().TableName, extraId);
+
+        private List<ISoListItem> _historyItems = new List<ISoListItem>();
+        private List<ISoListItem> _rootItems = new List<ISoListItem>();
+        private List<ISoListHeading> _headingItems = new List<ISoListHeading>();
+
+        public List<ISoListItem> HistoryItems { get { return _historyItems; } }
+        public List<ISoListItem> RootItems { get { return _rootItems; } }
+        public List<ISoListHeading> HeadingItems { get { return _headingItems; } }
+
+        void ISoListProvider.Construct(string listName, string additionalInfo, int[] historyIDs, bool onlyReadHistory, string searchValue, bool forceFlatList)
+        {
+        }
+    }
+
+    /// <summary>
+    /// If we can get here we need no further checks. If the user is not allowed to see the list it will not show in drop-down. Since the permissions are actually what
+    /// controls visibility of the input box that inputs listname="..."
+    /// </summary>
+    [MDOProviderPlugin(ProviderName)]
+    public class SmsMailingProvider : ISoListProvider
+    {
+        public const string ProviderName = "smsmailing";
+        public const int extraId = 2;
+
+        public HistoryInfo HistoryInfo => new HistoryInfo(ProviderName, ZenreTix.Data.TablesInfo.GetSShipmentTableInfo().TableName, extraId);
+
+        private List<ISoListItem> _historyItems = new List<ISoListItem>();
+        private List<ISoListItem> _rootItems = new List<ISoListItem>();
+        private List<ISoListHeading> _headingItems = new List<ISoListHeading>();
+
+        public List<ISoListItem> HistoryItems { get { return _historyItems; } }
+        public List<ISoListItem> RootItems { get { return _rootItems; } }
+        public List<ISoListHeading> HeadingItems { get { return _headingItems; } }
+
+        void ISoListProvider.Construct(string listName, string additionalInfo, int[] historyIDs, bool onlyReadHistory, string searchValue, bool forceFlatList)
+        {
+        }
+    }
+
+    /// <summary>
+    /// If we can get here we need no further checks. If the user is not allowed to see the list it will not show in drop-down. Since the permissions are actually what
+    /// controls visibility of the input box that inputs listname="..."
+    /// </summary>
+    [MDOProviderPlugin(ProviderName)]
+    public class DocumentMailingProvider : ISoListProvider
+    {
+        public const string ProviderName = "documentmailing";
+        public const int extraId = 3;
+
+        public HistoryInfo HistoryInfo => new HistoryInfo(ProviderName, ZenreTix.Data.TablesInfo.GetSShipmentTableInfo().TableName, extraId);
+
+        private List<ISoListItem> _historyItems = new List<ISoListItem>();
+        private List<ISoListItem> _rootItems = new List<ISoListItem>();
+        private List<ISoListHeading> _headingItems = new List<ISoListHeading>();
+
+        public List<ISoListItem> HistoryItems { get { return _historyItems; } }
+        public List<ISoListItem> RootItems { get { return _rootItems; } }
+        public List<ISoListHeading> HeadingItems { get { return _headingItems; } }
+
+        void ISoListProvider.Construct(string listName, string additionalInfo, int[] historyIDs, bool onlyReadHistory, string searchValue, bool forceFlatList)
+        {
+        }
+    }
+
+    /// <summary>
+    /// If we can get here we need no further checks. If the user is not allowed to see the list it will not show in drop-down. Since the permissions are actually what
+    /// controls visibility of the input box that inputs listname="..."
+    /// </summary>
+    [MDOProviderPlugin(ProviderName)]
+    public class MailingProvider : ISoListProvider
+    {
+        /// <summary>
+        /// Zero is the general mailing list; the other kinds use 1 to 3.
+        /// </summary>
+        public const int extraId = 0;
+
+        public const string ProviderName = "mailing";
+
+        void ISoListProvider.Construct(string listName, string additionalInfo, int[] historyIDs, bool onlyReadHistory, string searchValue, bool forceFlatList)
+        {
+        }
+
+        public HistoryInfo HistoryInfo => new HistoryInfo(ProviderName, ZenreTix.Data.TablesInfo.GetSShipmentTableInfo().TableName, extraId);
+
+        private List<ISoListItem> _historyItems = new List<ISoListItem>();
+        private List<ISoListItem> _rootItems = new List<ISoListItem>();
+        private List<ISoListHeading> _headingItems = new List<ISoListHeading>();
+
+        public List<ISoListItem> HistoryItems { get { return _historyItems; } }
+        public List<ISoListItem> RootItems { get { return _rootItems; } }
+        public List<ISoListHeading> HeadingItems { get { return _headingItems; } }
+    }
+}

@@ -1,0 +1,60 @@
+namespace ZenreTix.CRM.Lists;
+
+/// <summary>
+/// Custom list for listing sale types
+/// </summary>
+[MDOProviderPlugin("SaleType")]
+public class SaleTypeProvider : MDOProviderBase
+{
+	public const string ProviderName = "SaleType";
+
+	protected override string GetItemExtraInfo(ListTableRow row)
+	{
+		// ExtraInfo holds the expected duration in minutes as text.
+		return Convert.ToString(convertToMinutes((int)row.GetValue("saleDuration"), (DurationUnit)row.GetValue("DurationUnit")));
+	}
+
+	private int convertToMinutes(int duration, DurationUnit dUnit)
+	{
+		// default to three months when no duration is set
+		if (dUnit == DurationUnit.Undefined && duration == 0)
+		{
+			dUnit = DurationUnit.Months;
+			duration = 3;
+		}
+
+		// Hours to months are measured from now, so the minutes depend on the date: 1 month from 1
+		// January is 44640 minutes. An unmatched unit leaves future at MinValue.
+		DateTime current = DateTime.Now;
+		DateTime future = DateTime.MinValue;
+
+		switch (dUnit)
+		{
+			case DurationUnit.Minutes:
+				return duration;
+
+			case DurationUnit.Hours:
+				future = current.AddHours(duration);
+				break;
+			case DurationUnit.Days:
+				future = current.AddDays(duration);
+				break;
+			case DurationUnit.Weeks:
+				future = current.AddDays(duration * 7);
+				break;
+			case DurationUnit.Months:
+				future = current.AddMonths(duration);
+				break;
+		}
+
+		return (int)(future - current).TotalMinutes;
+	}
+	public override HistoryInfo HistoryInfo
+	{
+		get
+		{
+			// Sale types have no history list.
+			return null;
+		}
+	}
+}

@@ -1,0 +1,36 @@
+using System.Collections.Immutable;
+using ZenreTix.CRM.Rows.Implementation;
+using System.Diagnostics.CodeAnalysis;
+using ZenreTix.Factory;
+
+namespace ZenreTix.CRM.Rows.PrivateFactory
+{
+	/// <summary>
+	/// Registered through ClassFactory for RelationDefinitionGroupLinkRow; null is returned when
+	/// the arguments fit no constructor shape.
+	/// </summary>
+	[ClassFactory(typeof(RelationDefinitionGroupLinkRow))]
+	[ExcludeFromCodeCoverage]
+	public class PrivateRelationDefinitionGroupLinkRowFactory : IPrivateFactory
+	{
+		object IPrivateFactory.Create(System.Type type, System.Type[] constructorArgumentTypes, object[] constructorArguments)
+		{
+			// The declared argument type is tested, not the value, so a null argument declared as
+			// an index subtype still reaches the constructor.
+			if(constructorArgumentTypes.Length == 1 && typeof(RelationDefinitionGroupLinkRow.RelationDefinitionGroupLinkRowIdxBase).IsAssignableFrom(constructorArgumentTypes[0]))
+			{
+				return new RelationDefinitionGroupLinkRow((RelationDefinitionGroupLinkRow.RelationDefinitionGroupLinkRowIdxBase)constructorArguments[0]);
+			}
+
+			if(constructorArgumentTypes.Length == 0)
+			{
+				// With no arguments the row is built with a null index.
+				return new RelationDefinitionGroupLinkRow(null);
+			}
+			else
+			{
+				return null;
+			}
+		}
+	}
+}

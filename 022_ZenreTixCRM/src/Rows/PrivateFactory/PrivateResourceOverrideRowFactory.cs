@@ -1,0 +1,51 @@
+using System;
+using System.Diagnostics.CodeAnalysis;
+using System.IO;
+using System.Reflection;
+
+using Microsoft.Extensions.Logging;
+
+using ZenreTix.Factory;
+using ZenreTix.DB;
+using ZenreTix.DB.Xml;
+using ZenreTix.DDE;
+using ZenreTix.Exceptions;
+using ZenreTix.CRM.Data;
+using ZenreTix.CRM.Documents;
+using ZenreTix.CRM.Logging;
+using ZenreTix.CRM.Rows;
+using ZenreTix.CRM.SaveHandler;
+using ZenreTix.CRM.TeleService;
+using ZenreTix.CRM.Tickets;
+using ZenreTix.CRM.Util;
+
+
+namespace ZenreTix.CRM.Rows.PrivateFactory  {
+	/// <summary>
+	/// Registers this factory for ResourceOverrideRow, dispatching on constructorArgumentTypes.
+	/// </summary>
+	[ClassFactory(typeof(ResourceOverrideRow))]
+	[ExcludeFromCodeCoverage]
+	public class PrivateResourceOverrideRowFactory : IPrivateFactory  {
+ 
+	#region IPrivateFactory interface
+		/// <summary>
+		/// Returns null when no branch matches.
+		/// </summary>
+		object IPrivateFactory.Create(Type type, Type[] constructorArgumentTypes, object[] constructorArguments) {
+			// Derived index types are accepted. A null argument with a matching declared type
+			// reaches the constructor as null.
+			if (constructorArgumentTypes.Length == 1 && typeof(ResourceOverrideRow.ResourceOverrideRowIdxBase).IsAssignableFrom(constructorArgumentTypes[0]))
+				return new ResourceOverrideRow((ResourceOverrideRow.ResourceOverrideRowIdxBase)constructorArguments[0]);
+
+			else if (constructorArgumentTypes.Length == 0)
+				return new ResourceOverrideRow();
+
+			else
+				return null;
+		}
+		#endregion
+
+	}
+
+}

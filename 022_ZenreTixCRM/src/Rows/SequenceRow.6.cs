@@ -1,0 +1,14 @@
+using ZenreTix.Data;
+
+using ZenreTix.CRM.Data;
+using System.Diagnostics.CodeAnalysis;
+
+namespace ZenreTix.CRM.Rows
+{
+#pragma warning disable RS0016
+	[ExcludeFromCodeCoverage]
+	public partial class SequenceRow
+	{
+	}
+	#pragma warning restore RS0016
+}

@@ -1,0 +1,11 @@
+using ZenreTix.Security.Permissions;
+
+namespace ZenreTix.Data.Cache
+{
+	internal class CacheCollection
+	{
+		private CacheCollection()
+		{
+		}
+	}
+}

@@ -1,0 +1,58 @@
+using System;
+using System.Text;
+using System.ServiceModel;
+using System.Runtime.Serialization;
+using ZenreTix.Data;
+
+namespace ZenreTix.CRM.Services
+{
+    [DataContractAttribute (Namespace = "http://www.zenretix.net/ws/crm/NetServer/10.0.0.0")]
+    [Serializable()]
+    public partial class FieldInfoDecimal : FieldInfoBase
+	{
+		#region Constructor
+		public FieldInfoDecimal()
+		{
+		}
+		#endregion
+
+		#region Public properties
+#pragma warning disable
+		[DataMember()]
+		public virtual double DefaultValue { get; set; }
+
+		[DataMember()]
+		public virtual int Precision { get; set; }
+
+#pragma warning restore
+		#endregion
+
+		#region ToString
+		/// <summary>
+		/// Returns a string representation of the current object
+		/// </summary>
+		public override string ToString()
+		{
+			return ToString ("");
+		}
+
+		/// <summary>
+		/// Returns a string representation of the current object, using the prefix string in front of each line of text
+		/// </summary>
+		public override string ToString (string prefix)
+		{
+			StringBuilder sb = new StringBuilder ();
+
+			// Base lines first. The double prints with current-culture formatting, so 1.5 may
+			// appear as "1,5".
+			sb.Append (base.ToString (prefix));
+
+			sb.Append (prefix + "DefaultValue = " + DefaultValue.ToString() + " \n");
+			sb.Append (prefix + "Precision = " + Precision.ToString() + " \n");
+
+			return sb.ToString ();
+		}
+
+		#endregion
+	}
+}

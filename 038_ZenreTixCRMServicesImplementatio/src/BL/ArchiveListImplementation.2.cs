@@ -1,0 +1,3 @@
+namespace ZenreTix.CRM.Services.Implementation.BL
+{
+}

@@ -1,0 +1,9 @@
+namespace ZenreTix.CRM.Services.Implementation.BL
+{
+    internal static class DataRightImplementation
+    {
+        public static void GetDataRight(int idxDataRightId)
+        {
+        }
+    }
+}

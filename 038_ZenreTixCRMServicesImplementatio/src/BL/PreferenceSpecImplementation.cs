@@ -1,0 +1,6 @@
+namespace ZenreTix.CRM.Services.Implementation.BL
+{
+    class PreferenceSpecImplementation
+    {
+    }
+}

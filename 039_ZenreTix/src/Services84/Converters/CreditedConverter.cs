@@ -1,0 +1,90 @@
+using System;
+using System.Linq;
+
+namespace ZenreTix.Services84.Converters
+{
+    /// <summary>
+    /// Converter class for ZenreTix.CRM.Services.Credited.
+    /// Please use the ToServices84 method to convert this class from the type ZenreTix.CRM.Services.Credited 
+    /// to the versioned type Credited, and FromServices84 to convert it back.
+    /// </summary>
+    public static class CreditedConverter
+    {
+        #region Credited
+        /// <summary>
+        /// Copies Id, Value and Tooltip into a new versioned Credited. A null source gives null.
+        /// </summary>
+        public static Credited ToServices84(this ZenreTix.CRM.Services.Credited source)
+        {
+            if (source == null)
+                return (null);
+
+            var target = new Credited
+            {
+                Id = source.Id,
+                Value = source.Value,
+                Tooltip = source.Tooltip
+            };
+
+            // Called after the copy so the custom hook can override or extend the copied fields.
+            CustomConverters.ToServices84(source, target);
+
+            return target;
+        }
+
+        /// <summary>
+        /// Reverse mapping of the same three fields. A null source gives null.
+        /// </summary>
+        public static ZenreTix.CRM.Services.Credited FromServices84(this Credited source)
+        {
+            if (source == null)
+                return (null);
+
+            var target = new ZenreTix.CRM.Services.Credited
+            {
+                Id = source.Id,
+                Value = source.Value,
+                Tooltip = source.Tooltip
+            };
+
+            // Must follow the initializer so custom changes are not overwritten.
+            CustomConverters.FromServices84(source, target);
+
+            return target;
+        }
+
+        /// <summary>
+        /// Keeps length and order. Null elements stay null, and an empty array stays empty.
+        /// </summary>
+        public static Credited[] ToServices84(this ZenreTix.CRM.Services.Credited[] source)
+        {
+            if (source == null)
+                return (null);
+
+            var array = new Credited[source.Length];
+            
+            for (int i = 0; i < source.Length; i++)
+                array[i] = source[i].ToServices84();
+            
+            return (array);
+        }
+
+        /// <summary>
+        /// Reverse array mapping. It keeps length, order and null entries.
+        /// </summary>
+        public static ZenreTix.CRM.Services.Credited[] FromServices84(this Credited[] source)
+        {
+            if (source == null)
+                return (null);
+
+            var array = new ZenreTix.CRM.Services.Credited[source.Length];
+            
+            for (int i = 0; i < source.Length; i++)
+                array[i] = source[i].FromServices84();
+            
+            return (array);
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,132 @@
+using System;
+using System.Web.Compilation;
+using System.Xml.Serialization;
+using BraviVan;
+using SoSecurity;
+using SoSecurity.SoPrinciple;
+using ZenreTix.CRM.ProductConfiguration.ConfigurationRules;
+using ZenreTix.CRM.ProductConfiguration.Helpers;
+using ZenreTix.CRM.ProductConfiguration.Import;
+using ZenreTix.CRM.ProductConfiguration.Services;
+using ZenreTix.CRM.ProductConfiguration.Services.Logging;
+using ZenreTix.CRM.ProductConfiguration.UI;
+using ZenreTix.CRM.ProductConfiguration.UpdateQueue;
+using ZenreTix.CRM.Services;
+using ZenreTix.CRM.Services.Generic;
+using ZenreTix.Data;
+using ZenreTix.Data.Schema.Tables;
+using ZenreTix.Logging;
+using ZenreTix.Misc;
+using ZenreTix.Search;
+using ZenreTix.Services.Security;
+using ZenreTix.WebControls;
+using ZenreTix.Util;
+using ZenreTix.WebControls.SoDate.Js;
+using ZenreTix.WebControls.SoMultiCheckList;
+using System.Web.UI.WebControls;
+
+namespace ZenreTix.Services84.Converters
+{
+    /// <summary>
+    /// Helper class for 84 API
+    /// </summary>
+    public static class ProductCategoryConverter
+    {
+
+		
+        /// <summary>
+        /// Converts type from service assembly to Services84.ProductCategory assembly
+        /// </summary>
+        public static ZenreTix.Services84.ProductCategory ToServices84(this ZenreTix.CRM.Services.ProductCategory source)
+        {
+            // A null category maps to null rather than throwing.
+            if (source == null)
+            {
+                return null;
+            }
+            
+            // Only Id, Value and Tooltip are carried between the two types.
+            var destination = 
+                new ZenreTix.Services84.ProductCategory()
+                {
+					Id = source.Id
+                    , Value = source.Value
+                    , Tooltip = source.Tooltip
+                };
+                
+            // Runs after the field copy, so its values win.
+            CustomConverters.ToServices84(source, destination);
+            
+            return destination;
+        }
+        
+        /// <summary>
+        /// Converts from type ZenreTix.Services84.ProductCategory to ZenreTix.CRM.Services.ProductCategory
+        /// </summary>
+        public static ZenreTix.CRM.Services.ProductCategory FromServices84(this ZenreTix.Services84.ProductCategory source)
+        {
+            // Null in gives null out.
+            if (source == null)
+            {
+                return null;
+            }
+            
+            var destination = 
+                new ZenreTix.CRM.Services.ProductCategory()
+                {
+					Id = source.Id
+                    , Value = source.Value
+                    , Tooltip = source.Tooltip
+                };
+                
+            // Called last so its changes override the copy.
+            CustomConverters.FromServices84(source, destination);
+            
+            return destination;
+        }
+        
+        /// <summary>
+        /// Converts collection of Type from service contract assembly to Services84.ProductCategory
+        /// </summary>
+        public static ZenreTix.Services84.ProductCategory[] ToServices84(this ZenreTix.CRM.Services.ProductCategory[] source)
+        {
+            // Null stays null; an empty array becomes a new empty array.
+            if (source == null)
+            {
+                return null;
+            }
+            
+            var destination = new ZenreTix.Services84.ProductCategory[source.Length];
+            
+            for (int i = 0; i < source.Length; i++)
+            {
+                // Null elements are kept in place.
+                destination[i] = source[i].ToServices84();
+            }
+            
+            return destination;
+        }
+        
+        /// <summary>
+        /// Converts from collection of type ZenreTix.Services84.ProductCategory to ZenreTix.CRM.Services.ProductCategory.
+        /// </summary>
+        public static ZenreTix.CRM.Services.ProductCategory[] FromServices84(this ZenreTix.Services84.ProductCategory[] source)
+        {
+            // Null stays null; an empty array becomes a new empty array.
+            if (source == null)
+            {
+                return null;
+            }
+            
+            var destination = new ZenreTix.CRM.Services.ProductCategory[source.Length];
+            
+            for (int i = 0; i < source.Length; i++)
+            {
+                // Length and order match the source.
+                destination[i] = source[i].FromServices84();
+            }
+            
+            return destination;
+        }
+    }
+}

@@ -1,0 +1,53 @@
+using ZenreTix.CRM.Services;
+
+namespace ZenreTix.Services84.Converters
+{
+    /// <summary>
+    /// The UsageStats shapes share no copied members, so the whole conversion is done by
+    /// CustomConverters.
+    /// </summary>
+    public static class UsageStatsConverter
+    {
+        public static UsageStats ToServices84(this ZenreTix.CRM.Services.UsageStats source)
+        {
+            if (source is null) return null;
+            var target = new UsageStats
+            {
+            };
+            // The target is new and empty here, so it holds only what CustomConverters fills in.
+            CustomConverters.ToServices84(source, target);
+            return target;
+        }
+
+        public static ZenreTix.CRM.Services.UsageStats FromServices84(this UsageStats source)
+        {
+            if (source is null) return null;
+            var target = new ZenreTix.CRM.Services.UsageStats
+            {
+            };
+            CustomConverters.FromServices84(source, target);
+            return target;
+        }
+
+        /// <summary>
+        /// Keeps length and order; null elements stay null, and an empty array gives an empty
+        /// array.
+        /// </summary>
+        public static UsageStats[] ToServices84(this ZenreTix.CRM.Services.UsageStats[] source)
+        {
+            if (source is null) return null;
+            var result = new UsageStats[source.Length];
+            for (int i = 0; i < source.Length; i++) result[i] = source[i].ToServices84();
+            return result;
+        }
+
+            public static ZenreTix.CRM.Services.UsageStats[] FromServices84(this UsageStats[] source)
+        {
+            if (source is null) return null;
+            var result = new ZenreTix.CRM.Services.UsageStats[source.Length];
+            for (int i = 0; i < source.Length; i++) result[i] = source[i].FromServices84();
+            return result;
+        }
+
+    }
+}

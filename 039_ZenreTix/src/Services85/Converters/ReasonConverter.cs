@@ -1,0 +1,80 @@
+namespace ZenreTix.Services85.Converters
+{
+    /// <summary>
+    /// Maps Reason between the internal CRM type and the versioned service contract, in both
+    /// directions, singly and as arrays.
+    /// </summary>
+    public static class ReasonConverter
+    {
+        /// <summary>
+        /// A null source gives null, so optional values pass through without an exception.
+        /// </summary>
+        public static ZenreTix.Services85.Reason ToServices85(this ZenreTix.CRM.Services.Reason source)
+        {
+            if (source is null)
+                return null;
+
+            var target = new ZenreTix.Services85.Reason
+            {
+                Id = source.Id,
+                Value = source.Value,
+                Tooltip = source.Tooltip,
+            };
+
+            // Runs after the field copy, so the custom hook sees a filled target and its changes
+            // take precedence.
+            CustomConverters.ToServices85(source, target);
+
+            return target;
+        }
+
+        public static ZenreTix.CRM.Services.Reason FromServices85(this ZenreTix.Services85.Reason source)
+        {
+            if (source is null)
+                return null;
+
+            var target = new ZenreTix.CRM.Services.Reason
+            {
+                Id = source.Id,
+                Value = source.Value,
+                Tooltip = source.Tooltip,
+            };
+
+            CustomConverters.FromServices85(source, target);
+
+            return target;
+        }
+
+
+        /// <summary>
+        /// Keeps length and order; a null element maps to null because the single-item overload
+        /// accepts null.
+        /// </summary>
+        public static ZenreTix.Services85.Reason[] ToServices85(this ZenreTix.CRM.Services.Reason[] source)
+        {
+            if (source is null)
+                return null;
+
+            // An empty source gives an empty array, not null.
+            ZenreTix.Services85.Reason[] target = new ZenreTix.Services85.Reason[source.Length];
+
+            for (int i = 0; i < source.Length; i++)
+                target[i] = source[i].ToServices85();
+
+            return target;
+        }
+
+        public static ZenreTix.CRM.Services.Reason[] FromServices85(this ZenreTix.Services85.Reason[] source)
+        {
+            if (source is null)
+                return null;
+
+            ZenreTix.CRM.Services.Reason[] target = new ZenreTix.CRM.Services.Reason[source.Length];
+
+            for (int i = 0; i < source.Length; i++)
+                target[i] = source[i].FromServices85();
+
+            return target;
+        }
+    }
+}

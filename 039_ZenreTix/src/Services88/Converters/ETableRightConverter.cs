@@ -1,0 +1,46 @@
+using ZenreTix.Data;
+
+namespace ZenreTix.Services88.Converters
+{
+    /// <summary>
+    /// Maps ETableRight by numeric value, so any flag bits pass through unchanged.
+    /// </summary>
+    public static class ETableRightConverter
+    {
+
+        public static ETableRight ToServices88(this ZenreTix.Data.ETableRight source)
+        {
+            // The whole number is kept, so combined values keep every bit they had.
+            return (ETableRight)source;
+        }
+
+        public static ZenreTix.Data.ETableRight FromServices88(this ETableRight source)
+        {
+            return (ZenreTix.Data.ETableRight)source;
+        }
+
+        public static ETableRight[] ToServices88(this ZenreTix.Data.ETableRight[] source)
+        {
+            // Null gives null; each element is converted at the same index in a new array.
+            if (source == null) { return null; }
+            ETableRight[] array = new ETableRight[source.Length];
+            for (int i = 0; i < source.Length; i++)
+            {
+                array[i] = source[i].ToServices88();
+            }
+            return array;
+        }
+
+        public static ZenreTix.Data.ETableRight[] FromServices88(this ETableRight[] source)
+        {
+            if (source == null) { return null; }
+            ZenreTix.Data.ETableRight[] array = new ZenreTix.Data.ETableRight[source.Length];
+            for (int i = 0; i < source.Length; i++)
+            {
+                array[i] = source[i].FromServices88();
+            }
+            return array;
+        }
+
+    }
+}

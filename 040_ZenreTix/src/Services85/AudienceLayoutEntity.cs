@@ -1,0 +1,28 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace ZenreTix.Services85
+{
+    /// <summary>
+    /// Mirrors the Services86 AudienceLayoutEntity. Its own namespace keeps it a separate contract.
+    /// </summary>
+    [DataContract(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85")]
+    [Serializable()]
+    public class AudienceLayoutEntity : Carrier
+    {
+        [DataMember(Order = 10)]
+        public int AudienceLayoutId { get; set; }
+        [DataMember(Order = 11)]
+        public string InstanceLayout { get; set; }
+        [DataMember(Order = 12)]
+        public string InstanceName { get; set; }
+        [DataMember(Order = 13)]
+        public DateTime CreatedDate { get; set; }
+        [DataMember(Order = 14)]
+        public DateTime UpdatedDate { get; set; }
+        [DataMember(Order = 15)]
+        public Associate CreatedBy { get; set; }
+        [DataMember(Order = 16)]
+        public Associate UpdatedBy { get; set; }
+    }
+}

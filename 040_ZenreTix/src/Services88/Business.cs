@@ -1,0 +1,28 @@
+namespace ZenreTix.Services88
+{
+    using System.Runtime.Serialization;
+    
+    
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="Business", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88")]
+    public class Business : Carrier {
+        
+        /// <summary>
+        /// Business is a plain lookup item with an id, a value and a tooltip.
+        /// </summary>
+        [DataMember(Order=10)]
+        public int Id {
+            get; set;
+        }
+        
+        [DataMember(Order=11)]
+        public string Value {
+            get; set;
+        }
+        
+        [DataMember(Order=12)]
+        public string Tooltip {
+            get; set;
+        }
+    }
+}

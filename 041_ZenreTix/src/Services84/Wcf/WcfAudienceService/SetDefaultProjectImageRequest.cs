@@ -1,0 +1,35 @@
+using System.ServiceModel;
+
+namespace ZenreTix.Services84.Wcf.WcfAudienceService
+{
+	[MessageContract(WrapperName = "SetDefaultProjectImage", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]
+	public class SetDefaultProjectImageRequest : Wcf.SoWcfAuthenticatedRequest
+	{
+		
+		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
+		public string LayoutName;
+		
+		/// <summary>
+		/// The image bytes follow LayoutName in the body. Order 1 must stay after Order 0 for
+		/// existing callers.
+		/// </summary>
+		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 1)]
+		public byte[] Image;
+
+	    public SetDefaultProjectImageRequest()
+	    {
+	    }
+
+	    public SetDefaultProjectImageRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone) : base(soCredentials, timeZone)
+	    {
+	    }
+
+	    public SetDefaultProjectImageRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, string layoutName, byte[] image) : base(soCredentials, timeZone)
+	    {
+	        LayoutName = layoutName;
+	        // The array reference is kept, not copied. Changes the caller makes before sending
+	        // appear in the message.
+	        Image = image;
+	    }
+	}
+}

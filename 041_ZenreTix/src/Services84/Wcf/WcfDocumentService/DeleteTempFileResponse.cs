@@ -1,0 +1,21 @@
+using System.ServiceModel;
+using ZenreTix.Services84.Contract.Callback;
+using ZenreTix.Services84.Contract.Data;
+namespace ZenreTix.Services84.Wcf.WcfDocumentService 
+{
+	/// <summary>
+	/// No body member, so the reply is an empty wrapper plus whatever the base class carries.
+	/// </summary>
+	[MessageContract(WrapperName="DeleteTempFileResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
+	public class DeleteTempFileResponse : SoWcfResponse
+	{
+		
+		public DeleteTempFileResponse()
+		{
+		}
+		public DeleteTempFileResponse(SoTimeZoneHeader timeZone)
+			: base(timeZone)
+		{
+		}
+	}
+}

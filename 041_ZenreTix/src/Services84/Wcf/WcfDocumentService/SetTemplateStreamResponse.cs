@@ -1,0 +1,21 @@
+using System.ServiceModel;
+using ZenreTix.Services84.Contract.Callback;
+using ZenreTix.Services84.Contract.Data;
+namespace ZenreTix.Services84.Wcf.WcfDocumentService 
+{
+	/// <summary>
+	/// Empty reply; the wrapper name must still match what clients expect for this operation.
+	/// </summary>
+	[MessageContract(WrapperName="SetTemplateStreamResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
+	public class SetTemplateStreamResponse : SoWcfResponse
+	{
+		
+		public SetTemplateStreamResponse()
+		{
+		}
+		public SetTemplateStreamResponse(SoTimeZoneHeader timeZone)
+			: base(timeZone)
+		{
+		}
+	}
+}

@@ -1,0 +1,21 @@
+using System.ServiceModel;
+using ZenreTix.Services84.Contract.Callback;
+using ZenreTix.Services84.Contract.Data;
+namespace ZenreTix.Services84.Wcf.WcfDocumentService 
+{
+	/// <summary>
+	/// No body member, so a caller gets only the wrapper and any base-class data back.
+	/// </summary>
+	[MessageContract(WrapperName="VerifyGetDocumentStreamResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
+	public class VerifyGetDocumentStreamResponse : SoWcfResponse
+	{
+		
+		public VerifyGetDocumentStreamResponse()
+		{
+		}
+		public VerifyGetDocumentStreamResponse(SoTimeZoneHeader timeZone)
+			: base(timeZone)
+		{
+		}
+	}
+}

@@ -1,0 +1,63 @@
+using ZenreTix.Services84;
+using System.ServiceModel;
+using System.Xml.Serialization;
+
+namespace ZenreTix.Services84.Wcf.WcfEMailService
+{
+    /// <summary>
+    /// Wrapper name and namespace fix the XML element the service expects, so renaming either
+    /// breaks existing callers. The incoming and outgoing checks share the same body shape.
+    /// </summary>
+    [MessageContract(WrapperName = "AuthenticateIncoming", WrapperNamespace = Constants.WS_NAMESPACE, IsWrapped = true)]
+    public class AuthenticateIncomingRequest : SoWcfAuthenticatedRequest
+    {
+        [MessageBodyMember(Namespace = Constants.WS_NAMESPACE, Order = 0)]
+        public EMailConnectionInfo ConnectionInfo;
+
+        /// <summary>
+        /// Leaves ConnectionInfo null until it is assigned.
+        /// </summary>
+        public AuthenticateIncomingRequest()
+        {
+        }
+
+        public AuthenticateIncomingRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone) 
+            : base(soCredentials, timeZone)
+        {
+        }
+
+        public AuthenticateIncomingRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone,
+            EMailConnectionInfo connectionInfo)
+            : base(soCredentials, timeZone)
+        {
+            ConnectionInfo = connectionInfo;
+        }
+    }
+
+    /// <summary>
+    /// Same body as AuthenticateIncomingRequest; only the wrapper name tells the two operations
+    /// apart.
+    /// </summary>
+    [MessageContract(WrapperName = "AuthenticateOutgoing", WrapperNamespace = Constants.WS_NAMESPACE, IsWrapped = true)]
+    public class AuthenticateOutgoingRequest : SoWcfAuthenticatedRequest
+    {
+        [MessageBodyMember(Namespace = Constants.WS_NAMESPACE, Order = 0)]
+        public EMailConnectionInfo ConnectionInfo;
+
+        public AuthenticateOutgoingRequest()
+        {
+        }
+
+        public AuthenticateOutgoingRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone) 
+            : base(soCredentials, timeZone)
+        {
+        }
+
+        public AuthenticateOutgoingRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone,
+            EMailConnectionInfo connectionInfo)
+            : base(soCredentials, timeZone)
+        {
+            ConnectionInfo = connectionInfo;
+        }
+    }
+}

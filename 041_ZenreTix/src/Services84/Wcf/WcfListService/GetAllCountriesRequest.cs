@@ -1,0 +1,32 @@
+using System.ServiceModel;
+
+namespace ZenreTix.Services84.Wcf.WcfListService
+
+{
+    [MessageContract(WrapperName="GetAllCountries",IsWrapped=true,WrapperNamespace="http://www.zenretix.example/ws/crm/NetServer/Services84")]
+    public class GetAllCountriesRequest : SoWcfAuthenticatedRequest
+    {
+        /// <summary>
+        /// False unless set; the two-argument constructor and the parameterless one both leave it
+        /// false.
+        /// </summary>
+        [MessageBodyMember(Order=0,Namespace="http://www.zenretix.example/ws/crm/NetServer/Services84")]
+	public bool IncludeDeleted;
+
+	public GetAllCountriesRequest() 
+	{
+	}		
+
+	public GetAllCountriesRequest( SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone ) : base( soCredentials, timeZone ) 
+	{
+	}		
+
+	/// <summary>
+	/// The only constructor that sets the flag.
+	/// </summary>
+	public GetAllCountriesRequest( SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, bool includeDeleted ) : base( soCredentials, timeZone ) 
+	{
+		IncludeDeleted = includeDeleted;
+	}	
+    }
+}

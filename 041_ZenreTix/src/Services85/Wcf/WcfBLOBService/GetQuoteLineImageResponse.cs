@@ -1,0 +1,62 @@
+using System;
+using System.Xml.Serialization;
+using ZenreTix.Services.Versioned;
+using ZenreTix.Net.SoWcfAccess;
+using ZenreTix.Services;
+using System.ServiceModel;
+using System.ServiceModel.Channels;
+using System.Security.Permissions;
+using System.ComponentModel;
+
+namespace ZenreTix.Services85.Wcf.WcfBLOBService
+{
+	/*Backup
+	---------------- -------
+	Component        : WcfBLOBService
+	Component type   : Wcf
+	Method signature : public System.Byte[] GetQuoteLineImageResponse( System.Byte[] response )
+	---------------- -------
+	*/
+	/// <summary>
+	/// <para>Declaration: public System.Byte[] GetQuoteLineImageResponse( System.Byte[] response )</para>
+	/// </summary>
+	[MessageContract(WrapperName = "GetQuoteLineImageResponse",WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
+	public class GetQuoteLineImageResponse:SoWcfResponse
+	{
+
+		#region Fields
+
+		///<summary>
+		///<para> Parameter:  System.Byte[]</para>
+		///</summary>
+
+		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
+		public System.Byte[] Response;
+
+		#endregion Fields
+
+		#region Constructors
+
+		/// <summary>
+		/// Response stays null until it is set, so readers must allow for a quote line with no
+		/// image.
+		/// </summary>
+		public GetQuoteLineImageResponse():base()
+		{
+		}
+
+		/// <summary>
+		/// The header goes to the base class; the image bytes become the single body element, at
+		/// Order 0.
+		/// </summary>
+		public GetQuoteLineImageResponse(SoTimeZoneHeader timeZone, System.Byte[] response):base(timeZone)
+		{
+			// The caller's array is stored, not copied, so changes to it before sending change
+			// what is sent.
+			this.Response = response;
+		}
+
+		#endregion Constructors
+
+	}
+}

@@ -1,0 +1,60 @@
+using System.Xml.Serialization;
+using ZenreTix.Services.Versioned;
+using ZenreTix.Net.SoWcfAccess;
+using ZenreTix.Services;
+using System.ServiceModel;
+using System.ServiceModel.Channels;
+using System.Security.Permissions;
+using System.ComponentModel;
+
+namespace ZenreTix.Services85.Wcf.WcfBatchService
+{
+	/*Backup
+	---------------- -------
+	Component        : WcfBatchService
+	Component type   : Wcf
+	Method signature : public ZenreTix.Services85.BatchTaskInfo[] GetBatchTaskInfosByAssociatesResponse( ZenreTix.Services85.BatchTaskInfo[] response )
+	---------------- -------
+	*/
+	/// <summary>
+	/// <para>Declaration: public ZenreTix.Services85.BatchTaskInfo[] GetBatchTaskInfosByAssociatesResponse( ZenreTix.Services85.BatchTaskInfo[] response )</para>
+	/// </summary>
+	[MessageContract(WrapperName = "GetBatchTaskInfosByAssociatesResponse",WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
+	public class GetBatchTaskInfosByAssociatesResponse:SoWcfResponse
+	{
+
+		#region Fields
+
+		///<summary>
+		///<para> Parameter:  ZenreTix.Services85.BatchTaskInfo[]</para>
+		///</summary>
+
+		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
+		public ZenreTix.Services85.BatchTaskInfo[] Response;
+
+		#endregion Fields
+
+		#region Constructors
+
+		/// <summary>
+		/// Response stays null until it is set, which is not the same as an empty list of tasks.
+		/// </summary>
+		public GetBatchTaskInfosByAssociatesResponse():base()
+		{
+		}
+
+		/// <summary>
+		/// No Name is set on the body member, so the field name Response is the element name on the
+		/// wire.
+		/// </summary>
+		public GetBatchTaskInfosByAssociatesResponse(SoTimeZoneHeader timeZone, ZenreTix.Services85.BatchTaskInfo[] response):base(timeZone)
+		{
+			// A null array and an empty one are kept as given; nothing here turns one into the
+			// other. The array itself is stored, not copied.
+			this.Response = response;
+		}
+
+		#endregion Constructors
+
+	}
+}

@@ -1,0 +1,61 @@
+using System.Xml.Serialization;
+using ZenreTix.Services.Versioned;
+using ZenreTix.Net.SoWcfAccess;
+using ZenreTix.Services;
+using System.ServiceModel;
+using System.ServiceModel.Channels;
+using System.Security.Permissions;
+using System.ComponentModel;
+
+namespace ZenreTix.Services85.Wcf.WcfBatchService
+{
+	/*Backup
+	---------------- -------
+	Component        : WcfBatchService
+	Component type   : Wcf
+	Method signature : public ZenreTix.Services85.BatchTaskInfo[] GetBatchTaskInfosByNameAndStateResponse( ZenreTix.Services85.BatchTaskInfo[] response )
+	---------------- -------
+	*/
+	/// <summary>
+	/// <para>Declaration: public ZenreTix.Services85.BatchTaskInfo[] GetBatchTaskInfosByNameAndStateResponse( ZenreTix.Services85.BatchTaskInfo[] response )</para>
+	/// </summary>
+	[MessageContract(WrapperName = "GetBatchTaskInfosByNameAndStateResponse",WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
+	public class GetBatchTaskInfosByNameAndStateResponse:SoWcfResponse
+	{
+
+		#region Fields
+
+		///<summary>
+		///<para> Parameter:  ZenreTix.Services85.BatchTaskInfo[]</para>
+		///</summary>
+
+		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
+		public ZenreTix.Services85.BatchTaskInfo[] Response;
+
+		#endregion Fields
+
+		#region Constructors
+
+		/// <summary>
+		/// Response stays null until it is set, which is not the same as no task matching both name
+		/// and state.
+		/// </summary>
+		public GetBatchTaskInfosByNameAndStateResponse():base()
+		{
+		}
+
+		/// <summary>
+		/// No Name is set on the body member, so the field name Response is the element name on the
+		/// wire.
+		/// </summary>
+		public GetBatchTaskInfosByNameAndStateResponse(SoTimeZoneHeader timeZone, ZenreTix.Services85.BatchTaskInfo[] response):base(timeZone)
+		{
+			// A null array and an empty one are kept as given, and the array is stored by
+			// reference, not copied.
+			this.Response = response;
+		}
+
+		#endregion Constructors
+
+	}
+}

@@ -1,0 +1,21 @@
+using System.ServiceModel;
+using ZenreTix.Services.WcfSharedHeaders;
+
+namespace ZenreTix.Services85.Wcf.WcfEMailService
+{
+	/// <summary>
+	/// The wrapper name and namespace identify this reply on the wire; keep them unchanged.
+	/// </summary>
+	[MessageContract(WrapperName = "SetRepliedAtResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
+	public class SetRepliedAtResponse : SoWcfResponse
+	{
+		public SetRepliedAtResponse()
+		{
+		}
+
+		public SetRepliedAtResponse(SoTimeZoneHeader timeZone) : base(timeZone)
+		{
+
+		}
+	}
+}

@@ -1,0 +1,35 @@
+using System.ServiceModel;
+
+namespace ZenreTix.Services86.Wcf.WcfAudienceService
+{
+    /// <summary>
+    /// A wrapper for the response data of the GetConfigParameter method.
+    /// </summary>
+    [MessageContract(WrapperName = "GetConfigParameterResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped = true)]
+    public class GetConfigParameterResponse : SoWcfResponse
+    {
+        /// <summary>
+        /// Returns the value of the config parameter stored in the database.
+        /// </summary>
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 0)]
+        public AudienceConfigParameter Response;
+
+        /// <summary>
+        /// Do not use this constructor
+        /// </summary>
+        public GetConfigParameterResponse()
+        {
+        }
+
+        /// <summary>
+        /// Do not use this constructor.
+        /// </summary>
+        public GetConfigParameterResponse(SoTimeZoneHeader timeZone, AudienceConfigParameter response)
+            : base(timeZone)
+        {
+            // Response holds the whole AudienceConfigParameter object.
+            // GetConfigParameterValueResponse is the variant that carries only the string value.
+            Response = response;
+        }
+    }
+}

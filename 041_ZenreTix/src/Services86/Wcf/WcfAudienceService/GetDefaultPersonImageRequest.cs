@@ -1,0 +1,34 @@
+using System.ServiceModel;
+
+namespace ZenreTix.Services86.Wcf.WcfAudienceService
+{
+    /// <summary>
+    /// Wrapped in a GetDefaultPersonImage element in this namespace. Changing either breaks
+    /// existing callers.
+    /// </summary>
+    [MessageContract(WrapperName = "GetDefaultPersonImage", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped = true)]
+    public class GetDefaultPersonImageRequest : SoWcfAuthenticatedRequest
+    {
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 0)]
+        public System.String LayoutName;
+
+        public GetDefaultPersonImageRequest()
+            : base()
+        {
+        }
+
+        /// <summary>
+        /// LayoutName stays null with this constructor unless it is set before sending.
+        /// </summary>
+        public GetDefaultPersonImageRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone)
+            : base(soCredentials, timeZone)
+        {
+        }
+
+        public GetDefaultPersonImageRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, System.String layoutName)
+            : base(soCredentials, timeZone)
+        {
+            this.LayoutName = layoutName;
+        }
+    }
+}

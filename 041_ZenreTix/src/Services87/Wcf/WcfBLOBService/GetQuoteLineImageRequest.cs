@@ -1,0 +1,35 @@
+using System.ServiceModel;
+using System.ServiceModel.Channels;
+
+namespace ZenreTix.Services87.Wcf.WcfBLOBService
+{
+    /// <summary>
+    /// The wrapper name and namespace define the body element clients send. Renaming either one
+    /// changes the wire contract.
+    /// </summary>
+    [MessageContract(
+        WrapperName="GetQuoteLineImage",
+        WrapperNamespace=Constants.SERVICE_NAMESPACE_URI,
+        IsWrapped=true )]
+    public class GetQuoteLineImageRequest : SoWcfAuthenticatedRequest
+    {
+        [MessageBodyMember(Namespace=Constants.SERVICE_NAMESPACE_URI, Order=0)] 
+        public int QuoteLineId;
+
+        public GetQuoteLineImageRequest() : base()
+        {
+        }
+
+        public GetQuoteLineImageRequest( SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone ) : base( soCredentials, timeZone )
+        {
+        }
+
+        /// <summary>
+        /// QuoteLineId is the only body member. The shorter constructors leave it at 0.
+        /// </summary>
+        public GetQuoteLineImageRequest( SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, int quoteLineId ) : base( soCredentials, timeZone )
+        {
+            QuoteLineId = quoteLineId;
+        }
+    }
+}

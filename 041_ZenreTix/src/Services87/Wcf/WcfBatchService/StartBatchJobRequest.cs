@@ -1,0 +1,37 @@
+using ZenreTix;
+using System.ServiceModel;
+
+/// <summary>
+/// The request class for the StartBatchJob WCF call
+/// </summary>
+namespace ZenreTix.Services87.Wcf.WcfBatchService
+{
+    [MessageContract(WrapperName = "StartBatchJob", WrapperNamespace = Constants.V87_NET_NAMESPACE, IsWrapped = true)]
+    public class StartBatchJobRequest: SoWcfAuthenticatedRequest
+    {
+        /// <summary>
+        /// Holds the caller's BatchTaskInfo reference. Edits to it made before the message is
+        /// serialized are sent.
+        /// </summary>
+        [MessageBodyMember(Namespace = Constants.V87_NET_NAMESPACE, Order = 0)]
+        public BatchTaskInfo BatchTaskInfo;
+
+        public StartBatchJobRequest()
+        {
+        }
+
+        /// <summary>
+        /// Sets only the headers. BatchTaskInfo stays null until assigned.
+        /// </summary>
+        public StartBatchJobRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone) :
+            base(soCredentials, timeZone)
+        {
+        }
+
+        public StartBatchJobRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, BatchTaskInfo batchTaskInfo) :
+            base(soCredentials, timeZone)
+        {
+            this.BatchTaskInfo = batchTaskInfo;
+        }
+    }
+}

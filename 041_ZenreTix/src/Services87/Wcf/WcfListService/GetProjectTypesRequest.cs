@@ -1,0 +1,18 @@
+using System.ServiceModel;
+using ZenreTix.Services87.Core.TypeConverters;
+
+namespace ZenreTix.Services87.Wcf.WcfListService
+{
+  /// <summary>
+  /// The wrapper name and namespace form the body element. There is no body member, only the base
+  /// credentials and time zone.
+  /// </summary>
+  [MessageContract(WrapperName = "GetProjectTypes",
+                   WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87",
+                   IsWrapped = true)]
+  public class GetProjectTypesRequest : SoWcfAuthenticatedRequest
+  {
+    public GetProjectTypesRequest() { }
+    public GetProjectTypesRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone) : base(soCredentials, timeZone) { }
+  }
+}

@@ -1,0 +1,22 @@
+using System.ServiceModel;
+using System.Web.Services;
+using ZenreTix.Services.Versioned.Contract;
+
+namespace ZenreTix.Services88.Wcf.WcfDashService
+{
+    /// <summary>
+    /// Needs no parameters. Only the credentials and time zone passed to the base class go with it.
+    /// </summary>
+    [MessageContract(WrapperName = ("GetDashCollection"), WrapperNamespace = ("http://www.zenretix.net/ws/crm/NetServer/Services88"), IsWrapped = true)]
+    public class GetDashCollectionRequest : SoWcfAuthenticatedRequest
+    {
+        public GetDashCollectionRequest()
+        {
+        }
+
+        public GetDashCollectionRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone) :
+            base(soCredentials, timeZone)
+        {
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using ZenreTix.Services88.Contract.EMailService;
+using System.ServiceModel;
+
+namespace ZenreTix.Services88.Wcf.WcfEMailService
+{
+    /// <summary>
+    /// There are no body members, so the wrapper element stays empty. Only the credentials and time
+    /// zone passed to the base vary.
+    /// </summary>
+    [MessageContract(WrapperName = "CreateDefaultEMailCustomHeader", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
+    public class CreateDefaultEMailCustomHeaderRequest : SoWcfAuthenticatedRequest
+    {
+        public CreateDefaultEMailCustomHeaderRequest()
+        {
+        }
+
+        public CreateDefaultEMailCustomHeaderRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone)
+            : base(soCredentials, timeZone)
+        {
+        }
+    }
+}
