@@ -26,6 +26,12 @@ namespace ZenreTix
                 get { return _name; }
             }
 
+            /// <summary>
+            /// False for plugins that are registered with the service collection instead of being
+            /// found by scanning the assemblies.
+            /// </summary>
+            public bool IsAutoDiscoverable { get; protected set; } = true;
+
             public bool IsZenreTixSigned
             {
                 get { return false; }

@@ -445,6 +445,7 @@ namespace ZenreTix.Configuration
         {
             string RemoteBaseURL { get; set; }
             string ApplicationToken { get; set; }
+            ZenreTix.CRM.Services.ServiceMode DefaultMode { get; set; }
         }
 
         #endregion

@@ -22,6 +22,7 @@ public static partial class ConfigFile
         // Auto properties
         public string? RemoteBaseURL { get; set; }
         public string? ApplicationToken { get; set; }
+        public ZenreTix.CRM.Services.ServiceMode DefaultMode { get; set; }
 
         /// <summary>
         /// Each key falls back to its "ZenreTix:Services:" legacy name, and no default is supplied.
@@ -30,12 +31,19 @@ public static partial class ConfigFile
         {
             RemoteBaseURL    = GetStringValue(nameof(RemoteBaseURL), legacyKeyFramework: "ZenreTix:Services:RemoteBaseURL");
             ApplicationToken = GetStringValue(nameof(ApplicationToken), legacyKeyFramework: "ZenreTix:Services:ApplicationToken");
+            // A missing or unknown mode is Local: the application talks to the database itself.
+            Enum.TryParse(GetStringValue(nameof(DefaultMode), legacyKeyFramework: "ZenreTix:Services:DefaultMode"), true, out ZenreTix.CRM.Services.ServiceMode mode);
+            DefaultMode = mode;
         }
 
         public override void SetValues()
         {
             SetStringValue(nameof(RemoteBaseURL), RemoteBaseURL, legacyKeyFramework: "ZenreTix:Services:RemoteBaseURL");
             SetStringValue(nameof(ApplicationToken), ApplicationToken, legacyKeyFramework: "ZenreTix:Services:ApplicationToken");
+            // Several names share one value, so the name in the file is kept while it means the same mode.
+            Enum.TryParse(GetStringValue(nameof(DefaultMode), legacyKeyFramework: "ZenreTix:Services:DefaultMode"), true, out ZenreTix.CRM.Services.ServiceMode current);
+            if (current != DefaultMode)
+                SetStringValue(nameof(DefaultMode), DefaultMode.ToString(), legacyKeyFramework: "ZenreTix:Services:DefaultMode");
         }
     }
     
@@ -55,6 +63,12 @@ public static partial class ConfigFile
         {
             get => ClassFactory.CreateRequired<IServicesConfiguration>().ApplicationToken;
             set => ClassFactory.CreateRequired<IServicesConfiguration>().ApplicationToken = value;
+        }
+
+        public static ZenreTix.CRM.Services.ServiceMode DefaultMode
+        {
+            get => ClassFactory.CreateRequired<IServicesConfiguration>().DefaultMode;
+            set => ClassFactory.CreateRequired<IServicesConfiguration>().DefaultMode = value;
         }
     }
 

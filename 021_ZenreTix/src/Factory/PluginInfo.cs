@@ -16,6 +16,7 @@ namespace ZenreTix.Factory {
         Type _pluginImplementationType;
         Version _assemblyVersion;
         FileVersionInfo _fileVersion;
+        Func<IPlugin> _factory;
 
         private PluginInfo(Type type) {
             _pluginImplementationType = type;
@@ -46,6 +47,25 @@ namespace ZenreTix.Factory {
                 return null;
             }
             return new PluginInfo(type);
+        }
+
+        /// <summary>
+        /// Generates a PluginInfo for a plugin registered with the service collection; its instances
+        /// come from <paramref name="factory"/>.
+        /// </summary>
+        internal static PluginInfo Create(Type type, Func<IPlugin> factory) {
+            PluginInfo info = Create(type);
+            if (info != null) {
+                info._factory = factory;
+            }
+            return info;
+        }
+
+        /// <summary>
+        /// Checks if a type is a plugin whose attribute also meets <paramref name="attributeCondition"/>.
+        /// </summary>
+        public static bool IsValidPlugin(Type type, Func<PluginAttribute, bool> attributeCondition) {
+            return IsValidPlugin(type) && attributeCondition((PluginAttribute)type.GetCustomAttributes(typeof(PluginAttribute), false)[0]);
         }
 
         /// <summary>
@@ -134,6 +154,9 @@ namespace ZenreTix.Factory {
         /// </summary>
         /// <returns>A new instance of this plugin, or null if no default constructor was found</returns>
         public IPlugin Create() {
+            if (_factory != null) {
+                return _factory();
+            }
             // NonPublic is included so plugins may hide their constructors from direct
             // construction; the result is null when the type does not implement IPlugin.
             ConstructorInfo ci = PluginImplementationType.GetConstructor(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, Type.EmptyTypes, new ParameterModifier[0]);

@@ -1,6 +1,6 @@
 using ZenreTix.CRM.Cache;
 using ZenreTix.CRM.Data;
-using ZenreTix.CRM.Entities.ConflictDetector;
+using static ZenreTix.CRM.Entities.ConflictDetector;
 using ZenreTix.CRM.Exceptions;
 using ZenreTix.CRM.Globalization;
 using ZenreTix.CRM.Rows;

@@ -8,7 +8,7 @@ using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using ZenreTix.CRM.Cache;
 using ZenreTix.CRM.Data;
-using ZenreTix.SoSession;
+using static ZenreTix.SoSession;
 using ZenreTix.SoCRM.Util;
 using ZenreTix.SoCRM.ArchiveLists;
 using System.Linq;

@@ -7,6 +7,7 @@ using ZenreTix.Exceptions;
 using ZenreTix.Threading;
 using ZenreTix.Util;
 using ZenreTix.Util.Logging;
+using Task = System.Threading.Tasks.Task;
 
 namespace ZenreTix.CRM.Entities;
 

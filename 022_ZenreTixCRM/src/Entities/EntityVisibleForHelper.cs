@@ -10,6 +10,7 @@ using ZenreTix.CRM.Services;
 using ZenreTix.CRM.Security;
 using ZenreTix.Factory;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using System.Data.Common;
 
 namespace ZenreTix.CRM.Entities

@@ -6,7 +6,7 @@ using ZenreTix;
 using ZenreTix.Collections;
 using ZenreTix.Configuration;
 using ZenreTix.CRM.Mail;
-using ZenreTix.CRM.Rows.BinaryObjectRows;
+using static ZenreTix.CRM.Rows.BinaryObjectRows;
 using ZenreTix.Diagnostics;
 using ZenreTix.IO;
 

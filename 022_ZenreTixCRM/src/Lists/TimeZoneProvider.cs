@@ -20,6 +20,7 @@ using ZenreTix.CRM.Lists;
 using ZenreTix.Threading.Tasks;
 using System.Threading;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using ZenreTix.Text.Core;
 
 

@@ -2,6 +2,7 @@ using System;
 using Zomp.SyncMethodGenerator;
 using System.Linq; 
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using System.Data.Common;
 using ZenreTix;
 using ZenreTix.CRM;

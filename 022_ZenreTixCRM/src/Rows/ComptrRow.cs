@@ -7,6 +7,7 @@ using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Services;
 using ZenreTix.Util;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 
 namespace ZenreTix.CRM.Rows
 {

@@ -1,5 +1,6 @@
 using System.Threading;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using ZenreTix.Exceptions;

@@ -11,6 +11,7 @@ using ZenreTix.Globalization;
 
 using System;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using System.Diagnostics.CodeAnalysis;
 
 using Zomp.SyncMethodGenerator;

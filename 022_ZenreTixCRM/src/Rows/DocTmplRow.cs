@@ -1,5 +1,6 @@
 using System;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using System.Threading;
 using ZenreTix;
 using ZenreTix.CRM.Messaging.BPI.V1000_2006_3_SP2;

@@ -6,6 +6,7 @@ using ZenreTix.Data.SQL;
 using ZenreTix.Exceptions;
 using ZenreTix.Factory;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using System.Threading;
 using Zomp.SyncMethodGenerator;
 using System.Diagnostics.CodeAnalysis;

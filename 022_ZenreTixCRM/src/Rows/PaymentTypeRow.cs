@@ -10,6 +10,7 @@ using System.Diagnostics.CodeAnalysis;
 using Zomp.SyncMethodGenerator;
 using System;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using System.Threading;
 namespace ZenreTix.CRM.Rows
 {

@@ -14,6 +14,7 @@ using ZenreTix.Factory;
 using System.Threading;
 using Zomp.SyncMethodGenerator;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 namespace ZenreTix.CRM.Rows
 {
 	[ExcludeFromCodeCoverage]

@@ -2,6 +2,7 @@ using System;
 
 using System.Linq;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using ZenreTix.Data.Schema;

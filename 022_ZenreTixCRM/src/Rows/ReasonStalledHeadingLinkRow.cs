@@ -14,6 +14,7 @@ using System.Reflection;
 using System.Runtime;
 using System.Threading;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using System.Security.Cryptography;
 using ZenreTix;
 using ZenreTix.Collections;

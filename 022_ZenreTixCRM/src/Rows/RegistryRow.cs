@@ -2,6 +2,7 @@
 using Zomp.SyncMethodGenerator;
 using System;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using System.Threading;
 using System.Diagnostics.CodeAnalysis;
 using ZenreTix;

@@ -22,6 +22,7 @@ using Idx = ZenreTix.CRM.Rows.SBounceShipmentRow.SBounceShipmentRowIdx;
 using IdxBase = ZenreTix.CRM.Rows.SBounceShipmentRow.SBounceShipmentRowIdxBase;
 using System.Linq;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using System.Threading;
 using ZenreTix.Plugins.CorePlugin.PublicData;
 

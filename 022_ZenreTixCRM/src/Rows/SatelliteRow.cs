@@ -9,6 +9,7 @@ using ZenreTix.Factory;
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using Zomp.SyncMethodGenerator;
 
 namespace ZenreTix.CRM.Rows {

@@ -8,6 +8,7 @@ using ZenreTix.Factory;
 using System;
 using System.Threading;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using ZenreTix.Data.Schema;//<API-2.0>
 using ZenreTix.Data.Schema.Columns;//<API-2.0>
 using ZenreTix.Data.Schema.Tables;//<API-2.0>

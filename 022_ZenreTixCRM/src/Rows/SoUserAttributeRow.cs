@@ -8,6 +8,7 @@ using ZenreTix.Util.Logging;
 using ZenreTix.CRM.Services;
 using Zomp.SyncMethodGenerator;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using System.Threading;
 
 namespace ZenreTix.CRM.Rows

@@ -6,6 +6,7 @@ using System.Threading;
 using System.Threading.Tasks;
 
 using JetBrains.Annotations;
+using NotNull = JetBrains.Annotations.NotNullAttribute;
 
 using ZenreTix.Data;
 using ZenreTix.Collections;

@@ -3,6 +3,7 @@ using System.IO;
 using System.Diagnostics.CodeAnalysis;
 using System.Threading;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using ZenreTix.Collections;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.IO;
 using System.Security.Cryptography;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using System.Threading;
 using System.Diagnostics.CodeAnalysis;
 using ZenreTix.Factory;

@@ -10,6 +10,7 @@ using ZenreTix;
 using Zomp.SyncMethodGenerator;
 using System.Threading;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using CRMCT = ZenreTix.CRM.CommandTypes;
 using ZenreTix.Factory;
 using System.Diagnostics.CodeAnalysis;

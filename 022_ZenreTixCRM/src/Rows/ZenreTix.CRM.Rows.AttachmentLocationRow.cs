@@ -5,6 +5,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.IO;
 using System.Threading;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using ZenreTix;
 using ZenreTix.CRM.Classes;
 using ZenreTix.CRM.Data;

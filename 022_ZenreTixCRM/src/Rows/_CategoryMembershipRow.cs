@@ -2,6 +2,7 @@ using System;
 using System.Data.Common;
 using System.Threading;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using Zomp.SyncMethodGenerator;
 using ZenreTix;
 using ZenreTix.Collections;

@@ -14,7 +14,7 @@ using ZenreTix.Util;
 using ZenreTix.Data.Dictionary;
 using ZenreTix.CRM.Cache;
 using ZenreTix.CRM.Internal;
-using ZenreTix.CRM.Globalization.AddressFormatter;
+using AddressData = ZenreTix.CRM.Globalization.AddressFormatter.AddressData;
 using ZenreTix.Factory;
 using ZenreTix.Exceptions;
 using System.Threading.Tasks;

@@ -88,11 +88,11 @@ namespace ZenreTix.Configuration.File
         /// </summary>
         /// <param name="key">Name of key to read</param>
         /// <returns>Value stored for key, or <code>null</code> if key does not exist.</returns>
-        protected string GetStringValue(string key, string sectionPath = null)
+        protected string GetStringValue(string key, string legacyKeyFramework = null)
         {
             // An empty-string default means that a key missing from the file comes back as "", not
             // as null.
-            return GetStringValue(key, string.Empty, false, null, sectionPath);            
+            return GetStringValue(key, string.Empty, false, null, legacyKeyFramework);            
         }
 
         /// <summary>
@@ -135,9 +135,9 @@ namespace ZenreTix.Configuration.File
         /// </summary>
         /// <param name="key">Name of key to read</param>
         /// <returns>Value stored for key, or 0 if key does not exist or is not an integer.</returns>
-        protected int GetIntValue(string key, string sectionPath = null)
+        protected int GetIntValue(string key, string legacyKeyFramework = null)
         {
-            return GetIntValue(key, 0, sectionPath);
+            return GetIntValue(key, 0, legacyKeyFramework);
         }
 
         /// <summary>
@@ -146,12 +146,12 @@ namespace ZenreTix.Configuration.File
         /// <param name="key">Name of key to read</param>
         /// <param name="defaultValue">Value to return if key does not exist or is not an integer.</param>
         /// <returns>Value stored for key, or <code>defaultValue</code> if key does not exit or is not an integer.</returns>
-        protected int GetIntValue(string key, int defaultValue, string sectionPath = null)
+        protected int GetIntValue(string key, int defaultValue, string legacyKeyFramework = null)
         {
             // The section file is never used by this overload, because GetStringValue(key,
             // sectionPath) takes sectionPath as the default value. A missing key therefore returns
             // the text of sectionPath, and when that is not a number the result is defaultValue.
-            string strValue = GetStringValue(key, sectionPath);
+            string strValue = GetStringValue(key, legacyKeyFramework);
             int value;
             if (!string.IsNullOrEmpty(strValue) && int.TryParse(strValue, out value))
                 return value;
@@ -163,9 +163,9 @@ namespace ZenreTix.Configuration.File
         /// </summary>
         /// <param name="key">Name of key to read.</param>
         /// <returns>Value stored for key, or <code>false</code> if key does not exist or is not a boolean.</returns>
-        protected bool GetBoolValue(string key, string section = null, string sectionPath = null)
+        protected bool GetBoolValue(string key, string section = null, string legacyKeyFramework = null)
         {
-            return GetBoolValue(key, false, section, sectionPath);
+            return GetBoolValue(key, false, section, legacyKeyFramework);
         }
 
         /// <summary>
@@ -186,9 +186,9 @@ namespace ZenreTix.Configuration.File
         /// </summary>
         /// <param name="key">Name of key to update.</param>
         /// <param name="value">Value to write to the key.</param>
-        protected void SetBoolValue(string key, bool value, string section = null, string sectionPath = null)
+        protected void SetBoolValue(string key, bool value, string section = null, string legacyKeyFramework = null)
         {
-            SetBoolValue(key, value, false, section, sectionPath);
+            SetBoolValue(key, value, false, section, legacyKeyFramework);
         }
 
         /// <summary>
@@ -223,12 +223,12 @@ namespace ZenreTix.Configuration.File
         /// <param name="key">Name of key to update.</param>
         /// <param name="value">Value to write to the key.</param>
         /// <param name="defaultValue">Value to test the current value against.</param>
-        protected void SetIntValue(string key, int value, int defaultValue, string sectionPath = null)
+        protected void SetIntValue(string key, int value, int defaultValue, string legacyKeyFramework = null)
         {
             // The value is written only when it differs from the current value, which is itself
             // read through the GetIntValue overload above.
-            if (GetIntValue(key, defaultValue, sectionPath) != value)
-                SetValue(key, value.ToString(), null, sectionPath);
+            if (GetIntValue(key, defaultValue, legacyKeyFramework) != value)
+                SetValue(key, value.ToString(), null, legacyKeyFramework);
         }
 
         /// <summary>
@@ -272,9 +272,9 @@ namespace ZenreTix.Configuration.File
         /// </summary>
         /// <param name="key">Name of key to update.</param>
         /// <param name="value">Value to write to the key.</param>
-        protected void SetStringValue(string key, string value, string sectionPath = null)
+        protected void SetStringValue(string key, string value, string legacyKeyFramework = null)
         {
-            SetStringValue(key, value, string.Empty, sectionPath);
+            SetStringValue(key, value, string.Empty, legacyKeyFramework);
         }
 
         /// <summary>

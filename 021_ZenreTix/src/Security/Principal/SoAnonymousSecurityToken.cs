@@ -1,4 +1,4 @@
-using ZenreTix.Configuration.ConfigFile;
+using static ZenreTix.Configuration.ConfigFile;
 using ZenreTix.Exceptions;
 using System.IdentityModel.Tokens;
 

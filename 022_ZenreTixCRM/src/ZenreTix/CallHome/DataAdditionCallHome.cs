@@ -16,7 +16,7 @@ namespace ZenreTix.CallHome
     /// <summary>
     /// CallHome to collect DataAddition usage statistics.
     /// </summary>
-    [SoInject(Lifetime.Transient)]
+    [SoInject(InstanceContainers.Transient)]
     public class DataAdditionCallHome : PeriodicCallHomeBase
     {
         public const int CsRegistryKey = 314;

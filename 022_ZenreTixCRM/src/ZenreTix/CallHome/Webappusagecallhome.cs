@@ -17,7 +17,7 @@ namespace ZenreTix.CallHome
     /// It controls when the last package was sent in the CS-registry, 
     /// it sets and resets locks to make sure only one instance is running in environments with multiple CRM-servers.
     /// </summary>
-    [SoInject(SoKernel.Transient)]
+    [SoInject(InstanceContainers.Transient)]
     public class WebAppUsageCallHome : PeriodicCallHomeBase
     {
         /// <summary>

@@ -10,7 +10,7 @@ using System.Threading.Tasks;
 using Microsoft.Data.SqlClient;
 using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.Options;
-using ZenreTix.Configuration.ConfigFile;
+using static ZenreTix.Configuration.ConfigFile;
 using ZenreTix.Diagnostics;
 using ZenreTix.Factory;
 using ZenreTix.FeatureToggles;

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Timers;
+using Timer = System.Timers.Timer;
 using ZenreTix.Exceptions;
 using ZenreTix.Data.SQL;
 using ZenreTix.Data;

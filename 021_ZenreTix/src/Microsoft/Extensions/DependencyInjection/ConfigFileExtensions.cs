@@ -1,10 +1,10 @@
 using System.Diagnostics.CodeAnalysis;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.Options;
-using ZenreTix.Configuration.ConfigFile;
-using ZenreTix.Configuration.ConfigFile.Data;
-using ZenreTix.Configuration.ConfigFile.Mail;
-using ZenreTix.Configuration.ConfigFile.Security;
+using static ZenreTix.Configuration.ConfigFile;
+using static ZenreTix.Configuration.ConfigFile.Data;
+using static ZenreTix.Configuration.ConfigFile.Mail;
+using static ZenreTix.Configuration.ConfigFile.Security;
 
 namespace Microsoft.Extensions.DependencyInjection;
 
