@@ -9,7 +9,6 @@ using System.Runtime.InteropServices;
 
 namespace ZenreTix
 {
-    public delegate void QuadaDorLogOut();
 
 
     /// <summary>

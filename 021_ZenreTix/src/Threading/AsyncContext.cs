@@ -11,10 +11,6 @@ using System.Diagnostics;
 
 namespace ZenreTix.Threading
 {
-    /// <summary>
-    /// Body run on the new thread, given its context and the argument supplied at spawn time.
-    /// </summary>
-    public delegate void AsyncOperation<TArgument>(AsyncContext asyncContext, TArgument argument);
 
     /// <summary>
     /// Represents a running thread

@@ -6,6 +6,8 @@ using ZenreTix.Configuration;
 
 namespace ZenreTix.IO.Files
 {
+// IFileAccess stands fuller (with SaveStreamToFileAsync) in IO/BraviVan.cs; this copy stays out of the build.
+#if false
     /// <summary>
     /// File system abstraction for document storage. DiskFileAccess implements it on the local
     /// disk.
@@ -75,6 +77,7 @@ namespace ZenreTix.IO.Files
 
         Task FileDeleteAsync(string path, CancellationToken cancellationToken = default);
     }
+#endif
 
     /// <summary>
     /// Immutable file metadata returned by DirectoryGetFileInfosAsync; the dates may be null.

@@ -1,0 +1,140 @@
+using System;
+using System.Runtime.Serialization;
+
+using ZenreTix.Exceptions;
+
+
+namespace ZenreTix.CRM.Security
+{
+	/// <summary>
+	/// Description of the rights to a table or to one row of it: the table-level twin of
+	/// <see cref="FieldRight"/>. Instances come from <see cref="RightsFactory"/>.
+	/// </summary>
+	[Serializable]
+	[DataContract(Name = "TableRight", Namespace = "http://www.zenretix.example/ws/crm/NetServer/11.13.0.0")]
+	public sealed class TableRight : ItemRight, ICloneable
+	{
+		[DataMember(Name = "Mask")] private readonly ETableRight _mask;
+
+		/// <summary>
+		/// Creates a <code>TableRight</code> with no rights.
+		/// </summary>
+		public TableRight()
+		{
+			_mask = ETableRight.None;
+		}
+
+		public TableRight(ETableRight right)
+		{
+			_mask = right;
+		}
+
+		public TableRight(ETableRight right, string theReason)
+		{
+			_mask = right;
+			_reason = theReason;
+		}
+
+		/// <summary>
+		/// Gets the mask of granted rights.
+		/// </summary>
+		public ETableRight Mask
+		{
+			get { return _mask; }
+		}
+
+		/// <summary>
+		/// True when select, update, insert and delete are all granted.
+		/// </summary>
+		public override bool HasAll
+		{
+			get { return (_mask & ETableRight.FULL) == ETableRight.FULL; }
+		}
+
+		/// <summary>
+		/// A full right needs no reason (the factory shares one instance for it).
+		/// </summary>
+		protected override bool IgnoreReason
+		{
+			get { return _mask == ETableRight.FULL; }
+		}
+
+		public override bool HasNone
+		{
+			get { return _mask == ETableRight.None; }
+		}
+
+		/// <summary>
+		/// "Is Active" means it has the Update flag
+		/// </summary>
+		public override bool IsActive
+		{
+			get { return (_mask & ETableRight.Update) == ETableRight.Update; }
+		}
+
+		/// <summary>
+		/// True when any one of the requested bits is granted.
+		/// </summary>
+		public bool CanDo(ETableRight right)
+		{
+			return (right & _mask) != 0;
+		}
+
+		/// <summary>
+		/// True when every requested bit is granted.
+		/// </summary>
+		public bool CanDoAll(ETableRight right)
+		{
+			return (right & _mask) == right;
+		}
+
+		/// <exception cref="SoSentryException">None of the demanded rights is granted.</exception>
+		public void DemandRight(ETableRight right)
+		{
+			if (!CanDo(right))
+				throw new SoSentryException("Sentry denies " + right.ToString() + " access: " + Reason);
+		}
+
+		/// <exception cref="SoSentryException">Not all of the demanded rights are granted.</exception>
+		public void DemandAllRights(ETableRight right)
+		{
+			if (!CanDoAll(right))
+				throw new SoSentryException("Sentry denies " + right.ToString() + " access: " + Reason);
+		}
+
+		/// <summary>
+		/// The rights that both sides grant.
+		/// </summary>
+		public static TableRight operator &(TableRight t1, TableRight t2)
+		{
+			return RightsFactory.Get(t1._mask & t2._mask, JoinReasons(t1.Reason, t2.Reason));
+		}
+
+		/// <summary>
+		/// The rights that either side grants.
+		/// </summary>
+		public static TableRight operator |(TableRight t1, TableRight t2)
+		{
+			return RightsFactory.Get(t1._mask | t2._mask, JoinReasons(t1.Reason, t2.Reason));
+		}
+
+		private static string JoinReasons(string r1, string r2)
+		{
+			if (string.IsNullOrEmpty(r2) || r1 == r2)
+				return r1;
+			if (string.IsNullOrEmpty(r1))
+				return r2;
+			return r1.EndsWith("\n") ? r1 + r2 : r1 + "\n" + r2;
+		}
+
+		public override string ToString()
+		{
+			return _mask.ToString();
+		}
+
+		public object Clone()
+		{
+			return new TableRight(Mask, Reason);
+		}
+	}
+}

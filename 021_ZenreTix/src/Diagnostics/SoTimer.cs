@@ -1,0 +1,87 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using ZenreTix.Factory;
+
+namespace ZenreTix.Diagnostics
+{
+    /// <summary>
+    /// Times an operation from construction to <see cref="Dispose"/>, and tells every enabled
+    /// <see cref="ISoTimeRecorderPlugin"/> about it (start, splits, laps and end).
+    /// </summary>
+    public sealed class SoTimer : IDisposable
+    {
+        private readonly Stopwatch _stopwatch = Stopwatch.StartNew();
+        private readonly List<ISoTimeRecorderContext> _contexts = new List<ISoTimeRecorderContext>();
+        private bool _disposed;
+
+        public SoTimer(SoTimerType type, string category, object description)
+        {
+            Func<string> getDescription = () => description?.ToString() ?? string.Empty;
+            ISoTimeRecorderPlugin[] recorders;
+            try
+            {
+                recorders = PluginFactory.Create<ISoTimeRecorderPlugin>();
+            }
+            catch (Exception)
+            {
+                // No class factory yet (e.g. during start-up): the operation is only timed.
+                recorders = null;
+            }
+
+            foreach (var recorder in recorders ?? new ISoTimeRecorderPlugin[0])
+            {
+                if (recorder != null && recorder.Enabled)
+                {
+                    var context = recorder.Start(type, category, getDescription);
+                    if (context != null)
+                        _contexts.Add(context);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Starts a timer; dispose it to end the timing.
+        /// </summary>
+        public static SoTimer Start(SoTimerType type, string category, object description)
+        {
+            return new SoTimer(type, category, description);
+        }
+
+        /// <summary>
+        /// Time since the timer started.
+        /// </summary>
+        public TimeSpan Elapsed => _stopwatch.Elapsed;
+
+        /// <summary>
+        /// Marks a point in the operation, timed from the start.
+        /// </summary>
+        public void Split(string description)
+        {
+            foreach (var context in _contexts)
+                context.Split(() => description);
+        }
+
+        /// <summary>
+        /// Marks a point in the operation, timed from the previous lap.
+        /// </summary>
+        public void Lap(string description)
+        {
+            foreach (var context in _contexts)
+                context.Lap(() => description);
+        }
+
+        public void Dispose()
+        {
+            if (_disposed)
+                return;
+            _disposed = true;
+            _stopwatch.Stop();
+            foreach (var context in _contexts)
+            {
+                context.End();
+                context.Dispose();
+            }
+        }
+    }
+}
