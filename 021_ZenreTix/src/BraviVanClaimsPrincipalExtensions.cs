@@ -8,6 +8,7 @@ using ZenreTix.CRM.Database.Queries;
 using ZenreTix.CRM.Services;
 using ZenreTix.Data;
 using ZenreTix.Factory;
+using RoleType = ZenreTix.CRM.Services.RoleType;
 using ZenreTix.License;
 using ZenreTix.Security.Claims;
 using ZenreTix.Security.Principal;

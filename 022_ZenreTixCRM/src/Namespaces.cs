@@ -450,6 +450,9 @@ namespace ZenreTix.CRM.Serializers { }
 namespace ZenreTix.CRM.Server { }
 namespace ZenreTix.CRM.Server.Sentry { }
 namespace ZenreTix.CRM.ServiceFramework { }
+namespace ZenreTix.CRM.Services.Columns { }
+namespace ZenreTix.CRM.Services.Impl { }
+namespace ZenreTix.CRM.Services.Rows { }
 namespace ZenreTix.CRM.Session { }
 namespace ZenreTix.CRM.Settings { }
 namespace ZenreTix.CRM.Setup { }
@@ -1065,6 +1068,7 @@ namespace ZenreTix.Templating { }
 namespace ZenreTix.Text.Core { }
 namespace ZenreTix.Text.RegularExpressions { }
 namespace ZenreTix.Text.Specialized { }
+namespace ZenreTix.Threading.Core { }
 namespace ZenreTix.Threading.Tasks { }
 namespace ZenreTix.Threading.Tasks.Concurrent { }
 namespace ZenreTix.ToolFrameworks { }

@@ -10,7 +10,6 @@ namespace ZenreTix.Configuration
     using ZenreTix.Factory;
 	using ZenreTix.IO;
     using File;
-    using User;
 
 	public static partial class ConfigFile
 	{

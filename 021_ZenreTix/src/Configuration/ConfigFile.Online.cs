@@ -4,7 +4,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Diagnostics.CodeAnalysis;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.Options;
-using NetServerVersion;
 using ZenreTix.Factory;
 
 namespace ZenreTix.Configuration;

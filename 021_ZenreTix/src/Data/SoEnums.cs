@@ -441,6 +441,8 @@ namespace ZenreTix.Data
         [EnumMember] OpenDocument = 12,
         [EnumMember] OpenDocumentXml = 13,
         [EnumMember] MsWord2007 = 14,
+        /// <summary>Text whose tag values are put in as they are, without encoding.</summary>
+        [EnumMember] DontExpand = 15,
     }
 
     /// <summary>

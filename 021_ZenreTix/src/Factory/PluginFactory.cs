@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Microsoft.Extensions.DependencyInjection;
 
 namespace ZenreTix.Factory
 {
@@ -38,6 +39,44 @@ namespace ZenreTix.Factory
         public static TPlugin[] Create<TPlugin>() where TPlugin : class, IPlugin
         {
             return Create<TPlugin>(GetPluginInfo(typeof(TPlugin)));
+        }
+
+        /// <summary>
+        /// Creates the plugins of type <typeparamref name="TPlugin"/> through the service provider:
+        /// the registered plugins in order of priority, then the implicit identity suppliers that
+        /// the NetServer options name, then the services registered for the type.
+        /// </summary>
+        public static TPlugin[] Create<TPlugin>(IServiceProvider serviceProvider) where TPlugin : class
+        {
+            if (serviceProvider == null)
+                return new TPlugin[0];
+
+            var plugins = new List<TPlugin>();
+            foreach (PluginInfo info in GetPluginInfo(typeof(TPlugin)))
+            {
+                var plugin = (serviceProvider.GetService(info.PluginImplementationType)
+                              ?? ActivatorUtilities.CreateInstance(serviceProvider, info.PluginImplementationType)) as TPlugin;
+                if (plugin != null)
+                    plugins.Add(plugin);
+            }
+
+            var options = serviceProvider.GetService<INetServerCoreOptions>();
+            if (options != null)
+            {
+                foreach (Type supplier in options.TokenSuppliers)
+                {
+                    if (typeof(TPlugin).IsAssignableFrom(supplier) && serviceProvider.GetService(supplier) is TPlugin plugin)
+                        plugins.Add(plugin);
+                }
+            }
+
+            foreach (var plugin in serviceProvider.GetServices<TPlugin>())
+            {
+                if (plugin != null && !plugins.Contains(plugin))
+                    plugins.Add(plugin);
+            }
+
+            return plugins.ToArray();
         }
 
         public static IPlugin[] Create(params PluginInfo[] infos)

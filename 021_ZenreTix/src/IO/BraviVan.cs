@@ -2174,7 +2174,7 @@ namespace ZenreTix.Util
         /// Attempts to detect text encoding from byte array.
         /// </summary>
         /// <param name="bytes">input byte array.</param>
-        Encoding DetectFrom(byte[] bytes);
+        System.Text.Encoding DetectFrom(byte[] bytes);
     }
 }
 namespace ZenreTix.Util

@@ -52,6 +52,15 @@ public abstract class AsynchronousHandlerProcessor<TAsynchronousArgument> where 
     /// </summary>
     public abstract bool HasWorkToDo { get; }
 
+    /// <summary>
+    /// Runs the work on the calling thread (the handler calls this); by default it waits for
+    /// <see cref="ExecuteWorkAsync"/>.
+    /// </summary>
+    public virtual void ExecuteWork()
+    {
+        SafeBlockingTasks.SafeBlock(() => ExecuteWorkAsync(CancellationToken.None));
+    }
+
     /// <summary>Override this method with the work of the processor.</summary>
     public virtual Task ExecuteWorkAsync(CancellationToken cancellationToken)
     {

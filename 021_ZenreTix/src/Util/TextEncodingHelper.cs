@@ -10,7 +10,7 @@ namespace ZenreTix.Util
 		/// counts as no match. Empty input returns Encoding.Unicode from the UTF-16 check. Null
 		/// input makes every detector throw, so it ends in UTF-8.
 		/// </summary>
-		public static Encoding GetEncodingFromBytes(byte[] bytes)
+		public static System.Text.Encoding GetEncodingFromBytes(byte[] bytes)
 		{
 			var encodingDetectors = new ITextEncodingDetector[]
 			{
@@ -22,7 +22,7 @@ namespace ZenreTix.Util
 			//Loop through all known encodings in order of specificity.
 			foreach (ITextEncodingDetector textEncodingDetector in encodingDetectors)
 			{
-				Encoding encodingType = null;
+				System.Text.Encoding encodingType = null;
 
 				try
 				{
@@ -36,7 +36,7 @@ namespace ZenreTix.Util
 				}
 			}
 
-			return Encoding.UTF8;
+			return System.Text.Encoding.UTF8;
 		}
 	}
 
@@ -52,30 +52,30 @@ namespace ZenreTix.Util
 		public static readonly byte[] UTF7t3 = new byte[] { 0x2B, 0x2F, 0x76, 0x2B };
 		public static readonly byte[] UTF7t4 = new byte[] { 0x2B, 0x2F, 0x76, 0x2F };
 
-		public Encoding DetectFrom(byte[] bytes)
+		public System.Text.Encoding DetectFrom(byte[] bytes)
 		{
 			if (StartsWith(bytes, ByteOrderMarkerEncodingDetector.UTF8))
 			{
-				return Encoding.UTF8;
+				return System.Text.Encoding.UTF8;
 			}
 			else if (StartsWith(bytes, ByteOrderMarkerEncodingDetector.UTF32LE))
 			{
-				return Encoding.UTF32;
+				return System.Text.Encoding.UTF32;
 			}
 			else if (StartsWith(bytes, ByteOrderMarkerEncodingDetector.UTF16LE))
 			{
-				return Encoding.Unicode;
+				return System.Text.Encoding.Unicode;
 			}
 			else if (StartsWith(bytes, ByteOrderMarkerEncodingDetector.UTF16BE))
 			{
-				return Encoding.BigEndianUnicode;
+				return System.Text.Encoding.BigEndianUnicode;
 			}
 			else if (StartsWith(bytes, ByteOrderMarkerEncodingDetector.UTF7t1) ||
 				StartsWith(bytes, ByteOrderMarkerEncodingDetector.UTF7t2) ||
 				StartsWith(bytes, ByteOrderMarkerEncodingDetector.UTF7t3) ||
 				StartsWith(bytes, ByteOrderMarkerEncodingDetector.UTF7t4))
 			{
-				return Encoding.UTF7;
+				return System.Text.Encoding.UTF7;
 			}
 
 			return null;
@@ -101,7 +101,7 @@ namespace ZenreTix.Util
 
 	public class NaiveBomLessUtf16LeEncodingDetector : ITextEncodingDetector
 	{
-		public Encoding DetectFrom(byte[] bytes)
+		public System.Text.Encoding DetectFrom(byte[] bytes)
 		{
 			//If every other byte is '\0', then we assume we have a utf-16 file since this would never
 			//happen in a normal script.
@@ -115,23 +115,23 @@ namespace ZenreTix.Util
 				}
 			}
 
-			return Encoding.Unicode;
+			return System.Text.Encoding.Unicode;
 		}
 	}
 
 	public class NotUtf8EncodingDetector : ITextEncodingDetector
 	{
-		public Encoding DetectFrom(byte[] bytes)
+		public System.Text.Encoding DetectFrom(byte[] bytes)
 		{
 			const string replacementCharacter = "\ufffd";
 
 			// Invalid UTF-8 sequences decode to U+FFFD, so finding it means the bytes did not
 			// decode cleanly as UTF-8.
-			if (Encoding.UTF8.GetString(bytes).Contains(replacementCharacter))
+			if (System.Text.Encoding.UTF8.GetString(bytes).Contains(replacementCharacter))
 			{
 				// On .NET Core, code page 1252 needs a registered encoding provider. If this call
 				// throws, the caller treats it as no match.
-				return Encoding.GetEncoding(1252); //return the Windows-1252 encoding
+				return System.Text.Encoding.GetEncoding(1252); //return the Windows-1252 encoding
 			}
 			else
 			{

@@ -8,6 +8,6 @@ namespace ZenreTix.CRM.Services
         /// </summary>
         internal const string WebServiceNameSpace = "http://www.crm-services.example/ws/crm/NetServer/11.13.0.0";
 
-        public static string WebServiceNameSpaceUri => WebServiceNameSpace;
+        public const string WebServiceNameSpaceUri = WebServiceNameSpace;
     }
 }

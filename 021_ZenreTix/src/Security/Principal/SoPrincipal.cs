@@ -19,6 +19,7 @@ using ZenreTix.Security.Permissions;
 using ZenreTix.Threading;
 using ZenreTix.Util;
 using ZenreTix.Security.Principal;
+using RoleType = ZenreTix.CRM.Services.RoleType;
 
 namespace ZenreTix.Security.Principal
 {
