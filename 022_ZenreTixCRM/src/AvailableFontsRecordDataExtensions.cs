@@ -18,7 +18,7 @@ namespace ZenreTix.CRM
 		/// Automatically generated extension methods for AvailableFontsRecordData
 		/// </summary>
 		[ExcludeFromCodeCoverage]
-		public static class AvailableFontsRecordDataExtensions
+		public static partial class AvailableFontsRecordDataExtensions
 		{
 		    /// <summary>
 		    /// Execute the select to request records and convert to sequence of AvailableFontsRecordData

@@ -5,7 +5,7 @@ using HtmlAgilityPack;
 
 namespace ZenreTix.MailSanitization
 {
-	public class MailSanitizer
+	public partial class MailSanitizer
 	{
 		private static readonly Lazy<MailSanitizer> LazyDefaultSanitizer = new Lazy<MailSanitizer>(GetDefaultSanitizer);
 		public static MailSanitizer Default

@@ -12,7 +12,7 @@ namespace ZenreTix.CRM.Cache
   /// <summary>
   /// Caches the rows of one list table T by id and by name, reloading when that table changes.
   /// </summary>
-  public abstract class MDOListTableCacheTypedBase<T> : MDOListTableCacheBase where T : TableInfo
+  public abstract partial class MDOListTableCacheTypedBase<T> : MDOListTableCacheBase where T : TableInfo
   {
     protected internal override IEnumerable<string> TableNames => new[] { TablesInfo.GetTableInfo<T>().TableName };
 

@@ -15,7 +15,7 @@ namespace ZenreTix.CRM.Cache
   /// MDO cache where the cache object stores objects for faster retrieval.
   /// </summary>
   [CacheV2(600)]
-  public class MDOPreferenceCache : CacheBaseV2
+  public partial class MDOPreferenceCache : CacheBaseV2
   {
     private IReadOnlyDictionary<string, MDOPreferenceInfo> _cache;
     private MDOSortOrder _sortOrder;

@@ -13,7 +13,7 @@ namespace ZenreTix.CRM.Cache
   /// either table changes.
   /// </summary>
   [CacheV2(0)]
-  public class RelationDefinitionCache : CacheBaseV2
+  public partial class RelationDefinitionCache : CacheBaseV2
   {
     private IReadOnlyDictionary<(int sourceTableId, int destinationTableId), int> _relDefs; // (source table id, destination table id) -> rel def id
 

@@ -15,7 +15,7 @@ namespace ZenreTix.CRM.Cache
   /// Caches every role by its id, deleted roles included, and reloads when the Role table changes.
   /// </summary>
   [CacheV2(0)]
-  public class RoleCache : CacheBaseV2
+  public partial class RoleCache : CacheBaseV2
   {
     private IReadOnlyDictionary<int, RoleRecordData> _roles;
 

@@ -7,7 +7,7 @@ namespace ZenreTix.CRM.Data {
 /// through one shared spelling.
 /// </summary>
 [ExcludeFromCodeCoverage()]
-public static class DBC {
+public static partial class DBC {
 	/// <summary>
 	/// The string values are the stored column names; their casing differs from table to table, so
 	/// change a value only together with the schema.

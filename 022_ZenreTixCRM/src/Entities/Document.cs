@@ -22,7 +22,7 @@ using Zomp.SyncMethodGenerator;
 
 namespace ZenreTix.CRM.Entities
 {
-	public class Document : EntityBase, IEntityUdefHelperContainer
+	public partial class Document : EntityBase, IEntityUdefHelperContainer
 	{
 		private ActivityLinksHelper _linksHelper;
 		protected DocumentRow _row;
@@ -1219,7 +1219,7 @@ namespace ZenreTix.CRM.Entities
 		/// This index is to be used with search queries that returns
 		/// the main row and the related rows.
 		/// </summary>
-		public abstract class DocumentIdx : DocumentIdxBase
+		public abstract partial class DocumentIdx : DocumentIdxBase
 		{
 			protected DocumentIdx(DocumentRow.DocumentRowIdx idx) :
 				base(idx) { }

@@ -70,7 +70,7 @@ namespace ZenreTix.CRM.Rows {
         public AddressRecordData() { }
     }
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-    public static class AddressRecordDataExtensions
+    public static partial class AddressRecordDataExtensions
     {
 
         /// <summary>

@@ -16,7 +16,7 @@ namespace ZenreTix.CRM.Rows;
 /// rows an id from the table's sequence.
 /// </summary>
 [ExcludeFromCodeCoverage]
-public static class AiChatTurnRecordDataExtensions
+public static partial class AiChatTurnRecordDataExtensions
 {
     // Generate FromSelect extension method directly on TargetedSelect with AiChatTurnTableInfo
     [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]

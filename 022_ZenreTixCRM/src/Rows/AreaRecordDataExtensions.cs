@@ -17,7 +17,7 @@ namespace ZenreTix.CRM.Rows
 	/// Extension methods for data access to the Area table.
 	/// </summary>
 	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-	public static class AreaRecordDataExtensions
+	public static partial class AreaRecordDataExtensions
 	{
 		/// <summary>
 		/// Load all or some of the columns in the <see cref="AreaTableInfo"/> table into a <see cref="IAsyncEnumerable{AreaRecordData}"/>.

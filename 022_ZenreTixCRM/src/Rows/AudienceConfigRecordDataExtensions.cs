@@ -14,7 +14,7 @@ using ZenreTix.Data.SQL.Helpers;
 namespace ZenreTix.CRM.Rows
 {
 	[ExcludeFromCodeCoverage]
-	public static class AudienceConfigRecordDataExtensions
+	public static partial class AudienceConfigRecordDataExtensions
 	{		
 		[CreateSyncVersion(OmitNullableDirective = true)]
 		public static IAsyncEnumerable<AudienceConfigRecordData> FromSelectAsync(this TargetedSelect<AudienceConfigTableInfo> select, CancellationToken cancellationToken = new ())

@@ -27,7 +27,7 @@ namespace ZenreTix.CRM.Rows
     /// current copy that callers edit. The row is dirty whenever any pair differs.
     /// </summary>
     [ExcludeFromCodeCoverage]
-    public class AutomatedCategoryUpdateRow : TableRowBase
+    public partial class AutomatedCategoryUpdateRow : TableRowBase
     {
         private AutomatedCategoryUpdateTableInfo _tableInfo;
 
@@ -737,7 +737,7 @@ namespace ZenreTix.CRM.Rows
 		/// Abstract class which can be defined when performing custom searches.
 		/// </summary>
 		[ExcludeFromCodeCoverage]
-		public abstract class AutomatedCategoryUpdateRowIdxBase : IdxBase<AutomatedCategoryUpdateTableInfo>
+		public abstract partial class AutomatedCategoryUpdateRowIdxBase : IdxBase<AutomatedCategoryUpdateTableInfo>
 		{
 			/// <summary>
 			/// Initializes index with passed on AutomatedCategoryUpdateTableInfo instance from AutomatedCategoryUpdateRow.

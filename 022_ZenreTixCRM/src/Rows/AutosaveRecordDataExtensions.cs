@@ -11,7 +11,7 @@ namespace ZenreTix.CRM.Rows;
 /// ids to records that have none.
 /// </summary>
 [ExcludeFromCodeCoverage]
-public static class AutosaveRecordDataExtensions
+public static partial class AutosaveRecordDataExtensions
 {
     /// <summary>
     /// A synchronous twin of this method is generated from it, so keep its body expressible without

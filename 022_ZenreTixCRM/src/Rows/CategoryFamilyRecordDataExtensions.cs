@@ -12,7 +12,7 @@ namespace ZenreTix.CRM.Rows
 {
 	[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity")]
 	[ExcludeFromCodeCoverage]
-	public static class CategoryFamilyRecordDataExtensions
+	public static partial class CategoryFamilyRecordDataExtensions
 	{
 		/// <summary>
 		/// The attribute has a synchronous twin of this method generated, so any change here

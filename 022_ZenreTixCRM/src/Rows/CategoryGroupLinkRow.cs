@@ -14,7 +14,7 @@ namespace ZenreTix.CRM.Rows
 	///   Contains the values for a row from the CategoryGroupLink table.
 	/// </summary>
 	[ExcludeFromCodeCoverage]
-	public class CategoryGroupLinkRow : TableRowBase
+	public partial class CategoryGroupLinkRow : TableRowBase
 	{
 		private CategoryGroupLinkTableInfo _tableInfo;
 

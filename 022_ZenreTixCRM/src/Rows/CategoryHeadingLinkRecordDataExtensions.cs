@@ -14,7 +14,7 @@ namespace ZenreTix.CRM.Rows
     using Zomp.SyncMethodGenerator;
 
     [ExcludeFromCodeCoverage]
-    public static class CategoryHeadingLinkRecordDataExtensions
+    public static partial class CategoryHeadingLinkRecordDataExtensions
     {
         [CreateSyncVersion(OmitNullableDirective = true)]
         public static async IAsyncEnumerable<CategoryHeadingLinkRecordData> FromSelectAsync(this TargetedSelect<CategoryHeadingLinkTableInfo> select, [EnumeratorCancellation] CancellationToken cancellationToken = default)

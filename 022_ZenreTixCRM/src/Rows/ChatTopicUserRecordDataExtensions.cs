@@ -6,7 +6,7 @@ namespace ZenreTix.CRM.Rows
     using ZenreTix.Data.SQL;
 
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-    public static class ChatTopicUserRecordDataExtensions
+    public static partial class ChatTopicUserRecordDataExtensions
     {
         /// <summary>
         /// Create a sequence of ChatTopicUserRecordData objects from the provided select.

@@ -11,7 +11,7 @@ using System.Threading.Tasks;
 namespace ZenreTix.CRM.Rows
 {
      [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-    public class ComptrRow : TableRowBase,  IMDOListElement
+    public partial class ComptrRow : TableRowBase,  IMDOListElement
     {
         private  ComptrTableInfo _tableInfo; 
 
@@ -683,7 +683,7 @@ namespace ZenreTix.CRM.Rows
         }
 
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-        public abstract class ComptrRowIdxBase : IdxBase<ComptrTableInfo>
+        public abstract partial class ComptrRowIdxBase : IdxBase<ComptrTableInfo>
         {
             protected ComptrRowIdxBase():base(ZenreTix.Data.TablesInfo.GetComptrTableInfo())
             {

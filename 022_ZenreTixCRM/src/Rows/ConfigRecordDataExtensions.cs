@@ -13,7 +13,7 @@ using Zomp.SyncMethodGenerator;
 namespace ZenreTix.CRM.Rows;
 
 [ExcludeFromCodeCoverage]
-public static class ConfigRecordDataExtensions {
+public static partial class ConfigRecordDataExtensions {
 	/// <summary>
 	/// The generator also emits a blocking FromSelect with the same body, so changes here carry
 	/// over to both forms.

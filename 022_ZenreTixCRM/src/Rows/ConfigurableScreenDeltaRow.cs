@@ -21,7 +21,7 @@ namespace ZenreTix.CRM.Rows
     /// A strongly typed view of a row retrieved from table NetServer.ConfigurableScreenDelta.
     /// </summary>
     [ExcludeFromCodeCoverage]
-    public class ConfigurableScreenDeltaRow : TableRowBase
+    public partial class ConfigurableScreenDeltaRow : TableRowBase
     {
         private ConfigurableScreenDeltaTableInfo _tableInfo;
 
@@ -934,7 +934,7 @@ namespace ZenreTix.CRM.Rows
         /// </summary>
         [ExcludeFromCodeCoverage]
 
-        public abstract class ConfigurableScreenDeltaRowIdxBase : IdxBase<ConfigurableScreenDeltaTableInfo>
+        public abstract partial class ConfigurableScreenDeltaRowIdxBase : IdxBase<ConfigurableScreenDeltaTableInfo>
         {
             /// <summary>
             /// Base index constructor. Creates an index based on the ConfigurableScreenDelta table.

@@ -11,7 +11,7 @@ using Zomp.SyncMethodGenerator;
 namespace ZenreTix.CRM.Rows
 {
 [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-public static class ConsentSourceRecordDataExtensions
+public static partial class ConsentSourceRecordDataExtensions
 {
     /// <summary>
     /// The generator also emits a blocking FromSelect from this method, so keep it free of

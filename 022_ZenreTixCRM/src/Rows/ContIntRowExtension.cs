@@ -14,7 +14,7 @@ using Zomp.SyncMethodGenerator;
 namespace ZenreTix.CRM.Rows
 {
     [ExcludeFromCodeCoverage]
-    public static class ContIntRecordDataExtensions
+    public static partial class ContIntRecordDataExtensions
     {
         /// <summary>
         /// Reinitiate the table with data

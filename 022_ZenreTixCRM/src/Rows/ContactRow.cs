@@ -26,7 +26,7 @@ namespace ZenreTix.CRM.Rows;
 [SuppressMessage("ReSharper", "RedundantSuppressNullableWarningExpression")]
 [SuppressMessage("ReSharper", "PartialTypeWithSinglePart")]
 [ExcludeFromCodeCoverage]
-public class ContactRow : TableRowBase, IExtraFieldsHelper
+public partial class ContactRow : TableRowBase, IExtraFieldsHelper
 	{
 	private ContactTableInfo _tableInfo;
 	private ExtraFieldsHelper _extraFields;
@@ -2179,7 +2179,7 @@ public class ContactRow : TableRowBase, IExtraFieldsHelper
 	/// Shared base for contact indexes; it always binds to the shared contact table info.
 	/// </summary>
 	[ExcludeFromCodeCoverage]
-	public abstract class ContactRowIdxBase : IdxBase<ContactTableInfo>
+	public abstract partial class ContactRowIdxBase : IdxBase<ContactTableInfo>
 		{
 		protected ContactRowIdxBase() : base(TablesInfo.GetContactTableInfo())
 			{

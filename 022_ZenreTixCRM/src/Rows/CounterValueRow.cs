@@ -18,7 +18,7 @@ namespace ZenreTix.CRM.Rows {
 	/// The in-memory representation of a CounterValue table database row.
 	/// </summary>
 	[ExcludeFromCodeCoverage]
-	public class CounterValueRow : TableRowBase {
+	public partial class CounterValueRow : TableRowBase {
 		private CounterValueTableInfo _tableInfo;
 		
 		

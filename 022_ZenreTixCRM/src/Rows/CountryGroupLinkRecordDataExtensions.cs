@@ -18,7 +18,7 @@ namespace ZenreTix.CRM.Rows;
  */
 
 [ExcludeFromCodeCoverage] // Code is generated, so it doesn't need to be tested
-public static class CountryGroupLinkRecordDataExtensions
+public static partial class CountryGroupLinkRecordDataExtensions
 {
     /// <summary>
     /// Turns ZenreTix SQL query into an enumerable of CountryGroupLinkRecordData objects.

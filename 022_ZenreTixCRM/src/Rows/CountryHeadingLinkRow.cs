@@ -23,7 +23,7 @@ namespace ZenreTix.CRM.Rows;
 /// Base class for CountryHeadingLink records.
 /// </summary>
 [ExcludeFromCodeCoverage]
-public class CountryHeadingLinkRow : TableRowBase
+public partial class CountryHeadingLinkRow : TableRowBase
 {
     /// <summary>
     /// Access to the strongly typed columns fields.

@@ -19,7 +19,7 @@ namespace ZenreTix.CRM.Rows;
 ///     Extensions for the <see cref="CreditedGroupLinkRecordData"/> data class.
 /// </summary>
 [ExcludeFromCodeCoverage]
-public static class CreditedGroupLinkRecordDataExtensions
+public static partial class CreditedGroupLinkRecordDataExtensions
 {
     /// <summary>
     /// Creates a record data enumerable from the records.

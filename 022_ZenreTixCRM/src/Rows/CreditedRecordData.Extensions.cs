@@ -12,7 +12,7 @@ using ZenreTix.Data.SQL;
 namespace ZenreTix.CRM.Rows;
 
 [ExcludeFromCodeCoverage]
-public static class CreditedRecordDataExtensions
+public static partial class CreditedRecordDataExtensions
 {
 	[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 	public static IAsyncEnumerable<CreditedRecordData> FromSelectAsync(this TargetedSelect<CreditedTableInfo> select,

@@ -38,7 +38,7 @@ namespace ZenreTix.CRM.Rows
     }
 
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-    public static class TZLocationRecordDataExtensions
+    public static partial class TZLocationRecordDataExtensions
     {
         [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static System.Collections.Generic.IAsyncEnumerable<TZLocationRecordData> FromSelectAsync(this ZenreTix.Data.SQL.TargetedSelect<ZenreTix.CRM.Data.TZLocationTableInfo> select, System.Threading.CancellationToken cancellationToken = default(System.Threading.CancellationToken))

@@ -10,7 +10,7 @@ namespace ZenreTix.CRM.Rows
 
     ///<summary>A record containing all fields from the CustCategory table.</summary>
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-    public class CustCategoryRow : TableRowBase
+    public partial class CustCategoryRow : TableRowBase
     {
         private ZenreTix.CRM.Data.CustCategoryTableInfo _tableInfo; 
 

@@ -22,7 +22,7 @@ namespace ZenreTix.CRM.Rows
     using System.Threading.Tasks;
 
     [ExcludeFromCodeCoverage]
-    public static class CustLangRecordDataExtensions
+    public static partial class CustLangRecordDataExtensions
     {
         /// <summary>
         /// Gets the record data from a select.

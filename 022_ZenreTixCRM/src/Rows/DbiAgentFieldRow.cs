@@ -13,7 +13,7 @@ using ZenreTix.CRM.Security;
 namespace ZenreTix.CRM.Rows
 {
     [ExcludeFromCodeCoverage]
-    public static class DbiAgentRecordDataExtensions {
+    public static partial class DbiAgentRecordDataExtensions {
         [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static IAsyncEnumerable<DbiAgentRecordData> FromSelectAsync(this TargetedSelect<DbiAgentTableInfo> select, CancellationToken cancellationToken = default) {
             // Every column of the table is selected so that FromRecord can read each field by its

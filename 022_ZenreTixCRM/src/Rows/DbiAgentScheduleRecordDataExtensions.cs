@@ -21,7 +21,7 @@ using Zomp.SyncMethodGenerator;
 namespace ZenreTix.CRM.Rows
 {
     [ExcludeFromCodeCoverage]
-    public static class DbiAgentScheduleRecordDataExtensions
+    public static partial class DbiAgentScheduleRecordDataExtensions
     {
         /// <summary>
         /// Marks this method as the source for a generated synchronous twin, so both versions must

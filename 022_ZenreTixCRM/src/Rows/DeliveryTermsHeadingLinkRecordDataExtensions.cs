@@ -14,7 +14,7 @@ namespace ZenreTix.CRM.Rows
     using System.Linq;
 
     [ExcludeFromCodeCoverage]
-    public static class DeliveryTermsHeadingLinkRecordDataExtensions
+    public static partial class DeliveryTermsHeadingLinkRecordDataExtensions
     {
 
         /// <summary>

@@ -96,7 +96,7 @@ namespace ZenreTix.CRM.Rows
         /// into an existing collection (in place of <see cref="RestrictionAnd"/>) using <see cref="ZenreTix.CRM.Rows.DiaryViewRowRows.AddRange(System.Collections.Generic.IEnumerable<ZenreTix.CRM.Rows.DiaryViewRowRow>)"/>.
         /// </summary>
         [ExcludeFromCodeCoverage]
-        public sealed class CustomSearch : DiaryViewRowRows.DiaryViewRowRowsIdx
+        public sealed partial class CustomSearch : DiaryViewRowRows.DiaryViewRowRowsIdx
         {
             /// <summary>
             /// Internal use only

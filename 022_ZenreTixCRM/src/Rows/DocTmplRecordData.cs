@@ -62,7 +62,7 @@ namespace ZenreTix.CRM.Rows
     /// <see cref="DocTmplRecordData"/>.
     /// </summary>
     [ExcludeFromCodeCoverage]
-    public static class DocTmplRecordDataExtensions
+    public static partial class DocTmplRecordDataExtensions
     {
         #region SQL related methods
 

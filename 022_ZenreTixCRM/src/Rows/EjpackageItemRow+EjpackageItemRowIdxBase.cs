@@ -11,7 +11,7 @@ namespace ZenreTix.CRM.Rows
 	public partial class EjpackageItemRow
 	{
 		[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-		public abstract class EjpackageItemRowIdxBase : IdxBase<EjpackageItemTableInfo>
+		public abstract partial class EjpackageItemRowIdxBase : IdxBase<EjpackageItemTableInfo>
 		{
 			/// <summary>
 			/// Every index is bound to the shared table info from TablesInfo; rows built through an

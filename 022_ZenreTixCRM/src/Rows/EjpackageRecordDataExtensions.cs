@@ -13,7 +13,7 @@ namespace ZenreTix.CRM.Rows;
 /// commands.
 /// </summary>
 [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-public static class EjpackageRecordDataExtensions
+public static partial class EjpackageRecordDataExtensions
 {
     /// <summary>
     /// Run the Select and return a list of EjpackageRecordData records.

@@ -16,7 +16,7 @@ using Zomp.SyncMethodGenerator;
 namespace ZenreTix.CRM.Rows
 {
   [ExcludeFromCodeCoverage]
-  public static class EjscriptDebugRecordDataExtensions
+  public static partial class EjscriptDebugRecordDataExtensions
   {
     #region FromSelect
     /// <summary>

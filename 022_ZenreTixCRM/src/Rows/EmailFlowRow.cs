@@ -15,7 +15,7 @@ namespace ZenreTix.CRM.Rows
   /// The row has methods and properties for all columns in the table.
   /// </summary>
   [ExcludeFromCodeCoverage]
-	public class EmailFlowRow : TableRowBase
+	public partial class EmailFlowRow : TableRowBase
 	{
 		/// <summary>
 		/// Set once in the constructor and replaced in OnLoad by the table info that the reader was

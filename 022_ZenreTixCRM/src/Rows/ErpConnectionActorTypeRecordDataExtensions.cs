@@ -49,7 +49,7 @@ public class ErpConnectionActorTypeRecordData
 /// Extensions for ErpConnectionActorTypeRecordData.
 /// </summary>
 [ExcludeFromCodeCoverage]
-public static class ErpConnectionActorTypeRecordDataExtensions
+public static partial class ErpConnectionActorTypeRecordDataExtensions
 {
 	/// <summary>
 	/// Turns select into records. Both select and records are lazy-loaded. Throws if reading a record fails.

@@ -30,7 +30,7 @@ public class ErpExternalKeyRecordData
 }
 
 [ExcludeFromCodeCoverage]
-public static class ErpExternalKeyRecordDataExtensions
+public static partial class ErpExternalKeyRecordDataExtensions
 {
     [CreateSyncVersion(OmitNullableDirective = true)]
     public static IAsyncEnumerable<ErpExternalKeyRecordData> FromSelectAsync(this TargetedSelect<ErpExternalKeyTableInfo> select, CancellationToken cancellationToken = default)

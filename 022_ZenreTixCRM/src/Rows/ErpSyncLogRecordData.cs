@@ -67,7 +67,7 @@ public class ErpSyncLogRecordData
 /// Conversion helpers between <see cref="ErpSyncLogTableInfo"/> data and <see cref="ErpSyncLogRecordData"/>.
 /// </summary>
 [ExcludeFromCodeCoverage]
-public static class ErpSyncLogRecordDataExtensions
+public static partial class ErpSyncLogRecordDataExtensions
 {
     /// <summary>
     /// Create an instance of <see cref="ErpSyncLogRecordData"/> from the values of the database record that was last read with a reader dispenced by this Select

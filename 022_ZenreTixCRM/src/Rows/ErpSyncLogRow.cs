@@ -14,7 +14,7 @@ namespace ZenreTix.CRM.Rows
     /// <summary>Auxilary class that represents the row (i.e. excluding sub-tables) of the table ErpSyncLog.</summary>
     /// <remarks>This class is generated.</remarks>
     [ExcludeFromCodeCoverage]
-    public class ErpSyncLogRow : TableRowBase
+    public partial class ErpSyncLogRow : TableRowBase
     {
         private ErpSyncLogTableInfo _tableInfo;
 
@@ -818,7 +818,7 @@ namespace ZenreTix.CRM.Rows
         #region Restriction and search methods
 
         [ExcludeFromCodeCoverage]
-        public abstract class ErpSyncLogRowIdxBase: IdxBase<ErpSyncLogTableInfo>
+        public abstract partial class ErpSyncLogRowIdxBase: IdxBase<ErpSyncLogTableInfo>
         {
             protected ErpSyncLogRowIdxBase()
                 : base(TablesInfo.GetErpSyncLogTableInfo())

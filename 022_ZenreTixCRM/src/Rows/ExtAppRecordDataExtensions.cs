@@ -14,7 +14,7 @@ using Zomp.SyncMethodGenerator;
 namespace ZenreTix.CRM.Rows
 {
     [ExcludeFromCodeCoverage]
-    public static class ExtAppRecordDataExtensions
+    public static partial class ExtAppRecordDataExtensions
     {
         /// <summary>
         /// A synchronous twin of this method is generated from it, so the body must stay

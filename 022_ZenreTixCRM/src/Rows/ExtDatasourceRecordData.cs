@@ -55,7 +55,7 @@ public class ExtDatasourceRecordData
 /// in step when a column is added.
 /// </summary>
 [ExcludeFromCodeCoverage]
-public static class ExtDatasourceRecordDataExtensions
+public static partial class ExtDatasourceRecordDataExtensions
 {
     #region  *** Read from Database / TargetedSelect -> <see cref="ExtDatasourceRecordData"/> ***
 

@@ -25,12 +25,12 @@ namespace ZenreTix.CRM.Rows
     #endregion
 
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-    public class ExtFieldRow : TableRowBase
+    public partial class ExtFieldRow : TableRowBase
     {
         #region Row
         #region Indexes
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-        public abstract class ExtFieldRowIdxBase : IdxBase<ExtFieldTableInfo>
+        public abstract partial class ExtFieldRowIdxBase : IdxBase<ExtFieldTableInfo>
         {
             protected ExtFieldRowIdxBase()
                 : base(TablesInfo.GetExtFieldTableInfo())

@@ -22,7 +22,7 @@ namespace ZenreTix.CRM.Rows
 ///<seealso cref="ZenreTix.CRM.Rows.Lookup.FormSubmissionLU"/>
 ///<seealso cref="ZenreTix.CRM.Rows.Lookup.Itf.IFormSubmissionMemList"/>
 [ExcludeFromCodeCoverage]
-public class FormSubmissionRow
+public partial class FormSubmissionRow
 : TableRowBase
 {
 	///<summary>
@@ -33,7 +33,7 @@ public class FormSubmissionRow
 	///<seealso cref="IdxFormSubmissionId"/>
 	///<seealso cref="CustomSearch"/>
 	[ExcludeFromCodeCoverage]
-	public abstract class FormSubmissionRowIdxBase
+	public abstract partial class FormSubmissionRowIdxBase
 	: IdxBase<FormSubmissionTableInfo>
 	{
 		/// <summary>

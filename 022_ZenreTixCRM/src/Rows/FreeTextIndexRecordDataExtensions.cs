@@ -8,7 +8,7 @@ using System.Runtime.CompilerServices;
 namespace ZenreTix.CRM.Rows
 {
     [ExcludeFromCodeCoverage]
-    public static class FreeTextIndexRecordDataExtensions
+    public static partial class FreeTextIndexRecordDataExtensions
     {
         [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static IAsyncEnumerable<FreeTextIndexRecordData> FromSelectAsync(this TargetedSelect<FreeTextIndexTableInfo> select, CancellationToken cancellationToken = default)

@@ -12,7 +12,7 @@ using System.Threading;
 namespace ZenreTix.CRM.Rows;
 
 [ExcludeFromCodeCoverage]
-public static class TargetAssignmentValueRecordDataExtensions
+public static partial class TargetAssignmentValueRecordDataExtensions
 {
     /// <summary>
     /// Maps the current reader row to a new data object; the reader must already be positioned on a

@@ -12,7 +12,7 @@ using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using System.Diagnostics.CodeAnalysis;
 [ExcludeFromCodeCoverage]
-public static class HelpRecordDataExtensions
+public static partial class HelpRecordDataExtensions
 {
     /// <summary>
     /// The synchronous counterpart of this method is generated from it, so it must keep to

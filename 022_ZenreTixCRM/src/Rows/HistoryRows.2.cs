@@ -17,7 +17,7 @@ namespace ZenreTix.CRM.Rows
     using ZenreTix.CRM.Data;
 
 	[ExcludeFromCodeCoverage]
-    public static class HistoryRecordDataExtensions
+    public static partial class HistoryRecordDataExtensions
     {
         /// <remarks/>
         [Zomp.SyncMethodGenerator.CreateSyncVersionAttribute(OmitNullableDirective = true)]

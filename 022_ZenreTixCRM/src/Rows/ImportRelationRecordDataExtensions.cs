@@ -16,7 +16,7 @@ namespace ZenreTix.CRM.Rows
     #region Class with the data and logic
 
     [ExcludeFromCodeCoverage]
-    public static class ImportRelationRecordDataExtensions
+    public static partial class ImportRelationRecordDataExtensions
     {
         #region From DataRecord/Select/Update
 

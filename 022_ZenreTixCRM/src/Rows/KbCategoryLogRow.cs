@@ -15,7 +15,7 @@ using System.Diagnostics.CodeAnalysis;
 namespace ZenreTix.CRM.Rows
 {
     [ExcludeFromCodeCoverage]
-    public class KbCategoryLogRow: TableRowBase 
+    public partial class KbCategoryLogRow: TableRowBase 
     {
         protected int _persistedKbCategoryLogId;
 

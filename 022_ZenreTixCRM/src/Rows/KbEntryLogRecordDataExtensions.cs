@@ -14,7 +14,7 @@ using ZenreTix.Data.SQL;
 using Zomp.SyncMethodGenerator;
 
 [ExcludeFromCodeCoverage]
-public static class KbEntryLogRecordDataExtensions
+public static partial class KbEntryLogRecordDataExtensions
 {
     #region Methods for reading a data record from the database
 

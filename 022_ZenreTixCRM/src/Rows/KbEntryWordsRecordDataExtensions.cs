@@ -9,7 +9,7 @@ using ZenreTix.Data;
 namespace ZenreTix.CRM.Rows;
 
 [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-public static class KbEntryWordsRecordDataExtensions
+public static partial class KbEntryWordsRecordDataExtensions
 {
    [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
    public static IAsyncEnumerable<KbEntryWordsRecordData> FromSelectAsync(this global::ZenreTix.Data.SQL.TargetedSelect<KbEntryWordsTableInfo> select, global::System.Threading.CancellationToken cancellationToken = default)

@@ -21,7 +21,7 @@ namespace ZenreTix.CRM.Rows
     /// statements.
     /// </summary>
     [ExcludeFromCodeCoverage]
-    public static class KbHttpLinkRecordDataExtensions
+    public static partial class KbHttpLinkRecordDataExtensions
     {
         #region ToXXXX.
 

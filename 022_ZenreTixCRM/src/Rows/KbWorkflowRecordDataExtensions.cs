@@ -17,7 +17,7 @@ namespace ZenreTix.CRM.Rows
     //
 
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-    public static class KbWorkflowRecordDataExtensions
+    public static partial class KbWorkflowRecordDataExtensions
     {
         /// <summary>
         /// The synchronous FromSelect is generated from this method; the record mapping must stay

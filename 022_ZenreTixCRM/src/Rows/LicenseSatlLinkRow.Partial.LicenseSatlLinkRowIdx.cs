@@ -18,7 +18,7 @@ public partial class LicenseSatlLinkRow
     /// UpdateRow writes into a loaded row.
     /// </summary>
     [ExcludeFromCodeCoverage]
-    public abstract class LicenseSatlLinkRowIdxBase : IdxBase<LicenseSatlLinkTableInfo>
+    public abstract partial class LicenseSatlLinkRowIdxBase : IdxBase<LicenseSatlLinkTableInfo>
     {
         protected LicenseSatlLinkRowIdxBase()
             : base(TablesInfo.GetLicenseSatlLinkTableInfo())

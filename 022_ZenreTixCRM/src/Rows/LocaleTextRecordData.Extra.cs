@@ -14,7 +14,7 @@ using Zomp.SyncMethodGenerator;
 namespace ZenreTix.CRM.Rows
 {
     [ExcludeFromCodeCoverage]
-    public static class LocaleTextRecordDataExtensions
+    public static partial class LocaleTextRecordDataExtensions
     {
         /// <exclude />
         [CreateSyncVersion(OmitNullableDirective = true)]

@@ -14,7 +14,7 @@ using Zomp.SyncMethodGenerator;
 namespace ZenreTix.CRM.Rows;
 
 [ExcludeFromCodeCoverage]
-public static class MailBlockRecordDataExtensions
+public static partial class MailBlockRecordDataExtensions
 {
     [CreateSyncVersion(OmitNullableDirective = true)]
     public static IAsyncEnumerable<MailBlockRecordData> FromSelectAsync(

@@ -53,7 +53,7 @@ public class MailInFilterRecordData
 /// Extension methods for MailInFilterRecordData records.
 /// </summary>
 [ExcludeFromCodeCoverage]
-public static class MailInFilterRecordDataExtensions
+public static partial class MailInFilterRecordDataExtensions
 {
 	/// <summary>	Selects the MailInFilter rows specified by select from the database.	</summary>
 	[CreateSyncVersion(OmitNullableDirective = true)]

@@ -44,7 +44,7 @@ public class MailingDomainsRecordData
 /// Class representing an row in the table 'MailingDomains'.
 /// </summary>
 [ExcludeFromCodeCoverage]
-public class MailingDomainsRow : TableRowBase
+public partial class MailingDomainsRow : TableRowBase
 {
     private MailingDomainsTableInfo _tableInfo;
 	protected Int32 _persistedMailingDomainsId;

@@ -19,7 +19,7 @@ namespace ZenreTix.CRM.Rows
   /// of individual fields.
   /// </summary>
   [ExcludeFromCodeCoverage]
-  public class MergeMoveLogRow: TableRowBase
+  public partial class MergeMoveLogRow: TableRowBase
   {
     private MergeMoveLogTableInfo _tableInfo;
     #region Private fields

@@ -15,7 +15,7 @@ namespace ZenreTix.CRM.Rows;
 /// Generated extension methods for MessageHandlerRecordData
 /// </summary>
 [ExcludeFromCodeCoverage]
-public static class MessageHandlerRecordDataExtensions
+public static partial class MessageHandlerRecordDataExtensions
 {
 	/// <summary>
 	/// The attribute generates a synchronous twin of this method, so any change to the async body

@@ -45,7 +45,7 @@ namespace ZenreTix.CRM.Rows
 	}
 
     [ExcludeFromCodeCoverage]
-	public static class ModuleLicenseRecordDataExtensions
+	public static partial class ModuleLicenseRecordDataExtensions
     {
         /// <summary>
         /// The generator also emits a blocking FromSelect twin from this method, so keep the body

@@ -14,7 +14,7 @@ namespace ZenreTix.CRM.Rows
 {
 	/// <summary src="doc/MrMrsGroupLinkRow/class_doc.xml" />
 	[ExcludeFromCodeCoverage]
-	public class MrMrsGroupLinkRow : TableRowBase
+	public partial class MrMrsGroupLinkRow : TableRowBase
 	{
         private MrMrsGroupLinkTableInfo _tableInfo; 
 
@@ -34,7 +34,7 @@ namespace ZenreTix.CRM.Rows
 
 		/// <summary src="doc/MrMrsGroupLinkRow/MrMrsGroupLinkRowIdx/class_doc.xml" />
 		[ExcludeFromCodeCoverage]
-		public abstract class MrMrsGroupLinkRowIdxBase : IdxBase<MrMrsGroupLinkTableInfo>
+		public abstract partial class MrMrsGroupLinkRowIdxBase : IdxBase<MrMrsGroupLinkTableInfo>
 		{
             protected MrMrsGroupLinkRowIdxBase() : base(TablesInfo.GetMrMrsGroupLinkTableInfo())
             {}

@@ -16,7 +16,7 @@ using ZenreTix.Factory;
 /// A data row (generated with source data from the ZenreTix XML).
 /// </summary>
 [ExcludeFromCodeCoverage]
-public class MrMrsRow : TableRowBase, IMDOListElement
+public partial class MrMrsRow : TableRowBase, IMDOListElement
 {
 	private MrMrsTableInfo _tableInfo;
 
@@ -666,7 +666,7 @@ public class MrMrsRow : TableRowBase, IMDOListElement
 	/// A list index object (knows how to retrieve rows).
 	/// </summary>
 	[ExcludeFromCodeCoverage]
-	public abstract class MrMrsRowIdxBase : IdxBase<MrMrsTableInfo>
+	public abstract partial class MrMrsRowIdxBase : IdxBase<MrMrsTableInfo>
 	{
 		protected MrMrsRowIdxBase()
 			: base(TablesInfo.GetMrMrsTableInfo())

@@ -17,7 +17,7 @@ namespace ZenreTix.CRM.Rows
 	/// and a current copy, as edited; comparing the two drives IsDirty and the UPDATE column list.
 	/// </summary>
 	[ExcludeFromCodeCoverage]
-	public class MsTrashbinRow : TableRowBase
+	public partial class MsTrashbinRow : TableRowBase
 	{
 		#region class MsTrashbinRowIdxBase
 		/// <summary>
@@ -25,7 +25,7 @@ namespace ZenreTix.CRM.Rows
 		/// TablesInfo lookup, so all indexes of this row bind to the same table description.
 		/// </summary>
 		[ExcludeFromCodeCoverage]
-		public abstract class MsTrashbinRowIdxBase : IdxBase<MsTrashbinTableInfo>
+		public abstract partial class MsTrashbinRowIdxBase : IdxBase<MsTrashbinTableInfo>
 		{
 			#region Constructors
 			protected MsTrashbinRowIdxBase() 

@@ -49,7 +49,7 @@ namespace ZenreTix.CRM.Rows
     }
 
     [ExcludeFromCodeCoverage]
-    public static class OutboxRecordDataExtensions
+    public static partial class OutboxRecordDataExtensions
     {
         /// <summary>
         /// The attribute generates a synchronous twin of this method. Every column of the table is

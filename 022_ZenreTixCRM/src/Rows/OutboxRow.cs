@@ -19,7 +19,7 @@ namespace ZenreTix.CRM.Rows
     /// If you want to work with objects from the Data namespace see also <see cref="ZenreTix.CRM.Data.OutboxTableInfo"/>
     /// </remarks>
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-    public class OutboxRow : ZenreTix.CRM.Rows.TableRowBase
+    public partial class OutboxRow : ZenreTix.CRM.Rows.TableRowBase
     {
         /// <summary>
         /// The object reference to the table information object that describes the database Outbox table and its relationships.

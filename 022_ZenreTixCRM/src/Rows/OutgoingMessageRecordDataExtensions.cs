@@ -18,7 +18,7 @@ namespace ZenreTix.CRM.Rows
     /// Extension methods to OutgoingMessageRecordData.
     /// </summary>
     [ExcludeFromCodeCoverage]
-    public static class OutgoingMessageRecordDataExtensions
+    public static partial class OutgoingMessageRecordDataExtensions
     {
         /// <summary>
         /// Returns a collection of OutgoingMessageRecordData instances for a given TargetedSelect query.

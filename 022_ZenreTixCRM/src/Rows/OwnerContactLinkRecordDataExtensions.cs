@@ -14,7 +14,7 @@ namespace ZenreTix.CRM.Rows
 {
 
     [ExcludeFromCodeCoverage]
-    public static class OwnerContactLinkRecordDataExtensions
+    public static partial class OwnerContactLinkRecordDataExtensions
     {
         [CreateSyncVersion(OmitNullableDirective = true)]
         public static async IAsyncEnumerable<OwnerContactLinkRecordData> FromSelectAsync(

@@ -7,7 +7,7 @@ namespace ZenreTix.CRM.Rows
     /// Defines extensions for <see cref="ZenreTix.CRM.Rows.PMembTypeGroupLinkRecordData"/>.
     /// </summary>
     [ExcludeFromCodeCoverage]
-    public static class PMembTypeGroupLinkRecordDataExtensions
+    public static partial class PMembTypeGroupLinkRecordDataExtensions
     {
         /// <summary>
         /// Reads all records from the result of a select on the PMembTypeGroupLink table.

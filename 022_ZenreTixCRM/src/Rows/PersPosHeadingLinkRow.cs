@@ -35,7 +35,7 @@ namespace ZenreTix.CRM.Rows
 	/// <p>To create a new row and insert it, use <c>CreateNew</c>, fill in the data and call <c>Save</c>.</p>
 	/// </summary>
 	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-	public class PersPosHeadingLinkRow : TableRowBase 
+	public partial class PersPosHeadingLinkRow : TableRowBase 
 	{
 		/// <summary>
 		/// Set from the index when the row is built through one, otherwise from the shared table
@@ -724,7 +724,7 @@ namespace ZenreTix.CRM.Rows
 		/// Base class that can be used to retrieve a <c>PersPosHeadingLinkRow</c>.
 		/// </summary>
 		[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-		public abstract class PersPosHeadingLinkRowIdxBase : IdxBase<PersPosHeadingLinkTableInfo>
+		public abstract partial class PersPosHeadingLinkRowIdxBase : IdxBase<PersPosHeadingLinkTableInfo>
 		{
 			/// <summary>
 			/// Every index shares the table definition from TablesInfo, which the row takes over

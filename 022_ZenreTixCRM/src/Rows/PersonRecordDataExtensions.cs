@@ -14,7 +14,7 @@ using Zomp.SyncMethodGenerator;
 namespace ZenreTix.CRM.Rows;
 
 [ExcludeFromCodeCoverage]
-public static class PersonRecordDataExtensions
+public static partial class PersonRecordDataExtensions
 {
     [CreateSyncVersion(OmitNullableDirective = true)]
     public static IAsyncEnumerable<PersonRecordData> FromSelectAsync(

@@ -129,7 +129,7 @@ public class PrefDescRecordData
 /// Extension methods for PrefDescRecordData.
 /// </summary>
 [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-public static class PrefDescRecordDataExtensions
+public static partial class PrefDescRecordDataExtensions
 {
 	/// <summary>
 	/// Extracts data from records.

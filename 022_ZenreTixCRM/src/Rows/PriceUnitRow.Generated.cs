@@ -17,7 +17,7 @@ using System.Threading.Tasks;
 namespace ZenreTix.CRM.Rows
 {
 	[ExcludeFromCodeCoverage]
-	public class PriceUnitRow : TableRowBase, IMDOListElement
+	public partial class PriceUnitRow : TableRowBase, IMDOListElement
 	{
 		private PriceUnitTableInfo _tableInfo;
 

@@ -16,7 +16,7 @@ namespace ZenreTix.CRM.Rows
     /// </summary>
 #pragma warning disable S3253 // declare this class as abstract to prevent instantiation
         [ExcludeFromCodeCoverage()]
-    public class ProbHeadingLinkRow : TableRowBase
+    public partial class ProbHeadingLinkRow : TableRowBase
     {
         #region Data members
 
@@ -749,7 +749,7 @@ namespace ZenreTix.CRM.Rows
         /// Base class for loading ProbHeadingLink rows.
         /// </summary>
         [ExcludeFromCodeCoverage()]
-        public abstract class ProbHeadingLinkRowIdxBase : IdxBase<ProbHeadingLinkTableInfo>
+        public abstract partial class ProbHeadingLinkRowIdxBase : IdxBase<ProbHeadingLinkTableInfo>
         {
             /// <summary>
             /// Abstract base class for loading ProbHeadingLink rows.

@@ -5,7 +5,7 @@ using System.Linq;
 namespace ZenreTix.CRM.Rows
 {
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-    public static class ProductCategoryRecordDataExtensions
+    public static partial class ProductCategoryRecordDataExtensions
     {
         [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static System.Collections.Generic.IAsyncEnumerable<ProductCategoryRecordData> FromSelectAsync(this ZenreTix.Data.SQL.TargetedSelect<ZenreTix.CRM.Data.ProductCategoryTableInfo> select, global::System.Threading.CancellationToken cancellationToken = default(global::System.Threading.CancellationToken))

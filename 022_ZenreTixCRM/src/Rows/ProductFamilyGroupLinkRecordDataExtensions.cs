@@ -15,7 +15,7 @@ using Zomp.SyncMethodGenerator;
 namespace ZenreTix.CRM.Rows;
 
 [ExcludeFromCodeCoverage]
-public static class ProductFamilyGroupLinkRecordDataExtensions
+public static partial class ProductFamilyGroupLinkRecordDataExtensions
 {
     #region FromSelect
     [CreateSyncVersion(OmitNullableDirective = true)]

@@ -18,7 +18,7 @@ namespace ZenreTix.CRM.Rows
 	/// </summary>
 
 	[ExcludeFromCodeCoverage]
-	public class ProductFamilyHeadingLinkRow : TableRowBase
+	public partial class ProductFamilyHeadingLinkRow : TableRowBase
 	{
 		#region Protected reference to table info
 		private ProductFamilyHeadingLinkTableInfo _tableInfo;

@@ -17,7 +17,7 @@ namespace ZenreTix.CRM.Rows
 	/// Represents a row in the <see cref="ZenreTix.CRM.Data.ProductVersionTableInfo"/>.
 	/// </summary>
 	[ExcludeFromCodeCoverage]
-	public class ProductVersionRow : TableRowBase
+	public partial class ProductVersionRow : TableRowBase
 	{
 		private ProductVersionTableInfo _tableInfo;
 

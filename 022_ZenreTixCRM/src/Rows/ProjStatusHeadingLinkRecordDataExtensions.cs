@@ -15,7 +15,7 @@ using System.Threading;
 using System.Threading.Tasks;
 
 [ExcludeFromCodeCoverage]
-public static class ProjStatusHeadingLinkRecordDataExtensions
+public static partial class ProjStatusHeadingLinkRecordDataExtensions
 {
     #region async versions
     /// <summary>

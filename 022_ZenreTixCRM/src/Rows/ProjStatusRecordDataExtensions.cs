@@ -15,7 +15,7 @@ namespace ZenreTix.CRM.Rows
     /// of the child class.
     /// </remarks>
     [ExcludeFromCodeCoverage]
-    public static class ProjStatusRecordDataExtensions
+    public static partial class ProjStatusRecordDataExtensions
     {
         /// <summary>
         /// The attribute has a synchronous twin of this method generated, so changes here also

@@ -13,7 +13,7 @@ using ZenreTix.CRM.Data;
 /// </summary>
 [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 #nullable enable
-public static class ProjTypeHeadingLinkRecordDataExtensions
+public static partial class ProjTypeHeadingLinkRecordDataExtensions
 {
 	/// <summary>
 	/// This method performs an async select on the <see cref="ProjTypeHeadingLinkTableInfo" /> which has been provided in <paramref name="select" />.

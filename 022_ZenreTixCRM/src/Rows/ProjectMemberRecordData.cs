@@ -39,7 +39,7 @@ namespace ZenreTix.CRM.Rows
     }
 
     [ExcludeFromCodeCoverage]
-    public static class ProjectMemberRecordDataExtensions
+    public static partial class ProjectMemberRecordDataExtensions
     {
         [CreateSyncVersion(OmitNullableDirective = true)]
         public static IAsyncEnumerable<ProjectMemberRecordData> FromSelectAsync(this TargetedSelect<ProjectMemberTableInfo> select, CancellationToken cancellationToken = default)

@@ -17,7 +17,7 @@ namespace ZenreTix.CRM.Rows
     /// <para>Converts a QuickReply record into data.</para>
     /// </summary>
     [ExcludeFromCodeCoverage]
-    public static class QuickReplyRecordDataExtensions
+    public static partial class QuickReplyRecordDataExtensions
     {
         /// <summary>
         /// <para>Converts a query into an async list

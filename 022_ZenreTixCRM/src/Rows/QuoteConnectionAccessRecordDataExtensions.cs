@@ -15,7 +15,7 @@ using Zomp.SyncMethodGenerator;
 namespace ZenreTix.CRM.Rows;
 
 [ExcludeFromCodeCoverage]
-public static class QuoteConnectionAccessRecordDataExtensions
+public static partial class QuoteConnectionAccessRecordDataExtensions
 {
 	/// <summary>
 	/// The attribute has a synchronous twin of this method generated at build time, so any change

@@ -16,7 +16,7 @@ namespace ZenreTix.CRM.Rows
 	/// Raccolta di dati relativi al collegamento dei preventivi con gli ERP.<br /> 
 	/// </summary>
 	[ExcludeFromCodeCoverage]
-	public class QuoteConnectionRow : TableRowBase
+	public partial class QuoteConnectionRow : TableRowBase
 	{
 #region index and builder abstract classes
 
@@ -27,7 +27,7 @@ namespace ZenreTix.CRM.Rows
 		/// both inherit from this class. (Useful for creating generic queries).<br />
 		/// </summary>
 		[ExcludeFromCodeCoverage]
-		public abstract class QuoteConnectionRowIdxBase : IdxBase<QuoteConnectionTableInfo>
+		public abstract partial class QuoteConnectionRowIdxBase : IdxBase<QuoteConnectionTableInfo>
 		{
 #region idxbase constructor
 

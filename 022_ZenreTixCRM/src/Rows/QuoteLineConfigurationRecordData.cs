@@ -39,7 +39,7 @@ namespace ZenreTix.CRM.Rows
     }
 
     [ExcludeFromCodeCoverage]
-    public static class QuoteLineConfigurationRecordDataExtensions
+    public static partial class QuoteLineConfigurationRecordDataExtensions
     {
         [CreateSyncVersion(OmitNullableDirective = true)]
         public static IAsyncEnumerable<QuoteLineConfigurationRecordData> FromSelectAsync(this TargetedSelect<QuoteLineConfigurationTableInfo> select, CancellationToken cancellationToken = default)

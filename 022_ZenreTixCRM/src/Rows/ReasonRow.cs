@@ -9,7 +9,7 @@ using ZenreTix.Exceptions;
 namespace ZenreTix.CRM.Rows
 {
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-    public class ReasonRow: TableRowBase, IMDOListElement
+    public partial class ReasonRow: TableRowBase, IMDOListElement
     {
     #region Private Fields
         /// <summary>

@@ -17,7 +17,7 @@ using ZenreTix.CRM.Globalization;
 namespace ZenreTix.CRM.Rows
 {
 	[ExcludeFromCodeCoverage]
-	public class ReasonSoldHeadingLinkRow : TableRowBase
+	public partial class ReasonSoldHeadingLinkRow : TableRowBase
 	{
 		
 		private ZenreTix.CRM.Data.ReasonSoldHeadingLinkTableInfo _tableInfo;
@@ -639,7 +639,7 @@ namespace ZenreTix.CRM.Rows
 		}
 
 		[ExcludeFromCodeCoverage]
-		abstract public class ReasonSoldHeadingLinkRowIdxBase : IdxBase<ReasonSoldHeadingLinkTableInfo>
+		abstract public partial class ReasonSoldHeadingLinkRowIdxBase : IdxBase<ReasonSoldHeadingLinkTableInfo>
 		{
 			protected ReasonSoldHeadingLinkRowIdxBase() : base(ZenreTix.Data.TablesInfo.GetReasonSoldHeadingLinkTableInfo())
 			{

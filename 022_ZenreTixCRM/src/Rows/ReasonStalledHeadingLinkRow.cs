@@ -33,10 +33,10 @@ using Zomp.SyncMethodGenerator;
 namespace ZenreTix.CRM.Rows
 {
   [ExcludeFromCodeCoverage]
-  public class ReasonStalledHeadingLinkRow : TableRowBase
+  public partial class ReasonStalledHeadingLinkRow : TableRowBase
   {
     [ExcludeFromCodeCoverage]
-    public abstract class ReasonStalledHeadingLinkRowIdxBase
+    public abstract partial class ReasonStalledHeadingLinkRowIdxBase
       : IdxBase<ReasonStalledHeadingLinkTableInfo>
     {
       protected ReasonStalledHeadingLinkRowIdxBase()

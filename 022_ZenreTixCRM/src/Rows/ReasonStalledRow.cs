@@ -19,7 +19,7 @@ namespace ZenreTix.CRM.Rows
 	/// Row for table ReasonStalled.
 	/// </summary>
 	[ExcludeFromCodeCoverage]
-	public class ReasonStalledRow : TableRowBase, IMDOListElement
+	public partial class ReasonStalledRow : TableRowBase, IMDOListElement
 	{
 
 

@@ -19,7 +19,7 @@ namespace ZenreTix.CRM.Rows
 	/// no state of its own.
 	/// </summary>
 	[ExcludeFromCodeCoverage] // DTO
-	public static class RegistryRecordDataExtensions
+	public static partial class RegistryRecordDataExtensions
 	{
 		[CreateSyncVersion(OmitNullableDirective = true)]
 		public static IAsyncEnumerable<RegistryRecordData> FromSelectAsync(this ZenreTix.Data.SQL.TargetedSelect<ZenreTix.CRM.Data.RegistryTableInfo> select, CancellationToken cancellationToken = default)

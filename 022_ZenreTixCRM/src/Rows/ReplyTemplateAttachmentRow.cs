@@ -43,7 +43,7 @@ namespace ZenreTix.CRM.Rows {
 
 
     [ExcludeFromCodeCoverage]
-    public class ReplyTemplateAttachmentRow : TableRowBase
+    public partial class ReplyTemplateAttachmentRow : TableRowBase
     {
         private ReplyTemplateAttachmentTableInfo _tableInfo;
 
@@ -154,7 +154,7 @@ namespace ZenreTix.CRM.Rows {
         /// A basic ReplyTemplateAttachmentRow index class.
         /// </summary>
         [ExcludeFromCodeCoverage]
-        public abstract class ReplyTemplateAttachmentRowIdxBase : IdxBase<ReplyTemplateAttachmentTableInfo>
+        public abstract partial class ReplyTemplateAttachmentRowIdxBase : IdxBase<ReplyTemplateAttachmentTableInfo>
         {
             protected ReplyTemplateAttachmentRowIdxBase()
                 : base( TablesInfo.GetReplyTemplateAttachmentTableInfo() )

@@ -16,7 +16,7 @@ using System.Runtime.CompilerServices;
 /// Provides the code to easily convert the record to an <see cref="Insert"/>.
 /// </summary>
 [ExcludeFromCodeCoverage]
-public static class ResourceOverrideRecordDataExtensions
+public static partial class ResourceOverrideRecordDataExtensions
 {
     /// <summary>
     /// Generates a synchronous twin of this method, so both versions must stay equivalent when this

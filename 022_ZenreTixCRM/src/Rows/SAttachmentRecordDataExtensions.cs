@@ -17,7 +17,7 @@ using System.Threading;
 namespace ZenreTix.CRM.Rows;
 
 [ExcludeFromCodeCoverage]
-public  static class SAttachmentRecordDataExtensions 
+public  static partial class SAttachmentRecordDataExtensions 
 {
     
     [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]

@@ -21,7 +21,7 @@ namespace ZenreTix.CRM.Rows
     /// index's column values filled in.
     /// </summary>
     [ExcludeFromCodeCoverage]
-    public class SAttachmentRows: TableRowsBase
+    public partial class SAttachmentRows: TableRowsBase
     {
         internal SAttachmentRows(SAttachmentRow.SAttachmentRowIdxBase idx) : base(idx)
         {

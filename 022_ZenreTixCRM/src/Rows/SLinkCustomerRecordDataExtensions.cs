@@ -12,7 +12,7 @@ using Zomp.SyncMethodGenerator;
 namespace ZenreTix.CRM.Rows
 {
     [ExcludeFromCodeCoverage]
-    public static class SLinkCustomerRecordDataExtensions
+    public static partial class SLinkCustomerRecordDataExtensions
     {
         /// <summary>
         /// Reads every column of the table and maps each row through FromRecord.

@@ -11,7 +11,7 @@ using ZenreTix.Exceptions;
 namespace ZenreTix.CRM.Rows
 {
    [ExcludeFromCodeCoverage]
-   public class SLinkCustomerRow : TableRowBase
+   public partial class SLinkCustomerRow : TableRowBase
    {
       #region TableRow instance declarations
 
@@ -618,7 +618,7 @@ namespace ZenreTix.CRM.Rows
 
       #region Nested read query classes
       [ExcludeFromCodeCoverage]
-      public abstract class SLinkCustomerRowIdxBase : IdxBase<SLinkCustomerTableInfo>
+      public abstract partial class SLinkCustomerRowIdxBase : IdxBase<SLinkCustomerTableInfo>
       {
          protected SLinkCustomerRowIdxBase() : base( TablesInfo.GetSLinkCustomerTableInfo() ) { }
 

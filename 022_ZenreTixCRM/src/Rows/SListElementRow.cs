@@ -17,7 +17,7 @@ namespace ZenreTix.CRM.Rows
 	/// A structure that represents a row of records loaded from the SListElement table.
     /// </summary>
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverageAttribute]
-	public class SListElementRow : TableRowBase
+	public partial class SListElementRow : TableRowBase
 	{
 		#region SListElementRow
 

@@ -14,7 +14,7 @@ namespace ZenreTix.CRM.Rows
         /// Abstract base class for index structures unique to a row (or an integrity group for multi-master sync).
         /// </summary>
         [global::System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-        public abstract class SMessageblockRowIdxBase : IdxBase<SMessageblockTableInfo>
+        public abstract partial class SMessageblockRowIdxBase : IdxBase<SMessageblockTableInfo>
         {
             /// <summary>
             /// Every index uses the shared table info, and rows built from it take that same

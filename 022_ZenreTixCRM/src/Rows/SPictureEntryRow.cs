@@ -9,7 +9,7 @@ using ZenreTix.Util;
 namespace ZenreTix.CRM.Rows
 {
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-    public class SPictureEntryRow : TableRowBase
+    public partial class SPictureEntryRow : TableRowBase
     {
 
         private ZenreTix.CRM.Data.SPictureEntryTableInfo _tableInfo;
@@ -824,7 +824,7 @@ namespace ZenreTix.CRM.Rows
         /// Base class for all indexes.
         /// </summary>
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-        public abstract class SPictureEntryRowIdxBase : IdxBase<ZenreTix.CRM.Data.SPictureEntryTableInfo>
+        public abstract partial class SPictureEntryRowIdxBase : IdxBase<ZenreTix.CRM.Data.SPictureEntryTableInfo>
         {
             /// <summary>
             /// Every index is bound to the shared table info for this table, and rows created

@@ -19,7 +19,7 @@ namespace ZenreTix.CRM.Rows
         /// Abstract class for all index instances.
         /// </summary>
         [global::System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-	    public abstract class SPictureFolderRowIdxBase: IdxBase<SPictureFolderTableInfo>
+	    public abstract partial class SPictureFolderRowIdxBase: IdxBase<SPictureFolderTableInfo>
         {
 
             /// <summary>

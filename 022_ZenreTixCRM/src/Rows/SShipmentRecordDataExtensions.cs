@@ -12,7 +12,7 @@ using ZenreTix.Data.SQL;
 namespace ZenreTix.CRM.Rows;
 
 [ExcludeFromCodeCoverage()]
-public static class SShipmentRecordDataExtensions
+public static partial class SShipmentRecordDataExtensions
 {
 	
 	/// <summary>

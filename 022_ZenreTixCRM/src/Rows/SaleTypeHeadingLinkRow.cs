@@ -16,7 +16,7 @@ namespace ZenreTix.CRM.Rows
    using Zomp.SyncMethodGenerator;
 
    [ExcludeFromCodeCoverage]
-   public class SaleTypeHeadingLinkRow : TableRowBase
+   public partial class SaleTypeHeadingLinkRow : TableRowBase
    {
       private SaleTypeHeadingLinkTableInfo _tableInfo;      
    #region Protected members

@@ -18,7 +18,7 @@ namespace ZenreTix.CRM.Rows
     /// Extension methods for SalutationRecordData
     /// </summary>
     [ExcludeFromCodeCoverage]
-    public static class SalutationRecordDataExtensions
+    public static partial class SalutationRecordDataExtensions
     {
         /// <summary>
         /// Every column of the table is selected so that FromRecord can read each field by its

@@ -11,7 +11,7 @@ using System.Diagnostics.CodeAnalysis;
 namespace ZenreTix.CRM.Rows
 {
     [ExcludeFromCodeCoverage]
-    public static class ScheduledTaskRecordDataExtensions
+    public static partial class ScheduledTaskRecordDataExtensions
     {
         [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static IAsyncEnumerable<ScheduledTaskRecordData> FromSelectAsync(this TargetedSelect<ScheduledTaskTableInfo> select,

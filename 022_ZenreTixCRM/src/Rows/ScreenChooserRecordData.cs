@@ -39,7 +39,7 @@ public class ScreenChooserRecordData
 
 
 [ExcludeFromCodeCoverage]
-public static class ScreenChooserRecordDataExtensions
+public static partial class ScreenChooserRecordDataExtensions
 {
 	[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
     public static IAsyncEnumerable<ScreenChooserRecordData> FromSelectAsync(this TargetedSelect<ScreenChooserTableInfo> select, CancellationToken cancellationToken = default)

@@ -16,7 +16,7 @@ using System.Diagnostics.CodeAnalysis;
 namespace ZenreTix.CRM.Rows
 {
 	[ExcludeFromCodeCoverage]
-	public class ScreenChooserRow : TableRowBase
+	public partial class ScreenChooserRow : TableRowBase
 	{
 		private ScreenChooserTableInfo _tableInfo;
 		
@@ -281,7 +281,7 @@ namespace ZenreTix.CRM.Rows
 		#endregion
 		
 		[ExcludeFromCodeCoverage]
-		public abstract class ScreenChooserRowIdxBase : IdxBase<ScreenChooserTableInfo>
+		public abstract partial class ScreenChooserRowIdxBase : IdxBase<ScreenChooserTableInfo>
 		{
 			protected ScreenChooserRowIdxBase() : base(ZenreTix.Data.TablesInfo.GetScreenChooserTableInfo())
 			{

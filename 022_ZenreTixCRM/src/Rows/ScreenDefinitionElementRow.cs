@@ -15,7 +15,7 @@ namespace ZenreTix.CRM.Rows
 {
 	/// <summary>Use this class to perform operations on a <see cref="ScreenDefinitionElement"/>.</summary>
 	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-	public class ScreenDefinitionElementRow : TableRowBase
+	public partial class ScreenDefinitionElementRow : TableRowBase
 	{
 		/// <summary>Constructor for internal use. Takes the table info from the given idx, or the default table info when no idx is given.</summary>
 		protected internal ScreenDefinitionElementRow( ScreenDefinitionElementRowIdxBase idx )
@@ -487,7 +487,7 @@ namespace ZenreTix.CRM.Rows
 
 		/// <summary>Index based class that can load ScreenDefinitionElementRows</summary>
 		[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-		public abstract class ScreenDefinitionElementRowIdxBase : IdxBase<ScreenDefinitionElementTableInfo>
+		public abstract partial class ScreenDefinitionElementRowIdxBase : IdxBase<ScreenDefinitionElementTableInfo>
 		{
 			/// <summary>Sets TableInfo to be the ScreenDefinitionElement table.</summary>
 			protected ScreenDefinitionElementRowIdxBase()

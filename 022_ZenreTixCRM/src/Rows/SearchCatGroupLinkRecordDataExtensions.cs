@@ -16,7 +16,7 @@ namespace ZenreTix.CRM.Rows;
 /// builders that fill in missing ids from the table's sequence.
 /// </summary>
 [ExcludeFromCodeCoverage]
-public static class SearchCatGroupLinkRecordDataExtensions
+public static partial class SearchCatGroupLinkRecordDataExtensions
 {
 
     /// <summary>

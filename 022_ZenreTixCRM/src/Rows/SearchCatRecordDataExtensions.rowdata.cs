@@ -6,7 +6,7 @@ using System.Linq;
 namespace ZenreTix.CRM.Rows;
 
 [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-public static class SearchCatRecordDataExtensions
+public static partial class SearchCatRecordDataExtensions
 {
     [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
     public static IAsyncEnumerable<SearchCatRecordData> FromSelectAsync(this ZenreTix.Data.SQL.TargetedSelect<SearchCatTableInfo> select, System.Threading.CancellationToken cancellationToken = default)

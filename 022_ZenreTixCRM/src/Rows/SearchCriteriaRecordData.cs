@@ -36,7 +36,7 @@ public class SearchCriteriaRecordData
 }
 
 [ExcludeFromCodeCoverage]
-public static class SearchCriteriaRecordDataExtensions
+public static partial class SearchCriteriaRecordDataExtensions
 {
     [CreateSyncVersion(OmitNullableDirective = true)]
     public static IAsyncEnumerable<SearchCriteriaRecordData> FromSelectAsync(this TargetedSelect<SearchCriteriaTableInfo> select, CancellationToken cancellationToken = default)

@@ -10,7 +10,7 @@ using System.Linq;
 namespace ZenreTix.CRM.Rows
 {
     [ExcludeFromCodeCoverage]
-    public static class SmsHysteriaRecordDataExtensions
+    public static partial class SmsHysteriaRecordDataExtensions
     {
         [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static System.Collections.Generic.IAsyncEnumerable<SmsHysteriaRecordData> FromSelectAsync(

@@ -15,7 +15,7 @@ namespace ZenreTix.CRM.Rows;
 /// </para>
 /// </summary>
 [ExcludeFromCodeCoverage]
-public static class TagsRecordDataExtensions
+public static partial class TagsRecordDataExtensions
 {
     /// <summary>
     /// Asynchronous method to execute a query and convert the results to a record.

@@ -16,7 +16,7 @@ namespace ZenreTix.CRM.Rows;
 /// Data class: Provides extension methods related to TargetGroup records.
 /// </summary>
 [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-public static class TargetGroupRecordDataExtensions
+public static partial class TargetGroupRecordDataExtensions
 {
     /// <summary>
     /// Asynchronously selects TargetGroup record data and transforms them into an asynchronous enumerable.

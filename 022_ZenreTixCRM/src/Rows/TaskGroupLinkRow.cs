@@ -15,7 +15,7 @@ using ZenreTix.CRM.Data;
 namespace ZenreTix.CRM.Rows {
 
     [ExcludeFromCodeCoverage]
-    public class TaskGroupLinkRow : TableRowBase {
+    public partial class TaskGroupLinkRow : TableRowBase {
         public override object this[string fieldName] {
             get {
                 // Field names are matched ignoring case and underscores. For example,
@@ -477,7 +477,7 @@ namespace ZenreTix.CRM.Rows {
         /// collection of rows of this table.
         /// </summary>
         [ExcludeFromCodeCoverage]
-        public abstract class TaskGroupLinkRowIdxBase : IdxBase<TaskGroupLinkTableInfo> {
+        public abstract partial class TaskGroupLinkRowIdxBase : IdxBase<TaskGroupLinkTableInfo> {
             protected TaskGroupLinkRowIdxBase() : base(TablesInfo.GetTaskGroupLinkTableInfo()) {
             }
             [Obsolete("Use the inherited TableInfo property instead.")]

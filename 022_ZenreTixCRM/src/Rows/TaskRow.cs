@@ -28,7 +28,7 @@ namespace ZenreTix.CRM.Rows
 	/// entity task 
 	/// </remarks>
     [ExcludeFromCodeCoverage]
-	public class TaskRow : TableRowBase, IMDOListElement
+	public partial class TaskRow : TableRowBase, IMDOListElement
 	{
 		/// <summary>
 		/// Set by the constructor and replaced on every load. All field lookups and rights checks
@@ -1244,7 +1244,7 @@ namespace ZenreTix.CRM.Rows
 		/// rows to load rows using indexes.
 		/// </summary>
 		[ExcludeFromCodeCoverage]
-		public abstract class TaskRowIdxBase : IdxBase<TaskTableInfo>
+		public abstract partial class TaskRowIdxBase : IdxBase<TaskTableInfo>
 		{
 			#region Constructor
 

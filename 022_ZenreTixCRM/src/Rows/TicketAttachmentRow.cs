@@ -10,7 +10,7 @@ using SO = ZenreTix;
 namespace ZenreTix.CRM.Rows
 {
 	[ExcludeFromCodeCoverage]
-	public class TicketAttachmentRow : TableRowBase
+	public partial class TicketAttachmentRow : TableRowBase
 	{
 		/// <summary>
 		/// Null until the constructor runs; OnLoad may later replace it with the table info the
@@ -20,7 +20,7 @@ namespace ZenreTix.CRM.Rows
 
 		#region TicketAttachmentRowIdx
 		[ExcludeFromCodeCoverage]
-		public abstract class TicketAttachmentRowIdxBase : IdxBase<TicketAttachmentTableInfo>
+		public abstract partial class TicketAttachmentRowIdxBase : IdxBase<TicketAttachmentTableInfo>
 		{
 			protected TicketAttachmentRowIdxBase() : 
 				base(TablesInfo.GetTicketAttachmentTableInfo())

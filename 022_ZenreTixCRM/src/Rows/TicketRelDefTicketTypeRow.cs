@@ -18,7 +18,7 @@ using Zomp.SyncMethodGenerator;
 /// value being edited; comparing the two pairs drives IsNew, IsDirty and the UPDATE column list.
 /// </summary>
 [ExcludeFromCodeCoverage]
-public class TicketRelDefTicketTypeRow : TableRowBase
+public partial class TicketRelDefTicketTypeRow : TableRowBase
 {
   private TicketRelDefTicketTypeTableInfo _tableInfo;
 
@@ -506,7 +506,7 @@ public class TicketRelDefTicketTypeRow : TableRowBase
 
 
   [ExcludeFromCodeCoverage]
-  public abstract class TicketRelDefTicketTypeRowIdxBase : IdxBase<TicketRelDefTicketTypeTableInfo>
+  public abstract partial class TicketRelDefTicketTypeRowIdxBase : IdxBase<TicketRelDefTicketTypeTableInfo>
   {
     protected TicketRelDefTicketTypeRowIdxBase() : base(TablesInfo.GetTicketRelDefTicketTypeTableInfo())
     {

@@ -53,7 +53,7 @@ namespace ZenreTix.CRM.Rows
     }
 
     [ExcludeFromCodeCoverage]
-    public static class TicketTypeRecordDataExtensions
+    public static partial class TicketTypeRecordDataExtensions
     {
         [SyncGenerator(OmitNullableDirective = true)]
         public static IAsyncEnumerable<TicketTypeRecordData> FromSelectAsync(this TargetedSelect<TicketTypeTableInfo> select, CancellationToken cancellationToken = default)

@@ -53,7 +53,7 @@ namespace ZenreTix.CRM.Rows
     }
 
     [ExcludeFromCodeCoverage]
-    public static class TravelCurrentRecordDataExtensions
+    public static partial class TravelCurrentRecordDataExtensions
     {
         [CreateSyncVersion(OmitNullableDirective = true)]
         public static IAsyncEnumerable<TravelCurrentRecordData> FromSelectAsync(this TargetedSelect<TravelCurrentTableInfo> select, CancellationToken cancellationToken = default)

@@ -15,7 +15,7 @@ namespace ZenreTix.CRM.Rows
 
 #pragma warning disable CA1001 // Types that own disposable fields should be disposable
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-    public class TravelGeneratedTransactionRow : TableRowBase
+    public partial class TravelGeneratedTransactionRow : TableRowBase
     {
         private TravelGeneratedTransactionTableInfo _tableInfo;
         protected int _persistedTravelgeneratedtransactionId;
@@ -955,7 +955,7 @@ namespace ZenreTix.CRM.Rows
 
         /// <summary>TravelGeneratedTransaction temporary abstract for handling idx:es</summary>
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-        public abstract class TravelGeneratedTransactionRowIdxBase : IdxBase<TravelGeneratedTransactionTableInfo>
+        public abstract partial class TravelGeneratedTransactionRowIdxBase : IdxBase<TravelGeneratedTransactionTableInfo>
         {
             /// <summary>TravelGeneratedTransaction idx ctor</summary>
             protected TravelGeneratedTransactionRowIdxBase()

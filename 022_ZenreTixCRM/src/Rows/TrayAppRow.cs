@@ -32,7 +32,7 @@ namespace ZenreTix.CRM.Rows {
     /// Note that only the primary key (TrayAppId) is immutable; all other columns can be modified. 
     /// </remarks>
     [ExcludeFromCodeCoverage]
-    public class TrayAppRow : TableRowBase {
+    public partial class TrayAppRow : TableRowBase {
 
         private TrayAppTableInfo _tableInfo; 
 

@@ -18,7 +18,7 @@ namespace ZenreTix.CRM.Rows
 	{
 		#region Indexes
 		[global::System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-		public abstract class TreeExplorerEntryRowIdxBase : IdxBase<TreeExplorerEntryTableInfo>
+		public abstract partial class TreeExplorerEntryRowIdxBase : IdxBase<TreeExplorerEntryTableInfo>
 		{
 			/// <summary>
 			/// Every index is bound to the shared table info from TablesInfo. A row built from an

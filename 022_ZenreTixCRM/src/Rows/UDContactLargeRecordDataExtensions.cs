@@ -4,7 +4,7 @@ using ZenreTix.Collections;
 namespace ZenreTix.CRM.Rows
 {
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-    public static class UDContactLargeRecordDataExtensions
+    public static partial class UDContactLargeRecordDataExtensions
     {
         /// <summary>
         /// A synchronous twin of this method is generated from it, so its body must stay

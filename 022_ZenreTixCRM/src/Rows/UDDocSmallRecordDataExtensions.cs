@@ -16,7 +16,7 @@ using Zomp.SyncMethodGenerator;
 /// Please put custom code and overrides here.
 /// </summary>
 [ExcludeFromCodeCoverage]
-public static class UDDocSmallRecordDataExtensions
+public static partial class UDDocSmallRecordDataExtensions
 {
     /// <summary> 
     /// Produce a UDDocSmall record per record in the select, mapping fields one to one.

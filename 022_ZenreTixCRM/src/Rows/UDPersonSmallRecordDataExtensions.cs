@@ -17,7 +17,7 @@ namespace ZenreTix.CRM.Rows
     /// with one branch each, the id check in the insert builders.
     /// </summary>
     [ExcludeFromCodeCoverage]
-    public static class UDPersonSmallRecordDataExtensions
+    public static partial class UDPersonSmallRecordDataExtensions
     {
         /// <summary>
         /// The generator derives a blocking twin of this method from its body. Only this method

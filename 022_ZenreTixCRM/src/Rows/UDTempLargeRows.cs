@@ -1004,7 +1004,7 @@ namespace ZenreTix.CRM.Rows
 		/// An abstract class representing an index for UDTempLargeRows
 		/// </summary>
 		[ExcludeFromCodeCoverage]
-		public abstract class UDTempLargeRowIdxBase : IdxBase<UDTempLargeTableInfo>
+		public abstract partial class UDTempLargeRowIdxBase : IdxBase<UDTempLargeTableInfo>
 		{
 			/// <summary>
 			/// Creates a new instance of the UDTempLargeRowIdxBase class.

@@ -36,7 +36,7 @@ namespace ZenreTix.CRM.Rows {
     }
 
     [ExcludeFromCodeCoverage]
-    public static class URLRecordDataExtensions
+    public static partial class URLRecordDataExtensions
     {
         /// <summary>
         ///     Run the query and convert it to a set of URLRecordData that can be used independently.

@@ -16,7 +16,7 @@ using Zomp.SyncMethodGenerator;
 namespace ZenreTix.CRM.Rows;
 
 [ExcludeFromCodeCoverage]
-public static class UserGroupRecordDataExtensions
+public static partial class UserGroupRecordDataExtensions
 {
     [CreateSyncVersion(OmitNullableDirective = true)]
     public static IAsyncEnumerable<UserGroupRecordData> FromSelectAsync(this TargetedSelect<UserGroupTableInfo> select, CancellationToken cancellationToken = default) => select.RecordsAsync(cancellationToken, select.Table.All).Select(record => record.FromRecord());

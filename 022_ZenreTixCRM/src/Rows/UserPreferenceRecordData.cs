@@ -58,7 +58,7 @@ namespace ZenreTix.CRM.Rows
     /// Provides extra methods for the <see cref="UserPreferenceRecordData"/> class.
     /// </summary>
     [ExcludeFromCodeCoverage]
-    public static class UserPreferenceRecordDataExtensions
+    public static partial class UserPreferenceRecordDataExtensions
     {
         /// <summary>
         /// Converts a record to UserPreferenceRecordData.

@@ -15,7 +15,7 @@ using Zomp.SyncMethodGenerator;
 namespace ZenreTix.CRM.Rows
 {
     [ExcludeFromCodeCoverage]
-    public static class WordRelationsRecordDataExtensions
+    public static partial class WordRelationsRecordDataExtensions
     {
     	#nullable enable
     	/// <summary>

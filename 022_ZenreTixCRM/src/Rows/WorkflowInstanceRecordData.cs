@@ -51,7 +51,7 @@ namespace ZenreTix.CRM.Rows
         public int StepLevel;
     }
     [ExcludeFromCodeCoverage]
-    public static class WorkflowInstanceRecordDataExtensions
+    public static partial class WorkflowInstanceRecordDataExtensions
     {
         /// <summary>
         /// Execute a SELECT query and return records as WorkflowInstanceRecordData objects.

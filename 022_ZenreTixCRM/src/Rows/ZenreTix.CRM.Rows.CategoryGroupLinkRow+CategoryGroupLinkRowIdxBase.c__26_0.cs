@@ -11,7 +11,7 @@ using System.Threading.Tasks;
 namespace ZenreTix.CRM.Rows;
 
 [ExcludeFromCodeCoverage]
-public static class CategoryGroupLinkRecordDataExtensions
+public static partial class CategoryGroupLinkRecordDataExtensions
 {
     [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
     public static async IAsyncEnumerable<CategoryGroupLinkRecordData> FromSelectAsync(this TargetedSelect<CategoryGroupLinkTableInfo> select, System.Threading.CancellationToken cancellationToken = default)

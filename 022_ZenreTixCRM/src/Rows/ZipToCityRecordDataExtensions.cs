@@ -15,7 +15,7 @@ namespace ZenreTix.CRM.Rows
 {
     
     [ExcludeFromCodeCoverage]
-    public static class ZipToCityRecordDataExtensions
+    public static partial class ZipToCityRecordDataExtensions
     {
         [CreateSyncVersion(OmitNullableDirective = true)]
         public static IAsyncEnumerable<ZipToCityRecordData> FromSelectAsync(

@@ -16,7 +16,7 @@ using Zomp.SyncMethodGenerator;
 
 namespace ZenreTix.Data;
 
-public static class SoPreference
+public static partial class SoPreference
 {
     /// <summary>
     /// Lifetime passed with every cache entry this class writes, so all preference entries expire

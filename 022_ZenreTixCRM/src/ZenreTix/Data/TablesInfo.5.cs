@@ -8,7 +8,7 @@ namespace ZenreTix.Data
     /// <summary>
     /// Class for accessing static table information
     /// </summary>
-	public class TablesInfo
+	public partial class TablesInfo
     {
 
 				/// <summary>

@@ -15,7 +15,7 @@ namespace ZenreTix.Data.SQL
     /// chaining, and the Records methods execute it. ReturnFields and OrderBy are only added to, so
     /// reusing one instance repeats earlier fields.
     /// </summary>
-    public sealed class TargetedSelect<MainTableInfo> : Select where MainTableInfo : TableInfo
+    public sealed partial class TargetedSelect<MainTableInfo> : Select where MainTableInfo : TableInfo
     {
         public MainTableInfo Table { get; private set; }
         public SoConnection ExplicitConnection { get; private set; }
