@@ -57,19 +57,19 @@ namespace Zomp.SyncMethodGenerator
             Usings(text, root.Usings);
             foreach (var ns in namespaces)
             {
-                text.Append("namespace ").Append(ns.Name.ToString()).Append("\n{\n");
+                Line(text, ns).Append("namespace ").Append(ns.Name.ToString()).Append("\n{\n");
                 Usings(text, ns.Usings);
             }
             foreach (var type in types)
             {
-                text.Append("partial ").Append(type.Keyword.Text);
+                Line(text, type).Append("partial ").Append(type.Keyword.Text);
                 if (type is RecordDeclarationSyntax record && record.ClassOrStructKeyword.Text.Length > 0)
                     text.Append(' ').Append(record.ClassOrStructKeyword.Text);
                 text.Append(' ').Append(type.Identifier.Text).Append(type.TypeParameterList?.ToString()).Append("\n{\n");
             }
             var line = method.SyntaxTree.GetLineSpan(method.Modifiers.Count > 0 ? method.Modifiers[0].Span : method.ReturnType.Span).StartLinePosition.Line + 1;
             text.Append("#line ").Append(line).Append(" \"").Append(method.SyntaxTree.FilePath.Replace("\\", "\\\\")).Append("\"\n");
-            text.Append(sync.ToFullString()).Append("\n#line default\n");
+            text.Append(sync.ToFullString()).Append('\n');
             text.Append('}', types.Count + namespaces.Count).Append('\n');
 
             var hint = string.Join(".", types.Select(t => t.Identifier.Text)) + "." + sync.Identifier.Text + "." +
@@ -90,8 +90,13 @@ namespace Zomp.SyncMethodGenerator
         static void Usings(StringBuilder text, SyntaxList<UsingDirectiveSyntax> usings)
         {
             foreach (var u in usings.Where(u => u.GlobalKeyword.IsKind(SyntaxKind.None)))
-                text.Append(u.WithoutTrivia().ToString()).Append('\n');
+                Line(text, u).Append(u.WithoutTrivia().ToString()).Append('\n');
         }
+
+        // Maps what follows to the line of the original node, so that an error in it is reported there.
+        static StringBuilder Line(StringBuilder text, SyntaxNode node) =>
+            text.Append("#line ").Append(node.GetLocation().GetLineSpan().StartLinePosition.Line + 1)
+                .Append(" \"").Append(node.SyntaxTree.FilePath.Replace("\\", "\\\\")).Append("\"\n");
 
         sealed class Rewriter : CSharpSyntaxRewriter
         {
