@@ -4,6 +4,7 @@ using ZenreTix.Online.Core;
 using ZenreTix.SuperId.WinClient.Contracts;
 using ZenreTix.SuperId.WinClient.Contracts.TrayApp;
 using ZenreTix.SuperId.WinClient.Util;
+using TrayApp2 = ZenreTix.SuperId.WinClient.Contracts.TrayApp.TrayApp2;
 
 namespace ZenreTix.SuperId.WinClient.Services
 {
