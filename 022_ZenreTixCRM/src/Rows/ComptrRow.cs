@@ -12,7 +12,7 @@ using Task = System.Threading.Tasks.Task;
 namespace ZenreTix.CRM.Rows
 {
      [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-    public class ComptrRow : TableRowBase,  IMDOListElement
+    public partial class ComptrRow : TableRowBase,  IMDOListElement
     {
         private  ComptrTableInfo _tableInfo; 
 
@@ -684,7 +684,7 @@ namespace ZenreTix.CRM.Rows
         }
 
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-        public abstract class ComptrRowIdxBase : IdxBase<ComptrTableInfo>
+        public abstract partial class ComptrRowIdxBase : IdxBase<ComptrTableInfo>
         {
             protected ComptrRowIdxBase():base(ZenreTix.Data.TablesInfo.GetComptrTableInfo())
             {

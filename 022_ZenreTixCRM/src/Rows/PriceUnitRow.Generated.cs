@@ -18,7 +18,7 @@ using Task = System.Threading.Tasks.Task;
 namespace ZenreTix.CRM.Rows
 {
 	[ExcludeFromCodeCoverage]
-	public class PriceUnitRow : TableRowBase, IMDOListElement
+	public partial class PriceUnitRow : TableRowBase, IMDOListElement
 	{
 		private PriceUnitTableInfo _tableInfo;
 

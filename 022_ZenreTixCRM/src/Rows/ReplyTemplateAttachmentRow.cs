@@ -44,7 +44,7 @@ namespace ZenreTix.CRM.Rows {
 
 
     [ExcludeFromCodeCoverage]
-    public class ReplyTemplateAttachmentRow : TableRowBase
+    public partial class ReplyTemplateAttachmentRow : TableRowBase
     {
         private ReplyTemplateAttachmentTableInfo _tableInfo;
 
@@ -155,7 +155,7 @@ namespace ZenreTix.CRM.Rows {
         /// A basic ReplyTemplateAttachmentRow index class.
         /// </summary>
         [ExcludeFromCodeCoverage]
-        public abstract class ReplyTemplateAttachmentRowIdxBase : IdxBase<ReplyTemplateAttachmentTableInfo>
+        public abstract partial class ReplyTemplateAttachmentRowIdxBase : IdxBase<ReplyTemplateAttachmentTableInfo>
         {
             protected ReplyTemplateAttachmentRowIdxBase()
                 : base( TablesInfo.GetReplyTemplateAttachmentTableInfo() )
