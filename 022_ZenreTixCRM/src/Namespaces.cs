@@ -4,7 +4,6 @@
 namespace ZenreTix.ADOPersistence { }
 namespace ZenreTix.Abstract.DataBase { }
 namespace ZenreTix.Abstractions { }
-namespace ZenreTix.Activator { }
 namespace ZenreTix.ActiveValidator { }
 namespace ZenreTix.Activities { }
 namespace ZenreTix.Admin.Data { }
@@ -58,7 +57,6 @@ namespace ZenreTix.CRM.ActionButton.Standard { }
 namespace ZenreTix.CRM.Activities { }
 namespace ZenreTix.CRM.ActivityTypes { }
 namespace ZenreTix.CRM.AdditionalInfo { }
-namespace ZenreTix.CRM.AddressFormatter { }
 namespace ZenreTix.CRM.Administration.SubscriptionsAndDispatch { }
 namespace ZenreTix.CRM.Analyses2 { }
 namespace ZenreTix.CRM.Analytics.AuditLog { }
@@ -185,7 +183,6 @@ namespace ZenreTix.CRM.Details { }
 namespace ZenreTix.CRM.Diagnostics { }
 namespace ZenreTix.CRM.Dialog { }
 namespace ZenreTix.CRM.Dialogs { }
-namespace ZenreTix.CRM.Dictionary { }
 namespace ZenreTix.CRM.DocGen { }
 namespace ZenreTix.CRM.Document.ExtendedFields { }
 namespace ZenreTix.CRM.Drawer { }
@@ -219,7 +216,6 @@ namespace ZenreTix.CRM.ExternalData { }
 namespace ZenreTix.CRM.ExternalData.v2 { }
 namespace ZenreTix.CRM.ExternalSync { }
 namespace ZenreTix.CRM.FastExecution { }
-namespace ZenreTix.CRM.FeatureToggles { }
 namespace ZenreTix.CRM.FeatureToggling { }
 namespace ZenreTix.CRM.FieldSecurity { }
 namespace ZenreTix.CRM.FinanceExtenders { }
@@ -272,7 +268,6 @@ namespace ZenreTix.CRM.Items { }
 namespace ZenreTix.CRM.Kernel { }
 namespace ZenreTix.CRM.LanguageCommon { }
 namespace ZenreTix.CRM.LibUtilities { }
-namespace ZenreTix.CRM.License { }
 namespace ZenreTix.CRM.LicenseManagement { }
 namespace ZenreTix.CRM.Licensing { }
 namespace ZenreTix.CRM.LinkTables { }
@@ -313,8 +308,6 @@ namespace ZenreTix.CRM.MailProviders { }
 namespace ZenreTix.CRM.Maintenance { }
 namespace ZenreTix.CRM.Marketeer.Eventqueue { }
 namespace ZenreTix.CRM.MassMailing { }
-namespace ZenreTix.CRM.Math { }
-namespace ZenreTix.CRM.Math.Partitioning { }
 namespace ZenreTix.CRM.Menus { }
 namespace ZenreTix.CRM.Merge { }
 namespace ZenreTix.CRM.Message.Utils { }
@@ -452,7 +445,6 @@ namespace ZenreTix.CRM.Server.Sentry { }
 namespace ZenreTix.CRM.ServiceFramework { }
 namespace ZenreTix.CRM.Services.Columns { }
 namespace ZenreTix.CRM.Services.Impl { }
-namespace ZenreTix.CRM.Services.Rows { }
 namespace ZenreTix.CRM.Session { }
 namespace ZenreTix.CRM.Settings { }
 namespace ZenreTix.CRM.Setup { }
@@ -466,7 +458,6 @@ namespace ZenreTix.CRM.SoDictionary.JalvoLorScript { }
 namespace ZenreTix.CRM.SoInvitationStatus { }
 namespace ZenreTix.CRM.SoProviders { }
 namespace ZenreTix.CRM.SourceNote { }
-namespace ZenreTix.CRM.Sql { }
 namespace ZenreTix.CRM.SqlHelper { }
 namespace ZenreTix.CRM.SqlRepository.Security { }
 namespace ZenreTix.CRM.SqlSyntax.Rows { }
@@ -665,7 +656,6 @@ namespace ZenreTix.Data.Events { }
 namespace ZenreTix.Data.Exceptions { }
 namespace ZenreTix.Data.ExtensionMethods { }
 namespace ZenreTix.Data.Extensions { }
-namespace ZenreTix.Data.Factory { }
 namespace ZenreTix.Data.Fields { }
 namespace ZenreTix.Data.Filters { }
 namespace ZenreTix.Data.Generics { }
@@ -728,7 +718,6 @@ namespace ZenreTix.Data.TableScript { }
 namespace ZenreTix.Data.Timing { }
 namespace ZenreTix.Data.UDL { }
 namespace ZenreTix.Data.UI { }
-namespace ZenreTix.Data.Util { }
 namespace ZenreTix.Data.VDT { }
 namespace ZenreTix.Data.Validation { }
 namespace ZenreTix.Data.Verification { }
@@ -775,7 +764,6 @@ namespace ZenreTix.Diagnostics.Eventing { }
 namespace ZenreTix.Diagnostics.Runtime { }
 namespace ZenreTix.Diagnostics.Ssx { }
 namespace ZenreTix.Diagnostics.Testability.Data { }
-namespace ZenreTix.Diagnostics.Trace { }
 namespace ZenreTix.Diagnostics.Tracing { }
 namespace ZenreTix.Diary { }
 namespace ZenreTix.Diary.EmailCommon { }
@@ -797,7 +785,6 @@ namespace ZenreTix.Entities { }
 namespace ZenreTix.Entity { }
 namespace ZenreTix.Entity.Custom { }
 namespace ZenreTix.Enums { }
-namespace ZenreTix.Environment { }
 namespace ZenreTix.ErrorHandling { }
 namespace ZenreTix.Errors { }
 namespace ZenreTix.Eventing { }
@@ -928,8 +915,6 @@ namespace ZenreTix.ProjectMerge { }
 namespace ZenreTix.Projects { }
 namespace ZenreTix.ProperTyper { }
 namespace ZenreTix.Pss.Collections { }
-namespace ZenreTix.QuadaDor { }
-namespace ZenreTix.QuadaDor.Query { }
 namespace ZenreTix.ReadAccessAudit { }
 namespace ZenreTix.Record { }
 namespace ZenreTix.Records { }
@@ -1074,7 +1059,6 @@ namespace ZenreTix.Threading.Tasks.Concurrent { }
 namespace ZenreTix.ToolFrameworks { }
 namespace ZenreTix.Tools { }
 namespace ZenreTix.Topics { }
-namespace ZenreTix.Trace { }
 namespace ZenreTix.Tuples { }
 namespace ZenreTix.Types { }
 namespace ZenreTix.Types.Internal { }
@@ -1106,7 +1090,6 @@ namespace ZenreTix.Util.Logging.Spi { }
 namespace ZenreTix.Util.Principal { }
 namespace ZenreTix.Util.Rql { }
 namespace ZenreTix.Util.Text { }
-namespace ZenreTix.Util.Trace { }
 namespace ZenreTix.Util.Validation { }
 namespace ZenreTix.Util.WaitDialog { }
 namespace ZenreTix.Utils { }

@@ -19,6 +19,19 @@ namespace ZenreTix.License
         [EnumMember]
         AnonymousAssociate = 4,
         [EnumMember]
-        SystemAssociate = 5
+        SystemAssociate = 5,
+
+        // The names the licence code uses for the same kinds (not part of the data contract).
+
+        /// <summary>No user: Unknown.</summary>
+        NoUser = Unknown,
+        /// <summary>A user who logs in: an internal associate (employee).</summary>
+        LoginUser = InternalAssociate,
+        /// <summary>A user who does not log in: a resource.</summary>
+        NonLoginUser = ResourceAssociate,
+        /// <summary>An external user (no calendar): an external associate.</summary>
+        SubstituteUser = ExternalAssociate,
+        AnonymousUser = AnonymousAssociate,
+        SystemUser = SystemAssociate
     }
 }

@@ -31,9 +31,9 @@ public static partial class ConfigFile
         /// </summary>
         public override void GetValues()
         {
-            IsSSOEnabled = GetBoolValue(nameof(IsSSOEnabled), legacyKeyV8: @"Authentication:EnableOIDC");
-            Authority    = GetStringValue(nameof(Authority), legacyKeyV8: @"Authentication:OIDCAuthority");
-            ClientId     = GetStringValue(nameof(ClientId), legacyKeyV8: @"Authentication:OIDCClientId");
+            IsSSOEnabled = GetBoolValue(nameof(IsSSOEnabled), defaultValue: false, legacyKeyV8: @"Authentication:EnableOIDC");
+            Authority    = GetStringValue(nameof(Authority), defaultValue: string.Empty, legacyKeyV8: @"Authentication:OIDCAuthority");
+            ClientId     = GetStringValue(nameof(ClientId), defaultValue: string.Empty, legacyKeyV8: @"Authentication:OIDCClientId");
             // UserNameClaim defaults to the standard UPN claim type, and writeIfMissing false
             // keeps that default from being written into the file when the key is absent.
             UserNameClaim = GetStringValue(nameof(UserNameClaim),
@@ -48,9 +48,9 @@ public static partial class ConfigFile
         /// </summary>
         public override void SetValues()
         {
-            SetBoolValue(nameof(IsSSOEnabled), IsSSOEnabled, legacyKeyV8: @"Authentication:EnableOIDC");
-            SetStringValue(nameof(Authority), Authority, legacyKeyV8: @"Authentication:OIDCAuthority");
-            SetStringValue(nameof(ClientId), ClientId, legacyKeyV8: @"Authentication:OIDCClientId");
+            SetBoolValue(nameof(IsSSOEnabled), IsSSOEnabled, defaulValue: false, legacyKeyV8: @"Authentication:EnableOIDC");
+            SetStringValue(nameof(Authority), Authority, defaultValue: string.Empty, legacyKeyV8: @"Authentication:OIDCAuthority");
+            SetStringValue(nameof(ClientId), ClientId, defaultValue: string.Empty, legacyKeyV8: @"Authentication:OIDCClientId");
             SetStringValue(nameof(UserNameClaim), UserNameClaim, defaultValue: "http://schemas.xmlsoap.org/ws/2005/05/identity/claims/upn", legacyKeyFramework: "ZenreTix:OidcLogin:UserNameClaim");
         }
     }

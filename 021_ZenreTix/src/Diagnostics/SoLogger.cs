@@ -34,7 +34,7 @@ namespace ZenreTix.Diagnostics
         /// </summary>
         /// <param name="categoryName"></param>
         /// <returns></returns>
-        public ILogger GetLogger(string categoryName)
+        public Microsoft.Extensions.Logging.ILogger GetLogger(string categoryName)
         {
             return _loggerFactory.CreateLogger(categoryName);
         }
@@ -123,7 +123,7 @@ namespace ZenreTix.Diagnostics
         {
             try
             {
-                ILogger logger = Logger.GetLogger(categoryName);
+                Microsoft.Extensions.Logging.ILogger logger = Logger.GetLogger(categoryName);
 
                 if (logger.IsEnabled(LogLevel.Debug))
                 {
@@ -169,7 +169,7 @@ namespace ZenreTix.Diagnostics
         {
             try
             {
-                ILogger logger = Logger.GetLogger(categoryName);
+                Microsoft.Extensions.Logging.ILogger logger = Logger.GetLogger(categoryName);
 
                 if (logger.IsEnabled(LogLevel.Trace))
                 {
@@ -215,7 +215,7 @@ namespace ZenreTix.Diagnostics
         {
             try
             {
-                ILogger logger = Logger.GetLogger(categoryName);
+                Microsoft.Extensions.Logging.ILogger logger = Logger.GetLogger(categoryName);
 
                 if (logger.IsEnabled(LogLevel.Information))
                 {
@@ -260,7 +260,7 @@ namespace ZenreTix.Diagnostics
         {
             try
             {
-                ILogger logger = Logger.GetLogger(categoryName);
+                Microsoft.Extensions.Logging.ILogger logger = Logger.GetLogger(categoryName);
 
                 if (logger.IsEnabled(LogLevel.Warning))
                 {
@@ -283,7 +283,7 @@ namespace ZenreTix.Diagnostics
         {
             try
             {
-                ILogger logger = Logger.GetLogger(categoryName);
+                Microsoft.Extensions.Logging.ILogger logger = Logger.GetLogger(categoryName);
 
                 if (logger.IsEnabled(LogLevel.Warning))
                 {
@@ -343,7 +343,7 @@ namespace ZenreTix.Diagnostics
         {
             try
             {
-                ILogger logger = Logger.GetLogger(categoryName);
+                Microsoft.Extensions.Logging.ILogger logger = Logger.GetLogger(categoryName);
 
                 if (logger.IsEnabled(LogLevel.Error))
                 {
@@ -362,7 +362,7 @@ namespace ZenreTix.Diagnostics
         {
             try
             {
-                ILogger logger = Logger.GetLogger(categoryName);
+                Microsoft.Extensions.Logging.ILogger logger = Logger.GetLogger(categoryName);
 
                 if (logger.IsEnabled(LogLevel.Error))
                 {

@@ -28,6 +28,15 @@ namespace ZenreTix.Exceptions
         {
         }
 
+        /// <param name="includeExceptionDetail">Whether the inner exception's detail is shown with this one.</param>
+        public SoFileNotFoundException(string message, Exception innerException, bool includeExceptionDetail)
+            : base(message, innerException)
+        {
+            IncludeExceptionDetail = includeExceptionDetail;
+        }
+
+        public bool IncludeExceptionDetail { get; private set; }
+
         protected SoFileNotFoundException(SerializationInfo info, StreamingContext context)
             : base(info, context)
         {

@@ -98,7 +98,7 @@ namespace ZenreTix.Util
 
         #region --- ConvertArrayAndCollections
 
-        public static ReturnType[] ConvertArray<SourceType, ReturnType>(SourceType[] source, ConvertType<SourceType, ReturnType> converter)
+        public static ReturnType[] ConvertArray<SourceType, ReturnType>(this SourceType[] source, ConvertType<SourceType, ReturnType> converter)
         {
             // Null or empty source gives an empty array, and the converter is never called.
             if (IsNullOrEmpty(source))
@@ -112,7 +112,7 @@ namespace ZenreTix.Util
 
         [Obsolete("This method is obsolete and will be removed in a future version.", false)]
         public static ReturnType[] ConvertArray<SourceType, ReturnType>
-            (SourceType[] source, ConvertType<SourceType, ReturnType> converter, Predicate<SourceType> condition)
+            (this SourceType[] source, ConvertType<SourceType, ReturnType> converter, Predicate<SourceType> condition)
         {
             // Only the items that pass the condition are kept, so the result can be shorter than
             // the source.
@@ -150,7 +150,7 @@ namespace ZenreTix.Util
 
         [Obsolete("This method is obsolete and will be removed in a future version.", false)]
         public static ReturnType[] ConvertArray<SourceType, ReturnType>
-            (ICollection<SourceType> source, ConvertType<SourceType, ReturnType> converter, Predicate<SourceType> condition)
+            (this ICollection<SourceType> source, ConvertType<SourceType, ReturnType> converter, Predicate<SourceType> condition)
         {
             if (IsNullOrEmpty(source))
                 return new ReturnType[0];
@@ -243,7 +243,7 @@ namespace ZenreTix.Util
             return results;
         }
 
-        public static ValueType[] DictionaryValuesToArray<KeyType, ValueType>(Dictionary<KeyType, ValueType> dictionary)
+        public static ValueType[] DictionaryValuesToArray<KeyType, ValueType>(this Dictionary<KeyType, ValueType> dictionary)
         {
             if (dictionary == null)
                 return new ValueType[0];
@@ -319,7 +319,7 @@ namespace ZenreTix.Util
             return returnVal;
         }
 
-        public static void AddToDictionary<Key, Value> (Dictionary<Key, Value> target, Key newKey, Value newValue)
+        public static void AddToDictionary<Key, Value> (this Dictionary<Key, Value> target, Key newKey, Value newValue)
         {
             // Overwrites an existing key instead of throwing like Add would. The target must not
             // be null.
@@ -333,12 +333,12 @@ namespace ZenreTix.Util
         }
         #endregion
 
-        public static bool IsNullOrEmpty<BaseType>(BaseType[] array)
+        public static bool IsNullOrEmpty<BaseType>(this BaseType[] array)
         {
             return ((array == null) || (array.Length == 0));
         }
 
-        public static bool IsNullOrEmpty<BaseType>(ICollection<BaseType> collection)
+        public static bool IsNullOrEmpty<BaseType>(this ICollection<BaseType> collection)
         {
             return ((collection == null) || (collection.Count == 0));
         }

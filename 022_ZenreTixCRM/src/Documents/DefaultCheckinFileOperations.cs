@@ -1,5 +1,6 @@
 using System.IO;
 using System.Text;
+using ZenreTix.License;
 
 namespace ZenreTix.CRM.Documents
 {

@@ -3,6 +3,7 @@ namespace ZenreTix.CRM.Rows;
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using System.Threading;
 using ZenreTix.ComponentModel;
 using ZenreTix.Globalization;

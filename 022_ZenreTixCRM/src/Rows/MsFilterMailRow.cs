@@ -20,6 +20,7 @@ namespace ZenreTix.CRM.Rows
 	using ZenreTix.CRM.LogicValidators;
 	using ZenreTix.Exceptions;
 	using System.Threading.Tasks;
+	using Task = System.Threading.Tasks.Task;
 	using System.Threading;
 
 	/// <summary>

@@ -14,6 +14,7 @@ namespace ZenreTix.CRM.Rows
 	using ZenreTix.Localization;
 	using ZenreTix.Factory;
 	using System.Threading.Tasks;
+	using Task = System.Threading.Tasks.Task;
 	using System.Threading;
             using System.Diagnostics.CodeAnalysis;
 

@@ -3,6 +3,7 @@ namespace ZenreTix.CRM.Rows;
 using System;
 using System.Threading;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 
 
 using ZenreTix;

@@ -13,6 +13,7 @@ using ZenreTix.CRM.Services;
 using ZenreTix.Types;
 using ZenreTix.Util;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using System.Threading;
 using ZenreTix.Factory;
 

@@ -6,6 +6,7 @@ namespace ZenreTix.CRM.Rows
 	using System.IO;
 	using System.Runtime.InteropServices;
 	using System.Threading.Tasks;
+	using Task = System.Threading.Tasks.Task;
 	using ZenreTix.Processing;
 	using ZenreTix.Data;
 	using ZenreTix.Data.SQL;

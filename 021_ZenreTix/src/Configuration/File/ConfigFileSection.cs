@@ -102,13 +102,20 @@ namespace ZenreTix.Configuration.File
         /// <param name="defaultValue">Value to return if key does not exist.</param>
         /// <param name="forceDefaultIfBlank">if <code>true</code>, this method will return the default value if the configuration key exists, but is blank.</param>
         /// <returns>Value stored for key, or <code>defaultValue</code> if key does not exist.</returns>
-        protected string GetStringValue(string key, string defaultValue, bool forceDefaultIfBlank = false, string section = null, string sectionPath = null)
+        protected string GetStringValue(string key, string defaultValue, bool forceDefaultIfBlank = false, string section = null, string legacyKeyFramework = null, bool writeIfMissing = false, string legacyKeyV8 = null)
         {
             // A non-empty sectionPath reads IConfiguration first, and the config file is only used
             // when that value is null.
-            if (!string.IsNullOrWhiteSpace(sectionPath) && _configuration != null)
+            if (!string.IsNullOrWhiteSpace(legacyKeyFramework) && _configuration != null)
             {
-                string value = _configuration[sectionPath];
+                string value = _configuration[legacyKeyFramework];
+                if (value != null)
+                    return value;
+            }
+            // The key's name in the older "Section:Key" form is read the same way.
+            if (!string.IsNullOrWhiteSpace(legacyKeyV8) && _configuration != null)
+            {
+                string value = _configuration[legacyKeyV8];
                 if (value != null)
                     return value;
             }
@@ -125,6 +132,10 @@ namespace ZenreTix.Configuration.File
                     return raw;
                 else if (!forceDefaultIfBlank)
                     return raw;
+            }
+            else if (writeIfMissing)
+            {
+                SetValue(key, defaultValue, section, legacyKeyFramework, legacyKeyV8);
             }
 
             return defaultValue;
@@ -174,11 +185,11 @@ namespace ZenreTix.Configuration.File
         /// <param name="key">Name of key to read.</param>
         /// <param name="defaultValue">Value to return if key does not exist or is not a boolean</param>
         /// <returns>Value stored for key, or <code>defaultValue</code> if key does not exist or is not a boolean.</returns>
-        protected bool GetBoolValue(string key, bool defaultValue, string section = null, string sectionPath = null)
+        protected bool GetBoolValue(string key, bool defaultValue, string section = null, string legacyKeyFramework = null, string legacyKeyV8 = null)
         {
             // Only "true" in any case gives true. Values such as "1" or "yes" give false even when
             // defaultValue is true.
-            return (GetStringValue(key, defaultValue.ToString().ToLowerInvariant(), false, section, sectionPath).ToLowerInvariant() == "true");
+            return (GetStringValue(key, defaultValue.ToString().ToLowerInvariant(), false, section, legacyKeyFramework, legacyKeyV8: legacyKeyV8).ToLowerInvariant() == "true");
         }
 
         /// <summary>
@@ -199,12 +210,12 @@ namespace ZenreTix.Configuration.File
         /// <param name="key">Name of key to update.</param>
         /// <param name="value">Value to write to the key.</param>
         /// <param name="defaultValue">Value to test the current value against.</param>
-        protected void SetBoolValue(string key, bool value, bool defaulValue, string section = null, string sectionPath = null)
+        protected void SetBoolValue(string key, bool value, bool defaulValue, string section = null, string legacyKeyFramework = null, string legacyKeyV8 = null)
         {
             // The read passes null for section, so the comparison uses the default section even
             // when a different section is being written.
-            if (GetBoolValue(key, defaulValue, null, sectionPath) != value)
-                SetValue(key, value.ToString(CultureInfo.InvariantCulture), section, sectionPath);
+            if (GetBoolValue(key, defaulValue, null, legacyKeyFramework, legacyKeyV8) != value)
+                SetValue(key, value.ToString(CultureInfo.InvariantCulture), section, legacyKeyFramework, legacyKeyV8);
         }
 
         /// <summary>
@@ -212,9 +223,9 @@ namespace ZenreTix.Configuration.File
         /// </summary>
         /// <param name="key">Name of key to update.</param>
         /// <param name="value">Value to write to the key.</param>
-        protected void SetIntValue(string key, int value, string sectionPath = null)
+        protected void SetIntValue(string key, int value, string legacyKeyFramework = null)
         {
-            SetIntValue(key, value, 0, sectionPath);
+            SetIntValue(key, value, 0, legacyKeyFramework);
         }
 
         /// <summary>
@@ -283,12 +294,12 @@ namespace ZenreTix.Configuration.File
         /// <param name="key">Name of key to update.</param>
         /// <param name="value">Value to write to the key.</param>
         /// <param name="defaultValue">Value to test the current value against.</param>
-        protected void SetStringValue(string key, string value, string defaultValue, string sectionPath = null)
+        protected void SetStringValue(string key, string value, string defaultValue, string legacyKeyFramework = null, string legacyKeyV8 = null)
         {
             // Values are compared as exact strings. Nothing is written when the value equals the
             // current value or the default.
-            if (GetStringValue(key, defaultValue, false, null, sectionPath) != value)
-                SetValue(key, value, null, sectionPath);
+            if (GetStringValue(key, defaultValue, false, null, legacyKeyFramework, legacyKeyV8: legacyKeyV8) != value)
+                SetValue(key, value, null, legacyKeyFramework, legacyKeyV8);
         }
 
         /// <summary>
@@ -296,15 +307,19 @@ namespace ZenreTix.Configuration.File
         /// </summary>
         /// <param name="key">Name of key to update.</param>
         /// <param name="value">Value to write to the key.</param>
-        protected void SetValue(string key, string value, string section = null, string sectionPath = null)
+        protected void SetValue(string key, string value, string section = null, string legacyKeyFramework = null, string legacyKeyV8 = null)
         {
             try
             {
                 // A value with a sectionPath goes to IConfiguration and is also recorded as a file
                 // override.
-                if (!string.IsNullOrWhiteSpace(sectionPath) && _configuration != null)
+                if (!string.IsNullOrWhiteSpace(legacyKeyFramework) && _configuration != null)
                 {
-                    _configuration[sectionPath] = value;
+                    _configuration[legacyKeyFramework] = value;
+                }
+                if (!string.IsNullOrWhiteSpace(legacyKeyV8) && _configuration != null)
+                {
+                    _configuration[legacyKeyV8] = value;
                 }
 
                 lock (_isAssigningValueLock)

@@ -8,6 +8,7 @@ using System.Linq;
 using System.Security.Principal;
 using System.Threading;
 using System.Threading.Tasks;
+using ZenreTix.License;
 
 namespace ZenreTix.IO.Files
 {

@@ -1,0 +1,48 @@
+using System;
+using System.Collections.Generic;
+
+namespace ZenreTix.Util
+{
+    /// <summary>
+    /// Extension methods on sequences.
+    /// </summary>
+    public static class IEnumerableExtensions
+    {
+        /// <summary>
+        /// A dictionary of the items by key that, unlike ToDictionary, accepts duplicate keys: the
+        /// last item with a key wins.
+        /// </summary>
+        public static Dictionary<TKey, TValue> ToDictionaryPermissive<TKey, TValue>(this IEnumerable<TValue> items, Func<TValue, TKey> keySelector, IEqualityComparer<TKey> comparer = null)
+        {
+            var result = new Dictionary<TKey, TValue>(comparer ?? EqualityComparer<TKey>.Default);
+            if (items != null)
+            {
+                foreach (var item in items)
+                    result[keySelector(item)] = item;
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// The items in consecutive batches of at most <paramref name="size"/> items.
+        /// </summary>
+        public static IEnumerable<IEnumerable<T>> Batch<T>(this IEnumerable<T> items, int size)
+        {
+            if (size < 1)
+                throw new ArgumentOutOfRangeException(nameof(size));
+
+            var batch = new List<T>(size);
+            foreach (var item in items)
+            {
+                batch.Add(item);
+                if (batch.Count == size)
+                {
+                    yield return batch;
+                    batch = new List<T>(size);
+                }
+            }
+            if (batch.Count > 0)
+                yield return batch;
+        }
+    }
+}

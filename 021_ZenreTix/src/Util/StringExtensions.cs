@@ -1,0 +1,92 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Text;
+using System.Xml;
+
+namespace ZenreTix.Util;
+
+/// <summary>
+/// Extension methods on strings that the framework and the CRM use.
+/// </summary>
+public static class StringExtensions
+{
+    public static bool IsNullOrEmpty(this string value)
+    {
+        return string.IsNullOrEmpty(value);
+    }
+
+    /// <summary>
+    /// string.Format with the string as the format; a null or empty format gives an empty string.
+    /// </summary>
+    public static string FormatWith(this string format, params object[] values)
+    {
+        if (string.IsNullOrEmpty(format))
+            return string.Empty;
+        return string.Format(format, values);
+    }
+
+    /// <summary>
+    /// The string with <paramref name="textToAdd"/> on a new line (no new line when the string has
+    /// no content yet).
+    /// </summary>
+    public static string AddLine(this string value, string textToAdd)
+    {
+        value = value ?? string.Empty;
+        if (value.Trim().Length != 0)
+            value += "\n";
+        return value + textToAdd;
+    }
+
+    /// <summary>
+    /// The string cut to at most <paramref name="maxLength"/> characters; when it is cut, it ends
+    /// with <paramref name="ellipsis"/> (which counts toward the length). Null stays null.
+    /// </summary>
+    public static string LimitLength(this string value, int maxLength, string ellipsis = "")
+    {
+        if (value == null || value.Length <= maxLength)
+            return value;
+        ellipsis = ellipsis ?? string.Empty;
+        if (ellipsis.Length >= maxLength)
+            return value.Substring(0, maxLength);
+        return value.Substring(0, maxLength - ellipsis.Length) + ellipsis;
+    }
+
+    /// <summary>
+    /// The string with its first character in upper case.
+    /// </summary>
+    public static string FirstToUpper(this string value)
+    {
+        if (string.IsNullOrEmpty(value))
+            return value;
+        return char.ToUpper(value[0], CultureInfo.CurrentCulture) + value.Substring(1);
+    }
+
+    /// <summary>
+    /// An element name fit for an XPath step: every character that cannot stand in an XML name is
+    /// dropped, so path parts such as "/" and ".." cannot get in.
+    /// </summary>
+    public static string XPathSanitize(this string value)
+    {
+        if (string.IsNullOrEmpty(value))
+            return value;
+        var name = new string(value.Where(XmlConvert.IsNCNameChar).ToArray());
+        return name.TrimStart('.', '-');
+    }
+
+    /// <summary>
+    /// The string with accents and other diacritical marks removed ("é" becomes "e").
+    /// </summary>
+    public static string RemoveDiacritics(this string value)
+    {
+        if (string.IsNullOrEmpty(value))
+            return value;
+        var builder = new StringBuilder(value.Length);
+        foreach (char c in value.Normalize(NormalizationForm.FormD))
+        {
+            if (CharUnicodeInfo.GetUnicodeCategory(c) != UnicodeCategory.NonSpacingMark)
+                builder.Append(c);
+        }
+        return builder.ToString().Normalize(NormalizationForm.FormC);
+    }
+}
