@@ -82,6 +82,11 @@ public class NetServerCoreOptionsBuilder
 	}
 
 
+	/// <summary>
+	/// The file access type to register: disk access unless UseFileAccess picked another.
+	/// </summary>
+	internal Type FileAccess => _options.FileAccess;
+
 	public NetServerCoreOptionsBuilder UseFileAccess<T>() where T : IFileAccess
 	{
 		// Replaces the disk default; the type is stored only, with no registration here.
