@@ -339,6 +339,15 @@ namespace ZenreTix.Diagnostics
             }
         }
 
+        /// <summary>
+        /// Logs under the full name of <paramref name="sourceType"/>.
+        /// </summary>
+        public static void LogError(Type sourceType, string message, params object[] args)
+            => LogError(sourceType.FullName, message, args);
+
+        public static void LogWarning(Type sourceType, string message, params object[] args)
+            => LogWarning(sourceType.FullName, message, args);
+
         public static void LogError(string categoryName, string message, params object[] args)
         {
             try

@@ -71,6 +71,11 @@ namespace ZenreTix.Diagnostics
                 context.Lap(() => description);
         }
 
+        /// <summary>
+        /// Ends the timing (as <see cref="Dispose"/> does).
+        /// </summary>
+        public void End() => Dispose();
+
         public void Dispose()
         {
             if (_disposed)

@@ -19,7 +19,7 @@ namespace ZenreTix.IO
         {
             Template = template;
             Tags = tags;
-            Encoding = encoding;
+            TemplateEncoding = encoding;
         }
 
         /// <summary>
@@ -35,7 +35,7 @@ namespace ZenreTix.IO
         /// <summary>
         /// The format of the template, which also decides how tag values are encoded.
         /// </summary>
-        public GeneratorEncoding Encoding { get; set; }
+        protected GeneratorEncoding TemplateEncoding { get; set; }
 
         /// <summary>
         /// Culture (e.g. "en-US") for formatting the values; empty for the default.
@@ -46,6 +46,34 @@ namespace ZenreTix.IO
         /// Writes the merged document to <paramref name="output"/>.
         /// </summary>
         public abstract Task GenerateAsync(Stream output, CancellationToken cancellationToken = default);
+
+        /// <summary>
+        /// The value of a tag, or null when the container does not know the tag (its text then
+        /// stays as it is).
+        /// </summary>
+        protected async Task<string> GetTagDataAsync(string tag, CancellationToken cancellationToken = default)
+        {
+            if (!await Tags.IsTagLegalAsync(tag, cancellationToken))
+                return null;
+            return await Tags.GetValueAsync(tag, cancellationToken);
+        }
+
+        /// <summary>
+        /// The character encoding a text template of the given format is read with when it has no
+        /// byte order mark: UTF-8 for XML formats, else the system's default code page.
+        /// </summary>
+        protected static System.Text.Encoding GetDefaultTextEncoding(GeneratorEncoding encoding)
+        {
+            switch (encoding)
+            {
+                case GeneratorEncoding.Xml:
+                case GeneratorEncoding.MvelvoVik2007Xml:
+                case GeneratorEncoding.OpenDocumentXml:
+                    return System.Text.Encoding.UTF8;
+                default:
+                    return System.Text.Encoding.Default;
+            }
+        }
 
         /// <summary>
         /// Returns the merged template as text.

@@ -34,7 +34,7 @@ namespace ZenreTix.IO
 
             AddTagRegex(_w2k7TagRegExUnicode);
 
-            this.TextEncoding = Encoding.UTF8;
+            this.TextEncoding = System.Text.Encoding.UTF8;
 		}
 
 		#region Regular expressions for replacing business rules like {{company}} {parameter->#optional extras#*_}

@@ -150,6 +150,13 @@ namespace ZenreTix.IO
         }
 
 
+        /// <summary>
+        /// How tag values are encoded; "url%" and "url-" tags switch to URL encoding and back.
+        /// </summary>
+        protected GeneratorEncoding Encoding { get => TemplateEncoding; set => TemplateEncoding = value; }
+
+        protected GeneratorEncoding OldEncoding { get; set; }
+
         public System.Text.Encoding TextEncoding
         {
             get => _textEncoding;
