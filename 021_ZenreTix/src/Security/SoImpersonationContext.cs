@@ -28,7 +28,7 @@ public sealed class SoImpersonationContext : IDisposable
 		_principalService = principalService;
 
 		// Not a prototype sign-in, unlike the one in background tasks.
-		_temporaryUserContext = _principalService.SignInWithTemporaryUser(_impersonatedPrincipal, isPrototype: false);
+		_temporaryUserContext = _principalService.SignInWithTemporaryUser(_impersonatedPrincipal, forceCleanStack: false);
 	}
 
 	public static bool CanImpersonate()

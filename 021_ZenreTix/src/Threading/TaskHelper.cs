@@ -77,7 +77,7 @@ public static class TaskHelper
 			INSPrincipalAccessor principalService = ClassFactory.CreateRequired<INSPrincipalAccessor>();
 			// The captured user, which may be null, is signed in as a prototype for the task's
 			// lifetime.
-			using var _ = principalService.SignInWithTemporaryUser(user, isPrototype: true);
+			using var _ = principalService.SignInWithTemporaryUser(user, forceCleanStack: true);
 			await action(cancellationToken);
 		}, cancellationToken);
 

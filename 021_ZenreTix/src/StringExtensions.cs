@@ -4,7 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Xml;
 
-namespace ZenreTix.Util;
+namespace ZenreTix;
 
 /// <summary>
 /// Extension methods on strings that the framework and the CRM use.

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace ZenreTix.Util
+namespace ZenreTix
 {
     /// <summary>
     /// Extension methods on sequences.
