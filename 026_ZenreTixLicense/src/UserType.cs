@@ -25,6 +25,8 @@ namespace ZenreTix.License
 
         /// <summary>No user: Unknown.</summary>
         NoUser = Unknown,
+        /// <summary>Not a valid user: Unknown.</summary>
+        Invalid = Unknown,
         /// <summary>A user who logs in: an internal associate (employee).</summary>
         LoginUser = InternalAssociate,
         /// <summary>A user who does not log in: a resource.</summary>

@@ -20,6 +20,7 @@ using ZenreTix.Threading;
 using ZenreTix.Util;
 using ZenreTix.Security.Principal;
 using RoleType = ZenreTix.CRM.Services.RoleType;
+using TimeConverter = ZenreTix.Util.TimeConverter;
 
 namespace ZenreTix.Security.Principal
 {
