@@ -206,13 +206,13 @@ namespace ZenreTix.Configuration
             {
                 // Each Pages entry maps a key to a page value, and multi-valued keys arrive
                 // comma-joined.
-                return Configuration.ConfigFile.ToDictionary(GetSubSection("Pages"));
+                return ZenreTix.Configuration.ConfigFile.ToDictionary(GetSubSection("Pages"));
             }
             
             List<string> GetIgnoreList(string p, string sectionPath = null)
             {
                 // The keys of IgnoreList are discarded, and only their values form the list.
-                return Configuration.ConfigFile.ToValueList(GetSubSection("IgnoreList"));
+                return ZenreTix.Configuration.ConfigFile.ToValueList(GetSubSection("IgnoreList"));
             }
             public SoFormsAuthenticationSection(Microsoft.Extensions.DependencyInjection.IServiceScopeFactory serviceScopeFactory, Microsoft.Extensions.Configuration.IConfiguration configuration) : base(serviceScopeFactory, configuration, "ZenreTix/SoFormsAuthentication")
             {
@@ -242,7 +242,7 @@ namespace ZenreTix.Configuration
             {
                 // The whole SubClients section is read as name/value pairs, so each key in the
                 // section becomes one client entry. There is no nested "Clients" element.
-                return Configuration.ConfigFile.ToDictionary(GetSection(null));
+                return ZenreTix.Configuration.ConfigFile.ToDictionary(GetSection(null));
             }
 
             public SubClientsSection(Microsoft.Extensions.DependencyInjection.IServiceScopeFactory serviceScopeFactory, Microsoft.Extensions.Configuration.IConfiguration configuration) : base(serviceScopeFactory, configuration, "ZenreTix/SubClients")
@@ -650,7 +650,7 @@ namespace ZenreTix.Configuration
                 // section. ScriptPath therefore follows the archive location, for example
                 // "D:\Arc\scripts". Loading this section causes the Documents section to be
                 // accessed first.
-                return System.IO.Path.Combine(ConfigFile.Documents.ArchivePath, @"scripts");
+                return System.IO.Path.Combine(ZenreTix.Configuration.ConfigFile.Documents.ArchivePath, @"scripts");
             }
             public ScriptingSection(Microsoft.Extensions.DependencyInjection.IServiceScopeFactory serviceScopeFactory, Microsoft.Extensions.Configuration.IConfiguration configuration) : base(serviceScopeFactory, configuration, "ZenreTix/Scripting")
             {
@@ -684,7 +684,7 @@ namespace ZenreTix.Configuration
             {
                 // The default RemoteBaseURL comes from the Services section. Reading WebServices
                 // therefore reaches into ConfigFile.Services.
-                return ConfigFile.Services.RemoteBaseURL;
+                return ZenreTix.Configuration.ConfigFile.Services.RemoteBaseURL;
             }
             public WebServicesSection(Microsoft.Extensions.DependencyInjection.IServiceScopeFactory serviceScopeFactory, Microsoft.Extensions.Configuration.IConfiguration configuration) : base(serviceScopeFactory, configuration, "ZenreTix/WebServices")
             {
