@@ -256,7 +256,7 @@ namespace ZenreTix.CRM.Cache
 						using (SoCommand cmd = conn.CreateCommand())
 						{
 							cmd.SqlCommand = select;
-							using (ZalnoZaReader reader = cmd.ExecuteReader())
+							using (SoDataReader reader = cmd.ExecuteReader())
 							{
 								while (reader.Read())
 								{

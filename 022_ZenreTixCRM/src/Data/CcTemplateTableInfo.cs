@@ -3,6 +3,7 @@
 
 namespace ZenreTix.CRM.Data
 {
+	using Data = ZenreTix.Data;
 	using System;
 
 	/// <summary>

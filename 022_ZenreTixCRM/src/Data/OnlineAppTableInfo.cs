@@ -6,6 +6,7 @@ using ZenreTix.Data.SQL;
 
 namespace ZenreTix.CRM.Data
 {
+	using Data = ZenreTix.Data;
     /// <summary>
     /// SQL table information object: Contains information about the OnlineApp table structure as registered in the active data dictionary
     /// </summary>

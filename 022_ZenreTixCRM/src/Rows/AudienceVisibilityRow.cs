@@ -407,7 +407,7 @@ namespace ZenreTix.CRM.Rows
 		/// <param name="reader">The ZalnoZaReader control from which to get the data.</param>
 		/// <param name="tableInfo">Internal table info object.</param>
 		/// <returns></returns>
-		public static AudienceVisibilityRow GetFromReader(ZalnoZaReader reader, AudienceVisibilityTableInfo tableInfo)
+		public static AudienceVisibilityRow GetFromReader(SoDataReader reader, AudienceVisibilityTableInfo tableInfo)
 		{
 			AudienceVisibilityRow audienceVisibilityRow = AudienceVisibilityRow.CreateNew();
 			// The row is loaded only when the reader has a value for the key column. Otherwise a
@@ -932,7 +932,7 @@ namespace ZenreTix.CRM.Rows
 		/// <summary>
 		/// Loads a row from a data reader.
 		/// </summary>
-		protected override void OnLoad(ZalnoZaReader reader, TableInfo tableInfo)
+		protected override void OnLoad(SoDataReader reader, TableInfo tableInfo)
 		{
 			// The table info passed by the reader replaces the one chosen in the constructor, so
 			// later field lookups and IsOwnField compare against the instance that was used to

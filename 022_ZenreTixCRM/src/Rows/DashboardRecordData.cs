@@ -1,6 +1,7 @@
 using System.Diagnostics.CodeAnalysis;
 
 namespace ZenreTix.CRM.Rows;
+using Data = ZenreTix.Data;
 
 [ExcludeFromCodeCoverage(Justification = "Data class, generated")]
 public class DashboardRecordData {
@@ -45,7 +46,7 @@ public static class DashboardRecordDataExtensions {
     /// <param name="cancellationToken">The token to cancel the request if needed.</param>
     /// <returns>Records from the given select.</returns>
     public static async IAsyncEnumerable<DashboardRecordData> FromSelectAsync(
-        this Data.SQL.TargetedSelect<Data.DashboardTableInfo> select,
+        this Data.SQL.TargetedSelect<CRM.Data.DashboardTableInfo> select,
         [System.Runtime.CompilerServices.EnumeratorCancellation] CancellationToken cancellationToken = default)
     {
         // Passing Table.All selects every column, which FromRecord needs because it reads each one
@@ -60,7 +61,7 @@ public static class DashboardRecordDataExtensions {
     /// <param name="record">Record to use.</param>
     /// <returns>A new <see cref="DashboardRecordData"/> object build from the given <paramref name="record"/>.</returns>
     public static DashboardRecordData FromRecord(
-        this Data.SQL.TargetedDataRecord<Data.DashboardTableInfo> record)
+        this Data.SQL.TargetedDataRecord<CRM.Data.DashboardTableInfo> record)
     {
         var ti = record.Table;
         // Each cast must match the column's stored type exactly; a mismatch throws
@@ -222,7 +223,7 @@ public static class DashboardRecordDataExtensions {
     /// <param name="select">Select to pull records from.</param>
     /// <returns>Records from the given select.</returns>
     public static IEnumerable<DashboardRecordData> FromSelect(
-        this Data.SQL.TargetedSelect<Data.DashboardTableInfo> select)
+        this Data.SQL.TargetedSelect<CRM.Data.DashboardTableInfo> select)
     {
         // Synchronous counterpart of FromSelectAsync; records are mapped lazily as the caller
         // enumerates.

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Text;
 
 namespace ZenreTix.CRM.Rows; 
+using Data = ZenreTix.Data;
 
 [ExcludeFromCodeCoverage(Justification = "Generated code")]
 public class DashboardThemeRows : TableRowsBase {
@@ -48,7 +49,7 @@ public class DashboardThemeRows : TableRowsBase {
 		return rows;
 	}
 
-	public static async System.Threading.Tasks.Task<DashboardThemeRows> GetFromReaderAsync(ZenreTix.Data.SoDataReader reader, Data.DashboardThemeTableInfo tableInfo, System.Threading.CancellationToken cancellationToken = default)
+	public static async System.Threading.Tasks.Task<DashboardThemeRows> GetFromReaderAsync(ZenreTix.Data.SoDataReader reader, CRM.Data.DashboardThemeTableInfo tableInfo, System.Threading.CancellationToken cancellationToken = default)
 	{
 		var result = CreateNew();
 		// Reads until the reader is exhausted; the reader is left open and owned by the caller.

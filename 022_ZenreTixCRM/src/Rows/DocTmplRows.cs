@@ -1,4 +1,5 @@
 namespace ZenreTix.CRM.Rows {
+	using Data = ZenreTix.Data;
     using ZenreTix.Data;
     using ZenreTix.Factory;
     using System;
@@ -101,7 +102,7 @@ namespace ZenreTix.CRM.Rows {
         /// <param name="tableInfo">Information about columns, aliases and tables; typically '<c>OperationContext.DB.Tables.DocTmpl</c>'.</param>
         /// <param name="cancellationToken">A cancellation token for the query.</param>
         /// <returns>A collection of rows of type <see cref="DocTmplRow"/>. The collection is empty if <paramref name="reader"/> does not contain any records.</returns>
-        public static async Task<DocTmplRows> GetFromReaderAsync(SoDataReader reader, Data.DocTmplTableInfo tableInfo, CancellationToken cancellationToken = default)
+        public static async Task<DocTmplRows> GetFromReaderAsync(SoDataReader reader, CRM.Data.DocTmplTableInfo tableInfo, CancellationToken cancellationToken = default)
         {
             // An empty collection is returned when the reader yields no records.
             DocTmplRows result = CreateNew();

@@ -13,6 +13,7 @@ using System.Threading;
 
 namespace ZenreTix.CRM.Rows
 {
+	using Data = ZenreTix.Data;
 	/// <remarks>
 	/// Class derived from a table row  base that contains all the row data.
 	/// </remarks>

@@ -53,7 +53,7 @@ public class ExtFieldRows : TableRowsBase
 	public static async Task<ExtFieldRows> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default) => await query.ToExtFieldRowsAsync(cancellationToken);
 	public static async Task<ExtFieldRows> GetFromIdxExtTableAsync(int extTable, CancellationToken cancellationToken = default) => await (new IdxExtTable(extTable)).ToExtFieldRowsAsync(cancellationToken);
 
-	public static async Task<ExtFieldRows> GetFromReaderAsync(ZalnoZaReader reader, ExtFieldTableInfo tableInfo, CancellationToken cancellationToken = default)
+	public static async Task<ExtFieldRows> GetFromReaderAsync(SoDataReader reader, ExtFieldTableInfo tableInfo, CancellationToken cancellationToken = default)
 	{
 		ExtFieldRows result = CreateNew();
 		while (await reader.ReadAsync(cancellationToken))

@@ -1,6 +1,7 @@
 using Zomp.SyncMethodGenerator;
 
 namespace ZenreTix.CRM.Rows;
+using Data = ZenreTix.Data;
 
 /// <exclude />
 [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]

@@ -2,6 +2,7 @@ using System.Runtime.CompilerServices;
 using Zomp.SyncMethodGenerator;
 
 namespace ZenreTix.CRM.Rows;
+using Data = ZenreTix.Data;
 
 [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 public class FormRecordData

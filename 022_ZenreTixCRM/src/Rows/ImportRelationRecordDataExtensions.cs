@@ -2,7 +2,6 @@ using Microsoft.Extensions.Logging;
 using ZenreTix.CRM.Data;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
-using ZenreTix.Data.SQL.Update;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;

@@ -12,6 +12,7 @@ using ZenreTix.Factory;
 
 namespace ZenreTix.CRM.Rows
 {
+	using Data = ZenreTix.Data;
     ///<summary>
     ///Basic table row class representing a database record in the <see cref="ZenreTix.CRM.Data.KbSolutionFinderTableInfo" /> table.
     ///</summary>

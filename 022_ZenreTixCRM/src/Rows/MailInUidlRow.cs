@@ -5,7 +5,6 @@ using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using ZenreTix.CRM.Data;
 using ZenreTix.Data.SQL.Linq;
-using static ZenreTix.Data.SQL.Linq.LinqExpressionAdapter;
 using ZenreTix.Exceptions;
 using ZenreTix.Factory;
 using ZenreTix.RowLoader;

@@ -1,4 +1,5 @@
 namespace ZenreTix.CRM.Rows;
+using Data = ZenreTix.Data;
 
 /// <summary>
 /// Represents a group of ProductVersion Rows.

@@ -5,6 +5,7 @@ using System.Threading;
 using System.Threading.Tasks;
 
 namespace ZenreTix.CRM.Rows {
+	using Data = ZenreTix.Data;
 
     using Data;
     using ZenreTix.Data;

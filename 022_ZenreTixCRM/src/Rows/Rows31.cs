@@ -1,5 +1,6 @@
 namespace ZenreTix.CRM.Rows
 {
+	using Data = ZenreTix.Data;
     using System;
     using System.Collections.Generic;
     using System.Diagnostics.CodeAnalysis;

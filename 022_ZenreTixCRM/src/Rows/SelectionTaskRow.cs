@@ -353,7 +353,7 @@ namespace ZenreTix.CRM.Rows
 		/// <summary>
 		/// Factory for rows currently residing in the reader
 		/// </summary>
-		public static SelectionTaskRow GetFromReader(ZalnoZaReader reader, SelectionTaskTableInfo tableInfo)
+		public static SelectionTaskRow GetFromReader(SoDataReader reader, SelectionTaskTableInfo tableInfo)
 		{
 			SelectionTaskRow row = CreateNew();
 			// A null key column means the reader holds no row for this table, as after an outer
@@ -902,7 +902,7 @@ namespace ZenreTix.CRM.Rows
 		}
 
 		/// <inheritdoc/>
-		protected override void OnLoad(ZalnoZaReader reader, TableInfo tableInfo)
+		protected override void OnLoad(SoDataReader reader, TableInfo tableInfo)
 		{
 			// The table info is replaced by the one the reader was built with, so later field
 			// lookups use that instance.

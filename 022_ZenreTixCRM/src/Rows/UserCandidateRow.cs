@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using ZenreTix.CRM.Data;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
-using ZenreTix.Data.SQL.Exceptions;
 using ZenreTix.Exceptions;
 using ZenreTix.Factory;
 

@@ -426,7 +426,7 @@ public class TargetRevisionHistoryRows : TableRowsBase
     /// <summary>
     /// Reads every remaining row from the reader's current position. The reader is not closed here.
     /// </summary>
-    public static async Task<TargetRevisionHistoryRows> GetFromReaderAsync(ZalnoZaReader reader, TargetRevisionHistoryTableInfo tableInfo, CancellationToken cancellationToken = default)
+    public static async Task<TargetRevisionHistoryRows> GetFromReaderAsync(SoDataReader reader, TargetRevisionHistoryTableInfo tableInfo, CancellationToken cancellationToken = default)
     {
         var result = CreateNew();
         while (await reader.ReadAsync(cancellationToken))

@@ -29,7 +29,7 @@ namespace ZenreTix.Data.SQL
         /// </summary>
         /// <param name="record"></param>
         /// <returns></returns>
-        public CopilotDataSourceType GetValue(IZalnoZaRecord record)
+        public CopilotDataSourceType GetValue(ISoDataRecord record)
         {
             // The descriptor passes itself so the record can locate this field's column; the
             // conversion to the enum happens inside the record.
@@ -41,7 +41,7 @@ namespace ZenreTix.Data.SQL
         /// </summary>
         /// <param name="record"></param>
         /// <returns></returns>
-        public CopilotDataSourceType this[IZalnoZaRecord record]
+        public CopilotDataSourceType this[ISoDataRecord record]
         {
             // Indexer form of GetValue, so a caller can write field[record] and get the same
             // result.
@@ -85,7 +85,7 @@ namespace ZenreTix.Data.SQL
         /// </summary>
         /// <param name="record"></param>
         /// <returns></returns>
-        public WidgetTheme GetValue(IZalnoZaRecord record)
+        public WidgetTheme GetValue(ISoDataRecord record)
         {
             // Reads the value through the record's enum conversion, passing this descriptor to
             // identify the column.
@@ -97,7 +97,7 @@ namespace ZenreTix.Data.SQL
         /// </summary>
         /// <param name="record"></param>
         /// <returns></returns>
-        public WidgetTheme this[IZalnoZaRecord record]
+        public WidgetTheme this[ISoDataRecord record]
         {
             get { return GetValue(record); }
         }
@@ -134,7 +134,7 @@ namespace ZenreTix.Data.SQL
         /// </summary>
         /// <param name="record"></param>
         /// <returns></returns>
-        public WidgetRequiredFields GetValue(IZalnoZaRecord record)
+        public WidgetRequiredFields GetValue(ISoDataRecord record)
         {
             // Reads the value through the record's enum conversion, passing this descriptor to
             // identify the column.
@@ -146,7 +146,7 @@ namespace ZenreTix.Data.SQL
         /// </summary>
         /// <param name="record"></param>
         /// <returns></returns>
-        public WidgetRequiredFields this[IZalnoZaRecord record]
+        public WidgetRequiredFields this[ISoDataRecord record]
         {
             get { return GetValue(record); }
         }
@@ -183,7 +183,7 @@ namespace ZenreTix.Data.SQL
         /// </summary>
         /// <param name="record"></param>
         /// <returns></returns>
-        public ChatSessionFlags GetValue(IZalnoZaRecord record)
+        public ChatSessionFlags GetValue(ISoDataRecord record)
         {
             // Reads the value through the record's enum conversion, passing this descriptor to
             // identify the column.
@@ -195,7 +195,7 @@ namespace ZenreTix.Data.SQL
         /// </summary>
         /// <param name="record"></param>
         /// <returns></returns>
-        public ChatSessionFlags this[IZalnoZaRecord record]
+        public ChatSessionFlags this[ISoDataRecord record]
         {
             get { return GetValue(record); }
         }
@@ -231,7 +231,7 @@ namespace ZenreTix.Data.SQL
         /// </summary>
         /// <param name="record"></param>
         /// <returns></returns>
-        public ChatStatus GetValue(IZalnoZaRecord record)
+        public ChatStatus GetValue(ISoDataRecord record)
         {
             return record.GetEnum<ChatStatus>(this);
         }
@@ -241,7 +241,7 @@ namespace ZenreTix.Data.SQL
         /// </summary>
         /// <param name="record"></param>
         /// <returns></returns>
-        public ChatStatus this[IZalnoZaRecord record]
+        public ChatStatus this[ISoDataRecord record]
         {
             get { return GetValue(record); }
         }
@@ -277,7 +277,7 @@ namespace ZenreTix.Data.SQL
         /// </summary>
         /// <param name="record"></param>
         /// <returns></returns>
-        public FormType GetValue(IZalnoZaRecord record)
+        public FormType GetValue(ISoDataRecord record)
         {
             return record.GetEnum<FormType>(this);
         }
@@ -287,7 +287,7 @@ namespace ZenreTix.Data.SQL
         /// </summary>
         /// <param name="record"></param>
         /// <returns></returns>
-        public FormType this[IZalnoZaRecord record]
+        public FormType this[ISoDataRecord record]
         {
             get { return GetValue(record); }
         }
@@ -323,7 +323,7 @@ namespace ZenreTix.Data.SQL
         /// </summary>
         /// <param name="record"></param>
         /// <returns></returns>
-        public ServiceAuthStatus GetValue(IZalnoZaRecord record)
+        public ServiceAuthStatus GetValue(ISoDataRecord record)
         {
             return record.GetEnum<ServiceAuthStatus>(this);
         }
@@ -333,7 +333,7 @@ namespace ZenreTix.Data.SQL
         /// </summary>
         /// <param name="record"></param>
         /// <returns></returns>
-        public ServiceAuthStatus this[IZalnoZaRecord record]
+        public ServiceAuthStatus this[ISoDataRecord record]
         {
             get { return GetValue(record); }
         }
@@ -369,7 +369,7 @@ namespace ZenreTix.Data.SQL
         /// </summary>
         /// <param name="record"></param>
         /// <returns></returns>
-        public EmailAccountStatus GetValue(IZalnoZaRecord record)
+        public EmailAccountStatus GetValue(ISoDataRecord record)
         {
             return record.GetEnum<EmailAccountStatus>(this);
         }
@@ -379,7 +379,7 @@ namespace ZenreTix.Data.SQL
         /// </summary>
         /// <param name="record"></param>
         /// <returns></returns>
-        public EmailAccountStatus this[IZalnoZaRecord record]
+        public EmailAccountStatus this[ISoDataRecord record]
         {
             get { return GetValue(record); }
         }
@@ -415,7 +415,7 @@ namespace ZenreTix.Data.SQL
         /// </summary>
         /// <param name="record"></param>
         /// <returns></returns>
-        public RecipientSorting GetValue(IZalnoZaRecord record)
+        public RecipientSorting GetValue(ISoDataRecord record)
         {
             return record.GetEnum<RecipientSorting>(this);
         }
@@ -425,7 +425,7 @@ namespace ZenreTix.Data.SQL
         /// </summary>
         /// <param name="record"></param>
         /// <returns></returns>
-        public RecipientSorting this[IZalnoZaRecord record]
+        public RecipientSorting this[ISoDataRecord record]
         {
             get { return GetValue(record); }
         }
@@ -461,7 +461,7 @@ namespace ZenreTix.Data.SQL
         /// </summary>
         /// <param name="record"></param>
         /// <returns></returns>
-        public ModifiedAppointmentFields GetValue(IZalnoZaRecord record)
+        public ModifiedAppointmentFields GetValue(ISoDataRecord record)
         {
             return record.GetEnum<ModifiedAppointmentFields>(this);
         }
@@ -471,7 +471,7 @@ namespace ZenreTix.Data.SQL
         /// </summary>
         /// <param name="record"></param>
         /// <returns></returns>
-        public ModifiedAppointmentFields this[IZalnoZaRecord record]
+        public ModifiedAppointmentFields this[ISoDataRecord record]
         {
             get { return GetValue(record); }
         }
@@ -505,7 +505,7 @@ namespace ZenreTix.Data.SQL
         /// <summary>
         /// Returns the column's value from the given record as an ElementStatus.
         /// </summary>
-        public ElementStatus GetValue(IZalnoZaRecord record)
+        public ElementStatus GetValue(ISoDataRecord record)
         {
             return record.GetEnum<ElementStatus>(this);
         }
@@ -513,7 +513,7 @@ namespace ZenreTix.Data.SQL
         /// <summary>
         /// Indexer form of GetValue, so field[record] gives the same result.
         /// </summary>
-        public ElementStatus this[IZalnoZaRecord record]
+        public ElementStatus this[ISoDataRecord record]
         {
             get { return GetValue(record); }
         }
@@ -547,12 +547,12 @@ namespace ZenreTix.Data.SQL
         /// <summary>
         /// Returns the column's value from the given record as a ChatTopicFlag.
         /// </summary>
-        public ChatTopicFlag GetValue(IZalnoZaRecord record)
+        public ChatTopicFlag GetValue(ISoDataRecord record)
         {
             return record.GetEnum<ChatTopicFlag>(this);
         }
 
-        public ChatTopicFlag this[IZalnoZaRecord record]
+        public ChatTopicFlag this[ISoDataRecord record]
         {
             get { return GetValue(record); }
         }
@@ -586,12 +586,12 @@ namespace ZenreTix.Data.SQL
         /// <summary>
         /// Returns the column's value from the given record as a ChatSessionStatus.
         /// </summary>
-        public ChatSessionStatus GetValue(IZalnoZaRecord record)
+        public ChatSessionStatus GetValue(ISoDataRecord record)
         {
             return record.GetEnum<ChatSessionStatus>(this);
         }
 
-        public ChatSessionStatus this[IZalnoZaRecord record]
+        public ChatSessionStatus this[ISoDataRecord record]
         {
             get { return GetValue(record); }
         }
@@ -625,12 +625,12 @@ namespace ZenreTix.Data.SQL
         /// <summary>
         /// Returns the column's value from the given record as a ChatMessageType.
         /// </summary>
-        public ChatMessageType GetValue(IZalnoZaRecord record)
+        public ChatMessageType GetValue(ISoDataRecord record)
         {
             return record.GetEnum<ChatMessageType>(this);
         }
 
-        public ChatMessageType this[IZalnoZaRecord record]
+        public ChatMessageType this[ISoDataRecord record]
         {
             get { return GetValue(record); }
         }
@@ -664,12 +664,12 @@ namespace ZenreTix.Data.SQL
         /// <summary>
         /// Returns the column's value from the given record as a ChatMessageSpecialType.
         /// </summary>
-        public ChatMessageSpecialType GetValue(IZalnoZaRecord record)
+        public ChatMessageSpecialType GetValue(ISoDataRecord record)
         {
             return record.GetEnum<ChatMessageSpecialType>(this);
         }
 
-        public ChatMessageSpecialType this[IZalnoZaRecord record]
+        public ChatMessageSpecialType this[ISoDataRecord record]
         {
             get { return GetValue(record); }
         }

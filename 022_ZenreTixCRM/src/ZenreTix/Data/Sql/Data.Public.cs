@@ -46,7 +46,11 @@ namespace ZenreTix.Data.SQL
         /// <summary>
         /// InsertFromSelect statement
         /// </summary>
-        IsInsertFromSelect
+        IsInsertFromSelect,
+        /// <summary>
+        /// Statement that calls a database function and returns its result
+        /// </summary>
+        IsFunction
     }
 
 

@@ -1,0 +1,402 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.Common;
+using System.Threading;
+using System.Threading.Tasks;
+using ZenreTix.CRM.ArchiveLists;
+using ZenreTix.CRM.Security;
+using ZenreTix.Data.SQL;
+using ZenreTix.Diagnostics;
+using ZenreTix.Exceptions;
+
+namespace ZenreTix.Data
+{
+    /// <summary>
+    /// The reader that <see cref="SoCommand.ExecuteReaderAsync(CancellationToken)"/> returns. It wraps the
+    /// provider's reader and lets the caller read the columns by the <see cref="FieldInfo"/> (or other
+    /// <see cref="Argument"/>) that was selected, whatever position the dialect gave it. Reading a row
+    /// runs the query processor's AfterRead plugins, which may skip the row; duplicate rows that the
+    /// dialect filters are skipped, and with a page size only the wanted page is returned (pages count
+    /// from zero). Closing the reader ends the query's timer, logs the query and commits the transaction
+    /// the command opened for it.
+    /// </summary>
+    public sealed class SoDataReader : IDataReader, ISoDataRecord, ISoDataLookup, ISentryIgnorable
+    {
+        private readonly DbDataReader _reader;
+        private readonly QueryProcessor _queryProcessor;
+        private readonly SoCommand _command;
+        private readonly SoTimer _timer;
+        private readonly Dialect.Dialect _dialect;
+        private readonly ReturnFieldsIndexer _indexer;
+        private readonly SentryIgnorableHelper _sentryIgnorableHelper = new SentryIgnorableHelper();
+        private readonly int _pageSize;
+        private int _rowsToSkip;
+        private int _rowsRead;
+        private bool _closed;
+
+        internal SoDataReader(DbDataReader reader, QueryProcessor queryProcessor, int pageSize, int pageWanted, SoCommand command, SoTimer timer)
+        {
+            if (reader == null) throw new ArgumentNullException("reader");
+
+            _reader = reader;
+            _queryProcessor = queryProcessor;
+            _command = command;
+            _timer = timer;
+            _dialect = queryProcessor != null ? queryProcessor.CurrentDialect : null;
+            _pageSize = pageSize;
+            _rowsToSkip = pageSize > 0 ? RowsTo.Skip(pageWanted, pageSize) : 0;
+
+            IEnumerable<Argument> returnFields = GetReturnFields(queryProcessor != null ? queryProcessor.ExecutedCommand : command?.SqlCommand);
+            if (returnFields != null)
+                _indexer = new ReturnFieldsIndexer(returnFields, reader.FieldCount);
+        }
+
+        /// <summary>
+        /// The columns of a select (for a union, those of its first select), in the order they were selected
+        /// </summary>
+        private static IEnumerable<Argument> GetReturnFields(SqlCommand command)
+        {
+            PrivateSelect select = command as PrivateSelect;
+            if (select == null && command is TableExpression expression && expression.TableExp.Count > 0)
+                select = expression.TableExp[0];
+
+            return select?.InternalReturnFields;
+        }
+
+        #region ZenreTix members
+
+        /// <summary>
+        /// The access rights of the command that gave this reader
+        /// </summary>
+        public SentryCollection Sentries
+        {
+            get { return _command?.Sentries; }
+        }
+
+        /// <summary>
+        /// The reader itself: a reader is also the record of its current row
+        /// </summary>
+        public SoDataReader Reader
+        {
+            get { return this; }
+        }
+
+        /// <summary>
+        /// The position of the argument among the returned columns, or -1 if it was not selected
+        /// </summary>
+        public int GetIndexOfField(Argument argument)
+        {
+            if (argument == null) throw new ArgumentNullException("argument");
+            return _indexer != null ? _indexer.GetIndexOfField(argument) : -1;
+        }
+
+        /// <summary>
+        /// The position of the field among the returned columns, or -1 if it was not selected
+        /// </summary>
+        public int GetIndexOfField(FieldInfo field)
+        {
+            if (field == null) throw new ArgumentNullException("field");
+            return _indexer != null ? _indexer.GetIndexOfField(field) : -1;
+        }
+
+        /// <summary>
+        /// The field read in the column, or null if the column is no field (an expression, a constant)
+        /// </summary>
+        public FieldInfo GetFieldInfo(int index)
+        {
+            return _indexer != null ? _indexer.GetFieldInfoFromIndex(index) : null;
+        }
+
+        /// <summary>
+        /// The access right on the field, with the type and length of its value
+        /// </summary>
+        public FieldProperty GetFieldProperty(FieldInfo field)
+        {
+            int index = IndexOf(field);
+            int length = field.Definition != null ? field.Definition.Length : 0;
+            return new FieldProperty(Sentries != null ? Sentries.FieldRight(field) : null, _reader.GetFieldType(index), length);
+        }
+
+        private int IndexOf(Argument argument)
+        {
+            int index = GetIndexOfField(argument);
+            if (index < 0)
+                throw new SoException("The field " + argument + " is not among the fields the query returns", true);
+            return index;
+        }
+
+        /// <summary>
+        /// Reads the next row, as <see cref="ReadAsync(CancellationToken)"/> does.
+        /// </summary>
+        public bool Read()
+        {
+            return ReadAsync(CancellationToken.None).GetAwaiter().GetResult();
+        }
+
+        /// <summary>
+        /// Moves to the next row that is handed out: rows of earlier pages, rows the dialect finds to be
+        /// duplicates and rows an AfterRead plugin skips are passed over.
+        /// </summary>
+        public async Task<bool> ReadAsync(CancellationToken cancellationToken = default)
+        {
+            if (_pageSize > 0 && _rowsRead >= _pageSize)
+                return false;
+
+            while (await _reader.ReadAsync(cancellationToken).ConfigureAwait(false))
+            {
+                if (_dialect != null && _dialect.CheckForDuplicateRow(_reader))
+                    continue;
+
+                bool skipRow = false;
+                _queryProcessor?.AfterRead(this, _command, ref skipRow);
+                if (skipRow)
+                    continue;
+
+                if (_rowsToSkip > 0)
+                {
+                    _rowsToSkip--;
+                    continue;
+                }
+
+                _rowsRead++;
+                return true;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// The value of the argument in the current row converted to the type of its field info, or null
+        /// where the database has NULL.
+        /// </summary>
+        public object this[Argument argument]
+        {
+            get
+            {
+                object value = GetValue(IndexOf(argument));
+                if (value == null || value == DBNull.Value)
+                    return null;
+
+                switch (argument)
+                {
+                    case Int32FieldInfo _: return Convert.ToInt32(value);
+                    case Int16FieldInfo _:
+                    case UInt16FieldInfo _: return Convert.ToInt16(value);
+                    case StringFieldInfo _: return Convert.ToString(value);
+                    case DateTimeFieldInfo _: return Convert.ToDateTime(value);
+                    case DoubleFieldInfo _: return Convert.ToDouble(value);
+                    default: return value;
+                }
+            }
+        }
+
+        /// <summary>
+        /// The value of the field in the current row, as <see cref="this[Argument]"/>
+        /// </summary>
+        public object this[FieldInfo field]
+        {
+            get { return this[(Argument)field]; }
+        }
+
+        #endregion
+
+        #region ISoDataRecord
+
+        public bool GetBoolean(FieldInfo field) { return GetBoolean(IndexOf(field)); }
+        public byte GetByte(FieldInfo field) { return GetByte(IndexOf(field)); }
+        public char GetChar(FieldInfo field) { return GetChar(IndexOf(field)); }
+        public DateTime GetDateTime(FieldInfo field) { return GetDateTime(IndexOf(field)); }
+        public decimal GetDecimal(FieldInfo field) { return GetDecimal(IndexOf(field)); }
+        public double GetDouble(FieldInfo field) { return GetDouble(IndexOf(field)); }
+        public float GetFloat(FieldInfo field) { return GetFloat(IndexOf(field)); }
+        public Guid GetGuid(FieldInfo field) { return GetGuid(IndexOf(field)); }
+        public short GetInt16(FieldInfo field) { return GetInt16(IndexOf(field)); }
+        public int GetInt32(FieldInfo field) { return GetInt32(IndexOf(field)); }
+        public long GetInt64(FieldInfo field) { return GetInt64(IndexOf(field)); }
+        public string GetString(FieldInfo field) { return GetString(IndexOf(field)); }
+        public object GetValue(FieldInfo field) { return GetValue(IndexOf(field)); }
+        public bool IsDBNull(FieldInfo field) { return IsDBNull(IndexOf(field)); }
+
+        public int[] GetInt32Array(FieldInfo field)
+        {
+            int index = IndexOf(field);
+            return _dialect != null ? _dialect.DataReaderGetInt32Array(this, _reader, index) : (int[])GetValue(index);
+        }
+
+        /// <summary>
+        /// The value as the enumeration <typeparamref name="E"/>; NULL gives its default value.
+        /// </summary>
+        public E GetEnum<E>(FieldInfo field)
+        {
+            int index = IndexOf(field);
+            if (_reader.IsDBNull(index))
+                return default(E);
+
+            object value = _reader.GetValue(index);
+            Type type = Nullable.GetUnderlyingType(typeof(E)) ?? typeof(E);
+            if (type.IsEnum)
+                return (E)Enum.ToObject(type, Convert.ChangeType(value, Enum.GetUnderlyingType(type)));
+            return (E)Convert.ChangeType(value, type);
+        }
+
+        #endregion
+
+        #region IDataRecord (by column position); NULL reads as the type's empty value
+
+        public int FieldCount { get { return _reader.FieldCount; } }
+        public object this[int i] { get { return GetValue(i); } }
+        public object this[string name] { get { return GetValue(GetOrdinal(name)); } }
+
+        public bool GetBoolean(int i) { return !_reader.IsDBNull(i) && Convert.ToBoolean(_reader.GetValue(i)); }
+        public byte GetByte(int i) { return _reader.IsDBNull(i) ? (byte)0 : Convert.ToByte(_reader.GetValue(i)); }
+        public char GetChar(int i) { return _reader.IsDBNull(i) ? '\0' : Convert.ToChar(_reader.GetValue(i)); }
+        public DateTime GetDateTime(int i) { return _reader.IsDBNull(i) ? DateTime.MinValue : Convert.ToDateTime(_reader.GetValue(i)); }
+        public Guid GetGuid(int i) { return _reader.IsDBNull(i) ? Guid.Empty : (_reader.GetValue(i) is Guid g ? g : new Guid(Convert.ToString(_reader.GetValue(i)))); }
+        public int GetInt32(int i) { return _reader.IsDBNull(i) ? 0 : Convert.ToInt32(_reader.GetValue(i)); }
+        public long GetInt64(int i) { return _reader.IsDBNull(i) ? 0L : Convert.ToInt64(_reader.GetValue(i)); }
+
+        public short GetInt16(int i) { return _dialect != null ? _dialect.DataReaderGetInt16(this, _reader, i) : (_reader.IsDBNull(i) ? (short)0 : Convert.ToInt16(_reader.GetValue(i))); }
+        public double GetDouble(int i) { return _dialect != null ? _dialect.DataReaderGetDouble(this, _reader, i) : (_reader.IsDBNull(i) ? 0d : Convert.ToDouble(_reader.GetValue(i))); }
+        public decimal GetDecimal(int i) { return _dialect != null ? _dialect.DataReaderGetDecimal(this, _reader, i) : (_reader.IsDBNull(i) ? 0m : Convert.ToDecimal(_reader.GetValue(i))); }
+        public float GetFloat(int i) { return _dialect != null ? _dialect.DataReaderGetFloat(this, _reader, i) : (_reader.IsDBNull(i) ? 0f : Convert.ToSingle(_reader.GetValue(i))); }
+        public string GetString(int i) { return _dialect != null ? _dialect.DataReaderGetString(this, _reader, i) : (_reader.IsDBNull(i) ? string.Empty : Convert.ToString(_reader.GetValue(i))); }
+
+        /// <summary>
+        /// The column's value as the dialect reads it (DBNull where the database has NULL)
+        /// </summary>
+        public object GetValue(int i) { return _dialect != null ? _dialect.DataReaderGetValue(this, _reader, i) : _reader.GetValue(i); }
+
+        public int GetValues(object[] values)
+        {
+            int count = Math.Min(values.Length, _reader.FieldCount);
+            for (int i = 0; i < count; i++)
+                values[i] = GetValue(i);
+            return count;
+        }
+
+        public bool IsDBNull(int i) { return _reader.IsDBNull(i); }
+        public string GetName(int i) { return _reader.GetName(i); }
+        public int GetOrdinal(string name) { return _reader.GetOrdinal(name); }
+        public Type GetFieldType(int i) { return _reader.GetFieldType(i); }
+        public string GetDataTypeName(int i) { return _reader.GetDataTypeName(i); }
+        public long GetBytes(int i, long fieldOffset, byte[] buffer, int bufferoffset, int length) { return _reader.GetBytes(i, fieldOffset, buffer, bufferoffset, length); }
+        public long GetChars(int i, long fieldoffset, char[] buffer, int bufferoffset, int length) { return _reader.GetChars(i, fieldoffset, buffer, bufferoffset, length); }
+        public IDataReader GetData(int i) { return _reader.GetData(i); }
+
+        #endregion
+
+        #region IDataReader
+
+        public int Depth { get { return _reader.Depth; } }
+        public bool IsClosed { get { return _closed || _reader.IsClosed; } }
+        public int RecordsAffected { get { return _reader.RecordsAffected; } }
+        public DataTable GetSchemaTable() { return _reader.GetSchemaTable(); }
+        public bool NextResult() { return _reader.NextResult(); }
+
+        /// <summary>
+        /// Closes the provider's reader, ends and logs the query and commits the transaction the command
+        /// opened for it. Closing twice does nothing.
+        /// </summary>
+        public void Close()
+        {
+            if (_closed)
+                return;
+            _closed = true;
+
+            try
+            {
+                _reader.Close();
+            }
+            finally
+            {
+                TimeSpan executionTime = _timer != null ? _timer.End() : TimeSpan.Zero;
+                if (_command != null)
+                {
+                    _command.LogQueryReader(executionTime, _rowsRead, null);
+                    _command.CommitDefaultTransaction();
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            Close();
+            _reader.Dispose();
+        }
+
+        #endregion
+
+        #region ISoDataLookup
+
+        /// <summary>
+        /// The fields the query returns
+        /// </summary>
+        public List<FieldInfo> GetKnownFields()
+        {
+            List<FieldInfo> fields = new List<FieldInfo>();
+            for (int i = 0; i < FieldCount; i++)
+            {
+                FieldInfo field = GetFieldInfo(i);
+                if (field != null && !fields.Contains(field))
+                    fields.Add(field);
+            }
+            return fields;
+        }
+
+        /// <summary>
+        /// The field's value in the current row, or null if the query does not return the field
+        /// </summary>
+        public object GetFieldValue(FieldInfo field)
+        {
+            return GetIndexOfField(field) >= 0 ? this[field] : null;
+        }
+
+        /// <summary>
+        /// A reader holds what the database has: the persisted value is the current one
+        /// </summary>
+        public object GetPersistedFieldValue(FieldInfo field)
+        {
+            return GetFieldValue(field);
+        }
+
+        public bool IsPersistedFieldValueKnown(FieldInfo field)
+        {
+            return GetIndexOfField(field) >= 0;
+        }
+
+        /// <summary>
+        /// Every value a reader gives comes from the database, none is made up
+        /// </summary>
+        public bool IsGhostField(FieldInfo field)
+        {
+            return false;
+        }
+
+        #endregion
+
+        #region ISentryIgnorable
+
+        /// <summary>
+        /// Suspends the access checks of the command's sentries until the returned object is disposed.
+        /// </summary>
+        public IgnoreSentryCheck BeginIgnoreSentryCheck()
+        {
+            return Sentries != null ? Sentries.BeginIgnoreSentryCheck() : _sentryIgnorableHelper.BeginIgnoreSentryCheck();
+        }
+
+        public void EndIgnoreSentryCheck()
+        {
+            if (Sentries != null)
+                Sentries.EndIgnoreSentryCheck();
+            else
+                _sentryIgnorableHelper.EndIgnoreSentryCheck();
+        }
+
+        public bool IsSentryIgnored
+        {
+            get { return Sentries != null ? Sentries.IsSentryIgnored : _sentryIgnorableHelper.IsSentryIgnored; }
+        }
+
+        #endregion
+    }
+}
