@@ -1,4 +1,3 @@
-using NativeProc = ZenreTix.Data.SQL.NativeProcedures;
 using FunctionRightCache = ZenreTix.CRM.Security.FunctionRightCache;
 using ZenreTix.Security.Permissions;
 

@@ -4,7 +4,6 @@ using System.Diagnostics.CodeAnalysis;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using ZenreTix.Data.Dictionary;
-using JoinAttribute = ZenreTix.Data.SQL.JoinAttribute;
 
 namespace ZenreTix.CRM.Data;
 

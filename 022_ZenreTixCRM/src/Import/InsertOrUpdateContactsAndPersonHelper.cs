@@ -8,7 +8,6 @@ using ZenreTix.Util;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using SoFieldValidateResultState = ZenreTix.Data.SQL.SoFieldValidateResultState;
 
 namespace ZenreTix.CRM.Import
 {

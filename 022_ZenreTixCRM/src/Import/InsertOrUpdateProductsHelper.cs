@@ -6,7 +6,6 @@ using ZenreTix.Data.SQL;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using SoFieldValidateResultState = ZenreTix.Data.SQL.SoFieldValidateResultState;
 
 namespace ZenreTix.CRM.Import
 {

@@ -11,7 +11,6 @@ using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Security;
 
-using Aggregates = ZenreTix.Data.SQL.Aggregates;
 using System.CodeDom.Compiler;
 
 namespace ZenreTix.CRM.Rows {

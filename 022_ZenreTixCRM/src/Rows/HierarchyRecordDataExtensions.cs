@@ -11,7 +11,6 @@ using ZenreTix.Reflection;
 using ZenreTix.Util;
 using Microsoft.Extensions.Logging;
 using Zomp.SyncMethodGenerator;
-using SoMethod = ZenreTix.Data.SQL.SqlMethod;
 
 
 namespace ZenreTix.CRM.Rows {

@@ -11,7 +11,6 @@ using ZenreTix.Reflection;
 using ZenreTix.CRM.Security;
 using System.Threading;
 using System.Threading.Tasks;
-using SoMethod = ZenreTix.Data.SQL.SqlMethod;
 
 
 namespace ZenreTix.CRM.Rows

@@ -14,7 +14,6 @@ using ZenreTix.Debug;
 using ZenreTix.Exceptions;                   
 using ZenreTix.Util;
 using ZenreTix.Licensing;
-using _Ex = ZenreTix.Data.SQL.SqlExpression;
 using ZenreTix.Factory;
 using static ZenreTix.Data.S;
 

@@ -6,7 +6,6 @@ using ZenreTix.Data.SQL;
 using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Security;
 
-using SqlStmt = ZenreTix.Data.SQL.Statement;
 
 namespace ZenreTix.CRM.Rows
 {

@@ -1287,7 +1287,7 @@ namespace ZenreTix.CRM.Rows
 		/// The values go in by reference, so the validator may change the current values in place.
 		/// Such a change can make the row dirty.
 		/// </summary>
-		public override void Validate(ZenreTix.CRM.Data.RowValidator rowValidator)
+		public override void Validate(ZenreTix.CRM.Rows.RowValidator rowValidator)
 		{
 			rowValidator.ValidateField(ref _currentOptPlanItemId, _tableInfo.OptPlanItemId);
 			rowValidator.ValidateField(ref _currentOptPlanId, _tableInfo.OptPlanId);

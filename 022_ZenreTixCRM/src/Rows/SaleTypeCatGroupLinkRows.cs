@@ -17,7 +17,6 @@ using ZenreTix.Factory;
 using ZenreTix.Data.SQL;
 using ZenreTix.Util;
 using ZenreTix.UDefSupport;
-using SDT = ZenreTix.Data.SQL.SupportedDataTypes;
 
 namespace ZenreTix.CRM.Rows
 {

@@ -11,7 +11,6 @@ using ZenreTix.Exceptions;
 using ZenreTix.Factory;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
-using Column = ZenreTix.Data.SQL.SoColumn;
 using TableNames = ZenreTix.Data.TableNames;
 using ZenreTix.CRM.Data;
 

@@ -10,7 +10,6 @@ using ZenreTix.Data.SQL.Functions;
 using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Security;
 using PrivateSelect = ZenreTix.Data.SQL.PrivateSelect;
-using IPrivateSelect = ZenreTix.Data.SQL.IPrivateSelect;
 namespace ZenreTix.CRM.Rows;
 /// <summary>
 /// Typed collection of TempDbLockRow built on TableRowsBase, optionally tied to an index that

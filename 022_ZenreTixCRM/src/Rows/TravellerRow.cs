@@ -1150,7 +1150,7 @@ namespace ZenreTix.CRM.Rows
 		#endregion
 
 		#region Validate
-		public override void Validate(ZenreTix.Data.RowValidator rowValidator)
+		public override void Validate(ZenreTix.CRM.Rows.RowValidator rowValidator)
 		{
 			// Each field is passed by ref, so the validator can change the current values in
 			// place. Those changes then make the row dirty.

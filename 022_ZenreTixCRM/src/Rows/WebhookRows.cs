@@ -4,7 +4,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Text;
 using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Security;
-using SqlOperator = ZenreTix.Data.SQL.Operator;
 using ZenreTix.Data.SQL;
 using ZenreTix.Factory;
 

@@ -12,8 +12,6 @@ using ZenreTix.Data;
 using ZenreTix.CRM.Globalization;
 using ZenreTix.CRM.Language;
 using ZenreTix.CRM.Data;
-using Any = ZenreTix.Data.SQL.Any;
-using Check = ZenreTix.Data.SQL.Check;
 
 namespace ZenreTix.CRM.Rows;
 

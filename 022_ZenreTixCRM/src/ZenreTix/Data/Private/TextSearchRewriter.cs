@@ -6,7 +6,7 @@ using FieldInfo = ZenreTix.Data.SQL.FieldInfo;
 using TableInfo = ZenreTix.Data.SQL.TableInfo;
 using IQueryProcessorPlugin = ZenreTix.Data.IQueryProcessorPlugin;
 using QuadaDor = ZenreTix.Data.QuadaDor;
-using S = ZenreTix.Data.SQL.S;
+using S = ZenreTix.Data.S;
 using ZenreTix.Util;
 
 namespace ZenreTix.Data.Private

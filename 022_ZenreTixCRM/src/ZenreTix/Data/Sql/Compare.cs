@@ -291,6 +291,28 @@ namespace ZenreTix.Data.SQL
     }
 
     /// <summary>
+    /// Counterpart of <see cref="NotInAll"/>: the left holds every one of the items on the right
+    /// </summary>
+    public sealed class InAll : ArrayCompare
+    {
+        public InAll(Argument left, params Argument[] right)
+            : base(left, right)
+        {
+            if (right.Length == 0) throw new ArgumentException("The 'right' parameter array cannot be empty.", "right");
+        }
+
+        public override object Clone()
+        {
+            return new InAll((Argument)Left.Clone(), CollectionOps.DeepCloneArray(Right));
+        }
+
+        public override string ToString()
+        {
+            return string.Format("{0} IN_ALL {1}", Left, string.Join(", ", Right));
+        }
+    }
+
+    /// <summary>
     /// The flag value on the left has at least one of the flags on the right
     /// </summary>
     public sealed class HasAny : ArrayCompare

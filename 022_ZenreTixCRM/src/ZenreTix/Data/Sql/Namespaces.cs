@@ -58,6 +58,7 @@ namespace ZenreTix.Data.SQL.ResultSets { }
 namespace ZenreTix.Data.SQL.Schema { }
 namespace ZenreTix.Data.SQL.Sets { }
 namespace ZenreTix.Data.SQL.Sqlture { }
+namespace ZenreTix.Data.SQL.SyncExecutors { }
 namespace ZenreTix.Data.SQL.Statements { }
 namespace ZenreTix.Data.SQL.TableOperations { }
 namespace ZenreTix.Data.SQL.Tables { }
