@@ -68,7 +68,6 @@ namespace ZenreTix.Data.SQL.Utilities.SoDbMigrationValidation { }
 namespace ZenreTix.Data.SQL.Valued { }
 namespace ZenreTix.Data.SQL.Where { }
 namespace ZenreTix.Data.SQL.Write { }
-namespace ZenreTix.Data.SQLPeta { }
 namespace ZenreTix.Data.Schema.Accounts { }
 namespace ZenreTix.Data.Schema.Admin { }
 namespace ZenreTix.Data.Schema.Attributes { }
@@ -90,5 +89,3 @@ namespace ZenreTix.Data.Schema.System { }
 namespace ZenreTix.Data.Schema.Tables { }
 namespace ZenreTix.Data.Schema.Tools { }
 namespace ZenreTix.Data.Schema.Validation { }
-namespace ZenreTix.Data.SchemaInfo { }
-namespace ZenreTix.Data.SchemaInformation { }
