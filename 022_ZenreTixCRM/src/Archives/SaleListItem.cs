@@ -214,7 +214,7 @@ namespace ZenreTix.CRM.Archives
             _number = string.Empty;
         }
 
-        protected override void Load(SaleList.SaleListQuery query, Data.SoDataReader reader)
+        protected override void Load(SaleList.SaleListQuery query, ZenreTix.Data.SoDataReader reader)
         {
             if (reader == null)
             {

@@ -12,7 +12,7 @@ namespace ZenreTix.CRM.Rows
         /// <summary>
         /// Called once per row read from the reader, letting the handler fill in the row.
         /// </summary>
-        void OnRowLoad(Data.SoDataReader reader, TableRowBase row);
+        void OnRowLoad(ZenreTix.Data.SoDataReader reader, TableRowBase row);
 		/// <summary>
 		/// Called after loading finishes, once all rows have passed through OnRowLoad.
 		/// </summary>

@@ -33,5 +33,5 @@ namespace ZenreTix.CRM.Rows
 
     public delegate void OnFieldChange<TValue>(TableRowBase fieldOwner, TValue persistedValue, TValue currentValue, TValue newValue);
 
-    public delegate void OnRowLoad(Data.SoDataReader reader);
+    public delegate void OnRowLoad(ZenreTix.Data.SoDataReader reader);
 }

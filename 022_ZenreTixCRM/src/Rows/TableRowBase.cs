@@ -140,7 +140,7 @@ namespace ZenreTix.CRM.Rows
         /// </summary>
         /// <param name="fieldInfo">The column index.</param>
         /// <returns>The field contents in the current row</returns>
-        public virtual object this[Data.Dictionary.SoField fieldInfo]
+        public virtual object this[ZenreTix.Data.Dictionary.SoField fieldInfo]
         {
             get => this[fieldInfo.Name];
             set => this[fieldInfo.Name] = value;
@@ -161,7 +161,7 @@ namespace ZenreTix.CRM.Rows
         /// </summary>
         /// <param name="fieldInfo">the definition of the field</param>
         /// <param name="value">the value to set</param>
-        protected virtual void InternalSetValue(Data.Dictionary.SoField fieldInfo, object value)
+        protected virtual void InternalSetValue(ZenreTix.Data.Dictionary.SoField fieldInfo, object value)
         {
             InternalSetValue(fieldInfo.Name, value);
         }
