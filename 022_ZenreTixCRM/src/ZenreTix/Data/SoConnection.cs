@@ -179,7 +179,7 @@ public sealed class SoConnection : IDbConnection
 
         Debug.Assert(!string.IsNullOrEmpty(connectionString),"No connection string");
 
-        _connection = (DbConnection)ClassFactory.Create(typeof(DbConnection), new object[] { major, minor });
+        _connection = (DbConnection)ClassFactory.Create(typeof(IDbConnection), new object[] { major, minor });
         if (_connection == null)
             throw new Exception(StackTracer.GetThreadDomainId()+"There is no supported provider for the database; " + "major " + major + " minor " + minor + "; dialect is " + _dialect.GetType().Name);
 

@@ -35,6 +35,12 @@ namespace ZenreTix.Data.Dialect
       }
     }
 
+    protected override void WriteBulkRows(BulkImportInfo workItem)
+    {
+      // Sybase has no bulk copy here, so each row of the batch is inserted on its own.
+      OperationsCommand.InsertRows($"{QuadaDor.GetCurrent().TablePrefix}.\"{workItem.Table.DbName.ToUpperInvariant()}\"", name => $"\"{name.ToUpperInvariant()}\"", workItem.Data);
+    }
+
     public override int GetDatabaseSize()
     {
       // Size is never queried here; callers always get 0.

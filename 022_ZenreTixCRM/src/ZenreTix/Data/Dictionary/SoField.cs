@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using BraviVan.Shared.CRM.Services;
 using ZenreTix.CD.DSL.V1.StepModel;
 using ZenreTix.Data.Replication;
 using ZenreTix.Exceptions;

@@ -1,0 +1,115 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using ZenreTix.CD.DSL.V1.StepModel;
+using ZenreTix.Data.SQL;
+
+namespace ZenreTix.CD.Database
+{
+	/// <summary>
+	/// The product's core tables as a dictionary step. The tables and fields are those of the
+	/// generated table classes ([DatabaseTable] classes with [DatabaseField] fields) in the loaded
+	/// assemblies; the first field of each table is its key, and the kind of a field's FieldInfo
+	/// gives its type.
+	/// </summary>
+	[Dictionary("ZenreTix", 80, ReleaseState.Released)]
+	public class ZenreTix80 : DictionaryStep
+	{
+		/// <summary>Strings of the generated classes have no length; they get this one.</summary>
+		private const int StringLength = 255;
+
+		public override void Structure()
+		{
+			foreach (KeyValuePair<string, List<KeyValuePair<string, Type>>> generated in GeneratedTables())
+			{
+				List<KeyValuePair<string, Type>> fields = generated.Value;
+				if (fields.Count == 0)
+					continue;
+
+				TableBuilder table = CreateTable(generated.Key, string.Empty, false);
+				table.Legacy.PrimaryKey(fields[0].Key);
+				foreach (KeyValuePair<string, Type> field in fields.Skip(1))
+				{
+					DictFieldType type = FieldType(field.Value);
+					if (type == DictFieldType.String)
+						table.AddString(field.Key, string.Empty, StringLength);
+					else
+						table.Legacy.AddField(type, field.Key);
+				}
+			}
+		}
+
+		/// <summary>
+		/// Table name to its fields (name, FieldInfo class) in declaration order. Several classes for
+		/// one table add up to one field list.
+		/// </summary>
+		private static SortedDictionary<string, List<KeyValuePair<string, Type>>> GeneratedTables()
+		{
+			SortedDictionary<string, List<KeyValuePair<string, Type>>> tables = new SortedDictionary<string, List<KeyValuePair<string, Type>>>(StringComparer.OrdinalIgnoreCase);
+			foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic))
+			{
+				Type[] types;
+				try
+				{
+					types = assembly.GetTypes();
+				}
+				catch (ReflectionTypeLoadException e)
+				{
+					types = e.Types.Where(t => t != null).ToArray();
+				}
+
+				foreach (Type type in types.Where(t => !t.IsAbstract && typeof(TableInfo).IsAssignableFrom(t)))
+				{
+					DatabaseTableAttribute tableAttribute = type.GetCustomAttribute<DatabaseTableAttribute>(false);
+					if (tableAttribute == null)
+						continue;
+
+					List<KeyValuePair<string, Type>> fields;
+					if (!tables.TryGetValue(tableAttribute.TableName, out fields))
+						tables.Add(tableAttribute.TableName, fields = new List<KeyValuePair<string, Type>>());
+
+					foreach (System.Reflection.FieldInfo member in type.GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly)
+						.OrderBy(f => f.MetadataToken))
+					{
+						DatabaseFieldAttribute fieldAttribute = member.GetCustomAttribute<DatabaseFieldAttribute>(false);
+						if (fieldAttribute != null && !fields.Any(f => string.Equals(f.Key, fieldAttribute.FieldName, StringComparison.OrdinalIgnoreCase)))
+							fields.Add(new KeyValuePair<string, Type>(fieldAttribute.FieldName, member.FieldType));
+					}
+				}
+			}
+			return tables;
+		}
+
+		/// <summary>
+		/// The field type of a FieldInfo class: Int32FieldInfo an integer, StringFieldInfo a string,
+		/// and so on; the typed FieldInfos of enums hold enum values.
+		/// </summary>
+		private static DictFieldType FieldType(Type fieldInfoType)
+		{
+			for (Type type = fieldInfoType; type != null; type = type.BaseType)
+			{
+				if (type.IsGenericType)
+					return DictFieldType.Enum;
+				switch (type.Name)
+				{
+					case "Int32FieldInfo":
+						return DictFieldType.Int;
+					case "Int16FieldInfo":
+						return DictFieldType.SmallInt;
+					case "UInt16FieldInfo":
+						return DictFieldType.UShort;
+					case "Int64FieldInfo":
+						return DictFieldType.LongInt;
+					case "DoubleFieldInfo":
+						return DictFieldType.Double;
+					case "DateTimeFieldInfo":
+						return DictFieldType.DateTime;
+					case "StringFieldInfo":
+						return DictFieldType.String;
+				}
+			}
+			return DictFieldType.String;
+		}
+	}
+}
