@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using ZenreTix.CD.DSL.V1.StepModel;
 using ZenreTix.Data.Sql;
@@ -58,7 +57,7 @@ namespace ZenreTix.Data.Dialect
 			public bool IsSubSelect { get; set; }
 		}
 
-		private static readonly ConcurrentDictionary<Type, MethodInfo> _toSqlMethods = new ConcurrentDictionary<Type, MethodInfo>();
+		private static readonly ConcurrentDictionary<Type, System.Reflection.MethodInfo> _toSqlMethods = new ConcurrentDictionary<Type, System.Reflection.MethodInfo>();
 
 		protected DialectState _state;
 		protected SqlCommand _cmd;
@@ -596,28 +595,28 @@ namespace ZenreTix.Data.Dialect
 			if (arg == null)
 				throw new SoIllegalOperationException("Cannot generate SQL for a null element. Source: " + GetType().FullName);
 
-			MethodInfo method = _toSqlMethods.GetOrAdd(arg.GetType(), FindToSql);
+			System.Reflection.MethodInfo method = _toSqlMethods.GetOrAdd(arg.GetType(), FindToSql);
 			if (method == null)
 				throw new SoNotSupportedException("There is no SQL for elements of type " + arg.GetType().FullName + " in " + GetType().FullName);
 			try
 			{
 				return (string)method.Invoke(this, new[] { arg });
 			}
-			catch (TargetInvocationException e) when (e.InnerException != null)
+			catch (System.Reflection.TargetInvocationException e) when (e.InnerException != null)
 			{
 				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
 				throw;
 			}
 		}
 
-		private static MethodInfo FindToSql(Type type)
+		private static System.Reflection.MethodInfo FindToSql(Type type)
 		{
-			MethodInfo[] methods = typeof(Dialect).GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+			System.Reflection.MethodInfo[] methods = typeof(Dialect).GetMethods(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public)
 				.Where(m => m.Name == "ToSql" && m.GetParameters().Length == 1)
 				.ToArray();
 			for (Type t = type; t != null; t = t.BaseType)
 			{
-				MethodInfo method = methods.FirstOrDefault(m => m.GetParameters()[0].ParameterType == t);
+				System.Reflection.MethodInfo method = methods.FirstOrDefault(m => m.GetParameters()[0].ParameterType == t);
 				if (method != null)
 					return method;
 			}

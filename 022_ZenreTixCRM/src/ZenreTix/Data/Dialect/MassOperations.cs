@@ -193,7 +193,7 @@ namespace ZenreTix.Data.Dialect
             var udefType = UdefHelper.GetUdefType(targetTI);
             // Tables holding user-defined fields need their program-id columns, and optionally the
             // owner key, mapped onto physical columns before the generic upsert runs.
-            if (udefType != Data.SQL.UDefType.None)
+            if (udefType != Data.UDefType.None)
             {
                 if (nomatchAction == UpsertNomatchAction.DeleteRow)
                 {
@@ -758,7 +758,7 @@ namespace ZenreTix.Data.Dialect
             return (target, logTransactions);
         }
 
-        private IEnumerable<object[]> ReformatColumnsForImport(SoTable table, string[] columns, IEnumerable<string[]> data, int[] keyColumnIndexes = null, Dictionary<ComplexKey, RowInfo> keyedData = null, UDefType udefType = Data.SQL.UDefType.None, Dictionary<int, int> substitutedColumnIndexes = null, List<List<string>> substitutedColumnData = null)
+        private IEnumerable<object[]> ReformatColumnsForImport(SoTable table, string[] columns, IEnumerable<string[]> data, int[] keyColumnIndexes = null, Dictionary<ComplexKey, RowInfo> keyedData = null, UDefType udefType = Data.UDefType.None, Dictionary<int, int> substitutedColumnIndexes = null, List<List<string>> substitutedColumnData = null)
         {
             var allTableFields = table.Fields;
 

@@ -28,7 +28,7 @@ namespace ZenreTix.CD.DSL.Logging
 		{
 			lock (_lock)
 			{
-				File.AppendAllText(_path, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " [" + category + "] " + message + Environment.NewLine);
+				File.AppendAllText(_path, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " [" + category + "] " + message + System.Environment.NewLine);
 			}
 		}
 	}

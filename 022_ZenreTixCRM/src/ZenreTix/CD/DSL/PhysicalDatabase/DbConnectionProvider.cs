@@ -5,7 +5,6 @@ using System.Data.OleDb;
 using System.Data.OracleClient;
 using Microsoft.Data.SqlClient;
 using MySqlConnector;
-using ZenreTix.Data;
 
 namespace ZenreTix.CD.DSL.PhysicalDatabase
 {
@@ -47,7 +46,7 @@ namespace ZenreTix.CD.DSL.PhysicalDatabase
 		/// </summary>
 		public static IDbConnection GetConnection(string connectionString, string databaseMajor, string databaseMinor, string driverAssembly, string driverType)
 		{
-			IDbConnection connection = PrivateDbConnectionFactory.CreateExplicit(databaseMajor, databaseMinor, driverAssembly, driverType);
+			IDbConnection connection = global::ZenreTix.Data.PrivateDbConnectionFactory.CreateExplicit(databaseMajor, databaseMinor, driverAssembly, driverType);
 			connection.ConnectionString = connectionString;
 			return connection;
 		}
@@ -77,7 +76,7 @@ namespace ZenreTix.CD.DSL.PhysicalDatabase
 				return "MSSQL";
 			if (connection is OracleConnection)
 				return "Oracle";
-			return QuadaDor.GetCurrent().DatabaseMajor;
+			return global::ZenreTix.Data.QuadaDor.GetCurrent().DatabaseMajor;
 		}
 	}
 }
