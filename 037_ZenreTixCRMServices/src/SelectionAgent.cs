@@ -1,4 +1,3 @@
-using ZenreTix.CRM.Services.Processors;
 
 namespace ZenreTix.CRM.Services;
 
@@ -10,11 +9,11 @@ namespace ZenreTix.CRM.Services;
 [ZenreTix.CRM.Services.AgentImplementation(typeof(ISelectionAgent), null, "Selection")]
 public class SelectionAgent : AgentBase<ISelectionAgent>, ISelectionAgent, IAgent
 {
-	public ZenreTix.CRM.Selections.MailMergeSettings CreateDefaultMailMergeSettings()
+	public MailMergeSettings CreateDefaultMailMergeSettings()
     {
         return InnerAgent.CreateDefaultMailMergeSettings();
     }
-	public ZenreTix.CRM.Selections.MailMergeTask CreateDefaultMailMergeTask()
+	public MailMergeTask CreateDefaultMailMergeTask()
     {
         return InnerAgent.CreateDefaultMailMergeTask();
     }
@@ -115,7 +114,7 @@ public class SelectionAgent : AgentBase<ISelectionAgent>, ISelectionAgent, IAgen
     {
         InnerAgent.AddRemoveContactSelectionMemberInterests(selectionId, addCompanyInterests, removeCompanyInterests, addContactInterests, removeContactInterests);
     }
-	public void EditContactSelectionMemberDetails(int selectionId, ZenreTix.CRM.Selections.SelectionMemberEditValues selectionMemberEditValues)
+	public void EditContactSelectionMemberDetails(int selectionId, SelectionMemberEditValues selectionMemberEditValues)
     {
         InnerAgent.EditContactSelectionMemberDetails(selectionId, selectionMemberEditValues);
     }
@@ -138,7 +137,7 @@ public class SelectionAgent : AgentBase<ISelectionAgent>, ISelectionAgent, IAgen
     {
         return InnerAgent.ExportSelectionMembersWithOrderBy(selectionId, templateName, useContacts, orderBy);
     }
-	public void StartMailMerge(ZenreTix.CRM.Selections.MailMergeSettings settings)
+	public void StartMailMerge(MailMergeSettings settings)
     {
         InnerAgent.StartMailMerge(settings);
     }

@@ -1,4 +1,3 @@
-using ZenreTix.CRM.Services.Processors;
 
 using ZenreTix.Data;
 using ZenreTix.License;
@@ -21,11 +20,11 @@ public class UserAgent : AgentBase<IUserAgent>, IUserAgent, IAgent
     {
         return InnerAgent.SaveRoleEntity(roleEntity);
     }
-	public ZenreTix.CRM.Security.ServiceAuth CreateDefaultServiceAuth()
+	public ServiceAuth CreateDefaultServiceAuth()
     {
         return InnerAgent.CreateDefaultServiceAuth();
     }
-	public ZenreTix.CRM.Security.ServiceAuth SaveServiceAuth(ZenreTix.CRM.Security.ServiceAuth serviceAuth)
+	public ServiceAuth SaveServiceAuth(ServiceAuth serviceAuth)
     {
         return InnerAgent.SaveServiceAuth(serviceAuth);
     }
@@ -37,19 +36,19 @@ public class UserAgent : AgentBase<IUserAgent>, IUserAgent, IAgent
     {
         return InnerAgent.CreateDefaultUntrustedCredentials();
     }
-	public ZenreTix.CRM.Security.User CreateDefaultUser()
+	public User CreateDefaultUser()
     {
         return InnerAgent.CreateDefaultUser();
     }
-	public ZenreTix.CRM.Security.User SaveUser(ZenreTix.CRM.Security.User user)
+	public User SaveUser(User user)
     {
         return InnerAgent.SaveUser(user);
     }
-	public ZenreTix.CRM.Security.CustomCommand[] GetUserCommands(ZenreTix.CRM.Security.User user)
+	public CustomCommand[] GetUserCommands(User user)
     {
         return InnerAgent.GetUserCommands(user);
     }
-	public ZenreTix.CRM.Security.CommandResult ExecuteUserCommand(string commandName, ZenreTix.Data.CommandActionResult actionResult, ZenreTix.CRM.Security.User user)
+	public CommandResult ExecuteUserCommand(string commandName, ZenreTix.Data.CommandActionResult actionResult, User user)
     {
         return InnerAgent.ExecuteUserCommand(commandName, actionResult, user);
     }
@@ -73,7 +72,7 @@ public class UserAgent : AgentBase<IUserAgent>, IUserAgent, IAgent
     {
         return InnerAgent.CheckAccessGatewayRegistration();
     }
-	public bool SaveCredential(int userId, ZenreTix.CRM.Security.Credential credential)
+	public bool SaveCredential(int userId, Credential credential)
     {
         return InnerAgent.SaveCredential(userId, credential);
     }
@@ -93,7 +92,7 @@ public class UserAgent : AgentBase<IUserAgent>, IUserAgent, IAgent
     {
         return InnerAgent.GetCredentialUsersInGroup(type, groupName);
     }
-	public ZenreTix.CRM.Security.Role GetRole(int roleId)
+	public Role GetRole(int roleId)
     {
         return InnerAgent.GetRole(roleId);
     }
@@ -137,7 +136,7 @@ public class UserAgent : AgentBase<IUserAgent>, IUserAgent, IAgent
     {
         return InnerAgent.GetDataRight(roleId, tableName, relationToOwner);
     }
-	public System.Collections.Specialized.StringDictionary GetDataRights(int roleId, string tableName)
+	public StringDictionary GetDataRights(int roleId, string tableName)
     {
         return InnerAgent.GetDataRights(roleId, tableName);
     }
@@ -157,7 +156,7 @@ public class UserAgent : AgentBase<IUserAgent>, IUserAgent, IAgent
     {
         return InnerAgent.FindRolesWithoutFunctionalRights(functionalRightNames);
     }
-	public ZenreTix.CRM.Security.ServiceAuth GetServiceAuth(int serviceAuthId)
+	public ServiceAuth GetServiceAuth(int serviceAuthId)
     {
         return InnerAgent.GetServiceAuth(serviceAuthId);
     }
@@ -177,15 +176,15 @@ public class UserAgent : AgentBase<IUserAgent>, IUserAgent, IAgent
     {
         return InnerAgent.GetExternalTokens(key);
     }
-	public ZenreTix.CRM.Security.User GetUser(int userId)
+	public User GetUser(int userId)
     {
         return InnerAgent.GetUser(userId);
     }
-	public ZenreTix.CRM.Security.User GetUserFromName(string userName)
+	public User GetUserFromName(string userName)
     {
         return InnerAgent.GetUserFromName(userName);
     }
-	public ZenreTix.CRM.Security.User SaveUserFromName(string userName, ZenreTix.CRM.Security.User user)
+	public User SaveUserFromName(string userName, User user)
     {
         return InnerAgent.SaveUserFromName(userName, user);
     }
@@ -269,19 +268,19 @@ public class UserAgent : AgentBase<IUserAgent>, IUserAgent, IAgent
     {
         return InnerAgent.SendChangePasswordEMail(associateId);
     }
-	public ZenreTix.CRM.Security.User[] GetUserFromPersonId(int personId)
+	public User[] GetUserFromPersonId(int personId)
     {
         return InnerAgent.GetUserFromPersonId(personId);
     }
-	public ZenreTix.CRM.Security.User CreateDefaultUserFromUserTypeAndPersonId(ZenreTix.License.UserType userType, int personId)
+	public User CreateDefaultUserFromUserTypeAndPersonId(ZenreTix.License.UserType userType, int personId)
     {
         return InnerAgent.CreateDefaultUserFromUserTypeAndPersonId(userType, personId);
     }
-	public ZenreTix.CRM.Security.User CreateDefaultUserFromUserType(ZenreTix.License.UserType userType)
+	public User CreateDefaultUserFromUserType(ZenreTix.License.UserType userType)
     {
         return InnerAgent.CreateDefaultUserFromUserType(userType);
     }
-	public ZenreTix.CRM.Security.User[] GetUserFromEjUserId(int ejUserId)
+	public User[] GetUserFromEjUserId(int ejUserId)
     {
         return InnerAgent.GetUserFromEjUserId(ejUserId);
     }
@@ -329,15 +328,15 @@ public class UserAgent : AgentBase<IUserAgent>, IUserAgent, IAgent
 	/// <summary>
 	/// Same arguments as IsPasswordValid but returns a result object rather than a bool.
 	/// </summary>
-	public ZenreTix.CRM.Services.Processors.UserValidationResult IsPasswordValidWithReason(int associateId, ZenreTix.License.UserType type, int personId, string password)
+	public UserValidationResult IsPasswordValidWithReason(int associateId, ZenreTix.License.UserType type, int personId, string password)
     {
         return InnerAgent.IsPasswordValidWithReason(associateId, type, personId, password);
     }
-	public ZenreTix.CRM.Services.Processors.UserValidationResult IsUserNameValidWithReason(int associateId, ZenreTix.License.UserType type, int personId, string userName)
+	public UserValidationResult IsUserNameValidWithReason(int associateId, ZenreTix.License.UserType type, int personId, string userName)
     {
         return InnerAgent.IsUserNameValidWithReason(associateId, type, personId, userName);
     }
-	public ZenreTix.CRM.Security.User ChangeUserType(ZenreTix.CRM.Security.User user, ZenreTix.License.UserType userType)
+	public User ChangeUserType(User user, ZenreTix.License.UserType userType)
     {
         return InnerAgent.ChangeUserType(user, userType);
     }
@@ -345,7 +344,7 @@ public class UserAgent : AgentBase<IUserAgent>, IUserAgent, IAgent
 	/// credentialType, credentialValue and credentialDisplayValue are three adjacent strings
 	/// forwarded by position; reordering them would compile.
 	/// </summary>
-	public ZenreTix.CRM.Security.User CreateDefaultUserFromUserTypeAndCredential(ZenreTix.License.UserType userType, int contactId, string credentialType, string credentialValue, string credentialDisplayValue)
+	public User CreateDefaultUserFromUserTypeAndCredential(ZenreTix.License.UserType userType, int contactId, string credentialType, string credentialValue, string credentialDisplayValue)
     {
         return InnerAgent.CreateDefaultUserFromUserTypeAndCredential(userType, contactId, credentialType, credentialValue, credentialDisplayValue);
     }
@@ -369,7 +368,7 @@ public class UserAgent : AgentBase<IUserAgent>, IUserAgent, IAgent
     {
         InnerAgent.RemoveOwnerContact(contactId);
     }
-	public ZenreTix.CRM.Services.ResolvedUser ResolveUserFromInfo(int contactId, string personName, string[] phoneNumbers, string[] emails, ZenreTix.License.UserType userType, ZenreTix.CRM.Security.Credential credential)
+	public ZenreTix.CRM.Services.ResolvedUser ResolveUserFromInfo(int contactId, string personName, string[] phoneNumbers, string[] emails, ZenreTix.License.UserType userType, Credential credential)
     {
         return InnerAgent.ResolveUserFromInfo(contactId, personName, phoneNumbers, emails, userType, credential);
     }
@@ -380,11 +379,11 @@ public class UserAgent : AgentBase<IUserAgent>, IUserAgent, IAgent
     {
         return InnerAgent.GetAccessToken(app_token, includeCsSession);
     }
-	public string GetValidUserNameForNewUser(ZenreTix.CRM.Security.User user)
+	public string GetValidUserNameForNewUser(User user)
     {
         return InnerAgent.GetValidUserNameForNewUser(user);
     }
-	public string GetDefaultAssociateUserName(ZenreTix.CRM.Security.User user)
+	public string GetDefaultAssociateUserName(User user)
     {
         return InnerAgent.GetDefaultAssociateUserName(user);
     }
@@ -392,7 +391,7 @@ public class UserAgent : AgentBase<IUserAgent>, IUserAgent, IAgent
     {
         return InnerAgent.IsNickNameUnique(associateId, nickName);
     }
-	public System.Collections.Specialized.StringDictionary ValidateUser(ZenreTix.CRM.Security.User user)
+	public StringDictionary ValidateUser(User user)
     {
         return InnerAgent.ValidateUser(user);
     }

@@ -1,0 +1,54 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace ZenreTix.CRM.Services
+{
+    /// <summary>
+    /// Wire contract for CredentialUser; the agents hand it between the business logic and their callers.
+    /// </summary>
+    [DataContract(Namespace="http://www.zenretix.net/ws/crm/NetServer/10.0.0.0")]
+    [Serializable]
+    public class CredentialUser : Carrier
+    {
+        public CredentialUser()
+        {
+        }
+
+        [DataMember]
+        public virtual string Value { get; set; }
+
+        [DataMember]
+        public virtual string DisplayValue { get; set; }
+
+        [DataMember]
+        public virtual int Columns { get; set; }
+
+        [DataMember]
+        public virtual bool CanCreatePerson { get; set; }
+
+        public override string ToString()
+        {
+            return ToString("");
+        }
+
+        public string ToString(string prefix)
+        {
+            System.Text.StringBuilder result = new System.Text.StringBuilder();
+
+            if (this.Value != null)
+                result.Append(prefix + "Value = " + this.Value.ToString() + " \n");
+            else
+                result.Append(prefix + "Value = null \n");
+
+            if (this.DisplayValue != null)
+                result.Append(prefix + "DisplayValue = " + this.DisplayValue.ToString() + " \n");
+            else
+                result.Append(prefix + "DisplayValue = null \n");
+
+            result.Append(prefix + "Columns = " + this.Columns.ToString() + " \n");
+            result.Append(prefix + "CanCreatePerson = " + this.CanCreatePerson.ToString() + " \n");
+
+            return result.ToString();
+        }
+    }
+}
