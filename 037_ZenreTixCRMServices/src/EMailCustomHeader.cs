@@ -18,7 +18,7 @@ namespace ZenreTix.CRM.Services
         public virtual string Name { get; set; }
 
         [DataMember]
-        public virtual System.Collections.Generic.IEnumerable<string> Values { get; set; }
+        public virtual string[] Values { get; set; }
 
         public override string ToString()
         {
@@ -35,7 +35,11 @@ namespace ZenreTix.CRM.Services
                 result.Append(prefix + "Name = null \n");
 
             if (this.Values != null)
-                result.Append(prefix + "Values = " + this.Values.ToString() + " \n");
+            {
+                result.Append(prefix + "Values (Length = " + this.Values.Length.ToString() + "): \n");
+                for (int i = 0; i < this.Values.Length; i++)
+                    result.Append(prefix + "  Values[" + i.ToString() + "] = " + this.Values[i] + " \n");
+            }
             else
                 result.Append(prefix + "Values = null \n");
 

@@ -15,7 +15,7 @@ namespace ZenreTix.CRM.Services
         }
 
         [DataMember]
-        public virtual long ForeignDeviceId { get; set; }
+        public virtual int ForeignDeviceId { get; set; }
 
         [DataMember]
         public virtual string Name { get; set; }

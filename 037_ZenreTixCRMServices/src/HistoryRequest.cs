@@ -21,7 +21,7 @@ namespace ZenreTix.CRM.Services
         public virtual int EntityOrParentId { get; set; }
 
         [DataMember]
-        public virtual History[] RequestForNewRecord { get; set; }
+        public virtual bool RequestForNewRecord { get; set; }
 
         public override string ToString()
         {
@@ -38,18 +38,7 @@ namespace ZenreTix.CRM.Services
                 result.Append(prefix + "EntityName = null \n");
 
             result.Append(prefix + "EntityOrParentId = " + this.EntityOrParentId.ToString() + " \n");
-            if (this.RequestForNewRecord != null)
-            {
-                result.Append(prefix + "RequestForNewRecord (Length = " + this.RequestForNewRecord.Length.ToString() + "): \n");
-                for (int i = 0; i < this.RequestForNewRecord.Length; i++)
-                {
-                    result.Append(prefix + "  RequestForNewRecord[" + i.ToString() + "]: \n");
-                    if (this.RequestForNewRecord[i] != null)
-                        result.Append(this.RequestForNewRecord[i].ToString(prefix + "  \t"));
-                }
-            }
-            else
-                result.Append(prefix + "RequestForNewRecord = null \n");
+            result.Append(prefix + "RequestForNewRecord = " + this.RequestForNewRecord.ToString() + " \n");
 
             return result.ToString();
         }
