@@ -170,7 +170,7 @@ internal sealed class TypeFactories : ITypeFactories
                     // a null reference, which is rethrown as SoClassFactoryException.
                     var f = (IPrivateFactory)type.GetConstructor(noTypes).Invoke(nothing);
 
-                    if (attribute.FactoryPriority == Priority.High)
+                    if (attribute.FactoryPriority == FactoryPriority.High)
                     {
                         _highPrivateFactories.Add(f);
                     }
@@ -186,7 +186,7 @@ internal sealed class TypeFactories : ITypeFactories
                 {
                     var f = (ICustomFactory)type.GetConstructor(noTypes).Invoke(nothing);
 
-                    if (attribute.FactoryPriority == Priority.High)
+                    if (attribute.FactoryPriority == FactoryPriority.High)
                     {
                         _highCustomFactories.Add(f);
                     }

@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Microsoft.Extensions.DependencyInjection;
+
+namespace ZenreTix.Factory;
+
+/// <summary>
+/// Hands out the service provider of the current context: the ambient <see cref="SoServiceProviderScope"/>
+/// when one is open, else the scope a registered <see cref="IScopedServiceProviderResolver"/> gives, else the
+/// global provider.
+/// </summary>
+internal sealed class ServiceProviderFactory : IServiceProviderFactory
+{
+    private readonly IServiceProvider _globalServiceProvider;
+
+    public ServiceProviderFactory(IServiceProvider serviceProvider)
+    {
+        _globalServiceProvider = serviceProvider;
+    }
+
+    public IServiceProvider GlobalServiceProvider => _globalServiceProvider;
+
+    public IServiceProvider CurrentServiceProvider
+    {
+        get
+        {
+            var scoped = SoServiceProviderScope.GetServiceProvider();
+            if (scoped != null)
+            {
+                return scoped;
+            }
+
+            var resolver = _globalServiceProvider.GetService<IScopedServiceProviderResolver>();
+            if (resolver != null && resolver.CanResolveScopedServiceProvider)
+            {
+                return resolver.ResolveScopedServiceProvider() ?? _globalServiceProvider;
+            }
+
+            return _globalServiceProvider;
+        }
+    }
+
+    public bool TryCreateType(Type serviceType, out object instance)
+    {
+        instance = CurrentServiceProvider.GetService(serviceType);
+        return instance != null;
+    }
+
+    public bool TryCreateTypes(Type serviceType, out IEnumerable<object> instance)
+    {
+        instance = CurrentServiceProvider.GetServices(serviceType).Where(i => i != null).ToArray();
+        return instance.Any();
+    }
+}
+
+/// <summary>
+/// Typed form of <see cref="IServiceProviderFactory.TryCreateTypes"/>.
+/// </summary>
+internal static class ServiceProviderFactoryExtensions
+{
+    public static bool TryCreateTypes<T>(this IServiceProviderFactory factory, out IEnumerable<T> instances)
+    {
+        var found = factory.TryCreateTypes(typeof(T), out var objects);
+        instances = found ? objects.Cast<T>().ToArray() : Enumerable.Empty<T>();
+        return found;
+    }
+}
