@@ -98,7 +98,7 @@ namespace ZenreTix.CRM.BatchProcessing
         /// If not provided or null both system and none system tasks will be returned.
         /// </param>
         /// <returns>All running tasks</returns>
-        public BatchTaskInfo[] GetRunningTasks(BatchTaskState state = BatchTaskState.NotProcessed, bool? internalTasks = null, bool? systemTasks = null)
+        public BatchTaskInfo[] GetRunningTasks(BatchTaskState state = BatchTaskState.Unknown, bool? internalTasks = null, bool? systemTasks = null)
         {
             lock (_knownTasks)
             {
@@ -108,9 +108,8 @@ namespace ZenreTix.CRM.BatchProcessing
                 // yet are skipped.
                 tasks = tasks.Where(t => t.Info != null);
 
-                // NotProcessed acts as the "any state" value here, which means tasks actually in
-                // NotProcessed cannot be selected on their own.
-                if (state != BatchTaskState.NotProcessed)
+                // Unknown acts as the "any state" value here, as in BatchData.GetTasks.
+                if (state != BatchTaskState.Unknown)
                     tasks = tasks.Where(t => t.Info.State == state);
                 if (internalTasks != null)
                     tasks = tasks.Where(t => t.Info.IsInternalTask == internalTasks.Value);

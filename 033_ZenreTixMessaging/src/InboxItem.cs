@@ -6,6 +6,7 @@ using System.IO;
 using System.Configuration ;
 using System.Collections;
 using System.Collections.Generic;
+using System.Threading.Tasks;
 
 using ZenreTix.Data.SQL;
 using ZenreTix.CRM.Rows;
@@ -67,8 +68,8 @@ namespace ZenreTix.Messaging {
 			}
 		}
 
-		protected override void OnPreIdUpdate() {
-			base.OnPreIdUpdate();
+		protected override async Task OnPreIdUpdateAsync() {
+			await base.OnPreIdUpdateAsync();
 			// Zero in MailSize or LockingId is turned into -1 before ids are assigned; OnIdUpdate
 			// treats MailSize -1 as "file not written yet".
 			if (this._inboxRow.MailSize == 0) {
@@ -79,8 +80,8 @@ namespace ZenreTix.Messaging {
 			}
 		}
 
-		protected override void OnIdUpdate() {
-			base.OnIdUpdate();
+		protected override async Task OnIdUpdateAsync() {
+			await base.OnIdUpdateAsync();
 			// The file name depends on InboxId, so the file can only be written once the id
 			// exists. A MailSize already set to something other than -1 skips writing.
 			if (this._inboxRow.MailSize == -1) {

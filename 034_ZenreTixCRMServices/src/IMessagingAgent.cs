@@ -60,7 +60,7 @@ namespace ZenreTix.CRM.Services
         ///<param name="outgoingMessages"></param>
         ///<param name="config"></param>
 
-        MessageDeliveryStatus[] SendMessagesWithConfig(string plugin, OutgoingMessage[] outgoingMessages, System.Collections.Specialized.StringDictionary config);
+        MessageDeliveryStatus[] SendMessagesWithConfig(string plugin, OutgoingMessage[] outgoingMessages, StringDictionary config);
 
         ///<summary>
         ///

@@ -52,7 +52,7 @@ namespace ZenreTix.CRM.Services
         /// The config dictionary is forwarded as is, and a null config is not replaced with an
         /// empty one.
         /// </summary>
-        public MessageDeliveryStatus[] SendMessagesWithConfig(string plugin, OutgoingMessage[] outgoingMessages, System.Collections.Specialized.StringDictionary config)
+        public MessageDeliveryStatus[] SendMessagesWithConfig(string plugin, OutgoingMessage[] outgoingMessages, StringDictionary config)
         {
             return InnerAgent.SendMessagesWithConfig(plugin, outgoingMessages, config);
         }

@@ -12,6 +12,7 @@ using System.Runtime.Remoting;
 using System.Reflection;
 using System.Security.Principal;
 using ZenreTix;
+using AssociateType = ZenreTix.Security.Principal.AssociateType;
 
 namespace ZenreTix.Utilities.Verifiers
 {

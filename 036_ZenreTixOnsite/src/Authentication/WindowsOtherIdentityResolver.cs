@@ -17,7 +17,7 @@ namespace ZenreTix.Onsite.Authentication
         private bool IsAAppPool(WindowsIdentity wsi) =>
             !IsAPerson(wsi) && wsi.IsAuthenticated;
 
-        public async override Task<(ClaimsIdentity claimsIdentity, string reason)> ResolveIdentityAsync(IEnumerable<ClaimsIdentity> identities, SoConnection dbConnection)
+        public async override Task<(ClaimsIdentity, string)> ResolveIdentityAsync(IEnumerable<ClaimsIdentity> identities, SoConnection dbConnection)
         {
             // Never supplies a reason, even when nothing resolves.
             return (await ResolveFilteredIdentityAsync(identities, dbConnection, wsi => IsAAppPool(wsi)), null);

@@ -19,7 +19,7 @@ namespace ZenreTix.Onsite.Authentication
         private bool IsAUser(WindowsIdentity wsi) =>
             IsAPerson(wsi) && wsi.IsAuthenticated;
 
-        public override async Task<(ClaimsIdentity claimsIdentity, string reason)> ResolveIdentityAsync(IEnumerable<ClaimsIdentity> identities, SoConnection dbConnection)
+        public override async Task<(ClaimsIdentity, string)> ResolveIdentityAsync(IEnumerable<ClaimsIdentity> identities, SoConnection dbConnection)
         {
             return (await ResolveFilteredIdentityAsync(identities, dbConnection, wsi => IsAUser(wsi)), null);
         }

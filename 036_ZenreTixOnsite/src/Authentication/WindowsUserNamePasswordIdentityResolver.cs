@@ -17,7 +17,7 @@ namespace ZenreTix.Onsite.Authentication
     [SoIdentityResolver("WindowsUserNamePasswordIdentityResolver", int.MaxValue)]
     public class WindowsUserNamePasswordIdentityResolver : WindowsIdentityResolver
     {
-        public async override Task<(ClaimsIdentity claimsIdentity, string reason)> ResolveIdentityAsync(IEnumerable<ClaimsIdentity> identities, SoConnection dbConnection)
+        public async override Task<(ClaimsIdentity, string)> ResolveIdentityAsync(IEnumerable<ClaimsIdentity> identities, SoConnection dbConnection)
         {
             string reason = null;
 
