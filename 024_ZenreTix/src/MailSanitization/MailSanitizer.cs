@@ -19,6 +19,7 @@ using AngleSharp.Text;
 using AngleSharp.Xhtml;
 using Ganss.Xss;
 using ZenreTix.Util;
+using Encoding = System.Text.Encoding;
 
 namespace ZenreTix.MailSanitization
 {

@@ -17,6 +17,10 @@ namespace ZenreTix.CRM.Mail
     {
         private MailItem _mailItem;
 
+        public string[] GetSupportedMailTypes() => new[] { "msg" };
+
+        public void LoadFile(string inputFile) => LoadStream(new MemoryStream(File.ReadAllBytes(inputFile)));
+
         public void LoadStream(Stream inputStream)
         {
             try

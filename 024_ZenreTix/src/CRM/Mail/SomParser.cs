@@ -22,6 +22,10 @@ namespace ZenreTix.CRM.Mail
 
         private readonly MailItem _mailItem = new MailItem();
 
+        public string[] GetSupportedMailTypes() => new[] { "som" };
+
+        public void LoadFile(string inputFile) => LoadStream(new MemoryStream(File.ReadAllBytes(inputFile)));
+
         public void LoadStream(Stream inputStream)
         {
             if (inputStream == null)

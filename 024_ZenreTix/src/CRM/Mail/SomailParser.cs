@@ -11,6 +11,10 @@ namespace ZenreTix.CRM.Mail
 
         #region ISomMailParser Members
 
+        public string[] GetSupportedMailTypes() => new[] { "somail", "eml" };
+
+        public void LoadFile(string inputFile) => LoadStream(new MemoryStream(File.ReadAllBytes(inputFile)));
+
         public void LoadStream(Stream inputStream)
         {
             _inputStream = inputStream;
