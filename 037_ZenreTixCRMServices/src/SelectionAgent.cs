@@ -1,4 +1,3 @@
-using ZenreTix.CRM.Services.Processors;
 
 namespace ZenreTix.CRM.Services;
 

@@ -1,4 +1,3 @@
-using ZenreTix.CRM.Services.Processors;
 
 using ZenreTix.Data;
 using ZenreTix.License;

@@ -4,7 +4,6 @@ using System.Data.SqlTypes;
 using ZenreTix;
 using ZenreTix.CRM;
 using ZenreTix.CRM.Services;
-using ZenreTix.CRM.Services.BusinessData;
 using ZenreTix.Events;
 //
 //

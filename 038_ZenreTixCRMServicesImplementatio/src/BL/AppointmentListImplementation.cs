@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 
-using ZenreTix.CRM.Services.Implementation.Mapping;
 
 using ZenreTix.Data.SQL;
 using ZenreTix.Data;
@@ -12,7 +11,6 @@ using ZenreTix.Util;
 using ZenreTix.Exceptions;
 using ZenreTix.Threading;
 
-using ZenreTix.CRM.Services.Implementation.Repositories.Appointment;
 
 namespace ZenreTix.CRM.Services.Implementation.BL
 {

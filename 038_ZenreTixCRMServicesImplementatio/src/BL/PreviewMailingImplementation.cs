@@ -4,7 +4,6 @@ using System.ServiceModel;
 using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Globalization;
 using ZenreTix.CRM.Select;
-using ZenreTix.CRM.Services.Implementation.FeatureToggles;
 using ZenreTix.Data;
 using static ZenreTix.Data.S;
 

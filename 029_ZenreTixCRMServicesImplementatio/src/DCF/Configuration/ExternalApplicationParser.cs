@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using System.Xml;
 using ZenreTix;
-using ZenreTix.CRM.Services.ConfigurationProviders;
 using ZenreTix.Exceptions;
 using ZenreTix.Util;
 using ZenreTix.Data;

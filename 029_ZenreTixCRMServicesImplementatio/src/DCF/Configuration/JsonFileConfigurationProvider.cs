@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.IO;
-using ZenreTix.CRM.Services.ConfigurationProviders;
 using Newtonsoft.Json;
 using ZenreTix.Configuration.ConfigFile;
 
