@@ -98,12 +98,12 @@ namespace ZenreTix.CRM.Services.Implementation
             {
                 // Each key is the enum name of the relation to owner and each value is the CRUD
                 // string. A repeated relation would make Add throw.
-                string key = ((Util.RoleRelationToOwner)row.RelationToOwner).ToString();
+                string key = ((Services.Util.RoleRelationToOwner)row.RelationToOwner).ToString();
                 stringDictionary.Add(key, row.CRUD);
             }
             return stringDictionary;
         }
-        public static string GetDataRight(int roleId, string tableName, Util.RoleRelationToOwner relationToOwner)
+        public static string GetDataRight(int roleId, string tableName, Services.Util.RoleRelationToOwner relationToOwner)
         {
             SoTable soTable = QuadaDor.GetCurrent().Dictionary.GetFromTableName(tableName);
             if (soTable == (SoTable)null)
@@ -120,7 +120,7 @@ namespace ZenreTix.CRM.Services.Implementation
             }
             return fromIdxRoleIdTableIdFieldIdRelationToOwner.CRUD;
         }
-        public static void SetDataRight(int roleId, string tableName, Util.RoleRelationToOwner relationToOwner, string dataRightValue)
+        public static void SetDataRight(int roleId, string tableName, Services.Util.RoleRelationToOwner relationToOwner, string dataRightValue)
         {
             CheckPermissions();
             SoTable soTable = QuadaDor.GetCurrent().Dictionary.GetFromTableName(tableName);

@@ -516,11 +516,11 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 throw new SO.Exceptions.SoException("This user is not an external user");
 
             // Each flag bit selects which argument is applied; values not selected are ignored.
-            if ((externalUserInfoModification & Util.ExternalUserInfoModification.ApplyUserName) > 0)
+            if ((externalUserInfoModification & Services.Util.ExternalUserInfoModification.ApplyUserName) > 0)
                 soUser.LogonName = userName;
-            if ((externalUserInfoModification & Util.ExternalUserInfoModification.ApplyPassword) > 0)
+            if ((externalUserInfoModification & Services.Util.ExternalUserInfoModification.ApplyPassword) > 0)
                 soUser.SetPassword(password);
-            if ((externalUserInfoModification & Util.ExternalUserInfoModification.ApplyLoginRight) > 0)
+            if ((externalUserInfoModification & Services.Util.ExternalUserInfoModification.ApplyLoginRight) > 0)
             {
                 // Activating also clears the person's Retired flag; deactivating marks the user
                 // Deleted and removes login right.
@@ -529,11 +529,11 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 if (isActive)
                     soUser.Person.Retired = 0;
             }
-            if ((externalUserInfoModification & Util.ExternalUserInfoModification.ApplyRole) > 0)
+            if ((externalUserInfoModification & Services.Util.ExternalUserInfoModification.ApplyRole) > 0)
                 soUser.RoleIdx = roleId;
 
             // Nothing is saved when no modification is requested.
-            if (externalUserInfoModification != Util.ExternalUserInfoModification.Nothing)
+            if (externalUserInfoModification != Services.Util.ExternalUserInfoModification.Nothing)
                 soUser.Save();
         }
 
