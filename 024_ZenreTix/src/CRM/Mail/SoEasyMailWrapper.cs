@@ -723,11 +723,11 @@ namespace ZenreTix.CRM.Mail
         /// </summary>
         /// <param name="folders">The folders.</param>
         /// <returns></returns>
-        public DaldeLiaFolderInfo[] GetFolderInfo(params string[] folders)
+        public SoMailFolderInfo[] GetFolderInfo(params string[] folders)
         {
             using (SoEasyMailHelper.GetFileImpersonationContext())
             {
-                List<DaldeLiaFolderInfo> folderInfo = new List<DaldeLiaFolderInfo>();
+                List<SoMailFolderInfo> folderInfo = new List<SoMailFolderInfo>();
                 if (_imap4.IsConnected())
                 {
                     // A null argument, or a single empty name, means "all subscribed folders".
@@ -740,7 +740,7 @@ namespace ZenreTix.CRM.Mail
                         try
                         {
                             MailboxStatus mailboxData = _imap4.GetMailboxStatus(folderName);
-                            folderInfo.Add(new DaldeLiaFolderInfo(folderName, mailboxData.UnseenCount, mailboxData.MessageCount));
+                            folderInfo.Add(new SoMailFolderInfo(folderName, mailboxData.UnseenCount, mailboxData.MessageCount));
                         }
                         catch (IMAP4NoException)
                         {
@@ -752,7 +752,7 @@ namespace ZenreTix.CRM.Mail
                             var mailboxData = _imap4.GetMailboxStatus(altName);
                             // The entry keeps the caller's spelling of the name even when the
                             // status came from a case-variant folder.
-                            folderInfo.Add(new DaldeLiaFolderInfo(folderName, mailboxData.UnseenCount, mailboxData.MessageCount));
+                            folderInfo.Add(new SoMailFolderInfo(folderName, mailboxData.UnseenCount, mailboxData.MessageCount));
                         }
                         catch (Exception e)
                         {
@@ -826,6 +826,36 @@ namespace ZenreTix.CRM.Mail
                 }
 
                 return folderNames.ToArray();
+            }
+        }
+
+        /// <summary>
+        /// Gets the list of Mailboxes with their attributes and hierarchy delimiter
+        /// </summary>
+        public MailFolder[] GetFolderListWithAttributes(bool subscribedOnly, string mailbox)
+        {
+            using (SoEasyMailHelper.GetFileImpersonationContext())
+            {
+                List<MailFolder> folders = new List<MailFolder>();
+
+                if (_imap4.IsConnected())
+                {
+                    try
+                    {
+                        MailboxType mt = subscribedOnly ? MailboxType.Subscribed : MailboxType.All;
+                        foreach (Mailbox mb in _imap4.GetMailboxes(mt, String.Empty, mailbox))
+                        {
+                            folders.Add(new MailFolder(mb.Name, mb.Delimiter) { Attributes = mb.Attributes });
+                        }
+                    }
+                    catch (Exception e)
+                    {
+                        SoLogger.LogError<SoEasyMailWrapper>(e, nameof(GetFolderListWithAttributes));
+                        throw new SoException($"Failed to retrieve folder list. Subscribed: {(subscribedOnly ? "Yes" : "No")} - Pattern: {mailbox}", e);
+                    }
+                }
+
+                return folders.ToArray();
             }
         }
 
