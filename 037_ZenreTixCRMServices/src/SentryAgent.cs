@@ -1,3 +1,4 @@
+using ZenreTix.CRM.Services.Processors;
 
 namespace ZenreTix.CRM.Services;
 

@@ -1,3 +1,4 @@
+using ZenreTix.CRM.Services.Processors;
 
 using ZenreTix.Data;
 using ZenreTix.License;

@@ -4,6 +4,8 @@ using System;
 using ZenreTix.Exceptions;
 using ZenreTix.CRM.Services;
 using ZenreTix.CRM.Services.Implementation.BL;
+using ZenreTix.CRM.Services.Implementation.Logic;
+using ZenreTix.CRM.Services.Internals;
 using ZenreTix.CRM.Services.Reflection;
 
 /// <summary>

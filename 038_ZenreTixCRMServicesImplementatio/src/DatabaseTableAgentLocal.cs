@@ -3,6 +3,7 @@ namespace ZenreTix.CRM.Services.Implementation
     using System;
     using ZenreTix;
     using ZenreTix.CRM.Services;
+    using ZenreTix.CRM.Services.BusinessData;
     using ZenreTix.Data;
     using ZenreTix.CRM.Services.Implementation;
     using ZenreTix.Events;

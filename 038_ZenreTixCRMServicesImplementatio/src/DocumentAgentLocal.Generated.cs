@@ -4,6 +4,7 @@ using System.Data.SqlTypes;
 using ZenreTix;
 using ZenreTix.CRM;
 using ZenreTix.CRM.Services;
+using ZenreTix.CRM.Services.BusinessData;
 using ZenreTix.Events;
 //
 //

@@ -19,6 +19,7 @@ namespace ZenreTix.CRM.Services.Implementation {
     using System.Xml.Serialization;
     using System.Security.Principal;
     using ZenreTix.CRM.Services.Security;
+    using ZenreTix.CRM.Services.Security.AsyncServices;
     using ZenreTix.Security;
     using ZenreTix.CRM.Services.Reflection;
 

@@ -6,6 +6,7 @@ namespace ZenreTix.CRM.Services.Implementation
     using ZenreTix.CRM.Rows;
     using ZenreTix.CRM.Services;
     using ZenreTix.CRM.Services.Implementation.BL;
+    using ZenreTix.CRM.Services.Response;
     using ZenreTix.CRM.Xml;
     using ZenreTix.Database;
     using ZenreTix.Exceptions;

@@ -8,7 +8,9 @@ using ZenreTix.FeatureToggles;
 using ZenreTix.Logging;
 using ZenreTix.ExtensionMethods;
 using ZenreTix.Instrumentation;
+using ZenreTix.CRM.Services.Implementation.Instrumentation;
 using ZenreTix.Services;
+using ZenreTix.CRM.Services.BackwardCompatibility;
 using ZenreTix.Models;
 using ZenreTix.Events;
 

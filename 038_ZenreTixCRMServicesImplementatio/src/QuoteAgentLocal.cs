@@ -5,6 +5,7 @@ using System.Drawing;
 using System.CodeDom.Compiler;
 using System.Runtime.CompilerServices;
 using ZenreTix.CRM.Services;
+using ZenreTix.CRM.Services.Implementation.VersionMagic;
 using ZenreTix.Data;
 using ZenreTix.Exceptions;
 using ZenreTix.Security;

@@ -2,6 +2,7 @@
     {
         using System;
         using ZenreTix.ApplicationServer;
+        using ZenreTix.CRM.Services.BaseObjectsSystem;
         using ZenreTix.CRM.Services.Implementation;
         using ZenreTix.CRM.Services.Implementation.BL;
         using ZenreTix.Cryptography;

@@ -1,11 +1,14 @@
 using ZenreTix.CRM.Messages.Internal;
+using ZenreTix.CRM.Services.Extensions;
 using ZenreTix.CRM.Rows;
+using ZenreTix.CRM.Services.CarrierPipeInfo;
 using ZenreTix.Data;
 using System.Collections.Generic;
 using ZenreTix.CRM.Services;
 using ZenreTix.Data.SQL;
 using ZenreTix.Diagnostics;
 using ZenreTix.Util;
+using ZenreTix.CRM.Services.Implementation.Internal;
 
 namespace ZenreTix.CRM.Services.Implementation.BL
 {

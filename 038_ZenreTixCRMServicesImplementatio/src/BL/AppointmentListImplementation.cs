@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 
+using ZenreTix.CRM.Services.Implementation.Mapping;
 
 using ZenreTix.Data.SQL;
 using ZenreTix.Data;
@@ -11,6 +12,7 @@ using ZenreTix.Util;
 using ZenreTix.Exceptions;
 using ZenreTix.Threading;
 
+using ZenreTix.CRM.Services.Implementation.Repositories.Appointment;
 
 namespace ZenreTix.CRM.Services.Implementation.BL
 {

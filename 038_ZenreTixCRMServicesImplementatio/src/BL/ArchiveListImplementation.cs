@@ -11,6 +11,7 @@ using ZenreTix.CRM.Documents;
 using ZenreTix.CRM.Entities;
 using ZenreTix.CRM.Logging;
 using ZenreTix.CRM.Services;
+using ZenreTix.CRM.Services.DataContracts;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using ZenreTix.Factory;

@@ -5,11 +5,18 @@ using ZenreTix.CRM.Rows;
 using ZenreTix.Data;
 using ZenreTix.CRM.Security;
 using ZenreTix.Exceptions;
+using ZenreTix.CRM.Services.Implementation.Util.Filters;
 using ZenreTix.Globalization;
+using ZenreTix.CRM.Services.Implementation.Security;
+using ZenreTix.CRM.Services.Implementation.Security.Masking;
 using ZenreTix.Security;
+using ZenreTix.CRM.Services.Implementation.Validation;
 using ZenreTix.Util;
 using ZenreTix.CRM.Data;
 using ZenreTix.Data.SQL.QueryPerformanceHints;
+using ZenreTix.CRM.Services.Implementation.Util.Validation;
+using ZenreTix.CRM.Services.Implementation.Migrations;
+using ZenreTix.CRM.Services.Implementation.Validation.RDBMS;
 using ZenreTix.Data.SQL;
 
 namespace ZenreTix.CRM.Services.Implementation.BL

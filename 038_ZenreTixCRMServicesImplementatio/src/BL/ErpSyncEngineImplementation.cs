@@ -15,6 +15,7 @@ using ZenreTix.Security;
 using ZenreTix.ErpSync;
 using ZenreTix.CRM.BatchProcessing;
 using ZenreTix.Contracts;
+using ZenreTix.CRM.Services.Implementation.Util.BatchProcessing;
 using ZenreTix.CRM.Integration.Plugins;
 using ZenreTix.CRM.Services.Implementation.BL;
 using ZenreTix.Data;

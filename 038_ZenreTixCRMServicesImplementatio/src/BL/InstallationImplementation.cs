@@ -20,6 +20,7 @@ using System.Threading;
 using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Rows.ConfigurableScreenDeltaRows;
 using ZenreTix.CRM.Services;
+using ZenreTix.CRM.Services.BL;
 using ZenreTix.Data;
 using ZenreTix.Data.Dialect;
 using ZenreTix.Data.SQL;

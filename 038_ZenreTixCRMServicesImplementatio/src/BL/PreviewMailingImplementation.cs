@@ -4,6 +4,7 @@ using System.ServiceModel;
 using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Globalization;
 using ZenreTix.CRM.Select;
+using ZenreTix.CRM.Services.Implementation.FeatureToggles;
 using ZenreTix.Data;
 using static ZenreTix.Data.S;
 

@@ -8,6 +8,7 @@ using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Sale;
 using ZenreTix.CRM.Security;
 using ZenreTix.CRM.Select;
+using ZenreTix.CRM.Services.Implementation.FeatureToggles;
 using ZenreTix.Data;
 using ZenreTix.Data.Schema;
 using ZenreTix.Exceptions;

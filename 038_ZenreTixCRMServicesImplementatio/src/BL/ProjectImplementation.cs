@@ -8,6 +8,7 @@ using ZenreTix.CRM.Globalization;
 using ZenreTix.CRM.IoC;
 using ZenreTix.CRM.Project;
 using ZenreTix.CRM.Security;
+using ZenreTix.CRM.Services.BLBase;
 using ZenreTix.CRM.Rights;
 using ZenreTix.CRM.Exceptions;
 using ZenreTix.Data;

@@ -18,6 +18,7 @@ using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Security;
 using ZenreTix.CRM.SelectionSearch;
 using ZenreTix.CRM.Services;
+using ZenreTix.CRM.Services.BL;
 using ZenreTix.CRM.Services.Implementation.Util;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;

@@ -12,6 +12,7 @@ using ZenreTix.CRM.Licensing;
 using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Services;
 using ZenreTix.CRM.Services.Implementation.Util;
+using ZenreTix.CRM.Services.Implementation.Validators;
 using ZenreTix.CRM.Services.Implementation.ServiceFacades;
 using ZenreTix.CRM.Licensing.Features;
 using ZenreTix.CRM.Security;

@@ -1,6 +1,7 @@
 using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Globalization;
 using ZenreTix.CRM.Security;
+using ZenreTix.CRM.Services.BL;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using System;

@@ -11,6 +11,7 @@ using ZenreTix.CRM.Mail;
 using ZenreTix.CRM.Search;
 using ZenreTix.CRM.Security;
 using ZenreTix.CRM.Services;
+using ZenreTix.CRM.Services.Extensions;
 using ZenreTix.CRM.Services.Implementation.BL;
 using ZenreTix.CRM.Rows;
 using ZenreTix.Data;

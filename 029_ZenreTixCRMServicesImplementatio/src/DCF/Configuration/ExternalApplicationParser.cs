@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Xml;
 using ZenreTix;
+using ZenreTix.CRM.Services.ConfigurationProviders;
 using ZenreTix.Exceptions;
 using ZenreTix.Util;
 using ZenreTix.Data;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.IO;
+using ZenreTix.CRM.Services.ConfigurationProviders;
 using Newtonsoft.Json;
 using ZenreTix.Configuration.ConfigFile;
 
