@@ -124,13 +124,3 @@ internal sealed class TypeFactoriesCollection : ITypeFactoriesCollection
         }
     }
 }
-
-/// <summary>The private factories registered for one type, in the order found.</summary>
-internal sealed class PrivateFactoryCollection : List<IPrivateFactory>
-{
-}
-
-/// <summary>The custom factories registered for one type, in the order found.</summary>
-internal sealed class CustomFactoryCollection : List<ICustomFactory>
-{
-}

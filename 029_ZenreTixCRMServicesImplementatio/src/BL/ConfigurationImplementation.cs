@@ -4,7 +4,7 @@ using ZenreTix.Util;
 using System.Web;
 using System;
 using ZenreTix.Factory;
-using ZenreTix.Configuration.ConfigFile;
+using static ZenreTix.Configuration.ConfigFile;
 
 namespace ZenreTix.CRM.Services.Implementation.BL
 {

@@ -13,6 +13,7 @@ using ZenreTix.Util;
 using System.Security.Principal;
 using ZenreTix.Security;
 using ZenreTix.ErpSync;
+using ZenreTix.Interop.SOCrm;
 using ZenreTix.CRM.BatchProcessing;
 using ZenreTix.Contracts;
 using ZenreTix.CRM.Services.Implementation.Util.BatchProcessing;

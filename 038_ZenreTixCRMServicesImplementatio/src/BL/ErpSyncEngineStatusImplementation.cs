@@ -13,6 +13,7 @@ using ZenreTix.Util;
 using System.Security.Principal;
 using ZenreTix.Security;
 using ZenreTix.ErpSync;
+using ZenreTix.Interop.SOCrm;
 
 namespace ZenreTix.CRM.Services.Implementation.BL
 {

@@ -1,4 +1,4 @@
-using ZenreTix.Configuration.ConfigFile;
+using static ZenreTix.Configuration.ConfigFile;
 using ZenreTix.Diagnostics;
 using ZenreTix.Exceptions;
 using System.Xml;

@@ -1,6 +1,6 @@
 using Microsoft.Win32;
 using ZenreTix.Configuration;
-using ZenreTix.Configuration.ConfigFile;
+using static ZenreTix.Configuration.ConfigFile;
 using ZenreTix.Exceptions;
 using ZenreTix.Util;
 using System;

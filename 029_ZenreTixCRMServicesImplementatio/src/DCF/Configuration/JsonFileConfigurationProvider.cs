@@ -5,7 +5,7 @@ using System.Text;
 using System.IO;
 using ZenreTix.CRM.Services.ConfigurationProviders;
 using Newtonsoft.Json;
-using ZenreTix.Configuration.ConfigFile;
+using static ZenreTix.Configuration.ConfigFile;
 
 namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using System.Xml;
-using ZenreTix.Configuration.ConfigFile;
+using static ZenreTix.Configuration.ConfigFile;
 using ZenreTix.Diagnostics;
 using ZenreTix.Util;
 
