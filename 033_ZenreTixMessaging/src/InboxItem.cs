@@ -6,7 +6,6 @@ using System.IO;
 using System.Configuration ;
 using System.Collections;
 using System.Collections.Generic;
-using System.Threading.Tasks;
 
 using ZenreTix.Data.SQL;
 using ZenreTix.CRM.Rows;
@@ -68,7 +67,7 @@ namespace ZenreTix.Messaging {
 			}
 		}
 
-		protected override async Task OnPreIdUpdateAsync() {
+		protected override async System.Threading.Tasks.Task OnPreIdUpdateAsync() {
 			await base.OnPreIdUpdateAsync();
 			// Zero in MailSize or LockingId is turned into -1 before ids are assigned; OnIdUpdate
 			// treats MailSize -1 as "file not written yet".
@@ -80,7 +79,7 @@ namespace ZenreTix.Messaging {
 			}
 		}
 
-		protected override async Task OnIdUpdateAsync() {
+		protected override async System.Threading.Tasks.Task OnIdUpdateAsync() {
 			await base.OnIdUpdateAsync();
 			// The file name depends on InboxId, so the file can only be written once the id
 			// exists. A MailSize already set to something other than -1 skips writing.
