@@ -1,6 +1,7 @@
-// Namespaces under ZenreTix.CRM.Services that files name in a `using` directive and that hold no
-// class in this source. Declaring them lets those directives bind; a class that turns out to be
-// missing goes into its own file under its namespace.
+// Namespaces that files of this part name in a `using` directive and that hold no class in this
+// source. Declaring them lets those directives bind; a class that turns out to be missing goes into
+// its own file under its namespace.
+namespace ZenreTix.Batch { }
 namespace ZenreTix.CRM.Services.AddressBooks { }
 namespace ZenreTix.CRM.Services.Ado { }
 namespace ZenreTix.CRM.Services.Agents { }
@@ -55,6 +56,7 @@ namespace ZenreTix.CRM.Services.Notifications { }
 namespace ZenreTix.CRM.Services.Parameters { }
 namespace ZenreTix.CRM.Services.Plugins { }
 namespace ZenreTix.CRM.Services.Plumbing { }
+namespace ZenreTix.CRM.Services.Processors { }
 namespace ZenreTix.CRM.Services.Projects { }
 namespace ZenreTix.CRM.Services.Proxy { }
 namespace ZenreTix.CRM.Services.ProxyConverters { }
@@ -74,3 +76,6 @@ namespace ZenreTix.CRM.Services.TypedSerializer { }
 namespace ZenreTix.CRM.Services.Update { }
 namespace ZenreTix.CRM.Services.Version7 { }
 namespace ZenreTix.CRM.Services.Web { }
+namespace ZenreTix.CustomerService.Services { }
+namespace ZenreTix.Data.Security { }
+namespace ZenreTix.Services.Common { }
