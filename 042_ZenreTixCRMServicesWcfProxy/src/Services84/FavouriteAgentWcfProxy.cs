@@ -3,7 +3,6 @@ using ZenreTix.CRM.Services;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.CRM.Services.Wcf;
 using ZenreTix.Services84.Converters;
-using ZenreTix.Services84.Versioned.Contract;
 using ZenreTix.Services84.Wcf;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services84

@@ -1,7 +1,5 @@
 using ZenreTix.Services84;
-using ZenreTix.Services84.Faults;
 using ZenreTix.Services84.Converters;
-using ZenreTix.Services84.Payloads;
 using ZenreTix.Services84.Wcf;
 using Libraries = ZenreTix.Services84.Libraries;
 using Collections = System.Collections.Generic;

@@ -1,7 +1,6 @@
 using ZenreTix;
 using ZenreTix.CRM.Services;
 using ZenreTix.CRM.Services.Wcf;
-using ZenreTix.Services.Wcf;
 using ZenreTix.Services84.Converters;
 using ZenreTix.Services84.Wcf;
 

@@ -9,7 +9,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services84
 	/// <summary>
 	/// Wcf implementation of the ListAgent.
 	/// </summary>
-	public partial class ListAgentWcfProxy : SoWcfClient<global::ZenreTix.Services84.Wcf.IWcfListService> , IListAgent
+	public partial class ListAgentWcfProxy : SoWcfClient<ZenreTix.Services84.Wcf.IWcfListService> , IListAgent
 	{
 		#region IListAgent members
 

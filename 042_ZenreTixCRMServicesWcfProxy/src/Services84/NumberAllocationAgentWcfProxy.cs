@@ -1,7 +1,6 @@
 using ZenreTix.Services84;
 using ZenreTix.Services84.Wcf;
 using ZenreTix.Services84.Converters;
-using ZenreTix.Services84.Converters.Entities;
 using ZenreTix.CRM.Services.Reflection;
 
 using AgentService = ZenreTix.Services84;

@@ -1,10 +1,7 @@
 using ZenreTix.CRM.Services.Converters;
 using ZenreTix.CRM.Services.Reflection;
-using ZenreTix.Services84.Contract;
 using ZenreTix.Services84.Converters;
 using ZenreTix.Services84.Wcf;
-using ZenreTix.Services84.Wcf.Client;
-using ZenreTix.Services84.Wcf.WcfContracts.Messages;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services84
 {

@@ -13,7 +13,6 @@ using ZenreTix.DCF.Exceptions;
 using ZenreTix.DCF.Services;
 using ZenreTix.DCF.Utilities;
 using ZenreTix.Services;
-using ZenreTix.Services.Versioned;
 using ZenreTix.Services84.Converters;
 using ZenreTix.Services84.Wcf;
 

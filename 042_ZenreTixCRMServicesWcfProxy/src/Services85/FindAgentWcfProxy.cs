@@ -5,7 +5,7 @@ using ZenreTix.Services85.Converters;
 using ZenreTix.Services85.Wcf;
 
 using ArchiveRestrictionInfoConverterLocal = ZenreTix.Services85.Converters.ArchiveRestrictionInfoConverter;
-using ArchiveRestrictionGroupConverterLocal = ZenreTix.Services85.Converters.ArchiveRestrictionGroupConverter;
+using ArchiveRestrictionGroupConverterLocal = ZenreTix.Services85.ArchiveRestrictionGroupConverter;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services85 {
     /// <summary>

@@ -2,8 +2,6 @@ using System.ServiceModel;
 
 using ZenreTix.CRM.Services;
 using ZenreTix.CRM.Services.Reflection;
-using ZenreTix.Services.Wcf;
-using ZenreTix.Services.Versioned.Contract;
 
 using Wcf = ZenreTix.Services85.Wcf;
 

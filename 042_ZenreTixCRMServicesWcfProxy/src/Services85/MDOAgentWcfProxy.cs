@@ -1,8 +1,6 @@
 using ZenreTix.Services85;
 using ZenreTix.Services85.Wcf;
 using ZenreTix.Services85.Converters;
-using ZenreTix.Services85.Contracts;
-using ZenreTix.Services85.Payload;
 using ZenreTix.CRM.Services;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.CRM.Services.WcfProxy;

@@ -1,6 +1,5 @@
 using System;
 using ZenreTix.CRM.Services.Reflection;
-using ZenreTix.Services.WcfProxy;
 using ZenreTix.Services85;
 using ZenreTix.Services85.Wcf;
 using ZenreTix.Services85.Converters;

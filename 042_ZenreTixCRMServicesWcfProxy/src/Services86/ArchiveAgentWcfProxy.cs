@@ -18,7 +18,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
     /// matching WCF operation in OnExecute, and converts the Response back to the local type.
     /// </summary>
     [AgentRemote(typeof(IArchiveAgent), ServiceAgentVersion.v860)]
-    public class ArchiveAgentWcfProxy : SoWcfClient<global::ZenreTix.Services86.Wcf.IWcfArchiveService>, IArchiveAgent
+    public class ArchiveAgentWcfProxy : SoWcfClient<ZenreTix.Services86.IWcfArchiveService>, IArchiveAgent
     {
         /// <summary>
         /// The request carries no fields, so the prepare step is empty; only the converted Response

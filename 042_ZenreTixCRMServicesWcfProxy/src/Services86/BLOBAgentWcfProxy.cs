@@ -8,9 +8,9 @@ using ZenreTix.CRM.Services.Util;
 using ZenreTix.CRM.Services.WcfProxy.Client;
 using ZenreTix.Services86.Converters;
 using ZenreTix.Services86.Wcf;
-using AppData=ZenreTix.Services86.Wcf.AppData;
-using SerializeBlobEntityRequest=ZenreTix.Services86.Wcf.WcfBLOBService.SerializeBlobEntityRequest;
-using SerializeBlobEntityResponse=ZenreTix.Services86.Wcf.WcfBLOBService.SerializeBlobEntityResponse;
+using AppData=ZenreTix.Services86.AppData;
+using SerializeBlobEntityRequest=ZenreTix.Services86.SerializeBlobEntityRequest;
+using SerializeBlobEntityResponse=ZenreTix.Services86.SerializeBlobEntityResponse;
 using System.IO;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services86

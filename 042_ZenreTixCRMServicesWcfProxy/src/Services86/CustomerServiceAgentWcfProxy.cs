@@ -1,7 +1,6 @@
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Data;
 using ZenreTix.Services86.Converters;
-using ZenreTix.Services86.Util;
 using ZenreTix.Services86.Wcf;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services86

@@ -8,7 +8,6 @@ using ZenreTix.Data;
 using ZenreTix.Plugins;
 using ZenreTix.Services86.Converters;
 using ZenreTix.Services86.Wcf;
-using ZenreTix.Services86.Wcf.WcfDocumentService;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services86
 {

@@ -1,6 +1,5 @@
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Services86.Wcf;
-using ZenreTix.Services86.Wcf.WcfFavouriteService;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services86
 {

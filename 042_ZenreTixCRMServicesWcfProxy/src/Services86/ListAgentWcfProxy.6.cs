@@ -5,8 +5,6 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
     using ZenreTix.CRM.Services;
     using ZenreTix.CRM.Services.Reflection;
     using ZenreTix.Services;
-    using ZenreTix.Services.Wcf;
-    using ZenreTix.Services.Wcf.Channels;
 
     public partial class ListAgentWcfProxy : SoWcfClient<ZenreTix.Services86.Wcf.IWcfListService>, IListAgent
     {

@@ -1,7 +1,6 @@
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Services86.Converters;
 using ZenreTix.Services86.Wcf;
-using ZenreTix.Services86.Wcf.WcfMDOService;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services86
 {

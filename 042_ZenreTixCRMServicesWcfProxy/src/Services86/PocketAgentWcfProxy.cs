@@ -6,7 +6,6 @@ using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Data;
 using ZenreTix.Services86.Wcf;
 using ZenreTix.Services86.Converters;
-using ZenreTix.Services.Versioned.Contract;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services86
 {

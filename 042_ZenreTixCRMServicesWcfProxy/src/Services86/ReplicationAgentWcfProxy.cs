@@ -6,7 +6,6 @@ using ZenreTix.CRM.Services.Converters;
 using ZenreTix.CRM.Services.Reflection;
 using AppointmentSaveOptions = ZenreTix.CRM.Services.AppointmentSaveOptions;
 using ZenreTix.Services86.Wcf;
-using ZenreTix.Services86.Contracts;
 using ZenreTix.Services86.Converters;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services86

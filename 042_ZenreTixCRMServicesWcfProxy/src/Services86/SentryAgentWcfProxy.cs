@@ -8,9 +8,6 @@ using ZenreTix.Diagnostics;
 using ZenreTix.Messaging;
 using ZenreTix.Messaging.Services;
 using ZenreTix.Services;
-using ZenreTix.Services.Wcf;
-using ZenreTix.Services86.Contracts.Common;
-using ZenreTix.Services86.Contracts.Messaging;
 using ZenreTix.Services86.Converters;
 using ZenreTix.Util;
 using ZenreTix.Services86.Wcf;
@@ -24,10 +21,6 @@ using ZenreTix.CRM.Services.WcfProxy.Wcf;
 using ZenreTix.Data;
 using ZenreTix.Files;
 using ZenreTix.Plugins;
-using ZenreTix.Services.Messaging;
-using ZenreTix.Services.Status;
-using ZenreTix.Services.Sym;
-using ZenreTix.Services.Tax;
 using ZenreTix.SoTax;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services86

@@ -5,7 +5,6 @@ using ZenreTix.CRM.Services.Messaging;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.CRM.Services.Status;
 using ZenreTix.Services;
-using ZenreTix.Services.Wcf;
 using ZenreTix.Services86.Wcf;
 using ZenreTix.Services86.Converters;
 using ZenreTix.CRM.Services.WcfProxy.Wcf;

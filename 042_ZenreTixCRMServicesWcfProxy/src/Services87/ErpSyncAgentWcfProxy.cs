@@ -2,7 +2,7 @@ using ZenreTix.CRM.Services.Agents;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Services87.Converters;
 using ZenreTix.Services87.Wcf;
-using WcfErpSyncService = ZenreTix.Services87.Wcf.WcfErpSyncService;
+using WcfErpSyncService = ZenreTix.Services87.WcfErpSyncService;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services87
 {

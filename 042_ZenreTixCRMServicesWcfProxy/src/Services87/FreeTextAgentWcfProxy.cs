@@ -3,7 +3,6 @@ using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Services87.Wcf;
 using ZenreTix.Services87.Converters;
 using WcfFreeTextService = ZenreTix.Services87.Wcf.WcfFreeTextService;
-using ZenreTix.Services87.Contract;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services87
 {

@@ -2,7 +2,6 @@ using System.ServiceModel;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.CRM.Services.WcfProxy;
 using ZenreTix.Data;
-using ZenreTix.Services.WcfProxy;
 using ZenreTix.Services87;
 using ZenreTix.Services87.Converters;
 using Conv = ZenreTix.Services87.Converters;

@@ -8,7 +8,6 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87
 
     using ZenreTix.CRM.Services;
     using ZenreTix.Data;
-    using ZenreTix.Services.Versioned;
     using Converters = ZenreTix.Services87.Converters;
     using Wcf = ZenreTix.Services87.Wcf;
 

@@ -2,11 +2,8 @@ using System.ServiceModel;
 using System.Security.Permissions;
 
 using ZenreTix.Services;
-using ZenreTix.Services.Versioned;
-using ZenreTix.Services.Versioned.Contract;
 
 using ZenreTix.CRM.Services.Reflection;
-using ZenreTix.Services.Wcf;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services87
 {

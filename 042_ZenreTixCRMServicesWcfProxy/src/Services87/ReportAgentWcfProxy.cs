@@ -1,6 +1,5 @@
 using System.ServiceModel;
 using ZenreTix.Services87.Wcf;
-using ZenreTix.Services87.DataEntity;
 using ZenreTix.Services87.Converters;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.CRM.ArchiveLists;

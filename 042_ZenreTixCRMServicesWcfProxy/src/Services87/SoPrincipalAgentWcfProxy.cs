@@ -2,7 +2,6 @@ using ZenreTix.CRM.Services;
 using ZenreTix.CRM.Services.Reflection;
 
 using ZenreTix.Services87;
-using ZenreTix.Services87.Contract;
 using ZenreTix.Services87.Wcf;
 using ZenreTix.Services87.Converters;
 

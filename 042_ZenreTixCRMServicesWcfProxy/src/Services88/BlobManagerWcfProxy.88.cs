@@ -1,14 +1,13 @@
 namespace ZenreTix.CRM.Services.WcfProxy.Services88
 {
     using System;
-    using ZenreTix.Services.Wcf;
     using ZenreTix.Services88.Wcf;
     using ZenreTix.Services88.Wcf.WcfBlobManager;
 
     /// <summary>Provides functionality for saving and retrieving large blocks of data as
     /// binary data types in a database</summary>
     [ZenreTix.CRM.Services.Reflection.AgentRemoteAttribute(typeof(IBlobManager), ZenreTix.CRM.Services.Reflection.ServiceAgentVersion.Version88)]
-    public class BlobManagerWcfProxy : ZenreTix.Services.Wcf.SoWcfClient<IWcfBlobManagerService>, IBlobManager
+    public class BlobManagerWcfProxy : ZenreTix.Services88.SoWcfClient<IWcfBlobManagerService>, IBlobManager
     {
         /// <summary>
         /// Sends the whole encoded block in one request, stored under the given id.

@@ -23,8 +23,6 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
     using ZenreTix.CRM.Database;
     using ZenreTix.CRM.Logging;
     using ZenreTix.CRM.Options;
-    using ZenreTix.Services.Versioned;
-    using ZenreTix.Services.Versioned.Contract;
     using ZenreTix.CRM.Converter;
 
     using ZenreTix.CRM.Services;
@@ -35,7 +33,6 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
     using ZenreTix.CRM.Extensions;
     using ZenreTix.CRM.Services.Util;
 
-    using ZenreTix.Services88.Contracts;
     using ZenreTix.Services88.Wcf;
 
     using ZenreTix.Plugins;

@@ -1,7 +1,6 @@
 using System.Security.Cryptography.X509Certificates;
 using ZenreTix.CRM.Services;
 using ZenreTix.CRM.Services.WcfProxy;
-using ZenreTix.Services.Wcf;
 using ZenreTix.Services88.Wcf;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services88

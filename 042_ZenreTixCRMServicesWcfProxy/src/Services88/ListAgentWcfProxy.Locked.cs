@@ -6,7 +6,6 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
 #if NSOWCFCLIENT
 	using ZenreTix.Services88;
 #else
-	using ZenreTix.Services88.Versioned.Contract;
 #endif
 
 	public partial class ListAgentWcfProxy : SoWcfClient<ZenreTix.Services88.Wcf.IWcfListService>, ZenreTix.CRM.Services.IListAgent

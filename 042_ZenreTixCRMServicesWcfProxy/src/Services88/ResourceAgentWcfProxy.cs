@@ -2,7 +2,6 @@ using System.ServiceModel;
 using ZenreTix.CRM.Services;
 using ZenreTix.Services88;
 using ZenreTix.Services88.Wcf;
-using ZenreTix.Services88.Proxy;
 using ZenreTix.Services88.Converters;
 using ZenreTix.CRM.Services.Reflection;
 

@@ -2,10 +2,8 @@ using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.CRM.Services.Util;
 using ZenreTix.Data;
 using ZenreTix.License;
-using ZenreTix.Services.Versioned.Contract;
 using ZenreTix.Services88.Converters;
 using ZenreTix.Services88.Wcf;
-using ZenreTix.Services88.Wcf.Types.Service;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services88
 {

@@ -19,7 +19,7 @@ namespace ZenreTix.Services84.Wcf
             /// the same wrapper namespace as the contact responses.
             /// </summary>
             [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-            public ZenreTix.Services84.Wcf.WcfBulkUpdateService.FieldValueInfo[] Response;
+            public ZenreTix.Services84.FieldValueInfo[] Response;
 
             public GetAvailableFieldsResponse()
             {
@@ -29,7 +29,7 @@ namespace ZenreTix.Services84.Wcf
             /// The array is stored by reference. A null argument leaves Response null rather than
             /// empty.
             /// </summary>
-            public GetAvailableFieldsResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfBulkUpdateService.FieldValueInfo[] response)
+            public GetAvailableFieldsResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.FieldValueInfo[] response)
                 : base(timeZone)
             {
                 Response = response;
@@ -53,13 +53,13 @@ namespace ZenreTix.Services84.Wcf
             /// "GetStoredFieldsResponse" distinguishes the two in the message.
             /// </summary>
             [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-            public ZenreTix.Services84.Wcf.WcfBulkUpdateService.FieldValueInfo[] Response;
+            public ZenreTix.Services84.FieldValueInfo[] Response;
 
             public GetStoredFieldsResponse()
             {
             }
 
-            public GetStoredFieldsResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfBulkUpdateService.FieldValueInfo[] response)
+            public GetStoredFieldsResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.FieldValueInfo[] response)
                 : base(timeZone)
             {
                 Response = response;

@@ -167,7 +167,7 @@ namespace ZenreTix.Services84.Wcf
 	/// </soap:Envelope>
     /// ]]>
 	/// </summary>
-	[DataContract(Name = "SoCredentials", Namespace = ZenreTix.Services84.NamespaceConstants.Services84)]
+	[DataContract(Name = "SoCredentials", Namespace = ZenreTix.Services84.Services84)]
 	public class SoCredentialsHeader
 	{
 		/// <summary>
@@ -353,7 +353,7 @@ namespace ZenreTix.Services84.Wcf
     /// </soap:Envelope>
     /// ]]>
 	/// </summary>
-	[DataContract(Name = "SoTimeZone", Namespace = ZenreTix.Services84.NamespaceConstants.Services84)]
+	[DataContract(Name = "SoTimeZone", Namespace = ZenreTix.Services84.Services84)]
 	public class SoTimeZoneHeader
 	{
 		/// <summary>

@@ -58,7 +58,7 @@ namespace ZenreTix.Services84.Wcf
             /// as an empty array.
             /// </summary>
             [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-            public ZenreTix.Services84.Wcf.WcfContactService.DuplicateRule[] Response;
+            public ZenreTix.Services84.DuplicateRule[] Response;
 
             public GetDuplicateRulesResponse()
             {
@@ -68,7 +68,7 @@ namespace ZenreTix.Services84.Wcf
             /// The array reference is stored, not copied, so later changes to the caller's array
             /// show up in this response.
             /// </summary>
-            public GetDuplicateRulesResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfContactService.DuplicateRule[] response)
+            public GetDuplicateRulesResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.DuplicateRule[] response)
                 : base(timeZone)
             {
                 Response = response;
@@ -173,7 +173,7 @@ namespace ZenreTix.Services84.Wcf
             /// stays fixed.
             /// </summary>
             [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-            public ZenreTix.Services84.Wcf.WcfContactService.DuplicateEntry[] Response;
+            public ZenreTix.Services84.DuplicateEntry[] Response;
 
             public GetNameDepartmentDuplicatesResponse()
             {
@@ -182,7 +182,7 @@ namespace ZenreTix.Services84.Wcf
             /// <summary>
             /// The duplicates array is kept by reference. A null argument leaves Response null.
             /// </summary>
-            public GetNameDepartmentDuplicatesResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfContactService.DuplicateEntry[] response)
+            public GetNameDepartmentDuplicatesResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.DuplicateEntry[] response)
                 : base(timeZone)
             {
                 Response = response;
@@ -236,13 +236,13 @@ namespace ZenreTix.Services84.Wcf
             /// single Address in an element of the same name.
             /// </summary>
             [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-            public ZenreTix.Services84.Wcf.WcfContactService.Address[] Response;
+            public ZenreTix.Services84.Address[] Response;
 
             public GetQuoteVersionAddressesResponse()
             {
             }
 
-            public GetQuoteVersionAddressesResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfContactService.Address[] response)
+            public GetQuoteVersionAddressesResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Address[] response)
                 : base(timeZone)
             {
                 Response = response;
@@ -265,13 +265,13 @@ namespace ZenreTix.Services84.Wcf
             /// This holds a single Address, not an array. It is null unless one is assigned.
             /// </summary>
             [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-            public ZenreTix.Services84.Wcf.WcfContactService.Address Response;
+            public ZenreTix.Services84.Address Response;
 
             public SaveQuoteVersionAddressResponse()
             {
             }
 
-            public SaveQuoteVersionAddressResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfContactService.Address response)
+            public SaveQuoteVersionAddressResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Address response)
                 : base(timeZone)
             {
                 Response = response;
@@ -296,13 +296,13 @@ namespace ZenreTix.Services84.Wcf
             /// into one type would change the message.
             /// </summary>
             [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-            public ZenreTix.Services84.Wcf.WcfContactService.Contact[] Response;
+            public ZenreTix.Services84.Contact[] Response;
 
             public GetContactListResponse()
             {
             }
 
-            public GetContactListResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfContactService.Contact[] response)
+            public GetContactListResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Contact[] response)
                 : base(timeZone)
             {
                 Response = response;
@@ -326,13 +326,13 @@ namespace ZenreTix.Services84.Wcf
             /// Contact-array responses.
             /// </summary>
             [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-            public ZenreTix.Services84.Wcf.WcfContactService.Contact[] Response;
+            public ZenreTix.Services84.Contact[] Response;
 
             public GetMyContactsResponse()
             {
             }
 
-            public GetMyContactsResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfContactService.Contact[] response)
+            public GetMyContactsResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Contact[] response)
                 : base(timeZone)
             {
                 Response = response;
@@ -356,13 +356,13 @@ namespace ZenreTix.Services84.Wcf
             /// service's element matches.
             /// </summary>
             [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-            public ZenreTix.Services84.Wcf.WcfContactService.Contact[] Response;
+            public ZenreTix.Services84.Contact[] Response;
 
             public GetMyRecentContactsResponse()
             {
             }
 
-            public GetMyRecentContactsResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfContactService.Contact[] response)
+            public GetMyRecentContactsResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Contact[] response)
                 : base(timeZone)
             {
                 Response = response;

@@ -10,8 +10,6 @@ namespace ZenreTix.Services85.Wcf
     using System.Xml.Serialization;
     using ZenreTix;
     using ZenreTix.Services;
-    using ZenreTix.Services.Versioned.Contract;
-    using ZenreTix.Services85.Contract;
     using ZenreTix.Services85;
 
     /// <summary>

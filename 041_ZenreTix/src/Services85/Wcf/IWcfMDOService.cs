@@ -3,14 +3,13 @@ using System.Xml.Serialization;
 using System.Collections.Generic;
 using ZenreTix;
 using ZenreTix.Util;
-using ZenreTix.Services.Versioned.Util;
 using ZenreTix.CRM.Mdo.Services;
 using ZenreTix.CRM.Services;
 using ZenreTix.CRM.Services.Versioned;
 using ZenreTix.CRM.Services.Shared;
 using SoServices = ZenreTix.CRM.Services;
 using SoVersionedServices = ZenreTix.CRM.Services.Versioned;
-using SoServices2 = ZenreTix.Services.Versioned.Contract;
+using SoServices2 = ZenreTix.Services85.Contract;
 
 using System.ServiceModel;
 

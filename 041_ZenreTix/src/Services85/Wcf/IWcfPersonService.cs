@@ -4,11 +4,6 @@ using System.Xml.Serialization;
 using ZenreTix;
 using ZenreTix.Util;
 
-using ZenreTix.Services.Versioned.Contract;
-using ZenreTix.Services.Versioned.Contract.Diagnostics;
-using ZenreTix.Services.Versioned.Contract.Request;
-using ZenreTix.Services.Versioned.Contract.Version54;
-using ZenreTix.Services.Versioned.Contract.General;
 
 using System.ServiceModel;
 

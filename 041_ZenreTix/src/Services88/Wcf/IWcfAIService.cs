@@ -1,6 +1,5 @@
 using System.ServiceModel;
 using System.Web.Services;
-using ZenreTix.Services88.Model;
 
 namespace ZenreTix.Services88.Wcf
 {

@@ -5,7 +5,6 @@ namespace ZenreTix.Services88.Wcf
 	using System.ComponentModel;
 	using System.ServiceModel;
 	using System.ServiceModel.Description;
-	using ZenreTix.Services.Versioned.Contract;
 	using System.Web.Services;
 
 

@@ -4,7 +4,6 @@ namespace ZenreTix.Services88.Wcf
     using System.Web.Services;
     using System.Xml.Serialization;
     using ZenreTix.Services88;
-    using ZenreTix.Services88.Core;
     
     
     /// <summary>

@@ -1,5 +1,4 @@
 using ZenreTix.Services84.Wcf;
-using ZenreTix.Services84.Wcf.Client;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 
@@ -14,7 +13,7 @@ namespace ZenreTix.Services84.Wcf.WcfAppointmentService
 		/// service contract.
 		/// </summary>
 		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-		public ZenreTix.Services84.Wcf.WcfAppointmentService.AppointmentEntity Response;
+		public ZenreTix.Services84.AppointmentEntity Response;
 		
 		public CreateDefaultAppointmentEntityFromProjectSuggestionResponse()
 		{
@@ -23,7 +22,7 @@ namespace ZenreTix.Services84.Wcf.WcfAppointmentService
 		/// <summary>
 		/// Time zone goes to the base; the entity fills the only body member.
 		/// </summary>
-		public CreateDefaultAppointmentEntityFromProjectSuggestionResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfAppointmentService.AppointmentEntity response) : base(timeZone)
+		public CreateDefaultAppointmentEntityFromProjectSuggestionResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.AppointmentEntity response) : base(timeZone)
 		{
 			this.Response = response;
 		}

@@ -1,5 +1,4 @@
 using ZenreTix.Services84.Wcf;
-using ZenreTix.Services84.Wcf.Client;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 
@@ -13,7 +12,7 @@ namespace ZenreTix.Services84.Wcf.WcfAppointmentService
 		/// Namespace matches the wrapper's; changing it breaks matching with the other side.
 		/// </summary>
 		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-		public ZenreTix.Services84.Wcf.WcfAppointmentService.AppointmentEntity Response;
+		public ZenreTix.Services84.AppointmentEntity Response;
 		
 		public CreateDefaultReOpenAppointmentResponse()
 		{
@@ -22,7 +21,7 @@ namespace ZenreTix.Services84.Wcf.WcfAppointmentService
 		/// <summary>
 		/// The time zone is handed to the base class; only the entity is stored by this class.
 		/// </summary>
-		public CreateDefaultReOpenAppointmentResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfAppointmentService.AppointmentEntity response) : base(timeZone)
+		public CreateDefaultReOpenAppointmentResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.AppointmentEntity response) : base(timeZone)
 		{
 			this.Response = response;
 		}

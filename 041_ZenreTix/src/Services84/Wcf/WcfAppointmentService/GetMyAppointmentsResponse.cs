@@ -1,5 +1,4 @@
 using ZenreTix.Services84.Wcf;
-using ZenreTix.Services84.Wcf.Client;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 
@@ -10,7 +9,7 @@ namespace ZenreTix.Services84.Wcf.WcfAppointmentService
 	{
 		
 		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-		public ZenreTix.Services84.Wcf.WcfAppointmentService.Appointment[] Response;
+		public ZenreTix.Services84.Appointment[] Response;
 
 		/// <summary>
 		/// Leaves Response null until it is assigned.
@@ -23,7 +22,7 @@ namespace ZenreTix.Services84.Wcf.WcfAppointmentService
 		/// Stores the caller's array itself, not a copy; edits made to it before sending change the
 		/// reply.
 		/// </summary>
-		public GetMyAppointmentsResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfAppointmentService.Appointment[] response) : base(timeZone)
+		public GetMyAppointmentsResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Appointment[] response) : base(timeZone)
 		{
 			this.Response = response;
 		}

@@ -1,5 +1,4 @@
 using ZenreTix.Services84.Wcf;
-using ZenreTix.Services84.Wcf.Client;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 
@@ -13,7 +12,7 @@ namespace ZenreTix.Services84.Wcf.WcfAppointmentService
 		/// Can hold null as well as an empty array.
 		/// </summary>
 		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-		public ZenreTix.Services84.Wcf.WcfAppointmentService.Appointment[] Response;
+		public ZenreTix.Services84.Appointment[] Response;
 		
 		public GetMyTasksResponse()
 		{
@@ -23,7 +22,7 @@ namespace ZenreTix.Services84.Wcf.WcfAppointmentService
 		/// Shares the passed array rather than copying it, so the message reflects later edits to
 		/// its items.
 		/// </summary>
-		public GetMyTasksResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfAppointmentService.Appointment[] response) : base(timeZone)
+		public GetMyTasksResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Appointment[] response) : base(timeZone)
 		{
 			this.Response = response;
 		}

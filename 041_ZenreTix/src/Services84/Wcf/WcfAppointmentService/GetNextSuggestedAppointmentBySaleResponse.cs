@@ -1,5 +1,4 @@
 using ZenreTix.Services84.Wcf;
-using ZenreTix.Services84.Wcf.Client;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 
@@ -14,7 +13,7 @@ namespace ZenreTix.Services84.Wcf.WcfAppointmentService
 		/// wrapper.
 		/// </summary>
 		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-		public ZenreTix.Services84.Wcf.WcfAppointmentService.SuggestedAppointment Response;
+		public ZenreTix.Services84.SuggestedAppointment Response;
 		
 		/// <summary>
 		/// Keeps construction without arguments possible alongside the two-argument constructor.
@@ -23,7 +22,7 @@ namespace ZenreTix.Services84.Wcf.WcfAppointmentService
 		{
 		}
 		
-		public GetNextSuggestedAppointmentBySaleResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfAppointmentService.SuggestedAppointment response) : base(timeZone)
+		public GetNextSuggestedAppointmentBySaleResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.SuggestedAppointment response) : base(timeZone)
 		{
 			this.Response = response;
 		}

@@ -1,5 +1,4 @@
 using ZenreTix.Services84.Wcf;
-using ZenreTix.Services84.Wcf.Client;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 
@@ -13,7 +12,7 @@ namespace ZenreTix.Services84.Wcf.WcfAppointmentService
 		/// New body members need a higher Order to keep this element first.
 		/// </summary>
 		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-		public ZenreTix.Services84.Wcf.WcfAppointmentService.Appointment[] Response;
+		public ZenreTix.Services84.Appointment[] Response;
 		
 		public GetPersonAppointmentsByTypeResponse()
 		{
@@ -22,7 +21,7 @@ namespace ZenreTix.Services84.Wcf.WcfAppointmentService
 		/// <summary>
 		/// The array is shared, not copied.
 		/// </summary>
-		public GetPersonAppointmentsByTypeResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfAppointmentService.Appointment[] response) : base(timeZone)
+		public GetPersonAppointmentsByTypeResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Appointment[] response) : base(timeZone)
 		{
 			this.Response = response;
 		}

@@ -1,5 +1,4 @@
 using ZenreTix.Services84.Wcf;
-using ZenreTix.Services84.Wcf.Client;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 
@@ -13,7 +12,7 @@ namespace ZenreTix.Services84.Wcf.WcfAppointmentService
 		/// Namespace matches the wrapper's and the service contract.
 		/// </summary>
 		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-		public ZenreTix.Services84.Wcf.WcfAppointmentService.Appointment[] Response;
+		public ZenreTix.Services84.Appointment[] Response;
 		
 		public GetPersonDiaryResponse()
 		{
@@ -22,7 +21,7 @@ namespace ZenreTix.Services84.Wcf.WcfAppointmentService
 		/// <summary>
 		/// Time zone goes to the base; the array, null or not, is stored as the same reference.
 		/// </summary>
-		public GetPersonDiaryResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfAppointmentService.Appointment[] response) : base(timeZone)
+		public GetPersonDiaryResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Appointment[] response) : base(timeZone)
 		{
 			this.Response = response;
 		}

@@ -1,5 +1,4 @@
 using ZenreTix.Services84.Wcf;
-using ZenreTix.Services84.Wcf.Client;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 
@@ -10,7 +9,7 @@ namespace ZenreTix.Services84.Wcf.WcfAppointmentService
 	{
 		
 		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-		public ZenreTix.Services84.Wcf.WcfAppointmentService.Appointment[] Response;
+		public ZenreTix.Services84.Appointment[] Response;
 		
 		/// <summary>
 		/// Without this, only the two-argument constructor would exist.
@@ -22,7 +21,7 @@ namespace ZenreTix.Services84.Wcf.WcfAppointmentService
 		/// <summary>
 		/// A null array is accepted; a non-null one is shared with the caller rather than copied.
 		/// </summary>
-		public GetPersonTasksResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfAppointmentService.Appointment[] response) : base(timeZone)
+		public GetPersonTasksResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Appointment[] response) : base(timeZone)
 		{
 			this.Response = response;
 		}

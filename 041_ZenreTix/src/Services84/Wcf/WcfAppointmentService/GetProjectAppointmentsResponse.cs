@@ -1,5 +1,4 @@
 using ZenreTix.Services84.Wcf;
-using ZenreTix.Services84.Wcf.Client;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 
@@ -13,7 +12,7 @@ namespace ZenreTix.Services84.Wcf.WcfAppointmentService
 		/// Element and namespace must exactly match the other side's contract.
 		/// </summary>
 		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-		public ZenreTix.Services84.Wcf.WcfAppointmentService.Appointment[] Response;
+		public ZenreTix.Services84.Appointment[] Response;
 		
 		public GetProjectAppointmentsResponse()
 		{
@@ -22,7 +21,7 @@ namespace ZenreTix.Services84.Wcf.WcfAppointmentService
 		/// <summary>
 		/// Stores the array reference as given; null stays null and nothing is copied.
 		/// </summary>
-		public GetProjectAppointmentsResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfAppointmentService.Appointment[] response) : base(timeZone)
+		public GetProjectAppointmentsResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Appointment[] response) : base(timeZone)
 		{
 			this.Response = response;
 		}

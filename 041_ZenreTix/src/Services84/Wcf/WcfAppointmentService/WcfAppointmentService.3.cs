@@ -3,7 +3,6 @@ namespace ZenreTix.Services84.Wcf.WcfAppointmentService
     using System;
     using System.CodeDom.Compiler;
     using System.Xml.Serialization;
-    using ZenreTix.Services84.ClientIntegration.Entities;
     
     
     /// <summary>

@@ -13,9 +13,9 @@ namespace ZenreTix.Services84.Wcf.WcfArchiveService
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
         [System.Xml.Serialization.XmlElementAttribute(IsNullable = true)]
-        public ZenreTix.Services84.Wcf.WcfArchiveService.ArchiveListResult Response;
+        public ZenreTix.Services84.ArchiveListResult Response;
         public CreateDefaultArchiveListResultResponse() : base() {}
-        public CreateDefaultArchiveListResultResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfArchiveService.ArchiveListResult response) : base(timeZone) {
+        public CreateDefaultArchiveListResultResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.ArchiveListResult response) : base(timeZone) {
             this.Response = response;
         }
     }
@@ -28,9 +28,9 @@ namespace ZenreTix.Services84.Wcf.WcfArchiveService
         /// renaming the field changes the wire format.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-        public ZenreTix.Services84.Wcf.WcfArchiveService.ActivityFilter Response;
+        public ZenreTix.Services84.ActivityFilter Response;
         public GetActivityFilterResponse() : base() {}
-        public GetActivityFilterResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfArchiveService.ActivityFilter response) : base(timeZone) {
+        public GetActivityFilterResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.ActivityFilter response) : base(timeZone) {
             this.Response = response;
         }
     }
@@ -65,9 +65,9 @@ namespace ZenreTix.Services84.Wcf.WcfArchiveService
         /// wrapper name separates the two operations.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-        public ZenreTix.Services84.Wcf.WcfArchiveService.ArchiveConfiguration Response;
+        public ZenreTix.Services84.ArchiveConfiguration Response;
         public GetArchiveConfigurationResponse() : base() {}
-        public GetArchiveConfigurationResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfArchiveService.ArchiveConfiguration response) : base(timeZone) {
+        public GetArchiveConfigurationResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.ArchiveConfiguration response) : base(timeZone) {
             this.Response = response;
         }
     }
@@ -76,9 +76,9 @@ namespace ZenreTix.Services84.Wcf.WcfArchiveService
     public class GetArchiveConfigurationWithContextResponse : SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-        public ZenreTix.Services84.Wcf.WcfArchiveService.ArchiveConfiguration Response;
+        public ZenreTix.Services84.ArchiveConfiguration Response;
         public GetArchiveConfigurationWithContextResponse() : base() {}
-        public GetArchiveConfigurationWithContextResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfArchiveService.ArchiveConfiguration response) : base(timeZone) {
+        public GetArchiveConfigurationWithContextResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.ArchiveConfiguration response) : base(timeZone) {
             this.Response = response;
         }
     }
@@ -116,9 +116,9 @@ namespace ZenreTix.Services84.Wcf.WcfArchiveService
         /// element order.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-        public ZenreTix.Services84.Wcf.WcfArchiveService.ArchiveListItem[] Response;
+        public ZenreTix.Services84.ArchiveListItem[] Response;
         public GetArchiveListByColumnsResponse() : base() {}
-        public GetArchiveListByColumnsResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfArchiveService.ArchiveListItem[] response) : base(timeZone) {
+        public GetArchiveListByColumnsResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.ArchiveListItem[] response) : base(timeZone) {
             this.Response = response;
         }
     }

@@ -12,7 +12,7 @@ namespace ZenreTix.Services84.Wcf.WcfAssociateService
         /// order to match elements when it reads the message.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-        public ZenreTix.Services84.Wcf.WcfAssociateService.Associate Response;
+        public ZenreTix.Services84.Associate Response;
         /// <summary>
         /// The parameterless constructor lets the serializer build the object before filling its
         /// fields, so it has to stay public even when nothing else calls it.
@@ -22,7 +22,7 @@ namespace ZenreTix.Services84.Wcf.WcfAssociateService
         /// The response argument is stored exactly as passed, with no check, so a null result
         /// reaches the message unchanged.
         /// </summary>
-        public GetAssociateResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfAssociateService.Associate response) : base(timeZone) {
+        public GetAssociateResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Associate response) : base(timeZone) {
             this.Response = response;
         }
     }
@@ -31,9 +31,9 @@ namespace ZenreTix.Services84.Wcf.WcfAssociateService
     public class GetAssociateByPersonIdResponse : SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-        public ZenreTix.Services84.Wcf.WcfAssociateService.Associate Response;
+        public ZenreTix.Services84.Associate Response;
         public GetAssociateByPersonIdResponse() : base() {}
-        public GetAssociateByPersonIdResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfAssociateService.Associate response) : base(timeZone) {
+        public GetAssociateByPersonIdResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Associate response) : base(timeZone) {
             this.Response = response;
         }
     }
@@ -68,9 +68,9 @@ namespace ZenreTix.Services84.Wcf.WcfAssociateService
     public class GetAssociateListResponse : SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-        public ZenreTix.Services84.Wcf.WcfAssociateService.Associate[] Response;
+        public ZenreTix.Services84.Associate[] Response;
         public GetAssociateListResponse() : base() {}
-        public GetAssociateListResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfAssociateService.Associate[] response) : base(timeZone) {
+        public GetAssociateListResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Associate[] response) : base(timeZone) {
             this.Response = response;
         }
     }
@@ -83,9 +83,9 @@ namespace ZenreTix.Services84.Wcf.WcfAssociateService
     public class GetAssociatesByGroupResponse : SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-        public ZenreTix.Services84.Wcf.WcfAssociateService.Associate[] Response;
+        public ZenreTix.Services84.Associate[] Response;
         public GetAssociatesByGroupResponse() : base() {}
-        public GetAssociatesByGroupResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfAssociateService.Associate[] response) : base(timeZone) {
+        public GetAssociatesByGroupResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Associate[] response) : base(timeZone) {
             this.Response = response;
         }
     }

@@ -1,7 +1,6 @@
 using System;
 using System.Web.Services;
 using System.Xml.Serialization;
-using ZenreTix.Services.Versioned;
 using ZenreTix.CRM.Data;
 using System.ServiceModel;
 using ZenreTix.Services84.Wcf;

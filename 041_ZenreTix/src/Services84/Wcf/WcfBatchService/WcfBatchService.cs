@@ -17,7 +17,7 @@ namespace ZenreTix.Services84.Wcf.WcfBatchService
         /// serialized under the shared service namespace.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-        public ZenreTix.Services84.Wcf.WcfBatchService.BatchTaskInfo Response;
+        public ZenreTix.Services84.BatchTaskInfo Response;
         
         /// <summary>
         /// Needed for WCF deserialization; Response stays at its default until the serializer sets
@@ -31,7 +31,7 @@ namespace ZenreTix.Services84.Wcf.WcfBatchService
         /// Passes the time zone to the base response, then keeps the task info reference without
         /// copying it.
         /// </summary>
-        public GetBatchTaskInfoResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfBatchService.BatchTaskInfo response) : 
+        public GetBatchTaskInfoResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.BatchTaskInfo response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -50,13 +50,13 @@ namespace ZenreTix.Services84.Wcf.WcfBatchService
         /// different on the wire, so they may not be treated the same by clients.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-        public ZenreTix.Services84.Wcf.WcfBatchService.BatchTaskInfo[] Response;
+        public ZenreTix.Services84.BatchTaskInfo[] Response;
         
         public GetBatchTaskInfosByAssociatesResponse()
         {
         }
         
-        public GetBatchTaskInfosByAssociatesResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfBatchService.BatchTaskInfo[] response) : 
+        public GetBatchTaskInfosByAssociatesResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.BatchTaskInfo[] response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -128,13 +128,13 @@ namespace ZenreTix.Services84.Wcf.WcfBatchService
         /// with only the wrapper name distinguishing the messages.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-        public ZenreTix.Services84.Wcf.WcfBatchService.BatchTaskInfo[] Response;
+        public ZenreTix.Services84.BatchTaskInfo[] Response;
         
         public GetBatchTaskInfosByStateResponse()
         {
         }
         
-        public GetBatchTaskInfosByStateResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfBatchService.BatchTaskInfo[] response) : 
+        public GetBatchTaskInfosByStateResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.BatchTaskInfo[] response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -153,13 +153,13 @@ namespace ZenreTix.Services84.Wcf.WcfBatchService
         /// single-task query.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-        public ZenreTix.Services84.Wcf.WcfBatchService.BatchTaskInfo Response;
+        public ZenreTix.Services84.BatchTaskInfo Response;
         
         public UpdateBatchTaskResponse()
         {
         }
         
-        public UpdateBatchTaskResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfBatchService.BatchTaskInfo response) : 
+        public UpdateBatchTaskResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.BatchTaskInfo response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -178,13 +178,13 @@ namespace ZenreTix.Services84.Wcf.WcfBatchService
         /// parsing code across these queries.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-        public ZenreTix.Services84.Wcf.WcfBatchService.BatchTaskInfo[] Response;
+        public ZenreTix.Services84.BatchTaskInfo[] Response;
         
         public GetBatchTaskInfosByNameAndStateResponse()
         {
         }
         
-        public GetBatchTaskInfosByNameAndStateResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfBatchService.BatchTaskInfo[] response) : 
+        public GetBatchTaskInfosByNameAndStateResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.BatchTaskInfo[] response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -199,13 +199,13 @@ namespace ZenreTix.Services84.Wcf.WcfBatchService
     {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-        public ZenreTix.Services84.Wcf.WcfBatchService.BatchTaskInfo[] Response;
+        public ZenreTix.Services84.BatchTaskInfo[] Response;
         
         public GetBatchTaskInfosByNameAndAssociatesResponse()
         {
         }
         
-        public GetBatchTaskInfosByNameAndAssociatesResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfBatchService.BatchTaskInfo[] response) : 
+        public GetBatchTaskInfosByNameAndAssociatesResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.BatchTaskInfo[] response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -220,13 +220,13 @@ namespace ZenreTix.Services84.Wcf.WcfBatchService
     {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-        public ZenreTix.Services84.Wcf.WcfBatchService.BatchTaskInfo[] Response;
+        public ZenreTix.Services84.BatchTaskInfo[] Response;
         
         public GetBatchTaskInfosByAssociatesAndStateResponse()
         {
         }
         
-        public GetBatchTaskInfosByAssociatesAndStateResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfBatchService.BatchTaskInfo[] response) : 
+        public GetBatchTaskInfosByAssociatesAndStateResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.BatchTaskInfo[] response) : 
                 base(timeZone)
         {
             this.Response = response;

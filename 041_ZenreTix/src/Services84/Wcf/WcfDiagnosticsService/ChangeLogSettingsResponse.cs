@@ -10,7 +10,7 @@ namespace ZenreTix.Services84.Wcf.WcfDiagnosticsService
         {
         }
 
-        public ChangeLogSettingsResponse(ZenreTix.Services84.Wcf.WcfDiagnosticsService.SoTimeZoneHeader timeZone) : 
+        public ChangeLogSettingsResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone)
         {
         }

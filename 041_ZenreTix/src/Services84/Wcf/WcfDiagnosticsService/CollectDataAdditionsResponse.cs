@@ -11,7 +11,7 @@ namespace ZenreTix.Services84.Wcf.WcfDiagnosticsService
         /// There are no members of its own; the constructor only hands the time zone to the base
         /// response.
         /// </summary>
-        public CollectDataAdditionsResponse(ZenreTix.Services84.Wcf.WcfDiagnosticsService.SoTimeZoneHeader timeZone) : 
+        public CollectDataAdditionsResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone)
         {
         }

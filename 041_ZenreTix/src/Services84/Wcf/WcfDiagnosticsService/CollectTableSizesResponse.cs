@@ -10,7 +10,7 @@ namespace ZenreTix.Services84.Wcf.WcfDiagnosticsService
         {
         }
 
-        public CollectTableSizesResponse(ZenreTix.Services84.Wcf.WcfDiagnosticsService.SoTimeZoneHeader timeZone) : 
+        public CollectTableSizesResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone)
         {
         }

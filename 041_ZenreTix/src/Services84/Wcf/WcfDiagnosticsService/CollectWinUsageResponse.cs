@@ -10,7 +10,7 @@ namespace ZenreTix.Services84.Wcf.WcfDiagnosticsService
         /// <summary>
         /// The time zone type here comes from the diagnostics namespace, not the document one.
         /// </summary>
-        public CollectWinUsageResponse(ZenreTix.Services84.Wcf.WcfDiagnosticsService.SoTimeZoneHeader timeZone) : 
+        public CollectWinUsageResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone)
         {
         }

@@ -10,7 +10,7 @@ namespace ZenreTix.Services84.Wcf.WcfDiagnosticsService
         {
         }
 
-        public FlushCachesByNameResponse(ZenreTix.Services84.Wcf.WcfDiagnosticsService.SoTimeZoneHeader timeZone) : 
+        public FlushCachesByNameResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone)
         {
         }

@@ -10,7 +10,7 @@ namespace ZenreTix.Services84.Wcf.WcfDiagnosticsService
         {
         }
 
-        public FlushCachesResponse(ZenreTix.Services84.Wcf.WcfDiagnosticsService.SoTimeZoneHeader timeZone) : 
+        public FlushCachesResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone)
         {
         }

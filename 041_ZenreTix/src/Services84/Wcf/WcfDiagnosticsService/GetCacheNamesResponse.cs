@@ -14,7 +14,7 @@ namespace ZenreTix.Services84.Wcf.WcfDiagnosticsService
         /// SoTimeZoneHeader here is the diagnostics namespace type, distinct from the document
         /// service's type of the same name.
         /// </summary>
-        public GetCacheNamesResponse(ZenreTix.Services84.Wcf.WcfDiagnosticsService.SoTimeZoneHeader timeZone, string[] response) : 
+        public GetCacheNamesResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, string[] response) : 
                 base(timeZone)
         {
             // The array is kept by reference.

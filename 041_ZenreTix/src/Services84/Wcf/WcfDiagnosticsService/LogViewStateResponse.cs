@@ -11,7 +11,7 @@ namespace ZenreTix.Services84.Wcf.WcfDiagnosticsService
         {
         }
 
-        public LogViewStateResponse(ZenreTix.Services84.Wcf.WcfDiagnosticsService.SoTimeZoneHeader timeZone) : 
+        public LogViewStateResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone)
         {
         }

@@ -1,6 +1,4 @@
 using System.ServiceModel;
-using ZenreTix.Services84.Contract.Callback;
-using ZenreTix.Services84.Contract.Data;
 namespace ZenreTix.Services84.Wcf.WcfDocumentService 
 {
 	[MessageContract(WrapperName="GetDocumentUrlResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]

@@ -7,7 +7,7 @@ namespace ZenreTix.Services84.Wcf.WcfDocumentService
     public class GetDocumentsByTemplateHeadingResponse : SoWcfResponse
     {
         [System.ServiceModel.MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfDocumentService.Document[] Response;
+        public ZenreTix.Services84.Document[] Response;
 
         public GetDocumentsByTemplateHeadingResponse()
         {
@@ -16,7 +16,7 @@ namespace ZenreTix.Services84.Wcf.WcfDocumentService
         /// <summary>
         /// Passes the time zone to the base; a null array is stored unchanged.
         /// </summary>
-        public GetDocumentsByTemplateHeadingResponse(ZenreTix.Services84.Wcf.WcfDocumentService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfDocumentService.Document[] response) : 
+        public GetDocumentsByTemplateHeadingResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Document[] response) : 
                 base(timeZone)
         {
             this.Response = response;

@@ -7,7 +7,7 @@ namespace ZenreTix.Services84.Wcf.WcfDocumentService
     public class GetPersonDocumentsByDateResponse : SoWcfResponse
     {
         [System.ServiceModel.MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfDocumentService.Document[] Response;
+        public ZenreTix.Services84.Document[] Response;
 
         public GetPersonDocumentsByDateResponse()
         {
@@ -16,7 +16,7 @@ namespace ZenreTix.Services84.Wcf.WcfDocumentService
         /// <summary>
         /// No copy is taken, so the field refers to the same array the caller passed.
         /// </summary>
-        public GetPersonDocumentsByDateResponse(ZenreTix.Services84.Wcf.WcfDocumentService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfDocumentService.Document[] response) : 
+        public GetPersonDocumentsByDateResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Document[] response) : 
                 base(timeZone)
         {
             this.Response = response;

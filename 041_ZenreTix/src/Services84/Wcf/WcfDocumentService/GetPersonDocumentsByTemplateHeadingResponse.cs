@@ -8,7 +8,7 @@ namespace ZenreTix.Services84.Wcf.WcfDocumentService
     public class GetPersonDocumentsByTemplateHeadingResponse : SoWcfResponse
     {
         [System.ServiceModel.MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfDocumentService.Document[] Response;
+        public ZenreTix.Services84.Document[] Response;
 
         /// <summary>
         /// Response is null after this constructor.
@@ -17,7 +17,7 @@ namespace ZenreTix.Services84.Wcf.WcfDocumentService
         {
         }
 
-        public GetPersonDocumentsByTemplateHeadingResponse(ZenreTix.Services84.Wcf.WcfDocumentService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfDocumentService.Document[] response) : 
+        public GetPersonDocumentsByTemplateHeadingResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Document[] response) : 
                 base(timeZone)
         {
             this.Response = response;

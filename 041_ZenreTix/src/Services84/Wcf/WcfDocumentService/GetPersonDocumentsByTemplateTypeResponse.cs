@@ -7,7 +7,7 @@ namespace ZenreTix.Services84.Wcf.WcfDocumentService
         /// This is the only body member, and Order 0 puts it first inside the wrapper element.
         /// </summary>
         [System.ServiceModel.MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfDocumentService.Document[] Response;
+        public ZenreTix.Services84.Document[] Response;
 
         public GetPersonDocumentsByTemplateTypeResponse()
         {
@@ -17,7 +17,7 @@ namespace ZenreTix.Services84.Wcf.WcfDocumentService
         /// The time zone goes to the base response, and the document array is assigned as given,
         /// null included.
         /// </summary>
-        public GetPersonDocumentsByTemplateTypeResponse(ZenreTix.Services84.Wcf.WcfDocumentService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfDocumentService.Document[] response) : 
+        public GetPersonDocumentsByTemplateTypeResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Document[] response) : 
                 base(timeZone)
         {
             this.Response = response;

@@ -8,13 +8,13 @@ namespace ZenreTix.Services84.Wcf.WcfDocumentService
     public class GetPersonDocumentsByTemplateTypesResponse : SoWcfResponse
     {
         [System.ServiceModel.MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfDocumentService.Document[] Response;
+        public ZenreTix.Services84.Document[] Response;
 
         public GetPersonDocumentsByTemplateTypesResponse()
         {
         }
 
-        public GetPersonDocumentsByTemplateTypesResponse(ZenreTix.Services84.Wcf.WcfDocumentService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfDocumentService.Document[] response) : 
+        public GetPersonDocumentsByTemplateTypesResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Document[] response) : 
                 base(timeZone)
         {
             // Keeps the caller's own array, so changes made to it before the message is sent show

@@ -8,13 +8,13 @@ namespace ZenreTix.Services84.Wcf.WcfDocumentService
     public class GetProjectDocumentsByTemplateHeadingResponse : SoWcfResponse
     {
         [System.ServiceModel.MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfDocumentService.Document[] Response;
+        public ZenreTix.Services84.Document[] Response;
 
         public GetProjectDocumentsByTemplateHeadingResponse()
         {
         }
 
-        public GetProjectDocumentsByTemplateHeadingResponse(ZenreTix.Services84.Wcf.WcfDocumentService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfDocumentService.Document[] response) : 
+        public GetProjectDocumentsByTemplateHeadingResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Document[] response) : 
                 base(timeZone)
         {
             // The array is held by reference, not copied.

@@ -7,7 +7,7 @@ namespace ZenreTix.Services84.Wcf.WcfDocumentService
         /// Order 0 makes this the first and only element inside the wrapper.
         /// </summary>
         [System.ServiceModel.MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfDocumentService.Document[] Response;
+        public ZenreTix.Services84.Document[] Response;
 
         /// <summary>
         /// Response stays null until it is assigned.
@@ -16,7 +16,7 @@ namespace ZenreTix.Services84.Wcf.WcfDocumentService
         {
         }
 
-        public GetProjectDocumentsResponse(ZenreTix.Services84.Wcf.WcfDocumentService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfDocumentService.Document[] response) : 
+        public GetProjectDocumentsResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Document[] response) : 
                 base(timeZone)
         {
             this.Response = response;

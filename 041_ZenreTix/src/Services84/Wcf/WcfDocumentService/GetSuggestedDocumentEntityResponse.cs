@@ -7,7 +7,7 @@ namespace ZenreTix.Services84.Wcf.WcfDocumentService
         /// Holds a single entity rather than an array, unlike the document list responses.
         /// </summary>
         [System.ServiceModel.MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfDocumentService.SuggestedDocumentEntity Response;
+        public ZenreTix.Services84.SuggestedDocumentEntity Response;
 
         public GetSuggestedDocumentEntityResponse()
         {
@@ -16,7 +16,7 @@ namespace ZenreTix.Services84.Wcf.WcfDocumentService
         /// <summary>
         /// The entity is stored by reference as passed, and null is kept as is.
         /// </summary>
-        public GetSuggestedDocumentEntityResponse(ZenreTix.Services84.Wcf.WcfDocumentService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfDocumentService.SuggestedDocumentEntity response) : 
+        public GetSuggestedDocumentEntityResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.SuggestedDocumentEntity response) : 
                 base(timeZone)
         {
             this.Response = response;

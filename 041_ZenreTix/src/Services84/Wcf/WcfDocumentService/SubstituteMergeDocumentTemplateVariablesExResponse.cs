@@ -1,7 +1,5 @@
 using System;
 using System.ServiceModel;
-using ZenreTix.Services84.Contract.Callback;
-using ZenreTix.Services84.Contract.Data;
 namespace ZenreTix.Services84.Wcf.WcfDocumentService 
 {
 	[MessageContract(WrapperName="SubstituteMergeDocumentTemplateVariablesExResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]

@@ -1,7 +1,6 @@
 using System.Web.Services.Protocols;
 using System.Xml.Serialization;
 using System.ServiceModel;
-using ZenreTix.Services84.Wcf.WcfEmailService;
 
 namespace ZenreTix.Services84.Wcf.WcfEMailService
 {

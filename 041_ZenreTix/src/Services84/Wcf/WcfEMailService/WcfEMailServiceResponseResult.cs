@@ -1,5 +1,4 @@
 using System.ServiceModel;
-using ZenreTix.Services84.Wcf.Properties;
 
 namespace ZenreTix.Services84.Wcf.WcfEMailService {
     #region Responses

@@ -1,4 +1,3 @@
-using ZenreTix.Services84.Wcf.Shared;
 using System.ServiceModel;
 
 namespace ZenreTix.Services84.Wcf.WcfFindService

@@ -33,7 +33,7 @@ namespace ZenreTix.Services84.Wcf.WcfFindService
         /// The time zone goes to the base constructor before the body is assigned. The response
         /// object is stored as given, with no check for null.
         /// </summary>
-        public GetCriteriaInformationResponse(ZenreTix.Services84.SoTimeZoneHeader timeZone, ZenreTix.Services84.CriteriaInformation response) : 
+        public GetCriteriaInformationResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.CriteriaInformation response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -50,7 +50,7 @@ namespace ZenreTix.Services84.Wcf.WcfFindService
         {
         }
 
-        public GetCriteriaInformationWithContextResponse(ZenreTix.Services84.SoTimeZoneHeader timeZone, ZenreTix.Services84.CriteriaInformation response) : 
+        public GetCriteriaInformationWithContextResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.CriteriaInformation response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -72,7 +72,7 @@ namespace ZenreTix.Services84.Wcf.WcfFindService
         {
         }
 
-        public SaveRestrictionsResponse(ZenreTix.Services84.SoTimeZoneHeader timeZone) : 
+        public SaveRestrictionsResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone)
         {
         }
@@ -89,7 +89,7 @@ namespace ZenreTix.Services84.Wcf.WcfFindService
         {
         }
 
-        public SaveRestrictionsWithContextResponse(ZenreTix.Services84.SoTimeZoneHeader timeZone) : 
+        public SaveRestrictionsWithContextResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone)
         {
         }
@@ -105,7 +105,7 @@ namespace ZenreTix.Services84.Wcf.WcfFindService
         {
         }
 
-        public SaveRestrictionsAndGetCriteriaInformationResponse(ZenreTix.Services84.SoTimeZoneHeader timeZone, ZenreTix.Services84.CriteriaInformation response) : 
+        public SaveRestrictionsAndGetCriteriaInformationResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.CriteriaInformation response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -131,7 +131,7 @@ namespace ZenreTix.Services84.Wcf.WcfFindService
         {
         }
 
-        public FindResponse(ZenreTix.Services84.SoTimeZoneHeader timeZone, ZenreTix.Services84.FindResults response) : 
+        public FindResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.FindResults response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -148,7 +148,7 @@ namespace ZenreTix.Services84.Wcf.WcfFindService
         {
         }
 
-        public FindFromRestrictionsResponse(ZenreTix.Services84.SoTimeZoneHeader timeZone, ZenreTix.Services84.FindResults response) : 
+        public FindFromRestrictionsResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.FindResults response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -165,7 +165,7 @@ namespace ZenreTix.Services84.Wcf.WcfFindService
         {
         }
 
-        public FindFromRestrictionsColumnsResponse(ZenreTix.Services84.SoTimeZoneHeader timeZone, ZenreTix.Services84.FindResults response) : 
+        public FindFromRestrictionsColumnsResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.FindResults response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -186,7 +186,7 @@ namespace ZenreTix.Services84.Wcf.WcfFindService
         {
         }
 
-        public GetAvailableRestrictionColumnsResponse(ZenreTix.Services84.SoTimeZoneHeader timeZone, string[] response) : 
+        public GetAvailableRestrictionColumnsResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, string[] response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -203,7 +203,7 @@ namespace ZenreTix.Services84.Wcf.WcfFindService
         {
         }
 
-        public GetSpecifiedCriteriaInformationWithDefaultsResponse(ZenreTix.Services84.SoTimeZoneHeader timeZone, ZenreTix.Services84.CriteriaInformation response) : 
+        public GetSpecifiedCriteriaInformationWithDefaultsResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.CriteriaInformation response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -220,7 +220,7 @@ namespace ZenreTix.Services84.Wcf.WcfFindService
         {
         }
 
-        public GetSpecifiedCriteriaInformationWithDefaultsWithContextResponse(ZenreTix.Services84.SoTimeZoneHeader timeZone, ZenreTix.Services84.CriteriaInformation response) : 
+        public GetSpecifiedCriteriaInformationWithDefaultsWithContextResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.CriteriaInformation response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -237,7 +237,7 @@ namespace ZenreTix.Services84.Wcf.WcfFindService
         {
         }
 
-        public FindFromRestrictionsColumnsOrderByResponse(ZenreTix.Services84.SoTimeZoneHeader timeZone, ZenreTix.Services84.FindResults response) : 
+        public FindFromRestrictionsColumnsOrderByResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.FindResults response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -257,7 +257,7 @@ namespace ZenreTix.Services84.Wcf.WcfFindService
         {
         }
 
-        public GetDefaultDesiredColumnsResponse(ZenreTix.Services84.SoTimeZoneHeader timeZone, ZenreTix.Services84.ArchiveColumnInfo[] response) : 
+        public GetDefaultDesiredColumnsResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.ArchiveColumnInfo[] response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -277,7 +277,7 @@ namespace ZenreTix.Services84.Wcf.WcfFindService
         {
         }
 
-        public GetDefaultOrderByResponse(ZenreTix.Services84.SoTimeZoneHeader timeZone, ZenreTix.Services84.ArchiveOrderByInfo[] response) : 
+        public GetDefaultOrderByResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.ArchiveOrderByInfo[] response) : 
                 base(timeZone)
         {
             this.Response = response;

@@ -37,7 +37,7 @@ namespace ZenreTix.Services84.Wcf.WcfForeignSystemService {
         /// member's Namespace gives its element a different qualified name.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfForeignSystemService.ForeignAppEntity ForeignAppEntity;
+        public ZenreTix.Services84.ForeignAppEntity ForeignAppEntity;
 
         public SaveForeignAppEntityRequest() {
         }
@@ -46,7 +46,7 @@ namespace ZenreTix.Services84.Wcf.WcfForeignSystemService {
                 base(soCredentials, timeZone) {
         }
 
-        public SaveForeignAppEntityRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfForeignSystemService.ForeignAppEntity foreignAppEntity) : 
+        public SaveForeignAppEntityRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services84.ForeignAppEntity foreignAppEntity) : 
                 base(soCredentials, timeZone) {
             this.ForeignAppEntity = foreignAppEntity;
         }
@@ -258,7 +258,7 @@ namespace ZenreTix.Services84.Wcf.WcfForeignSystemService {
         public string DeviceIdentifier;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=3)]
-        public ZenreTix.Services84.Wcf.WcfForeignSystemService.ForeignDevice ForeignDevice;
+        public ZenreTix.Services84.ForeignDevice ForeignDevice;
         
         public SaveDeviceByIdentifierRequest() {
         }
@@ -270,7 +270,7 @@ namespace ZenreTix.Services84.Wcf.WcfForeignSystemService {
                 base(soCredentials, timeZone) {
         }
 
-        public SaveDeviceByIdentifierRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, string applicationName, string deviceName, string deviceIdentifier, ZenreTix.Services84.Wcf.WcfForeignSystemService.ForeignDevice foreignDevice) : 
+        public SaveDeviceByIdentifierRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, string applicationName, string deviceName, string deviceIdentifier, ZenreTix.Services84.ForeignDevice foreignDevice) : 
                 base(soCredentials, timeZone) {
             this.ApplicationName = applicationName;
             this.DeviceName = deviceName;

@@ -1,7 +1,7 @@
 namespace ZenreTix.Services84.Wcf.WcfFreeTextService
 {
     [System.ServiceModel.MessageContract(WrapperName="GetStatus", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public partial class GetStatusRequest : ZenreTix.Services84.Wcf.WcfFreeTextService.SoWcfAuthenticatedRequest
+    public partial class GetStatusRequest : ZenreTix.Services84.Wcf.SoWcfAuthenticatedRequest
     {
         /// <summary>
         /// GetStatus has no body members, so the wrapper is sent empty. The two constructors differ
@@ -11,14 +11,14 @@ namespace ZenreTix.Services84.Wcf.WcfFreeTextService
         {
         }
         
-        public GetStatusRequest(ZenreTix.Services84.Wcf.WcfFreeTextService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfFreeTextService.SoTimeZoneHeader timeZone) : 
+        public GetStatusRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
     }
     
     [System.ServiceModel.MessageContract(WrapperName="SetEnabled", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public partial class SetEnabledRequest : ZenreTix.Services84.Wcf.WcfFreeTextService.SoWcfAuthenticatedRequest
+    public partial class SetEnabledRequest : ZenreTix.Services84.Wcf.SoWcfAuthenticatedRequest
     {
         /// <summary>
         /// Enabled is a bool with no unset state. A SetEnabledRequest built with either shorter
@@ -31,7 +31,7 @@ namespace ZenreTix.Services84.Wcf.WcfFreeTextService
         {
         }
         
-        public SetEnabledRequest(ZenreTix.Services84.Wcf.WcfFreeTextService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfFreeTextService.SoTimeZoneHeader timeZone) : 
+        public SetEnabledRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
@@ -40,7 +40,7 @@ namespace ZenreTix.Services84.Wcf.WcfFreeTextService
         /// This is the only constructor here that sets Enabled. Use it, or assign the field,
         /// whenever true is meant.
         /// </summary>
-        public SetEnabledRequest(ZenreTix.Services84.Wcf.WcfFreeTextService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfFreeTextService.SoTimeZoneHeader timeZone, bool enabled) : 
+        public SetEnabledRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, bool enabled) : 
                 base(soCredentials, timeZone)
         {
             this.Enabled = enabled;
@@ -48,7 +48,7 @@ namespace ZenreTix.Services84.Wcf.WcfFreeTextService
     }
     
     [System.ServiceModel.MessageContract(WrapperName="SetAutoEnableTravelAreas", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public partial class SetAutoEnableTravelAreasRequest : ZenreTix.Services84.Wcf.WcfFreeTextService.SoWcfAuthenticatedRequest
+    public partial class SetAutoEnableTravelAreasRequest : ZenreTix.Services84.Wcf.SoWcfAuthenticatedRequest
     {
         /// <summary>
         /// AutoEnable behaves the same way: it defaults to false when the three-argument
@@ -61,12 +61,12 @@ namespace ZenreTix.Services84.Wcf.WcfFreeTextService
         {
         }
         
-        public SetAutoEnableTravelAreasRequest(ZenreTix.Services84.Wcf.WcfFreeTextService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfFreeTextService.SoTimeZoneHeader timeZone) : 
+        public SetAutoEnableTravelAreasRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
         
-        public SetAutoEnableTravelAreasRequest(ZenreTix.Services84.Wcf.WcfFreeTextService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfFreeTextService.SoTimeZoneHeader timeZone, bool autoEnable) : 
+        public SetAutoEnableTravelAreasRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, bool autoEnable) : 
                 base(soCredentials, timeZone)
         {
             this.AutoEnable = autoEnable;
@@ -74,7 +74,7 @@ namespace ZenreTix.Services84.Wcf.WcfFreeTextService
     }
     
     [System.ServiceModel.MessageContract(WrapperName="SetSingleWordOperator", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public partial class SetSingleWordOperatorRequest : ZenreTix.Services84.Wcf.WcfFreeTextService.SoWcfAuthenticatedRequest
+    public partial class SetSingleWordOperatorRequest : ZenreTix.Services84.Wcf.SoWcfAuthenticatedRequest
     {
         /// <summary>
         /// This field shares its name with the enum type FreeTextOperator, which C# permits. If
@@ -82,18 +82,18 @@ namespace ZenreTix.Services84.Wcf.WcfFreeTextService
         /// member with that value.
         /// </summary>
         [System.ServiceModel.MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfFreeTextService.FreeTextOperator FreeTextOperator;
+        public ZenreTix.Services84.FreeTextOperator FreeTextOperator;
         
         public SetSingleWordOperatorRequest()
         {
         }
         
-        public SetSingleWordOperatorRequest(ZenreTix.Services84.Wcf.WcfFreeTextService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfFreeTextService.SoTimeZoneHeader timeZone) : 
+        public SetSingleWordOperatorRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
         
-        public SetSingleWordOperatorRequest(ZenreTix.Services84.Wcf.WcfFreeTextService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfFreeTextService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfFreeTextService.FreeTextOperator freeTextOperator) : 
+        public SetSingleWordOperatorRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.FreeTextOperator freeTextOperator) : 
                 base(soCredentials, timeZone)
         {
             this.FreeTextOperator = freeTextOperator;
@@ -101,7 +101,7 @@ namespace ZenreTix.Services84.Wcf.WcfFreeTextService
     }
     
     [System.ServiceModel.MessageContract(WrapperName="SetMultiWordOperator", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public partial class SetMultiWordOperatorRequest : ZenreTix.Services84.Wcf.WcfFreeTextService.SoWcfAuthenticatedRequest
+    public partial class SetMultiWordOperatorRequest : ZenreTix.Services84.Wcf.SoWcfAuthenticatedRequest
     {
         /// <summary>
         /// The body is identical to SetSingleWordOperatorRequest. Only the wrapper names
@@ -109,18 +109,18 @@ namespace ZenreTix.Services84.Wcf.WcfFreeTextService
         /// class sends the operator under the other name.
         /// </summary>
         [System.ServiceModel.MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfFreeTextService.FreeTextOperator FreeTextOperator;
+        public ZenreTix.Services84.FreeTextOperator FreeTextOperator;
         
         public SetMultiWordOperatorRequest()
         {
         }
         
-        public SetMultiWordOperatorRequest(ZenreTix.Services84.Wcf.WcfFreeTextService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfFreeTextService.SoTimeZoneHeader timeZone) : 
+        public SetMultiWordOperatorRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
         
-        public SetMultiWordOperatorRequest(ZenreTix.Services84.Wcf.WcfFreeTextService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfFreeTextService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfFreeTextService.FreeTextOperator freeTextOperator) : 
+        public SetMultiWordOperatorRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.FreeTextOperator freeTextOperator) : 
                 base(soCredentials, timeZone)
         {
             this.FreeTextOperator = freeTextOperator;
@@ -128,7 +128,7 @@ namespace ZenreTix.Services84.Wcf.WcfFreeTextService
     }
     
     [System.ServiceModel.MessageContract(WrapperName="GetStopWordList", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public partial class GetStopWordListRequest : ZenreTix.Services84.Wcf.WcfFreeTextService.SoWcfAuthenticatedRequest
+    public partial class GetStopWordListRequest : ZenreTix.Services84.Wcf.SoWcfAuthenticatedRequest
     {
         /// <summary>
         /// GetStopWordList also has no body members and relies only on its headers.
@@ -137,14 +137,14 @@ namespace ZenreTix.Services84.Wcf.WcfFreeTextService
         {
         }
         
-        public GetStopWordListRequest(ZenreTix.Services84.Wcf.WcfFreeTextService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfFreeTextService.SoTimeZoneHeader timeZone) : 
+        public GetStopWordListRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
     }
     
     [System.ServiceModel.MessageContract(WrapperName="AddWords", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public partial class AddWordsRequest : ZenreTix.Services84.Wcf.WcfFreeTextService.SoWcfAuthenticatedRequest
+    public partial class AddWordsRequest : ZenreTix.Services84.Wcf.SoWcfAuthenticatedRequest
     {
         /// <summary>
         /// StopWords is a single string, unlike the int array in DeleteStopWordsByIdRequest. This
@@ -158,12 +158,12 @@ namespace ZenreTix.Services84.Wcf.WcfFreeTextService
         {
         }
         
-        public AddWordsRequest(ZenreTix.Services84.Wcf.WcfFreeTextService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfFreeTextService.SoTimeZoneHeader timeZone) : 
+        public AddWordsRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
         
-        public AddWordsRequest(ZenreTix.Services84.Wcf.WcfFreeTextService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfFreeTextService.SoTimeZoneHeader timeZone, string stopWords) : 
+        public AddWordsRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, string stopWords) : 
                 base(soCredentials, timeZone)
         {
             this.StopWords = stopWords;
@@ -171,7 +171,7 @@ namespace ZenreTix.Services84.Wcf.WcfFreeTextService
     }
     
     [System.ServiceModel.MessageContract(WrapperName="DeleteStopWordsById", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public partial class DeleteStopWordsByIdRequest : ZenreTix.Services84.Wcf.WcfFreeTextService.SoWcfAuthenticatedRequest
+    public partial class DeleteStopWordsByIdRequest : ZenreTix.Services84.Wcf.SoWcfAuthenticatedRequest
     {
         /// <summary>
         /// StopWordIds is null when unset, and an empty array is also accepted. The two are
@@ -184,12 +184,12 @@ namespace ZenreTix.Services84.Wcf.WcfFreeTextService
         {
         }
         
-        public DeleteStopWordsByIdRequest(ZenreTix.Services84.Wcf.WcfFreeTextService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfFreeTextService.SoTimeZoneHeader timeZone) : 
+        public DeleteStopWordsByIdRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
         
-        public DeleteStopWordsByIdRequest(ZenreTix.Services84.Wcf.WcfFreeTextService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfFreeTextService.SoTimeZoneHeader timeZone, int[] stopWordIds) : 
+        public DeleteStopWordsByIdRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, int[] stopWordIds) : 
                 base(soCredentials, timeZone)
         {
             // The array is stored by reference. Caller edits made before sending change which ids
@@ -199,7 +199,7 @@ namespace ZenreTix.Services84.Wcf.WcfFreeTextService
     }
     
     [System.ServiceModel.MessageContract(WrapperName="GetSuggestedStopWords", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public partial class GetSuggestedStopWordsRequest : ZenreTix.Services84.Wcf.WcfFreeTextService.SoWcfAuthenticatedRequest
+    public partial class GetSuggestedStopWordsRequest : ZenreTix.Services84.Wcf.SoWcfAuthenticatedRequest
     {
         /// <summary>
         /// CountWords is not range-checked here. It defaults to 0, and negative values are sent as
@@ -212,12 +212,12 @@ namespace ZenreTix.Services84.Wcf.WcfFreeTextService
         {
         }
         
-        public GetSuggestedStopWordsRequest(ZenreTix.Services84.Wcf.WcfFreeTextService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfFreeTextService.SoTimeZoneHeader timeZone) : 
+        public GetSuggestedStopWordsRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
         
-        public GetSuggestedStopWordsRequest(ZenreTix.Services84.Wcf.WcfFreeTextService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfFreeTextService.SoTimeZoneHeader timeZone, int countWords) : 
+        public GetSuggestedStopWordsRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, int countWords) : 
                 base(soCredentials, timeZone)
         {
             this.CountWords = countWords;

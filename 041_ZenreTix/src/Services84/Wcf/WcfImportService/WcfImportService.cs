@@ -1,7 +1,7 @@
 namespace ZenreTix.Services84.Wcf.WcfImportService
 {
     [System.ServiceModel.MessageContract(WrapperName="PreviewImport", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public partial class PreviewImportRequest : ZenreTix.Services84.Wcf.WcfImportService.SoWcfAuthenticatedRequest
+    public partial class PreviewImportRequest : ZenreTix.Services84.Wcf.SoWcfAuthenticatedRequest
     {
         /// <summary>
         /// The body goes out as ImportLines, ColumnDefinition, Culture, Context (Order 0 to 3)
@@ -9,7 +9,7 @@ namespace ZenreTix.Services84.Wcf.WcfImportService
         /// server reads.
         /// </summary>
         [System.ServiceModel.MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfImportService.ImportLine[] ImportLines;
+        public ZenreTix.Services84.ImportLine[] ImportLines;
         
         [System.ServiceModel.MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=1)]
         public string[] ColumnDefinition;
@@ -27,12 +27,12 @@ namespace ZenreTix.Services84.Wcf.WcfImportService
         {
         }
         
-        public PreviewImportRequest(ZenreTix.Services84.Wcf.WcfImportService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfImportService.SoTimeZoneHeader timeZone) : 
+        public PreviewImportRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
         
-        public PreviewImportRequest(ZenreTix.Services84.Wcf.WcfImportService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfImportService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfImportService.ImportLine[] importLines, string[] columnDefinition, string culture, string context) : 
+        public PreviewImportRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.ImportLine[] importLines, string[] columnDefinition, string culture, string context) : 
                 base(soCredentials, timeZone)
         {
             // Both arrays are kept by reference. Edits to the caller's arrays before sending
@@ -45,7 +45,7 @@ namespace ZenreTix.Services84.Wcf.WcfImportService
     }
     
     [System.ServiceModel.MessageContract(WrapperName="SaveImport", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public partial class SaveImportRequest : ZenreTix.Services84.Wcf.WcfImportService.SoWcfAuthenticatedRequest
+    public partial class SaveImportRequest : ZenreTix.Services84.Wcf.SoWcfAuthenticatedRequest
     {
         /// <summary>
         /// This class shares PreviewImportRequest's fields but inserts CreateSelection at Order 2,
@@ -53,7 +53,7 @@ namespace ZenreTix.Services84.Wcf.WcfImportService
         /// by position.
         /// </summary>
         [System.ServiceModel.MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfImportService.ImportLine[] ImportLines;
+        public ZenreTix.Services84.ImportLine[] ImportLines;
         
         [System.ServiceModel.MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=1)]
         public string[] ColumnDefinition;
@@ -74,12 +74,12 @@ namespace ZenreTix.Services84.Wcf.WcfImportService
         {
         }
         
-        public SaveImportRequest(ZenreTix.Services84.Wcf.WcfImportService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfImportService.SoTimeZoneHeader timeZone) : 
+        public SaveImportRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
         
-        public SaveImportRequest(ZenreTix.Services84.Wcf.WcfImportService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfImportService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfImportService.ImportLine[] importLines, string[] columnDefinition, bool createSelection, string culture, string context) : 
+        public SaveImportRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.ImportLine[] importLines, string[] columnDefinition, bool createSelection, string culture, string context) : 
                 base(soCredentials, timeZone)
         {
             // As in PreviewImportRequest, the arrays are assigned by reference, not copied.
@@ -92,7 +92,7 @@ namespace ZenreTix.Services84.Wcf.WcfImportService
     }
     
     [System.ServiceModel.MessageContract(WrapperName="CreateDefaultImportLine", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public partial class CreateDefaultImportLineRequest : ZenreTix.Services84.Wcf.WcfImportService.SoWcfAuthenticatedRequest
+    public partial class CreateDefaultImportLineRequest : ZenreTix.Services84.Wcf.SoWcfAuthenticatedRequest
     {
         /// <summary>
         /// CountColumns is passed through unchecked. Zero or negative values reach the server as
@@ -105,12 +105,12 @@ namespace ZenreTix.Services84.Wcf.WcfImportService
         {
         }
         
-        public CreateDefaultImportLineRequest(ZenreTix.Services84.Wcf.WcfImportService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfImportService.SoTimeZoneHeader timeZone) : 
+        public CreateDefaultImportLineRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
         
-        public CreateDefaultImportLineRequest(ZenreTix.Services84.Wcf.WcfImportService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfImportService.SoTimeZoneHeader timeZone, int countColumns) : 
+        public CreateDefaultImportLineRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, int countColumns) : 
                 base(soCredentials, timeZone)
         {
             this.CountColumns = countColumns;
@@ -118,14 +118,14 @@ namespace ZenreTix.Services84.Wcf.WcfImportService
     }
     
     [System.ServiceModel.MessageContract(WrapperName="CreateErpImportData", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public partial class CreateErpImportDataRequest : ZenreTix.Services84.Wcf.WcfImportService.SoWcfAuthenticatedRequest
+    public partial class CreateErpImportDataRequest : ZenreTix.Services84.Wcf.SoWcfAuthenticatedRequest
     {
         /// <summary>
         /// The shorter constructors leave Restriction and Columns null, ConnectionId 0, and
         /// ErpActorType at the enum's zero value.
         /// </summary>
         [System.ServiceModel.MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfImportService.ArchiveRestrictionInfo[] Restriction;
+        public ZenreTix.Services84.ArchiveRestrictionInfo[] Restriction;
         
         [System.ServiceModel.MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=1)]
         public string[] Columns;
@@ -134,18 +134,18 @@ namespace ZenreTix.Services84.Wcf.WcfImportService
         public int ConnectionId;
         
         [System.ServiceModel.MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=3)]
-        public ZenreTix.Services84.Wcf.WcfImportService.ErpActorType ErpActorType;
+        public ZenreTix.Services84.ErpActorType ErpActorType;
         
         public CreateErpImportDataRequest()
         {
         }
         
-        public CreateErpImportDataRequest(ZenreTix.Services84.Wcf.WcfImportService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfImportService.SoTimeZoneHeader timeZone) : 
+        public CreateErpImportDataRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
         
-        public CreateErpImportDataRequest(ZenreTix.Services84.Wcf.WcfImportService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfImportService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfImportService.ArchiveRestrictionInfo[] restriction, string[] columns, int connectionId, ZenreTix.Services84.Wcf.WcfImportService.ErpActorType erpActorType) : 
+        public CreateErpImportDataRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.ArchiveRestrictionInfo[] restriction, string[] columns, int connectionId, ZenreTix.Services84.ErpActorType erpActorType) : 
                 base(soCredentials, timeZone)
         {
             // Restriction and Columns are assigned by reference. Later edits to the caller's

@@ -1,7 +1,7 @@
 namespace ZenreTix.Services84.Wcf.WcfLicenseService
 {
     [System.ServiceModel.MessageContract(WrapperName="GetUserLicensesMDOList", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public partial class GetUserLicensesMDOListRequest : ZenreTix.Services84.Wcf.WcfLicenseService.SoWcfAuthenticatedRequest
+    public partial class GetUserLicensesMDOListRequest : ZenreTix.Services84.Wcf.SoWcfAuthenticatedRequest
     {
         /// <summary>
         /// This message has no body members, so its GetUserLicensesMDOList wrapper element goes out
@@ -17,14 +17,14 @@ namespace ZenreTix.Services84.Wcf.WcfLicenseService
         /// declare their own header types with the same names, and objects of those types cannot be
         /// passed here.
         /// </summary>
-        public GetUserLicensesMDOListRequest(ZenreTix.Services84.Wcf.WcfLicenseService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfLicenseService.SoTimeZoneHeader timeZone) : 
+        public GetUserLicensesMDOListRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
     }
     
     [System.ServiceModel.MessageContract(WrapperName="GetModuleLicenseFromDB", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public partial class GetModuleLicenseFromDBRequest : ZenreTix.Services84.Wcf.WcfLicenseService.SoWcfAuthenticatedRequest
+    public partial class GetModuleLicenseFromDBRequest : ZenreTix.Services84.Wcf.SoWcfAuthenticatedRequest
     {
         /// <summary>
         /// With IsWrapped set, body members are written inside a GetModuleLicenseFromDB element in
@@ -46,12 +46,12 @@ namespace ZenreTix.Services84.Wcf.WcfLicenseService
         {
         }
         
-        public GetModuleLicenseFromDBRequest(ZenreTix.Services84.Wcf.WcfLicenseService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfLicenseService.SoTimeZoneHeader timeZone) : 
+        public GetModuleLicenseFromDBRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
         
-        public GetModuleLicenseFromDBRequest(ZenreTix.Services84.Wcf.WcfLicenseService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfLicenseService.SoTimeZoneHeader timeZone, string ownerName, string moduleName) : 
+        public GetModuleLicenseFromDBRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, string ownerName, string moduleName) : 
                 base(soCredentials, timeZone)
         {
             this.OwnerName = ownerName;
@@ -60,7 +60,7 @@ namespace ZenreTix.Services84.Wcf.WcfLicenseService
     }
     
     [System.ServiceModel.MessageContract(WrapperName="AddLicenseFromFile", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public partial class AddLicenseFromFileRequest : ZenreTix.Services84.Wcf.WcfLicenseService.SoWcfAuthenticatedRequest
+    public partial class AddLicenseFromFileRequest : ZenreTix.Services84.Wcf.SoWcfAuthenticatedRequest
     {
         /// <summary>
         /// FileContent is sent exactly as given, including null. This class neither reads nor
@@ -73,12 +73,12 @@ namespace ZenreTix.Services84.Wcf.WcfLicenseService
         {
         }
         
-        public AddLicenseFromFileRequest(ZenreTix.Services84.Wcf.WcfLicenseService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfLicenseService.SoTimeZoneHeader timeZone) : 
+        public AddLicenseFromFileRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
         
-        public AddLicenseFromFileRequest(ZenreTix.Services84.Wcf.WcfLicenseService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfLicenseService.SoTimeZoneHeader timeZone, string fileContent) : 
+        public AddLicenseFromFileRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, string fileContent) : 
                 base(soCredentials, timeZone)
         {
             this.FileContent = fileContent;
@@ -86,7 +86,7 @@ namespace ZenreTix.Services84.Wcf.WcfLicenseService
     }
     
     [System.ServiceModel.MessageContract(WrapperName="GetThirdPartyLicenseAssignments", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public partial class GetThirdPartyLicenseAssignmentsRequest : ZenreTix.Services84.Wcf.WcfLicenseService.SoWcfAuthenticatedRequest
+    public partial class GetThirdPartyLicenseAssignmentsRequest : ZenreTix.Services84.Wcf.SoWcfAuthenticatedRequest
     {
         /// <summary>
         /// AssociateId is an int, so a request built without it carries 0 rather than omitting the
@@ -102,12 +102,12 @@ namespace ZenreTix.Services84.Wcf.WcfLicenseService
         {
         }
         
-        public GetThirdPartyLicenseAssignmentsRequest(ZenreTix.Services84.Wcf.WcfLicenseService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfLicenseService.SoTimeZoneHeader timeZone) : 
+        public GetThirdPartyLicenseAssignmentsRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
         
-        public GetThirdPartyLicenseAssignmentsRequest(ZenreTix.Services84.Wcf.WcfLicenseService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfLicenseService.SoTimeZoneHeader timeZone, int associateId, string moduleOwner) : 
+        public GetThirdPartyLicenseAssignmentsRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, int associateId, string moduleOwner) : 
                 base(soCredentials, timeZone)
         {
             this.AssociateId = associateId;
@@ -116,7 +116,7 @@ namespace ZenreTix.Services84.Wcf.WcfLicenseService
     }
     
     [System.ServiceModel.MessageContract(WrapperName="AssignThirdPartyLicenses", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public partial class AssignThirdPartyLicensesRequest : ZenreTix.Services84.Wcf.WcfLicenseService.SoWcfAuthenticatedRequest
+    public partial class AssignThirdPartyLicensesRequest : ZenreTix.Services84.Wcf.SoWcfAuthenticatedRequest
     {
         /// <summary>
         /// The body goes out as AssociateId, ModuleOwner, ModuleLicenseNames (Order 0, 1, 2) inside
@@ -135,12 +135,12 @@ namespace ZenreTix.Services84.Wcf.WcfLicenseService
         {
         }
         
-        public AssignThirdPartyLicensesRequest(ZenreTix.Services84.Wcf.WcfLicenseService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfLicenseService.SoTimeZoneHeader timeZone) : 
+        public AssignThirdPartyLicensesRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
         
-        public AssignThirdPartyLicensesRequest(ZenreTix.Services84.Wcf.WcfLicenseService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfLicenseService.SoTimeZoneHeader timeZone, int associateId, string moduleOwner, string[] moduleLicenseNames) : 
+        public AssignThirdPartyLicensesRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, int associateId, string moduleOwner, string[] moduleLicenseNames) : 
                 base(soCredentials, timeZone)
         {
             // The array is stored by reference, not copied. Changes the caller makes to it before
@@ -152,7 +152,7 @@ namespace ZenreTix.Services84.Wcf.WcfLicenseService
     }
     
     [System.ServiceModel.MessageContract(WrapperName="UnassignThirdPartyLicenses", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public partial class UnassignThirdPartyLicensesRequest : ZenreTix.Services84.Wcf.WcfLicenseService.SoWcfAuthenticatedRequest
+    public partial class UnassignThirdPartyLicensesRequest : ZenreTix.Services84.Wcf.SoWcfAuthenticatedRequest
     {
         /// <summary>
         /// The body layout is identical to AssignThirdPartyLicensesRequest. On the wire the two
@@ -175,12 +175,12 @@ namespace ZenreTix.Services84.Wcf.WcfLicenseService
         {
         }
         
-        public UnassignThirdPartyLicensesRequest(ZenreTix.Services84.Wcf.WcfLicenseService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfLicenseService.SoTimeZoneHeader timeZone) : 
+        public UnassignThirdPartyLicensesRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
         
-        public UnassignThirdPartyLicensesRequest(ZenreTix.Services84.Wcf.WcfLicenseService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfLicenseService.SoTimeZoneHeader timeZone, int associateId, string moduleOwner, string[] moduleLicenseNames) : 
+        public UnassignThirdPartyLicensesRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, int associateId, string moduleOwner, string[] moduleLicenseNames) : 
                 base(soCredentials, timeZone)
         {
             this.AssociateId = associateId;

@@ -1,5 +1,4 @@
 using ZenreTix.Services84.Wcf;
-using ZenreTix.Services.Versioned.Contract;
 
 namespace ZenreTix.Services84.Wcf.WcfLicenseService
 {
@@ -53,7 +52,7 @@ namespace ZenreTix.Services84.Wcf.WcfLicenseService
     public class GetModuleLicenseHistoryFromLicenseServerRequest : SoWcfAuthenticatedRequest
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-        public ZenreTix.Services84.Wcf.ExtendedLicenseInfo LicenseInfo;
+        public ZenreTix.Services84.ExtendedLicenseInfo LicenseInfo;
 
         /// <summary>
         /// Order fixes the element sequence inside the wrapper: LicenseInfo first, then
@@ -61,7 +60,7 @@ namespace ZenreTix.Services84.Wcf.WcfLicenseService
         /// declarations stay where they are.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 1)]
-        public ZenreTix.Services84.Wcf.ExtendedModuleLicense ModuleLicense;
+        public ZenreTix.Services84.ExtendedModuleLicense ModuleLicense;
 
         public GetModuleLicenseHistoryFromLicenseServerRequest()
         {
@@ -75,7 +74,7 @@ namespace ZenreTix.Services84.Wcf.WcfLicenseService
         /// <summary>
         /// The arguments follow the body members' Order, so licenseInfo comes before moduleLicense.
         /// </summary>
-        public GetModuleLicenseHistoryFromLicenseServerRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.ExtendedLicenseInfo licenseInfo, ZenreTix.Services84.Wcf.ExtendedModuleLicense moduleLicense)
+        public GetModuleLicenseHistoryFromLicenseServerRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services84.ExtendedLicenseInfo licenseInfo, ZenreTix.Services84.ExtendedModuleLicense moduleLicense)
                 : base(soCredentials, timeZone)
         {
             this.LicenseInfo = licenseInfo;
@@ -87,7 +86,7 @@ namespace ZenreTix.Services84.Wcf.WcfLicenseService
     public class ValidateLicenseInfoRequest : SoWcfAuthenticatedRequest
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-        public ZenreTix.Services84.Wcf.ExtendedLicenseInfo LicenseInfo;
+        public ZenreTix.Services84.ExtendedLicenseInfo LicenseInfo;
 
         public ValidateLicenseInfoRequest()
         {
@@ -98,7 +97,7 @@ namespace ZenreTix.Services84.Wcf.WcfLicenseService
         {
         }
 
-        public ValidateLicenseInfoRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.ExtendedLicenseInfo licenseInfo)
+        public ValidateLicenseInfoRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services84.ExtendedLicenseInfo licenseInfo)
                 : base(soCredentials, timeZone)
         {
             this.LicenseInfo = licenseInfo;
@@ -114,7 +113,7 @@ namespace ZenreTix.Services84.Wcf.WcfLicenseService
         /// keep each field's own name.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-        public ZenreTix.Services84.Wcf.ExtendedLicenseInfo NewLicense;
+        public ZenreTix.Services84.ExtendedLicenseInfo NewLicense;
 
         public ActivateLicenseInfoRequest()
         {
@@ -125,7 +124,7 @@ namespace ZenreTix.Services84.Wcf.WcfLicenseService
         {
         }
 
-        public ActivateLicenseInfoRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.ExtendedLicenseInfo newLicense)
+        public ActivateLicenseInfoRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services84.ExtendedLicenseInfo newLicense)
                 : base(soCredentials, timeZone)
         {
             this.NewLicense = newLicense;

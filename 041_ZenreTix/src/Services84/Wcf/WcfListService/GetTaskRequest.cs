@@ -3,7 +3,6 @@ using System.ServiceModel;
 using System.Xml.Serialization;
 
 using ZenreTix.Services84;
-using ZenreTix.Services84.Types;
 using ZenreTix.Services84.Wcf;
 
 

@@ -160,7 +160,7 @@ namespace ZenreTix.Services84.Wcf.WcfListService
         /// the Order values changes the element sequence on the wire.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 1)]
-        public ZenreTix.Services84.Wcf.WcfListService.ListEntity ListEntity;
+        public ZenreTix.Services84.ListEntity ListEntity;
 
         /// <summary>
         /// Both Name and ListEntity stay null with this constructor.
@@ -179,7 +179,7 @@ namespace ZenreTix.Services84.Wcf.WcfListService
             SoCredentialsHeader soCredentials
             , SoTimeZoneHeader timeZone
             , System.String name
-            , ZenreTix.Services84.Wcf.WcfListService.ListEntity listEntity)
+            , ZenreTix.Services84.ListEntity listEntity)
             : base (soCredentials, timeZone)
         {
             this.Name = name;
@@ -228,7 +228,7 @@ namespace ZenreTix.Services84.Wcf.WcfListService
     public partial class SaveListItemEntityRequest : SoWcfAuthenticatedRequest
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-        public ZenreTix.Services84.Wcf.WcfListService.ListItemEntity ListItemEntity;
+        public ZenreTix.Services84.ListItemEntity ListItemEntity;
 
         /// <summary>
         /// ListItemEntity stays null until it is assigned.
@@ -243,7 +243,7 @@ namespace ZenreTix.Services84.Wcf.WcfListService
         public SaveListItemEntityRequest(
             SoCredentialsHeader soCredentials
             , SoTimeZoneHeader timeZone
-            , ZenreTix.Services84.Wcf.WcfListService.ListItemEntity listItemEntity)
+            , ZenreTix.Services84.ListItemEntity listItemEntity)
             : base (soCredentials, timeZone)
         {
             // The entity object is stored by reference, not copied.
@@ -420,7 +420,7 @@ namespace ZenreTix.Services84.Wcf.WcfListService
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 1)]
         public System.Int32 ListItemId;
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 2)]
-        public ZenreTix.Services84.Wcf.WcfListService.SelectableMDOListItem[] UserGroups;
+        public ZenreTix.Services84.SelectableMDOListItem[] UserGroups;
 
         /// <summary>
         /// UserGroups stays null and both ids stay 0 until they are assigned.
@@ -437,7 +437,7 @@ namespace ZenreTix.Services84.Wcf.WcfListService
             , SoTimeZoneHeader timeZone
             , System.Int32 udListDefinitionId
             , System.Int32 listItemId
-            , ZenreTix.Services84.Wcf.WcfListService.SelectableMDOListItem[] userGroups)
+            , ZenreTix.Services84.SelectableMDOListItem[] userGroups)
             : base (soCredentials, timeZone)
         {
             this.UdListDefinitionId = udListDefinitionId;
@@ -465,7 +465,7 @@ namespace ZenreTix.Services84.Wcf.WcfListService
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 1)]
         public System.Int32 ListItemId;
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 2)]
-        public ZenreTix.Services84.Wcf.WcfListService.SelectableMDOListItem[] UserGroups;
+        public ZenreTix.Services84.SelectableMDOListItem[] UserGroups;
 
         /// <summary>
         /// UserGroups stays null until it is assigned.
@@ -482,7 +482,7 @@ namespace ZenreTix.Services84.Wcf.WcfListService
             , SoTimeZoneHeader timeZone
             , System.String udListDefinitionName
             , System.Int32 listItemId
-            , ZenreTix.Services84.Wcf.WcfListService.SelectableMDOListItem[] userGroups)
+            , ZenreTix.Services84.SelectableMDOListItem[] userGroups)
             : base (soCredentials, timeZone)
         {
             this.UdListDefinitionName = udListDefinitionName;
@@ -642,7 +642,7 @@ namespace ZenreTix.Services84.Wcf.WcfListService
         /// Headings uses the same element type, SelectableMDOListItem, as the user-group arrays.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 2)]
-        public ZenreTix.Services84.Wcf.WcfListService.SelectableMDOListItem[] Headings;
+        public ZenreTix.Services84.SelectableMDOListItem[] Headings;
 
         /// <summary>
         /// Headings stays null and both ids stay 0 until they are assigned.
@@ -659,7 +659,7 @@ namespace ZenreTix.Services84.Wcf.WcfListService
             , SoTimeZoneHeader timeZone
             , System.Int32 udListDefinitionId
             , System.Int32 listItemId
-            , ZenreTix.Services84.Wcf.WcfListService.SelectableMDOListItem[] headings)
+            , ZenreTix.Services84.SelectableMDOListItem[] headings)
             : base (soCredentials, timeZone)
         {
             this.UdListDefinitionId = udListDefinitionId;

@@ -1,7 +1,6 @@
 using System.CodeDom.Compiler;
 using System.ServiceModel;
 using System.Xml.Serialization;
-using ZenreTix.Services.Services;
 
 namespace ZenreTix.Services84.Wcf.WcfListService {
   [MessageContractAttribute(WrapperName = "CreateDefaultCurrencyEntityResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]

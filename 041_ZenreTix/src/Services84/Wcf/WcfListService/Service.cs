@@ -1,7 +1,6 @@
 using ZenreTix.Services84.Wcf.WcfListService;
 using ZenreTix.Server.Services.Versioned;
 using System.ServiceModel;
-using ZenreTix.Services84.Wcf.ListService;
 
 namespace ZenreTix.Services84.Wcf.WcfListService
 {
@@ -23,7 +22,7 @@ namespace ZenreTix.Services84.Wcf.WcfListService
 		/// Order 0 places it first, and here it is the only body member.
 		/// </summary>
 		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-		public ZenreTix.Services84.Wcf.ListService.ProjectTypeEntity ProjectTypeEntity;
+		public ZenreTix.Services84.ProjectTypeEntity ProjectTypeEntity;
 		
 		/// <summary>
 		/// This parameterless constructor has to be written out, because declaring the other
@@ -38,7 +37,7 @@ namespace ZenreTix.Services84.Wcf.WcfListService
 		/// This overload sets only the headers, so ProjectTypeEntity stays null until it is
 		/// assigned.
 		/// </summary>
-		public SaveProjectTypeEntityRequest(ZenreTix.Services84.Wcf.ListService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.ListService.SoTimeZoneHeader timeZone) : 
+		public SaveProjectTypeEntityRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
 				base(soCredentials, timeZone)
 		{
 		}
@@ -47,7 +46,7 @@ namespace ZenreTix.Services84.Wcf.WcfListService
 		/// The credentials and time-zone headers always go to the base class first, and the body
 		/// field is set only after that.
 		/// </summary>
-		public SaveProjectTypeEntityRequest(ZenreTix.Services84.Wcf.ListService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.ListService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.ListService.ProjectTypeEntity projectTypeEntity) : 
+		public SaveProjectTypeEntityRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.ProjectTypeEntity projectTypeEntity) : 
 				base(soCredentials, timeZone)
 		{
 			this.ProjectTypeEntity = projectTypeEntity;
@@ -70,7 +69,7 @@ namespace ZenreTix.Services84.Wcf.WcfListService
 		{
 		}
 		
-		public CreateDefaultResourceEntityRequest(ZenreTix.Services84.Wcf.ListService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.ListService.SoTimeZoneHeader timeZone) : 
+		public CreateDefaultResourceEntityRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
 				base(soCredentials, timeZone)
 		{
 		}
@@ -81,18 +80,18 @@ namespace ZenreTix.Services84.Wcf.WcfListService
 	{
 		
 		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-		public ZenreTix.Services84.Wcf.ListService.ResourceEntity ResourceEntity;
+		public ZenreTix.Services84.ResourceEntity ResourceEntity;
 		
 		public SaveResourceEntityRequest()
 		{
 		}
 		
-		public SaveResourceEntityRequest(ZenreTix.Services84.Wcf.ListService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.ListService.SoTimeZoneHeader timeZone) : 
+		public SaveResourceEntityRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
 				base(soCredentials, timeZone)
 		{
 		}
 		
-		public SaveResourceEntityRequest(ZenreTix.Services84.Wcf.ListService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.ListService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.ListService.ResourceEntity resourceEntity) : 
+		public SaveResourceEntityRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.ResourceEntity resourceEntity) : 
 				base(soCredentials, timeZone)
 		{
 			this.ResourceEntity = resourceEntity;
@@ -117,12 +116,12 @@ namespace ZenreTix.Services84.Wcf.WcfListService
 		/// <summary>
 		/// This overload leaves ResourceEntityId at 0.
 		/// </summary>
-		public DeleteResourceEntityRequest(ZenreTix.Services84.Wcf.ListService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.ListService.SoTimeZoneHeader timeZone) : 
+		public DeleteResourceEntityRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
 				base(soCredentials, timeZone)
 		{
 		}
 		
-		public DeleteResourceEntityRequest(ZenreTix.Services84.Wcf.ListService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.ListService.SoTimeZoneHeader timeZone, int resourceEntityId) : 
+		public DeleteResourceEntityRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, int resourceEntityId) : 
 				base(soCredentials, timeZone)
 		{
 			this.ResourceEntityId = resourceEntityId;
@@ -141,7 +140,7 @@ namespace ZenreTix.Services84.Wcf.WcfListService
 		{
 		}
 		
-		public CreateDefaultSaleStageEntityRequest(ZenreTix.Services84.Wcf.ListService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.ListService.SoTimeZoneHeader timeZone) : 
+		public CreateDefaultSaleStageEntityRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
 				base(soCredentials, timeZone)
 		{
 		}
@@ -156,7 +155,7 @@ namespace ZenreTix.Services84.Wcf.WcfListService
 	{
 		
 		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-		public ZenreTix.Services84.Wcf.ListService.SaleStageEntity SaleStageEntity;
+		public ZenreTix.Services84.SaleStageEntity SaleStageEntity;
 		
 		public SaveSaleStageEntityRequest()
 		{
@@ -165,12 +164,12 @@ namespace ZenreTix.Services84.Wcf.WcfListService
 		/// <summary>
 		/// SaleStageEntity stays null when this overload is used.
 		/// </summary>
-		public SaveSaleStageEntityRequest(ZenreTix.Services84.Wcf.ListService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.ListService.SoTimeZoneHeader timeZone) : 
+		public SaveSaleStageEntityRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
 				base(soCredentials, timeZone)
 		{
 		}
 		
-		public SaveSaleStageEntityRequest(ZenreTix.Services84.Wcf.ListService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.ListService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.ListService.SaleStageEntity saleStageEntity) : 
+		public SaveSaleStageEntityRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.SaleStageEntity saleStageEntity) : 
 				base(soCredentials, timeZone)
 		{
 			this.SaleStageEntity = saleStageEntity;
@@ -185,7 +184,7 @@ namespace ZenreTix.Services84.Wcf.WcfListService
 		{
 		}
 		
-		public CreateDefaultSaleTypeEntityRequest(ZenreTix.Services84.Wcf.ListService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.ListService.SoTimeZoneHeader timeZone) : 
+		public CreateDefaultSaleTypeEntityRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
 				base(soCredentials, timeZone)
 		{
 		}
@@ -196,18 +195,18 @@ namespace ZenreTix.Services84.Wcf.WcfListService
 	{
 		
 		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-		public ZenreTix.Services84.Wcf.ListService.SaleTypeEntity SaleTypeEntity;
+		public ZenreTix.Services84.SaleTypeEntity SaleTypeEntity;
 		
 		public SaveSaleTypeEntityRequest()
 		{
 		}
 		
-		public SaveSaleTypeEntityRequest(ZenreTix.Services84.Wcf.ListService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.ListService.SoTimeZoneHeader timeZone) : 
+		public SaveSaleTypeEntityRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
 				base(soCredentials, timeZone)
 		{
 		}
 		
-		public SaveSaleTypeEntityRequest(ZenreTix.Services84.Wcf.ListService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.ListService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.ListService.SaleTypeEntity saleTypeEntity) : 
+		public SaveSaleTypeEntityRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.SaleTypeEntity saleTypeEntity) : 
 				base(soCredentials, timeZone)
 		{
 			this.SaleTypeEntity = saleTypeEntity;
@@ -222,7 +221,7 @@ namespace ZenreTix.Services84.Wcf.WcfListService
 		{
 		}
 		
-		public CreateDefaultWebPanelEntityRequest(ZenreTix.Services84.Wcf.ListService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.ListService.SoTimeZoneHeader timeZone) : 
+		public CreateDefaultWebPanelEntityRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
 				base(soCredentials, timeZone)
 		{
 		}
@@ -233,18 +232,18 @@ namespace ZenreTix.Services84.Wcf.WcfListService
 	{
 		
 		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-		public ZenreTix.Services84.Wcf.ListService.WebPanelEntity WebPanelEntity;
+		public ZenreTix.Services84.WebPanelEntity WebPanelEntity;
 		
 		public SaveWebPanelEntityRequest()
 		{
 		}
 		
-		public SaveWebPanelEntityRequest(ZenreTix.Services84.Wcf.ListService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.ListService.SoTimeZoneHeader timeZone) : 
+		public SaveWebPanelEntityRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
 				base(soCredentials, timeZone)
 		{
 		}
 		
-		public SaveWebPanelEntityRequest(ZenreTix.Services84.Wcf.ListService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.ListService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.ListService.WebPanelEntity webPanelEntity) : 
+		public SaveWebPanelEntityRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.WebPanelEntity webPanelEntity) : 
 				base(soCredentials, timeZone)
 		{
 			this.WebPanelEntity = webPanelEntity;
@@ -259,7 +258,7 @@ namespace ZenreTix.Services84.Wcf.WcfListService
 		{
 		}
 		
-		public CreateDefaultExtAppEntityRequest(ZenreTix.Services84.Wcf.ListService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.ListService.SoTimeZoneHeader timeZone) : 
+		public CreateDefaultExtAppEntityRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
 				base(soCredentials, timeZone)
 		{
 		}
@@ -270,18 +269,18 @@ namespace ZenreTix.Services84.Wcf.WcfListService
 	{
 		
 		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-		public ZenreTix.Services84.Wcf.ListService.ExtAppEntity ExtAppEntity;
+		public ZenreTix.Services84.ExtAppEntity ExtAppEntity;
 		
 		public SaveExtAppEntityRequest()
 		{
 		}
 		
-		public SaveExtAppEntityRequest(ZenreTix.Services84.Wcf.ListService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.ListService.SoTimeZoneHeader timeZone) : 
+		public SaveExtAppEntityRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
 				base(soCredentials, timeZone)
 		{
 		}
 		
-		public SaveExtAppEntityRequest(ZenreTix.Services84.Wcf.ListService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.ListService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.ListService.ExtAppEntity extAppEntity) : 
+		public SaveExtAppEntityRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.ExtAppEntity extAppEntity) : 
 				base(soCredentials, timeZone)
 		{
 			this.ExtAppEntity = extAppEntity;
@@ -296,7 +295,7 @@ namespace ZenreTix.Services84.Wcf.WcfListService
 		{
 		}
 		
-		public CreateDefaultDocumentTemplateEntityRequest(ZenreTix.Services84.Wcf.ListService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.ListService.SoTimeZoneHeader timeZone) : 
+		public CreateDefaultDocumentTemplateEntityRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
 				base(soCredentials, timeZone)
 		{
 		}
@@ -307,18 +306,18 @@ namespace ZenreTix.Services84.Wcf.WcfListService
 	{
 		
 		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-		public ZenreTix.Services84.Wcf.ListService.DocumentTemplateEntity DocumentTemplateEntity;
+		public ZenreTix.Services84.DocumentTemplateEntity DocumentTemplateEntity;
 		
 		public SaveDocumentTemplateEntityRequest()
 		{
 		}
 		
-		public SaveDocumentTemplateEntityRequest(ZenreTix.Services84.Wcf.ListService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.ListService.SoTimeZoneHeader timeZone) : 
+		public SaveDocumentTemplateEntityRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
 				base(soCredentials, timeZone)
 		{
 		}
 		
-		public SaveDocumentTemplateEntityRequest(ZenreTix.Services84.Wcf.ListService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.ListService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.ListService.DocumentTemplateEntity documentTemplateEntity) : 
+		public SaveDocumentTemplateEntityRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.DocumentTemplateEntity documentTemplateEntity) : 
 				base(soCredentials, timeZone)
 		{
 			this.DocumentTemplateEntity = documentTemplateEntity;
@@ -333,7 +332,7 @@ namespace ZenreTix.Services84.Wcf.WcfListService
 		{
 		}
 		
-		public CreateDefaultRelationDefinitionEntityRequest(ZenreTix.Services84.Wcf.ListService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.ListService.SoTimeZoneHeader timeZone) : 
+		public CreateDefaultRelationDefinitionEntityRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
 				base(soCredentials, timeZone)
 		{
 		}
@@ -344,18 +343,18 @@ namespace ZenreTix.Services84.Wcf.WcfListService
 	{
 		
 		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-		public ZenreTix.Services84.Wcf.ListService.RelationDefinitionEntity RelationDefinitionEntity;
+		public ZenreTix.Services84.RelationDefinitionEntity RelationDefinitionEntity;
 		
 		public SaveRelationDefinitionEntityRequest()
 		{
 		}
 		
-		public SaveRelationDefinitionEntityRequest(ZenreTix.Services84.Wcf.ListService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.ListService.SoTimeZoneHeader timeZone) : 
+		public SaveRelationDefinitionEntityRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
 				base(soCredentials, timeZone)
 		{
 		}
 		
-		public SaveRelationDefinitionEntityRequest(ZenreTix.Services84.Wcf.ListService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.ListService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.ListService.RelationDefinitionEntity relationDefinitionEntity) : 
+		public SaveRelationDefinitionEntityRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.RelationDefinitionEntity relationDefinitionEntity) : 
 				base(soCredentials, timeZone)
 		{
 			this.RelationDefinitionEntity = relationDefinitionEntity;
@@ -380,12 +379,12 @@ namespace ZenreTix.Services84.Wcf.WcfListService
 		{
 		}
 		
-		public GetBusinessRequest(ZenreTix.Services84.Wcf.ListService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.ListService.SoTimeZoneHeader timeZone) : 
+		public GetBusinessRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
 				base(soCredentials, timeZone)
 		{
 		}
 		
-		public GetBusinessRequest(ZenreTix.Services84.Wcf.ListService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.ListService.SoTimeZoneHeader timeZone, int businessId) : 
+		public GetBusinessRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, int businessId) : 
 				base(soCredentials, timeZone)
 		{
 			this.BusinessId = businessId;
@@ -410,12 +409,12 @@ namespace ZenreTix.Services84.Wcf.WcfListService
 		/// <summary>
 		/// This overload leaves BusinessIds null.
 		/// </summary>
-		public GetBusinessListRequest(ZenreTix.Services84.Wcf.ListService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.ListService.SoTimeZoneHeader timeZone) : 
+		public GetBusinessListRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
 				base(soCredentials, timeZone)
 		{
 		}
 		
-		public GetBusinessListRequest(ZenreTix.Services84.Wcf.ListService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.ListService.SoTimeZoneHeader timeZone, int[] businessIds) : 
+		public GetBusinessListRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, int[] businessIds) : 
 				base(soCredentials, timeZone)
 		{
 			// The array is stored as the same instance the caller passed. Changes the caller makes
@@ -435,7 +434,7 @@ namespace ZenreTix.Services84.Wcf.WcfListService
 		{
 		}
 		
-		public GetBusinessesRequest(ZenreTix.Services84.Wcf.ListService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.ListService.SoTimeZoneHeader timeZone) : 
+		public GetBusinessesRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
 				base(soCredentials, timeZone)
 		{
 		}
@@ -455,12 +454,12 @@ namespace ZenreTix.Services84.Wcf.WcfListService
 		{
 		}
 		
-		public GetCategoryRequest(ZenreTix.Services84.Wcf.ListService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.ListService.SoTimeZoneHeader timeZone) : 
+		public GetCategoryRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
 				base(soCredentials, timeZone)
 		{
 		}
 		
-		public GetCategoryRequest(ZenreTix.Services84.Wcf.ListService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.ListService.SoTimeZoneHeader timeZone, int categoryId) : 
+		public GetCategoryRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, int categoryId) : 
 				base(soCredentials, timeZone)
 		{
 			this.CategoryId = categoryId;
@@ -481,12 +480,12 @@ namespace ZenreTix.Services84.Wcf.WcfListService
 		{
 		}
 		
-		public GetCategoryListRequest(ZenreTix.Services84.Wcf.ListService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.ListService.SoTimeZoneHeader timeZone) : 
+		public GetCategoryListRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
 				base(soCredentials, timeZone)
 		{
 		}
 		
-		public GetCategoryListRequest(ZenreTix.Services84.Wcf.ListService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.ListService.SoTimeZoneHeader timeZone, int[] categoryIds) : 
+		public GetCategoryListRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, int[] categoryIds) : 
 				base(soCredentials, timeZone)
 		{
 			// As with BusinessIds, the caller's array instance is stored without copying.
@@ -505,7 +504,7 @@ namespace ZenreTix.Services84.Wcf.WcfListService
 		{
 		}
 		
-		public GetCategoriesRequest(ZenreTix.Services84.Wcf.ListService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.ListService.SoTimeZoneHeader timeZone) : 
+		public GetCategoriesRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
 				base(soCredentials, timeZone)
 		{
 		}

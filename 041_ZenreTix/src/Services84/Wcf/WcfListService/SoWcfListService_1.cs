@@ -18,7 +18,7 @@ namespace ZenreTix.Services84.Wcf.WcfListService
         /// it.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.Task Response;
+        public ZenreTix.Services84.Task Response;
         
         /// <summary>
         /// Gives a way to create the reply with no arguments. Response then stays null until it is
@@ -32,7 +32,7 @@ namespace ZenreTix.Services84.Wcf.WcfListService
         /// The header goes to the base constructor, so a reply built here carries the caller's time
         /// zone along with the result.
         /// </summary>
-        public GetDocumentTemplateTaskResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.Task response) : 
+        public GetDocumentTemplateTaskResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Task response) : 
                 base(timeZone)
         {
             // The value is stored as given, with no null check or validation.
@@ -47,13 +47,13 @@ namespace ZenreTix.Services84.Wcf.WcfListService
         /// reply is serialized appear in the message.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.Task[] Response;
+        public ZenreTix.Services84.Task[] Response;
         
         public GetTaskListResponse()
         {
         }
         
-        public GetTaskListResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.Task[] response) : 
+        public GetTaskListResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Task[] response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -67,13 +67,13 @@ namespace ZenreTix.Services84.Wcf.WcfListService
     public class GetTasksResponse : SoWcfResponse
     {        
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.Task[] Response;
+        public ZenreTix.Services84.Task[] Response;
         
         public GetTasksResponse()
         {
         }
         
-        public GetTasksResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.Task[] response) : 
+        public GetTasksResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Task[] response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -87,13 +87,13 @@ namespace ZenreTix.Services84.Wcf.WcfListService
     public class GetDocumentTemplatesTasksResponse : SoWcfResponse
     {        
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.Task[] Response;
+        public ZenreTix.Services84.Task[] Response;
         
         public GetDocumentTemplatesTasksResponse()
         {
         }
         
-        public GetDocumentTemplatesTasksResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.Task[] response) : 
+        public GetDocumentTemplatesTasksResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Task[] response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -108,13 +108,13 @@ namespace ZenreTix.Services84.Wcf.WcfListService
         /// replies.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.TaskListItem[] Response;
+        public ZenreTix.Services84.TaskListItem[] Response;
         
         public GetAllTasksResponse()
         {
         }
         
-        public GetAllTasksResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.TaskListItem[] response) : 
+        public GetAllTasksResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.TaskListItem[] response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -125,13 +125,13 @@ namespace ZenreTix.Services84.Wcf.WcfListService
     public class GetTicketPriorityResponse : SoWcfResponse
     {        
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.TicketPriority Response;
+        public ZenreTix.Services84.TicketPriority Response;
         
         public GetTicketPriorityResponse()
         {
         }
         
-        public GetTicketPriorityResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.TicketPriority response) : 
+        public GetTicketPriorityResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.TicketPriority response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -141,13 +141,13 @@ namespace ZenreTix.Services84.Wcf.WcfListService
     public class GetTicketPriorityListResponse : SoWcfResponse
     {        
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.TicketPriority[] Response;
+        public ZenreTix.Services84.TicketPriority[] Response;
         
         public GetTicketPriorityListResponse()
         {
         }
         
-        public GetTicketPriorityListResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.TicketPriority[] response) : 
+        public GetTicketPriorityListResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.TicketPriority[] response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -161,13 +161,13 @@ namespace ZenreTix.Services84.Wcf.WcfListService
     public class GetTicketPrioritiesResponse : SoWcfResponse
     {        
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.TicketPriority[] Response;
+        public ZenreTix.Services84.TicketPriority[] Response;
         
         public GetTicketPrioritiesResponse()
         {
         }
         
-        public GetTicketPrioritiesResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.TicketPriority[] response) : 
+        public GetTicketPrioritiesResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.TicketPriority[] response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -178,13 +178,13 @@ namespace ZenreTix.Services84.Wcf.WcfListService
     public class GetWebPanelEntityResponse : SoWcfResponse
     {        
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WebPanelEntity Response;
+        public ZenreTix.Services84.WebPanelEntity Response;
         
         public GetWebPanelEntityResponse()
         {
         }
         
-        public GetWebPanelEntityResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WebPanelEntity response) : 
+        public GetWebPanelEntityResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.WebPanelEntity response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -214,13 +214,13 @@ namespace ZenreTix.Services84.Wcf.WcfListService
     public class GetWebPanelListResponse : SoWcfResponse
     {        
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WebPanelEntity[] Response;
+        public ZenreTix.Services84.WebPanelEntity[] Response;
         
         public GetWebPanelListResponse()
         {
         }
         
-        public GetWebPanelListResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WebPanelEntity[] response) : 
+        public GetWebPanelListResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.WebPanelEntity[] response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -253,13 +253,13 @@ namespace ZenreTix.Services84.Wcf.WcfListService
     public class GetAppWebPanelsResponse : SoWcfResponse
     {        
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WebPanelEntity[] Response;
+        public ZenreTix.Services84.WebPanelEntity[] Response;
         
         public GetAppWebPanelsResponse()
         {
         }
         
-        public GetAppWebPanelsResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WebPanelEntity[] response) : 
+        public GetAppWebPanelsResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.WebPanelEntity[] response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -289,13 +289,13 @@ namespace ZenreTix.Services84.Wcf.WcfListService
     public class GetWebPanelByProgIdResponse : SoWcfResponse
     {        
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WebPanelEntity Response;
+        public ZenreTix.Services84.WebPanelEntity Response;
         
         public GetWebPanelByProgIdResponse()
         {
         }
         
-        public GetWebPanelByProgIdResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WebPanelEntity response) : 
+        public GetWebPanelByProgIdResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.WebPanelEntity response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -305,13 +305,13 @@ namespace ZenreTix.Services84.Wcf.WcfListService
     public class GetExtAppEntityResponse : SoWcfResponse
     {        
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.ExtAppEntity Response;
+        public ZenreTix.Services84.ExtAppEntity Response;
         
         public GetExtAppEntityResponse()
         {
         }
         
-        public GetExtAppEntityResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.ExtAppEntity response) : 
+        public GetExtAppEntityResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.ExtAppEntity response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -322,13 +322,13 @@ namespace ZenreTix.Services84.Wcf.WcfListService
     public class GetDocumentTemplateEntityResponse : SoWcfResponse
     {        
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.DocumentTemplateEntity Response;
+        public ZenreTix.Services84.DocumentTemplateEntity Response;
         
         public GetDocumentTemplateEntityResponse()
         {
         }
         
-        public GetDocumentTemplateEntityResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.DocumentTemplateEntity response) : 
+        public GetDocumentTemplateEntityResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.DocumentTemplateEntity response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -342,13 +342,13 @@ namespace ZenreTix.Services84.Wcf.WcfListService
     public class SetDocumentTemplateStreamResponse : SoWcfResponse
     {        
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.DocumentTemplateEntity Response;
+        public ZenreTix.Services84.DocumentTemplateEntity Response;
         
         public SetDocumentTemplateStreamResponse()
         {
         }
         
-        public SetDocumentTemplateStreamResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.DocumentTemplateEntity response) : 
+        public SetDocumentTemplateStreamResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.DocumentTemplateEntity response) : 
                 base(timeZone)
         {
             this.Response = response;

@@ -1,6 +1,5 @@
 using System.ServiceModel;
 using System.ServiceModel.Channels;
-using ZenreTix.Services.Versioned.Contract;
 
 namespace ZenreTix.Services84.Wcf.WcfListService
 {

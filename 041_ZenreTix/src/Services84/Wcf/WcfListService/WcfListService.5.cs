@@ -16,7 +16,7 @@ namespace ZenreTix.Services84.Wcf.WcfListService
         /// changes nothing, but any member added later needs a higher Order to keep this one first.
         /// </summary>
         [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfListService.Position Response;
+        public ZenreTix.Services84.Position Response;
         
         /// <summary>
         /// WCF needs a public parameterless constructor to build the message when it deserializes a
@@ -29,7 +29,7 @@ namespace ZenreTix.Services84.Wcf.WcfListService
         /// The time zone goes to the base class, which keeps it for the reply; the item is stored
         /// as given. A null item is not rejected here.
         /// </summary>
-        public GetPositionResponse(ZenreTix.Services84.Wcf.WcfListService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfListService.Position response) : 
+        public GetPositionResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Position response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -47,12 +47,12 @@ namespace ZenreTix.Services84.Wcf.WcfListService
         /// differently is left to the WCF serializer.
         /// </summary>
         [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfListService.Position[] Response;
+        public ZenreTix.Services84.Position[] Response;
         
         public GetPositionListResponse() {
         }
         
-        public GetPositionListResponse(ZenreTix.Services84.Wcf.WcfListService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfListService.Position[] response) : 
+        public GetPositionListResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Position[] response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -66,12 +66,12 @@ namespace ZenreTix.Services84.Wcf.WcfListService
     public class GetPositionsResponse : SoWcfResponse {
         
         [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfListService.Position[] Response;
+        public ZenreTix.Services84.Position[] Response;
         
         public GetPositionsResponse() {
         }
         
-        public GetPositionsResponse(ZenreTix.Services84.Wcf.WcfListService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfListService.Position[] response) : 
+        public GetPositionsResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Position[] response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -85,12 +85,12 @@ namespace ZenreTix.Services84.Wcf.WcfListService
     public class GetPriorityResponse : SoWcfResponse {
         
         [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfListService.Priority Response;
+        public ZenreTix.Services84.Priority Response;
         
         public GetPriorityResponse() {
         }
         
-        public GetPriorityResponse(ZenreTix.Services84.Wcf.WcfListService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfListService.Priority response) : 
+        public GetPriorityResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Priority response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -104,12 +104,12 @@ namespace ZenreTix.Services84.Wcf.WcfListService
     public class GetPriorityListResponse : SoWcfResponse {
         
         [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfListService.Priority[] Response;
+        public ZenreTix.Services84.Priority[] Response;
         
         public GetPriorityListResponse() {
         }
         
-        public GetPriorityListResponse(ZenreTix.Services84.Wcf.WcfListService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfListService.Priority[] response) : 
+        public GetPriorityListResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Priority[] response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -123,12 +123,12 @@ namespace ZenreTix.Services84.Wcf.WcfListService
     public class GetPrioritiesResponse : SoWcfResponse {
         
         [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfListService.Priority[] Response;
+        public ZenreTix.Services84.Priority[] Response;
         
         public GetPrioritiesResponse() {
         }
         
-        public GetPrioritiesResponse(ZenreTix.Services84.Wcf.WcfListService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfListService.Priority[] response) : 
+        public GetPrioritiesResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Priority[] response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -141,12 +141,12 @@ namespace ZenreTix.Services84.Wcf.WcfListService
     public class GetProductCategoryResponse : SoWcfResponse {
         
         [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfListService.ProductCategory Response;
+        public ZenreTix.Services84.ProductCategory Response;
         
         public GetProductCategoryResponse() {
         }
         
-        public GetProductCategoryResponse(ZenreTix.Services84.Wcf.WcfListService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfListService.ProductCategory response) : 
+        public GetProductCategoryResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.ProductCategory response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -160,12 +160,12 @@ namespace ZenreTix.Services84.Wcf.WcfListService
     public class GetProductCategoriesResponse : SoWcfResponse {
         
         [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfListService.ProductCategory[] Response;
+        public ZenreTix.Services84.ProductCategory[] Response;
         
         public GetProductCategoriesResponse() {
         }
         
-        public GetProductCategoriesResponse(ZenreTix.Services84.Wcf.WcfListService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfListService.ProductCategory[] response) : 
+        public GetProductCategoriesResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.ProductCategory[] response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -178,12 +178,12 @@ namespace ZenreTix.Services84.Wcf.WcfListService
     public class GetProductFamilyResponse : SoWcfResponse {
         
         [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfListService.ProductFamily Response;
+        public ZenreTix.Services84.ProductFamily Response;
         
         public GetProductFamilyResponse() {
         }
         
-        public GetProductFamilyResponse(ZenreTix.Services84.Wcf.WcfListService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfListService.ProductFamily response) : 
+        public GetProductFamilyResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.ProductFamily response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -196,12 +196,12 @@ namespace ZenreTix.Services84.Wcf.WcfListService
     public class GetProductFamiliesResponse : SoWcfResponse {
         
         [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfListService.ProductFamily[] Response;
+        public ZenreTix.Services84.ProductFamily[] Response;
         
         public GetProductFamiliesResponse() {
         }
         
-        public GetProductFamiliesResponse(ZenreTix.Services84.Wcf.WcfListService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfListService.ProductFamily[] response) : 
+        public GetProductFamiliesResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.ProductFamily[] response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -214,12 +214,12 @@ namespace ZenreTix.Services84.Wcf.WcfListService
     public class GetProductTypeResponse : SoWcfResponse {
         
         [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfListService.ProductType Response;
+        public ZenreTix.Services84.ProductType Response;
         
         public GetProductTypeResponse() {
         }
         
-        public GetProductTypeResponse(ZenreTix.Services84.Wcf.WcfListService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfListService.ProductType response) : 
+        public GetProductTypeResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.ProductType response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -232,12 +232,12 @@ namespace ZenreTix.Services84.Wcf.WcfListService
     public class GetProductTypesResponse : SoWcfResponse {
         
         [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfListService.ProductType[] Response;
+        public ZenreTix.Services84.ProductType[] Response;
         
         public GetProductTypesResponse() {
         }
         
-        public GetProductTypesResponse(ZenreTix.Services84.Wcf.WcfListService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfListService.ProductType[] response) : 
+        public GetProductTypesResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.ProductType[] response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -250,12 +250,12 @@ namespace ZenreTix.Services84.Wcf.WcfListService
     public class GetProjectStatusResponse : SoWcfResponse {
         
         [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfListService.ProjectStatus Response;
+        public ZenreTix.Services84.ProjectStatus Response;
         
         public GetProjectStatusResponse() {
         }
         
-        public GetProjectStatusResponse(ZenreTix.Services84.Wcf.WcfListService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfListService.ProjectStatus response) : 
+        public GetProjectStatusResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.ProjectStatus response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -277,7 +277,7 @@ namespace ZenreTix.Services84.Wcf.WcfListService
         /// <summary>
         /// Only the time zone is passed on, because the deletion returns no data.
         /// </summary>
-        public DeleteProjectStatusResponse(ZenreTix.Services84.Wcf.WcfListService.SoTimeZoneHeader timeZone) : 
+        public DeleteProjectStatusResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone) {
         }
     }
@@ -290,12 +290,12 @@ namespace ZenreTix.Services84.Wcf.WcfListService
     public class GetProjectStatusListResponse : SoWcfResponse {
         
         [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfListService.ProjectStatus[] Response;
+        public ZenreTix.Services84.ProjectStatus[] Response;
         
         public GetProjectStatusListResponse() {
         }
         
-        public GetProjectStatusListResponse(ZenreTix.Services84.Wcf.WcfListService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfListService.ProjectStatus[] response) : 
+        public GetProjectStatusListResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.ProjectStatus[] response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -308,12 +308,12 @@ namespace ZenreTix.Services84.Wcf.WcfListService
     public class GetProjectStatusesResponse : SoWcfResponse {
         
         [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfListService.ProjectStatus[] Response;
+        public ZenreTix.Services84.ProjectStatus[] Response;
         
         public GetProjectStatusesResponse() {
         }
         
-        public GetProjectStatusesResponse(ZenreTix.Services84.Wcf.WcfListService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfListService.ProjectStatus[] response) : 
+        public GetProjectStatusesResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.ProjectStatus[] response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -326,12 +326,12 @@ namespace ZenreTix.Services84.Wcf.WcfListService
     public class GetProjectTypeResponse : SoWcfResponse {
         
         [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfListService.ProjectType Response;
+        public ZenreTix.Services84.ProjectType Response;
         
         public GetProjectTypeResponse() {
         }
         
-        public GetProjectTypeResponse(ZenreTix.Services84.Wcf.WcfListService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfListService.ProjectType response) : 
+        public GetProjectTypeResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.ProjectType response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -349,12 +349,12 @@ namespace ZenreTix.Services84.Wcf.WcfListService
         /// GetProjectTypeResponse.
         /// </summary>
         [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfListService.ProjectTypeEntity Response;
+        public ZenreTix.Services84.ProjectTypeEntity Response;
         
         public GetProjectTypeEntityResponse() {
         }
         
-        public GetProjectTypeEntityResponse(ZenreTix.Services84.Wcf.WcfListService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfListService.ProjectTypeEntity response) : 
+        public GetProjectTypeEntityResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.ProjectTypeEntity response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -368,12 +368,12 @@ namespace ZenreTix.Services84.Wcf.WcfListService
     public class GetProjectTypeListResponse : SoWcfResponse {
         
         [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfListService.ProjectType[] Response;
+        public ZenreTix.Services84.ProjectType[] Response;
         
         public GetProjectTypeListResponse() {
         }
         
-        public GetProjectTypeListResponse(ZenreTix.Services84.Wcf.WcfListService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfListService.ProjectType[] response) : 
+        public GetProjectTypeListResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.ProjectType[] response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -386,12 +386,12 @@ namespace ZenreTix.Services84.Wcf.WcfListService
     public class GetProjectTypesResponse : SoWcfResponse {
         
         [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfListService.ProjectType[] Response;
+        public ZenreTix.Services84.ProjectType[] Response;
         
         public GetProjectTypesResponse() {
         }
         
-        public GetProjectTypesResponse(ZenreTix.Services84.Wcf.WcfListService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfListService.ProjectType[] response) : 
+        public GetProjectTypesResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.ProjectType[] response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -404,12 +404,12 @@ namespace ZenreTix.Services84.Wcf.WcfListService
     public class GetRatingResponse : SoWcfResponse {
         
         [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfListService.Rating Response;
+        public ZenreTix.Services84.Rating Response;
         
         public GetRatingResponse() {
         }
         
-        public GetRatingResponse(ZenreTix.Services84.Wcf.WcfListService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfListService.Rating response) : 
+        public GetRatingResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Rating response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -422,12 +422,12 @@ namespace ZenreTix.Services84.Wcf.WcfListService
     public class GetRatingListResponse : SoWcfResponse {
         
         [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfListService.Rating[] Response;
+        public ZenreTix.Services84.Rating[] Response;
         
         public GetRatingListResponse() {
         }
         
-        public GetRatingListResponse(ZenreTix.Services84.Wcf.WcfListService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfListService.Rating[] response) : 
+        public GetRatingListResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Rating[] response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -440,12 +440,12 @@ namespace ZenreTix.Services84.Wcf.WcfListService
     public class GetRatingsResponse : SoWcfResponse {
         
         [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfListService.Rating[] Response;
+        public ZenreTix.Services84.Rating[] Response;
         
         public GetRatingsResponse() {
         }
         
-        public GetRatingsResponse(ZenreTix.Services84.Wcf.WcfListService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfListService.Rating[] response) : 
+        public GetRatingsResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Rating[] response) : 
                 base(timeZone) {
             this.Response = response;
         }

@@ -1,4 +1,3 @@
-using ZenreTix.Services.Versioned.Contract;
 
 namespace ZenreTix.Services84.Wcf.WcfListService
 {
@@ -97,7 +96,7 @@ namespace ZenreTix.Services84.Wcf.WcfListService
         /// caller assigns it.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-        public ZenreTix.Services84.Wcf.LegalBase LegalBase;
+        public ZenreTix.Services84.LegalBase LegalBase;
 
         public SaveLegalBaseRequest()
         {
@@ -108,7 +107,7 @@ namespace ZenreTix.Services84.Wcf.WcfListService
         {
         }
 
-        public SaveLegalBaseRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.LegalBase legalBase)
+        public SaveLegalBaseRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services84.LegalBase legalBase)
                 : base(soCredentials, timeZone)
         {
             this.LegalBase = legalBase;

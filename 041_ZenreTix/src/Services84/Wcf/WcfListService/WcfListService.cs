@@ -1,6 +1,5 @@
 using System.ServiceModel;
 
-using ZenreTix.Services84.Local;
 
 namespace ZenreTix.Services84.Wcf.WcfListService
 {
@@ -35,7 +34,7 @@ namespace ZenreTix.Services84.Wcf.WcfListService
         /// changes the caller makes to it before the reply is written also appear in the reply. A
         /// null array is stored as given, with no check.
         /// </summary>
-        public GetCustomerLanguageListResponse(ZenreTix.Services84.Local.SoTimeZoneHeader timeZone, Local.CustomerLanguage[] response) :
+        public GetCustomerLanguageListResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, Local.CustomerLanguage[] response) :
             base(timeZone)
         {
             this.Response = response;
@@ -58,7 +57,7 @@ namespace ZenreTix.Services84.Wcf.WcfListService
         {
         }
 
-        public GetCustomerLanguagesResponse(ZenreTix.Services84.Local.SoTimeZoneHeader timeZone, Local.CustomerLanguage[] response) :
+        public GetCustomerLanguagesResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, Local.CustomerLanguage[] response) :
             base(timeZone)
         {
             this.Response = response;
@@ -80,7 +79,7 @@ namespace ZenreTix.Services84.Wcf.WcfListService
         {
         }
 
-        public GetDeliveryTermResponse(ZenreTix.Services84.Local.SoTimeZoneHeader timeZone, Local.DeliveryTerm response) :
+        public GetDeliveryTermResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, Local.DeliveryTerm response) :
             base(timeZone)
         {
             this.Response = response;
@@ -102,7 +101,7 @@ namespace ZenreTix.Services84.Wcf.WcfListService
         {
         }
 
-        public GetDeliveryTermsResponse(ZenreTix.Services84.Local.SoTimeZoneHeader timeZone, Local.DeliveryTerm[] response) :
+        public GetDeliveryTermsResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, Local.DeliveryTerm[] response) :
             base(timeZone)
         {
             this.Response = response;
@@ -122,7 +121,7 @@ namespace ZenreTix.Services84.Wcf.WcfListService
         {
         }
 
-        public GetDeliveryTypeResponse(ZenreTix.Services84.Local.SoTimeZoneHeader timeZone, Local.DeliveryType response) :
+        public GetDeliveryTypeResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, Local.DeliveryType response) :
             base(timeZone)
         {
             this.Response = response;
@@ -141,7 +140,7 @@ namespace ZenreTix.Services84.Wcf.WcfListService
         {
         }
 
-        public GetDeliveryTypesResponse(ZenreTix.Services84.Local.SoTimeZoneHeader timeZone, Local.DeliveryType[] response) :
+        public GetDeliveryTypesResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, Local.DeliveryType[] response) :
             base(timeZone)
         {
             this.Response = response;
@@ -161,7 +160,7 @@ namespace ZenreTix.Services84.Wcf.WcfListService
         {
         }
 
-        public GetPaymentTermResponse(ZenreTix.Services84.Local.SoTimeZoneHeader timeZone, Local.PaymentTerm response) :
+        public GetPaymentTermResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, Local.PaymentTerm response) :
             base(timeZone)
         {
             this.Response = response;
@@ -180,7 +179,7 @@ namespace ZenreTix.Services84.Wcf.WcfListService
         {
         }
 
-        public GetPaymentTermsResponse(ZenreTix.Services84.Local.SoTimeZoneHeader timeZone, Local.PaymentTerm[] response) :
+        public GetPaymentTermsResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, Local.PaymentTerm[] response) :
             base(timeZone)
         {
             this.Response = response;
@@ -200,7 +199,7 @@ namespace ZenreTix.Services84.Wcf.WcfListService
         {
         }
 
-        public GetPaymentTypeResponse(ZenreTix.Services84.Local.SoTimeZoneHeader timeZone, Local.PaymentType response) :
+        public GetPaymentTypeResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, Local.PaymentType response) :
             base(timeZone)
         {
             this.Response = response;
@@ -219,7 +218,7 @@ namespace ZenreTix.Services84.Wcf.WcfListService
         {
         }
 
-        public GetPaymentTypesResponse(ZenreTix.Services84.Local.SoTimeZoneHeader timeZone, Local.PaymentType[] response) :
+        public GetPaymentTypesResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, Local.PaymentType[] response) :
             base(timeZone)
         {
             this.Response = response;
@@ -239,7 +238,7 @@ namespace ZenreTix.Services84.Wcf.WcfListService
         {
         }
 
-        public GetDepartmentResponse(ZenreTix.Services84.Local.SoTimeZoneHeader timeZone, Local.Department response) :
+        public GetDepartmentResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, Local.Department response) :
             base(timeZone)
         {
             this.Response = response;
@@ -263,7 +262,7 @@ namespace ZenreTix.Services84.Wcf.WcfListService
         {
         }
 
-        public GetDepartmentListResponse(ZenreTix.Services84.Local.SoTimeZoneHeader timeZone, Local.Department[] response) :
+        public GetDepartmentListResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, Local.Department[] response) :
             base(timeZone)
         {
             this.Response = response;
@@ -283,7 +282,7 @@ namespace ZenreTix.Services84.Wcf.WcfListService
         {
         }
 
-        public GetDepartmentsResponse(ZenreTix.Services84.Local.SoTimeZoneHeader timeZone, Local.Department[] response) :
+        public GetDepartmentsResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, Local.Department[] response) :
             base(timeZone)
         {
             this.Response = response;
@@ -305,7 +304,7 @@ namespace ZenreTix.Services84.Wcf.WcfListService
         {
         }
 
-        public GetDocumentTemplateResponse(ZenreTix.Services84.Local.SoTimeZoneHeader timeZone, DocumentTemplate response) :
+        public GetDocumentTemplateResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, DocumentTemplate response) :
             base(timeZone)
         {
             this.Response = response;
@@ -327,7 +326,7 @@ namespace ZenreTix.Services84.Wcf.WcfListService
         {
         }
 
-        public GetDocumentTemplateListResponse(ZenreTix.Services84.Local.SoTimeZoneHeader timeZone, DocumentTemplate[] response) :
+        public GetDocumentTemplateListResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, DocumentTemplate[] response) :
             base(timeZone)
         {
             this.Response = response;
@@ -345,7 +344,7 @@ namespace ZenreTix.Services84.Wcf.WcfListService
         {
         }
 
-        public GetDocumentTemplatesResponse(ZenreTix.Services84.Local.SoTimeZoneHeader timeZone, DocumentTemplate[] response) :
+        public GetDocumentTemplatesResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, DocumentTemplate[] response) :
             base(timeZone)
         {
             this.Response = response;
@@ -362,7 +361,7 @@ namespace ZenreTix.Services84.Wcf.WcfListService
     {
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-        public ZenreTix.Services84.Local.DocumentTemplateEntity[] Response;
+        public ZenreTix.Services84.DocumentTemplateEntity[] Response;
 
         public GetAllDocumentTemplatesResponse()
         {
@@ -390,7 +389,7 @@ namespace ZenreTix.Services84.Wcf.WcfListService
         {
         }
 
-        public GetHeadingEntityResponse(ZenreTix.Services84.Local.SoTimeZoneHeader timeZone, HeadingEntity response) :
+        public GetHeadingEntityResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, HeadingEntity response) :
             base(timeZone)
         {
             this.Response = response;
@@ -412,7 +411,7 @@ namespace ZenreTix.Services84.Wcf.WcfListService
         {
         }
 
-        public CreateDefaultHeadingFromListDefinitionResponse(ZenreTix.Services84.Local.SoTimeZoneHeader timeZone, HeadingEntity response) :
+        public CreateDefaultHeadingFromListDefinitionResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, HeadingEntity response) :
             base(timeZone)
         {
             this.Response = response;

@@ -1,5 +1,4 @@
 using System.ServiceModel;
-using ZenreTix.Services84.Contract;
 
 
 namespace ZenreTix.Services84.Wcf.WcfListService

@@ -3,8 +3,6 @@ namespace ZenreTix.Services84.Wcf.WcfListService
     using System.CodeDom.Compiler;
     using System.ServiceModel;
     using System.Xml.Serialization;
-    using ZenreTix.Services.Versioned;
-    using ZenreTix.Services.Versioned.Contract;
 
 
     /// <summary>

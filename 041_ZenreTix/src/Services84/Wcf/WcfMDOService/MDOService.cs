@@ -1,7 +1,6 @@
 using System.CodeDom.Compiler;
 using System.ServiceModel;
 using System.Xml.Serialization;
-using ZenreTix.Services.Services;
 
 namespace ZenreTix.Services84.Wcf.WcfMDOService {
   [MessageContractAttribute(WrapperName = "GetSelectableListResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]

@@ -11,7 +11,7 @@ namespace ZenreTix.Services84.Wcf.WcfMDOService {
         /// element or an empty one.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfMDOService.MDOListItem[] Response;
+        public ZenreTix.Services84.MDOListItem[] Response;
         
         /// <summary>
         /// WCF uses this constructor on deserialization. Response stays null until the body is
@@ -24,7 +24,7 @@ namespace ZenreTix.Services84.Wcf.WcfMDOService {
         /// The array is stored by reference, not copied. Changes made to it before the message is
         /// serialized show up in the reply.
         /// </summary>
-        public GetListResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfMDOService.MDOListItem[] response) : 
+        public GetListResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.MDOListItem[] response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -38,12 +38,12 @@ namespace ZenreTix.Services84.Wcf.WcfMDOService {
     public class GetListWithHistoryResponse : SoWcfResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfMDOService.MDOListItem[] Response;
+        public ZenreTix.Services84.MDOListItem[] Response;
         
         public GetListWithHistoryResponse() {
         }
         
-        public GetListWithHistoryResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfMDOService.MDOListItem[] response) : 
+        public GetListWithHistoryResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.MDOListItem[] response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -56,12 +56,12 @@ namespace ZenreTix.Services84.Wcf.WcfMDOService {
     public class GetListWithRestrictionResponse : SoWcfResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfMDOService.MDOListItem[] Response;
+        public ZenreTix.Services84.MDOListItem[] Response;
         
         public GetListWithRestrictionResponse() {
         }
         
-        public GetListWithRestrictionResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfMDOService.MDOListItem[] response) : 
+        public GetListWithRestrictionResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.MDOListItem[] response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -74,12 +74,12 @@ namespace ZenreTix.Services84.Wcf.WcfMDOService {
     public class GetSimpleListResponse : SoWcfResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfMDOService.MDOListItem[] Response;
+        public ZenreTix.Services84.MDOListItem[] Response;
         
         public GetSimpleListResponse() {
         }
         
-        public GetSimpleListResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfMDOService.MDOListItem[] response) : 
+        public GetSimpleListResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.MDOListItem[] response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -92,12 +92,12 @@ namespace ZenreTix.Services84.Wcf.WcfMDOService {
     public class GetListItemResponse : SoWcfResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfMDOService.MDOListItem Response;
+        public ZenreTix.Services84.MDOListItem Response;
         
         public GetListItemResponse() {
         }
         
-        public GetListItemResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfMDOService.MDOListItem response) : 
+        public GetListItemResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.MDOListItem response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -150,12 +150,12 @@ namespace ZenreTix.Services84.Wcf.WcfMDOService {
     public class GetSelectableSimpleListResponse : SoWcfResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfMDOService.SelectableMDOListItem[] Response;
+        public ZenreTix.Services84.SelectableMDOListItem[] Response;
         
         public GetSelectableSimpleListResponse() {
         }
         
-        public GetSelectableSimpleListResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfMDOService.SelectableMDOListItem[] response) : 
+        public GetSelectableSimpleListResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.SelectableMDOListItem[] response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -168,12 +168,12 @@ namespace ZenreTix.Services84.Wcf.WcfMDOService {
     public class GetSelectableListWithRestrictionResponse : SoWcfResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfMDOService.SelectableMDOListItem[] Response;
+        public ZenreTix.Services84.SelectableMDOListItem[] Response;
         
         public GetSelectableListWithRestrictionResponse() {
         }
         
-        public GetSelectableListWithRestrictionResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfMDOService.SelectableMDOListItem[] response) : 
+        public GetSelectableListWithRestrictionResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.SelectableMDOListItem[] response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -186,7 +186,7 @@ namespace ZenreTix.Services84.Wcf.WcfMDOService {
     public class GetSelectableListWithHistoryResponse : SoWcfResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfMDOService.SelectableMDOListItem[] Response;
+        public ZenreTix.Services84.SelectableMDOListItem[] Response;
         
         public GetSelectableListWithHistoryResponse() {
         }
@@ -194,7 +194,7 @@ namespace ZenreTix.Services84.Wcf.WcfMDOService {
         /// <summary>
         /// The array is stored by reference, as in the other list responses.
         /// </summary>
-        public GetSelectableListWithHistoryResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfMDOService.SelectableMDOListItem[] response) : 
+        public GetSelectableListWithHistoryResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.SelectableMDOListItem[] response) : 
                 base(timeZone) {
             this.Response = response;
         }

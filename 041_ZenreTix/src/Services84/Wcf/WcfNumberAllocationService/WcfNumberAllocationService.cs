@@ -9,12 +9,12 @@ namespace ZenreTix.Services84.Wcf.WcfNumberAllocationService
 		/// </summary>
 		[System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
 		[System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-		public ZenreTix.Services84.Wcf.WcfNumberAllocationService.RefCountEntity Response;
+		public ZenreTix.Services84.RefCountEntity Response;
 
 		public CreateDefaultRefCountEntityResponse() {
 		}
 
-		public CreateDefaultRefCountEntityResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfNumberAllocationService.RefCountEntity response)
+		public CreateDefaultRefCountEntityResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.RefCountEntity response)
 				: 
 				base(timeZone) {
 			this.Response = response;
@@ -24,12 +24,12 @@ namespace ZenreTix.Services84.Wcf.WcfNumberAllocationService
 	[System.ServiceModel.MessageContractAttribute(WrapperName="SaveRefCountEntityResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
 	public class SaveRefCountEntityResponse : SoWcfResponse {
 		[System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-		public ZenreTix.Services84.Wcf.WcfNumberAllocationService.RefCountEntity Response;
+		public ZenreTix.Services84.RefCountEntity Response;
 
 		public SaveRefCountEntityResponse() {
 		}
 
-		public SaveRefCountEntityResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfNumberAllocationService.RefCountEntity response)
+		public SaveRefCountEntityResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.RefCountEntity response)
 				: 
 				base(timeZone) {
 			this.Response = response;
@@ -54,12 +54,12 @@ namespace ZenreTix.Services84.Wcf.WcfNumberAllocationService
 	[System.ServiceModel.MessageContractAttribute(WrapperName="GetRefCountEntityResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
 	public class GetRefCountEntityResponse : SoWcfResponse {
 		[System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-		public ZenreTix.Services84.Wcf.WcfNumberAllocationService.RefCountEntity Response;
+		public ZenreTix.Services84.RefCountEntity Response;
 
 		public GetRefCountEntityResponse() {
 		}
 
-		public GetRefCountEntityResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfNumberAllocationService.RefCountEntity response)
+		public GetRefCountEntityResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.RefCountEntity response)
 				: 
 				base(timeZone) {
 			this.Response = response;

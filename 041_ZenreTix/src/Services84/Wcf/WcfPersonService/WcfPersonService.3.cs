@@ -26,12 +26,12 @@ namespace ZenreTix.Services84.Wcf.WcfPersonService
 	[System.ServiceModel.MessageContractAttribute(WrapperName="GetConsentPersonResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
 	public class GetConsentPersonResponse : SoWcfResponse {
 		[System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-		public ZenreTix.Services84.Wcf.WcfPersonService.ConsentPerson Response;
+		public ZenreTix.Services84.ConsentPerson Response;
 
 		public GetConsentPersonResponse() {
 		}
 
-		public GetConsentPersonResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfPersonService.ConsentPerson response)
+		public GetConsentPersonResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.ConsentPerson response)
 				: 
 				base(timeZone) {
 			this.Response = response;

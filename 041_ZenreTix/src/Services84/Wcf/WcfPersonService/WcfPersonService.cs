@@ -29,7 +29,7 @@ namespace ZenreTix.Services84.Wcf.WcfPersonService
         /// Only the credentials and time zone reach the base; PersonEntity stays null until it is
         /// assigned.
         /// </summary>
-        public SavePersonEntityRequest(ZenreTix.Services84.SoCredentialsHeader soCredentials, ZenreTix.Services84.SoTimeZoneHeader timeZone) : 
+        public SavePersonEntityRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
@@ -38,7 +38,7 @@ namespace ZenreTix.Services84.Wcf.WcfPersonService
         /// The credentials and time zone go to the base constructor; this class keeps nothing of
         /// them itself.
         /// </summary>
-        public SavePersonEntityRequest(ZenreTix.Services84.SoCredentialsHeader soCredentials, ZenreTix.Services84.SoTimeZoneHeader timeZone, ZenreTix.Services84.PersonEntity personEntity) : 
+        public SavePersonEntityRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.PersonEntity personEntity) : 
                 base(soCredentials, timeZone)
         {
             this.PersonEntity = personEntity;
@@ -63,12 +63,12 @@ namespace ZenreTix.Services84.Wcf.WcfPersonService
         /// Built this way, PersonEntityId keeps its default of 0, so a delete for id 0 goes out
         /// unless the field is set afterwards.
         /// </summary>
-        public DeletePersonEntityRequest(ZenreTix.Services84.SoCredentialsHeader soCredentials, ZenreTix.Services84.SoTimeZoneHeader timeZone) : 
+        public DeletePersonEntityRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
         
-        public DeletePersonEntityRequest(ZenreTix.Services84.SoCredentialsHeader soCredentials, ZenreTix.Services84.SoTimeZoneHeader timeZone, int personEntityId) : 
+        public DeletePersonEntityRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, int personEntityId) : 
                 base(soCredentials, timeZone)
         {
             this.PersonEntityId = personEntityId;
@@ -87,7 +87,7 @@ namespace ZenreTix.Services84.Wcf.WcfPersonService
         {
         }
         
-        public CreateDefaultConsentPersonRequest(ZenreTix.Services84.SoCredentialsHeader soCredentials, ZenreTix.Services84.SoTimeZoneHeader timeZone) : 
+        public CreateDefaultConsentPersonRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
@@ -104,12 +104,12 @@ namespace ZenreTix.Services84.Wcf.WcfPersonService
         {
         }
         
-        public SaveConsentPersonRequest(ZenreTix.Services84.SoCredentialsHeader soCredentials, ZenreTix.Services84.SoTimeZoneHeader timeZone) : 
+        public SaveConsentPersonRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
         
-        public SaveConsentPersonRequest(ZenreTix.Services84.SoCredentialsHeader soCredentials, ZenreTix.Services84.SoTimeZoneHeader timeZone, ZenreTix.Services84.ConsentPerson consentPerson) : 
+        public SaveConsentPersonRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.ConsentPerson consentPerson) : 
                 base(soCredentials, timeZone)
         {
             this.ConsentPerson = consentPerson;
@@ -130,12 +130,12 @@ namespace ZenreTix.Services84.Wcf.WcfPersonService
         /// <summary>
         /// ConsentPersonId stays 0 here unless it is assigned later.
         /// </summary>
-        public DeleteConsentPersonRequest(ZenreTix.Services84.SoCredentialsHeader soCredentials, ZenreTix.Services84.SoTimeZoneHeader timeZone) : 
+        public DeleteConsentPersonRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
         
-        public DeleteConsentPersonRequest(ZenreTix.Services84.SoCredentialsHeader soCredentials, ZenreTix.Services84.SoTimeZoneHeader timeZone, int consentPersonId) : 
+        public DeleteConsentPersonRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, int consentPersonId) : 
                 base(soCredentials, timeZone)
         {
             this.ConsentPersonId = consentPersonId;
@@ -157,12 +157,12 @@ namespace ZenreTix.Services84.Wcf.WcfPersonService
         {
         }
         
-        public GetPersonRequest(ZenreTix.Services84.SoCredentialsHeader soCredentials, ZenreTix.Services84.SoTimeZoneHeader timeZone) : 
+        public GetPersonRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
         
-        public GetPersonRequest(ZenreTix.Services84.SoCredentialsHeader soCredentials, ZenreTix.Services84.SoTimeZoneHeader timeZone, int personId) : 
+        public GetPersonRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, int personId) : 
                 base(soCredentials, timeZone)
         {
             this.PersonId = personId;
@@ -180,12 +180,12 @@ namespace ZenreTix.Services84.Wcf.WcfPersonService
         {
         }
         
-        public GetPersonEntityRequest(ZenreTix.Services84.SoCredentialsHeader soCredentials, ZenreTix.Services84.SoTimeZoneHeader timeZone) : 
+        public GetPersonEntityRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
         
-        public GetPersonEntityRequest(ZenreTix.Services84.SoCredentialsHeader soCredentials, ZenreTix.Services84.SoTimeZoneHeader timeZone, int personEntityId) : 
+        public GetPersonEntityRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, int personEntityId) : 
                 base(soCredentials, timeZone)
         {
             this.PersonEntityId = personEntityId;
@@ -203,7 +203,7 @@ namespace ZenreTix.Services84.Wcf.WcfPersonService
         {
         }
         
-        public GetMyPersonRequest(ZenreTix.Services84.SoCredentialsHeader soCredentials, ZenreTix.Services84.SoTimeZoneHeader timeZone) : 
+        public GetMyPersonRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
@@ -240,12 +240,12 @@ namespace ZenreTix.Services84.Wcf.WcfPersonService
         /// <summary>
         /// All five strings stay null when this constructor is used.
         /// </summary>
-        public GetSalesRepRequest(ZenreTix.Services84.SoCredentialsHeader soCredentials, ZenreTix.Services84.SoTimeZoneHeader timeZone) : 
+        public GetSalesRepRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
         
-        public GetSalesRepRequest(ZenreTix.Services84.SoCredentialsHeader soCredentials, ZenreTix.Services84.SoTimeZoneHeader timeZone, string contactName, string personFirstname, string personLastname, string emailAddress, string phoneNumber) : 
+        public GetSalesRepRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, string contactName, string personFirstname, string personLastname, string emailAddress, string phoneNumber) : 
                 base(soCredentials, timeZone)
         {
             this.ContactName = contactName;
@@ -267,12 +267,12 @@ namespace ZenreTix.Services84.Wcf.WcfPersonService
         {
         }
         
-        public GetPhonesRequest(ZenreTix.Services84.SoCredentialsHeader soCredentials, ZenreTix.Services84.SoTimeZoneHeader timeZone) : 
+        public GetPhonesRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
         
-        public GetPhonesRequest(ZenreTix.Services84.SoCredentialsHeader soCredentials, ZenreTix.Services84.SoTimeZoneHeader timeZone, int personId) : 
+        public GetPhonesRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, int personId) : 
                 base(soCredentials, timeZone)
         {
             this.PersonId = personId;
@@ -299,12 +299,12 @@ namespace ZenreTix.Services84.Wcf.WcfPersonService
         /// <summary>
         /// PersonEntity stays null and ToCountryId stays 0 until both are assigned.
         /// </summary>
-        public ChangeCountryRequest(ZenreTix.Services84.SoCredentialsHeader soCredentials, ZenreTix.Services84.SoTimeZoneHeader timeZone) : 
+        public ChangeCountryRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
         
-        public ChangeCountryRequest(ZenreTix.Services84.SoCredentialsHeader soCredentials, ZenreTix.Services84.SoTimeZoneHeader timeZone, ZenreTix.Services84.PersonEntity personEntity, int toCountryId) : 
+        public ChangeCountryRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.PersonEntity personEntity, int toCountryId) : 
                 base(soCredentials, timeZone)
         {
             this.PersonEntity = personEntity;
@@ -323,12 +323,12 @@ namespace ZenreTix.Services84.Wcf.WcfPersonService
         {
         }
         
-        public GetAddressRequest(ZenreTix.Services84.SoCredentialsHeader soCredentials, ZenreTix.Services84.SoTimeZoneHeader timeZone) : 
+        public GetAddressRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
         
-        public GetAddressRequest(ZenreTix.Services84.SoCredentialsHeader soCredentials, ZenreTix.Services84.SoTimeZoneHeader timeZone, int personId) : 
+        public GetAddressRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, int personId) : 
                 base(soCredentials, timeZone)
         {
             this.PersonId = personId;
@@ -353,7 +353,7 @@ namespace ZenreTix.Services84.Wcf.WcfPersonService
         {
         }
         
-        public GetAddressByCountryRequest(ZenreTix.Services84.SoCredentialsHeader soCredentials, ZenreTix.Services84.SoTimeZoneHeader timeZone) : 
+        public GetAddressByCountryRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
@@ -361,7 +361,7 @@ namespace ZenreTix.Services84.Wcf.WcfPersonService
         /// <summary>
         /// Arguments follow the body order: personId first, then countryId.
         /// </summary>
-        public GetAddressByCountryRequest(ZenreTix.Services84.SoCredentialsHeader soCredentials, ZenreTix.Services84.SoTimeZoneHeader timeZone, int personId, int countryId) : 
+        public GetAddressByCountryRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, int personId, int countryId) : 
                 base(soCredentials, timeZone)
         {
             this.PersonId = personId;
@@ -380,12 +380,12 @@ namespace ZenreTix.Services84.Wcf.WcfPersonService
         {
         }
         
-        public GetPersonImageRequest(ZenreTix.Services84.SoCredentialsHeader soCredentials, ZenreTix.Services84.SoTimeZoneHeader timeZone) : 
+        public GetPersonImageRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
         
-        public GetPersonImageRequest(ZenreTix.Services84.SoCredentialsHeader soCredentials, ZenreTix.Services84.SoTimeZoneHeader timeZone, int personId) : 
+        public GetPersonImageRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, int personId) : 
                 base(soCredentials, timeZone)
         {
             this.PersonId = personId;
@@ -410,12 +410,12 @@ namespace ZenreTix.Services84.Wcf.WcfPersonService
         {
         }
         
-        public SetPersonImageRequest(ZenreTix.Services84.SoCredentialsHeader soCredentials, ZenreTix.Services84.SoTimeZoneHeader timeZone) : 
+        public SetPersonImageRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
         
-        public SetPersonImageRequest(ZenreTix.Services84.SoCredentialsHeader soCredentials, ZenreTix.Services84.SoTimeZoneHeader timeZone, int personId, byte[] image) : 
+        public SetPersonImageRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, int personId, byte[] image) : 
                 base(soCredentials, timeZone)
         {
             this.PersonId = personId;
@@ -436,12 +436,12 @@ namespace ZenreTix.Services84.Wcf.WcfPersonService
         {
         }
         
-        public CreateDefaultByContactIdRequest(ZenreTix.Services84.SoCredentialsHeader soCredentials, ZenreTix.Services84.SoTimeZoneHeader timeZone) : 
+        public CreateDefaultByContactIdRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
         
-        public CreateDefaultByContactIdRequest(ZenreTix.Services84.SoCredentialsHeader soCredentials, ZenreTix.Services84.SoTimeZoneHeader timeZone, int contactId) : 
+        public CreateDefaultByContactIdRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, int contactId) : 
                 base(soCredentials, timeZone)
         {
             this.ContactId = contactId;
@@ -473,7 +473,7 @@ namespace ZenreTix.Services84.Wcf.WcfPersonService
         /// PersonId and DestinationContactId stay 0 and MoveAfterDate stays DateTime.MinValue
         /// unless they are assigned later.
         /// </summary>
-        public MoveRequest(ZenreTix.Services84.SoCredentialsHeader soCredentials, ZenreTix.Services84.SoTimeZoneHeader timeZone) : 
+        public MoveRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
@@ -482,7 +482,7 @@ namespace ZenreTix.Services84.Wcf.WcfPersonService
         /// Arguments follow the body order 0 to 2. PersonId and destinationContactId are both ints,
         /// so swapping them compiles.
         /// </summary>
-        public MoveRequest(ZenreTix.Services84.SoCredentialsHeader soCredentials, ZenreTix.Services84.SoTimeZoneHeader timeZone, int personId, int destinationContactId, System.DateTime moveAfterDate) : 
+        public MoveRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, int personId, int destinationContactId, System.DateTime moveAfterDate) : 
                 base(soCredentials, timeZone)
         {
             this.PersonId = personId;
@@ -525,7 +525,7 @@ namespace ZenreTix.Services84.Wcf.WcfPersonService
         /// Built this way, the request sends ids 0 and 0, DateTime.MinValue and two false flags
         /// unless the fields are set afterwards.
         /// </summary>
-        public MergeRequest(ZenreTix.Services84.SoCredentialsHeader soCredentials, ZenreTix.Services84.SoTimeZoneHeader timeZone) : 
+        public MergeRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
@@ -534,7 +534,7 @@ namespace ZenreTix.Services84.Wcf.WcfPersonService
         /// The argument order mirrors the body Order 0 to 4. The two ints and the two bools can
         /// each be swapped without a compile error.
         /// </summary>
-        public MergeRequest(ZenreTix.Services84.SoCredentialsHeader soCredentials, ZenreTix.Services84.SoTimeZoneHeader timeZone, int sourcePersonId, int destinationPersonId, System.DateTime moveAfterDate, bool deleteSource, bool replaceEmptyFieldsOnDestination) : 
+        public MergeRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, int sourcePersonId, int destinationPersonId, System.DateTime moveAfterDate, bool deleteSource, bool replaceEmptyFieldsOnDestination) : 
                 base(soCredentials, timeZone)
         {
             this.SourcePersonId = sourcePersonId;
@@ -569,7 +569,7 @@ namespace ZenreTix.Services84.Wcf.WcfPersonService
         {
         }
         
-        public CreateDefaultFromCredentialRequest(ZenreTix.Services84.SoCredentialsHeader soCredentials, ZenreTix.Services84.SoTimeZoneHeader timeZone) : 
+        public CreateDefaultFromCredentialRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
@@ -578,7 +578,7 @@ namespace ZenreTix.Services84.Wcf.WcfPersonService
         /// Arguments follow the body order. The three strings can be swapped without a compile
         /// error, so keep callers aligned with Order 1 to 3.
         /// </summary>
-        public CreateDefaultFromCredentialRequest(ZenreTix.Services84.SoCredentialsHeader soCredentials, ZenreTix.Services84.SoTimeZoneHeader timeZone, int contactId, string credentialType, string credentialValue, string credentialDisplayValue) : 
+        public CreateDefaultFromCredentialRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, int contactId, string credentialType, string credentialValue, string credentialDisplayValue) : 
                 base(soCredentials, timeZone)
         {
             this.ContactId = contactId;
@@ -606,7 +606,7 @@ namespace ZenreTix.Services84.Wcf.WcfPersonService
         {
         }
         
-        public IsNumberValidRequest(ZenreTix.Services84.SoCredentialsHeader soCredentials, ZenreTix.Services84.SoTimeZoneHeader timeZone) : 
+        public IsNumberValidRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
@@ -614,7 +614,7 @@ namespace ZenreTix.Services84.Wcf.WcfPersonService
         /// <summary>
         /// ContactId comes first and number second, matching their Order values.
         /// </summary>
-        public IsNumberValidRequest(ZenreTix.Services84.SoCredentialsHeader soCredentials, ZenreTix.Services84.SoTimeZoneHeader timeZone, int contactId, string number) : 
+        public IsNumberValidRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, int contactId, string number) : 
                 base(soCredentials, timeZone)
         {
             this.ContactId = contactId;

@@ -5,16 +5,16 @@ namespace ZenreTix.Services84.Wcf.WcfProjectService {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.ServiceModel.MessageContractAttribute(WrapperName="CreateDefaultProjectEntityResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public partial class CreateDefaultProjectEntityResponse : ZenreTix.Services84.Wcf.WcfProjectService.SoWcfResponse {
+    public partial class CreateDefaultProjectEntityResponse : ZenreTix.Services84.Wcf.SoWcfResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        public ZenreTix.Services84.Wcf.WcfProjectService.ProjectEntity Response;
+        public ZenreTix.Services84.ProjectEntity Response;
         
         public CreateDefaultProjectEntityResponse() {
         }
         
-        public CreateDefaultProjectEntityResponse(ZenreTix.Services84.Wcf.WcfProjectService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfProjectService.ProjectEntity response) : 
+        public CreateDefaultProjectEntityResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.ProjectEntity response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -26,15 +26,15 @@ namespace ZenreTix.Services84.Wcf.WcfProjectService {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.ServiceModel.MessageContractAttribute(WrapperName="SaveProjectEntityResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public partial class SaveProjectEntityResponse : ZenreTix.Services84.Wcf.WcfProjectService.SoWcfResponse {
+    public partial class SaveProjectEntityResponse : ZenreTix.Services84.Wcf.SoWcfResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfProjectService.ProjectEntity Response;
+        public ZenreTix.Services84.ProjectEntity Response;
         
         public SaveProjectEntityResponse() {
         }
         
-        public SaveProjectEntityResponse(ZenreTix.Services84.Wcf.WcfProjectService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfProjectService.ProjectEntity response) : 
+        public SaveProjectEntityResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.ProjectEntity response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -46,12 +46,12 @@ namespace ZenreTix.Services84.Wcf.WcfProjectService {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.ServiceModel.MessageContractAttribute(WrapperName="DeleteProjectEntityResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public partial class DeleteProjectEntityResponse : ZenreTix.Services84.Wcf.WcfProjectService.SoWcfResponse {
+    public partial class DeleteProjectEntityResponse : ZenreTix.Services84.Wcf.SoWcfResponse {
         
         public DeleteProjectEntityResponse() {
         }
         
-        public DeleteProjectEntityResponse(ZenreTix.Services84.Wcf.WcfProjectService.SoTimeZoneHeader timeZone) : 
+        public DeleteProjectEntityResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone) {
         }
     }
@@ -62,16 +62,16 @@ namespace ZenreTix.Services84.Wcf.WcfProjectService {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.ServiceModel.MessageContractAttribute(WrapperName="CreateDefaultProjectEventEntityResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public partial class CreateDefaultProjectEventEntityResponse : ZenreTix.Services84.Wcf.WcfProjectService.SoWcfResponse {
+    public partial class CreateDefaultProjectEventEntityResponse : ZenreTix.Services84.Wcf.SoWcfResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        public ZenreTix.Services84.Wcf.WcfProjectService.ProjectEventEntity Response;
+        public ZenreTix.Services84.ProjectEventEntity Response;
         
         public CreateDefaultProjectEventEntityResponse() {
         }
         
-        public CreateDefaultProjectEventEntityResponse(ZenreTix.Services84.Wcf.WcfProjectService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfProjectService.ProjectEventEntity response) : 
+        public CreateDefaultProjectEventEntityResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.ProjectEventEntity response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -83,15 +83,15 @@ namespace ZenreTix.Services84.Wcf.WcfProjectService {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.ServiceModel.MessageContractAttribute(WrapperName="SaveProjectEventEntityResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public partial class SaveProjectEventEntityResponse : ZenreTix.Services84.Wcf.WcfProjectService.SoWcfResponse {
+    public partial class SaveProjectEventEntityResponse : ZenreTix.Services84.Wcf.SoWcfResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfProjectService.ProjectEventEntity Response;
+        public ZenreTix.Services84.ProjectEventEntity Response;
         
         public SaveProjectEventEntityResponse() {
         }
         
-        public SaveProjectEventEntityResponse(ZenreTix.Services84.Wcf.WcfProjectService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfProjectService.ProjectEventEntity response) : 
+        public SaveProjectEventEntityResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.ProjectEventEntity response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -103,12 +103,12 @@ namespace ZenreTix.Services84.Wcf.WcfProjectService {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.ServiceModel.MessageContractAttribute(WrapperName="DeleteProjectEventEntityResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public partial class DeleteProjectEventEntityResponse : ZenreTix.Services84.Wcf.WcfProjectService.SoWcfResponse {
+    public partial class DeleteProjectEventEntityResponse : ZenreTix.Services84.Wcf.SoWcfResponse {
         
         public DeleteProjectEventEntityResponse() {
         }
         
-        public DeleteProjectEventEntityResponse(ZenreTix.Services84.Wcf.WcfProjectService.SoTimeZoneHeader timeZone) : 
+        public DeleteProjectEventEntityResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone) {
         }
     }
@@ -119,16 +119,16 @@ namespace ZenreTix.Services84.Wcf.WcfProjectService {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.ServiceModel.MessageContractAttribute(WrapperName="CreateDefaultProjectMemberResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public partial class CreateDefaultProjectMemberResponse : ZenreTix.Services84.Wcf.WcfProjectService.SoWcfResponse {
+    public partial class CreateDefaultProjectMemberResponse : ZenreTix.Services84.Wcf.SoWcfResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        public ZenreTix.Services84.Wcf.WcfProjectService.ProjectMember Response;
+        public ZenreTix.Services84.ProjectMember Response;
         
         public CreateDefaultProjectMemberResponse() {
         }
         
-        public CreateDefaultProjectMemberResponse(ZenreTix.Services84.Wcf.WcfProjectService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfProjectService.ProjectMember response) : 
+        public CreateDefaultProjectMemberResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.ProjectMember response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -140,15 +140,15 @@ namespace ZenreTix.Services84.Wcf.WcfProjectService {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.ServiceModel.MessageContractAttribute(WrapperName="SaveProjectMemberResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public partial class SaveProjectMemberResponse : ZenreTix.Services84.Wcf.WcfProjectService.SoWcfResponse {
+    public partial class SaveProjectMemberResponse : ZenreTix.Services84.Wcf.SoWcfResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfProjectService.ProjectMember Response;
+        public ZenreTix.Services84.ProjectMember Response;
         
         public SaveProjectMemberResponse() {
         }
         
-        public SaveProjectMemberResponse(ZenreTix.Services84.Wcf.WcfProjectService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfProjectService.ProjectMember response) : 
+        public SaveProjectMemberResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.ProjectMember response) : 
                 base(timeZone) {
             this.Response = response;
         }

@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using ZenreTix.Services84.VersionUpgrade;
 
 namespace ZenreTix.Services84.Wcf.WcfQuoteService
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using ZenreTix.Services84.VersionUpgrade;
 
 namespace ZenreTix.Services84.Wcf.WcfQuoteService
 {

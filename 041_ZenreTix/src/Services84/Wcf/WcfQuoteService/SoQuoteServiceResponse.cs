@@ -4,7 +4,6 @@ using Contract;
 using SoConstants;
 using ZenreTix.CRM.Services;
 using ZenreTix.Util;
-using ZenreTix.Services.Common;
 
 namespace ZenreTix.Services84.Wcf.WcfQuoteService
 {

@@ -5,15 +5,15 @@ namespace ZenreTix.Services84.Wcf.WcfQuoteService {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.ServiceModel.MessageContractAttribute(WrapperName="UpdateQuoteVersionPricesResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public partial class UpdateQuoteVersionPricesResponse : ZenreTix.Services84.Wcf.WcfQuoteService.SoWcfResponse {
+    public partial class UpdateQuoteVersionPricesResponse : ZenreTix.Services84.Wcf.SoWcfResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfQuoteService.QuoteVersionValidated Response;
+        public ZenreTix.Services84.QuoteVersionValidated Response;
         
         public UpdateQuoteVersionPricesResponse() {
         }
         
-        public UpdateQuoteVersionPricesResponse(ZenreTix.Services84.Wcf.WcfQuoteService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfQuoteService.QuoteVersionValidated response) : 
+        public UpdateQuoteVersionPricesResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.QuoteVersionValidated response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -25,7 +25,7 @@ namespace ZenreTix.Services84.Wcf.WcfQuoteService {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.ServiceModel.MessageContractAttribute(WrapperName="SaveQuoteVersionNumberResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public partial class SaveQuoteVersionNumberResponse : ZenreTix.Services84.Wcf.WcfQuoteService.SoWcfResponse {
+    public partial class SaveQuoteVersionNumberResponse : ZenreTix.Services84.Wcf.SoWcfResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
         public bool Response;
@@ -33,7 +33,7 @@ namespace ZenreTix.Services84.Wcf.WcfQuoteService {
         public SaveQuoteVersionNumberResponse() {
         }
         
-        public SaveQuoteVersionNumberResponse(ZenreTix.Services84.Wcf.WcfQuoteService.SoTimeZoneHeader timeZone, bool response) : 
+        public SaveQuoteVersionNumberResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, bool response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -45,15 +45,15 @@ namespace ZenreTix.Services84.Wcf.WcfQuoteService {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetQuoteVersionWorkflowImageStateResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public partial class GetQuoteVersionWorkflowImageStateResponse : ZenreTix.Services84.Wcf.WcfQuoteService.SoWcfResponse {
+    public partial class GetQuoteVersionWorkflowImageStateResponse : ZenreTix.Services84.Wcf.SoWcfResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfQuoteService.QuoteVersionButtonState Response;
+        public ZenreTix.Services84.QuoteVersionButtonState Response;
         
         public GetQuoteVersionWorkflowImageStateResponse() {
         }
         
-        public GetQuoteVersionWorkflowImageStateResponse(ZenreTix.Services84.Wcf.WcfQuoteService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfQuoteService.QuoteVersionButtonState response) : 
+        public GetQuoteVersionWorkflowImageStateResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.QuoteVersionButtonState response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -65,15 +65,15 @@ namespace ZenreTix.Services84.Wcf.WcfQuoteService {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetQuoteVersionWorkflowButtonStatesResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public partial class GetQuoteVersionWorkflowButtonStatesResponse : ZenreTix.Services84.Wcf.WcfQuoteService.SoWcfResponse {
+    public partial class GetQuoteVersionWorkflowButtonStatesResponse : ZenreTix.Services84.Wcf.SoWcfResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfQuoteService.QuoteVersionWorkflowState Response;
+        public ZenreTix.Services84.QuoteVersionWorkflowState Response;
         
         public GetQuoteVersionWorkflowButtonStatesResponse() {
         }
         
-        public GetQuoteVersionWorkflowButtonStatesResponse(ZenreTix.Services84.Wcf.WcfQuoteService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfQuoteService.QuoteVersionWorkflowState response) : 
+        public GetQuoteVersionWorkflowButtonStatesResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.QuoteVersionWorkflowState response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -85,15 +85,15 @@ namespace ZenreTix.Services84.Wcf.WcfQuoteService {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetQuoteVersionWorkflowStatusInfoResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public partial class GetQuoteVersionWorkflowStatusInfoResponse : ZenreTix.Services84.Wcf.WcfQuoteService.SoWcfResponse {
+    public partial class GetQuoteVersionWorkflowStatusInfoResponse : ZenreTix.Services84.Wcf.SoWcfResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfQuoteService.QuoteVersionStatusInformation Response;
+        public ZenreTix.Services84.QuoteVersionStatusInformation Response;
         
         public GetQuoteVersionWorkflowStatusInfoResponse() {
         }
         
-        public GetQuoteVersionWorkflowStatusInfoResponse(ZenreTix.Services84.Wcf.WcfQuoteService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfQuoteService.QuoteVersionStatusInformation response) : 
+        public GetQuoteVersionWorkflowStatusInfoResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.QuoteVersionStatusInformation response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -105,15 +105,15 @@ namespace ZenreTix.Services84.Wcf.WcfQuoteService {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.ServiceModel.MessageContractAttribute(WrapperName="CreateOrUpdateQuoteVersionAttachmentsResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public partial class CreateOrUpdateQuoteVersionAttachmentsResponse : ZenreTix.Services84.Wcf.WcfQuoteService.SoWcfResponse {
+    public partial class CreateOrUpdateQuoteVersionAttachmentsResponse : ZenreTix.Services84.Wcf.SoWcfResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfQuoteService.QuoteVersionAttachment[] Response;
+        public ZenreTix.Services84.QuoteVersionAttachment[] Response;
         
         public CreateOrUpdateQuoteVersionAttachmentsResponse() {
         }
         
-        public CreateOrUpdateQuoteVersionAttachmentsResponse(ZenreTix.Services84.Wcf.WcfQuoteService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfQuoteService.QuoteVersionAttachment[] response) : 
+        public CreateOrUpdateQuoteVersionAttachmentsResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.QuoteVersionAttachment[] response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -125,7 +125,7 @@ namespace ZenreTix.Services84.Wcf.WcfQuoteService {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.ServiceModel.MessageContractAttribute(WrapperName="IncludeQuoteVersionAttachmentResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public partial class IncludeQuoteVersionAttachmentResponse : ZenreTix.Services84.Wcf.WcfQuoteService.SoWcfResponse {
+    public partial class IncludeQuoteVersionAttachmentResponse : ZenreTix.Services84.Wcf.SoWcfResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
         public bool Response;
@@ -133,7 +133,7 @@ namespace ZenreTix.Services84.Wcf.WcfQuoteService {
         public IncludeQuoteVersionAttachmentResponse() {
         }
         
-        public IncludeQuoteVersionAttachmentResponse(ZenreTix.Services84.Wcf.WcfQuoteService.SoTimeZoneHeader timeZone, bool response) : 
+        public IncludeQuoteVersionAttachmentResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, bool response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -145,7 +145,7 @@ namespace ZenreTix.Services84.Wcf.WcfQuoteService {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.ServiceModel.MessageContractAttribute(WrapperName="ToggleSaleTypeQuoteAttachmentDefaultIncludedResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public partial class ToggleSaleTypeQuoteAttachmentDefaultIncludedResponse : ZenreTix.Services84.Wcf.WcfQuoteService.SoWcfResponse {
+    public partial class ToggleSaleTypeQuoteAttachmentDefaultIncludedResponse : ZenreTix.Services84.Wcf.SoWcfResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
         public bool Response;
@@ -153,7 +153,7 @@ namespace ZenreTix.Services84.Wcf.WcfQuoteService {
         public ToggleSaleTypeQuoteAttachmentDefaultIncludedResponse() {
         }
         
-        public ToggleSaleTypeQuoteAttachmentDefaultIncludedResponse(ZenreTix.Services84.Wcf.WcfQuoteService.SoTimeZoneHeader timeZone, bool response) : 
+        public ToggleSaleTypeQuoteAttachmentDefaultIncludedResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, bool response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -165,7 +165,7 @@ namespace ZenreTix.Services84.Wcf.WcfQuoteService {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.ServiceModel.MessageContractAttribute(WrapperName="AddSaleTypeQuoteAttachmentResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public partial class AddSaleTypeQuoteAttachmentResponse : ZenreTix.Services84.Wcf.WcfQuoteService.SoWcfResponse {
+    public partial class AddSaleTypeQuoteAttachmentResponse : ZenreTix.Services84.Wcf.SoWcfResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
         public int Response;
@@ -173,7 +173,7 @@ namespace ZenreTix.Services84.Wcf.WcfQuoteService {
         public AddSaleTypeQuoteAttachmentResponse() {
         }
         
-        public AddSaleTypeQuoteAttachmentResponse(ZenreTix.Services84.Wcf.WcfQuoteService.SoTimeZoneHeader timeZone, int response) : 
+        public AddSaleTypeQuoteAttachmentResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, int response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -185,12 +185,12 @@ namespace ZenreTix.Services84.Wcf.WcfQuoteService {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.ServiceModel.MessageContractAttribute(WrapperName="DeleteSaleTypeQuoteAttachmentResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public partial class DeleteSaleTypeQuoteAttachmentResponse : ZenreTix.Services84.Wcf.WcfQuoteService.SoWcfResponse {
+    public partial class DeleteSaleTypeQuoteAttachmentResponse : ZenreTix.Services84.Wcf.SoWcfResponse {
         
         public DeleteSaleTypeQuoteAttachmentResponse() {
         }
         
-        public DeleteSaleTypeQuoteAttachmentResponse(ZenreTix.Services84.Wcf.WcfQuoteService.SoTimeZoneHeader timeZone) : 
+        public DeleteSaleTypeQuoteAttachmentResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone) {
         }
     }
@@ -201,7 +201,7 @@ namespace ZenreTix.Services84.Wcf.WcfQuoteService {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.ServiceModel.MessageContractAttribute(WrapperName="ToggleQuoteVersionAttachmentIncludedResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public partial class ToggleQuoteVersionAttachmentIncludedResponse : ZenreTix.Services84.Wcf.WcfQuoteService.SoWcfResponse {
+    public partial class ToggleQuoteVersionAttachmentIncludedResponse : ZenreTix.Services84.Wcf.SoWcfResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
         public bool Response;
@@ -209,7 +209,7 @@ namespace ZenreTix.Services84.Wcf.WcfQuoteService {
         public ToggleQuoteVersionAttachmentIncludedResponse() {
         }
         
-        public ToggleQuoteVersionAttachmentIncludedResponse(ZenreTix.Services84.Wcf.WcfQuoteService.SoTimeZoneHeader timeZone, bool response) : 
+        public ToggleQuoteVersionAttachmentIncludedResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, bool response) : 
                 base(timeZone) {
             this.Response = response;
         }

@@ -18,7 +18,7 @@ namespace ZenreTix.Services84.Wcf.WcfQuoteService
         /// price list is returned.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0), XmlElement(IsNullable = true)]
-        public ZenreTix.Services84.Wcf.WcfModel.PriceList Response;
+        public ZenreTix.Services84.PriceList Response;
 
         /// <summary>
         /// The serializer needs this constructor to create the reply while reading it. The fields
@@ -31,7 +31,7 @@ namespace ZenreTix.Services84.Wcf.WcfQuoteService
         /// <summary>
         /// The caller's time zone goes to the base. Response is set as given, including null.
         /// </summary>
-        public CreateDefaultPriceListResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfModel.PriceList response) :
+        public CreateDefaultPriceListResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.PriceList response) :
             base(timeZone)
         {
             this.Response = response;
@@ -49,13 +49,13 @@ namespace ZenreTix.Services84.Wcf.WcfQuoteService
         /// Here a null price list is dropped from the body rather than sent as nil.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-        public ZenreTix.Services84.Wcf.WcfModel.PriceList Response;
+        public ZenreTix.Services84.PriceList Response;
 
         public SavePriceListResponse()
         {
         }
 
-        public SavePriceListResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfModel.PriceList response) :
+        public SavePriceListResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.PriceList response) :
             base(timeZone)
         {
             this.Response = response;
@@ -92,13 +92,13 @@ namespace ZenreTix.Services84.Wcf.WcfQuoteService
         /// default product without the element going missing.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0), XmlElement(IsNullable = true)]
-        public ZenreTix.Services84.Wcf.WcfModel.Product Response;
+        public ZenreTix.Services84.Product Response;
 
         public CreateDefaultProductResponse()
         {
         }
 
-        public CreateDefaultProductResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfModel.Product response) :
+        public CreateDefaultProductResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Product response) :
             base(timeZone)
         {
             this.Response = response;
@@ -113,13 +113,13 @@ namespace ZenreTix.Services84.Wcf.WcfQuoteService
     public class SaveProductResponse : SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-        public ZenreTix.Services84.Wcf.WcfModel.Product Response;
+        public ZenreTix.Services84.Product Response;
 
         public SaveProductResponse()
         {
         }
 
-        public SaveProductResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfModel.Product response) :
+        public SaveProductResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Product response) :
             base(timeZone)
         {
             this.Response = response;
@@ -154,13 +154,13 @@ namespace ZenreTix.Services84.Wcf.WcfQuoteService
         /// The same nil rule applies as for the other create-default replies.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0), XmlElement(IsNullable = true)]
-        public ZenreTix.Services84.Wcf.WcfModel.QuoteAlternative Response;
+        public ZenreTix.Services84.QuoteAlternative Response;
 
         public CreateDefaultQuoteAlternativeResponse()
         {
         }
 
-        public CreateDefaultQuoteAlternativeResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfModel.QuoteAlternative response) :
+        public CreateDefaultQuoteAlternativeResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.QuoteAlternative response) :
             base(timeZone)
         {
             this.Response = response;
@@ -175,13 +175,13 @@ namespace ZenreTix.Services84.Wcf.WcfQuoteService
     public class SaveQuoteAlternativeResponse : SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-        public ZenreTix.Services84.Wcf.WcfModel.QuoteAlternative Response;
+        public ZenreTix.Services84.QuoteAlternative Response;
 
         public SaveQuoteAlternativeResponse()
         {
         }
 
-        public SaveQuoteAlternativeResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfModel.QuoteAlternative response) :
+        public SaveQuoteAlternativeResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.QuoteAlternative response) :
             base(timeZone)
         {
             this.Response = response;
@@ -200,13 +200,13 @@ namespace ZenreTix.Services84.Wcf.WcfQuoteService
         /// also change the wire shape of this reply.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-        public ZenreTix.Services84.Wcf.Crm.FieldMetadataDictionary Response;
+        public ZenreTix.Services84.FieldMetadataDictionary Response;
 
         public GetConfigurationFieldsResponse()
         {
         }
 
-        public GetConfigurationFieldsResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.Crm.FieldMetadataDictionary response) :
+        public GetConfigurationFieldsResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.FieldMetadataDictionary response) :
             base(timeZone)
         {
             this.Response = response;
@@ -225,7 +225,7 @@ namespace ZenreTix.Services84.Wcf.WcfQuoteService
         /// that existing clients keep reading Response first.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-        public ZenreTix.Services84.Wcf.WcfModel.PluginResponse Response;
+        public ZenreTix.Services84.PluginResponse Response;
 
         public TestConnectionResponse()
         {
@@ -234,7 +234,7 @@ namespace ZenreTix.Services84.Wcf.WcfQuoteService
         /// <summary>
         /// The plugin response is stored as given, without checks.
         /// </summary>
-        public TestConnectionResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfModel.PluginResponse response) :
+        public TestConnectionResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.PluginResponse response) :
             base(timeZone)
         {
             this.Response = response;

@@ -14,13 +14,13 @@ namespace ZenreTix.Services84.Wcf.WcfRelationService
         /// element rather than left out.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0), XmlElement(IsNullable = true)]
-        public ZenreTix.Services84.Wcf.WcfModel.ContactRelationEntity Response;
+        public ZenreTix.Services84.ContactRelationEntity Response;
 
         public CreateDefaultContactRelationEntityResponse()
         {
         }
 
-        public CreateDefaultContactRelationEntityResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfModel.ContactRelationEntity response) :
+        public CreateDefaultContactRelationEntityResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.ContactRelationEntity response) :
             base(timeZone)
         {
             this.Response = response;
@@ -39,13 +39,13 @@ namespace ZenreTix.Services84.Wcf.WcfRelationService
         /// the wire format.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-        public ZenreTix.Services84.Wcf.WcfModel.ContactRelationEntity Response;
+        public ZenreTix.Services84.ContactRelationEntity Response;
 
         public GetContactRelationEntityResponse()
         {
         }
 
-        public GetContactRelationEntityResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfModel.ContactRelationEntity response) :
+        public GetContactRelationEntityResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.ContactRelationEntity response) :
             base(timeZone)
         {
             this.Response = response;
@@ -63,13 +63,13 @@ namespace ZenreTix.Services84.Wcf.WcfRelationService
         /// There is no IsNullable here, so a null saved entity produces no Response element.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-        public ZenreTix.Services84.Wcf.WcfModel.ContactRelationEntity Response;
+        public ZenreTix.Services84.ContactRelationEntity Response;
 
         public SaveContactRelationResponse()
         {
         }
 
-        public SaveContactRelationResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfModel.ContactRelationEntity response) :
+        public SaveContactRelationResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.ContactRelationEntity response) :
             base(timeZone)
         {
             this.Response = response;

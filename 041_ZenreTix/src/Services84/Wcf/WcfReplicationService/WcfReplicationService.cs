@@ -18,7 +18,7 @@ namespace ZenreTix.Services84.Wcf.WcfReplicationService
         /// instead of leaving it out. The reply therefore always holds a Response element.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0), XmlElement(IsNullable = true)]
-        public ZenreTix.Services84.Wcf.WcfModel.Satellite Response;
+        public ZenreTix.Services84.Satellite Response;
 
         /// <summary>
         /// The serializer needs this parameterless constructor to create the reply while reading
@@ -32,7 +32,7 @@ namespace ZenreTix.Services84.Wcf.WcfReplicationService
         /// The time zone goes to the base so that the reply carries the caller's zone alongside the
         /// body.
         /// </summary>
-        public CreateDefaultSatelliteResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfModel.Satellite response) :
+        public CreateDefaultSatelliteResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Satellite response) :
             base(timeZone)
         {
             this.Response = response;
@@ -51,13 +51,13 @@ namespace ZenreTix.Services84.Wcf.WcfReplicationService
         /// unlike the create-default reply.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-        public ZenreTix.Services84.Wcf.WcfModel.Satellite Response;
+        public ZenreTix.Services84.Satellite Response;
 
         public SaveSatelliteResponse()
         {
         }
 
-        public SaveSatelliteResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfModel.Satellite response) :
+        public SaveSatelliteResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Satellite response) :
             base(timeZone)
         {
             this.Response = response;
@@ -72,13 +72,13 @@ namespace ZenreTix.Services84.Wcf.WcfReplicationService
     public class GetAreaResponse : SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-        public ZenreTix.Services84.Wcf.WcfModel.Area Response;
+        public ZenreTix.Services84.Area Response;
 
         public GetAreaResponse()
         {
         }
 
-        public GetAreaResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfModel.Area response) :
+        public GetAreaResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Area response) :
             base(timeZone)
         {
             this.Response = response;
@@ -118,13 +118,13 @@ namespace ZenreTix.Services84.Wcf.WcfReplicationService
         /// so that existing replies stay readable.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-        public ZenreTix.Services84.Wcf.WcfModel.Area[] Response;
+        public ZenreTix.Services84.Area[] Response;
 
         public GetAreaListResponse()
         {
         }
 
-        public GetAreaListResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfModel.Area[] response) :
+        public GetAreaListResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Area[] response) :
             base(timeZone)
         {
             this.Response = response;
@@ -139,13 +139,13 @@ namespace ZenreTix.Services84.Wcf.WcfReplicationService
     public class GetSatelliteResponse : SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-        public ZenreTix.Services84.Wcf.WcfModel.Satellite Response;
+        public ZenreTix.Services84.Satellite Response;
 
         public GetSatelliteResponse()
         {
         }
 
-        public GetSatelliteResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfModel.Satellite response) :
+        public GetSatelliteResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Satellite response) :
             base(timeZone)
         {
             this.Response = response;
@@ -164,13 +164,13 @@ namespace ZenreTix.Services84.Wcf.WcfReplicationService
 		/// callers see the two differently.
 		/// </summary>
 		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-		public ZenreTix.Services84.Wcf.WcfModel.LicenseOwner[] Response;
+		public ZenreTix.Services84.LicenseOwner[] Response;
 
 		public GetCentralLicenseResponse()
 		{
 		}
 
-		public GetCentralLicenseResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfModel.LicenseOwner[] response) :
+		public GetCentralLicenseResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.LicenseOwner[] response) :
 			base(timeZone)
 		{
 			this.Response = response;
@@ -185,13 +185,13 @@ namespace ZenreTix.Services84.Wcf.WcfReplicationService
 	public class SaveCentralLicenseResponse : SoWcfResponse
 	{
 		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-		public ZenreTix.Services84.Wcf.WcfModel.LicenseOwner[] Response;
+		public ZenreTix.Services84.LicenseOwner[] Response;
 
 		public SaveCentralLicenseResponse()
 		{
 		}
 
-		public SaveCentralLicenseResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfModel.LicenseOwner[] response) :
+		public SaveCentralLicenseResponse(SoTimeZoneHeader timeZone, ZenreTix.Services84.LicenseOwner[] response) :
 			base(timeZone)
 		{
 			this.Response = response;

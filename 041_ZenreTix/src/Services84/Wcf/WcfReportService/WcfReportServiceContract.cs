@@ -25,7 +25,7 @@ namespace ZenreTix.Services84.Wcf.WcfReportService
         {
         }
 
-        public CreateDefaultReportEntityResponse(ZenreTix.Services84.SoTimeZoneHeader timeZone, ZenreTix.Services84.ReportEntity response) : base(timeZone)
+        public CreateDefaultReportEntityResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.ReportEntity response) : base(timeZone)
         {
             this.Response = response;
         }
@@ -47,7 +47,7 @@ namespace ZenreTix.Services84.Wcf.WcfReportService
         {
         }
 
-        public SaveReportEntityResponse(ZenreTix.Services84.SoTimeZoneHeader timeZone, ZenreTix.Services84.ReportEntity response) : base(timeZone)
+        public SaveReportEntityResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.ReportEntity response) : base(timeZone)
         {
             this.Response = response;
         }
@@ -69,7 +69,7 @@ namespace ZenreTix.Services84.Wcf.WcfReportService
         {
         }
 
-        public CreateDefaultReportLabelLayoutEntityResponse(ZenreTix.Services84.SoTimeZoneHeader timeZone, ZenreTix.Services84.ReportLabelLayoutEntity response) : base(timeZone)
+        public CreateDefaultReportLabelLayoutEntityResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.ReportLabelLayoutEntity response) : base(timeZone)
         {
             this.Response = response;
         }
@@ -86,7 +86,7 @@ namespace ZenreTix.Services84.Wcf.WcfReportService
         {
         }
 
-        public SaveReportLabelLayoutEntityResponse(ZenreTix.Services84.SoTimeZoneHeader timeZone, ZenreTix.Services84.ReportLabelLayoutEntity response) : base(timeZone)
+        public SaveReportLabelLayoutEntityResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.ReportLabelLayoutEntity response) : base(timeZone)
         {
             this.Response = response;
         }
@@ -103,7 +103,7 @@ namespace ZenreTix.Services84.Wcf.WcfReportService
         {
         }
 
-        public DeleteReportLabelLayoutEntityResponse(ZenreTix.Services84.SoTimeZoneHeader timeZone) : base(timeZone)
+        public DeleteReportLabelLayoutEntityResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : base(timeZone)
         {
         }
     }
@@ -119,7 +119,7 @@ namespace ZenreTix.Services84.Wcf.WcfReportService
         {
         }
 
-        public GetReportEntityResponse(ZenreTix.Services84.SoTimeZoneHeader timeZone, ZenreTix.Services84.ReportEntity response) : base(timeZone)
+        public GetReportEntityResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.ReportEntity response) : base(timeZone)
         {
             this.Response = response;
         }
@@ -140,7 +140,7 @@ namespace ZenreTix.Services84.Wcf.WcfReportService
         {
         }
 
-        public CreateFavoriteResponse(ZenreTix.Services84.SoTimeZoneHeader timeZone, ZenreTix.Services84.ReportEntity response) : base(timeZone)
+        public CreateFavoriteResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.ReportEntity response) : base(timeZone)
         {
             this.Response = response;
         }
@@ -156,7 +156,7 @@ namespace ZenreTix.Services84.Wcf.WcfReportService
         {
         }
 
-        public DeleteFavoriteResponse(ZenreTix.Services84.SoTimeZoneHeader timeZone) : base(timeZone)
+        public DeleteFavoriteResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : base(timeZone)
         {
         }
     }
@@ -172,7 +172,7 @@ namespace ZenreTix.Services84.Wcf.WcfReportService
         {
         }
 
-        public UpdateFavoriteResponse(ZenreTix.Services84.SoTimeZoneHeader timeZone, ZenreTix.Services84.ReportEntity response) : base(timeZone)
+        public UpdateFavoriteResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.ReportEntity response) : base(timeZone)
         {
             this.Response = response;
         }
@@ -189,7 +189,7 @@ namespace ZenreTix.Services84.Wcf.WcfReportService
         {
         }
 
-        public GenerateReportResponse(ZenreTix.Services84.SoTimeZoneHeader timeZone, string response) : base(timeZone)
+        public GenerateReportResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, string response) : base(timeZone)
         {
             this.Response = response;
         }
@@ -212,7 +212,7 @@ namespace ZenreTix.Services84.Wcf.WcfReportService
         {
         }
 
-        public ImportReportResponse(ZenreTix.Services84.SoTimeZoneHeader timeZone, int response) : base(timeZone)
+        public ImportReportResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, int response) : base(timeZone)
         {
             this.Response = response;
         }
@@ -233,7 +233,7 @@ namespace ZenreTix.Services84.Wcf.WcfReportService
         {
         }
 
-        public DeleteReportResponse(ZenreTix.Services84.SoTimeZoneHeader timeZone, bool response) : base(timeZone)
+        public DeleteReportResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, bool response) : base(timeZone)
         {
             this.Response = response;
         }
@@ -254,7 +254,7 @@ namespace ZenreTix.Services84.Wcf.WcfReportService
         {
         }
 
-        public GetReportLabelLayoutEntityResponse(ZenreTix.Services84.SoTimeZoneHeader timeZone, ZenreTix.Services84.ReportLabelLayoutEntity response) : base(timeZone)
+        public GetReportLabelLayoutEntityResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.ReportLabelLayoutEntity response) : base(timeZone)
         {
             this.Response = response;
         }

@@ -13,7 +13,7 @@ namespace ZenreTix.Services84.Wcf.WcfResourceService
         {
         }
 
-        public SetResourceSubstitutionResponse(ZenreTix.Services84.SoTimeZoneHeader timeZone) : base(timeZone)
+        public SetResourceSubstitutionResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : base(timeZone)
         {
         }
     }
@@ -29,7 +29,7 @@ namespace ZenreTix.Services84.Wcf.WcfResourceService
         {
         }
 
-        public DeleteResourceSubstitutionResponse(ZenreTix.Services84.SoTimeZoneHeader timeZone) : base(timeZone)
+        public DeleteResourceSubstitutionResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : base(timeZone)
         {
         }
     }
@@ -45,7 +45,7 @@ namespace ZenreTix.Services84.Wcf.WcfResourceService
         {
         }
 
-        public ActivateResourceSubstitutionResponse(ZenreTix.Services84.SoTimeZoneHeader timeZone) : base(timeZone)
+        public ActivateResourceSubstitutionResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : base(timeZone)
         {
         }
     }
@@ -65,7 +65,7 @@ namespace ZenreTix.Services84.Wcf.WcfResourceService
         /// The array is passed through as given. The constructor neither copies it nor replaces
         /// null with an empty array.
         /// </summary>
-        public GetResourceSubstitutionsResponse(ZenreTix.Services84.SoTimeZoneHeader timeZone, ZenreTix.Services84.ResourceOverride[] response) : base(timeZone)
+        public GetResourceSubstitutionsResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.ResourceOverride[] response) : base(timeZone)
         {
             this.Response = response;
         }
@@ -86,7 +86,7 @@ namespace ZenreTix.Services84.Wcf.WcfResourceService
         {
         }
 
-        public IsResourceSubstitutionActiveResponse(ZenreTix.Services84.SoTimeZoneHeader timeZone, ZenreTix.Services84.ResourceOverride[] response) : base(timeZone)
+        public IsResourceSubstitutionActiveResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.ResourceOverride[] response) : base(timeZone)
         {
             this.Response = response;
         }

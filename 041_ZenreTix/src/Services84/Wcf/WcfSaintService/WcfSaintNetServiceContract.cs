@@ -20,7 +20,7 @@ namespace ZenreTix.Services84.Wcf.WcfSaintService
         {
         }
 
-        public RegenerateCountersResponse(ZenreTix.Services84.SoTimeZoneHeader timeZone, ZenreTix.Services84.BatchTaskInfo response)  : base(timeZone)
+        public RegenerateCountersResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.BatchTaskInfo response)  : base(timeZone)
         {
             this.Response = response;
         }
@@ -41,7 +41,7 @@ namespace ZenreTix.Services84.Wcf.WcfSaintService
         {
         }
 
-        public GetStatusMonitorPeriodsResponse(ZenreTix.Services84.SoTimeZoneHeader timeZone, ZenreTix.Services84.StatusMonitorPeriods response) : base(timeZone)
+        public GetStatusMonitorPeriodsResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.StatusMonitorPeriods response) : base(timeZone)
         {
             this.Response = response;
         }

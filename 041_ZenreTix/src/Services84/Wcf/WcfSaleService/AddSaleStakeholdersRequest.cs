@@ -1,4 +1,3 @@
-using ZenreTix.Services.Versioned.Contract.SaleService;
 using System.ServiceModel;
 
 namespace ZenreTix.Services84.Wcf.WcfSaleService

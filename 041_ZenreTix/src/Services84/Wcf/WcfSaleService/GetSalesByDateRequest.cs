@@ -1,4 +1,3 @@
-using ZenreTix.Services.Versioned.Contract.SaleService;
 using System;
 using System.ServiceModel;
 

@@ -1,6 +1,5 @@
 using System;
 using System.ServiceModel;
-using ZenreTix.Services84.Wcf.Common;
 using ZenreTix.Services84.Wcf.WcfSaleService;
 
 namespace ZenreTix.Services84.Wcf.WcfSaleService

@@ -1,7 +1,6 @@
 using System.ServiceModel;
 using System.Xml.Serialization;
 using ZenreTix.WS.Crm.NetServer.Services;
-using ZenreTix.Services84.Contract.Selection;
 
 namespace ZenreTix.Services84.Wcf.WcfSelectionService
 {

@@ -1,7 +1,6 @@
 using System.ServiceModel;
 using System.Xml.Serialization;
 using System.Web.Services.Protocols;
-using ZenreTix.Services84.Wcf.Versioned;
 
 namespace ZenreTix.Services84.Wcf.WcfSentryService
 {

@@ -1,5 +1,4 @@
 using System.ServiceModel;
-using ZenreTix.Services84.BaseClasses;
 using ZenreTix.Services84.Wcf;
 
 namespace ZenreTix.Services84.Wcf.WcfUserService

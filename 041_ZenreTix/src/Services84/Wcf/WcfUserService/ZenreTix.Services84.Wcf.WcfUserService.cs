@@ -6,7 +6,7 @@ namespace ZenreTix.Services84.Wcf.WcfUserService
     /// Request DeleteServiceAuth.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="DeleteServiceAuth", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public class DeleteServiceAuthRequest : ZenreTix.Services84.Wcf.WcfUserService.SoWcfAuthenticatedRequest {
+    public class DeleteServiceAuthRequest : ZenreTix.Services84.Wcf.SoWcfAuthenticatedRequest {
         
         /// <summary>
         /// Every request in this file is a wrapped message contract. WCF reads the body members
@@ -29,12 +29,12 @@ namespace ZenreTix.Services84.Wcf.WcfUserService
         /// With this overload ServiceAuthId stays 0. An int cannot be left out of the body, so 0 is
         /// still sent.
         /// </summary>
-        public DeleteServiceAuthRequest(ZenreTix.Services84.Wcf.WcfUserService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfUserService.SoTimeZoneHeader timeZone) : 
+        public DeleteServiceAuthRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
 
         
-        public DeleteServiceAuthRequest(ZenreTix.Services84.Wcf.WcfUserService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfUserService.SoTimeZoneHeader timeZone, int serviceAuthId
+        public DeleteServiceAuthRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, int serviceAuthId
         ) : 
                 base(soCredentials, timeZone)
         {
@@ -51,7 +51,7 @@ namespace ZenreTix.Services84.Wcf.WcfUserService
     /// Request CreateDefaultRoleEntity.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="CreateDefaultRoleEntity", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public class CreateDefaultRoleEntityRequest : ZenreTix.Services84.Wcf.WcfUserService.SoWcfAuthenticatedRequest {
+    public class CreateDefaultRoleEntityRequest : ZenreTix.Services84.Wcf.SoWcfAuthenticatedRequest {
         
         /// <summary>
         /// This request has no body members. Its wrapper element goes out empty, and only the
@@ -63,7 +63,7 @@ namespace ZenreTix.Services84.Wcf.WcfUserService
         /// <summary>
         /// Both header values go straight to the base request; this class adds nothing.
         /// </summary>
-        public CreateDefaultRoleEntityRequest(ZenreTix.Services84.Wcf.WcfUserService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfUserService.SoTimeZoneHeader timeZone) : 
+        public CreateDefaultRoleEntityRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
     }
@@ -76,13 +76,13 @@ namespace ZenreTix.Services84.Wcf.WcfUserService
     /// Request SaveRoleEntity.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="SaveRoleEntity", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public class SaveRoleEntityRequest : ZenreTix.Services84.Wcf.WcfUserService.SoWcfAuthenticatedRequest {
+    public class SaveRoleEntityRequest : ZenreTix.Services84.Wcf.SoWcfAuthenticatedRequest {
         
         /// <summary>
         /// RoleEntity is a reference and stays null unless it is assigned.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfUserService.RoleEntity RoleEntity;
+        public ZenreTix.Services84.RoleEntity RoleEntity;
         
         public SaveRoleEntityRequest() {
         }
@@ -91,12 +91,12 @@ namespace ZenreTix.Services84.Wcf.WcfUserService
         /// <summary>
         /// This overload leaves RoleEntity null, so the body member must be set before the call.
         /// </summary>
-        public SaveRoleEntityRequest(ZenreTix.Services84.Wcf.WcfUserService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfUserService.SoTimeZoneHeader timeZone) : 
+        public SaveRoleEntityRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
 
         
-        public SaveRoleEntityRequest(ZenreTix.Services84.Wcf.WcfUserService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfUserService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfUserService.RoleEntity roleEntity
+        public SaveRoleEntityRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.RoleEntity roleEntity
         ) : 
                 base(soCredentials, timeZone)
         {
@@ -114,7 +114,7 @@ namespace ZenreTix.Services84.Wcf.WcfUserService
     /// Request CreateDefaultUntrustedCredentials.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="CreateDefaultUntrustedCredentials", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public class CreateDefaultUntrustedCredentialsRequest : ZenreTix.Services84.Wcf.WcfUserService.SoWcfAuthenticatedRequest {
+    public class CreateDefaultUntrustedCredentialsRequest : ZenreTix.Services84.Wcf.SoWcfAuthenticatedRequest {
         
         /// <summary>
         /// Like the other CreateDefault requests, this one has no body members, only the base
@@ -123,7 +123,7 @@ namespace ZenreTix.Services84.Wcf.WcfUserService
         public CreateDefaultUntrustedCredentialsRequest() {
         }
         
-        public CreateDefaultUntrustedCredentialsRequest(ZenreTix.Services84.Wcf.WcfUserService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfUserService.SoTimeZoneHeader timeZone) : 
+        public CreateDefaultUntrustedCredentialsRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
     }
@@ -136,7 +136,7 @@ namespace ZenreTix.Services84.Wcf.WcfUserService
     /// Request CreateDefaultUser.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="CreateDefaultUser", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public class CreateDefaultUserRequest : ZenreTix.Services84.Wcf.WcfUserService.SoWcfAuthenticatedRequest {
+    public class CreateDefaultUserRequest : ZenreTix.Services84.Wcf.SoWcfAuthenticatedRequest {
         
         /// <summary>
         /// This one also has no body members; the CreateDefaultUser wrapper is sent empty.
@@ -144,7 +144,7 @@ namespace ZenreTix.Services84.Wcf.WcfUserService
         public CreateDefaultUserRequest() {
         }
         
-        public CreateDefaultUserRequest(ZenreTix.Services84.Wcf.WcfUserService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfUserService.SoTimeZoneHeader timeZone) : 
+        public CreateDefaultUserRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
     }
@@ -157,25 +157,25 @@ namespace ZenreTix.Services84.Wcf.WcfUserService
     /// Request SaveUser.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="SaveUser", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public class SaveUserRequest : ZenreTix.Services84.Wcf.WcfUserService.SoWcfAuthenticatedRequest {
+    public class SaveUserRequest : ZenreTix.Services84.Wcf.SoWcfAuthenticatedRequest {
         
         /// <summary>
         /// User is a reference and stays null unless it is set, here or through the three-argument
         /// constructor.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfUserService.User User;
+        public ZenreTix.Services84.User User;
         
         public SaveUserRequest() {
         }
 
         
-        public SaveUserRequest(ZenreTix.Services84.Wcf.WcfUserService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfUserService.SoTimeZoneHeader timeZone) : 
+        public SaveUserRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
 
         
-        public SaveUserRequest(ZenreTix.Services84.Wcf.WcfUserService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfUserService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfUserService.User user
+        public SaveUserRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.User user
         ) : 
                 base(soCredentials, timeZone)
         {
@@ -193,7 +193,7 @@ namespace ZenreTix.Services84.Wcf.WcfUserService
     /// Request DeleteUser.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="DeleteUser", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public class DeleteUserRequest : ZenreTix.Services84.Wcf.WcfUserService.SoWcfAuthenticatedRequest {
+    public class DeleteUserRequest : ZenreTix.Services84.Wcf.SoWcfAuthenticatedRequest {
         
         /// <summary>
         /// UserId is an int, so with the two-argument constructor it is sent as 0 rather than
@@ -206,12 +206,12 @@ namespace ZenreTix.Services84.Wcf.WcfUserService
         }
 
         
-        public DeleteUserRequest(ZenreTix.Services84.Wcf.WcfUserService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfUserService.SoTimeZoneHeader timeZone) : 
+        public DeleteUserRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
 
         
-        public DeleteUserRequest(ZenreTix.Services84.Wcf.WcfUserService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfUserService.SoTimeZoneHeader timeZone, int userId
+        public DeleteUserRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, int userId
         ) : 
                 base(soCredentials, timeZone)
         {
@@ -227,7 +227,7 @@ namespace ZenreTix.Services84.Wcf.WcfUserService
     /// Request SaveCredential.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="SaveCredential", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public class SaveCredentialRequest : ZenreTix.Services84.Wcf.WcfUserService.SoWcfAuthenticatedRequest {
+    public class SaveCredentialRequest : ZenreTix.Services84.Wcf.SoWcfAuthenticatedRequest {
         
         /// <summary>
         /// Order 0 puts UserId ahead of Credential in the body. Changing either Order changes the
@@ -240,13 +240,13 @@ namespace ZenreTix.Services84.Wcf.WcfUserService
         /// Credential stays null unless set; the constructor parameters follow the body Order.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=1)]
-        public ZenreTix.Services84.Wcf.WcfUserService.Credential Credential;
+        public ZenreTix.Services84.Credential Credential;
 
         public SaveCredentialRequest() {
         }
 
         
-        public SaveCredentialRequest(ZenreTix.Services84.Wcf.WcfUserService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfUserService.SoTimeZoneHeader timeZone) : 
+        public SaveCredentialRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
 
@@ -254,9 +254,9 @@ namespace ZenreTix.Services84.Wcf.WcfUserService
         /// <summary>
         /// The parameter order matches the body Order: userId first, then credential.
         /// </summary>
-        public SaveCredentialRequest(ZenreTix.Services84.Wcf.WcfUserService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfUserService.SoTimeZoneHeader timeZone, 
+        public SaveCredentialRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, 
                     int userId, 
-                    ZenreTix.Services84.Wcf.WcfUserService.Credential credential) : 
+                    ZenreTix.Services84.Credential credential) : 
                 base(soCredentials, timeZone) {
             // UserId is not checked here; zero or negative values are passed on as given.
             this.UserId = userId;
@@ -273,7 +273,7 @@ namespace ZenreTix.Services84.Wcf.WcfUserService
     /// Request DeleteCredential.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="DeleteCredential", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public class DeleteCredentialRequest : ZenreTix.Services84.Wcf.WcfUserService.SoWcfAuthenticatedRequest {
+    public class DeleteCredentialRequest : ZenreTix.Services84.Wcf.SoWcfAuthenticatedRequest {
         
         /// <summary>
         /// Order 0 sends UserId before CredentialType.
@@ -291,7 +291,7 @@ namespace ZenreTix.Services84.Wcf.WcfUserService
         }
 
         
-        public DeleteCredentialRequest(ZenreTix.Services84.Wcf.WcfUserService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfUserService.SoTimeZoneHeader timeZone) : 
+        public DeleteCredentialRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
 
@@ -300,7 +300,7 @@ namespace ZenreTix.Services84.Wcf.WcfUserService
         /// An int and a string cannot be swapped without a compile error, so the argument order is
         /// checked by the compiler.
         /// </summary>
-        public DeleteCredentialRequest(ZenreTix.Services84.Wcf.WcfUserService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfUserService.SoTimeZoneHeader timeZone, int userId, 
+        public DeleteCredentialRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, int userId, 
                     string credentialType) : 
                 base(soCredentials, timeZone) {
             this.UserId = userId;
@@ -316,7 +316,7 @@ namespace ZenreTix.Services84.Wcf.WcfUserService
     /// Request FindCredentialsGroups.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="FindCredentialsGroups", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public class FindCredentialsGroupsRequest : ZenreTix.Services84.Wcf.WcfUserService.SoWcfAuthenticatedRequest {
+    public class FindCredentialsGroupsRequest : ZenreTix.Services84.Wcf.SoWcfAuthenticatedRequest {
         
         /// <summary>
         /// Type and SearchString are both strings, so swapped constructor arguments still compile
@@ -335,7 +335,7 @@ namespace ZenreTix.Services84.Wcf.WcfUserService
         }
 
         
-        public FindCredentialsGroupsRequest(ZenreTix.Services84.Wcf.WcfUserService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfUserService.SoTimeZoneHeader timeZone) : 
+        public FindCredentialsGroupsRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
 
@@ -344,7 +344,7 @@ namespace ZenreTix.Services84.Wcf.WcfUserService
         /// Arguments must come in body Order, type before searchString. The compiler will not catch
         /// a swap.
         /// </summary>
-        public FindCredentialsGroupsRequest(ZenreTix.Services84.Wcf.WcfUserService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfUserService.SoTimeZoneHeader timeZone, string type, 
+        public FindCredentialsGroupsRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, string type, 
                     string searchString) : 
                 base(soCredentials, timeZone) {
             // Neither string is checked here for null or empty.
@@ -361,7 +361,7 @@ namespace ZenreTix.Services84.Wcf.WcfUserService
     /// Request FindCredentialUsers.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="FindCredentialUsers", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public class FindCredentialUsersRequest : ZenreTix.Services84.Wcf.WcfUserService.SoWcfAuthenticatedRequest {
+    public class FindCredentialUsersRequest : ZenreTix.Services84.Wcf.SoWcfAuthenticatedRequest {
         
         /// <summary>
         /// This has the same shape as FindCredentialsGroupsRequest. Both members are strings, so
@@ -377,7 +377,7 @@ namespace ZenreTix.Services84.Wcf.WcfUserService
         }
 
         
-        public FindCredentialUsersRequest(ZenreTix.Services84.Wcf.WcfUserService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfUserService.SoTimeZoneHeader timeZone) : 
+        public FindCredentialUsersRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
 
@@ -385,7 +385,7 @@ namespace ZenreTix.Services84.Wcf.WcfUserService
         /// <summary>
         /// Pass type first, then searchString; a swap between these two strings compiles silently.
         /// </summary>
-        public FindCredentialUsersRequest(ZenreTix.Services84.Wcf.WcfUserService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfUserService.SoTimeZoneHeader timeZone, string type, 
+        public FindCredentialUsersRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, string type, 
                     string searchString) : 
                 base(soCredentials, timeZone) {
             this.Type = type;
@@ -401,7 +401,7 @@ namespace ZenreTix.Services84.Wcf.WcfUserService
     /// Request GetCredentialUsersInGroup.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetCredentialUsersInGroup", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public class GetCredentialUsersInGroupRequest : ZenreTix.Services84.Wcf.WcfUserService.SoWcfAuthenticatedRequest {
+    public class GetCredentialUsersInGroupRequest : ZenreTix.Services84.Wcf.SoWcfAuthenticatedRequest {
         
         /// <summary>
         /// Type comes first, then GroupName, both strings. Keep the Order values and constructor
@@ -417,7 +417,7 @@ namespace ZenreTix.Services84.Wcf.WcfUserService
         }
 
         
-        public GetCredentialUsersInGroupRequest(ZenreTix.Services84.Wcf.WcfUserService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfUserService.SoTimeZoneHeader timeZone) : 
+        public GetCredentialUsersInGroupRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
 
@@ -425,7 +425,7 @@ namespace ZenreTix.Services84.Wcf.WcfUserService
         /// <summary>
         /// Swapping type and groupName compiles and sends the group name as the type.
         /// </summary>
-        public GetCredentialUsersInGroupRequest(ZenreTix.Services84.Wcf.WcfUserService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfUserService.SoTimeZoneHeader timeZone, 
+        public GetCredentialUsersInGroupRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, 
                     string type, 
                     string groupName) : 
                 base(soCredentials, timeZone) {
@@ -442,7 +442,7 @@ namespace ZenreTix.Services84.Wcf.WcfUserService
     /// Request GetServiceAuth.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetServiceAuth", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public class GetServiceAuthRequest : ZenreTix.Services84.Wcf.WcfUserService.SoWcfAuthenticatedRequest {
+    public class GetServiceAuthRequest : ZenreTix.Services84.Wcf.SoWcfAuthenticatedRequest {
         
         /// <summary>
         /// ServiceAuthId is an int, so it is always sent; with the two-argument constructor it is
@@ -455,11 +455,11 @@ namespace ZenreTix.Services84.Wcf.WcfUserService
         }
 
         
-        public GetServiceAuthRequest(ZenreTix.Services84.Wcf.WcfUserService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfUserService.SoTimeZoneHeader timeZone) : 
+        public GetServiceAuthRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public GetServiceAuthRequest(ZenreTix.Services84.Wcf.WcfUserService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfUserService.SoTimeZoneHeader timeZone, int serviceAuthId) 
+        public GetServiceAuthRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, int serviceAuthId) 
                 : 
                 base(soCredentials, timeZone) {
             // No range check; the id is forwarded as given.
@@ -475,7 +475,7 @@ namespace ZenreTix.Services84.Wcf.WcfUserService
     /// Request GetRole.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetRole", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public class GetRoleRequest : ZenreTix.Services84.Wcf.WcfUserService.SoWcfAuthenticatedRequest {
+    public class GetRoleRequest : ZenreTix.Services84.Wcf.SoWcfAuthenticatedRequest {
         
         /// <summary>
         /// RoleId is sent even when unset, as 0.
@@ -487,12 +487,12 @@ namespace ZenreTix.Services84.Wcf.WcfUserService
         }
 
         
-        public GetRoleRequest(ZenreTix.Services84.Wcf.WcfUserService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfUserService.SoTimeZoneHeader timeZone) : 
+        public GetRoleRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
 
         
-        public GetRoleRequest(ZenreTix.Services84.Wcf.WcfUserService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfUserService.SoTimeZoneHeader timeZone, int roleId) : 
+        public GetRoleRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, int roleId) : 
                 base(soCredentials, timeZone) {
             // No range check; the id is forwarded as given.
             this.RoleId = roleId;
@@ -507,7 +507,7 @@ namespace ZenreTix.Services84.Wcf.WcfUserService
     /// Request GetRoleEntity.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetRoleEntity", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public class GetRoleEntityRequest : ZenreTix.Services84.Wcf.WcfUserService.SoWcfAuthenticatedRequest {
+    public class GetRoleEntityRequest : ZenreTix.Services84.Wcf.SoWcfAuthenticatedRequest {
         
         /// <summary>
         /// RoleEntityId is sent even when unset, as 0.
@@ -519,12 +519,12 @@ namespace ZenreTix.Services84.Wcf.WcfUserService
         }
 
         
-        public GetRoleEntityRequest(ZenreTix.Services84.Wcf.WcfUserService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfUserService.SoTimeZoneHeader timeZone) : 
+        public GetRoleEntityRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
 
         
-        public GetRoleEntityRequest(ZenreTix.Services84.Wcf.WcfUserService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfUserService.SoTimeZoneHeader timeZone, int roleEntityId
+        public GetRoleEntityRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, int roleEntityId
         ) : 
                 base(soCredentials, timeZone)
         {
@@ -540,7 +540,7 @@ namespace ZenreTix.Services84.Wcf.WcfUserService
     /// Request DeleteRole.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="DeleteRole", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public class DeleteRoleRequest : ZenreTix.Services84.Wcf.WcfUserService.SoWcfAuthenticatedRequest {
+    public class DeleteRoleRequest : ZenreTix.Services84.Wcf.SoWcfAuthenticatedRequest {
         
         /// <summary>
         /// Order 0 makes RoleIdToDelete the first body element and ReplacingRoleId the second.
@@ -562,7 +562,7 @@ namespace ZenreTix.Services84.Wcf.WcfUserService
         /// <summary>
         /// This overload sends both role ids as 0.
         /// </summary>
-        public DeleteRoleRequest(ZenreTix.Services84.Wcf.WcfUserService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfUserService.SoTimeZoneHeader timeZone) : 
+        public DeleteRoleRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
 
@@ -571,7 +571,7 @@ namespace ZenreTix.Services84.Wcf.WcfUserService
         /// Both ids are int, so passing them in the wrong order compiles. It then sends the
         /// replacement as the role to delete.
         /// </summary>
-        public DeleteRoleRequest(ZenreTix.Services84.Wcf.WcfUserService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfUserService.SoTimeZoneHeader timeZone, 
+        public DeleteRoleRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, 
                     int roleIdToDelete, 
                     int replacingRoleId) : 
                 base(soCredentials, timeZone) {
@@ -589,27 +589,27 @@ namespace ZenreTix.Services84.Wcf.WcfUserService
     /// Request GetAllRoles.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetAllRoles", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public class GetAllRolesRequest : ZenreTix.Services84.Wcf.WcfUserService.SoWcfAuthenticatedRequest {
+    public class GetAllRolesRequest : ZenreTix.Services84.Wcf.SoWcfAuthenticatedRequest {
         
         /// <summary>
         /// RoleType is an enum. When it is not set it holds the enum's zero value, which is still
         /// sent.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfUserService.RoleType RoleType;
+        public ZenreTix.Services84.RoleType RoleType;
         
         public GetAllRolesRequest() {
         }
 
         
-        public GetAllRolesRequest(ZenreTix.Services84.Wcf.WcfUserService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfUserService.SoTimeZoneHeader timeZone) : 
+        public GetAllRolesRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
         /// <summary>
         /// The role type given here decides the only body element of GetAllRoles.
         /// </summary>
-        public GetAllRolesRequest(ZenreTix.Services84.Wcf.WcfUserService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfUserService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfUserService.RoleType roleType
+        public GetAllRolesRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.RoleType roleType
         ) : 
                 base(soCredentials, timeZone)
         {
@@ -625,24 +625,24 @@ namespace ZenreTix.Services84.Wcf.WcfUserService
     /// Request GetAllFunctionalRights.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetAllFunctionalRights", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public class GetAllFunctionalRightsRequest : ZenreTix.Services84.Wcf.WcfUserService.SoWcfAuthenticatedRequest {
+    public class GetAllFunctionalRightsRequest : ZenreTix.Services84.Wcf.SoWcfAuthenticatedRequest {
         
         /// <summary>
         /// With the two-argument constructor RoleType holds the enum's zero value, and that value
         /// is sent.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Wcf.WcfUserService.RoleType RoleType;
+        public ZenreTix.Services84.RoleType RoleType;
         
         public GetAllFunctionalRightsRequest() {
         }
 
         
-        public GetAllFunctionalRightsRequest(ZenreTix.Services84.Wcf.WcfUserService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfUserService.SoTimeZoneHeader timeZone) : 
+        public GetAllFunctionalRightsRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public GetAllFunctionalRightsRequest(ZenreTix.Services84.Wcf.WcfUserService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfUserService.SoTimeZoneHeader timeZone, ZenreTix.Services84.Wcf.WcfUserService.RoleType roleType
+        public GetAllFunctionalRightsRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.RoleType roleType
         ) : 
                 base(soCredentials, timeZone)
         {
@@ -658,7 +658,7 @@ namespace ZenreTix.Services84.Wcf.WcfUserService
     /// Request GetFunctionalRights.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetFunctionalRights", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public class GetFunctionalRightsRequest : ZenreTix.Services84.Wcf.WcfUserService.SoWcfAuthenticatedRequest {
+    public class GetFunctionalRightsRequest : ZenreTix.Services84.Wcf.SoWcfAuthenticatedRequest {
         
         /// <summary>
         /// RoleId is sent as 0 when only the headers are given.
@@ -670,12 +670,12 @@ namespace ZenreTix.Services84.Wcf.WcfUserService
         }
 
         
-        public GetFunctionalRightsRequest(ZenreTix.Services84.Wcf.WcfUserService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfUserService.SoTimeZoneHeader timeZone) : 
+        public GetFunctionalRightsRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
 
         
-        public GetFunctionalRightsRequest(ZenreTix.Services84.Wcf.WcfUserService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfUserService.SoTimeZoneHeader timeZone, int roleId
+        public GetFunctionalRightsRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, int roleId
         ) : 
                 base(soCredentials, timeZone)
         {
@@ -691,7 +691,7 @@ namespace ZenreTix.Services84.Wcf.WcfUserService
     /// Request SetFunctionalRights.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="SetFunctionalRights", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public class SetFunctionalRightsRequest : ZenreTix.Services84.Wcf.WcfUserService.SoWcfAuthenticatedRequest {
+    public class SetFunctionalRightsRequest : ZenreTix.Services84.Wcf.SoWcfAuthenticatedRequest {
         
         /// <summary>
         /// Order 0 sends RoleId before the FunctionalRightIds array.
@@ -710,7 +710,7 @@ namespace ZenreTix.Services84.Wcf.WcfUserService
         }
 
         
-        public SetFunctionalRightsRequest(ZenreTix.Services84.Wcf.WcfUserService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfUserService.SoTimeZoneHeader timeZone) : 
+        public SetFunctionalRightsRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
 
@@ -718,7 +718,7 @@ namespace ZenreTix.Services84.Wcf.WcfUserService
         /// <summary>
         /// The array comes after the role id, matching the body Order.
         /// </summary>
-        public SetFunctionalRightsRequest(ZenreTix.Services84.Wcf.WcfUserService.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.WcfUserService.SoTimeZoneHeader timeZone, 
+        public SetFunctionalRightsRequest(ZenreTix.Services84.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, 
                     int roleId, 
                     int[] functionalRightIds) : 
                 base(soCredentials, timeZone) {

@@ -4,7 +4,6 @@ using System.Web.Services;
 using System.ServiceModel;
 using System.ServiceModel.Description;
 using System.Web.Services.Protocols;
-using ZenreTix.Services.Versioned.Contract;
 namespace ZenreTix.Services85.Wcf.WcfAppointmentService
 {
     /// <summary>

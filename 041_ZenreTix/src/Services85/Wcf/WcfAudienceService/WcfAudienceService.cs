@@ -1,4 +1,3 @@
-using ZenreTix.Services85.Wcf.SoapCrmException;
 using ZenreTix.Singleton;
 
 

@@ -14,7 +14,7 @@ namespace ZenreTix.Services85.Wcf.WcfAudienceService
         /// </summary>
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order=0)]
-        public ZenreTix.Services85.Wcf.WcfAudienceService.AudienceLayoutEntity Response;
+        public ZenreTix.Services85.AudienceLayoutEntity Response;
         
         /// <summary>
         /// WCF needs a parameterless constructor to build the reply while reading a message.
@@ -28,7 +28,7 @@ namespace ZenreTix.Services85.Wcf.WcfAudienceService
         /// The time zone goes to the base reply. This class adds only the entity, as its single
         /// body member.
         /// </summary>
-        public CreateDefaultAudienceLayoutEntityResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services85.Wcf.WcfAudienceService.AudienceLayoutEntity response) : 
+        public CreateDefaultAudienceLayoutEntityResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services85.AudienceLayoutEntity response) : 
                 base(timeZone)
         {
             // The entity is stored as given, and a null entity is accepted.
@@ -48,7 +48,7 @@ namespace ZenreTix.Services85.Wcf.WcfAudienceService
         /// member.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order=0)]
-        public ZenreTix.Services85.Wcf.WcfAudienceService.AudienceLayoutEntity Response;
+        public ZenreTix.Services85.AudienceLayoutEntity Response;
         
         public SaveAudienceLayoutEntityResponse()
         {
@@ -58,7 +58,7 @@ namespace ZenreTix.Services85.Wcf.WcfAudienceService
         /// This has the same shape as the create-default reply. The saved entity is returned so the
         /// caller can read values set on save.
         /// </summary>
-        public SaveAudienceLayoutEntityResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services85.Wcf.WcfAudienceService.AudienceLayoutEntity response) : 
+        public SaveAudienceLayoutEntityResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services85.AudienceLayoutEntity response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -100,13 +100,13 @@ namespace ZenreTix.Services85.Wcf.WcfAudienceService
         /// single-parameter replies.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order=0)]
-        public ZenreTix.Services85.Wcf.WcfAudienceService.AudienceConfigParameter Response;
+        public ZenreTix.Services85.AudienceConfigParameter Response;
         
         public SaveConfigParameterResponse()
         {
         }
         
-        public SaveConfigParameterResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services85.Wcf.WcfAudienceService.AudienceConfigParameter response) : 
+        public SaveConfigParameterResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services85.AudienceConfigParameter response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -150,13 +150,13 @@ namespace ZenreTix.Services85.Wcf.WcfAudienceService
         /// This is the same body shape as the save reply, so one client handler can read both.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order=0)]
-        public ZenreTix.Services85.Wcf.WcfAudienceService.AudienceConfigParameter Response;
+        public ZenreTix.Services85.AudienceConfigParameter Response;
         
         public GetConfigParameterResponse()
         {
         }
         
-        public GetConfigParameterResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services85.Wcf.WcfAudienceService.AudienceConfigParameter response) : 
+        public GetConfigParameterResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services85.AudienceConfigParameter response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -194,13 +194,13 @@ namespace ZenreTix.Services85.Wcf.WcfAudienceService
         /// it answers.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order=0)]
-        public ZenreTix.Services85.Wcf.WcfAudienceService.AudienceConfigParameter Response;
+        public ZenreTix.Services85.AudienceConfigParameter Response;
         
         public GetMyConfigParameterResponse()
         {
         }
         
-        public GetMyConfigParameterResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services85.Wcf.WcfAudienceService.AudienceConfigParameter response) : 
+        public GetMyConfigParameterResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services85.AudienceConfigParameter response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -265,13 +265,13 @@ namespace ZenreTix.Services85.Wcf.WcfAudienceService
         /// This has the same body shape as the reply for the logged-in user's parameter.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order=0)]
-        public ZenreTix.Services85.Wcf.WcfAudienceService.AudienceConfigParameter Response;
+        public ZenreTix.Services85.AudienceConfigParameter Response;
         
         public GetConfigParameterOnPersonResponse()
         {
         }
         
-        public GetConfigParameterOnPersonResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services85.Wcf.WcfAudienceService.AudienceConfigParameter response) : 
+        public GetConfigParameterOnPersonResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services85.AudienceConfigParameter response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -289,13 +289,13 @@ namespace ZenreTix.Services85.Wcf.WcfAudienceService
         /// kept on reading.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order=0)]
-        public ZenreTix.Services85.Wcf.WcfAudienceService.AudienceConfigParameter[] Response;
+        public ZenreTix.Services85.AudienceConfigParameter[] Response;
         
         public GetConfigParametersByLayoutNameResponse()
         {
         }
         
-        public GetConfigParametersByLayoutNameResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services85.Wcf.WcfAudienceService.AudienceConfigParameter[] response) : 
+        public GetConfigParametersByLayoutNameResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services85.AudienceConfigParameter[] response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -312,13 +312,13 @@ namespace ZenreTix.Services85.Wcf.WcfAudienceService
         /// This is the list counterpart of the single-parameter reply for the logged-in user.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order=0)]
-        public ZenreTix.Services85.Wcf.WcfAudienceService.AudienceConfigParameter[] Response;
+        public ZenreTix.Services85.AudienceConfigParameter[] Response;
         
         public GetMyConfigParametersResponse()
         {
         }
         
-        public GetMyConfigParametersResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services85.Wcf.WcfAudienceService.AudienceConfigParameter[] response) : 
+        public GetMyConfigParametersResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services85.AudienceConfigParameter[] response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -336,13 +336,13 @@ namespace ZenreTix.Services85.Wcf.WcfAudienceService
         /// parameters are listed.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order=0)]
-        public ZenreTix.Services85.Wcf.WcfAudienceService.AudienceConfigParameter[] Response;
+        public ZenreTix.Services85.AudienceConfigParameter[] Response;
         
         public GetConfigParametersOnPersonResponse()
         {
         }
         
-        public GetConfigParametersOnPersonResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services85.Wcf.WcfAudienceService.AudienceConfigParameter[] response) : 
+        public GetConfigParametersOnPersonResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services85.AudienceConfigParameter[] response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -360,13 +360,13 @@ namespace ZenreTix.Services85.Wcf.WcfAudienceService
         /// IsNullable.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order=0)]
-        public ZenreTix.Services85.Wcf.WcfAudienceService.AudienceLayoutEntity Response;
+        public ZenreTix.Services85.AudienceLayoutEntity Response;
         
         public GetAudienceLayoutEntityResponse()
         {
         }
         
-        public GetAudienceLayoutEntityResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services85.Wcf.WcfAudienceService.AudienceLayoutEntity response) : 
+        public GetAudienceLayoutEntityResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services85.AudienceLayoutEntity response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -383,13 +383,13 @@ namespace ZenreTix.Services85.Wcf.WcfAudienceService
         /// Lookup is by name in the request, and the reply holds only the matching entity.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order=0)]
-        public ZenreTix.Services85.Wcf.WcfAudienceService.AudienceLayoutEntity Response;
+        public ZenreTix.Services85.AudienceLayoutEntity Response;
         
         public GetAudienceLayoutByNameResponse()
         {
         }
         
-        public GetAudienceLayoutByNameResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services85.Wcf.WcfAudienceService.AudienceLayoutEntity response) : 
+        public GetAudienceLayoutByNameResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services85.AudienceLayoutEntity response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -406,13 +406,13 @@ namespace ZenreTix.Services85.Wcf.WcfAudienceService
         /// This layout belongs to the logged-in person. Nothing in the reply names that person.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order=0)]
-        public ZenreTix.Services85.Wcf.WcfAudienceService.AudienceLayoutEntity Response;
+        public ZenreTix.Services85.AudienceLayoutEntity Response;
         
         public GetMyAudienceLayoutResponse()
         {
         }
         
-        public GetMyAudienceLayoutResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services85.Wcf.WcfAudienceService.AudienceLayoutEntity response) : 
+        public GetMyAudienceLayoutResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services85.AudienceLayoutEntity response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -430,13 +430,13 @@ namespace ZenreTix.Services85.Wcf.WcfAudienceService
         /// is returned.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order=0)]
-        public ZenreTix.Services85.Wcf.WcfAudienceService.AudienceLayoutEntity Response;
+        public ZenreTix.Services85.AudienceLayoutEntity Response;
         
         public GetAudienceLayoutOnPersonResponse()
         {
         }
         
-        public GetAudienceLayoutOnPersonResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services85.Wcf.WcfAudienceService.AudienceLayoutEntity response) : 
+        public GetAudienceLayoutOnPersonResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services85.AudienceLayoutEntity response) : 
                 base(timeZone)
         {
             this.Response = response;

@@ -2,7 +2,6 @@ namespace ZenreTix.Services85.Wcf.WcfBLOBService
 {
     using System.Xml.Serialization;
     using System.ServiceModel;
-    using ZenreTix.Services.Versioned.Contract;
     
     
     [System.ServiceModel.MessageContractAttribute(WrapperName="CreateDefaultBlobEntityResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped=true)]
@@ -26,7 +25,7 @@ namespace ZenreTix.Services85.Wcf.WcfBLOBService
         {
         }
         
-        public CreateDefaultBlobEntityResponse(ZenreTix.Services.Versioned.Contract.SoTimeZoneHeader timeZone, BlobEntity response) : 
+        public CreateDefaultBlobEntityResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, BlobEntity response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -44,7 +43,7 @@ namespace ZenreTix.Services85.Wcf.WcfBLOBService
         {
         }
         
-        public SaveBlobEntityResponse(ZenreTix.Services.Versioned.Contract.SoTimeZoneHeader timeZone, BlobEntity response) : 
+        public SaveBlobEntityResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, BlobEntity response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -63,7 +62,7 @@ namespace ZenreTix.Services85.Wcf.WcfBLOBService
         {
         }
         
-        public DeleteBlobEntityResponse(ZenreTix.Services.Versioned.Contract.SoTimeZoneHeader timeZone) : 
+        public DeleteBlobEntityResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone)
         {
         }
@@ -80,7 +79,7 @@ namespace ZenreTix.Services85.Wcf.WcfBLOBService
         {
         }
         
-        public GetBlobEntityResponse(ZenreTix.Services.Versioned.Contract.SoTimeZoneHeader timeZone, BlobEntity response) : 
+        public GetBlobEntityResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, BlobEntity response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -95,7 +94,7 @@ namespace ZenreTix.Services85.Wcf.WcfBLOBService
         {
         }
         
-        public SetBlobStreamResponse(ZenreTix.Services.Versioned.Contract.SoTimeZoneHeader timeZone) : 
+        public SetBlobStreamResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone)
         {
         }
@@ -117,7 +116,7 @@ namespace ZenreTix.Services85.Wcf.WcfBLOBService
         {
         }
         
-        public GetBlobStreamResponse(ZenreTix.Services.Versioned.Contract.SoTimeZoneHeader timeZone, byte[] response) : 
+        public GetBlobStreamResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, byte[] response) : 
                 base(timeZone)
         {
             // The array reference is stored as given; it is not copied.
@@ -140,7 +139,7 @@ namespace ZenreTix.Services85.Wcf.WcfBLOBService
         {
         }
         
-        public GetProjectImageResponse(ZenreTix.Services.Versioned.Contract.SoTimeZoneHeader timeZone, byte[] response) : 
+        public GetProjectImageResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, byte[] response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -158,7 +157,7 @@ namespace ZenreTix.Services85.Wcf.WcfBLOBService
         {
         }
         
-        public GetPersonImageResponse(ZenreTix.Services.Versioned.Contract.SoTimeZoneHeader timeZone, byte[] response) : 
+        public GetPersonImageResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, byte[] response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -177,7 +176,7 @@ namespace ZenreTix.Services85.Wcf.WcfBLOBService
         /// The constructor takes only the header, because this operation returns no value in the
         /// body.
         /// </summary>
-        public SetProjectImageResponse(ZenreTix.Services.Versioned.Contract.SoTimeZoneHeader timeZone) : 
+        public SetProjectImageResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone)
         {
         }
@@ -191,7 +190,7 @@ namespace ZenreTix.Services85.Wcf.WcfBLOBService
         {
         }
         
-        public SetPersonImageResponse(ZenreTix.Services.Versioned.Contract.SoTimeZoneHeader timeZone) : 
+        public SetPersonImageResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone)
         {
         }
@@ -205,7 +204,7 @@ namespace ZenreTix.Services85.Wcf.WcfBLOBService
         {
         }
         
-        public ChangeProjectImageResponse(ZenreTix.Services.Versioned.Contract.SoTimeZoneHeader timeZone) : 
+        public ChangeProjectImageResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone)
         {
         }
@@ -219,7 +218,7 @@ namespace ZenreTix.Services85.Wcf.WcfBLOBService
         {
         }
         
-        public SaveProjectImageResponse(ZenreTix.Services.Versioned.Contract.SoTimeZoneHeader timeZone) : 
+        public SaveProjectImageResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone)
         {
         }
@@ -241,7 +240,7 @@ namespace ZenreTix.Services85.Wcf.WcfBLOBService
         {
         }
         
-        public GetBlobEntityOnProjectResponse(ZenreTix.Services.Versioned.Contract.SoTimeZoneHeader timeZone, BlobEntity response) : 
+        public GetBlobEntityOnProjectResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, BlobEntity response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -259,7 +258,7 @@ namespace ZenreTix.Services85.Wcf.WcfBLOBService
         {
         }
         
-        public GetBlobEntityOnPersonResponse(ZenreTix.Services.Versioned.Contract.SoTimeZoneHeader timeZone, BlobEntity response) : 
+        public GetBlobEntityOnPersonResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, BlobEntity response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -281,7 +280,7 @@ namespace ZenreTix.Services85.Wcf.WcfBLOBService
         {
         }
         
-        public GetBlobEntityOnCountryResponse(ZenreTix.Services.Versioned.Contract.SoTimeZoneHeader timeZone, BlobEntity response) : 
+        public GetBlobEntityOnCountryResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, BlobEntity response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -299,7 +298,7 @@ namespace ZenreTix.Services85.Wcf.WcfBLOBService
         {
         }
         
-        public GetBlobEntityOnProductResponse(ZenreTix.Services.Versioned.Contract.SoTimeZoneHeader timeZone, BlobEntity response) : 
+        public GetBlobEntityOnProductResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, BlobEntity response) : 
                 base(timeZone)
         {
             this.Response = response;

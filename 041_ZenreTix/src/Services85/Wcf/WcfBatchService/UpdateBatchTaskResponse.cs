@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using ZenreTix.Services.Versioned;
 using ZenreTix.Net.SoWcfAccess;
 using ZenreTix.Services;
 using System.ServiceModel;

@@ -1,7 +1,6 @@
 namespace ZenreTix.Services85.Wcf.WcfBulkUpdateService
 {
     using System.ServiceModel;
-    using ZenreTix.Services.Versioned.Contract;
     
     
     [System.ServiceModel.MessageContractAttribute(WrapperName="ExecuteByEntityIdsResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped=true)]
@@ -27,7 +26,7 @@ namespace ZenreTix.Services85.Wcf.WcfBulkUpdateService
         /// The time-zone header goes to SoWcfResponse; this class only adds the single result
         /// value.
         /// </summary>
-        public ExecuteByEntityIdsResponse(ZenreTix.Services.Versioned.Contract.SoTimeZoneHeader timeZone, int response) : 
+        public ExecuteByEntityIdsResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, int response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -45,7 +44,7 @@ namespace ZenreTix.Services85.Wcf.WcfBulkUpdateService
         {
         }
         
-        public GetJobResultsFromStorageAsJsonResponse(ZenreTix.Services.Versioned.Contract.SoTimeZoneHeader timeZone, string[] response) : 
+        public GetJobResultsFromStorageAsJsonResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, string[] response) : 
                 base(timeZone)
         {
             // The caller's array reference is stored without copying, so later changes to that
@@ -69,7 +68,7 @@ namespace ZenreTix.Services85.Wcf.WcfBulkUpdateService
         {
         }
         
-        public RemoveStoredFieldsResponse(ZenreTix.Services.Versioned.Contract.SoTimeZoneHeader timeZone, bool response) : 
+        public RemoveStoredFieldsResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, bool response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -87,7 +86,7 @@ namespace ZenreTix.Services85.Wcf.WcfBulkUpdateService
         {
         }
         
-        public RemoveStoredFieldsAndGetDefaultFieldsResponse(ZenreTix.Services.Versioned.Contract.SoTimeZoneHeader timeZone, FieldValueInfo[] response) : 
+        public RemoveStoredFieldsAndGetDefaultFieldsResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, FieldValueInfo[] response) : 
                 base(timeZone)
         {
             // As with the string array above, the FieldValueInfo array reference is kept as given,
@@ -107,7 +106,7 @@ namespace ZenreTix.Services85.Wcf.WcfBulkUpdateService
         {
         }
         
-        public GetJobResultAsJsonFromBinaryObjectIdResponse(ZenreTix.Services.Versioned.Contract.SoTimeZoneHeader timeZone, string response) : 
+        public GetJobResultAsJsonFromBinaryObjectIdResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, string response) : 
                 base(timeZone)
         {
             this.Response = response;

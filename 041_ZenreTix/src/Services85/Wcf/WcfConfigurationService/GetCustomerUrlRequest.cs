@@ -1,4 +1,3 @@
-using ZenreTix.Services.Versioned.Contract;
 
 using System.ServiceModel;
 using System.Xml.Serialization;

@@ -1,7 +1,6 @@
 using System.ServiceModel;
 using System.Xml;
 using ZenreTix.Services85;
-using ZenreTix.Services85.ServiceContracts;
 using ZenreTix.DependencyInjection;
 
 namespace ZenreTix.Services85.Wcf.WcfConfigurationService

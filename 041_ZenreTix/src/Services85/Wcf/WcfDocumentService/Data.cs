@@ -4,7 +4,6 @@ namespace ZenreTix.Services85.Wcf.WcfDocumentService
     using System.ServiceModel;
     using System.ServiceModel.Channels;
     using ZenreTix.Services;
-    using ZenreTix.Services.Versioned;
     using ZenreTix.Services85.Wcf;
     [System.ServiceModel.MessageContract(WrapperName = "RenameDocument", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
     public partial class RenameDocumentRequest : SoWcfAuthenticatedRequest

@@ -1,5 +1,4 @@
 using ZenreTix.Services;
-using ZenreTix.Services85.WcfDocumentService;
 using System.Xml.Serialization;
 using System.ServiceModel;
 using System.Web.Services;

@@ -1,4 +1,3 @@
-using ZenreTix.Services.Wcf;
 using System.ServiceModel;
 
 namespace ZenreTix.Services85.Wcf.WcfEMailService

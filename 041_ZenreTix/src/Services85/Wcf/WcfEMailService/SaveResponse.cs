@@ -1,5 +1,4 @@
 using System.ServiceModel;
-using ZenreTix.Services.WcfSharedHeaders;
 
 namespace ZenreTix.Services85.Wcf.WcfEMailService
 {

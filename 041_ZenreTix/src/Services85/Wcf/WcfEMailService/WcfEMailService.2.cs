@@ -20,7 +20,7 @@ namespace ZenreTix.Services85.Wcf.WcfEMailService
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order=0)]
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        public ZenreTix.Services85.Wcf.EMailConnectionInfoExtended Response;
+        public ZenreTix.Services85.EMailConnectionInfoExtended Response;
 
         // For serialization
         public CreateDefaultEMailConnectionInfoExtendedResponse() {
@@ -32,7 +32,7 @@ namespace ZenreTix.Services85.Wcf.WcfEMailService
         /// </summary>
         public CreateDefaultEMailConnectionInfoExtendedResponse(
                     ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, 
-                    ZenreTix.Services85.Wcf.EMailConnectionInfoExtended response) : 
+                    ZenreTix.Services85.EMailConnectionInfoExtended response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -43,7 +43,7 @@ namespace ZenreTix.Services85.Wcf.WcfEMailService
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order=0)]
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        public ZenreTix.Services85.Wcf.EMailCustomHeader Response;
+        public ZenreTix.Services85.EMailCustomHeader Response;
 
         // For serialization
         public CreateDefaultEMailCustomHeaderResponse() {
@@ -51,7 +51,7 @@ namespace ZenreTix.Services85.Wcf.WcfEMailService
 
         public CreateDefaultEMailCustomHeaderResponse(
                     ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, 
-                    ZenreTix.Services85.Wcf.EMailCustomHeader response) : 
+                    ZenreTix.Services85.EMailCustomHeader response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -62,7 +62,7 @@ namespace ZenreTix.Services85.Wcf.WcfEMailService
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order=0)]
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        public ZenreTix.Services85.Wcf.EMailEntity Response;
+        public ZenreTix.Services85.EMailEntity Response;
 
         // For serialization
         public CreateDefaultEMailEntityResponse() {
@@ -70,7 +70,7 @@ namespace ZenreTix.Services85.Wcf.WcfEMailService
 
         public CreateDefaultEMailEntityResponse(
                     ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, 
-                    ZenreTix.Services85.Wcf.EMailEntity response) : 
+                    ZenreTix.Services85.EMailEntity response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -81,7 +81,7 @@ namespace ZenreTix.Services85.Wcf.WcfEMailService
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order=0)]
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        public ZenreTix.Services85.Wcf.EMailEnvelope Response;
+        public ZenreTix.Services85.EMailEnvelope Response;
 
         // For serialization
         public CreateDefaultEMailEnvelopeResponse() {
@@ -89,7 +89,7 @@ namespace ZenreTix.Services85.Wcf.WcfEMailService
 
         public CreateDefaultEMailEnvelopeResponse(
                     ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, 
-                    ZenreTix.Services85.Wcf.EMailEnvelope response) : 
+                    ZenreTix.Services85.EMailEnvelope response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -100,7 +100,7 @@ namespace ZenreTix.Services85.Wcf.WcfEMailService
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order=0)]
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        public ZenreTix.Services85.Wcf.EMailFolder Response;
+        public ZenreTix.Services85.EMailFolder Response;
 
         // For serialization
         public CreateDefaultEMailFolderResponse() {
@@ -108,7 +108,7 @@ namespace ZenreTix.Services85.Wcf.WcfEMailService
 
         public CreateDefaultEMailFolderResponse(
                     ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, 
-                    ZenreTix.Services85.Wcf.EMailFolder response) : 
+                    ZenreTix.Services85.EMailFolder response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -119,7 +119,7 @@ namespace ZenreTix.Services85.Wcf.WcfEMailService
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order=0)]
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        public ZenreTix.Services85.Wcf.EMailSOInfo Response;
+        public ZenreTix.Services85.EMailSOInfo Response;
 
         // For serialization
         public CreateDefaultEMailSOInfoResponse() {
@@ -127,7 +127,7 @@ namespace ZenreTix.Services85.Wcf.WcfEMailService
 
         public CreateDefaultEMailSOInfoResponse(
                     ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, 
-                    ZenreTix.Services85.Wcf.EMailSOInfo response) : 
+                    ZenreTix.Services85.EMailSOInfo response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -138,7 +138,7 @@ namespace ZenreTix.Services85.Wcf.WcfEMailService
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order=0)]
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        public ZenreTix.Services85.Wcf.EMailAccount Response;
+        public ZenreTix.Services85.EMailAccount Response;
 
         // For serialization
         public CreateDefaultEMailAccountResponse() {
@@ -146,7 +146,7 @@ namespace ZenreTix.Services85.Wcf.WcfEMailService
 
         public CreateDefaultEMailAccountResponse(
                     ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, 
-                    ZenreTix.Services85.Wcf.EMailAccount response) : 
+                    ZenreTix.Services85.EMailAccount response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -163,14 +163,14 @@ namespace ZenreTix.Services85.Wcf.WcfEMailService
         /// writing a nil element. A reader must therefore accept the element being absent.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order=0)]
-        public ZenreTix.Services85.Wcf.EMailAccount Response;
+        public ZenreTix.Services85.EMailAccount Response;
         // For serialization
         public SaveEMailAccountResponse() {
         }
 
         public SaveEMailAccountResponse(
                     ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, 
-                    ZenreTix.Services85.Wcf.EMailAccount response) : 
+                    ZenreTix.Services85.EMailAccount response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -203,7 +203,7 @@ namespace ZenreTix.Services85.Wcf.WcfEMailService
         /// empty Response element. Readers should treat both as "no persons".
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order=0)]
-        public ZenreTix.Services85.Wcf.PersonEntity[] Response;
+        public ZenreTix.Services85.PersonEntity[] Response;
 
         public GetPersonEntitiesFromEmailAddressResponse() {
         }
@@ -214,7 +214,7 @@ namespace ZenreTix.Services85.Wcf.WcfEMailService
         /// </summary>
         public GetPersonEntitiesFromEmailAddressResponse(
                     ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone,
-                    ZenreTix.Services85.Wcf.PersonEntity[] response) : 
+                    ZenreTix.Services85.PersonEntity[] response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -224,14 +224,14 @@ namespace ZenreTix.Services85.Wcf.WcfEMailService
     public class GetEMailFromIdResponse : SoWcfResponse {
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order=0)]
-        public ZenreTix.Services85.Wcf.EMailEntity Response;
+        public ZenreTix.Services85.EMailEntity Response;
 
         public GetEMailFromIdResponse() {
         }
 
         public GetEMailFromIdResponse(
                     ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone,
-                    ZenreTix.Services85.Wcf.EMailEntity response) : 
+                    ZenreTix.Services85.EMailEntity response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -244,14 +244,14 @@ namespace ZenreTix.Services85.Wcf.WcfEMailService
         /// The same null-versus-empty rule as the person array applies to this array of mails.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order=0)]
-        public ZenreTix.Services85.Wcf.EMailEntity[] Response;
+        public ZenreTix.Services85.EMailEntity[] Response;
 
         public SendEMailsResponse() {
         }
 
         public SendEMailsResponse(
                     ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone,
-                    ZenreTix.Services85.Wcf.EMailEntity[] response) : 
+                    ZenreTix.Services85.EMailEntity[] response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -261,14 +261,14 @@ namespace ZenreTix.Services85.Wcf.WcfEMailService
     public class SaveEMailResponse : SoWcfResponse {
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order=0)]
-        public ZenreTix.Services85.Wcf.EMailEntity Response;
+        public ZenreTix.Services85.EMailEntity Response;
 
         public SaveEMailResponse() {
         }
 
         public SaveEMailResponse(
                     ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone,
-                    ZenreTix.Services85.Wcf.EMailEntity response) : 
+                    ZenreTix.Services85.EMailEntity response) : 
                 base(timeZone) {
             this.Response = response;
         }

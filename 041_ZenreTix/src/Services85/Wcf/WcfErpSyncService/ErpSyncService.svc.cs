@@ -2,10 +2,8 @@ using System.ServiceModel;
 using System.Web;
 using ZenreTix.OnlineServices;
 using ZenreTix.Services85.Wcf;
-using ZenreTix.Services85.Wcf.Types;
 
 using SoWsErpSyncService = ZenreTix.Services85.Wcf.WcfErpSyncService;
-using ZenreTix.Services85.WcfHelpers;
 
 namespace ZenreTix.Services85.Wcf.WcfErpSyncService
 {

@@ -16,7 +16,7 @@ namespace ZenreTix.Services85.Wcf.WcfErpSyncService
 		WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services85",
 		IsWrapped=true
 	)]
-	public class SaveErpConnectionSyncPrioritiesRequest : ZenreTix.Services85.Wcf.WcfErpSyncService.SoWcfAuthenticatedRequest
+	public class SaveErpConnectionSyncPrioritiesRequest : ZenreTix.Services85.Wcf.SoWcfAuthenticatedRequest
 	{
 
 		/// <summary>ErpConnectionIds.</summary>
@@ -70,7 +70,7 @@ namespace ZenreTix.Services85.Wcf.WcfErpSyncService
 		WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services85",
 		IsWrapped=true
 	)]
-	public class MoveErpFieldItemRequest : ZenreTix.Services85.Wcf.WcfErpSyncService.SoWcfAuthenticatedRequest
+	public class MoveErpFieldItemRequest : ZenreTix.Services85.Wcf.SoWcfAuthenticatedRequest
 	{
 
 		/// <summary>
@@ -149,7 +149,7 @@ namespace ZenreTix.Services85.Wcf.WcfErpSyncService
 		WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services85",
 		IsWrapped=true
 	)]
-	public class SupportsAdvancedSearchRequest : ZenreTix.Services85.Wcf.WcfErpSyncService.SoWcfAuthenticatedRequest
+	public class SupportsAdvancedSearchRequest : ZenreTix.Services85.Wcf.SoWcfAuthenticatedRequest
 	{
 
 		/// <summary>
@@ -206,7 +206,7 @@ namespace ZenreTix.Services85.Wcf.WcfErpSyncService
 		WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services85",
 		IsWrapped=true
 	)]
-	public class ConnectActorRequest : ZenreTix.Services85.Wcf.WcfErpSyncService.SoWcfAuthenticatedRequest
+	public class ConnectActorRequest : ZenreTix.Services85.Wcf.SoWcfAuthenticatedRequest
 	{
 
 		/// <summary>
@@ -291,7 +291,7 @@ namespace ZenreTix.Services85.Wcf.WcfErpSyncService
 		WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services85",
 		IsWrapped=true
 	)]
-	public class GetFieldValuesFromCrmRequest : ZenreTix.Services85.Wcf.WcfErpSyncService.SoWcfAuthenticatedRequest
+	public class GetFieldValuesFromCrmRequest : ZenreTix.Services85.Wcf.SoWcfAuthenticatedRequest
 	{
 
 		/// <summary>
@@ -348,7 +348,7 @@ namespace ZenreTix.Services85.Wcf.WcfErpSyncService
 		WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services85",
 		IsWrapped=true
 	)]
-	public class GetFieldValuesFromErpRequest : ZenreTix.Services85.Wcf.WcfErpSyncService.SoWcfAuthenticatedRequest
+	public class GetFieldValuesFromErpRequest : ZenreTix.Services85.Wcf.SoWcfAuthenticatedRequest
 	{
 
 		/// <summary>
@@ -412,7 +412,7 @@ namespace ZenreTix.Services85.Wcf.WcfErpSyncService
 		WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services85",
 		IsWrapped=true
 	)]
-	public class SyncAllRequest : ZenreTix.Services85.Wcf.WcfErpSyncService.SoWcfAuthenticatedRequest
+	public class SyncAllRequest : ZenreTix.Services85.Wcf.SoWcfAuthenticatedRequest
 	{
 
 		/// <summary>

@@ -2,11 +2,6 @@ using System.ServiceModel;
 using System.Xml.Serialization;
 using System.Web.Services.Protocols;
 
-using ZenreTix.Services.Versioned.Contract.Api;
-using ZenreTix.Services.Versioned.Contract.Api.Request;
-using ZenreTix.Services.Versioned.Contract.Api.Response;
-using ZenreTix.Services.Versioned.Contract.Objects;
-using ZenreTix.Services.Versioned.Common;
 
 
 namespace ZenreTix.Services85.Wcf.WcfFindService

@@ -1,10 +1,6 @@
 using System.ServiceModel;
 using System.Xml.Serialization;
 
-using ZenreTix.Services.Versioned.Contract.Api.Request;
-using ZenreTix.Services.Versioned.Contract.Api.Response;
-using ZenreTix.Services.Versioned.Contract.Objects;
-using ZenreTix.Services.Versioned.Common;
 
 
 namespace ZenreTix.Services85.Wcf.WcfForeignSystemService

@@ -1,6 +1,5 @@
 using System.ServiceModel;
 using System.Web.Services;
-using ZenreTix.Services85.Wcf.XmlConverter;
 
 
 namespace ZenreTix.Services85.Wcf.WcfListService

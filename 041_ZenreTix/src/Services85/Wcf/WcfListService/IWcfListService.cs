@@ -1,8 +1,4 @@
-using ZenreTix.Services85.Wcf.Core;
 using System.ServiceModel;
-using ZenreTix.Services85.Wcf.VersionedServices.DocumentTemplates;
-using ZenreTix.Services85.Wcf.VersionedServices.Plugin;
-using ZenreTix.Services85.Wcf.VersionedServices.ConsentPurpose;
 
 namespace ZenreTix.Services85.Wcf.WcfListService
 {

@@ -3,9 +3,6 @@ using System.Web;
 using System.ServiceModel;
 using System.ServiceModel.Activation;
 using System.Security.Authentication;
-using ZenreTix.Services.Versioned.Contract.Messages;
-using ZenreTix.Services85.Wcf.Versioned.Runtime;
-using ZenreTix.Services85.Wcf.Versioned.RuntimeImpl;
 
 namespace ZenreTix.Services85.Wcf.WcfListService
 {

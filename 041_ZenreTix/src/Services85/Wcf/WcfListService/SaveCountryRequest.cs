@@ -3,7 +3,6 @@ using System.Xml.Serialization;
 
 
 namespace ZenreTix.Services85.Wcf.WcfListService {
-using ZenreTix.Services85.Wcf.ServiceUtils;
 
     
     

@@ -3,7 +3,6 @@ using System.Web.Services;
 using System.ServiceModel;
 using System.Xml.Serialization;
 using System.ServiceModel.Channels;
-using ZenreTix.Services.Versioned.Contract;
 using ZenreTix.DataContracts;
 
 namespace ZenreTix.Services85.Wcf.WcfListService

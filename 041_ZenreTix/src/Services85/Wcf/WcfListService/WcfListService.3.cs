@@ -1,7 +1,6 @@
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.Xml.Serialization;
-using ZenreTix.Services.Versioned.Contract;
 using ZenreTix.Services85;
 using ZenreTix.Services85.Wcf;
 

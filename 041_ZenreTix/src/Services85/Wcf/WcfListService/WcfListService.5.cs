@@ -1,5 +1,4 @@
 using System.ServiceModel;
-using ZenreTix.Services85.CRM.Lists;
 
 namespace ZenreTix.Services85.Wcf.WcfListService
 {

@@ -1,6 +1,5 @@
 using System.ServiceModel;
 using System.Xml.Serialization;
-using ZenreTix.Services.Versioned.Contract;
 
 namespace ZenreTix.Services85.Wcf.WcfListService
 {

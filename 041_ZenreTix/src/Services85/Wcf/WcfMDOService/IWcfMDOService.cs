@@ -1,5 +1,3 @@
-using ZenreTix.Services85.CRMServices.Contracts.Core.Types;
-using ZenreTix.Services85.CRMServices.Contracts.MDO.MdoLibrary.Data;
 using System.ServiceModel;
 
 namespace ZenreTix.Services85.Wcf.WcfMDOService

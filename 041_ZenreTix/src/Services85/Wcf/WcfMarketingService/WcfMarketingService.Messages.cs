@@ -6,7 +6,7 @@ namespace ZenreTix.Services85.Wcf.WcfMarketingService
     using System.Xml.Serialization;
 
     [System.ServiceModel.MessageContractAttribute(WrapperName = "DeleteFormSubmissionEntityResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
-    public partial class DeleteFormSubmissionEntityResponse : ZenreTix.Services85.SoWcfResponse
+    public partial class DeleteFormSubmissionEntityResponse : ZenreTix.Services85.Wcf.SoWcfResponse
     {
         /// <summary>
         /// This reply declares no body member of its own, so callers receive only what the base
@@ -16,21 +16,21 @@ namespace ZenreTix.Services85.Wcf.WcfMarketingService
         {
         }
 
-        public DeleteFormSubmissionEntityResponse(ZenreTix.Services85.SoTimeZoneHeader timeZone)
+        public DeleteFormSubmissionEntityResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone)
                 : base(timeZone)
         {
         }
     }
 
     [System.ServiceModel.MessageContractAttribute(WrapperName = "GetFormEntityResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
-    public partial class GetFormEntityResponse : ZenreTix.Services85.SoWcfResponse
+    public partial class GetFormEntityResponse : ZenreTix.Services85.Wcf.SoWcfResponse
     {
         /// <summary>
         /// The body element is named after the field, Response, in this namespace. Renaming the
         /// field or changing the namespace changes the reply's shape on the wire.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
-        public ZenreTix.Services85.Marketing.FormEntity Response;
+        public ZenreTix.Services85.FormEntity Response;
 
         public GetFormEntityResponse()
         {
@@ -40,7 +40,7 @@ namespace ZenreTix.Services85.Wcf.WcfMarketingService
         /// The response is stored as given, with no null check. Without IsNullable, the
         /// XmlSerializer leaves a null Response out of the body.
         /// </summary>
-        public GetFormEntityResponse(ZenreTix.Services85.SoTimeZoneHeader timeZone, ZenreTix.Services85.Marketing.FormEntity response)
+        public GetFormEntityResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services85.FormEntity response)
                 : base(timeZone)
         {
             this.Response = response;
@@ -48,16 +48,16 @@ namespace ZenreTix.Services85.Wcf.WcfMarketingService
     }
 
     [System.ServiceModel.MessageContractAttribute(WrapperName = "GetFormSubmissionEntityResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
-    public partial class GetFormSubmissionEntityResponse : ZenreTix.Services85.SoWcfResponse
+    public partial class GetFormSubmissionEntityResponse : ZenreTix.Services85.Wcf.SoWcfResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
-        public ZenreTix.Services85.Marketing.FormSubmissionEntity Response;
+        public ZenreTix.Services85.FormSubmissionEntity Response;
 
         public GetFormSubmissionEntityResponse()
         {
         }
 
-        public GetFormSubmissionEntityResponse(ZenreTix.Services85.SoTimeZoneHeader timeZone, ZenreTix.Services85.Marketing.FormSubmissionEntity response)
+        public GetFormSubmissionEntityResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services85.FormSubmissionEntity response)
                 : base(timeZone)
         {
             this.Response = response;

@@ -1,6 +1,5 @@
 using System.ServiceModel;
 using ZenreTix.Services85;
-using ZenreTix.Services85.ServiceContracts;
 using ZenreTix.DependencyInjection;
 
 namespace ZenreTix.Services85.Wcf.WcfMessagingService

@@ -1,5 +1,4 @@
 using System.ServiceModel;
-using ZenreTix.Services85.Wcf.QuoteService;
 
 namespace ZenreTix.Services85.Wcf.WcfQuoteService
 {

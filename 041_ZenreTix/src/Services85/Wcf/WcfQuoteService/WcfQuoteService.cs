@@ -3,7 +3,6 @@ using System.ServiceModel;
 using System.Web.Services;
 using System.Xml.Serialization;
 using System.Xml.Schema;
-using ZenreTix.Services.Versioned.Contract;
 
 namespace ZenreTix.Services85.Wcf.WcfQuoteService {
     /// <summary>

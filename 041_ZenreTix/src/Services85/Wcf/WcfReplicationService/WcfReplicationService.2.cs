@@ -9,7 +9,7 @@ namespace ZenreTix.Services85.Wcf.WcfReplicationService
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
         [System.Xml.Serialization.XmlElementAttribute(IsNullable = true)]
-        public ZenreTix.Services85.Wcf.WcfReplicationService.Satellite Response;
+        public ZenreTix.Services85.Satellite Response;
 
         public CreateDefaultSatelliteResponse()
         {
@@ -20,7 +20,7 @@ namespace ZenreTix.Services85.Wcf.WcfReplicationService
         /// type from the report service's header of the same name, so the two can't be swapped
         /// without conversion.
         /// </summary>
-        public CreateDefaultSatelliteResponse(ZenreTix.Services85.Wcf.WcfReplicationService.SoTimeZoneHeader timeZone, ZenreTix.Services85.Wcf.WcfReplicationService.Satellite response) :
+        public CreateDefaultSatelliteResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services85.Satellite response) :
                 base(timeZone)
         {
             this.Response = response;
@@ -35,13 +35,13 @@ namespace ZenreTix.Services85.Wcf.WcfReplicationService
         /// as nillable.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
-        public ZenreTix.Services85.Wcf.WcfReplicationService.Satellite Response;
+        public ZenreTix.Services85.Satellite Response;
 
         public SaveSatelliteResponse()
         {
         }
 
-        public SaveSatelliteResponse(ZenreTix.Services85.Wcf.WcfReplicationService.SoTimeZoneHeader timeZone, ZenreTix.Services85.Wcf.WcfReplicationService.Satellite response) :
+        public SaveSatelliteResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services85.Satellite response) :
                 base(timeZone)
         {
             this.Response = response;
@@ -52,13 +52,13 @@ namespace ZenreTix.Services85.Wcf.WcfReplicationService
     public partial class GetAreaResponse : SoWcfResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
-        public ZenreTix.Services85.Wcf.WcfReplicationService.Area Response;
+        public ZenreTix.Services85.Area Response;
 
         public GetAreaResponse()
         {
         }
 
-        public GetAreaResponse(ZenreTix.Services85.Wcf.WcfReplicationService.SoTimeZoneHeader timeZone, ZenreTix.Services85.Wcf.WcfReplicationService.Area response) :
+        public GetAreaResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services85.Area response) :
                 base(timeZone)
         {
             this.Response = response;
@@ -76,7 +76,7 @@ namespace ZenreTix.Services85.Wcf.WcfReplicationService
         {
         }
 
-        public SetFreetextSearchEnabledOnAreaResponse(ZenreTix.Services85.Wcf.WcfReplicationService.SoTimeZoneHeader timeZone) :
+        public SetFreetextSearchEnabledOnAreaResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone) :
                 base(timeZone)
         {
         }
@@ -90,13 +90,13 @@ namespace ZenreTix.Services85.Wcf.WcfReplicationService
         /// constructor leaves it null, so check for null before reading its length.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
-        public ZenreTix.Services85.Wcf.WcfReplicationService.Area[] Response;
+        public ZenreTix.Services85.Area[] Response;
 
         public GetAreaListResponse()
         {
         }
 
-        public GetAreaListResponse(ZenreTix.Services85.Wcf.WcfReplicationService.SoTimeZoneHeader timeZone, ZenreTix.Services85.Wcf.WcfReplicationService.Area[] response) :
+        public GetAreaListResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services85.Area[] response) :
                 base(timeZone)
         {
             this.Response = response;
@@ -107,13 +107,13 @@ namespace ZenreTix.Services85.Wcf.WcfReplicationService
     public partial class GetSatelliteResponse : SoWcfResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
-        public ZenreTix.Services85.Wcf.WcfReplicationService.Satellite Response;
+        public ZenreTix.Services85.Satellite Response;
 
         public GetSatelliteResponse()
         {
         }
 
-        public GetSatelliteResponse(ZenreTix.Services85.Wcf.WcfReplicationService.SoTimeZoneHeader timeZone, ZenreTix.Services85.Wcf.WcfReplicationService.Satellite response) :
+        public GetSatelliteResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services85.Satellite response) :
                 base(timeZone)
         {
             this.Response = response;
@@ -128,13 +128,13 @@ namespace ZenreTix.Services85.Wcf.WcfReplicationService
         /// null as well as for zero length.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
-        public ZenreTix.Services85.Wcf.WcfReplicationService.LicenseOwner[] Response;
+        public ZenreTix.Services85.LicenseOwner[] Response;
 
         public GetCentralLicenseResponse()
         {
         }
 
-        public GetCentralLicenseResponse(ZenreTix.Services85.Wcf.WcfReplicationService.SoTimeZoneHeader timeZone, ZenreTix.Services85.Wcf.WcfReplicationService.LicenseOwner[] response) :
+        public GetCentralLicenseResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services85.LicenseOwner[] response) :
                 base(timeZone)
         {
             this.Response = response;
@@ -149,13 +149,13 @@ namespace ZenreTix.Services85.Wcf.WcfReplicationService
         /// one can read the other, but the wrapper names differ and must stay distinct.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
-        public ZenreTix.Services85.Wcf.WcfReplicationService.LicenseOwner[] Response;
+        public ZenreTix.Services85.LicenseOwner[] Response;
 
         public SaveCentralLicenseResponse()
         {
         }
 
-        public SaveCentralLicenseResponse(ZenreTix.Services85.Wcf.WcfReplicationService.SoTimeZoneHeader timeZone, ZenreTix.Services85.Wcf.WcfReplicationService.LicenseOwner[] response) :
+        public SaveCentralLicenseResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services85.LicenseOwner[] response) :
                 base(timeZone)
         {
             this.Response = response;

@@ -1,4 +1,3 @@
-using ZenreTix.Services85.Wcf.WcfCommon;
 
 namespace ZenreTix.Services85.Wcf.WcfReplicationService
 {

@@ -9,7 +9,7 @@ namespace ZenreTix.Services85.Wcf.WcfReportService
         /// exactly, or the reply can't be read into this field.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
-        public ZenreTix.Services85.Wcf.WcfReportService.ReportEntity Response;
+        public ZenreTix.Services85.ReportEntity Response;
 
         /// <summary>
         /// WCF needs this parameterless constructor to create the instance when it reads a reply.
@@ -23,7 +23,7 @@ namespace ZenreTix.Services85.Wcf.WcfReportService
         /// Builds a reply in one step. The header goes to the base constructor, and the entity is
         /// stored as given, including null.
         /// </summary>
-        public SaveReportEntityResponse(ZenreTix.Services85.Wcf.WcfReportService.SoTimeZoneHeader timeZone, ZenreTix.Services85.Wcf.WcfReportService.ReportEntity response) :
+        public SaveReportEntityResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services85.ReportEntity response) :
                 base(timeZone)
         {
             this.Response = response;
@@ -40,13 +40,13 @@ namespace ZenreTix.Services85.Wcf.WcfReportService
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
         [System.Xml.Serialization.XmlElementAttribute(IsNullable = true)]
-        public ZenreTix.Services85.Wcf.WcfReportService.ReportLabelLayoutEntity Response;
+        public ZenreTix.Services85.ReportLabelLayoutEntity Response;
 
         public CreateDefaultReportLabelLayoutEntityResponse()
         {
         }
 
-        public CreateDefaultReportLabelLayoutEntityResponse(ZenreTix.Services85.Wcf.WcfReportService.SoTimeZoneHeader timeZone, ZenreTix.Services85.Wcf.WcfReportService.ReportLabelLayoutEntity response) :
+        public CreateDefaultReportLabelLayoutEntityResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services85.ReportLabelLayoutEntity response) :
                 base(timeZone)
         {
             this.Response = response;
@@ -61,13 +61,13 @@ namespace ZenreTix.Services85.Wcf.WcfReportService
         /// The wrapper name is all that tells the two save replies apart on the wire.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
-        public ZenreTix.Services85.Wcf.WcfReportService.ReportLabelLayoutEntity Response;
+        public ZenreTix.Services85.ReportLabelLayoutEntity Response;
 
         public SaveReportLabelLayoutEntityResponse()
         {
         }
 
-        public SaveReportLabelLayoutEntityResponse(ZenreTix.Services85.Wcf.WcfReportService.SoTimeZoneHeader timeZone, ZenreTix.Services85.Wcf.WcfReportService.ReportLabelLayoutEntity response) :
+        public SaveReportLabelLayoutEntityResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services85.ReportLabelLayoutEntity response) :
                 base(timeZone)
         {
             this.Response = response;
@@ -85,7 +85,7 @@ namespace ZenreTix.Services85.Wcf.WcfReportService
         {
         }
 
-        public DeleteReportLabelLayoutEntityResponse(ZenreTix.Services85.Wcf.WcfReportService.SoTimeZoneHeader timeZone) :
+        public DeleteReportLabelLayoutEntityResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone) :
                 base(timeZone)
         {
         }
@@ -95,13 +95,13 @@ namespace ZenreTix.Services85.Wcf.WcfReportService
     public partial class GetReportEntityResponse : SoWcfResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
-        public ZenreTix.Services85.Wcf.WcfReportService.ReportEntity Response;
+        public ZenreTix.Services85.ReportEntity Response;
 
         public GetReportEntityResponse()
         {
         }
 
-        public GetReportEntityResponse(ZenreTix.Services85.Wcf.WcfReportService.SoTimeZoneHeader timeZone, ZenreTix.Services85.Wcf.WcfReportService.ReportEntity response) :
+        public GetReportEntityResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services85.ReportEntity response) :
                 base(timeZone)
         {
             this.Response = response;
@@ -116,13 +116,13 @@ namespace ZenreTix.Services85.Wcf.WcfReportService
         /// wrapper name decides which operation's reply this is.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
-        public ZenreTix.Services85.Wcf.WcfReportService.ReportEntity Response;
+        public ZenreTix.Services85.ReportEntity Response;
 
         public CreateFavoriteResponse()
         {
         }
 
-        public CreateFavoriteResponse(ZenreTix.Services85.Wcf.WcfReportService.SoTimeZoneHeader timeZone, ZenreTix.Services85.Wcf.WcfReportService.ReportEntity response) :
+        public CreateFavoriteResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services85.ReportEntity response) :
                 base(timeZone)
         {
             this.Response = response;
@@ -140,7 +140,7 @@ namespace ZenreTix.Services85.Wcf.WcfReportService
         {
         }
 
-        public DeleteFavoriteResponse(ZenreTix.Services85.Wcf.WcfReportService.SoTimeZoneHeader timeZone) :
+        public DeleteFavoriteResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone) :
                 base(timeZone)
         {
         }
@@ -150,13 +150,13 @@ namespace ZenreTix.Services85.Wcf.WcfReportService
     public partial class UpdateFavoriteResponse : SoWcfResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
-        public ZenreTix.Services85.Wcf.WcfReportService.ReportEntity Response;
+        public ZenreTix.Services85.ReportEntity Response;
 
         public UpdateFavoriteResponse()
         {
         }
 
-        public UpdateFavoriteResponse(ZenreTix.Services85.Wcf.WcfReportService.SoTimeZoneHeader timeZone, ZenreTix.Services85.Wcf.WcfReportService.ReportEntity response) :
+        public UpdateFavoriteResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services85.ReportEntity response) :
                 base(timeZone)
         {
             this.Response = response;
@@ -177,7 +177,7 @@ namespace ZenreTix.Services85.Wcf.WcfReportService
         {
         }
 
-        public GenerateReportResponse(ZenreTix.Services85.Wcf.WcfReportService.SoTimeZoneHeader timeZone, string response) :
+        public GenerateReportResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, string response) :
                 base(timeZone)
         {
             this.Response = response;
@@ -198,7 +198,7 @@ namespace ZenreTix.Services85.Wcf.WcfReportService
         {
         }
 
-        public ImportReportResponse(ZenreTix.Services85.Wcf.WcfReportService.SoTimeZoneHeader timeZone, int response) :
+        public ImportReportResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, int response) :
                 base(timeZone)
         {
             this.Response = response;
@@ -219,7 +219,7 @@ namespace ZenreTix.Services85.Wcf.WcfReportService
         {
         }
 
-        public DeleteReportResponse(ZenreTix.Services85.Wcf.WcfReportService.SoTimeZoneHeader timeZone, bool response) :
+        public DeleteReportResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, bool response) :
                 base(timeZone)
         {
             this.Response = response;
@@ -230,13 +230,13 @@ namespace ZenreTix.Services85.Wcf.WcfReportService
     public partial class GetReportLabelLayoutEntityResponse : SoWcfResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
-        public ZenreTix.Services85.Wcf.WcfReportService.ReportLabelLayoutEntity Response;
+        public ZenreTix.Services85.ReportLabelLayoutEntity Response;
 
         public GetReportLabelLayoutEntityResponse()
         {
         }
 
-        public GetReportLabelLayoutEntityResponse(ZenreTix.Services85.Wcf.WcfReportService.SoTimeZoneHeader timeZone, ZenreTix.Services85.Wcf.WcfReportService.ReportLabelLayoutEntity response) :
+        public GetReportLabelLayoutEntityResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services85.ReportLabelLayoutEntity response) :
                 base(timeZone)
         {
             this.Response = response;

@@ -1,7 +1,7 @@
 namespace ZenreTix.Services85.Wcf.WcfSaleService
 {
     [System.ServiceModel.MessageContractAttribute(WrapperName = "IsNumberValidResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
-    public partial class IsNumberValidResponse : ZenreTix.Services85.Wcf.WcfSaleService.SoWcfResponse
+    public partial class IsNumberValidResponse : ZenreTix.Services85.Wcf.SoWcfResponse
     {
         /// <summary>
         /// The wrapper element name and namespace in the contract attribute, and this member's
@@ -23,7 +23,7 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService
         /// The time zone goes to the base constructor. This type only adds the Response body
         /// member.
         /// </summary>
-        public IsNumberValidResponse(ZenreTix.Services85.Wcf.WcfSaleService.SoTimeZoneHeader timeZone, bool response) :
+        public IsNumberValidResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, bool response) :
                 base(timeZone)
         {
             // Response is a plain bool, so a reply that never sets it reads the same as a real
@@ -33,7 +33,7 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService
     }
 
     [System.ServiceModel.MessageContractAttribute(WrapperName = "AddSaleStakeholdersResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
-    public partial class AddSaleStakeholdersResponse : ZenreTix.Services85.Wcf.WcfSaleService.SoWcfResponse
+    public partial class AddSaleStakeholdersResponse : ZenreTix.Services85.Wcf.SoWcfResponse
     {
 
         /// <summary>
@@ -44,14 +44,14 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService
         {
         }
 
-        public AddSaleStakeholdersResponse(ZenreTix.Services85.Wcf.WcfSaleService.SoTimeZoneHeader timeZone) :
+        public AddSaleStakeholdersResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone) :
                 base(timeZone)
         {
         }
     }
 
     [System.ServiceModel.MessageContractAttribute(WrapperName = "DeleteSaleStakeholdersResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
-    public partial class DeleteSaleStakeholdersResponse : ZenreTix.Services85.Wcf.WcfSaleService.SoWcfResponse
+    public partial class DeleteSaleStakeholdersResponse : ZenreTix.Services85.Wcf.SoWcfResponse
     {
 
         /// <summary>
@@ -62,14 +62,14 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService
         {
         }
 
-        public DeleteSaleStakeholdersResponse(ZenreTix.Services85.Wcf.WcfSaleService.SoTimeZoneHeader timeZone) :
+        public DeleteSaleStakeholdersResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone) :
                 base(timeZone)
         {
         }
     }
 
     [System.ServiceModel.MessageContractAttribute(WrapperName = "HasStakeholderSettingResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
-    public partial class HasStakeholderSettingResponse : ZenreTix.Services85.Wcf.WcfSaleService.SoWcfResponse
+    public partial class HasStakeholderSettingResponse : ZenreTix.Services85.Wcf.SoWcfResponse
     {
         /// <summary>
         /// This follows the IsNumberValidResponse layout: a single bool body member at Order 0 in
@@ -82,7 +82,7 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService
         {
         }
 
-        public HasStakeholderSettingResponse(ZenreTix.Services85.Wcf.WcfSaleService.SoTimeZoneHeader timeZone, bool response) :
+        public HasStakeholderSettingResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, bool response) :
                 base(timeZone)
         {
             this.Response = response;
@@ -90,7 +90,7 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService
     }
 
     [System.ServiceModel.MessageContractAttribute(WrapperName = "GetSaleListResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
-    public partial class GetSaleListResponse : ZenreTix.Services85.Wcf.WcfSaleService.SoWcfResponse
+    public partial class GetSaleListResponse : ZenreTix.Services85.Wcf.SoWcfResponse
     {
         /// <summary>
         /// Every list reply from here through GetOpenSalesForContactResponse uses a Sale array as
@@ -104,7 +104,7 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService
         {
         }
 
-        public GetSaleListResponse(ZenreTix.Services85.Wcf.WcfSaleService.SoTimeZoneHeader timeZone, Sale[] response) :
+        public GetSaleListResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, Sale[] response) :
                 base(timeZone)
         {
             // The array is stored as given, with no copy, and a null is kept as null. Callers
@@ -114,7 +114,7 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService
     }
 
     [System.ServiceModel.MessageContractAttribute(WrapperName = "GetMyOpportunitiesResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
-    public partial class GetMyOpportunitiesResponse : ZenreTix.Services85.Wcf.WcfSaleService.SoWcfResponse
+    public partial class GetMyOpportunitiesResponse : ZenreTix.Services85.Wcf.SoWcfResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
         public Sale[] Response;
@@ -123,7 +123,7 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService
         {
         }
 
-        public GetMyOpportunitiesResponse(ZenreTix.Services85.Wcf.WcfSaleService.SoTimeZoneHeader timeZone, Sale[] response) :
+        public GetMyOpportunitiesResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, Sale[] response) :
                 base(timeZone)
         {
             this.Response = response;
@@ -131,7 +131,7 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService
     }
 
     [System.ServiceModel.MessageContractAttribute(WrapperName = "GetRecentSalesResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
-    public partial class GetRecentSalesResponse : ZenreTix.Services85.Wcf.WcfSaleService.SoWcfResponse
+    public partial class GetRecentSalesResponse : ZenreTix.Services85.Wcf.SoWcfResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
         public Sale[] Response;
@@ -140,7 +140,7 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService
         {
         }
 
-        public GetRecentSalesResponse(ZenreTix.Services85.Wcf.WcfSaleService.SoTimeZoneHeader timeZone, Sale[] response) :
+        public GetRecentSalesResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, Sale[] response) :
                 base(timeZone)
         {
             this.Response = response;
@@ -148,7 +148,7 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService
     }
 
     [System.ServiceModel.MessageContractAttribute(WrapperName = "GetUpcomingSalesResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
-    public partial class GetUpcomingSalesResponse : ZenreTix.Services85.Wcf.WcfSaleService.SoWcfResponse
+    public partial class GetUpcomingSalesResponse : ZenreTix.Services85.Wcf.SoWcfResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
         public Sale[] Response;
@@ -157,7 +157,7 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService
         {
         }
 
-        public GetUpcomingSalesResponse(ZenreTix.Services85.Wcf.WcfSaleService.SoTimeZoneHeader timeZone, Sale[] response) :
+        public GetUpcomingSalesResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, Sale[] response) :
                 base(timeZone)
         {
             this.Response = response;
@@ -165,7 +165,7 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService
     }
 
     [System.ServiceModel.MessageContractAttribute(WrapperName = "GetSalesByDateResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
-    public partial class GetSalesByDateResponse : ZenreTix.Services85.Wcf.WcfSaleService.SoWcfResponse
+    public partial class GetSalesByDateResponse : ZenreTix.Services85.Wcf.SoWcfResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
         public Sale[] Response;
@@ -174,7 +174,7 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService
         {
         }
 
-        public GetSalesByDateResponse(ZenreTix.Services85.Wcf.WcfSaleService.SoTimeZoneHeader timeZone, Sale[] response) :
+        public GetSalesByDateResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, Sale[] response) :
                 base(timeZone)
         {
             this.Response = response;
@@ -182,7 +182,7 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService
     }
 
     [System.ServiceModel.MessageContractAttribute(WrapperName = "GetOpenSalesForContactResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
-    public partial class GetOpenSalesForContactResponse : ZenreTix.Services85.Wcf.WcfSaleService.SoWcfResponse
+    public partial class GetOpenSalesForContactResponse : ZenreTix.Services85.Wcf.SoWcfResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
         public Sale[] Response;
@@ -191,7 +191,7 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService
         {
         }
 
-        public GetOpenSalesForContactResponse(ZenreTix.Services85.Wcf.WcfSaleService.SoTimeZoneHeader timeZone, Sale[] response) :
+        public GetOpenSalesForContactResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, Sale[] response) :
                 base(timeZone)
         {
             this.Response = response;
@@ -199,7 +199,7 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService
     }
 
     [System.ServiceModel.MessageContractAttribute(WrapperName = "SetAsSoldResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
-    public partial class SetAsSoldResponse : ZenreTix.Services85.Wcf.WcfSaleService.SoWcfResponse
+    public partial class SetAsSoldResponse : ZenreTix.Services85.Wcf.SoWcfResponse
     {
 
         /// <summary>
@@ -210,14 +210,14 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService
         {
         }
 
-        public SetAsSoldResponse(ZenreTix.Services85.Wcf.WcfSaleService.SoTimeZoneHeader timeZone) :
+        public SetAsSoldResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone) :
                 base(timeZone)
         {
         }
     }
 
     [System.ServiceModel.MessageContractAttribute(WrapperName = "SetAsLostResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
-    public partial class SetAsLostResponse : ZenreTix.Services85.Wcf.WcfSaleService.SoWcfResponse
+    public partial class SetAsLostResponse : ZenreTix.Services85.Wcf.SoWcfResponse
     {
 
         /// <summary>
@@ -227,14 +227,14 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService
         {
         }
 
-        public SetAsLostResponse(ZenreTix.Services85.Wcf.WcfSaleService.SoTimeZoneHeader timeZone) :
+        public SetAsLostResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone) :
                 base(timeZone)
         {
         }
     }
 
     [System.ServiceModel.MessageContractAttribute(WrapperName = "GetSaleStakeholderResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
-    public partial class GetSaleStakeholderResponse : ZenreTix.Services85.Wcf.WcfSaleService.SoWcfResponse
+    public partial class GetSaleStakeholderResponse : ZenreTix.Services85.Wcf.SoWcfResponse
     {
         /// <summary>
         /// This reply carries one SaleStakeholder rather than an array. A null passed to the
@@ -247,7 +247,7 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService
         {
         }
 
-        public GetSaleStakeholderResponse(ZenreTix.Services85.Wcf.WcfSaleService.SoTimeZoneHeader timeZone, SaleStakeholder response) :
+        public GetSaleStakeholderResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, SaleStakeholder response) :
                 base(timeZone)
         {
             this.Response = response;
@@ -255,7 +255,7 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService
     }
 
     [System.ServiceModel.MessageContractAttribute(WrapperName = "GetSaleStakeholderListResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
-    public partial class GetSaleStakeholderListResponse : ZenreTix.Services85.Wcf.WcfSaleService.SoWcfResponse
+    public partial class GetSaleStakeholderListResponse : ZenreTix.Services85.Wcf.SoWcfResponse
     {
         /// <summary>
         /// The stakeholder list, stakeholders and update replies all carry SaleStakeholder arrays
@@ -268,7 +268,7 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService
         {
         }
 
-        public GetSaleStakeholderListResponse(ZenreTix.Services85.Wcf.WcfSaleService.SoTimeZoneHeader timeZone, SaleStakeholder[] response) :
+        public GetSaleStakeholderListResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, SaleStakeholder[] response) :
                 base(timeZone)
         {
             this.Response = response;
@@ -276,7 +276,7 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService
     }
 
     [System.ServiceModel.MessageContractAttribute(WrapperName = "GetSaleStakeholdersResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
-    public partial class GetSaleStakeholdersResponse : ZenreTix.Services85.Wcf.WcfSaleService.SoWcfResponse
+    public partial class GetSaleStakeholdersResponse : ZenreTix.Services85.Wcf.SoWcfResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
         public SaleStakeholder[] Response;
@@ -285,7 +285,7 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService
         {
         }
 
-        public GetSaleStakeholdersResponse(ZenreTix.Services85.Wcf.WcfSaleService.SoTimeZoneHeader timeZone, SaleStakeholder[] response) :
+        public GetSaleStakeholdersResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, SaleStakeholder[] response) :
                 base(timeZone)
         {
             this.Response = response;
@@ -293,7 +293,7 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService
     }
 
     [System.ServiceModel.MessageContractAttribute(WrapperName = "UpdateSaleStakeholdersResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
-    public partial class UpdateSaleStakeholdersResponse : ZenreTix.Services85.Wcf.WcfSaleService.SoWcfResponse
+    public partial class UpdateSaleStakeholdersResponse : ZenreTix.Services85.Wcf.SoWcfResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
         public SaleStakeholder[] Response;
@@ -302,7 +302,7 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService
         {
         }
 
-        public UpdateSaleStakeholdersResponse(ZenreTix.Services85.Wcf.WcfSaleService.SoTimeZoneHeader timeZone, SaleStakeholder[] response) :
+        public UpdateSaleStakeholdersResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, SaleStakeholder[] response) :
                 base(timeZone)
         {
             // The array is kept by reference, so changes made to it after construction show
@@ -312,7 +312,7 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService
     }
 
     [System.ServiceModel.MessageContractAttribute(WrapperName = "GetSaleStakeholderByIdResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
-    public partial class GetSaleStakeholderByIdResponse : ZenreTix.Services85.Wcf.WcfSaleService.SoWcfResponse
+    public partial class GetSaleStakeholderByIdResponse : ZenreTix.Services85.Wcf.SoWcfResponse
     {
         /// <summary>
         /// The operation asks by id, yet the body is an array of SaleStakeholder. Callers read
@@ -325,7 +325,7 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService
         {
         }
 
-        public GetSaleStakeholderByIdResponse(ZenreTix.Services85.Wcf.WcfSaleService.SoTimeZoneHeader timeZone, SaleStakeholder[] response) :
+        public GetSaleStakeholderByIdResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, SaleStakeholder[] response) :
                 base(timeZone)
         {
             this.Response = response;
@@ -333,7 +333,7 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService
     }
 
     [System.ServiceModel.MessageContractAttribute(WrapperName = "GetSummaryByAssociateResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
-    public partial class GetSummaryByAssociateResponse : ZenreTix.Services85.Wcf.WcfSaleService.SoWcfResponse
+    public partial class GetSummaryByAssociateResponse : ZenreTix.Services85.Wcf.SoWcfResponse
     {
         /// <summary>
         /// Each summary reply carries one SaleSummary object. GetSummaryByGroupResponse and
@@ -346,7 +346,7 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService
         {
         }
 
-        public GetSummaryByAssociateResponse(ZenreTix.Services85.Wcf.WcfSaleService.SoTimeZoneHeader timeZone, SaleSummary response) :
+        public GetSummaryByAssociateResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, SaleSummary response) :
                 base(timeZone)
         {
             // The summary is stored by reference, and a null passed here stays null.
@@ -355,7 +355,7 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService
     }
 
     [System.ServiceModel.MessageContractAttribute(WrapperName = "GetSummaryByGroupResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
-    public partial class GetSummaryByGroupResponse : ZenreTix.Services85.Wcf.WcfSaleService.SoWcfResponse
+    public partial class GetSummaryByGroupResponse : ZenreTix.Services85.Wcf.SoWcfResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
         public SaleSummary Response;
@@ -364,7 +364,7 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService
         {
         }
 
-        public GetSummaryByGroupResponse(ZenreTix.Services85.Wcf.WcfSaleService.SoTimeZoneHeader timeZone, SaleSummary response) :
+        public GetSummaryByGroupResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, SaleSummary response) :
                 base(timeZone)
         {
             this.Response = response;
@@ -372,7 +372,7 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService
     }
 
     [System.ServiceModel.MessageContractAttribute(WrapperName = "GetSummaryByContactResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
-    public partial class GetSummaryByContactResponse : ZenreTix.Services85.Wcf.WcfSaleService.SoWcfResponse
+    public partial class GetSummaryByContactResponse : ZenreTix.Services85.Wcf.SoWcfResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
         public SaleSummary Response;
@@ -381,7 +381,7 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService
         {
         }
 
-        public GetSummaryByContactResponse(ZenreTix.Services85.Wcf.WcfSaleService.SoTimeZoneHeader timeZone, SaleSummary response) :
+        public GetSummaryByContactResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, SaleSummary response) :
                 base(timeZone)
         {
             this.Response = response;

@@ -19,7 +19,7 @@ namespace ZenreTix.Services85.Wcf.WcfSelectionService {
         /// before the call goes out are part of the message.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order=1)]
-        public ZenreTix.Services85.Wcf.WcfSelectionService.ArchiveRestrictionInfo[] Criteria;
+        public ZenreTix.Services85.ArchiveRestrictionInfo[] Criteria;
         
         /// <summary>
         /// Lets the message be created empty and filled field by field. No value set here is
@@ -34,8 +34,8 @@ namespace ZenreTix.Services85.Wcf.WcfSelectionService {
         /// id 0.
         /// </summary>
         public SetDynamicSelectionCriteriaRequest(
-                    ZenreTix.Services85.Wcf.WcfSelectionService.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services85.Wcf.WcfSelectionService.SoTimeZoneHeader timeZone) : 
+                    ZenreTix.Services85.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
@@ -44,10 +44,10 @@ namespace ZenreTix.Services85.Wcf.WcfSelectionService {
         /// argument is checked or copied.
         /// </summary>
         public SetDynamicSelectionCriteriaRequest(
-                    ZenreTix.Services85.Wcf.WcfSelectionService.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services85.Wcf.WcfSelectionService.SoTimeZoneHeader timeZone, 
+                    ZenreTix.Services85.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, 
                     int selectionId, 
-                    ZenreTix.Services85.Wcf.WcfSelectionService.ArchiveRestrictionInfo[] criteria) : 
+                    ZenreTix.Services85.ArchiveRestrictionInfo[] criteria) : 
                 base(soCredentials, timeZone) {
             this.SelectionId = selectionId;
             this.Criteria = criteria;
@@ -75,8 +75,8 @@ namespace ZenreTix.Services85.Wcf.WcfSelectionService {
         }
         
         public SetDynamicSelectionCriteria2Request(
-                    ZenreTix.Services85.Wcf.WcfSelectionService.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services85.Wcf.WcfSelectionService.SoTimeZoneHeader timeZone) : 
+                    ZenreTix.Services85.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
@@ -84,8 +84,8 @@ namespace ZenreTix.Services85.Wcf.WcfSelectionService {
         /// Both body values are stored as passed. A null filter is not replaced here.
         /// </summary>
         public SetDynamicSelectionCriteria2Request(
-                    ZenreTix.Services85.Wcf.WcfSelectionService.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services85.Wcf.WcfSelectionService.SoTimeZoneHeader timeZone, 
+                    ZenreTix.Services85.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, 
                     int selectionId, 
                     string filter) : 
                 base(soCredentials, timeZone) {
@@ -105,7 +105,7 @@ namespace ZenreTix.Services85.Wcf.WcfSelectionService {
         public int SelectionId;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order=1)]
-        public ZenreTix.Services85.Wcf.WcfSelectionService.ArchiveRestrictionInfo[] Criteria;
+        public ZenreTix.Services85.ArchiveRestrictionInfo[] Criteria;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order=2)]
         public string Filter;
@@ -117,8 +117,8 @@ namespace ZenreTix.Services85.Wcf.WcfSelectionService {
         }
         
         public SetDynamicSelectionCriteria3Request(
-                    ZenreTix.Services85.Wcf.WcfSelectionService.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services85.Wcf.WcfSelectionService.SoTimeZoneHeader timeZone) : 
+                    ZenreTix.Services85.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
 
@@ -127,10 +127,10 @@ namespace ZenreTix.Services85.Wcf.WcfSelectionService {
         /// be passed null, because nothing here requires one of them.
         /// </summary>
         public SetDynamicSelectionCriteria3Request(
-                    ZenreTix.Services85.Wcf.WcfSelectionService.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services85.Wcf.WcfSelectionService.SoTimeZoneHeader timeZone, 
+                    ZenreTix.Services85.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, 
                     int selectionId, 
-                    ZenreTix.Services85.Wcf.WcfSelectionService.ArchiveRestrictionInfo[] criteria, 
+                    ZenreTix.Services85.ArchiveRestrictionInfo[] criteria, 
                     string filter) : 
                 base(soCredentials, timeZone) {
             this.SelectionId = selectionId;
@@ -153,14 +153,14 @@ namespace ZenreTix.Services85.Wcf.WcfSelectionService {
         }
         
         public DeletePersonsRequest(
-                    ZenreTix.Services85.Wcf.WcfSelectionService.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services85.Wcf.WcfSelectionService.SoTimeZoneHeader timeZone) : 
+                    ZenreTix.Services85.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
         public DeletePersonsRequest(
-                    ZenreTix.Services85.Wcf.WcfSelectionService.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services85.Wcf.WcfSelectionService.SoTimeZoneHeader timeZone, 
+                    ZenreTix.Services85.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, 
                     int selectionId) : 
                 base(soCredentials, timeZone) {
             this.SelectionId = selectionId;
@@ -182,8 +182,8 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService {
         }
         
         public CreateDefaultSaleEntityRequest(
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoTimeZoneHeader timeZone) : 
+                    ZenreTix.Services85.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
     }
@@ -196,21 +196,21 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService {
         /// two shorter constructors leave it null.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order=0)]
-        public ZenreTix.Services85.Wcf.WcfSaleService.SaleEntity SaleEntity;
+        public ZenreTix.Services85.SaleEntity SaleEntity;
         
         public SaveSaleEntityRequest() {
         }
         
         public SaveSaleEntityRequest(
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoTimeZoneHeader timeZone) : 
+                    ZenreTix.Services85.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
         public SaveSaleEntityRequest(
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoTimeZoneHeader timeZone, 
-                    ZenreTix.Services85.Wcf.WcfSaleService.SaleEntity saleEntity) : 
+                    ZenreTix.Services85.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, 
+                    ZenreTix.Services85.SaleEntity saleEntity) : 
                 base(soCredentials, timeZone) {
             this.SaleEntity = saleEntity;
         }
@@ -230,14 +230,14 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService {
         }
         
         public DeleteSaleEntityRequest(
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoTimeZoneHeader timeZone) : 
+                    ZenreTix.Services85.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
         public DeleteSaleEntityRequest(
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoTimeZoneHeader timeZone, 
+                    ZenreTix.Services85.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, 
                     int saleEntityId) : 
                 base(soCredentials, timeZone) {
             this.SaleEntityId = saleEntityId;
@@ -255,8 +255,8 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService {
         }
         
         public CreateDefaultSaleStakeholderRequest(
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoTimeZoneHeader timeZone) : 
+                    ZenreTix.Services85.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
     }
@@ -269,21 +269,21 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService {
         /// is null unless the three-argument constructor or the caller sets it.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order=0)]
-        public ZenreTix.Services85.Wcf.WcfSaleService.SaleStakeholder SaleStakeholder;
+        public ZenreTix.Services85.SaleStakeholder SaleStakeholder;
         
         public SaveSaleStakeholderRequest() {
         }
         
         public SaveSaleStakeholderRequest(
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoTimeZoneHeader timeZone) : 
+                    ZenreTix.Services85.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
         public SaveSaleStakeholderRequest(
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoTimeZoneHeader timeZone, 
-                    ZenreTix.Services85.Wcf.WcfSaleService.SaleStakeholder saleStakeholder) : 
+                    ZenreTix.Services85.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, 
+                    ZenreTix.Services85.SaleStakeholder saleStakeholder) : 
                 base(soCredentials, timeZone) {
             this.SaleStakeholder = saleStakeholder;
         }
@@ -302,14 +302,14 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService {
         }
         
         public DeleteSaleStakeholderRequest(
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoTimeZoneHeader timeZone) : 
+                    ZenreTix.Services85.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
         public DeleteSaleStakeholderRequest(
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoTimeZoneHeader timeZone, 
+                    ZenreTix.Services85.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, 
                     int saleStakeholderId) : 
                 base(soCredentials, timeZone) {
             this.SaleStakeholderId = saleStakeholderId;
@@ -327,8 +327,8 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService {
         }
         
         public CreateDefaultSaleSummaryRequest(
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoTimeZoneHeader timeZone) : 
+                    ZenreTix.Services85.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
     }
@@ -347,14 +347,14 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService {
         }
         
         public GetSaleRequest(
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoTimeZoneHeader timeZone) : 
+                    ZenreTix.Services85.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
 
         public GetSaleRequest(
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoTimeZoneHeader timeZone, 
+                    ZenreTix.Services85.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, 
                     int saleId) : 
                 base(soCredentials, timeZone) {
             this.SaleId = saleId;
@@ -375,14 +375,14 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService {
         }
         
         public GetSaleEntityRequest(
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoTimeZoneHeader timeZone) : 
+                    ZenreTix.Services85.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
 
         public GetSaleEntityRequest(
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoTimeZoneHeader timeZone, 
+                    ZenreTix.Services85.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, 
                     int saleEntityId) : 
                 base(soCredentials, timeZone) {
             this.SaleEntityId = saleEntityId;
@@ -403,14 +403,14 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService {
         }
         
         public HasGuideRequest(
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoTimeZoneHeader timeZone) : 
+                    ZenreTix.Services85.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
         public HasGuideRequest(
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoTimeZoneHeader timeZone, 
+                    ZenreTix.Services85.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, 
                     int saleId) : 
                 base(soCredentials, timeZone) {
             this.SaleId = saleId;
@@ -427,14 +427,14 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService {
         }
         
         public GetNextDueDateRequest(
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoTimeZoneHeader timeZone) : 
+                    ZenreTix.Services85.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
         public GetNextDueDateRequest(
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoTimeZoneHeader timeZone, 
+                    ZenreTix.Services85.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, 
                     int saleId) : 
                 base(soCredentials, timeZone) {
             this.SaleId = saleId;
@@ -452,8 +452,8 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService {
         }
 
         public BatchUpdateNextDueDateRequest(
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoTimeZoneHeader timeZone) : 
+                    ZenreTix.Services85.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
     }
@@ -478,8 +478,8 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService {
         }
         
         public GetNextSaleStageRequest(
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoTimeZoneHeader timeZone) : 
+                    ZenreTix.Services85.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
@@ -487,8 +487,8 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService {
         /// Both values are stored as passed. A sale id of 0 is not rejected here.
         /// </summary>
         public GetNextSaleStageRequest(
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoTimeZoneHeader timeZone, 
+                    ZenreTix.Services85.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, 
                     int saleId, 
                     bool includeCurrentStage) : 
                 base(soCredentials, timeZone) {
@@ -507,14 +507,14 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService {
         }
         
         public HasGuideActivitiesRequest(
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoTimeZoneHeader timeZone) : 
+                    ZenreTix.Services85.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
 
         public HasGuideActivitiesRequest(
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoTimeZoneHeader timeZone, 
+                    ZenreTix.Services85.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, 
                     int saleId) : 
                 base(soCredentials, timeZone) {
             this.SaleId = saleId;
@@ -535,14 +535,14 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService {
         }
         
         public OfferAutoNextStageOnApppointmentCompletedRequest(
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoTimeZoneHeader timeZone) : 
+                    ZenreTix.Services85.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
         public OfferAutoNextStageOnApppointmentCompletedRequest(
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoTimeZoneHeader timeZone, 
+                    ZenreTix.Services85.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, 
                     int appointmentId) : 
                 base(soCredentials, timeZone) {
             this.AppointmentId = appointmentId;
@@ -563,14 +563,14 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService {
         }
         
         public GetProbabilityFromStageRequest(
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoTimeZoneHeader timeZone) : 
+                    ZenreTix.Services85.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
         public GetProbabilityFromStageRequest(
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoTimeZoneHeader timeZone, 
+                    ZenreTix.Services85.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, 
                     int stageId) : 
                 base(soCredentials, timeZone) {
             this.StageId = stageId;
@@ -597,8 +597,8 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService {
         }
         
         public IsNumberValidRequest(
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoTimeZoneHeader timeZone) : 
+                    ZenreTix.Services85.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
@@ -607,8 +607,8 @@ namespace ZenreTix.Services85.Wcf.WcfSaleService {
         /// contact id 0 and a null number are both accepted here.
         /// </summary>
         public IsNumberValidRequest(
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services85.Wcf.WcfSaleService.SoTimeZoneHeader timeZone, 
+                    ZenreTix.Services85.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, 
                     int contactId, 
                     string number) : 
                 base(soCredentials, timeZone) {

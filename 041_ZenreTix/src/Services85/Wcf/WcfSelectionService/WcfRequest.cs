@@ -1,6 +1,6 @@
 namespace ZenreTix.Services85.Wcf.WcfSelectionService
 {
-    using SoTimeZoneHeader = ZenreTix.Services85.SelectionService.SoTimeZoneHeader;    
+    using SoTimeZoneHeader = ZenreTix.Services85.Wcf.SoTimeZoneHeader;    
     
     
         

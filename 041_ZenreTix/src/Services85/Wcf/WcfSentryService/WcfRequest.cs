@@ -1,6 +1,6 @@
 namespace ZenreTix.Services85.Wcf.WcfSentryService
 {
-    using SoTimeZoneHeader = ZenreTix.Services85.SentryService.SoTimeZoneHeader;    
+    using SoTimeZoneHeader = ZenreTix.Services85.Wcf.SoTimeZoneHeader;    
     
     
         

@@ -147,7 +147,7 @@ public class AuthenticateResponse : SoWcfResponse
     }
 
     public AuthenticateResponse(global::ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone,
-        global::ZenreTix.Services85.Wcf.WcfSoPrincipalService.SoPrincipalCarrier response,
+        ZenreTix.Services85.SoPrincipalCarrier response,
         global::ZenreTix.Services85.Wcf.SoCredentialsHeader credentials,
         global::System.Boolean authenticationSucceeded) : base(timeZone)
     {

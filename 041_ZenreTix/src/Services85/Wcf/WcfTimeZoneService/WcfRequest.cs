@@ -1,6 +1,6 @@
 namespace ZenreTix.Services85.Wcf.WcfTimeZoneService
 {
-    using SoTimeZoneHeader = ZenreTix.Services85.TimeZoneService.SoTimeZoneHeader;    
+    using SoTimeZoneHeader = ZenreTix.Services85.Wcf.SoTimeZoneHeader;    
     
     
         

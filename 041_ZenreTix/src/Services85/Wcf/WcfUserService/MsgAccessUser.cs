@@ -1,5 +1,4 @@
 using System.ServiceModel;
-using ZenreTix.Services.Versioned.Contract;
 
 #pragma warning disable 1591
 

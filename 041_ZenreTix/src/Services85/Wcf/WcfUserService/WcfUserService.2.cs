@@ -24,7 +24,7 @@ namespace ZenreTix.Services85.Wcf.WcfUserService {
         /// Used when a reply is built in code. The time-zone header is handed to the base class,
         /// and the array reference is stored as given, not copied.
         /// </summary>
-        public GetUntrustedCredentialsForAssociateResponse(ZenreTix.Services85.Wcf.WcfUserService.SoTimeZoneHeader timeZone, UntrustedCredentials[] response)
+        public GetUntrustedCredentialsForAssociateResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, UntrustedCredentials[] response)
  : base(timeZone) {
             this.Response = response;
         }
@@ -39,7 +39,7 @@ namespace ZenreTix.Services85.Wcf.WcfUserService {
         public SaveUntrustedCredentialsForAssociateResponse() {
         }
 
-        public SaveUntrustedCredentialsForAssociateResponse(ZenreTix.Services85.Wcf.WcfUserService.SoTimeZoneHeader timeZone)
+        public SaveUntrustedCredentialsForAssociateResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone)
  : base(timeZone) {
         }
     }
@@ -49,7 +49,7 @@ namespace ZenreTix.Services85.Wcf.WcfUserService {
         public RemoveUntrustedCredentialsResponse() {
         }
 
-        public RemoveUntrustedCredentialsResponse(ZenreTix.Services85.Wcf.WcfUserService.SoTimeZoneHeader timeZone)
+        public RemoveUntrustedCredentialsResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone)
  : base(timeZone) {
         }
     }
@@ -59,7 +59,7 @@ namespace ZenreTix.Services85.Wcf.WcfUserService {
         public RemoveUntrustedCredentialsForAssociateResponse() {
         }
 
-        public RemoveUntrustedCredentialsForAssociateResponse(ZenreTix.Services85.Wcf.WcfUserService.SoTimeZoneHeader timeZone)
+        public RemoveUntrustedCredentialsForAssociateResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone)
  : base(timeZone) {
         }
     }
@@ -76,7 +76,7 @@ namespace ZenreTix.Services85.Wcf.WcfUserService {
         public CreateExternalUserResponse() {
         }
 
-        public CreateExternalUserResponse(ZenreTix.Services85.Wcf.WcfUserService.SoTimeZoneHeader timeZone, int response)
+        public CreateExternalUserResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, int response)
  : base(timeZone) {
             this.Response = response;
         }
@@ -87,7 +87,7 @@ namespace ZenreTix.Services85.Wcf.WcfUserService {
         public DeleteExternalUserResponse() {
         }
 
-        public DeleteExternalUserResponse(ZenreTix.Services85.Wcf.WcfUserService.SoTimeZoneHeader timeZone)
+        public DeleteExternalUserResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone)
  : base(timeZone) {
         }
     }
@@ -97,7 +97,7 @@ namespace ZenreTix.Services85.Wcf.WcfUserService {
         public SetExternalUserInfoResponse() {
         }
 
-        public SetExternalUserInfoResponse(ZenreTix.Services85.Wcf.WcfUserService.SoTimeZoneHeader timeZone)
+        public SetExternalUserInfoResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone)
  : base(timeZone) {
         }
     }
@@ -113,7 +113,7 @@ namespace ZenreTix.Services85.Wcf.WcfUserService {
         public GenerateNewPasswordForExternalUserResponse() {
         }
 
-        public GenerateNewPasswordForExternalUserResponse(ZenreTix.Services85.Wcf.WcfUserService.SoTimeZoneHeader timeZone, string response)
+        public GenerateNewPasswordForExternalUserResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, string response)
  : base(timeZone) {
             this.Response = response;
         }
@@ -131,7 +131,7 @@ namespace ZenreTix.Services85.Wcf.WcfUserService {
         public CanChangePasswordResponse() {
         }
 
-        public CanChangePasswordResponse(ZenreTix.Services85.Wcf.WcfUserService.SoTimeZoneHeader timeZone, bool response)
+        public CanChangePasswordResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, bool response)
  : base(timeZone) {
             this.Response = response;
         }
@@ -149,7 +149,7 @@ namespace ZenreTix.Services85.Wcf.WcfUserService {
         public ChangePasswordResponse() {
         }
 
-        public ChangePasswordResponse(ZenreTix.Services85.Wcf.WcfUserService.SoTimeZoneHeader timeZone, bool response)
+        public ChangePasswordResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, bool response)
  : base(timeZone) {
             this.Response = response;
         }
@@ -167,7 +167,7 @@ namespace ZenreTix.Services85.Wcf.WcfUserService {
         public GetUserFromPersonIdResponse() {
         }
 
-        public GetUserFromPersonIdResponse(ZenreTix.Services85.Wcf.WcfUserService.SoTimeZoneHeader timeZone, User[] response)
+        public GetUserFromPersonIdResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, User[] response)
  : base(timeZone) {
             this.Response = response;
         }
@@ -184,7 +184,7 @@ namespace ZenreTix.Services85.Wcf.WcfUserService {
         public CreateDefaultUserFromUserTypeAndPersonIdResponse() {
         }
 
-        public CreateDefaultUserFromUserTypeAndPersonIdResponse(ZenreTix.Services85.Wcf.WcfUserService.SoTimeZoneHeader timeZone, User response)
+        public CreateDefaultUserFromUserTypeAndPersonIdResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, User response)
  : base(timeZone) {
             this.Response = response;
         }
@@ -198,7 +198,7 @@ namespace ZenreTix.Services85.Wcf.WcfUserService {
         public CreateDefaultUserFromUserTypeResponse() {
         }
 
-        public CreateDefaultUserFromUserTypeResponse(ZenreTix.Services85.Wcf.WcfUserService.SoTimeZoneHeader timeZone, User response)
+        public CreateDefaultUserFromUserTypeResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, User response)
  : base(timeZone) {
             this.Response = response;
         }
@@ -216,7 +216,7 @@ namespace ZenreTix.Services85.Wcf.WcfUserService {
         public GetUserFromEjUserIdResponse() {
         }
 
-        public GetUserFromEjUserIdResponse(ZenreTix.Services85.Wcf.WcfUserService.SoTimeZoneHeader timeZone, User[] response)
+        public GetUserFromEjUserIdResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, User[] response)
  : base(timeZone) {
             this.Response = response;
         }
@@ -234,7 +234,7 @@ namespace ZenreTix.Services85.Wcf.WcfUserService {
         public SetPasswordFromNameResponse() {
         }
 
-        public SetPasswordFromNameResponse(ZenreTix.Services85.Wcf.WcfUserService.SoTimeZoneHeader timeZone, bool response)
+        public SetPasswordFromNameResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, bool response)
  : base(timeZone) {
             this.Response = response;
         }
@@ -248,7 +248,7 @@ namespace ZenreTix.Services85.Wcf.WcfUserService {
         public SetPasswordResponse() {
         }
 
-        public SetPasswordResponse(ZenreTix.Services85.Wcf.WcfUserService.SoTimeZoneHeader timeZone, bool response)
+        public SetPasswordResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, bool response)
  : base(timeZone) {
             this.Response = response;
         }
@@ -265,7 +265,7 @@ namespace ZenreTix.Services85.Wcf.WcfUserService {
         public ChangeOwnPasswordResponse() {
         }
 
-        public ChangeOwnPasswordResponse(ZenreTix.Services85.Wcf.WcfUserService.SoTimeZoneHeader timeZone, bool response)
+        public ChangeOwnPasswordResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, bool response)
  : base(timeZone) {
             this.Response = response;
         }
@@ -279,7 +279,7 @@ namespace ZenreTix.Services85.Wcf.WcfUserService {
         public ChangePasswordFromNameResponse() {
         }
 
-        public ChangePasswordFromNameResponse(ZenreTix.Services85.Wcf.WcfUserService.SoTimeZoneHeader timeZone, bool response)
+        public ChangePasswordFromNameResponse(ZenreTix.Services85.Wcf.SoTimeZoneHeader timeZone, bool response)
  : base(timeZone) {
             this.Response = response;
         }

@@ -1,6 +1,4 @@
 using System.ServiceModel;
-using ZenreTix.Services85.Wcf.Attributes;
-using ZenreTix.Services85.Versioned.Contract;
 
 namespace ZenreTix.Services85.Wcf.WcfUserService
 {

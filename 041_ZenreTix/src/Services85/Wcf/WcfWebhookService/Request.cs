@@ -1,4 +1,3 @@
-using ZenreTix.Services85.Wcf.WcfHeaders;
 using System.ServiceModel;
 
 namespace ZenreTix.Services85.Wcf.WcfWebhookService

@@ -13,7 +13,7 @@ namespace ZenreTix.Services86.Wcf.WcfAudienceService
         /// <summary>
         /// Only the headers can be set, because there is nothing in the body to fill.
         /// </summary>
-        public CreateDefaultAudienceLayoutEntityRequest(ZenreTix.Services86.Wcf.WcfAudienceService.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.WcfAudienceService.SoTimeZoneHeader timeZone) : 
+        public CreateDefaultAudienceLayoutEntityRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
     }
@@ -35,11 +35,11 @@ namespace ZenreTix.Services86.Wcf.WcfAudienceService
         /// SoCredentialsHeader and SoTimeZoneHeader here are the WcfAudienceService types. The
         /// same-named types in the table and configuration service namespaces are distinct types.
         /// </summary>
-        public SaveAudienceLayoutEntityRequest(ZenreTix.Services86.Wcf.WcfAudienceService.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.WcfAudienceService.SoTimeZoneHeader timeZone) : 
+        public SaveAudienceLayoutEntityRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public SaveAudienceLayoutEntityRequest(ZenreTix.Services86.Wcf.WcfAudienceService.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.WcfAudienceService.SoTimeZoneHeader timeZone, AudienceLayoutEntity audienceLayoutEntity) : 
+        public SaveAudienceLayoutEntityRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, AudienceLayoutEntity audienceLayoutEntity) : 
                 base(soCredentials, timeZone) {
             this.AudienceLayoutEntity = audienceLayoutEntity;
         }
@@ -58,11 +58,11 @@ namespace ZenreTix.Services86.Wcf.WcfAudienceService
         public DeleteAudienceLayoutEntityRequest() {
         }
         
-        public DeleteAudienceLayoutEntityRequest(ZenreTix.Services86.Wcf.WcfAudienceService.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.WcfAudienceService.SoTimeZoneHeader timeZone) : 
+        public DeleteAudienceLayoutEntityRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public DeleteAudienceLayoutEntityRequest(ZenreTix.Services86.Wcf.WcfAudienceService.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.WcfAudienceService.SoTimeZoneHeader timeZone, int audienceLayoutEntityId) : 
+        public DeleteAudienceLayoutEntityRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, int audienceLayoutEntityId) : 
                 base(soCredentials, timeZone) {
             this.AudienceLayoutEntityId = audienceLayoutEntityId;
         }
@@ -84,11 +84,11 @@ namespace ZenreTix.Services86.Wcf.WcfAudienceService
         public SaveConfigParameterRequest() {
         }
         
-        public SaveConfigParameterRequest(ZenreTix.Services86.Wcf.WcfAudienceService.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.WcfAudienceService.SoTimeZoneHeader timeZone) : 
+        public SaveConfigParameterRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public SaveConfigParameterRequest(ZenreTix.Services86.Wcf.WcfAudienceService.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.WcfAudienceService.SoTimeZoneHeader timeZone, string layoutName, AudienceConfigParameter configParameter) : 
+        public SaveConfigParameterRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, string layoutName, AudienceConfigParameter configParameter) : 
                 base(soCredentials, timeZone) {
             this.LayoutName = layoutName;
             this.ConfigParameter = configParameter;
@@ -112,7 +112,7 @@ namespace ZenreTix.Services86.Wcf.WcfAudienceService
         public GetConfigParameterValueRequest() {
         }
         
-        public GetConfigParameterValueRequest(ZenreTix.Services86.Wcf.WcfAudienceService.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.WcfAudienceService.SoTimeZoneHeader timeZone) : 
+        public GetConfigParameterValueRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
@@ -120,7 +120,7 @@ namespace ZenreTix.Services86.Wcf.WcfAudienceService
         /// Both arguments are strings, so passing parameterName and layoutName in the wrong order
         /// still compiles. Check the order at each call site.
         /// </summary>
-        public GetConfigParameterValueRequest(ZenreTix.Services86.Wcf.WcfAudienceService.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.WcfAudienceService.SoTimeZoneHeader timeZone, string layoutName, string parameterName) : 
+        public GetConfigParameterValueRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, string layoutName, string parameterName) : 
                 base(soCredentials, timeZone) {
             this.LayoutName = layoutName;
             this.ParameterName = parameterName;
@@ -139,11 +139,11 @@ namespace ZenreTix.Services86.Wcf.WcfAudienceService
         public GetConfigParameterRequest() {
         }
         
-        public GetConfigParameterRequest(ZenreTix.Services86.Wcf.WcfAudienceService.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.WcfAudienceService.SoTimeZoneHeader timeZone) : 
+        public GetConfigParameterRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public GetConfigParameterRequest(ZenreTix.Services86.Wcf.WcfAudienceService.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.WcfAudienceService.SoTimeZoneHeader timeZone, string layoutName, string parameterName) : 
+        public GetConfigParameterRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, string layoutName, string parameterName) : 
                 base(soCredentials, timeZone) {
             this.LayoutName = layoutName;
             this.ParameterName = parameterName;
@@ -166,11 +166,11 @@ namespace ZenreTix.Services86.Wcf.WcfAudienceService
         public DeleteConfigParameterRequest() {
         }
         
-        public DeleteConfigParameterRequest(ZenreTix.Services86.Wcf.WcfAudienceService.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.WcfAudienceService.SoTimeZoneHeader timeZone) : 
+        public DeleteConfigParameterRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public DeleteConfigParameterRequest(ZenreTix.Services86.Wcf.WcfAudienceService.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.WcfAudienceService.SoTimeZoneHeader timeZone, string layoutName, string parameterName) : 
+        public DeleteConfigParameterRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, string layoutName, string parameterName) : 
                 base(soCredentials, timeZone) {
             this.LayoutName = layoutName;
             this.ParameterName = parameterName;
@@ -190,11 +190,11 @@ namespace ZenreTix.Services86.Wcf.WcfAudienceService
         public GetMyConfigParameterRequest() {
         }
         
-        public GetMyConfigParameterRequest(ZenreTix.Services86.Wcf.WcfAudienceService.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.WcfAudienceService.SoTimeZoneHeader timeZone) : 
+        public GetMyConfigParameterRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public GetMyConfigParameterRequest(ZenreTix.Services86.Wcf.WcfAudienceService.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.WcfAudienceService.SoTimeZoneHeader timeZone, string parameterName) : 
+        public GetMyConfigParameterRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, string parameterName) : 
                 base(soCredentials, timeZone) {
             this.ParameterName = parameterName;
         }
@@ -212,11 +212,11 @@ namespace ZenreTix.Services86.Wcf.WcfAudienceService
         public GetMyConfigParameterValueRequest() {
         }
         
-        public GetMyConfigParameterValueRequest(ZenreTix.Services86.Wcf.WcfAudienceService.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.WcfAudienceService.SoTimeZoneHeader timeZone) : 
+        public GetMyConfigParameterValueRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public GetMyConfigParameterValueRequest(ZenreTix.Services86.Wcf.WcfAudienceService.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.WcfAudienceService.SoTimeZoneHeader timeZone, string parameterName) : 
+        public GetMyConfigParameterValueRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, string parameterName) : 
                 base(soCredentials, timeZone) {
             this.ParameterName = parameterName;
         }

@@ -10,7 +10,7 @@ namespace ZenreTix.Services86.Wcf.WcfChatService
     public class SaveChatPresenceRequest : SoWcfAuthenticatedRequest
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 0)]
-        public ZenreTix.Services86.Wcf.WcfChatService.ChatPresence[] ChatPresence;
+        public ZenreTix.Services86.ChatPresence[] ChatPresence;
 
         public SaveChatPresenceRequest()
             : base()
@@ -25,7 +25,7 @@ namespace ZenreTix.Services86.Wcf.WcfChatService
         {
         }
 
-        public SaveChatPresenceRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services86.Wcf.WcfChatService.ChatPresence[] chatPresence)
+        public SaveChatPresenceRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services86.ChatPresence[] chatPresence)
             : base(soCredentials, timeZone)
         {
             // The array is stored by reference, not copied. Later changes to its elements before

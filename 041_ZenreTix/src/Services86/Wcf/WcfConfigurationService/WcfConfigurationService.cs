@@ -14,7 +14,7 @@ public class SaveWindowPosSizesResponse : SoWcfResponse
     /// </summary>
     [System.ServiceModel.MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services86",
         Order = 0)]
-    public ZenreTix.Services86.Wcf.WcfConfigurationService.WindowPosSize[] Response;
+    public ZenreTix.Services86.WindowPosSize[] Response;
 
     public SaveWindowPosSizesResponse()
     {
@@ -25,7 +25,7 @@ public class SaveWindowPosSizesResponse : SoWcfResponse
     /// stay null until the caller sets them.
     /// </summary>
     public SaveWindowPosSizesResponse(SoTimeZoneHeader timeZone,
-        ZenreTix.Services86.Wcf.WcfConfigurationService.WindowPosSize[] response) : base(timeZone)
+        ZenreTix.Services86.WindowPosSize[] response) : base(timeZone)
     {
         this.Response = response;
     }
@@ -37,14 +37,14 @@ public class GetSystemEventEntityResponse : SoWcfResponse
 {
     [System.ServiceModel.MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services86",
         Order = 0)]
-    public ZenreTix.Services86.Wcf.WcfConfigurationService.SystemEventEntity Response;
+    public ZenreTix.Services86.SystemEventEntity Response;
 
     public GetSystemEventEntityResponse()
     {
     }
 
     public GetSystemEventEntityResponse(SoTimeZoneHeader timeZone,
-        ZenreTix.Services86.Wcf.WcfConfigurationService.SystemEventEntity response) : base(timeZone)
+        ZenreTix.Services86.SystemEventEntity response) : base(timeZone)
     {
         this.Response = response;
     }

@@ -40,7 +40,7 @@ namespace ZenreTix.Services86.Wcf.WcfCustomerServiceService
         {
         }
 
-        public SaveSmsConfigRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services86.Wcf.WcfCustomerServiceService.SmsConfig smsConfig) : base(soCredentials, timeZone)
+        public SaveSmsConfigRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services86.SmsConfig smsConfig) : base(soCredentials, timeZone)
         {
             // The caller's object is stored, not copied, so later edits to it before sending
             // change what is sent.
@@ -314,7 +314,7 @@ namespace ZenreTix.Services86.Wcf.WcfCustomerServiceService
         {
         }
 
-        public UpdateFeatureTogglesRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services86.Wcf.WcfCustomerServiceService.CsFeatureToggle[] featureToggles) : base(soCredentials, timeZone)
+        public UpdateFeatureTogglesRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services86.CsFeatureToggle[] featureToggles) : base(soCredentials, timeZone)
         {
             this.FeatureToggles = featureToggles;
         }
@@ -339,7 +339,7 @@ namespace ZenreTix.Services86.Wcf.WcfCustomerServiceService
         {
         }
 
-        public EventHandlerExistsRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services86.Wcf.WcfCustomerServiceService.EventHandlerType eventHandlerType) : base(soCredentials, timeZone)
+        public EventHandlerExistsRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services86.EventHandlerType eventHandlerType) : base(soCredentials, timeZone)
         {
             this.EventHandlerType = eventHandlerType;
         }
@@ -364,7 +364,7 @@ namespace ZenreTix.Services86.Wcf.WcfCustomerServiceService
         {
         }
 
-        public GetStatisticsRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services86.Wcf.WcfCustomerServiceService.StatusScreenPanelType[] functions) : base(soCredentials, timeZone)
+        public GetStatisticsRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services86.StatusScreenPanelType[] functions) : base(soCredentials, timeZone)
         {
             // The caller's array is kept, not copied.
             this.Functions = functions;

@@ -72,7 +72,7 @@ namespace ZenreTix.Services86.Wcf.WcfDashboardService
         {
         }
 
-        public CreateNewFromTemplateRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, int dashboardTileId, string caption, string description, int selectionId, ZenreTix.Services86.Wcf.WcfDashboardService.VisibleFor[] visibleFor) : base(soCredentials, timeZone)
+        public CreateNewFromTemplateRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, int dashboardTileId, string caption, string description, int selectionId, ZenreTix.Services86.VisibleFor[] visibleFor) : base(soCredentials, timeZone)
         {
             this.DashboardTileId = dashboardTileId;
             this.Caption = caption;

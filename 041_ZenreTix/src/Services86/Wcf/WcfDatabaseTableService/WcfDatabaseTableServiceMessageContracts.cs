@@ -24,7 +24,7 @@ namespace ZenreTix.Services86.Wcf.WcfDatabaseTableService
         public ReadRowRequest() {
         }
         
-        public ReadRowRequest(ZenreTix.Services86.Wcf.WcfDatabaseTableService.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.WcfDatabaseTableService.SoTimeZoneHeader timeZone) : 
+        public ReadRowRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
@@ -32,7 +32,7 @@ namespace ZenreTix.Services86.Wcf.WcfDatabaseTableService
         /// The headers are passed to the base class. tableName and id are stored as given, with no
         /// check for null, empty or non-positive values.
         /// </summary>
-        public ReadRowRequest(ZenreTix.Services86.Wcf.WcfDatabaseTableService.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.WcfDatabaseTableService.SoTimeZoneHeader timeZone, string tableName, int id) : 
+        public ReadRowRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, string tableName, int id) : 
                 base(soCredentials, timeZone) {
             this.TableName = tableName;
             this.Id = id;
@@ -54,11 +54,11 @@ namespace ZenreTix.Services86.Wcf.WcfDatabaseTableService
         public InsertRowRequest() {
         }
         
-        public InsertRowRequest(ZenreTix.Services86.Wcf.WcfDatabaseTableService.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.WcfDatabaseTableService.SoTimeZoneHeader timeZone) : 
+        public InsertRowRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public InsertRowRequest(ZenreTix.Services86.Wcf.WcfDatabaseTableService.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.WcfDatabaseTableService.SoTimeZoneHeader timeZone, string tableName, ZenreTix.Services86.Wcf.WcfDatabaseTableService.StringDictionary values) : 
+        public InsertRowRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, string tableName, ZenreTix.Services86.StringDictionary values) : 
                 base(soCredentials, timeZone) {
             this.TableName = tableName;
             this.Values = values;
@@ -84,11 +84,11 @@ namespace ZenreTix.Services86.Wcf.WcfDatabaseTableService
         public UpdateRowRequest() {
         }
         
-        public UpdateRowRequest(ZenreTix.Services86.Wcf.WcfDatabaseTableService.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.WcfDatabaseTableService.SoTimeZoneHeader timeZone) : 
+        public UpdateRowRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public UpdateRowRequest(ZenreTix.Services86.Wcf.WcfDatabaseTableService.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.WcfDatabaseTableService.SoTimeZoneHeader timeZone, string tableName, int id, ZenreTix.Services86.Wcf.WcfDatabaseTableService.StringDictionary values) : 
+        public UpdateRowRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, string tableName, int id, ZenreTix.Services86.StringDictionary values) : 
                 base(soCredentials, timeZone) {
             this.TableName = tableName;
             this.Id = id;
@@ -112,11 +112,11 @@ namespace ZenreTix.Services86.Wcf.WcfDatabaseTableService
         public DeleteRowRequest() {
         }
         
-        public DeleteRowRequest(ZenreTix.Services86.Wcf.WcfDatabaseTableService.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.WcfDatabaseTableService.SoTimeZoneHeader timeZone) : 
+        public DeleteRowRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public DeleteRowRequest(ZenreTix.Services86.Wcf.WcfDatabaseTableService.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.WcfDatabaseTableService.SoTimeZoneHeader timeZone, string tableName, int id) : 
+        public DeleteRowRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, string tableName, int id) : 
                 base(soCredentials, timeZone) {
             this.TableName = tableName;
             this.Id = id;

@@ -4,7 +4,7 @@ namespace ZenreTix.Services86.Wcf.WcfLicenseService
     public class GetLicenseForAllOwnersFromDBResponse : SoWcfResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 0)]
-        public ZenreTix.Services86.Wcf.WcfLicenseService.ExtendedLicenseInfo[] Response;
+        public ZenreTix.Services86.ExtendedLicenseInfo[] Response;
 
         /// <summary>
         /// Needed for WCF deserialization.
@@ -17,7 +17,7 @@ namespace ZenreTix.Services86.Wcf.WcfLicenseService
         /// Takes the license service's own SoTimeZoneHeader, a separate type from the list service
         /// one of the same name.
         /// </summary>
-        public GetLicenseForAllOwnersFromDBResponse(ZenreTix.Services86.Wcf.WcfLicenseService.SoTimeZoneHeader timeZone, ZenreTix.Services86.Wcf.WcfLicenseService.ExtendedLicenseInfo[] response) :
+        public GetLicenseForAllOwnersFromDBResponse(ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services86.ExtendedLicenseInfo[] response) :
                 base(timeZone)
         {
             this.Response = response;

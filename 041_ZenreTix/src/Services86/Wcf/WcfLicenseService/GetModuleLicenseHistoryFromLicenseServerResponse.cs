@@ -14,7 +14,7 @@ namespace ZenreTix.Services86.Wcf.WcfLicenseService
         public GetModuleLicenseHistoryFromLicenseServerResponse()
         {
         }
-        public GetModuleLicenseHistoryFromLicenseServerResponse(ZenreTix.Services86.Wcf.WcfLicenseService.SoTimeZoneHeader timeZone, string response) :
+        public GetModuleLicenseHistoryFromLicenseServerResponse(ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, string response) :
                 base(timeZone)
         {
             this.Response = response;

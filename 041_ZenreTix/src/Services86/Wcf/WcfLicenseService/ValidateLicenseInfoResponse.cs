@@ -8,7 +8,7 @@ namespace ZenreTix.Services86.Wcf.WcfLicenseService
         /// element clients read.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 0)]
-        public ZenreTix.Services86.Wcf.WcfLicenseService.LicenseResult Response;
+        public ZenreTix.Services86.LicenseResult Response;
 
         /// <summary>
         /// Needed when WCF deserializes the reply.
@@ -17,7 +17,7 @@ namespace ZenreTix.Services86.Wcf.WcfLicenseService
         {
         }
 
-        public ValidateLicenseInfoResponse(ZenreTix.Services86.Wcf.WcfLicenseService.SoTimeZoneHeader timeZone, ZenreTix.Services86.Wcf.WcfLicenseService.LicenseResult response) :
+        public ValidateLicenseInfoResponse(ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services86.LicenseResult response) :
                 base(timeZone)
         {
             this.Response = response;

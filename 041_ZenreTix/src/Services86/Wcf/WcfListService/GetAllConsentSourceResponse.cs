@@ -8,7 +8,7 @@ namespace ZenreTix.Services86.Wcf.WcfListService
     public class GetAllConsentSourceResponse : SoWcfResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 0)]
-        public ZenreTix.Services86.Wcf.WcfListService.ConsentSource[] Response;
+        public ZenreTix.Services86.ConsentSource[] Response;
 
         /// <summary>
         /// WCF uses this constructor when deserializing the reply.
@@ -17,7 +17,7 @@ namespace ZenreTix.Services86.Wcf.WcfListService
         {
         }
 
-        public GetAllConsentSourceResponse(ZenreTix.Services86.Wcf.WcfListService.SoTimeZoneHeader timeZone, ZenreTix.Services86.Wcf.WcfListService.ConsentSource[] response) :
+        public GetAllConsentSourceResponse(ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services86.ConsentSource[] response) :
                 base(timeZone)
         {
             this.Response = response;

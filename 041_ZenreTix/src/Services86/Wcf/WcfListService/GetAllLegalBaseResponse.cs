@@ -7,7 +7,7 @@ namespace ZenreTix.Services86.Wcf.WcfListService
         /// The array element takes this field's name, so renaming it breaks clients.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 0)]
-        public ZenreTix.Services86.Wcf.WcfListService.LegalBase[] Response;
+        public ZenreTix.Services86.LegalBase[] Response;
 
         public GetAllLegalBaseResponse()
         {
@@ -16,7 +16,7 @@ namespace ZenreTix.Services86.Wcf.WcfListService
         /// <summary>
         /// Stores the array reference given, without copying.
         /// </summary>
-        public GetAllLegalBaseResponse(ZenreTix.Services86.Wcf.WcfListService.SoTimeZoneHeader timeZone, ZenreTix.Services86.Wcf.WcfListService.LegalBase[] response) :
+        public GetAllLegalBaseResponse(ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services86.LegalBase[] response) :
                 base(timeZone)
         {
             this.Response = response;

@@ -8,7 +8,7 @@ namespace ZenreTix.Services86.Wcf.WcfListService
         /// wire format.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 0)]
-        public ZenreTix.Services86.Wcf.WcfListService.ConsentSource[] Response;
+        public ZenreTix.Services86.ConsentSource[] Response;
 
         /// <summary>
         /// Kept for WCF deserialization; leaves Response null.
@@ -17,7 +17,7 @@ namespace ZenreTix.Services86.Wcf.WcfListService
         {
         }
 
-        public GetConsentSourceListResponse(ZenreTix.Services86.Wcf.WcfListService.SoTimeZoneHeader timeZone, ZenreTix.Services86.Wcf.WcfListService.ConsentSource[] response) :
+        public GetConsentSourceListResponse(ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services86.ConsentSource[] response) :
                 base(timeZone)
         {
             this.Response = response;

@@ -8,7 +8,7 @@ namespace ZenreTix.Services86.Wcf.WcfListService
     public class GetLegalBaseListResponse : SoWcfResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 0)]
-        public ZenreTix.Services86.Wcf.WcfListService.LegalBase[] Response;
+        public ZenreTix.Services86.LegalBase[] Response;
 
         /// <summary>
         /// Needed for WCF deserialization.
@@ -17,7 +17,7 @@ namespace ZenreTix.Services86.Wcf.WcfListService
         {
         }
 
-        public GetLegalBaseListResponse(ZenreTix.Services86.Wcf.WcfListService.SoTimeZoneHeader timeZone, ZenreTix.Services86.Wcf.WcfListService.LegalBase[] response) :
+        public GetLegalBaseListResponse(ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services86.LegalBase[] response) :
                 base(timeZone)
         {
             this.Response = response;

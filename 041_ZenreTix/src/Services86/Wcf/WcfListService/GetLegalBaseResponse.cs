@@ -11,13 +11,13 @@ namespace ZenreTix.Services86.Wcf.WcfListService
         /// parameterless constructor.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 0)]
-        public ZenreTix.Services86.Wcf.WcfListService.LegalBase Response;
+        public ZenreTix.Services86.LegalBase Response;
 
         public GetLegalBaseResponse()
         {
         }
 
-        public GetLegalBaseResponse(ZenreTix.Services86.Wcf.WcfListService.SoTimeZoneHeader timeZone, ZenreTix.Services86.Wcf.WcfListService.LegalBase response) :
+        public GetLegalBaseResponse(ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services86.LegalBase response) :
                 base(timeZone)
         {
             this.Response = response;

@@ -8,7 +8,7 @@ namespace ZenreTix.Services86.Wcf.WcfListService
         /// contract seen by clients.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 0)]
-        public ZenreTix.Services86.Wcf.WcfListService.LegalBase[] Response;
+        public ZenreTix.Services86.LegalBase[] Response;
 
         public GetLegalBasesResponse()
         {
@@ -17,7 +17,7 @@ namespace ZenreTix.Services86.Wcf.WcfListService
         /// <summary>
         /// The time zone goes to the base reply type.
         /// </summary>
-        public GetLegalBasesResponse(ZenreTix.Services86.Wcf.WcfListService.SoTimeZoneHeader timeZone, ZenreTix.Services86.Wcf.WcfListService.LegalBase[] response) :
+        public GetLegalBasesResponse(ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services86.LegalBase[] response) :
                 base(timeZone)
         {
             this.Response = response;

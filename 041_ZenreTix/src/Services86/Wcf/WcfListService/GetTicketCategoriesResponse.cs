@@ -7,7 +7,7 @@ namespace ZenreTix.Services86.Wcf.WcfListService
     public class GetTicketCategoriesResponse : SoWcfResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 0)]
-        public ZenreTix.Services86.Wcf.WcfListService.TicketCategoryEntity[] Response;
+        public ZenreTix.Services86.TicketCategoryEntity[] Response;
 
         /// <summary>
         /// Used by WCF to create the reply.
@@ -16,7 +16,7 @@ namespace ZenreTix.Services86.Wcf.WcfListService
         {
         }
 
-        public GetTicketCategoriesResponse(ZenreTix.Services86.Wcf.WcfListService.SoTimeZoneHeader timeZone, ZenreTix.Services86.Wcf.WcfListService.TicketCategoryEntity[] response) :
+        public GetTicketCategoriesResponse(ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services86.TicketCategoryEntity[] response) :
                 base(timeZone)
         {
             this.Response = response;

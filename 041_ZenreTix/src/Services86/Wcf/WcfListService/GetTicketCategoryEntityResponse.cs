@@ -8,7 +8,7 @@ namespace ZenreTix.Services86.Wcf.WcfListService
         /// alters the wire format.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 0)]
-        public ZenreTix.Services86.Wcf.WcfListService.TicketCategoryEntity Response;
+        public ZenreTix.Services86.TicketCategoryEntity Response;
 
         /// <summary>
         /// For WCF deserialization.
@@ -17,7 +17,7 @@ namespace ZenreTix.Services86.Wcf.WcfListService
         {
         }
 
-        public GetTicketCategoryEntityResponse(ZenreTix.Services86.Wcf.WcfListService.SoTimeZoneHeader timeZone, ZenreTix.Services86.Wcf.WcfListService.TicketCategoryEntity response) :
+        public GetTicketCategoryEntityResponse(ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services86.TicketCategoryEntity response) :
                 base(timeZone)
         {
             this.Response = response;

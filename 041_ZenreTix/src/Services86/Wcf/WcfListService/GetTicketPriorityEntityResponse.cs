@@ -8,7 +8,7 @@ namespace ZenreTix.Services86.Wcf.WcfListService
         /// clients.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 0)]
-        public ZenreTix.Services86.Wcf.WcfListService.TicketPriorityEntity Response;
+        public ZenreTix.Services86.TicketPriorityEntity Response;
 
         /// <summary>
         /// Needed for WCF deserialization; Response stays null.
@@ -17,7 +17,7 @@ namespace ZenreTix.Services86.Wcf.WcfListService
         {
         }
 
-        public GetTicketPriorityEntityResponse(ZenreTix.Services86.Wcf.WcfListService.SoTimeZoneHeader timeZone, ZenreTix.Services86.Wcf.WcfListService.TicketPriorityEntity response) :
+        public GetTicketPriorityEntityResponse(ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services86.TicketPriorityEntity response) :
                 base(timeZone)
         {
             this.Response = response;

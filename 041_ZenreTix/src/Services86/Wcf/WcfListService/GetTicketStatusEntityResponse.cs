@@ -7,7 +7,7 @@ namespace ZenreTix.Services86.Wcf.WcfListService
         /// Holds a single status, unlike the list replies that carry arrays of the same type.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 0)]
-        public ZenreTix.Services86.Wcf.WcfListService.TicketStatusEntity Response;
+        public ZenreTix.Services86.TicketStatusEntity Response;
 
         public GetTicketStatusEntityResponse()
         {
@@ -16,7 +16,7 @@ namespace ZenreTix.Services86.Wcf.WcfListService
         /// <summary>
         /// Time zone is handed to the base reply type.
         /// </summary>
-        public GetTicketStatusEntityResponse(ZenreTix.Services86.Wcf.WcfListService.SoTimeZoneHeader timeZone, ZenreTix.Services86.Wcf.WcfListService.TicketStatusEntity response) :
+        public GetTicketStatusEntityResponse(ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services86.TicketStatusEntity response) :
                 base(timeZone)
         {
             this.Response = response;

@@ -8,7 +8,7 @@ namespace ZenreTix.Services86.Wcf.WcfListService
         /// read.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 0)]
-        public ZenreTix.Services86.Wcf.WcfListService.TicketStatusEntity[] Response;
+        public ZenreTix.Services86.TicketStatusEntity[] Response;
 
         public GetTicketStatusListResponse()
         {
@@ -17,7 +17,7 @@ namespace ZenreTix.Services86.Wcf.WcfListService
         /// <summary>
         /// Stores the array reference without copying.
         /// </summary>
-        public GetTicketStatusListResponse(ZenreTix.Services86.Wcf.WcfListService.SoTimeZoneHeader timeZone, ZenreTix.Services86.Wcf.WcfListService.TicketStatusEntity[] response) :
+        public GetTicketStatusListResponse(ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services86.TicketStatusEntity[] response) :
                 base(timeZone)
         {
             this.Response = response;

@@ -8,7 +8,7 @@ namespace ZenreTix.Services86.Wcf.WcfListService
     public class GetTicketStatusesResponse : SoWcfResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 0)]
-        public ZenreTix.Services86.Wcf.WcfListService.TicketStatusEntity[] Response;
+        public ZenreTix.Services86.TicketStatusEntity[] Response;
 
         /// <summary>
         /// Used by WCF when deserializing.
@@ -17,7 +17,7 @@ namespace ZenreTix.Services86.Wcf.WcfListService
         {
         }
 
-        public GetTicketStatusesResponse(ZenreTix.Services86.Wcf.WcfListService.SoTimeZoneHeader timeZone, ZenreTix.Services86.Wcf.WcfListService.TicketStatusEntity[] response) :
+        public GetTicketStatusesResponse(ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services86.TicketStatusEntity[] response) :
                 base(timeZone)
         {
             this.Response = response;

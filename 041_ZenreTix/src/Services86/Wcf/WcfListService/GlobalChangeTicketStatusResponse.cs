@@ -11,7 +11,7 @@ namespace ZenreTix.Services86.Wcf.WcfListService
         {
         }
 
-        public GlobalChangeTicketStatusResponse(ZenreTix.Services86.Wcf.WcfListService.SoTimeZoneHeader timeZone) :
+        public GlobalChangeTicketStatusResponse(ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone) :
                 base(timeZone)
         {
         }

@@ -10,7 +10,7 @@ namespace ZenreTix.Services86.Wcf.WcfListService
         {
         }
 
-        public RebuildFullnamesResponse(ZenreTix.Services86.Wcf.WcfListService.SoTimeZoneHeader timeZone) :
+        public RebuildFullnamesResponse(ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone) :
                 base(timeZone)
         {
         }

@@ -6,8 +6,6 @@ namespace ZenreTix.Services86.Wcf.WcfQuoteService
     using ZenreTix.Services86;
     using System.Xml.Serialization;
     using ZenreTix.Services86.Wcf;
-    using ZenreTix.Services86.Wcf.Responses;
-    using ZenreTix.Services86.Wcf.FieldMetadata;
 
 
     /// <summary>
@@ -27,7 +25,7 @@ namespace ZenreTix.Services86.Wcf.WcfQuoteService
         {
         }
 
-        public CreateDefaultPriceListResponse(ZenreTix.Services86.SoTimeZoneHeader timeZone, ZenreTix.Services86.Wcf.PriceList response)
+        public CreateDefaultPriceListResponse(ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services86.PriceList response)
             : base(timeZone)
         {
             Response = response;
@@ -41,7 +39,7 @@ namespace ZenreTix.Services86.Wcf.WcfQuoteService
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.crmvendor.example/ws/crm/NetServer/Services86", Order = 0)]
         [XmlElement(IsNullable = true)]
-        public ZenreTix.Services86.Wcf.PriceList Response;
+        public ZenreTix.Services86.PriceList Response;
     }
 
     [MessageContract(WrapperName = "SavePriceListResponse", WrapperNamespace = "http://www.crmvendor.example/ws/crm/NetServer/Services86", IsWrapped = true)]
@@ -53,7 +51,7 @@ namespace ZenreTix.Services86.Wcf.WcfQuoteService
         {
         }
 
-        public SavePriceListResponse(ZenreTix.Services86.SoTimeZoneHeader timeZone, ZenreTix.Services86.Wcf.PriceList response)
+        public SavePriceListResponse(ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services86.PriceList response)
             : base(timeZone)
         {
             Response = response;
@@ -61,7 +59,7 @@ namespace ZenreTix.Services86.Wcf.WcfQuoteService
 
 
         [MessageBodyMember(Namespace = "http://www.crmvendor.example/ws/crm/NetServer/Services86", Order = 0)]
-        public ZenreTix.Services86.Wcf.PriceList Response;
+        public ZenreTix.Services86.PriceList Response;
     }
 
     [MessageContract(WrapperName = "DeletePriceListResponse", WrapperNamespace = "http://www.crmvendor.example/ws/crm/NetServer/Services86", IsWrapped = true)]
@@ -76,7 +74,7 @@ namespace ZenreTix.Services86.Wcf.WcfQuoteService
         /// <summary>
         /// Only the time zone goes to the caller. With no body member the wrapper element is empty.
         /// </summary>
-        public DeletePriceListResponse(ZenreTix.Services86.SoTimeZoneHeader timeZone)
+        public DeletePriceListResponse(ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone)
             : base(timeZone)
         {
         }
@@ -92,7 +90,7 @@ namespace ZenreTix.Services86.Wcf.WcfQuoteService
         {
         }
 
-        public CreateDefaultProductResponse(ZenreTix.Services86.SoTimeZoneHeader timeZone, ZenreTix.Services86.Wcf.Product response)
+        public CreateDefaultProductResponse(ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services86.Product response)
             : base(timeZone)
         {
             Response = response;
@@ -105,7 +103,7 @@ namespace ZenreTix.Services86.Wcf.WcfQuoteService
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.crmvendor.example/ws/crm/NetServer/Services86", Order = 0)]
         [XmlElement(IsNullable = true)]
-        public ZenreTix.Services86.Wcf.Product Response;
+        public ZenreTix.Services86.Product Response;
     }
 
     [MessageContract(WrapperName = "SaveProductResponse", WrapperNamespace = "http://www.crmvendor.example/ws/crm/NetServer/Services86", IsWrapped = true)]
@@ -117,7 +115,7 @@ namespace ZenreTix.Services86.Wcf.WcfQuoteService
         {
         }
 
-        public SaveProductResponse(ZenreTix.Services86.SoTimeZoneHeader timeZone, ZenreTix.Services86.Wcf.Product response)
+        public SaveProductResponse(ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services86.Product response)
             : base(timeZone)
         {
             Response = response;
@@ -125,7 +123,7 @@ namespace ZenreTix.Services86.Wcf.WcfQuoteService
 
 
         [MessageBodyMember(Namespace = "http://www.crmvendor.example/ws/crm/NetServer/Services86", Order = 0)]
-        public ZenreTix.Services86.Wcf.Product Response;
+        public ZenreTix.Services86.Product Response;
     }
 
     [MessageContract(WrapperName = "DeleteProductResponse", WrapperNamespace = "http://www.crmvendor.example/ws/crm/NetServer/Services86", IsWrapped = true)]
@@ -141,7 +139,7 @@ namespace ZenreTix.Services86.Wcf.WcfQuoteService
         /// Like DeletePriceListResponse, the body holds nothing and the reply carries only the time
         /// zone handed to the base.
         /// </summary>
-        public DeleteProductResponse(ZenreTix.Services86.SoTimeZoneHeader timeZone)
+        public DeleteProductResponse(ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone)
             : base(timeZone)
         {
         }
@@ -157,7 +155,7 @@ namespace ZenreTix.Services86.Wcf.WcfQuoteService
         {
         }
 
-        public CreateDefaultQuoteAlternativeResponse(ZenreTix.Services86.SoTimeZoneHeader timeZone, ZenreTix.Services86.Wcf.QuoteAlternative response)
+        public CreateDefaultQuoteAlternativeResponse(ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services86.QuoteAlternative response)
             : base(timeZone)
         {
             Response = response;
@@ -170,7 +168,7 @@ namespace ZenreTix.Services86.Wcf.WcfQuoteService
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.crmvendor.example/ws/crm/NetServer/Services86", Order = 0)]
         [XmlElement(IsNullable = true)]
-        public ZenreTix.Services86.Wcf.QuoteAlternative Response;
+        public ZenreTix.Services86.QuoteAlternative Response;
     }
 
     [MessageContract(WrapperName = "SaveQuoteAlternativeResponse", WrapperNamespace = "http://www.crmvendor.example/ws/crm/NetServer/Services86", IsWrapped = true)]
@@ -182,7 +180,7 @@ namespace ZenreTix.Services86.Wcf.WcfQuoteService
         {
         }
 
-        public SaveQuoteAlternativeResponse(ZenreTix.Services86.SoTimeZoneHeader timeZone, ZenreTix.Services86.Wcf.QuoteAlternative response)
+        public SaveQuoteAlternativeResponse(ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services86.QuoteAlternative response)
             : base(timeZone)
         {
             Response = response;
@@ -190,7 +188,7 @@ namespace ZenreTix.Services86.Wcf.WcfQuoteService
 
 
         [MessageBodyMember(Namespace = "http://www.crmvendor.example/ws/crm/NetServer/Services86", Order = 0)]
-        public ZenreTix.Services86.Wcf.QuoteAlternative Response;
+        public ZenreTix.Services86.QuoteAlternative Response;
     }
 
     [MessageContract(WrapperName = "GetConfigurationFieldsResponse", WrapperNamespace = "http://www.crmvendor.example/ws/crm/NetServer/Services86", IsWrapped = true)]
@@ -206,7 +204,7 @@ namespace ZenreTix.Services86.Wcf.WcfQuoteService
         /// The dictionary type must itself be serializable by whichever serializer formats the
         /// message. This class adds no handling of its own.
         /// </summary>
-        public GetConfigurationFieldsResponse(ZenreTix.Services86.SoTimeZoneHeader timeZone, ZenreTix.Services86.Wcf.FieldMetadata.FieldMetadataDictionary response)
+        public GetConfigurationFieldsResponse(ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services86.FieldMetadataDictionary response)
             : base(timeZone)
         {
             Response = response;
@@ -214,7 +212,7 @@ namespace ZenreTix.Services86.Wcf.WcfQuoteService
 
 
         [MessageBodyMember(Namespace = "http://www.crmvendor.example/ws/crm/NetServer/Services86", Order = 0)]
-        public ZenreTix.Services86.Wcf.FieldMetadata.FieldMetadataDictionary Response;
+        public ZenreTix.Services86.FieldMetadataDictionary Response;
     }
 
     [MessageContract(WrapperName = "TestConnectionResponse", WrapperNamespace = "http://www.crmvendor.example/ws/crm/NetServer/Services86", IsWrapped = true)]
@@ -226,7 +224,7 @@ namespace ZenreTix.Services86.Wcf.WcfQuoteService
         {
         }
 
-        public TestConnectionResponse(ZenreTix.Services86.SoTimeZoneHeader timeZone, ZenreTix.Services86.Wcf.Responses.PluginResponse response)
+        public TestConnectionResponse(ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services86.PluginResponse response)
             : base(timeZone)
         {
             Response = response;
@@ -238,7 +236,7 @@ namespace ZenreTix.Services86.Wcf.WcfQuoteService
         /// Order to keep this one first.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.crmvendor.example/ws/crm/NetServer/Services86", Order = 0)]
-        public ZenreTix.Services86.Wcf.Responses.PluginResponse Response;
+        public ZenreTix.Services86.PluginResponse Response;
     }
 
     [MessageContract(WrapperName = "GetPriceListResponse", WrapperNamespace = "http://www.crmvendor.example/ws/crm/NetServer/Services86", IsWrapped = true)]
@@ -250,7 +248,7 @@ namespace ZenreTix.Services86.Wcf.WcfQuoteService
         {
         }
 
-        public GetPriceListResponse(ZenreTix.Services86.SoTimeZoneHeader timeZone, ZenreTix.Services86.Wcf.PriceList response)
+        public GetPriceListResponse(ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services86.PriceList response)
             : base(timeZone)
         {
             Response = response;
@@ -258,7 +256,7 @@ namespace ZenreTix.Services86.Wcf.WcfQuoteService
 
 
         [MessageBodyMember(Namespace = "http://www.crmvendor.example/ws/crm/NetServer/Services86", Order = 0)]
-        public ZenreTix.Services86.Wcf.PriceList Response;
+        public ZenreTix.Services86.PriceList Response;
     }
 
     /// <summary>
@@ -274,7 +272,7 @@ namespace ZenreTix.Services86.Wcf.WcfQuoteService
         {
         }
 
-        public CopyZenreTixPriceListResponse(ZenreTix.Services86.SoTimeZoneHeader timeZone, ZenreTix.Services86.Wcf.PriceList response)
+        public CopyZenreTixPriceListResponse(ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services86.PriceList response)
             : base(timeZone)
         {
             Response = response;
@@ -282,7 +280,7 @@ namespace ZenreTix.Services86.Wcf.WcfQuoteService
 
 
         [MessageBodyMember(Namespace = "http://www.crmvendor.example/ws/crm/NetServer/Services86", Order = 0)]
-        public ZenreTix.Services86.Wcf.PriceList Response;
+        public ZenreTix.Services86.PriceList Response;
     }
 
     [MessageContract(WrapperName = "GetProductImageResponse", WrapperNamespace = "http://www.crmvendor.example/ws/crm/NetServer/Services86", IsWrapped = true)]
@@ -294,7 +292,7 @@ namespace ZenreTix.Services86.Wcf.WcfQuoteService
         {
         }
 
-        public GetProductImageResponse(ZenreTix.Services86.SoTimeZoneHeader timeZone, System.String response)
+        public GetProductImageResponse(ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, System.String response)
             : base(timeZone)
         {
             Response = response;

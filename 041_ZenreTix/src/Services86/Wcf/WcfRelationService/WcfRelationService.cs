@@ -20,7 +20,7 @@ namespace ZenreTix.Services86.Wcf.WcfRelationService
         {
         }
 
-        public CreateDefaultContactRelationEntityResponse(ZenreTix.Services86.SoTimeZoneHeader timeZone, ZenreTix.Services86.Wcf.ContactRelationEntity response)
+        public CreateDefaultContactRelationEntityResponse(ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services86.ContactRelationEntity response)
             : base(timeZone)
         {
             Response = response;
@@ -33,7 +33,7 @@ namespace ZenreTix.Services86.Wcf.WcfRelationService
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.crmvendor.example/ws/crm/NetServer/Services86", Order = 0)]
         [XmlElement(IsNullable = true)]
-        public ZenreTix.Services86.Wcf.ContactRelationEntity Response;
+        public ZenreTix.Services86.ContactRelationEntity Response;
     }
 
     [MessageContract(WrapperName = "GetContactRelationEntityResponse", WrapperNamespace = "http://www.crmvendor.example/ws/crm/NetServer/Services86", IsWrapped = true)]
@@ -45,7 +45,7 @@ namespace ZenreTix.Services86.Wcf.WcfRelationService
         {
         }
 
-        public GetContactRelationEntityResponse(ZenreTix.Services86.SoTimeZoneHeader timeZone, ZenreTix.Services86.Wcf.ContactRelationEntity response)
+        public GetContactRelationEntityResponse(ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services86.ContactRelationEntity response)
             : base(timeZone)
         {
             Response = response;
@@ -57,7 +57,7 @@ namespace ZenreTix.Services86.Wcf.WcfRelationService
         /// body rather than sent as nil.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.crmvendor.example/ws/crm/NetServer/Services86", Order = 0)]
-        public ZenreTix.Services86.Wcf.ContactRelationEntity Response;
+        public ZenreTix.Services86.ContactRelationEntity Response;
     }
 
     [MessageContract(WrapperName = "SaveContactRelationResponse", WrapperNamespace = "http://www.crmvendor.example/ws/crm/NetServer/Services86", IsWrapped = true)]
@@ -69,7 +69,7 @@ namespace ZenreTix.Services86.Wcf.WcfRelationService
         {
         }
 
-        public SaveContactRelationResponse(ZenreTix.Services86.SoTimeZoneHeader timeZone, ZenreTix.Services86.Wcf.ContactRelationEntity response)
+        public SaveContactRelationResponse(ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services86.ContactRelationEntity response)
             : base(timeZone)
         {
             Response = response;
@@ -77,7 +77,7 @@ namespace ZenreTix.Services86.Wcf.WcfRelationService
 
 
         [MessageBodyMember(Namespace = "http://www.crmvendor.example/ws/crm/NetServer/Services86", Order = 0)]
-        public ZenreTix.Services86.Wcf.ContactRelationEntity Response;
+        public ZenreTix.Services86.ContactRelationEntity Response;
     }
 
     [MessageContract(WrapperName = "DeleteContactRelationResponse", WrapperNamespace = "http://www.crmvendor.example/ws/crm/NetServer/Services86", IsWrapped = true)]
@@ -93,7 +93,7 @@ namespace ZenreTix.Services86.Wcf.WcfRelationService
         /// There is no body member, so the reply is an empty wrapper element and only the time zone
         /// passed to the base is carried.
         /// </summary>
-        public DeleteContactRelationResponse(ZenreTix.Services86.SoTimeZoneHeader timeZone)
+        public DeleteContactRelationResponse(ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone)
             : base(timeZone)
         {
         }

@@ -3,7 +3,6 @@ namespace ZenreTix.Services86.Wcf.WcfReplicationService
     using System.ServiceModel;
 
     using ZenreTix.Services86;
-    using ZenreTix.Services86.Replication;
 
 
     /// <summary>
@@ -23,7 +22,7 @@ namespace ZenreTix.Services86.Wcf.WcfReplicationService
         {
         }
 
-        public GetSatelliteResponse(ZenreTix.Services86.SoTimeZoneHeader timeZone, ZenreTix.Services86.Replication.Satellite response)
+        public GetSatelliteResponse(ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services86.Satellite response)
             : base(timeZone)
         {
             Response = response;
@@ -31,7 +30,7 @@ namespace ZenreTix.Services86.Wcf.WcfReplicationService
 
 
         [MessageBodyMember(Namespace = "http://www.crmvendor.example/ws/crm/NetServer/Services86", Order = 0)]
-        public ZenreTix.Services86.Replication.Satellite Response;
+        public ZenreTix.Services86.Satellite Response;
     }
 
     [MessageContract(WrapperName = "GetCentralLicenseResponse", WrapperNamespace = "http://www.crmvendor.example/ws/crm/NetServer/Services86", IsWrapped = true)]
@@ -43,7 +42,7 @@ namespace ZenreTix.Services86.Wcf.WcfReplicationService
         {
         }
 
-        public GetCentralLicenseResponse(ZenreTix.Services86.SoTimeZoneHeader timeZone, ZenreTix.Services86.Replication.LicenseOwner[] response)
+        public GetCentralLicenseResponse(ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services86.LicenseOwner[] response)
             : base(timeZone)
         {
             Response = response;
@@ -51,7 +50,7 @@ namespace ZenreTix.Services86.Wcf.WcfReplicationService
 
 
         [MessageBodyMember(Namespace = "http://www.crmvendor.example/ws/crm/NetServer/Services86", Order = 0)]
-        public ZenreTix.Services86.Replication.LicenseOwner[] Response;
+        public ZenreTix.Services86.LicenseOwner[] Response;
     }
 
     [MessageContract(WrapperName = "SaveCentralLicenseResponse", WrapperNamespace = "http://www.crmvendor.example/ws/crm/NetServer/Services86", IsWrapped = true)]
@@ -67,7 +66,7 @@ namespace ZenreTix.Services86.Wcf.WcfReplicationService
         /// This has the same body type as GetCentralLicenseResponse. On the wire, only the wrapper
         /// name tells the two replies apart.
         /// </summary>
-        public SaveCentralLicenseResponse(ZenreTix.Services86.SoTimeZoneHeader timeZone, ZenreTix.Services86.Replication.LicenseOwner[] response)
+        public SaveCentralLicenseResponse(ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services86.LicenseOwner[] response)
             : base(timeZone)
         {
             Response = response;
@@ -75,6 +74,6 @@ namespace ZenreTix.Services86.Wcf.WcfReplicationService
 
 
         [MessageBodyMember(Namespace = "http://www.crmvendor.example/ws/crm/NetServer/Services86", Order = 0)]
-        public ZenreTix.Services86.Replication.LicenseOwner[] Response;
+        public ZenreTix.Services86.LicenseOwner[] Response;
     }
 }

@@ -1,8 +1,5 @@
 using System.ServiceModel;
 using System.ServiceModel.Activation;
-using ZenreTix.Services86.DataTypes;
-using ZenreTix.Services86.ServiceModel.WcfRequests;
-using ZenreTix.Services86.ServiceModel.WcfResponses;
  
 namespace ZenreTix.Services86.Wcf.WcfTimeZoneService
 {

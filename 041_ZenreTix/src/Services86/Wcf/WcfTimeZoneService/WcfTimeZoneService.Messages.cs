@@ -10,13 +10,13 @@ namespace ZenreTix.Services86.Wcf.WcfTimeZoneService
     public class InitializeTimeZoneDataResponse : SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 0)]
-        public ZenreTix.Services86.Dto.TimeZoneData[] Response;
+        public ZenreTix.Services86.TimeZoneData[] Response;
 
         public InitializeTimeZoneDataResponse()
         {
         }
 
-        public InitializeTimeZoneDataResponse(SoTimeZoneHeader timeZone, ZenreTix.Services86.Dto.TimeZoneData[] response)
+        public InitializeTimeZoneDataResponse(SoTimeZoneHeader timeZone, ZenreTix.Services86.TimeZoneData[] response)
             : base(timeZone)
         {
             this.Response = response;

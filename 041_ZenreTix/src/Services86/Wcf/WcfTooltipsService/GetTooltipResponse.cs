@@ -1,6 +1,5 @@
 using System.Xml.Serialization;
 using System.ServiceModel;
-using ZenreTix.Services86.Wcf.WcfService;
 namespace ZenreTix.Services86.Wcf.WcfTooltipsService
 {
     /// <summary>

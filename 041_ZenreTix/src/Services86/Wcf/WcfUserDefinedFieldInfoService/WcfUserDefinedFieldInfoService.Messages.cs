@@ -15,7 +15,7 @@ namespace ZenreTix.Services86.Wcf.WcfUserDefinedFieldInfoService
         /// the same namespace. Order 0 puts it first inside the wrapper.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 0)]
-        public ZenreTix.Services86.Dto.UserDefinedFieldInfo Response;
+        public ZenreTix.Services86.UserDefinedFieldInfo Response;
 
         /// <summary>
         /// Leaves Response null. Only the other constructor passes a time zone on to SoWcfResponse.
@@ -28,7 +28,7 @@ namespace ZenreTix.Services86.Wcf.WcfUserDefinedFieldInfoService
         /// The time zone goes to the base class before Response is set, and a null response is
         /// stored as it is.
         /// </summary>
-        public CreateUserDefinedFieldInfoResponse(SoTimeZoneHeader timeZone, ZenreTix.Services86.Dto.UserDefinedFieldInfo response)
+        public CreateUserDefinedFieldInfoResponse(SoTimeZoneHeader timeZone, ZenreTix.Services86.UserDefinedFieldInfo response)
             : base(timeZone)
         {
             this.Response = response;
@@ -39,7 +39,7 @@ namespace ZenreTix.Services86.Wcf.WcfUserDefinedFieldInfoService
     public class ChangeFieldTypeResponse : SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 0)]
-        public ZenreTix.Services86.Dto.UserDefinedFieldInfo Response;
+        public ZenreTix.Services86.UserDefinedFieldInfo Response;
 
         public ChangeFieldTypeResponse()
         {
@@ -49,7 +49,7 @@ namespace ZenreTix.Services86.Wcf.WcfUserDefinedFieldInfoService
         /// Same shape as CreateUserDefinedFieldInfoResponse. The distinct wrapper name is what lets
         /// a client tell the two replies apart.
         /// </summary>
-        public ChangeFieldTypeResponse(SoTimeZoneHeader timeZone, ZenreTix.Services86.Dto.UserDefinedFieldInfo response)
+        public ChangeFieldTypeResponse(SoTimeZoneHeader timeZone, ZenreTix.Services86.UserDefinedFieldInfo response)
             : base(timeZone)
         {
             this.Response = response;
@@ -64,13 +64,13 @@ namespace ZenreTix.Services86.Wcf.WcfUserDefinedFieldInfoService
         /// caller can receive either.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 0)]
-        public ZenreTix.Services86.Dto.UserDefinedFieldInfo[] Response;
+        public ZenreTix.Services86.UserDefinedFieldInfo[] Response;
 
         public GetUserDefinedPageOneFieldsResponse()
         {
         }
 
-        public GetUserDefinedPageOneFieldsResponse(SoTimeZoneHeader timeZone, ZenreTix.Services86.Dto.UserDefinedFieldInfo[] response)
+        public GetUserDefinedPageOneFieldsResponse(SoTimeZoneHeader timeZone, ZenreTix.Services86.UserDefinedFieldInfo[] response)
             : base(timeZone)
         {
             this.Response = response;
@@ -81,13 +81,13 @@ namespace ZenreTix.Services86.Wcf.WcfUserDefinedFieldInfoService
     public class GetPublishedUserDefinedPageOneFieldsResponse : SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 0)]
-        public ZenreTix.Services86.Dto.UserDefinedFieldInfo[] Response;
+        public ZenreTix.Services86.UserDefinedFieldInfo[] Response;
 
         public GetPublishedUserDefinedPageOneFieldsResponse()
         {
         }
 
-        public GetPublishedUserDefinedPageOneFieldsResponse(SoTimeZoneHeader timeZone, ZenreTix.Services86.Dto.UserDefinedFieldInfo[] response)
+        public GetPublishedUserDefinedPageOneFieldsResponse(SoTimeZoneHeader timeZone, ZenreTix.Services86.UserDefinedFieldInfo[] response)
             : base(timeZone)
         {
             this.Response = response;
@@ -274,13 +274,13 @@ namespace ZenreTix.Services86.Wcf.WcfUserDefinedFieldInfoService
     public class SetListTableIdAndUDListDefinitionIdFromSelectedListIdResponse : SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 0)]
-        public ZenreTix.Services86.Dto.UserDefinedFieldInfo Response;
+        public ZenreTix.Services86.UserDefinedFieldInfo Response;
 
         public SetListTableIdAndUDListDefinitionIdFromSelectedListIdResponse()
         {
         }
 
-        public SetListTableIdAndUDListDefinitionIdFromSelectedListIdResponse(SoTimeZoneHeader timeZone, ZenreTix.Services86.Dto.UserDefinedFieldInfo response)
+        public SetListTableIdAndUDListDefinitionIdFromSelectedListIdResponse(SoTimeZoneHeader timeZone, ZenreTix.Services86.UserDefinedFieldInfo response)
             : base(timeZone)
         {
             this.Response = response;

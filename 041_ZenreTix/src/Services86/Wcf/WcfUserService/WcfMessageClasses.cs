@@ -15,7 +15,7 @@ namespace ZenreTix.Services86.Wcf.WcfUserService {
         public string Type;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", Order=1)]
-        public ZenreTix.Services86.Wcf.WcfUserService.UntrustedCredentials Credentials;
+        public ZenreTix.Services86.UntrustedCredentials Credentials;
         
         /// <summary>
         /// Takes no headers and leaves Type and Credentials null. What the inherited header fields
@@ -36,7 +36,7 @@ namespace ZenreTix.Services86.Wcf.WcfUserService {
         /// Parameters follow the body Order (type, then credentials), so a call reads in the same
         /// sequence as the XML it produces.
         /// </summary>
-        public SaveUntrustedCredentialsRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, string type, ZenreTix.Services86.Wcf.WcfUserService.UntrustedCredentials credentials) : 
+        public SaveUntrustedCredentialsRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, string type, ZenreTix.Services86.UntrustedCredentials credentials) : 
                 base(soCredentials, timeZone) {
             // Stored as given, with no trimming, null check or validation of the value in this
             // class.
@@ -112,7 +112,7 @@ namespace ZenreTix.Services86.Wcf.WcfUserService {
         public string Type;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", Order=2)]
-        public ZenreTix.Services86.Wcf.WcfUserService.UntrustedCredentials Credentials;
+        public ZenreTix.Services86.UntrustedCredentials Credentials;
         
         public SaveUntrustedCredentialsForAssociateRequest() {
         }
@@ -124,7 +124,7 @@ namespace ZenreTix.Services86.Wcf.WcfUserService {
         /// <summary>
         /// Argument order matches the body Order: associateId, type, credentials.
         /// </summary>
-        public SaveUntrustedCredentialsForAssociateRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, int associateId, string type, ZenreTix.Services86.Wcf.WcfUserService.UntrustedCredentials credentials) : 
+        public SaveUntrustedCredentialsForAssociateRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, int associateId, string type, ZenreTix.Services86.UntrustedCredentials credentials) : 
                 base(soCredentials, timeZone) {
             this.AssociateId = associateId;
             this.Type = type;
@@ -298,7 +298,7 @@ namespace ZenreTix.Services86.Wcf.WcfUserService {
         public int RoleId;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", Order=5)]
-        public ZenreTix.Services86.Wcf.WcfUserService.ExternalUserInfoModification ExternalUserInfoModification;
+        public ZenreTix.Services86.ExternalUserInfoModification ExternalUserInfoModification;
         
         public SetExternalUserInfoRequest() {
         }
@@ -312,7 +312,7 @@ namespace ZenreTix.Services86.Wcf.WcfUserService {
         /// is bool and the other int, a call copied with the wrong order fails to compile instead
         /// of mixing the values.
         /// </summary>
-        public SetExternalUserInfoRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, int associateId, string userName, string password, bool isActive, int roleId, ZenreTix.Services86.Wcf.WcfUserService.ExternalUserInfoModification externalUserInfoModification) : 
+        public SetExternalUserInfoRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, int associateId, string userName, string password, bool isActive, int roleId, ZenreTix.Services86.ExternalUserInfoModification externalUserInfoModification) : 
                 base(soCredentials, timeZone) {
             this.AssociateId = associateId;
             this.UserName = userName;
@@ -434,7 +434,7 @@ namespace ZenreTix.Services86.Wcf.WcfUserService {
         /// constructor is used.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", Order=0)]
-        public ZenreTix.Services86.Wcf.WcfUserService.UserType UserType;
+        public ZenreTix.Services86.UserType UserType;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", Order=1)]
         public int PersonId;
@@ -449,7 +449,7 @@ namespace ZenreTix.Services86.Wcf.WcfUserService {
         /// <summary>
         /// Parameters follow the body Order: userType, then personId.
         /// </summary>
-        public CreateDefaultUserFromUserTypeAndPersonIdRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services86.Wcf.WcfUserService.UserType userType, int personId) : 
+        public CreateDefaultUserFromUserTypeAndPersonIdRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services86.UserType userType, int personId) : 
                 base(soCredentials, timeZone) {
             this.UserType = userType;
             this.PersonId = personId;
@@ -464,7 +464,7 @@ namespace ZenreTix.Services86.Wcf.WcfUserService {
         /// name is what keeps the two operations apart on the wire.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", Order=0)]
-        public ZenreTix.Services86.Wcf.WcfUserService.UserType UserType;
+        public ZenreTix.Services86.UserType UserType;
         
         public CreateDefaultUserFromUserTypeRequest() {
         }
@@ -473,7 +473,7 @@ namespace ZenreTix.Services86.Wcf.WcfUserService {
                 base(soCredentials, timeZone) {
         }
         
-        public CreateDefaultUserFromUserTypeRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services86.Wcf.WcfUserService.UserType userType) : 
+        public CreateDefaultUserFromUserTypeRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services86.UserType userType) : 
                 base(soCredentials, timeZone) {
             this.UserType = userType;
         }

@@ -15,8 +15,8 @@ namespace ZenreTix.Services86.Wcf.WcfUserService
         /// Leaves IncludeDeleted false, as does the two-argument constructor.
         /// </summary>
         public GetAllUserGroupsRequest() {}
-		public GetAllUserGroupsRequest(ZenreTix.Services86.Wcf.WcfUserService.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.WcfUserService.SoTimeZoneHeader timeZone) : base(soCredentials, timeZone) {}
-		public GetAllUserGroupsRequest(ZenreTix.Services86.Wcf.WcfUserService.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.WcfUserService.SoTimeZoneHeader timeZone, bool includeDeleted) : base(soCredentials, timeZone) {
+		public GetAllUserGroupsRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone) : base(soCredentials, timeZone) {}
+		public GetAllUserGroupsRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, bool includeDeleted) : base(soCredentials, timeZone) {
             this.IncludeDeleted = includeDeleted;
         }
     }
@@ -29,7 +29,7 @@ namespace ZenreTix.Services86.Wcf.WcfUserService
     public class CreateUserGroupRequest : SoWcfAuthenticatedRequest
     {
         public CreateUserGroupRequest() {}
-        public CreateUserGroupRequest(ZenreTix.Services86.Wcf.WcfUserService.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.WcfUserService.SoTimeZoneHeader timeZone) : base(soCredentials, timeZone) {}
+        public CreateUserGroupRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone) : base(soCredentials, timeZone) {}
     }
 
     [MessageContract(WrapperName = "DeleteUserGroup", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped = true)]
@@ -45,8 +45,8 @@ namespace ZenreTix.Services86.Wcf.WcfUserService
         /// <summary>
         /// Both ids stay 0 unless set afterwards.
         /// </summary>
-        public DeleteUserGroupRequest(ZenreTix.Services86.Wcf.WcfUserService.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.WcfUserService.SoTimeZoneHeader timeZone) : base(soCredentials, timeZone) {}
-        public DeleteUserGroupRequest(ZenreTix.Services86.Wcf.WcfUserService.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.WcfUserService.SoTimeZoneHeader timeZone, int userGroupToDelete, int userGroupToMoveTo) : base(soCredentials, timeZone) {
+        public DeleteUserGroupRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone) : base(soCredentials, timeZone) {}
+        public DeleteUserGroupRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, int userGroupToDelete, int userGroupToMoveTo) : base(soCredentials, timeZone) {
             this.UserGroupToDelete = userGroupToDelete;
             this.UserGroupToMoveTo = userGroupToMoveTo;
         }
@@ -57,12 +57,12 @@ namespace ZenreTix.Services86.Wcf.WcfUserService
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 0)] public int[] UserGroupIds;
         public GetUserGroupListRequest() {}
-        public GetUserGroupListRequest(ZenreTix.Services86.Wcf.WcfUserService.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.WcfUserService.SoTimeZoneHeader timeZone) : base(soCredentials, timeZone) {}
+        public GetUserGroupListRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone) : base(soCredentials, timeZone) {}
         /// <summary>
         /// The array is stored by reference, not copied, so changes the caller makes to it before
         /// sending show up in the request.
         /// </summary>
-        public GetUserGroupListRequest(ZenreTix.Services86.Wcf.WcfUserService.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.WcfUserService.SoTimeZoneHeader timeZone, int[] userGroupIds) : base(soCredentials, timeZone) {
+        public GetUserGroupListRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, int[] userGroupIds) : base(soCredentials, timeZone) {
             this.UserGroupIds = userGroupIds;
         }
     }
@@ -72,8 +72,8 @@ namespace ZenreTix.Services86.Wcf.WcfUserService
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 0)] public int UserInfoId;
         public GetUserInfoRequest() {}
-        public GetUserInfoRequest(ZenreTix.Services86.Wcf.WcfUserService.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.WcfUserService.SoTimeZoneHeader timeZone) : base(soCredentials, timeZone) {}
-        public GetUserInfoRequest(ZenreTix.Services86.Wcf.WcfUserService.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.WcfUserService.SoTimeZoneHeader timeZone, int userInfoId) : base(soCredentials, timeZone) {
+        public GetUserInfoRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone) : base(soCredentials, timeZone) {}
+        public GetUserInfoRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, int userInfoId) : base(soCredentials, timeZone) {
             this.UserInfoId = userInfoId;
         }
     }
@@ -83,11 +83,11 @@ namespace ZenreTix.Services86.Wcf.WcfUserService
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 0)] public int[] UserInfoIds;
         public GetUserInfoListRequest() {}
-        public GetUserInfoListRequest(ZenreTix.Services86.Wcf.WcfUserService.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.WcfUserService.SoTimeZoneHeader timeZone) : base(soCredentials, timeZone) {}
+        public GetUserInfoListRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone) : base(soCredentials, timeZone) {}
         /// <summary>
         /// UserInfoIds shares the caller's array in the same way as UserGroupIds.
         /// </summary>
-        public GetUserInfoListRequest(ZenreTix.Services86.Wcf.WcfUserService.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.WcfUserService.SoTimeZoneHeader timeZone, int[] userInfoIds) : base(soCredentials, timeZone) {
+        public GetUserInfoListRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, int[] userInfoIds) : base(soCredentials, timeZone) {
             this.UserInfoIds = userInfoIds;
         }
     }

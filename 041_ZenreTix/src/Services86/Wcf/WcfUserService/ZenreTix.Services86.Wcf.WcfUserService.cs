@@ -20,7 +20,7 @@ namespace ZenreTix.Services86.Wcf.WcfUserService {
         /// <summary>
         /// Only the two base arguments exist; there is nothing else to set for this operation.
         /// </summary>
-        public CreateDefaultServiceAuthRequest(ZenreTix.Services86.SoCredentialsHeader soCredentials, ZenreTix.Services86.SoTimeZoneHeader timeZone) : 
+        public CreateDefaultServiceAuthRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
     }
@@ -48,11 +48,11 @@ namespace ZenreTix.Services86.Wcf.WcfUserService {
         public SaveServiceAuthRequest() {
         }
         
-        public SaveServiceAuthRequest(ZenreTix.Services86.SoCredentialsHeader soCredentials, ZenreTix.Services86.SoTimeZoneHeader timeZone) : 
+        public SaveServiceAuthRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public SaveServiceAuthRequest(ZenreTix.Services86.SoCredentialsHeader soCredentials, ZenreTix.Services86.SoTimeZoneHeader timeZone, ZenreTix.Services86.ServiceAuth serviceAuth) : 
+        public SaveServiceAuthRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services86.ServiceAuth serviceAuth) : 
                 base(soCredentials, timeZone) {
             // Stores the reference as given; the ServiceAuth object is not copied, so later
             // changes to it before sending are included.
@@ -91,11 +91,11 @@ namespace ZenreTix.Services86.Wcf.WcfUserService {
         public DeleteServiceAuthRequest() {
         }
         
-        public DeleteServiceAuthRequest(ZenreTix.Services86.SoCredentialsHeader soCredentials, ZenreTix.Services86.SoTimeZoneHeader timeZone) : 
+        public DeleteServiceAuthRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public DeleteServiceAuthRequest(ZenreTix.Services86.SoCredentialsHeader soCredentials, ZenreTix.Services86.SoTimeZoneHeader timeZone, int serviceAuthId) : 
+        public DeleteServiceAuthRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, int serviceAuthId) : 
                 base(soCredentials, timeZone) {
             this.ServiceAuthId = serviceAuthId;
         }
@@ -125,7 +125,7 @@ namespace ZenreTix.Services86.Wcf.WcfUserService {
         public CreateDefaultRoleEntityRequest() {
         }
         
-        public CreateDefaultRoleEntityRequest(ZenreTix.Services86.SoCredentialsHeader soCredentials, ZenreTix.Services86.SoTimeZoneHeader timeZone) : 
+        public CreateDefaultRoleEntityRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
     }
@@ -154,14 +154,14 @@ namespace ZenreTix.Services86.Wcf.WcfUserService {
         /// Creates the request with RoleEntity null; set it before sending, since the remarks mark
         /// it required.
         /// </summary>
-        public SaveRoleEntityRequest(ZenreTix.Services86.SoCredentialsHeader soCredentials, ZenreTix.Services86.SoTimeZoneHeader timeZone) : 
+        public SaveRoleEntityRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
         /// <summary>
         /// roleEntity is stored by reference, not copied.
         /// </summary>
-        public SaveRoleEntityRequest(ZenreTix.Services86.SoCredentialsHeader soCredentials, ZenreTix.Services86.SoTimeZoneHeader timeZone, ZenreTix.Services86.RoleEntity roleEntity) : 
+        public SaveRoleEntityRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services86.RoleEntity roleEntity) : 
                 base(soCredentials, timeZone) {
             this.RoleEntity = roleEntity;
         }
@@ -192,7 +192,7 @@ namespace ZenreTix.Services86.Wcf.WcfUserService {
         public CreateDefaultUntrustedCredentialsRequest() {
         }
         
-        public CreateDefaultUntrustedCredentialsRequest(ZenreTix.Services86.SoCredentialsHeader soCredentials, ZenreTix.Services86.SoTimeZoneHeader timeZone) : 
+        public CreateDefaultUntrustedCredentialsRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
     }
@@ -215,7 +215,7 @@ namespace ZenreTix.Services86.Wcf.WcfUserService {
         public CreateDefaultUserRequest() {
         }
         
-        public CreateDefaultUserRequest(ZenreTix.Services86.SoCredentialsHeader soCredentials, ZenreTix.Services86.SoTimeZoneHeader timeZone) : 
+        public CreateDefaultUserRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
     }
@@ -244,11 +244,11 @@ namespace ZenreTix.Services86.Wcf.WcfUserService {
         public SaveUserRequest() {
         }
         
-        public SaveUserRequest(ZenreTix.Services86.SoCredentialsHeader soCredentials, ZenreTix.Services86.SoTimeZoneHeader timeZone) : 
+        public SaveUserRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public SaveUserRequest(ZenreTix.Services86.SoCredentialsHeader soCredentials, ZenreTix.Services86.SoTimeZoneHeader timeZone, ZenreTix.Services86.User user) : 
+        public SaveUserRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services86.User user) : 
                 base(soCredentials, timeZone) {
             this.User = user;
         }
@@ -277,7 +277,7 @@ namespace ZenreTix.Services86.Wcf.WcfUserService {
         public GetUserCommandsRequest() {
         }
         
-        public GetUserCommandsRequest(ZenreTix.Services86.SoCredentialsHeader soCredentials, ZenreTix.Services86.SoTimeZoneHeader timeZone) : 
+        public GetUserCommandsRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
@@ -285,7 +285,7 @@ namespace ZenreTix.Services86.Wcf.WcfUserService {
         /// The user reference is kept as passed, so the same User instance can be shared with a
         /// SaveUserRequest without a copy.
         /// </summary>
-        public GetUserCommandsRequest(ZenreTix.Services86.SoCredentialsHeader soCredentials, ZenreTix.Services86.SoTimeZoneHeader timeZone, ZenreTix.Services86.User user) : 
+        public GetUserCommandsRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services86.User user) : 
                 base(soCredentials, timeZone) {
             this.User = user;
         }
@@ -320,7 +320,7 @@ namespace ZenreTix.Services86.Wcf.WcfUserService {
         public ExecuteUserCommandRequest() {
         }
         
-        public ExecuteUserCommandRequest(ZenreTix.Services86.SoCredentialsHeader soCredentials, ZenreTix.Services86.SoTimeZoneHeader timeZone) : 
+        public ExecuteUserCommandRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
@@ -328,8 +328,8 @@ namespace ZenreTix.Services86.Wcf.WcfUserService {
         /// Arguments arrive in the same sequence as the body Order values 0, 1 and 2.
         /// </summary>
         public ExecuteUserCommandRequest(
-                    ZenreTix.Services86.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services86.SoTimeZoneHeader timeZone, 
+                    ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, 
                     string commandName, 
                     ZenreTix.Services86.CommandActionResult actionResult, 
                     ZenreTix.Services86.User user) : 
@@ -379,7 +379,7 @@ namespace ZenreTix.Services86.Wcf.WcfUserService {
         public DeleteUserRequest() {
         }
         
-        public DeleteUserRequest(ZenreTix.Services86.SoCredentialsHeader soCredentials, ZenreTix.Services86.SoTimeZoneHeader timeZone) : 
+        public DeleteUserRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
@@ -387,7 +387,7 @@ namespace ZenreTix.Services86.Wcf.WcfUserService {
         /// Any int is accepted, including 0 and negative values; no range check happens in this
         /// type.
         /// </summary>
-        public DeleteUserRequest(ZenreTix.Services86.SoCredentialsHeader soCredentials, ZenreTix.Services86.SoTimeZoneHeader timeZone, int userId) : 
+        public DeleteUserRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, int userId) : 
                 base(soCredentials, timeZone) {
             this.UserId = userId;
         }
@@ -419,7 +419,7 @@ namespace ZenreTix.Services86.Wcf.WcfUserService {
         public SaveCredentialRequest() {
         }
         
-        public SaveCredentialRequest(ZenreTix.Services86.SoCredentialsHeader soCredentials, ZenreTix.Services86.SoTimeZoneHeader timeZone) : 
+        public SaveCredentialRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
@@ -427,7 +427,7 @@ namespace ZenreTix.Services86.Wcf.WcfUserService {
         /// userId fills Order 0 and credential fills Order 1, matching the parameter order of
         /// SaveCredential in the remarks.
         /// </summary>
-        public SaveCredentialRequest(ZenreTix.Services86.SoCredentialsHeader soCredentials, ZenreTix.Services86.SoTimeZoneHeader timeZone, int userId, ZenreTix.Services86.Credential credential) : 
+        public SaveCredentialRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, int userId, ZenreTix.Services86.Credential credential) : 
                 base(soCredentials, timeZone) {
             this.UserId = userId;
             // Credential is held by reference, not copied.
@@ -472,11 +472,11 @@ namespace ZenreTix.Services86.Wcf.WcfUserService {
         public DeleteCredentialRequest() {
         }
         
-        public DeleteCredentialRequest(ZenreTix.Services86.SoCredentialsHeader soCredentials, ZenreTix.Services86.SoTimeZoneHeader timeZone) : 
+        public DeleteCredentialRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public DeleteCredentialRequest(ZenreTix.Services86.SoCredentialsHeader soCredentials, ZenreTix.Services86.SoTimeZoneHeader timeZone, int userId, string credentialType) : 
+        public DeleteCredentialRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, int userId, string credentialType) : 
                 base(soCredentials, timeZone) {
             this.UserId = userId;
             this.CredentialType = credentialType;
@@ -522,7 +522,7 @@ namespace ZenreTix.Services86.Wcf.WcfUserService {
         public FindCredentialsGroupsRequest() {
         }
         
-        public FindCredentialsGroupsRequest(ZenreTix.Services86.SoCredentialsHeader soCredentials, ZenreTix.Services86.SoTimeZoneHeader timeZone) : 
+        public FindCredentialsGroupsRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
@@ -530,7 +530,7 @@ namespace ZenreTix.Services86.Wcf.WcfUserService {
         /// Both parameters are strings, so swapping type and searchString still compiles but puts
         /// each value in the other element.
         /// </summary>
-        public FindCredentialsGroupsRequest(ZenreTix.Services86.SoCredentialsHeader soCredentials, ZenreTix.Services86.SoTimeZoneHeader timeZone, string type, string searchString) : 
+        public FindCredentialsGroupsRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, string type, string searchString) : 
                 base(soCredentials, timeZone) {
             this.Type = type;
             this.SearchString = searchString;
@@ -575,7 +575,7 @@ namespace ZenreTix.Services86.Wcf.WcfUserService {
         public FindCredentialUsersRequest() {
         }
         
-        public FindCredentialUsersRequest(ZenreTix.Services86.SoCredentialsHeader soCredentials, ZenreTix.Services86.SoTimeZoneHeader timeZone) : 
+        public FindCredentialUsersRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
@@ -583,7 +583,7 @@ namespace ZenreTix.Services86.Wcf.WcfUserService {
         /// Same two-string signature as FindCredentialsGroupsRequest: the compiler does not check
         /// argument order, so keep type first.
         /// </summary>
-        public FindCredentialUsersRequest(ZenreTix.Services86.SoCredentialsHeader soCredentials, ZenreTix.Services86.SoTimeZoneHeader timeZone, string type, string searchString) : 
+        public FindCredentialUsersRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, string type, string searchString) : 
                 base(soCredentials, timeZone) {
             this.Type = type;
             this.SearchString = searchString;
@@ -629,7 +629,7 @@ namespace ZenreTix.Services86.Wcf.WcfUserService {
         public GetCredentialUsersInGroupRequest() {
         }
         
-        public GetCredentialUsersInGroupRequest(ZenreTix.Services86.SoCredentialsHeader soCredentials, ZenreTix.Services86.SoTimeZoneHeader timeZone) : 
+        public GetCredentialUsersInGroupRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
@@ -637,7 +637,7 @@ namespace ZenreTix.Services86.Wcf.WcfUserService {
         /// type and groupName are both strings; passing them in reverse compiles and sends the
         /// group name as the Type element.
         /// </summary>
-        public GetCredentialUsersInGroupRequest(ZenreTix.Services86.SoCredentialsHeader soCredentials, ZenreTix.Services86.SoTimeZoneHeader timeZone, string type, string groupName) : 
+        public GetCredentialUsersInGroupRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, string type, string groupName) : 
                 base(soCredentials, timeZone) {
             this.Type = type;
             this.GroupName = groupName;

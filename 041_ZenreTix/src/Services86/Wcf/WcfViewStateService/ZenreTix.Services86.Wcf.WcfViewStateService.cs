@@ -30,7 +30,7 @@ namespace ZenreTix.Services86.Wcf.WcfViewStateService {
         /// Passes only the credentials and time zone to the base type; the body fields stay at
         /// their defaults until assigned.
         /// </summary>
-        public SaveHistoriesRequest(ZenreTix.Services86.SoCredentialsHeader soCredentials, ZenreTix.Services86.SoTimeZoneHeader timeZone) : 
+        public SaveHistoriesRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
@@ -38,8 +38,8 @@ namespace ZenreTix.Services86.Wcf.WcfViewStateService {
         /// Arguments follow the body Order: historyName fills Order 0, history fills Order 1.
         /// </summary>
         public SaveHistoriesRequest(
-                    ZenreTix.Services86.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services86.SoTimeZoneHeader timeZone, 
+                    ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, 
                     string historyName, 
                     ZenreTix.Services86.History[] history) : 
                 base(soCredentials, timeZone) {
@@ -82,7 +82,7 @@ namespace ZenreTix.Services86.Wcf.WcfViewStateService {
         public GetHistoryLengthPrefValueRequest() {
         }
         
-        public GetHistoryLengthPrefValueRequest(ZenreTix.Services86.SoCredentialsHeader soCredentials, ZenreTix.Services86.SoTimeZoneHeader timeZone) : 
+        public GetHistoryLengthPrefValueRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
     }
@@ -111,14 +111,14 @@ namespace ZenreTix.Services86.Wcf.WcfViewStateService {
         public SetHistoryLengthPrefValueRequest() {
         }
         
-        public SetHistoryLengthPrefValueRequest(ZenreTix.Services86.SoCredentialsHeader soCredentials, ZenreTix.Services86.SoTimeZoneHeader timeZone) : 
+        public SetHistoryLengthPrefValueRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
         /// <summary>
         /// Any int is stored, including zero or negative values; this type does no range check.
         /// </summary>
-        public SetHistoryLengthPrefValueRequest(ZenreTix.Services86.SoCredentialsHeader soCredentials, ZenreTix.Services86.SoTimeZoneHeader timeZone, int length) : 
+        public SetHistoryLengthPrefValueRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, int length) : 
                 base(soCredentials, timeZone) {
             this.Length = length;
         }
@@ -147,11 +147,11 @@ namespace ZenreTix.Services86.Wcf.WcfViewStateService {
         public SaveCurrentsRequest() {
         }
         
-        public SaveCurrentsRequest(ZenreTix.Services86.SoCredentialsHeader soCredentials, ZenreTix.Services86.SoTimeZoneHeader timeZone) : 
+        public SaveCurrentsRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public SaveCurrentsRequest(ZenreTix.Services86.SoCredentialsHeader soCredentials, ZenreTix.Services86.SoTimeZoneHeader timeZone, ZenreTix.Services86.History[] currents) : 
+        public SaveCurrentsRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services86.History[] currents) : 
                 base(soCredentials, timeZone) {
             // As in SaveHistoriesRequest, the caller's array is stored by reference and not
             // copied.
@@ -186,11 +186,11 @@ namespace ZenreTix.Services86.Wcf.WcfViewStateService {
         public GetHistoriesByNamesAndIdsRequest() {
         }
         
-        public GetHistoriesByNamesAndIdsRequest(ZenreTix.Services86.SoCredentialsHeader soCredentials, ZenreTix.Services86.SoTimeZoneHeader timeZone) : 
+        public GetHistoriesByNamesAndIdsRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public GetHistoriesByNamesAndIdsRequest(ZenreTix.Services86.SoCredentialsHeader soCredentials, ZenreTix.Services86.SoTimeZoneHeader timeZone, ZenreTix.Services86.HistoryRequest[] requests) : 
+        public GetHistoriesByNamesAndIdsRequest(ZenreTix.Services86.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services86.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services86.HistoryRequest[] requests) : 
                 base(soCredentials, timeZone) {
             this.Requests = requests;
         }

@@ -2,7 +2,6 @@ using System;
 using System.Security.Permissions;
 using System.ServiceModel;
 using System.Xml.Serialization;
-using ZenreTix.Services.Wcf;
 
 namespace ZenreTix.Services87.Wcf.WcfAppointmentService
 {

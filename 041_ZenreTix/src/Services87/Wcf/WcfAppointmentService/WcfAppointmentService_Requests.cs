@@ -2,8 +2,6 @@ using System;
 using System.Xml.Serialization;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
-using ZenreTix.Services.Common.DataContracts;
-using ZenreTix.Services.Common.Headers;
 
 namespace ZenreTix.Services87.Wcf.WcfAppointmentService
 {

@@ -15,7 +15,7 @@ namespace ZenreTix.Services87.Wcf.WcfArchiveService
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
         [System.Xml.Serialization.XmlElementAttribute(IsNullable = true)]
-        public global::ZenreTix.Services87.ArchiveListResult Response;
+        public ZenreTix.Services87.ArchiveListResult Response;
 
         /// <summary>
         /// WCF needs this public parameterless constructor to create the instance when it
@@ -29,7 +29,7 @@ namespace ZenreTix.Services87.Wcf.WcfArchiveService
         /// The time zone goes to the base so the reply carries the caller's header. The result is
         /// stored without a check, so a null value passes straight through to serialization.
         /// </summary>
-        public CreateDefaultArchiveListResultResponse(SoTimeZoneHeader timeZone, global::ZenreTix.Services87.ArchiveListResult response) :
+        public CreateDefaultArchiveListResultResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.ArchiveListResult response) :
             base(timeZone)
         {
             Response = response;
@@ -92,13 +92,13 @@ namespace ZenreTix.Services87.Wcf.WcfArchiveService
     public class GetArchiveConfigurationResponse : SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-        public global::ZenreTix.Services87.ArchiveConfiguration Response;
+        public ZenreTix.Services87.ArchiveConfiguration Response;
 
         public GetArchiveConfigurationResponse()
         {
         }
 
-        public GetArchiveConfigurationResponse(SoTimeZoneHeader timeZone, global::ZenreTix.Services87.ArchiveConfiguration response) :
+        public GetArchiveConfigurationResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.ArchiveConfiguration response) :
             base(timeZone)
         {
             Response = response;
@@ -113,13 +113,13 @@ namespace ZenreTix.Services87.Wcf.WcfArchiveService
     public class GetArchiveConfigurationWithContextResponse : SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-        public global::ZenreTix.Services87.ArchiveConfiguration Response;
+        public ZenreTix.Services87.ArchiveConfiguration Response;
 
         public GetArchiveConfigurationWithContextResponse()
         {
         }
 
-        public GetArchiveConfigurationWithContextResponse(SoTimeZoneHeader timeZone, global::ZenreTix.Services87.ArchiveConfiguration response) :
+        public GetArchiveConfigurationWithContextResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.ArchiveConfiguration response) :
             base(timeZone)
         {
             Response = response;

@@ -3,7 +3,6 @@ using System.Net.Security;
 using System.Security;
 using System.Xml.Serialization;
 using System.ServiceModel;
-using ZenreTix.Services87.Wcf.WcfServiceBase;
 
 namespace ZenreTix.Services87.Wcf.WcfAssociateService
 {

@@ -17,7 +17,7 @@ namespace ZenreTix.Services87.Wcf.WcfAudienceService
         /// the only position.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-        public global::ZenreTix.Services87.AudienceLayoutEntity Response;
+        public ZenreTix.Services87.AudienceLayoutEntity Response;
 
         /// <summary>
         /// WCF creates the reply through this public parameterless constructor and then fills the
@@ -31,7 +31,7 @@ namespace ZenreTix.Services87.Wcf.WcfAudienceService
         /// Passes the caller's time zone header to the base so the reply carries it. The layout is
         /// stored as given, with no null check.
         /// </summary>
-        public GetAudienceLayoutEntityResponse(SoTimeZoneHeader timeZone, global::ZenreTix.Services87.AudienceLayoutEntity response) :
+        public GetAudienceLayoutEntityResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.AudienceLayoutEntity response) :
             base(timeZone)
         {
             Response = response;
@@ -46,13 +46,13 @@ namespace ZenreTix.Services87.Wcf.WcfAudienceService
     public class GetAudienceLayoutByNameResponse : SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-        public global::ZenreTix.Services87.AudienceLayoutEntity Response;
+        public ZenreTix.Services87.AudienceLayoutEntity Response;
 
         public GetAudienceLayoutByNameResponse()
         {
         }
 
-        public GetAudienceLayoutByNameResponse(SoTimeZoneHeader timeZone, global::ZenreTix.Services87.AudienceLayoutEntity response) :
+        public GetAudienceLayoutByNameResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.AudienceLayoutEntity response) :
             base(timeZone)
         {
             Response = response;
@@ -63,13 +63,13 @@ namespace ZenreTix.Services87.Wcf.WcfAudienceService
     public class GetMyAudienceLayoutResponse : SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-        public global::ZenreTix.Services87.AudienceLayoutEntity Response;
+        public ZenreTix.Services87.AudienceLayoutEntity Response;
 
         public GetMyAudienceLayoutResponse()
         {
         }
 
-        public GetMyAudienceLayoutResponse(SoTimeZoneHeader timeZone, global::ZenreTix.Services87.AudienceLayoutEntity response) :
+        public GetMyAudienceLayoutResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.AudienceLayoutEntity response) :
             base(timeZone)
         {
             Response = response;
@@ -80,13 +80,13 @@ namespace ZenreTix.Services87.Wcf.WcfAudienceService
     public class GetAudienceLayoutOnPersonResponse : SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-        public global::ZenreTix.Services87.AudienceLayoutEntity Response;
+        public ZenreTix.Services87.AudienceLayoutEntity Response;
 
         public GetAudienceLayoutOnPersonResponse()
         {
         }
 
-        public GetAudienceLayoutOnPersonResponse(SoTimeZoneHeader timeZone, global::ZenreTix.Services87.AudienceLayoutEntity response) :
+        public GetAudienceLayoutOnPersonResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.AudienceLayoutEntity response) :
             base(timeZone)
         {
             Response = response;

@@ -3,7 +3,6 @@ using System.Web.Services;
 using System.Xml.Serialization;
 using System.ServiceModel;
 using System.Diagnostics.CodeAnalysis;
-using ZenreTix.Services.ServiceApiBridge.Types;
 
 namespace ZenreTix.Services87.Wcf.WcfAudienceService
 {

@@ -12,7 +12,7 @@ namespace ZenreTix.Services87.Wcf.WcfBLOBService
 	/// format as it is.
 	/// </summary>
 	[MessageContract(WrapperName = "DeleteBlobEntityResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
-    public class DeleteBlobEntityResponse : ZenreTix.Services87.Wcf.WcfCommon.SoWcfResponse
+    public class DeleteBlobEntityResponse : ZenreTix.Services87.Wcf.SoWcfResponse
     {
         /// <summary>
         /// Declaring the constructor that takes a time zone removes the compiler's implicit
@@ -27,14 +27,14 @@ namespace ZenreTix.Services87.Wcf.WcfBLOBService
         /// This reply adds no body member. The time zone passed to the base type is the only value
         /// this constructor sets.
         /// </summary>
-        public DeleteBlobEntityResponse(ZenreTix.Services87.Wcf.WcfCommon.SoTimeZoneHeader timeZone) : 
+        public DeleteBlobEntityResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone)
         {
         }
     }
     
 	[MessageContract(WrapperName = "GetBlobEntityResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
-    public class GetBlobEntityResponse : ZenreTix.Services87.Wcf.WcfCommon.SoWcfResponse
+    public class GetBlobEntityResponse : ZenreTix.Services87.Wcf.SoWcfResponse
     {
         /// <summary>
         /// No Name is given, so the field name Response becomes the element name inside the
@@ -48,7 +48,7 @@ namespace ZenreTix.Services87.Wcf.WcfBLOBService
         {
         }
         
-        public GetBlobEntityResponse(ZenreTix.Services87.Wcf.WcfCommon.SoTimeZoneHeader timeZone, ZenreTix.CRM.Services.BlobEntity response) : 
+        public GetBlobEntityResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.CRM.Services.BlobEntity response) : 
                 base(timeZone)
         {
             // The entity is kept by reference, not copied. Changes made to it after construction
@@ -58,20 +58,20 @@ namespace ZenreTix.Services87.Wcf.WcfBLOBService
     }
 
 	[MessageContract(WrapperName = "SetBlobStreamResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
-    public class SetBlobStreamResponse : ZenreTix.Services87.Wcf.WcfCommon.SoWcfResponse
+    public class SetBlobStreamResponse : ZenreTix.Services87.Wcf.SoWcfResponse
     {
         public SetBlobStreamResponse()
         {
         }
         
-        public SetBlobStreamResponse(ZenreTix.Services87.Wcf.WcfCommon.SoTimeZoneHeader timeZone) : 
+        public SetBlobStreamResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone)
         {
         }
     }
     
 	[MessageContract(WrapperName = "GetBlobStreamResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
-    public class GetBlobStreamResponse : ZenreTix.Services87.Wcf.WcfCommon.SoWcfResponse
+    public class GetBlobStreamResponse : ZenreTix.Services87.Wcf.SoWcfResponse
     {
         /// <summary>
         /// The whole stored item travels as one byte array rather than a stream. It is held in
@@ -84,7 +84,7 @@ namespace ZenreTix.Services87.Wcf.WcfBLOBService
         {
         }
         
-        public GetBlobStreamResponse(ZenreTix.Services87.Wcf.WcfCommon.SoTimeZoneHeader timeZone, byte[] response) : 
+        public GetBlobStreamResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, byte[] response) : 
                 base(timeZone)
         {
             // The array is not copied, so the caller must not overwrite or reuse it until the
@@ -94,7 +94,7 @@ namespace ZenreTix.Services87.Wcf.WcfBLOBService
     }
     
 	[MessageContract(WrapperName = "GetProjectImageResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
-    public class GetProjectImageResponse : ZenreTix.Services87.Wcf.WcfCommon.SoWcfResponse
+    public class GetProjectImageResponse : ZenreTix.Services87.Wcf.SoWcfResponse
     {
         /// <summary>
         /// No image format is checked here; whatever bytes the service hands over go out unchanged.
@@ -106,7 +106,7 @@ namespace ZenreTix.Services87.Wcf.WcfBLOBService
         {
         }
         
-        public GetProjectImageResponse(ZenreTix.Services87.Wcf.WcfCommon.SoTimeZoneHeader timeZone, byte[] response) : 
+        public GetProjectImageResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, byte[] response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -114,7 +114,7 @@ namespace ZenreTix.Services87.Wcf.WcfBLOBService
     }
     
 	[MessageContract(WrapperName = "GetPersonImageResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
-    public class GetPersonImageResponse : ZenreTix.Services87.Wcf.WcfCommon.SoWcfResponse
+    public class GetPersonImageResponse : ZenreTix.Services87.Wcf.SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
         public byte[] Response;
@@ -123,7 +123,7 @@ namespace ZenreTix.Services87.Wcf.WcfBLOBService
         {
         }
         
-        public GetPersonImageResponse(ZenreTix.Services87.Wcf.WcfCommon.SoTimeZoneHeader timeZone, byte[] response) : 
+        public GetPersonImageResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, byte[] response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -131,52 +131,52 @@ namespace ZenreTix.Services87.Wcf.WcfBLOBService
     }
     
 	[MessageContract(WrapperName = "SetProjectImageResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
-    public class SetProjectImageResponse : ZenreTix.Services87.Wcf.WcfCommon.SoWcfResponse
+    public class SetProjectImageResponse : ZenreTix.Services87.Wcf.SoWcfResponse
     {
         public SetProjectImageResponse()
         {
         }
         
-        public SetProjectImageResponse(ZenreTix.Services87.Wcf.WcfCommon.SoTimeZoneHeader timeZone) : 
+        public SetProjectImageResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone)
         {
         }
     }
 
     [MessageContract(WrapperName = "SetPersonImageResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
-    public class SetPersonImageResponse : ZenreTix.Services87.Wcf.WcfCommon.SoWcfResponse
+    public class SetPersonImageResponse : ZenreTix.Services87.Wcf.SoWcfResponse
     {
         public SetPersonImageResponse()
         {
         }
         
-        public SetPersonImageResponse(ZenreTix.Services87.Wcf.WcfCommon.SoTimeZoneHeader timeZone) : 
+        public SetPersonImageResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone)
         {
         }
     }
     
     [MessageContract(WrapperName = "ChangeProjectImageResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
-    public class ChangeProjectImageResponse : ZenreTix.Services87.Wcf.WcfCommon.SoWcfResponse
+    public class ChangeProjectImageResponse : ZenreTix.Services87.Wcf.SoWcfResponse
     {
         public ChangeProjectImageResponse()
         {
         }
         
-        public ChangeProjectImageResponse(ZenreTix.Services87.Wcf.WcfCommon.SoTimeZoneHeader timeZone) : 
+        public ChangeProjectImageResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone)
         {
         }
     }
     
 	[MessageContract(WrapperName = "SaveProjectImageResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
-    public class SaveProjectImageResponse : ZenreTix.Services87.Wcf.WcfCommon.SoWcfResponse
+    public class SaveProjectImageResponse : ZenreTix.Services87.Wcf.SoWcfResponse
     {
         public SaveProjectImageResponse()
         {
         }
         
-        public SaveProjectImageResponse(ZenreTix.Services87.Wcf.WcfCommon.SoTimeZoneHeader timeZone) : 
+        public SaveProjectImageResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone)
         {
         }
@@ -188,7 +188,7 @@ namespace ZenreTix.Services87.Wcf.WcfBLOBService
 	/// would answer with the same element.
 	/// </summary>
 	[MessageContract(WrapperName = "GetBlobEntityOnProjectResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
-    public class GetBlobEntityOnProjectResponse : ZenreTix.Services87.Wcf.WcfCommon.SoWcfResponse
+    public class GetBlobEntityOnProjectResponse : ZenreTix.Services87.Wcf.SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
         public ZenreTix.CRM.Services.BlobEntity Response;
@@ -197,7 +197,7 @@ namespace ZenreTix.Services87.Wcf.WcfBLOBService
         {
         }
         
-        public GetBlobEntityOnProjectResponse(ZenreTix.Services87.Wcf.WcfCommon.SoTimeZoneHeader timeZone, ZenreTix.CRM.Services.BlobEntity response) : 
+        public GetBlobEntityOnProjectResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.CRM.Services.BlobEntity response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -205,7 +205,7 @@ namespace ZenreTix.Services87.Wcf.WcfBLOBService
     }
     
 	[MessageContract(WrapperName = "GetBlobEntityOnPersonResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
-    public class GetBlobEntityOnPersonResponse : ZenreTix.Services87.Wcf.WcfCommon.SoWcfResponse
+    public class GetBlobEntityOnPersonResponse : ZenreTix.Services87.Wcf.SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
         public ZenreTix.CRM.Services.BlobEntity Response;
@@ -214,7 +214,7 @@ namespace ZenreTix.Services87.Wcf.WcfBLOBService
         {
         }
         
-        public GetBlobEntityOnPersonResponse(ZenreTix.Services87.Wcf.WcfCommon.SoTimeZoneHeader timeZone, ZenreTix.CRM.Services.BlobEntity response) : 
+        public GetBlobEntityOnPersonResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.CRM.Services.BlobEntity response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -222,7 +222,7 @@ namespace ZenreTix.Services87.Wcf.WcfBLOBService
     }
 
 	[MessageContract(WrapperName = "GetBlobEntityOnCountryResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
-    public class GetBlobEntityOnCountryResponse : ZenreTix.Services87.Wcf.WcfCommon.SoWcfResponse
+    public class GetBlobEntityOnCountryResponse : ZenreTix.Services87.Wcf.SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
         public ZenreTix.CRM.Services.BlobEntity Response;
@@ -231,7 +231,7 @@ namespace ZenreTix.Services87.Wcf.WcfBLOBService
         {
         }
         
-        public GetBlobEntityOnCountryResponse(ZenreTix.Services87.Wcf.WcfCommon.SoTimeZoneHeader timeZone, ZenreTix.CRM.Services.BlobEntity response) : 
+        public GetBlobEntityOnCountryResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.CRM.Services.BlobEntity response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -239,7 +239,7 @@ namespace ZenreTix.Services87.Wcf.WcfBLOBService
     }
 
 	[MessageContract(WrapperName = "GetBlobEntityOnProductResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
-    public class GetBlobEntityOnProductResponse : ZenreTix.Services87.Wcf.WcfCommon.SoWcfResponse
+    public class GetBlobEntityOnProductResponse : ZenreTix.Services87.Wcf.SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
         public ZenreTix.CRM.Services.BlobEntity Response;
@@ -248,7 +248,7 @@ namespace ZenreTix.Services87.Wcf.WcfBLOBService
         {
         }
         
-        public GetBlobEntityOnProductResponse(ZenreTix.Services87.Wcf.WcfCommon.SoTimeZoneHeader timeZone, ZenreTix.CRM.Services.BlobEntity response) : 
+        public GetBlobEntityOnProductResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.CRM.Services.BlobEntity response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -256,13 +256,13 @@ namespace ZenreTix.Services87.Wcf.WcfBLOBService
     }
 
     [MessageContract(WrapperName = "ChangePersonImageResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
-    public class ChangePersonImageResponse : ZenreTix.Services87.Wcf.WcfCommon.SoWcfResponse
+    public class ChangePersonImageResponse : ZenreTix.Services87.Wcf.SoWcfResponse
     {
         public ChangePersonImageResponse()
         {
         }
         
-        public ChangePersonImageResponse(ZenreTix.Services87.Wcf.WcfCommon.SoTimeZoneHeader timeZone) : 
+        public ChangePersonImageResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone)
         {
         }
@@ -272,7 +272,7 @@ namespace ZenreTix.Services87.Wcf.WcfBLOBService
 	/// This is the only reply in the file whose body is an int rather than an entity or bytes.
 	/// </summary>
 	[MessageContract(WrapperName = "SaveImageStreamResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
-    public class SaveImageStreamResponse : ZenreTix.Services87.Wcf.WcfCommon.SoWcfResponse
+    public class SaveImageStreamResponse : ZenreTix.Services87.Wcf.SoWcfResponse
     {
         /// <summary>
         /// Being a value type, Response is 0 when the reply is built with the parameterless
@@ -285,7 +285,7 @@ namespace ZenreTix.Services87.Wcf.WcfBLOBService
         {
         }
         
-        public SaveImageStreamResponse(ZenreTix.Services87.Wcf.WcfCommon.SoTimeZoneHeader timeZone, int response) : 
+        public SaveImageStreamResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, int response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -293,7 +293,7 @@ namespace ZenreTix.Services87.Wcf.WcfBLOBService
     }
     
 	[MessageContract(WrapperName = "GetProductImageResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
-    public class GetProductImageResponse : ZenreTix.Services87.Wcf.WcfCommon.SoWcfResponse
+    public class GetProductImageResponse : ZenreTix.Services87.Wcf.SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
         public byte[] Response;
@@ -302,7 +302,7 @@ namespace ZenreTix.Services87.Wcf.WcfBLOBService
         {
         }
         
-        public GetProductImageResponse(ZenreTix.Services87.Wcf.WcfCommon.SoTimeZoneHeader timeZone, byte[] response) : 
+        public GetProductImageResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, byte[] response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -310,13 +310,13 @@ namespace ZenreTix.Services87.Wcf.WcfBLOBService
     }
     
 	[MessageContract(WrapperName = "SetProductImageResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
-    public class SetProductImageResponse : ZenreTix.Services87.Wcf.WcfCommon.SoWcfResponse
+    public class SetProductImageResponse : ZenreTix.Services87.Wcf.SoWcfResponse
     {
         public SetProductImageResponse()
         {
         }
         
-        public SetProductImageResponse(ZenreTix.Services87.Wcf.WcfCommon.SoTimeZoneHeader timeZone) : 
+        public SetProductImageResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone)
         {
         }
@@ -327,7 +327,7 @@ namespace ZenreTix.Services87.Wcf.WcfBLOBService
 	/// thumbnail reply distinct from a full picture reply, so the two names must stay different.
 	/// </summary>
 	[MessageContract(WrapperName = "GetProductThumbnailResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
-    public class GetProductThumbnailResponse : ZenreTix.Services87.Wcf.WcfCommon.SoWcfResponse
+    public class GetProductThumbnailResponse : ZenreTix.Services87.Wcf.SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
         public byte[] Response;
@@ -336,7 +336,7 @@ namespace ZenreTix.Services87.Wcf.WcfBLOBService
         {
         }
         
-        public GetProductThumbnailResponse(ZenreTix.Services87.Wcf.WcfCommon.SoTimeZoneHeader timeZone, byte[] response) : 
+        public GetProductThumbnailResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, byte[] response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -344,13 +344,13 @@ namespace ZenreTix.Services87.Wcf.WcfBLOBService
     }
     
 	[MessageContract(WrapperName = "SetProductThumbnailResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
-    public class SetProductThumbnailResponse : ZenreTix.Services87.Wcf.WcfCommon.SoWcfResponse
+    public class SetProductThumbnailResponse : ZenreTix.Services87.Wcf.SoWcfResponse
     {
         public SetProductThumbnailResponse()
         {
         }
         
-        public SetProductThumbnailResponse(ZenreTix.Services87.Wcf.WcfCommon.SoTimeZoneHeader timeZone) : 
+        public SetProductThumbnailResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone)
         {
         }
@@ -361,13 +361,13 @@ namespace ZenreTix.Services87.Wcf.WcfBLOBService
     /// receives nothing beyond what the base type holds.
     /// </summary>
     [MessageContract(WrapperName = "ChangeProductImageResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
-    public class ChangeProductImageResponse : ZenreTix.Services87.Wcf.WcfCommon.SoWcfResponse
+    public class ChangeProductImageResponse : ZenreTix.Services87.Wcf.SoWcfResponse
     {
         public ChangeProductImageResponse()
         {
         }
         
-        public ChangeProductImageResponse(ZenreTix.Services87.Wcf.WcfCommon.SoTimeZoneHeader timeZone) : 
+        public ChangeProductImageResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone)
         {
         }

@@ -5,7 +5,6 @@ using System.Web.Services;
 using System.Xml.Serialization;
 using System.Web;
 using System.Net.Http;
-using ZenreTix.Services87.Versioned.Contract;
 
 namespace ZenreTix.Services87.Wcf.WcfBLOBService
 {

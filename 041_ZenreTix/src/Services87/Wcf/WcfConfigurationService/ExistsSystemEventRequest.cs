@@ -14,11 +14,11 @@ namespace ZenreTix.Services87.Wcf.WcfConfigurationService
         public ExistsSystemEventRequest() {
         }
         
-        public ExistsSystemEventRequest(ZenreTix.Services87.Wcf.WcfConfigurationService.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.WcfConfigurationService.SoTimeZoneHeader timeZone) : 
+        public ExistsSystemEventRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public ExistsSystemEventRequest(ZenreTix.Services87.Wcf.WcfConfigurationService.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.WcfConfigurationService.SoTimeZoneHeader timeZone, string key) : 
+        public ExistsSystemEventRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, string key) : 
                 base(soCredentials, timeZone) {
             this.Key = key;
         }

@@ -1,6 +1,4 @@
 using System.ServiceModel;
-using ZenreTix.Services.Contract.ConfigurationService;
-using ZenreTix.Services87.Contract.ConfigurationService;
 
 namespace ZenreTix.Services87.Wcf.WcfConfigurationService
 {

@@ -8,7 +8,7 @@ namespace ZenreTix.Services87.Wcf.WcfCustomerServiceService
     /// a MailboxId. Data is passed through as is.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName = "AddMessageFromMailData", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
-    public class AddMessageFromMailDataRequest : ZenreTix.Services87.Wcf.WcfAuthenticatedRequests.SoWcfAuthenticatedRequest
+    public class AddMessageFromMailDataRequest : ZenreTix.Services87.Wcf.SoWcfAuthenticatedRequest
     {
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]

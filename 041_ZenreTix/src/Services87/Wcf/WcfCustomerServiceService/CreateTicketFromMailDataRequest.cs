@@ -8,7 +8,7 @@ namespace ZenreTix.Services87.Wcf.WcfCustomerServiceService
     /// parsing or checking of either field.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName = "CreateTicketFromMailData", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
-    public class CreateTicketFromMailDataRequest : ZenreTix.Services87.Wcf.WcfAuthenticatedRequests.SoWcfAuthenticatedRequest
+    public class CreateTicketFromMailDataRequest : ZenreTix.Services87.Wcf.SoWcfAuthenticatedRequest
     {
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]

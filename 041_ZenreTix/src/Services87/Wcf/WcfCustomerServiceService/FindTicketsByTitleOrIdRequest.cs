@@ -8,7 +8,7 @@ namespace ZenreTix.Services87.Wcf.WcfCustomerServiceService
     /// follows it in the body.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName = "FindTicketsByTitleOrId", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
-    public class FindTicketsByTitleOrIdRequest : ZenreTix.Services87.Wcf.WcfAuthenticatedRequests.SoWcfAuthenticatedRequest
+    public class FindTicketsByTitleOrIdRequest : ZenreTix.Services87.Wcf.SoWcfAuthenticatedRequest
     {
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]

@@ -8,7 +8,7 @@ namespace ZenreTix.Services87.Wcf.WcfCustomerServiceService
     /// and time zone make up the whole message.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName = "GetCustomerServiceStartup", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
-    public class GetCustomerServiceStartupRequest : ZenreTix.Services87.Wcf.WcfAuthenticatedRequests.SoWcfAuthenticatedRequest
+    public class GetCustomerServiceStartupRequest : ZenreTix.Services87.Wcf.SoWcfAuthenticatedRequest
     {
 
         public GetCustomerServiceStartupRequest()

@@ -8,7 +8,7 @@ namespace ZenreTix.Services87.Wcf.WcfCustomerServiceService
     /// GetMailboxes wrapper.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName = "GetMailboxes", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
-    public class GetMailboxesRequest : ZenreTix.Services87.Wcf.WcfAuthenticatedRequests.SoWcfAuthenticatedRequest
+    public class GetMailboxesRequest : ZenreTix.Services87.Wcf.SoWcfAuthenticatedRequest
     {
 
         public GetMailboxesRequest()

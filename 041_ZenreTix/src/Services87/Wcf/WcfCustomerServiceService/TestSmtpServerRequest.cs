@@ -9,7 +9,7 @@ namespace ZenreTix.Services87.Wcf.WcfCustomerServiceService
     /// There is no password field, so UseStoredPassword is the only password-related input.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName = "TestSmtpServer", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
-    public class TestSmtpServerRequest : ZenreTix.Services87.Wcf.WcfAuthenticatedRequests.SoWcfAuthenticatedRequest
+    public class TestSmtpServerRequest : ZenreTix.Services87.Wcf.SoWcfAuthenticatedRequest
     {
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]

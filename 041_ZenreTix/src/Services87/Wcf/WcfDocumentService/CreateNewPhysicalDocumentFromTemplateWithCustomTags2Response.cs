@@ -2,11 +2,11 @@ namespace ZenreTix.Services87.Wcf.WcfDocumentService {
     
     /// <remarks/>
     [System.ServiceModel.MessageContractAttribute(WrapperName="CreateNewPhysicalDocumentFromTemplateWithCustomTags2Response", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped=true)]
-    public partial class CreateNewPhysicalDocumentFromTemplateWithCustomTags2Response : ZenreTix.Services87.Wcf.WcfDocumentService.SoWcfResponse {
+    public partial class CreateNewPhysicalDocumentFromTemplateWithCustomTags2Response : ZenreTix.Services87.Wcf.SoWcfResponse {
         
         /// <remarks/>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
-        public ZenreTix.Services87.Wcf.WcfDocumentService.DocumentEntity Response;
+        public ZenreTix.Services87.DocumentEntity Response;
         
         /// <summary>
         /// Required for deserialization. Response stays null until WCF reads the wrapped body.
@@ -18,7 +18,7 @@ namespace ZenreTix.Services87.Wcf.WcfDocumentService {
         /// The time zone goes to the base constructor first. The entity is then assigned as passed,
         /// null is accepted, and no copy is made.
         /// </summary>
-        public CreateNewPhysicalDocumentFromTemplateWithCustomTags2Response(ZenreTix.Services87.Wcf.WcfDocumentService.SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfDocumentService.DocumentEntity response) : 
+        public CreateNewPhysicalDocumentFromTemplateWithCustomTags2Response(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.DocumentEntity response) : 
                 base(timeZone) {
             this.Response = response;
         }

@@ -2,7 +2,7 @@ namespace ZenreTix.Services87.Wcf.WcfDocumentService {
     
     /// <remarks/>
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetDocumentStreamResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped=true)]
-    public partial class GetDocumentStreamResponse : ZenreTix.Services87.Wcf.WcfDocumentService.SoWcfResponse {
+    public partial class GetDocumentStreamResponse : ZenreTix.Services87.Wcf.SoWcfResponse {
         
         /// <remarks/>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
@@ -17,7 +17,7 @@ namespace ZenreTix.Services87.Wcf.WcfDocumentService {
         /// <summary>
         /// The time zone is passed on to the base response, and the bytes are kept by reference.
         /// </summary>
-        public GetDocumentStreamResponse(ZenreTix.Services87.Wcf.WcfDocumentService.SoTimeZoneHeader timeZone, byte[] response) : 
+        public GetDocumentStreamResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, byte[] response) : 
                 base(timeZone) {
             this.Response = response;
         }

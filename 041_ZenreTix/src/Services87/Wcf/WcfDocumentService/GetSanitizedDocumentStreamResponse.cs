@@ -2,7 +2,7 @@ namespace ZenreTix.Services87.Wcf.WcfDocumentService {
     
     /// <remarks/>
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetSanitizedDocumentStreamResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped=true)]
-    public partial class GetSanitizedDocumentStreamResponse : ZenreTix.Services87.Wcf.WcfDocumentService.SoWcfResponse {
+    public partial class GetSanitizedDocumentStreamResponse : ZenreTix.Services87.Wcf.SoWcfResponse {
         
         /// <remarks/>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
@@ -14,7 +14,7 @@ namespace ZenreTix.Services87.Wcf.WcfDocumentService {
         public GetSanitizedDocumentStreamResponse() {
         }
         
-        public GetSanitizedDocumentStreamResponse(ZenreTix.Services87.Wcf.WcfDocumentService.SoTimeZoneHeader timeZone, byte[] response) : 
+        public GetSanitizedDocumentStreamResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, byte[] response) : 
                 base(timeZone) {
             // The caller's array is shared rather than copied, so it must stay unchanged until the
             // message is written.

@@ -18,7 +18,7 @@ namespace ZenreTix.Services87.Wcf.WcfDocumentService
 		/// the only member.
 		/// </summary>
 		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-		public ZenreTix.Services87.Wcf.WcfDocumentService.Document[] Response;
+		public ZenreTix.Services87.Document[] Response;
 		/// <summary>
 		/// This builds the message empty, and Response stays null until it is assigned.
 		/// </summary>
@@ -28,7 +28,7 @@ namespace ZenreTix.Services87.Wcf.WcfDocumentService
 		/// stored as passed, not copied, so later changes the caller makes to it show up in the
 		/// message.
 		/// </summary>
-		public GetProjectMemberDocumentsByTemplateTypeResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfDocumentService.Document[] response) : base(timeZone) {
+		public GetProjectMemberDocumentsByTemplateTypeResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.Document[] response) : base(timeZone) {
 			this.Response = response;
 		}
 	}
@@ -37,9 +37,9 @@ namespace ZenreTix.Services87.Wcf.WcfDocumentService
 	public class GetProjectMemberDocumentsByTemplateHeadingResponse : SoWcfResponse
 	{
 		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-		public ZenreTix.Services87.Wcf.WcfDocumentService.Document[] Response;
+		public ZenreTix.Services87.Document[] Response;
 		public GetProjectMemberDocumentsByTemplateHeadingResponse() { }
-		public GetProjectMemberDocumentsByTemplateHeadingResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfDocumentService.Document[] response) : base(timeZone) {
+		public GetProjectMemberDocumentsByTemplateHeadingResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.Document[] response) : base(timeZone) {
 			this.Response = response;
 		}
 	}
@@ -48,9 +48,9 @@ namespace ZenreTix.Services87.Wcf.WcfDocumentService
 	public class GetProjectMemberDocumentsResponse : SoWcfResponse
 	{
 		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-		public ZenreTix.Services87.Wcf.WcfDocumentService.Document[] Response;
+		public ZenreTix.Services87.Document[] Response;
 		public GetProjectMemberDocumentsResponse() { }
-		public GetProjectMemberDocumentsResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfDocumentService.Document[] response) : base(timeZone) {
+		public GetProjectMemberDocumentsResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.Document[] response) : base(timeZone) {
 			this.Response = response;
 		}
 	}
@@ -63,9 +63,9 @@ namespace ZenreTix.Services87.Wcf.WcfDocumentService
 	public class GetProjectDocumentsByTemplateTypesResponse : SoWcfResponse
 	{
 		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-		public ZenreTix.Services87.Wcf.WcfDocumentService.Document[] Response;
+		public ZenreTix.Services87.Document[] Response;
 		public GetProjectDocumentsByTemplateTypesResponse() { }
-		public GetProjectDocumentsByTemplateTypesResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfDocumentService.Document[] response) : base(timeZone) {
+		public GetProjectDocumentsByTemplateTypesResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.Document[] response) : base(timeZone) {
 			this.Response = response;
 		}
 	}
@@ -74,9 +74,9 @@ namespace ZenreTix.Services87.Wcf.WcfDocumentService
 	public class GetProjectDocumentsByTemplateTypeResponse : SoWcfResponse
 	{
 		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-		public ZenreTix.Services87.Wcf.WcfDocumentService.Document[] Response;
+		public ZenreTix.Services87.Document[] Response;
 		public GetProjectDocumentsByTemplateTypeResponse() { }
-		public GetProjectDocumentsByTemplateTypeResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfDocumentService.Document[] response) : base(timeZone) {
+		public GetProjectDocumentsByTemplateTypeResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.Document[] response) : base(timeZone) {
 			this.Response = response;
 		}
 	}
@@ -85,9 +85,9 @@ namespace ZenreTix.Services87.Wcf.WcfDocumentService
 	public class GetProjectDocumentsByTemplateHeadingResponse : SoWcfResponse
 	{
 		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-		public ZenreTix.Services87.Wcf.WcfDocumentService.Document[] Response;
+		public ZenreTix.Services87.Document[] Response;
 		public GetProjectDocumentsByTemplateHeadingResponse() { }
-		public GetProjectDocumentsByTemplateHeadingResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfDocumentService.Document[] response) : base(timeZone) {
+		public GetProjectDocumentsByTemplateHeadingResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.Document[] response) : base(timeZone) {
 			this.Response = response;
 		}
 	}
@@ -96,9 +96,9 @@ namespace ZenreTix.Services87.Wcf.WcfDocumentService
 	public class GetProjectDocumentsResponse : SoWcfResponse
 	{
 		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-		public ZenreTix.Services87.Wcf.WcfDocumentService.Document[] Response;
+		public ZenreTix.Services87.Document[] Response;
 		public GetProjectDocumentsResponse() { }
-		public GetProjectDocumentsResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfDocumentService.Document[] response) : base(timeZone) {
+		public GetProjectDocumentsResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.Document[] response) : base(timeZone) {
 			this.Response = response;
 		}
 	}
@@ -111,9 +111,9 @@ namespace ZenreTix.Services87.Wcf.WcfDocumentService
 	public class GetPersonDocumentsByTemplateTypesResponse : SoWcfResponse
 	{
 		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-		public ZenreTix.Services87.Wcf.WcfDocumentService.Document[] Response;
+		public ZenreTix.Services87.Document[] Response;
 		public GetPersonDocumentsByTemplateTypesResponse() { }
-		public GetPersonDocumentsByTemplateTypesResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfDocumentService.Document[] response) : base(timeZone) {
+		public GetPersonDocumentsByTemplateTypesResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.Document[] response) : base(timeZone) {
 			this.Response = response;
 		}
 	}
@@ -122,9 +122,9 @@ namespace ZenreTix.Services87.Wcf.WcfDocumentService
 	public class GetPersonDocumentsByTemplateTypeResponse : SoWcfResponse
 	{
 		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-		public ZenreTix.Services87.Wcf.WcfDocumentService.Document[] Response;
+		public ZenreTix.Services87.Document[] Response;
 		public GetPersonDocumentsByTemplateTypeResponse() { }
-		public GetPersonDocumentsByTemplateTypeResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfDocumentService.Document[] response) : base(timeZone) {
+		public GetPersonDocumentsByTemplateTypeResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.Document[] response) : base(timeZone) {
 			this.Response = response;
 		}
 	}
@@ -133,9 +133,9 @@ namespace ZenreTix.Services87.Wcf.WcfDocumentService
 	public class GetPersonDocumentsByTemplateHeadingResponse : SoWcfResponse
 	{
 		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-		public ZenreTix.Services87.Wcf.WcfDocumentService.Document[] Response;
+		public ZenreTix.Services87.Document[] Response;
 		public GetPersonDocumentsByTemplateHeadingResponse() { }
-		public GetPersonDocumentsByTemplateHeadingResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfDocumentService.Document[] response) : base(timeZone) {
+		public GetPersonDocumentsByTemplateHeadingResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.Document[] response) : base(timeZone) {
 			this.Response = response;
 		}
 	}
@@ -144,9 +144,9 @@ namespace ZenreTix.Services87.Wcf.WcfDocumentService
 	public class GetPersonDocumentsByDateResponse : SoWcfResponse
 	{
 		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-		public ZenreTix.Services87.Wcf.WcfDocumentService.Document[] Response;
+		public ZenreTix.Services87.Document[] Response;
 		public GetPersonDocumentsByDateResponse() { }
-		public GetPersonDocumentsByDateResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfDocumentService.Document[] response) : base(timeZone) {
+		public GetPersonDocumentsByDateResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.Document[] response) : base(timeZone) {
 			this.Response = response;
 		}
 	}
@@ -155,9 +155,9 @@ namespace ZenreTix.Services87.Wcf.WcfDocumentService
 	public class GetDocumentsByTemplateHeadingResponse : SoWcfResponse
 	{
 		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-		public ZenreTix.Services87.Wcf.WcfDocumentService.Document[] Response;
+		public ZenreTix.Services87.Document[] Response;
 		public GetDocumentsByTemplateHeadingResponse() { }
-		public GetDocumentsByTemplateHeadingResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfDocumentService.Document[] response) : base(timeZone) {
+		public GetDocumentsByTemplateHeadingResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.Document[] response) : base(timeZone) {
 			this.Response = response;
 		}
 	}
@@ -174,9 +174,9 @@ namespace ZenreTix.Services87.Wcf.WcfDocumentService
 		/// clients expect for this operation.
 		/// </summary>
 		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-		public ZenreTix.Services87.Wcf.WcfDocumentService.SuggestedDocumentEntity Response;
+		public ZenreTix.Services87.SuggestedDocumentEntity Response;
 		public GetSuggestedDocumentEntityResponse() { }
-		public GetSuggestedDocumentEntityResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfDocumentService.SuggestedDocumentEntity response) : base(timeZone) {
+		public GetSuggestedDocumentEntityResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.SuggestedDocumentEntity response) : base(timeZone) {
 			this.Response = response;
 		}
 	}

@@ -13,9 +13,7 @@ using ZenreTix.Data.Access.Document;
 using ZenreTix.Data.Access.Configuration;
 using ZenreTix.Service;
 using ZenreTix.Services;
-using ZenreTix.Services.Configuration;
 using ZenreTix.Entity.Document;
-using ZenreTix.Services87.LegacyAdapters;
 
 using System.ServiceModel;
 

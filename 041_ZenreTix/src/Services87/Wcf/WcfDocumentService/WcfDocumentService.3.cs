@@ -1,4 +1,3 @@
-using ZenreTix.Services87.Wcf.Headers;
 using System.CodeDom.Compiler;
 using System.Diagnostics.CodeAnalysis;
 using System.ServiceModel;
@@ -70,13 +69,13 @@ namespace ZenreTix.Services87.Wcf.WcfDocumentService
     {
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-        public ZenreTix.Services87.Wcf.WcfDocumentService.ReturnInfo Response;
+        public ZenreTix.Services87.ReturnInfo Response;
 
         public DeletePhysicalDocumentResponse()
         {
         }
 
-        public DeletePhysicalDocumentResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfDocumentService.ReturnInfo response) : base(timeZone)
+        public DeletePhysicalDocumentResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.ReturnInfo response) : base(timeZone)
         {
             this.Response = response;
         }
@@ -103,13 +102,13 @@ namespace ZenreTix.Services87.Wcf.WcfDocumentService
     {
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-        public ZenreTix.Services87.Wcf.WcfDocumentService.CheckoutInfo Response;
+        public ZenreTix.Services87.CheckoutInfo Response;
 
         public GetCheckoutStateResponse()
         {
         }
 
-        public GetCheckoutStateResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfDocumentService.CheckoutInfo response) : base(timeZone)
+        public GetCheckoutStateResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.CheckoutInfo response) : base(timeZone)
         {
             this.Response = response;
         }
@@ -124,13 +123,13 @@ namespace ZenreTix.Services87.Wcf.WcfDocumentService
     {
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-        public ZenreTix.Services87.Wcf.WcfDocumentService.ReturnInfo Response;
+        public ZenreTix.Services87.ReturnInfo Response;
 
         public CheckoutDocumentResponse()
         {
         }
 
-        public CheckoutDocumentResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfDocumentService.ReturnInfo response) : base(timeZone)
+        public CheckoutDocumentResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.ReturnInfo response) : base(timeZone)
         {
             this.Response = response;
         }
@@ -141,13 +140,13 @@ namespace ZenreTix.Services87.Wcf.WcfDocumentService
     {
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-        public ZenreTix.Services87.Wcf.WcfDocumentService.ReturnInfo Response;
+        public ZenreTix.Services87.ReturnInfo Response;
 
         public CheckinDocumentResponse()
         {
         }
 
-        public CheckinDocumentResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfDocumentService.ReturnInfo response) : base(timeZone)
+        public CheckinDocumentResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.ReturnInfo response) : base(timeZone)
         {
             this.Response = response;
         }
@@ -161,13 +160,13 @@ namespace ZenreTix.Services87.Wcf.WcfDocumentService
     {
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-        public ZenreTix.Services87.Wcf.WcfDocumentService.ReturnInfo Response;
+        public ZenreTix.Services87.ReturnInfo Response;
 
         public UndoCheckoutDocumentResponse()
         {
         }
 
-        public UndoCheckoutDocumentResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfDocumentService.ReturnInfo response) : base(timeZone)
+        public UndoCheckoutDocumentResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.ReturnInfo response) : base(timeZone)
         {
             this.Response = response;
         }
@@ -182,13 +181,13 @@ namespace ZenreTix.Services87.Wcf.WcfDocumentService
     {
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-        public ZenreTix.Services87.Wcf.WcfDocumentService.VersionInfo[] Response;
+        public ZenreTix.Services87.VersionInfo[] Response;
 
         public GetVersionListResponse()
         {
         }
 
-        public GetVersionListResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfDocumentService.VersionInfo[] response) : base(timeZone)
+        public GetVersionListResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.VersionInfo[] response) : base(timeZone)
         {
             this.Response = response;
         }
@@ -257,13 +256,13 @@ namespace ZenreTix.Services87.Wcf.WcfDocumentService
     {
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-        public ZenreTix.Services87.Wcf.WcfDocumentService.CommandInfo[] Response;
+        public ZenreTix.Services87.CommandInfo[] Response;
 
         public GetDocumentCommandsResponse()
         {
         }
 
-        public GetDocumentCommandsResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfDocumentService.CommandInfo[] response) : base(timeZone)
+        public GetDocumentCommandsResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.CommandInfo[] response) : base(timeZone)
         {
             this.Response = response;
         }
@@ -274,13 +273,13 @@ namespace ZenreTix.Services87.Wcf.WcfDocumentService
     {
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-        public ZenreTix.Services87.Wcf.WcfDocumentService.ReturnInfo Response;
+        public ZenreTix.Services87.ReturnInfo Response;
 
         public ExecuteDocumentCommandResponse()
         {
         }
 
-        public ExecuteDocumentCommandResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfDocumentService.ReturnInfo response) : base(timeZone)
+        public ExecuteDocumentCommandResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.ReturnInfo response) : base(timeZone)
         {
             this.Response = response;
         }
@@ -293,13 +292,13 @@ namespace ZenreTix.Services87.Wcf.WcfDocumentService
     {
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-        public ZenreTix.Services87.Wcf.WcfDocumentService.DocumentEntity Response;
+        public ZenreTix.Services87.DocumentEntity Response;
 
         public CreateDefaultDocumentEntityFromSuggestionResponse()
         {
         }
 
-        public CreateDefaultDocumentEntityFromSuggestionResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfDocumentService.DocumentEntity response) : base(timeZone)
+        public CreateDefaultDocumentEntityFromSuggestionResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.DocumentEntity response) : base(timeZone)
         {
             this.Response = response;
         }
@@ -314,13 +313,13 @@ namespace ZenreTix.Services87.Wcf.WcfDocumentService
     {
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-        public ZenreTix.Services87.Wcf.WcfDocumentService.TemplateInfo Response;
+        public ZenreTix.Services87.TemplateInfo Response;
 
         public SaveDocumentTemplateStreamResponse()
         {
         }
 
-        public SaveDocumentTemplateStreamResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfDocumentService.TemplateInfo response) : base(timeZone)
+        public SaveDocumentTemplateStreamResponse(SoTimeZoneHeader timeZone, ZenreTix.Services87.TemplateInfo response) : base(timeZone)
         {
             this.Response = response;
         }

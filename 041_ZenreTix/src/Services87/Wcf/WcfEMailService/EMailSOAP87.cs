@@ -11,7 +11,7 @@ namespace ZenreTix.Services87.Wcf.WcfEMailService
         /// body member, but it keeps this member first if more are added.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
-        public ZenreTix.Services87.Wcf.WcfEMailService.EMailEntity Response;
+        public ZenreTix.Services87.EMailEntity Response;
 
         /// <summary>
         /// Response stays null until set, so a reply built this way carries no entity unless a
@@ -24,7 +24,7 @@ namespace ZenreTix.Services87.Wcf.WcfEMailService
         /// The time zone goes straight to the base type. Nothing here is checked, so a null header
         /// or a null entity passes through unchanged.
         /// </summary>
-        public GetEMailResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfEMailService.EMailEntity response) : 
+        public GetEMailResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.EMailEntity response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -81,12 +81,12 @@ namespace ZenreTix.Services87.Wcf.WcfEMailService
         /// because the wrapper name differs per operation.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
-        public ZenreTix.Services87.Wcf.WcfEMailService.EMailEntity Response;
+        public ZenreTix.Services87.EMailEntity Response;
 
         public SaveResponse() {
         }
         
-        public SaveResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfEMailService.EMailEntity response) : 
+        public SaveResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.EMailEntity response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -96,12 +96,12 @@ namespace ZenreTix.Services87.Wcf.WcfEMailService
     public partial class SaveToMailServerResponse : SoWcfResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
-        public ZenreTix.Services87.Wcf.WcfEMailService.EMailEntity Response;
+        public ZenreTix.Services87.EMailEntity Response;
 
         public SaveToMailServerResponse() {
         }
         
-        public SaveToMailServerResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfEMailService.EMailEntity response) : 
+        public SaveToMailServerResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.EMailEntity response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -116,7 +116,7 @@ namespace ZenreTix.Services87.Wcf.WcfEMailService
         /// used.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
-        public ZenreTix.Services87.Wcf.WcfEMailService.EMailEntity[] Response;
+        public ZenreTix.Services87.EMailEntity[] Response;
 
         public SendResponse() {
         }
@@ -126,7 +126,7 @@ namespace ZenreTix.Services87.Wcf.WcfEMailService
         /// reply is serialized changes what is sent. A null array and an empty array are both
         /// accepted as given.
         /// </summary>
-        public SendResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfEMailService.EMailEntity[] response) : 
+        public SendResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.EMailEntity[] response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -136,12 +136,12 @@ namespace ZenreTix.Services87.Wcf.WcfEMailService
     public partial class CreateForwardEmailResponse : SoWcfResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
-        public ZenreTix.Services87.Wcf.WcfEMailService.EMailEntity Response;
+        public ZenreTix.Services87.EMailEntity Response;
 
         public CreateForwardEmailResponse() {
         }
         
-        public CreateForwardEmailResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfEMailService.EMailEntity response) : 
+        public CreateForwardEmailResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.EMailEntity response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -151,7 +151,7 @@ namespace ZenreTix.Services87.Wcf.WcfEMailService
     public partial class FindContactOrPersonByEmailNameResponse : SoWcfResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
-        public ZenreTix.Services87.Wcf.WcfEMailService.ContactOrPersonFromEmail[] Response;
+        public ZenreTix.Services87.ContactOrPersonFromEmail[] Response;
 
         public FindContactOrPersonByEmailNameResponse() {
         }
@@ -159,7 +159,7 @@ namespace ZenreTix.Services87.Wcf.WcfEMailService
         /// <summary>
         /// Like the Send reply, this keeps a reference to the given array rather than copying it.
         /// </summary>
-        public FindContactOrPersonByEmailNameResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfEMailService.ContactOrPersonFromEmail[] response) : 
+        public FindContactOrPersonByEmailNameResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.ContactOrPersonFromEmail[] response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -173,12 +173,12 @@ namespace ZenreTix.Services87.Wcf.WcfEMailService
         /// name tells the two replies apart, so the two wrapper names must stay distinct.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
-        public ZenreTix.Services87.Wcf.WcfEMailService.ContactOrPersonFromEmail[] Response;
+        public ZenreTix.Services87.ContactOrPersonFromEmail[] Response;
 
         public FindContactOrPersonByEmailNameWithLimitResponse() {
         }
         
-        public FindContactOrPersonByEmailNameWithLimitResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfEMailService.ContactOrPersonFromEmail[] response) : 
+        public FindContactOrPersonByEmailNameWithLimitResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.ContactOrPersonFromEmail[] response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -207,7 +207,7 @@ namespace ZenreTix.Services87.Wcf.WcfEMailService
     public partial class GetNewMailResponse : SoWcfResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
-        public ZenreTix.Services87.Wcf.WcfEMailService.EMailEnvelope[] Response;
+        public ZenreTix.Services87.EMailEnvelope[] Response;
 
         public GetNewMailResponse() {
         }
@@ -216,7 +216,7 @@ namespace ZenreTix.Services87.Wcf.WcfEMailService
         /// The array is kept by reference. It may be null or empty, and the constructor treats both
         /// the same.
         /// </summary>
-        public GetNewMailResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfEMailService.EMailEnvelope[] response) : 
+        public GetNewMailResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.EMailEnvelope[] response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -226,7 +226,7 @@ namespace ZenreTix.Services87.Wcf.WcfEMailService
     public partial class CacheFolderListResponse : SoWcfResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
-        public ZenreTix.Services87.Wcf.WcfEMailService.EMailFolder[] Response;
+        public ZenreTix.Services87.EMailFolder[] Response;
 
         public CacheFolderListResponse() {
         }
@@ -234,7 +234,7 @@ namespace ZenreTix.Services87.Wcf.WcfEMailService
         /// <summary>
         /// The folder array is kept as given, with no copy and no null check.
         /// </summary>
-        public CacheFolderListResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfEMailService.EMailFolder[] response) : 
+        public CacheFolderListResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.EMailFolder[] response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -260,12 +260,12 @@ namespace ZenreTix.Services87.Wcf.WcfEMailService
         /// separates the two replies.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
-        public ZenreTix.Services87.Wcf.WcfEMailService.EMailEntity Response;
+        public ZenreTix.Services87.EMailEntity Response;
         
         public GetMailFromMessageIdResponse() {
         }
         
-        public GetMailFromMessageIdResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfEMailService.EMailEntity response) : 
+        public GetMailFromMessageIdResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.EMailEntity response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -275,12 +275,12 @@ namespace ZenreTix.Services87.Wcf.WcfEMailService
     public partial class GetMailFromInReplyToResponse : SoWcfResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
-        public ZenreTix.Services87.Wcf.WcfEMailService.EMailEntity Response;
+        public ZenreTix.Services87.EMailEntity Response;
         
         public GetMailFromInReplyToResponse() {
         }
         
-        public GetMailFromInReplyToResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfEMailService.EMailEntity response) : 
+        public GetMailFromInReplyToResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.EMailEntity response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -323,12 +323,12 @@ namespace ZenreTix.Services87.Wcf.WcfEMailService
     public partial class SaveDraftResponse : SoWcfResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
-        public ZenreTix.Services87.Wcf.WcfEMailService.EMailEntity Response;
+        public ZenreTix.Services87.EMailEntity Response;
         
         public SaveDraftResponse() {
         }
         
-        public SaveDraftResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfEMailService.EMailEntity response) : 
+        public SaveDraftResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.EMailEntity response) : 
                 base(timeZone) {
             this.Response = response;
         }

@@ -12,7 +12,7 @@ namespace ZenreTix.Services87.Wcf.WcfEMailService
     public class SyncEmailAccountsRequest : ZenreTix.Services87.Wcf.SoWcfAuthenticatedRequest
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-        public ZenreTix.Services87.Wcf.SyncUserAccount[] SyncUserAccounts;
+        public ZenreTix.Services87.SyncUserAccount[] SyncUserAccounts;
 
         public SyncEmailAccountsRequest()
         {
@@ -23,7 +23,7 @@ namespace ZenreTix.Services87.Wcf.WcfEMailService
         {
         }
 
-        public SyncEmailAccountsRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.SyncUserAccount[] syncUserAccounts) :
+        public SyncEmailAccountsRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.SyncUserAccount[] syncUserAccounts) :
                 base(soCredentials, timeZone)
         {
             // The array is kept by reference, so later edits by the caller appear in the sent

@@ -1,6 +1,5 @@
 using System.ServiceModel;
 using System.Web.Services;
-using ZenreTix.Services.Versioned.Contract;
 
 namespace ZenreTix.Services87.Wcf.WcfEMailService
 {

@@ -1,8 +1,5 @@
 using System.Xml.Serialization;
 using System.ServiceModel;
-using ZenreTix.Services.Shared;
-using ZenreTix.Services.DataContracts;
-using ZenreTix.Services87.Wcf.WcfStringArray;
 
 namespace ZenreTix.Services87.Wcf.WcfEMailService
 {

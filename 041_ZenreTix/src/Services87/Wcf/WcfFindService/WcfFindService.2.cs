@@ -6,7 +6,6 @@ namespace ZenreTix.Services87.Wcf.WcfFindService
     using System.ServiceModel.Channels;
     using System.ServiceModel.Description;
     using System.Xml.Serialization;
-    using ZenreTix.Services.Versioned.Contract;
     using ZenreTix.Services87.Wcf;
     
     

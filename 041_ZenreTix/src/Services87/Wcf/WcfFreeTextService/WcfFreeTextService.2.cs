@@ -1,7 +1,6 @@
 namespace ZenreTix.Services87.Wcf.WcfFreeTextService
 {
     using System.ServiceModel;
-    using ZenreTix.Services.Binding.Classes;
     using ZenreTix.Services87.Wcf;
 
     /// <summary>
@@ -17,7 +16,7 @@ namespace ZenreTix.Services87.Wcf.WcfFreeTextService
         /// later needs a higher Order so the serialized element order stays the same.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-        public ZenreTix.Services87.Wcf.WcfFreeTextService.FreeText Response;
+        public ZenreTix.Services87.FreeText Response;
 
         /// <summary>
         /// The parameterless constructor is needed so WCF can create the message before it fills
@@ -29,7 +28,7 @@ namespace ZenreTix.Services87.Wcf.WcfFreeTextService
         /// The time zone header goes to the base class so every response in this service carries it
         /// the same way.
         /// </summary>
-        public GetStatusResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfFreeTextService.FreeText response) :
+        public GetStatusResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.FreeText response) :
                 base(timeZone)
         {
             this.Response = response;
@@ -127,11 +126,11 @@ namespace ZenreTix.Services87.Wcf.WcfFreeTextService
     public class GetSuggestedStopWordsResponse : SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-        public ZenreTix.Services87.Wcf.MDOListItem[] Response;
+        public ZenreTix.Services87.MDOListItem[] Response;
 
         public GetSuggestedStopWordsResponse() { }
 
-        public GetSuggestedStopWordsResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.MDOListItem[] response) :
+        public GetSuggestedStopWordsResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.MDOListItem[] response) :
                 base(timeZone)
         {
             this.Response = response;
@@ -146,11 +145,11 @@ namespace ZenreTix.Services87.Wcf.WcfFreeTextService
     public class RegenerateIndexResponse : SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-        public ZenreTix.Services87.Wcf.BatchTaskInfo Response;
+        public ZenreTix.Services87.BatchTaskInfo Response;
 
         public RegenerateIndexResponse() { }
 
-        public RegenerateIndexResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.BatchTaskInfo response) :
+        public RegenerateIndexResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.BatchTaskInfo response) :
                 base(timeZone)
         {
             this.Response = response;

@@ -1,7 +1,6 @@
 namespace ZenreTix.Services87.Wcf.WcfImportService
 {
     using System.ServiceModel;
-    using ZenreTix.Services.Binding.Classes;
     using ZenreTix.Services87.Wcf;
 
     /// <summary>
@@ -12,11 +11,11 @@ namespace ZenreTix.Services87.Wcf.WcfImportService
     public class PreviewImportResponse : SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-        public ZenreTix.Services87.Wcf.ImportLine[] Response;
+        public ZenreTix.Services87.ImportLine[] Response;
 
         public PreviewImportResponse() { }
 
-        public PreviewImportResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.ImportLine[] response) :
+        public PreviewImportResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.ImportLine[] response) :
                 base(timeZone)
         {
             this.Response = response;
@@ -50,11 +49,11 @@ namespace ZenreTix.Services87.Wcf.WcfImportService
     public class CreateDefaultImportLineResponse : SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-        public ZenreTix.Services87.Wcf.ImportLine Response;
+        public ZenreTix.Services87.ImportLine Response;
 
         public CreateDefaultImportLineResponse() { }
 
-        public CreateDefaultImportLineResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.ImportLine response) :
+        public CreateDefaultImportLineResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.ImportLine response) :
                 base(timeZone)
         {
             this.Response = response;
@@ -69,11 +68,11 @@ namespace ZenreTix.Services87.Wcf.WcfImportService
     public class CreateErpImportDataResponse : SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-        public ZenreTix.Services87.Wcf.ImportErpData Response;
+        public ZenreTix.Services87.ImportErpData Response;
 
         public CreateErpImportDataResponse() { }
 
-        public CreateErpImportDataResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.ImportErpData response) :
+        public CreateErpImportDataResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.ImportErpData response) :
                 base(timeZone)
         {
             this.Response = response;

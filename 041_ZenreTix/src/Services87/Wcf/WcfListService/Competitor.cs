@@ -1,5 +1,4 @@
 using System.ServiceModel;
-using ZenreTix.Services87.Wcf.Entities;
 
 namespace ZenreTix.Services87.Wcf.WcfListService 
 {

@@ -1,5 +1,4 @@
 using System.ServiceModel;
-using ZenreTix.Services87.Core.TypeConverters;
 
 namespace ZenreTix.Services87.Wcf.WcfListService
 {

@@ -17,7 +17,7 @@ namespace ZenreTix.Services87.Wcf.WcfListService
         /// <summary>
         /// Initializes an instance of the DeleteDocumentTemplateLanguageResponse
         /// </summary>
-        public DeleteDocumentTemplateLanguageResponse(ZenreTix.Services87.Wcf.WcfListService.SoTimeZoneHeader timeZone) : 
+        public DeleteDocumentTemplateLanguageResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone)
         {
         }
@@ -53,7 +53,7 @@ namespace ZenreTix.Services87.Wcf.WcfListService
         /// The time zone goes to the base class, so every reply carries the caller's zone alongside
         /// the returned value.
         /// </summary>
-        public GetDocumentTemplateExtensionResponse(ZenreTix.Services87.Wcf.WcfListService.SoTimeZoneHeader timeZone, string response) : 
+        public GetDocumentTemplateExtensionResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, string response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -71,7 +71,7 @@ namespace ZenreTix.Services87.Wcf.WcfListService
         {
         }
 
-        public SetDocumentTemplateFromDocumentTemplateResponse(ZenreTix.Services87.Wcf.WcfListService.SoTimeZoneHeader timeZone, 
+        public SetDocumentTemplateFromDocumentTemplateResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, 
                     DocumentTemplateEntity response) : 
                 base(timeZone)
         {
@@ -102,7 +102,7 @@ namespace ZenreTix.Services87.Wcf.WcfListService
         /// The array is stored as given, not copied. Changes the caller makes to it before the
         /// reply is serialized will show up in the message.
         /// </summary>
-        public GetDocumentTemplateStreamFromIdResponse(ZenreTix.Services87.Wcf.WcfListService.SoTimeZoneHeader timeZone, byte[] response) : 
+        public GetDocumentTemplateStreamFromIdResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, byte[] response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -124,7 +124,7 @@ namespace ZenreTix.Services87.Wcf.WcfListService
         {
         }
 
-        public SaveDocumentTemplateStreamResponse(ZenreTix.Services87.Wcf.WcfListService.SoTimeZoneHeader timeZone, 
+        public SaveDocumentTemplateStreamResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, 
                     TemplateInfo response) : 
                 base(timeZone)
         {
@@ -146,7 +146,7 @@ namespace ZenreTix.Services87.Wcf.WcfListService
         {
         }
 
-        public GetPluginListResponse(ZenreTix.Services87.Wcf.WcfListService.SoTimeZoneHeader timeZone, 
+        public GetPluginListResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, 
                     StringDictionary response) : 
                 base(timeZone)
         {
@@ -168,7 +168,7 @@ namespace ZenreTix.Services87.Wcf.WcfListService
         {
         }
 
-        public GetPluginCapabilitiesResponse(ZenreTix.Services87.Wcf.WcfListService.SoTimeZoneHeader timeZone, 
+        public GetPluginCapabilitiesResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, 
                     StringDictionary response) : 
                 base(timeZone)
         {
@@ -190,7 +190,7 @@ namespace ZenreTix.Services87.Wcf.WcfListService
         {
         }
         
-        public GetDocumentTypesForPluginResponse(ZenreTix.Services87.Wcf.WcfListService.SoTimeZoneHeader timeZone, IntStringDictionary response) : 
+        public GetDocumentTypesForPluginResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, IntStringDictionary response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -207,7 +207,7 @@ namespace ZenreTix.Services87.Wcf.WcfListService
         {
         }
         
-        public GetRelationDefinitionEntityResponse(ZenreTix.Services87.Wcf.WcfListService.SoTimeZoneHeader timeZone, RelationDefinitionEntity response) : 
+        public GetRelationDefinitionEntityResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, RelationDefinitionEntity response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -229,7 +229,7 @@ namespace ZenreTix.Services87.Wcf.WcfListService
         {
         }
         
-        public SaveQuickRepliesResponse(ZenreTix.Services87.Wcf.WcfListService.SoTimeZoneHeader timeZone) : 
+        public SaveQuickRepliesResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone)
         {
         }
@@ -249,7 +249,7 @@ namespace ZenreTix.Services87.Wcf.WcfListService
         {
         }
         
-        public GetQuickRepliesResponse(ZenreTix.Services87.Wcf.WcfListService.SoTimeZoneHeader timeZone, QuickReply[] response) : 
+        public GetQuickRepliesResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, QuickReply[] response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -270,7 +270,7 @@ namespace ZenreTix.Services87.Wcf.WcfListService
         {
         }
         
-        public GetConsentPurposeResponse(ZenreTix.Services87.Wcf.WcfListService.SoTimeZoneHeader timeZone, ConsentPurpose response) : 
+        public GetConsentPurposeResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ConsentPurpose response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -287,7 +287,7 @@ namespace ZenreTix.Services87.Wcf.WcfListService
         {
         }
         
-        public SaveConsentPurposeResponse(ZenreTix.Services87.Wcf.WcfListService.SoTimeZoneHeader timeZone, ConsentPurpose response) : 
+        public SaveConsentPurposeResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ConsentPurpose response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -306,7 +306,7 @@ namespace ZenreTix.Services87.Wcf.WcfListService
         {
         }
         
-        public SetEmarketingStrictModeResponse(ZenreTix.Services87.Wcf.WcfListService.SoTimeZoneHeader timeZone) : 
+        public SetEmarketingStrictModeResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone)
         {
         }
@@ -329,7 +329,7 @@ namespace ZenreTix.Services87.Wcf.WcfListService
         /// <summary>
         /// The flag is copied by value, so later changes in the caller do not reach this message.
         /// </summary>
-        public GetEmarketingStrictModeResponse(ZenreTix.Services87.Wcf.WcfListService.SoTimeZoneHeader timeZone, bool response) : 
+        public GetEmarketingStrictModeResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, bool response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -351,7 +351,7 @@ namespace ZenreTix.Services87.Wcf.WcfListService
         {
         }
         
-        public GetConsentPurposeListResponse(ZenreTix.Services87.Wcf.WcfListService.SoTimeZoneHeader timeZone, ConsentPurpose[] response) : 
+        public GetConsentPurposeListResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ConsentPurpose[] response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -372,7 +372,7 @@ namespace ZenreTix.Services87.Wcf.WcfListService
         {
         }
         
-        public GetConsentPurposesResponse(ZenreTix.Services87.Wcf.WcfListService.SoTimeZoneHeader timeZone, ConsentPurpose[] response) : 
+        public GetConsentPurposesResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ConsentPurpose[] response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -393,7 +393,7 @@ namespace ZenreTix.Services87.Wcf.WcfListService
         {
         }
         
-        public GetConsentSourceResponse(ZenreTix.Services87.Wcf.WcfListService.SoTimeZoneHeader timeZone, ConsentSource response) : 
+        public GetConsentSourceResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ConsentSource response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -414,7 +414,7 @@ namespace ZenreTix.Services87.Wcf.WcfListService
         {
         }
         
-        public SaveConsentSourceResponse(ZenreTix.Services87.Wcf.WcfListService.SoTimeZoneHeader timeZone, ConsentSource response) : 
+        public SaveConsentSourceResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ConsentSource response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -434,7 +434,7 @@ namespace ZenreTix.Services87.Wcf.WcfListService
         {
         }
         
-        public GetAllConsentSourceResponse(ZenreTix.Services87.Wcf.WcfListService.SoTimeZoneHeader timeZone, ConsentSource[] response) : 
+        public GetAllConsentSourceResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ConsentSource[] response) : 
                 base(timeZone)
         {
             // The array is stored by reference as given, and null is passed through unchanged.

@@ -1,5 +1,4 @@
 using System.ServiceModel;
-using ZenreTix.Services.Versioned.Contract;
 
 namespace ZenreTix.Services87.Wcf.WcfListService
 {

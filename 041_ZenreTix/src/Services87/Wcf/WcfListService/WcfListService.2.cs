@@ -1,5 +1,3 @@
-using ZenreTix.Services87.Data;
-using ZenreTix.Services.Versioned.Contract.Extensions;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 

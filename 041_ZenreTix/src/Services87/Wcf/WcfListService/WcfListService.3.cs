@@ -1,7 +1,6 @@
 namespace ZenreTix.Services87.Wcf.WcfListService
 {
     using System.ServiceModel;
-    using ZenreTix.Services.Versioned.Contract;
 
     #region Message Classes
 

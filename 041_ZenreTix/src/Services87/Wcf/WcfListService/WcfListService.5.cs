@@ -1,7 +1,5 @@
 using System.ServiceModel;
 using System.ServiceModel.Channels;
-using ZenreTix.Services.Versioned;
-using ZenreTix.Services.Versioned.Attributes;
 
 namespace ZenreTix.Services87.Wcf.WcfListService
 {

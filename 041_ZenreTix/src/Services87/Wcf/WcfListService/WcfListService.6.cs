@@ -62,7 +62,7 @@ namespace ZenreTix.Services87.Wcf.WcfListService
     public class SaveLegalBaseRequest : ZenreTix.Services87.Wcf.SoWcfAuthenticatedRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
-        public ZenreTix.Services87.Wcf.WcfListService.LegalBase LegalBase;
+        public ZenreTix.Services87.LegalBase LegalBase;
         
         public SaveLegalBaseRequest() {
         }
@@ -76,7 +76,7 @@ namespace ZenreTix.Services87.Wcf.WcfListService
         /// types the using directives bring in. The instance is stored as given, and null is
         /// accepted.
         /// </summary>
-        public SaveLegalBaseRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfListService.LegalBase legalBase) : 
+        public SaveLegalBaseRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services87.LegalBase legalBase) : 
                 base(soCredentials, timeZone) {
             this.LegalBase = legalBase;
         }

@@ -2,7 +2,6 @@ using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
 using System.Web;
-using ZenreTix.Services.Versioned;
 using ZenreTix.Services87.Wcf;
 
 

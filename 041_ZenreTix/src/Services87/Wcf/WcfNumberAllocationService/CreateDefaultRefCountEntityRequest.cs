@@ -2,7 +2,6 @@ using System.Xml.Serialization;
 using System.ServiceModel;
 using System.ServiceModel.Dispatcher;
 using System.ServiceModel.Channels;
-using ZenreTix.Services.Contract;
 
 
 namespace ZenreTix.Services87.Wcf.WcfNumberAllocationService

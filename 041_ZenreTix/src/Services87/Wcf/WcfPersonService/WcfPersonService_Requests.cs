@@ -1,4 +1,3 @@
-using ZenreTix.Services87.Wcf.DataContract;
 using System;
 using System.ServiceModel;
 

@@ -15,7 +15,7 @@ namespace ZenreTix.Services87.Wcf.WcfPhoneListService
         /// member.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-        public ZenreTix.Services87.Wcf.WcfPhoneListService.PhoneListItem[] Response;
+        public ZenreTix.Services87.PhoneListItem[] Response;
 
         /// <summary>
         /// Leaves Response null. The base is built by its own parameterless constructor.
@@ -28,7 +28,7 @@ namespace ZenreTix.Services87.Wcf.WcfPhoneListService
         /// The base constructor receives timeZone before Response is set. The array is stored by
         /// reference, not copied, so later changes by the caller show in this message.
         /// </summary>
-        public SearchResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfPhoneListService.PhoneListItem[] response)
+        public SearchResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.PhoneListItem[] response)
                 : base(timeZone)
         {
             this.Response = response;
@@ -44,13 +44,13 @@ namespace ZenreTix.Services87.Wcf.WcfPhoneListService
         /// null as well as for an empty array.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-        public ZenreTix.Services87.Wcf.WcfPhoneListService.PhoneListItem[] Response;
+        public ZenreTix.Services87.PhoneListItem[] Response;
 
         public SearchWithPreferencesResponse()
         {
         }
 
-        public SearchWithPreferencesResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfPhoneListService.PhoneListItem[] response)
+        public SearchWithPreferencesResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.PhoneListItem[] response)
                 : base(timeZone)
         {
             this.Response = response;
@@ -62,13 +62,13 @@ namespace ZenreTix.Services87.Wcf.WcfPhoneListService
     {
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-        public ZenreTix.Services87.Wcf.WcfPhoneListService.PhoneListItem[] Response;
+        public ZenreTix.Services87.PhoneListItem[] Response;
 
         public GetDepartmentPhonesResponse()
         {
         }
 
-        public GetDepartmentPhonesResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfPhoneListService.PhoneListItem[] response)
+        public GetDepartmentPhonesResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.PhoneListItem[] response)
                 : base(timeZone)
         {
             this.Response = response;
@@ -80,13 +80,13 @@ namespace ZenreTix.Services87.Wcf.WcfPhoneListService
     {
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-        public ZenreTix.Services87.Wcf.WcfPhoneListService.PhoneListItem[] Response;
+        public ZenreTix.Services87.PhoneListItem[] Response;
 
         public GetFavoritesPhonesResponse()
         {
         }
 
-        public GetFavoritesPhonesResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfPhoneListService.PhoneListItem[] response)
+        public GetFavoritesPhonesResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.PhoneListItem[] response)
                 : base(timeZone)
         {
             this.Response = response;
@@ -98,13 +98,13 @@ namespace ZenreTix.Services87.Wcf.WcfPhoneListService
     {
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-        public ZenreTix.Services87.Wcf.WcfPhoneListService.PhoneListItem[] Response;
+        public ZenreTix.Services87.PhoneListItem[] Response;
 
         public GetContactPhonesResponse()
         {
         }
 
-        public GetContactPhonesResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfPhoneListService.PhoneListItem[] response)
+        public GetContactPhonesResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.PhoneListItem[] response)
                 : base(timeZone)
         {
             this.Response = response;
@@ -142,13 +142,13 @@ namespace ZenreTix.Services87.Wcf.WcfPhoneListService
         /// copy.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-        public ZenreTix.Services87.Wcf.WcfPhoneListService.PhoneListPreferences Response;
+        public ZenreTix.Services87.PhoneListPreferences Response;
 
         public GetPreferencesResponse()
         {
         }
 
-        public GetPreferencesResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfPhoneListService.PhoneListPreferences response)
+        public GetPreferencesResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.PhoneListPreferences response)
                 : base(timeZone)
         {
             this.Response = response;

@@ -10,7 +10,7 @@ namespace ZenreTix.Services87.Wcf.WcfPhoneListService {
     /// they are.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="Search", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped=true)]
-    public class SearchRequest : ZenreTix.Services87.Wcf.WcfPhoneListService.SoWcfAuthenticatedRequest {
+    public class SearchRequest : ZenreTix.Services87.Wcf.SoWcfAuthenticatedRequest {
         
         /// <summary>
         /// The body member namespace equals the wrapper namespace. Changing one without the other
@@ -30,18 +30,18 @@ namespace ZenreTix.Services87.Wcf.WcfPhoneListService {
         /// <summary>
         /// SearchString stays null here.
         /// </summary>
-        public SearchRequest(ZenreTix.Services87.Wcf.WcfPhoneListService.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.WcfPhoneListService.SoTimeZoneHeader timeZone) : 
+        public SearchRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public SearchRequest(ZenreTix.Services87.Wcf.WcfPhoneListService.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.WcfPhoneListService.SoTimeZoneHeader timeZone, string searchString) : 
+        public SearchRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, string searchString) : 
                 base(soCredentials, timeZone) {
             this.SearchString = searchString;
         }
     }
     
     [System.ServiceModel.MessageContractAttribute(WrapperName="SearchWithPreferences", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped=true)]
-    public class SearchWithPreferencesRequest : ZenreTix.Services87.Wcf.WcfPhoneListService.SoWcfAuthenticatedRequest {
+    public class SearchWithPreferencesRequest : ZenreTix.Services87.Wcf.SoWcfAuthenticatedRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
         public string SearchString;
@@ -51,16 +51,16 @@ namespace ZenreTix.Services87.Wcf.WcfPhoneListService {
         /// values changes the element sequence the service receives.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=1)]
-        public ZenreTix.Services87.Wcf.WcfPhoneListService.PhoneListPreferences Preferences;
+        public ZenreTix.Services87.PhoneListPreferences Preferences;
         
         public SearchWithPreferencesRequest() {
         }
         
-        public SearchWithPreferencesRequest(ZenreTix.Services87.Wcf.WcfPhoneListService.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.WcfPhoneListService.SoTimeZoneHeader timeZone) : 
+        public SearchWithPreferencesRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public SearchWithPreferencesRequest(ZenreTix.Services87.Wcf.WcfPhoneListService.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.WcfPhoneListService.SoTimeZoneHeader timeZone, string searchString, ZenreTix.Services87.Wcf.WcfPhoneListService.PhoneListPreferences preferences) : 
+        public SearchWithPreferencesRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, string searchString, ZenreTix.Services87.PhoneListPreferences preferences) : 
                 base(soCredentials, timeZone) {
             this.SearchString = searchString;
             this.Preferences = preferences;
@@ -71,7 +71,7 @@ namespace ZenreTix.Services87.Wcf.WcfPhoneListService {
     /// Request for one department's numbers, identified only by DepartmentId.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetDepartmentPhones", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped=true)]
-    public class GetDepartmentPhonesRequest : ZenreTix.Services87.Wcf.WcfPhoneListService.SoWcfAuthenticatedRequest {
+    public class GetDepartmentPhonesRequest : ZenreTix.Services87.Wcf.SoWcfAuthenticatedRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
         public int DepartmentId;
@@ -83,11 +83,11 @@ namespace ZenreTix.Services87.Wcf.WcfPhoneListService {
         /// DepartmentId stays 0. Being an int, it is still sent as 0 rather than left out, so an
         /// unset id cannot be told apart from an explicit 0.
         /// </summary>
-        public GetDepartmentPhonesRequest(ZenreTix.Services87.Wcf.WcfPhoneListService.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.WcfPhoneListService.SoTimeZoneHeader timeZone) : 
+        public GetDepartmentPhonesRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public GetDepartmentPhonesRequest(ZenreTix.Services87.Wcf.WcfPhoneListService.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.WcfPhoneListService.SoTimeZoneHeader timeZone, int departmentId) : 
+        public GetDepartmentPhonesRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, int departmentId) : 
                 base(soCredentials, timeZone) {
             this.DepartmentId = departmentId;
         }
@@ -98,18 +98,18 @@ namespace ZenreTix.Services87.Wcf.WcfPhoneListService {
     /// wrapper, so the wrapper name alone selects the operation.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetFavoritesPhones", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped=true)]
-    public class GetFavoritesPhonesRequest : ZenreTix.Services87.Wcf.WcfPhoneListService.SoWcfAuthenticatedRequest {
+    public class GetFavoritesPhonesRequest : ZenreTix.Services87.Wcf.SoWcfAuthenticatedRequest {
         
         public GetFavoritesPhonesRequest() {
         }
         
-        public GetFavoritesPhonesRequest(ZenreTix.Services87.Wcf.WcfPhoneListService.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.WcfPhoneListService.SoTimeZoneHeader timeZone) : 
+        public GetFavoritesPhonesRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
     }
     
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetContactPhones", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped=true)]
-    public class GetContactPhonesRequest : ZenreTix.Services87.Wcf.WcfPhoneListService.SoWcfAuthenticatedRequest {
+    public class GetContactPhonesRequest : ZenreTix.Services87.Wcf.SoWcfAuthenticatedRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
         public int ContactId;
@@ -120,11 +120,11 @@ namespace ZenreTix.Services87.Wcf.WcfPhoneListService {
         /// <summary>
         /// ContactId stays 0 and is still sent as 0.
         /// </summary>
-        public GetContactPhonesRequest(ZenreTix.Services87.Wcf.WcfPhoneListService.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.WcfPhoneListService.SoTimeZoneHeader timeZone) : 
+        public GetContactPhonesRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public GetContactPhonesRequest(ZenreTix.Services87.Wcf.WcfPhoneListService.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.WcfPhoneListService.SoTimeZoneHeader timeZone, int contactId) : 
+        public GetContactPhonesRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, int contactId) : 
                 base(soCredentials, timeZone) {
             this.ContactId = contactId;
         }
@@ -135,7 +135,7 @@ namespace ZenreTix.Services87.Wcf.WcfPhoneListService {
     /// name decides whether the contact is read or added to favourites.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="AddToFavorites", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped=true)]
-    public class AddToFavoritesRequest : ZenreTix.Services87.Wcf.WcfPhoneListService.SoWcfAuthenticatedRequest {
+    public class AddToFavoritesRequest : ZenreTix.Services87.Wcf.SoWcfAuthenticatedRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
         public int ContactId;
@@ -146,11 +146,11 @@ namespace ZenreTix.Services87.Wcf.WcfPhoneListService {
         /// <summary>
         /// ContactId stays 0 and is still sent as 0.
         /// </summary>
-        public AddToFavoritesRequest(ZenreTix.Services87.Wcf.WcfPhoneListService.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.WcfPhoneListService.SoTimeZoneHeader timeZone) : 
+        public AddToFavoritesRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public AddToFavoritesRequest(ZenreTix.Services87.Wcf.WcfPhoneListService.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.WcfPhoneListService.SoTimeZoneHeader timeZone, int contactId) : 
+        public AddToFavoritesRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, int contactId) : 
                 base(soCredentials, timeZone) {
             this.ContactId = contactId;
         }
@@ -161,25 +161,25 @@ namespace ZenreTix.Services87.Wcf.WcfPhoneListService {
     /// sent with it.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetPreferences", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped=true)]
-    public class GetPreferencesRequest : ZenreTix.Services87.Wcf.WcfPhoneListService.SoWcfAuthenticatedRequest {
+    public class GetPreferencesRequest : ZenreTix.Services87.Wcf.SoWcfAuthenticatedRequest {
         
         public GetPreferencesRequest() {
         }
         
-        public GetPreferencesRequest(ZenreTix.Services87.Wcf.WcfPhoneListService.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.WcfPhoneListService.SoTimeZoneHeader timeZone) : 
+        public GetPreferencesRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
     }
     
     [System.ServiceModel.MessageContractAttribute(WrapperName="SetPreferences", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped=true)]
-    public class SetPreferencesRequest : ZenreTix.Services87.Wcf.WcfPhoneListService.SoWcfAuthenticatedRequest {
+    public class SetPreferencesRequest : ZenreTix.Services87.Wcf.SoWcfAuthenticatedRequest {
         
         /// <summary>
         /// The same PhoneListPreferences type is used by SearchWithPreferencesRequest. A change to
         /// that type affects both requests.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
-        public ZenreTix.Services87.Wcf.WcfPhoneListService.PhoneListPreferences Preferences;
+        public ZenreTix.Services87.PhoneListPreferences Preferences;
         
         public SetPreferencesRequest() {
         }
@@ -187,11 +187,11 @@ namespace ZenreTix.Services87.Wcf.WcfPhoneListService {
         /// <summary>
         /// Preferences stays null here.
         /// </summary>
-        public SetPreferencesRequest(ZenreTix.Services87.Wcf.WcfPhoneListService.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.WcfPhoneListService.SoTimeZoneHeader timeZone) : 
+        public SetPreferencesRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public SetPreferencesRequest(ZenreTix.Services87.Wcf.WcfPhoneListService.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.WcfPhoneListService.SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfPhoneListService.PhoneListPreferences preferences) : 
+        public SetPreferencesRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.PhoneListPreferences preferences) : 
                 base(soCredentials, timeZone) {
             this.Preferences = preferences;
         }

@@ -8,7 +8,7 @@ namespace ZenreTix.Services87.Wcf.WcfPocketService
     /// sent, wrapped in a GetPushNotificationTagsForDevice element.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName = "GetPushNotificationTagsForDevice", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
-    public class GetPushNotificationTagsForDeviceRequest : ZenreTix.Services87.Wcf.WcfAuthenticatedRequests.SoWcfAuthenticatedRequest
+    public class GetPushNotificationTagsForDeviceRequest : ZenreTix.Services87.Wcf.SoWcfAuthenticatedRequest
     {
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]

@@ -7,7 +7,7 @@ namespace ZenreTix.Services87.Wcf.WcfPocketService
     /// The body holds just AssociateId, wrapped in a GetRegisteredDevices element.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName = "GetRegisteredDevices", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
-    public class GetRegisteredDevicesRequest : ZenreTix.Services87.Wcf.WcfAuthenticatedRequests.SoWcfAuthenticatedRequest
+    public class GetRegisteredDevicesRequest : ZenreTix.Services87.Wcf.SoWcfAuthenticatedRequest
     {
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]

@@ -8,7 +8,7 @@ namespace ZenreTix.Services87.Wcf.WcfPocketService
     /// wrapper. Credentials and time zone go to the base request.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName = "RegisterDeviceForPushNotification", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
-    public class RegisterDeviceForPushNotificationRequest : ZenreTix.Services87.Wcf.WcfAuthenticatedRequests.SoWcfAuthenticatedRequest
+    public class RegisterDeviceForPushNotificationRequest : ZenreTix.Services87.Wcf.SoWcfAuthenticatedRequest
     {
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]

@@ -8,7 +8,7 @@ namespace ZenreTix.Services87.Wcf.WcfPocketService
     /// request, inside an empty RunAppointmentAlarmBroker wrapper.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName = "RunAppointmentAlarmBroker", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
-    public class RunAppointmentAlarmBrokerRequest : ZenreTix.Services87.Wcf.WcfAuthenticatedRequests.SoWcfAuthenticatedRequest
+    public class RunAppointmentAlarmBrokerRequest : ZenreTix.Services87.Wcf.SoWcfAuthenticatedRequest
     {
 
         public RunAppointmentAlarmBrokerRequest()

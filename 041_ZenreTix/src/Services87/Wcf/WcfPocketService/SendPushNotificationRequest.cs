@@ -8,7 +8,7 @@ namespace ZenreTix.Services87.Wcf.WcfPocketService
     /// (Order 1), inside a SendPushNotification wrapper.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName = "SendPushNotification", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
-    public class SendPushNotificationRequest : ZenreTix.Services87.Wcf.WcfAuthenticatedRequests.SoWcfAuthenticatedRequest
+    public class SendPushNotificationRequest : ZenreTix.Services87.Wcf.SoWcfAuthenticatedRequest
     {
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]

@@ -8,7 +8,7 @@ namespace ZenreTix.Services87.Wcf.WcfPocketService
     /// SetPushNotificationTagsForDevice element. Tags travel as one string, not as a list.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName = "SetPushNotificationTagsForDevice", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
-    public class SetPushNotificationTagsForDeviceRequest : ZenreTix.Services87.Wcf.WcfAuthenticatedRequests.SoWcfAuthenticatedRequest
+    public class SetPushNotificationTagsForDeviceRequest : ZenreTix.Services87.Wcf.SoWcfAuthenticatedRequest
     {
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]

@@ -8,7 +8,7 @@ namespace ZenreTix.Services87.Wcf.WcfPocketService
     /// single string, sent after AssociateId.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName = "SetPushNotificationTagsForUser", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
-    public class SetPushNotificationTagsForUserRequest : ZenreTix.Services87.Wcf.WcfAuthenticatedRequests.SoWcfAuthenticatedRequest
+    public class SetPushNotificationTagsForUserRequest : ZenreTix.Services87.Wcf.SoWcfAuthenticatedRequest
     {
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]

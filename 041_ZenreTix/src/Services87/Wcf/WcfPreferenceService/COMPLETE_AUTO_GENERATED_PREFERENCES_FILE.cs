@@ -1,4 +1,3 @@
-using ZenreTix.Services87.NetServer;
 using System.CodeDom.Compiler;
 using System.ServiceModel;
 using System.Web.Services;

@@ -2,7 +2,6 @@ using System.ServiceModel;
 using System.Web.Services;
 using System.Xml;
 using System.Xml.Serialization;
-using ZenreTix.Services.Versioned.Contract;
 
 namespace ZenreTix.Services87.Wcf.WcfPreferenceService {
     /// <summary>

@@ -14,13 +14,13 @@ namespace ZenreTix.Services87.Wcf.WcfProjectService
 		/// </summary>
 		[System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
 		[System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-		public ZenreTix.Services87.Wcf.WcfProjectService.ProjectMember Response;
+		public ZenreTix.Services87.ProjectMember Response;
 
 		public CreateDefaultProjectMemberResponse()
 		{
 		}
 
-		public CreateDefaultProjectMemberResponse(ZenreTix.Services87.Wcf.WcfProjectService.SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfProjectService.ProjectMember response) : base(timeZone)
+		public CreateDefaultProjectMemberResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.ProjectMember response) : base(timeZone)
 		{
 			this.Response = response;
 		}

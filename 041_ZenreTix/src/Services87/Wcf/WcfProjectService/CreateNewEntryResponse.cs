@@ -14,7 +14,7 @@ namespace ZenreTix.Services87.Wcf.WcfProjectService
 		{
 		}
 
-		public CreateNewEntryResponse(ZenreTix.Services87.Wcf.WcfProjectService.SoTimeZoneHeader timeZone, int response) : base(timeZone)
+		public CreateNewEntryResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, int response) : base(timeZone)
 		{
 			this.Response = response;
 		}

@@ -10,7 +10,7 @@ namespace ZenreTix.Services87.Wcf.WcfProjectService
 		{
 		}
 
-		public DeleteProjectMemberByIdsResponse(ZenreTix.Services87.Wcf.WcfProjectService.SoTimeZoneHeader timeZone) : base(timeZone)
+		public DeleteProjectMemberByIdsResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone) : base(timeZone)
 		{
 		}
 	}

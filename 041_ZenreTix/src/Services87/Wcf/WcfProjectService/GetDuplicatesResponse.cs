@@ -8,13 +8,13 @@ namespace ZenreTix.Services87.Wcf.WcfProjectService
 		/// changes to it show in the reply.
 		/// </summary>
 		[System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-		public ZenreTix.Services87.Wcf.WcfProjectService.DuplicateEntry[] Response;
+		public ZenreTix.Services87.DuplicateEntry[] Response;
 
 		public GetDuplicatesResponse()
 		{
 		}
 
-		public GetDuplicatesResponse(ZenreTix.Services87.Wcf.WcfProjectService.SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfProjectService.DuplicateEntry[] response) : base(timeZone)
+		public GetDuplicatesResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.DuplicateEntry[] response) : base(timeZone)
 		{
 			this.Response = response;
 		}

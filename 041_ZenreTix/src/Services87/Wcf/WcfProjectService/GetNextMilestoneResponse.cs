@@ -8,7 +8,7 @@ namespace ZenreTix.Services87.Wcf.WcfProjectService
 		/// allow for having no milestone.
 		/// </summary>
 		[System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-		public ZenreTix.Services87.Wcf.WcfProjectService.Appointment Response;
+		public ZenreTix.Services87.Appointment Response;
 
 		public GetNextMilestoneResponse()
 		{

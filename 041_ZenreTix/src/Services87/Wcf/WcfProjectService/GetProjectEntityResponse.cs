@@ -8,13 +8,13 @@ namespace ZenreTix.Services87.Wcf.WcfProjectService
 		/// member name and namespace.
 		/// </summary>
 		[System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-		public ZenreTix.Services87.Wcf.WcfProjectService.ProjectEntity Response;
+		public ZenreTix.Services87.ProjectEntity Response;
 
 		public GetProjectEntityResponse()
 		{
 		}
 
-		public GetProjectEntityResponse(ZenreTix.Services87.Wcf.WcfProjectService.SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfProjectService.ProjectEntity response) : base(timeZone)
+		public GetProjectEntityResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.ProjectEntity response) : base(timeZone)
 		{
 			this.Response = response;
 		}

@@ -8,7 +8,7 @@ namespace ZenreTix.Services87.Wcf.WcfProjectService
 		/// stays first.
 		/// </summary>
 		[System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-		public ZenreTix.Services87.Wcf.WcfProjectService.ProjectEvent Response;
+		public ZenreTix.Services87.ProjectEvent Response;
 
 		public GetProjectEventResponse()
 		{

@@ -14,7 +14,7 @@ namespace ZenreTix.Services87.Wcf.WcfProjectService
 		{
 		}
 
-		public GetProjectImageResponse(ZenreTix.Services87.Wcf.WcfProjectService.SoTimeZoneHeader timeZone, byte[] response) : base(timeZone)
+		public GetProjectImageResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, byte[] response) : base(timeZone)
 		{
 			this.Response = response;
 		}

@@ -4,7 +4,7 @@ namespace ZenreTix.Services87.Wcf.WcfProjectService
 	public class GetProjectResponse : SoWcfResponse
 	{
 		[System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-		public ZenreTix.Services87.Wcf.WcfProjectService.Project Response;
+		public ZenreTix.Services87.Project Response;
 
 		/// <summary>
 		/// The serializer uses the parameterless constructor to create the message before it sets
@@ -14,7 +14,7 @@ namespace ZenreTix.Services87.Wcf.WcfProjectService
 		{
 		}
 
-		public GetProjectResponse(ZenreTix.Services87.Wcf.WcfProjectService.SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfProjectService.Project response) : base(timeZone)
+		public GetProjectResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.Project response) : base(timeZone)
 		{
 			this.Response = response;
 		}

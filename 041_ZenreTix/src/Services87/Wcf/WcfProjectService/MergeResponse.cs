@@ -10,7 +10,7 @@ namespace ZenreTix.Services87.Wcf.WcfProjectService
 		{
 		}
 
-		public MergeResponse(ZenreTix.Services87.Wcf.WcfProjectService.SoTimeZoneHeader timeZone) : base(timeZone)
+		public MergeResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone) : base(timeZone)
 		{
 		}
 	}

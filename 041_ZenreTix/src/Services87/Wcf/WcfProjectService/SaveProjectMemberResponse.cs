@@ -8,13 +8,13 @@ namespace ZenreTix.Services87.Wcf.WcfProjectService
 		/// CreateDefaultProjectMemberResponse.
 		/// </summary>
 		[System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-		public ZenreTix.Services87.Wcf.WcfProjectService.ProjectMember Response;
+		public ZenreTix.Services87.ProjectMember Response;
 
 		public SaveProjectMemberResponse()
 		{
 		}
 
-		public SaveProjectMemberResponse(ZenreTix.Services87.Wcf.WcfProjectService.SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfProjectService.ProjectMember response) : base(timeZone)
+		public SaveProjectMemberResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.ProjectMember response) : base(timeZone)
 		{
 			this.Response = response;
 		}

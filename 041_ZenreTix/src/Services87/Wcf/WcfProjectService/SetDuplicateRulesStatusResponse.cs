@@ -10,7 +10,7 @@ namespace ZenreTix.Services87.Wcf.WcfProjectService
 		{
 		}
 
-		public SetDuplicateRulesStatusResponse(ZenreTix.Services87.Wcf.WcfProjectService.SoTimeZoneHeader timeZone) : base(timeZone)
+		public SetDuplicateRulesStatusResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone) : base(timeZone)
 		{
 		}
 	}

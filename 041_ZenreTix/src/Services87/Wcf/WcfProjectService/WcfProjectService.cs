@@ -1,12 +1,7 @@
 using System.ServiceModel;
 using System.Xml.Schema;
 using System.Xml.Serialization;
-using ZenreTix.Services87.Wcf.WcfDataService;
 using ZenreTix.Services87.Wcf.WcfProjectService;
-using ZenreTix.Services87.Wcf.WcfRoleService;
-using ZenreTix.Services87.Wcf.WcfSalesService;
-using ZenreTix.Services87.Wcf.WcfSearchService;
-using ZenreTix.Services87.Wcf.WcfSecurityService;
 using ZenreTix.Services87.Wcf.WcfUserService;
 
 namespace ZenreTix.Services87.Wcf.WcfProjectService

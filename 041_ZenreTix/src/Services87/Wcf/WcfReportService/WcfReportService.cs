@@ -1,4 +1,3 @@
-using ZenreTix.Services87.Wcf.Impl;
 using System.ServiceModel;
 
 namespace ZenreTix.Services87.Wcf.WcfReportService {

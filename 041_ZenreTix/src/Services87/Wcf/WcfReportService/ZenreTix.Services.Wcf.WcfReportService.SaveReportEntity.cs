@@ -19,7 +19,7 @@ namespace ZenreTix.Services87.Wcf.WcfReportService
         {
         }
         
-        public SaveReportEntityRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfReportService.ReportEntity reportEntity)
+        public SaveReportEntityRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services87.ReportEntity reportEntity)
             : 
                 base(soCredentials, timeZone)
         {

@@ -19,7 +19,7 @@ namespace ZenreTix.Services87.Wcf.WcfReportService
         {
         }
         
-        public SaveReportLabelLayoutEntityRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfReportService.ReportLabelLayoutEntity reportLabelLayoutEntity)
+        public SaveReportLabelLayoutEntityRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services87.ReportLabelLayoutEntity reportLabelLayoutEntity)
             : 
                 base(soCredentials, timeZone)
         {

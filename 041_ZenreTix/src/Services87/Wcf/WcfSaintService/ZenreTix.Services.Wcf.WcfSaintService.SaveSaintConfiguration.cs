@@ -19,7 +19,7 @@ namespace ZenreTix.Services87.Wcf.WcfSaintService
         {
         }
         
-        public SaveSaintConfigurationRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfSaintService.SaintConfiguration saintConfiguration)
+        public SaveSaintConfigurationRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services87.SaintConfiguration saintConfiguration)
             : 
                 base(soCredentials, timeZone)
         {

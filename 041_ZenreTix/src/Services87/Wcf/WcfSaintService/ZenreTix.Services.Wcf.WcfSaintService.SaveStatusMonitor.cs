@@ -19,7 +19,7 @@ namespace ZenreTix.Services87.Wcf.WcfSaintService
         {
         }
         
-        public SaveStatusMonitorRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfSaintService.StatusMonitor statusMonitor)
+        public SaveStatusMonitorRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services87.StatusMonitor statusMonitor)
             : 
                 base(soCredentials, timeZone)
         {

@@ -19,7 +19,7 @@ namespace ZenreTix.Services87.Wcf.WcfSaintService
         {
         }
         
-        public SaveStatusMonitorPeriodsRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfSaintService.StatusMonitorPeriods statusMonitorPeriods)
+        public SaveStatusMonitorPeriodsRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services87.StatusMonitorPeriods statusMonitorPeriods)
             : 
                 base(soCredentials, timeZone)
         {

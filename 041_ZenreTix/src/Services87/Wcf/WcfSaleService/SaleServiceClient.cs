@@ -11,13 +11,13 @@ namespace ZenreTix.Services87.Wcf.WcfSaleService
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
         [System.Xml.Serialization.XmlElementAttribute(IsNullable = true)]
-        public ZenreTix.Services87.Wcf.WcfSaleService.SaleEntity Response;
+        public ZenreTix.Services87.SaleEntity Response;
 
         public CreateDefaultSaleEntityResponse()
         {
         }
 
-        public CreateDefaultSaleEntityResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfSaleService.SaleEntity response)
+        public CreateDefaultSaleEntityResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.SaleEntity response)
                 : base(timeZone)
         {
             this.Response = response;
@@ -33,13 +33,13 @@ namespace ZenreTix.Services87.Wcf.WcfSaleService
         /// IsNullable would change the XML this class reads and writes.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-        public ZenreTix.Services87.Wcf.WcfSaleService.SaleEntity Response;
+        public ZenreTix.Services87.SaleEntity Response;
 
         public SaveSaleEntityResponse()
         {
         }
 
-        public SaveSaleEntityResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfSaleService.SaleEntity response)
+        public SaveSaleEntityResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.SaleEntity response)
                 : base(timeZone)
         {
             this.Response = response;
@@ -74,7 +74,7 @@ namespace ZenreTix.Services87.Wcf.WcfSaleService
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
         [System.Xml.Serialization.XmlElementAttribute(IsNullable = true)]
-        public ZenreTix.Services87.Wcf.WcfSaleService.SaleStakeholder Response;
+        public ZenreTix.Services87.SaleStakeholder Response;
 
         public CreateDefaultSaleStakeholderResponse()
         {
@@ -84,7 +84,7 @@ namespace ZenreTix.Services87.Wcf.WcfSaleService
         /// timeZone reaches the base constructor first. The stakeholder is then stored by
         /// reference.
         /// </summary>
-        public CreateDefaultSaleStakeholderResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfSaleService.SaleStakeholder response)
+        public CreateDefaultSaleStakeholderResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.SaleStakeholder response)
                 : base(timeZone)
         {
             this.Response = response;
@@ -96,13 +96,13 @@ namespace ZenreTix.Services87.Wcf.WcfSaleService
     {
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-        public ZenreTix.Services87.Wcf.WcfSaleService.SaleStakeholder Response;
+        public ZenreTix.Services87.SaleStakeholder Response;
 
         public SaveSaleStakeholderResponse()
         {
         }
 
-        public SaveSaleStakeholderResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfSaleService.SaleStakeholder response)
+        public SaveSaleStakeholderResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.SaleStakeholder response)
                 : base(timeZone)
         {
             this.Response = response;
@@ -133,13 +133,13 @@ namespace ZenreTix.Services87.Wcf.WcfSaleService
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
         [System.Xml.Serialization.XmlElementAttribute(IsNullable = true)]
-        public ZenreTix.Services87.Wcf.WcfSaleService.SaleSummary Response;
+        public ZenreTix.Services87.SaleSummary Response;
 
         public CreateDefaultSaleSummaryResponse()
         {
         }
 
-        public CreateDefaultSaleSummaryResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfSaleService.SaleSummary response)
+        public CreateDefaultSaleSummaryResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.SaleSummary response)
                 : base(timeZone)
         {
             this.Response = response;
@@ -155,13 +155,13 @@ namespace ZenreTix.Services87.Wcf.WcfSaleService
         /// field name but map it to different types, so the two are not interchangeable.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-        public ZenreTix.Services87.Wcf.WcfSaleService.Sale Response;
+        public ZenreTix.Services87.Sale Response;
 
         public GetSaleResponse()
         {
         }
 
-        public GetSaleResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfSaleService.Sale response)
+        public GetSaleResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.Sale response)
                 : base(timeZone)
         {
             this.Response = response;
@@ -173,13 +173,13 @@ namespace ZenreTix.Services87.Wcf.WcfSaleService
     {
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-        public ZenreTix.Services87.Wcf.WcfSaleService.SaleEntity Response;
+        public ZenreTix.Services87.SaleEntity Response;
 
         public GetSaleEntityResponse()
         {
         }
 
-        public GetSaleEntityResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfSaleService.SaleEntity response)
+        public GetSaleEntityResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.SaleEntity response)
                 : base(timeZone)
         {
             this.Response = response;

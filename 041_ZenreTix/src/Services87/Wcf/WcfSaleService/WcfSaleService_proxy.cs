@@ -10,12 +10,12 @@ namespace ZenreTix.Services87.Wcf.WcfSaleService {
     /// request has no body members and is selected by its wrapper name alone.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="CreateDefaultSaleEntity", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped=true)]
-    public class CreateDefaultSaleEntityRequest : ZenreTix.Services87.Wcf.WcfSaleService.SoWcfAuthenticatedRequest {
+    public class CreateDefaultSaleEntityRequest : ZenreTix.Services87.Wcf.SoWcfAuthenticatedRequest {
         
         public CreateDefaultSaleEntityRequest() {
         }
         
-        public CreateDefaultSaleEntityRequest(ZenreTix.Services87.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.WcfSaleService.SoTimeZoneHeader timeZone) : 
+        public CreateDefaultSaleEntityRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
     }
@@ -24,10 +24,10 @@ namespace ZenreTix.Services87.Wcf.WcfSaleService {
     /// Carries one whole SaleEntity in the body under the SaveSaleEntity wrapper.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="SaveSaleEntity", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped=true)]
-    public class SaveSaleEntityRequest : ZenreTix.Services87.Wcf.WcfSaleService.SoWcfAuthenticatedRequest {
+    public class SaveSaleEntityRequest : ZenreTix.Services87.Wcf.SoWcfAuthenticatedRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
-        public ZenreTix.Services87.Wcf.WcfSaleService.SaleEntity SaleEntity;
+        public ZenreTix.Services87.SaleEntity SaleEntity;
         
         public SaveSaleEntityRequest() {
         }
@@ -35,11 +35,11 @@ namespace ZenreTix.Services87.Wcf.WcfSaleService {
         /// <summary>
         /// SaleEntity stays null here and would be sent as null unless assigned before the call.
         /// </summary>
-        public SaveSaleEntityRequest(ZenreTix.Services87.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.WcfSaleService.SoTimeZoneHeader timeZone) : 
+        public SaveSaleEntityRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public SaveSaleEntityRequest(ZenreTix.Services87.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.WcfSaleService.SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfSaleService.SaleEntity saleEntity) : 
+        public SaveSaleEntityRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.SaleEntity saleEntity) : 
                 base(soCredentials, timeZone) {
             this.SaleEntity = saleEntity;
         }
@@ -50,7 +50,7 @@ namespace ZenreTix.Services87.Wcf.WcfSaleService {
     /// must keep matching the field name.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="DeleteSaleEntity", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped=true)]
-    public class DeleteSaleEntityRequest : ZenreTix.Services87.Wcf.WcfSaleService.SoWcfAuthenticatedRequest {
+    public class DeleteSaleEntityRequest : ZenreTix.Services87.Wcf.SoWcfAuthenticatedRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
         public int SaleEntityId;
@@ -62,11 +62,11 @@ namespace ZenreTix.Services87.Wcf.WcfSaleService {
         /// SaleEntityId stays 0 and is still sent as 0. An unset id therefore cannot be told apart
         /// from an explicit 0.
         /// </summary>
-        public DeleteSaleEntityRequest(ZenreTix.Services87.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.WcfSaleService.SoTimeZoneHeader timeZone) : 
+        public DeleteSaleEntityRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public DeleteSaleEntityRequest(ZenreTix.Services87.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.WcfSaleService.SoTimeZoneHeader timeZone, int saleEntityId) : 
+        public DeleteSaleEntityRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, int saleEntityId) : 
                 base(soCredentials, timeZone) {
             this.SaleEntityId = saleEntityId;
         }
@@ -77,12 +77,12 @@ namespace ZenreTix.Services87.Wcf.WcfSaleService {
     /// by WrapperName.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="CreateDefaultSaleStakeholder", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped=true)]
-    public class CreateDefaultSaleStakeholderRequest : ZenreTix.Services87.Wcf.WcfSaleService.SoWcfAuthenticatedRequest {
+    public class CreateDefaultSaleStakeholderRequest : ZenreTix.Services87.Wcf.SoWcfAuthenticatedRequest {
         
         public CreateDefaultSaleStakeholderRequest() {
         }
         
-        public CreateDefaultSaleStakeholderRequest(ZenreTix.Services87.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.WcfSaleService.SoTimeZoneHeader timeZone) : 
+        public CreateDefaultSaleStakeholderRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
     }
@@ -92,10 +92,10 @@ namespace ZenreTix.Services87.Wcf.WcfSaleService {
     /// Order=0.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="SaveSaleStakeholder", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped=true)]
-    public class SaveSaleStakeholderRequest : ZenreTix.Services87.Wcf.WcfSaleService.SoWcfAuthenticatedRequest {
+    public class SaveSaleStakeholderRequest : ZenreTix.Services87.Wcf.SoWcfAuthenticatedRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
-        public ZenreTix.Services87.Wcf.WcfSaleService.SaleStakeholder SaleStakeholder;
+        public ZenreTix.Services87.SaleStakeholder SaleStakeholder;
         
         public SaveSaleStakeholderRequest() {
         }
@@ -103,11 +103,11 @@ namespace ZenreTix.Services87.Wcf.WcfSaleService {
         /// <summary>
         /// SaleStakeholder stays null here.
         /// </summary>
-        public SaveSaleStakeholderRequest(ZenreTix.Services87.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.WcfSaleService.SoTimeZoneHeader timeZone) : 
+        public SaveSaleStakeholderRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public SaveSaleStakeholderRequest(ZenreTix.Services87.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.WcfSaleService.SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.WcfSaleService.SaleStakeholder saleStakeholder) : 
+        public SaveSaleStakeholderRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.SaleStakeholder saleStakeholder) : 
                 base(soCredentials, timeZone) {
             this.SaleStakeholder = saleStakeholder;
         }
@@ -118,7 +118,7 @@ namespace ZenreTix.Services87.Wcf.WcfSaleService {
     /// requests cannot share one id member.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="DeleteSaleStakeholder", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped=true)]
-    public class DeleteSaleStakeholderRequest : ZenreTix.Services87.Wcf.WcfSaleService.SoWcfAuthenticatedRequest {
+    public class DeleteSaleStakeholderRequest : ZenreTix.Services87.Wcf.SoWcfAuthenticatedRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
         public int SaleStakeholderId;
@@ -129,23 +129,23 @@ namespace ZenreTix.Services87.Wcf.WcfSaleService {
         /// <summary>
         /// SaleStakeholderId stays 0 and is still sent as 0.
         /// </summary>
-        public DeleteSaleStakeholderRequest(ZenreTix.Services87.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.WcfSaleService.SoTimeZoneHeader timeZone) : 
+        public DeleteSaleStakeholderRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public DeleteSaleStakeholderRequest(ZenreTix.Services87.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.WcfSaleService.SoTimeZoneHeader timeZone, int saleStakeholderId) : 
+        public DeleteSaleStakeholderRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, int saleStakeholderId) : 
                 base(soCredentials, timeZone) {
             this.SaleStakeholderId = saleStakeholderId;
         }
     }
     
     [System.ServiceModel.MessageContractAttribute(WrapperName="CreateDefaultSaleSummary", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped=true)]
-    public class CreateDefaultSaleSummaryRequest : ZenreTix.Services87.Wcf.WcfSaleService.SoWcfAuthenticatedRequest {
+    public class CreateDefaultSaleSummaryRequest : ZenreTix.Services87.Wcf.SoWcfAuthenticatedRequest {
         
         public CreateDefaultSaleSummaryRequest() {
         }
         
-        public CreateDefaultSaleSummaryRequest(ZenreTix.Services87.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.WcfSaleService.SoTimeZoneHeader timeZone) : 
+        public CreateDefaultSaleSummaryRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
     }
@@ -155,7 +155,7 @@ namespace ZenreTix.Services87.Wcf.WcfSaleService {
     /// The two element names are separate, so an id must be placed in the matching request type.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetSale", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped=true)]
-    public class GetSaleRequest : ZenreTix.Services87.Wcf.WcfSaleService.SoWcfAuthenticatedRequest {
+    public class GetSaleRequest : ZenreTix.Services87.Wcf.SoWcfAuthenticatedRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
         public int SaleId;
@@ -166,18 +166,18 @@ namespace ZenreTix.Services87.Wcf.WcfSaleService {
         /// <summary>
         /// SaleId stays 0 and is still sent as 0.
         /// </summary>
-        public GetSaleRequest(ZenreTix.Services87.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.WcfSaleService.SoTimeZoneHeader timeZone) : 
+        public GetSaleRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public GetSaleRequest(ZenreTix.Services87.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.WcfSaleService.SoTimeZoneHeader timeZone, int saleId) : 
+        public GetSaleRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, int saleId) : 
                 base(soCredentials, timeZone) {
             this.SaleId = saleId;
         }
     }
     
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetSaleEntity", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped=true)]
-    public class GetSaleEntityRequest : ZenreTix.Services87.Wcf.WcfSaleService.SoWcfAuthenticatedRequest {
+    public class GetSaleEntityRequest : ZenreTix.Services87.Wcf.SoWcfAuthenticatedRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
         public int SaleEntityId;
@@ -188,11 +188,11 @@ namespace ZenreTix.Services87.Wcf.WcfSaleService {
         /// <summary>
         /// SaleEntityId stays 0 and is still sent as 0.
         /// </summary>
-        public GetSaleEntityRequest(ZenreTix.Services87.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.WcfSaleService.SoTimeZoneHeader timeZone) : 
+        public GetSaleEntityRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public GetSaleEntityRequest(ZenreTix.Services87.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.WcfSaleService.SoTimeZoneHeader timeZone, int saleEntityId) : 
+        public GetSaleEntityRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, int saleEntityId) : 
                 base(soCredentials, timeZone) {
             this.SaleEntityId = saleEntityId;
         }
@@ -204,7 +204,7 @@ namespace ZenreTix.Services87.Wcf.WcfSaleService {
     /// own WrapperName.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="HasGuide", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped=true)]
-    public class HasGuideRequest : ZenreTix.Services87.Wcf.WcfSaleService.SoWcfAuthenticatedRequest {
+    public class HasGuideRequest : ZenreTix.Services87.Wcf.SoWcfAuthenticatedRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
         public int SaleId;
@@ -215,18 +215,18 @@ namespace ZenreTix.Services87.Wcf.WcfSaleService {
         /// <summary>
         /// SaleId stays 0 and is still sent as 0.
         /// </summary>
-        public HasGuideRequest(ZenreTix.Services87.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.WcfSaleService.SoTimeZoneHeader timeZone) : 
+        public HasGuideRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public HasGuideRequest(ZenreTix.Services87.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.WcfSaleService.SoTimeZoneHeader timeZone, int saleId) : 
+        public HasGuideRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, int saleId) : 
                 base(soCredentials, timeZone) {
             this.SaleId = saleId;
         }
     }
     
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetNextDueDate", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped=true)]
-    public class GetNextDueDateRequest : ZenreTix.Services87.Wcf.WcfSaleService.SoWcfAuthenticatedRequest {
+    public class GetNextDueDateRequest : ZenreTix.Services87.Wcf.SoWcfAuthenticatedRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
         public int SaleId;
@@ -237,11 +237,11 @@ namespace ZenreTix.Services87.Wcf.WcfSaleService {
         /// <summary>
         /// SaleId stays 0 and is still sent as 0.
         /// </summary>
-        public GetNextDueDateRequest(ZenreTix.Services87.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.WcfSaleService.SoTimeZoneHeader timeZone) : 
+        public GetNextDueDateRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public GetNextDueDateRequest(ZenreTix.Services87.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.WcfSaleService.SoTimeZoneHeader timeZone, int saleId) : 
+        public GetNextDueDateRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, int saleId) : 
                 base(soCredentials, timeZone) {
             this.SaleId = saleId;
         }
@@ -252,18 +252,18 @@ namespace ZenreTix.Services87.Wcf.WcfSaleService {
     /// BatchUpdateNextDueDate wrapper.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="BatchUpdateNextDueDate", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped=true)]
-    public class BatchUpdateNextDueDateRequest : ZenreTix.Services87.Wcf.WcfSaleService.SoWcfAuthenticatedRequest {
+    public class BatchUpdateNextDueDateRequest : ZenreTix.Services87.Wcf.SoWcfAuthenticatedRequest {
         
         public BatchUpdateNextDueDateRequest() {
         }
         
-        public BatchUpdateNextDueDateRequest(ZenreTix.Services87.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.WcfSaleService.SoTimeZoneHeader timeZone) : 
+        public BatchUpdateNextDueDateRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
     }
     
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetNextSaleStage", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped=true)]
-    public class GetNextSaleStageRequest : ZenreTix.Services87.Wcf.WcfSaleService.SoWcfAuthenticatedRequest {
+    public class GetNextSaleStageRequest : ZenreTix.Services87.Wcf.SoWcfAuthenticatedRequest {
         
         /// <summary>
         /// SaleId is written first and IncludeCurrentStage second, as set by their Order values.
@@ -285,14 +285,14 @@ namespace ZenreTix.Services87.Wcf.WcfSaleService {
         /// <summary>
         /// SaleId stays 0 and IncludeCurrentStage stays false, and both are sent with those values.
         /// </summary>
-        public GetNextSaleStageRequest(ZenreTix.Services87.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.WcfSaleService.SoTimeZoneHeader timeZone) : 
+        public GetNextSaleStageRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
         /// <summary>
         /// The arguments follow the body Order: saleId at 0, includeCurrentStage at 1.
         /// </summary>
-        public GetNextSaleStageRequest(ZenreTix.Services87.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.WcfSaleService.SoTimeZoneHeader timeZone, int saleId, bool includeCurrentStage) : 
+        public GetNextSaleStageRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, int saleId, bool includeCurrentStage) : 
                 base(soCredentials, timeZone) {
             this.SaleId = saleId;
             this.IncludeCurrentStage = includeCurrentStage;
@@ -300,7 +300,7 @@ namespace ZenreTix.Services87.Wcf.WcfSaleService {
     }
     
     [System.ServiceModel.MessageContractAttribute(WrapperName="HasGuideActivities", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped=true)]
-    public class HasGuideActivitiesRequest : ZenreTix.Services87.Wcf.WcfSaleService.SoWcfAuthenticatedRequest {
+    public class HasGuideActivitiesRequest : ZenreTix.Services87.Wcf.SoWcfAuthenticatedRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
         public int SaleId;
@@ -311,11 +311,11 @@ namespace ZenreTix.Services87.Wcf.WcfSaleService {
         /// <summary>
         /// SaleId stays 0 and is still sent as 0.
         /// </summary>
-        public HasGuideActivitiesRequest(ZenreTix.Services87.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.WcfSaleService.SoTimeZoneHeader timeZone) : 
+        public HasGuideActivitiesRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public HasGuideActivitiesRequest(ZenreTix.Services87.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.WcfSaleService.SoTimeZoneHeader timeZone, int saleId) : 
+        public HasGuideActivitiesRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, int saleId) : 
                 base(soCredentials, timeZone) {
             this.SaleId = saleId;
         }
@@ -327,7 +327,7 @@ namespace ZenreTix.Services87.Wcf.WcfSaleService {
     /// it stands.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="OfferAutoNextStageOnApppointmentCompleted", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped=true)]
-    public class OfferAutoNextStageOnApppointmentCompletedRequest : ZenreTix.Services87.Wcf.WcfSaleService.SoWcfAuthenticatedRequest {
+    public class OfferAutoNextStageOnApppointmentCompletedRequest : ZenreTix.Services87.Wcf.SoWcfAuthenticatedRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
         public int AppointmentId;
@@ -338,11 +338,11 @@ namespace ZenreTix.Services87.Wcf.WcfSaleService {
         /// <summary>
         /// AppointmentId stays 0 and is still sent as 0.
         /// </summary>
-        public OfferAutoNextStageOnApppointmentCompletedRequest(ZenreTix.Services87.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.WcfSaleService.SoTimeZoneHeader timeZone) : 
+        public OfferAutoNextStageOnApppointmentCompletedRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public OfferAutoNextStageOnApppointmentCompletedRequest(ZenreTix.Services87.Wcf.WcfSaleService.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.WcfSaleService.SoTimeZoneHeader timeZone, int appointmentId) : 
+        public OfferAutoNextStageOnApppointmentCompletedRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, int appointmentId) : 
                 base(soCredentials, timeZone) {
             this.AppointmentId = appointmentId;
         }

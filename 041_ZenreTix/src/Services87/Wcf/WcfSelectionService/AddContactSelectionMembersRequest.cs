@@ -15,7 +15,7 @@ namespace ZenreTix.Services87.Wcf.WcfSelectionService
         public int SelectionId;
 
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 1)]
-        public ZenreTix.Services87.Wcf.ContactPersonId[] ContactPersonIds;
+        public ZenreTix.Services87.ContactPersonId[] ContactPersonIds;
 
         public AddContactSelectionMembersRequest()
         {
@@ -29,7 +29,7 @@ namespace ZenreTix.Services87.Wcf.WcfSelectionService
         {
         }
 
-        public AddContactSelectionMembersRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, int selectionId, ZenreTix.Services87.Wcf.ContactPersonId[] contactPersonIds) :
+        public AddContactSelectionMembersRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, int selectionId, ZenreTix.Services87.ContactPersonId[] contactPersonIds) :
                 base(soCredentials, timeZone)
         {
             this.SelectionId = selectionId;

@@ -18,7 +18,7 @@ namespace ZenreTix.Services87.Wcf.WcfSelectionService
         public string Name;
 
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 2)]
-        public ZenreTix.Services87.Wcf.SelectionType TargetSelectionType;
+        public ZenreTix.Services87.SelectionType TargetSelectionType;
 
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 3)]
         public bool CopyMembers;
@@ -40,7 +40,7 @@ namespace ZenreTix.Services87.Wcf.WcfSelectionService
         /// Every argument is assigned as given; none is checked here, so a null name is sent as
         /// null.
         /// </summary>
-        public CreateContactSelectionFromSelectionRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, int selectionId, string name, ZenreTix.Services87.Wcf.SelectionType targetSelectionType, bool copyMembers) :
+        public CreateContactSelectionFromSelectionRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, int selectionId, string name, ZenreTix.Services87.SelectionType targetSelectionType, bool copyMembers) :
                 base(soCredentials, timeZone)
         {
             this.SelectionId = selectionId;

@@ -11,7 +11,7 @@ namespace ZenreTix.Services87.Wcf.WcfSelectionService
         /// Neither a null nor an empty array is rejected by this class.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-        public ZenreTix.Services87.Wcf.ContactPersonId[] ContactPersonIds;
+        public ZenreTix.Services87.ContactPersonId[] ContactPersonIds;
 
         public CreateTemporaryContactSelectionFromContactPersonIdsRequest()
         {
@@ -25,7 +25,7 @@ namespace ZenreTix.Services87.Wcf.WcfSelectionService
         {
         }
 
-        public CreateTemporaryContactSelectionFromContactPersonIdsRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.ContactPersonId[] contactPersonIds) :
+        public CreateTemporaryContactSelectionFromContactPersonIdsRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.ContactPersonId[] contactPersonIds) :
                 base(soCredentials, timeZone)
         {
             // Stores the caller's array itself, not a copy; changes made to it before sending are

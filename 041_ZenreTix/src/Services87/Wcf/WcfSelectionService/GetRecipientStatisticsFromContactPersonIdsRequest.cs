@@ -11,7 +11,7 @@ namespace ZenreTix.Services87.Wcf.WcfSelectionService
         /// Null and empty arrays are both accepted by this class; duplicate ids are not removed.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-        public ZenreTix.Services87.Wcf.ContactPersonId[] ContactPersonIds;
+        public ZenreTix.Services87.ContactPersonId[] ContactPersonIds;
 
         public GetRecipientStatisticsFromContactPersonIdsRequest()
         {
@@ -25,7 +25,7 @@ namespace ZenreTix.Services87.Wcf.WcfSelectionService
         {
         }
 
-        public GetRecipientStatisticsFromContactPersonIdsRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.ContactPersonId[] contactPersonIds) :
+        public GetRecipientStatisticsFromContactPersonIdsRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.ContactPersonId[] contactPersonIds) :
                 base(soCredentials, timeZone)
         {
             // Keeps the caller's array, not a copy, so edits made to it before sending are sent as

@@ -12,7 +12,7 @@ namespace ZenreTix.Services87.Wcf.WcfSelectionService
         /// reads.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-        public ZenreTix.Services87.Wcf.SelectionEntity SelectionEntity;
+        public ZenreTix.Services87.SelectionEntity SelectionEntity;
 
         public SaveSelectionEntityRequest()
         {
@@ -26,7 +26,7 @@ namespace ZenreTix.Services87.Wcf.WcfSelectionService
         {
         }
 
-        public SaveSelectionEntityRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.SelectionEntity selectionEntity) :
+        public SaveSelectionEntityRequest(ZenreTix.Services87.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.SelectionEntity selectionEntity) :
                 base(soCredentials, timeZone)
         {
             // Stored by reference, not copied; changes made to the entity before sending are sent

@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using ZenreTix.Services87.Selection;
 namespace ZenreTix.Services87.Wcf.WcfSelectionService
 {
     using System.Web.Services;

@@ -2,7 +2,6 @@ namespace ZenreTix.Services87.Wcf.WcfTimeZoneService
 {
     using System;
     using System.ServiceModel;
-    using ZenreTix.Services.Binding.Classes;
     using ZenreTix.Services87.Wcf;
 
     /// <summary>
@@ -13,11 +12,11 @@ namespace ZenreTix.Services87.Wcf.WcfTimeZoneService
     public class InitializeTimeZoneDataResponse : SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
-        public ZenreTix.Services87.Wcf.TimeZoneData[] Response;
+        public ZenreTix.Services87.TimeZoneData[] Response;
 
         public InitializeTimeZoneDataResponse() { }
 
-        public InitializeTimeZoneDataResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.Wcf.TimeZoneData[] response) :
+        public InitializeTimeZoneDataResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.TimeZoneData[] response) :
                 base(timeZone)
         {
             this.Response = response;

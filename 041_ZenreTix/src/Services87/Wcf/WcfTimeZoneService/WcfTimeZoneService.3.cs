@@ -5,7 +5,6 @@ using System.Web.Services;
 using System.Web.Services.Protocols;
 using System.Xml;
 using System.Xml.Serialization;
-using ZenreTix.Services.Versioned.Contract;
 
 
 namespace ZenreTix.Services87.Wcf.WcfTimeZoneService {
@@ -17,7 +16,7 @@ namespace ZenreTix.Services87.Wcf.WcfTimeZoneService {
     /// existing callers. Every response in these three services uses this same namespace.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="SetBaseTimeZoneIdResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped=true)]
-    public class SetBaseTimeZoneIdResponse : ZenreTix.Services.Versioned.Contract.SoWcfResponse {
+    public class SetBaseTimeZoneIdResponse : ZenreTix.Services87.Wcf.SoWcfResponse {
                 
         /// <summary>
         /// Order 0 makes this the only element inside the wrapper. The time zone header is handed
@@ -40,7 +39,7 @@ namespace ZenreTix.Services87.Wcf.WcfTimeZoneService {
     }
 
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetDefaultTimeZonePreferenceResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped=true)]
-    public class GetDefaultTimeZonePreferenceResponse : ZenreTix.Services.Versioned.Contract.SoWcfResponse {
+    public class GetDefaultTimeZonePreferenceResponse : ZenreTix.Services87.Wcf.SoWcfResponse {
                 
         /// <summary>
         /// A reply built with the parameterless constructor carries 0 here, and on the wire that
@@ -63,7 +62,7 @@ namespace ZenreTix.Services87.Wcf.WcfTimeZoneService {
     /// value, only what the base holds.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="DeleteTimeZonesResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped=true)]
-    public class DeleteTimeZonesResponse : ZenreTix.Services.Versioned.Contract.SoWcfResponse {
+    public class DeleteTimeZonesResponse : ZenreTix.Services87.Wcf.SoWcfResponse {
 
         public DeleteTimeZonesResponse() {
         }
@@ -78,7 +77,7 @@ namespace ZenreTix.Services87.Wcf.WcfTimeZoneService {
     /// data.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="SetActiveTimeZoneRowResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped=true)]
-    public class SetActiveTimeZoneRowResponse : ZenreTix.Services.Versioned.Contract.SoWcfResponse {
+    public class SetActiveTimeZoneRowResponse : ZenreTix.Services87.Wcf.SoWcfResponse {
 
         public SetActiveTimeZoneRowResponse() {
         }

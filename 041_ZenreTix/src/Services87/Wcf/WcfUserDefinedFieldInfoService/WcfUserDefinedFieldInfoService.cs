@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using ZenreTix.Services87.Wcf.Impl;
 using System.ServiceModel;
 
 namespace ZenreTix.Services87.Wcf.WcfUserDefinedFieldInfoService {

@@ -18,7 +18,7 @@ namespace ZenreTix.Services88.Wcf.WcfAppointmentService {
         /// The time zone goes to the base response, which every reply here shares; this reply has
         /// no body member.
         /// </summary>
-        public DeleteResponse(ZenreTix.Services88.Wcf.DataContracts.SoTimeZoneHeader timeZone) : 
+        public DeleteResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone) {
         }
     }
@@ -35,7 +35,7 @@ namespace ZenreTix.Services88.Wcf.WcfAppointmentService {
         /// wire name and namespace matter more than the order.
         /// </summary>
         [global::System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Wcf.DataContracts.RecurrenceInfo Response;
+        public ZenreTix.Services88.RecurrenceInfo Response;
         
         /// <summary>
         /// Left empty for WCF, which sets Response while reading the message, so Response stays
@@ -48,7 +48,7 @@ namespace ZenreTix.Services88.Wcf.WcfAppointmentService {
         /// Pass the header to the base and keep the body in Response; nothing here checks either
         /// value for null.
         /// </summary>
-        public CalculateDaysResponse(ZenreTix.Services88.Wcf.DataContracts.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.DataContracts.RecurrenceInfo response) : 
+        public CalculateDaysResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.RecurrenceInfo response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -66,12 +66,12 @@ namespace ZenreTix.Services88.Wcf.WcfAppointmentService {
         /// have to be handled apart by callers.
         /// </summary>
         [global::System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Wcf.DataContracts.RecurrenceDate[] Response;
+        public ZenreTix.Services88.RecurrenceDate[] Response;
         
         public ValidateDaysResponse() {
         }
         
-        public ValidateDaysResponse(ZenreTix.Services88.Wcf.DataContracts.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.DataContracts.RecurrenceDate[] response) : 
+        public ValidateDaysResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.RecurrenceDate[] response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -85,12 +85,12 @@ namespace ZenreTix.Services88.Wcf.WcfAppointmentService {
     public class CreateDefaultRecurrenceResponse : SoWcfResponse {
         
         [global::System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Wcf.DataContracts.RecurrenceInfo Response;
+        public ZenreTix.Services88.RecurrenceInfo Response;
         
         public CreateDefaultRecurrenceResponse() {
         }
         
-        public CreateDefaultRecurrenceResponse(ZenreTix.Services88.Wcf.DataContracts.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.DataContracts.RecurrenceInfo response) : 
+        public CreateDefaultRecurrenceResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.RecurrenceInfo response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -104,12 +104,12 @@ namespace ZenreTix.Services88.Wcf.WcfAppointmentService {
     public class AssignToResponse : SoWcfResponse {
         
         [global::System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Wcf.DataContracts.AppointmentEntity Response;
+        public ZenreTix.Services88.AppointmentEntity Response;
         
         public AssignToResponse() {
         }
         
-        public AssignToResponse(ZenreTix.Services88.Wcf.DataContracts.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.DataContracts.AppointmentEntity response) : 
+        public AssignToResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.AppointmentEntity response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -125,7 +125,7 @@ namespace ZenreTix.Services88.Wcf.WcfAppointmentService {
         public SetSeenResponse() {
         }
         
-        public SetSeenResponse(ZenreTix.Services88.Wcf.DataContracts.SoTimeZoneHeader timeZone) : 
+        public SetSeenResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone) {
         }
     }
@@ -137,12 +137,12 @@ namespace ZenreTix.Services88.Wcf.WcfAppointmentService {
     public class MoveResponse : SoWcfResponse {
         
         [global::System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Wcf.DataContracts.AppointmentEntity Response;
+        public ZenreTix.Services88.AppointmentEntity Response;
         
         public MoveResponse() {
         }
         
-        public MoveResponse(ZenreTix.Services88.Wcf.DataContracts.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.DataContracts.AppointmentEntity response) : 
+        public MoveResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.AppointmentEntity response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -156,12 +156,12 @@ namespace ZenreTix.Services88.Wcf.WcfAppointmentService {
     public class AcceptRejectedResponse : SoWcfResponse {
         
         [global::System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Wcf.DataContracts.AppointmentEntity Response;
+        public ZenreTix.Services88.AppointmentEntity Response;
         
         public AcceptRejectedResponse() {
         }
         
-        public AcceptRejectedResponse(ZenreTix.Services88.Wcf.DataContracts.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.DataContracts.AppointmentEntity response) : 
+        public AcceptRejectedResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.AppointmentEntity response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -175,12 +175,12 @@ namespace ZenreTix.Services88.Wcf.WcfAppointmentService {
     public class CreateDefaultRecurrenceByDateResponse : SoWcfResponse {
         
         [global::System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Wcf.DataContracts.RecurrenceInfo Response;
+        public ZenreTix.Services88.RecurrenceInfo Response;
         
         public CreateDefaultRecurrenceByDateResponse() {
         }
         
-        public CreateDefaultRecurrenceByDateResponse(ZenreTix.Services88.Wcf.DataContracts.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.DataContracts.RecurrenceInfo response) : 
+        public CreateDefaultRecurrenceByDateResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.RecurrenceInfo response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -202,7 +202,7 @@ namespace ZenreTix.Services88.Wcf.WcfAppointmentService {
         public CleanUpBookingDeletedResponse() {
         }
         
-        public CleanUpBookingDeletedResponse(ZenreTix.Services88.Wcf.DataContracts.SoTimeZoneHeader timeZone, int response) : 
+        public CleanUpBookingDeletedResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, int response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -221,7 +221,7 @@ namespace ZenreTix.Services88.Wcf.WcfAppointmentService {
         public CleanUpRecurringBookingDeletedResponse() {
         }
         
-        public CleanUpRecurringBookingDeletedResponse(ZenreTix.Services88.Wcf.DataContracts.SoTimeZoneHeader timeZone, int response) : 
+        public CleanUpRecurringBookingDeletedResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, int response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -234,12 +234,12 @@ namespace ZenreTix.Services88.Wcf.WcfAppointmentService {
     public class CreateDefaultAppointmentEntityByTypeAndAssociateResponse : SoWcfResponse {
         
         [global::System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Wcf.DataContracts.AppointmentEntity Response;
+        public ZenreTix.Services88.AppointmentEntity Response;
         
         public CreateDefaultAppointmentEntityByTypeAndAssociateResponse() {
         }
         
-        public CreateDefaultAppointmentEntityByTypeAndAssociateResponse(ZenreTix.Services88.Wcf.DataContracts.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.DataContracts.AppointmentEntity response) : 
+        public CreateDefaultAppointmentEntityByTypeAndAssociateResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.AppointmentEntity response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -262,7 +262,7 @@ namespace ZenreTix.Services88.Wcf.WcfAppointmentService {
         public GetCanInsertForAssociatesResponse() {
         }
         
-        public GetCanInsertForAssociatesResponse(ZenreTix.Services88.Wcf.DataContracts.SoTimeZoneHeader timeZone, bool[] response) : 
+        public GetCanInsertForAssociatesResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, bool[] response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -281,7 +281,7 @@ namespace ZenreTix.Services88.Wcf.WcfAppointmentService {
         public GetAppointmentHaveParticipantsWithEmailResponse() {
         }
         
-        public GetAppointmentHaveParticipantsWithEmailResponse(ZenreTix.Services88.Wcf.DataContracts.SoTimeZoneHeader timeZone, bool response) : 
+        public GetAppointmentHaveParticipantsWithEmailResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, bool response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -294,12 +294,12 @@ namespace ZenreTix.Services88.Wcf.WcfAppointmentService {
     public class CreateDefaultAppointmentEntityFromSaleSuggestionResponse : SoWcfResponse {
         
         [global::System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Wcf.DataContracts.AppointmentEntity Response;
+        public ZenreTix.Services88.AppointmentEntity Response;
         
         public CreateDefaultAppointmentEntityFromSaleSuggestionResponse() {
         }
         
-        public CreateDefaultAppointmentEntityFromSaleSuggestionResponse(ZenreTix.Services88.Wcf.DataContracts.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.DataContracts.AppointmentEntity response) : 
+        public CreateDefaultAppointmentEntityFromSaleSuggestionResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.AppointmentEntity response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -316,12 +316,12 @@ namespace ZenreTix.Services88.Wcf.WcfAppointmentService {
         /// Being a reference type, Response is null when the element is absent from the reply.
         /// </summary>
         [global::System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Wcf.DataContracts.SuggestedAppointment Response;
+        public ZenreTix.Services88.SuggestedAppointment Response;
         
         public GetNextSuggestedAppointmentBySaleResponse() {
         }
         
-        public GetNextSuggestedAppointmentBySaleResponse(ZenreTix.Services88.Wcf.DataContracts.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.DataContracts.SuggestedAppointment response) : 
+        public GetNextSuggestedAppointmentBySaleResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.SuggestedAppointment response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -334,12 +334,12 @@ namespace ZenreTix.Services88.Wcf.WcfAppointmentService {
     public class CreateDefaultReOpenAppointmentResponse : SoWcfResponse {
         
         [global::System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Wcf.DataContracts.AppointmentEntity Response;
+        public ZenreTix.Services88.AppointmentEntity Response;
         
         public CreateDefaultReOpenAppointmentResponse() {
         }
         
-        public CreateDefaultReOpenAppointmentResponse(ZenreTix.Services88.Wcf.DataContracts.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.DataContracts.AppointmentEntity response) : 
+        public CreateDefaultReOpenAppointmentResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.AppointmentEntity response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -353,12 +353,12 @@ namespace ZenreTix.Services88.Wcf.WcfAppointmentService {
     public class CreateDefaultAppointmentEntityFromProjectSuggestionResponse : SoWcfResponse {
         
         [global::System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Wcf.DataContracts.AppointmentEntity Response;
+        public ZenreTix.Services88.AppointmentEntity Response;
         
         public CreateDefaultAppointmentEntityFromProjectSuggestionResponse() {
         }
         
-        public CreateDefaultAppointmentEntityFromProjectSuggestionResponse(ZenreTix.Services88.Wcf.DataContracts.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.DataContracts.AppointmentEntity response) : 
+        public CreateDefaultAppointmentEntityFromProjectSuggestionResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.AppointmentEntity response) : 
                 base(timeZone) {
             this.Response = response;
         }

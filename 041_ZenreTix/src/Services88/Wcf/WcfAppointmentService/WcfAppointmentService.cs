@@ -14,14 +14,14 @@ namespace ZenreTix.Services88.Wcf.WcfAppointmentService
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.ServiceModel.MessageContractAttribute(WrapperName = "CreateDefaultAppointmentEntity", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
-    public partial class CreateDefaultAppointmentEntityRequest : ZenreTix.Services88.Wcf.WcfAppointmentService.SoWcfAuthenticatedRequest
+    public partial class CreateDefaultAppointmentEntityRequest : ZenreTix.Services88.Wcf.SoWcfAuthenticatedRequest
     {
 
         public CreateDefaultAppointmentEntityRequest()
         {
         }
 
-        public CreateDefaultAppointmentEntityRequest(ZenreTix.Services88.Wcf.WcfAppointmentService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfAppointmentService.SoTimeZoneHeader timeZone) :
+        public CreateDefaultAppointmentEntityRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) :
                 base(soCredentials, timeZone)
         {
         }
@@ -60,7 +60,7 @@ namespace ZenreTix.Services88.Wcf.WcfAppointmentService
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.ServiceModel.MessageContractAttribute(WrapperName = "DeleteAppointmentEntity", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
-    public partial class DeleteAppointmentEntityRequest : ZenreTix.Services88.Wcf.WcfAppointmentService.SoWcfAuthenticatedRequest
+    public partial class DeleteAppointmentEntityRequest : ZenreTix.Services88.Wcf.SoWcfAuthenticatedRequest
     {
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
@@ -71,12 +71,12 @@ namespace ZenreTix.Services88.Wcf.WcfAppointmentService
         {
         }
 
-        public DeleteAppointmentEntityRequest(ZenreTix.Services88.Wcf.WcfAppointmentService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfAppointmentService.SoTimeZoneHeader timeZone) :
+        public DeleteAppointmentEntityRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) :
                 base(soCredentials, timeZone)
         {
         }
 
-        public DeleteAppointmentEntityRequest(ZenreTix.Services88.Wcf.WcfAppointmentService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfAppointmentService.SoTimeZoneHeader timeZone, int appointmentEntityId) :
+        public DeleteAppointmentEntityRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, int appointmentEntityId) :
                 base(soCredentials, timeZone)
         {
             this.AppointmentEntityId = appointmentEntityId;
@@ -88,14 +88,14 @@ namespace ZenreTix.Services88.Wcf.WcfAppointmentService
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.ServiceModel.MessageContractAttribute(WrapperName = "CreateDefaultSuggestedAppointmentEntity", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
-    public partial class CreateDefaultSuggestedAppointmentEntityRequest : ZenreTix.Services88.Wcf.WcfAppointmentService.SoWcfAuthenticatedRequest
+    public partial class CreateDefaultSuggestedAppointmentEntityRequest : ZenreTix.Services88.Wcf.SoWcfAuthenticatedRequest
     {
 
         public CreateDefaultSuggestedAppointmentEntityRequest()
         {
         }
 
-        public CreateDefaultSuggestedAppointmentEntityRequest(ZenreTix.Services88.Wcf.WcfAppointmentService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfAppointmentService.SoTimeZoneHeader timeZone) :
+        public CreateDefaultSuggestedAppointmentEntityRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) :
                 base(soCredentials, timeZone)
         {
         }
@@ -106,23 +106,23 @@ namespace ZenreTix.Services88.Wcf.WcfAppointmentService
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.ServiceModel.MessageContractAttribute(WrapperName = "SaveSuggestedAppointmentEntity", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
-    public partial class SaveSuggestedAppointmentEntityRequest : ZenreTix.Services88.Wcf.WcfAppointmentService.SoWcfAuthenticatedRequest
+    public partial class SaveSuggestedAppointmentEntityRequest : ZenreTix.Services88.Wcf.SoWcfAuthenticatedRequest
     {
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         [System.Xml.Serialization.XmlElementAttribute(Form = System.Xml.Schema.XmlSchemaForm.Unqualified)]
-        public ZenreTix.Services88.Wcf.WcfAppointmentService.SuggestedAppointmentEntity SuggestedAppointmentEntity;
+        public ZenreTix.Services88.SuggestedAppointmentEntity SuggestedAppointmentEntity;
 
         public SaveSuggestedAppointmentEntityRequest()
         {
         }
 
-        public SaveSuggestedAppointmentEntityRequest(ZenreTix.Services88.Wcf.WcfAppointmentService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfAppointmentService.SoTimeZoneHeader timeZone) :
+        public SaveSuggestedAppointmentEntityRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) :
                 base(soCredentials, timeZone)
         {
         }
 
-        public SaveSuggestedAppointmentEntityRequest(ZenreTix.Services88.Wcf.WcfAppointmentService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfAppointmentService.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfAppointmentService.SuggestedAppointmentEntity suggestedAppointmentEntity) :
+        public SaveSuggestedAppointmentEntityRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.SuggestedAppointmentEntity suggestedAppointmentEntity) :
                 base(soCredentials, timeZone)
         {
             this.SuggestedAppointmentEntity = suggestedAppointmentEntity;
@@ -134,14 +134,14 @@ namespace ZenreTix.Services88.Wcf.WcfAppointmentService
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.ServiceModel.MessageContractAttribute(WrapperName = "CreateDefaultTaskListItem", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
-    public partial class CreateDefaultTaskListItemRequest : ZenreTix.Services88.Wcf.WcfAppointmentService.SoWcfAuthenticatedRequest
+    public partial class CreateDefaultTaskListItemRequest : ZenreTix.Services88.Wcf.SoWcfAuthenticatedRequest
     {
 
         public CreateDefaultTaskListItemRequest()
         {
         }
 
-        public CreateDefaultTaskListItemRequest(ZenreTix.Services88.Wcf.WcfAppointmentService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfAppointmentService.SoTimeZoneHeader timeZone) :
+        public CreateDefaultTaskListItemRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) :
                 base(soCredentials, timeZone)
         {
         }

@@ -1,7 +1,6 @@
 using System;
 using System.ServiceModel;
 using System.Xml.Serialization;
-using ZenreTix.Services.Versioned.Contract;
 
 namespace ZenreTix.Services88.Wcf.WcfAppointmentService
 {

@@ -11,7 +11,7 @@ namespace ZenreTix.Services88.Wcf.WcfArchiveService {
     /// cannot be passed to the other's constructors.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="CreateDefaultArchiveListResult", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public class CreateDefaultArchiveListResultRequest : ZenreTix.Services88.Wcf.WcfArchiveService.SoWcfAuthenticatedRequest {
+    public class CreateDefaultArchiveListResultRequest : ZenreTix.Services88.Wcf.SoWcfAuthenticatedRequest {
         
         /// <summary>
         /// No body member is declared, so the CreateDefaultArchiveListResult wrapper carries only
@@ -20,47 +20,47 @@ namespace ZenreTix.Services88.Wcf.WcfArchiveService {
         public CreateDefaultArchiveListResultRequest() {
         }
         
-        public CreateDefaultArchiveListResultRequest(ZenreTix.Services88.Wcf.WcfArchiveService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfArchiveService.SoTimeZoneHeader timeZone) : 
+        public CreateDefaultArchiveListResultRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
     }
     
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetActivityFilter", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public class GetActivityFilterRequest : ZenreTix.Services88.Wcf.WcfArchiveService.SoWcfAuthenticatedRequest {
+    public class GetActivityFilterRequest : ZenreTix.Services88.Wcf.SoWcfAuthenticatedRequest {
         
         public GetActivityFilterRequest() {
         }
         
-        public GetActivityFilterRequest(ZenreTix.Services88.Wcf.WcfArchiveService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfArchiveService.SoTimeZoneHeader timeZone) : 
+        public GetActivityFilterRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
     }
     
     [System.ServiceModel.MessageContractAttribute(WrapperName="SetActivityFilter", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public class SetActivityFilterRequest : ZenreTix.Services88.Wcf.WcfArchiveService.SoWcfAuthenticatedRequest {
+    public class SetActivityFilterRequest : ZenreTix.Services88.Wcf.SoWcfAuthenticatedRequest {
         
         /// <summary>
         /// The filter object is held by reference. Edits made to it after construction are
         /// reflected in what gets serialized.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Wcf.WcfArchiveService.ActivityFilter ActivityFilter;
+        public ZenreTix.Services88.ActivityFilter ActivityFilter;
         
         public SetActivityFilterRequest() {
         }
         
-        public SetActivityFilterRequest(ZenreTix.Services88.Wcf.WcfArchiveService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfArchiveService.SoTimeZoneHeader timeZone) : 
+        public SetActivityFilterRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public SetActivityFilterRequest(ZenreTix.Services88.Wcf.WcfArchiveService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfArchiveService.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfArchiveService.ActivityFilter activityFilter) : 
+        public SetActivityFilterRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.ActivityFilter activityFilter) : 
                 base(soCredentials, timeZone) {
             this.ActivityFilter = activityFilter;
         }
     }
     
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetGroupAssociateIds", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public class GetGroupAssociateIdsRequest : ZenreTix.Services88.Wcf.WcfArchiveService.SoWcfAuthenticatedRequest {
+    public class GetGroupAssociateIdsRequest : ZenreTix.Services88.Wcf.SoWcfAuthenticatedRequest {
         
         /// <summary>
         /// Null and an empty array are different values here, and nothing in this class turns one
@@ -72,18 +72,18 @@ namespace ZenreTix.Services88.Wcf.WcfArchiveService {
         public GetGroupAssociateIdsRequest() {
         }
         
-        public GetGroupAssociateIdsRequest(ZenreTix.Services88.Wcf.WcfArchiveService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfArchiveService.SoTimeZoneHeader timeZone) : 
+        public GetGroupAssociateIdsRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public GetGroupAssociateIdsRequest(ZenreTix.Services88.Wcf.WcfArchiveService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfArchiveService.SoTimeZoneHeader timeZone, int[] groupIds) : 
+        public GetGroupAssociateIdsRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, int[] groupIds) : 
                 base(soCredentials, timeZone) {
             this.GroupIds = groupIds;
         }
     }
     
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetArchiveConfiguration", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public class GetArchiveConfigurationRequest : ZenreTix.Services88.Wcf.WcfArchiveService.SoWcfAuthenticatedRequest {
+    public class GetArchiveConfigurationRequest : ZenreTix.Services88.Wcf.SoWcfAuthenticatedRequest {
         
         /// <summary>
         /// GuiName comes first and ProviderName second.
@@ -97,7 +97,7 @@ namespace ZenreTix.Services88.Wcf.WcfArchiveService {
         public GetArchiveConfigurationRequest() {
         }
         
-        public GetArchiveConfigurationRequest(ZenreTix.Services88.Wcf.WcfArchiveService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfArchiveService.SoTimeZoneHeader timeZone) : 
+        public GetArchiveConfigurationRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
@@ -105,7 +105,7 @@ namespace ZenreTix.Services88.Wcf.WcfArchiveService {
         /// Both parameters are strings, so swapping them at a call site compiles but sends each
         /// value in the other's element.
         /// </summary>
-        public GetArchiveConfigurationRequest(ZenreTix.Services88.Wcf.WcfArchiveService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfArchiveService.SoTimeZoneHeader timeZone, string guiName, string providerName) : 
+        public GetArchiveConfigurationRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, string guiName, string providerName) : 
                 base(soCredentials, timeZone) {
             this.GuiName = guiName;
             this.ProviderName = providerName;
@@ -113,7 +113,7 @@ namespace ZenreTix.Services88.Wcf.WcfArchiveService {
     }
     
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetArchiveConfigurationWithContext", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public class GetArchiveConfigurationWithContextRequest : ZenreTix.Services88.Wcf.WcfArchiveService.SoWcfAuthenticatedRequest {
+    public class GetArchiveConfigurationWithContextRequest : ZenreTix.Services88.Wcf.SoWcfAuthenticatedRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
         public string GuiName;
@@ -131,11 +131,11 @@ namespace ZenreTix.Services88.Wcf.WcfArchiveService {
         public GetArchiveConfigurationWithContextRequest() {
         }
         
-        public GetArchiveConfigurationWithContextRequest(ZenreTix.Services88.Wcf.WcfArchiveService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfArchiveService.SoTimeZoneHeader timeZone) : 
+        public GetArchiveConfigurationWithContextRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public GetArchiveConfigurationWithContextRequest(ZenreTix.Services88.Wcf.WcfArchiveService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfArchiveService.SoTimeZoneHeader timeZone, string guiName, string providerName, string context) : 
+        public GetArchiveConfigurationWithContextRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, string guiName, string providerName, string context) : 
                 base(soCredentials, timeZone) {
             this.GuiName = guiName;
             this.ProviderName = providerName;
@@ -144,7 +144,7 @@ namespace ZenreTix.Services88.Wcf.WcfArchiveService {
     }
     
     [System.ServiceModel.MessageContractAttribute(WrapperName="SetColumnWidths", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public class SetColumnWidthsRequest : ZenreTix.Services88.Wcf.WcfArchiveService.SoWcfAuthenticatedRequest {
+    public class SetColumnWidthsRequest : ZenreTix.Services88.Wcf.SoWcfAuthenticatedRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
         public string GuiName;
@@ -159,11 +159,11 @@ namespace ZenreTix.Services88.Wcf.WcfArchiveService {
         public SetColumnWidthsRequest() {
         }
         
-        public SetColumnWidthsRequest(ZenreTix.Services88.Wcf.WcfArchiveService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfArchiveService.SoTimeZoneHeader timeZone) : 
+        public SetColumnWidthsRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public SetColumnWidthsRequest(ZenreTix.Services88.Wcf.WcfArchiveService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfArchiveService.SoTimeZoneHeader timeZone, string guiName, string[] columnWidths) : 
+        public SetColumnWidthsRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, string guiName, string[] columnWidths) : 
                 base(soCredentials, timeZone) {
             this.GuiName = guiName;
             this.ColumnWidths = columnWidths;

@@ -1,5 +1,4 @@
 using System.ServiceModel;
-using ZenreTix.Services88.Utils;
 
 namespace ZenreTix.Services88.Wcf.WcfArchiveService
 {

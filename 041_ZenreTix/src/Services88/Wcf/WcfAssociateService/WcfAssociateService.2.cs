@@ -15,12 +15,12 @@ namespace ZenreTix.Services88.Wcf.WcfAssociateService {
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetAssociateResponse", WrapperNamespace="http://www.crmvendor.example/ws/crm/NetServer/Services88", IsWrapped=true)]
     public class GetAssociateResponse : SoWcfResponse {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.crmvendor.example/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Wcf.Associate Response;
+        public ZenreTix.Services88.Associate Response;
 
         public GetAssociateResponse() {
         }
 
-        public GetAssociateResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.Associate response) : 
+        public GetAssociateResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.Associate response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -33,12 +33,12 @@ namespace ZenreTix.Services88.Wcf.WcfAssociateService {
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetAssociateByPersonIdResponse", WrapperNamespace="http://www.crmvendor.example/ws/crm/NetServer/Services88", IsWrapped=true)]
     public class GetAssociateByPersonIdResponse : SoWcfResponse {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.crmvendor.example/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Wcf.Associate Response;
+        public ZenreTix.Services88.Associate Response;
 
         public GetAssociateByPersonIdResponse() {
         }
 
-        public GetAssociateByPersonIdResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.Associate response) : 
+        public GetAssociateByPersonIdResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.Associate response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -81,12 +81,12 @@ namespace ZenreTix.Services88.Wcf.WcfAssociateService {
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetAssociateListResponse", WrapperNamespace="http://www.crmvendor.example/ws/crm/NetServer/Services88", IsWrapped=true)]
     public class GetAssociateListResponse : SoWcfResponse {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.crmvendor.example/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Wcf.Associate[] Response;
+        public ZenreTix.Services88.Associate[] Response;
 
         public GetAssociateListResponse() {
         }
 
-        public GetAssociateListResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.Associate[] response) : 
+        public GetAssociateListResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.Associate[] response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -99,12 +99,12 @@ namespace ZenreTix.Services88.Wcf.WcfAssociateService {
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetAssociatesByGroupResponse", WrapperNamespace="http://www.crmvendor.example/ws/crm/NetServer/Services88", IsWrapped=true)]
     public class GetAssociatesByGroupResponse : SoWcfResponse {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.crmvendor.example/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Wcf.Associate[] Response;
+        public ZenreTix.Services88.Associate[] Response;
 
         public GetAssociatesByGroupResponse() {
         }
 
-        public GetAssociatesByGroupResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.Associate[] response) : 
+        public GetAssociatesByGroupResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.Associate[] response) : 
                 base(timeZone) {
             this.Response = response;
         }

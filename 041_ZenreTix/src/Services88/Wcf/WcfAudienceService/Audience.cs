@@ -11,7 +11,7 @@ namespace ZenreTix.Services88.Wcf.WcfAudienceService {
     /// changing WrapperName or WrapperNamespace changes the message the service receives.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetMyConfigParameters", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public class GetMyConfigParametersRequest : ZenreTix.Services88.Wcf.WcfAudienceService.SoWcfAuthenticatedRequest {
+    public class GetMyConfigParametersRequest : ZenreTix.Services88.Wcf.SoWcfAuthenticatedRequest {
         
         /// <summary>
         /// This request declares no body member of its own, so only what the base class carries is
@@ -24,7 +24,7 @@ namespace ZenreTix.Services88.Wcf.WcfAudienceService {
         /// Both arguments go straight to the base constructor. This class keeps no copy of them and
         /// checks neither for null.
         /// </summary>
-        public GetMyConfigParametersRequest(ZenreTix.Services88.Wcf.WcfAudienceService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfAudienceService.SoTimeZoneHeader timeZone) : 
+        public GetMyConfigParametersRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
     }
@@ -34,7 +34,7 @@ namespace ZenreTix.Services88.Wcf.WcfAudienceService {
     /// its only child.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetConfigParametersOnPerson", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public class GetConfigParametersOnPersonRequest : ZenreTix.Services88.Wcf.WcfAudienceService.SoWcfAuthenticatedRequest {
+    public class GetConfigParametersOnPersonRequest : ZenreTix.Services88.Wcf.SoWcfAuthenticatedRequest {
         
         /// <summary>
         /// Order fixes this element's position inside the wrapper. A member added later must take a
@@ -49,21 +49,21 @@ namespace ZenreTix.Services88.Wcf.WcfAudienceService {
         public GetConfigParametersOnPersonRequest() {
         }
         
-        public GetConfigParametersOnPersonRequest(ZenreTix.Services88.Wcf.WcfAudienceService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfAudienceService.SoTimeZoneHeader timeZone) : 
+        public GetConfigParametersOnPersonRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
         /// <summary>
         /// The id is stored as given. Zero or negative values are not rejected here.
         /// </summary>
-        public GetConfigParametersOnPersonRequest(ZenreTix.Services88.Wcf.WcfAudienceService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfAudienceService.SoTimeZoneHeader timeZone, int personId) : 
+        public GetConfigParametersOnPersonRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, int personId) : 
                 base(soCredentials, timeZone) {
             this.PersonId = personId;
         }
     }
     
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetAudienceLayoutEntity", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public class GetAudienceLayoutEntityRequest : ZenreTix.Services88.Wcf.WcfAudienceService.SoWcfAuthenticatedRequest {
+    public class GetAudienceLayoutEntityRequest : ZenreTix.Services88.Wcf.SoWcfAuthenticatedRequest {
         
         /// <summary>
         /// Same single-int shape as GetConfigParametersOnPersonRequest. Only the wrapper name and
@@ -75,18 +75,18 @@ namespace ZenreTix.Services88.Wcf.WcfAudienceService {
         public GetAudienceLayoutEntityRequest() {
         }
         
-        public GetAudienceLayoutEntityRequest(ZenreTix.Services88.Wcf.WcfAudienceService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfAudienceService.SoTimeZoneHeader timeZone) : 
+        public GetAudienceLayoutEntityRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public GetAudienceLayoutEntityRequest(ZenreTix.Services88.Wcf.WcfAudienceService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfAudienceService.SoTimeZoneHeader timeZone, int audienceLayoutEntityId) : 
+        public GetAudienceLayoutEntityRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, int audienceLayoutEntityId) : 
                 base(soCredentials, timeZone) {
             this.AudienceLayoutEntityId = audienceLayoutEntityId;
         }
     }
     
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetAudienceLayoutByName", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public class GetAudienceLayoutByNameRequest : ZenreTix.Services88.Wcf.WcfAudienceService.SoWcfAuthenticatedRequest {
+    public class GetAudienceLayoutByNameRequest : ZenreTix.Services88.Wcf.SoWcfAuthenticatedRequest {
         
         /// <summary>
         /// No trimming or case handling happens here. The string goes out exactly as assigned, and
@@ -98,11 +98,11 @@ namespace ZenreTix.Services88.Wcf.WcfAudienceService {
         public GetAudienceLayoutByNameRequest() {
         }
         
-        public GetAudienceLayoutByNameRequest(ZenreTix.Services88.Wcf.WcfAudienceService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfAudienceService.SoTimeZoneHeader timeZone) : 
+        public GetAudienceLayoutByNameRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public GetAudienceLayoutByNameRequest(ZenreTix.Services88.Wcf.WcfAudienceService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfAudienceService.SoTimeZoneHeader timeZone, string layoutName) : 
+        public GetAudienceLayoutByNameRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, string layoutName) : 
                 base(soCredentials, timeZone) {
             this.LayoutName = layoutName;
         }
@@ -112,18 +112,18 @@ namespace ZenreTix.Services88.Wcf.WcfAudienceService {
     /// No body member, as with GetMyConfigParametersRequest. The two differ only in wrapper name.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetMyAudienceLayout", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public class GetMyAudienceLayoutRequest : ZenreTix.Services88.Wcf.WcfAudienceService.SoWcfAuthenticatedRequest {
+    public class GetMyAudienceLayoutRequest : ZenreTix.Services88.Wcf.SoWcfAuthenticatedRequest {
         
         public GetMyAudienceLayoutRequest() {
         }
         
-        public GetMyAudienceLayoutRequest(ZenreTix.Services88.Wcf.WcfAudienceService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfAudienceService.SoTimeZoneHeader timeZone) : 
+        public GetMyAudienceLayoutRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
     }
     
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetAudienceLayoutOnPerson", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public class GetAudienceLayoutOnPersonRequest : ZenreTix.Services88.Wcf.WcfAudienceService.SoWcfAuthenticatedRequest {
+    public class GetAudienceLayoutOnPersonRequest : ZenreTix.Services88.Wcf.SoWcfAuthenticatedRequest {
         
         /// <summary>
         /// Same field name and Order as in GetConfigParametersOnPersonRequest, but the wrapper
@@ -136,11 +136,11 @@ namespace ZenreTix.Services88.Wcf.WcfAudienceService {
         public GetAudienceLayoutOnPersonRequest() {
         }
         
-        public GetAudienceLayoutOnPersonRequest(ZenreTix.Services88.Wcf.WcfAudienceService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfAudienceService.SoTimeZoneHeader timeZone) : 
+        public GetAudienceLayoutOnPersonRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public GetAudienceLayoutOnPersonRequest(ZenreTix.Services88.Wcf.WcfAudienceService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfAudienceService.SoTimeZoneHeader timeZone, int personId) : 
+        public GetAudienceLayoutOnPersonRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, int personId) : 
                 base(soCredentials, timeZone) {
             this.PersonId = personId;
         }
@@ -151,7 +151,7 @@ namespace ZenreTix.Services88.Wcf.WcfAudienceService {
     /// GetAudienceLayoutByNameRequest.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetDefaultProjectImage", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public class GetDefaultProjectImageRequest : ZenreTix.Services88.Wcf.WcfAudienceService.SoWcfAuthenticatedRequest {
+    public class GetDefaultProjectImageRequest : ZenreTix.Services88.Wcf.SoWcfAuthenticatedRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
         public string LayoutName;
@@ -159,18 +159,18 @@ namespace ZenreTix.Services88.Wcf.WcfAudienceService {
         public GetDefaultProjectImageRequest() {
         }
         
-        public GetDefaultProjectImageRequest(ZenreTix.Services88.Wcf.WcfAudienceService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfAudienceService.SoTimeZoneHeader timeZone) : 
+        public GetDefaultProjectImageRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public GetDefaultProjectImageRequest(ZenreTix.Services88.Wcf.WcfAudienceService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfAudienceService.SoTimeZoneHeader timeZone, string layoutName) : 
+        public GetDefaultProjectImageRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, string layoutName) : 
                 base(soCredentials, timeZone) {
             this.LayoutName = layoutName;
         }
     }
     
     [System.ServiceModel.MessageContractAttribute(WrapperName="SetDefaultProjectImage", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public class SetDefaultProjectImageRequest : ZenreTix.Services88.Wcf.WcfAudienceService.SoWcfAuthenticatedRequest {
+    public class SetDefaultProjectImageRequest : ZenreTix.Services88.Wcf.SoWcfAuthenticatedRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
         public string LayoutName;
@@ -185,14 +185,14 @@ namespace ZenreTix.Services88.Wcf.WcfAudienceService {
         public SetDefaultProjectImageRequest() {
         }
         
-        public SetDefaultProjectImageRequest(ZenreTix.Services88.Wcf.WcfAudienceService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfAudienceService.SoTimeZoneHeader timeZone) : 
+        public SetDefaultProjectImageRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
         /// <summary>
         /// The argument order matches the body Order: layoutName, then image.
         /// </summary>
-        public SetDefaultProjectImageRequest(ZenreTix.Services88.Wcf.WcfAudienceService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfAudienceService.SoTimeZoneHeader timeZone, string layoutName, byte[] image) : 
+        public SetDefaultProjectImageRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, string layoutName, byte[] image) : 
                 base(soCredentials, timeZone) {
             this.LayoutName = layoutName;
             // The array reference is stored, not copied. Changes the caller makes to the array
@@ -206,7 +206,7 @@ namespace ZenreTix.Services88.Wcf.WcfAudienceService {
     /// default image the body is meant for.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="SetDefaultPersonImage", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public class SetDefaultPersonImageRequest : ZenreTix.Services88.Wcf.WcfAudienceService.SoWcfAuthenticatedRequest {
+    public class SetDefaultPersonImageRequest : ZenreTix.Services88.Wcf.SoWcfAuthenticatedRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
         public string LayoutName;
@@ -217,11 +217,11 @@ namespace ZenreTix.Services88.Wcf.WcfAudienceService {
         public SetDefaultPersonImageRequest() {
         }
         
-        public SetDefaultPersonImageRequest(ZenreTix.Services88.Wcf.WcfAudienceService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfAudienceService.SoTimeZoneHeader timeZone) : 
+        public SetDefaultPersonImageRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public SetDefaultPersonImageRequest(ZenreTix.Services88.Wcf.WcfAudienceService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfAudienceService.SoTimeZoneHeader timeZone, string layoutName, byte[] image) : 
+        public SetDefaultPersonImageRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, string layoutName, byte[] image) : 
                 base(soCredentials, timeZone) {
             this.LayoutName = layoutName;
             this.Image = image;
@@ -229,7 +229,7 @@ namespace ZenreTix.Services88.Wcf.WcfAudienceService {
     }
     
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetDefaultPersonImage", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public class GetDefaultPersonImageRequest : ZenreTix.Services88.Wcf.WcfAudienceService.SoWcfAuthenticatedRequest {
+    public class GetDefaultPersonImageRequest : ZenreTix.Services88.Wcf.SoWcfAuthenticatedRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
         public string LayoutName;
@@ -237,11 +237,11 @@ namespace ZenreTix.Services88.Wcf.WcfAudienceService {
         public GetDefaultPersonImageRequest() {
         }
         
-        public GetDefaultPersonImageRequest(ZenreTix.Services88.Wcf.WcfAudienceService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfAudienceService.SoTimeZoneHeader timeZone) : 
+        public GetDefaultPersonImageRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public GetDefaultPersonImageRequest(ZenreTix.Services88.Wcf.WcfAudienceService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfAudienceService.SoTimeZoneHeader timeZone, string layoutName) : 
+        public GetDefaultPersonImageRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, string layoutName) : 
                 base(soCredentials, timeZone) {
             this.LayoutName = layoutName;
         }
@@ -252,7 +252,7 @@ namespace ZenreTix.Services88.Wcf.WcfAudienceService {
     /// request type still serializes without error.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="SetDefaultCountryFlag", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public class SetDefaultCountryFlagRequest : ZenreTix.Services88.Wcf.WcfAudienceService.SoWcfAuthenticatedRequest {
+    public class SetDefaultCountryFlagRequest : ZenreTix.Services88.Wcf.SoWcfAuthenticatedRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
         public string LayoutName;
@@ -263,11 +263,11 @@ namespace ZenreTix.Services88.Wcf.WcfAudienceService {
         public SetDefaultCountryFlagRequest() {
         }
         
-        public SetDefaultCountryFlagRequest(ZenreTix.Services88.Wcf.WcfAudienceService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfAudienceService.SoTimeZoneHeader timeZone) : 
+        public SetDefaultCountryFlagRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public SetDefaultCountryFlagRequest(ZenreTix.Services88.Wcf.WcfAudienceService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfAudienceService.SoTimeZoneHeader timeZone, string layoutName, byte[] image) : 
+        public SetDefaultCountryFlagRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, string layoutName, byte[] image) : 
                 base(soCredentials, timeZone) {
             this.LayoutName = layoutName;
             this.Image = image;
@@ -278,7 +278,7 @@ namespace ZenreTix.Services88.Wcf.WcfAudienceService {
     /// The Get counterpart of SetDefaultCountryFlagRequest. It carries LayoutName only.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetDefaultCountryFlag", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public class GetDefaultCountryFlagRequest : ZenreTix.Services88.Wcf.WcfAudienceService.SoWcfAuthenticatedRequest {
+    public class GetDefaultCountryFlagRequest : ZenreTix.Services88.Wcf.SoWcfAuthenticatedRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
         public string LayoutName;
@@ -286,11 +286,11 @@ namespace ZenreTix.Services88.Wcf.WcfAudienceService {
         public GetDefaultCountryFlagRequest() {
         }
         
-        public GetDefaultCountryFlagRequest(ZenreTix.Services88.Wcf.WcfAudienceService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfAudienceService.SoTimeZoneHeader timeZone) : 
+        public GetDefaultCountryFlagRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public GetDefaultCountryFlagRequest(ZenreTix.Services88.Wcf.WcfAudienceService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfAudienceService.SoTimeZoneHeader timeZone, string layoutName) : 
+        public GetDefaultCountryFlagRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, string layoutName) : 
                 base(soCredentials, timeZone) {
             this.LayoutName = layoutName;
         }
@@ -300,7 +300,7 @@ namespace ZenreTix.Services88.Wcf.WcfAudienceService {
     /// GetLogoImage follows the same single-string shape as the other image reads.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetLogoImage", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public class GetLogoImageRequest : ZenreTix.Services88.Wcf.WcfAudienceService.SoWcfAuthenticatedRequest {
+    public class GetLogoImageRequest : ZenreTix.Services88.Wcf.SoWcfAuthenticatedRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
         public string LayoutName;
@@ -308,18 +308,18 @@ namespace ZenreTix.Services88.Wcf.WcfAudienceService {
         public GetLogoImageRequest() {
         }
         
-        public GetLogoImageRequest(ZenreTix.Services88.Wcf.WcfAudienceService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfAudienceService.SoTimeZoneHeader timeZone) : 
+        public GetLogoImageRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public GetLogoImageRequest(ZenreTix.Services88.Wcf.WcfAudienceService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfAudienceService.SoTimeZoneHeader timeZone, string layoutName) : 
+        public GetLogoImageRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, string layoutName) : 
                 base(soCredentials, timeZone) {
             this.LayoutName = layoutName;
         }
     }
     
     [System.ServiceModel.MessageContractAttribute(WrapperName="SetLogoImage", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public class SetLogoImageRequest : ZenreTix.Services88.Wcf.WcfAudienceService.SoWcfAuthenticatedRequest {
+    public class SetLogoImageRequest : ZenreTix.Services88.Wcf.SoWcfAuthenticatedRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
         public string LayoutName;
@@ -330,7 +330,7 @@ namespace ZenreTix.Services88.Wcf.WcfAudienceService {
         public SetLogoImageRequest() {
         }
         
-        public SetLogoImageRequest(ZenreTix.Services88.Wcf.WcfAudienceService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfAudienceService.SoTimeZoneHeader timeZone) : 
+        public SetLogoImageRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
@@ -338,7 +338,7 @@ namespace ZenreTix.Services88.Wcf.WcfAudienceService {
         /// As with the other Set requests, Image is kept by reference and neither argument is
         /// checked for null or empty.
         /// </summary>
-        public SetLogoImageRequest(ZenreTix.Services88.Wcf.WcfAudienceService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfAudienceService.SoTimeZoneHeader timeZone, string layoutName, byte[] image) : 
+        public SetLogoImageRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, string layoutName, byte[] image) : 
                 base(soCredentials, timeZone) {
             this.LayoutName = layoutName;
             this.Image = image;

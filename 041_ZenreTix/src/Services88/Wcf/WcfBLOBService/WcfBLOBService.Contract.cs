@@ -1,6 +1,5 @@
 using System.ServiceModel;
 using ZenreTix.Services88.Wcf;
-using ZenreTix.Services.Versioned;
 
 #pragma warning disable 1591
 
@@ -13,7 +12,7 @@ namespace ZenreTix.Services88.Wcf.WcfBLOBService
         
         /// <remarks/>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Wcf.WcfBLOBService.BlobEntity Response;
+        public ZenreTix.Services88.BlobEntity Response;
         
         /// <summary>
         /// WCF creates the reply through this parameterless constructor and then fills Response
@@ -27,7 +26,7 @@ namespace ZenreTix.Services88.Wcf.WcfBLOBService
         /// The time zone goes to the SoWcfResponse base before Response is set. The returned entity
         /// is stored as given: a null entity is neither checked nor replaced.
         /// </summary>
-        public GetBlobEntityOnProductResponse(ZenreTix.Services.Versioned.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfBLOBService.BlobEntity response) : 
+        public GetBlobEntityOnProductResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.BlobEntity response) : 
                 base(timeZone)
         {
             // This is the only body member, at Order 0, inside the GetBlobEntityOnProductResponse
@@ -54,7 +53,7 @@ namespace ZenreTix.Services88.Wcf.WcfBLOBService
         /// The time zone is the only value this reply carries, and it is handed straight to the
         /// base constructor.
         /// </summary>
-        public ChangePersonImageResponse(ZenreTix.Services.Versioned.SoTimeZoneHeader timeZone) : 
+        public ChangePersonImageResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone)
         {
         }
@@ -80,7 +79,7 @@ namespace ZenreTix.Services88.Wcf.WcfBLOBService
         /// <summary>
         /// The int result is copied by value into the single Order 0 body member.
         /// </summary>
-        public SaveImageStreamResponse(ZenreTix.Services.Versioned.SoTimeZoneHeader timeZone, int response) : 
+        public SaveImageStreamResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, int response) : 
                 base(timeZone)
         {
             // No range check is made here, so negative or zero values reach the caller unchanged.
@@ -109,7 +108,7 @@ namespace ZenreTix.Services88.Wcf.WcfBLOBService
         /// The byte array reference is stored directly, not copied. Changing the array after
         /// construction, and before the reply is serialized, changes what is sent.
         /// </summary>
-        public GetProductImageResponse(ZenreTix.Services.Versioned.SoTimeZoneHeader timeZone, byte[] response) : 
+        public GetProductImageResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, byte[] response) : 
                 base(timeZone)
         {
             // Null and zero-length arrays are both accepted without a check.
@@ -132,7 +131,7 @@ namespace ZenreTix.Services88.Wcf.WcfBLOBService
         /// <summary>
         /// Only the time zone is passed on to the base.
         /// </summary>
-        public SetProductImageResponse(ZenreTix.Services.Versioned.SoTimeZoneHeader timeZone) : 
+        public SetProductImageResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone)
         {
         }
@@ -157,7 +156,7 @@ namespace ZenreTix.Services88.Wcf.WcfBLOBService
         /// <summary>
         /// The array reference is kept as passed, whether it is null, empty or of any length.
         /// </summary>
-        public GetProductThumbnailResponse(ZenreTix.Services.Versioned.SoTimeZoneHeader timeZone, byte[] response) : 
+        public GetProductThumbnailResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, byte[] response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -176,7 +175,7 @@ namespace ZenreTix.Services88.Wcf.WcfBLOBService
         {
         }
         
-        public SetProductThumbnailResponse(ZenreTix.Services.Versioned.SoTimeZoneHeader timeZone) : 
+        public SetProductThumbnailResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone)
         {
         }
@@ -194,7 +193,7 @@ namespace ZenreTix.Services88.Wcf.WcfBLOBService
         {
         }
         
-        public ChangeProductImageResponse(ZenreTix.Services.Versioned.SoTimeZoneHeader timeZone) : 
+        public ChangeProductImageResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone)
         {
         }
@@ -219,7 +218,7 @@ namespace ZenreTix.Services88.Wcf.WcfBLOBService
         /// <summary>
         /// The array reference is stored as passed, with no copy and no null check.
         /// </summary>
-        public GetQuoteLineImageResponse(ZenreTix.Services.Versioned.SoTimeZoneHeader timeZone, byte[] response) : 
+        public GetQuoteLineImageResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, byte[] response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -247,7 +246,7 @@ namespace ZenreTix.Services88.Wcf.WcfBLOBService
         /// The string is stored unchanged. An empty string and null are not normalised into each
         /// other.
         /// </summary>
-        public GetAppDataResponse(ZenreTix.Services.Versioned.SoTimeZoneHeader timeZone, string response) : 
+        public GetAppDataResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, string response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -266,7 +265,7 @@ namespace ZenreTix.Services88.Wcf.WcfBLOBService
         {
         }
         
-        public SetAppDataResponse(ZenreTix.Services.Versioned.SoTimeZoneHeader timeZone) : 
+        public SetAppDataResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone)
         {
         }
@@ -292,7 +291,7 @@ namespace ZenreTix.Services88.Wcf.WcfBLOBService
         /// The array is kept as given. This reply does not itself carry the size, so the caller has
         /// to know what size it asked for.
         /// </summary>
-        public GetPersonImageWithSizeResponse(ZenreTix.Services.Versioned.SoTimeZoneHeader timeZone, byte[] response) : 
+        public GetPersonImageWithSizeResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, byte[] response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -318,7 +317,7 @@ namespace ZenreTix.Services88.Wcf.WcfBLOBService
         /// <summary>
         /// The array is kept as given, and the size is not carried in this reply.
         /// </summary>
-        public GetProjectImageWithSizeResponse(ZenreTix.Services.Versioned.SoTimeZoneHeader timeZone, byte[] response) : 
+        public GetProjectImageWithSizeResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, byte[] response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -344,7 +343,7 @@ namespace ZenreTix.Services88.Wcf.WcfBLOBService
         /// <summary>
         /// The array is kept as given, and the size is not carried in this reply.
         /// </summary>
-        public GetChatImageWithSizeResponse(ZenreTix.Services.Versioned.SoTimeZoneHeader timeZone, byte[] response) : 
+        public GetChatImageWithSizeResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, byte[] response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -370,7 +369,7 @@ namespace ZenreTix.Services88.Wcf.WcfBLOBService
         /// <summary>
         /// The array reference is stored as passed, with no copy and no null check.
         /// </summary>
-        public GetContactImageResponse(ZenreTix.Services.Versioned.SoTimeZoneHeader timeZone, byte[] response) : 
+        public GetContactImageResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, byte[] response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -389,7 +388,7 @@ namespace ZenreTix.Services88.Wcf.WcfBLOBService
         {
         }
         
-        public SetContactImageResponse(ZenreTix.Services.Versioned.SoTimeZoneHeader timeZone) : 
+        public SetContactImageResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone)
         {
         }
@@ -407,7 +406,7 @@ namespace ZenreTix.Services88.Wcf.WcfBLOBService
         {
         }
         
-        public ChangeContactImageResponse(ZenreTix.Services.Versioned.SoTimeZoneHeader timeZone) : 
+        public ChangeContactImageResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone)
         {
         }
@@ -420,7 +419,7 @@ namespace ZenreTix.Services88.Wcf.WcfBLOBService
         
         /// <remarks/>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Wcf.WcfBLOBService.BlobEntity Response;
+        public ZenreTix.Services88.BlobEntity Response;
         
         /// <summary>
         /// WCF uses this constructor when reading the reply, and it leaves Response null.
@@ -432,7 +431,7 @@ namespace ZenreTix.Services88.Wcf.WcfBLOBService
         /// <summary>
         /// The entity is stored by reference, and a null entity is accepted.
         /// </summary>
-        public GetBlobEntityOnContactResponse(ZenreTix.Services.Versioned.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfBLOBService.BlobEntity response) : 
+        public GetBlobEntityOnContactResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.BlobEntity response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -458,7 +457,7 @@ namespace ZenreTix.Services88.Wcf.WcfBLOBService
         /// <summary>
         /// The array is kept as given, and the size is not carried in this reply.
         /// </summary>
-        public GetContactImageWithSizeResponse(ZenreTix.Services.Versioned.SoTimeZoneHeader timeZone, byte[] response) : 
+        public GetContactImageWithSizeResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, byte[] response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -485,7 +484,7 @@ namespace ZenreTix.Services88.Wcf.WcfBLOBService
         /// The batch output is stored by reference. Large outputs are held whole in memory until
         /// the reply is serialized.
         /// </summary>
-        public GetOutputFromBatchResponse(ZenreTix.Services.Versioned.SoTimeZoneHeader timeZone, byte[] response) : 
+        public GetOutputFromBatchResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, byte[] response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -504,7 +503,7 @@ namespace ZenreTix.Services88.Wcf.WcfBLOBService
         {
         }
         
-        public CleanupBatchTaskResponse(ZenreTix.Services.Versioned.SoTimeZoneHeader timeZone) : 
+        public CleanupBatchTaskResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone)
         {
         }

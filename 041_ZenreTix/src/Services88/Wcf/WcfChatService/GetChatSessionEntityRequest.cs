@@ -1,5 +1,4 @@
 using System.ServiceModel;
-using ZenreTix.Services.Versioned.Contract;
 
 namespace ZenreTix.Services88.Wcf.WcfChatService {
     [MessageContract(WrapperName = "GetChatSessionEntity", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]

@@ -3,7 +3,6 @@ using System.ServiceModel;
 using System.Web.Services;
 using System.ServiceModel.Channels;
 using System.Xml.Serialization;
-using ZenreTix.Services88.Versioned;
 
 namespace ZenreTix.Services88.Wcf.WcfConfigurationService {
     /// <summary>
@@ -32,11 +31,11 @@ namespace ZenreTix.Services88.Wcf.WcfConfigurationService {
         /// This overload leaves WindowPosSizeId at the int default of 0, and that 0 is still
         /// written into the body.
         /// </summary>
-        public GetWindowPosSizeRequest(ZenreTix.Services88.Versioned.SoCredentialsHeader soCredentials, ZenreTix.Services88.Versioned.SoTimeZoneHeader timeZone) : 
+        public GetWindowPosSizeRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public GetWindowPosSizeRequest(ZenreTix.Services88.Versioned.SoCredentialsHeader soCredentials, ZenreTix.Services88.Versioned.SoTimeZoneHeader timeZone, int windowPosSizeId) : 
+        public GetWindowPosSizeRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, int windowPosSizeId) : 
                 base(soCredentials, timeZone) {
             this.WindowPosSizeId = windowPosSizeId;
         }
@@ -55,11 +54,11 @@ namespace ZenreTix.Services88.Wcf.WcfConfigurationService {
         public SaveWindowPosSizeRequest() {
         }
         
-        public SaveWindowPosSizeRequest(ZenreTix.Services88.Versioned.SoCredentialsHeader soCredentials, ZenreTix.Services88.Versioned.SoTimeZoneHeader timeZone) : 
+        public SaveWindowPosSizeRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public SaveWindowPosSizeRequest(ZenreTix.Services88.Versioned.SoCredentialsHeader soCredentials, ZenreTix.Services88.Versioned.SoTimeZoneHeader timeZone, WindowPosSize windowPosSize) : 
+        public SaveWindowPosSizeRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, WindowPosSize windowPosSize) : 
                 base(soCredentials, timeZone) {
             this.WindowPosSize = windowPosSize;
         }
@@ -78,11 +77,11 @@ namespace ZenreTix.Services88.Wcf.WcfConfigurationService {
         /// This overload leaves WindowPosSizeId at 0, so the delete request names record 0 unless
         /// the field is set afterwards.
         /// </summary>
-        public DeleteWindowPosSizeRequest(ZenreTix.Services88.Versioned.SoCredentialsHeader soCredentials, ZenreTix.Services88.Versioned.SoTimeZoneHeader timeZone) : 
+        public DeleteWindowPosSizeRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public DeleteWindowPosSizeRequest(ZenreTix.Services88.Versioned.SoCredentialsHeader soCredentials, ZenreTix.Services88.Versioned.SoTimeZoneHeader timeZone, int windowPosSizeId) : 
+        public DeleteWindowPosSizeRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, int windowPosSizeId) : 
                 base(soCredentials, timeZone) {
             this.WindowPosSizeId = windowPosSizeId;
         }
@@ -101,11 +100,11 @@ namespace ZenreTix.Services88.Wcf.WcfConfigurationService {
         public GetWindowPosSizeListRequest() {
         }
         
-        public GetWindowPosSizeListRequest(ZenreTix.Services88.Versioned.SoCredentialsHeader soCredentials, ZenreTix.Services88.Versioned.SoTimeZoneHeader timeZone) : 
+        public GetWindowPosSizeListRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public GetWindowPosSizeListRequest(ZenreTix.Services88.Versioned.SoCredentialsHeader soCredentials, ZenreTix.Services88.Versioned.SoTimeZoneHeader timeZone, int[] windowPosSizeIds) : 
+        public GetWindowPosSizeListRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, int[] windowPosSizeIds) : 
                 base(soCredentials, timeZone) {
             this.WindowPosSizeIds = windowPosSizeIds;
         }
@@ -120,7 +119,7 @@ namespace ZenreTix.Services88.Wcf.WcfConfigurationService {
         public GetMyWindowPosSizesRequest() {
         }
         
-        public GetMyWindowPosSizesRequest(ZenreTix.Services88.Versioned.SoCredentialsHeader soCredentials, ZenreTix.Services88.Versioned.SoTimeZoneHeader timeZone) : 
+        public GetMyWindowPosSizesRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
     }
@@ -137,11 +136,11 @@ namespace ZenreTix.Services88.Wcf.WcfConfigurationService {
         /// <summary>
         /// This overload leaves PersonId at 0, and that 0 is sent as the person to look up.
         /// </summary>
-        public GetWindowPosSizesOnPersonIdRequest(ZenreTix.Services88.Versioned.SoCredentialsHeader soCredentials, ZenreTix.Services88.Versioned.SoTimeZoneHeader timeZone) : 
+        public GetWindowPosSizesOnPersonIdRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public GetWindowPosSizesOnPersonIdRequest(ZenreTix.Services88.Versioned.SoCredentialsHeader soCredentials, ZenreTix.Services88.Versioned.SoTimeZoneHeader timeZone, int personId) : 
+        public GetWindowPosSizesOnPersonIdRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, int personId) : 
                 base(soCredentials, timeZone) {
             this.PersonId = personId;
         }
@@ -159,11 +158,11 @@ namespace ZenreTix.Services88.Wcf.WcfConfigurationService {
         /// <summary>
         /// This overload leaves AssociateId at 0, and that 0 is sent as the associate to look up.
         /// </summary>
-        public GetWindowPosSizesOnAssociateIdRequest(ZenreTix.Services88.Versioned.SoCredentialsHeader soCredentials, ZenreTix.Services88.Versioned.SoTimeZoneHeader timeZone) : 
+        public GetWindowPosSizesOnAssociateIdRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public GetWindowPosSizesOnAssociateIdRequest(ZenreTix.Services88.Versioned.SoCredentialsHeader soCredentials, ZenreTix.Services88.Versioned.SoTimeZoneHeader timeZone, int associateId) : 
+        public GetWindowPosSizesOnAssociateIdRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, int associateId) : 
                 base(soCredentials, timeZone) {
             this.AssociateId = associateId;
         }
@@ -182,11 +181,11 @@ namespace ZenreTix.Services88.Wcf.WcfConfigurationService {
         public SaveWindowPosSizesRequest() {
         }
         
-        public SaveWindowPosSizesRequest(ZenreTix.Services88.Versioned.SoCredentialsHeader soCredentials, ZenreTix.Services88.Versioned.SoTimeZoneHeader timeZone) : 
+        public SaveWindowPosSizesRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public SaveWindowPosSizesRequest(ZenreTix.Services88.Versioned.SoCredentialsHeader soCredentials, ZenreTix.Services88.Versioned.SoTimeZoneHeader timeZone, WindowPosSize[] windowPosSizes) : 
+        public SaveWindowPosSizesRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, WindowPosSize[] windowPosSizes) : 
                 base(soCredentials, timeZone) {
             this.WindowPosSizes = windowPosSizes;
         }

@@ -26,8 +26,8 @@ namespace ZenreTix.Services88.Wcf.WcfConfigurationService
         /// Pass the server time zone to the base class; the delta is stored as given, without being
         /// copied.
         /// </summary>
-        public CreateDefaultConfigurableScreenDeltaResponse(ZenreTix.Services88.Wcf.WcfConfigurationService.SoTimeZoneHeader timeZone,
-                                                      ZenreTix.Services88.Wcf.WcfConfigurationService.ConfigurableScreenDelta response) :
+        public CreateDefaultConfigurableScreenDeltaResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone,
+                                                      ZenreTix.Services88.ConfigurableScreenDelta response) :
                    base(timeZone)
         {
             this.Response = response;
@@ -51,8 +51,8 @@ namespace ZenreTix.Services88.Wcf.WcfConfigurationService
         {
         }
 
-        public SaveConfigurableScreenDeltaResponse(ZenreTix.Services88.Wcf.WcfConfigurationService.SoTimeZoneHeader timeZone,
-                                                      ZenreTix.Services88.Wcf.WcfConfigurationService.ConfigurableScreenDelta response) :
+        public SaveConfigurableScreenDeltaResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone,
+                                                      ZenreTix.Services88.ConfigurableScreenDelta response) :
                    base(timeZone)
         {
             this.Response = response;
@@ -70,7 +70,7 @@ namespace ZenreTix.Services88.Wcf.WcfConfigurationService
         {
         }
 
-        public DeleteConfigurableScreenDeltaResponse(ZenreTix.Services88.Wcf.WcfConfigurationService.SoTimeZoneHeader timeZone) :
+        public DeleteConfigurableScreenDeltaResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) :
                    base(timeZone)
         {
         }
@@ -97,8 +97,8 @@ namespace ZenreTix.Services88.Wcf.WcfConfigurationService
         /// <summary>
         /// The time zone goes to the base class; the entity is kept as passed.
         /// </summary>
-        public CreateDefaultDiaryViewEntityResponse(ZenreTix.Services88.Wcf.WcfConfigurationService.SoTimeZoneHeader timeZone,
-                                                      ZenreTix.Services88.Wcf.WcfConfigurationService.DiaryViewEntity response) :
+        public CreateDefaultDiaryViewEntityResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone,
+                                                      ZenreTix.Services88.DiaryViewEntity response) :
                    base(timeZone)
         {
             this.Response = response;
@@ -118,8 +118,8 @@ namespace ZenreTix.Services88.Wcf.WcfConfigurationService
         {
         }
 
-        public SaveDiaryViewEntityResponse(ZenreTix.Services88.Wcf.WcfConfigurationService.SoTimeZoneHeader timeZone,
-                                                      ZenreTix.Services88.Wcf.WcfConfigurationService.DiaryViewEntity response) :
+        public SaveDiaryViewEntityResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone,
+                                                      ZenreTix.Services88.DiaryViewEntity response) :
                    base(timeZone)
         {
             this.Response = response;
@@ -136,7 +136,7 @@ namespace ZenreTix.Services88.Wcf.WcfConfigurationService
         {
         }
 
-        public DeleteDiaryViewEntityResponse(ZenreTix.Services88.Wcf.WcfConfigurationService.SoTimeZoneHeader timeZone) :
+        public DeleteDiaryViewEntityResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) :
                    base(timeZone)
         {
         }
@@ -159,8 +159,8 @@ namespace ZenreTix.Services88.Wcf.WcfConfigurationService
         {
         }
 
-        public CreateDefaultSystemEventEntityResponse(ZenreTix.Services88.Wcf.WcfConfigurationService.SoTimeZoneHeader timeZone,
-                                                      ZenreTix.Services88.Wcf.WcfConfigurationService.SystemEventEntity response) :
+        public CreateDefaultSystemEventEntityResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone,
+                                                      ZenreTix.Services88.SystemEventEntity response) :
                    base(timeZone)
         {
             this.Response = response;
@@ -180,8 +180,8 @@ namespace ZenreTix.Services88.Wcf.WcfConfigurationService
         {
         }
 
-        public SaveSystemEventEntityResponse(ZenreTix.Services88.Wcf.WcfConfigurationService.SoTimeZoneHeader timeZone,
-                                                      ZenreTix.Services88.Wcf.WcfConfigurationService.SystemEventEntity response) :
+        public SaveSystemEventEntityResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone,
+                                                      ZenreTix.Services88.SystemEventEntity response) :
                    base(timeZone)
         {
             this.Response = response;
@@ -198,7 +198,7 @@ namespace ZenreTix.Services88.Wcf.WcfConfigurationService
         {
         }
 
-        public DeleteSystemEventEntityResponse(ZenreTix.Services88.Wcf.WcfConfigurationService.SoTimeZoneHeader timeZone) :
+        public DeleteSystemEventEntityResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) :
                    base(timeZone)
         {
         }
@@ -218,8 +218,8 @@ namespace ZenreTix.Services88.Wcf.WcfConfigurationService
         {
         }
 
-        public GetConfigurableScreenDeltaResponse(ZenreTix.Services88.Wcf.WcfConfigurationService.SoTimeZoneHeader timeZone,
-                                                      ZenreTix.Services88.Wcf.WcfConfigurationService.ConfigurableScreenDelta response) :
+        public GetConfigurableScreenDeltaResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone,
+                                                      ZenreTix.Services88.ConfigurableScreenDelta response) :
                    base(timeZone)
         {
             this.Response = response;
@@ -243,7 +243,7 @@ namespace ZenreTix.Services88.Wcf.WcfConfigurationService
         {
         }
 
-        public GetScreenConfigurationDeltasResponse(ZenreTix.Services88.Wcf.WcfConfigurationService.SoTimeZoneHeader timeZone, string response) :
+        public GetScreenConfigurationDeltasResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, string response) :
                    base(timeZone)
         {
             this.Response = response;
@@ -264,7 +264,7 @@ namespace ZenreTix.Services88.Wcf.WcfConfigurationService
         {
         }
 
-        public GetScreenConfigurationDeltaResponse(ZenreTix.Services88.Wcf.WcfConfigurationService.SoTimeZoneHeader timeZone,
+        public GetScreenConfigurationDeltaResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone,
                                                       string response) :
                    base(timeZone)
         {
@@ -286,8 +286,8 @@ namespace ZenreTix.Services88.Wcf.WcfConfigurationService
         {
         }
 
-        public GetConfigurableScreenDeltasByDeltaResponse(ZenreTix.Services88.Wcf.WcfConfigurationService.SoTimeZoneHeader timeZone,
-                                                      ZenreTix.Services88.Wcf.WcfConfigurationService.ConfigurableScreenDelta[] response) :
+        public GetConfigurableScreenDeltasByDeltaResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone,
+                                                      ZenreTix.Services88.ConfigurableScreenDelta[] response) :
                    base(timeZone)
         {
             this.Response = response;
@@ -308,8 +308,8 @@ namespace ZenreTix.Services88.Wcf.WcfConfigurationService
         {
         }
 
-        public GetConfigurableScreenDeltasByQueryResponse(ZenreTix.Services88.Wcf.WcfConfigurationService.SoTimeZoneHeader timeZone,
-                                                      ZenreTix.Services88.Wcf.WcfConfigurationService.ConfigurableScreenDelta[] response) :
+        public GetConfigurableScreenDeltasByQueryResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone,
+                                                      ZenreTix.Services88.ConfigurableScreenDelta[] response) :
                    base(timeZone)
         {
             this.Response = response;
@@ -326,7 +326,7 @@ namespace ZenreTix.Services88.Wcf.WcfConfigurationService
         {
         }
 
-        public RebuildUdefDeltasResponse(ZenreTix.Services88.Wcf.WcfConfigurationService.SoTimeZoneHeader timeZone) :
+        public RebuildUdefDeltasResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) :
                    base(timeZone)
         {
         }
@@ -342,7 +342,7 @@ namespace ZenreTix.Services88.Wcf.WcfConfigurationService
         {
         }
 
-        public RebuildWebpanelDeltasResponse(ZenreTix.Services88.Wcf.WcfConfigurationService.SoTimeZoneHeader timeZone) :
+        public RebuildWebpanelDeltasResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) :
                    base(timeZone)
         {
         }
@@ -361,8 +361,8 @@ namespace ZenreTix.Services88.Wcf.WcfConfigurationService
         {
         }
 
-        public SaveAndPublishResponse(ZenreTix.Services88.Wcf.WcfConfigurationService.SoTimeZoneHeader timeZone,
-                                                      ZenreTix.Services88.Wcf.WcfConfigurationService.ConfigurableScreenDelta response) :
+        public SaveAndPublishResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone,
+                                                      ZenreTix.Services88.ConfigurableScreenDelta response) :
                    base(timeZone)
         {
             this.Response = response;
@@ -383,7 +383,7 @@ namespace ZenreTix.Services88.Wcf.WcfConfigurationService
         {
         }
 
-        public GetApplicationConfigurationResponse(ZenreTix.Services88.Wcf.WcfConfigurationService.SoTimeZoneHeader timeZone, string response) :
+        public GetApplicationConfigurationResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, string response) :
                    base(timeZone)
         {
             this.Response = response;

@@ -1,4 +1,3 @@
-using ZenreTix.Services88.NetServer.ServiceProxies;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 

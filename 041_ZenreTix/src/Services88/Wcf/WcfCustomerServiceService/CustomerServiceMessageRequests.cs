@@ -1,6 +1,5 @@
 using System;
 using System.ServiceModel;
-using ZenreTix.Services88.WcfCustomerServiceService;
 
 namespace ZenreTix.Services88.Wcf.WcfCustomerServiceService
 {

@@ -17,7 +17,7 @@ namespace ZenreTix.Services88.Wcf.WcfDashService
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         [XmlElement(IsNullable = true)]
-        public ZenreTix.Services88.Contracts.Dash Response;
+        public ZenreTix.Services88.Dash Response;
 
         public CreateDefaultDashResponse()
         {
@@ -27,7 +27,7 @@ namespace ZenreTix.Services88.Wcf.WcfDashService
         /// Only the time zone and payload are set here; Succeeded stays false until assigned
         /// separately.
         /// </summary>
-        public CreateDefaultDashResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.Contracts.Dash response) 
+        public CreateDefaultDashResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.Dash response) 
             : base(timeZone)
         {
             Response = response;
@@ -43,13 +43,13 @@ namespace ZenreTix.Services88.Wcf.WcfDashService
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
          
-        public ZenreTix.Services88.Contracts.Dash Response;
+        public ZenreTix.Services88.Dash Response;
 
         public SaveDashResponse()
         {
         }
 
-        public SaveDashResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.Contracts.Dash response) 
+        public SaveDashResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.Dash response) 
             : base(timeZone)
         {
             Response = response;
@@ -80,13 +80,13 @@ namespace ZenreTix.Services88.Wcf.WcfDashService
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         [XmlElement(IsNullable = true)]
-        public ZenreTix.Services88.Contracts.DashCollection Response;
+        public ZenreTix.Services88.DashCollection Response;
 
         public CreateDefaultDashCollectionResponse()
         {
         }
 
-        public CreateDefaultDashCollectionResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.Contracts.DashCollection response) 
+        public CreateDefaultDashCollectionResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.DashCollection response) 
             : base(timeZone)
         {
             Response = response;
@@ -102,13 +102,13 @@ namespace ZenreTix.Services88.Wcf.WcfDashService
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         [XmlElement(IsNullable = true)]
-        public ZenreTix.Services88.Contracts.DashTheme Response;
+        public ZenreTix.Services88.DashTheme Response;
 
         public CreateDefaultDashThemeResponse()
         {
         }
 
-        public CreateDefaultDashThemeResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.Contracts.DashTheme response)
+        public CreateDefaultDashThemeResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.DashTheme response)
             : base(timeZone)
         {
             Response = response;
@@ -124,13 +124,13 @@ namespace ZenreTix.Services88.Wcf.WcfDashService
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         
-        public ZenreTix.Services88.Contracts.DashTheme Response;
+        public ZenreTix.Services88.DashTheme Response;
 
         public SaveDashThemeResponse()
         {
         }
 
-        public SaveDashThemeResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.Contracts.DashTheme response) 
+        public SaveDashThemeResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.DashTheme response) 
             : base(timeZone)
         {
             Response = response;
@@ -159,13 +159,13 @@ namespace ZenreTix.Services88.Wcf.WcfDashService
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         [XmlElement(IsNullable = true)]
-        public ZenreTix.Services88.Contracts.DashTile Response;
+        public ZenreTix.Services88.DashTile Response;
 
         public CreateDefaultDashTileResponse()
         {
         }
 
-        public CreateDefaultDashTileResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.Contracts.DashTile response) 
+        public CreateDefaultDashTileResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.DashTile response) 
             : base(timeZone)
         {
             Response = response;
@@ -180,13 +180,13 @@ namespace ZenreTix.Services88.Wcf.WcfDashService
         /// keeps the payload's position stable for clients.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
-        public ZenreTix.Services88.Contracts.DashTile Response;
+        public ZenreTix.Services88.DashTile Response;
 
         public SaveDashTileResponse()
         {
         }
 
-        public SaveDashTileResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.Contracts.DashTile response) 
+        public SaveDashTileResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.DashTile response) 
             : base(timeZone)
         {
             Response = response;

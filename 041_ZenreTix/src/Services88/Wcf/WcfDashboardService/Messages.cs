@@ -16,7 +16,7 @@ namespace ZenreTix.Services88.Wcf.WcfDashboardService
         /// dashboard object.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
-        public ZenreTix.Services88.Wcf.WcfDashboardService.Dashboard Dashboard;
+        public ZenreTix.Services88.Dashboard Dashboard;
 
         /// <summary>
         /// Every member keeps its default here, so Dashboard stays null until it is assigned.
@@ -33,7 +33,7 @@ namespace ZenreTix.Services88.Wcf.WcfDashboardService
         {
         }
 
-        public SaveDashboardRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfDashboardService.Dashboard dashboard) :
+        public SaveDashboardRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services88.Dashboard dashboard) :
                  base(soCredentials, timeZone)
         {
             this.Dashboard = dashboard;
@@ -90,7 +90,7 @@ namespace ZenreTix.Services88.Wcf.WcfDashboardService
     {
 
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
-        public ZenreTix.Services88.Wcf.WcfDashboardService.DashboardTile DashboardTile;
+        public ZenreTix.Services88.DashboardTile DashboardTile;
 
         public SaveDashboardTileRequest()
         {
@@ -101,7 +101,7 @@ namespace ZenreTix.Services88.Wcf.WcfDashboardService
         {
         }
 
-        public SaveDashboardTileRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfDashboardService.DashboardTile dashboardTile) :
+        public SaveDashboardTileRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services88.DashboardTile dashboardTile) :
                  base(soCredentials, timeZone)
         {
             this.DashboardTile = dashboardTile;
@@ -356,7 +356,7 @@ namespace ZenreTix.Services88.Wcf.WcfDashboardService
         /// any of Order 0 to 4 reorders the body for every caller.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 4)]
-        public ZenreTix.Services88.Wcf.WcfDashboardService.VisibleFor[] VisibleFor;
+        public ZenreTix.Services88.VisibleFor[] VisibleFor;
         public CreateNewFromTemplateRequest()
         {
         }
@@ -370,7 +370,7 @@ namespace ZenreTix.Services88.Wcf.WcfDashboardService
         /// The parameters follow body Order 0 to 4. Caption and description are both strings, so
         /// swapping them compiles without any error.
         /// </summary>
-        public CreateNewFromTemplateRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, int dashboardTileId, string caption, string description, int selectionId, ZenreTix.Services88.Wcf.WcfDashboardService.VisibleFor[] visibleFor) :
+        public CreateNewFromTemplateRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, int dashboardTileId, string caption, string description, int selectionId, ZenreTix.Services88.VisibleFor[] visibleFor) :
                  base(soCredentials, timeZone)
         {
             this.DashboardTileId = dashboardTileId;

@@ -34,7 +34,7 @@ namespace ZenreTix.Services88.Wcf.WcfDatabaseTableService
         public string[][] Data;
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 4)]
-        public ZenreTix.Services88.Wcf.WcfDatabaseTableService.UpsertNomatchAction NomatchAction;
+        public ZenreTix.Services88.UpsertNomatchAction NomatchAction;
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 5)]
         public bool ReturnRowStatus;
@@ -48,21 +48,21 @@ namespace ZenreTix.Services88.Wcf.WcfDatabaseTableService
         /// ReturnRowStatus false.
         /// </summary>
         public UpsertRequest(
-            ZenreTix.Services88.Wcf.WcfDatabaseTableService.SoCredentialsHeader soCredentials,
-            ZenreTix.Services88.Wcf.WcfDatabaseTableService.SoTimeZoneHeader timeZone) :
+            ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials,
+            ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) :
 
                 base(soCredentials,
                         timeZone)
         {
         }
         public UpsertRequest(
-            ZenreTix.Services88.Wcf.WcfDatabaseTableService.SoCredentialsHeader soCredentials,
-            ZenreTix.Services88.Wcf.WcfDatabaseTableService.SoTimeZoneHeader timeZone,
+            ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials,
+            ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone,
             string tableName,
             string[] columns,
             string[] keys,
             string[][] data,
-            ZenreTix.Services88.Wcf.WcfDatabaseTableService.UpsertNomatchAction nomatchAction,
+            ZenreTix.Services88.UpsertNomatchAction nomatchAction,
             bool returnRowStatus) :
 
                 base(soCredentials,
@@ -96,16 +96,16 @@ namespace ZenreTix.Services88.Wcf.WcfDatabaseTableService
         }
 
         public DeleteRequest(
-            ZenreTix.Services88.Wcf.WcfDatabaseTableService.SoCredentialsHeader soCredentials,
-            ZenreTix.Services88.Wcf.WcfDatabaseTableService.SoTimeZoneHeader timeZone) :
+            ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials,
+            ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) :
 
                 base(soCredentials,
                         timeZone)
         {
         }
         public DeleteRequest(
-            ZenreTix.Services88.Wcf.WcfDatabaseTableService.SoCredentialsHeader soCredentials,
-            ZenreTix.Services88.Wcf.WcfDatabaseTableService.SoTimeZoneHeader timeZone,
+            ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials,
+            ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone,
             string tableName,
             int[] iDs) :
 

@@ -1,5 +1,4 @@
 using System.ServiceModel;
-using ZenreTix.Services88.Wcf.WcfGenericService;
 using System.Xml.Serialization;
 
 namespace ZenreTix.Services88.Wcf.WcfDocumentService

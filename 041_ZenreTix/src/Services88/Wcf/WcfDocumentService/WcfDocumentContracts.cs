@@ -1,5 +1,4 @@
 using System.ServiceModel;
-using ZenreTix.Services88.Data.Message.Document;
 
 
 namespace ZenreTix.Services88.Wcf.WcfDocumentService

@@ -298,7 +298,7 @@ namespace ZenreTix.Services88.Wcf.WcfDocumentService {
         /// reference unambiguous.
         /// </summary>
         [System.ServiceModel.MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
-        public global::ZenreTix.Services88.Wcf.WcfDocumentService.DocumentEntity DocumentEntity;
+        public ZenreTix.Services88.DocumentEntity DocumentEntity;
         public ValidateDocumentEntityRequest() {
         }
         public ValidateDocumentEntityRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone) :
@@ -308,7 +308,7 @@ namespace ZenreTix.Services88.Wcf.WcfDocumentService {
         /// The entity is stored by reference; changes to it before sending are reflected in the
         /// message.
         /// </summary>
-        public ValidateDocumentEntityRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, global::ZenreTix.Services88.Wcf.WcfDocumentService.DocumentEntity documentEntity) :
+        public ValidateDocumentEntityRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services88.DocumentEntity documentEntity) :
                 base(soCredentials, timeZone) {
             this.DocumentEntity = documentEntity;
         }

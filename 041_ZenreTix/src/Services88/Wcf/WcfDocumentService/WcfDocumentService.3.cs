@@ -9,14 +9,14 @@ namespace ZenreTix.Services88.Wcf.WcfDocumentService {
     /// either breaks the contract with the service. Renaming the class alone does not.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetProjectDocumentsByTemplateTypesResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public class GetProjectDocumentsByTemplateTypesResponse : ZenreTix.Services88.Wcf.WcfRequestResponse.SoWcfResponse {
+    public class GetProjectDocumentsByTemplateTypesResponse : ZenreTix.Services88.Wcf.SoWcfResponse {
         
         /// <summary>
         /// Order=0 makes this the first and only body part inside the wrapper. A body member added
         /// later needs a higher Order to keep the element sequence fixed.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Wcf.WcfDocumentService.Document[] Response;
+        public ZenreTix.Services88.Document[] Response;
         
         /// <summary>
         /// WCF builds the message through this parameterless constructor when it reads a reply,
@@ -30,7 +30,7 @@ namespace ZenreTix.Services88.Wcf.WcfDocumentService {
         /// The time zone goes to the base response type and is not placed in the body. Only the
         /// document array travels as the body member.
         /// </summary>
-        public GetProjectDocumentsByTemplateTypesResponse(ZenreTix.Services88.Wcf.WcfCommon.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfDocumentService.Document[] response) : 
+        public GetProjectDocumentsByTemplateTypesResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.Document[] response) : 
                 base(timeZone) {
             // The array is kept by reference, not copied. Changes the caller makes to it
             // afterwards show up in this message.
@@ -43,30 +43,30 @@ namespace ZenreTix.Services88.Wcf.WcfDocumentService {
     /// replies apart on the wire.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetProjectDocumentsByTemplateTypeResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public class GetProjectDocumentsByTemplateTypeResponse : ZenreTix.Services88.Wcf.WcfRequestResponse.SoWcfResponse {
+    public class GetProjectDocumentsByTemplateTypeResponse : ZenreTix.Services88.Wcf.SoWcfResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Wcf.WcfDocumentService.Document[] Response;
+        public ZenreTix.Services88.Document[] Response;
         
         public GetProjectDocumentsByTemplateTypeResponse() {
         }
         
-        public GetProjectDocumentsByTemplateTypeResponse(ZenreTix.Services88.Wcf.WcfCommon.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfDocumentService.Document[] response) : 
+        public GetProjectDocumentsByTemplateTypeResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.Document[] response) : 
                 base(timeZone) {
             this.Response = response;
         }
     }
 
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetProjectDocumentsByTemplateHeadingResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public class GetProjectDocumentsByTemplateHeadingResponse : ZenreTix.Services88.Wcf.WcfRequestResponse.SoWcfResponse {
+    public class GetProjectDocumentsByTemplateHeadingResponse : ZenreTix.Services88.Wcf.SoWcfResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Wcf.WcfDocumentService.Document[] Response;
+        public ZenreTix.Services88.Document[] Response;
         
         public GetProjectDocumentsByTemplateHeadingResponse() {
         }
         
-        public GetProjectDocumentsByTemplateHeadingResponse(ZenreTix.Services88.Wcf.WcfCommon.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfDocumentService.Document[] response) : 
+        public GetProjectDocumentsByTemplateHeadingResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.Document[] response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -77,60 +77,60 @@ namespace ZenreTix.Services88.Wcf.WcfDocumentService {
     /// be null or empty.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetProjectDocumentsResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public class GetProjectDocumentsResponse : ZenreTix.Services88.Wcf.WcfRequestResponse.SoWcfResponse {
+    public class GetProjectDocumentsResponse : ZenreTix.Services88.Wcf.SoWcfResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Wcf.WcfDocumentService.Document[] Response;
+        public ZenreTix.Services88.Document[] Response;
         
         public GetProjectDocumentsResponse() {
         }
         
-        public GetProjectDocumentsResponse(ZenreTix.Services88.Wcf.WcfCommon.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfDocumentService.Document[] response) : 
+        public GetProjectDocumentsResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.Document[] response) : 
                 base(timeZone) {
             this.Response = response;
         }
     }
 
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetPersonDocumentsByTemplateTypesResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public class GetPersonDocumentsByTemplateTypesResponse : ZenreTix.Services88.Wcf.WcfRequestResponse.SoWcfResponse {
+    public class GetPersonDocumentsByTemplateTypesResponse : ZenreTix.Services88.Wcf.SoWcfResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Wcf.WcfDocumentService.Document[] Response;
+        public ZenreTix.Services88.Document[] Response;
         
         public GetPersonDocumentsByTemplateTypesResponse() {
         }
         
-        public GetPersonDocumentsByTemplateTypesResponse(ZenreTix.Services88.Wcf.WcfCommon.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfDocumentService.Document[] response) : 
+        public GetPersonDocumentsByTemplateTypesResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.Document[] response) : 
                 base(timeZone) {
             this.Response = response;
         }
     }
 
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetPersonDocumentsByTemplateTypeResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public class GetPersonDocumentsByTemplateTypeResponse : ZenreTix.Services88.Wcf.WcfRequestResponse.SoWcfResponse {
+    public class GetPersonDocumentsByTemplateTypeResponse : ZenreTix.Services88.Wcf.SoWcfResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Wcf.WcfDocumentService.Document[] Response;
+        public ZenreTix.Services88.Document[] Response;
         
         public GetPersonDocumentsByTemplateTypeResponse() {
         }
         
-        public GetPersonDocumentsByTemplateTypeResponse(ZenreTix.Services88.Wcf.WcfCommon.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfDocumentService.Document[] response) : 
+        public GetPersonDocumentsByTemplateTypeResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.Document[] response) : 
                 base(timeZone) {
             this.Response = response;
         }
     }
 
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetPersonDocumentsByTemplateHeadingResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public class GetPersonDocumentsByTemplateHeadingResponse : ZenreTix.Services88.Wcf.WcfRequestResponse.SoWcfResponse {
+    public class GetPersonDocumentsByTemplateHeadingResponse : ZenreTix.Services88.Wcf.SoWcfResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Wcf.WcfDocumentService.Document[] Response;
+        public ZenreTix.Services88.Document[] Response;
         
         public GetPersonDocumentsByTemplateHeadingResponse() {
         }
         
-        public GetPersonDocumentsByTemplateHeadingResponse(ZenreTix.Services88.Wcf.WcfCommon.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfDocumentService.Document[] response) : 
+        public GetPersonDocumentsByTemplateHeadingResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.Document[] response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -141,15 +141,15 @@ namespace ZenreTix.Services88.Wcf.WcfDocumentService {
     /// the same Document array.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetPersonDocumentsByDateResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public class GetPersonDocumentsByDateResponse : ZenreTix.Services88.Wcf.WcfRequestResponse.SoWcfResponse {
+    public class GetPersonDocumentsByDateResponse : ZenreTix.Services88.Wcf.SoWcfResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Wcf.WcfDocumentService.Document[] Response;
+        public ZenreTix.Services88.Document[] Response;
         
         public GetPersonDocumentsByDateResponse() {
         }
         
-        public GetPersonDocumentsByDateResponse(ZenreTix.Services88.Wcf.WcfCommon.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfDocumentService.Document[] response) : 
+        public GetPersonDocumentsByDateResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.Document[] response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -160,15 +160,15 @@ namespace ZenreTix.Services88.Wcf.WcfDocumentService {
     /// Document array.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetDocumentsByTemplateHeadingResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public class GetDocumentsByTemplateHeadingResponse : ZenreTix.Services88.Wcf.WcfRequestResponse.SoWcfResponse {
+    public class GetDocumentsByTemplateHeadingResponse : ZenreTix.Services88.Wcf.SoWcfResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Wcf.WcfDocumentService.Document[] Response;
+        public ZenreTix.Services88.Document[] Response;
         
         public GetDocumentsByTemplateHeadingResponse() {
         }
         
-        public GetDocumentsByTemplateHeadingResponse(ZenreTix.Services88.Wcf.WcfCommon.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfDocumentService.Document[] response) : 
+        public GetDocumentsByTemplateHeadingResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.Document[] response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -179,10 +179,10 @@ namespace ZenreTix.Services88.Wcf.WcfDocumentService {
     /// than for an empty list.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetSuggestedDocumentEntityResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public class GetSuggestedDocumentEntityResponse : ZenreTix.Services88.Wcf.WcfRequestResponse.SoWcfResponse {
+    public class GetSuggestedDocumentEntityResponse : ZenreTix.Services88.Wcf.SoWcfResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Wcf.WcfDocumentService.SuggestedDocumentEntity Response;
+        public ZenreTix.Services88.SuggestedDocumentEntity Response;
         
         public GetSuggestedDocumentEntityResponse() {
         }
@@ -190,7 +190,7 @@ namespace ZenreTix.Services88.Wcf.WcfDocumentService {
         /// <summary>
         /// The time zone goes to the base type and the entity becomes the only body part.
         /// </summary>
-        public GetSuggestedDocumentEntityResponse(ZenreTix.Services88.Wcf.WcfCommon.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfDocumentService.SuggestedDocumentEntity response) : 
+        public GetSuggestedDocumentEntityResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.SuggestedDocumentEntity response) : 
                 base(timeZone) {
             this.Response = response;
         }

@@ -4,7 +4,6 @@ using System.Xml.Serialization;
 using ZenreTix.CRM.Services;
 using ZenreTix.InfoStore;
 using ZenreTix.Services;
-using ZenreTix.Services.Versioned;
 
 namespace ZenreTix.Services88.Wcf.WcfDocumentService
 {

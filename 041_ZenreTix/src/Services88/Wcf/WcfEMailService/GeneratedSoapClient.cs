@@ -15,7 +15,7 @@ namespace ZenreTix.Services88.Wcf.WcfEMailService
         /// ascending Order, so renumbering changes the element sequence the server expects.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Wcf.WcfEMailService.SyncUserAccount[] SyncUserAccounts;
+        public ZenreTix.Services88.SyncUserAccount[] SyncUserAccounts;
         
         /// <summary>
         /// Leaves SyncUserAccounts null, so a request built this way carries no accounts unless the
@@ -35,7 +35,7 @@ namespace ZenreTix.Services88.Wcf.WcfEMailService
         /// The array is stored by reference, not copied, so changes the caller makes to it before
         /// the request is sent end up in the message.
         /// </summary>
-        public SyncEmailAccountsRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfEMailService.SyncUserAccount[] syncUserAccounts) : base(soCredentials, timeZone) {
+        public SyncEmailAccountsRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services88.SyncUserAccount[] syncUserAccounts) : base(soCredentials, timeZone) {
             this.SyncUserAccounts = syncUserAccounts;
         }
     }
@@ -85,7 +85,7 @@ namespace ZenreTix.Services88.Wcf.WcfSelectionService
     public class SaveSelectionEntityRequest : SoWcfAuthenticatedRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Wcf.WcfSelectionService.SelectionEntity SelectionEntity;
+        public ZenreTix.Services88.SelectionEntity SelectionEntity;
         
         public SaveSelectionEntityRequest() {
         }
@@ -93,7 +93,7 @@ namespace ZenreTix.Services88.Wcf.WcfSelectionService
         public SaveSelectionEntityRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone) : base(soCredentials, timeZone) {
         }
         
-        public SaveSelectionEntityRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfSelectionService.SelectionEntity selectionEntity) : base(soCredentials, timeZone) {
+        public SaveSelectionEntityRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services88.SelectionEntity selectionEntity) : base(soCredentials, timeZone) {
             this.SelectionEntity = selectionEntity;
         }
     }
@@ -174,7 +174,7 @@ namespace ZenreTix.Services88.Wcf.WcfSelectionService
         public string Name;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=2)]
-        public ZenreTix.Services88.Wcf.WcfSelectionService.SelectionType TargetSelectionType;
+        public ZenreTix.Services88.SelectionType TargetSelectionType;
         
         /// <summary>
         /// Defaults to false when the parameterless or two-argument constructor is used, so members
@@ -197,7 +197,7 @@ namespace ZenreTix.Services88.Wcf.WcfSelectionService
         /// The arguments are assigned in the same sequence as the Order values of the members they
         /// fill.
         /// </summary>
-        public CreateContactSelectionFromSelectionRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, int selectionId, string name, ZenreTix.Services88.Wcf.WcfSelectionService.SelectionType targetSelectionType, bool copyMembers) : base(soCredentials, timeZone) {
+        public CreateContactSelectionFromSelectionRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, int selectionId, string name, ZenreTix.Services88.SelectionType targetSelectionType, bool copyMembers) : base(soCredentials, timeZone) {
             this.SelectionId = selectionId;
             this.Name = name;
             this.TargetSelectionType = targetSelectionType;
@@ -213,7 +213,7 @@ namespace ZenreTix.Services88.Wcf.WcfSelectionService
         /// array is still a valid value for the field.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Wcf.WcfSelectionService.ContactPersonId[] ContactPersonIds;
+        public ZenreTix.Services88.ContactPersonId[] ContactPersonIds;
         
         public CreateTemporaryContactSelectionFromContactPersonIdsRequest() {
         }
@@ -224,7 +224,7 @@ namespace ZenreTix.Services88.Wcf.WcfSelectionService
         /// <summary>
         /// The array is stored by reference, not copied.
         /// </summary>
-        public CreateTemporaryContactSelectionFromContactPersonIdsRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfSelectionService.ContactPersonId[] contactPersonIds) : base(soCredentials, timeZone) {
+        public CreateTemporaryContactSelectionFromContactPersonIdsRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services88.ContactPersonId[] contactPersonIds) : base(soCredentials, timeZone) {
             this.ContactPersonIds = contactPersonIds;
         }
     }
@@ -322,7 +322,7 @@ namespace ZenreTix.Services88.Wcf.WcfSelectionService
         /// the reference is kept, not copied.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Wcf.WcfSelectionService.ContactPersonId[] ContactPersonIds;
+        public ZenreTix.Services88.ContactPersonId[] ContactPersonIds;
         
         public GetRecipientStatisticsFromContactPersonIdsRequest() {
         }
@@ -330,7 +330,7 @@ namespace ZenreTix.Services88.Wcf.WcfSelectionService
         public GetRecipientStatisticsFromContactPersonIdsRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone) : base(soCredentials, timeZone) {
         }
         
-        public GetRecipientStatisticsFromContactPersonIdsRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfSelectionService.ContactPersonId[] contactPersonIds) : base(soCredentials, timeZone) {
+        public GetRecipientStatisticsFromContactPersonIdsRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services88.ContactPersonId[] contactPersonIds) : base(soCredentials, timeZone) {
             this.ContactPersonIds = contactPersonIds;
         }
     }
@@ -345,7 +345,7 @@ namespace ZenreTix.Services88.Wcf.WcfSelectionService
         public int SelectionId;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=1)]
-        public ZenreTix.Services88.Wcf.WcfSelectionService.ContactPersonId[] ContactPersonIds;
+        public ZenreTix.Services88.ContactPersonId[] ContactPersonIds;
         
         public AddContactSelectionMembersRequest() {
         }
@@ -357,7 +357,7 @@ namespace ZenreTix.Services88.Wcf.WcfSelectionService
         /// The array is stored by reference, so later changes to it by the caller appear in the
         /// request.
         /// </summary>
-        public AddContactSelectionMembersRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, int selectionId, ZenreTix.Services88.Wcf.WcfSelectionService.ContactPersonId[] contactPersonIds) : base(soCredentials, timeZone) {
+        public AddContactSelectionMembersRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, int selectionId, ZenreTix.Services88.ContactPersonId[] contactPersonIds) : base(soCredentials, timeZone) {
             this.SelectionId = selectionId;
             this.ContactPersonIds = contactPersonIds;
         }
@@ -374,7 +374,7 @@ namespace ZenreTix.Services88.Wcf.WcfSelectionService
         /// the two operations apart.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=1)]
-        public ZenreTix.Services88.Wcf.WcfSelectionService.ContactPersonId[] ContactPersonIds;
+        public ZenreTix.Services88.ContactPersonId[] ContactPersonIds;
         
         public RemoveContactSelectionMembersRequest() {
         }
@@ -385,7 +385,7 @@ namespace ZenreTix.Services88.Wcf.WcfSelectionService
         /// <summary>
         /// The array is stored by reference, not copied.
         /// </summary>
-        public RemoveContactSelectionMembersRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, int selectionId, ZenreTix.Services88.Wcf.WcfSelectionService.ContactPersonId[] contactPersonIds) : base(soCredentials, timeZone) {
+        public RemoveContactSelectionMembersRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, int selectionId, ZenreTix.Services88.ContactPersonId[] contactPersonIds) : base(soCredentials, timeZone) {
             this.SelectionId = selectionId;
             this.ContactPersonIds = contactPersonIds;
         }

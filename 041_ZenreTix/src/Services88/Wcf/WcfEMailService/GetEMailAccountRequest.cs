@@ -1,5 +1,4 @@
 using System;
-using ZenreTix.Services88.Contract.EMailService;
 using System.ServiceModel;
 
 namespace ZenreTix.Services88.Wcf.WcfEMailService

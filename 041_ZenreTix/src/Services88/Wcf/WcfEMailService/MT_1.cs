@@ -3,9 +3,7 @@ using System.Xml.Schema;
 using System.ServiceModel;
 using System.Web.Services;
 using System.Web.Services.Protocols;
-using ZenreTix.Services88.Contract;
 using ZenreTix.Services88;
-using ZenreTix.Services88.Headers;
 
 namespace ZenreTix.Services88.Wcf.WcfEMailService
 {

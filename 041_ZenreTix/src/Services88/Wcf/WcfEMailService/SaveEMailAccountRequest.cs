@@ -1,4 +1,3 @@
-using ZenreTix.Services88.Contract.EMailService;
 using System.ServiceModel;
 
 namespace ZenreTix.Services88.Wcf.WcfEMailService

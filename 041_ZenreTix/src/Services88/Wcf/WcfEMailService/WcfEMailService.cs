@@ -4,7 +4,6 @@ using System.Xml.Serialization;
 using ZenreTix;
 using ZenreTix.SoapFault;
 using ZenreTix.Services8;
-using ZenreTix.Services88.Wcf.ServiceModel;
 
 namespace ZenreTix.Services88.Wcf.WcfEMailService
 {

@@ -1,4 +1,3 @@
-using ZenreTix.Services88.Wcf.Services.SyncEmail;
 using System;
 using System.ServiceModel;
 using System.Web;

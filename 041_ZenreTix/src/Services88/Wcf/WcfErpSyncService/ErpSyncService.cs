@@ -4,7 +4,6 @@ using System.Xml.Serialization;
 using ZenreTix.CRM.Services;
 using ZenreTix.CRM.Services.Helpers;
 using ZenreTix.Services88.Wcf;
-using ZenreTix.Services.Versioned.Contract;
 namespace ZenreTix.Services88.Wcf.WcfErpSyncService
 {
 	#region "ErpSyncService"

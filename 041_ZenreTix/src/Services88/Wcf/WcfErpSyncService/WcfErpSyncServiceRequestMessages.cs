@@ -1,4 +1,3 @@
-using ZenreTix.Services88.Messages;
 using System;
 using System.Web;
 using System.Xml.Serialization;

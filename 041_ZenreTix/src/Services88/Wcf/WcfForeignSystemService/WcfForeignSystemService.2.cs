@@ -14,7 +14,7 @@ namespace ZenreTix.Services88.Wcf.WcfForeignSystemService
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.ServiceModel.MessageContractAttribute(WrapperName = "GetKeyByValueAndIdentifier", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
-    public partial class GetKeyByValueAndIdentifierRequest : ZenreTix.Services88.Wcf.WcfForeignSystemService.SoWcfAuthenticatedRequest {
+    public partial class GetKeyByValueAndIdentifierRequest : ZenreTix.Services88.Wcf.SoWcfAuthenticatedRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
@@ -43,11 +43,11 @@ namespace ZenreTix.Services88.Wcf.WcfForeignSystemService
         public GetKeyByValueAndIdentifierRequest() {
         }
         
-        public GetKeyByValueAndIdentifierRequest(ZenreTix.Services88.Wcf.WcfForeignSystemService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfForeignSystemService.SoTimeZoneHeader timeZone) : 
+        public GetKeyByValueAndIdentifierRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public GetKeyByValueAndIdentifierRequest(ZenreTix.Services88.Wcf.WcfForeignSystemService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfForeignSystemService.SoTimeZoneHeader timeZone, string applicationName, string deviceName, string deviceIdentifier, string keyName, string keyValue, string tableName) : 
+        public GetKeyByValueAndIdentifierRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, string applicationName, string deviceName, string deviceIdentifier, string keyName, string keyValue, string tableName) : 
                 base(soCredentials, timeZone) {
             this.ApplicationName = applicationName;
             this.DeviceName = deviceName;
@@ -63,7 +63,7 @@ namespace ZenreTix.Services88.Wcf.WcfForeignSystemService
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.ServiceModel.MessageContractAttribute(WrapperName = "GetAllForeignKeysOnEntity", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
-    public partial class GetAllForeignKeysOnEntityRequest : ZenreTix.Services88.Wcf.WcfForeignSystemService.SoWcfAuthenticatedRequest {
+    public partial class GetAllForeignKeysOnEntityRequest : ZenreTix.Services88.Wcf.SoWcfAuthenticatedRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
@@ -76,11 +76,11 @@ namespace ZenreTix.Services88.Wcf.WcfForeignSystemService
         public GetAllForeignKeysOnEntityRequest() {
         }
         
-        public GetAllForeignKeysOnEntityRequest(ZenreTix.Services88.Wcf.WcfForeignSystemService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfForeignSystemService.SoTimeZoneHeader timeZone) : 
+        public GetAllForeignKeysOnEntityRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public GetAllForeignKeysOnEntityRequest(ZenreTix.Services88.Wcf.WcfForeignSystemService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfForeignSystemService.SoTimeZoneHeader timeZone, string entityType, int entityId) : 
+        public GetAllForeignKeysOnEntityRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, string entityType, int entityId) : 
                 base(soCredentials, timeZone) {
             this.EntityType = entityType;
             this.EntityId = entityId;
@@ -92,7 +92,7 @@ namespace ZenreTix.Services88.Wcf.WcfForeignSystemService
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.ServiceModel.MessageContractAttribute(WrapperName = "GetForeignDevice", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
-    public partial class GetForeignDeviceRequest : ZenreTix.Services88.Wcf.WcfForeignSystemService.SoWcfAuthenticatedRequest {
+    public partial class GetForeignDeviceRequest : ZenreTix.Services88.Wcf.SoWcfAuthenticatedRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
@@ -101,11 +101,11 @@ namespace ZenreTix.Services88.Wcf.WcfForeignSystemService
         public GetForeignDeviceRequest() {
         }
         
-        public GetForeignDeviceRequest(ZenreTix.Services88.Wcf.WcfForeignSystemService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfForeignSystemService.SoTimeZoneHeader timeZone) : 
+        public GetForeignDeviceRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public GetForeignDeviceRequest(ZenreTix.Services88.Wcf.WcfForeignSystemService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfForeignSystemService.SoTimeZoneHeader timeZone, int foreignDeviceId) : 
+        public GetForeignDeviceRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, int foreignDeviceId) : 
                 base(soCredentials, timeZone) {
             this.ForeignDeviceId = foreignDeviceId;
         }
@@ -116,11 +116,11 @@ namespace ZenreTix.Services88.Wcf.WcfForeignSystemService
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.ServiceModel.MessageContractAttribute(WrapperName = "SaveForeignDevice", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
-    public partial class SaveForeignDeviceRequest : ZenreTix.Services88.Wcf.WcfForeignSystemService.SoWcfAuthenticatedRequest {
+    public partial class SaveForeignDeviceRequest : ZenreTix.Services88.Wcf.SoWcfAuthenticatedRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
-        public ZenreTix.Services88.Wcf.WcfForeignSystemService.ForeignDevice ForeignDevice;
+        public ZenreTix.Services88.ForeignDevice ForeignDevice;
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=1)]
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
@@ -129,11 +129,11 @@ namespace ZenreTix.Services88.Wcf.WcfForeignSystemService
         public SaveForeignDeviceRequest() {
         }
         
-        public SaveForeignDeviceRequest(ZenreTix.Services88.Wcf.WcfForeignSystemService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfForeignSystemService.SoTimeZoneHeader timeZone) : 
+        public SaveForeignDeviceRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
 
-        public SaveForeignDeviceRequest(ZenreTix.Services88.Wcf.WcfForeignSystemService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfForeignSystemService.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfForeignSystemService.ForeignDevice foreignDevice, string applicationName) : 
+        public SaveForeignDeviceRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.ForeignDevice foreignDevice, string applicationName) : 
                 base(soCredentials, timeZone) {
             this.ForeignDevice = foreignDevice;
             this.ApplicationName = applicationName;
@@ -145,11 +145,11 @@ namespace ZenreTix.Services88.Wcf.WcfForeignSystemService
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.ServiceModel.MessageContractAttribute(WrapperName = "DeleteForeignDevice", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
-    public partial class DeleteForeignDeviceRequest : ZenreTix.Services88.Wcf.WcfForeignSystemService.SoWcfAuthenticatedRequest {
+    public partial class DeleteForeignDeviceRequest : ZenreTix.Services88.Wcf.SoWcfAuthenticatedRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
-        public ZenreTix.Services88.Wcf.WcfForeignSystemService.ForeignDevice ForeignDevice;
+        public ZenreTix.Services88.ForeignDevice ForeignDevice;
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=1)]
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
@@ -158,11 +158,11 @@ namespace ZenreTix.Services88.Wcf.WcfForeignSystemService
         public DeleteForeignDeviceRequest() {
         }
         
-        public DeleteForeignDeviceRequest(ZenreTix.Services88.Wcf.WcfForeignSystemService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfForeignSystemService.SoTimeZoneHeader timeZone) : 
+        public DeleteForeignDeviceRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
 
-        public DeleteForeignDeviceRequest(ZenreTix.Services88.Wcf.WcfForeignSystemService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfForeignSystemService.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfForeignSystemService.ForeignDevice foreignDevice, string applicationName) : 
+        public DeleteForeignDeviceRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.ForeignDevice foreignDevice, string applicationName) : 
                 base(soCredentials, timeZone) {
             this.ForeignDevice = foreignDevice;
             this.ApplicationName = applicationName;
@@ -174,11 +174,11 @@ namespace ZenreTix.Services88.Wcf.WcfForeignSystemService
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.ServiceModel.MessageContractAttribute(WrapperName = "DeleteForeignKey", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
-    public partial class DeleteForeignKeyRequest : ZenreTix.Services88.Wcf.WcfForeignSystemService.SoWcfAuthenticatedRequest {
+    public partial class DeleteForeignKeyRequest : ZenreTix.Services88.Wcf.SoWcfAuthenticatedRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
-        public ZenreTix.Services88.Wcf.WcfForeignSystemService.ForeignKey ForeignKey;
+        public ZenreTix.Services88.ForeignKey ForeignKey;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=1)]
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
@@ -203,11 +203,11 @@ namespace ZenreTix.Services88.Wcf.WcfForeignSystemService
         public DeleteForeignKeyRequest() {
         }
         
-        public DeleteForeignKeyRequest(ZenreTix.Services88.Wcf.WcfForeignSystemService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfForeignSystemService.SoTimeZoneHeader timeZone) : 
+        public DeleteForeignKeyRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public DeleteForeignKeyRequest(ZenreTix.Services88.Wcf.WcfForeignSystemService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfForeignSystemService.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfForeignSystemService.ForeignKey foreignKey, string applicationName, string deviceName, string deviceIdentifier, string tableName, int recordId) : 
+        public DeleteForeignKeyRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.ForeignKey foreignKey, string applicationName, string deviceName, string deviceIdentifier, string tableName, int recordId) : 
                 base(soCredentials, timeZone) {
             this.ForeignKey = foreignKey;
             this.ApplicationName = applicationName;
@@ -223,7 +223,7 @@ namespace ZenreTix.Services88.Wcf.WcfForeignSystemService
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.ServiceModel.MessageContractAttribute(WrapperName = "GetDeviceKeys", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
-    public partial class GetDeviceKeysRequest : ZenreTix.Services88.Wcf.WcfForeignSystemService.SoWcfAuthenticatedRequest {
+    public partial class GetDeviceKeysRequest : ZenreTix.Services88.Wcf.SoWcfAuthenticatedRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
@@ -236,11 +236,11 @@ namespace ZenreTix.Services88.Wcf.WcfForeignSystemService
         public GetDeviceKeysRequest() {
         }
         
-        public GetDeviceKeysRequest(ZenreTix.Services88.Wcf.WcfForeignSystemService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfForeignSystemService.SoTimeZoneHeader timeZone) : 
+        public GetDeviceKeysRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public GetDeviceKeysRequest(ZenreTix.Services88.Wcf.WcfForeignSystemService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfForeignSystemService.SoTimeZoneHeader timeZone, string applicationName, string deviceName) : 
+        public GetDeviceKeysRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, string applicationName, string deviceName) : 
                 base(soCredentials, timeZone) {
             this.ApplicationName = applicationName;
             this.DeviceName = deviceName;
@@ -252,7 +252,7 @@ namespace ZenreTix.Services88.Wcf.WcfForeignSystemService
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.ServiceModel.MessageContractAttribute(WrapperName = "GetApplicationKeys", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
-    public partial class GetApplicationKeysRequest : ZenreTix.Services88.Wcf.WcfForeignSystemService.SoWcfAuthenticatedRequest {
+    public partial class GetApplicationKeysRequest : ZenreTix.Services88.Wcf.SoWcfAuthenticatedRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
@@ -261,11 +261,11 @@ namespace ZenreTix.Services88.Wcf.WcfForeignSystemService
         public GetApplicationKeysRequest() {
         }
         
-        public GetApplicationKeysRequest(ZenreTix.Services88.Wcf.WcfForeignSystemService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfForeignSystemService.SoTimeZoneHeader timeZone) : 
+        public GetApplicationKeysRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public GetApplicationKeysRequest(ZenreTix.Services88.Wcf.WcfForeignSystemService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfForeignSystemService.SoTimeZoneHeader timeZone, string applicationName) : 
+        public GetApplicationKeysRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, string applicationName) : 
                 base(soCredentials, timeZone) {
             this.ApplicationName = applicationName;
         }
@@ -276,7 +276,7 @@ namespace ZenreTix.Services88.Wcf.WcfForeignSystemService
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.ServiceModel.MessageContractAttribute(WrapperName = "GetDeviceKeysOnDeviceIdentifier", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
-    public partial class GetDeviceKeysOnDeviceIdentifierRequest : ZenreTix.Services88.Wcf.WcfForeignSystemService.SoWcfAuthenticatedRequest {
+    public partial class GetDeviceKeysOnDeviceIdentifierRequest : ZenreTix.Services88.Wcf.SoWcfAuthenticatedRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
@@ -293,11 +293,11 @@ namespace ZenreTix.Services88.Wcf.WcfForeignSystemService
         public GetDeviceKeysOnDeviceIdentifierRequest() {
         }
         
-        public GetDeviceKeysOnDeviceIdentifierRequest(ZenreTix.Services88.Wcf.WcfForeignSystemService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfForeignSystemService.SoTimeZoneHeader timeZone) : 
+        public GetDeviceKeysOnDeviceIdentifierRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public GetDeviceKeysOnDeviceIdentifierRequest(ZenreTix.Services88.Wcf.WcfForeignSystemService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfForeignSystemService.SoTimeZoneHeader timeZone, string applicationName, string deviceName, string deviceIdentifier) : 
+        public GetDeviceKeysOnDeviceIdentifierRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, string applicationName, string deviceName, string deviceIdentifier) : 
                 base(soCredentials, timeZone) {
             this.ApplicationName = applicationName;
             this.DeviceName = deviceName;
@@ -310,7 +310,7 @@ namespace ZenreTix.Services88.Wcf.WcfForeignSystemService
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.ServiceModel.MessageContractAttribute(WrapperName = "GetDeviceKeysOnDeviceIdentifierTable", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
-    public partial class GetDeviceKeysOnDeviceIdentifierTableRequest : ZenreTix.Services88.Wcf.WcfForeignSystemService.SoWcfAuthenticatedRequest {
+    public partial class GetDeviceKeysOnDeviceIdentifierTableRequest : ZenreTix.Services88.Wcf.SoWcfAuthenticatedRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
@@ -331,11 +331,11 @@ namespace ZenreTix.Services88.Wcf.WcfForeignSystemService
         public GetDeviceKeysOnDeviceIdentifierTableRequest() {
         }
         
-        public GetDeviceKeysOnDeviceIdentifierTableRequest(ZenreTix.Services88.Wcf.WcfForeignSystemService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfForeignSystemService.SoTimeZoneHeader timeZone) : 
+        public GetDeviceKeysOnDeviceIdentifierTableRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public GetDeviceKeysOnDeviceIdentifierTableRequest(ZenreTix.Services88.Wcf.WcfForeignSystemService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfForeignSystemService.SoTimeZoneHeader timeZone, string applicationName, string deviceName, string deviceIdentifier, string tableName) : 
+        public GetDeviceKeysOnDeviceIdentifierTableRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, string applicationName, string deviceName, string deviceIdentifier, string tableName) : 
                 base(soCredentials, timeZone) {
             this.ApplicationName = applicationName;
             this.DeviceName = deviceName;
@@ -349,7 +349,7 @@ namespace ZenreTix.Services88.Wcf.WcfForeignSystemService
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.ServiceModel.MessageContractAttribute(WrapperName = "GetDeviceKeysOnDeviceIdentifierTableRecordId", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
-    public partial class GetDeviceKeysOnDeviceIdentifierTableRecordIdRequest : ZenreTix.Services88.Wcf.WcfForeignSystemService.SoWcfAuthenticatedRequest {
+    public partial class GetDeviceKeysOnDeviceIdentifierTableRecordIdRequest : ZenreTix.Services88.Wcf.SoWcfAuthenticatedRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
@@ -374,11 +374,11 @@ namespace ZenreTix.Services88.Wcf.WcfForeignSystemService
         public GetDeviceKeysOnDeviceIdentifierTableRecordIdRequest() {
         }
         
-        public GetDeviceKeysOnDeviceIdentifierTableRecordIdRequest(ZenreTix.Services88.Wcf.WcfForeignSystemService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfForeignSystemService.SoTimeZoneHeader timeZone) : 
+        public GetDeviceKeysOnDeviceIdentifierTableRecordIdRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone) {
         }
         
-        public GetDeviceKeysOnDeviceIdentifierTableRecordIdRequest(ZenreTix.Services88.Wcf.WcfForeignSystemService.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.WcfForeignSystemService.SoTimeZoneHeader timeZone, string applicationName, string deviceName, string deviceIdentifier, string tableName, int recordId) : 
+        public GetDeviceKeysOnDeviceIdentifierTableRecordIdRequest(ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, string applicationName, string deviceName, string deviceIdentifier, string tableName, int recordId) : 
                 base(soCredentials, timeZone) {
             this.ApplicationName = applicationName;
             this.DeviceName = deviceName;

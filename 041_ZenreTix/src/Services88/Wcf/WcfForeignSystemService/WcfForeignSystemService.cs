@@ -4,7 +4,7 @@ namespace ZenreTix.Services88.Wcf.WcfForeignSystemService {
     
     
     [System.ServiceModel.MessageContractAttribute(WrapperName="CreateDefaultForeignAppEntityResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public class CreateDefaultForeignAppEntityResponse : ZenreTix.Services88.Wcf.WcfRequestResponse.SoWcfResponse {
+    public class CreateDefaultForeignAppEntityResponse : ZenreTix.Services88.Wcf.SoWcfResponse {
         
         /// <summary>
         /// IsNullable=true only matters when XmlSerializer formats this message. A null entity is
@@ -13,27 +13,27 @@ namespace ZenreTix.Services88.Wcf.WcfForeignSystemService {
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        public ZenreTix.Services88.Wcf.WcfForeignSystemService.ForeignAppEntity Response;
+        public ZenreTix.Services88.ForeignAppEntity Response;
         
         public CreateDefaultForeignAppEntityResponse() {
         }
         
-        public CreateDefaultForeignAppEntityResponse(ZenreTix.Services88.Wcf.WcfCommon.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfForeignSystemService.ForeignAppEntity response) : 
+        public CreateDefaultForeignAppEntityResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.ForeignAppEntity response) : 
                 base(timeZone) {
             this.Response = response;
         }
     }
 
     [System.ServiceModel.MessageContractAttribute(WrapperName="SaveForeignAppEntityResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public class SaveForeignAppEntityResponse : ZenreTix.Services88.Wcf.WcfRequestResponse.SoWcfResponse {
+    public class SaveForeignAppEntityResponse : ZenreTix.Services88.Wcf.SoWcfResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Wcf.WcfForeignSystemService.ForeignAppEntity Response;
+        public ZenreTix.Services88.ForeignAppEntity Response;
         
         public SaveForeignAppEntityResponse() {
         }
         
-        public SaveForeignAppEntityResponse(ZenreTix.Services88.Wcf.WcfCommon.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfForeignSystemService.ForeignAppEntity response) : 
+        public SaveForeignAppEntityResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.ForeignAppEntity response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -44,7 +44,7 @@ namespace ZenreTix.Services88.Wcf.WcfForeignSystemService {
     /// response holds, such as the time zone, comes back.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="DeleteForeignAppEntityResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public class DeleteForeignAppEntityResponse : ZenreTix.Services88.Wcf.WcfRequestResponse.SoWcfResponse {
+    public class DeleteForeignAppEntityResponse : ZenreTix.Services88.Wcf.SoWcfResponse {
         
         /// <summary>
         /// WCF needs this constructor to build the message while reading a reply, even though there
@@ -53,7 +53,7 @@ namespace ZenreTix.Services88.Wcf.WcfForeignSystemService {
         public DeleteForeignAppEntityResponse() {
         }
         
-        public DeleteForeignAppEntityResponse(ZenreTix.Services88.Wcf.WcfCommon.SoTimeZoneHeader timeZone) : 
+        public DeleteForeignAppEntityResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone) {
         }
     }
@@ -62,15 +62,15 @@ namespace ZenreTix.Services88.Wcf.WcfForeignSystemService {
     /// The body is one ForeignAppEntity reference, stored as given, and it can be null.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetForeignAppEntityResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public class GetForeignAppEntityResponse : ZenreTix.Services88.Wcf.WcfRequestResponse.SoWcfResponse {
+    public class GetForeignAppEntityResponse : ZenreTix.Services88.Wcf.SoWcfResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Wcf.WcfForeignSystemService.ForeignAppEntity Response;
+        public ZenreTix.Services88.ForeignAppEntity Response;
         
         public GetForeignAppEntityResponse() {
         }
         
-        public GetForeignAppEntityResponse(ZenreTix.Services88.Wcf.WcfCommon.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfForeignSystemService.ForeignAppEntity response) : 
+        public GetForeignAppEntityResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.ForeignAppEntity response) : 
                 base(timeZone) {
             this.Response = response;
         }
@@ -80,15 +80,15 @@ namespace ZenreTix.Services88.Wcf.WcfForeignSystemService {
     /// The lookup is by name, but the reply carries a single ForeignAppEntity, not an array.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetAppByNameResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public class GetAppByNameResponse : ZenreTix.Services88.Wcf.WcfRequestResponse.SoWcfResponse {
+    public class GetAppByNameResponse : ZenreTix.Services88.Wcf.SoWcfResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Wcf.WcfForeignSystemService.ForeignAppEntity Response;
+        public ZenreTix.Services88.ForeignAppEntity Response;
         
         public GetAppByNameResponse() {
         }
         
-        public GetAppByNameResponse(ZenreTix.Services88.Wcf.WcfCommon.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfForeignSystemService.ForeignAppEntity response) : 
+        public GetAppByNameResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.ForeignAppEntity response) : 
                 base(timeZone) {
             this.Response = response;
         }

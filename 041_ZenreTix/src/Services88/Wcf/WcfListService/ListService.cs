@@ -2,12 +2,6 @@ using System;
 using System.ServiceModel;
 using System.Web.Services;
 
-using ZenreTix.Services.Contracts;
-using ZenreTix.Services.Xml;
-using ZenreTix.Services88.Wcf.TableBuilders;
-using ZenreTix.Services88.Wcf.VersionedContracts;
-using ZenreTix.Services88.Wcf.VersionedContracts.Enum_Types;
-using ZenreTix.Services.BusinessEntities;
 
 
 namespace ZenreTix.Services88.Wcf.WcfListService

@@ -8,7 +8,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
     /// must match what clients expect, or their proxies will not recognise the reply element.
     /// </summary>
     [MessageContractAttribute(WrapperName = "GetCreditedListResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
-    public class GetCreditedListResponse : ZenreTix.Services88.Wcf.WcfListService.SoWcfResponse
+    public class GetCreditedListResponse : ZenreTix.Services88.Wcf.SoWcfResponse
     {
         /// <summary>
         /// Order = 0 puts the result first in the body. The time-zone header is set through the
@@ -29,7 +29,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
         /// The time zone goes to the base class, and the array is stored as passed without being
         /// copied. A null array leaves the body element empty rather than failing.
         /// </summary>
-        public GetCreditedListResponse(ZenreTix.Services88.Wcf.WcfListService.SoTimeZoneHeader timeZone, Credited[] response)
+        public GetCreditedListResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, Credited[] response)
                 : base(timeZone)
         {
             this.Response = response;
@@ -41,7 +41,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
     /// elements are told apart by name only, so neither class can stand in for the other.
     /// </summary>
     [MessageContractAttribute(WrapperName = "GetCreditedsResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
-    public class GetCreditedsResponse : ZenreTix.Services88.Wcf.WcfListService.SoWcfResponse
+    public class GetCreditedsResponse : ZenreTix.Services88.Wcf.SoWcfResponse
     {
         [MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public Credited[] Response;
@@ -54,7 +54,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
         /// The array reference is kept as given, so changes the caller makes before serialization
         /// show up in the reply.
         /// </summary>
-        public GetCreditedsResponse(ZenreTix.Services88.Wcf.WcfListService.SoTimeZoneHeader timeZone, Credited[] response)
+        public GetCreditedsResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, Credited[] response)
                 : base(timeZone)
         {
             this.Response = response;
@@ -66,7 +66,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
     /// absent element, not as a fault.
     /// </summary>
     [MessageContractAttribute(WrapperName = "GetCurrencyResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
-    public class GetCurrencyResponse : ZenreTix.Services88.Wcf.WcfListService.SoWcfResponse
+    public class GetCurrencyResponse : ZenreTix.Services88.Wcf.SoWcfResponse
     {
         [MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public Currency Response;
@@ -75,7 +75,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
         {
         }
         
-        public GetCurrencyResponse(ZenreTix.Services88.Wcf.WcfListService.SoTimeZoneHeader timeZone, Currency response)
+        public GetCurrencyResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, Currency response)
                 : base(timeZone)
         {
             this.Response = response;
@@ -87,7 +87,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
     /// GetOwnerCompanysCurrencyResponse; only the wrapper name separates them on the wire.
     /// </summary>
     [MessageContractAttribute(WrapperName = "GetOurCurrencyResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
-    public class GetOurCurrencyResponse : ZenreTix.Services88.Wcf.WcfListService.SoWcfResponse
+    public class GetOurCurrencyResponse : ZenreTix.Services88.Wcf.SoWcfResponse
     {
         [MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public Currency Response;
@@ -96,7 +96,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
         {
         }
         
-        public GetOurCurrencyResponse(ZenreTix.Services88.Wcf.WcfListService.SoTimeZoneHeader timeZone, Currency response)
+        public GetOurCurrencyResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, Currency response)
                 : base(timeZone)
         {
             this.Response = response;
@@ -108,7 +108,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
     /// stays 0, and a client cannot tell that apart from a real zero result.
     /// </summary>
     [MessageContractAttribute(WrapperName = "ChangeCurrencyResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
-    public class ChangeCurrencyResponse : ZenreTix.Services88.Wcf.WcfListService.SoWcfResponse
+    public class ChangeCurrencyResponse : ZenreTix.Services88.Wcf.SoWcfResponse
     {
         /// <summary>
         /// A value type here means the element is always written, even when the service never
@@ -125,7 +125,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
         /// The value is passed straight through with no rounding. The caller has to apply any
         /// precision rules before building the reply.
         /// </summary>
-        public ChangeCurrencyResponse(ZenreTix.Services88.Wcf.WcfListService.SoTimeZoneHeader timeZone, double response)
+        public ChangeCurrencyResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, double response)
                 : base(timeZone)
         {
             this.Response = response;
@@ -137,7 +137,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
     /// as written, because clients match on it.
     /// </summary>
     [MessageContractAttribute(WrapperName = "GetOwnerCompanysCurrencyResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
-    public class GetOwnerCompanysCurrencyResponse : ZenreTix.Services88.Wcf.WcfListService.SoWcfResponse
+    public class GetOwnerCompanysCurrencyResponse : ZenreTix.Services88.Wcf.SoWcfResponse
     {
         [MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public Currency Response;
@@ -146,7 +146,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
         {
         }
         
-        public GetOwnerCompanysCurrencyResponse(ZenreTix.Services88.Wcf.WcfListService.SoTimeZoneHeader timeZone, Currency response)
+        public GetOwnerCompanysCurrencyResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, Currency response)
                 : base(timeZone)
         {
             this.Response = response;
@@ -158,7 +158,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
     /// switching between them changes the reply schema.
     /// </summary>
     [MessageContractAttribute(WrapperName = "GetCurrencyEntityResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
-    public class GetCurrencyEntityResponse : ZenreTix.Services88.Wcf.WcfListService.SoWcfResponse
+    public class GetCurrencyEntityResponse : ZenreTix.Services88.Wcf.SoWcfResponse
     {
         [MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public CurrencyEntity Response;
@@ -167,7 +167,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
         {
         }
         
-        public GetCurrencyEntityResponse(ZenreTix.Services88.Wcf.WcfListService.SoTimeZoneHeader timeZone, CurrencyEntity response)
+        public GetCurrencyEntityResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, CurrencyEntity response)
                 : base(timeZone)
         {
             this.Response = response;
@@ -178,7 +178,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
     /// The body type is the same as GetCurrencyEntityResponse; only the wrapper name differs.
     /// </summary>
     [MessageContractAttribute(WrapperName = "GetBaseCurrencyResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
-    public class GetBaseCurrencyResponse : ZenreTix.Services88.Wcf.WcfListService.SoWcfResponse
+    public class GetBaseCurrencyResponse : ZenreTix.Services88.Wcf.SoWcfResponse
     {
         [MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public CurrencyEntity Response;
@@ -187,7 +187,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
         {
         }
         
-        public GetBaseCurrencyResponse(ZenreTix.Services88.Wcf.WcfListService.SoTimeZoneHeader timeZone, CurrencyEntity response)
+        public GetBaseCurrencyResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, CurrencyEntity response)
                 : base(timeZone)
         {
             this.Response = response;
@@ -199,7 +199,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
     /// wrapper element of its own for the items beyond what the serializer makes.
     /// </summary>
     [MessageContractAttribute(WrapperName = "GetCurrencyListResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
-    public class GetCurrencyListResponse : ZenreTix.Services88.Wcf.WcfListService.SoWcfResponse
+    public class GetCurrencyListResponse : ZenreTix.Services88.Wcf.SoWcfResponse
     {
         [MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public Currency[] Response;
@@ -208,7 +208,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
         {
         }
         
-        public GetCurrencyListResponse(ZenreTix.Services88.Wcf.WcfListService.SoTimeZoneHeader timeZone, Currency[] response)
+        public GetCurrencyListResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, Currency[] response)
                 : base(timeZone)
         {
             this.Response = response;
@@ -220,7 +220,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
     /// content depends on the operation that fills them, not on this class.
     /// </summary>
     [MessageContractAttribute(WrapperName = "GetCurrenciesResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
-    public class GetCurrenciesResponse : ZenreTix.Services88.Wcf.WcfListService.SoWcfResponse
+    public class GetCurrenciesResponse : ZenreTix.Services88.Wcf.SoWcfResponse
     {
         [MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public Currency[] Response;
@@ -229,7 +229,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
         {
         }
         
-        public GetCurrenciesResponse(ZenreTix.Services88.Wcf.WcfListService.SoTimeZoneHeader timeZone, Currency[] response)
+        public GetCurrenciesResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, Currency[] response)
                 : base(timeZone)
         {
             this.Response = response;
@@ -240,7 +240,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
     /// Unlike the other currency lists, this one returns CurrencyEntity items.
     /// </summary>
     [MessageContractAttribute(WrapperName = "GetAllCurrenciesResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
-    public class GetAllCurrenciesResponse : ZenreTix.Services88.Wcf.WcfListService.SoWcfResponse
+    public class GetAllCurrenciesResponse : ZenreTix.Services88.Wcf.SoWcfResponse
     {
         /// <summary>
         /// An empty array and a null array serialize differently, so clients may see no element at
@@ -253,7 +253,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
         {
         }
         
-        public GetAllCurrenciesResponse(ZenreTix.Services88.Wcf.WcfListService.SoTimeZoneHeader timeZone, CurrencyEntity[] response)
+        public GetAllCurrenciesResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, CurrencyEntity[] response)
                 : base(timeZone)
         {
             this.Response = response;
@@ -264,7 +264,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
     /// This carries a single CustomerLanguage, which is null when nothing is assigned.
     /// </summary>
     [MessageContractAttribute(WrapperName = "GetCustomerLanguageResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
-    public class GetCustomerLanguageResponse : ZenreTix.Services88.Wcf.WcfListService.SoWcfResponse
+    public class GetCustomerLanguageResponse : ZenreTix.Services88.Wcf.SoWcfResponse
     {
         [MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public CustomerLanguage Response;
@@ -273,7 +273,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
         {
         }
         
-        public GetCustomerLanguageResponse(ZenreTix.Services88.Wcf.WcfListService.SoTimeZoneHeader timeZone, CustomerLanguage response)
+        public GetCustomerLanguageResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, CustomerLanguage response)
                 : base(timeZone)
         {
             this.Response = response;
@@ -285,7 +285,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
     /// identical bodies and differ only in their wrapper names.
     /// </summary>
     [MessageContractAttribute(WrapperName = "GetCustomerLanguageListResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
-    public class GetCustomerLanguageListResponse : ZenreTix.Services88.Wcf.WcfListService.SoWcfResponse
+    public class GetCustomerLanguageListResponse : ZenreTix.Services88.Wcf.SoWcfResponse
     {
         [MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public CustomerLanguage[] Response;
@@ -294,7 +294,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
         {
         }
         
-        public GetCustomerLanguageListResponse(ZenreTix.Services88.Wcf.WcfListService.SoTimeZoneHeader timeZone, CustomerLanguage[] response)
+        public GetCustomerLanguageListResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, CustomerLanguage[] response)
                 : base(timeZone)
         {
             this.Response = response;
@@ -302,7 +302,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
     }
     
     [MessageContractAttribute(WrapperName = "GetCustomerLanguagesResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
-    public class GetCustomerLanguagesResponse : ZenreTix.Services88.Wcf.WcfListService.SoWcfResponse
+    public class GetCustomerLanguagesResponse : ZenreTix.Services88.Wcf.SoWcfResponse
     {
         [MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public CustomerLanguage[] Response;
@@ -311,7 +311,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
         {
         }
         
-        public GetCustomerLanguagesResponse(ZenreTix.Services88.Wcf.WcfListService.SoTimeZoneHeader timeZone, CustomerLanguage[] response)
+        public GetCustomerLanguagesResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, CustomerLanguage[] response)
                 : base(timeZone)
         {
             this.Response = response;
@@ -322,7 +322,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
     /// This carries a single DeliveryTerm; the plural form follows.
     /// </summary>
     [MessageContractAttribute(WrapperName = "GetDeliveryTermResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
-    public class GetDeliveryTermResponse : ZenreTix.Services88.Wcf.WcfListService.SoWcfResponse
+    public class GetDeliveryTermResponse : ZenreTix.Services88.Wcf.SoWcfResponse
     {
         [MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public DeliveryTerm Response;
@@ -331,7 +331,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
         {
         }
         
-        public GetDeliveryTermResponse(ZenreTix.Services88.Wcf.WcfListService.SoTimeZoneHeader timeZone, DeliveryTerm response)
+        public GetDeliveryTermResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, DeliveryTerm response)
                 : base(timeZone)
         {
             this.Response = response;
@@ -339,7 +339,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
     }
     
     [MessageContractAttribute(WrapperName = "GetDeliveryTermsResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
-    public class GetDeliveryTermsResponse : ZenreTix.Services88.Wcf.WcfListService.SoWcfResponse
+    public class GetDeliveryTermsResponse : ZenreTix.Services88.Wcf.SoWcfResponse
     {
         [MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public DeliveryTerm[] Response;
@@ -348,7 +348,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
         {
         }
         
-        public GetDeliveryTermsResponse(ZenreTix.Services88.Wcf.WcfListService.SoTimeZoneHeader timeZone, DeliveryTerm[] response)
+        public GetDeliveryTermsResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, DeliveryTerm[] response)
                 : base(timeZone)
         {
             this.Response = response;
@@ -359,7 +359,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
     /// This carries a single DeliveryType; the plural form follows.
     /// </summary>
     [MessageContractAttribute(WrapperName = "GetDeliveryTypeResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
-    public class GetDeliveryTypeResponse : ZenreTix.Services88.Wcf.WcfListService.SoWcfResponse
+    public class GetDeliveryTypeResponse : ZenreTix.Services88.Wcf.SoWcfResponse
     {
         [MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public DeliveryType Response;
@@ -368,7 +368,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
         {
         }
         
-        public GetDeliveryTypeResponse(ZenreTix.Services88.Wcf.WcfListService.SoTimeZoneHeader timeZone, DeliveryType response)
+        public GetDeliveryTypeResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, DeliveryType response)
                 : base(timeZone)
         {
             this.Response = response;
@@ -376,7 +376,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
     }
     
     [MessageContractAttribute(WrapperName = "GetDeliveryTypesResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
-    public class GetDeliveryTypesResponse : ZenreTix.Services88.Wcf.WcfListService.SoWcfResponse
+    public class GetDeliveryTypesResponse : ZenreTix.Services88.Wcf.SoWcfResponse
     {
         [MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public DeliveryType[] Response;
@@ -385,7 +385,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
         {
         }
         
-        public GetDeliveryTypesResponse(ZenreTix.Services88.Wcf.WcfListService.SoTimeZoneHeader timeZone, DeliveryType[] response)
+        public GetDeliveryTypesResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, DeliveryType[] response)
                 : base(timeZone)
         {
             this.Response = response;
@@ -397,7 +397,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
     /// type.
     /// </summary>
     [MessageContractAttribute(WrapperName = "GetDepartmentResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
-    public class GetDepartmentResponse : ZenreTix.Services88.Wcf.WcfListService.SoWcfResponse
+    public class GetDepartmentResponse : ZenreTix.Services88.Wcf.SoWcfResponse
     {
         [MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public Department Response;
@@ -406,7 +406,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
         {
         }
         
-        public GetDepartmentResponse(ZenreTix.Services88.Wcf.WcfListService.SoTimeZoneHeader timeZone, Department response)
+        public GetDepartmentResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, Department response)
                 : base(timeZone)
         {
             this.Response = response;
@@ -414,7 +414,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
     }
     
     [MessageContractAttribute(WrapperName = "GetDepartmentListResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
-    public class GetDepartmentListResponse : ZenreTix.Services88.Wcf.WcfListService.SoWcfResponse
+    public class GetDepartmentListResponse : ZenreTix.Services88.Wcf.SoWcfResponse
     {
         [MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public Department[] Response;
@@ -423,7 +423,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
         {
         }
         
-        public GetDepartmentListResponse(ZenreTix.Services88.Wcf.WcfListService.SoTimeZoneHeader timeZone, Department[] response)
+        public GetDepartmentListResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, Department[] response)
                 : base(timeZone)
         {
             this.Response = response;
@@ -434,7 +434,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
     /// This has the same body as GetDepartmentListResponse; only the wrapper name differs.
     /// </summary>
     [MessageContractAttribute(WrapperName = "GetDepartmentsResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
-    public class GetDepartmentsResponse : ZenreTix.Services88.Wcf.WcfListService.SoWcfResponse
+    public class GetDepartmentsResponse : ZenreTix.Services88.Wcf.SoWcfResponse
     {
         [MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public Department[] Response;
@@ -443,7 +443,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
         {
         }
         
-        public GetDepartmentsResponse(ZenreTix.Services88.Wcf.WcfListService.SoTimeZoneHeader timeZone, Department[] response)
+        public GetDepartmentsResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, Department[] response)
                 : base(timeZone)
         {
             this.Response = response;
@@ -454,7 +454,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
     /// This carries a single DocumentTemplate. No list reply for templates appears in this file.
     /// </summary>
     [MessageContractAttribute(WrapperName = "GetDocumentTemplateResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
-    public class GetDocumentTemplateResponse : ZenreTix.Services88.Wcf.WcfListService.SoWcfResponse
+    public class GetDocumentTemplateResponse : ZenreTix.Services88.Wcf.SoWcfResponse
     {
         [MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public DocumentTemplate Response;
@@ -463,7 +463,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
         {
         }
         
-        public GetDocumentTemplateResponse(ZenreTix.Services88.Wcf.WcfListService.SoTimeZoneHeader timeZone, DocumentTemplate response)
+        public GetDocumentTemplateResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, DocumentTemplate response)
                 : base(timeZone)
         {
             this.Response = response;

@@ -1,5 +1,4 @@
 using System.ServiceModel;
-using ZenreTix.Services88.Contract;
 
 namespace ZenreTix.Services88.Wcf.WcfListService
 {

@@ -1,4 +1,3 @@
-using ZenreTix.Services88.Contract;
 using System.Runtime.CompilerServices;
 using System.Runtime.Serialization.Formatters;
 using System.ServiceModel;
@@ -42,7 +41,7 @@ public class GetLocalizedTextResponse : SoWcfResponse {
     /// XML element clients read. Order=0 puts it first inside the wrapper.
     /// </summary>
     [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-    public ZenreTix.Services88.Contract.LocalizedText Response;
+    public ZenreTix.Services88.LocalizedText Response;
     
     public GetLocalizedTextResponse()  {
     }
@@ -51,7 +50,7 @@ public class GetLocalizedTextResponse : SoWcfResponse {
     /// The item is stored as passed, with no check. A null response is sent as an empty or nil
     /// element rather than rejected here.
     /// </summary>
-    public GetLocalizedTextResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.Contract.LocalizedText response) : 
+    public GetLocalizedTextResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.LocalizedText response) : 
             base(timeZone) {
         this.Response = response;
     }
@@ -61,12 +60,12 @@ public class GetLocalizedTextResponse : SoWcfResponse {
 public class GetLocalizedTextByTypeResponse : SoWcfResponse {
     
     [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-    public ZenreTix.Services88.Contract.LocalizedText Response;
+    public ZenreTix.Services88.LocalizedText Response;
     
     public GetLocalizedTextByTypeResponse()  {
     }
 
-    public GetLocalizedTextByTypeResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.Contract.LocalizedText response) : 
+    public GetLocalizedTextByTypeResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.LocalizedText response) : 
             base(timeZone) {
         this.Response = response;
     }
@@ -85,7 +84,7 @@ public class GetLocalizedTextListResponse : SoWcfResponse {
     /// is serialized show up in what is sent.
     /// </summary>
     [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-    public ZenreTix.Services88.Contract.LocalizedText[] Response;
+    public ZenreTix.Services88.LocalizedText[] Response;
     
     public GetLocalizedTextListResponse()  {
     }
@@ -94,7 +93,7 @@ public class GetLocalizedTextListResponse : SoWcfResponse {
     /// Null and an empty array are both accepted and serialize differently. A client may read them
     /// as "no list" versus "no items".
     /// </summary>
-    public GetLocalizedTextListResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.Contract.LocalizedText[] response) : 
+    public GetLocalizedTextListResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.LocalizedText[] response) : 
             base(timeZone) {
         this.Response = response;
     }
@@ -104,12 +103,12 @@ public class GetLocalizedTextListResponse : SoWcfResponse {
 public class GetLocalizedTextsResponse : SoWcfResponse {
     
     [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-    public ZenreTix.Services88.Contract.LocalizedText[] Response;
+    public ZenreTix.Services88.LocalizedText[] Response;
     
     public GetLocalizedTextsResponse()  {
     }
 
-    public GetLocalizedTextsResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.Contract.LocalizedText[] response) : 
+    public GetLocalizedTextsResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.LocalizedText[] response) : 
             base(timeZone) {
         this.Response = response;
     }
@@ -123,12 +122,12 @@ public class GetLocalizedTextsResponse : SoWcfResponse {
 public class GetLocalizedTextsByLanguageIdResponse : SoWcfResponse {
     
     [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-    public ZenreTix.Services88.Contract.LocalizedText[] Response;
+    public ZenreTix.Services88.LocalizedText[] Response;
     
     public GetLocalizedTextsByLanguageIdResponse()  {
     }
 
-    public GetLocalizedTextsByLanguageIdResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.Contract.LocalizedText[] response) : 
+    public GetLocalizedTextsByLanguageIdResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.LocalizedText[] response) : 
             base(timeZone) {
         this.Response = response;
     }
@@ -138,12 +137,12 @@ public class GetLocalizedTextsByLanguageIdResponse : SoWcfResponse {
 public class GetLocalizedTextsByTypeResponse : SoWcfResponse {
     
     [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-    public ZenreTix.Services88.Contract.LocalizedText[] Response;
+    public ZenreTix.Services88.LocalizedText[] Response;
     
     public GetLocalizedTextsByTypeResponse()  {
     }
 
-    public GetLocalizedTextsByTypeResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.Contract.LocalizedText[] response) : 
+    public GetLocalizedTextsByTypeResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.LocalizedText[] response) : 
             base(timeZone) {
         this.Response = response;
     }
@@ -157,12 +156,12 @@ public class GetLocalizedTextsByTypeResponse : SoWcfResponse {
 public class GetMrMrsResponse : SoWcfResponse {
     
     [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-    public ZenreTix.Services88.Contract.MrMrs Response;
+    public ZenreTix.Services88.MrMrs Response;
     
     public GetMrMrsResponse()  {
     }
 
-    public GetMrMrsResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.Contract.MrMrs response) : 
+    public GetMrMrsResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.MrMrs response) : 
             base(timeZone) {
         this.Response = response;
     }
@@ -176,12 +175,12 @@ public class GetMrMrsResponse : SoWcfResponse {
 public class GetMrMrsListResponse : SoWcfResponse {
     
     [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-    public ZenreTix.Services88.Contract.MrMrs[] Response;
+    public ZenreTix.Services88.MrMrs[] Response;
     
     public GetMrMrsListResponse()  {
     }
 
-    public GetMrMrsListResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.Contract.MrMrs[] response) : 
+    public GetMrMrsListResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.MrMrs[] response) : 
             base(timeZone) {
         this.Response = response;
     }
@@ -191,12 +190,12 @@ public class GetMrMrsListResponse : SoWcfResponse {
 public class GetMrMrsesResponse : SoWcfResponse {
     
     [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-    public ZenreTix.Services88.Contract.MrMrs[] Response;
+    public ZenreTix.Services88.MrMrs[] Response;
     
     public GetMrMrsesResponse()  {
     }
 
-    public GetMrMrsesResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.Contract.MrMrs[] response) : 
+    public GetMrMrsesResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.MrMrs[] response) : 
             base(timeZone) {
         this.Response = response;
     }
@@ -206,12 +205,12 @@ public class GetMrMrsesResponse : SoWcfResponse {
 public class GetPaymentTermResponse : SoWcfResponse {
     
     [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-    public ZenreTix.Services88.Contract.PaymentTerm Response;
+    public ZenreTix.Services88.PaymentTerm Response;
     
     public GetPaymentTermResponse()  {
     }
 
-    public GetPaymentTermResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.Contract.PaymentTerm response) : 
+    public GetPaymentTermResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.PaymentTerm response) : 
             base(timeZone) {
         this.Response = response;
     }
@@ -225,12 +224,12 @@ public class GetPaymentTermResponse : SoWcfResponse {
 public class GetPaymentTermsResponse : SoWcfResponse {
     
     [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-    public ZenreTix.Services88.Contract.PaymentTerm[] Response;
+    public ZenreTix.Services88.PaymentTerm[] Response;
     
     public GetPaymentTermsResponse()  {
     }
 
-    public GetPaymentTermsResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.Contract.PaymentTerm[] response) : 
+    public GetPaymentTermsResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.PaymentTerm[] response) : 
             base(timeZone) {
         this.Response = response;
     }
@@ -240,12 +239,12 @@ public class GetPaymentTermsResponse : SoWcfResponse {
 public class GetPaymentTypeResponse : SoWcfResponse {
     
     [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-    public ZenreTix.Services88.Contract.PaymentType Response;
+    public ZenreTix.Services88.PaymentType Response;
     
     public GetPaymentTypeResponse()  {
     }
 
-    public GetPaymentTypeResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.Contract.PaymentType response) : 
+    public GetPaymentTypeResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.PaymentType response) : 
             base(timeZone) {
         this.Response = response;
     }
@@ -255,12 +254,12 @@ public class GetPaymentTypeResponse : SoWcfResponse {
 public class GetPaymentTypesResponse : SoWcfResponse {
     
     [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-    public ZenreTix.Services88.Contract.PaymentType[] Response;
+    public ZenreTix.Services88.PaymentType[] Response;
     
     public GetPaymentTypesResponse()  {
     }
 
-    public GetPaymentTypesResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.Contract.PaymentType[] response) : 
+    public GetPaymentTypesResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.PaymentType[] response) : 
             base(timeZone) {
         this.Response = response;
     }
@@ -270,12 +269,12 @@ public class GetPaymentTypesResponse : SoWcfResponse {
 public class GetPositionResponse : SoWcfResponse {
     
     [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-    public ZenreTix.Services88.Contract.Position Response;
+    public ZenreTix.Services88.Position Response;
     
     public GetPositionResponse()  {
     }
 
-    public GetPositionResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.Contract.Position response) : 
+    public GetPositionResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.Position response) : 
             base(timeZone) {
         this.Response = response;
     }
@@ -289,12 +288,12 @@ public class GetPositionResponse : SoWcfResponse {
 public class GetPositionListResponse : SoWcfResponse {
     
     [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-    public ZenreTix.Services88.Contract.Position[] Response;
+    public ZenreTix.Services88.Position[] Response;
     
     public GetPositionListResponse()  {
     }
 
-    public GetPositionListResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.Contract.Position[] response) : 
+    public GetPositionListResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.Position[] response) : 
             base(timeZone) {
         this.Response = response;
     }
@@ -304,12 +303,12 @@ public class GetPositionListResponse : SoWcfResponse {
 public class GetPositionsResponse : SoWcfResponse {
     
     [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-    public ZenreTix.Services88.Contract.Position[] Response;
+    public ZenreTix.Services88.Position[] Response;
     
     public GetPositionsResponse()  {
     }
 
-    public GetPositionsResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.Contract.Position[] response) : 
+    public GetPositionsResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.Position[] response) : 
             base(timeZone) {
         this.Response = response;
     }
@@ -319,12 +318,12 @@ public class GetPositionsResponse : SoWcfResponse {
 public class GetPriorityResponse : SoWcfResponse {
     
     [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-    public ZenreTix.Services88.Contract.Priority Response;
+    public ZenreTix.Services88.Priority Response;
     
     public GetPriorityResponse()  {
     }
 
-    public GetPriorityResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.Contract.Priority response) : 
+    public GetPriorityResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.Priority response) : 
             base(timeZone) {
         this.Response = response;
     }
@@ -338,12 +337,12 @@ public class GetPriorityResponse : SoWcfResponse {
 public class GetPriorityListResponse : SoWcfResponse {
     
     [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-    public ZenreTix.Services88.Contract.Priority[] Response;
+    public ZenreTix.Services88.Priority[] Response;
     
     public GetPriorityListResponse()  {
     }
 
-    public GetPriorityListResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.Contract.Priority[] response) : 
+    public GetPriorityListResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.Priority[] response) : 
             base(timeZone) {
         this.Response = response;
     }
@@ -353,12 +352,12 @@ public class GetPriorityListResponse : SoWcfResponse {
 public class GetPrioritiesResponse : SoWcfResponse {
     
     [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-    public ZenreTix.Services88.Contract.Priority[] Response;
+    public ZenreTix.Services88.Priority[] Response;
     
     public GetPrioritiesResponse()  {
     }
 
-    public GetPrioritiesResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.Contract.Priority[] response) : 
+    public GetPrioritiesResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.Priority[] response) : 
             base(timeZone) {
         this.Response = response;
     }
@@ -372,12 +371,12 @@ public class GetPrioritiesResponse : SoWcfResponse {
 public class GetProductCategoryResponse : SoWcfResponse {
     
     [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-    public ZenreTix.Services88.Contract.ProductCategory Response;
+    public ZenreTix.Services88.ProductCategory Response;
     
     public GetProductCategoryResponse()  {
     }
 
-    public GetProductCategoryResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.Contract.ProductCategory response) : 
+    public GetProductCategoryResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.ProductCategory response) : 
             base(timeZone) {
         this.Response = response;
     }
@@ -387,12 +386,12 @@ public class GetProductCategoryResponse : SoWcfResponse {
 public class GetProductCategoriesResponse : SoWcfResponse {
     
     [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-    public ZenreTix.Services88.Contract.ProductCategory[] Response;
+    public ZenreTix.Services88.ProductCategory[] Response;
     
     public GetProductCategoriesResponse()  {
     }
 
-    public GetProductCategoriesResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.Contract.ProductCategory[] response) : 
+    public GetProductCategoriesResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.ProductCategory[] response) : 
             base(timeZone) {
         this.Response = response;
     }
@@ -405,12 +404,12 @@ public class GetProductCategoriesResponse : SoWcfResponse {
 public class GetProductFamilyResponse : SoWcfResponse {
     
     [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-    public ZenreTix.Services88.Contract.ProductFamily Response;
+    public ZenreTix.Services88.ProductFamily Response;
     
     public GetProductFamilyResponse()  {
     }
 
-    public GetProductFamilyResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.Contract.ProductFamily response) : 
+    public GetProductFamilyResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.ProductFamily response) : 
             base(timeZone) {
         this.Response = response;
     }

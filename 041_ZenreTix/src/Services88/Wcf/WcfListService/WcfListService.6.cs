@@ -6,7 +6,6 @@ using System.Security.Principal;
 using System.Web.Services.Protocols;
 using System.ServiceModel;
 using System.ServiceModel.Description;
-using ZenreTix.Services.Versioned.Contract;
 
 namespace ZenreTix.Services88.Wcf.WcfListService
 {

@@ -3,18 +3,18 @@ namespace ZenreTix.Services88.Wcf.WcfListService {
     
     /// <remarks/>
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetTicketCategoryResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public partial class GetTicketCategoryResponse : ZenreTix.Services88.Wcf.WcfListService.SoWcfResponse {
+    public partial class GetTicketCategoryResponse : ZenreTix.Services88.Wcf.SoWcfResponse {
         
         /// <remarks/>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Wcf.WcfListService.TicketCategory Response;
+        public ZenreTix.Services88.TicketCategory Response;
         
         /// <remarks/>
         public GetTicketCategoryResponse() {
         }
         
         /// <remarks/>
-        public GetTicketCategoryResponse(ZenreTix.Services88.Wcf.WcfListService.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfListService.TicketCategory response) : 
+        public GetTicketCategoryResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.TicketCategory response) : 
                 base(timeZone) {
             // The time zone goes to the base class before this assignment, so the header is set
             // first. Response is the only body member of the GetTicketCategoryResponse wrapper, at
@@ -26,18 +26,18 @@ namespace ZenreTix.Services88.Wcf.WcfListService {
     
     /// <remarks/>
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetTicketCategoryEntityResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public partial class GetTicketCategoryEntityResponse : ZenreTix.Services88.Wcf.WcfListService.SoWcfResponse {
+    public partial class GetTicketCategoryEntityResponse : ZenreTix.Services88.Wcf.SoWcfResponse {
         
         /// <remarks/>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Wcf.WcfListService.TicketCategoryEntity Response;
+        public ZenreTix.Services88.TicketCategoryEntity Response;
         
         /// <remarks/>
         public GetTicketCategoryEntityResponse() {
         }
         
         /// <remarks/>
-        public GetTicketCategoryEntityResponse(ZenreTix.Services88.Wcf.WcfListService.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfListService.TicketCategoryEntity response) : 
+        public GetTicketCategoryEntityResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.TicketCategoryEntity response) : 
                 base(timeZone) {
             // Same pattern as the category lookup, but the body carries a TicketCategoryEntity
             // rather than a TicketCategory. Changing this field's type changes the element the
@@ -48,46 +48,46 @@ namespace ZenreTix.Services88.Wcf.WcfListService {
     
     /// <remarks/>
     [System.ServiceModel.MessageContractAttribute(WrapperName="MoveAllTicketsResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public partial class MoveAllTicketsResponse : ZenreTix.Services88.Wcf.WcfListService.SoWcfResponse {
+    public partial class MoveAllTicketsResponse : ZenreTix.Services88.Wcf.SoWcfResponse {
         
         /// <remarks/>
         public MoveAllTicketsResponse() {
         }
         
         /// <remarks/>
-        public MoveAllTicketsResponse(ZenreTix.Services88.Wcf.WcfListService.SoTimeZoneHeader timeZone) : 
+        public MoveAllTicketsResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone) {
         }
     }
     
     /// <remarks/>
     [System.ServiceModel.MessageContractAttribute(WrapperName="RebuildFullnamesResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public partial class RebuildFullnamesResponse : ZenreTix.Services88.Wcf.WcfListService.SoWcfResponse {
+    public partial class RebuildFullnamesResponse : ZenreTix.Services88.Wcf.SoWcfResponse {
         
         /// <remarks/>
         public RebuildFullnamesResponse() {
         }
         
         /// <remarks/>
-        public RebuildFullnamesResponse(ZenreTix.Services88.Wcf.WcfListService.SoTimeZoneHeader timeZone) : 
+        public RebuildFullnamesResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone) {
         }
     }
     
     /// <remarks/>
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetTicketCategoryListResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public partial class GetTicketCategoryListResponse : ZenreTix.Services88.Wcf.WcfListService.SoWcfResponse {
+    public partial class GetTicketCategoryListResponse : ZenreTix.Services88.Wcf.SoWcfResponse {
         
         /// <remarks/>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Wcf.WcfListService.TicketCategoryEntity[] Response;
+        public ZenreTix.Services88.TicketCategoryEntity[] Response;
         
         /// <remarks/>
         public GetTicketCategoryListResponse() {
         }
         
         /// <remarks/>
-        public GetTicketCategoryListResponse(ZenreTix.Services88.Wcf.WcfListService.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfListService.TicketCategoryEntity[] response) : 
+        public GetTicketCategoryListResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.TicketCategoryEntity[] response) : 
                 base(timeZone) {
             // The array is stored by reference, not copied. Later changes to the caller's array
             // show up in this message until it is serialized. Null and empty arrays are both
@@ -98,18 +98,18 @@ namespace ZenreTix.Services88.Wcf.WcfListService {
     
     /// <remarks/>
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetTicketCategoriesResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public partial class GetTicketCategoriesResponse : ZenreTix.Services88.Wcf.WcfListService.SoWcfResponse {
+    public partial class GetTicketCategoriesResponse : ZenreTix.Services88.Wcf.SoWcfResponse {
         
         /// <remarks/>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Wcf.WcfListService.TicketCategoryEntity[] Response;
+        public ZenreTix.Services88.TicketCategoryEntity[] Response;
         
         /// <remarks/>
         public GetTicketCategoriesResponse() {
         }
         
         /// <remarks/>
-        public GetTicketCategoriesResponse(ZenreTix.Services88.Wcf.WcfListService.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfListService.TicketCategoryEntity[] response) : 
+        public GetTicketCategoriesResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.TicketCategoryEntity[] response) : 
                 base(timeZone) {
             // Has the same shape as GetTicketCategoryListResponse but a different wrapper name.
             // The two are not interchangeable on the wire, even though both carry
@@ -120,18 +120,18 @@ namespace ZenreTix.Services88.Wcf.WcfListService {
     
     /// <remarks/>
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetTicketCategoriesForUserGroupsResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public partial class GetTicketCategoriesForUserGroupsResponse : ZenreTix.Services88.Wcf.WcfListService.SoWcfResponse {
+    public partial class GetTicketCategoriesForUserGroupsResponse : ZenreTix.Services88.Wcf.SoWcfResponse {
         
         /// <remarks/>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Wcf.WcfListService.MDOListItem[] Response;
+        public ZenreTix.Services88.MDOListItem[] Response;
         
         /// <remarks/>
         public GetTicketCategoriesForUserGroupsResponse() {
         }
         
         /// <remarks/>
-        public GetTicketCategoriesForUserGroupsResponse(ZenreTix.Services88.Wcf.WcfListService.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfListService.MDOListItem[] response) : 
+        public GetTicketCategoriesForUserGroupsResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.MDOListItem[] response) : 
                 base(timeZone) {
             // Unlike the other category lists, this one carries MDOListItem entries rather than
             // full entities. Callers get list items per user group, not TicketCategoryEntity
@@ -142,46 +142,46 @@ namespace ZenreTix.Services88.Wcf.WcfListService {
     
     /// <remarks/>
     [System.ServiceModel.MessageContractAttribute(WrapperName="SetTicketCategoriesForUserGroupResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public partial class SetTicketCategoriesForUserGroupResponse : ZenreTix.Services88.Wcf.WcfListService.SoWcfResponse {
+    public partial class SetTicketCategoriesForUserGroupResponse : ZenreTix.Services88.Wcf.SoWcfResponse {
         
         /// <remarks/>
         public SetTicketCategoriesForUserGroupResponse() {
         }
         
         /// <remarks/>
-        public SetTicketCategoriesForUserGroupResponse(ZenreTix.Services88.Wcf.WcfListService.SoTimeZoneHeader timeZone) : 
+        public SetTicketCategoriesForUserGroupResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone) {
         }
     }
     
     /// <remarks/>
     [System.ServiceModel.MessageContractAttribute(WrapperName="UpdateCategoryMembershipsResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public partial class UpdateCategoryMembershipsResponse : ZenreTix.Services88.Wcf.WcfListService.SoWcfResponse {
+    public partial class UpdateCategoryMembershipsResponse : ZenreTix.Services88.Wcf.SoWcfResponse {
         
         /// <remarks/>
         public UpdateCategoryMembershipsResponse() {
         }
         
         /// <remarks/>
-        public UpdateCategoryMembershipsResponse(ZenreTix.Services88.Wcf.WcfListService.SoTimeZoneHeader timeZone) : 
+        public UpdateCategoryMembershipsResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone) {
         }
     }
     
     /// <remarks/>
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetTicketPriorityResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public partial class GetTicketPriorityResponse : ZenreTix.Services88.Wcf.WcfListService.SoWcfResponse {
+    public partial class GetTicketPriorityResponse : ZenreTix.Services88.Wcf.SoWcfResponse {
         
         /// <remarks/>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Wcf.WcfListService.TicketPriority Response;
+        public ZenreTix.Services88.TicketPriority Response;
         
         /// <remarks/>
         public GetTicketPriorityResponse() {
         }
         
         /// <remarks/>
-        public GetTicketPriorityResponse(ZenreTix.Services88.Wcf.WcfListService.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfListService.TicketPriority response) : 
+        public GetTicketPriorityResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.TicketPriority response) : 
                 base(timeZone) {
             // The time zone is handled only by the base constructor. This class adds just the
             // single TicketPriority body member at Order 0, which is null when the parameterless
@@ -192,18 +192,18 @@ namespace ZenreTix.Services88.Wcf.WcfListService {
     
     /// <remarks/>
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetTicketPriorityEntityResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public partial class GetTicketPriorityEntityResponse : ZenreTix.Services88.Wcf.WcfListService.SoWcfResponse {
+    public partial class GetTicketPriorityEntityResponse : ZenreTix.Services88.Wcf.SoWcfResponse {
         
         /// <remarks/>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Wcf.WcfListService.TicketPriorityEntity Response;
+        public ZenreTix.Services88.TicketPriorityEntity Response;
         
         /// <remarks/>
         public GetTicketPriorityEntityResponse() {
         }
         
         /// <remarks/>
-        public GetTicketPriorityEntityResponse(ZenreTix.Services88.Wcf.WcfListService.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfListService.TicketPriorityEntity response) : 
+        public GetTicketPriorityEntityResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.TicketPriorityEntity response) : 
                 base(timeZone) {
             // Carries a TicketPriorityEntity, while GetTicketPriorityResponse carries a
             // TicketPriority. Which one a caller gets depends on which wrapper the reply uses.
@@ -213,32 +213,32 @@ namespace ZenreTix.Services88.Wcf.WcfListService {
     
     /// <remarks/>
     [System.ServiceModel.MessageContractAttribute(WrapperName="SetTicketPrioritySortOrderResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public partial class SetTicketPrioritySortOrderResponse : ZenreTix.Services88.Wcf.WcfListService.SoWcfResponse {
+    public partial class SetTicketPrioritySortOrderResponse : ZenreTix.Services88.Wcf.SoWcfResponse {
         
         /// <remarks/>
         public SetTicketPrioritySortOrderResponse() {
         }
         
         /// <remarks/>
-        public SetTicketPrioritySortOrderResponse(ZenreTix.Services88.Wcf.WcfListService.SoTimeZoneHeader timeZone) : 
+        public SetTicketPrioritySortOrderResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone) {
         }
     }
     
     /// <remarks/>
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetTicketPriorityListResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public partial class GetTicketPriorityListResponse : ZenreTix.Services88.Wcf.WcfListService.SoWcfResponse {
+    public partial class GetTicketPriorityListResponse : ZenreTix.Services88.Wcf.SoWcfResponse {
         
         /// <remarks/>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Wcf.WcfListService.TicketPriority[] Response;
+        public ZenreTix.Services88.TicketPriority[] Response;
         
         /// <remarks/>
         public GetTicketPriorityListResponse() {
         }
         
         /// <remarks/>
-        public GetTicketPriorityListResponse(ZenreTix.Services88.Wcf.WcfListService.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfListService.TicketPriority[] response) : 
+        public GetTicketPriorityListResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.TicketPriority[] response) : 
                 base(timeZone) {
             // Holds TicketPriority items, not TicketPriorityEntity items. The array is assigned
             // without copying, and a null value is kept as null.
@@ -248,18 +248,18 @@ namespace ZenreTix.Services88.Wcf.WcfListService {
     
     /// <remarks/>
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetTicketPrioritiesResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public partial class GetTicketPrioritiesResponse : ZenreTix.Services88.Wcf.WcfListService.SoWcfResponse {
+    public partial class GetTicketPrioritiesResponse : ZenreTix.Services88.Wcf.SoWcfResponse {
         
         /// <remarks/>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Wcf.WcfListService.TicketPriority[] Response;
+        public ZenreTix.Services88.TicketPriority[] Response;
         
         /// <remarks/>
         public GetTicketPrioritiesResponse() {
         }
         
         /// <remarks/>
-        public GetTicketPrioritiesResponse(ZenreTix.Services88.Wcf.WcfListService.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfListService.TicketPriority[] response) : 
+        public GetTicketPrioritiesResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.TicketPriority[] response) : 
                 base(timeZone) {
             // Has the same element type and shape as GetTicketPriorityListResponse, and differs
             // only in wrapper name. Moving the Order value or the namespace here would break
@@ -270,18 +270,18 @@ namespace ZenreTix.Services88.Wcf.WcfListService {
     
     /// <remarks/>
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetAllTicketPrioritiesResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public partial class GetAllTicketPrioritiesResponse : ZenreTix.Services88.Wcf.WcfListService.SoWcfResponse {
+    public partial class GetAllTicketPrioritiesResponse : ZenreTix.Services88.Wcf.SoWcfResponse {
         
         /// <remarks/>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Wcf.WcfListService.TicketPriorityEntity[] Response;
+        public ZenreTix.Services88.TicketPriorityEntity[] Response;
         
         /// <remarks/>
         public GetAllTicketPrioritiesResponse() {
         }
         
         /// <remarks/>
-        public GetAllTicketPrioritiesResponse(ZenreTix.Services88.Wcf.WcfListService.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfListService.TicketPriorityEntity[] response) : 
+        public GetAllTicketPrioritiesResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.TicketPriorityEntity[] response) : 
                 base(timeZone) {
             // Unlike the other two priority lists, this one returns TicketPriorityEntity records.
             // The array is stored by reference.
@@ -291,18 +291,18 @@ namespace ZenreTix.Services88.Wcf.WcfListService {
     
     /// <remarks/>
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetTicketStatusEntityResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public partial class GetTicketStatusEntityResponse : ZenreTix.Services88.Wcf.WcfListService.SoWcfResponse {
+    public partial class GetTicketStatusEntityResponse : ZenreTix.Services88.Wcf.SoWcfResponse {
         
         /// <remarks/>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Wcf.WcfListService.TicketStatusEntity Response;
+        public ZenreTix.Services88.TicketStatusEntity Response;
         
         /// <remarks/>
         public GetTicketStatusEntityResponse() {
         }
         
         /// <remarks/>
-        public GetTicketStatusEntityResponse(ZenreTix.Services88.Wcf.WcfListService.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfListService.TicketStatusEntity response) : 
+        public GetTicketStatusEntityResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.TicketStatusEntity response) : 
                 base(timeZone) {
             // Holds a single TicketStatusEntity as the only body member. No separate non-entity
             // status lookup response appears among these types.
@@ -312,46 +312,46 @@ namespace ZenreTix.Services88.Wcf.WcfListService {
     
     /// <remarks/>
     [System.ServiceModel.MessageContractAttribute(WrapperName="GlobalChangeTicketStatusResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public partial class GlobalChangeTicketStatusResponse : ZenreTix.Services88.Wcf.WcfListService.SoWcfResponse {
+    public partial class GlobalChangeTicketStatusResponse : ZenreTix.Services88.Wcf.SoWcfResponse {
         
         /// <remarks/>
         public GlobalChangeTicketStatusResponse() {
         }
         
         /// <remarks/>
-        public GlobalChangeTicketStatusResponse(ZenreTix.Services88.Wcf.WcfListService.SoTimeZoneHeader timeZone) : 
+        public GlobalChangeTicketStatusResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone) {
         }
     }
     
     /// <remarks/>
     [System.ServiceModel.MessageContractAttribute(WrapperName="SetTicketStatusSortOrderResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public partial class SetTicketStatusSortOrderResponse : ZenreTix.Services88.Wcf.WcfListService.SoWcfResponse {
+    public partial class SetTicketStatusSortOrderResponse : ZenreTix.Services88.Wcf.SoWcfResponse {
         
         /// <remarks/>
         public SetTicketStatusSortOrderResponse() {
         }
         
         /// <remarks/>
-        public SetTicketStatusSortOrderResponse(ZenreTix.Services88.Wcf.WcfListService.SoTimeZoneHeader timeZone) : 
+        public SetTicketStatusSortOrderResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone) {
         }
     }
     
     /// <remarks/>
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetTicketStatusListResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public partial class GetTicketStatusListResponse : ZenreTix.Services88.Wcf.WcfListService.SoWcfResponse {
+    public partial class GetTicketStatusListResponse : ZenreTix.Services88.Wcf.SoWcfResponse {
         
         /// <remarks/>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Wcf.WcfListService.TicketStatusEntity[] Response;
+        public ZenreTix.Services88.TicketStatusEntity[] Response;
         
         /// <remarks/>
         public GetTicketStatusListResponse() {
         }
         
         /// <remarks/>
-        public GetTicketStatusListResponse(ZenreTix.Services88.Wcf.WcfListService.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfListService.TicketStatusEntity[] response) : 
+        public GetTicketStatusListResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.TicketStatusEntity[] response) : 
                 base(timeZone) {
             // Stores the TicketStatusEntity array as passed, with no copy and no null check.
             this.Response = response;
@@ -360,18 +360,18 @@ namespace ZenreTix.Services88.Wcf.WcfListService {
     
     /// <remarks/>
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetTicketStatusesResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped=true)]
-    public partial class GetTicketStatusesResponse : ZenreTix.Services88.Wcf.WcfListService.SoWcfResponse {
+    public partial class GetTicketStatusesResponse : ZenreTix.Services88.Wcf.SoWcfResponse {
         
         /// <remarks/>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Wcf.WcfListService.TicketStatusEntity[] Response;
+        public ZenreTix.Services88.TicketStatusEntity[] Response;
         
         /// <remarks/>
         public GetTicketStatusesResponse() {
         }
         
         /// <remarks/>
-        public GetTicketStatusesResponse(ZenreTix.Services88.Wcf.WcfListService.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfListService.TicketStatusEntity[] response) : 
+        public GetTicketStatusesResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.TicketStatusEntity[] response) : 
                 base(timeZone) {
             // Has the same member layout as GetTicketStatusListResponse under its own wrapper
             // name. Both rely on the base class to carry the time zone header.

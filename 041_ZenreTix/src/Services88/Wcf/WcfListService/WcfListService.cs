@@ -1,6 +1,4 @@
 using System.ServiceModel;
-using ZenreTix.Services.Versioned.Contract.Types.List;
-using ZenreTix.Services.Versioned.Contract.WcfList;
 
 namespace ZenreTix.Services88.Wcf.WcfListService
 {

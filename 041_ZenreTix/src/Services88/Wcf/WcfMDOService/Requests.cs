@@ -35,15 +35,15 @@ namespace ZenreTix.Services88.Wcf.WcfMDOService
         }
 
         public GetListRequest(
-                    ZenreTix.Services88.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services88.SoTimeZoneHeader timeZone) : 
+                    ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
 
         public GetListRequest(
-                    ZenreTix.Services88.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services88.SoTimeZoneHeader timeZone, 
+                    ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, 
                     string name, 
                     bool forceFlatList, 
                     string additionalInfo, 
@@ -93,15 +93,15 @@ namespace ZenreTix.Services88.Wcf.WcfMDOService
         }
 
         public GetListWithHistoryRequest(
-                    ZenreTix.Services88.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services88.SoTimeZoneHeader timeZone) : 
+                    ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
 
         public GetListWithHistoryRequest(
-                    ZenreTix.Services88.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services88.SoTimeZoneHeader timeZone, 
+                    ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, 
                     string name, 
                     bool forceFlatList, 
                     string additionalInfo, 
@@ -143,15 +143,15 @@ namespace ZenreTix.Services88.Wcf.WcfMDOService
         }
 
         public GetListWithRestrictionRequest(
-                    ZenreTix.Services88.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services88.SoTimeZoneHeader timeZone) : 
+                    ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
 
         public GetListWithRestrictionRequest(
-                    ZenreTix.Services88.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services88.SoTimeZoneHeader timeZone, 
+                    ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, 
                     string name, 
                     string additionalInfo, 
                     string searchValue) : 
@@ -178,15 +178,15 @@ namespace ZenreTix.Services88.Wcf.WcfMDOService
         }
 
         public GetSimpleListRequest(
-                    ZenreTix.Services88.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services88.SoTimeZoneHeader timeZone) : 
+                    ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
 
         public GetSimpleListRequest(
-                    ZenreTix.Services88.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services88.SoTimeZoneHeader timeZone, 
+                    ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, 
                     string name) : 
                 base(soCredentials, timeZone)
         {
@@ -216,15 +216,15 @@ namespace ZenreTix.Services88.Wcf.WcfMDOService
         }
 
         public GetListItemRequest(
-                    ZenreTix.Services88.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services88.SoTimeZoneHeader timeZone) : 
+                    ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
 
         public GetListItemRequest(
-                    ZenreTix.Services88.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services88.SoTimeZoneHeader timeZone, 
+                    ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, 
                     string listName, 
                     int id) : 
                 base(soCredentials, timeZone)
@@ -245,8 +245,8 @@ namespace ZenreTix.Services88.Wcf.WcfMDOService
         }
 
         public GetListNamesRequest(
-                    ZenreTix.Services88.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services88.SoTimeZoneHeader timeZone) : 
+                    ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
@@ -267,15 +267,15 @@ namespace ZenreTix.Services88.Wcf.WcfMDOService
         }
 
         public GetListIdByListNameRequest(
-                    ZenreTix.Services88.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services88.SoTimeZoneHeader timeZone) : 
+                    ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
 
         public GetListIdByListNameRequest(
-                    ZenreTix.Services88.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services88.SoTimeZoneHeader timeZone, 
+                    ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, 
                     string name) : 
                 base(soCredentials, timeZone)
         {
@@ -298,15 +298,15 @@ namespace ZenreTix.Services88.Wcf.WcfMDOService
         }
 
         public GetSelectableSimpleListRequest(
-                    ZenreTix.Services88.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services88.SoTimeZoneHeader timeZone) : 
+                    ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
 
         public GetSelectableSimpleListRequest(
-                    ZenreTix.Services88.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services88.SoTimeZoneHeader timeZone, 
+                    ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, 
                     string name) : 
                 base(soCredentials, timeZone)
         {

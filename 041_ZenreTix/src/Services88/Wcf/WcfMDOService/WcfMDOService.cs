@@ -13,7 +13,7 @@ namespace ZenreTix.Services88.Wcf.WcfMDOService
         /// order.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
-        public ZenreTix.Services88.Wcf.WcfMDOService.MDOListItem[] Response;
+        public ZenreTix.Services88.MDOListItem[] Response;
         
         public GetListResponse()
         {
@@ -23,7 +23,7 @@ namespace ZenreTix.Services88.Wcf.WcfMDOService
         /// The base constructor takes the time zone, so list responses carry it the same way
         /// history responses do.
         /// </summary>
-        public GetListResponse(ZenreTix.Services88.Wcf.GlobalTypes.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfMDOService.MDOListItem[] response) : 
+        public GetListResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.MDOListItem[] response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -37,13 +37,13 @@ namespace ZenreTix.Services88.Wcf.WcfMDOService
         /// Same item type as GetListResponse, so both can be parsed the same way.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
-        public ZenreTix.Services88.Wcf.WcfMDOService.MDOListItem[] Response;
+        public ZenreTix.Services88.MDOListItem[] Response;
         
         public GetListWithHistoryResponse()
         {
         }
         
-        public GetListWithHistoryResponse(ZenreTix.Services88.Wcf.GlobalTypes.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfMDOService.MDOListItem[] response) : 
+        public GetListWithHistoryResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.MDOListItem[] response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -58,13 +58,13 @@ namespace ZenreTix.Services88.Wcf.WcfMDOService
         /// valid result.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
-        public ZenreTix.Services88.Wcf.WcfMDOService.MDOListItem[] Response;
+        public ZenreTix.Services88.MDOListItem[] Response;
         
         public GetListWithRestrictionResponse()
         {
         }
         
-        public GetListWithRestrictionResponse(ZenreTix.Services88.Wcf.GlobalTypes.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfMDOService.MDOListItem[] response) : 
+        public GetListWithRestrictionResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.MDOListItem[] response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -79,13 +79,13 @@ namespace ZenreTix.Services88.Wcf.WcfMDOService
         /// visible in this contract.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
-        public ZenreTix.Services88.Wcf.WcfMDOService.MDOListItem[] Response;
+        public ZenreTix.Services88.MDOListItem[] Response;
         
         public GetSimpleListResponse()
         {
         }
         
-        public GetSimpleListResponse(ZenreTix.Services88.Wcf.GlobalTypes.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfMDOService.MDOListItem[] response) : 
+        public GetSimpleListResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.MDOListItem[] response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -99,13 +99,13 @@ namespace ZenreTix.Services88.Wcf.WcfMDOService
         /// A single item, not an array; a null value is sent when no item is found.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
-        public ZenreTix.Services88.Wcf.WcfMDOService.MDOListItem Response;
+        public ZenreTix.Services88.MDOListItem Response;
         
         public GetListItemResponse()
         {
         }
         
-        public GetListItemResponse(ZenreTix.Services88.Wcf.GlobalTypes.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfMDOService.MDOListItem response) : 
+        public GetListItemResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.MDOListItem response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -126,7 +126,7 @@ namespace ZenreTix.Services88.Wcf.WcfMDOService
         {
         }
         
-        public GetListNamesResponse(ZenreTix.Services88.Wcf.GlobalTypes.SoTimeZoneHeader timeZone, string[] response) : 
+        public GetListNamesResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, string[] response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -147,7 +147,7 @@ namespace ZenreTix.Services88.Wcf.WcfMDOService
         {
         }
         
-        public GetListIdByListNameResponse(ZenreTix.Services88.Wcf.GlobalTypes.SoTimeZoneHeader timeZone, int response) : 
+        public GetListIdByListNameResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, int response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -162,7 +162,7 @@ namespace ZenreTix.Services88.Wcf.WcfMDOService
         /// mapping.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
-        public ZenreTix.Services88.Wcf.WcfMDOService.SelectableMDOListItem[] Response;
+        public ZenreTix.Services88.SelectableMDOListItem[] Response;
         
         public GetSelectableSimpleListResponse()
         {
@@ -171,7 +171,7 @@ namespace ZenreTix.Services88.Wcf.WcfMDOService
         /// <summary>
         /// The array is stored by reference, as in the other list responses.
         /// </summary>
-        public GetSelectableSimpleListResponse(ZenreTix.Services88.Wcf.GlobalTypes.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfMDOService.SelectableMDOListItem[] response) : 
+        public GetSelectableSimpleListResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.SelectableMDOListItem[] response) : 
                 base(timeZone)
         {
             this.Response = response;

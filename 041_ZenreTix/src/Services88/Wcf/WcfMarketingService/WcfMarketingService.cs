@@ -13,7 +13,7 @@ namespace ZenreTix.Services88.Wcf.WcfMarketingService {
         /// for null.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Data.FormEntity FormEntity;
+        public ZenreTix.Services88.FormEntity FormEntity;
         
         /// <summary>
         /// WCF needs a parameterless constructor to create the message when it is read. Headers and
@@ -32,7 +32,7 @@ namespace ZenreTix.Services88.Wcf.WcfMarketingService {
         /// <summary>
         /// The two headers go to the base class, and the entity is stored as given.
         /// </summary>
-        public SaveFormEntityRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services88.Data.FormEntity formEntity) : 
+        public SaveFormEntityRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services88.FormEntity formEntity) : 
                 base(soCredentials, timeZone) {
             this.FormEntity = formEntity;
         }
@@ -88,7 +88,7 @@ namespace ZenreTix.Services88.Wcf.WcfMarketingService {
         /// Nothing here checks FormSubmissionEntity for null.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Data.FormSubmissionEntity FormSubmissionEntity;
+        public ZenreTix.Services88.FormSubmissionEntity FormSubmissionEntity;
         
         public SaveFormSubmissionEntityRequest() {
         }
@@ -97,7 +97,7 @@ namespace ZenreTix.Services88.Wcf.WcfMarketingService {
                 base(soCredentials, timeZone) {
         }
         
-        public SaveFormSubmissionEntityRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services88.Data.FormSubmissionEntity formSubmissionEntity) : 
+        public SaveFormSubmissionEntityRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services88.FormSubmissionEntity formSubmissionEntity) : 
                 base(soCredentials, timeZone) {
             this.FormSubmissionEntity = formSubmissionEntity;
         }
@@ -149,7 +149,7 @@ namespace ZenreTix.Services88.Wcf.WcfMarketingService {
     public class SaveShipmentMessageBlockEntityRequest : SoWcfAuthenticatedRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Data.ShipmentMessageBlockEntity ShipmentMessageBlockEntity;
+        public ZenreTix.Services88.ShipmentMessageBlockEntity ShipmentMessageBlockEntity;
         
         public SaveShipmentMessageBlockEntityRequest() {
         }
@@ -158,7 +158,7 @@ namespace ZenreTix.Services88.Wcf.WcfMarketingService {
                 base(soCredentials, timeZone) {
         }
         
-        public SaveShipmentMessageBlockEntityRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services88.Data.ShipmentMessageBlockEntity shipmentMessageBlockEntity) : 
+        public SaveShipmentMessageBlockEntityRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services88.ShipmentMessageBlockEntity shipmentMessageBlockEntity) : 
                 base(soCredentials, timeZone) {
             this.ShipmentMessageBlockEntity = shipmentMessageBlockEntity;
         }
@@ -210,7 +210,7 @@ namespace ZenreTix.Services88.Wcf.WcfMarketingService {
     public class SaveShipmentMessageEntityRequest : SoWcfAuthenticatedRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Data.ShipmentMessageEntity ShipmentMessageEntity;
+        public ZenreTix.Services88.ShipmentMessageEntity ShipmentMessageEntity;
         
         public SaveShipmentMessageEntityRequest() {
         }
@@ -219,7 +219,7 @@ namespace ZenreTix.Services88.Wcf.WcfMarketingService {
                 base(soCredentials, timeZone) {
         }
         
-        public SaveShipmentMessageEntityRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services88.Data.ShipmentMessageEntity shipmentMessageEntity) : 
+        public SaveShipmentMessageEntityRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services88.ShipmentMessageEntity shipmentMessageEntity) : 
                 base(soCredentials, timeZone) {
             this.ShipmentMessageEntity = shipmentMessageEntity;
         }

@@ -12,7 +12,7 @@ namespace ZenreTix.Services88.Wcf.WcfMessagingService
         /// delivery status per message sent, and a null array is sent as no element.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
-        public ZenreTix.Services88.Wcf.WcfMessagingService.MessageDeliveryStatus[] Response;
+        public ZenreTix.Services88.MessageDeliveryStatus[] Response;
 
         /// <summary>
         /// The parameterless constructor is needed by the WCF serializer to build the reply before
@@ -26,8 +26,8 @@ namespace ZenreTix.Services88.Wcf.WcfMessagingService
         /// The time zone is handed to the base reply so the header travels with every reply of this
         /// service.
         /// </summary>
-        public SendMessagesWithConfigResponse(ZenreTix.Services88.Wcf.WcfMessagingService.SoTimeZoneHeader timeZone,
-                                                      ZenreTix.Services88.Wcf.WcfMessagingService.MessageDeliveryStatus[] response) :
+        public SendMessagesWithConfigResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone,
+                                                      ZenreTix.Services88.MessageDeliveryStatus[] response) :
                    base(timeZone)
         {
             this.Response = response;
@@ -41,14 +41,14 @@ namespace ZenreTix.Services88.Wcf.WcfMessagingService
     public class GetPluginsResponse : SoWcfResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
-        public ZenreTix.Services88.Wcf.WcfMessagingService.ProviderInfo[] Response;
+        public ZenreTix.Services88.ProviderInfo[] Response;
 
         public GetPluginsResponse()
         {
         }
 
-        public GetPluginsResponse(ZenreTix.Services88.Wcf.WcfMessagingService.SoTimeZoneHeader timeZone,
-                                          ZenreTix.Services88.Wcf.WcfMessagingService.ProviderInfo[] response) :
+        public GetPluginsResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone,
+                                          ZenreTix.Services88.ProviderInfo[] response) :
                    base(timeZone)
         {
             this.Response = response;

@@ -55,7 +55,7 @@ namespace ZenreTix.Services88.Wcf.WcfPocketService
         /// DeviceInfo is sent as null when it is not assigned.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
-        public ZenreTix.Services88.Wcf.WcfPocketService.PocketDeviceInfo DeviceInfo;
+        public ZenreTix.Services88.PocketDeviceInfo DeviceInfo;
 
         public RegisterDeviceForPushNotificationRequest()
         {
@@ -66,7 +66,7 @@ namespace ZenreTix.Services88.Wcf.WcfPocketService
         {
         }
 
-        public RegisterDeviceForPushNotificationRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfPocketService.PocketDeviceInfo deviceInfo) :
+        public RegisterDeviceForPushNotificationRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services88.PocketDeviceInfo deviceInfo) :
                  base(soCredentials, timeZone)
         {
             this.DeviceInfo = deviceInfo;

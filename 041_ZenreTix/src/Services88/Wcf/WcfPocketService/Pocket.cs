@@ -1,6 +1,4 @@
 using System.ServiceModel;
-using ZenreTix.Services88.Versioned.DataContracts;
-using ZenreTix.Services88.Versioned.ServiceContracts;
 
 namespace ZenreTix.Services88.Wcf.WcfPocketService
 {

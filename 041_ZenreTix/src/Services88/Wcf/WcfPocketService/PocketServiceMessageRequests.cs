@@ -1,6 +1,5 @@
 using System;
 using System.ServiceModel;
-using ZenreTix.Services88.WcfPocketService;
 
 namespace ZenreTix.Services88.Wcf.WcfPocketService
 {

@@ -1,7 +1,6 @@
 using System.ServiceModel;
 using System.Xml.Serialization;
 using System.ServiceModel.Channels;
-using ZenreTix.Services.Versioned.Contract;
 
 namespace ZenreTix.Services88.Wcf.WcfPreferenceService { 
 [System.ServiceModel.MessageContractAttribute(IsWrapped=true, WrapperName="CreateDefaultPreferenceResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services88")]

@@ -1,9 +1,8 @@
 namespace ZenreTix.Services88.Wcf.WcfPreferenceService
 {
-    using ZenreTix.Services.Versioned.Contract;
 
     using System.ServiceModel;
-    using Str = ZenreTix.Services.Versioned.Contract.Strings88;
+    using Str = ZenreTix.Services88.Strings88;
     using System.Xml.Serialization;
 
      

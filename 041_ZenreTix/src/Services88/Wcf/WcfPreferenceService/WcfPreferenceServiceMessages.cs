@@ -1,4 +1,3 @@
-using ZenreTix.Services.Versioned.Contract;
 using System.ServiceModel;
 
 namespace ZenreTix.Services88.Wcf.WcfPreferenceService

@@ -2,7 +2,6 @@ using System;
 using System.ServiceModel;
 using ZenreTix.Web.Services;
 using ZenreTix.Services88.Wcf;
-using ZenreTix.Services88.Wcf.Utils;
 
 namespace ZenreTix.Services88.Wcf.WcfQuoteService
 {

@@ -1,4 +1,3 @@
-using ZenreTix.Services.Versioned.Contract;
 using ZenreTix.Services88.Wcf.WcfSaleService;
 using System.ServiceModel;
 using System.Xml.Serialization;

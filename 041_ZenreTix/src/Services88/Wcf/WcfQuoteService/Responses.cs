@@ -17,7 +17,7 @@ namespace ZenreTix.Services88.Wcf.WcfQuoteService
         /// field changes the wire format even though the C# callers still compile.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
-        public ZenreTix.Services88.Wcf.WcfQuoteService.QuoteLineConfiguration Response;
+        public ZenreTix.Services88.QuoteLineConfiguration Response;
 
         /// <summary>
         /// WCF needs a public parameterless constructor to build the message when it reads a reply.
@@ -45,7 +45,7 @@ namespace ZenreTix.Services88.Wcf.WcfQuoteService
     public class SaveQuoteLineConfigurationsResponse : SoWcfResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
-        public ZenreTix.Services88.Wcf.WcfQuoteService.QuoteLineConfiguration[] Response;
+        public ZenreTix.Services88.QuoteLineConfiguration[] Response;
 
         public SaveQuoteLineConfigurationsResponse()
         {
@@ -69,7 +69,7 @@ namespace ZenreTix.Services88.Wcf.WcfQuoteService
     public class GetQuoteListResponse : SoWcfResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
-        public ZenreTix.Services88.Wcf.WcfQuoteService.QuoteListItem[] Response;
+        public ZenreTix.Services88.QuoteListItem[] Response;
 
         public GetQuoteListResponse()
         {
@@ -92,7 +92,7 @@ namespace ZenreTix.Services88.Wcf.WcfQuoteService
     public class ValidateQuoteVersionResponse : SoWcfResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
-        public ZenreTix.Services88.Wcf.WcfQuoteService.QuoteVersionValidated Response;
+        public ZenreTix.Services88.QuoteVersionValidated Response;
 
         public ValidateQuoteVersionResponse()
         {
@@ -112,7 +112,7 @@ namespace ZenreTix.Services88.Wcf.WcfQuoteService
     public class CreateAndSaveQuoteVersionResponse : SoWcfResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
-        public ZenreTix.Services88.Wcf.WcfQuoteService.QuoteVersion Response;
+        public ZenreTix.Services88.QuoteVersion Response;
 
         public CreateAndSaveQuoteVersionResponse()
         {
@@ -128,7 +128,7 @@ namespace ZenreTix.Services88.Wcf.WcfQuoteService
     public class GetQuoteVersionResponse : SoWcfResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
-        public ZenreTix.Services88.Wcf.WcfQuoteService.QuoteVersion Response;
+        public ZenreTix.Services88.QuoteVersion Response;
 
         public GetQuoteVersionResponse()
         {
@@ -148,7 +148,7 @@ namespace ZenreTix.Services88.Wcf.WcfQuoteService
     public class GetQuoteVersionsResponse : SoWcfResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
-        public ZenreTix.Services88.Wcf.WcfQuoteService.QuoteVersion[] Response;
+        public ZenreTix.Services88.QuoteVersion[] Response;
 
         public GetQuoteVersionsResponse()
         {
@@ -167,7 +167,7 @@ namespace ZenreTix.Services88.Wcf.WcfQuoteService
     public class SendQuoteVersionResponse : SoWcfResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
-        public ZenreTix.Services88.Wcf.WcfQuoteService.PluginUrlResponse Response;
+        public ZenreTix.Services88.PluginUrlResponse Response;
 
         public SendQuoteVersionResponse()
         {
@@ -183,7 +183,7 @@ namespace ZenreTix.Services88.Wcf.WcfQuoteService
     public class SaveQuoteVersionResponse : SoWcfResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
-        public ZenreTix.Services88.Wcf.WcfQuoteService.QuoteVersion Response;
+        public ZenreTix.Services88.QuoteVersion Response;
 
         public SaveQuoteVersionResponse()
         {
@@ -203,7 +203,7 @@ namespace ZenreTix.Services88.Wcf.WcfQuoteService
     public class ApproveQuoteVersionResponse : SoWcfResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
-        public ZenreTix.Services88.Wcf.WcfQuoteService.ApproveRejectResponse Response;
+        public ZenreTix.Services88.ApproveRejectResponse Response;
 
         public ApproveQuoteVersionResponse()
         {
@@ -219,7 +219,7 @@ namespace ZenreTix.Services88.Wcf.WcfQuoteService
     public class RejectQuoteVersionResponse : SoWcfResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
-        public ZenreTix.Services88.Wcf.WcfQuoteService.ApproveRejectResponse Response;
+        public ZenreTix.Services88.ApproveRejectResponse Response;
 
         public RejectQuoteVersionResponse()
         {
@@ -239,7 +239,7 @@ namespace ZenreTix.Services88.Wcf.WcfQuoteService
     public class GenerateQuoteDocumentsResponse : SoWcfResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
-        public ZenreTix.Services88.Wcf.WcfQuoteService.QuotePublishDocuments Response;
+        public ZenreTix.Services88.QuotePublishDocuments Response;
 
         public GenerateQuoteDocumentsResponse()
         {
@@ -278,7 +278,7 @@ namespace ZenreTix.Services88.Wcf.WcfQuoteService
     public class GetQuoteVersionWorkflowStateResponse : SoWcfResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
-        public ZenreTix.Services88.Wcf.WcfQuoteService.QuoteVersionWorkflowState Response;
+        public ZenreTix.Services88.QuoteVersionWorkflowState Response;
 
         public GetQuoteVersionWorkflowStateResponse()
         {
@@ -297,7 +297,7 @@ namespace ZenreTix.Services88.Wcf.WcfQuoteService
     public class UpdateQuoteVersionPricesResponse : SoWcfResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
-        public ZenreTix.Services88.Wcf.WcfQuoteService.QuoteVersionValidated Response;
+        public ZenreTix.Services88.QuoteVersionValidated Response;
 
         public UpdateQuoteVersionPricesResponse()
         {
@@ -337,7 +337,7 @@ namespace ZenreTix.Services88.Wcf.WcfQuoteService
     public class GetQuoteVersionWorkflowImageStateResponse : SoWcfResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
-        public ZenreTix.Services88.Wcf.WcfQuoteService.QuoteVersionButtonState Response;
+        public ZenreTix.Services88.QuoteVersionButtonState Response;
 
         public GetQuoteVersionWorkflowImageStateResponse()
         {

@@ -18,7 +18,7 @@ namespace ZenreTix.Services88.Wcf.WcfQuoteService
         {
         }
     
-        public SaveQuoteLineConfigurationsRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfQuoteService.QuoteLineConfiguration[] quoteLineConfigurations) : base(soCredentials, timeZone)
+        public SaveQuoteLineConfigurationsRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services88.QuoteLineConfiguration[] quoteLineConfigurations) : base(soCredentials, timeZone)
         {
             this.QuoteLineConfigurations = quoteLineConfigurations;
         }
@@ -27,6 +27,6 @@ namespace ZenreTix.Services88.Wcf.WcfQuoteService
         /// The array is stored as given; null or empty is not rejected here.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
-        public ZenreTix.Services88.Wcf.WcfQuoteService.QuoteLineConfiguration[] QuoteLineConfigurations;
+        public ZenreTix.Services88.QuoteLineConfiguration[] QuoteLineConfigurations;
     }
 }

@@ -18,7 +18,7 @@ namespace ZenreTix.Services88.Wcf.WcfQuoteService
         /// The field references the caller's QuoteVersion instance rather than a copy, so changes
         /// made before sending appear in the message.
         /// </summary>
-        public SaveQuoteVersionRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfQuoteService.QuoteVersion quoteVersion) : base(soCredentials, timeZone)
+        public SaveQuoteVersionRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services88.QuoteVersion quoteVersion) : base(soCredentials, timeZone)
         {
             this.QuoteVersion = quoteVersion;
         }
@@ -27,6 +27,6 @@ namespace ZenreTix.Services88.Wcf.WcfQuoteService
         /// Null is not rejected here.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
-        public ZenreTix.Services88.Wcf.WcfQuoteService.QuoteVersion QuoteVersion;
+        public ZenreTix.Services88.QuoteVersion QuoteVersion;
     }
 }

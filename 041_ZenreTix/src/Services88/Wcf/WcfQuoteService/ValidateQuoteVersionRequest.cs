@@ -19,7 +19,7 @@ namespace ZenreTix.Services88.Wcf.WcfQuoteService
         {
         }
     
-        public ValidateQuoteVersionRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, int quoteVersionId, ZenreTix.Services88.Wcf.WcfQuoteService.QuoteVersionButtonAction action) : base(soCredentials, timeZone)
+        public ValidateQuoteVersionRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, int quoteVersionId, ZenreTix.Services88.QuoteVersionButtonAction action) : base(soCredentials, timeZone)
         {
             this.QuoteVersionId = quoteVersionId;
             this.Action = action;
@@ -33,6 +33,6 @@ namespace ZenreTix.Services88.Wcf.WcfQuoteService
         /// reorders the XML and breaks clients built for this sequence.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 1)]
-        public ZenreTix.Services88.Wcf.WcfQuoteService.QuoteVersionButtonAction Action;
+        public ZenreTix.Services88.QuoteVersionButtonAction Action;
     }
 }

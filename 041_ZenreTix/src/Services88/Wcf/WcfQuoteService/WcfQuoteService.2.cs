@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using ZenreTix.Services.Versioned.Contract;
 using System.Web.Services;
 using System.ServiceModel;
 

@@ -1,8 +1,5 @@
 using System.ServiceModel;
 using System.Xml.Serialization;
-using ZenreTix.Services88.Serialization;
-using ZenreTix.Services88.Wcf.ServiceContracts;
-using ZenreTix.Services88.Contract.ServiceInterfaces.Operations;
 
 namespace ZenreTix.Services88.Wcf.WcfReportService
 {
@@ -297,7 +294,7 @@ namespace ZenreTix.Services88.Wcf.WcfReportService
         /// receiver.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 5)]
-        public ZenreTix.Services88.Serialization.ArchiveRestrictionInfo[] Restrictions;
+        public ZenreTix.Services88.ArchiveRestrictionInfo[] Restrictions;
 
         //Empty constructor required for serialization
         public GenerateReportRequest()
@@ -318,7 +315,7 @@ namespace ZenreTix.Services88.Wcf.WcfReportService
             string filename, 
             string language,
             string fileType, 
-            ZenreTix.Services88.Serialization.ArchiveRestrictionInfo[] restrictions)
+            ZenreTix.Services88.ArchiveRestrictionInfo[] restrictions)
             : base(soCredentials, timeZone) 
         {
             this.ReportId = reportId;

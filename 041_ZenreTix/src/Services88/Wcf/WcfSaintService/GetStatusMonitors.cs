@@ -1,9 +1,6 @@
 using System;
 using System.ServiceModel;
 using System.Xml.Serialization;
-using ZenreTix.Services88.Serialization;
-using ZenreTix.Services88.Wcf.ServiceContracts;
-using ZenreTix.Services88.Contract.ServiceInterfaces.Operations;
 
 namespace ZenreTix.Services88.Wcf.WcfSaintService
 {

@@ -1,6 +1,5 @@
 namespace ZenreTix.Services88.Wcf.WcfSelectionService
 {
-    using ZenreTix.Services.Versioned.Contract;
     using System.Xml.Serialization;
     
     #pragma warning disable 1591
@@ -353,7 +352,6 @@ namespace ZenreTix.Services88.Wcf.WcfSelectionService
 
 namespace ZenreTix.Services88.Wcf.WcfDiagnosticsService
 {
-    using ZenreTix.Services.Versioned.Contract;
     using System.Xml.Serialization;
     
     #pragma warning disable 1591

@@ -17,13 +17,13 @@ namespace ZenreTix.Services88.Wcf.WcfTargetsService
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         [XmlElement(IsNullable = true)]
-        public ZenreTix.Services88.Contracts.TargetAssignment Response;
+        public ZenreTix.Services88.TargetAssignment Response;
 
         public CreateDefaultTargetAssignmentResponse()
         {
         }
 
-        public CreateDefaultTargetAssignmentResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.Contracts.TargetAssignment response) 
+        public CreateDefaultTargetAssignmentResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.TargetAssignment response) 
             : base(timeZone)
         {
             Response = response;
@@ -35,13 +35,13 @@ namespace ZenreTix.Services88.Wcf.WcfTargetsService
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         [XmlElement(IsNullable = true)]
-        public ZenreTix.Services88.Contracts.TargetGroup Response;
+        public ZenreTix.Services88.TargetGroup Response;
 
         public CreateDefaultTargetGroupResponse()
         {
         }
 
-        public CreateDefaultTargetGroupResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.Contracts.TargetGroup response) 
+        public CreateDefaultTargetGroupResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.TargetGroup response) 
             : base(timeZone)
         {
             Response = response;
@@ -57,13 +57,13 @@ namespace ZenreTix.Services88.Wcf.WcfTargetsService
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
          
-        public ZenreTix.Services88.Contracts.TargetGroup Response;
+        public ZenreTix.Services88.TargetGroup Response;
 
         public SaveTargetGroupResponse()
         {
         }
 
-        public SaveTargetGroupResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.Contracts.TargetGroup response) 
+        public SaveTargetGroupResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.TargetGroup response) 
             : base(timeZone)
         {
             Response = response;
@@ -92,13 +92,13 @@ namespace ZenreTix.Services88.Wcf.WcfTargetsService
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
          
-        public ZenreTix.Services88.Contracts.TargetGroup Response;
+        public ZenreTix.Services88.TargetGroup Response;
 
         public GetTargetGroupResponse()
         {
         }
 
-        public GetTargetGroupResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.Contracts.TargetGroup response) 
+        public GetTargetGroupResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.TargetGroup response) 
             : base(timeZone)
         {
             Response = response;
@@ -114,13 +114,13 @@ namespace ZenreTix.Services88.Wcf.WcfTargetsService
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
          
-        public ZenreTix.Services88.Contracts.TargetGroup Response;
+        public ZenreTix.Services88.TargetGroup Response;
 
         public GetTargetGroupForYearResponse()
         {
         }
 
-        public GetTargetGroupForYearResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.Contracts.TargetGroup response) 
+        public GetTargetGroupForYearResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.TargetGroup response) 
             : base(timeZone)
         {
             Response = response;

@@ -26,8 +26,8 @@ namespace ZenreTix.Services88.Wcf.WcfTicketService
         /// null-checked here.
         /// </summary>
         public CreateDefaultAttachmentEntityRequest(
-            ZenreTix.Services88.Wcf.WcfTicketService.SoCredentialsHeader soCredentials,
-            ZenreTix.Services88.Wcf.WcfTicketService.SoTimeZoneHeader timeZone) :
+            ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials,
+            ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) :
 
                 base(soCredentials,
                         timeZone)
@@ -43,24 +43,24 @@ namespace ZenreTix.Services88.Wcf.WcfTicketService
         /// the service reads.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
-        public ZenreTix.Services88.Wcf.WcfTicketService.AttachmentEntity AttachmentEntity;
+        public ZenreTix.Services88.AttachmentEntity AttachmentEntity;
 
         public SaveAttachmentEntityRequest()
         {
         }
 
         public SaveAttachmentEntityRequest(
-            ZenreTix.Services88.Wcf.WcfTicketService.SoCredentialsHeader soCredentials,
-            ZenreTix.Services88.Wcf.WcfTicketService.SoTimeZoneHeader timeZone) :
+            ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials,
+            ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) :
 
                 base(soCredentials,
                         timeZone)
         {
         }
         public SaveAttachmentEntityRequest(
-            ZenreTix.Services88.Wcf.WcfTicketService.SoCredentialsHeader soCredentials,
-            ZenreTix.Services88.Wcf.WcfTicketService.SoTimeZoneHeader timeZone,
-            ZenreTix.Services88.Wcf.WcfTicketService.AttachmentEntity attachmentEntity) :
+            ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials,
+            ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone,
+            ZenreTix.Services88.AttachmentEntity attachmentEntity) :
 
                 base(soCredentials,
                         timeZone)
@@ -83,8 +83,8 @@ namespace ZenreTix.Services88.Wcf.WcfTicketService
         }
 
         public CreateDefaultTicketEntityRequest(
-            ZenreTix.Services88.Wcf.WcfTicketService.SoCredentialsHeader soCredentials,
-            ZenreTix.Services88.Wcf.WcfTicketService.SoTimeZoneHeader timeZone) :
+            ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials,
+            ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) :
 
                 base(soCredentials,
                         timeZone)
@@ -100,24 +100,24 @@ namespace ZenreTix.Services88.Wcf.WcfTicketService
         /// the two bodies are not interchangeable.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
-        public ZenreTix.Services88.Wcf.WcfTicketService.TicketEntity TicketEntity;
+        public ZenreTix.Services88.TicketEntity TicketEntity;
 
         public SaveTicketEntityRequest()
         {
         }
 
         public SaveTicketEntityRequest(
-            ZenreTix.Services88.Wcf.WcfTicketService.SoCredentialsHeader soCredentials,
-            ZenreTix.Services88.Wcf.WcfTicketService.SoTimeZoneHeader timeZone) :
+            ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials,
+            ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) :
 
                 base(soCredentials,
                         timeZone)
         {
         }
         public SaveTicketEntityRequest(
-            ZenreTix.Services88.Wcf.WcfTicketService.SoCredentialsHeader soCredentials,
-            ZenreTix.Services88.Wcf.WcfTicketService.SoTimeZoneHeader timeZone,
-            ZenreTix.Services88.Wcf.WcfTicketService.TicketEntity ticketEntity) :
+            ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials,
+            ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone,
+            ZenreTix.Services88.TicketEntity ticketEntity) :
 
                 base(soCredentials,
                         timeZone)
@@ -138,8 +138,8 @@ namespace ZenreTix.Services88.Wcf.WcfTicketService
         }
 
         public CreateDefaultTicketMessageEntityRequest(
-            ZenreTix.Services88.Wcf.WcfTicketService.SoCredentialsHeader soCredentials,
-            ZenreTix.Services88.Wcf.WcfTicketService.SoTimeZoneHeader timeZone) :
+            ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials,
+            ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) :
 
                 base(soCredentials,
                         timeZone)
@@ -155,24 +155,24 @@ namespace ZenreTix.Services88.Wcf.WcfTicketService
         /// that exact name.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
-        public ZenreTix.Services88.Wcf.WcfTicketService.TicketMessageEntity TicketMessageEntity;
+        public ZenreTix.Services88.TicketMessageEntity TicketMessageEntity;
 
         public SaveTicketMessageEntityRequest()
         {
         }
 
         public SaveTicketMessageEntityRequest(
-            ZenreTix.Services88.Wcf.WcfTicketService.SoCredentialsHeader soCredentials,
-            ZenreTix.Services88.Wcf.WcfTicketService.SoTimeZoneHeader timeZone) :
+            ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials,
+            ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) :
 
                 base(soCredentials,
                         timeZone)
         {
         }
         public SaveTicketMessageEntityRequest(
-            ZenreTix.Services88.Wcf.WcfTicketService.SoCredentialsHeader soCredentials,
-            ZenreTix.Services88.Wcf.WcfTicketService.SoTimeZoneHeader timeZone,
-            ZenreTix.Services88.Wcf.WcfTicketService.TicketMessageEntity ticketMessageEntity) :
+            ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials,
+            ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone,
+            ZenreTix.Services88.TicketMessageEntity ticketMessageEntity) :
 
                 base(soCredentials,
                         timeZone)
@@ -195,16 +195,16 @@ namespace ZenreTix.Services88.Wcf.WcfTicketService
         }
 
         public GetAttachmentEntityRequest(
-            ZenreTix.Services88.Wcf.WcfTicketService.SoCredentialsHeader soCredentials,
-            ZenreTix.Services88.Wcf.WcfTicketService.SoTimeZoneHeader timeZone) :
+            ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials,
+            ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) :
 
                 base(soCredentials,
                         timeZone)
         {
         }
         public GetAttachmentEntityRequest(
-            ZenreTix.Services88.Wcf.WcfTicketService.SoCredentialsHeader soCredentials,
-            ZenreTix.Services88.Wcf.WcfTicketService.SoTimeZoneHeader timeZone,
+            ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials,
+            ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone,
             int attachmentEntityId) :
 
                 base(soCredentials,
@@ -236,16 +236,16 @@ namespace ZenreTix.Services88.Wcf.WcfTicketService
         }
 
         public UploadAttachmentRequest(
-            ZenreTix.Services88.Wcf.WcfTicketService.SoCredentialsHeader soCredentials,
-            ZenreTix.Services88.Wcf.WcfTicketService.SoTimeZoneHeader timeZone) :
+            ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials,
+            ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) :
 
                 base(soCredentials,
                         timeZone)
         {
         }
         public UploadAttachmentRequest(
-            ZenreTix.Services88.Wcf.WcfTicketService.SoCredentialsHeader soCredentials,
-            ZenreTix.Services88.Wcf.WcfTicketService.SoTimeZoneHeader timeZone,
+            ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials,
+            ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone,
             int attachmentId,
             byte[] content) :
 
@@ -273,16 +273,16 @@ namespace ZenreTix.Services88.Wcf.WcfTicketService
         }
 
         public GetAttachmentStreamRequest(
-            ZenreTix.Services88.Wcf.WcfTicketService.SoCredentialsHeader soCredentials,
-            ZenreTix.Services88.Wcf.WcfTicketService.SoTimeZoneHeader timeZone) :
+            ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials,
+            ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) :
 
                 base(soCredentials,
                         timeZone)
         {
         }
         public GetAttachmentStreamRequest(
-            ZenreTix.Services88.Wcf.WcfTicketService.SoCredentialsHeader soCredentials,
-            ZenreTix.Services88.Wcf.WcfTicketService.SoTimeZoneHeader timeZone,
+            ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials,
+            ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone,
             int attachmentId) :
 
                 base(soCredentials,
@@ -307,16 +307,16 @@ namespace ZenreTix.Services88.Wcf.WcfTicketService
         }
 
         public GetTicketRequest(
-            ZenreTix.Services88.Wcf.WcfTicketService.SoCredentialsHeader soCredentials,
-            ZenreTix.Services88.Wcf.WcfTicketService.SoTimeZoneHeader timeZone) :
+            ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials,
+            ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) :
 
                 base(soCredentials,
                         timeZone)
         {
         }
         public GetTicketRequest(
-            ZenreTix.Services88.Wcf.WcfTicketService.SoCredentialsHeader soCredentials,
-            ZenreTix.Services88.Wcf.WcfTicketService.SoTimeZoneHeader timeZone,
+            ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials,
+            ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone,
             int ticketId) :
 
                 base(soCredentials,
@@ -340,16 +340,16 @@ namespace ZenreTix.Services88.Wcf.WcfTicketService
         }
 
         public GetTicketsRequest(
-            ZenreTix.Services88.Wcf.WcfTicketService.SoCredentialsHeader soCredentials,
-            ZenreTix.Services88.Wcf.WcfTicketService.SoTimeZoneHeader timeZone) :
+            ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials,
+            ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) :
 
                 base(soCredentials,
                         timeZone)
         {
         }
         public GetTicketsRequest(
-            ZenreTix.Services88.Wcf.WcfTicketService.SoCredentialsHeader soCredentials,
-            ZenreTix.Services88.Wcf.WcfTicketService.SoTimeZoneHeader timeZone,
+            ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials,
+            ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone,
             int[] ticketIds) :
 
                 base(soCredentials,
@@ -371,16 +371,16 @@ namespace ZenreTix.Services88.Wcf.WcfTicketService
         }
 
         public GetTicketEntityRequest(
-            ZenreTix.Services88.Wcf.WcfTicketService.SoCredentialsHeader soCredentials,
-            ZenreTix.Services88.Wcf.WcfTicketService.SoTimeZoneHeader timeZone) :
+            ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials,
+            ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) :
 
                 base(soCredentials,
                         timeZone)
         {
         }
         public GetTicketEntityRequest(
-            ZenreTix.Services88.Wcf.WcfTicketService.SoCredentialsHeader soCredentials,
-            ZenreTix.Services88.Wcf.WcfTicketService.SoTimeZoneHeader timeZone,
+            ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials,
+            ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone,
             int ticketEntityId) :
 
                 base(soCredentials,
@@ -404,16 +404,16 @@ namespace ZenreTix.Services88.Wcf.WcfTicketService
         }
 
         public DeleteTicketEntityRequest(
-            ZenreTix.Services88.Wcf.WcfTicketService.SoCredentialsHeader soCredentials,
-            ZenreTix.Services88.Wcf.WcfTicketService.SoTimeZoneHeader timeZone) :
+            ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials,
+            ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) :
 
                 base(soCredentials,
                         timeZone)
         {
         }
         public DeleteTicketEntityRequest(
-            ZenreTix.Services88.Wcf.WcfTicketService.SoCredentialsHeader soCredentials,
-            ZenreTix.Services88.Wcf.WcfTicketService.SoTimeZoneHeader timeZone,
+            ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials,
+            ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone,
             int ticketEntityId) :
 
                 base(soCredentials,
@@ -437,16 +437,16 @@ namespace ZenreTix.Services88.Wcf.WcfTicketService
         }
 
         public NotifyNewTicketRequest(
-            ZenreTix.Services88.Wcf.WcfTicketService.SoCredentialsHeader soCredentials,
-            ZenreTix.Services88.Wcf.WcfTicketService.SoTimeZoneHeader timeZone) :
+            ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials,
+            ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) :
 
                 base(soCredentials,
                         timeZone)
         {
         }
         public NotifyNewTicketRequest(
-            ZenreTix.Services88.Wcf.WcfTicketService.SoCredentialsHeader soCredentials,
-            ZenreTix.Services88.Wcf.WcfTicketService.SoTimeZoneHeader timeZone,
+            ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials,
+            ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone,
             int ticketEntityId) :
 
                 base(soCredentials,
@@ -471,16 +471,16 @@ namespace ZenreTix.Services88.Wcf.WcfTicketService
         }
 
         public NotifyNewTicketMessageRequest(
-            ZenreTix.Services88.Wcf.WcfTicketService.SoCredentialsHeader soCredentials,
-            ZenreTix.Services88.Wcf.WcfTicketService.SoTimeZoneHeader timeZone) :
+            ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials,
+            ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) :
 
                 base(soCredentials,
                         timeZone)
         {
         }
         public NotifyNewTicketMessageRequest(
-            ZenreTix.Services88.Wcf.WcfTicketService.SoCredentialsHeader soCredentials,
-            ZenreTix.Services88.Wcf.WcfTicketService.SoTimeZoneHeader timeZone,
+            ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials,
+            ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone,
             int ticketEntityId) :
 
                 base(soCredentials,
@@ -504,16 +504,16 @@ namespace ZenreTix.Services88.Wcf.WcfTicketService
         }
 
         public GetTicketAttachmentsRequest(
-            ZenreTix.Services88.Wcf.WcfTicketService.SoCredentialsHeader soCredentials,
-            ZenreTix.Services88.Wcf.WcfTicketService.SoTimeZoneHeader timeZone) :
+            ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials,
+            ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) :
 
                 base(soCredentials,
                         timeZone)
         {
         }
         public GetTicketAttachmentsRequest(
-            ZenreTix.Services88.Wcf.WcfTicketService.SoCredentialsHeader soCredentials,
-            ZenreTix.Services88.Wcf.WcfTicketService.SoTimeZoneHeader timeZone,
+            ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials,
+            ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone,
             int ticketEntityId) :
 
                 base(soCredentials,
@@ -537,7 +537,7 @@ namespace ZenreTix.Services88.Wcf.WcfTicketService
         /// member.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 1)]
-        public ZenreTix.Services88.Wcf.WcfTicketService.TicketReadStatus ReadStatus;
+        public ZenreTix.Services88.TicketReadStatus ReadStatus;
 
         /// <summary>
         /// Defaults to false when the parameterless constructor is used.
@@ -550,8 +550,8 @@ namespace ZenreTix.Services88.Wcf.WcfTicketService
         }
 
         public SetTicketReadByOwnerRequest(
-            ZenreTix.Services88.Wcf.WcfTicketService.SoCredentialsHeader soCredentials,
-            ZenreTix.Services88.Wcf.WcfTicketService.SoTimeZoneHeader timeZone) :
+            ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials,
+            ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) :
 
                 base(soCredentials,
                         timeZone)
@@ -562,10 +562,10 @@ namespace ZenreTix.Services88.Wcf.WcfTicketService
         /// values above.
         /// </summary>
         public SetTicketReadByOwnerRequest(
-            ZenreTix.Services88.Wcf.WcfTicketService.SoCredentialsHeader soCredentials,
-            ZenreTix.Services88.Wcf.WcfTicketService.SoTimeZoneHeader timeZone,
+            ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials,
+            ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone,
             int ticketEntityId,
-            ZenreTix.Services88.Wcf.WcfTicketService.TicketReadStatus readStatus,
+            ZenreTix.Services88.TicketReadStatus readStatus,
             bool checkEscalating) :
 
                 base(soCredentials,
@@ -589,7 +589,7 @@ namespace ZenreTix.Services88.Wcf.WcfTicketService
         /// SaveTicketEntity changes what this service receives.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
-        public ZenreTix.Services88.Wcf.WcfTicketService.TicketEntity NewEntity;
+        public ZenreTix.Services88.TicketEntity NewEntity;
 
         /// <summary>
         /// Defaults to false when fields are set one by one.
@@ -602,17 +602,17 @@ namespace ZenreTix.Services88.Wcf.WcfTicketService
         }
 
         public SaveTicketEntityWithNotifyRequest(
-            ZenreTix.Services88.Wcf.WcfTicketService.SoCredentialsHeader soCredentials,
-            ZenreTix.Services88.Wcf.WcfTicketService.SoTimeZoneHeader timeZone) :
+            ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials,
+            ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) :
 
                 base(soCredentials,
                         timeZone)
         {
         }
         public SaveTicketEntityWithNotifyRequest(
-            ZenreTix.Services88.Wcf.WcfTicketService.SoCredentialsHeader soCredentials,
-            ZenreTix.Services88.Wcf.WcfTicketService.SoTimeZoneHeader timeZone,
-            ZenreTix.Services88.Wcf.WcfTicketService.TicketEntity newEntity,
+            ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials,
+            ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone,
+            ZenreTix.Services88.TicketEntity newEntity,
             bool notify) :
 
                 base(soCredentials,

@@ -1,8 +1,5 @@
 using System.ServiceModel;
 using System.Xml.Serialization;
-using ZenreTix.Services88.Serialization;
-using ZenreTix.Services88.Wcf.ServiceContracts;
-using ZenreTix.Services88.Contract.ServiceInterfaces.Operations;
 
 namespace ZenreTix.Services88.Wcf.WcfUserDefinedFieldInfoService
 {

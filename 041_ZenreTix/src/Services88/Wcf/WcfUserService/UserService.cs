@@ -5,12 +5,9 @@ using System.Xml.Serialization;
 using Serialization = System.Xml.Serialization;
 using System.Xml;
 using System.Web.Services.Protocols;
-using ZenreTix.Services88.Utility;
-using ZenreTix.Services88.Dto.Interfaces;
-using ZenreTix.Services88.Encoders;
-using Wg = ZenreTix.Services88.WcfUtility.GlobalOperations;
+using Wg = ZenreTix.Services88.GlobalOperations;
 using Wcf = ZenreTix.Services88.Wcf.WcfUserService;
-using Ser = ZenreTix.Services88.Wcf.WcfSerializationAssist;
+using Ser = ZenreTix.Services88.WcfSerializationAssist;
 
 namespace ZenreTix.Services88.Wcf.WcfUserService
 {

@@ -15,7 +15,7 @@ namespace ZenreTix.Services88.Wcf.WcfViewStateService {
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetHistoryResponse", WrapperNamespace="http://www.crmvendor.example/ws/crm/NetServer/Services88", IsWrapped=true)]
     public class GetHistoryResponse : SoWcfResponse {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.crmvendor.example/ws/crm/NetServer/Services88", Order=0)]
-        public ZenreTix.Services88.Wcf.History Response;
+        public ZenreTix.Services88.History Response;
 
         /// <summary>
         /// Required by the serializer. It leaves Response null until the message body is read.
@@ -23,7 +23,7 @@ namespace ZenreTix.Services88.Wcf.WcfViewStateService {
         public GetHistoryResponse() {
         }
 
-        public GetHistoryResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.History response) : 
+        public GetHistoryResponse(SoTimeZoneHeader timeZone, ZenreTix.Services88.History response) : 
                 base(timeZone) {
             this.Response = response;
         }

@@ -32,15 +32,15 @@ namespace ZenreTix.Services88.Wcf.WcfViewStateService
         /// unless it is assigned later.
         /// </summary>
         public SaveCurrentRequest(
-                    ZenreTix.Services88.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services88.SoTimeZoneHeader timeZone) : 
+                    ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
 
         public SaveCurrentRequest(
-                    ZenreTix.Services88.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services88.SoTimeZoneHeader timeZone, 
+                    ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, 
                     ZenreTix.Services88.History current) : 
                 base(soCredentials, timeZone)
         {
@@ -72,15 +72,15 @@ namespace ZenreTix.Services88.Wcf.WcfViewStateService
         }
 
         public GetNextCurrentRequest(
-                    ZenreTix.Services88.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services88.SoTimeZoneHeader timeZone) : 
+                    ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
 
         public GetNextCurrentRequest(
-                    ZenreTix.Services88.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services88.SoTimeZoneHeader timeZone, 
+                    ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, 
                     string historyName, 
                     int id) : 
                 base(soCredentials, timeZone)
@@ -112,15 +112,15 @@ namespace ZenreTix.Services88.Wcf.WcfViewStateService
         }
 
         public GetPreviousCurrentRequest(
-                    ZenreTix.Services88.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services88.SoTimeZoneHeader timeZone) : 
+                    ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
 
         public GetPreviousCurrentRequest(
-                    ZenreTix.Services88.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services88.SoTimeZoneHeader timeZone, 
+                    ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, 
                     string historyName, 
                     int id) : 
                 base(soCredentials, timeZone)
@@ -149,15 +149,15 @@ namespace ZenreTix.Services88.Wcf.WcfViewStateService
         }
 
         public DeleteHistoryRequest(
-                    ZenreTix.Services88.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services88.SoTimeZoneHeader timeZone) : 
+                    ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
 
         public DeleteHistoryRequest(
-                    ZenreTix.Services88.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services88.SoTimeZoneHeader timeZone, 
+                    ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, 
                     string historyName, 
                     int id) : 
                 base(soCredentials, timeZone)
@@ -179,8 +179,8 @@ namespace ZenreTix.Services88.Wcf.WcfViewStateService
         }
 
         public GetHistoriesRequest(
-                    ZenreTix.Services88.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services88.SoTimeZoneHeader timeZone) : 
+                    ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
@@ -201,15 +201,15 @@ namespace ZenreTix.Services88.Wcf.WcfViewStateService
         }
 
         public GetHistoriesByNameRequest(
-                    ZenreTix.Services88.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services88.SoTimeZoneHeader timeZone) : 
+                    ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
 
         public GetHistoriesByNameRequest(
-                    ZenreTix.Services88.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services88.SoTimeZoneHeader timeZone, 
+                    ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, 
                     string historyName) : 
                 base(soCredentials, timeZone)
         {
@@ -233,15 +233,15 @@ namespace ZenreTix.Services88.Wcf.WcfViewStateService
         }
 
         public GetHistoriesByNamesRequest(
-                    ZenreTix.Services88.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services88.SoTimeZoneHeader timeZone) : 
+                    ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
 
         public GetHistoriesByNamesRequest(
-                    ZenreTix.Services88.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services88.SoTimeZoneHeader timeZone, 
+                    ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, 
                     string[] historyNames) : 
                 base(soCredentials, timeZone)
         {
@@ -274,15 +274,15 @@ namespace ZenreTix.Services88.Wcf.WcfViewStateService
         }
 
         public SaveHistoriesRequest(
-                    ZenreTix.Services88.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services88.SoTimeZoneHeader timeZone) : 
+                    ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
 
         public SaveHistoriesRequest(
-                    ZenreTix.Services88.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services88.SoTimeZoneHeader timeZone, 
+                    ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, 
                     string historyName, 
                     ZenreTix.Services88.History[] history) : 
                 base(soCredentials, timeZone)
@@ -303,8 +303,8 @@ namespace ZenreTix.Services88.Wcf.WcfViewStateService
         }
 
         public GetHistoryLengthPrefValueRequest(
-                    ZenreTix.Services88.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services88.SoTimeZoneHeader timeZone) : 
+                    ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
@@ -326,15 +326,15 @@ namespace ZenreTix.Services88.Wcf.WcfViewStateService
         }
 
         public SetHistoryLengthPrefValueRequest(
-                    ZenreTix.Services88.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services88.SoTimeZoneHeader timeZone) : 
+                    ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
 
         public SetHistoryLengthPrefValueRequest(
-                    ZenreTix.Services88.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services88.SoTimeZoneHeader timeZone, 
+                    ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, 
                     int length) : 
                 base(soCredentials, timeZone)
         {
@@ -357,15 +357,15 @@ namespace ZenreTix.Services88.Wcf.WcfViewStateService
         }
 
         public SaveCurrentsRequest(
-                    ZenreTix.Services88.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services88.SoTimeZoneHeader timeZone) : 
+                    ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
 
         public SaveCurrentsRequest(
-                    ZenreTix.Services88.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services88.SoTimeZoneHeader timeZone, 
+                    ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, 
                     ZenreTix.Services88.History[] currents) : 
                 base(soCredentials, timeZone)
         {
@@ -388,15 +388,15 @@ namespace ZenreTix.Services88.Wcf.WcfViewStateService
         }
 
         public GetHistoriesByNamesAndIdsRequest(
-                    ZenreTix.Services88.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services88.SoTimeZoneHeader timeZone) : 
+                    ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(soCredentials, timeZone)
         {
         }
 
         public GetHistoriesByNamesAndIdsRequest(
-                    ZenreTix.Services88.SoCredentialsHeader soCredentials, 
-                    ZenreTix.Services88.SoTimeZoneHeader timeZone, 
+                    ZenreTix.Services88.Wcf.SoCredentialsHeader soCredentials, 
+                    ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, 
                     ZenreTix.Services88.HistoryRequest[] requests) : 
                 base(soCredentials, timeZone)
         {

@@ -13,7 +13,7 @@ namespace ZenreTix.Services88.Wcf.WcfViewStateService
         /// that expect the existing SOAP body shape.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
-        public ZenreTix.Services88.Wcf.WcfViewStateService.History Response;
+        public ZenreTix.Services88.History Response;
         
         /// <summary>
         /// WCF needs a public parameterless constructor to build the message on deserialization;
@@ -27,7 +27,7 @@ namespace ZenreTix.Services88.Wcf.WcfViewStateService
         /// The time zone goes to the base class so every response carries it, whatever the body
         /// holds.
         /// </summary>
-        public GetCurrentResponse(ZenreTix.Services88.Wcf.GlobalTypes.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfViewStateService.History response) : 
+        public GetCurrentResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.History response) : 
                 base(timeZone)
         {
             // The value is assigned as given, so a null History is sent as an empty or absent
@@ -44,7 +44,7 @@ namespace ZenreTix.Services88.Wcf.WcfViewStateService
         /// pins the wire order if members are added later.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
-        public ZenreTix.Services88.Wcf.WcfViewStateService.History Response;
+        public ZenreTix.Services88.History Response;
         
         public SaveCurrentResponse()
         {
@@ -53,7 +53,7 @@ namespace ZenreTix.Services88.Wcf.WcfViewStateService
         /// <summary>
         /// Same shape as the other single-History responses, so callers can handle them alike.
         /// </summary>
-        public SaveCurrentResponse(ZenreTix.Services88.Wcf.GlobalTypes.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfViewStateService.History response) : 
+        public SaveCurrentResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.History response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -68,7 +68,7 @@ namespace ZenreTix.Services88.Wcf.WcfViewStateService
         /// callers should allow for null.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
-        public ZenreTix.Services88.Wcf.WcfViewStateService.History Response;
+        public ZenreTix.Services88.History Response;
         
         public GetNextCurrentResponse()
         {
@@ -77,7 +77,7 @@ namespace ZenreTix.Services88.Wcf.WcfViewStateService
         /// <summary>
         /// The time zone is passed to the base so the header is set before the body field.
         /// </summary>
-        public GetNextCurrentResponse(ZenreTix.Services88.Wcf.GlobalTypes.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfViewStateService.History response) : 
+        public GetNextCurrentResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.History response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -92,13 +92,13 @@ namespace ZenreTix.Services88.Wcf.WcfViewStateService
         /// response.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
-        public ZenreTix.Services88.Wcf.WcfViewStateService.History Response;
+        public ZenreTix.Services88.History Response;
         
         public GetPreviousCurrentResponse()
         {
         }
         
-        public GetPreviousCurrentResponse(ZenreTix.Services88.Wcf.GlobalTypes.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfViewStateService.History response) : 
+        public GetPreviousCurrentResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.History response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -120,7 +120,7 @@ namespace ZenreTix.Services88.Wcf.WcfViewStateService
         /// <summary>
         /// Only the time zone is carried; success is shown by the reply arriving, not by a value.
         /// </summary>
-        public DeleteHistoryResponse(ZenreTix.Services88.Wcf.GlobalTypes.SoTimeZoneHeader timeZone) : 
+        public DeleteHistoryResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone)
         {
         }
@@ -134,7 +134,7 @@ namespace ZenreTix.Services88.Wcf.WcfViewStateService
         /// should accept both.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
-        public ZenreTix.Services88.Wcf.WcfViewStateService.History[] Response;
+        public ZenreTix.Services88.History[] Response;
         
         public GetHistoriesResponse()
         {
@@ -144,7 +144,7 @@ namespace ZenreTix.Services88.Wcf.WcfViewStateService
         /// The array reference is stored, not copied, so later changes by the caller show up in the
         /// sent message.
         /// </summary>
-        public GetHistoriesResponse(ZenreTix.Services88.Wcf.GlobalTypes.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfViewStateService.History[] response) : 
+        public GetHistoriesResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.History[] response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -158,13 +158,13 @@ namespace ZenreTix.Services88.Wcf.WcfViewStateService
         /// Same element type as the other history lists, so one client parser can read all of them.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
-        public ZenreTix.Services88.Wcf.WcfViewStateService.History[] Response;
+        public ZenreTix.Services88.History[] Response;
         
         public GetHistoriesByNameResponse()
         {
         }
         
-        public GetHistoriesByNameResponse(ZenreTix.Services88.Wcf.GlobalTypes.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfViewStateService.History[] response) : 
+        public GetHistoriesByNameResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.History[] response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -179,13 +179,13 @@ namespace ZenreTix.Services88.Wcf.WcfViewStateService
         /// order by name.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
-        public ZenreTix.Services88.Wcf.WcfViewStateService.History[] Response;
+        public ZenreTix.Services88.History[] Response;
         
         public GetHistoriesByNamesResponse()
         {
         }
         
-        public GetHistoriesByNamesResponse(ZenreTix.Services88.Wcf.GlobalTypes.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfViewStateService.History[] response) : 
+        public GetHistoriesByNamesResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.History[] response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -200,13 +200,13 @@ namespace ZenreTix.Services88.Wcf.WcfViewStateService
         /// save.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
-        public ZenreTix.Services88.Wcf.WcfViewStateService.History[] Response;
+        public ZenreTix.Services88.History[] Response;
         
         public SaveHistoriesResponse()
         {
         }
         
-        public SaveHistoriesResponse(ZenreTix.Services88.Wcf.GlobalTypes.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfViewStateService.History[] response) : 
+        public SaveHistoriesResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.History[] response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -227,7 +227,7 @@ namespace ZenreTix.Services88.Wcf.WcfViewStateService
         {
         }
         
-        public GetHistoryLengthPrefValueResponse(ZenreTix.Services88.Wcf.GlobalTypes.SoTimeZoneHeader timeZone, int response) : 
+        public GetHistoryLengthPrefValueResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, int response) : 
                 base(timeZone)
         {
             // The value is stored as given; no range check is made here.
@@ -246,7 +246,7 @@ namespace ZenreTix.Services88.Wcf.WcfViewStateService
         {
         }
         
-        public SetHistoryLengthPrefValueResponse(ZenreTix.Services88.Wcf.GlobalTypes.SoTimeZoneHeader timeZone) : 
+        public SetHistoryLengthPrefValueResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone) : 
                 base(timeZone)
         {
         }
@@ -259,13 +259,13 @@ namespace ZenreTix.Services88.Wcf.WcfViewStateService
         /// Plural form of SaveCurrentResponse, returning one History per saved entry.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
-        public ZenreTix.Services88.Wcf.WcfViewStateService.History[] Response;
+        public ZenreTix.Services88.History[] Response;
         
         public SaveCurrentsResponse()
         {
         }
         
-        public SaveCurrentsResponse(ZenreTix.Services88.Wcf.GlobalTypes.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfViewStateService.History[] response) : 
+        public SaveCurrentsResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.History[] response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -279,13 +279,13 @@ namespace ZenreTix.Services88.Wcf.WcfViewStateService
         /// The same array shape as the name lookups, here keyed by both names and ids.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
-        public ZenreTix.Services88.Wcf.WcfViewStateService.History[] Response;
+        public ZenreTix.Services88.History[] Response;
         
         public GetHistoriesByNamesAndIdsResponse()
         {
         }
         
-        public GetHistoriesByNamesAndIdsResponse(ZenreTix.Services88.Wcf.GlobalTypes.SoTimeZoneHeader timeZone, ZenreTix.Services88.Wcf.WcfViewStateService.History[] response) : 
+        public GetHistoriesByNamesAndIdsResponse(ZenreTix.Services88.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services88.History[] response) : 
                 base(timeZone)
         {
             this.Response = response;

@@ -1,0 +1,908 @@
+namespace ZenreTix.Services84.Wcf
+{
+    /// <summary>
+    /// Web service class of IWcfListService: each operation runs on the versioned ListAgent.
+    /// </summary>
+    public class ListService : SoWcfService<ZenreTix.Services84.ListAgent>, IWcfListService
+    {
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetAllFromListNameResponse GetAllFromListName(global::ZenreTix.Services84.Wcf.WcfListService.GetAllFromListNameRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetAllFromListNameResponse { Response = agent.GetAllFromListName(request.UdListDefinitionName, request.IncludeDeleted) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.SaveAllFromListDefinitionResponse SaveAllFromListDefinition(global::ZenreTix.Services84.Wcf.WcfListService.SaveAllFromListDefinitionRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.SaveAllFromListDefinitionResponse { Response = agent.SaveAllFromListDefinition(request.UdListDefinitionId, request.Items) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.SaveAllFromListNameResponse SaveAllFromListName(global::ZenreTix.Services84.Wcf.WcfListService.SaveAllFromListNameRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.SaveAllFromListNameResponse { Response = agent.SaveAllFromListName(request.UdListDefinitionName, request.Items) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.AddFromListDefinitionResponse AddFromListDefinition(global::ZenreTix.Services84.Wcf.WcfListService.AddFromListDefinitionRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.AddFromListDefinitionResponse { Response = agent.AddFromListDefinition(request.UdListDefinitionId, request.Item) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.AddFromListNameResponse AddFromListName(global::ZenreTix.Services84.Wcf.WcfListService.AddFromListNameRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.AddFromListNameResponse { Response = agent.AddFromListName(request.UdListDefinitionName, request.Item) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.DeleteAllFromListDefinitionResponse DeleteAllFromListDefinition(global::ZenreTix.Services84.Wcf.WcfListService.DeleteAllFromListDefinitionRequest request)
+        {
+            return Execute(request, agent => { agent.DeleteAllFromListDefinition(request.UdListDefinitionId); return new global::ZenreTix.Services84.Wcf.WcfListService.DeleteAllFromListDefinitionResponse(); });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.DeleteAllFromListNameResponse DeleteAllFromListName(global::ZenreTix.Services84.Wcf.WcfListService.DeleteAllFromListNameRequest request)
+        {
+            return Execute(request, agent => { agent.DeleteAllFromListName(request.UdListDefinitionName); return new global::ZenreTix.Services84.Wcf.WcfListService.DeleteAllFromListNameResponse(); });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetFromListDefinitionResponse GetFromListDefinition(global::ZenreTix.Services84.Wcf.WcfListService.GetFromListDefinitionRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetFromListDefinitionResponse { Response = agent.GetFromListDefinition(request.Id, request.UdListDefinitionId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetFromListNameResponse GetFromListName(global::ZenreTix.Services84.Wcf.WcfListService.GetFromListNameRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetFromListNameResponse { Response = agent.GetFromListName(request.Id, request.UdListDefinitionName) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.SaveFromListDefinitionResponse SaveFromListDefinition(global::ZenreTix.Services84.Wcf.WcfListService.SaveFromListDefinitionRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.SaveFromListDefinitionResponse { Response = agent.SaveFromListDefinition(request.Id, request.UdListDefinitionId, request.Item) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.SaveFromListNameResponse SaveFromListName(global::ZenreTix.Services84.Wcf.WcfListService.SaveFromListNameRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.SaveFromListNameResponse { Response = agent.SaveFromListName(request.Id, request.UdListDefinitionName, request.Item) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.DeleteFromListDefinitionResponse DeleteFromListDefinition(global::ZenreTix.Services84.Wcf.WcfListService.DeleteFromListDefinitionRequest request)
+        {
+            return Execute(request, agent => { agent.DeleteFromListDefinition(request.Id, request.UdListDefinitionId); return new global::ZenreTix.Services84.Wcf.WcfListService.DeleteFromListDefinitionResponse(); });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.DeleteFromListNameResponse DeleteFromListName(global::ZenreTix.Services84.Wcf.WcfListService.DeleteFromListNameRequest request)
+        {
+            return Execute(request, agent => { agent.DeleteFromListName(request.Id, request.UdListDefinitionName); return new global::ZenreTix.Services84.Wcf.WcfListService.DeleteFromListNameResponse(); });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetHeadingsFromNameResponse GetHeadingsFromName(global::ZenreTix.Services84.Wcf.WcfListService.GetHeadingsFromNameRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetHeadingsFromNameResponse { Response = agent.GetHeadingsFromName(request.Name) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetHeadingsFromListDefinitionResponse GetHeadingsFromListDefinition(global::ZenreTix.Services84.Wcf.WcfListService.GetHeadingsFromListDefinitionRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetHeadingsFromListDefinitionResponse { Response = agent.GetHeadingsFromListDefinition(request.Id) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.SaveHeadingsFromNameResponse SaveHeadingsFromName(global::ZenreTix.Services84.Wcf.WcfListService.SaveHeadingsFromNameRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.SaveHeadingsFromNameResponse { Response = agent.SaveHeadingsFromName(request.Name, request.Entities) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.SaveHeadingsFromListDefinitionResponse SaveHeadingsFromListDefinition(global::ZenreTix.Services84.Wcf.WcfListService.SaveHeadingsFromListDefinitionRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.SaveHeadingsFromListDefinitionResponse { Response = agent.SaveHeadingsFromListDefinition(request.Id, request.Entities) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.SaveHeadingFromNameResponse SaveHeadingFromName(global::ZenreTix.Services84.Wcf.WcfListService.SaveHeadingFromNameRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.SaveHeadingFromNameResponse { Response = agent.SaveHeadingFromName(request.Name, request.Entity) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.SaveHeadingFromListDefinitionResponse SaveHeadingFromListDefinition(global::ZenreTix.Services84.Wcf.WcfListService.SaveHeadingFromListDefinitionRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.SaveHeadingFromListDefinitionResponse { Response = agent.SaveHeadingFromListDefinition(request.Id, request.Entity) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.DeleteAllHeadingsFromNameResponse DeleteAllHeadingsFromName(global::ZenreTix.Services84.Wcf.WcfListService.DeleteAllHeadingsFromNameRequest request)
+        {
+            return Execute(request, agent => { agent.DeleteAllHeadingsFromName(request.Name); return new global::ZenreTix.Services84.Wcf.WcfListService.DeleteAllHeadingsFromNameResponse(); });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.DeleteAllHeadingsFromListDefinitionResponse DeleteAllHeadingsFromListDefinition(global::ZenreTix.Services84.Wcf.WcfListService.DeleteAllHeadingsFromListDefinitionRequest request)
+        {
+            return Execute(request, agent => { agent.DeleteAllHeadingsFromListDefinition(request.Id); return new global::ZenreTix.Services84.Wcf.WcfListService.DeleteAllHeadingsFromListDefinitionResponse(); });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetLocalizedTextResponse GetLocalizedText(global::ZenreTix.Services84.Wcf.WcfListService.GetLocalizedTextRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetLocalizedTextResponse { Response = agent.GetLocalizedText(request.LocalizedTextId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetLocalizedTextByTypeResponse GetLocalizedTextByType(global::ZenreTix.Services84.Wcf.WcfListService.GetLocalizedTextByTypeRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetLocalizedTextByTypeResponse { Response = agent.GetLocalizedTextByType(request.TextType, request.ResourceId, request.LanguageId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetLocalizedTextListResponse GetLocalizedTextList(global::ZenreTix.Services84.Wcf.WcfListService.GetLocalizedTextListRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetLocalizedTextListResponse { Response = agent.GetLocalizedTextList(request.LocalizedTextIds) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetLocalizedTextsResponse GetLocalizedTexts(global::ZenreTix.Services84.Wcf.WcfListService.GetLocalizedTextsRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetLocalizedTextsResponse { Response = agent.GetLocalizedTexts() });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetAllTasksResponse GetAllTasks(global::ZenreTix.Services84.Wcf.WcfListService.GetAllTasksRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetAllTasksResponse { Response = agent.GetAllTasks(request.IncludeDeleted) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetTicketPriorityResponse GetTicketPriority(global::ZenreTix.Services84.Wcf.WcfListService.GetTicketPriorityRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetTicketPriorityResponse { Response = agent.GetTicketPriority(request.TicketPriorityId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetTicketPriorityListResponse GetTicketPriorityList(global::ZenreTix.Services84.Wcf.WcfListService.GetTicketPriorityListRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetTicketPriorityListResponse { Response = agent.GetTicketPriorityList(request.TicketPriorityIds) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetTicketPrioritiesResponse GetTicketPriorities(global::ZenreTix.Services84.Wcf.WcfListService.GetTicketPrioritiesRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetTicketPrioritiesResponse { Response = agent.GetTicketPriorities() });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetWebPanelEntityResponse GetWebPanelEntity(global::ZenreTix.Services84.Wcf.WcfListService.GetWebPanelEntityRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetWebPanelEntityResponse { Response = agent.GetWebPanelEntity(request.WebPanelEntityId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GenerateNavigationUrlResponse GenerateNavigationUrl(global::ZenreTix.Services84.Wcf.WcfListService.GenerateNavigationUrlRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GenerateNavigationUrlResponse { Response = agent.GenerateNavigationUrl(request.VisibleIn, request.WindowName) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetWebPanelListResponse GetWebPanelList(global::ZenreTix.Services84.Wcf.WcfListService.GetWebPanelListRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetWebPanelListResponse { Response = agent.GetWebPanelList() });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.DeleteWebPanelResponse DeleteWebPanel(global::ZenreTix.Services84.Wcf.WcfListService.DeleteWebPanelRequest request)
+        {
+            return Execute(request, agent => { agent.DeleteWebPanel(request.Id); return new global::ZenreTix.Services84.Wcf.WcfListService.DeleteWebPanelResponse(); });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetAppWebPanelsResponse GetAppWebPanels(global::ZenreTix.Services84.Wcf.WcfListService.GetAppWebPanelsRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetAppWebPanelsResponse { Response = agent.GetAppWebPanels() });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.DeleteAppWebPanelsResponse DeleteAppWebPanels(global::ZenreTix.Services84.Wcf.WcfListService.DeleteAppWebPanelsRequest request)
+        {
+            return Execute(request, agent => { agent.DeleteAppWebPanels(); return new global::ZenreTix.Services84.Wcf.WcfListService.DeleteAppWebPanelsResponse(); });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetWebPanelByProgIdResponse GetWebPanelByProgId(global::ZenreTix.Services84.Wcf.WcfListService.GetWebPanelByProgIdRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetWebPanelByProgIdResponse { Response = agent.GetWebPanelByProgId(request.ProgId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetExtAppEntityResponse GetExtAppEntity(global::ZenreTix.Services84.Wcf.WcfListService.GetExtAppEntityRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetExtAppEntityResponse { Response = agent.GetExtAppEntity(request.ExtAppEntityId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplateEntityResponse GetDocumentTemplateEntity(global::ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplateEntityRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplateEntityResponse { Response = agent.GetDocumentTemplateEntity(request.DocumentTemplateEntityId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.SetDocumentTemplateStreamResponse SetDocumentTemplateStream(global::ZenreTix.Services84.Wcf.WcfListService.SetDocumentTemplateStreamRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.SetDocumentTemplateStreamResponse { Response = agent.SetDocumentTemplateStream(request.DocumentTemplateEntity, request.Stream, request.LanguageCode, request.PluginId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplateUsedInSalesStageResponse GetDocumentTemplateUsedInSalesStage(global::ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplateUsedInSalesStageRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplateUsedInSalesStageResponse { Response = agent.GetDocumentTemplateUsedInSalesStage(request.DocumentTemplateId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplateUsedInProjectStageResponse GetDocumentTemplateUsedInProjectStage(global::ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplateUsedInProjectStageRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplateUsedInProjectStageResponse { Response = agent.GetDocumentTemplateUsedInProjectStage(request.DocumentTemplateId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplateUrlResponse GetDocumentTemplateUrl(global::ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplateUrlRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplateUrlResponse { Response = agent.GetDocumentTemplateUrl(request.DocumentTemplateId, request.WritableUrl, request.LanguageCode) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplatePropertiesResponse GetDocumentTemplateProperties(global::ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplatePropertiesRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplatePropertiesResponse { Response = agent.GetDocumentTemplateProperties(request.DocumentTemplateId, request.RequestedProperties) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplateLanguagesResponse GetDocumentTemplateLanguages(global::ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplateLanguagesRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplateLanguagesResponse { Response = agent.GetDocumentTemplateLanguages(request.DocumentTemplateId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultDocumentTemplateLanguageResponse CreateDefaultDocumentTemplateLanguage(global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultDocumentTemplateLanguageRequest request)
+        {
+            return Execute(request, agent => { agent.CreateDefaultDocumentTemplateLanguage(request.DocumentTemplateId, request.LanguageCode); return new global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultDocumentTemplateLanguageResponse(); });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.DeleteDocumentTemplateLanguageResponse DeleteDocumentTemplateLanguage(global::ZenreTix.Services84.Wcf.WcfListService.DeleteDocumentTemplateLanguageRequest request)
+        {
+            return Execute(request, agent => { agent.DeleteDocumentTemplateLanguage(request.DocumentTemplateId, request.LanguageCode); return new global::ZenreTix.Services84.Wcf.WcfListService.DeleteDocumentTemplateLanguageResponse(); });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplateExtensionResponse GetDocumentTemplateExtension(global::ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplateExtensionRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplateExtensionResponse { Response = agent.GetDocumentTemplateExtension(request.DocumentTemplateId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.SetDocumentTemplateFromDocumentTemplateResponse SetDocumentTemplateFromDocumentTemplate(global::ZenreTix.Services84.Wcf.WcfListService.SetDocumentTemplateFromDocumentTemplateRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.SetDocumentTemplateFromDocumentTemplateResponse { Response = agent.SetDocumentTemplateFromDocumentTemplate(request.SourceDocumentTemplateId, request.DocumentTemplateEntity) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplateStreamFromIdResponse GetDocumentTemplateStreamFromId(global::ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplateStreamFromIdRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplateStreamFromIdResponse { Response = agent.GetDocumentTemplateStreamFromId(request.DocumentTemplateId, request.LanguageCode) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetAllSaleStagesResponse GetAllSaleStages(global::ZenreTix.Services84.Wcf.WcfListService.GetAllSaleStagesRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetAllSaleStagesResponse { Response = agent.GetAllSaleStages(request.IncludeDeleted) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetReasonResponse GetReason(global::ZenreTix.Services84.Wcf.WcfListService.GetReasonRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetReasonResponse { Response = agent.GetReason(request.ReasonId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetReasonListResponse GetReasonList(global::ZenreTix.Services84.Wcf.WcfListService.GetReasonListRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetReasonListResponse { Response = agent.GetReasonList(request.ReasonIds) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetReasonsResponse GetReasons(global::ZenreTix.Services84.Wcf.WcfListService.GetReasonsRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetReasonsResponse { Response = agent.GetReasons() });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetReasonSoldResponse GetReasonSold(global::ZenreTix.Services84.Wcf.WcfListService.GetReasonSoldRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetReasonSoldResponse { Response = agent.GetReasonSold(request.ReasonSoldId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetAllReasonSoldResponse GetAllReasonSold(global::ZenreTix.Services84.Wcf.WcfListService.GetAllReasonSoldRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetAllReasonSoldResponse { Response = agent.GetAllReasonSold() });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetReasonSoldListResponse GetReasonSoldList(global::ZenreTix.Services84.Wcf.WcfListService.GetReasonSoldListRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetReasonSoldListResponse { Response = agent.GetReasonSoldList(request.ReasonSoldIds) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetReasonStalledResponse GetReasonStalled(global::ZenreTix.Services84.Wcf.WcfListService.GetReasonStalledRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetReasonStalledResponse { Response = agent.GetReasonStalled(request.ReasonStalledId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetAllReasonStalledResponse GetAllReasonStalled(global::ZenreTix.Services84.Wcf.WcfListService.GetAllReasonStalledRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetAllReasonStalledResponse { Response = agent.GetAllReasonStalled() });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetReasonStalledListResponse GetReasonStalledList(global::ZenreTix.Services84.Wcf.WcfListService.GetReasonStalledListRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetReasonStalledListResponse { Response = agent.GetReasonStalledList(request.ReasonStalledIds) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetResourceEntityResponse GetResourceEntity(global::ZenreTix.Services84.Wcf.WcfListService.GetResourceEntityRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetResourceEntityResponse { Response = agent.GetResourceEntity(request.ResourceEntityId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetSaleStageEntityResponse GetSaleStageEntity(global::ZenreTix.Services84.Wcf.WcfListService.GetSaleStageEntityRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetSaleStageEntityResponse { Response = agent.GetSaleStageEntity(request.SaleStageEntityId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetSaleTypeResponse GetSaleType(global::ZenreTix.Services84.Wcf.WcfListService.GetSaleTypeRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetSaleTypeResponse { Response = agent.GetSaleType(request.SaleTypeId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetSaleTypeEntityResponse GetSaleTypeEntity(global::ZenreTix.Services84.Wcf.WcfListService.GetSaleTypeEntityRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetSaleTypeEntityResponse { Response = agent.GetSaleTypeEntity(request.SaleTypeEntityId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetAllSaleTypeResponse GetAllSaleType(global::ZenreTix.Services84.Wcf.WcfListService.GetAllSaleTypeRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetAllSaleTypeResponse { Response = agent.GetAllSaleType() });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetSaleTypeListResponse GetSaleTypeList(global::ZenreTix.Services84.Wcf.WcfListService.GetSaleTypeListRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetSaleTypeListResponse { Response = agent.GetSaleTypeList(request.SaleTypeIds) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetSelectionCategoryResponse GetSelectionCategory(global::ZenreTix.Services84.Wcf.WcfListService.GetSelectionCategoryRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetSelectionCategoryResponse { Response = agent.GetSelectionCategory(request.SelectionCategoryId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetAllSelectionCategoryResponse GetAllSelectionCategory(global::ZenreTix.Services84.Wcf.WcfListService.GetAllSelectionCategoryRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetAllSelectionCategoryResponse { Response = agent.GetAllSelectionCategory() });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetSelectionCategoryListResponse GetSelectionCategoryList(global::ZenreTix.Services84.Wcf.WcfListService.GetSelectionCategoryListRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetSelectionCategoryListResponse { Response = agent.GetSelectionCategoryList(request.SelectionCategoryIds) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetSourceResponse GetSource(global::ZenreTix.Services84.Wcf.WcfListService.GetSourceRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetSourceResponse { Response = agent.GetSource(request.SourceId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetSourceListResponse GetSourceList(global::ZenreTix.Services84.Wcf.WcfListService.GetSourceListRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetSourceListResponse { Response = agent.GetSourceList(request.SourceIds) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetSourcesResponse GetSources(global::ZenreTix.Services84.Wcf.WcfListService.GetSourcesRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetSourcesResponse { Response = agent.GetSources() });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetTaskResponse GetTask(global::ZenreTix.Services84.Wcf.WcfListService.GetTaskRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetTaskResponse { Response = agent.GetTask(request.TaskId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplateTaskResponse GetDocumentTemplateTask(global::ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplateTaskRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplateTaskResponse { Response = agent.GetDocumentTemplateTask(request.DocumentTemplateId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetTaskListResponse GetTaskList(global::ZenreTix.Services84.Wcf.WcfListService.GetTaskListRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetTaskListResponse { Response = agent.GetTaskList(request.TaskIds) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetTasksResponse GetTasks(global::ZenreTix.Services84.Wcf.WcfListService.GetTasksRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetTasksResponse { Response = agent.GetTasks() });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplatesTasksResponse GetDocumentTemplatesTasks(global::ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplatesTasksRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplatesTasksResponse { Response = agent.GetDocumentTemplatesTasks() });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetListEntityResponse GetListEntity(global::ZenreTix.Services84.Wcf.WcfListService.GetListEntityRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetListEntityResponse { Response = agent.GetListEntity(request.ListEntityId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetListDefinitionsResponse GetListDefinitions(global::ZenreTix.Services84.Wcf.WcfListService.GetListDefinitionsRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetListDefinitionsResponse { Response = agent.GetListDefinitions(request.IncludeDeleted) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetListEntityByNameResponse GetListEntityByName(global::ZenreTix.Services84.Wcf.WcfListService.GetListEntityByNameRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetListEntityByNameResponse { Response = agent.GetListEntityByName(request.Name) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.SaveListEntityByNameResponse SaveListEntityByName(global::ZenreTix.Services84.Wcf.WcfListService.SaveListEntityByNameRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.SaveListEntityByNameResponse { Response = agent.SaveListEntityByName(request.Name, request.ListEntity) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.DeleteListEntityByNameResponse DeleteListEntityByName(global::ZenreTix.Services84.Wcf.WcfListService.DeleteListEntityByNameRequest request)
+        {
+            return Execute(request, agent => { agent.DeleteListEntityByName(request.Name); return new global::ZenreTix.Services84.Wcf.WcfListService.DeleteListEntityByNameResponse(); });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.SaveListItemEntityResponse SaveListItemEntity(global::ZenreTix.Services84.Wcf.WcfListService.SaveListItemEntityRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.SaveListItemEntityResponse { Response = agent.SaveListItemEntity(request.ListItemEntity) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.SortListItemsResponse SortListItems(global::ZenreTix.Services84.Wcf.WcfListService.SortListItemsRequest request)
+        {
+            return Execute(request, agent => { agent.SortListItems(request.UdListDefinitionId, request.CultureName); return new global::ZenreTix.Services84.Wcf.WcfListService.SortListItemsResponse(); });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.MoveListItemResponse MoveListItem(global::ZenreTix.Services84.Wcf.WcfListService.MoveListItemRequest request)
+        {
+            return Execute(request, agent => { agent.MoveListItem(request.UdListDefinitionId, request.ListItemId, request.Direction); return new global::ZenreTix.Services84.Wcf.WcfListService.MoveListItemResponse(); });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetVisibleForUserGroupsResponse GetVisibleForUserGroups(global::ZenreTix.Services84.Wcf.WcfListService.GetVisibleForUserGroupsRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetVisibleForUserGroupsResponse { Response = agent.GetVisibleForUserGroups(request.UdListDefinitionId, request.ListItemId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetVisibleForUserGroupsFromListNameResponse GetVisibleForUserGroupsFromListName(global::ZenreTix.Services84.Wcf.WcfListService.GetVisibleForUserGroupsFromListNameRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetVisibleForUserGroupsFromListNameResponse { Response = agent.GetVisibleForUserGroupsFromListName(request.UdListDefinitionName, request.ListItemId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.SetVisibleForUserGroupsResponse SetVisibleForUserGroups(global::ZenreTix.Services84.Wcf.WcfListService.SetVisibleForUserGroupsRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.SetVisibleForUserGroupsResponse { Response = agent.SetVisibleForUserGroups(request.UdListDefinitionId, request.ListItemId, request.UserGroups) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.SetVisibleForUserGroupsFromListNameResponse SetVisibleForUserGroupsFromListName(global::ZenreTix.Services84.Wcf.WcfListService.SetVisibleForUserGroupsFromListNameRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.SetVisibleForUserGroupsFromListNameResponse { Response = agent.SetVisibleForUserGroupsFromListName(request.UdListDefinitionName, request.ListItemId, request.UserGroups) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.SetVisibleForUserGroupResponse SetVisibleForUserGroup(global::ZenreTix.Services84.Wcf.WcfListService.SetVisibleForUserGroupRequest request)
+        {
+            return Execute(request, agent => { agent.SetVisibleForUserGroup(request.UdListDefinitionId, request.ListItemId, request.UserGroupId, request.Enable); return new global::ZenreTix.Services84.Wcf.WcfListService.SetVisibleForUserGroupResponse(); });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetHeadingsResponse GetHeadings(global::ZenreTix.Services84.Wcf.WcfListService.GetHeadingsRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetHeadingsResponse { Response = agent.GetHeadings(request.UdListDefinitionId, request.ListItemId, request.ShowDeleted) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetHeadingsForListItemFromListNameResponse GetHeadingsForListItemFromListName(global::ZenreTix.Services84.Wcf.WcfListService.GetHeadingsForListItemFromListNameRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetHeadingsForListItemFromListNameResponse { Response = agent.GetHeadingsForListItemFromListName(request.UdListDefinitionName, request.ListItemId, request.ShowDeleted) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.SaveHeadingsForListItemFromListDefinitionResponse SaveHeadingsForListItemFromListDefinition(global::ZenreTix.Services84.Wcf.WcfListService.SaveHeadingsForListItemFromListDefinitionRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.SaveHeadingsForListItemFromListDefinitionResponse { Response = agent.SaveHeadingsForListItemFromListDefinition(request.UdListDefinitionId, request.ListItemId, request.Headings) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.SaveHeadingsForListItemFromListNameResponse SaveHeadingsForListItemFromListName(global::ZenreTix.Services84.Wcf.WcfListService.SaveHeadingsForListItemFromListNameRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.SaveHeadingsForListItemFromListNameResponse { Response = agent.SaveHeadingsForListItemFromListName(request.UdListDefinitionName, request.ListItemId, request.Headings) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.SetHeadingsForListItemResponse SetHeadingsForListItem(global::ZenreTix.Services84.Wcf.WcfListService.SetHeadingsForListItemRequest request)
+        {
+            return Execute(request, agent => { agent.SetHeadingsForListItem(request.UdListDefinitionId, request.ListItemId, request.HeadingIds, request.Enable); return new global::ZenreTix.Services84.Wcf.WcfListService.SetHeadingsForListItemResponse(); });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.SetRankOnHeadingsResponse SetRankOnHeadings(global::ZenreTix.Services84.Wcf.WcfListService.SetRankOnHeadingsRequest request)
+        {
+            return Execute(request, agent => { agent.SetRankOnHeadings(request.UdListDefinitionId, request.HeadingIds); return new global::ZenreTix.Services84.Wcf.WcfListService.SetRankOnHeadingsResponse(); });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.SetRankOnSaleActivityResponse SetRankOnSaleActivity(global::ZenreTix.Services84.Wcf.WcfListService.SetRankOnSaleActivityRequest request)
+        {
+            return Execute(request, agent => { agent.SetRankOnSaleActivity(request.SaleTypeStageLinkId, request.ItemsIds); return new global::ZenreTix.Services84.Wcf.WcfListService.SetRankOnSaleActivityResponse(); });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.SetRankOnSaleDocumentResponse SetRankOnSaleDocument(global::ZenreTix.Services84.Wcf.WcfListService.SetRankOnSaleDocumentRequest request)
+        {
+            return Execute(request, agent => { agent.SetRankOnSaleDocument(request.SaleTypeStageLinkId, request.ItemsIds); return new global::ZenreTix.Services84.Wcf.WcfListService.SetRankOnSaleDocumentResponse(); });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.SetRankOnProjectActivityResponse SetRankOnProjectActivity(global::ZenreTix.Services84.Wcf.WcfListService.SetRankOnProjectActivityRequest request)
+        {
+            return Execute(request, agent => { agent.SetRankOnProjectActivity(request.ProjectTypeStatusLinkId, request.ItemsIds); return new global::ZenreTix.Services84.Wcf.WcfListService.SetRankOnProjectActivityResponse(); });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.SetRankOnProjectDocumentResponse SetRankOnProjectDocument(global::ZenreTix.Services84.Wcf.WcfListService.SetRankOnProjectDocumentRequest request)
+        {
+            return Execute(request, agent => { agent.SetRankOnProjectDocument(request.ProjectTypeStatusLinkId, request.ItemsIds); return new global::ZenreTix.Services84.Wcf.WcfListService.SetRankOnProjectDocumentResponse(); });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetAllFromListDefinitionResponse GetAllFromListDefinition(global::ZenreTix.Services84.Wcf.WcfListService.GetAllFromListDefinitionRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetAllFromListDefinitionResponse { Response = agent.GetAllFromListDefinition(request.UdListDefinitionId, request.IncludeDeleted) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetCurrencies(global::ZenreTix.Services84.Wcf.WcfListService.GetCurrenciesRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetCurrencies() });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetAllCurrencies(global::ZenreTix.Services84.Wcf.WcfListService.GetAllCurrenciesRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetAllCurrencies(request.IncludeDeleted) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetCustomerLanguage(global::ZenreTix.Services84.Wcf.WcfListService.GetCustomerLanguageRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetCustomerLanguage(request.CustomerLanguageId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetCustomerLanguageList(global::ZenreTix.Services84.Wcf.WcfListService.GetCustomerLanguageListRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetCustomerLanguageList(request.CustomerLanguageIds) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetCustomerLanguages(global::ZenreTix.Services84.Wcf.WcfListService.GetCustomerLanguagesRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetCustomerLanguages() });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetDeliveryTerm(global::ZenreTix.Services84.Wcf.WcfListService.GetDeliveryTermRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetDeliveryTerm(request.DeliveryTermId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetDeliveryTerms(global::ZenreTix.Services84.Wcf.WcfListService.GetDeliveryTermsRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetDeliveryTerms() });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetDeliveryType(global::ZenreTix.Services84.Wcf.WcfListService.GetDeliveryTypeRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetDeliveryType(request.DeliveryTypeId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetDeliveryTypes(global::ZenreTix.Services84.Wcf.WcfListService.GetDeliveryTypesRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetDeliveryTypes() });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetPaymentTerm(global::ZenreTix.Services84.Wcf.WcfListService.GetPaymentTermRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetPaymentTerm(request.PaymentTermId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetPaymentTerms(global::ZenreTix.Services84.Wcf.WcfListService.GetPaymentTermsRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetPaymentTerms() });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetPaymentType(global::ZenreTix.Services84.Wcf.WcfListService.GetPaymentTypeRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetPaymentType(request.PaymentTypeId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetPaymentTypes(global::ZenreTix.Services84.Wcf.WcfListService.GetPaymentTypesRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetPaymentTypes() });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetDepartment(global::ZenreTix.Services84.Wcf.WcfListService.GetDepartmentRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetDepartment(request.DepartmentId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetDepartmentList(global::ZenreTix.Services84.Wcf.WcfListService.GetDepartmentListRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetDepartmentList(request.DepartmentIds) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetDepartments(global::ZenreTix.Services84.Wcf.WcfListService.GetDepartmentsRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetDepartments() });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetDocumentTemplate(global::ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplateRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetDocumentTemplate(request.DocumentTemplateId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetDocumentTemplateList(global::ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplateListRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetDocumentTemplateList(request.DocumentTemplateIds) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetDocumentTemplates(global::ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplatesRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetDocumentTemplates() });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetAllDocumentTemplates(global::ZenreTix.Services84.Wcf.WcfListService.GetAllDocumentTemplatesRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetAllDocumentTemplates(request.IncludeDeleted) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetHeadingEntity(global::ZenreTix.Services84.Wcf.WcfListService.GetHeadingEntityRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetHeadingEntity(request.HeadingEntityId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse CreateDefaultHeadingFromListDefinition(global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultHeadingFromListDefinitionRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.CreateDefaultHeadingFromListDefinition(request.UdListDefinitionId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetLanguageInfo(global::ZenreTix.Services84.Wcf.WcfListService.GetLanguageInfoRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetLanguageInfo(request.LanguageInfoId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetLanguageInfoList(global::ZenreTix.Services84.Wcf.WcfListService.GetLanguageInfoListRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetLanguageInfoList(request.LanguageInfoIds) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetInstalledLanguages(global::ZenreTix.Services84.Wcf.WcfListService.GetInstalledLanguagesRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetInstalledLanguages() });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetLink(global::ZenreTix.Services84.Wcf.WcfListService.GetLinkRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetLink(request.LinkId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetLinkList(global::ZenreTix.Services84.Wcf.WcfListService.GetLinkListRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetLinkList(request.LinkIds) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultCurrencyEntityResponse CreateDefaultCurrencyEntity(global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultCurrencyEntityRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultCurrencyEntityResponse { Response = agent.CreateDefaultCurrencyEntity() });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.SaveCurrencyEntityResponse SaveCurrencyEntity(global::ZenreTix.Services84.Wcf.WcfListService.SaveCurrencyEntityRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.SaveCurrencyEntityResponse { Response = agent.SaveCurrencyEntity(request.CurrencyEntity) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultAmountClassEntityResponse CreateDefaultAmountClassEntity(global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultAmountClassEntityRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultAmountClassEntityResponse { Response = agent.CreateDefaultAmountClassEntity() });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.SaveAmountClassEntityResponse SaveAmountClassEntity(global::ZenreTix.Services84.Wcf.WcfListService.SaveAmountClassEntityRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.SaveAmountClassEntityResponse { Response = agent.SaveAmountClassEntity(request.AmountClassEntity) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultHeadingEntityResponse CreateDefaultHeadingEntity(global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultHeadingEntityRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultHeadingEntityResponse { Response = agent.CreateDefaultHeadingEntity() });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.SaveHeadingEntityResponse SaveHeadingEntity(global::ZenreTix.Services84.Wcf.WcfListService.SaveHeadingEntityRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.SaveHeadingEntityResponse { Response = agent.SaveHeadingEntity(request.HeadingEntity) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultListEntityResponse CreateDefaultListEntity(global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultListEntityRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultListEntityResponse { Response = agent.CreateDefaultListEntity() });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.SaveListEntityResponse SaveListEntity(global::ZenreTix.Services84.Wcf.WcfListService.SaveListEntityRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.SaveListEntityResponse { Response = agent.SaveListEntity(request.ListEntity) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.DeleteListEntityResponse DeleteListEntity(global::ZenreTix.Services84.Wcf.WcfListService.DeleteListEntityRequest request)
+        {
+            return Execute(request, agent => { agent.DeleteListEntity(request.ListEntityId); return new global::ZenreTix.Services84.Wcf.WcfListService.DeleteListEntityResponse(); });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultListItemEntityResponse CreateDefaultListItemEntity(global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultListItemEntityRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultListItemEntityResponse { Response = agent.CreateDefaultListItemEntity() });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultProjectTypeEntityResponse CreateDefaultProjectTypeEntity(global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultProjectTypeEntityRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultProjectTypeEntityResponse { Response = agent.CreateDefaultProjectTypeEntity() });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.SaveProjectTypeEntityResponse SaveProjectTypeEntity(global::ZenreTix.Services84.Wcf.WcfListService.SaveProjectTypeEntityRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.SaveProjectTypeEntityResponse { Response = agent.SaveProjectTypeEntity(request.ProjectTypeEntity) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultResourceEntityResponse CreateDefaultResourceEntity(global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultResourceEntityRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultResourceEntityResponse { Response = agent.CreateDefaultResourceEntity() });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.SaveResourceEntityResponse SaveResourceEntity(global::ZenreTix.Services84.Wcf.WcfListService.SaveResourceEntityRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.SaveResourceEntityResponse { Response = agent.SaveResourceEntity(request.ResourceEntity) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.DeleteResourceEntityResponse DeleteResourceEntity(global::ZenreTix.Services84.Wcf.WcfListService.DeleteResourceEntityRequest request)
+        {
+            return Execute(request, agent => { agent.DeleteResourceEntity(request.ResourceEntityId); return new global::ZenreTix.Services84.Wcf.WcfListService.DeleteResourceEntityResponse(); });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultSaleStageEntityResponse CreateDefaultSaleStageEntity(global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultSaleStageEntityRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultSaleStageEntityResponse { Response = agent.CreateDefaultSaleStageEntity() });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.SaveSaleStageEntityResponse SaveSaleStageEntity(global::ZenreTix.Services84.Wcf.WcfListService.SaveSaleStageEntityRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.SaveSaleStageEntityResponse { Response = agent.SaveSaleStageEntity(request.SaleStageEntity) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultSaleTypeEntityResponse CreateDefaultSaleTypeEntity(global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultSaleTypeEntityRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultSaleTypeEntityResponse { Response = agent.CreateDefaultSaleTypeEntity() });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.SaveSaleTypeEntityResponse SaveSaleTypeEntity(global::ZenreTix.Services84.Wcf.WcfListService.SaveSaleTypeEntityRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.SaveSaleTypeEntityResponse { Response = agent.SaveSaleTypeEntity(request.SaleTypeEntity) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultWebPanelEntityResponse CreateDefaultWebPanelEntity(global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultWebPanelEntityRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultWebPanelEntityResponse { Response = agent.CreateDefaultWebPanelEntity() });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.SaveWebPanelEntityResponse SaveWebPanelEntity(global::ZenreTix.Services84.Wcf.WcfListService.SaveWebPanelEntityRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.SaveWebPanelEntityResponse { Response = agent.SaveWebPanelEntity(request.WebPanelEntity) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultExtAppEntityResponse CreateDefaultExtAppEntity(global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultExtAppEntityRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultExtAppEntityResponse { Response = agent.CreateDefaultExtAppEntity() });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.SaveExtAppEntityResponse SaveExtAppEntity(global::ZenreTix.Services84.Wcf.WcfListService.SaveExtAppEntityRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.SaveExtAppEntityResponse { Response = agent.SaveExtAppEntity(request.ExtAppEntity) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultDocumentTemplateEntityResponse CreateDefaultDocumentTemplateEntity(global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultDocumentTemplateEntityRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultDocumentTemplateEntityResponse { Response = agent.CreateDefaultDocumentTemplateEntity() });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.SaveDocumentTemplateEntityResponse SaveDocumentTemplateEntity(global::ZenreTix.Services84.Wcf.WcfListService.SaveDocumentTemplateEntityRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.SaveDocumentTemplateEntityResponse { Response = agent.SaveDocumentTemplateEntity(request.DocumentTemplateEntity) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultRelationDefinitionEntityResponse CreateDefaultRelationDefinitionEntity(global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultRelationDefinitionEntityRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultRelationDefinitionEntityResponse { Response = agent.CreateDefaultRelationDefinitionEntity() });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.SaveRelationDefinitionEntityResponse SaveRelationDefinitionEntity(global::ZenreTix.Services84.Wcf.WcfListService.SaveRelationDefinitionEntityRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.SaveRelationDefinitionEntityResponse { Response = agent.SaveRelationDefinitionEntity(request.RelationDefinitionEntity) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetBusinessResponse GetBusiness(global::ZenreTix.Services84.Wcf.WcfListService.GetBusinessRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetBusinessResponse { Response = agent.GetBusiness(request.BusinessId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetBusinessListResponse GetBusinessList(global::ZenreTix.Services84.Wcf.WcfListService.GetBusinessListRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetBusinessListResponse { Response = agent.GetBusinessList(request.BusinessIds) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetBusinessesResponse GetBusinesses(global::ZenreTix.Services84.Wcf.WcfListService.GetBusinessesRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetBusinessesResponse { Response = agent.GetBusinesses() });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetCategoryResponse GetCategory(global::ZenreTix.Services84.Wcf.WcfListService.GetCategoryRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetCategoryResponse { Response = agent.GetCategory(request.CategoryId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetCategoryListResponse GetCategoryList(global::ZenreTix.Services84.Wcf.WcfListService.GetCategoryListRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetCategoryListResponse { Response = agent.GetCategoryList(request.CategoryIds) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetCategoriesResponse GetCategories(global::ZenreTix.Services84.Wcf.WcfListService.GetCategoriesRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetCategoriesResponse { Response = agent.GetCategories() });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetCompetitorResponse GetCompetitor(global::ZenreTix.Services84.Wcf.WcfListService.GetCompetitorRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetCompetitorResponse { Response = agent.GetCompetitor(request.CompetitorId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetCompetitorListResponse GetCompetitorList(global::ZenreTix.Services84.Wcf.WcfListService.GetCompetitorListRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetCompetitorListResponse { Response = agent.GetCompetitorList(request.CompetitorIds) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetCompetitorsResponse GetCompetitors(global::ZenreTix.Services84.Wcf.WcfListService.GetCompetitorsRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetCompetitorsResponse { Response = agent.GetCompetitors() });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetCountryResponse GetCountry(global::ZenreTix.Services84.Wcf.WcfListService.GetCountryRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetCountryResponse { Response = agent.GetCountry(request.CountryId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.SaveCountryResponse SaveCountry(global::ZenreTix.Services84.Wcf.WcfListService.SaveCountryRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.SaveCountryResponse { Response = agent.SaveCountry(request.Country) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultCountryResponse CreateDefaultCountry(global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultCountryRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultCountryResponse { Response = agent.CreateDefaultCountry() });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetCountryListResponse GetCountryList(global::ZenreTix.Services84.Wcf.WcfListService.GetCountryListRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetCountryListResponse { Response = agent.GetCountryList(request.CountryIds) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetCountriesResponse GetCountries(global::ZenreTix.Services84.Wcf.WcfListService.GetCountriesRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetCountriesResponse { Response = agent.GetCountries() });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetAllCountriesResponse GetAllCountries(global::ZenreTix.Services84.Wcf.WcfListService.GetAllCountriesRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetAllCountriesResponse { Response = agent.GetAllCountries(request.IncludeDeleted) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetCreditedResponse GetCredited(global::ZenreTix.Services84.Wcf.WcfListService.GetCreditedRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetCreditedResponse { Response = agent.GetCredited(request.CreditedId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetCreditedListResponse GetCreditedList(global::ZenreTix.Services84.Wcf.WcfListService.GetCreditedListRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetCreditedListResponse { Response = agent.GetCreditedList(request.CreditedIds) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetCreditedsResponse GetCrediteds(global::ZenreTix.Services84.Wcf.WcfListService.GetCreditedsRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetCreditedsResponse { Response = agent.GetCrediteds() });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetCurrencyResponse GetCurrency(global::ZenreTix.Services84.Wcf.WcfListService.GetCurrencyRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetCurrencyResponse { Response = agent.GetCurrency(request.CurrencyId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetOurCurrencyResponse GetOurCurrency(global::ZenreTix.Services84.Wcf.WcfListService.GetOurCurrencyRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetOurCurrencyResponse { Response = agent.GetOurCurrency() });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.ChangeCurrencyResponse ChangeCurrency(global::ZenreTix.Services84.Wcf.WcfListService.ChangeCurrencyRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.ChangeCurrencyResponse { Response = agent.ChangeCurrency(request.Amount, request.FromCurrency, request.ToCurrency) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetOwnerCompanysCurrencyResponse GetOwnerCompanysCurrency(global::ZenreTix.Services84.Wcf.WcfListService.GetOwnerCompanysCurrencyRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetOwnerCompanysCurrencyResponse { Response = agent.GetOwnerCompanysCurrency() });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetCurrencyEntityResponse GetCurrencyEntity(global::ZenreTix.Services84.Wcf.WcfListService.GetCurrencyEntityRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetCurrencyEntityResponse { Response = agent.GetCurrencyEntity(request.CurrencyEntityId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetBaseCurrencyResponse GetBaseCurrency(global::ZenreTix.Services84.Wcf.WcfListService.GetBaseCurrencyRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetBaseCurrencyResponse { Response = agent.GetBaseCurrency() });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetAmountClassEntityResponse GetAmountClassEntity(global::ZenreTix.Services84.Wcf.WcfListService.GetAmountClassEntityRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetAmountClassEntityResponse { Response = agent.GetAmountClassEntity(request.AmountClassEntityId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetCurrencyListResponse GetCurrencyList(global::ZenreTix.Services84.Wcf.WcfListService.GetCurrencyListRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetCurrencyListResponse { Response = agent.GetCurrencyList(request.CurrencyIds) });
+        }
+    }
+}

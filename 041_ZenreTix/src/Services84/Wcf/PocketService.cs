@@ -1,0 +1,43 @@
+namespace ZenreTix.Services84.Wcf
+{
+    /// <summary>
+    /// Web service class of IWcfPocketService: each operation runs on the versioned PocketAgent.
+    /// </summary>
+    public class PocketService : SoWcfService<ZenreTix.Services84.PocketAgent>, IWcfPocketService
+    {
+        public global::ZenreTix.Services84.Wcf.WcfPocketService.GetPocketStartupDataResponse GetPocketStartupData(global::ZenreTix.Services84.Wcf.WcfPocketService.GetPocketStartupDataRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfPocketService.GetPocketStartupDataResponse { Response = agent.GetPocketStartupData(request.Tables) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfPocketService.RegisterDeviceForPushNotificationResponse RegisterDeviceForPushNotification(global::ZenreTix.Services84.Wcf.WcfPocketService.RegisterDeviceForPushNotificationRequest request)
+        {
+            return Execute(request, agent => { agent.RegisterDeviceForPushNotification(request.DeviceInfo); return new global::ZenreTix.Services84.Wcf.WcfPocketService.RegisterDeviceForPushNotificationResponse(); });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfPocketService.GetRegisteredDevicesResponse GetRegisteredDevices(global::ZenreTix.Services84.Wcf.WcfPocketService.GetRegisteredDevicesRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfPocketService.GetRegisteredDevicesResponse { Response = agent.GetRegisteredDevices(request.AssociateId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfPocketService.SetPushNotificationTagsForDeviceResponse SetPushNotificationTagsForDevice(global::ZenreTix.Services84.Wcf.WcfPocketService.SetPushNotificationTagsForDeviceRequest request)
+        {
+            return Execute(request, agent => { agent.SetPushNotificationTagsForDevice(request.DeviceIdentifier, request.Tags); return new global::ZenreTix.Services84.Wcf.WcfPocketService.SetPushNotificationTagsForDeviceResponse(); });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfPocketService.SetPushNotificationTagsForUserResponse SetPushNotificationTagsForUser(global::ZenreTix.Services84.Wcf.WcfPocketService.SetPushNotificationTagsForUserRequest request)
+        {
+            return Execute(request, agent => { agent.SetPushNotificationTagsForUser(request.AssociateId, request.Tags); return new global::ZenreTix.Services84.Wcf.WcfPocketService.SetPushNotificationTagsForUserResponse(); });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfPocketService.GetPushNotificationTagsForDeviceResponse GetPushNotificationTagsForDevice(global::ZenreTix.Services84.Wcf.WcfPocketService.GetPushNotificationTagsForDeviceRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfPocketService.GetPushNotificationTagsForDeviceResponse { Response = agent.GetPushNotificationTagsForDevice(request.DeviceIdentifier) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfPocketService.SendPushNotificationResponse SendPushNotification(global::ZenreTix.Services84.Wcf.WcfPocketService.SendPushNotificationRequest request)
+        {
+            return Execute(request, agent => { agent.SendPushNotification(request.AssociateIds, request.Message); return new global::ZenreTix.Services84.Wcf.WcfPocketService.SendPushNotificationResponse(); });
+        }
+    }
+}

@@ -1,0 +1,98 @@
+namespace ZenreTix.Services86.Wcf
+{
+    /// <summary>
+    /// Web service class of IWcfCustomerServiceService: each operation runs on the versioned CustomerServiceAgent.
+    /// </summary>
+    public class CustomerServiceService : SoWcfService<ZenreTix.Services86.CustomerServiceAgent>, IWcfCustomerServiceService
+    {
+        public global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.CreateDefaultSmsConfigResponse CreateDefaultSmsConfig(global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.CreateDefaultSmsConfigRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.CreateDefaultSmsConfigResponse { Response = agent.CreateDefaultSmsConfig() });
+        }
+
+        public global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.SaveSmsConfigResponse SaveSmsConfig(global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.SaveSmsConfigRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.SaveSmsConfigResponse { Response = agent.SaveSmsConfig(request.SmsConfig) });
+        }
+
+        public global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.GetProgramUrlResponse GetProgramUrl(global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.GetProgramUrlRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.GetProgramUrlResponse { Response = agent.GetProgramUrl(request.ProgramName, request.External) });
+        }
+
+        public global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.CreateTicketFromMailDataResponse CreateTicketFromMailData(global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.CreateTicketFromMailDataRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.CreateTicketFromMailDataResponse { Response = agent.CreateTicketFromMailData(request.MailboxId, request.Data) });
+        }
+
+        public global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.AddMessageFromMailDataResponse AddMessageFromMailData(global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.AddMessageFromMailDataRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.AddMessageFromMailDataResponse { Response = agent.AddMessageFromMailData(request.TicketId, request.Data) });
+        }
+
+        public global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.FindTicketsByTitleOrIdResponse FindTicketsByTitleOrId(global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.FindTicketsByTitleOrIdRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.FindTicketsByTitleOrIdResponse { Response = agent.FindTicketsByTitleOrId(request.TitleOrId, request.MaxRows) });
+        }
+
+        public global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.GetMailboxesResponse GetMailboxes(global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.GetMailboxesRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.GetMailboxesResponse { Response = agent.GetMailboxes() });
+        }
+
+        public global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.CreateSessionResponse CreateSession(global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.CreateSessionRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.CreateSessionResponse { Response = agent.CreateSession(request.RemoteIp) });
+        }
+
+        public global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.RemoveSessionResponse RemoveSession(global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.RemoveSessionRequest request)
+        {
+            return Execute(request, agent => { agent.RemoveSession(request.LoginId); return new global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.RemoveSessionResponse(); });
+        }
+
+        public global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.SessionIsValidResponse SessionIsValid(global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.SessionIsValidRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.SessionIsValidResponse { Response = agent.SessionIsValid(request.CsSessionKey) });
+        }
+
+        public global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.HasChatNotifyResponse HasChatNotify(global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.HasChatNotifyRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.HasChatNotifyResponse { Response = agent.HasChatNotify() });
+        }
+
+        public global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.CheckSymmetricEncryptionResponse CheckSymmetricEncryption(global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.CheckSymmetricEncryptionRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.CheckSymmetricEncryptionResponse { Response = agent.CheckSymmetricEncryption(request.EncryptedString) });
+        }
+
+        public global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.UpdateFeatureTogglesResponse UpdateFeatureToggles(global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.UpdateFeatureTogglesRequest request)
+        {
+            return Execute(request, agent => { agent.UpdateFeatureToggles(request.FeatureToggles); return new global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.UpdateFeatureTogglesResponse(); });
+        }
+
+        public global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.EventHandlerExistsResponse EventHandlerExists(global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.EventHandlerExistsRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.EventHandlerExistsResponse { Response = agent.EventHandlerExists(request.EventHandlerType) });
+        }
+
+        public global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.GetStatisticsResponse GetStatistics(global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.GetStatisticsRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.GetStatisticsResponse { Response = agent.GetStatistics(request.Functions) });
+        }
+
+        public global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.GetSmsConfigResponse GetSmsConfig(global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.GetSmsConfigRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.GetSmsConfigResponse { Response = agent.GetSmsConfig() });
+        }
+
+        public global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.DeleteChatSessionsResponse DeleteChatSessions(global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.DeleteChatSessionsRequest request)
+        {
+            return Execute(request, agent => { agent.DeleteChatSessions(request.Ids); return new global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.DeleteChatSessionsResponse(); });
+        }
+
+        public global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.ChatSessionsForUserResponse ChatSessionsForUser(global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.ChatSessionsForUserRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfCustomerServiceService.ChatSessionsForUserResponse { Response = agent.ChatSessionsForUser() });
+        }
+    }
+}

@@ -1,0 +1,40 @@
+namespace ZenreTix.Services86.Wcf
+{
+    /// <summary>
+    /// Service contract of the FreeText web service; Name and Namespace are part of the published WSDL.
+    /// </summary>
+    [System.ServiceModel.ServiceContractAttribute(Name="FreeText", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", ConfigurationName="WcfFreeTextService")]
+    [ZenreTix.Services86.Wcf.WsdlDocumentationAttribute("Declaration of Wcf web services for FreeText")]
+    public interface IWcfFreeTextService
+    {
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services86.Wcf.WcfFreeTextService.GetStatusResponse GetStatus(ZenreTix.Services86.Wcf.WcfFreeTextService.GetStatusRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services86.Wcf.WcfFreeTextService.SetEnabledResponse SetEnabled(ZenreTix.Services86.Wcf.WcfFreeTextService.SetEnabledRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services86.Wcf.WcfFreeTextService.SetAutoEnableTravelAreasResponse SetAutoEnableTravelAreas(ZenreTix.Services86.Wcf.WcfFreeTextService.SetAutoEnableTravelAreasRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services86.Wcf.WcfFreeTextService.SetSingleWordOperatorResponse SetSingleWordOperator(ZenreTix.Services86.Wcf.WcfFreeTextService.SetSingleWordOperatorRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services86.Wcf.WcfFreeTextService.SetMultiWordOperatorResponse SetMultiWordOperator(ZenreTix.Services86.Wcf.WcfFreeTextService.SetMultiWordOperatorRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services86.Wcf.WcfFreeTextService.GetStopWordListResponse GetStopWordList(ZenreTix.Services86.Wcf.WcfFreeTextService.GetStopWordListRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services86.Wcf.WcfFreeTextService.AddWordsResponse AddWords(ZenreTix.Services86.Wcf.WcfFreeTextService.AddWordsRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services86.Wcf.WcfFreeTextService.DeleteStopWordsByIdResponse DeleteStopWordsById(ZenreTix.Services86.Wcf.WcfFreeTextService.DeleteStopWordsByIdRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services86.Wcf.WcfFreeTextService.GetSuggestedStopWordsResponse GetSuggestedStopWords(ZenreTix.Services86.Wcf.WcfFreeTextService.GetSuggestedStopWordsRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services86.Wcf.WcfFreeTextService.RegenerateIndexResponse RegenerateIndex(ZenreTix.Services86.Wcf.WcfFreeTextService.RegenerateIndexRequest request);
+    }
+}

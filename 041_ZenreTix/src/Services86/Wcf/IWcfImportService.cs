@@ -1,0 +1,22 @@
+namespace ZenreTix.Services86.Wcf
+{
+    /// <summary>
+    /// Service contract of the Import web service; Name and Namespace are part of the published WSDL.
+    /// </summary>
+    [System.ServiceModel.ServiceContractAttribute(Name="Import", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", ConfigurationName="WcfImportService")]
+    [ZenreTix.Services86.Wcf.WsdlDocumentationAttribute("Declaration of Wcf web services for Import")]
+    public interface IWcfImportService
+    {
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services86.Wcf.WcfImportService.PreviewImportResponse PreviewImport(ZenreTix.Services86.Wcf.WcfImportService.PreviewImportRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services86.Wcf.WcfImportService.SaveImportResponse SaveImport(ZenreTix.Services86.Wcf.WcfImportService.SaveImportRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services86.Wcf.WcfImportService.CreateDefaultImportLineResponse CreateDefaultImportLine(ZenreTix.Services86.Wcf.WcfImportService.CreateDefaultImportLineRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services86.Wcf.WcfImportService.CreateErpImportDataResponse CreateErpImportData(ZenreTix.Services86.Wcf.WcfImportService.CreateErpImportDataRequest request);
+    }
+}

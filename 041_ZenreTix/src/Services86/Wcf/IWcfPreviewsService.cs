@@ -1,0 +1,13 @@
+namespace ZenreTix.Services86.Wcf
+{
+    /// <summary>
+    /// Service contract of the Previews web service; Name and Namespace are part of the published WSDL.
+    /// </summary>
+    [System.ServiceModel.ServiceContractAttribute(Name="Previews", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", ConfigurationName="WcfPreviewsService")]
+    [ZenreTix.Services86.Wcf.WsdlDocumentationAttribute("Declaration of Wcf web services for Previews")]
+    public interface IWcfPreviewsService
+    {
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services86.Wcf.WcfPreviewsService.GetPreviewResponse GetPreview(ZenreTix.Services86.Wcf.WcfPreviewsService.GetPreviewRequest request);
+    }
+}

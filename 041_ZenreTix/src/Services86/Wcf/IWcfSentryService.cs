@@ -1,0 +1,28 @@
+namespace ZenreTix.Services86.Wcf
+{
+    /// <summary>
+    /// Service contract of the Sentry web service; Name and Namespace are part of the published WSDL.
+    /// </summary>
+    [System.ServiceModel.ServiceContractAttribute(Name="Sentry", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", ConfigurationName="WcfSentryService")]
+    [ZenreTix.Services86.Wcf.WsdlDocumentationAttribute("Declaration of Wcf web services for Sentry")]
+    public interface IWcfSentryService
+    {
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services86.Wcf.WcfSentryService.GetNewTableRightResponse GetNewTableRight(ZenreTix.Services86.Wcf.WcfSentryService.GetNewTableRightRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services86.Wcf.WcfSentryService.GetTableRightByOwnershipResponse GetTableRightByOwnership(ZenreTix.Services86.Wcf.WcfSentryService.GetTableRightByOwnershipRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services86.Wcf.WcfSentryService.GetFunctionRightsResponse GetFunctionRights(ZenreTix.Services86.Wcf.WcfSentryService.GetFunctionRightsRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services86.Wcf.WcfSentryService.HasFunctionRightResponse HasFunctionRight(ZenreTix.Services86.Wcf.WcfSentryService.HasFunctionRightRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services86.Wcf.WcfSentryService.CanCreateAppointmentInAssociateDiariesResponse CanCreateAppointmentInAssociateDiaries(ZenreTix.Services86.Wcf.WcfSentryService.CanCreateAppointmentInAssociateDiariesRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services86.Wcf.WcfSentryService.CanCreateAppointmentInAllDiariesResponse CanCreateAppointmentInAllDiaries(ZenreTix.Services86.Wcf.WcfSentryService.CanCreateAppointmentInAllDiariesRequest request);
+    }
+}

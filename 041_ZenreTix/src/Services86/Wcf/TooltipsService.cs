@@ -1,0 +1,13 @@
+namespace ZenreTix.Services86.Wcf
+{
+    /// <summary>
+    /// Web service class of IWcfTooltipsService: each operation runs on the versioned TooltipsAgent.
+    /// </summary>
+    public class TooltipsService : SoWcfService<ZenreTix.Services86.TooltipsAgent>, IWcfTooltipsService
+    {
+        public global::ZenreTix.Services86.Wcf.WcfTooltipsService.GetTooltipResponse GetTooltip(global::ZenreTix.Services86.Wcf.WcfTooltipsService.GetTooltipRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfTooltipsService.GetTooltipResponse { Response = agent.GetTooltip(request.TooltipHint) });
+        }
+    }
+}

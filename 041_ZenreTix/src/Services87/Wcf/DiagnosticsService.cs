@@ -1,0 +1,73 @@
+namespace ZenreTix.Services87.Wcf
+{
+    /// <summary>
+    /// Web service class of IWcfDiagnosticsService: each operation runs on the versioned DiagnosticsAgent.
+    /// </summary>
+    public class DiagnosticsService : SoWcfService<ZenreTix.Services87.DiagnosticsAgent>, IWcfDiagnosticsService
+    {
+        public global::ZenreTix.Services87.Wcf.WcfDiagnosticsService.FlushCachesResponse FlushCaches(global::ZenreTix.Services87.Wcf.WcfDiagnosticsService.FlushCachesRequest request)
+        {
+            return Execute(request, agent => { agent.FlushCaches(); return new global::ZenreTix.Services87.Wcf.WcfDiagnosticsService.FlushCachesResponse(); });
+        }
+
+        public global::ZenreTix.Services87.Wcf.WcfDiagnosticsService.GetCacheNamesResponse GetCacheNames(global::ZenreTix.Services87.Wcf.WcfDiagnosticsService.GetCacheNamesRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfDiagnosticsService.GetCacheNamesResponse { Response = agent.GetCacheNames() });
+        }
+
+        public global::ZenreTix.Services87.Wcf.WcfDiagnosticsService.FlushCachesByNameResponse FlushCachesByName(global::ZenreTix.Services87.Wcf.WcfDiagnosticsService.FlushCachesByNameRequest request)
+        {
+            return Execute(request, agent => { agent.FlushCachesByName(request.CacheNames); return new global::ZenreTix.Services87.Wcf.WcfDiagnosticsService.FlushCachesByNameResponse(); });
+        }
+
+        public global::ZenreTix.Services87.Wcf.WcfDiagnosticsService.LogViewStateResponse LogViewState(global::ZenreTix.Services87.Wcf.WcfDiagnosticsService.LogViewStateRequest request)
+        {
+            return Execute(request, agent => { agent.LogViewState(request.ViewState); return new global::ZenreTix.Services87.Wcf.WcfDiagnosticsService.LogViewStateResponse(); });
+        }
+
+        public global::ZenreTix.Services87.Wcf.WcfDiagnosticsService.ChangeLogSettingsResponse ChangeLogSettings(global::ZenreTix.Services87.Wcf.WcfDiagnosticsService.ChangeLogSettingsRequest request)
+        {
+            return Execute(request, agent => { agent.ChangeLogSettings(request.LogWarning, request.LogInformation, request.LogSuccessAudit, request.LogFailureAudit, request.LogToEventLog, request.LogToZenreTix, request.LogToFile, request.LogToTrace); return new global::ZenreTix.Services87.Wcf.WcfDiagnosticsService.ChangeLogSettingsResponse(); });
+        }
+
+        public global::ZenreTix.Services87.Wcf.WcfDiagnosticsService.AddWebAppUsageResponse AddWebAppUsage(global::ZenreTix.Services87.Wcf.WcfDiagnosticsService.AddWebAppUsageRequest request)
+        {
+            return Execute(request, agent => { agent.AddWebAppUsage(request.WebAppUsages); return new global::ZenreTix.Services87.Wcf.WcfDiagnosticsService.AddWebAppUsageResponse(); });
+        }
+
+        public global::ZenreTix.Services87.Wcf.WcfDiagnosticsService.WebAppUsageExistsInPeriodResponse WebAppUsageExistsInPeriod(global::ZenreTix.Services87.Wcf.WcfDiagnosticsService.WebAppUsageExistsInPeriodRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfDiagnosticsService.WebAppUsageExistsInPeriodResponse { Response = agent.WebAppUsageExistsInPeriod(request.AssociateId, request.ViewState, request.FromDate) });
+        }
+
+        public global::ZenreTix.Services87.Wcf.WcfDiagnosticsService.GetWebAppUsagesForPeriodResponse GetWebAppUsagesForPeriod(global::ZenreTix.Services87.Wcf.WcfDiagnosticsService.GetWebAppUsagesForPeriodRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfDiagnosticsService.GetWebAppUsagesForPeriodResponse { Response = agent.GetWebAppUsagesForPeriod(request.FromDate, request.ToDate, request.SearchTerm) });
+        }
+
+        public global::ZenreTix.Services87.Wcf.WcfDiagnosticsService.CollectDataAdditionsResponse CollectDataAdditions(global::ZenreTix.Services87.Wcf.WcfDiagnosticsService.CollectDataAdditionsRequest request)
+        {
+            return Execute(request, agent => { agent.CollectDataAdditions(); return new global::ZenreTix.Services87.Wcf.WcfDiagnosticsService.CollectDataAdditionsResponse(); });
+        }
+
+        public global::ZenreTix.Services87.Wcf.WcfDiagnosticsService.CollectWinUsageResponse CollectWinUsage(global::ZenreTix.Services87.Wcf.WcfDiagnosticsService.CollectWinUsageRequest request)
+        {
+            return Execute(request, agent => { agent.CollectWinUsage(); return new global::ZenreTix.Services87.Wcf.WcfDiagnosticsService.CollectWinUsageResponse(); });
+        }
+
+        public global::ZenreTix.Services87.Wcf.WcfDiagnosticsService.CollectWebUsageResponse CollectWebUsage(global::ZenreTix.Services87.Wcf.WcfDiagnosticsService.CollectWebUsageRequest request)
+        {
+            return Execute(request, agent => { agent.CollectWebUsage(); return new global::ZenreTix.Services87.Wcf.WcfDiagnosticsService.CollectWebUsageResponse(); });
+        }
+
+        public global::ZenreTix.Services87.Wcf.WcfDiagnosticsService.CollectTableSizesResponse CollectTableSizes(global::ZenreTix.Services87.Wcf.WcfDiagnosticsService.CollectTableSizesRequest request)
+        {
+            return Execute(request, agent => { agent.CollectTableSizes(); return new global::ZenreTix.Services87.Wcf.WcfDiagnosticsService.CollectTableSizesResponse(); });
+        }
+
+        public global::ZenreTix.Services87.Wcf.WcfDiagnosticsService.ResyncUsersResponse ResyncUsers(global::ZenreTix.Services87.Wcf.WcfDiagnosticsService.ResyncUsersRequest request)
+        {
+            return Execute(request, agent => { agent.ResyncUsers(); return new global::ZenreTix.Services87.Wcf.WcfDiagnosticsService.ResyncUsersResponse(); });
+        }
+    }
+}

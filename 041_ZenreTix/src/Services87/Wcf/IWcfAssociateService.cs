@@ -1,0 +1,31 @@
+namespace ZenreTix.Services87.Wcf
+{
+    /// <summary>
+    /// Service contract of the Associate web service; Name and Namespace are part of the published WSDL.
+    /// </summary>
+    [System.ServiceModel.ServiceContractAttribute(Name="Associate", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", ConfigurationName="WcfAssociateService")]
+    [ZenreTix.Services87.Wcf.WsdlDocumentationAttribute("Declaration of Wcf web services for Associate")]
+    public interface IWcfAssociateService
+    {
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfAssociateService.GetAssociateResponse GetAssociate(ZenreTix.Services87.Wcf.WcfAssociateService.GetAssociateRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfAssociateService.GetAssociateByPersonIdResponse GetAssociateByPersonId(ZenreTix.Services87.Wcf.WcfAssociateService.GetAssociateByPersonIdRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfAssociateService.GetNoteResponse GetNote(ZenreTix.Services87.Wcf.WcfAssociateService.GetNoteRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfAssociateService.SaveNoteResponse SaveNote(ZenreTix.Services87.Wcf.WcfAssociateService.SaveNoteRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfAssociateService.GetAssociateListResponse GetAssociateList(ZenreTix.Services87.Wcf.WcfAssociateService.GetAssociateListRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfAssociateService.GetAssociatesByGroupResponse GetAssociatesByGroup(ZenreTix.Services87.Wcf.WcfAssociateService.GetAssociatesByGroupRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfAssociateService.LogOffWindowsUsersResponse LogOffWindowsUsers(ZenreTix.Services87.Wcf.WcfAssociateService.LogOffWindowsUsersRequest request);
+    }
+}

@@ -1,0 +1,280 @@
+namespace ZenreTix.Services87.Wcf
+{
+    /// <summary>
+    /// Service contract of the EMail web service; Name and Namespace are part of the published WSDL.
+    /// </summary>
+    [System.ServiceModel.ServiceContractAttribute(Name="EMail", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", ConfigurationName="WcfEMailService")]
+    [ZenreTix.Services87.Wcf.WsdlDocumentationAttribute("Declaration of Wcf web services for EMail")]
+    public interface IWcfEMailService
+    {
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailAddressResponse CreateDefaultEMailAddress(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailAppointmentResponse CreateDefaultEMailAppointment(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailAttachmentResponse CreateDefaultEMailAttachment(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailConnectionInfoResponse CreateDefaultEMailConnectionInfo(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailConnectionInfoExtendedResponse CreateDefaultEMailConnectionInfoExtended(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailCustomHeaderResponse CreateDefaultEMailCustomHeader(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailEntityResponse CreateDefaultEMailEntity(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailEnvelopeResponse CreateDefaultEMailEnvelope(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailFolderResponse CreateDefaultEMailFolder(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailSOInfoResponse CreateDefaultEMailSOInfo(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailAccountResponse CreateDefaultEMailAccount(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.SaveEMailAccountResponse SaveEMailAccount(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.DeleteEMailAccountResponse DeleteEMailAccount(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.GetPersonEntitiesFromEmailAddressResponse GetPersonEntitiesFromEmailAddress(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.GetPersonsFromEmailAddressResponse GetPersonsFromEmailAddress(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.HasMXRecordResponse HasMXRecord(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.GetEMailFromIdResponse GetEMailFromId(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.SendEMailsResponse SendEMails(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.SaveEMailResponse SaveEMail(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.AuthenticateIncomingResponse AuthenticateIncoming(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.AuthenticateOutgoingResponse AuthenticateOutgoing(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.GetFolderListResponse GetFolderList(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.GetAttachmentResponse GetAttachment(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.MarkAsReadResponse MarkAsRead(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.GetFolderEMailCountResponse GetFolderEMailCount(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.DeleteResponse Delete(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.MoveToFolderResponse MoveToFolder(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.EmptyFolderResponse EmptyFolder(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.GetEMailAsStreamResponse GetEMailAsStream(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.FindAddressResponse FindAddress(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.GetEMailFromDocumentIdResponse GetEMailFromDocumentId(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.GetEMailFromAttachmentIdResponse GetEMailFromAttachmentId(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.GetEMailFromDocumentAttachmentIdResponse GetEMailFromDocumentAttachmentId(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.GetEMailEnvelopesResponse GetEMailEnvelopes(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.SetSubscriptionResponse SetSubscription(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.CreateFolderResponse CreateFolder(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.DeleteFolderResponse DeleteFolder(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.CreateEMailFromDocumentEntityResponse CreateEMailFromDocumentEntity(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.CreateEMailFromMimeMessageResponse CreateEMailFromMimeMessage(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.GetFolderInfoResponse GetFolderInfo(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.GetFolderHasNewEMailResponse GetFolderHasNewEMail(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.GetEMailAddressesResponse GetEMailAddresses(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.RefreshFolderResponse RefreshFolder(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.GetEMailFromTempResponse GetEMailFromTemp(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.AuthenticateResponse Authenticate(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.GetEmailMessageIdsResponse GetEmailMessageIds(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.GetEmailsAsStringResponse GetEmailsAsString(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.DeleteExtendedResponse DeleteExtended(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.RelayMessageResponse RelayMessage(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.GetEMailResponse GetEMail(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.MarkEmailsAsReadResponse MarkEmailsAsRead(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.DeleteEmailsResponse DeleteEmails(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.MoveEmailsToTrashResponse MoveEmailsToTrash(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.SaveResponse Save(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.SaveToMailServerResponse SaveToMailServer(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.SendResponse Send(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.CreateForwardEmailResponse CreateForwardEmail(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.FindContactOrPersonByEmailNameResponse FindContactOrPersonByEmailName(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.FindContactOrPersonByEmailNameWithLimitResponse FindContactOrPersonByEmailNameWithLimit(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.RefreshFolderForAssociateResponse RefreshFolderForAssociate(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.GetNewMailResponse GetNewMail(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.CacheFolderListResponse CacheFolderList(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.MoveEmailsToFolderResponse MoveEmailsToFolder(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.GetMailFromMessageIdResponse GetMailFromMessageId(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.GetMailFromInReplyToResponse GetMailFromInReplyTo(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.SendAndSaveEmailToTmpDocumentResponse SendAndSaveEmailToTmpDocument(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.SaveEmailToTmpDocumentResponse SaveEmailToTmpDocument(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.SaveDraftResponse SaveDraft(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.SetRepliedAtResponse SetRepliedAt(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.GetEMailFromDocumentIdWithoutAttachmentStreamResponse GetEMailFromDocumentIdWithoutAttachmentStream(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.GetAttachmentFromIdResponse GetAttachmentFromId(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.GetPreviewAttachmentFromIdResponse GetPreviewAttachmentFromId(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.GetPreviewAttachmentFromDocIdResponse GetPreviewAttachmentFromDocId(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.TestAuthenticateResponse TestAuthenticate(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.ToggleSubscriptionResponse ToggleSubscription(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.HasNewMailResponse HasNewMail(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.LatestItemIdByFolderResponse LatestItemIdByFolder(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.CreateInlineHtmlHeaderResponse CreateInlineHtmlHeader(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.GetEmailAppointmentResponse GetEmailAppointment(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.GetEmailAppointmentRecurrenceResponse GetEmailAppointmentRecurrence(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.GetParticipantInfoFromEmailAddressResponse GetParticipantInfoFromEmailAddress(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.GetEmailDocumentAsMimeStreamResponse GetEmailDocumentAsMimeStream(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.GetEMailSOInfoResponse GetEMailSOInfo(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.GetEMailAccountResponse GetEMailAccount(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.GetEMailAccountFromEMailAddressResponse GetEMailAccountFromEMailAddress(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.GetCurrentAccountIdResponse GetCurrentAccountId(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.GetCurrentAccountResponse GetCurrentAccount(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.GetReadySyncEmailAccountsResponse GetReadySyncEmailAccounts(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.SyncEmailAccountResponse SyncEmailAccount(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfEMailService.SyncEmailAccountsResponse SyncEmailAccounts(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+    }
+}

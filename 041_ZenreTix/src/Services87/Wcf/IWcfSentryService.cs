@@ -1,0 +1,28 @@
+namespace ZenreTix.Services87.Wcf
+{
+    /// <summary>
+    /// Service contract of the Sentry web service; Name and Namespace are part of the published WSDL.
+    /// </summary>
+    [System.ServiceModel.ServiceContractAttribute(Name="Sentry", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", ConfigurationName="WcfSentryService")]
+    [ZenreTix.Services87.Wcf.WsdlDocumentationAttribute("Declaration of Wcf web services for Sentry")]
+    public interface IWcfSentryService
+    {
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfSentryService.GetNewTableRightResponse GetNewTableRight(ZenreTix.Services87.Wcf.WcfSentryService.GetNewTableRightRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfSentryService.GetTableRightByOwnershipResponse GetTableRightByOwnership(ZenreTix.Services87.Wcf.WcfSentryService.GetTableRightByOwnershipRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfSentryService.GetFunctionRightsResponse GetFunctionRights(ZenreTix.Services87.Wcf.WcfSentryService.GetFunctionRightsRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfSentryService.HasFunctionRightResponse HasFunctionRight(ZenreTix.Services87.Wcf.WcfSentryService.HasFunctionRightRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfSentryService.CanCreateAppointmentInAssociateDiariesResponse CanCreateAppointmentInAssociateDiaries(ZenreTix.Services87.Wcf.WcfSentryService.CanCreateAppointmentInAssociateDiariesRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services87.Wcf.WcfSentryService.CanCreateAppointmentInAllDiariesResponse CanCreateAppointmentInAllDiaries(ZenreTix.Services87.Wcf.WcfSentryService.CanCreateAppointmentInAllDiariesRequest request);
+    }
+}

@@ -1,0 +1,493 @@
+namespace ZenreTix.Services88.Wcf
+{
+    /// <summary>
+    /// Web service class of IWcfEMailService: each operation runs on the versioned EMailAgent.
+    /// </summary>
+    public class EMailService : SoWcfService<ZenreTix.Services88.EMailAgent>, IWcfEMailService
+    {
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.CreateDefaultEMailAccountResponse CreateDefaultEMailAccount(global::ZenreTix.Services88.Wcf.WcfEMailService.CreateDefaultEMailAccountRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.CreateDefaultEMailAccountResponse { Response = agent.CreateDefaultEMailAccount() });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.SaveEMailAccountResponse SaveEMailAccount(global::ZenreTix.Services88.Wcf.WcfEMailService.SaveEMailAccountRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.SaveEMailAccountResponse { Response = agent.SaveEMailAccount(request.EMailAccount) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.DeleteEMailAccountResponse DeleteEMailAccount(global::ZenreTix.Services88.Wcf.WcfEMailService.DeleteEMailAccountRequest request)
+        {
+            return Execute(request, agent => { agent.DeleteEMailAccount(request.EMailAccountId); return new global::ZenreTix.Services88.Wcf.WcfEMailService.DeleteEMailAccountResponse(); });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.CreateDefaultEMailAddressResponse CreateDefaultEMailAddress(global::ZenreTix.Services88.Wcf.WcfEMailService.CreateDefaultEMailAddressRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.CreateDefaultEMailAddressResponse { Response = agent.CreateDefaultEMailAddress() });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.CreateDefaultEMailAppointmentResponse CreateDefaultEMailAppointment(global::ZenreTix.Services88.Wcf.WcfEMailService.CreateDefaultEMailAppointmentRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.CreateDefaultEMailAppointmentResponse { Response = agent.CreateDefaultEMailAppointment() });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.CreateDefaultEMailAttachmentResponse CreateDefaultEMailAttachment(global::ZenreTix.Services88.Wcf.WcfEMailService.CreateDefaultEMailAttachmentRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.CreateDefaultEMailAttachmentResponse { Response = agent.CreateDefaultEMailAttachment() });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.CreateDefaultEMailConnectionInfoResponse CreateDefaultEMailConnectionInfo(global::ZenreTix.Services88.Wcf.WcfEMailService.CreateDefaultEMailConnectionInfoRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.CreateDefaultEMailConnectionInfoResponse { Response = agent.CreateDefaultEMailConnectionInfo() });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.CreateDefaultEMailConnectionInfoExtendedResponse CreateDefaultEMailConnectionInfoExtended(global::ZenreTix.Services88.Wcf.WcfEMailService.CreateDefaultEMailConnectionInfoExtendedRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.CreateDefaultEMailConnectionInfoExtendedResponse { Response = agent.CreateDefaultEMailConnectionInfoExtended() });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.CreateDefaultEMailCustomHeaderResponse CreateDefaultEMailCustomHeader(global::ZenreTix.Services88.Wcf.WcfEMailService.CreateDefaultEMailCustomHeaderRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.CreateDefaultEMailCustomHeaderResponse { Response = agent.CreateDefaultEMailCustomHeader() });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.CreateDefaultEMailEntityResponse CreateDefaultEMailEntity(global::ZenreTix.Services88.Wcf.WcfEMailService.CreateDefaultEMailEntityRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.CreateDefaultEMailEntityResponse { Response = agent.CreateDefaultEMailEntity() });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.CreateDefaultEMailEnvelopeResponse CreateDefaultEMailEnvelope(global::ZenreTix.Services88.Wcf.WcfEMailService.CreateDefaultEMailEnvelopeRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.CreateDefaultEMailEnvelopeResponse { Response = agent.CreateDefaultEMailEnvelope() });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.CreateDefaultEMailFolderResponse CreateDefaultEMailFolder(global::ZenreTix.Services88.Wcf.WcfEMailService.CreateDefaultEMailFolderRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.CreateDefaultEMailFolderResponse { Response = agent.CreateDefaultEMailFolder() });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.CreateDefaultEMailSOInfoResponse CreateDefaultEMailSOInfo(global::ZenreTix.Services88.Wcf.WcfEMailService.CreateDefaultEMailSOInfoRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.CreateDefaultEMailSOInfoResponse { Response = agent.CreateDefaultEMailSOInfo() });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.GetEMailAccountResponse GetEMailAccount(global::ZenreTix.Services88.Wcf.WcfEMailService.GetEMailAccountRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.GetEMailAccountResponse { Response = agent.GetEMailAccount(request.EMailAccountId) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.GetEMailAccountFromEMailAddressResponse GetEMailAccountFromEMailAddress(global::ZenreTix.Services88.Wcf.WcfEMailService.GetEMailAccountFromEMailAddressRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.GetEMailAccountFromEMailAddressResponse { Response = agent.GetEMailAccountFromEMailAddress(request.FromAddress) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.GetCurrentAccountIdResponse GetCurrentAccountId(global::ZenreTix.Services88.Wcf.WcfEMailService.GetCurrentAccountIdRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.GetCurrentAccountIdResponse { Response = agent.GetCurrentAccountId() });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.GetCurrentAccountResponse GetCurrentAccount(global::ZenreTix.Services88.Wcf.WcfEMailService.GetCurrentAccountRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.GetCurrentAccountResponse { Response = agent.GetCurrentAccount() });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.GetPersonEntitiesFromEmailAddressResponse GetPersonEntitiesFromEmailAddress(global::ZenreTix.Services88.Wcf.WcfEMailService.GetPersonEntitiesFromEmailAddressRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.GetPersonEntitiesFromEmailAddressResponse { Response = agent.GetPersonEntitiesFromEmailAddress(request.EmailAddress) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.GetPersonsFromEmailAddressResponse GetPersonsFromEmailAddress(global::ZenreTix.Services88.Wcf.WcfEMailService.GetPersonsFromEmailAddressRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.GetPersonsFromEmailAddressResponse { Response = agent.GetPersonsFromEmailAddress(request.EmailAddress) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.HasMXRecordResponse HasMXRecord(global::ZenreTix.Services88.Wcf.WcfEMailService.HasMXRecordRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.HasMXRecordResponse { Response = agent.HasMXRecord(request.MailDomain) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.GetEMailFromIdResponse GetEMailFromId(global::ZenreTix.Services88.Wcf.WcfEMailService.GetEMailFromIdRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.GetEMailFromIdResponse { Response = agent.GetEMailFromId(request.ConnectionInfo, request.MessageServerId, request.LookupAddresses, request.Flags, request.IncludeAttachments) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.SendEMailsResponse SendEMails(global::ZenreTix.Services88.Wcf.WcfEMailService.SendEMailsRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.SendEMailsResponse { Response = agent.SendEMails(request.OutgoingConnectionInfo, request.Emails, request.SentItemsConnectionInfo) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.SaveEMailResponse SaveEMail(global::ZenreTix.Services88.Wcf.WcfEMailService.SaveEMailRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.SaveEMailResponse { Response = agent.SaveEMail(request.ConnectionInfo, request.Email) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.AuthenticateIncomingResponse AuthenticateIncoming(global::ZenreTix.Services88.Wcf.WcfEMailService.AuthenticateIncomingRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.AuthenticateIncomingResponse { Response = agent.AuthenticateIncoming(request.ConnectionInfo) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.AuthenticateOutgoingResponse AuthenticateOutgoing(global::ZenreTix.Services88.Wcf.WcfEMailService.AuthenticateOutgoingRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.AuthenticateOutgoingResponse { Response = agent.AuthenticateOutgoing(request.ConnectionInfo) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.GetFolderListResponse GetFolderList(global::ZenreTix.Services88.Wcf.WcfEMailService.GetFolderListRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.GetFolderListResponse { Response = agent.GetFolderList(request.ConnectionInfo, request.IncludeItemCount) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.GetAttachmentResponse GetAttachment(global::ZenreTix.Services88.Wcf.WcfEMailService.GetAttachmentRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.GetAttachmentResponse { Response = agent.GetAttachment(request.ConnectionInfo, request.MessageServerId, request.AttachmentId) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.MarkAsReadResponse MarkAsRead(global::ZenreTix.Services88.Wcf.WcfEMailService.MarkAsReadRequest request)
+        {
+            return Execute(request, agent => { agent.MarkAsRead(request.ConnectionInfo, request.MessageServerIds, request.Read); return new global::ZenreTix.Services88.Wcf.WcfEMailService.MarkAsReadResponse(); });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.GetFolderEMailCountResponse GetFolderEMailCount(global::ZenreTix.Services88.Wcf.WcfEMailService.GetFolderEMailCountRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.GetFolderEMailCountResponse { Response = agent.GetFolderEMailCount(request.ConnectionInfo, request.OnlyUnread) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.DeleteResponse Delete(global::ZenreTix.Services88.Wcf.WcfEMailService.DeleteRequest request)
+        {
+            return Execute(request, agent => { agent.Delete(request.ConnectionInfo, request.MessageServerIds, request.MoveToFolder); return new global::ZenreTix.Services88.Wcf.WcfEMailService.DeleteResponse(); });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.MoveToFolderResponse MoveToFolder(global::ZenreTix.Services88.Wcf.WcfEMailService.MoveToFolderRequest request)
+        {
+            return Execute(request, agent => { agent.MoveToFolder(request.ConnectionInfo, request.MessageServerIds, request.TargetFolder); return new global::ZenreTix.Services88.Wcf.WcfEMailService.MoveToFolderResponse(); });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.EmptyFolderResponse EmptyFolder(global::ZenreTix.Services88.Wcf.WcfEMailService.EmptyFolderRequest request)
+        {
+            return Execute(request, agent => { agent.EmptyFolder(request.ConnectionInfo, request.MoveToFolder); return new global::ZenreTix.Services88.Wcf.WcfEMailService.EmptyFolderResponse(); });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.GetEMailAsStreamResponse GetEMailAsStream(global::ZenreTix.Services88.Wcf.WcfEMailService.GetEMailAsStreamRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.GetEMailAsStreamResponse { Response = agent.GetEMailAsStream(request.ConnectionInfo, request.MessageServerId, request.StripAttachments) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.FindAddressResponse FindAddress(global::ZenreTix.Services88.Wcf.WcfEMailService.FindAddressRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.FindAddressResponse { Response = agent.FindAddress(request.Address) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.GetEMailFromDocumentIdResponse GetEMailFromDocumentId(global::ZenreTix.Services88.Wcf.WcfEMailService.GetEMailFromDocumentIdRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.GetEMailFromDocumentIdResponse { Response = agent.GetEMailFromDocumentId(request.DocumentId) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.GetUnsanitizedEMailFromDocumentIdResponse GetUnsanitizedEMailFromDocumentId(global::ZenreTix.Services88.Wcf.WcfEMailService.GetUnsanitizedEMailFromDocumentIdRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.GetUnsanitizedEMailFromDocumentIdResponse { Response = agent.GetUnsanitizedEMailFromDocumentId(request.DocumentId) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.GetEMailFromAttachmentIdResponse GetEMailFromAttachmentId(global::ZenreTix.Services88.Wcf.WcfEMailService.GetEMailFromAttachmentIdRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.GetEMailFromAttachmentIdResponse { Response = agent.GetEMailFromAttachmentId(request.EmailId, request.AttachmentIds, request.IncludeAttachments) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.GetUnsanitizedEMailFromAttachmentIdResponse GetUnsanitizedEMailFromAttachmentId(global::ZenreTix.Services88.Wcf.WcfEMailService.GetUnsanitizedEMailFromAttachmentIdRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.GetUnsanitizedEMailFromAttachmentIdResponse { Response = agent.GetUnsanitizedEMailFromAttachmentId(request.EmailId, request.AttachmentIds, request.IncludeAttachments) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.GetEMailFromDocumentAttachmentIdResponse GetEMailFromDocumentAttachmentId(global::ZenreTix.Services88.Wcf.WcfEMailService.GetEMailFromDocumentAttachmentIdRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.GetEMailFromDocumentAttachmentIdResponse { Response = agent.GetEMailFromDocumentAttachmentId(request.DocId, request.AttachmentIds, request.IncludeAttachments) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.GetUnsanitizedEMailFromDocumentAttachmentIdResponse GetUnsanitizedEMailFromDocumentAttachmentId(global::ZenreTix.Services88.Wcf.WcfEMailService.GetUnsanitizedEMailFromDocumentAttachmentIdRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.GetUnsanitizedEMailFromDocumentAttachmentIdResponse { Response = agent.GetUnsanitizedEMailFromDocumentAttachmentId(request.DocId, request.AttachmentIds, request.IncludeAttachments) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.GetEMailEnvelopesResponse GetEMailEnvelopes(global::ZenreTix.Services88.Wcf.WcfEMailService.GetEMailEnvelopesRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.GetEMailEnvelopesResponse { Response = agent.GetEMailEnvelopes(request.ConnectionInfo, request.MessageServerIds) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.SetSubscriptionResponse SetSubscription(global::ZenreTix.Services88.Wcf.WcfEMailService.SetSubscriptionRequest request)
+        {
+            return Execute(request, agent => { agent.SetSubscription(request.ConnectionInfo, request.Folders); return new global::ZenreTix.Services88.Wcf.WcfEMailService.SetSubscriptionResponse(); });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.CreateFolderResponse CreateFolder(global::ZenreTix.Services88.Wcf.WcfEMailService.CreateFolderRequest request)
+        {
+            return Execute(request, agent => { agent.CreateFolder(request.ConnectionInfo); return new global::ZenreTix.Services88.Wcf.WcfEMailService.CreateFolderResponse(); });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.DeleteFolderResponse DeleteFolder(global::ZenreTix.Services88.Wcf.WcfEMailService.DeleteFolderRequest request)
+        {
+            return Execute(request, agent => { agent.DeleteFolder(request.ConnectionInfo); return new global::ZenreTix.Services88.Wcf.WcfEMailService.DeleteFolderResponse(); });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.CreateEMailFromDocumentEntityResponse CreateEMailFromDocumentEntity(global::ZenreTix.Services88.Wcf.WcfEMailService.CreateEMailFromDocumentEntityRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.CreateEMailFromDocumentEntityResponse { Response = agent.CreateEMailFromDocumentEntity(request.DocumentEntity) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.CreateEMailFromMimeMessageResponse CreateEMailFromMimeMessage(global::ZenreTix.Services88.Wcf.WcfEMailService.CreateEMailFromMimeMessageRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.CreateEMailFromMimeMessageResponse { Response = agent.CreateEMailFromMimeMessage(request.MimeMessage) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.GetFolderInfoResponse GetFolderInfo(global::ZenreTix.Services88.Wcf.WcfEMailService.GetFolderInfoRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.GetFolderInfoResponse { Response = agent.GetFolderInfo(request.ConnectionInfo, request.Folders) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.GetFolderHasNewEMailResponse GetFolderHasNewEMail(global::ZenreTix.Services88.Wcf.WcfEMailService.GetFolderHasNewEMailRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.GetFolderHasNewEMailResponse { Response = agent.GetFolderHasNewEMail(request.ConnectionInfo) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.GetEMailAddressesResponse GetEMailAddresses(global::ZenreTix.Services88.Wcf.WcfEMailService.GetEMailAddressesRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.GetEMailAddressesResponse { Response = agent.GetEMailAddresses(request.EmailIds) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.RefreshFolderResponse RefreshFolder(global::ZenreTix.Services88.Wcf.WcfEMailService.RefreshFolderRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.RefreshFolderResponse { Response = agent.RefreshFolder(request.ConnectionInfo, request.Folders) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.GetEMailFromTempResponse GetEMailFromTemp(global::ZenreTix.Services88.Wcf.WcfEMailService.GetEMailFromTempRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.GetEMailFromTempResponse { Response = agent.GetEMailFromTemp(request.FileName) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.AuthenticateResponse Authenticate(global::ZenreTix.Services88.Wcf.WcfEMailService.AuthenticateRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.AuthenticateResponse { Response = agent.Authenticate(request.ConnectionInfoExtended) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.GetEmailMessageIdsResponse GetEmailMessageIds(global::ZenreTix.Services88.Wcf.WcfEMailService.GetEmailMessageIdsRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.GetEmailMessageIdsResponse { Response = agent.GetEmailMessageIds(request.ConnectionInfoExtended) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.GetEmailsAsStringResponse GetEmailsAsString(global::ZenreTix.Services88.Wcf.WcfEMailService.GetEmailsAsStringRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.GetEmailsAsStringResponse { Response = agent.GetEmailsAsString(request.ConnectionInfoExtended, request.MessageIds) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.DeleteExtendedResponse DeleteExtended(global::ZenreTix.Services88.Wcf.WcfEMailService.DeleteExtendedRequest request)
+        {
+            return Execute(request, agent => { agent.DeleteExtended(request.ConnectionInfoExtended, request.MessageIds); return new global::ZenreTix.Services88.Wcf.WcfEMailService.DeleteExtendedResponse(); });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.RelayMessageResponse RelayMessage(global::ZenreTix.Services88.Wcf.WcfEMailService.RelayMessageRequest request)
+        {
+            return Execute(request, agent => { agent.RelayMessage(request.ConnectionInfoExtended, request.Rfc822, request.From, request.Recipients); return new global::ZenreTix.Services88.Wcf.WcfEMailService.RelayMessageResponse(); });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.GetEMailResponse GetEMail(global::ZenreTix.Services88.Wcf.WcfEMailService.GetEMailRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.GetEMailResponse { Response = agent.GetEMail(request.Id, request.IncludeAttachments) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.GetUnsanitizedEMailResponse GetUnsanitizedEMail(global::ZenreTix.Services88.Wcf.WcfEMailService.GetUnsanitizedEMailRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.GetUnsanitizedEMailResponse { Response = agent.GetUnsanitizedEMail(request.Id, request.IncludeAttachments) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.MarkEmailsAsReadResponse MarkEmailsAsRead(global::ZenreTix.Services88.Wcf.WcfEMailService.MarkEmailsAsReadRequest request)
+        {
+            return Execute(request, agent => { agent.MarkEmailsAsRead(request.Ids, request.Read); return new global::ZenreTix.Services88.Wcf.WcfEMailService.MarkEmailsAsReadResponse(); });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.DeleteEmailsResponse DeleteEmails(global::ZenreTix.Services88.Wcf.WcfEMailService.DeleteEmailsRequest request)
+        {
+            return Execute(request, agent => { agent.DeleteEmails(request.Ids, request.MoveToFolder); return new global::ZenreTix.Services88.Wcf.WcfEMailService.DeleteEmailsResponse(); });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.MoveEmailsToTrashResponse MoveEmailsToTrash(global::ZenreTix.Services88.Wcf.WcfEMailService.MoveEmailsToTrashRequest request)
+        {
+            return Execute(request, agent => { agent.MoveEmailsToTrash(request.Ids); return new global::ZenreTix.Services88.Wcf.WcfEMailService.MoveEmailsToTrashResponse(); });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.SaveResponse Save(global::ZenreTix.Services88.Wcf.WcfEMailService.SaveRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.SaveResponse { Response = agent.Save(request.Email) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.SaveToMailServerResponse SaveToMailServer(global::ZenreTix.Services88.Wcf.WcfEMailService.SaveToMailServerRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.SaveToMailServerResponse { Response = agent.SaveToMailServer(request.Email) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.SendResponse Send(global::ZenreTix.Services88.Wcf.WcfEMailService.SendRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.SendResponse { Response = agent.Send(request.Emails) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.CreateForwardEmailResponse CreateForwardEmail(global::ZenreTix.Services88.Wcf.WcfEMailService.CreateForwardEmailRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.CreateForwardEmailResponse { Response = agent.CreateForwardEmail(request.Email) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.FindContactOrPersonByEmailNameResponse FindContactOrPersonByEmailName(global::ZenreTix.Services88.Wcf.WcfEMailService.FindContactOrPersonByEmailNameRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.FindContactOrPersonByEmailNameResponse { Response = agent.FindContactOrPersonByEmailName(request.Name, request.EmailAddress) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.FindContactOrPersonByEmailNameWithLimitResponse FindContactOrPersonByEmailNameWithLimit(global::ZenreTix.Services88.Wcf.WcfEMailService.FindContactOrPersonByEmailNameWithLimitRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.FindContactOrPersonByEmailNameWithLimitResponse { Response = agent.FindContactOrPersonByEmailNameWithLimit(request.Name, request.EmailAddress, request.NumberOfContacts, request.NumberOfPersons) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.RefreshFolderForAssociateResponse RefreshFolderForAssociate(global::ZenreTix.Services88.Wcf.WcfEMailService.RefreshFolderForAssociateRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.RefreshFolderForAssociateResponse { Response = agent.RefreshFolderForAssociate(request.Folders) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.GetNewMailResponse GetNewMail(global::ZenreTix.Services88.Wcf.WcfEMailService.GetNewMailRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.GetNewMailResponse { Response = agent.GetNewMail(request.Folders) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.CacheFolderListResponse CacheFolderList(global::ZenreTix.Services88.Wcf.WcfEMailService.CacheFolderListRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.CacheFolderListResponse { Response = agent.CacheFolderList() });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.MoveEmailsToFolderResponse MoveEmailsToFolder(global::ZenreTix.Services88.Wcf.WcfEMailService.MoveEmailsToFolderRequest request)
+        {
+            return Execute(request, agent => { agent.MoveEmailsToFolder(request.FolderId, request.EmailItemIds); return new global::ZenreTix.Services88.Wcf.WcfEMailService.MoveEmailsToFolderResponse(); });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.GetMailFromMessageIdResponse GetMailFromMessageId(global::ZenreTix.Services88.Wcf.WcfEMailService.GetMailFromMessageIdRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.GetMailFromMessageIdResponse { Response = agent.GetMailFromMessageId(request.MessageId) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.GetMailFromInReplyToResponse GetMailFromInReplyTo(global::ZenreTix.Services88.Wcf.WcfEMailService.GetMailFromInReplyToRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.GetMailFromInReplyToResponse { Response = agent.GetMailFromInReplyTo(request.MessageId) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.SendAndSaveEmailToTmpDocumentResponse SendAndSaveEmailToTmpDocument(global::ZenreTix.Services88.Wcf.WcfEMailService.SendAndSaveEmailToTmpDocumentRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.SendAndSaveEmailToTmpDocumentResponse { Response = agent.SendAndSaveEmailToTmpDocument(request.Email, request.StripAttachments) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.SaveEmailToTmpDocumentResponse SaveEmailToTmpDocument(global::ZenreTix.Services88.Wcf.WcfEMailService.SaveEmailToTmpDocumentRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.SaveEmailToTmpDocumentResponse { Response = agent.SaveEmailToTmpDocument(request.Email, request.FolderId, request.StripAttachments) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.SaveDraftResponse SaveDraft(global::ZenreTix.Services88.Wcf.WcfEMailService.SaveDraftRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.SaveDraftResponse { Response = agent.SaveDraft(request.Entity) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.SetRepliedAtResponse SetRepliedAt(global::ZenreTix.Services88.Wcf.WcfEMailService.SetRepliedAtRequest request)
+        {
+            return Execute(request, agent => { agent.SetRepliedAt(request.MessageId); return new global::ZenreTix.Services88.Wcf.WcfEMailService.SetRepliedAtResponse(); });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.GetEMailFromDocumentIdWithoutAttachmentStreamResponse GetEMailFromDocumentIdWithoutAttachmentStream(global::ZenreTix.Services88.Wcf.WcfEMailService.GetEMailFromDocumentIdWithoutAttachmentStreamRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.GetEMailFromDocumentIdWithoutAttachmentStreamResponse { Response = agent.GetEMailFromDocumentIdWithoutAttachmentStream(request.DocumentId) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.GetUnsanitizedEMailFromDocumentIdWithoutAttachmentStreamResponse GetUnsanitizedEMailFromDocumentIdWithoutAttachmentStream(global::ZenreTix.Services88.Wcf.WcfEMailService.GetUnsanitizedEMailFromDocumentIdWithoutAttachmentStreamRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.GetUnsanitizedEMailFromDocumentIdWithoutAttachmentStreamResponse { Response = agent.GetUnsanitizedEMailFromDocumentIdWithoutAttachmentStream(request.DocumentId) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.GetAttachmentFromIdResponse GetAttachmentFromId(global::ZenreTix.Services88.Wcf.WcfEMailService.GetAttachmentFromIdRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.GetAttachmentFromIdResponse { Response = agent.GetAttachmentFromId(request.MailItemId, request.AttachmentId) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.GetPreviewAttachmentFromIdResponse GetPreviewAttachmentFromId(global::ZenreTix.Services88.Wcf.WcfEMailService.GetPreviewAttachmentFromIdRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.GetPreviewAttachmentFromIdResponse { Response = agent.GetPreviewAttachmentFromId(request.MailItemId, request.AttachmentId, request.AttachmentType, request.AttachmentFilename) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.GetUnsanitizedPreviewAttachmentFromIdResponse GetUnsanitizedPreviewAttachmentFromId(global::ZenreTix.Services88.Wcf.WcfEMailService.GetUnsanitizedPreviewAttachmentFromIdRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.GetUnsanitizedPreviewAttachmentFromIdResponse { Response = agent.GetUnsanitizedPreviewAttachmentFromId(request.MailItemId, request.AttachmentId, request.AttachmentType, request.AttachmentFilename) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.GetPreviewAttachmentFromDocIdResponse GetPreviewAttachmentFromDocId(global::ZenreTix.Services88.Wcf.WcfEMailService.GetPreviewAttachmentFromDocIdRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.GetPreviewAttachmentFromDocIdResponse { Response = agent.GetPreviewAttachmentFromDocId(request.DocId, request.AttachmentId) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.GetUnsanitizedPreviewAttachmentFromDocIdResponse GetUnsanitizedPreviewAttachmentFromDocId(global::ZenreTix.Services88.Wcf.WcfEMailService.GetUnsanitizedPreviewAttachmentFromDocIdRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.GetUnsanitizedPreviewAttachmentFromDocIdResponse { Response = agent.GetUnsanitizedPreviewAttachmentFromDocId(request.DocId, request.AttachmentId) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.TestAuthenticateResponse TestAuthenticate(global::ZenreTix.Services88.Wcf.WcfEMailService.TestAuthenticateRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.TestAuthenticateResponse { Response = agent.TestAuthenticate() });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.ToggleSubscriptionResponse ToggleSubscription(global::ZenreTix.Services88.Wcf.WcfEMailService.ToggleSubscriptionRequest request)
+        {
+            return Execute(request, agent => { agent.ToggleSubscription(request.FolderId, request.SubscriptionStatus); return new global::ZenreTix.Services88.Wcf.WcfEMailService.ToggleSubscriptionResponse(); });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.HasNewMailResponse HasNewMail(global::ZenreTix.Services88.Wcf.WcfEMailService.HasNewMailRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.HasNewMailResponse { Response = agent.HasNewMail(request.MailItemId, request.FolderId) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.LatestItemIdByFolderResponse LatestItemIdByFolder(global::ZenreTix.Services88.Wcf.WcfEMailService.LatestItemIdByFolderRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.LatestItemIdByFolderResponse { Response = agent.LatestItemIdByFolder(request.FolderId) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.CreateInlineHtmlHeaderResponse CreateInlineHtmlHeader(global::ZenreTix.Services88.Wcf.WcfEMailService.CreateInlineHtmlHeaderRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.CreateInlineHtmlHeaderResponse { Response = agent.CreateInlineHtmlHeader(request.Email) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.GetEmailAppointmentResponse GetEmailAppointment(global::ZenreTix.Services88.Wcf.WcfEMailService.GetEmailAppointmentRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.GetEmailAppointmentResponse { Response = agent.GetEmailAppointment(request.MailItemId) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.GetEmailAppointmentRecurrenceResponse GetEmailAppointmentRecurrence(global::ZenreTix.Services88.Wcf.WcfEMailService.GetEmailAppointmentRecurrenceRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.GetEmailAppointmentRecurrenceResponse { Response = agent.GetEmailAppointmentRecurrence(request.MailItemId) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.GetParticipantInfoFromEmailAddressResponse GetParticipantInfoFromEmailAddress(global::ZenreTix.Services88.Wcf.WcfEMailService.GetParticipantInfoFromEmailAddressRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.GetParticipantInfoFromEmailAddressResponse { Response = agent.GetParticipantInfoFromEmailAddress(request.EmailAddress, request.AppointmentId) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.GetEmailDocumentAsMimeStreamResponse GetEmailDocumentAsMimeStream(global::ZenreTix.Services88.Wcf.WcfEMailService.GetEmailDocumentAsMimeStreamRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.GetEmailDocumentAsMimeStreamResponse { Response = agent.GetEmailDocumentAsMimeStream(request.DocumentId) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.GetEMailSOInfoResponse GetEMailSOInfo(global::ZenreTix.Services88.Wcf.WcfEMailService.GetEMailSOInfoRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.GetEMailSOInfoResponse { Response = agent.GetEMailSOInfo(request.EMailSOInfoId) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.GetReadySyncEmailAccountsResponse GetReadySyncEmailAccounts(global::ZenreTix.Services88.Wcf.WcfEMailService.GetReadySyncEmailAccountsRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.GetReadySyncEmailAccountsResponse { Response = agent.GetReadySyncEmailAccounts() });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.SyncEmailAccountResponse SyncEmailAccount(global::ZenreTix.Services88.Wcf.WcfEMailService.SyncEmailAccountRequest request)
+        {
+            return Execute(request, agent => { agent.SyncEmailAccount(request.SyncUserAccount); return new global::ZenreTix.Services88.Wcf.WcfEMailService.SyncEmailAccountResponse(); });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfEMailService.SyncEmailAccountsResponse SyncEmailAccounts(global::ZenreTix.Services88.Wcf.WcfEMailService.SyncEmailAccountsRequest request)
+        {
+            return Execute(request, agent => { agent.SyncEmailAccounts(request.SyncUserAccounts); return new global::ZenreTix.Services88.Wcf.WcfEMailService.SyncEmailAccountsResponse(); });
+        }
+    }
+}

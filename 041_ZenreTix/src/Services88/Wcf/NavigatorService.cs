@@ -1,0 +1,28 @@
+namespace ZenreTix.Services88.Wcf
+{
+    /// <summary>
+    /// Web service class of IWcfNavigatorService: each operation runs on the versioned NavigatorAgent.
+    /// </summary>
+    public class NavigatorService : SoWcfService<ZenreTix.Services88.NavigatorAgent>, IWcfNavigatorService
+    {
+        public global::ZenreTix.Services88.Wcf.WcfNavigatorService.GetNavigatorCompanyResponse GetNavigatorCompany(global::ZenreTix.Services88.Wcf.WcfNavigatorService.GetNavigatorCompanyRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfNavigatorService.GetNavigatorCompanyResponse { Response = agent.GetNavigatorCompany(request.NavigatorCompanyId) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfNavigatorService.GetAllNavigatorCompanyResponse GetAllNavigatorCompany(global::ZenreTix.Services88.Wcf.WcfNavigatorService.GetAllNavigatorCompanyRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfNavigatorService.GetAllNavigatorCompanyResponse { Response = agent.GetAllNavigatorCompany() });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfNavigatorService.GetNavigatorCompanyListResponse GetNavigatorCompanyList(global::ZenreTix.Services88.Wcf.WcfNavigatorService.GetNavigatorCompanyListRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfNavigatorService.GetNavigatorCompanyListResponse { Response = agent.GetNavigatorCompanyList(request.NavigatorCompanyIds) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfNavigatorService.GetNavigatorCompaniesResponse GetNavigatorCompanies(global::ZenreTix.Services88.Wcf.WcfNavigatorService.GetNavigatorCompaniesRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfNavigatorService.GetNavigatorCompaniesResponse { Response = agent.GetNavigatorCompanies(request.Name) });
+        }
+    }
+}

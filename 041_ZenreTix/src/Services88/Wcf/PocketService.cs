@@ -1,0 +1,63 @@
+namespace ZenreTix.Services88.Wcf
+{
+    /// <summary>
+    /// Web service class of IWcfPocketService: each operation runs on the versioned PocketAgent.
+    /// </summary>
+    public class PocketService : SoWcfService<ZenreTix.Services88.PocketAgent>, IWcfPocketService
+    {
+        public global::ZenreTix.Services88.Wcf.WcfPocketService.GetPocketStartupDataResponse GetPocketStartupData(global::ZenreTix.Services88.Wcf.WcfPocketService.GetPocketStartupDataRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfPocketService.GetPocketStartupDataResponse { Response = agent.GetPocketStartupData(request.Tables, request.CurrentClientTime) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfPocketService.RegisterDeviceForPushNotificationResponse RegisterDeviceForPushNotification(global::ZenreTix.Services88.Wcf.WcfPocketService.RegisterDeviceForPushNotificationRequest request)
+        {
+            return Execute(request, agent => { agent.RegisterDeviceForPushNotification(request.DeviceInfo); return new global::ZenreTix.Services88.Wcf.WcfPocketService.RegisterDeviceForPushNotificationResponse(); });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfPocketService.GetRegisteredDevicesResponse GetRegisteredDevices(global::ZenreTix.Services88.Wcf.WcfPocketService.GetRegisteredDevicesRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfPocketService.GetRegisteredDevicesResponse { Response = agent.GetRegisteredDevices(request.AssociateId) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfPocketService.SetPushNotificationTagsForDeviceResponse SetPushNotificationTagsForDevice(global::ZenreTix.Services88.Wcf.WcfPocketService.SetPushNotificationTagsForDeviceRequest request)
+        {
+            return Execute(request, agent => { agent.SetPushNotificationTagsForDevice(request.DeviceIdentifier, request.Tags); return new global::ZenreTix.Services88.Wcf.WcfPocketService.SetPushNotificationTagsForDeviceResponse(); });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfPocketService.SetPushNotificationTagsForUserResponse SetPushNotificationTagsForUser(global::ZenreTix.Services88.Wcf.WcfPocketService.SetPushNotificationTagsForUserRequest request)
+        {
+            return Execute(request, agent => { agent.SetPushNotificationTagsForUser(request.AssociateId, request.Tags); return new global::ZenreTix.Services88.Wcf.WcfPocketService.SetPushNotificationTagsForUserResponse(); });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfPocketService.GetPushNotificationTagsForDeviceResponse GetPushNotificationTagsForDevice(global::ZenreTix.Services88.Wcf.WcfPocketService.GetPushNotificationTagsForDeviceRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfPocketService.GetPushNotificationTagsForDeviceResponse { Response = agent.GetPushNotificationTagsForDevice(request.DeviceIdentifier) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfPocketService.SendPushNotificationResponse SendPushNotification(global::ZenreTix.Services88.Wcf.WcfPocketService.SendPushNotificationRequest request)
+        {
+            return Execute(request, agent => { agent.SendPushNotification(request.AssociateIds, request.Message); return new global::ZenreTix.Services88.Wcf.WcfPocketService.SendPushNotificationResponse(); });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfPocketService.RunAppointmentAlarmBrokerResponse RunAppointmentAlarmBroker(global::ZenreTix.Services88.Wcf.WcfPocketService.RunAppointmentAlarmBrokerRequest request)
+        {
+            return Execute(request, agent => { agent.RunAppointmentAlarmBroker(); return new global::ZenreTix.Services88.Wcf.WcfPocketService.RunAppointmentAlarmBrokerResponse(); });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfPocketService.NotifyUsersResponse NotifyUsers(global::ZenreTix.Services88.Wcf.WcfPocketService.NotifyUsersRequest request)
+        {
+            return Execute(request, agent => { agent.NotifyUsers(request.NotificationEventType, request.Id); return new global::ZenreTix.Services88.Wcf.WcfPocketService.NotifyUsersResponse(); });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfPocketService.NotificationHandledResponse NotificationHandled(global::ZenreTix.Services88.Wcf.WcfPocketService.NotificationHandledRequest request)
+        {
+            return Execute(request, agent => { agent.NotificationHandled(request.NotificationEventType, request.Id); return new global::ZenreTix.Services88.Wcf.WcfPocketService.NotificationHandledResponse(); });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfPocketService.NotificationsHandledResponse NotificationsHandled(global::ZenreTix.Services88.Wcf.WcfPocketService.NotificationsHandledRequest request)
+        {
+            return Execute(request, agent => { agent.NotificationsHandled(request.NotificationEvents); return new global::ZenreTix.Services88.Wcf.WcfPocketService.NotificationsHandledResponse(); });
+        }
+    }
+}
