@@ -16,7 +16,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services84
     /// result here goes through the Services84 converters. Passing an entity of another version's
     /// shape straight to the service would not match the versioned types it expects.
     /// </summary>
-    [AgentRemote(typeof(ISaleAgent), ServiceAgentVersion._84)]
+    [AgentRemote(typeof(ISaleAgent), ServiceAgentVersion.Services84)]
     public class SaleAgentWcfProxy
         : SoWcfClient<IWcfSaleService>, ISaleAgent
     {

@@ -16,7 +16,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services84
     /// second makes the matching call on the WCF channel, and the reply's Response is converted
     /// back into a local type.
     /// </summary>
-    [AgentRemote(typeof(IAppointmentAgent), ServiceAgentVersion.V84)]
+    [AgentRemote(typeof(IAppointmentAgent), ServiceAgentVersion.Services84)]
     public class AppointmentAgentWcfProxy : SoWcfClient<ZenreTix.Services84.Wcf.IWcfAppointmentService>, IAppointmentAgent, IAgent
     {
         /// <summary>

@@ -8,7 +8,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services84
     /// The attribute ties this class to IAssociateAgent for the 8.4 service version, so another
     /// proxy can serve the same interface for a different version.
     /// </summary>
-    [AgentRemote(typeof(IAssociateAgent), ServiceAgentVersion.Version84)]
+    [AgentRemote(typeof(IAssociateAgent), ServiceAgentVersion.Services84)]
     public class AssociateAgentWcfProxy : SoWcfClient<IWcfAssociateService>, IAssociateAgent
     {
         public Associate GetAssociate(int associateId)

@@ -12,7 +12,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services84
     /// IAudienceAgent. Changing the interface type or the version value changes which callers get
     /// this proxy.
     /// </summary>
-    [AgentRemote(typeof(IAudienceAgent), ServiceAgentVersion.v84)]
+    [AgentRemote(typeof(IAudienceAgent), ServiceAgentVersion.Services84)]
     public class AudienceAgentWcfProxy : SoWcfClient<Wcf.IWcfAudienceService>, IAudienceAgent
     {
         #region IAudienceAgent

@@ -11,7 +11,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services84
     /// version. Each method follows one pattern: the first delegate fills the WCF request, the
     /// second calls the matching service operation, and Execute returns the response message.
     /// </summary>
-    [AgentRemote(typeof(IBatchAgent), ServiceAgentVersion.v84)]
+    [AgentRemote(typeof(IBatchAgent), ServiceAgentVersion.Services84)]
     public class BatchAgentWcfProxy : SoWcfClient<IWcfBatchService>, IBatchAgent
     {
         public BatchTaskInfo GetBatchTaskInfo(int id)

@@ -10,7 +10,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services84
     /// version. Each method fills a WCF request in the first delegate and calls the matching
     /// service operation in the second.
     /// </summary>
-    [AgentRemote(typeof(IBulkUpdateAgent), ServiceAgentVersion.v84)]
+    [AgentRemote(typeof(IBulkUpdateAgent), ServiceAgentVersion.Services84)]
     public class BulkUpdateAgentWcfProxy : SoWcfClient<IWcfBulkUpdateService>, IBulkUpdateAgent
     {
         public FieldValueInfo[] GetAvailableFields(string tablename)

@@ -4,7 +4,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services84
     using ZenreTix.Services84.Converters;
     using ZenreTix.Services84.Wcf;
 
-    [AgentRemote(typeof(IConfigurationAgent), ServiceAgentVersion.Version_8_4)]
+    [AgentRemote(typeof(IConfigurationAgent), ServiceAgentVersion.Services84)]
     public partial class ConfigurationAgentWcfProxy : SoWcfClient<IWcfConfigurationService>, IConfigurationAgent
     {
         /// <summary>

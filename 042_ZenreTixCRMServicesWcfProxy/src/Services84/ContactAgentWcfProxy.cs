@@ -10,7 +10,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services84
     /// implementation picked for that version. A proxy for another version needs its own class and
     /// attribute, not an edit here.
     /// </summary>
-    [AgentRemote(typeof(IContactAgent), ServiceAgentVersion.v840)]
+    [AgentRemote(typeof(IContactAgent), ServiceAgentVersion.Services84)]
     public class ContactAgentWcfProxy : SoWcfClient<service.IWcfContactService>, IContactAgent
     {
         public ContactEntity CreateDefaultContactEntity()

@@ -10,7 +10,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services84
     /// each method hands its work to the SoWcfClient base through Execute: the first delegate fills
     /// the request and the second makes the call.
     /// </summary>
-    [AgentRemote(typeof(IDiagnosticsAgent), ServiceAgentVersion.v84)]
+    [AgentRemote(typeof(IDiagnosticsAgent), ServiceAgentVersion.Services84)]
     public class DiagnosticsAgentWcfProxy : SoWcfClient<IWcfDiagnosticsService>, IDiagnosticsAgent, IAgent
     {
         /// <summary>

@@ -22,7 +22,7 @@ using ZenreTix.Services84.Converters;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services84
 {
-    [AgentRemote(typeof(IEMailAgent), ServiceAgentVersion.v84)]
+    [AgentRemote(typeof(IEMailAgent), ServiceAgentVersion.Services84)]
     public partial class EMailAgentWcfProxy : SoWcfClient<IWcfEMailService>, IEMailAgent
     {
     #region Generated Operations

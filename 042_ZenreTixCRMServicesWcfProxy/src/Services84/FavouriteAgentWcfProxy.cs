@@ -11,7 +11,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services84
     /// Registers this class as the IFavouriteAgent implementation for service version SV84; every
     /// call is forwarded to the remote favourite service rather than handled locally.
     /// </summary>
-    [AgentRemote(typeof(IFavouriteAgent), ServiceAgentVersion.SV84)]
+    [AgentRemote(typeof(IFavouriteAgent), ServiceAgentVersion.Services84)]
     public class FavouriteAgentWcfProxy : SoWcfClient<IWcfFavouriteService>, IFavouriteAgent
     {
         public bool IsFavourite(string tableName, int recordId, int associateId)

@@ -7,7 +7,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services84
     /// <summary>
     /// Provides a proxy implementation for the FileManager service
     /// </summary>
-    [AgentRemote(typeof(IFileManager), ServiceAgentVersion.Version84)]
+    [AgentRemote(typeof(IFileManager), ServiceAgentVersion.Services84)]
     public class FileManagerWcfProxy : SoWcfClient<IWcfFileManagerService>, IFileManager
     {
         /// <inheritdoc />

@@ -11,7 +11,7 @@ using WcfFindService = ZenreTix.Services84.Wcf.WcfFindService;
 /// <summary>
 /// Client wrapper around service <see cref="ZenreTix.Services84.Wcf.WcfFindService"/>
 /// </summary>
-[AgentRemote(typeof(IFindAgent), ServiceAgentVersion.v84)]
+[AgentRemote(typeof(IFindAgent), ServiceAgentVersion.Services84)]
 public class FindAgentWcfProxy : SoWcfClient<IWcfFindService>, IFindAgent
 {
     #region IFindService

@@ -7,7 +7,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services84
     /// <summary>
     /// Wcf proxy of class ZenreTix.CRM.Types.ListAgent
     /// </summary>
-    [AgentRemote(typeof(IListAgent), ServiceAgentVersion.Version84)]
+    [AgentRemote(typeof(IListAgent), ServiceAgentVersion.Services84)]
     public partial class ListAgentWcfProxy : SoWcfClient<ZenreTix.Services84.Wcf.IWcfListService>, IListAgent
     {
 

@@ -8,7 +8,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services84
     /// Registered as the remote implementation of IPhoneListAgent for the SO84 service version.
     /// Each method fills a WCF request in the first delegate and sends it in the second.
     /// </summary>
-    [AgentRemote(typeof(IPhoneListAgent), ServiceAgentVersion.SO84)]
+    [AgentRemote(typeof(IPhoneListAgent), ServiceAgentVersion.Services84)]
     public class PhoneListAgentWcfProxy : SoWcfClient<IWcfPhoneListService>, IPhoneListAgent
     {
         public ZenreTix.CRM.Services.PhoneListItem[] Search(string searchString)

@@ -11,7 +11,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services84
     /// Registered as the remote implementation of IPocketAgent for SO84. Only the client-facing
     /// calls in the first region forward to the service.
     /// </summary>
-    [AgentRemote(typeof(IPocketAgent), ServiceAgentVersion.SO84)]
+    [AgentRemote(typeof(IPocketAgent), ServiceAgentVersion.Services84)]
     public class PocketAgentWcfProxy : SoWcfClient<IWcfPocketService>, IPocketAgent
     {
         #region IPocketAgent Members

@@ -7,7 +7,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services84
 	/// the base client's Execute, which gets a setup delegate to fill the request and a call
 	/// delegate to invoke the matching operation on IWcfPreferenceService.
 	/// </summary>
-	[AgentRemote(typeof(IPreferenceAgent), ServiceAgentVersion.v8_4)]
+	[AgentRemote(typeof(IPreferenceAgent), ServiceAgentVersion.Services84)]
 	public class PreferenceAgentWcfProxy : ZenreTix.Net.SoWcfClient<ZenreTix.Services84.Wcf.IWcfPreferenceService>, IPreferenceAgent
 	{
 		public Preference CreateDefaultPreference()

@@ -8,7 +8,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services84
     /// Registers this proxy as the remote implementation of IPreviewsAgent for the SoCrmService84
     /// service version.
     /// </summary>
-    [AgentRemote(typeof(IPreviewsAgent), ServiceAgentVersion.SoCrmService84)]
+    [AgentRemote(typeof(IPreviewsAgent), ServiceAgentVersion.Services84)]
     public class PreviewsAgentWcfProxy : SoWcfClient<IWcfPreviewsService>, IPreviewsAgent
     {
         /// <summary>

@@ -12,7 +12,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services84
     /// <summary>
     /// Project service for 8.4 version
     /// </summary>
-    [AgentRemote(typeof(IProjectAgent), ServiceAgentVersion.Service840)]
+    [AgentRemote(typeof(IProjectAgent), ServiceAgentVersion.Services84)]
     public class ProjectAgentWcfProxy : SoWcfClient<Wcf.IWcfProjectService>, IProjectAgent
     {
         /// <summary>

@@ -15,7 +15,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services84
 	/// request and response types and the converters used here must all be the Services84 ones. A
 	/// converter from another version would not fit the request fields it fills.
 	/// </summary>
-	[AgentRemote(typeof(IQuoteAgent), ServiceAgentVersion.Version84)]
+	[AgentRemote(typeof(IQuoteAgent), ServiceAgentVersion.Services84)]
 	public class QuoteAgentWcfProxy : SoWcfClient<IWcfQuoteService>, IQuoteAgent
 	{
 			/// <summary>

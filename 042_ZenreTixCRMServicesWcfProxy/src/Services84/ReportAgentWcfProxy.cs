@@ -11,7 +11,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services84
     /// contracts. Each method fills a request in the first delegate, sends it in the second, and
     /// converts the reply back to the local entity type.
     /// </summary>
-    [AgentRemote(typeof(IReportAgent), ServiceAgentVersion.v84)]
+    [AgentRemote(typeof(IReportAgent), ServiceAgentVersion.Services84)]
     public class ReportAgentWcfProxy : SoWcfClient<IWcfReportService>, IReportAgent
     {
         public ReportEntity CreateDefaultReportEntity()

@@ -9,7 +9,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services84
     /// Registers this class as the remote implementation of IResourceAgent for the 8.4 contracts.
     /// Substitutions are identified by resource name together with culture.
     /// </summary>
-    [AgentRemote(typeof(IResourceAgent), ServiceAgentVersion.v84)]
+    [AgentRemote(typeof(IResourceAgent), ServiceAgentVersion.Services84)]
     public class ResourceAgentWcfProxy : SoWcfClient<IWcfResourceService>, IResourceAgent
     {
         /// <summary>

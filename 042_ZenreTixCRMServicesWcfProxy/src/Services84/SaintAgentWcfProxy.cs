@@ -8,7 +8,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services84
     /// Registers this class as the ISaintAgent implementation for the V84 service version; every
     /// method converts local types to and from their Services84 counterparts at the call boundary.
     /// </summary>
-    [AgentRemote(typeof(ISaintAgent), ServiceAgentVersion.V84)]
+    [AgentRemote(typeof(ISaintAgent), ServiceAgentVersion.Services84)]
     public class SaintAgentWcfProxy : SoWcfClient<IWcfSaintService>, ISaintAgent
     {
         public StatusMonitor CreateDefaultStatusMonitor()

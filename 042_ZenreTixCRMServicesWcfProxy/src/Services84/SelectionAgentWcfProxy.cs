@@ -23,7 +23,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services84
     /// between the client and the server. The service agent will forward all
     /// calls to the server using Microsoft's WCF technology.
     /// </summary>
-    [AgentRemote(typeof (ISelectionAgent), ServiceAgentVersion.v84)]
+    [AgentRemote(typeof (ISelectionAgent), ServiceAgentVersion.Services84)]
     public partial class SelectionAgentWcfProxy : SoWcfClient<ZenreTix.Services84.Wcf.IWcfSelectionService>, ISelectionAgent
     {
         public MailMergeSettings CreateDefaultMailMergeSettings()

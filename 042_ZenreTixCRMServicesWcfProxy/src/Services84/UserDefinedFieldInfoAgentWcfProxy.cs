@@ -14,7 +14,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services84
     /// ServiceAgentVersion.Service84, so it only fits a Services84 endpoint whose request and
     /// response shapes match the converters used below.
     /// </summary>
-    [AgentRemote(typeof(IUserDefinedFieldInfoAgent), ServiceAgentVersion.Service84)]
+    [AgentRemote(typeof(IUserDefinedFieldInfoAgent), ServiceAgentVersion.Services84)]
     public class UserDefinedFieldInfoAgentWcfProxy : SoWcfClient<IWcfUserDefinedFieldInfoService>, IUserDefinedFieldInfoAgent, IAgent
     {
         /// <summary>

@@ -13,7 +13,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
     /// <summary>
     /// Enables clients to configure and execute archive searches.
     /// </summary>
-    [AgentRemoteAttribute(typeof(IArchiveAgent), ServiceAgentVersion.Version850)]
+    [AgentRemoteAttribute(typeof(IArchiveAgent), ServiceAgentVersion.Services85)]
     public class ArchiveAgentWcfProxy : SoWcfClient<IWcfArchiveService>, IArchiveAgent
     {
         /// <summary>

@@ -11,7 +11,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
 	/// follows one pattern: fill a typed request in the first delegate, invoke the matching service
 	/// operation in the second.
 	/// </summary>
-	[AgentRemote(typeof(IAssociateAgent), ServiceAgentVersion.v85)]
+	[AgentRemote(typeof(IAssociateAgent), ServiceAgentVersion.Services85)]
 	public class AssociateAgentWcfProxy : SoWcfClient<IWcfAssociateService>, IAssociateAgent, IAgent
 	{
 		public Associate GetAssociate(int associateId)

@@ -13,7 +13,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
     /// Every member follows one pattern: the first delegate fills the request contract, the second
     /// sends it, and the reply is converted back to local types.
     /// </summary>
-    [AgentRemote(typeof(IAudienceAgent), ServiceAgentVersion.v850)]
+    [AgentRemote(typeof(IAudienceAgent), ServiceAgentVersion.Services85)]
     public class AudienceAgentWcfProxy : SoWcfClient<IWcfAudienceService>, IAudienceAgent
     {
         public AudienceLayoutEntity CreateDefaultAudienceLayoutEntity()

@@ -3,7 +3,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85 {
 	using ZenreTix.Services85;
 	using ZenreTix.Services85.Wcf;
 
-	[AgentRemote(typeof(IBlobManager), ServiceAgentVersion.v85)]
+	[AgentRemote(typeof(IBlobManager), ServiceAgentVersion.Services85)]
 	public class BlobManagerWcfProxy : SoWcfClient<IWcfBlobManagerService>, IBlobManager
 	{
 		/// <summary>

@@ -8,7 +8,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
     /// <summary>
     /// Proxy class for ZenreTix.CRM.Services.IContactAgent.
     /// </summary>
-    [AgentRemote(typeof(IContactAgent), ServiceAgentVersion.v85)]
+    [AgentRemote(typeof(IContactAgent), ServiceAgentVersion.Services85)]
     public partial class ContactAgentWcfProxy : SoWcfClient<IWcfContactService>, IContactAgent
     {
         public ContactAgentWcfProxy()

@@ -10,7 +10,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
     /// ServiceAgentVersion.Version85, so the Services85 converters and request types must stay on
     /// that version together.
     /// </summary>
-    [AgentRemote(typeof(ICustomerServiceAgent), ServiceAgentVersion.Version85)]
+    [AgentRemote(typeof(ICustomerServiceAgent), ServiceAgentVersion.Services85)]
     public class CustomerServiceAgentWcfProxy : SoWcfClient<IWcfCustomerServiceService>, ICustomerServiceAgent
     {
         public SmsConfig CreateDefaultSmsConfig()

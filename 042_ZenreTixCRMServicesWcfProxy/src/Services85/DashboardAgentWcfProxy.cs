@@ -16,7 +16,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
 	/// sends it on the service channel, and the response is converted back from the Services85
 	/// contract types.
 	/// </summary>
-	[AgentRemote(typeof (IDashboardAgent), ServiceAgentVersion.ServiceAgent85)]
+	[AgentRemote(typeof (IDashboardAgent), ServiceAgentVersion.Services85)]
 	public class DashboardAgentWcfProxy : SoWcfClient<IWcfDashboardService> , IDashboardAgent
 	{
 		/// <summary>

@@ -12,7 +12,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85;
 /// Registers this proxy as the IDiagnosticsAgent implementation for service version 85; operations
 /// that version lacks throw NotSupportedException instead of calling out.
 /// </summary>
-[AgentRemote(typeof(IDiagnosticsAgent), ServiceAgentVersion.Version_85)]
+[AgentRemote(typeof(IDiagnosticsAgent), ServiceAgentVersion.Services85)]
 public class DiagnosticsAgentWcfProxy : SoWcfClient<IWcfDiagnosticsService>, IDiagnosticsAgent
 {
     public void FlushCaches()

@@ -33,7 +33,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
 	/// proxy for the same interface and version would compete for that mapping, so keep the
 	/// interface and version argument in step with the class.
 	/// </summary>
-	[AgentRemote(typeof(IDocumentAgent), ServiceAgentVersion.SoWcfVersion85)]
+	[AgentRemote(typeof(IDocumentAgent), ServiceAgentVersion.Services85)]
 	public class DocumentAgentWcfProxy : ZenreTix.CRM.Services.SoWcfClient<ZenreTix.Services85.Wcf.IWcfDocumentService>,
 	 IDocumentAgent
 	{

@@ -9,7 +9,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
     /// <summary>
     /// Links this proxy to IFavouriteAgent for the S85 service version.
     /// </summary>
-    [AgentRemote(typeof (IFavouriteAgent), ServiceAgentVersion.S85)]
+    [AgentRemote(typeof (IFavouriteAgent), ServiceAgentVersion.Services85)]
     public class FavouriteAgentWcfProxy : SoWcfClient<IWcfFavouriteService>, IFavouriteAgent
     {
     public bool IsFavourite(string tableName, int recordId, int associateId)

@@ -14,7 +14,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85 {
     /// versioned WcfFindService contract, so the attribute's version and the converters'
     /// FromServices85/ToServices85 calls must change together.
     /// </summary>
-    [ZenreTix.CRM.Services.Reflection.AgentRemote(typeof(IFindAgent), ServiceAgentVersion.v85)]
+    [ZenreTix.CRM.Services.Reflection.AgentRemote(typeof(IFindAgent), ServiceAgentVersion.Services85)]
     public class FindAgentWcfProxy : SoWcfClient<IWcfFindService>, IFindAgent {
         public CriteriaInformation GetCriteriaInformation(string storageType, string providerName, string storageKey, string[] staticColumns) {
             var execute = base.Execute<WcfFindService.GetCriteriaInformationRequest, WcfFindService.GetCriteriaInformationResponse>((request) => {

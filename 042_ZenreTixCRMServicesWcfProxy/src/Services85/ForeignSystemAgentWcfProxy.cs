@@ -14,7 +14,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85 {
 	/// Requests and responses use the types generated for that version, so every value crosses
 	/// through the Services85 converters in both directions.
 	/// </summary>
-	[AgentRemote( typeof( IForeignSystemAgent ), ServiceAgentVersion.v850 )]
+	[AgentRemote( typeof( IForeignSystemAgent ), ServiceAgentVersion.Services85 )]
 	public class ForeignSystemAgentWcfProxy : SoWcfClient<IWcfForeignSystemService>, IForeignSystemAgent {
 
 		#region CreateDefaultForeignAppEntity

@@ -10,7 +10,7 @@ using ZenreTix.CRM.Services.Reflection;
 /// Registers this proxy as the remote implementation of IFreeTextAgent for service version
 /// v85_1000.
 /// </summary>
-[AgentRemoteAttribute(typeof(IFreeTextAgent), ServiceAgentVersion.v85_1000)]
+[AgentRemoteAttribute(typeof(IFreeTextAgent), ServiceAgentVersion.Services85)]
 public class FreeTextAgentWcfProxy : SoWcfClient<IWcfFreeTextService>, IFreeTextAgent, IAgent
 {
     public FreeText GetStatus()

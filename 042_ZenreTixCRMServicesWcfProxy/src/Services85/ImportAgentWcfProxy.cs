@@ -9,7 +9,7 @@ using ZenreTix.CRM.Services.Reflection;
 /// <summary>
 /// Registers this proxy as the remote implementation of IImportAgent for service version v85_1000.
 /// </summary>
-[AgentRemoteAttribute(typeof(IImportAgent), ServiceAgentVersion.v85_1000)]
+[AgentRemoteAttribute(typeof(IImportAgent), ServiceAgentVersion.Services85)]
 public class ImportAgentWcfProxy : SoWcfClient<IWcfImportService>, IImportAgent, IAgent
 {
     /// <summary>

@@ -14,7 +14,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
     /// by using SOAP over WCF and by calling the information on the remote
     /// service.
     /// </summary>
-    [AgentRemote(typeof(ILicenseAgent), ServiceAgentVersion.Wcf85)]
+    [AgentRemote(typeof(ILicenseAgent), ServiceAgentVersion.Services85)]
     public class LicenseAgentWcfProxy : SoWcfClient<IWcfLicenseService>, ILicenseAgent
     {
         #region ILicenseAgent Members

@@ -10,7 +10,7 @@ using ZenreTix.SoProxyAuthentication;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services85
 {
-    [AgentRemote(typeof(IListAgent), ServiceAgentVersion.Version850)]
+    [AgentRemote(typeof(IListAgent), ServiceAgentVersion.Services85)]
     public partial class ListAgentWcfProxy : SoWcfClient<IWcfListService>, IListAgent, IAgent
     {
 		/// <summary>

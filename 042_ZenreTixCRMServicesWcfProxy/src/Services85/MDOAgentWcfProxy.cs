@@ -10,7 +10,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85 {
 	/// Registers this class as the 8.5 remote implementation of IMDOAgent, so the attribute's
 	/// version must match the Services85 request and response types used below.
 	/// </summary>
-	[AgentRemote(typeof(IMDOAgent), ServiceAgentVersion.ServiceAgentVersion85)]
+	[AgentRemote(typeof(IMDOAgent), ServiceAgentVersion.Services85)]
 	public class MDOAgentWcfProxy : SoWcfClient<IWcfMDOService>, IMDOAgent {
 		public ZenreTix.CRM.Services.MDOListItem[] GetList(string name, bool forceFlatList, string additionalInfo, bool onlyHistory) {
 			// Each call fills a fresh request in the first lambda and sends it in the second; only

@@ -12,7 +12,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
     /// This class implements a particular version of the IMarketingAgent interface and communicates 
     /// with the service through WCF.
     /// </summary>
-    [AgentRemote(typeof(IMarketingAgent), ServiceAgentVersion.Version85)]
+    [AgentRemote(typeof(IMarketingAgent), ServiceAgentVersion.Services85)]
     public class MarketingAgentWcfProxy : SoWcfClient<IWcfMarketingService>, IMarketingAgent
     {
         #region IMarketingAgent Members

@@ -10,7 +10,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85 {
 	/// <summary>
 	/// Registers this class as the 8.5 remote implementation of IMessagingAgent.
 	/// </summary>
-	[AgentRemote(typeof(IMessagingAgent), ServiceAgentVersion.ServiceAgentVersion85)]
+	[AgentRemote(typeof(IMessagingAgent), ServiceAgentVersion.Services85)]
 	public class MessagingAgentWcfProxy : SoWcfClient<IWcfMessagingService>, IMessagingAgent {
 		public void CreateMessage(ZenreTix.CRM.Services.IncomingMessage incomingMessage) {
 			// The response is discarded, so the caller learns of failure only through whatever

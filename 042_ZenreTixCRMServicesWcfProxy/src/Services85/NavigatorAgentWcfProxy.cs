@@ -9,7 +9,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85 {
 	/// <summary>
 	/// Registers this class as the 8.5 remote implementation of INavigatorAgent.
 	/// </summary>
-	[AgentRemote(typeof(INavigatorAgent), ServiceAgentVersion.ServiceAgentVersion85)]
+	[AgentRemote(typeof(INavigatorAgent), ServiceAgentVersion.Services85)]
 	public class NavigatorAgentWcfProxy : SoWcfClient<IWcfNavigatorService>, INavigatorAgent {
 		public ZenreTix.CRM.Services.NavigatorCompany GetNavigatorCompany(int navigatorCompanyId) {
 			// The single-company and list calls share one converter, overloaded for a single item

@@ -20,7 +20,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
 	/// pattern: the first delegate fills the request and the second sends it on the given service
 	/// channel.
 	/// </summary>
-	[AgentRemote( typeof( IPersonAgent ), ServiceAgentVersion.v850 )]
+	[AgentRemote( typeof( IPersonAgent ), ServiceAgentVersion.Services85 )]
 	public class PersonAgentWcfProxy : SoWcfClient<IWcfPersonService>, IPersonAgent
 	{
 		#region IPersonAgent Members

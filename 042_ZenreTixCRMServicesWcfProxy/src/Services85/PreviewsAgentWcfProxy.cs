@@ -9,7 +9,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
     /// Registers this class as the v85 remote implementation of IPreviewsAgent, so callers asking
     /// for that version get this proxy.
     /// </summary>
-    [AgentRemote(typeof(IPreviewsAgent), ServiceAgentVersion.v85)]
+    [AgentRemote(typeof(IPreviewsAgent), ServiceAgentVersion.Services85)]
     public class PreviewsAgentWcfProxy : SoWcfClient<IWcfPreviewsService>, IPreviewsAgent
     {
         #region IPreviewsAgent Members

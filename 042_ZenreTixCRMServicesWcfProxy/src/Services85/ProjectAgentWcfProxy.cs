@@ -14,7 +14,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
 	/// member sends one request through Execute, which fills the request object in the first lambda
 	/// and calls the matching IWcfProjectService operation in the second.
 	/// </summary>
-	[AgentRemote(typeof(IProjectAgent), ServiceAgentVersion.V85)]
+	[AgentRemote(typeof(IProjectAgent), ServiceAgentVersion.Services85)]
 	public class ProjectAgentWcfProxy : SoWcfClient<IWcfProjectService>, IProjectAgent
 	{
 		#region IProjectService Members

@@ -18,7 +18,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
     /// call's Response is converted back to the local model with the FromServices85 converters.
     /// Methods that return void ignore the response entirely.
     /// </summary>
-    [AgentRemote(typeof(IQuoteAgent), ServiceAgentVersion.v85)]
+    [AgentRemote(typeof(IQuoteAgent), ServiceAgentVersion.Services85)]
     public class QuoteAgentWcfProxy : SoWcfClient<IWcfQuoteService>, IQuoteAgent
     {
         #region PriceList

@@ -10,7 +10,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
     /// Proxy for the version 8.5 relation service: each call fills a service request in the first
     /// delegate, sends it through the second, and converts the reply back to local types.
     /// </summary>
-    [AgentRemote(typeof(IRelationAgent), ServiceAgentVersion.Version85)]
+    [AgentRemote(typeof(IRelationAgent), ServiceAgentVersion.Services85)]
     public class RelationAgentWcfProxy : SoWcfClient<IWcfRelationService>, IRelationAgent
     {
         public ContactRelationEntity CreateDefaultContactRelationEntity()

@@ -10,7 +10,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
     /// Proxy for the version 8.5 replication service; like the relation proxy, each call fills a
     /// request in the first delegate and sends it in the second.
     /// </summary>
-    [AgentRemote(typeof(IReplicationAgent), ServiceAgentVersion.Version85)]
+    [AgentRemote(typeof(IReplicationAgent), ServiceAgentVersion.Services85)]
     public class ReplicationAgentWcfProxy : SoWcfClient<IWcfReplicationService>, IReplicationAgent
     {
         public Satellite CreateDefaultSatellite()

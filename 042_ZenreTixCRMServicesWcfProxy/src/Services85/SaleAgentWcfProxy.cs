@@ -12,7 +12,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
 	/// Every method follows one pattern: the first lambda fills the request and the second sends it
 	/// through the service channel.
 	/// </summary>
-	[AgentRemote(typeof(ISaleAgent), ServiceAgentVersion.VersionService_85)]
+	[AgentRemote(typeof(ISaleAgent), ServiceAgentVersion.Services85)]
 	public class SaleAgentWcfProxy : SoWcfClient<IWcfSaleService>, ISaleAgent
 	{
 		public SaleEntity CreateDefaultSaleEntity()

@@ -15,7 +15,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
 	/// request, and the second sends that request through the given service. Only the second
 	/// delegate talks to IWcfSelectionService.
 	/// </summary>
-	[AgentRemote(typeof(ISelectionAgent), ServiceAgentVersion.v850)]
+	[AgentRemote(typeof(ISelectionAgent), ServiceAgentVersion.Services85)]
 	public class SelectionAgentWcfProxy : SoWcfClient<IWcfSelectionService>, ISelectionAgent
 
 	{

@@ -10,7 +10,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
 	/// <summary>
 	/// This proxy class implements client access to SentryService.
 	/// </summary>
-	[AgentRemote(typeof(ISentryAgent), ServiceAgentVersion.SO85)]
+	[AgentRemote(typeof(ISentryAgent), ServiceAgentVersion.Services85)]
 	public class SentryAgentWcfProxy : SoWcfClient<IWcfSentryService>, ISentryAgent
 	{
 		/// <inheritdoc />

@@ -12,7 +12,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
 	/// <summary>
 	/// Time zone agent WCF Proxy.
 	/// </summary>
-	[AgentRemote(typeof(ITimeZoneAgent), ServiceAgentVersion.SO85)]
+	[AgentRemote(typeof(ITimeZoneAgent), ServiceAgentVersion.Services85)]
 	public class TimeZoneAgentWcfProxy : SoWcfClient<IWcfTimeZoneService>, ITimeZoneAgent
 	{
 		/// <inheritdoc />

@@ -8,7 +8,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
     /// <summary>
     /// Tooltips agent WCF proxy.
     /// </summary>
-    [AgentRemote(typeof(ITooltipsAgent), ServiceAgentVersion.SO85)]
+    [AgentRemote(typeof(ITooltipsAgent), ServiceAgentVersion.Services85)]
     public class TooltipsAgentWcfProxy : SoWcfClient<IWcfTooltipsService>, ITooltipsAgent
     {
         /// <inheritdoc />

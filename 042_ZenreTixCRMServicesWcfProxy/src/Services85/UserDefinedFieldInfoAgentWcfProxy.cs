@@ -11,7 +11,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
     /// the first lambda fills a fresh request, the second sends it through the service channel, and
     /// the result is mapped back to client types.
     /// </summary>
-    [AgentRemote(typeof(IUserDefinedFieldInfoAgent), ServiceAgentVersion.v85)]
+    [AgentRemote(typeof(IUserDefinedFieldInfoAgent), ServiceAgentVersion.Services85)]
     public class UserDefinedFieldInfoAgentWcfProxy : SoWcfClient<IWcfUserDefinedFieldInfoService>, IUserDefinedFieldInfoAgent
     {
         /// <summary>

@@ -13,7 +13,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
     /// <summary>
     /// WCF Proxy implementation of the agent IAppointmentAgent
     /// </summary>
-    [AgentRemoteAttribute(typeof(IAppointmentAgent), ServiceAgentVersion.Version86)]
+    [AgentRemoteAttribute(typeof(IAppointmentAgent), ServiceAgentVersion.Services86)]
     public class AppointmentAgentWcfProxy : SoWcfClient<IWcfAppointmentService>, IAppointmentAgent
     {
         /// <summary>

@@ -17,7 +17,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
     /// follows the same pattern: it fills a versioned request in OnPrepareRequest, calls the
     /// matching WCF operation in OnExecute, and converts the Response back to the local type.
     /// </summary>
-    [AgentRemote(typeof(IArchiveAgent), ServiceAgentVersion.v860)]
+    [AgentRemote(typeof(IArchiveAgent), ServiceAgentVersion.Services86)]
     public class ArchiveAgentWcfProxy : SoWcfClient<ZenreTix.Services86.IWcfArchiveService>, IArchiveAgent
     {
         /// <summary>

@@ -12,7 +12,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
 	/// <remarks>This agent acts as a proxy for the IAssociateAgent interface, enabling communication with the
 	/// underlying IWcfAssociateService service. It is designed to facilitate retrieval and management of associate
 	/// information, notes, and user session operations in WCF-based applications.</remarks>
-	[AgentRemote(typeof(IAssociateAgent), ServiceAgentVersion.Version_8_6)]
+	[AgentRemote(typeof(IAssociateAgent), ServiceAgentVersion.Services86)]
 	public class AssociateAgentWcfProxy : SoWcfClient<IWcfAssociateService>, IAssociateAgent
 	{
 		/// <summary>

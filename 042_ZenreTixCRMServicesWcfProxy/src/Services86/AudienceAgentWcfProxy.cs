@@ -12,7 +12,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
     /// pattern: fill a typed request in the first lambda, send it in the second, then convert the
     /// response back into local types.
     /// </summary>
-    [AgentRemote(typeof(IAudienceAgent), ServiceAgentVersion.v86)]
+    [AgentRemote(typeof(IAudienceAgent), ServiceAgentVersion.Services86)]
     public class AudienceAgentWcfProxy : SoWcfClient<Services86.IWcfAudienceService>, IAudienceAgent
     {
         /// <summary>

@@ -8,7 +8,7 @@ using ZenreTix.Services86.Wcf;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services86
 {
-    [AgentRemote(typeof(IBlobManager), ServiceAgentVersion.v86)]
+    [AgentRemote(typeof(IBlobManager), ServiceAgentVersion.Services86)]
     public class BlobManagerWcfProxy : SoWcfClient<IWcfBlobManagerService>, IBlobManager
     {
 

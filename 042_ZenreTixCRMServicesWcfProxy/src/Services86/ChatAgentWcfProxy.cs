@@ -12,7 +12,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
     /// Registers this class as the remote implementation of IChatAgent for service version V86;
     /// each call converts between CRM entities and Services86 types at the boundary.
     /// </summary>
-    [AgentRemoteAttribute(typeof(IChatAgent), ServiceAgentVersion.V86)]
+    [AgentRemoteAttribute(typeof(IChatAgent), ServiceAgentVersion.Services86)]
     public class ChatAgentWcfProxy : SoWcfClient<ZenreTix.Services86.Wcf.IWcfChatService>, IChatAgent
     {
         public ChatPresence[] GetChatPresence()

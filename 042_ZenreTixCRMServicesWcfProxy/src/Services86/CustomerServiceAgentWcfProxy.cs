@@ -10,7 +10,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
     /// every call here goes through the Services86 request types and converters; a contract change
     /// on either side needs the converters updated in step.
     /// </summary>
-    [AgentRemote(typeof(ICustomerServiceAgent), ServiceAgentVersion.v861)]
+    [AgentRemote(typeof(ICustomerServiceAgent), ServiceAgentVersion.Services86)]
     public class CustomerServiceAgentWcfProxy : SoWcfClient<IWcfCustomerServiceService>, ICustomerServiceAgent
     {
         

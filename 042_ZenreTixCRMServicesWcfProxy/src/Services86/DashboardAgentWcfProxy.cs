@@ -6,7 +6,7 @@ using ZenreTix.Services86.Wcf;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services86
 {
-    [AgentRemote(typeof (IDashboardAgent), ServiceAgentVersion.V86)]
+    [AgentRemote(typeof (IDashboardAgent), ServiceAgentVersion.Services86)]
     public partial class DashboardAgentWcfProxy : SoWcfClient<IWcfDashboardService>, IDashboardAgent
     {
         /// <summary>

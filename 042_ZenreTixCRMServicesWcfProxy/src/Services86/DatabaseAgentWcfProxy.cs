@@ -10,7 +10,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
     /// The attribute registers this class as the version 86 remote implementation of
     /// IDatabaseAgent.
     /// </summary>
-    [AgentRemote(typeof (IDatabaseAgent), ServiceAgentVersion.V86)]
+    [AgentRemote(typeof (IDatabaseAgent), ServiceAgentVersion.Services86)]
     public class DatabaseAgentWcfProxy : SoWcfClient<IWcfDatabaseService>, IDatabaseAgent
     {
         /// <summary>

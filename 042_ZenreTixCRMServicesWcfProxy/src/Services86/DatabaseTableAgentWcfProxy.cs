@@ -7,7 +7,7 @@ using ZenreTix.Services86.Wcf;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services86
 {
-    [AgentRemote(typeof (IDatabaseTableAgent), ServiceAgentVersion.V86)]
+    [AgentRemote(typeof (IDatabaseTableAgent), ServiceAgentVersion.Services86)]
     public partial class DatabaseTableAgentWcfProxy : SoWcfClient<IWcfDatabaseTableService>, IDatabaseTableAgent
     {
         public TableRecord ReadRow(string tableName, int id)

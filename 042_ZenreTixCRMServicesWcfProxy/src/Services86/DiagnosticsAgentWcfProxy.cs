@@ -11,7 +11,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
 	/// Registers this proxy as the IDiagnosticsAgent implementation for service version 86; members
 	/// the version lacks throw NotSupportedException.
 	/// </summary>
-	[AgentRemote(typeof (IDiagnosticsAgent), ServiceAgentVersion.V86)]
+	[AgentRemote(typeof (IDiagnosticsAgent), ServiceAgentVersion.Services86)]
 	public class DiagnosticsAgentWcfProxy : SoWcfClient<ZenreTix.Services86.Wcf.IWcfDiagnosticsService>, IDiagnosticsAgent
 	{
 		public void FlushCaches()

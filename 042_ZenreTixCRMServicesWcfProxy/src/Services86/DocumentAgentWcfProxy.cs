@@ -17,7 +17,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
     /// the second sends it through the service contract, and the reply's Response is converted back
     /// to the CRM type. The order in which request fields are set carries no meaning.
     /// </summary>
-    [AgentRemote(typeof(IDocumentAgent), ServiceAgentVersion.v86)]
+    [AgentRemote(typeof(IDocumentAgent), ServiceAgentVersion.Services86)]
     public class DocumentAgentWcfProxy : SoWcfClient<IWcfDocumentService>, IDocumentAgent
     {
         /// <summary>

@@ -6,7 +6,7 @@ using ZenreTix.CRM.Services.Versioned.Contract.Plugins.Converters;
 using NEntity = ZenreTix.CRM.Entities;
 using V86 = ZenreTix.Services86;
 using V86Wcf = ZenreTix.Services86.Wcf;
-using V86W = ZenreTix.Services86.WcfEMailService;
+using V86W = ZenreTix.Services86.Wcf.WcfEMailService;
 using V86Con = ZenreTix.Services86.Converters;
 using ZenreTix.CRM.Services.Util;
 using System.IO;

@@ -17,7 +17,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
     /// call the matching service operation in the second, then convert the contract response back
     /// to internal types.
     /// </summary>
-    [AgentRemote(typeof(IErpSyncAgent), ServiceAgentVersion.V86)]
+    [AgentRemote(typeof(IErpSyncAgent), ServiceAgentVersion.Services86)]
     public class ErpSyncAgentWcfProxy : SoWcfClient<IWcfErpSyncService>, IErpSyncAgent
     {
         #region IErpSyncAgent Members

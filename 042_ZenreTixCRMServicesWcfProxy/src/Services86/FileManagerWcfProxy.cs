@@ -7,7 +7,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
      /// <summary>
      /// Client side proxy for the file manager WCF service.
     /// </summary>
-	[AgentRemoteAttribute(typeof(IFileManager), ServiceAgentVersion.SoApplication86)]
+	[AgentRemoteAttribute(typeof(IFileManager), ServiceAgentVersion.Services86)]
 	public class FileManagerWcfProxy : SoWcfClient<IWcfFileManagerService>, IFileManager
 	{
         #region IFileManager Members

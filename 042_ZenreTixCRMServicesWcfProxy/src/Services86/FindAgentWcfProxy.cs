@@ -12,7 +12,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
     /// Agent86 service version. Every method follows one shape: fill a request contract, call the
     /// matching service operation, then convert the reply back to a local type.
     /// </summary>
-    [AgentRemoteAttribute(typeof(IFindAgent), ServiceAgentVersion.Agent86)]
+    [AgentRemoteAttribute(typeof(IFindAgent), ServiceAgentVersion.Services86)]
     public class FindAgentWcfProxy : SoWcfClient<Wcf.IWcfFindService>, IFindAgent
     {
         /// <summary>

@@ -9,7 +9,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
     /// <summary>
     /// Remote implementation of <see cref="IForeignSystemAgent"/>
     /// </summary>
-    [AgentRemote(typeof(IForeignSystemAgent), ServiceAgentVersion.v8_6)]
+    [AgentRemote(typeof(IForeignSystemAgent), ServiceAgentVersion.Services86)]
     public class ForeignSystemAgentWcfProxy : SoWcfClient<ZenreTix.Services86.Wcf.IWcfForeignSystemService>, IForeignSystemAgent
     {
         /// <summary>

@@ -5,7 +5,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
     using ZenreTix.Services86.Converters;
     using Svc = ZenreTix.Services86.Wcf;
 
-    [AgentRemote(typeof(IListAgent), ServiceAgentVersion.Version86)]
+    [AgentRemote(typeof(IListAgent), ServiceAgentVersion.Services86)]
     public partial class ListAgentWcfProxy : SoWcfClient<Svc.IWcfListService>, IListAgent
     {
         /// <summary>

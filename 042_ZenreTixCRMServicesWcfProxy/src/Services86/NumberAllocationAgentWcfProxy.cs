@@ -13,7 +13,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
     /// builds a request in the first lambda, sends it through the service in the second, and
     /// converts the reply back.
     /// </summary>
-    [AgentRemoteAttribute(typeof(INumberAllocationAgent), ServiceAgentVersion.v860)]
+    [AgentRemoteAttribute(typeof(INumberAllocationAgent), ServiceAgentVersion.Services86)]
 	public class NumberAllocationAgentWcfProxy : SoWcfClient<IWcfNumberAllocationService>, INumberAllocationAgent
 	{
 

@@ -11,7 +11,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
     /// Registered as the v86 remote implementation of IPhoneListAgent; each method fills a request,
     /// calls the service and converts the reply back to client types.
     /// </summary>
-    [AgentRemote(typeof(IPhoneListAgent), ServiceAgentVersion.v86)]
+    [AgentRemote(typeof(IPhoneListAgent), ServiceAgentVersion.Services86)]
     public class PhoneListAgentWcfProxy : SoWcfClient<IWcfPhoneListService>, IPhoneListAgent
     {
         public PhoneListItem[] Search(string searchString)

@@ -13,7 +13,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
     /// Registered as the v86 remote implementation of IPocketAgent; three notification members
     /// throw instead of calling the service.
     /// </summary>
-    [AgentRemote(typeof(IPocketAgent), ServiceAgentVersion.v86)]
+    [AgentRemote(typeof(IPocketAgent), ServiceAgentVersion.Services86)]
     public class PocketAgentWcfProxy : SoWcfClient<IWcfPocketService>, IPocketAgent
     {
         public PocketStartupData GetPocketStartupData(string[] tables, DateTime currentClientTime)

@@ -10,7 +10,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
     /// first lambda, call the matching service operation in the second, then convert the reply back
     /// to the current type.
     /// </summary>
-    [AgentRemote(typeof(IPreferenceAgent), ServiceAgentVersion.Version86)]
+    [AgentRemote(typeof(IPreferenceAgent), ServiceAgentVersion.Services86)]
     public class PreferenceAgentWcfProxy : SoWcfClient<IWcfPreferenceService>, IPreferenceAgent
     {
         public Preference CreateDefaultPreference()

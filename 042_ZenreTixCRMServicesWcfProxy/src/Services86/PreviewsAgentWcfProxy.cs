@@ -9,7 +9,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
     /// Registers this class as the remote implementation of IPreviewsAgent for service version v86,
     /// so callers get previews through the WCF service.
     /// </summary>
-    [AgentRemote(typeof (IPreviewsAgent), ServiceAgentVersion.v86)]
+    [AgentRemote(typeof (IPreviewsAgent), ServiceAgentVersion.Services86)]
     public class PreviewsAgentWcfProxy : ZenreTix.SoWcfClient<IWcfPreviewsService>, IPreviewsAgent
     {
         // IPreviewsAgent Members

@@ -14,7 +14,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
 	/// The attribute ties this proxy to IProjectAgent at ServiceAgentVersion.v86, so its request
 	/// and response types must stay those of the Services86 contract.
 	/// </summary>
-	[AgentRemote(typeof(ZenreTix.CRM.Services.IProjectAgent), ServiceAgentVersion.v86)]
+	[AgentRemote(typeof(ZenreTix.CRM.Services.IProjectAgent), ServiceAgentVersion.Services86)]
 	public class ProjectAgentWcfProxy : SoWcfClient<IWcfProjectService>, IProjectAgent
 	{
 		#region Interface implementation IProjectAgent

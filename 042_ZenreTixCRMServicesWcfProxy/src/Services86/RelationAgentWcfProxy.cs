@@ -15,7 +15,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
     /// method fills a request, calls the matching service operation through Execute and converts
     /// the reply to the local shape.
     /// </summary>
-    [AgentRemote(typeof(IRelationAgent), ServiceAgentVersion.Version86)]
+    [AgentRemote(typeof(IRelationAgent), ServiceAgentVersion.Services86)]
     public class RelationAgentWcfProxy : SoWcfClient<IWcfRelationService>, IRelationAgent 
     {      
         #region IRelationAgent Members

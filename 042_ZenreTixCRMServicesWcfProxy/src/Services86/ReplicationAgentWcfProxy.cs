@@ -15,7 +15,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
     /// every method converts local values to the remote shape before the call and converts the
     /// reply's Response back afterwards.
     /// </summary>
-    [AgentRemote(typeof(IReplicationAgent), ServiceAgentVersion.Version86)]
+    [AgentRemote(typeof(IReplicationAgent), ServiceAgentVersion.Services86)]
     public class ReplicationAgentWcfProxy : SoWcfClient<IWcfReplicationService>, IReplicationAgent 
     {      
         #region IReplicationAgent Members

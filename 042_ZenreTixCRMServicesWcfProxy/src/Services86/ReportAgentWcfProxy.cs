@@ -13,7 +13,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
     /// Every call goes through Execute, which fills a request in the first lambda and sends it
     /// through the service in the second.
     /// </summary>
-    [AgentRemote(typeof (IReportAgent), ServiceAgentVersion.v86)]
+    [AgentRemote(typeof (IReportAgent), ServiceAgentVersion.Services86)]
     public class ReportAgentWcfProxy : SoWcfClient<IWcfReportService>, IReportAgent
     {
         public ReportEntity CreateDefaultReportEntity()

@@ -11,7 +11,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
     /// the base client's Execute, which takes a request-filling delegate and a delegate that
     /// invokes the matching service operation.
     /// </summary>
-    [AgentRemote(typeof(ISaleAgent), ServiceAgentVersion.Osl86)]
+    [AgentRemote(typeof(ISaleAgent), ServiceAgentVersion.Services86)]
     public class SaleAgentWcfProxy : SoWcfClient<IWcfSaleService>, ISaleAgent
     {
         #region SaleEntity

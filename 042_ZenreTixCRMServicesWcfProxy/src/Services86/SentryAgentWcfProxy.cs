@@ -30,7 +30,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
     /// through the interface and never construct it by name. Changing the version here changes
     /// which server builds this proxy answers for.
     /// </summary>
-    [AgentRemoteAttribute(typeof(ISentryAgent), ServiceAgentVersion.Build7216_8_6)]
+    [AgentRemoteAttribute(typeof(ISentryAgent), ServiceAgentVersion.Services86)]
     public class SentryAgentWcfProxy : SoWcfClient<IWcfSentryService>, ISentryAgent
     {
         /// <summary>

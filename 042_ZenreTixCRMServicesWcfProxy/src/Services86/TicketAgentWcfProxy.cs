@@ -16,7 +16,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
 	/// Registered as the ITicketAgent implementation for the 8.6 service build; every method below
 	/// speaks the 8.6 contract and converts at the boundary.
 	/// </summary>
-	[AgentRemoteAttribute(typeof (ITicketAgent), ServiceAgentVersion.Build7216_8_6)]
+	[AgentRemoteAttribute(typeof (ITicketAgent), ServiceAgentVersion.Services86)]
 	public class TicketAgentWcfProxy : SoWcfClient<IWcfTicketService>, ITicketAgent
 	{
 		/// <summary>

@@ -29,7 +29,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
     /// Adding an operation means adding request and response types to WcfUserService and a
     /// converter pair if the payload is not a primitive.
     /// </summary>
-    [AgentRemote(typeof(IUserAgent), ServiceAgentVersion.Api86)]
+    [AgentRemote(typeof(IUserAgent), ServiceAgentVersion.Services86)]
     public class UserAgentWcfProxy : SoWcfClient<IWcfUserService>, IUserAgent
     {
         #region IUserAgent Members

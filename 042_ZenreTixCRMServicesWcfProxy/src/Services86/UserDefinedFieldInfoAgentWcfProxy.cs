@@ -13,7 +13,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
     /// object coming back is converted from Services86. Keep the attribute, the converters and the
     /// Wcf request types on the same version when changing any of them.
     /// </summary>
-    [AgentRemote(typeof(IUserDefinedFieldInfoAgent), ServiceAgentVersion.v86)]
+    [AgentRemote(typeof(IUserDefinedFieldInfoAgent), ServiceAgentVersion.Services86)]
     public class UserDefinedFieldInfoAgentWcfProxy : SoWcfClient<IWcfUserDefinedFieldInfoService>, IUserDefinedFieldInfoAgent
     {
         /// <summary>

@@ -10,7 +10,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
     /// Registers this proxy as the remote implementation of IViewStateAgent for the version 86 web
     /// services, so calls on the agent interface go over WCF instead of running locally.
     /// </summary>
-    [AgentRemote(typeof(IViewStateAgent), ServiceAgentVersion.SoWebServices_Version_86)]
+    [AgentRemote(typeof(IViewStateAgent), ServiceAgentVersion.Services86)]
     public class ViewStateAgentWcfProxy: SoWcfClient<IWcfViewStateService>, IViewStateAgent
 	{
         /// <internaleponly />

@@ -10,7 +10,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
     /// Registers this proxy as the remote implementation of IWebhookAgent for the version 86 web
     /// services.
     /// </summary>
-    [AgentRemote(typeof(IWebhookAgent), ServiceAgentVersion.SoWebServices_Version_86)]
+    [AgentRemote(typeof(IWebhookAgent), ServiceAgentVersion.Services86)]
     public class WebhookAgentWcfProxy: SoWcfClient<IWcfWebhookService>, IWebhookAgent
 	{
         /// <internaleponly />

@@ -13,7 +13,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87
     /// <summary>
     /// Wcf proxy for the Appointment Agent.
     /// </summary>
-    [AgentRemote(typeof(IAppointmentAgent), ServiceAgentVersion.v87)]
+    [AgentRemote(typeof(IAppointmentAgent), ServiceAgentVersion.Services87)]
     public class AppointmentAgentWcfProxy : SoWcfClient<IWcfAppointmentService>, IAppointmentAgent
     {
         #region IAppointmentAgent Members		

@@ -11,7 +11,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87
     /// The attribute ties this proxy to IAssociateAgent at service version v87, so the converters
     /// and request types used below must all come from the Services87 namespaces.
     /// </summary>
-    [AgentRemote( typeof(IAssociateAgent), ServiceAgentVersion.v87 )]
+    [AgentRemote( typeof(IAssociateAgent), ServiceAgentVersion.Services87 )]
     public class AssociateAgentWcfProxy : SoWcfClient<IWcfAssociateService>, ZenreTix.CRM.Services.IAssociateAgent
     {
         public Associate GetAssociate(int associateId)

@@ -14,7 +14,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87
     /// The attribute ties this class to IAudienceAgent for the v87 service version, so it should
     /// carry the same version as the Services87 converters and request types used below.
     /// </summary>
-    [AgentRemote(typeof(IAudienceAgent), ServiceAgentVersion.v87)]
+    [AgentRemote(typeof(IAudienceAgent), ServiceAgentVersion.Services87)]
 public class AudienceAgentWcfProxy : SoWcfClient<IWcfAudienceService>, IAudienceAgent
 {
 	 public AudienceLayoutEntity CreateDefaultAudienceLayoutEntity()

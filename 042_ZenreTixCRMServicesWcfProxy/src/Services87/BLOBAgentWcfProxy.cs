@@ -16,7 +16,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87
     /// delegate fill it, then passes it to the second delegate that calls the matching WCF
     /// operation.
     /// </summary>
-    [AgentRemote(typeof(IBLOBAgent), ServiceAgentVersion.v87)]
+    [AgentRemote(typeof(IBLOBAgent), ServiceAgentVersion.Services87)]
     public class BLOBAgentWcfProxy : SoWcfClient<IWcfBLOBService>, IBLOBAgent
     {
         /// <summary>

@@ -1,7 +1,7 @@
 using ZenreTix.CRM.Services.Reflection;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services87 {
-    [AgentRemote(typeof(IBlobManager), ServiceAgentVersion.V87)]
+    [AgentRemote(typeof(IBlobManager), ServiceAgentVersion.Services87)]
     public class BlobManagerWcfProxy : SoWcfClient<ZenreTix.Services87.Wcf.IWcfBlobManagerService>, IBlobManager {
         /// <summary>
         /// Sends the whole blob in one request; there is no partial write.

@@ -5,7 +5,7 @@ using ZenreTix.Services87.Wcf;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services87
 {
-   [AgentRemote(typeof(IChatAgent), ServiceAgentVersion.Version87)]
+   [AgentRemote(typeof(IChatAgent), ServiceAgentVersion.Services87)]
    public partial class ChatAgentWcfProxy : SoWcfClient<IWcfChatService>, IChatAgent
    {
       #region Implementation of IChatAgent

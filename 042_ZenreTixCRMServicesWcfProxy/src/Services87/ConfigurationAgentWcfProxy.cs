@@ -14,7 +14,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87
     /// proxy for another service version needs its own class, request types and converters, because
     /// each converter only knows the Services87 shapes.
     /// </summary>
-    [AgentRemote(typeof(IConfigurationAgent), ServiceAgentVersion.Version87)]
+    [AgentRemote(typeof(IConfigurationAgent), ServiceAgentVersion.Services87)]
     public class ConfigurationAgentWcfProxy : SoWcfClient<IWcfConfigurationService>, IConfigurationAgent
     {
         #region IConfigurationAgent Members

@@ -16,7 +16,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87
 	/// <summary>
     /// Client wrapper class for IContactAgent.
     /// </summary>
-    [AgentRemote(typeof(IContactAgent), ServiceAgentVersion.v87)]
+    [AgentRemote(typeof(IContactAgent), ServiceAgentVersion.Services87)]
     public class ContactAgentWcfProxy : SoWcfClient<IWcfContactService>, IContactAgent
     {
         #region IContactAgent Members

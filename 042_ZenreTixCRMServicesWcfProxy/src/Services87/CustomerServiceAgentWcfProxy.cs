@@ -11,7 +11,7 @@ using ZenreTix.Services87.Converters;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services87
 {
-    [AgentRemote( typeof( ICustomerServiceAgent ), ServiceAgentVersion.v8_7_0_0 )]
+    [AgentRemote( typeof( ICustomerServiceAgent ), ServiceAgentVersion.Services87 )]
     public class CustomerServiceAgentWcfProxy : SoWcfClient<IWcfCustomerServiceService>, ICustomerServiceAgent
     {
         /// <summary>

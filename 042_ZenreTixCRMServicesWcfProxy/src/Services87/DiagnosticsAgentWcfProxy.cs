@@ -8,7 +8,7 @@ using ZenreTix.Services87.Converters;
 namespace ZenreTix.CRM.Services.WcfProxy.Services87
 {
 	/// <exclude />
-	[AgentRemote(typeof(IDiagnosticsAgent), ServiceAgentVersion.Contract87)]
+	[AgentRemote(typeof(IDiagnosticsAgent), ServiceAgentVersion.Services87)]
 	public class DiagnosticsAgentWcfProxy : SoWcfClient<IWcfDiagnosticsService>, IDiagnosticsAgent
 	{
 		

@@ -2,7 +2,7 @@ using ZenreTix.CRM.Services.Agents;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Services87.Converters;
 using ZenreTix.Services87.Wcf;
-using WcfErpSyncService = ZenreTix.Services87.WcfErpSyncService;
+using WcfErpSyncService = ZenreTix.Services87.Wcf.WcfErpSyncService;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services87
 {
@@ -11,7 +11,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87
 	/// Each method builds that version's request type, calls the matching service operation and
 	/// converts the result back into current types.
 	/// </summary>
-	[AgentRemote(typeof(IErpSyncAgent), ServiceAgentVersion.Services870000)]
+	[AgentRemote(typeof(IErpSyncAgent), ServiceAgentVersion.Services87)]
 	public class ErpSyncAgentWcfProxy
 		: SoWcfClient<IWcfErpSyncService>, IErpSyncAgent
 	{

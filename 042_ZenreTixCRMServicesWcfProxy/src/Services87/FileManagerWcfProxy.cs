@@ -12,7 +12,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87
     /// <summary>
     /// Registers this proxy as the remote implementation of IFileManager for service version 87.
     /// </summary>
-    [AgentRemoteAttribute(typeof(ZenreTix.Services87.IFileManager), ServiceAgentVersion.Version87)]
+    [AgentRemoteAttribute(typeof(ZenreTix.Services87.IFileManager), ServiceAgentVersion.Services87)]
     public class FileManagerWcfProxy : SoWcfClient<IWcfFileManagerService>, IFileManager
     {
         #region IFileManager Members

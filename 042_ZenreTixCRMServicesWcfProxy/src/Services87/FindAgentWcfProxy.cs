@@ -16,7 +16,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87
     /// NOT IMPLEMENTED:
     /// * PopulateRestrictionValues
     /// </summary>
-    [AgentRemote(typeof(IFindAgent), ServiceAgentVersion.v87x00)]
+    [AgentRemote(typeof(IFindAgent), ServiceAgentVersion.Services87)]
     public class FindAgentWcfProxy : SoWcfClient<IWcfFindService>, IFindAgent
     {
         /// <summary>

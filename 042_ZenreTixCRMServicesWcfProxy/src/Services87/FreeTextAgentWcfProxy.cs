@@ -10,7 +10,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87
 	/// The attribute binds this class to IFreeTextAgent at service version v87, so requests go to
 	/// the v87 remote free-text service.
 	/// </summary>
-	[AgentRemoteAttribute(typeof(IFreeTextAgent), ServiceAgentVersion.v87)]
+	[AgentRemoteAttribute(typeof(IFreeTextAgent), ServiceAgentVersion.Services87)]
 	public class FreeTextAgentWcfProxy : SoWcfClient<IWcfFreeTextService>, IFreeTextAgent
 	{
 

@@ -10,7 +10,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87
 	/// The attribute binds this class to IImportAgent at v87. Every call converts local types to
 	/// v87 on the way out and back on the way in.
 	/// </summary>
-	[AgentRemoteAttribute(typeof(IImportAgent), ServiceAgentVersion.v87)]
+	[AgentRemoteAttribute(typeof(IImportAgent), ServiceAgentVersion.Services87)]
 	public class ImportAgentWcfProxy : SoWcfClient<IWcfImportService>, IImportAgent
 	{
 		#region IImportAgent Members

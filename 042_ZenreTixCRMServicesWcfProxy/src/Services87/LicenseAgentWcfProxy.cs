@@ -14,7 +14,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87
     /// operation through Execute, then convert the Services87 response into the local license
     /// types.
     /// </summary>
-    [AgentRemote(typeof(ILicenseAgent), ServiceAgentVersion.Version87)]
+    [AgentRemote(typeof(ILicenseAgent), ServiceAgentVersion.Services87)]
     public class LicenseAgentWcfProxy : SoWcfClient<IWcfLicenseService>, ILicenseAgent
     {
         /// <summary>

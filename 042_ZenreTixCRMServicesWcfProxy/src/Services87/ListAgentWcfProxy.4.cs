@@ -7,7 +7,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87
 	using ZenreTix.CRM.Services.Reflection;
 	
 	
-	[AgentRemoteAttribute(typeof(IListAgent), ServiceAgentVersion.v870000)]
+	[AgentRemoteAttribute(typeof(IListAgent), ServiceAgentVersion.Services87)]
 	public partial class ListAgentWcfProxy : SoWcfClient<sw.IWcfListService>, IListAgent
 	{
 		

@@ -10,7 +10,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87 {
     /// ServiceAgentVersion.Version87, so a different service version needs its own proxy class with
     /// its own attribute.
     /// </summary>
-    [AgentRemote(typeof(IMDOAgent), ServiceAgentVersion.Version87)]
+    [AgentRemote(typeof(IMDOAgent), ServiceAgentVersion.Services87)]
     public class MDOAgentWcfProxy : SoWcfClient<IWcfMDOService>, IMDOAgent {
         #region IMDOAgent Members
 

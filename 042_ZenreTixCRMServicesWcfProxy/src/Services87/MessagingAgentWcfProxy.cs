@@ -9,7 +9,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87 {
     /// Registers this proxy as the IMessagingAgent remote implementation for
     /// ServiceAgentVersion.Version87.
     /// </summary>
-    [AgentRemote(typeof(IMessagingAgent), ServiceAgentVersion.Version87)]
+    [AgentRemote(typeof(IMessagingAgent), ServiceAgentVersion.Services87)]
     public class MessagingAgentWcfProxy : SoWcfClient<IWcfMessagingService>, IMessagingAgent {
         #region IMessagingAgent Members
 

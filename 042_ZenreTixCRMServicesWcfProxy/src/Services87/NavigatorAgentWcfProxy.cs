@@ -9,7 +9,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87 {
     /// Registers this proxy as the INavigatorAgent remote implementation for
     /// ServiceAgentVersion.Version87.
     /// </summary>
-    [AgentRemote(typeof(INavigatorAgent), ServiceAgentVersion.Version87)]
+    [AgentRemote(typeof(INavigatorAgent), ServiceAgentVersion.Services87)]
     public class NavigatorAgentWcfProxy : SoWcfClient<IWcfNavigatorService>, INavigatorAgent {
         #region INavigatorAgent Members
 

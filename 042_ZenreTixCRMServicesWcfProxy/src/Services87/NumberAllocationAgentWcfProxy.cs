@@ -11,7 +11,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87
     /// response and converter call below uses the Services87 types, so they must all change
     /// together.
     /// </summary>
-    [AgentRemote(typeof(INumberAllocationAgent), ServiceAgentVersion.Version87)]
+    [AgentRemote(typeof(INumberAllocationAgent), ServiceAgentVersion.Services87)]
     public class NumberAllocationAgentWcfProxy : SoWcfClient<S87WCF.IWcfNumberAllocationService>, INumberAllocationAgent
     {
         #region INumberAllocationAgent Members

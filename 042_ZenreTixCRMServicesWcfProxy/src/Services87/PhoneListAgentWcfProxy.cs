@@ -11,7 +11,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87
     /// through the interface rather than constructing it. Each member fills one request object,
     /// sends it over the channel from SoWcfClient, and unwraps the Response property of the reply.
     /// </summary>
-    [AgentRemote(typeof(IPhoneListAgent), ServiceAgentVersion._87)]
+    [AgentRemote(typeof(IPhoneListAgent), ServiceAgentVersion.Services87)]
     public class PhoneListAgentWcfProxy : SoWcfClient<IWcfPhoneListService>, IPhoneListAgent
     {
         /// <summary>

@@ -12,7 +12,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87
     /// Registered as the version 87 implementation of IPocketAgent. Members with a void return drop
     /// the response object, so service errors surface only as exceptions from Execute.
     /// </summary>
-    [AgentRemote(typeof(IPocketAgent), ServiceAgentVersion._87)]
+    [AgentRemote(typeof(IPocketAgent), ServiceAgentVersion.Services87)]
     public class PocketAgentWcfProxy : SoWcfClient<IWcfPocketService>, IPocketAgent
     {
         /// <summary>

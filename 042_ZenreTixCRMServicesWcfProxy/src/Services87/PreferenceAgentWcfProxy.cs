@@ -7,7 +7,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87 {
 	/// SO2006R2_WCF service version, so callers receive it only when talking to a remote service of
 	/// that version.
 	/// </summary>
-	[AgentRemote(typeof(IPreferenceAgent), ServiceAgentVersion.SO2006R2_WCF)]
+	[AgentRemote(typeof(IPreferenceAgent), ServiceAgentVersion.Services87)]
 	public class PreferenceAgentWcfProxy : ZenreTix.Util.SoWcfClient<ZenreTix.Services87.Wcf.IWcfPreferenceService>, ZenreTix.CRM.Services.IPreferenceAgent {
 
 		/// <summary>

@@ -11,7 +11,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87
     /// Registered as the remote v87 implementation of IPreviewsAgent, so callers resolving that
     /// agent at this version get this WCF proxy.
     /// </summary>
-    [AgentRemote(typeof(IPreviewsAgent), ServiceAgentVersion.v87)]
+    [AgentRemote(typeof(IPreviewsAgent), ServiceAgentVersion.Services87)]
     public class PreviewsAgentWcfProxy : SoWcfClient<ZenreTix.Services87.Wcf.IWcfPreviewsService>, IPreviewsAgent
     {
         public string GetPreview(string previewHint)

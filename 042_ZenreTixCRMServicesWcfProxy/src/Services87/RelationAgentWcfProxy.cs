@@ -13,7 +13,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87
 	/// versioned request, sends it through Execute and converts the reply's Response back to a CRM
 	/// entity.
 	/// </summary>
-	[AgentRemote(typeof(IRelationAgent), ServiceAgentVersion.v87)]
+	[AgentRemote(typeof(IRelationAgent), ServiceAgentVersion.Services87)]
 	public class RelationAgentWcfProxy : SoWcfClient<IWcfRelationService>, IRelationAgent
 	{
 		public ContactRelationEntity CreateDefaultContactRelationEntity()

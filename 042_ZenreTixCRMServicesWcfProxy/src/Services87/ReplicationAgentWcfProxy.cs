@@ -12,7 +12,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87
 	/// Registers this class as the v87 remote implementation of IReplicationAgent; every call
 	/// builds a versioned request, runs it through Execute and converts the Response field back.
 	/// </summary>
-	[AgentRemote(typeof(IReplicationAgent), ServiceAgentVersion.v87)]
+	[AgentRemote(typeof(IReplicationAgent), ServiceAgentVersion.Services87)]
 	public class ReplicationAgentWcfProxy : SoWcfClient<IWcfReplicationService>, IReplicationAgent
 	{
 		public Satellite CreateDefaultSatellite()

@@ -9,7 +9,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87
 	/// <summary>
 	/// WCF proxy for 8.7 ReportAgent
 	/// </summary>
-	[AgentRemote(typeof(IReportAgent), ServiceAgentVersion.SO_87)]
+	[AgentRemote(typeof(IReportAgent), ServiceAgentVersion.Services87)]
 	public class ReportAgentWcfProxy :
 		SoWcfClient<IWcfReportService>,
 		IReportAgent

@@ -7,7 +7,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87
 	/// <summary>
 	/// WCF proxy for 8.7 ResourceAgent
 	/// </summary>
-	[AgentRemote(typeof(IResourceAgent), ServiceAgentVersion.SO_87)]
+	[AgentRemote(typeof(IResourceAgent), ServiceAgentVersion.Services87)]
 	public class ResourceAgentWcfProxy :
 		SoWcfClient<IWcfResourceService>,
 		IResourceAgent

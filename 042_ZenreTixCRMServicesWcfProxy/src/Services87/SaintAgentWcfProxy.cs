@@ -12,7 +12,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87
     /// The attribute registers this class as the remote implementation of ISaintAgent for service
     /// version v870; the proxy talks only to the Services87 contract and converters.
     /// </summary>
-    [AgentRemote(typeof(ISaintAgent), ServiceAgentVersion.v870)]
+    [AgentRemote(typeof(ISaintAgent), ServiceAgentVersion.Services87)]
     public class SaintAgentWcfProxy : SoWcfClient<IWcfSaintService>, ISaintAgent
     {
         public StatusMonitor CreateDefaultStatusMonitor()

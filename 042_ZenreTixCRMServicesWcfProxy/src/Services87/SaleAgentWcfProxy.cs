@@ -12,7 +12,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87
    /// response into the current data model. The AgentRemote attribute ties this class to ISaleAgent
    /// for ServiceAgentVersion.v87.
    /// </summary>
-   [AgentRemote(typeof(ISaleAgent), ServiceAgentVersion.v87)] public class SaleAgentWcfProxy : SoWcfClient<IWcfSaleService>, ISaleAgent
+   [AgentRemote(typeof(ISaleAgent), ServiceAgentVersion.Services87)] public class SaleAgentWcfProxy : SoWcfClient<IWcfSaleService>, ISaleAgent
    {
       public SaleEntity CreateDefaultSaleEntity()
       {

@@ -13,7 +13,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87
     /// Each method fills a request object, sends it through Execute, and returns the reply's
     /// Response field.
     /// </summary>
-    [AgentRemote(typeof(ISentryAgent), ServiceAgentVersion.v870)]
+    [AgentRemote(typeof(ISentryAgent), ServiceAgentVersion.Services87)]
     public class SentryAgentWcfProxy : SoWcfClient<IWcfSentryService>, ISentryAgent
     {
         public TableRight GetNewTableRight(string tableName)

@@ -14,7 +14,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87
     /// Entity values cross the wire as Services87 types, so each entity is converted on the way out
     /// with ToServices87 and on the way back with FromServices87.
     /// </summary>
-    [AgentRemote(typeof(ITicketAgent), ServiceAgentVersion.v870)]
+    [AgentRemote(typeof(ITicketAgent), ServiceAgentVersion.Services87)]
     public class TicketAgentWcfProxy : SoWcfClient<IWcfTicketService>, ITicketAgent
     {
         public TicketEntity CreateDefaultTicketEntity()

@@ -11,7 +11,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87
     /// sends it through Execute and returns the Response field of the reply, with no checks of its
     /// own.
     /// </summary>
-    [AgentRemote(typeof(ITimeZoneAgent), ServiceAgentVersion.V87)]
+    [AgentRemote(typeof(ITimeZoneAgent), ServiceAgentVersion.Services87)]
     public class TimeZoneAgentWcfProxy : SoWcfClient<IWcfTimeZoneService>, ITimeZoneAgent
     {
         public TimeZoneData[] InitializeTimeZoneData()

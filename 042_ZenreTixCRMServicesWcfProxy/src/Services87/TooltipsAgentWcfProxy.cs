@@ -9,7 +9,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87
     /// Client-side proxy for the version 87 tooltip service, registered as the remote
     /// implementation of ITooltipsAgent.
     /// </summary>
-    [AgentRemote(typeof(ITooltipsAgent), ServiceAgentVersion.V87)]
+    [AgentRemote(typeof(ITooltipsAgent), ServiceAgentVersion.Services87)]
     public class TooltipsAgentWcfProxy : SoWcfClient<IWcfTooltipsService>, ITooltipsAgent
     {
         public System.String GetTooltip(System.String tooltipHint)

@@ -8,7 +8,7 @@ using ZenreTix.Services87.Converters;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services87
 {
-    [AgentRemote(typeof(IUserAgent), ServiceAgentVersion.Version87)]
+    [AgentRemote(typeof(IUserAgent), ServiceAgentVersion.Services87)]
     public partial class UserAgentWcfProxy : SoWcfClient<IWcfUserService>, IUserAgent
     {
         #region IUserAgent Members

@@ -7,7 +7,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
     /// Registered as the remote IAIAgent; each method sends one request and returns its Response
     /// field.
     /// </summary>
-    [AgentRemote(typeof(IAIAgent), ServiceAgentVersion.v1000)]
+    [AgentRemote(typeof(IAIAgent), ServiceAgentVersion.Services88)]
     public class AIAgentWcfProxy : SoWcfClient<ZenreTix.Services88.Wcf.IWcfAIService>, IAIAgent, IAgent
     {
         #region Methods

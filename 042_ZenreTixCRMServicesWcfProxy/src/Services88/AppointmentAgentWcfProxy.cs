@@ -15,7 +15,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
     /// call is a ToServices88 or FromServices88 pair. Retargeting the version means changing the
     /// attribute, the request types and the converters together.
     /// </summary>
-    [AgentRemote(typeof(IAppointmentAgent), ServiceAgentVersion.v88)]
+    [AgentRemote(typeof(IAppointmentAgent), ServiceAgentVersion.Services88)]
     public class AppointmentAgentWcfProxy : SoWcfClient<IWcfAppointmentService>, IAppointmentAgent
     {
 		/// <summary>

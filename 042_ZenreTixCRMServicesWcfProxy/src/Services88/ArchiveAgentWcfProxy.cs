@@ -15,7 +15,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
     /// <summary>
     /// Used to display the business data in ZenreTix CRM
     /// </summary>
-    [AgentRemote(typeof(IArchiveAgent), ServiceAgentVersion.Version88)]
+    [AgentRemote(typeof(IArchiveAgent), ServiceAgentVersion.Services88)]
     public class ArchiveAgentWcfProxy : SoWcfClient<IWcfArchiveService>, IArchiveAgent
     {
         #region IArchiveAgent Members

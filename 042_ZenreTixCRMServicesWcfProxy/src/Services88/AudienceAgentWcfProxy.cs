@@ -11,7 +11,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
 	/// Registers this class as the implementation of IAudienceAgent for service version SO88, so
 	/// callers bound to that version reach the Services88 WCF contract through it.
 	/// </summary>
-	[AgentRemote(typeof(IAudienceAgent), ServiceAgentVersion.SO88)]
+	[AgentRemote(typeof(IAudienceAgent), ServiceAgentVersion.Services88)]
 	public class AudienceAgentWcfProxy : SoWcfClient<IWcfAudienceService>, IAudienceAgent
 	{
 		/// <summary>

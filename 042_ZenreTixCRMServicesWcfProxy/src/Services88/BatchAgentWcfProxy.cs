@@ -7,7 +7,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
     /// Registers this class as the remote implementation of IBatchAgent for the v88 service
     /// version, so the agent is resolved by interface and version rather than constructed directly.
     /// </summary>
-    [AgentRemote(typeof(IBatchAgent), ServiceAgentVersion.v88)]
+    [AgentRemote(typeof(IBatchAgent), ServiceAgentVersion.Services88)]
     public class BatchAgentWcfProxy : SoWcfClient, IBatchAgent
     {
         /// <summary>

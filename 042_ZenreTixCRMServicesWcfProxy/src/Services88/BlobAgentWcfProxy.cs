@@ -14,7 +14,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
     /// Registers this class as the IBLOBAgent implementation for the SO_WEB_SERVICE_88 service
     /// version. Every call here is translated to and from the Services88 wire types.
     /// </summary>
-    [AgentRemote(typeof(IBLOBAgent), ServiceAgentVersion.SO_WEB_SERVICE_88)]
+    [AgentRemote(typeof(IBLOBAgent), ServiceAgentVersion.Services88)]
     public class BLOBAgentWcfProxy : SoWcfClient<IWcfBLOBService>, IBLOBAgent
     {
         /// <summary>

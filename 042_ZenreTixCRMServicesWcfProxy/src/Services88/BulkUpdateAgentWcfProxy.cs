@@ -7,7 +7,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
     /// Registers this class as the remote implementation of IBulkUpdateAgent for the v88 service
     /// version.
     /// </summary>
-    [AgentRemote(typeof(IBulkUpdateAgent), ServiceAgentVersion.v88)]
+    [AgentRemote(typeof(IBulkUpdateAgent), ServiceAgentVersion.Services88)]
     public class BulkUpdateAgentWcfProxy : SoWcfClient, IBulkUpdateAgent
     {
         /// <summary>

@@ -13,7 +13,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
     /// namespace; mixing in types from another version's contract would not compile against
     /// IWcfConfigurationService.
     /// </summary>
-    [AgentRemoteAttribute(typeof(IConfigurationAgent), ServiceAgentVersion.Version88)]
+    [AgentRemoteAttribute(typeof(IConfigurationAgent), ServiceAgentVersion.Services88)]
     public class ConfigurationAgentWcfProxy : SoWcfClient<ZenreTix.Services88.Wcf.IWcfConfigurationService>, IConfigurationAgent
     {
 

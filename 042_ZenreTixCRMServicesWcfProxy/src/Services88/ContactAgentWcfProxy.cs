@@ -14,7 +14,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
     /// Binds this proxy to IContactAgent at ServiceAgentVersion.Version88, so every request and
     /// response here uses the Services88 wire types and converters, never local types directly.
     /// </summary>
-    [AgentRemote(typeof(IContactAgent), ServiceAgentVersion.Version88)]
+    [AgentRemote(typeof(IContactAgent), ServiceAgentVersion.Services88)]
     public class ContactAgentWcfProxy : SoWcfClient<IWcfContactService>, IContactAgent
     {
         /// <summary>

@@ -9,7 +9,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
 	/// a request built by the first lambda through the second lambda and turns the contract
 	/// response back into the local model.
 	/// </summary>
-	[AgentRemote(typeof(IDashAgent), ServiceAgentVersion.V88)]
+	[AgentRemote(typeof(IDashAgent), ServiceAgentVersion.Services88)]
 	public class DashAgentWcfProxy : SoWcfClient<IWcfDashService>, IDashAgent
 	{
 		/// <summary>

@@ -9,7 +9,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
     /// member forwards to the matching operation of IWcfDashboardService through Execute, using the
     /// first lambda to fill the request and the second to call the service.
     /// </summary>
-    [AgentRemote(typeof(IDashboardAgent), ServiceAgentVersion.Version88)]
+    [AgentRemote(typeof(IDashboardAgent), ServiceAgentVersion.Services88)]
     public class DashboardAgentWcfProxy : SoWcfClient<IWcfDashboardService>, IDashboardAgent
     {
         #region IDashboardAgent Members

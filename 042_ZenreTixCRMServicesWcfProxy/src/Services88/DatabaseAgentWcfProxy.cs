@@ -7,7 +7,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
     /// <summary>
     /// Registers this class as the version 88 remote implementation of IDatabaseAgent.
     /// </summary>
-    [AgentRemote(typeof(IDatabaseAgent), ServiceAgentVersion.Version88)]
+    [AgentRemote(typeof(IDatabaseAgent), ServiceAgentVersion.Services88)]
     public class DatabaseAgentWcfProxy : SoWcfClient<IWcfDatabaseService>, IDatabaseAgent
     {
         #region IDatabaseAgent Members

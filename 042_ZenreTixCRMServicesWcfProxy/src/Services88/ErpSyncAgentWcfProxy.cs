@@ -15,7 +15,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
     /// goes through a ToServices88 or FromServices88 converter. Keep all three on the same version
     /// when moving to another service version.
     /// </summary>
-    [AgentRemote(typeof (IErpSyncAgent), ServiceAgentVersion.v88)]
+    [AgentRemote(typeof (IErpSyncAgent), ServiceAgentVersion.Services88)]
     public class ErpSyncAgentWcfProxy : SoWcfClient<IWcfErpSyncService>, IErpSyncAgent
     {
         /// <summary>

@@ -7,7 +7,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
     /// Registered as the remote IFileManager agent; each method fills a request, sends it, and
     /// copies response fields back.
     /// </summary>
-    [AgentRemote(typeof(IFileManager), ServiceAgentVersion.v1000)]
+    [AgentRemote(typeof(IFileManager), ServiceAgentVersion.Services88)]
     public class FileManagerWcfProxy : SoWcfClient<ZenreTix.Services88.Wcf.IWcfFileManagerService>, IFileManager
     {
         #region Methods

@@ -13,7 +13,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
     /// method fills one generated request type, calls the matching operation on IWcfFindService,
     /// and converts the reply back to local types.
     /// </summary>
-    [AgentRemoteAttribute(typeof(IFindAgent), ServiceAgentVersion.v88)]
+    [AgentRemoteAttribute(typeof(IFindAgent), ServiceAgentVersion.Services88)]
     public class FindAgentWcfProxy : SoWcfClient<IWcfFindService>, IFindAgent
     {
         /// <summary>

@@ -8,7 +8,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
 	/// This method interacts with the WCF Service proxy class to communicate with the server. 
 	/// The WcfClient class contains additional connection and authorization logic.
 	/// </summary>
-	[AgentRemote(typeof(IForeignSystemAgent), ServiceAgentVersion.SOWS_8_8)]
+	[AgentRemote(typeof(IForeignSystemAgent), ServiceAgentVersion.Services88)]
 	public class ForeignSystemAgentWcfProxy : SoWcfClient<IWcfForeignSystemService>, IForeignSystemAgent
 	{
 		public ForeignAppEntity CreateDefaultForeignAppEntity()

@@ -12,7 +12,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
     /// <summary>
     /// Wcf proxy for list 
     /// </summary>
-    [AgentRemote(typeof(IListAgent), ServiceAgentVersion.Service88)]
+    [AgentRemote(typeof(IListAgent), ServiceAgentVersion.Services88)]
     public partial class ListAgentWcfProxy : SoWcfClient<Wcf.IWcfListService>, IListAgent
     {
         /// <summary>

@@ -11,7 +11,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
     /// Registers this class as the remote implementation of INumberAllocationAgent for service
     /// version 88, so callers bound to that version reach the WCF service through it.
     /// </summary>
-    [AgentRemote(typeof(INumberAllocationAgent), ServiceAgentVersion.Version88)]
+    [AgentRemote(typeof(INumberAllocationAgent), ServiceAgentVersion.Services88)]
     public class NumberAllocationAgentWcfProxy : SoWcfClient<IWcfNumberAllocationService>, INumberAllocationAgent
     {
         public RefCountEntity CreateDefaultRefCountEntity()

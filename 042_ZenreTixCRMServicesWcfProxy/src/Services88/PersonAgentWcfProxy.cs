@@ -14,7 +14,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
 {
     /// <summary>Agent for managing person objects. Provides properties for individual
     /// persons as well as the relation between persons and contacts.</summary>
-    [AgentRemote(typeof(IPersonAgent), ServiceAgentVersion.Version88)]
+    [AgentRemote(typeof(IPersonAgent), ServiceAgentVersion.Services88)]
     public class PersonAgentWcfProxy : SoWcfClient<IWcfPersonService>, IPersonAgent
     {
         /// <summary>Creates a new default ConsentPerson object containing default

@@ -9,7 +9,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
     /// Each method fills a request in the first delegate, sends it in the second and converts the
     /// reply back to client types.
     /// </summary>
-    [AgentRemote(typeof(IPhoneListAgent), ServiceAgentVersion.Version880001)]
+    [AgentRemote(typeof(IPhoneListAgent), ServiceAgentVersion.Services88)]
     public class PhoneListAgentWcfProxy : SoWcfClient<IWcfPhoneListService>, IPhoneListAgent
     {
         public PhoneListItem[] Search(string searchString)

@@ -13,7 +13,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
     /// Each call follows the same pattern: fill the request, invoke the matching service operation,
     /// then convert the Response member if one is returned.
     /// </summary>
-    [AgentRemote(typeof(IPocketAgent), ServiceAgentVersion.Version880001)]
+    [AgentRemote(typeof(IPocketAgent), ServiceAgentVersion.Services88)]
     public class PocketAgentWcfProxy : SoWcfClient<IWcfPocketService>, IPocketAgent
     {
         public PocketStartupData GetPocketStartupData(string[] tables, DateTime currentClientTime)

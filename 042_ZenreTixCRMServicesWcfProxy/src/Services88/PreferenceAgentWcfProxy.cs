@@ -10,7 +10,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
     /// service version V88. Wire types, request classes and converters must all come from the
     /// Services88 namespaces, or the messages will not match that service version.
     /// </summary>
-    [AgentRemote(typeof(IPreferenceAgent), ServiceAgentVersion.V88)]
+    [AgentRemote(typeof(IPreferenceAgent), ServiceAgentVersion.Services88)]
     public class PreferenceAgentWcfProxy : SoWcfClient<IWcfPreferenceService>, IPreferenceAgent
     {
         public Preference CreateDefaultPreference()

@@ -3,7 +3,7 @@ using ZenreTix.Services88.Wcf;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services88
 {
-    [AgentRemote(typeof(IPreviewsAgent), ServiceAgentVersion.Version88)]
+    [AgentRemote(typeof(IPreviewsAgent), ServiceAgentVersion.Services88)]
     public class PreviewsAgentWcfProxy : SoWcfClient<IWcfPreviewsService>, IPreviewsAgent
     {
 

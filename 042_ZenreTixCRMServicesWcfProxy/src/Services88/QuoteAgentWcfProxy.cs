@@ -18,7 +18,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
     /// below is a Services88 one, so the request and reply types used here must stay in step with
     /// that version of the service contract.
     /// </summary>
-    [AgentRemote(typeof(IQuoteAgent), ServiceAgentVersion.v88)]
+    [AgentRemote(typeof(IQuoteAgent), ServiceAgentVersion.Services88)]
     public class QuoteAgentWcfProxy : ZenreTix.CRM.Services.SoWcfClient<IWcfQuoteService>, IQuoteAgent
     {
 

@@ -8,7 +8,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88 {
 
     //---------------------------------------------------------------------------//
     //---------------------------------------------------------------------------//
-    [AgentRemote(typeof(IRelationAgent), ServiceAgentVersion.v88)]
+    [AgentRemote(typeof(IRelationAgent), ServiceAgentVersion.Services88)]
     public class RelationAgentWcfProxy : SoWcfClient<IWcfRelationService> , IRelationAgent {
         
         //---------------------------------------------------------------------------//

@@ -5,7 +5,7 @@ using ZenreTix.Services88.Converters;
 namespace ZenreTix.CRM.Services.WcfProxy.Services88 {
     //---------------------------------------------------------------------------//
     //---------------------------------------------------------------------------//
-    [AgentRemote(typeof(IReplicationAgent), ServiceAgentVersion.v88)]
+    [AgentRemote(typeof(IReplicationAgent), ServiceAgentVersion.Services88)]
     public class ReplicationAgentWcfProxy : SoWcfClient<IWcfReplicationService>, IReplicationAgent {
 
         //---------------------------------------------------------------------------//

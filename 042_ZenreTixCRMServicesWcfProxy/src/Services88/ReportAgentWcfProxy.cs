@@ -15,7 +15,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
     /// <remarks>
     /// Use the <c>ZenreTix.CRM.Services.Reflection.AgentRemoteAttribute</c> to override this type in the future.
     /// </remarks>
-    [AgentRemote(typeof(IReportAgent), ServiceAgentVersion.Version88)]
+    [AgentRemote(typeof(IReportAgent), ServiceAgentVersion.Services88)]
     public class ReportAgentWcfProxy : SoWcfClient<IWcfReportService>, IReportAgent
     {
 

@@ -13,7 +13,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
     /// <remarks>
     /// Use the <c>ZenreTix.CRM.Services.Reflection.AgentRemoteAttribute</c> to override this type in the future.
     /// </remarks>
-    [AgentRemote(typeof(IResourceAgent), ServiceAgentVersion.Version88)]
+    [AgentRemote(typeof(IResourceAgent), ServiceAgentVersion.Services88)]
     public class ResourceAgentWcfProxy : SoWcfClient<IWcfResourceService>, IResourceAgent
     {
         /// <summary>

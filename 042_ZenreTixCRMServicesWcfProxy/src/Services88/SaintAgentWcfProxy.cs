@@ -11,7 +11,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
     /// goes through Execute, which builds the WCF request, lets onPrepare fill it, and returns the
     /// typed response that onExecute gets from the service.
     /// </summary>
-    [AgentRemote(typeof(ISaintAgent), ServiceAgentVersion.V88)]
+    [AgentRemote(typeof(ISaintAgent), ServiceAgentVersion.Services88)]
     public class SaintAgentWcfProxy : SoWcfClient<Wcf.IWcfSaintService>, ISaintAgent
     {
         #region Generated Code

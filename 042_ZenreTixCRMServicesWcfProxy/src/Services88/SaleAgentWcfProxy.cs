@@ -13,7 +13,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
     /// v88; every operation here is a single call through the inherited Execute on the
     /// IWcfSaleService contract.
     /// </summary>
-    [AgentRemote(typeof(ISaleAgent), ServiceAgentVersion.v88)]
+    [AgentRemote(typeof(ISaleAgent), ServiceAgentVersion.Services88)]
     public class SaleAgentWcfProxy : SoWcfClient<IWcfSaleService>, ISaleAgent
     {
         /// <summary>

@@ -17,7 +17,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
     /// converters must stay on the Services88 format; pairing it with another version's converters
     /// would send data the service does not expect.
     /// </summary>
-    [AgentRemote(typeof (ISelectionAgent), ServiceAgentVersion.v88)]
+    [AgentRemote(typeof (ISelectionAgent), ServiceAgentVersion.Services88)]
 	public class SelectionAgentWcfProxy : SoWcfClient<IWcfSelectionService>, ISelectionAgent
 	{
 		/// <summary>

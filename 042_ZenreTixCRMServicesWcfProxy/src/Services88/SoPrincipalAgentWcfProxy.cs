@@ -11,7 +11,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
 	/// <summary>
 	/// Marks this class as the Version88 remote implementation of ISoPrincipalService.
 	/// </summary>
-	[AgentRemote( typeof(ISoPrincipalService ), ServiceAgentVersion.Version88 )]
+	[AgentRemote( typeof(ISoPrincipalService ), ServiceAgentVersion.Services88 )]
 	public class SoPrincipalAgentWcfProxy : SoWcfClient<IWcfSoPrincipalService>, ISoPrincipalService
 	{
         #region SoPrincipalService

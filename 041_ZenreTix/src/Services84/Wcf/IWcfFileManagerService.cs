@@ -8,30 +8,30 @@ namespace ZenreTix.Services84.Wcf
     public interface IWcfFileManagerService
     {
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services84.Wcf.WcfFileManagerService.CreateFileResponse CreateFile(ZenreTix.Services84.Wcf.WcfFileManagerService.CreateFileRequest request);
+        ZenreTix.Services84.Wcf.WcfFileManager.CreateFileResponse CreateFile(ZenreTix.Services84.Wcf.WcfFileManager.CreateFileRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services84.Wcf.WcfFileManagerService.ReadFileResponse ReadFile(ZenreTix.Services84.Wcf.WcfFileManagerService.ReadFileRequest request);
+        ZenreTix.Services84.Wcf.WcfFileManager.ReadFileResponse ReadFile(ZenreTix.Services84.Wcf.WcfFileManager.ReadFileRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services84.Wcf.WcfFileManagerService.WriteFileResponse WriteFile(ZenreTix.Services84.Wcf.WcfFileManagerService.WriteFileRequest request);
+        ZenreTix.Services84.Wcf.WcfFileManager.WriteFileResponse WriteFile(ZenreTix.Services84.Wcf.WcfFileManager.WriteFileRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services84.Wcf.WcfFileManagerService.BeginReadFilePartResponse BeginReadFilePart(ZenreTix.Services84.Wcf.WcfFileManagerService.BeginReadFilePartRequest request);
+        ZenreTix.Services84.Wcf.WcfFileManager.BeginReadFilePartResponse BeginReadFilePart(ZenreTix.Services84.Wcf.WcfFileManager.BeginReadFilePartRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services84.Wcf.WcfFileManagerService.ReadFilePartResponse ReadFilePart(ZenreTix.Services84.Wcf.WcfFileManagerService.ReadFilePartRequest request);
+        ZenreTix.Services84.Wcf.WcfFileManager.ReadFilePartResponse ReadFilePart(ZenreTix.Services84.Wcf.WcfFileManager.ReadFilePartRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services84.Wcf.WcfFileManagerService.EndReadFilePartResponse EndReadFilePart(ZenreTix.Services84.Wcf.WcfFileManagerService.EndReadFilePartRequest request);
+        ZenreTix.Services84.Wcf.WcfFileManager.EndReadFilePartResponse EndReadFilePart(ZenreTix.Services84.Wcf.WcfFileManager.EndReadFilePartRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services84.Wcf.WcfFileManagerService.BeginWriteFilePartResponse BeginWriteFilePart(ZenreTix.Services84.Wcf.WcfFileManagerService.BeginWriteFilePartRequest request);
+        ZenreTix.Services84.Wcf.WcfFileManager.BeginWriteFilePartResponse BeginWriteFilePart(ZenreTix.Services84.Wcf.WcfFileManager.BeginWriteFilePartRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services84.Wcf.WcfFileManagerService.WriteFilePartResponse WriteFilePart(ZenreTix.Services84.Wcf.WcfFileManagerService.WriteFilePartRequest request);
+        ZenreTix.Services84.Wcf.WcfFileManager.WriteFilePartResponse WriteFilePart(ZenreTix.Services84.Wcf.WcfFileManager.WriteFilePartRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services84.Wcf.WcfFileManagerService.EndWriteFilePartResponse EndWriteFilePart(ZenreTix.Services84.Wcf.WcfFileManagerService.EndWriteFilePartRequest request);
+        ZenreTix.Services84.Wcf.WcfFileManager.EndWriteFilePartResponse EndWriteFilePart(ZenreTix.Services84.Wcf.WcfFileManager.EndWriteFilePartRequest request);
     }
 }

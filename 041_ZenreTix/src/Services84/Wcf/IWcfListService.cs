@@ -83,6 +83,90 @@ namespace ZenreTix.Services84.Wcf
         ZenreTix.Services84.Wcf.WcfListService.GetLocalizedTextsResponse GetLocalizedTexts(ZenreTix.Services84.Wcf.WcfListService.GetLocalizedTextsRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services84.Wcf.WcfListService.GetLocalizedTextsByLanguageIdResponse GetLocalizedTextsByLanguageId(ZenreTix.Services84.Wcf.WcfListService.GetLocalizedTextsByLanguageIdRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services84.Wcf.WcfListService.GetLocalizedTextsByTypeResponse GetLocalizedTextsByType(ZenreTix.Services84.Wcf.WcfListService.GetLocalizedTextsByTypeRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services84.Wcf.WcfListService.GetMrMrsResponse GetMrMrs(ZenreTix.Services84.Wcf.WcfListService.GetMrMrsRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services84.Wcf.WcfListService.GetMrMrsListResponse GetMrMrsList(ZenreTix.Services84.Wcf.WcfListService.GetMrMrsListRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services84.Wcf.WcfListService.GetMrMrsesResponse GetMrMrses(ZenreTix.Services84.Wcf.WcfListService.GetMrMrsesRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services84.Wcf.WcfListService.GetPositionResponse GetPosition(ZenreTix.Services84.Wcf.WcfListService.GetPositionRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services84.Wcf.WcfListService.GetPositionListResponse GetPositionList(ZenreTix.Services84.Wcf.WcfListService.GetPositionListRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services84.Wcf.WcfListService.GetPositionsResponse GetPositions(ZenreTix.Services84.Wcf.WcfListService.GetPositionsRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services84.Wcf.WcfListService.GetPriorityResponse GetPriority(ZenreTix.Services84.Wcf.WcfListService.GetPriorityRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services84.Wcf.WcfListService.GetPriorityListResponse GetPriorityList(ZenreTix.Services84.Wcf.WcfListService.GetPriorityListRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services84.Wcf.WcfListService.GetPrioritiesResponse GetPriorities(ZenreTix.Services84.Wcf.WcfListService.GetPrioritiesRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services84.Wcf.WcfListService.GetProductCategoryResponse GetProductCategory(ZenreTix.Services84.Wcf.WcfListService.GetProductCategoryRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services84.Wcf.WcfListService.GetProductCategoriesResponse GetProductCategories(ZenreTix.Services84.Wcf.WcfListService.GetProductCategoriesRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services84.Wcf.WcfListService.GetProductFamilyResponse GetProductFamily(ZenreTix.Services84.Wcf.WcfListService.GetProductFamilyRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services84.Wcf.WcfListService.GetProductFamiliesResponse GetProductFamilies(ZenreTix.Services84.Wcf.WcfListService.GetProductFamiliesRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services84.Wcf.WcfListService.GetProductTypeResponse GetProductType(ZenreTix.Services84.Wcf.WcfListService.GetProductTypeRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services84.Wcf.WcfListService.GetProductTypesResponse GetProductTypes(ZenreTix.Services84.Wcf.WcfListService.GetProductTypesRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services84.Wcf.WcfListService.GetProjectStatusResponse GetProjectStatus(ZenreTix.Services84.Wcf.WcfListService.GetProjectStatusRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services84.Wcf.WcfListService.DeleteProjectStatusResponse DeleteProjectStatus(ZenreTix.Services84.Wcf.WcfListService.DeleteProjectStatusRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services84.Wcf.WcfListService.GetProjectStatusListResponse GetProjectStatusList(ZenreTix.Services84.Wcf.WcfListService.GetProjectStatusListRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services84.Wcf.WcfListService.GetProjectStatusesResponse GetProjectStatuses(ZenreTix.Services84.Wcf.WcfListService.GetProjectStatusesRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services84.Wcf.WcfListService.GetProjectTypeResponse GetProjectType(ZenreTix.Services84.Wcf.WcfListService.GetProjectTypeRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services84.Wcf.WcfListService.GetProjectTypeEntityResponse GetProjectTypeEntity(ZenreTix.Services84.Wcf.WcfListService.GetProjectTypeEntityRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services84.Wcf.WcfListService.GetProjectTypeListResponse GetProjectTypeList(ZenreTix.Services84.Wcf.WcfListService.GetProjectTypeListRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services84.Wcf.WcfListService.GetProjectTypesResponse GetProjectTypes(ZenreTix.Services84.Wcf.WcfListService.GetProjectTypesRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services84.Wcf.WcfListService.GetRatingResponse GetRating(ZenreTix.Services84.Wcf.WcfListService.GetRatingRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services84.Wcf.WcfListService.GetRatingListResponse GetRatingList(ZenreTix.Services84.Wcf.WcfListService.GetRatingListRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services84.Wcf.WcfListService.GetRatingsResponse GetRatings(ZenreTix.Services84.Wcf.WcfListService.GetRatingsRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
         ZenreTix.Services84.Wcf.WcfListService.GetAllTasksResponse GetAllTasks(ZenreTix.Services84.Wcf.WcfListService.GetAllTasksRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]

@@ -130,6 +130,146 @@ namespace ZenreTix.Services84.Wcf
             return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetLocalizedTextsResponse { Response = agent.GetLocalizedTexts() });
         }
 
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetLocalizedTextsByLanguageIdResponse GetLocalizedTextsByLanguageId(global::ZenreTix.Services84.Wcf.WcfListService.GetLocalizedTextsByLanguageIdRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetLocalizedTextsByLanguageIdResponse { Response = agent.GetLocalizedTextsByLanguageId(request.LanguageId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetLocalizedTextsByTypeResponse GetLocalizedTextsByType(global::ZenreTix.Services84.Wcf.WcfListService.GetLocalizedTextsByTypeRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetLocalizedTextsByTypeResponse { Response = agent.GetLocalizedTextsByType(request.TextTypes) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetMrMrsResponse GetMrMrs(global::ZenreTix.Services84.Wcf.WcfListService.GetMrMrsRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetMrMrsResponse { Response = agent.GetMrMrs(request.MrMrsId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetMrMrsListResponse GetMrMrsList(global::ZenreTix.Services84.Wcf.WcfListService.GetMrMrsListRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetMrMrsListResponse { Response = agent.GetMrMrsList(request.MrMrsIds) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetMrMrsesResponse GetMrMrses(global::ZenreTix.Services84.Wcf.WcfListService.GetMrMrsesRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetMrMrsesResponse { Response = agent.GetMrMrses() });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetPositionResponse GetPosition(global::ZenreTix.Services84.Wcf.WcfListService.GetPositionRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetPositionResponse { Response = agent.GetPosition(request.PositionId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetPositionListResponse GetPositionList(global::ZenreTix.Services84.Wcf.WcfListService.GetPositionListRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetPositionListResponse { Response = agent.GetPositionList(request.PositionIds) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetPositionsResponse GetPositions(global::ZenreTix.Services84.Wcf.WcfListService.GetPositionsRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetPositionsResponse { Response = agent.GetPositions() });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetPriorityResponse GetPriority(global::ZenreTix.Services84.Wcf.WcfListService.GetPriorityRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetPriorityResponse { Response = agent.GetPriority(request.PriorityId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetPriorityListResponse GetPriorityList(global::ZenreTix.Services84.Wcf.WcfListService.GetPriorityListRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetPriorityListResponse { Response = agent.GetPriorityList(request.PriorityIds) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetPrioritiesResponse GetPriorities(global::ZenreTix.Services84.Wcf.WcfListService.GetPrioritiesRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetPrioritiesResponse { Response = agent.GetPriorities() });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetProductCategoryResponse GetProductCategory(global::ZenreTix.Services84.Wcf.WcfListService.GetProductCategoryRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetProductCategoryResponse { Response = agent.GetProductCategory(request.ProductCategoryId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetProductCategoriesResponse GetProductCategories(global::ZenreTix.Services84.Wcf.WcfListService.GetProductCategoriesRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetProductCategoriesResponse { Response = agent.GetProductCategories() });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetProductFamilyResponse GetProductFamily(global::ZenreTix.Services84.Wcf.WcfListService.GetProductFamilyRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetProductFamilyResponse { Response = agent.GetProductFamily(request.ProductFamilyId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetProductFamiliesResponse GetProductFamilies(global::ZenreTix.Services84.Wcf.WcfListService.GetProductFamiliesRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetProductFamiliesResponse { Response = agent.GetProductFamilies() });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetProductTypeResponse GetProductType(global::ZenreTix.Services84.Wcf.WcfListService.GetProductTypeRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetProductTypeResponse { Response = agent.GetProductType(request.ProductTypeId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetProductTypesResponse GetProductTypes(global::ZenreTix.Services84.Wcf.WcfListService.GetProductTypesRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetProductTypesResponse { Response = agent.GetProductTypes() });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetProjectStatusResponse GetProjectStatus(global::ZenreTix.Services84.Wcf.WcfListService.GetProjectStatusRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetProjectStatusResponse { Response = agent.GetProjectStatus(request.ProjectStatusId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.DeleteProjectStatusResponse DeleteProjectStatus(global::ZenreTix.Services84.Wcf.WcfListService.DeleteProjectStatusRequest request)
+        {
+            return Execute(request, agent => { agent.DeleteProjectStatus(request.ProjectStatusId); return new global::ZenreTix.Services84.Wcf.WcfListService.DeleteProjectStatusResponse(); });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetProjectStatusListResponse GetProjectStatusList(global::ZenreTix.Services84.Wcf.WcfListService.GetProjectStatusListRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetProjectStatusListResponse { Response = agent.GetProjectStatusList(request.ProjectStatusIds) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetProjectStatusesResponse GetProjectStatuses(global::ZenreTix.Services84.Wcf.WcfListService.GetProjectStatusesRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetProjectStatusesResponse { Response = agent.GetProjectStatuses() });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetProjectTypeResponse GetProjectType(global::ZenreTix.Services84.Wcf.WcfListService.GetProjectTypeRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetProjectTypeResponse { Response = agent.GetProjectType(request.ProjectTypeId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetProjectTypeEntityResponse GetProjectTypeEntity(global::ZenreTix.Services84.Wcf.WcfListService.GetProjectTypeEntityRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetProjectTypeEntityResponse { Response = agent.GetProjectTypeEntity(request.ProjectTypeEntityId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetProjectTypeListResponse GetProjectTypeList(global::ZenreTix.Services84.Wcf.WcfListService.GetProjectTypeListRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetProjectTypeListResponse { Response = agent.GetProjectTypeList(request.ProjectTypeIds) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetProjectTypesResponse GetProjectTypes(global::ZenreTix.Services84.Wcf.WcfListService.GetProjectTypesRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetProjectTypesResponse { Response = agent.GetProjectTypes() });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetRatingResponse GetRating(global::ZenreTix.Services84.Wcf.WcfListService.GetRatingRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetRatingResponse { Response = agent.GetRating(request.RatingId) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetRatingListResponse GetRatingList(global::ZenreTix.Services84.Wcf.WcfListService.GetRatingListRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetRatingListResponse { Response = agent.GetRatingList(request.RatingIds) });
+        }
+
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetRatingsResponse GetRatings(global::ZenreTix.Services84.Wcf.WcfListService.GetRatingsRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetRatingsResponse { Response = agent.GetRatings() });
+        }
+
         public global::ZenreTix.Services84.Wcf.WcfListService.GetAllTasksResponse GetAllTasks(global::ZenreTix.Services84.Wcf.WcfListService.GetAllTasksRequest request)
         {
             return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetAllTasksResponse { Response = agent.GetAllTasks(request.IncludeDeleted) });

@@ -128,7 +128,7 @@ namespace ZenreTix.Services84.Wcf
 	/// 
 	/// Use this message contract for operations such as, GetSystemInfo or AuthenticateImplicit.
 	/// </summary>
-	[MessageContract(WrapperName = "SoRequest", WrapperNamespace = NamespaceConstants.Services84, IsWrapped = true)]
+	[MessageContract(WrapperName = "SoRequest", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]
 	public class SoWcfRequest
 	{
 		/// <summary>
@@ -137,7 +137,7 @@ namespace ZenreTix.Services84.Wcf
 		/// arbitrary application, so a application needs to have a token to be able to obtain a session id from the 
 		/// login process.
 		/// </summary>
-		[MessageHeader(Namespace = NamespaceConstants.Services84, MustUnderstand = false)]
+		[MessageHeader(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", MustUnderstand = false)]
 		public string ApplicationToken;
 	}
 	#endregion
@@ -167,7 +167,7 @@ namespace ZenreTix.Services84.Wcf
 	/// </soap:Envelope>
     /// ]]>
 	/// </summary>
-	[DataContract(Name = "SoCredentials", Namespace = ZenreTix.Services84.Services84)]
+	[DataContract(Name = "SoCredentials", Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84")]
 	public class SoCredentialsHeader
 	{
 		/// <summary>
@@ -197,33 +197,33 @@ namespace ZenreTix.Services84.Wcf
 	/// All services operations must have a response that derives from this class so that 
 	/// soap messages will have a standard format.
 	/// </summary>
-	[MessageContract(WrapperName = "SoResponse", WrapperNamespace = NamespaceConstants.Services84, IsWrapped = true)]
+	[MessageContract(WrapperName = "SoResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]
 	public abstract class SoWcfResponse
 	{
 		/// <summary>
 		/// TimeZoneHeader with encoded timezone
 		/// </summary>
-		[MessageHeader(Namespace = NamespaceConstants.Services84, MustUnderstand = false)]
+		[MessageHeader(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", MustUnderstand = false)]
 		public SoTimeZoneHeader TimeZone;
 
 		/// <summary>
 		/// True if soap service operation succeeded, false indicates that there were errors.
 		/// </summary>
-		[MessageHeader(Namespace = NamespaceConstants.Services84, MustUnderstand = false)]
+		[MessageHeader(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", MustUnderstand = false)]
 		public bool Succeeded;
 
 		/// <summary>
 		/// If a soap service operation fails, exception info will be enabled in this custom 
 		/// exception info class type
 		/// </summary>
-		[MessageHeader(Namespace = NamespaceConstants.Services84, MustUnderstand = false)]
+		[MessageHeader(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", MustUnderstand = false)]
 		public SoExceptionInfo ExceptionInfo;
 
 		/// <summary>
 		/// Optional container for passing additional webservice request data back, 
 		/// not bound to the main data contract type of a soap service operation
 		/// </summary>
-		[MessageHeader(Namespace = NamespaceConstants.Services84, MustUnderstand = false)]
+		[MessageHeader(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", MustUnderstand = false)]
 		public SoExtraInfo ExtraInfo;
 
         /// <summary>
@@ -275,19 +275,19 @@ namespace ZenreTix.Services84.Wcf
 	/// <summary>
 	/// Baseclass to be used for all operations that requires a authenticated user performing the request.
 	/// </summary>
-	[MessageContract(WrapperName = "SoAuthenticatedRequest", WrapperNamespace = NamespaceConstants.Services84, IsWrapped = true)]
+	[MessageContract(WrapperName = "SoAuthenticatedRequest", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]
 	public abstract class SoWcfAuthenticatedRequest : SoWcfRequest
 	{
 		/// <summary>
 		/// Contains the SessionId of the current user (a.k.a the ticket).
 		/// </summary>
-		[MessageHeader(Namespace = NamespaceConstants.Services84, MustUnderstand = false)]
+		[MessageHeader(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", MustUnderstand = false)]
 		public SoCredentialsHeader Credentials;
 
 		/// <summary>
 		/// Container for client Timezone info
 		/// </summary>
-		[MessageHeader(Namespace = NamespaceConstants.Services84, MustUnderstand = false)]
+		[MessageHeader(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", MustUnderstand = false)]
 		public SoTimeZoneHeader TimeZone;
         
         public SoWcfAuthenticatedRequest()
@@ -353,7 +353,7 @@ namespace ZenreTix.Services84.Wcf
     /// </soap:Envelope>
     /// ]]>
 	/// </summary>
-	[DataContract(Name = "SoTimeZone", Namespace = ZenreTix.Services84.Services84)]
+	[DataContract(Name = "SoTimeZone", Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84")]
 	public class SoTimeZoneHeader
 	{
 		/// <summary>

@@ -75,6 +75,11 @@ namespace ZenreTix.Services85.Wcf
             return Execute(request, agent => new global::ZenreTix.Services85.Wcf.WcfPreferenceService.GetNetServicesStatusUrlResponse { Response = agent.GetNetServicesStatusUrl() });
         }
 
+        public global::ZenreTix.Services85.Wcf.WcfPreferenceService.UpdateNetServicesStatusResponse UpdateNetServicesStatus(global::ZenreTix.Services85.Wcf.WcfPreferenceService.UpdateNetServicesStatusRequest request)
+        {
+            return Execute(request, agent => { agent.UpdateNetServicesStatus(request.XmlOrJson); return new global::ZenreTix.Services85.Wcf.WcfPreferenceService.UpdateNetServicesStatusResponse(); });
+        }
+
         public global::ZenreTix.Services85.Wcf.WcfPreferenceService.GetPreferenceDescriptionResponse GetPreferenceDescription(global::ZenreTix.Services85.Wcf.WcfPreferenceService.GetPreferenceDescriptionRequest request)
         {
             return Execute(request, agent => new global::ZenreTix.Services85.Wcf.WcfPreferenceService.GetPreferenceDescriptionResponse { Response = agent.GetPreferenceDescription(request.PreferenceDescriptionId) });

@@ -5,6 +5,16 @@ namespace ZenreTix.Services87.Wcf
     /// </summary>
     public class ArchiveService : SoWcfService<ZenreTix.Services87.ArchiveAgent>, IWcfArchiveService
     {
+        public global::ZenreTix.Services87.Wcf.WcfArchiveService.CreateDefaultArchiveListResultResponse CreateDefaultArchiveListResult(global::ZenreTix.Services87.Wcf.WcfArchiveService.CreateDefaultArchiveListResultRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfArchiveService.CreateDefaultArchiveListResultResponse { Response = agent.CreateDefaultArchiveListResult() });
+        }
+
+        public global::ZenreTix.Services87.Wcf.WcfArchiveService.GetActivityFilterResponse GetActivityFilter(global::ZenreTix.Services87.Wcf.WcfArchiveService.GetActivityFilterRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfArchiveService.GetActivityFilterResponse { Response = agent.GetActivityFilter() });
+        }
+
         public global::ZenreTix.Services87.Wcf.WcfArchiveService.SetActivityFilterResponse SetActivityFilter(global::ZenreTix.Services87.Wcf.WcfArchiveService.SetActivityFilterRequest request)
         {
             return Execute(request, agent => { agent.SetActivityFilter(request.ActivityFilter); return new global::ZenreTix.Services87.Wcf.WcfArchiveService.SetActivityFilterResponse(); });
@@ -13,6 +23,16 @@ namespace ZenreTix.Services87.Wcf
         public global::ZenreTix.Services87.Wcf.WcfArchiveService.GetGroupAssociateIdsResponse GetGroupAssociateIds(global::ZenreTix.Services87.Wcf.WcfArchiveService.GetGroupAssociateIdsRequest request)
         {
             return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfArchiveService.GetGroupAssociateIdsResponse { Response = agent.GetGroupAssociateIds(request.GroupIds) });
+        }
+
+        public global::ZenreTix.Services87.Wcf.WcfArchiveService.GetArchiveConfigurationResponse GetArchiveConfiguration(global::ZenreTix.Services87.Wcf.WcfArchiveService.GetArchiveConfigurationRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfArchiveService.GetArchiveConfigurationResponse { Response = agent.GetArchiveConfiguration(request.GuiName, request.ProviderName) });
+        }
+
+        public global::ZenreTix.Services87.Wcf.WcfArchiveService.GetArchiveConfigurationWithContextResponse GetArchiveConfigurationWithContext(global::ZenreTix.Services87.Wcf.WcfArchiveService.GetArchiveConfigurationWithContextRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfArchiveService.GetArchiveConfigurationWithContextResponse { Response = agent.GetArchiveConfigurationWithContext(request.GuiName, request.ProviderName, request.Context) });
         }
 
         public global::ZenreTix.Services87.Wcf.WcfArchiveService.SetColumnWidthsResponse SetColumnWidths(global::ZenreTix.Services87.Wcf.WcfArchiveService.SetColumnWidthsRequest request)

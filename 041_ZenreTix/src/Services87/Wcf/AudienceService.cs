@@ -75,6 +75,26 @@ namespace ZenreTix.Services87.Wcf
             return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfAudienceService.GetConfigParametersOnPersonResponse { Response = agent.GetConfigParametersOnPerson(request.PersonId) });
         }
 
+        public global::ZenreTix.Services87.Wcf.WcfAudienceService.GetAudienceLayoutEntityResponse GetAudienceLayoutEntity(global::ZenreTix.Services87.Wcf.WcfAudienceService.GetAudienceLayoutEntityRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfAudienceService.GetAudienceLayoutEntityResponse { Response = agent.GetAudienceLayoutEntity(request.AudienceLayoutEntityId) });
+        }
+
+        public global::ZenreTix.Services87.Wcf.WcfAudienceService.GetAudienceLayoutByNameResponse GetAudienceLayoutByName(global::ZenreTix.Services87.Wcf.WcfAudienceService.GetAudienceLayoutByNameRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfAudienceService.GetAudienceLayoutByNameResponse { Response = agent.GetAudienceLayoutByName(request.LayoutName) });
+        }
+
+        public global::ZenreTix.Services87.Wcf.WcfAudienceService.GetMyAudienceLayoutResponse GetMyAudienceLayout(global::ZenreTix.Services87.Wcf.WcfAudienceService.GetMyAudienceLayoutRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfAudienceService.GetMyAudienceLayoutResponse { Response = agent.GetMyAudienceLayout() });
+        }
+
+        public global::ZenreTix.Services87.Wcf.WcfAudienceService.GetAudienceLayoutOnPersonResponse GetAudienceLayoutOnPerson(global::ZenreTix.Services87.Wcf.WcfAudienceService.GetAudienceLayoutOnPersonRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfAudienceService.GetAudienceLayoutOnPersonResponse { Response = agent.GetAudienceLayoutOnPerson(request.PersonId) });
+        }
+
         public global::ZenreTix.Services87.Wcf.WcfAudienceService.GetDefaultProjectImageResponse GetDefaultProjectImage(global::ZenreTix.Services87.Wcf.WcfAudienceService.GetDefaultProjectImageRequest request)
         {
             return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfAudienceService.GetDefaultProjectImageResponse { Response = agent.GetDefaultProjectImage(request.LayoutName) });

@@ -35,9 +35,9 @@ namespace ZenreTix.Services87.Wcf
             return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfContactService.GetContactEntityResponse { Response = agent.GetContactEntity(request.ContactEntityId) });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfContactService.UndeleteResponse Undelete(global::ZenreTix.Services87.Wcf.WcfContactService.UndeleteRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfPersonService.UndeleteResponse Undelete(global::ZenreTix.Services87.Wcf.WcfContactService.UndeleteRequest request)
         {
-            return Execute(request, agent => { agent.Undelete(request.Id); return new global::ZenreTix.Services87.Wcf.WcfContactService.UndeleteResponse(); });
+            return Execute(request, agent => { agent.Undelete(request.Id); return new global::ZenreTix.Services87.Wcf.WcfPersonService.UndeleteResponse(); });
         }
 
         public global::ZenreTix.Services87.Wcf.WcfContactService.GetPersonsResponse GetPersons(global::ZenreTix.Services87.Wcf.WcfContactService.GetPersonsRequest request)
@@ -60,19 +60,19 @@ namespace ZenreTix.Services87.Wcf
             return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfContactService.GetMyBizCardResponse { Response = agent.GetMyBizCard() });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfContactService.ChangeCountryResponse ChangeCountry(global::ZenreTix.Services87.Wcf.WcfContactService.ChangeCountryRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfPersonService.ChangeCountryResponse ChangeCountry(global::ZenreTix.Services87.Wcf.WcfContactService.ChangeCountryRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfContactService.ChangeCountryResponse { Response = agent.ChangeCountry(request.ContactEntity, request.ToCountryId) });
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfPersonService.ChangeCountryResponse { Response = agent.ChangeCountry(request.ContactEntity, request.ToCountryId) });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfContactService.GetAddressResponse GetAddress(global::ZenreTix.Services87.Wcf.WcfContactService.GetAddressRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfPersonService.GetAddressResponse GetAddress(global::ZenreTix.Services87.Wcf.WcfContactService.GetAddressRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfContactService.GetAddressResponse { Response = agent.GetAddress(request.ContactId) });
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfPersonService.GetAddressResponse { Response = agent.GetAddress(request.ContactId) });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfContactService.GetAddressByCountryResponse GetAddressByCountry(global::ZenreTix.Services87.Wcf.WcfContactService.GetAddressByCountryRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfPersonService.GetAddressByCountryResponse GetAddressByCountry(global::ZenreTix.Services87.Wcf.WcfContactService.GetAddressByCountryRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfContactService.GetAddressByCountryResponse { Response = agent.GetAddressByCountry(request.ContactId, request.CountryId) });
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfPersonService.GetAddressByCountryResponse { Response = agent.GetAddressByCountry(request.ContactId, request.CountryId) });
         }
 
         public global::ZenreTix.Services87.Wcf.WcfContactService.AddPersonResponse AddPerson(global::ZenreTix.Services87.Wcf.WcfContactService.AddPersonRequest request)
@@ -100,9 +100,9 @@ namespace ZenreTix.Services87.Wcf
             return Execute(request, agent => { agent.SetDuplicateRulesStatus(request.Rules); return new global::ZenreTix.Services87.Wcf.WcfContactService.SetDuplicateRulesStatusResponse(); });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfContactService.MergeResponse Merge(global::ZenreTix.Services87.Wcf.WcfContactService.MergeRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfProjectService.MergeResponse Merge(global::ZenreTix.Services87.Wcf.WcfContactService.MergeRequest request)
         {
-            return Execute(request, agent => { agent.Merge(request.SourceContactId, request.DestinationContactId, request.MergeIdenticalPersons, request.ReplaceEmptyFieldsOnDestination); return new global::ZenreTix.Services87.Wcf.WcfContactService.MergeResponse(); });
+            return Execute(request, agent => { agent.Merge(request.SourceContactId, request.DestinationContactId, request.MergeIdenticalPersons, request.ReplaceEmptyFieldsOnDestination); return new global::ZenreTix.Services87.Wcf.WcfProjectService.MergeResponse(); });
         }
 
         public global::ZenreTix.Services87.Wcf.WcfContactService.CopyResponse Copy(global::ZenreTix.Services87.Wcf.WcfContactService.CopyRequest request)

@@ -200,12 +200,12 @@ namespace ZenreTix.Services87.Wcf
             return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfDocumentService.GetVersionListResponse { Response = agent.GetVersionList(request.DocumentId) });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfDocumentService.GetPluginListResponse GetPluginList(global::ZenreTix.Services87.Wcf.WcfDocumentService.GetPluginListRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfDocumentService.GetPluginListResponse GetPluginList(global::ZenreTix.Services87.Wcf.WcfListService.GetPluginListRequest request)
         {
             return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfDocumentService.GetPluginListResponse { Response = agent.GetPluginList() });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfDocumentService.GetPluginCapabilitiesResponse GetPluginCapabilities(global::ZenreTix.Services87.Wcf.WcfDocumentService.GetPluginCapabilitiesRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfDocumentService.GetPluginCapabilitiesResponse GetPluginCapabilities(global::ZenreTix.Services87.Wcf.WcfListService.GetPluginCapabilitiesRequest request)
         {
             return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfDocumentService.GetPluginCapabilitiesResponse { Response = agent.GetPluginCapabilities(request.PluginId) });
         }
@@ -230,7 +230,7 @@ namespace ZenreTix.Services87.Wcf
             return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfDocumentService.CreateDefaultDocumentEntityFromSuggestionResponse { Response = agent.CreateDefaultDocumentEntityFromSuggestion(request.SuggestedDocumentId) });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfDocumentService.SaveDocumentTemplateStreamResponse SaveDocumentTemplateStream(global::ZenreTix.Services87.Wcf.WcfDocumentService.SaveDocumentTemplateStreamRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfDocumentService.SaveDocumentTemplateStreamResponse SaveDocumentTemplateStream(global::ZenreTix.Services87.Wcf.WcfListService.SaveDocumentTemplateStreamRequest request)
         {
             return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfDocumentService.SaveDocumentTemplateStreamResponse { Response = agent.SaveDocumentTemplateStream(request.DocumentTemplateId, request.Content, request.LanguageCode, request.PluginId) });
         }

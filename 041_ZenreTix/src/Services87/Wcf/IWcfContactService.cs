@@ -26,7 +26,7 @@ namespace ZenreTix.Services87.Wcf
         ZenreTix.Services87.Wcf.WcfContactService.GetContactEntityResponse GetContactEntity(ZenreTix.Services87.Wcf.WcfContactService.GetContactEntityRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfContactService.UndeleteResponse Undelete(ZenreTix.Services87.Wcf.WcfContactService.UndeleteRequest request);
+        ZenreTix.Services87.Wcf.WcfPersonService.UndeleteResponse Undelete(ZenreTix.Services87.Wcf.WcfContactService.UndeleteRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
         ZenreTix.Services87.Wcf.WcfContactService.GetPersonsResponse GetPersons(ZenreTix.Services87.Wcf.WcfContactService.GetPersonsRequest request);
@@ -41,13 +41,13 @@ namespace ZenreTix.Services87.Wcf
         ZenreTix.Services87.Wcf.WcfContactService.GetMyBizCardResponse GetMyBizCard(ZenreTix.Services87.Wcf.WcfContactService.GetMyBizCardRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfContactService.ChangeCountryResponse ChangeCountry(ZenreTix.Services87.Wcf.WcfContactService.ChangeCountryRequest request);
+        ZenreTix.Services87.Wcf.WcfPersonService.ChangeCountryResponse ChangeCountry(ZenreTix.Services87.Wcf.WcfContactService.ChangeCountryRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfContactService.GetAddressResponse GetAddress(ZenreTix.Services87.Wcf.WcfContactService.GetAddressRequest request);
+        ZenreTix.Services87.Wcf.WcfPersonService.GetAddressResponse GetAddress(ZenreTix.Services87.Wcf.WcfContactService.GetAddressRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfContactService.GetAddressByCountryResponse GetAddressByCountry(ZenreTix.Services87.Wcf.WcfContactService.GetAddressByCountryRequest request);
+        ZenreTix.Services87.Wcf.WcfPersonService.GetAddressByCountryResponse GetAddressByCountry(ZenreTix.Services87.Wcf.WcfContactService.GetAddressByCountryRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
         ZenreTix.Services87.Wcf.WcfContactService.AddPersonResponse AddPerson(ZenreTix.Services87.Wcf.WcfContactService.AddPersonRequest request);
@@ -65,7 +65,7 @@ namespace ZenreTix.Services87.Wcf
         ZenreTix.Services87.Wcf.WcfContactService.SetDuplicateRulesStatusResponse SetDuplicateRulesStatus(ZenreTix.Services87.Wcf.WcfContactService.SetDuplicateRulesStatusRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfContactService.MergeResponse Merge(ZenreTix.Services87.Wcf.WcfContactService.MergeRequest request);
+        ZenreTix.Services87.Wcf.WcfProjectService.MergeResponse Merge(ZenreTix.Services87.Wcf.WcfContactService.MergeRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
         ZenreTix.Services87.Wcf.WcfContactService.CopyResponse Copy(ZenreTix.Services87.Wcf.WcfContactService.CopyRequest request);

@@ -125,10 +125,10 @@ namespace ZenreTix.Services87.Wcf
         ZenreTix.Services87.Wcf.WcfDocumentService.GetVersionListResponse GetVersionList(ZenreTix.Services87.Wcf.WcfDocumentService.GetVersionListRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfDocumentService.GetPluginListResponse GetPluginList(ZenreTix.Services87.Wcf.WcfDocumentService.GetPluginListRequest request);
+        ZenreTix.Services87.Wcf.WcfDocumentService.GetPluginListResponse GetPluginList(ZenreTix.Services87.Wcf.WcfListService.GetPluginListRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfDocumentService.GetPluginCapabilitiesResponse GetPluginCapabilities(ZenreTix.Services87.Wcf.WcfDocumentService.GetPluginCapabilitiesRequest request);
+        ZenreTix.Services87.Wcf.WcfDocumentService.GetPluginCapabilitiesResponse GetPluginCapabilities(ZenreTix.Services87.Wcf.WcfListService.GetPluginCapabilitiesRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
         ZenreTix.Services87.Wcf.WcfDocumentService.GetDocumentPropertiesResponse GetDocumentProperties(ZenreTix.Services87.Wcf.WcfDocumentService.GetDocumentPropertiesRequest request);
@@ -143,7 +143,7 @@ namespace ZenreTix.Services87.Wcf
         ZenreTix.Services87.Wcf.WcfDocumentService.CreateDefaultDocumentEntityFromSuggestionResponse CreateDefaultDocumentEntityFromSuggestion(ZenreTix.Services87.Wcf.WcfDocumentService.CreateDefaultDocumentEntityFromSuggestionRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfDocumentService.SaveDocumentTemplateStreamResponse SaveDocumentTemplateStream(ZenreTix.Services87.Wcf.WcfDocumentService.SaveDocumentTemplateStreamRequest request);
+        ZenreTix.Services87.Wcf.WcfDocumentService.SaveDocumentTemplateStreamResponse SaveDocumentTemplateStream(ZenreTix.Services87.Wcf.WcfListService.SaveDocumentTemplateStreamRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
         ZenreTix.Services87.Wcf.WcfDocumentService.SetDocumentStreamFromIdResponse SetDocumentStreamFromId(ZenreTix.Services87.Wcf.WcfDocumentService.SetDocumentStreamFromIdRequest request);

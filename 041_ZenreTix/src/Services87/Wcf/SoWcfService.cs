@@ -28,7 +28,8 @@ namespace ZenreTix.Services87.Wcf
                 TResponse response;
                 using (var agent = new TAgent())
                     response = call(agent);
-                response.TimeZone = timeZone;
+                // The time zone goes back only with a signed-in principal, whose time zone the client then takes.
+                response.TimeZone = SoContext.CurrentPrincipal != null ? timeZone : null;
                 response.Succeeded = true;
                 return response;
             }
@@ -37,7 +38,7 @@ namespace ZenreTix.Services87.Wcf
                 SoLogger.LogExceptionError(exception, string.Empty);
                 if (!ConfigFile.WebServices.WrapExceptions)
                     throw;
-                return new TResponse { TimeZone = timeZone, ExceptionInfo = ExceptionHelper.GetExceptionInfo(exception).ToServices87() };
+                return new TResponse { ExceptionInfo = ExceptionHelper.GetExceptionInfo(exception).ToServices87() };
             }
             finally
             {

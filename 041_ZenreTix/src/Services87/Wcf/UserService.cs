@@ -360,6 +360,11 @@ namespace ZenreTix.Services87.Wcf
             return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfUserService.ResolveUserFromInfoResponse { Response = agent.ResolveUserFromInfo(request.ContactId, request.PersonName, request.PhoneNumbers, request.Emails, request.UserType, request.Credential) });
         }
 
+        public global::ZenreTix.Services87.Wcf.WcfUserService.GetAccessTokenResponse GetAccessToken(global::ZenreTix.Services87.Wcf.WcfUserService.GetAccessTokenRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfUserService.GetAccessTokenResponse { Response = agent.GetAccessToken(request.AppToken, request.IncludeCsSession) });
+        }
+
         public global::ZenreTix.Services87.Wcf.WcfUserService.GetValidUserNameForNewUserResponse GetValidUserNameForNewUser(global::ZenreTix.Services87.Wcf.WcfUserService.GetValidUserNameForNewUserRequest request)
         {
             return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfUserService.GetValidUserNameForNewUserResponse { Response = agent.GetValidUserNameForNewUser(request.User) });

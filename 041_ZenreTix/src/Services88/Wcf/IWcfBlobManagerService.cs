@@ -8,15 +8,15 @@ namespace ZenreTix.Services88.Wcf
     public interface IWcfBlobManagerService
     {
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services88.Wcf.WcfBlobManagerService.WriteBlobResponse WriteBlob(ZenreTix.Services88.Wcf.WcfBlobManagerService.WriteBlobRequest request);
+        ZenreTix.Services88.Wcf.WcfBlobManager.WriteBlobResponse WriteBlob(ZenreTix.Services88.Wcf.WcfBlobManager.WriteBlobRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services88.Wcf.WcfBlobManagerService.BeginReadBlobPartResponse BeginReadBlobPart(ZenreTix.Services88.Wcf.WcfBlobManagerService.BeginReadBlobPartRequest request);
+        ZenreTix.Services88.Wcf.WcfBlobManager.BeginReadBlobPartResponse BeginReadBlobPart(ZenreTix.Services88.Wcf.WcfBlobManager.BeginReadBlobPartRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services88.Wcf.WcfBlobManagerService.ReadBlobPartResponse ReadBlobPart(ZenreTix.Services88.Wcf.WcfBlobManagerService.ReadBlobPartRequest request);
+        ZenreTix.Services88.Wcf.WcfBlobManager.ReadBlobPartResponse ReadBlobPart(ZenreTix.Services88.Wcf.WcfBlobManager.ReadBlobPartRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services88.Wcf.WcfBlobManagerService.EndReadBlobPartResponse EndReadBlobPart(ZenreTix.Services88.Wcf.WcfBlobManagerService.EndReadBlobPartRequest request);
+        ZenreTix.Services88.Wcf.WcfBlobManager.EndReadBlobPartResponse EndReadBlobPart(ZenreTix.Services88.Wcf.WcfBlobManager.EndReadBlobPartRequest request);
     }
 }

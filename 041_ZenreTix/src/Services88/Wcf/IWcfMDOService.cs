@@ -73,27 +73,27 @@ namespace ZenreTix.Services88.Wcf
         /// </summary>
         [System.ServiceModel.OperationContractAttribute()]
         [WsdlDocumentationAttribute("Method to get a Selectable MDO list with restrictions.")]
-        ZenreTix.Services88.Wcf.WcfMDOService.GetSelectableListWithRestrictionResponse GetSelectableListWithRestriction(ZenreTix.Services88.GetSelectableListWithRestrictionRequest request);
+        ZenreTix.Services88.Wcf.WcfMDOService.GetSelectableListWithRestrictionResponse GetSelectableListWithRestriction(ZenreTix.Services88.Wcf.WcfMDOService.GetSelectableListWithRestrictionRequest request);
         
         /// <summary>
         /// Method to get a Selectable MDO list with own history list.
         /// </summary>
         [System.ServiceModel.OperationContractAttribute()]
         [WsdlDocumentationAttribute("Method to get a Selectable MDO list with own history list.")]
-        ZenreTix.Services88.Wcf.WcfMDOService.GetSelectableListWithHistoryResponse GetSelectableListWithHistory(ZenreTix.Services88.GetSelectableListWithHistoryRequest request);
+        ZenreTix.Services88.Wcf.WcfMDOService.GetSelectableListWithHistoryResponse GetSelectableListWithHistory(ZenreTix.Services88.Wcf.WcfMDOService.GetSelectableListWithHistoryRequest request);
         
         /// <summary>
         /// Method to get a Selectable MDO list.
         /// </summary>
         [System.ServiceModel.OperationContractAttribute()]
         [WsdlDocumentationAttribute("Method to get a Selectable MDO list.")]
-        ZenreTix.Services88.Wcf.WcfMDOService.GetSelectableListResponse GetSelectableList(ZenreTix.Services88.GetSelectableListRequest request);
+        ZenreTix.Services88.Wcf.WcfMDOService.GetSelectableListResponse GetSelectableList(ZenreTix.Services88.Wcf.WcfMDOService.GetSelectableListRequest request);
         
         /// <summary>
         /// Saves the selected values as selected by their given list representation.
         /// </summary>
         [System.ServiceModel.OperationContractAttribute()]
         [WsdlDocumentationAttribute("Saves the selected values as selected by their given list representation.")]
-        ZenreTix.Services88.Wcf.WcfMDOService.SetSelectedResponse SetSelected(ZenreTix.Services88.SetSelectedRequest request);
+        ZenreTix.Services88.Wcf.WcfMDOService.SetSelectedResponse SetSelected(ZenreTix.Services88.Wcf.WcfMDOService.SetSelectedRequest request);
     }
 }

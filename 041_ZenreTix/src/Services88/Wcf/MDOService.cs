@@ -44,5 +44,25 @@ namespace ZenreTix.Services88.Wcf
         {
             return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfMDOService.GetSelectableSimpleListResponse { Response = agent.GetSelectableSimpleList(request.Name) });
         }
+
+        public global::ZenreTix.Services88.Wcf.WcfMDOService.GetSelectableListWithRestrictionResponse GetSelectableListWithRestriction(global::ZenreTix.Services88.Wcf.WcfMDOService.GetSelectableListWithRestrictionRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfMDOService.GetSelectableListWithRestrictionResponse { Response = agent.GetSelectableListWithRestriction(request.Name, request.AdditionalInfo, request.SearchValue) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfMDOService.GetSelectableListWithHistoryResponse GetSelectableListWithHistory(global::ZenreTix.Services88.Wcf.WcfMDOService.GetSelectableListWithHistoryRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfMDOService.GetSelectableListWithHistoryResponse { Response = agent.GetSelectableListWithHistory(request.Name, request.ForceFlatList, request.AdditionalInfo, request.HistoryItems, request.OnlyHistory) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfMDOService.GetSelectableListResponse GetSelectableList(global::ZenreTix.Services88.Wcf.WcfMDOService.GetSelectableListRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfMDOService.GetSelectableListResponse { Response = agent.GetSelectableList(request.Name, request.ForceFlatList, request.AdditionalInfo, request.OnlyHistory) });
+        }
+
+        public global::ZenreTix.Services88.Wcf.WcfMDOService.SetSelectedResponse SetSelected(global::ZenreTix.Services88.Wcf.WcfMDOService.SetSelectedRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfMDOService.SetSelectedResponse { Response = agent.SetSelected(request.Name, request.AdditionalInfo, request.SelectableMDOList) });
+        }
     }
 }

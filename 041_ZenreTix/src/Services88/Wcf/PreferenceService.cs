@@ -90,6 +90,11 @@ namespace ZenreTix.Services88.Wcf
             return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfPreferenceService.GetNetServicesStatusUrlResponse { Response = agent.GetNetServicesStatusUrl() });
         }
 
+        public global::ZenreTix.Services88.Wcf.WcfPreferenceService.UpdateNetServicesStatusResponse UpdateNetServicesStatus(global::ZenreTix.Services88.Wcf.WcfPreferenceService.UpdateNetServicesStatusRequest request)
+        {
+            return Execute(request, agent => { agent.UpdateNetServicesStatus(request.XmlOrJson); return new global::ZenreTix.Services88.Wcf.WcfPreferenceService.UpdateNetServicesStatusResponse(); });
+        }
+
         public global::ZenreTix.Services88.Wcf.WcfPreferenceService.GetXsrfPathsResponse GetXsrfPaths(global::ZenreTix.Services88.Wcf.WcfPreferenceService.GetXsrfPathsRequest request)
         {
             return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfPreferenceService.GetXsrfPathsResponse { Response = agent.GetXsrfPaths(request.Hostname) });

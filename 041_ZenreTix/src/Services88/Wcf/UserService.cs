@@ -405,6 +405,11 @@ namespace ZenreTix.Services88.Wcf
             return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfUserService.ResolveUserFromInfoResponse { Response = agent.ResolveUserFromInfo(request.ContactId, request.PersonName, request.PhoneNumbers, request.Emails, request.UserType, request.Credential) });
         }
 
+        public global::ZenreTix.Services88.Wcf.WcfUserService.GetAccessTokenResponse GetAccessToken(global::ZenreTix.Services88.Wcf.WcfUserService.GetAccessTokenRequest request)
+        {
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfUserService.GetAccessTokenResponse { Response = agent.GetAccessToken(request.AppToken, request.IncludeCsSession) });
+        }
+
         public global::ZenreTix.Services88.Wcf.WcfUserService.GetValidUserNameForNewUserResponse GetValidUserNameForNewUser(global::ZenreTix.Services88.Wcf.WcfUserService.GetValidUserNameForNewUserRequest request)
         {
             return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfUserService.GetValidUserNameForNewUserResponse { Response = agent.GetValidUserNameForNewUser(request.User) });

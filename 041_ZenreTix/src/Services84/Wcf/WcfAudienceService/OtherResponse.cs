@@ -6,11 +6,11 @@ namespace ZenreTix.Services84.Wcf.WcfAudienceService {
 	/// Wrapper name and namespace fix the reply element on the wire; changing either breaks
 	/// existing callers.
 	/// </summary>
-	[MessageContract(WrapperName = "GetDefaultCountryFlagResponse", WrapperNamespace = SOWCFHelpers.DEFAULT_WRAPPER_NS, IsWrapped = true)]
+	[MessageContract(WrapperName = "GetDefaultCountryFlagResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]
 	public class GetDefaultCountryFlagResponse
 	: SoWcfResponse {
 
-		[MessageBodyMember(Namespace = SOWCFHelpers.DEFAULT_WRAPPER_NS, Order = 0)]
+		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
 		public byte[] Response;
 
 		/// <summary>
@@ -27,11 +27,11 @@ namespace ZenreTix.Services84.Wcf.WcfAudienceService {
 	}
 
 
-	[MessageContract(WrapperName = "GetLogoImageResponse", WrapperNamespace = SOWCFHelpers.DEFAULT_WRAPPER_NS, IsWrapped = true)]
+	[MessageContract(WrapperName = "GetLogoImageResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]
 	public class GetLogoImageResponse
 	: SoWcfResponse {
 
-		[MessageBodyMember(Namespace = SOWCFHelpers.DEFAULT_WRAPPER_NS, Order = 0)]
+		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
 		public byte[] Response;
 
 		public GetLogoImageResponse() { }
@@ -47,7 +47,7 @@ namespace ZenreTix.Services84.Wcf.WcfAudienceService {
 	/// With no body members, the reply holds only the empty wrapper and the time zone passed to the
 	/// base.
 	/// </summary>
-	[MessageContract(WrapperName = "SetLogoImageResponse", WrapperNamespace = SOWCFHelpers.DEFAULT_WRAPPER_NS, IsWrapped = true)]
+	[MessageContract(WrapperName = "SetLogoImageResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]
 	public class SetLogoImageResponse
 	: SoWcfResponse {
 

@@ -8,10 +8,10 @@ namespace ZenreTix.Services84.Wcf.WcfEMailService
     /// Wrapper name and namespace fix the XML element the service expects, so renaming either
     /// breaks existing callers. The incoming and outgoing checks share the same body shape.
     /// </summary>
-    [MessageContract(WrapperName = "AuthenticateIncoming", WrapperNamespace = Constants.WS_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "AuthenticateIncoming", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]
     public class AuthenticateIncomingRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = Constants.WS_NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
         public EMailConnectionInfo ConnectionInfo;
 
         /// <summary>
@@ -38,10 +38,10 @@ namespace ZenreTix.Services84.Wcf.WcfEMailService
     /// Same body as AuthenticateIncomingRequest; only the wrapper name tells the two operations
     /// apart.
     /// </summary>
-    [MessageContract(WrapperName = "AuthenticateOutgoing", WrapperNamespace = Constants.WS_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "AuthenticateOutgoing", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]
     public class AuthenticateOutgoingRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = Constants.WS_NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
         public EMailConnectionInfo ConnectionInfo;
 
         public AuthenticateOutgoingRequest()

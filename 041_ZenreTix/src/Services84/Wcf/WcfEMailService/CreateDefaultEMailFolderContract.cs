@@ -8,7 +8,7 @@ namespace ZenreTix.Services84.Wcf.WcfEMailService
     /// Has no body members. This request and the next two carry only the base headers, so the
     /// wrapper name alone selects the operation.
     /// </summary>
-    [MessageContract(WrapperName = "CreateDefaultEMailFolder", WrapperNamespace = Constants.WS_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "CreateDefaultEMailFolder", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]
     public class CreateDefaultEMailFolderRequest : SoWcfAuthenticatedRequest
     {
         public CreateDefaultEMailFolderRequest()
@@ -24,7 +24,7 @@ namespace ZenreTix.Services84.Wcf.WcfEMailService
     /// <summary>
     /// Same empty body as CreateDefaultEMailFolderRequest; only the wrapper name differs.
     /// </summary>
-    [MessageContract(WrapperName = "CreateDefaultEMailSOInfo", WrapperNamespace = Constants.WS_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "CreateDefaultEMailSOInfo", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]
     public class CreateDefaultEMailSOInfoRequest : SoWcfAuthenticatedRequest
     {
         public CreateDefaultEMailSOInfoRequest()
@@ -40,7 +40,7 @@ namespace ZenreTix.Services84.Wcf.WcfEMailService
     /// <summary>
     /// Same empty body again; keep the wrapper name distinct from the two above.
     /// </summary>
-    [MessageContract(WrapperName = "CreateDefaultEMailAccount", WrapperNamespace = Constants.WS_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "CreateDefaultEMailAccount", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]
     public class CreateDefaultEMailAccountRequest : SoWcfAuthenticatedRequest
     {
         public CreateDefaultEMailAccountRequest()
@@ -56,10 +56,10 @@ namespace ZenreTix.Services84.Wcf.WcfEMailService
     /// <summary>
     /// The whole EMailAccount object travels as a single body member.
     /// </summary>
-    [MessageContract(WrapperName = "SaveEMailAccount", WrapperNamespace = Constants.WS_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "SaveEMailAccount", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]
     public class SaveEMailAccountRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = Constants.WS_NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
         public EMailAccount EMailAccount;
 
         public SaveEMailAccountRequest()
@@ -82,10 +82,10 @@ namespace ZenreTix.Services84.Wcf.WcfEMailService
     /// <summary>
     /// Only the integer id is sent. A request built without it sends 0.
     /// </summary>
-    [MessageContract(WrapperName = "DeleteEMailAccount", WrapperNamespace = Constants.WS_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "DeleteEMailAccount", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]
     public class DeleteEMailAccountRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = Constants.WS_NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
         public int EMailAccountId;
 
         public DeleteEMailAccountRequest()

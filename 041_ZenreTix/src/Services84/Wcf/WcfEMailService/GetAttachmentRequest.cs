@@ -8,16 +8,16 @@ namespace ZenreTix.Services84.Wcf.WcfEMailService
     /// Body members go on the wire in Order sequence: connection, message id, attachment id.
     /// Changing an Order value changes the XML both ends must agree on.
     /// </summary>
-    [MessageContract(WrapperName = "GetAttachment", WrapperNamespace = Constants.WS_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetAttachment", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]
     public class GetAttachmentRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = Constants.WS_NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
         public EMailConnectionInfo ConnectionInfo;
 
-        [MessageBodyMember(Namespace = Constants.WS_NAMESPACE, Order = 1)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 1)]
         public int MessageServerId;
 
-        [MessageBodyMember(Namespace = Constants.WS_NAMESPACE, Order = 2)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 2)]
         public string AttachmentId;
 
         /// <summary>

@@ -8,10 +8,10 @@ namespace ZenreTix.Services84.Wcf.WcfEMailService
     /// <summary>
     /// Unlike most requests here, it has no ConnectionInfo; only the address string is sent.
     /// </summary>
-    [MessageContract(WrapperName = "GetPersonEntitiesFromEmailAddress", WrapperNamespace = Constants.WS_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetPersonEntitiesFromEmailAddress", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]
     public class GetPersonEntitiesFromEmailAddressRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = Constants.WS_NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
         public string EmailAddress;
 
         public GetPersonEntitiesFromEmailAddressRequest()
@@ -35,25 +35,25 @@ namespace ZenreTix.Services84.Wcf.WcfEMailService
     /// Five body members use Order 0 to 4. A new member should take the next free Order value so
     /// the existing positions stay put.
     /// </summary>
-    [MessageContract(WrapperName = "GetEMailFromId", WrapperNamespace = Constants.WS_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetEMailFromId", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]
     public class GetEMailFromIdRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = Constants.WS_NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
         public EMailConnectionInfo ConnectionInfo;
 
-        [MessageBodyMember(Namespace = Constants.WS_NAMESPACE, Order = 1)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 1)]
         public int MessageServerId;
 
-        [MessageBodyMember(Namespace = Constants.WS_NAMESPACE, Order = 2)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 2)]
         public bool LookupAddresses;
 
         /// <summary>
         /// Sent as its own member, next to the two bool switches.
         /// </summary>
-        [MessageBodyMember(Namespace = Constants.WS_NAMESPACE, Order = 3)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 3)]
         public EMailFlags Flags;
 
-        [MessageBodyMember(Namespace = Constants.WS_NAMESPACE, Order = 4)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 4)]
         public bool IncludeAttachments;
 
         /// <summary>
@@ -85,16 +85,16 @@ namespace ZenreTix.Services84.Wcf.WcfEMailService
     /// Carries two separate connection infos, outgoing and sent items. Emails is an array, so one
     /// request can send several messages.
     /// </summary>
-    [MessageContract(WrapperName = "SendEMails", WrapperNamespace = Constants.WS_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "SendEMails", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]
     public class SendEMailsRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = Constants.WS_NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
         public EMailConnectionInfo OutgoingConnectionInfo;
 
-        [MessageBodyMember(Namespace = Constants.WS_NAMESPACE, Order = 1)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 1)]
         public EMailEntity[] Emails;
 
-        [MessageBodyMember(Namespace = Constants.WS_NAMESPACE, Order = 2)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 2)]
         public EMailConnectionInfo SentItemsConnectionInfo;
 
         public SendEMailsRequest()
@@ -120,13 +120,13 @@ namespace ZenreTix.Services84.Wcf.WcfEMailService
     /// <summary>
     /// Saves a single EMailEntity, unlike SendEMailsRequest, which takes an array.
     /// </summary>
-    [MessageContract(WrapperName = "SaveEMail", WrapperNamespace = Constants.WS_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "SaveEMail", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]
     public class SaveEMailRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = Constants.WS_NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
         public EMailConnectionInfo ConnectionInfo;
 
-        [MessageBodyMember(Namespace = Constants.WS_NAMESPACE, Order = 1)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 1)]
         public EMailEntity Email;
 
         public SaveEMailRequest()

@@ -7,19 +7,19 @@ namespace ZenreTix.Services84.Wcf.WcfEMailService
     /// <summary>
     /// MessageServerIds is an array, so one request covers several messages.
     /// </summary>
-    [MessageContract(WrapperName = "MarkAsRead", WrapperNamespace = Constants.WS_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "MarkAsRead", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]
     public class MarkAsReadRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = Constants.WS_NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
         public EMailConnectionInfo ConnectionInfo;
 
-        [MessageBodyMember(Namespace = Constants.WS_NAMESPACE, Order = 1)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 1)]
         public int[] MessageServerIds;
 
         /// <summary>
         /// A request built with the short constructor carries false here.
         /// </summary>
-        [MessageBodyMember(Namespace = Constants.WS_NAMESPACE, Order = 2)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 2)]
         public bool Read;
 
         public MarkAsReadRequest()
@@ -43,16 +43,16 @@ namespace ZenreTix.Services84.Wcf.WcfEMailService
         }
     }
 
-    [MessageContract(WrapperName = "GetFolderEMailCount", WrapperNamespace = Constants.WS_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetFolderEMailCount", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]
     public class GetFolderEMailCountRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = Constants.WS_NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
         public EMailConnectionInfo ConnectionInfo;
 
         /// <summary>
         /// Defaults to false when the short constructor is used.
         /// </summary>
-        [MessageBodyMember(Namespace = Constants.WS_NAMESPACE, Order = 1)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 1)]
         public bool OnlyUnread;
 
         public GetFolderEMailCountRequest()

@@ -8,13 +8,13 @@ namespace ZenreTix.Services84.Wcf.WcfEMailService
     /// IncludeItemCount is a switch that travels alongside ConnectionInfo under the GetFolderList
     /// wrapper.
     /// </summary>
-    [MessageContract(WrapperName = "GetFolderList", WrapperNamespace = Constants.WS_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetFolderList", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]
     public class GetFolderListRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = Constants.WS_NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
         public EMailConnectionInfo ConnectionInfo;
 
-        [MessageBodyMember(Namespace = Constants.WS_NAMESPACE, Order = 1)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 1)]
         public bool IncludeItemCount;
 
         /// <summary>

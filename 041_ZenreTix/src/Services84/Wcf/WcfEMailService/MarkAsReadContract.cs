@@ -8,16 +8,16 @@ namespace ZenreTix.Services84.Wcf.WcfEMailService
     /// Same layout as MoveToFolderRequest except the third member is MoveToFolder. The wrapper name
     /// alone separates the two operations on the wire.
     /// </summary>
-    [MessageContract(WrapperName = "Delete", WrapperNamespace = Constants.WS_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "Delete", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]
     public class DeleteRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = Constants.WS_NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
         public EMailConnectionInfo ConnectionInfo;
 
-        [MessageBodyMember(Namespace = Constants.WS_NAMESPACE, Order = 1)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 1)]
         public int[] MessageServerIds;
 
-        [MessageBodyMember(Namespace = Constants.WS_NAMESPACE, Order = 2)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 2)]
         public string MoveToFolder;
 
         public DeleteRequest()
@@ -43,16 +43,16 @@ namespace ZenreTix.Services84.Wcf.WcfEMailService
     /// <summary>
     /// TargetFolder is a plain string, passed through here without any checks.
     /// </summary>
-    [MessageContract(WrapperName = "MoveToFolder", WrapperNamespace = Constants.WS_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "MoveToFolder", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]
     public class MoveToFolderRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = Constants.WS_NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
         public EMailConnectionInfo ConnectionInfo;
 
-        [MessageBodyMember(Namespace = Constants.WS_NAMESPACE, Order = 1)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 1)]
         public int[] MessageServerIds;
 
-        [MessageBodyMember(Namespace = Constants.WS_NAMESPACE, Order = 2)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 2)]
         public string TargetFolder;
 
         public MoveToFolderRequest()
@@ -77,13 +77,13 @@ namespace ZenreTix.Services84.Wcf.WcfEMailService
     /// <summary>
     /// Carries no message ids, only the connection and MoveToFolder.
     /// </summary>
-    [MessageContract(WrapperName = "EmptyFolder", WrapperNamespace = Constants.WS_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "EmptyFolder", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]
     public class EmptyFolderRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = Constants.WS_NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
         public EMailConnectionInfo ConnectionInfo;
 
-        [MessageBodyMember(Namespace = Constants.WS_NAMESPACE, Order = 1)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 1)]
         public string MoveToFolder;
 
         /// <summary>

@@ -6,7 +6,7 @@ namespace ZenreTix.Services84.Wcf.WcfEMailService {
     /// The replies in this file declare Response as nullable, which the sync service replies do
     /// not. The wrapper name and namespace form the wire contract and must stay as they are.
     /// </summary>
-    [MessageContract(WrapperName = "CreateDefaultEMailAddressResponse", WrapperNamespace = WcfFactory.WSNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "CreateDefaultEMailAddressResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]
     public class CreateDefaultEMailAddressResponse : SoWcfResponse {
         /// <summary>
         /// The parameterless constructor lets the serializer build an instance while reading;
@@ -27,10 +27,10 @@ namespace ZenreTix.Services84.Wcf.WcfEMailService {
         /// element marked xsi:nil="true" instead of leaving it out. Readers then always find the
         /// element inside the wrapper.
         /// </summary>
-        [MessageBodyMember(Namespace = WcfFactory.WSNamespace, Order = 0), XmlElement(IsNullable = true)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0), XmlElement(IsNullable = true)]
         public EMailAddress Response;
     }
-    [MessageContract(WrapperName = "CreateDefaultEMailAttachmentResponse", WrapperNamespace = WcfFactory.WSNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "CreateDefaultEMailAttachmentResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]
     public class CreateDefaultEMailAttachmentResponse : SoWcfResponse {
         public CreateDefaultEMailAttachmentResponse() {
         }
@@ -39,10 +39,10 @@ namespace ZenreTix.Services84.Wcf.WcfEMailService {
             Response = response;
         }
 
-        [MessageBodyMember(Namespace = WcfFactory.WSNamespace, Order = 0), XmlElement(IsNullable = true)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0), XmlElement(IsNullable = true)]
         public EMailAttachment Response;
     }
-    [MessageContract(WrapperName = "CreateDefaultEMailConnectionInfoResponse", WrapperNamespace = WcfFactory.WSNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "CreateDefaultEMailConnectionInfoResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]
     public class CreateDefaultEMailConnectionInfoResponse : SoWcfResponse {
         public CreateDefaultEMailConnectionInfoResponse() {
         }
@@ -51,10 +51,10 @@ namespace ZenreTix.Services84.Wcf.WcfEMailService {
             Response = response;
         }
 
-        [MessageBodyMember(Namespace = WcfFactory.WSNamespace, Order = 0), XmlElement(IsNullable = true)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0), XmlElement(IsNullable = true)]
         public EMailConnectionInfo Response;
     }
-    [MessageContract(WrapperName = "CreateDefaultEMailConnectionInfoExtendedResponse", WrapperNamespace = WcfFactory.WSNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "CreateDefaultEMailConnectionInfoExtendedResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]
     public class CreateDefaultEMailConnectionInfoExtendedResponse : SoWcfResponse {
         public CreateDefaultEMailConnectionInfoExtendedResponse() {
         }
@@ -63,10 +63,10 @@ namespace ZenreTix.Services84.Wcf.WcfEMailService {
             Response = response;
         }
 
-        [MessageBodyMember(Namespace = WcfFactory.WSNamespace, Order = 0), XmlElement(IsNullable = true)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0), XmlElement(IsNullable = true)]
         public EMailConnectionInfoExtended Response;
     }
-    [MessageContract(WrapperName = "CreateDefaultEMailCustomHeaderResponse", WrapperNamespace = WcfFactory.WSNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "CreateDefaultEMailCustomHeaderResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]
     public class CreateDefaultEMailCustomHeaderResponse : SoWcfResponse {
         public CreateDefaultEMailCustomHeaderResponse() {
         }
@@ -75,10 +75,10 @@ namespace ZenreTix.Services84.Wcf.WcfEMailService {
             Response = response;
         }
 
-        [MessageBodyMember(Namespace = WcfFactory.WSNamespace, Order = 0), XmlElement(IsNullable = true)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0), XmlElement(IsNullable = true)]
         public EMailCustomHeader Response;
     }
-    [MessageContract(WrapperName = "CreateDefaultEMailEntityResponse", WrapperNamespace = WcfFactory.WSNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "CreateDefaultEMailEntityResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]
     public class CreateDefaultEMailEntityResponse : SoWcfResponse {
         public CreateDefaultEMailEntityResponse() {
         }
@@ -87,7 +87,7 @@ namespace ZenreTix.Services84.Wcf.WcfEMailService {
             Response = response;
         }
 
-        [MessageBodyMember(Namespace = WcfFactory.WSNamespace, Order = 0), XmlElement(IsNullable = true)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0), XmlElement(IsNullable = true)]
         public EMailEntity Response;
     }
 }

@@ -7,7 +7,7 @@ namespace ZenreTix.Services84.Wcf.WcfErpSyncService {
     /// changes the wire contract, so clients built against the current names would no longer match.
     /// Every response class in this file follows the same shape.
     /// </summary>
-    [MessageContract(WrapperName = "SaveConnectionResponse", WrapperNamespace = WcfFactory.WSNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "SaveConnectionResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]
     public class SaveConnectionResponse : SoWcfResponse {
         /// <summary>
         /// The parameterless constructor leaves Response unset, so the serializer can create an
@@ -27,14 +27,14 @@ namespace ZenreTix.Services84.Wcf.WcfErpSyncService {
         /// Order fixes the element's position inside the wrapper. With a single body member it
         /// stays 0; a second member would need a distinct order.
         /// </summary>
-        [MessageBodyMember(Namespace = WcfFactory.WSNamespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
         public ErpConnection Response;
     }
     /// <summary>
     /// There is no body member, so the reply carries only the empty wrapper plus whatever the base
     /// class adds.
     /// </summary>
-    [MessageContract(WrapperName = "DeleteConnectionResponse", WrapperNamespace = WcfFactory.WSNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "DeleteConnectionResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]
     public class DeleteConnectionResponse : SoWcfResponse {
         public DeleteConnectionResponse() {
         }
@@ -42,7 +42,7 @@ namespace ZenreTix.Services84.Wcf.WcfErpSyncService {
         public DeleteConnectionResponse(SoTimeZoneHeader timeZone) : base(timeZone) {
         }
     }
-    [MessageContract(WrapperName = "GetConfigurationFieldsResponse", WrapperNamespace = WcfFactory.WSNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetConfigurationFieldsResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]
     public class GetConfigurationFieldsResponse : SoWcfResponse {
         public GetConfigurationFieldsResponse() {
         }
@@ -54,10 +54,10 @@ namespace ZenreTix.Services84.Wcf.WcfErpSyncService {
             Response = response;
         }
 
-        [MessageBodyMember(Namespace = WcfFactory.WSNamespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
         public FieldMetadata[] Response;
     }
-    [MessageContract(WrapperName = "GetErpConnectionConfigFieldsResponse", WrapperNamespace = WcfFactory.WSNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetErpConnectionConfigFieldsResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]
     public class GetErpConnectionConfigFieldsResponse : SoWcfResponse {
         public GetErpConnectionConfigFieldsResponse() {
         }
@@ -66,10 +66,10 @@ namespace ZenreTix.Services84.Wcf.WcfErpSyncService {
             Response = response;
         }
 
-        [MessageBodyMember(Namespace = WcfFactory.WSNamespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
         public StringDictionary Response;
     }
-    [MessageContract(WrapperName = "ToggleErpConnectionActiveResponse", WrapperNamespace = WcfFactory.WSNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "ToggleErpConnectionActiveResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]
     public class ToggleErpConnectionActiveResponse : SoWcfResponse {
         public ToggleErpConnectionActiveResponse() {
         }
@@ -81,10 +81,10 @@ namespace ZenreTix.Services84.Wcf.WcfErpSyncService {
             Response = response;
         }
 
-        [MessageBodyMember(Namespace = WcfFactory.WSNamespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
         public string[] Response;
     }
-    [MessageContract(WrapperName = "TestConnectionByIdResponse", WrapperNamespace = WcfFactory.WSNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "TestConnectionByIdResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]
     public class TestConnectionByIdResponse : SoWcfResponse {
         /// <summary>
         /// Until the second constructor assigns it, Response holds bool's default of false.
@@ -96,14 +96,14 @@ namespace ZenreTix.Services84.Wcf.WcfErpSyncService {
             Response = response;
         }
 
-        [MessageBodyMember(Namespace = WcfFactory.WSNamespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
         public bool Response;
     }
     /// <summary>
     /// This class has the same shape as TestConnectionByIdResponse. Only the wrapper name tells the
     /// two replies apart on the wire.
     /// </summary>
-    [MessageContract(WrapperName = "TestConnectionByConfigResponse", WrapperNamespace = WcfFactory.WSNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "TestConnectionByConfigResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]
     public class TestConnectionByConfigResponse : SoWcfResponse {
         public TestConnectionByConfigResponse() {
         }
@@ -112,10 +112,10 @@ namespace ZenreTix.Services84.Wcf.WcfErpSyncService {
             Response = response;
         }
 
-        [MessageBodyMember(Namespace = WcfFactory.WSNamespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
         public bool Response;
     }
-    [MessageContract(WrapperName = "SaveErpConnectionSyncPrioritiesResponse", WrapperNamespace = WcfFactory.WSNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "SaveErpConnectionSyncPrioritiesResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]
     public class SaveErpConnectionSyncPrioritiesResponse : SoWcfResponse {
         public SaveErpConnectionSyncPrioritiesResponse() {
         }
@@ -124,10 +124,10 @@ namespace ZenreTix.Services84.Wcf.WcfErpSyncService {
             Response = response;
         }
 
-        [MessageBodyMember(Namespace = WcfFactory.WSNamespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
         public bool Response;
     }
-    [MessageContract(WrapperName = "MoveErpFieldItemResponse", WrapperNamespace = WcfFactory.WSNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "MoveErpFieldItemResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]
     public class MoveErpFieldItemResponse : SoWcfResponse {
         public MoveErpFieldItemResponse() {
         }
@@ -139,7 +139,7 @@ namespace ZenreTix.Services84.Wcf.WcfErpSyncService {
         public MoveErpFieldItemResponse(SoTimeZoneHeader timeZone) : base(timeZone) {
         }
     }
-    [MessageContract(WrapperName = "SupportsAdvancedSearchResponse", WrapperNamespace = WcfFactory.WSNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "SupportsAdvancedSearchResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]
     public class SupportsAdvancedSearchResponse : SoWcfResponse {
         public SupportsAdvancedSearchResponse() {
         }
@@ -148,10 +148,10 @@ namespace ZenreTix.Services84.Wcf.WcfErpSyncService {
             Response = response;
         }
 
-        [MessageBodyMember(Namespace = WcfFactory.WSNamespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
         public bool Response;
     }
-    [MessageContract(WrapperName = "ConnectActorResponse", WrapperNamespace = WcfFactory.WSNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "ConnectActorResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]
     public class ConnectActorResponse : SoWcfResponse {
         public ConnectActorResponse() {
         }
@@ -159,7 +159,7 @@ namespace ZenreTix.Services84.Wcf.WcfErpSyncService {
         public ConnectActorResponse(SoTimeZoneHeader timeZone) : base(timeZone) {
         }
     }
-    [MessageContract(WrapperName = "GetFieldValuesFromCrmResponse", WrapperNamespace = WcfFactory.WSNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetFieldValuesFromCrmResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]
     public class GetFieldValuesFromCrmResponse : SoWcfResponse {
         public GetFieldValuesFromCrmResponse() {
         }
@@ -168,10 +168,10 @@ namespace ZenreTix.Services84.Wcf.WcfErpSyncService {
             Response = response;
         }
 
-        [MessageBodyMember(Namespace = WcfFactory.WSNamespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
         public ErpSyncFieldValue[] Response;
     }
-    [MessageContract(WrapperName = "GetFieldValuesFromErpResponse", WrapperNamespace = WcfFactory.WSNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetFieldValuesFromErpResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]
     public class GetFieldValuesFromErpResponse : SoWcfResponse {
         public GetFieldValuesFromErpResponse() {
         }
@@ -180,10 +180,10 @@ namespace ZenreTix.Services84.Wcf.WcfErpSyncService {
             Response = response;
         }
 
-        [MessageBodyMember(Namespace = WcfFactory.WSNamespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
         public ErpSyncFieldValue[] Response;
     }
-    [MessageContract(WrapperName = "SyncAllResponse", WrapperNamespace = WcfFactory.WSNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "SyncAllResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]
     public class SyncAllResponse : SoWcfResponse {
         public SyncAllResponse() {
         }
@@ -192,7 +192,7 @@ namespace ZenreTix.Services84.Wcf.WcfErpSyncService {
             Response = response;
         }
 
-        [MessageBodyMember(Namespace = WcfFactory.WSNamespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
         public PluginResponse Response;
     }
 }

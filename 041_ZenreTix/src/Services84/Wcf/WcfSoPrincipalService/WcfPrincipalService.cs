@@ -13,7 +13,7 @@ namespace ZenreTix.Services84.Wcf.WcfSoPrincipalService
 	/// <summary>
 	/// No body members, so the request carries only the inherited ApplicationToken header.
 	/// </summary>
-	[MessageContract(WrapperName = "GetSystemInfo", WrapperNamespace = NamespaceConstants.Services84, IsWrapped = true)]
+	[MessageContract(WrapperName = "GetSystemInfo", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]
     public class GetSystemInfoRequest : SoWcfRequest
     {
         public GetSystemInfoRequest()
@@ -23,11 +23,11 @@ namespace ZenreTix.Services84.Wcf.WcfSoPrincipalService
 
 
     [WsdlDocumentation("System information about the currently running NetServer and Database")]
-    [MessageContract(WrapperName = "GetSystemInfoResponse", WrapperNamespace = NamespaceConstants.Services84, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetSystemInfoResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]
     public class GetSystemInfoResponse : SoWcfResponse
     {
         [WsdlDocumentation("Get information about the current system.")]
-        [MessageBodyMember(Namespace = NamespaceConstants.Services84, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
         public SoSystemInfoCarrier SystemInfo { get; set; }
 
         public GetSystemInfoResponse()
@@ -51,7 +51,7 @@ namespace ZenreTix.Services84.Wcf.WcfSoPrincipalService
     /// Request used for implicit authentication, which authenticates and 
     /// opens a session for the authenticated user.
     /// </summary>
-    [MessageContract(WrapperName = "AuthenticateImplicit", WrapperNamespace = NamespaceConstants.Services84, IsWrapped = true)]
+    [MessageContract(WrapperName = "AuthenticateImplicit", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]
     public class AuthenticateImplicitRequest : SoWcfRequest
     {
         public AuthenticateImplicitRequest()
@@ -64,7 +64,7 @@ namespace ZenreTix.Services84.Wcf.WcfSoPrincipalService
     /// a session for the authenticated user.
     /// </summary>
     [WsdlDocumentation("Authentication request parameter for username/password authentication")]
-    [MessageContract(WrapperName = "AuthenticateUsernamePassword", WrapperNamespace = NamespaceConstants.Services84, IsWrapped = true)]
+    [MessageContract(WrapperName = "AuthenticateUsernamePassword", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]
     public class AuthenticateUsernamePasswordRequest : SoWcfRequest
     {
         /// <summary>
@@ -72,11 +72,11 @@ namespace ZenreTix.Services84.Wcf.WcfSoPrincipalService
         /// shape.
         /// </summary>
         [WsdlDocumentation("User name (associate.name)")]
-        [MessageBodyMember(Namespace = NamespaceConstants.Services84, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
         public string UserName { get; set; }
 
         [WsdlDocumentation("Password")]
-        [MessageBodyMember(Namespace = NamespaceConstants.Services84, Order = 1)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 1)]
         public string Password { get; set; }
 
         public AuthenticateUsernamePasswordRequest()
@@ -94,7 +94,7 @@ namespace ZenreTix.Services84.Wcf.WcfSoPrincipalService
     /// Container of generic authentication data.
     /// </summary>
     [Serializable]
-    [System.Runtime.Serialization.CollectionDataContract(Name = "AuthenticationGenericData", ItemName = "AuthenticationGenericDataKeyValuePair", KeyName = "Key", ValueName = "Value", Namespace = NamespaceConstants.Services84)]
+    [System.Runtime.Serialization.CollectionDataContract(Name = "AuthenticationGenericData", ItemName = "AuthenticationGenericDataKeyValuePair", KeyName = "Key", ValueName = "Value", Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84")]
     public class AuthenticationGenericData : System.Collections.Generic.Dictionary<string, string>
     {
         /// <summary>
@@ -110,11 +110,11 @@ namespace ZenreTix.Services84.Wcf.WcfSoPrincipalService
 	/// Default request to authenticate a generic consumer 
 	/// </summary>
     [WsdlDocumentation("Authentication request parameter for generic (name/value collection)")]
-    [MessageContract(WrapperName = "AuthenticateGeneric", WrapperNamespace = NamespaceConstants.Services84, IsWrapped = true)]
+    [MessageContract(WrapperName = "AuthenticateGeneric", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]
     public class AuthenticateGenericRequest : SoWcfRequest
     {
         [WsdlDocumentation("User name (associate.name)")]
-        [MessageBodyMember(Namespace = NamespaceConstants.Services84, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
         public AuthenticationGenericData AuthenticationData { get; set; }
 
         public AuthenticateGenericRequest()
@@ -131,7 +131,7 @@ namespace ZenreTix.Services84.Wcf.WcfSoPrincipalService
         /// a authenticatedPrincipal or session for a user.
         /// </summary>
     [WsdlDocumentation("Authentication response")]
-	[MessageContract(WrapperName = "AuthenticateResponse", WrapperNamespace = NamespaceConstants.Services84, IsWrapped = true)]
+	[MessageContract(WrapperName = "AuthenticateResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped = true)]
 	public class AuthenticateResponse : SoWcfResponse
 	{
 	    /// <summary>
@@ -139,11 +139,11 @@ namespace ZenreTix.Services84.Wcf.WcfSoPrincipalService
 	    /// null member becomes an element with xsi:nil instead of being left out.
 	    /// </summary>
 	    [WsdlDocumentation("Carrier of information about the authenticated principal")]   
-		[MessageBodyMember(Namespace = NamespaceConstants.Services84, Order = 0), XmlElement(IsNullable = true)]
+		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0), XmlElement(IsNullable = true)]
 		public SoPrincipalCarrier Response;
 
 	    [WsdlDocumentation("Session ticket credentials for use in future requests")] 
-		[MessageBodyMember(Namespace = NamespaceConstants.Services84, Order = 1), XmlElement(IsNullable = true)]
+		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 1), XmlElement(IsNullable = true)]
 		public SoCredentialsHeader Credentials;
 
 	    /// <summary>
@@ -151,7 +151,7 @@ namespace ZenreTix.Services84.Wcf.WcfSoPrincipalService
 	    /// constructor below does not set Succeeded, so it stays false unless assigned.
 	    /// </summary>
 	    [WsdlDocumentation("Authentication status")] 
-		[MessageBodyMember(Namespace = NamespaceConstants.Services84, Order = 2)]
+		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 2)]
 		public bool AuthenticationSucceeded;
 
 		public AuthenticateResponse()

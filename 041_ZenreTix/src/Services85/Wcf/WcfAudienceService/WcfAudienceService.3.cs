@@ -10,7 +10,7 @@ namespace ZenreTix.Services85.Wcf.WcfAudienceService
     /// ExceptionInfo and ExtraInfo headers are declared with Services84, so those headers keep the
     /// Services84 XML namespace on the wire.
     /// </summary>
-    [MessageContract(WrapperName = "SetDefaultPersonImageResponse", WrapperNamespace = NamespaceConstants.Services85, IsWrapped = true)]
+    [MessageContract(WrapperName = "SetDefaultPersonImageResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
     public class SetDefaultPersonImageResponse : SoWcfResponse
     {
         public SetDefaultPersonImageResponse()
@@ -27,14 +27,14 @@ namespace ZenreTix.Services85.Wcf.WcfAudienceService
 
     #region GetDefaultPersonImage
 
-    [MessageContract(WrapperName = "GetDefaultPersonImageResponse", WrapperNamespace = NamespaceConstants.Services85, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetDefaultPersonImageResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
     public class GetDefaultPersonImageResponse : SoWcfResponse
     {
         /// <summary>
         /// The byte array is written as base64 text in the body. Order fixes its place among the
         /// body elements, and changing it changes the message shape existing clients expect.
         /// </summary>
-        [MessageBodyMember(Namespace = NamespaceConstants.Services85, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
         public byte[] Response;
 
         public GetDefaultPersonImageResponse()
@@ -57,7 +57,7 @@ namespace ZenreTix.Services85.Wcf.WcfAudienceService
 
     #region SetDefaultCountryFlag
 
-    [MessageContract(WrapperName = "SetDefaultCountryFlagResponse", WrapperNamespace = NamespaceConstants.Services85, IsWrapped = true)]
+    [MessageContract(WrapperName = "SetDefaultCountryFlagResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
     public class SetDefaultCountryFlagResponse : SoWcfResponse
     {
         public SetDefaultCountryFlagResponse()
@@ -74,10 +74,10 @@ namespace ZenreTix.Services85.Wcf.WcfAudienceService
 
     #region GetDefaultCountryFlag
 
-    [MessageContract(WrapperName = "GetDefaultCountryFlagResponse", WrapperNamespace = NamespaceConstants.Services85, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetDefaultCountryFlagResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
     public class GetDefaultCountryFlagResponse : SoWcfResponse
     {
-        [MessageBodyMember(Namespace = NamespaceConstants.Services85, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
         public byte[] Response;
 
         public GetDefaultCountryFlagResponse()
@@ -95,10 +95,10 @@ namespace ZenreTix.Services85.Wcf.WcfAudienceService
 
     #region GetLogoImageResponse
 
-    [MessageContract(WrapperName = "GetLogoImageResponse", WrapperNamespace = NamespaceConstants.Services85, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetLogoImageResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
     public class GetLogoImageResponse : SoWcfResponse
     {
-        [MessageBodyMember(Namespace = NamespaceConstants.Services85, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
         public byte[] Response;
 
         public GetLogoImageResponse()
@@ -116,7 +116,7 @@ namespace ZenreTix.Services85.Wcf.WcfAudienceService
 
     #region SetLogoImage
 
-    [MessageContract(WrapperName = "SetLogoImageResponse", WrapperNamespace = NamespaceConstants.Services85, IsWrapped = true)]
+    [MessageContract(WrapperName = "SetLogoImageResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
     public class SetLogoImageResponse : SoWcfResponse
     {
         public SetLogoImageResponse()

@@ -5,14 +5,14 @@ namespace ZenreTix.Services85.Wcf.WcfEMailService
 
     #region Response Wrappers
 
-    [Wcf.MessageContract (WrapperName="CreateDefaultEMailAddressResponse", WrapperNamespace=WcfService.NAMESPACE, IsWrapped=true)]
+    [Wcf.MessageContract (WrapperName="CreateDefaultEMailAddressResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped=true)]
     public class CreateDefaultEMailAddressResponse : SoWcfResponse
     {
         /// <summary>
         /// IsNullable makes a null address go out as an element marked xsi:nil instead of being
         /// left out; the attribute only takes effect when the XmlSerializer formats the message.
         /// </summary>
-        [Wcf.MessageBodyMember(Namespace=WcfService.NAMESPACE, Order = 0)]
+        [Wcf.MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
         [XmlElement(IsNullable=true)]
 		public EMailAddress Response;
         /// <summary>
@@ -31,13 +31,13 @@ namespace ZenreTix.Services85.Wcf.WcfEMailService
 
     #region Response Wrappers
 
-    [Wcf.MessageContract (WrapperName="CreateDefaultEMailAttachmentResponse", WrapperNamespace=WcfService.NAMESPACE, IsWrapped=true)]
+    [Wcf.MessageContract (WrapperName="CreateDefaultEMailAttachmentResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped=true)]
     public class CreateDefaultEMailAttachmentResponse : SoWcfResponse
     {
         /// <summary>
         /// Null handling matches the address reply: a null attachment is written as a nil element.
         /// </summary>
-        [Wcf.MessageBodyMember(Namespace=WcfService.NAMESPACE, Order = 0)]
+        [Wcf.MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
         [XmlElement(IsNullable=true)]
 		public EMailAttachment Response;
         public CreateDefaultEMailAttachmentResponse()
@@ -53,14 +53,14 @@ namespace ZenreTix.Services85.Wcf.WcfEMailService
 
     #region Response Wrappers
 
-    [Wcf.MessageContract (WrapperName="CreateDefaultEMailConnectionInfoResponse", WrapperNamespace=WcfService.NAMESPACE, IsWrapped=true)]
+    [Wcf.MessageContract (WrapperName="CreateDefaultEMailConnectionInfoResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped=true)]
     public class CreateDefaultEMailConnectionInfoResponse : SoWcfResponse
     {
         /// <summary>
         /// Null handling matches the other replies in this file, so a null result is still present
         /// in the body as a nil element.
         /// </summary>
-        [Wcf.MessageBodyMember(Namespace=WcfService.NAMESPACE, Order = 0)]
+        [Wcf.MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
         [XmlElement(IsNullable=true)]
 		public EMailConnectionInfo Response;
         public CreateDefaultEMailConnectionInfoResponse()

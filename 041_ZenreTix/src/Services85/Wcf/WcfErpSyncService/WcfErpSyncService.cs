@@ -9,14 +9,14 @@ namespace ZenreTix.Services85.Wcf.WcfErpSyncService
     /// The wrapper name and namespace form the outer element of the message body, so renaming
     /// either changes the wire format that existing clients expect.
     /// </summary>
-    [Wcf.MessageContract (WrapperName="GetFieldsForNewErpActorResponse", WrapperNamespace=WcfService.NAMESPACE, IsWrapped=true)]
+    [Wcf.MessageContract (WrapperName="GetFieldsForNewErpActorResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped=true)]
     public class GetFieldsForNewErpActorResponse : SoWcfResponse
     {
         /// <summary>
         /// Order fixes this member's position inside the wrapper; it is the only body member, so 0
         /// is both first and last.
         /// </summary>
-        [Wcf.MessageBodyMember(Namespace=WcfService.NAMESPACE, Order = 0)]
+        [Wcf.MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
         public FieldMetadata[] Response;
         /// <summary>
         /// The serializer creates the object through this parameterless constructor before filling
@@ -42,10 +42,10 @@ namespace ZenreTix.Services85.Wcf.WcfErpSyncService
     /// Shares its body type with SaveConnectionResponse; only the wrapper name tells the two
     /// replies apart on the wire.
     /// </summary>
-    [Wcf.MessageContract (WrapperName="GetConnectionResponse", WrapperNamespace=WcfService.NAMESPACE, IsWrapped=true)]
+    [Wcf.MessageContract (WrapperName="GetConnectionResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped=true)]
     public class GetConnectionResponse : SoWcfResponse
     {
-        [Wcf.MessageBodyMember(Namespace=WcfService.NAMESPACE, Order = 0)]
+        [Wcf.MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
         public ErpConnection Response;
         public GetConnectionResponse()
         {}
@@ -60,10 +60,10 @@ namespace ZenreTix.Services85.Wcf.WcfErpSyncService
 
     #region Response Wrappers
 
-    [Wcf.MessageContract (WrapperName="SaveConnectionResponse", WrapperNamespace=WcfService.NAMESPACE, IsWrapped=true)]
+    [Wcf.MessageContract (WrapperName="SaveConnectionResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped=true)]
     public class SaveConnectionResponse : SoWcfResponse
     {
-        [Wcf.MessageBodyMember(Namespace=WcfService.NAMESPACE, Order = 0)]
+        [Wcf.MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
         public ErpConnection Response;
         public SaveConnectionResponse()
         {}
@@ -82,7 +82,7 @@ namespace ZenreTix.Services85.Wcf.WcfErpSyncService
     /// No body member is declared, so the wrapper element is sent empty and only what the base
     /// class carries goes with it.
     /// </summary>
-    [Wcf.MessageContract (WrapperName="DeleteConnectionResponse", WrapperNamespace=WcfService.NAMESPACE, IsWrapped=true)]
+    [Wcf.MessageContract (WrapperName="DeleteConnectionResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped=true)]
     public class DeleteConnectionResponse : SoWcfResponse
     {
         public DeleteConnectionResponse()
@@ -97,10 +97,10 @@ namespace ZenreTix.Services85.Wcf.WcfErpSyncService
 
     #region Response Wrappers
 
-    [Wcf.MessageContract (WrapperName="GetConfigurationFieldsResponse", WrapperNamespace=WcfService.NAMESPACE, IsWrapped=true)]
+    [Wcf.MessageContract (WrapperName="GetConfigurationFieldsResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped=true)]
     public class GetConfigurationFieldsResponse : SoWcfResponse
     {
-        [Wcf.MessageBodyMember(Namespace=WcfService.NAMESPACE, Order = 0)]
+        [Wcf.MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
         public FieldMetadata[] Response;
         public GetConfigurationFieldsResponse()
         {}
@@ -115,10 +115,10 @@ namespace ZenreTix.Services85.Wcf.WcfErpSyncService
 
     #region Response Wrappers
 
-    [Wcf.MessageContract (WrapperName="GetErpConnectionConfigFieldsResponse", WrapperNamespace=WcfService.NAMESPACE, IsWrapped=true)]
+    [Wcf.MessageContract (WrapperName="GetErpConnectionConfigFieldsResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped=true)]
     public class GetErpConnectionConfigFieldsResponse : SoWcfResponse
     {
-        [Wcf.MessageBodyMember(Namespace=WcfService.NAMESPACE, Order = 0)]
+        [Wcf.MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
         public StringDictionary Response;
         public GetErpConnectionConfigFieldsResponse()
         {}
@@ -136,10 +136,10 @@ namespace ZenreTix.Services85.Wcf.WcfErpSyncService
     /// <summary>
     /// The body is a plain string array; its meaning is set by the service operation that fills it.
     /// </summary>
-    [Wcf.MessageContract (WrapperName="ToggleErpConnectionActiveResponse", WrapperNamespace=WcfService.NAMESPACE, IsWrapped=true)]
+    [Wcf.MessageContract (WrapperName="ToggleErpConnectionActiveResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped=true)]
     public class ToggleErpConnectionActiveResponse : SoWcfResponse
     {
-        [Wcf.MessageBodyMember(Namespace=WcfService.NAMESPACE, Order = 0)]
+        [Wcf.MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
         public string[] Response;
         public ToggleErpConnectionActiveResponse()
         {}
@@ -158,10 +158,10 @@ namespace ZenreTix.Services85.Wcf.WcfErpSyncService
     /// Same shape as TestConnectionByConfigResponse, but each needs its own contract to carry its
     /// own wrapper name.
     /// </summary>
-    [Wcf.MessageContract (WrapperName="TestConnectionByIdResponse", WrapperNamespace=WcfService.NAMESPACE, IsWrapped=true)]
+    [Wcf.MessageContract (WrapperName="TestConnectionByIdResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped=true)]
     public class TestConnectionByIdResponse : SoWcfResponse
     {
-        [Wcf.MessageBodyMember(Namespace=WcfService.NAMESPACE, Order = 0)]
+        [Wcf.MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
         public bool Response;
         /// <summary>
         /// Built this way, Response keeps the bool default of false, which reads the same as a
@@ -180,10 +180,10 @@ namespace ZenreTix.Services85.Wcf.WcfErpSyncService
 
     #region Response Wrappers
 
-    [Wcf.MessageContract (WrapperName="TestConnectionByConfigResponse", WrapperNamespace=WcfService.NAMESPACE, IsWrapped=true)]
+    [Wcf.MessageContract (WrapperName="TestConnectionByConfigResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped=true)]
     public class TestConnectionByConfigResponse : SoWcfResponse
     {
-        [Wcf.MessageBodyMember(Namespace=WcfService.NAMESPACE, Order = 0)]
+        [Wcf.MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
         public bool Response;
         public TestConnectionByConfigResponse()
         {}
@@ -202,10 +202,10 @@ namespace ZenreTix.Services85.Wcf.WcfErpSyncService
     /// A bool body defaults to false when the parameterless constructor is used, so a reply that
     /// was never filled in looks like an unsuccessful save.
     /// </summary>
-    [Wcf.MessageContract (WrapperName="SaveErpConnectionSyncPrioritiesResponse", WrapperNamespace=WcfService.NAMESPACE, IsWrapped=true)]
+    [Wcf.MessageContract (WrapperName="SaveErpConnectionSyncPrioritiesResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped=true)]
     public class SaveErpConnectionSyncPrioritiesResponse : SoWcfResponse
     {
-        [Wcf.MessageBodyMember(Namespace=WcfService.NAMESPACE, Order = 0)]
+        [Wcf.MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
         public bool Response;
         public SaveErpConnectionSyncPrioritiesResponse()
         {}
@@ -224,7 +224,7 @@ namespace ZenreTix.Services85.Wcf.WcfErpSyncService
     /// Carries no body, like DeleteConnectionResponse; the empty wrapper still has to be sent for
     /// the reply to match the contract.
     /// </summary>
-    [Wcf.MessageContract (WrapperName="MoveErpFieldItemResponse", WrapperNamespace=WcfService.NAMESPACE, IsWrapped=true)]
+    [Wcf.MessageContract (WrapperName="MoveErpFieldItemResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped=true)]
     public class MoveErpFieldItemResponse : SoWcfResponse
     {
         public MoveErpFieldItemResponse()
@@ -239,10 +239,10 @@ namespace ZenreTix.Services85.Wcf.WcfErpSyncService
 
     #region Response Wrappers
 
-    [Wcf.MessageContract (WrapperName="SupportsAdvancedSearchResponse", WrapperNamespace=WcfService.NAMESPACE, IsWrapped=true)]
+    [Wcf.MessageContract (WrapperName="SupportsAdvancedSearchResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped=true)]
     public class SupportsAdvancedSearchResponse : SoWcfResponse
     {
-        [Wcf.MessageBodyMember(Namespace=WcfService.NAMESPACE, Order = 0)]
+        [Wcf.MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
         public bool Response;
         public SupportsAdvancedSearchResponse()
         {}
@@ -260,7 +260,7 @@ namespace ZenreTix.Services85.Wcf.WcfErpSyncService
     /// <summary>
     /// Carries no body; only what the base class holds goes back to the caller.
     /// </summary>
-    [Wcf.MessageContract (WrapperName="ConnectActorResponse", WrapperNamespace=WcfService.NAMESPACE, IsWrapped=true)]
+    [Wcf.MessageContract (WrapperName="ConnectActorResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped=true)]
     public class ConnectActorResponse : SoWcfResponse
     {
         public ConnectActorResponse()
@@ -279,10 +279,10 @@ namespace ZenreTix.Services85.Wcf.WcfErpSyncService
     /// Shares its body type with GetFieldValuesFromErpResponse; the wrapper name marks which side
     /// the values came from.
     /// </summary>
-    [Wcf.MessageContract (WrapperName="GetFieldValuesFromCrmResponse", WrapperNamespace=WcfService.NAMESPACE, IsWrapped=true)]
+    [Wcf.MessageContract (WrapperName="GetFieldValuesFromCrmResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped=true)]
     public class GetFieldValuesFromCrmResponse : SoWcfResponse
     {
-        [Wcf.MessageBodyMember(Namespace=WcfService.NAMESPACE, Order = 0)]
+        [Wcf.MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
         public ErpSyncFieldValue[] Response;
         public GetFieldValuesFromCrmResponse()
         {}
@@ -297,10 +297,10 @@ namespace ZenreTix.Services85.Wcf.WcfErpSyncService
 
     #region Response Wrappers
 
-    [Wcf.MessageContract (WrapperName="GetFieldValuesFromErpResponse", WrapperNamespace=WcfService.NAMESPACE, IsWrapped=true)]
+    [Wcf.MessageContract (WrapperName="GetFieldValuesFromErpResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped=true)]
     public class GetFieldValuesFromErpResponse : SoWcfResponse
     {
-        [Wcf.MessageBodyMember(Namespace=WcfService.NAMESPACE, Order = 0)]
+        [Wcf.MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
         public ErpSyncFieldValue[] Response;
         public GetFieldValuesFromErpResponse()
         {}
@@ -315,10 +315,10 @@ namespace ZenreTix.Services85.Wcf.WcfErpSyncService
 
     #region Response Wrappers
 
-    [Wcf.MessageContract (WrapperName="SyncAllResponse", WrapperNamespace=WcfService.NAMESPACE, IsWrapped=true)]
+    [Wcf.MessageContract (WrapperName="SyncAllResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped=true)]
     public class SyncAllResponse : SoWcfResponse
     {
-        [Wcf.MessageBodyMember(Namespace=WcfService.NAMESPACE, Order = 0)]
+        [Wcf.MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
         public PluginResponse Response;
         public SyncAllResponse()
         {}

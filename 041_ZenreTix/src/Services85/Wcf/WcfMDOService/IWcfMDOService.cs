@@ -6,23 +6,23 @@ namespace ZenreTix.Services85.Wcf.WcfMDOService
     /// The wrapper name, the namespace and each member's Order fix the XML element names and their
     /// sequence on the wire. Changing any of them breaks existing clients.
     /// </summary>
-    [MessageContract(WrapperName = "GetList", WrapperNamespace = WCFHelper.Namespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetList", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
     public class GetListRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = WCFHelper.Namespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
         public string Name;
 
-        [MessageBodyMember(Namespace = WCFHelper.Namespace, Order = 1)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 1)]
         public bool ForceFlatList;
 
-        [MessageBodyMember(Namespace = WCFHelper.Namespace, Order = 2)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 2)]
         public string AdditionalInfo;
 
         /// <summary>
         /// OnlyHistory is Order 3 here but Order 4 in the history variants, where HistoryItems
         /// takes Order 3. Don't copy Order values between classes.
         /// </summary>
-        [MessageBodyMember(Namespace = WCFHelper.Namespace, Order = 3)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 3)]
         public bool OnlyHistory;
 
         /// <summary>
@@ -54,22 +54,22 @@ namespace ZenreTix.Services85.Wcf.WcfMDOService
     /// <summary>
     /// Same fields as GetListRequest, plus HistoryItems placed just before OnlyHistory.
     /// </summary>
-    [MessageContract(WrapperName = "GetListWithHistory", WrapperNamespace = WCFHelper.Namespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetListWithHistory", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
     public class GetListWithHistoryRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = WCFHelper.Namespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
         public string Name;
 
-        [MessageBodyMember(Namespace = WCFHelper.Namespace, Order = 1)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 1)]
         public bool ForceFlatList;
 
-        [MessageBodyMember(Namespace = WCFHelper.Namespace, Order = 2)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 2)]
         public string AdditionalInfo;
 
-        [MessageBodyMember(Namespace = WCFHelper.Namespace, Order = 3)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 3)]
         public int[] HistoryItems;
 
-        [MessageBodyMember(Namespace = WCFHelper.Namespace, Order = 4)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 4)]
         public bool OnlyHistory;
 
         public GetListWithHistoryRequest() { }
@@ -94,16 +94,16 @@ namespace ZenreTix.Services85.Wcf.WcfMDOService
     /// There is no ForceFlatList or OnlyHistory here, and SearchValue follows AdditionalInfo at
     /// Order 2.
     /// </summary>
-    [MessageContract(WrapperName = "GetListWithRestriction", WrapperNamespace = WCFHelper.Namespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetListWithRestriction", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
     public class GetListWithRestrictionRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = WCFHelper.Namespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
         public string Name;
 
-        [MessageBodyMember(Namespace = WCFHelper.Namespace, Order = 1)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 1)]
         public string AdditionalInfo;
 
-        [MessageBodyMember(Namespace = WCFHelper.Namespace, Order = 2)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 2)]
         public string SearchValue;
 
         public GetListWithRestrictionRequest() { }
@@ -120,10 +120,10 @@ namespace ZenreTix.Services85.Wcf.WcfMDOService
         }
     }
 
-    [MessageContract(WrapperName = "GetSimpleList", WrapperNamespace = WCFHelper.Namespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetSimpleList", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
     public class GetSimpleListRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = WCFHelper.Namespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
         public string Name;
 
         public GetSimpleListRequest() { }
@@ -141,13 +141,13 @@ namespace ZenreTix.Services85.Wcf.WcfMDOService
     /// <summary>
     /// Id stays 0 if the two-argument constructor is used, and it is then sent as 0.
     /// </summary>
-    [MessageContract(WrapperName = "GetListItem", WrapperNamespace = WCFHelper.Namespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetListItem", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
     public class GetListItemRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = WCFHelper.Namespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
         public string ListName;
 
-        [MessageBodyMember(Namespace = WCFHelper.Namespace, Order = 1)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 1)]
         public int Id;
 
         public GetListItemRequest() { }
@@ -167,7 +167,7 @@ namespace ZenreTix.Services85.Wcf.WcfMDOService
     /// There are no body members, so the wrapper element is sent empty. The request carries only
     /// the credentials and time zone handed to the base.
     /// </summary>
-    [MessageContract(WrapperName = "GetListNames", WrapperNamespace = WCFHelper.Namespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetListNames", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
     public class GetListNamesRequest : SoWcfAuthenticatedRequest
     {
         public GetListNamesRequest() { }
@@ -179,10 +179,10 @@ namespace ZenreTix.Services85.Wcf.WcfMDOService
     /// <summary>
     /// Only the list name is sent, and Name is null if the two-argument constructor is used.
     /// </summary>
-    [MessageContract(WrapperName = "GetListIdByListName", WrapperNamespace = WCFHelper.Namespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetListIdByListName", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
     public class GetListIdByListNameRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = WCFHelper.Namespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
         public string Name;
 
         public GetListIdByListNameRequest() { }
@@ -201,10 +201,10 @@ namespace ZenreTix.Services85.Wcf.WcfMDOService
     /// The selectable requests match their plain list counterparts field for field and Order for
     /// Order. Change each pair together.
     /// </summary>
-    [MessageContract(WrapperName = "GetSelectableSimpleList", WrapperNamespace = WCFHelper.Namespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetSelectableSimpleList", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
     public class GetSelectableSimpleListRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = WCFHelper.Namespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
         public string Name;
 
         public GetSelectableSimpleListRequest() { }
@@ -219,16 +219,16 @@ namespace ZenreTix.Services85.Wcf.WcfMDOService
         }
     }
 
-    [MessageContract(WrapperName = "GetSelectableListWithRestriction", WrapperNamespace = WCFHelper.Namespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetSelectableListWithRestriction", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
     public class GetSelectableListWithRestrictionRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = WCFHelper.Namespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
         public string Name;
 
-        [MessageBodyMember(Namespace = WCFHelper.Namespace, Order = 1)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 1)]
         public string AdditionalInfo;
 
-        [MessageBodyMember(Namespace = WCFHelper.Namespace, Order = 2)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 2)]
         public string SearchValue;
 
         public GetSelectableListWithRestrictionRequest() { }
@@ -245,25 +245,25 @@ namespace ZenreTix.Services85.Wcf.WcfMDOService
         }
     }
 
-    [MessageContract(WrapperName = "GetSelectableListWithHistory", WrapperNamespace = WCFHelper.Namespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetSelectableListWithHistory", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
     public class GetSelectableListWithHistoryRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = WCFHelper.Namespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
         public string Name;
 
-        [MessageBodyMember(Namespace = WCFHelper.Namespace, Order = 1)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 1)]
         public bool ForceFlatList;
 
-        [MessageBodyMember(Namespace = WCFHelper.Namespace, Order = 2)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 2)]
         public string AdditionalInfo;
 
         /// <summary>
         /// Same Order layout as GetListWithHistoryRequest: HistoryItems at 3 and OnlyHistory at 4.
         /// </summary>
-        [MessageBodyMember(Namespace = WCFHelper.Namespace, Order = 3)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 3)]
         public int[] HistoryItems;
 
-        [MessageBodyMember(Namespace = WCFHelper.Namespace, Order = 4)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 4)]
         public bool OnlyHistory;
 
         public GetSelectableListWithHistoryRequest() { }
@@ -282,19 +282,19 @@ namespace ZenreTix.Services85.Wcf.WcfMDOService
         }
     }
 
-    [MessageContract(WrapperName = "GetSelectableList", WrapperNamespace = WCFHelper.Namespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetSelectableList", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
     public class GetSelectableListRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = WCFHelper.Namespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
         public string Name;
 
-        [MessageBodyMember(Namespace = WCFHelper.Namespace, Order = 1)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 1)]
         public bool ForceFlatList;
 
-        [MessageBodyMember(Namespace = WCFHelper.Namespace, Order = 2)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 2)]
         public string AdditionalInfo;
 
-        [MessageBodyMember(Namespace = WCFHelper.Namespace, Order = 3)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 3)]
         public bool OnlyHistory;
 
         public GetSelectableListRequest() { }
@@ -316,16 +316,16 @@ namespace ZenreTix.Services85.Wcf.WcfMDOService
     /// Sends a list name, AdditionalInfo and an array of SelectableMDOListItem. The array is kept
     /// by reference, so it is serialized as it stands when the call goes out.
     /// </summary>
-    [MessageContract(WrapperName = "SetSelected", WrapperNamespace = WCFHelper.Namespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "SetSelected", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
     public class SetSelectedRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = WCFHelper.Namespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
         public string Name;
 
-        [MessageBodyMember(Namespace = WCFHelper.Namespace, Order = 1)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 1)]
         public string AdditionalInfo;
 
-        [MessageBodyMember(Namespace = WCFHelper.Namespace, Order = 2)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 2)]
         public SelectableMDOListItem[] SelectableMDOList;
 
         public SetSelectedRequest() { }

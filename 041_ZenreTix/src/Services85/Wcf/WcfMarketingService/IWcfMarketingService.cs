@@ -6,7 +6,7 @@ namespace ZenreTix.Services85.Wcf.WcfMarketingService
     /// There are no body members. The request carries only the credentials and time zone passed to
     /// the base, and the wrapper element is empty.
     /// </summary>
-    [MessageContract(WrapperName = "CreateDefaultFormEntity", WrapperNamespace = WCFHelper.Namespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "CreateDefaultFormEntity", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
     public class CreateDefaultFormEntityRequest : SoWcfAuthenticatedRequest
     {
         public CreateDefaultFormEntityRequest() { }
@@ -19,10 +19,10 @@ namespace ZenreTix.Services85.Wcf.WcfMarketingService
     /// FormEntity is sent whole at Order 0. The constructor stores the caller's object reference,
     /// so changes made before sending are included.
     /// </summary>
-    [MessageContract(WrapperName = "SaveFormEntity", WrapperNamespace = WCFHelper.Namespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "SaveFormEntity", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
     public class SaveFormEntityRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = WCFHelper.Namespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
         public FormEntity FormEntity;
 
         public SaveFormEntityRequest() { }
@@ -44,10 +44,10 @@ namespace ZenreTix.Services85.Wcf.WcfMarketingService
     /// <summary>
     /// Only the id is sent, and it stays 0 when the two-argument constructor is used.
     /// </summary>
-    [MessageContract(WrapperName = "DeleteFormEntity", WrapperNamespace = WCFHelper.Namespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "DeleteFormEntity", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
     public class DeleteFormEntityRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = WCFHelper.Namespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
         public int FormEntityId;
 
         public DeleteFormEntityRequest() { }
@@ -66,7 +66,7 @@ namespace ZenreTix.Services85.Wcf.WcfMarketingService
     /// Like CreateDefaultFormEntityRequest, this has no body and relies on the base for credentials
     /// and time zone.
     /// </summary>
-    [MessageContract(WrapperName = "CreateDefaultFormSubmissionEntity", WrapperNamespace = WCFHelper.Namespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "CreateDefaultFormSubmissionEntity", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
     public class CreateDefaultFormSubmissionEntityRequest : SoWcfAuthenticatedRequest
     {
         public CreateDefaultFormSubmissionEntityRequest() { }
@@ -79,10 +79,10 @@ namespace ZenreTix.Services85.Wcf.WcfMarketingService
     /// Same shape as SaveFormEntityRequest, with FormSubmissionEntity at Order 0. The object is
     /// kept by reference.
     /// </summary>
-    [MessageContract(WrapperName = "SaveFormSubmissionEntity", WrapperNamespace = WCFHelper.Namespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "SaveFormSubmissionEntity", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
     public class SaveFormSubmissionEntityRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = WCFHelper.Namespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
         public FormSubmissionEntity FormSubmissionEntity;
 
         public SaveFormSubmissionEntityRequest() { }
@@ -101,10 +101,10 @@ namespace ZenreTix.Services85.Wcf.WcfMarketingService
     /// FormSubmissionEntityId stays 0 unless it is set through the three-argument constructor or
     /// assigned directly.
     /// </summary>
-    [MessageContract(WrapperName = "DeleteFormSubmissionEntity", WrapperNamespace = WCFHelper.Namespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "DeleteFormSubmissionEntity", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
     public class DeleteFormSubmissionEntityRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = WCFHelper.Namespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
         public int FormSubmissionEntityId;
 
         public DeleteFormSubmissionEntityRequest() { }

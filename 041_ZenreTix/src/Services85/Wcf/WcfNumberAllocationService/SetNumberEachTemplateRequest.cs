@@ -6,13 +6,13 @@ namespace ZenreTix.Services85.Wcf.WcfNumberAllocationService
     /// The body goes inside a SetNumberEachTemplate element in WCFHelper.Namespace. Renaming either
     /// breaks clients built against this contract.
     /// </summary>
-    [MessageContract(WrapperName = "SetNumberEachTemplate", WrapperNamespace = WCFHelper.Namespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "SetNumberEachTemplate", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
     public class SetNumberEachTemplateRequest : SoWcfAuthenticatedRequest
     {
         /// <summary>
         /// SetValue stays false when the two-argument constructor is used.
         /// </summary>
-        [MessageBodyMember(Namespace = WCFHelper.Namespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
         public bool SetValue;
 
         public SetNumberEachTemplateRequest() { }

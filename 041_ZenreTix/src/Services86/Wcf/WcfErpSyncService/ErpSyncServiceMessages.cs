@@ -267,13 +267,6 @@ namespace ZenreTix.Services86.Wcf.WcfErpSyncService
         public int ErpConnectorId;
     }
 
-    [System.ServiceModel.MessageContractAttribute(WrapperName="GetConfigurationFieldsResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
-    public partial class GetConfigurationFieldsResponse : ZenreTix.Services86.Wcf.SoWcfResponse
-    {
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", Order=0)]
-        public Services86.FieldMetadata[] Response;
-    }
-
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetConnectionListMappings", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
     public partial class GetConnectionListMappingsRequest : ZenreTix.Services86.Wcf.SoWcfAuthenticatedRequest
     {

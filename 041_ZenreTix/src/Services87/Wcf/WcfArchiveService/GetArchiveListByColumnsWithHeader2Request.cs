@@ -10,24 +10,24 @@ namespace ZenreTix.Services87.Wcf.WcfArchiveService
     /// Takes the same arguments as GetArchiveListWithContext2, minus GuiName and plus Columns and
     /// Options. ProviderName is element 0 here, not 1.
     /// </summary>
-    [MessageContract(WrapperName = "GetArchiveListByColumnsWithHeader2", WrapperNamespace = Constants.V87_NET_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetArchiveListByColumnsWithHeader2", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
     public class GetArchiveListByColumnsWithHeader2Request: SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = Constants.V87_NET_NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
         public string ProviderName;
-        [MessageBodyMember(Namespace = Constants.V87_NET_NAMESPACE, Order = 1)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 1)]
         public string Columns;
-        [MessageBodyMember(Namespace = Constants.V87_NET_NAMESPACE, Order = 2)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 2)]
         public string SortOrder;
-        [MessageBodyMember(Namespace = Constants.V87_NET_NAMESPACE, Order = 3)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 3)]
         public string Restriction;
-        [MessageBodyMember(Namespace = Constants.V87_NET_NAMESPACE, Order = 4)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 4)]
         public string Entities;
-        [MessageBodyMember(Namespace = Constants.V87_NET_NAMESPACE, Order = 5)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 5)]
         public int Page;
-        [MessageBodyMember(Namespace = Constants.V87_NET_NAMESPACE, Order = 6)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 6)]
         public int PageSize;
-        [MessageBodyMember(Namespace = Constants.V87_NET_NAMESPACE, Order = 7)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 7)]
         public string Options;
 
         public GetArchiveListByColumnsWithHeader2Request()

@@ -10,29 +10,29 @@ namespace ZenreTix.Services87.Wcf.WcfArchiveService
     /// Extends the GetArchiveListByColumnsWithHeader2 body with Context as element 8. The first
     /// eight members keep that contract's order.
     /// </summary>
-    [MessageContract(WrapperName = "GetArchiveListByColumnsWithHeaderWithContext2", WrapperNamespace = Constants.V87_NET_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetArchiveListByColumnsWithHeaderWithContext2", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
     public class GetArchiveListByColumnsWithHeaderWithContext2Request: SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = Constants.V87_NET_NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
         public string ProviderName;
-        [MessageBodyMember(Namespace = Constants.V87_NET_NAMESPACE, Order = 1)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 1)]
         public string Columns;
-        [MessageBodyMember(Namespace = Constants.V87_NET_NAMESPACE, Order = 2)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 2)]
         public string SortOrder;
-        [MessageBodyMember(Namespace = Constants.V87_NET_NAMESPACE, Order = 3)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 3)]
         public string Restriction;
-        [MessageBodyMember(Namespace = Constants.V87_NET_NAMESPACE, Order = 4)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 4)]
         public string Entities;
-        [MessageBodyMember(Namespace = Constants.V87_NET_NAMESPACE, Order = 5)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 5)]
         public int Page;
-        [MessageBodyMember(Namespace = Constants.V87_NET_NAMESPACE, Order = 6)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 6)]
         public int PageSize;
-        [MessageBodyMember(Namespace = Constants.V87_NET_NAMESPACE, Order = 7)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 7)]
         public string Options;
         /// <summary>
         /// Context stays last at Order 8 so that the earlier elements keep their positions.
         /// </summary>
-        [MessageBodyMember(Namespace = Constants.V87_NET_NAMESPACE, Order = 8)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 8)]
         public string Context;
 
         /// <summary>

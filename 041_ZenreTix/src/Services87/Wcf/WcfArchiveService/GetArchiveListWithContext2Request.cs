@@ -10,31 +10,31 @@ namespace ZenreTix.Services87.Wcf.WcfArchiveService
     /// The wrapper element name must match the operation name the service expects. IsWrapped puts
     /// every body member inside that one element.
     /// </summary>
-    [MessageContract(WrapperName = "GetArchiveListWithContext2", WrapperNamespace = Constants.V87_NET_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetArchiveListWithContext2", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
     public class GetArchiveListWithContext2Request: SoWcfAuthenticatedRequest
     {
         /// <summary>
         /// Order fixes each element's position in the body, 0 through 7 here. Renumbering or
         /// inserting a member changes the wire layout.
         /// </summary>
-        [MessageBodyMember(Namespace = Constants.V87_NET_NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
         public string GuiName;
-        [MessageBodyMember(Namespace = Constants.V87_NET_NAMESPACE, Order = 1)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 1)]
         public string ProviderName;
-        [MessageBodyMember(Namespace = Constants.V87_NET_NAMESPACE, Order = 2)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 2)]
         public string SortOrder;
-        [MessageBodyMember(Namespace = Constants.V87_NET_NAMESPACE, Order = 3)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 3)]
         public string Restriction;
-        [MessageBodyMember(Namespace = Constants.V87_NET_NAMESPACE, Order = 4)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 4)]
         public string Entities;
-        [MessageBodyMember(Namespace = Constants.V87_NET_NAMESPACE, Order = 5)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 5)]
         public int Page;
         /// <summary>
         /// Page and PageSize are ints, so they are always sent. Left unset, they go out as 0.
         /// </summary>
-        [MessageBodyMember(Namespace = Constants.V87_NET_NAMESPACE, Order = 6)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 6)]
         public int PageSize;
-        [MessageBodyMember(Namespace = Constants.V87_NET_NAMESPACE, Order = 7)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 7)]
         public string Context;
 
         public GetArchiveListWithContext2Request()

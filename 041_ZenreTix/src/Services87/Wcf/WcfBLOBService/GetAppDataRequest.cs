@@ -8,11 +8,11 @@ namespace ZenreTix.Services87.Wcf.WcfBLOBService
     /// </summary>
     [MessageContract(
         WrapperName = "GetAppData",
-        WrapperNamespace = Constants.SERVICE_NAMESPACE_URI,
+        WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87",
         IsWrapped = true )]
     public class GetAppDataRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace=Constants.SERVICE_NAMESPACE_URI, Order=0)]
+        [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
         public string Key;
 
         public GetAppDataRequest() : base()

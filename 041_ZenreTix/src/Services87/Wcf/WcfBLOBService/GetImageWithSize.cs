@@ -10,17 +10,17 @@ namespace ZenreTix.Services87.Wcf.WcfBLOBService
     /// </summary>
     [MessageContract(
         WrapperName="GetPersonImageWithSize",
-        WrapperNamespace=Constants.SERVICE_NAMESPACE_URI,
+        WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87",
         IsWrapped=true )]
     public class GetPersonImageWithSizeRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace=Constants.SERVICE_NAMESPACE_URI, Order=0)] public int PersonId;
+        [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)] public int PersonId;
 		/// <summary>
 		/// Width and Height are passed on as given. No range check is made here, so zero or
 		/// negative sizes reach the service unchanged.
 		/// </summary>
-		[MessageBodyMember(Namespace=Constants.SERVICE_NAMESPACE_URI, Order=1)] public int Width;
-		[MessageBodyMember(Namespace=Constants.SERVICE_NAMESPACE_URI, Order=2)] public int Height;
+		[MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=1)] public int Width;
+		[MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=2)] public int Height;
         
         public GetPersonImageWithSizeRequest() : base()
         {
@@ -49,13 +49,13 @@ namespace ZenreTix.Services87.Wcf.WcfBLOBService
     /// </summary>
     [MessageContract(
         WrapperName="GetProjectImageWithSize",
-        WrapperNamespace=Constants.SERVICE_NAMESPACE_URI,
+        WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87",
         IsWrapped=true )]
     public class GetProjectImageWithSizeRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace=Constants.SERVICE_NAMESPACE_URI, Order=0)] public int ProjectId;
-		[MessageBodyMember(Namespace=Constants.SERVICE_NAMESPACE_URI, Order=1)] public int Width;
-		[MessageBodyMember(Namespace=Constants.SERVICE_NAMESPACE_URI, Order=2)] public int Height;
+        [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)] public int ProjectId;
+		[MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=1)] public int Width;
+		[MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=2)] public int Height;
         
         public GetProjectImageWithSizeRequest() : base()
         {
@@ -84,13 +84,13 @@ namespace ZenreTix.Services87.Wcf.WcfBLOBService
     /// </summary>
     [MessageContract(
         WrapperName="GetChatImageWithSize",
-        WrapperNamespace=Constants.SERVICE_NAMESPACE_URI,
+        WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87",
         IsWrapped=true )]
     public class GetChatImageWithSizeRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace=Constants.SERVICE_NAMESPACE_URI, Order=0)] public int ChatTopicId;
-		[MessageBodyMember(Namespace=Constants.SERVICE_NAMESPACE_URI, Order=1)] public int Width;
-		[MessageBodyMember(Namespace=Constants.SERVICE_NAMESPACE_URI, Order=2)] public int Height;
+        [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)] public int ChatTopicId;
+		[MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=1)] public int Width;
+		[MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=2)] public int Height;
         
         public GetChatImageWithSizeRequest() : base()
         {

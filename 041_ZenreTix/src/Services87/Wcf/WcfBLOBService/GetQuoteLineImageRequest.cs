@@ -9,11 +9,11 @@ namespace ZenreTix.Services87.Wcf.WcfBLOBService
     /// </summary>
     [MessageContract(
         WrapperName="GetQuoteLineImage",
-        WrapperNamespace=Constants.SERVICE_NAMESPACE_URI,
+        WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87",
         IsWrapped=true )]
     public class GetQuoteLineImageRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace=Constants.SERVICE_NAMESPACE_URI, Order=0)] 
+        [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)] 
         public int QuoteLineId;
 
         public GetQuoteLineImageRequest() : base()

@@ -5,18 +5,18 @@ namespace ZenreTix.Services87.Wcf.WcfBLOBService
 {
     [MessageContract(
         WrapperName = "SetAppData",
-        WrapperNamespace = Constants.SERVICE_NAMESPACE_URI,
+        WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87",
         IsWrapped = true )]
     public class SetAppDataRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace=Constants.SERVICE_NAMESPACE_URI, Order=0)]
+        [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
         public string Key;
         
         /// <summary>
         /// Order places Data after Key in the wrapped body. Swapping the Order values changes the
         /// element order clients must send.
         /// </summary>
-        [MessageBodyMember(Namespace=Constants.SERVICE_NAMESPACE_URI, Order=1)]
+        [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=1)]
         public string Data;
 
         public SetAppDataRequest() : base()

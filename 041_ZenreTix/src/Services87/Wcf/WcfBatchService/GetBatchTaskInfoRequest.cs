@@ -9,13 +9,13 @@ namespace ZenreTix.Services87.Wcf.WcfBatchService
     /// <summary>
     /// The body is one int. The wrapper name alone decides which operation it reaches.
     /// </summary>
-    [MessageContract(WrapperName = "GetBatchTaskInfo", WrapperNamespace = Constants.V87_NET_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetBatchTaskInfo", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
     public class GetBatchTaskInfoRequest: SoWcfAuthenticatedRequest
     {
         /// <summary>
         /// Id is an int, so the header-only constructors leave it at 0, and 0 is what gets sent.
         /// </summary>
-        [MessageBodyMember(Namespace = Constants.V87_NET_NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
         public int Id;
 
         public GetBatchTaskInfoRequest()

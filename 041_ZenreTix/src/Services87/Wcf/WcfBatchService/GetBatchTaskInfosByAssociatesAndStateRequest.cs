@@ -6,18 +6,18 @@ using System.ServiceModel;
 /// </summary>
 namespace ZenreTix.Services87.Wcf.WcfBatchService
 {
-    [MessageContract(WrapperName = "GetBatchTaskInfosByAssociatesAndState", WrapperNamespace = Constants.V87_NET_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetBatchTaskInfosByAssociatesAndState", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
     public class GetBatchTaskInfosByAssociatesAndStateRequest: SoWcfAuthenticatedRequest
     {
         /// <summary>
         /// The array is element 0 here, while in the name-based contracts Name is element 0.
         /// </summary>
-        [MessageBodyMember(Namespace = Constants.V87_NET_NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
         public int[] AssociateIds;
         /// <summary>
         /// Left unassigned, State holds the enum's zero value, and that value is sent.
         /// </summary>
-        [MessageBodyMember(Namespace = Constants.V87_NET_NAMESPACE, Order = 1)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 1)]
         public BatchTaskState State;
 
         public GetBatchTaskInfosByAssociatesAndStateRequest()

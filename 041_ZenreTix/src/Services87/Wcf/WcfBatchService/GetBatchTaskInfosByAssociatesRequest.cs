@@ -6,14 +6,14 @@ using System.ServiceModel;
 /// </summary>
 namespace ZenreTix.Services87.Wcf.WcfBatchService
 {
-    [MessageContract(WrapperName = "GetBatchTaskInfosByAssociates", WrapperNamespace = Constants.V87_NET_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetBatchTaskInfosByAssociates", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
     public class GetBatchTaskInfosByAssociatesRequest: SoWcfAuthenticatedRequest
     {
         /// <summary>
         /// The field holds the caller's array, not a copy. Changes to its elements made before
         /// sending change what is sent.
         /// </summary>
-        [MessageBodyMember(Namespace = Constants.V87_NET_NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
         public int[] AssociateIds;
 
         public GetBatchTaskInfosByAssociatesRequest()

@@ -6,20 +6,20 @@ using System.ServiceModel;
 /// </summary>
 namespace ZenreTix.Services87.Wcf.WcfBatchService
 {
-    [MessageContract(WrapperName = "GetBatchTaskInfosByNameAndAssociates", WrapperNamespace = Constants.V87_NET_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetBatchTaskInfosByNameAndAssociates", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
     public class GetBatchTaskInfosByNameAndAssociatesRequest: SoWcfAuthenticatedRequest
     {
         /// <summary>
         /// Name comes before AssociateIds in the body. Their Order values fix that position on the
         /// wire.
         /// </summary>
-        [MessageBodyMember(Namespace = Constants.V87_NET_NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
         public string Name;
         /// <summary>
         /// The field holds the caller's array, not a copy, so element changes made before sending
         /// are sent.
         /// </summary>
-        [MessageBodyMember(Namespace = Constants.V87_NET_NAMESPACE, Order = 1)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 1)]
         public int[] AssociateIds;
 
         public GetBatchTaskInfosByNameAndAssociatesRequest()

@@ -6,19 +6,19 @@ using System.ServiceModel;
 /// </summary>
 namespace ZenreTix.Services87.Wcf.WcfBatchService
 {
-    [MessageContract(WrapperName = "GetBatchTaskInfosByNameAndState", WrapperNamespace = Constants.V87_NET_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetBatchTaskInfosByNameAndState", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
     public class GetBatchTaskInfosByNameAndStateRequest: SoWcfAuthenticatedRequest
     {
         /// <summary>
         /// Name is element 0 and State is element 1. Swapping their Order values changes the wire
         /// layout.
         /// </summary>
-        [MessageBodyMember(Namespace = Constants.V87_NET_NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
         public string Name;
         /// <summary>
         /// Left unassigned, State holds the enum's zero value.
         /// </summary>
-        [MessageBodyMember(Namespace = Constants.V87_NET_NAMESPACE, Order = 1)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 1)]
         public BatchTaskState State;
 
         public GetBatchTaskInfosByNameAndStateRequest()

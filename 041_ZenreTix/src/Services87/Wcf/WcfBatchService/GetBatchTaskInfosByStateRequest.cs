@@ -9,13 +9,13 @@ namespace ZenreTix.Services87.Wcf.WcfBatchService
     /// <summary>
     /// The body is a single enum value.
     /// </summary>
-    [MessageContract(WrapperName = "GetBatchTaskInfosByState", WrapperNamespace = Constants.V87_NET_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetBatchTaskInfosByState", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
     public class GetBatchTaskInfosByStateRequest: SoWcfAuthenticatedRequest
     {
         /// <summary>
         /// Left unassigned, State holds the enum's zero value, and that value is what gets sent.
         /// </summary>
-        [MessageBodyMember(Namespace = Constants.V87_NET_NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
         public BatchTaskState State;
 
         public GetBatchTaskInfosByStateRequest()

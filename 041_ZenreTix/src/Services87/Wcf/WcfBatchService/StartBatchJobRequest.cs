@@ -6,14 +6,14 @@ using System.ServiceModel;
 /// </summary>
 namespace ZenreTix.Services87.Wcf.WcfBatchService
 {
-    [MessageContract(WrapperName = "StartBatchJob", WrapperNamespace = Constants.V87_NET_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "StartBatchJob", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
     public class StartBatchJobRequest: SoWcfAuthenticatedRequest
     {
         /// <summary>
         /// Holds the caller's BatchTaskInfo reference. Edits to it made before the message is
         /// serialized are sent.
         /// </summary>
-        [MessageBodyMember(Namespace = Constants.V87_NET_NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
         public BatchTaskInfo BatchTaskInfo;
 
         public StartBatchJobRequest()

@@ -9,13 +9,13 @@ namespace ZenreTix.Services87.Wcf.WcfBatchService
     /// <summary>
     /// Same body as GetBatchTaskInfo. Only the wrapper name makes this a stop.
     /// </summary>
-    [MessageContract(WrapperName = "StopBatchJob", WrapperNamespace = Constants.V87_NET_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "StopBatchJob", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
     public class StopBatchJobRequest: SoWcfAuthenticatedRequest
     {
         /// <summary>
         /// Id is an int, so a request built without one sends 0.
         /// </summary>
-        [MessageBodyMember(Namespace = Constants.V87_NET_NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
         public int Id;
 
         public StopBatchJobRequest()

@@ -9,14 +9,14 @@ namespace ZenreTix.Services87.Wcf.WcfBatchService
     /// <summary>
     /// Same body as StartBatchJob. Only the wrapper name makes this an update rather than a start.
     /// </summary>
-    [MessageContract(WrapperName = "UpdateBatchTask", WrapperNamespace = Constants.V87_NET_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "UpdateBatchTask", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
     public class UpdateBatchTaskRequest: SoWcfAuthenticatedRequest
     {
         /// <summary>
         /// Holds the caller's reference rather than a copy, so later edits made before sending are
         /// sent.
         /// </summary>
-        [MessageBodyMember(Namespace = Constants.V87_NET_NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
         public BatchTaskInfo BatchTaskInfo;
 
         public UpdateBatchTaskRequest()

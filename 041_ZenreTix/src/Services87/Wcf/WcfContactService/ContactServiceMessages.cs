@@ -29,13 +29,6 @@ namespace ZenreTix.Services87.Wcf.WcfContactService
         public int ToCountryId;
     }
 
-    [System.ServiceModel.MessageContractAttribute(WrapperName="ChangeCountryResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped=true)]
-    public partial class ChangeCountryResponse : ZenreTix.Services87.Wcf.SoWcfResponse
-    {
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
-        public ZenreTix.Services87.ContactEntity Response;
-    }
-
     [System.ServiceModel.MessageContractAttribute(WrapperName="Copy", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped=true)]
     public partial class CopyRequest : ZenreTix.Services87.Wcf.SoWcfAuthenticatedRequest
     {
@@ -117,25 +110,11 @@ namespace ZenreTix.Services87.Wcf.WcfContactService
         public int CountryId;
     }
 
-    [System.ServiceModel.MessageContractAttribute(WrapperName="GetAddressByCountryResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped=true)]
-    public partial class GetAddressByCountryResponse : ZenreTix.Services87.Wcf.SoWcfResponse
-    {
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
-        public ZenreTix.Services87.Address Response;
-    }
-
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetAddress", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped=true)]
     public partial class GetAddressRequest : ZenreTix.Services87.Wcf.SoWcfAuthenticatedRequest
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
         public int ContactId;
-    }
-
-    [System.ServiceModel.MessageContractAttribute(WrapperName="GetAddressResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped=true)]
-    public partial class GetAddressResponse : ZenreTix.Services87.Wcf.SoWcfResponse
-    {
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
-        public ZenreTix.Services87.Address Response;
     }
 
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetContactEntity", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped=true)]
@@ -385,11 +364,6 @@ namespace ZenreTix.Services87.Wcf.WcfContactService
         public bool ReplaceEmptyFieldsOnDestination;
     }
 
-    [System.ServiceModel.MessageContractAttribute(WrapperName="MergeResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped=true)]
-    public partial class MergeResponse : ZenreTix.Services87.Wcf.SoWcfResponse
-    {
-    }
-
     [System.ServiceModel.MessageContractAttribute(WrapperName="SaveContactEntity", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped=true)]
     public partial class SaveContactEntityRequest : ZenreTix.Services87.Wcf.SoWcfAuthenticatedRequest
     {
@@ -444,10 +418,5 @@ namespace ZenreTix.Services87.Wcf.WcfContactService
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
         public int Id;
-    }
-
-    [System.ServiceModel.MessageContractAttribute(WrapperName="UndeleteResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped=true)]
-    public partial class UndeleteResponse : ZenreTix.Services87.Wcf.SoWcfResponse
-    {
     }
 }

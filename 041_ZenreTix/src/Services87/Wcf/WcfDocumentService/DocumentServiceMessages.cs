@@ -151,18 +151,6 @@ namespace ZenreTix.Services87.Wcf.WcfDocumentService
         public bool WriteableUrl;
     }
 
-    [System.ServiceModel.MessageContractAttribute(WrapperName="GetPluginCapabilities", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped=true)]
-    public partial class GetPluginCapabilitiesRequest : ZenreTix.Services87.Wcf.SoWcfAuthenticatedRequest
-    {
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
-        public int PluginId;
-    }
-
-    [System.ServiceModel.MessageContractAttribute(WrapperName="GetPluginList", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped=true)]
-    public partial class GetPluginListRequest : ZenreTix.Services87.Wcf.SoWcfAuthenticatedRequest
-    {
-    }
-
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetTempFile", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped=true)]
     public partial class GetTempFileRequest : ZenreTix.Services87.Wcf.SoWcfAuthenticatedRequest
     {
@@ -185,22 +173,6 @@ namespace ZenreTix.Services87.Wcf.WcfDocumentService
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=1)]
         public string NewFilename;
-    }
-
-    [System.ServiceModel.MessageContractAttribute(WrapperName="SaveDocumentTemplateStream", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped=true)]
-    public partial class SaveDocumentTemplateStreamRequest : ZenreTix.Services87.Wcf.SoWcfAuthenticatedRequest
-    {
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
-        public int DocumentTemplateId;
-
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=1)]
-        public Stream Content;
-
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=2)]
-        public string LanguageCode;
-
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=3)]
-        public int PluginId;
     }
 
     [System.ServiceModel.MessageContractAttribute(WrapperName="SetDocumentStreamFromId", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped=true)]

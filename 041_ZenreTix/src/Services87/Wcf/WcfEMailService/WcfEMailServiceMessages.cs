@@ -8,14 +8,14 @@ namespace ZenreTix.Services87.Wcf.WcfEMailService
 	/// Clients match on that element, so renaming either one changes the wire contract even if the
 	/// class name stays the same.
 	/// </summary>
-	[MessageContract(WrapperName = "GetEMailFromDocumentIdResponse", WrapperNamespace = SoServiceDefaults.SV87_ServiceNamespace, IsWrapped = true)]
+	[MessageContract(WrapperName = "GetEMailFromDocumentIdResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
 	public class GetEMailFromDocumentIdResponse : SoWcfResponse
 	{
 		/// <summary>
 		/// No Name is given, so the XML element takes the field's name; renaming Response changes
 		/// the element clients read. Order 0 puts it first inside the wrapper.
 		/// </summary>
-		[MessageBodyMember(Namespace = SoServiceDefaults.SV87_ServiceNamespace, Order = 0)]
+		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
 		public EMailEntity Response;
 
 		/// <summary>
@@ -31,10 +31,10 @@ namespace ZenreTix.Services87.Wcf.WcfEMailService
 		}
 	}
 
-	[MessageContract(WrapperName = "GetEMailFromAttachmentIdResponse", WrapperNamespace = SoServiceDefaults.SV87_ServiceNamespace, IsWrapped = true)]
+	[MessageContract(WrapperName = "GetEMailFromAttachmentIdResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
 	public class GetEMailFromAttachmentIdResponse : SoWcfResponse
 	{
-		[MessageBodyMember(Namespace = SoServiceDefaults.SV87_ServiceNamespace, Order = 0)]
+		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
 		public EMailEntity Response;
 
 		public GetEMailFromAttachmentIdResponse() { }
@@ -46,10 +46,10 @@ namespace ZenreTix.Services87.Wcf.WcfEMailService
 		}
 	}
 
-	[MessageContract(WrapperName = "GetEMailFromDocumentAttachmentIdResponse", WrapperNamespace = SoServiceDefaults.SV87_ServiceNamespace, IsWrapped = true)]
+	[MessageContract(WrapperName = "GetEMailFromDocumentAttachmentIdResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
 	public class GetEMailFromDocumentAttachmentIdResponse : SoWcfResponse
 	{
-		[MessageBodyMember(Namespace = SoServiceDefaults.SV87_ServiceNamespace, Order = 0)]
+		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
 		public EMailEntity Response;
 
 		public GetEMailFromDocumentAttachmentIdResponse() { }
@@ -61,10 +61,10 @@ namespace ZenreTix.Services87.Wcf.WcfEMailService
 		}
 	}
 
-	[MessageContract(WrapperName = "GetEMailEnvelopesResponse", WrapperNamespace = SoServiceDefaults.SV87_ServiceNamespace, IsWrapped = true)]
+	[MessageContract(WrapperName = "GetEMailEnvelopesResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
 	public class GetEMailEnvelopesResponse : SoWcfResponse
 	{
-		[MessageBodyMember(Namespace = SoServiceDefaults.SV87_ServiceNamespace, Order = 0)]
+		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
 		public EMailEnvelope[] Response;
 
 		public GetEMailEnvelopesResponse() { }
@@ -82,7 +82,7 @@ namespace ZenreTix.Services87.Wcf.WcfEMailService
 	/// There is no body member, so the wrapper element goes out empty; the only data supplied here
 	/// is the time zone handed to the base class.
 	/// </summary>
-	[MessageContract(WrapperName = "SetSubscriptionResponse", WrapperNamespace = SoServiceDefaults.SV87_ServiceNamespace, IsWrapped = true)]
+	[MessageContract(WrapperName = "SetSubscriptionResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
 	public class SetSubscriptionResponse : SoWcfResponse
 	{
 		public SetSubscriptionResponse() { }
@@ -92,7 +92,7 @@ namespace ZenreTix.Services87.Wcf.WcfEMailService
 		{ }
 	}
 
-	[MessageContract(WrapperName = "CreateFolderResponse", WrapperNamespace = SoServiceDefaults.SV87_ServiceNamespace, IsWrapped = true)]
+	[MessageContract(WrapperName = "CreateFolderResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
 	public class CreateFolderResponse : SoWcfResponse
 	{
 		public CreateFolderResponse() { }
@@ -102,7 +102,7 @@ namespace ZenreTix.Services87.Wcf.WcfEMailService
 		{ }
 	}
 
-	[MessageContract(WrapperName = "DeleteFolderResponse", WrapperNamespace = SoServiceDefaults.SV87_ServiceNamespace, IsWrapped = true)]
+	[MessageContract(WrapperName = "DeleteFolderResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
 	public class DeleteFolderResponse : SoWcfResponse
 	{
 		public DeleteFolderResponse() { }
@@ -112,10 +112,10 @@ namespace ZenreTix.Services87.Wcf.WcfEMailService
 		{ }
 	}
 
-	[MessageContract(WrapperName = "CreateEMailFromDocumentEntityResponse", WrapperNamespace = SoServiceDefaults.SV87_ServiceNamespace, IsWrapped = true)]
+	[MessageContract(WrapperName = "CreateEMailFromDocumentEntityResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
 	public class CreateEMailFromDocumentEntityResponse : SoWcfResponse
 	{
-		[MessageBodyMember(Namespace = SoServiceDefaults.SV87_ServiceNamespace, Order = 0)]
+		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
 		public EMailEntity Response;
 
 		public CreateEMailFromDocumentEntityResponse() { }
@@ -127,10 +127,10 @@ namespace ZenreTix.Services87.Wcf.WcfEMailService
 		}
 	}
 
-	[MessageContract(WrapperName = "CreateEMailFromMimeMessageResponse", WrapperNamespace = SoServiceDefaults.SV87_ServiceNamespace, IsWrapped = true)]
+	[MessageContract(WrapperName = "CreateEMailFromMimeMessageResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
 	public class CreateEMailFromMimeMessageResponse : SoWcfResponse
 	{
-		[MessageBodyMember(Namespace = SoServiceDefaults.SV87_ServiceNamespace, Order = 0)]
+		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
 		public EMailEntity Response;
 
 		public CreateEMailFromMimeMessageResponse() { }
@@ -142,10 +142,10 @@ namespace ZenreTix.Services87.Wcf.WcfEMailService
 		}
 	}
 
-	[MessageContract(WrapperName = "GetFolderInfoResponse", WrapperNamespace = SoServiceDefaults.SV87_ServiceNamespace, IsWrapped = true)]
+	[MessageContract(WrapperName = "GetFolderInfoResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
 	public class GetFolderInfoResponse : SoWcfResponse
 	{
-		[MessageBodyMember(Namespace = SoServiceDefaults.SV87_ServiceNamespace, Order = 0)]
+		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
 		public EMailFolder[] Response;
 
 		public GetFolderInfoResponse() { }
@@ -157,14 +157,14 @@ namespace ZenreTix.Services87.Wcf.WcfEMailService
 		}
 	}
 
-	[MessageContract(WrapperName = "GetFolderHasNewEMailResponse", WrapperNamespace = SoServiceDefaults.SV87_ServiceNamespace, IsWrapped = true)]
+	[MessageContract(WrapperName = "GetFolderHasNewEMailResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
 	public class GetFolderHasNewEMailResponse : SoWcfResponse
 	{
 		/// <summary>
 		/// A bool always serializes a value; if left unset through the parameterless constructor it
 		/// is sent as false, the same as a real false result.
 		/// </summary>
-		[MessageBodyMember(Namespace = SoServiceDefaults.SV87_ServiceNamespace, Order = 0)]
+		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
 		public bool Response;
 
 		public GetFolderHasNewEMailResponse() { }
@@ -176,10 +176,10 @@ namespace ZenreTix.Services87.Wcf.WcfEMailService
 		}
 	}
 
-	[MessageContract(WrapperName = "GetEMailAddressesResponse", WrapperNamespace = SoServiceDefaults.SV87_ServiceNamespace, IsWrapped = true)]
+	[MessageContract(WrapperName = "GetEMailAddressesResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
 	public class GetEMailAddressesResponse : SoWcfResponse
 	{
-		[MessageBodyMember(Namespace = SoServiceDefaults.SV87_ServiceNamespace, Order = 0)]
+		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
 		public EMailAddress[] Response;
 
 		public GetEMailAddressesResponse() { }
@@ -191,13 +191,13 @@ namespace ZenreTix.Services87.Wcf.WcfEMailService
 		}
 	}
 
-	[MessageContract(WrapperName = "RefreshFolderResponse", WrapperNamespace = SoServiceDefaults.SV87_ServiceNamespace, IsWrapped = true)]
+	[MessageContract(WrapperName = "RefreshFolderResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
 	public class RefreshFolderResponse : SoWcfResponse
 	{
 		/// <summary>
 		/// Left unset, this is sent as 0 and cannot be told apart from a real result of 0.
 		/// </summary>
-		[MessageBodyMember(Namespace = SoServiceDefaults.SV87_ServiceNamespace, Order = 0)]
+		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
 		public int Response;
 
 		public RefreshFolderResponse() { }
@@ -209,10 +209,10 @@ namespace ZenreTix.Services87.Wcf.WcfEMailService
 		}
 	}
 
-	[MessageContract(WrapperName = "GetEMailFromTempResponse", WrapperNamespace = SoServiceDefaults.SV87_ServiceNamespace, IsWrapped = true)]
+	[MessageContract(WrapperName = "GetEMailFromTempResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
 	public class GetEMailFromTempResponse : SoWcfResponse
 	{
-		[MessageBodyMember(Namespace = SoServiceDefaults.SV87_ServiceNamespace, Order = 0)]
+		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
 		public EMailEntity Response;
 
 		public GetEMailFromTempResponse() { }
@@ -224,10 +224,10 @@ namespace ZenreTix.Services87.Wcf.WcfEMailService
 		}
 	}
 
-	[MessageContract(WrapperName = "AuthenticateResponse", WrapperNamespace = SoServiceDefaults.SV87_ServiceNamespace, IsWrapped = true)]
+	[MessageContract(WrapperName = "AuthenticateResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
 	public class AuthenticateResponse : SoWcfResponse
 	{
-		[MessageBodyMember(Namespace = SoServiceDefaults.SV87_ServiceNamespace, Order = 0)]
+		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
 		public bool Response;
 
 		public AuthenticateResponse() { }
@@ -243,10 +243,10 @@ namespace ZenreTix.Services87.Wcf.WcfEMailService
 	/// XML names are case-sensitive, so this wrapper matches only with "Email" spelled as written
 	/// here, unlike the "EMail" used by the other wrappers in this file.
 	/// </summary>
-	[MessageContract(WrapperName = "GetEmailMessageIdsResponse", WrapperNamespace = SoServiceDefaults.SV87_ServiceNamespace, IsWrapped = true)]
+	[MessageContract(WrapperName = "GetEmailMessageIdsResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
 	public class GetEmailMessageIdsResponse : SoWcfResponse
 	{
-		[MessageBodyMember(Namespace = SoServiceDefaults.SV87_ServiceNamespace, Order = 0)]
+		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
 		public string[] Response;
 
 		public GetEmailMessageIdsResponse() { }
@@ -258,10 +258,10 @@ namespace ZenreTix.Services87.Wcf.WcfEMailService
 		}
 	}
 
-	[MessageContract(WrapperName = "GetEmailsAsStringResponse", WrapperNamespace = SoServiceDefaults.SV87_ServiceNamespace, IsWrapped = true)]
+	[MessageContract(WrapperName = "GetEmailsAsStringResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
 	public class GetEmailsAsStringResponse : SoWcfResponse
 	{
-		[MessageBodyMember(Namespace = SoServiceDefaults.SV87_ServiceNamespace, Order = 0)]
+		[MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
 		public string[] Response;
 
 		public GetEmailsAsStringResponse() { }
@@ -273,7 +273,7 @@ namespace ZenreTix.Services87.Wcf.WcfEMailService
 		}
 	}
 
-	[MessageContract(WrapperName = "DeleteExtendedResponse", WrapperNamespace = SoServiceDefaults.SV87_ServiceNamespace, IsWrapped = true)]
+	[MessageContract(WrapperName = "DeleteExtendedResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
 	public class DeleteExtendedResponse : SoWcfResponse
 	{
 		public DeleteExtendedResponse() { }
@@ -283,7 +283,7 @@ namespace ZenreTix.Services87.Wcf.WcfEMailService
 		{ }
 	}
 	
-	[MessageContract(WrapperName = "RelayMessageResponse", WrapperNamespace = SoServiceDefaults.SV87_ServiceNamespace, IsWrapped = true)]
+	[MessageContract(WrapperName = "RelayMessageResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
 	public class RelayMessageResponse : SoWcfResponse
 	{
 	    public RelayMessageResponse() { }

@@ -7,11 +7,11 @@ namespace ZenreTix.Services87.Wcf.WcfFindService
     /// Both criteria replies carry the same CriteriaInformation shape under different wrapper
     /// names, so one type change affects both operations.
     /// </summary>
-    [MessageContract(WrapperName = "GetCriteriaInformationResponse",WrapperNamespace = WcfConstants.NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetCriteriaInformationResponse",WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
     public class GetCriteriaInformationResponse : SoWcfResponse
     {
 
-        [MessageBodyMember(Namespace = WcfConstants.NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
         public CriteriaInformation Response;
 
         public GetCriteriaInformationResponse()
@@ -28,11 +28,11 @@ namespace ZenreTix.Services87.Wcf.WcfFindService
     /// The "WithContext" wrapper name must stay distinct from the plain variant so the two
     /// operations' replies remain separable.
     /// </summary>
-    [MessageContract(WrapperName = "GetCriteriaInformationWithContextResponse",WrapperNamespace = WcfConstants.NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetCriteriaInformationWithContextResponse",WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
     public class GetCriteriaInformationWithContextResponse : SoWcfResponse
     {
 
-        [MessageBodyMember(Namespace = WcfConstants.NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
         public CriteriaInformation Response;
 
         public GetCriteriaInformationWithContextResponse()
@@ -48,7 +48,7 @@ namespace ZenreTix.Services87.Wcf.WcfFindService
      /// <summary>
      /// The body is empty, so a successful save returns only the inherited time zone header.
      /// </summary>
-     [MessageContract(WrapperName = "SaveRestrictionsResponse", WrapperNamespace = WcfConstants.NAMESPACE, IsWrapped = true)]
+     [MessageContract(WrapperName = "SaveRestrictionsResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
     public class SaveRestrictionsResponse : SoWcfResponse
     {
         public SaveRestrictionsResponse()

@@ -10,7 +10,7 @@ namespace ZenreTix.Services87.Wcf.WcfListService
     /// </summary>
     [MessageContract(
         WrapperName="CreateDefaultSaleStageEntity",
-        WrapperNamespace=Constants.SERVICE_NAMESPACE_URI,
+        WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87",
         IsWrapped=true )]
     public class CreateDefaultSaleStageEntityRequest : SoWcfAuthenticatedRequest
     {

@@ -10,7 +10,7 @@ namespace ZenreTix.Services87.Wcf.WcfListService
     /// </summary>
     [MessageContract(
         WrapperName="CreateDefaultCurrencyEntity",
-        WrapperNamespace=Constants.SERVICE_NAMESPACE_URI,
+        WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87",
         IsWrapped=true )]
     public class CreateDefaultCurrencyEntityRequest : SoWcfAuthenticatedRequest
     {
@@ -27,7 +27,7 @@ namespace ZenreTix.Services87.Wcf.WcfListService
 {
     [MessageContract(
         WrapperName="SaveCurrencyEntity",
-        WrapperNamespace=Constants.SERVICE_NAMESPACE_URI,
+        WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87",
         IsWrapped=true )]
     public class SaveCurrencyEntityRequest : SoWcfAuthenticatedRequest
     {
@@ -35,7 +35,7 @@ namespace ZenreTix.Services87.Wcf.WcfListService
         /// The whole CurrencyEntity is serialized as the single body member. The shorter
         /// constructors leave it null.
         /// </summary>
-        [MessageBodyMember(Namespace=Constants.SERVICE_NAMESPACE_URI, Order=0)]
+        [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
         public CurrencyEntity CurrencyEntity;
         
         public SaveCurrencyEntityRequest() : base()

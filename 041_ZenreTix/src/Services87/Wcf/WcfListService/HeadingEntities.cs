@@ -10,7 +10,7 @@ namespace ZenreTix.Services87.Wcf.WcfListService
     /// </summary>
     [MessageContract(
         WrapperName="CreateDefaultHeadingEntity",
-        WrapperNamespace=Constants.SERVICE_NAMESPACE_URI,
+        WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87",
         IsWrapped=true )]
     public class CreateDefaultHeadingEntityRequest : SoWcfAuthenticatedRequest
     {
@@ -27,7 +27,7 @@ namespace ZenreTix.Services87.Wcf.WcfListService
 {
     [MessageContract(
         WrapperName="SaveHeadingEntity",
-        WrapperNamespace=Constants.SERVICE_NAMESPACE_URI,
+        WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87",
         IsWrapped=true )]
     public class SaveHeadingEntityRequest : SoWcfAuthenticatedRequest
     {
@@ -35,7 +35,7 @@ namespace ZenreTix.Services87.Wcf.WcfListService
         /// HeadingEntity is serialized whole as the single body member. It is null after the
         /// shorter constructors.
         /// </summary>
-        [MessageBodyMember(Namespace=Constants.SERVICE_NAMESPACE_URI, Order=0)]
+        [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
         public HeadingEntity HeadingEntity;
         
         public SaveHeadingEntityRequest() : base()

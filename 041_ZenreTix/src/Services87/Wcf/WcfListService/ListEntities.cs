@@ -10,7 +10,7 @@ namespace ZenreTix.Services87.Wcf.WcfListService
     /// </summary>
     [MessageContract(
         WrapperName="CreateDefaultListEntity",
-        WrapperNamespace=Constants.SERVICE_NAMESPACE_URI,
+        WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87",
         IsWrapped=true )]
     public class CreateDefaultListEntityRequest : SoWcfAuthenticatedRequest
     {
@@ -27,7 +27,7 @@ namespace ZenreTix.Services87.Wcf.WcfListService
 {
     [MessageContract(
         WrapperName="SaveListEntity",
-        WrapperNamespace=Constants.SERVICE_NAMESPACE_URI,
+        WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87",
         IsWrapped=true )]
     public class SaveListEntityRequest : SoWcfAuthenticatedRequest
     {
@@ -35,7 +35,7 @@ namespace ZenreTix.Services87.Wcf.WcfListService
         /// ListEntity is the single body member. It stays null unless set through the
         /// three-argument constructor or directly.
         /// </summary>
-        [MessageBodyMember(Namespace=Constants.SERVICE_NAMESPACE_URI, Order=0)]
+        [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
         public ListEntity ListEntity;
         
         public SaveListEntityRequest() : base()
@@ -56,7 +56,7 @@ namespace ZenreTix.Services87.Wcf.WcfListService
 {
     [MessageContract(
         WrapperName="DeleteListEntity",
-        WrapperNamespace=Constants.SERVICE_NAMESPACE_URI,
+        WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87",
         IsWrapped=true )]
     public class DeleteListEntityRequest : SoWcfAuthenticatedRequest
     {
@@ -64,7 +64,7 @@ namespace ZenreTix.Services87.Wcf.WcfListService
         /// The list is identified only by this id. Because it is an int, an unset value goes on the
         /// wire as 0 rather than being omitted.
         /// </summary>
-        [MessageBodyMember(Namespace=Constants.SERVICE_NAMESPACE_URI, Order=0)]
+        [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
         public int ListEntityId;
         
         public DeleteListEntityRequest() : base()

@@ -10,7 +10,7 @@ namespace ZenreTix.Services87.Wcf.WcfListService
     /// </summary>
     [MessageContract(
         WrapperName="CreateDefaultProjectTypeEntity",
-        WrapperNamespace=Constants.SERVICE_NAMESPACE_URI,
+        WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87",
         IsWrapped=true )]
     public class CreateDefaultProjectTypeEntityRequest : SoWcfAuthenticatedRequest
     {
@@ -27,7 +27,7 @@ namespace ZenreTix.Services87.Wcf.WcfListService
 {
     [MessageContract(
         WrapperName="SaveProjectTypeEntity",
-        WrapperNamespace=Constants.SERVICE_NAMESPACE_URI,
+        WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87",
         IsWrapped=true )]
     public class SaveProjectTypeEntityRequest : SoWcfAuthenticatedRequest
     {
@@ -35,7 +35,7 @@ namespace ZenreTix.Services87.Wcf.WcfListService
         /// ProjectTypeEntity is serialized whole as the only body member. The shorter constructors
         /// leave it null.
         /// </summary>
-        [MessageBodyMember(Namespace=Constants.SERVICE_NAMESPACE_URI, Order=0)]
+        [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
         public ProjectTypeEntity ProjectTypeEntity;
         
         public SaveProjectTypeEntityRequest() : base()

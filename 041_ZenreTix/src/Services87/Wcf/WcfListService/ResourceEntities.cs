@@ -10,7 +10,7 @@ namespace ZenreTix.Services87.Wcf.WcfListService
     /// </summary>
     [MessageContract(
         WrapperName="CreateDefaultResourceEntity",
-        WrapperNamespace=Constants.SERVICE_NAMESPACE_URI,
+        WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87",
         IsWrapped=true )]
     public class CreateDefaultResourceEntityRequest : SoWcfAuthenticatedRequest
     {
@@ -27,7 +27,7 @@ namespace ZenreTix.Services87.Wcf.WcfListService
 {
     [MessageContract(
         WrapperName="SaveResourceEntity",
-        WrapperNamespace=Constants.SERVICE_NAMESPACE_URI,
+        WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87",
         IsWrapped=true )]
     public class SaveResourceEntityRequest : SoWcfAuthenticatedRequest
     {
@@ -35,7 +35,7 @@ namespace ZenreTix.Services87.Wcf.WcfListService
         /// ResourceEntity is the only body member. It is null until set by the three-argument
         /// constructor or a caller.
         /// </summary>
-        [MessageBodyMember(Namespace=Constants.SERVICE_NAMESPACE_URI, Order=0)]
+        [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
         public ResourceEntity ResourceEntity;
         
         public SaveResourceEntityRequest() : base()
@@ -59,14 +59,14 @@ namespace ZenreTix.Services87.Wcf.WcfListService
 {
     [MessageContract(
         WrapperName="DeleteResourceEntity",
-        WrapperNamespace=Constants.SERVICE_NAMESPACE_URI,
+        WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87",
         IsWrapped=true )]
     public class DeleteResourceEntityRequest : SoWcfAuthenticatedRequest
     {
         /// <summary>
         /// The resource is identified by this int alone. An unset id is sent as 0.
         /// </summary>
-        [MessageBodyMember(Namespace=Constants.SERVICE_NAMESPACE_URI, Order=0)]
+        [MessageBodyMember(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
         public int ResourceEntityId;
         
         public DeleteResourceEntityRequest() : base()

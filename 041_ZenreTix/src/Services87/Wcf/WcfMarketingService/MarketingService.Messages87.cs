@@ -9,7 +9,7 @@ namespace ZenreTix.Services87.Wcf.WcfMarketingService
     /// <summary>
     /// Response for a newly created default form entity that has not been saved yet.
     /// </summary>
-    [MessageContract(WrapperName = "CreateDefaultFormEntityResponse", WrapperNamespace = SoWcfConstants.SoNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "CreateDefaultFormEntityResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
     public class CreateDefaultFormEntityResponse : SoWcfResponse
     {
         /// <summary>
@@ -17,7 +17,7 @@ namespace ZenreTix.Services87.Wcf.WcfMarketingService
         /// clients.
         /// </summary>
         [XmlElement(IsNullable = true)]
-        [MessageBodyMember(Namespace = SoWcfConstants.SoNamespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
         public FormEntity Response;
 
         public CreateDefaultFormEntityResponse() : base() { }
@@ -31,10 +31,10 @@ namespace ZenreTix.Services87.Wcf.WcfMarketingService
     /// <summary>
     /// Returns the form entity as persisted.
     /// </summary>
-    [MessageContract(WrapperName = "SaveFormEntityResponse", WrapperNamespace = SoWcfConstants.SoNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "SaveFormEntityResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
     public class SaveFormEntityResponse : SoWcfResponse
     {
-        [MessageBodyMember(Namespace = SoWcfConstants.SoNamespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
         public FormEntity Response;
         public SaveFormEntityResponse() : base() { }
         public SaveFormEntityResponse(SoTimeZoneHeader timeZone, FormEntity response) : base(timeZone)
@@ -47,7 +47,7 @@ namespace ZenreTix.Services87.Wcf.WcfMarketingService
     /// <summary>
     /// Empty-bodied delete response; the wrapper name identifies the operation on the wire.
     /// </summary>
-    [MessageContract(WrapperName = "DeleteFormEntityResponse", WrapperNamespace = SoWcfConstants.SoNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "DeleteFormEntityResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
     public class DeleteFormEntityResponse : SoWcfResponse
     {
         public DeleteFormEntityResponse() : base() { }

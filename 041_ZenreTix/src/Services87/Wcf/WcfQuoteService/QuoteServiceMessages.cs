@@ -698,13 +698,6 @@ namespace ZenreTix.Services87.Wcf.WcfQuoteService
         public int Rank;
     }
 
-    [System.ServiceModel.MessageContractAttribute(WrapperName="GetProductImageResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped=true)]
-    public partial class GetProductImageResponse : ZenreTix.Services87.Wcf.SoWcfResponse
-    {
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
-        public string Response;
-    }
-
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetProduct", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped=true)]
     public partial class GetProductRequest : ZenreTix.Services87.Wcf.SoWcfAuthenticatedRequest
     {
@@ -828,13 +821,6 @@ namespace ZenreTix.Services87.Wcf.WcfQuoteService
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=1)]
         public int Rank;
-    }
-
-    [System.ServiceModel.MessageContractAttribute(WrapperName="GetQuoteLineImageResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped=true)]
-    public partial class GetQuoteLineImageResponse : ZenreTix.Services87.Wcf.SoWcfResponse
-    {
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
-        public System.Drawing.Image Response;
     }
 
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetQuoteLine", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped=true)]

@@ -10,7 +10,7 @@ namespace ZenreTix.Services87.Wcf.WcfRelationService
     /// Has no body members, so the wrapper element goes out empty and the request carries only the
     /// login and time-zone headers.
     /// </summary>
-    [MessageContract(WrapperName = "CreateDefaultContactRelationEntity", WrapperNamespace = Constants.V87_NET_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "CreateDefaultContactRelationEntity", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
     public class CreateDefaultContactRelationEntityRequest: SoWcfAuthenticatedRequest
     {
         public CreateDefaultContactRelationEntityRequest()

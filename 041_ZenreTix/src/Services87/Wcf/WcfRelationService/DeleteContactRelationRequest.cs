@@ -10,13 +10,13 @@ namespace ZenreTix.Services87.Wcf.WcfRelationService
     /// Same body as GetContactRelationEntity. Only the wrapper name separates a delete from a
     /// fetch.
     /// </summary>
-    [MessageContract(WrapperName = "DeleteContactRelation", WrapperNamespace = Constants.V87_NET_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "DeleteContactRelation", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
     public class DeleteContactRelationRequest: SoWcfAuthenticatedRequest
     {
         /// <summary>
         /// This is an int, so unless assigned the request sends 0 rather than leaving the id out.
         /// </summary>
-        [MessageBodyMember(Namespace = Constants.V87_NET_NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
         public int ContactRelationEntityId;
 
         public DeleteContactRelationRequest()

@@ -6,14 +6,14 @@ using System.ServiceModel;
 /// </summary>
 namespace ZenreTix.Services87.Wcf.WcfRelationService
 {
-    [MessageContract(WrapperName = "GetContactRelationEntity", WrapperNamespace = Constants.V87_NET_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetContactRelationEntity", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
     public class GetContactRelationEntityRequest: SoWcfAuthenticatedRequest
     {
         /// <summary>
         /// This is an int, so it is always sent. A request built without an id sends 0 rather than
         /// leaving the element out.
         /// </summary>
-        [MessageBodyMember(Namespace = Constants.V87_NET_NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
         public int ContactRelationEntityId;
 
         public GetContactRelationEntityRequest()

@@ -6,14 +6,14 @@ using System.ServiceModel;
 /// </summary>
 namespace ZenreTix.Services87.Wcf.WcfRelationService
 {
-    [MessageContract(WrapperName = "SaveContactRelation", WrapperNamespace = Constants.V87_NET_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "SaveContactRelation", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
     public class SaveContactRelationRequest: SoWcfAuthenticatedRequest
     {
         /// <summary>
         /// The field keeps the caller's reference, not a copy. Edits to that object made before the
         /// message is serialized are sent.
         /// </summary>
-        [MessageBodyMember(Namespace = Constants.V87_NET_NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
         public ContactRelationEntity ContactRelationEntity;
 
         public SaveContactRelationRequest()

@@ -7,14 +7,14 @@ namespace ZenreTix.Services87.Wcf.WcfSentryService
     /// Every reply in this file has the same shape: a wrapped SOAP body named after the operation,
     /// plus the time zone header carried by SoWcfResponse.
     /// </summary>
-    [MessageContract(WrapperName = "GetNewTableRightResponse", WrapperNamespace = WcfConstants.NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetNewTableRightResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
     public class GetNewTableRightResponse : SoWcfResponse
     {
         /// <summary>
         /// Order fixes where the member sits in the body. Keep it at 0 unless members are added,
         /// because reordering changes the wire layout.
         /// </summary>
-        [MessageBodyMember(Namespace = WcfConstants.NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
         public TableRight Response;
 
         public GetNewTableRightResponse()
@@ -27,10 +27,10 @@ namespace ZenreTix.Services87.Wcf.WcfSentryService
         }
     }
 
-    [MessageContract(WrapperName = "GetTableRightByOwnershipResponse", WrapperNamespace = WcfConstants.NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetTableRightByOwnershipResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
     public class GetTableRightByOwnershipResponse : SoWcfResponse
     {
-        [MessageBodyMember(Namespace = WcfConstants.NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
         public TableRight Response;
 
         public GetTableRightByOwnershipResponse()
@@ -46,10 +46,10 @@ namespace ZenreTix.Services87.Wcf.WcfSentryService
     /// <summary>
     /// The rights are returned as plain strings, so callers compare them by text.
     /// </summary>
-    [MessageContract(WrapperName = "GetFunctionRightsResponse", WrapperNamespace = WcfConstants.NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetFunctionRightsResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
     public class GetFunctionRightsResponse : SoWcfResponse
     {
-        [MessageBodyMember(Namespace = WcfConstants.NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
         public string[] Response;
 
         public GetFunctionRightsResponse()
@@ -62,14 +62,14 @@ namespace ZenreTix.Services87.Wcf.WcfSentryService
         }
     }
 
-    [MessageContract(WrapperName = "HasFunctionRightResponse", WrapperNamespace = WcfConstants.NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "HasFunctionRightResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
     public class HasFunctionRightResponse : SoWcfResponse
     {
         /// <summary>
         /// Because bool is a value type, this member is always present in the body, and a
         /// default-constructed reply reads as false.
         /// </summary>
-        [MessageBodyMember(Namespace = WcfConstants.NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
         public bool Response;
 
         public HasFunctionRightResponse()
@@ -86,10 +86,10 @@ namespace ZenreTix.Services87.Wcf.WcfSentryService
     /// The associate and all-diaries checks keep separate wrapper names so each operation keeps its
     /// own reply element, even though their shapes match.
     /// </summary>
-    [MessageContract(WrapperName = "CanCreateAppointmentInAssociateDiariesResponse", WrapperNamespace = WcfConstants.NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "CanCreateAppointmentInAssociateDiariesResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
     public class CanCreateAppointmentInAssociateDiariesResponse : SoWcfResponse
     {
-        [MessageBodyMember(Namespace = WcfConstants.NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
         public bool Response;
 
         public CanCreateAppointmentInAssociateDiariesResponse()
@@ -102,10 +102,10 @@ namespace ZenreTix.Services87.Wcf.WcfSentryService
         }
     }
 
-    [MessageContract(WrapperName = "CanCreateAppointmentInAllDiariesResponse", WrapperNamespace = WcfConstants.NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "CanCreateAppointmentInAllDiariesResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
     public class CanCreateAppointmentInAllDiariesResponse : SoWcfResponse
     {
-        [MessageBodyMember(Namespace = WcfConstants.NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
         public bool Response;
 
         public CanCreateAppointmentInAllDiariesResponse()

@@ -9,7 +9,7 @@ namespace ZenreTix.Services87.Wcf.WcfTicketService
     /// Message contract for a delete call that returns no data. The wrapper name and namespace form
     /// the SOAP element clients match against, so renaming either breaks existing callers.
     /// </summary>
-    [MessageContract(WrapperName = "DeleteTicketEntityResponse", WrapperNamespace = SoWcfConstants.SoNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "DeleteTicketEntityResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
     public class DeleteTicketEntityResponse : SoWcfResponse
     {
         /// <summary>
@@ -24,14 +24,14 @@ namespace ZenreTix.Services87.Wcf.WcfTicketService
     }
 
 
-    [MessageContract(WrapperName = "GetTicketMessageEntityResponse", WrapperNamespace = SoWcfConstants.SoNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetTicketMessageEntityResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
     public class GetTicketMessageEntityResponse : SoWcfResponse
     {
         /// <summary>
         /// Order 0 fixes this member's position in the wrapped body. Adding members needs higher
         /// orders so existing clients still parse.
         /// </summary>
-        [MessageBodyMember(Namespace = SoWcfConstants.SoNamespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
         public TicketMessageEntity Response;
 
         public GetTicketMessageEntityResponse() : base() { }
@@ -47,7 +47,7 @@ namespace ZenreTix.Services87.Wcf.WcfTicketService
     }
 
 
-    [MessageContract(WrapperName = "DeleteTicketMessageEntityResponse", WrapperNamespace = SoWcfConstants.SoNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "DeleteTicketMessageEntityResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
     public class DeleteTicketMessageEntityResponse : SoWcfResponse
     {
         /// <summary>
@@ -61,10 +61,10 @@ namespace ZenreTix.Services87.Wcf.WcfTicketService
     /// <summary>
     /// Returns one sanitized mail content string; a null string is passed through as given.
     /// </summary>
-    [MessageContract(WrapperName = "SanitizeMailContentResponse", WrapperNamespace = SoWcfConstants.SoNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "SanitizeMailContentResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
     public class SanitizeMailContentResponse : SoWcfResponse
     {
-        [MessageBodyMember(Namespace = SoWcfConstants.SoNamespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
         public string Response;
         public SanitizeMailContentResponse() : base() { }
         public SanitizeMailContentResponse(SoTimeZoneHeader timeZone, string response) : base(timeZone)
@@ -78,10 +78,10 @@ namespace ZenreTix.Services87.Wcf.WcfTicketService
     /// Plural form of the sanitize response. The array is not resized or checked, so an empty or
     /// null array goes out unchanged.
     /// </summary>
-    [MessageContract(WrapperName = "SanitizeMailContentsResponse", WrapperNamespace = SoWcfConstants.SoNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "SanitizeMailContentsResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
     public class SanitizeMailContentsResponse : SoWcfResponse
     {
-        [MessageBodyMember(Namespace = SoWcfConstants.SoNamespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
         public string[] Response;
         public SanitizeMailContentsResponse() : base() { }
         public SanitizeMailContentsResponse(SoTimeZoneHeader timeZone, string[] response) : base(timeZone)
@@ -95,10 +95,10 @@ namespace ZenreTix.Services87.Wcf.WcfTicketService
     /// Wraps a single Ticket rather than a TicketEntity, so the element type differs from the
     /// entity-style responses above.
     /// </summary>
-    [MessageContract(WrapperName = "GetTicketResponse", WrapperNamespace = SoWcfConstants.SoNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetTicketResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
     public class GetTicketResponse : SoWcfResponse
     {
-        [MessageBodyMember(Namespace = SoWcfConstants.SoNamespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
         public Ticket Response;
         public GetTicketResponse() : base() { }
         public GetTicketResponse(SoTimeZoneHeader timeZone, Ticket response) : base(timeZone)
@@ -112,10 +112,10 @@ namespace ZenreTix.Services87.Wcf.WcfTicketService
     /// Same as the ticket response but for one message; the wrapper name must stay distinct from
     /// GetTicketMessageEntityResponse.
     /// </summary>
-    [MessageContract(WrapperName = "GetTicketMessageResponse", WrapperNamespace = SoWcfConstants.SoNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetTicketMessageResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
     public class GetTicketMessageResponse : SoWcfResponse
     {
-        [MessageBodyMember(Namespace = SoWcfConstants.SoNamespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
         public TicketMessage Response;
         public GetTicketMessageResponse() : base() { }
         public GetTicketMessageResponse(SoTimeZoneHeader timeZone, TicketMessage response) : base(timeZone)

@@ -7,7 +7,7 @@ namespace ZenreTix.Services87.Wcf.WcfUserDefinedFieldInfoService
     /// The wrapper element name and namespace define the SOAP body callers expect, so renaming
     /// either breaks existing clients even when the class name stays.
     /// </summary>
-    [MessageContract(WrapperName = "SetPublishStartSystemEventResponse", WrapperNamespace = WcfConstants.NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "SetPublishStartSystemEventResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
     public class SetPublishStartSystemEventResponse : SoWcfResponse
     {
         /// <summary>
@@ -27,14 +27,14 @@ namespace ZenreTix.Services87.Wcf.WcfUserDefinedFieldInfoService
     /// The body carries an array, and each element is serialized as the declared FieldInfoBase
     /// type.
     /// </summary>
-    [MessageContract(WrapperName = "GetCustomFieldInfoListResponse", WrapperNamespace = WcfConstants.NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetCustomFieldInfoListResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
     public class GetCustomFieldInfoListResponse : SoWcfResponse
     {
         /// <summary>
         /// Order 0 puts this member first inside the wrapper, ahead of any members added later with
         /// higher orders.
         /// </summary>
-        [MessageBodyMember(Namespace = WcfConstants.NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
         public FieldInfoBase[] Response;
 
         public GetCustomFieldInfoListResponse()
@@ -47,10 +47,10 @@ namespace ZenreTix.Services87.Wcf.WcfUserDefinedFieldInfoService
         }
     }
 
-    [MessageContract(WrapperName = "GetCustomFieldInfoResponse", WrapperNamespace = WcfConstants.NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetCustomFieldInfoResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
     public class GetCustomFieldInfoResponse : SoWcfResponse
     {
-        [MessageBodyMember(Namespace = WcfConstants.NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
         public FieldInfoBase Response;
 
         public GetCustomFieldInfoResponse()

@@ -7,14 +7,14 @@ namespace ZenreTix.Services87.Wcf.WcfWebhookService
     /// This is the only webhook reply marked nullable for XML, so an absent webhook is written as
     /// an explicit nil element rather than being left out.
     /// </summary>
-    [MessageContract(WrapperName = "CreateDefaultWebhookResponse", WrapperNamespace = WcfConstants.NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "CreateDefaultWebhookResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
     public class CreateDefaultWebhookResponse : SoWcfResponse
     {
         /// <summary>
         /// The namespace here must match the wrapper namespace, or clients will not bind the
         /// element.
         /// </summary>
-        [MessageBodyMember(Namespace = WcfConstants.NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
         [System.Xml.Serialization.XmlElement(IsNullable = true)]
         public Webhook Response;
 
@@ -28,10 +28,10 @@ namespace ZenreTix.Services87.Wcf.WcfWebhookService
         }
     }
 
-    [MessageContract(WrapperName = "SaveWebhookResponse", WrapperNamespace = WcfConstants.NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "SaveWebhookResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
     public class SaveWebhookResponse : SoWcfResponse
     {
-        [MessageBodyMember(Namespace = WcfConstants.NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
         public Webhook Response;
 
         public SaveWebhookResponse()
@@ -48,7 +48,7 @@ namespace ZenreTix.Services87.Wcf.WcfWebhookService
     /// The body is empty on purpose: callers only receive the time zone header, and success is
     /// signalled by the absence of a fault.
     /// </summary>
-    [MessageContract(WrapperName = "DeleteWebhookResponse", WrapperNamespace = WcfConstants.NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "DeleteWebhookResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
     public class DeleteWebhookResponse : SoWcfResponse
     {
         public DeleteWebhookResponse()
@@ -60,10 +60,10 @@ namespace ZenreTix.Services87.Wcf.WcfWebhookService
         }
     }
 
-    [MessageContract(WrapperName = "GetWebhookResponse", WrapperNamespace = WcfConstants.NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetWebhookResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
     public class GetWebhookResponse : SoWcfResponse
     {
-        [MessageBodyMember(Namespace = WcfConstants.NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
         public Webhook Response;
 
         public GetWebhookResponse()
@@ -80,10 +80,10 @@ namespace ZenreTix.Services87.Wcf.WcfWebhookService
     /// The array is passed through as given. A null array and an empty array can serialize
     /// differently, so producers should choose between them deliberately.
     /// </summary>
-    [MessageContract(WrapperName = "GetAllWebhooksResponse", WrapperNamespace = WcfConstants.NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetAllWebhooksResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
     public class GetAllWebhooksResponse : SoWcfResponse
     {
-        [MessageBodyMember(Namespace = WcfConstants.NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
         public Webhook[] Response;
 
         public GetAllWebhooksResponse()
@@ -99,10 +99,10 @@ namespace ZenreTix.Services87.Wcf.WcfWebhookService
     /// <summary>
     /// The test outcome is returned as a WebhookResult rather than a Webhook.
     /// </summary>
-    [MessageContract(WrapperName = "TestWebhookResponse", WrapperNamespace = WcfConstants.NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "TestWebhookResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
     public class TestWebhookResponse : SoWcfResponse
     {
-        [MessageBodyMember(Namespace = WcfConstants.NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
         public WebhookResult Response;
 
         public TestWebhookResponse()
@@ -118,7 +118,7 @@ namespace ZenreTix.Services87.Wcf.WcfWebhookService
     /// <summary>
     /// Like the delete reply, this one carries no body member beyond the inherited header.
     /// </summary>
-    [MessageContract(WrapperName = "SignalEventResponse", WrapperNamespace = WcfConstants.NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "SignalEventResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
     public class SignalEventResponse : SoWcfResponse
     {
         public SignalEventResponse()
@@ -134,10 +134,10 @@ namespace ZenreTix.Services87.Wcf.WcfWebhookService
     /// The error text is a nullable string, so callers should expect it to be missing when there is
     /// nothing to report.
     /// </summary>
-    [MessageContract(WrapperName = "GetLastErrorResponse", WrapperNamespace = WcfConstants.NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetLastErrorResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped = true)]
     public class GetLastErrorResponse : SoWcfResponse
     {
-        [MessageBodyMember(Namespace = WcfConstants.NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]
         public string Response;
 
         public GetLastErrorResponse()

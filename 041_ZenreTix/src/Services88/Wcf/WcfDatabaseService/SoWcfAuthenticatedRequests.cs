@@ -9,7 +9,7 @@ namespace ZenreTix.Services88.Wcf.WcfDatabaseService
     /// wire contract, and existing clients stop matching. This request has no body members, so only
     /// what the base class carries is sent.
     /// </summary>
-    [MessageContract(WrapperName = "GetStepsInDatabase", WrapperNamespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetStepsInDatabase", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class GetStepsInDatabaseRequest : SoWcfAuthenticatedRequest
     {
         /// <summary>
@@ -24,7 +24,7 @@ namespace ZenreTix.Services88.Wcf.WcfDatabaseService
     /// This request has no body members either. Only the credentials and time zone from the base
     /// class go over the wire.
     /// </summary>
-    [MessageContract(WrapperName = "GetStepsFromNetServerCode", WrapperNamespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetStepsFromNetServerCode", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class GetStepsFromNetServerCodeRequest : SoWcfAuthenticatedRequest
     {
         public GetStepsFromNetServerCodeRequest() {}
@@ -34,7 +34,7 @@ namespace ZenreTix.Services88.Wcf.WcfDatabaseService
 
 namespace ZenreTix.Services88.Wcf.WcfFavouriteService
 {
-    [MessageContract(WrapperName = "IsFavourite", WrapperNamespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "IsFavourite", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class IsFavouriteRequest : SoWcfAuthenticatedRequest
     {
         /// <summary>
@@ -42,11 +42,11 @@ namespace ZenreTix.Services88.Wcf.WcfFavouriteService
         /// is taken from the field name. Renaming a field or renumbering Order changes what clients
         /// must send, so add new members after the last Order.
         /// </summary>
-        [MessageBodyMember(Namespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public String TableName;
-        [MessageBodyMember(Namespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, Order = 1)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 1)]
         public Int32 RecordId;
-        [MessageBodyMember(Namespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, Order = 2)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 2)]
         public Int32 AssociateId;
         /// <summary>
         /// With this constructor or the next one, TableName stays null and RecordId and AssociateId
@@ -65,20 +65,20 @@ namespace ZenreTix.Services88.Wcf.WcfFavouriteService
         }
     }
 
-    [MessageContract(WrapperName = "AddFavourite", WrapperNamespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "AddFavourite", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class AddFavouriteRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public String TableName;
-        [MessageBodyMember(Namespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, Order = 1)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 1)]
         public Int32 RecordId;
-        [MessageBodyMember(Namespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, Order = 2)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 2)]
         public Int32 AssociateId;
         /// <summary>
         /// ExtraInfo is the only member beyond the three that IsFavourite sends. It is a free
         /// string that this type passes on without change.
         /// </summary>
-        [MessageBodyMember(Namespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, Order = 3)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 3)]
         public String ExtraInfo;
         public AddFavouriteRequest() {}
         public AddFavouriteRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone) : base(soCredentials, timeZone) {}
@@ -90,16 +90,16 @@ namespace ZenreTix.Services88.Wcf.WcfFavouriteService
         }
     }
 
-    [MessageContract(WrapperName = "AddFavourites", WrapperNamespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "AddFavourites", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class AddFavouritesRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public String TableName;
-        [MessageBodyMember(Namespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, Order = 1)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 1)]
         public Int32[] RecordIds;
-        [MessageBodyMember(Namespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, Order = 2)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 2)]
         public Int32 AssociateId;
-        [MessageBodyMember(Namespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, Order = 3)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 3)]
         public String ExtraInfo;
         public AddFavouritesRequest() {}
         public AddFavouritesRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone) : base(soCredentials, timeZone) {}
@@ -115,12 +115,12 @@ namespace ZenreTix.Services88.Wcf.WcfFavouriteService
         }
     }
 
-    [MessageContract(WrapperName = "GetFavourites", WrapperNamespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetFavourites", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class GetFavouritesRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public String TableName;
-        [MessageBodyMember(Namespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, Order = 1)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 1)]
         public Int32 AssociateId;
         public GetFavouritesRequest() {}
         public GetFavouritesRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone) : base(soCredentials, timeZone) {}
@@ -130,14 +130,14 @@ namespace ZenreTix.Services88.Wcf.WcfFavouriteService
         }
     }
 
-    [MessageContract(WrapperName = "RemoveFavourite", WrapperNamespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "RemoveFavourite", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class RemoveFavouriteRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public String TableName;
-        [MessageBodyMember(Namespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, Order = 1)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 1)]
         public Int32 RecordId;
-        [MessageBodyMember(Namespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, Order = 2)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 2)]
         public Int32 AssociateId;
         public RemoveFavouriteRequest() {}
         public RemoveFavouriteRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone) : base(soCredentials, timeZone) {}
@@ -148,12 +148,12 @@ namespace ZenreTix.Services88.Wcf.WcfFavouriteService
         }
     }
 
-    [MessageContract(WrapperName = "RemoveAllFavourites", WrapperNamespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "RemoveAllFavourites", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class RemoveAllFavouritesRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public String TableName;
-        [MessageBodyMember(Namespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, Order = 1)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 1)]
         public Int32 AssociateId;
         public RemoveAllFavouritesRequest() {}
         public RemoveAllFavouritesRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone) : base(soCredentials, timeZone) {}
@@ -167,16 +167,16 @@ namespace ZenreTix.Services88.Wcf.WcfFavouriteService
     /// Toggle carries the same four members in the same order as AddFavourite, so one set of values
     /// can fill either request.
     /// </summary>
-    [MessageContract(WrapperName = "ToggleFavourite", WrapperNamespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "ToggleFavourite", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class ToggleFavouriteRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public String TableName;
-        [MessageBodyMember(Namespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, Order = 1)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 1)]
         public Int32 RecordId;
-        [MessageBodyMember(Namespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, Order = 2)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 2)]
         public Int32 AssociateId;
-        [MessageBodyMember(Namespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, Order = 3)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 3)]
         public String ExtraInfo;
         public ToggleFavouriteRequest() {}
         public ToggleFavouriteRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone) : base(soCredentials, timeZone) {}
@@ -188,13 +188,13 @@ namespace ZenreTix.Services88.Wcf.WcfFavouriteService
         }
     }
 
-    [MessageContract(WrapperName = "RemoveFavouritesById", WrapperNamespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "RemoveFavouritesById", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class RemoveFavouritesByIdRequest : SoWcfAuthenticatedRequest
     {
         /// <summary>
         /// No table name or associate id is sent with this request; the array is the whole body.
         /// </summary>
-        [MessageBodyMember(Namespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public Int32[] FavouriteIds;
         public RemoveFavouritesByIdRequest() {}
         public RemoveFavouritesByIdRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone) : base(soCredentials, timeZone) {}
@@ -212,7 +212,7 @@ namespace ZenreTix.Services88.Wcf.WcfDashboardService
     /// <summary>
     /// This request has no body members. Only the base credentials and time zone are sent.
     /// </summary>
-    [MessageContract(WrapperName = "CreateDefaultDashboard", WrapperNamespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "CreateDefaultDashboard", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class CreateDefaultDashboardRequest : SoWcfAuthenticatedRequest
     {
         public CreateDefaultDashboardRequest() {}
@@ -222,7 +222,7 @@ namespace ZenreTix.Services88.Wcf.WcfDashboardService
 
 namespace ZenreTix.Services88.Wcf.WcfBulkUpdateService
 {
-    [MessageContract(WrapperName = "GetAvailableFields", WrapperNamespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetAvailableFields", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class GetAvailableFieldsRequest : SoWcfAuthenticatedRequest
     {
         /// <summary>
@@ -230,7 +230,7 @@ namespace ZenreTix.Services88.Wcf.WcfBulkUpdateService
         /// name comes from the field name and XML names are case-sensitive, these two messages use
         /// a Tablename element, not TableName. Keep the spelling as it stands.
         /// </summary>
-        [MessageBodyMember(Namespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public String Tablename;
         public GetAvailableFieldsRequest() {}
         public GetAvailableFieldsRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone) : base(soCredentials, timeZone) {}
@@ -239,12 +239,12 @@ namespace ZenreTix.Services88.Wcf.WcfBulkUpdateService
         }
     }
 
-    [MessageContract(WrapperName = "GetStoredFields", WrapperNamespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetStoredFields", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class GetStoredFieldsRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public String Tablename;
-        [MessageBodyMember(Namespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, Order = 1)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 1)]
         public String Context;
         public GetStoredFieldsRequest() {}
         public GetStoredFieldsRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone) : base(soCredentials, timeZone) {}
@@ -254,25 +254,25 @@ namespace ZenreTix.Services88.Wcf.WcfBulkUpdateService
         }
     }
 
-    [MessageContract(WrapperName = "ExecuteBySelectionId", WrapperNamespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "ExecuteBySelectionId", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class ExecuteBySelectionIdRequest : SoWcfAuthenticatedRequest
     {
         /// <summary>
         /// FieldValueInfos is at Order 0 here, ahead of TableName, unlike the favourite requests
         /// where TableName comes first. Clients must keep this order.
         /// </summary>
-        [MessageBodyMember(Namespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public FieldValueInfo[] FieldValueInfos;
-        [MessageBodyMember(Namespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, Order = 1)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 1)]
         public String TableName;
-        [MessageBodyMember(Namespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, Order = 2)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 2)]
         public String Context;
-        [MessageBodyMember(Namespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, Order = 3)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 3)]
         public Int32 SelectionId;
         /// <summary>
         /// IsShadow is false unless it is set, including after the shorter constructors.
         /// </summary>
-        [MessageBodyMember(Namespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, Order = 4)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 4)]
         public Boolean IsShadow;
         public ExecuteBySelectionIdRequest() {}
         public ExecuteBySelectionIdRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone) : base(soCredentials, timeZone) {}
@@ -289,20 +289,20 @@ namespace ZenreTix.Services88.Wcf.WcfBulkUpdateService
         }
     }
 
-    [MessageContract(WrapperName = "ExecuteByEntityIds", WrapperNamespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "ExecuteByEntityIds", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class ExecuteByEntityIdsRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public FieldValueInfo[] FieldValueInfos;
-        [MessageBodyMember(Namespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, Order = 1)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 1)]
         public String TableName;
-        [MessageBodyMember(Namespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, Order = 2)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 2)]
         public String Context;
         /// <summary>
         /// Ids is a single string, unlike the Int32 arrays in the favourite requests. This type
         /// puts no format on it and sends it as one text value.
         /// </summary>
-        [MessageBodyMember(Namespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, Order = 3)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 3)]
         public String Ids;
         public ExecuteByEntityIdsRequest() {}
         public ExecuteByEntityIdsRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone) : base(soCredentials, timeZone) {}
@@ -317,19 +317,19 @@ namespace ZenreTix.Services88.Wcf.WcfBulkUpdateService
     /// <summary>
     /// This request has no body members. Only the base credentials and time zone are sent.
     /// </summary>
-    [MessageContract(WrapperName = "GetJobResultsFromStorageAsJson", WrapperNamespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetJobResultsFromStorageAsJson", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class GetJobResultsFromStorageAsJsonRequest : SoWcfAuthenticatedRequest
     {
         public GetJobResultsFromStorageAsJsonRequest() {}
         public GetJobResultsFromStorageAsJsonRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone) : base(soCredentials, timeZone) {}
     }
 
-    [MessageContract(WrapperName = "RemoveStoredFields", WrapperNamespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "RemoveStoredFields", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class RemoveStoredFieldsRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public String TableName;
-        [MessageBodyMember(Namespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, Order = 1)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 1)]
         public String Context;
         public RemoveStoredFieldsRequest() {}
         public RemoveStoredFieldsRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone) : base(soCredentials, timeZone) {}
@@ -343,12 +343,12 @@ namespace ZenreTix.Services88.Wcf.WcfBulkUpdateService
     /// This request carries the same two members in the same order as RemoveStoredFieldsRequest, so
     /// the same table name and context fill both.
     /// </summary>
-    [MessageContract(WrapperName = "RemoveStoredFieldsAndGetDefaultFields", WrapperNamespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "RemoveStoredFieldsAndGetDefaultFields", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class RemoveStoredFieldsAndGetDefaultFieldsRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public String TableName;
-        [MessageBodyMember(Namespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, Order = 1)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 1)]
         public String Context;
         public RemoveStoredFieldsAndGetDefaultFieldsRequest() {}
         public RemoveStoredFieldsAndGetDefaultFieldsRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone) : base(soCredentials, timeZone) {}
@@ -358,16 +358,16 @@ namespace ZenreTix.Services88.Wcf.WcfBulkUpdateService
         }
     }
 
-    [MessageContract(WrapperName = "GetJobResultAsJsonFromBinaryObjectId", WrapperNamespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetJobResultAsJsonFromBinaryObjectId", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class GetJobResultAsJsonFromBinaryObjectIdRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public String TableName;
         /// <summary>
         /// BinaryObjectId is 0 unless it is set, and TableName is null, when either short
         /// constructor is used.
         /// </summary>
-        [MessageBodyMember(Namespace = SoNamespaces.ZENRETIX_SERVICES_88_NAMESPACE, Order = 1)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 1)]
         public Int32 BinaryObjectId;
         public GetJobResultAsJsonFromBinaryObjectIdRequest() {}
         public GetJobResultAsJsonFromBinaryObjectIdRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone) : base(soCredentials, timeZone) {}

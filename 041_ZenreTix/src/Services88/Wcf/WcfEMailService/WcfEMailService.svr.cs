@@ -11,7 +11,7 @@ namespace ZenreTix.Services88.Wcf.WcfEMailService
     /// remain a const.
     /// </summary>
     [MessageContract(WrapperName = "GetUnsanitizedEMailFromDocumentIdWithoutAttachmentStream",
-        WrapperNamespace = SoServicesNamespace.Value,
+        WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88",
         IsWrapped = true)]
     public class GetUnsanitizedEMailFromDocumentIdWithoutAttachmentStreamRequest : SoWcfAuthenticatedRequest
     {
@@ -20,7 +20,7 @@ namespace ZenreTix.Services88.Wcf.WcfEMailService
         /// ascending Order. Renumbering a member, or inserting a new one before an existing one,
         /// changes the message layout for every client.
         /// </summary>
-        [MessageBodyMember(Namespace = SoServicesNamespace.Value, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public int DocumentId;
 
         /// <summary>
@@ -56,14 +56,14 @@ namespace ZenreTix.Services88.Wcf.WcfEMailService
     /// Order 0 and then Order 1.
     /// </summary>
     [MessageContract(WrapperName = "GetAttachmentFromId",
-        WrapperNamespace = SoServicesNamespace.Value,
+        WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88",
         IsWrapped = true)]
     public class GetAttachmentFromIdRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = SoServicesNamespace.Value, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public int MailItemId;
 
-        [MessageBodyMember(Namespace = SoServicesNamespace.Value, Order = 1)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 1)]
         public string AttachmentId;
 
         public GetAttachmentFromIdRequest()
@@ -89,24 +89,24 @@ namespace ZenreTix.Services88.Wcf.WcfEMailService
     }
 
     [MessageContract(WrapperName = "GetPreviewAttachmentFromId",
-        WrapperNamespace = SoServicesNamespace.Value,
+        WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88",
         IsWrapped = true)]
     public class GetPreviewAttachmentFromIdRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = SoServicesNamespace.Value, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public int MailItemId;
 
-        [MessageBodyMember(Namespace = SoServicesNamespace.Value, Order = 1)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 1)]
         public string AttachmentId;
 
-        [MessageBodyMember(Namespace = SoServicesNamespace.Value, Order = 2)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 2)]
         public string AttachmentType;
 
         /// <summary>
         /// String and string are the same type, so the mixed spelling has no effect on
         /// serialization.
         /// </summary>
-        [MessageBodyMember(Namespace = SoServicesNamespace.Value, Order = 3)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 3)]
         public String AttachmentFilename;
 
         public GetPreviewAttachmentFromIdRequest()
@@ -139,23 +139,23 @@ namespace ZenreTix.Services88.Wcf.WcfEMailService
     /// contracts differ only in their wrapper name.
     /// </summary>
     [MessageContract(WrapperName = "GetUnsanitizedPreviewAttachmentFromId",
-        WrapperNamespace = SoServicesNamespace.Value,
+        WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88",
         IsWrapped = true)]
     public class GetUnsanitizedPreviewAttachmentFromIdRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = SoServicesNamespace.Value, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public int MailItemId;
 
-        [MessageBodyMember(Namespace = SoServicesNamespace.Value, Order = 1)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 1)]
         public string AttachmentId;
 
-        [MessageBodyMember(Namespace = SoServicesNamespace.Value, Order = 2)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 2)]
         public string AttachmentType;
 
         /// <summary>
         /// String is the same type as string, so serialization is unaffected.
         /// </summary>
-        [MessageBodyMember(Namespace = SoServicesNamespace.Value, Order = 3)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 3)]
         public String AttachmentFilename;
 
         public GetUnsanitizedPreviewAttachmentFromIdRequest()
@@ -186,14 +186,14 @@ namespace ZenreTix.Services88.Wcf.WcfEMailService
     /// attachment id, with no type or file name.
     /// </summary>
     [MessageContract(WrapperName = "GetPreviewAttachmentFromDocId",
-        WrapperNamespace = SoServicesNamespace.Value,
+        WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88",
         IsWrapped = true)]
     public class GetPreviewAttachmentFromDocIdRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = SoServicesNamespace.Value, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public int DocId;
 
-        [MessageBodyMember(Namespace = SoServicesNamespace.Value, Order = 1)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 1)]
         public string AttachmentId;
 
         public GetPreviewAttachmentFromDocIdRequest()
@@ -223,14 +223,14 @@ namespace ZenreTix.Services88.Wcf.WcfEMailService
     /// them apart.
     /// </summary>
     [MessageContract(WrapperName = "GetUnsanitizedPreviewAttachmentFromDocId",
-        WrapperNamespace = SoServicesNamespace.Value,
+        WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88",
         IsWrapped = true)]
     public class GetUnsanitizedPreviewAttachmentFromDocIdRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = SoServicesNamespace.Value, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public int DocId;
 
-        [MessageBodyMember(Namespace = SoServicesNamespace.Value, Order = 1)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 1)]
         public string AttachmentId;
 
         public GetUnsanitizedPreviewAttachmentFromDocIdRequest()
@@ -257,7 +257,7 @@ namespace ZenreTix.Services88.Wcf.WcfEMailService
     /// only what the base type adds.
     /// </summary>
     [MessageContract(WrapperName = "TestAuthenticate",
-        WrapperNamespace = SoServicesNamespace.Value,
+        WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88",
         IsWrapped = true)]
     public class TestAuthenticateRequest : SoWcfAuthenticatedRequest
     {
@@ -273,18 +273,18 @@ namespace ZenreTix.Services88.Wcf.WcfEMailService
     }
 
     [MessageContract(WrapperName = "ToggleSubscription",
-        WrapperNamespace = SoServicesNamespace.Value,
+        WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88",
         IsWrapped = true)]
     public class ToggleSubscriptionRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = SoServicesNamespace.Value, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public int FolderId;
 
         /// <summary>
         /// The target status is sent as an explicit value. A request built with the header-only
         /// constructor sends false.
         /// </summary>
-        [MessageBodyMember(Namespace = SoServicesNamespace.Value, Order = 1)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 1)]
         public bool SubscriptionStatus;
 
         public ToggleSubscriptionRequest()
@@ -310,17 +310,17 @@ namespace ZenreTix.Services88.Wcf.WcfEMailService
     }
 
     [MessageContract(WrapperName = "HasNewMail",
-        WrapperNamespace = SoServicesNamespace.Value,
+        WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88",
         IsWrapped = true)]
     public class HasNewMailRequest : SoWcfAuthenticatedRequest
     {
         /// <summary>
         /// Both ids are ints, so a member left unset is sent as 0 rather than omitted.
         /// </summary>
-        [MessageBodyMember(Namespace = SoServicesNamespace.Value, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public int MailItemId;
 
-        [MessageBodyMember(Namespace = SoServicesNamespace.Value, Order = 1)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 1)]
         public int FolderId;
 
         public HasNewMailRequest()
@@ -346,11 +346,11 @@ namespace ZenreTix.Services88.Wcf.WcfEMailService
     }
 
     [MessageContract(WrapperName = "LatestItemIdByFolder",
-WrapperNamespace = SoServicesNamespace.Value,
+WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88",
 IsWrapped = true)]
     public class LatestItemIdByFolderRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = SoServicesNamespace.Value, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public int FolderId;
 
         public LatestItemIdByFolderRequest()
@@ -375,7 +375,7 @@ IsWrapped = true)]
     }
 
     [MessageContract(WrapperName = "CreateInlineHtmlHeader",
-WrapperNamespace = SoServicesNamespace.Value,
+WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88",
 IsWrapped = true)]
     public class CreateInlineHtmlHeaderRequest : SoWcfAuthenticatedRequest
     {
@@ -383,7 +383,7 @@ IsWrapped = true)]
         /// The whole EMailEntity is serialized inside the wrapper. Changing that type's members
         /// also changes this message body.
         /// </summary>
-        [MessageBodyMember(Namespace = SoServicesNamespace.Value, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public EMailEntity Email;
 
         public CreateInlineHtmlHeaderRequest()
@@ -408,11 +408,11 @@ IsWrapped = true)]
     }
 
     [MessageContract(WrapperName = "GetEmailAppointment",
-WrapperNamespace = SoServicesNamespace.Value,
+WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88",
 IsWrapped = true)]
     public class GetEmailAppointmentRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = SoServicesNamespace.Value, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public int MailItemId;
 
         public GetEmailAppointmentRequest()
@@ -440,11 +440,11 @@ IsWrapped = true)]
     /// The body is identical to GetEmailAppointmentRequest. Only the wrapper name differs.
     /// </summary>
     [MessageContract(WrapperName = "GetEmailAppointmentRecurrence",
-WrapperNamespace = SoServicesNamespace.Value,
+WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88",
 IsWrapped = true)]
     public class GetEmailAppointmentRecurrenceRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = SoServicesNamespace.Value, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public int MailItemId;
 
         public GetEmailAppointmentRecurrenceRequest()
@@ -466,7 +466,7 @@ IsWrapped = true)]
     }
 
     [MessageContract(WrapperName = "GetParticipantInfoFromEmailAddress",
-WrapperNamespace = SoServicesNamespace.Value,
+WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88",
 IsWrapped = true)]
     public class GetParticipantInfoFromEmailAddressRequest : SoWcfAuthenticatedRequest
     {
@@ -474,10 +474,10 @@ IsWrapped = true)]
         /// Here the string comes first at Order 0 and the numeric id second. Most other requests in
         /// this file put the id first, so keep these positions as they are.
         /// </summary>
-        [MessageBodyMember(Namespace = SoServicesNamespace.Value, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public string EmailAddress;
 
-        [MessageBodyMember(Namespace = SoServicesNamespace.Value, Order = 1)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 1)]
         public int AppointmentId;
 
         public GetParticipantInfoFromEmailAddressRequest()
@@ -507,11 +507,11 @@ IsWrapped = true)]
     /// DocumentId at Order 0. The two differ only in wrapper name.
     /// </summary>
     [MessageContract(WrapperName = "GetEmailDocumentAsMimeStream",
-WrapperNamespace = SoServicesNamespace.Value,
+WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88",
 IsWrapped = true)]
     public class GetEmailDocumentAsMimeStreamRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = SoServicesNamespace.Value, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public int DocumentId;
 
         public GetEmailDocumentAsMimeStreamRequest()
@@ -533,11 +533,11 @@ IsWrapped = true)]
     }
 
     [MessageContract(WrapperName = "GetEMailSOInfo",
-WrapperNamespace = SoServicesNamespace.Value,
+WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88",
 IsWrapped = true)]
     public class GetEMailSOInfoRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = SoServicesNamespace.Value, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public int EMailSOInfoId;
 
         public GetEMailSOInfoRequest()
@@ -566,7 +566,7 @@ IsWrapped = true)]
     /// adds travels with it.
     /// </summary>
     [MessageContract(WrapperName = "GetReadySyncEmailAccounts",
-WrapperNamespace = SoServicesNamespace.Value,
+WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88",
 IsWrapped = true)]
     public class GetReadySyncEmailAccountsRequest : SoWcfAuthenticatedRequest
     {
@@ -582,7 +582,7 @@ IsWrapped = true)]
     }
 
     [MessageContract(WrapperName = "SyncEmailAccount",
-WrapperNamespace = SoServicesNamespace.Value,
+WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88",
 IsWrapped = true)]
     public class SyncEmailAccountRequest : SoWcfAuthenticatedRequest
     {
@@ -590,7 +590,7 @@ IsWrapped = true)]
         /// SyncUserAccount comes from the SyncEmail namespace imported above and is serialized
         /// whole. Changes to that type change this message body.
         /// </summary>
-        [MessageBodyMember(Namespace = SoServicesNamespace.Value, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public SyncUserAccount SyncUserAccount;
 
         public SyncEmailAccountRequest()

@@ -8,7 +8,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
     /// contract and breaks clients built against it, so every wrapper name in this file has to stay
     /// in step with the operation it carries.
     /// </summary>
-    [MessageContract(WrapperName = "CreateDefaultAmountClassEntity", WrapperNamespace = WcfConstants.SOINCNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "CreateDefaultAmountClassEntity", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class CreateDefaultAmountClassEntityRequest : SoWcfAuthenticatedRequest
     {
         /// <summary>
@@ -29,14 +29,14 @@ namespace ZenreTix.Services88.Wcf.WcfListService
         }
     }
 
-    [MessageContract(WrapperName = "SaveAmountClassEntity", WrapperNamespace = WcfConstants.SOINCNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "SaveAmountClassEntity", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class SaveAmountClassEntityRequest : SoWcfAuthenticatedRequest
     {
         /// <summary>
         /// Order fixes where this member sits inside the wrapper element. Any body member added
         /// later needs a higher Order so this one keeps its position.
         /// </summary>
-        [MessageBodyMember(Namespace = WcfConstants.SOINCNamespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public AmountClassEntity AmountClassEntity;
 
         /// <summary>
@@ -67,7 +67,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
     #endregion AmountClassEntity Request Messages
 
     #region CurrencyEntity Request Messages
-    [MessageContract(WrapperName = "CreateDefaultCurrencyEntity", WrapperNamespace = WcfConstants.SOINCNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "CreateDefaultCurrencyEntity", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class CreateDefaultCurrencyEntityRequest : SoWcfAuthenticatedRequest
     {
         public CreateDefaultCurrencyEntityRequest()
@@ -80,10 +80,10 @@ namespace ZenreTix.Services88.Wcf.WcfListService
         }
     }
 
-    [MessageContract(WrapperName = "SaveCurrencyEntity", WrapperNamespace = WcfConstants.SOINCNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "SaveCurrencyEntity", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class SaveCurrencyEntityRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = WcfConstants.SOINCNamespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public CurrencyEntity CurrencyEntity;
 
         public SaveCurrencyEntityRequest()
@@ -104,7 +104,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
     #endregion CurrencyEntity Request Messages
 
     #region DocumentTemplateEntity Request Messages
-    [MessageContract(WrapperName = "CreateDefaultDocumentTemplateEntity", WrapperNamespace = WcfConstants.SOINCNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "CreateDefaultDocumentTemplateEntity", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class CreateDefaultDocumentTemplateEntityRequest : SoWcfAuthenticatedRequest
     {
         public CreateDefaultDocumentTemplateEntityRequest()
@@ -117,10 +117,10 @@ namespace ZenreTix.Services88.Wcf.WcfListService
         }
     }
 
-    [MessageContract(WrapperName = "SaveDocumentTemplateEntity", WrapperNamespace = WcfConstants.SOINCNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "SaveDocumentTemplateEntity", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class SaveDocumentTemplateEntityRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = WcfConstants.SOINCNamespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public DocumentTemplateEntity DocumentTemplateEntity;
 
         public SaveDocumentTemplateEntityRequest()
@@ -141,7 +141,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
     #endregion
 
     #region ExtAppEntity Request Messages
-    [MessageContract(WrapperName = "CreateDefaultExtAppEntity", WrapperNamespace = WcfConstants.SOINCNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "CreateDefaultExtAppEntity", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class CreateDefaultExtAppEntityRequest : SoWcfAuthenticatedRequest
     {
         public CreateDefaultExtAppEntityRequest()
@@ -154,10 +154,10 @@ namespace ZenreTix.Services88.Wcf.WcfListService
         }
     }
 
-    [MessageContract(WrapperName = "SaveExtAppEntity", WrapperNamespace = WcfConstants.SOINCNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "SaveExtAppEntity", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class SaveExtAppEntityRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = WcfConstants.SOINCNamespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public ExtAppEntity ExtAppEntity;
 
         public SaveExtAppEntityRequest()
@@ -178,7 +178,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
     #endregion ExtAppEntity Request Messages
 
     #region HeadingEntity Request Messages
-    [MessageContract(WrapperName = "CreateDefaultHeadingEntity", WrapperNamespace = WcfConstants.SOINCNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "CreateDefaultHeadingEntity", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class CreateDefaultHeadingEntityRequest : SoWcfAuthenticatedRequest
     {
         public CreateDefaultHeadingEntityRequest()
@@ -191,10 +191,10 @@ namespace ZenreTix.Services88.Wcf.WcfListService
         }
     }
 
-    [MessageContract(WrapperName = "SaveHeadingEntity", WrapperNamespace = WcfConstants.SOINCNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "SaveHeadingEntity", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class SaveHeadingEntityRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = WcfConstants.SOINCNamespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public HeadingEntity HeadingEntity;
 
         public SaveHeadingEntityRequest()
@@ -215,7 +215,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
     #endregion HeadingEntity Request Messages
 
     #region HierarchyEntity Request Messages
-    [MessageContract(WrapperName = "CreateDefaultHierarchyEntity", WrapperNamespace = WcfConstants.SOINCNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "CreateDefaultHierarchyEntity", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class CreateDefaultHierarchyEntityRequest : SoWcfAuthenticatedRequest
     {
         public CreateDefaultHierarchyEntityRequest()
@@ -228,10 +228,10 @@ namespace ZenreTix.Services88.Wcf.WcfListService
         }
     }
 
-    [MessageContract(WrapperName = "SaveHierarchyEntity", WrapperNamespace = WcfConstants.SOINCNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "SaveHierarchyEntity", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class SaveHierarchyEntityRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = WcfConstants.SOINCNamespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public HierarchyEntity HierarchyEntity;
 
         public SaveHierarchyEntityRequest()
@@ -254,7 +254,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
     /// This delete message carries only the numeric id, not the entity, so the receiver has to
     /// resolve the id itself.
     /// </summary>
-    [MessageContract(WrapperName = "DeleteHierarchyEntity", WrapperNamespace = WcfConstants.SOINCNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "DeleteHierarchyEntity", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class DeleteHierarchyEntityRequest : SoWcfAuthenticatedRequest
     {
         /// <summary>
@@ -262,7 +262,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
         /// incoming message, the field keeps its default of 0, which cannot be told apart from an
         /// explicit 0.
         /// </summary>
-        [MessageBodyMember(Namespace = WcfConstants.SOINCNamespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public int HierarchyEntityId;
 
         /// <summary>
@@ -294,7 +294,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
     #endregion HierarchyEntity Request Messages
 
     #region ListEntity Request Messages
-    [MessageContract(WrapperName = "CreateDefaultListEntity", WrapperNamespace = WcfConstants.SOINCNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "CreateDefaultListEntity", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class CreateDefaultListEntityRequest : SoWcfAuthenticatedRequest
     {
         public CreateDefaultListEntityRequest()
@@ -307,14 +307,14 @@ namespace ZenreTix.Services88.Wcf.WcfListService
         }
     }
 
-    [MessageContract(WrapperName = "SaveListEntity", WrapperNamespace = WcfConstants.SOINCNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "SaveListEntity", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class SaveListEntityRequest : SoWcfAuthenticatedRequest
     {
         /// <summary>
         /// This field follows the same rule as the other Save messages: it is a single body member
         /// at Order 0 inside the SaveListEntity wrapper.
         /// </summary>
-        [MessageBodyMember(Namespace = WcfConstants.SOINCNamespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public ListEntity ListEntity;
 
         public SaveListEntityRequest()
@@ -336,14 +336,14 @@ namespace ZenreTix.Services88.Wcf.WcfListService
     /// <summary>
     /// This message works like DeleteHierarchyEntityRequest: the only body content is an int id.
     /// </summary>
-    [MessageContract(WrapperName = "DeleteListEntity", WrapperNamespace = WcfConstants.SOINCNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "DeleteListEntity", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class DeleteListEntityRequest : SoWcfAuthenticatedRequest
     {
         /// <summary>
         /// This field is never null, and it reads as 0 when the element is missing from the
         /// message.
         /// </summary>
-        [MessageBodyMember(Namespace = WcfConstants.SOINCNamespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public int ListEntityId;
 
         public DeleteListEntityRequest()
@@ -373,7 +373,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
     /// This request belongs to the list group but has its own wrapper name. It has no body members,
     /// so it sends only what the base request holds.
     /// </summary>
-    [MessageContract(WrapperName = "CreateDefaultListItemEntity", WrapperNamespace = WcfConstants.SOINCNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "CreateDefaultListItemEntity", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class CreateDefaultListItemEntityRequest : SoWcfAuthenticatedRequest
     {
         public CreateDefaultListItemEntityRequest()
@@ -392,7 +392,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
     /// Each CreateDefault message in this file has the same shape: an empty wrapper in the shared
     /// namespace, with authentication passed through the base constructor.
     /// </summary>
-    [MessageContract(WrapperName = "CreateDefaultProjectTypeEntity", WrapperNamespace = WcfConstants.SOINCNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "CreateDefaultProjectTypeEntity", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class CreateDefaultProjectTypeEntityRequest : SoWcfAuthenticatedRequest
     {
         public CreateDefaultProjectTypeEntityRequest()
@@ -405,10 +405,10 @@ namespace ZenreTix.Services88.Wcf.WcfListService
         }
     }
 
-    [MessageContract(WrapperName = "SaveProjectTypeEntity", WrapperNamespace = WcfConstants.SOINCNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "SaveProjectTypeEntity", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class SaveProjectTypeEntityRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = WcfConstants.SOINCNamespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public ProjectTypeEntity ProjectTypeEntity;
 
         public SaveProjectTypeEntityRequest()
@@ -429,7 +429,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
     #endregion ProjectTypeEntity Request Messages
 
     #region RelationDefinitionEntity Request Messages
-    [MessageContract(WrapperName = "CreateDefaultRelationDefinitionEntity", WrapperNamespace = WcfConstants.SOINCNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "CreateDefaultRelationDefinitionEntity", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class CreateDefaultRelationDefinitionEntityRequest : SoWcfAuthenticatedRequest
     {
         public CreateDefaultRelationDefinitionEntityRequest()
@@ -442,10 +442,10 @@ namespace ZenreTix.Services88.Wcf.WcfListService
         }
     }
 
-    [MessageContract(WrapperName = "SaveRelationDefinitionEntity", WrapperNamespace = WcfConstants.SOINCNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "SaveRelationDefinitionEntity", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class SaveRelationDefinitionEntityRequest : SoWcfAuthenticatedRequest
     {
-        [MessageBodyMember(Namespace = WcfConstants.SOINCNamespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public RelationDefinitionEntity RelationDefinitionEntity;
 
         public SaveRelationDefinitionEntityRequest()
@@ -466,7 +466,7 @@ namespace ZenreTix.Services88.Wcf.WcfListService
     #endregion RelationDefinitionEntity Request Messages
 
     #region ResourceEntity Request Messages
-    [MessageContract(WrapperName = "CreateDefaultResourceEntity", WrapperNamespace = WcfConstants.SOINCNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "CreateDefaultResourceEntity", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class CreateDefaultResourceEntityRequest : SoWcfAuthenticatedRequest
     {
         public CreateDefaultResourceEntityRequest()

@@ -9,14 +9,14 @@ namespace ZenreTix.Services88.Wcf.WcfPersonService
     /// them. The class can be renamed freely, but changing WrapperName or the namespace breaks
     /// existing callers.
     /// </summary>
-    [MessageContract(WrapperName = "ChangeCountryResponse", WrapperNamespace = SoWcfCommon.ServicesNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "ChangeCountryResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class ChangeCountryResponse : SoWcfResponse
     {
         /// <summary>
         /// No Name is given, so the field name becomes the body element name, and renaming Response
         /// changes the wire format. Order 0 puts it first inside the wrapper.
         /// </summary>
-        [MessageBodyMember(Namespace = SoWcfCommon.ServicesNamespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public ZenreTix.Services88.PersonEntity Response;
 
         /// <summary>
@@ -37,10 +37,10 @@ namespace ZenreTix.Services88.Wcf.WcfPersonService
         }        
     }
 
-    [MessageContract(WrapperName = "GetAddressResponse", WrapperNamespace = SoWcfCommon.ServicesNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetAddressResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class GetAddressResponse : SoWcfResponse
     {
-        [MessageBodyMember(Namespace = SoWcfCommon.ServicesNamespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public ZenreTix.Services88.Address Response;
 
         public GetAddressResponse()
@@ -57,10 +57,10 @@ namespace ZenreTix.Services88.Wcf.WcfPersonService
     /// Same body as GetAddressResponse but under its own wrapper name, so the two cannot share one
     /// type without changing the contract.
     /// </summary>
-    [MessageContract(WrapperName = "GetAddressByCountryResponse", WrapperNamespace = SoWcfCommon.ServicesNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetAddressByCountryResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class GetAddressByCountryResponse : SoWcfResponse
     {
-        [MessageBodyMember(Namespace = SoWcfCommon.ServicesNamespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public ZenreTix.Services88.Address Response;
 
         public GetAddressByCountryResponse()
@@ -73,14 +73,14 @@ namespace ZenreTix.Services88.Wcf.WcfPersonService
         }        
     }
 
-    [MessageContract(WrapperName = "GetPersonImageResponse", WrapperNamespace = SoWcfCommon.ServicesNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetPersonImageResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class GetPersonImageResponse : SoWcfResponse
     {
         /// <summary>
         /// No size or content check happens here; whatever bytes the constructor receives are what
         /// gets sent.
         /// </summary>
-        [MessageBodyMember(Namespace = SoWcfCommon.ServicesNamespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public Byte[] Response;
 
         public GetPersonImageResponse()
@@ -99,7 +99,7 @@ namespace ZenreTix.Services88.Wcf.WcfPersonService
     /// There is no body member, so the wrapper element stays empty and the reply carries only what
     /// SoWcfResponse adds.
     /// </summary>
-    [MessageContract(WrapperName = "SetPersonImageResponse", WrapperNamespace = SoWcfCommon.ServicesNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "SetPersonImageResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class SetPersonImageResponse : SoWcfResponse
     {
         public SetPersonImageResponse()
@@ -114,10 +114,10 @@ namespace ZenreTix.Services88.Wcf.WcfPersonService
         }                
     }
 
-    [MessageContract(WrapperName = "CreateDefaultByContactIdResponse", WrapperNamespace = SoWcfCommon.ServicesNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "CreateDefaultByContactIdResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class CreateDefaultByContactIdResponse : SoWcfResponse
     {
-        [MessageBodyMember(Namespace = SoWcfCommon.ServicesNamespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public ZenreTix.Services88.PersonEntity Response;
 
         public CreateDefaultByContactIdResponse()
@@ -135,7 +135,7 @@ namespace ZenreTix.Services88.Wcf.WcfPersonService
     /// There is no field for a result, so the only outcome this reply can express is that the call
     /// completed.
     /// </summary>
-    [MessageContract(WrapperName = "MoveResponse", WrapperNamespace = SoWcfCommon.ServicesNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "MoveResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class MoveResponse : SoWcfResponse
     {
         public MoveResponse()
@@ -148,7 +148,7 @@ namespace ZenreTix.Services88.Wcf.WcfPersonService
         }
     }
 
-    [MessageContract(WrapperName = "MergeResponse", WrapperNamespace = SoWcfCommon.ServicesNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "MergeResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class MergeResponse : SoWcfResponse
     {
         public MergeResponse()
@@ -161,10 +161,10 @@ namespace ZenreTix.Services88.Wcf.WcfPersonService
         }
     }
 
-    [MessageContract(WrapperName = "CreateDefaultFromCredentialResponse", WrapperNamespace = SoWcfCommon.ServicesNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "CreateDefaultFromCredentialResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class CreateDefaultFromCredentialResponse : SoWcfResponse
     {
-        [MessageBodyMember(Namespace = SoWcfCommon.ServicesNamespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public ZenreTix.Services88.PersonEntity Response;
 
         public CreateDefaultFromCredentialResponse()
@@ -178,14 +178,14 @@ namespace ZenreTix.Services88.Wcf.WcfPersonService
         }
     }
 
-    [MessageContract(WrapperName = "IsNumberValidResponse", WrapperNamespace = SoWcfCommon.ServicesNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "IsNumberValidResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class IsNumberValidResponse : SoWcfResponse
     {
         /// <summary>
         /// A bool defaults to false, so an instance built with the parameterless constructor
         /// reports the number as not valid.
         /// </summary>
-        [MessageBodyMember(Namespace = SoWcfCommon.ServicesNamespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public bool Response;
 
         public IsNumberValidResponse()
@@ -199,7 +199,7 @@ namespace ZenreTix.Services88.Wcf.WcfPersonService
         }
     }
 
-    [MessageContract(WrapperName = "SetConsentResponse", WrapperNamespace = SoWcfCommon.ServicesNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "SetConsentResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class SetConsentResponse : SoWcfResponse
     {
         public SetConsentResponse()
@@ -212,7 +212,7 @@ namespace ZenreTix.Services88.Wcf.WcfPersonService
         }
     }
 
-    [MessageContract(WrapperName = "RemoveConsentResponse", WrapperNamespace = SoWcfCommon.ServicesNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "RemoveConsentResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class RemoveConsentResponse : SoWcfResponse
     {
         public RemoveConsentResponse()
@@ -225,13 +225,13 @@ namespace ZenreTix.Services88.Wcf.WcfPersonService
         }
     }
 
-    [MessageContract(WrapperName = "HasConsentResponse", WrapperNamespace = SoWcfCommon.ServicesNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "HasConsentResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class HasConsentResponse : SoWcfResponse
     {
         /// <summary>
         /// Defaults to false, so a response built without arguments reads as no consent.
         /// </summary>
-        [MessageBodyMember(Namespace = SoWcfCommon.ServicesNamespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public bool Response;
 
         public HasConsentResponse()
@@ -245,14 +245,14 @@ namespace ZenreTix.Services88.Wcf.WcfPersonService
         }
     }
 
-    [MessageContract(WrapperName = "GetConsentInfosResponse", WrapperNamespace = SoWcfCommon.ServicesNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetConsentInfosResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class GetConsentInfosResponse : SoWcfResponse
     {
         /// <summary>
         /// The array is stored as given; null and empty are both passed on unchanged, and the order
         /// of entries is kept.
         /// </summary>
-        [MessageBodyMember(Namespace = SoWcfCommon.ServicesNamespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public ConsentInfo[] Response;
 
         public GetConsentInfosResponse()
@@ -266,7 +266,7 @@ namespace ZenreTix.Services88.Wcf.WcfPersonService
         }
     }
 
-    [MessageContract(WrapperName = "SendConsentConfirmationEmailResponse", WrapperNamespace = SoWcfCommon.ServicesNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "SendConsentConfirmationEmailResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class SendConsentConfirmationEmailResponse : SoWcfResponse
     {
         public SendConsentConfirmationEmailResponse()
@@ -279,14 +279,14 @@ namespace ZenreTix.Services88.Wcf.WcfPersonService
         }
     }
 
-    [MessageContract(WrapperName = "ResolvePersonFromInfoResponse", WrapperNamespace = SoWcfCommon.ServicesNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "ResolvePersonFromInfoResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class ResolvePersonFromInfoResponse : SoWcfResponse
     {
         /// <summary>
         /// The resolved person is passed on as given; nothing here checks whether resolution found
         /// anyone.
         /// </summary>
-        [MessageBodyMember(Namespace = SoWcfCommon.ServicesNamespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public ResolvedPerson Response;
 
         public ResolvePersonFromInfoResponse()
@@ -300,7 +300,7 @@ namespace ZenreTix.Services88.Wcf.WcfPersonService
         }
     }
 
-    [MessageContract(WrapperName = "AddEmailAddressToPersonResponse", WrapperNamespace = SoWcfCommon.ServicesNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "AddEmailAddressToPersonResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class AddEmailAddressToPersonResponse : SoWcfResponse
     {
         public AddEmailAddressToPersonResponse()
@@ -313,14 +313,14 @@ namespace ZenreTix.Services88.Wcf.WcfPersonService
         }
     }
 
-    [MessageContract(WrapperName = "CreateTemporaryKeyResponse", WrapperNamespace = SoWcfCommon.ServicesNamespace, IsWrapped = true)]
+    [MessageContract(WrapperName = "CreateTemporaryKeyResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class CreateTemporaryKeyResponse : SoWcfResponse
     {
         /// <summary>
         /// The key string is sent exactly as received, with no trimming or validation, and null is
         /// passed on as well.
         /// </summary>
-        [MessageBodyMember(Namespace = SoWcfCommon.ServicesNamespace, Order = 0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public string Response;
 
         public CreateTemporaryKeyResponse()

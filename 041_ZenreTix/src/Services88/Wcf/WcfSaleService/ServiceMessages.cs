@@ -13,7 +13,7 @@ namespace ZenreTix.Services88.Wcf.WcfSaleService
     /// WrapperName and WrapperNamespace fix the outer XML element a client expects, so renaming
     /// this class is harmless but changing WrapperName breaks existing clients of the operation.
     /// </summary>
-    [MessageContract(WrapperName = "GetNextSaleStageResponse", WrapperNamespace = NameSpace.NS, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetNextSaleStageResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class GetNextSaleStageResponse : SoWcfResponse
     {
         /// <summary>
@@ -30,15 +30,13 @@ namespace ZenreTix.Services88.Wcf.WcfSaleService
         }
 
         /// <summary>
-        /// Order comes from Infrastructure.MembersOfResponse.Response rather than a literal, so
-        /// every response in this file places its payload at the same body position relative to
-        /// members declared by SoWcfResponse; changing it here alone shifts this element for
-        /// clients built against the contract.
+        /// Every response in this file places its payload at body position 0; changing it here
+        /// alone shifts this element for clients built against the contract.
         /// </summary>
-        [MessageBodyMember(Namespace = NameSpace.NS, Order = (int)Infrastructure.MembersOfResponse.Response)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public int Response;
     }
-    [MessageContract(WrapperName = "HasGuideActivitiesResponse", WrapperNamespace = NameSpace.NS, IsWrapped = true)]
+    [MessageContract(WrapperName = "HasGuideActivitiesResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class HasGuideActivitiesResponse : SoWcfResponse
     {
         public HasGuideActivitiesResponse() { }
@@ -46,14 +44,14 @@ namespace ZenreTix.Services88.Wcf.WcfSaleService
             Response = response;
         }
 
-        [MessageBodyMember(Namespace = NameSpace.NS, Order = (int)Infrastructure.MembersOfResponse.Response)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public bool Response;
     }
     /// <summary>
     /// The triple "p" in the wrapper name is part of the published contract; correcting the
     /// spelling renames the XML element and breaks clients that bind to it.
     /// </summary>
-    [MessageContract(WrapperName = "OfferAutoNextStageOnApppointmentCompletedResponse", WrapperNamespace = NameSpace.NS, IsWrapped = true)]
+    [MessageContract(WrapperName = "OfferAutoNextStageOnApppointmentCompletedResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class OfferAutoNextStageOnApppointmentCompletedResponse : SoWcfResponse
     {
         public OfferAutoNextStageOnApppointmentCompletedResponse() { }
@@ -61,10 +59,10 @@ namespace ZenreTix.Services88.Wcf.WcfSaleService
             Response = response;
         }
 
-        [MessageBodyMember(Namespace = NameSpace.NS, Order = (int)Infrastructure.MembersOfResponse.Response)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public bool Response;
     }
-    [MessageContract(WrapperName = "GetProbabilityFromStageResponse", WrapperNamespace = NameSpace.NS, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetProbabilityFromStageResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class GetProbabilityFromStageResponse : SoWcfResponse
     {
         public GetProbabilityFromStageResponse() { }
@@ -72,10 +70,10 @@ namespace ZenreTix.Services88.Wcf.WcfSaleService
             Response = response;
         }
 
-        [MessageBodyMember(Namespace = NameSpace.NS, Order = (int)Infrastructure.MembersOfResponse.Response)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public int Response;
     }
-    [MessageContract(WrapperName = "IsNumberValidResponse", WrapperNamespace = NameSpace.NS, IsWrapped = true)]
+    [MessageContract(WrapperName = "IsNumberValidResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class IsNumberValidResponse : SoWcfResponse
     {
         public IsNumberValidResponse() { }
@@ -83,10 +81,10 @@ namespace ZenreTix.Services88.Wcf.WcfSaleService
             Response = response;
         }
 
-        [MessageBodyMember(Namespace = NameSpace.NS, Order = (int)Infrastructure.MembersOfResponse.Response)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public bool Response;
     }
-    [MessageContract(WrapperName = "AddSaleStakeholdersResponse", WrapperNamespace = NameSpace.NS, IsWrapped = true)]
+    [MessageContract(WrapperName = "AddSaleStakeholdersResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class AddSaleStakeholdersResponse : SoWcfResponse
     {
         public AddSaleStakeholdersResponse() { }
@@ -97,14 +95,14 @@ namespace ZenreTix.Services88.Wcf.WcfSaleService
         public AddSaleStakeholdersResponse(SoTimeZoneHeader timeZone) : base(timeZone){}
 
     }
-    [MessageContract(WrapperName = "DeleteSaleStakeholdersResponse", WrapperNamespace = NameSpace.NS, IsWrapped = true)]
+    [MessageContract(WrapperName = "DeleteSaleStakeholdersResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class DeleteSaleStakeholdersResponse : SoWcfResponse
     {
         public DeleteSaleStakeholdersResponse() { }
         public DeleteSaleStakeholdersResponse(SoTimeZoneHeader timeZone) : base(timeZone){}
 
     }
-    [MessageContract(WrapperName = "HasStakeholderSettingResponse", WrapperNamespace = NameSpace.NS, IsWrapped = true)]
+    [MessageContract(WrapperName = "HasStakeholderSettingResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class HasStakeholderSettingResponse : SoWcfResponse
     {
         public HasStakeholderSettingResponse() { }
@@ -112,10 +110,10 @@ namespace ZenreTix.Services88.Wcf.WcfSaleService
             Response = response;
         }
 
-        [MessageBodyMember(Namespace = NameSpace.NS, Order = (int)Infrastructure.MembersOfResponse.Response)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public bool Response;
     }
-    [MessageContract(WrapperName = "ValidateSaleEntityResponse", WrapperNamespace = NameSpace.NS, IsWrapped = true)]
+    [MessageContract(WrapperName = "ValidateSaleEntityResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class ValidateSaleEntityResponse : SoWcfResponse
     {
         public ValidateSaleEntityResponse() { }
@@ -127,10 +125,10 @@ namespace ZenreTix.Services88.Wcf.WcfSaleService
             Response = response;
         }
 
-        [MessageBodyMember(Namespace = NameSpace.NS, Order = (int)Infrastructure.MembersOfResponse.Response)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public StringDictionary Response;
     }
-    [MessageContract(WrapperName = "GetSaleListResponse", WrapperNamespace = NameSpace.NS, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetSaleListResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class GetSaleListResponse : SoWcfResponse
     {
         public GetSaleListResponse() { }
@@ -143,10 +141,10 @@ namespace ZenreTix.Services88.Wcf.WcfSaleService
             Response = response;
         }
 
-        [MessageBodyMember(Namespace = NameSpace.NS, Order = (int)Infrastructure.MembersOfResponse.Response)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public Sale[] Response;
     }
-    [MessageContract(WrapperName = "GetMyOpportunitiesResponse", WrapperNamespace = NameSpace.NS, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetMyOpportunitiesResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class GetMyOpportunitiesResponse : SoWcfResponse
     {
         public GetMyOpportunitiesResponse() { }
@@ -154,10 +152,10 @@ namespace ZenreTix.Services88.Wcf.WcfSaleService
             Response = response;
         }
 
-        [MessageBodyMember(Namespace = NameSpace.NS, Order = (int)Infrastructure.MembersOfResponse.Response)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public Sale[] Response;
     }
-    [MessageContract(WrapperName = "GetRecentSalesResponse", WrapperNamespace = NameSpace.NS, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetRecentSalesResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class GetRecentSalesResponse : SoWcfResponse
     {
         public GetRecentSalesResponse() { }
@@ -165,10 +163,10 @@ namespace ZenreTix.Services88.Wcf.WcfSaleService
             Response = response;
         }
 
-        [MessageBodyMember(Namespace = NameSpace.NS, Order = (int)Infrastructure.MembersOfResponse.Response)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public Sale[] Response;
     }
-    [MessageContract(WrapperName = "GetUpcomingSalesResponse", WrapperNamespace = NameSpace.NS, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetUpcomingSalesResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class GetUpcomingSalesResponse : SoWcfResponse
     {
         public GetUpcomingSalesResponse() { }
@@ -176,10 +174,10 @@ namespace ZenreTix.Services88.Wcf.WcfSaleService
             Response = response;
         }
 
-        [MessageBodyMember(Namespace = NameSpace.NS, Order = (int)Infrastructure.MembersOfResponse.Response)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public Sale[] Response;
     }
-    [MessageContract(WrapperName = "GetSalesByDateResponse", WrapperNamespace = NameSpace.NS, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetSalesByDateResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class GetSalesByDateResponse : SoWcfResponse
     {
         public GetSalesByDateResponse() { }
@@ -187,10 +185,10 @@ namespace ZenreTix.Services88.Wcf.WcfSaleService
             Response = response;
         }
 
-        [MessageBodyMember(Namespace = NameSpace.NS, Order = (int)Infrastructure.MembersOfResponse.Response)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public Sale[] Response;
     }
-    [MessageContract(WrapperName = "GetOpenSalesForContactResponse", WrapperNamespace = NameSpace.NS, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetOpenSalesForContactResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class GetOpenSalesForContactResponse : SoWcfResponse
     {
         public GetOpenSalesForContactResponse() { }
@@ -198,10 +196,10 @@ namespace ZenreTix.Services88.Wcf.WcfSaleService
             Response = response;
         }
 
-        [MessageBodyMember(Namespace = NameSpace.NS, Order = (int)Infrastructure.MembersOfResponse.Response)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public Sale[] Response;
     }
-    [MessageContract(WrapperName = "SetAsSoldResponse", WrapperNamespace = NameSpace.NS, IsWrapped = true)]
+    [MessageContract(WrapperName = "SetAsSoldResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class SetAsSoldResponse : SoWcfResponse
     {
         public SetAsSoldResponse() { }
@@ -212,14 +210,14 @@ namespace ZenreTix.Services88.Wcf.WcfSaleService
         public SetAsSoldResponse(SoTimeZoneHeader timeZone) : base(timeZone){}
 
     }
-    [MessageContract(WrapperName = "SetAsLostResponse", WrapperNamespace = NameSpace.NS, IsWrapped = true)]
+    [MessageContract(WrapperName = "SetAsLostResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class SetAsLostResponse : SoWcfResponse
     {
         public SetAsLostResponse() { }
         public SetAsLostResponse(SoTimeZoneHeader timeZone) : base(timeZone){}
 
     }
-    [MessageContract(WrapperName = "GetSalesFromContactResponse", WrapperNamespace = NameSpace.NS, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetSalesFromContactResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class GetSalesFromContactResponse : SoWcfResponse
     {
         public GetSalesFromContactResponse() { }
@@ -227,10 +225,10 @@ namespace ZenreTix.Services88.Wcf.WcfSaleService
             Response = response;
         }
 
-        [MessageBodyMember(Namespace = NameSpace.NS, Order = (int)Infrastructure.MembersOfResponse.Response)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public Sale[] Response;
     }
-    [MessageContract(WrapperName = "GetSalesFromPersonResponse", WrapperNamespace = NameSpace.NS, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetSalesFromPersonResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class GetSalesFromPersonResponse : SoWcfResponse
     {
         public GetSalesFromPersonResponse() { }
@@ -238,10 +236,10 @@ namespace ZenreTix.Services88.Wcf.WcfSaleService
             Response = response;
         }
 
-        [MessageBodyMember(Namespace = NameSpace.NS, Order = (int)Infrastructure.MembersOfResponse.Response)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public Sale[] Response;
     }
-    [MessageContract(WrapperName = "GetSaleStakeholderResponse", WrapperNamespace = NameSpace.NS, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetSaleStakeholderResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class GetSaleStakeholderResponse : SoWcfResponse
     {
         public GetSaleStakeholderResponse() { }
@@ -253,7 +251,7 @@ namespace ZenreTix.Services88.Wcf.WcfSaleService
             Response = response;
         }
 
-        [MessageBodyMember(Namespace = NameSpace.NS, Order = (int)Infrastructure.MembersOfResponse.Response)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order = 0)]
         public SaleStakeholder Response;
     }
     #endregion

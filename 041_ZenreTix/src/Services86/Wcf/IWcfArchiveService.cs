@@ -1,0 +1,82 @@
+namespace ZenreTix.Services86.Wcf
+{
+    /// <summary>
+    /// Service contract of the Archive web service; Name and Namespace are part of the published WSDL.
+    /// </summary>
+    [System.ServiceModel.ServiceContractAttribute(Name="Archive", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", ConfigurationName="WcfArchiveService")]
+    [ZenreTix.Services86.Wcf.WsdlDocumentationAttribute("Declaration of Wcf web services for Archive")]
+    public interface IWcfArchiveService
+    {
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services86.Wcf.WcfArchiveService.CreateDefaultArchiveListResultResponse CreateDefaultArchiveListResult(ZenreTix.Services86.Wcf.WcfArchiveService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services86.Wcf.WcfArchiveService.GetActivityFilterResponse GetActivityFilter(ZenreTix.Services86.Wcf.WcfArchiveService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services86.Wcf.WcfArchiveService.SetActivityFilterResponse SetActivityFilter(ZenreTix.Services86.Wcf.WcfArchiveService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services86.Wcf.WcfArchiveService.GetGroupAssociateIdsResponse GetGroupAssociateIds(ZenreTix.Services86.Wcf.WcfArchiveService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services86.Wcf.WcfArchiveService.GetArchiveConfigurationResponse GetArchiveConfiguration(ZenreTix.Services86.Wcf.WcfArchiveService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services86.Wcf.WcfArchiveService.GetArchiveConfigurationWithContextResponse GetArchiveConfigurationWithContext(ZenreTix.Services86.Wcf.WcfArchiveService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services86.Wcf.WcfArchiveService.SetColumnWidthsResponse SetColumnWidths(ZenreTix.Services86.Wcf.WcfArchiveService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services86.Wcf.WcfArchiveService.SetChosenEntitiesResponse SetChosenEntities(ZenreTix.Services86.Wcf.WcfArchiveService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services86.Wcf.WcfArchiveService.SetChosenColumnsResponse SetChosenColumns(ZenreTix.Services86.Wcf.WcfArchiveService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services86.Wcf.WcfArchiveService.GetArchiveListByColumnsResponse GetArchiveListByColumns(ZenreTix.Services86.Wcf.WcfArchiveService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services86.Wcf.WcfArchiveService.GetArchiveListByColumnsWithContextResponse GetArchiveListByColumnsWithContext(ZenreTix.Services86.Wcf.WcfArchiveService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services86.Wcf.WcfArchiveService.GetArchiveListResponse GetArchiveList(ZenreTix.Services86.Wcf.WcfArchiveService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services86.Wcf.WcfArchiveService.GetArchiveListWithContextResponse GetArchiveListWithContext(ZenreTix.Services86.Wcf.WcfArchiveService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services86.Wcf.WcfArchiveService.GetArchiveListByColumnsWithHeaderResponse GetArchiveListByColumnsWithHeader(ZenreTix.Services86.Wcf.WcfArchiveService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services86.Wcf.WcfArchiveService.GetProviderNamesResponse GetProviderNames(ZenreTix.Services86.Wcf.WcfArchiveService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services86.Wcf.WcfArchiveService.GetArchiveListByColumnsWithHeaderWithContextResponse GetArchiveListByColumnsWithHeaderWithContext(ZenreTix.Services86.Wcf.WcfArchiveService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services86.Wcf.WcfArchiveService.GetAvailableColumnsResponse GetAvailableColumns(ZenreTix.Services86.Wcf.WcfArchiveService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services86.Wcf.WcfArchiveService.GetAvailableEntitiesResponse GetAvailableEntities(ZenreTix.Services86.Wcf.WcfArchiveService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services86.Wcf.WcfArchiveService.GetArchiveListByColumns2Response GetArchiveListByColumns2(ZenreTix.Services86.Wcf.WcfArchiveService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services86.Wcf.WcfArchiveService.GetArchiveListByColumnsWithContext2Response GetArchiveListByColumnsWithContext2(ZenreTix.Services86.Wcf.WcfArchiveService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services86.Wcf.WcfArchiveService.GetArchiveList2Response GetArchiveList2(ZenreTix.Services86.Wcf.WcfArchiveService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services86.Wcf.WcfArchiveService.GetArchiveListWithContext2Response GetArchiveListWithContext2(ZenreTix.Services86.Wcf.WcfArchiveService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services86.Wcf.WcfArchiveService.GetArchiveListByColumnsWithHeader2Response GetArchiveListByColumnsWithHeader2(ZenreTix.Services86.Wcf.WcfArchiveService.OnPrepareRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services86.Wcf.WcfArchiveService.GetArchiveListByColumnsWithHeaderWithContext2Response GetArchiveListByColumnsWithHeaderWithContext2(ZenreTix.Services86.Wcf.WcfArchiveService.OnPrepareRequest request);
+    }
+}
