@@ -399,7 +399,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services84
         {
             throw new NotImplementedException();
         }
-        public ZenreTix.CRM.Services.Util.StringDictionary ValidateContactEntity(ContactEntity contactEntity)
+        public ZenreTix.CRM.Services.StringDictionary ValidateContactEntity(ContactEntity contactEntity)
         {
             throw new NotImplementedException();
         }

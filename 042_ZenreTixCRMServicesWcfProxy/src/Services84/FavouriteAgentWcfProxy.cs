@@ -1,7 +1,6 @@
 using System.ServiceModel;
 using ZenreTix.CRM.Services;
 using ZenreTix.CRM.Services.Reflection;
-using ZenreTix.CRM.Services.Wcf;
 using ZenreTix.Services84.Converters;
 using ZenreTix.Services84.Wcf;
 

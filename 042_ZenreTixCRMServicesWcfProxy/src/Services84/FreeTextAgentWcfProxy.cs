@@ -1,8 +1,6 @@
 using ZenreTix.Data;
-using ZenreTix.CRM.Messaging.Services;
 using ZenreTix.CRM.Services;
 using ZenreTix.CRM.Services.Reflection;
-using ZenreTix.CRM.Services.MessageHandling;
 using SW = ZenreTix.Services84.Wcf;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services84

@@ -1,6 +1,5 @@
 using ZenreTix;
 using ZenreTix.CRM.Services;
-using ZenreTix.CRM.Services.Wcf;
 using ZenreTix.Services84.Converters;
 using ZenreTix.Services84.Wcf;
 

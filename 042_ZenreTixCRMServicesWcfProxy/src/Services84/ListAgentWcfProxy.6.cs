@@ -1,6 +1,4 @@
-using ZenreTix.CRM.Services.Versioned;
 using ZenreTix.CRM.Services.Reflection;
-using ZenreTix.CRM.Services.WcfProxy.Client;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services84
 {

@@ -2,7 +2,6 @@ using System.ServiceModel;
 using System.IO;
 using ZenreTix.Data;
 using ZenreTix.CRM.Services;
-using ZenreTix.Messaging.Services;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.CRM.Services.Util;
 using ZenreTix.Util;

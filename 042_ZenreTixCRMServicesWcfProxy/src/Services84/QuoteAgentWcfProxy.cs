@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ServiceModel;
 
 using ZenreTix.CRM.Services;
-using ZenreTix.CRM.Services.Security;
 using ZenreTix.CRM.Services.Util;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Services84.Wcf;

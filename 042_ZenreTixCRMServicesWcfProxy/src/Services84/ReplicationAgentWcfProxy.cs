@@ -1,4 +1,3 @@
-using ZenreTix.CRM.Services.Converters;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Services84.Converters;
 using ZenreTix.Services84.Wcf;

@@ -1,17 +1,12 @@
 using ZenreTix;
 using ZenreTix.Arrays;
 using ZenreTix.CRM;
-using ZenreTix.CRM.Communicator;
 using ZenreTix.CRM.Exceptions;
 using ZenreTix.CRM.Services.WcfProxy.Services84;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.CRM.Services;
 using ZenreTix.Data;
-using ZenreTix.DCF.Attributes;
-using ZenreTix.DCF.Core;
-using ZenreTix.DCF.Exceptions;
 using ZenreTix.DCF.Services;
-using ZenreTix.DCF.Utilities;
 using ZenreTix.Services;
 using ZenreTix.Services84.Converters;
 using ZenreTix.Services84.Wcf;

@@ -1,10 +1,9 @@
 using System;
-using ZenreTix.CRM.Services.Versioned.Contract;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services84
 {
     [ZenreTix.CRM.Services.Reflection.AgentRemoteAttribute(typeof(ISentryAgent), ZenreTix.CRM.Services.Reflection.ServiceAgentVersion.N84)]
-    public partial class SentryAgentWcfProxy : ZenreTix.CRM.Services.WcfProxy.SoWcfClient<ZenreTix.Services84.Wcf.IWcfSentryService>, ZenreTix.CRM.Services.Versioned.Contract.ISentryAgent, ZenreTix.CRM.Services.IAgent
+    public partial class SentryAgentWcfProxy : ZenreTix.CRM.Services.WcfProxy.SoWcfClient<ZenreTix.Services84.Wcf.IWcfSentryService>, ZenreTix.CRM.Services.ISentryAgent, ZenreTix.CRM.Services.IAgent
     {
         /// <summary>
         /// The constructor takes no endpoint or binding; the base class is responsible for setting
@@ -121,7 +120,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services84
     /// same Services84 namespace, or the calls will not match the contract the remote side exposes.
     /// </summary>
     [ZenreTix.CRM.Services.Reflection.AgentRemoteAttribute(typeof(ITimeZoneAgent), ZenreTix.CRM.Services.Reflection.ServiceAgentVersion.N84)]
-    public class TimeZoneAgentWcfProxy : ZenreTix.CRM.Services.WcfProxy.SoWcfClient<ZenreTix.Services84.Wcf.IWcfTimeZoneService>, ZenreTix.CRM.Services.Versioned.Contract.ITimeZoneAgent, ZenreTix.CRM.Services.IAgent
+    public class TimeZoneAgentWcfProxy : ZenreTix.CRM.Services.WcfProxy.SoWcfClient<ZenreTix.Services84.Wcf.IWcfTimeZoneService>, ZenreTix.CRM.Services.ITimeZoneAgent, ZenreTix.CRM.Services.IAgent
     {
         public TimeZoneAgentWcfProxy() : base()
         {
@@ -283,7 +282,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services84
     /// namespace.
     /// </summary>
     [ZenreTix.CRM.Services.Reflection.AgentRemoteAttribute(typeof(ITooltipsAgent), ZenreTix.CRM.Services.Reflection.ServiceAgentVersion.N84)]
-    public class TooltipsAgentWcfProxy : ZenreTix.CRM.Services.WcfProxy.SoWcfClient<ZenreTix.Services84.Wcf.IWcfTooltipsService>, ZenreTix.CRM.Services.Versioned.Contract.ITooltipsAgent, ZenreTix.CRM.Services.IAgent
+    public class TooltipsAgentWcfProxy : ZenreTix.CRM.Services.WcfProxy.SoWcfClient<ZenreTix.Services84.Wcf.IWcfTooltipsService>, ZenreTix.CRM.Services.ITooltipsAgent, ZenreTix.CRM.Services.IAgent
     {
         public TooltipsAgentWcfProxy() : base()
         {

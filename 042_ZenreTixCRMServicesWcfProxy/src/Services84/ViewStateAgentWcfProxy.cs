@@ -1,7 +1,6 @@
 namespace ZenreTix.CRM.Services.WcfProxy.Services84
 {
 	using ZenreTix.CRM.Services.Reflection;
-	using ZenreTix.States;
 
 	/// <summary>
 	/// Remote view-state agent registered for IViewStateAgent; each method builds one request,

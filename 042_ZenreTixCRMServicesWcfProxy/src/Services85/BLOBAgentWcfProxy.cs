@@ -1,7 +1,6 @@
 using ZenreTix.CRM.Services;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.CRM.Services.Util;
-using ZenreTix.CRM.Services.WcfProxy85;
 using ZenreTix.Services85.Converters;
 using ZenreTix.Services85.Wcf;
 using System;

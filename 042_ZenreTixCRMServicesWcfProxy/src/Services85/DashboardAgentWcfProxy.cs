@@ -3,7 +3,6 @@ using ZenreTix.CRM.Services;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Services85.Wcf;
 using ZenreTix.Services85.Converters;
-using ZenreTix.Messaging.Services;
 using ZenreTix.Contracts;
 using ZenreTix.Services;
 

@@ -1,13 +1,9 @@
 using System.ServiceModel;
-using ZenreTix.CRM.Rdf;
 using ZenreTix.CRM.Services;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Services85.Wcf;
 using ZenreTix.Services85.Converters;
 using ZenreTix.CRM.Globalization;
-using ZenreTix.CRM.ProductCatalog;
-using ZenreTix.CRM.StructuredSearch;
-using ZenreTix.Messaging.Services;
 using ZenreTix.Contracts;
 using ZenreTix.Services;
 

@@ -2,7 +2,6 @@ using ZenreTix;
 using ZenreTix.CRM.Services;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.CRM.Services.Util;
-using ZenreTix.CRM.Services.WcfProxy.Services85.Converters;
 using ZenreTix.Data;
 using ZenreTix.Services85.Converters;
 using ZenreTix.Services85.Wcf;
@@ -10,8 +9,8 @@ using ZenreTix.Services85.Wcf.WcfDocumentService;
 using System;
 using System.Collections.Specialized;
 using System.IO;
-using DocumentEntity = ZenreTix.CRM.Documents.DocumentEntity;
-using SuggestedDocumentEntity = ZenreTix.CRM.Documents.SuggestedDocumentEntity;
+using DocumentEntity = ZenreTix.CRM.Services.DocumentEntity;
+using SuggestedDocumentEntity = ZenreTix.CRM.Services.SuggestedDocumentEntity;
 using DocumentEntityConverter = ZenreTix.Services85.Converters.DocumentEntityConverter;
 using SuggestedDocumentEntityConverter = ZenreTix.Services85.Converters.SuggestedDocumentEntityConverter;
 using TemplateVariablesParametersConverter = ZenreTix.Services85.Converters.TemplateVariablesParametersConverter;
@@ -101,7 +100,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
 			return SuggestedDocumentEntityConverter.FromServices85(Execute<SaveSuggestedDocumentEntityRequest, SaveSuggestedDocumentEntityResponse>(request => { request.SuggestedDocumentEntity = SuggestedDocumentEntityConverter.ToServices85(suggestedDocumentEntity); }, (service, request) => service.SaveSuggestedDocumentEntity(request)).Response);
 		}
 
-		public ZenreTix.CRM.Documents.TemplateVariablesParameters CreateDefaultTemplateVariablesParameters()
+		public ZenreTix.CRM.Services.TemplateVariablesParameters CreateDefaultTemplateVariablesParameters()
 		{
 			return TemplateVariablesParametersConverter.FromServices85(Execute<CreateDefaultTemplateVariablesParametersRequest, CreateDefaultTemplateVariablesParametersResponse>(request => { }, (service, request) => service.CreateDefaultTemplateVariablesParameters(request)).Response);
 		}
@@ -249,7 +248,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
 			return TypeConversion.ConvertToStream(Execute<SubstituteMergeDocumentTemplateVariables2Request, SubstituteMergeDocumentTemplateVariables2Response>(request => { request.DocumentId = documentId; request.AssociateId = associateId; request.CustomTags = CustomConverters.ToServices85(customTags); }, (service, request) => service.SubstituteMergeDocumentTemplateVariables2(request)).Response);
 		}
 
-		public string SubstituteTemplateVariablesEx(ZenreTix.CRM.Documents.TemplateVariablesParameters parameters)
+		public string SubstituteTemplateVariablesEx(ZenreTix.CRM.Services.TemplateVariablesParameters parameters)
 		{
 			return Execute<SubstituteTemplateVariablesExRequest, SubstituteTemplateVariablesExResponse>(request => { request.Parameters = TemplateVariablesParametersConverter.ToServices85(parameters); }, (service, request) => service.SubstituteTemplateVariablesEx(request)).Response;
 		}

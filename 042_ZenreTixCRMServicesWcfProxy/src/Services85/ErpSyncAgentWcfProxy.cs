@@ -25,7 +25,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
 		/// response is converted back to the internal data model. Execute is supplied by
 		/// SoWcfClient and owns channel creation and the call itself.
 		/// </summary>
-		public ZenreTix.Data.ErpSyncConnectorEntity CreateDefaultErpSyncConnectorEntity()
+		public ZenreTix.CRM.Services.ErpSyncConnectorEntity CreateDefaultErpSyncConnectorEntity()
 		{
 			// The request delegate is empty because this operation takes no arguments; the service
 			// builds the default connector and it is only converted on the way back.
@@ -44,7 +44,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
 		/// not the argument, is what callers should keep, since the service may fill in values such
 		/// as a new id.
 		/// </summary>
-		public ZenreTix.Data.ErpSyncConnectorEntity SaveErpSyncConnectorEntity(ZenreTix.Data.ErpSyncConnectorEntity erpSyncConnectorEntity)
+		public ZenreTix.CRM.Services.ErpSyncConnectorEntity SaveErpSyncConnectorEntity(ZenreTix.CRM.Services.ErpSyncConnectorEntity erpSyncConnectorEntity)
 		{
 			return ErpSyncConnectorEntityConverter.FromServices85(Execute<S85.Wcf.WcfErpSyncService.SaveErpSyncConnectorEntityRequest, S85.Wcf.WcfErpSyncService.SaveErpSyncConnectorEntityResponse>(
 				 delegate(S85.Wcf.WcfErpSyncService.SaveErpSyncConnectorEntityRequest request)
@@ -80,7 +80,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
 		/// Enum values are never passed across directly; each goes through its converter so the
 		/// internal and service enumerations can differ in numbering.
 		/// </summary>
-		public ZenreTix.Data.ErpSyncActorTypeMapping GetActorTypeMapping(System.Int32 erpConnectionId, ZenreTix.Data.ErpActorType actorType)
+		public ZenreTix.CRM.Services.ErpSyncActorTypeMapping GetActorTypeMapping(System.Int32 erpConnectionId, ZenreTix.Data.ErpActorType actorType)
 		{
 			return ErpSyncActorTypeMappingConverter.FromServices85(Execute<S85.Wcf.WcfErpSyncService.GetActorTypeMappingRequest, S85.Wcf.WcfErpSyncService.GetActorTypeMappingResponse>(
 				 delegate(S85.Wcf.WcfErpSyncService.GetActorTypeMappingRequest request)
@@ -164,7 +164,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
 		/// Like the other Save methods, the mapping is round-tripped: converted out, saved by the
 		/// service and converted back from the response.
 		/// </summary>
-		public ZenreTix.Data.ErpSyncActorTypeMapping SaveActorTypeMapping(ZenreTix.Data.ErpSyncActorTypeMapping mapping)
+		public ZenreTix.CRM.Services.ErpSyncActorTypeMapping SaveActorTypeMapping(ZenreTix.CRM.Services.ErpSyncActorTypeMapping mapping)
 		{
 			return ErpSyncActorTypeMappingConverter.FromServices85(Execute<S85.Wcf.WcfErpSyncService.SaveActorTypeMappingRequest, S85.Wcf.WcfErpSyncService.SaveActorTypeMappingResponse>(
 				 delegate(S85.Wcf.WcfErpSyncService.SaveActorTypeMappingRequest request)
@@ -229,7 +229,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
 		/// <summary>
 		/// Takes no arguments, so the request delegate is left empty.
 		/// </summary>
-		public ZenreTix.Data.ErpSyncEngineStatus GetEngineStatus()
+		public ZenreTix.CRM.Services.ErpSyncEngineStatus GetEngineStatus()
 		{
 			return ErpSyncEngineStatusConverter.FromServices85(Execute<S85.Wcf.WcfErpSyncService.GetEngineStatusRequest, S85.Wcf.WcfErpSyncService.GetEngineStatusResponse>(
 				 delegate(S85.Wcf.WcfErpSyncService.GetEngineStatusRequest request)
@@ -245,7 +245,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
 		/// The Boolean selects whether the engine should run; the resulting status is returned so
 		/// callers can read the state after the change.
 		/// </summary>
-		public ZenreTix.Data.ErpSyncEngineStatus ChangeEngineStatus(System.Boolean run)
+		public ZenreTix.CRM.Services.ErpSyncEngineStatus ChangeEngineStatus(System.Boolean run)
 		{
 			return ErpSyncEngineStatusConverter.FromServices85(Execute<S85.Wcf.WcfErpSyncService.ChangeEngineStatusRequest, S85.Wcf.WcfErpSyncService.ChangeEngineStatusResponse>(
 				 delegate(S85.Wcf.WcfErpSyncService.ChangeEngineStatusRequest request)
@@ -274,7 +274,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
 				 }
 			);
 		}
-		public ZenreTix.Data.ErpSyncConnectorEntity GetErpSyncConnectorEntity(System.Int32 erpSyncConnectorEntityId)
+		public ZenreTix.CRM.Services.ErpSyncConnectorEntity GetErpSyncConnectorEntity(System.Int32 erpSyncConnectorEntityId)
 		{
 			return ErpSyncConnectorEntityConverter.FromServices85(Execute<S85.Wcf.WcfErpSyncService.GetErpSyncConnectorEntityRequest, S85.Wcf.WcfErpSyncService.GetErpSyncConnectorEntityResponse>(
 				 delegate(S85.Wcf.WcfErpSyncService.GetErpSyncConnectorEntityRequest request)
@@ -324,7 +324,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
 		/// The parameter here is named as a connection id, while the related connector methods use
 		/// connector entity ids; the two are passed to different requests.
 		/// </summary>
-		public ZenreTix.Data.ErpSyncConnectionSummary GetErpSyncConnectionSummary(System.Int32 erpSyncConnectionId)
+		public ZenreTix.CRM.Services.ErpSyncConnectionSummary GetErpSyncConnectionSummary(System.Int32 erpSyncConnectionId)
 		{
 			return ErpSyncConnectionSummaryConverter.FromServices85(Execute<S85.Wcf.WcfErpSyncService.GetErpSyncConnectionSummaryRequest, S85.Wcf.WcfErpSyncService.GetErpSyncConnectionSummaryResponse>(
 				 delegate(S85.Wcf.WcfErpSyncService.GetErpSyncConnectionSummaryRequest request)
@@ -337,7 +337,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
 				 }
 			).Response);
 		}
-		public ZenreTix.Data.ErpSyncDefaultValue SaveDefaultValueInfo(ZenreTix.Data.ErpSyncDefaultValue erpSyncDefaultValue)
+		public ZenreTix.CRM.Services.ErpSyncDefaultValue SaveDefaultValueInfo(ZenreTix.CRM.Services.ErpSyncDefaultValue erpSyncDefaultValue)
 		{
 			return ErpSyncDefaultValueConverter.FromServices85(Execute<S85.Wcf.WcfErpSyncService.SaveDefaultValueInfoRequest, S85.Wcf.WcfErpSyncService.SaveDefaultValueInfoResponse>(
 				 delegate(S85.Wcf.WcfErpSyncService.SaveDefaultValueInfoRequest request)
@@ -353,7 +353,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
 		/// <summary>
 		/// Default values are looked up by ERP field id.
 		/// </summary>
-		public ZenreTix.Data.ErpSyncDefaultValue GetDefaultValueInfo(System.Int32 erpFieldId)
+		public ZenreTix.CRM.Services.ErpSyncDefaultValue GetDefaultValueInfo(System.Int32 erpFieldId)
 		{
 			return ErpSyncDefaultValueConverter.FromServices85(Execute<S85.Wcf.WcfErpSyncService.GetDefaultValueInfoRequest, S85.Wcf.WcfErpSyncService.GetDefaultValueInfoResponse>(
 				 delegate(S85.Wcf.WcfErpSyncService.GetDefaultValueInfoRequest request)
@@ -369,7 +369,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
 		/// <summary>
 		/// Returns an array converted element by element by ErpConnectionDataConverter.
 		/// </summary>
-		public ZenreTix.Data.ErpConnectionData[] GetConnectionsAndDisplayFields(D.CrmActorType crmActorType, System.Int32 entityId)
+		public ZenreTix.CRM.Services.ErpConnectionData[] GetConnectionsAndDisplayFields(D.CrmActorType crmActorType, System.Int32 entityId)
 		{
 			return ErpConnectionDataConverter.FromServices85(Execute<S85.Wcf.WcfErpSyncService.GetConnectionsAndDisplayFieldsRequest, S85.Wcf.WcfErpSyncService.GetConnectionsAndDisplayFieldsResponse>(
 				 delegate(S85.Wcf.WcfErpSyncService.GetConnectionsAndDisplayFieldsRequest request)
@@ -408,7 +408,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
 		/// Field metadata comes back in service form and is converted to the internal FieldMetadata
 		/// array.
 		/// </summary>
-		public ZenreTix.Data.FieldMetadata[] GetFieldsForNewErpActor(System.Int32 erpConnectionId, ZenreTix.Data.ErpActorType erpActorType)
+		public ZenreTix.CRM.Services.FieldMetadata[] GetFieldsForNewErpActor(System.Int32 erpConnectionId, ZenreTix.Data.ErpActorType erpActorType)
 		{
 			return FieldMetadataConverter.FromServices85(Execute<S85.Wcf.WcfErpSyncService.GetFieldsForNewErpActorRequest, S85.Wcf.WcfErpSyncService.GetFieldsForNewErpActorResponse>(
 				 delegate(S85.Wcf.WcfErpSyncService.GetFieldsForNewErpActorRequest request)
@@ -422,7 +422,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
 				 }
 			).Response);
 		}
-		public ZenreTix.Data.ErpConnection GetConnection(System.Int32 erpConnectionId)
+		public ZenreTix.CRM.Services.ErpConnection GetConnection(System.Int32 erpConnectionId)
 		{
 			return ErpConnectionConverter.FromServices85(Execute<S85.Wcf.WcfErpSyncService.GetConnectionRequest, S85.Wcf.WcfErpSyncService.GetConnectionResponse>(
 				 delegate(S85.Wcf.WcfErpSyncService.GetConnectionRequest request)
@@ -435,7 +435,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
 				 }
 			).Response);
 		}
-		public ZenreTix.Data.ErpConnection SaveConnection(ZenreTix.Data.ErpConnection connection)
+		public ZenreTix.CRM.Services.ErpConnection SaveConnection(ZenreTix.CRM.Services.ErpConnection connection)
 		{
 			return ErpConnectionConverter.FromServices85(Execute<S85.Wcf.WcfErpSyncService.SaveConnectionRequest, S85.Wcf.WcfErpSyncService.SaveConnectionResponse>(
 				 delegate(S85.Wcf.WcfErpSyncService.SaveConnectionRequest request)
@@ -464,7 +464,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
 		/// <summary>
 		/// This takes a connector id, unlike most methods here, which take a connection id.
 		/// </summary>
-		public ZenreTix.Data.FieldMetadata[] GetConfigurationFields(System.Int32 erpConnectorId)
+		public ZenreTix.CRM.Services.FieldMetadata[] GetConfigurationFields(System.Int32 erpConnectorId)
 		{
 			return FieldMetadataConverter.FromServices85(Execute<S85.Wcf.WcfErpSyncService.GetConfigurationFieldsRequest, S85.Wcf.WcfErpSyncService.GetConfigurationFieldsResponse>(
 				 delegate(S85.Wcf.WcfErpSyncService.GetConfigurationFieldsRequest request)
@@ -593,7 +593,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
 		/// <summary>
 		/// Sends the link details together with the field values to apply; nothing is returned.
 		/// </summary>
-		public void ConnectActor(System.Int32 erpConnectionId, System.Int32 crmRecordId, D.CrmActorType crmActorType, System.String erpKey, D.ErpActorType erpActorType, ZenreTix.Data.ErpSyncFieldValue[] fieldValues)
+		public void ConnectActor(System.Int32 erpConnectionId, System.Int32 crmRecordId, D.CrmActorType crmActorType, System.String erpKey, D.ErpActorType erpActorType, ZenreTix.CRM.Services.ErpSyncFieldValue[] fieldValues)
 		{
 			Execute<S85.Wcf.WcfErpSyncService.ConnectActorRequest, S85.Wcf.WcfErpSyncService.ConnectActorResponse>(
 				 delegate(S85.Wcf.WcfErpSyncService.ConnectActorRequest request)
@@ -616,7 +616,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
 		/// <summary>
 		/// Reads field values for a CRM record, identified by record id and CRM actor type.
 		/// </summary>
-		public ZenreTix.Data.ErpSyncFieldValue[] GetFieldValuesFromCrm(System.Int32 recordId, D.CrmActorType actorTypeCrm)
+		public ZenreTix.CRM.Services.ErpSyncFieldValue[] GetFieldValuesFromCrm(System.Int32 recordId, D.CrmActorType actorTypeCrm)
 		{
 			return ErpSyncFieldValueConverter.FromServices85(Execute<S85.Wcf.WcfErpSyncService.GetFieldValuesFromCrmRequest, S85.Wcf.WcfErpSyncService.GetFieldValuesFromCrmResponse>(
 				 delegate(S85.Wcf.WcfErpSyncService.GetFieldValuesFromCrmRequest request)
@@ -634,7 +634,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
 		/// Reads field values for an ERP record, identified by connection, ERP actor type and ERP
 		/// key.
 		/// </summary>
-		public ZenreTix.Data.ErpSyncFieldValue[] GetFieldValuesFromErp(System.Int32 erpConnectionId, D.ErpActorType actorTypeErp, System.String erpKey)
+		public ZenreTix.CRM.Services.ErpSyncFieldValue[] GetFieldValuesFromErp(System.Int32 erpConnectionId, D.ErpActorType actorTypeErp, System.String erpKey)
 		{
 			return ErpSyncFieldValueConverter.FromServices85(Execute<S85.Wcf.WcfErpSyncService.GetFieldValuesFromErpRequest, S85.Wcf.WcfErpSyncService.GetFieldValuesFromErpResponse>(
 				 delegate(S85.Wcf.WcfErpSyncService.GetFieldValuesFromErpRequest request)

@@ -1,5 +1,4 @@
 using ZenreTix.CRM.Services;
-using ZenreTix.CRM.Services.Wcf;
 using ZenreTix.Services85.Wcf;
 using ZenreTix.Services85.Converters;
 using ZenreTix.CRM.Services.Reflection;

@@ -1,7 +1,6 @@
 using System.ServiceModel;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.CRM.Services.WcfProxy;
-using ZenreTix.CRM.Services.Versioned;
 using ZenreTix.License;
 using ZenreTix.Services85.Converters;
 using ZenreTix.Services85.Wcf;

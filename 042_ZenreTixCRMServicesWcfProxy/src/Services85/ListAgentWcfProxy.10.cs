@@ -5,7 +5,6 @@ using ZenreTix.Data;
 using ZenreTix.Services85;
 using ZenreTix.Services85.Converters;
 using ZenreTix.Services85.Wcf;
-using ZenreTix.Suite.Preferences.Database;
 using WcfListService = ZenreTix.Services85.Wcf.WcfListService;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services85

@@ -4,7 +4,6 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
   using ZenreTix.Services85.Wcf;
   using ZenreTix.Services85.Converters;
   using ZenreTix.CRM.Services.Reflection;
-  using ZenreTix.CRM.Services.Services85;
 
   public partial class ListAgentWcfProxy : SoWcfClient<IWcfListService>, IListAgent
   {

@@ -1,7 +1,5 @@
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.CRM.Services.WcfProxy;
-using ZenreTix.CRM.Services.WcfProxy.Converters;
-using ZenreTix.CRM.Services.WcfProxy.Extensions;
 using ZenreTix.Services85.Wcf;
 using ZenreTix.Services85.Converters;
 using ZenreTix.Data;

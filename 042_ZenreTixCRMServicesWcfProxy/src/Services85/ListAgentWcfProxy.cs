@@ -5,8 +5,6 @@ using ZenreTix.Services85;
 using ZenreTix.Services85.Converters;
 using System.IdentityModel.Selectors;
 using ZenreTix.CRM.Security;
-using ZenreTix.CRM.Services.WcfProxy.Services85.AuthenticationAdapter;
-using ZenreTix.SoProxyAuthentication;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services85
 {

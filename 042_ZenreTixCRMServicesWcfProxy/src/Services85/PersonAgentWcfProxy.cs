@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using ZenreTix;
 using ZenreTix.CRM.Services.Reflection;
-using ZenreTix.CRM.Services.WcfProxy.Framework;
 using ZenreTix.CRM.Services.Util;
 using ZenreTix.CRM.Services;
 using ZenreTix.Contracts;
@@ -10,7 +9,6 @@ using ZenreTix.Services85.Wcf;
 using ZenreTix.Data;
 using ZenreTix.Services85.Converters;
 using PeregrineV30.Request.Security;
-using ZenreTix.DCF.Services.AppCenter.Contracts;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services85
 {

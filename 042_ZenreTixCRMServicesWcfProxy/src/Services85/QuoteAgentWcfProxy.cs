@@ -3,7 +3,6 @@ using System.Drawing;
 
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.CRM.Services.Util;
-using ZenreTix.CRM.Services.WcfProxy.Proxies;
 using ZenreTix.Services85;
 using ZenreTix.Services85.Converters;
 using ZenreTix.Services85.Wcf;
@@ -293,7 +292,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
 
         #region Quote
 
-        public ZenreTix.Data.Quote SaveQuote(ZenreTix.Data.Quote quote)
+        public ZenreTix.CRM.Services.Quote SaveQuote(ZenreTix.CRM.Services.Quote quote)
         {
             // The quote is converted in both directions, so fields the converter does not map do
             // not survive the round trip.
@@ -307,7 +306,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
                 ).Response);
         }
 
-        public ZenreTix.Data.Quote GetQuote(int quoteId)
+        public ZenreTix.CRM.Services.Quote GetQuote(int quoteId)
         {
             return QuoteConverter.FromServices85(Execute(
                 delegate(WcfQuoteService.GetQuoteRequest request)
@@ -319,7 +318,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
                 ).Response);
         }
 
-        public ZenreTix.Data.Quote GetQuoteFromSaleId(int saleId)
+        public ZenreTix.CRM.Services.Quote GetQuoteFromSaleId(int saleId)
         {
             return QuoteConverter.FromServices85(Execute(
                 delegate(WcfQuoteService.GetQuoteFromSaleIdRequest request)

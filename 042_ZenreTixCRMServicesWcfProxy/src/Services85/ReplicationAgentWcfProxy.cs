@@ -1,5 +1,4 @@
 using ZenreTix.CRM.Services.Reflection;
-using ZenreTix.CRM.Services.WcfProxy.ServiceProxies;
 using ZenreTix.Services85.Converters;
 using ZenreTix.Services85.Wcf;
 using ZenreTix.Services85.Wcf.WcfReplicationService;

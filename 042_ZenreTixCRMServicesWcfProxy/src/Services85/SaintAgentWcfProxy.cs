@@ -1,4 +1,3 @@
-using ZenreTix.CRM.SaintAgent;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.CRM.Services.WcfProxy;
 using ZenreTix.Services85.Converters;

@@ -3,7 +3,6 @@ using ZenreTix.Services85.Wcf;
 using ZenreTix.Services85.Wcf.WcfTimeZoneService;
 using ZenreTix.Services85.Converters;
 using ZenreTix.CRM.Services.Reflection;
-using ZenreTix.CRM.Services.WcfProxy.Wcf;
 
 using D = ZenreTix.CRM.Services.CrmDataContracts;
 

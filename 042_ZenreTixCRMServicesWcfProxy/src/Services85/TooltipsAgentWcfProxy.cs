@@ -1,7 +1,6 @@
 using ZenreTix.Services85.Wcf;
 using ZenreTix.Services85.Wcf.WcfTooltipsService;
 using ZenreTix.CRM.Services.Reflection;
-using ZenreTix.CRM.Services.CrmDataContracts;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services85
 {

@@ -5,7 +5,7 @@ using SS = ZenreTix.Services85.Wcf.WcfUserService;
 using T = ZenreTix.Services85.Wcf.IWcfUserService;
 using ZenreTix.Services85.Converters;
 using ZenreTix.CRM.Services.Util;
-using StringDictionary = ZenreTix.CRM.Services.Util.StringDictionary; // avoid conflicts with System.Collections.Specialized.StringDictionary
+using StringDictionary = ZenreTix.CRM.Services.StringDictionary; // avoid conflicts with System.Collections.Specialized.StringDictionary
 using ZenreTix.Data;
 using ZenreTix.License;
 

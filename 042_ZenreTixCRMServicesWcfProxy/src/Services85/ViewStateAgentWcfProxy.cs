@@ -2,9 +2,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85 {
     using ZenreTix;
     using ZenreTix.CRM;
     using ZenreTix.CRM.Services;
-    using ZenreTix.CRM.Services.AsyncResult;
     using ZenreTix.CRM.Services.Reflection;
-    using ZenreTix.CRM.Services.Version7;
     using ZenreTix.CRM.Services.WcfProxy;
 
     /// <summary>

@@ -1,9 +1,7 @@
 namespace ZenreTix.CRM.Services.WcfProxy.Services85 {
     using ZenreTix.Contracts;
     using ZenreTix.CRM.Services;
-    using ZenreTix.CRM.Services.AsyncResult;
     using ZenreTix.CRM.Services.Reflection;
-    using ZenreTix.CRM.Services.Version7;
     using ZenreTix.CRM.Services.WcfProxy;
     using ZenreTix.Data;
 

@@ -5,8 +5,6 @@ using ZenreTix.Services;
 using ZenreTix.CRM.Archives;
 using ZenreTix.CRM.Security;
 using ZenreTix.Util;
-using ZenreTix.CRM.Services.Classes;
-using ZenreTix.Contracts.Http;
 
 #pragma warning disable CS1591
 
@@ -18,7 +16,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
     /// matching WCF operation in OnExecute, and converts the Response back to the local type.
     /// </summary>
     [AgentRemote(typeof(IArchiveAgent), ServiceAgentVersion.Services86)]
-    public class ArchiveAgentWcfProxy : SoWcfClient<ZenreTix.Services86.IWcfArchiveService>, IArchiveAgent
+    public class ArchiveAgentWcfProxy : SoWcfClient<ZenreTix.Services86.Wcf.IWcfArchiveService>, IArchiveAgent
     {
         /// <summary>
         /// The request carries no fields, so the prepare step is empty; only the converted Response

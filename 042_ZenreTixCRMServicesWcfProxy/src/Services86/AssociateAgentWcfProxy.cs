@@ -1,7 +1,6 @@
 namespace ZenreTix.CRM.Services.WcfProxy.Services86
 {
 	using ZenreTix.CRM.Services.Reflection;
-	using ZenreTix.CRM.Services.Wcf;
 	using ZenreTix.Services86.Converters;
 	using ZenreTix.Services86.Wcf;
 	using System;

@@ -1,11 +1,8 @@
 using System;
-using ZenreTix.CRM.Network;
 using System.ServiceModel;
 using System.Drawing;
 
-using ZenreTix.CRM.Services.Exceptions;
 using ZenreTix.CRM.Services.Util;
-using ZenreTix.CRM.Services.WcfProxy.Client;
 using ZenreTix.Services86.Converters;
 using ZenreTix.Services86.Wcf;
 using AppData=ZenreTix.Services86.AppData;

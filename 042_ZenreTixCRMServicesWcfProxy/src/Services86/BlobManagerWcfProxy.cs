@@ -1,9 +1,7 @@
 using System.Security.Principal;
 using ZenreTix.CRM.Services;
 using ZenreTix.CRM.Services.Reflection;
-using ZenreTix.CRM.Services.Versioned;
 using ZenreTix.CRM.Services.WcfProxy;
-using ZenreTix.CRM.Services.Wcf;
 using ZenreTix.Services86.Wcf;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services86

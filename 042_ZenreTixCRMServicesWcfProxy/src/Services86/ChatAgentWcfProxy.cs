@@ -2,7 +2,6 @@ using ZenreTix.CRM.Entities;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Services86;
 using ZenreTix.Services86.Converters;
-using ZenreTix.SessionManagement;
 using System.Security.Principal;
 using System.ServiceModel;
 

@@ -1,5 +1,4 @@
 using System;
-using ZenreTix.CRM.Services.Plugins;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Services86;
 using Wcf = ZenreTix.Services86.Wcf;

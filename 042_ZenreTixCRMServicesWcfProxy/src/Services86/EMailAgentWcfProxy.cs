@@ -2,7 +2,6 @@ using System;
 
 using ZenreTix.CRM.Services.WcfProxy;
 using ZenreTix.CRM.Services.Reflection;
-using ZenreTix.CRM.Services.Versioned.Contract.Plugins.Converters;
 using NEntity = ZenreTix.CRM.Entities;
 using V86 = ZenreTix.Services86;
 using V86Wcf = ZenreTix.Services86.Wcf;

@@ -1,6 +1,7 @@
 using ZenreTix.CRM.Services;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Services86.Wcf;
+using ZenreTix.Services86.Wcf.WcfFileManager;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services86
 {

@@ -13,7 +13,6 @@ using ZenreTix.CRM.Services;
 using ZenreTix.CRM.Services.Util;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.CRM.Services.WcfProxy;
-using ZenreTix.CRM.Services.WcfProxy.Converters;
 
 using ZenreTix.Services86.Wcf;
 using ZenreTix.Services86.Converters;

@@ -3,7 +3,6 @@ using System.Drawing;
 using ZenreTix.CRM.Services;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.CRM.Services.Util;
-using ZenreTix.CRM.Services.WcfProxy.Simulation;
 using ZenreTix.Services86.Converters; 
 using Wcf = ZenreTix.Services86.Wcf;
 namespace ZenreTix.CRM.Services.WcfProxy.Services86 

@@ -1,8 +1,5 @@
 using System.ServiceModel;
 using ZenreTix.CRM.Globalization;
-using ZenreTix.CRM.Services.BusinessIntelligence;
-using ZenreTix.CRM.Services.Surveys;
-using ZenreTix.CRM.Services.Converters;
 using ZenreTix.CRM.Services.Reflection;
 using AppointmentSaveOptions = ZenreTix.CRM.Services.AppointmentSaveOptions;
 using ZenreTix.Services86.Wcf;

@@ -6,22 +6,13 @@ using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.CRM.Services.WcfProxy;
 using ZenreTix.Diagnostics;
 using ZenreTix.Messaging;
-using ZenreTix.Messaging.Services;
 using ZenreTix.Services;
 using ZenreTix.Services86.Converters;
 using ZenreTix.Util;
 using ZenreTix.Services86.Wcf;
 using ZenreTix.CRM.Messaging;
-using ZenreTix.CRM.OLE;
-using ZenreTix.CRM.Services.Messaging;
-using ZenreTix.CRM.Services.Search;
-using ZenreTix.CRM.Services.Status;
-using ZenreTix.CRM.Services.Sym;
-using ZenreTix.CRM.Services.WcfProxy.Wcf;
 using ZenreTix.Data;
-using ZenreTix.Files;
 using ZenreTix.Plugins;
-using ZenreTix.SoTax;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services86
 {

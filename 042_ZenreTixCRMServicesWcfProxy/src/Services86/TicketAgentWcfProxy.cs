@@ -1,13 +1,9 @@
 using ZenreTix.CRM.Messaging;
-using ZenreTix.CRM.OLE;
 using ZenreTix.CRM.Services;
-using ZenreTix.CRM.Services.Messaging;
 using ZenreTix.CRM.Services.Reflection;
-using ZenreTix.CRM.Services.Status;
 using ZenreTix.Services;
 using ZenreTix.Services86.Wcf;
 using ZenreTix.Services86.Converters;
-using ZenreTix.CRM.Services.WcfProxy.Wcf;
 using ZenreTix.Data;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services86

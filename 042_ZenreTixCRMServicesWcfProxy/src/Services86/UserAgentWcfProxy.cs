@@ -1,11 +1,8 @@
 using System;
 using System.ServiceModel;
 using System.ServiceModel.Description;
-using ZenreTix.CRM.AssociateDbTableDescription;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.CRM.Services.Util;
-using ZenreTix.CRM.Services.Wcf;
-using ZenreTix.CRM.Services.Wcf.EndpointConfigs;
 using ZenreTix.Data;
 using ZenreTix.Diagnostics;
 using ZenreTix.License;
@@ -14,10 +11,8 @@ using ZenreTix.Services;
 using ZenreTix.Services86;
 using ZenreTix.Services86.Converters;
 using ZenreTix.Services86.Wcf;
-using ZenreTix.SoData.Api.Wcf;
 using ZenreTix.Util;
 using ZenreTix.Web;
-using ZenreTix.Web.Xml;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services86
 {

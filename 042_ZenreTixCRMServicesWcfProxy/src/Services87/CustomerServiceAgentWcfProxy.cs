@@ -1,7 +1,5 @@
 using System.Linq;
 using System.ServiceModel;
-using ZenreTix.CRM.Services.ComponentModel;
-using ZenreTix.CRM.Services.TypedSerializer;
 using ZenreTix.CRM.Services.Configuration;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.CRM.Data;

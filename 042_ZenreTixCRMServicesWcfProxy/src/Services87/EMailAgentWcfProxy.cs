@@ -3,8 +3,6 @@ using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.CRM.Services.Util;
 using ZenreTix.CRM.Services.WcfProxy;
 using ZenreTix.Data;
-using ZenreTix.Plugins.Plugin;
-using ZenreTix.Plugins.Util;
 using S= ZenreTix.Services87;
 using C= ZenreTix.Services87.Converters;
 

@@ -1,4 +1,3 @@
-using ZenreTix.CRM.Services.Agents;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Services87.Converters;
 using ZenreTix.Services87.Wcf;

@@ -1,9 +1,6 @@
-using ZenreTix.CRM.Services.DependencyInjection;
-using ZenreTix.CRM.Services.Plumbing;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Services87.Converters;
 using ZenreTix.Services87.Wcf;
-using ZenreTix.SoWcfCommon;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services87
 {

@@ -2,7 +2,6 @@ using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Services87;
 using ZenreTix.Services87.Converters;
 using ZenreTix.Services87.Wcf;
-using ZenreTix.SiteClient.WCF.Context;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services87 {
     /// <summary>

@@ -15,7 +15,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87 {
 		/// second invokes the matching WCF operation, and the response payload is converted back
 		/// into the local data type. An empty first lambda means the operation takes no arguments.
 		/// </summary>
-		public ZenreTix.Data.Preference CreateDefaultPreference () {
+		public ZenreTix.CRM.Services.Preference CreateDefaultPreference () {
 			// The converter turns the service's versioned preference into the local type; what it
 			// returns for an empty response is decided by the converter, not here.
 			return ZenreTix.Services87.Converters.PreferenceConverter.FromServices87(
@@ -25,7 +25,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87 {
 					.Response);
 		}
 		
-		public ZenreTix.Data.PreferenceDescription CreateDefaultPreferenceDescription () {
+		public ZenreTix.CRM.Services.PreferenceDescription CreateDefaultPreferenceDescription () {
 			return ZenreTix.Services87.Converters.PreferenceDescriptionConverter.FromServices87(
 					Execute<ZenreTix.Services87.Wcf.WcfPreferenceService.CreateDefaultPreferenceDescriptionRequest, ZenreTix.Services87.Wcf.WcfPreferenceService.CreateDefaultPreferenceDescriptionResponse>(
 					request => {	},
@@ -33,7 +33,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87 {
 					.Response);
 		}
 		
-		public ZenreTix.Data.PreferenceDescription SavePreferenceDescription (ZenreTix.Data.PreferenceDescription preferenceDescription) {
+		public ZenreTix.CRM.Services.PreferenceDescription SavePreferenceDescription (ZenreTix.CRM.Services.PreferenceDescription preferenceDescription) {
 			return ZenreTix.Services87.Converters.PreferenceDescriptionConverter.FromServices87(
 					Execute<ZenreTix.Services87.Wcf.WcfPreferenceService.SavePreferenceDescriptionRequest, ZenreTix.Services87.Wcf.WcfPreferenceService.SavePreferenceDescriptionResponse>(
 					request => { 
@@ -57,7 +57,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87 {
 					(service, request) => service.DeletePreferenceDescription(request));
 		}
 		
-		public ZenreTix.Data.PreferenceDescriptionLine CreateDefaultPreferenceDescriptionLine () {
+		public ZenreTix.CRM.Services.PreferenceDescriptionLine CreateDefaultPreferenceDescriptionLine () {
 			return ZenreTix.Services87.Converters.PreferenceDescriptionLineConverter.FromServices87(
 					Execute<ZenreTix.Services87.Wcf.WcfPreferenceService.CreateDefaultPreferenceDescriptionLineRequest, ZenreTix.Services87.Wcf.WcfPreferenceService.CreateDefaultPreferenceDescriptionLineResponse>(
 					request => {	},
@@ -65,7 +65,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87 {
 					.Response);
 		}
 		
-		public void SavePreference (ZenreTix.Data.Preference preference) {
+		public void SavePreference (ZenreTix.CRM.Services.Preference preference) {
 			 Execute<ZenreTix.Services87.Wcf.WcfPreferenceService.SavePreferenceRequest, ZenreTix.Services87.Wcf.WcfPreferenceService.SavePreferenceResponse>(
 					request => { 
 						request.Preference = ZenreTix.Services87.Converters.PreferenceConverter.ToServices87(preference);
@@ -73,7 +73,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87 {
 					(service, request) => service.SavePreference(request));
 		}
 		
-		public void SaveTabOrder (ZenreTix.Data.TabOrder tabOrder) {
+		public void SaveTabOrder (ZenreTix.CRM.Services.TabOrder tabOrder) {
 			 Execute<ZenreTix.Services87.Wcf.WcfPreferenceService.SaveTabOrderRequest, ZenreTix.Services87.Wcf.WcfPreferenceService.SaveTabOrderResponse>(
 					request => { 
 						request.TabOrder = ZenreTix.Services87.Converters.TabOrderConverter.ToServices87(tabOrder);
@@ -81,7 +81,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87 {
 					(service, request) => service.SaveTabOrder(request));
 		}
 		
-		public ZenreTix.Data.TabOrder GetTabOrder (string tabName) {
+		public ZenreTix.CRM.Services.TabOrder GetTabOrder (string tabName) {
 			return ZenreTix.Services87.Converters.TabOrderConverter.FromServices87(
 					Execute<ZenreTix.Services87.Wcf.WcfPreferenceService.GetTabOrderRequest, ZenreTix.Services87.Wcf.WcfPreferenceService.GetTabOrderResponse>(
 					request => { 
@@ -91,7 +91,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87 {
 					.Response);
 		}
 		
-		public ZenreTix.Data.Preference GetPreference (int id) {
+		public ZenreTix.CRM.Services.Preference GetPreference (int id) {
 			return ZenreTix.Services87.Converters.PreferenceConverter.FromServices87(
 					Execute<ZenreTix.Services87.Wcf.WcfPreferenceService.GetPreferenceRequest, ZenreTix.Services87.Wcf.WcfPreferenceService.GetPreferenceResponse>(
 					request => { 
@@ -105,7 +105,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87 {
 		/// removeLowerLevels is passed through unchanged; its effect on preferences at lower levels
 		/// is applied by the remote service.
 		/// </summary>
-		public ZenreTix.Data.Preference SavePreferenceEntity (ZenreTix.Data.Preference preference, bool removeLowerLevels) {
+		public ZenreTix.CRM.Services.Preference SavePreferenceEntity (ZenreTix.CRM.Services.Preference preference, bool removeLowerLevels) {
 			return ZenreTix.Services87.Converters.PreferenceConverter.FromServices87(
 					Execute<ZenreTix.Services87.Wcf.WcfPreferenceService.SavePreferenceEntityRequest, ZenreTix.Services87.Wcf.WcfPreferenceService.SavePreferenceEntityResponse>(
 					request => { 
@@ -141,7 +141,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87 {
 		/// PreferenceLevelConverter; passing the local value directly would not match the service's
 		/// type.
 		/// </summary>
-		public ZenreTix.Data.Preference GetPreferenceByName (string prefSection, string prefKey, ZenreTix.Data.PreferenceLevel prefLevel) {
+		public ZenreTix.CRM.Services.Preference GetPreferenceByName (string prefSection, string prefKey, ZenreTix.CRM.Services.PreferenceLevel prefLevel) {
 			return ZenreTix.Services87.Converters.PreferenceConverter.FromServices87(
 					Execute<ZenreTix.Services87.Wcf.WcfPreferenceService.GetPreferenceByNameRequest, ZenreTix.Services87.Wcf.WcfPreferenceService.GetPreferenceByNameResponse>(
 					request => { 
@@ -156,7 +156,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87 {
 		/// <summary>
 		/// Same lookup as GetPreferenceByName with an owner id added, which is sent unchanged.
 		/// </summary>
-		public ZenreTix.Data.Preference GetPreferenceByNameAndId (string prefSection, string prefKey, ZenreTix.Data.PreferenceLevel prefLevel, int ownerId) {
+		public ZenreTix.CRM.Services.Preference GetPreferenceByNameAndId (string prefSection, string prefKey, ZenreTix.CRM.Services.PreferenceLevel prefLevel, int ownerId) {
 			return ZenreTix.Services87.Converters.PreferenceConverter.FromServices87(
 					Execute<ZenreTix.Services87.Wcf.WcfPreferenceService.GetPreferenceByNameAndIdRequest, ZenreTix.Services87.Wcf.WcfPreferenceService.GetPreferenceByNameAndIdResponse>(
 					request => { 
@@ -191,7 +191,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87 {
 					(service, request) => service.UpdateNetServicesStatus(request));
 		}
 
-		public ZenreTix.Data.PreferenceDescription GetPreferenceDescription(System.Int32 preferenceDescriptionId) {
+		public ZenreTix.CRM.Services.PreferenceDescription GetPreferenceDescription(System.Int32 preferenceDescriptionId) {
 			return ZenreTix.Services87.Converters.PreferenceDescriptionConverter.FromServices87(
 					Execute<ZenreTix.Services87.Wcf.WcfPreferenceService.GetPreferenceDescriptionRequest, ZenreTix.Services87.Wcf.WcfPreferenceService.GetPreferenceDescriptionResponse>(
 					request => { 
@@ -200,7 +200,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87 {
 					(service, request) => service.GetPreferenceDescription(request))
 					.Response);
 		}
-		public ZenreTix.Data.PreferenceDescription GetFromSectionAndKey(System.String section, System.String key) {
+		public ZenreTix.CRM.Services.PreferenceDescription GetFromSectionAndKey(System.String section, System.String key) {
 			return ZenreTix.Services87.Converters.PreferenceDescriptionConverter.FromServices87(
 					Execute<ZenreTix.Services87.Wcf.WcfPreferenceService.GetFromSectionAndKeyRequest, ZenreTix.Services87.Wcf.WcfPreferenceService.GetFromSectionAndKeyResponse>(
 					request => { 
@@ -214,14 +214,14 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87 {
 		/// Array results go through the array overload of the converter, which maps each element to
 		/// the local type.
 		/// </summary>
-		public ZenreTix.Data.PreferenceDescription[] GetAll() {
+		public ZenreTix.CRM.Services.PreferenceDescription[] GetAll() {
 			return ZenreTix.Services87.Converters.PreferenceDescriptionConverter.FromServices87(
 					Execute<ZenreTix.Services87.Wcf.WcfPreferenceService.GetAllRequest, ZenreTix.Services87.Wcf.WcfPreferenceService.GetAllResponse>(
 					request => {	},
 					(service, request) => service.GetAll(request))
 					.Response);
 		}
-		public ZenreTix.Data.PreferenceDescription[] GetAllFromSection(System.String section) {
+		public ZenreTix.CRM.Services.PreferenceDescription[] GetAllFromSection(System.String section) {
 			return ZenreTix.Services87.Converters.PreferenceDescriptionConverter.FromServices87(
 					Execute<ZenreTix.Services87.Wcf.WcfPreferenceService.GetAllFromSectionRequest, ZenreTix.Services87.Wcf.WcfPreferenceService.GetAllFromSectionResponse>(
 					request => { 
@@ -234,7 +234,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87 {
 		/// Section and key are sent next to the converted description, so both the identifying pair
 		/// and the description reach the service in a single request.
 		/// </summary>
-		public ZenreTix.Data.PreferenceDescription SaveFromSectionAndKey(System.String section, System.String key, ZenreTix.Data.PreferenceDescription preferenceDescription) {
+		public ZenreTix.CRM.Services.PreferenceDescription SaveFromSectionAndKey(System.String section, System.String key, ZenreTix.CRM.Services.PreferenceDescription preferenceDescription) {
 			return ZenreTix.Services87.Converters.PreferenceDescriptionConverter.FromServices87(
 					Execute<ZenreTix.Services87.Wcf.WcfPreferenceService.SaveFromSectionAndKeyRequest, ZenreTix.Services87.Wcf.WcfPreferenceService.SaveFromSectionAndKeyResponse>(
 					request => { 
@@ -253,7 +253,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87 {
 					},
 					(service, request) => service.DeleteFromSectionAndKey(request));
 		}
-		public ZenreTix.Data.PreferenceDescriptionLine GetPreferenceDescriptionLine(System.Int32 preferenceDescriptionLineId) {
+		public ZenreTix.CRM.Services.PreferenceDescriptionLine GetPreferenceDescriptionLine(System.Int32 preferenceDescriptionLineId) {
 			return ZenreTix.Services87.Converters.PreferenceDescriptionLineConverter.FromServices87(
 					Execute<ZenreTix.Services87.Wcf.WcfPreferenceService.GetPreferenceDescriptionLineRequest, ZenreTix.Services87.Wcf.WcfPreferenceService.GetPreferenceDescriptionLineResponse>(
 					request => { 
@@ -262,7 +262,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87 {
 					(service, request) => service.GetPreferenceDescriptionLine(request))
 					.Response);
 		}
-		public ZenreTix.Data.PreferenceDescriptionLine GetPreferenceDescriptionLineFromIdAndValue(System.Int32 prefDescId, System.String prefValue) {
+		public ZenreTix.CRM.Services.PreferenceDescriptionLine GetPreferenceDescriptionLineFromIdAndValue(System.Int32 prefDescId, System.String prefValue) {
 			return ZenreTix.Services87.Converters.PreferenceDescriptionLineConverter.FromServices87(
 					Execute<ZenreTix.Services87.Wcf.WcfPreferenceService.GetPreferenceDescriptionLineFromIdAndValueRequest, ZenreTix.Services87.Wcf.WcfPreferenceService.GetPreferenceDescriptionLineFromIdAndValueResponse>(
 					request => { 
@@ -276,7 +276,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87 {
 		/// Specifications are converted with PreferenceSpecConverter before sending, and the
 		/// preferences returned are converted back as an array.
 		/// </summary>
-		public ZenreTix.Data.Preference[] GetPreferences(ZenreTix.CRM.Services.PreferenceSpec[] specifications) {
+		public ZenreTix.CRM.Services.Preference[] GetPreferences(ZenreTix.CRM.Services.PreferenceSpec[] specifications) {
 			return ZenreTix.Services87.Converters.PreferenceConverter.FromServices87(
 					Execute<ZenreTix.Services87.Wcf.WcfPreferenceService.GetPreferencesRequest, ZenreTix.Services87.Wcf.WcfPreferenceService.GetPreferencesResponse>(
 					request => { 
@@ -285,7 +285,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87 {
 					(service, request) => service.GetPreferences(request))
 					.Response);
 		}
-		public void SavePreferences(ZenreTix.Data.Preference[] preferences) {
+		public void SavePreferences(ZenreTix.CRM.Services.Preference[] preferences) {
 			 Execute<ZenreTix.Services87.Wcf.WcfPreferenceService.SavePreferencesRequest, ZenreTix.Services87.Wcf.WcfPreferenceService.SavePreferencesResponse>(
 					request => { 
 						request.Preferences = ZenreTix.Services87.Converters.PreferenceConverter.ToServices87(preferences);
@@ -296,7 +296,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87 {
 		/// Uses the same specification conversion as GetPreferences but calls the operation that
 		/// also returns display values.
 		/// </summary>
-		public ZenreTix.Data.Preference[] GetPreferencesWithDisplayValues(ZenreTix.CRM.Services.PreferenceSpec[] specifications) {
+		public ZenreTix.CRM.Services.Preference[] GetPreferencesWithDisplayValues(ZenreTix.CRM.Services.PreferenceSpec[] specifications) {
 			return ZenreTix.Services87.Converters.PreferenceConverter.FromServices87(
 					Execute<ZenreTix.Services87.Wcf.WcfPreferenceService.GetPreferencesWithDisplayValuesRequest, ZenreTix.Services87.Wcf.WcfPreferenceService.GetPreferencesWithDisplayValuesResponse>(
 					request => { 
@@ -305,7 +305,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87 {
 					(service, request) => service.GetPreferencesWithDisplayValues(request))
 					.Response);
 		}
-		public ZenreTix.Data.TabOrder[] GetTabOrders() {
+		public ZenreTix.CRM.Services.TabOrder[] GetTabOrders() {
 			return ZenreTix.Services87.Converters.TabOrderConverter.FromServices87(
 					Execute<ZenreTix.Services87.Wcf.WcfPreferenceService.GetTabOrdersRequest, ZenreTix.Services87.Wcf.WcfPreferenceService.GetTabOrdersResponse>(
 					request => {	},
@@ -315,7 +315,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87 {
 		/// <summary>
 		/// Tab orders are converted as a whole array before being placed in the request.
 		/// </summary>
-		public void SaveTabOrders(ZenreTix.Data.TabOrder[] tabOrders) {
+		public void SaveTabOrders(ZenreTix.CRM.Services.TabOrder[] tabOrders) {
 			 Execute<ZenreTix.Services87.Wcf.WcfPreferenceService.SaveTabOrdersRequest, ZenreTix.Services87.Wcf.WcfPreferenceService.SaveTabOrdersResponse>(
 					request => { 
 						request.TabOrders = ZenreTix.Services87.Converters.TabOrderConverter.ToServices87(tabOrders);
@@ -326,7 +326,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87 {
 		/// Bulk form of SavePreferenceEntity; the removeLowerLevels flag applies to every
 		/// preference in the array.
 		/// </summary>
-		public void SavePreferenceEntities(ZenreTix.Data.Preference[] preferences, System.Boolean removeLowerLevels) {
+		public void SavePreferenceEntities(ZenreTix.CRM.Services.Preference[] preferences, System.Boolean removeLowerLevels) {
 			 Execute<ZenreTix.Services87.Wcf.WcfPreferenceService.SavePreferenceEntitiesRequest, ZenreTix.Services87.Wcf.WcfPreferenceService.SavePreferenceEntitiesResponse>(
 					request => { 
 						request.Preferences = ZenreTix.Services87.Converters.PreferenceConverter.ToServices87(preferences);
@@ -334,7 +334,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87 {
 					},
 					(service, request) => service.SavePreferenceEntities(request));
 		}
-		public ZenreTix.Data.PreferenceDescriptionLine SavePreferenceDescriptionLine(ZenreTix.Data.PreferenceDescriptionLine preferenceDescriptionLine) {
+		public ZenreTix.CRM.Services.PreferenceDescriptionLine SavePreferenceDescriptionLine(ZenreTix.CRM.Services.PreferenceDescriptionLine preferenceDescriptionLine) {
 			// The remote service version behind this proxy has no operation for this, so the call
 			// fails locally with NotSupportedException and nothing is sent over the wire. Callers
 			// that may reach this version must catch it or avoid the call.
@@ -361,14 +361,14 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87 {
 		/// Description lines can be read one at a time above, but reading them by description id is
 		/// not offered by this service version and always throws.
 		/// </summary>
-		public ZenreTix.Data.PreferenceDescriptionLine[] GetPreferenceDescriptionLinesByPrefDescId(System.Int32 prefDescId) {
+		public ZenreTix.CRM.Services.PreferenceDescriptionLine[] GetPreferenceDescriptionLinesByPrefDescId(System.Int32 prefDescId) {
 			throw new NotSupportedException();
 		}
 		/// <summary>
 		/// Saving description lines in bulk is unavailable for this service version and always
 		/// throws.
 		/// </summary>
-		public ZenreTix.Data.PreferenceDescriptionLine[] SavePreferenceDescriptionLines(ZenreTix.Data.PreferenceDescriptionLine[] preferenceDescriptionLines) {
+		public ZenreTix.CRM.Services.PreferenceDescriptionLine[] SavePreferenceDescriptionLines(ZenreTix.CRM.Services.PreferenceDescriptionLine[] preferenceDescriptionLines) {
 			throw new NotSupportedException();
 		}
 		/// <summary>

@@ -2,8 +2,6 @@ using System;
 using ZenreTix.CRM.Services.Util;
 using ZenreTix;
 using ZenreTix.CRM.Services;
-using ZenreTix.CRM.Services.Agents;
-using ZenreTix.CRM.Services.Interfaces;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Net;
 using ZenreTix.Globalization;

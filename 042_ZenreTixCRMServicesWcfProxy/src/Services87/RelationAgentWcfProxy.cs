@@ -1,7 +1,6 @@
 using System.ServiceModel;
 using ZenreTix.CRM.Entities;
 using ZenreTix.CRM.Services.Reflection;
-using ZenreTix.CRM.Services.WcfProxy.Exceptions;
 using ZenreTix.Services87.Wcf;
 using ZenreTix.Services87.Converters;
 using VC = ZenreTix.Services87.Versioned;

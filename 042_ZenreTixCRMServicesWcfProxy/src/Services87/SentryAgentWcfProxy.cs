@@ -1,6 +1,5 @@
 using ZenreTix.CRM.Security;
 using ZenreTix.CRM.Services;
-using ZenreTix.CRM.Services.Converters;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Services87.Converters;
 using ZenreTix.Services87.Wcf;

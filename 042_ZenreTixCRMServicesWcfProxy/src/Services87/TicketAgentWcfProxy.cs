@@ -1,5 +1,4 @@
 using ZenreTix.CRM.Services;
-using ZenreTix.CRM.Services.Converters;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Data;
 using ZenreTix.Services87.Converters;

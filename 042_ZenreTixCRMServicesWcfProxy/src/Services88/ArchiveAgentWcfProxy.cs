@@ -1,8 +1,6 @@
 using System.ServiceModel;
 
 using ZenreTix.CRM.Services;
-using ZenreTix.CRM.Services.WcfProxy.Communication;
-using ZenreTix.CRM.Services.WcfProxy.Formatters;
 using ZenreTix.CRM.Services.Reflection;
 
 using ZenreTix.Services88;

@@ -18,17 +18,13 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
     using ZenreTix.Util;
     using ZenreTix.CRM.Data;
     using ZenreTix.CRM.Security;
-    using ZenreTix.Messaging.Services;
     using ZenreTix.DCF.Services;
     using ZenreTix.CRM.Database;
     using ZenreTix.CRM.Logging;
     using ZenreTix.CRM.Options;
-    using ZenreTix.CRM.Converter;
 
     using ZenreTix.CRM.Services;
     using ZenreTix.CRM.Objects;
-    using ZenreTix.CRM.Plugins;
-    using ZenreTix.CRM.Services.ProxyConverters;
     using ZenreTix.CRM.Services.Reflection;
     using ZenreTix.CRM.Extensions;
     using ZenreTix.CRM.Services.Util;

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Specialized;
-using ZenreTix.CRM.Services.CrmSchema;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Data;
-using ZenreTix.Framework.Enums;
 using ZenreTix.Services88.Converters;
 using ZenreTix.Services88.Wcf;
 

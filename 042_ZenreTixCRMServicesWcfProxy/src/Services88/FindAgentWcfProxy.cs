@@ -1,8 +1,6 @@
 using ZenreTix.CRM.ArchiveLists;
 using ZenreTix.CRM.Services.Configuration.WCF;
-using ZenreTix.CRM.Services.Plugins;
 using ZenreTix.CRM.Services.Reflection;
-using ZenreTix.CRM.Services.Session;
 using ZenreTix.Services88.Converters;
 using ZenreTix.Services88.Wcf;
 

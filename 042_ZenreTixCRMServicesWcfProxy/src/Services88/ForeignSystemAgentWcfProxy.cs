@@ -265,7 +265,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
 		/// The returned dictionary is converted by CustomConverters rather than one of the entity
 		/// converters, because the response is a string dictionary, not an entity.
 		/// </summary>
-		public ZenreTix.Util.Collections.StringDictionary GetAllForeignKeysOnEntity(string entityType, int entityId)
+		public ZenreTix.CRM.Services.StringDictionary GetAllForeignKeysOnEntity(string entityType, int entityId)
 		{
 			return CustomConverters.FromServices88(Execute<WcfForeignSystemService.GetAllForeignKeysOnEntityRequest, WcfForeignSystemService.GetAllForeignKeysOnEntityResponse>((WcfForeignSystemService.GetAllForeignKeysOnEntityRequest request) =>
 			{

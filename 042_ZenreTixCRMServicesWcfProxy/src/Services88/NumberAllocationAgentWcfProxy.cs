@@ -1,5 +1,4 @@
 using System.ServiceModel;
-using ZenreTix.CRM.Services.Contracts;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Services88.Converters;
 using ZenreTix.Services88.Wcf;

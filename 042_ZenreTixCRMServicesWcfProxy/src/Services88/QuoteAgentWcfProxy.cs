@@ -1,9 +1,7 @@
 using System;
 using System.Linq;
 
-using ZenreTix.CRM.Services.Agents;
 using ZenreTix.CRM.Services.Reflection;
-using ZenreTix.PlugIns;
 
 using ZenreTix.Services88.Wcf;
 using ZenreTix.Services88.Converters;

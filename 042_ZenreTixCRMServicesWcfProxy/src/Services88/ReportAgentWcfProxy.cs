@@ -1,6 +1,5 @@
 using ZenreTix;
 using ZenreTix.CRM.ArchiveLists;
-using ZenreTix.CRM.Reports;
 using ZenreTix.CRM.Services;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Services88;

@@ -3,8 +3,6 @@ using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Services88.Wcf;
 using ZenreTix.Services88.Converters;
 using ZenreTix.Data;
-using ZenreTix.Data.Configurations;
-using ZenreTix.CRM.Logic.Projects;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services88
 {

@@ -1,10 +1,6 @@
 using ZenreTix.Globalization;
 using ZenreTix.CRM.Messaging;
-using ZenreTix.CRM.Reports;
 using ZenreTix.CRM.Services;
-using ZenreTix.CRM.Services.Proxy;
-using ZenreTix.CRM.Services.Wcf;
-using ZenreTix.CRM.Services.Converters;
 using ZenreTix.Services88;
 using wcfMessageService = ZenreTix.Services88.Wcf.WcfSentryService;
 using serviceContract = ZenreTix.Services88.Wcf.IWcfSentryService;

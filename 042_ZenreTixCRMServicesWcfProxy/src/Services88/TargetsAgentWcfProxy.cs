@@ -1,10 +1,6 @@
 using ZenreTix.Globalization;
 using ZenreTix.CRM.Messaging;
-using ZenreTix.CRM.Reports;
 using ZenreTix.CRM.Services;
-using ZenreTix.CRM.Services.Proxy;
-using ZenreTix.CRM.Services.Wcf;
-using ZenreTix.CRM.Services.Converters;
 using wcfMessageService = ZenreTix.DCF.Services.Wcf.WcfMessageService;
 using serviceContract = ZenreTix.DCF.Services.Wcf.IWcfMessageService;
 using ZenreTix.CRM.Services.Reflection;

@@ -2,8 +2,6 @@ using ZenreTix.CRM.Services;
 using ZenreTix.Data;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.PrivoFenDef;
-using ZenreTix.CRM.Services.Exceptions;
-using ZenreTix.CRM.Services.Versioned.Contract;
 using ZenreTix.CRM.Mail;
 using ZenreTix.Services88.Converters;
 using ZenreTix.CRM.Services.Util;

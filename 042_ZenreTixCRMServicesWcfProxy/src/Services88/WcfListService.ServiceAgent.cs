@@ -1,8 +1,6 @@
 using ZenreTix.Services88;
 using ZenreTix.Services88.Wcf;
 using ZenreTix.CRM.Services.WcfProxy;
-using ZenreTix.CRM.Services.WcfProxy.Arguments;
-using ZenreTix.CRM.Services.Client;
 using ZenreTix.CRM.Services.Reflection;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services88

@@ -9,7 +9,6 @@ using System.Xml;
 using System.Xml.Serialization;
 
 
-using ZenreTix.Infrastructure.CommonInded;
 
 using SystemCultureInfo = System.Globalization.CultureInfo;
 

@@ -8,30 +8,30 @@ namespace ZenreTix.Services86.Wcf
     public interface IWcfFileManagerService
     {
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services86.Wcf.WcfFileManagerService.CreateFileResponse CreateFile(ZenreTix.Services86.Wcf.WcfFileManagerService.CreateFileRequest request);
+        ZenreTix.Services86.Wcf.WcfFileManager.CreateFileResponse CreateFile(ZenreTix.Services86.Wcf.WcfFileManager.CreateFileRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services86.Wcf.WcfFileManagerService.ReadFileResponse ReadFile(ZenreTix.Services86.Wcf.WcfFileManagerService.ReadFileRequest request);
+        ZenreTix.Services86.Wcf.WcfFileManager.ReadFileResponse ReadFile(ZenreTix.Services86.Wcf.WcfFileManager.ReadFileRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services86.Wcf.WcfFileManagerService.WriteFileResponse WriteFile(ZenreTix.Services86.Wcf.WcfFileManagerService.WriteFileRequest request);
+        ZenreTix.Services86.Wcf.WcfFileManager.WriteFileResponse WriteFile(ZenreTix.Services86.Wcf.WcfFileManager.WriteFileRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services86.Wcf.WcfFileManagerService.BeginReadFilePartResponse BeginReadFilePart(ZenreTix.Services86.Wcf.WcfFileManagerService.BeginReadFilePartRequest request);
+        ZenreTix.Services86.Wcf.WcfFileManager.BeginReadFilePartResponse BeginReadFilePart(ZenreTix.Services86.Wcf.WcfFileManager.BeginReadFilePartRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services86.Wcf.WcfFileManagerService.ReadFilePartResponse ReadFilePart(ZenreTix.Services86.Wcf.WcfFileManagerService.ReadFilePartRequest request);
+        ZenreTix.Services86.Wcf.WcfFileManager.ReadFilePartResponse ReadFilePart(ZenreTix.Services86.Wcf.WcfFileManager.ReadFilePartRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services86.Wcf.WcfFileManagerService.EndReadFilePartResponse EndReadFilePart(ZenreTix.Services86.Wcf.WcfFileManagerService.EndReadFilePartRequest request);
+        ZenreTix.Services86.Wcf.WcfFileManager.EndReadFilePartResponse EndReadFilePart(ZenreTix.Services86.Wcf.WcfFileManager.EndReadFilePartRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services86.Wcf.WcfFileManagerService.BeginWriteFilePartResponse BeginWriteFilePart(ZenreTix.Services86.Wcf.WcfFileManagerService.BeginWriteFilePartRequest request);
+        ZenreTix.Services86.Wcf.WcfFileManager.BeginWriteFilePartResponse BeginWriteFilePart(ZenreTix.Services86.Wcf.WcfFileManager.BeginWriteFilePartRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services86.Wcf.WcfFileManagerService.WriteFilePartResponse WriteFilePart(ZenreTix.Services86.Wcf.WcfFileManagerService.WriteFilePartRequest request);
+        ZenreTix.Services86.Wcf.WcfFileManager.WriteFilePartResponse WriteFilePart(ZenreTix.Services86.Wcf.WcfFileManager.WriteFilePartRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services86.Wcf.WcfFileManagerService.EndWriteFilePartResponse EndWriteFilePart(ZenreTix.Services86.Wcf.WcfFileManagerService.EndWriteFilePartRequest request);
+        ZenreTix.Services86.Wcf.WcfFileManager.EndWriteFilePartResponse EndWriteFilePart(ZenreTix.Services86.Wcf.WcfFileManager.EndWriteFilePartRequest request);
     }
 }

@@ -1,7 +1,4 @@
 using ZenreTix;
-using ZenreTix.WebService;
-using ZenreTix.DBService;
-using ZenreTix.Join;
 
 namespace ZenreTix.Services88.Wcf
 {

@@ -1,6 +1,5 @@
 using System.ServiceModel;
 using ZenreTix;
-using ZenreTix.Join;
 
 namespace ZenreTix.Services88.Wcf
 {

@@ -3,7 +3,6 @@ using System.ServiceModel;
 using ZenreTix;
 using ZenreTix.Data;
 using ZenreTix.Indexer;
-using ZenreTix.Join;
 using ZenreTix.Util;
 
 namespace ZenreTix.Services88.Wcf

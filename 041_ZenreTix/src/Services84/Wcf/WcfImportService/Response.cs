@@ -1,4 +1,3 @@
-using ZenreTix.CRM.MacroCommands;
 using System.Xml.Serialization;
 using System.ServiceModel;
 

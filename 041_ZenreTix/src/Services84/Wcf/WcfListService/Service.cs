@@ -1,5 +1,4 @@
 using ZenreTix.Services84.Wcf.WcfListService;
-using ZenreTix.Server.Services.Versioned;
 using System.ServiceModel;
 
 namespace ZenreTix.Services84.Wcf.WcfListService

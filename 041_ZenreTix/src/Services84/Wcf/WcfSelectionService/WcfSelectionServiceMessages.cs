@@ -1,6 +1,5 @@
 using System.ServiceModel;
 using System.Xml.Serialization;
-using ZenreTix.WS.Crm.NetServer.Services;
 
 namespace ZenreTix.Services84.Wcf.WcfSelectionService
 {

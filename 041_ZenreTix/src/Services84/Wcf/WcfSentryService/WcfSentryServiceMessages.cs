@@ -1,5 +1,4 @@
 using System.ServiceModel;
-using ZenreTix.WS.Crm.NetServer.Services;
 
 namespace ZenreTix.Services84.Wcf.WcfSentryService
 {

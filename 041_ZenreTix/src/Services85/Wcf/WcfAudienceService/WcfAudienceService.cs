@@ -1,4 +1,3 @@
-using ZenreTix.Singleton;
 
 
 

@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using ZenreTix.Net.SoWcfAccess;
 using ZenreTix.Services;
 using System.ServiceModel;
 using System.ServiceModel.Channels;

@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using ZenreTix.Net.SoWcfAccess;
 using ZenreTix.Services;
 using System.ServiceModel;
 using System.ServiceModel.Channels;

@@ -3,7 +3,6 @@ using System.Xml.Serialization;
 using System.ServiceModel;
 using System.Web.Services;
 using ZenreTix.Web;
-using ZenreTix.lib.SoDb3.Utils;
 using System.ServiceModel.Description;
 using System.ServiceModel.Channels;
 

@@ -1,6 +1,5 @@
 using System.ServiceModel;
 using System.Web;
-using ZenreTix.OnlineServices;
 using ZenreTix.Services85.Wcf;
 
 using SoWsErpSyncService = ZenreTix.Services85.Wcf.WcfErpSyncService;

@@ -2,7 +2,6 @@ using System.Xml.Serialization;
 using System.ServiceModel;
 
 using ZenreTix.Services85;
-using ZenreTix.Versioned.Services85;
 
 namespace ZenreTix.Services85.Wcf.WcfListService
 {

@@ -3,7 +3,6 @@ using System.Web.Services;
 using System.ServiceModel;
 using System.Xml.Serialization;
 using System.ServiceModel.Channels;
-using ZenreTix.DataContracts;
 
 namespace ZenreTix.Services85.Wcf.WcfListService
 {
@@ -473,7 +472,7 @@ namespace ZenreTix.Services85.Wcf.WcfListService
         /// element by that type's contract rules.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 1)]
-        public ZenreTix.DataContracts.ListEntity ListEntity;
+        public ZenreTix.Services85.ListEntity ListEntity;
 
         public SaveListEntityByNameRequest() { }
         /// <summary>
@@ -487,7 +486,7 @@ namespace ZenreTix.Services85.Wcf.WcfListService
         /// Both body fields are set together. The listEntity reference is stored, not copied, so
         /// edits to it before sending appear in the message.
         /// </summary>
-        public SaveListEntityByNameRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, string name, ZenreTix.DataContracts.ListEntity listEntity)
+        public SaveListEntityByNameRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, string name, ZenreTix.Services85.ListEntity listEntity)
             : base(soCredentials, timeZone)
         {
             this.Name = name;
@@ -535,7 +534,7 @@ namespace ZenreTix.Services85.Wcf.WcfListService
     public class SaveListItemEntityRequest : SoWcfAuthenticatedRequest
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
-        public ZenreTix.DataContracts.ListItemEntity ListItemEntity;
+        public ZenreTix.Services85.ListItemEntity ListItemEntity;
 
         public SaveListItemEntityRequest() { }
         /// <summary>
@@ -545,7 +544,7 @@ namespace ZenreTix.Services85.Wcf.WcfListService
             : base(soCredentials, timeZone)
         {
         }
-        public SaveListItemEntityRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.DataContracts.ListItemEntity listItemEntity)
+        public SaveListItemEntityRequest(SoCredentialsHeader soCredentials, SoTimeZoneHeader timeZone, ZenreTix.Services85.ListItemEntity listItemEntity)
             : base(soCredentials, timeZone)
         {
             // The item reference is stored, not copied.

@@ -8,12 +8,8 @@ using ZenreTix.Data.Shared;
 using Data = ZenreTix.Data;
 using Entity = ZenreTix.Entity;
 using ZenreTix.Entity;
-using ZenreTix.Data.Access.Common;
-using ZenreTix.Data.Access.Document;
-using ZenreTix.Data.Access.Configuration;
 using ZenreTix.Service;
 using ZenreTix.Services;
-using ZenreTix.Entity.Document;
 
 using System.ServiceModel;
 

@@ -2,7 +2,6 @@ using System.ServiceModel;
 using ZenreTix.Services88.Wcf;
 using System.Xml.Serialization;
 using ZenreTix.CRM.Services;
-using ZenreTix.InfoStore;
 using ZenreTix.Services;
 
 namespace ZenreTix.Services88.Wcf.WcfDocumentService

@@ -2,8 +2,6 @@ using System.ServiceModel;
 using System.Xml;
 using System.Xml.Serialization;
 using ZenreTix;
-using ZenreTix.SoapFault;
-using ZenreTix.Services8;
 
 namespace ZenreTix.Services88.Wcf.WcfEMailService
 {

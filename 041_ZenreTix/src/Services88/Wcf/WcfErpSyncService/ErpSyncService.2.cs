@@ -1,7 +1,5 @@
 using System.ServiceModel.Web;
-using ZenreTix.Versioned.Service.Contract.ErpSync;
 using System.ServiceModel;
-using ZenreTix.Versioned.Service.Contract;
 using System.Xml.Serialization;
 using System.Web.Services;
 

@@ -2,7 +2,6 @@ using System.ServiceModel;
 using System.Web.Services;
 using System.Xml.Serialization;
 using ZenreTix.CRM.Services;
-using ZenreTix.CRM.Services.Helpers;
 using ZenreTix.Services88.Wcf;
 namespace ZenreTix.Services88.Wcf.WcfErpSyncService
 {

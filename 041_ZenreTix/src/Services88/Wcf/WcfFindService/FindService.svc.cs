@@ -4,7 +4,6 @@ namespace ZenreTix.Services88.Wcf.WcfFindService
     using System.ServiceModel.Configuration;
     using System.Web;
     using ZenreTix.CRM.Archive;
-    using ZenreTix.CRM.Archive.FindWcfTypes;
 
     /// <summary>
     /// The wrapper name and namespace form the element clients match on when reading the SOAP body,

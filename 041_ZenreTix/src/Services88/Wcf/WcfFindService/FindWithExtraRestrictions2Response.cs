@@ -1,8 +1,6 @@
 using System.ServiceModel;
 using System.Xml.Serialization;
 using ZenreTix;
-using ZenreTix.SoapFault;
-using ZenreTix.Services8;
 
 namespace ZenreTix.Services88.Wcf.WcfFindService
 {

@@ -4,7 +4,6 @@ using System.Web.Services;
 
 using System.ServiceModel.Dispatcher;
 using System.ServiceModel.Description;
-using ZenreTix.WS.Contract.NetServer.Services88;
 
 namespace ZenreTix.Services88.Wcf.WcfProjectService {
 	/// <summary>

@@ -2,13 +2,10 @@ using System.Xml.Serialization;
 using System.ServiceModel;
 
 using ZenreTix;
-using ZenreTix.DALC;
 using ZenreTix.CRM;
 using ZenreTix.CRM.Services;
 using ZenreTix.CRM.Security;
 using ZenreTix.Security;
-using ZenreTix.CRM.Surveys;
-using ZenreTix.Profile;
 using ZenreTix.CRM.Exceptions;
 using ZenreTix.Util;
 

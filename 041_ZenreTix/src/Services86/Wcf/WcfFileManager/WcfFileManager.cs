@@ -1,0 +1,297 @@
+using System.Xml.Serialization;
+using System.ServiceModel;
+
+namespace ZenreTix.Services86.Wcf.WcfFileManager;
+
+/// <summary>
+/// Every file operation derives from SoWcfAuthenticatedRequest and so carries the credentials
+/// header; DocumentId selects the document.
+/// </summary>
+[global::System.ServiceModel.MessageContractAttribute(WrapperName = "CreateFile", WrapperNamespace =
+    "http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped = true)]
+public class CreateFileRequest : SoWcfAuthenticatedRequest
+{
+    [global::System.ServiceModel.MessageBodyMemberAttribute(Namespace =
+        "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 0)]
+    public int DocumentId;
+
+    /// <summary>
+    /// False on a default-constructed request.
+    /// </summary>
+    [global::System.ServiceModel.MessageBodyMemberAttribute(Namespace =
+        "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 1)]
+    public bool OverwriteExistingStream;
+
+    public CreateFileRequest() : base()
+    {
+    }
+}
+
+/// <summary>
+/// Has no body; the outcome is carried only by the inherited Succeeded and ExceptionInfo headers.
+/// </summary>
+[global::System.ServiceModel.MessageContractAttribute(WrapperName = "CreateFileResponse", WrapperNamespace =
+    "http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped = true)]
+public class CreateFileResponse : SoWcfResponse
+{
+    public CreateFileResponse()
+    {
+    }
+}
+
+[global::System.ServiceModel.MessageContractAttribute(WrapperName = "ReadFile", WrapperNamespace =
+    "http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped = true)]
+public class ReadFileRequest : SoWcfAuthenticatedRequest
+{
+    [global::System.ServiceModel.MessageBodyMemberAttribute(Namespace =
+        "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 0)]
+    public int DocumentId;
+
+    public ReadFileRequest() : base()
+    {
+    }
+}
+
+/// <summary>
+/// Length is an int here, so this whole-file reply can report at most 2,147,483,647. The part-wise
+/// reply reports a long.
+/// </summary>
+[global::System.ServiceModel.MessageContractAttribute(WrapperName = "ReadFileResponse", WrapperNamespace =
+    "http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped = true)]
+public class ReadFileResponse : SoWcfResponse
+{
+    [global::System.ServiceModel.MessageBodyMemberAttribute(Namespace =
+        "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 0)]
+    public string FileName;
+
+    [global::System.ServiceModel.MessageBodyMemberAttribute(Namespace =
+        "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 1)]
+    public int Length;
+
+    /// <summary>
+    /// Content travels as a string; under the XmlSerializer, IsNullable marks it nil when nothing
+    /// is returned.
+    /// </summary>
+    [global::System.ServiceModel.MessageBodyMemberAttribute(Namespace =
+        "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 2)]
+    [global::System.Xml.Serialization.XmlElementAttribute(IsNullable = true)]
+    public string Response;
+}
+
+/// <summary>
+/// Document carries the whole content in one message, so the message grows with the file. The
+/// Begin, WriteFilePart and End requests split the content across calls.
+/// </summary>
+[global::System.ServiceModel.MessageContractAttribute(WrapperName = "WriteFile", WrapperNamespace =
+    "http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped = true)]
+public class WriteFileRequest : SoWcfAuthenticatedRequest
+{
+    [global::System.ServiceModel.MessageBodyMemberAttribute(Namespace =
+        "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 0)]
+    public int DocumentId;
+
+    [global::System.ServiceModel.MessageBodyMemberAttribute(Namespace =
+        "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 1)]
+    public string Document;
+
+    public WriteFileRequest() : base()
+    {
+    }
+}
+
+/// <summary>
+/// Has no body; the outcome is carried only by the inherited headers.
+/// </summary>
+[global::System.ServiceModel.MessageContractAttribute(WrapperName = "WriteFileResponse", WrapperNamespace =
+    "http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped = true)]
+public class WriteFileResponse : SoWcfResponse
+{
+    public WriteFileResponse()
+    {
+    }
+}
+
+/// <summary>
+/// Starts a part-wise read; the reply gives FileName and the total Length before any ReadFilePart
+/// call.
+/// </summary>
+[global::System.ServiceModel.MessageContractAttribute(WrapperName = "BeginReadFilePart", WrapperNamespace =
+    "http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped = true)]
+public class BeginReadFilePartRequest : SoWcfAuthenticatedRequest
+{
+    [global::System.ServiceModel.MessageBodyMemberAttribute(Namespace =
+        "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 0)]
+    public int DocumentId;
+
+    public BeginReadFilePartRequest() : base()
+    {
+    }
+}
+
+[global::System.ServiceModel.MessageContractAttribute(WrapperName = "BeginReadFilePartResponse", WrapperNamespace =
+    "http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped = true)]
+public class BeginReadFilePartResponse : SoWcfResponse
+{
+    [global::System.ServiceModel.MessageBodyMemberAttribute(Namespace =
+        "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 0)]
+    public string FileName;
+
+    /// <summary>
+    /// Total length as a long. With parts of 65,536, a length of 200,000 needs four ReadFilePart
+    /// calls at positions 0, 65,536, 131,072 and 196,608; the last part holds 3,392.
+    /// </summary>
+    [global::System.ServiceModel.MessageBodyMemberAttribute(Namespace =
+        "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 1)]
+    public long Length;
+
+    public BeginReadFilePartResponse()
+    {
+    }
+}
+
+[global::System.ServiceModel.MessageContractAttribute(WrapperName = "ReadFilePart", WrapperNamespace =
+    "http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped = true)]
+public class ReadFilePartRequest : SoWcfAuthenticatedRequest
+{
+    [global::System.ServiceModel.MessageBodyMemberAttribute(Namespace =
+        "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 0)]
+    public int DocumentId;
+
+    /// <summary>
+    /// FilePosition is a long so offsets beyond the int range can be addressed; the requested
+    /// Length per part stays an int.
+    /// </summary>
+    [global::System.ServiceModel.MessageBodyMemberAttribute(Namespace =
+        "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 1)]
+    public long FilePosition;
+
+    [global::System.ServiceModel.MessageBodyMemberAttribute(Namespace =
+        "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 2)]
+    public int Length;
+
+    public ReadFilePartRequest() : base()
+    {
+    }
+}
+
+[global::System.ServiceModel.MessageContractAttribute(WrapperName = "ReadFilePartResponse", WrapperNamespace =
+    "http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped = true)]
+public class ReadFilePartResponse : SoWcfResponse
+{
+    /// <summary>
+    /// The reply carries its own Length next to Response, apart from the Length that was requested.
+    /// </summary>
+    [global::System.ServiceModel.MessageBodyMemberAttribute(Namespace =
+        "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 0)]
+    public string Response;
+
+    [global::System.ServiceModel.MessageBodyMemberAttribute(Namespace =
+        "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 1)]
+    public int Length;
+
+    public ReadFilePartResponse()
+    {
+    }
+}
+
+[global::System.ServiceModel.MessageContractAttribute(WrapperName = "EndReadFilePart", WrapperNamespace =
+    "http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped = true)]
+public class EndReadFilePartRequest : SoWcfAuthenticatedRequest
+{
+    [global::System.ServiceModel.MessageBodyMemberAttribute(Namespace =
+        "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 0)]
+    public int DocumentId;
+
+    public EndReadFilePartRequest() : base()
+    {
+    }
+}
+
+[global::System.ServiceModel.MessageContractAttribute(WrapperName = "EndReadFilePartResponse", WrapperNamespace =
+    "http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped = true)]
+public class EndReadFilePartResponse : SoWcfResponse
+{
+    public EndReadFilePartResponse()
+    {
+    }
+}
+
+[global::System.ServiceModel.MessageContractAttribute(WrapperName = "BeginWriteFilePart", WrapperNamespace =
+    "http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped = true)]
+public class BeginWriteFilePartRequest : SoWcfAuthenticatedRequest
+{
+    [global::System.ServiceModel.MessageBodyMemberAttribute(Namespace =
+        "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 0)]
+    public int DocumentId;
+
+    public BeginWriteFilePartRequest() : base()
+    {
+    }
+}
+
+[global::System.ServiceModel.MessageContractAttribute(WrapperName = "BeginWriteFilePartResponse", WrapperNamespace =
+    "http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped = true)]
+public class BeginWriteFilePartResponse : SoWcfResponse
+{
+    public BeginWriteFilePartResponse()
+    {
+    }
+}
+
+/// <summary>
+/// Each part names its own FilePosition, so the message itself implies no order between parts.
+/// </summary>
+[global::System.ServiceModel.MessageContractAttribute(WrapperName = "WriteFilePart", WrapperNamespace =
+    "http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped = true)]
+public class WriteFilePartRequest : SoWcfAuthenticatedRequest
+{
+    [global::System.ServiceModel.MessageBodyMemberAttribute(Namespace =
+        "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 0)]
+    public int DocumentId;
+
+    [global::System.ServiceModel.MessageBodyMemberAttribute(Namespace =
+        "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 1)]
+    public long FilePosition;
+
+    [global::System.ServiceModel.MessageBodyMemberAttribute(Namespace =
+        "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 2)]
+    public string DocumentData;
+
+    public WriteFilePartRequest() : base()
+    {
+    }
+}
+
+[global::System.ServiceModel.MessageContractAttribute(WrapperName = "WriteFilePartResponse", WrapperNamespace =
+    "http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped = true)]
+public class WriteFilePartResponse : SoWcfResponse
+{
+    public WriteFilePartResponse()
+    {
+    }
+}
+
+/// <summary>
+/// Closes the part-wise write for this DocumentId and carries no data of its own.
+/// </summary>
+[global::System.ServiceModel.MessageContractAttribute(WrapperName = "EndWriteFilePart", WrapperNamespace =
+    "http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped = true)]
+public class EndWriteFilePartRequest : SoWcfAuthenticatedRequest
+{
+    [global::System.ServiceModel.MessageBodyMemberAttribute(Namespace =
+        "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 0)]
+    public int DocumentId;
+
+    public EndWriteFilePartRequest() : base()
+    {
+    }
+}
+
+[global::System.ServiceModel.MessageContractAttribute(WrapperName = "EndWriteFilePartResponse", WrapperNamespace =
+    "http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped = true)]
+public class EndWriteFilePartResponse : SoWcfResponse
+{
+    public EndWriteFilePartResponse()
+    {
+    }
+}
