@@ -70,9 +70,9 @@ namespace ZenreTix.Services85.Wcf
             return Execute(request, agent => new global::ZenreTix.Services85.Wcf.WcfContactService.GetAddressResponse { Response = agent.GetAddress(request.ContactId) });
         }
 
-        public global::ZenreTix.Services85.Wcf.WcfPersonService.GetAddressByCountryResponse GetAddressByCountry(global::ZenreTix.Services85.Wcf.WcfPersonService.GetAddressByCountryRequest request)
+        public global::ZenreTix.Services85.Wcf.WcfContactService.GetAddressByCountryResponse GetAddressByCountry(global::ZenreTix.Services85.Wcf.WcfContactService.GetAddressByCountryRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services85.Wcf.WcfPersonService.GetAddressByCountryResponse { Response = agent.GetAddressByCountry(request.ContactId, request.CountryId) });
+            return Execute(request, agent => new global::ZenreTix.Services85.Wcf.WcfContactService.GetAddressByCountryResponse { Response = agent.GetAddressByCountry(request.ContactId, request.CountryId) });
         }
 
         public global::ZenreTix.Services85.Wcf.WcfContactService.AddPersonResponse AddPerson(global::ZenreTix.Services85.Wcf.WcfContactService.AddPersonRequest request)
@@ -85,22 +85,22 @@ namespace ZenreTix.Services85.Wcf
             return Execute(request, agent => new global::ZenreTix.Services85.Wcf.WcfContactService.GetDuplicatesResponse { Response = agent.GetDuplicates(request.Name) });
         }
 
-        public global::ZenreTix.Services85.Wcf.WcfContactService.CreateNewEntryResponse CreateNewEntry(global::ZenreTix.Services85.Wcf.WcfSelectionService.CreateNewEntryRequest request)
+        public global::ZenreTix.Services85.Wcf.WcfContactService.CreateNewEntryResponse CreateNewEntry(global::ZenreTix.Services85.Wcf.WcfContactService.CreateNewEntryRequest request)
         {
             return Execute(request, agent => new global::ZenreTix.Services85.Wcf.WcfContactService.CreateNewEntryResponse { Response = agent.CreateNewEntry(request.Duplicate) });
         }
 
-        public global::ZenreTix.Services85.Wcf.WcfContactService.GetDuplicateRulesResponse GetDuplicateRules(global::ZenreTix.Services85.Wcf.WcfSelectionService.GetDuplicateRulesRequest request)
+        public global::ZenreTix.Services85.Wcf.WcfContactService.GetDuplicateRulesResponse GetDuplicateRules(global::ZenreTix.Services85.Wcf.WcfContactService.GetDuplicateRulesRequest request)
         {
             return Execute(request, agent => new global::ZenreTix.Services85.Wcf.WcfContactService.GetDuplicateRulesResponse { Response = agent.GetDuplicateRules() });
         }
 
-        public global::ZenreTix.Services85.Wcf.WcfContactService.SetDuplicateRulesStatusResponse SetDuplicateRulesStatus(global::ZenreTix.Services85.Wcf.WcfSelectionService.SetDuplicateRulesStatusRequest request)
+        public global::ZenreTix.Services85.Wcf.WcfContactService.SetDuplicateRulesStatusResponse SetDuplicateRulesStatus(global::ZenreTix.Services85.Wcf.WcfContactService.SetDuplicateRulesStatusRequest request)
         {
             return Execute(request, agent => { agent.SetDuplicateRulesStatus(request.Rules); return new global::ZenreTix.Services85.Wcf.WcfContactService.SetDuplicateRulesStatusResponse(); });
         }
 
-        public global::ZenreTix.Services85.Wcf.WcfContactService.MergeResponse Merge(global::ZenreTix.Services85.Wcf.WcfPersonService.MergeRequest request)
+        public global::ZenreTix.Services85.Wcf.WcfContactService.MergeResponse Merge(global::ZenreTix.Services85.Wcf.WcfContactService.MergeRequest request)
         {
             return Execute(request, agent => { agent.Merge(request.SourceContactId, request.DestinationContactId, request.MergeIdenticalPersons, request.ReplaceEmptyFieldsOnDestination); return new global::ZenreTix.Services85.Wcf.WcfContactService.MergeResponse(); });
         }

@@ -43,11 +43,35 @@ namespace ZenreTix.Services85.Wcf.WcfContactService
         public int Response;
     }
 
+    [System.ServiceModel.MessageContractAttribute(WrapperName="CreateNewEntry", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped=true)]
+    public partial class CreateNewEntryRequest : ZenreTix.Services85.Wcf.SoWcfAuthenticatedRequest
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order=0)]
+        public DuplicateEntry Duplicate;
+    }
+
     [System.ServiceModel.MessageContractAttribute(WrapperName="CreateNewEntryResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped=true)]
     public partial class CreateNewEntryResponse : ZenreTix.Services85.Wcf.SoWcfResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order=0)]
         public int Response;
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetAddressByCountry", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped=true)]
+    public partial class GetAddressByCountryRequest : ZenreTix.Services85.Wcf.SoWcfAuthenticatedRequest
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order=0)]
+        public int ContactId;
+
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order=1)]
+        public int CountryId;
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetAddressByCountryResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped=true)]
+    public partial class GetAddressByCountryResponse : ZenreTix.Services85.Wcf.SoWcfResponse
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order=0)]
+        public Address Response;
     }
 
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetContactList", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped=true)]
@@ -62,6 +86,11 @@ namespace ZenreTix.Services85.Wcf.WcfContactService
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order=0)]
         public Contact[] Response;
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetDuplicateRules", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped=true)]
+    public partial class GetDuplicateRulesRequest : ZenreTix.Services85.Wcf.SoWcfAuthenticatedRequest
+    {
     }
 
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetDuplicateRulesResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped=true)]
@@ -159,6 +188,22 @@ namespace ZenreTix.Services85.Wcf.WcfContactService
         public bool Response;
     }
 
+    [System.ServiceModel.MessageContractAttribute(WrapperName="Merge", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped=true)]
+    public partial class MergeRequest : ZenreTix.Services85.Wcf.SoWcfAuthenticatedRequest
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order=0)]
+        public int SourceContactId;
+
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order=1)]
+        public int DestinationContactId;
+
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order=2)]
+        public bool MergeIdenticalPersons;
+
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order=3)]
+        public bool ReplaceEmptyFieldsOnDestination;
+    }
+
     [System.ServiceModel.MessageContractAttribute(WrapperName="MergeResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped=true)]
     public partial class MergeResponse : ZenreTix.Services85.Wcf.SoWcfResponse
     {
@@ -185,6 +230,13 @@ namespace ZenreTix.Services85.Wcf.WcfContactService
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order=0)]
         public Address Response;
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="SetDuplicateRulesStatus", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped=true)]
+    public partial class SetDuplicateRulesStatusRequest : ZenreTix.Services85.Wcf.SoWcfAuthenticatedRequest
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", Order=0)]
+        public DuplicateRule[] Rules;
     }
 
     [System.ServiceModel.MessageContractAttribute(WrapperName="SetDuplicateRulesStatusResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped=true)]
