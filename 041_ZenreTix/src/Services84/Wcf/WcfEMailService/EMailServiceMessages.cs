@@ -1,10 +1,5 @@
 using System;
-using System.Xml.Serialization;
 using ZenreTix.Runtime;
-using ZenreTix.Runtime.IO;
-using ZenreTix.Runtime.Reflection;
-using ZenreTix.Runtime.Serialization;
-using ZenreTix.Runtime.Transfer;
 
 namespace ZenreTix.Services84.Wcf.WcfEMailService
 {

@@ -1,4 +1,3 @@
-using System.CodeDom.Compiler;
 using ZenreTix.CRM.Services;
 using ZenreTix.DCF;
 using ZenreTix.DCF.Services;

@@ -1,8 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
-using ZenreTix.AEC.Services;
 using ZenreTix.CRM.Services;
-using ZenreTix.CRM.Services.Versioned;
+using ZenreTix.Services84;
 using ZenreTix.Types;
 
 namespace ZenreTix.Services84.Wcf.WcfMDOService
@@ -33,6 +32,6 @@ namespace ZenreTix.Services84.Wcf.WcfMDOService
         public string AdditionalInfo;
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=2)]
-        public ZenreTix.CRM.Services.Versioned.SelectableMDOListItem[] SelectableMDOList;
+        public ZenreTix.Services84.SelectableMDOListItem[] SelectableMDOList;
     }
 }

@@ -1,6 +1,5 @@
-using ZenreTix.AEC.Services;
 using ZenreTix.CRM.Services;
-using ZenreTix.CRM.Services.Versioned;
+using ZenreTix.Services84;
 using ZenreTix.Types;
 
 namespace ZenreTix.Services84.Wcf.WcfMarketingService
@@ -47,13 +46,13 @@ namespace ZenreTix.Services84.Wcf.WcfMarketingService
     public partial class SaveFormEntityRequest : ZenreTix.Services84.Wcf.SoWcfAuthenticatedRequest
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.DCF.Services.Versioned.FormEntity FormEntity;
+        public ZenreTix.Services84.FormEntity FormEntity;
     }
 
     [System.ServiceModel.MessageContractAttribute(WrapperName="SaveFormSubmissionEntity", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
     public partial class SaveFormSubmissionEntityRequest : ZenreTix.Services84.Wcf.SoWcfAuthenticatedRequest
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.DCF.Services.Versioned.FormSubmissionEntity FormSubmissionEntity;
+        public ZenreTix.Services84.FormSubmissionEntity FormSubmissionEntity;
     }
 }

@@ -1,8 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
-using ZenreTix.AEC.Services;
 using ZenreTix.CRM.Services;
-using ZenreTix.CRM.Services.Versioned;
+using ZenreTix.Services84;
 using ZenreTix.Types;
 
 namespace ZenreTix.Services84.Wcf.WcfPersonService
@@ -41,7 +40,7 @@ namespace ZenreTix.Services84.Wcf.WcfPersonService
     public partial class CreateTemporaryKeyRequest : ZenreTix.Services84.Wcf.SoWcfAuthenticatedRequest
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.CRM.Services.Versioned.TemporaryKeyDomain Domain;
+        public ZenreTix.Services84.TemporaryKeyDomain Domain;
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=1)]
         public int TargetId;
@@ -64,7 +63,7 @@ namespace ZenreTix.Services84.Wcf.WcfPersonService
     public partial class GetColleaguesBySourceRequest : ZenreTix.Services84.Wcf.SoWcfAuthenticatedRequest
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.CRM.Data.Versioned.AssociateSourceType SourceType;
+        public ZenreTix.Services84.AssociateSourceType SourceType;
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=1)]
         public int Count;

@@ -1,7 +1,6 @@
 using System.Linq;
-using ZenreTix.AEC.Services;
 using ZenreTix.CRM.Services;
-using ZenreTix.CRM.Services.Versioned;
+using ZenreTix.Services84;
 using ZenreTix.Types;
 
 namespace ZenreTix.Services84.Wcf.WcfPreferenceService
@@ -79,7 +78,7 @@ namespace ZenreTix.Services84.Wcf.WcfPreferenceService
         public string PrefKey;
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=2)]
-        public ZenreTix.CRM.Data.Versioned.PreferenceLevel PrefLevel;
+        public ZenreTix.Services84.PreferenceLevel PrefLevel;
     }
 
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetPreferenceDescriptionLineFromIdAndValue", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
@@ -130,21 +129,21 @@ namespace ZenreTix.Services84.Wcf.WcfPreferenceService
         public string Key;
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=2)]
-        public ZenreTix.CRM.Data.Versioned.PreferenceDescription PreferenceDescription;
+        public ZenreTix.Services84.PreferenceDescription PreferenceDescription;
     }
 
     [System.ServiceModel.MessageContractAttribute(WrapperName="SavePreferenceDescription", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
     public partial class SavePreferenceDescriptionRequest : ZenreTix.Services84.Wcf.SoWcfAuthenticatedRequest
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.CRM.Data.Versioned.PreferenceDescription PreferenceDescription;
+        public ZenreTix.Services84.PreferenceDescription PreferenceDescription;
     }
 
     [System.ServiceModel.MessageContractAttribute(WrapperName="SavePreferenceEntity", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
     public partial class SavePreferenceEntityRequest : ZenreTix.Services84.Wcf.SoWcfAuthenticatedRequest
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.CRM.Data.Versioned.Preference Preference;
+        public ZenreTix.Services84.Preference Preference;
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=1)]
         public bool RemoveLowerLevels;
@@ -154,14 +153,14 @@ namespace ZenreTix.Services84.Wcf.WcfPreferenceService
     public partial class SavePreferenceRequest : ZenreTix.Services84.Wcf.SoWcfAuthenticatedRequest
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.CRM.Data.Versioned.Preference Preference;
+        public ZenreTix.Services84.Preference Preference;
     }
 
     [System.ServiceModel.MessageContractAttribute(WrapperName="SaveTabOrder", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
     public partial class SaveTabOrderRequest : ZenreTix.Services84.Wcf.SoWcfAuthenticatedRequest
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.CRM.Services.Versioned.TabOrder TabOrder;
+        public ZenreTix.Services84.TabOrder TabOrder;
     }
 
     [System.ServiceModel.MessageContractAttribute(WrapperName="UpdateNetServicesStatus", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]

@@ -1,9 +1,4 @@
-using System.Runtime.CompilerServices;
 using System.ServiceModel;
-using System.ServiceModel.Channels;
-using System.ServiceModel.Configuration;
-using System.ServiceModel.Description;
-using System.Xml.Serialization;
 using ZenreTix.CRM.Services;
 using ZenreTix.Services85;
 

@@ -1,5 +1,4 @@
 using System.IO;
-using ZenreTix.Services.Extensions;
 
 namespace ZenreTix.Services86.Wcf.WcfEMailService
 {

@@ -145,7 +145,7 @@ namespace ZenreTix.Services86.Wcf.WcfErpSyncService
         public Services86.CrmActorType CrmActorType;
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", Order=4)]
-        public Custom.StringDictionary ErpFieldKeyValues;
+        public Services86.StringDictionary ErpFieldKeyValues;
     }
 
     [System.ServiceModel.MessageContractAttribute(WrapperName="CreateErpActorFromCrmResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
@@ -366,7 +366,7 @@ namespace ZenreTix.Services86.Wcf.WcfErpSyncService
     public partial class GetErpConnectionConfigFieldsResponse : ZenreTix.Services86.Wcf.SoWcfResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", Order=0)]
-        public Custom.StringDictionary Response;
+        public Services86.StringDictionary Response;
     }
 
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetErpFieldValues", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
@@ -615,7 +615,7 @@ namespace ZenreTix.Services86.Wcf.WcfErpSyncService
         public int ErpConnectionId;
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", Order=1)]
-        public Custom.StringDictionary ConfigFields;
+        public Services86.StringDictionary ConfigFields;
     }
 
     [System.ServiceModel.MessageContractAttribute(WrapperName="TestConnectionByConfigResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]

@@ -1,7 +1,6 @@
 using System;
 using ZenreTix.CRM;
 using ZenreTix.CRM.Services;
-using ZenreTix.DCF.Services.Service;
 using ZenreTix.Services;
 
 namespace ZenreTix.Services86.Wcf.WcfProjectService

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using ZenreTix.CRM.Services;
-using ZenreTix.Messaging.Payloads;
 
 namespace ZenreTix.Services86.Wcf.WcfQuoteService
 {

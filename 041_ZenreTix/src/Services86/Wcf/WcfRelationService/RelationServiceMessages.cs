@@ -1,6 +1,5 @@
 using System;
 using ZenreTix.CRM.Services;
-using ZenreTix.Messaging.Payloads;
 
 namespace ZenreTix.Services86.Wcf.WcfRelationService
 {

@@ -1,7 +1,4 @@
-using System.Web;
 using ZenreTix.CRM.Services;
-using ZenreTix.EntityConversions;
-using ZenreTix.Query;
 
 namespace ZenreTix.Services87.Wcf.WcfArchiveService
 {

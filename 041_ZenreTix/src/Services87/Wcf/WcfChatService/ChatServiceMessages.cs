@@ -1,6 +1,4 @@
-using System.Web;
 using ZenreTix.CRM.Services;
-using ZenreTix.EntityConversions;
 
 namespace ZenreTix.Services87.Wcf.WcfChatService
 {

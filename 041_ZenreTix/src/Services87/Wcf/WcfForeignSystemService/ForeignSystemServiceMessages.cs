@@ -1,6 +1,5 @@
 using System;
 using ZenreTix.CRM.Entities;
-using ZenreTix.Services.Versioned;
 using ZenreTix.Services87;
 
 namespace ZenreTix.Services87.Wcf.WcfForeignSystemService

@@ -1,16 +1,13 @@
 using System.IO;
 using ZenreTix;
 using ZenreTix.CRM;
-using ZenreTix.CRM.DependecyService;
 using ZenreTix.CRM.Messaging;
 using ZenreTix.CRM.Security;
-using ZenreTix.CRMR6;
 using ZenreTix.Collections;
 using ZenreTix.Data;
 using ZenreTix.Globalization;
 using ZenreTix.Preferences;
 using ZenreTix.Reflection;
-using ZenreTix.Rules.Point;
 using ZenreTix.Security;
 using ZenreTix.Services87;
 using ZenreTix.Storage;

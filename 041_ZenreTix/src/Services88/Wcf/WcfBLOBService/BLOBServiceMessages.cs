@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.IO;
-using ZenreTix.Services88.Contracts;
 
 namespace ZenreTix.Services88.Wcf.WcfBLOBService
 {

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using ZenreTix.CommonTypes;
 using ZenreTix.Contracts;
 
 namespace ZenreTix.Services88.Wcf.WcfDocumentService

@@ -1,7 +1,5 @@
-using System.Diagnostics.CodeAnalysis;
 using ZenreTix;
 using ZenreTix.CRM;
-using ZenreTix.Services88.Exceptions;
 
 namespace ZenreTix.Services88.Wcf.WcfSelectionService
 {
