@@ -9,6 +9,7 @@ using DocumentAgentVersioned = ZenreTix.Services84.Wcf.WcfDocumentService;
 using ZenreTix.CRM.Documents;
 using ZenreTix.CRM.Services.Util;
 using System.Collections.Specialized;
+using GeneratorEncoding = ZenreTix.Data.GeneratorEncoding;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services84
 {

@@ -12,6 +12,7 @@ using SoWcfClient = ZenreTix.CRM.Services.WcfProxy.SoWcfClient<ZenreTix.Services
 using Conv = ZenreTix.Services84.Converters;
 using CCC = ZenreTix.Services84.Converters.CustomConverters;
 using ZenreTix.Services84;
+using TemplateInfo = ZenreTix.CRM.Documents.TemplateInfo;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services84
 {

@@ -6,6 +6,8 @@ using ZenreTix.Services84.Wcf;
 using ZenreTix.Util;
 using ZenreTix.Data;
 using System;
+using UDefFieldType = ZenreTix.Data.UDefFieldType;
+using UDefType = ZenreTix.Data.UDefType;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services84
 {

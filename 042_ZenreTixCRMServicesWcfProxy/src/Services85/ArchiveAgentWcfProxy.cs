@@ -8,6 +8,9 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
     using ZenreTix.Services85.Wcf;
     using ZenreTix.CRM.ArchiveLists;
     using ZenreTix.Services85.Converters;
+    using ArchiveColumnInfo = ZenreTix.CRM.ArchiveLists.ArchiveColumnInfo;
+    using ArchiveOrderByInfo = ZenreTix.CRM.ArchiveLists.ArchiveOrderByInfo;
+    using ArchiveRestrictionInfo = ZenreTix.CRM.ArchiveLists.ArchiveRestrictionInfo;
     
     
     /// <summary>

@@ -14,6 +14,7 @@ using ZenreTix.Data;
 using ZenreTix.Diagnostics;
 
 using ZenreTix.CRM.Documents;
+using TemplateInfo = ZenreTix.CRM.Documents.TemplateInfo;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services85
 {

@@ -8,6 +8,7 @@ using ZenreTix.Services85.Converters;
 using ZenreTix.Services85.Wcf;
 
 using ZenreTix.Data;
+using QuoteVersionButtonAction = ZenreTix.Data.QuoteVersionButtonAction;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services85
 {

@@ -5,7 +5,6 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
     using ZenreTix.CRM.Services;
     using ZenreTix.CRM.Services.Reflection;
     using ZenreTix.CRM.Services.WcfProxy;
-    using ZenreTix.Services86;
     using ZenreTix.Services86.Converters;
     using ZenreTix.Services86.Wcf;
     using ZenreTix.Data;

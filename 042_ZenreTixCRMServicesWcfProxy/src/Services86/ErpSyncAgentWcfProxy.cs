@@ -8,6 +8,9 @@ using ZenreTix.Data;
 using ZenreTix.Services86;
 using ZenreTix.Services86.Converters;
 using ZenreTix.Services86.Wcf;
+using CrmActorType = ZenreTix.Data.CrmActorType;
+using ErpActorType = ZenreTix.Data.ErpActorType;
+using ErpSyncResponseCode = ZenreTix.Data.ErpSyncResponseCode;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services86
 {

@@ -13,6 +13,10 @@ using ZenreTix.Services86.Converters;
 using ZenreTix.Services86.Wcf;
 using ZenreTix.Util;
 using ZenreTix.Web;
+using CommandActionResult = ZenreTix.Data.CommandActionResult;
+using ExternalUserInfoModification = ZenreTix.CRM.Services.Util.ExternalUserInfoModification;
+using RoleRelationToOwner = ZenreTix.CRM.Services.Util.RoleRelationToOwner;
+using UserType = ZenreTix.License.UserType;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services86
 {

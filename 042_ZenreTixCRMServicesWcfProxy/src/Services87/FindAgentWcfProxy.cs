@@ -9,6 +9,10 @@ using ZenreTix.Services87;
 using ZenreTix.Services87.Converters;
 
 using ZenreTix.Services87.Wcf;
+using ArchiveColumnInfo = ZenreTix.CRM.ArchiveLists.ArchiveColumnInfo;
+using ArchiveOrderByInfo = ZenreTix.CRM.ArchiveLists.ArchiveOrderByInfo;
+using ArchiveRestrictionGroup = ZenreTix.CRM.ArchiveLists.ArchiveRestrictionGroup;
+using ArchiveRestrictionInfo = ZenreTix.CRM.ArchiveLists.ArchiveRestrictionInfo;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services87
 {

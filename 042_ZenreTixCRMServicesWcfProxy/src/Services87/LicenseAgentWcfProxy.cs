@@ -7,6 +7,8 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87
 {
     using ZenreTix.CRM.Services.Reflection;
     using ZenreTix.Services87.Wcf;
+    using ExtendedModuleLicense = ZenreTix.License.ExtendedModuleLicense;
+    using ModuleLicense = ZenreTix.License.ModuleLicense;
 
     /// <summary>
     /// Registered as the remote implementation of ILicenseAgent for ServiceAgentVersion.Version87;

@@ -141,7 +141,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87 {
 		/// PreferenceLevelConverter; passing the local value directly would not match the service's
 		/// type.
 		/// </summary>
-		public ZenreTix.CRM.Services.Preference GetPreferenceByName (string prefSection, string prefKey, ZenreTix.CRM.Services.PreferenceLevel prefLevel) {
+		public ZenreTix.CRM.Services.Preference GetPreferenceByName (string prefSection, string prefKey, ZenreTix.Data.PreferenceLevel prefLevel) {
 			return ZenreTix.Services87.Converters.PreferenceConverter.FromServices87(
 					Execute<ZenreTix.Services87.Wcf.WcfPreferenceService.GetPreferenceByNameRequest, ZenreTix.Services87.Wcf.WcfPreferenceService.GetPreferenceByNameResponse>(
 					request => { 
@@ -156,7 +156,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87 {
 		/// <summary>
 		/// Same lookup as GetPreferenceByName with an owner id added, which is sent unchanged.
 		/// </summary>
-		public ZenreTix.CRM.Services.Preference GetPreferenceByNameAndId (string prefSection, string prefKey, ZenreTix.CRM.Services.PreferenceLevel prefLevel, int ownerId) {
+		public ZenreTix.CRM.Services.Preference GetPreferenceByNameAndId (string prefSection, string prefKey, ZenreTix.Data.PreferenceLevel prefLevel, int ownerId) {
 			return ZenreTix.Services87.Converters.PreferenceConverter.FromServices87(
 					Execute<ZenreTix.Services87.Wcf.WcfPreferenceService.GetPreferenceByNameAndIdRequest, ZenreTix.Services87.Wcf.WcfPreferenceService.GetPreferenceByNameAndIdResponse>(
 					request => { 

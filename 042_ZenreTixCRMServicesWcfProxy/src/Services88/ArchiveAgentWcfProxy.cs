@@ -7,6 +7,9 @@ using ZenreTix.Services88;
 using ZenreTix.Services88.Wcf;
 using ZenreTix.Services88.Converters;
 using ZenreTix.CRM.ArchiveLists;
+using ArchiveColumnInfo = ZenreTix.CRM.ArchiveLists.ArchiveColumnInfo;
+using ArchiveOrderByInfo = ZenreTix.CRM.ArchiveLists.ArchiveOrderByInfo;
+using ArchiveRestrictionInfo = ZenreTix.CRM.ArchiveLists.ArchiveRestrictionInfo;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services88
 {

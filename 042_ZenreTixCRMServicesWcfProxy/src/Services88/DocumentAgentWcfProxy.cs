@@ -32,6 +32,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
     using ZenreTix.Services88.Wcf;
 
     using ZenreTix.Plugins;
+    using StringDictionary = ZenreTix.CRM.Services.StringDictionary;
 
     #endregion
 

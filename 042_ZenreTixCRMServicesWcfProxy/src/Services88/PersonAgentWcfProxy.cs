@@ -9,6 +9,8 @@ using ZenreTix.Data;
 using ZenreTix.Services88.Wcf;
 using ZenreTix.Services88.Converters;
 using ZenreTix.CRM.Services.Util;
+using AssociateSourceType = ZenreTix.CRM.Services.Util.AssociateSourceType;
+using TemporaryKeyDomain = ZenreTix.Data.TemporaryKeyDomain;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services88
 {

@@ -7,6 +7,7 @@ using serviceContract = ZenreTix.Services88.Wcf.IWcfSentryService;
 using ZenreTix.CRM.Services.Reflection;
 using System.Reflection.Emit;
 using ZenreTix.CRM.Security;
+using TableRight = ZenreTix.CRM.Security.TableRight;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services88
 {

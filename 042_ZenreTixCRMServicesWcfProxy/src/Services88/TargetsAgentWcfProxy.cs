@@ -9,6 +9,7 @@ using System.Reflection.Emit;
 using ZenreTix.Services88;
 using ZenreTix.Data;
 using System.ServiceModel;
+using TargetEntityType = ZenreTix.Data.TargetEntityType;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services88
 {

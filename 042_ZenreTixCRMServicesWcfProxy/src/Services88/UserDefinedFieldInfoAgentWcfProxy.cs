@@ -6,6 +6,8 @@ using ZenreTix.Data;
 using ZenreTix.Services88;
 using ZenreTix.Services88.Converters;
 using ZenreTix.Services88.Wcf;
+using UDefFieldType = ZenreTix.Data.UDefFieldType;
+using UDefType = ZenreTix.Data.UDefType;
 namespace ZenreTix.CRM.Services.WcfProxy.Services88
 {
     /// <summary>

@@ -1,7 +1,6 @@
 namespace ZenreTix.Services88.Wcf
 {
 	using System.ServiceModel;
-	using Versioned.Contract;
 	using System.Web.Services;
 	using WcfUserService;
 	

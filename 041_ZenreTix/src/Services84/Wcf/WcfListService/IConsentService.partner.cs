@@ -1,5 +1,4 @@
 using System.ServiceModel;
-using SoContract84.Versioned;
 
 namespace ZenreTix.Services84.Wcf.WcfListService
 {

@@ -1,6 +1,5 @@
 using System;
 using System.ServiceModel;
-using SoContract84.Versioned;
 
 namespace ZenreTix.Services84.Wcf.WcfListService
 {

@@ -19,7 +19,7 @@ namespace ZenreTix.Services84.Wcf.WcfListService
         /// member, so there is nothing for it to be ordered against.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-        public Local.CustomerLanguage[] Response;
+        public ZenreTix.Services84.CustomerLanguage[] Response;
 
         /// <summary>
         /// Leaves Response null until a caller sets it or the serializer fills it from an incoming
@@ -34,7 +34,7 @@ namespace ZenreTix.Services84.Wcf.WcfListService
         /// changes the caller makes to it before the reply is written also appear in the reply. A
         /// null array is stored as given, with no check.
         /// </summary>
-        public GetCustomerLanguageListResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, Local.CustomerLanguage[] response) :
+        public GetCustomerLanguageListResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.CustomerLanguage[] response) :
             base(timeZone)
         {
             this.Response = response;
@@ -51,13 +51,13 @@ namespace ZenreTix.Services84.Wcf.WcfListService
     {
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-        public Local.CustomerLanguage[] Response;
+        public ZenreTix.Services84.CustomerLanguage[] Response;
 
         public GetCustomerLanguagesResponse()
         {
         }
 
-        public GetCustomerLanguagesResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, Local.CustomerLanguage[] response) :
+        public GetCustomerLanguagesResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.CustomerLanguage[] response) :
             base(timeZone)
         {
             this.Response = response;
@@ -73,13 +73,13 @@ namespace ZenreTix.Services84.Wcf.WcfListService
     {
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-        public Local.DeliveryTerm Response;
+        public ZenreTix.Services84.DeliveryTerm Response;
 
         public GetDeliveryTermResponse()
         {
         }
 
-        public GetDeliveryTermResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, Local.DeliveryTerm response) :
+        public GetDeliveryTermResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.DeliveryTerm response) :
             base(timeZone)
         {
             this.Response = response;
@@ -95,13 +95,13 @@ namespace ZenreTix.Services84.Wcf.WcfListService
     {
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-        public Local.DeliveryTerm[] Response;
+        public ZenreTix.Services84.DeliveryTerm[] Response;
 
         public GetDeliveryTermsResponse()
         {
         }
 
-        public GetDeliveryTermsResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, Local.DeliveryTerm[] response) :
+        public GetDeliveryTermsResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.DeliveryTerm[] response) :
             base(timeZone)
         {
             this.Response = response;
@@ -115,13 +115,13 @@ namespace ZenreTix.Services84.Wcf.WcfListService
     {
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-        public Local.DeliveryType Response;
+        public ZenreTix.Services84.DeliveryType Response;
 
         public GetDeliveryTypeResponse()
         {
         }
 
-        public GetDeliveryTypeResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, Local.DeliveryType response) :
+        public GetDeliveryTypeResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.DeliveryType response) :
             base(timeZone)
         {
             this.Response = response;
@@ -134,13 +134,13 @@ namespace ZenreTix.Services84.Wcf.WcfListService
     {
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-        public Local.DeliveryType[] Response;
+        public ZenreTix.Services84.DeliveryType[] Response;
 
         public GetDeliveryTypesResponse()
         {
         }
 
-        public GetDeliveryTypesResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, Local.DeliveryType[] response) :
+        public GetDeliveryTypesResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.DeliveryType[] response) :
             base(timeZone)
         {
             this.Response = response;
@@ -154,13 +154,13 @@ namespace ZenreTix.Services84.Wcf.WcfListService
     {
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-        public Local.PaymentTerm Response;
+        public ZenreTix.Services84.PaymentTerm Response;
 
         public GetPaymentTermResponse()
         {
         }
 
-        public GetPaymentTermResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, Local.PaymentTerm response) :
+        public GetPaymentTermResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.PaymentTerm response) :
             base(timeZone)
         {
             this.Response = response;
@@ -173,13 +173,13 @@ namespace ZenreTix.Services84.Wcf.WcfListService
     {
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-        public Local.PaymentTerm[] Response;
+        public ZenreTix.Services84.PaymentTerm[] Response;
 
         public GetPaymentTermsResponse()
         {
         }
 
-        public GetPaymentTermsResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, Local.PaymentTerm[] response) :
+        public GetPaymentTermsResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.PaymentTerm[] response) :
             base(timeZone)
         {
             this.Response = response;
@@ -193,13 +193,13 @@ namespace ZenreTix.Services84.Wcf.WcfListService
     {
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-        public Local.PaymentType Response;
+        public ZenreTix.Services84.PaymentType Response;
 
         public GetPaymentTypeResponse()
         {
         }
 
-        public GetPaymentTypeResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, Local.PaymentType response) :
+        public GetPaymentTypeResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.PaymentType response) :
             base(timeZone)
         {
             this.Response = response;
@@ -212,13 +212,13 @@ namespace ZenreTix.Services84.Wcf.WcfListService
     {
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-        public Local.PaymentType[] Response;
+        public ZenreTix.Services84.PaymentType[] Response;
 
         public GetPaymentTypesResponse()
         {
         }
 
-        public GetPaymentTypesResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, Local.PaymentType[] response) :
+        public GetPaymentTypesResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.PaymentType[] response) :
             base(timeZone)
         {
             this.Response = response;
@@ -232,13 +232,13 @@ namespace ZenreTix.Services84.Wcf.WcfListService
     {
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-        public Local.Department Response;
+        public ZenreTix.Services84.Department Response;
 
         public GetDepartmentResponse()
         {
         }
 
-        public GetDepartmentResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, Local.Department response) :
+        public GetDepartmentResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Department response) :
             base(timeZone)
         {
             this.Response = response;
@@ -256,13 +256,13 @@ namespace ZenreTix.Services84.Wcf.WcfListService
     {
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-        public Local.Department[] Response;
+        public ZenreTix.Services84.Department[] Response;
 
         public GetDepartmentListResponse()
         {
         }
 
-        public GetDepartmentListResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, Local.Department[] response) :
+        public GetDepartmentListResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Department[] response) :
             base(timeZone)
         {
             this.Response = response;
@@ -276,13 +276,13 @@ namespace ZenreTix.Services84.Wcf.WcfListService
     {
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services84", Order = 0)]
-        public Local.Department[] Response;
+        public ZenreTix.Services84.Department[] Response;
 
         public GetDepartmentsResponse()
         {
         }
 
-        public GetDepartmentsResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, Local.Department[] response) :
+        public GetDepartmentsResponse(ZenreTix.Services84.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services84.Department[] response) :
             base(timeZone)
         {
             this.Response = response;

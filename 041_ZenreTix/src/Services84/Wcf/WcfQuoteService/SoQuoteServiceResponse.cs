@@ -1,7 +1,5 @@
 using System.ServiceModel;
 using System.Web.Services;
-using Contract;
-using SoConstants;
 using ZenreTix.CRM.Services;
 using ZenreTix.Util;
 

@@ -14,7 +14,7 @@ namespace ZenreTix.Services87.Wcf.WcfAppointmentService
 
         public AcceptRejectedResponse()
         { }
-        public AcceptRejectedResponse(Soap.SoTimeZoneHeader timeZone, AppointmentEntity response)
+        public AcceptRejectedResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, AppointmentEntity response)
             : base(timeZone)
         {
             this.Response = response;

@@ -14,7 +14,7 @@ namespace ZenreTix.Services87.Wcf.WcfAppointmentService
         /// The caller's time zone goes to the base class and the assigned entity to Response, both
         /// supplied by the service call.
         /// </summary>
-        public AssignToResponse(Soap.SoTimeZoneHeader timeZone, AppointmentEntity response)
+        public AssignToResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, AppointmentEntity response)
             : base(timeZone)
         {
             this.Response = response;

@@ -14,7 +14,7 @@ namespace ZenreTix.Services87.Wcf.WcfAppointmentService
         /// </summary>
         public CalculateDaysResponse()
         { }
-        public CalculateDaysResponse(Soap.SoTimeZoneHeader timeZone, RecurrenceInfo response)
+        public CalculateDaysResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, RecurrenceInfo response)
             : base(timeZone)
         {
             this.Response = response;

@@ -14,7 +14,7 @@ namespace ZenreTix.Services87.Wcf.WcfAppointmentService
 
         public CleanUpBookingDeletedResponse()
         { }
-        public CleanUpBookingDeletedResponse(Soap.SoTimeZoneHeader timeZone, int response)
+        public CleanUpBookingDeletedResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, int response)
             : base(timeZone)
         {
             this.Response = response;

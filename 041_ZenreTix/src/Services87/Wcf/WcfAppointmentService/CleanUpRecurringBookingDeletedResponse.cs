@@ -14,7 +14,7 @@ namespace ZenreTix.Services87.Wcf.WcfAppointmentService
 
         public CleanUpRecurringBookingDeletedResponse()
         { }
-        public CleanUpRecurringBookingDeletedResponse(Soap.SoTimeZoneHeader timeZone, int response)
+        public CleanUpRecurringBookingDeletedResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, int response)
             : base(timeZone)
         {
             this.Response = response;

@@ -14,7 +14,7 @@ namespace ZenreTix.Services87.Wcf.WcfAppointmentService
         /// Takes the built entity as it is. This class only carries it alongside the caller's time
         /// zone and does no checks on it.
         /// </summary>
-        public CreateDefaultAppointmentEntityByTypeAndAssociateResponse(Soap.SoTimeZoneHeader timeZone, AppointmentEntity response)
+        public CreateDefaultAppointmentEntityByTypeAndAssociateResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, AppointmentEntity response)
             : base(timeZone)
         {
             this.Response = response;

@@ -14,7 +14,7 @@ namespace ZenreTix.Services87.Wcf.WcfAppointmentService
 
         public CreateDefaultRecurrenceByDateResponse()
         { }
-        public CreateDefaultRecurrenceByDateResponse(Soap.SoTimeZoneHeader timeZone, RecurrenceInfo response)
+        public CreateDefaultRecurrenceByDateResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, RecurrenceInfo response)
             : base(timeZone)
         {
             this.Response = response;

@@ -14,7 +14,7 @@ namespace ZenreTix.Services87.Wcf.WcfAppointmentService
 
         public CreateDefaultRecurrenceResponse()
         { }
-        public CreateDefaultRecurrenceResponse(Soap.SoTimeZoneHeader timeZone, RecurrenceInfo response)
+        public CreateDefaultRecurrenceResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, RecurrenceInfo response)
             : base(timeZone)
         {
             this.Response = response;

@@ -11,7 +11,7 @@ namespace ZenreTix.Services87.Wcf.WcfAppointmentService
     {
         public DeclineInvitationFromEmailItemResponse()
         { }
-        public DeclineInvitationFromEmailItemResponse(Soap.SoTimeZoneHeader timeZone)
+        public DeclineInvitationFromEmailItemResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone)
             : base(timeZone)
         { }
     }

@@ -10,7 +10,7 @@ namespace ZenreTix.Services87.Wcf.WcfAppointmentService
         /// <summary>
         /// Only the time zone is passed on. This reply has no body members.
         /// </summary>
-        public DeleteResponse(Soap.SoTimeZoneHeader timeZone)
+        public DeleteResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone)
             : base(timeZone)
         { }
     }

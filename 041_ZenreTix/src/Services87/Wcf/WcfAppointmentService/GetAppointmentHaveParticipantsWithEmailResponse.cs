@@ -14,7 +14,7 @@ namespace ZenreTix.Services87.Wcf.WcfAppointmentService
 
         public GetAppointmentHaveParticipantsWithEmailResponse()
         { }
-        public GetAppointmentHaveParticipantsWithEmailResponse(Soap.SoTimeZoneHeader timeZone, bool response)
+        public GetAppointmentHaveParticipantsWithEmailResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, bool response)
             : base(timeZone)
         {
             this.Response = response;

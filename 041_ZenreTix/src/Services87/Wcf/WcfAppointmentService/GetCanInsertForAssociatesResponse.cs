@@ -14,7 +14,7 @@ namespace ZenreTix.Services87.Wcf.WcfAppointmentService
 
         public GetCanInsertForAssociatesResponse()
         { }
-        public GetCanInsertForAssociatesResponse(Soap.SoTimeZoneHeader timeZone, bool[] response)
+        public GetCanInsertForAssociatesResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, bool[] response)
             : base(timeZone)
         {
             this.Response = response;

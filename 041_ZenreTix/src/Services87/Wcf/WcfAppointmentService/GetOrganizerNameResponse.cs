@@ -14,7 +14,7 @@ namespace ZenreTix.Services87.Wcf.WcfAppointmentService
 
         public GetOrganizerNameResponse()
         { }
-        public GetOrganizerNameResponse(Soap.SoTimeZoneHeader timeZone, string response)
+        public GetOrganizerNameResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, string response)
             : base(timeZone)
         {
             this.Response = response;

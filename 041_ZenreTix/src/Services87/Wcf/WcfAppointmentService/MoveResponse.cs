@@ -14,7 +14,7 @@ namespace ZenreTix.Services87.Wcf.WcfAppointmentService
 
         public MoveResponse()
         { }
-        public MoveResponse(Soap.SoTimeZoneHeader timeZone, AppointmentEntity response)
+        public MoveResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, AppointmentEntity response)
             : base(timeZone)
         {
             this.Response = response;

@@ -14,7 +14,7 @@ namespace ZenreTix.Services87.Wcf.WcfAppointmentService
 
         public SaveResponse()
         { }
-        public SaveResponse(Soap.SoTimeZoneHeader timeZone, AppointmentEntity response)
+        public SaveResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, AppointmentEntity response)
             : base(timeZone)
         {
             this.Response = response;

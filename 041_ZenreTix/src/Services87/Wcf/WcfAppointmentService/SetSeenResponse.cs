@@ -10,7 +10,7 @@ namespace ZenreTix.Services87.Wcf.WcfAppointmentService
         /// </summary>
         public SetSeenResponse()
         { }
-        public SetSeenResponse(Soap.SoTimeZoneHeader timeZone)
+        public SetSeenResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone)
             : base(timeZone)
         { }
     }

@@ -14,7 +14,7 @@ namespace ZenreTix.Services87.Wcf.WcfAppointmentService
 
         public ValidateDaysResponse()
         { }
-        public ValidateDaysResponse(Soap.SoTimeZoneHeader timeZone, RecurrenceDate[] response)
+        public ValidateDaysResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, RecurrenceDate[] response)
             : base(timeZone)
         {
             this.Response = response;

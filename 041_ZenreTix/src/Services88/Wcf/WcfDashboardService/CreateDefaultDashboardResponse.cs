@@ -13,7 +13,7 @@ namespace ZenreTix.Services88.Wcf.WcfDashboardService
 
         [MessageBodyMember(Namespace = "http://www.crm.example/ws/crm/NetServer/Services88", Order = 0)]
         [System.Xml.Serialization.XmlElementAttribute(IsNullable = true)]
-        public Versioned.DataContracts.Dashboard Response;
+        public ZenreTix.Services88.Dashboard Response;
 
         /// <summary>
         /// WCF needs a parameterless constructor to rebuild the message on receipt.

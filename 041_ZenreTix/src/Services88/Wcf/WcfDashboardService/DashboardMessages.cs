@@ -10,7 +10,7 @@ namespace ZenreTix.Services88.Wcf.WcfDashboardService
     public class SaveDashboardResponse : SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.crm.example/ws/crm/NetServer/Services88", Order = 0)]
-        public Versioned.DataContracts.Dashboard Response;
+        public ZenreTix.Services88.Dashboard Response;
 
         /// <summary>
         /// WCF needs a parameterless constructor when it deserializes this reply.
@@ -59,7 +59,7 @@ namespace ZenreTix.Services88.Wcf.WcfDashboardService
 
         [MessageBodyMember(Namespace = "http://www.crm.example/ws/crm/NetServer/Services88", Order = 0)]
         [System.Xml.Serialization.XmlElementAttribute(IsNullable = true)]
-        public Versioned.DataContracts.DashboardTile Response;
+        public ZenreTix.Services88.DashboardTile Response;
 
         public CreateDefaultDashboardTileResponse()
         {
@@ -80,7 +80,7 @@ namespace ZenreTix.Services88.Wcf.WcfDashboardService
     public class SaveDashboardTileResponse : SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.crm.example/ws/crm/NetServer/Services88", Order = 0)]
-        public Versioned.DataContracts.DashboardTile Response;
+        public ZenreTix.Services88.DashboardTile Response;
 
         public SaveDashboardTileResponse()
         {
@@ -117,7 +117,7 @@ namespace ZenreTix.Services88.Wcf.WcfDashboardService
     public class GetDashboardResponse : SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.crm.example/ws/crm/NetServer/Services88", Order = 0)]
-        public Versioned.DataContracts.Dashboard Response;
+        public ZenreTix.Services88.Dashboard Response;
 
         public GetDashboardResponse()
         {
@@ -138,7 +138,7 @@ namespace ZenreTix.Services88.Wcf.WcfDashboardService
     public class GetDashboardsResponse : SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.crm.example/ws/crm/NetServer/Services88", Order = 0)]
-        public Versioned.DataContracts.Dashboard[] Response;
+        public ZenreTix.Services88.Dashboard[] Response;
 
         public GetDashboardsResponse()
         {
@@ -159,7 +159,7 @@ namespace ZenreTix.Services88.Wcf.WcfDashboardService
     public class SetTileResponse : SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.crm.example/ws/crm/NetServer/Services88", Order = 0)]
-        public Versioned.DataContracts.Dashboard Response;
+        public ZenreTix.Services88.Dashboard Response;
 
         public SetTileResponse()
         {
@@ -176,7 +176,7 @@ namespace ZenreTix.Services88.Wcf.WcfDashboardService
     public class GetDashboardTileResponse : SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.crm.example/ws/crm/NetServer/Services88", Order = 0)]
-        public Versioned.DataContracts.DashboardTile Response;
+        public ZenreTix.Services88.DashboardTile Response;
 
         public GetDashboardTileResponse()
         {
@@ -196,7 +196,7 @@ namespace ZenreTix.Services88.Wcf.WcfDashboardService
     public class GetDashboardTilesResponse : SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.crm.example/ws/crm/NetServer/Services88", Order = 0)]
-        public Versioned.DataContracts.DashboardTile[] Response;
+        public ZenreTix.Services88.DashboardTile[] Response;
 
         public GetDashboardTilesResponse()
         {
@@ -216,7 +216,7 @@ namespace ZenreTix.Services88.Wcf.WcfDashboardService
     public class GetStandardDashboardTileFromChartIdResponse : SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.crm.example/ws/crm/NetServer/Services88", Order = 0)]
-        public Versioned.DataContracts.DashboardTile Response;
+        public ZenreTix.Services88.DashboardTile Response;
 
         public GetStandardDashboardTileFromChartIdResponse()
         {
@@ -237,7 +237,7 @@ namespace ZenreTix.Services88.Wcf.WcfDashboardService
     public class GetDataResponse : SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.crm.example/ws/crm/NetServer/Services88", Order = 0)]
-        public Versioned.DataContracts.TileData[] Response;
+        public ZenreTix.Services88.TileData[] Response;
 
         public GetDataResponse()
         {
@@ -256,7 +256,7 @@ namespace ZenreTix.Services88.Wcf.WcfDashboardService
     public class CreateNewFromTemplateResponse : SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.crm.example/ws/crm/NetServer/Services88", Order = 0)]
-        public Versioned.DataContracts.DashboardTile Response;
+        public ZenreTix.Services88.DashboardTile Response;
 
         public CreateNewFromTemplateResponse()
         {
@@ -276,7 +276,7 @@ namespace ZenreTix.Services88.Wcf.WcfDashboardService
     public class GetDataWithSelectionResponse : SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.crm.example/ws/crm/NetServer/Services88", Order = 0)]
-        public Versioned.DataContracts.TileData[] Response;
+        public ZenreTix.Services88.TileData[] Response;
 
         public GetDataWithSelectionResponse()
         {

@@ -10,7 +10,7 @@ namespace ZenreTix.Services88.Wcf.WcfPocketService
     public class GetPocketStartupDataResponse : SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.crm.example/ws/crm/NetServer/Services88", Order = 0)]
-        public Versioned.DataContracts.PocketStartupData Response;
+        public ZenreTix.Services88.PocketStartupData Response;
 
         public GetPocketStartupDataResponse()
         {
@@ -48,7 +48,7 @@ namespace ZenreTix.Services88.Wcf.WcfPocketService
     public class GetRegisteredDevicesResponse : SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.crm.example/ws/crm/NetServer/Services88", Order = 0)]
-        public Versioned.DataContracts.PocketDeviceInfo[] Response;
+        public ZenreTix.Services88.PocketDeviceInfo[] Response;
 
         public GetRegisteredDevicesResponse()
         {
