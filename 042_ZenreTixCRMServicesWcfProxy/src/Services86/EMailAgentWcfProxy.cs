@@ -2,7 +2,7 @@ using System;
 
 using ZenreTix.CRM.Services.WcfProxy;
 using ZenreTix.CRM.Services.Reflection;
-using NEntity = ZenreTix.CRM.Entities;
+using NEntity = ZenreTix.CRM.Services;
 using V86 = ZenreTix.Services86;
 using V86Wcf = ZenreTix.Services86.Wcf;
 using V86W = ZenreTix.Services86.Wcf.WcfEMailService;

@@ -1,11 +1,11 @@
 using ZenreTix.Services88.Converters;
 using ZenreTix.Services88.Wcf;
-using Client = global::ZenreTix.CRM.Services;
 using Wcf = global::ZenreTix.CRM.Services.Reflection;
 using BW = global::ZenreTix.Services88.Wcf.WcfListService;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services88
-{    
+{
+    using Client = global::ZenreTix.CRM.Services;
 	public partial class ListAgentWcfProxy : SoWcfClient<IWcfListService>, IListAgent
 	{
         /// <summary>
