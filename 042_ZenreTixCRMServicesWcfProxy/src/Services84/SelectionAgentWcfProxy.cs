@@ -1,19 +1,13 @@
 using ZenreTix;
 using ZenreTix.Arrays;
 using ZenreTix.CRM;
-using ZenreTix.CRM.Communicator;
 using ZenreTix.CRM.Exceptions;
 using ZenreTix.CRM.Services.WcfProxy.Services84;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.CRM.Services;
 using ZenreTix.Data;
-using ZenreTix.DCF.Attributes;
-using ZenreTix.DCF.Core;
-using ZenreTix.DCF.Exceptions;
 using ZenreTix.DCF.Services;
-using ZenreTix.DCF.Utilities;
 using ZenreTix.Services;
-using ZenreTix.Services.Versioned;
 using ZenreTix.Services84.Converters;
 using ZenreTix.Services84.Wcf;
 
@@ -24,7 +18,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services84
     /// between the client and the server. The service agent will forward all
     /// calls to the server using Microsoft's WCF technology.
     /// </summary>
-    [AgentRemote(typeof (ISelectionAgent), ServiceAgentVersion.v84)]
+    [AgentRemote(typeof (ISelectionAgent), ServiceAgentVersion.Services84)]
     public partial class SelectionAgentWcfProxy : SoWcfClient<ZenreTix.Services84.Wcf.IWcfSelectionService>, ISelectionAgent
     {
         public MailMergeSettings CreateDefaultMailMergeSettings()

@@ -1,6 +1,5 @@
 using System;
 using ZenreTix.CRM.Services.Reflection;
-using ZenreTix.Services.WcfProxy;
 using ZenreTix.Services85;
 using ZenreTix.Services85.Wcf;
 using ZenreTix.Services85.Converters;
@@ -13,7 +12,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
 	/// Every method follows one pattern: the first lambda fills the request and the second sends it
 	/// through the service channel.
 	/// </summary>
-	[AgentRemote(typeof(ISaleAgent), ServiceAgentVersion.VersionService_85)]
+	[AgentRemote(typeof(ISaleAgent), ServiceAgentVersion.Services85)]
 	public class SaleAgentWcfProxy : SoWcfClient<IWcfSaleService>, ISaleAgent
 	{
 		public SaleEntity CreateDefaultSaleEntity()

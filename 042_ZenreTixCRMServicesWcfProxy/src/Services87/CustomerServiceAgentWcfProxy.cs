@@ -1,7 +1,5 @@
 using System.Linq;
 using System.ServiceModel;
-using ZenreTix.CRM.Services.ComponentModel;
-using ZenreTix.CRM.Services.TypedSerializer;
 using ZenreTix.CRM.Services.Configuration;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.CRM.Data;
@@ -11,7 +9,7 @@ using ZenreTix.Services87.Converters;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services87
 {
-    [AgentRemote( typeof( ICustomerServiceAgent ), ServiceAgentVersion.v8_7_0_0 )]
+    [AgentRemote( typeof( ICustomerServiceAgent ), ServiceAgentVersion.Services87 )]
     public class CustomerServiceAgentWcfProxy : SoWcfClient<IWcfCustomerServiceService>, ICustomerServiceAgent
     {
         /// <summary>

@@ -1,4 +1,3 @@
-using ZenreTix.CRM.Services.Agents;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Services87.Converters;
 using ZenreTix.Services87.Wcf;
@@ -11,7 +10,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87
 	/// Each method builds that version's request type, calls the matching service operation and
 	/// converts the result back into current types.
 	/// </summary>
-	[AgentRemote(typeof(IErpSyncAgent), ServiceAgentVersion.Services870000)]
+	[AgentRemote(typeof(IErpSyncAgent), ServiceAgentVersion.Services87)]
 	public class ErpSyncAgentWcfProxy
 		: SoWcfClient<IWcfErpSyncService>, IErpSyncAgent
 	{

@@ -7,6 +7,8 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87
 {
     using ZenreTix.CRM.Services.Reflection;
     using ZenreTix.Services87.Wcf;
+    using ExtendedModuleLicense = ZenreTix.License.ExtendedModuleLicense;
+    using ModuleLicense = ZenreTix.License.ModuleLicense;
 
     /// <summary>
     /// Registered as the remote implementation of ILicenseAgent for ServiceAgentVersion.Version87;
@@ -14,7 +16,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87
     /// operation through Execute, then convert the Services87 response into the local license
     /// types.
     /// </summary>
-    [AgentRemote(typeof(ILicenseAgent), ServiceAgentVersion.Version87)]
+    [AgentRemote(typeof(ILicenseAgent), ServiceAgentVersion.Services87)]
     public class LicenseAgentWcfProxy : SoWcfClient<IWcfLicenseService>, ILicenseAgent
     {
         /// <summary>

@@ -1,8 +1,6 @@
 using System.ServiceModel;
 using ZenreTix.CRM.Entities;
 using ZenreTix.CRM.Services.Reflection;
-using ZenreTix.CRM.Services.WcfProxy.Exceptions;
-using ZenreTix.Services87.Versioned.Contract;
 using ZenreTix.Services87.Wcf;
 using ZenreTix.Services87.Converters;
 using VC = ZenreTix.Services87.Versioned;
@@ -14,7 +12,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87
 	/// versioned request, sends it through Execute and converts the reply's Response back to a CRM
 	/// entity.
 	/// </summary>
-	[AgentRemote(typeof(IRelationAgent), ServiceAgentVersion.v87)]
+	[AgentRemote(typeof(IRelationAgent), ServiceAgentVersion.Services87)]
 	public class RelationAgentWcfProxy : SoWcfClient<IWcfRelationService>, IRelationAgent
 	{
 		public ContactRelationEntity CreateDefaultContactRelationEntity()

@@ -1,5 +1,5 @@
 using ZenreTix.CRM.Services.Reflection;
-using SoWcfClient = ZenreTix.CRM.Services.WcfProxy.SoWcfClient<ZenreTix.Services88.Wcf.IWcfBulkUpdateService>;
+using SoWcfClient = ZenreTix.CRM.Services.WcfProxy.SoWcfClient<ZenreTix.Services88.IWcfBulkUpdateService>;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services88
 {
@@ -7,7 +7,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
     /// Registers this class as the remote implementation of IBulkUpdateAgent for the v88 service
     /// version.
     /// </summary>
-    [AgentRemote(typeof(IBulkUpdateAgent), ServiceAgentVersion.v88)]
+    [AgentRemote(typeof(IBulkUpdateAgent), ServiceAgentVersion.Services88)]
     public class BulkUpdateAgentWcfProxy : SoWcfClient, IBulkUpdateAgent
     {
         /// <summary>

@@ -1,8 +1,6 @@
 using ZenreTix.CRM.ArchiveLists;
 using ZenreTix.CRM.Services.Configuration.WCF;
-using ZenreTix.CRM.Services.Plugins;
 using ZenreTix.CRM.Services.Reflection;
-using ZenreTix.CRM.Services.Session;
 using ZenreTix.Services88.Converters;
 using ZenreTix.Services88.Wcf;
 
@@ -13,7 +11,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
     /// method fills one generated request type, calls the matching operation on IWcfFindService,
     /// and converts the reply back to local types.
     /// </summary>
-    [AgentRemoteAttribute(typeof(IFindAgent), ServiceAgentVersion.v88)]
+    [AgentRemoteAttribute(typeof(IFindAgent), ServiceAgentVersion.Services88)]
     public class FindAgentWcfProxy : SoWcfClient<IWcfFindService>, IFindAgent
     {
         /// <summary>

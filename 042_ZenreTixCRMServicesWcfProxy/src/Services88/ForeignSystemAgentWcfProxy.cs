@@ -8,7 +8,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
 	/// This method interacts with the WCF Service proxy class to communicate with the server. 
 	/// The WcfClient class contains additional connection and authorization logic.
 	/// </summary>
-	[AgentRemote(typeof(IForeignSystemAgent), ServiceAgentVersion.SOWS_8_8)]
+	[AgentRemote(typeof(IForeignSystemAgent), ServiceAgentVersion.Services88)]
 	public class ForeignSystemAgentWcfProxy : SoWcfClient<IWcfForeignSystemService>, IForeignSystemAgent
 	{
 		public ForeignAppEntity CreateDefaultForeignAppEntity()
@@ -265,7 +265,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
 		/// The returned dictionary is converted by CustomConverters rather than one of the entity
 		/// converters, because the response is a string dictionary, not an entity.
 		/// </summary>
-		public ZenreTix.Util.Collections.StringDictionary GetAllForeignKeysOnEntity(string entityType, int entityId)
+		public ZenreTix.CRM.Services.StringDictionary GetAllForeignKeysOnEntity(string entityType, int entityId)
 		{
 			return CustomConverters.FromServices88(Execute<WcfForeignSystemService.GetAllForeignKeysOnEntityRequest, WcfForeignSystemService.GetAllForeignKeysOnEntityResponse>((WcfForeignSystemService.GetAllForeignKeysOnEntityRequest request) =>
 			{

@@ -9,12 +9,14 @@ using ZenreTix.Data;
 using ZenreTix.Services88.Wcf;
 using ZenreTix.Services88.Converters;
 using ZenreTix.CRM.Services.Util;
+using AssociateSourceType = ZenreTix.CRM.Services.Util.AssociateSourceType;
+using TemporaryKeyDomain = ZenreTix.Data.TemporaryKeyDomain;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services88
 {
     /// <summary>Agent for managing person objects. Provides properties for individual
     /// persons as well as the relation between persons and contacts.</summary>
-    [AgentRemote(typeof(IPersonAgent), ServiceAgentVersion.Version88)]
+    [AgentRemote(typeof(IPersonAgent), ServiceAgentVersion.Services88)]
     public class PersonAgentWcfProxy : SoWcfClient<IWcfPersonService>, IPersonAgent
     {
         /// <summary>Creates a new default ConsentPerson object containing default

@@ -1,11 +1,11 @@
 using ZenreTix;
 using ZenreTix.CRM.ArchiveLists;
-using ZenreTix.CRM.Reports;
 using ZenreTix.CRM.Services;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Services88;
 using ZenreTix.Services88.Converters;
 using ZenreTix.Services88.Wcf;
+using ArchiveRestrictionInfo = ZenreTix.CRM.ArchiveLists.ArchiveRestrictionInfo;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services88
 {
@@ -15,7 +15,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
     /// <remarks>
     /// Use the <c>ZenreTix.CRM.Services.Reflection.AgentRemoteAttribute</c> to override this type in the future.
     /// </remarks>
-    [AgentRemote(typeof(IReportAgent), ServiceAgentVersion.Version88)]
+    [AgentRemote(typeof(IReportAgent), ServiceAgentVersion.Services88)]
     public class ReportAgentWcfProxy : SoWcfClient<IWcfReportService>, IReportAgent
     {
 

@@ -2,7 +2,6 @@ using System.ServiceModel;
 using ZenreTix.CRM.Services;
 using ZenreTix.Services88;
 using ZenreTix.Services88.Wcf;
-using ZenreTix.Services88.Proxy;
 using ZenreTix.Services88.Converters;
 using ZenreTix.CRM.Services.Reflection;
 
@@ -14,7 +13,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
     /// <remarks>
     /// Use the <c>ZenreTix.CRM.Services.Reflection.AgentRemoteAttribute</c> to override this type in the future.
     /// </remarks>
-    [AgentRemote(typeof(IResourceAgent), ServiceAgentVersion.Version88)]
+    [AgentRemote(typeof(IResourceAgent), ServiceAgentVersion.Services88)]
     public class ResourceAgentWcfProxy : SoWcfClient<IWcfResourceService>, IResourceAgent
     {
         /// <summary>

@@ -1,10 +1,8 @@
 using ZenreTix.Services;
-using ZenreTix.Services85.WcfEMailService;
 using System.Xml.Serialization;
 using System.ServiceModel;
 using System.Web.Services;
 using ZenreTix.Web;
-using ZenreTix.lib.SoDb3.Utils;
 using System.ServiceModel.Description;
 using System.ServiceModel.Channels;
 
