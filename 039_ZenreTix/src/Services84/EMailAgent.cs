@@ -4,12 +4,8 @@ namespace ZenreTix.Services84
 {
 	using System;
 	using ZenreTix.Runtime;
-	using ZenreTix.Runtime.IO;
 	using System.Xml.Serialization;
 
-	using ZenreTix.Runtime.Serialization;
-	using ZenreTix.Runtime.Transfer;
-	using ZenreTix.Runtime.Reflection;
 
 	/// <summary>
 	/// This class is a thin adapter for the 8.4 contract. Each method converts its 8.4 arguments

@@ -4,13 +4,9 @@ namespace ZenreTix.Services84
 {
 	using System;
 	using ZenreTix.Runtime;
-	using ZenreTix.Runtime.IO;
 	using System.Xml.Serialization;
 	using System.Collections.Specialized;
 
-	using ZenreTix.Runtime.Serialization;
-	using ZenreTix.Runtime.Transfer;
-	using ZenreTix.Runtime.Reflection;
 
 	/// <summary>
 	/// This class is an adapter for the 8.4 ERP sync contract. Enums and entities go through their

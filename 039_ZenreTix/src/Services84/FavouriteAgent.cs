@@ -3,12 +3,8 @@
 namespace ZenreTix.Services84
 {
 	using ZenreTix.Runtime;
-	using ZenreTix.Runtime.IO;
 	using System.Xml.Serialization;
 
-	using ZenreTix.Runtime.Serialization;
-	using ZenreTix.Runtime.Transfer;
-	using ZenreTix.Runtime.Reflection;
 
 	/// <summary>
 	/// This class is an adapter for the favourite calls. All arguments are primitives or arrays of

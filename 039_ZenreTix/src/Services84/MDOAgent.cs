@@ -1,6 +1,5 @@
-using ZenreTix.AEC.Services;
 using ZenreTix.CRM.Services;
-using ZenreTix.CRM.Services.Versioned;
+using ZenreTix.Services84;
 using ZenreTix.Services84.Converters;
 using ZenreTix.Types;
 using System.Collections.Generic;
@@ -13,7 +12,7 @@ namespace ZenreTix.Services84
 	/// Services for access to lists in ZenreTix, a.k.a. List manager (Jupiter)<p>
 	/// MDO = ZenreTix-speak for List
 	/// </summary>
-	public class MDOAgent : AgentBase<ZenreTix.CRM.Services.IMDOAgent>, ZenreTix.CRM.Services.Versioned.IMDOAgent
+	public class MDOAgent : AgentBase<ZenreTix.CRM.Services.IMDOAgent>, ZenreTix.Services84.IMDOAgent
 	{
 		/// <summary>
 		/// Retrieve a MDOList<p>
@@ -93,7 +92,7 @@ namespace ZenreTix.Services84
 		/// <summary>
 		/// Provides a way to get a list (given by loaded DF and name combination) in the same way its done by properties fields. This method will only return a MDO if the following conditions are met:<ul><li> class element has AllowUserDefinedMDO = false </li><li> only one MDO is available </li></ul>
 		/// </summary>
-		public ZenreTix.CRM.Services.Versioned.SelectableMDOListItem[] GetSelectableSimpleList(string name) {
+		public ZenreTix.Services84.SelectableMDOListItem[] GetSelectableSimpleList(string name) {
 			// Selectable items use their own converter, separate from the plain MDOListItem one,
 			// because the older contract has a distinct selectable type.
 			return SelectableMDOListItemConverter.ToServices84(InnerAgent.GetSelectableSimpleList(name));
@@ -102,14 +101,14 @@ namespace ZenreTix.Services84
 		/// <summary>
 		/// Same as <link>ZenreTix.CRM.Services.IMDOAgent.GetListWithRestriction(System.String,System.String,System.String)</link> but in a reusable construct that provides methods for marking some items as "selected".
 		/// </summary>
-		public ZenreTix.CRM.Services.Versioned.SelectableMDOListItem[] GetSelectableListWithRestriction(string name, string additionalInfo, string searchValue) {
+		public ZenreTix.Services84.SelectableMDOListItem[] GetSelectableListWithRestriction(string name, string additionalInfo, string searchValue) {
 			return SelectableMDOListItemConverter.ToServices84(InnerAgent.GetSelectableListWithRestriction(name, additionalInfo, searchValue));
 		}
 
 		/// <summary>
 		/// Same as <link>ZenreTix.CRM.Services.IMDOAgent.GetListWithHistory(System.String,System.Boolean,System.String)</link> but in a reusable construct that provides methods for marking some items as "selected".
 		/// </summary>
-		public ZenreTix.CRM.Services.Versioned.SelectableMDOListItem[] GetSelectableListWithHistory(string name, bool forceFlatList, string additionalInfo, int[] historyItems, bool onlyHistory) {
+		public ZenreTix.Services84.SelectableMDOListItem[] GetSelectableListWithHistory(string name, bool forceFlatList, string additionalInfo, int[] historyItems, bool onlyHistory) {
 			// Mirrors GetListWithHistory but returns selectable items; the parameters are
 			// forwarded in the same order.
 			return SelectableMDOListItemConverter.ToServices84(InnerAgent.GetSelectableListWithHistory(name, forceFlatList, additionalInfo, historyItems, onlyHistory));
@@ -120,7 +119,7 @@ namespace ZenreTix.Services84
 		/// This method will return all possible values of an MDO that support marking some of them as selected<p>
 		/// Use this method if you need lists with a history.
 		/// </summary>
-		public ZenreTix.CRM.Services.Versioned.SelectableMDOListItem[] GetSelectableList(string name, bool forceFlatList, string additionalInfo, bool onlyHistory) {
+		public ZenreTix.Services84.SelectableMDOListItem[] GetSelectableList(string name, bool forceFlatList, string additionalInfo, bool onlyHistory) {
 			return SelectableMDOListItemConverter.ToServices84(InnerAgent.GetSelectableList(name, forceFlatList, additionalInfo, onlyHistory));
 		}
 
@@ -130,7 +129,7 @@ namespace ZenreTix.Services84
         /// of clean items (from Server, includes history) so that the clean items are marked selected if they are
         /// included in the dirty list.
 		/// </summary>
-		public ZenreTix.CRM.Services.Versioned.SelectableMDOListItem[] SetSelected(string name, string additionalInfo, ZenreTix.CRM.Services.Versioned.SelectableMDOListItem[] selectableMDOList) {
+		public ZenreTix.Services84.SelectableMDOListItem[] SetSelected(string name, string additionalInfo, ZenreTix.Services84.SelectableMDOListItem[] selectableMDOList) {
 			// The caller's array is converted in and a fresh array is converted out, so the
 			// selection state must be read from the return value, not from the array passed in.
 			return SelectableMDOListItemConverter.ToServices84(InnerAgent.SetSelected(name, additionalInfo, SelectableMDOListItemConverter.FromServices84(selectableMDOList)));

@@ -1,6 +1,5 @@
-using ZenreTix.AEC.Services;
 using ZenreTix.CRM.Services;
-using ZenreTix.CRM.Services.Versioned;
+using ZenreTix.Services84;
 using ZenreTix.Services84.Converters;
 using ZenreTix.Types;
 
@@ -10,7 +9,7 @@ namespace ZenreTix.Services84
 	/// <summary>
 	/// Services for access, creating and updating of contacts made by Marketing (Mailings, Web page feedback etc)<p>
 	/// </summary>
-	public class MarketingAgent : AgentBase<ZenreTix.CRM.Services.IMarketingAgent>, ZenreTix.CRM.Services.Versioned.IMarketingAgent
+	public class MarketingAgent : AgentBase<ZenreTix.CRM.Services.IMarketingAgent>, ZenreTix.Services84.IMarketingAgent
 	{
 		/// <summary>
 		/// Provides a default FormEntity as a starting point for construction<p>

@@ -1,5 +1,5 @@
 using ZenreTix.CRM.Services;
-using ZenreTix.CRM.Services.Versioned;
+using ZenreTix.Services84;
 using ZenreTix.Services84.Converters;
 using ZenreTix.Types;
 
@@ -9,7 +9,7 @@ namespace ZenreTix.Services84
 	/// <summary>
 	/// Handling incoming and outgoing messages (SMS and similar). This functionality is for specially crafted plugin dll's, that understand how to handle outgoing and incoming messages by targeting a new messaging gateway.
 	/// </summary>
-	public class MessagingAgent : AgentBase<ZenreTix.CRM.Services.IMessagingAgent>, ZenreTix.CRM.Services.Versioned.IMessagingAgent
+	public class MessagingAgent : AgentBase<ZenreTix.CRM.Services.IMessagingAgent>, ZenreTix.Services84.IMessagingAgent
 	{
 		/// <summary>
 		/// Creates a new message in the database.

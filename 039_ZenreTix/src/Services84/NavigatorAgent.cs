@@ -1,6 +1,5 @@
-using ZenreTix.AEC.Services;
 using ZenreTix.CRM.Services;
-using ZenreTix.CRM.Services.Versioned;
+using ZenreTix.Services84;
 using ZenreTix.Services84.Converters;
 using ZenreTix.Types;
 using System.Linq;
@@ -12,26 +11,26 @@ namespace ZenreTix.Services84
 	/// Read-only pass-through to the navigator registry; every method converts the returned
 	/// companies to the older shape.
 	/// </summary>
-	public class NavigatorAgent : AgentBase<ZenreTix.CRM.Services.INavigatorAgent>, ZenreTix.CRM.Services.Versioned.INavigatorAgent
+	public class NavigatorAgent : AgentBase<ZenreTix.CRM.Services.INavigatorAgent>, ZenreTix.Services84.INavigatorAgent
 	{
 		/// <summary>
 		/// Returns NavigatorCompany with given ID.
 		/// </summary>
-		public ZenreTix.CRM.Data.Versioned.NavigatorCompany GetNavigatorCompany(int navigatorCompanyId) {
+		public ZenreTix.Services84.NavigatorCompany GetNavigatorCompany(int navigatorCompanyId) {
 			return NavigatorCompanyConverter.ToServices84(InnerAgent.GetNavigatorCompany(navigatorCompanyId));
 		}
 
 		/// <summary>
 		/// Return an NavigatorCompany array of all navigator companies in the registry.
 		/// </summary>
-		public ZenreTix.CRM.Data.Versioned.NavigatorCompany[] GetAllNavigatorCompany() {
+		public ZenreTix.Services84.NavigatorCompany[] GetAllNavigatorCompany() {
 			return NavigatorCompanyConverter.ToServices84(InnerAgent.GetAllNavigatorCompany());
 		}
 
 		/// <summary>
 		/// Returns a list of navigator companies corresponding to the input IDs
 		/// </summary>
-		public ZenreTix.CRM.Data.Versioned.NavigatorCompany[] GetNavigatorCompanyList(int[] navigatorCompanyIds) {
+		public ZenreTix.Services84.NavigatorCompany[] GetNavigatorCompanyList(int[] navigatorCompanyIds) {
 			// The id array is forwarded as given; the order and count of the result come from the
 			// inner agent.
 			return NavigatorCompanyConverter.ToServices84(InnerAgent.GetNavigatorCompanyList(navigatorCompanyIds));
@@ -40,7 +39,7 @@ namespace ZenreTix.Services84
 		/// <summary>
 		/// Returns a (filtered by name if not null) array of NavigatorCompanies from the navigation registry.
 		/// </summary>
-		public ZenreTix.CRM.Data.Versioned.NavigatorCompany[] GetNavigatorCompanies(string name) {
+		public ZenreTix.Services84.NavigatorCompany[] GetNavigatorCompanies(string name) {
 			// name is forwarded unchanged, so null reaches the inner agent and, going by the
 			// summary, means no name filter.
 			return NavigatorCompanyConverter.ToServices84(InnerAgent.GetNavigatorCompanies(name));

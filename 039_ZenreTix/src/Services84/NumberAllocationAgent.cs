@@ -1,6 +1,5 @@
-using ZenreTix.AEC.Services;
 using ZenreTix.CRM.Services;
-using ZenreTix.CRM.Services.Versioned;
+using ZenreTix.Services84;
 using ZenreTix.Services84.Converters;
 using ZenreTix.Types;
 
@@ -10,7 +9,7 @@ namespace ZenreTix.Services84
 	/// <summary>
 	/// Facade interface to the number allocation (Y12 refcount) services in CRM.Server; via remoting, you can request and save Y12 data via this interface.
 	/// </summary>
-	public class NumberAllocationAgent : AgentBase<ZenreTix.CRM.Services.INumberAllocationAgent>, ZenreTix.CRM.Services.Versioned.INumberAllocationAgent
+	public class NumberAllocationAgent : AgentBase<ZenreTix.CRM.Services.INumberAllocationAgent>, ZenreTix.Services84.INumberAllocationAgent
 	{
 		/// <summary>
 		/// Provides a default RefCountEntity as a starting point for construction

@@ -1,6 +1,5 @@
-using ZenreTix.AEC.Services;
 using ZenreTix.CRM.Services;
-using ZenreTix.CRM.Services.Versioned;
+using ZenreTix.Services84;
 using ZenreTix.Services84.Converters;
 using ZenreTix.Types;
 using System.Collections.Generic;
@@ -12,12 +11,12 @@ namespace ZenreTix.Services84
 	/// <summary>
 	/// Services for access, creating and updating of persons in ZenreTix CRM<p>
 	/// </summary>
-	public class PersonAgent : AgentBase<ZenreTix.CRM.Services.IPersonAgent>, ZenreTix.CRM.Services.Versioned.IPersonAgent
+	public class PersonAgent : AgentBase<ZenreTix.CRM.Services.IPersonAgent>, ZenreTix.Services84.IPersonAgent
 	{
 		/// <summary>
 		/// Constructs a new person and returns it.
 		/// </summary>
-		public ZenreTix.CRM.Data.Versioned.PersonEntity CreateDefaultPersonEntity() {
+		public ZenreTix.Services84.PersonEntity CreateDefaultPersonEntity() {
 			// The new person is built by the inner agent and only converted here; no defaults are
 			// set in this layer.
 			return PersonEntityConverter.ToServices84(InnerAgent.CreateDefaultPersonEntity());
@@ -26,7 +25,7 @@ namespace ZenreTix.Services84
 		/// <summary>
 		/// Saves or updates a person in the database.
 		/// </summary>
-		public ZenreTix.CRM.Data.Versioned.PersonEntity SavePersonEntity(ZenreTix.CRM.Data.Versioned.PersonEntity personEntity) {
+		public ZenreTix.Services84.PersonEntity SavePersonEntity(ZenreTix.Services84.PersonEntity personEntity) {
 			// Round trip: convert in, save, convert back, so the caller receives the saved state,
 			// including a new id.
 			return PersonEntityConverter.ToServices84(InnerAgent.SavePersonEntity(PersonEntityConverter.FromServices84(personEntity)));
@@ -42,7 +41,7 @@ namespace ZenreTix.Services84
 		/// <summary>
 		/// Constructs a new ConsentPerson and returns it.
 		/// </summary>
-		public ZenreTix.CRM.Data.Versioned.ConsentPerson CreateDefaultConsentPerson() {
+		public ZenreTix.Services84.ConsentPerson CreateDefaultConsentPerson() {
 			// Consent persons have their own converter, separate from PersonEntity.
 			return ConsentPersonConverter.ToServices84(InnerAgent.CreateDefaultConsentPerson());
 		}
@@ -50,7 +49,7 @@ namespace ZenreTix.Services84
 		/// <summary>
 		/// Saves or updates a ConsentPerson in the database.
 		/// </summary>
-		public ZenreTix.CRM.Data.Versioned.ConsentPerson SaveConsentPerson(ZenreTix.CRM.Data.Versioned.ConsentPerson consentPerson) {
+		public ZenreTix.Services84.ConsentPerson SaveConsentPerson(ZenreTix.Services84.ConsentPerson consentPerson) {
 			// Same round trip as SavePersonEntity, using the consent person converter.
 			return ConsentPersonConverter.ToServices84(InnerAgent.SaveConsentPerson(ConsentPersonConverter.FromServices84(consentPerson)));
 		}
@@ -68,7 +67,7 @@ namespace ZenreTix.Services84
 		/// </summary>
 		/// <param name="personId">The id of the person</param>
         /// <returns>Person</returns>
-		public ZenreTix.CRM.Data.Versioned.Person GetPerson(int personId) {
+		public ZenreTix.Services84.Person GetPerson(int personId) {
 			// Returns the older Person shape, not PersonEntity, so it uses PersonConverter.
 			return PersonConverter.ToServices84(InnerAgent.GetPerson(personId));
 		}
@@ -79,14 +78,14 @@ namespace ZenreTix.Services84
 		/// </summary>
 		/// <param name="personEntityId">The id of the Person</param>
         /// <returns>PersonEntity</returns>
-		public ZenreTix.CRM.Data.Versioned.PersonEntity GetPersonEntity(int personEntityId) {
+		public ZenreTix.Services84.PersonEntity GetPersonEntity(int personEntityId) {
 			return PersonEntityConverter.ToServices84(InnerAgent.GetPersonEntity(personEntityId));
 		}
 
 		/// <summary>
 		/// Returns a filled up <i>PersonEntity</i> for the person matching the current agent logon/associate.
 		/// </summary>
-		public ZenreTix.CRM.Data.Versioned.PersonEntity GetMyPerson() {
+		public ZenreTix.Services84.PersonEntity GetMyPerson() {
 			// The person is chosen from the current logon on the server side; no id is passed from
 			// here.
 			return PersonEntityConverter.ToServices84(InnerAgent.GetMyPerson());
@@ -99,7 +98,7 @@ namespace ZenreTix.Services84
 		/// in that it will search for persons with ivActive = 0 before it decides not to return anything
 		/// </summary>
 		/// <returns>PersonEntity or null if nothing was found</returns>
-		public ZenreTix.CRM.Data.Versioned.PersonEntity GetSalesRep(string contactName, string personFirstname, string personLastname, string emailAddress, string phoneNumber) {
+		public ZenreTix.Services84.PersonEntity GetSalesRep(string contactName, string personFirstname, string personLastname, string emailAddress, string phoneNumber) {
 			// All five filters pass through unchanged, so leaving them all null returns the
 			// current associate's entity, as the summary says.
 			return PersonEntityConverter.ToServices84(InnerAgent.GetSalesRep(contactName, personFirstname, personLastname, emailAddress, phoneNumber));
@@ -109,7 +108,7 @@ namespace ZenreTix.Services84
 		/// Provides a way to get all phone elements from a person in one call.<p>
 		/// You'll get phone-type elements: TeleFirst, TeleSecond, TeleCell and TeleFax, including they're Text, Number and DialString equivalents
 		/// </summary>
-		public ZenreTix.CRM.Data.Versioned.EntityElement[] GetPhones(int personId) {
+		public ZenreTix.Services84.EntityElement[] GetPhones(int personId) {
 			// Phone elements come back as generic entity elements and are converted one to one.
 			return EntityElementConverter.ToServices84(InnerAgent.GetPhones(personId));
 		}
@@ -117,7 +116,7 @@ namespace ZenreTix.Services84
 		/// <summary>
 		/// Changes the country of the person and returns the new PersonEntity without saving it. If you want that you have to call SavePersonEntity after this method!
 		/// </summary>
-		public ZenreTix.CRM.Data.Versioned.PersonEntity ChangeCountry(ZenreTix.CRM.Data.Versioned.PersonEntity personEntity, int toCountryId) {
+		public ZenreTix.Services84.PersonEntity ChangeCountry(ZenreTix.Services84.PersonEntity personEntity, int toCountryId) {
 			// The entity is converted in and the changed copy converted out; nothing is saved
 			// here, so the caller must still call SavePersonEntity.
 			return PersonEntityConverter.ToServices84(InnerAgent.ChangeCountry(PersonEntityConverter.FromServices84(personEntity), toCountryId));
@@ -128,7 +127,7 @@ namespace ZenreTix.Services84
 		/// This method basically calls AddressAgent.GetPersonAddress.<p>
 		/// If you only want the data in the person entity, use GetPersonEntity. The main purpose of this method is to provide you with a way to get diffrent addresses from a person in one call.
 		/// </summary>
-		public ZenreTix.CRM.Data.Versioned.Address GetAddress(int personId) {
+		public ZenreTix.Services84.Address GetAddress(int personId) {
 			// The address is converted to the older shape; which address counts as current is
 			// decided by the inner agent.
 			return AddressConverter.ToServices84(InnerAgent.GetAddress(personId));
@@ -139,7 +138,7 @@ namespace ZenreTix.Services84
 		/// This method basically calls AddressAgent.GetPersonAddress.<p>
 		/// The main purpose of this method is to provide you with a way to get diffrent addresses from a person in one call.
 		/// </summary>
-		public ZenreTix.CRM.Data.Versioned.Address GetAddressByCountry(int personId, int countryId) {
+		public ZenreTix.Services84.Address GetAddressByCountry(int personId, int countryId) {
 			return AddressConverter.ToServices84(InnerAgent.GetAddressByCountry(personId, countryId));
 		}
 
@@ -166,7 +165,7 @@ namespace ZenreTix.Services84
 		/// <summary>
 		/// Returns a default person entity where the contactId is already filled with the param
 		/// </summary>
-		public ZenreTix.CRM.Data.Versioned.PersonEntity CreateDefaultByContactId(int contactId) {
+		public ZenreTix.Services84.PersonEntity CreateDefaultByContactId(int contactId) {
 			return PersonEntityConverter.ToServices84(InnerAgent.CreateDefaultByContactId(contactId));
 		}
 
@@ -194,7 +193,7 @@ namespace ZenreTix.Services84
 		/// </summary>
 		/// <param name="credentialValue">Actual Email Address, or Username</param>
 		/// <param name="credentialType">either <i>ZenreTix.Urn.ContactUsername</i>, or <i>ZenreTix.Urn.ContactEmail</i></param>
-		public ZenreTix.CRM.Data.Versioned.PersonEntity CreateDefaultFromCredential(int contactId, string credentialType, string credentialValue, string credentialDisplayValue) {
+		public ZenreTix.Services84.PersonEntity CreateDefaultFromCredential(int contactId, string credentialType, string credentialValue, string credentialDisplayValue) {
 			// Credential type and value pass through as strings; only the resulting entity is
 			// converted.
 			return PersonEntityConverter.ToServices84(InnerAgent.CreateDefaultFromCredential(contactId, credentialType, credentialValue, credentialDisplayValue));
@@ -236,7 +235,7 @@ namespace ZenreTix.Services84
 		/// <summary>
 		/// Returns the consent information for the person
 		/// </summary>
-		public ZenreTix.CRM.Data.Versioned.ConsentInfo[] GetConsentInfos(int personId) {
+		public ZenreTix.Services84.ConsentInfo[] GetConsentInfos(int personId) {
 			return ConsentInfoConverter.ToServices84(InnerAgent.GetConsentInfos(personId));
 		}
 
@@ -253,7 +252,7 @@ namespace ZenreTix.Services84
 		/// <summary>
 		/// Returns a ResolvedPerson based on personName, phoneNumbers and emails search. If extact match is found, returns the all information (PersonId, ContactId, matching PhoneNumber and Email) about Person being resolved. If no matching Phone number was supplied in the request and only Email matches are returned, the matching PhoneNumber will be returned as the first Phone number in the given Person info
 		/// </summary>
-		public ZenreTix.CRM.Services.Versioned.ResolvedPerson ResolvePersonFromInfo(int contactId, string personName, string[] phoneNumbers, string[] emails) {
+		public ZenreTix.Services84.ResolvedPerson ResolvePersonFromInfo(int contactId, string personName, string[] phoneNumbers, string[] emails) {
 			// Both arrays are forwarded as given; the match rules live in the inner agent, and
 			// only the result is converted.
 			return ResolvedPersonConverter.ToServices84(InnerAgent.ResolvePersonFromInfo(contactId, personName, phoneNumbers, emails));
@@ -270,7 +269,7 @@ namespace ZenreTix.Services84
 		/// Creates a temporary key in the db and returns that Key'<p>
 		/// You can use temporary keys to make a persons able to perfrom actions without logging in. Temp Keys can be used on both pockets and portals
 		/// </summary>
-		public string CreateTemporaryKey(ZenreTix.CRM.Services.Versioned.TemporaryKeyDomain domain, int targetId, int personId, System.DateTime expires) {
+		public string CreateTemporaryKey(ZenreTix.Services84.TemporaryKeyDomain domain, int targetId, int personId, System.DateTime expires) {
 			// Only the domain enum needs converting; the returned key is a plain string.
 			return InnerAgent.CreateTemporaryKey(TemporaryKeyDomainConverter.FromServices84(domain), targetId, personId, expires);
 		}
@@ -278,7 +277,7 @@ namespace ZenreTix.Services84
 		/// <summary>
 		/// Checks whether the Temporary key is valid or not The key is valid if: A key with the key = temporaryKey exists Its expires value is later than DateTime.Now
 		/// </summary>
-		public ZenreTix.CRM.Services.Versioned.TemporaryKeyInfo CheckTemporaryKey(string temporaryKey) {
+		public ZenreTix.Services84.TemporaryKeyInfo CheckTemporaryKey(string temporaryKey) {
 			// Whether the key is valid is decided by the inner agent against its own clock, then
 			// converted to the older info shape.
 			return TemporaryKeyInfoConverter.ToServices84(InnerAgent.CheckTemporaryKey(temporaryKey));
@@ -290,7 +289,7 @@ namespace ZenreTix.Services84
 		/// </summary>
 		/// <param name="personIds">List of Person IDs</param>
         /// <returns>List of Person</returns>
-		public ZenreTix.CRM.Data.Versioned.Person[] GetPersonList(int[] personIds) {
+		public ZenreTix.Services84.Person[] GetPersonList(int[] personIds) {
 			// The id array is forwarded unchanged, so result order and missing ids follow the
 			// inner agent.
 			return PersonConverter.ToServices84(InnerAgent.GetPersonList(personIds));
@@ -299,14 +298,14 @@ namespace ZenreTix.Services84
 		/// <summary>
 		/// Returns persons for a given contact
 		/// </summary>
-		public ZenreTix.CRM.Data.Versioned.Person[] GetPersonsFromContact(int contactId) {
+		public ZenreTix.Services84.Person[] GetPersonsFromContact(int contactId) {
 			return PersonConverter.ToServices84(InnerAgent.GetPersonsFromContact(contactId));
 		}
 
 		/// <summary>
 		/// Returns all person participitors for a specific project
 		/// </summary>
-		public ZenreTix.CRM.Data.Versioned.Person[] GetPersonsFromProject(int projectId) {
+		public ZenreTix.Services84.Person[] GetPersonsFromProject(int projectId) {
 			return PersonConverter.ToServices84(InnerAgent.GetPersonsFromProject(projectId));
 		}
 
@@ -314,7 +313,7 @@ namespace ZenreTix.Services84
 		/// Returns all colleagues (persons of associates) in the registry<p>
 		/// Accepts also 'Guest Associates'
 		/// </summary>
-		public ZenreTix.CRM.Data.Versioned.Person[] GetColleagues() {
+		public ZenreTix.Services84.Person[] GetColleagues() {
 			return PersonConverter.ToServices84(InnerAgent.GetColleagues());
 		}
 
@@ -322,7 +321,7 @@ namespace ZenreTix.Services84
 		/// Returns all colleagues (persons of associates) with department<p>
 		/// if departmentId = 0 - returns all persons with assoc1 = 0 (no department)
 		/// </summary>
-		public ZenreTix.CRM.Data.Versioned.Person[] GetColleaguesByDepartment(int departmentId) {
+		public ZenreTix.Services84.Person[] GetColleaguesByDepartment(int departmentId) {
 			// departmentId 0 means persons with no department, not all departments, as the summary
 			// states.
 			return PersonConverter.ToServices84(InnerAgent.GetColleaguesByDepartment(departmentId));
@@ -331,7 +330,7 @@ namespace ZenreTix.Services84
 		/// <summary>
 		/// Provides a method of fetching an array of persons in the order of Favourites, Inner Circle, Favourite Departments or Department
 		/// </summary>
-		public ZenreTix.CRM.Data.Versioned.Person[] GetColleaguesBySource(ZenreTix.CRM.Data.Versioned.AssociateSourceType sourceType, int count) {
+		public ZenreTix.Services84.Person[] GetColleaguesBySource(ZenreTix.Services84.AssociateSourceType sourceType, int count) {
 			// The source type enum is converted in; count is forwarded as given.
 			return PersonConverter.ToServices84(InnerAgent.GetColleaguesBySource(AssociateSourceTypeConverter.FromServices84(sourceType), count));
 		}
@@ -339,7 +338,7 @@ namespace ZenreTix.Services84
 		/// <summary>
 		/// Returns the person entity for the current associate's owner is one exists, else an empty entity. To get he nickname the associate has on the owner, call AssociateAgent.GetNickNameOnAssociate
 		/// </summary>
-		public ZenreTix.CRM.Data.Versioned.Person GetMyOwner() {
+		public ZenreTix.Services84.Person GetMyOwner() {
 			// Going by the summary, an associate without an owner gets an empty entity rather than
 			// null.
 			return PersonConverter.ToServices84(InnerAgent.GetMyOwner());
@@ -348,7 +347,7 @@ namespace ZenreTix.Services84
 		/// <summary>
 		/// Returns the person entity for the current associate's owner is one exists, else an empty entity. To get the nickname the associate has on the owner, call AssociateAgent.GetNickNameOnAssociate
 		/// </summary>
-		public ZenreTix.CRM.Data.Versioned.Person GetOwnerOnPersonId(int personId) {
+		public ZenreTix.Services84.Person GetOwnerOnPersonId(int personId) {
 			return PersonConverter.ToServices84(InnerAgent.GetOwnerOnPersonId(personId));
 		}
 
@@ -384,7 +383,7 @@ namespace ZenreTix.Services84
 		/// </summary>
 		/// <param name="consentPersonId">The id of the ConsentPerson</param>
         /// <returns>ConsentPerson</returns>
-		public ZenreTix.CRM.Data.Versioned.ConsentPerson GetConsentPerson(int consentPersonId) {
+		public ZenreTix.Services84.ConsentPerson GetConsentPerson(int consentPersonId) {
 			return ConsentPersonConverter.ToServices84(InnerAgent.GetConsentPerson(consentPersonId));
 		}
 	}

@@ -1,6 +1,5 @@
-using ZenreTix.AEC.Services;
 using ZenreTix.CRM.Services;
-using ZenreTix.CRM.Services.Versioned;
+using ZenreTix.Services84;
 using ZenreTix.Services84.Converters;
 using ZenreTix.Types;
 
@@ -11,13 +10,13 @@ namespace ZenreTix.Services84
 	/// This is an agent that handles an internal form of companyphone management on the server<p>
 	/// PhoneListAgent access and searches through the CompanyPhones ZenreTix table to determine search results for the client phonelist object
 	/// </summary>
-	public class PhoneListAgent : AgentBase<ZenreTix.CRM.Services.IPhoneListAgent>, ZenreTix.CRM.Services.Versioned.IPhoneListAgent
+	public class PhoneListAgent : AgentBase<ZenreTix.CRM.Services.IPhoneListAgent>, ZenreTix.Services84.IPhoneListAgent
 	{
 		/// <summary>
 		/// Returns a set of results based on the associates preferences.<p>
 		/// Is the same as calling SearchWithPreferences(..) with preferences=GetPreferences()
 		/// </summary>
-		public ZenreTix.CRM.Services.Versioned.PhoneListItem[] Search(string searchString) {
+		public ZenreTix.Services84.PhoneListItem[] Search(string searchString) {
 			// Uses the associate's stored preferences; call SearchWithPreferences when the
 			// preferences have just changed and may not be stored yet.
 			return PhoneListItemConverter.ToServices84(InnerAgent.Search(searchString));
@@ -27,7 +26,7 @@ namespace ZenreTix.Services84
 		/// Well, Obvious..?<p>
 		/// We need to send the preferences aswell as it can happen that the client does not update a search result immediately after changing prefs
 		/// </summary>
-		public ZenreTix.CRM.Services.Versioned.PhoneListItem[] SearchWithPreferences(string searchString, ZenreTix.CRM.Services.Versioned.PhoneListPreferences preferences) {
+		public ZenreTix.Services84.PhoneListItem[] SearchWithPreferences(string searchString, ZenreTix.Services84.PhoneListPreferences preferences) {
 			// The preferences are converted in with the search, so the results follow them even
 			// before SetPreferences has saved them.
 			return PhoneListItemConverter.ToServices84(InnerAgent.SearchWithPreferences(searchString, PhoneListPreferencesConverter.FromServices84(preferences)));
@@ -36,21 +35,21 @@ namespace ZenreTix.Services84
 		/// <summary>
 		/// Returns all the department phones associated with the params
 		/// </summary>
-		public ZenreTix.CRM.Services.Versioned.PhoneListItem[] GetDepartmentPhones(int departmentId) {
+		public ZenreTix.Services84.PhoneListItem[] GetDepartmentPhones(int departmentId) {
 			return PhoneListItemConverter.ToServices84(InnerAgent.GetDepartmentPhones(departmentId));
 		}
 
 		/// <summary>
 		/// Returns all the favourite phones associated with the params
 		/// </summary>
-		public ZenreTix.CRM.Services.Versioned.PhoneListItem[] GetFavoritesPhones() {
+		public ZenreTix.Services84.PhoneListItem[] GetFavoritesPhones() {
 			return PhoneListItemConverter.ToServices84(InnerAgent.GetFavoritesPhones());
 		}
 
 		/// <summary>
 		/// Get contact info for the defined contactId
 		/// </summary>
-		public ZenreTix.CRM.Services.Versioned.PhoneListItem[] GetContactPhones(int contactId) {
+		public ZenreTix.Services84.PhoneListItem[] GetContactPhones(int contactId) {
 			return PhoneListItemConverter.ToServices84(InnerAgent.GetContactPhones(contactId));
 		}
 
@@ -65,7 +64,7 @@ namespace ZenreTix.Services84
 		/// <summary>
 		/// Get (or create) the preferences for this associate.
 		/// </summary>
-		public ZenreTix.CRM.Services.Versioned.PhoneListPreferences GetPreferences() {
+		public ZenreTix.Services84.PhoneListPreferences GetPreferences() {
 			// Going by the summary, the inner agent creates the preferences if none exist, so this
 			// read may also write.
 			return PhoneListPreferencesConverter.ToServices84(InnerAgent.GetPreferences());
@@ -74,7 +73,7 @@ namespace ZenreTix.Services84
 		/// <summary>
 		/// Set the preferences for this associate.
 		/// </summary>
-		public void SetPreferences(ZenreTix.CRM.Services.Versioned.PhoneListPreferences preferences) {
+		public void SetPreferences(ZenreTix.Services84.PhoneListPreferences preferences) {
 			// Converts the older preferences shape in before storing.
 			InnerAgent.SetPreferences(PhoneListPreferencesConverter.FromServices84(preferences));
 		}

@@ -1,6 +1,5 @@
-using ZenreTix.AEC.Services;
 using ZenreTix.CRM.Services;
-using ZenreTix.CRM.Services.Versioned;
+using ZenreTix.Services84;
 using ZenreTix.Services84.Converters;
 using ZenreTix.Types;
 
@@ -11,12 +10,12 @@ namespace ZenreTix.Services84
 	/// Mobile device pass-through; the older contract shares its device and notification types with
 	/// the current one, but they are still run through converters.
 	/// </summary>
-	public class PocketAgent : AgentBase<ZenreTix.CRM.Services.IPocketAgent>, ZenreTix.CRM.Services.Versioned.IPocketAgent
+	public class PocketAgent : AgentBase<ZenreTix.CRM.Services.IPocketAgent>, ZenreTix.Services84.IPocketAgent
 	{
 		/// <summary>
 		/// Get pocket startup information
 		/// </summary>
-		public ZenreTix.CRM.Services.Versioned.PocketStartupData GetPocketStartupData(string[] tables) {
+		public ZenreTix.Services84.PocketStartupData GetPocketStartupData(string[] tables) {
 			// The older contract has no timestamp parameter, so the current server time is
 			// supplied, and the startup data is built as of now.
 			return PocketStartupDataConverter.ToServices84(InnerAgent.GetPocketStartupData(tables, System.DateTime.Now));

@@ -1,6 +1,5 @@
-using ZenreTix.AEC.Services;
 using ZenreTix.CRM.Services;
-using ZenreTix.CRM.Services.Versioned;
+using ZenreTix.Services84;
 using ZenreTix.Services84.Converters;
 using ZenreTix.Types;
 using System.Linq;
@@ -12,19 +11,19 @@ namespace ZenreTix.Services84
 	/// Service for accessing Y2 <i>Preferences</i> and <i>DataDefinitions</i><p>
 	/// This information corresponds to the Preference and PreferenceDescription tables in ZenreTix.
 	/// </summary>
-	public class PreferenceAgent : AgentBase<ZenreTix.CRM.Services.IPreferenceAgent>, ZenreTix.CRM.Services.Versioned.IPreferenceAgent
+	public class PreferenceAgent : AgentBase<ZenreTix.CRM.Services.IPreferenceAgent>, ZenreTix.Services84.IPreferenceAgent
 	{
 		/// <summary>
 		/// Provides a default preference container as a starting point for construction
 		/// </summary>
-		public ZenreTix.CRM.Data.Versioned.Preference CreateDefaultPreference() {
+		public ZenreTix.Services84.Preference CreateDefaultPreference() {
 			return PreferenceConverter.ToServices84(InnerAgent.CreateDefaultPreference());
 		}
 
 		/// <summary>
 		/// Provides a default preference description container as a starting point for construction
 		/// </summary>
-		public ZenreTix.CRM.Data.Versioned.PreferenceDescription CreateDefaultPreferenceDescription() {
+		public ZenreTix.Services84.PreferenceDescription CreateDefaultPreferenceDescription() {
 			return PreferenceDescriptionConverter.ToServices84(InnerAgent.CreateDefaultPreferenceDescription());
 		}
 
@@ -33,7 +32,7 @@ namespace ZenreTix.Services84
 		/// This will update the definition (schema) of a field<p>
 		/// This should not be used unless you know what you're doing. It will propagate changes to all direct reports of this agent.
 		/// </summary>
-		public ZenreTix.CRM.Data.Versioned.PreferenceDescription SavePreferenceDescription(ZenreTix.CRM.Data.Versioned.PreferenceDescription preferenceDescription) {
+		public ZenreTix.Services84.PreferenceDescription SavePreferenceDescription(ZenreTix.Services84.PreferenceDescription preferenceDescription) {
 			// Round trip through the converter; going by the summary, saving a schema change
 			// propagates to direct reports.
 			return PreferenceDescriptionConverter.ToServices84(InnerAgent.SavePreferenceDescription(PreferenceDescriptionConverter.FromServices84(preferenceDescription)));
@@ -50,7 +49,7 @@ namespace ZenreTix.Services84
 		/// <summary>
 		/// Provides a default preference description line container as a starting point for construction
 		/// </summary>
-		public ZenreTix.CRM.Data.Versioned.PreferenceDescriptionLine CreateDefaultPreferenceDescriptionLine() {
+		public ZenreTix.Services84.PreferenceDescriptionLine CreateDefaultPreferenceDescriptionLine() {
 			return PreferenceDescriptionLineConverter.ToServices84(InnerAgent.CreateDefaultPreferenceDescriptionLine());
 		}
 
@@ -58,7 +57,7 @@ namespace ZenreTix.Services84
 		/// This method saves a preference<p>
 		/// Preference table in ZenreTix
 		/// </summary>
-		public void SavePreference(ZenreTix.CRM.Data.Versioned.Preference preference) {
+		public void SavePreference(ZenreTix.Services84.Preference preference) {
 			// Unlike SavePreferenceEntity, this returns nothing and has no removeLowerLevels
 			// option.
 			InnerAgent.SavePreference(PreferenceConverter.FromServices84(preference));
@@ -69,7 +68,7 @@ namespace ZenreTix.Services84
 		/// Tabs are located in Settings -> Preferences -> Appearance<p>
 		/// TabOrder table in ZenreTix
 		/// </summary>
-		public void SaveTabOrder(ZenreTix.CRM.Services.Versioned.TabOrder tabOrder) {
+		public void SaveTabOrder(ZenreTix.Services84.TabOrder tabOrder) {
 			InnerAgent.SaveTabOrder(TabOrderConverter.FromServices84(tabOrder));
 		}
 
@@ -77,7 +76,7 @@ namespace ZenreTix.Services84
 		/// This method returns the tab order from the database<p>
 		/// TabOrder table in ZenreTix
 		/// </summary>
-		public ZenreTix.CRM.Services.Versioned.TabOrder GetTabOrder(string tabName) {
+		public ZenreTix.Services84.TabOrder GetTabOrder(string tabName) {
 			return TabOrderConverter.ToServices84(InnerAgent.GetTabOrder(tabName));
 		}
 
@@ -85,7 +84,7 @@ namespace ZenreTix.Services84
 		/// This method returns a preference based on the ID<p>
 		/// Preference table in ZenreTix
 		/// </summary>
-		public ZenreTix.CRM.Data.Versioned.Preference GetPreference(int id) {
+		public ZenreTix.Services84.Preference GetPreference(int id) {
 			return PreferenceConverter.ToServices84(InnerAgent.GetPreference(id));
 		}
 
@@ -93,7 +92,7 @@ namespace ZenreTix.Services84
 		/// This method saves a preference<p>
 		/// Preference table in ZenreTix
 		/// </summary>
-		public ZenreTix.CRM.Data.Versioned.Preference SavePreferenceEntity(ZenreTix.CRM.Data.Versioned.Preference preference, bool removeLowerLevels) {
+		public ZenreTix.Services84.Preference SavePreferenceEntity(ZenreTix.Services84.Preference preference, bool removeLowerLevels) {
 			// removeLowerLevels is forwarded unchanged; the saved preference is converted back for
 			// the caller.
 			return PreferenceConverter.ToServices84(InnerAgent.SavePreferenceEntity(PreferenceConverter.FromServices84(preference), removeLowerLevels));
@@ -116,7 +115,7 @@ namespace ZenreTix.Services84
 		/// <summary>
 		/// Returns the Preference for the section, key, and level
 		/// </summary>
-		public ZenreTix.CRM.Data.Versioned.Preference GetPreferenceByName(string prefSection, string prefKey, ZenreTix.CRM.Data.Versioned.PreferenceLevel prefLevel) {
+		public ZenreTix.Services84.Preference GetPreferenceByName(string prefSection, string prefKey, ZenreTix.Services84.PreferenceLevel prefLevel) {
 			// The level enum must be converted in, because the older and current PreferenceLevel
 			// types differ.
 			return PreferenceConverter.ToServices84(InnerAgent.GetPreferenceByName(prefSection, prefKey, PreferenceLevelConverter.FromServices84(prefLevel)));
@@ -146,28 +145,28 @@ namespace ZenreTix.Services84
 		/// <summary>
 		/// Returns the container of a preference description
 		/// </summary>
-		public ZenreTix.CRM.Data.Versioned.PreferenceDescription GetPreferenceDescription(int preferenceDescriptionId) {
+		public ZenreTix.Services84.PreferenceDescription GetPreferenceDescription(int preferenceDescriptionId) {
 			return PreferenceDescriptionConverter.ToServices84(InnerAgent.GetPreferenceDescription(preferenceDescriptionId));
 		}
 
 		/// <summary>
 		/// Returns the preference description from a section and a key
 		/// </summary>
-		public ZenreTix.CRM.Data.Versioned.PreferenceDescription GetFromSectionAndKey(string section, string key) {
+		public ZenreTix.Services84.PreferenceDescription GetFromSectionAndKey(string section, string key) {
 			return PreferenceDescriptionConverter.ToServices84(InnerAgent.GetFromSectionAndKey(section, key));
 		}
 
 		/// <summary>
 		/// Returns all preference descriptions
 		/// </summary>
-		public ZenreTix.CRM.Data.Versioned.PreferenceDescription[] GetAll() {
+		public ZenreTix.Services84.PreferenceDescription[] GetAll() {
 			return PreferenceDescriptionConverter.ToServices84(InnerAgent.GetAll());
 		}
 
 		/// <summary>
 		/// Returns all preferences from a section
 		/// </summary>
-		public ZenreTix.CRM.Data.Versioned.PreferenceDescription[] GetAllFromSection(string section) {
+		public ZenreTix.Services84.PreferenceDescription[] GetAllFromSection(string section) {
 			return PreferenceDescriptionConverter.ToServices84(InnerAgent.GetAllFromSection(section));
 		}
 
@@ -175,7 +174,7 @@ namespace ZenreTix.Services84
 		/// Saves a preference description<p>
 		/// If NativeType is 3 all PreferenceDescriptionLines will be removed, before any new PreferenceDescriptionLines are added
 		/// </summary>
-		public ZenreTix.CRM.Data.Versioned.PreferenceDescription SaveFromSectionAndKey(string section, string key, ZenreTix.CRM.Data.Versioned.PreferenceDescription preferenceDescription) {
+		public ZenreTix.Services84.PreferenceDescription SaveFromSectionAndKey(string section, string key, ZenreTix.Services84.PreferenceDescription preferenceDescription) {
 			// Going by the summary, when NativeType is 3 existing description lines are removed
 			// before the new ones are added.
 			return PreferenceDescriptionConverter.ToServices84(InnerAgent.SaveFromSectionAndKey(section, key, PreferenceDescriptionConverter.FromServices84(preferenceDescription)));
@@ -191,14 +190,14 @@ namespace ZenreTix.Services84
 		/// <summary>
 		/// Returns a preference description line based on an ID
 		/// </summary>
-		public ZenreTix.CRM.Data.Versioned.PreferenceDescriptionLine GetPreferenceDescriptionLine(int preferenceDescriptionLineId) {
+		public ZenreTix.Services84.PreferenceDescriptionLine GetPreferenceDescriptionLine(int preferenceDescriptionLineId) {
 			return PreferenceDescriptionLineConverter.ToServices84(InnerAgent.GetPreferenceDescriptionLine(preferenceDescriptionLineId));
 		}
 
 		/// <summary>
 		/// Returns a preference description line from an ID of a preference description and a value
 		/// </summary>
-		public ZenreTix.CRM.Data.Versioned.PreferenceDescriptionLine GetPreferenceDescriptionLineFromIdAndValue(int prefDescId, string prefValue) {
+		public ZenreTix.Services84.PreferenceDescriptionLine GetPreferenceDescriptionLineFromIdAndValue(int prefDescId, string prefValue) {
 			return PreferenceDescriptionLineConverter.ToServices84(InnerAgent.GetPreferenceDescriptionLineFromIdAndValue(prefDescId, prefValue));
 		}
 
@@ -206,7 +205,7 @@ namespace ZenreTix.Services84
 		/// Returns a preference array from the database<p>
 		/// Preference table in ZenreTix
 		/// </summary>
-		public ZenreTix.CRM.Data.Versioned.Preference[] GetPreferences(ZenreTix.CRM.Data.Versioned.PreferenceSpec[] specifications) {
+		public ZenreTix.Services84.Preference[] GetPreferences(ZenreTix.Services84.PreferenceSpec[] specifications) {
 			// Specs are converted in and preferences out; the result order comes from the inner
 			// agent.
 			return PreferenceConverter.ToServices84(InnerAgent.GetPreferences(PreferenceSpecConverter.FromServices84(specifications)));
@@ -217,7 +216,7 @@ namespace ZenreTix.Services84
 		/// This method accepts multiple preferences.<p>
 		/// Preference table in ZenreTix
 		/// </summary>
-		public void SavePreferences(ZenreTix.CRM.Data.Versioned.Preference[] preferences) {
+		public void SavePreferences(ZenreTix.Services84.Preference[] preferences) {
 			InnerAgent.SavePreferences(PreferenceConverter.FromServices84(preferences));
 		}
 
@@ -226,7 +225,7 @@ namespace ZenreTix.Services84
 		/// Gets preferences that you specify from the database. Takes an array of PreferenceSpecs. Throws an exception if something goes wrong.
 		/// </summary>
 		/// <returns>array of preferences in the exact same order as the PreferenceSpec array.</returns>
-		public ZenreTix.CRM.Data.Versioned.Preference[] GetPreferencesWithDisplayValues(ZenreTix.CRM.Data.Versioned.PreferenceSpec[] specifications) {
+		public ZenreTix.Services84.Preference[] GetPreferencesWithDisplayValues(ZenreTix.Services84.PreferenceSpec[] specifications) {
 			// Returns preferences in the same order as the specs, so callers can match them by
 			// index.
 			return PreferenceConverter.ToServices84(InnerAgent.GetPreferencesWithDisplayValues(PreferenceSpecConverter.FromServices84(specifications)));
@@ -237,7 +236,7 @@ namespace ZenreTix.Services84
 		/// Tabs are located in Settings -> Preferences -> Appearance<p>
 		/// TabOrder table in ZenreTix
 		/// </summary>
-		public ZenreTix.CRM.Services.Versioned.TabOrder[] GetTabOrders() {
+		public ZenreTix.Services84.TabOrder[] GetTabOrders() {
 			return TabOrderConverter.ToServices84(InnerAgent.GetTabOrders());
 		}
 
@@ -246,7 +245,7 @@ namespace ZenreTix.Services84
 		/// An array version of <link>ZenreTix.CRM.Services.IPreferenceAgent.SaveTabOrder(ZenreTix.CRM.Services.TabOrder)</link><p>
 		/// TabOrder table in ZenreTix
 		/// </summary>
-		public void SaveTabOrders(ZenreTix.CRM.Services.Versioned.TabOrder[] tabOrders) {
+		public void SaveTabOrders(ZenreTix.Services84.TabOrder[] tabOrders) {
 			// The whole array is converted and saved in a single call.
 			InnerAgent.SaveTabOrders(TabOrderConverter.FromServices84(tabOrders));
 		}

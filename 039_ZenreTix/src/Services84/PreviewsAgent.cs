@@ -1,4 +1,3 @@
-using ZenreTix.RemoteDialog;
 
 
 using ZenreTix.CRM.Services;
@@ -9,7 +8,7 @@ namespace ZenreTix.Services84
 	/// <summary>
 	/// Service for retrieving previews of entities
 	/// </summary>
-	public class PreviewsAgent : AgentBase<ZenreTix.CRM.Services.IPreviewsAgent>, ZenreTix.CRM.Services.Versioned.IPreviewsAgent
+	public class PreviewsAgent : AgentBase<ZenreTix.CRM.Services.IPreviewsAgent>, ZenreTix.Services84.IPreviewsAgent
 	{
 		/// <summary>
 		/// Returns a preview for the entity referenced by a previewHint

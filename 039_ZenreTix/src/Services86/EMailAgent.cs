@@ -1,6 +1,5 @@
 using System.IO;
 
-using ZenreTix.Services.Extensions;
 using ZenreTix.Services86.Converters;
 
 namespace ZenreTix.Services86

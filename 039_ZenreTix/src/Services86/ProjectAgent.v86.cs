@@ -3,7 +3,6 @@ namespace ZenreTix.Services86 {
     using Converters;
     using ZenreTix.CRM;
     using ZenreTix.CRM.Services;
-    using ZenreTix.DCF.Services.Service;
     using ZenreTix.Services;
 
 

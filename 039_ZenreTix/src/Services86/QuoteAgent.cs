@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using ZenreTix.CRM.Services;
-using ZenreTix.Messaging.Payloads;
 using ZenreTix.Services86.Converters;
 
 namespace ZenreTix.Services86

@@ -1,6 +1,5 @@
 using System;
 using ZenreTix.CRM.Services;
-using ZenreTix.Messaging.Payloads;
 using ZenreTix.Services86.Converters;
 
 namespace ZenreTix.Services86

@@ -1,8 +1,6 @@
 using System.Web;
-using ZenreTix.EntityConversions;
 using ZenreTix.Services87.Converters;
 using ZenreTix.CRM.Services;
-using ZenreTix.Query;
 
 namespace ZenreTix.Services87
 {

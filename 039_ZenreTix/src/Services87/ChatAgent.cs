@@ -1,5 +1,4 @@
 using System.Web;
-using ZenreTix.EntityConversions;
 using ZenreTix.Services87.Converters;
 using ZenreTix.CRM.Services;
 

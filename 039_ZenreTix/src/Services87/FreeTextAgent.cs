@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using ZenreTix.CRM.Entities;
-using ZenreTix.Services.Versioned;
 using ZenreTix.Services87;
 using ZenreTix.Services87.Converters;
 using Send87 = ZenreTix.Services87.Converters.Send87;

@@ -1,6 +1,5 @@
 using System;
 using ZenreTix.CRM.Entities;
-using ZenreTix.Services.Versioned;
 using ZenreTix.Services87;
 using ZenreTix.Services87.Converters;
 using Send87 = ZenreTix.Services87.Converters.Send87;

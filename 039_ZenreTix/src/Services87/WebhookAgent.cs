@@ -1,6 +1,5 @@
 using ZenreTix.CRM.Services;
 using ZenreTix.Messaging.Services;
-using ZenreTix.CRM.Messaging.Contracts;
 
 using ZenreTix.Services87.Converters;
 

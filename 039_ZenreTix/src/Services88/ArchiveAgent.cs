@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using ZenreTix.DCF.Services;
 using ZenreTix.Exceptions;
-using ZenreTix.Services88.Contracts;
 using ZenreTix.Services88.Converters;
 
 namespace ZenreTix.Services88

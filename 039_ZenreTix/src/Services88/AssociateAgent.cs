@@ -4,7 +4,6 @@ using System;
 using ZenreTix.DCF.Services;
 using ZenreTix.Exceptions;
 using ZenreTix.Services88.Converters;
-using ZenreTix.Services88.Contracts;
 
 #endregion
 

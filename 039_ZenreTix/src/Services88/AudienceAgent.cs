@@ -1,7 +1,6 @@
 using System;
 using ZenreTix.DCF.Services;
 using ZenreTix.Exceptions;
-using ZenreTix.Services88.Contracts;
 using System.Drawing;
 
 namespace ZenreTix.Services88

@@ -2,7 +2,6 @@
 
 using System.Drawing;
 using System.IO;
-using ZenreTix.Services88.Contracts;
 using ZenreTix.Services88.Converters;
 
 #endregion

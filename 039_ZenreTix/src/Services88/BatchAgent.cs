@@ -1,7 +1,5 @@
 using ZenreTix.DCF.Services;
-using ZenreTix.Services88.Contracts;
 using ZenreTix.Services88.Converters;
-using ZenreTix.Services88.Interfaces;
 
 namespace ZenreTix.Services88
 {

@@ -1,6 +1,5 @@
 using ZenreTix.DCF.Services;
 using ZenreTix.Exceptions;
-using ZenreTix.Services88.Contracts;
 using ZenreTix.Services88.Converters;
 
 

@@ -1,6 +1,5 @@
 using System;
 using ZenreTix.Contracts;
-using ZenreTix.CommonTypes;
 using ZenreTix.Services88.Converters;
 using System.IO;
 

@@ -2,7 +2,6 @@ using System;
 using ZenreTix;
 using ZenreTix.CRM;
 using ZenreTix.Services88.Converters;
-using ZenreTix.Services88.Exceptions;
 using System.Diagnostics.CodeAnalysis;
 
 namespace ZenreTix.Services88 

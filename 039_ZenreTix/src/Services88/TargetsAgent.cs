@@ -1,7 +1,6 @@
 using ZenreTix;
 using ZenreTix.CRM;
 using ZenreTix.Services88.Converters;
-using ZenreTix.Services88.Exceptions;
 using System.Diagnostics.CodeAnalysis;
 
 namespace ZenreTix.Services88 

@@ -2,7 +2,6 @@ using System;
 using ZenreTix.Globalization;
 using System.IO;
 using System.Linq;
-using ZenreTix.ServicesComponents;
 using System.Xml.Serialization;
 using ZenreTix.Services;
 

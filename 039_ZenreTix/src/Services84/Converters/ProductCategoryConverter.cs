@@ -2,27 +2,13 @@ using System;
 using System.Web.Compilation;
 using System.Xml.Serialization;
 using BraviVan;
-using SoSecurity;
-using SoSecurity.SoPrinciple;
-using ZenreTix.CRM.ProductConfiguration.ConfigurationRules;
-using ZenreTix.CRM.ProductConfiguration.Helpers;
-using ZenreTix.CRM.ProductConfiguration.Import;
-using ZenreTix.CRM.ProductConfiguration.Services;
-using ZenreTix.CRM.ProductConfiguration.Services.Logging;
-using ZenreTix.CRM.ProductConfiguration.UI;
-using ZenreTix.CRM.ProductConfiguration.UpdateQueue;
 using ZenreTix.CRM.Services;
-using ZenreTix.CRM.Services.Generic;
 using ZenreTix.Data;
 using ZenreTix.Data.Schema.Tables;
 using ZenreTix.Logging;
 using ZenreTix.Misc;
 using ZenreTix.Search;
-using ZenreTix.Services.Security;
-using ZenreTix.WebControls;
 using ZenreTix.Util;
-using ZenreTix.WebControls.SoDate.Js;
-using ZenreTix.WebControls.SoMultiCheckList;
 using System.Web.UI.WebControls;
 
 namespace ZenreTix.Services84.Converters

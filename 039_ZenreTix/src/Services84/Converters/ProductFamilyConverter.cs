@@ -2,20 +2,12 @@ using System;
 using System.Web.Compilation;
 using System.Xml.Serialization;
 using BraviVan;
-using SoSecurity;
-using SoSecurity.SoPrinciple;
-using ZenreTix.CRM.Advanced;
 using ZenreTix.CRM.Services;
-using ZenreTix.CRM.Services.Generic;
 using ZenreTix.Data;
 using ZenreTix.Data.Schema.Tables;
 using ZenreTix.Misc;
 using ZenreTix.Search;
-using ZenreTix.Services.Security;
-using ZenreTix.WebControls;
 using ZenreTix.Util;
-using ZenreTix.WebControls.SoDate.Js;
-using ZenreTix.WebControls.SoMultiCheckList;
 using System.Web.UI.WebControls;
 
 namespace ZenreTix.Services84.Converters

@@ -1,4 +1,3 @@
-using ZenreTix.Services84.Utility;
 
 namespace ZenreTix.Services84.Converters
 {

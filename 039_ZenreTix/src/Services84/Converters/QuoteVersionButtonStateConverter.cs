@@ -1,5 +1,4 @@
 using System;
-using ZenreTix.Services84.Utility;
 
 namespace ZenreTix.Services84.Converters
 {

@@ -1,4 +1,4 @@
-using ZenreTix.Services85.Service;
+using ZenreTix.Services85;
 using ZenreTix.CRM.Services.Util;
 using ZenreTix.Services85;
 

@@ -2,7 +2,6 @@ using System;
 
 namespace ZenreTix.Services85.Converters
 {
-	using ZenreTix.Services85.External;
 
 	/// <summary>
 	/// Maps module licence records between the internal service model and the Services85 contract,

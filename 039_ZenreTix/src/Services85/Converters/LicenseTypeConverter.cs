@@ -1,4 +1,4 @@
-using ZenreTix.Services85.Service;
+using ZenreTix.Services85;
 using ZenreTix.License;
 using ZenreTix.Services85;
 

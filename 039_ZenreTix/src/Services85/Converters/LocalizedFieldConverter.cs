@@ -1,6 +1,5 @@
 namespace ZenreTix.Services85.Converters
 {
-	using ZenreTix.Services85.External;
 
 	/// <summary>
 	/// Copies field label records one to one between the two models. No value is changed along the

@@ -2,7 +2,6 @@ using System;
 
 namespace ZenreTix.Services85.Converters
 {
-	using ZenreTix.Services85.External;
 
 	/// <summary>
 	/// Unlike most converters here, credentials take no CustomConverters hook. Only the four listed

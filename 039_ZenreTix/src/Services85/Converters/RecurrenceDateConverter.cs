@@ -2,7 +2,6 @@ using System;
 
 namespace ZenreTix.Services85.Converters
 {
-	using ZenreTix.Services85.External;
 
 	/// <summary>
 	/// Converts single occurrence dates of a recurrence. No CustomConverters hook is called for

@@ -1,6 +1,5 @@
 namespace ZenreTix.Services85.Converters
 {
-	using ZenreTix.Services85.External;
 
 	/// <summary>
 	/// Maps the daily recurrence settings. Cycle is copied unchanged, and Pattern goes through its

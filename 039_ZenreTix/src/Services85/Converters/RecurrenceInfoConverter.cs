@@ -2,7 +2,6 @@ using System;
 
 namespace ZenreTix.Services85.Converters
 {
-	using ZenreTix.Services85.External;
 
 	/// <summary>
 	/// Maps a whole recurrence definition. Each nested pattern goes through its own converter, and

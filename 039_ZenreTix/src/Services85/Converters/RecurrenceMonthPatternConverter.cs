@@ -1,6 +1,5 @@
 namespace ZenreTix.Services85.Converters
 {
-	using ZenreTix.Services85.External;
 
 	/// <summary>
 	/// Maps the monthly recurrence settings. Day, Weekday and WeekOfMonth are all copied; which of

@@ -1,6 +1,5 @@
 namespace ZenreTix.Services85.Converters
 {
-	using ZenreTix.Services85.External;
 
 	/// <summary>
 	/// Maps the weekly recurrence settings. Weekdays goes through WeekdayConverter as a whole, so a

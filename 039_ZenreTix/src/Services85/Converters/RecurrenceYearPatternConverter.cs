@@ -1,6 +1,5 @@
 namespace ZenreTix.Services85.Converters
 {
-	using ZenreTix.Services85.External;
 
 	/// <summary>
 	/// Maps the yearly recurrence settings. The fields are the same as the monthly pattern, but

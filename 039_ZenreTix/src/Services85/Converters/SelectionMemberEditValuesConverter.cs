@@ -1,6 +1,5 @@
 namespace ZenreTix.Services85.Converters
 {
-	using ZenreTix.Services85.External;
 
 	/// <summary>
 	/// Maps bulk-edit values. Each value has a matching Change flag, and the flag decides whether

@@ -1,4 +1,3 @@
-using ZenreTix.Services86.VersionedCommon;
 using System;
 using SOTypes = ZenreTix.CRM.Services;
 

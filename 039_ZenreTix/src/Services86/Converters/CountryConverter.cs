@@ -1,4 +1,3 @@
-using ZenreTix.Services86.VersionedCommon;
 using SOTypes = ZenreTix.CRM.Services;
 
 namespace ZenreTix.Services86.Converters

@@ -11,8 +11,6 @@ using ZenreTix.Globalization;
 using ZenreTix.Net;
 using ZenreTix.Security;
 using ZenreTix.Util;
-using ZenreTix.Net.TCP;
-using ZenreTix.Net.Http;
 using ZenreTix.Logging;
 using ZenreTix.Threading;
 using ZenreTix.Text;
@@ -20,8 +18,6 @@ using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using ZenreTix.CRM.Messaging;
 using ZenreTix.Messaging;
-using ZenreTix.Messaging.BusinessEntities;
-using ZenreTix.Messaging.BusinessEntities.BusinessConverter;
 using ZenreTix.CRM.Services;
 using ZenreTix.Services;
 

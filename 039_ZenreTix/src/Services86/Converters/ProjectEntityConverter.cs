@@ -12,8 +12,6 @@ using ZenreTix.Globalization;
 using ZenreTix.Net;
 using ZenreTix.Security;
 using ZenreTix.Util;
-using ZenreTix.Net.TCP;
-using ZenreTix.Net.Http;
 using ZenreTix.Logging;
 using ZenreTix.Threading;
 using ZenreTix.Text;
@@ -21,8 +19,6 @@ using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using ZenreTix.CRM.Messaging;
 using ZenreTix.Messaging;
-using ZenreTix.Messaging.BusinessEntities;
-using ZenreTix.Messaging.BusinessEntities.BusinessConverter;
 using ZenreTix.CRM.Services;
 using ZenreTix.Services;
 

@@ -1,5 +1,4 @@
 using ZenreTix.Services86;
-using ZenreTix.Services86.Collections;
 using ZenreTix.CRM.Services;
 
 namespace ZenreTix.Services86.Converters

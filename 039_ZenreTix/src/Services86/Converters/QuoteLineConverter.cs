@@ -1,6 +1,5 @@
 using System;
 using ZenreTix.Services86;
-using ZenreTix.Services86.Collections;
 using ZenreTix.CRM.Services;
 
 namespace ZenreTix.Services86.Converters

@@ -1,6 +1,4 @@
 using ZenreTix;
-using ZenreTix.Generated.Documentation;
-using ZenreTix.Services86.Documentation;
 using ZenreTix.Services86;
 using ZenreTix.Services86.Converters;
 using CRMService =  ZenreTix.CRM.Services;

@@ -1,8 +1,6 @@
 using System;
 
 using ZenreTix;
-using ZenreTix.Generated.Documentation;
-using ZenreTix.Services86.Documentation;
 using ZenreTix.Services86;
 using ZenreTix.Services86.Converters;
 using CRMService =  ZenreTix.CRM.Services;

@@ -1,4 +1,3 @@
-using Services.Versioned.Implementation;
 using System;
 using System.Linq;
 using ZenreTix.Services87;

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Web;
 using System.Web.Configuration;
 using ZenreTix.CRM.Services;
-using ZenreTix.Services.Versioned.Contract;
 
 namespace ZenreTix.Services88.Converters
 {

@@ -3,9 +3,7 @@ namespace ZenreTix.Services88.Converters
 {
     using System;
 
-    using ZenreTix.ChangeTracking;
     using ZenreTix.CRM.Services;
-    using ZenreTix.Services.Utils;
     using ZenreTix;
 
     /// <summary>

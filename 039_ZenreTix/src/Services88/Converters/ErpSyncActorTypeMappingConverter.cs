@@ -1,4 +1,3 @@
-using ZenreTix.Services88.Properties;
 
 namespace ZenreTix.Services88.Converters
 {

@@ -1,6 +1,5 @@
 using System;
 
-using ZenreTix.Services88.Properties;
 
 namespace ZenreTix.Services88.Converters
 {

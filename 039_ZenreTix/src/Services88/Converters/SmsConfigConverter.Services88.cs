@@ -1,9 +1,7 @@
 #nullable enable
 namespace ZenreTix.Services88.Converters
 {
-    using ZenreTix.ChangeTracking;
     using ZenreTix.CRM.Services;
-    using ZenreTix.Services.Utils;
     using ZenreTix;
 
     /// <summary>
