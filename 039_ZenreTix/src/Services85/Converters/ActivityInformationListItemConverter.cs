@@ -8,14 +8,14 @@ namespace ZenreTix.Services85.Converters
     /// </summary>
     public static class ActivityInformationListItemConverter
     {
-        public static ZenreTix.Services85.Converters.ActivityInformationListItem ToServices85(this ZenreTix.CRM.Services.ActivityInformationListItem source)
+        public static ZenreTix.Services85.ActivityInformationListItem ToServices85(this ZenreTix.CRM.Services.ActivityInformationListItem source)
         {
             if (source == null)
             {
                 return null;
             }
 
-            var dest = new ZenreTix.Services85.Converters.ActivityInformationListItem
+            var dest = new ZenreTix.Services85.ActivityInformationListItem
             {
                 Date = DateTime.SpecifyKind(source.Date, DateTimeKind.Unspecified),
                 ActivityInformation = source.ActivityInformation.ToServices85(),
@@ -26,7 +26,7 @@ namespace ZenreTix.Services85.Converters
             return dest;
         }
 
-        public static ZenreTix.CRM.Services.ActivityInformationListItem FromServices85(this ZenreTix.Services85.Converters.ActivityInformationListItem source)
+        public static ZenreTix.CRM.Services.ActivityInformationListItem FromServices85(this ZenreTix.Services85.ActivityInformationListItem source)
         {
             if (source == null)
             {
@@ -47,14 +47,14 @@ namespace ZenreTix.Services85.Converters
         /// <summary>
         /// Length, order and null elements are preserved, and a null array returns null.
         /// </summary>
-        public static ZenreTix.Services85.Converters.ActivityInformationListItem[] ToServices85(this ZenreTix.CRM.Services.ActivityInformationListItem[] source)
+        public static ZenreTix.Services85.ActivityInformationListItem[] ToServices85(this ZenreTix.CRM.Services.ActivityInformationListItem[] source)
         {
             if (source == null)
             {
                 return null;
             }
 
-            var dest = new ZenreTix.Services85.Converters.ActivityInformationListItem[source.Length];
+            var dest = new ZenreTix.Services85.ActivityInformationListItem[source.Length];
 
             for (var i = 0; i < source.Length; i++)
             {
@@ -64,7 +64,7 @@ namespace ZenreTix.Services85.Converters
             return dest;
         }
 
-        public static ZenreTix.CRM.Services.ActivityInformationListItem[] FromServices85(this ZenreTix.Services85.Converters.ActivityInformationListItem[] source)
+        public static ZenreTix.CRM.Services.ActivityInformationListItem[] FromServices85(this ZenreTix.Services85.ActivityInformationListItem[] source)
         {
             if (source == null)
             {

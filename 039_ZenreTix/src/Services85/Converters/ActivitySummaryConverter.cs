@@ -6,14 +6,14 @@ namespace ZenreTix.Services85.Converters
     /// </summary>
     public static class ActivitySummaryConverter
     {
-        public static ZenreTix.Services85.Converters.ActivitySummary ToServices85(this ZenreTix.CRM.Services.ActivitySummary source)
+        public static ZenreTix.Services85.ActivitySummary ToServices85(this ZenreTix.CRM.Services.ActivitySummary source)
         {
             if (source == null)
             {
                 return null;
             }
 
-            var dest = new ZenreTix.Services85.Converters.ActivitySummary
+            var dest = new ZenreTix.Services85.ActivitySummary
             {
                 NumBusyActivities = source.NumBusyActivities,
                 NumFreeActivities = source.NumFreeActivities,
@@ -26,7 +26,7 @@ namespace ZenreTix.Services85.Converters
             return dest;
         }
 
-        public static ZenreTix.CRM.Services.ActivitySummary FromServices85(this ZenreTix.Services85.Converters.ActivitySummary source)
+        public static ZenreTix.CRM.Services.ActivitySummary FromServices85(this ZenreTix.Services85.ActivitySummary source)
         {
             if (source == null)
             {
@@ -49,14 +49,14 @@ namespace ZenreTix.Services85.Converters
         /// Null in gives null out. Otherwise the output has the same length, with null entries
         /// kept.
         /// </summary>
-        public static ZenreTix.Services85.Converters.ActivitySummary[] ToServices85(this ZenreTix.CRM.Services.ActivitySummary[] source)
+        public static ZenreTix.Services85.ActivitySummary[] ToServices85(this ZenreTix.CRM.Services.ActivitySummary[] source)
         {
             if (source == null)
             {
                 return null;
             }
 
-            var dest = new ZenreTix.Services85.Converters.ActivitySummary[source.Length];
+            var dest = new ZenreTix.Services85.ActivitySummary[source.Length];
 
             for (var i = 0; i < source.Length; i++)
             {
@@ -66,7 +66,7 @@ namespace ZenreTix.Services85.Converters
             return dest;
         }
 
-        public static ZenreTix.CRM.Services.ActivitySummary[] FromServices85(this ZenreTix.Services85.Converters.ActivitySummary[] source)
+        public static ZenreTix.CRM.Services.ActivitySummary[] FromServices85(this ZenreTix.Services85.ActivitySummary[] source)
         {
             if (source == null)
             {

@@ -6,14 +6,14 @@ namespace ZenreTix.Services85.Converters
     /// </summary>
     public static class AddressSyncDataConverter
     {
-        public static ZenreTix.Services85.Converters.AddressSyncData ToServices85(this ZenreTix.CRM.Services.AddressSyncData source)
+        public static ZenreTix.Services85.AddressSyncData ToServices85(this ZenreTix.CRM.Services.AddressSyncData source)
         {
             if (source == null)
             {
                 return null;
             }
 
-            var dest = new ZenreTix.Services85.Converters.AddressSyncData
+            var dest = new ZenreTix.Services85.AddressSyncData
             {
                 AddressId = source.AddressId,
                 AddressType = source.AddressType.ToServices85(),
@@ -35,7 +35,7 @@ namespace ZenreTix.Services85.Converters
             return dest;
         }
 
-        public static ZenreTix.CRM.Services.AddressSyncData FromServices85(this ZenreTix.Services85.Converters.AddressSyncData source)
+        public static ZenreTix.CRM.Services.AddressSyncData FromServices85(this ZenreTix.Services85.AddressSyncData source)
         {
             if (source == null)
             {
@@ -67,14 +67,14 @@ namespace ZenreTix.Services85.Converters
         /// Null maps to null. Otherwise each element is converted at its own index, null entries
         /// included.
         /// </summary>
-        public static ZenreTix.Services85.Converters.AddressSyncData[] ToServices85(this ZenreTix.CRM.Services.AddressSyncData[] source)
+        public static ZenreTix.Services85.AddressSyncData[] ToServices85(this ZenreTix.CRM.Services.AddressSyncData[] source)
         {
             if (source == null)
             {
                 return null;
             }
 
-            var dest = new ZenreTix.Services85.Converters.AddressSyncData[source.Length];
+            var dest = new ZenreTix.Services85.AddressSyncData[source.Length];
 
             for (var i = 0; i < source.Length; i++)
             {
@@ -87,7 +87,7 @@ namespace ZenreTix.Services85.Converters
         /// <summary>
         /// The reverse array conversion follows the same null and length rules.
         /// </summary>
-        public static ZenreTix.CRM.Services.AddressSyncData[] FromServices85(this ZenreTix.Services85.Converters.AddressSyncData[] source)
+        public static ZenreTix.CRM.Services.AddressSyncData[] FromServices85(this ZenreTix.Services85.AddressSyncData[] source)
         {
             if (source == null)
             {

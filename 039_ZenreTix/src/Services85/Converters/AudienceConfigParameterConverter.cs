@@ -8,14 +8,14 @@ namespace ZenreTix.Services85.Converters
     /// </summary>
     public static class AudienceConfigParameterConverter
     {
-        public static ZenreTix.Services85.Converters.AudienceConfigParameter ToServices85(this ZenreTix.CRM.Services.AudienceConfigParameter source)
+        public static ZenreTix.Services85.AudienceConfigParameter ToServices85(this ZenreTix.CRM.Services.AudienceConfigParameter source)
         {
             if (source == null)
             {
                 return null;
             }
 
-            var dest = new ZenreTix.Services85.Converters.AudienceConfigParameter
+            var dest = new ZenreTix.Services85.AudienceConfigParameter
             {
                 AudienceLayoutId = source.AudienceLayoutId,
                 Name = source.Name,
@@ -33,7 +33,7 @@ namespace ZenreTix.Services85.Converters
             return dest;
         }
 
-        public static ZenreTix.CRM.Services.AudienceConfigParameter FromServices85(this ZenreTix.Services85.Converters.AudienceConfigParameter source)
+        public static ZenreTix.CRM.Services.AudienceConfigParameter FromServices85(this ZenreTix.Services85.AudienceConfigParameter source)
         {
             if (source == null)
             {
@@ -60,14 +60,14 @@ namespace ZenreTix.Services85.Converters
         /// A null array maps to null and an empty array to an empty array. Each null element stays
         /// null at the same index, so length and order always match.
         /// </summary>
-        public static ZenreTix.Services85.Converters.AudienceConfigParameter[] ToServices85(this ZenreTix.CRM.Services.AudienceConfigParameter[] source)
+        public static ZenreTix.Services85.AudienceConfigParameter[] ToServices85(this ZenreTix.CRM.Services.AudienceConfigParameter[] source)
         {
             if (source == null)
             {
                 return null;
             }
 
-            var dest = new ZenreTix.Services85.Converters.AudienceConfigParameter[source.Length];
+            var dest = new ZenreTix.Services85.AudienceConfigParameter[source.Length];
 
             for (var i = 0; i < source.Length; i++)
             {
@@ -77,7 +77,7 @@ namespace ZenreTix.Services85.Converters
             return dest;
         }
 
-        public static ZenreTix.CRM.Services.AudienceConfigParameter[] FromServices85(this ZenreTix.Services85.Converters.AudienceConfigParameter[] source)
+        public static ZenreTix.CRM.Services.AudienceConfigParameter[] FromServices85(this ZenreTix.Services85.AudienceConfigParameter[] source)
         {
             if (source == null)
             {

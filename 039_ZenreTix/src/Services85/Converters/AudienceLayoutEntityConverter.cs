@@ -8,14 +8,14 @@ namespace ZenreTix.Services85.Converters
     /// </summary>
     public static class AudienceLayoutEntityConverter
     {
-        public static ZenreTix.Services85.Converters.AudienceLayoutEntity ToServices85(this ZenreTix.CRM.Services.AudienceLayoutEntity source)
+        public static ZenreTix.Services85.AudienceLayoutEntity ToServices85(this ZenreTix.CRM.Services.AudienceLayoutEntity source)
         {
             if (source == null)
             {
                 return null;
             }
 
-            var dest = new ZenreTix.Services85.Converters.AudienceLayoutEntity
+            var dest = new ZenreTix.Services85.AudienceLayoutEntity
             {
                 AudienceLayoutId = source.AudienceLayoutId,
                 InstanceLayout = source.InstanceLayout,
@@ -32,7 +32,7 @@ namespace ZenreTix.Services85.Converters
             return dest;
         }
 
-        public static ZenreTix.CRM.Services.AudienceLayoutEntity FromServices85(this ZenreTix.Services85.Converters.AudienceLayoutEntity source)
+        public static ZenreTix.CRM.Services.AudienceLayoutEntity FromServices85(this ZenreTix.Services85.AudienceLayoutEntity source)
         {
             if (source == null)
             {
@@ -59,14 +59,14 @@ namespace ZenreTix.Services85.Converters
         /// Null in gives null out, and the output array always has the same length and element
         /// order as the input.
         /// </summary>
-        public static ZenreTix.Services85.Converters.AudienceLayoutEntity[] ToServices85(this ZenreTix.CRM.Services.AudienceLayoutEntity[] source)
+        public static ZenreTix.Services85.AudienceLayoutEntity[] ToServices85(this ZenreTix.CRM.Services.AudienceLayoutEntity[] source)
         {
             if (source == null)
             {
                 return null;
             }
 
-            var dest = new ZenreTix.Services85.Converters.AudienceLayoutEntity[source.Length];
+            var dest = new ZenreTix.Services85.AudienceLayoutEntity[source.Length];
 
             for (var i = 0; i < source.Length; i++)
             {
@@ -76,7 +76,7 @@ namespace ZenreTix.Services85.Converters
             return dest;
         }
 
-        public static ZenreTix.CRM.Services.AudienceLayoutEntity[] FromServices85(this ZenreTix.Services85.Converters.AudienceLayoutEntity[] source)
+        public static ZenreTix.CRM.Services.AudienceLayoutEntity[] FromServices85(this ZenreTix.Services85.AudienceLayoutEntity[] source)
         {
             if (source == null)
             {

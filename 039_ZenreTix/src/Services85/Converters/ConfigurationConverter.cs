@@ -6,14 +6,14 @@ namespace ZenreTix.Services85.Converters
     /// </summary>
     public static class ConfigurationConverter
     {
-        public static ZenreTix.Services85.Converters.Configuration ToServices85(this ZenreTix.CRM.Services.Configuration source)
+        public static ZenreTix.Services85.Configuration ToServices85(this ZenreTix.CRM.Services.Configuration source)
         {
             if (source == null)
             {
                 return null;
             }
 
-            var dest = new ZenreTix.Services85.Converters.Configuration
+            var dest = new ZenreTix.Services85.Configuration
             {
             };
 
@@ -24,7 +24,7 @@ namespace ZenreTix.Services85.Converters
             return dest;
         }
 
-        public static ZenreTix.CRM.Services.Configuration FromServices85(this ZenreTix.Services85.Converters.Configuration source)
+        public static ZenreTix.CRM.Services.Configuration FromServices85(this ZenreTix.Services85.Configuration source)
         {
             if (source == null)
             {
@@ -44,14 +44,14 @@ namespace ZenreTix.Services85.Converters
         /// Returns null for null input, and otherwise an array of equal length whose null elements
         /// stay null.
         /// </summary>
-        public static ZenreTix.Services85.Converters.Configuration[] ToServices85(this ZenreTix.CRM.Services.Configuration[] source)
+        public static ZenreTix.Services85.Configuration[] ToServices85(this ZenreTix.CRM.Services.Configuration[] source)
         {
             if (source == null)
             {
                 return null;
             }
 
-            var dest = new ZenreTix.Services85.Converters.Configuration[source.Length];
+            var dest = new ZenreTix.Services85.Configuration[source.Length];
 
             for (var i = 0; i < source.Length; i++)
             {
@@ -61,7 +61,7 @@ namespace ZenreTix.Services85.Converters
             return dest;
         }
 
-        public static ZenreTix.CRM.Services.Configuration[] FromServices85(this ZenreTix.Services85.Converters.Configuration[] source)
+        public static ZenreTix.CRM.Services.Configuration[] FromServices85(this ZenreTix.Services85.Configuration[] source)
         {
             if (source == null)
             {

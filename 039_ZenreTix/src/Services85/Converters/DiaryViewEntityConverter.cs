@@ -6,14 +6,14 @@ namespace ZenreTix.Services85.Converters
     /// </summary>
     public static class DiaryViewEntityConverter
     {
-        public static ZenreTix.Services85.Converters.DiaryViewEntity ToServices85(this ZenreTix.CRM.Services.DiaryViewEntity source)
+        public static ZenreTix.Services85.DiaryViewEntity ToServices85(this ZenreTix.CRM.Services.DiaryViewEntity source)
         {
             if (source == null)
             {
                 return null;
             }
 
-            var dest = new ZenreTix.Services85.Converters.DiaryViewEntity
+            var dest = new ZenreTix.Services85.DiaryViewEntity
             {
                 DiaryViewId = source.DiaryViewId,
                 Name = source.Name,
@@ -31,7 +31,7 @@ namespace ZenreTix.Services85.Converters
             return dest;
         }
 
-        public static ZenreTix.CRM.Services.DiaryViewEntity FromServices85(this ZenreTix.Services85.Converters.DiaryViewEntity source)
+        public static ZenreTix.CRM.Services.DiaryViewEntity FromServices85(this ZenreTix.Services85.DiaryViewEntity source)
         {
             if (source == null)
             {
@@ -59,14 +59,14 @@ namespace ZenreTix.Services85.Converters
         /// Element-wise conversion that preserves length, order and null entries. A null array
         /// returns null.
         /// </summary>
-        public static ZenreTix.Services85.Converters.DiaryViewEntity[] ToServices85(this ZenreTix.CRM.Services.DiaryViewEntity[] source)
+        public static ZenreTix.Services85.DiaryViewEntity[] ToServices85(this ZenreTix.CRM.Services.DiaryViewEntity[] source)
         {
             if (source == null)
             {
                 return null;
             }
 
-            var dest = new ZenreTix.Services85.Converters.DiaryViewEntity[source.Length];
+            var dest = new ZenreTix.Services85.DiaryViewEntity[source.Length];
 
             for (var i = 0; i < source.Length; i++)
             {
@@ -76,7 +76,7 @@ namespace ZenreTix.Services85.Converters
             return dest;
         }
 
-        public static ZenreTix.CRM.Services.DiaryViewEntity[] FromServices85(this ZenreTix.Services85.Converters.DiaryViewEntity[] source)
+        public static ZenreTix.CRM.Services.DiaryViewEntity[] FromServices85(this ZenreTix.Services85.DiaryViewEntity[] source)
         {
             if (source == null)
             {

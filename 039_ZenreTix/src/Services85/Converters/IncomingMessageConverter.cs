@@ -6,14 +6,14 @@ namespace ZenreTix.Services85.Converters
     /// </summary>
     public static class IncomingMessageConverter
     {
-        public static ZenreTix.Services85.Converters.IncomingMessage ToServices85(this ZenreTix.CRM.Services.IncomingMessage source)
+        public static ZenreTix.Services85.IncomingMessage ToServices85(this ZenreTix.CRM.Services.IncomingMessage source)
         {
             if (source == null)
             {
                 return null;
             }
 
-            var dest = new ZenreTix.Services85.Converters.IncomingMessage
+            var dest = new ZenreTix.Services85.IncomingMessage
             {
                 To = source.To,
                 From = source.From,
@@ -29,7 +29,7 @@ namespace ZenreTix.Services85.Converters
             return dest;
         }
 
-        public static ZenreTix.CRM.Services.IncomingMessage FromServices85(this ZenreTix.Services85.Converters.IncomingMessage source)
+        public static ZenreTix.CRM.Services.IncomingMessage FromServices85(this ZenreTix.Services85.IncomingMessage source)
         {
             if (source == null)
             {
@@ -56,14 +56,14 @@ namespace ZenreTix.Services85.Converters
         /// A null array returns null. An empty array gives an empty array, and null elements stay
         /// null at their positions.
         /// </summary>
-        public static ZenreTix.Services85.Converters.IncomingMessage[] ToServices85(this ZenreTix.CRM.Services.IncomingMessage[] source)
+        public static ZenreTix.Services85.IncomingMessage[] ToServices85(this ZenreTix.CRM.Services.IncomingMessage[] source)
         {
             if (source == null)
             {
                 return null;
             }
 
-            var dest = new ZenreTix.Services85.Converters.IncomingMessage[source.Length];
+            var dest = new ZenreTix.Services85.IncomingMessage[source.Length];
 
             for (var i = 0; i < source.Length; i++)
             {
@@ -73,7 +73,7 @@ namespace ZenreTix.Services85.Converters
             return dest;
         }
 
-        public static ZenreTix.CRM.Services.IncomingMessage[] FromServices85(this ZenreTix.Services85.Converters.IncomingMessage[] source)
+        public static ZenreTix.CRM.Services.IncomingMessage[] FromServices85(this ZenreTix.Services85.IncomingMessage[] source)
         {
             if (source == null)
             {

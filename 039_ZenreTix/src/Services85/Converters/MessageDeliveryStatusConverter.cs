@@ -6,14 +6,14 @@ namespace ZenreTix.Services85.Converters
     /// </summary>
     public static class MessageDeliveryStatusConverter
     {
-        public static ZenreTix.Services85.Converters.MessageDeliveryStatus ToServices85(this ZenreTix.CRM.Services.MessageDeliveryStatus source)
+        public static ZenreTix.Services85.MessageDeliveryStatus ToServices85(this ZenreTix.CRM.Services.MessageDeliveryStatus source)
         {
             if (source == null)
             {
                 return null;
             }
 
-            var dest = new ZenreTix.Services85.Converters.MessageDeliveryStatus
+            var dest = new ZenreTix.Services85.MessageDeliveryStatus
             {
                 Status = source.Status,
                 StatusDescription = source.StatusDescription,
@@ -27,7 +27,7 @@ namespace ZenreTix.Services85.Converters
             return dest;
         }
 
-        public static ZenreTix.CRM.Services.MessageDeliveryStatus FromServices85(this ZenreTix.Services85.Converters.MessageDeliveryStatus source)
+        public static ZenreTix.CRM.Services.MessageDeliveryStatus FromServices85(this ZenreTix.Services85.MessageDeliveryStatus source)
         {
             if (source == null)
             {
@@ -50,14 +50,14 @@ namespace ZenreTix.Services85.Converters
         /// The output keeps the input's length and order. A null array yields null and a null
         /// element yields null.
         /// </summary>
-        public static ZenreTix.Services85.Converters.MessageDeliveryStatus[] ToServices85(this ZenreTix.CRM.Services.MessageDeliveryStatus[] source)
+        public static ZenreTix.Services85.MessageDeliveryStatus[] ToServices85(this ZenreTix.CRM.Services.MessageDeliveryStatus[] source)
         {
             if (source == null)
             {
                 return null;
             }
 
-            var dest = new ZenreTix.Services85.Converters.MessageDeliveryStatus[source.Length];
+            var dest = new ZenreTix.Services85.MessageDeliveryStatus[source.Length];
 
             for (var i = 0; i < source.Length; i++)
             {
@@ -70,7 +70,7 @@ namespace ZenreTix.Services85.Converters
         /// <summary>
         /// The reverse array conversion follows the same null and length rules.
         /// </summary>
-        public static ZenreTix.CRM.Services.MessageDeliveryStatus[] FromServices85(this ZenreTix.Services85.Converters.MessageDeliveryStatus[] source)
+        public static ZenreTix.CRM.Services.MessageDeliveryStatus[] FromServices85(this ZenreTix.Services85.MessageDeliveryStatus[] source)
         {
             if (source == null)
             {

@@ -8,14 +8,14 @@ namespace ZenreTix.Services85.Converters
     /// </summary>
     public static class NavigatorCompanyConverter
     {
-        public static ZenreTix.Services85.Converters.NavigatorCompany ToServices85(this ZenreTix.CRM.Services.NavigatorCompany source)
+        public static ZenreTix.Services85.NavigatorCompany ToServices85(this ZenreTix.CRM.Services.NavigatorCompany source)
         {
             if (source == null)
             {
                 return null;
             }
 
-            var dest = new ZenreTix.Services85.Converters.NavigatorCompany
+            var dest = new ZenreTix.Services85.NavigatorCompany
             {
                 Id = source.Id,
                 Value = source.Value,
@@ -28,7 +28,7 @@ namespace ZenreTix.Services85.Converters
             return dest;
         }
 
-        public static ZenreTix.CRM.Services.NavigatorCompany FromServices85(this ZenreTix.Services85.Converters.NavigatorCompany source)
+        public static ZenreTix.CRM.Services.NavigatorCompany FromServices85(this ZenreTix.Services85.NavigatorCompany source)
         {
             if (source == null)
             {
@@ -51,14 +51,14 @@ namespace ZenreTix.Services85.Converters
         /// Returns null for a null array, and otherwise an array of equal length whose null entries
         /// stay null.
         /// </summary>
-        public static ZenreTix.Services85.Converters.NavigatorCompany[] ToServices85(this ZenreTix.CRM.Services.NavigatorCompany[] source)
+        public static ZenreTix.Services85.NavigatorCompany[] ToServices85(this ZenreTix.CRM.Services.NavigatorCompany[] source)
         {
             if (source == null)
             {
                 return null;
             }
 
-            var dest = new ZenreTix.Services85.Converters.NavigatorCompany[source.Length];
+            var dest = new ZenreTix.Services85.NavigatorCompany[source.Length];
 
             for (var i = 0; i < source.Length; i++)
             {
@@ -71,7 +71,7 @@ namespace ZenreTix.Services85.Converters
         /// <summary>
         /// The reverse array conversion uses the same null and length rules.
         /// </summary>
-        public static ZenreTix.CRM.Services.NavigatorCompany[] FromServices85(this ZenreTix.Services85.Converters.NavigatorCompany[] source)
+        public static ZenreTix.CRM.Services.NavigatorCompany[] FromServices85(this ZenreTix.Services85.NavigatorCompany[] source)
         {
             if (source == null)
             {

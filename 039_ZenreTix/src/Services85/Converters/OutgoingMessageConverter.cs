@@ -6,14 +6,14 @@ namespace ZenreTix.Services85.Converters
     /// </summary>
     public static class OutgoingMessageConverter
     {
-        public static ZenreTix.Services85.Converters.OutgoingMessage ToServices85(this ZenreTix.CRM.Services.OutgoingMessage source)
+        public static ZenreTix.Services85.OutgoingMessage ToServices85(this ZenreTix.CRM.Services.OutgoingMessage source)
         {
             if (source == null)
             {
                 return null;
             }
 
-            var dest = new ZenreTix.Services85.Converters.OutgoingMessage
+            var dest = new ZenreTix.Services85.OutgoingMessage
             {
                 From = source.From,
                 To = source.To,
@@ -29,7 +29,7 @@ namespace ZenreTix.Services85.Converters
             return dest;
         }
 
-        public static ZenreTix.CRM.Services.OutgoingMessage FromServices85(this ZenreTix.Services85.Converters.OutgoingMessage source)
+        public static ZenreTix.CRM.Services.OutgoingMessage FromServices85(this ZenreTix.Services85.OutgoingMessage source)
         {
             if (source == null)
             {
@@ -56,14 +56,14 @@ namespace ZenreTix.Services85.Converters
         /// Null in gives null out. Each element is converted by the single-record overload, so null
         /// entries are preserved.
         /// </summary>
-        public static ZenreTix.Services85.Converters.OutgoingMessage[] ToServices85(this ZenreTix.CRM.Services.OutgoingMessage[] source)
+        public static ZenreTix.Services85.OutgoingMessage[] ToServices85(this ZenreTix.CRM.Services.OutgoingMessage[] source)
         {
             if (source == null)
             {
                 return null;
             }
 
-            var dest = new ZenreTix.Services85.Converters.OutgoingMessage[source.Length];
+            var dest = new ZenreTix.Services85.OutgoingMessage[source.Length];
 
             for (var i = 0; i < source.Length; i++)
             {
@@ -73,7 +73,7 @@ namespace ZenreTix.Services85.Converters
             return dest;
         }
 
-        public static ZenreTix.CRM.Services.OutgoingMessage[] FromServices85(this ZenreTix.Services85.Converters.OutgoingMessage[] source)
+        public static ZenreTix.CRM.Services.OutgoingMessage[] FromServices85(this ZenreTix.Services85.OutgoingMessage[] source)
         {
             if (source == null)
             {

@@ -6,14 +6,14 @@ namespace ZenreTix.Services85.Converters
     /// </summary>
     public static class PreviewsConverter
     {
-        public static ZenreTix.Services85.Converters.Previews ToServices85(this ZenreTix.CRM.Services.Previews source)
+        public static ZenreTix.Services85.Previews ToServices85(this ZenreTix.CRM.Services.Previews source)
         {
             if (source == null)
             {
                 return null;
             }
 
-            var dest = new ZenreTix.Services85.Converters.Previews
+            var dest = new ZenreTix.Services85.Previews
             {
             };
 
@@ -23,7 +23,7 @@ namespace ZenreTix.Services85.Converters
             return dest;
         }
 
-        public static ZenreTix.CRM.Services.Previews FromServices85(this ZenreTix.Services85.Converters.Previews source)
+        public static ZenreTix.CRM.Services.Previews FromServices85(this ZenreTix.Services85.Previews source)
         {
             if (source == null)
             {
@@ -42,14 +42,14 @@ namespace ZenreTix.Services85.Converters
         /// <summary>
         /// Null maps to null. The output has the input's length, and null elements stay null.
         /// </summary>
-        public static ZenreTix.Services85.Converters.Previews[] ToServices85(this ZenreTix.CRM.Services.Previews[] source)
+        public static ZenreTix.Services85.Previews[] ToServices85(this ZenreTix.CRM.Services.Previews[] source)
         {
             if (source == null)
             {
                 return null;
             }
 
-            var dest = new ZenreTix.Services85.Converters.Previews[source.Length];
+            var dest = new ZenreTix.Services85.Previews[source.Length];
 
             for (var i = 0; i < source.Length; i++)
             {
@@ -59,7 +59,7 @@ namespace ZenreTix.Services85.Converters
             return dest;
         }
 
-        public static ZenreTix.CRM.Services.Previews[] FromServices85(this ZenreTix.Services85.Converters.Previews[] source)
+        public static ZenreTix.CRM.Services.Previews[] FromServices85(this ZenreTix.Services85.Previews[] source)
         {
             if (source == null)
             {

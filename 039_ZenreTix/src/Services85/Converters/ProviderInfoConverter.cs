@@ -6,14 +6,14 @@ namespace ZenreTix.Services85.Converters
     /// </summary>
     public static class ProviderInfoConverter
     {
-        public static ZenreTix.Services85.Converters.ProviderInfo ToServices85(this ZenreTix.CRM.Services.ProviderInfo source)
+        public static ZenreTix.Services85.ProviderInfo ToServices85(this ZenreTix.CRM.Services.ProviderInfo source)
         {
             if (source == null)
             {
                 return null;
             }
 
-            var dest = new ZenreTix.Services85.Converters.ProviderInfo
+            var dest = new ZenreTix.Services85.ProviderInfo
             {
                 Name = source.Name,
                 SupportedMessagingFormats = source.SupportedMessagingFormats,
@@ -26,7 +26,7 @@ namespace ZenreTix.Services85.Converters
             return dest;
         }
 
-        public static ZenreTix.CRM.Services.ProviderInfo FromServices85(this ZenreTix.Services85.Converters.ProviderInfo source)
+        public static ZenreTix.CRM.Services.ProviderInfo FromServices85(this ZenreTix.Services85.ProviderInfo source)
         {
             if (source == null)
             {
@@ -49,14 +49,14 @@ namespace ZenreTix.Services85.Converters
         /// Element-wise conversion that preserves length and order. Null input and null elements
         /// stay null.
         /// </summary>
-        public static ZenreTix.Services85.Converters.ProviderInfo[] ToServices85(this ZenreTix.CRM.Services.ProviderInfo[] source)
+        public static ZenreTix.Services85.ProviderInfo[] ToServices85(this ZenreTix.CRM.Services.ProviderInfo[] source)
         {
             if (source == null)
             {
                 return null;
             }
 
-            var dest = new ZenreTix.Services85.Converters.ProviderInfo[source.Length];
+            var dest = new ZenreTix.Services85.ProviderInfo[source.Length];
 
             for (var i = 0; i < source.Length; i++)
             {
@@ -66,7 +66,7 @@ namespace ZenreTix.Services85.Converters
             return dest;
         }
 
-        public static ZenreTix.CRM.Services.ProviderInfo[] FromServices85(this ZenreTix.Services85.Converters.ProviderInfo[] source)
+        public static ZenreTix.CRM.Services.ProviderInfo[] FromServices85(this ZenreTix.Services85.ProviderInfo[] source)
         {
             if (source == null)
             {

@@ -6,14 +6,14 @@ namespace ZenreTix.Services85.Converters
     /// </summary>
     public static class TooltipsConverter
     {
-        public static ZenreTix.Services85.Converters.Tooltips ToServices85(this ZenreTix.CRM.Services.Tooltips source)
+        public static ZenreTix.Services85.Tooltips ToServices85(this ZenreTix.CRM.Services.Tooltips source)
         {
             if (source == null)
             {
                 return null;
             }
 
-            var dest = new ZenreTix.Services85.Converters.Tooltips
+            var dest = new ZenreTix.Services85.Tooltips
             {
             };
 
@@ -23,7 +23,7 @@ namespace ZenreTix.Services85.Converters
             return dest;
         }
 
-        public static ZenreTix.CRM.Services.Tooltips FromServices85(this ZenreTix.Services85.Converters.Tooltips source)
+        public static ZenreTix.CRM.Services.Tooltips FromServices85(this ZenreTix.Services85.Tooltips source)
         {
             if (source == null)
             {
@@ -42,14 +42,14 @@ namespace ZenreTix.Services85.Converters
         /// <summary>
         /// Null maps to null. The output has the input's length, and null elements stay null.
         /// </summary>
-        public static ZenreTix.Services85.Converters.Tooltips[] ToServices85(this ZenreTix.CRM.Services.Tooltips[] source)
+        public static ZenreTix.Services85.Tooltips[] ToServices85(this ZenreTix.CRM.Services.Tooltips[] source)
         {
             if (source == null)
             {
                 return null;
             }
 
-            var dest = new ZenreTix.Services85.Converters.Tooltips[source.Length];
+            var dest = new ZenreTix.Services85.Tooltips[source.Length];
 
             for (var i = 0; i < source.Length; i++)
             {
@@ -59,7 +59,7 @@ namespace ZenreTix.Services85.Converters
             return dest;
         }
 
-        public static ZenreTix.CRM.Services.Tooltips[] FromServices85(this ZenreTix.Services85.Converters.Tooltips[] source)
+        public static ZenreTix.CRM.Services.Tooltips[] FromServices85(this ZenreTix.Services85.Tooltips[] source)
         {
             if (source == null)
             {

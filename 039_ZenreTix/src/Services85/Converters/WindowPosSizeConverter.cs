@@ -6,14 +6,14 @@ namespace ZenreTix.Services85.Converters
     /// </summary>
     public static class WindowPosSizeConverter
     {
-        public static ZenreTix.Services85.Converters.WindowPosSize ToServices85(this ZenreTix.CRM.Services.WindowPosSize source)
+        public static ZenreTix.Services85.WindowPosSize ToServices85(this ZenreTix.CRM.Services.WindowPosSize source)
         {
             if (source == null)
             {
                 return null;
             }
 
-            var dest = new ZenreTix.Services85.Converters.WindowPosSize
+            var dest = new ZenreTix.Services85.WindowPosSize
             {
                 OwnerWindow = source.OwnerWindow,
                 PersonId = source.PersonId,
@@ -34,7 +34,7 @@ namespace ZenreTix.Services85.Converters
             return dest;
         }
 
-        public static ZenreTix.CRM.Services.WindowPosSize FromServices85(this ZenreTix.Services85.Converters.WindowPosSize source)
+        public static ZenreTix.CRM.Services.WindowPosSize FromServices85(this ZenreTix.Services85.WindowPosSize source)
         {
             if (source == null)
             {
@@ -65,14 +65,14 @@ namespace ZenreTix.Services85.Converters
         /// Null maps to null. Otherwise the output has the same length, with each null element kept
         /// at its index.
         /// </summary>
-        public static ZenreTix.Services85.Converters.WindowPosSize[] ToServices85(this ZenreTix.CRM.Services.WindowPosSize[] source)
+        public static ZenreTix.Services85.WindowPosSize[] ToServices85(this ZenreTix.CRM.Services.WindowPosSize[] source)
         {
             if (source == null)
             {
                 return null;
             }
 
-            var dest = new ZenreTix.Services85.Converters.WindowPosSize[source.Length];
+            var dest = new ZenreTix.Services85.WindowPosSize[source.Length];
 
             for (var i = 0; i < source.Length; i++)
             {
@@ -82,7 +82,7 @@ namespace ZenreTix.Services85.Converters
             return dest;
         }
 
-        public static ZenreTix.CRM.Services.WindowPosSize[] FromServices85(this ZenreTix.Services85.Converters.WindowPosSize[] source)
+        public static ZenreTix.CRM.Services.WindowPosSize[] FromServices85(this ZenreTix.Services85.WindowPosSize[] source)
         {
             if (source == null)
             {

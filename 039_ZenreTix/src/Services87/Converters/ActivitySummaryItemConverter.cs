@@ -13,7 +13,7 @@ namespace ZenreTix.Services87.Converters
 		public static ActivitySummaryItem ToServices87(this ZenreTix.CRM.Services.ActivitySummaryItem source)
 		{
 			if (source == null) return null;
-			return new ZenreTix.Services87.Converters.ActivitySummaryItem
+			return new ZenreTix.Services87.ActivitySummaryItem
 			{
 				AppointmentId     	   = source.AppointmentId,
 				DocumentId     	   = source.DocumentId,
@@ -24,7 +24,7 @@ namespace ZenreTix.Services87.Converters
 			};
 		}
 
-		public static ZenreTix.CRM.Services.ActivitySummaryItem FromServices87(this ZenreTix.Services87.Converters.ActivitySummaryItem source)
+		public static ZenreTix.CRM.Services.ActivitySummaryItem FromServices87(this ZenreTix.Services87.ActivitySummaryItem source)
 		{
 			if (source == null) return null;
 			return new ZenreTix.CRM.Services.ActivitySummaryItem
@@ -42,10 +42,10 @@ namespace ZenreTix.Services87.Converters
 		/// A null array gives null. A null element stays null because the single-item overload
 		/// returns null.
 		/// </summary>
-		public static ZenreTix.Services87.Converters.ActivitySummaryItem[] ToServices87(this ZenreTix.CRM.Services.ActivitySummaryItem[] source)
+		public static ZenreTix.Services87.ActivitySummaryItem[] ToServices87(this ZenreTix.CRM.Services.ActivitySummaryItem[] source)
 		{
 			if (source == null) return null;
-			ZenreTix.Services87.Converters.ActivitySummaryItem[] array = new Services87.Converters.ActivitySummaryItem[source.Length];
+			ZenreTix.Services87.ActivitySummaryItem[] array = new Services87.Converters.ActivitySummaryItem[source.Length];
 			for (int i = 0; i < source.Length; i++)
 			{
 				array[i] = ToServices87(source[i]);
@@ -53,7 +53,7 @@ namespace ZenreTix.Services87.Converters
 			return array;
 		}
 
-		public static ZenreTix.CRM.Services.ActivitySummaryItem[] FromServices87(this ZenreTix.Services87.Converters.ActivitySummaryItem[] source)
+		public static ZenreTix.CRM.Services.ActivitySummaryItem[] FromServices87(this ZenreTix.Services87.ActivitySummaryItem[] source)
 		{
 			if (source == null) return null;
 			ZenreTix.CRM.Services.ActivitySummaryItem[] array = new CRM.Services.ActivitySummaryItem[source.Length];

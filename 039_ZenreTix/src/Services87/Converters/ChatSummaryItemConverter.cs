@@ -12,7 +12,7 @@ namespace ZenreTix.Services87.Converters
 		public static ChatSummaryItem ToServices87(this ZenreTix.CRM.Services.ChatSummaryItem source)
 		{
 			if (source == null) return null;
-			return new ZenreTix.Services87.Converters.ChatSummaryItem
+			return new ZenreTix.Services87.ChatSummaryItem
 			{
 				ChatSessionId     	   = source.ChatSessionId,
 				Name     	   = source.Name,
@@ -24,7 +24,7 @@ namespace ZenreTix.Services87.Converters
 			};
 		}
 
-		public static ZenreTix.CRM.Services.ChatSummaryItem FromServices87(this ZenreTix.Services87.Converters.ChatSummaryItem source)
+		public static ZenreTix.CRM.Services.ChatSummaryItem FromServices87(this ZenreTix.Services87.ChatSummaryItem source)
 		{
 			if (source == null) return null;
 			return new ZenreTix.CRM.Services.ChatSummaryItem
@@ -42,10 +42,10 @@ namespace ZenreTix.Services87.Converters
 		/// <summary>
 		/// Keeps the order and length of the array, with null elements passed through as null.
 		/// </summary>
-		public static ZenreTix.Services87.Converters.ChatSummaryItem[] ToServices87(this ZenreTix.CRM.Services.ChatSummaryItem[] source)
+		public static ZenreTix.Services87.ChatSummaryItem[] ToServices87(this ZenreTix.CRM.Services.ChatSummaryItem[] source)
 		{
 			if (source == null) return null;
-			ZenreTix.Services87.Converters.ChatSummaryItem[] array = new Services87.Converters.ChatSummaryItem[source.Length];
+			ZenreTix.Services87.ChatSummaryItem[] array = new Services87.Converters.ChatSummaryItem[source.Length];
 			for (int i = 0; i < source.Length; i++)
 			{
 				array[i] = ToServices87(source[i]);
@@ -53,7 +53,7 @@ namespace ZenreTix.Services87.Converters
 			return array;
 		}
 
-		public static ZenreTix.CRM.Services.ChatSummaryItem[] FromServices87(this ZenreTix.Services87.Converters.ChatSummaryItem[] source)
+		public static ZenreTix.CRM.Services.ChatSummaryItem[] FromServices87(this ZenreTix.Services87.ChatSummaryItem[] source)
 		{
 			if (source == null) return null;
 			ZenreTix.CRM.Services.ChatSummaryItem[] array = new CRM.Services.ChatSummaryItem[source.Length];

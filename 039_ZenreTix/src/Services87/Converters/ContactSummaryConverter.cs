@@ -10,7 +10,7 @@ namespace ZenreTix.Services87.Converters
 		public static ContactSummary ToServices87(this ZenreTix.CRM.Services.ContactSummary source)
 		{
 			if (source == null) return null;
-			return new ZenreTix.Services87.Converters.ContactSummary
+			return new ZenreTix.Services87.ContactSummary
 			{
 				Contact     	   = source.Contact.ToServices87(),
 				Tickets     	   = source.Tickets.ToServices87(),
@@ -24,7 +24,7 @@ namespace ZenreTix.Services87.Converters
 		/// <summary>
 		/// Members must match the outgoing direction, or data is lost on a round trip.
 		/// </summary>
-		public static ZenreTix.CRM.Services.ContactSummary FromServices87(this ZenreTix.Services87.Converters.ContactSummary source)
+		public static ZenreTix.CRM.Services.ContactSummary FromServices87(this ZenreTix.Services87.ContactSummary source)
 		{
 			if (source == null) return null;
 			return new ZenreTix.CRM.Services.ContactSummary
@@ -41,10 +41,10 @@ namespace ZenreTix.Services87.Converters
 		/// <summary>
 		/// Keeps length and order. A null input gives null.
 		/// </summary>
-		public static ZenreTix.Services87.Converters.ContactSummary[] ToServices87(this ZenreTix.CRM.Services.ContactSummary[] source)
+		public static ZenreTix.Services87.ContactSummary[] ToServices87(this ZenreTix.CRM.Services.ContactSummary[] source)
 		{
 			if (source == null) return null;
-			ZenreTix.Services87.Converters.ContactSummary[] array = new Services87.Converters.ContactSummary[source.Length];
+			ZenreTix.Services87.ContactSummary[] array = new Services87.Converters.ContactSummary[source.Length];
 			for (int i = 0; i < source.Length; i++)
 			{
 				array[i] = ToServices87(source[i]);
@@ -52,7 +52,7 @@ namespace ZenreTix.Services87.Converters
 			return array;
 		}
 
-		public static ZenreTix.CRM.Services.ContactSummary[] FromServices87(this ZenreTix.Services87.Converters.ContactSummary[] source)
+		public static ZenreTix.CRM.Services.ContactSummary[] FromServices87(this ZenreTix.Services87.ContactSummary[] source)
 		{
 			if (source == null) return null;
 			ZenreTix.CRM.Services.ContactSummary[] array = new CRM.Services.ContactSummary[source.Length];

@@ -8,13 +8,13 @@ namespace ZenreTix.Services87.Converters
 	/// </summary>
 	public static class CustomFieldTypeConverter
 	{
-		public static ZenreTix.Services87.Converters.CustomFieldType ToServices87(this ZenreTix.Data.CustomFieldType source)
+		public static ZenreTix.Services87.CustomFieldType ToServices87(this ZenreTix.Data.CustomFieldType source)
 		{
 			// A value with no named member passes through unchanged.
-			return (ZenreTix.Services87.Converters.CustomFieldType)	   ((short)	   source);
+			return (ZenreTix.Services87.CustomFieldType)	   ((short)	   source);
 		}
 
-		public static ZenreTix.Data.CustomFieldType FromServices87(this ZenreTix.Services87.Converters.CustomFieldType source)
+		public static ZenreTix.Data.CustomFieldType FromServices87(this ZenreTix.Services87.CustomFieldType source)
 		{
 			return (ZenreTix.Data.CustomFieldType)	   ((short)	   source);
 		}
@@ -22,9 +22,9 @@ namespace ZenreTix.Services87.Converters
 		/// <summary>
 		/// There is no null check, so a null array throws when Length is read.
 		/// </summary>
-		public static ZenreTix.Services87.Converters.CustomFieldType[] ToServices87(this ZenreTix.Data.CustomFieldType[] source)
+		public static ZenreTix.Services87.CustomFieldType[] ToServices87(this ZenreTix.Data.CustomFieldType[] source)
 		{
-			ZenreTix.Services87.Converters.CustomFieldType[] array = new Services87.Converters.CustomFieldType[source.Length];
+			ZenreTix.Services87.CustomFieldType[] array = new Services87.Converters.CustomFieldType[source.Length];
 			for (int i = 0; i < source.Length; i++)
 			{
 				array[i] = ToServices87(source[i]);
@@ -32,7 +32,7 @@ namespace ZenreTix.Services87.Converters
 			return array;
 		}
 
-		public static ZenreTix.Data.CustomFieldType[] FromServices87(this ZenreTix.Services87.Converters.CustomFieldType[] source)
+		public static ZenreTix.Data.CustomFieldType[] FromServices87(this ZenreTix.Services87.CustomFieldType[] source)
 		{
 			ZenreTix.Data.CustomFieldType[] array = new ZenreTix.Data.CustomFieldType[source.Length];
 			for (int i = 0; i < source.Length; i++)

@@ -11,7 +11,7 @@ namespace ZenreTix.Services87.Converters
 		public static EventData ToServices87(this ZenreTix.CRM.Services.EventData source)
 		{
 			if (source == null) return null;
-			ZenreTix.Services87.Converters.EventData target = new Services87.Converters.EventData
+			ZenreTix.Services87.EventData target = new Services87.Converters.EventData
 			{
 				Type     	   = source.Type.ToServices87(),
 				InputValues     	   = source.InputValues.ToServices87(),
@@ -28,7 +28,7 @@ namespace ZenreTix.Services87.Converters
 			return target;
 		}
 
-		public static ZenreTix.CRM.Services.EventData FromServices87(this ZenreTix.Services87.Converters.EventData source)
+		public static ZenreTix.CRM.Services.EventData FromServices87(this ZenreTix.Services87.EventData source)
 		{
 			if (source == null) return null;
 			ZenreTix.CRM.Services.EventData target = new CRM.Services.EventData
@@ -50,10 +50,10 @@ namespace ZenreTix.Services87.Converters
 		/// <summary>
 		/// A null array gives null. Each element goes through the single-item converter.
 		/// </summary>
-		public static ZenreTix.Services87.Converters.EventData[] ToServices87(this ZenreTix.CRM.Services.EventData[] source)
+		public static ZenreTix.Services87.EventData[] ToServices87(this ZenreTix.CRM.Services.EventData[] source)
 		{
 			if (source == null) return null;
-			ZenreTix.Services87.Converters.EventData[] array = new Services87.Converters.EventData[source.Length];
+			ZenreTix.Services87.EventData[] array = new Services87.Converters.EventData[source.Length];
 			for (int i = 0; i < source.Length; i++)
 			{
 				array[i] = ToServices87(source[i]);
@@ -61,7 +61,7 @@ namespace ZenreTix.Services87.Converters
 			return array;
 		}
 
-		public static ZenreTix.CRM.Services.EventData[] FromServices87(this ZenreTix.Services87.Converters.EventData[] source)
+		public static ZenreTix.CRM.Services.EventData[] FromServices87(this ZenreTix.Services87.EventData[] source)
 		{
 			if (source == null) return null;
 			ZenreTix.CRM.Services.EventData[] array = new CRM.Services.EventData[source.Length];

@@ -16,7 +16,7 @@ namespace ZenreTix.Services87.Converters
 			return source.ToServices87SubClass();
 		}
 
-		public static ZenreTix.CRM.Services.FieldInfoBase FromServices87(this ZenreTix.Services87.Converters.FieldInfoBase source)
+		public static ZenreTix.CRM.Services.FieldInfoBase FromServices87(this ZenreTix.Services87.FieldInfoBase source)
 		{
 			if (source == null) return null;
 			return source.FromServices87SubClass();
@@ -26,7 +26,7 @@ namespace ZenreTix.Services87.Converters
 		/// Copies only the shared base members onto a target that already exists. Subtype
 		/// converters call this after setting their own members. The target must not be null.
 		/// </summary>
-		public static void ToServices87(this ZenreTix.CRM.Services.FieldInfoBase source, ZenreTix.Services87.Converters.FieldInfoBase target)
+		public static void ToServices87(this ZenreTix.CRM.Services.FieldInfoBase source, ZenreTix.Services87.FieldInfoBase target)
 		{
 			target.FieldType     	   = source.FieldType.ToServices87();
 			target.FieldName     	   = source.FieldName;
@@ -47,7 +47,7 @@ namespace ZenreTix.Services87.Converters
 		/// This is the reverse of the shared-member copy. The two lists of assignments must stay
 		/// identical.
 		/// </summary>
-		public static void FromServices87(this ZenreTix.Services87.Converters.FieldInfoBase source, ZenreTix.CRM.Services.FieldInfoBase target)
+		public static void FromServices87(this ZenreTix.Services87.FieldInfoBase source, ZenreTix.CRM.Services.FieldInfoBase target)
 		{
 			target.FieldType     	   = source.FieldType.FromServices87();
 			target.FieldName     	   = source.FieldName;
@@ -69,10 +69,10 @@ namespace ZenreTix.Services87.Converters
 		/// derived type must be tested before its base. Moving a branch can send a subtype to the
 		/// wrong converter.
 		/// </summary>
-		public static ZenreTix.Services87.Converters.FieldInfoBase ToServices87SubClass(this ZenreTix.CRM.Services.FieldInfoBase source)
+		public static ZenreTix.Services87.FieldInfoBase ToServices87SubClass(this ZenreTix.CRM.Services.FieldInfoBase source)
 		{
 			if (source == null) return null;
-			ZenreTix.Services87.Converters.FieldInfoBase target = null;
+			ZenreTix.Services87.FieldInfoBase target = null;
 			
 			// Each type test is tried in turn, and the first match wins.
 			ZenreTix.CRM.Services.FieldInfoBool source_FieldInfoBool = source as ZenreTix.CRM.Services.FieldInfoBool;
@@ -184,7 +184,7 @@ namespace ZenreTix.Services87.Converters
 																		// any unlisted subtype. Only the base members are
 																		// copied, so any extra data of an unlisted subtype
 																		// is dropped.
-																		target = new ZenreTix.Services87.Converters.FieldInfoBase();
+																		target = new ZenreTix.Services87.FieldInfoBase();
 																		source.ToServices87(target);
 																	}
 																}
@@ -208,7 +208,7 @@ namespace ZenreTix.Services87.Converters
 		/// Mirror dispatch for the incoming direction. The branch order must match the outgoing
 		/// switch for each subtype.
 		/// </summary>
-		public static ZenreTix.CRM.Services.FieldInfoBase FromServices87SubClass(this ZenreTix.Services87.Converters.FieldInfoBase source)
+		public static ZenreTix.CRM.Services.FieldInfoBase FromServices87SubClass(this ZenreTix.Services87.FieldInfoBase source)
 		{
 			if (source == null) return null;
 			ZenreTix.CRM.Services.FieldInfoBase target = null;
@@ -344,10 +344,10 @@ namespace ZenreTix.Services87.Converters
 		/// Elements go through the subclass dispatch, so a mixed array keeps each item's concrete
 		/// type. Null elements stay null.
 		/// </summary>
-		public static ZenreTix.Services87.Converters.FieldInfoBase[] ToServices87(this ZenreTix.CRM.Services.FieldInfoBase[] source)
+		public static ZenreTix.Services87.FieldInfoBase[] ToServices87(this ZenreTix.CRM.Services.FieldInfoBase[] source)
 		{
 			if (source == null) return null;
-			ZenreTix.Services87.Converters.FieldInfoBase[] array = new Services87.Converters.FieldInfoBase[source.Length];
+			ZenreTix.Services87.FieldInfoBase[] array = new Services87.Converters.FieldInfoBase[source.Length];
 			for (int i = 0; i < source.Length; i++)
 			{
 				ZenreTix.CRM.Services.FieldInfoBase item = source[i];
@@ -366,13 +366,13 @@ namespace ZenreTix.Services87.Converters
 		/// <summary>
 		/// Incoming arrays keep length, order and the subtype of each element.
 		/// </summary>
-		public static ZenreTix.CRM.Services.FieldInfoBase[] FromServices87(this ZenreTix.Services87.Converters.FieldInfoBase[] source)
+		public static ZenreTix.CRM.Services.FieldInfoBase[] FromServices87(this ZenreTix.Services87.FieldInfoBase[] source)
 		{
 			if (source == null) return null;
 			ZenreTix.CRM.Services.FieldInfoBase[] array = new CRM.Services.FieldInfoBase[source.Length];
 			for (int i = 0; i < source.Length; i++)
 			{
-				ZenreTix.Services87.Converters.FieldInfoBase item = source[i];
+				ZenreTix.Services87.FieldInfoBase item = source[i];
 				if (item == null)
 				{
 					array[i]=null;

@@ -14,7 +14,7 @@ namespace ZenreTix.Services87.Converters
 		public static FieldInfoDate ToServices87(this ZenreTix.CRM.Services.FieldInfoDate source)
 		{
 			if (source == null) return null;
-			ZenreTix.Services87.Converters.FieldInfoDate target = new Services87.Converters.FieldInfoDate
+			ZenreTix.Services87.FieldInfoDate target = new Services87.Converters.FieldInfoDate
 			{
 				DefaultValue     	   = DateTime.SpecifyKind(source.DefaultValue, DateTimeKind.Unspecified),
 				IsDefaultNow     	   = source.IsDefaultNow,
@@ -25,7 +25,7 @@ namespace ZenreTix.Services87.Converters
 			return target;
 		}
 
-		public static ZenreTix.CRM.Services.FieldInfoDate FromServices87(this ZenreTix.Services87.Converters.FieldInfoDate source)
+		public static ZenreTix.CRM.Services.FieldInfoDate FromServices87(this ZenreTix.Services87.FieldInfoDate source)
 		{
 			if (source == null) return null;
 			ZenreTix.CRM.Services.FieldInfoDate target = new CRM.Services.FieldInfoDate
@@ -41,10 +41,10 @@ namespace ZenreTix.Services87.Converters
 		/// <summary>
 		/// A null array gives null. Null elements stay null.
 		/// </summary>
-		public static ZenreTix.Services87.Converters.FieldInfoDate[] ToServices87(this ZenreTix.CRM.Services.FieldInfoDate[] source)
+		public static ZenreTix.Services87.FieldInfoDate[] ToServices87(this ZenreTix.CRM.Services.FieldInfoDate[] source)
 		{
 			if (source == null) return null;
-			ZenreTix.Services87.Converters.FieldInfoDate[] array = new Services87.Converters.FieldInfoDate[source.Length];
+			ZenreTix.Services87.FieldInfoDate[] array = new Services87.Converters.FieldInfoDate[source.Length];
 			for (int i = 0; i < source.Length; i++)
 			{
 				array[i] = ToServices87(source[i]);
@@ -52,7 +52,7 @@ namespace ZenreTix.Services87.Converters
 			return array;
 		}
 
-		public static ZenreTix.CRM.Services.FieldInfoDate[] FromServices87(this ZenreTix.Services87.Converters.FieldInfoDate[] source)
+		public static ZenreTix.CRM.Services.FieldInfoDate[] FromServices87(this ZenreTix.Services87.FieldInfoDate[] source)
 		{
 			if (source == null) return null;
 			ZenreTix.CRM.Services.FieldInfoDate[] array = new CRM.Services.FieldInfoDate[source.Length];

@@ -10,7 +10,7 @@ namespace ZenreTix.Services87.Converters
 		public static FieldInfoInt ToServices87(this ZenreTix.CRM.Services.FieldInfoInt source)
 		{
 			if (source == null) return null;
-			ZenreTix.Services87.Converters.FieldInfoInt target = new Services87.Converters.FieldInfoInt
+			ZenreTix.Services87.FieldInfoInt target = new Services87.Converters.FieldInfoInt
 			{
 				DefaultValue     	   = source.DefaultValue,
 			};
@@ -19,7 +19,7 @@ namespace ZenreTix.Services87.Converters
 			return target;
 		}
 
-		public static ZenreTix.CRM.Services.FieldInfoInt FromServices87(this ZenreTix.Services87.Converters.FieldInfoInt source)
+		public static ZenreTix.CRM.Services.FieldInfoInt FromServices87(this ZenreTix.Services87.FieldInfoInt source)
 		{
 			if (source == null) return null;
 			ZenreTix.CRM.Services.FieldInfoInt target = new CRM.Services.FieldInfoInt
@@ -34,10 +34,10 @@ namespace ZenreTix.Services87.Converters
 		/// <summary>
 		/// Keeps length and order. A null input gives null.
 		/// </summary>
-		public static ZenreTix.Services87.Converters.FieldInfoInt[] ToServices87(this ZenreTix.CRM.Services.FieldInfoInt[] source)
+		public static ZenreTix.Services87.FieldInfoInt[] ToServices87(this ZenreTix.CRM.Services.FieldInfoInt[] source)
 		{
 			if (source == null) return null;
-			ZenreTix.Services87.Converters.FieldInfoInt[] array = new Services87.Converters.FieldInfoInt[source.Length];
+			ZenreTix.Services87.FieldInfoInt[] array = new Services87.Converters.FieldInfoInt[source.Length];
 			for (int i = 0; i < source.Length; i++)
 			{
 				array[i] = ToServices87(source[i]);
@@ -45,7 +45,7 @@ namespace ZenreTix.Services87.Converters
 			return array;
 		}
 
-		public static ZenreTix.CRM.Services.FieldInfoInt[] FromServices87(this ZenreTix.Services87.Converters.FieldInfoInt[] source)
+		public static ZenreTix.CRM.Services.FieldInfoInt[] FromServices87(this ZenreTix.Services87.FieldInfoInt[] source)
 		{
 			if (source == null) return null;
 			ZenreTix.CRM.Services.FieldInfoInt[] array = new CRM.Services.FieldInfoInt[source.Length];

@@ -8,14 +8,14 @@ namespace ZenreTix.Services87.Converters
 	/// </summary>
 	public static class FormsRecaptchaModeConverter
 	{
-		public static ZenreTix.Services87.Converters.FormsRecaptchaMode ToServices87(this ZenreTix.Data.FormsRecaptchaMode source)
+		public static ZenreTix.Services87.FormsRecaptchaMode ToServices87(this ZenreTix.Data.FormsRecaptchaMode source)
 		{
 			// The value passes through short. An undefined number is carried over unchanged rather
 			// than rejected.
-			return (ZenreTix.Services87.Converters.FormsRecaptchaMode)	   ((short)	   source);
+			return (ZenreTix.Services87.FormsRecaptchaMode)	   ((short)	   source);
 		}
 
-		public static ZenreTix.Data.FormsRecaptchaMode FromServices87(this ZenreTix.Services87.Converters.FormsRecaptchaMode source)
+		public static ZenreTix.Data.FormsRecaptchaMode FromServices87(this ZenreTix.Services87.FormsRecaptchaMode source)
 		{
 			return (ZenreTix.Data.FormsRecaptchaMode)	   ((short)	   source);
 		}
@@ -24,9 +24,9 @@ namespace ZenreTix.Services87.Converters
 		/// There is no null check here, so a null array throws when Length is read. Each element is
 		/// mapped one by one.
 		/// </summary>
-		public static ZenreTix.Services87.Converters.FormsRecaptchaMode[] ToServices87(this ZenreTix.Data.FormsRecaptchaMode[] source)
+		public static ZenreTix.Services87.FormsRecaptchaMode[] ToServices87(this ZenreTix.Data.FormsRecaptchaMode[] source)
 		{
-			ZenreTix.Services87.Converters.FormsRecaptchaMode[] array = new Services87.Converters.FormsRecaptchaMode[source.Length];
+			ZenreTix.Services87.FormsRecaptchaMode[] array = new Services87.Converters.FormsRecaptchaMode[source.Length];
 			for (int i = 0; i < source.Length; i++)
 			{
 				array[i] = ToServices87(source[i]);
@@ -34,7 +34,7 @@ namespace ZenreTix.Services87.Converters
 			return array;
 		}
 
-		public static ZenreTix.Data.FormsRecaptchaMode[] FromServices87(this ZenreTix.Services87.Converters.FormsRecaptchaMode[] source)
+		public static ZenreTix.Data.FormsRecaptchaMode[] FromServices87(this ZenreTix.Services87.FormsRecaptchaMode[] source)
 		{
 			ZenreTix.Data.FormsRecaptchaMode[] array = new ZenreTix.Data.FormsRecaptchaMode[source.Length];
 			for (int i = 0; i < source.Length; i++)

@@ -11,7 +11,7 @@ namespace ZenreTix.Services87.Converters
 		public static PersonSummary ToServices87(this ZenreTix.CRM.Services.PersonSummary source)
 		{
 			if (source == null) return null;
-			return new ZenreTix.Services87.Converters.PersonSummary
+			return new ZenreTix.Services87.PersonSummary
 			{
 				Person     	   = source.Person.ToServices87(),
 				Tickets     	   = source.Tickets.ToServices87(),
@@ -26,7 +26,7 @@ namespace ZenreTix.Services87.Converters
 		/// This mirrors the outgoing direction member for member. Any member added to one direction
 		/// must also be added to the other.
 		/// </summary>
-		public static ZenreTix.CRM.Services.PersonSummary FromServices87(this ZenreTix.Services87.Converters.PersonSummary source)
+		public static ZenreTix.CRM.Services.PersonSummary FromServices87(this ZenreTix.Services87.PersonSummary source)
 		{
 			if (source == null) return null;
 			return new ZenreTix.CRM.Services.PersonSummary
@@ -43,10 +43,10 @@ namespace ZenreTix.Services87.Converters
 		/// <summary>
 		/// The result has the same length and order as the input. A null input gives null.
 		/// </summary>
-		public static ZenreTix.Services87.Converters.PersonSummary[] ToServices87(this ZenreTix.CRM.Services.PersonSummary[] source)
+		public static ZenreTix.Services87.PersonSummary[] ToServices87(this ZenreTix.CRM.Services.PersonSummary[] source)
 		{
 			if (source == null) return null;
-			ZenreTix.Services87.Converters.PersonSummary[] array = new Services87.Converters.PersonSummary[source.Length];
+			ZenreTix.Services87.PersonSummary[] array = new Services87.Converters.PersonSummary[source.Length];
 			for (int i = 0; i < source.Length; i++)
 			{
 				array[i] = ToServices87(source[i]);
@@ -54,7 +54,7 @@ namespace ZenreTix.Services87.Converters
 			return array;
 		}
 
-		public static ZenreTix.CRM.Services.PersonSummary[] FromServices87(this ZenreTix.Services87.Converters.PersonSummary[] source)
+		public static ZenreTix.CRM.Services.PersonSummary[] FromServices87(this ZenreTix.Services87.PersonSummary[] source)
 		{
 			if (source == null) return null;
 			ZenreTix.CRM.Services.PersonSummary[] array = new CRM.Services.PersonSummary[source.Length];

@@ -13,7 +13,7 @@ namespace ZenreTix.Services87.Converters
 		public static SaleSummaryItem ToServices87(this ZenreTix.CRM.Services.SaleSummaryItem source)
 		{
 			if (source == null) return null;
-			return new ZenreTix.Services87.Converters.SaleSummaryItem
+			return new ZenreTix.Services87.SaleSummaryItem
 			{
 				SaleId     	   = source.SaleId,
 				SaleDate     	   = DateTime.SpecifyKind(source.SaleDate, DateTimeKind.Unspecified),
@@ -28,7 +28,7 @@ namespace ZenreTix.Services87.Converters
 			};
 		}
 
-		public static ZenreTix.CRM.Services.SaleSummaryItem FromServices87(this ZenreTix.Services87.Converters.SaleSummaryItem source)
+		public static ZenreTix.CRM.Services.SaleSummaryItem FromServices87(this ZenreTix.Services87.SaleSummaryItem source)
 		{
 			if (source == null) return null;
 			return new ZenreTix.CRM.Services.SaleSummaryItem
@@ -49,10 +49,10 @@ namespace ZenreTix.Services87.Converters
 		/// <summary>
 		/// A null array gives null. Element order is kept.
 		/// </summary>
-		public static ZenreTix.Services87.Converters.SaleSummaryItem[] ToServices87(this ZenreTix.CRM.Services.SaleSummaryItem[] source)
+		public static ZenreTix.Services87.SaleSummaryItem[] ToServices87(this ZenreTix.CRM.Services.SaleSummaryItem[] source)
 		{
 			if (source == null) return null;
-			ZenreTix.Services87.Converters.SaleSummaryItem[] array = new Services87.Converters.SaleSummaryItem[source.Length];
+			ZenreTix.Services87.SaleSummaryItem[] array = new Services87.Converters.SaleSummaryItem[source.Length];
 			for (int i = 0; i < source.Length; i++)
 			{
 				array[i] = ToServices87(source[i]);
@@ -60,7 +60,7 @@ namespace ZenreTix.Services87.Converters
 			return array;
 		}
 
-		public static ZenreTix.CRM.Services.SaleSummaryItem[] FromServices87(this ZenreTix.Services87.Converters.SaleSummaryItem[] source)
+		public static ZenreTix.CRM.Services.SaleSummaryItem[] FromServices87(this ZenreTix.Services87.SaleSummaryItem[] source)
 		{
 			if (source == null) return null;
 			ZenreTix.CRM.Services.SaleSummaryItem[] array = new CRM.Services.SaleSummaryItem[source.Length];

@@ -13,7 +13,7 @@ namespace ZenreTix.Services87.Converters
 		public static TicketSummaryItem ToServices87(this ZenreTix.CRM.Services.TicketSummaryItem source)
 		{
 			if (source == null) return null;
-			return new ZenreTix.Services87.Converters.TicketSummaryItem
+			return new ZenreTix.Services87.TicketSummaryItem
 			{
 				TicketId     	   = source.TicketId,
 				TicketStatus     	   = source.TicketStatus,
@@ -22,7 +22,7 @@ namespace ZenreTix.Services87.Converters
 			};
 		}
 
-		public static ZenreTix.CRM.Services.TicketSummaryItem FromServices87(this ZenreTix.Services87.Converters.TicketSummaryItem source)
+		public static ZenreTix.CRM.Services.TicketSummaryItem FromServices87(this ZenreTix.Services87.TicketSummaryItem source)
 		{
 			if (source == null) return null;
 			return new ZenreTix.CRM.Services.TicketSummaryItem
@@ -37,10 +37,10 @@ namespace ZenreTix.Services87.Converters
 		/// <summary>
 		/// A null array gives null. Null elements stay null.
 		/// </summary>
-		public static ZenreTix.Services87.Converters.TicketSummaryItem[] ToServices87(this ZenreTix.CRM.Services.TicketSummaryItem[] source)
+		public static ZenreTix.Services87.TicketSummaryItem[] ToServices87(this ZenreTix.CRM.Services.TicketSummaryItem[] source)
 		{
 			if (source == null) return null;
-			ZenreTix.Services87.Converters.TicketSummaryItem[] array = new Services87.Converters.TicketSummaryItem[source.Length];
+			ZenreTix.Services87.TicketSummaryItem[] array = new Services87.Converters.TicketSummaryItem[source.Length];
 			for (int i = 0; i < source.Length; i++)
 			{
 				array[i] = ToServices87(source[i]);
@@ -48,7 +48,7 @@ namespace ZenreTix.Services87.Converters
 			return array;
 		}
 
-		public static ZenreTix.CRM.Services.TicketSummaryItem[] FromServices87(this ZenreTix.Services87.Converters.TicketSummaryItem[] source)
+		public static ZenreTix.CRM.Services.TicketSummaryItem[] FromServices87(this ZenreTix.Services87.TicketSummaryItem[] source)
 		{
 			if (source == null) return null;
 			ZenreTix.CRM.Services.TicketSummaryItem[] array = new CRM.Services.TicketSummaryItem[source.Length];

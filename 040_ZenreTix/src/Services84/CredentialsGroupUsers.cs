@@ -1,0 +1,19 @@
+namespace ZenreTix.Services84
+{
+    using System.Runtime.Serialization;
+
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="CredentialsGroupUsers", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84")]
+    public class CredentialsGroupUsers : Carrier
+    {
+        [DataMember(Order=10)]
+        public string Headings {
+            get; set;
+        }
+
+        [DataMember(Order=11)]
+        public ZenreTix.Services84.CredentialUser[] Users {
+            get; set;
+        }
+    }
+}

@@ -1,0 +1,15 @@
+namespace ZenreTix.Services84
+{
+    using System.Runtime.Serialization;
+
+    [DataContract(Name="ExtraDataFieldType", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84")]
+    public enum ExtraDataFieldType
+    {
+        [EnumMember]
+        String = 0,
+        [EnumMember]
+        Url = 1,
+        [EnumMember]
+        Image = 2
+    }
+}

@@ -1,0 +1,89 @@
+namespace ZenreTix.Services84
+{
+    using System.Runtime.Serialization;
+
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="FormEntity", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84")]
+    public class FormEntity : Carrier
+    {
+        [DataMember(Order=10)]
+        public int FormId {
+            get; set;
+        }
+
+        [DataMember(Order=11)]
+        public string Name {
+            get; set;
+        }
+
+        [DataMember(Order=12)]
+        public string Description {
+            get; set;
+        }
+
+        [DataMember(Order=13)]
+        public string Config {
+            get; set;
+        }
+
+        [DataMember(Order=14)]
+        public int FolderId {
+            get; set;
+        }
+
+        [DataMember(Order=15)]
+        public int ScriptId {
+            get; set;
+        }
+
+        [DataMember(Order=16)]
+        public int ResponseShipmentId {
+            get; set;
+        }
+
+        [DataMember(Order=17)]
+        public bool Active {
+            get; set;
+        }
+
+        [DataMember(Order=18)]
+        public System.DateTime Expires {
+            get; set;
+        }
+
+        [DataMember(Order=19)]
+        public string MaxSubmits {
+            get; set;
+        }
+
+        [DataMember(Order=20)]
+        public System.DateTime Registered {
+            get; set;
+        }
+
+        [DataMember(Order=21)]
+        public int RegisteredAssociateId {
+            get; set;
+        }
+
+        [DataMember(Order=22)]
+        public System.DateTime Updated {
+            get; set;
+        }
+
+        [DataMember(Order=23)]
+        public int UpdatedAssociateId {
+            get; set;
+        }
+
+        [DataMember(Order=24)]
+        public string UpdatedCount {
+            get; set;
+        }
+
+        [DataMember(Order=25)]
+        public string FolderName {
+            get; set;
+        }
+    }
+}

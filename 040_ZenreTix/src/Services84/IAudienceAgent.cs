@@ -1,0 +1,33 @@
+namespace ZenreTix.Services84
+{
+    [Agent("Audience Agent", "Interface for the Audience Agent. Services specific to the Audience client")]
+    public interface IAudienceAgent : IAgent
+    {
+        ZenreTix.Services84.AudienceLayoutEntity CreateDefaultAudienceLayoutEntity();
+        ZenreTix.Services84.AudienceLayoutEntity SaveAudienceLayoutEntity(ZenreTix.Services84.AudienceLayoutEntity audienceLayoutEntity);
+        void DeleteAudienceLayoutEntity(int audienceLayoutEntityId);
+        ZenreTix.Services84.AudienceConfigParameter SaveConfigParameter(string layoutName, ZenreTix.Services84.AudienceConfigParameter configParameter);
+        string GetConfigParameterValue(string layoutName, string parameterName);
+        ZenreTix.Services84.AudienceConfigParameter GetConfigParameter(string layoutName, string parameterName);
+        void DeleteConfigParameter(string layoutName, string parameterName);
+        ZenreTix.Services84.AudienceConfigParameter GetMyConfigParameter(string parameterName);
+        string GetMyConfigParameterValue(string parameterName);
+        string GetConfigParameterValueOnPerson(string parameterName, int personId);
+        ZenreTix.Services84.AudienceConfigParameter GetConfigParameterOnPerson(string parameterName, int personId);
+        ZenreTix.Services84.AudienceConfigParameter[] GetConfigParametersByLayoutName(string layoutName);
+        ZenreTix.Services84.AudienceConfigParameter[] GetMyConfigParameters();
+        ZenreTix.Services84.AudienceConfigParameter[] GetConfigParametersOnPerson(int personId);
+        ZenreTix.Services84.AudienceLayoutEntity GetAudienceLayoutEntity(int audienceLayoutEntityId);
+        ZenreTix.Services84.AudienceLayoutEntity GetAudienceLayoutByName(string layoutName);
+        ZenreTix.Services84.AudienceLayoutEntity GetMyAudienceLayout();
+        ZenreTix.Services84.AudienceLayoutEntity GetAudienceLayoutOnPerson(int personId);
+        System.Drawing.Image GetDefaultProjectImage(string layoutName);
+        void SetDefaultProjectImage(string layoutName, System.Drawing.Image image);
+        void SetDefaultPersonImage(string layoutName, System.Drawing.Image image);
+        System.Drawing.Image GetDefaultPersonImage(string layoutName);
+        void SetDefaultCountryFlag(string layoutName, System.Drawing.Image image);
+        System.Drawing.Image GetDefaultCountryFlag(string layoutName);
+        System.Drawing.Image GetLogoImage(string layoutName);
+        void SetLogoImage(string layoutName, System.Drawing.Image image);
+    }
+}

@@ -1,0 +1,42 @@
+namespace ZenreTix.Services84
+{
+    [Agent("Configuration Agent", "Interface for the Configuration Agent. User interface configuration - XMLs and other elements such as inter-client URLs")]
+    public interface IConfigurationAgent : IAgent
+    {
+        ZenreTix.Services84.DiaryViewEntity CreateDefaultDiaryViewEntity();
+        ZenreTix.Services84.DiaryViewEntity SaveDiaryViewEntity(ZenreTix.Services84.DiaryViewEntity diaryViewEntity);
+        void DeleteDiaryViewEntity(int diaryViewEntityId);
+        ZenreTix.Services84.SystemEventEntity CreateDefaultSystemEventEntity();
+        ZenreTix.Services84.SystemEventEntity SaveSystemEventEntity(ZenreTix.Services84.SystemEventEntity systemEventEntity);
+        void DeleteSystemEventEntity(int systemEventEntityId);
+        string GetApplicationConfiguration(string application, string instance);
+        string GetPageConfiguration(string application, string instance, string page);
+        string GetObjectMapping(string application, string instance);
+        string GetFilterList(string application, string instance);
+        void ClearConfigurationCache(string application, string instance, bool forAllAssociates);
+        string GetAnyConfiguration(string application, string instance, string item, string type);
+        string GetEMarketingUrl(string language);
+        string GetCsProgramUrl(string language, string programName, string action, string extraParameters);
+        string GetCSAuthUrl(string language, string programName, string action, string extraParameters);
+        string GetCSRegistryValue(int entry);
+        string GetCSWwwFolder();
+        string GetRefreshedPageConfiguration(string application, string instance, string page);
+        string GetWwwUrl(string client);
+        string GetHelpDispatcherUrl();
+        string GetWwwUrlForSMWeb();
+        string GetCsCgiUrlInternal();
+        string GetCRMUrl(string soProtocol, string currents, bool frameless);
+        int GetEmailNumberOfDays();
+        ZenreTix.Services84.DiaryViewEntity GetDiaryViewEntity(int diaryViewEntityId);
+        ZenreTix.Services84.WindowPosSize GetWindowPosSize(int windowPosSizeId);
+        ZenreTix.Services84.WindowPosSize SaveWindowPosSize(ZenreTix.Services84.WindowPosSize windowPosSize);
+        void DeleteWindowPosSize(int windowPosSizeId);
+        ZenreTix.Services84.WindowPosSize[] GetWindowPosSizeList(int[] windowPosSizeIds);
+        ZenreTix.Services84.WindowPosSize[] GetMyWindowPosSizes();
+        ZenreTix.Services84.WindowPosSize[] GetWindowPosSizesOnPersonId(int personId);
+        ZenreTix.Services84.WindowPosSize[] GetWindowPosSizesOnAssociateId(int associateId);
+        ZenreTix.Services84.WindowPosSize[] SaveWindowPosSizes(ZenreTix.Services84.WindowPosSize[] windowPosSizes);
+        ZenreTix.Services84.SystemEventEntity GetSystemEventEntity(int systemEventEntityId);
+        bool ExistsSystemEvent(string key);
+    }
+}

@@ -1,0 +1,82 @@
+namespace ZenreTix.Services84
+{
+    [Agent("Document Agent", "Interface for the Document Agent. Collection of all services that works with Document data. This is services for the document information, not the physical document themselves. These are handled by the BLOB service methods.")]
+    public interface IDocumentAgent : IAgent
+    {
+        ZenreTix.Services84.DocumentEntity CreateDefaultDocumentEntity();
+        ZenreTix.Services84.DocumentEntity SaveDocumentEntity(ZenreTix.Services84.DocumentEntity documentEntity);
+        void DeleteDocumentEntity(int documentEntityId);
+        ZenreTix.Services84.SuggestedDocumentEntity CreateDefaultSuggestedDocumentEntity();
+        ZenreTix.Services84.SuggestedDocumentEntity SaveSuggestedDocumentEntity(ZenreTix.Services84.SuggestedDocumentEntity suggestedDocumentEntity);
+        ZenreTix.Services84.TemplateVariablesParameters CreateDefaultTemplateVariablesParameters();
+        ZenreTix.Services84.Document GetDocument(int documentId);
+        ZenreTix.Services84.DocumentEntity GetDocumentEntity(int documentEntityId);
+        System.IO.Stream GetDocumentStreamFromEntity(ZenreTix.Services84.DocumentEntity documentEntity);
+        ZenreTix.Services84.DocumentEntity SetDocumentStream(ZenreTix.Services84.DocumentEntity documentEntity, System.IO.Stream stream, bool overwriteExistingData);
+        System.IO.Stream CreateDocumentStream(ZenreTix.Services84.DocumentEntity documentEntity, bool overwriteExistingData);
+        System.IO.Stream GetTemplateStream(string templateName, bool allowPersonal, string uiCulture);
+        System.IO.Stream GetTemplateStreamFromId(int templateId, string uiCulture);
+        System.IO.Stream GetDocumentStream(int documentId);
+        ZenreTix.Services84.DocumentEntity CreateNewPhysicalMailMergeDocumentFromTemplate(int documentId, string uiCulture);
+        ZenreTix.Services84.DocumentEntity CreateNewPhysicalDocumentFromTemplateWithCustomTags(int contactId, int personId, int appointmentId, int documentId, int saleId, int selectionId, int projectId, string[] customTags, string[] customValues, string uiCulture);
+        ZenreTix.Services84.DocumentEntity CreateNewPhysicalDocumentFromTemplateWithCustomTags2(int contactId, int personId, int appointmentId, int documentId, int saleId, int selectionId, int projectId, ZenreTix.Services84.StringDictionary customTags, string uiCulture);
+        string SubstituteTemplateVariables(string source, ZenreTix.Services84.GeneratorEncoding generatorEncoding, int contactId, int personId, int appointmentId, int documentId, int saleId, int selectionId, int projectId, string cultureName);
+        string SubstituteTemplateVariablesWithCustomTags(string source, ZenreTix.Services84.GeneratorEncoding generatorEncoding, string[] customTags, string[] customValues, int contactId, int personId, int appointmentId, int documentId, int saleId, int selectionId, int projectId, string cultureName);
+        string SubstituteTemplateVariablesWithCustomTags2(string source, ZenreTix.Services84.GeneratorEncoding generatorEncoding, ZenreTix.Services84.StringDictionary customTags, int contactId, int personId, int appointmentId, int documentId, int saleId, int selectionId, int projectId, string cultureName);
+        string CreateTempFile(string filename, System.IO.Stream dataStream);
+        System.IO.Stream GetTempFile(string filename);
+        void DeleteTempFile(string filename);
+        void SetTemplateStream(string filename, bool personal, System.IO.Stream stream);
+        ZenreTix.Services84.DocumentEntity CreateNewPhysicalDocumentFromTemplate(int contactId, int personId, int appointmentId, int documentId, int saleId, int selectionId, int projectId, string uiCulture);
+        System.IO.Stream SubstituteMergeDocumentTemplateVariables(int documentId, int associateId, string[] customTags, string[] customValues);
+        System.IO.Stream SubstituteMergeDocumentTemplateVariables2(int documentId, int associateId, ZenreTix.Services84.StringDictionary customTags);
+        string SubstituteTemplateVariablesEx(ZenreTix.Services84.TemplateVariablesParameters parameters);
+        void VerifyGetDocumentStream(int documentId);
+        System.IO.Stream SubstituteMergeDocumentTemplateVariablesEx(int mergeDocumentId, int contactId, int personId, int projectId, int selectionId, int appointmentId, int documentId, int saleId, string[] customTags, string[] customValues);
+        System.IO.Stream SubstituteMergeDocumentTemplateVariablesEx2(int mergeDocumentId, int contactId, int personId, int projectId, int selectionId, int appointmentId, int documentId, int saleId, ZenreTix.Services84.StringDictionary customTags);
+        string GetDocumentUrl(int documentId, string versionId, bool writeableUrl);
+        ZenreTix.Services84.ReturnInfo DeletePhysicalDocument(int documentId, string[] allowedReturnType);
+        string RenameDocument(int documentId, string newFilename);
+        ZenreTix.Services84.CheckoutInfo GetCheckoutState(int documentId);
+        ZenreTix.Services84.ReturnInfo CheckoutDocument(int documentId, string[] allowedReturnTypes);
+        ZenreTix.Services84.ReturnInfo CheckinDocument(int documentId, string[] allowedReturnTypes, string versionDescription, string[] versionExtraFields);
+        ZenreTix.Services84.ReturnInfo UndoCheckoutDocument(int documentId, string[] allowedReturnTypes);
+        ZenreTix.Services84.VersionInfo[] GetVersionList(int documentId);
+        ZenreTix.Services84.StringDictionary GetPluginList();
+        ZenreTix.Services84.StringDictionary GetPluginCapabilities(int pluginId);
+        ZenreTix.Services84.StringDictionary GetDocumentProperties(int documentId, string[] requestedProperties);
+        ZenreTix.Services84.CommandInfo[] GetDocumentCommands(int documentId, string[] allowedReturnTypes);
+        ZenreTix.Services84.ReturnInfo ExecuteDocumentCommand(int documentId, string versionId, string[] allowedReturnTypes, string command, string[] additionalData);
+        ZenreTix.Services84.DocumentEntity CreateDefaultDocumentEntityFromSuggestion(int suggestedDocumentId);
+        ZenreTix.Services84.TemplateInfo SaveDocumentTemplateStream(int documentTemplateId, System.IO.Stream content, string languageCode, int pluginId);
+        ZenreTix.Services84.DocumentEntity SetDocumentStreamFromId(int documentId, System.IO.Stream stream);
+        ZenreTix.Services84.Document[] GetDocumentList(int[] documentIds);
+        ZenreTix.Services84.Document[] GetAppointmentDocuments(int appointmentId);
+        ZenreTix.Services84.Document[] GetSaleDocuments(int saleId);
+        ZenreTix.Services84.Document[] GetPersonDocuments(int personId);
+        ZenreTix.Services84.Document GetPublishedDocument(int documentId);
+        ZenreTix.Services84.Document[] GetPublishedDocuments(int[] documentIds);
+        ZenreTix.Services84.Document[] GetMyPublishedDocuments();
+        ZenreTix.Services84.Document[] GetPublishedDocumentsByDate(int personId, bool includeProjectDocuments, System.DateTime startTime, System.DateTime endTime, int count);
+        ZenreTix.Services84.Document[] GetContactDocumentsByTemplateTypes(int contactId, System.DateTime startTime, System.DateTime endTime, int count, int[] documentTemplateIds);
+        ZenreTix.Services84.Document[] GetContactDocumentsByTemplateType(int contactId, System.DateTime startTime, System.DateTime endTime, int count, int documentTemplateId);
+        ZenreTix.Services84.Document[] GetContactDocumentsByTemplateHeading(int contactId, System.DateTime startTime, System.DateTime endTime, int count, int templateHeadingId);
+        ZenreTix.Services84.Document[] GetContactDocuments(int contactId, System.DateTime startTime, System.DateTime endTime, int count);
+        ZenreTix.Services84.Document[] GetPublishedPersonDocumentsByDate(int personId, bool includeProjectDocuments, System.DateTime startTime, System.DateTime endTime, int count);
+        ZenreTix.Services84.Document[] GetPublishedProjectDocuments(int projectId);
+        ZenreTix.Services84.Document[] GetProjectMemberDocumentsByTemplateTypes(int personId, System.DateTime startTime, System.DateTime endTime, int count, int[] documentTemplateIds);
+        ZenreTix.Services84.Document[] GetProjectMemberDocumentsByTemplateType(int personId, System.DateTime startTime, System.DateTime endTime, int count, int documentTemplateId);
+        ZenreTix.Services84.Document[] GetProjectMemberDocumentsByTemplateHeading(int personId, System.DateTime startTime, System.DateTime endTime, int count, int templateHeadingId);
+        ZenreTix.Services84.Document[] GetProjectMemberDocuments(int personId, System.DateTime startTime, System.DateTime endTime, int count);
+        ZenreTix.Services84.Document[] GetProjectDocumentsByTemplateTypes(int projectId, System.DateTime startTime, System.DateTime endTime, int count, int[] documentTemplateIds);
+        ZenreTix.Services84.Document[] GetProjectDocumentsByTemplateType(int projectId, System.DateTime startTime, System.DateTime endTime, int count, int documentTemplateId);
+        ZenreTix.Services84.Document[] GetProjectDocumentsByTemplateHeading(int projectId, System.DateTime startTime, System.DateTime endTime, int count, int templateHeadingId);
+        ZenreTix.Services84.Document[] GetProjectDocuments(int projectId, System.DateTime startTime, System.DateTime endTime, int count);
+        ZenreTix.Services84.Document[] GetPersonDocumentsByTemplateTypes(int personId, bool includeProjectDocuments, System.DateTime startTime, System.DateTime endTime, int count, int[] documentTemplateIds);
+        ZenreTix.Services84.Document[] GetPersonDocumentsByTemplateType(int personId, bool includeProjectDocuments, System.DateTime startTime, System.DateTime endTime, int count, int documentTemplateId);
+        ZenreTix.Services84.Document[] GetPersonDocumentsByTemplateHeading(int personId, bool includeProjectDocuments, System.DateTime startTime, System.DateTime endTime, int count, int templateHeadingId);
+        ZenreTix.Services84.Document[] GetPersonDocumentsByDate(int personId, bool includeProjectDocuments, System.DateTime startTime, System.DateTime endTime, int count);
+        ZenreTix.Services84.Document[] GetDocumentsByTemplateHeading(int templateHeadingId);
+        ZenreTix.Services84.SuggestedDocumentEntity GetSuggestedDocumentEntity(int suggestedDocumentEntityId);
+    }
+}

@@ -1,0 +1,84 @@
+namespace ZenreTix.Services84
+{
+    [Agent("EMail Agent", "Interface for the EMail Agent. Email connection, reading, sending")]
+    public interface IEMailAgent : IAgent
+    {
+        ZenreTix.Services84.EMailAddress CreateDefaultEMailAddress();
+        ZenreTix.Services84.EMailAttachment CreateDefaultEMailAttachment();
+        ZenreTix.Services84.EMailConnectionInfo CreateDefaultEMailConnectionInfo();
+        ZenreTix.Services84.EMailConnectionInfoExtended CreateDefaultEMailConnectionInfoExtended();
+        ZenreTix.Services84.EMailCustomHeader CreateDefaultEMailCustomHeader();
+        ZenreTix.Services84.EMailEntity CreateDefaultEMailEntity();
+        ZenreTix.Services84.EMailEnvelope CreateDefaultEMailEnvelope();
+        ZenreTix.Services84.EMailFolder CreateDefaultEMailFolder();
+        ZenreTix.Services84.EMailSOInfo CreateDefaultEMailSOInfo();
+        ZenreTix.Services84.EMailAccount CreateDefaultEMailAccount();
+        ZenreTix.Services84.EMailAccount SaveEMailAccount(ZenreTix.Services84.EMailAccount eMailAccount);
+        void DeleteEMailAccount(int eMailAccountId);
+        ZenreTix.Services84.PersonEntity[] GetPersonEntitiesFromEmailAddress(string emailAddress);
+        ZenreTix.Services84.EMailEntity GetEMailFromId(ZenreTix.Services84.EMailConnectionInfo connectionInfo, int messageServerId, bool lookupAddresses, ZenreTix.Services84.EMailFlags flags, bool includeAttachments);
+        ZenreTix.Services84.EMailEntity[] SendEMails(ZenreTix.Services84.EMailConnectionInfo outgoingConnectionInfo, ZenreTix.Services84.EMailEntity[] emails, ZenreTix.Services84.EMailConnectionInfo sentItemsConnectionInfo);
+        ZenreTix.Services84.EMailEntity SaveEMail(ZenreTix.Services84.EMailConnectionInfo connectionInfo, ZenreTix.Services84.EMailEntity email);
+        bool AuthenticateIncoming(ZenreTix.Services84.EMailConnectionInfo connectionInfo);
+        bool AuthenticateOutgoing(ZenreTix.Services84.EMailConnectionInfo connectionInfo);
+        string[] GetFolderList(ZenreTix.Services84.EMailConnectionInfo connectionInfo, bool includeItemCount);
+        ZenreTix.Services84.EMailAttachment GetAttachment(ZenreTix.Services84.EMailConnectionInfo connectionInfo, int messageServerId, string attachmentId);
+        void MarkAsRead(ZenreTix.Services84.EMailConnectionInfo connectionInfo, int[] messageServerIds, bool read);
+        int GetFolderEMailCount(ZenreTix.Services84.EMailConnectionInfo connectionInfo, bool onlyUnread);
+        void Delete(ZenreTix.Services84.EMailConnectionInfo connectionInfo, int[] messageServerIds, string moveToFolder);
+        void MoveToFolder(ZenreTix.Services84.EMailConnectionInfo connectionInfo, int[] messageServerIds, string targetFolder);
+        void EmptyFolder(ZenreTix.Services84.EMailConnectionInfo connectionInfo, string moveToFolder);
+        System.IO.Stream GetEMailAsStream(ZenreTix.Services84.EMailConnectionInfo connectionInfo, int messageServerId, bool stripAttachments);
+        ZenreTix.Services84.EMailAddress[] FindAddress(string address);
+        ZenreTix.Services84.EMailEntity GetEMailFromDocumentId(int documentId);
+        ZenreTix.Services84.EMailEnvelope[] GetEMailEnvelopes(ZenreTix.Services84.EMailConnectionInfo connectionInfo, int[] messageServerIds);
+        void SetSubscription(ZenreTix.Services84.EMailConnectionInfo connectionInfo, ZenreTix.Services84.EMailFolder[] folders);
+        void CreateFolder(ZenreTix.Services84.EMailConnectionInfo connectionInfo);
+        void DeleteFolder(ZenreTix.Services84.EMailConnectionInfo connectionInfo);
+        ZenreTix.Services84.EMailEntity CreateEMailFromDocumentEntity(ZenreTix.Services84.DocumentEntity documentEntity);
+        ZenreTix.Services84.EMailEntity CreateEMailFromMimeMessage(string mimeMessage);
+        ZenreTix.Services84.EMailFolder[] GetFolderInfo(ZenreTix.Services84.EMailConnectionInfo connectionInfo, string[] folders);
+        bool GetFolderHasNewEMail(ZenreTix.Services84.EMailConnectionInfo connectionInfo);
+        ZenreTix.Services84.EMailAddress[] GetEMailAddresses(int[] emailIds);
+        int RefreshFolder(ZenreTix.Services84.EMailConnectionInfo connectionInfo, string[] folders);
+        ZenreTix.Services84.EMailEntity GetEMailFromTemp(string fileName);
+        bool Authenticate(ZenreTix.Services84.EMailConnectionInfoExtended connectionInfoExtended);
+        string[] GetEmailMessageIds(ZenreTix.Services84.EMailConnectionInfoExtended connectionInfoExtended);
+        string[] GetEmailsAsString(ZenreTix.Services84.EMailConnectionInfoExtended connectionInfoExtended, string[] messageIds);
+        void DeleteExtended(ZenreTix.Services84.EMailConnectionInfoExtended connectionInfoExtended, string[] messageIds);
+        void RelayMessage(ZenreTix.Services84.EMailConnectionInfoExtended connectionInfoExtended, string rfc822, string from, string[] recipients);
+        ZenreTix.Services84.EMailEntity GetEMail(int id, bool includeAttachments);
+        void MarkEmailsAsRead(int[] ids, bool read);
+        void DeleteEmails(int[] ids, string moveToFolder);
+        void MoveEmailsToTrash(int[] ids);
+        ZenreTix.Services84.EMailEntity Save(ZenreTix.Services84.EMailEntity email);
+        ZenreTix.Services84.EMailEntity SaveToMailServer(ZenreTix.Services84.EMailEntity email);
+        ZenreTix.Services84.EMailEntity[] Send(ZenreTix.Services84.EMailEntity[] emails);
+        ZenreTix.Services84.EMailEntity CreateForwardEmail(ZenreTix.Services84.EMailEntity email);
+        ZenreTix.Services84.ContactOrPersonFromEmail[] FindContactOrPersonByEmailName(string name, string emailAddress);
+        string RefreshFolderForAssociate(string[] folders);
+        ZenreTix.Services84.EMailEnvelope[] GetNewMail(int[] folders);
+        ZenreTix.Services84.EMailFolder[] CacheFolderList();
+        void MoveEmailsToFolder(int folderId, int[] emailItemIds);
+        ZenreTix.Services84.EMailEntity GetMailFromMessageId(string messageId);
+        ZenreTix.Services84.EMailEntity GetMailFromInReplyTo(string messageId);
+        string SendAndSaveEmailToTmpDocument(ZenreTix.Services84.EMailEntity email, bool stripAttachments);
+        string SaveEmailToTmpDocument(ZenreTix.Services84.EMailEntity email, int folderId, bool stripAttachments);
+        ZenreTix.Services84.EMailEntity SaveDraft(ZenreTix.Services84.EMailEntity entity);
+        void SetRepliedAt(string messageId);
+        ZenreTix.Services84.EMailEntity GetEMailFromDocumentIdWithoutAttachmentStream(int documentId);
+        ZenreTix.Services84.EMailAttachment GetAttachmentFromId(int mailItemId, string attachmentId);
+        bool TestAuthenticate();
+        void ToggleSubscription(int folderId, bool subscriptionStatus);
+        bool HasNewMail(int mailItemId, int folderId);
+        int LatestItemIdByFolder(int folderId);
+        ZenreTix.Services84.EMailSOInfo GetEMailSOInfo(int eMailSOInfoId);
+        ZenreTix.Services84.EMailAccount GetEMailAccount(int eMailAccountId);
+        ZenreTix.Services84.EMailAccount GetEMailAccountFromEMailAddress(string fromAddress);
+        int GetCurrentAccountId();
+        ZenreTix.Services84.EMailAccount GetCurrentAccount();
+        ZenreTix.Services84.SyncUserAccount[] GetReadySyncEmailAccounts();
+        void SyncEmailAccount(ZenreTix.Services84.SyncUserAccount syncUserAccount);
+        void SyncEmailAccounts(ZenreTix.Services84.SyncUserAccount[] syncUserAccounts);
+    }
+}

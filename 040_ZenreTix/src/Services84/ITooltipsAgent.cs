@@ -1,0 +1,8 @@
+namespace ZenreTix.Services84
+{
+    [Agent("Tooltips Agent", "Interface for the Tooltips Agent. Tooltip system, hint to text transformation")]
+    public interface ITooltipsAgent : IAgent
+    {
+        string GetTooltip(string tooltipHint);
+    }
+}

@@ -1,0 +1,82 @@
+namespace ZenreTix.Services84
+{
+    [Agent("User Agent", "Interface for the User Agent")]
+    public interface IUserAgent : IAgent
+    {
+        ZenreTix.Services84.ServiceAuth CreateDefaultServiceAuth();
+        ZenreTix.Services84.ServiceAuth SaveServiceAuth(ZenreTix.Services84.ServiceAuth serviceAuth);
+        void DeleteServiceAuth(int serviceAuthId);
+        ZenreTix.Services84.RoleEntity CreateDefaultRoleEntity();
+        ZenreTix.Services84.RoleEntity SaveRoleEntity(ZenreTix.Services84.RoleEntity roleEntity);
+        ZenreTix.Services84.UntrustedCredentials CreateDefaultUntrustedCredentials();
+        ZenreTix.Services84.User CreateDefaultUser();
+        ZenreTix.Services84.User SaveUser(ZenreTix.Services84.User user);
+        void DeleteUser(int userId);
+        bool SaveCredential(int userId, ZenreTix.Services84.Credential credential);
+        bool DeleteCredential(int userId, string credentialType);
+        ZenreTix.Services84.CredentialsGroup[] FindCredentialsGroups(string type, string searchString);
+        ZenreTix.Services84.CredentialsGroupUsers FindCredentialUsers(string type, string searchString);
+        ZenreTix.Services84.CredentialsGroupUsers GetCredentialUsersInGroup(string type, string groupName);
+        ZenreTix.Services84.ServiceAuth GetServiceAuth(int serviceAuthId);
+        ZenreTix.Services84.Role GetRole(int roleId);
+        ZenreTix.Services84.RoleEntity GetRoleEntity(int roleEntityId);
+        void DeleteRole(int roleIdToDelete, int replacingRoleId);
+        ZenreTix.Services84.SelectableMDOListItem[] GetAllRoles(ZenreTix.CRM.Services.RoleType roleType);
+        ZenreTix.Services84.SelectableMDOListItem[] GetAllFunctionalRights(ZenreTix.CRM.Services.RoleType roleType);
+        ZenreTix.Services84.SelectableMDOListItem[] GetFunctionalRights(int roleId);
+        void SetFunctionalRights(int roleId, int[] functionalRightIds);
+        void SetDataRight(int roleId, string tableName, RoleRelationToOwner relationToOwner, string dataRightValue);
+        string GetDataRight(int roleId, string tableName, RoleRelationToOwner relationToOwner);
+        ZenreTix.Services84.StringDictionary GetDataRights(int roleId, string tableName);
+        ZenreTix.Services84.RoleEntity CreateDefaultRoleEntityFromType(ZenreTix.CRM.Services.RoleType type);
+        ZenreTix.Services84.MDOListItem[] FindRolesWithFunctionalRight(string functionalRightName);
+        int[] FindRolesWithFunctionalRights(string[] functionalRightNames);
+        int[] FindRolesWithoutFunctionalRights(string[] functionalRightNames);
+        ZenreTix.Services84.User GetUser(int userId);
+        ZenreTix.Services84.User GetUserFromName(string userName);
+        ZenreTix.Services84.User SaveUserFromName(string userName, ZenreTix.Services84.User user);
+        void DeleteUserFromName(string userName);
+        ZenreTix.Services84.CredentialType[] GetCredentialTypes();
+        void SaveUntrustedCredentials(string type, ZenreTix.Services84.UntrustedCredentials credentials);
+        ZenreTix.Services84.UntrustedCredentials[] GetUntrustedCredentials(string type);
+        ZenreTix.Services84.UntrustedCredentials[] GetUntrustedCredentialsForAssociate(int associateId, string type);
+        void SaveUntrustedCredentialsForAssociate(int associateId, string type, ZenreTix.Services84.UntrustedCredentials credentials);
+        void RemoveUntrustedCredentials(string type, string publicValue);
+        void RemoveUntrustedCredentialsForAssociate(int associateId, string type, string publicValue);
+        int CreateExternalUser(int personId, string userName, string password, int roleId, bool isActive);
+        void DeleteExternalUser(int associateId);
+        void SetExternalUserInfo(int associateId, string userName, string password, bool isActive, int roleId, ZenreTix.Services84.ExternalUserInfoModification externalUserInfoModification);
+        string GenerateNewPasswordForExternalUser(string associateName);
+        bool ChangePassword(int associateId, string oldPassword, string newPassword);
+        ZenreTix.Services84.User[] GetUserFromPersonId(int personId);
+        ZenreTix.Services84.User CreateDefaultUserFromUserTypeAndPersonId(UserType userType, int personId);
+        ZenreTix.Services84.User CreateDefaultUserFromUserType(UserType userType);
+        ZenreTix.Services84.User[] GetUserFromEjUserId(int ejUserId);
+        bool SetPasswordFromName(string associateName, string password);
+        bool SetPassword(int associateId, string password);
+        bool ChangeOwnPassword(string oldPassword, string newPassword);
+        bool ChangePasswordFromName(string associateName, string oldPassword, string newPassword);
+        bool IsUserNameValid(int associateId, UserType type, int personId, string userName);
+        bool IsPasswordValid(int associateId, UserType type, int personId, string password);
+        string SetGeneratedPassword(int associateId);
+        string SetGeneratedPasswordFromName(string associateName);
+        ZenreTix.Services84.UserValidationResult IsPasswordValidWithReason(int associateId, UserType type, int personId, string password);
+        ZenreTix.Services84.UserValidationResult IsUserNameValidWithReason(int associateId, UserType type, int personId, string userName);
+        ZenreTix.Services84.User ChangeUserType(ZenreTix.Services84.User user, UserType userType);
+        ZenreTix.Services84.User CreateDefaultUserFromUserTypeAndCredential(UserType userType, int contactId, string credentialType, string credentialValue, string credentialDisplayValue);
+        string GetValidUserName(int associateId, UserType type, int personId, string userName);
+        void RemoveLicenses(int associateId);
+        void MakeRetired(int associateId, bool retired);
+        void AddOwnerContact(int contactId);
+        void RemoveOwnerContact(int contactId);
+        ZenreTix.Services84.ResolvedUser ResolveUserFromInfo(int contactId, string personName, string[] phoneNumbers, string[] emails, UserType userType, ZenreTix.Services84.Credential credential);
+        ZenreTix.Services84.UserGroup GetUserGroup(int userGroupId);
+        ZenreTix.Services84.UserGroup SaveUserGroup(ZenreTix.Services84.UserGroup userGroup);
+        ZenreTix.Services84.UserGroup[] GetAllUserGroups(bool includeDeleted);
+        ZenreTix.Services84.UserGroup CreateUserGroup();
+        void DeleteUserGroup(int userGroupToDelete, int userGroupToMoveTo);
+        ZenreTix.Services84.UserGroup[] GetUserGroupList(int[] userGroupIds);
+        ZenreTix.Services84.UserInfo GetUserInfo(int userInfoId);
+        ZenreTix.Services84.UserInfo[] GetUserInfoList(int[] userInfoIds);
+    }
+}

@@ -1,0 +1,34 @@
+namespace ZenreTix.Services84
+{
+    using System.Runtime.Serialization;
+
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ImportLine", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84")]
+    public class ImportLine : Carrier
+    {
+        [DataMember(Order=10)]
+        public string[] Values {
+            get; set;
+        }
+
+        [DataMember(Order=11)]
+        public bool Selected {
+            get; set;
+        }
+
+        [DataMember(Order=12)]
+        public string Operation {
+            get; set;
+        }
+
+        [DataMember(Order=13)]
+        public string Type {
+            get; set;
+        }
+
+        [DataMember(Order=14)]
+        public string ExternalKey {
+            get; set;
+        }
+    }
+}

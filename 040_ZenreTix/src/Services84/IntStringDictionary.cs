@@ -1,0 +1,10 @@
+namespace ZenreTix.Services84
+{
+    using System.Runtime.Serialization;
+
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="IntStringDictionary", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84")]
+    public class IntStringDictionary : Carrier
+    {
+    }
+}

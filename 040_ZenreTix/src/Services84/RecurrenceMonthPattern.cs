@@ -1,0 +1,34 @@
+namespace ZenreTix.Services84
+{
+    using System.Runtime.Serialization;
+
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="RecurrenceMonthPattern", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84")]
+    public class RecurrenceMonthPattern : Carrier
+    {
+        [DataMember(Order=10)]
+        public int Cycle {
+            get; set;
+        }
+
+        [DataMember(Order=11)]
+        public int Day {
+            get; set;
+        }
+
+        [DataMember(Order=12)]
+        public string Weekday {
+            get; set;
+        }
+
+        [DataMember(Order=13)]
+        public string WeekOfMonth {
+            get; set;
+        }
+
+        [DataMember(Order=14)]
+        public string Pattern {
+            get; set;
+        }
+    }
+}

@@ -1,0 +1,24 @@
+namespace ZenreTix.Services84
+{
+    using System.Runtime.Serialization;
+
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="SalesActivity", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84")]
+    public class SalesActivity : Carrier
+    {
+        [DataMember(Order=10)]
+        public ZenreTix.Services84.Contact[] RequestedContacts {
+            get; set;
+        }
+
+        [DataMember(Order=11)]
+        public ZenreTix.Services84.Person RequestedPerson {
+            get; set;
+        }
+
+        [DataMember(Order=12)]
+        public ZenreTix.Services84.Person SalesRep {
+            get; set;
+        }
+    }
+}

@@ -1,0 +1,24 @@
+namespace ZenreTix.Services85
+{
+    using System.Runtime.Serialization;
+
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ChangedData", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85")]
+    public class ChangedData : Carrier
+    {
+        [DataMember(Order=10)]
+        public ZenreTix.Services85.ChangedDataItem[] AddedRecords {
+            get; set;
+        }
+
+        [DataMember(Order=11)]
+        public ZenreTix.Services85.ChangedDataItem[] UpdatedRecords {
+            get; set;
+        }
+
+        [DataMember(Order=12)]
+        public ZenreTix.Services85.ChangedDataItem[] DeletedRecords {
+            get; set;
+        }
+    }
+}

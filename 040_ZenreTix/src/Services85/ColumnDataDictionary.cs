@@ -1,0 +1,10 @@
+namespace ZenreTix.Services85
+{
+    using System.Runtime.Serialization;
+
+    [System.SerializableAttribute()]
+    [CollectionDataContract(Name="ColumnDataDictionary", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", ItemName="StringKeyValuePair", KeyName="Key", ValueName="Value")]
+    public class ColumnDataDictionary : System.Collections.Generic.Dictionary<string, ZenreTix.Services85.ArchiveColumnData>
+    {
+    }
+}

@@ -1,0 +1,15 @@
+namespace ZenreTix.Services85
+{
+    using System.Runtime.Serialization;
+
+    [DataContract(Name="FreeTextOperator", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85")]
+    public enum FreeTextOperator
+    {
+        [EnumMember]
+        Contains = 1,
+        [EnumMember]
+        StartsWith = 2,
+        [EnumMember]
+        ExactMatch = 3
+    }
+}

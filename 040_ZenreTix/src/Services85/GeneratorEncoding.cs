@@ -1,0 +1,39 @@
+namespace ZenreTix.Services85
+{
+    using System.Runtime.Serialization;
+
+    [DataContract(Name="GeneratorEncoding", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85")]
+    public enum GeneratorEncoding
+    {
+        [EnumMember]
+        Text = 0,
+        [EnumMember]
+        Html = 1,
+        [EnumMember]
+        Xml = 2,
+        [EnumMember]
+        MsWord = 3,
+        [EnumMember]
+        MsExcel = 4,
+        [EnumMember]
+        MsPowerpoint = 5,
+        [EnumMember]
+        MvelvoVik2007 = 6,
+        [EnumMember]
+        MvelvoVik2007Xml = 7,
+        [EnumMember]
+        Url = 8,
+        [EnumMember]
+        UrlUnicode = 9,
+        [EnumMember]
+        Pdf = 10,
+        [EnumMember]
+        Mime = 11,
+        [EnumMember]
+        OpenDocument = 12,
+        [EnumMember]
+        OpenDocumentXml = 13,
+        [EnumMember]
+        MsWord2007 = 14
+    }
+}

@@ -1,0 +1,24 @@
+namespace ZenreTix.Services85
+{
+    using System.Runtime.Serialization;
+
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="HistoryRequest", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85")]
+    public class HistoryRequest : Carrier
+    {
+        [DataMember(Order=10)]
+        public string EntityName {
+            get; set;
+        }
+
+        [DataMember(Order=11)]
+        public int EntityOrParentId {
+            get; set;
+        }
+
+        [DataMember(Order=12)]
+        public string RequestForNewRecord {
+            get; set;
+        }
+    }
+}

@@ -1,0 +1,85 @@
+namespace ZenreTix.Services85
+{
+    [Agent("EMail Agent", "Interface for the EMail Agent. Email connection, reading, sending")]
+    public interface IEMailAgent : IAgent
+    {
+        ZenreTix.Services85.EMailAddress CreateDefaultEMailAddress();
+        ZenreTix.Services85.EMailAttachment CreateDefaultEMailAttachment();
+        ZenreTix.Services85.EMailConnectionInfo CreateDefaultEMailConnectionInfo();
+        ZenreTix.Services85.EMailConnectionInfoExtended CreateDefaultEMailConnectionInfoExtended();
+        ZenreTix.Services85.EMailCustomHeader CreateDefaultEMailCustomHeader();
+        ZenreTix.Services85.EMailEntity CreateDefaultEMailEntity();
+        ZenreTix.Services85.EMailEnvelope CreateDefaultEMailEnvelope();
+        ZenreTix.Services85.EMailFolder CreateDefaultEMailFolder();
+        ZenreTix.Services85.EMailSOInfo CreateDefaultEMailSOInfo();
+        ZenreTix.Services85.EMailAccount CreateDefaultEMailAccount();
+        ZenreTix.Services85.EMailAccount SaveEMailAccount(ZenreTix.Services85.EMailAccount eMailAccount);
+        void DeleteEMailAccount(int eMailAccountId);
+        ZenreTix.Services85.PersonEntity[] GetPersonEntitiesFromEmailAddress(string emailAddress);
+        ZenreTix.Services85.EMailEntity GetEMailFromId(ZenreTix.Services85.EMailConnectionInfo connectionInfo, int messageServerId, bool lookupAddresses, ZenreTix.Services85.EMailFlags flags, bool includeAttachments);
+        ZenreTix.Services85.EMailEntity[] SendEMails(ZenreTix.Services85.EMailConnectionInfo outgoingConnectionInfo, ZenreTix.Services85.EMailEntity[] emails, ZenreTix.Services85.EMailConnectionInfo sentItemsConnectionInfo);
+        ZenreTix.Services85.EMailEntity SaveEMail(ZenreTix.Services85.EMailConnectionInfo connectionInfo, ZenreTix.Services85.EMailEntity email);
+        bool AuthenticateIncoming(ZenreTix.Services85.EMailConnectionInfo connectionInfo);
+        bool AuthenticateOutgoing(ZenreTix.Services85.EMailConnectionInfo connectionInfo);
+        string[] GetFolderList(ZenreTix.Services85.EMailConnectionInfo connectionInfo, bool includeItemCount);
+        ZenreTix.Services85.EMailAttachment GetAttachment(ZenreTix.Services85.EMailConnectionInfo connectionInfo, int messageServerId, string attachmentId);
+        void MarkAsRead(ZenreTix.Services85.EMailConnectionInfo connectionInfo, int[] messageServerIds, bool read);
+        int GetFolderEMailCount(ZenreTix.Services85.EMailConnectionInfo connectionInfo, bool onlyUnread);
+        void Delete(ZenreTix.Services85.EMailConnectionInfo connectionInfo, int[] messageServerIds, string moveToFolder);
+        void MoveToFolder(ZenreTix.Services85.EMailConnectionInfo connectionInfo, int[] messageServerIds, string targetFolder);
+        void EmptyFolder(ZenreTix.Services85.EMailConnectionInfo connectionInfo, string moveToFolder);
+        System.IO.Stream GetEMailAsStream(ZenreTix.Services85.EMailConnectionInfo connectionInfo, int messageServerId, bool stripAttachments);
+        ZenreTix.Services85.EMailAddress[] FindAddress(string address);
+        ZenreTix.Services85.EMailEntity GetEMailFromDocumentId(int documentId);
+        ZenreTix.Services85.EMailEnvelope[] GetEMailEnvelopes(ZenreTix.Services85.EMailConnectionInfo connectionInfo, int[] messageServerIds);
+        void SetSubscription(ZenreTix.Services85.EMailConnectionInfo connectionInfo, ZenreTix.Services85.EMailFolder[] folders);
+        void CreateFolder(ZenreTix.Services85.EMailConnectionInfo connectionInfo);
+        void DeleteFolder(ZenreTix.Services85.EMailConnectionInfo connectionInfo);
+        ZenreTix.Services85.EMailEntity CreateEMailFromDocumentEntity(ZenreTix.Services85.DocumentEntity documentEntity);
+        ZenreTix.Services85.EMailEntity CreateEMailFromMimeMessage(string mimeMessage);
+        ZenreTix.Services85.EMailFolder[] GetFolderInfo(ZenreTix.Services85.EMailConnectionInfo connectionInfo, string[] folders);
+        bool GetFolderHasNewEMail(ZenreTix.Services85.EMailConnectionInfo connectionInfo);
+        ZenreTix.Services85.EMailAddress[] GetEMailAddresses(int[] emailIds);
+        int RefreshFolder(ZenreTix.Services85.EMailConnectionInfo connectionInfo, string[] folders);
+        ZenreTix.Services85.EMailEntity GetEMailFromTemp(string fileName);
+        bool Authenticate(ZenreTix.Services85.EMailConnectionInfoExtended connectionInfoExtended);
+        string[] GetEmailMessageIds(ZenreTix.Services85.EMailConnectionInfoExtended connectionInfoExtended);
+        string[] GetEmailsAsString(ZenreTix.Services85.EMailConnectionInfoExtended connectionInfoExtended, string[] messageIds);
+        void DeleteExtended(ZenreTix.Services85.EMailConnectionInfoExtended connectionInfoExtended, string[] messageIds);
+        void RelayMessage(ZenreTix.Services85.EMailConnectionInfoExtended connectionInfoExtended, string rfc822, string from, string[] recipients);
+        ZenreTix.Services85.EMailEntity GetEMail(int id, bool includeAttachments);
+        void MarkEmailsAsRead(int[] ids, bool read);
+        void DeleteEmails(int[] ids, string moveToFolder);
+        void MoveEmailsToTrash(int[] ids);
+        ZenreTix.Services85.EMailEntity Save(ZenreTix.Services85.EMailEntity email);
+        ZenreTix.Services85.EMailEntity SaveToMailServer(ZenreTix.Services85.EMailEntity email);
+        ZenreTix.Services85.EMailEntity[] Send(ZenreTix.Services85.EMailEntity[] emails);
+        ZenreTix.Services85.EMailEntity CreateForwardEmail(ZenreTix.Services85.EMailEntity email);
+        ZenreTix.Services85.ContactOrPersonFromEmail[] FindContactOrPersonByEmailName(string name, string emailAddress);
+        string RefreshFolderForAssociate(string[] folders);
+        ZenreTix.Services85.EMailEnvelope[] GetNewMail(int[] folders);
+        ZenreTix.Services85.EMailFolder[] CacheFolderList();
+        void MoveEmailsToFolder(int folderId, int[] emailItemIds);
+        ZenreTix.Services85.EMailEntity GetMailFromMessageId(string messageId);
+        ZenreTix.Services85.EMailEntity GetMailFromInReplyTo(string messageId);
+        string SendAndSaveEmailToTmpDocument(ZenreTix.Services85.EMailEntity email, bool stripAttachments);
+        string SaveEmailToTmpDocument(ZenreTix.Services85.EMailEntity email, int folderId, bool stripAttachments);
+        ZenreTix.Services85.EMailEntity SaveDraft(ZenreTix.Services85.EMailEntity entity);
+        void SetRepliedAt(string messageId);
+        ZenreTix.Services85.EMailEntity GetEMailFromDocumentIdWithoutAttachmentStream(int documentId);
+        ZenreTix.Services85.EMailAttachment GetAttachmentFromId(int mailItemId, string attachmentId);
+        bool TestAuthenticate();
+        void ToggleSubscription(int folderId, bool subscriptionStatus);
+        bool HasNewMail(int mailItemId, int folderId);
+        int LatestItemIdByFolder(int folderId);
+        string CreateInlineHtmlHeader(ZenreTix.Services85.EMailEntity email);
+        ZenreTix.Services85.EMailSOInfo GetEMailSOInfo(int eMailSOInfoId);
+        ZenreTix.Services85.EMailAccount GetEMailAccount(int eMailAccountId);
+        ZenreTix.Services85.EMailAccount GetEMailAccountFromEMailAddress(string fromAddress);
+        int GetCurrentAccountId();
+        ZenreTix.Services85.EMailAccount GetCurrentAccount();
+        ZenreTix.Services85.SyncUserAccount[] GetReadySyncEmailAccounts();
+        void SyncEmailAccount(ZenreTix.Services85.SyncUserAccount syncUserAccount);
+        void SyncEmailAccounts(ZenreTix.Services85.SyncUserAccount[] syncUserAccounts);
+    }
+}

@@ -1,0 +1,85 @@
+namespace ZenreTix.Services85
+{
+    [Agent("User Agent", "Interface for the User Agent")]
+    public interface IUserAgent : IAgent
+    {
+        ZenreTix.Services85.ServiceAuth CreateDefaultServiceAuth();
+        ZenreTix.Services85.ServiceAuth SaveServiceAuth(ZenreTix.Services85.ServiceAuth serviceAuth);
+        void DeleteServiceAuth(int serviceAuthId);
+        ZenreTix.Services85.RoleEntity CreateDefaultRoleEntity();
+        ZenreTix.Services85.RoleEntity SaveRoleEntity(ZenreTix.Services85.RoleEntity roleEntity);
+        ZenreTix.Services85.UntrustedCredentials CreateDefaultUntrustedCredentials();
+        ZenreTix.Services85.User CreateDefaultUser();
+        ZenreTix.Services85.User SaveUser(ZenreTix.Services85.User user);
+        ZenreTix.Services85.CustomCommand[] GetUserCommands(ZenreTix.Services85.User user);
+        ZenreTix.Services85.CommandResult ExecuteUserCommand(string commandName, ZenreTix.Services85.CommandActionResult actionResult, ZenreTix.Services85.User user);
+        void DeleteUser(int userId);
+        bool SaveCredential(int userId, ZenreTix.Services85.Credential credential);
+        bool DeleteCredential(int userId, string credentialType);
+        ZenreTix.Services85.CredentialsGroup[] FindCredentialsGroups(string type, string searchString);
+        ZenreTix.Services85.CredentialsGroupUsers FindCredentialUsers(string type, string searchString);
+        ZenreTix.Services85.CredentialsGroupUsers GetCredentialUsersInGroup(string type, string groupName);
+        ZenreTix.Services85.ServiceAuth GetServiceAuth(int serviceAuthId);
+        ZenreTix.Services85.Role GetRole(int roleId);
+        ZenreTix.Services85.RoleEntity GetRoleEntity(int roleEntityId);
+        void DeleteRole(int roleIdToDelete, int replacingRoleId);
+        ZenreTix.Services85.SelectableMDOListItem[] GetAllRoles(ZenreTix.Services85.RoleType roleType);
+        ZenreTix.Services85.SelectableMDOListItem[] GetAllFunctionalRights(ZenreTix.Services85.RoleType roleType);
+        ZenreTix.Services85.SelectableMDOListItem[] GetFunctionalRights(int roleId);
+        void SetFunctionalRights(int roleId, int[] functionalRightIds);
+        void SetDataRight(int roleId, string tableName, ZenreTix.Services85.RoleRelationToOwner relationToOwner, string dataRightValue);
+        string GetDataRight(int roleId, string tableName, ZenreTix.Services85.RoleRelationToOwner relationToOwner);
+        ZenreTix.Services85.StringDictionary GetDataRights(int roleId, string tableName);
+        ZenreTix.Services85.RoleEntity CreateDefaultRoleEntityFromType(ZenreTix.Services85.RoleType type);
+        ZenreTix.Services85.MDOListItem[] FindRolesWithFunctionalRight(string functionalRightName);
+        int[] FindRolesWithFunctionalRights(string[] functionalRightNames);
+        int[] FindRolesWithoutFunctionalRights(string[] functionalRightNames);
+        ZenreTix.Services85.User GetUser(int userId);
+        ZenreTix.Services85.User GetUserFromName(string userName);
+        ZenreTix.Services85.User SaveUserFromName(string userName, ZenreTix.Services85.User user);
+        void DeleteUserFromName(string userName);
+        ZenreTix.Services85.CredentialType[] GetCredentialTypes();
+        void SaveUntrustedCredentials(string type, ZenreTix.Services85.UntrustedCredentials credentials);
+        ZenreTix.Services85.UntrustedCredentials[] GetUntrustedCredentials(string type);
+        ZenreTix.Services85.UntrustedCredentials[] GetUntrustedCredentialsForAssociate(int associateId, string type);
+        void SaveUntrustedCredentialsForAssociate(int associateId, string type, ZenreTix.Services85.UntrustedCredentials credentials);
+        void RemoveUntrustedCredentials(string type, string publicValue);
+        void RemoveUntrustedCredentialsForAssociate(int associateId, string type, string publicValue);
+        int CreateExternalUser(int personId, string userName, string password, int roleId, bool isActive);
+        void DeleteExternalUser(int associateId);
+        void SetExternalUserInfo(int associateId, string userName, string password, bool isActive, int roleId, ZenreTix.Services85.ExternalUserInfoModification externalUserInfoModification);
+        string GenerateNewPasswordForExternalUser(string associateName);
+        bool CanChangePassword(int associateId);
+        bool ChangePassword(int associateId, string oldPassword, string newPassword);
+        ZenreTix.Services85.User[] GetUserFromPersonId(int personId);
+        ZenreTix.Services85.User CreateDefaultUserFromUserTypeAndPersonId(ZenreTix.Services85.UserType userType, int personId);
+        ZenreTix.Services85.User CreateDefaultUserFromUserType(ZenreTix.Services85.UserType userType);
+        ZenreTix.Services85.User[] GetUserFromEjUserId(int ejUserId);
+        bool SetPasswordFromName(string associateName, string password);
+        bool SetPassword(int associateId, string password);
+        bool ChangeOwnPassword(string oldPassword, string newPassword);
+        bool ChangePasswordFromName(string associateName, string oldPassword, string newPassword);
+        bool IsUserNameValid(int associateId, ZenreTix.Services85.UserType type, int personId, string userName);
+        bool IsPasswordValid(int associateId, ZenreTix.Services85.UserType type, int personId, string password);
+        string SetGeneratedPassword(int associateId);
+        string SetGeneratedPasswordFromName(string associateName);
+        ZenreTix.Services85.UserValidationResult IsPasswordValidWithReason(int associateId, ZenreTix.Services85.UserType type, int personId, string password);
+        ZenreTix.Services85.UserValidationResult IsUserNameValidWithReason(int associateId, ZenreTix.Services85.UserType type, int personId, string userName);
+        ZenreTix.Services85.User ChangeUserType(ZenreTix.Services85.User user, ZenreTix.Services85.UserType userType);
+        ZenreTix.Services85.User CreateDefaultUserFromUserTypeAndCredential(ZenreTix.Services85.UserType userType, int contactId, string credentialType, string credentialValue, string credentialDisplayValue);
+        string GetValidUserName(int associateId, ZenreTix.Services85.UserType type, int personId, string userName);
+        void RemoveLicenses(int associateId);
+        void MakeRetired(int associateId, bool retired);
+        void AddOwnerContact(int contactId);
+        void RemoveOwnerContact(int contactId);
+        ZenreTix.Services85.ResolvedUser ResolveUserFromInfo(int contactId, string personName, string[] phoneNumbers, string[] emails, ZenreTix.Services85.UserType userType, ZenreTix.Services85.Credential credential);
+        ZenreTix.Services85.UserGroup GetUserGroup(int userGroupId);
+        ZenreTix.Services85.UserGroup SaveUserGroup(ZenreTix.Services85.UserGroup userGroup);
+        ZenreTix.Services85.UserGroup[] GetAllUserGroups(bool includeDeleted);
+        ZenreTix.Services85.UserGroup CreateUserGroup();
+        void DeleteUserGroup(int userGroupToDelete, int userGroupToMoveTo);
+        ZenreTix.Services85.UserGroup[] GetUserGroupList(int[] userGroupIds);
+        ZenreTix.Services85.UserInfo GetUserInfo(int userInfoId);
+        ZenreTix.Services85.UserInfo[] GetUserInfoList(int[] userInfoIds);
+    }
+}

@@ -1,0 +1,9 @@
+namespace ZenreTix.Services85
+{
+    using System.Runtime.Serialization;
+
+    [DataContract(Name="Navigation", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85")]
+    public enum Navigation
+    {
+    }
+}

@@ -1,0 +1,21 @@
+namespace ZenreTix.Services85
+{
+    using System.Runtime.Serialization;
+
+    [DataContract(Name="NetServerBuildType", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85")]
+    public enum NetServerBuildType
+    {
+        [EnumMember]
+        Feature = 0,
+        [EnumMember]
+        Stable = 1,
+        [EnumMember]
+        Alpha = 2,
+        [EnumMember]
+        Beta = 3,
+        [EnumMember]
+        ReleaseCandidate = 4,
+        [EnumMember]
+        Release = 5
+    }
+}

@@ -1,0 +1,159 @@
+namespace ZenreTix.Services85
+{
+    using System.Runtime.Serialization;
+
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ProjectEntity", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85")]
+    public class ProjectEntity : Carrier
+    {
+        [DataMember(Order=10)]
+        public int ProjectId {
+            get; set;
+        }
+
+        [DataMember(Order=11)]
+        public string Name {
+            get; set;
+        }
+
+        [DataMember(Order=12)]
+        public string ProjectNumber {
+            get; set;
+        }
+
+        [DataMember(Order=13)]
+        public ZenreTix.Services85.ProjectMember[] ProjectMembers {
+            get; set;
+        }
+
+        [DataMember(Order=14)]
+        public string Urls {
+            get; set;
+        }
+
+        [DataMember(Order=15)]
+        public System.DateTime CreatedDate {
+            get; set;
+        }
+
+        [DataMember(Order=16)]
+        public System.DateTime UpdatedDate {
+            get; set;
+        }
+
+        [DataMember(Order=17)]
+        public string Description {
+            get; set;
+        }
+
+        [DataMember(Order=18)]
+        public string Postit {
+            get; set;
+        }
+
+        [DataMember(Order=19)]
+        public string CreatedBy {
+            get; set;
+        }
+
+        [DataMember(Order=20)]
+        public string UpdatedBy {
+            get; set;
+        }
+
+        [DataMember(Order=21)]
+        public ZenreTix.Services85.Associate Associate {
+            get; set;
+        }
+
+        [DataMember(Order=22)]
+        public ZenreTix.Services85.ProjectStatus ProjectStatus {
+            get; set;
+        }
+
+        [DataMember(Order=23)]
+        public ZenreTix.Services85.ProjectType ProjectType {
+            get; set;
+        }
+
+        [DataMember(Order=24)]
+        public bool HasImage {
+            get; set;
+        }
+
+        [DataMember(Order=25)]
+        public string ImageDescription {
+            get; set;
+        }
+
+        [DataMember(Order=26)]
+        public int ActiveStatusMonitorId {
+            get; set;
+        }
+
+        [DataMember(Order=27)]
+        public ZenreTix.Services85.Link[] Links {
+            get; set;
+        }
+
+        [DataMember(Order=28)]
+        public uint ActiveLinks {
+            get; set;
+        }
+
+        [DataMember(Order=29)]
+        public bool Completed {
+            get; set;
+        }
+
+        [DataMember(Order=30)]
+        public System.DateTime NextMilestoneDate {
+            get; set;
+        }
+
+        [DataMember(Order=31)]
+        public int NmdAppointmentId {
+            get; set;
+        }
+
+        [DataMember(Order=32)]
+        public System.DateTime EndDate {
+            get; set;
+        }
+
+        [DataMember(Order=33)]
+        public int ActiveErpLinks {
+            get; set;
+        }
+
+        [DataMember(Order=34)]
+        public bool UserDefinedFields {
+            get; set;
+        }
+
+        [DataMember(Order=35)]
+        public string ExtraFields {
+            get; set;
+        }
+
+        [DataMember(Order=36)]
+        public System.DateTime PublishEventDate {
+            get; set;
+        }
+
+        [DataMember(Order=37)]
+        public string PublishTo {
+            get; set;
+        }
+
+        [DataMember(Order=38)]
+        public string PublishFrom {
+            get; set;
+        }
+
+        [DataMember(Order=39)]
+        public bool IsPublished {
+            get; set;
+        }
+    }
+}

@@ -1,0 +1,15 @@
+namespace ZenreTix.Services85
+{
+    using System.Runtime.Serialization;
+
+    [DataContract(Name="RecurrenceMonthlyPattern", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85")]
+    public enum RecurrenceMonthlyPattern
+    {
+        [EnumMember]
+        Unknown = 0,
+        [EnumMember]
+        DayOfMonth = 4,
+        [EnumMember]
+        WeekdayOfMonth = 5
+    }
+}

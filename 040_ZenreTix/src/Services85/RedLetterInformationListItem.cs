@@ -1,0 +1,24 @@
+namespace ZenreTix.Services85
+{
+    using System.Runtime.Serialization;
+
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="RedLetterInformationListItem", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85")]
+    public class RedLetterInformationListItem : Carrier
+    {
+        [DataMember(Order=10)]
+        public System.DateTime Date {
+            get; set;
+        }
+
+        [DataMember(Order=11)]
+        public ZenreTix.Services85.RedLetterSummary RedLetterInformation {
+            get; set;
+        }
+
+        [DataMember(Order=12)]
+        public ZenreTix.Services85.RedLetterDetails RedLetterDetails {
+            get; set;
+        }
+    }
+}

@@ -1,0 +1,24 @@
+namespace ZenreTix.Services85
+{
+    using System.Runtime.Serialization;
+
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="StatisticsDataSet", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85")]
+    public class StatisticsDataSet : Carrier
+    {
+        [DataMember(Order=10)]
+        public string Label {
+            get; set;
+        }
+
+        [DataMember(Order=11)]
+        public string Values {
+            get; set;
+        }
+
+        [DataMember(Order=12)]
+        public string Description {
+            get; set;
+        }
+    }
+}

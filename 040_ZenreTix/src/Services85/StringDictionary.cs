@@ -1,0 +1,10 @@
+namespace ZenreTix.Services85
+{
+    using System.Runtime.Serialization;
+
+    [System.SerializableAttribute()]
+    [CollectionDataContract(Name="StringDictionary", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services85", ItemName="StringStringKeyValuePair", KeyName="Key", ValueName="Value")]
+    public class StringDictionary : System.Collections.Generic.Dictionary<string, string>
+    {
+    }
+}

@@ -1,0 +1,24 @@
+namespace ZenreTix.Services86
+{
+    using System.Runtime.Serialization;
+
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ArchiveConfiguration", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86")]
+    public class ArchiveConfiguration : Carrier
+    {
+        [DataMember(Order=10)]
+        public ZenreTix.Services86.ArchiveColumnInfo[] ArchiveColumnInfo {
+            get; set;
+        }
+
+        [DataMember(Order=11)]
+        public ZenreTix.Services86.SelectableMDOListItem[] ArchiveEntityInfo {
+            get; set;
+        }
+
+        [DataMember(Order=12)]
+        public ZenreTix.Services86.ArchiveOrderByInfo[] ArchiveOrderByInfo {
+            get; set;
+        }
+    }
+}

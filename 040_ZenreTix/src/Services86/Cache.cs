@@ -1,0 +1,10 @@
+namespace ZenreTix.Services86
+{
+    using System.Runtime.Serialization;
+
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="Cache", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86")]
+    public class Cache : Carrier
+    {
+    }
+}

@@ -1,0 +1,19 @@
+namespace ZenreTix.Services86
+{
+    using System.Runtime.Serialization;
+
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="CredentialsGroupUsers", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86")]
+    public class CredentialsGroupUsers : Carrier
+    {
+        [DataMember(Order=10)]
+        public string Headings {
+            get; set;
+        }
+
+        [DataMember(Order=11)]
+        public ZenreTix.Services86.CredentialUser[] Users {
+            get; set;
+        }
+    }
+}

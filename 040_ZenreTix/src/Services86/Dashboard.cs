@@ -1,0 +1,34 @@
+namespace ZenreTix.Services86
+{
+    using System.Runtime.Serialization;
+
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="Dashboard", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86")]
+    public class Dashboard : Carrier
+    {
+        [DataMember(Order=10)]
+        public int DashboardId {
+            get; set;
+        }
+
+        [DataMember(Order=11)]
+        public int AssociateId {
+            get; set;
+        }
+
+        [DataMember(Order=12)]
+        public string Caption {
+            get; set;
+        }
+
+        [DataMember(Order=13)]
+        public ZenreTix.Services86.DashboardLayout Layout {
+            get; set;
+        }
+
+        [DataMember(Order=14)]
+        public ZenreTix.Services86.DashboardTile[] Tiles {
+            get; set;
+        }
+    }
+}

@@ -1,0 +1,17 @@
+namespace ZenreTix.Services86
+{
+    using System.Runtime.Serialization;
+
+    [DataContract(Name="DocTmplDirection", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86")]
+    public enum DocTmplDirection : short
+    {
+        [EnumMember]
+        Unknown = 0,
+        [EnumMember]
+        Incoming = 1,
+        [EnumMember]
+        Outgoing = 2,
+        [EnumMember]
+        SaintAll = 3
+    }
+}

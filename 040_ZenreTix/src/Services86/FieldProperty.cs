@@ -1,0 +1,24 @@
+namespace ZenreTix.Services86
+{
+    using System.Runtime.Serialization;
+
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="FieldProperty", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86")]
+    public class FieldProperty : Carrier
+    {
+        [DataMember(Order=10)]
+        public ZenreTix.Services86.FieldRight FieldRight {
+            get; set;
+        }
+
+        [DataMember(Order=11)]
+        public System.Type FieldType {
+            get; set;
+        }
+
+        [DataMember(Order=12)]
+        public int FieldLength {
+            get; set;
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace ZenreTix.Services86
+{
+    using System.Runtime.Serialization;
+
+    [DataContract(Name="FormType", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86")]
+    public enum FormType : short
+    {
+        [EnumMember]
+        Normal = 0,
+        [EnumMember]
+        Template = 1
+    }
+}

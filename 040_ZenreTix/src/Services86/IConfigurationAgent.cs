@@ -1,0 +1,43 @@
+namespace ZenreTix.Services86
+{
+    [Agent("Configuration Agent", "Interface for the Configuration Agent. User interface configuration - XMLs and other elements such as inter-client URLs")]
+    public interface IConfigurationAgent : IAgent
+    {
+        ZenreTix.Services86.DiaryViewEntity CreateDefaultDiaryViewEntity();
+        ZenreTix.Services86.DiaryViewEntity SaveDiaryViewEntity(ZenreTix.Services86.DiaryViewEntity diaryViewEntity);
+        void DeleteDiaryViewEntity(int diaryViewEntityId);
+        ZenreTix.Services86.SystemEventEntity CreateDefaultSystemEventEntity();
+        ZenreTix.Services86.SystemEventEntity SaveSystemEventEntity(ZenreTix.Services86.SystemEventEntity systemEventEntity);
+        void DeleteSystemEventEntity(int systemEventEntityId);
+        string GetApplicationConfiguration(string application, string instance);
+        string GetPageConfiguration(string application, string instance, string page);
+        string GetObjectMapping(string application, string instance);
+        string GetFilterList(string application, string instance);
+        void ClearConfigurationCache(string application, string instance, bool forAllAssociates);
+        string GetAnyConfiguration(string application, string instance, string item, string type);
+        string GetEMarketingUrl(string language);
+        string GetCsProgramUrl(string language, string programName, string action, string extraParameters);
+        string GetCSAuthUrl(string language, string programName, string action, string extraParameters);
+        string GetCSRegistryValue(int entry);
+        string GetCSWwwFolder();
+        string GetRefreshedPageConfiguration(string application, string instance, string page);
+        string GetWwwUrl(string client);
+        string GetHelpDispatcherUrl();
+        string GetWwwUrlForSMWeb();
+        string GetCsCgiUrlInternal();
+        string GetCRMUrl(string soProtocol, string currents, bool frameless);
+        int GetEmailNumberOfDays();
+        string GetCustomerUrl();
+        ZenreTix.Services86.DiaryViewEntity GetDiaryViewEntity(int diaryViewEntityId);
+        ZenreTix.Services86.WindowPosSize GetWindowPosSize(int windowPosSizeId);
+        ZenreTix.Services86.WindowPosSize SaveWindowPosSize(ZenreTix.Services86.WindowPosSize windowPosSize);
+        void DeleteWindowPosSize(int windowPosSizeId);
+        ZenreTix.Services86.WindowPosSize[] GetWindowPosSizeList(int[] windowPosSizeIds);
+        ZenreTix.Services86.WindowPosSize[] GetMyWindowPosSizes();
+        ZenreTix.Services86.WindowPosSize[] GetWindowPosSizesOnPersonId(int personId);
+        ZenreTix.Services86.WindowPosSize[] GetWindowPosSizesOnAssociateId(int associateId);
+        ZenreTix.Services86.WindowPosSize[] SaveWindowPosSizes(ZenreTix.Services86.WindowPosSize[] windowPosSizes);
+        ZenreTix.Services86.SystemEventEntity GetSystemEventEntity(int systemEventEntityId);
+        bool ExistsSystemEvent(string key);
+    }
+}

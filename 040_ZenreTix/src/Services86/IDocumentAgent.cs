@@ -1,0 +1,83 @@
+namespace ZenreTix.Services86
+{
+    [Agent("Document Agent", "Interface for the Document Agent. Collection of all services that works with Document data. This is services for the document information, not the physical document themselves. These are handled by the BLOB service methods.")]
+    public interface IDocumentAgent : IAgent
+    {
+        ZenreTix.Services86.DocumentEntity CreateDefaultDocumentEntity();
+        ZenreTix.Services86.DocumentEntity SaveDocumentEntity(ZenreTix.Services86.DocumentEntity documentEntity);
+        void DeleteDocumentEntity(int documentEntityId);
+        ZenreTix.Services86.SuggestedDocumentEntity CreateDefaultSuggestedDocumentEntity();
+        ZenreTix.Services86.SuggestedDocumentEntity SaveSuggestedDocumentEntity(ZenreTix.Services86.SuggestedDocumentEntity suggestedDocumentEntity);
+        ZenreTix.Services86.TemplateVariablesParameters CreateDefaultTemplateVariablesParameters();
+        ZenreTix.Services86.Document GetDocument(int documentId);
+        ZenreTix.Services86.DocumentEntity GetDocumentEntity(int documentEntityId);
+        System.IO.Stream GetDocumentStreamFromEntity(ZenreTix.Services86.DocumentEntity documentEntity);
+        ZenreTix.Services86.DocumentEntity SetDocumentStream(ZenreTix.Services86.DocumentEntity documentEntity, System.IO.Stream stream, bool overwriteExistingData);
+        System.IO.Stream CreateDocumentStream(ZenreTix.Services86.DocumentEntity documentEntity, bool overwriteExistingData);
+        System.IO.Stream GetTemplateStream(string templateName, bool allowPersonal, string uiCulture);
+        System.IO.Stream GetTemplateStreamFromId(int templateId, string uiCulture);
+        System.IO.Stream GetDocumentStream(int documentId);
+        ZenreTix.Services86.DocumentEntity CreateNewPhysicalMailMergeDocumentFromTemplate(int documentId, string uiCulture);
+        ZenreTix.Services86.DocumentEntity CreateNewPhysicalDocumentFromTemplateWithCustomTags(int contactId, int personId, int appointmentId, int documentId, int saleId, int selectionId, int projectId, string[] customTags, string[] customValues, string uiCulture);
+        ZenreTix.Services86.DocumentEntity CreateNewPhysicalDocumentFromTemplateWithCustomTags2(int contactId, int personId, int appointmentId, int documentId, int saleId, int selectionId, int projectId, ZenreTix.Services86.StringDictionary customTags, string uiCulture);
+        string SubstituteTemplateVariables(string source, ZenreTix.Services86.GeneratorEncoding generatorEncoding, int contactId, int personId, int appointmentId, int documentId, int saleId, int selectionId, int projectId, string cultureName);
+        string SubstituteTemplateVariablesWithCustomTags(string source, ZenreTix.Services86.GeneratorEncoding generatorEncoding, string[] customTags, string[] customValues, int contactId, int personId, int appointmentId, int documentId, int saleId, int selectionId, int projectId, string cultureName);
+        string SubstituteTemplateVariablesWithCustomTags2(string source, ZenreTix.Services86.GeneratorEncoding generatorEncoding, ZenreTix.Services86.StringDictionary customTags, int contactId, int personId, int appointmentId, int documentId, int saleId, int selectionId, int projectId, string cultureName);
+        string CreateTempFile(string filename, System.IO.Stream dataStream);
+        System.IO.Stream GetTempFile(string filename);
+        void DeleteTempFile(string filename);
+        void SetTemplateStream(string filename, bool personal, System.IO.Stream stream);
+        ZenreTix.Services86.DocumentEntity CreateNewPhysicalDocumentFromTemplate(int contactId, int personId, int appointmentId, int documentId, int saleId, int selectionId, int projectId, string uiCulture);
+        System.IO.Stream SubstituteMergeDocumentTemplateVariables(int documentId, int associateId, string[] customTags, string[] customValues);
+        System.IO.Stream SubstituteMergeDocumentTemplateVariables2(int documentId, int associateId, ZenreTix.Services86.StringDictionary customTags);
+        string SubstituteTemplateVariablesEx(ZenreTix.Services86.TemplateVariablesParameters parameters);
+        void VerifyGetDocumentStream(int documentId);
+        System.IO.Stream SubstituteMergeDocumentTemplateVariablesEx(int mergeDocumentId, int contactId, int personId, int projectId, int selectionId, int appointmentId, int documentId, int saleId, string[] customTags, string[] customValues);
+        System.IO.Stream SubstituteMergeDocumentTemplateVariablesEx2(int mergeDocumentId, int contactId, int personId, int projectId, int selectionId, int appointmentId, int documentId, int saleId, ZenreTix.Services86.StringDictionary customTags);
+        string GetDocumentUrl(int documentId, string versionId, bool writeableUrl);
+        ZenreTix.Services86.ReturnInfo DeletePhysicalDocument(int documentId, string[] allowedReturnType);
+        string RenameDocument(int documentId, string newFilename);
+        ZenreTix.Services86.CheckoutInfo GetCheckoutState(int documentId);
+        ZenreTix.Services86.ReturnInfo CheckoutDocument(int documentId, string[] allowedReturnTypes);
+        ZenreTix.Services86.ReturnInfo CheckinDocument(int documentId, string[] allowedReturnTypes, string versionDescription, string[] versionExtraFields);
+        ZenreTix.Services86.ReturnInfo UndoCheckoutDocument(int documentId, string[] allowedReturnTypes);
+        ZenreTix.Services86.VersionInfo[] GetVersionList(int documentId);
+        ZenreTix.Services86.StringDictionary GetPluginList();
+        ZenreTix.Services86.StringDictionary GetPluginCapabilities(int pluginId);
+        ZenreTix.Services86.StringDictionary GetDocumentProperties(int documentId, string[] requestedProperties);
+        ZenreTix.Services86.CommandInfo[] GetDocumentCommands(int documentId, string[] allowedReturnTypes);
+        ZenreTix.Services86.ReturnInfo ExecuteDocumentCommand(int documentId, string versionId, string[] allowedReturnTypes, string command, string[] additionalData);
+        ZenreTix.Services86.DocumentEntity CreateDefaultDocumentEntityFromSuggestion(int suggestedDocumentId);
+        ZenreTix.Services86.TemplateInfo SaveDocumentTemplateStream(int documentTemplateId, System.IO.Stream content, string languageCode, int pluginId);
+        ZenreTix.Services86.DocumentEntity SetDocumentStreamFromId(int documentId, System.IO.Stream stream);
+        int SavePrivacyReport(string htmlReport, string title, int personId);
+        ZenreTix.Services86.Document[] GetDocumentList(int[] documentIds);
+        ZenreTix.Services86.Document[] GetAppointmentDocuments(int appointmentId);
+        ZenreTix.Services86.Document[] GetSaleDocuments(int saleId);
+        ZenreTix.Services86.Document[] GetPersonDocuments(int personId);
+        ZenreTix.Services86.Document GetPublishedDocument(int documentId);
+        ZenreTix.Services86.Document[] GetPublishedDocuments(int[] documentIds);
+        ZenreTix.Services86.Document[] GetMyPublishedDocuments();
+        ZenreTix.Services86.Document[] GetPublishedDocumentsByDate(int personId, bool includeProjectDocuments, System.DateTime startTime, System.DateTime endTime, int count);
+        ZenreTix.Services86.Document[] GetContactDocumentsByTemplateTypes(int contactId, System.DateTime startTime, System.DateTime endTime, int count, int[] documentTemplateIds);
+        ZenreTix.Services86.Document[] GetContactDocumentsByTemplateType(int contactId, System.DateTime startTime, System.DateTime endTime, int count, int documentTemplateId);
+        ZenreTix.Services86.Document[] GetContactDocumentsByTemplateHeading(int contactId, System.DateTime startTime, System.DateTime endTime, int count, int templateHeadingId);
+        ZenreTix.Services86.Document[] GetContactDocuments(int contactId, System.DateTime startTime, System.DateTime endTime, int count);
+        ZenreTix.Services86.Document[] GetPublishedPersonDocumentsByDate(int personId, bool includeProjectDocuments, System.DateTime startTime, System.DateTime endTime, int count);
+        ZenreTix.Services86.Document[] GetPublishedProjectDocuments(int projectId);
+        ZenreTix.Services86.Document[] GetProjectMemberDocumentsByTemplateTypes(int personId, System.DateTime startTime, System.DateTime endTime, int count, int[] documentTemplateIds);
+        ZenreTix.Services86.Document[] GetProjectMemberDocumentsByTemplateType(int personId, System.DateTime startTime, System.DateTime endTime, int count, int documentTemplateId);
+        ZenreTix.Services86.Document[] GetProjectMemberDocumentsByTemplateHeading(int personId, System.DateTime startTime, System.DateTime endTime, int count, int templateHeadingId);
+        ZenreTix.Services86.Document[] GetProjectMemberDocuments(int personId, System.DateTime startTime, System.DateTime endTime, int count);
+        ZenreTix.Services86.Document[] GetProjectDocumentsByTemplateTypes(int projectId, System.DateTime startTime, System.DateTime endTime, int count, int[] documentTemplateIds);
+        ZenreTix.Services86.Document[] GetProjectDocumentsByTemplateType(int projectId, System.DateTime startTime, System.DateTime endTime, int count, int documentTemplateId);
+        ZenreTix.Services86.Document[] GetProjectDocumentsByTemplateHeading(int projectId, System.DateTime startTime, System.DateTime endTime, int count, int templateHeadingId);
+        ZenreTix.Services86.Document[] GetProjectDocuments(int projectId, System.DateTime startTime, System.DateTime endTime, int count);
+        ZenreTix.Services86.Document[] GetPersonDocumentsByTemplateTypes(int personId, bool includeProjectDocuments, System.DateTime startTime, System.DateTime endTime, int count, int[] documentTemplateIds);
+        ZenreTix.Services86.Document[] GetPersonDocumentsByTemplateType(int personId, bool includeProjectDocuments, System.DateTime startTime, System.DateTime endTime, int count, int documentTemplateId);
+        ZenreTix.Services86.Document[] GetPersonDocumentsByTemplateHeading(int personId, bool includeProjectDocuments, System.DateTime startTime, System.DateTime endTime, int count, int templateHeadingId);
+        ZenreTix.Services86.Document[] GetPersonDocumentsByDate(int personId, bool includeProjectDocuments, System.DateTime startTime, System.DateTime endTime, int count);
+        ZenreTix.Services86.Document[] GetDocumentsByTemplateHeading(int templateHeadingId);
+        ZenreTix.Services86.SuggestedDocumentEntity GetSuggestedDocumentEntity(int suggestedDocumentEntityId);
+    }
+}

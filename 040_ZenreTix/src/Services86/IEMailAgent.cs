@@ -1,0 +1,87 @@
+namespace ZenreTix.Services86
+{
+    [Agent("EMail Agent", "Interface for the EMail Agent. Email connection, reading, sending")]
+    public interface IEMailAgent : IAgent
+    {
+        ZenreTix.Services86.EMailAddress CreateDefaultEMailAddress();
+        ZenreTix.Services86.EMailAttachment CreateDefaultEMailAttachment();
+        ZenreTix.Services86.EMailConnectionInfo CreateDefaultEMailConnectionInfo();
+        ZenreTix.Services86.EMailConnectionInfoExtended CreateDefaultEMailConnectionInfoExtended();
+        ZenreTix.Services86.EMailCustomHeader CreateDefaultEMailCustomHeader();
+        ZenreTix.Services86.EMailEntity CreateDefaultEMailEntity();
+        ZenreTix.Services86.EMailEnvelope CreateDefaultEMailEnvelope();
+        ZenreTix.Services86.EMailFolder CreateDefaultEMailFolder();
+        ZenreTix.Services86.EMailSOInfo CreateDefaultEMailSOInfo();
+        ZenreTix.Services86.EMailAccount CreateDefaultEMailAccount();
+        ZenreTix.Services86.EMailAccount SaveEMailAccount(ZenreTix.Services86.EMailAccount eMailAccount);
+        void DeleteEMailAccount(int eMailAccountId);
+        ZenreTix.Services86.PersonEntity[] GetPersonEntitiesFromEmailAddress(string emailAddress);
+        ZenreTix.Services86.EMailEntity GetEMailFromId(ZenreTix.Services86.EMailConnectionInfo connectionInfo, int messageServerId, bool lookupAddresses, ZenreTix.Services86.EMailFlags flags, bool includeAttachments);
+        ZenreTix.Services86.EMailEntity[] SendEMails(ZenreTix.Services86.EMailConnectionInfo outgoingConnectionInfo, ZenreTix.Services86.EMailEntity[] emails, ZenreTix.Services86.EMailConnectionInfo sentItemsConnectionInfo);
+        ZenreTix.Services86.EMailEntity SaveEMail(ZenreTix.Services86.EMailConnectionInfo connectionInfo, ZenreTix.Services86.EMailEntity email);
+        bool AuthenticateIncoming(ZenreTix.Services86.EMailConnectionInfo connectionInfo);
+        bool AuthenticateOutgoing(ZenreTix.Services86.EMailConnectionInfo connectionInfo);
+        string[] GetFolderList(ZenreTix.Services86.EMailConnectionInfo connectionInfo, bool includeItemCount);
+        ZenreTix.Services86.EMailAttachment GetAttachment(ZenreTix.Services86.EMailConnectionInfo connectionInfo, int messageServerId, string attachmentId);
+        void MarkAsRead(ZenreTix.Services86.EMailConnectionInfo connectionInfo, int[] messageServerIds, bool read);
+        int GetFolderEMailCount(ZenreTix.Services86.EMailConnectionInfo connectionInfo, bool onlyUnread);
+        void Delete(ZenreTix.Services86.EMailConnectionInfo connectionInfo, int[] messageServerIds, string moveToFolder);
+        void MoveToFolder(ZenreTix.Services86.EMailConnectionInfo connectionInfo, int[] messageServerIds, string targetFolder);
+        void EmptyFolder(ZenreTix.Services86.EMailConnectionInfo connectionInfo, string moveToFolder);
+        System.IO.Stream GetEMailAsStream(ZenreTix.Services86.EMailConnectionInfo connectionInfo, int messageServerId, bool stripAttachments);
+        ZenreTix.Services86.EMailAddress[] FindAddress(string address);
+        ZenreTix.Services86.EMailEntity GetEMailFromDocumentId(int documentId);
+        ZenreTix.Services86.EMailEntity GetEMailFromAttachmentId(int emailId, string[] attachmentIds, bool includeAttachments);
+        ZenreTix.Services86.EMailEntity GetEMailFromDocumentAttachmentId(int docId, string[] attachmentIds, bool includeAttachments);
+        ZenreTix.Services86.EMailEnvelope[] GetEMailEnvelopes(ZenreTix.Services86.EMailConnectionInfo connectionInfo, int[] messageServerIds);
+        void SetSubscription(ZenreTix.Services86.EMailConnectionInfo connectionInfo, ZenreTix.Services86.EMailFolder[] folders);
+        void CreateFolder(ZenreTix.Services86.EMailConnectionInfo connectionInfo);
+        void DeleteFolder(ZenreTix.Services86.EMailConnectionInfo connectionInfo);
+        ZenreTix.Services86.EMailEntity CreateEMailFromDocumentEntity(ZenreTix.Services86.DocumentEntity documentEntity);
+        ZenreTix.Services86.EMailEntity CreateEMailFromMimeMessage(string mimeMessage);
+        ZenreTix.Services86.EMailFolder[] GetFolderInfo(ZenreTix.Services86.EMailConnectionInfo connectionInfo, string[] folders);
+        bool GetFolderHasNewEMail(ZenreTix.Services86.EMailConnectionInfo connectionInfo);
+        ZenreTix.Services86.EMailAddress[] GetEMailAddresses(int[] emailIds);
+        int RefreshFolder(ZenreTix.Services86.EMailConnectionInfo connectionInfo, string[] folders);
+        ZenreTix.Services86.EMailEntity GetEMailFromTemp(string fileName);
+        bool Authenticate(ZenreTix.Services86.EMailConnectionInfoExtended connectionInfoExtended);
+        string[] GetEmailMessageIds(ZenreTix.Services86.EMailConnectionInfoExtended connectionInfoExtended);
+        string[] GetEmailsAsString(ZenreTix.Services86.EMailConnectionInfoExtended connectionInfoExtended, string[] messageIds);
+        void DeleteExtended(ZenreTix.Services86.EMailConnectionInfoExtended connectionInfoExtended, string[] messageIds);
+        void RelayMessage(ZenreTix.Services86.EMailConnectionInfoExtended connectionInfoExtended, string rfc822, string from, string[] recipients);
+        ZenreTix.Services86.EMailEntity GetEMail(int id, bool includeAttachments);
+        void MarkEmailsAsRead(int[] ids, bool read);
+        void DeleteEmails(int[] ids, string moveToFolder);
+        void MoveEmailsToTrash(int[] ids);
+        ZenreTix.Services86.EMailEntity Save(ZenreTix.Services86.EMailEntity email);
+        ZenreTix.Services86.EMailEntity SaveToMailServer(ZenreTix.Services86.EMailEntity email);
+        ZenreTix.Services86.EMailEntity[] Send(ZenreTix.Services86.EMailEntity[] emails);
+        ZenreTix.Services86.EMailEntity CreateForwardEmail(ZenreTix.Services86.EMailEntity email);
+        ZenreTix.Services86.ContactOrPersonFromEmail[] FindContactOrPersonByEmailName(string name, string emailAddress);
+        string RefreshFolderForAssociate(string[] folders);
+        ZenreTix.Services86.EMailEnvelope[] GetNewMail(int[] folders);
+        ZenreTix.Services86.EMailFolder[] CacheFolderList();
+        void MoveEmailsToFolder(int folderId, int[] emailItemIds);
+        ZenreTix.Services86.EMailEntity GetMailFromMessageId(string messageId);
+        ZenreTix.Services86.EMailEntity GetMailFromInReplyTo(string messageId);
+        string SendAndSaveEmailToTmpDocument(ZenreTix.Services86.EMailEntity email, bool stripAttachments);
+        string SaveEmailToTmpDocument(ZenreTix.Services86.EMailEntity email, int folderId, bool stripAttachments);
+        ZenreTix.Services86.EMailEntity SaveDraft(ZenreTix.Services86.EMailEntity entity);
+        void SetRepliedAt(string messageId);
+        ZenreTix.Services86.EMailEntity GetEMailFromDocumentIdWithoutAttachmentStream(int documentId);
+        ZenreTix.Services86.EMailAttachment GetAttachmentFromId(int mailItemId, string attachmentId);
+        bool TestAuthenticate();
+        void ToggleSubscription(int folderId, bool subscriptionStatus);
+        bool HasNewMail(int mailItemId, int folderId);
+        int LatestItemIdByFolder(int folderId);
+        string CreateInlineHtmlHeader(ZenreTix.Services86.EMailEntity email);
+        ZenreTix.Services86.EMailSOInfo GetEMailSOInfo(int eMailSOInfoId);
+        ZenreTix.Services86.EMailAccount GetEMailAccount(int eMailAccountId);
+        ZenreTix.Services86.EMailAccount GetEMailAccountFromEMailAddress(string fromAddress);
+        int GetCurrentAccountId();
+        ZenreTix.Services86.EMailAccount GetCurrentAccount();
+        ZenreTix.Services86.SyncUserAccount[] GetReadySyncEmailAccounts();
+        void SyncEmailAccount(ZenreTix.Services86.SyncUserAccount syncUserAccount);
+        void SyncEmailAccounts(ZenreTix.Services86.SyncUserAccount[] syncUserAccounts);
+    }
+}

@@ -1,0 +1,8 @@
+namespace ZenreTix.Services86
+{
+    [Agent("Previews Agent", "Interface for the Previews Agent. Get preview strings from a hint")]
+    public interface IPreviewsAgent : IAgent
+    {
+        string GetPreview(string previewHint);
+    }
+}

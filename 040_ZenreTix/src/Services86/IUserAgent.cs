@@ -1,0 +1,86 @@
+namespace ZenreTix.Services86
+{
+    [Agent("User Agent", "Interface for the User Agent")]
+    public interface IUserAgent : IAgent
+    {
+        ZenreTix.Services86.ServiceAuth CreateDefaultServiceAuth();
+        ZenreTix.Services86.ServiceAuth SaveServiceAuth(ZenreTix.Services86.ServiceAuth serviceAuth);
+        void DeleteServiceAuth(int serviceAuthId);
+        ZenreTix.Services86.RoleEntity CreateDefaultRoleEntity();
+        ZenreTix.Services86.RoleEntity SaveRoleEntity(ZenreTix.Services86.RoleEntity roleEntity);
+        ZenreTix.Services86.UntrustedCredentials CreateDefaultUntrustedCredentials();
+        ZenreTix.Services86.User CreateDefaultUser();
+        ZenreTix.Services86.User SaveUser(ZenreTix.Services86.User user);
+        ZenreTix.Services86.CustomCommand[] GetUserCommands(ZenreTix.Services86.User user);
+        ZenreTix.Services86.CommandResult ExecuteUserCommand(string commandName, ZenreTix.Services86.CommandActionResult actionResult, ZenreTix.Services86.User user);
+        void DeleteUser(int userId);
+        bool SaveCredential(int userId, ZenreTix.Services86.Credential credential);
+        bool DeleteCredential(int userId, string credentialType);
+        ZenreTix.Services86.CredentialsGroup[] FindCredentialsGroups(string type, string searchString);
+        ZenreTix.Services86.CredentialsGroupUsers FindCredentialUsers(string type, string searchString);
+        ZenreTix.Services86.CredentialsGroupUsers GetCredentialUsersInGroup(string type, string groupName);
+        ZenreTix.Services86.ServiceAuth GetServiceAuth(int serviceAuthId);
+        ZenreTix.Services86.Role GetRole(int roleId);
+        ZenreTix.Services86.RoleEntity GetRoleEntity(int roleEntityId);
+        void DeleteRole(int roleIdToDelete, int replacingRoleId);
+        ZenreTix.Services86.SelectableMDOListItem[] GetAllRoles(ZenreTix.Services86.RoleType roleType);
+        ZenreTix.Services86.SelectableMDOListItem[] GetAllFunctionalRights(ZenreTix.Services86.RoleType roleType);
+        ZenreTix.Services86.SelectableMDOListItem[] GetFunctionalRights(int roleId);
+        void SetFunctionalRights(int roleId, int[] functionalRightIds);
+        void SetDataRight(int roleId, string tableName, ZenreTix.Services86.RoleRelationToOwner relationToOwner, string dataRightValue);
+        string GetDataRight(int roleId, string tableName, ZenreTix.Services86.RoleRelationToOwner relationToOwner);
+        ZenreTix.Services86.StringDictionary GetDataRights(int roleId, string tableName);
+        ZenreTix.Services86.RoleEntity CreateDefaultRoleEntityFromType(ZenreTix.Services86.RoleType type);
+        ZenreTix.Services86.MDOListItem[] FindRolesWithFunctionalRight(string functionalRightName);
+        int[] FindRolesWithFunctionalRights(string[] functionalRightNames);
+        int[] FindRolesWithoutFunctionalRights(string[] functionalRightNames);
+        ZenreTix.Services86.User GetUser(int userId);
+        ZenreTix.Services86.User GetUserFromName(string userName);
+        ZenreTix.Services86.User SaveUserFromName(string userName, ZenreTix.Services86.User user);
+        void DeleteUserFromName(string userName);
+        ZenreTix.Services86.CredentialType[] GetCredentialTypes();
+        ZenreTix.Services86.CredentialType[] GetCredentialTypesForUserType(ZenreTix.Services86.UserType userType);
+        void SaveUntrustedCredentials(string type, ZenreTix.Services86.UntrustedCredentials credentials);
+        ZenreTix.Services86.UntrustedCredentials[] GetUntrustedCredentials(string type);
+        ZenreTix.Services86.UntrustedCredentials[] GetUntrustedCredentialsForAssociate(int associateId, string type);
+        void SaveUntrustedCredentialsForAssociate(int associateId, string type, ZenreTix.Services86.UntrustedCredentials credentials);
+        void RemoveUntrustedCredentials(string type, string publicValue);
+        void RemoveUntrustedCredentialsForAssociate(int associateId, string type, string publicValue);
+        int CreateExternalUser(int personId, string userName, string password, int roleId, bool isActive);
+        void DeleteExternalUser(int associateId);
+        void SetExternalUserInfo(int associateId, string userName, string password, bool isActive, int roleId, ZenreTix.Services86.ExternalUserInfoModification externalUserInfoModification);
+        string GenerateNewPasswordForExternalUser(string associateName);
+        bool CanChangePassword(int associateId);
+        bool ChangePassword(int associateId, string oldPassword, string newPassword);
+        ZenreTix.Services86.User[] GetUserFromPersonId(int personId);
+        ZenreTix.Services86.User CreateDefaultUserFromUserTypeAndPersonId(ZenreTix.Services86.UserType userType, int personId);
+        ZenreTix.Services86.User CreateDefaultUserFromUserType(ZenreTix.Services86.UserType userType);
+        ZenreTix.Services86.User[] GetUserFromEjUserId(int ejUserId);
+        bool SetPasswordFromName(string associateName, string password);
+        bool SetPassword(int associateId, string password);
+        bool ChangeOwnPassword(string oldPassword, string newPassword);
+        bool ChangePasswordFromName(string associateName, string oldPassword, string newPassword);
+        bool IsUserNameValid(int associateId, ZenreTix.Services86.UserType type, int personId, string userName);
+        bool IsPasswordValid(int associateId, ZenreTix.Services86.UserType type, int personId, string password);
+        string SetGeneratedPassword(int associateId);
+        string SetGeneratedPasswordFromName(string associateName);
+        ZenreTix.Services86.UserValidationResult IsPasswordValidWithReason(int associateId, ZenreTix.Services86.UserType type, int personId, string password);
+        ZenreTix.Services86.UserValidationResult IsUserNameValidWithReason(int associateId, ZenreTix.Services86.UserType type, int personId, string userName);
+        ZenreTix.Services86.User ChangeUserType(ZenreTix.Services86.User user, ZenreTix.Services86.UserType userType);
+        ZenreTix.Services86.User CreateDefaultUserFromUserTypeAndCredential(ZenreTix.Services86.UserType userType, int contactId, string credentialType, string credentialValue, string credentialDisplayValue);
+        string GetValidUserName(int associateId, ZenreTix.Services86.UserType type, int personId, string userName);
+        void RemoveLicenses(int associateId);
+        void MakeRetired(int associateId, bool retired);
+        void AddOwnerContact(int contactId);
+        void RemoveOwnerContact(int contactId);
+        ZenreTix.Services86.ResolvedUser ResolveUserFromInfo(int contactId, string personName, string[] phoneNumbers, string[] emails, ZenreTix.Services86.UserType userType, ZenreTix.Services86.Credential credential);
+        ZenreTix.Services86.UserGroup GetUserGroup(int userGroupId);
+        ZenreTix.Services86.UserGroup SaveUserGroup(ZenreTix.Services86.UserGroup userGroup);
+        ZenreTix.Services86.UserGroup[] GetAllUserGroups(bool includeDeleted);
+        ZenreTix.Services86.UserGroup CreateUserGroup();
+        void DeleteUserGroup(int userGroupToDelete, int userGroupToMoveTo);
+        ZenreTix.Services86.UserGroup[] GetUserGroupList(int[] userGroupIds);
+        ZenreTix.Services86.UserInfo GetUserInfo(int userInfoId);
+        ZenreTix.Services86.UserInfo[] GetUserInfoList(int[] userInfoIds);
+    }
+}

@@ -1,0 +1,18 @@
+namespace ZenreTix.Services86
+{
+    using System.Runtime.Serialization;
+
+    [DataContract(Name="ImportEntityType", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86")]
+    [System.Flags]
+    public enum ImportEntityType
+    {
+        [EnumMember]
+        Unknown = 0,
+        [EnumMember]
+        Person = 1,
+        [EnumMember]
+        Contact = 2,
+        [EnumMember]
+        Product = 4
+    }
+}

@@ -1,0 +1,10 @@
+namespace ZenreTix.Services86
+{
+    using System.Runtime.Serialization;
+
+    [System.SerializableAttribute()]
+    [CollectionDataContract(Name="IntStringDictionary", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", ItemName="IntStringKeyValuePair", KeyName="Key", ValueName="Value")]
+    public class IntStringDictionary : System.Collections.Generic.Dictionary<int, string>
+    {
+    }
+}

@@ -1,0 +1,69 @@
+namespace ZenreTix.Services86
+{
+    using System.Runtime.Serialization;
+
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="MDOListItem", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86")]
+    public class MDOListItem : Carrier
+    {
+        [DataMember(Order=10)]
+        public int Id {
+            get; set;
+        }
+
+        [DataMember(Order=11)]
+        public string Name {
+            get; set;
+        }
+
+        [DataMember(Order=12)]
+        public string ToolTip {
+            get; set;
+        }
+
+        [DataMember(Order=13)]
+        public bool Deleted {
+            get; set;
+        }
+
+        [DataMember(Order=14)]
+        public int Rank {
+            get; set;
+        }
+
+        [DataMember(Order=15)]
+        public string Type {
+            get; set;
+        }
+
+        [DataMember(Order=16)]
+        public ZenreTix.Services86.MDOListItem[] ChildItems {
+            get; set;
+        }
+
+        [DataMember(Order=17)]
+        public string IconHint {
+            get; set;
+        }
+
+        [DataMember(Order=18)]
+        public int ColorBlock {
+            get; set;
+        }
+
+        [DataMember(Order=19)]
+        public string ExtraInfo {
+            get; set;
+        }
+
+        [DataMember(Order=20)]
+        public string StyleHint {
+            get; set;
+        }
+
+        [DataMember(Order=21)]
+        public string FullName {
+            get; set;
+        }
+    }
+}

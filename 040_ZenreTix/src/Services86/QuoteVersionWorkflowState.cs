@@ -1,0 +1,29 @@
+namespace ZenreTix.Services86
+{
+    using System.Runtime.Serialization;
+
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="QuoteVersionWorkflowState", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86")]
+    public class QuoteVersionWorkflowState : Carrier
+    {
+        [DataMember(Order=10)]
+        public ZenreTix.Services86.QuoteVersionButtonState[] ActionButtons {
+            get; set;
+        }
+
+        [DataMember(Order=11)]
+        public ZenreTix.Services86.QuoteVersionButtonState StateImage {
+            get; set;
+        }
+
+        [DataMember(Order=12)]
+        public ZenreTix.Services86.QuoteVersionButtonState UpdatePricesButton {
+            get; set;
+        }
+
+        [DataMember(Order=13)]
+        public ZenreTix.Services86.QuoteVersionStatusInformation Status {
+            get; set;
+        }
+    }
+}

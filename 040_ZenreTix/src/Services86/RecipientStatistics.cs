@@ -1,0 +1,39 @@
+namespace ZenreTix.Services86
+{
+    using System.Runtime.Serialization;
+
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="RecipientStatistics", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86")]
+    public class RecipientStatistics : Carrier
+    {
+        [DataMember(Order=10)]
+        public int Total {
+            get; set;
+        }
+
+        [DataMember(Order=11)]
+        public string ValidPostalAddresses {
+            get; set;
+        }
+
+        [DataMember(Order=12)]
+        public string ValidEmailAddresses {
+            get; set;
+        }
+
+        [DataMember(Order=13)]
+        public string ValidFaxNumbers {
+            get; set;
+        }
+
+        [DataMember(Order=14)]
+        public string NoAddresses {
+            get; set;
+        }
+
+        [DataMember(Order=15)]
+        public string NoFaxOrEmails {
+            get; set;
+        }
+    }
+}

@@ -1,0 +1,15 @@
+namespace ZenreTix.Services86
+{
+    using System.Runtime.Serialization;
+
+    [DataContract(Name="RecurrenceMonthlyPattern", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86")]
+    public enum RecurrenceMonthlyPattern
+    {
+        [EnumMember]
+        Unknown = 0,
+        [EnumMember]
+        DayOfMonth = 4,
+        [EnumMember]
+        WeekdayOfMonth = 5
+    }
+}

@@ -1,0 +1,29 @@
+namespace ZenreTix.Services86
+{
+    using System.Runtime.Serialization;
+
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="TemplateInfo", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86")]
+    public class TemplateInfo : Carrier
+    {
+        [DataMember(Order=10)]
+        public string Name {
+            get; set;
+        }
+
+        [DataMember(Order=11)]
+        public string Description {
+            get; set;
+        }
+
+        [DataMember(Order=12)]
+        public string ExternalReference {
+            get; set;
+        }
+
+        [DataMember(Order=13)]
+        public int PluginId {
+            get; set;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace ZenreTix.Services86
+{
+    using System.Runtime.Serialization;
+
+    [System.SerializableAttribute()]
+    [CollectionDataContract(Name="TimeZoneRuleDictionary", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", ItemName="KeyValuePair", KeyName="Key", ValueName="Value")]
+    public class TimeZoneRuleDictionary : System.Collections.Generic.Dictionary<System.DateTime, ZenreTix.Services86.TimeZoneRule>
+    {
+    }
+}

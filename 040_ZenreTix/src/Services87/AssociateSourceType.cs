@@ -1,0 +1,9 @@
+namespace ZenreTix.Services87
+{
+    using System.Runtime.Serialization;
+
+    [DataContract(Name="AssociateSourceType", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87")]
+    public enum AssociateSourceType
+    {
+    }
+}

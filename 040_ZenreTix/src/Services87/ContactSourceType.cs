@@ -1,0 +1,22 @@
+namespace ZenreTix.Services87
+{
+    using System.Runtime.Serialization;
+
+    [DataContract(Name="ContactSourceType", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87")]
+    [System.Flags]
+    public enum ContactSourceType
+    {
+        [EnumMember]
+        Unknown = 0,
+        [EnumMember]
+        History = 1,
+        [EnumMember]
+        Diary = 2,
+        [EnumMember]
+        Favorites = 4,
+        [EnumMember]
+        All = 7,
+        [EnumMember]
+        UndefinedValue8 = 8
+    }
+}

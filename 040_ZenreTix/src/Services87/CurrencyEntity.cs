@@ -1,0 +1,44 @@
+namespace ZenreTix.Services87
+{
+    using System.Runtime.Serialization;
+
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="CurrencyEntity", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87")]
+    public class CurrencyEntity : Carrier
+    {
+        [DataMember(Order=10)]
+        public int CurrencyId {
+            get; set;
+        }
+
+        [DataMember(Order=11)]
+        public string Name {
+            get; set;
+        }
+
+        [DataMember(Order=12)]
+        public string Tooltip {
+            get; set;
+        }
+
+        [DataMember(Order=13)]
+        public short Rank {
+            get; set;
+        }
+
+        [DataMember(Order=14)]
+        public int Rate {
+            get; set;
+        }
+
+        [DataMember(Order=15)]
+        public int Units {
+            get; set;
+        }
+
+        [DataMember(Order=16)]
+        public bool Deleted {
+            get; set;
+        }
+    }
+}

@@ -1,0 +1,29 @@
+namespace ZenreTix.Services87
+{
+    using System.Runtime.Serialization;
+
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ErpSyncActorSummary", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87")]
+    public class ErpSyncActorSummary : Carrier
+    {
+        [DataMember(Order=10)]
+        public ZenreTix.Services87.ErpActorType ActorType {
+            get; set;
+        }
+
+        [DataMember(Order=11)]
+        public bool HasMappings {
+            get; set;
+        }
+
+        [DataMember(Order=12)]
+        public string Defaults {
+            get; set;
+        }
+
+        [DataMember(Order=13)]
+        public string Mappings {
+            get; set;
+        }
+    }
+}

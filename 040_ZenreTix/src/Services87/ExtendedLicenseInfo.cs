@@ -1,0 +1,39 @@
+namespace ZenreTix.Services87
+{
+    using System.Runtime.Serialization;
+
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ExtendedLicenseInfo", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87")]
+    public class ExtendedLicenseInfo : Carrier
+    {
+        [DataMember(Order=10)]
+        public string Reason {
+            get; set;
+        }
+
+        [DataMember(Order=11)]
+        public bool CanBeActivated {
+            get; set;
+        }
+
+        [DataMember(Order=12)]
+        public string New {
+            get; set;
+        }
+
+        [DataMember(Order=13)]
+        public string Current {
+            get; set;
+        }
+
+        [DataMember(Order=14)]
+        public string ExtendedModuleLicenses {
+            get; set;
+        }
+
+        [DataMember(Order=15)]
+        public System.DateTime AccumulatedNextCheckDate {
+            get; set;
+        }
+    }
+}

@@ -1,0 +1,59 @@
+namespace ZenreTix.Services87
+{
+    using System.Runtime.Serialization;
+
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="FieldMetadata", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87")]
+    public class FieldMetadata : Carrier
+    {
+        [DataMember(Order=10)]
+        public string FieldKey {
+            get; set;
+        }
+
+        [DataMember(Order=11)]
+        public string Rank {
+            get; set;
+        }
+
+        [DataMember(Order=12)]
+        public string DisplayName {
+            get; set;
+        }
+
+        [DataMember(Order=13)]
+        public string DisplayDescription {
+            get; set;
+        }
+
+        [DataMember(Order=14)]
+        public ZenreTix.Services87.FieldMetadataType FieldType {
+            get; set;
+        }
+
+        [DataMember(Order=15)]
+        public string ListName {
+            get; set;
+        }
+
+        [DataMember(Order=16)]
+        public string DefaultValue {
+            get; set;
+        }
+
+        [DataMember(Order=17)]
+        public string MaxLength {
+            get; set;
+        }
+
+        [DataMember(Order=18)]
+        public ZenreTix.Services87.FieldAccess Access {
+            get; set;
+        }
+
+        [DataMember(Order=19)]
+        public bool ShowInSearch {
+            get; set;
+        }
+    }
+}

@@ -1,0 +1,21 @@
+namespace ZenreTix.Services87
+{
+    using System.Runtime.Serialization;
+
+    [DataContract(Name="FormSubmissionStatus", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87")]
+    public enum FormSubmissionStatus : short
+    {
+        [EnumMember]
+        Unknown = 0,
+        [EnumMember]
+        InProgress = 1,
+        [EnumMember]
+        EmailVerification = 2,
+        [EnumMember]
+        Submitted = 3,
+        [EnumMember]
+        Processed = 4,
+        [EnumMember]
+        Failed = 5
+    }
+}

@@ -1,0 +1,86 @@
+namespace ZenreTix.Services87
+{
+    [Agent("Document Agent", "Interface for the Document Agent. Collection of all services that works with Document data. This is services for the document information, not the physical document themselves. These are handled by the BLOB service methods.")]
+    public interface IDocumentAgent : IAgent
+    {
+        ZenreTix.Services87.DocumentEntity CreateDefaultDocumentEntity();
+        ZenreTix.Services87.DocumentEntity SaveDocumentEntity(ZenreTix.Services87.DocumentEntity documentEntity);
+        void DeleteDocumentEntity(int documentEntityId);
+        ZenreTix.Services87.SuggestedDocumentEntity CreateDefaultSuggestedDocumentEntity();
+        ZenreTix.Services87.SuggestedDocumentEntity SaveSuggestedDocumentEntity(ZenreTix.Services87.SuggestedDocumentEntity suggestedDocumentEntity);
+        ZenreTix.Services87.TemplateVariablesParameters CreateDefaultTemplateVariablesParameters();
+        ZenreTix.Services87.Document GetDocument(int documentId);
+        ZenreTix.Services87.DocumentEntity GetDocumentEntity(int documentEntityId);
+        System.IO.Stream GetDocumentStreamFromEntity(ZenreTix.Services87.DocumentEntity documentEntity);
+        ZenreTix.Services87.DocumentEntity SetDocumentStream(ZenreTix.Services87.DocumentEntity documentEntity, System.IO.Stream stream, bool overwriteExistingData);
+        System.IO.Stream CreateDocumentStream(ZenreTix.Services87.DocumentEntity documentEntity, bool overwriteExistingData);
+        System.IO.Stream GetTemplateStream(string templateName, bool allowPersonal, string uiCulture);
+        System.IO.Stream GetSanitizedTemplateStream(string templateName, bool allowPersonal, string uiCulture);
+        System.IO.Stream GetTemplateStreamFromId(int templateId, string uiCulture);
+        System.IO.Stream GetSanitizedTemplateStreamFromId(int templateId, string uiCulture);
+        System.IO.Stream GetDocumentStream(int documentId);
+        System.IO.Stream GetSanitizedDocumentStream(int documentId);
+        ZenreTix.Services87.DocumentEntity CreateNewPhysicalMailMergeDocumentFromTemplate(int documentId, string uiCulture);
+        ZenreTix.Services87.DocumentEntity CreateNewPhysicalDocumentFromTemplateWithCustomTags(int contactId, int personId, int appointmentId, int documentId, int saleId, int selectionId, int projectId, string[] customTags, string[] customValues, string uiCulture);
+        ZenreTix.Services87.DocumentEntity CreateNewPhysicalDocumentFromTemplateWithCustomTags2(int contactId, int personId, int appointmentId, int documentId, int saleId, int selectionId, int projectId, ZenreTix.Services87.StringDictionary customTags, string uiCulture);
+        string SubstituteTemplateVariables(string source, ZenreTix.Services87.GeneratorEncoding generatorEncoding, int contactId, int personId, int appointmentId, int documentId, int saleId, int selectionId, int projectId, string cultureName);
+        string SubstituteTemplateVariablesWithCustomTags(string source, ZenreTix.Services87.GeneratorEncoding generatorEncoding, string[] customTags, string[] customValues, int contactId, int personId, int appointmentId, int documentId, int saleId, int selectionId, int projectId, string cultureName);
+        string SubstituteTemplateVariablesWithCustomTags2(string source, ZenreTix.Services87.GeneratorEncoding generatorEncoding, ZenreTix.Services87.StringDictionary customTags, int contactId, int personId, int appointmentId, int documentId, int saleId, int selectionId, int projectId, string cultureName);
+        string CreateTempFile(string filename, System.IO.Stream dataStream);
+        System.IO.Stream GetTempFile(string filename);
+        void DeleteTempFile(string filename);
+        void SetTemplateStream(string filename, bool personal, System.IO.Stream stream);
+        ZenreTix.Services87.DocumentEntity CreateNewPhysicalDocumentFromTemplate(int contactId, int personId, int appointmentId, int documentId, int saleId, int selectionId, int projectId, string uiCulture);
+        System.IO.Stream SubstituteMergeDocumentTemplateVariables(int documentId, int associateId, string[] customTags, string[] customValues);
+        System.IO.Stream SubstituteMergeDocumentTemplateVariables2(int documentId, int associateId, ZenreTix.Services87.StringDictionary customTags);
+        string SubstituteTemplateVariablesEx(ZenreTix.Services87.TemplateVariablesParameters parameters);
+        void VerifyGetDocumentStream(int documentId);
+        System.IO.Stream SubstituteMergeDocumentTemplateVariablesEx(int mergeDocumentId, int contactId, int personId, int projectId, int selectionId, int appointmentId, int documentId, int saleId, string[] customTags, string[] customValues);
+        System.IO.Stream SubstituteMergeDocumentTemplateVariablesEx2(int mergeDocumentId, int contactId, int personId, int projectId, int selectionId, int appointmentId, int documentId, int saleId, ZenreTix.Services87.StringDictionary customTags);
+        string GetDocumentUrl(int documentId, string versionId, bool writeableUrl);
+        ZenreTix.Services87.ReturnInfo DeletePhysicalDocument(int documentId, string[] allowedReturnType);
+        string RenameDocument(int documentId, string newFilename);
+        ZenreTix.Services87.CheckoutInfo GetCheckoutState(int documentId);
+        ZenreTix.Services87.ReturnInfo CheckoutDocument(int documentId, string[] allowedReturnTypes);
+        ZenreTix.Services87.ReturnInfo CheckinDocument(int documentId, string[] allowedReturnTypes, string versionDescription, string[] versionExtraFields);
+        ZenreTix.Services87.ReturnInfo UndoCheckoutDocument(int documentId, string[] allowedReturnTypes);
+        ZenreTix.Services87.VersionInfo[] GetVersionList(int documentId);
+        ZenreTix.Services87.StringDictionary GetPluginList();
+        ZenreTix.Services87.StringDictionary GetPluginCapabilities(int pluginId);
+        ZenreTix.Services87.StringDictionary GetDocumentProperties(int documentId, string[] requestedProperties);
+        ZenreTix.Services87.CommandInfo[] GetDocumentCommands(int documentId, string[] allowedReturnTypes);
+        ZenreTix.Services87.ReturnInfo ExecuteDocumentCommand(int documentId, string versionId, string[] allowedReturnTypes, string command, string[] additionalData);
+        ZenreTix.Services87.DocumentEntity CreateDefaultDocumentEntityFromSuggestion(int suggestedDocumentId);
+        ZenreTix.Services87.TemplateInfo SaveDocumentTemplateStream(int documentTemplateId, System.IO.Stream content, string languageCode, int pluginId);
+        ZenreTix.Services87.DocumentEntity SetDocumentStreamFromId(int documentId, System.IO.Stream stream);
+        int SavePrivacyReport(string htmlReport, string title, int personId);
+        ZenreTix.Services87.Document[] GetDocumentList(int[] documentIds);
+        ZenreTix.Services87.Document[] GetAppointmentDocuments(int appointmentId);
+        ZenreTix.Services87.Document[] GetSaleDocuments(int saleId);
+        ZenreTix.Services87.Document[] GetPersonDocuments(int personId);
+        ZenreTix.Services87.Document GetPublishedDocument(int documentId);
+        ZenreTix.Services87.Document[] GetPublishedDocuments(int[] documentIds);
+        ZenreTix.Services87.Document[] GetMyPublishedDocuments();
+        ZenreTix.Services87.Document[] GetPublishedDocumentsByDate(int personId, bool includeProjectDocuments, System.DateTime startTime, System.DateTime endTime, int count);
+        ZenreTix.Services87.Document[] GetContactDocumentsByTemplateTypes(int contactId, System.DateTime startTime, System.DateTime endTime, int count, int[] documentTemplateIds);
+        ZenreTix.Services87.Document[] GetContactDocumentsByTemplateType(int contactId, System.DateTime startTime, System.DateTime endTime, int count, int documentTemplateId);
+        ZenreTix.Services87.Document[] GetContactDocumentsByTemplateHeading(int contactId, System.DateTime startTime, System.DateTime endTime, int count, int templateHeadingId);
+        ZenreTix.Services87.Document[] GetContactDocuments(int contactId, System.DateTime startTime, System.DateTime endTime, int count);
+        ZenreTix.Services87.Document[] GetPublishedPersonDocumentsByDate(int personId, bool includeProjectDocuments, System.DateTime startTime, System.DateTime endTime, int count);
+        ZenreTix.Services87.Document[] GetPublishedProjectDocuments(int projectId);
+        ZenreTix.Services87.Document[] GetProjectMemberDocumentsByTemplateTypes(int personId, System.DateTime startTime, System.DateTime endTime, int count, int[] documentTemplateIds);
+        ZenreTix.Services87.Document[] GetProjectMemberDocumentsByTemplateType(int personId, System.DateTime startTime, System.DateTime endTime, int count, int documentTemplateId);
+        ZenreTix.Services87.Document[] GetProjectMemberDocumentsByTemplateHeading(int personId, System.DateTime startTime, System.DateTime endTime, int count, int templateHeadingId);
+        ZenreTix.Services87.Document[] GetProjectMemberDocuments(int personId, System.DateTime startTime, System.DateTime endTime, int count);
+        ZenreTix.Services87.Document[] GetProjectDocumentsByTemplateTypes(int projectId, System.DateTime startTime, System.DateTime endTime, int count, int[] documentTemplateIds);
+        ZenreTix.Services87.Document[] GetProjectDocumentsByTemplateType(int projectId, System.DateTime startTime, System.DateTime endTime, int count, int documentTemplateId);
+        ZenreTix.Services87.Document[] GetProjectDocumentsByTemplateHeading(int projectId, System.DateTime startTime, System.DateTime endTime, int count, int templateHeadingId);
+        ZenreTix.Services87.Document[] GetProjectDocuments(int projectId, System.DateTime startTime, System.DateTime endTime, int count);
+        ZenreTix.Services87.Document[] GetPersonDocumentsByTemplateTypes(int personId, bool includeProjectDocuments, System.DateTime startTime, System.DateTime endTime, int count, int[] documentTemplateIds);
+        ZenreTix.Services87.Document[] GetPersonDocumentsByTemplateType(int personId, bool includeProjectDocuments, System.DateTime startTime, System.DateTime endTime, int count, int documentTemplateId);
+        ZenreTix.Services87.Document[] GetPersonDocumentsByTemplateHeading(int personId, bool includeProjectDocuments, System.DateTime startTime, System.DateTime endTime, int count, int templateHeadingId);
+        ZenreTix.Services87.Document[] GetPersonDocumentsByDate(int personId, bool includeProjectDocuments, System.DateTime startTime, System.DateTime endTime, int count);
+        ZenreTix.Services87.Document[] GetDocumentsByTemplateHeading(int templateHeadingId);
+        ZenreTix.Services87.SuggestedDocumentEntity GetSuggestedDocumentEntity(int suggestedDocumentEntityId);
+    }
+}

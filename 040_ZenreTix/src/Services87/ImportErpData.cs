@@ -1,0 +1,19 @@
+namespace ZenreTix.Services87
+{
+    using System.Runtime.Serialization;
+
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ImportErpData", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87")]
+    public class ImportErpData : Carrier
+    {
+        [DataMember(Order=10)]
+        public ZenreTix.Services87.ImportLine[] ImportLines {
+            get; set;
+        }
+
+        [DataMember(Order=11)]
+        public ZenreTix.Services87.ImportColumnInfo[] ColumnInfos {
+            get; set;
+        }
+    }
+}

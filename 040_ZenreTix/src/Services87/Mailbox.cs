@@ -1,0 +1,29 @@
+namespace ZenreTix.Services87
+{
+    using System.Runtime.Serialization;
+
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="Mailbox", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87")]
+    public class Mailbox : Carrier
+    {
+        [DataMember(Order=10)]
+        public int MailInFilterId {
+            get; set;
+        }
+
+        [DataMember(Order=11)]
+        public string Address {
+            get; set;
+        }
+
+        [DataMember(Order=12)]
+        public string CategoryName {
+            get; set;
+        }
+
+        [DataMember(Order=13)]
+        public string PriorityName {
+            get; set;
+        }
+    }
+}

@@ -1,0 +1,39 @@
+namespace ZenreTix.Services87
+{
+    using System.Runtime.Serialization;
+
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="QuoteContext", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87")]
+    public class QuoteContext : Carrier
+    {
+        [DataMember(Order=10)]
+        public ZenreTix.Services87.Associate CRMAssociate {
+            get; set;
+        }
+
+        [DataMember(Order=11)]
+        public ZenreTix.Services87.Sale CRMSale {
+            get; set;
+        }
+
+        [DataMember(Order=12)]
+        public ZenreTix.Services87.QuoteVersion CRMQuoteVersion {
+            get; set;
+        }
+
+        [DataMember(Order=13)]
+        public ZenreTix.Services87.QuoteAlternative CRMQuoteAlternative {
+            get; set;
+        }
+
+        [DataMember(Order=14)]
+        public ZenreTix.Services87.QuoteLine CRMQuoteLine {
+            get; set;
+        }
+
+        [DataMember(Order=15)]
+        public string UserLanguageCode {
+            get; set;
+        }
+    }
+}

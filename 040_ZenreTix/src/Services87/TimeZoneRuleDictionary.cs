@@ -1,0 +1,10 @@
+namespace ZenreTix.Services87
+{
+    using System.Runtime.Serialization;
+
+    [System.SerializableAttribute()]
+    [CollectionDataContract(Name="TimeZoneRuleDictionary", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", ItemName="KeyValuePair", KeyName="Key", ValueName="Value")]
+    public class TimeZoneRuleDictionary : System.Collections.Generic.Dictionary<System.DateTime, ZenreTix.Services87.TimeZoneRule>
+    {
+    }
+}

@@ -1,0 +1,39 @@
+namespace ZenreTix.Services88
+{
+    using System.Runtime.Serialization;
+
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ConsentPerson", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88")]
+    public class ConsentPerson : Carrier
+    {
+        [DataMember(Order=10)]
+        public int ConsentPersonId {
+            get; set;
+        }
+
+        [DataMember(Order=11)]
+        public string ConsentSource {
+            get; set;
+        }
+
+        [DataMember(Order=12)]
+        public string LegalBase {
+            get; set;
+        }
+
+        [DataMember(Order=13)]
+        public int PersonId {
+            get; set;
+        }
+
+        [DataMember(Order=14)]
+        public string ConsentPurpose {
+            get; set;
+        }
+
+        [DataMember(Order=15)]
+        public string Comment {
+            get; set;
+        }
+    }
+}

@@ -1,0 +1,24 @@
+namespace ZenreTix.Services88
+{
+    using System.Runtime.Serialization;
+
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="Credential", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88")]
+    public class Credential : Carrier
+    {
+        [DataMember(Order=10)]
+        public ZenreTix.Services88.CredentialType Type {
+            get; set;
+        }
+
+        [DataMember(Order=11)]
+        public string Value {
+            get; set;
+        }
+
+        [DataMember(Order=12)]
+        public string DisplayValue {
+            get; set;
+        }
+    }
+}

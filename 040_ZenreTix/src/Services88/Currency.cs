@@ -1,0 +1,24 @@
+namespace ZenreTix.Services88
+{
+    using System.Runtime.Serialization;
+
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="Currency", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88")]
+    public class Currency : Carrier
+    {
+        [DataMember(Order=10)]
+        public int Id {
+            get; set;
+        }
+
+        [DataMember(Order=11)]
+        public string Value {
+            get; set;
+        }
+
+        [DataMember(Order=12)]
+        public string Tooltip {
+            get; set;
+        }
+    }
+}

@@ -1,0 +1,24 @@
+namespace ZenreTix.Services88
+{
+    using System.Runtime.Serialization;
+
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="DayInformationListItem", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88")]
+    public class DayInformationListItem : Carrier
+    {
+        [DataMember(Order=10)]
+        public ZenreTix.Services88.ActivitySummary ActivityInformation {
+            get; set;
+        }
+
+        [DataMember(Order=11)]
+        public ZenreTix.Services88.RedLetterSummary RedLetterInformation {
+            get; set;
+        }
+
+        [DataMember(Order=12)]
+        public System.DateTime Date {
+            get; set;
+        }
+    }
+}

@@ -1,0 +1,59 @@
+namespace ZenreTix.Services88
+{
+    using System.Runtime.Serialization;
+
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="EMailEnvelope", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88")]
+    public class EMailEnvelope : Carrier
+    {
+        [DataMember(Order=10)]
+        public int ServerId {
+            get; set;
+        }
+
+        [DataMember(Order=11)]
+        public int MessageId {
+            get; set;
+        }
+
+        [DataMember(Order=12)]
+        public string Subject {
+            get; set;
+        }
+
+        [DataMember(Order=13)]
+        public ZenreTix.Services88.EMailAddress From {
+            get; set;
+        }
+
+        [DataMember(Order=14)]
+        public ZenreTix.Services88.EMailAddress[] To {
+            get; set;
+        }
+
+        [DataMember(Order=15)]
+        public System.DateTime Sent {
+            get; set;
+        }
+
+        [DataMember(Order=16)]
+        public ZenreTix.Services88.EMailPriority Priority {
+            get; set;
+        }
+
+        [DataMember(Order=17)]
+        public ZenreTix.Services88.EMailFlags Flags {
+            get; set;
+        }
+
+        [DataMember(Order=18)]
+        public string Size {
+            get; set;
+        }
+
+        [DataMember(Order=19)]
+        public ZenreTix.Services88.EMailSOInfo EMailSOInfo {
+            get; set;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace ZenreTix.Services88
+{
+    using System.Runtime.Serialization;
+
+    [System.SerializableAttribute()]
+    [CollectionDataContract(Name="FieldPropertyDictionary", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", ItemName="StringKeyValuePair", KeyName="Key", ValueName="Value")]
+    public class FieldPropertyDictionary : System.Collections.Generic.Dictionary<string, ZenreTix.Services88.FieldProperty>
+    {
+    }
+}

@@ -1,0 +1,44 @@
+namespace ZenreTix.Services88
+{
+    using System.Runtime.Serialization;
+
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="FreeText", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88")]
+    public class FreeText : Carrier
+    {
+        [DataMember(Order=10)]
+        public string FreeTextEnabled {
+            get; set;
+        }
+
+        [DataMember(Order=11)]
+        public string SingleWordOperator {
+            get; set;
+        }
+
+        [DataMember(Order=12)]
+        public string MultiWordOperator {
+            get; set;
+        }
+
+        [DataMember(Order=13)]
+        public string CountWords {
+            get; set;
+        }
+
+        [DataMember(Order=14)]
+        public string Occurrences {
+            get; set;
+        }
+
+        [DataMember(Order=15)]
+        public System.DateTime LastGenerated {
+            get; set;
+        }
+
+        [DataMember(Order=16)]
+        public string AutoEnableTravelAreas {
+            get; set;
+        }
+    }
+}

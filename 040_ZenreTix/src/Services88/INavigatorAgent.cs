@@ -1,0 +1,11 @@
+namespace ZenreTix.Services88
+{
+    [Agent("Navigator Agent", "Interface for the Navigator Agent")]
+    public interface INavigatorAgent : IAgent
+    {
+        ZenreTix.Services88.NavigatorCompany GetNavigatorCompany(int navigatorCompanyId);
+        ZenreTix.Services88.NavigatorCompany[] GetAllNavigatorCompany();
+        ZenreTix.Services88.NavigatorCompany[] GetNavigatorCompanyList(int[] navigatorCompanyIds);
+        ZenreTix.Services88.NavigatorCompany[] GetNavigatorCompanies(string name);
+    }
+}

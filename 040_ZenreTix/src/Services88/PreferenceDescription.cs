@@ -1,0 +1,99 @@
+namespace ZenreTix.Services88
+{
+    using System.Runtime.Serialization;
+
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="PreferenceDescription", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88")]
+    public class PreferenceDescription : Carrier
+    {
+        [DataMember(Order=10)]
+        public int PrefDescId {
+            get; set;
+        }
+
+        [DataMember(Order=11)]
+        public string Section {
+            get; set;
+        }
+
+        [DataMember(Order=12)]
+        public string Key {
+            get; set;
+        }
+
+        [DataMember(Order=13)]
+        public string Name {
+            get; set;
+        }
+
+        [DataMember(Order=14)]
+        public ZenreTix.Services88.PrefDescValueType ValueType {
+            get; set;
+        }
+
+        [DataMember(Order=15)]
+        public string MaxLevel {
+            get; set;
+        }
+
+        [DataMember(Order=16)]
+        public string SysMaxLevel {
+            get; set;
+        }
+
+        [DataMember(Order=17)]
+        public ZenreTix.Services88.PrefDescAccessFlags AccessFlags {
+            get; set;
+        }
+
+        [DataMember(Order=18)]
+        public string Description {
+            get; set;
+        }
+
+        [DataMember(Order=19)]
+        public bool IsBuiltin {
+            get; set;
+        }
+
+        [DataMember(Order=20)]
+        public string TableName {
+            get; set;
+        }
+
+        [DataMember(Order=21)]
+        public int UserDefinedListId {
+            get; set;
+        }
+
+        [DataMember(Order=22)]
+        public int Rank {
+            get; set;
+        }
+
+        [DataMember(Order=23)]
+        public string SubGroup {
+            get; set;
+        }
+
+        [DataMember(Order=24)]
+        public int MinLevel {
+            get; set;
+        }
+
+        [DataMember(Order=25)]
+        public int MaxValue {
+            get; set;
+        }
+
+        [DataMember(Order=26)]
+        public int MinValue {
+            get; set;
+        }
+
+        [DataMember(Order=27)]
+        public string RequiredLicense {
+            get; set;
+        }
+    }
+}

@@ -1,0 +1,39 @@
+namespace ZenreTix.Services88
+{
+    using System.Runtime.Serialization;
+
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ReturnInfo", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88")]
+    public class ReturnInfo : Carrier
+    {
+        [DataMember(Order=10)]
+        public string ExternalReference {
+            get; set;
+        }
+
+        [DataMember(Order=11)]
+        public int VersionId {
+            get; set;
+        }
+
+        [DataMember(Order=12)]
+        public string Success {
+            get; set;
+        }
+
+        [DataMember(Order=13)]
+        public string Type {
+            get; set;
+        }
+
+        [DataMember(Order=14)]
+        public string Value {
+            get; set;
+        }
+
+        [DataMember(Order=15)]
+        public string AdditionalInfo {
+            get; set;
+        }
+    }
+}

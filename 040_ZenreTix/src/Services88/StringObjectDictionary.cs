@@ -1,0 +1,10 @@
+namespace ZenreTix.Services88
+{
+    using System.Runtime.Serialization;
+
+    [System.SerializableAttribute()]
+    [CollectionDataContract(Name="StringObjectDictionary", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", ItemName="StringKeyValuePair", KeyName="Key", ValueName="Value")]
+    public class StringObjectDictionary : System.Collections.Generic.Dictionary<string, object>
+    {
+    }
+}

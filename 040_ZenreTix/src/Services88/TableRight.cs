@@ -1,0 +1,19 @@
+namespace ZenreTix.Services88
+{
+    using System.Runtime.Serialization;
+
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="TableRight", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88")]
+    public class TableRight : Carrier
+    {
+        [DataMember(Order=10)]
+        public ZenreTix.Services88.ETableRight Mask {
+            get; set;
+        }
+
+        [DataMember(Order=11)]
+        public string Reason {
+            get; set;
+        }
+    }
+}

@@ -1,0 +1,19 @@
+namespace ZenreTix.Services88
+{
+    using System.Runtime.Serialization;
+
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="TileData", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88")]
+    public class TileData : Carrier
+    {
+        [DataMember(Order=10)]
+        public ZenreTix.Services88.ArchiveColumnInfo[] Columns {
+            get; set;
+        }
+
+        [DataMember(Order=11)]
+        public ZenreTix.Services88.ArchiveListResult Result {
+            get; set;
+        }
+    }
+}
