@@ -3,7 +3,6 @@ using ZenreTix;
 using ZenreTix.DCF;
 using ZenreTix.Messaging;
 using ZenreTix.CRM;
-using EnumsInCs = ZenreTix.Services84.Enums;
 
 using ZenreTix.Services84.Converters;
 
@@ -960,7 +959,7 @@ namespace ZenreTix.Services84
 		/// The LocalizedTextType enum is converted to the internal enum before the call. resourceId
 		/// and languageId are passed unchanged.
 		/// </summary>
-		public ZenreTix.Services84.LocalizedText GetLocalizedTextByType(ZenreTix.Services84.Enums.LocalizedTextType textType, int resourceId, int languageId)
+		public ZenreTix.Services84.LocalizedText GetLocalizedTextByType(ZenreTix.Services84.LocalizedTextType textType, int resourceId, int languageId)
 		{
 			return LocalizedTextConverter.ToServices84(InnerAgent.GetLocalizedTextByType(LocalizedTextTypeConverter.FromServices84(textType), resourceId, languageId));
 		}
@@ -984,7 +983,7 @@ namespace ZenreTix.Services84
 		/// The whole array of text types is converted in one call to the array overload of
 		/// LocalizedTextTypeConverter.
 		/// </summary>
-		public ZenreTix.Services84.LocalizedText[] GetLocalizedTextsByType(ZenreTix.Services84.Enums.LocalizedTextType[] textTypes)
+		public ZenreTix.Services84.LocalizedText[] GetLocalizedTextsByType(ZenreTix.Services84.LocalizedTextType[] textTypes)
 		{
 			return LocalizedTextConverter.ToServices84(InnerAgent.GetLocalizedTextsByType(LocalizedTextTypeConverter.FromServices84(textTypes)));
 		}

@@ -15,7 +15,7 @@ namespace ZenreTix.Services84
 		/// Provides a default FormEntity as a starting point for construction<p>
 		/// FormEntity = Web Form Definition
 		/// </summary>
-		public ZenreTix.DCF.Services.Versioned.FormEntity CreateDefaultFormEntity() {
+		public ZenreTix.Services84.FormEntity CreateDefaultFormEntity() {
 			// The inner default is converted so callers of the older contract never receive a
 			// current-service object; the converter decides which fields survive the change of
 			// shape.
@@ -26,7 +26,7 @@ namespace ZenreTix.Services84
 		/// Saves or updates a webform to the database<p>
 		/// FormEntity = Web Form Definition
 		/// </summary>
-		public ZenreTix.DCF.Services.Versioned.FormEntity SaveFormEntity(ZenreTix.DCF.Services.Versioned.FormEntity formEntity) {
+		public ZenreTix.Services84.FormEntity SaveFormEntity(ZenreTix.Services84.FormEntity formEntity) {
 			// The entity is converted in, saved by the current service, then converted back, so
 			// the caller sees any values the save filled in, such as a new id.
 			return FormEntityConverter.ToServices84(InnerAgent.SaveFormEntity(FormEntityConverter.FromServices84(formEntity)));
@@ -45,7 +45,7 @@ namespace ZenreTix.Services84
 		/// Provides a default FormSubmissionEntity as a starting point for construction<p>
 		/// FormSubmissionEntity = Web Form Submissions
 		/// </summary>
-		public ZenreTix.DCF.Services.Versioned.FormSubmissionEntity CreateDefaultFormSubmissionEntity() {
+		public ZenreTix.Services84.FormSubmissionEntity CreateDefaultFormSubmissionEntity() {
 			return FormSubmissionEntityConverter.ToServices84(InnerAgent.CreateDefaultFormSubmissionEntity());
 		}
 
@@ -53,7 +53,7 @@ namespace ZenreTix.Services84
 		/// Saves or updates a webform submission to the database<p>
 		/// FormSubmissionEntity = Web Form Submissions
 		/// </summary>
-		public ZenreTix.DCF.Services.Versioned.FormSubmissionEntity SaveFormSubmissionEntity(ZenreTix.DCF.Services.Versioned.FormSubmissionEntity formSubmissionEntity) {
+		public ZenreTix.Services84.FormSubmissionEntity SaveFormSubmissionEntity(ZenreTix.Services84.FormSubmissionEntity formSubmissionEntity) {
 			// Same round trip as SaveFormEntity: convert in, save, convert the saved result back
 			// out.
 			return FormSubmissionEntityConverter.ToServices84(InnerAgent.SaveFormSubmissionEntity(FormSubmissionEntityConverter.FromServices84(formSubmissionEntity)));
@@ -73,7 +73,7 @@ namespace ZenreTix.Services84
 		/// </summary>
 		/// <param name="formEntityId">The id of the webform</param>
         /// <returns>FormEntity</returns>
-		public ZenreTix.DCF.Services.Versioned.FormEntity GetFormEntity(int formEntityId) {
+		public ZenreTix.Services84.FormEntity GetFormEntity(int formEntityId) {
 			// Whatever the inner agent returns for an unknown id is passed to the converter
 			// unchanged; its handling of that value decides what the caller sees.
 			return FormEntityConverter.ToServices84(InnerAgent.GetFormEntity(formEntityId));
@@ -85,7 +85,7 @@ namespace ZenreTix.Services84
 		/// </summary>
 		/// <param name="formSubmissionEntityId">The id of the FormSubmission</param>
         /// <returns>FormSubmissionEntity</returns>
-		public ZenreTix.DCF.Services.Versioned.FormSubmissionEntity GetFormSubmissionEntity(int formSubmissionEntityId) {
+		public ZenreTix.Services84.FormSubmissionEntity GetFormSubmissionEntity(int formSubmissionEntityId) {
 			return FormSubmissionEntityConverter.ToServices84(InnerAgent.GetFormSubmissionEntity(formSubmissionEntityId));
 		}
 	}

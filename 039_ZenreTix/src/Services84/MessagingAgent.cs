@@ -14,7 +14,7 @@ namespace ZenreTix.Services84
 		/// <summary>
 		/// Creates a new message in the database.
 		/// </summary>
-		public void CreateMessage(ZenreTix.Messaging.Types.Versioned.IncomingMessage incomingMessage) {
+		public void CreateMessage(ZenreTix.Services84.IncomingMessage incomingMessage) {
 			// The incoming message is converted to the current shape before it is stored; nothing
 			// is returned to the caller.
 			InnerAgent.CreateMessage(IncomingMessageConverter.FromServices84(incomingMessage));
@@ -23,7 +23,7 @@ namespace ZenreTix.Services84
 		/// <summary>
 		/// Get the MessageDeliveryStatus for the list of ID's provided. Use this method to update existing MessageDeliveryStatus objects or add new ones.
 		/// </summary>
-		public ZenreTix.Messaging.Types.Versioned.MessageDeliveryStatus[] GetDeliveryStatus(int[] messagingIds) {
+		public ZenreTix.Services84.MessageDeliveryStatus[] GetDeliveryStatus(int[] messagingIds) {
 			// The ids go through unchanged; only the status array coming back is converted.
 			return MessageDeliveryStatusConverter.ToServices84(InnerAgent.GetDeliveryStatus(messagingIds));
 		}
@@ -40,7 +40,7 @@ namespace ZenreTix.Services84
 		/// <summary>
 		/// Sends messages to the plugin to be handled. The .Net objects are converted into strings before they are actually sent to the gateway. Given is an example of a plugin that may exist to interact with a certain ASP.
 		/// </summary>
-		public ZenreTix.Messaging.Types.Versioned.MessageDeliveryStatus[] SendMessages(string plugin, ZenreTix.Messaging.Types.Versioned.OutgoingMessage[] outgoingMessages) {
+		public ZenreTix.Services84.MessageDeliveryStatus[] SendMessages(string plugin, ZenreTix.Services84.OutgoingMessage[] outgoingMessages) {
 			// The outgoing messages are converted in and the statuses converted out, so both sides
 			// of the older contract keep their shape.
 			return MessageDeliveryStatusConverter.ToServices84(InnerAgent.SendMessages(plugin, OutgoingMessageConverter.FromServices84(outgoingMessages)));
@@ -49,7 +49,7 @@ namespace ZenreTix.Services84
 		/// <summary>
 		/// Sends messages to the plugin to be handled. The .Net objects are converted into strings before they are actually sent to the gateway. The configuration is a StringDictionary and would be used by some plugins to specify additional information, such as credentials. Given is an example of a plugin that may exist to interact with a certain ASP.
 		/// </summary>
-		public ZenreTix.Messaging.Types.Versioned.MessageDeliveryStatus[] SendMessagesWithConfig(string plugin, ZenreTix.Messaging.Types.Versioned.OutgoingMessage[] outgoingMessages, StringDictionary config) {
+		public ZenreTix.Services84.MessageDeliveryStatus[] SendMessagesWithConfig(string plugin, ZenreTix.Services84.OutgoingMessage[] outgoingMessages, StringDictionary config) {
 			// The config dictionary also needs converting, through CustomConverters, because the
 			// older StringDictionary type differs from the one the inner agent takes.
 			return MessageDeliveryStatusConverter.ToServices84(InnerAgent.SendMessagesWithConfig(plugin, OutgoingMessageConverter.FromServices84(outgoingMessages), CustomConverters.FromServices84(config)));
@@ -58,7 +58,7 @@ namespace ZenreTix.Services84
 		/// <summary>
 		/// Returns a list of messaging plugins. Each plugin supports sending messages using a different provider.
 		/// </summary>
-		public ZenreTix.Messaging.Types.Versioned.ProviderInfo[] GetPlugins() {
+		public ZenreTix.Services84.ProviderInfo[] GetPlugins() {
 			// Provider descriptions are converted to the older ProviderInfo shape.
 			return ProviderInfoConverter.ToServices84(InnerAgent.GetPlugins());
 		}

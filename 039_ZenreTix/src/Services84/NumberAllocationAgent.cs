@@ -14,7 +14,7 @@ namespace ZenreTix.Services84
 		/// <summary>
 		/// Provides a default RefCountEntity as a starting point for construction
 		/// </summary>
-		public ZenreTix.DCF.Services.Versioned.RefCountEntity CreateDefaultRefCountEntity() {
+		public ZenreTix.Services84.RefCountEntity CreateDefaultRefCountEntity() {
 			// The default entity is converted so callers of the older contract never get a
 			// current-service object.
 			return RefCountEntityConverter.ToServices84(InnerAgent.CreateDefaultRefCountEntity());
@@ -24,7 +24,7 @@ namespace ZenreTix.Services84
 		/// Saves or updates a refCountEntity to the database<p>
 		/// RefCountEntity = Y12 assignment
 		/// </summary>
-		public ZenreTix.DCF.Services.Versioned.RefCountEntity SaveRefCountEntity(ZenreTix.DCF.Services.Versioned.RefCountEntity refCountEntity) {
+		public ZenreTix.Services84.RefCountEntity SaveRefCountEntity(ZenreTix.Services84.RefCountEntity refCountEntity) {
 			// Round trip: convert in, save, convert back, so ids or values set during the save
 			// reach the caller.
 			return RefCountEntityConverter.ToServices84(InnerAgent.SaveRefCountEntity(RefCountEntityConverter.FromServices84(refCountEntity)));
@@ -45,14 +45,14 @@ namespace ZenreTix.Services84
 		/// </summary>
 		/// <param name="refCountEntityId">The id of the RefCountEntity</param>
         /// <returns>RefCountEntity</returns>
-		public ZenreTix.DCF.Services.Versioned.RefCountEntity GetRefCountEntity(int refCountEntityId) {
+		public ZenreTix.Services84.RefCountEntity GetRefCountEntity(int refCountEntityId) {
 			return RefCountEntityConverter.ToServices84(InnerAgent.GetRefCountEntity(refCountEntityId));
 		}
 
 		/// <summary>
 		/// Updates Y12 refcount settings
 		/// </summary>
-		public void SaveDefaultNumbering(ZenreTix.DCF.Services.Versioned.RefCountEntity refCountEntity) {
+		public void SaveDefaultNumbering(ZenreTix.Services84.RefCountEntity refCountEntity) {
 			// Unlike SaveRefCountEntity, nothing comes back, so any values the server sets during
 			// this save are not seen by the caller.
 			InnerAgent.SaveDefaultNumbering(RefCountEntityConverter.FromServices84(refCountEntity));

@@ -79,7 +79,7 @@ namespace ZenreTix.Services86
         ///<summary>
         /// Create a new ERP actor from the CRM actor data specified.
         ///</summary>
-        public bool CreateErpActorFromCrm(int connectionId, int crmEntityId, Services86.ErpActorType erpActorType, Services86.CrmActorType crmActorType, Custom.StringDictionary erpFieldKeyValues)
+        public bool CreateErpActorFromCrm(int connectionId, int crmEntityId, Services86.ErpActorType erpActorType, Services86.CrmActorType crmActorType, Services86.StringDictionary erpFieldKeyValues)
         {
             // The field dictionary goes through CustomConverters as well as the two enums. Every
             // argument must be in the current types before the inner agent is called.
@@ -317,10 +317,10 @@ namespace ZenreTix.Services86
         /// </summary>
         /// <param name="erpConnectionId">The ID of the connection.</param>
         /// <returns>A dictionary of the connection-specific configuration fields and their starting values.</returns>
-        public Custom.StringDictionary GetErpConnectionConfigFields(int erpConnectionId)
+        public Services86.StringDictionary GetErpConnectionConfigFields(int erpConnectionId)
         {
             // The dictionary result is converted from the current string dictionary type to the
-            // Custom.StringDictionary used by this layer.
+            // Services86.StringDictionary used by this layer.
             return CustomConverters.ToServices86(this.InnerAgent.GetErpConnectionConfigFields(erpConnectionId));
         }
 
@@ -350,7 +350,7 @@ namespace ZenreTix.Services86
         /// </summary>
         /// <param name="erpConnectionId">The sync connection to check.</param>
         /// <returns>True if the connection is successful.</returns>
-        public bool TestConnectionByConfig(int erpConnectionId, Custom.StringDictionary configFields)
+        public bool TestConnectionByConfig(int erpConnectionId, Services86.StringDictionary configFields)
         {
             // The supplied configuration dictionary is converted before the call, so the test uses
             // these values together with the id rather than only the stored ones.

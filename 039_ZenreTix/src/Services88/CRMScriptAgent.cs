@@ -16,7 +16,7 @@ namespace ZenreTix.Services88
     /// Facade for the older scripting API. It converts script entities, parameters and event data
     /// in both directions around each InnerAgent call.
     /// </summary>
-    public class CRMScriptAgent : AgentBase<BraviVan.ICRMScriptAgent>, ICRMScriptAgent
+    public class CRMScriptAgent : AgentBase<ZenreTix.CRM.Services.ICRMScriptAgent>, ICRMScriptAgent
     {
         public CRMScriptEntity CreateDefaultCRMScriptEntity()
         {

@@ -17,7 +17,7 @@ namespace ZenreTix.Services88
     /// old-style objects go through the matching converter's FromServices88, and results come back
     /// through ToServices88, so the caller never sees a current-version type.
     /// </summary>
-    public class ChatAgent : AgentBase<BraviVan.IChatAgent>, IChatAgent
+    public class ChatAgent : AgentBase<ZenreTix.CRM.Services.IChatAgent>, IChatAgent
     {
         public ChatSessionEntity CreateDefaultChatSessionEntity()
         {

@@ -17,7 +17,7 @@ namespace ZenreTix.Services88
     /// directions, while the many string-returning calls pass through untouched because strings are
     /// the same in both versions.
     /// </summary>
-    public class ConfigurationAgent : AgentBase<BraviVan.IConfigurationAgent>, IConfigurationAgent
+    public class ConfigurationAgent : AgentBase<ZenreTix.CRM.Services.IConfigurationAgent>, IConfigurationAgent
     {
         public ConfigurableScreenDelta CreateDefaultConfigurableScreenDelta()
         {

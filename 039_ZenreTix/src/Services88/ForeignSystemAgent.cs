@@ -122,7 +122,7 @@ namespace ZenreTix.Services88 {
         /// <summary>
         /// The StringDictionary goes through CustomConverters instead of a type-specific converter.
         /// </summary>
-        public System.Collections.Specialized.StringDictionary GetAllForeignKeysOnEntity(string entityType, int entityId) {
+        public StringDictionary GetAllForeignKeysOnEntity(string entityType, int entityId) {
             return CustomConverters.ToServices88(InnerAgent.GetAllForeignKeysOnEntity(entityType, entityId));
         }
 

@@ -19,10 +19,10 @@ public class MessagingAgent : AgentBase<ZenreTix.CRM.Services.IMessagingAgent>, 
       return MessageDeliveryStatusConverter.ToServices88(InnerAgent.GetDeliveryStatus(messagingIds));
    }
    /// <summary>
-   /// The status argument is passed with no converter, so this path depends on
-   /// MessageDeliveryStatusCode being usable by the inner agent as it stands.
+   /// The status code is the plain number that the inner agent takes, so it is passed with no
+   /// converter.
    /// </summary>
-   public void SetDeliveryStatus(System.String plugin, System.String externalMessageId, MessageDeliveryStatusCode status, System.String statusDescription)
+   public void SetDeliveryStatus(System.String plugin, System.String externalMessageId, System.Int32 status, System.String statusDescription)
    {
       InnerAgent.SetDeliveryStatus(plugin, externalMessageId, status, statusDescription);
    }

@@ -710,7 +710,7 @@ namespace ZenreTix.Services88 {
         /// Returns field-to-message pairs for validation problems. An empty dictionary means the
         /// entity passed validation.
         /// </summary>
-        System.Collections.Specialized.StringDictionary ValidateAppointmentEntity(ZenreTix.Services88.AppointmentEntity appointmentEntity);
+        ZenreTix.Services88.StringDictionary ValidateAppointmentEntity(ZenreTix.Services88.AppointmentEntity appointmentEntity);
         bool WillSendEmail(ZenreTix.Services88.AppointmentEntity appointment);
         void AcceptWithSmtpEmailConfirmation(int appointmentId, ZenreTix.Services88.RecurrenceUpdateMode updateMode, ZenreTix.Services88.EMailConnectionInfo smtpEMailConnectionInfo);
         void RejectWithSmtpEmailConfirmation(int appointmentId, string rejectReason, ZenreTix.Services88.RecurrenceUpdateMode updateMode, ZenreTix.Services88.EMailConnectionInfo smtpEMailConnectionInfo);

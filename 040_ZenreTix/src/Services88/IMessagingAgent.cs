@@ -5,7 +5,7 @@ namespace ZenreTix.Services88
     {
         void CreateMessage(ZenreTix.Services88.IncomingMessage incomingMessage);
         ZenreTix.Services88.MessageDeliveryStatus[] GetDeliveryStatus(int[] messagingIds);
-        void SetDeliveryStatus(string plugin, string externalMessageId, MessageDeliveryStatusCode status, string statusDescription);
+        void SetDeliveryStatus(string plugin, string externalMessageId, int status, string statusDescription);
         ZenreTix.Services88.MessageDeliveryStatus[] SendMessages(string plugin, ZenreTix.Services88.OutgoingMessage[] outgoingMessages);
         ZenreTix.Services88.MessageDeliveryStatus[] SendMessagesWithConfig(string plugin, ZenreTix.Services88.OutgoingMessage[] outgoingMessages, ZenreTix.Services88.StringDictionary config);
         ZenreTix.Services88.ProviderInfo[] GetPlugins();

@@ -1,0 +1,10 @@
+namespace ZenreTix.Services84
+{
+    using System.Runtime.Serialization;
+
+    [System.SerializableAttribute()]
+    [CollectionDataContract(Name="FieldMetadataDictionary", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", ItemName="StringKeyValuePair", KeyName="Key", ValueName="Value")]
+    public class FieldMetadataDictionary : System.Collections.Generic.Dictionary<string, ZenreTix.Services84.FieldMetadata>
+    {
+    }
+}

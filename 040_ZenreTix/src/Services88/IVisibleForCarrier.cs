@@ -1,0 +1,10 @@
+namespace ZenreTix.Services88
+{
+    /// <summary>
+    /// Carries the visible-for rows of an entity.
+    /// </summary>
+    public interface IVisibleForCarrier
+    {
+        VisibleFor[] VisibleFor { get; set; }
+    }
+}
