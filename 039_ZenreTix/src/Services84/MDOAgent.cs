@@ -19,7 +19,7 @@ namespace ZenreTix.Services84
 		/// Returns all items defined (and their history) in the content of MDOListItem (<i>array</i>)<p>
 		/// MDO = ZenreTix-speak for List
 		/// </summary>
-		public ZenreTix.CRM.MDO.Versioned.MDOListItem[] GetList(string name, bool forceFlatList, string additionalInfo, bool onlyHistory) {
+		public ZenreTix.Services84.MDOListItem[] GetList(string name, bool forceFlatList, string additionalInfo, bool onlyHistory) {
 			// All four arguments pass through unchanged; only the returned item array is converted
 			// to the older shape.
 			return MDOListItemConverter.ToServices84(InnerAgent.GetList(name, forceFlatList, additionalInfo, onlyHistory));
@@ -32,7 +32,7 @@ namespace ZenreTix.Services84
 		/// Returns all items defined (and their history) in the content of MDOListItem (<i>array</i>)<p>
 		/// MDO = ZenreTix-speak for List
 		/// </summary>
-		public ZenreTix.CRM.MDO.Versioned.MDOListItem[] GetListWithHistory(string name, bool forceFlatList, string additionalInfo, int[] historyItems, bool onlyHistory) {
+		public ZenreTix.Services84.MDOListItem[] GetListWithHistory(string name, bool forceFlatList, string additionalInfo, int[] historyItems, bool onlyHistory) {
 			// historyItems goes through as given, so an empty or null array reaches the inner
 			// agent as it is.
 			return MDOListItemConverter.ToServices84(InnerAgent.GetListWithHistory(name, forceFlatList, additionalInfo, historyItems, onlyHistory));
@@ -43,7 +43,7 @@ namespace ZenreTix.Services84
 		/// Will find all List items with value = searchValue (<i>array</i>)<p>
 		/// MDO = ZenreTix-speak for List
 		/// </summary>
-		public ZenreTix.CRM.MDO.Versioned.MDOListItem[] GetListWithRestriction(string name, string additionalInfo, string searchValue) {
+		public ZenreTix.Services84.MDOListItem[] GetListWithRestriction(string name, string additionalInfo, string searchValue) {
 			return MDOListItemConverter.ToServices84(InnerAgent.GetListWithRestriction(name, additionalInfo, searchValue));
 		}
 
@@ -52,7 +52,7 @@ namespace ZenreTix.Services84
 		/// Returns all items defined in the content of MDOListItem (<i>array</i>)<p>
 		/// MDO = ZenreTix-speak for List
 		/// </summary>
-		public ZenreTix.CRM.MDO.Versioned.MDOListItem[] GetSimpleList(string name) {
+		public ZenreTix.Services84.MDOListItem[] GetSimpleList(string name) {
 			// Simplest list read: only the name is passed, and the result is converted like the
 			// other list reads.
 			return MDOListItemConverter.ToServices84(InnerAgent.GetSimpleList(name));
@@ -62,7 +62,7 @@ namespace ZenreTix.Services84
 		/// Returns a specific list item <p>
 		/// MDO = ZenreTix-speak for List
 		/// </summary>
-		public ZenreTix.CRM.MDO.Versioned.MDOListItem GetListItem(string listName, int id) {
+		public ZenreTix.Services84.MDOListItem GetListItem(string listName, int id) {
 			// A single item is converted with the same converter as the arrays, so both keep the
 			// same field mapping.
 			return MDOListItemConverter.ToServices84(InnerAgent.GetListItem(listName, id));

@@ -24,7 +24,7 @@ namespace ZenreTix.Services84
 		/// <summary>
 		/// Method for registering a mobile device on the server
 		/// </summary>
-		public void RegisterDeviceForPushNotification(ZenreTix.Services.PocketDeviceInfo deviceInfo) {
+		public void RegisterDeviceForPushNotification(ZenreTix.Services84.PocketDeviceInfo deviceInfo) {
 			// The device info is converted before it is registered.
 			InnerAgent.RegisterDeviceForPushNotification(PocketDeviceInfoConverter.FromServices84(deviceInfo));
 		}
@@ -32,7 +32,7 @@ namespace ZenreTix.Services84
 		/// <summary>
 		/// Method for getting the registered devices for an agent on the server
 		/// </summary>
-		public ZenreTix.Services.PocketDeviceInfo[] GetRegisteredDevices(int associateId) {
+		public ZenreTix.Services84.PocketDeviceInfo[] GetRegisteredDevices(int associateId) {
 			return PocketDeviceInfoConverter.ToServices84(InnerAgent.GetRegisteredDevices(associateId));
 		}
 
@@ -61,7 +61,7 @@ namespace ZenreTix.Services84
 		/// <summary>
 		/// Method for sending a push notification to one or more associates
 		/// </summary>
-		public void SendPushNotification(int[] associateIds, ZenreTix.Services.PocketNotificationMessage message) {
+		public void SendPushNotification(int[] associateIds, ZenreTix.Services84.PocketNotificationMessage message) {
 			// The associate id array is forwarded as given; only the message is converted.
 			InnerAgent.SendPushNotification(associateIds, PocketNotificationMessageConverter.FromServices84(message));
 		}

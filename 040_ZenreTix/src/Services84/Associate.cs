@@ -32,7 +32,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=15)]
-        public ZenreTix.Services88.UserType Type {
+        public ZenreTix.Services84.UserType Type {
             get; set;
         }
 

@@ -7,7 +7,7 @@ namespace ZenreTix.Services84
     public class CheckLicenseStatusResult : Carrier
     {
         [DataMember(Order=10)]
-        public string LicenseStatus {
+        public ZenreTix.Services84.LicenseStatus LicenseStatus {
             get; set;
         }
 

@@ -9,22 +9,20 @@ namespace ZenreTix.Services84
         [EnumMember]
         Unknown = 0,
         [EnumMember]
-        Created = 1,
+        CreatedContact = 1,
         [EnumMember]
-        Updated = 2,
+        UpdatedContact = 2,
         [EnumMember]
-        NewActivity = 4,
+        CreatedAppointment = 4,
         [EnumMember]
-        ActivityCompleted = 8,
+        DoneAppointment = 8,
         [EnumMember]
-        PersonAdded = 16,
+        CreatedPerson = 16,
         [EnumMember]
-        PersonUpdated = 32,
+        UpdatedPerson = 32,
         [EnumMember]
-        DocumentAdded = 64,
+        CreatedDocument = 64,
         [EnumMember]
-        All = 127,
-        [EnumMember]
-        UndefinedValue128 = 128
+        All = 127
     }
 }

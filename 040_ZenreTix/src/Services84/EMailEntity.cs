@@ -42,7 +42,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=17)]
-        public string Size {
+        public int Size {
             get; set;
         }
 
@@ -57,7 +57,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=20)]
-        public int MessageID {
+        public string MessageID {
             get; set;
         }
 

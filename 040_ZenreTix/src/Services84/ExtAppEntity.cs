@@ -52,7 +52,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=19)]
-        public bool VisibleIn {
+        public ZenreTix.Services84.Navigation VisibleIn {
             get; set;
         }
 

@@ -4,21 +4,19 @@ namespace ZenreTix.Services84
 
     [DataContract(Name="ExternalUserInfoModification", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84")]
     [System.Flags]
-    public enum ExternalUserInfoModification
+    public enum ExternalUserInfoModification : short
     {
         [EnumMember]
-        Unknown = 0,
+        Nothing = 0,
         [EnumMember]
-        UserName = 1,
+        ApplyUserName = 1,
         [EnumMember]
-        Password = 2,
+        ApplyPassword = 2,
         [EnumMember]
-        Role = 4,
+        ApplyRole = 4,
         [EnumMember]
-        Active = 8,
+        ApplyLoginRight = 8,
         [EnumMember]
-        All = 15,
-        [EnumMember]
-        UndefinedValue16 = 16
+        All = 15
     }
 }

@@ -27,12 +27,12 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=14)]
-        public ZenreTix.CRM.Services.Associate CreatedBy {
+        public ZenreTix.Services84.Associate CreatedBy {
             get; set;
         }
 
         [DataMember(Order=15)]
-        public ZenreTix.CRM.Services.Associate UpdatedBy {
+        public ZenreTix.Services84.Associate UpdatedBy {
             get; set;
         }
 

@@ -77,7 +77,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=24)]
-        public string UpdatedCount {
+        public short UpdatedCount {
             get; set;
         }
 

@@ -22,7 +22,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=13)]
-        public string CountWords {
+        public int CountWords {
             get; set;
         }
 

@@ -42,7 +42,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=17)]
-        public string LicenseType {
+        public ZenreTix.Services84.LicenseType LicenseType {
             get; set;
         }
 

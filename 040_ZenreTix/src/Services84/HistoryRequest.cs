@@ -17,7 +17,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=12)]
-        public string RequestForNewRecord {
+        public ZenreTix.CRM.Services.History[] RequestForNewRecord {
             get; set;
         }
     }

@@ -11,7 +11,7 @@ namespace ZenreTix.Services84
         bool HasChatNotify();
         void UpdateFeatureToggles(ZenreTix.Services84.CsFeatureToggle[] featureToggles);
         bool EventHandlerExists(ZenreTix.Services84.EventHandlerType eventHandlerType);
-        ZenreTix.Services84.StatisticsDataSet[] GetStatistics(StatusScreenPanelType[] functions);
+        ZenreTix.Services84.StatisticsDataSet[] GetStatistics(ZenreTix.Services84.StatusScreenPanelType[] functions);
         ZenreTix.Services84.SmsConfig GetSmsConfig();
         void DeleteChatSessions(int[] ids);
         ZenreTix.Services84.ChatSession[] ChatSessionsForUser();

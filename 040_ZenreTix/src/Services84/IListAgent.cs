@@ -129,11 +129,11 @@ namespace ZenreTix.Services84
         void DeleteAllHeadingsFromName(string name);
         void DeleteAllHeadingsFromListDefinition(int id);
         ZenreTix.Services84.LocalizedText GetLocalizedText(int localizedTextId);
-        ZenreTix.Services84.LocalizedText GetLocalizedTextByType(ZenreTix.Services84.Enums.LocalizedTextType textType, int resourceId, int languageId);
+        ZenreTix.Services84.LocalizedText GetLocalizedTextByType(ZenreTix.Services84.LocalizedTextType textType, int resourceId, int languageId);
         ZenreTix.Services84.LocalizedText[] GetLocalizedTextList(int[] localizedTextIds);
         ZenreTix.Services84.LocalizedText[] GetLocalizedTexts();
         ZenreTix.Services84.LocalizedText[] GetLocalizedTextsByLanguageId(int languageId);
-        ZenreTix.Services84.LocalizedText[] GetLocalizedTextsByType(ZenreTix.Services84.Enums.LocalizedTextType[] textTypes);
+        ZenreTix.Services84.LocalizedText[] GetLocalizedTextsByType(ZenreTix.Services84.LocalizedTextType[] textTypes);
         ZenreTix.Services84.MrMrs GetMrMrs(int mrMrsId);
         ZenreTix.Services84.MrMrs[] GetMrMrsList(int[] mrMrsIds);
         ZenreTix.Services84.MrMrs[] GetMrMrses();

@@ -3,11 +3,11 @@ namespace ZenreTix.Services84
     [Agent("MDO Agent", "Interface for the MDO Agent")]
     public interface IMDOAgent : IAgent
     {
-        ZenreTix.CRM.MDO.Versioned.MDOListItem[] GetList(string name, bool forceFlatList, string additionalInfo, bool onlyHistory);
-        ZenreTix.CRM.MDO.Versioned.MDOListItem[] GetListWithHistory(string name, bool forceFlatList, string additionalInfo, int[] historyItems, bool onlyHistory);
-        ZenreTix.CRM.MDO.Versioned.MDOListItem[] GetListWithRestriction(string name, string additionalInfo, string searchValue);
-        ZenreTix.CRM.MDO.Versioned.MDOListItem[] GetSimpleList(string name);
-        ZenreTix.CRM.MDO.Versioned.MDOListItem GetListItem(string listName, int id);
+        ZenreTix.Services84.MDOListItem[] GetList(string name, bool forceFlatList, string additionalInfo, bool onlyHistory);
+        ZenreTix.Services84.MDOListItem[] GetListWithHistory(string name, bool forceFlatList, string additionalInfo, int[] historyItems, bool onlyHistory);
+        ZenreTix.Services84.MDOListItem[] GetListWithRestriction(string name, string additionalInfo, string searchValue);
+        ZenreTix.Services84.MDOListItem[] GetSimpleList(string name);
+        ZenreTix.Services84.MDOListItem GetListItem(string listName, int id);
         string[] GetListNames();
         int GetListIdByListName(string name);
         ZenreTix.Services84.SelectableMDOListItem[] GetSelectableSimpleList(string name);

@@ -3,13 +3,13 @@ namespace ZenreTix.Services84
     [Agent("Marketing Agent", "Interface for the Marketing Agent")]
     public interface IMarketingAgent : IAgent
     {
-        ZenreTix.DCF.Services.Versioned.FormEntity CreateDefaultFormEntity();
-        ZenreTix.DCF.Services.Versioned.FormEntity SaveFormEntity(ZenreTix.DCF.Services.Versioned.FormEntity formEntity);
+        ZenreTix.Services84.FormEntity CreateDefaultFormEntity();
+        ZenreTix.Services84.FormEntity SaveFormEntity(ZenreTix.Services84.FormEntity formEntity);
         void DeleteFormEntity(int formEntityId);
-        ZenreTix.DCF.Services.Versioned.FormSubmissionEntity CreateDefaultFormSubmissionEntity();
-        ZenreTix.DCF.Services.Versioned.FormSubmissionEntity SaveFormSubmissionEntity(ZenreTix.DCF.Services.Versioned.FormSubmissionEntity formSubmissionEntity);
+        ZenreTix.Services84.FormSubmissionEntity CreateDefaultFormSubmissionEntity();
+        ZenreTix.Services84.FormSubmissionEntity SaveFormSubmissionEntity(ZenreTix.Services84.FormSubmissionEntity formSubmissionEntity);
         void DeleteFormSubmissionEntity(int formSubmissionEntityId);
-        ZenreTix.DCF.Services.Versioned.FormEntity GetFormEntity(int formEntityId);
-        ZenreTix.DCF.Services.Versioned.FormSubmissionEntity GetFormSubmissionEntity(int formSubmissionEntityId);
+        ZenreTix.Services84.FormEntity GetFormEntity(int formEntityId);
+        ZenreTix.Services84.FormSubmissionEntity GetFormSubmissionEntity(int formSubmissionEntityId);
     }
 }

@@ -3,11 +3,11 @@ namespace ZenreTix.Services84
     [Agent("Messaging Agent", "Interface for the Messaging Agent")]
     public interface IMessagingAgent : IAgent
     {
-        void CreateMessage(ZenreTix.Messaging.Types.Versioned.IncomingMessage incomingMessage);
-        ZenreTix.Messaging.Types.Versioned.MessageDeliveryStatus[] GetDeliveryStatus(int[] messagingIds);
+        void CreateMessage(ZenreTix.Services84.IncomingMessage incomingMessage);
+        ZenreTix.Services84.MessageDeliveryStatus[] GetDeliveryStatus(int[] messagingIds);
         void SetDeliveryStatus(string plugin, string externalMessageId, int status, string statusDescription);
-        ZenreTix.Messaging.Types.Versioned.MessageDeliveryStatus[] SendMessages(string plugin, ZenreTix.Messaging.Types.Versioned.OutgoingMessage[] outgoingMessages);
-        ZenreTix.Messaging.Types.Versioned.MessageDeliveryStatus[] SendMessagesWithConfig(string plugin, ZenreTix.Messaging.Types.Versioned.OutgoingMessage[] outgoingMessages, ZenreTix.Services84.StringDictionary config);
-        ZenreTix.Messaging.Types.Versioned.ProviderInfo[] GetPlugins();
+        ZenreTix.Services84.MessageDeliveryStatus[] SendMessages(string plugin, ZenreTix.Services84.OutgoingMessage[] outgoingMessages);
+        ZenreTix.Services84.MessageDeliveryStatus[] SendMessagesWithConfig(string plugin, ZenreTix.Services84.OutgoingMessage[] outgoingMessages, ZenreTix.Services84.StringDictionary config);
+        ZenreTix.Services84.ProviderInfo[] GetPlugins();
     }
 }

@@ -3,11 +3,11 @@ namespace ZenreTix.Services84
     [Agent("NumberAllocation Agent", "Interface for the NumberAllocation Agent")]
     public interface INumberAllocationAgent : IAgent
     {
-        ZenreTix.DCF.Services.Versioned.RefCountEntity CreateDefaultRefCountEntity();
-        ZenreTix.DCF.Services.Versioned.RefCountEntity SaveRefCountEntity(ZenreTix.DCF.Services.Versioned.RefCountEntity refCountEntity);
+        ZenreTix.Services84.RefCountEntity CreateDefaultRefCountEntity();
+        ZenreTix.Services84.RefCountEntity SaveRefCountEntity(ZenreTix.Services84.RefCountEntity refCountEntity);
         void DeleteRefCountEntity(int refCountEntityId);
-        ZenreTix.DCF.Services.Versioned.RefCountEntity GetRefCountEntity(int refCountEntityId);
-        void SaveDefaultNumbering(ZenreTix.DCF.Services.Versioned.RefCountEntity refCountEntity);
+        ZenreTix.Services84.RefCountEntity GetRefCountEntity(int refCountEntityId);
+        void SaveDefaultNumbering(ZenreTix.Services84.RefCountEntity refCountEntity);
         bool GetNumberEachTemplate();
         void SetNumberEachTemplate(bool setValue);
     }

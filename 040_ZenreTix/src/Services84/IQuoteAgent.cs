@@ -11,7 +11,7 @@ namespace ZenreTix.Services84
         void DeleteProduct(int productId);
         ZenreTix.Services84.QuoteAlternative CreateDefaultQuoteAlternative();
         ZenreTix.Services84.QuoteAlternative SaveQuoteAlternative(ZenreTix.Services84.QuoteAlternative quoteAlternative);
-        FieldMetadataDictionary GetConfigurationFields(int connectionId, string connectorName);
+        ZenreTix.Services84.FieldMetadataDictionary GetConfigurationFields(int connectionId, string connectorName);
         ZenreTix.Services84.PluginResponse TestConnection(string connectorName, ZenreTix.Services84.StringDictionary connectionData);
         ZenreTix.Services84.PriceList GetPriceList(int priceListId);
         ZenreTix.Services84.PriceList CopyZenreTixPriceList(int originalPriceListId, string newName, System.DateTime validFrom, System.DateTime validTo, int newCurrencyId, bool convertCurrency);
@@ -77,7 +77,7 @@ namespace ZenreTix.Services84
         ZenreTix.Services84.QuoteLineConfiguration SaveQuoteLineConfiguration(ZenreTix.Services84.QuoteLineConfiguration quoteLineConfiguration);
         ZenreTix.Services84.QuoteLineConfiguration[] SaveQuoteLineConfigurations(ZenreTix.Services84.QuoteLineConfiguration[] quoteLineConfigurations);
         ZenreTix.Services84.QuoteListItem[] GetQuoteList(string quoteListType);
-        ZenreTix.Services84.QuoteVersionValidated ValidateQuoteVersion(int quoteVersionId, QuoteVersionButtonAction action);
+        ZenreTix.Services84.QuoteVersionValidated ValidateQuoteVersion(int quoteVersionId, ZenreTix.Services84.QuoteVersionButtonAction action);
         ZenreTix.Services84.QuoteVersion CreateAndSaveQuoteVersion(int quoteVersionId);
         ZenreTix.Services84.QuoteVersion GetQuoteVersion(int quoteVersionId);
         ZenreTix.Services84.QuoteVersion[] GetQuoteVersions(int quoteId);

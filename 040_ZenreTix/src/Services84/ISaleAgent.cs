@@ -27,7 +27,7 @@ namespace ZenreTix.Services84
         ZenreTix.Services84.Sale[] GetMyOpportunities(int count);
         ZenreTix.Services84.Sale[] GetRecentSales(int amountLimit, int count);
         ZenreTix.Services84.Sale[] GetUpcomingSales(int weightedAmountLimit, int count);
-        ZenreTix.Services84.Sale[] GetSalesByDate(System.DateTime fromDate, System.DateTime toDate, int amountLimit, SaleStatus status);
+        ZenreTix.Services84.Sale[] GetSalesByDate(System.DateTime fromDate, System.DateTime toDate, int amountLimit, ZenreTix.Services84.SaleStatus status);
         ZenreTix.Services84.Sale[] GetOpenSalesForContact(int contactId);
         void SetAsSold(int[] saleIds);
         void SetAsLost(int[] saleIds);

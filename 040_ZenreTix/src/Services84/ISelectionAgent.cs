@@ -9,7 +9,7 @@ namespace ZenreTix.Services84
         ZenreTix.Services84.SelectionEntity SaveSelectionEntity(ZenreTix.Services84.SelectionEntity selectionEntity);
         void DeleteSelectionEntity(int selectionEntityId);
         ZenreTix.Services84.SelectionEntity GetSelectionEntity(int selectionEntityId);
-        ZenreTix.Services84.SelectionEntity CreateContactSelectionFromSelection(int selectionId, string name, SelectionType targetSelectionType, bool copyMembers);
+        ZenreTix.Services84.SelectionEntity CreateContactSelectionFromSelection(int selectionId, string name, ZenreTix.Services84.SelectionType targetSelectionType, bool copyMembers);
         ZenreTix.Services84.SelectionEntity CreateTemporaryContactSelectionFromContactPersonIds(ZenreTix.Services84.ContactPersonId[] contactPersonIds);
         ZenreTix.Services84.SelectionEntity CreateTemporaryContactSelectionFromProjectMembers(int projectId);
         void CopyContactSelectionMembers(int fromSelectionId, int toSelectionId);
@@ -40,7 +40,7 @@ namespace ZenreTix.Services84
         int RemoveSelectionMembersFromSearch(int selectionId, string storageKey);
         void CopySelectionMembers(int fromSelectionId, int toSelectionId);
         ZenreTix.Services84.SelectionEntity CreateTemporarySelectionFromIds(int[] ids, int targetTableNumber);
-        ZenreTix.Services84.SelectionEntity CreateSelectionFromSelection(int selectionId, string name, SelectionType targetSelectionType, bool copyMembers);
+        ZenreTix.Services84.SelectionEntity CreateSelectionFromSelection(int selectionId, string name, ZenreTix.Services84.SelectionType targetSelectionType, bool copyMembers);
         ZenreTix.Services84.SelectionEntity CreateContactSelectionFromShadowSelection(int selectionId, string name);
         void DeleteEntities(int selectionId);
         int[] GetParentCombinedSelections(int selectionId);

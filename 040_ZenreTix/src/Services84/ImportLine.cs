@@ -17,12 +17,12 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=12)]
-        public string Operation {
+        public ZenreTix.Services84.ImportAction Operation {
             get; set;
         }
 
         [DataMember(Order=13)]
-        public string Type {
+        public ZenreTix.Services84.ImportEntityType Type {
             get; set;
         }
 

@@ -32,7 +32,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=15)]
-        public string Rank {
+        public short Rank {
             get; set;
         }
     }

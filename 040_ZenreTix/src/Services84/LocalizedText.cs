@@ -22,7 +22,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=13)]
-        public string Type {
+        public ZenreTix.Services84.LocalizedTextType Type {
             get; set;
         }
 

@@ -32,7 +32,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=15)]
-        public string LicenseType {
+        public ZenreTix.Services84.LicenseType LicenseType {
             get; set;
         }
 
@@ -42,7 +42,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=17)]
-        public bool AllowedUserType {
+        public ZenreTix.Services84.UserType AllowedUserType {
             get; set;
         }
 

@@ -32,7 +32,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=15)]
-        public string InvitationStatus {
+        public ZenreTix.Services84.InvitationStatus InvitationStatus {
             get; set;
         }
     }

@@ -27,22 +27,22 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=14)]
-        public string SearchModeCompany {
+        public ZenreTix.Services84.StringSearchType SearchModeCompany {
             get; set;
         }
 
         [DataMember(Order=15)]
-        public string SearchModeDepartment {
+        public ZenreTix.Services84.StringSearchType SearchModeDepartment {
             get; set;
         }
 
         [DataMember(Order=16)]
-        public string SearchModeFirstname {
+        public ZenreTix.Services84.StringSearchType SearchModeFirstname {
             get; set;
         }
 
         [DataMember(Order=17)]
-        public string SearchModeLastname {
+        public ZenreTix.Services84.StringSearchType SearchModeLastname {
             get; set;
         }
     }

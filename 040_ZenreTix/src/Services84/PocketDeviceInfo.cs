@@ -32,7 +32,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=15)]
-        public string Platform {
+        public ZenreTix.Services84.NotificationPlatform Platform {
             get; set;
         }
 

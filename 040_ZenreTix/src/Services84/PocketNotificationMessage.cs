@@ -27,7 +27,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=14)]
-        public string Type {
+        public ZenreTix.Services84.NotificationMessageType Type {
             get; set;
         }
 

@@ -7,7 +7,7 @@ namespace ZenreTix.Services84
     public class Preference : Carrier
     {
         [DataMember(Order=10)]
-        public string Level {
+        public ZenreTix.Services84.PreferenceLevel Level {
             get; set;
         }
 
@@ -32,7 +32,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=15)]
-        public string DisplayType {
+        public ZenreTix.Services84.PrefDescValueType DisplayType {
             get; set;
         }
 

@@ -27,22 +27,22 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=14)]
-        public string ValueType {
+        public ZenreTix.Services84.PrefDescValueType ValueType {
             get; set;
         }
 
         [DataMember(Order=15)]
-        public string MaxLevel {
+        public ZenreTix.Services84.PreferenceLevel MaxLevel {
             get; set;
         }
 
         [DataMember(Order=16)]
-        public string SysMaxLevel {
+        public ZenreTix.Services84.PreferenceLevel SysMaxLevel {
             get; set;
         }
 
         [DataMember(Order=17)]
-        public string AccessFlags {
+        public ZenreTix.Services84.PrefDescAccessFlags AccessFlags {
             get; set;
         }
 

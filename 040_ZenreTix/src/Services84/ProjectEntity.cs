@@ -127,12 +127,12 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=34)]
-        public bool UserDefinedFields {
+        public ZenreTix.Services84.StringDictionary UserDefinedFields {
             get; set;
         }
 
         [DataMember(Order=35)]
-        public string ExtraFields {
+        public ZenreTix.Services84.StringDictionary ExtraFields {
             get; set;
         }
 
@@ -142,12 +142,12 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=37)]
-        public string PublishTo {
+        public System.DateTime PublishTo {
             get; set;
         }
 
         [DataMember(Order=38)]
-        public string PublishFrom {
+        public System.DateTime PublishFrom {
             get; set;
         }
 

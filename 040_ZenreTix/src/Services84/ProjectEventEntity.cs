@@ -112,7 +112,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=31)]
-        public string PublishType {
+        public ZenreTix.Services84.PublishType PublishType {
             get; set;
         }
 

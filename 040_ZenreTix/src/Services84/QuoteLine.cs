@@ -122,27 +122,27 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=33)]
-        public string VAT {
+        public double VAT {
             get; set;
         }
 
         [DataMember(Order=34)]
-        public string UnitCost {
+        public double UnitCost {
             get; set;
         }
 
         [DataMember(Order=35)]
-        public string UnitMinimumPrice {
+        public double UnitMinimumPrice {
             get; set;
         }
 
         [DataMember(Order=36)]
-        public string UnitListPrice {
+        public double UnitListPrice {
             get; set;
         }
 
         [DataMember(Order=37)]
-        public string ExtraInfo {
+        public ZenreTix.Services84.ProductExtraDataField[] ExtraInfo {
             get; set;
         }
 

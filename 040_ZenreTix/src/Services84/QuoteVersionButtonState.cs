@@ -7,7 +7,7 @@ namespace ZenreTix.Services84
     public class QuoteVersionButtonState : Carrier
     {
         [DataMember(Order=10)]
-        public string Action {
+        public ZenreTix.Services84.QuoteVersionButtonAction Action {
             get; set;
         }
 

@@ -7,22 +7,22 @@ namespace ZenreTix.Services84
     public class QuoteVersionWorkflowState : Carrier
     {
         [DataMember(Order=10)]
-        public string ActionButtons {
+        public ZenreTix.Services84.QuoteVersionButtonState[] ActionButtons {
             get; set;
         }
 
         [DataMember(Order=11)]
-        public string StateImage {
+        public ZenreTix.Services84.QuoteVersionButtonState StateImage {
             get; set;
         }
 
         [DataMember(Order=12)]
-        public string UpdatePricesButton {
+        public ZenreTix.Services84.QuoteVersionButtonState UpdatePricesButton {
             get; set;
         }
 
         [DataMember(Order=13)]
-        public string Status {
+        public ZenreTix.Services84.QuoteVersionStatusInformation Status {
             get; set;
         }
     }

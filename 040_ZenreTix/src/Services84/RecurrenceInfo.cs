@@ -27,7 +27,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=14)]
-        public string Pattern {
+        public ZenreTix.Services84.RecurrencePattern Pattern {
             get; set;
         }
 

@@ -22,7 +22,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=13)]
-        public string Orientation {
+        public ZenreTix.Services84.ReportPaperOrientation Orientation {
             get; set;
         }
 

@@ -17,7 +17,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=12)]
-        public string Rank {
+        public short Rank {
             get; set;
         }
 

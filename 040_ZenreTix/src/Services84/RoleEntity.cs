@@ -22,7 +22,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=13)]
-        public string RoleType {
+        public ZenreTix.Services84.RoleType RoleType {
             get; set;
         }
 

@@ -57,7 +57,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=20)]
-        public string Status {
+        public ZenreTix.Services84.SaleStatus Status {
             get; set;
         }
 
@@ -117,7 +117,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=32)]
-        public bool ActiveErpLinks {
+        public int ActiveErpLinks {
             get; set;
         }
 

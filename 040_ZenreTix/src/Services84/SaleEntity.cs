@@ -77,7 +77,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=24)]
-        public string Status {
+        public ZenreTix.Services84.SaleStatus Status {
             get; set;
         }
 

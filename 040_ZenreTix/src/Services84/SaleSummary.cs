@@ -17,7 +17,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=12)]
-        public double SoldTotalBaseCurrency {
+        public string SoldTotalBaseCurrency {
             get; set;
         }
 
@@ -27,7 +27,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=14)]
-        public double SoldTotalOwnCurrency {
+        public string SoldTotalOwnCurrency {
             get; set;
         }
 
@@ -37,12 +37,12 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=16)]
-        public double LostTotalBaseCurrency {
+        public string LostTotalBaseCurrency {
             get; set;
         }
 
         [DataMember(Order=17)]
-        public double LostTotalOwnCurrency {
+        public string LostTotalOwnCurrency {
             get; set;
         }
 
@@ -52,22 +52,22 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=19)]
-        public double OpenTotalBaseCurrency {
+        public string OpenTotalBaseCurrency {
             get; set;
         }
 
         [DataMember(Order=20)]
-        public double OpenTotalOwnCurrency {
+        public string OpenTotalOwnCurrency {
             get; set;
         }
 
         [DataMember(Order=21)]
-        public double OpenWeightedBaseCurrency {
+        public string OpenWeightedBaseCurrency {
             get; set;
         }
 
         [DataMember(Order=22)]
-        public double OpenWeightedOwnCurrency {
+        public string OpenWeightedOwnCurrency {
             get; set;
         }
 
@@ -77,22 +77,22 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=24)]
-        public double PreviousOverdueTotalBaseCurrency {
+        public string PreviousOverdueTotalBaseCurrency {
             get; set;
         }
 
         [DataMember(Order=25)]
-        public double PreviousOverdueTotalOwnCurrency {
+        public string PreviousOverdueTotalOwnCurrency {
             get; set;
         }
 
         [DataMember(Order=26)]
-        public double PreviousOverdueWeightedBaseCurrency {
+        public string PreviousOverdueWeightedBaseCurrency {
             get; set;
         }
 
         [DataMember(Order=27)]
-        public double PreviousOverdueWeightedOwnCurrency {
+        public string PreviousOverdueWeightedOwnCurrency {
             get; set;
         }
 
@@ -102,22 +102,22 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=29)]
-        public double CurrentOverdueTotalBaseCurrency {
+        public string CurrentOverdueTotalBaseCurrency {
             get; set;
         }
 
         [DataMember(Order=30)]
-        public double CurrentOverdueTotalOwnCurrency {
+        public string CurrentOverdueTotalOwnCurrency {
             get; set;
         }
 
         [DataMember(Order=31)]
-        public double CurrentOverdueWeightedBaseCurrency {
+        public string CurrentOverdueWeightedBaseCurrency {
             get; set;
         }
 
         [DataMember(Order=32)]
-        public double CurrentOverdueWeightedOwnCurrency {
+        public string CurrentOverdueWeightedOwnCurrency {
             get; set;
         }
 
@@ -127,22 +127,22 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=34)]
-        public double FutureOpenTotalBaseCurrency {
+        public string FutureOpenTotalBaseCurrency {
             get; set;
         }
 
         [DataMember(Order=35)]
-        public double FutureOpenTotalOwnCurrency {
+        public string FutureOpenTotalOwnCurrency {
             get; set;
         }
 
         [DataMember(Order=36)]
-        public double FutureOpenWeightedBaseCurrency {
+        public string FutureOpenWeightedBaseCurrency {
             get; set;
         }
 
         [DataMember(Order=37)]
-        public double FutureOpenWeightedOwnCurrency {
+        public string FutureOpenWeightedOwnCurrency {
             get; set;
         }
     }

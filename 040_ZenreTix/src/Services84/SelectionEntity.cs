@@ -102,7 +102,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=29)]
-        public string SelectionType {
+        public ZenreTix.Services84.SelectionType SelectionType {
             get; set;
         }
 

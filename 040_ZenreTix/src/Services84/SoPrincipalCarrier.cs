@@ -7,7 +7,7 @@ namespace ZenreTix.Services84
     public class SoPrincipalCarrier : Carrier
     {
         [DataMember(Order=10)]
-        public bool UserType {
+        public ZenreTix.Services84.UserType UserType {
             get; set;
         }
 
@@ -82,7 +82,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=25)]
-        public string RoleType {
+        public ZenreTix.Services84.RoleType RoleType {
             get; set;
         }
 

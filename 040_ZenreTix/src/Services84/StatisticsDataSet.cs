@@ -12,7 +12,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=11)]
-        public string Values {
+        public ZenreTix.Services84.StatisticsDataValue[] Values {
             get; set;
         }
 

@@ -7,7 +7,7 @@ namespace ZenreTix.Services84
     public class TemporaryKeyInfo : Carrier
     {
         [DataMember(Order=10)]
-        public string Domain {
+        public ZenreTix.Services84.TemporaryKeyDomain Domain {
             get; set;
         }
 

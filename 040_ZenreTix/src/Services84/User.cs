@@ -72,7 +72,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=23)]
-        public string Type {
+        public ZenreTix.Services84.UserType Type {
             get; set;
         }
 

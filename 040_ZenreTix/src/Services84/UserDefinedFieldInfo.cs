@@ -42,7 +42,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=17)]
-        public string FieldType {
+        public ZenreTix.Services84.UDefFieldType FieldType {
             get; set;
         }
 
@@ -102,7 +102,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=29)]
-        public string Type {
+        public ZenreTix.Services84.UDefType Type {
             get; set;
         }
 

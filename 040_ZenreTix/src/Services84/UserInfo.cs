@@ -47,7 +47,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=18)]
-        public bool UserType {
+        public ZenreTix.Services84.UserType UserType {
             get; set;
         }
 

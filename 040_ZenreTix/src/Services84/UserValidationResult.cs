@@ -12,7 +12,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=11)]
-        public string Result {
+        public bool Result {
             get; set;
         }
     }

@@ -37,7 +37,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=16)]
-        public bool VisibleIn {
+        public ZenreTix.Services84.Navigation VisibleIn {
             get; set;
         }
 

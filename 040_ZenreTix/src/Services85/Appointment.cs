@@ -92,7 +92,7 @@ namespace ZenreTix.Services85
         }
 
         [DataMember(Order=27)]
-        public short HasAlarm {
+        public bool HasAlarm {
             get; set;
         }
 
@@ -142,7 +142,7 @@ namespace ZenreTix.Services85
         }
 
         [DataMember(Order=37)]
-        public string AssignmentStatus {
+        public ZenreTix.Services85.AssignmentStatus AssignmentStatus {
             get; set;
         }
 
@@ -157,7 +157,7 @@ namespace ZenreTix.Services85
         }
 
         [DataMember(Order=40)]
-        public string Completed {
+        public ZenreTix.Services85.ActivityStatus Completed {
             get; set;
         }
 

@@ -227,12 +227,12 @@ namespace ZenreTix.Services85
         }
 
         [DataMember(Order=54)]
-        public bool UserDefinedFields {
+        public ZenreTix.Services85.StringDictionary UserDefinedFields {
             get; set;
         }
 
         [DataMember(Order=55)]
-        public string ExtraFields {
+        public ZenreTix.Services85.StringDictionary ExtraFields {
             get; set;
         }
 
@@ -257,7 +257,7 @@ namespace ZenreTix.Services85
         }
 
         [DataMember(Order=60)]
-        public bool VisibleFor {
+        public ZenreTix.Services85.VisibleFor[] VisibleFor {
             get; set;
         }
     }

@@ -112,7 +112,7 @@ namespace ZenreTix.Services85
         }
 
         [DataMember(Order=31)]
-        public bool ActiveErpLinks {
+        public int ActiveErpLinks {
             get; set;
         }
     }

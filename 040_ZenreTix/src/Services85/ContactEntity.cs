@@ -47,7 +47,7 @@ namespace ZenreTix.Services85
         }
 
         [DataMember(Order=18)]
-        public string Emails {
+        public ZenreTix.Services85.EntityElement[] Emails {
             get; set;
         }
 
@@ -57,7 +57,7 @@ namespace ZenreTix.Services85
         }
 
         [DataMember(Order=20)]
-        public string Urls {
+        public ZenreTix.Services85.EntityElement[] Urls {
             get; set;
         }
 
@@ -77,12 +77,12 @@ namespace ZenreTix.Services85
         }
 
         [DataMember(Order=24)]
-        public string UpdatedBy {
+        public ZenreTix.Services85.Associate UpdatedBy {
             get; set;
         }
 
         [DataMember(Order=25)]
-        public string CreatedBy {
+        public ZenreTix.Services85.Associate CreatedBy {
             get; set;
         }
 
@@ -142,7 +142,7 @@ namespace ZenreTix.Services85
         }
 
         [DataMember(Order=37)]
-        public string SupportAssociate {
+        public ZenreTix.Services85.Associate SupportAssociate {
             get; set;
         }
 
@@ -202,12 +202,12 @@ namespace ZenreTix.Services85
         }
 
         [DataMember(Order=49)]
-        public bool UserDefinedFields {
+        public ZenreTix.Services85.StringDictionary UserDefinedFields {
             get; set;
         }
 
         [DataMember(Order=50)]
-        public string ExtraFields {
+        public ZenreTix.Services85.StringDictionary ExtraFields {
             get; set;
         }
     }

@@ -17,7 +17,7 @@ namespace ZenreTix.Services85
         }
 
         [DataMember(Order=12)]
-        public string Columns {
+        public int Columns {
             get; set;
         }
 

@@ -22,17 +22,17 @@ namespace ZenreTix.Services85
         }
 
         [DataMember(Order=13)]
-        public short Rank {
+        public int Rank {
             get; set;
         }
 
         [DataMember(Order=14)]
-        public int Rate {
+        public double Rate {
             get; set;
         }
 
         [DataMember(Order=15)]
-        public int Units {
+        public double Units {
             get; set;
         }
 

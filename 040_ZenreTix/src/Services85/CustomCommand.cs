@@ -27,7 +27,7 @@ namespace ZenreTix.Services85
         }
 
         [DataMember(Order=14)]
-        public string Actions {
+        public ZenreTix.Services85.CommandAction[] Actions {
             get; set;
         }
 

@@ -37,12 +37,12 @@ namespace ZenreTix.Services85
         }
 
         [DataMember(Order=16)]
-        public ZenreTix.Services85.Priority Priority {
+        public ZenreTix.Services85.EMailPriority Priority {
             get; set;
         }
 
         [DataMember(Order=17)]
-        public string Flags {
+        public ZenreTix.Services85.EMailFlags Flags {
             get; set;
         }
 

@@ -17,7 +17,7 @@ namespace ZenreTix.Services85
         }
 
         [DataMember(Order=12)]
-        public string FieldMappings {
+        public ZenreTix.Services85.ErpSyncFieldMapping[] FieldMappings {
             get; set;
         }
 

@@ -27,12 +27,12 @@ namespace ZenreTix.Services85
         }
 
         [DataMember(Order=14)]
-        public ZenreTix.CRM.Services.Associate CreatedBy {
+        public ZenreTix.Services85.Associate CreatedBy {
             get; set;
         }
 
         [DataMember(Order=15)]
-        public ZenreTix.CRM.Services.Associate UpdatedBy {
+        public ZenreTix.Services85.Associate UpdatedBy {
             get; set;
         }
 

@@ -87,7 +87,7 @@ namespace ZenreTix.Services85
         }
 
         [DataMember(Order=26)]
-        public string UpdatedCount {
+        public short UpdatedCount {
             get; set;
         }
 

@@ -22,7 +22,7 @@ namespace ZenreTix.Services85
         }
 
         [DataMember(Order=13)]
-        public string CountWords {
+        public int CountWords {
             get; set;
         }
 

@@ -32,7 +32,7 @@ namespace ZenreTix.Services85
         }
 
         [DataMember(Order=15)]
-        public string Rank {
+        public short Rank {
             get; set;
         }
     }

@@ -27,7 +27,7 @@ namespace ZenreTix.Services85
         }
 
         [DataMember(Order=14)]
-        public string Changes {
+        public ZenreTix.Services85.ChangedData[] Changes {
             get; set;
         }
     }

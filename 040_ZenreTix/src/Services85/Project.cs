@@ -92,7 +92,7 @@ namespace ZenreTix.Services85
         }
 
         [DataMember(Order=27)]
-        public bool ActiveErpLinks {
+        public int ActiveErpLinks {
             get; set;
         }
     }

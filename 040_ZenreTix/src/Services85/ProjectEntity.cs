@@ -27,7 +27,7 @@ namespace ZenreTix.Services85
         }
 
         [DataMember(Order=14)]
-        public string Urls {
+        public ZenreTix.Services85.EntityElement[] Urls {
             get; set;
         }
 
@@ -52,12 +52,12 @@ namespace ZenreTix.Services85
         }
 
         [DataMember(Order=19)]
-        public string CreatedBy {
+        public ZenreTix.Services85.Associate CreatedBy {
             get; set;
         }
 
         [DataMember(Order=20)]
-        public string UpdatedBy {
+        public ZenreTix.Services85.Associate UpdatedBy {
             get; set;
         }
 
@@ -127,12 +127,12 @@ namespace ZenreTix.Services85
         }
 
         [DataMember(Order=34)]
-        public bool UserDefinedFields {
+        public ZenreTix.Services85.StringDictionary UserDefinedFields {
             get; set;
         }
 
         [DataMember(Order=35)]
-        public string ExtraFields {
+        public ZenreTix.Services85.StringDictionary ExtraFields {
             get; set;
         }
 
@@ -142,12 +142,12 @@ namespace ZenreTix.Services85
         }
 
         [DataMember(Order=37)]
-        public string PublishTo {
+        public System.DateTime PublishTo {
             get; set;
         }
 
         [DataMember(Order=38)]
-        public string PublishFrom {
+        public System.DateTime PublishFrom {
             get; set;
         }
 

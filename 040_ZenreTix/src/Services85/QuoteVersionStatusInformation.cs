@@ -7,7 +7,7 @@ namespace ZenreTix.Services85
     public class QuoteVersionStatusInformation : Carrier
     {
         [DataMember(Order=10)]
-        public string Status {
+        public ZenreTix.Services85.QuoteStatus Status {
             get; set;
         }
 

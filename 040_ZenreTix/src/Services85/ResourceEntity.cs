@@ -17,7 +17,7 @@ namespace ZenreTix.Services85
         }
 
         [DataMember(Order=12)]
-        public string Rank {
+        public short Rank {
             get; set;
         }
 

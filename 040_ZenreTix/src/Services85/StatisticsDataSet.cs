@@ -12,7 +12,7 @@ namespace ZenreTix.Services85
         }
 
         [DataMember(Order=11)]
-        public string Values {
+        public ZenreTix.Services85.StatisticsDataValue[] Values {
             get; set;
         }
 

@@ -22,7 +22,7 @@ namespace ZenreTix.Services85
         }
 
         [DataMember(Order=13)]
-        public string Rank {
+        public short Rank {
             get; set;
         }
 
@@ -37,7 +37,7 @@ namespace ZenreTix.Services85
         }
 
         [DataMember(Order=16)]
-        public string Duration {
+        public int Duration {
             get; set;
         }
 
@@ -62,17 +62,17 @@ namespace ZenreTix.Services85
         }
 
         [DataMember(Order=21)]
-        public string ProjectTypeStatusLink {
+        public ZenreTix.Services85.ProjectTypeStatusLink ProjectTypeStatusLink {
             get; set;
         }
 
         [DataMember(Order=22)]
-        public string SaleTypeStageLink {
+        public ZenreTix.Services85.SaleTypeStageLink SaleTypeStageLink {
             get; set;
         }
 
         [DataMember(Order=23)]
-        public string Type {
+        public ZenreTix.Services85.Task Type {
             get; set;
         }
     }

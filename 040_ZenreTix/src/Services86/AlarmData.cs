@@ -72,7 +72,7 @@ namespace ZenreTix.Services86
         }
 
         [DataMember(Order=23)]
-        public string AppointmentType {
+        public ZenreTix.Services86.AppointmentType AppointmentType {
             get; set;
         }
 
@@ -82,17 +82,17 @@ namespace ZenreTix.Services86
         }
 
         [DataMember(Order=25)]
-        public string AssignmentStatus {
+        public ZenreTix.Services86.AssignmentStatus AssignmentStatus {
             get; set;
         }
 
         [DataMember(Order=26)]
-        public string InvitationStatus {
+        public ZenreTix.Services86.InvitationStatus InvitationStatus {
             get; set;
         }
 
         [DataMember(Order=27)]
-        public string BookingType {
+        public ZenreTix.Services86.BookingType BookingType {
             get; set;
         }
 

@@ -227,12 +227,12 @@ namespace ZenreTix.Services86
         }
 
         [DataMember(Order=54)]
-        public bool UserDefinedFields {
+        public ZenreTix.Services86.StringDictionary UserDefinedFields {
             get; set;
         }
 
         [DataMember(Order=55)]
-        public string ExtraFields {
+        public ZenreTix.Services86.StringDictionary ExtraFields {
             get; set;
         }
 
@@ -257,7 +257,7 @@ namespace ZenreTix.Services86
         }
 
         [DataMember(Order=60)]
-        public bool VisibleFor {
+        public ZenreTix.Services86.VisibleFor[] VisibleFor {
             get; set;
         }
     }

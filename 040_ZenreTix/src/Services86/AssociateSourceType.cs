@@ -3,7 +3,16 @@ namespace ZenreTix.Services86
     using System.Runtime.Serialization;
 
     [DataContract(Name="AssociateSourceType", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86")]
-    public enum AssociateSourceType
+    [System.Flags]
+    public enum AssociateSourceType : short
     {
+        [EnumMember]
+        Unknown = 0,
+        [EnumMember]
+        RecentList = 1,
+        [EnumMember]
+        Grouplist = 2,
+        [EnumMember]
+        Others = 4
     }
 }

@@ -202,12 +202,12 @@ namespace ZenreTix.Services86
         }
 
         [DataMember(Order=49)]
-        public bool UserDefinedFields {
+        public ZenreTix.Services86.StringDictionary UserDefinedFields {
             get; set;
         }
 
         [DataMember(Order=50)]
-        public string ExtraFields {
+        public ZenreTix.Services86.StringDictionary ExtraFields {
             get; set;
         }
     }

@@ -4,19 +4,17 @@ namespace ZenreTix.Services86
 
     [DataContract(Name="ContactSourceType", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86")]
     [System.Flags]
-    public enum ContactSourceType
+    public enum ContactSourceType : short
     {
         [EnumMember]
         Unknown = 0,
         [EnumMember]
         History = 1,
         [EnumMember]
-        Diary = 2,
+        Appointment = 2,
         [EnumMember]
         Favorites = 4,
         [EnumMember]
-        All = 7,
-        [EnumMember]
-        UndefinedValue8 = 8
+        All = 7
     }
 }

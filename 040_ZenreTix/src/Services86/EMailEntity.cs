@@ -42,12 +42,12 @@ namespace ZenreTix.Services86
         }
 
         [DataMember(Order=17)]
-        public string Size {
+        public int Size {
             get; set;
         }
 
         [DataMember(Order=18)]
-        public string Priority {
+        public ZenreTix.Services86.EMailPriority Priority {
             get; set;
         }
 
@@ -57,7 +57,7 @@ namespace ZenreTix.Services86
         }
 
         [DataMember(Order=20)]
-        public int MessageID {
+        public string MessageID {
             get; set;
         }
 
@@ -87,7 +87,7 @@ namespace ZenreTix.Services86
         }
 
         [DataMember(Order=26)]
-        public string CustomHeaderList {
+        public ZenreTix.Services86.EMailCustomHeader[] CustomHeaderList {
             get; set;
         }
 
@@ -112,7 +112,7 @@ namespace ZenreTix.Services86
         }
 
         [DataMember(Order=31)]
-        public string InReplyTo {
+        public ZenreTix.Services86.EMailEnvelope InReplyTo {
             get; set;
         }
 

@@ -37,12 +37,12 @@ namespace ZenreTix.Services86
         }
 
         [DataMember(Order=16)]
-        public ZenreTix.Services86.Priority Priority {
+        public ZenreTix.Services86.EMailPriority Priority {
             get; set;
         }
 
         [DataMember(Order=17)]
-        public string Flags {
+        public ZenreTix.Services86.EMailFlags Flags {
             get; set;
         }
 

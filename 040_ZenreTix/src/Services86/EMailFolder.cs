@@ -22,17 +22,17 @@ namespace ZenreTix.Services86
         }
 
         [DataMember(Order=13)]
-        public string TotalItems {
+        public int TotalItems {
             get; set;
         }
 
         [DataMember(Order=14)]
-        public string UnreadItems {
+        public int UnreadItems {
             get; set;
         }
 
         [DataMember(Order=15)]
-        public string Subscribed {
+        public bool Subscribed {
             get; set;
         }
 

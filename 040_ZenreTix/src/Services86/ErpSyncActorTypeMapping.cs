@@ -17,7 +17,7 @@ namespace ZenreTix.Services86
         }
 
         [DataMember(Order=12)]
-        public string FieldMappings {
+        public ZenreTix.Services86.ErpSyncFieldMapping[] FieldMappings {
             get; set;
         }
 

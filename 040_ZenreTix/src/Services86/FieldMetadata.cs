@@ -12,7 +12,7 @@ namespace ZenreTix.Services86
         }
 
         [DataMember(Order=11)]
-        public string Rank {
+        public short Rank {
             get; set;
         }
 
@@ -37,7 +37,7 @@ namespace ZenreTix.Services86
         }
 
         [DataMember(Order=16)]
-        public string DefaultValue {
+        public int DefaultValue {
             get; set;
         }
 

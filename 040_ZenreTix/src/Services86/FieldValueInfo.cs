@@ -12,12 +12,12 @@ namespace ZenreTix.Services86
         }
 
         [DataMember(Order=11)]
-        public bool DefaultShowInGui {
+        public string DefaultShowInGui {
             get; set;
         }
 
         [DataMember(Order=12)]
-        public bool DefaultShowInSelector {
+        public string DefaultShowInSelector {
             get; set;
         }
 
@@ -37,7 +37,7 @@ namespace ZenreTix.Services86
         }
 
         [DataMember(Order=16)]
-        public bool Mandatory {
+        public string Mandatory {
             get; set;
         }
 
@@ -77,12 +77,12 @@ namespace ZenreTix.Services86
         }
 
         [DataMember(Order=24)]
-        public string[] Values {
+        public string Values {
             get; set;
         }
 
         [DataMember(Order=25)]
-        public string[] DisplayValues {
+        public string DisplayValues {
             get; set;
         }
 

@@ -97,7 +97,7 @@ namespace ZenreTix.Services86
         }
 
         [DataMember(Order=28)]
-        public string UpdatedCount {
+        public short UpdatedCount {
             get; set;
         }
 

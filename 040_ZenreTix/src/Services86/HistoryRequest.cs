@@ -17,7 +17,7 @@ namespace ZenreTix.Services86
         }
 
         [DataMember(Order=12)]
-        public string RequestForNewRecord {
+        public ZenreTix.CRM.Services.History[] RequestForNewRecord {
             get; set;
         }
     }

@@ -9,7 +9,7 @@ namespace ZenreTix.Services86
         ZenreTix.Services86.ErpSyncActorTypeMapping GetActorTypeMapping(int erpConnectionId, ZenreTix.Services86.ErpActorType actorType);
         bool CreateActorLink(int erpConnectionId, int crmRecordId, ZenreTix.Services86.CrmActorType crmActorType, string erpKey, ZenreTix.Services86.ErpActorType erpActorType);
         bool BreakActorLink(int erpConnectionId, int crmRecordId, ZenreTix.Services86.CrmActorType crmActorType);
-        bool CreateErpActorFromCrm(int connectionId, int crmEntityId, ZenreTix.Services86.ErpActorType erpActorType, ZenreTix.Services86.CrmActorType crmActorType, Custom.StringDictionary erpFieldKeyValues);
+        bool CreateErpActorFromCrm(int connectionId, int crmEntityId, ZenreTix.Services86.ErpActorType erpActorType, ZenreTix.Services86.CrmActorType crmActorType, ZenreTix.Services86.StringDictionary erpFieldKeyValues);
         ZenreTix.Services86.ErpSyncActorTypeMapping SaveActorTypeMapping(ZenreTix.Services86.ErpSyncActorTypeMapping mapping);
         void ValidateArchiveColumnConfig(string listOwner, int erpConnectionId);
         bool UpdateConnectionFields(int erpConnectionId);
@@ -30,10 +30,10 @@ namespace ZenreTix.Services86
         ZenreTix.Services86.ErpConnection SaveConnection(ZenreTix.Services86.ErpConnection connection);
         void DeleteConnection(int erpConnectionId);
         ZenreTix.Services86.FieldMetadata[] GetConfigurationFields(int erpConnectorId);
-        Custom.StringDictionary GetErpConnectionConfigFields(int erpConnectionId);
+        ZenreTix.Services86.StringDictionary GetErpConnectionConfigFields(int erpConnectionId);
         string[] ToggleErpConnectionActive(int erpConnectionId);
         bool TestConnectionById(int erpConnectionId);
-        bool TestConnectionByConfig(int erpConnectionId, Custom.StringDictionary configFields);
+        bool TestConnectionByConfig(int erpConnectionId, ZenreTix.Services86.StringDictionary configFields);
         bool SaveErpConnectionSyncPriorities(int[] erpConnectionIds);
         void MoveErpFieldItem(int erpFieldId, int direction, int erpConnectionId, ZenreTix.Services86.ErpActorType erpActorType);
         bool SupportsAdvancedSearch(int erpConnectionId, ZenreTix.Services86.ErpActorType erpActorType);

@@ -27,7 +27,7 @@ namespace ZenreTix.Services86
         }
 
         [DataMember(Order=14)]
-        public string Changes {
+        public ZenreTix.Services86.ChangedData[] Changes {
             get; set;
         }
     }

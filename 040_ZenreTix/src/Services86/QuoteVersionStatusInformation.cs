@@ -7,7 +7,7 @@ namespace ZenreTix.Services86
     public class QuoteVersionStatusInformation : Carrier
     {
         [DataMember(Order=10)]
-        public string Status {
+        public ZenreTix.Services86.QuoteStatus Status {
             get; set;
         }
 

@@ -12,7 +12,7 @@ namespace ZenreTix.Services86
         }
 
         [DataMember(Order=11)]
-        public bool UserExplanation {
+        public string UserExplanation {
             get; set;
         }
 
@@ -42,7 +42,7 @@ namespace ZenreTix.Services86
         }
 
         [DataMember(Order=17)]
-        public string ChangedQuoteAlternatives {
+        public ZenreTix.Services86.QuoteAlternativeRecalculated[] ChangedQuoteAlternatives {
             get; set;
         }
     }

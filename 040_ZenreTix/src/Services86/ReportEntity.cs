@@ -12,7 +12,7 @@ namespace ZenreTix.Services86
         }
 
         [DataMember(Order=11)]
-        public string ReportCategory {
+        public ZenreTix.Services86.ReportCategory ReportCategory {
             get; set;
         }
 
@@ -22,7 +22,7 @@ namespace ZenreTix.Services86
         }
 
         [DataMember(Order=13)]
-        public string ReportLayout {
+        public ZenreTix.Services86.ReportLayout ReportLayout {
             get; set;
         }
 

@@ -117,7 +117,7 @@ namespace ZenreTix.Services86
         }
 
         [DataMember(Order=32)]
-        public bool ActiveErpLinks {
+        public int ActiveErpLinks {
             get; set;
         }
 

@@ -12,7 +12,7 @@ namespace ZenreTix.Services86
         }
 
         [DataMember(Order=11)]
-        public string Values {
+        public ZenreTix.Services86.StatisticsDataValue[] Values {
             get; set;
         }
 

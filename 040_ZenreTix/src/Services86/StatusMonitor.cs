@@ -67,12 +67,12 @@ namespace ZenreTix.Services86
         }
 
         [DataMember(Order=22)]
-        public string NumMatches {
+        public int NumMatches {
             get; set;
         }
 
         [DataMember(Order=23)]
-        public string NumNeedUpdate {
+        public int NumNeedUpdate {
             get; set;
         }
 

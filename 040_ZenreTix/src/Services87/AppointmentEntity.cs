@@ -232,17 +232,17 @@ namespace ZenreTix.Services87
         }
 
         [DataMember(Order=55)]
-        public bool UserDefinedFields {
+        public ZenreTix.Services87.StringDictionary UserDefinedFields {
             get; set;
         }
 
         [DataMember(Order=56)]
-        public string ExtraFields {
+        public ZenreTix.Services87.StringDictionary ExtraFields {
             get; set;
         }
 
         [DataMember(Order=57)]
-        public string CustomFields {
+        public ZenreTix.Services87.StringDictionary CustomFields {
             get; set;
         }
 
@@ -267,7 +267,7 @@ namespace ZenreTix.Services87
         }
 
         [DataMember(Order=62)]
-        public ZenreTix.Services87.VisibleFor VisibleFor {
+        public ZenreTix.Services87.VisibleFor[] VisibleFor {
             get; set;
         }
     }

@@ -27,7 +27,7 @@ namespace ZenreTix.Services87
         }
 
         [DataMember(Order=14)]
-        public int ChartId {
+        public string ChartId {
             get; set;
         }
 

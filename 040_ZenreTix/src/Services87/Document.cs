@@ -92,7 +92,7 @@ namespace ZenreTix.Services87
         }
 
         [DataMember(Order=27)]
-        public string Snum {
+        public int Snum {
             get; set;
         }
     }

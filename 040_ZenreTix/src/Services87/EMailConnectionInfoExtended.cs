@@ -7,7 +7,7 @@ namespace ZenreTix.Services87
     public class EMailConnectionInfoExtended : Carrier
     {
         [DataMember(Order=10)]
-        public string Port {
+        public int Port {
             get; set;
         }
 
@@ -22,7 +22,7 @@ namespace ZenreTix.Services87
         }
 
         [DataMember(Order=13)]
-        public bool UserName {
+        public string UserName {
             get; set;
         }
 

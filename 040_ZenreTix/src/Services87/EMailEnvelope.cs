@@ -37,12 +37,12 @@ namespace ZenreTix.Services87
         }
 
         [DataMember(Order=16)]
-        public ZenreTix.Services87.Priority Priority {
+        public ZenreTix.Services87.EMailPriority Priority {
             get; set;
         }
 
         [DataMember(Order=17)]
-        public string Flags {
+        public ZenreTix.Services87.EMailFlags Flags {
             get; set;
         }
 

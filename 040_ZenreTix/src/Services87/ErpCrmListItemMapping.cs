@@ -7,7 +7,7 @@ namespace ZenreTix.Services87
     public class ErpCrmListItemMapping : Carrier
     {
         [DataMember(Order=10)]
-        public int ErpListItemId {
+        public string ErpListItemId {
             get; set;
         }
 

@@ -17,7 +17,7 @@ namespace ZenreTix.Services87
         }
 
         [DataMember(Order=12)]
-        public string FieldMappings {
+        public ZenreTix.Services87.ErpSyncFieldMapping[] FieldMappings {
             get; set;
         }
 

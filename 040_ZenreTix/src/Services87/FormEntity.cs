@@ -107,7 +107,7 @@ namespace ZenreTix.Services87
         }
 
         [DataMember(Order=30)]
-        public string UpdatedCount {
+        public short UpdatedCount {
             get; set;
         }
 

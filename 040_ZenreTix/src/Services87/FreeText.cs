@@ -12,17 +12,17 @@ namespace ZenreTix.Services87
         }
 
         [DataMember(Order=11)]
-        public string SingleWordOperator {
+        public ZenreTix.Services87.FreeTextOperator SingleWordOperator {
             get; set;
         }
 
         [DataMember(Order=12)]
-        public string MultiWordOperator {
+        public ZenreTix.Services87.FreeTextOperator MultiWordOperator {
             get; set;
         }
 
         [DataMember(Order=13)]
-        public string CountWords {
+        public int CountWords {
             get; set;
         }
 

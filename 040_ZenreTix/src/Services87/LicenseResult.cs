@@ -7,7 +7,7 @@ namespace ZenreTix.Services87
     public class LicenseResult : Carrier
     {
         [DataMember(Order=10)]
-        public string Succeeded {
+        public bool Succeeded {
             get; set;
         }
 

@@ -27,7 +27,7 @@ namespace ZenreTix.Services87
         }
 
         [DataMember(Order=14)]
-        public string Rank {
+        public short Rank {
             get; set;
         }
 
@@ -52,7 +52,7 @@ namespace ZenreTix.Services87
         }
 
         [DataMember(Order=19)]
-        public string InUseByUserDefinedFields {
+        public bool InUseByUserDefinedFields {
             get; set;
         }
     }

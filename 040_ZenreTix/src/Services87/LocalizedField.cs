@@ -27,7 +27,7 @@ namespace ZenreTix.Services87
         }
 
         [DataMember(Order=14)]
-        public string ValueLength {
+        public int ValueLength {
             get; set;
         }
 

@@ -27,7 +27,7 @@ namespace ZenreTix.Services87
         }
 
         [DataMember(Order=14)]
-        public string Rank {
+        public int Rank {
             get; set;
         }
 
@@ -37,7 +37,7 @@ namespace ZenreTix.Services87
         }
 
         [DataMember(Order=16)]
-        public string ChildItems {
+        public ZenreTix.Services87.MDOListItem[] ChildItems {
             get; set;
         }
 
@@ -47,7 +47,7 @@ namespace ZenreTix.Services87
         }
 
         [DataMember(Order=18)]
-        public string ColorBlock {
+        public int ColorBlock {
             get; set;
         }
 

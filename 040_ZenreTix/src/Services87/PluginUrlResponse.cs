@@ -12,7 +12,7 @@ namespace ZenreTix.Services87
         }
 
         [DataMember(Order=11)]
-        public bool UserExplanation {
+        public string UserExplanation {
             get; set;
         }
 

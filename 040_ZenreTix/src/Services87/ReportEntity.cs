@@ -12,7 +12,7 @@ namespace ZenreTix.Services87
         }
 
         [DataMember(Order=11)]
-        public string ReportCategory {
+        public ZenreTix.Services87.ReportCategory ReportCategory {
             get; set;
         }
 
@@ -22,7 +22,7 @@ namespace ZenreTix.Services87
         }
 
         [DataMember(Order=13)]
-        public string ReportLayout {
+        public ZenreTix.Services87.ReportLayout ReportLayout {
             get; set;
         }
 

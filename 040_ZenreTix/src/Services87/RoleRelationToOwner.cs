@@ -3,23 +3,23 @@ namespace ZenreTix.Services87
     using System.Runtime.Serialization;
 
     [DataContract(Name="RoleRelationToOwner", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87")]
-    public enum RoleRelationToOwner
+    public enum RoleRelationToOwner : short
     {
         [EnumMember]
-        MyOwn = 0,
+        RowOwner = 0,
         [EnumMember]
-        PrimaryGroup = 1,
+        RowThroughDepartment = 1,
         [EnumMember]
-        OtherGroups = 2,
+        RowThroughGroupRelation = 2,
         [EnumMember]
-        OtherAssociates = 3,
+        RowOwnerOrRowThroughDepartment = 3,
         [EnumMember]
-        ExternalUser = 4,
+        RowThroughExternalAccess = 4,
         [EnumMember]
-        Anonymous = 5,
+        RowAny = 5,
         [EnumMember]
-        MyCompany = 6,
+        RowThroughLinkToMyCompany = 6,
         [EnumMember]
-        SameProject = 7
+        RowThroughAccessInProject = 7
     }
 }

@@ -52,7 +52,7 @@ namespace ZenreTix.Services87
         }
 
         [DataMember(Order=19)]
-        public string Rank {
+        public short Rank {
             get; set;
         }
 
@@ -67,7 +67,7 @@ namespace ZenreTix.Services87
         }
 
         [DataMember(Order=22)]
-        public string Duration {
+        public int Duration {
             get; set;
         }
 

@@ -12,12 +12,12 @@ namespace ZenreTix.Services88
         }
 
         [DataMember(Order=11)]
-        public string ConsentSource {
+        public ZenreTix.Services88.ConsentSource ConsentSource {
             get; set;
         }
 
         [DataMember(Order=12)]
-        public string LegalBase {
+        public ZenreTix.Services88.LegalBase LegalBase {
             get; set;
         }
 
@@ -27,7 +27,7 @@ namespace ZenreTix.Services88
         }
 
         [DataMember(Order=14)]
-        public string ConsentPurpose {
+        public ZenreTix.Services88.ConsentPurpose ConsentPurpose {
             get; set;
         }
 

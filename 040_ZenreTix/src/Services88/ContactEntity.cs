@@ -47,7 +47,7 @@ namespace ZenreTix.Services88
         }
 
         [DataMember(Order=18)]
-        public string Emails {
+        public ZenreTix.Services88.EntityElement[] Emails {
             get; set;
         }
 
@@ -57,7 +57,7 @@ namespace ZenreTix.Services88
         }
 
         [DataMember(Order=20)]
-        public string Urls {
+        public ZenreTix.Services88.EntityElement[] Urls {
             get; set;
         }
 
@@ -77,12 +77,12 @@ namespace ZenreTix.Services88
         }
 
         [DataMember(Order=24)]
-        public string UpdatedBy {
+        public ZenreTix.Services88.Associate UpdatedBy {
             get; set;
         }
 
         [DataMember(Order=25)]
-        public string CreatedBy {
+        public ZenreTix.Services88.Associate CreatedBy {
             get; set;
         }
 
@@ -142,7 +142,7 @@ namespace ZenreTix.Services88
         }
 
         [DataMember(Order=37)]
-        public string SupportAssociate {
+        public ZenreTix.Services88.Associate SupportAssociate {
             get; set;
         }
 
@@ -212,17 +212,17 @@ namespace ZenreTix.Services88
         }
 
         [DataMember(Order=51)]
-        public bool UserDefinedFields {
+        public ZenreTix.Services88.StringDictionary UserDefinedFields {
             get; set;
         }
 
         [DataMember(Order=52)]
-        public string ExtraFields {
+        public ZenreTix.Services88.StringDictionary ExtraFields {
             get; set;
         }
 
         [DataMember(Order=53)]
-        public string CustomFields {
+        public ZenreTix.Services88.StringDictionary CustomFields {
             get; set;
         }
     }

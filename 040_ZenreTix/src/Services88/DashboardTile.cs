@@ -27,7 +27,7 @@ namespace ZenreTix.Services88
         }
 
         [DataMember(Order=14)]
-        public int ChartId {
+        public string ChartId {
             get; set;
         }
 
@@ -57,22 +57,22 @@ namespace ZenreTix.Services88
         }
 
         [DataMember(Order=20)]
-        public string Type {
+        public ZenreTix.Services88.DashboardTileType Type {
             get; set;
         }
 
         [DataMember(Order=21)]
-        public string EntityType {
+        public ZenreTix.Services88.DashboardTileEntityType EntityType {
             get; set;
         }
 
         [DataMember(Order=22)]
-        public string Options {
+        public ZenreTix.Services88.DashboardTileOption[] Options {
             get; set;
         }
 
         [DataMember(Order=23)]
-        public bool VisibleFor {
+        public ZenreTix.Services88.VisibleFor[] VisibleFor {
             get; set;
         }
     }

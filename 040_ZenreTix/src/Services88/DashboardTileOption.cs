@@ -17,7 +17,7 @@ namespace ZenreTix.Services88
         }
 
         [DataMember(Order=12)]
-        public string Type {
+        public ZenreTix.Services88.DashboardTileOptionType Type {
             get; set;
         }
 
@@ -27,7 +27,7 @@ namespace ZenreTix.Services88
         }
 
         [DataMember(Order=14)]
-        public string ListItems {
+        public ZenreTix.Services88.MDOListItem[] ListItems {
             get; set;
         }
 

@@ -12,7 +12,7 @@ namespace ZenreTix.Services88
         }
 
         [DataMember(Order=11)]
-        public string Values {
+        public System.Collections.Generic.IEnumerable<string> Values {
             get; set;
         }
     }

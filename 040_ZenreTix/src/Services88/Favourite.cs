@@ -27,7 +27,7 @@ namespace ZenreTix.Services88
         }
 
         [DataMember(Order=14)]
-        public string Rank {
+        public short Rank {
             get; set;
         }
     }

@@ -57,7 +57,7 @@ namespace ZenreTix.Services88
         }
 
         [DataMember(Order=20)]
-        public string ControlInfos {
+        public ZenreTix.Services88.ControlInfo[] ControlInfos {
             get; set;
         }
 
@@ -87,7 +87,7 @@ namespace ZenreTix.Services88
         }
 
         [DataMember(Order=26)]
-        public string OperationInfos {
+        public ZenreTix.Services88.OperationInfo[] OperationInfos {
             get; set;
         }
     }

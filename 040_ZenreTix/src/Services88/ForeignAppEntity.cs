@@ -27,12 +27,12 @@ namespace ZenreTix.Services88
         }
 
         [DataMember(Order=14)]
-        public ZenreTix.CRM.Services.Associate CreatedBy {
+        public ZenreTix.Services88.Associate CreatedBy {
             get; set;
         }
 
         [DataMember(Order=15)]
-        public ZenreTix.CRM.Services.Associate UpdatedBy {
+        public ZenreTix.Services88.Associate UpdatedBy {
             get; set;
         }
 

@@ -12,17 +12,17 @@ namespace ZenreTix.Services88
         }
 
         [DataMember(Order=11)]
-        public string SingleWordOperator {
+        public ZenreTix.Services88.FreeTextOperator SingleWordOperator {
             get; set;
         }
 
         [DataMember(Order=12)]
-        public string MultiWordOperator {
+        public ZenreTix.Services88.FreeTextOperator MultiWordOperator {
             get; set;
         }
 
         [DataMember(Order=13)]
-        public string CountWords {
+        public int CountWords {
             get; set;
         }
 

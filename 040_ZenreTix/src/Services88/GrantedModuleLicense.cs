@@ -42,7 +42,7 @@ namespace ZenreTix.Services88
         }
 
         [DataMember(Order=17)]
-        public string LicenseType {
+        public ZenreTix.Services88.LicenseType LicenseType {
             get; set;
         }
 

@@ -32,7 +32,7 @@ namespace ZenreTix.Services88
         }
 
         [DataMember(Order=15)]
-        public string LicenseType {
+        public ZenreTix.Services88.LicenseType LicenseType {
             get; set;
         }
 

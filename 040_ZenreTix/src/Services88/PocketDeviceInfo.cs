@@ -32,7 +32,7 @@ namespace ZenreTix.Services88
         }
 
         [DataMember(Order=15)]
-        public string Platform {
+        public ZenreTix.Services88.NotificationPlatform Platform {
             get; set;
         }
 

@@ -7,7 +7,7 @@ namespace ZenreTix.Services88
     public class Preference : Carrier
     {
         [DataMember(Order=10)]
-        public string Level {
+        public ZenreTix.Services88.PreferenceLevel Level {
             get; set;
         }
 

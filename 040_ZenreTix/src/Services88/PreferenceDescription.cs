@@ -32,12 +32,12 @@ namespace ZenreTix.Services88
         }
 
         [DataMember(Order=15)]
-        public string MaxLevel {
+        public ZenreTix.Services88.PreferenceLevel MaxLevel {
             get; set;
         }
 
         [DataMember(Order=16)]
-        public string SysMaxLevel {
+        public ZenreTix.Services88.PreferenceLevel SysMaxLevel {
             get; set;
         }
 

@@ -127,17 +127,17 @@ namespace ZenreTix.Services88
         }
 
         [DataMember(Order=34)]
-        public bool UserDefinedFields {
+        public ZenreTix.Services88.StringDictionary UserDefinedFields {
             get; set;
         }
 
         [DataMember(Order=35)]
-        public string ExtraFields {
+        public ZenreTix.Services88.StringDictionary ExtraFields {
             get; set;
         }
 
         [DataMember(Order=36)]
-        public string CustomFields {
+        public ZenreTix.Services88.StringDictionary CustomFields {
             get; set;
         }
 
@@ -147,12 +147,12 @@ namespace ZenreTix.Services88
         }
 
         [DataMember(Order=38)]
-        public string PublishTo {
+        public System.DateTime PublishTo {
             get; set;
         }
 
         [DataMember(Order=39)]
-        public string PublishFrom {
+        public System.DateTime PublishFrom {
             get; set;
         }
 

@@ -112,7 +112,7 @@ namespace ZenreTix.Services88
         }
 
         [DataMember(Order=31)]
-        public string PublishType {
+        public ZenreTix.Services88.PublishType PublishType {
             get; set;
         }
 

@@ -32,7 +32,7 @@ namespace ZenreTix.Services88
         }
 
         [DataMember(Order=15)]
-        public string Status {
+        public ZenreTix.Services88.QuoteStatus Status {
             get; set;
         }
 

@@ -42,7 +42,7 @@ namespace ZenreTix.Services88
         }
 
         [DataMember(Order=17)]
-        public string Status {
+        public ZenreTix.Services88.QuoteStatus Status {
             get; set;
         }
 

@@ -7,7 +7,7 @@ namespace ZenreTix.Services88
     public class QuoteVersionStatusInformation : Carrier
     {
         [DataMember(Order=10)]
-        public string Status {
+        public ZenreTix.Services88.QuoteStatus Status {
             get; set;
         }
 

@@ -22,17 +22,17 @@ namespace ZenreTix.Services88
         }
 
         [DataMember(Order=13)]
-        public string RoleType {
+        public ZenreTix.Services88.RoleType RoleType {
             get; set;
         }
 
         [DataMember(Order=14)]
-        public bool Deleted {
+        public short Deleted {
             get; set;
         }
 
         [DataMember(Order=15)]
-        public string Rank {
+        public short Rank {
             get; set;
         }
 
@@ -42,12 +42,12 @@ namespace ZenreTix.Services88
         }
 
         [DataMember(Order=17)]
-        public bool UseCategories {
+        public short UseCategories {
             get; set;
         }
 
         [DataMember(Order=18)]
-        public string CreatedBy {
+        public ZenreTix.Services88.Associate CreatedBy {
             get; set;
         }
 
@@ -57,12 +57,12 @@ namespace ZenreTix.Services88
         }
 
         [DataMember(Order=20)]
-        public string UpdatedBy {
+        public ZenreTix.Services88.Associate UpdatedBy {
             get; set;
         }
 
         [DataMember(Order=21)]
-        public string DataRights {
+        public ZenreTix.Services88.DataRights DataRights {
             get; set;
         }
     }

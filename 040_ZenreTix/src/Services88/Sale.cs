@@ -22,7 +22,7 @@ namespace ZenreTix.Services88
         }
 
         [DataMember(Order=13)]
-        public string Probability {
+        public short Probability {
             get; set;
         }
 
@@ -32,7 +32,7 @@ namespace ZenreTix.Services88
         }
 
         [DataMember(Order=15)]
-        public string Amount {
+        public double Amount {
             get; set;
         }
 
@@ -57,12 +57,12 @@ namespace ZenreTix.Services88
         }
 
         [DataMember(Order=20)]
-        public string Status {
+        public ZenreTix.Services88.SaleStatus Status {
             get; set;
         }
 
         [DataMember(Order=21)]
-        public string WeightedAmount {
+        public double WeightedAmount {
             get; set;
         }
 
@@ -72,12 +72,12 @@ namespace ZenreTix.Services88
         }
 
         [DataMember(Order=23)]
-        public string EarningPercent {
+        public double EarningPercent {
             get; set;
         }
 
         [DataMember(Order=24)]
-        public string Earning {
+        public double Earning {
             get; set;
         }
 
@@ -112,12 +112,12 @@ namespace ZenreTix.Services88
         }
 
         [DataMember(Order=31)]
-        public string Completed {
+        public ZenreTix.Services88.ActivityStatus Completed {
             get; set;
         }
 
         [DataMember(Order=32)]
-        public bool ActiveErpLinks {
+        public int ActiveErpLinks {
             get; set;
         }
 

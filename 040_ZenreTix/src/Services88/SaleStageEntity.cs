@@ -22,7 +22,7 @@ namespace ZenreTix.Services88
         }
 
         [DataMember(Order=13)]
-        public string Probability {
+        public short Probability {
             get; set;
         }
 
@@ -32,7 +32,7 @@ namespace ZenreTix.Services88
         }
 
         [DataMember(Order=15)]
-        public string Rank {
+        public short Rank {
             get; set;
         }
     }

@@ -92,7 +92,7 @@ namespace ZenreTix.Services88
         }
 
         [DataMember(Order=27)]
-        public string Rank {
+        public short Rank {
             get; set;
         }
 

@@ -7,17 +7,17 @@ namespace ZenreTix.Services88
     public class SalesActivity : Carrier
     {
         [DataMember(Order=10)]
-        public string RequestedContacts {
+        public ZenreTix.Services88.Contact[] RequestedContacts {
             get; set;
         }
 
         [DataMember(Order=11)]
-        public string RequestedPerson {
+        public ZenreTix.Services88.Person RequestedPerson {
             get; set;
         }
 
         [DataMember(Order=12)]
-        public string SalesRep {
+        public ZenreTix.Services88.Person SalesRep {
             get; set;
         }
     }

@@ -7,17 +7,17 @@ namespace ZenreTix.Services88
     public class SelectionMemberEditValues : Carrier
     {
         [DataMember(Order=10)]
-        public string CompanyCategory {
+        public int CompanyCategory {
             get; set;
         }
 
         [DataMember(Order=11)]
-        public string CompanyBusiness {
+        public int CompanyBusiness {
             get; set;
         }
 
         [DataMember(Order=12)]
-        public string CompanyOurContact {
+        public int CompanyOurContact {
             get; set;
         }
 
@@ -42,57 +42,57 @@ namespace ZenreTix.Services88
         }
 
         [DataMember(Order=17)]
-        public string ContactPosition {
+        public int ContactPosition {
             get; set;
         }
 
         [DataMember(Order=18)]
-        public string ChangeCompanyCategory {
+        public bool ChangeCompanyCategory {
             get; set;
         }
 
         [DataMember(Order=19)]
-        public string ChangeCompanyBusiness {
+        public bool ChangeCompanyBusiness {
             get; set;
         }
 
         [DataMember(Order=20)]
-        public string ChangeCompanyOurContact {
+        public bool ChangeCompanyOurContact {
             get; set;
         }
 
         [DataMember(Order=21)]
-        public string ChangeCompanyName {
+        public bool ChangeCompanyName {
             get; set;
         }
 
         [DataMember(Order=22)]
-        public string ChangeCompanyDepartment {
+        public bool ChangeCompanyDepartment {
             get; set;
         }
 
         [DataMember(Order=23)]
-        public string ChangeCompanyNumber {
+        public bool ChangeCompanyNumber {
             get; set;
         }
 
         [DataMember(Order=24)]
-        public string ChangeCompanyCode {
+        public bool ChangeCompanyCode {
             get; set;
         }
 
         [DataMember(Order=25)]
-        public string ChangeContactPosition {
+        public bool ChangeContactPosition {
             get; set;
         }
 
         [DataMember(Order=26)]
-        public string CompanyCountry {
+        public int CompanyCountry {
             get; set;
         }
 
         [DataMember(Order=27)]
-        public string ChangeCompanyCountry {
+        public bool ChangeCompanyCountry {
             get; set;
         }
 
@@ -102,7 +102,7 @@ namespace ZenreTix.Services88
         }
 
         [DataMember(Order=29)]
-        public string ChangeContactJobTitle {
+        public bool ChangeContactJobTitle {
             get; set;
         }
 
@@ -112,7 +112,7 @@ namespace ZenreTix.Services88
         }
 
         [DataMember(Order=31)]
-        public string ChangeCompanyOrgNr {
+        public bool ChangeCompanyOrgNr {
             get; set;
         }
     }

@@ -22,7 +22,7 @@ namespace ZenreTix.Services88
         }
 
         [DataMember(Order=13)]
-        public string NsPluginConfig {
+        public ZenreTix.Services88.StringDictionary NsPluginConfig {
             get; set;
         }
     }

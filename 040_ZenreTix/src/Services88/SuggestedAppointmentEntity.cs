@@ -22,7 +22,7 @@ namespace ZenreTix.Services88
         }
 
         [DataMember(Order=13)]
-        public string Rank {
+        public short Rank {
             get; set;
         }
 
@@ -37,7 +37,7 @@ namespace ZenreTix.Services88
         }
 
         [DataMember(Order=16)]
-        public string Duration {
+        public int Duration {
             get; set;
         }
 

@@ -1,0 +1,48 @@
+using ZenreTix.Services84;
+using ZenreTix.Data;
+using ZenreTix.Services84;
+
+namespace ZenreTix.Services84.Converters
+{
+    /// <summary>
+    /// Maps import actions between the data layer and the Services84 contract.
+    /// </summary>
+    public static class ImportActionConverter
+    {
+    	/// <summary>
+    	/// Actions are matched by number through short, not by name, so renumbering one side
+    	/// changes the meaning. Numbers outside the short range wrap.
+    	/// </summary>
+    	public static ZenreTix.Services84.ImportAction ToServices84(this ZenreTix.Data.ImportAction source)
+    	{
+    		return (ZenreTix.Services84.ImportAction)(short)source;
+    	}
+
+    	public static ZenreTix.Data.ImportAction FromServices84(this ZenreTix.Services84.ImportAction source)
+    	{
+    		return (ZenreTix.Data.ImportAction)(short)source;
+    	}
+
+    	public static ZenreTix.Services84.ImportAction[] ToServices84(this ZenreTix.Data.ImportAction[] source)
+    	{
+    		// A null array throws on Length and an empty array yields empty. The output is freshly
+    		// allocated in the same order.
+    		ZenreTix.Services84.ImportAction[] result = new ZenreTix.Services84.ImportAction[source.Length];
+    		for (int i = 0; i < source.Length; i++)
+    		{
+    			result[i] = source[i].ToServices84();
+    		}
+    		return result;
+    	}
+
+    	public static ZenreTix.Data.ImportAction[] FromServices84(this ZenreTix.Services84.ImportAction[] source)
+    	{
+    		ZenreTix.Data.ImportAction[] result = new ZenreTix.Data.ImportAction[source.Length];
+    		for (int i = 0; i < source.Length; i++)
+    		{
+    			result[i] = source[i].FromServices84();
+    		}
+    		return result;
+    	}
+    }
+}

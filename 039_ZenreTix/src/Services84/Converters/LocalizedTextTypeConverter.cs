@@ -1,0 +1,49 @@
+using ZenreTix.Services84;
+using ZenreTix.Data;
+using ZenreTix.Services84;
+
+namespace ZenreTix.Services84.Converters
+{
+    /// <summary>
+    /// Maps localized text types between the data layer and the Services84 contract.
+    /// </summary>
+    public static class LocalizedTextTypeConverter
+    {
+    	/// <summary>
+    	/// The conversion is numeric through short, so both enums must number their members alike.
+    	/// Numbers outside the short range wrap, and unmatched numbers are passed on without
+    	/// failing.
+    	/// </summary>
+    	public static ZenreTix.Services84.LocalizedTextType ToServices84(this ZenreTix.Data.LocalizedTextType source)
+    	{
+    		return (ZenreTix.Services84.LocalizedTextType)(short)source;
+    	}
+
+    	public static ZenreTix.Data.LocalizedTextType FromServices84(this ZenreTix.Services84.LocalizedTextType source)
+    	{
+    		return (ZenreTix.Data.LocalizedTextType)(short)source;
+    	}
+
+    	public static ZenreTix.Services84.LocalizedTextType[] ToServices84(this ZenreTix.Data.LocalizedTextType[] source)
+    	{
+    		// A null array throws on Length and an empty array returns empty. The new array keeps
+    		// the same length and order.
+    		ZenreTix.Services84.LocalizedTextType[] result = new ZenreTix.Services84.LocalizedTextType[source.Length];
+    		for (int i = 0; i < source.Length; i++)
+    		{
+    			result[i] = source[i].ToServices84();
+    		}
+    		return result;
+    	}
+
+    	public static ZenreTix.Data.LocalizedTextType[] FromServices84(this ZenreTix.Services84.LocalizedTextType[] source)
+    	{
+    		ZenreTix.Data.LocalizedTextType[] result = new ZenreTix.Data.LocalizedTextType[source.Length];
+    		for (int i = 0; i < source.Length; i++)
+    		{
+    			result[i] = source[i].FromServices84();
+    		}
+    		return result;
+    	}
+    }
+}

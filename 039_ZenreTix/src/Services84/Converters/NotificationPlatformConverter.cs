@@ -1,0 +1,48 @@
+using ZenreTix.Services84;
+using ZenreTix.Data;
+using ZenreTix.Services84;
+
+namespace ZenreTix.Services84.Converters
+{
+    /// <summary>
+    /// Maps notification platforms between the data layer and the Services84 contract.
+    /// </summary>
+    public static class NotificationPlatformConverter
+    {
+    	/// <summary>
+    	/// A direct numeric cast carries the platform across, so matching depends on numbers, not
+    	/// names. A platform number with no counterpart is passed on rather than rejected.
+    	/// </summary>
+    	public static ZenreTix.Services84.NotificationPlatform ToServices84(this ZenreTix.Data.NotificationPlatform source)
+    	{
+    		return (ZenreTix.Services84.NotificationPlatform)source;
+    	}
+
+    	public static ZenreTix.Data.NotificationPlatform FromServices84(this ZenreTix.Services84.NotificationPlatform source)
+    	{
+    		return (ZenreTix.Data.NotificationPlatform)source;
+    	}
+
+    	public static ZenreTix.Services84.NotificationPlatform[] ToServices84(this ZenreTix.Data.NotificationPlatform[] source)
+    	{
+    		// A null array throws and an empty array returns empty. The output is a newly
+    		// allocated array with length and order kept.
+    		ZenreTix.Services84.NotificationPlatform[] result = new ZenreTix.Services84.NotificationPlatform[source.Length];
+    		for (int i = 0; i < source.Length; i++)
+    		{
+    			result[i] = source[i].ToServices84();
+    		}
+    		return result;
+    	}
+
+    	public static ZenreTix.Data.NotificationPlatform[] FromServices84(this ZenreTix.Services84.NotificationPlatform[] source)
+    	{
+    		ZenreTix.Data.NotificationPlatform[] result = new ZenreTix.Data.NotificationPlatform[source.Length];
+    		for (int i = 0; i < source.Length; i++)
+    		{
+    			result[i] = source[i].FromServices84();
+    		}
+    		return result;
+    	}
+    }
+}

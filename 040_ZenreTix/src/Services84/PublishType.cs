@@ -1,0 +1,13 @@
+namespace ZenreTix.Services84
+{
+    using System.Runtime.Serialization;
+
+    [DataContract(Name="PublishType", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84")]
+    public enum PublishType : short
+    {
+        [EnumMember]
+        Undefined = 0,
+        [EnumMember]
+        External = 1
+    }
+}

@@ -1,0 +1,15 @@
+namespace ZenreTix.Services84
+{
+    using System.Runtime.Serialization;
+
+    [DataContract(Name="ReportPaperOrientation", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84")]
+    public enum ReportPaperOrientation
+    {
+        [EnumMember]
+        None = 0,
+        [EnumMember]
+        Portrait = 1,
+        [EnumMember]
+        Landscape = 2
+    }
+}
