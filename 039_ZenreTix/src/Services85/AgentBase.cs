@@ -7,7 +7,7 @@ namespace ZenreTix.Services85 {
     /// <summary>
     /// Base for service wrappers that reach a lazily made inner agent.
     /// </summary>
-    public abstract class AgentBase<TAgent> : IDisposable where TAgent : IAgent {
+    public abstract class AgentBase<TAgent> : IDisposable where TAgent : ZenreTix.CRM.Services.IAgent {
         private TAgent _innerAgent;
 
         public TAgent InnerAgent {

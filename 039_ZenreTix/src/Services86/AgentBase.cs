@@ -8,7 +8,7 @@ namespace ZenreTix.Services86
     /// Base for versioned service agents. It creates the inner agent of type TAgent when first
     /// needed and disposes it if that type is disposable.
     /// </summary>
-    public abstract class AgentBase<TAgent> : IDisposable where TAgent : IAgent
+    public abstract class AgentBase<TAgent> : IDisposable where TAgent : ZenreTix.CRM.Services.IAgent
     {
         private TAgent _innerAgent;
 

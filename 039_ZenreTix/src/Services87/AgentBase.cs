@@ -14,7 +14,7 @@ namespace ZenreTix.Services87
 	/// framework where it is not fully cross-platform compatible.
 	/// </remarks>
 	[GeneratedCode("CarrierGen", "1.0.0.0")]
-	public abstract class AgentBase<TAgent> : IDisposable where TAgent : IAgent
+	public abstract class AgentBase<TAgent> : IDisposable where TAgent : ZenreTix.CRM.Services.IAgent
 	{
 		#region InnerAgent
 		private TAgent _innerAgent;

@@ -2,8 +2,6 @@ using System;
 using ZenreTix.CRM.Entities;
 using ZenreTix.Services87;
 using ZenreTix.Services87.Converters;
-using Send87 = ZenreTix.Services87.Converters.Send87;
-using Back87 = ZenreTix.Services87.Converters.Back87;
 
 namespace ZenreTix.Services87
 {

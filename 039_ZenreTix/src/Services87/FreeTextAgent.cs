@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using ZenreTix.CRM.Entities;
 using ZenreTix.Services87;
 using ZenreTix.Services87.Converters;
-using Send87 = ZenreTix.Services87.Converters.Send87;
-using Back87 = ZenreTix.Services87.Converters.Back87;
 
 namespace ZenreTix.Services87
 {

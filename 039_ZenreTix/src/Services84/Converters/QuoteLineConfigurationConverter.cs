@@ -29,7 +29,7 @@ namespace ZenreTix.Services84.Converters
 			};
 
 			// The custom hook runs after the plain copy, so anything it sets wins.
-			ZenreTix.Services84.Utility.CustomConverters.ToServices84(source, converted);
+			ZenreTix.Services84.Converters.CustomConverters.ToServices84(source, converted);
 
 			return converted;
 		}

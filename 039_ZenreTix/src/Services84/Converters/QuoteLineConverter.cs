@@ -75,7 +75,7 @@ namespace ZenreTix.Services84.Converters
 
 			// CustomConverters runs after the initializer, so it sees a fully populated target and
 			// any value it writes overrides the plain copy.
-			ZenreTix.Services84.Utility.CustomConverters.ToServices84(source, converted);
+			ZenreTix.Services84.Converters.CustomConverters.ToServices84(source, converted);
 
 			return converted;
 		}

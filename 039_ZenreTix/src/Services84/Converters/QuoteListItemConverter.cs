@@ -22,7 +22,7 @@ namespace ZenreTix.Services84.Converters
 			};
 
 			// The custom hook runs last and may override the copied values.
-			ZenreTix.Services84.Utility.CustomConverters.ToServices84(source, converted);
+			ZenreTix.Services84.Converters.CustomConverters.ToServices84(source, converted);
 
 			return converted;
 		}

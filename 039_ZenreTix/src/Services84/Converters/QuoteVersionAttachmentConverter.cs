@@ -21,7 +21,7 @@ namespace ZenreTix.Services84.Converters
 				Included = source.Included,
 			};
 
-			ZenreTix.Services84.Utility.CustomConverters.ToServices84(source, converted);
+			ZenreTix.Services84.Converters.CustomConverters.ToServices84(source, converted);
 
 			return converted;
 		}

@@ -26,7 +26,7 @@ namespace ZenreTix.Services84.Converters
 				Enabled = source.Enabled,
 			};
 
-			ZenreTix.Services84.Utility.CustomConverters.ToServices84(source, converted);
+			ZenreTix.Services84.Converters.CustomConverters.ToServices84(source, converted);
 
 			return converted;
 		}

@@ -61,7 +61,7 @@ namespace ZenreTix.Services84.Converters
 			};
 
 			// The custom hook runs last, so any value it sets overrides the plain copy.
-			ZenreTix.Services84.Utility.CustomConverters.ToServices84(source, converted);
+			ZenreTix.Services84.Converters.CustomConverters.ToServices84(source, converted);
 
 			return converted;
 		}

@@ -23,7 +23,7 @@ namespace ZenreTix.Services84.Converters
 				DisplayTooltip = source.DisplayTooltip,
 			};
 
-			ZenreTix.Services84.Utility.CustomConverters.ToServices84(source, converted);
+			ZenreTix.Services84.Converters.CustomConverters.ToServices84(source, converted);
 
 			return converted;
 		}

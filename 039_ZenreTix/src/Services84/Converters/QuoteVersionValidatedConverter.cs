@@ -30,7 +30,7 @@ namespace ZenreTix.Services84.Converters
 
 			// The custom hook runs after the nested conversions, so it sees the fully converted
 			// children.
-			ZenreTix.Services84.Utility.CustomConverters.ToServices84(source, converted);
+			ZenreTix.Services84.Converters.CustomConverters.ToServices84(source, converted);
 
 			return converted;
 		}

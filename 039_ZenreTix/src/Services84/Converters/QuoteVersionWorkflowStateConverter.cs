@@ -25,7 +25,7 @@ namespace ZenreTix.Services84.Converters
 			};
 
 			// The custom hook runs last, after every nested value has been converted.
-			ZenreTix.Services84.Utility.CustomConverters.ToServices84(source, converted);
+			ZenreTix.Services84.Converters.CustomConverters.ToServices84(source, converted);
 
 			return converted;
 		}

@@ -31,7 +31,7 @@ namespace ZenreTix.Services85.Converters
 			};
 			// Runs after the field copy, so anything CustomConverters sets on target replaces the
 			// value copied above.
-			ZenreTix.Services85.CustomConverters.ToServices85(source, target);
+			ZenreTix.Services85.Converters.CustomConverters.ToServices85(source, target);
 			return target;
 		}
 
@@ -54,7 +54,7 @@ namespace ZenreTix.Services85.Converters
 				IsUnrestricted = source.IsUnrestricted,
 				ExpiryDate = source.ExpiryDate,
 			};
-			ZenreTix.Services85.CustomConverters.FromServices85(source, target);
+			ZenreTix.Services85.Converters.CustomConverters.FromServices85(source, target);
 			return target;
 		}
 

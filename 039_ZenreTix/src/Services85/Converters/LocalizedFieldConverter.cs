@@ -18,7 +18,7 @@ namespace ZenreTix.Services85.Converters
 				AddressType = source.AddressType,
 			};
 			// Runs after the property copy, so extra mapping here wins over the values set above.
-			ZenreTix.Services85.CustomConverters.ToServices85(source, target);
+			ZenreTix.Services85.Converters.CustomConverters.ToServices85(source, target);
 			return target;
 		}
 
@@ -33,7 +33,7 @@ namespace ZenreTix.Services85.Converters
 				ValueLength = source.ValueLength,
 				AddressType = source.AddressType,
 			};
-			ZenreTix.Services85.CustomConverters.FromServices85(source, target);
+			ZenreTix.Services85.Converters.CustomConverters.FromServices85(source, target);
 			return target;
 		}
 

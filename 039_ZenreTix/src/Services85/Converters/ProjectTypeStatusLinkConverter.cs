@@ -19,7 +19,7 @@ namespace ZenreTix.Services85.Converters
 				ProjStatusTooltip = source.ProjStatusTooltip,
 			};
 			// The per-type hook runs last and may override any field copied above.
-			ZenreTix.Services85.CustomConverters.ToServices85(source, target);
+			ZenreTix.Services85.Converters.CustomConverters.ToServices85(source, target);
 			return target;
 		}
 
@@ -35,7 +35,7 @@ namespace ZenreTix.Services85.Converters
 				ProjStatusName = source.ProjStatusName,
 				ProjStatusTooltip = source.ProjStatusTooltip,
 			};
-			ZenreTix.Services85.CustomConverters.FromServices85(source, target);
+			ZenreTix.Services85.Converters.CustomConverters.FromServices85(source, target);
 			return target;
 		}
 

@@ -18,7 +18,7 @@ namespace ZenreTix.Services85.Converters
 				NoFaxOrEmails = source.NoFaxOrEmails,
 			};
 			// Called after the counts are copied, so any adjustment made here overrides them.
-			ZenreTix.Services85.CustomConverters.ToServices85(source, target);
+			ZenreTix.Services85.Converters.CustomConverters.ToServices85(source, target);
 			return target;
 		}
 
@@ -33,7 +33,7 @@ namespace ZenreTix.Services85.Converters
 				NoAddresses = source.NoAddresses,
 				NoFaxOrEmails = source.NoFaxOrEmails,
 			};
-			ZenreTix.Services85.CustomConverters.FromServices85(source, target);
+			ZenreTix.Services85.Converters.CustomConverters.FromServices85(source, target);
 			return target;
 		}
 

@@ -20,7 +20,7 @@ namespace ZenreTix.Services85.Converters
 				Probability = source.Probability,
 			};
 			// Runs after the copy, so the hook can override any copied field.
-			ZenreTix.Services85.CustomConverters.ToServices85(source, target);
+			ZenreTix.Services85.Converters.CustomConverters.ToServices85(source, target);
 			return target;
 		}
 
@@ -37,7 +37,7 @@ namespace ZenreTix.Services85.Converters
 				ProbTooltip = source.ProbTooltip,
 				Probability = source.Probability,
 			};
-			ZenreTix.Services85.CustomConverters.FromServices85(source, target);
+			ZenreTix.Services85.Converters.CustomConverters.FromServices85(source, target);
 			return target;
 		}
 

@@ -36,7 +36,7 @@ namespace ZenreTix.Services85.Converters
 				ChangeCompanyOrgNr = source.ChangeCompanyOrgNr,
 			};
 			// Runs after the field copy, so values set here override the ones above.
-			ZenreTix.Services85.CustomConverters.ToServices85(source, target);
+			ZenreTix.Services85.Converters.CustomConverters.ToServices85(source, target);
 			return target;
 		}
 
@@ -70,7 +70,7 @@ namespace ZenreTix.Services85.Converters
 				CompanyOrgNr = source.CompanyOrgNr,
 				ChangeCompanyOrgNr = source.ChangeCompanyOrgNr,
 			};
-			ZenreTix.Services85.CustomConverters.FromServices85(source, target);
+			ZenreTix.Services85.Converters.CustomConverters.FromServices85(source, target);
 			return target;
 		}
 

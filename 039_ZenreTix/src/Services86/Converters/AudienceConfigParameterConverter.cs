@@ -26,7 +26,7 @@ namespace ZenreTix.Services86.Converters {
             };
 
             // Custom step runs last so it can override any copied field.
-            Services.CustomConverters.ToServices86(source, ret);
+            CustomConverters.ToServices86(source, ret);
             return ret;
         }
 
@@ -47,7 +47,7 @@ namespace ZenreTix.Services86.Converters {
                 UpdatedBy = source.UpdatedBy
             };
 
-            Services.CustomConverters.FromServices86(source, ret);
+            CustomConverters.FromServices86(source, ret);
             return ret;
         }
 

@@ -27,7 +27,7 @@ namespace ZenreTix.Services86.Converters {
             };
 
             // Custom step sees nested users already converted.
-            Services.CustomConverters.ToServices86(source, ret);
+            CustomConverters.ToServices86(source, ret);
             return ret;
         }
 
@@ -46,7 +46,7 @@ namespace ZenreTix.Services86.Converters {
                 UpdatedBy = source.UpdatedBy.FromServices86()
             };
 
-            Services.CustomConverters.FromServices86(source, ret);
+            CustomConverters.FromServices86(source, ret);
             return ret;
         }
 

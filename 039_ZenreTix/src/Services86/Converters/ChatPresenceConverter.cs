@@ -22,7 +22,7 @@ namespace ZenreTix.Services86.Converters {
 
             // Runs after the field copy so the custom hook sees a filled target and can adjust or
             // add to it.
-            Services.CustomConverters.ToServices86(source, ret);
+            CustomConverters.ToServices86(source, ret);
             return ret;
         }
 
@@ -40,7 +40,7 @@ namespace ZenreTix.Services86.Converters {
             };
 
             // Same hook order as the outbound path: fields first, then the custom step.
-            Services.CustomConverters.FromServices86(source, ret);
+            CustomConverters.FromServices86(source, ret);
             return ret;
         }
 

@@ -14,12 +14,12 @@ namespace ZenreTix.Services86.Converters {
             // Values are converted through CustomConverters rather than copied, because the two
             // forms hold them in different types.
             TableRecord ret = new TableRecord {
-                Values = Services.CustomConverters.ToServices86(source.Values)
+                Values = CustomConverters.ToServices86(source.Values)
             };
 
             // The per-record hook runs after Values is set, so it can read or replace the
             // converted values.
-            Services.CustomConverters.ToServices86(source, ret);
+            CustomConverters.ToServices86(source, ret);
             return ret;
         }
 
@@ -29,10 +29,10 @@ namespace ZenreTix.Services86.Converters {
             }
 
             ZenreTix.CRM.Services.TableRecord ret = new ZenreTix.CRM.Services.TableRecord {
-                Values = Services.CustomConverters.FromServices86(source.Values)
+                Values = CustomConverters.FromServices86(source.Values)
             };
 
-            Services.CustomConverters.FromServices86(source, ret);
+            CustomConverters.FromServices86(source, ret);
             return ret;
         }
 

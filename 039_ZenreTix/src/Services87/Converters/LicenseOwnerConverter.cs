@@ -22,7 +22,7 @@ namespace ZenreTix.Services87.Converters {
 
             // The hook runs after the initializer, so it sees a fully populated target and can
             // overwrite any copied field.
-            ZenreTix.Services87.CustomConverters.ToServices87(source, value);
+            ZenreTix.Services87.Converters.CustomConverters.ToServices87(source, value);
 
             return value;
         }
@@ -39,7 +39,7 @@ namespace ZenreTix.Services87.Converters {
                 UnrestrictedModuleLicenses = ModuleLicenseLinkConverter.FromServices87(source.UnrestrictedModuleLicenses)
             };
 
-            ZenreTix.Services87.CustomConverters.FromServices87(source, value);
+            ZenreTix.Services87.Converters.CustomConverters.FromServices87(source, value);
 
             return value;
         }

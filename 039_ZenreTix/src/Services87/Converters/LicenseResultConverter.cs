@@ -16,7 +16,7 @@ namespace ZenreTix.Services87.Converters {
             };
 
             // The custom hook runs last, so any adjustment it makes wins over the plain copy.
-            ZenreTix.Services87.CustomConverters.ToServices87(source, value);
+            ZenreTix.Services87.Converters.CustomConverters.ToServices87(source, value);
 
             return value;
         }
@@ -31,7 +31,7 @@ namespace ZenreTix.Services87.Converters {
                 Reason = source.Reason
             };
 
-            ZenreTix.Services87.CustomConverters.FromServices87(source, value);
+            ZenreTix.Services87.Converters.CustomConverters.FromServices87(source, value);
 
             return value;
         }

@@ -21,7 +21,7 @@ namespace ZenreTix.Services87.Converters {
 
             // Called after the copy, so the hook can fix up anything the two Link types disagree
             // on.
-            ZenreTix.Services87.CustomConverters.ToServices87(source, value);
+            ZenreTix.Services87.Converters.CustomConverters.ToServices87(source, value);
 
             return value;
         }
@@ -39,7 +39,7 @@ namespace ZenreTix.Services87.Converters {
                 LinkId = source.LinkId
             };
 
-            ZenreTix.Services87.CustomConverters.FromServices87(source, value);
+            ZenreTix.Services87.Converters.CustomConverters.FromServices87(source, value);
 
             return value;
         }

@@ -24,7 +24,7 @@ namespace ZenreTix.Services87.Converters {
             };
 
             // The custom hook gets both objects after the plain copy and may change the result.
-            ZenreTix.Services87.CustomConverters.ToServices87(source, value);
+            ZenreTix.Services87.Converters.CustomConverters.ToServices87(source, value);
 
             return value;
         }
@@ -47,7 +47,7 @@ namespace ZenreTix.Services87.Converters {
                 InUseByUserDefinedFields = source.InUseByUserDefinedFields
             };
 
-            ZenreTix.Services87.CustomConverters.FromServices87(source, value);
+            ZenreTix.Services87.Converters.CustomConverters.FromServices87(source, value);
 
             return value;
         }

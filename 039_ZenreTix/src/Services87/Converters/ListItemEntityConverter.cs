@@ -21,7 +21,7 @@ namespace ZenreTix.Services87.Converters {
             };
 
             // Runs after the initializer, so it sees and may replace every copied value.
-            ZenreTix.Services87.CustomConverters.ToServices87(source, value);
+            ZenreTix.Services87.Converters.CustomConverters.ToServices87(source, value);
 
             return value;
         }
@@ -40,7 +40,7 @@ namespace ZenreTix.Services87.Converters {
                 Rank = source.Rank
             };
 
-            ZenreTix.Services87.CustomConverters.FromServices87(source, value);
+            ZenreTix.Services87.Converters.CustomConverters.FromServices87(source, value);
 
             return value;
         }

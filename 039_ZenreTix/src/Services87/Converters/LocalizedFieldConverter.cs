@@ -22,7 +22,7 @@ namespace ZenreTix.Services87.Converters {
 
             // The hook is the only place where a field absent from this copy list could be carried
             // over.
-            ZenreTix.Services87.CustomConverters.ToServices87(source, value);
+            ZenreTix.Services87.Converters.CustomConverters.ToServices87(source, value);
 
             return value;
         }
@@ -41,7 +41,7 @@ namespace ZenreTix.Services87.Converters {
                 AddressType = source.AddressType
             };
 
-            ZenreTix.Services87.CustomConverters.FromServices87(source, value);
+            ZenreTix.Services87.Converters.CustomConverters.FromServices87(source, value);
 
             return value;
         }

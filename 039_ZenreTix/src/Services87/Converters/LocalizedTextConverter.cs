@@ -26,7 +26,7 @@ namespace ZenreTix.Services87.Converters {
 
             // Applied after the copy, so custom logic can override the converted Type or any other
             // field.
-            ZenreTix.Services87.CustomConverters.ToServices87(source, value);
+            ZenreTix.Services87.Converters.CustomConverters.ToServices87(source, value);
 
             return value;
         }
@@ -45,7 +45,7 @@ namespace ZenreTix.Services87.Converters {
                 IsBuiltIn = source.IsBuiltIn
             };
 
-            ZenreTix.Services87.CustomConverters.FromServices87(source, value);
+            ZenreTix.Services87.Converters.CustomConverters.FromServices87(source, value);
 
             return value;
         }

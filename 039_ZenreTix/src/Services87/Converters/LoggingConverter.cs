@@ -14,7 +14,7 @@ namespace ZenreTix.Services87.Converters {
             var value = new ZenreTix.Services87.Logging();
 
             // Without this call the converted Logging would carry no data from the source.
-            ZenreTix.Services87.CustomConverters.ToServices87(source, value);
+            ZenreTix.Services87.Converters.CustomConverters.ToServices87(source, value);
 
             return value;
         }
@@ -27,7 +27,7 @@ namespace ZenreTix.Services87.Converters {
             var value = new ZenreTix.CRM.Services.Logging();
 
             // As in the other direction, the hook alone fills the new object.
-            ZenreTix.Services87.CustomConverters.FromServices87(source, value);
+            ZenreTix.Services87.Converters.CustomConverters.FromServices87(source, value);
 
             return value;
         }

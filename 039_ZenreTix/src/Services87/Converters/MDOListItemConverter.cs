@@ -31,7 +31,7 @@ namespace ZenreTix.Services87.Converters {
             };
 
             // Called after the children are already converted, so the hook sees the full subtree.
-            ZenreTix.Services87.CustomConverters.ToServices87(source, value);
+            ZenreTix.Services87.Converters.CustomConverters.ToServices87(source, value);
 
             return value;
         }
@@ -56,7 +56,7 @@ namespace ZenreTix.Services87.Converters {
                 FullName = source.FullName
             };
 
-            ZenreTix.Services87.CustomConverters.FromServices87(source, value);
+            ZenreTix.Services87.Converters.CustomConverters.FromServices87(source, value);
 
             return value;
         }

@@ -39,7 +39,7 @@ namespace ZenreTix.Services87.Converters {
 
             // The hook runs after the whole settings object, including its nested task, has been
             // built.
-            ZenreTix.Services87.CustomConverters.ToServices87(source, value);
+            ZenreTix.Services87.Converters.CustomConverters.ToServices87(source, value);
 
             return value;
         }
@@ -75,7 +75,7 @@ namespace ZenreTix.Services87.Converters {
                 IsTemporarySelection = source.IsTemporarySelection
             };
 
-            ZenreTix.Services87.CustomConverters.FromServices87(source, value);
+            ZenreTix.Services87.Converters.CustomConverters.FromServices87(source, value);
 
             return value;
         }

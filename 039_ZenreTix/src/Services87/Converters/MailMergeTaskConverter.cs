@@ -29,7 +29,7 @@ namespace ZenreTix.Services87.Converters {
             };
 
             // The hook sees the Unspecified StartDate and may change it further.
-            ZenreTix.Services87.CustomConverters.ToServices87(source, value);
+            ZenreTix.Services87.Converters.CustomConverters.ToServices87(source, value);
 
             return value;
         }
@@ -55,7 +55,7 @@ namespace ZenreTix.Services87.Converters {
                 SaleId = source.SaleId
             };
 
-            ZenreTix.Services87.CustomConverters.FromServices87(source, value);
+            ZenreTix.Services87.Converters.CustomConverters.FromServices87(source, value);
 
             return value;
         }

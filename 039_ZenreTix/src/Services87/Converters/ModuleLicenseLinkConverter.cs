@@ -28,7 +28,7 @@ namespace ZenreTix.Services87.Converters {
             };
 
             // The hook runs after the counts are copied and may adjust them.
-            ZenreTix.Services87.CustomConverters.ToServices87(source, value);
+            ZenreTix.Services87.Converters.CustomConverters.ToServices87(source, value);
 
             return value;
         }
@@ -54,7 +54,7 @@ namespace ZenreTix.Services87.Converters {
                 SortOrder = source.SortOrder
             };
 
-            ZenreTix.Services87.CustomConverters.FromServices87(source, value);
+            ZenreTix.Services87.Converters.CustomConverters.FromServices87(source, value);
 
             return value;
         }

@@ -17,7 +17,7 @@ namespace ZenreTix.Services87.Converters {
             };
 
             // Runs after the copy, so it can override any of the three fields.
-            ZenreTix.Services87.CustomConverters.ToServices87(source, value);
+            ZenreTix.Services87.Converters.CustomConverters.ToServices87(source, value);
 
             return value;
         }
@@ -33,7 +33,7 @@ namespace ZenreTix.Services87.Converters {
                 Tooltip = source.Tooltip
             };
 
-            ZenreTix.Services87.CustomConverters.FromServices87(source, value);
+            ZenreTix.Services87.Converters.CustomConverters.FromServices87(source, value);
 
             return value;
         }

@@ -20,7 +20,7 @@ namespace ZenreTix.Services87.Converters {
             };
 
             // The hook sees the already converted Alarms array.
-            ZenreTix.Services87.CustomConverters.ToServices87(source, value);
+            ZenreTix.Services87.Converters.CustomConverters.ToServices87(source, value);
 
             return value;
         }
@@ -36,7 +36,7 @@ namespace ZenreTix.Services87.Converters {
                 SilentAfter = source.SilentAfter
             };
 
-            ZenreTix.Services87.CustomConverters.FromServices87(source, value);
+            ZenreTix.Services87.Converters.CustomConverters.FromServices87(source, value);
 
             return value;
         }

@@ -1,7 +1,7 @@
 #nullable enable
+using ZenreTix.CRM.Services;
 namespace ZenreTix.Services88.Converters
 {
-    using ZenreTix.CRM.Services;
     using ZenreTix;
 
     /// <summary>
