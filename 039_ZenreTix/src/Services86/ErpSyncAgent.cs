@@ -10,7 +10,7 @@ namespace ZenreTix.Services86
     ///<summary>
     /// The ERP Sync agent is used to access various services related to ERP records and settings.
     ///</summary>
-    public class ErpSyncAgent : AgentBase<IErpSyncAgent>, IErpSyncAgent
+    public class ErpSyncAgent : AgentBase<ZenreTix.CRM.Services.IErpSyncAgent>, IErpSyncAgent
     {
         ///<summary>
         /// Create a new ERP connector entity with default values.

@@ -7,7 +7,7 @@ namespace ZenreTix.Services86
     /// <summary>
     /// The FavouriteAgent is used to mark records as favourites, for example sales
     /// </summary>
-    public class FavouriteAgent : AgentBase<IFavouriteAgent>, IFavouriteAgent
+    public class FavouriteAgent : AgentBase<ZenreTix.CRM.Services.IFavouriteAgent>, IFavouriteAgent
     {
         /// <summary>
         /// Check if an entity is a favourite to a given associate

@@ -8,7 +8,7 @@ namespace ZenreTix.Services86
     /// The Find class contains various information about archive restrictions, like getting a
     /// list of available columns to search for, what restrictions are applied to a list etc
     /// </summary>
-    public class FindAgent : AgentBase<IFindAgent>, IFindAgent
+    public class FindAgent : AgentBase<ZenreTix.CRM.Services.IFindAgent>, IFindAgent
     {
         /// <summary>
         /// Retrieve info about default restrictions with default values and a column filter flag (staticColumn)
