@@ -12,7 +12,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=11)]
-        public string Direction {
+        public ZenreTix.Services84.OrderBySortType Direction {
             get; set;
         }
     }

@@ -47,7 +47,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=18)]
-        public string InterOperator {
+        public ZenreTix.Services84.InterRestrictionOperator InterOperator {
             get; set;
         }
 

@@ -3,8 +3,8 @@ namespace ZenreTix.Services84
     using System.Runtime.Serialization;
 
     [System.SerializableAttribute()]
-    [System.Runtime.Serialization.DataContractAttribute(Name="ColumnDataDictionary", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84")]
-    public class ColumnDataDictionary : Carrier
+    [CollectionDataContract(Name="ColumnDataDictionary", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", ItemName="StringKeyValuePair", KeyName="Key", ValueName="Value")]
+    public class ColumnDataDictionary : System.Collections.Generic.Dictionary<string, ZenreTix.Services84.ArchiveColumnData>
     {
     }
 }

@@ -27,7 +27,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=14)]
-        public string ReturnType {
+        public ZenreTix.Services84.ReturnType ReturnType {
             get; set;
         }
     }

@@ -47,7 +47,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=18)]
-        public bool ShowState {
+        public ZenreTix.Services84.ShowState ShowState {
             get; set;
         }
 

@@ -3,8 +3,8 @@ namespace ZenreTix.Services84
     using System.Runtime.Serialization;
 
     [System.SerializableAttribute()]
-    [System.Runtime.Serialization.DataContractAttribute(Name="IntStringDictionary", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84")]
-    public class IntStringDictionary : Carrier
+    [CollectionDataContract(Name="IntStringDictionary", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", ItemName="IntStringKeyValuePair", KeyName="Key", ValueName="Value")]
+    public class IntStringDictionary : System.Collections.Generic.Dictionary<int, string>
     {
     }
 }

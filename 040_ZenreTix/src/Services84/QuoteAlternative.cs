@@ -32,7 +32,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=15)]
-        public string Status {
+        public ZenreTix.Services84.QuoteStatus Status {
             get; set;
         }
 
@@ -62,7 +62,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=21)]
-        public bool UserValueOverride {
+        public ZenreTix.Services84.ValueOverride UserValueOverride {
             get; set;
         }
 

@@ -27,7 +27,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=14)]
-        public string Status {
+        public ZenreTix.Services84.QuoteStatus Status {
             get; set;
         }
 
@@ -192,7 +192,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=47)]
-        public bool UserValueOverride {
+        public ZenreTix.Services84.ValueOverride UserValueOverride {
             get; set;
         }
 

@@ -32,17 +32,17 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=15)]
-        public string State {
+        public ZenreTix.Services84.QuoteVersionState State {
             get; set;
         }
 
         [DataMember(Order=16)]
-        public string ArchivedState {
+        public ZenreTix.Services84.QuoteVersionState ArchivedState {
             get; set;
         }
 
         [DataMember(Order=17)]
-        public string Status {
+        public ZenreTix.Services84.QuoteStatus Status {
             get; set;
         }
 

@@ -7,7 +7,7 @@ namespace ZenreTix.Services84
     public class QuoteVersionStatusInformation : Carrier
     {
         [DataMember(Order=10)]
-        public string Status {
+        public ZenreTix.Services84.QuoteStatus Status {
             get; set;
         }
 

@@ -12,7 +12,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=11)]
-        public string Pattern {
+        public ZenreTix.Services84.RecurrenceDailyPattern Pattern {
             get; set;
         }
     }

@@ -22,7 +22,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=13)]
-        public string RecurrenceEndType {
+        public ZenreTix.Services84.RecurrenceEndType RecurrenceEndType {
             get; set;
         }
 

@@ -12,7 +12,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=11)]
-        public string Weekdays {
+        public ZenreTix.Services84.Weekday Weekdays {
             get; set;
         }
     }

@@ -17,17 +17,17 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=12)]
-        public string Weekday {
+        public ZenreTix.Services84.Weekday Weekday {
             get; set;
         }
 
         [DataMember(Order=13)]
-        public string WeekOfMonth {
+        public ZenreTix.Services84.WeekOfMonth WeekOfMonth {
             get; set;
         }
 
         [DataMember(Order=14)]
-        public string Pattern {
+        public ZenreTix.Services84.RecurrenceYearlyPattern Pattern {
             get; set;
         }
     }

@@ -37,12 +37,12 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=16)]
-        public string Source {
+        public ZenreTix.Services84.RelationTarget Source {
             get; set;
         }
 
         [DataMember(Order=17)]
-        public string Destination {
+        public ZenreTix.Services84.RelationTarget Destination {
             get; set;
         }
     }

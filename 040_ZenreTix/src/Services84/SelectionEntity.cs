@@ -137,7 +137,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=36)]
-        public string SelectionUnionType {
+        public ZenreTix.Services84.SelectionUnionType SelectionUnionType {
             get; set;
         }
 

@@ -57,7 +57,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=20)]
-        public string BuildType {
+        public ZenreTix.Services84.NetServerBuildType BuildType {
             get; set;
         }
 

@@ -3,8 +3,8 @@ namespace ZenreTix.Services84
     using System.Runtime.Serialization;
 
     [System.SerializableAttribute()]
-    [System.Runtime.Serialization.DataContractAttribute(Name="StringDictionary", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84")]
-    public class StringDictionary : Carrier
+    [CollectionDataContract(Name="StringDictionary", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", ItemName="StringStringKeyValuePair", KeyName="Key", ValueName="Value")]
+    public class StringDictionary : System.Collections.Generic.Dictionary<string, string>
     {
     }
 }

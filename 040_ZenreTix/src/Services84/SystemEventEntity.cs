@@ -12,7 +12,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=11)]
-        public string Scope {
+        public ZenreTix.Services84.SystemEventScope Scope {
             get; set;
         }
 

@@ -17,7 +17,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=12)]
-        public string Direction {
+        public ZenreTix.Services84.TaskDirection Direction {
             get; set;
         }
 

@@ -3,8 +3,8 @@ namespace ZenreTix.Services84
     using System.Runtime.Serialization;
 
     [System.SerializableAttribute()]
-    [System.Runtime.Serialization.DataContractAttribute(Name="TimeZoneRuleDictionary", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84")]
-    public class TimeZoneRuleDictionary : Carrier
+    [CollectionDataContract(Name="TimeZoneRuleDictionary", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", ItemName="KeyValuePair", KeyName="Key", ValueName="Value")]
+    public class TimeZoneRuleDictionary : System.Collections.Generic.Dictionary<System.DateTime, ZenreTix.Services84.TimeZoneRule>
     {
     }
 }

@@ -152,7 +152,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=39)]
-        public string Justification {
+        public ZenreTix.Services84.UdefJustification Justification {
             get; set;
         }
 

@@ -12,7 +12,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=11)]
-        public string Visibility {
+        public ZenreTix.Services84.Visibility Visibility {
             get; set;
         }
 

@@ -32,7 +32,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=15)]
-        public string UrlEncoding {
+        public ZenreTix.Services84.UrlEncoding UrlEncoding {
             get; set;
         }
 

@@ -7,7 +7,7 @@ namespace ZenreTix.Services85
     public class ForeignDevice : Carrier
     {
         [DataMember(Order=10)]
-        public long ForeignDeviceId {
+        public int ForeignDeviceId {
             get; set;
         }
 

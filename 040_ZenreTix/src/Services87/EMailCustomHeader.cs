@@ -12,7 +12,7 @@ namespace ZenreTix.Services87
         }
 
         [DataMember(Order=11)]
-        public System.Collections.Generic.IEnumerable<string> Values {
+        public string[] Values {
             get; set;
         }
     }

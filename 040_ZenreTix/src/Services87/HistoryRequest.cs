@@ -17,7 +17,7 @@ namespace ZenreTix.Services87
         }
 
         [DataMember(Order=12)]
-        public ZenreTix.CRM.Services.History[] RequestForNewRecord {
+        public bool RequestForNewRecord {
             get; set;
         }
     }

@@ -22,7 +22,7 @@ namespace ZenreTix.Services88
         }
 
         [DataMember(Order=13)]
-        public string Type {
+        public ZenreTix.Services88.ImportEntityType Type {
             get; set;
         }
 

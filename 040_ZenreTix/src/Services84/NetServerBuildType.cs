@@ -1,0 +1,21 @@
+namespace ZenreTix.Services84
+{
+    using System.Runtime.Serialization;
+
+    [DataContract(Name="NetServerBuildType", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84")]
+    public enum NetServerBuildType
+    {
+        [EnumMember]
+        Feature = 0,
+        [EnumMember]
+        Stable = 1,
+        [EnumMember]
+        Alpha = 2,
+        [EnumMember]
+        Beta = 3,
+        [EnumMember]
+        ReleaseCandidate = 4,
+        [EnumMember]
+        Release = 5
+    }
+}

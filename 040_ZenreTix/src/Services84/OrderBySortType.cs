@@ -1,0 +1,13 @@
+namespace ZenreTix.Services84
+{
+    using System.Runtime.Serialization;
+
+    [DataContract(Name="OrderBySortType", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84")]
+    public enum OrderBySortType
+    {
+        [EnumMember]
+        ASC = 0,
+        [EnumMember]
+        DESC = 1
+    }
+}

@@ -1,0 +1,17 @@
+namespace ZenreTix.Services84
+{
+    using System.Runtime.Serialization;
+
+    [DataContract(Name="RecurrenceDailyPattern", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84")]
+    public enum RecurrenceDailyPattern
+    {
+        [EnumMember]
+        Unknown = 0,
+        [EnumMember]
+        EveryWorkday = 1,
+        [EnumMember]
+        EveryWeekday = 2,
+        [EnumMember]
+        EveryCyclicDay = 3
+    }
+}

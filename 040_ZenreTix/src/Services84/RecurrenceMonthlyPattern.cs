@@ -1,0 +1,15 @@
+namespace ZenreTix.Services84
+{
+    using System.Runtime.Serialization;
+
+    [DataContract(Name="RecurrenceMonthlyPattern", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84")]
+    public enum RecurrenceMonthlyPattern
+    {
+        [EnumMember]
+        Unknown = 0,
+        [EnumMember]
+        DayOfMonth = 4,
+        [EnumMember]
+        WeekdayOfMonth = 5
+    }
+}

@@ -1,0 +1,17 @@
+namespace ZenreTix.Services84
+{
+    using System.Runtime.Serialization;
+
+    [DataContract(Name="UrlEncoding", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84")]
+    public enum UrlEncoding : short
+    {
+        [EnumMember]
+        Unknown = 0,
+        [EnumMember]
+        None = 1,
+        [EnumMember]
+        ANSI = 2,
+        [EnumMember]
+        Unicode = 3
+    }
+}

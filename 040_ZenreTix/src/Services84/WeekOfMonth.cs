@@ -1,0 +1,21 @@
+namespace ZenreTix.Services84
+{
+    using System.Runtime.Serialization;
+
+    [DataContract(Name="WeekOfMonth", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84")]
+    public enum WeekOfMonth
+    {
+        [EnumMember]
+        Unknown = 0,
+        [EnumMember]
+        First = 1,
+        [EnumMember]
+        Second = 2,
+        [EnumMember]
+        Third = 3,
+        [EnumMember]
+        Fourth = 4,
+        [EnumMember]
+        Last = 5
+    }
+}
