@@ -45,7 +45,7 @@ namespace ZenreTix.Services87.Converters
 		public static ZenreTix.Services87.ActivitySummaryItem[] ToServices87(this ZenreTix.CRM.Services.ActivitySummaryItem[] source)
 		{
 			if (source == null) return null;
-			ZenreTix.Services87.ActivitySummaryItem[] array = new Services87.Converters.ActivitySummaryItem[source.Length];
+			ZenreTix.Services87.ActivitySummaryItem[] array = new Services87.ActivitySummaryItem[source.Length];
 			for (int i = 0; i < source.Length; i++)
 			{
 				array[i] = ToServices87(source[i]);

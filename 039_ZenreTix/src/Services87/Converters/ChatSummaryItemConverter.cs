@@ -45,7 +45,7 @@ namespace ZenreTix.Services87.Converters
 		public static ZenreTix.Services87.ChatSummaryItem[] ToServices87(this ZenreTix.CRM.Services.ChatSummaryItem[] source)
 		{
 			if (source == null) return null;
-			ZenreTix.Services87.ChatSummaryItem[] array = new Services87.Converters.ChatSummaryItem[source.Length];
+			ZenreTix.Services87.ChatSummaryItem[] array = new Services87.ChatSummaryItem[source.Length];
 			for (int i = 0; i < source.Length; i++)
 			{
 				array[i] = ToServices87(source[i]);

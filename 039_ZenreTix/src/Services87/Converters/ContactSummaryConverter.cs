@@ -44,7 +44,7 @@ namespace ZenreTix.Services87.Converters
 		public static ZenreTix.Services87.ContactSummary[] ToServices87(this ZenreTix.CRM.Services.ContactSummary[] source)
 		{
 			if (source == null) return null;
-			ZenreTix.Services87.ContactSummary[] array = new Services87.Converters.ContactSummary[source.Length];
+			ZenreTix.Services87.ContactSummary[] array = new Services87.ContactSummary[source.Length];
 			for (int i = 0; i < source.Length; i++)
 			{
 				array[i] = ToServices87(source[i]);

@@ -24,7 +24,7 @@ namespace ZenreTix.Services87.Converters
 		/// </summary>
 		public static ZenreTix.Services87.CustomFieldType[] ToServices87(this ZenreTix.Data.CustomFieldType[] source)
 		{
-			ZenreTix.Services87.CustomFieldType[] array = new Services87.Converters.CustomFieldType[source.Length];
+			ZenreTix.Services87.CustomFieldType[] array = new Services87.CustomFieldType[source.Length];
 			for (int i = 0; i < source.Length; i++)
 			{
 				array[i] = ToServices87(source[i]);

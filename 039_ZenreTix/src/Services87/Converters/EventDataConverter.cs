@@ -11,7 +11,7 @@ namespace ZenreTix.Services87.Converters
 		public static EventData ToServices87(this ZenreTix.CRM.Services.EventData source)
 		{
 			if (source == null) return null;
-			ZenreTix.Services87.EventData target = new Services87.Converters.EventData
+			ZenreTix.Services87.EventData target = new Services87.EventData
 			{
 				Type     	   = source.Type.ToServices87(),
 				InputValues     	   = source.InputValues.ToServices87(),
@@ -53,7 +53,7 @@ namespace ZenreTix.Services87.Converters
 		public static ZenreTix.Services87.EventData[] ToServices87(this ZenreTix.CRM.Services.EventData[] source)
 		{
 			if (source == null) return null;
-			ZenreTix.Services87.EventData[] array = new Services87.Converters.EventData[source.Length];
+			ZenreTix.Services87.EventData[] array = new Services87.EventData[source.Length];
 			for (int i = 0; i < source.Length; i++)
 			{
 				array[i] = ToServices87(source[i]);

@@ -347,7 +347,7 @@ namespace ZenreTix.Services87.Converters
 		public static ZenreTix.Services87.FieldInfoBase[] ToServices87(this ZenreTix.CRM.Services.FieldInfoBase[] source)
 		{
 			if (source == null) return null;
-			ZenreTix.Services87.FieldInfoBase[] array = new Services87.Converters.FieldInfoBase[source.Length];
+			ZenreTix.Services87.FieldInfoBase[] array = new Services87.FieldInfoBase[source.Length];
 			for (int i = 0; i < source.Length; i++)
 			{
 				ZenreTix.CRM.Services.FieldInfoBase item = source[i];

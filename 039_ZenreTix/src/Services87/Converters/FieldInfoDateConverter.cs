@@ -14,7 +14,7 @@ namespace ZenreTix.Services87.Converters
 		public static FieldInfoDate ToServices87(this ZenreTix.CRM.Services.FieldInfoDate source)
 		{
 			if (source == null) return null;
-			ZenreTix.Services87.FieldInfoDate target = new Services87.Converters.FieldInfoDate
+			ZenreTix.Services87.FieldInfoDate target = new Services87.FieldInfoDate
 			{
 				DefaultValue     	   = DateTime.SpecifyKind(source.DefaultValue, DateTimeKind.Unspecified),
 				IsDefaultNow     	   = source.IsDefaultNow,
@@ -44,7 +44,7 @@ namespace ZenreTix.Services87.Converters
 		public static ZenreTix.Services87.FieldInfoDate[] ToServices87(this ZenreTix.CRM.Services.FieldInfoDate[] source)
 		{
 			if (source == null) return null;
-			ZenreTix.Services87.FieldInfoDate[] array = new Services87.Converters.FieldInfoDate[source.Length];
+			ZenreTix.Services87.FieldInfoDate[] array = new Services87.FieldInfoDate[source.Length];
 			for (int i = 0; i < source.Length; i++)
 			{
 				array[i] = ToServices87(source[i]);

@@ -10,7 +10,7 @@ namespace ZenreTix.Services87.Converters
 		public static FieldInfoInt ToServices87(this ZenreTix.CRM.Services.FieldInfoInt source)
 		{
 			if (source == null) return null;
-			ZenreTix.Services87.FieldInfoInt target = new Services87.Converters.FieldInfoInt
+			ZenreTix.Services87.FieldInfoInt target = new Services87.FieldInfoInt
 			{
 				DefaultValue     	   = source.DefaultValue,
 			};
@@ -37,7 +37,7 @@ namespace ZenreTix.Services87.Converters
 		public static ZenreTix.Services87.FieldInfoInt[] ToServices87(this ZenreTix.CRM.Services.FieldInfoInt[] source)
 		{
 			if (source == null) return null;
-			ZenreTix.Services87.FieldInfoInt[] array = new Services87.Converters.FieldInfoInt[source.Length];
+			ZenreTix.Services87.FieldInfoInt[] array = new Services87.FieldInfoInt[source.Length];
 			for (int i = 0; i < source.Length; i++)
 			{
 				array[i] = ToServices87(source[i]);

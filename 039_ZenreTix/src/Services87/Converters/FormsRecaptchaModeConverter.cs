@@ -26,7 +26,7 @@ namespace ZenreTix.Services87.Converters
 		/// </summary>
 		public static ZenreTix.Services87.FormsRecaptchaMode[] ToServices87(this ZenreTix.Data.FormsRecaptchaMode[] source)
 		{
-			ZenreTix.Services87.FormsRecaptchaMode[] array = new Services87.Converters.FormsRecaptchaMode[source.Length];
+			ZenreTix.Services87.FormsRecaptchaMode[] array = new Services87.FormsRecaptchaMode[source.Length];
 			for (int i = 0; i < source.Length; i++)
 			{
 				array[i] = ToServices87(source[i]);

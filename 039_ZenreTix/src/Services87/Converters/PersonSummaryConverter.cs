@@ -46,7 +46,7 @@ namespace ZenreTix.Services87.Converters
 		public static ZenreTix.Services87.PersonSummary[] ToServices87(this ZenreTix.CRM.Services.PersonSummary[] source)
 		{
 			if (source == null) return null;
-			ZenreTix.Services87.PersonSummary[] array = new Services87.Converters.PersonSummary[source.Length];
+			ZenreTix.Services87.PersonSummary[] array = new Services87.PersonSummary[source.Length];
 			for (int i = 0; i < source.Length; i++)
 			{
 				array[i] = ToServices87(source[i]);

@@ -52,7 +52,7 @@ namespace ZenreTix.Services87.Converters
 		public static ZenreTix.Services87.SaleSummaryItem[] ToServices87(this ZenreTix.CRM.Services.SaleSummaryItem[] source)
 		{
 			if (source == null) return null;
-			ZenreTix.Services87.SaleSummaryItem[] array = new Services87.Converters.SaleSummaryItem[source.Length];
+			ZenreTix.Services87.SaleSummaryItem[] array = new Services87.SaleSummaryItem[source.Length];
 			for (int i = 0; i < source.Length; i++)
 			{
 				array[i] = ToServices87(source[i]);

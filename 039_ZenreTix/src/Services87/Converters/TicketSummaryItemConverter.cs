@@ -40,7 +40,7 @@ namespace ZenreTix.Services87.Converters
 		public static ZenreTix.Services87.TicketSummaryItem[] ToServices87(this ZenreTix.CRM.Services.TicketSummaryItem[] source)
 		{
 			if (source == null) return null;
-			ZenreTix.Services87.TicketSummaryItem[] array = new Services87.Converters.TicketSummaryItem[source.Length];
+			ZenreTix.Services87.TicketSummaryItem[] array = new Services87.TicketSummaryItem[source.Length];
 			for (int i = 0; i < source.Length; i++)
 			{
 				array[i] = ToServices87(source[i]);

@@ -22,7 +22,7 @@ namespace ZenreTix.Services88.Converters
     	/// </summary>
     	public static ZenreTix.Services88.CustomFieldType[] ToServices88(this ZenreTix.Data.CustomFieldType[] source)
     	{
-    		ZenreTix.Services88.CustomFieldType[] array = new Services88.Converters.CustomFieldType[source.Length];
+    		ZenreTix.Services88.CustomFieldType[] array = new Services88.CustomFieldType[source.Length];
     		for (int i = 0; i < source.Length; i++)
     		{
     			array[i] = ToServices88(source[i]);
