@@ -91,7 +91,7 @@ namespace ZenreTix.Services87
         {
             return ZenreTix.Services87.Converters.DashboardTileConverter.ToServices87(
                 InnerAgent.CreateNewFromTemplate(dashboardTileId, caption, description, selectionId,
-                    .Converters..FromServices87(visibleFor)));
+                    Services87.Converters.VisibleForConverter.FromServices87(visibleFor)));
         }
         
         /// <summary>
