@@ -1,6 +1,6 @@
+using ZenreTix.CRM.Services;
 namespace ZenreTix.Services86.Converters
 {
-    using ZenreTix.CRM.Services;
     using ZenreTix.Services86;
     using ZenreTix.Services86.Converters;
 

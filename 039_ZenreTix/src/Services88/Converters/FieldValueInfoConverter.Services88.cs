@@ -1,9 +1,9 @@
 #nullable enable
+using ZenreTix.CRM.Services;
 namespace ZenreTix.Services88.Converters
 {
     using System;
 
-    using ZenreTix.CRM.Services;
     using ZenreTix;
 
     /// <summary>
