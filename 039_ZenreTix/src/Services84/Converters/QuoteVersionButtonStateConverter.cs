@@ -1,5 +1,4 @@
 using System;
-using ZenreTix.Services84.Utility;
 
 namespace ZenreTix.Services84.Converters
 {
@@ -27,7 +26,7 @@ namespace ZenreTix.Services84.Converters
 				Enabled = source.Enabled,
 			};
 
-			ZenreTix.Services84.Utility.CustomConverters.ToServices84(source, converted);
+			ZenreTix.Services84.Converters.CustomConverters.ToServices84(source, converted);
 
 			return converted;
 		}

@@ -2,7 +2,6 @@ using System;
 
 namespace ZenreTix.Services85.Converters
 {
-	using ZenreTix.Services85.External;
 
 	/// <summary>
 	/// Maps module licence records between the internal service model and the Services85 contract,
@@ -32,7 +31,7 @@ namespace ZenreTix.Services85.Converters
 			};
 			// Runs after the field copy, so anything CustomConverters sets on target replaces the
 			// value copied above.
-			ZenreTix.Services85.CustomConverters.ToServices85(source, target);
+			ZenreTix.Services85.Converters.CustomConverters.ToServices85(source, target);
 			return target;
 		}
 
@@ -55,7 +54,7 @@ namespace ZenreTix.Services85.Converters
 				IsUnrestricted = source.IsUnrestricted,
 				ExpiryDate = source.ExpiryDate,
 			};
-			ZenreTix.Services85.CustomConverters.FromServices85(source, target);
+			ZenreTix.Services85.Converters.CustomConverters.FromServices85(source, target);
 			return target;
 		}
 

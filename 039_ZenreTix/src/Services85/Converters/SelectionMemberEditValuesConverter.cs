@@ -1,6 +1,5 @@
 namespace ZenreTix.Services85.Converters
 {
-	using ZenreTix.Services85.External;
 
 	/// <summary>
 	/// Maps bulk-edit values. Each value has a matching Change flag, and the flag decides whether
@@ -37,7 +36,7 @@ namespace ZenreTix.Services85.Converters
 				ChangeCompanyOrgNr = source.ChangeCompanyOrgNr,
 			};
 			// Runs after the field copy, so values set here override the ones above.
-			ZenreTix.Services85.CustomConverters.ToServices85(source, target);
+			ZenreTix.Services85.Converters.CustomConverters.ToServices85(source, target);
 			return target;
 		}
 
@@ -71,7 +70,7 @@ namespace ZenreTix.Services85.Converters
 				CompanyOrgNr = source.CompanyOrgNr,
 				ChangeCompanyOrgNr = source.ChangeCompanyOrgNr,
 			};
-			ZenreTix.Services85.CustomConverters.FromServices85(source, target);
+			ZenreTix.Services85.Converters.CustomConverters.FromServices85(source, target);
 			return target;
 		}
 

@@ -1,11 +1,9 @@
 #nullable enable
+using ZenreTix.CRM.Services;
 namespace ZenreTix.Services88.Converters
 {
     using System;
 
-    using ZenreTix.ChangeTracking;
-    using ZenreTix.CRM.Services;
-    using ZenreTix.Services.Utils;
     using ZenreTix;
 
     /// <summary>
