@@ -1,10 +1,8 @@
-using LorvoNo.Common.GUI.Extensions;
 using System;
 using System.Media;
 using System.Windows.Forms;
 using LorvoNo.Common.GUI;
 using LorvoNo.DataDirector.Core;
-using LorvoNo.DataDirector.Admin.AdminSvc;
 
 namespace LorvoNo.DataDirector.Admin
 {

@@ -1,8 +1,6 @@
-using LorvoNo.Common.GUI.Extensions;
 using System;
 using System.Windows.Forms;
 using LorvoNo.DataDirector.Core.Lang;
-using LorvoNo.DataDirector.Admin.AdminSvc;
 
 namespace LorvoNo.DataDirector.Admin
 {

@@ -199,7 +199,7 @@ namespace LorvoNo.Licensing.Manager
 			{
 				// Without a license the text depends on the product: licensed-only, trial-capable
 				// (with its default trial days), or neither.
-				if (CurrentProduct.type == LicenseData.ELicenseType.Licensed)
+				if (CurrentProduct.type == LicenseData.ELicenseType.Paid)
 					return String.Format(TextResource.WindowLicenseManager_GetFriendlyStatus_02,
 						CurrentProduct.name);
 				if (CurrentProduct.allowTrial)
@@ -227,7 +227,7 @@ namespace LorvoNo.Licensing.Manager
 				if (CurrentLicense.licenseExpiry < DateTime.Now && CurrentLicense.type == LicenseData.ELicenseType.Trial)
 					return String.Format(TextResource.WindowLicenseManager_GetFriendlyStatus_07,
 						CurrentProduct.name);
-				if (CurrentLicense.licenseExpiry < DateTime.Now && CurrentLicense.type != LicenseData.ELicenseType.Licensed)
+				if (CurrentLicense.licenseExpiry < DateTime.Now && CurrentLicense.type != LicenseData.ELicenseType.Paid)
 					return TextResource.WindowLicenseManager_GetFriendlyStatus_08;
 				return TextResource.WindowLicenseManager_GetFriendlyStatus_09;
 			}

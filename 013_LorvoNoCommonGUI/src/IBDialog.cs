@@ -137,6 +137,13 @@ namespace LorvoNo.Common.GUI
         
         #region Form drag event handling
 
+        private void IBDialog_MouseDown(System.Object sender, MouseEventArgs e)
+        {
+            // Starts a drag at the point clicked, which MouseMove keeps under the cursor.
+            FormDragging = true;
+            FormPointClicked = new Point(e.X, e.Y);
+        }
+
         private void IBDialog_MouseMove(System.Object sender, MouseEventArgs e)
         {
             if (FormDragging)

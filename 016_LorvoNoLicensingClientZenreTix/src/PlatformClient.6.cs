@@ -96,10 +96,10 @@ namespace LorvoNo.Licensing.Client.ZenreTix
       try
       {
         /* try native .NET 2.0 E.g. SOCombinedClient */
-        assemblyBraviVan = Assembly.Load("BraviVan");
+        assemblyBraviVan = Assembly.Load("ZenreTix");
         SoContext = new StaticDynamicWrapper(assemblyBraviVan.GetType("ZenreTix.SoContext"));
 
-        assemblyQuadaDor = Assembly.Load("QuadaDor");
+        assemblyQuadaDor = Assembly.Load("ZenreTix");
         QuadaDor = new StaticDynamicWrapper(assemblyQuadaDor.GetType("ZenreTix.Data.QuadaDor"));
         Contact = new StaticDynamicWrapper(assemblyQuadaDor.GetType("ZenreTix.CRM.Entities.Contact"));
         UserPreferenceRow = new StaticDynamicWrapper(assemblyQuadaDor.GetType("ZenreTix.CRM.Rows.UserPreferenceRow"));

@@ -12,7 +12,7 @@ namespace LorvoNo.Licensing.Client.ZenreTix {
 
         private readonly VendorData platformVendor = new VendorData {
             vendor_id = 2,
-            type = VendorData.EVendorType.CRM,
+            type = VendorData.EVendorType.Platform,
             name = "ZenreTix CRM",
             description = "",
             website = "http://www.zenretix.com/",
@@ -51,12 +51,12 @@ namespace LorvoNo.Licensing.Client.ZenreTix {
 
         private EConnectionType connectionType;
         private Assembly assemblyBraviVan;
-        private object SoContext;
+        private dynamic SoContext;
         private Assembly assemblyQuadaDor;
-        private object QuadaDor;
-        private object Contact;
-        private object UserPreferenceRow;
-        private object TextRow;
+        private dynamic QuadaDor;
+        private dynamic Contact;
+        private dynamic UserPreferenceRow;
+        private dynamic TextRow;
         private Type typeUserPreferenceRowCustomSearch;
         private Type typeTextRowCustomSearch;
         private Type typeS;
