@@ -286,7 +286,7 @@ namespace LorvoNo.DataDirector.Admin
 				// The dialog keeps reappearing until a login succeeds or is cancelled.
 				if (LoginDialog.ShowDialog(this) == DialogResult.OK)
 				{
-					AdminMain.GetSLC().Initialize(EGlobalClient.ADMIN, "");
+					AdminMain.GetSLC().Initialize(EGlobalClient.ClientAdmin, "");
 					AdminMain.GetSLC().SetCurrentUser(LoginDialog.UserName, LoginDialog.Password);
 					// A valid login without admin rights is rejected by throwing, so the catch
 					// below handles it like any other failure.
@@ -359,7 +359,7 @@ namespace LorvoNo.DataDirector.Admin
 				((ButtonItem)PanelCollection.Panels[3].Tag).Visible = false;
 				((ButtonItem)PanelCollection.Panels[4].Tag).Visible = false;
 
-				AdminMain.GetSLC().Initialize(EGlobalClient.ADMIN, "");
+				AdminMain.GetSLC().Initialize(EGlobalClient.ClientAdmin, "");
 
 				((ButtonItem)PanelCollection.Panels[1].Tag).Visible = true;
 				((ButtonItem)PanelCollection.Panels[2].Tag).Visible = true;

@@ -60,7 +60,7 @@ namespace LorvoNo.DataDirector.Admin
 
             // The mask is rebuilt from empty; adding ids equals combining flags only for distinct
             // single-bit ids, e.g. checked tags 1 and 4 give 5.
-            _IBDD3USER.mask = ESentryMask.EMPTY;
+            _IBDD3USER.mask = ESentryMask.None;
             foreach (DevComponents.DotNetBar.CheckBoxItem item in ItemPanelEnable.Items)
             {
                 if (item.Checked)

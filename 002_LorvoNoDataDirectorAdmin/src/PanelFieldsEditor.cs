@@ -521,7 +521,7 @@ namespace LorvoNo.DataDirector.Admin
                     ExportLogicController exportController = AdminMain.GetSLC().ELC;
                     List<FieldDef> fields = AdminMain.GetSLC().FLC.ListAllFields((ESentryMask)ComboBoxExEntity.SelectedItem, true);
                     // Exports the field list for the selected entity as XML to the chosen file.
-                    exportController.ReportData<List<FieldDef>>(EGlobalFile.Fields, fileName, ref fields, EGlobalSerializable.Xml);
+                    exportController.ReportData<List<FieldDef>>(EGlobalFile.ReportField_xsl, fileName, ref fields, EGlobalSerializable.SerializableField);
                 }
             }
             catch (Exception ex)

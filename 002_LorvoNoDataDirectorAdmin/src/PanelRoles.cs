@@ -302,7 +302,7 @@ namespace LorvoNo.DataDirector.Admin
 						var Role = (IBDD3ROLE)Item;
 						AdminMain.GetSLC().TLC.LoadFullRoleData(ref Role);
 					}
-					AdminMain.GetSLC().ELC.ReportData(EGlobalFile.AdminRole, reportPath, ref Selected, EGlobalSerializable.Role);
+					AdminMain.GetSLC().ELC.ReportData(EGlobalFile.ReportRoles_xsl, reportPath, ref Selected, EGlobalSerializable.SerializableRoles);
 				}
 			}
 			catch (Exception ex)
@@ -325,7 +325,7 @@ namespace LorvoNo.DataDirector.Admin
 						var Role = (IBDD3ROLE)Item;
 						AdminMain.GetSLC().TLC.LoadFullRoleData(ref Role);
 					}
-					AdminMain.GetSLC().ELC.ExportData(exportPath, ref Selected, EGlobalSerializable.Role);
+					AdminMain.GetSLC().ELC.ExportData(exportPath, ref Selected, EGlobalSerializable.SerializableRoles);
 				}
 			}
 			catch (Exception ex)
@@ -421,7 +421,7 @@ namespace LorvoNo.DataDirector.Admin
 				var reportPath = FileDialogController.ReportDialog();
 				if (!String.IsNullOrEmpty(reportPath))
 				{
-					AdminMain.GetSLC().ELC.ReportData(EGlobalFile.AdminRule, reportPath, ref Selected, EGlobalSerializable.Rule);
+					AdminMain.GetSLC().ELC.ReportData(EGlobalFile.ReportRules_xsl, reportPath, ref Selected, EGlobalSerializable.SerializableRules);
 				}
 			}
 			catch (Exception ex)
@@ -437,7 +437,7 @@ namespace LorvoNo.DataDirector.Admin
 				var exportPath = FileDialogController.ExportDialog();
 				if (!String.IsNullOrEmpty(exportPath))
 				{
-					AdminMain.GetSLC().ELC.ExportData(exportPath, ref Selected, EGlobalSerializable.Rule);
+					AdminMain.GetSLC().ELC.ExportData(exportPath, ref Selected, EGlobalSerializable.SerializableRules);
 				}
 			}
 			catch (Exception ex)

@@ -379,10 +379,10 @@ namespace LorvoNo.DataDirector.Admin
                 foreach (KeyValuePair<string, string> kvp in LicensingLogicController.GetLicensesInfos(AdminMain.GetSLC().GetUsersEnabled()))
                     WarningBoxStatus.Text = WarningBoxStatus.Text + string.Format("<b>{0}</b> {1}<br /><br />", kvp.Key, kvp.Value);
 
-                SwitchButtonSettingPaused.Value = AdminMain.GetSLC().GetGlobalSetting(Core.EGlobalSetting.Paused);
-                SwitchButtonSettingWinLogging.Value = AdminMain.GetSLC().GetGlobalSetting(Core.EGlobalSetting.WinPluginLogging);
-                SwitchButtonSettingWebLogging.Value = AdminMain.GetSLC().GetGlobalSetting(Core.EGlobalSetting.WebPluginLogging);
-                SwitchButtonSettingFastClearCachesInterval.Value = AdminMain.GetSLC().GetGlobalSetting(Core.EGlobalSetting.FastClearCachesInterval);
+                SwitchButtonSettingPaused.Value = AdminMain.GetSLC().GetGlobalSetting(Core.EGlobalSetting.SettingPaused);
+                SwitchButtonSettingWinLogging.Value = AdminMain.GetSLC().GetGlobalSetting(Core.EGlobalSetting.SettingWinLogging);
+                SwitchButtonSettingWebLogging.Value = AdminMain.GetSLC().GetGlobalSetting(Core.EGlobalSetting.SettingWebLogging);
+                SwitchButtonSettingFastClearCachesInterval.Value = AdminMain.GetSLC().GetGlobalSetting(Core.EGlobalSetting.SettingFastClearCachesInterval);
             }
             catch (Exception ex)
             {
@@ -420,22 +420,22 @@ namespace LorvoNo.DataDirector.Admin
 
         private void SwitchButtonSettingPaused_ValueChanged(object sender, EventArgs e)
         {
-            this.SetGlobalSetting(Core.EGlobalSetting.Paused, SwitchButtonSettingPaused.Value);
+            this.SetGlobalSetting(Core.EGlobalSetting.SettingPaused, SwitchButtonSettingPaused.Value);
         }
 
         private void SwitchButtonSettingWinLogging_ValueChanged(object sender, EventArgs e)
         {
-            this.SetGlobalSetting(Core.EGlobalSetting.WinPluginLogging, SwitchButtonSettingWinLogging.Value);
+            this.SetGlobalSetting(Core.EGlobalSetting.SettingWinLogging, SwitchButtonSettingWinLogging.Value);
         }
 
         private void SwitchButtonSettingWebLogging_ValueChanged(object sender, EventArgs e)
         {
-            this.SetGlobalSetting(Core.EGlobalSetting.WebPluginLogging, SwitchButtonSettingWebLogging.Value);
+            this.SetGlobalSetting(Core.EGlobalSetting.SettingWebLogging, SwitchButtonSettingWebLogging.Value);
         }
 
         private void SwitchButtonSettingFastClearCachesInterval_ValueChanged(object sender, EventArgs e)
         {
-            this.SetGlobalSetting(Core.EGlobalSetting.FastClearCachesInterval, SwitchButtonSettingFastClearCachesInterval.Value);
+            this.SetGlobalSetting(Core.EGlobalSetting.SettingFastClearCachesInterval, SwitchButtonSettingFastClearCachesInterval.Value);
         }
 
         private void SetGlobalSetting(Core.EGlobalSetting GlobalSetting, bool Value)

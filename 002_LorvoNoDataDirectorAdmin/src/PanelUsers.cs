@@ -140,7 +140,7 @@ namespace LorvoNo.DataDirector.Admin
                         // exported.
                         AdminMain.GetSLC().TLC.LoadFullUserData(ref _objectLogic);
                     }
-                    AdminMain.GetSLC().ELC.ReportData(Core.EGlobalFile.XML, _path, ref Selected);
+                    AdminMain.GetSLC().ELC.ReportData(Core.EGlobalFile.ReportUsers_xsl, _path, ref Selected, Core.EGlobalSerializable.SerializableUsers);
                 }
 
 

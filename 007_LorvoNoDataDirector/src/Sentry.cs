@@ -35,7 +35,7 @@ namespace LorvoNo.DataDirector
                     string user = Regex.Match(Ados, @"USER[^=]*=([^;:]*)", RegexOptions.IgnoreCase).Groups[1].Value;
                     string passwd = Regex.Match(Ados, @"PASS[^=]*=([^;:]*)", RegexOptions.IgnoreCase).Groups[1].Value;
                     SessionLogicControllerSO.GetInstance().SetCurrentUser(user, passwd);
-                    SessionLogicControllerSO.GetInstance().Initialize(EGlobalClient.Sentry, "COM");
+                    SessionLogicControllerSO.GetInstance().Initialize(EGlobalClient.ClientCOM, "COM");
                 }
 
 
@@ -106,7 +106,7 @@ namespace LorvoNo.DataDirector
                 {
                     if (SupportedTables.ContainsKey(TableName.ToLower()))
                     {
-                        foreach (RealResult res in SessionLogicControllerSO.GetInstance().GetTableRights(AssocId, GroupId, RecordId, SupportedTables[TableName.ToLower()], EGlobalClient.Sentry))
+                        foreach (RealResult res in SessionLogicControllerSO.GetInstance().GetTableRights(AssocId, GroupId, RecordId, SupportedTables[TableName.ToLower()], EGlobalClient.ClientCOM))
                         {
                             o_CanInsertRow = res.ResultCreate;
                             o_CanReadRow = (res.ResultUIFiltering ? false : res.ResultRead);
@@ -142,7 +142,7 @@ namespace LorvoNo.DataDirector
                 {
                     List<string> result = new List<string>();
 
-                    foreach (global::LorvoNo.DataDirector.Core.RealResult res in SessionLogicControllerSO.GetInstance().GetFieldRights(AssocId, GroupId, RecordId, SupportedTables[TableName.ToLower()], EGlobalClient.Sentry))
+                    foreach (global::LorvoNo.DataDirector.Core.RealResult res in SessionLogicControllerSO.GetInstance().GetFieldRights(AssocId, GroupId, RecordId, SupportedTables[TableName.ToLower()], EGlobalClient.ClientCOM))
                     {
                         Int32 i = (res.ResultRead ? 1 : 0) +
                             (!res.ResultUIReadOnly && res.ResultUpdate ? 2 : 0);

@@ -28,7 +28,7 @@ namespace LorvoNo.DataDirector.Sentry
         /// </summary>
         protected Sentry()
         {
-            _SentryType = ESentryMask.DD_GLOBAL_MASK;
+            _SentryType = ESentryMask.All;
             UserEnabled = true;
         }
         
@@ -46,7 +46,7 @@ namespace LorvoNo.DataDirector.Sentry
                     // override it. With the global switch on, no user gets adjusted rights.
                     UserEnabled = SessionLogicControllerSO.GetInstance().GetUserEnabledCache(_SoPrincipal.AssociateId);
                     
-                    if (SessionLogicControllerSO.GetInstance().GetGlobalSetting(EGlobalSetting.DD_DISABLE_SENTRY))
+                    if (SessionLogicControllerSO.GetInstance().GetGlobalSetting(EGlobalSetting.SettingPaused))
                     {
                         UserEnabled = false;
                     }
@@ -55,7 +55,7 @@ namespace LorvoNo.DataDirector.Sentry
                     {
                         // The controller is initialised only for enabled users. A disabled user
                         // leaves the CRM's rights untouched.
-                        SessionLogicControllerSO.GetInstance().Initialize(EGlobalClient.SENTRY, _SentryType.ToString());
+                        SessionLogicControllerSO.GetInstance().Initialize(EGlobalClient.ClientNS, _SentryType.ToString());
                     }
                 }
             }
@@ -77,7 +77,7 @@ namespace LorvoNo.DataDirector.Sentry
             {
                 try
                 {
-                    foreach (RealResult iResult in SessionLogicControllerSO.GetInstance().GetTableRights(_SoPrincipal.AssociateId, _SoPrincipal.GroupId, _TargetSentry.RowId, _SentryType, EGlobalClient.SENTRY))
+                    foreach (RealResult iResult in SessionLogicControllerSO.GetInstance().GetTableRights(_SoPrincipal.AssociateId, _SoPrincipal.GroupId, _TargetSentry.RowId, _SentryType, EGlobalClient.ClientNS))
                     {
                         var table = SessionLogicControllerSO.GetInstance().GetTableInfo(iResult.tablename);
                         // If TargetRights already holds a key for this table, that key object is
@@ -150,7 +150,7 @@ namespace LorvoNo.DataDirector.Sentry
             {
                 try
                 {
-                    foreach (RealResult iResult in SessionLogicControllerSO.GetInstance().GetFieldRights(_SoPrincipal.AssociateId, _SoPrincipal.GroupId, _TargetSentry.RowId, _SentryType, EGlobalClient.SENTRY))
+                    foreach (RealResult iResult in SessionLogicControllerSO.GetInstance().GetFieldRights(_SoPrincipal.AssociateId, _SoPrincipal.GroupId, _TargetSentry.RowId, _SentryType, EGlobalClient.ClientNS))
                     {
                         var field = SessionLogicControllerSO.GetInstance().GetTableInfo(iResult.tablename).FindField(iResult.fieldname);
                         // Reuses the caller's existing key for this field, so the entry is

@@ -15,7 +15,7 @@ namespace LorvoNo.DataDirector.Sentry
         {
             // The APPOINTMENT mask selects which configured rules apply. It pairs with the
             // "appointment" name in the SentryPlugin attribute that binds this class.
-            InitSentry(Core.ESentryMask.APPOINTMENT, sentry);
+            InitSentry(Core.ESentryMask.Appointment, sentry);
         }
 
         /// <summary>

@@ -15,7 +15,7 @@ namespace LorvoNo.DataDirector.Sentry
         {
             // The CONTACT mask selects the rules looked up for this sentry. It pairs with the
             // "contact" entity name in the SentryPlugin attribute.
-            InitSentry(Core.ESentryMask.CONTACT, sentry);
+            InitSentry(Core.ESentryMask.Contact, sentry);
         }
 
         /// <summary>

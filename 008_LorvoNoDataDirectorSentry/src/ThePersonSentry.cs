@@ -15,7 +15,7 @@ namespace LorvoNo.DataDirector.Sentry
         {
             // The PERSON mask selects the rules looked up for this sentry. It pairs with the
             // "person" entity name in the SentryPlugin attribute.
-            InitSentry(Core.ESentryMask.PERSON, sentry);
+            InitSentry(Core.ESentryMask.Person, sentry);
         }
 
         /// <summary>

@@ -15,7 +15,7 @@ namespace LorvoNo.DataDirector.Sentry
         {
             // The PROJECT mask selects the rules looked up for this sentry. It pairs with the
             // "project" entity name in the SentryPlugin attribute.
-            InitSentry(Core.ESentryMask.PROJECT, sentry);
+            InitSentry(Core.ESentryMask.Project, sentry);
         }
 
         /// <summary>

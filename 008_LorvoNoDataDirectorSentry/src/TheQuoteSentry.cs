@@ -15,7 +15,7 @@ namespace LorvoNo.DataDirector.Sentry
         {
             // The QUOTE mask selects the rules looked up for this sentry. It pairs with the
             // "quote" entity name in the SentryPlugin attribute.
-            InitSentry(Core.ESentryMask.QUOTE, sentry);
+            InitSentry(Core.ESentryMask.Quote, sentry);
         }
 
         /// <summary>

@@ -15,7 +15,7 @@ namespace LorvoNo.DataDirector.Sentry
         {
             // The QUOTE_ALTERNATIVE mask selects the rules looked up for this sentry. It pairs
             // with the "quotealternative" name in the SentryPlugin attribute.
-            InitSentry(Core.ESentryMask.QUOTE_ALTERNATIVE, sentry);
+            InitSentry(Core.ESentryMask.Quotealternative, sentry);
         }
 
         /// <summary>

@@ -15,7 +15,7 @@ namespace LorvoNo.DataDirector.Sentry
         {
             // The QUOTELINE mask selects the rules looked up for this sentry. It pairs with the
             // "quoteline" name in the SentryPlugin attribute.
-            InitSentry(Core.ESentryMask.QUOTELINE, sentry);
+            InitSentry(Core.ESentryMask.Quoteline, sentry);
         }
 
         /// <summary>

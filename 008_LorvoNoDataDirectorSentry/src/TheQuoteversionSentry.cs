@@ -15,7 +15,7 @@ namespace LorvoNo.DataDirector.Sentry
         {
             // The QUOTEVERSION mask selects the rules looked up for this sentry. It pairs with the
             // "quoteversion" name in the SentryPlugin attribute.
-            InitSentry(Core.ESentryMask.QUOTEVERSION, sentry);
+            InitSentry(Core.ESentryMask.Quoteversion, sentry);
         }
 
         /// <summary>

@@ -15,7 +15,7 @@ namespace LorvoNo.DataDirector.Sentry
         {
             // The SALE mask selects the rules looked up for this sentry. It pairs with the "sale"
             // entity name in the SentryPlugin attribute.
-            InitSentry(Core.ESentryMask.SALE, sentry);
+            InitSentry(Core.ESentryMask.Sale, sentry);
         }
 
         /// <summary>

@@ -15,7 +15,7 @@ namespace LorvoNo.DataDirector.Sentry
         {
             // The SELECTION mask selects the rules looked up for this sentry. It pairs with the
             // "selection" entity name in the SentryPlugin attribute.
-            InitSentry(Core.ESentryMask.SELECTION, sentry);
+            InitSentry(Core.ESentryMask.Selection, sentry);
         }
 
         /// <summary>

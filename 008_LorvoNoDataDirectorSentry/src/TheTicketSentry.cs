@@ -15,7 +15,7 @@ namespace LorvoNo.DataDirector.Sentry
         {
             // The TICKET mask selects the rules looked up for this sentry. It pairs with the
             // "ticket" entity name in the SentryPlugin attribute.
-            InitSentry(Core.ESentryMask.TICKET, sentry);
+            InitSentry(Core.ESentryMask.Ticket, sentry);
         }
 
         /// <summary>

@@ -68,7 +68,7 @@ namespace LorvoNo.DataDirector.Core
 
 		protected virtual void InitializeFieldAddTo(ref FieldDef _FieldDef)
 		{
-			if (_FieldDef.fieldtype != EFieldsType.FTUnknown)
+			if (_FieldDef.fieldtype != EFieldsType.Undefined)
 			{
 				InitializeFieldCanDo(ref _FieldDef);
 				_FieldDef._r_tabletype = _FieldDef.table.tabletype;

@@ -369,7 +369,7 @@ namespace LorvoNo.DataDirector.Core
         /// </summary>
         public string GetGlobalFile(EGlobalFile File)
         {
-            if (File == EGlobalFile.DataDirectory_)
+            if (File == EGlobalFile.DataDirectorDirectory)
             {
                 return FileDirectory;
             }

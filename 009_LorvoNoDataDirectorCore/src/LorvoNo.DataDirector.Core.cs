@@ -677,6 +677,8 @@ namespace LorvoNo.DataDirector.Core {
         FTString = 7,
         
         FTUser = 8,
+        
+        FTLookup = 9,
     }
     
     public enum EGlobalClient {
@@ -688,6 +690,16 @@ namespace LorvoNo.DataDirector.Core {
         ClientCOM = 2,
         
         ClientNS = 3,
+        
+        SoAdmin = 4,
+        
+        PrivoFenConfig = 5,
+        
+        DataDirectorAdmin = 6,
+        
+        ZenreTix = 7,
+        
+        NetServerClient = 8,
     }
     
     public enum EGlobalFile {

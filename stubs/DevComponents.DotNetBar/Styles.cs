@@ -52,6 +52,8 @@ namespace DevComponents.DotNetBar
 
         public eColorSchemePart TextColorSchemePart { get; set; }
 
+        public eColorSchemePart BorderTopColorSchemePart { get; set; }
+
         public eStyleBorderType BorderTop { get; set; }
 
         public eStyleBorderType BorderBottom { get; set; }
