@@ -13,4 +13,7 @@ if [ ${#need[@]} -gt 0 ]; then
 fi
 dotnet build Enterprise.sln -v q -clp:NoSummary
 cd tests/Enterprise.Tests/bin/Debug/net48
-MONO_IOMAP=all mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe Enterprise.Tests.dll -noshadow
+# The runner stands beside the tests, as a program stands beside its plug-ins (Windows Forms programs
+# look there through Application.StartupPath), and runs on a virtual display for the windows.
+cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/* .
+MONO_IOMAP=all xvfb-run -a mono xunit.console.exe Enterprise.Tests.dll -noshadow
