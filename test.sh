@@ -11,6 +11,13 @@ if [ ${#need[@]} -gt 0 ]; then
   apt-get update -q
   DEBIAN_FRONTEND=noninteractive apt-get install -y -q --no-install-recommends "${need[@]}"
 fi
+# MariaDB on 127.0.0.1 for the CRM's local mode: started when it is not running, with the user that the
+# configs name (crm/crm), who may use every database whose name starts with crm.
+mysqladmin ping >/dev/null 2>&1 || service mariadb start >/dev/null
+for host in localhost 127.0.0.1; do
+  mysql -e "CREATE USER IF NOT EXISTS 'crm'@'$host' IDENTIFIED BY 'crm'; GRANT ALL ON \`crm%\`.* TO 'crm'@'$host';"
+done
+mysql -e "CREATE DATABASE IF NOT EXISTS crm"
 dotnet build Enterprise.sln -v q -clp:NoSummary
 cd tests/Enterprise.Tests/bin/Debug/net48
 # The runner stands beside the tests, as a program stands beside its plug-ins (Windows Forms programs
