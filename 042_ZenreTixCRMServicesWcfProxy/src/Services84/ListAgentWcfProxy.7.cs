@@ -2,13 +2,12 @@ using System.ServiceModel;
 using System.IO;
 using ZenreTix.Data;
 using ZenreTix.CRM.Services;
-using ZenreTix.Messaging.Services;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.CRM.Services.Util;
 using ZenreTix.Util;
 using Services84Wcf = ZenreTix.Services84.Wcf;
 using Services84 = ZenreTix.Services84;
-using DataServices84 = ZenreTix.Services84.Contracts.DataContracts;
+using DataServices84 = ZenreTix.Services84.DataContracts;
 using Services84Converters = ZenreTix.Services84.Converters;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services84

@@ -1,7 +1,6 @@
 using System.ServiceModel;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.CRM.Services.WcfProxy;
-using ZenreTix.CRM.Services.Versioned;
 using ZenreTix.License;
 using ZenreTix.Services85.Converters;
 using ZenreTix.Services85.Wcf;
@@ -14,7 +13,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
     /// by using SOAP over WCF and by calling the information on the remote
     /// service.
     /// </summary>
-    [AgentRemote(typeof(ILicenseAgent), ServiceAgentVersion.Wcf85)]
+    [AgentRemote(typeof(ILicenseAgent), ServiceAgentVersion.Services85)]
     public class LicenseAgentWcfProxy : SoWcfClient<IWcfLicenseService>, ILicenseAgent
     {
         #region ILicenseAgent Members

@@ -1,11 +1,8 @@
 using System;
 using System.ServiceModel;
 using System.ServiceModel.Description;
-using ZenreTix.CRM.AssociateDbTableDescription;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.CRM.Services.Util;
-using ZenreTix.CRM.Services.Wcf;
-using ZenreTix.CRM.Services.Wcf.EndpointConfigs;
 using ZenreTix.Data;
 using ZenreTix.Diagnostics;
 using ZenreTix.License;
@@ -14,10 +11,12 @@ using ZenreTix.Services;
 using ZenreTix.Services86;
 using ZenreTix.Services86.Converters;
 using ZenreTix.Services86.Wcf;
-using ZenreTix.SoData.Api.Wcf;
 using ZenreTix.Util;
 using ZenreTix.Web;
-using ZenreTix.Web.Xml;
+using CommandActionResult = ZenreTix.Data.CommandActionResult;
+using ExternalUserInfoModification = ZenreTix.CRM.Services.Util.ExternalUserInfoModification;
+using RoleRelationToOwner = ZenreTix.CRM.Services.Util.RoleRelationToOwner;
+using UserType = ZenreTix.License.UserType;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services86
 {
@@ -29,7 +28,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
     /// Adding an operation means adding request and response types to WcfUserService and a
     /// converter pair if the payload is not a primitive.
     /// </summary>
-    [AgentRemote(typeof(IUserAgent), ServiceAgentVersion.Api86)]
+    [AgentRemote(typeof(IUserAgent), ServiceAgentVersion.Services86)]
     public class UserAgentWcfProxy : SoWcfClient<IWcfUserService>, IUserAgent
     {
         #region IUserAgent Members

@@ -3,7 +3,6 @@ using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Services87.Wcf;
 using ZenreTix.Services87.Converters;
 using WcfImportService = ZenreTix.Services87.Wcf.WcfImportService;
-using ZenreTix.Services87.Contract;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services87
 {
@@ -11,7 +10,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87
 	/// The attribute binds this class to IImportAgent at v87. Every call converts local types to
 	/// v87 on the way out and back on the way in.
 	/// </summary>
-	[AgentRemoteAttribute(typeof(IImportAgent), ServiceAgentVersion.v87)]
+	[AgentRemoteAttribute(typeof(IImportAgent), ServiceAgentVersion.Services87)]
 	public class ImportAgentWcfProxy : SoWcfClient<IWcfImportService>, IImportAgent
 	{
 		#region IImportAgent Members

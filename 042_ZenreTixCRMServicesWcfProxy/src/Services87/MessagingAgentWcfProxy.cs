@@ -2,14 +2,13 @@ using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Services87;
 using ZenreTix.Services87.Converters;
 using ZenreTix.Services87.Wcf;
-using ZenreTix.SiteClient.WCF.Context;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services87 {
     /// <summary>
     /// Registers this proxy as the IMessagingAgent remote implementation for
     /// ServiceAgentVersion.Version87.
     /// </summary>
-    [AgentRemote(typeof(IMessagingAgent), ServiceAgentVersion.Version87)]
+    [AgentRemote(typeof(IMessagingAgent), ServiceAgentVersion.Services87)]
     public class MessagingAgentWcfProxy : SoWcfClient<IWcfMessagingService>, IMessagingAgent {
         #region IMessagingAgent Members
 

@@ -2,14 +2,13 @@ using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Services87;
 using ZenreTix.Services87.Converters;
 using ZenreTix.Services87.Wcf;
-using ZenreTix.SiteClient.WCF.Context;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services87 {
     /// <summary>
     /// Registers this proxy as the INavigatorAgent remote implementation for
     /// ServiceAgentVersion.Version87.
     /// </summary>
-    [AgentRemote(typeof(INavigatorAgent), ServiceAgentVersion.Version87)]
+    [AgentRemote(typeof(INavigatorAgent), ServiceAgentVersion.Services87)]
     public class NavigatorAgentWcfProxy : SoWcfClient<IWcfNavigatorService>, INavigatorAgent {
         #region INavigatorAgent Members
 

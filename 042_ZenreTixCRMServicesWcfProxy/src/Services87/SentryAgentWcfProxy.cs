@@ -1,6 +1,5 @@
 using ZenreTix.CRM.Security;
 using ZenreTix.CRM.Services;
-using ZenreTix.CRM.Services.Converters;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Services87.Converters;
 using ZenreTix.Services87.Wcf;
@@ -13,7 +12,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87
     /// Each method fills a request object, sends it through Execute, and returns the reply's
     /// Response field.
     /// </summary>
-    [AgentRemote(typeof(ISentryAgent), ServiceAgentVersion.v870)]
+    [AgentRemote(typeof(ISentryAgent), ServiceAgentVersion.Services87)]
     public class SentryAgentWcfProxy : SoWcfClient<IWcfSentryService>, ISentryAgent
     {
         public TableRight GetNewTableRight(string tableName)

@@ -1,10 +1,6 @@
 using ZenreTix.Globalization;
 using ZenreTix.CRM.Messaging;
-using ZenreTix.CRM.Reports;
 using ZenreTix.CRM.Services;
-using ZenreTix.CRM.Services.Proxy;
-using ZenreTix.CRM.Services.Wcf;
-using ZenreTix.CRM.Services.Converters;
 using wcfMessageService = ZenreTix.DCF.Services.Wcf.WcfMessageService;
 using serviceContract = ZenreTix.DCF.Services.Wcf.IWcfMessageService;
 using ZenreTix.CRM.Services.Reflection;
@@ -13,6 +9,7 @@ using System.Reflection.Emit;
 using ZenreTix.Services88;
 using ZenreTix.Data;
 using System.ServiceModel;
+using TargetEntityType = ZenreTix.Data.TargetEntityType;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services88
 {

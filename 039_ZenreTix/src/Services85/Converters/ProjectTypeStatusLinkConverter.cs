@@ -1,6 +1,5 @@
 namespace ZenreTix.Services85.Converters
 {
-	using ZenreTix.Services85.External;
 
 	/// <summary>
 	/// Copies project type and status link records between the two models, along with their names
@@ -20,7 +19,7 @@ namespace ZenreTix.Services85.Converters
 				ProjStatusTooltip = source.ProjStatusTooltip,
 			};
 			// The per-type hook runs last and may override any field copied above.
-			ZenreTix.Services85.CustomConverters.ToServices85(source, target);
+			ZenreTix.Services85.Converters.CustomConverters.ToServices85(source, target);
 			return target;
 		}
 
@@ -36,7 +35,7 @@ namespace ZenreTix.Services85.Converters
 				ProjStatusName = source.ProjStatusName,
 				ProjStatusTooltip = source.ProjStatusTooltip,
 			};
-			ZenreTix.Services85.CustomConverters.FromServices85(source, target);
+			ZenreTix.Services85.Converters.CustomConverters.FromServices85(source, target);
 			return target;
 		}
 

@@ -1,10 +1,7 @@
 using System.ServiceModel;
 using System.Web.Services;
-using Contract;
-using SoConstants;
 using ZenreTix.CRM.Services;
 using ZenreTix.Util;
-using ZenreTix.Services.Common;
 
 namespace ZenreTix.Services84.Wcf.WcfQuoteService
 {

@@ -2,9 +2,7 @@ using System.ServiceModel;
 using ZenreTix.Services88.Wcf;
 using System.Xml.Serialization;
 using ZenreTix.CRM.Services;
-using ZenreTix.InfoStore;
 using ZenreTix.Services;
-using ZenreTix.Services.Versioned;
 
 namespace ZenreTix.Services88.Wcf.WcfDocumentService
 {
