@@ -2,7 +2,6 @@ using ZenreTix.Debug;
 using ZenreTix.Data;
 using ZenreTix.Data.Dictionary;
 using ZenreTix.Data.SQL;
-using TableType = ZenreTix.Data.TableType;
 
 #pragma warning disable 1591
 

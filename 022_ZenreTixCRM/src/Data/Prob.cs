@@ -1,6 +1,5 @@
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
-using ZenreTix.Data.Update;
 using ZenreTix.Data.Dictionary;
 using System;
 using System.Diagnostics.CodeAnalysis;

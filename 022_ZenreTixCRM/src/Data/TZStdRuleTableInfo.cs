@@ -9,7 +9,6 @@ using ZenreTix.Data.Persistent;
 using ZenreTix.Data.SQL;
 using ZenreTix.Diagnostics;
 
-using Tables = ZenreTix.Data.Tables;
 
 namespace ZenreTix.CRM.Data
 {

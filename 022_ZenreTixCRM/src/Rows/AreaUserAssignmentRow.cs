@@ -25,7 +25,7 @@ namespace ZenreTix.CRM.Rows {
     [ExcludeFromCodeCoverage]
     public
     partial
-    class AreaUserAssignmentRow : ZenreTix.Data.TableRowBase
+    class AreaUserAssignmentRow : ZenreTix.CRM.Rows.TableRowBase
     {
         #region Fields
 
@@ -678,7 +678,7 @@ namespace ZenreTix.CRM.Rows {
         ///   This class is the base class for all AreaUserAssignment indices. 
         /// </summary>
         [ExcludeFromCodeCoverage]
-        public abstract class AreaUserAssignmentRowIdxBase : ZenreTix.Data.IdxBase<AreaUserAssignmentTableInfo>
+        public abstract class AreaUserAssignmentRowIdxBase : ZenreTix.CRM.Rows.IdxBase<AreaUserAssignmentTableInfo>
         {
             protected AreaUserAssignmentRowIdxBase() : base(ZenreTix.Data.TablesInfo.GetAreaUserAssignmentTableInfo())
             {

@@ -32,7 +32,7 @@ namespace ZenreTix.CRM.Rows
 			/// Does nothing, because a free-form restriction has no single key value to copy into
 			/// the row.
 			/// </summary>
-			public override void UpdateRow(ZenreTix.Data.TableRowBase row)
+			public override void UpdateRow(ZenreTix.CRM.Rows.TableRowBase row)
 			{
 			}
 

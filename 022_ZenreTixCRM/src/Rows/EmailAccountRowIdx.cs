@@ -21,7 +21,7 @@ partial class EmailAccountRow
 	/// EmailAccount table info.
 	/// </summary>
 	[ExcludeFromCodeCoverage]
-	public abstract class EmailAccountRowIdxBase : ZenreTix.IdxBase<ZenreTix.CRM.Data.EmailAccountTableInfo>
+	public abstract class EmailAccountRowIdxBase : ZenreTix.CRM.Rows.IdxBase<ZenreTix.CRM.Data.EmailAccountTableInfo>
 	{
 		protected EmailAccountRowIdxBase()
 			:
@@ -146,7 +146,7 @@ partial class EmailAccountRow
 		/// This presets the requested id on the row, so even a row where nothing matched reports
 		/// the asked-for EmailAccountId.
 		/// </summary>
-		public override void UpdateRow(ZenreTix.TableRowBase baseRow) 
+		public override void UpdateRow(ZenreTix.CRM.Rows.TableRowBase baseRow) 
 		{
 			EmailAccountRow row = (EmailAccountRow) baseRow;
 			row._currentEmailAccountId = _emailAccountId;
@@ -181,7 +181,7 @@ partial class EmailAccountRow
 			_orderBy = ZenreTix.Data.SQL.PrivateSelect.CreateOrderBy();
 		}
 		
-		public override void UpdateRow(ZenreTix.TableRowBase row)
+		public override void UpdateRow(ZenreTix.CRM.Rows.TableRowBase row)
 		{
 		}
 		

@@ -202,7 +202,7 @@ public class EmailItemRows : TableRowsBase
     /// Sentries are detached before the index writes its key values and re-attached afterwards.
     /// This way UpdateRow's assignments run on the row with no sentries attached.
     /// </summary>
-    protected override ZenreTix.Data.TableRowBase CreateChild()
+    protected override ZenreTix.CRM.Rows.TableRowBase CreateChild()
     {
         EmailItemRow result = ZenreTix.Factory.ClassFactory.Create(typeof(EmailItemRow)) as EmailItemRow;
         // A collection built without an index returns a blank row with no key values filled in.

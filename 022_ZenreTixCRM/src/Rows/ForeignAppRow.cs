@@ -650,7 +650,7 @@ namespace ZenreTix.CRM.Rows
         /// Abstract class used for life-time management of indexed SQL queries
         /// </summary> 
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-        public abstract class ForeignAppRowIdxBase : ZenreTix.Data.IdxBase<ZenreTix.CRM.Data.ForeignAppTableInfo>
+        public abstract class ForeignAppRowIdxBase : ZenreTix.CRM.Rows.IdxBase<ZenreTix.CRM.Data.ForeignAppTableInfo>
         {
             protected ForeignAppRowIdxBase()
             : base(ZenreTix.Data.TablesInfo.GetForeignAppTableInfo())

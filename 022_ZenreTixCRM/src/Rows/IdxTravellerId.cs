@@ -20,7 +20,7 @@ namespace ZenreTix.CRM.Rows
 				_travellerId = travellerId;
 			}
 
-			public override void UpdateRow(ZenreTix.Data.TableRowBase baseRow)
+			public override void UpdateRow(ZenreTix.CRM.Rows.TableRowBase baseRow)
 			{
 				TravellerRow row = (TravellerRow)baseRow;
 				// Writes the indexed key into the current key only. The persisted key is set when

@@ -26,7 +26,7 @@ namespace ZenreTix.CRM.Rows
     /// </summary>
     
     [ExcludeFromCodeCoverage]
-    public class LicenseAssocLinkRows : ZenreTix.Data.TableRowsBase
+    public class LicenseAssocLinkRows : ZenreTix.CRM.Rows.TableRowsBase
     {
         /// <summary>
         /// The index given here is kept by the base class and drives both loading and CreateChild.

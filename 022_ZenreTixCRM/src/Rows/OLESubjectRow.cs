@@ -26,7 +26,7 @@ namespace ZenreTix.CRM.Rows
     /// int someParameter = ...
     /// OLESubjectRows rows = OLESubjectRows.GetFromIdxSomethingCustom(someParameter);
     /// </summary>
-    public class OLESubjectRow : ZenreTix.Data.TableRowBase
+    public class OLESubjectRow : ZenreTix.CRM.Rows.TableRowBase
     {
         private OLESubjectTableInfo  _tableInfo;
         protected int _persistedOLESubjectId;
@@ -706,7 +706,7 @@ namespace ZenreTix.CRM.Rows
         /// <summary>
         /// Used to produce OLESubject rows using the Idx-strategy.
         /// </summary>
-        public abstract class OLESubjectRowIdxBase : ZenreTix.Data.IdxBase<ZenreTix.CRM.Data.OLESubjectTableInfo>
+        public abstract class OLESubjectRowIdxBase : ZenreTix.CRM.Rows.IdxBase<ZenreTix.CRM.Data.OLESubjectTableInfo>
         {
             protected OLESubjectRowIdxBase() : base(ZenreTix.Data.TablesInfo.GetOLESubjectTableInfo())
             {
@@ -783,7 +783,7 @@ namespace ZenreTix.CRM.Rows
             /// The searched key is copied into the row, so a lookup that finds no row still carries
             /// the requested id.
             /// </summary>
-            public override void UpdateRow(ZenreTix.Data.TableRowBase baseRow)
+            public override void UpdateRow(ZenreTix.CRM.Rows.TableRowBase baseRow)
             {
                 ((OLESubjectRow)baseRow)._currentOLESubjectId = _oLESubjectId;
             }
@@ -812,7 +812,7 @@ namespace ZenreTix.CRM.Rows
             /// <summary>
             /// A custom search copies nothing into the row, since it has no single key to set.
             /// </summary>
-            public override void UpdateRow(ZenreTix.Data.TableRowBase row)
+            public override void UpdateRow(ZenreTix.CRM.Rows.TableRowBase row)
             {
             }
             protected override ZenreTix.Data.SQL.Restriction InnerRestriction

@@ -592,7 +592,7 @@ namespace ZenreTix.CRM.Rows
 		}
 		#region IDX CLASSES
 		[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-		public abstract partial class PaymentTypeHeadingLinkRowIdxBase : ZenreTix.Data.IdxBase<ZenreTix.CRM.Data.PaymentTypeHeadingLinkTableInfo>
+		public abstract partial class PaymentTypeHeadingLinkRowIdxBase : ZenreTix.CRM.Rows.IdxBase<ZenreTix.CRM.Data.PaymentTypeHeadingLinkTableInfo>
 		{
 			protected PaymentTypeHeadingLinkRowIdxBase() : base(TablesInfo.GetPaymentTypeHeadingLinkTableInfo()) {}
 			/// <summary>
@@ -608,7 +608,7 @@ namespace ZenreTix.CRM.Rows
 			}
 			
 			[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
-			public async Task<PaymentTypeHeadingLinkRow> ToPaymentTypeHeadingLinkRowAsync(ZenreTix.Data.ITableRowLoadHandler handler, System.Threading.CancellationToken cancellationToken = default)
+			public async Task<PaymentTypeHeadingLinkRow> ToPaymentTypeHeadingLinkRowAsync(ZenreTix.CRM.Rows.ITableRowLoadHandler handler, System.Threading.CancellationToken cancellationToken = default)
 			{
 				// The row is built with this index, so it shares the index's table object and is
 				// loaded through its restriction.
@@ -624,7 +624,7 @@ namespace ZenreTix.CRM.Rows
 			}
 			
 			[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
-			public async Task<PaymentTypeHeadingLinkRows> ToPaymentTypeHeadingLinkRowsAsync(ZenreTix.Data.ITableRowLoadHandlerFactory tableRowHandlerFactory, System.Threading.CancellationToken cancellationToken = default)
+			public async Task<PaymentTypeHeadingLinkRows> ToPaymentTypeHeadingLinkRowsAsync(ZenreTix.CRM.Rows.ITableRowLoadHandlerFactory tableRowHandlerFactory, System.Threading.CancellationToken cancellationToken = default)
 			{
 				// The collection is bound to this index and loads every matching row.
 				PaymentTypeHeadingLinkRows rows = new PaymentTypeHeadingLinkRows(this);
@@ -636,7 +636,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				return this.ToPaymentTypeHeadingLinkRow(null);
 			}
-			public PaymentTypeHeadingLinkRow ToPaymentTypeHeadingLinkRow(ZenreTix.Data.ITableRowLoadHandler handler)
+			public PaymentTypeHeadingLinkRow ToPaymentTypeHeadingLinkRow(ZenreTix.CRM.Rows.ITableRowLoadHandler handler)
 			{
 				PaymentTypeHeadingLinkRow row = (PaymentTypeHeadingLinkRow)ZenreTix.Factory.ClassFactory.Create(typeof(PaymentTypeHeadingLinkRow), new object[] { this });
 				row.RowLoad(handler);
@@ -646,7 +646,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				return this.ToPaymentTypeHeadingLinkRows(null);
 			}
-			public PaymentTypeHeadingLinkRows ToPaymentTypeHeadingLinkRows(ZenreTix.Data.ITableRowLoadHandlerFactory tableRowHandlerFactory)
+			public PaymentTypeHeadingLinkRows ToPaymentTypeHeadingLinkRows(ZenreTix.CRM.Rows.ITableRowLoadHandlerFactory tableRowHandlerFactory)
 			{
 				PaymentTypeHeadingLinkRows rows = new PaymentTypeHeadingLinkRows(this);
 				rows.RowsLoad(tableRowHandlerFactory);
@@ -669,7 +669,7 @@ namespace ZenreTix.CRM.Rows
 				this._paymentTypeHeadingLinkId = paymentTypeHeadingLinkId;
 			}
 		
-			public override void UpdateRow(ZenreTix.Data.TableRowBase baseRow) 
+			public override void UpdateRow(ZenreTix.CRM.Rows.TableRowBase baseRow) 
 			{
 				((PaymentTypeHeadingLinkRow)baseRow)._currentPaymentTypeHeadingLinkId = this._paymentTypeHeadingLinkId;
 			}
@@ -698,7 +698,7 @@ namespace ZenreTix.CRM.Rows
 			/// <summary>
 			/// Does nothing, since a free query has no key to put on the row.
 			/// </summary>
-			public override void UpdateRow(ZenreTix.Data.TableRowBase row) 
+			public override void UpdateRow(ZenreTix.CRM.Rows.TableRowBase row) 
 			{
 			}
 			

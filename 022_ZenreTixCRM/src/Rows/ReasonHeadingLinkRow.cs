@@ -798,7 +798,7 @@ namespace ZenreTix.CRM.Rows
         #region Inner classes
 
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-        public abstract partial class ReasonHeadingLinkRowIdxBase : ZenreTix.Data.IdxBase<ZenreTix.CRM.Data.ReasonHeadingLinkTableInfo>
+        public abstract partial class ReasonHeadingLinkRowIdxBase : ZenreTix.CRM.Rows.IdxBase<ZenreTix.CRM.Data.ReasonHeadingLinkTableInfo>
         {
             protected ReasonHeadingLinkRowIdxBase()
                 : base(TablesInfo.GetReasonHeadingLinkTableInfo())

@@ -1322,7 +1322,7 @@ namespace ZenreTix.CRM.Rows
 		#region RelationsRow nested idx's and custom search classes.
 
 		[ExcludeFromCodeCoverage]
-		public abstract class RelationsRowIdxBase : ZenreTix.Data.IdxBase<ZenreTix.CRM.Data.RelationsTableInfo>
+		public abstract class RelationsRowIdxBase : ZenreTix.CRM.Rows.IdxBase<ZenreTix.CRM.Data.RelationsTableInfo>
 		{
 			/// <summary>
 			/// Every index is built on the shared Relations table info, which is what rows created

@@ -323,7 +323,7 @@ namespace ZenreTix.CRM.Rows
         }
 
         [ExcludeFromCodeCoverage]
-        public abstract class RoleMemberRowIdxBase : ZenreTix.Data.IdxBase<RoleMemberTableInfo>
+        public abstract class RoleMemberRowIdxBase : ZenreTix.CRM.Rows.IdxBase<RoleMemberTableInfo>
         {
             protected RoleMemberRowIdxBase() : base(TablesInfo.GetRoleMemberTableInfo())
             {

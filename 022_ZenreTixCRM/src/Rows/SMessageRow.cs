@@ -4,14 +4,14 @@ namespace ZenreTix.CRM.Rows
    /// Auto-generated class representing table <c>SMessage.</c> for persisting the row.
    /// </summary>
    [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-   public class SMessageRow : ZenreTix.Data.TableRowBase
+   public class SMessageRow : ZenreTix.CRM.Rows.TableRowBase
    {
       /// <summary>
       /// Auto-generated base class of indexed row. Please use either derived subclass to instantiate a class of this type, 
       /// or just use the convenience methods directly on the <see cref="SMessageRow"/> class.
       /// </summary>
       [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-      public abstract class SMessageRowIdxBase : ZenreTix.Data.IdxBase<ZenreTix.CRM.Data.SMessageTableInfo>
+      public abstract class SMessageRowIdxBase : ZenreTix.CRM.Rows.IdxBase<ZenreTix.CRM.Data.SMessageTableInfo>
       {
 
          /// <summary>
@@ -44,7 +44,7 @@ namespace ZenreTix.CRM.Rows
          /// A handler can be provided to specify how specification expressions are to be handled.
          /// </summary>
          public async System.Threading.Tasks.Task<SMessageRow?> ToSMessageRowAsync(
-            ZenreTix.Data.ITableRowLoadHandler? handler,
+            ZenreTix.CRM.Rows.ITableRowLoadHandler? handler,
             System.Threading.CancellationToken cancellationToken = default)
          {
             // The index object itself is passed to the factory so the new row takes its table info
@@ -74,7 +74,7 @@ namespace ZenreTix.CRM.Rows
          /// for each of the loaded rows.
          /// </summary>
          public async System.Threading.Tasks.Task<SMessageRows> ToSMessageRowsAsync(
-            ZenreTix.Data.ITableRowLoadHandlerFactory? tableRowHandlerFactory,
+            ZenreTix.CRM.Rows.ITableRowLoadHandlerFactory? tableRowHandlerFactory,
             System.Threading.CancellationToken cancellationToken = default)
          {
             // The collection is built around this index so every loaded row shares its restriction
@@ -95,7 +95,7 @@ namespace ZenreTix.CRM.Rows
          /// <summary>
          /// Loads the first row from the database that matches this search criteria, using the given handler.
          /// </summary>
-         public SMessageRow? ToSMessageRow(ZenreTix.Data.ITableRowLoadHandler? handler)
+         public SMessageRow? ToSMessageRow(ZenreTix.CRM.Rows.ITableRowLoadHandler? handler)
          {
             // Synchronous twin of the async loader; the same factory call and index hand-off
             // apply, so the two paths must stay in step.
@@ -115,7 +115,7 @@ namespace ZenreTix.CRM.Rows
          /// <summary>
          /// Loads all rows from the database that match the given search criteria, using the given handler factory.
          /// </summary>
-         public SMessageRows ToSMessageRows(ZenreTix.Data.ITableRowLoadHandlerFactory? tableRowHandlerFactory)
+         public SMessageRows ToSMessageRows(ZenreTix.CRM.Rows.ITableRowLoadHandlerFactory? tableRowHandlerFactory)
          {
             var rows = new SMessageRows(this);
             rows.RowsLoad(tableRowHandlerFactory);
@@ -156,7 +156,7 @@ namespace ZenreTix.CRM.Rows
          /// <summary>
          /// Intended for internal (framework) use only.
          /// </summary>
-         public override void UpdateRow(ZenreTix.Data.TableRowBase baseRow)
+         public override void UpdateRow(ZenreTix.CRM.Rows.TableRowBase baseRow)
          {
             var row = (SMessageRow)baseRow;
             // Writes the key straight into the row's current field before loading, so a row that
@@ -197,7 +197,7 @@ namespace ZenreTix.CRM.Rows
          /// <summary>
          /// Intended for internal (framework) use only.
          /// </summary>
-         public override void UpdateRow(ZenreTix.Data.TableRowBase row)
+         public override void UpdateRow(ZenreTix.CRM.Rows.TableRowBase row)
          {
          }
 

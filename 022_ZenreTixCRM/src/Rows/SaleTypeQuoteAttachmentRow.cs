@@ -654,7 +654,7 @@ public class SaleTypeQuoteAttachmentRow : ZenreTix.CRM.Rows.TableRowBase
     }
 
 	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverageAttribute()]
-    public abstract class SaleTypeQuoteAttachmentRowIdxBase : ZenreTix.Data.IdxBase<ZenreTix.CRM.Data.SaleTypeQuoteAttachmentTableInfo>
+    public abstract class SaleTypeQuoteAttachmentRowIdxBase : ZenreTix.CRM.Rows.IdxBase<ZenreTix.CRM.Data.SaleTypeQuoteAttachmentTableInfo>
     {
         protected SaleTypeQuoteAttachmentRowIdxBase()
             : base(ZenreTix.Data.TablesInfo.GetSaleTypeQuoteAttachmentTableInfo())

@@ -15,7 +15,7 @@ namespace ZenreTix.CRM.Rows
     /// Contains rows of type SearchCatGroupLinkRow.
     ///</summary>
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-    public class SearchCatGroupLinkRows : ZenreTix.Data.TableRowsBase
+    public class SearchCatGroupLinkRows : ZenreTix.CRM.Rows.TableRowsBase
     {
         /// <summary>
         /// The idx given here is kept by the base class; CreateChild uses it to stamp new rows with

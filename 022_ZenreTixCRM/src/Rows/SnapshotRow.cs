@@ -425,7 +425,7 @@ public class SnapshotRow : TableRowBase
 
     /// <summary />
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-    public abstract class SnapshotRowIdxBase : ZenreTix.Data.IdxBase<SnapshotTableInfo>
+    public abstract class SnapshotRowIdxBase : ZenreTix.CRM.Rows.IdxBase<SnapshotTableInfo>
     {
         protected SnapshotRowIdxBase() : base(TablesInfo.GetSnapshotTableInfo())
         {
@@ -449,7 +449,7 @@ public class SnapshotRow : TableRowBase
         }
         /// <summary />
         [Zomp.SyncMethodGenerator.CreateSyncVersionAttribute(OmitNullableDirective = true)]
-        public async System.Threading.Tasks.Task<SnapshotRow> ToSnapshotRowAsync(ZenreTix.Data.ITableRowLoadHandler handler, System.Threading.CancellationToken cancellationToken = default)
+        public async System.Threading.Tasks.Task<SnapshotRow> ToSnapshotRowAsync(ZenreTix.CRM.Rows.ITableRowLoadHandler handler, System.Threading.CancellationToken cancellationToken = default)
         {
             // The index is passed to the row constructor, so the row takes the index's TableInfo.
             SnapshotRow snapshot = (SnapshotRow)ClassFactory.Create(typeof(SnapshotRow), this);
@@ -466,7 +466,7 @@ public class SnapshotRow : TableRowBase
 
         /// <summary />
         [Zomp.SyncMethodGenerator.CreateSyncVersionAttribute(OmitNullableDirective = true)]
-        public async System.Threading.Tasks.Task<SnapshotRows> ToSnapshotRowsAsync(ZenreTix.Data.ITableRowLoadHandlerFactory tableRowHandlerFactory, System.Threading.CancellationToken cancellationToken = default)
+        public async System.Threading.Tasks.Task<SnapshotRows> ToSnapshotRowsAsync(ZenreTix.CRM.Rows.ITableRowLoadHandlerFactory tableRowHandlerFactory, System.Threading.CancellationToken cancellationToken = default)
         {
             // The collection is built from this index, so it uses this index's restriction and
             // ordering.
@@ -482,7 +482,7 @@ public class SnapshotRow : TableRowBase
         }
 
         /// <summary />
-        public SnapshotRow ToSnapshotRow(ZenreTix.Data.ITableRowLoadHandler handler)
+        public SnapshotRow ToSnapshotRow(ZenreTix.CRM.Rows.ITableRowLoadHandler handler)
         {
             SnapshotRow snapshot = (SnapshotRow)ClassFactory.Create(typeof(SnapshotRow), this);
             snapshot.RowLoad(handler);
@@ -496,7 +496,7 @@ public class SnapshotRow : TableRowBase
         }
 
         /// <summary />
-        public SnapshotRows ToSnapshotRows(ZenreTix.Data.ITableRowLoadHandlerFactory tableRowHandlerFactory)
+        public SnapshotRows ToSnapshotRows(ZenreTix.CRM.Rows.ITableRowLoadHandlerFactory tableRowHandlerFactory)
         {
             SnapshotRows snapshotRows = new SnapshotRows(this);
             snapshotRows.RowsLoad(tableRowHandlerFactory);

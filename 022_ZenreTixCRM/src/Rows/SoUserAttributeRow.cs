@@ -564,7 +564,7 @@ namespace ZenreTix.CRM.Rows
 
 		/// <summary>Base class for the indexes used to retrieve UserAttributeRow objects from the database.</summary>
 		[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-		public abstract partial class UserAttributeRowIdxBase : ZenreTix.Data.SQL.IdxBase<UserAttributeTableInfo>
+		public abstract partial class UserAttributeRowIdxBase : ZenreTix.CRM.Rows.IdxBase<UserAttributeTableInfo>
 		{
 			protected UserAttributeRowIdxBase()
 				: base(TablesInfo.GetUserAttributeTableInfo())

@@ -37,7 +37,7 @@ namespace ZenreTix.CRM.Rows
 	/// <seealso cref="TicketLogChangeRow.IdxBase"/>
 	/// <seealso cref="TicketLogChangeTableInfo"/>
 	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-	public class TicketLogChangeRow : ZenreTix.Data.TableRowBase
+	public class TicketLogChangeRow : ZenreTix.CRM.Rows.TableRowBase
 	{
 		/// <summary>
 		/// The typed table info backs every field lookup. The constructor sets it, and OnLoad

@@ -9,7 +9,7 @@ namespace ZenreTix.CRM.Rows
 	///	Strongly Typed TableRow object for the [Traveller] table.
 	/// </summary>
 	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-	public partial class TravellerRow : ZenreTix.Data.TableRowBase
+	public partial class TravellerRow : ZenreTix.CRM.Rows.TableRowBase
 	{
         ///<summary>
 		/// Private structure to hold table info.

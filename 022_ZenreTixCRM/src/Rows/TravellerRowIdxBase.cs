@@ -12,7 +12,7 @@ namespace ZenreTix.CRM.Rows
 		/// Base class for the different versions of the 0..N index types.
 		/// </summary>
 		[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-		public abstract partial class TravellerRowIdxBase : ZenreTix.Data.IdxBase<ZenreTix.CRM.Data.TravellerTableInfo>
+		public abstract partial class TravellerRowIdxBase : ZenreTix.CRM.Rows.IdxBase<ZenreTix.CRM.Data.TravellerTableInfo>
 		{
 			protected TravellerRowIdxBase() :
 				base (ZenreTix.Data.TablesInfo.GetTravellerTableInfo())

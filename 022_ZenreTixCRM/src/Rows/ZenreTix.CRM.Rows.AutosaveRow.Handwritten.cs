@@ -10,7 +10,7 @@ using ZenreTix.Data;
 namespace ZenreTix.CRM.Rows;
 
 [ExcludeFromCodeCoverage]
-public partial class AutosaveRow : ZenreTix.Data.TableRowBase
+public partial class AutosaveRow : ZenreTix.CRM.Rows.TableRowBase
 {
     private AutosaveTableInfo _tableInfo;
 

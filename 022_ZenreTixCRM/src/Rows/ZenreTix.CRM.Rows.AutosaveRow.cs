@@ -7,7 +7,7 @@ partial class AutosaveRow
 {
 
     [ExcludeFromCodeCoverage]
-    public abstract partial class AutosaveRowIdxBase : global::ZenreTix.Data.IdxBase<global::ZenreTix.CRM.Data.AutosaveTableInfo>
+    public abstract partial class AutosaveRowIdxBase : global::ZenreTix.CRM.Rows.IdxBase<global::ZenreTix.CRM.Data.AutosaveTableInfo>
     {
         /// <summary>
         /// Initializes a new instance of the <see cref="AutosaveRowIdxBase"/> class.
@@ -28,7 +28,7 @@ partial class AutosaveRow
         [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public async global::System.Threading.Tasks.Task<global::ZenreTix.CRM.Rows.AutosaveRow> ToAutosaveRowAsync(global::System.Threading.CancellationToken cancellationToken = default(global::System.Threading.CancellationToken))
         {
-            return await ToAutosaveRowAsync((global::ZenreTix.Data.ITableRowLoadHandler?)null, cancellationToken);
+            return await ToAutosaveRowAsync((global::ZenreTix.CRM.Rows.ITableRowLoadHandler?)null, cancellationToken);
         }
 
         /// <summary>
@@ -38,7 +38,7 @@ partial class AutosaveRow
         /// <returns>First found <see cref="AutosaveRow"/> object or <see langword="null"/></returns>
         /// <param name="handler"><see cref="global::ZenreTix.Data.ITableRowLoadHandler"/> to use</param>
         [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
-        public async global::System.Threading.Tasks.Task<global::ZenreTix.CRM.Rows.AutosaveRow> ToAutosaveRowAsync(global::ZenreTix.Data.ITableRowLoadHandler? handler, global::System.Threading.CancellationToken cancellationToken = default(global::System.Threading.CancellationToken))
+        public async global::System.Threading.Tasks.Task<global::ZenreTix.CRM.Rows.AutosaveRow> ToAutosaveRowAsync(global::ZenreTix.CRM.Rows.ITableRowLoadHandler? handler, global::System.Threading.CancellationToken cancellationToken = default(global::System.Threading.CancellationToken))
         {
             // The row is built through the class factory with this index as its single constructor
             // argument, so the row takes its table info from the index and the index's UpdateRow
@@ -59,7 +59,7 @@ partial class AutosaveRow
         [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public async global::System.Threading.Tasks.Task<global::ZenreTix.CRM.Rows.AutosaveRows> ToAutosaveRowsAsync(global::System.Threading.CancellationToken cancellationToken = default(global::System.Threading.CancellationToken))
         {
-            return await ToAutosaveRowsAsync((global::ZenreTix.Data.ITableRowLoadHandlerFactory?)null, cancellationToken);
+            return await ToAutosaveRowsAsync((global::ZenreTix.CRM.Rows.ITableRowLoadHandlerFactory?)null, cancellationToken);
         }
 
         /// <summary>
@@ -69,7 +69,7 @@ partial class AutosaveRow
         /// <remarks>To retrieve or search using this method the <see cref="UpdateRow"/> method needs to be implemented in the derived class.</remarks>
         /// <returns>All <see cref="global::ZenreTix.CRM.Rows.AutosaveRow"/> objects found.</returns>
         [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
-        public async global::System.Threading.Tasks.Task<global::ZenreTix.CRM.Rows.AutosaveRows> ToAutosaveRowsAsync(global::ZenreTix.Data.ITableRowLoadHandlerFactory? tableRowHandlerFactory, global::System.Threading.CancellationToken cancellationToken = default(global::System.Threading.CancellationToken))
+        public async global::System.Threading.Tasks.Task<global::ZenreTix.CRM.Rows.AutosaveRows> ToAutosaveRowsAsync(global::ZenreTix.CRM.Rows.ITableRowLoadHandlerFactory? tableRowHandlerFactory, global::System.Threading.CancellationToken cancellationToken = default(global::System.Threading.CancellationToken))
         {
             // The collection keeps this index as its query, so the same restriction and order by
             // apply to every row it loads.
@@ -101,7 +101,7 @@ partial class AutosaveRow
         }
 
         /// <inheritdoc />
-        public override void UpdateRow(global::ZenreTix.Data.TableRowBase baseRow)
+        public override void UpdateRow(global::ZenreTix.CRM.Rows.TableRowBase baseRow)
         {
             var row = (AutosaveRow)baseRow;
            // Seeding the current key means a row that is not found still carries the id that was
@@ -142,7 +142,7 @@ partial class AutosaveRow
         }
 
         /// <inheritdoc />
-        public override void UpdateRow(global::ZenreTix.Data.TableRowBase row)
+        public override void UpdateRow(global::ZenreTix.CRM.Rows.TableRowBase row)
         {
         }
 

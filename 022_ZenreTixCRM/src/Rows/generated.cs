@@ -618,7 +618,7 @@ public partial class LocaleTextRow : TableRowBase
 	/// <remarks> Create index using one of the derived classes.
 	/// </remarks>
 	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverageAttribute]
-    public abstract class LocaleTextRowIdxBase : ZenreTix.Data.SQL.IdxBase<LocaleTextTableInfo>
+    public abstract class LocaleTextRowIdxBase : ZenreTix.CRM.Rows.IdxBase<LocaleTextTableInfo>
     {
 
 		/// <summary>
