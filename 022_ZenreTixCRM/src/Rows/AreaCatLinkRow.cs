@@ -674,7 +674,7 @@ namespace ZenreTix.CRM.Rows
 			// Current values become the stored values only when the save succeeded and SqlType is
 			// None or IsUpdate. For any other SqlType the stored side keeps its old values here.
 			// base.OnSaved runs after the copy, so it already sees the new baseline.
-			if (bSucceeded && (SqlType == SqlType.None || SqlType == SqlType.IsUpdate))
+			if (bSucceeded && (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate))
 			{
 				_persistedAreacatlinkId = _currentAreacatlinkId;
 				_persistedAreaId = _currentAreaId;

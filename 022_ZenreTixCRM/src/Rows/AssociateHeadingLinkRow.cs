@@ -594,7 +594,7 @@ namespace ZenreTix.CRM.Rows
                 // After a successful update, or when there was nothing to do, the current values
                 // become the persisted baseline. Other SQL types and failed saves leave the
                 // persisted fields untouched here.
-                if (this.SqlType == SqlType.Nop
+                if (this.SqlType == SqlType.IsInsert
                     || this.SqlType == SqlType.IsUpdate)
                 {
                     _persistedAssociateheadinglinkId = _currentAssociateheadinglinkId;

@@ -796,7 +796,7 @@ namespace ZenreTix.CRM.Rows
 			// failure the row stays dirty so it can be retried.
 			if (bSucceeded)
 			{
-				if (SqlType == SqlType.IsCreate || SqlType == SqlType.IsUpdate)
+				if (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate)
 				{
 					_persistedAvailableFontsId = _currentAvailableFontsId;
 					_persistedDisplayName = _currentDisplayName;

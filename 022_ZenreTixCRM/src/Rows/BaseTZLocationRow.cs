@@ -637,7 +637,7 @@ namespace ZenreTix.CRM.Rows
     // The persisted copies are refreshed only for SqlType None or IsUpdate. After any other kind
     // of save they keep their old values. That includes the persisted key of a new row, so IsNew
     // stays true.
-    if (SqlType == SqlType.None || SqlType == SqlType.IsUpdate)
+    if (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate)
     {
      _persistedBaseTZLocationId = _currentBaseTZLocationId;
      _persistedTZLocationId = _currentTZLocationId;

@@ -853,7 +853,7 @@ public partial class BatchTaskDefinitionRow : TableRowBase
     {
       // Only inserts and updates copy current values into the persisted ones; other save kinds and
       // failed saves keep the earlier state, so the row stays dirty.
-      if (SqlType == SqlType.Insert || SqlType == SqlType.IsUpdate)
+      if (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate)
       {
         _persistedBatchTaskDefinitionId = _currentBatchTaskDefinitionId;
         _persistedName = _currentName;

@@ -888,7 +888,7 @@ namespace ZenreTix.CRM.Rows
 				// After that IsDirty is false, and IsNew is false as long as the saved key is
 				// non-zero. A failed save, or any other SQL type, leaves the old persisted values,
 				// so the row stays dirty and can be saved again.
-				if (SqlType == SqlType.IsFirstSave || SqlType == SqlType.IsUpdate)
+				if (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate)
 				{
 					// The key is copied from the current value, which SetPrimaryKey may have just
 					// set. This is what switches IsNew off after an insert.

@@ -494,7 +494,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			if (bSucceeded)
 			{
-				if (this.SqlType == SqlType.None || this.SqlType == SqlType.IsUpdate)
+				if (this.SqlType == SqlType.IsInsert || this.SqlType == SqlType.IsUpdate)
 				{
 					// Re-initialize all values from the current values into the persisted values
 					_persistedSalutationgrouplinkId = _currentSalutationgrouplinkId;

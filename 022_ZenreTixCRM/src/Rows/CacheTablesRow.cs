@@ -520,7 +520,7 @@ namespace ZenreTix.CRM.Rows
          // Persisted values are only refreshed after a successful save of kind None or IsUpdate;
          // after a failure the old persisted copies stay, so the row remains dirty and can be
          // saved again.
-         if (bSucceeded && (SqlType == SqlType.None || SqlType == SqlType.IsUpdate))
+         if (bSucceeded && (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate))
          {
             _persistedCacheTabsId = _currentCacheTabsId;
             _persistedTableId = _currentTableId;

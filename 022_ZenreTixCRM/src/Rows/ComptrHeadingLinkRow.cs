@@ -686,7 +686,7 @@ namespace ZenreTix.CRM.Rows
 				// Persisted values are copied only when SqlType is Undefined or IsUpdate. For any
 				// other SqlType the persisted values stay as they were, so IsNew and IsDirty still
 				// depend on them after a successful save.
-				if(this.SqlType == SqlType.Undefined || this.SqlType == SqlType.IsUpdate)
+				if(this.SqlType == SqlType.IsInsert || this.SqlType == SqlType.IsUpdate)
 				{
 				// Store all values
 					this._persistedComptrheadinglinkId = this._currentComptrheadinglinkId;

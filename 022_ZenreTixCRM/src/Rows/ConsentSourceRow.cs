@@ -999,7 +999,7 @@ namespace ZenreTix.CRM.Rows
         // The persisted values are copied from the current ones only when the save succeeded and
         // SqlType is None or IsUpdate. In any other case the persisted values stay as they were,
         // so IsNew and IsDirty keep their state until something else updates them.
-        if (SqlType == SqlType.None || SqlType == SqlType.IsUpdate)
+        if (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate)
         {
           _persistedConsentSourceId = _currentConsentSourceId;
           _persistedName = _currentName;

@@ -2065,7 +2065,7 @@ public partial class ContactRow : TableRowBase, IExtraFieldsHelper
 		// the edits stay pending and IsDirty stays true.
 		if (bSucceeded)
 			{
-			if (SqlType == SqlType.Insert || (SqlType == SqlType.IsUpdate))
+			if (SqlType == SqlType.IsInsert || (SqlType == SqlType.IsUpdate))
 				{
 				// After this copy IsDirty is false and IsNew is false, as long as ContactId is no
 				// longer 0.

@@ -1098,7 +1098,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				switch ( SqlType )
 				{
-					case SqlType.NotSet:
+					case SqlType.IsInsert:
 					case SqlType.IsUpdate:
 						// The persisted key is set from the current key, so after a successful
 						// save IsNew follows the saved key.

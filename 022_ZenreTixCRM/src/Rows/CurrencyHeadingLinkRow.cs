@@ -613,7 +613,7 @@ public partial class CurrencyHeadingLinkRow : TableRowBase
 	{
 		if (bSucceeded)
 		{
-			if (SqlType == SqlType.IsNone || SqlType == SqlType.IsUpdate)
+			if (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate)
 			{
 				_persistedCurrencyheadinglinkId = _currentCurrencyheadinglinkId;
 				_persistedCurrencyId = _currentCurrencyId;

@@ -806,7 +806,7 @@ namespace ZenreTix.CRM.Rows
             {
                 // Persisted values catch up only for updates or an unknown statement type; after
                 // an insert they stay as they were and the base class is left to handle that case.
-                if (SqlType == SqlType.Unknown || SqlType == SqlType.IsUpdate)
+                if (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate)
                 {
                     _persistedDashboardThemeId = _currentDashboardThemeId;
                     _persistedName = _currentName;

@@ -525,7 +525,7 @@ namespace ZenreTix.CRM.Rows
       if (bSucceeded) {
         // Persisted values are refreshed only for these two SQL types; for any other type the
         // persisted snapshot is left untouched here.
-        if (SqlType == SqlType.None || SqlType == SqlType.IsUpdate) {
+        if (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate) {
           // Copying the current key makes IsNew false and, together with the other columns, clears
           // IsDirty.
           _persistedDbiAgentId = _currentDbiAgentId;

@@ -939,7 +939,7 @@ namespace ZenreTix.CRM.Rows
             {
                 switch (SqlType)
                 {
-                    case SqlType.IsInsertOnly:
+                    case SqlType.IsInsert:
                     case SqlType.IsUpdate:
                         // Copying the key here moves IsNew to false once an insert has set a
                         // nonzero key through SetPrimaryKey.

@@ -861,7 +861,7 @@ namespace ZenreTix.CRM.Rows
 				// statement or an update; after an insert the persisted side is left unchanged
 				// here, so the row stays new by this class's test until it is reloaded or updated
 				// elsewhere.
-				if ((SqlType == ZenreTix.Data.SQL.SqlType.None) || (SqlType == ZenreTix.Data.SQL.SqlType.IsUpdate))
+				if ((SqlType == ZenreTix.Data.SQL.SqlType.IsInsert) || (SqlType == ZenreTix.Data.SQL.SqlType.IsUpdate))
 				{
 					this._persistedDocDocumentId = this._currentDocDocumentId;
 					this._persistedFolderId = this._currentFolderId;

@@ -612,7 +612,7 @@ namespace ZenreTix.CRM.Rows
                 // Current values are copied into the persisted set only when the save type is
                 // Undefined or IsUpdate. After any other save type, or after a failed save, the
                 // persisted values stay as they were and the row keeps its dirty state.
-                if((SqlType.Equals(SqlType.Undefined) || SqlType.Equals(SqlType.IsUpdate)))
+                if((SqlType.Equals(SqlType.IsInsert) || SqlType.Equals(SqlType.IsUpdate)))
                 {
                     _persistedDoctmplheadinglinkId = _currentDoctmplheadinglinkId;
                     _persistedDocTmplId = _currentDocTmplId;

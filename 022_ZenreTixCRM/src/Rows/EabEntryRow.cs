@@ -879,7 +879,7 @@ namespace ZenreTix.CRM.Rows
             // which actually reloads all the data from the database.
             if (bSucceeded)
             {
-                if (SqlType == SqlType.IsNew || SqlType == SqlType.IsUpdate)
+                if (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate)
                 {
 					_persistedEabEntryId = _currentEabEntryId;
 					_persistedFolderId = _currentFolderId;

@@ -959,7 +959,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				switch(SqlType)
 				{
-					case SqlType.IsInserted:
+					case SqlType.IsInsert:
 					case SqlType.IsUpdate:
 						// Copying current to persisted after an insert or update makes IsNew false
 						// and IsDirty false, and later updates only send fields changed after this

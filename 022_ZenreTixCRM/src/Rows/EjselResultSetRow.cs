@@ -585,7 +585,7 @@ namespace ZenreTix.CRM.Rows
 				// Only updates or no-op saves copy current to persisted here. After an insert, the
 				// persisted values are left to the base class or a later load, so the row still
 				// reports IsNew until then.
-				if( SqlType == SqlType.None || SqlType == SqlType.IsUpdate )
+				if( SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate )
 				{
 					_persistedEjselResultSetId = _currentEjselResultSetId;
 					_persistedMetaResult = _currentMetaResult;

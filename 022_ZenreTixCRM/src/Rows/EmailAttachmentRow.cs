@@ -701,7 +701,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			if (bSucceeded)
 			{
-				if (SqlType == SqlType.Insert || SqlType == SqlType.IsUpdate)
+				if (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate)
 				{
 					_persistedEmailAttachmentId = _currentEmailAttachmentId;
 					_persistedEmailItemId = _currentEmailItemId;

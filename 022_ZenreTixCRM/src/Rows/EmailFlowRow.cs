@@ -1432,7 +1432,7 @@ namespace ZenreTix.CRM.Rows
             {
                 // For any other SqlType, this method does not copy the current values into the
                 // persisted ones.
-                if ((SqlType == SqlType.None) || (SqlType == SqlType.IsUpdate))
+                if ((SqlType == SqlType.IsInsert) || (SqlType == SqlType.IsUpdate))
                 {
 					_persistedEmailFlowId = _currentEmailFlowId;
 					_persistedWorkflowId = _currentWorkflowId;

@@ -696,7 +696,7 @@ namespace ZenreTix.CRM.Rows
                 // The current values are copied to the saved ones only when SqlType is NotSet or
                 // IsUpdate. A successful save of any other kind leaves the saved values, and so
                 // IsNew and IsDirty, as they were.
-                if (this.SqlType == SqlType.NotSet || this.SqlType == SqlType.IsUpdate)
+                if (this.SqlType == SqlType.IsInsert || this.SqlType == SqlType.IsUpdate)
                 {
 
                     _persistedErpConnectionActorTypeId = _currentErpConnectionActorTypeId;

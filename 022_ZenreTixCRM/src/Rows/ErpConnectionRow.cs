@@ -917,7 +917,7 @@ namespace ZenreTix.CRM.Rows {
             // save leaves the row dirty and ready to retry. The base handler runs after the copy,
             // so it already sees IsNew and IsDirty updated.
             if (bSucceeded) {
-                if (SqlType == SqlType.Insert || SqlType == SqlType.IsUpdate) {
+                if (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate) {
                     // For an insert the current id holds the key assigned through SetPrimaryKey,
                     // so after this copy IsNew turns false.
                     _persistedErpConnectionId = (int)_currentErpConnectionId;

@@ -394,7 +394,7 @@ namespace ZenreTix.CRM.Rows
 			if(bSucceeded) {
 				// Copying the current key makes IsNew false after an insert, so the next save
 				// sends only changed columns.
-				if(SqlType == SqlType.Insert || SqlType == SqlType.IsUpdate) {
+				if(SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate) {
 					_persistedErpConnectorId = _currentErpConnectorId;
 					_persistedURL = _currentURL;
 					_persistedDisplayName = _currentDisplayName;

@@ -663,7 +663,7 @@ namespace ZenreTix.CRM.Rows
             {
                 // Persisted values catch up only after a successful save or update; a failed save,
                 // or a success of another SQL type, leaves the row dirty with its edits kept.
-                if (SqlType == SqlType.IsSave || SqlType == SqlType.IsUpdate)
+                if (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate)
                 {
                     _persistedErpInternalKeyId = _currentErpInternalKeyId;
                     _persistedTableId = _currentTableId;

@@ -824,7 +824,7 @@ namespace ZenreTix.CRM.Rows
             {
                 // Current values become persisted only for these SQL states; in any other state,
                 // or after a failed save, the row stays dirty.
-                if (this.SqlType == SqlType.NotStarted || this.SqlType == SqlType.IsUpdate) 
+                if (this.SqlType == SqlType.IsInsert || this.SqlType == SqlType.IsUpdate) 
                 {
                     this._persistedExtFieldId = this._currentExtFieldId;
                     this._persistedExtTable = this._currentExtTable;

@@ -829,7 +829,7 @@ namespace ZenreTix.CRM.Rows
 				// Persisted values only take the current ones after a successful insert or update;
 				// after a failure, or for any other SQL type, the edits stay pending and IsDirty
 				// stays true.
-				if (this.SqlType == SqlType.IsInSert || this.SqlType == SqlType.IsUpdate)
+				if (this.SqlType == SqlType.IsInsert || this.SqlType == SqlType.IsUpdate)
 				{
 					this._persistedExternalOwnerId = this._currentExternalOwnerId;
 					this._persistedOwner = this._currentOwner;

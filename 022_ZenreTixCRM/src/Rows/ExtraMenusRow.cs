@@ -838,7 +838,7 @@ namespace ZenreTix.CRM.Rows
         {
             // Persisted values are only refreshed after a successful insert or update; after a
             // failure the row keeps its pending changes and can be saved again.
-            if (bSucceeded && (this.SqlType == ZenreTix.Data.SQL.SqlType.Insert || this.SqlType == ZenreTix.Data.SQL.SqlType.IsUpdate))
+            if (bSucceeded && (this.SqlType == ZenreTix.Data.SQL.SqlType.IsInsert || this.SqlType == ZenreTix.Data.SQL.SqlType.IsUpdate))
             {
                 // Update persisted values
                 this._persistedExtraMenusId = _currentExtraMenusId;

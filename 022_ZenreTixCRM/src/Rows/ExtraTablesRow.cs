@@ -989,7 +989,7 @@ namespace ZenreTix.CRM.Rows
 				// Only inserts and updates copy current into persisted. After a delete or a failed
 				// save both copies stay as they were, so the row remains dirty and can be saved
 				// again.
-				if (this.SqlType == SqlType.Insert ||
+				if (this.SqlType == SqlType.IsInsert ||
 					this.SqlType == SqlType.IsUpdate)
 				{
 					this._persistedExtraTablesId = this._currentExtraTablesId;

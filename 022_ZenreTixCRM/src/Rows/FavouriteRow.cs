@@ -622,7 +622,7 @@ namespace ZenreTix.CRM.Rows
         {
             if (bSucceeded)
             {
-                if ((this.SqlType == SqlType.Insert) || (this.SqlType == SqlType.IsUpdate))
+                if ((this.SqlType == SqlType.IsInsert) || (this.SqlType == SqlType.IsUpdate))
                 {
                     _persistedFavouriteId = _currentFavouriteId;
                     _persistedTableId = _currentTableId;

@@ -1029,7 +1029,7 @@ namespace ZenreTix.CRM.Rows
 				// Persisted values take the current ones only when SqlType is None or IsUpdate.
 				// Any other SqlType, and any failed save, leaves the persisted copies as they
 				// were, so IsDirty keeps reporting the pending changes.
-				if (this.SqlType == SqlType.None || this.SqlType == SqlType.IsUpdate)
+				if (this.SqlType == SqlType.IsInsert || this.SqlType == SqlType.IsUpdate)
 				{
                                         _persistedForeigndeviceId = this._currentForeigndeviceId;
                                         _persistedName = this._currentName;

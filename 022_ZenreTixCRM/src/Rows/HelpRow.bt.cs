@@ -1019,7 +1019,7 @@ namespace ZenreTix.CRM.Rows
             {
                 // Persisted values are copied from current values only for these two statement
                 // types. Any other statement type leaves them unchanged.
-                if (this.SqlType == SqlType.Insert || this.SqlType == SqlType.IsUpdate) 
+                if (this.SqlType == SqlType.IsInsert || this.SqlType == SqlType.IsUpdate) 
                 {
                         // Copying every field makes IsDirty false. A non-zero key also makes IsNew
                         // false from here on.

@@ -720,7 +720,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				// Only inserts and updates copy current into persisted. After any other kind of
 				// save, or a failed one, the row keeps its pending differences and stays dirty.
-				if(this.SqlType == SqlType.Insert || this.SqlType == SqlType.IsUpdate)
+				if(this.SqlType == SqlType.IsInsert || this.SqlType == SqlType.IsUpdate)
 				{
 					_persistedImportRelationId = _currentImportRelationId;
 					_persistedSource = _currentSource;

@@ -906,7 +906,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			// Copies current into persisted only when the save succeeded and the SQL type was
 			// NoSql or IsUpdate. For any other SQL type the persisted copies stay as they were.
-			if (bSucceeded && (this.SqlType == SqlType.NoSql || this.SqlType == SqlType.IsUpdate))
+			if (bSucceeded && (this.SqlType == SqlType.IsInsert || this.SqlType == SqlType.IsUpdate))
 			{
 				_persistedInvitationId = _currentInvitationId;
 				_persistedEventUid = _currentEventUid;

@@ -444,7 +444,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				// Persisted values are advanced only for these two SQL types; for others the
 				// current and persisted values are left as they are here.
-				if (SqlType == SqlType.IsNone || SqlType == SqlType.IsUpdate)
+				if (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate)
 				{
 					_persistedKbCategoryLogId = _currentKbCategoryLogId;
 					_persistedKbCategoryId = _currentKbCategoryId;

@@ -877,7 +877,7 @@ namespace ZenreTix.CRM.Rows
                 // Current values become the persisted ones only after a successful insert or
                 // update. A failed save, or any other SQL type, leaves the old persisted values
                 // and so keeps the row dirty.
-                if (SqlType == SqlType.Insert || SqlType == SqlType.IsUpdate)
+                if (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate)
                 {
                     // After this copy IsDirty is false, and a following save sends nothing unless
                     // fields change again.

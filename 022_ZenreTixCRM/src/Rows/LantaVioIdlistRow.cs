@@ -402,7 +402,7 @@ namespace ZenreTix.CRM.Rows
                 // Only a successful insert or update moves the current values into the persisted
                 // ones. After a failure, or any other SQL type, the row keeps its old persisted
                 // state and stays dirty.
-                if (this.SqlType == SqlType.Insert || this.SqlType == SqlType.IsUpdate)
+                if (this.SqlType == SqlType.IsInsert || this.SqlType == SqlType.IsUpdate)
                 {
                     this._persistedLantaVioIdlistId = this._currentLantaVioIdlistId;
                     this._persistedName = this._currentName;

@@ -335,7 +335,7 @@ namespace ZenreTix.CRM.Rows
             {
                 // Persisted values are only refreshed after a successful update or an unknown
                 // statement type; other kinds of statement leave them as they were.
-                if ((this.SqlType == global::ZenreTix.Data.SQL.SqlType.Unknown) || (this.SqlType == global::ZenreTix.Data.SQL.SqlType.IsUpdate))
+                if ((this.SqlType == global::ZenreTix.Data.SQL.SqlType.IsInsert) || (this.SqlType == global::ZenreTix.Data.SQL.SqlType.IsUpdate))
                 {
                     this._persistedLegalHtmlTagsId = this._currentLegalHtmlTagsId;
                     this._persistedHtmlTag = this._currentHtmlTag;

@@ -803,7 +803,7 @@ namespace ZenreTix.CRM.Rows
         {
           // Persisted values are overwritten only after a successful insert or update. After a
           // failed save the row keeps its dirty state and can be saved again.
-          if (this.SqlType == SqlType.Insert || this.SqlType == SqlType.IsUpdate)
+          if (this.SqlType == SqlType.IsInsert || this.SqlType == SqlType.IsUpdate)
           {
             this._persistedMessageHandlerId = this._currentMessageHandlerId;
             this._persistedUniqueIdentifier = this._currentUniqueIdentifier;

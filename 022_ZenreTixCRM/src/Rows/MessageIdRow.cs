@@ -574,7 +574,7 @@ namespace ZenreTix.CRM.Rows
         {
             if (bSucceeded)
             {
-                if (this.SqlType == SqlType.IsNew || this.SqlType == SqlType.IsUpdate)
+                if (this.SqlType == SqlType.IsInsert || this.SqlType == SqlType.IsUpdate)
                 {
                     // Copying current into persisted makes IsDirty false and IsNew false after a
                     // successful INSERT. Any other SqlType, or a failed save, leaves the persisted

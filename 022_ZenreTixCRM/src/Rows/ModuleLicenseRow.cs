@@ -950,7 +950,7 @@ namespace ZenreTix.CRM.Rows
         {
             if (bSucceeded)
             {
-                if (SqlType == SqlType.NoSql || SqlType == SqlType.IsUpdate)
+                if (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate)
                 {
                     _persistedModuleLicenseId = _currentModuleLicenseId;
                     _persistedModuleName = _currentModuleName;

@@ -621,7 +621,7 @@ public partial class MrMrsRow : TableRowBase, IMDOListElement
 			// Persisted values are refreshed only after a successful insert or update. After a
 			// failed save the row keeps its current edits and stays dirty, so it can be saved
 			// again.
-			if (SqlType == SqlType.Insert || SqlType == SqlType.IsUpdate)
+			if (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate)
 			{
 				_persistedMrMrsId = _currentMrMrsId;
 				_persistedName = _currentName;

@@ -1116,7 +1116,7 @@ namespace ZenreTix.CRM.Rows
                 // Persisted values are only taken over for an update or an unknown SQL type. After
                 // any other kind of save, or a failed save, the persisted values are left as they
                 // were, and the row keeps reporting the same dirty state.
-                if (SqlType == SqlType.Unknown || SqlType == SqlType.IsUpdate)
+                if (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate)
                 {
                     _persistedOLEFieldId = _currentOLEFieldId;
                     _persistedOLEViewId = _currentOLEViewId;

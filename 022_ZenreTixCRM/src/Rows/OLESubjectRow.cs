@@ -675,7 +675,7 @@ namespace ZenreTix.CRM.Rows
                 // The current values become the persisted ones only after a successful save whose
                 // SqlType is Unknown or IsUpdate. Other save types leave the persisted values
                 // unchanged here.
-                if (SqlType == ZenreTix.Data.SQL.SqlType.Unknown || SqlType == ZenreTix.Data.SQL.SqlType.IsUpdate)
+                if (SqlType == ZenreTix.Data.SQL.SqlType.IsInsert || SqlType == ZenreTix.Data.SQL.SqlType.IsUpdate)
                 {
                     _persistedOLESubjectId = _currentOLESubjectId;
                     _persistedPredefined = _currentPredefined;

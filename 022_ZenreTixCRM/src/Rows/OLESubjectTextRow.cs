@@ -769,7 +769,7 @@ namespace ZenreTix.CRM.Rows
 				// The persisted values are taken over from the current ones only for these two SQL
 				// types, and only after a successful save. A failed save leaves the row dirty so
 				// that it can be saved again.
-				if ((SqlType == SqlType.None) || (SqlType == SqlType.IsUpdate))
+				if ((SqlType == SqlType.IsInsert) || (SqlType == SqlType.IsUpdate))
 				{
 					_persistedOLESubjectTextId = _currentOLESubjectTextId;
 					_persistedOLESubjectId = _currentOLESubjectId;

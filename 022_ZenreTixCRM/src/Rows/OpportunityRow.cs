@@ -1444,7 +1444,7 @@ namespace ZenreTix.CRM.Rows
             // Persisted values are only refreshed after a successful save whose SqlType is Unknown
             // or IsUpdate. In every other case, the row keeps its old persisted values and its
             // IsNew and IsDirty state.
-            if (bSucceeded && (SqlType == SqlType.Unknown || SqlType == SqlType.IsUpdate))
+            if (bSucceeded && (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate))
 			{
 				this._persistedOpportunityId = this._currentOpportunityId;
 				this._persistedContactId = this._currentContactId;

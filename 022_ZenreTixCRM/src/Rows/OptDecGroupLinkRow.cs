@@ -898,7 +898,7 @@ namespace ZenreTix.CRM.Rows
       // Persisted values are brought up to current ones only after a successful save when SqlType
       // is None or IsUpdate; after any other outcome they keep their old values, so IsNew, IsDirty
       // and the update value list still see the old state.
-      if( bSucceeded && ( SqlType == SqlType.None || SqlType == SqlType.IsUpdate ) )
+      if( bSucceeded && ( SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate ) )
       {
         _persistedOptdecgrouplinkId = _currentOptdecgrouplinkId;
         _persistedOptDecId = _currentOptDecId;

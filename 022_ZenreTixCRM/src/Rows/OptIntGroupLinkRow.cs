@@ -1060,7 +1060,7 @@ namespace ZenreTix.CRM.Rows
 
 		protected override void OnSaved(bool bSucceeded)
 		{
-			if (bSucceeded && (this.SqlType == SqlType.None || this.SqlType == SqlType.IsUpdate))
+			if (bSucceeded && (this.SqlType == SqlType.IsInsert || this.SqlType == SqlType.IsUpdate))
 			{
 				this._persistedOptintgrouplinkId = this._currentOptintgrouplinkId;
 				this._persistedOptIntId = this._currentOptIntId;

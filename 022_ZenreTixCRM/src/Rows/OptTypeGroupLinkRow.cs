@@ -721,7 +721,7 @@ namespace ZenreTix.CRM.Rows
 		/// </summary>
 		protected override void OnSaved(bool bSucceeded)
 		{
-			if (bSucceeded && (SqlType == SqlType.Insert || SqlType == SqlType.IsUpdate))
+			if (bSucceeded && (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate))
 			{
 				_persistedOpttypegrouplinkId = _currentOpttypegrouplinkId;
 				_persistedOptTypeId = _currentOptTypeId;

@@ -639,7 +639,7 @@ namespace ZenreTix.CRM.Rows
 			// Persisted values are refreshed only after a successful insert or update, so a failed
 			// save leaves the row dirty and the same changes are sent again on retry; the base
 			// handler still runs in every case.
-			if (bSucceeded && (SqlType == ZenreTix.Data.SQL.SqlType.Insert
+			if (bSucceeded && (SqlType == ZenreTix.Data.SQL.SqlType.IsInsert
 					|| SqlType == ZenreTix.Data.SQL.SqlType.IsUpdate))
 			{
 				// On an insert this copies in the key that SetPrimaryKey stored, which makes IsNew

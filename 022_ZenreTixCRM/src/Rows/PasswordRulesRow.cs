@@ -733,7 +733,7 @@ namespace ZenreTix.CRM.Rows
             {
                 // Persisted values are copied only for these SQL types. For any other type they
                 // are left unchanged by this override, and the base call runs afterwards.
-                if (SqlType == SqlType.NoSql || SqlType == SqlType.IsUpdate)
+                if (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate)
                 {
 
                     _persistedPasswordRulesId = _currentPasswordRulesId;

@@ -830,7 +830,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				// Only inserts and updates copy current values into the stored ones, and only on
 				// success; after a failed save the row stays dirty so it can be saved again.
-				if (SqlType == SqlType.IsNew || SqlType == SqlType.IsUpdate)
+				if (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate)
 				{
 					// The copy runs before the base handler so that handler already sees the row
 					// as saved and no longer new.

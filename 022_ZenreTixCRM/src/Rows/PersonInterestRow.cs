@@ -718,7 +718,7 @@ namespace ZenreTix.CRM.Rows
 				// Persisted values take on the current ones only after a successful
 				// insert-with-identity or update. After any other SQL type, or a failure, the row
 				// keeps its old persisted values and stays dirty.
-				if( this.SqlType == ZenreTix.Data.SQL.SqlType.IsInsertSelectIdentity || this.SqlType == ZenreTix.Data.SQL.SqlType.IsUpdate )
+				if( this.SqlType == ZenreTix.Data.SQL.SqlType.IsInsert || this.SqlType == ZenreTix.Data.SQL.SqlType.IsUpdate )
 				{
 					// The key is copied as well, which makes IsNew false after a successful
 					// insert.

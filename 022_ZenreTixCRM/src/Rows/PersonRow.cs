@@ -3234,7 +3234,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				// Only the NonQuery and IsUpdate SQL types copy values. For any other type the
 				// persisted copy is left as it was, even on success.
-				if (this.SqlType == SqlType.NonQuery || this.SqlType == SqlType.IsUpdate)
+				if (this.SqlType == SqlType.IsInsert || this.SqlType == SqlType.IsUpdate)
 				{
 					// A new row gets its real id here, which makes IsNew false from now on.
 					this._persistedPersonId = this._currentPersonId;

@@ -428,7 +428,7 @@ namespace ZenreTix.CRM.Rows
         protected override async System.Threading.Tasks.Task OnSavedAsync(bool bSucceeded)
         {
             if (bSucceeded) {
-                if (SqlType == SqlType.Insert || SqlType == SqlType.IsUpdate) {
+                if (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate) {
                     _persistedPriceUnitGroupLinkId = _currentPriceUnitGroupLinkId;
                     _persistedPriceUnitId = _currentPriceUnitId;
                     _persistedGroupId = _currentGroupId;

@@ -849,7 +849,7 @@ namespace ZenreTix.CRM.Rows
         {
             if (bSucceeded)
             {
-                if (SqlType == SqlType.Insert || SqlType == SqlType.IsUpdate)
+                if (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate)
                 {
                     _persistedPriorityId = _currentPriorityId;
                     _persistedName = _currentName;

@@ -477,7 +477,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				// An insert is not handled here, so its persisted values are not refreshed at this
 				// point.
-				if (SqlType == SqlType.None || SqlType == SqlType.IsUpdate)
+				if (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate)
 				{
 					_persistedProductFamilyGroupLinkId = _currentProductFamilyGroupLinkId;
 					_persistedProductFamilyId = _currentProductFamilyId;

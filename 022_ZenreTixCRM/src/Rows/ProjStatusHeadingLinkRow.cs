@@ -556,7 +556,7 @@ namespace ZenreTix.CRM.Rows
       {
         // Saved values are copied from working ones only after success, and only when SqlType is
         // None or IsUpdate; a failed save leaves the row dirty.
-        if (SqlType == SqlType.None || SqlType == SqlType.IsUpdate)
+        if (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate)
         {
           _persistedProjstatusheadinglinkId = _currentProjstatusheadinglinkId;
           _persistedProjStatusId = _currentProjStatusId;

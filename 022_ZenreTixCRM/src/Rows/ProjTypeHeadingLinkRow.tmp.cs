@@ -787,7 +787,7 @@ namespace ZenreTix.CRM.Rows
 				// Persisted values are overwritten only after a successful update or an undefined
 				// statement type. After an insert they are left untouched, and IsNew still reads
 				// the persisted key.
-				if ((this.SqlType == SqlType.Undefined) || (this.SqlType == SqlType.IsUpdate))
+				if ((this.SqlType == SqlType.IsInsert) || (this.SqlType == SqlType.IsUpdate))
 				{
 					// Do this only if the save succeeded and if it was
 					// an update, for an insert all the current values

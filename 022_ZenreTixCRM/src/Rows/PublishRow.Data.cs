@@ -992,7 +992,7 @@ namespace ZenreTix.CRM.Rows
             // or IsUpdate. In every other case IsDirty keeps its earlier state.
             if ( bSucceeded )
             {
-                if ( SqlType == SqlType.None || SqlType == SqlType.IsUpdate)
+                if ( SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate)
                 {
                     _persistedPublishId = _currentPublishId;
                     _persistedTableNumber = _currentTableNumber;

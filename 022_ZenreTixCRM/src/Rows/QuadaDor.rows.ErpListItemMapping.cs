@@ -426,7 +426,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			if (bSucceeded)
 			{
-				if (SqlType == SqlType.Insert || SqlType == SqlType.IsUpdate)
+				if (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate)
 				{
 					_persistedErpListItemMappingId = _currentErpListItemMappingId;
 					_persistedErpFieldId = _currentErpFieldId;

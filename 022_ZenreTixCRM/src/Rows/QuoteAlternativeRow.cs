@@ -1673,7 +1673,7 @@ namespace ZenreTix.CRM.Rows{
 		{
 			if (bSucceeded)
 			{
-				if (SqlType == SqlType.None || SqlType == SqlType.IsUpdate)
+				if (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate)
 				{
 					// This copies the key too. On an update the key cannot differ, because
 					// InnerFieldValuePairs throws when current and persisted keys differ.

@@ -1063,7 +1063,7 @@ namespace ZenreTix.CRM.Rows {
 				// Persisted values are updated only after a successful insert or update; on
 				// failure the current values stay different, so the row remains dirty and can be
 				// saved again.
-				if (SqlType == SqlType.IsNew || SqlType == SqlType.IsUpdate) {
+				if (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate) {
 					// Copying the current key here makes IsNew false after an INSERT, assuming the
 					// key was set beforehand through SetPrimaryKey.
 					_persistedQuoteApprReasonId = _currentQuoteApprReasonId;

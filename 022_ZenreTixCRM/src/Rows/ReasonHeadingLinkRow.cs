@@ -753,7 +753,7 @@ namespace ZenreTix.CRM.Rows
             {
                 // Persisted values are copied from current values only when SqlType is None or
                 // IsUpdate; other save kinds leave them to the base class.
-                if (this.SqlType == SqlType.None || this.SqlType == SqlType.IsUpdate)
+                if (this.SqlType == SqlType.IsInsert || this.SqlType == SqlType.IsUpdate)
                 {
                     _persistedReasonheadinglinkId = _currentReasonheadinglinkId;
                     _persistedReasonId = _currentReasonId;

@@ -556,7 +556,7 @@ await base.OnSaveAsync(batchSave);
             // Only a save with SqlType None or IsUpdate copies current values into the persisted
             // fields here. An insert is not handled in this branch, so for an insert the persisted
             // values are left as they were at this step.
-            if (SqlType == SqlType.None || (SqlType == SqlType.IsUpdate))
+            if (SqlType == SqlType.IsInsert || (SqlType == SqlType.IsUpdate))
             {
 				_persistedReasonSoldGroupLinkId = _currentReasonSoldGroupLinkId;
 				_persistedReasonSoldId = _currentReasonSoldId;

@@ -603,7 +603,7 @@ namespace ZenreTix.CRM.Rows
 				// The persisted values are replaced only after a successful insert or update. This
 				// makes later updates send only the fields changed since this save, and makes
 				// IsNew false once a nonzero key was inserted.
-				if (SqlType == SqlType.Insert
+				if (SqlType == SqlType.IsInsert
 					|| SqlType == SqlType.IsUpdate)
 				{
 					_persistedReasonStalledGroupLinkId = _currentReasonStalledGroupLinkId;

@@ -623,7 +623,7 @@ namespace ZenreTix.CRM.Rows
          {
             // Values are synced only for SqlType None or IsUpdate; any other SqlType leaves them
             // for the base class or a later reload.
-            if (SqlType == SqlType.None || SqlType == SqlType.IsUpdate)
+            if (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate)
             {
                   _persistedReldefgrouplinkId = _currentReldefgrouplinkId;
                   _persistedReldefId = _currentReldefId;

@@ -875,10 +875,10 @@ namespace ZenreTix.CRM.Rows
                 // failed save leaves the row dirty so it can be saved again.
                 switch(SqlType)
                 {
-                    case SqlType.None:
+                    case SqlType.IsNoType:
                         // As this does not change the backing data store, do not update the persisted values.
                         break;
-                    case SqlType.IsCreate:
+                    case SqlType.IsInsert:
                     case SqlType.IsUpdate:
                         _persistedReporterListDefId = _currentReporterListDefId;
 						_persistedOleViewId = _currentOleViewId;

@@ -392,7 +392,7 @@ namespace ZenreTix.CRM.Rows
             {
                 // Only after a successful insert or update do the current values become the stored
                 // ones; after a failure the row stays dirty so it can be saved again.
-                if ((int)SqlType == (int)SqlType.Insert || SqlType == SqlType.IsUpdate)
+                if ((int)SqlType == (int)SqlType.IsInsert || SqlType == SqlType.IsUpdate)
                 {
                     _persistedSAttachmentId = _currentSAttachmentId;
                     _persistedAttachmentId = _currentAttachmentId;

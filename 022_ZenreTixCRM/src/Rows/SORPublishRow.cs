@@ -1193,7 +1193,7 @@ namespace ZenreTix.CRM.Rows
                 // The persisted values take the current ones only when the save reports None or
                 // IsUpdate. After a failed save, or any other SqlType, current and persisted
                 // values stay apart and the row stays dirty.
-                if (SqlType == SqlType.None || SqlType == SqlType.IsUpdate)
+                if (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate)
                 {
                     // After this copy, IsNew is false as long as a nonzero key was set by
                     // SetPrimaryKey during the save.

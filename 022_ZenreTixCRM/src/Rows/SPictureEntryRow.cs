@@ -774,7 +774,7 @@ namespace ZenreTix.CRM.Rows
             {
                 // Saved values are taken over only for default and update saves. Other save kinds,
                 // and failed saves, leave the row dirty, so it can be retried.
-                if ((SqlType == SqlType.Default) ||
+                if ((SqlType == SqlType.IsInsert) ||
                     (SqlType == SqlType.IsUpdate))
                 {
                     // Copying the key first makes IsNew false once a nonzero key was assigned, so

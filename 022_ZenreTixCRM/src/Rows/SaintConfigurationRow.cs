@@ -715,7 +715,7 @@ namespace ZenreTix.CRM.Rows {
                 // Persisted values are moved forward only after a successful insert or update.
                 // After a failure the current values stay different, so the row stays dirty and
                 // can be saved again.
-                if (SqlType == SqlType.Insert || SqlType == SqlType.IsUpdate) {
+                if (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate) {
                     _persistedSaintConfigurationId = _currentSaintConfigurationId;
                     _persistedOwnerTable = _currentOwnerTable;
                     _persistedEnabled = _currentEnabled;

@@ -608,7 +608,7 @@ namespace ZenreTix.CRM.Rows
 			// Persisted values are updated only after a successful insert with an auto id or an
 			// update; after a failure or any other SQL type the row stays dirty so the save can be
 			// retried.
-			if (bSucceeded && (SqlType == SqlType.IsInsertWithAutoId || SqlType == SqlType.IsUpdate))
+			if (bSucceeded && (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate))
 			{
 				_persistedSaleTypeCatHeadingLinkId = _currentSaleTypeCatHeadingLinkId; 
 				_persistedSaleTypeCatId = _currentSaleTypeCatId; 

@@ -471,7 +471,7 @@ public class SaleTypeGroupLinkRow : TableRowBase
     {
         // Only a successful insert or update moves current values into persisted; after a failure
         // or another statement type the row stays dirty so it can be retried.
-        if (bSucceeded && (SqlType == ZenreTix.Data.SQL.SqlType.Insert || SqlType == ZenreTix.Data.SQL.SqlType.IsUpdate))
+        if (bSucceeded && (SqlType == ZenreTix.Data.SQL.SqlType.IsInsert || SqlType == ZenreTix.Data.SQL.SqlType.IsUpdate))
         {
             // Copying the key makes IsNew false once the insert has succeeded.
             this._persistedSaleTypegrouplinkId = this._currentSaleTypegrouplinkId;

@@ -475,7 +475,7 @@ namespace ZenreTix.CRM.Rows
          // Current values are copied to persisted only for this SqlType. Any other SqlType leaves
          // the persisted values untouched here, so IsDirty keeps reporting the difference. A
          // failed save never copies.
-         if (SqlType == SqlType.Unknown || SqlType == SqlType.IsUpdate)
+         if (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate)
          {
             _persistedSaleTypeheadinglinkId = _currentSaleTypeheadinglinkId;
             _persistedSaleTypeId = _currentSaleTypeId;

@@ -1603,7 +1603,7 @@ namespace ZenreTix.CRM.Rows
 			// Persisted values are only updated after a successful create or update. A failed
 			// save, or a save with no SQL, leaves the row dirty so it can be saved again. The copy
 			// runs before the base call, so IsDirty is already false when base handlers run.
-			if (bSucceeded && (SqlType == SqlType.IsCreate || SqlType == SqlType.IsUpdate)) {
+			if (bSucceeded && (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate)) {
 				_persistedSaleTypeId = _currentSaleTypeId;
 				_persistedName = _currentName;
 				_persistedRank = _currentRank;

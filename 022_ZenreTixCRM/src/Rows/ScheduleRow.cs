@@ -1382,7 +1382,7 @@ namespace ZenreTix.CRM.Rows
             {
                 // Only inserts and updates refresh the persisted copy. After any other save type,
                 // a delete for instance, the persisted values are left as they were.
-                if (SqlType == SqlType.IsNew || SqlType == SqlType.IsUpdate)
+                if (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate)
                 {
                     // Copying the key makes IsNew false after a successful insert, so the next
                     // save becomes an update.

@@ -380,7 +380,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				// Persisted values are caught up only for updates or unspecified saves; after
 				// other kinds of save the row keeps its earlier persisted state.
-				if (SqlType == SqlType.NotSpecified || SqlType == SqlType.IsUpdate)
+				if (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate)
 				{
 					_persistedScheduledTaskId = _currentScheduledTaskId;
 					_persistedScriptId = _currentScriptId;

@@ -705,7 +705,7 @@ namespace ZenreTix.CRM.Rows
       // None or IsUpdate; other cases leave the persisted side unchanged, so IsNew and IsDirty
       // keep their earlier answers.
       if (bSucceeded)
-        if (this.SqlType == SqlType.None || this.SqlType == SqlType.IsUpdate)
+        if (this.SqlType == SqlType.IsInsert || this.SqlType == SqlType.IsUpdate)
         {
             this._persistedScreenDefinitionActionId = this._currentScreenDefinitionActionId;
             this._persistedScreenDefinition = this._currentScreenDefinition;

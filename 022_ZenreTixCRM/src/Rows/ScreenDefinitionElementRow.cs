@@ -899,7 +899,7 @@ namespace ZenreTix.CRM.Rows
 				// Persisted values are copied from current only for update or unknown saves; after
 				// an insert the row keeps its zero persisted key here and stays new unless the
 				// base class reloads it.
-				if (SqlType == SqlType.Unknown || SqlType == SqlType.IsUpdate)
+				if (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate)
 				{
 					_persistedScreenDefinitionElementId = _currentScreenDefinitionElementId;
 					_persistedName = _currentName;

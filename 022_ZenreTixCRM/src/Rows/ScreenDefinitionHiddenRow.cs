@@ -551,7 +551,7 @@ if (reader[tableInfo.ScreenDefinitionHiddenId] != null)
                 // Persisted values are copied forward only after a successful insert or update;
                 // after a failure or any other statement type the row keeps its old persisted
                 // state and stays dirty.
-                if (this.SqlType == SqlType.Insert || this.SqlType == SqlType.IsUpdate) 
+                if (this.SqlType == SqlType.IsInsert || this.SqlType == SqlType.IsUpdate) 
                 {
                     _persistedScreenDefinitionHiddenId = _currentScreenDefinitionHiddenId;
                     _persistedScreenDefinition = _currentScreenDefinition;

@@ -897,7 +897,7 @@ namespace ZenreTix.CRM.Rows
                 // After a successful save with no SQL or with an update, the current values become
                 // the persisted state, so IsDirty turns false. For any other SqlType the persisted
                 // values are left as they are here.
-                if(this.SqlType == SqlType.None || this.SqlType == SqlType.IsUpdate)
+                if(this.SqlType == SqlType.IsInsert || this.SqlType == SqlType.IsUpdate)
                     {
                     this._persistedScriptTraceId = this._currentScriptTraceId;
                     this._persistedName = this._currentName;

@@ -733,7 +733,7 @@ namespace ZenreTix.CRM.Rows
 				// Persisted values are copied from current ones only when SqlType is IsNone or
 				// IsUpdate; for any other SqlType the persisted fields keep their old values after
 				// a successful save, and the base handler runs next in every case.
-				if ((SqlType == SqlType.IsNone) || (SqlType == SqlType.IsUpdate))
+				if ((SqlType == SqlType.IsInsert) || (SqlType == SqlType.IsUpdate))
 				{
 				_persistedScriptTraceRunId = _currentScriptTraceRunId;
 				_persistedScriptTraceId = _currentScriptTraceId;

@@ -505,7 +505,7 @@ public class SearchCatHeadingLinkRow : TableRowBase
 		if (bSucceeded) {
 			// Persisted values are copied from current ones only for these two SQL types; for any
 			// other type the persisted fields stay as they were.
-			if ((SqlType == SqlType.None) || (SqlType == SqlType.IsUpdate)) {
+			if ((SqlType == SqlType.IsInsert) || (SqlType == SqlType.IsUpdate)) {
 				_persistedSearchcatheadinglinkId = _currentSearchcatheadinglinkId;
 				_persistedSearchCatId = _currentSearchCatId;
 				_persistedHeadingId = _currentHeadingId;

@@ -649,7 +649,7 @@ namespace ZenreTix.CRM.Rows
     /// </summary>
     protected override void OnSaved(bool bSucceeded)
     {
-      if (bSucceeded && ( SqlType == SqlType.None || SqlType == SqlType.IsUpdate))
+      if (bSucceeded && ( SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate))
       {
         _persistedSelTaskChainId = _currentSelTaskChainId;
         _persistedParentTask = _currentParentTask;

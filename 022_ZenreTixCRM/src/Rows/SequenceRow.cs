@@ -570,7 +570,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				// Persisted values are brought up to date only after a successful insert or
 				// update, so a failed save leaves the row dirty and ready to retry.
-				if ((SqlType == SqlType.IsNew) || (SqlType==SqlType.IsUpdate))
+				if ((SqlType == SqlType.IsInsert) || (SqlType==SqlType.IsUpdate))
 				{
 					_persistedId = _currentId;
 					_persistedNextId = _currentNextId;

@@ -581,7 +581,7 @@ namespace ZenreTix.CRM.Rows
                 // The persisted values are updated only for inserts and updates that succeeded;
                 // for a failed save the current values stay different, so the row stays dirty and
                 // can be retried.
-                if (SqlType == SqlType.Insert || SqlType == SqlType.IsUpdate)
+                if (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate)
                 {
                     //fields are ordered like defined in SmsHysteria.jalvolor
                     _persistedSmsHysteriaId = _currentSmsHysteriaId;                                

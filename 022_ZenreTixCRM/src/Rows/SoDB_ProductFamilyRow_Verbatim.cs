@@ -804,7 +804,7 @@ namespace ZenreTix.CRM.Rows {
         /// </summary>
         /// <param name="bSucceeded">Represents if the save operation was successful.</param>
         protected override async Task OnSavedAsync(bool bSucceeded) {
-            if(bSucceeded && (SqlType == SqlType.Unknown || SqlType == SqlType.IsUpdate)) {
+            if(bSucceeded && (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate)) {
                 _persistedProductFamilyId = _currentProductFamilyId;
                 _persistedName = _currentName;
                 _persistedRank = _currentRank;

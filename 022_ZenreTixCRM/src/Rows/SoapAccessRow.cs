@@ -419,7 +419,7 @@ namespace ZenreTix.CRM.Rows
         {
             if (bSucceeded)
             {
-                if (SqlType == SqlType.None || SqlType == SqlType.IsUpdate)
+                if (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate)
                 {
                     _persistedSoapAccessId = _currentSoapAccessId;
                     _persistedAddressFrom = _currentAddressFrom;

@@ -483,7 +483,7 @@ namespace ZenreTix.CRM.Rows
             {
                 // Persisted values are copied from the current ones only for these two save kinds;
                 // for any other kind they stay as they were, so IsDirty keeps its answer.
-                if (SqlType == SqlType.NotSaved || SqlType == SqlType.IsUpdate)
+                if (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate)
                 {
                     _persistedStaticListRefId = _currentStaticListRefId;
                     _persistedRefId = _currentRefId;

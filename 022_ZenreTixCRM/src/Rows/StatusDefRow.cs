@@ -1020,7 +1020,7 @@ namespace ZenreTix.CRM.Rows
         {
             if( bSucceeded)
             {
-                if( SqlType == SqlType.None || SqlType == SqlType.IsUpdate)
+                if( SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate)
                 {
                     _persistedStatusDefId= _currentStatusDefId;
                     

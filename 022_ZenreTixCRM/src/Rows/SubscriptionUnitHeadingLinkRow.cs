@@ -765,7 +765,7 @@ namespace ZenreTix.CRM.Rows
             {
                 // Persisted values are updated only for these two SQL types; for any other type,
                 // or on failure, the row keeps its old snapshot and stays dirty.
-                if (SqlType == SqlType.Default || SqlType == SqlType.IsUpdate)
+                if (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate)
                 {
                     _persistedSubscriptionUnitHeadingLinkId = _currentSubscriptionUnitHeadingLinkId;
                     _persistedSubscriptionUnitId = _currentSubscriptionUnitId;

@@ -1166,7 +1166,7 @@ namespace ZenreTix.CRM.Rows
             // save produces the same changes again.
             if(bSucceeded)
             {
-                if(SqlType == SqlType.Insert || SqlType == SqlType.IsUpdate)
+                if(SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate)
                 {
                     // Copying current into persisted makes IsNew false once a nonzero key has been
                     // assigned, and makes later updates send only fields changed after this point.

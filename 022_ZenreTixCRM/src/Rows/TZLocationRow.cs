@@ -942,7 +942,7 @@ namespace ZenreTix.CRM.Rows
             {
                 // Current values are copied into persisted ones only for these SQL types; other
                 // outcomes keep the old persisted values, so the row stays new or dirty.
-                if (SqlType == SqlType.None || SqlType == SqlType.IsUpdate)
+                if (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate)
                 {
 					// Persisted values
 					_persistedTZLocationId = _currentTZLocationId;

@@ -730,7 +730,7 @@ namespace ZenreTix.CRM.Rows
 						// Persisted values are brought up to date only for the NullType and
 						// IsUpdate cases; any other SqlType leaves them as they were, and then
 						// IsNew and IsDirty are not changed here.
-						if (SqlType == SqlType.NullType || SqlType == SqlType.IsUpdate)
+						if (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate)
 						{
 							_persistedTargetAssignmentValueId = _currentTargetAssignmentValueId;
 

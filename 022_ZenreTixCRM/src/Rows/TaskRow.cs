@@ -1174,7 +1174,7 @@ namespace ZenreTix.CRM.Rows
             {
                 // Reset the persisted values, since the
                 // row is now synchronized with the Db.
-                if (SqlType == SqlType.Insert || SqlType == SqlType.IsUpdate)
+                if (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate)
                 {
                     // For an insert, the key assigned through SetPrimaryKey becomes the persisted
                     // key here, so IsNew turns false from this point.

@@ -690,7 +690,7 @@ namespace ZenreTix.CRM.Rows
       {
         // Persisted values are refreshed only for SqlType None or IsUpdate; for other save kinds
         // the row keeps its current values apart from its persisted ones.
-        if (this.SqlType == SqlType.None || this.SqlType == SqlType.IsUpdate)
+        if (this.SqlType == SqlType.IsInsert || this.SqlType == SqlType.IsUpdate)
         {
             // After this copy current and persisted values match, so IsDirty becomes false.
             _persistedTicketLogActionId = _currentTicketLogActionId;

@@ -703,7 +703,7 @@ namespace ZenreTix.CRM.Rows
             {
                 // The persisted copies are refreshed only for these two SQL types; after other
                 // types they keep their old values.
-                if (SqlType == SqlType.Nothing || SqlType == SqlType.IsUpdate)
+                if (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate)
                 {
                     _persistedTicketLogId = _currentTicketLogId;
                     _persistedTicketId = _currentTicketId;

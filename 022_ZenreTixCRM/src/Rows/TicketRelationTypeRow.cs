@@ -857,7 +857,7 @@ namespace ZenreTix.CRM.Rows
 			// Persisted values are copied from current ones only after a successful save whose
 			// SqlType is None or IsUpdate. Any other SqlType leaves them as they were, and the row
 			// stays dirty here.
-			if (bSucceeded && (SqlType == SqlType.None || SqlType == SqlType.IsUpdate))
+			if (bSucceeded && (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate))
 			{
 				_persistedTicketRelationTypeId = _currentTicketRelationTypeId;
 				_persistedName = _currentName;

@@ -619,7 +619,7 @@ namespace ZenreTix.CRM.Rows
 			// Current values become persisted only after a create or update that succeeds. After a
 			// failure or any other SQL type they stay as they were, so the row stays dirty and, if
 			// it was new, stays new.
-			if (bSucceeded && (SqlType == SqlType.IsCreate || SqlType == SqlType.IsUpdate))
+			if (bSucceeded && (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate))
 			{
 				_persistedTimeZoneCountryId = _currentTimeZoneCountryId;
 				_persistedCountryId = _currentCountryId;

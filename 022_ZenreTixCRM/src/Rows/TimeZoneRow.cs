@@ -770,7 +770,7 @@ namespace ZenreTix.CRM.Rows
 			  // On a successful insert or update the current values become the persisted ones,
 			  // which makes the row clean and no longer new. On failure both sets stay as they
 			  // were, so the same changes can be saved again.
-			  if (bSucceeded && (SqlType == SqlType.Insert || SqlType == SqlType.IsUpdate))
+			  if (bSucceeded && (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate))
 			  {
 		  		_persistedTimeZoneId = _currentTimeZoneId;
 		  		_persistedName = _currentName;

@@ -723,7 +723,7 @@ namespace ZenreTix.CRM.Rows {
         {
             if (bSucceeded == true)
             {
-                if (this.SqlType == SqlType.Unknown || this.SqlType == SqlType.IsUpdate)
+                if (this.SqlType == SqlType.IsInsert || this.SqlType == SqlType.IsUpdate)
                 {
                     this._persistedTravelgenerateddatabaseId = this._currentTravelgenerateddatabaseId;
                     this._persistedDatabasetype = this._currentDatabasetype;

@@ -937,7 +937,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				// This covers the two statement kinds that leave the row in the database. For
 				// other kinds the persisted copy is left unchanged.
-				if( SqlType == SqlType.Insert || SqlType == SqlType.IsUpdate )
+				if( SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate )
 				{
 					// Copying the current key here turns a new row (persisted 0) into a loaded
 					// one, so IsNew becomes false and the next save is an UPDATE.

@@ -740,7 +740,7 @@ namespace ZenreTix.CRM.Rows {
             // After a failed save the row stays dirty and can be retried or reset.
             if (bSucceeded)
             {
-                if (SqlType == SqlType.Insert || SqlType == SqlType.IsUpdate)
+                if (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate)
                 {
                     // Copying the current key, which by now holds the value the save assigned,
                     // flips IsNew to false. Later saves of this object therefore become UPDATEs.

@@ -858,7 +858,7 @@ namespace ZenreTix.CRM.Rows
 				// The current values are copied to the persisted side only for None or IsUpdate.
 				// After an insert, the persisted values, including the key that IsNew depends on,
 				// are left as they were here.
-				if ((SqlType == SqlType.None) || (SqlType == SqlType.IsUpdate))
+				if ((SqlType == SqlType.IsInsert) || (SqlType == SqlType.IsUpdate))
 				{
 					_persistedTreeExplorerEntryId = _currentTreeExplorerEntryId;
 					_persistedParentId = _currentParentId;

@@ -639,7 +639,7 @@ namespace ZenreTix.CRM.Rows
 		protected override async Task OnSavedAsync(bool bSucceeded)
 		{
 			if (bSucceeded)
-				if (SqlType == ZenreTix.Data.SQL.SqlType.InsertInto || SqlType == SqlType.IsUpdate)
+				if (SqlType == ZenreTix.Data.SQL.SqlType.IsInsert || SqlType == SqlType.IsUpdate)
 				{
 					_persistedUddoclargeId = _currentUddoclargeId;
 					_persistedString41 = _currentString41;

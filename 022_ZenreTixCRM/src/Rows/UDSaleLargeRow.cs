@@ -909,7 +909,7 @@ namespace ZenreTix.CRM.Rows
         {
             if (bSucceeded)
             {
-                if (this.SqlType == ZenreTix.Data.SQL.SqlType.IsNew || 
+                if (this.SqlType == ZenreTix.Data.SQL.SqlType.IsInsert || 
                     this.SqlType == ZenreTix.Data.SQL.SqlType.IsUpdate)
                 {
                     this._persistedUdsalelargeId = this._currentUdsalelargeId;

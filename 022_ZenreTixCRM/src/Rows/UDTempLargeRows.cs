@@ -959,7 +959,7 @@ namespace ZenreTix.CRM.Rows
 			if (bSucceeded)
 			{
 				// UDTempLarge
-				if (((SqlType == SqlType.IsUnknown) || (SqlType == SqlType.IsUpdate)))
+				if (((SqlType == SqlType.IsInsert) || (SqlType == SqlType.IsUpdate)))
 				{
 				_persistedUdtempLargeId = _currentUdtempLargeId;
 				// String41

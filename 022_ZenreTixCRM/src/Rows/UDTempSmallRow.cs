@@ -5604,7 +5604,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				// Only inserts and updates adopt the current values as stored. After any other
 				// kind of statement the persisted values stay as they were.
-				if (SqlType == SqlType.Insert || SqlType == SqlType.IsUpdate)
+				if (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate)
 				{
 					// Copying the key makes IsNew false once the inserted key is non-zero, so the
 					// next save is an update.

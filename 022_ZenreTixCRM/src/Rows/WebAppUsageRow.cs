@@ -591,7 +591,7 @@ namespace ZenreTix.CRM.Rows
 				// Persisted values are copied from the current ones only after an update or an
 				// unknown kind of save; after a successful insert they stay as they were here, so
 				// IsNew and IsDirty are left to whatever else handles inserts.
-				if (SqlType == SqlType.Unknown || SqlType == SqlType.IsUpdate)
+				if (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate)
 				{
 					_persistedWebAppUsageId = _currentWebAppUsageId;
 					_persistedVersion = _currentVersion;

@@ -758,7 +758,7 @@ public partial class WordRelationsRow : TableRowBase
           // Persisted values are copied from the current ones only when the save succeeded and its
           // SqlType is None or IsUpdate. After that, IsDirty is false until the next change. A
           // failed save, or any other SqlType, leaves the persisted values as they were.
-          if (bSucceeded && (SqlType == SqlType.None || SqlType == SqlType.IsUpdate))
+          if (bSucceeded && (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate))
           {
                _persistedWordRelationsId = _currentWordRelationsId;
                _persistedEntryWordId = _currentEntryWordId;

@@ -502,7 +502,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				switch (this.SqlType)
 				{
-					case SqlType.Insert:
+					case SqlType.IsInsert:
 					case SqlType.IsUpdate:
 					{
 						_persistedWorkflowTriggerId = _currentWorkflowTriggerId;

@@ -594,7 +594,7 @@ namespace ZenreTix.CRM.Rows
 				// Only a successful insert or update promotes current values to persisted. After a
 				// failure the row keeps its differences and stays dirty. The base notification
 				// runs in every case, after this bookkeeping.
-				if (SqlType == SqlType.Insert || SqlType == SqlType.IsUpdate)
+				if (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate)
 				{
 					_persistedAttachmentLocationId = _currentAttachmentLocationId;
 					_persistedPath = _currentPath;
