@@ -28,7 +28,6 @@ namespace ZenreTix.Data
         private readonly SoCommand _command;
         private readonly SoTimer _timer;
         private readonly Dialect.Dialect _dialect;
-        private readonly ReturnFieldsIndexer _indexer;
         private readonly SentryIgnorableHelper _sentryIgnorableHelper = new SentryIgnorableHelper();
         private readonly int _pageSize;
         private int _rowsToSkip;
@@ -46,22 +45,14 @@ namespace ZenreTix.Data
             _dialect = queryProcessor != null ? queryProcessor.CurrentDialect : null;
             _pageSize = pageSize;
             _rowsToSkip = pageSize > 0 ? RowsTo.Skip(pageWanted, pageSize) : 0;
-
-            IEnumerable<Argument> returnFields = GetReturnFields(queryProcessor != null ? queryProcessor.ExecutedCommand : command?.SqlCommand);
-            if (returnFields != null)
-                _indexer = new ReturnFieldsIndexer(returnFields, reader.FieldCount);
         }
 
         /// <summary>
-        /// The columns of a select (for a union, those of its first select), in the order they were selected
+        /// The dialect that generated the query knows where it put each returned argument
         /// </summary>
-        private static IEnumerable<Argument> GetReturnFields(SqlCommand command)
+        private ReturnFieldsIndexer Indexer
         {
-            PrivateSelect select = command as PrivateSelect;
-            if (select == null && command is TableExpression expression && expression.TableExp.Count > 0)
-                select = expression.TableExp[0];
-
-            return select?.InternalReturnFields;
+            get { return _dialect?.ReturnFieldsIndexer; }
         }
 
         #region ZenreTix members
@@ -88,7 +79,7 @@ namespace ZenreTix.Data
         public int GetIndexOfField(Argument argument)
         {
             if (argument == null) throw new ArgumentNullException("argument");
-            return _indexer != null ? _indexer.GetIndexOfField(argument) : -1;
+            return Indexer != null ? Indexer.GetIndexOfField(argument) : -1;
         }
 
         /// <summary>
@@ -97,7 +88,7 @@ namespace ZenreTix.Data
         public int GetIndexOfField(FieldInfo field)
         {
             if (field == null) throw new ArgumentNullException("field");
-            return _indexer != null ? _indexer.GetIndexOfField(field) : -1;
+            return Indexer != null ? Indexer.GetIndexOfField(field) : -1;
         }
 
         /// <summary>
@@ -105,7 +96,7 @@ namespace ZenreTix.Data
         /// </summary>
         public FieldInfo GetFieldInfo(int index)
         {
-            return _indexer != null ? _indexer.GetFieldInfoFromIndex(index) : null;
+            return Indexer != null ? Indexer.GetFieldInfoFromIndex(index) : null;
         }
 
         /// <summary>
