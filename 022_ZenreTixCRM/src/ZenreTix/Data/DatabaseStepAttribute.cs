@@ -14,7 +14,7 @@ namespace ZenreTix.Data
     {
         public DictionaryStepInfo StepInfo { get; private set; }
 
-        public DatabaseStepAttribute(string stepName, int stepNumber, CD.DSL.V1.StepModel.ReleaseState stepState)
+        public DatabaseStepAttribute(string stepName, int stepNumber, ZenreTix.CD.DSL.V1.StepModel.ReleaseState stepState)
         {
             StepInfo = new DictionaryStepInfo()
             {
