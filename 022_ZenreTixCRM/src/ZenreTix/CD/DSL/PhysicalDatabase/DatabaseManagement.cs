@@ -80,7 +80,7 @@ namespace ZenreTix.CD.DSL.PhysicalDatabase
 
 		public static DatabaseManagement CreateInstance(string tablePrefix, IDbConnection connection, ILog log, IProgressNotification progress)
 		{
-			return CreateInstance(DbConnectionProvider.GetDatabaseMajor(connection), null, tablePrefix, connection, log, progress);
+			return CreateInstance(DatabaseMajorOf(connection), null, tablePrefix, connection, log, progress);
 		}
 
 		public static DatabaseManagement CreateInstance(string major, string minor, string tablePrefix, IDbConnection connection)
@@ -101,6 +101,25 @@ namespace ZenreTix.CD.DSL.PhysicalDatabase
 			if (IsSybase(major))
 				return new SybaseDatabaseManagement(major, minor, tablePrefix, connection, log, progress);
 			throw new NotSupportedException("There is no database management for database major '" + major + "'");
+		}
+
+		/// <summary>
+		/// The kind of database a driver connection talks to; the OLE DB providers tell DB2 from Sybase.
+		/// </summary>
+		private static string DatabaseMajorOf(IDbConnection connection)
+		{
+			if (connection is MySqlConnector.MySqlConnection)
+				return "MySql";
+			if (connection is Microsoft.Data.SqlClient.SqlConnection)
+				return "MSSQL";
+			if (connection is System.Data.OracleClient.OracleConnection)
+				return "Oracle";
+			System.Data.OleDb.OleDbConnection oleDb = connection as System.Data.OleDb.OleDbConnection;
+			if (oleDb != null && oleDb.Provider.IndexOf("DB2", StringComparison.OrdinalIgnoreCase) >= 0)
+				return "DB2";
+			if (oleDb != null)
+				return "Sybase";
+			throw new NotSupportedException("The kind of database behind a " + connection.GetType().FullName + " is not known");
 		}
 
 		public static bool IsMySql(string major)

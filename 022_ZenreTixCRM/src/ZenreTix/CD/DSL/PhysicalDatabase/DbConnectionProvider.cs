@@ -64,19 +64,5 @@ namespace ZenreTix.CD.DSL.PhysicalDatabase
 			builder["Encrypt"] = "False";
 			return builder.ConnectionString;
 		}
-
-		/// <summary>
-		/// The kind of database a driver connection talks to.
-		/// </summary>
-		internal static string GetDatabaseMajor(IDbConnection connection)
-		{
-			if (connection is MySqlConnection)
-				return "MySql";
-			if (connection is SqlConnection)
-				return "MSSQL";
-			if (connection is OracleConnection)
-				return "Oracle";
-			return global::ZenreTix.Data.QuadaDor.GetCurrent().DatabaseMajor;
-		}
 	}
 }
