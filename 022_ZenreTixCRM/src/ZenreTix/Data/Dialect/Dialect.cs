@@ -846,8 +846,27 @@ namespace ZenreTix.Data.Dialect
 			return InvokeToSql(arg.Left) + " NOT IN (" + JoinSql(arg.Right) + ")";
 		}
 
+		/// <summary>
+		/// The left holds every one of the values: for an integer array column each value is in the
+		/// array, for another column it equals each of them.
+		/// </summary>
+		protected virtual string ToSql(InAll arg)
+		{
+			FieldInfo field = arg.Left as FieldInfo;
+			if (field != null && IsIntegerArrayField(field))
+				return EncodedArraySearch(arg.Left, arg.Right, EncodedArraySearchType.And);
+			string left = InvokeToSql(arg.Left);
+			return "(" + string.Join(" AND ", arg.Right.Select(r => left + " = " + InvokeToSql(r))) + ")";
+		}
+
+		/// <summary>
+		/// The left does not hold every one of the values.
+		/// </summary>
 		protected virtual string ToSql(NotInAll arg)
 		{
+			FieldInfo field = arg.Left as FieldInfo;
+			if (field != null && IsIntegerArrayField(field))
+				return "NOT (" + EncodedArraySearch(arg.Left, arg.Right, EncodedArraySearchType.And) + ")";
 			return InvokeToSql(arg.Left) + " NOT IN (" + JoinSql(arg.Right) + ")";
 		}
 
@@ -861,24 +880,60 @@ namespace ZenreTix.Data.Dialect
 			return InvokeToSql(arg.Left) + " NOT BETWEEN " + InvokeToSql(arg.Right[0]) + " AND " + InvokeToSql(arg.Right[1]);
 		}
 
+		/// <summary>
+		/// An integer array column holds at least one of the values; a flag column has at least one of the flags.
+		/// </summary>
 		protected virtual string ToSql(HasAny arg)
 		{
-			return EncodedArraySearch(arg.Left, arg.Right, EncodedArraySearchType.Or);
+			if (IsIntegerArrayArgument(arg.Left))
+				return EncodedArraySearch(arg.Left, arg.Right, EncodedArraySearchType.Or);
+			return "(" + InvokeToSql(arg.Left) + " & " + FlagMask(arg.Right) + ") <> 0";
 		}
 
+		/// <summary>
+		/// An integer array column holds all of the values; a flag column has all of the flags.
+		/// </summary>
 		protected virtual string ToSql(HasAll arg)
 		{
-			return EncodedArraySearch(arg.Left, arg.Right, EncodedArraySearchType.And);
+			if (IsIntegerArrayArgument(arg.Left))
+				return EncodedArraySearch(arg.Left, arg.Right, EncodedArraySearchType.And);
+			string mask = FlagMask(arg.Right);
+			return "(" + InvokeToSql(arg.Left) + " & " + mask + ") = " + mask;
 		}
 
+		/// <summary>
+		/// An integer array column lacks at least one of the values; a flag column lacks at least one of the flags.
+		/// </summary>
 		protected virtual string ToSql(MissingAny arg)
 		{
-			return "NOT (" + EncodedArraySearch(arg.Left, arg.Right, EncodedArraySearchType.And) + ")";
+			if (IsIntegerArrayArgument(arg.Left))
+				return "NOT (" + EncodedArraySearch(arg.Left, arg.Right, EncodedArraySearchType.And) + ")";
+			string mask = FlagMask(arg.Right);
+			return "(" + InvokeToSql(arg.Left) + " & " + mask + ") <> " + mask;
 		}
 
+		/// <summary>
+		/// An integer array column holds none of the values; a flag column has none of the flags.
+		/// </summary>
 		protected virtual string ToSql(MissingAll arg)
 		{
-			return "NOT (" + EncodedArraySearch(arg.Left, arg.Right, EncodedArraySearchType.Or) + ")";
+			if (IsIntegerArrayArgument(arg.Left))
+				return "NOT (" + EncodedArraySearch(arg.Left, arg.Right, EncodedArraySearchType.Or) + ")";
+			return "(" + InvokeToSql(arg.Left) + " & " + FlagMask(arg.Right) + ") = 0";
+		}
+
+		/// <summary>
+		/// The flags ORed together into one mask.
+		/// </summary>
+		private string FlagMask(Argument[] flags)
+		{
+			return "(" + string.Join(" | ", flags.Select(f => InvokeToSql(f))) + ")";
+		}
+
+		private static bool IsIntegerArrayArgument(Argument arg)
+		{
+			FieldInfo field = arg as FieldInfo;
+			return field != null && IsIntegerArrayField(field);
 		}
 
 		protected virtual string ToSql(IsNull arg)
@@ -1294,7 +1349,7 @@ namespace ZenreTix.Data.Dialect
 
 		private static bool IsIntegerArrayField(FieldInfo field)
 		{
-			return field.DataType == FieldDataType.IntegerArray || field.DataType == FieldDataType.Int32Array ||
+			return field is Int32ArrayFieldInfo || field.DataType == FieldDataType.IntegerArray || field.DataType == FieldDataType.Int32Array || field.DataType == FieldDataType.Array ||
 				(field.Definition != null && !field.HasNoDefinition && field.Definition.ConceptualType == DictFieldType.IntArray);
 		}
 
