@@ -274,9 +274,8 @@ namespace ZenreTix.CD.DSL.Models
 				case "real":
 				case "decimal":
 				case "numeric":
-					return DictFieldType.Double;
 				case "money":
-					return DictFieldType.Money;
+					return DictFieldType.Double;
 				case "blob":
 				case "longblob":
 				case "mediumblob":

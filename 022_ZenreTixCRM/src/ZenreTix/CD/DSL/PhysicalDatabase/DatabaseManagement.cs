@@ -306,7 +306,6 @@ namespace ZenreTix.CD.DSL.PhysicalDatabase
 				case DictFieldType.TextMultiline:
 				case DictFieldType.TextAreaField:
 				case DictFieldType.RichTextField:
-				case DictFieldType.WideText:
 					return ColumnKind.LongText;
 				default:
 					return ColumnKind.Text;
