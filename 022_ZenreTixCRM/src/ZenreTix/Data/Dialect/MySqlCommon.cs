@@ -81,7 +81,7 @@ namespace ZenreTix.Data.Dialect
 				TableInfo table = ((FieldInfo)arg.Compare.Right).Parent;
 
 				return " INNER JOIN " + ToSql(table) + " " + _tables.GetAlias(table) +
-					" ON (" + InvokeToSql(arg.Compare) + ")";
+					" ON (" + InvokeToSql(arg.Compare) + (arg.Restriction != null ? " AND " + InvokeToSql(arg.Restriction) : "") + ")";
 			}
 			else
 				throw new SoException("The in-parameter cannot be null! Source: " + GetType().FullName + ".ToSql( InnerJoin arg ).", true);
