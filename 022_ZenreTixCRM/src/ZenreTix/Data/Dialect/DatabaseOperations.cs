@@ -24,7 +24,7 @@ namespace ZenreTix.Data.Dialect
     /// <summary>
     /// Bulk operations on database tables, specialized per database dialect.
     /// </summary>
-    public abstract class DatabaseOperations 
+    public abstract partial class DatabaseOperations : IDatabaseOperations
     {
         /// <summary>
         /// This enumeration can be used to control the behavior of the <see cref="DatabaseOperations.TruncateTable(SoTable, TruncateOptions)"/> method.

@@ -6,7 +6,7 @@ using ZenreTix.Factory;
 namespace ZenreTix.Data.Dialect
 {
 	[ClassFactory(typeof(DatabaseOperations))]
-    public class PrivateDatabaseOperationstFactory : IPrivateFactory
+    public class PrivateDatabaseOperationstFactory : IPrivateFactory, IDatabaseOperationsFactory
 	{
 		object IPrivateFactory.Create(System.Type type, System.Type[] constructorArgumentTypes, object[] constructorArguments)
 		{
@@ -55,12 +55,21 @@ namespace ZenreTix.Data.Dialect
 					{
 						return new DB2Operations(minor, major);
 					}
+				case "MySql":
+					{
+						return new MySqlOperations(minor, major);
+					}
                 default:
                     {
                         throw new SoException("There is no implementation of Databaseoperations for database of type Major: '" + minor + "', Minor: '" + major + "'.",true);
                     }
             }		
      
+		}
+
+		IDatabaseOperations IDatabaseOperationsFactory.Create(string major, string minor)
+		{
+			return DatabaseOperations.GetSpecific(major, minor);
 		}
 	}
 }

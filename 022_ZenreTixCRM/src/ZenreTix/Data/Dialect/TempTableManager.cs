@@ -20,7 +20,7 @@ using System.Linq;
 
 namespace ZenreTix.Data.Dialect
 {
-    public class TempTableManager : IDisposable
+    public partial class TempTableManager : IDisposable, ITempTableManager
     {
         private List<string> _tempTables = new List<string>();
 
