@@ -62,7 +62,7 @@ namespace ZenreTix.Data.Dialect
 
 		public override string GetDatabaseVersion()
 		{
-			return "MySql " + Convert.ToString(OperationsCommand.ExecuteScalar("SELECT VERSION()"));
+			return Convert.ToString(OperationsCommand.ExecuteScalar("SELECT VERSION()"));
 		}
 	}
 }
