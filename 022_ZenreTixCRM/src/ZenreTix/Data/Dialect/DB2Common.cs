@@ -200,7 +200,7 @@ namespace ZenreTix.Data.Dialect {
                 if (i > 0) sql.Append(", ");
                 // Each right-hand value is wrapped in Upper, so a Parameter picks up the
                 // varchar(255) cast from ToSql(Upper). An empty Right array renders as "IN ()".
-                sql.Append(InvokeToSql(S.ArgumentFunctions.Upper(arg.Right[i])));
+                sql.Append(InvokeToSql(Data.S.ArgumentFunctions.Upper(arg.Right[i])));
             }
             return sql.Append(")").ToString();
 		}
@@ -266,7 +266,7 @@ namespace ZenreTix.Data.Dialect {
             sql.Append(") NOT IN (");
             for (int i = 0; i < arg.Right.Length; i++) {
                 if (i > 0) sql.Append(", ");
-                sql.Append(InvokeToSql(S.ArgumentFunctions.Upper(arg.Right[i])));
+                sql.Append(InvokeToSql(Data.S.ArgumentFunctions.Upper(arg.Right[i])));
             }
 
             return sql.Append(")").ToString();
@@ -341,11 +341,11 @@ namespace ZenreTix.Data.Dialect {
 			}
 
 			StringBuilder sb = new StringBuilder();
-			sb.Append(InvokeToSql(S.ArgumentFunctions.Upper(leftToRender))); // Always put operators on both sides. DB2 requires this.
+			sb.Append(InvokeToSql(Data.S.ArgumentFunctions.Upper(leftToRender))); // Always put operators on both sides. DB2 requires this.
 			sb.Append(" ");
 			sb.Append(sqloper);
 			sb.Append(" ");
-			sb.Append(InvokeToSql(S.ArgumentFunctions.Upper(rightToRender))); // Always put operators on both sides. DB2 requires this.
+			sb.Append(InvokeToSql(Data.S.ArgumentFunctions.Upper(rightToRender))); // Always put operators on both sides. DB2 requires this.
 			return sb.ToString();
 		}
 
@@ -356,7 +356,7 @@ namespace ZenreTix.Data.Dialect {
 		/// <param name="arg">The Upper-argument.</param>
 		/// <returns>Returns an SQL statement snippet.</returns>
 		protected override string ToSqlUpperIfNeeded(Argument arg) {
-			return InvokeToSql(S.ArgumentFunctions.Upper(arg));
+			return InvokeToSql(Data.S.ArgumentFunctions.Upper(arg));
 		}
 
 		protected override string ToSql(NotLike arg) {
