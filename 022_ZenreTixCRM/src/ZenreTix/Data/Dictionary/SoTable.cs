@@ -7,7 +7,6 @@ using Microsoft.Extensions.Logging;
 using ZenreTix.CD.DSL.V1.StepModel;
 using ZenreTix.Data.Schema;
 using ZenreTix.Data.SQL;
-using ZenreTix.Data.Util;
 using ZenreTix.Exceptions;
 using ZenreTix.Util;
 
