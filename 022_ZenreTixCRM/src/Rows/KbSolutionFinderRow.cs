@@ -1,6 +1,7 @@
 using System;
 using System.Threading;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Messages;
 using ZenreTix.CRM.Services;
@@ -12,6 +13,7 @@ using ZenreTix.Factory;
 
 namespace ZenreTix.CRM.Rows
 {
+	using Data = ZenreTix.Data;
     ///<summary>
     ///Basic table row class representing a database record in the <see cref="ZenreTix.CRM.Data.KbSolutionFinderTableInfo" /> table.
     ///</summary>

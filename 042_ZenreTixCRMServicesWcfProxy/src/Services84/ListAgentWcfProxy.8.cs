@@ -3,10 +3,7 @@ using System.IdentityModel.Tokens;
 using System.IO;
 using ZenreTix.CRM;
 using ZenreTix.CRM.Documents;
-using ZenreTix.CRM.FileStorage;
-using ZenreTix.CRM.Services.Agents;
 using ZenreTix.CRM.Services.Reflection;
-using ZenreTix.CRM.Services.Services84;
 using ZenreTix.CRM.Services.Util;
 using ZenreTix.CRM.Services.WcfProxy;
 using SWcfListService = ZenreTix.Services84.Wcf.WcfListService;
@@ -15,6 +12,7 @@ using SoWcfClient = ZenreTix.CRM.Services.WcfProxy.SoWcfClient<ZenreTix.Services
 using Conv = ZenreTix.Services84.Converters;
 using CCC = ZenreTix.Services84.Converters.CustomConverters;
 using ZenreTix.Services84;
+using TemplateInfo = ZenreTix.CRM.Documents.TemplateInfo;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services84
 {

@@ -8,12 +8,15 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
     using ZenreTix.Services85.Wcf;
     using ZenreTix.CRM.ArchiveLists;
     using ZenreTix.Services85.Converters;
+    using ArchiveColumnInfo = ZenreTix.CRM.ArchiveLists.ArchiveColumnInfo;
+    using ArchiveOrderByInfo = ZenreTix.CRM.ArchiveLists.ArchiveOrderByInfo;
+    using ArchiveRestrictionInfo = ZenreTix.CRM.ArchiveLists.ArchiveRestrictionInfo;
     
     
     /// <summary>
     /// Enables clients to configure and execute archive searches.
     /// </summary>
-    [AgentRemoteAttribute(typeof(IArchiveAgent), ServiceAgentVersion.Version850)]
+    [AgentRemoteAttribute(typeof(IArchiveAgent), ServiceAgentVersion.Services85)]
     public class ArchiveAgentWcfProxy : SoWcfClient<IWcfArchiveService>, IArchiveAgent
     {
         /// <summary>

@@ -2,8 +2,6 @@ using System.Collections.Specialized;
 using ZenreTix.Services85;
 using ZenreTix.Services85.Wcf;
 using ZenreTix.Services85.Converters;
-using ZenreTix.Services85.Contracts;
-using ZenreTix.Services85.Payload;
 using ZenreTix.CRM.Services;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.CRM.Services.WcfProxy;
@@ -12,7 +10,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85 {
 	/// <summary>
 	/// Registers this class as the 8.5 remote implementation of IMessagingAgent.
 	/// </summary>
-	[AgentRemote(typeof(IMessagingAgent), ServiceAgentVersion.ServiceAgentVersion85)]
+	[AgentRemote(typeof(IMessagingAgent), ServiceAgentVersion.Services85)]
 	public class MessagingAgentWcfProxy : SoWcfClient<IWcfMessagingService>, IMessagingAgent {
 		public void CreateMessage(ZenreTix.CRM.Services.IncomingMessage incomingMessage) {
 			// The response is discarded, so the caller learns of failure only through whatever

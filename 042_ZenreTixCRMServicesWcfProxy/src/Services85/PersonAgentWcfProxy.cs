@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using ZenreTix;
 using ZenreTix.CRM.Services.Reflection;
-using ZenreTix.CRM.Services.WcfProxy.Framework;
 using ZenreTix.CRM.Services.Util;
 using ZenreTix.CRM.Services;
 using ZenreTix.Contracts;
@@ -10,7 +9,6 @@ using ZenreTix.Services85.Wcf;
 using ZenreTix.Data;
 using ZenreTix.Services85.Converters;
 using PeregrineV30.Request.Security;
-using ZenreTix.DCF.Services.AppCenter.Contracts;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services85
 {
@@ -20,7 +18,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
 	/// pattern: the first delegate fills the request and the second sends it on the given service
 	/// channel.
 	/// </summary>
-	[AgentRemote( typeof( IPersonAgent ), ServiceAgentVersion.v850 )]
+	[AgentRemote( typeof( IPersonAgent ), ServiceAgentVersion.Services85 )]
 	public class PersonAgentWcfProxy : SoWcfClient<IWcfPersonService>, IPersonAgent
 	{
 		#region IPersonAgent Members

@@ -1,14 +1,13 @@
 using ZenreTix.Services85.Wcf;
 using ZenreTix.Services85.Wcf.WcfTooltipsService;
 using ZenreTix.CRM.Services.Reflection;
-using ZenreTix.CRM.Services.CrmDataContracts;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services85
 {
     /// <summary>
     /// Tooltips agent WCF proxy.
     /// </summary>
-    [AgentRemote(typeof(ITooltipsAgent), ServiceAgentVersion.SO85)]
+    [AgentRemote(typeof(ITooltipsAgent), ServiceAgentVersion.Services85)]
     public class TooltipsAgentWcfProxy : SoWcfClient<IWcfTooltipsService>, ITooltipsAgent
     {
         /// <inheritdoc />

@@ -1,7 +1,6 @@
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Data;
 using ZenreTix.Services86.Converters;
-using ZenreTix.Services86.Util;
 using ZenreTix.Services86.Wcf;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services86
@@ -11,7 +10,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
     /// every call here goes through the Services86 request types and converters; a contract change
     /// on either side needs the converters updated in step.
     /// </summary>
-    [AgentRemote(typeof(ICustomerServiceAgent), ServiceAgentVersion.v861)]
+    [AgentRemote(typeof(ICustomerServiceAgent), ServiceAgentVersion.Services86)]
     public class CustomerServiceAgentWcfProxy : SoWcfClient<IWcfCustomerServiceService>, ICustomerServiceAgent
     {
         

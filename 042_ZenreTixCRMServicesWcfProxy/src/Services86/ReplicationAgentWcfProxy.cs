@@ -1,12 +1,8 @@
 using System.ServiceModel;
 using ZenreTix.CRM.Globalization;
-using ZenreTix.CRM.Services.BusinessIntelligence;
-using ZenreTix.CRM.Services.Surveys;
-using ZenreTix.CRM.Services.Converters;
 using ZenreTix.CRM.Services.Reflection;
 using AppointmentSaveOptions = ZenreTix.CRM.Services.AppointmentSaveOptions;
 using ZenreTix.Services86.Wcf;
-using ZenreTix.Services86.Contracts;
 using ZenreTix.Services86.Converters;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services86
@@ -16,7 +12,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
     /// every method converts local values to the remote shape before the call and converts the
     /// reply's Response back afterwards.
     /// </summary>
-    [AgentRemote(typeof(IReplicationAgent), ServiceAgentVersion.Version86)]
+    [AgentRemote(typeof(IReplicationAgent), ServiceAgentVersion.Services86)]
     public class ReplicationAgentWcfProxy : SoWcfClient<IWcfReplicationService>, IReplicationAgent 
     {      
         #region IReplicationAgent Members

@@ -1,14 +1,9 @@
 using ZenreTix.CRM.Messaging;
-using ZenreTix.CRM.OLE;
 using ZenreTix.CRM.Services;
-using ZenreTix.CRM.Services.Messaging;
 using ZenreTix.CRM.Services.Reflection;
-using ZenreTix.CRM.Services.Status;
 using ZenreTix.Services;
-using ZenreTix.Services.Wcf;
 using ZenreTix.Services86.Wcf;
 using ZenreTix.Services86.Converters;
-using ZenreTix.CRM.Services.WcfProxy.Wcf;
 using ZenreTix.Data;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services86
@@ -17,7 +12,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
 	/// Registered as the ITicketAgent implementation for the 8.6 service build; every method below
 	/// speaks the 8.6 contract and converts at the boundary.
 	/// </summary>
-	[AgentRemoteAttribute(typeof (ITicketAgent), ServiceAgentVersion.Build7216_8_6)]
+	[AgentRemoteAttribute(typeof (ITicketAgent), ServiceAgentVersion.Services86)]
 	public class TicketAgentWcfProxy : SoWcfClient<IWcfTicketService>, ITicketAgent
 	{
 		/// <summary>

@@ -1,21 +1,22 @@
 using System.ServiceModel;
 
 using ZenreTix.CRM.Services;
-using ZenreTix.CRM.Services.WcfProxy.Communication;
-using ZenreTix.CRM.Services.WcfProxy.Formatters;
 using ZenreTix.CRM.Services.Reflection;
 
 using ZenreTix.Services88;
 using ZenreTix.Services88.Wcf;
 using ZenreTix.Services88.Converters;
 using ZenreTix.CRM.ArchiveLists;
+using ArchiveColumnInfo = ZenreTix.CRM.ArchiveLists.ArchiveColumnInfo;
+using ArchiveOrderByInfo = ZenreTix.CRM.ArchiveLists.ArchiveOrderByInfo;
+using ArchiveRestrictionInfo = ZenreTix.CRM.ArchiveLists.ArchiveRestrictionInfo;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services88
 {
     /// <summary>
     /// Used to display the business data in ZenreTix CRM
     /// </summary>
-    [AgentRemote(typeof(IArchiveAgent), ServiceAgentVersion.Version88)]
+    [AgentRemote(typeof(IArchiveAgent), ServiceAgentVersion.Services88)]
     public class ArchiveAgentWcfProxy : SoWcfClient<IWcfArchiveService>, IArchiveAgent
     {
         #region IArchiveAgent Members

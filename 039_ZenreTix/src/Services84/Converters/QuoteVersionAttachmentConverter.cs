@@ -1,4 +1,3 @@
-using ZenreTix.Services84.Utility;
 
 namespace ZenreTix.Services84.Converters
 {
@@ -22,7 +21,7 @@ namespace ZenreTix.Services84.Converters
 				Included = source.Included,
 			};
 
-			ZenreTix.Services84.Utility.CustomConverters.ToServices84(source, converted);
+			ZenreTix.Services84.Converters.CustomConverters.ToServices84(source, converted);
 
 			return converted;
 		}

@@ -2,9 +2,6 @@ using System.ServiceModel;
 using System.Xml;
 using System.Xml.Serialization;
 using ZenreTix;
-using ZenreTix.SoapFault;
-using ZenreTix.Services8;
-using ZenreTix.Services88.Wcf.ServiceModel;
 
 namespace ZenreTix.Services88.Wcf.WcfEMailService
 {

@@ -1,0 +1,22 @@
+namespace ZenreTix.Services86
+{
+    using System.Runtime.Serialization;
+
+    [DataContract(Name="ExternalUserInfoModification", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86")]
+    [System.Flags]
+    public enum ExternalUserInfoModification : short
+    {
+        [EnumMember]
+        Nothing = 0,
+        [EnumMember]
+        ApplyUserName = 1,
+        [EnumMember]
+        ApplyPassword = 2,
+        [EnumMember]
+        ApplyRole = 4,
+        [EnumMember]
+        ApplyLoginRight = 8,
+        [EnumMember]
+        All = 15
+    }
+}
