@@ -633,7 +633,7 @@ public class SoDictionary
         if (cont == DatabaseManagement.DatabaseContent.ExtraJournalDatabase)
         {
             model = new DatabaseModel();
-            var coreCommand = new CommandFromStepBuilder().BuildCommandList(new CD.Database.ZenreTix80());
+            var coreCommand = new CommandFromStepBuilder().BuildCommandList(new ZenreTix.CD.Database.ZenreTix80());
             applicator.Apply(coreCommand, model);
             var ejCommand = new CommandFromCrmDictionaryBuilder().BuildCommandList(dbm, "PartnerTables", false);
             applicator.Apply(ejCommand, model);
