@@ -86,5 +86,13 @@ namespace ZenreTix.CRM.Services.WcfProxy
 
         #endregion
 
+        // The stream provider is driven asynchronously; the proxy does each step synchronously.
+        public System.Threading.Tasks.Task BeginReadAsync(System.Threading.CancellationToken cancellationToken) { BeginRead(); return System.Threading.Tasks.Task.CompletedTask; }
+        public System.Threading.Tasks.Task<int> ReadAsync(long filePosition, byte[] buffer, int bufferStartPosition, int lenght, System.Threading.CancellationToken cancellationToken) { return System.Threading.Tasks.Task.FromResult(Read(filePosition, buffer, bufferStartPosition, lenght)); }
+        public System.Threading.Tasks.Task EndReadAsync(System.Threading.CancellationToken cancellationToken) { EndRead(); return System.Threading.Tasks.Task.CompletedTask; }
+        public System.Threading.Tasks.Task BeginWriteAsync(System.Threading.CancellationToken cancellationToken) { BeginWrite(); return System.Threading.Tasks.Task.CompletedTask; }
+        public System.Threading.Tasks.Task WriteAsync(long filePosition, byte[] buffer, int bufferStartPosition, int lenght, System.Threading.CancellationToken cancellationToken) { Write(filePosition, buffer, bufferStartPosition, lenght); return System.Threading.Tasks.Task.CompletedTask; }
+        public System.Threading.Tasks.Task EndWriteAsync(System.Threading.CancellationToken cancellationToken) { EndWrite(); return System.Threading.Tasks.Task.CompletedTask; }
+
     }
 }
