@@ -9,19 +9,19 @@ namespace ZenreTix.CRM.Services.WcfProxy
     /// </summary>
     public class SoRemoteTimeConverterDataFetcher : SoTimeConverterDataFetcher
     {
-        public override CRM.TimeZoneData[] GetTimeZoneData()
+        public override System.Threading.Tasks.Task<CRM.TimeZoneData[]> GetTimeZoneDataAsync(System.Threading.CancellationToken cancellationToken)
         {
-            CRM.Services.WcfProxy.TimeZoneAgent tza = new CRM.Services.WcfProxy.TimeZoneAgent();
+            CRM.Services.TimeZoneAgent tza = new CRM.Services.TimeZoneAgent();
             CRM.TimeZoneData[] data = tza.InitializeTimeZoneData();
 
-            return data;
+            return System.Threading.Tasks.Task.FromResult(data);
         }
 
-        public override int GetBaseTimeZoneId()
+        public override System.Threading.Tasks.Task<int> GetBaseTimeZoneIdAsync(System.Threading.CancellationToken cancellationToken)
         {
-            CRM.Services.WcfProxy.TimeZoneAgent tza = new CRM.Services.WcfProxy.TimeZoneAgent();
+            CRM.Services.TimeZoneAgent tza = new CRM.Services.TimeZoneAgent();
             int baseTimeZoneId = tza.GetBaseTimeZoneId();
-            return baseTimeZoneId;
+            return System.Threading.Tasks.Task.FromResult(baseTimeZoneId);
         }
     }
 }

@@ -62,7 +62,7 @@ namespace ZenreTix.CRM.Services.WcfProxy
             get { return _source; }
         }
 
-        public ZenreTix.Security.Principal.ProvidedCredential[] ProvidedCredentials
+        public ZenreTix.CRM.Services.ProvidedCredential[] ProvidedCredentials
         {
             get
             {
