@@ -1,6 +1,5 @@
 namespace ZenreTix.CRM.Services
 {
-    using ZenreTix.Batch;
     using ZenreTix.Services;
     using System.Drawing;
     using System.IO;

@@ -1,6 +1,5 @@
 namespace ZenreTix.CRM.Services
 {
-    using ZenreTix.Batch;
     using ZenreTix.Data;
     using ZenreTix.Services;
     

@@ -2,7 +2,6 @@ namespace ZenreTix.CRM.Services
 {
     using ZenreTix.Data;
     using ZenreTix.Services;
-    using ZenreTix.CustomerService.Services;
 
     /// <summary>
     /// Facade over the inner customer-service agent, covering configs, mailboxes, SMS, chat,

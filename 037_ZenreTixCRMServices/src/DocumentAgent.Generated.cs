@@ -4,7 +4,6 @@ using ZenreTix.Services.Common;
 using ZenreTix.CRM;
 using ZenreTix.Services;
 using ZenreTix.CRM.Services;
-using ZenreTix.Data.Security;
 using ZenreTix.Data;
 using ZenreTix.CRM.Documents;
 using ZenreTix.Plugins;
