@@ -11,7 +11,6 @@ namespace ZenreTix.CRM.Services.Implementation
     /// <summary>
     /// ServiceFacade layer corresponding to service List
     /// </summary>
-    [AgentLocal(typeof(IListAgent))]    [GeneratedCode("NetServer Generator Tool", "1.0")]
     public partial class ListAgentLocal : IListAgent
     {
         /// <summary>
