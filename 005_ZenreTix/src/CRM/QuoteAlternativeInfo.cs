@@ -1,3 +1,5 @@
+using ZenreTix.ErpSync;
+
 namespace ZenreTix.CRM
 {
     /// <summary>

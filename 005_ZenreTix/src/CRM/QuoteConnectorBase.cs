@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using ZenreTix.ErpSync;
 
 namespace ZenreTix.CRM
 {

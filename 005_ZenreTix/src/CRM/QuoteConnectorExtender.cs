@@ -5,6 +5,7 @@ namespace ZenreTix.CRM
     using ZenreTix.Factory;
     using System.Reflection;
     using System.Linq;
+    using ZenreTix.ErpSync;
 
     /// <summary>
     /// Base class for all connector extensions. Will be given the conenctor to extend via

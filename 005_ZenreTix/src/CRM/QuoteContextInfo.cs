@@ -307,6 +307,35 @@ namespace ZenreTix.CRM
         public string ExtraField3 { get; set; }
         public string ExtraField4 { get; set; }
         public string ExtraField5 { get; set; }
+
+        /// <summary>
+        /// Whether Rights holds a right for the field. Rights is a query string of field name (optionally with a
+        /// table prefix) to "spec,reason", where spec is N (none), R (read), M (mandatory) or W (write).
+        /// </summary>
+        public bool HasFieldRight(string fieldName)
+        {
+            return FieldRightSpec(fieldName) != null;
+        }
+
+        /// <summary>
+        /// Whether the right that Rights holds for the field lets the user write it (M or W).
+        /// </summary>
+        public bool IsFieldWritable(string fieldName)
+        {
+            var spec = FieldRightSpec(fieldName);
+            return spec == "W" || spec == "M";
+        }
+
+        private string FieldRightSpec(string fieldName)
+        {
+            var rights = ZenreTix.Util.NameValueCollectionOps.CreateNameValueCollection(Rights);
+            foreach (string key in rights.Keys)
+            {
+                if (key != null && string.Equals(key.Split('.').Last(), fieldName, StringComparison.OrdinalIgnoreCase))
+                    return (rights[key] ?? string.Empty).Split(',')[0];
+            }
+            return null;
+        }
     }
 
     /// <summary>
