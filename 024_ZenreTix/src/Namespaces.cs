@@ -3,4 +3,3 @@
 // its own file under its namespace.
 namespace ZenreTix.CRM.Mail.Common { }
 namespace ZenreTix.Interfaces { }
-namespace ZenreTix.Web.Http { }

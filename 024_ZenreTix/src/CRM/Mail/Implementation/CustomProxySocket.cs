@@ -4,6 +4,7 @@ using System.IO;
 using System.Net.Sockets;
 using System.Text;
 using ZenreTix.Configuration;
+using ZenreTix.Util;
 
 namespace ZenreTix.CRM.Mail.Implementation
 {

@@ -148,7 +148,7 @@ namespace ZenreTix.CRM.Mail.Implementation.NetUtils
             {
                 // With the proxy enabled, reachability is checked through the proxy, because a
                 // direct connect may be blocked.
-                if (ZenreTix.Configuration.CustomProxySocket.TryCreateAndConnect(host, port, out var sock, millisecondsTimeout))
+                if (CustomProxySocket.TryCreateAndConnect(host, port, out var sock, millisecondsTimeout))
                 {
                     sock.Dispose();
                     return true;
