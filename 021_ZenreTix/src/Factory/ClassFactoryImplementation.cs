@@ -4,8 +4,8 @@ using System.Reflection;
 namespace ZenreTix.Factory;
 
 /// <summary>
-/// The <see cref="IClassFactory"/> behind <see cref="ClassFactory"/>: creates a type through the factories that
-/// carry a <see cref="ClassFactoryAttribute"/> for it (such as the private factories of the service agents).
+/// The class factory behind <see cref="ClassFactory"/>: creates a type through the factories
+/// registered for it. Made once per service provider; it parses the loaded assemblies first.
 /// </summary>
 internal sealed class ClassFactoryImplementation : IClassFactory
 {
@@ -14,6 +14,8 @@ internal sealed class ClassFactoryImplementation : IClassFactory
     public ClassFactoryImplementation(ITypeFactoriesCollection typeFactories)
     {
         _typeFactories = typeFactories;
+        _typeFactories.ParseConfiguration();
+        ClassFactoryState.Initializing = false;
     }
 
     public void LoadAssembly(string name)
@@ -34,12 +36,8 @@ internal sealed class ClassFactoryImplementation : IClassFactory
     public bool TryCreate(Type type, Type[] constructorArgumentTypes, object[] constructorArguments, out object instance)
     {
         instance = null;
-        if (!_typeFactories.TryGetTypeFactories(type, out var factories))
-        {
-            return false;
-        }
-
-        instance = factories.Create(type, constructorArgumentTypes, constructorArguments);
+        if (_typeFactories.TryGetTypeFactories(type, out var factories))
+            instance = factories.Create(type, constructorArgumentTypes, constructorArguments);
         return instance != null;
     }
 }

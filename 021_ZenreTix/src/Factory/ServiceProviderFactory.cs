@@ -6,9 +6,9 @@ using Microsoft.Extensions.DependencyInjection;
 namespace ZenreTix.Factory;
 
 /// <summary>
-/// Hands out the service provider of the current context: the ambient <see cref="SoServiceProviderScope"/>
-/// when one is open, else the scope a registered <see cref="IScopedServiceProviderResolver"/> gives, else the
-/// global provider.
+/// Hands the class factory the service provider to resolve from: the scope begun with
+/// <see cref="SoServiceProviderScope"/> on this flow, else the scope that a registered
+/// <see cref="IScopedServiceProviderResolver"/> (e.g. the web request's) gives, else the global one.
 /// </summary>
 internal sealed class ServiceProviderFactory : IServiceProviderFactory
 {
@@ -27,15 +27,11 @@ internal sealed class ServiceProviderFactory : IServiceProviderFactory
         {
             var scoped = SoServiceProviderScope.GetServiceProvider();
             if (scoped != null)
-            {
                 return scoped;
-            }
 
             var resolver = _globalServiceProvider.GetService<IScopedServiceProviderResolver>();
             if (resolver != null && resolver.CanResolveScopedServiceProvider)
-            {
                 return resolver.ResolveScopedServiceProvider() ?? _globalServiceProvider;
-            }
 
             return _globalServiceProvider;
         }
@@ -49,7 +45,7 @@ internal sealed class ServiceProviderFactory : IServiceProviderFactory
 
     public bool TryCreateTypes(Type serviceType, out IEnumerable<object> instance)
     {
-        instance = CurrentServiceProvider.GetServices(serviceType).Where(i => i != null).ToArray();
+        instance = CurrentServiceProvider.GetServices(serviceType).Where(i => i != null).ToList();
         return instance.Any();
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using ZenreTix.Configuration;
 using ZenreTix.Diagnostics;
@@ -9,17 +10,16 @@ using ZenreTix.Util;
 namespace ZenreTix.Factory;
 
 /// <summary>
-/// Holds one <see cref="TypeFactories"/> for every type that a <see cref="ClassFactoryAttribute"/> names. On first
-/// use it parses the loaded assemblies and the &lt;Factory&gt;&lt;DynamicLoad&gt; assemblies of the config file, and
-/// then every assembly loaded later.
+/// The factories of every type, found by scanning assemblies for <see cref="ClassFactoryAttribute"/>: the loaded
+/// assemblies, the &lt;Factory&gt;&lt;DynamicLoad&gt; assemblies of the config file, and every assembly loaded later.
+/// The same scan registers the plugins that are found by scanning (<see cref="PluginAttribute.IsAutoDiscoverable"/>).
 /// </summary>
 internal sealed class TypeFactoriesCollection : ITypeFactoriesCollection
 {
     private readonly ISoInjectionFactory _injectionFactory;
     private readonly Dictionary<Type, ITypeFactories> _factories = new Dictionary<Type, ITypeFactories>();
     private readonly HashSet<Assembly> _parsedAssemblies = new HashSet<Assembly>();
-    private readonly object _initializeLock = new object();
-    private bool _isInitialized;
+    private bool _isParsed;
 
     public TypeFactoriesCollection(ISoInjectionFactory injectionFactory)
     {
@@ -28,12 +28,17 @@ internal sealed class TypeFactoriesCollection : ITypeFactoriesCollection
 
     public void ParseConfiguration()
     {
+        lock (_parsedAssemblies)
+        {
+            if (_isParsed)
+                return;
+            _isParsed = true;
+        }
+
         SoEventRecorder.RecordState(SoEventRecorder.NetServerState.ParseConfigurationStarted);
         AppDomain.CurrentDomain.AssemblyLoad += (sender, args) => ParseAssembly(args.LoadedAssembly);
         foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies())
-        {
             ParseAssembly(assembly);
-        }
         SoEventRecorder.RecordState(SoEventRecorder.NetServerState.ParsedLoadedAssemblies);
 
         SoEventRecorder.RecordState(SoEventRecorder.NetServerState.ParseDynamicLoadStarted);
@@ -41,9 +46,7 @@ internal sealed class TypeFactoriesCollection : ITypeFactoriesCollection
         if (dynamicLoad != null)
         {
             foreach (string key in dynamicLoad.Keys)
-            {
                 LoadAssembly(dynamicLoad[key]);
-            }
         }
         SoEventRecorder.RecordState(SoEventRecorder.NetServerState.ParseDynamicLoadCompleted);
         SoEventRecorder.RecordState(SoEventRecorder.NetServerState.ParseConfigurationCompleted);
@@ -68,10 +71,10 @@ internal sealed class TypeFactoriesCollection : ITypeFactoriesCollection
 
     public void ParseAssembly(Assembly assembly)
     {
-        if (AssemblyHelper.IsSystemAssembly(assembly))
+        if (assembly.IsDynamic || AssemblyHelper.IsSystemAssembly(assembly))
             return;
 
-        lock (_factories)
+        lock (_parsedAssemblies)
         {
             if (!_parsedAssemblies.Add(assembly))
                 return;
@@ -84,43 +87,31 @@ internal sealed class TypeFactoriesCollection : ITypeFactoriesCollection
         }
         catch (ReflectionTypeLoadException e)
         {
-            SoLogger.LogWarning<TypeFactoriesCollection>(e, "ParseAssembly {assemblyFullName}", assembly.FullName);
-            types = Array.FindAll(e.Types, t => t != null);
+            SoLogger.LogError<TypeFactoriesCollection>(e, "Not every type of " + assembly.FullName + " could be loaded");
+            types = e.Types.Where(t => t != null).ToArray();
         }
 
         foreach (var type in types)
         {
             foreach (ClassFactoryAttribute attribute in type.GetCustomAttributes(typeof(ClassFactoryAttribute), false))
             {
+                ITypeFactories factories;
                 lock (_factories)
                 {
-                    if (!_factories.TryGetValue(attribute.Type, out var factories))
-                    {
-                        factories = new TypeFactories(attribute.Type, _injectionFactory);
-                        _factories.Add(attribute.Type, factories);
-                    }
-                    factories.AddFactory(attribute, type);
+                    if (!_factories.TryGetValue(attribute.Type, out factories))
+                        _factories[attribute.Type] = factories = new TypeFactories(attribute.Type, _injectionFactory);
                 }
+                factories.AddFactory(attribute, type);
             }
+
+            if (!type.IsAbstract && PluginInfo.IsValidPlugin(type, a => a.IsAutoDiscoverable))
+                PluginFactory.Add(PluginInfo.Create(type));
         }
     }
 
     public bool TryGetTypeFactories(Type type, out ITypeFactories factories)
     {
-        lock (_initializeLock)
-        {
-            if (!_isInitialized)
-            {
-                _isInitialized = true;
-                ParseConfiguration();
-                ClassFactoryState.Initializing = false;
-                SoEventRecorder.RecordState(SoEventRecorder.NetServerState.ClassFactoryInitialized);
-            }
-        }
-
         lock (_factories)
-        {
             return _factories.TryGetValue(type, out factories);
-        }
     }
 }
