@@ -115,3 +115,4 @@ namespace ZenreTix.TransactionLogging { }
 namespace ZenreTix.Transactions { }
 namespace ZenreTix.Variants { }
 namespace ZenreTix.Web.Helpers { }
+namespace SOWebRobot { }

@@ -443,4 +443,16 @@ namespace ZenreTix.CRM
             public int GetHashCode(object obj) => RuntimeHelpers.GetHashCode(obj);
         }
     }
+
+    /// <summary>
+    /// The records a connector changed while recalculating; the older form of <see cref="QuoteVersionValidatedInfo"/>.
+    /// </summary>
+    [System.Obsolete("QuoteVersionRecalculatedInfo is obsolete.")]
+    public class QuoteVersionRecalculatedInfo
+    {
+        public ISaleInfo ChangedSale { get; set; }
+        public QuoteInfo ChangedQuote { get; set; }
+        public QuoteVersionInfo ChangedQuoteVersion { get; set; }
+        public QuoteAlternativeRecalculatedInfo[] ChangedQuoteAlternatives { get; set; }
+    }
 }

@@ -1,9 +1,10 @@
 using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Services;
-using Response = ZenreTix.CRM.Services.Category;
 
 namespace ZenreTix.CRM.Services.Implementation.BL
 {
+    using Response = ZenreTix.CRM.Services.Category; // here, since ZenreTix.CRM.Services.Response is a namespace too
+
     internal class CategoryImplementation
     {
         public static Response GetCategory(int categoryId)

@@ -6,7 +6,6 @@ using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Services;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
-using UdlDebug = ZenreTix.Debug.UdlDebug;
 
 namespace ZenreTix.CRM.Services.Implementation.BL
 {

@@ -7,7 +7,6 @@ using ZenreTix.CRM.Services;
 using ZenreTix.CRM.Services.Util;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
-using UdlDebug = ZenreTix.Debug.UdlDebug;
 
 namespace ZenreTix.CRM.Services.Implementation.BL
 {

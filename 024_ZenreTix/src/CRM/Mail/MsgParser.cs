@@ -3,13 +3,14 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using ZenreTix.Diagnostics;
-using Message = MsgReader.Outlook.Storage.Message;
 using Recipient = MsgReader.Outlook.Storage.Recipient;
 using MsgAttachment = MsgReader.Outlook.Storage.Attachment;
 using RecipientType = MsgReader.Outlook.RecipientType;
 
 namespace ZenreTix.CRM.Mail
 {
+    using Message = MsgReader.Outlook.Storage.Message; // here, since ZenreTix.CRM.Message is a namespace too
+
     /// <summary>
     /// Parses an Outlook .msg stream into a MailItem.
     /// </summary>

@@ -17,6 +17,9 @@ using ZenreTix.CRM.ArchiveLists;
 using ZenreTix.CRM.Services;
 using ZenreTix.CRM.Services.Implementation.BL;
 using ZenreTix.FeatureToggles;
+using Contact = ZenreTix.CRM.Entities.Contact;
+using Person = ZenreTix.CRM.Entities.Person;
+using Project = ZenreTix.CRM.Entities.Project;
 
 namespace ZenreTix.ErpSync
 {
