@@ -1,6 +1,5 @@
-using ZenreTix.AEC.Services;
 using ZenreTix.CRM.Services;
-using ZenreTix.CRM.Services.Versioned;
+using ZenreTix.Services84;
 using ZenreTix.Services84.Converters;
 using ZenreTix.Types;
 
@@ -11,12 +10,12 @@ namespace ZenreTix.Services84
 	/// Mobile device pass-through; the older contract shares its device and notification types with
 	/// the current one, but they are still run through converters.
 	/// </summary>
-	public class PocketAgent : AgentBase<ZenreTix.CRM.Services.IPocketAgent>, ZenreTix.CRM.Services.Versioned.IPocketAgent
+	public class PocketAgent : AgentBase<ZenreTix.CRM.Services.IPocketAgent>, ZenreTix.Services84.IPocketAgent
 	{
 		/// <summary>
 		/// Get pocket startup information
 		/// </summary>
-		public ZenreTix.CRM.Services.Versioned.PocketStartupData GetPocketStartupData(string[] tables) {
+		public ZenreTix.Services84.PocketStartupData GetPocketStartupData(string[] tables) {
 			// The older contract has no timestamp parameter, so the current server time is
 			// supplied, and the startup data is built as of now.
 			return PocketStartupDataConverter.ToServices84(InnerAgent.GetPocketStartupData(tables, System.DateTime.Now));
@@ -25,7 +24,7 @@ namespace ZenreTix.Services84
 		/// <summary>
 		/// Method for registering a mobile device on the server
 		/// </summary>
-		public void RegisterDeviceForPushNotification(ZenreTix.Services.PocketDeviceInfo deviceInfo) {
+		public void RegisterDeviceForPushNotification(ZenreTix.Services84.PocketDeviceInfo deviceInfo) {
 			// The device info is converted before it is registered.
 			InnerAgent.RegisterDeviceForPushNotification(PocketDeviceInfoConverter.FromServices84(deviceInfo));
 		}
@@ -33,7 +32,7 @@ namespace ZenreTix.Services84
 		/// <summary>
 		/// Method for getting the registered devices for an agent on the server
 		/// </summary>
-		public ZenreTix.Services.PocketDeviceInfo[] GetRegisteredDevices(int associateId) {
+		public ZenreTix.Services84.PocketDeviceInfo[] GetRegisteredDevices(int associateId) {
 			return PocketDeviceInfoConverter.ToServices84(InnerAgent.GetRegisteredDevices(associateId));
 		}
 
@@ -62,7 +61,7 @@ namespace ZenreTix.Services84
 		/// <summary>
 		/// Method for sending a push notification to one or more associates
 		/// </summary>
-		public void SendPushNotification(int[] associateIds, ZenreTix.Services.PocketNotificationMessage message) {
+		public void SendPushNotification(int[] associateIds, ZenreTix.Services84.PocketNotificationMessage message) {
 			// The associate id array is forwarded as given; only the message is converted.
 			InnerAgent.SendPushNotification(associateIds, PocketNotificationMessageConverter.FromServices84(message));
 		}

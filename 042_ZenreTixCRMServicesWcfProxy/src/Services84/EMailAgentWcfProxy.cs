@@ -8,11 +8,7 @@ using ZenreTix.CRM.Messaging;
 using ZenreTix.CRM.Configuration;
 using ZenreTix.CRM.Services;
 using ZenreTix.CRM.Services.Reflection;
-using ZenreTix.CRM.Services.Internal.Rules;
-using ZenreTix.CRM.Services.Internal;
 using ZenreTix.CRM.Services.Util;
-using ZenreTix.CRM.Services.Converters;
-using ZenreTix.CRM.Services.Wcf;
 using ZenreTix.CRM.Services.WcfProxy;
 using ZenreTix.Plugins;
 using ZenreTix.CRM.Globalization;
@@ -22,7 +18,7 @@ using ZenreTix.Services84.Converters;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services84
 {
-    [AgentRemote(typeof(IEMailAgent), ServiceAgentVersion.v84)]
+    [AgentRemote(typeof(IEMailAgent), ServiceAgentVersion.Services84)]
     public partial class EMailAgentWcfProxy : SoWcfClient<IWcfEMailService>, IEMailAgent
     {
     #region Generated Operations

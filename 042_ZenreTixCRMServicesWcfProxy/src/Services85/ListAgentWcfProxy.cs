@@ -5,12 +5,10 @@ using ZenreTix.Services85;
 using ZenreTix.Services85.Converters;
 using System.IdentityModel.Selectors;
 using ZenreTix.CRM.Security;
-using ZenreTix.CRM.Services.WcfProxy.Services85.AuthenticationAdapter;
-using ZenreTix.SoProxyAuthentication;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services85
 {
-    [AgentRemote(typeof(IListAgent), ServiceAgentVersion.Version850)]
+    [AgentRemote(typeof(IListAgent), ServiceAgentVersion.Services85)]
     public partial class ListAgentWcfProxy : SoWcfClient<IWcfListService>, IListAgent, IAgent
     {
 		/// <summary>

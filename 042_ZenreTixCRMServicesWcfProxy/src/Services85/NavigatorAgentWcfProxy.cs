@@ -1,8 +1,6 @@
 using ZenreTix.Services85;
 using ZenreTix.Services85.Wcf;
 using ZenreTix.Services85.Converters;
-using ZenreTix.Services85.Contracts;
-using ZenreTix.Services85.Payload;
 using ZenreTix.CRM.Services;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.CRM.Services.WcfProxy;
@@ -11,7 +9,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85 {
 	/// <summary>
 	/// Registers this class as the 8.5 remote implementation of INavigatorAgent.
 	/// </summary>
-	[AgentRemote(typeof(INavigatorAgent), ServiceAgentVersion.ServiceAgentVersion85)]
+	[AgentRemote(typeof(INavigatorAgent), ServiceAgentVersion.Services85)]
 	public class NavigatorAgentWcfProxy : SoWcfClient<IWcfNavigatorService>, INavigatorAgent {
 		public ZenreTix.CRM.Services.NavigatorCompany GetNavigatorCompany(int navigatorCompanyId) {
 			// The single-company and list calls share one converter, overloaded for a single item

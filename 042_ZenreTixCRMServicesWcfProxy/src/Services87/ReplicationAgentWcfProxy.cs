@@ -1,8 +1,6 @@
 using System.ServiceModel;
 using ZenreTix.CRM.Entities;
 using ZenreTix.CRM.Services.Reflection;
-using ZenreTix.CRM.Services.WcfProxy.Exceptions;
-using ZenreTix.Services87.Versioned.Contract;
 using ZenreTix.Services87.Wcf;
 using ZenreTix.Services87.Converters;
 using VC = ZenreTix.Services87.Versioned;
@@ -13,7 +11,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87
 	/// Registers this class as the v87 remote implementation of IReplicationAgent; every call
 	/// builds a versioned request, runs it through Execute and converts the Response field back.
 	/// </summary>
-	[AgentRemote(typeof(IReplicationAgent), ServiceAgentVersion.v87)]
+	[AgentRemote(typeof(IReplicationAgent), ServiceAgentVersion.Services87)]
 	public class ReplicationAgentWcfProxy : SoWcfClient<IWcfReplicationService>, IReplicationAgent
 	{
 		public Satellite CreateDefaultSatellite()

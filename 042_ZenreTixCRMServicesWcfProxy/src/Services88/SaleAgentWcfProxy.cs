@@ -3,8 +3,6 @@ using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Services88.Wcf;
 using ZenreTix.Services88.Converters;
 using ZenreTix.Data;
-using ZenreTix.Data.Configurations;
-using ZenreTix.CRM.Logic.Projects;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services88
 {
@@ -13,7 +11,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
     /// v88; every operation here is a single call through the inherited Execute on the
     /// IWcfSaleService contract.
     /// </summary>
-    [AgentRemote(typeof(ISaleAgent), ServiceAgentVersion.v88)]
+    [AgentRemote(typeof(ISaleAgent), ServiceAgentVersion.Services88)]
     public class SaleAgentWcfProxy : SoWcfClient<IWcfSaleService>, ISaleAgent
     {
         /// <summary>

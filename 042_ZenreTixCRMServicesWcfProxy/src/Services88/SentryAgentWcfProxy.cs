@@ -1,16 +1,13 @@
 using ZenreTix.Globalization;
 using ZenreTix.CRM.Messaging;
-using ZenreTix.CRM.Reports;
 using ZenreTix.CRM.Services;
-using ZenreTix.CRM.Services.Proxy;
-using ZenreTix.CRM.Services.Wcf;
-using ZenreTix.CRM.Services.Converters;
 using ZenreTix.Services88;
 using wcfMessageService = ZenreTix.Services88.Wcf.WcfSentryService;
 using serviceContract = ZenreTix.Services88.Wcf.IWcfSentryService;
 using ZenreTix.CRM.Services.Reflection;
 using System.Reflection.Emit;
 using ZenreTix.CRM.Security;
+using TableRight = ZenreTix.CRM.Security.TableRight;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services88
 {

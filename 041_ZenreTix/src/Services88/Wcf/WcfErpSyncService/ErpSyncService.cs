@@ -2,9 +2,7 @@ using System.ServiceModel;
 using System.Web.Services;
 using System.Xml.Serialization;
 using ZenreTix.CRM.Services;
-using ZenreTix.CRM.Services.Helpers;
 using ZenreTix.Services88.Wcf;
-using ZenreTix.Services.Versioned.Contract;
 namespace ZenreTix.Services88.Wcf.WcfErpSyncService
 {
 	#region "ErpSyncService"
