@@ -1,7 +1,6 @@
 // Namespaces that files of this part name in a `using` directive and that hold no class in this
 // source. Declaring them lets those directives bind; a class that turns out to be missing goes into
 // its own file under its namespace.
-namespace ZenreTix.Batch { }
 namespace ZenreTix.CRM.Services.AddressBooks { }
 namespace ZenreTix.CRM.Services.Ado { }
 namespace ZenreTix.CRM.Services.Agents { }
@@ -76,6 +75,4 @@ namespace ZenreTix.CRM.Services.TypedSerializer { }
 namespace ZenreTix.CRM.Services.Update { }
 namespace ZenreTix.CRM.Services.Version7 { }
 namespace ZenreTix.CRM.Services.Web { }
-namespace ZenreTix.CustomerService.Services { }
-namespace ZenreTix.Data.Security { }
 namespace ZenreTix.Services.Common { }
