@@ -40,7 +40,7 @@ namespace ZenreTix.Services85
         /// </summary>
         public void SaveRestrictions(string storageType, string providerName, string storageKey, ZenreTix.Services85.ArchiveRestrictionInfo[] restrictions)
         {
-            ZenreTix.CRM.Services.ArchiveRestrictionInfo[] mapped_restrictions = ZenreTix.Services85.Converters.ArchiveRestrictionInfoConverter.FromServices85(restrictions);
+            ZenreTix.CRM.ArchiveLists.ArchiveRestrictionInfo[] mapped_restrictions = ZenreTix.Services85.Converters.ArchiveRestrictionInfoConverter.FromServices85(restrictions);
             this.InnerAgent.SaveRestrictions(storageType, providerName, storageKey, mapped_restrictions);
         }
 
@@ -49,7 +49,7 @@ namespace ZenreTix.Services85
         /// </summary>
         public void SaveRestrictionsWithContext(string storageType, string providerName, string storageKey, ZenreTix.Services85.ArchiveRestrictionInfo[] restrictions, string context)
         {
-            ZenreTix.CRM.Services.ArchiveRestrictionInfo[] mapped_restrictions = ZenreTix.Services85.Converters.ArchiveRestrictionInfoConverter.FromServices85(restrictions);
+            ZenreTix.CRM.ArchiveLists.ArchiveRestrictionInfo[] mapped_restrictions = ZenreTix.Services85.Converters.ArchiveRestrictionInfoConverter.FromServices85(restrictions);
             this.InnerAgent.SaveRestrictionsWithContext(storageType, providerName, storageKey, mapped_restrictions, context);
         }
 
@@ -60,7 +60,7 @@ namespace ZenreTix.Services85
         /// </summary>
         public ZenreTix.Services85.CriteriaInformation SaveRestrictionsAndGetCriteriaInformation(string storageType, string providerName, string storageKey, ZenreTix.Services85.ArchiveRestrictionInfo[] restrictions, string[] staticColumns)
         {
-            ZenreTix.CRM.Services.ArchiveRestrictionInfo[] mapped_restrictions = ZenreTix.Services85.Converters.ArchiveRestrictionInfoConverter.FromServices85(restrictions);
+            ZenreTix.CRM.ArchiveLists.ArchiveRestrictionInfo[] mapped_restrictions = ZenreTix.Services85.Converters.ArchiveRestrictionInfoConverter.FromServices85(restrictions);
             ZenreTix.CRM.Services.CriteriaInformation base_result = this.InnerAgent.SaveRestrictionsAndGetCriteriaInformation(storageType, providerName, storageKey, mapped_restrictions, staticColumns);
             ZenreTix.Services85.CriteriaInformation result = ZenreTix.Services85.Converters.CriteriaInformationConverter.ToServices85(base_result);
             return result;
@@ -83,7 +83,7 @@ namespace ZenreTix.Services85
         /// </summary>
         public ZenreTix.Services85.FindResults FindFromRestrictions(ZenreTix.Services85.ArchiveRestrictionInfo[] restrictions, string providerName, int pageSize, int pageNumber)
         {
-            ZenreTix.CRM.Services.ArchiveRestrictionInfo[] mapped_restrictions = ZenreTix.Services85.Converters.ArchiveRestrictionInfoConverter.FromServices85(restrictions);
+            ZenreTix.CRM.ArchiveLists.ArchiveRestrictionInfo[] mapped_restrictions = ZenreTix.Services85.Converters.ArchiveRestrictionInfoConverter.FromServices85(restrictions);
             ZenreTix.CRM.Services.FindResults base_result = this.InnerAgent.FindFromRestrictions(mapped_restrictions, providerName, pageSize, pageNumber);
             ZenreTix.Services85.FindResults result = ZenreTix.Services85.Converters.FindResultsConverter.ToServices85(base_result);
             return result;
@@ -95,7 +95,7 @@ namespace ZenreTix.Services85
         /// </summary>
         public ZenreTix.Services85.FindResults FindFromRestrictionsColumns(ZenreTix.Services85.ArchiveRestrictionInfo[] restrictions, string providerName, string[] desiredColumns, int pageSize, int pageNumber)
         {
-            ZenreTix.CRM.Services.ArchiveRestrictionInfo[] mapped_restrictions = ZenreTix.Services85.Converters.ArchiveRestrictionInfoConverter.FromServices85(restrictions);
+            ZenreTix.CRM.ArchiveLists.ArchiveRestrictionInfo[] mapped_restrictions = ZenreTix.Services85.Converters.ArchiveRestrictionInfoConverter.FromServices85(restrictions);
             ZenreTix.CRM.Services.FindResults base_result = this.InnerAgent.FindFromRestrictionsColumns(mapped_restrictions, providerName, desiredColumns, pageSize, pageNumber);
             ZenreTix.Services85.FindResults result = ZenreTix.Services85.Converters.FindResultsConverter.ToServices85(base_result);
             return result;
@@ -140,8 +140,8 @@ namespace ZenreTix.Services85
         /// </summary>
         public ZenreTix.Services85.FindResults FindFromRestrictionsColumnsOrderBy(ZenreTix.Services85.ArchiveRestrictionInfo[] restrictions, string providerName, string[] desiredColumns, ZenreTix.Services85.ArchiveOrderByInfo[] orderBy, int pageSize, int pageNumber)
         {
-            ZenreTix.CRM.Services.ArchiveRestrictionInfo[] mapped_restrictions = ZenreTix.Services85.Converters.ArchiveRestrictionInfoConverter.FromServices85(restrictions);
-            ZenreTix.CRM.Services.ArchiveOrderByInfo[] mapped_orderBy = ZenreTix.Services85.Converters.ArchiveOrderByInfoConverter.FromServices85(orderBy);
+            ZenreTix.CRM.ArchiveLists.ArchiveRestrictionInfo[] mapped_restrictions = ZenreTix.Services85.Converters.ArchiveRestrictionInfoConverter.FromServices85(restrictions);
+            ZenreTix.CRM.ArchiveLists.ArchiveOrderByInfo[] mapped_orderBy = ZenreTix.Services85.Converters.ArchiveOrderByInfoConverter.FromServices85(orderBy);
             ZenreTix.CRM.Services.FindResults base_result = this.InnerAgent.FindFromRestrictionsColumnsOrderBy(mapped_restrictions, providerName, desiredColumns, mapped_orderBy, pageSize, pageNumber);
             ZenreTix.Services85.FindResults result = ZenreTix.Services85.Converters.FindResultsConverter.ToServices85(base_result);
             return result;
@@ -152,7 +152,7 @@ namespace ZenreTix.Services85
         /// </summary>
         public ZenreTix.Services85.ArchiveColumnInfo[] GetDefaultDesiredColumns(string storageType, string providerName, string storageKey)
         {
-            ZenreTix.CRM.Services.ArchiveColumnInfo[] base_result = this.InnerAgent.GetDefaultDesiredColumns(storageType, providerName, storageKey);
+            ZenreTix.CRM.ArchiveLists.ArchiveColumnInfo[] base_result = this.InnerAgent.GetDefaultDesiredColumns(storageType, providerName, storageKey);
             ZenreTix.Services85.ArchiveColumnInfo[] result = ZenreTix.Services85.Converters.ArchiveColumnInfoConverter.ToServices85(base_result);
             return result;
         }
@@ -162,7 +162,7 @@ namespace ZenreTix.Services85
         /// </summary>
         public ZenreTix.Services85.ArchiveOrderByInfo[] GetDefaultOrderBy(string storageType, string providerName, string storageKey)
         {
-            ZenreTix.CRM.Services.ArchiveOrderByInfo[] base_result = this.InnerAgent.GetDefaultOrderBy(storageType, providerName, storageKey);
+            ZenreTix.CRM.ArchiveLists.ArchiveOrderByInfo[] base_result = this.InnerAgent.GetDefaultOrderBy(storageType, providerName, storageKey);
             ZenreTix.Services85.ArchiveOrderByInfo[] result = ZenreTix.Services85.Converters.ArchiveOrderByInfoConverter.ToServices85(base_result);
             return result;
         }
@@ -174,8 +174,8 @@ namespace ZenreTix.Services85
         /// </summary>
         public ZenreTix.Services85.ArchiveRestrictionInfo[] PopulateRestrictions(string providerName, ZenreTix.Services85.ArchiveRestrictionInfo[] restrictions)
         {
-            ZenreTix.CRM.Services.ArchiveRestrictionInfo[] mapped_restrictions = ZenreTix.Services85.Converters.ArchiveRestrictionInfoConverter.FromServices85(restrictions);
-            ZenreTix.CRM.Services.ArchiveRestrictionInfo[] base_result = this.InnerAgent.PopulateRestrictions(providerName, mapped_restrictions);
+            ZenreTix.CRM.ArchiveLists.ArchiveRestrictionInfo[] mapped_restrictions = ZenreTix.Services85.Converters.ArchiveRestrictionInfoConverter.FromServices85(restrictions);
+            ZenreTix.CRM.ArchiveLists.ArchiveRestrictionInfo[] base_result = this.InnerAgent.PopulateRestrictions(providerName, mapped_restrictions);
             ZenreTix.Services85.ArchiveRestrictionInfo[] result = ZenreTix.Services85.Converters.ArchiveRestrictionInfoConverter.ToServices85(base_result);
             return result;
         }
@@ -185,8 +185,8 @@ namespace ZenreTix.Services85
         /// </summary>
         public ZenreTix.Services85.ArchiveColumnInfo[] GetDefaultDesiredColumnsFromRestrictions(string providerName, ZenreTix.Services85.ArchiveRestrictionInfo[] restrictions)
         {
-            ZenreTix.CRM.Services.ArchiveRestrictionInfo[] mapped_restrictions = ZenreTix.Services85.Converters.ArchiveRestrictionInfoConverter.FromServices85(restrictions);
-            ZenreTix.CRM.Services.ArchiveColumnInfo[] base_result = this.InnerAgent.GetDefaultDesiredColumnsFromRestrictions(providerName, mapped_restrictions);
+            ZenreTix.CRM.ArchiveLists.ArchiveRestrictionInfo[] mapped_restrictions = ZenreTix.Services85.Converters.ArchiveRestrictionInfoConverter.FromServices85(restrictions);
+            ZenreTix.CRM.ArchiveLists.ArchiveColumnInfo[] base_result = this.InnerAgent.GetDefaultDesiredColumnsFromRestrictions(providerName, mapped_restrictions);
             ZenreTix.Services85.ArchiveColumnInfo[] result = ZenreTix.Services85.Converters.ArchiveColumnInfoConverter.ToServices85(base_result);
             return result;
         }
@@ -196,7 +196,7 @@ namespace ZenreTix.Services85
         /// </summary>
         public ZenreTix.Services85.ArchiveOrderByInfo[] GetDefaultOrderByFromDesiredColumns(string providerName, string[] desiredColumns)
         {
-            ZenreTix.CRM.Services.ArchiveOrderByInfo[] base_result = this.InnerAgent.GetDefaultOrderByFromDesiredColumns(providerName, desiredColumns);
+            ZenreTix.CRM.ArchiveLists.ArchiveOrderByInfo[] base_result = this.InnerAgent.GetDefaultOrderByFromDesiredColumns(providerName, desiredColumns);
             ZenreTix.Services85.ArchiveOrderByInfo[] result = ZenreTix.Services85.Converters.ArchiveOrderByInfoConverter.ToServices85(base_result);
             return result;
         }
@@ -207,7 +207,7 @@ namespace ZenreTix.Services85
         /// </summary>
         public ZenreTix.Services85.FindResults FindOrderBy(string storageType, string providerName, string storageKey, int pageSize, int pageNumber, ZenreTix.Services85.ArchiveOrderByInfo[] orderBy)
         {
-            ZenreTix.CRM.Services.ArchiveOrderByInfo[] mapped_orderBy = ZenreTix.Services85.Converters.ArchiveOrderByInfoConverter.FromServices85(orderBy);
+            ZenreTix.CRM.ArchiveLists.ArchiveOrderByInfo[] mapped_orderBy = ZenreTix.Services85.Converters.ArchiveOrderByInfoConverter.FromServices85(orderBy);
             ZenreTix.CRM.Services.FindResults base_result = this.InnerAgent.FindOrderBy(storageType, providerName, storageKey, pageSize, pageNumber, mapped_orderBy);
             ZenreTix.Services85.FindResults result = ZenreTix.Services85.Converters.FindResultsConverter.ToServices85(base_result);
             return result;
@@ -219,8 +219,8 @@ namespace ZenreTix.Services85
         /// </summary>
         public ZenreTix.Services85.FindResults FindWithExtraRestrictions(string storageType, string providerName, string storageKey, ZenreTix.Services85.ArchiveRestrictionInfo[] extraRestrictions, ZenreTix.Services85.ArchiveOrderByInfo[] orderBy, string[] desiredColumns, int pageSize, int pageNumber)
         {
-            ZenreTix.CRM.Services.ArchiveRestrictionInfo[] mapped_extraRestrictions = ZenreTix.Services85.Converters.ArchiveRestrictionInfoConverter.FromServices85(extraRestrictions);
-            ZenreTix.CRM.Services.ArchiveOrderByInfo[] mapped_orderBy = ZenreTix.Services85.Converters.ArchiveOrderByInfoConverter.FromServices85(orderBy);
+            ZenreTix.CRM.ArchiveLists.ArchiveRestrictionInfo[] mapped_extraRestrictions = ZenreTix.Services85.Converters.ArchiveRestrictionInfoConverter.FromServices85(extraRestrictions);
+            ZenreTix.CRM.ArchiveLists.ArchiveOrderByInfo[] mapped_orderBy = ZenreTix.Services85.Converters.ArchiveOrderByInfoConverter.FromServices85(orderBy);
             ZenreTix.CRM.Services.FindResults base_result = this.InnerAgent.FindWithExtraRestrictions(storageType, providerName, storageKey, mapped_extraRestrictions, mapped_orderBy, desiredColumns, pageSize, pageNumber);
             ZenreTix.Services85.FindResults result = ZenreTix.Services85.Converters.FindResultsConverter.ToServices85(base_result);
             return result;
@@ -232,7 +232,7 @@ namespace ZenreTix.Services85
         /// </summary>
         public ZenreTix.Services85.FindResults FindWithColumns(string storageType, string providerName, string storageKey, string[] desiredColumns, int pageSize, int pageNumber, ZenreTix.Services85.ArchiveOrderByInfo[] orderBy)
         {
-            ZenreTix.CRM.Services.ArchiveOrderByInfo[] mapped_orderBy = ZenreTix.Services85.Converters.ArchiveOrderByInfoConverter.FromServices85(orderBy);
+            ZenreTix.CRM.ArchiveLists.ArchiveOrderByInfo[] mapped_orderBy = ZenreTix.Services85.Converters.ArchiveOrderByInfoConverter.FromServices85(orderBy);
             ZenreTix.CRM.Services.FindResults base_result = this.InnerAgent.FindWithColumns(storageType, providerName, storageKey, desiredColumns, pageSize, pageNumber, mapped_orderBy);
             ZenreTix.Services85.FindResults result = ZenreTix.Services85.Converters.FindResultsConverter.ToServices85(base_result);
             return result;
@@ -303,7 +303,7 @@ namespace ZenreTix.Services85
         /// </summary>
         public ZenreTix.Services85.ArchiveColumnInfo[] GetDefaultDesiredColumnsFromRestrictions2(string providerName, string restrictions)
         {
-            ZenreTix.CRM.Services.ArchiveColumnInfo[] base_result = this.InnerAgent.GetDefaultDesiredColumnsFromRestrictions2(providerName, restrictions);
+            ZenreTix.CRM.ArchiveLists.ArchiveColumnInfo[] base_result = this.InnerAgent.GetDefaultDesiredColumnsFromRestrictions2(providerName, restrictions);
             ZenreTix.Services85.ArchiveColumnInfo[] result = ZenreTix.Services85.Converters.ArchiveColumnInfoConverter.ToServices85(base_result);
             return result;
         }

@@ -33,7 +33,7 @@ namespace ZenreTix.Services85
         /// </summary>
         public void SetSingleWordOperator(ZenreTix.Services85.FreeTextOperator freeTextOperator)
         {
-            ZenreTix.CRM.Services.FreeTextOperator mapped_freeTextOperator = ZenreTix.Services85.Converters.FreeTextOperatorConverter.FromServices85(freeTextOperator);
+            ZenreTix.Data.FreeTextOperator mapped_freeTextOperator = ZenreTix.Services85.Converters.FreeTextOperatorConverter.FromServices85(freeTextOperator);
             this.InnerAgent.SetSingleWordOperator(mapped_freeTextOperator);
         }
 
@@ -43,7 +43,7 @@ namespace ZenreTix.Services85
         /// </summary>
         public void SetMultiWordOperator(ZenreTix.Services85.FreeTextOperator freeTextOperator)
         {
-            ZenreTix.CRM.Services.FreeTextOperator mapped_freeTextOperator = ZenreTix.Services85.Converters.FreeTextOperatorConverter.FromServices85(freeTextOperator);
+            ZenreTix.Data.FreeTextOperator mapped_freeTextOperator = ZenreTix.Services85.Converters.FreeTextOperatorConverter.FromServices85(freeTextOperator);
             this.InnerAgent.SetMultiWordOperator(mapped_freeTextOperator);
         }
 

@@ -12,14 +12,14 @@ namespace ZenreTix.Services85
 
         public ZenreTix.Services85.ExtendedLicenseInfo[] GetLicenseForAllOwnersFromDB()
         {
-            ZenreTix.CRM.Services.ExtendedLicenseInfo[] base_result = this.InnerAgent.GetLicenseForAllOwnersFromDB();
+            ZenreTix.License.ExtendedLicenseInfo[] base_result = this.InnerAgent.GetLicenseForAllOwnersFromDB();
             ZenreTix.Services85.ExtendedLicenseInfo[] result = ZenreTix.Services85.Converters.ExtendedLicenseInfoConverter.ToServices85(base_result);
             return result;
         }
 
         public ZenreTix.Services85.ExtendedLicenseInfo GetLicenseFromLicenseServer(string ownerName)
         {
-            ZenreTix.CRM.Services.ExtendedLicenseInfo base_result = this.InnerAgent.GetLicenseFromLicenseServer(ownerName);
+            ZenreTix.License.ExtendedLicenseInfo base_result = this.InnerAgent.GetLicenseFromLicenseServer(ownerName);
             ZenreTix.Services85.ExtendedLicenseInfo result = ZenreTix.Services85.Converters.ExtendedLicenseInfoConverter.ToServices85(base_result);
             return result;
         }
@@ -30,8 +30,8 @@ namespace ZenreTix.Services85
         /// </summary>
         public string GetModuleLicenseHistoryFromLicenseServer(ZenreTix.Services85.ExtendedLicenseInfo licenseInfo, ZenreTix.Services85.ExtendedModuleLicense moduleLicense)
         {
-            ZenreTix.CRM.Services.ExtendedLicenseInfo mapped_licenseInfo = ZenreTix.Services85.Converters.ExtendedLicenseInfoConverter.FromServices85(licenseInfo);
-            ZenreTix.CRM.Services.ExtendedModuleLicense mapped_moduleLicense = ZenreTix.Services85.Converters.ExtendedModuleLicenseConverter.FromServices85(moduleLicense);
+            ZenreTix.License.ExtendedLicenseInfo mapped_licenseInfo = ZenreTix.Services85.Converters.ExtendedLicenseInfoConverter.FromServices85(licenseInfo);
+            ZenreTix.License.ExtendedModuleLicense mapped_moduleLicense = ZenreTix.Services85.Converters.ExtendedModuleLicenseConverter.FromServices85(moduleLicense);
             string result = this.InnerAgent.GetModuleLicenseHistoryFromLicenseServer(mapped_licenseInfo, mapped_moduleLicense);
             return result;
         }
@@ -42,7 +42,7 @@ namespace ZenreTix.Services85
         /// </summary>
         public ZenreTix.Services85.LicenseResult ValidateLicenseInfo(ZenreTix.Services85.ExtendedLicenseInfo licenseInfo)
         {
-            ZenreTix.CRM.Services.ExtendedLicenseInfo mapped_licenseInfo = ZenreTix.Services85.Converters.ExtendedLicenseInfoConverter.FromServices85(licenseInfo);
+            ZenreTix.License.ExtendedLicenseInfo mapped_licenseInfo = ZenreTix.Services85.Converters.ExtendedLicenseInfoConverter.FromServices85(licenseInfo);
             ZenreTix.CRM.Services.LicenseResult base_result = this.InnerAgent.ValidateLicenseInfo(mapped_licenseInfo);
             ZenreTix.Services85.LicenseResult result = ZenreTix.Services85.Converters.LicenseResultConverter.ToServices85(base_result);
             return result;
@@ -54,7 +54,7 @@ namespace ZenreTix.Services85
         /// </summary>
         public ZenreTix.Services85.LicenseResult ActivateLicenseInfo(ZenreTix.Services85.ExtendedLicenseInfo newLicense)
         {
-            ZenreTix.CRM.Services.ExtendedLicenseInfo mapped_newLicense = ZenreTix.Services85.Converters.ExtendedLicenseInfoConverter.FromServices85(newLicense);
+            ZenreTix.License.ExtendedLicenseInfo mapped_newLicense = ZenreTix.Services85.Converters.ExtendedLicenseInfoConverter.FromServices85(newLicense);
             ZenreTix.CRM.Services.LicenseResult base_result = this.InnerAgent.ActivateLicenseInfo(mapped_newLicense);
             ZenreTix.Services85.LicenseResult result = ZenreTix.Services85.Converters.LicenseResultConverter.ToServices85(base_result);
             return result;
@@ -62,14 +62,14 @@ namespace ZenreTix.Services85
 
         public ZenreTix.Services85.CheckLicenseStatusResult GetLicenseStatusFromLicenseServer(string ownerName)
         {
-            ZenreTix.CRM.Services.CheckLicenseStatusResult base_result = this.InnerAgent.GetLicenseStatusFromLicenseServer(ownerName);
+            ZenreTix.License.CheckLicenseStatusResult base_result = this.InnerAgent.GetLicenseStatusFromLicenseServer(ownerName);
             ZenreTix.Services85.CheckLicenseStatusResult result = ZenreTix.Services85.Converters.CheckLicenseStatusResultConverter.ToServices85(base_result);
             return result;
         }
 
         public ZenreTix.Services85.ExtendedLicenseInfo GetLicenseFromDB(string ownerName)
         {
-            ZenreTix.CRM.Services.ExtendedLicenseInfo base_result = this.InnerAgent.GetLicenseFromDB(ownerName);
+            ZenreTix.License.ExtendedLicenseInfo base_result = this.InnerAgent.GetLicenseFromDB(ownerName);
             ZenreTix.Services85.ExtendedLicenseInfo result = ZenreTix.Services85.Converters.ExtendedLicenseInfoConverter.ToServices85(base_result);
             return result;
         }
@@ -113,7 +113,7 @@ namespace ZenreTix.Services85
         /// </summary>
         public ZenreTix.Services85.ExtendedLicenseInfo GetLicenseFromFile(string fileContent)
         {
-            ZenreTix.CRM.Services.ExtendedLicenseInfo base_result = this.InnerAgent.GetLicenseFromFile(fileContent);
+            ZenreTix.License.ExtendedLicenseInfo base_result = this.InnerAgent.GetLicenseFromFile(fileContent);
             ZenreTix.Services85.ExtendedLicenseInfo result = ZenreTix.Services85.Converters.ExtendedLicenseInfoConverter.ToServices85(base_result);
             return result;
         }
@@ -136,7 +136,7 @@ namespace ZenreTix.Services85
 
         public ZenreTix.Services85.ModuleLicense GetModuleLicenseFromDB(string ownerName, string moduleName)
         {
-            ZenreTix.CRM.Services.ModuleLicense base_result = this.InnerAgent.GetModuleLicenseFromDB(ownerName, moduleName);
+            ZenreTix.License.ModuleLicense base_result = this.InnerAgent.GetModuleLicenseFromDB(ownerName, moduleName);
             ZenreTix.Services85.ModuleLicense result = ZenreTix.Services85.Converters.ModuleLicenseConverter.ToServices85(base_result);
             return result;
         }
@@ -146,7 +146,7 @@ namespace ZenreTix.Services85
         /// </summary>
         public ZenreTix.Services85.ExtendedLicenseInfo AddLicenseFromFile(string fileContent)
         {
-            ZenreTix.CRM.Services.ExtendedLicenseInfo base_result = this.InnerAgent.AddLicenseFromFile(fileContent);
+            ZenreTix.License.ExtendedLicenseInfo base_result = this.InnerAgent.AddLicenseFromFile(fileContent);
             ZenreTix.Services85.ExtendedLicenseInfo result = ZenreTix.Services85.Converters.ExtendedLicenseInfoConverter.ToServices85(base_result);
             return result;
         }

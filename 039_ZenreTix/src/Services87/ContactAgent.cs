@@ -43,7 +43,7 @@ namespace ZenreTix.Services87
         {
             return ZenreTix.Services87.Converters.ContactActivityConverter.ToServices87(
                 InnerAgent.GetMyActiveContacts(activityStartTime, contactCategories,
-                    (ZenreTix.CRM.Services.ContactAction)
+                    (ZenreTix.CRM.Services.Util.ContactAction)
                     Converters.ContactActionConverter.FromServices87(actionType)));
         }
 
@@ -199,7 +199,7 @@ namespace ZenreTix.Services87
                 InnerAgent.SaveQuoteVersionAddress(quoteVersionId,
                     (ZenreTix.CRM.Services.Address)
                     ZenreTix.Services87.Converters.AddressConverter.FromServices87(address),
-                    (ZenreTix.CRM.Services.AddressType)
+                    (ZenreTix.Data.AddressType)
                     ZenreTix.Services87.Converters.AddressTypeConverter.FromServices87(addressType), countryId));
         }
         
@@ -238,7 +238,7 @@ namespace ZenreTix.Services87
         public ZenreTix.Services87.Contact[] GetMyRecentContacts(ContactSourceType sourceType)
         {
             return ZenreTix.Services87.Converters.ContactConverter.ToServices87(InnerAgent.GetMyRecentContacts(
-                (ZenreTix.CRM.Services.ContactSourceType)
+                (ZenreTix.CRM.Services.Util.ContactSourceType)
                 ZenreTix.Services87.Converters.ContactSourceTypeConverter.FromServices87(sourceType)));
         }
     }

@@ -22,7 +22,7 @@ namespace ZenreTix.Services86.Converters
                 ErrorMessage = source.ErrorMessage,
             };
             // Runs after Valid and ErrorMessage are set, so it can replace them.
-            ZenreTix.CRM.Services.Converters.CustomConverters.ToServices86(source, result);
+            ZenreTix.Services86.Converters.CustomConverters.ToServices86(source, result);
             return result;
         }
 
@@ -40,7 +40,7 @@ namespace ZenreTix.Services86.Converters
                 ErrorMessage = source.ErrorMessage,
             };
             // Applied last, so its writes win over the copied values.
-            ZenreTix.CRM.Services.Converters.CustomConverters.FromServices86(source, result);
+            ZenreTix.Services86.Converters.CustomConverters.FromServices86(source, result);
             return result;
         }
 

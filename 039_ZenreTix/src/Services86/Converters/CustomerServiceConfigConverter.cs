@@ -21,7 +21,7 @@ namespace ZenreTix.Services86.Converters
             var result = new ZenreTix.Services86.CustomerServiceConfig() {
             };
             // The only place where config values cross between versions.
-            ZenreTix.CRM.Services.Converters.CustomConverters.ToServices86(source, result);
+            ZenreTix.Services86.Converters.CustomConverters.ToServices86(source, result);
             return result;
         }
 
@@ -37,7 +37,7 @@ namespace ZenreTix.Services86.Converters
             var result = new ZenreTix.CRM.Services.CustomerServiceConfig() {
             };
             // Sole source of data for the returned config.
-            ZenreTix.CRM.Services.Converters.CustomConverters.FromServices86(source, result);
+            ZenreTix.Services86.Converters.CustomConverters.FromServices86(source, result);
             return result;
         }
 

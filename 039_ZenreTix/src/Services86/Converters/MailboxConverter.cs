@@ -24,7 +24,7 @@ namespace ZenreTix.Services86.Converters
                 PriorityName = source.PriorityName,
             };
             // Runs after the copy, so any field it sets overrides the mapped value.
-            ZenreTix.CRM.Services.Converters.CustomConverters.ToServices86(source, result);
+            ZenreTix.Services86.Converters.CustomConverters.ToServices86(source, result);
             return result;
         }
 
@@ -44,7 +44,7 @@ namespace ZenreTix.Services86.Converters
                 PriorityName = source.PriorityName,
             };
             // Applied last, after the field copy.
-            ZenreTix.CRM.Services.Converters.CustomConverters.FromServices86(source, result);
+            ZenreTix.Services86.Converters.CustomConverters.FromServices86(source, result);
             return result;
         }
 

@@ -64,7 +64,7 @@ namespace ZenreTix.Services86.Converters
                 FromAddress = source.FromAddress,
             };
             // Applied after the field copy, so anything it writes replaces the mapped values.
-            ZenreTix.CRM.Services.Converters.CustomConverters.ToServices86(source, result);
+            ZenreTix.Services86.Converters.CustomConverters.ToServices86(source, result);
             return result;
         }
 
@@ -119,7 +119,7 @@ namespace ZenreTix.Services86.Converters
                 FromAddress = source.FromAddress,
             };
             // Runs last and so overrides the initializer for any field it touches.
-            ZenreTix.CRM.Services.Converters.CustomConverters.FromServices86(source, result);
+            ZenreTix.Services86.Converters.CustomConverters.FromServices86(source, result);
             return result;
         }
 

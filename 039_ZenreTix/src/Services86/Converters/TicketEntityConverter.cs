@@ -65,12 +65,12 @@ namespace ZenreTix.Services86.Converters
                 NumMessages = source.NumMessages,
                 FromAddress = source.FromAddress,
                 Messages = TicketMessageConverter.ToServices86(source.Messages),
-                ExtraFields = ZenreTix.CRM.Services.Converters.CustomConverters.ToServices86(source.ExtraFields),
+                ExtraFields = ZenreTix.Services86.Converters.CustomConverters.ToServices86(source.ExtraFields),
             };
             // Runs after every mapped field is set, so anything this hook writes to result
             // overrides the values copied above. Moving it before the initializer would let the
             // plain copy overwrite its work.
-            ZenreTix.CRM.Services.Converters.CustomConverters.ToServices86(source, result);
+            ZenreTix.Services86.Converters.CustomConverters.ToServices86(source, result);
             return result;
         }
 
@@ -126,11 +126,11 @@ namespace ZenreTix.Services86.Converters
                 NumMessages = source.NumMessages,
                 FromAddress = source.FromAddress,
                 Messages = TicketMessageConverter.FromServices86(source.Messages),
-                ExtraFields = ZenreTix.CRM.Services.Converters.CustomConverters.FromServices86(source.ExtraFields),
+                ExtraFields = ZenreTix.Services86.Converters.CustomConverters.FromServices86(source.ExtraFields),
             };
             // Same ordering rule as the outbound hook: it runs last, so its writes take precedence
             // over the field copy.
-            ZenreTix.CRM.Services.Converters.CustomConverters.FromServices86(source, result);
+            ZenreTix.Services86.Converters.CustomConverters.FromServices86(source, result);
             return result;
         }
 

@@ -28,7 +28,7 @@ namespace ZenreTix.Services86.Converters
                 ContactName = source.ContactName,
             };
             // Runs after the field copy, so its writes replace copied values.
-            ZenreTix.CRM.Services.Converters.CustomConverters.ToServices86(source, result);
+            ZenreTix.Services86.Converters.CustomConverters.ToServices86(source, result);
             return result;
         }
 
@@ -52,7 +52,7 @@ namespace ZenreTix.Services86.Converters
                 ContactName = source.ContactName,
             };
             // Runs last, after the field copy.
-            ZenreTix.CRM.Services.Converters.CustomConverters.FromServices86(source, result);
+            ZenreTix.Services86.Converters.CustomConverters.FromServices86(source, result);
             return result;
         }
 

@@ -26,7 +26,7 @@ namespace ZenreTix.Services86.Converters
                 Important = source.Important,
             };
             // Runs after the four copied fields, so its writes override them.
-            ZenreTix.CRM.Services.Converters.CustomConverters.ToServices86(source, result);
+            ZenreTix.Services86.Converters.CustomConverters.ToServices86(source, result);
             return result;
         }
 
@@ -46,7 +46,7 @@ namespace ZenreTix.Services86.Converters
                 Important = source.Important,
             };
             // Runs last, after the copied fields.
-            ZenreTix.CRM.Services.Converters.CustomConverters.FromServices86(source, result);
+            ZenreTix.Services86.Converters.CustomConverters.FromServices86(source, result);
             return result;
         }
 

@@ -38,11 +38,11 @@ namespace ZenreTix.Services86.Converters
                 MessageCategory = TicketMessageCategoryConverter.ToServices86(source.MessageCategory),
                 Person = PersonConverter.ToServices86(source.Person),
                 SearchTitle = source.SearchTitle,
-                ExtraFields = ZenreTix.CRM.Services.Converters.CustomConverters.ToServices86(source.ExtraFields),
+                ExtraFields = ZenreTix.Services86.Converters.CustomConverters.ToServices86(source.ExtraFields),
             };
             // Runs after the field copy, so whatever it sets on result overrides the mapped
             // values.
-            ZenreTix.CRM.Services.Converters.CustomConverters.ToServices86(source, result);
+            ZenreTix.Services86.Converters.CustomConverters.ToServices86(source, result);
             return result;
         }
 
@@ -73,10 +73,10 @@ namespace ZenreTix.Services86.Converters
                 MessageCategory = TicketMessageCategoryConverter.FromServices86(source.MessageCategory),
                 Person = PersonConverter.FromServices86(source.Person),
                 SearchTitle = source.SearchTitle,
-                ExtraFields = ZenreTix.CRM.Services.Converters.CustomConverters.FromServices86(source.ExtraFields),
+                ExtraFields = ZenreTix.Services86.Converters.CustomConverters.FromServices86(source.ExtraFields),
             };
             // Last step, so its writes take precedence over the initializer.
-            ZenreTix.CRM.Services.Converters.CustomConverters.FromServices86(source, result);
+            ZenreTix.Services86.Converters.CustomConverters.FromServices86(source, result);
             return result;
         }
 
