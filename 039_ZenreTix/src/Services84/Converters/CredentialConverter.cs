@@ -1,6 +1,5 @@
 using System;
 
-using BtExceptionProxy84 = ZenreTix.CRM.Services.BtException;
 using CredentialProxy84 = ZenreTix.CRM.Services.Credential;
 
 // This is generated code

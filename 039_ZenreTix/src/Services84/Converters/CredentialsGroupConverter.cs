@@ -1,6 +1,5 @@
 using System;
 
-using BtExceptionProxy84 = ZenreTix.CRM.Services.BtException;
 using CredentialsGroupProxy84 = ZenreTix.CRM.Services.CredentialsGroup;
 
 // This is generated code

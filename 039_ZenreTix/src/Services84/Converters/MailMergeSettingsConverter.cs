@@ -1,6 +1,5 @@
 using System;
 
-using BtExceptionProxy84 = ZenreTix.CRM.Services.BtException;
 using MailMergeSettingsProxy84 = ZenreTix.CRM.Services.MailMergeSettings;
 
 // This is generated code

@@ -1,6 +1,5 @@
 using System;
 
-using BtExceptionProxy84 = ZenreTix.CRM.Services.BtException;
 using MailMergeTaskProxy84 = ZenreTix.CRM.Services.MailMergeTask;
 
 // This is generated code

@@ -1,6 +1,5 @@
 using System;
 
-using BtExceptionProxy84 = ZenreTix.CRM.Services.BtException;
 using SaleSummaryProxy84 = ZenreTix.CRM.Services.SaleSummary;
 
 // This is generated code

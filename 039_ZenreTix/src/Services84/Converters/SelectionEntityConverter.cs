@@ -1,6 +1,5 @@
 using System;
 
-using BtExceptionProxy84 = ZenreTix.CRM.Services.BtException;
 using SelectionEntityProxy84 = ZenreTix.CRM.Services.SelectionEntity;
 
 // This is generated code

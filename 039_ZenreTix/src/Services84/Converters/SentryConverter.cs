@@ -1,6 +1,5 @@
 using System;
 
-using BtExceptionProxy84 = ZenreTix.CRM.Services.BtException;
 using SentryProxy84 = ZenreTix.CRM.Services.Sentry;
 
 // This is generated code

@@ -1,6 +1,5 @@
 using System;
 
-using BtExceptionProxy84 = ZenreTix.CRM.Services.BtException;
 using TimeZoneDataProxy84 = ZenreTix.CRM.TimeZoneData;
 
 // This is generated code

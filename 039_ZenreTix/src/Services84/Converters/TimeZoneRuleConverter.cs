@@ -1,6 +1,5 @@
 using System;
 
-using BtExceptionProxy84 = ZenreTix.CRM.Services.BtException;
 using TimeZoneRuleProxy84 = ZenreTix.CRM.TimeZoneRule;
 
 // This is generated code

@@ -1,6 +1,5 @@
 using System;
 
-using BtExceptionProxy84 = ZenreTix.CRM.Services.BtException;
 using UserDefinedFieldInfoProxy84 = ZenreTix.CRM.Services.UserDefinedFieldInfo;
 
 // This is generated code

@@ -1,6 +1,5 @@
 using System;
 
-using BtExceptionProxy84 = ZenreTix.CRM.Services.BtException;
 using VisibleForProxy84 = ZenreTix.CRM.Services.VisibleFor;
 
 // This is generated code
