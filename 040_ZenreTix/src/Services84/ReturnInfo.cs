@@ -12,17 +12,17 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=11)]
-        public int VersionId {
+        public string VersionId {
             get; set;
         }
 
         [DataMember(Order=12)]
-        public string Success {
+        public bool Success {
             get; set;
         }
 
         [DataMember(Order=13)]
-        public string Type {
+        public ZenreTix.Services84.ReturnType Type {
             get; set;
         }
 

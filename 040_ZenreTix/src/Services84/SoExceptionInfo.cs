@@ -32,12 +32,12 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=15)]
-        public string InnerException {
+        public ZenreTix.Services84.SoExceptionInfo InnerException {
             get; set;
         }
 
         [DataMember(Order=16)]
-        public string Parameters {
+        public ZenreTix.Services84.StringDictionary Parameters {
             get; set;
         }
     }

@@ -32,12 +32,12 @@ namespace ZenreTix.Services85
         }
 
         [DataMember(Order=15)]
-        public string InnerException {
+        public ZenreTix.Services85.SoExceptionInfo InnerException {
             get; set;
         }
 
         [DataMember(Order=16)]
-        public string Parameters {
+        public ZenreTix.Services85.StringDictionary Parameters {
             get; set;
         }
     }

@@ -7,7 +7,7 @@ namespace ZenreTix.Services86
     public class CheckLicenseStatusResult : Carrier
     {
         [DataMember(Order=10)]
-        public string LicenseStatus {
+        public ZenreTix.Services86.LicenseStatus LicenseStatus {
             get; set;
         }
 

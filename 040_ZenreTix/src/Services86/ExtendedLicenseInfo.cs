@@ -17,17 +17,17 @@ namespace ZenreTix.Services86
         }
 
         [DataMember(Order=12)]
-        public string New {
+        public ZenreTix.Services86.LicenseInfo New {
             get; set;
         }
 
         [DataMember(Order=13)]
-        public string Current {
+        public ZenreTix.Services86.LicenseInfo Current {
             get; set;
         }
 
         [DataMember(Order=14)]
-        public string ExtendedModuleLicenses {
+        public ZenreTix.Services86.ExtendedModuleLicense[] ExtendedModuleLicenses {
             get; set;
         }
 

@@ -12,12 +12,12 @@ namespace ZenreTix.Services86
         }
 
         [DataMember(Order=11)]
-        public int VersionId {
+        public string VersionId {
             get; set;
         }
 
         [DataMember(Order=12)]
-        public string Success {
+        public bool Success {
             get; set;
         }
 

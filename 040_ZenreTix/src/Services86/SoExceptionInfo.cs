@@ -32,12 +32,12 @@ namespace ZenreTix.Services86
         }
 
         [DataMember(Order=15)]
-        public string InnerException {
+        public ZenreTix.Services86.SoExceptionInfo InnerException {
             get; set;
         }
 
         [DataMember(Order=16)]
-        public string Parameters {
+        public ZenreTix.Services86.StringDictionary Parameters {
             get; set;
         }
     }

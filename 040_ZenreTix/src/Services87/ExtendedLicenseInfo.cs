@@ -17,17 +17,17 @@ namespace ZenreTix.Services87
         }
 
         [DataMember(Order=12)]
-        public string New {
+        public ZenreTix.Services87.LicenseInfo New {
             get; set;
         }
 
         [DataMember(Order=13)]
-        public string Current {
+        public ZenreTix.Services87.LicenseInfo Current {
             get; set;
         }
 
         [DataMember(Order=14)]
-        public string ExtendedModuleLicenses {
+        public ZenreTix.Services87.ExtendedModuleLicense[] ExtendedModuleLicenses {
             get; set;
         }
 

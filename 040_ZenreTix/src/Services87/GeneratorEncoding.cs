@@ -34,6 +34,8 @@ namespace ZenreTix.Services87
         [EnumMember]
         OpenDocumentXml = 13,
         [EnumMember]
-        MsWord2007 = 14
+        MsWord2007 = 14,
+        [EnumMember]
+        DontExpand = 15
     }
 }

@@ -32,12 +32,12 @@ namespace ZenreTix.Services87
         }
 
         [DataMember(Order=15)]
-        public string InnerException {
+        public ZenreTix.Services87.SoExceptionInfo InnerException {
             get; set;
         }
 
         [DataMember(Order=16)]
-        public string Parameters {
+        public ZenreTix.Services87.StringDictionary Parameters {
             get; set;
         }
     }

@@ -12,17 +12,17 @@ namespace ZenreTix.Services88
         }
 
         [DataMember(Order=11)]
-        public int VersionId {
+        public string VersionId {
             get; set;
         }
 
         [DataMember(Order=12)]
-        public string Success {
+        public bool Success {
             get; set;
         }
 
         [DataMember(Order=13)]
-        public string Type {
+        public ZenreTix.Services88.ReturnType Type {
             get; set;
         }
 

@@ -32,12 +32,12 @@ namespace ZenreTix.Services88
         }
 
         [DataMember(Order=15)]
-        public string InnerException {
+        public ZenreTix.Services88.SoExceptionInfo InnerException {
             get; set;
         }
 
         [DataMember(Order=16)]
-        public string Parameters {
+        public ZenreTix.Services88.StringDictionary Parameters {
             get; set;
         }
     }
