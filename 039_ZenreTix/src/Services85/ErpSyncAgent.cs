@@ -52,7 +52,7 @@ namespace ZenreTix.Services85
         /// wrong value. The StringDictionary is converted in full through CustomConverters before
         /// the inner call runs.
         /// </summary>
-        public Boolean CreateErpActorFromCrm(int connectionId, int crmEntityId, ErpActorType erpActorType, CrmActorType crmActorType, System.Collections.Specialized.StringDictionary erpFieldKeyValues)
+        public Boolean CreateErpActorFromCrm(int connectionId, int crmEntityId, ErpActorType erpActorType, CrmActorType crmActorType, StringDictionary erpFieldKeyValues)
         {
             return InnerAgent.CreateErpActorFromCrm(connectionId, crmEntityId, ErpActorTypeConverter.FromServices85(erpActorType), CrmActorTypeConverter.FromServices85(crmActorType), CustomConverters.FromServices85(erpFieldKeyValues));
         }
@@ -185,7 +185,7 @@ namespace ZenreTix.Services85
         /// The dictionary goes through CustomConverters in the outward direction, the counterpart
         /// of the FromServices85 call used by TestConnectionByConfig.
         /// </summary>
-        public System.Collections.Specialized.StringDictionary GetErpConnectionConfigFields(Int32 erpConnectionId)
+        public StringDictionary GetErpConnectionConfigFields(Int32 erpConnectionId)
         {
             return CustomConverters.ToServices85(InnerAgent.GetErpConnectionConfigFields(erpConnectionId));
         }
@@ -200,7 +200,7 @@ namespace ZenreTix.Services85
             return InnerAgent.TestConnectionById(erpConnectionId);
         }
 
-        public Boolean TestConnectionByConfig(Int32 erpConnectionId, System.Collections.Specialized.StringDictionary configFields)
+        public Boolean TestConnectionByConfig(Int32 erpConnectionId, StringDictionary configFields)
         {
             return InnerAgent.TestConnectionByConfig(erpConnectionId, CustomConverters.FromServices85(configFields));
         }

@@ -38,7 +38,7 @@ namespace ZenreTix.Services87
         /// The StringDictionary must be converted by CustomConverters.FromServices87 because the
         /// inner agent takes a different parameter type; the returned string passes straight back.
         /// </summary>
-        public System.String ExecuteScript(int cRMScriptId, System.Collections.Specialized.StringDictionary parameters)
+        public System.String ExecuteScript(int cRMScriptId, StringDictionary parameters)
         {
             return InnerAgent.ExecuteScript(cRMScriptId,
                 Converters.CustomConverters.FromServices87(parameters));
@@ -49,7 +49,7 @@ namespace ZenreTix.Services87
         /// string instead of a numeric id.
         /// </summary>
         public System.String ExecuteScriptByIncludeId(string cRMScriptIncludeId,
-            System.Collections.Specialized.StringDictionary parameters)
+            StringDictionary parameters)
         {
             return InnerAgent.ExecuteScriptByIncludeId(cRMScriptIncludeId,
                 Converters.CustomConverters.FromServices87(parameters));

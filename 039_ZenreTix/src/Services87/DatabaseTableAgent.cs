@@ -15,13 +15,13 @@ namespace ZenreTix.Services87
         /// The values dictionary is converted by CustomConverters, and the new row id is returned
         /// unchanged.
         /// </summary>
-        public int InsertRow(string tableName, System.Collections.Specialized.StringDictionary values)
+        public int InsertRow(string tableName, StringDictionary values)
         {
             return InnerAgent.InsertRow(tableName,
                 ZenreTix.Services87.Converters.CustomConverters.FromServices87(values));
         }
         
-        public void UpdateRow(string tableName, int id, System.Collections.Specialized.StringDictionary values)
+        public void UpdateRow(string tableName, int id, StringDictionary values)
         {
             // Uses the same dictionary conversion as InsertRow, and no value comes back.
             InnerAgent.UpdateRow(tableName, id,

@@ -12,7 +12,7 @@ namespace ZenreTix.Services85
         }
 
         [DataMember(Order=11)]
-        public System.Type FieldType {
+        public string FieldType {
             get; set;
         }
 

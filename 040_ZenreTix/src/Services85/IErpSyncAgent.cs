@@ -9,7 +9,7 @@ namespace ZenreTix.Services85
         ZenreTix.Services85.ErpSyncActorTypeMapping GetActorTypeMapping(int erpConnectionId, ZenreTix.Services85.ErpActorType actorType);
         bool CreateActorLink(int erpConnectionId, int crmRecordId, ZenreTix.Services85.CrmActorType crmActorType, string erpKey, ZenreTix.Services85.ErpActorType erpActorType);
         bool BreakActorLink(int erpConnectionId, int crmRecordId, ZenreTix.Services85.CrmActorType crmActorType);
-        bool CreateErpActorFromCrm(int connectionId, int crmEntityId, ZenreTix.Services85.ErpActorType erpActorType, ZenreTix.Services85.CrmActorType crmActorType, System.Collections.Specialized.StringDictionary erpFieldKeyValues);
+        bool CreateErpActorFromCrm(int connectionId, int crmEntityId, ZenreTix.Services85.ErpActorType erpActorType, ZenreTix.Services85.CrmActorType crmActorType, ZenreTix.Services85.StringDictionary erpFieldKeyValues);
         ZenreTix.Services85.ErpSyncActorTypeMapping SaveActorTypeMapping(ZenreTix.Services85.ErpSyncActorTypeMapping mapping);
         void ValidateArchiveColumnConfig(string listOwner, int erpConnectionId);
         bool UpdateConnectionFields(int erpConnectionId);
@@ -30,10 +30,10 @@ namespace ZenreTix.Services85
         ZenreTix.Services85.ErpConnection SaveConnection(ZenreTix.Services85.ErpConnection connection);
         void DeleteConnection(int erpConnectionId);
         ZenreTix.Services85.FieldMetadata[] GetConfigurationFields(int erpConnectorId);
-        System.Collections.Specialized.StringDictionary GetErpConnectionConfigFields(int erpConnectionId);
+        ZenreTix.Services85.StringDictionary GetErpConnectionConfigFields(int erpConnectionId);
         string[] ToggleErpConnectionActive(int erpConnectionId);
         bool TestConnectionById(int erpConnectionId);
-        bool TestConnectionByConfig(int erpConnectionId, System.Collections.Specialized.StringDictionary configFields);
+        bool TestConnectionByConfig(int erpConnectionId, ZenreTix.Services85.StringDictionary configFields);
         bool SaveErpConnectionSyncPriorities(int[] erpConnectionIds);
         void MoveErpFieldItem(int erpFieldId, int direction, int erpConnectionId, ZenreTix.Services85.ErpActorType erpActorType);
         bool SupportsAdvancedSearch(int erpConnectionId, ZenreTix.Services85.ErpActorType erpActorType);

@@ -27,7 +27,7 @@ namespace ZenreTix.Services86
         }
 
         [DataMember(Order=14)]
-        public bool Deleted {
+        public short Deleted {
             get; set;
         }
     }

@@ -7,8 +7,8 @@ namespace ZenreTix.Services87
         ZenreTix.Services87.CRMScriptEntity SaveCRMScriptEntity(ZenreTix.Services87.CRMScriptEntity cRMScriptEntity);
         void DeleteCRMScriptEntity(int cRMScriptEntityId);
         ZenreTix.Services87.CRMScriptEntity GetCRMScriptEntity(int cRMScriptEntityId);
-        string ExecuteScript(int cRMScriptId, System.Collections.Specialized.StringDictionary parameters);
-        string ExecuteScriptByIncludeId(string cRMScriptIncludeId, System.Collections.Specialized.StringDictionary parameters);
+        string ExecuteScript(int cRMScriptId, ZenreTix.Services87.StringDictionary parameters);
+        string ExecuteScriptByIncludeId(string cRMScriptIncludeId, ZenreTix.Services87.StringDictionary parameters);
         ZenreTix.Services87.CRMScriptResult ValidateScript(int cRMScriptId);
         ZenreTix.Services87.CRMScriptResult ValidateScriptByIncludeId(string cRMScriptIncludeId);
         ZenreTix.Services87.Script GetCRMScriptByUniqueIdentifier(string uniqueIdentifier);

@@ -4,8 +4,8 @@ namespace ZenreTix.Services87
     public interface IDatabaseTableAgent : IAgent
     {
         ZenreTix.Services87.TableRecord ReadRow(string tableName, int id);
-        int InsertRow(string tableName, System.Collections.Specialized.StringDictionary values);
-        void UpdateRow(string tableName, int id, System.Collections.Specialized.StringDictionary values);
+        int InsertRow(string tableName, ZenreTix.Services87.StringDictionary values);
+        void UpdateRow(string tableName, int id, ZenreTix.Services87.StringDictionary values);
         void DeleteRow(string tableName, int id);
     }
 }
