@@ -1,6 +1,6 @@
 namespace ZenreTix.Services84
 {
-    [Agent("Import Agent", "Interface for the Import Agent")]
+    [Agent("Import Agent", "Interface for the Import Agent. Import of contacts, persons and ERP data")]
     public interface IImportAgent : IAgent
     {
         ZenreTix.Services84.ImportLine[] PreviewImport(ZenreTix.Services84.ImportLine[] importLines, string[] columnDefinition, string culture, string context);

@@ -1,6 +1,6 @@
 namespace ZenreTix.Services84
 {
-    [Agent("License Agent", "Interface for the License Agent")]
+    [Agent("License Agent", "Interface for the License Agent. License information and validation services")]
     public interface ILicenseAgent : IAgent
     {
         ZenreTix.Services84.ExtendedLicenseInfo[] GetLicenseForAllOwnersFromDB();

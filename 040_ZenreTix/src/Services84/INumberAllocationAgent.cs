@@ -1,6 +1,6 @@
 namespace ZenreTix.Services84
 {
-    [Agent("NumberAllocation Agent", "Interface for the NumberAllocation Agent")]
+    [Agent("NumberAllocation Agent", "Interface for the NumberAllocation Agent. Number allocation services")]
     public interface INumberAllocationAgent : IAgent
     {
         ZenreTix.Services84.RefCountEntity CreateDefaultRefCountEntity();

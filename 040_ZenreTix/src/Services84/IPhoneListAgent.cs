@@ -1,6 +1,6 @@
 namespace ZenreTix.Services84
 {
-    [Agent("PhoneList Agent", "Interface for the PhoneList Agent")]
+    [Agent("PhoneList Agent", "Interface for the PhoneList Agent. Phone list services")]
     public interface IPhoneListAgent : IAgent
     {
         ZenreTix.Services84.PhoneListItem[] Search(string searchString);

@@ -1,6 +1,6 @@
 namespace ZenreTix.Services84
 {
-    [Agent("ViewState Agent", "Interface for the ViewState Agent")]
+    [Agent("ViewState Agent", "Interface for the ViewState Agent. View state and history services")]
     public interface IViewStateAgent : IAgent
     {
         ZenreTix.Services84.History GetHistory(int historyId);

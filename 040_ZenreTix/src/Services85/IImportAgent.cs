@@ -1,6 +1,6 @@
 namespace ZenreTix.Services85
 {
-    [Agent("Import Agent", "Interface for the Import Agent")]
+    [Agent("Import Agent", "Interface for the Import Agent. Import of contacts, persons and ERP data")]
     public interface IImportAgent : IAgent
     {
         ZenreTix.Services85.ImportLine[] PreviewImport(ZenreTix.Services85.ImportLine[] importLines, string[] columnDefinition, string culture, string context);

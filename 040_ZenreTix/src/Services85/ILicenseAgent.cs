@@ -1,6 +1,6 @@
 namespace ZenreTix.Services85
 {
-    [Agent("License Agent", "Interface for the License Agent")]
+    [Agent("License Agent", "Interface for the License Agent. License information and validation services")]
     public interface ILicenseAgent : IAgent
     {
         ZenreTix.Services85.ExtendedLicenseInfo[] GetLicenseForAllOwnersFromDB();

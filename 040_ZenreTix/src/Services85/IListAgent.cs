@@ -1,6 +1,6 @@
 namespace ZenreTix.Services85
 {
-    [Agent("List Agent", "Interface for the List Agent")]
+    [Agent("List Agent", "Interface for the List Agent. Collection of all services that works with List data, such as the lists of countries, currencies, categories and other list items.")]
     public interface IListAgent : IAgent
     {
         ZenreTix.Services85.CurrencyEntity CreateDefaultCurrencyEntity();

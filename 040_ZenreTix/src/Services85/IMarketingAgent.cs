@@ -1,6 +1,6 @@
 namespace ZenreTix.Services85
 {
-    [Agent("Marketing Agent", "Interface for the Marketing Agent")]
+    [Agent("Marketing Agent", "Interface for the Marketing Agent. Marketing, form and mailing services")]
     public interface IMarketingAgent : IAgent
     {
         ZenreTix.Services85.FormEntity CreateDefaultFormEntity();

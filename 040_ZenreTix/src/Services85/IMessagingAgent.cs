@@ -1,6 +1,6 @@
 namespace ZenreTix.Services85
 {
-    [Agent("Messaging Agent", "Interface for the Messaging Agent")]
+    [Agent("Messaging Agent", "Interface for the Messaging Agent. SMS and other external messaging systems")]
     public interface IMessagingAgent : IAgent
     {
         void CreateMessage(ZenreTix.Services85.IncomingMessage incomingMessage);

@@ -1,6 +1,6 @@
 namespace ZenreTix.Services85
 {
-    [Agent("Navigator Agent", "Interface for the Navigator Agent")]
+    [Agent("Navigator Agent", "Interface for the Navigator Agent. Navigator stuff.")]
     public interface INavigatorAgent : IAgent
     {
         ZenreTix.Services85.NavigatorCompany GetNavigatorCompany(int navigatorCompanyId);

@@ -1,6 +1,6 @@
 namespace ZenreTix.Services85
 {
-    [Agent("NumberAllocation Agent", "Interface for the NumberAllocation Agent")]
+    [Agent("NumberAllocation Agent", "Interface for the NumberAllocation Agent. Number allocation services")]
     public interface INumberAllocationAgent : IAgent
     {
         ZenreTix.Services85.RefCountEntity CreateDefaultRefCountEntity();

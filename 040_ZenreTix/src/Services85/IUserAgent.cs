@@ -1,6 +1,6 @@
 namespace ZenreTix.Services85
 {
-    [Agent("User Agent", "Interface for the User Agent")]
+    [Agent("User Agent", "Interface for the User Agent. Collection of all services that works with User data")]
     public interface IUserAgent : IAgent
     {
         ZenreTix.Services85.ServiceAuth CreateDefaultServiceAuth();

@@ -1,6 +1,6 @@
 namespace ZenreTix.Services85
 {
-    [Agent("ViewState Agent", "Interface for the ViewState Agent")]
+    [Agent("ViewState Agent", "Interface for the ViewState Agent. View state and history services")]
     public interface IViewStateAgent : IAgent
     {
         ZenreTix.Services85.History GetHistory(int historyId);

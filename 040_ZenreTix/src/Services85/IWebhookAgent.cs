@@ -1,6 +1,6 @@
 namespace ZenreTix.Services85
 {
-    [Agent("Webhook Agent", "Interface for the Webhook Agent")]
+    [Agent("Webhook Agent", "Interface for the Webhook Agent. Webhook definition and test services")]
     public interface IWebhookAgent : IAgent
     {
         ZenreTix.Services85.Webhook CreateDefaultWebhook();

@@ -1,6 +1,6 @@
 namespace ZenreTix.Services86
 {
-    [Agent("Import Agent", "Interface for the Import Agent")]
+    [Agent("Import Agent", "Interface for the Import Agent. Import of contacts, persons and ERP data")]
     public interface IImportAgent : IAgent
     {
         ZenreTix.Services86.ImportLine[] PreviewImport(ZenreTix.Services86.ImportLine[] importLines, string[] columnDefinition, string culture, string context);

@@ -1,6 +1,6 @@
 namespace ZenreTix.Services86
 {
-    [Agent("License Agent", "Interface for the License Agent")]
+    [Agent("License Agent", "Interface for the License Agent. License information and validation services")]
     public interface ILicenseAgent : IAgent
     {
         ZenreTix.Services86.ExtendedLicenseInfo[] GetLicenseForAllOwnersFromDB();

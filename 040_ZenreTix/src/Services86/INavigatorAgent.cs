@@ -1,6 +1,6 @@
 namespace ZenreTix.Services86
 {
-    [Agent("Navigator Agent", "Interface for the Navigator Agent")]
+    [Agent("Navigator Agent", "Interface for the Navigator Agent. Navigator stuff.")]
     public interface INavigatorAgent : IAgent
     {
         ZenreTix.Services86.NavigatorCompany GetNavigatorCompany(int navigatorCompanyId);

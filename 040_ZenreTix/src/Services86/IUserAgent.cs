@@ -1,6 +1,6 @@
 namespace ZenreTix.Services86
 {
-    [Agent("User Agent", "Interface for the User Agent")]
+    [Agent("User Agent", "Interface for the User Agent. Collection of all services that works with User data")]
     public interface IUserAgent : IAgent
     {
         ZenreTix.Services86.ServiceAuth CreateDefaultServiceAuth();

@@ -1,6 +1,6 @@
 namespace ZenreTix.Services86
 {
-    [Agent("UserDefinedFieldInfo Agent", "Interface for the UserDefinedFieldInfo Agent")]
+    [Agent("UserDefinedFieldInfo Agent", "Interface for the UserDefinedFieldInfo Agent. User-defined field layout services")]
     public interface IUserDefinedFieldInfoAgent : IAgent
     {
         ZenreTix.Services86.UserDefinedFieldInfo CreateDefaultUserDefinedFieldInfo();

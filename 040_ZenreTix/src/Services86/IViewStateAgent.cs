@@ -1,6 +1,6 @@
 namespace ZenreTix.Services86
 {
-    [Agent("ViewState Agent", "Interface for the ViewState Agent")]
+    [Agent("ViewState Agent", "Interface for the ViewState Agent. View state and history services")]
     public interface IViewStateAgent : IAgent
     {
         ZenreTix.Services86.History GetHistory(int historyId);

@@ -1,6 +1,6 @@
 namespace ZenreTix.Services87
 {
-    [Agent("Marketing Agent", "Interface for the Marketing Agent")]
+    [Agent("Marketing Agent", "Interface for the Marketing Agent. Marketing, form and mailing services")]
     public interface IMarketingAgent : IAgent
     {
         ZenreTix.Services87.FormEntity CreateDefaultFormEntity();

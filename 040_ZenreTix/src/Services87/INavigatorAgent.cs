@@ -1,6 +1,6 @@
 namespace ZenreTix.Services87
 {
-    [Agent("Navigator Agent", "Interface for the Navigator Agent")]
+    [Agent("Navigator Agent", "Interface for the Navigator Agent. Navigator stuff.")]
     public interface INavigatorAgent : IAgent
     {
         ZenreTix.Services87.NavigatorCompany GetNavigatorCompany(int navigatorCompanyId);

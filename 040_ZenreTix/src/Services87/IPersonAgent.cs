@@ -1,6 +1,6 @@
 namespace ZenreTix.Services87
 {
-    [Agent("Person Agent", "Interface for the Person Agent")]
+    [Agent("Person Agent", "Interface for the Person Agent. Collection of all services that works with Person data. Provides properties for individual persons as well as the relation between persons and contacts.")]
     public interface IPersonAgent : IAgent
     {
         ZenreTix.Services87.PersonEntity CreateDefaultPersonEntity();

@@ -1,6 +1,6 @@
 namespace ZenreTix.Services87
 {
-    [Agent("UserDefinedFieldInfo Agent", "Interface for the UserDefinedFieldInfo Agent")]
+    [Agent("UserDefinedFieldInfo Agent", "Interface for the UserDefinedFieldInfo Agent. User-defined field layout services")]
     public interface IUserDefinedFieldInfoAgent : IAgent
     {
         ZenreTix.Services87.UserDefinedFieldInfo CreateDefaultUserDefinedFieldInfo();

@@ -1,6 +1,6 @@
 namespace ZenreTix.Services88
 {
-    [Agent("List Agent", "Interface for the List Agent")]
+    [Agent("List Agent", "Interface for the List Agent. Collection of all services that works with List data, such as the lists of countries, currencies, categories and other list items.")]
     public interface IListAgent : IAgent
     {
         ZenreTix.Services88.AmountClassEntity CreateDefaultAmountClassEntity();

@@ -1,6 +1,6 @@
 namespace ZenreTix.Services88
 {
-    [Agent("MDO Agent", "Interface for the MDO Agent")]
+    [Agent("MDO Agent", "Interface for the MDO Agent. MDO list services")]
     public interface IMDOAgent : IAgent
     {
         ZenreTix.Services88.MDOListItem[] GetList(string name, bool forceFlatList, string additionalInfo, bool onlyHistory);

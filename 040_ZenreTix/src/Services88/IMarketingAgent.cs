@@ -1,6 +1,6 @@
 namespace ZenreTix.Services88
 {
-    [Agent("Marketing Agent", "Interface for the Marketing Agent")]
+    [Agent("Marketing Agent", "Interface for the Marketing Agent. Marketing, form and mailing services")]
     public interface IMarketingAgent : IAgent
     {
         ZenreTix.Services88.FormEntity CreateDefaultFormEntity();

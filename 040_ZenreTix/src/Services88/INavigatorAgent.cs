@@ -1,6 +1,6 @@
 namespace ZenreTix.Services88
 {
-    [Agent("Navigator Agent", "Interface for the Navigator Agent")]
+    [Agent("Navigator Agent", "Interface for the Navigator Agent. Navigator stuff.")]
     public interface INavigatorAgent : IAgent
     {
         ZenreTix.Services88.NavigatorCompany GetNavigatorCompany(int navigatorCompanyId);

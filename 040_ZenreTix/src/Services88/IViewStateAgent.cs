@@ -1,6 +1,6 @@
 namespace ZenreTix.Services88
 {
-    [Agent("ViewState Agent", "Interface for the ViewState Agent")]
+    [Agent("ViewState Agent", "Interface for the ViewState Agent. View state and history services")]
     public interface IViewStateAgent : IAgent
     {
         ZenreTix.Services88.History GetHistory(int historyId);

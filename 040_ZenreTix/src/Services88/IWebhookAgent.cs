@@ -1,6 +1,6 @@
 namespace ZenreTix.Services88
 {
-    [Agent("Webhook Agent", "Interface for the Webhook Agent")]
+    [Agent("Webhook Agent", "Interface for the Webhook Agent. Webhook definition and test services")]
     public interface IWebhookAgent : IAgent
     {
         ZenreTix.Services88.Webhook CreateDefaultWebhook();
