@@ -6,6 +6,8 @@ using ZenreTix.Services84.Wcf;
 using ZenreTix.Util;
 using ZenreTix.Data;
 using System;
+using UDefFieldType = ZenreTix.Data.UDefFieldType;
+using UDefType = ZenreTix.Data.UDefType;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services84
 {
@@ -14,7 +16,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services84
     /// ServiceAgentVersion.Service84, so it only fits a Services84 endpoint whose request and
     /// response shapes match the converters used below.
     /// </summary>
-    [AgentRemote(typeof(IUserDefinedFieldInfoAgent), ServiceAgentVersion.Service84)]
+    [AgentRemote(typeof(IUserDefinedFieldInfoAgent), ServiceAgentVersion.Services84)]
     public class UserDefinedFieldInfoAgentWcfProxy : SoWcfClient<IWcfUserDefinedFieldInfoService>, IUserDefinedFieldInfoAgent, IAgent
     {
         /// <summary>

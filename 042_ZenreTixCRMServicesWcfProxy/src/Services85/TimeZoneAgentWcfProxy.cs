@@ -3,7 +3,6 @@ using ZenreTix.Services85.Wcf;
 using ZenreTix.Services85.Wcf.WcfTimeZoneService;
 using ZenreTix.Services85.Converters;
 using ZenreTix.CRM.Services.Reflection;
-using ZenreTix.CRM.Services.WcfProxy.Wcf;
 
 using D = ZenreTix.CRM.Services.CrmDataContracts;
 
@@ -12,7 +11,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
 	/// <summary>
 	/// Time zone agent WCF Proxy.
 	/// </summary>
-	[AgentRemote(typeof(ITimeZoneAgent), ServiceAgentVersion.SO85)]
+	[AgentRemote(typeof(ITimeZoneAgent), ServiceAgentVersion.Services85)]
 	public class TimeZoneAgentWcfProxy : SoWcfClient<IWcfTimeZoneService>, ITimeZoneAgent
 	{
 		/// <inheritdoc />

@@ -5,7 +5,6 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
     using ZenreTix.CRM.Services;
     using ZenreTix.CRM.Services.Reflection;
     using ZenreTix.CRM.Services.WcfProxy;
-    using ZenreTix.Services86;
     using ZenreTix.Services86.Converters;
     using ZenreTix.Services86.Wcf;
     using ZenreTix.Data;
@@ -13,7 +12,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
     /// <summary>
     /// WCF Proxy implementation of the agent IAppointmentAgent
     /// </summary>
-    [AgentRemoteAttribute(typeof(IAppointmentAgent), ServiceAgentVersion.Version86)]
+    [AgentRemoteAttribute(typeof(IAppointmentAgent), ServiceAgentVersion.Services86)]
     public class AppointmentAgentWcfProxy : SoWcfClient<IWcfAppointmentService>, IAppointmentAgent
     {
         /// <summary>

@@ -5,8 +5,6 @@ using ZenreTix.Services;
 using ZenreTix.CRM.Archives;
 using ZenreTix.CRM.Security;
 using ZenreTix.Util;
-using ZenreTix.CRM.Services.Classes;
-using ZenreTix.Contracts.Http;
 
 #pragma warning disable CS1591
 
@@ -17,8 +15,8 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
     /// follows the same pattern: it fills a versioned request in OnPrepareRequest, calls the
     /// matching WCF operation in OnExecute, and converts the Response back to the local type.
     /// </summary>
-    [AgentRemote(typeof(IArchiveAgent), ServiceAgentVersion.v860)]
-    public class ArchiveAgentWcfProxy : SoWcfClient<global::ZenreTix.Services86.Wcf.IWcfArchiveService>, IArchiveAgent
+    [AgentRemote(typeof(IArchiveAgent), ServiceAgentVersion.Services86)]
+    public class ArchiveAgentWcfProxy : SoWcfClient<ZenreTix.Services86.Wcf.IWcfArchiveService>, IArchiveAgent
     {
         /// <summary>
         /// The request carries no fields, so the prepare step is empty; only the converted Response

@@ -1,14 +1,12 @@
 using System.Security.Principal;
 using ZenreTix.CRM.Services;
 using ZenreTix.CRM.Services.Reflection;
-using ZenreTix.CRM.Services.Versioned;
 using ZenreTix.CRM.Services.WcfProxy;
-using ZenreTix.CRM.Services.Wcf;
 using ZenreTix.Services86.Wcf;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services86
 {
-    [AgentRemote(typeof(IBlobManager), ServiceAgentVersion.v86)]
+    [AgentRemote(typeof(IBlobManager), ServiceAgentVersion.Services86)]
     public class BlobManagerWcfProxy : SoWcfClient<IWcfBlobManagerService>, IBlobManager
     {
 

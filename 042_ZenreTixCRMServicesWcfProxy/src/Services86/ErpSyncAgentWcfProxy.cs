@@ -8,6 +8,9 @@ using ZenreTix.Data;
 using ZenreTix.Services86;
 using ZenreTix.Services86.Converters;
 using ZenreTix.Services86.Wcf;
+using CrmActorType = ZenreTix.Data.CrmActorType;
+using ErpActorType = ZenreTix.Data.ErpActorType;
+using ErpSyncResponseCode = ZenreTix.Data.ErpSyncResponseCode;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services86
 {
@@ -17,7 +20,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
     /// call the matching service operation in the second, then convert the contract response back
     /// to internal types.
     /// </summary>
-    [AgentRemote(typeof(IErpSyncAgent), ServiceAgentVersion.V86)]
+    [AgentRemote(typeof(IErpSyncAgent), ServiceAgentVersion.Services86)]
     public class ErpSyncAgentWcfProxy : SoWcfClient<IWcfErpSyncService>, IErpSyncAgent
     {
         #region IErpSyncAgent Members

@@ -1,8 +1,5 @@
 using System.ServiceModel;
 using ZenreTix.CRM.Globalization;
-using ZenreTix.CRM.Services.BusinessIntelligence;
-using ZenreTix.CRM.Services.Surveys;
-using ZenreTix.CRM.Services.Converters;
 using ZenreTix.CRM.Services.Reflection;
 using AppointmentSaveOptions = ZenreTix.CRM.Services.AppointmentSaveOptions;
 using ZenreTix.Services86.Wcf;
@@ -15,7 +12,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
     /// method fills a request, calls the matching service operation through Execute and converts
     /// the reply to the local shape.
     /// </summary>
-    [AgentRemote(typeof(IRelationAgent), ServiceAgentVersion.Version86)]
+    [AgentRemote(typeof(IRelationAgent), ServiceAgentVersion.Services86)]
     public class RelationAgentWcfProxy : SoWcfClient<IWcfRelationService>, IRelationAgent 
     {      
         #region IRelationAgent Members

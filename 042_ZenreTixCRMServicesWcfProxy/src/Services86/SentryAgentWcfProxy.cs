@@ -6,29 +6,13 @@ using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.CRM.Services.WcfProxy;
 using ZenreTix.Diagnostics;
 using ZenreTix.Messaging;
-using ZenreTix.Messaging.Services;
 using ZenreTix.Services;
-using ZenreTix.Services.Wcf;
-using ZenreTix.Services86.Contracts.Common;
-using ZenreTix.Services86.Contracts.Messaging;
 using ZenreTix.Services86.Converters;
 using ZenreTix.Util;
 using ZenreTix.Services86.Wcf;
 using ZenreTix.CRM.Messaging;
-using ZenreTix.CRM.OLE;
-using ZenreTix.CRM.Services.Messaging;
-using ZenreTix.CRM.Services.Search;
-using ZenreTix.CRM.Services.Status;
-using ZenreTix.CRM.Services.Sym;
-using ZenreTix.CRM.Services.WcfProxy.Wcf;
 using ZenreTix.Data;
-using ZenreTix.Files;
 using ZenreTix.Plugins;
-using ZenreTix.Services.Messaging;
-using ZenreTix.Services.Status;
-using ZenreTix.Services.Sym;
-using ZenreTix.Services.Tax;
-using ZenreTix.SoTax;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services86
 {
@@ -37,7 +21,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
     /// through the interface and never construct it by name. Changing the version here changes
     /// which server builds this proxy answers for.
     /// </summary>
-    [AgentRemoteAttribute(typeof(ISentryAgent), ServiceAgentVersion.Build7216_8_6)]
+    [AgentRemoteAttribute(typeof(ISentryAgent), ServiceAgentVersion.Services86)]
     public class SentryAgentWcfProxy : SoWcfClient<IWcfSentryService>, ISentryAgent
     {
         /// <summary>

@@ -9,6 +9,10 @@ using ZenreTix.Services87;
 using ZenreTix.Services87.Converters;
 
 using ZenreTix.Services87.Wcf;
+using ArchiveColumnInfo = ZenreTix.CRM.ArchiveLists.ArchiveColumnInfo;
+using ArchiveOrderByInfo = ZenreTix.CRM.ArchiveLists.ArchiveOrderByInfo;
+using ArchiveRestrictionGroup = ZenreTix.CRM.ArchiveLists.ArchiveRestrictionGroup;
+using ArchiveRestrictionInfo = ZenreTix.CRM.ArchiveLists.ArchiveRestrictionInfo;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services87
 {
@@ -16,7 +20,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87
     /// NOT IMPLEMENTED:
     /// * PopulateRestrictionValues
     /// </summary>
-    [AgentRemote(typeof(IFindAgent), ServiceAgentVersion.v87x00)]
+    [AgentRemote(typeof(IFindAgent), ServiceAgentVersion.Services87)]
     public class FindAgentWcfProxy : SoWcfClient<IWcfFindService>, IFindAgent
     {
         /// <summary>

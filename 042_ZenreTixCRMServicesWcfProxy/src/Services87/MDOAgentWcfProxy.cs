@@ -2,7 +2,6 @@ using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Services87;
 using ZenreTix.Services87.Converters;
 using ZenreTix.Services87.Wcf;
-using ZenreTix.SiteClient.WCF.Context;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services87 {
     /// <summary>
@@ -10,7 +9,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87 {
     /// ServiceAgentVersion.Version87, so a different service version needs its own proxy class with
     /// its own attribute.
     /// </summary>
-    [AgentRemote(typeof(IMDOAgent), ServiceAgentVersion.Version87)]
+    [AgentRemote(typeof(IMDOAgent), ServiceAgentVersion.Services87)]
     public class MDOAgentWcfProxy : SoWcfClient<IWcfMDOService>, IMDOAgent {
         #region IMDOAgent Members
 
