@@ -44,7 +44,7 @@ namespace ZenreTix.Services85
         /// </summary>
         public ZenreTix.Services85.ImportErpData CreateErpImportData(ZenreTix.Services85.ArchiveRestrictionInfo[] restriction, string[] columns, int connectionId, ZenreTix.Services85.ErpActorType erpActorType)
         {
-            ZenreTix.CRM.Services.ArchiveRestrictionInfo[] mapped_restriction = ZenreTix.Services85.Converters.ArchiveRestrictionInfoConverter.FromServices85(restriction);
+            ZenreTix.CRM.ArchiveLists.ArchiveRestrictionInfo[] mapped_restriction = ZenreTix.Services85.Converters.ArchiveRestrictionInfoConverter.FromServices85(restriction);
             ZenreTix.Data.ErpActorType mapped_erpActorType = ZenreTix.Services85.Converters.ErpActorTypeConverter.FromServices85(erpActorType);
             ZenreTix.CRM.Services.ImportErpData base_result = this.InnerAgent.CreateErpImportData(mapped_restriction, columns, connectionId, mapped_erpActorType);
             ZenreTix.Services85.ImportErpData result = ZenreTix.Services85.Converters.ImportErpDataConverter.ToServices85(base_result);

@@ -1,5 +1,4 @@
 using ZenreTix.CRM.Services;
-using ZenreTix.Messaging.Services;
 
 using ZenreTix.Services87.Converters;
 
