@@ -14,23 +14,23 @@ namespace ZenreTix.Services85.Converters
         /// </summary>
         public static ColorIndex ToServices85(this ZenreTix.Data.ColorIndex source)
         {
-            if (source >= Data.ColorIndex.Colors8_0) {
-                // Any shade from Colors8_0 upward becomes Colors8.
-                return ColorIndex.Colors8;
+            if (source >= Data.ColorIndex.RedAlt1) {
+                // Any shade from RedAlt1 upward becomes LightRed.
+                return ColorIndex.LightRed;
             }
-            if (source >= Data.ColorIndex.Colors6_0) {
-                return ColorIndex.Colors6;
+            if (source >= Data.ColorIndex.YellowAlt1) {
+                return ColorIndex.LightYellow;
             }
-            if (source >= Data.ColorIndex.Colors4_0) {
-                return ColorIndex.Colors4;
+            if (source >= Data.ColorIndex.GreenAlt1) {
+                return ColorIndex.LightGreen;
             }
-            if (source >= Data.ColorIndex.Colors2_0) {
-                return ColorIndex.Colors2;
+            if (source >= Data.ColorIndex.GrayAlt1) {
+                return ColorIndex.LightGray;
             }
-            if (source >= Data.ColorIndex.Colors0_0) {
-                return ColorIndex.Colors0;
+            if (source >= Data.ColorIndex.BlueAlt1) {
+                return ColorIndex.LightBlue;
             }
-            // Only values below Colors0_0 reach this and keep their number.
+            // Only values below BlueAlt1 reach this and keep their number.
             return (ColorIndex)(short)source;
         }
 

@@ -10,21 +10,21 @@ namespace ZenreTix.Services86.Converters
 		/// <returns>The corresponding ZenreTix.Services.Versioned.ColorIndex value</returns>
 		public static ColorIndex ToServices86(this ZenreTix.Data.ColorIndex source)
 		{
-			// Colours from PaleYellow upward are folded in ranges onto a few older colours,
+			// Colours from BlueAlt1 upward are folded in ranges onto a few older colours,
 			// checked from the highest threshold down. The order matters, because each test relies
-			// on the ones above it having failed. Only values below PaleYellow are cast through
+			// on the ones above it having failed. Only values below BlueAlt1 are cast through
 			// unchanged.
-			if (source >= ZenreTix.Data.ColorIndex.LightBlue)
-				return ColorIndex.Black;
-			else if (source >= ZenreTix.Data.ColorIndex.LightYellow)
-				return ColorIndex.Gray;
-			else if (source >= ZenreTix.Data.ColorIndex.LightCyan)
-				return ColorIndex.White;
-			else if (source >= ZenreTix.Data.ColorIndex.PalePurple)
-				return ColorIndex.DarkCyan;
-			else if (source >= ZenreTix.Data.ColorIndex.PaleYellow)
+			if (source >= ZenreTix.Data.ColorIndex.RedAlt1)
+				return ColorIndex.LightRed;
+			else if (source >= ZenreTix.Data.ColorIndex.YellowAlt1)
+				return ColorIndex.LightYellow;
+			else if (source >= ZenreTix.Data.ColorIndex.GreenAlt1)
+				return ColorIndex.LightGreen;
+			else if (source >= ZenreTix.Data.ColorIndex.GrayAlt1)
+				return ColorIndex.LightGray;
+			else if (source >= ZenreTix.Data.ColorIndex.BlueAlt1)
 				return ColorIndex.DarkBlue;
-			// Values below PaleYellow are assumed to share the same numbers in both enums.
+			// Values below BlueAlt1 are assumed to share the same numbers in both enums.
 			return (ColorIndex)(short)source;
 		}
 		
