@@ -7,6 +7,7 @@ namespace ZenreTix.CRM.Data {
 	using ZenreTix.Data;
 	using ZenreTix.Data.Schema;
 	using ZenreTix.Data.SQL;
+	using FieldInfo = ZenreTix.Data.SQL.FieldInfo;
 	using ZenreTix.Data.SQL.Helpers;
 	using ZenreTix.Data.Dictionary;
 	using ZenreTix.Data.Exceptions;

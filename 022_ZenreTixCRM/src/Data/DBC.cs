@@ -2,7 +2,6 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace ZenreTix.CRM.Data
 {
-    [ExcludeFromCodeCoverage]
     public static partial class DBC
     {
         /// <summary>

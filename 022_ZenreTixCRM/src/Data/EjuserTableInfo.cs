@@ -8,7 +8,6 @@ namespace ZenreTix.CRM.Data
     using ZenreTix.Data;
     using ZenreTix.Data.Dictionary;
     using ZenreTix.Data.SQL;
-    using ZenreTix.System;
 
     /// <summary>
     /// Contains metadata for the underlying <c>ejuser</c> database table.

@@ -2,6 +2,7 @@ using System.Reflection;
 using ZenreTix.Data;
 using ZenreTix.Data.Dictionary;
 using ZenreTix.Data.SQL;
+using FieldInfo = ZenreTix.Data.SQL.FieldInfo;
 using ZenreTix.CRM.Database;
 using ZenreTix.CRM.Data;
 using ZenreTix.CRM;

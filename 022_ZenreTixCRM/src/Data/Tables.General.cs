@@ -1,6 +1,5 @@
 namespace ZenreTix.CRM.Data {
     using ZenreTix.Data.SQL;
-    using SC = ZenreTix.Globalization.CultureCodes;
 
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
     public class TargetGroupTableInfo : TableInfo {

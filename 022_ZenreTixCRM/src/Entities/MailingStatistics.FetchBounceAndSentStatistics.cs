@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using SoMail.Tracking;
 using ZenreTix.Data;
 using ZenreTix.Data.Query;
 using ZenreTix.Data.SQL;

@@ -1,4 +1,3 @@
-using SoMail.Tracking;
 using ZenreTix.Data;
 using ZenreTix.Data.Dialect;
 using ZenreTix.Data.Persistence;

@@ -7,7 +7,6 @@ using ZenreTix.CRM.Cache;
 using ZenreTix.CRM.Collections;
 using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Databank;
-using ZenreTix.CRM.Features;
 using ZenreTix.CRM.GdprConsents;
 using ZenreTix.CRM.Options;
 using ZenreTix.CRM.Rows;

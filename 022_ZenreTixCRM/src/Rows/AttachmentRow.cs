@@ -1,7 +1,6 @@
 using ZenreTix;
 using ZenreTix.CRM;
 using ZenreTix.CRM.Data;
-using ZenreTix.CRM.TableRows;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using ZenreTix.Data.Validation;

@@ -3,7 +3,6 @@ using ZenreTix.CRM.Services;
 using ZenreTix.DataBase;
 using ZenreTix.Diagnostics;
 using ZenreTix.CRM.Data;
-using SafeTypeResolve;
 
 namespace ZenreTix.CRM.Rows
 {

@@ -1,5 +1,4 @@
 using Microsoft.Extensions.Logging;
-using SafeTypeResolve;
 using ZenreTix.Data;
 using ZenreTix.CD.DSL;
 using ZenreTix;

@@ -5,7 +5,6 @@ using ZenreTix.Data.SQL;
 using ZenreTix.CRM.Data;
 using ZenreTix.Factory;
 using Microsoft.Extensions.Logging;
-using SafeTypeResolve;
 using Zomp.SyncMethodGenerator;
 using ZenreTix.DataBase;
 using ZenreTix.CRM.Services;

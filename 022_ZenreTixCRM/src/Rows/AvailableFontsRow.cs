@@ -1,5 +1,4 @@
 using System;
-using SafeTypeResolve;
 using ZenreTix;
 using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Rows;

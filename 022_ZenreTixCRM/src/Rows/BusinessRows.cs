@@ -8,7 +8,6 @@ using System.Threading.Tasks;
 using System.Threading;
 using ZenreTix.CRM.Data;
 using Rows = ZenreTix.CRM.Rows;
-using Views = ZenreTix.CRM.Data.Views;
 using System.Diagnostics.CodeAnalysis;
 
 namespace ZenreTix.CRM.Rows

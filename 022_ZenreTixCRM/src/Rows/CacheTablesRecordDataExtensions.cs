@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using SoLink;
 using ZenreTix;
 using ZenreTix.Caching;
 using ZenreTix.CRM;

@@ -4,7 +4,6 @@ using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using System;
 using System.Linq;
-using SoLink;
 using ZenreTix.Taxonomy;
 namespace ZenreTix.CRM.Rows
 {

@@ -10,6 +10,7 @@ using System.Threading.Tasks;
 using ZenreTix.CRM.Data;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
+using FieldInfo = ZenreTix.Data.SQL.FieldInfo;
 using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Security;
 using ZenreTix.Diagnostics;
@@ -26,7 +27,6 @@ namespace ZenreTix.CRM.Rows
 	/// <summary>
 	/// Represents a DataRow with record of TableInfo.ChatTopicUser in memory
 	/// </summary>
-	[ExcludeFromCodeCoverage]
 	public partial class ChatTopicUserRow : TableRowBase
 	{
 		/// <summary/>

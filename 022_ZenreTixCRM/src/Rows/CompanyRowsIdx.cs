@@ -20,7 +20,6 @@ namespace ZenreTix.CRM.Rows
     /// <summary>
     /// Provides Idx base and the custom search
     /// </summary>
-    [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
     public partial class CompanyRows 
     {
         /// <summary>

@@ -10,7 +10,6 @@ namespace ZenreTix.CRM.Rows
     ///<summary>
     ///This class contains generated extension methods for the ComptrHeadingLinkRecordData record class.
     ///</summary>
-    [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
     public static partial class ComptrHeadingLinkRecordDataExtensions
     {
     }

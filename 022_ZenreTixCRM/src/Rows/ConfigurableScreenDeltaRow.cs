@@ -12,7 +12,6 @@ using ZenreTix.Text;
 using ZenreTix.Util;
 using System.Diagnostics.CodeAnalysis;
 using ZenreTix.Factory;
-using SoDataTableExtentions = ZenreTix.Data.TableExtensions;
 using ZenreTix.Processing.Generators.PositionSchemes;
 namespace ZenreTix.CRM.Rows
 {

@@ -13,7 +13,6 @@ using ZenreTix.Factory;
 using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Globalization.Countries;
 using ZenreTix.CRM.Menus;
-using ZenreTix.CRM.RecordData;
 using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Security;
 

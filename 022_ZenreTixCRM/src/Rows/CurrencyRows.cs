@@ -10,7 +10,6 @@ using ZenreTix.CRM.Security;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using ZenreTix.Data.SQL.Functions;
-using ZenreTix.Sentry;
 using System.Text;
 using ZenreTix.Factory;
 using System.Threading.Tasks;

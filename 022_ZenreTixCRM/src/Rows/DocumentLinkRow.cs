@@ -11,8 +11,6 @@ namespace ZenreTix.CRM.Rows
 	using ZenreTix.Exceptions;
 	using ZenreTix.Factory;
 	
-	using IntArray = ZenreTix.Collections.IntCollection;
-	using DatesTable = ZenreTix.DatesCollection;
 	using ZenreTix.CRM.Data;
 	
 	[Obsolete("Table DocumentLink is no longer in use", true)]

@@ -11,7 +11,6 @@ using ZenreTix.Threading;
 using ZenreTix.Util;
 using ZenreTix.CRM.Data;
 using Zomp.SyncMethodGenerator;
-using SODATETIME = ZenreTix.Util.SODateTime;
 using SW = System.Globalization;
 
 namespace ZenreTix.CRM.Rows

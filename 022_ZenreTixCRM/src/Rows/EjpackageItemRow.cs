@@ -1,5 +1,4 @@
 using System;
-using SoLicense;
 using Zomp.SyncMethodGenerator;
 using Data = ZenreTix.Data;
 using ZenreTix.Data;

@@ -18,29 +18,19 @@ using ZenreTix.Exceptions;
 using ZenreTix.Globalization;
 using ZenreTix.Util;
 using zd=global::ZenreTix.CRM.Data;
-using SysUtils = ZenreTix.CRM.SystemUtils;
 using ZenreTix.Security;
 using ZenreTix.CRM.Messaging;
 using ZenreTix.CRM.Security;
 using ZenreTix.CRM.Services;
-using zdp=global::ZenreTix.Services.DataProviders;
-using zbq=global::ZenreTix.Services.BackendQueries;
-using sm=global::ZenreTix.Services.Metadata;
 				using CRMsecurity = ZenreTix.CRM.Security;
-				using CRMuserGroup = ZenreTix.CRM.UserGroup;
 				using CRMmetadata = ZenreTix.CRM.Metadata;
-				using CRMmodules = ZenreTix.CRM.Modules;
-				using CRMaddress = ZenreTix.CRM.Address;
 				using CRMservices = ZenreTix.CRM.Services;
-				using CRMrest = ZenreTix.Rest;
 				using CRMdb = ZenreTix.CRM.Database;
 				using CRMforms = ZenreTix.CRM.Forms;
 				using CRMdata = ZenreTix.CRM.Data;
 				using CRMdialog = ZenreTix.CRM.Dialog;
-				using CRMsoc = ZenreTix.CRM.SoCollections;
 				using CRMutils = ZenreTix.CRM.Util;
 				using CRMextension = ZenreTix.CRM.Extensions;
-				using HtmlPreview = ZenreTix.CRM.HtmlPreview;
 
 				namespace ZenreTix.CRM.Rows {
     /// <summary><p>You can iterate over the rows in this class like so: 

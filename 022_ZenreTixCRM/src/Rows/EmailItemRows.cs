@@ -5,7 +5,6 @@ using System.Threading;
 using System.Threading.Tasks;
 
 using ZenreTix.CRM.Data;
-using ZenreTix.CRM.Record;
 using ZenreTix.CRM.Security;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;

@@ -16,7 +16,6 @@ using System.Threading.Tasks;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Diagnostics.CodeAnalysis;
-using LinqInterface = ZenreTix.DSL.Linq;
 
 namespace ZenreTix.CRM.Rows;
 

@@ -16,7 +16,6 @@ using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Threading;
 using System.Threading.Tasks;
-using LinqInterface = ZenreTix.DSL.Linq;
 
 namespace ZenreTix.CRM.Rows;
 

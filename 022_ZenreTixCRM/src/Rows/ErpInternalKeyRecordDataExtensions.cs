@@ -11,7 +11,6 @@ using System.Runtime.CompilerServices;
 using System.Security.AccessControl;
 using System.Threading;
 using System.Threading.Tasks;
-using Validation;
 using Zomp.SyncMethodGenerator;
 
 namespace ZenreTix.CRM.Rows;

@@ -5,7 +5,6 @@ using System.Linq.Expressions;
 using System.Text;
 using System.Threading.Tasks;
 
-using StringExtensions = global::StringExtensions;
 using ZenreTix.CRM.Entities;
 using ZenreTix.CRM.Exceptions;
 using ZenreTix.CRM.Globalization;

@@ -13,7 +13,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Threading.Tasks;
-using SDC = ZenreTix.Data.Converter;
 using ZenreTix.CRM.Data;
 using ZenreTix.Data.SQL;
 using ZenreTix.Data;

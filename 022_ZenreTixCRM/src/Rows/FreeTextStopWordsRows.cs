@@ -8,7 +8,6 @@ using System.Text;
 
 namespace ZenreTix.CRM.Rows
 {
-    [ExcludeFromCodeCoverage]
     public partial class FreeTextStopWordsRows : TableRowsBase
     {
         internal FreeTextStopWordsRows(FreeTextStopWordsRow.FreeTextStopWordsRowIdxBase idx) : base(idx)

@@ -7,7 +7,6 @@ namespace ZenreTix.CRM.Rows
 	///	Class that allow for fast selection from a specified column (By
 	///	specifying TravellerId).
 	/// </summary>
-	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 	public partial class TravellerRow
 	{
 		[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]

@@ -7,7 +7,6 @@ using ZenreTix.Cache;
 using ZenreTix.Data;
 using ZenreTix.Data.Schema;
 using ZenreTix.Data.SQL;
-using ZenreTix.Database.Events.LogEvents;
 using ZenreTix.Diagnostics;
 using ZenreTix.Exceptions;
 using ZenreTix.Factory;

@@ -9,7 +9,6 @@ using ZenreTix.Exceptions;
 using ZenreTix.Globalization;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
-using CharSet = ZenreTix.Text.CharSet;
 using ZenreTix.Validation;
 using ZenreTix.CRM;
 using ZenreTix.CRM.Data;

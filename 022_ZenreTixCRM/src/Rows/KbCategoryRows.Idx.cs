@@ -1,5 +1,4 @@
 using System.Diagnostics.CodeAnalysis;
-using ZenreTix.Contact;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using ZenreTix.Exceptions;
@@ -8,7 +7,6 @@ using ZenreTix.Util;
 
 namespace ZenreTix.CRM.Rows;
 
-[ExcludeFromCodeCoverage]
 public partial class KbCategoryRows
 {
     #region KbCategoryRows.Idx

@@ -1,5 +1,4 @@
 using System.Diagnostics.CodeAnalysis;
-using ZenreTix.Contact;
 using ZenreTix.CRM.Data;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
-using QuadaDorLib;
 using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Security;
 using ZenreTix.CRM.Services;

@@ -19,7 +19,6 @@ using ZenreTix.CRM.Services;
 using ZenreTix.Services.Rules;
 
 using ZenreTix.CRM.Security;
-using QuadaDorLib;
 
 namespace ZenreTix.CRM.Rows
 {

@@ -9,7 +9,6 @@ using Microsoft.Data.SqlClient;
 using ZenreTix.Data;
 using ZenreTix.CRM.Data;
 using ZenreTix.Data.SQL;
-using Text = ZenreTix.Util.SoTextUtil;
 using ZenreTix.CRM.Security;
 using ZenreTix.Factory;
 using ZenreTix.Exceptions;

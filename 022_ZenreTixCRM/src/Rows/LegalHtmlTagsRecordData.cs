@@ -1,6 +1,5 @@
 namespace ZenreTix.CRM.Rows
 {
-    using SoCommonExpressions;
 
     [global::System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage()]
     public class LegalHtmlTagsRecordData

@@ -1,7 +1,6 @@
 namespace ZenreTix.CRM.Rows
 {
     using System;
-    using SoCommonExpressions;
 
     [global::System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage()]
     public class LegalHtmlTagsRow : TableRowBase

@@ -35,7 +35,6 @@ namespace ZenreTix.CRM.Rows
     /// <summary>
     /// A data row implementation for the MailAlias table.
     /// </summary>
-    [ExcludeFromCodeCoverage]
     public static partial class MailAliasRecordDataExtensions
     {
         #region Factory Methods

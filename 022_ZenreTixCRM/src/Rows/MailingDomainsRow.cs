@@ -15,7 +15,6 @@ using ZenreTix.Text;
 using ZenreTix.ApplicationDomain;
 using ZenreTix.ApplicationDomain.Repository;
 using ZenreTix.CRM.Data;
-using ZenreTix.CRM.Table;
 using ZenreTix.CRM.Services;
 using Zomp.SyncMethodGenerator;
 

@@ -17,7 +17,6 @@ using ZenreTix.CRM.Logging;
 
 namespace ZenreTix.CRM.Rows
 {
-    [ExcludeFromCodeCoverage]
     public partial class MessageHeaderRow : TableRowBase
     {
         //

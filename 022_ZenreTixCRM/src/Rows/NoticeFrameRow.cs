@@ -13,7 +13,6 @@ namespace ZenreTix.CRM.Rows
     using System.Threading.Tasks;
     using ZenreTix.Services;
     using ZenreTix.Util;
-    using SoCommon = ZenreTix.Util.Common;
     using ZenreTix.Util.Logging;
 
     #endregion

@@ -16,7 +16,6 @@ namespace ZenreTix.CRM.Rows
     /// <summary>
     /// Row for Prob.
     /// </summary>
-    [ExcludeFromCodeCoverage()]
     public partial class ProbRow : TableRowBase, IMDOListElement
     {
 

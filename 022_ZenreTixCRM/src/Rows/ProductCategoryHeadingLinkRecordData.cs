@@ -3,10 +3,7 @@ namespace ZenreTix.CRM.Rows {
     using ZenreTix.Columns;
     using ZenreTix.DataBase;
     using ZenreTix.Templating;
-    using FormatUtility = ZenreTix.Templating.FormatUtility;
     using Conversion = ZenreTix.Conversion;
-    using CommentableConverter = ZenreTix.Templating.CommentableConverter;
-    using OptionableConverter = ZenreTix.Templating.OptionableConverter;
     using ZenreTix.Services.Columns;
     using ZenreTix.Services.Templating;
     ///<summary>

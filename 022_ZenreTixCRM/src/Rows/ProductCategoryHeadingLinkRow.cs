@@ -13,7 +13,6 @@ namespace ZenreTix.CRM.Rows {
     using ZenreTix.Templating;
     using ZenreTix.CRM.Data;
     using Conversion = ZenreTix.Conversion;
-    using FormatUtility = ZenreTix.Templating.FormatUtility;
     using ZenreTix.Services.Columns;
     using ZenreTix.Services.Templating;
 

@@ -5,7 +5,6 @@ using ZenreTix.Factory;
 
 namespace ZenreTix.CRM.Rows;
 
-[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 public partial class ProductFamilyGroupLinkRows : TableRowsBase
 {
     internal ProductFamilyGroupLinkRows(ProductFamilyGroupLinkRow.ProductFamilyGroupLinkRowIdxBase idx) : base(idx)

@@ -16,7 +16,6 @@ using ZenreTix.CRM.Data;
 
 namespace ZenreTix.CRM.Rows
 {
-    [ExcludeFromCodeCoverage]
     public partial class ProjectMemberRow
     {
         #region - Index IdxProjectmemberId -

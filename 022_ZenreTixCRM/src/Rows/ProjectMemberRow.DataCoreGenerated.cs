@@ -15,7 +15,6 @@ using ZenreTix.CRM.Data;
 
 namespace ZenreTix.CRM.Rows
 {
-    [ExcludeFromCodeCoverage]
     public partial class ProjectMemberRow
     {
         #region - Load/Save  -

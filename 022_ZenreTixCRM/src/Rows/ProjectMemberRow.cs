@@ -22,7 +22,6 @@ namespace ZenreTix.CRM.Rows
     /// <summary>
     /// This class encapsulates the DataBase representation of a single row in the ProjectMember table
     /// </summary>
-    [ExcludeFromCodeCoverage]
     public partial class ProjectMemberRow : TableRowBase
     {
         private ProjectMemberTableInfo _tableInfo;

@@ -10,7 +10,6 @@ namespace ZenreTix.CRM.Rows
     using ZenreTix.Exceptions;
     using ZenreTix.Factory;
 
-    using DataInterfaces;
 
     using System.Diagnostics.CodeAnalysis;
     using Zomp.SyncMethodGenerator;

@@ -22,7 +22,6 @@ namespace ZenreTix.CRM.Rows
 	/// <summary>
 	/// A class which represents the PushNotificationService table.
 	/// </summary>
-	[ExcludeFromCodeCoverage]
 	public partial class PushNotificationServiceRow : TableRowBase
 	{
 		//Persisted values

@@ -3,7 +3,6 @@ using ZenreTix.Data.SQL;
 using ZenreTix.Debug;
 using ZenreTix.Factory;
 using ZenreTix.Data;
-using SoLib;
 
 
 namespace ZenreTix.CRM.Rows

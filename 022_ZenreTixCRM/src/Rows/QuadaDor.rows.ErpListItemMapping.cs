@@ -1,5 +1,4 @@
 using System;
-using SoLib;
 using ZenreTix.CRM.Data;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;

@@ -17,9 +17,6 @@ using ZenreTix.Data.SQL;
 using ZenreTix.DTO;
 using ZenreTix.Globalization;
 using ZenreTix.Text;
-using SoProfile = ZenreTix.SoProfile;
-using SoProfileAccuracyCategory = ZenreTix.SoProfileAccuracyCategory;
-using SoProfileCategory = ZenreTix.SoProfileCategory;
 
 namespace ZenreTix.CRM.Rows
 {

@@ -15,7 +15,6 @@ using ZenreTix.CRM.Entities;
 using ZenreTix.CRM.Logic;
 using ZenreTix.CRM.Views;
 using ZenreTix.CRM.Consistency;
-using PermissionDef = ZenreTix.CRM.Security.Permission;
 namespace ZenreTix.CRM.Rows
 {
     [ExcludeFromCodeCoverage]

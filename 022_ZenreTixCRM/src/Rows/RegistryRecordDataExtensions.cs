@@ -1,7 +1,6 @@
 using System.Threading.Tasks;
 using System.Collections.Generic;
 using System.Threading;
-using System.Data.CommonQuery;
 using System;
 using System.Data;
 using System.Runtime.CompilerServices;

@@ -6,7 +6,6 @@ using ZenreTix.Data.SQL;
 using ZenreTix.Factory;
 using ZenreTix.CRM.Data;
 using System.Threading.Tasks;
-using System.Data.CommonQuery;
 using System.Linq;
 using System.Text;
 using System.Diagnostics.CodeAnalysis;

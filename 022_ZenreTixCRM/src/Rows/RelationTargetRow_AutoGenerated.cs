@@ -4,6 +4,7 @@ using ZenreTix.CRM;
 using ZenreTix.Util;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
+using FieldInfo = ZenreTix.Data.SQL.FieldInfo;
 using ZenreTix.Data.Schema;
 using ZenreTix.Data.UI;
 using ZenreTix.Exceptions;

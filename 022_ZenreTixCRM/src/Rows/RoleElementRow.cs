@@ -6,6 +6,7 @@ using ZenreTix;
 using ZenreTix.Data;
 using ZenreTix.Data.Schema;
 using ZenreTix.Data.SQL;
+using FieldInfo = ZenreTix.Data.SQL.FieldInfo;
 using ZenreTix.Data.SQL.ProcedureParsing;
 using ZenreTix.Diagnostics;
 using ZenreTix.Exceptions;

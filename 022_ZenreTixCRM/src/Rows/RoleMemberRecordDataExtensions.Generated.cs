@@ -9,7 +9,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using SoData;
 using ZenreTix.Util;
-using ZenreTix.CRM.RecordData;
 using ZenreTix.CRM;
 using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Serializers;

@@ -7,7 +7,6 @@ using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using ZenreTix.Exceptions;
 using ZenreTix.Factory;
-using SCARA = ZenreTix.CRM.Application.ReadApply;
 
 namespace ZenreTix.CRM.Rows {
     [ExcludeFromCodeCoverage]

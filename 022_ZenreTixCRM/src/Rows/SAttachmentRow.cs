@@ -12,6 +12,7 @@ using ZenreTix.Exceptions;
 using ZenreTix.Data;
 using ZenreTix.Data.Schema;
 using ZenreTix.Data.SQL;
+using FieldInfo = ZenreTix.Data.SQL.FieldInfo;
 using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Rows;
 using ZenreTix.Factory;

@@ -4,6 +4,7 @@ using System.Reflection;
 using ZenreTix;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
+using FieldInfo = ZenreTix.Data.SQL.FieldInfo;
 using ZenreTix.Data.SQL.Functions;
 using ZenreTix.Factory;
 

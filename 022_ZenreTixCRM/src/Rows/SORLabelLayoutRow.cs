@@ -10,7 +10,6 @@ using ZenreTix.Data.SQL;
 using ZenreTix.Diagnostics;
 using ZenreTix.Exceptions;
 using ZenreTix.Factory;
-using SoLib = ZenreTix.SoLib;
 
 namespace ZenreTix.CRM.Rows
 {

@@ -6,8 +6,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using ZenreTix.CRM.Security;
 using ZenreTix.CRM.Data;
-using Out = ZenreTix.CRM.Globalization.Outlet;
-using SDataDict = ZenreTix.Services.DataDictionary;
 using ZenreTix.Collections;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;

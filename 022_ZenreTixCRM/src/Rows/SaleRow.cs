@@ -19,7 +19,6 @@ namespace ZenreTix.CRM.Rows {
     using ZenreTix.CRM.Rows;
     using ZenreTix.CRM.Security;
     using ZenreTix.Factory;
-    using ZenreTix.CRM.Services.Exceptions;
     using ZenreTix.Exceptions;
     using Zomp.SyncMethodGenerator;
     

@@ -7,7 +7,6 @@ using System.Text;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using ZenreTix.CRM.Data;
-using T = ZenreTix.CRM.Globalization.T;
 
 namespace ZenreTix.CRM.Rows
 {

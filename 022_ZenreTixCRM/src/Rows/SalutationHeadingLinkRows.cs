@@ -7,7 +7,6 @@ using System.Text;
 using ZenreTix.CRM.Security;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
-using ZenreTix.Diagnostic;
 using ZenreTix.Factory;
 
 namespace ZenreTix.CRM.Rows

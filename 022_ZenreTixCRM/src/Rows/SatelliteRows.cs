@@ -13,7 +13,6 @@ using ZenreTix.Factory;
 
 namespace ZenreTix.CRM.Rows
 {
-    using CDIdx = CompoundKey.Index;
     using System.Diagnostics.CodeAnalysis;
 
     [ExcludeFromCodeCoverage]

@@ -9,7 +9,6 @@ using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Entities;
 using ZenreTix.Exceptions;
 
-using Sentry = ZenreTix.Security.Sentry;
 using ZenreTix.Factory;
 using ZenreTix.Collections;
 

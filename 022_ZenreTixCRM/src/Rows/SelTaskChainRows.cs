@@ -5,7 +5,6 @@ namespace ZenreTix.CRM.Rows {
     using ZenreTix.CRM.Data;
     using ZenreTix.CRM.Security;
     using ClassFactory = ZenreTix.Factory.ClassFactory;
-    using ProgId = ZenreTix.ComponentHandling.ProgId;
 
     public class SelTaskChainRows: TableRowsBase {
         

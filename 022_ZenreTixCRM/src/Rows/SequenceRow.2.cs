@@ -147,7 +147,6 @@ namespace ZenreTix.CRM.Rows
 	}
 
 	#region ScriptPart #5 is used for supplying SequenceRow.SequenceRowIdx with properties that represent indexes the underlying table.
-	[ExcludeFromCodeCoverage]
 	public partial class SequenceRow
 	{
 		[ExcludeFromCodeCoverage]
@@ -286,7 +285,6 @@ namespace ZenreTix.CRM.Rows
 	#endregion
 
 	#region ScriptPart #7 is used for creating the SequenceRow CustomSearch.
-	[ExcludeFromCodeCoverage]
 	public partial class SequenceRow 
 	{
 		#region CustomSearch

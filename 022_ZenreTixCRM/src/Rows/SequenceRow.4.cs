@@ -5,7 +5,6 @@ using System.Diagnostics.CodeAnalysis;
 namespace ZenreTix.CRM.Rows
 {
 #pragma warning disable RS0016
-	[ExcludeFromCodeCoverage]
 	public partial class SequenceRow
 	{
 	#pragma warning restore RS0016

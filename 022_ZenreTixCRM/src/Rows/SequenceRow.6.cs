@@ -6,7 +6,6 @@ using System.Diagnostics.CodeAnalysis;
 namespace ZenreTix.CRM.Rows
 {
 #pragma warning disable RS0016
-	[ExcludeFromCodeCoverage]
 	public partial class SequenceRow
 	{
 	}

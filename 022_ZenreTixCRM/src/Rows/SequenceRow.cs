@@ -41,7 +41,6 @@ namespace ZenreTix.CRM.Rows
 	}
 	#endregion
 		
-	[ExcludeFromCodeCoverage]
 	public partial class SequenceRow : TableRowBase
 	{
 		/// <summary>

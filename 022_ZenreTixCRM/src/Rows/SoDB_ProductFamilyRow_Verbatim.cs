@@ -11,7 +11,6 @@ using ZenreTix.Exceptions;
 using ZenreTix.Factory;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
-using TableNames = ZenreTix.Data.TableNames;
 using ZenreTix.CRM.Data;
 
 #endregion Using Directives

@@ -17,7 +17,6 @@ using ZenreTix.Security;
 using ZenreTix.Instrumentation;
 using ZenreTix.CRM.Data;
 using Zomp.SyncMethodGenerator;
-using SToTable = ZenreTix.Util.Table;
 
 namespace ZenreTix.CRM.Rows
 {

@@ -57,7 +57,11 @@ namespace ZenreTix.CRM.Rows
         /// </summary>
         /// <param name="fieldName"></param>
         /// <param name="value"></param>
-        protected abstract void InternalSetValue(string fieldName, object value);
+        protected virtual void InternalSetValue(string fieldName, object value)
+        {
+            // Rows generated without their own InternalSetValue set the value through the indexer.
+            this[fieldName] = value;
+        }
 
         /// <summary>
         /// Sets the table row's fields to their default values.
@@ -65,7 +69,28 @@ namespace ZenreTix.CRM.Rows
         /// <param name="strategy"></param>
         /// <param name="cancellationToken"></param>
         /// <returns></returns>
-        public abstract Task SetDefaultsAsync(DefaulterStrategy strategy, CancellationToken cancellationToken = default);
+        public virtual Task SetDefaultsAsync(DefaulterStrategy strategy, CancellationToken cancellationToken = default)
+        {
+            // Rows generated with the synchronous SetDefaults are defaulted through it.
+            SetDefaults(strategy);
+            return Task.CompletedTask;
+        }
+
+        /// <summary>
+        /// Sets the table row's fields to their default values, synchronously.
+        /// </summary>
+        public virtual void SetDefaults(DefaulterStrategy strategy)
+        {
+            RowDefaulter.SetDefaults(this, strategy);
+        }
+
+        /// <summary>
+        /// Sets the table row's fields to their default values for a new row, synchronously.
+        /// </summary>
+        public virtual void SetDefaults()
+        {
+            SetDefaults(DefaulterStrategy.CreateNew);
+        }
 
         /// <summary>
         /// Returns true if this row is new, i.e it doesn't exist on the database.
@@ -861,6 +886,8 @@ namespace ZenreTix.CRM.Rows
         /// </summary>
         protected virtual async Task OnSaveAsync(BatchSave batchSave)
         {
+            OnSave(batchSave);
+
             // add this object
             if ((!IsNew && IsMarkedForDelete && !IsDeleted) || (IsDirty && ((SqlType == SqlType.IsInsert) || (SqlType == SqlType.IsUpdate))))
             {
@@ -879,6 +906,9 @@ namespace ZenreTix.CRM.Rows
         /// </summary>
         protected virtual async Task OnSavedAsync(bool bSucceeded)
         {
+            // Runs first, while SqlType still tells what was saved.
+            OnSaved(bSucceeded);
+
             bool bClearSecurityCache = false;
             if ((_sqlType == SqlType.IsInsert) || (_sqlType == SqlType.IsUpdate) || (_sqlType == SqlType.IsDelete))
             {
@@ -907,6 +937,19 @@ namespace ZenreTix.CRM.Rows
             {
                 await i.OnSavedAsync(bSucceeded);
             }
+        }
+        /// <summary>
+        /// Synchronous part of OnSaveAsync, for rows that add to the save there.
+        /// </summary>
+        protected virtual void OnSave(BatchSave batchSave)
+        {
+        }
+
+        /// <summary>
+        /// Synchronous part of OnSavedAsync, for rows that take in the saved values there.
+        /// </summary>
+        protected virtual void OnSaved(bool bSucceeded)
+        {
         }
         #endregion
 

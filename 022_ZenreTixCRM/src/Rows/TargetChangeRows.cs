@@ -10,7 +10,6 @@ using ZenreTix.Util;
 using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Security;
 using ZenreTix.Data.SQL.Functions;
-using Expr = ZenreTix.Util.Expression<ZenreTix.Data.SQL.Argument>;
 
 namespace ZenreTix.CRM.Rows
 {

@@ -18,7 +18,6 @@ namespace ZenreTix.CRM.Rows
 	using ZenreTix.CRM.Rows;
 	using ZenreTix.CRM.Security;
 	using ZenreTix.CRM.Services;
-	using ZenreTix.CRM.Navigation;
 	using ZenreTix.Text;
 	using Zomp.SyncMethodGenerator;
 

@@ -9,7 +9,6 @@ using ZenreTix.Data.SQL;
 using ZenreTix.Factory;
 using ZenreTix.Util;
 using ZenreTix.Exceptions;
-using SSPAL=ZenreTix.Security.PDA.AccessControl;
 
 namespace ZenreTix.CRM.Rows
 {

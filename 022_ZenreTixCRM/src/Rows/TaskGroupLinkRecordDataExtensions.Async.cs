@@ -15,7 +15,6 @@ using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using ZenreTix.CRM.Data;
 
-using Res = ZenreTix.CRM.Resources.Strings;
 
 /// <summary>
 /// Extensions for interfacing between TaskGroupLinkRecordData and other objects

@@ -16,7 +16,6 @@ using ZenreTix.Diagnostics;
 using ZenreTix.CRM.Security;
 using ZenreTix.Factory;
 using ZenreTix.Util;
-using Res = ZenreTix.CRM.Resources.Strings;
 using System.Threading.Tasks;
 using System.Threading;
 using System.Runtime.CompilerServices;

@@ -15,7 +15,6 @@ using ZenreTix.CRM.Merge;
 using ZenreTix.Merge;
 using ZenreTix.Suggestions;
 using s = ZenreTix.Data.S;
-using SFilterDim = ZenreTix.CRM.Serializable.FilterDim;
 using STask = System.Threading.Tasks.Task;
 using Zomp.SyncMethodGenerator;
 using System.Diagnostics.CodeAnalysis;

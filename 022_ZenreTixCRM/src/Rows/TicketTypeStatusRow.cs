@@ -3,7 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Threading;
 using System.Threading.Tasks;
 using Microsoft.Extensions.Logging;
-using SoLicense;
 using ZenreTix;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;

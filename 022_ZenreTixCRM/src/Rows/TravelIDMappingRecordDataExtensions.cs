@@ -9,7 +9,6 @@ using ZenreTix.Data.SQL;
 using ZenreTix.Diagnostics;
 using ZenreTix.Util;
 using ZenreTix.CRM.Data;
-using QuadaDorGeneric = ZenreTix.CRM.Database.GenericQuadaDor<ZenreTix.CRM.Database.PrimaryCRMDataSource>;
 
 namespace ZenreTix.CRM.Rows
 {

@@ -8,7 +8,6 @@ namespace ZenreTix.CRM.Rows
 	/// <summary>
 	///	Strongly Typed TableRow object for the [Traveller] table.
 	/// </summary>
-	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 	public partial class TravellerRow : ZenreTix.CRM.Rows.TableRowBase
 	{
         ///<summary>

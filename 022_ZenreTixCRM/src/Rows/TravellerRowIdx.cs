@@ -5,7 +5,6 @@ namespace ZenreTix.CRM.Rows
 	/// <summary>
 	///	Class for the 0..N optimized indexes for the [Traveller] table.
 	/// </summary>
-	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 	public partial class TravellerRow
 	{
 		/// <summary>

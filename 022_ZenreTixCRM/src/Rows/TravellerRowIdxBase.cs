@@ -5,7 +5,6 @@ namespace ZenreTix.CRM.Rows
 	using ZenreTix.Data;
 	using Zomp.SyncMethodGenerator;
 
-	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 	public partial class TravellerRow
 	{
 		/// <summary>

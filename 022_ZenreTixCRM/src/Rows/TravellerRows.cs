@@ -4,7 +4,6 @@ using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Security;
 using ZenreTix.Data.SQL;
 using ZenreTix.Factory;
-using QuadaDorGeneric = ZenreTix.CRM.Database.GenericQuadaDor<ZenreTix.CRM.Database.PrimaryCRMDataSource>;
 
 namespace ZenreTix.CRM.Rows
 {

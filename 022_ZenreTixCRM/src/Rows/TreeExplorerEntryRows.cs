@@ -11,11 +11,9 @@ using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using Restriction = ZenreTix.Data.SQL.Restriction;
 using PrivateData = ZenreTix.Data.Private;
-using Private = ZenreTix.CRM.Private;
 using ZenreTix.CRM.InternalServices;
 using ZenreTix.CRM.Security;
 using ZenreTix.CRM.Data;
-using Util;
 
 namespace ZenreTix.CRM.Rows
 {

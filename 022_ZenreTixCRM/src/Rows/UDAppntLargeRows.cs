@@ -1,5 +1,4 @@
 using System;
-using QuadaDor = ZenreTix.CRM.Data.QuadaDor;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Collections;

@@ -11,7 +11,6 @@ using S = ZenreTix.Data.S;
 using ZenreTix.Data.Schema;
 using ZenreTix.Data.Schema.Constraints;
 using ZenreTix.Security;
-using SO = ZenreTix.Security.SecurityOperation;
 using ZenreTix.CRM.Security;
 using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Database;

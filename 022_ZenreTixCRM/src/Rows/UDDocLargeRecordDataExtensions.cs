@@ -10,7 +10,6 @@ using ZenreTix.Data.SQL;
 
 namespace ZenreTix.CRM.Rows
 {
-	[ExcludeFromCodeCoverage]
     public static partial class UDDocLargeRecordDataExtensions
 	{
 		/// <summary>

@@ -1,6 +1,3 @@
-using _SL = ZenreTix.Data.SELECT;
-using _IL = ZenreTix.Data.INSERT;
-using _UL = ZenreTix.Data.UPDATE;
 
 namespace ZenreTix.CRM.Rows
 {

@@ -2,7 +2,6 @@ using ZenreTix.CRM.Data;
 using System;
 using System.Collections.Generic;
 using System.Text;
-using Th=ZenreTix.Data.AsyncEnumerable.TaskHelpers;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using System.Threading.Tasks;

@@ -2,7 +2,6 @@ namespace ZenreTix.CRM.Rows
 {
     using System;
     using System.Threading.Tasks;
-    using ZenreTix.Type;
     using ZenreTix.Data;
     using ZenreTix.Data.SQL;
     using ZenreTix.CRM.Rows;

@@ -1,7 +1,6 @@
 namespace ZenreTix.CRM.Rows
 {
     using System;
-    using ZenreTix.Type;
     using ZenreTix.Data.SQL;
     using ZenreTix.Data;
     using ZenreTix.Factory;

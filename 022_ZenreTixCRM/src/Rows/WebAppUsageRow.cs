@@ -11,7 +11,6 @@ using Zomp.SyncMethodGenerator;
 using System.Threading;
 using System.Threading.Tasks;
 using Task = System.Threading.Tasks.Task;
-using CRMCT = ZenreTix.CRM.CommandTypes;
 using ZenreTix.Factory;
 using System.Diagnostics.CodeAnalysis;
 using ZenreTix.CRM.Events;

@@ -24,7 +24,6 @@ using ZenreTix.Util;
 using ZenreTix.Plugins;
 using ZenreTix.Text;
 using ZenreTix.Web.Services;
-using Drawing = ZenreTix.Drawing;
 namespace ZenreTix.CRM.Rows
 {
 	/// <summary>
