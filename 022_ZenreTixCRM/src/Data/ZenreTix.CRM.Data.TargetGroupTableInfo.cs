@@ -5,6 +5,7 @@ namespace ZenreTix.CRM.Data {
     /// tables.
     /// </summary>
     [ZenreTix.Data.SQL.DatabaseTable("target_group")]
+    [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
     public class TargetGroupTableInfo : ZenreTix.Data.SQL.TableInfo {
 
         // Fields

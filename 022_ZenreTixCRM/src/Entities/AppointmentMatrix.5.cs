@@ -113,7 +113,6 @@ namespace ZenreTix.CRM.Entities
 
         public bool SendPushMessageToOurself { get; set; }
 
-        private delegate MailItem GetMailFunction(ParticipantInfo pi, MailParticipant enveloper, string bodyWithTemplate);
         /// <summary>
         /// Builds one mail per participant from a single template. Participants whose mail is
         /// skipped, or whose mail function returns null, are simply missing from the result; it is

@@ -53,7 +53,6 @@ public sealed partial class AppointmentMatrix : NestedPersist
         Many,
     }
 
-    private delegate void ToDoWhileIgnoringAutoRecurrence();
 
     /// <summary>
     /// Builds one participant's mail from an envelope and a template whose placeholders are already
@@ -113,15 +112,8 @@ public sealed partial class AppointmentMatrix : NestedPersist
         StopRecurringInSeries
     }
 
-    private delegate void RemovedNestedPersistIterator(AppointmentRow removedItem, VisibleForRow visibleFor);
 
-    /// <summary>
-    /// The ref parameters let the callback replace the row and its visibility record; the bool
-    /// result reports back to the caller.
-    /// </summary>
-    private delegate bool ChildNestedPersistIterator(Appointment bookingMaster, ParticipantInfo participant, RecurrenceDate date, ref AppointmentRow item, ref VisibleForRow visibleFor);
 
-    private delegate bool CurrentNestedPersistIterator(bool isBookingMaster, bool isBooking, RecurrenceDate date, Appointment appointment);
 
     private delegate void RepeatingChangeHandler(Appointment appointment);
 

@@ -22,7 +22,6 @@ using ZenreTix.Sales;
 using ZenreTix.CRM.Services;
 using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Items;
-using static ZenreTix.Data.DataHelperClass;
 #nullable enable
 namespace ZenreTix.CRM.Rows;
 

@@ -1,7 +1,7 @@
 namespace ZenreTix.CRM.Rows
 {
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-    public class BinaryObjectRows : TableRowsBase
+    public partial class BinaryObjectRows : TableRowsBase
     {
 		internal BinaryObjectRows(BinaryObjectRow.BinaryObjectRowIdxBase idx) : base(idx)
         {

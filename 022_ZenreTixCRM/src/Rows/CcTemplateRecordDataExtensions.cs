@@ -8,6 +8,7 @@ using System.Threading.Tasks;
 using ZenreTix.CRM.Data;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
+using Zomp.SyncMethodGenerator;
 
 namespace ZenreTix.CRM.Rows
 {

@@ -263,7 +263,7 @@ namespace ZenreTix.CRM.Rows {
 		/// </summary>
 		/// <param name="strategy">Defines what default values are applied.</param>
 		/// <param name="cancellationToken">A cancellation token to use for aborting this method.</param>
-		public override async System.Threading.Tasks.Task SetDefaultsAsync(ZenreTix.CRM.Rows.TableRowBase.DefaulterStrategy strategy, System.Threading.CancellationToken cancellationToken = default)
+		public override async System.Threading.Tasks.Task SetDefaultsAsync(DefaulterStrategy strategy, System.Threading.CancellationToken cancellationToken = default)
 		{
 			// Which defaults are applied is decided by RowDefaulter according to the strategy.
 			await ZenreTix.CRM.Rows.RowDefaulter.SetDefaultsAsync(this, strategy, cancellationToken);

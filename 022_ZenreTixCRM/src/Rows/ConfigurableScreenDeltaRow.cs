@@ -461,7 +461,7 @@ namespace ZenreTix.CRM.Rows
         /// <summary>
         /// Set the default values.
         /// </summary>
-        public override async System.Threading.Tasks.Task SetDefaultsAsync(Services.DefaulterStrategy strategy, System.Threading.CancellationToken cancellationToken = default(System.Threading.CancellationToken))
+        public override async System.Threading.Tasks.Task SetDefaultsAsync(DefaulterStrategy strategy, System.Threading.CancellationToken cancellationToken = default(System.Threading.CancellationToken))
         {
             await RowDefaulter.SetDefaultsAsync(this, strategy, cancellationToken);
         }

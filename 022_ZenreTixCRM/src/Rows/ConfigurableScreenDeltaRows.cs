@@ -22,7 +22,7 @@ namespace ZenreTix.CRM.Rows
 	/// values.
 	/// </summary>
 	[ExcludeFromCodeCoverage]
-    public class ConfigurableScreenDeltaRows : TableRowsBase
+    public partial class ConfigurableScreenDeltaRows : TableRowsBase
 	{
 		#region constructors
 

@@ -264,7 +264,7 @@ namespace ZenreTix.CRM.Rows
         /// <inheritdoc cref="TableInfo" />
         public ConsentPersonTableInfo ConsentPersonTableInfo { get { return _tableInfo; } }
             /// <inheritdoc/>
-            public override async System.Threading.Tasks.Task SetDefaultsAsync(RowBase.DefaulterStrategy strategy, System.Threading.CancellationToken cancellationToken = default)
+            public override async System.Threading.Tasks.Task SetDefaultsAsync(DefaulterStrategy strategy, System.Threading.CancellationToken cancellationToken = default)
             {
                 // Defaults come from RowDefaulter using the given strategy. They are written into
                 // the current fields and show up as changes.

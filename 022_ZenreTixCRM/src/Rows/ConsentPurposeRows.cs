@@ -13,8 +13,6 @@ using ZenreTix.CRM.Data;
 using System.Threading.Tasks;
 using System.Threading;
 using ZenreTix.CRM.Security;
-using TableRowsBase = ZenreTix.Collections.TableRowsBase;
-using TableRowBase = ZenreTix.Collections.TableRowBase;
 
 namespace ZenreTix.CRM.Rows
 {

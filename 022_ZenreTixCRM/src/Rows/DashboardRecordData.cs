@@ -3,7 +3,7 @@ using System.Diagnostics.CodeAnalysis;
 namespace ZenreTix.CRM.Rows;
 using Data = ZenreTix.Data;
 
-[ExcludeFromCodeCoverage(Justification = "Data class, generated")]
+[ExcludeFromCodeCoverage] // Data class, generated
 public class DashboardRecordData {
     /// <summary>
     /// Zero means "not yet stored": the insert builders replace a zero id with one drawn from the
@@ -37,7 +37,7 @@ public class DashboardRecordData {
     public string Guid = string.Empty;
 }
 
-[ExcludeFromCodeCoverage(Justification = "Data class, generated")]
+[ExcludeFromCodeCoverage] // Data class, generated
 public static class DashboardRecordDataExtensions {
     /// <summary>
     /// Retrieves records from the given select.

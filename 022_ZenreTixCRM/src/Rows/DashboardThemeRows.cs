@@ -5,7 +5,7 @@ using System.Text;
 namespace ZenreTix.CRM.Rows; 
 using Data = ZenreTix.Data;
 
-[ExcludeFromCodeCoverage(Justification = "Generated code")]
+[ExcludeFromCodeCoverage] // Generated code
 public class DashboardThemeRows : TableRowsBase {
 	// Constructors
 	internal DashboardThemeRows(DashboardThemeRow.DashboardThemeRowIdxBase idx):base(idx){}

@@ -7,6 +7,7 @@ using ZenreTix.Data.SQL;
 using ZenreTix.Factory;
 using ZenreTix.Reflection;
 using ZenreTix.Util;
+using ZenreTix.CRM.Data;
 #nullable disable
 namespace ZenreTix.CRM.Rows;
 

@@ -6,6 +6,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
+using ZenreTix.CRM.Data;
 
 namespace ZenreTix.CRM.Rows
 {

@@ -12,6 +12,7 @@ using ZenreTix.CDF;
 using ZenreTix.CRM.Util;
 using ZenreTix.Factory;
 using ZenreTix.CRM.Data;
+using Zomp.SyncMethodGenerator;
 
 namespace ZenreTix.CRM.Rows
 {

@@ -5,7 +5,6 @@ using ZenreTix.Globalization;
 using ZenreTix.Util;
 using System;
 using System.Diagnostics.CodeAnalysis;
-using static ZenreTix.Util.Check;
 
 namespace ZenreTix.CRM.Rows
 {

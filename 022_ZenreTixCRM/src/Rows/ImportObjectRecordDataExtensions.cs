@@ -7,6 +7,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
+using Zomp.SyncMethodGenerator;
 
 namespace ZenreTix.CRM.Rows;
 

@@ -6,6 +6,7 @@ using ZenreTix.CRM.Search;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using ZenreTix.Factory;
+using ZenreTix.CRM.Data;
 
 namespace ZenreTix.CRM.Rows;
 

@@ -21,6 +21,7 @@ using ZenreTix.Globalization;
 using ZenreTix.CRM.Security;
 using ZenreTix.CRM.Rows;
 using ZenreTix.Util;
+using ZenreTix.CRM.Data;
 
 namespace ZenreTix.CRM.Rows
 {

@@ -512,7 +512,7 @@ namespace ZenreTix.CRM.Rows
 		}
 
 
-		public override async Task SetDefaultsAsync(ZenreTix.Defaulter.DefaulterStrategy strategy, System.Threading.CancellationToken cancellationToken = default(CancellationToken))
+		public override async Task SetDefaultsAsync(DefaulterStrategy strategy, System.Threading.CancellationToken cancellationToken = default(CancellationToken))
 		{
             await RowDefaulter.SetDefaultsAsync(this, strategy, cancellationToken);
 		}

@@ -642,7 +642,7 @@ namespace ZenreTix.CRM.Rows
             rowValidator.ValidateField(ref _currentUpdatedCount, _tableInfo.UpdatedCount);
         }
 
-        public abstract class OptDecHeadingLinkRowIdxBase : TableRowBase.IdxBase<ZenreTix.CRM.Data.OptDecHeadingLinkTableInfo>
+        public abstract class OptDecHeadingLinkRowIdxBase : IdxBase<ZenreTix.CRM.Data.OptDecHeadingLinkTableInfo>
         {
             protected OptDecHeadingLinkRowIdxBase()
                : base(ZenreTix.Data.TablesInfo.GetOptDecHeadingLinkTableInfo())

@@ -1091,7 +1091,7 @@ namespace ZenreTix.CRM.Rows
         /// in an implementation of the GetFromBlahBlah() call.
         /// </remarks>
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-        public abstract class OutboxRowIdxBase : ZenreTix.CRM.Rows.TableRowBase.IdxBase<ZenreTix.CRM.Data.OutboxTableInfo>
+        public abstract class OutboxRowIdxBase : ZenreTix.CRM.Rows.IdxBase<ZenreTix.CRM.Data.OutboxTableInfo>
         {
             protected OutboxRowIdxBase()
                 : base(ZenreTix.Data.TablesInfo.GetOutboxTableInfo())

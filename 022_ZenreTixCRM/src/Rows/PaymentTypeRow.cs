@@ -28,7 +28,7 @@ namespace ZenreTix.CRM.Rows
     /// <para>UpdatedCount: Mandatory. This is automatically updated by the system. It is used to control that the row has not been updated by another associate while this associate has been editing the data.</para>
     /// </summary>
     [ExcludeFromCodeCoverage]
-    public class PaymentTypeRow : TableRowBase, ZenreTix.Collections.IMDOListElement
+    public class PaymentTypeRow : TableRowBase, IMDOListElement
     {
         private PaymentTypeTableInfo _tableInfo;
         public override object this[string fieldName]

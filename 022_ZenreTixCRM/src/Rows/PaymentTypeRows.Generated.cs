@@ -12,14 +12,14 @@ using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Security;
 using ZenreTix.CRM;
 using ZenreTix.Factory;
-using Info = ZenreTix.CRM.Data.PaymentTypeTableInfo;
-using Row = ZenreTix.CRM.Rows.PaymentTypeRow;
-using Rows = ZenreTix.CRM.Rows.PaymentTypeRows;
 using System.Diagnostics.CodeAnalysis;
 using Newtonsoft.Json;
 
 namespace ZenreTix.CRM.Rows
 {
+    using Info = ZenreTix.CRM.Data.PaymentTypeTableInfo;
+    using Row = ZenreTix.CRM.Rows.PaymentTypeRow;
+    using Rows = ZenreTix.CRM.Rows.PaymentTypeRows;
     #region "Rows"
 	/// <summary>
 	/// This class represents a set of rows from the database. Inherits ArrayList

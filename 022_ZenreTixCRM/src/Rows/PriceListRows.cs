@@ -283,18 +283,18 @@ namespace ZenreTix.CRM.Rows
         public sealed class IdxValidFrom : PriceListRows.PriceListRowsIdx
         {
             private System.DateTime _validFrom;
-            private Util.DateTimeSearchType _validFromSearchType = Util.DateTimeSearchType.Exact;
+            private ZenreTix.Util.DateTimeSearchType _validFromSearchType = ZenreTix.Util.DateTimeSearchType.Exact;
 
             public IdxValidFrom(System.DateTime validFrom)      
             {
                 _validFrom   = validFrom;
             }
 
-            public IdxValidFrom(System.DateTime validFrom, Util.DateTimeSearchType validFromSearchType)
+            public IdxValidFrom(System.DateTime validFrom, ZenreTix.Util.DateTimeSearchType validFromSearchType)
             {
                 // None is rejected here because InnerRestriction treats every non-Exact type as a
                 // range and asks DateTimeUtil for its bounds.
-                if (validFromSearchType == Util.DateTimeSearchType.None) { throw new ZenreTix.Exceptions.SoInvalidArgumentException("DateTimeSearchType.None is not supported for 'validFromSearchType'.", typeof(Util.DateTimeSearchType), validFromSearchType, true);                }
+                if (validFromSearchType == ZenreTix.Util.DateTimeSearchType.None) { throw new ZenreTix.Exceptions.SoInvalidArgumentException("DateTimeSearchType.None is not supported for 'validFromSearchType'.", typeof(ZenreTix.Util.DateTimeSearchType), validFromSearchType, true);                }
                 _validFrom   = validFrom;
                 _validFromSearchType = validFromSearchType;
             }
@@ -314,7 +314,7 @@ namespace ZenreTix.CRM.Rows
                 PriceListRow row = (PriceListRow)baseRow;
                 // A ranged search type matches many dates, so there is no single value to write
                 // into a new row; only an Exact search pre-fills ValidFrom.
-                if (_validFromSearchType == Util.DateTimeSearchType.Exact)
+                if (_validFromSearchType == ZenreTix.Util.DateTimeSearchType.Exact)
                 {
                     row.ValidFrom = _validFrom;
                 }
@@ -326,7 +326,7 @@ namespace ZenreTix.CRM.Rows
                 get
                 {
                     Homeless.Restriction innerResctriction = null;
-                    if (_validFromSearchType == Util.DateTimeSearchType.Exact)
+                    if (_validFromSearchType == ZenreTix.Util.DateTimeSearchType.Exact)
                     {
                         innerResctriction = TableInfo.ValidFrom.Equal(S.Parameter(_validFrom));
                     }
@@ -347,8 +347,8 @@ namespace ZenreTix.CRM.Rows
         {
             private System.DateTime _validFrom;
             private System.DateTime _validTo;
-            private Util.DateTimeSearchType _validFromSearchType = Util.DateTimeSearchType.Exact;
-            private Util.DateTimeSearchType _validToSearchType = Util.DateTimeSearchType.Exact;
+            private ZenreTix.Util.DateTimeSearchType _validFromSearchType = ZenreTix.Util.DateTimeSearchType.Exact;
+            private ZenreTix.Util.DateTimeSearchType _validToSearchType = ZenreTix.Util.DateTimeSearchType.Exact;
 
             public IdxValidFromValidTo(System.DateTime validFrom, System.DateTime validTo)      
             {
@@ -356,10 +356,10 @@ namespace ZenreTix.CRM.Rows
                 _validTo   = validTo;
             }
 
-            public IdxValidFromValidTo(System.DateTime validFrom, Util.DateTimeSearchType validFromSearchType, System.DateTime validTo, Util.DateTimeSearchType validToSearchType)
+            public IdxValidFromValidTo(System.DateTime validFrom, ZenreTix.Util.DateTimeSearchType validFromSearchType, System.DateTime validTo, ZenreTix.Util.DateTimeSearchType validToSearchType)
             {
-                if (validFromSearchType == Util.DateTimeSearchType.None) { throw new ZenreTix.Exceptions.SoInvalidArgumentException("DateTimeSearchType.None is not supported for 'validFromSearchType'.", typeof(Util.DateTimeSearchType), validFromSearchType, true);                }
-                if (validToSearchType == Util.DateTimeSearchType.None) { throw new ZenreTix.Exceptions.SoInvalidArgumentException("DateTimeSearchType.None is not supported for 'validToSearchType'.", typeof(Util.DateTimeSearchType), validToSearchType, true);                }
+                if (validFromSearchType == ZenreTix.Util.DateTimeSearchType.None) { throw new ZenreTix.Exceptions.SoInvalidArgumentException("DateTimeSearchType.None is not supported for 'validFromSearchType'.", typeof(ZenreTix.Util.DateTimeSearchType), validFromSearchType, true);                }
+                if (validToSearchType == ZenreTix.Util.DateTimeSearchType.None) { throw new ZenreTix.Exceptions.SoInvalidArgumentException("DateTimeSearchType.None is not supported for 'validToSearchType'.", typeof(ZenreTix.Util.DateTimeSearchType), validToSearchType, true);                }
                 _validFrom   = validFrom;
                 _validFromSearchType = validFromSearchType;
                 _validTo   = validTo;
@@ -391,11 +391,11 @@ namespace ZenreTix.CRM.Rows
                 // Each date is pre-filled only when its own search type is Exact; the two dates
                 // are checked on their own, so one can be written while the other stays at its
                 // default.
-                if (_validFromSearchType == Util.DateTimeSearchType.Exact)
+                if (_validFromSearchType == ZenreTix.Util.DateTimeSearchType.Exact)
                 {
                     row.ValidFrom = _validFrom;
                 }
-                if (_validToSearchType == Util.DateTimeSearchType.Exact)
+                if (_validToSearchType == ZenreTix.Util.DateTimeSearchType.Exact)
                 {
                     row.ValidTo = _validTo;
                 }
@@ -409,7 +409,7 @@ namespace ZenreTix.CRM.Rows
                     Homeless.Restriction innerResctriction = null;
                     // The ValidFrom term always comes first and starts the restriction, so the
                     // ValidTo term can always be joined to it with And without a null check.
-                    if (_validFromSearchType == Util.DateTimeSearchType.Exact)
+                    if (_validFromSearchType == ZenreTix.Util.DateTimeSearchType.Exact)
                     {
                         innerResctriction = TableInfo.ValidFrom.Equal(S.Parameter(_validFrom));
                     }
@@ -418,7 +418,7 @@ namespace ZenreTix.CRM.Rows
                         innerResctriction = TableInfo.ValidFrom.Between(S.Parameter(Util.DateTimeUtil.GetStartTime(_validFrom, _validFromSearchType)), S.Parameter(Util.DateTimeUtil.GetEndTime(_validFrom, _validFromSearchType)));
                     }
                     // Both dates must match, whether each is an exact value or a range.
-                    if (_validToSearchType == Util.DateTimeSearchType.Exact)
+                    if (_validToSearchType == ZenreTix.Util.DateTimeSearchType.Exact)
                     {
                         innerResctriction = innerResctriction.And(TableInfo.ValidTo.Equal(S.Parameter(_validTo)));
                     }
@@ -437,8 +437,8 @@ namespace ZenreTix.CRM.Rows
             private System.DateTime _validFrom;
             private System.DateTime _validTo;
             private short _isActive;
-            private Util.DateTimeSearchType _validFromSearchType = Util.DateTimeSearchType.Exact;
-            private Util.DateTimeSearchType _validToSearchType = Util.DateTimeSearchType.Exact;
+            private ZenreTix.Util.DateTimeSearchType _validFromSearchType = ZenreTix.Util.DateTimeSearchType.Exact;
+            private ZenreTix.Util.DateTimeSearchType _validToSearchType = ZenreTix.Util.DateTimeSearchType.Exact;
 
             public IdxValidFromValidToIsActive(System.DateTime validFrom, System.DateTime validTo, short isActive)      
             {
@@ -447,10 +447,10 @@ namespace ZenreTix.CRM.Rows
                 _isActive   = isActive;
             }
 
-            public IdxValidFromValidToIsActive(System.DateTime validFrom, Util.DateTimeSearchType validFromSearchType, System.DateTime validTo, Util.DateTimeSearchType validToSearchType, short isActive)
+            public IdxValidFromValidToIsActive(System.DateTime validFrom, ZenreTix.Util.DateTimeSearchType validFromSearchType, System.DateTime validTo, ZenreTix.Util.DateTimeSearchType validToSearchType, short isActive)
             {
-                if (validFromSearchType == Util.DateTimeSearchType.None) { throw new ZenreTix.Exceptions.SoInvalidArgumentException("DateTimeSearchType.None is not supported for 'validFromSearchType'.", typeof(Util.DateTimeSearchType), validFromSearchType, true);                }
-                if (validToSearchType == Util.DateTimeSearchType.None) { throw new ZenreTix.Exceptions.SoInvalidArgumentException("DateTimeSearchType.None is not supported for 'validToSearchType'.", typeof(Util.DateTimeSearchType), validToSearchType, true);                }
+                if (validFromSearchType == ZenreTix.Util.DateTimeSearchType.None) { throw new ZenreTix.Exceptions.SoInvalidArgumentException("DateTimeSearchType.None is not supported for 'validFromSearchType'.", typeof(ZenreTix.Util.DateTimeSearchType), validFromSearchType, true);                }
+                if (validToSearchType == ZenreTix.Util.DateTimeSearchType.None) { throw new ZenreTix.Exceptions.SoInvalidArgumentException("DateTimeSearchType.None is not supported for 'validToSearchType'.", typeof(ZenreTix.Util.DateTimeSearchType), validToSearchType, true);                }
                 _validFrom   = validFrom;
                 _validFromSearchType = validFromSearchType;
                 _validTo   = validTo;
@@ -489,11 +489,11 @@ namespace ZenreTix.CRM.Rows
             public override void UpdateRow(TableRowBase baseRow)
             {
                 PriceListRow row = (PriceListRow)baseRow;
-                if (_validFromSearchType == Util.DateTimeSearchType.Exact)
+                if (_validFromSearchType == ZenreTix.Util.DateTimeSearchType.Exact)
                 {
                     row.ValidFrom = _validFrom;
                 }
-                if (_validToSearchType == Util.DateTimeSearchType.Exact)
+                if (_validToSearchType == ZenreTix.Util.DateTimeSearchType.Exact)
                 {
                     row.ValidTo = _validTo;
                 }
@@ -506,7 +506,7 @@ namespace ZenreTix.CRM.Rows
                 get
                 {
                     Homeless.Restriction innerResctriction = null;
-                    if (_validFromSearchType == Util.DateTimeSearchType.Exact)
+                    if (_validFromSearchType == ZenreTix.Util.DateTimeSearchType.Exact)
                     {
                         innerResctriction = TableInfo.ValidFrom.Equal(S.Parameter(_validFrom));
                     }
@@ -514,7 +514,7 @@ namespace ZenreTix.CRM.Rows
                     {
                         innerResctriction = TableInfo.ValidFrom.Between(S.Parameter(Util.DateTimeUtil.GetStartTime(_validFrom, _validFromSearchType)), S.Parameter(Util.DateTimeUtil.GetEndTime(_validFrom, _validFromSearchType)));
                     }
-                    if (_validToSearchType == Util.DateTimeSearchType.Exact)
+                    if (_validToSearchType == ZenreTix.Util.DateTimeSearchType.Exact)
                     {
                         innerResctriction = innerResctriction.And(TableInfo.ValidTo.Equal(S.Parameter(_validTo)));
                     }
@@ -537,8 +537,8 @@ namespace ZenreTix.CRM.Rows
             private System.DateTime _validTo;
             private short _isActive;
             private short _isERPCopy;
-            private Util.DateTimeSearchType _validFromSearchType = Util.DateTimeSearchType.Exact;
-            private Util.DateTimeSearchType _validToSearchType = Util.DateTimeSearchType.Exact;
+            private ZenreTix.Util.DateTimeSearchType _validFromSearchType = ZenreTix.Util.DateTimeSearchType.Exact;
+            private ZenreTix.Util.DateTimeSearchType _validToSearchType = ZenreTix.Util.DateTimeSearchType.Exact;
 
             public IdxValidFromValidToIsActiveIsERPCopy(System.DateTime validFrom, System.DateTime validTo, short isActive, short isERPCopy)      
             {
@@ -548,10 +548,10 @@ namespace ZenreTix.CRM.Rows
                 _isERPCopy   = isERPCopy;
             }
 
-            public IdxValidFromValidToIsActiveIsERPCopy(System.DateTime validFrom, Util.DateTimeSearchType validFromSearchType, System.DateTime validTo, Util.DateTimeSearchType validToSearchType, short isActive, short isERPCopy)
+            public IdxValidFromValidToIsActiveIsERPCopy(System.DateTime validFrom, ZenreTix.Util.DateTimeSearchType validFromSearchType, System.DateTime validTo, ZenreTix.Util.DateTimeSearchType validToSearchType, short isActive, short isERPCopy)
             {
-                if (validFromSearchType == Util.DateTimeSearchType.None) { throw new ZenreTix.Exceptions.SoInvalidArgumentException("DateTimeSearchType.None is not supported for 'validFromSearchType'.", typeof(Util.DateTimeSearchType), validFromSearchType, true);                }
-                if (validToSearchType == Util.DateTimeSearchType.None) { throw new ZenreTix.Exceptions.SoInvalidArgumentException("DateTimeSearchType.None is not supported for 'validToSearchType'.", typeof(Util.DateTimeSearchType), validToSearchType, true);                }
+                if (validFromSearchType == ZenreTix.Util.DateTimeSearchType.None) { throw new ZenreTix.Exceptions.SoInvalidArgumentException("DateTimeSearchType.None is not supported for 'validFromSearchType'.", typeof(ZenreTix.Util.DateTimeSearchType), validFromSearchType, true);                }
+                if (validToSearchType == ZenreTix.Util.DateTimeSearchType.None) { throw new ZenreTix.Exceptions.SoInvalidArgumentException("DateTimeSearchType.None is not supported for 'validToSearchType'.", typeof(ZenreTix.Util.DateTimeSearchType), validToSearchType, true);                }
                 _validFrom   = validFrom;
                 _validFromSearchType = validFromSearchType;
                 _validTo   = validTo;
@@ -600,11 +600,11 @@ namespace ZenreTix.CRM.Rows
             public override void UpdateRow(TableRowBase baseRow)
             {
                 PriceListRow row = (PriceListRow)baseRow;
-                if (_validFromSearchType == Util.DateTimeSearchType.Exact)
+                if (_validFromSearchType == ZenreTix.Util.DateTimeSearchType.Exact)
                 {
                     row.ValidFrom = _validFrom;
                 }
-                if (_validToSearchType == Util.DateTimeSearchType.Exact)
+                if (_validToSearchType == ZenreTix.Util.DateTimeSearchType.Exact)
                 {
                     row.ValidTo = _validTo;
                 }
@@ -620,7 +620,7 @@ namespace ZenreTix.CRM.Rows
                 get
                 {
                     Homeless.Restriction innerResctriction = null;
-                    if (_validFromSearchType == Util.DateTimeSearchType.Exact)
+                    if (_validFromSearchType == ZenreTix.Util.DateTimeSearchType.Exact)
                     {
                         innerResctriction = TableInfo.ValidFrom.Equal(S.Parameter(_validFrom));
                     }
@@ -628,7 +628,7 @@ namespace ZenreTix.CRM.Rows
                     {
                         innerResctriction = TableInfo.ValidFrom.Between(S.Parameter(Util.DateTimeUtil.GetStartTime(_validFrom, _validFromSearchType)), S.Parameter(Util.DateTimeUtil.GetEndTime(_validFrom, _validFromSearchType)));
                     }
-                    if (_validToSearchType == Util.DateTimeSearchType.Exact)
+                    if (_validToSearchType == ZenreTix.Util.DateTimeSearchType.Exact)
                     {
                         innerResctriction = innerResctriction.And(TableInfo.ValidTo.Equal(S.Parameter(_validTo)));
                     }

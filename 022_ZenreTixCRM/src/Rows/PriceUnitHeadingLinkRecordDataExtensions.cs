@@ -1,8 +1,8 @@
 using System.Linq;
-using DataAccess=ZenreTix.Data.SQL;
 
 namespace ZenreTix.CRM.Rows
 {
+    using DataAccess=ZenreTix.Data.SQL;
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
     public static class PriceUnitHeadingLinkRecordDataExtensions
     {

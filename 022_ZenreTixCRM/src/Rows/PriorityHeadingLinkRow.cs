@@ -588,7 +588,7 @@ namespace ZenreTix.CRM.Rows
 		}
 
 
-		public override async System.Threading.Tasks.Task SetDefaultsAsync(ZenreTix.DefaulterStrategy strategy, System.Threading.CancellationToken cancellationToken = default)
+		public override async System.Threading.Tasks.Task SetDefaultsAsync(DefaulterStrategy strategy, System.Threading.CancellationToken cancellationToken = default)
 		{
 			await RowDefaulter.SetDefaultsAsync(this, strategy, cancellationToken);
 		}

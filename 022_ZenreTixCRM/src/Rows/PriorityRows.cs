@@ -1,7 +1,7 @@
-using DataAccess=ZenreTix.Data.SQL;
 
 namespace ZenreTix.CRM.Rows
 {
+    using DataAccess=ZenreTix.Data.SQL;
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
     public class PriorityRows : TableRowsBase
     {

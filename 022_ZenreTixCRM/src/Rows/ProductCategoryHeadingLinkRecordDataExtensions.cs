@@ -19,12 +19,12 @@ using ZenreTix.Util.Logging;
 using ZenreTix.CRM.Services;
 using Zomp.SyncMethodGenerator;
 
+
+namespace ZenreTix.CRM.Rows;
 using RecordData = ZenreTix.CRM.Rows.ProductCategoryHeadingLinkRecordData;
 using Record = ZenreTix.Data.SQL.TargetedDataRecord<ZenreTix.CRM.Data.ProductCategoryHeadingLinkTableInfo>;
 using TableInfo = ZenreTix.CRM.Data.ProductCategoryHeadingLinkTableInfo;
 using Row = ZenreTix.CRM.Rows.ProductCategoryHeadingLinkRow;
-
-namespace ZenreTix.CRM.Rows;
 
 [ExcludeFromCodeCoverage]
 public static partial class ProductCategoryHeadingLinkRecordDataExtensions {

@@ -8,7 +8,6 @@ using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using ZenreTix.CRM.Services;
 using ZenreTix.Services;
-using static ZenreTix.SoTrace;
 
 namespace ZenreTix.CRM.Rows;
 

@@ -7,6 +7,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Threading;
 using System.Threading.Tasks;
 using ZenreTix.Data;
+using ZenreTix.CRM.Data;
 
 namespace ZenreTix.CRM.Rows
 {

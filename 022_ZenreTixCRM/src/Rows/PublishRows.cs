@@ -1,3 +1,5 @@
+using ZenreTix.CRM.Data;
+using ZenreTix.Data;
 namespace ZenreTix.CRM.Rows;
 /// <summary>
 /// This class is used to collect rows from the Publish table, instead of creating an instance directly use the reader or rows property to get an instance of this class.

@@ -294,7 +294,7 @@ namespace ZenreTix.CRM.Rows
 		/// </summary>
 		/// <param name="strategy">Specifies whether to always overwrite existing values or not.</param>
 		/// <param name="cancellationToken"></param>
-		public async override Task SetDefaultsAsync(TableRowBase.DefaulterStrategy strategy, CancellationToken cancellationToken = default(CancellationToken))
+		public async override Task SetDefaultsAsync(DefaulterStrategy strategy, CancellationToken cancellationToken = default(CancellationToken))
 		{
 			await RowDefaulter.SetDefaultsAsync(this, strategy, cancellationToken);
 		}

@@ -235,7 +235,7 @@ namespace ZenreTix.CRM.Rows
 
         public QuoteApprReasonHeadingLinkTableInfo QuoteApprReasonHeadingLinkTableInfo { get { return _tableInfo; } }
 
-        public override async System.Threading.Tasks.Task SetDefaultsAsync(ZenreTix.Data.DefaulterStrategy strategy, System.Threading.CancellationToken cancellationToken = default)
+        public override async System.Threading.Tasks.Task SetDefaultsAsync(DefaulterStrategy strategy, System.Threading.CancellationToken cancellationToken = default)
         {
             // Defaults come from the shared RowDefaulter using the given strategy, so this type
             // adds no defaults of its own.

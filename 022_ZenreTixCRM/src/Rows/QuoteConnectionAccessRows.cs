@@ -12,7 +12,6 @@ using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using ZenreTix.Extensions;
 using ZenreTix.Factory;
-using TableName = ZenreTix.CRM.Data.QuoteConnectionAccessTableInfo.Name;
 namespace ZenreTix.CRM.Rows;
 
 [ExcludeFromCodeCoverage]

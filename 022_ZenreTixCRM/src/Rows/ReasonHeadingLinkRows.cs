@@ -7,6 +7,7 @@ using System.Threading.Tasks;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using ZenreTix.Factory;
+using ZenreTix.CRM.Data;
 
 namespace ZenreTix.CRM.Rows
 {

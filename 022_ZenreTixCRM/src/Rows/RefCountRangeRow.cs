@@ -105,7 +105,7 @@ namespace ZenreTix.CRM.Rows
 		}
 
 		/// <param name="query"><see cref="RefCountRangeRow.CustomSearch">RefCountRangeRow.CustomSearch</see> criteria used to select the row to load</param>
-		[SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<RefCountRangeRow> GetFromCustomSearchAsync(RefCountRangeRow.CustomSearch query, CancellationToken cancellationToken = default(CancellationToken))
 		{
 			// A null query throws here, since the query object is dereferenced directly.
@@ -865,7 +865,7 @@ namespace ZenreTix.CRM.Rows
 			/// <returns><see cref="RefCountRangeRow">RefCountRangeRow</see> filled with the content from the resultset declared in the index.<br/>
 			/// Returns an empty row if the query yielded an empty resultset.</returns>
 			/// <exception cref="SoColumnAccessException">The query could not be executed</exception>
-			[SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
+			[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 			public async Task<RefCountRangeRow> ToRefCountRangeRowAsync(CancellationToken cancellationToken = default(CancellationToken))
 			{
 				return await ToRefCountRangeRowAsync((ITableRowLoadHandler)null, cancellationToken);
@@ -878,7 +878,7 @@ namespace ZenreTix.CRM.Rows
 			/// <returns><see cref="RefCountRangeRow">RefCountRangeRow</see> filled with the content from the resultset declared in the index.<br/>
 			/// Returns an empty row if the query yielded an empty resultset.</returns>
 			/// <exception cref="SoColumnAccessException">The query could not be executed</exception>
-			[SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
+			[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 			public async Task<RefCountRangeRow> ToRefCountRangeRowAsync(ITableRowLoadHandler handler, CancellationToken cancellationToken = default(CancellationToken))
 			{
 				// Passing the index to the factory makes the row constructor take its table info
@@ -895,7 +895,7 @@ namespace ZenreTix.CRM.Rows
 			/// <returns><see cref="RefCountRangeRows">RefCountRangeRows</see> filled with rows from the result of the query declared in the index.<br/>
 			///  Returns an empty collection if the query yielded an empty resultset.</returns>
 			/// <exception cref="SoColumnAccessException">The query could not be executed</exception>
-			[SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
+			[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 			public async Task<RefCountRangeRows> ToRefCountRangeRowsAsync(CancellationToken cancellationToken = default(CancellationToken))
 			{
 				return await ToRefCountRangeRowsAsync((ITableRowLoadHandlerFactory)null, cancellationToken);
@@ -908,7 +908,7 @@ namespace ZenreTix.CRM.Rows
 			/// <returns><see cref="RefCountRangeRows">RefCountRangeRows</see> filled with rows from the result of the query declared in the index.<br/>
 			/// Returns an empty collection if the query yielded an empty resultset.</returns>
 			/// <exception cref="SoColumnAccessException">The query could not be executed</exception>
-			[SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
+			[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 			public async Task<RefCountRangeRows> ToRefCountRangeRowsAsync(ITableRowLoadHandlerFactory tableRowHandlerFactory, CancellationToken cancellationToken = default(CancellationToken))
 			{
 				// The collection is built on this index, so its load runs the index's restriction

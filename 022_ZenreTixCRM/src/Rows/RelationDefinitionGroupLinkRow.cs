@@ -11,6 +11,7 @@ using ZenreTix.SoSysLogAccess;
 using ZenreTix.Sys;
 using ZenreTix.Util;
 using Zomp.SyncMethodGenerator;
+using ZenreTix.CRM.Data;
 
 namespace ZenreTix.CRM.Rows
 {

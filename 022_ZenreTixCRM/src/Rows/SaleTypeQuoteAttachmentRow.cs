@@ -670,7 +670,7 @@ public class SaleTypeQuoteAttachmentRow : ZenreTix.CRM.Rows.TableRowBase
             return await ToSaleTypeQuoteAttachmentRowAsync((Data.ITableRowLoadHandler)null, cancellationToken);
         }
 
-        public async Task<SaleTypeQuoteAttachmentRow> ToSaleTypeQuoteAttachmentRowAsync(Data.ITableRowLoadHandler handler, CancellationToken cancellationToken = default)
+        public async Task<SaleTypeQuoteAttachmentRow> ToSaleTypeQuoteAttachmentRowAsync(ITableRowLoadHandler handler, CancellationToken cancellationToken = default)
         {
             // The index is passed to the row's constructor so that the row shares its table info.
             SaleTypeQuoteAttachmentRow row = (SaleTypeQuoteAttachmentRow)ZenreTix.Factory.ClassFactory.Create(typeof(SaleTypeQuoteAttachmentRow), new object[] { this });
@@ -683,7 +683,7 @@ public class SaleTypeQuoteAttachmentRow : ZenreTix.CRM.Rows.TableRowBase
             return await ToSaleTypeQuoteAttachmentRowsAsync((Data.ITableRowLoadHandlerFactory )null, cancellationToken);
         }
 
-        public async Task<SaleTypeQuoteAttachmentRows> ToSaleTypeQuoteAttachmentRowsAsync(Data.ITableRowLoadHandlerFactory tableRowHandlerFactory, CancellationToken cancellationToken = default)
+        public async Task<SaleTypeQuoteAttachmentRows> ToSaleTypeQuoteAttachmentRowsAsync(ITableRowLoadHandlerFactory tableRowHandlerFactory, CancellationToken cancellationToken = default)
         {
             SaleTypeQuoteAttachmentRows rows = new SaleTypeQuoteAttachmentRows(this);
             await rows.RowsLoadAsync(tableRowHandlerFactory, cancellationToken);
@@ -694,7 +694,7 @@ public class SaleTypeQuoteAttachmentRow : ZenreTix.CRM.Rows.TableRowBase
             return ToSaleTypeQuoteAttachmentRow((Data.ITableRowLoadHandler)null);
         }
 
-        public SaleTypeQuoteAttachmentRow ToSaleTypeQuoteAttachmentRow(Data.ITableRowLoadHandler handler)
+        public SaleTypeQuoteAttachmentRow ToSaleTypeQuoteAttachmentRow(ITableRowLoadHandler handler)
         {
             SaleTypeQuoteAttachmentRow row = (SaleTypeQuoteAttachmentRow)ZenreTix.Factory.ClassFactory.Create(typeof(SaleTypeQuoteAttachmentRow), new object[] { this });
             row.RowLoad(handler);
@@ -706,7 +706,7 @@ public class SaleTypeQuoteAttachmentRow : ZenreTix.CRM.Rows.TableRowBase
             return ToSaleTypeQuoteAttachmentRows((Data.ITableRowLoadHandlerFactory)null);
         }
 
-        public SaleTypeQuoteAttachmentRows ToSaleTypeQuoteAttachmentRows(Data.ITableRowLoadHandlerFactory tableRowHandlerFactory)
+        public SaleTypeQuoteAttachmentRows ToSaleTypeQuoteAttachmentRows(ITableRowLoadHandlerFactory tableRowHandlerFactory)
         {
             SaleTypeQuoteAttachmentRows rows = new SaleTypeQuoteAttachmentRows(this);
             rows.RowsLoad(tableRowHandlerFactory);

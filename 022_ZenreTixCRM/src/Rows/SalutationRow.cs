@@ -1,7 +1,7 @@
 namespace ZenreTix.CRM.Rows
 {
 	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-	public class SalutationRow : TableRowBase, ZenreTix.CRM.Logic.MDOList.IMDOListElement
+	public class SalutationRow : TableRowBase, IMDOListElement
 	{
 	    #region Internals
 	

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Diagnostics.Tracing;
 using System.Threading.Tasks;
-using Sql = ZenreTix.Data.SQL;
 using Rows = ZenreTix.CRM.Rows;
 using ZenreTix;
 using ZenreTix.Exceptions;
@@ -10,6 +9,7 @@ using Zoc = Zomp.SyncMethodGenerator.CreateSyncVersionAttribute;
 
 namespace ZenreTix.CRM.Rows
 {
+    using Sql = ZenreTix.Data.SQL;
     [ExcludeFromCodeCoverage]
 public class SearchCatRow: TableRowBase
     , IMDOListElement

@@ -573,6 +573,7 @@ namespace ZenreTix.CRM.Rows
         /// Deletes the row from the database (actually, the record in the database).
         /// </summary>
         /// <exception cref="SoSentryException">If a Sentry detects a problem.</exception>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public virtual async Task DeleteAsync()
         {
             // A row whose reserved key is not yet in the database has nothing to delete.

@@ -4,7 +4,6 @@ using ZenreTix.Data;
 using ZenreTix.CRM.Data;
 using ZenreTix.Data.SQL;
 using ZenreTix.Exceptions;
-using static ZenreTix.Data.SD;
 using System.Threading;
 using System.Threading.Tasks;
 using ZenreTix.Factory;

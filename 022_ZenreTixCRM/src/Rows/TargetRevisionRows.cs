@@ -11,6 +11,7 @@ namespace ZenreTix.CRM.Rows
 	using ZenreTix.CRM.Security;
 	using ZenreTix.Factory;
 	using ZenreTix.Stats;
+	using ZenreTix.Data;
 
 	/// <summary>
 	/// A collection containing <see cref="TargetRevisionRow"/>.

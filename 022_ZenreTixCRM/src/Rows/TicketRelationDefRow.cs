@@ -1,8 +1,6 @@
 using System;
 using System.Threading;
 using System.Threading.Tasks;
-using Data = ZenreTix.Data;
-using DB = ZenreTix.Data.SQL;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using ZenreTix.Exceptions;
@@ -12,6 +10,8 @@ using ZenreTix.CRM.Data;
 
 namespace ZenreTix.CRM.Rows
 {
+    using Data = ZenreTix.Data;
+    using DB = ZenreTix.Data.SQL;
     ///<summary>
     /// A strongly typed instance of the ZenreTix.CRM.Rows.TicketRelationDefRow class that represents the TicketRelationDef table in the database.
     ///</summary>

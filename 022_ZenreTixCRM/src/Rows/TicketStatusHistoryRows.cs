@@ -11,7 +11,6 @@ using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Rows;
 using ZenreTix.Factory;
 using ZenreTix.CRM.Security;
-using static ZenreTix.CRM.Globals;
 
 namespace ZenreTix.CRM.Rows
 {

@@ -7,6 +7,7 @@ using ZenreTix.CRM.Data;
 using System.Threading.Tasks;
 using System.Threading;
 using System.Diagnostics.CodeAnalysis;
+using Zomp.SyncMethodGenerator;
 
 namespace ZenreTix.CRM.Rows
 {

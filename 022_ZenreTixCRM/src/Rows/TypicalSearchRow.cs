@@ -9,6 +9,7 @@ using ZenreTix.Factory;
 using System.Diagnostics.CodeAnalysis;
 using System.Threading.Tasks;
 using System.Threading;
+using Zomp.SyncMethodGenerator;
 using Convert = System.Convert;
 
 namespace ZenreTix.CRM.Rows

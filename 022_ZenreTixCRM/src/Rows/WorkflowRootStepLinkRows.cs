@@ -13,8 +13,6 @@ using ZenreTix.Factory;
 using ZenreTix.Meter;
 using ZenreTix.Threading;
 using Task = System.Threading.Tasks.Task;
-using static ZenreTix.Debug.Trace;
-using static ZenreTix.CRM.Security.ProgramRight;
 using static ZenreTix.Data.S;
 using AsyncTask = System.Threading.Tasks.Task;
 

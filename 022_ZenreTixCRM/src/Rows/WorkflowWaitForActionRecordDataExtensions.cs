@@ -2,6 +2,8 @@ using System.Runtime.CompilerServices;
 using ZenreTix.CRM.Data;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
+using Zomp.SyncMethodGenerator;
+using System.Diagnostics.CodeAnalysis;
 
 namespace ZenreTix.CRM.Rows;
 

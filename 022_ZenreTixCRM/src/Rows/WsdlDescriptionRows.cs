@@ -5,6 +5,7 @@ using ZenreTix.CRM.Security;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using ZenreTix.Factory;
+using System.Diagnostics.CodeAnalysis;
 
 namespace ZenreTix.CRM.Rows
 {

@@ -10,6 +10,7 @@ using System.Threading;
 using ZenreTix.Factory;
 using System.Diagnostics.CodeAnalysis;
 using ZenreTix.CRM.Security;
+using ZenreTix.CRM.Data;
 
 namespace ZenreTix.CRM.Rows;
 

@@ -637,7 +637,7 @@ public partial class AutosaveRow : ZenreTix.CRM.Rows.TableRowBase
     #region Validate
 
     /// <inheritdoc />
-    public override void Validate(ZenreTix.Data.Validation.RowValidator rowValidator)
+    public override void Validate(RowValidator rowValidator)
     {
         // The fields are passed by ref, so the validator may correct the current values in place,
         // and any change then shows up in IsDirty.

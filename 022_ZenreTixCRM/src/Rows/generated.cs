@@ -12,6 +12,7 @@ using System.Threading.Tasks;
 using ZenreTix;
 using System.IO;
 using System.Threading;
+using Zomp.SyncMethodGenerator;
 
 namespace ZenreTix.CRM.Rows
 {

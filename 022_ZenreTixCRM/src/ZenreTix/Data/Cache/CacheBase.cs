@@ -473,7 +473,19 @@ namespace ZenreTix.Data.Cache
 		/// the cache will be flushed. If the cache relies on no tables, or if the 
 		/// return value is null, the cache will never be flushed.
 		/// </summary>
-		public abstract int[] GetCachedTableNumbers();
+		public virtual int[] GetCachedTableNumbers()
+		{
+			// Caches written against the tables themselves name them through GetCachedTables.
+			return GetCachedTables()?.Select(table => table.TableNumber).ToArray();
+		}
+
+		/// <summary>
+		/// Returns the tables the cache is relying on; an alternative to GetCachedTableNumbers.
+		/// </summary>
+		public virtual ZenreTix.Data.Dictionary.SoTable[] GetCachedTables()
+		{
+			return null;
+		}
 
 		/// <summary>
 		/// Implement the functionality to refresh the cache.
