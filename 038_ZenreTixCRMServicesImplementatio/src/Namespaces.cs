@@ -46,9 +46,6 @@ namespace ZenreTix.CRM.ProjectEntityPackage.AdditionalOperations { }
 namespace ZenreTix.CRM.Properties { }
 namespace ZenreTix.CRM.Registry { }
 namespace ZenreTix.CRM.Reports { }
-namespace ZenreTix.CRM.Rows.BinaryObjectLinkRows { }
-namespace ZenreTix.CRM.Rows.BinaryObjectRows { }
-namespace ZenreTix.CRM.Rows.ConfigurableScreenDeltaRows { }
 namespace ZenreTix.CRM.Select { }
 namespace ZenreTix.CRM.SelectionSearch { }
 namespace ZenreTix.CRM.ServiceRule { }

@@ -8,7 +8,7 @@ using ZenreTix.CRM.Data;
 namespace ZenreTix.CRM.Rows
 {
     [ExcludeFromCodeCoverage]
-	public partial class BinaryObjectLinkRows : TableRowsBase
+	public class BinaryObjectLinkRows : TableRowsBase
 	{
         /// <summary>
         /// The index passed here is the one CreateChild later uses to stamp key values onto rows

@@ -1,7 +1,7 @@
 namespace ZenreTix.CRM.Rows
 {
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-    public partial class BinaryObjectRows : TableRowsBase
+    public class BinaryObjectRows : TableRowsBase
     {
 		internal BinaryObjectRows(BinaryObjectRow.BinaryObjectRowIdxBase idx) : base(idx)
         {

@@ -22,7 +22,7 @@ namespace ZenreTix.CRM.Rows
 	/// values.
 	/// </summary>
 	[ExcludeFromCodeCoverage]
-    public partial class ConfigurableScreenDeltaRows : TableRowsBase
+    public class ConfigurableScreenDeltaRows : TableRowsBase
 	{
 		#region constructors
 

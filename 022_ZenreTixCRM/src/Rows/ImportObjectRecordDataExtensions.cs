@@ -16,7 +16,7 @@ namespace ZenreTix.CRM.Rows;
 /// into insert statements for the same table.
 /// </summary>
 [ExcludeFromCodeCoverage]
-public static class ImportObjectRecordDataExtensions
+public static partial class ImportObjectRecordDataExtensions
 {
     [CreateSyncVersion(OmitNullableDirective = true)]
     public static IAsyncEnumerable<ImportObjectRecordData> FromSelectAsync(this

@@ -11,6 +11,7 @@ namespace ZenreTix.CRM.Rows {
     using ZenreTix.Data;
     using Data.SQL;
     using Security;
+    using ZenreTix.Data.SQL;
 
     /// <summary>
     /// Typed collection of QuoteRow over the untyped inner list of TableRowsBase.

@@ -9,6 +9,7 @@ namespace ZenreTix.CRM.Rows
     using ZenreTix.CRM.Data;
     using ZenreTix.Data;
     using Zomp.SyncMethodGenerator;
+    using ZenreTix.Data.SQL;
 
     #region TimeKeepingRecordData
     [ExcludeFromCodeCoverage]

@@ -15,7 +15,7 @@ namespace ZenreTix.CRM.Rows
   /// Represents a record in the table TravelTransactionLog.
   /// </summary>
   [ExcludeFromCodeCoverage]
-  public class TravelTransactionLogRow : TableRowBase
+  public partial class TravelTransactionLogRow : TableRowBase
   {
     #region Setters and getters
     /// <summary>
@@ -664,7 +664,7 @@ namespace ZenreTix.CRM.Rows
     /// Represents the base class for the index structures.
     /// </summary>
     [ExcludeFromCodeCoverage]
-    public abstract class TravelTransactionLogRowIdxBase : IdxBase<TravelTransactionLogTableInfo>
+    public abstract partial class TravelTransactionLogRowIdxBase : IdxBase<TravelTransactionLogTableInfo>
     {
       /// <summary>
       /// Every index shares the table info returned by TablesInfo instead of creating its own.

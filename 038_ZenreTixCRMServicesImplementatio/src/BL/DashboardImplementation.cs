@@ -1,6 +1,6 @@
 using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Rows;
-using ZenreTix.CRM.Rows.BinaryObjectRows;
+using static ZenreTix.CRM.Rows.BinaryObjectRows;
 using ZenreTix.CRM.Security;
 using ZenreTix.CRM.Util;
 using ZenreTix.Data;
@@ -20,7 +20,7 @@ using ZenreTix.Utilities;
 using System.Runtime.Serialization;
 using ZenreTix.CRM.Reports;
 using ZenreTix.DashBoards;
-using ZenreTix.CRM.Rows.BinaryObjectLinkRows;
+using static ZenreTix.CRM.Rows.BinaryObjectLinkRows;
 
 namespace ZenreTix.CRM.Services.Implementation.BL
 {

@@ -266,12 +266,12 @@ namespace ZenreTix.CRM.Rows.Util
 		/// Never saves on its own; the save owner must drive it through the nested-persist calls
 		/// below.
 		/// </summary>
-		void INestedPersist.Save()
+		Task INestedPersist.SaveAsync()
 		{
 			throw new ZenreTix.Exceptions.SoNotImplementedException("Save is not permitted on the publish helper");
 		}
 
-		void INestedPersist.OnPreIdUpdate()
+		async Task INestedPersist.OnPreIdUpdateAsync()
 		{
 			PublishSaveState saveState = GetPublishState();
 			switch (saveState)
@@ -301,38 +301,38 @@ namespace ZenreTix.CRM.Rows.Util
 			// returned.
 			_publishRow.PublishFrom = _currentPublishStart;
 			_publishRow.PublishTo = _currentPublishEnd;
-			((INestedPersist) _publishRow).OnPreIdUpdate();
+			await ((INestedPersist)_publishRow).OnPreIdUpdateAsync();
 		}
 
-		void INestedPersist.OnPrimaryKeyRequest(PKContainer pkContainer)
+		async Task INestedPersist.OnPrimaryKeyRequestAsync(PKContainer pkContainer)
 		{
 			PublishSaveState s = GetPublishState();
 			if (s == PublishSaveState.Insert || s == PublishSaveState.Update)
 			{
-				((INestedPersist) _publishRow).OnPrimaryKeyRequest(pkContainer);
+				await ((INestedPersist)_publishRow).OnPrimaryKeyRequestAsync(pkContainer);
 			}
 		}
 
-		void INestedPersist.OnPrimaryKeyUpdate(PKContainer pkContainer)
+		async Task INestedPersist.OnPrimaryKeyUpdateAsync(PKContainer pkContainer)
 		{
 			PublishSaveState s = GetPublishState();
 			if (s == PublishSaveState.Insert || s == PublishSaveState.Update)
 			{
-				((INestedPersist)_publishRow).OnPrimaryKeyUpdate(pkContainer);
+				await ((INestedPersist)_publishRow).OnPrimaryKeyUpdateAsync(pkContainer);
 			}
 		}
 
-		void INestedPersist.OnIdUpdate()
+		async Task INestedPersist.OnIdUpdateAsync()
 		{
 			PublishSaveState saveState = GetPublishState();
 			switch (saveState)
 			{
 				case PublishSaveState.Insert:
 					_publishRow.RecordId = _rowId;
-					((INestedPersist)_publishRow).OnIdUpdate();
+					await ((INestedPersist)_publishRow).OnIdUpdateAsync();
 					break;
 				case PublishSaveState.Update:
-					((INestedPersist)_publishRow).OnIdUpdate();
+					await ((INestedPersist)_publishRow).OnIdUpdateAsync();
 					break;
 			}
 			if (OnElementIdUpdate != null)
@@ -344,7 +344,7 @@ namespace ZenreTix.CRM.Rows.Util
 		/// <summary>
 		/// A delete is queued into the batch by primary key, not run on the spot.
 		/// </summary>
-		void INestedPersist.OnSave(BatchSave batchSave)
+		async Task INestedPersist.OnSaveAsync(BatchSave batchSave)
 		{
 			Delete deleteQuery;
 
@@ -353,7 +353,7 @@ namespace ZenreTix.CRM.Rows.Util
 			{
 				case PublishSaveState.Insert:
 				case PublishSaveState.Update:
-					((INestedPersist)_publishRow).OnSave(batchSave);
+					await ((INestedPersist)_publishRow).OnSaveAsync(batchSave);
 					break;
 				case PublishSaveState.Delete:
 					deleteQuery = S.NewDelete();
@@ -366,14 +366,14 @@ namespace ZenreTix.CRM.Rows.Util
 			}
 		}
 
-        void INestedPersist.OnSaved( bool bSucceeded )
+        async Task INestedPersist.OnSavedAsync( bool bSucceeded )
         {
             var saveState = GetPublishState();
             switch (saveState)
             {
                 case PublishSaveState.Insert:
                 case PublishSaveState.Update:
-                    ( (INestedPersist)_publishRow ).OnSaved( bSucceeded );
+                    await ((INestedPersist)_publishRow).OnSavedAsync( bSucceeded );
                     // A failed save resets the other way, dropping the caller's changes back to
                     // what was last loaded or saved.
                     Reset( bSucceeded );
