@@ -37,6 +37,7 @@ namespace ZenreTix.CRM.Products.Classes { }
 namespace ZenreTix.CRM.ProjectEntityPackage { }
 namespace ZenreTix.CRM.ProjectEntityPackage.AdditionalOperations { }
 namespace ZenreTix.CRM.Reports { }
+namespace ZenreTix.CRM.Select { }
 namespace ZenreTix.CRM.SelectionSearch { }
 namespace ZenreTix.CRM.ServiceRule { }
 namespace ZenreTix.CRM.Services.BL { }

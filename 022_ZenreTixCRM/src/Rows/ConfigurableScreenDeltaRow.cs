@@ -12,7 +12,6 @@ using ZenreTix.Text;
 using ZenreTix.Util;
 using System.Diagnostics.CodeAnalysis;
 using ZenreTix.Factory;
-using SoDataTableExtentions = ZenreTix.Data.TableExtensions;
 using ZenreTix.Processing.Generators.PositionSchemes;
 namespace ZenreTix.CRM.Rows
 {
@@ -462,7 +461,7 @@ namespace ZenreTix.CRM.Rows
         /// <summary>
         /// Set the default values.
         /// </summary>
-        public override async System.Threading.Tasks.Task SetDefaultsAsync(Services.DefaulterStrategy strategy, System.Threading.CancellationToken cancellationToken = default(System.Threading.CancellationToken))
+        public override async System.Threading.Tasks.Task SetDefaultsAsync(DefaulterStrategy strategy, System.Threading.CancellationToken cancellationToken = default(System.Threading.CancellationToken))
         {
             await RowDefaulter.SetDefaultsAsync(this, strategy, cancellationToken);
         }

@@ -7,6 +7,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
+using Zomp.SyncMethodGenerator;
 
 namespace ZenreTix.CRM.Rows;
 
@@ -15,7 +16,7 @@ namespace ZenreTix.CRM.Rows;
 /// into insert statements for the same table.
 /// </summary>
 [ExcludeFromCodeCoverage]
-public static class ImportObjectRecordDataExtensions
+public static partial class ImportObjectRecordDataExtensions
 {
     [CreateSyncVersion(OmitNullableDirective = true)]
     public static IAsyncEnumerable<ImportObjectRecordData> FromSelectAsync(this
