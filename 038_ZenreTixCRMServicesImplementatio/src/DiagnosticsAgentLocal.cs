@@ -5,7 +5,6 @@ using System.Web;
 using ZenreTix.CRM.Services;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Exceptions;
-using ZenreTix.AsyncOperation;
 using ZenreTix;
 using ZenreTix.Events;
 

@@ -10,7 +10,6 @@ using ZenreTix.CRM.Services.Implementation.BL;
 using ZenreTix.Exceptions;
 using ZenreTix.Plugins.Events;
 using ZenreTix.Events;
-using ZenreTix.Util.Threading;
 using ZenreTix.Data;
 
 #pragma warning disable 1591   //Disable warnings about missing source docs

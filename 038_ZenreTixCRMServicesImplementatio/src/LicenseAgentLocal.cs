@@ -18,7 +18,6 @@ namespace ZenreTix.CRM.Services.Implementation {
     using System.Web;
     using System.Xml.Serialization;
     using System.Security.Principal;
-    using ZenreTix.CRM.Services.Security;
     using ZenreTix.CRM.Services.Security.AsyncServices;
     using ZenreTix.Security;
     using ZenreTix.CRM.Services.Reflection;

@@ -8,7 +8,6 @@ namespace ZenreTix.CRM.Services.Implementation
     using ZenreTix.CRM.Services.Implementation.BL;
     using ZenreTix.CRM.Services.Response;
     using ZenreTix.CRM.Xml;
-    using ZenreTix.Database;
     using ZenreTix.Exceptions;
     using ZenreTix.Events;
     using System.CodeDom.Compiler;

@@ -10,7 +10,6 @@ using ZenreTix.Data;
 using ZenreTix.Exceptions;
 using ZenreTix.Security;
 using ZenreTix.Util;
-using ZenreTix.Logging.ServiceLogger;
 using ZenreTix.SoApiEvents;
 using ZenreTix.Events;
 using ZenreTix.Plugins;

@@ -3,7 +3,6 @@ namespace ZenreTix.CRM.Services.Implementation {
     using ZenreTix.CRM.Services;
     using ZenreTix.CRM.Services.BL;
     using ZenreTix.CRM.Services.Implementation.BL;
-    using ZenreTix.CRM.Services.Implementation.Logging;
     using ZenreTix.CRM.Services.Reflection;
     using ZenreTix.CRM.Utilities;
     using ZenreTix.Data;

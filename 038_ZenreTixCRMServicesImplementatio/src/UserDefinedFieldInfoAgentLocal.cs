@@ -9,7 +9,6 @@
         using ZenreTix.Data;
         using ZenreTix.Diagnostics;
         using ZenreTix.Exceptions;
-        using ZenreTix.Exceptions.Resources;
         using ZenreTix.IO;
         using ZenreTix.Security;
         using ZenreTix.Security.AccessControl;

@@ -12,7 +12,6 @@ using ZenreTix.Util;
 using ZenreTix.Exceptions;
 using ZenreTix.Threading;
 
-using ZenreTix.CRM.Services.Implementation.Repositories.Appointment;
 
 namespace ZenreTix.CRM.Services.Implementation.BL
 {

@@ -12,8 +12,6 @@ using ZenreTix.CRM.CentralV2;
 using ZenreTix.CRM.Components;
 using ZenreTix.CRM.Configuration;
 using ZenreTix.CRM.Globalization;
-using ZenreTix.CRM.Lists.Settings;
-using ZenreTix.CRM.Properties;
 using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Services;
 using ZenreTix.CRM.Services.Implementation.Util;

@@ -1,6 +1,5 @@
 using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Rows;
-using ZenreTix.CRM.Rows.BinaryObjectRows;
 using ZenreTix.CRM.Security;
 using ZenreTix.CRM.Util;
 using ZenreTix.Data;
@@ -20,7 +19,6 @@ using ZenreTix.Utilities;
 using System.Runtime.Serialization;
 using ZenreTix.CRM.Reports;
 using ZenreTix.DashBoards;
-using ZenreTix.CRM.Rows.BinaryObjectLinkRows;
 
 namespace ZenreTix.CRM.Services.Implementation.BL
 {

@@ -6,7 +6,6 @@ using ZenreTix.Util;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 
-using ZenreTix.CRM.Archives.PersonList;
 using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Services;

@@ -11,8 +11,6 @@ using ZenreTix.CRM.ArchiveLists;
 using ZenreTix.CRM.Lists;
 using ZenreTix.CRM.Databind;
 using ZenreTix.Configuration;
-using ZenreTix.CentralServices.Data.Pocket;
-using ZenreTix.Configuration.Options;
 using Newtonsoft.Json.Linq;
 using ZenreTix.FeatureToggles;
 using System.Reflection;

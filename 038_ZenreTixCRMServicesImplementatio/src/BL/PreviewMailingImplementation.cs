@@ -3,8 +3,6 @@ using System.Linq;
 using System.ServiceModel;
 using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Globalization;
-using ZenreTix.CRM.Select;
-using ZenreTix.CRM.Services.Implementation.FeatureToggles;
 using ZenreTix.Data;
 using static ZenreTix.Data.S;
 

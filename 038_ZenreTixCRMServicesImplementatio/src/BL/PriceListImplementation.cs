@@ -7,8 +7,6 @@ using ZenreTix.CRM.Globalization;
 using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Sale;
 using ZenreTix.CRM.Security;
-using ZenreTix.CRM.Select;
-using ZenreTix.CRM.Services.Implementation.FeatureToggles;
 using ZenreTix.Data;
 using ZenreTix.Data.Schema;
 using ZenreTix.Exceptions;

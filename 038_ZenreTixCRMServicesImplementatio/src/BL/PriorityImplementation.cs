@@ -3,7 +3,6 @@ using ZenreTix.CRM.Services;
 using ZenreTix.DbUtil;
 
 using ZenreTix.Data;
-using ZenreTix.CRM.Services.Implementation.FeatureToggles;
 using ZenreTix.FeatureToggles;
 
 namespace ZenreTix.CRM.Services.Implementation.BL

@@ -5,7 +5,6 @@ using static ZenreTix.Data.S;
 
 using ZenreTix.Util;
 using ZenreTix.Data;
-using ZenreTix.CRM.Services.Implementation.FeatureToggles;
 using ZenreTix.FeatureToggles;
 
 namespace ZenreTix.CRM.Services.Implementation.BL

@@ -2,7 +2,6 @@ using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Services;
 
 using ZenreTix.Data;
-using ZenreTix.CRM.Services.Implementation.FeatureToggles;
 using ZenreTix.FeatureToggles;
 
 namespace ZenreTix.CRM.Services.Implementation.BL

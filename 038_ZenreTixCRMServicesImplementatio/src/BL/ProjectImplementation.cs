@@ -6,7 +6,6 @@ using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Entities;
 using ZenreTix.CRM.Globalization;
 using ZenreTix.CRM.IoC;
-using ZenreTix.CRM.Project;
 using ZenreTix.CRM.Security;
 using ZenreTix.CRM.Services.BLBase;
 using ZenreTix.CRM.Rights;

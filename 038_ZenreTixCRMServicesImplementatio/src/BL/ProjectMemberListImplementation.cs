@@ -4,7 +4,6 @@ using System.Linq;
 using ZenreTix;
 using ZenreTix.Collections;
 using ZenreTix.CRM.Archives;
-using ZenreTix.CRM.Archives.ContactList;
 using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Entities;
 using ZenreTix.CRM.Logging;

@@ -14,7 +14,6 @@ using ZenreTix.CRM.Services;
 using ZenreTix.CRM.Services.Implementation.Util;
 using ZenreTix.CRM.Services.Implementation.Validators;
 using ZenreTix.CRM.Services.Implementation.ServiceFacades;
-using ZenreTix.CRM.Licensing.Features;
 using ZenreTix.CRM.Security;
 using ZenreTix.Data;
 using System.Data;

@@ -17,7 +17,6 @@ using System.Security.Principal;
 
 using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Data.Schema;
-using ZenreTix.CRM.Registry;
 using ZenreTix.Data.SQL;
 
 namespace ZenreTix.CRM.Services.Implementation.Util

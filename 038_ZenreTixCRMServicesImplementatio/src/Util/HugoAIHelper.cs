@@ -1,4 +1,3 @@
-using ZenreTix.CRM.AI.CategoryGuessing;
 using ZenreTix.CRM.Services;
 using ZenreTix.Util;
 using System;

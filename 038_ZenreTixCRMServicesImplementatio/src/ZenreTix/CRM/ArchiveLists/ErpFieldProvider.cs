@@ -1,6 +1,5 @@
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
-using ZenreTix.Data.Columns;
 using ZenreTix.Data.Columns.Abstract;
 using ZenreTix.Util;
 

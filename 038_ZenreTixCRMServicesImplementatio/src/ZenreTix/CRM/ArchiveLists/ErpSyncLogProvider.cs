@@ -4,9 +4,7 @@ using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Tooltips;
 using ZenreTix.Data;
 using ZenreTix.ErpSync;
-using ZenreTix.Navigation;
 using ZenreTix.Data.SQL;
-using ZenreTix.Data.Columns;
 using ZenreTix.Data.Columns.Abstract;
 namespace ZenreTix.CRM.ArchiveLists
 {
