@@ -767,7 +767,6 @@ namespace ZenreTix.Diagnostics.Testability.Data { }
 namespace ZenreTix.Diagnostics.Tracing { }
 namespace ZenreTix.Diary { }
 namespace ZenreTix.Diary.EmailCommon { }
-namespace ZenreTix.Dictionary { }
 namespace ZenreTix.Differences { }
 namespace ZenreTix.DirtyHooks { }
 namespace ZenreTix.Distribution.Mail { }
@@ -810,7 +809,6 @@ namespace ZenreTix.Factory.Attributes { }
 namespace ZenreTix.Factory.Lifetime { }
 namespace ZenreTix.Factory.UserDefined { }
 namespace ZenreTix.FeatureToggles.Product { }
-namespace ZenreTix.Features { }
 namespace ZenreTix.Finance.Data { }
 namespace ZenreTix.Finance.Rows { }
 namespace ZenreTix.Firebird { }

@@ -3,6 +3,7 @@ using ZenreTix.CRM.Security;
 using ZenreTix.Data;
 using System.Collections.Generic;
 using ZenreTix.Data.SQL;
+using ZenreTix.CRM.Services.Implementation.BL;
 
 namespace ZenreTix.CRM.Services.Implementation
 {

@@ -37,7 +37,6 @@ namespace ZenreTix.CRM.Products.Classes { }
 namespace ZenreTix.CRM.ProjectEntityPackage { }
 namespace ZenreTix.CRM.ProjectEntityPackage.AdditionalOperations { }
 namespace ZenreTix.CRM.Reports { }
-namespace ZenreTix.CRM.Select { }
 namespace ZenreTix.CRM.SelectionSearch { }
 namespace ZenreTix.CRM.ServiceRule { }
 namespace ZenreTix.CRM.Services.BL { }

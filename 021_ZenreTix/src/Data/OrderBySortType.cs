@@ -12,5 +12,16 @@ namespace ZenreTix.Data
 		ASC = 0,
 		[EnumMember]
 		DESC = 1,
+		// The names the query builder's OrderBy and the other callers use for the same two orders.
+		Ascending = ASC,
+		Asc = ASC,
+		Ascend = ASC,
+		ascending = ASC,
+		BySortOrderAscending = ASC,
+		Descending = DESC,
+		Desc = DESC,
+		Descend = DESC,
+		desc = DESC,
+		SortDesc = DESC,
 	}
 }

@@ -664,6 +664,10 @@ namespace ZenreTix.Data
         Xml = 362,
         YesNo = 363,
         ZenreTixDate = 364,
+        Date = 365,
+        Double = 366,
+        Integer = 367,
+        Text = 368,
     }
 
 

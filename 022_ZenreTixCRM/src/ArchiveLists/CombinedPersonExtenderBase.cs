@@ -1,3 +1,4 @@
+using ZenreTix.Data.SQL;
 using ZenreTix.Data;
 using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Security;

@@ -33,7 +33,7 @@ namespace ZenreTix.CRM.Data
 
 		#region IDataDictionaryProvider implementation
 
-        private Dictionary.SoTable _definition = null;
+        private ZenreTix.Data.Dictionary.SoTable _definition = null;
 
 		public const string DictionaryTableName = "leadstatus";
 
@@ -51,7 +51,7 @@ namespace ZenreTix.CRM.Data
 		/// on every call instead of caching.
 		/// </summary>
 		[Obsolete("Use instance property Definition or static member DictionaryTableNumber", true)]
-		public static Dictionary.SoTable RuntimeDefinition
+		public static ZenreTix.Data.Dictionary.SoTable RuntimeDefinition
 		{
 			get 
 			{
@@ -64,7 +64,7 @@ namespace ZenreTix.CRM.Data
 		/// outside the lock, so two threads may both look it up; each stores the same dictionary
 		/// entry.
 		/// </summary>
-		public override Dictionary.SoTable Definition
+		public override ZenreTix.Data.Dictionary.SoTable Definition
 		{
 			get 
 			{

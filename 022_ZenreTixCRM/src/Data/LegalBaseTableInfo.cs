@@ -51,7 +51,7 @@ namespace ZenreTix.CRM.Data
 
 		#region IDataDictionaryProvider implementation
 
-        private Dictionary.SoTable _definition = null;
+        private ZenreTix.Data.Dictionary.SoTable _definition = null;
 
 		public const string DictionaryTableName = "LegalBase";
 
@@ -69,7 +69,7 @@ namespace ZenreTix.CRM.Data
 		/// Definition it never caches.
 		/// </summary>
 		[Obsolete("Use instance property Definition or static member DictionaryTableNumber", true)]
-		public static Dictionary.SoTable RuntimeDefinition
+		public static ZenreTix.Data.Dictionary.SoTable RuntimeDefinition
 		{
 			get 
 			{
@@ -82,7 +82,7 @@ namespace ZenreTix.CRM.Data
 		/// inside it, so concurrent first calls may each query the dictionary; all of them assign
 		/// the same table entry.
 		/// </summary>
-		public override Dictionary.SoTable Definition
+		public override ZenreTix.Data.Dictionary.SoTable Definition
 		{
 			get 
 			{

@@ -25,7 +25,7 @@ namespace ZenreTix.CRM.Data
 
 		#region IDataDictionaryProvider implementation
 
-        private Dictionary.SoTable _definition = null;
+        private ZenreTix.Data.Dictionary.SoTable _definition = null;
 
 		public const string DictionaryTableName = "legal_html_tags";
 
@@ -39,7 +39,7 @@ namespace ZenreTix.CRM.Data
 
 
 		[Obsolete("Use instance property Definition or static member DictionaryTableNumber", true)]
-		public static Dictionary.SoTable RuntimeDefinition
+		public static ZenreTix.Data.Dictionary.SoTable RuntimeDefinition
 		{
 			get 
 			{
@@ -51,7 +51,7 @@ namespace ZenreTix.CRM.Data
 		/// Cached after the first read; the unlocked null check lets concurrent first reads each
 		/// fetch the same dictionary entry.
 		/// </summary>
-		public override Dictionary.SoTable Definition
+		public override ZenreTix.Data.Dictionary.SoTable Definition
 		{
 			get 
 			{

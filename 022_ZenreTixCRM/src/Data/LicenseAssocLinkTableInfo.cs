@@ -57,7 +57,7 @@ namespace ZenreTix.CRM.Data
 
 		#region IDataDictionaryProvider implementation
 
-        private Dictionary.SoTable _definition = null;
+        private ZenreTix.Data.Dictionary.SoTable _definition = null;
 
 		public const string DictionaryTableName = "LicenseAssocLink";
 
@@ -71,7 +71,7 @@ namespace ZenreTix.CRM.Data
 
 
 		[Obsolete("Use instance property Definition or static member DictionaryTableNumber", true)]
-		public static Dictionary.SoTable RuntimeDefinition
+		public static ZenreTix.Data.Dictionary.SoTable RuntimeDefinition
 		{
 			get 
 			{
@@ -83,7 +83,7 @@ namespace ZenreTix.CRM.Data
 		/// Fetched once and kept for this instance; the null check outside the lock can let two
 		/// threads fetch it, both storing the same entry.
 		/// </summary>
-		public override Dictionary.SoTable Definition
+		public override ZenreTix.Data.Dictionary.SoTable Definition
 		{
 			get 
 			{

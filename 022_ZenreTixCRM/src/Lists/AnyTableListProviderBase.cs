@@ -7,13 +7,14 @@ using ZenreTix.Data.SQL;
 using ZenreTix.CRM.Data;
 using ZenreTix.Factory;
 using ZenreTix.Util;
+using Zomp.SyncMethodGenerator;
 
 namespace ZenreTix.CRM.Lists
 {
     /// <summary>
     /// Abstract base class for list providers for any normal table and its ListProvider
     /// </summary>
-    public abstract class AnyTableListProviderBase 
+    public abstract partial class AnyTableListProviderBase 
     : ISoListProvider
     , ISoList
     , IPlugin
@@ -46,19 +47,42 @@ namespace ZenreTix.CRM.Lists
         /// <summary>
         /// Base initialize method. Use this to add headings.
         /// </summary>
-        protected abstract Task InitAsync(CancellationToken cancellationToken);
+        protected virtual Task InitAsync(CancellationToken cancellationToken)
+        {
+            Init();
+            return Task.CompletedTask;
+        }
+
+        /// <summary>
+        /// Base initialize method, called by <see cref="InitAsync"/>. Use this to add headings.
+        /// </summary>
+        protected abstract void Init();
 
         /// <summary>
         /// MainQuery to get listitems for root level
         /// </summary>
-        protected abstract Task<Select> GetMainQueryAsync(CancellationToken cancellationToken = default);
+        protected virtual Task<Select> GetMainQueryAsync(CancellationToken cancellationToken = default) => Task.FromResult(GetMainQuery());
+
+        /// <summary>
+        /// MainQuery to get listitems for root level, called by <see cref="GetMainQueryAsync"/>
+        /// </summary>
+        protected abstract Select GetMainQuery();
 
         /// <summary>
         /// Add the where statement in this function, as well as from clauses for joined tables
         /// </summary>
         /// <param name="sql">Query that will be restricted</param>
         /// <param name="searchValue">Normally used to search the ListItem Name. Can be null (or something else)</param>
-        protected abstract Task SetSearchRestrictionAsync(Select sql, string searchValue);
+        protected virtual Task SetSearchRestrictionAsync(Select sql, string searchValue)
+        {
+            SetSearchRestriction(sql, searchValue);
+            return Task.CompletedTask;
+        }
+
+        /// <summary>
+        /// Add the where statement in this function, as well as from clauses for joined tables (called by <see cref="SetSearchRestrictionAsync"/>)
+        /// </summary>
+        protected abstract void SetSearchRestriction(Select sql, string searchValue);
 
         protected string ListName
         {
@@ -130,7 +154,8 @@ namespace ZenreTix.CRM.Lists
             // History is loaded only when there is no search text. A flat-list request or
             // excludeHistory also suppresses it, unless only history was asked for.
             if (_historyItems == null && String.IsNullOrEmpty(_searchValue) && (!_forceFlatList || _onlyReadHistory) && (!_excludeHistory || _onlyReadHistory))
-                _historyItems = await GetHistoryItemsFromDbAsync(cancellationToken);
+                // The sync twin runs the providers' overrides of the query steps (ExecuteQuery, ExecuteReader).
+                _historyItems = GetHistoryItemsFromDb();
             // When the conditions above are not met, an empty list is cached, so later calls also
             // return empty without going to the database.
             if (_historyItems == null)
@@ -154,7 +179,8 @@ namespace ZenreTix.CRM.Lists
         {
             // In history-only mode the root query is skipped entirely and an empty list is cached.
             if (_rootItems == null && !_onlyReadHistory)
-                _rootItems = await GetRootItemsAsync();
+                // The sync twin runs the providers' overrides of the query steps (GetRootItems, ExecuteQuery, ExecuteReader).
+                _rootItems = GetRootItems();
 
             if (_rootItems == null)
                 _rootItems = new List<ISoListItem>();
@@ -177,6 +203,7 @@ namespace ZenreTix.CRM.Lists
         /// You can overwrite this function to create a custom statment.
         /// </summary>
         /// <returns>Generated SO List from db</returns>
+        [CreateSyncVersion]
         protected virtual async Task<List<ISoListItem>> GetHistoryItemsFromDbAsync(CancellationToken cancellationToken = default)
         {
             // Silent error, if the SqlSelect failed to initialize it is the responsibility of InitAsync to throw.
@@ -218,6 +245,7 @@ namespace ZenreTix.CRM.Lists
                 return list;
         }
 
+        [CreateSyncVersion]
         protected virtual async Task<List<ISoListItem>> GetRootItemsAsync()
         {
             var resultCollection = new List<ISoListItem>();
@@ -238,9 +266,21 @@ namespace ZenreTix.CRM.Lists
             return resultCollection;
         }
 
-        protected virtual Task OnPreGetRootItemsAsync(List<ISoListItem> items) => Task.CompletedTask;
+        protected virtual Task OnPreGetRootItemsAsync(List<ISoListItem> items)
+        {
+            OnPreGetRootItems(items);
+            return Task.CompletedTask;
+        }
 
-        protected virtual Task OnPostGetRootItemsAsync(List<ISoListItem> items) => Task.CompletedTask;
+        protected virtual Task OnPostGetRootItemsAsync(List<ISoListItem> items)
+        {
+            OnPostGetRootItems(items);
+            return Task.CompletedTask;
+        }
+
+        protected virtual void OnPreGetRootItems(List<ISoListItem> items) { }
+
+        protected virtual void OnPostGetRootItems(List<ISoListItem> items) { }
 
         protected abstract ZenreTix.Data.SQL.TableInfo TableInfo { get; }
 
@@ -313,6 +353,7 @@ namespace ZenreTix.CRM.Lists
         /// </summary>
         /// <param name="sql">Select SQL for execute into Datareader</param>
         /// <param name="resultCollection">Result collection where Datareader values will add/convert into</param>
+        [CreateSyncVersion]
         protected virtual async Task ExecuteQueryAsync(Select sql, List<ISoListItem> resultCollection, CancellationToken cancellationToken = default)
         {
             // The connection is disposed when the reads finish, so the reader must be fully
@@ -352,6 +393,7 @@ namespace ZenreTix.CRM.Lists
         /// <returns>ISoListItem is what the MDO list needs/wants. This could be the actual value, or a new item created</returns>
         protected abstract ISoListItem OnRead(SoDataReader reader, short lastRank);
 
+        [CreateSyncVersion]
         protected virtual async Task<SoDataReader> ExecuteReaderAsync(SoCommand cmd, CancellationToken cancellationToken = default)
         {
             // The row count is capped by the MaxListSize preference, which defaults to 500.

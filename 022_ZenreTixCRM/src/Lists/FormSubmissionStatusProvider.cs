@@ -1,4 +1,5 @@
 using ZenreTix.CD.DSL.Database;
+using ZenreTix.Data;
 using ZenreTix.Plugin.Metalogic;
 
 namespace ZenreTix.CRM.Lists

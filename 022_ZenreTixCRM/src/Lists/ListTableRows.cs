@@ -7,10 +7,11 @@ using ZenreTix.Data.SQL;
 using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Security;
 using ZenreTix.Factory;
+using Zomp.SyncMethodGenerator;
 
 namespace ZenreTix.CRM.Lists
 {
-    public class ListTableRows : TableRowsBase
+    public partial class ListTableRows : TableRowsBase
     {
         /// <summary>
         /// Construct through CreateNew or TableRowsIdx.ToTableRowsAsync, which go through
@@ -125,7 +126,7 @@ namespace ZenreTix.CRM.Lists
         /// Base for queries that build a ListTableRows. The extra return fields are appended to the
         /// select.
         /// </summary>
-        public abstract class TableRowsIdx : IdxBase
+        public abstract partial class TableRowsIdx : IdxBase
         {
             protected TableInfo _tableInfo;
             protected ReturnFieldsCollection _additionalReturnFields = new ReturnFieldsCollection();
@@ -164,11 +165,13 @@ namespace ZenreTix.CRM.Lists
                 }
             }
 
+            [CreateSyncVersion(OmitNullableDirective = true)]
             public async Task<ListTableRows> ToTableRowsAsync(CancellationToken cancellationToken = default)
             {
                 return await ToTableRowsAsync(null, cancellationToken);
             }
 
+            [CreateSyncVersion(OmitNullableDirective = true)]
             public async Task<ListTableRows> ToTableRowsAsync(ITableRowLoadHandlerFactory handerFactory, CancellationToken cancellationToken = default)
             {
                 // The index is passed to the factory, so the new collection loads rows using this

@@ -98,7 +98,12 @@ public abstract class ListWithLiteralItemsBase : ISoListProvider, ISoList, IPlug
     /// </summary>
     protected virtual Task GetLeadingRootItemsAsync(List<ISoListItem> leadingItems, CancellationToken cancellationToken = default)
     {
+        GetLeadingRootItems(leadingItems);
         return Task.CompletedTask;
+    }
+
+    protected virtual void GetLeadingRootItems(List<ISoListItem> leadingItems)
+    {
     }
 
     /// <summary>
@@ -124,7 +129,12 @@ public abstract class ListWithLiteralItemsBase : ISoListProvider, ISoList, IPlug
     /// </summary>
     protected virtual Task ProcessHistoryItemAsync(ISoListItem item, CancellationToken cancellationToken = default)
     {
+        ProcessHistoryItem(item);
         return Task.CompletedTask;
+    }
+
+    protected virtual void ProcessHistoryItem(ISoListItem item)
+    {
     }
 
     public IEnumerable<ISoListItem> FilterBySearchValue(IEnumerable<ISoListItem> items)

@@ -4,6 +4,7 @@ using System.Threading;
 using System.Threading.Tasks;
 
 using ZenreTix.Plugins;
+using Zomp.SyncMethodGenerator;
 
 namespace ZenreTix.CRM.Lists
 {
@@ -29,7 +30,7 @@ namespace ZenreTix.CRM.Lists
     /// }
     /// </code>
     /// </example>
-    public abstract class LiteralsOnlyBase : ISoListProvider
+    public abstract partial class LiteralsOnlyBase : ISoListProvider
     {
         private HistoryInfo _historyInfo;
         private string _listName;
@@ -48,7 +49,27 @@ namespace ZenreTix.CRM.Lists
         /// </summary>
         /// <param name="cancellationToken">Token to cancel the operation.</param>
         /// <returns>A task representing the asynchronous operation.</returns>
-        protected abstract Task AddItemsAsync(CancellationToken cancellationToken = default);
+        protected virtual Task AddItemsAsync(CancellationToken cancellationToken = default)
+        {
+            AddItems();
+            return Task.CompletedTask;
+        }
+
+        /// <summary>
+        /// Adds the items to the list; the derived lists override this (called by <see cref="AddItemsAsync"/>).
+        /// </summary>
+        protected virtual void AddItems()
+        {
+        }
+
+        /// <summary>
+        /// Lists override the sync twin (Construct), so the interface runs that one.
+        /// </summary>
+        Task ISoListProvider.ConstructAsync(string listName, string additionalInfo, int[] historyIDs, bool onlyReadHistory, string searchValue, bool forceFlatList, CancellationToken cancellationToken)
+        {
+            Construct(listName, additionalInfo, historyIDs, onlyReadHistory, searchValue, forceFlatList);
+            return Task.CompletedTask;
+        }
 
         /// <summary>
         /// Gets the name of the list as passed to <see cref="ConstructAsync"/>.
@@ -159,6 +180,7 @@ namespace ZenreTix.CRM.Lists
         /// <param name="forceFlatList">True to flatten the list, false otherwise.</param>
         /// <param name="cancellationToken">Token to cancel the operation.</param>
         /// <returns>A task representing the asynchronous operation.</returns>
+        [CreateSyncVersion(OmitNullableDirective = true)]
         public virtual async Task ConstructAsync(string listName, string additionalInfo, int[] historyIDs, bool onlyReadHistory, string searchValue, bool forceFlatList, CancellationToken cancellationToken = default)
         {
             _listName = listName;

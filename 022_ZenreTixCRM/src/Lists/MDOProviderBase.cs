@@ -18,6 +18,7 @@ using ZenreTix.CRM.Security;
 using ZenreTix.Exceptions;
 using ZenreTix.Factory;
 using ZenreTix.License;
+using Zomp.SyncMethodGenerator;
 
 namespace ZenreTix.CRM.Lists
 {
@@ -25,7 +26,7 @@ namespace ZenreTix.CRM.Lists
     /// Base class for data MDO list providers.
     /// Handles grouping, flat lists and gathering of history items.
     /// </summary>
-    public abstract class MDOProviderBase : ISoListProvider
+    public abstract partial class MDOProviderBase : ISoListProvider, IEnumerable<ISoListItem>
     {
         /// <summary>
         /// One newline in SearchValue represents a scrollbar group entry
@@ -124,6 +125,7 @@ namespace ZenreTix.CRM.Lists
         /// SoNotSupportedException when the table is not an MDO list table. The name fields must be
         /// set before FillListAsync, because the preference lookups are keyed on _listName.
         /// </summary>
+        [CreateSyncVersion(OmitNullableDirective = true)]
         public virtual async Task ConstructAsync(string tableName, string additionalInfo, int[] historyIDs, bool onlyReadHistory, string searchValue, bool forceFlatList, CancellationToken cancellationToken = default)
         {
             _tableRows = ListTableRows.CreateNew();
@@ -155,6 +157,7 @@ namespace ZenreTix.CRM.Lists
         /// history is read only when there is no search text, and then items and headings are read.
         /// Without grouping a plain list is read. Collections are built last in every case.
         /// </summary>
+        [CreateSyncVersion(OmitNullableDirective = true)]
         protected virtual async Task FillListAsync(CancellationToken cancellationToken)
         {
             if (_readOnlyHistory)
@@ -186,6 +189,7 @@ namespace ZenreTix.CRM.Lists
         /// once. Each row is tagged History before AcceptHistoryRow sees it, so overrides can rely
         /// on that type.
         /// </summary>
+        [CreateSyncVersion(OmitNullableDirective = true)]
         private async Task ReadHistoryAsync(CancellationToken cancellationToken)
         {
             foreach (var row in await (await GetHistoryCollectionAsync(cancellationToken)).ToTableRowsAsync(cancellationToken))
@@ -208,6 +212,7 @@ namespace ZenreTix.CRM.Lists
         /// which the code treats as an empty history. With null, the query joins the history table
         /// for the current associate and this table's number and orders by the history rank.
         /// </summary>
+        [CreateSyncVersion(OmitNullableDirective = true)]
         protected virtual async Task<ListTableRows.CustomSearch> GetHistoryCollectionAsync(CancellationToken cancellationToken)
         {
             ListTableRows.CustomSearch query = new ListTableRows.CustomSearch(_tableListInfo);
@@ -262,6 +267,7 @@ namespace ZenreTix.CRM.Lists
         /// <summary>
         /// Every row becomes a root-level item. No heading data is fetched.
         /// </summary>
+        [CreateSyncVersion(OmitNullableDirective = true)]
         protected virtual async Task ReadSimpleListAsync(CancellationToken cancellationToken)
         {
             ListTableRows.CustomSearch query = await GetSimpleListQueryAsync(cancellationToken);
@@ -278,6 +284,7 @@ namespace ZenreTix.CRM.Lists
         /// Otherwise a null or 0 HeadingId means the item sits under no heading and goes to the
         /// root. Any other value links the row to a heading.
         /// </summary>
+        [CreateSyncVersion(OmitNullableDirective = true)]
         protected virtual async Task ReadItemsAndHeadingsAsync(CancellationToken cancellationToken)
         {
             ListTableRows.CustomSearch query = (await GetItemsAndHeadingsQueryAsync(cancellationToken));
@@ -302,6 +309,7 @@ namespace ZenreTix.CRM.Lists
         /// Deleted items are excluded unless IncludeDeletedItems is set. The search text is matched
         /// as a substring of the name; for example "ab" becomes LIKE '%ab%'.
         /// </summary>
+        [CreateSyncVersion(OmitNullableDirective = true)]
         protected virtual async Task<ListTableRows.CustomSearch> GetSimpleListQueryAsync(CancellationToken cancellationToken)
         {
             ListTableRows.CustomSearch query = new ListTableRows.CustomSearch(_tableListInfo);
@@ -330,6 +338,7 @@ namespace ZenreTix.CRM.Lists
         /// <summary>
         /// The sort column follows the user's preference: rank when ByRank, otherwise name.
         /// </summary>
+        [CreateSyncVersion(OmitNullableDirective = true)]
         protected virtual async Task AddSimpleListOrderByAsync(ListTableRows.CustomSearch query, CancellationToken cancellationToken)
         {
             if (await GetPreferredSortOrderAsync(cancellationToken) == MDOSortOrder.ByRank)
@@ -342,6 +351,7 @@ namespace ZenreTix.CRM.Lists
         /// Search text forces the flattened query, so matches come back without heading joins. The
         /// name filter is ANDed onto any deleted-item restriction already there.
         /// </summary>
+        [CreateSyncVersion(OmitNullableDirective = true)]
         protected virtual async Task<ListTableRows.CustomSearch> GetItemsAndHeadingsQueryAsync(CancellationToken cancellationToken)
         {
             if (_searchValue.Length > 0)
@@ -366,6 +376,7 @@ namespace ZenreTix.CRM.Lists
         /// HeadingId changes. System associates skip the group filter. selectedIds is passed
         /// through to the group join.
         /// </summary>
+        [CreateSyncVersion(OmitNullableDirective = true)]
         protected virtual async Task<ListTableRows.CustomSearch> GetItemsAndHeadingsQueryAsync(bool bFlattened, CancellationToken cancellationToken, params int[] selectedIds)
         {
             HeadingTableInfo hti = TablesInfo.GetHeadingTableInfo();
@@ -508,9 +519,9 @@ namespace ZenreTix.CRM.Lists
             return true; // general accept
         }
 
-        protected virtual Task<string> GetHistoryIconHint(ListTableRow row)
+        protected virtual string GetHistoryIconHint(ListTableRow row)
         {
-            return Task.FromResult("History");
+            return "History";
         }
 
         /// <summary>
@@ -559,6 +570,7 @@ namespace ZenreTix.CRM.Lists
         #endregion
 
         #region MDO list building
+        [CreateSyncVersion(OmitNullableDirective = true)]
         protected virtual async Task<bool> GetGroupingAllowedForListAsync(CancellationToken cancellationToken)
         {
             return (await ClassFactory.CreateRequired<ICacheManager>().GetOrCreateAsync<MDOPreferenceCache>(cancellationToken)).IsGroupingAllowed(_listName);
@@ -584,11 +596,13 @@ namespace ZenreTix.CRM.Lists
             _historyCollection.Add(item);
         }
 
+        [CreateSyncVersion(OmitNullableDirective = true)]
         protected virtual async Task<int> GetListLowerLimitAsync(CancellationToken cancellationToken)
         {
             return (await ClassFactory.CreateRequired<ICacheManager>().GetOrCreateAsync<MDOPreferenceCache>(cancellationToken)).GetGroupingLowerLimit(_listName);
         }
 
+        [CreateSyncVersion(OmitNullableDirective = true)]
         protected virtual async Task<MDOSortOrder> GetPreferredSortOrderAsync(CancellationToken cancellationToken)
         {
             return (await ClassFactory.CreateRequired<ICacheManager>().GetOrCreateAsync<MDOPreferenceCache>(cancellationToken)).GetPreferredSortOrder(_listName);
@@ -601,6 +615,7 @@ namespace ZenreTix.CRM.Lists
         /// item under several headings, and the rows are re-sorted. History is built only for
         /// grouped lists or history-only requests.
         /// </summary>
+        [CreateSyncVersion(OmitNullableDirective = true)]
         protected virtual async Task BuildMdoCollectionsAsync(CancellationToken cancellationToken)
         {
             int lowerLimit = await GetListLowerLimitAsync(cancellationToken);
@@ -675,7 +690,7 @@ namespace ZenreTix.CRM.Lists
                     bool curDeleted = GetItemDeleted(row);
                     string curInfo = GetItemType(row);
                     int curColor = GetItemColor(row);
-                    string curIconHint = await GetHistoryIconHint(row);
+                    string curIconHint = GetHistoryIconHint(row);
 
                     SoListItem curItem = new SoListItem(curId, curName, curTooltip, curRank, curDeleted, curInfo, curColor, curIconHint, GetItemStyleHint(row), GetItemExtraInfo(row), "");
                     OnAddHistoryElementToCollection(curItem);
@@ -687,6 +702,7 @@ namespace ZenreTix.CRM.Lists
         /// Rows are re-sorted after flattening because the grouped query ordered by heading rank
         /// first, and that order no longer applies once headings are gone.
         /// </summary>
+        [CreateSyncVersion(OmitNullableDirective = true)]
         protected virtual async Task ResortFlattenedListAsync(CancellationToken cancellationToken)
         {
             if (!InhibitResortOnFlattening)
@@ -700,6 +716,16 @@ namespace ZenreTix.CRM.Lists
         #endregion
 
         #region ISoListProvider and SoList support
+        /// <summary>
+        /// The list providers override the steps of the sync twin (Construct, GetSimpleListQuery, ...), so the
+        /// interface runs that one.
+        /// </summary>
+        Task ISoListProvider.ConstructAsync(string listName, string additionalInfo, int[] historyIDs, bool onlyReadHistory, string searchValue, bool forceFlatList, CancellationToken cancellationToken)
+        {
+            Construct(listName, additionalInfo, historyIDs, onlyReadHistory, searchValue, forceFlatList);
+            return Task.CompletedTask;
+        }
+
         /// <summary>
         /// These getters return the live internal lists rather than copies, so callers that change
         /// them change this provider.

@@ -1,5 +1,6 @@
 using System;
 using ZenreTix.Factory.Attributes;
+using ZenreTix.Factory;
 namespace ZenreTix.CRM.Lists
 {
   using ZenreTix.CRM.Lists.PrivateFactory;

@@ -1,3 +1,6 @@
+using ZenreTix.CRM.Data;
+using ZenreTix.Data;
+using ZenreTix.Data.SQL;
 namespace ZenreTix.CRM.Lists;
 
 /// <summary>

@@ -89,7 +89,7 @@ namespace ZenreTix.CRM.Lists
             sql.RestrictionAnd(restriction);
         }
 
-        protected override List<ISoListItem> GetHistoryItems()
+        protected override List<ISoListItem> GetHistoryItemsFromDb()
         {
             return null;
         }

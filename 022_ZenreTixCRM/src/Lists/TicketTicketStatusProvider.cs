@@ -16,6 +16,14 @@ namespace ZenreTix.CRM.Lists
 
         protected override void Init() { }
 
+        protected override Select GetMainQuery()
+        {
+            // The columns that OnRead reads.
+            Select select = S.NewSelect();
+            select.ReturnFields.Add(_tableInfo.TicketStatusId, _tableInfo.Name, _tableInfo.TsRank, _tableInfo.Status);
+            return select;
+        }
+
         protected override void SetSearchRestriction(Select sql, string searchValue)
         {
             if (searchValue != null && searchValue.Trim() != String.Empty)

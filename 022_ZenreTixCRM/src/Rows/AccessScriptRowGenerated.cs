@@ -11,7 +11,6 @@ namespace ZenreTix.CRM.Rows
 	using Microsoft.Extensions.Logging;
 	using ZenreTix.Util.Logging;
 	using ZenreTix.Diagnostics;
-	using SearchBase = ZenreTix.Data.SQL.PrivateSelect.SelectBase;
 	using System.Threading;
 	using System.Threading.Tasks;
 	using System.Diagnostics.CodeAnalysis;

@@ -30,7 +30,7 @@ namespace ZenreTix.CRM.Rows
         public short Icon;
         public AppAvailState AvailableInState;
         public ExecuteOnEvent ExecuteOnEvent;
-        public Navigation Navigation;
+        public ZenreTix.Data.Navigation Navigation;
         public ShowState ShowState;
         public DateTime Registered = DateTime.MinValue;
         public int RegisteredAssociateId;

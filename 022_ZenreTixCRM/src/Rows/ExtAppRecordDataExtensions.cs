@@ -51,7 +51,7 @@ namespace ZenreTix.CRM.Rows
                 Icon = (short)record.Reader[ti.Icon],
                 AvailableInState = (AppAvailState)(short)record.Reader[ti.AvailableInState],
                 ExecuteOnEvent = (ExecuteOnEvent)(short)record.Reader[ti.ExecuteOnEvent],
-                Navigation = (Navigation)(short)record.Reader[ti.Navigation],
+                Navigation = (ZenreTix.Data.Navigation)(short)record.Reader[ti.Navigation],
                 ShowState = (ShowState)(short)record.Reader[ti.ShowState],
                 Registered = (DateTime)record.Reader[ti.Registered],
                 RegisteredAssociateId = (int)record.Reader[ti.RegisteredAssociateId],

@@ -42,7 +42,7 @@ namespace ZenreTix.CRM.Rows
     protected Int16 _persistedIcon;
     protected AppAvailState _persistedAvailableInState;
     protected ExecuteOnEvent _persistedExecuteOnEvent;
-    protected Navigation _persistedNavigation;
+    protected ZenreTix.Data.Navigation _persistedNavigation;
     protected ShowState _persistedShowState;
     protected DateTime _persistedRegistered = DateTime.MinValue;
     protected Int32 _persistedRegisteredAssociateId;
@@ -68,7 +68,7 @@ namespace ZenreTix.CRM.Rows
     protected Int16 _currentIcon;
     protected AppAvailState _currentAvailableInState;
     protected ExecuteOnEvent _currentExecuteOnEvent;
-    protected Navigation _currentNavigation;
+    protected ZenreTix.Data.Navigation _currentNavigation;
     protected ShowState _currentShowState;
     protected DateTime _currentRegistered = DateTime.MinValue;
     protected Int32 _currentRegisteredAssociateId;
@@ -148,7 +148,7 @@ namespace ZenreTix.CRM.Rows
           case "icon": Icon = (short)value; break;
           case "availableinstate": AvailableInState = (AppAvailState)value; break;
           case "executeonevent": ExecuteOnEvent = (ExecuteOnEvent)value; break;
-          case "navigation": Navigation = (Navigation)value; break;
+          case "navigation": Navigation = (ZenreTix.Data.Navigation)value; break;
           case "showstate": ShowState = (ShowState)value; break;
           case "registered": Registered = (DateTime)value; break;
           case "registeredassociateid": RegisteredAssociateId = (int)value; break;
@@ -191,7 +191,7 @@ namespace ZenreTix.CRM.Rows
         case "icon": Icon = (short)value; break;
         case "availableinstate": AvailableInState = (AppAvailState)value; break;
         case "executeonevent": ExecuteOnEvent = (ExecuteOnEvent)value; break;
-        case "navigation": Navigation = (Navigation)value; break;
+        case "navigation": Navigation = (ZenreTix.Data.Navigation)value; break;
         case "showstate": ShowState = (ShowState)value; break;
         case "registered": Registered = (DateTime)value; break;
         case "registeredassociateid": RegisteredAssociateId = (int)value; break;
@@ -246,7 +246,7 @@ namespace ZenreTix.CRM.Rows
           case "icon": return _sentries.FieldRight(_tableInfo.Icon).CanDo(EFieldRight.Select) ? this._persistedIcon : (short)0;
           case "availableinstate": return _sentries.FieldRight(_tableInfo.AvailableInState).CanDo(EFieldRight.Select) ? this._persistedAvailableInState : (AppAvailState)0;
           case "executeonevent": return _sentries.FieldRight(_tableInfo.ExecuteOnEvent).CanDo(EFieldRight.Select) ? this._persistedExecuteOnEvent : (ExecuteOnEvent)0;
-          case "navigation": return _sentries.FieldRight(_tableInfo.Navigation).CanDo(EFieldRight.Select) ? this._persistedNavigation : (Navigation)0;
+          case "navigation": return _sentries.FieldRight(_tableInfo.Navigation).CanDo(EFieldRight.Select) ? this._persistedNavigation : (ZenreTix.Data.Navigation)0;
           case "showstate": return _sentries.FieldRight(_tableInfo.ShowState).CanDo(EFieldRight.Select) ? this._persistedShowState : (ShowState)0;
           case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Select) ? this._persistedRegistered : DateTime.MinValue;
           case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Select) ? this._persistedRegisteredAssociateId : 0;
@@ -897,7 +897,7 @@ namespace ZenreTix.CRM.Rows
     /// <summary>
     /// The value of the Navigation field of the ExtApp table.
     /// </summary>
-    public virtual Navigation Navigation
+    public virtual ZenreTix.Data.Navigation Navigation
     {
       get { return _currentNavigation; }
       set
@@ -1157,7 +1157,7 @@ namespace ZenreTix.CRM.Rows
       // value is a named member.
       _persistedAvailableInState = (AppAvailState)(Int16)reader[_tableInfo.AvailableInState];
       _persistedExecuteOnEvent = (ExecuteOnEvent)(Int16)reader[_tableInfo.ExecuteOnEvent];
-      _persistedNavigation = (Navigation)(Int16)reader[_tableInfo.Navigation];
+      _persistedNavigation = (ZenreTix.Data.Navigation)(Int16)reader[_tableInfo.Navigation];
       _persistedShowState = (ShowState)(Int16)reader[_tableInfo.ShowState];
       _persistedRegistered = (DateTime)reader[_tableInfo.Registered];
       _persistedRegisteredAssociateId = (Int32)reader[_tableInfo.RegisteredAssociateId];

@@ -5,11 +5,10 @@ using System.Threading;
 using System.Threading.Tasks;
 
 namespace ZenreTix.CRM.Rows {
-	using Data = ZenreTix.Data;
 
     using Data;
     using ZenreTix.Data;
-    using Data.SQL;
+    using ZenreTix.Data.SQL;
     using Security;
     using ZenreTix.Data.SQL;
 

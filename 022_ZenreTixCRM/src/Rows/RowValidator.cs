@@ -304,7 +304,7 @@ namespace ZenreTix.CRM.Rows
         /// </summary>
         public bool ValidateField(ref FieldDataType field, FieldInfo fieldInfo) { return true; }
 
-        public bool ValidateField(ref Navigation field, FieldInfo fieldInfo) { return true; }
+        public bool ValidateField(ref ZenreTix.Data.Navigation field, FieldInfo fieldInfo) { return true; }
 
         public bool ValidateField(ref PhoneType field, FieldInfo fieldInfo) { return true; }
 
@@ -622,7 +622,7 @@ namespace ZenreTix.CRM.Rows
         
         public bool ValidateField(ref NotificationEventType field, FieldInfo fieldInfo) { return true; }
 
-        public bool ValidateField(ref Registry field, FieldInfo fieldInfo) { return true; }
+        public bool ValidateField(ref ZenreTix.Data.Registry field, FieldInfo fieldInfo) { return true; }
 
         public bool ValidateField(ref ChangePasswordType field, FieldInfo fieldInfo) { return true; }
 

@@ -1,6 +1,7 @@
 namespace ZenreTix.CRM.Rows
 {
 	using Data = ZenreTix.Data;
+	using ZenreTix.Data.SQL;
     using System;
     using System.Collections.Generic;
     using System.Diagnostics.CodeAnalysis;

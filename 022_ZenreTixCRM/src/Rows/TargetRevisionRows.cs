@@ -9,6 +9,7 @@ namespace ZenreTix.CRM.Rows
 
 	using ZenreTix;
 	using ZenreTix.CRM.Security;
+	using ZenreTix.Data;
 	using ZenreTix.Factory;
 	using ZenreTix.Stats;
 	using ZenreTix.Data;

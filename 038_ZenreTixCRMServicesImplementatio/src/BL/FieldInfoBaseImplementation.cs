@@ -11,6 +11,8 @@ using ZenreTix.Util;
 
 namespace ZenreTix.CRM.Services.Implementation.BL
 {
+    using Data = ZenreTix.Data; // the Data.X names of this file stand in ZenreTix.Data, not ZenreTix.CRM.Data
+
     /// <summary>
     /// Builds web-service field descriptions for a table from three sources: dictionary fields,
     /// published user-defined fields and eJournal extra fields.

@@ -11,6 +11,7 @@ using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Services;
 using ZenreTix.CRM.Services.Util;
 using ZenreTix.CRM.Services.Implementation.Util;
+using CustomSearch = ZenreTix.CRM.Archives.PersonList.CustomSearch;
 
 
 namespace ZenreTix.CRM.Services.Implementation.BL

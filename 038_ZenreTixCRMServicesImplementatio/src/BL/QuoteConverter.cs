@@ -9,6 +9,8 @@ using ZenreTix.CRM.Services;
 // ReSharper disable once CheckNamespace
 namespace ZenreTix.CRM.Services.Implementation.BL
 {
+    using Data = ZenreTix.Data; // the Data.X names of this file stand in ZenreTix.Data, not ZenreTix.CRM.Data
+
     /// <summary>
     /// Converters from plugin to services
     /// </summary>

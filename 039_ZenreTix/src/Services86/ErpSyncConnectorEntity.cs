@@ -19,7 +19,7 @@ namespace ZenreTix.Services86
 		/// <summary>
 		/// ErpConnectorId - The unique ID of the ErpConnector
 		/// </summary>
-		public String ErpConnectorId { get; set; } 
+		public Int32 ErpConnectorId { get; set; } 
 
 		/// <summary>
 		/// DisplayName - The name of the ErpConnector, as it will be shown on the agent

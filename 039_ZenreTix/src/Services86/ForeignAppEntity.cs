@@ -19,7 +19,7 @@ namespace ZenreTix.Services86
 		/// <summary>
 		/// ForeignAppId -
 		/// </summary>
-		public String ForeignAppId { get; set; } 
+		public Int32 ForeignAppId { get; set; } 
 
 		/// <summary>
 		/// Name -

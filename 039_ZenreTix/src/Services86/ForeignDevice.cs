@@ -19,7 +19,7 @@ namespace ZenreTix.Services86
 		/// <summary>
 		/// ForeignDeviceId -
 		/// </summary>
-		public Int64 ForeignDeviceId { get; set; } 
+		public Int32 ForeignDeviceId { get; set; } 
 
 		/// <summary>
 		/// Name -
@@ -59,7 +59,7 @@ namespace ZenreTix.Services86
 		/// <summary>
 		/// ForeignAppId -
 		/// </summary>
-		public String ForeignAppId { get; set; } 
+		public Int32 ForeignAppId { get; set; } 
 
 		#endregion
 	}

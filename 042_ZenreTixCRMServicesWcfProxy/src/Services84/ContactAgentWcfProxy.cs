@@ -6,7 +6,7 @@ using conv = ZenreTix.Services84.Converters;
 namespace ZenreTix.CRM.Services.WcfProxy.Services84
 {
     /// <summary>
-    /// The attribute ties this class to IContactAgent for ServiceAgentVersion.v840, so it is the
+    /// The attribute ties this class to IContactAgent for ServiceAgentVersion.Services84, so it is the
     /// implementation picked for that version. A proxy for another version needs its own class and
     /// attribute, not an edit here.
     /// </summary>

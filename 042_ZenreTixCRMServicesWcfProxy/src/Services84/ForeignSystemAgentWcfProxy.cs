@@ -1,13 +1,11 @@
 using ZenreTix.Services84;
 using ZenreTix.Services84.Converters;
 using ZenreTix.Services84.Wcf;
-using Libraries = ZenreTix.Services84.Libraries;
 using Collections = System.Collections.Generic;
 using Security = System.ServiceModel.Security;
 using Diagnostics = System.Diagnostics;
 using Dynamic = System.Dynamic;
 using Serialization = System.Runtime.Serialization;
-using SoWcfServiceFaultException = ZenreTix.Services84.SoWcfServiceFaultException;
 namespace ZenreTix.CRM.Services.WcfProxy.Services84 {
     #region ForeignSystemAgentWcfProxy
     /// <summary>

@@ -7,7 +7,6 @@ using ZenreTix.CRM.Services.Util;
 using ZenreTix.Util;
 using Services84Wcf = ZenreTix.Services84.Wcf;
 using Services84 = ZenreTix.Services84;
-using DataServices84 = ZenreTix.Services84.DataContracts;
 using Services84Converters = ZenreTix.Services84.Converters;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services84

@@ -10,7 +10,7 @@ using ZenreTix.Services84.Wcf;
 namespace ZenreTix.CRM.Services.WcfProxy.Services84
 {
 	/// <summary>
-	/// The attribute ties this class to IQuoteAgent at ServiceAgentVersion.Version84, so the
+	/// The attribute ties this class to IQuoteAgent at ServiceAgentVersion.Services84, so the
 	/// request and response types and the converters used here must all be the Services84 ones. A
 	/// converter from another version would not fit the request fields it fills.
 	/// </summary>

@@ -11,7 +11,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services84
 	/// various login flows.
 	/// </summary>
 	[AgentRemote(typeof(ISoPrincipalService), ServiceAgentVersion.Services84)]
-	public class SoPrincipalAgentWcfProxy : SoWcfClient<ZenreTix.Services84.Wcf.IWcfSoPrincipalService>, DCF.Services.ISoPrincipalService
+	public class SoPrincipalAgentWcfProxy : SoWcfClient<ZenreTix.Services84.Wcf.IWcfSoPrincipalService>, ZenreTix.CRM.Services.ISoPrincipalService
 	{
 		#region ISoPrincipalService Members
 
@@ -19,7 +19,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services84
 		/// Only the SystemInfo part of the reply is converted; the rest of the response is
 		/// discarded after Execute's success check.
 		/// </summary>
-		public DCF.Principal.SoSystemInfoCarrier GetSystemInfo()
+		public ZenreTix.CRM.Services.SoSystemInfoCarrier GetSystemInfo()
 		{
 			return SoSystemInfoCarrierConverter.FromServices84(
 				this.Execute<ZenreTix.Services84.Wcf.WcfSoPrincipalService.GetSystemInfoRequest, ZenreTix.Services84.Wcf.WcfSoPrincipalService.GetSystemInfoResponse>
@@ -38,7 +38,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services84
 		/// Sends no user data; identity comes from whatever credentials Execute attaches from the
 		/// current principal.
 		/// </summary>
-		public DCF.Services.PrincipalServiceAuthenticateResponse AuthenticateImplicit()
+		public ZenreTix.CRM.Services.PrincipalServiceAuthenticateResponse AuthenticateImplicit()
 		{
 			var response =
 				this.Execute<ZenreTix.Services84.Wcf.WcfSoPrincipalService.AuthenticateImplicitRequest, ZenreTix.Services84.Wcf.WcfSoPrincipalService.AuthenticateResponse>
@@ -66,7 +66,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services84
 		/// Name and password go into the request body as given, and all three authenticate methods
 		/// map the reply the same way.
 		/// </summary>
-		public DCF.Services.PrincipalServiceAuthenticateResponse AuthenticateUsernamePassword(string userName, string password)
+		public ZenreTix.CRM.Services.PrincipalServiceAuthenticateResponse AuthenticateUsernamePassword(string userName, string password)
 		{
 			var response =
 				this.Execute<ZenreTix.Services84.Wcf.WcfSoPrincipalService.AuthenticateUsernamePasswordRequest, ZenreTix.Services84.Wcf.WcfSoPrincipalService.AuthenticateResponse>
@@ -94,7 +94,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services84
 		/// Takes the wire-level AuthenticationGenericData type directly, so callers depend on the
 		/// Services84 contract for this method.
 		/// </summary>
-		public DCF.Services.PrincipalServiceAuthenticateResponse AuthenticateGeneric(ZenreTix.Services84.Wcf.WcfSoPrincipalService.AuthenticationGenericData authenticationGenericData)
+		public ZenreTix.CRM.Services.PrincipalServiceAuthenticateResponse AuthenticateGeneric(ZenreTix.Services84.Wcf.WcfSoPrincipalService.AuthenticationGenericData authenticationGenericData)
 		{
 			var response =
 				this.Execute<ZenreTix.Services84.Wcf.WcfSoPrincipalService.AuthenticateGenericRequest, ZenreTix.Services84.Wcf.WcfSoPrincipalService.AuthenticateResponse>
@@ -120,7 +120,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services84
 		/// <summary>
 		/// This connector always throws here; token login is not available through it.
 		/// </summary>
-		public DCF.Services.PrincipalServiceAuthenticateResponse AuthenticateWithAccessToken(string accessToken)
+		public ZenreTix.CRM.Services.PrincipalServiceAuthenticateResponse AuthenticateWithAccessToken(string accessToken)
 		{
 			throw new System.NotSupportedException();
 		}

@@ -2,8 +2,8 @@ using System;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services84
 {
-    [ZenreTix.CRM.Services.Reflection.AgentRemoteAttribute(typeof(ISentryAgent), ZenreTix.CRM.Services.Reflection.ServiceAgentVersion.N84)]
-    public partial class SentryAgentWcfProxy : ZenreTix.CRM.Services.WcfProxy.SoWcfClient<ZenreTix.Services84.Wcf.IWcfSentryService>, ZenreTix.CRM.Services.ISentryAgent, ZenreTix.CRM.Services.IAgent
+    [ZenreTix.CRM.Services.Reflection.AgentRemoteAttribute(typeof(ISentryAgent), ZenreTix.CRM.Services.Reflection.ServiceAgentVersion.Services84)]
+    public partial class SentryAgentWcfProxy : ZenreTix.CRM.Services.WcfProxy.Services84.SoWcfClient<ZenreTix.Services84.Wcf.IWcfSentryService>, ZenreTix.CRM.Services.ISentryAgent, ZenreTix.CRM.Services.IAgent
     {
         /// <summary>
         /// The constructor takes no endpoint or binding; the base class is responsible for setting
@@ -119,8 +119,8 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services84
     /// to SoWcfClient and the request and response types inside every method must all come from the
     /// same Services84 namespace, or the calls will not match the contract the remote side exposes.
     /// </summary>
-    [ZenreTix.CRM.Services.Reflection.AgentRemoteAttribute(typeof(ITimeZoneAgent), ZenreTix.CRM.Services.Reflection.ServiceAgentVersion.N84)]
-    public class TimeZoneAgentWcfProxy : ZenreTix.CRM.Services.WcfProxy.SoWcfClient<ZenreTix.Services84.Wcf.IWcfTimeZoneService>, ZenreTix.CRM.Services.ITimeZoneAgent, ZenreTix.CRM.Services.IAgent
+    [ZenreTix.CRM.Services.Reflection.AgentRemoteAttribute(typeof(ITimeZoneAgent), ZenreTix.CRM.Services.Reflection.ServiceAgentVersion.Services84)]
+    public class TimeZoneAgentWcfProxy : ZenreTix.CRM.Services.WcfProxy.Services84.SoWcfClient<ZenreTix.Services84.Wcf.IWcfTimeZoneService>, ZenreTix.CRM.Services.ITimeZoneAgent, ZenreTix.CRM.Services.IAgent
     {
         public TimeZoneAgentWcfProxy() : base()
         {
@@ -281,8 +281,8 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services84
     /// Bound to ITooltipsAgent at version N84 in the same way as the other proxies in this
     /// namespace.
     /// </summary>
-    [ZenreTix.CRM.Services.Reflection.AgentRemoteAttribute(typeof(ITooltipsAgent), ZenreTix.CRM.Services.Reflection.ServiceAgentVersion.N84)]
-    public class TooltipsAgentWcfProxy : ZenreTix.CRM.Services.WcfProxy.SoWcfClient<ZenreTix.Services84.Wcf.IWcfTooltipsService>, ZenreTix.CRM.Services.ITooltipsAgent, ZenreTix.CRM.Services.IAgent
+    [ZenreTix.CRM.Services.Reflection.AgentRemoteAttribute(typeof(ITooltipsAgent), ZenreTix.CRM.Services.Reflection.ServiceAgentVersion.Services84)]
+    public class TooltipsAgentWcfProxy : ZenreTix.CRM.Services.WcfProxy.Services84.SoWcfClient<ZenreTix.Services84.Wcf.IWcfTooltipsService>, ZenreTix.CRM.Services.ITooltipsAgent, ZenreTix.CRM.Services.IAgent
     {
         public TooltipsAgentWcfProxy() : base()
         {

@@ -13,7 +13,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services84
 {
     /// <summary>
     /// The attribute ties this proxy to IUserDefinedFieldInfoAgent at
-    /// ServiceAgentVersion.Service84, so it only fits a Services84 endpoint whose request and
+    /// ServiceAgentVersion.Services84, so it only fits a Services84 endpoint whose request and
     /// response shapes match the converters used below.
     /// </summary>
     [AgentRemote(typeof(IUserDefinedFieldInfoAgent), ServiceAgentVersion.Services84)]

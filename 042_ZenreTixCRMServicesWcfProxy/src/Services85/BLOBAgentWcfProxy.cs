@@ -292,7 +292,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
         /// Returns the id the service assigns to the new stored image. Callers can pass it to the
         /// Change...Image methods to link it to an owner.
         /// </summary>
-        public Int32 SaveImageStream(Data.BlobLinkType type, System.Drawing.Image image, string description)
+        public Int32 SaveImageStream(ZenreTix.Data.BlobLinkType type, System.Drawing.Image image, string description)
         {
             return
                 Execute<WcfBLOBService.SaveImageStreamRequest, WcfBLOBService.SaveImageStreamResponse>

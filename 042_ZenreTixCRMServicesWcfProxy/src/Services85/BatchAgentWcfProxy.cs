@@ -8,7 +8,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
     /// Registers this class as the remote implementation of IBatchAgent for the v85 service
     /// version, so callers get it through the agent lookup rather than by constructing it directly.
     /// </summary>
-    [Reflection.AgentRemote(typeof(IBatchAgent), Reflection.ServiceAgentVersion.v85)]
+    [Reflection.AgentRemote(typeof(IBatchAgent), Reflection.ServiceAgentVersion.Services85)]
     public class BatchAgentWcfProxy : ZenreTix.SoWcfClient<ZenreTix.Services85.Wcf.IWcfBatchService>, IBatchAgent
     {
         /// <summary>

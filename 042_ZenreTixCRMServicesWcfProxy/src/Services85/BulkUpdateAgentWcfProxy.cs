@@ -7,7 +7,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
     /// <summary>
     /// Registers this class as the v85 remote implementation of IBulkUpdateAgent.
     /// </summary>
-    [Reflection.AgentRemote(typeof(IBulkUpdateAgent), Reflection.ServiceAgentVersion.v85)]
+    [Reflection.AgentRemote(typeof(IBulkUpdateAgent), Reflection.ServiceAgentVersion.Services85)]
     public class BulkUpdateAgentWcfProxy : ZenreTix.SoWcfClient<ZenreTix.Services85.Wcf.IWcfBulkUpdateService>, IBulkUpdateAgent
     {
         /// <summary>

@@ -7,7 +7,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
 {
     /// <summary>
     /// Registers this class as the remote implementation of ICustomerServiceAgent for
-    /// ServiceAgentVersion.Version85, so the Services85 converters and request types must stay on
+    /// ServiceAgentVersion.Services85, so the Services85 converters and request types must stay on
     /// that version together.
     /// </summary>
     [AgentRemote(typeof(ICustomerServiceAgent), ServiceAgentVersion.Services85)]

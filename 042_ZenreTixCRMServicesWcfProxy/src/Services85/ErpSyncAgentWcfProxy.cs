@@ -6,7 +6,6 @@ using ZenreTix.Services85.Wcf;
 using S85 = ZenreTix.Services85;
 using ZenreTix.Data;
 using D = ZenreTix.Data;
-using S85DC = ZenreTix.Services85.DataContract;
 using ZenreTix.Services85.Converters;
 using ZenreTix.Plugins;
 using System.Collections.Specialized;
@@ -14,7 +13,7 @@ using System.Collections.Specialized;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services85
 {
-	[AgentRemote(typeof(IErpSyncAgent), ZenreTix.CRM.Services.Reflection.ServiceAgentVersion.v_85)]
+	[AgentRemote(typeof(IErpSyncAgent), ZenreTix.CRM.Services.Reflection.ServiceAgentVersion.Services85)]
 	public partial class ErpSyncAgentWcfProxy : SoWcfClient<IWcfErpSyncService>, IErpSyncAgent
 	{
 		#region IErpSyncAgent Members

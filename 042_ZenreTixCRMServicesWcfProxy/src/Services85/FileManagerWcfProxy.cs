@@ -1,6 +1,6 @@
 namespace ZenreTix.CRM.Services.WcfProxy.Services85
 {
-    [CRM.Services.Reflection.AgentRemote(typeof(IFileManager), Reflection.ServiceAgentVersion.Version85)]
+    [CRM.Services.Reflection.AgentRemote(typeof(IFileManager), Reflection.ServiceAgentVersion.Services85)]
     public class FileManagerWcfProxy : SoWcfClient<ZenreTix.Services85.Wcf.IWcfFileManagerService>, ZenreTix.CRM.Services.IFileManager
     {
         public void CreateFile(System.Int32 documentId, System.Boolean overwriteExistingStream)

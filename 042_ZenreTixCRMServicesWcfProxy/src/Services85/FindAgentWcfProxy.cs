@@ -5,12 +5,11 @@ using ZenreTix.Services85.Converters;
 using ZenreTix.Services85.Wcf;
 
 using ArchiveRestrictionInfoConverterLocal = ZenreTix.Services85.Converters.ArchiveRestrictionInfoConverter;
-using ArchiveRestrictionGroupConverterLocal = ZenreTix.Services85.ArchiveRestrictionGroupConverter;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services85 {
     /// <summary>
     /// This attribute marks the class as the remote implementation of IFindAgent for
-    /// ServiceAgentVersion.v85. Every request and response type used below comes from the matching
+    /// ServiceAgentVersion.Services85. Every request and response type used below comes from the matching
     /// versioned WcfFindService contract, so the attribute's version and the converters'
     /// FromServices85/ToServices85 calls must change together.
     /// </summary>

@@ -3,7 +3,7 @@
 namespace ZenreTix.CRM.Services.WcfProxy.Services85 {
     
     
-    public partial class ListAgentWcfProxy : ZenreTix.CRM.Services.WcfProxy.SoWcfClient<ZenreTix.Services85.Wcf.IWcfListService>, ZenreTix.CRM.Services.IListAgent {
+    public partial class ListAgentWcfProxy : ZenreTix.CRM.Services.WcfProxy.Services85.SoWcfClient<ZenreTix.Services85.Wcf.IWcfListService>, ZenreTix.CRM.Services.IListAgent {
         
         public ZenreTix.CRM.Services.Currency[] GetCurrencies() {
             // The empty prepare callback is deliberate: this operation takes no arguments, so the

@@ -3,8 +3,8 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
     /// <summary>
     ///Provides access to the services of ZenreTix CRM.
     ///</summary>
-    [global::ZenreTix.CRM.Services.Reflection.AgentRemoteAttribute(typeof(global::ZenreTix.CRM.Services.INumberAllocationAgent), global::ZenreTix.CRM.Services.Reflection.ServiceAgentVersion.v8_5)]
-    public class NumberAllocationAgentWcfProxy : global::ZenreTix.CRM.Services.WcfProxy.SoWcfClient<global::ZenreTix.Services85.Wcf.IWcfNumberAllocationService>, global::ZenreTix.CRM.Services.INumberAllocationAgent
+    [global::ZenreTix.CRM.Services.Reflection.AgentRemoteAttribute(typeof(global::ZenreTix.CRM.Services.INumberAllocationAgent), global::ZenreTix.CRM.Services.Reflection.ServiceAgentVersion.Services85)]
+    public class NumberAllocationAgentWcfProxy : global::ZenreTix.CRM.Services.WcfProxy.Services85.SoWcfClient<global::ZenreTix.Services85.Wcf.IWcfNumberAllocationService>, global::ZenreTix.CRM.Services.INumberAllocationAgent
     {
         public ZenreTix.CRM.Services.RefCountEntity CreateDefaultRefCountEntity()
         {

@@ -10,7 +10,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
 	using ZenreTix.Services85.Wcf;
 
 	/// <summary>
-	/// The attribute ties this class to ISelectionAgent at ServiceAgentVersion.v850. Every call is
+	/// The attribute ties this class to ISelectionAgent at ServiceAgentVersion.Services85. Every call is
 	/// routed through the inherited Execute, which takes two delegates: the first fills an empty
 	/// request, and the second sends that request through the given service. Only the second
 	/// delegate talks to IWcfSelectionService.

@@ -7,7 +7,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
 {
     /// <summary>
     /// The attribute registers this class as the remote implementation of
-    /// IUserDefinedFieldInfoAgent for ServiceAgentVersion.v85. Every method follows one pattern:
+    /// IUserDefinedFieldInfoAgent for ServiceAgentVersion.Services85. Every method follows one pattern:
     /// the first lambda fills a fresh request, the second sends it through the service channel, and
     /// the result is mapped back to client types.
     /// </summary>

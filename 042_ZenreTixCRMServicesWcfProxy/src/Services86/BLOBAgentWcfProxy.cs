@@ -5,9 +5,6 @@ using System.Drawing;
 using ZenreTix.CRM.Services.Util;
 using ZenreTix.Services86.Converters;
 using ZenreTix.Services86.Wcf;
-using AppData=ZenreTix.Services86.AppData;
-using SerializeBlobEntityRequest=ZenreTix.Services86.SerializeBlobEntityRequest;
-using SerializeBlobEntityResponse=ZenreTix.Services86.SerializeBlobEntityResponse;
 using System.IO;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services86
@@ -18,7 +15,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
     /// second, then convert the response's Response field back to a local type. Contact-picture and
     /// batch-output members are not supported and throw NotImplementedException.
     /// </summary>
-    [ZenreTix.CRM.Services.Reflection.AgentRemoteAttribute(typeof(ZenreTix.CRM.Services.IBLOBAgent), ZenreTix.CRM.Services.Reflection.ServiceAgentVersion.Service86)]
+    [ZenreTix.CRM.Services.Reflection.AgentRemoteAttribute(typeof(ZenreTix.CRM.Services.IBLOBAgent), ZenreTix.CRM.Services.Reflection.ServiceAgentVersion.Services86)]
     public class BLOBAgentWcfProxy : SoWcfClient<IWcfBLOBService>, IBLOBAgent
     {
         /// <summary>

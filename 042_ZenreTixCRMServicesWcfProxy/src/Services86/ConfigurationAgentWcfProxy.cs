@@ -8,7 +8,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86;
 /// Registers this class as the IConfigurationAgent implementation for the Service86 agent version,
 /// so callers get it by interface and version rather than by constructing it.
 /// </summary>
-[ZenreTix.CRM.Services.Reflection.AgentRemote(typeof(IConfigurationAgent), ZenreTix.CRM.Services.Reflection.ServiceAgentVersion.Service86)]
+[ZenreTix.CRM.Services.Reflection.AgentRemote(typeof(IConfigurationAgent), ZenreTix.CRM.Services.Reflection.ServiceAgentVersion.Services86)]
 public class ConfigurationAgentWcfProxy : SoWcfClient<IWcfConfigurationService>, IConfigurationAgent
 {
     #region DiaryViewEntity

@@ -4,11 +4,11 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
 
     /// <summary>
     /// The attribute registers this class as the IContactAgent implementation for
-    /// ServiceAgentVersion.Version86, so the set of operations here must follow that interface.
+    /// ServiceAgentVersion.Services86, so the set of operations here must follow that interface.
     /// Each method builds a Services86 request, sends it through the IWcfContactService channel,
     /// and converts the reply back into local types.
     /// </summary>
-    [ZenreTix.CRM.Services.Reflection.AgentRemoteAttribute(typeof(IContactAgent), ZenreTix.CRM.Services.Reflection.ServiceAgentVersion.Version86)]
+    [ZenreTix.CRM.Services.Reflection.AgentRemoteAttribute(typeof(IContactAgent), ZenreTix.CRM.Services.Reflection.ServiceAgentVersion.Services86)]
     public class ContactAgentWcfProxy : SoWcfClient<ZenreTix.Services86.Wcf.IWcfContactService>, IContactAgent, IAgent
     {
         public ContactEntity CreateDefaultContactEntity() {

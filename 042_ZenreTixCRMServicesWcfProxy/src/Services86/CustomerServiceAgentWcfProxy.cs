@@ -6,7 +6,7 @@ using ZenreTix.Services86.Wcf;
 namespace ZenreTix.CRM.Services.WcfProxy.Services86
 {
     /// <summary>
-    /// Registered as the ICustomerServiceAgent implementation for ServiceAgentVersion.v861, so
+    /// Registered as the ICustomerServiceAgent implementation for ServiceAgentVersion.Services86, so
     /// every call here goes through the Services86 request types and converters; a contract change
     /// on either side needs the converters updated in step.
     /// </summary>

@@ -1,7 +1,7 @@
 namespace ZenreTix.CRM.Services.WcfProxy.Services86
 {
     [ZenreTix.CRM.Services.Reflection.AgentRemoteAttribute(typeof(IListAgent), ZenreTix.CRM.Services.Reflection.ServiceAgentVersion.Services86)]
-    public partial class ListAgentWcfProxy : ZenreTix.CRM.Services.WcfProxy.SoWcfClient<ZenreTix.Services86.Wcf.IWcfListService>, IListAgent
+    public partial class ListAgentWcfProxy : ZenreTix.CRM.Services.WcfProxy.Services86.SoWcfClient<ZenreTix.Services86.Wcf.IWcfListService>, IListAgent
     {
         public CurrencyEntity CreateDefaultCurrencyEntity()
         {

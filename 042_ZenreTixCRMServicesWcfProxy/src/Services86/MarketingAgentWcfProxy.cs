@@ -1,5 +1,4 @@
 using System.ServiceModel;
-using Contract = ZenreTix.Services86.Contract;
 using ZenreTix.CRM;
 using ZenreTix.CRM.Services.Reflection;
 using Wcf = ZenreTix.Services86.Wcf;

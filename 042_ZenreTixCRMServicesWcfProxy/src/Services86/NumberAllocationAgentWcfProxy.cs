@@ -19,7 +19,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
 
 		#region INumberAllocationAgent Members
 
-		public CS.RefCountEntity CreateDefaultRefCountEntity()
+		public ZenreTix.CRM.Services.RefCountEntity CreateDefaultRefCountEntity()
 		{
 			// The empty request lambda is still needed because Execute always takes a request
 			// initializer; this call sends no arguments.
@@ -33,7 +33,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
 				}).Response);
 		}
 
-		public CS.RefCountEntity SaveRefCountEntity(CS.RefCountEntity refCountEntity)
+		public ZenreTix.CRM.Services.RefCountEntity SaveRefCountEntity(ZenreTix.CRM.Services.RefCountEntity refCountEntity)
 		{
 			// The entity is converted to the wire type before sending, and the saved copy returned
 			// by the service is converted back, so callers should use the returned entity.
@@ -62,7 +62,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
 				});
 		}
 
-		public CS.RefCountEntity GetRefCountEntity(int refCountEntityId)
+		public ZenreTix.CRM.Services.RefCountEntity GetRefCountEntity(int refCountEntityId)
 		{
 			return RefCountEntityConverter.FromServices86(Execute<WcfNumberAllocationService.GetRefCountEntityRequest, WcfNumberAllocationService.GetRefCountEntityResponse>(
 				request =>
@@ -75,7 +75,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
 				}).Response);
 		}
 
-		public void SaveDefaultNumbering(CS.RefCountEntity refCountEntity)
+		public void SaveDefaultNumbering(ZenreTix.CRM.Services.RefCountEntity refCountEntity)
 		{
 			// Like delete, nothing comes back, so the caller keeps its own unconverted entity.
 			Execute<WcfNumberAllocationService.SaveDefaultNumberingRequest, WcfNumberAllocationService.SaveDefaultNumberingResponse>(

@@ -11,7 +11,7 @@ using ZenreTix;
 namespace ZenreTix.CRM.Services.WcfProxy.Services86
 {
 	/// <summary>
-	/// The attribute ties this proxy to IProjectAgent at ServiceAgentVersion.v86, so its request
+	/// The attribute ties this proxy to IProjectAgent at ServiceAgentVersion.Services86, so its request
 	/// and response types must stay those of the Services86 contract.
 	/// </summary>
 	[AgentRemote(typeof(ZenreTix.CRM.Services.IProjectAgent), ServiceAgentVersion.Services86)]

@@ -1,7 +1,6 @@
 using System.ServiceModel;
 using ZenreTix.CRM.Globalization;
 using ZenreTix.CRM.Services.Reflection;
-using AppointmentSaveOptions = ZenreTix.CRM.Services.AppointmentSaveOptions;
 using ZenreTix.Services86.Wcf;
 using ZenreTix.Services86.Converters;
 

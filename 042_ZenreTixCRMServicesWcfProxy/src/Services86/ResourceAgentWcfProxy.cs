@@ -11,7 +11,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
 	/// Registers this class as the remote implementation of IResourceAgent for service version v86.
 	/// The fully qualified names stand in for using directives.
 	/// </summary>
-	[ZenreTix.CRM.Services.Reflection.AgentRemote(typeof(ZenreTix.CRM.Services.IResourceAgent),ZenreTix.CRM.Services.Reflection.ServiceAgentVersion.v86)]
+	[ZenreTix.CRM.Services.Reflection.AgentRemote(typeof(ZenreTix.CRM.Services.IResourceAgent),ZenreTix.CRM.Services.Reflection.ServiceAgentVersion.Services86)]
     public class ResourceAgentWcfProxy : SoWcfClient<IWcfResourceService>, ZenreTix.CRM.Services.IResourceAgent
 	{
         #region IResourceAgent Members

@@ -10,7 +10,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
     /// is converted back.
     /// </summary>
     [AgentRemote(typeof(ISaintAgent), ServiceAgentVersion.Services86)]
-    public class SaintAgentWcfProxy : CRM.Services.WcfProxy.SoWcfClient<ZenreTix.Services86.Wcf.IWcfSaintService>, ISaintAgent
+    public class SaintAgentWcfProxy : CRM.Services.WcfProxy.Services86.SoWcfClient<ZenreTix.Services86.Wcf.IWcfSaintService>, ISaintAgent
     {
         public StatusMonitor CreateDefaultStatusMonitor()
         {

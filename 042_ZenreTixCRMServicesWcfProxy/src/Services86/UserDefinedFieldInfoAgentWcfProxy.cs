@@ -8,7 +8,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
     using System;
 
     /// <summary>
-    /// The attribute ties this class to IUserDefinedFieldInfoAgent at ServiceAgentVersion.v86.
+    /// The attribute ties this class to IUserDefinedFieldInfoAgent at ServiceAgentVersion.Services86.
     /// Every enum and field object going out passes through a Services86 converter, and every field
     /// object coming back is converted from Services86. Keep the attribute, the converters and the
     /// Wcf request types on the same version when changing any of them.

@@ -7,11 +7,11 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87 {
     using IWcfArchiveService = IWcfArchiveService;
 
     /// <summary>
-    /// The attribute ties this proxy to IArchiveAgent at ServiceAgentVersion.Version87, so every
+    /// The attribute ties this proxy to IArchiveAgent at ServiceAgentVersion.Services87, so every
     /// request and reply type below is from the Services87 contract. Pairing it with another
     /// version's types would leave the attribute and the wire contract out of step.
     /// </summary>
-    [ZenreTix.CRM.Services.Reflection.AgentRemote (typeof (IArchiveAgent), ZenreTix.CRM.Services.Reflection.ServiceAgentVersion.Version87)]
+    [ZenreTix.CRM.Services.Reflection.AgentRemote (typeof (IArchiveAgent), ZenreTix.CRM.Services.Reflection.ServiceAgentVersion.Services87)]
     public class ArchiveAgentWcfProxy : SoWcfClient<IWcfArchiveService>, IArchiveAgent {
         #region Remote Service Implementations
         /// <summary>

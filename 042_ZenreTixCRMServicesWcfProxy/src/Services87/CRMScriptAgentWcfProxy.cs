@@ -12,7 +12,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87
     /// version. Code that looks agents up through that attribute depends on both arguments staying
     /// in step with the interface this class implements.
     /// </summary>
-    [ZenreTix.CRM.Services.Reflection.AgentRemoteAttribute(typeof(ZenreTix.CRM.Services.ICRMScriptAgent), ZenreTix.CRM.Services.Reflection.ServiceAgentVersion.SD87)]
+    [ZenreTix.CRM.Services.Reflection.AgentRemoteAttribute(typeof(ZenreTix.CRM.Services.ICRMScriptAgent), ZenreTix.CRM.Services.Reflection.ServiceAgentVersion.Services87)]
     public class CRMScriptAgentWcfProxy : SoWcfClient<IWcfCRMScriptService>, ZenreTix.CRM.Services.ICRMScriptAgent
     {
         public ZenreTix.CRM.Services.CRMScriptEntity CreateDefaultCRMScriptEntity()

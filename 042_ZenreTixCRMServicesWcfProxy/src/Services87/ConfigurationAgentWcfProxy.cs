@@ -10,7 +10,7 @@ using ZenreTix.Services87.Wcf.WcfConfigurationService;
 namespace ZenreTix.CRM.Services.WcfProxy.Services87
 {
     /// <summary>
-    /// The attribute ties this class to IConfigurationAgent for ServiceAgentVersion.Version87. A
+    /// The attribute ties this class to IConfigurationAgent for ServiceAgentVersion.Services87. A
     /// proxy for another service version needs its own class, request types and converters, because
     /// each converter only knows the Services87 shapes.
     /// </summary>

@@ -11,7 +11,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87
     /// call converts arguments into a v87 request, sends it through Execute, and converts the v87
     /// response back into the current client types.
     /// </summary>
-    [ZenreTix.CRM.Services.Reflection.AgentRemote(typeof(IDocumentAgent), ZenreTix.CRM.Services.Reflection.ServiceAgentVersion.v87)]
+    [ZenreTix.CRM.Services.Reflection.AgentRemote(typeof(IDocumentAgent), ZenreTix.CRM.Services.Reflection.ServiceAgentVersion.Services87)]
     public class DocumentAgentWcfProxy : SoWcfClient<ZenreTix.Services87.Wcf.IWcfDocumentService>, IDocumentAgent
     {
         /// <summary>

@@ -11,7 +11,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87
   /// <summary>
   /// Proxy for accessing the foreign system agent over SOAP
   /// </summary>
-  [ZenreTix.CRM.Services.Reflection.AgentRemoteAttribute(typeof(ZenreTix.CRM.Services.IForeignSystemAgent), ZenreTix.CRM.Services.Reflection.ServiceAgentVersion.SO87)]
+  [ZenreTix.CRM.Services.Reflection.AgentRemoteAttribute(typeof(ZenreTix.CRM.Services.IForeignSystemAgent), ZenreTix.CRM.Services.Reflection.ServiceAgentVersion.Services87)]
   public class ForeignSystemAgentWcfProxy : SoWcfClient<IWcfForeignSystemService>, IForeignSystemAgent
   {
     #region Methods for class ForeignAppEntity

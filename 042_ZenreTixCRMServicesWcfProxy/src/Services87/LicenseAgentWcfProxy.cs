@@ -11,7 +11,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87
     using ModuleLicense = ZenreTix.License.ModuleLicense;
 
     /// <summary>
-    /// Registered as the remote implementation of ILicenseAgent for ServiceAgentVersion.Version87;
+    /// Registered as the remote implementation of ILicenseAgent for ServiceAgentVersion.Services87;
     /// every method follows one pattern: fill a WCF request object, call the matching service
     /// operation through Execute, then convert the Services87 response into the local license
     /// types.

@@ -6,7 +6,7 @@ using ZenreTix.Services87.Wcf;
 namespace ZenreTix.CRM.Services.WcfProxy.Services87 {
     /// <summary>
     /// Registers this proxy as the remote implementation of IMDOAgent for
-    /// ServiceAgentVersion.Version87, so a different service version needs its own proxy class with
+    /// ServiceAgentVersion.Services87, so a different service version needs its own proxy class with
     /// its own attribute.
     /// </summary>
     [AgentRemote(typeof(IMDOAgent), ServiceAgentVersion.Services87)]

@@ -6,7 +6,7 @@ using ZenreTix.Services87.Wcf;
 namespace ZenreTix.CRM.Services.WcfProxy.Services87 {
     /// <summary>
     /// Registers this proxy as the INavigatorAgent remote implementation for
-    /// ServiceAgentVersion.Version87.
+    /// ServiceAgentVersion.Services87.
     /// </summary>
     [AgentRemote(typeof(INavigatorAgent), ServiceAgentVersion.Services87)]
     public class NavigatorAgentWcfProxy : SoWcfClient<IWcfNavigatorService>, INavigatorAgent {

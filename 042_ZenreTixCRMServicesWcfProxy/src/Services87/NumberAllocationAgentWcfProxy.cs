@@ -7,7 +7,7 @@ using ZenreTix.Services87.Converters;
 namespace ZenreTix.CRM.Services.WcfProxy.Services87
 {
     /// <summary>
-    /// Binds this proxy to INumberAllocationAgent for ServiceAgentVersion.Version87. Every request,
+    /// Binds this proxy to INumberAllocationAgent for ServiceAgentVersion.Services87. Every request,
     /// response and converter call below uses the Services87 types, so they must all change
     /// together.
     /// </summary>

@@ -3,7 +3,6 @@ using ZenreTix.CRM.Entities;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Services87.Wcf;
 using ZenreTix.Services87.Converters;
-using VC = ZenreTix.Services87.Versioned;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services87
 {

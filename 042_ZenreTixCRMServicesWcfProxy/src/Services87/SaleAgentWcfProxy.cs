@@ -10,7 +10,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87
    /// Adapts ISaleAgent calls to the v87 sale service contract. Each method fills a v87 request
    /// inside Execute, sends it to IWcfSaleService, and where a value comes back, converts the
    /// response into the current data model. The AgentRemote attribute ties this class to ISaleAgent
-   /// for ServiceAgentVersion.v87.
+   /// for ServiceAgentVersion.Services87.
    /// </summary>
    [AgentRemote(typeof(ISaleAgent), ServiceAgentVersion.Services87)] public class SaleAgentWcfProxy : SoWcfClient<IWcfSaleService>, ISaleAgent
    {

@@ -7,7 +7,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87
 {
     /// <exclude/>
     /// <seealso cref="ISelectionAgent"/>
-    [Reflection.AgentRemote(typeof(ISelectionAgent), Reflection.ServiceAgentVersion.Version87)]
+    [Reflection.AgentRemote(typeof(ISelectionAgent), Reflection.ServiceAgentVersion.Services87)]
     public class SelectionAgentWcfProxy : SoWcfClient<Wcf.IWcfSelectionService>, ISelectionAgent
     {
         #region ISelectionAgent Members

@@ -5,7 +5,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87
 {
 	/// <summary>This is a wcf agent proxy</summary>
 	[ZenreTix.CRM.Services.Reflection.AgentRemote(typeof(IUserDefinedFieldInfoAgent), Reflection.ServiceAgentVersion.Services87)]
-	public class UserDefinedFieldInfoAgentWcfProxy : WcfProxy.SoWcfClient<ZenreTix.Services87.Wcf.IWcfUserDefinedFieldInfoService>, IUserDefinedFieldInfoAgent
+	public class UserDefinedFieldInfoAgentWcfProxy : WcfProxy.Services87.SoWcfClient<ZenreTix.Services87.Wcf.IWcfUserDefinedFieldInfoService>, IUserDefinedFieldInfoAgent
 	{
 		public UserDefinedFieldInfo CreateDefaultUserDefinedFieldInfo()
 		{

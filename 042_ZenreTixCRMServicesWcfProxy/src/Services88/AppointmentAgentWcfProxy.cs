@@ -10,7 +10,7 @@ using ZenreTix.Services88.Converters;
 namespace ZenreTix.CRM.Services.WcfProxy.Services88
 {
     /// <summary>
-    /// The attribute ties this proxy to IAppointmentAgent and to ServiceAgentVersion.v88. Every
+    /// The attribute ties this proxy to IAppointmentAgent and to ServiceAgentVersion.Services88. Every
     /// request and response type used below comes from the Services88 contract, and every converter
     /// call is a ToServices88 or FromServices88 pair. Retargeting the version means changing the
     /// attribute, the request types and the converters together.

@@ -10,8 +10,8 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
     /// <summary>
     /// Proxy for the <see cref="ZenreTix.CRM.Services.ICRMScriptAgent">ICRMScriptAgent</see> for version 8.8 and all variations.
     /// </summary>
-    [Reflection.AgentRemote(typeof(ICRMScriptAgent), Reflection.ServiceAgentVersion.v88)]
-    public class CRMScriptAgentWcfProxy : ZenreTix.CRM.Services.WcfProxy.SoWcfClient<BaseService>, ICRMScriptAgent
+    [Reflection.AgentRemote(typeof(ICRMScriptAgent), Reflection.ServiceAgentVersion.Services88)]
+    public class CRMScriptAgentWcfProxy : ZenreTix.CRM.Services.WcfProxy.Services88.SoWcfClient<BaseService>, ICRMScriptAgent
     {
         #region ICRMScriptAgent Members
         /// <summary>

@@ -8,7 +8,7 @@ using ZenreTix.CRM.Services.Reflection;
 namespace ZenreTix.CRM.Services.WcfProxy.Services88
 {
     /// <summary>
-    /// The attribute ties this proxy to IConfigurationAgent and to ServiceAgentVersion.Version88,
+    /// The attribute ties this proxy to IConfigurationAgent and to ServiceAgentVersion.Services88,
     /// so every request and response type used below must come from the matching Services88
     /// namespace; mixing in types from another version's contract would not compile against
     /// IWcfConfigurationService.

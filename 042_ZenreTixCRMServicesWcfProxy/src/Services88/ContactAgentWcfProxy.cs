@@ -11,7 +11,7 @@ using System;
 namespace ZenreTix.CRM.Services.WcfProxy.Services88
 {
     /// <summary>
-    /// Binds this proxy to IContactAgent at ServiceAgentVersion.Version88, so every request and
+    /// Binds this proxy to IContactAgent at ServiceAgentVersion.Services88, so every request and
     /// response here uses the Services88 wire types and converters, never local types directly.
     /// </summary>
     [AgentRemote(typeof(IContactAgent), ServiceAgentVersion.Services88)]

@@ -211,7 +211,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
   /// from Execute or the service.
   /// </summary>
   [ZenreTix.CRM.Services.Reflection.AgentRemote(typeof (ZenreTix.CRM.Services.IEMailAgent), ZenreTix.CRM.Services.Reflection.ServiceAgentVersion.Services88)]
-  public class EMailAgentWcfProxy : ZenreTix.CRM.Services.WcfProxy.SoWcfClient<IWcfEMailService>, IEMailAgent, IAgent
+  public class EMailAgentWcfProxy : ZenreTix.CRM.Services.WcfProxy.Services88.SoWcfClient<IWcfEMailService>, IEMailAgent, IAgent
   {
     /// <summary>
     /// CreateDefault* methods send an empty request. The defaults come from the service, so

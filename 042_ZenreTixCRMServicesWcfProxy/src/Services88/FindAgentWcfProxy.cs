@@ -7,7 +7,7 @@ using ZenreTix.Services88.Wcf;
 namespace ZenreTix.CRM.Services.WcfProxy.Services88
 {
     /// <summary>
-    /// Registers this class as the IFindAgent implementation for ServiceAgentVersion.v88. Each
+    /// Registers this class as the IFindAgent implementation for ServiceAgentVersion.Services88. Each
     /// method fills one generated request type, calls the matching operation on IWcfFindService,
     /// and converts the reply back to local types.
     /// </summary>

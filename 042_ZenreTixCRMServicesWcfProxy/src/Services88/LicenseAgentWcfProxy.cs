@@ -10,7 +10,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
 	/// version, so the version must match the Services88 request, response and converter types used
 	/// throughout the class.
 	/// </summary>
-	[ZenreTix.CRM.Services.Reflection.AgentRemoteAttribute(typeof(ZenreTix.CRM.Services.ILicenseAgent), ZenreTix.CRM.Services.Reflection.ServiceAgentVersion.Service88)]
+	[ZenreTix.CRM.Services.Reflection.AgentRemoteAttribute(typeof(ZenreTix.CRM.Services.ILicenseAgent), ZenreTix.CRM.Services.Reflection.ServiceAgentVersion.Services88)]
     public class LicenseAgentWcfProxy : SoWcfClient<IWcfLicenseService>, ILicenseAgent, IAgent
     {
         /// <summary>

@@ -12,7 +12,7 @@ using System.Drawing;
 namespace ZenreTix.CRM.Services.WcfProxy.Services88
 {
     /// <summary>
-    /// The attribute binds this class to IQuoteAgent at ServiceAgentVersion.v88. Every converter
+    /// The attribute binds this class to IQuoteAgent at ServiceAgentVersion.Services88. Every converter
     /// below is a Services88 one, so the request and reply types used here must stay in step with
     /// that version of the service contract.
     /// </summary>

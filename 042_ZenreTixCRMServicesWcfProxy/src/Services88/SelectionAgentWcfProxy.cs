@@ -13,7 +13,7 @@ using System.Security.Principal;
 namespace ZenreTix.CRM.Services.WcfProxy.Services88
 {
     /// <summary>
-    /// The attribute ties this class to ISelectionAgent at ServiceAgentVersion.v88, so its
+    /// The attribute ties this class to ISelectionAgent at ServiceAgentVersion.Services88, so its
     /// converters must stay on the Services88 format; pairing it with another version's converters
     /// would send data the service does not expect.
     /// </summary>

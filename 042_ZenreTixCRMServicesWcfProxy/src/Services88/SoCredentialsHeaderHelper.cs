@@ -6,8 +6,6 @@ using m = ZenreTix.Contracts;
 
 using sr = ZenreTix.CRM.Services.Reflection;
 using us = ZenreTix.CRM.Services.Util;
-using uss = ZenreTix.CRM.Services.Util.Services88;
-using soTr = ZenreTix.Tracing;
 
 using vs = ZenreTix.Services88;
 using conv = ZenreTix.Services88.Converters;

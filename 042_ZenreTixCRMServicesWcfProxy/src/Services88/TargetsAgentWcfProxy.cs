@@ -1,8 +1,6 @@
 using ZenreTix.Globalization;
 using ZenreTix.CRM.Messaging;
 using ZenreTix.CRM.Services;
-using wcfMessageService = ZenreTix.DCF.Services.Wcf.WcfMessageService;
-using serviceContract = ZenreTix.DCF.Services.Wcf.IWcfMessageService;
 using ZenreTix.CRM.Services.Reflection;
 using System.Reflection.Emit;
 // - für TargetsAgentWcfProxy

@@ -16,7 +16,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88 {
     /// is made against.
     /// </summary>
     [AgentRemote(typeof(ITicketAgent), ServiceAgentVersion.Services88)]
-    public class TicketAgentWcfProxy : ZenreTix.CRM.Services.WcfProxy.SoWcfClient<ZenreTix.Services88.Wcf.IWcfTicketService>, ITicketAgent {
+    public class TicketAgentWcfProxy : ZenreTix.CRM.Services.WcfProxy.Services88.SoWcfClient<ZenreTix.Services88.Wcf.IWcfTicketService>, ITicketAgent {
         /// <summary>
         /// The first delegate is empty because this operation takes no parameters. The service
         /// alone decides the default values of the new attachment entity.

@@ -12,7 +12,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
     /// each call must therefore be turned into that version's wire types on the way out and back on
     /// the way in. Every method here follows that rule.
     /// </summary>
-    [AgentRemoteAttribute(typeof(IUserAgent), VersionedServiceAgent.Service88)]
+    [AgentRemoteAttribute(typeof(IUserAgent), ServiceAgentVersion.Services88)]
     public class UserAgentWcfProxy : SoWcfClient<IWcfUserService>, IUserAgent
     {
         public RoleEntity CreateDefaultRoleEntity()

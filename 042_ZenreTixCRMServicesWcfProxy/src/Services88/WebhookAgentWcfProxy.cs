@@ -7,18 +7,15 @@ using System.ServiceModel;
 
 using s = ZenreTix.CRM.Services;
 using sp = ZenreTix.Plugins;
-using ml = ZenreTix.Messaging.Logging;
 using m = ZenreTix.Contracts;
 
 using sr = ZenreTix.CRM.Services.Reflection;
 using us = ZenreTix.CRM.Services.Util;
-using uss = ZenreTix.CRM.Services.Util.Services88;
 using cr = ZenreTix.CRM.Rules;
 
 using d = ZenreTix.Data;
 using so = ZenreTix.CRM.Internal;
 using cst = ZenreTix.CRM.Services;
-using soTr = ZenreTix.Tracing;
 
 using vs = ZenreTix.Services88;
 using conv = ZenreTix.Services88.Converters;

@@ -100,13 +100,23 @@ namespace ZenreTix.Data
         }
 
         /// <summary>
-        /// The access right on the field, with the type and length of its value
+        /// The access right on the field in the current row, with the type and length of its value: the
+        /// right the command's sentries give (an empty collection gives the full right).
         /// </summary>
         public FieldProperty GetFieldProperty(FieldInfo field)
         {
             int index = IndexOf(field);
             int length = field.Definition != null ? field.Definition.Length : 0;
-            return new FieldProperty(Sentries != null ? Sentries.FieldRight(field) : null, _reader.GetFieldType(index), length);
+            FieldRight right = (Sentries ?? new SentryCollection()).FieldRight(field);
+            return new FieldProperty(right, _reader.GetFieldType(index), length);
+        }
+
+        /// <summary>
+        /// The field property for reading the field in the current row, as <see cref="GetFieldProperty"/>
+        /// </summary>
+        public FieldProperty GetFieldPropertyRead(FieldInfo field)
+        {
+            return GetFieldProperty(field);
         }
 
         private int IndexOf(Argument argument)
@@ -300,7 +310,12 @@ namespace ZenreTix.Data
             }
             finally
             {
-                TimeSpan executionTime = _timer != null ? _timer.End() : TimeSpan.Zero;
+                TimeSpan executionTime = TimeSpan.Zero;
+                if (_timer != null)
+                {
+                    _timer.End();
+                    executionTime = _timer.Elapsed;
+                }
                 if (_command != null)
                 {
                     _command.LogQueryReader(executionTime, _rowsRead, null);

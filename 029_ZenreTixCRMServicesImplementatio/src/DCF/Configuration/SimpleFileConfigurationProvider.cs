@@ -9,6 +9,8 @@ using ZenreTix.Util;
 
 namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
 {
+    using Data = ZenreTix.Data; // the Data.X names of this file stand in ZenreTix.Data, not ZenreTix.CRM.Data
+
     /// <summary>
     /// Configuration provider implementation for reading file based configuration (from disk).
     /// </summary>

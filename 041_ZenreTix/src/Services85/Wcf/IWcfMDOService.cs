@@ -5,8 +5,6 @@ using ZenreTix;
 using ZenreTix.Util;
 using ZenreTix.CRM.Services;
 using SoServices = ZenreTix.CRM.Services;
-using SoVersionedServices = ZenreTix.CRM.Services.Versioned;
-using SoServices2 = ZenreTix.Services85.Contract;
 
 using System.ServiceModel;
 

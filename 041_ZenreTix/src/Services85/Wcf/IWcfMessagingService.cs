@@ -4,7 +4,6 @@ using System.Xml.Serialization;
 using ZenreTix;
 using ZenreTix.Util;
 using ZenreTix.CRM.Services;
-using SoVersionedServices = ZenreTix.CRM.Services.Versioned;
 
 using System.ServiceModel;
 

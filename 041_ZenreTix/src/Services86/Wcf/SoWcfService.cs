@@ -35,7 +35,7 @@ namespace ZenreTix.Services86.Wcf
             }
             catch (Exception exception)
             {
-                SoLogger.LogExceptionError(exception, string.Empty);
+                SoLogger.LogExceptionError<SoWcfService<TAgent>>(exception, string.Empty);
                 if (!ConfigFile.WebServices.WrapExceptions)
                     throw;
                 return new TResponse { ExceptionInfo = ExceptionHelper.GetExceptionInfo(exception).ToServices86() };

@@ -308,7 +308,7 @@ namespace ZenreTix.Data.SQL
 
         public override string ToString()
         {
-            return string.Format("{0} IN_ALL {1}", Left, string.Join(", ", Right));
+            return string.Format("{0} IN_ALL {1}", Left, ParameterBuilder.FormatObjects(", ", Right));
         }
     }
 

@@ -44,7 +44,7 @@ namespace ZenreTix.Data.SQL
 		{
             // Unlike NotIn, no parentheses are added and string.Join uses each item's ToString,
             // e.g. Id NOT_IN_ALL 1, 2.
-            return string.Format("{0} NOT_IN_ALL {1}", Left, string.Join(", ", Right));
+            return string.Format("{0} NOT_IN_ALL {1}", Left, string.Join(", ", (object[])Right));
 		}
 		#endregion - public override string ToString() -
 	}

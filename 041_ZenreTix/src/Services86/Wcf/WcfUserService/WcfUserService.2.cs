@@ -16,7 +16,7 @@ namespace ZenreTix.Services86.Wcf.WcfUserService
         /// clients expect.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 0)]
-        public SOAP.CredentialType[] Response;
+        public ZenreTix.Services86.CredentialType[] Response;
 
         /// <summary>
         /// With the parameterless form, Response keeps its default of null and no time-zone header
@@ -30,7 +30,7 @@ namespace ZenreTix.Services86.Wcf.WcfUserService
         /// The array is stored as the same reference that was passed in, so later changes to it by
         /// the caller show up in what gets sent.
         /// </summary>
-        public GetCredentialTypesForUserTypeResponse(SoTimeZoneHeader timeZone, SOAP.CredentialType[] response) : base(timeZone)
+        public GetCredentialTypesForUserTypeResponse(SoTimeZoneHeader timeZone, ZenreTix.Services86.CredentialType[] response) : base(timeZone)
         {
             Response = response;
         }
@@ -57,13 +57,13 @@ namespace ZenreTix.Services86.Wcf.WcfUserService
     public class GetUntrustedCredentialsResponse : SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 0)]
-        public SOAP.UntrustedCredentials[] Response;
+        public ZenreTix.Services86.UntrustedCredentials[] Response;
 
         public GetUntrustedCredentialsResponse()
         {
         }
 
-        public GetUntrustedCredentialsResponse(SoTimeZoneHeader timeZone, SOAP.UntrustedCredentials[] response) :
+        public GetUntrustedCredentialsResponse(SoTimeZoneHeader timeZone, ZenreTix.Services86.UntrustedCredentials[] response) :
             base(timeZone)
         {
             Response = response;
@@ -75,13 +75,13 @@ namespace ZenreTix.Services86.Wcf.WcfUserService
     public class GetUntrustedCredentialsForAssociateResponse : SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 0)]
-        public SOAP.UntrustedCredentials[] Response;
+        public ZenreTix.Services86.UntrustedCredentials[] Response;
 
         public GetUntrustedCredentialsForAssociateResponse()
         {
         }
 
-        public GetUntrustedCredentialsForAssociateResponse(SoTimeZoneHeader timeZone, SOAP.UntrustedCredentials[] response) : base(timeZone)
+        public GetUntrustedCredentialsForAssociateResponse(SoTimeZoneHeader timeZone, ZenreTix.Services86.UntrustedCredentials[] response) : base(timeZone)
         {
             Response = response;
         }
@@ -244,13 +244,13 @@ namespace ZenreTix.Services86.Wcf.WcfUserService
         /// empty are both possible and are passed through unchanged.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 0)]
-        public SOAP.User[] Response;
+        public ZenreTix.Services86.User[] Response;
         
         public GetUserFromPersonIdResponse()
         {
         }
 
-        public GetUserFromPersonIdResponse(SoTimeZoneHeader timeZone, SOAP.User[] response) : base(timeZone)
+        public GetUserFromPersonIdResponse(SoTimeZoneHeader timeZone, ZenreTix.Services86.User[] response) : base(timeZone)
         {
             Response = response;
         }
@@ -265,13 +265,13 @@ namespace ZenreTix.Services86.Wcf.WcfUserService
     public class CreateDefaultUserFromUserTypeAndPersonIdResponse : SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 0)]
-        public SOAP.User Response;
+        public ZenreTix.Services86.User Response;
 
         public CreateDefaultUserFromUserTypeAndPersonIdResponse()
         {
         }
 
-        public CreateDefaultUserFromUserTypeAndPersonIdResponse(SoTimeZoneHeader timeZone, SOAP.User response)
+        public CreateDefaultUserFromUserTypeAndPersonIdResponse(SoTimeZoneHeader timeZone, ZenreTix.Services86.User response)
             : base(timeZone)
         {
             Response = response;
@@ -283,13 +283,13 @@ namespace ZenreTix.Services86.Wcf.WcfUserService
     public class CreateDefaultUserFromUserTypeResponse : SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 0)]
-        public SOAP.User Response;
+        public ZenreTix.Services86.User Response;
 
         public CreateDefaultUserFromUserTypeResponse()
         {
         }
 
-        public CreateDefaultUserFromUserTypeResponse(SoTimeZoneHeader timeZone, SOAP.User response) : base(timeZone)
+        public CreateDefaultUserFromUserTypeResponse(SoTimeZoneHeader timeZone, ZenreTix.Services86.User response) : base(timeZone)
         {
             Response = response;
         }
@@ -304,13 +304,13 @@ namespace ZenreTix.Services86.Wcf.WcfUserService
     public class GetUserFromEjUserIdResponse : SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 0)]
-        public SOAP.User[] Response;
+        public ZenreTix.Services86.User[] Response;
 
         public GetUserFromEjUserIdResponse()
         {
         }
 
-        public GetUserFromEjUserIdResponse(SoTimeZoneHeader timeZone, SOAP.User[] response) : base(timeZone)
+        public GetUserFromEjUserIdResponse(SoTimeZoneHeader timeZone, ZenreTix.Services86.User[] response) : base(timeZone)
         {
             Response = response;
         }

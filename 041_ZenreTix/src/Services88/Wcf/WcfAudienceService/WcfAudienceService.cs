@@ -2,7 +2,6 @@ namespace ZenreTix.Services88.Wcf.WcfAudienceService
 {
 
     using System.ServiceModel;
-    using Str = ZenreTix.Services88.Strings88;
     using System.Xml.Serialization;
 
      
@@ -10,7 +9,7 @@ namespace ZenreTix.Services88.Wcf.WcfAudienceService
     /// Each of these types matches one reply element by WrapperName, so renaming a class is
     /// harmless but changing the wrapper string breaks reading the reply.
     /// </summary>
-    [MessageContract(WrapperName = "CreateDefaultAudienceLayoutEntityResponse", WrapperNamespace = Str.WsNsCrm, IsWrapped = true)]
+    [MessageContract(WrapperName = "CreateDefaultAudienceLayoutEntityResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class CreateDefaultAudienceLayoutEntityResponse : SoWcfResponse
     {
          public CreateDefaultAudienceLayoutEntityResponse() {}
@@ -24,12 +23,12 @@ namespace ZenreTix.Services88.Wcf.WcfAudienceService
         /// IsNullable lets the service send an explicit nil element, which is read back as a null
         /// entity instead of a missing member.
         /// </summary>
-        [MessageBodyMember(Namespace = Str.WsNsCrm, Order=0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
         [XmlElement(IsNullable = true)]
         public AudienceLayoutEntity Response;
     }
      
-    [MessageContract(WrapperName = "SaveAudienceLayoutEntityResponse", WrapperNamespace = Str.WsNsCrm, IsWrapped = true)]
+    [MessageContract(WrapperName = "SaveAudienceLayoutEntityResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class SaveAudienceLayoutEntityResponse : SoWcfResponse
     {
          public SaveAudienceLayoutEntityResponse() {}
@@ -43,18 +42,18 @@ namespace ZenreTix.Services88.Wcf.WcfAudienceService
         /// Unlike the create reply, this member carries no IsNullable setting, so a nil element
         /// from the service may be treated differently.
         /// </summary>
-        [MessageBodyMember(Namespace = Str.WsNsCrm, Order=0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
         public AudienceLayoutEntity Response;
     }
      
-    [MessageContract(WrapperName = "DeleteAudienceLayoutEntityResponse", WrapperNamespace = Str.WsNsCrm, IsWrapped = true)]
+    [MessageContract(WrapperName = "DeleteAudienceLayoutEntityResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class DeleteAudienceLayoutEntityResponse : SoWcfResponse
     {
          public DeleteAudienceLayoutEntityResponse() { }
          public DeleteAudienceLayoutEntityResponse(SoTimeZoneHeader timeZone) : base(timeZone) { }
     }
      
-    [MessageContract(WrapperName = "SaveConfigParameterResponse", WrapperNamespace = Str.WsNsCrm, IsWrapped = true)]
+    [MessageContract(WrapperName = "SaveConfigParameterResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class SaveConfigParameterResponse : SoWcfResponse
     {
          public SaveConfigParameterResponse() {}
@@ -64,11 +63,11 @@ namespace ZenreTix.Services88.Wcf.WcfAudienceService
              Response = response;
          }
              
-        [MessageBodyMember(Namespace = Str.WsNsCrm, Order=0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
         public AudienceConfigParameter Response;
     }
      
-    [MessageContract(WrapperName = "GetConfigParameterValueResponse", WrapperNamespace = Str.WsNsCrm, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetConfigParameterValueResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class GetConfigParameterValueResponse : SoWcfResponse
     {
          public GetConfigParameterValueResponse() {}
@@ -86,11 +85,11 @@ namespace ZenreTix.Services88.Wcf.WcfAudienceService
         /// A null Response can stand for an absent value as well as a missing element; the message
         /// alone does not tell them apart.
         /// </summary>
-        [MessageBodyMember(Namespace = Str.WsNsCrm, Order=0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
         public string Response;
     }
      
-    [MessageContract(WrapperName = "GetConfigParameterResponse", WrapperNamespace = Str.WsNsCrm, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetConfigParameterResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class GetConfigParameterResponse : SoWcfResponse
     {
          public GetConfigParameterResponse() {}
@@ -100,11 +99,11 @@ namespace ZenreTix.Services88.Wcf.WcfAudienceService
              Response = response;
          }
              
-        [MessageBodyMember(Namespace = Str.WsNsCrm, Order=0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
         public AudienceConfigParameter Response;
     }
      
-    [MessageContract(WrapperName = "DeleteConfigParameterResponse", WrapperNamespace = Str.WsNsCrm, IsWrapped = true)]
+    [MessageContract(WrapperName = "DeleteConfigParameterResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class DeleteConfigParameterResponse : SoWcfResponse
     {
          public DeleteConfigParameterResponse() { }
@@ -115,7 +114,7 @@ namespace ZenreTix.Services88.Wcf.WcfAudienceService
     /// The My variants have the same shape as the plain ones; only the wrapper name tells which
     /// operation the reply belongs to.
     /// </summary>
-    [MessageContract(WrapperName = "GetMyConfigParameterResponse", WrapperNamespace = Str.WsNsCrm, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetMyConfigParameterResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class GetMyConfigParameterResponse : SoWcfResponse
     {
          public GetMyConfigParameterResponse() {}
@@ -125,11 +124,11 @@ namespace ZenreTix.Services88.Wcf.WcfAudienceService
              Response = response;
          }
              
-        [MessageBodyMember(Namespace = Str.WsNsCrm, Order=0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
         public AudienceConfigParameter Response;
     }
      
-    [MessageContract(WrapperName = "GetMyConfigParameterValueResponse", WrapperNamespace = Str.WsNsCrm, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetMyConfigParameterValueResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class GetMyConfigParameterValueResponse : SoWcfResponse
     {
          public GetMyConfigParameterValueResponse() {}
@@ -139,7 +138,7 @@ namespace ZenreTix.Services88.Wcf.WcfAudienceService
              Response = response;
          }
              
-        [MessageBodyMember(Namespace = Str.WsNsCrm, Order=0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
         public string Response;
     }
      
@@ -147,7 +146,7 @@ namespace ZenreTix.Services88.Wcf.WcfAudienceService
     /// The OnPerson variants return the same string or parameter shape as the plain calls, so these
     /// types differ only in their wrapper names.
     /// </summary>
-    [MessageContract(WrapperName = "GetConfigParameterValueOnPersonResponse", WrapperNamespace = Str.WsNsCrm, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetConfigParameterValueOnPersonResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class GetConfigParameterValueOnPersonResponse : SoWcfResponse
     {
          public GetConfigParameterValueOnPersonResponse() {}
@@ -157,11 +156,11 @@ namespace ZenreTix.Services88.Wcf.WcfAudienceService
              Response = response;
          }
              
-        [MessageBodyMember(Namespace = Str.WsNsCrm, Order=0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
         public string Response;
     }
      
-    [MessageContract(WrapperName = "GetConfigParameterOnPersonResponse", WrapperNamespace = Str.WsNsCrm, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetConfigParameterOnPersonResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class GetConfigParameterOnPersonResponse : SoWcfResponse
     {
          public GetConfigParameterOnPersonResponse() {}
@@ -171,11 +170,11 @@ namespace ZenreTix.Services88.Wcf.WcfAudienceService
              Response = response;
          }
              
-        [MessageBodyMember(Namespace = Str.WsNsCrm, Order=0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
         public AudienceConfigParameter Response;
     }
      
-    [MessageContract(WrapperName = "GetConfigParametersByLayoutNameResponse", WrapperNamespace = Str.WsNsCrm, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetConfigParametersByLayoutNameResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class GetConfigParametersByLayoutNameResponse : SoWcfResponse
     {
          public GetConfigParametersByLayoutNameResponse() {}
@@ -189,7 +188,7 @@ namespace ZenreTix.Services88.Wcf.WcfAudienceService
              Response = response;
          }
 
-        [MessageBodyMember(Namespace = Str.WsNsCrm, Order=0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
         public AudienceConfigParameter[] Response;
     }
 }

@@ -2,7 +2,6 @@ namespace ZenreTix.Services88.Wcf.WcfPreferenceService
 {
 
     using System.ServiceModel;
-    using Str = ZenreTix.Services88.Strings88;
     using System.Xml.Serialization;
 
      
@@ -11,7 +10,7 @@ namespace ZenreTix.Services88.Wcf.WcfPreferenceService
     /// unwrapped by that exact name; a delete reply carries no body member, only what the base
     /// response holds.
     /// </summary>
-    [MessageContract(WrapperName = "DeletePreferenceDescriptionLinesResponse", WrapperNamespace = Str.WsNsCrm, IsWrapped = true)]
+    [MessageContract(WrapperName = "DeletePreferenceDescriptionLinesResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class DeletePreferenceDescriptionLinesResponse : SoWcfResponse
     {
          /// <summary>
@@ -26,21 +25,21 @@ namespace ZenreTix.Services88.Wcf.WcfPreferenceService
          public DeletePreferenceDescriptionLinesResponse(SoTimeZoneHeader timeZone) : base(timeZone) { }
     }
      
-    [MessageContract(WrapperName = "DeletePrefDescLinesByPrefDescIdResponse", WrapperNamespace = Str.WsNsCrm, IsWrapped = true)]
+    [MessageContract(WrapperName = "DeletePrefDescLinesByPrefDescIdResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class DeletePrefDescLinesByPrefDescIdResponse : SoWcfResponse
     {
          public DeletePrefDescLinesByPrefDescIdResponse() { }
          public DeletePrefDescLinesByPrefDescIdResponse(SoTimeZoneHeader timeZone) : base(timeZone) { }
     }
      
-    [MessageContract(WrapperName = "DeletePrefDescLinesByPrefDescIdsResponse", WrapperNamespace = Str.WsNsCrm, IsWrapped = true)]
+    [MessageContract(WrapperName = "DeletePrefDescLinesByPrefDescIdsResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class DeletePrefDescLinesByPrefDescIdsResponse : SoWcfResponse
     {
          public DeletePrefDescLinesByPrefDescIdsResponse() { }
          public DeletePrefDescLinesByPrefDescIdsResponse(SoTimeZoneHeader timeZone) : base(timeZone) { }
     }
      
-    [MessageContract(WrapperName = "GetPreferencesResponse", WrapperNamespace = Str.WsNsCrm, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetPreferencesResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class GetPreferencesResponse : SoWcfResponse
     {
          public GetPreferencesResponse() {}
@@ -58,18 +57,18 @@ namespace ZenreTix.Services88.Wcf.WcfPreferenceService
         /// Order=0 fixes this as the first and only element in the wrapper body, and it is read by
         /// position as well as by name.
         /// </summary>
-        [MessageBodyMember(Namespace = Str.WsNsCrm, Order=0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
         public Preference[] Response;
     }
      
-    [MessageContract(WrapperName = "SavePreferencesResponse", WrapperNamespace = Str.WsNsCrm, IsWrapped = true)]
+    [MessageContract(WrapperName = "SavePreferencesResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class SavePreferencesResponse : SoWcfResponse
     {
          public SavePreferencesResponse() { }
          public SavePreferencesResponse(SoTimeZoneHeader timeZone) : base(timeZone) { }
     }
      
-    [MessageContract(WrapperName = "GetPreferencesWithDisplayValuesResponse", WrapperNamespace = Str.WsNsCrm, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetPreferencesWithDisplayValuesResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class GetPreferencesWithDisplayValuesResponse : SoWcfResponse
     {
          public GetPreferencesWithDisplayValuesResponse() {}
@@ -83,11 +82,11 @@ namespace ZenreTix.Services88.Wcf.WcfPreferenceService
         /// The same Preference array shape as GetPreferencesResponse; only the wrapper name tells
         /// the two replies apart.
         /// </summary>
-        [MessageBodyMember(Namespace = Str.WsNsCrm, Order=0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
         public Preference[] Response;
     }
      
-    [MessageContract(WrapperName = "GetTabOrdersResponse", WrapperNamespace = Str.WsNsCrm, IsWrapped = true)]
+    [MessageContract(WrapperName = "GetTabOrdersResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class GetTabOrdersResponse : SoWcfResponse
     {
          public GetTabOrdersResponse() {}
@@ -101,18 +100,18 @@ namespace ZenreTix.Services88.Wcf.WcfPreferenceService
         /// An empty reply and a missing element can both end as null or as an empty array here, so
         /// callers should check for both.
         /// </summary>
-        [MessageBodyMember(Namespace = Str.WsNsCrm, Order=0)]
+        [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", Order=0)]
         public TabOrder[] Response;
     }
      
-    [MessageContract(WrapperName = "SaveTabOrdersResponse", WrapperNamespace = Str.WsNsCrm, IsWrapped = true)]
+    [MessageContract(WrapperName = "SaveTabOrdersResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class SaveTabOrdersResponse : SoWcfResponse
     {
          public SaveTabOrdersResponse() { }
          public SaveTabOrdersResponse(SoTimeZoneHeader timeZone) : base(timeZone) { }
     }
      
-    [MessageContract(WrapperName = "SavePreferenceEntitiesResponse", WrapperNamespace = Str.WsNsCrm, IsWrapped = true)]
+    [MessageContract(WrapperName = "SavePreferenceEntitiesResponse", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services88", IsWrapped = true)]
     public class SavePreferenceEntitiesResponse : SoWcfResponse
     {
          public SavePreferenceEntitiesResponse() { }

@@ -5,9 +5,7 @@ using System.Xml.Serialization;
 using Serialization = System.Xml.Serialization;
 using System.Xml;
 using System.Web.Services.Protocols;
-using Wg = ZenreTix.Services88.GlobalOperations;
 using Wcf = ZenreTix.Services88.Wcf.WcfUserService;
-using Ser = ZenreTix.Services88.WcfSerializationAssist;
 
 namespace ZenreTix.Services88.Wcf.WcfUserService
 {
