@@ -17,11 +17,6 @@ namespace ZenreTix.CRM.ArchiveLists
         {
         }
 
-        /// <summary>
-        /// Without an explicit priority, providers get int.MaxValue / 2, the priority most providers name.
-        /// </summary>
-        public ArchiveProviderAttribute(string name) : this(name, int.MaxValue / 2) { }
-
         public ArchiveProviderAttribute(string name, int priority, bool isPublic) : this(name, priority)
         {
             IsPublic = isPublic;
