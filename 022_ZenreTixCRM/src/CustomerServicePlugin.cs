@@ -6,7 +6,6 @@ using ZenreTix.Data.SQL;
 using ZenreTix.CRM.Configuration.Elements;
 using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Diagnostics;
-using ZenreTix.CRM.License;
 using ZenreTix.Configuration;
 
 using ZenreTix.Diagnostics;

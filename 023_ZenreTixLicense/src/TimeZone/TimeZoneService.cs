@@ -10,9 +10,9 @@ namespace ZenreTix.License.TimeZone
             DefaultUrl = url;
         }
 
-        protected override void InitBinding(BasicHttpBinding binding)
+        protected override void ConfigureBinding(BasicHttpBinding binding)
         {
-            base.InitBinding(binding);
+            base.ConfigureBinding(binding);
 
             binding.MaxReceivedMessageSize = 655360000;
             binding.MaxBufferSize = 655360000;
