@@ -12,7 +12,7 @@ namespace ZenreTix.CRM.ArchiveLists
             : base(entity)
         {}
 
-        protected enum DoneNotDoneFilter { NoFilter, NotDoneFilter, DoneTodayFilter }
+        protected enum DoneNotDoneFilter { NoFilter, NotDoneFilter, DoneTodayFilter, AllFilter = NoFilter }
         
         protected virtual void ProcessKindRestrictions(ActivityArchiveKind kind)
         {

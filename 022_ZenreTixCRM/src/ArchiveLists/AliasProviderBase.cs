@@ -13,7 +13,7 @@ namespace ZenreTix.CRM.ArchiveLists
             where AliasedType : IArchiveProvider
     {
         private AliasedType _aliasedProvider;
-        private Util.TwoWayDictionary<string, string> _entityOverrides;
+        private ZenreTix.Util.TwoWayDictionary<string, string> _entityOverrides;
         private Dictionary<string, string> _entityOverrideDisplayNames;
 
         protected AliasedType AliasedProvider
@@ -27,7 +27,7 @@ namespace ZenreTix.CRM.ArchiveLists
             _aliasedProvider = (AliasedType) ArchiveProviderFactory.Create (aliasedProviderName, null, true);
             // Names compare ignoring case in both directions, so "Foo" and "foo" count as one
             // entity.
-            _entityOverrides = new Util.TwoWayDictionary<string, string> (1, StringComparer.OrdinalIgnoreCase, StringComparer.OrdinalIgnoreCase);
+            _entityOverrides = new ZenreTix.Util.TwoWayDictionary<string, string> (1, StringComparer.OrdinalIgnoreCase, StringComparer.OrdinalIgnoreCase);
             _entityOverrideDisplayNames = new Dictionary<string,string> (1, StringComparer.OrdinalIgnoreCase);
         }
 

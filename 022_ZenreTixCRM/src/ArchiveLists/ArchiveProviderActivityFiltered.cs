@@ -13,7 +13,7 @@ using ZenreTix.Data.SQL;
 
 namespace ZenreTix.CRM.ArchiveLists
 {
-    [ArchiveProvider(Name = ProviderName, Priority = 1073741823)]
+    [ArchiveProvider(ProviderName, 1073741823)]
     public class SaleFilteredProvider : SaleProvider
     {
         public new const string ProviderName = "SaleFiltered";
@@ -27,7 +27,7 @@ namespace ZenreTix.CRM.ArchiveLists
     /// Sale list that, when the includestakeholders entity is requested, also returns sales where
     /// the restricted person or contact is a stakeholder.
     /// </summary>
-    [ArchiveProvider(Name = ProviderName, Priority = 1073741823)]
+    [ArchiveProvider(ProviderName, 1073741823)]
     public class SaleFilteredWithStakeholderProvider : SaleFilteredProvider
     {
         public new const string ProviderName = "SaleFilteredWithStakeholder";
@@ -205,7 +205,7 @@ namespace ZenreTix.CRM.ArchiveLists
     /// <summary>
     /// This provider can be used to list the contents of the sale_hist table which contains the information about customers reaching a specific step in the saleprocess
     /// </summary>
-    [ArchiveProvider(Name = ProviderName, Priority = 1073741823)]
+    [ArchiveProvider(ProviderName, 1073741823)]
     public class SaleHistoryProvider : TypedQueryProviderBase<ArchiveRow, SaleHistorySaleHistoryExtender>
     {
         public new const string ProviderName = "SaleHistory";

@@ -14,7 +14,7 @@ using ZenreTix.CRM.ArchiveLists.Search;
 using ZenreTix.CD;
 using ZenreTix.CRM.Logic;
 using ZenreTix.CD.DSL.Models;
-using Constants = ZenreTix.CRM.ArchiveLists.Search.Constants;
+using Constants = ZenreTix.CRM.ArchiveLists.Constants;
 using ZenreTix.CRM.Cache;
 using ZenreTix.CRM.Lists;
 using ZenreTix.Configuration;

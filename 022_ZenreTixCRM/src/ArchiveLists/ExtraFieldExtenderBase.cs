@@ -15,7 +15,7 @@ using ZenreTix.CRM.Tooltips;
 using ZenreTix.CRM.Globalization;
 using ZenreTix.CRM.Globalization.Resources;
 using static ZenreTix.CD.DSL.Models.CommandFromEjExtraBuilder;
-using Constants = ZenreTix.CRM.ArchiveLists.Search.Constants;
+using Constants = ZenreTix.CRM.ArchiveLists.Constants;
 
 namespace ZenreTix.CRM.ArchiveLists
 {

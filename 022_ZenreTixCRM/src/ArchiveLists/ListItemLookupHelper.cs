@@ -27,7 +27,7 @@ namespace ZenreTix.CRM.ArchiveLists
         private readonly Dictionary<string, object> _listProviders = new(StringComparer.OrdinalIgnoreCase);
         [AllowedMultitenantStatic]
         private static readonly Dictionary<string, MethodInfo> _directDecoders;
-        private readonly SoDictionary _dataDictionary = QuadaDor.GetCurrent().Dictionary;
+        private readonly ZenreTix.Data.Dictionary.SoDictionary _dataDictionary = QuadaDor.GetCurrent().Dictionary;
         [AllowedMultitenantStatic]
         private static readonly ISoListItem _blankItem = new SoListItem(0, string.Empty, string.Empty, string.Empty);
 

@@ -15,7 +15,7 @@ namespace ZenreTix.CRM.ArchiveLists
     /// Provider for retrieving data for email-data entities
     /// </summary>
     [ArchiveProvider("Mail", 0x3FFFFFFF, false)]
-    public class MailItemProvider : ZenreTix.Data.IArchiveProvider, IArchiveProviderHasRows, IArchiveProviderHasColumns, IArchiveProviderHasEntities, IPlugin
+    public class MailItemProvider : IArchiveProvider, IArchiveProviderHasRows, IArchiveProviderHasColumns, IArchiveProviderHasEntities, IPlugin
     {
         private string _servername;
         private string _username;

@@ -29,9 +29,9 @@ namespace ZenreTix.CRM.ArchiveLists
         [AllowedMultitenantStatic]
         private static Dictionary<string, ProviderMappingInformation> _providerMapping;
         [AllowedMultitenantStatic]
-        private static Util.TwoWayDictionary<string, ushort> _operatorMapping;
+        private static ZenreTix.Util.TwoWayDictionary<string, ushort> _operatorMapping;
         [AllowedMultitenantStatic]
-        private static Util.TwoWayDictionary<string, ushort> _criteriaOwnerTypeMapping;
+        private static ZenreTix.Util.TwoWayDictionary<string, ushort> _criteriaOwnerTypeMapping;
         [AllowedMultitenantStatic]
         private static RestrictionStorageSentryAttribute[] _sentryAttributes;
 
@@ -1721,7 +1721,7 @@ namespace ZenreTix.CRM.ArchiveLists
                     if (operatorMappingConfig == null)
                         return;
 
-                    _operatorMapping = new Util.TwoWayDictionary<string, ushort>(operatorMappingConfig.Count, StringComparer.OrdinalIgnoreCase);
+                    _operatorMapping = new ZenreTix.Util.TwoWayDictionary<string, ushort>(operatorMappingConfig.Count, StringComparer.OrdinalIgnoreCase);
                     foreach (var mapping in operatorMappingConfig)
                     {
                         var operatorType = mapping.Key;
@@ -1746,7 +1746,7 @@ namespace ZenreTix.CRM.ArchiveLists
                     if (operatorMappingConfig == null)
                         return;
 
-                    _criteriaOwnerTypeMapping = new Util.TwoWayDictionary<string, ushort>(operatorMappingConfig.Count, StringComparer.OrdinalIgnoreCase);
+                    _criteriaOwnerTypeMapping = new ZenreTix.Util.TwoWayDictionary<string, ushort>(operatorMappingConfig.Count, StringComparer.OrdinalIgnoreCase);
                     foreach (var mapping in operatorMappingConfig)
                     {
                         var operatorType = mapping.Key;
@@ -1796,18 +1796,18 @@ namespace ZenreTix.CRM.ArchiveLists
 
             public void InitializeCriterionColumnMapping(int capacity)
             {
-                _criterionColumnMapping = new Util.TwoWayDictionary<string, int>(capacity, StringComparer.OrdinalIgnoreCase);
+                _criterionColumnMapping = new ZenreTix.Util.TwoWayDictionary<string, int>(capacity, StringComparer.OrdinalIgnoreCase);
             }
 
             public void InitializeUdefColumnMapping(int capacity)
             {
-                _udefColumnMapping = new Util.TwoWayDictionary<string, KeyValuePair<SD.UDefType, int>>(capacity, StringComparer.OrdinalIgnoreCase);
+                _udefColumnMapping = new ZenreTix.Util.TwoWayDictionary<string, KeyValuePair<SD.UDefType, int>>(capacity, StringComparer.OrdinalIgnoreCase);
             }
 
             public void InitializeDummyMapping()
             {
-                _criterionColumnMapping = new Util.TwoWayDictionary<string, int>(0);
-                _udefColumnMapping = new Util.TwoWayDictionary<string, KeyValuePair<SD.UDefType, int>>(0);
+                _criterionColumnMapping = new ZenreTix.Util.TwoWayDictionary<string, int>(0);
+                _udefColumnMapping = new ZenreTix.Util.TwoWayDictionary<string, KeyValuePair<SD.UDefType, int>>(0);
             }
         }
 

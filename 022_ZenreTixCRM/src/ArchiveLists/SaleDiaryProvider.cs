@@ -5,7 +5,7 @@ using ZenreTix.Data.SQL;
 
 namespace ZenreTix.CRM.ArchiveLists
 {
-    [ArchiveProvider(Name = ProviderName, Priority = 1073741823)]
+    [ArchiveProvider(ProviderName, 1073741823)]
     public class SaleDiaryProvider : SaleProvider
     {
         public new const string ProviderName = "SaleDiary";

@@ -18,7 +18,7 @@ namespace ZenreTix.CRM.ArchiveLists
     /// Lists sale stakeholder rows; retired persons and stopped contacts are left out unless their
     /// entities are requested.
     /// </summary>
-    [ArchiveProvider(Name = ProviderName, Priority = 1073741823)]
+    [ArchiveProvider(ProviderName, 1073741823)]
     public class SaleStakeholderProvider : MemberProvider<SaleStakeholderSaleStakeholderExtender>
     {
         bool _dropRetired = false;

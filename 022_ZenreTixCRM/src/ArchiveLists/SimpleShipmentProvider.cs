@@ -46,7 +46,7 @@ namespace ZenreTix.CRM.ArchiveLists
         /// <summary>
         /// Status is the one field required in the first phase.
         /// </summary>
-        protected override FieldInfo[] RequiredPhaseOneFields()
+        protected override ZenreTix.Data.SQL.FieldInfo[] RequiredPhaseOneFields()
         {
             // The cast requires the extender's table to be a shipment table.
             SShipmentTableInfo tblDoc = (SShipmentTableInfo)BaseExtender.TableToExtend;

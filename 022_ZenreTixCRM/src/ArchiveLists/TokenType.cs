@@ -1,5 +1,3 @@
-using Com.Crm.ExpressionEvaluator.Parser;
-using Com.Crm.ExpressionEvaluator.Tokenizer;
 
 namespace ZenreTix.CRM.ArchiveLists
 {

@@ -1,3 +1,5 @@
+using System.Threading.Tasks;
+using System.Threading;
 using System.Collections.Generic;
 
 using ZenreTix.CRM.Data;
@@ -47,7 +49,7 @@ namespace ZenreTix.CRM.Lists
     /// <summary>
     /// With no matching list definition, all three item lists stay empty and are not null.
     /// </summary>
-    void ISoListProvider.Construct(string listName, string additionalInfo, int[] historyIDs, bool onlyReadHistory, string searchValue, bool forceFlatList)
+    public void Construct(string listName, string additionalInfo, int[] historyIDs, bool onlyReadHistory, string searchValue, bool forceFlatList)
     {
       UDListDefinitionRows.CustomSearch query = new UDListDefinitionRows.CustomSearch();
       query.Restriction = query.TableInfo.ListTableId.Equal(S.Parameter(30002));
@@ -65,6 +67,24 @@ namespace ZenreTix.CRM.Lists
         _headingItems = _innerList.HeadingItems;
       }
     }
+
+    #region ISoListProvider async members, run by the synchronous ones above
+
+    Task ISoListProvider.ConstructAsync(string listName, string additionalInfo, int[] historyIDs, bool onlyReadHistory, string searchValue, bool forceFlatList, CancellationToken cancellationToken)
+    {
+      Construct(listName, additionalInfo, historyIDs, onlyReadHistory, searchValue, forceFlatList);
+      return Task.CompletedTask;
+    }
+
+    Task<List<ISoListItem>> ISoList.GetHistoryItemsAsync(CancellationToken cancellationToken) => Task.FromResult(HistoryItems);
+
+    void ISoList.ClearHistoryItems() => HistoryItems.Clear();
+
+    Task<List<ISoListItem>> ISoList.GetRootItemsAsync(CancellationToken cancellationToken) => Task.FromResult(RootItems);
+
+    Task<List<ISoListHeading>> ISoList.GetHeadingItemsAsync(CancellationToken cancellationToken) => Task.FromResult(HeadingItems);
+
+    #endregion
   }
 
   /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using ZenreTix.CRM.Selection;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using ZenreTix.Globalization;

@@ -1,7 +1,6 @@
 using System;
 using ZenreTix.Util;
 using ZenreTix.Data;
-using ZenreTix.CRM.Selection;
 using ZenreTix.SoQueryBuilder;
 using ZenreTix.Sentries;
 using ZenreTix.Plugin;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using ZenreTix.Data;
-using ZenreTix.CRM.Selection;
 using ZenreTix.SoQueryBuilder;
 using ZenreTix.Sentries;
 using ZenreTix.Plugin;

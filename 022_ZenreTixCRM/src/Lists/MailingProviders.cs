@@ -1,3 +1,5 @@
+using System.Threading.Tasks;
+using System.Threading;
 using ZenreTix.Contracts.Plugins;
 using System.Collections.Generic;
 
@@ -27,9 +29,27 @@ namespace ZenreTix.CRM.Lists
         public List<ISoListItem> RootItems { get { return _rootItems; } }
         public List<ISoListHeading> HeadingItems { get { return _headingItems; } }
 
-        void ISoListProvider.Construct(string listName, string additionalInfo, int[] historyIDs, bool onlyReadHistory, string searchValue, bool forceFlatList)
+        public void Construct(string listName, string additionalInfo, int[] historyIDs, bool onlyReadHistory, string searchValue, bool forceFlatList)
         {
         }
+
+        #region ISoListProvider async members, run by the synchronous ones above
+
+        Task ISoListProvider.ConstructAsync(string listName, string additionalInfo, int[] historyIDs, bool onlyReadHistory, string searchValue, bool forceFlatList, CancellationToken cancellationToken)
+        {
+            Construct(listName, additionalInfo, historyIDs, onlyReadHistory, searchValue, forceFlatList);
+            return Task.CompletedTask;
+        }
+
+        Task<List<ISoListItem>> ISoList.GetHistoryItemsAsync(CancellationToken cancellationToken) => Task.FromResult(HistoryItems);
+
+        void ISoList.ClearHistoryItems() => HistoryItems.Clear();
+
+        Task<List<ISoListItem>> ISoList.GetRootItemsAsync(CancellationToken cancellationToken) => Task.FromResult(RootItems);
+
+        Task<List<ISoListHeading>> ISoList.GetHeadingItemsAsync(CancellationToken cancellationToken) => Task.FromResult(HeadingItems);
+
+        #endregion
     }
 
     /// <summary>
@@ -52,9 +72,27 @@ namespace ZenreTix.CRM.Lists
         public List<ISoListItem> RootItems { get { return _rootItems; } }
         public List<ISoListHeading> HeadingItems { get { return _headingItems; } }
 
-        void ISoListProvider.Construct(string listName, string additionalInfo, int[] historyIDs, bool onlyReadHistory, string searchValue, bool forceFlatList)
+        public void Construct(string listName, string additionalInfo, int[] historyIDs, bool onlyReadHistory, string searchValue, bool forceFlatList)
         {
         }
+
+        #region ISoListProvider async members, run by the synchronous ones above
+
+        Task ISoListProvider.ConstructAsync(string listName, string additionalInfo, int[] historyIDs, bool onlyReadHistory, string searchValue, bool forceFlatList, CancellationToken cancellationToken)
+        {
+            Construct(listName, additionalInfo, historyIDs, onlyReadHistory, searchValue, forceFlatList);
+            return Task.CompletedTask;
+        }
+
+        Task<List<ISoListItem>> ISoList.GetHistoryItemsAsync(CancellationToken cancellationToken) => Task.FromResult(HistoryItems);
+
+        void ISoList.ClearHistoryItems() => HistoryItems.Clear();
+
+        Task<List<ISoListItem>> ISoList.GetRootItemsAsync(CancellationToken cancellationToken) => Task.FromResult(RootItems);
+
+        Task<List<ISoListHeading>> ISoList.GetHeadingItemsAsync(CancellationToken cancellationToken) => Task.FromResult(HeadingItems);
+
+        #endregion
     }
 
     /// <summary>
@@ -77,9 +115,27 @@ namespace ZenreTix.CRM.Lists
         public List<ISoListItem> RootItems { get { return _rootItems; } }
         public List<ISoListHeading> HeadingItems { get { return _headingItems; } }
 
-        void ISoListProvider.Construct(string listName, string additionalInfo, int[] historyIDs, bool onlyReadHistory, string searchValue, bool forceFlatList)
+        public void Construct(string listName, string additionalInfo, int[] historyIDs, bool onlyReadHistory, string searchValue, bool forceFlatList)
         {
         }
+
+        #region ISoListProvider async members, run by the synchronous ones above
+
+        Task ISoListProvider.ConstructAsync(string listName, string additionalInfo, int[] historyIDs, bool onlyReadHistory, string searchValue, bool forceFlatList, CancellationToken cancellationToken)
+        {
+            Construct(listName, additionalInfo, historyIDs, onlyReadHistory, searchValue, forceFlatList);
+            return Task.CompletedTask;
+        }
+
+        Task<List<ISoListItem>> ISoList.GetHistoryItemsAsync(CancellationToken cancellationToken) => Task.FromResult(HistoryItems);
+
+        void ISoList.ClearHistoryItems() => HistoryItems.Clear();
+
+        Task<List<ISoListItem>> ISoList.GetRootItemsAsync(CancellationToken cancellationToken) => Task.FromResult(RootItems);
+
+        Task<List<ISoListHeading>> ISoList.GetHeadingItemsAsync(CancellationToken cancellationToken) => Task.FromResult(HeadingItems);
+
+        #endregion
     }
 
     /// <summary>
@@ -96,7 +152,7 @@ namespace ZenreTix.CRM.Lists
 
         public const string ProviderName = "mailing";
 
-        void ISoListProvider.Construct(string listName, string additionalInfo, int[] historyIDs, bool onlyReadHistory, string searchValue, bool forceFlatList)
+        public void Construct(string listName, string additionalInfo, int[] historyIDs, bool onlyReadHistory, string searchValue, bool forceFlatList)
         {
         }
 
@@ -109,5 +165,23 @@ namespace ZenreTix.CRM.Lists
         public List<ISoListItem> HistoryItems { get { return _historyItems; } }
         public List<ISoListItem> RootItems { get { return _rootItems; } }
         public List<ISoListHeading> HeadingItems { get { return _headingItems; } }
+
+        #region ISoListProvider async members, run by the synchronous ones above
+
+        Task ISoListProvider.ConstructAsync(string listName, string additionalInfo, int[] historyIDs, bool onlyReadHistory, string searchValue, bool forceFlatList, CancellationToken cancellationToken)
+        {
+            Construct(listName, additionalInfo, historyIDs, onlyReadHistory, searchValue, forceFlatList);
+            return Task.CompletedTask;
+        }
+
+        Task<List<ISoListItem>> ISoList.GetHistoryItemsAsync(CancellationToken cancellationToken) => Task.FromResult(HistoryItems);
+
+        void ISoList.ClearHistoryItems() => HistoryItems.Clear();
+
+        Task<List<ISoListItem>> ISoList.GetRootItemsAsync(CancellationToken cancellationToken) => Task.FromResult(RootItems);
+
+        Task<List<ISoListHeading>> ISoList.GetHeadingItemsAsync(CancellationToken cancellationToken) => Task.FromResult(HeadingItems);
+
+        #endregion
     }
 }

@@ -1,3 +1,5 @@
+using System.Threading.Tasks;
+using System.Threading;
 using ZenreTix.Contracts.Plugins;
 using ZenreTix.Data;
 using System.Collections.Generic;
@@ -31,9 +33,27 @@ namespace ZenreTix.CRM.Lists
         public List<ISoListItem> RootItems { get { return _rootItems; } }
         public List<ISoListHeading> HeadingItems { get { return _headingItems; } }
 
-        void ISoListProvider.Construct(string listName, string additionalInfo, int[] historyIDs, bool onlyReadHistory, string searchValue, bool forceFlatList)
+        public void Construct(string listName, string additionalInfo, int[] historyIDs, bool onlyReadHistory, string searchValue, bool forceFlatList)
         {
         }
+
+        #region ISoListProvider async members, run by the synchronous ones above
+
+        Task ISoListProvider.ConstructAsync(string listName, string additionalInfo, int[] historyIDs, bool onlyReadHistory, string searchValue, bool forceFlatList, CancellationToken cancellationToken)
+        {
+            Construct(listName, additionalInfo, historyIDs, onlyReadHistory, searchValue, forceFlatList);
+            return Task.CompletedTask;
+        }
+
+        Task<List<ISoListItem>> ISoList.GetHistoryItemsAsync(CancellationToken cancellationToken) => Task.FromResult(HistoryItems);
+
+        void ISoList.ClearHistoryItems() => HistoryItems.Clear();
+
+        Task<List<ISoListItem>> ISoList.GetRootItemsAsync(CancellationToken cancellationToken) => Task.FromResult(RootItems);
+
+        Task<List<ISoListHeading>> ISoList.GetHeadingItemsAsync(CancellationToken cancellationToken) => Task.FromResult(HeadingItems);
+
+        #endregion
     }
 
     /// <summary>
@@ -56,9 +76,27 @@ namespace ZenreTix.CRM.Lists
         public List<ISoListItem> RootItems { get { return _rootItems; } }
         public List<ISoListHeading> HeadingItems { get { return _headingItems; } }
 
-        void ISoListProvider.Construct(string listName, string additionalInfo, int[] historyIDs, bool onlyReadHistory, string searchValue, bool forceFlatList)
+        public void Construct(string listName, string additionalInfo, int[] historyIDs, bool onlyReadHistory, string searchValue, bool forceFlatList)
         {
         }
+
+        #region ISoListProvider async members, run by the synchronous ones above
+
+        Task ISoListProvider.ConstructAsync(string listName, string additionalInfo, int[] historyIDs, bool onlyReadHistory, string searchValue, bool forceFlatList, CancellationToken cancellationToken)
+        {
+            Construct(listName, additionalInfo, historyIDs, onlyReadHistory, searchValue, forceFlatList);
+            return Task.CompletedTask;
+        }
+
+        Task<List<ISoListItem>> ISoList.GetHistoryItemsAsync(CancellationToken cancellationToken) => Task.FromResult(HistoryItems);
+
+        void ISoList.ClearHistoryItems() => HistoryItems.Clear();
+
+        Task<List<ISoListItem>> ISoList.GetRootItemsAsync(CancellationToken cancellationToken) => Task.FromResult(RootItems);
+
+        Task<List<ISoListHeading>> ISoList.GetHeadingItemsAsync(CancellationToken cancellationToken) => Task.FromResult(HeadingItems);
+
+        #endregion
     }
 
     /// <summary>
@@ -81,9 +119,27 @@ namespace ZenreTix.CRM.Lists
         public List<ISoListItem> RootItems { get { return _rootItems; } }
         public List<ISoListHeading> HeadingItems { get { return _headingItems; } }
 
-        void ISoListProvider.Construct(string listName, string additionalInfo, int[] historyIDs, bool onlyReadHistory, string searchValue, bool forceFlatList)
+        public void Construct(string listName, string additionalInfo, int[] historyIDs, bool onlyReadHistory, string searchValue, bool forceFlatList)
         {
         }
+
+        #region ISoListProvider async members, run by the synchronous ones above
+
+        Task ISoListProvider.ConstructAsync(string listName, string additionalInfo, int[] historyIDs, bool onlyReadHistory, string searchValue, bool forceFlatList, CancellationToken cancellationToken)
+        {
+            Construct(listName, additionalInfo, historyIDs, onlyReadHistory, searchValue, forceFlatList);
+            return Task.CompletedTask;
+        }
+
+        Task<List<ISoListItem>> ISoList.GetHistoryItemsAsync(CancellationToken cancellationToken) => Task.FromResult(HistoryItems);
+
+        void ISoList.ClearHistoryItems() => HistoryItems.Clear();
+
+        Task<List<ISoListItem>> ISoList.GetRootItemsAsync(CancellationToken cancellationToken) => Task.FromResult(RootItems);
+
+        Task<List<ISoListHeading>> ISoList.GetHeadingItemsAsync(CancellationToken cancellationToken) => Task.FromResult(HeadingItems);
+
+        #endregion
     }
 
     /// <summary>
@@ -100,7 +156,7 @@ namespace ZenreTix.CRM.Lists
 
         public const string ProviderName = "mailingtemplate";
 
-        void ISoListProvider.Construct(string listName, string additionalInfo, int[] historyIDs, bool onlyReadHistory, string searchValue, bool forceFlatList)
+        public void Construct(string listName, string additionalInfo, int[] historyIDs, bool onlyReadHistory, string searchValue, bool forceFlatList)
         {
         }
 
@@ -113,5 +169,23 @@ namespace ZenreTix.CRM.Lists
         public List<ISoListItem> HistoryItems { get { return _historyItems; } }
         public List<ISoListItem> RootItems { get { return _rootItems; } }
         public List<ISoListHeading> HeadingItems { get { return _headingItems; } }
+
+        #region ISoListProvider async members, run by the synchronous ones above
+
+        Task ISoListProvider.ConstructAsync(string listName, string additionalInfo, int[] historyIDs, bool onlyReadHistory, string searchValue, bool forceFlatList, CancellationToken cancellationToken)
+        {
+            Construct(listName, additionalInfo, historyIDs, onlyReadHistory, searchValue, forceFlatList);
+            return Task.CompletedTask;
+        }
+
+        Task<List<ISoListItem>> ISoList.GetHistoryItemsAsync(CancellationToken cancellationToken) => Task.FromResult(HistoryItems);
+
+        void ISoList.ClearHistoryItems() => HistoryItems.Clear();
+
+        Task<List<ISoListItem>> ISoList.GetRootItemsAsync(CancellationToken cancellationToken) => Task.FromResult(RootItems);
+
+        Task<List<ISoListHeading>> ISoList.GetHeadingItemsAsync(CancellationToken cancellationToken) => Task.FromResult(HeadingItems);
+
+        #endregion
     }
 }

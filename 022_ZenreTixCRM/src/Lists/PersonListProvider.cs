@@ -1,3 +1,6 @@
+using System.Threading.Tasks;
+using System.Threading;
+using System.Collections.Generic;
 using ZenreTix.CRM.ArchiveLists;
 using ZenreTix.CRM.ArchiveLists.Configuration_data_handling;
 
@@ -71,6 +74,24 @@ namespace ZenreTix.CRM.Lists
         public virtual System.Collections.Generic.List<ISoListItem> RootItems => _innerProvider.RootItems;
 
         public virtual System.Collections.Generic.List<ISoListHeading> HeadingItems => _innerProvider.HeadingItems;
+
+        #endregion
+
+        #region ISoListProvider async members, run by the synchronous ones above
+
+        Task ISoListProvider.ConstructAsync(string listName, string additionalInfo, int[] historyIDs, bool onlyReadHistory, string searchValue, bool forceFlatList, CancellationToken cancellationToken)
+        {
+            Construct(listName, additionalInfo, historyIDs, onlyReadHistory, searchValue, forceFlatList);
+            return Task.CompletedTask;
+        }
+
+        Task<List<ISoListItem>> ISoList.GetHistoryItemsAsync(CancellationToken cancellationToken) => Task.FromResult(HistoryItems);
+
+        void ISoList.ClearHistoryItems() => HistoryItems.Clear();
+
+        Task<List<ISoListItem>> ISoList.GetRootItemsAsync(CancellationToken cancellationToken) => Task.FromResult(RootItems);
+
+        Task<List<ISoListHeading>> ISoList.GetHeadingItemsAsync(CancellationToken cancellationToken) => Task.FromResult(HeadingItems);
 
         #endregion
     }

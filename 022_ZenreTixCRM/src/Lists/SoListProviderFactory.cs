@@ -41,6 +41,26 @@ namespace ZenreTix.CRM.Lists
             _logger = logger;
         }
 
+        #region Synchronous creation for the callers outside async code
+
+        // Each runs the matching CreateAsync of the registered factory; the list steps run synchronously.
+        public static ISoListProvider Create(string listName) => Run(f => f.CreateAsync(listName));
+        public static ISoListProvider Create(string listName, bool forceFlatList) => Run(f => f.CreateAsync(listName, forceFlatList));
+        public static ISoListProvider Create(string listName, string additionalInfo) => Run(f => f.CreateAsync(listName, additionalInfo));
+        public static ISoListProvider Create(string listName, string additionalInfo, bool forceFlatList) => Run(f => f.CreateAsync(listName, additionalInfo, forceFlatList));
+        public static ISoListProvider Create(string listName, string additionalInfo, string searchValue) => Run(f => f.CreateAsync(listName, additionalInfo, searchValue));
+        public static ISoListProvider Create(string listName, string additionalInfo, bool readOnlyHistory, bool forceFlatList) => Run(f => f.CreateAsync(listName, additionalInfo, readOnlyHistory, forceFlatList));
+        public static ISoListProvider Create(string listName, string additionalInfo, int[] historyIds, bool forceFlatList) => Run(f => f.CreateAsync(listName, additionalInfo, historyIds, forceFlatList));
+        public static ISoListProvider Create(string listName, string additionalInfo, int[] historyIds, bool readOnlyHistory, bool forceFlatList) => Run(f => f.CreateAsync(listName, additionalInfo, historyIds, readOnlyHistory, forceFlatList));
+        public static ISoListProvider Create(string listName, string additionalInfo, int[] historyIDs, bool onlyReadHistory, string searchValue, bool forceFlatList) => Run(f => f.CreateAsync(listName, additionalInfo, historyIDs, onlyReadHistory, searchValue, forceFlatList));
+
+        private static ISoListProvider Run(Func<ISoListProviderFactory, Task<ISoListProvider>> create)
+        {
+            return create(Factory.ClassFactory.CreateRequired<ISoListProviderFactory>()).GetAwaiter().GetResult();
+        }
+
+        #endregion
+
         /// <inheritdoc />
         public async Task<ISoListProvider> CreateAsync(string listName, CancellationToken cancellationToken = default)
         {

@@ -1,3 +1,5 @@
+using System.Threading.Tasks;
+using System.Threading;
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -85,5 +87,23 @@ namespace ZenreTix.CRM.Lists
         List<ISoListItem> _rootItems = new List<ISoListItem>(0);
         List<ISoListHeading> _headingItems = new List<ISoListHeading>(0);
         HistoryInfo _historyInfo = new HistoryInfo("StatusMonitorImage", string.Empty, 0);
+
+        #region ISoListProvider async members, run by the synchronous ones above
+
+        Task ISoListProvider.ConstructAsync(string listName, string additionalInfo, int[] historyIDs, bool onlyReadHistory, string searchValue, bool forceFlatList, CancellationToken cancellationToken)
+        {
+            Construct(listName, additionalInfo, historyIDs, onlyReadHistory, searchValue, forceFlatList);
+            return Task.CompletedTask;
+        }
+
+        Task<List<ISoListItem>> ISoList.GetHistoryItemsAsync(CancellationToken cancellationToken) => Task.FromResult(HistoryItems);
+
+        void ISoList.ClearHistoryItems() => HistoryItems.Clear();
+
+        Task<List<ISoListItem>> ISoList.GetRootItemsAsync(CancellationToken cancellationToken) => Task.FromResult(RootItems);
+
+        Task<List<ISoListHeading>> ISoList.GetHeadingItemsAsync(CancellationToken cancellationToken) => Task.FromResult(HeadingItems);
+
+        #endregion
     }
 }

@@ -1,3 +1,5 @@
+using System.Threading.Tasks;
+using System.Threading;
 using System.Collections.Generic;
 using System.Linq;
 using ZenreTix.CRM.Rows;
@@ -106,6 +108,24 @@ namespace ZenreTix.CRM.Lists
     {
       get { return _innerList.HeadingItems; }
     }
+    #endregion
+
+    #region ISoListProvider async members, run by the synchronous ones above
+
+    Task ISoListProvider.ConstructAsync(string listName, string additionalInfo, int[] historyIDs, bool onlyReadHistory, string searchValue, bool forceFlatList, CancellationToken cancellationToken)
+    {
+      Construct(listName, additionalInfo, historyIDs, onlyReadHistory, searchValue, forceFlatList);
+      return Task.CompletedTask;
+    }
+
+    Task<List<ISoListItem>> ISoList.GetHistoryItemsAsync(CancellationToken cancellationToken) => Task.FromResult(HistoryItems);
+
+    void ISoList.ClearHistoryItems() => HistoryItems.Clear();
+
+    Task<List<ISoListItem>> ISoList.GetRootItemsAsync(CancellationToken cancellationToken) => Task.FromResult(RootItems);
+
+    Task<List<ISoListHeading>> ISoList.GetHeadingItemsAsync(CancellationToken cancellationToken) => Task.FromResult(HeadingItems);
+
     #endregion
   }
 }

@@ -12,7 +12,7 @@ using ZenreTix.CRM.Globalization;
 using ZenreTix.Exceptions.CRM;
 using ZenreTix.Debug;
 using ZenreTix.ArchiveLists;
-using static ZenreTix.CRM.ArchiveLists.Archive.DocumentExtenderWithoutDescriptionBase;
+using static ZenreTix.CRM.ArchiveLists.DocumentExtenderWithoutDescriptionBase;
 using ZenreTix.Security;
 using ZenreTix.CRM.Shell;
 using ZenreTix.Contracts;

@@ -17,7 +17,7 @@ using ZenreTix.Persistence;
 using ZenreTix.ArchiveLists;
 using ZenreTix.CRM.Selections;
 using ZenreTix.ArchiveLists.DataStructures;
-using static ZenreTix.CRM.ArchiveLists.Archive.DocumentExtenderWithoutDescriptionBase;
+using static ZenreTix.CRM.ArchiveLists.DocumentExtenderWithoutDescriptionBase;
 
 namespace ZenreTix.CRM.ArchiveLists.Archive
 {

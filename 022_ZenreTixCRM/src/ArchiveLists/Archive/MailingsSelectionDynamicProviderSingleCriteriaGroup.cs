@@ -12,7 +12,6 @@ using ZenreTix.Exceptions.CRM;
 using ZenreTix.Debug;
 using ZenreTix.ArchiveLists;
 using ZenreTix.Security;
-using static ZenreTix.CRM.ArchiveLists.Archive.MailingsExtenderWithoutDescriptionBase;
 using ZenreTix.CRM.Shell;
 using ZenreTix.Documents;
 using ZenreTix.Contracts;

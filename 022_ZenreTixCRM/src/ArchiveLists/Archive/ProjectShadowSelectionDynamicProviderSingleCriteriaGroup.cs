@@ -77,7 +77,7 @@ namespace ZenreTix.CRM.ArchiveLists.Archive
         /// Get the fields we require from the beginning for phase one.
         /// </summary>
         /// <returns>The list of fields needed for phase one. Typically, base class supplies these from columns in user selection, plus any sorting fields.</returns>
-        protected override FieldInfo[] RequiredPhaseOneFields()
+        protected override ZenreTix.Data.SQL.FieldInfo[] RequiredPhaseOneFields()
         {
             // The helper's field list replaces the base list entirely; it is not merged with it.
             return _shadowSelectionHelper.RequiredPhaseOneFields();

@@ -4,6 +4,7 @@ using ZenreTix.CRM.QuoteLineExtenders;
 using ZenreTix.CRM.QuoteQuothExtenders;
 using ZenreTix.CRM.SaleExtenders;
 using ZenreTix.CRM.Tables;
+using ZenreTix.CRM.Data;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using ZenreTix.CRM.Services.Column;

@@ -18,7 +18,7 @@ namespace ZenreTix.CRM.ArchiveLists.Archive
     /// on.
     /// </summary>
     [ArchiveProvider(QuoteLineSelectionStaticProvider.ProviderName)]
-    public class QuoteLineSelectionStaticProvider : TypedQueryProviderBase<ArchiveRow, QlSmQuoteLineExtender>
+    public class QuoteLineSelectionStaticProvider : TypedQueryProviderBase<ArchiveRow, QlSmQuoteLineExtenderV2>
     {
         public const string ProviderName = "QuoteLineStaticSelection";
 
@@ -28,7 +28,7 @@ namespace ZenreTix.CRM.ArchiveLists.Archive
         }
 
         public QuoteLineSelectionStaticProvider(QuoteLineExtenderBase.Features features)
-            : base(new ArchiveRowTypeInfo("quoteLine", "[Quoteline static]", false), new QlSmQuoteLineExtender(features))
+            : base(new ArchiveRowTypeInfo("quoteLine", "[Quoteline static]", false), new QlSmQuoteLineExtenderV2(features))
         {
         }
     }

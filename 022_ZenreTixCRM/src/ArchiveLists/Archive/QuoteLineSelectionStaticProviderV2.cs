@@ -10,7 +10,6 @@ using ZenreTix.CRM.QuoteQuothExtenders;
 using ZenreTix.CRM.SaleExtenders;
 using ZenreTix.CRM.Serializers;
 using ZenreTix.CRM.Services.Columns;
-using ZenreTix.CRM.Services.Rows;
 using ZenreTix.CRM.Tables;
 using ZenreTix.Data;
 using ZenreTix.Data.Dictionary.Xml;
@@ -20,7 +19,6 @@ using ZenreTix.Data.Schema.Projects;
 using ZenreTix.Data.Schema.Quotes;
 using ZenreTix.Data.Schema.Selection;
 using ZenreTix.Data.SQL;
-using ZenreTix.Dictionary;
 using ZenreTix.Templates;
 using ZenreTix.Util;
 

@@ -57,7 +57,7 @@ namespace ZenreTix.CRM.ArchiveLists.Archive
         /// Get the fields we require from the beginning for phase one.
         /// </summary>
         /// <returns>The list of fields needed for phase one. Typically, base class supplies these from columns in user selection, plus any sorting fields.</returns>
-        protected override FieldInfo[] RequiredPhaseOneFields()
+        protected override ZenreTix.Data.SQL.FieldInfo[] RequiredPhaseOneFields()
         {
             // Replaces the base field list with the helper's list.
             return _shadowSelectionHelper.RequiredPhaseOneFields();

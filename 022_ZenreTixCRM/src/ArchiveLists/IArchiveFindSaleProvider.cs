@@ -1,0 +1,9 @@
+namespace ZenreTix.CRM.ArchiveLists
+{
+    /// <summary>
+    /// The find provider for sales, with rows of <see cref="ArchiveFindSaleRow"/>.
+    /// </summary>
+    public interface IArchiveFindSaleProvider : IArchiveFindProviderBase<ArchiveFindSaleRow>
+    {
+    }
+}
