@@ -69,6 +69,11 @@ namespace ZenreTix.CRM.ArchiveLists
             {
                 // do nothing
             }
+
+            protected override System.Threading.Tasks.Task OnLoadAsync(System.Threading.CancellationToken cancellationToken)
+            {
+                return System.Threading.Tasks.Task.CompletedTask;
+            }
         }
 
         [AllowedMultitenantStatic]

@@ -228,7 +228,7 @@ namespace ZenreTix.CRM.ArchiveLists
 // ----------------------------------------------------------------------------
 #region Extenders
 
-	public class LinksAppointmentByDestinationExtender : CRM.Archive.AppointmentAppointmentExtender
+	public class LinksAppointmentByDestinationExtender : AppointmentAppointmentExtender
 	{
 		#region Declarations
 		/// <summary>

@@ -77,7 +77,7 @@ namespace ZenreTix.CRM.ArchiveLists
 // ----------------------------------------------------------------------------
 #region Extenders
 
-	public class LinksContactByDestinationExtender : CRM.Archive.ContactLinkExtender
+	public class LinksContactByDestinationExtender : ContactLinkExtender
 	{
 		#region Declarations
 		/// <summary>

@@ -81,7 +81,7 @@ namespace ZenreTix.CRM.ArchiveLists
 
 	#region Extenders
 
-	public class LinksDocumentByDestinationExtender : CRM.Archive.DocumentDocumentExtender
+	public class LinksDocumentByDestinationExtender : DocumentDocumentExtender
 	{
 		/// <summary>
 		/// This is the restriction column a client sets to look up documents by destination.

@@ -99,7 +99,7 @@ namespace ZenreTix.CRM.ArchiveLists
 // ----------------------------------------------------------------------------
 #region Extenders
 
-	public class LinksPersonByDestinationExtender : CRM.Archive.PersonLinkExtender
+	public class LinksPersonByDestinationExtender : PersonLinkExtender
 	{
 		#region Declarations
 		protected ArchiveColumnInfo _colDestinationPersonIdRestriction = new ArchiveColumnInfo( "destinationPersonRestrictionId", "ADD LINK Person DESTINATION RESOURCE", "ADD LINK Person DESTINATION TOOLTIP RESOURCE", "int", false, false, "8c", "int" );

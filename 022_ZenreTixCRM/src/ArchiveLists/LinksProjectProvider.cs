@@ -76,7 +76,7 @@ namespace ZenreTix.CRM.ArchiveLists
 // ----------------------------------------------------------------------------
 #region Extenders
 
-	public class LinksProjectByDestinationExtender : CRM.Archive.ProjectProjectExtender
+	public class LinksProjectByDestinationExtender : ProjectProjectExtender
 	{
 		#region Declarations
 		/// <summary>

@@ -76,7 +76,7 @@ namespace ZenreTix.CRM.ArchiveLists
 // ----------------------------------------------------------------------------
 #region Extenders
 
-	public class LinksSaleByDestinationExtender : CRM.Archive.SaleSaleExtender
+	public class LinksSaleByDestinationExtender : SaleSaleExtender
 	{
 		#region Declarations
 		/// <summary>

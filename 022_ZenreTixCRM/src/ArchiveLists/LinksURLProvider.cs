@@ -76,7 +76,7 @@ namespace ZenreTix.CRM.ArchiveLists
 // ----------------------------------------------------------------------------
 #region Extenders
 
-	public class LinksURLByDestinationExtender : CRM.Archive.URLURLExtender
+	public class LinksURLByDestinationExtender : URLURLExtender
 	{
 		#region Declarations
 		/// <summary>

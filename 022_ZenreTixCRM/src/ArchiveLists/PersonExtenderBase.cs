@@ -13,6 +13,11 @@ namespace ZenreTix.CRM.ArchiveLists
 	public abstract class PersonExtenderBase : TableExtenderBase<PersonTableInfo>
 	{
 		/// <summary>
+		/// The contact id of the person; a sub extender may take it from its parent contact table instead.
+		/// </summary>
+		protected virtual FieldInfo ContactIdField => _ourTable.ContactId;
+
+		/// <summary>
 		/// Flags pick which extenders the constructor adds; Shallow is the minimal set. NoContact leaves the
 		/// person's contact out, ShallowContact gives it only its shallow features.
 		/// </summary>
@@ -123,7 +128,7 @@ namespace ZenreTix.CRM.ArchiveLists
 
 			MapIdField(_ourTable.PersonId);
 			MapSimpleReturnField(_ourTable.PersonId, _colPersonId);
-			MapSimpleReturnField(_ourTable.ContactId, _colContactId);
+			MapSimpleReturnField(ContactIdField, _colContactId);
 			MapSimpleReturnField(_ourTable.Firstname, _colFirstName);
 			MapSimpleReturnField(_ourTable.MiddleName, _colMiddleName);
 			MapSimpleReturnField(_ourTable.Lastname, _colLastName);

@@ -2,6 +2,7 @@ namespace ZenreTix.CRM.ArchiveLists
 {
   using ZenreTix.CRM.Data;
   using ZenreTix.Data;
+  using ZenreTix.Data.SQL;
   using ZenreTix.Util;
 
   /// <summary>

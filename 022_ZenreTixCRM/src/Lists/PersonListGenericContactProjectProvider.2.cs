@@ -3,7 +3,6 @@ using System.Threading;
 using System;
 using System.Collections.Generic;
 using ZenreTix.Data;
-using Intermediate = ZenreTix.Data.Intermediate;
 using S = ZenreTix.Data.S;
 using ZenreTix.Data.SQL;
 using ZenreTix.CRM.Data;

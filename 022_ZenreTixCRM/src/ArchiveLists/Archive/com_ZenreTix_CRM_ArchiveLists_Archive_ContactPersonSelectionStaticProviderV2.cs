@@ -40,12 +40,6 @@ namespace ZenreTix.CRM.ArchiveLists.Archive
 
     }
 
-    public class ContactPersonSelectionProviderBaseV2 : SelectionProviderBaseV2
-    {
-        public ContactPersonSelectionProviderBaseV2(string staticProvidername, string dynamicProviderName, string combinedProviderName)
-            : base(staticProvidername, dynamicProviderName, combinedProviderName, false)
-        {
-        }
-    }
+    // ContactPersonSelectionProviderBaseV2 stands in ContactPersonSelectionProviderBaseV2.cs (with the members callers use).
 
 }

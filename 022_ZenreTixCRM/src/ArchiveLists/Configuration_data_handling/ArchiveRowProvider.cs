@@ -8,6 +8,7 @@ using ZenreTix.Data;
 using ZenreTix.Data.Configuration;
 using ZenreTix.Exceptions;
 using ZenreTix.Util;
+using ZenreTix.CRM.Lists;
 using ZenreTix.CRM.Lists.Configuration;
 using ZenreTix.CRM.Database;
 using ZenreTix.Segmentation;
