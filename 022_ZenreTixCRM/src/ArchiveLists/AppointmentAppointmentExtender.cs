@@ -1,27 +1,37 @@
+using System.Linq;
 using ZenreTix.CRM.Data;
 using ZenreTix.Data;
+using ZenreTix.Data.SQL;
 
 namespace ZenreTix.CRM.ArchiveLists
 {
-    /// <summary>
-    /// The AppointmentExtenderBase whose appointment table is the base table of the query (no join).
-    /// </summary>
     public class AppointmentAppointmentExtender : AppointmentExtenderBase
     {
-        private readonly AppointmentTableInfo _ourTable = TablesInfo.GetAppointmentTableInfo();
-
+        /// <summary>
+        /// Without arguments, every feature group is included.
+        /// </summary>
         public AppointmentAppointmentExtender() : this(AppointmentExtenderBase.Features.All)
         {
+            
         }
 
-        public AppointmentAppointmentExtender(AppointmentExtenderBase.Features features) : base(features)
+        public AppointmentAppointmentExtender(Features features) : base(features)
         {
+            _primaryTable = TablesInfo.GetAppointmentTableInfo();
         }
+
+        AppointmentTableInfo _primaryTable;
 
         protected override AppointmentTableInfo SetJoin()
         {
-            // No join: our table is the root of the query.
-            return _ourTable;
+            // No join is built here, because the appointment table is itself the list's base
+            // table.
+            return (AppointmentTableInfo)this.TableToExtend;
+        }
+
+        public override TableInfo TableToExtend
+        {
+            get { return _primaryTable; }
         }
     }
 }
