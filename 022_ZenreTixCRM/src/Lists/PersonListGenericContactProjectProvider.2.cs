@@ -1,7 +1,8 @@
+using System.Threading.Tasks;
+using System.Threading;
 using System;
 using System.Collections.Generic;
 using ZenreTix.Data;
-using Intermediate = ZenreTix.Data.Intermediate;
 using S = ZenreTix.Data.S;
 using ZenreTix.Data.SQL;
 using ZenreTix.CRM.Data;
@@ -170,6 +171,24 @@ namespace ZenreTix.CRM.Lists
                 return _innerProvider == null ? new List<ISoListHeading>() : _innerProvider.HeadingItems;
             }
         }
+
+        #region ISoListProvider async members, run by the synchronous ones above
+
+        Task ISoListProvider.ConstructAsync(string listName, string additionalInfo, int[] historyIDs, bool onlyReadHistory, string searchValue, bool forceFlatList, CancellationToken cancellationToken)
+        {
+            Construct(listName, additionalInfo, historyIDs, onlyReadHistory, searchValue, forceFlatList);
+            return Task.CompletedTask;
+        }
+
+        Task<List<ISoListItem>> ISoList.GetHistoryItemsAsync(CancellationToken cancellationToken) => Task.FromResult(HistoryItems);
+
+        void ISoList.ClearHistoryItems() => HistoryItems.Clear();
+
+        Task<List<ISoListItem>> ISoList.GetRootItemsAsync(CancellationToken cancellationToken) => Task.FromResult(RootItems);
+
+        Task<List<ISoListHeading>> ISoList.GetHeadingItemsAsync(CancellationToken cancellationToken) => Task.FromResult(HeadingItems);
+
+        #endregion
     }
 
     /// <summary>
