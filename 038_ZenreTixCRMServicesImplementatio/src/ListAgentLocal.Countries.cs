@@ -77,42 +77,6 @@ namespace ZenreTix.CRM.Services.Implementation
             }
         }
         
-        public string GenerateNavigationUrl(ZenreTix.Data.Navigation visibleIn, string windowName)
-        {
-            using (ServiceLogContext serviceLog = ServiceLogger.DeferredLogCall("List", "GenerateNavigationUrl", new string[] {
-                        "visibleIn",
-                        "windowName"}, new object[] {
-                        visibleIn,
-                        windowName}))
-            {
-                try
-                {
-                    object @this = null;
-                    ZenreTix.Events.SendEventArguments args = new ZenreTix.Events.SendEventArguments();
-                    args.ArgumentTypes = new Type[] {
-                            typeof(ZenreTix.Data.Navigation),
-                            typeof(string)};
-                    args.Arguments = new object[] {
-                            visibleIn,
-                            windowName};
-                    args.ReturnType = typeof(string);
-                    ZenreTix.Events.SoEventManager.SendEvent("BeforeGenerateNavigationUrl", false, ref @this, ref args);
-                    string result = ZenreTix.CRM.Services.Implementation.BL.WebPanelEntityImplementation.GenerateNavigationUrl(((ZenreTix.Data.Navigation)(((object[])args.Arguments)[0])), ((string)(((object[])args.Arguments)[1])));
-                    args.ReturnValue = result;
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterGenerateNavigationUrl", false, ref @this, ref args);
-                    result = ((string)(args.ReturnValue));
-                    serviceLog.SetReturnValue(result);
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterGenerateNavigationUrlAsync", true, ref @this, ref args);
-                    return result;
-                }
-                catch (Exception ex)
-                {
-                    throw new ZenreTix.Exceptions.SoException(("Service call List.GenerateNavigationUrl failed with exception" 
-                                    + (Environment.NewLine + serviceLog.GetCrashInformation())), ex);
-                }
-            }
-        }
-        
         public Country[] GetAllCountries(bool includeDeleted)
         {
             using (ServiceLogContext serviceLog = ServiceLogger.DeferredLogCall("List", "GetAllCountries", new string[] {

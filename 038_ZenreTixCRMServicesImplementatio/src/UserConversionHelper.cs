@@ -13,6 +13,7 @@ using ZenreTix.CRM.Entities;
 using ZenreTix.CRM.Globalisation;
 using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Security;
+using EFieldRight = ZenreTix.CRM.Security.EFieldRight;
 using ZenreTix.CRM.Services.Implementation;
 using ZenreTix.CRM.Sales;
 using ZenreTix.CRM.Services.Implementation.BL;

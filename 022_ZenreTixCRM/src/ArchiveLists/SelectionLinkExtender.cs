@@ -2,7 +2,6 @@ namespace ZenreTix.CRM.ArchiveLists
 {
   using System;
   using System.Collections.Generic;
-  using SoClientServices.Archive;
   using ZenreTix.Data;
   using ZenreTix.CRM.Data;
   using ZenreTix.Exceptions;

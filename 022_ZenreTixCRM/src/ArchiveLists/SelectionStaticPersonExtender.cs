@@ -1,6 +1,5 @@
 namespace ZenreTix.CRM.ArchiveLists
 {
-  using SoClientServices.Archive;
   using ZenreTix.Data;
   using ZenreTix.Data.SQL;
   using ZenreTix.CRM.Data;

@@ -1,6 +1,5 @@
 namespace ZenreTix.CRM.ArchiveLists
 {
-  using SoClientServices.Archive;
   using ZenreTix.CRM.Data;
   using ZenreTix.Data;
   using ZenreTix.Data.SQL;

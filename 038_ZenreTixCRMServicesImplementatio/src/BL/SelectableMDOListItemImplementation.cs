@@ -2,6 +2,7 @@ using ZenreTix.CRM.Lists;
 using System;
 using ZenreTix.Data;
 using ZenreTix.CRM.Security;
+using ETableRight = ZenreTix.CRM.Security.ETableRight;
 using ZenreTix.CRM.Services;
 
 namespace ZenreTix.CRM.Services.Implementation.BL

@@ -13,6 +13,7 @@ using ZenreTix.Variants;
 using ZenreTix.Exceptions;
 using ZenreTix.CRM.Localization;
 using ZenreTix.CRM.Security;
+using EFieldRight = ZenreTix.CRM.Security.EFieldRight;
 using System.Security.Principal;
 
 using ZenreTix.CRM.Data;

@@ -5,7 +5,7 @@ using ZenreTix.Configuration;
 
 namespace ZenreTix.ErpSync
 {
-	public abstract class IntegrationServerWcfClientBase<TService> : WcfClientBase<TService>
+	public abstract class IntegrationServerWcfClientBase<TService> : ZenreTix.WcfClientBase<TService>
 	{
 		protected override void ConfigureBinding(BasicHttpBinding binding)
 		{
