@@ -487,36 +487,6 @@ namespace ZenreTix.CRM.Services.Implementation
             }
         }
 
-        public ZenreTix.CRM.Services.AudienceLayoutEntity GetAudienceLayoutOnPerson(int personId)
-        {
-            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Audience", "GetAudienceLayoutOnPerson", new string[] { "personId" }, new object[] { personId }))
-            {
-                try
-                {
-                    object serviceImplementation = null;
-                    SendEventArguments args = new SendEventArguments();
-                    args.ArgumentTypes = new Type[] { typeof(int) };
-                    args.Arguments = new object[] { personId };
-                    args.ReturnType = typeof(ZenreTix.CRM.Services.AudienceLayoutEntity);
-
-                    SoEventManager.SendEvent("BeforeGetAudienceLayoutOnPerson", false, ref serviceImplementation, ref args);
-                    ZenreTix.CRM.Services.AudienceLayoutEntity returnValue = _audienceLayoutEntityImplementation.GetAudienceLayoutOnPerson((int)((object[])args.Arguments)[0]);
-                    args.ReturnValue = returnValue;
-                    SoEventManager.SendEvent("AfterGetAudienceLayoutOnPerson", false, ref serviceImplementation, ref args);
-                    returnValue = (ZenreTix.CRM.Services.AudienceLayoutEntity)args.ReturnValue;
-                    logCtx.SetReturnValue(returnValue);
-
-                    SoEventManager.SendEvent("AfterGetAudienceLayoutOnPersonAsync", true, ref serviceImplementation, ref args);
-
-                    return returnValue;
-                }
-                catch (Exception exc)
-                {
-                    throw new ZenreTix.Exceptions.SoException("Service call Audience.GetAudienceLayoutOnPerson failed with exception" + Environment.NewLine + logCtx.GetCrashInformation(), exc);
-                }
-            }
-        }
-
         public ZenreTix.CRM.Services.AudienceLayoutEntity GetMyAudienceLayout()
         {
             using (ServiceLogContext logCtx = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Audience", "GetMyAudienceLayout", new string[0], new object[0]))
