@@ -1362,7 +1362,7 @@ namespace ZenreTix.CRM.Sale {
             // unsaved.
             this.QuoteData.SaveAlternatives(row);
             var versionStatus = QuoteManager.GetQuoteVersionStatus(row.QuoteVersionId, 0, row);
-            ResponseState validatedState = versionStatus.Status;
+            ResponseState validatedState = (ResponseState)versionStatus.Status;
 
             //We must update the state on the version to Draft when the recalculate has been done -
             //   and if recalculation has an error it should be changed to a not calculated draft...
@@ -2967,7 +2967,7 @@ namespace ZenreTix.CRM.Sale {
                 case QuoteStatusInfo.Ok:
                     statusInfo.IconHint = "Quote_Status_OK";
                     break;
-                case QuoteStatusInfo.OKWithInfo:
+                case QuoteStatusInfo.OkWithInfo:
                     statusInfo.IconHint = "Quote_Status_OKWithInfo";
                     break;
                 case QuoteStatusInfo.Warning:

@@ -4,6 +4,7 @@ using System;
 using System.Configuration;
 using System.Net.Http;
 using ZenreTix.Diagnostics;
+using static ZenreTix.CRM.AI.CategoryGuessing;
 
 namespace ZenreTix.CRM.Services.Implementation.Util
 {
