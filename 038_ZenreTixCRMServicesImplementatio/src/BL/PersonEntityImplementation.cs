@@ -14,7 +14,6 @@ using ZenreTix.CRM.Services.Implementation.Globalization; // Localization
 
 using ZenreTix.CRM.Services.Implementation.Util;
 using ZenreTix.CRM.Services.Util;
-using ZenreTix.CRM.Sql;
 using ZenreTix.CRM.Webhooks;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;

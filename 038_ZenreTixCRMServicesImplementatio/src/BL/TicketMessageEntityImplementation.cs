@@ -7,7 +7,6 @@ using ZenreTix.CRM.Archives;
 using ZenreTix.CRM.Cache;
 using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Entities;
-using ZenreTix.CRM.License;
 using ZenreTix.CRM.Licensing;
 using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Services;

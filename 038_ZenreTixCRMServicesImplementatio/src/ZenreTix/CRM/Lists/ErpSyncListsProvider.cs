@@ -26,6 +26,11 @@ namespace ZenreTix.CRM.Lists
 			return "{0}_{1}_{2}".FormatWith(Prefix, erpConnectionId, name);
 		}
 
+		public Task<ISoListProvider> GetProviderAsync(string listName, CancellationToken cancellationToken = default)
+		{
+			return Task.FromResult(GetProvider(listName));
+		}
+
 		public ISoListProvider GetProvider(string listName)
 		{
 			var listNameParts = listName.Split('_');

@@ -1,0 +1,54 @@
+using System;
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.DependencyInjection;
+using Xunit;
+using ZenreTix.Configuration;
+using ZenreTix.CRM.Services;
+using ZenreTix.CRM.Services.Implementation;
+using ZenreTix.CRM.Services.WcfProxy.Services88;
+using ZenreTix.Factory;
+
+namespace Enterprise.Tests.Services
+{
+    /// <summary>
+    /// The class factory hands out the agent class of the configured service mode, the way the program
+    /// asks for an agent: ClassFactory.Create of the agent interface, after the services are registered
+    /// with RegisterWithNetServer.
+    /// </summary>
+    public class ClassFactoryAgentTests
+    {
+        static readonly Lazy<IServiceProvider> Provider = new Lazy<IServiceProvider>(() =>
+            new ServiceCollection()
+                .AddNetServerCoreForSingleSessionProcess(new ConfigurationBuilder().Build())
+                .BuildServiceProvider()
+                .RegisterWithNetServer());
+
+        public ClassFactoryAgentTests()
+        {
+            _ = Provider.Value;
+        }
+
+        [Fact]
+        public void LocalModeGivesTheLocalAgent()
+        {
+            ConfigFile.Services.DefaultMode = ServiceMode.Local;
+
+            Assert.IsType<ContactAgentLocal>(ClassFactory.Create<IContactAgent>());
+        }
+
+        [Fact]
+        public void RemoteModeGivesTheWcfProxyOfTheServicesVersion()
+        {
+            ConfigFile.WebServices.RemoteBaseURL = "http://127.0.0.1/Cust1234/Remote/Services88";
+            ConfigFile.Services.DefaultMode = ServiceMode.Remote;
+            try
+            {
+                Assert.IsType<ContactAgentWcfProxy>(ClassFactory.Create<IContactAgent>());
+            }
+            finally
+            {
+                ConfigFile.Services.DefaultMode = ServiceMode.Local;
+            }
+        }
+    }
+}
