@@ -14,6 +14,11 @@ namespace ZenreTix
         public string DefaultUrl { get; protected set; }
 
         /// <summary>
+        /// Seconds a call may take to send and to answer; 0 keeps the binding's default.
+        /// </summary>
+        public int Timeout { get; set; }
+
+        /// <summary>
         /// Sets the URL that <see cref="Execute(Action{TService})"/> calls.
         /// </summary>
         public void SetUrl(string url)
@@ -45,6 +50,11 @@ namespace ZenreTix
             binding.SendTimeout = TimeSpan.FromMinutes(10);
             binding.ReaderQuotas.MaxStringContentLength = 163840000;
             binding.ReaderQuotas.MaxArrayLength = 163840000;
+            if (Timeout > 0)
+            {
+                binding.SendTimeout = TimeSpan.FromSeconds(Timeout);
+                binding.ReceiveTimeout = TimeSpan.FromSeconds(Timeout);
+            }
             ConfigureBinding(binding);
         }
 
@@ -61,7 +71,26 @@ namespace ZenreTix
         /// </summary>
         protected void Execute(Action<TService> method)
         {
-            TService channel = CreateChannel(DefaultUrl);
+            ExecuteAction(method, DefaultUrl);
+        }
+
+        /// <summary>
+        /// Calls the service at <paramref name="url"/> and returns what <paramref name="method"/> returns.
+        /// </summary>
+        protected TResult Execute<TResult>(Func<TService, TResult> method, string url)
+        {
+            TResult result = default(TResult);
+            ExecuteAction(service => result = method(service), url);
+            return result;
+        }
+
+        /// <summary>
+        /// Create a service channel to <paramref name="url"/>, invoke <paramref name="method"/>
+        /// and close the channel; a failed call aborts it.
+        /// </summary>
+        protected void ExecuteAction(Action<TService> method, string url)
+        {
+            TService channel = CreateChannel(url);
             var client = (IClientChannel)channel;
             client.Open();
             try
