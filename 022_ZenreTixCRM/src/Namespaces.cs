@@ -505,7 +505,6 @@ namespace ZenreTix.CRM.UI.Shortcuts { }
 namespace ZenreTix.CRM.UWD.Logic { }
 namespace ZenreTix.CRM.UdfCollections { }
 namespace ZenreTix.CRM.UserDefinedFields { }
-namespace ZenreTix.CRM.Util { }
 namespace ZenreTix.CRM.Utilities { }
 namespace ZenreTix.CRM.Utility { }
 namespace ZenreTix.CRM.Utils { }

@@ -8,7 +8,6 @@ using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Services;
 using ZenreTix.CRM.Cache;
-using ZenreTix.CRM.Util;
 using ZenreTix.Factory;
 
 namespace ZenreTix.CRM.ArchiveLists

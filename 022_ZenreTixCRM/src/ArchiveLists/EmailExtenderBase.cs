@@ -2,7 +2,6 @@ using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using ZenreTix.Util;
 using ZenreTix.CRM.Data;
-using ZenreTix.CRM.Util;
 using System.Collections.Generic;
 using System.Text;
 using ZenreTix.CRM.Tooltips;

@@ -1,5 +1,4 @@
 using ZenreTix.CRM.Logging;
-using ZenreTix.CRM.Util;
 
 namespace ZenreTix.CRM.Documents
 {

@@ -6,7 +6,6 @@ using System.IO;
 using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Tooltips;
-using ZenreTix.CRM.Util;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using ZenreTix.Util;

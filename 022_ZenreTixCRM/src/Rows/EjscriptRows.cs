@@ -29,7 +29,6 @@ using ZenreTix.CRM.Services;
 				using CRMforms = ZenreTix.CRM.Forms;
 				using CRMdata = ZenreTix.CRM.Data;
 				using CRMdialog = ZenreTix.CRM.Dialog;
-				using CRMutils = ZenreTix.CRM.Util;
 				using CRMextension = ZenreTix.CRM.Extensions;
 
 				namespace ZenreTix.CRM.Rows {

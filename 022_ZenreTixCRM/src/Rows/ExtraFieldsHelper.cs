@@ -9,7 +9,6 @@ using ZenreTix.CRM.Entities;
 using ZenreTix.CRM.Exceptions;
 using ZenreTix.CRM.Globalization;
 using ZenreTix.CRM.Security;
-using ZenreTix.CRM.Util;
 using ZenreTix.Data;
 using ZenreTix.Data.Dictionary;
 using ZenreTix.Data.SQL;

@@ -9,7 +9,6 @@ using ZenreTix.Util;
 using System.Threading.Tasks;
 using System.Threading;
 using ZenreTix.CDF;
-using ZenreTix.CRM.Util;
 using ZenreTix.Factory;
 using ZenreTix.CRM.Data;
 using Zomp.SyncMethodGenerator;

@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Security;
 using ZenreTix.CRM.Services;
-using ZenreTix.CRM.Util;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using ZenreTix.Util;

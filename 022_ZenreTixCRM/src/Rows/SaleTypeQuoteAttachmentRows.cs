@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.Linq;
 using ZenreTix.CRM.Entities;
 using ZenreTix.CRM.Data;
-using ZenreTix.CRM.Util;
 using ZenreTix.CRM.Security;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;

@@ -7,7 +7,6 @@ using ZenreTix.CRM.Cache;
 using ZenreTix.CRM.Logging;
 using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Services;
-using ZenreTix.CRM.Util;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using ZenreTix.Exceptions;

@@ -2,7 +2,6 @@ using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Rows;
 using static ZenreTix.CRM.Rows.BinaryObjectRows;
 using ZenreTix.CRM.Security;
-using ZenreTix.CRM.Util;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using ZenreTix.DataHandlers;

@@ -17,7 +17,6 @@ using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.SaveHandler;
 using ZenreTix.CRM.TeleService;
 using ZenreTix.CRM.Tickets;
-using ZenreTix.CRM.Util;
 
 
 namespace ZenreTix.CRM.Rows.PrivateFactory  {

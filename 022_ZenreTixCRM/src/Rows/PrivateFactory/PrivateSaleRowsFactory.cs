@@ -13,7 +13,6 @@ using ZenreTix.CRM.SaveHandler;
 using ZenreTix.CRM.Services;
 using ZenreTix.CRM.TeleService;
 using ZenreTix.CRM.Tickets;
-using ZenreTix.CRM.Util;
 using ZenreTix.DB;
 using ZenreTix.DB.Xml;
 using ZenreTix.DDE;
