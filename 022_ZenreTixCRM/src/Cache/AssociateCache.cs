@@ -25,7 +25,7 @@ namespace ZenreTix.CRM.Cache
     /// This cache will cache some information about associates.
     /// All method need an AssociateID as input and then get information about that associate
     /// </summary>
-    [CacheV2(ZenreTix.Data.Cache.CacheLifeTime.File)]
+    [CacheV2]
     public class AssociateCache : CacheBaseV2
     {
         /// <summary>

@@ -8,7 +8,7 @@ using ZenreTix.Factory;
 
 namespace ZenreTix.CRM.Cache
 {
-    [CacheV2(nameof(Database))]
+    [CacheV2]
     public class CategoryCache : CacheBaseV2
     {
         IReadOnlyDictionary<int, CategoryRecordData> _categories;
@@ -37,6 +37,15 @@ namespace ZenreTix.CRM.Cache
             var cache = ClassFactory.Create<CacheManager>();
 
             return cache.Get<CategoryCache>();
+        }
+
+        /// <summary>
+        /// Loads the cache the same way as OnLoad.
+        /// </summary>
+        protected override Task OnLoadAsync(CancellationToken cancellationToken)
+        {
+            OnLoad();
+            return Task.CompletedTask;
         }
 
         protected override void OnLoad()

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Rows;
 using ZenreTix.Data;
+using ZenreTix.Data.Cache;
 using System.Linq;
 using System;
 using System.Threading.Tasks;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Rows;
 using ZenreTix.Data;
+using ZenreTix.Data.Cache;
 using System.Collections.Concurrent;
 using System.Threading.Tasks;
 using System.Threading;

@@ -11,7 +11,7 @@ using ZenreTix.Factory;
 
 namespace ZenreTix.CRM.Cache
 {
-    [CacheV2(nameof(Database))]
+    [CacheV2]
     public class ExtAppCache : CacheBaseV2
     {
         /// <summary>
@@ -91,6 +91,15 @@ namespace ZenreTix.CRM.Cache
             bool weCanSeeThisApp = _groupIdsByExtAppId[extAppId].ContainsAny(UserGroupCache.GetCurrent().GetAllGroupsForAssociate());
 
             return weSeeThisPseudoApp || weCanSeeThisApp ;
+        }
+
+        /// <summary>
+        /// Loads the cache the same way as OnLoad.
+        /// </summary>
+        protected override Task OnLoadAsync(CancellationToken cancellationToken)
+        {
+            OnLoad();
+            return Task.CompletedTask;
         }
 
         protected override void OnLoad()

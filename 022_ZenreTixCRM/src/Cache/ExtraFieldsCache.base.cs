@@ -4,6 +4,7 @@ using ZenreTix.CD.DSL.Models;
 using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Rows;
 using ZenreTix.Data;
+using ZenreTix.Data.Cache;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Threading;

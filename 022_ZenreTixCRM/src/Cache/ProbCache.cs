@@ -11,7 +11,7 @@ namespace ZenreTix.CRM.Cache
     /// <summary>
     /// Cache of Prob records.  Derived from the standard CacheBaseV2 functionality.
     /// </summary>
-    [CacheV2("Database")]
+    [CacheV2]
     public class ProbCache : CacheBaseV2
     {
         /// <summary>
@@ -50,6 +50,15 @@ namespace ZenreTix.CRM.Cache
         public static ProbCache GetCurrent()
         {
             return ClassFactory.Create<CacheManager>().Get<ProbCache>();
+        }
+
+        /// <summary>
+        /// Loads the cache the same way as OnLoad.
+        /// </summary>
+        protected override Task OnLoadAsync(CancellationToken cancellationToken)
+        {
+            OnLoad();
+            return Task.CompletedTask;
         }
 
         /// <summary>

@@ -11,7 +11,7 @@ namespace ZenreTix.CRM.Cache
     /// <summary>
     /// Cache that contains all ShipmentTypes record in the system.
     /// </summary>
-    [CacheV2("Database")]
+    [CacheV2]
     public class ShipmentTypeCache : CacheBaseV2
     {
         /// <summary>
@@ -48,6 +48,15 @@ namespace ZenreTix.CRM.Cache
         public static ShipmentTypeCache GetCurrent()
         {
             return ClassFactory.Create<CacheManager>().Get<ShipmentTypeCache>();
+        }
+
+        /// <summary>
+        /// Loads the cache the same way as OnLoad.
+        /// </summary>
+        protected override Task OnLoadAsync(CancellationToken cancellationToken)
+        {
+            OnLoad();
+            return Task.CompletedTask;
         }
 
         /// <summary>

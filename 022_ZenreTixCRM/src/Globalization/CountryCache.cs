@@ -13,7 +13,7 @@ using Zomp.SyncMethodGenerator;
 
 namespace ZenreTix.CRM.Globalization
 {
-    [CacheV2(default(CacheCreationPriority))]
+    [CacheV2]
     public partial class CountryCache : CacheBaseV2
     {
         /// <summary>

@@ -16,7 +16,7 @@ namespace ZenreTix.CRM.Security
 	/// <summary>
 	/// A cache of the contact id's that owns the database
 	/// </summary>
-	[CacheV2(CacheScope.Database)]
+	[CacheV2]
 	public partial class OwnerContactCache : CacheBaseV2
 	{
 		private int _licenseOwner;

@@ -12,7 +12,7 @@ using System.Threading.Tasks;
 
 namespace ZenreTix.CRM.Security
 {
-    [CacheV2(cacheLevel: CacheV2Level.ThreadSessionDatabase)]
+    [CacheV2]
     public partial class QuoteLineConfigurationCache : CacheBaseV2
     {
         /// <summary>
