@@ -1,3 +1,4 @@
+using ZenreTix.Data;
 using ZenreTix.Factory;
 
 namespace ZenreTix.CRM.Webhooks

@@ -1,3 +1,5 @@
+using ZenreTix.Data;
+
 namespace ZenreTix.CRM.Webhooks
 {
 	/// <summary>

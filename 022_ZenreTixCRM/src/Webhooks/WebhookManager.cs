@@ -1,4 +1,5 @@
 using ZenreTix.Configuration;
+using ZenreTix.Data;
 using ZenreTix.Factory;
 using System;
 using System.Collections.Generic;
