@@ -16,6 +16,9 @@ using ZenreTix.Util;
 
 namespace ZenreTix.CRM.Entities
 {
+    // ZenreTix.CentralServices (declared for other usings) would otherwise hide the CentralServices library namespace.
+    using CentralServices = global::CentralServices;
+
     /// <summary>
     /// <para>
     /// If matrix somehow is compromised by a series of CurrentNestedPersistiterator, ChildNestedPersistIterator, and RemovedNestedPersistIterator,

@@ -22,6 +22,9 @@ using static ZenreTix.CRM.Rows.TicketRow;
 
 namespace ZenreTix.CRM.Notification
 {
+    // ZenreTix.CentralServices (declared for other usings) would otherwise hide the CentralServices library namespace.
+    using CentralServices = global::CentralServices;
+
     /// <summary>
     /// Utility for registering device identifier and related information to access and sending push notification.
     /// </summary>

@@ -17,6 +17,9 @@ using System.Reflection;
 
 namespace ZenreTix.CRM.Services.Implementation.BL
 {
+    // ZenreTix.CentralServices (declared for other usings) would otherwise hide the CentralServices library namespace.
+    using CentralServices = global::CentralServices;
+
     public static partial class PocketStartupDataImplementation
     {
         private static IEnumerable<DateTime> StartQuartersInYear(int year)
