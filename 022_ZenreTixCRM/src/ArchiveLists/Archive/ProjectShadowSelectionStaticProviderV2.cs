@@ -9,7 +9,7 @@ using ZenreTix.CRM.ArchiveLists.Archive;
 using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Serializers;
 using ZenreTix.CRM.Services.Columns;
-using ZenreTix.CRM.Services.Rows;
+using ZenreTix.CRM.Rows;
 
 using ZenreTix;
 using ZenreTix.CRM.Security;

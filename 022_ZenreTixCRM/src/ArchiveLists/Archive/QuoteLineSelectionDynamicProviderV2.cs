@@ -7,7 +7,7 @@ using ZenreTix.CRM.QuickFilters;
 using ZenreTix.CRM.Search;
 using ZenreTix.CRM.Services;
 using ZenreTix.CRM.Services.Columns;
-using ZenreTix.CRM.Services.Rows;
+using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.SourceNote;
 using ZenreTix.CRM.Tables;
 using ZenreTix.Data.Access;

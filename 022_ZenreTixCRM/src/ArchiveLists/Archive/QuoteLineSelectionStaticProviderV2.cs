@@ -10,7 +10,7 @@ using ZenreTix.CRM.QuoteQuothExtenders;
 using ZenreTix.CRM.SaleExtenders;
 using ZenreTix.CRM.Serializers;
 using ZenreTix.CRM.Services.Columns;
-using ZenreTix.CRM.Services.Rows;
+using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Tables;
 using ZenreTix.Data;
 using ZenreTix.Data.Dictionary.Xml;

@@ -4,7 +4,7 @@ using ZenreTix.CRM.Archive;
 using ZenreTix.CRM.ArchiveLists.Archive;
 using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Services.Columns;
-using ZenreTix.CRM.Services.Rows;
+using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.SaleExtenders;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
