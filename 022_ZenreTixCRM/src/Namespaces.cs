@@ -184,7 +184,6 @@ namespace ZenreTix.CRM.Diagnostics { }
 namespace ZenreTix.CRM.Dialog { }
 namespace ZenreTix.CRM.Dialogs { }
 namespace ZenreTix.CRM.DocGen { }
-namespace ZenreTix.CRM.Document.ExtendedFields { }
 namespace ZenreTix.CRM.Drawer { }
 namespace ZenreTix.CRM.DscAgreements { }
 namespace ZenreTix.CRM.Dynamic { }

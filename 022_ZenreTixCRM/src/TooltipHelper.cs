@@ -37,7 +37,7 @@ namespace ZenreTix.CRM
             return string.Format("{0}\n{1}\n{2}\n\n{3}", name, projectType, text, associateFullName);
         }
 
-        public static string GetSelectionTooltip(Selection entity)
+        public static string GetSelectionTooltip(Entities.Selection entity)
         {
             return GetSelectionTooltip(entity.Name, entity.SelectionText.Text, entity.SearchCategory.Name, AssociateCache.GetCurrent().GetAssociateFullName(entity.Row.AssociateId));
         }

@@ -32,11 +32,11 @@ public sealed class SaleList : ListBase<SaleList.SaleListQuery, SaleListItem>
     /// <summary>
     /// Returns a new instance of Sale with IdxSaleId set to the parameter value.
     /// </summary>
-    public Sale GetSale(int saleId)
+    public Entities.Sale GetSale(int saleId)
     {
         // This creates a new Sale from its id and does not look in the loaded list, so it returns
         // a result even for ids the list does not contain.
-        Sale.IdxSaleId idx = new Sale.IdxSaleId(saleId);
+        Entities.Sale.IdxSaleId idx = new Entities.Sale.IdxSaleId(saleId);
         return idx.ToSale();
     }
 

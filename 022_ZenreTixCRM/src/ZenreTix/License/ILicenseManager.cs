@@ -1,5 +1,4 @@
 using ZenreTix.CRM;
-using ZenreTix.CRM.Document.ExtendedFields;
 using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.SoDictionary.JalvoLorScript;
 using ZenreTix.CRM.Team;
