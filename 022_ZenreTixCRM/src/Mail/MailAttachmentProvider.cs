@@ -23,7 +23,7 @@ namespace ZenreTix.CRM.Mail
         }
 
         /// <returns>A MailAttachment instance correctly representing the given Document Entity.</returns>
-        public static MailAttachment GetFor(Document document)
+        public static MailAttachment GetFor(Entities.Document document)
         {
             return GetFor(new DocumentInfoProvider(document));
         }
