@@ -1,4 +1,3 @@
-using Sop = ZenreTix.CRM.Data.DataLayer.SelectionObjectPart;
 
 namespace ZenreTix.CRM.ArchiveLists
 {

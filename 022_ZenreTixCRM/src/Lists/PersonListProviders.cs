@@ -6,7 +6,6 @@ using System.Text;
 using ZenreTix;
 using ZenreTix.Data;
 using ZenreTix.CRM.Forms;
-using Intermediate = ZenreTix.Data.Intermediate;
 using S = ZenreTix.Data.S;
 using ZenreTix.Util;
 using ZenreTix.Data.SQL;
@@ -20,7 +19,6 @@ using ZenreTix.Globalization;
 using ZenreTix.ISam;
 using ZenreTix.CRM.Globalization;
 using ZenreTix.CRM.Logging;
-using NullableArgument = ZenreTix.Data.Intermediate.NullValueArgument;
 using ZenreTix.Data.ExtensionMethods;
 using SQL_Expression = ZenreTix.CRM.SqlHelper.SQL_Expression;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using ZenreTix.Data;
-using Intermediate = ZenreTix.Data.Intermediate;
 using S = ZenreTix.Data.S;
 using ZenreTix.Data.SQL;
 using ZenreTix.CRM.Cache;

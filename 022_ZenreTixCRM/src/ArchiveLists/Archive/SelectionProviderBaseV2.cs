@@ -8,7 +8,6 @@ using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Rows.Pseudo;
 using ZenreTix.CRM.Security;
 
-using Query = ZenreTix.CRM.Data.Query;
 
 namespace ZenreTix.CRM.ArchiveLists.Archive
 {

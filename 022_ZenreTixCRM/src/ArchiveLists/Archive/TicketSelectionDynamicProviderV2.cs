@@ -4,7 +4,6 @@ using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Rows.Framework;
 using ZenreTix.Rows;
 using ZenreTix.CRM.Data;
-using Query = ZenreTix.CRM.Data.Query;
 
 namespace ZenreTix.CRM.ArchiveLists.Archive
 {

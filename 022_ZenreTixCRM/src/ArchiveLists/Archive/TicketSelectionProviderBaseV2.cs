@@ -3,7 +3,6 @@ using ZenreTix.Data;
 using ZenreTix.CRM.Rows;
 using ZenreTix.Data.SQL;
 
-using Query = ZenreTix.CRM.Data.Query;
 
 namespace ZenreTix.CRM.ArchiveLists.Archive
 {
