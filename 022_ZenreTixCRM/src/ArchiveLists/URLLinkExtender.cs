@@ -8,7 +8,6 @@ using ZenreTix.Util.Logging;
 using ZenreTix.Data.SQL;
 using ZenreTix.Data.SQL.Implementation;
 using ZenreTix.Globalization;
-using ZenreTix.Message;
 using ZenreTix.Exceptions;
 using ZenreTix.Util;
 

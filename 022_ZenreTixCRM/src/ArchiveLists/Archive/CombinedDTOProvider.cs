@@ -1,7 +1,6 @@
 using ZenreTix.CRM.ArchiveLists.Archive;
 using ZenreTix.CRM.ArchiveLists.Archive.Utils;
 using ZenreTix.CRM.ArchiveLists.Filters;
-using ZenreTix.Font;
 using ZenreTix.SOAP.Functions;
 using ZenreTix.Util;
 using System;
