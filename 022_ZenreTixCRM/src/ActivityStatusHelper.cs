@@ -4,7 +4,6 @@ using ZenreTix.CRM.Rows;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 
-using NS = ZenreTix.Globalization.NumberSupport;
 
 using ZenreTix.Exceptions;
 

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using ZenreTix.CRM.Type;
 using ZenreTix.CRM.Data;
 using ZenreTix.SQLBuilder;
 using System.Security.Principal;
