@@ -1,6 +1,5 @@
 using ZenreTix.CRM.LicenseManagement;
 using ZenreTix.CRM.Security;
-using ZenreTix.CRM.Sentry;
 using ZenreTix.Data;
 using ZenreTix.Data.Cache;
 using ZenreTix.Data.SQL;

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Security;
-using ZenreTix.CRM.Sentry;
 using ZenreTix.Data;
 using ZenreTix.Data.Cache;
 using ZenreTix.Data.SQL;
