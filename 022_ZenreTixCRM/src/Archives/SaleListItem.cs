@@ -25,7 +25,7 @@ namespace ZenreTix.CRM.Archives
         private short _probability;
         private string _project;
         private DateTime _saleDate;
-        private Data.SaleStatus _status;
+        private ZenreTix.Data.SaleStatus _status;
         private string _title;
         private int _personId;
         private string _personFullName;
@@ -101,7 +101,7 @@ namespace ZenreTix.CRM.Archives
             get { return _saleDate; }
         }
 
-        public Data.SaleStatus Status
+        public ZenreTix.Data.SaleStatus Status
         {
             get { return _status; }
         }

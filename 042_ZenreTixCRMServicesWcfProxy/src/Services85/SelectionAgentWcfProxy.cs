@@ -113,7 +113,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
         public SelectionEntity CreateContactSelectionFromSelection(
             int selectionId,
             string name,
-            Data.SelectionType targetSelectionType,
+            ZenreTix.Data.SelectionType targetSelectionType,
             bool copyMembers)
         {
             return SelectionEntityConverter.FromServices85(Execute<WcfSelectionService.CreateContactSelectionFromSelectionRequest, WcfSelectionService.CreateContactSelectionFromSelectionResponse>(
@@ -623,7 +623,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
         public SelectionEntity CreateSelectionFromSelection(
             int selectionId,
             string name,
-            Data.SelectionType targetSelectionType,
+            ZenreTix.Data.SelectionType targetSelectionType,
             bool copyMembers)
         {
             return SelectionEntityConverter.FromServices85(Execute<WcfSelectionService.CreateSelectionFromSelectionRequest, WcfSelectionService.CreateSelectionFromSelectionResponse>(

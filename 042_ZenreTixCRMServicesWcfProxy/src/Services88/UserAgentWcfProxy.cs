@@ -1163,9 +1163,9 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
         }
 
         /// <summary>
-        /// The return type is qualified as Data.UserInfo to name that exact type.
+        /// The return type is qualified as ZenreTix.CRM.Services.UserInfo to name that exact type.
         /// </summary>
-        public Data.UserInfo GetUserInfo(int userInfoId)
+        public ZenreTix.CRM.Services.UserInfo GetUserInfo(int userInfoId)
         {
             return UserInfoConverter.FromServices88(Execute<WcfUserService.GetUserInfoRequest, WcfUserService.GetUserInfoResponse>(request =>
             {
@@ -1173,9 +1173,9 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
             }, (service, request) => service.GetUserInfo(request)).Response);
         }
 
-        public Data.UserInfo[] GetUserInfoList(int[] userInfoIds)
+        public ZenreTix.CRM.Services.UserInfo[] GetUserInfoList(int[] userInfoIds)
         {
-            // The id array is passed through, and the reply converts into Data.UserInfo values.
+            // The id array is passed through, and the reply converts into ZenreTix.CRM.Services.UserInfo values.
             return UserInfoConverter.FromServices88(Execute<WcfUserService.GetUserInfoListRequest, WcfUserService.GetUserInfoListResponse>(request =>
             {
                 request.UserInfoIds = userInfoIds;
