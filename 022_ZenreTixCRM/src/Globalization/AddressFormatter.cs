@@ -4,6 +4,7 @@ using ZenreTix.Factory;
 using ZenreTix.CRM.Data;
 using System;
 using ZenreTix.Exceptions;
+using ZenreTix.Data;
 using ZenreTix.Data.Cache;
 
 namespace ZenreTix.CRM.Globalization

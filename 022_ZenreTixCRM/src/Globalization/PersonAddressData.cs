@@ -1,4 +1,3 @@
-using ZenreTix.CRM.AddressFormatter;
 using ZenreTix.CRM.Rows;
 
 namespace ZenreTix.CRM.Globalization
@@ -10,16 +9,16 @@ namespace ZenreTix.CRM.Globalization
     {
         private readonly PersonRow _person;
 
-        private readonly AddressData[] _addresses;
+        private readonly AddressFormatter.AddressData[] _addresses;
 
         public PersonAddressData(PersonRow person, AddressRow address)
         {
             _person = person;
-            _addresses = new AddressData[1];
-            _addresses[0] = new AddressFormatter.AddressData(address);
+            _addresses = new AddressFormatter.AddressData[1];
+            _addresses[0] = new AddressData(address);
         }
 
-        public override AddressData[] Addresses
+        public override AddressFormatter.AddressData[] Addresses
         {
             get { return _addresses; }
         }
