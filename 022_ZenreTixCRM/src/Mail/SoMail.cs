@@ -10,6 +10,7 @@ using ZenreTix.Exceptions;
 using ZenreTix.Factory;
 using ZenreTix.Security;
 using ZenreTix.Util;
+using UntrustedCredentials = ZenreTix.Security.UntrustedCredentials;
 
 namespace ZenreTix.CRM.Mail
 {
