@@ -144,7 +144,7 @@ namespace ZenreTix.CRM.Mail
                         {
                             MailEnvelope[] cachedEnvelopes = GetCachedEnvelopes(associateId, credentials.Server, credentials.Username, f);
                             List<MailEnvelope> updatedEnvelopes = new List<MailEnvelope>();
-                            incoming.SelectFolder(f, trimEnvelopes: true);
+                            incoming.SelectFolder(f, readOnly: true);
 
                             SoMailFolderInfo[] folderInfo = incoming.GetFolderInfo(new string[] { f });
                             // folderCount is taken only when the server returns info for exactly
@@ -427,7 +427,7 @@ namespace ZenreTix.CRM.Mail
                             if (cachedEnvelopes == null)
                                 cachedEnvelopes = new MailEnvelope[] { };
 
-                            incoming.SelectFolder(f, trimEnvelopes: true);
+                            incoming.SelectFolder(f, readOnly: true);
                             // Only ids above the highest cached ServerId are requested. An empty
                             // cache gives 0, which fetches the whole folder.
                             MailEnvelope[] newEnvelopes = incoming.GetEnvelopes(lastMailUID + 1, Int32.MaxValue, MailSortCriterion.Uid); // messages with a higher id
@@ -546,7 +546,7 @@ namespace ZenreTix.CRM.Mail
                                 cachedEnvelopesById.Add(s.ServerId);
                             }
 
-                            incoming.SelectFolder(f, trimEnvelopes: true);
+                            incoming.SelectFolder(f, readOnly: true);
                             // Only FLAGS are fetched, because this pass compares status and does
                             // not need full envelopes.
                             MailEnvelope[] newEnvelope = incoming.GetPartialEnvelopes(0, Int32.MaxValue, MailSortCriterion.Uid, false, "FLAGS");
