@@ -24,7 +24,7 @@ namespace ZenreTix.CRM.Documents
     /// the calling Windows user id. The calling identity does not have native access to the temp file directory.
     /// </summary>
     [SoInject]
-    public class ArchiveTempFileProvider : ITempFileProvider
+    public class ArchiveTempFileProvider : ZenreTix.IO.ITempFileProvider
     {
         private readonly ILogger _logger;
         /// <summary>

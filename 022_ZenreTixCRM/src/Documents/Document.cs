@@ -481,6 +481,44 @@ namespace ZenreTix.CRM.Documents
             }
         }
 
+        // IStreamProvider's awaitable forms: the document plugins work synchronously, so each
+        // runs its synchronous twin above and returns a completed task.
+
+        public Task BeginWriteAsync(CancellationToken cancellationToken)
+        {
+            BeginWrite();
+            return Task.CompletedTask;
+        }
+
+        public Task WriteAsync(long filePosition, byte[] buffer, int bufferStartPosition, int lenght, CancellationToken cancellationToken)
+        {
+            Write(filePosition, buffer, bufferStartPosition, lenght);
+            return Task.CompletedTask;
+        }
+
+        public Task EndWriteAsync(CancellationToken cancellationToken)
+        {
+            EndWrite();
+            return Task.CompletedTask;
+        }
+
+        public Task BeginReadAsync(CancellationToken cancellationToken)
+        {
+            BeginRead();
+            return Task.CompletedTask;
+        }
+
+        public Task<int> ReadAsync(long filePosition, byte[] buffer, int bufferStartPosition, int lenght, CancellationToken cancellationToken)
+        {
+            return Task.FromResult(Read(filePosition, buffer, bufferStartPosition, lenght));
+        }
+
+        public Task EndReadAsync(CancellationToken cancellationToken)
+        {
+            EndRead();
+            return Task.CompletedTask;
+        }
+
         /// <summary>
         /// The plugin is chosen by the string form of the archive provider, so that string must
         /// match the name registered with the factory.
