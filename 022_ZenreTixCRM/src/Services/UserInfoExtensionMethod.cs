@@ -1,3 +1,5 @@
+using ZenreTix.License;
+
 namespace ZenreTix.CRM.Services;
 
 internal static class UserInfoExtensionMethod
