@@ -1,5 +1,3 @@
-using ZenreTix.License;
-
 namespace ZenreTix.CRM.Services;
 
 internal static class UserInfoExtensionMethod
@@ -7,9 +5,9 @@ internal static class UserInfoExtensionMethod
     /// <summary>
     /// Only the four identity fields are copied; assignments are dropped.
     /// </summary>
-    internal static UserInfo ToUserInfo(this UserInfoWithAssignments userInfo)
+    internal static ZenreTix.License.UserInfo ToUserInfo(this ZenreTix.License.UserInfoWithAssignments userInfo)
     {
-        return new UserInfo
+        return new ZenreTix.License.UserInfo
         {
             AssociateName = userInfo.AssociateName,
             AssociateType = userInfo.AssociateType,
