@@ -22,7 +22,7 @@ namespace ZenreTix.CRM.Security
 			return _ownerTableCandidates;
 		}
 
-		protected override void UpdateTypedMembers(PrivateSelect sql)
+		internal override void UpdateTypedMembers(PrivateSelect sql)
 		{
 			
 		}

@@ -6,7 +6,7 @@ using ZenreTix.Factory;
 
 namespace ZenreTix.CRM.Security
 {
-    [SentryQueryTableUpdater(DocDocumentTableInfo.TableName)]
+    [SentryQueryTableUpdater(DocDocumentTableInfo.DictionaryTableName)]
     public class SentryQueryDocDocumentTableUpdater : ISentryQueryTableUpdater, IPlugin
     {
         public void ModifySelect(Select sql, TableInfo tableInfo)
