@@ -214,7 +214,7 @@ namespace ZenreTix.CRM.Notification
         /// </summary>
         /// <param name="platform">Parameter to add filtering on pns based on platform.</param>
         /// <returns>Returns a list of pns handles, or null if no match is found</returns>
-        public IEnumerable<string> PNSHandles(Data.NotificationPlatform platform)
+        public IEnumerable<string> PNSHandles(ZenreTix.Data.NotificationPlatform platform)
         {
             var search = new PushNotificationServiceRows.CustomSearch();
             search.Restriction = PushNotificationServiceRows.Meta.AssociateId.Equal(_associateId) &
