@@ -11,6 +11,14 @@ namespace ZenreTix.CRM.Webhooks
     [CustomWebhookPlugin("CrmScript")]
     public class CrmScriptWebhookPlugin : ICustomWebhookPlugin
     {
+        /// <summary>
+        /// The script runs synchronously; the task is complete when it returns.
+        /// </summary>
+        public Task<WebhookResponse> NotifyAsync(Webhook webhook, WebhookPayload eventInfo, CancellationToken cancellationToken = default)
+        {
+            return Task.FromResult(Notify(webhook, eventInfo));
+        }
+
         public WebhookResponse Notify(Webhook webhook, WebhookPayload eventInfo)
         {
             WebhookResponse response = new WebhookResponse();
