@@ -22,8 +22,8 @@ namespace ZenreTix.CRM.Archives {
     /// Rows are added only when the caller can select the person table and read the person id;
     /// other rows are skipped without an error.
     /// </summary>
-    protected override void OnLoad(UserListQuery query, SoDataReader reader) {
-      while (reader.Read()) {
+    protected override async Task OnLoadAsync(UserListQuery query, SoDataReader reader, CancellationToken cancellationToken) {
+      while (await reader.ReadAsync(cancellationToken)) {
         if (reader.Sentries.CanTableDo(query.PersonTableInfo, ETableRight.Select) &&
             reader.Sentries.CanFieldDo(query.PersonTableInfo.PersonId, EFieldRight.Read)) {
           ListCollection.Add(new UserListItem(query, reader));
