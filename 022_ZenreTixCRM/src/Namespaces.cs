@@ -2,6 +2,7 @@
 // source. Declaring them lets those directives bind; a class that turns out to be missing goes into
 // its own file under its namespace.
 namespace SoLicense { }
+namespace SharedCsharp { }
 namespace ZenreTix.ADOPersistence { }
 namespace ZenreTix.Abstract.DataBase { }
 namespace ZenreTix.Abstractions { }
@@ -185,7 +186,6 @@ namespace ZenreTix.CRM.Diagnostics { }
 namespace ZenreTix.CRM.Dialog { }
 namespace ZenreTix.CRM.Dialogs { }
 namespace ZenreTix.CRM.DocGen { }
-namespace ZenreTix.CRM.Document.ExtendedFields { }
 namespace ZenreTix.CRM.Drawer { }
 namespace ZenreTix.CRM.DscAgreements { }
 namespace ZenreTix.CRM.Dynamic { }
@@ -506,7 +506,6 @@ namespace ZenreTix.CRM.UI.Shortcuts { }
 namespace ZenreTix.CRM.UWD.Logic { }
 namespace ZenreTix.CRM.UdfCollections { }
 namespace ZenreTix.CRM.UserDefinedFields { }
-namespace ZenreTix.CRM.Util { }
 namespace ZenreTix.CRM.Utilities { }
 namespace ZenreTix.CRM.Utility { }
 namespace ZenreTix.CRM.Utils { }

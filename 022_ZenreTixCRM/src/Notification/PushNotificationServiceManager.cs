@@ -22,6 +22,9 @@ using static ZenreTix.CRM.Rows.TicketRow;
 
 namespace ZenreTix.CRM.Notification
 {
+    // ZenreTix.CentralServices (declared for other usings) would otherwise hide the CentralServices library namespace.
+    using CentralServices = global::CentralServices;
+
     /// <summary>
     /// Utility for registering device identifier and related information to access and sending push notification.
     /// </summary>
@@ -211,7 +214,7 @@ namespace ZenreTix.CRM.Notification
         /// </summary>
         /// <param name="platform">Parameter to add filtering on pns based on platform.</param>
         /// <returns>Returns a list of pns handles, or null if no match is found</returns>
-        public IEnumerable<string> PNSHandles(Data.NotificationPlatform platform)
+        public IEnumerable<string> PNSHandles(ZenreTix.Data.NotificationPlatform platform)
         {
             var search = new PushNotificationServiceRows.CustomSearch();
             search.Restriction = PushNotificationServiceRows.Meta.AssociateId.Equal(_associateId) &

@@ -1,34 +1,24 @@
 namespace ZenreTix.CRM.Data.Util.Duplicates
 {
     /// <summary>
-    /// One possible duplicate that an <see cref="IDuplicateRule"/> found: which rule found it, the
-    /// name to show, and the key that identifies the entry (a CRM primary key where the entry is in
-    /// the database, otherwise the rule's own identifier).
+    /// One possible duplicate that a duplicate rule found: the rule that found it, the entry's
+    /// name and identifier, and its primary key in the CRM when it stands there.
     /// </summary>
     public class DuplicateEntry
     {
         /// <summary>
-        /// The rule's own identifier of the entry
+        /// Identifies the entry within its rule's source.
         /// </summary>
         public string Identifier { get; set; }
 
-        /// <summary>
-        /// The name of the entry, as shown to the user
-        /// </summary>
         public string EntryName { get; set; }
 
-        /// <summary>
-        /// The <see cref="IDuplicateRule.Name"/> of the rule that found the entry
-        /// </summary>
         public string RuleName { get; set; }
 
-        /// <summary>
-        /// The <see cref="IDuplicateRule.DisplayName"/> of the rule that found the entry
-        /// </summary>
         public string RuleDisplayName { get; set; }
 
         /// <summary>
-        /// The primary key of the entry in the CRM database; empty where the entry is not there
+        /// The primary key of the matching CRM record, empty when the entry comes from outside.
         /// </summary>
         public string SoPrimaryKey { get; set; }
     }
