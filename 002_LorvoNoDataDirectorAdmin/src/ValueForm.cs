@@ -52,16 +52,17 @@ namespace LorvoNo.DataDirector.Admin
             this.Value = Value;
             this.ValueReadable = ValueReadable;
 
-            IsBetw = Equal == EEqualsType.Between | Equal == EEqualsType.Not_Between;
-            IsMult = Equal == EEqualsType.In_List | Equal == EEqualsType.Not_In_List
-                | Equal == EEqualsType.Contains_Any | Equal == EEqualsType.Contains_All
-                | Equal == EEqualsType.Not_Contains_Any | Equal == EEqualsType.Not_Contains_All
-                | Equal == EEqualsType.Has_Any | Equal == EEqualsType.Has_None;
+            IsBetw = Equal == EEqualsType.Lies_between_the_values_and_including | Equal == EEqualsType.Lies_not_between_the_values_and_including;
+            IsMult = Equal == EEqualsType.Is_one_of_the_values | Equal == EEqualsType.Is_not_one_of_the_values
+                | Equal == EEqualsType.Is_linked_to_one_of_the_following_user_groups | Equal == EEqualsType.Is_not_linked_to_one_of_the_following_user_groups
+                | Equal == EEqualsType.Is_linked_to_one_of_the_following_user_roles | Equal == EEqualsType.Is_not_linked_to_one_of_the_following_user_roles
+                | Equal == EEqualsType.Is_linked_to_one_of_the_following_user_secondary_groups | Equal == EEqualsType.Is_not_linked_to_one_of_the_following_user_secondary_groups;
             // IsDays and IsNull rely on the declared order of EEqualsType, so reordering its
             // members changes which operators fall in these ranges.
-            IsDays = Equal >= EEqualsType.Within_Last_Days & Equal <= EEqualsType.Not_Within_Next_Days;
-            // The Anything operator also needs no value.
-            IsNull = (Equal >= EEqualsType.Is_Empty & Equal <= EEqualsType.Is_Not_Empty) | Equal == EEqualsType.Anything;
+            IsDays = Equal >= EEqualsType.Is_more_than_N_days_in_the_future & Equal <= EEqualsType.Is_not_more_than_N_days_from_now;
+            // True/false and the current-user operators need no value, nor do the record operators
+            // from Is_a_new_record on (apart from the record ranges handled below).
+            IsNull = (Equal >= EEqualsType.Is_true & Equal <= EEqualsType.Is_not_in_the_current_user_role) | Equal == EEqualsType.Is_a_new_record | Equal == EEqualsType.Is_not_a_new_record;
 
             //no value needed
             if (IsNull)
@@ -70,10 +71,10 @@ namespace LorvoNo.DataDirector.Admin
             switch (Field.fieldtype)
             {
                 case EFieldsType.FTRecord:
-                    // Record fields take a value only for the Record_Is..Record_Not_Linked and
-                    // Parent_Is..Parent_Not_Linked ranges.
-                    if ((Equal >= EEqualsType.Record_Is && Equal <= EEqualsType.Record_Not_Linked)
-                        | (Equal >= EEqualsType.Parent_Is && Equal <= EEqualsType.Parent_Not_Linked))
+                    // Record fields take a value (a selection, project or interest) only for the
+                    // contact and person membership ranges.
+                    if ((Equal >= EEqualsType.Contact_is_a_member_of_the_static_selection && Equal <= EEqualsType.Contact_interest_is_not_selected)
+                        | (Equal >= EEqualsType.Person_is_a_member_of_the_static_selection && Equal <= EEqualsType.Person_interest_is_not_selected))
                         ComboBoxExFTRecord.Show();
                     else
                         return false;

@@ -298,47 +298,47 @@ namespace LorvoNo.DataDirector.Core.SO
                 field.fieldid = -1;
                 field.fieldname = "*";
                 field.fielddescription = Resources.Field_EntireRecord;
-                field.fieldtype = EFieldsType.Custom;
+                field.fieldtype = EFieldsType.FTRecord;
                 InitializeFieldAddTo(ref field);
 
                 // new criteria
                 if (field.table.tabletype == ESentryMask.Contact)
                 {
-                    field.candocriteria.Add(EEqualsType._Contact_is_one_of_our_companies);
-                    field.candocriteria.Add(EEqualsType._Contact_is_not_one_of_our_companies);
-                    field.candocriteria.Add(EEqualsType._Contact_is_a_member_of_the_static_selection);
-                    field.candocriteria.Add(EEqualsType._Contact_is_not_a_member_of_the_static_selection);
-                    field.candocriteria.Add(EEqualsType._Contact_is_a_member_of_the_project);
-                    field.candocriteria.Add(EEqualsType._Contact_is_not_a_member_of_the_project);
-                    field.candocriteria.Add(EEqualsType._Contact_interest_is_selected);
-                    field.candocriteria.Add(EEqualsType._Contact_interest_is_not_selected);
+                    field.candocriteria.Add(EEqualsType.Contact_is_one_of_our_companies);
+                    field.candocriteria.Add(EEqualsType.Contact_is_not_one_of_our_companies);
+                    field.candocriteria.Add(EEqualsType.Contact_is_a_member_of_the_static_selection);
+                    field.candocriteria.Add(EEqualsType.Contact_is_not_a_member_of_the_static_selection);
+                    field.candocriteria.Add(EEqualsType.Contact_is_a_member_of_the_project);
+                    field.candocriteria.Add(EEqualsType.Contact_is_not_a_member_of_the_project);
+                    field.candocriteria.Add(EEqualsType.Contact_interest_is_selected);
+                    field.candocriteria.Add(EEqualsType.Contact_interest_is_not_selected);
                 }
 
                 if (field.table.tabletype == ESentryMask.Person)
                 {
-                    field.candocriteria.Add(EEqualsType._Person_is_from_one_of_our_companies);
-                    field.candocriteria.Add(EEqualsType._Person_is_not_from_one_of_our_companies);
-                    field.candocriteria.Add(EEqualsType._Person_is_a_member_of_the_static_selection);
-                    field.candocriteria.Add(EEqualsType._Person_is_not_a_member_of_the_static_selection);
-                    field.candocriteria.Add(EEqualsType._Person_is_a_member_of_the_project);
-                    field.candocriteria.Add(EEqualsType._Person_is_not_a_member_of_the_project);
-                    field.candocriteria.Add(EEqualsType._Person_interest_is_selected);
-                    field.candocriteria.Add(EEqualsType._Person_interest_is_not_selected);
+                    field.candocriteria.Add(EEqualsType.Person_is_from_one_of_our_companies);
+                    field.candocriteria.Add(EEqualsType.Person_is_not_from_one_of_our_companies);
+                    field.candocriteria.Add(EEqualsType.Person_is_a_member_of_the_static_selection);
+                    field.candocriteria.Add(EEqualsType.Person_is_not_a_member_of_the_static_selection);
+                    field.candocriteria.Add(EEqualsType.Person_is_a_member_of_the_project);
+                    field.candocriteria.Add(EEqualsType.Person_is_not_a_member_of_the_project);
+                    field.candocriteria.Add(EEqualsType.Person_interest_is_selected);
+                    field.candocriteria.Add(EEqualsType.Person_interest_is_not_selected);
                 }
 
                 if (field.table.tabletype == ESentryMask.Project)
                 {
-                    field.candocriteria.Add(EEqualsType._Is_the_current_user_a_member_of_the_project);
-                    field.candocriteria.Add(EEqualsType._Is_not_the_current_user_a_member_of_the_project);
+                    field.candocriteria.Add(EEqualsType.Is_the_current_user_a_member_of_the_project);
+                    field.candocriteria.Add(EEqualsType.Is_the_current_user_not_a_member_of_the_project);
 
-                    field.candocriteria.Add(EEqualsType._Project_does_have_members);
-                    field.candocriteria.Add(EEqualsType._Project_does_not_have_members);
+                    field.candocriteria.Add(EEqualsType.Project_does_have_members);
+                    field.candocriteria.Add(EEqualsType.Project_does_not_have_members);
                 }
 
                 if (field.table.tabletype == ESentryMask.Appointment)
                 {
-                    field.candocriteria.Add(EEqualsType._Record_is_not_a_document);
-                    field.candocriteria.Add(EEqualsType._Record_is_a_document);
+                    field.candocriteria.Add(EEqualsType.Record_is_a_follow_up);
+                    field.candocriteria.Add(EEqualsType.Record_is_a_document);
                 }
             }
         }
@@ -534,12 +534,12 @@ namespace LorvoNo.DataDirector.Core.SO
             {
                 // Work-group criteria always use the usergroup list, whatever listtable was passed
                 // in.
-                if (OverrideEquals == EEqualsType.Member_of_WorkGroup
-                    || OverrideEquals == EEqualsType.Not_a_member_of_WorkGroup
-                    || OverrideEquals == EEqualsType.Assigned_to_WorkGroup
-                    || OverrideEquals == EEqualsType.Not_assigned_to_WorkGroup) listtable = "usergroup";
+                if (OverrideEquals == EEqualsType.Is_linked_to_one_of_the_following_user_groups
+                    || OverrideEquals == EEqualsType.Is_not_linked_to_one_of_the_following_user_groups
+                    || OverrideEquals == EEqualsType.Is_linked_to_one_of_the_following_user_secondary_groups
+                    || OverrideEquals == EEqualsType.Is_not_linked_to_one_of_the_following_user_secondary_groups) listtable = "usergroup";
 
-                if (OverrideEquals == EEqualsType.Attached_with_Role || OverrideEquals == EEqualsType.Not_attached_with_Role)
+                if (OverrideEquals == EEqualsType.Is_linked_to_one_of_the_following_user_roles || OverrideEquals == EEqualsType.Is_not_linked_to_one_of_the_following_user_roles)
                     listtable = "roles";
 
                 // custom
@@ -903,10 +903,10 @@ namespace LorvoNo.DataDirector.Core.SO
             var query = S.NewSelect();
             switch (Equals)
             {
-                case EEqualsType._Contact_is_a_member_of_the_static_selection:
-                case EEqualsType._Contact_is_not_a_member_of_the_static_selection:
-                case EEqualsType._Person_is_a_member_of_the_static_selection:
-                case EEqualsType._Person_is_not_a_member_of_the_static_selection:
+                case EEqualsType.Contact_is_a_member_of_the_static_selection:
+                case EEqualsType.Contact_is_not_a_member_of_the_static_selection:
+                case EEqualsType.Person_is_a_member_of_the_static_selection:
+                case EEqualsType.Person_is_not_a_member_of_the_static_selection:
                     var select = TablesInfo.GetSelectionTableInfo();
                     query.ReturnFields.Add(select.SelectionId, select.Name);
                     // Seltype 0 restricts the search to static selections.
@@ -914,18 +914,18 @@ namespace LorvoNo.DataDirector.Core.SO
                     query.OrderBy.SortOrder.Add(select.Name, OrderBySortType.Ascending);
                     query.AddIgnoreAutoSentryTableInfo(select);
                     break;
-                case EEqualsType._Contact_is_a_member_of_the_project:
-                case EEqualsType._Contact_is_not_a_member_of_the_project:
-                case EEqualsType._Person_is_a_member_of_the_project:
-                case EEqualsType._Person_is_not_a_member_of_the_project:
+                case EEqualsType.Contact_is_a_member_of_the_project:
+                case EEqualsType.Contact_is_not_a_member_of_the_project:
+                case EEqualsType.Person_is_a_member_of_the_project:
+                case EEqualsType.Person_is_not_a_member_of_the_project:
                     var proj = TablesInfo.GetProjectTableInfo();
                     query.ReturnFields.Add(proj.ProjectId, proj.Name);
                     query.Restriction = proj.Name.Like(Search + "%");
                     query.OrderBy.SortOrder.Add(proj.Name, OrderBySortType.Ascending);
                     query.AddIgnoreAutoSentryTableInfo(proj);
                     break;
-                case EEqualsType._Contact_interest_is_selected:
-                case EEqualsType._Contact_interest_is_not_selected:
+                case EEqualsType.Contact_interest_is_selected:
+                case EEqualsType.Contact_interest_is_not_selected:
                     var contInt = TablesInfo.GetContIntTableInfo();
                     query.ReturnFields.Add(contInt.ContIntId, contInt.Name);
                     // Deleted interests are left out of the search.
@@ -934,8 +934,8 @@ namespace LorvoNo.DataDirector.Core.SO
                     query.OrderBy.SortOrder.Add(contInt.Name, OrderBySortType.Ascending);
                     query.AddIgnoreAutoSentryTableInfo(contInt);
                     break;
-                case EEqualsType._Person_interest_is_selected:
-                case EEqualsType._Person_interest_is_not_selected:
+                case EEqualsType.Person_interest_is_selected:
+                case EEqualsType.Person_interest_is_not_selected:
                     var persInt = TablesInfo.GetPersIntTableInfo();
                     query.ReturnFields.Add(persInt.PersIntId, persInt.Name);
                     query.Restriction = persInt.Deleted.Equal(S.Parameter(0));
@@ -1006,73 +1006,73 @@ namespace LorvoNo.DataDirector.Core.SO
 
                 switch (Equals)
                 {
-                    case EEqualsType._Contact_is_one_of_our_companies:
+                    case EEqualsType.Contact_is_one_of_our_companies:
                         result = EqualsHelper.Contact_is_one_of_our_companies(RecordId);
                         break;
-                    case EEqualsType._Contact_is_not_one_of_our_companies:
+                    case EEqualsType.Contact_is_not_one_of_our_companies:
                         result = !EqualsHelper.Contact_is_one_of_our_companies(RecordId);
                         break;
-                    case EEqualsType._Contact_is_a_member_of_the_static_selection:
+                    case EEqualsType.Contact_is_a_member_of_the_static_selection:
                         result = EqualsHelper.Contact_is_a_member_of_the_static_selection(RecordId, id);
                         break;
-                    case EEqualsType._Contact_is_not_a_member_of_the_static_selection:
+                    case EEqualsType.Contact_is_not_a_member_of_the_static_selection:
                         result = !EqualsHelper.Contact_is_a_member_of_the_static_selection(RecordId, id);
                         break;
-                    case EEqualsType._Contact_is_a_member_of_the_project:
+                    case EEqualsType.Contact_is_a_member_of_the_project:
                         result = EqualsHelper.Contact_is_a_member_of_the_project(RecordId, id);
                         break;
-                    case EEqualsType._Contact_is_not_a_member_of_the_project:
+                    case EEqualsType.Contact_is_not_a_member_of_the_project:
                         result = !EqualsHelper.Contact_is_a_member_of_the_project(RecordId, id);
                         break;
-                    case EEqualsType._Contact_interest_is_selected:
+                    case EEqualsType.Contact_interest_is_selected:
                         result = EqualsHelper.Contact_interest_is_selected(RecordId, id);
                         break;
-                    case EEqualsType._Contact_interest_is_not_selected:
+                    case EEqualsType.Contact_interest_is_not_selected:
                         result = !EqualsHelper.Contact_interest_is_selected(RecordId, id);
                         break;
 
-                    case EEqualsType._Person_is_from_one_of_our_companies:
+                    case EEqualsType.Person_is_from_one_of_our_companies:
                         result = EqualsHelper.Person_is_from_one_of_our_companies(RecordId);
                         break;
-                    case EEqualsType._Person_is_not_from_one_of_our_companies:
+                    case EEqualsType.Person_is_not_from_one_of_our_companies:
                         result = !EqualsHelper.Person_is_from_one_of_our_companies(RecordId);
                         break;
-                    case EEqualsType._Person_is_a_member_of_the_static_selection:
+                    case EEqualsType.Person_is_a_member_of_the_static_selection:
                         result = EqualsHelper.Person_is_a_member_of_the_static_selection(RecordId, id);
                         break;
-                    case EEqualsType._Person_is_not_a_member_of_the_static_selection:
+                    case EEqualsType.Person_is_not_a_member_of_the_static_selection:
                         result = !EqualsHelper.Person_is_a_member_of_the_static_selection(RecordId, id);
                         break;
-                    case EEqualsType._Person_is_a_member_of_the_project:
+                    case EEqualsType.Person_is_a_member_of_the_project:
                         result = EqualsHelper.Person_is_a_member_of_the_project(RecordId, id);
                         break;
-                    case EEqualsType._Person_is_not_a_member_of_the_project:
+                    case EEqualsType.Person_is_not_a_member_of_the_project:
                         result = !EqualsHelper.Person_is_a_member_of_the_project(RecordId, id);
                         break;
-                    case EEqualsType._Person_interest_is_selected:
+                    case EEqualsType.Person_interest_is_selected:
                         result = EqualsHelper.Person_interest_is_selected(RecordId, id);
                         break;
-                    case EEqualsType._Person_interest_is_not_selected:
+                    case EEqualsType.Person_interest_is_not_selected:
                         result = !EqualsHelper.Person_interest_is_selected(RecordId, id);
                         break;
                     // This criterion tests the user, not Target, for membership of the project
                     // record.
-                    case EEqualsType._Is_the_current_user_a_member_of_the_project:
+                    case EEqualsType.Is_the_current_user_a_member_of_the_project:
                         result = EqualsHelper.Is_the_current_user_a_member_of_the_project(RecordId, AssociateId);
                         break;
-                    case EEqualsType._Is_not_the_current_user_a_member_of_the_project:
+                    case EEqualsType.Is_the_current_user_not_a_member_of_the_project:
                         result = !EqualsHelper.Is_the_current_user_a_member_of_the_project(RecordId, AssociateId);
                         break;
-                    case EEqualsType._Project_does_have_members:
+                    case EEqualsType.Project_does_have_members:
                         result = EqualsHelper.Project_does_have_members(RecordId);
                         break;
-                    case EEqualsType._Project_does_not_have_members:
+                    case EEqualsType.Project_does_not_have_members:
                         result = !EqualsHelper.Project_does_have_members(RecordId);
                         break;
-                    case EEqualsType._Record_is_not_a_document:
+                    case EEqualsType.Record_is_a_follow_up:
                         result = !EqualsHelper.Record_is_a_document(RecordId);
                         break;
-                    case EEqualsType._Record_is_a_document:
+                    case EEqualsType.Record_is_a_document:
                         result = EqualsHelper.Record_is_a_document(RecordId);
                         break;
                 }
