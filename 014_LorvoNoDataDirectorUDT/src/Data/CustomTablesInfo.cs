@@ -12,23 +12,23 @@ namespace LorvoNo.DataDirector.UDT.Data {
 		/// <summary>
 		/// Each getter returns a new instance on every call, never a shared one.
 		/// </summary>
-		public static IBDD3CRITTableInfo GetIBDD3CRITTableInfo(){
-			return new IBDD3CRITTableInfo();
+		public static Ibdd3critTableInfo GetIbdd3critTableInfo(){
+			return new Ibdd3critTableInfo();
 		}
-		public static IBDD3RESTTableInfo GetIBDD3RESTTableInfo(){
-			return new IBDD3RESTTableInfo();
+		public static Ibdd3restTableInfo GetIbdd3restTableInfo(){
+			return new Ibdd3restTableInfo();
 		}
-		public static IBDD3ROLETableInfo GetIBDD3ROLETableInfo(){
-			return new IBDD3ROLETableInfo();
+		public static Ibdd3roleTableInfo GetIbdd3roleTableInfo(){
+			return new Ibdd3roleTableInfo();
 		}
-		public static IBDD3RULETableInfo GetIBDD3RULETableInfo(){
-			return new IBDD3RULETableInfo();
+		public static Ibdd3ruleTableInfo GetIbdd3ruleTableInfo(){
+			return new Ibdd3ruleTableInfo();
 		}
-		public static IBDD3USERTableInfo GetIBDD3USERTableInfo(){
-			return new IBDD3USERTableInfo();
+		public static Ibdd3userTableInfo GetIbdd3userTableInfo(){
+			return new Ibdd3userTableInfo();
 		}
-		public static IBDD3USROTableInfo GetIBDD3USROTableInfo(){
-			return new IBDD3USROTableInfo();
+		public static Ibdd3usroTableInfo GetIbdd3usroTableInfo(){
+			return new Ibdd3usroTableInfo();
 		}
 
 		public static ZenreTix.Data.SQL.TableInfo GetTableInfo(SoTable table){
@@ -38,7 +38,7 @@ namespace LorvoNo.DataDirector.UDT.Data {
 		{
 			string typeName = tableInfoType.Name;
 			// Only a TableInfo subclass whose type name ends in "TableInfo" resolves; for example
-			// IBDD3CRITTableInfo becomes "IBDD3CRIT". Any other type returns null.
+			// Ibdd3critTableInfo becomes "Ibdd3crit". Any other type returns null.
 			if(typeof(TableInfo).IsAssignableFrom(tableInfoType) && typeName.EndsWith("TableInfo")){
 				return GetTableInfo(typeName.Substring(0, typeName.Length - "TableInfo".Length));
 			}
@@ -50,17 +50,17 @@ namespace LorvoNo.DataDirector.UDT.Data {
 			// criteria table. A null name throws here.
 			string tableNameLower = tableName.ToLower().Trim();
 			if(tableNameLower == "IBDD3CRIT".ToLower())
-				return GetIBDD3CRITTableInfo();
+				return GetIbdd3critTableInfo();
 			if(tableNameLower == "IBDD3REST".ToLower())
-				return GetIBDD3RESTTableInfo();
+				return GetIbdd3restTableInfo();
 			if(tableNameLower == "IBDD3ROLE".ToLower())
-				return GetIBDD3ROLETableInfo();
+				return GetIbdd3roleTableInfo();
 			if(tableNameLower == "IBDD3RULE".ToLower())
-				return GetIBDD3RULETableInfo();
+				return GetIbdd3ruleTableInfo();
 			if(tableNameLower == "IBDD3USER".ToLower())
-				return GetIBDD3USERTableInfo();
+				return GetIbdd3userTableInfo();
 			if(tableNameLower == "IBDD3USRO".ToLower())
-				return GetIBDD3USROTableInfo();
+				return GetIbdd3usroTableInfo();
 			// Unknown names return null rather than throwing, so callers must check the result.
 			return null;
 		}

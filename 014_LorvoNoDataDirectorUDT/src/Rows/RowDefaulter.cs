@@ -18,22 +18,22 @@ namespace LorvoNo.DataDirector.UDT.Rows
 		/// Every overload leaves the row unchanged whatever the strategy, so rows keep the values
 		/// they were created with.
 		/// </summary>
-		public static void SetDefaults(LorvoNo.DataDirector.UDT.Rows.IBDD3CRITRow row, DefaulterStrategy strategy)
+		public static void SetDefaults(LorvoNo.DataDirector.UDT.Rows.Ibdd3critRow row, DefaulterStrategy strategy)
 		{
 		}
-		public static void SetDefaults(LorvoNo.DataDirector.UDT.Rows.IBDD3RESTRow row, DefaulterStrategy strategy)
+		public static void SetDefaults(LorvoNo.DataDirector.UDT.Rows.Ibdd3restRow row, DefaulterStrategy strategy)
 		{
 		}
-		public static void SetDefaults(LorvoNo.DataDirector.UDT.Rows.IBDD3ROLERow row, DefaulterStrategy strategy)
+		public static void SetDefaults(LorvoNo.DataDirector.UDT.Rows.Ibdd3roleRow row, DefaulterStrategy strategy)
 		{
 		}
-		public static void SetDefaults(LorvoNo.DataDirector.UDT.Rows.IBDD3RULERow row, DefaulterStrategy strategy)
+		public static void SetDefaults(LorvoNo.DataDirector.UDT.Rows.Ibdd3ruleRow row, DefaulterStrategy strategy)
 		{
 		}
-		public static void SetDefaults(LorvoNo.DataDirector.UDT.Rows.IBDD3USERRow row, DefaulterStrategy strategy)
+		public static void SetDefaults(LorvoNo.DataDirector.UDT.Rows.Ibdd3userRow row, DefaulterStrategy strategy)
 		{
 		}
-		public static void SetDefaults(LorvoNo.DataDirector.UDT.Rows.IBDD3USRORow row, DefaulterStrategy strategy)
+		public static void SetDefaults(LorvoNo.DataDirector.UDT.Rows.Ibdd3usroRow row, DefaulterStrategy strategy)
 		{
 		}
 	}
