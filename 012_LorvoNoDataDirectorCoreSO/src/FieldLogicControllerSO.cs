@@ -425,39 +425,39 @@ namespace LorvoNo.DataDirector.Core.SO
                 foreach (var relation in _TableInfo.Definition.GetRelations())
                     if (relation.ForeignKey.FieldNumber == field.fieldid && relation.PrimaryKey.Table.IsMDOList)
                     {
-                        field.fieldtype = EFieldsType.MatchList;
+                        field.fieldtype = EFieldsType.FTList;
                         field.listtable = relation.PrimaryKey.Table.MDOListInfo.ListTable.TableName;
                     }
 
-                // KeyValue is taken to be the initial value a new FieldDef starts with; only
+                // Undefined is the initial value a new FieldDef starts with; only
                 // fields still at it, so not list links, are re-mapped by data type.
-                if (field.fieldtype == EFieldsType.KeyValue)
+                if (field.fieldtype == EFieldsType.Undefined)
                 {
                     switch (_FieldInfo.DataType)
                     {
                         case (FieldDataType)2:
                         case (FieldDataType)6:
-                            field.fieldtype = EFieldsType.TextKey;
+                            field.fieldtype = EFieldsType.FTDate;
                             break;
                         case (FieldDataType)3:
-                            field.fieldtype = EFieldsType.PriceTime;
+                            field.fieldtype = EFieldsType.FTDouble;
                             break;
                         case (FieldDataType)4:
                         case (FieldDataType)5:
                         case (FieldDataType)10:
-                            field.fieldtype = EFieldsType.NumberKey;
+                            field.fieldtype = EFieldsType.FTInteger;
                             break;
                         case (FieldDataType)1:
                         case (FieldDataType)7:
                         case (FieldDataType)8:
-                            field.fieldtype = EFieldsType.NumberKey;
+                            field.fieldtype = EFieldsType.FTInteger;
                             break;
                         case (FieldDataType)13:
-                            field.fieldtype = EFieldsType.DateTime;
+                            field.fieldtype = EFieldsType.FTString;
                             break;
                         case (FieldDataType)14:
                         case (FieldDataType)15:
-                            field.fieldtype = EFieldsType.TextKey;
+                            field.fieldtype = EFieldsType.FTDate;
                             break;
                     }
                 }
@@ -470,46 +470,46 @@ namespace LorvoNo.DataDirector.Core.SO
                 switch (((UDefFieldType)_UDefFieldRow.FieldType))
                 {
                     case UDefFieldType.Number:
-                        field.fieldtype = EFieldsType.NumberKey;
+                        field.fieldtype = EFieldsType.FTInteger;
                         break;
                     case UDefFieldType.Date:
-                        field.fieldtype = EFieldsType.DateTime;
+                        field.fieldtype = EFieldsType.FTDate;
                         break;
                     case UDefFieldType.UnlimitedDate:
-                        field.fieldtype = EFieldsType.DateTime;
+                        field.fieldtype = EFieldsType.FTDate;
                         break;
                     case UDefFieldType.ShortText:
-                        field.fieldtype = EFieldsType.TextKey;
+                        field.fieldtype = EFieldsType.FTString;
                         break;
                     case UDefFieldType.LongText:
-                        field.fieldtype = EFieldsType.TextKey;
+                        field.fieldtype = EFieldsType.FTString;
                         break;
                     case UDefFieldType.Checkbox:
-                        field.fieldtype = EFieldsType.BooleanCheckbox;
+                        field.fieldtype = EFieldsType.FTBoolean;
                         break;
                     case UDefFieldType.List:
-                        field.fieldtype = EFieldsType.MatchList;
+                        field.fieldtype = EFieldsType.FTList;
                         field.listtable = UDefFieldCacheBase.GetListName(_UDefFieldRow);
                         break;
                     case UDefFieldType.Decimal:
-                        field.fieldtype = EFieldsType.PriceTime;
+                        field.fieldtype = EFieldsType.FTDouble;
                         break;
                 }
             }
 
             // trough custom for list type
             // change user's list to associate so we can add child selection
-            if (field.fieldtype == EFieldsType.MatchList)
+            if (field.fieldtype == EFieldsType.FTList)
             {
                 // listtable is assumed to be non-null for every MatchList here.
                 if (field.listtable.ToLower().Equals("associate"))
                 {
-                    field.fieldtype = EFieldsType.Associate;
+                    field.fieldtype = EFieldsType.FTUser;
                 }
 
                 if (field.listtable.ToLower().Equals("associatewithnoselection"))
                 {
-                    field.fieldtype = EFieldsType.Associate;
+                    field.fieldtype = EFieldsType.FTUser;
                 }
             }
 
