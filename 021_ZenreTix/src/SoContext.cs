@@ -23,11 +23,32 @@ namespace ZenreTix
 		{
 		}
 
-        public static System.Security.Claims.ClaimsPrincipal CurrentPrincipal
+        public static SoClaimsPrincipal CurrentPrincipal
 		{
 			// The principal comes from the accessor the factory currently supplies, so it follows
 			// whatever sign-in scope that accessor tracks.
-			get { return ClassFactory.CreateRequired<INSPrincipalAccessor>().User; }
+			get { return ClassFactory.CreateRequired<INSPrincipalAccessor>().User as SoClaimsPrincipal; }
+		}
+
+		/// <summary>
+		/// True when <paramref name="principal"/> is the one signed in now.
+		/// </summary>
+		internal static bool IsCurrentPrincipal(SoPrincipal principal)
+			=> principal != null && ReferenceEquals(CurrentPrincipal?.Principal, principal);
+
+		/// <summary>
+		/// Signs the principal in on the current thread (null signs out); used by AsyncContext to
+		/// carry the caller's principal to a worker thread.
+		/// </summary>
+		internal static SoPrincipal _currentPrincipal
+		{
+			set
+			{
+				if (value?.ClaimsPrincipal != null)
+					ClassFactory.CreateRequired<INSPrincipalAccessor>().SignIn(value.ClaimsPrincipal);
+				else
+					ClassFactory.CreateRequired<INSPrincipalAccessor>().SignOut();
+			}
 		}
 
 		[Obsolete("Get ClaimsIdentity through ZenreTix.SoContext.CurrentPrincipal.GetClaimsIdentity() instead.")]

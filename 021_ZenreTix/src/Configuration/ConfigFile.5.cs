@@ -407,6 +407,14 @@ namespace ZenreTix.Configuration
                     get { return ClassFactory.CreateRequired<IDataSessionConfiguration>().ReauthenticateOnDeserialization; }
                     set { ClassFactory.CreateRequired<IDataSessionConfiguration>().ReauthenticateOnDeserialization = value; }
                 }
+                /// <summary>
+                /// "Process" when the program keeps one session for the whole process.
+                /// </summary>
+                public static string Mode
+                {
+                    get { return ClassFactory.CreateRequired<IDataSessionConfiguration>().Mode ?? string.Empty; }
+                    set { ClassFactory.CreateRequired<IDataSessionConfiguration>().Mode = value; }
+                }
             }
             
             /// <summary>
@@ -423,13 +431,16 @@ namespace ZenreTix.Configuration
                     // This uses the GetBoolValue overload without an explicit default, like
                     // PartnerAllowed and Sentry Ignore.
                     ReauthenticateOnDeserialization = GetBoolValue("ReauthenticateOnDeserialization", null, "ZenreTix:Data:Session:ReauthenticateOnDeserialization");
+                    Mode = GetStringValue("Mode", "ZenreTix:Data:Session:Mode");
                 }
                 public override void SetValues()
                 {
                     SetBoolValue("ReauthenticateOnDeserialization", ReauthenticateOnDeserialization, null, "ZenreTix:Data:Session:ReauthenticateOnDeserialization");
+                    SetStringValue("Mode", Mode, "ZenreTix:Data:Session:Mode");
                 }
         
                 public bool ReauthenticateOnDeserialization { get; set; }
+                public string Mode { get; set; }
             }
             public static partial class Database
             {
@@ -642,6 +653,7 @@ namespace ZenreTix.Configuration
         public interface IDataSessionConfiguration
         {
             bool ReauthenticateOnDeserialization { get; set; }
+            string Mode { get; set; }
         }
 
         /// <summary>

@@ -72,6 +72,16 @@ namespace ZenreTix.Diagnostics
         }
 
         /// <summary>
+        /// Marks a point in the operation, timed from the previous lap; the description is built
+        /// only when a timing context records it.
+        /// </summary>
+        public void Lap(Func<string> description)
+        {
+            foreach (var context in _contexts)
+                context.Lap(description);
+        }
+
+        /// <summary>
         /// Ends the timing (as <see cref="Dispose"/> does).
         /// </summary>
         public void End() => Dispose();

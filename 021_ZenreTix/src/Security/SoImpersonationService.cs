@@ -38,7 +38,7 @@ internal class SoImpersonationService : ISoImpersonationService
 
 		// The named user is authenticated without a password; the admin check above is the only
 		// gate.
-		ClaimsPrincipal principal = _authenticatorService.Authenticate(identity);
+		ClaimsPrincipal principal = _authenticatorService.Authenticate(new[] { identity });
 		return new SoImpersonationContext(_principalService, principal);
 	}
 

@@ -291,7 +291,7 @@ namespace ZenreTix.Threading
                     : new DeferredToString(new object[] { ": ", ThreadName }))
                 : null)
             {
-                QuadaDorContext.DatabaseContext dbContext = null;
+                IDatabaseContext dbContext = null;
 
                 // This value is copied into the thread-specific setting of the new thread.
                 ThreadManager.IgnoreSentryCount = _ignoreSentryCount;

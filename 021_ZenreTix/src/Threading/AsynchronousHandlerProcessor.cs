@@ -53,6 +53,11 @@ public abstract class AsynchronousHandlerProcessor<TAsynchronousArgument> where 
     public abstract bool HasWorkToDo { get; }
 
     /// <summary>
+    /// Name given to the worker thread; by default the processor's type name.
+    /// </summary>
+    public virtual string ThreadName => GetType().Name;
+
+    /// <summary>
     /// Runs the work on the calling thread (the handler calls this); by default it waits for
     /// <see cref="ExecuteWorkAsync"/>.
     /// </summary>

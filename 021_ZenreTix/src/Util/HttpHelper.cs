@@ -335,7 +335,7 @@ namespace ZenreTix.Util
             };
 
         private static StringContent CreateStringContentFromObject(object @object) =>
-            new StringContent(JsonConvert.SerializeObject(@object), Encoding.UTF8, "application/json");
+            new StringContent(JsonConvert.SerializeObject(@object), System.Text.Encoding.UTF8, "application/json");
 
         /// <summary>
         /// Returns null, not an exception, when there is no signing key or creating the token
@@ -393,7 +393,7 @@ namespace ZenreTix.Util
                     new Claim("aId", SoContext.CurrentPrincipal.GetAssociateId().ToString()),
                     new Claim("isAdmin", IsAdmin().ToString()),
                     new Claim("comp", SoSystemInfo.GetCurrent().PrivateGetCarrier().CompanyName), // may be temporary, but this is used by many services to identify a CustomerCode in Training.
-                    new Claim("isSystemUser", (SoContext.CurrentPrincipal.GetRoleType() == RoleType.System).ToString()) // used to identify System users by all Cloud Services and plugins.
+                    new Claim("isSystemUser", (SoContext.CurrentPrincipal.GetRoleType() == ZenreTix.CRM.Services.RoleType.System).ToString()) // used to identify System users by all Cloud Services and plugins.
                 });
             }
 
@@ -408,7 +408,7 @@ namespace ZenreTix.Util
         {
             // secretKey must be more than 128 bits (16 chars)
 
-            byte[] secretKeyBytes = Encoding.UTF8.GetBytes(key);
+            byte[] secretKeyBytes = System.Text.Encoding.UTF8.GetBytes(key);
 
             // kun Microsoft.IdentityModel.Tokens.SecurityKey blir akseptert av HttpHelper
             var signingCredentials = new SigningCredentials(new SymmetricSecurityKey(secretKeyBytes), "HS256");

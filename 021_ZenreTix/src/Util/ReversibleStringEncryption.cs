@@ -50,7 +50,7 @@ namespace ZenreTix.Util
                     var encryptor = rmCrypto.CreateEncryptor();
                     using (var cs = new CryptoStream(ms, encryptor, CryptoStreamMode.Write))
                     {
-                        byte[] plainTextBytes = Encoding.ASCII.GetBytes(plainText);
+                        byte[] plainTextBytes = System.Text.Encoding.ASCII.GetBytes(plainText);
                         cs.Write(plainTextBytes, 0, plainTextBytes.Length);
                         cs.FlushFinalBlock();
                         var encrypted = ms.ToArray();
@@ -80,7 +80,7 @@ namespace ZenreTix.Util
                         cs.FlushFinalBlock();
 
                         var decrypted = ms.ToArray();
-                        return Encoding.ASCII.GetString(decrypted, 0, decrypted.Length);
+                        return System.Text.Encoding.ASCII.GetString(decrypted, 0, decrypted.Length);
                     }
                 }
             }

@@ -11,7 +11,6 @@ using ZenreTix.Data;
 using ZenreTix.Data.CE.ListProviders;
 using ZenreTix.Data.Dictionary;
 using ZenreTix.Data.SQL;
-using ZenreTix.Database;
 using ZenreTix.Diagnostics;
 using ZenreTix.Exceptions;
 using ZenreTix.Util;

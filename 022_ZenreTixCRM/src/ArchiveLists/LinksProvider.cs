@@ -8,8 +8,6 @@ using ZenreTix;
 using ZenreTix.CRM.Archive;
 using ZenreTix.CRM.Services;
 using ZenreTix.Data;
-using ZenreTix.Database.CurrentData;
-using ZenreTix.Database.Extensions_DataReader;
 using ZenreTix.Exceptions;
 using ZenreTix.Factory;
 using ZenreTix.SoEntity;

@@ -1,6 +1,5 @@
 using ZenreTix.Data.Dictionary;
 using ZenreTix.Factory;
-using ZenreTix.QuadaDor.Query;
 using ZenreTix.Util;
 using ZenreTix.Data;
 using System;

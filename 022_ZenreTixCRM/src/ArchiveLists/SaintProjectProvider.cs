@@ -1,5 +1,4 @@
 using ZenreTix.CRM.ArchiveProxies;
-using ZenreTix.Database;
 using ZenreTix.DsInfo;
 using ZenreTix.Exceptions;
 

@@ -9,7 +9,6 @@ using ZenreTix.Globalization;
 using ZenreTix.Data.SQL.Functions;
 using ZenreTix.Data.SQL.Sets;
 using ZenreTix.Package;
-using ZenreTix.SoException;
 using ZenreTix.Util;
 using ZenreTix.CRM.Security;
 using ZenreTix.Contract;

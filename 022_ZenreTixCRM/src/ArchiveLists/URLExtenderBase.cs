@@ -5,7 +5,6 @@ using ZenreTix.Data.SQL;
 
 using ZenreTix.CRM.Data;
 using ZenreTix.Gui.CUI;
-using ZenreTix.CRM.Features;
 
 
 namespace ZenreTix.CRM.ArchiveLists

@@ -8,7 +8,6 @@ using ZenreTix.CRM.Services;
 using ZenreTix.Gui.CUI;
 using ZenreTix.CRM.Lists;
 using ZenreTix.CRM.Security;
-using ZenreTix.CRM.Features;
 
 namespace ZenreTix.CRM.ArchiveLists
 {

@@ -1,5 +1,4 @@
 using ZenreTix.Data;
-using ZenreTix.Features;
 using ZenreTix.SoCRM;
 using ZenreTix.SoCRM.ArchiveLists;
 using ZenreTix.SoGeneral;

@@ -9,7 +9,6 @@ using ZenreTix.CRM.Globalization;
 using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Cache;
 using ZenreTix.CRM.Utils;
-using ZenreTix.Dictionary;
 using ZenreTix.Data.Cache;
 using ZenreTix.Util;
 using System.Globalization;

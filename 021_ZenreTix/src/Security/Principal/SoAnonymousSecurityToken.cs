@@ -1,4 +1,5 @@
 using static ZenreTix.Configuration.ConfigFile;
+using ZenreTix.Configuration;
 using ZenreTix.Exceptions;
 using System.IdentityModel.Tokens;
 

@@ -53,6 +53,12 @@ namespace ZenreTix.Security.Principal
         [NonSerialized]
         private SecurityToken[] _tokens;
 
+        /// <summary>
+        /// The claims principal that carries this principal once it is signed in.
+        /// </summary>
+        [NonSerialized]
+        internal SoClaimsPrincipal ClaimsPrincipal;
+
         private int _timeZone = 0;
         private AuthorizationState _state;
         

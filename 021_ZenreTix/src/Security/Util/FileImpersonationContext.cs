@@ -6,8 +6,34 @@ namespace ZenreTix.Security.Util;
 /// The Windows identity that file operations on the current thread run under, if any. An
 /// <c>AsyncContext</c> takes the state of the thread that starts it to the thread it starts.
 /// </summary>
-public static class FileImpersonationContext
+public sealed class FileImpersonationContext : System.IDisposable
 {
+	private readonly FileImpersonationContextThreadState _previousState;
+	private WindowsIdentity _identity;
+
+	/// <summary>
+	/// Logs on the given Windows user and makes file operations of the current thread (and of the
+	/// threads it starts) run under that user until disposed.
+	/// </summary>
+	public FileImpersonationContext(string user, string domain, string password)
+	{
+		_previousState = ThreadState;
+		_identity = WindowsIdentityHelper.LogonUser(user, domain, password);
+		_threadState = new FileImpersonationContextThreadState(_identity);
+	}
+
+	/// <summary>
+	/// Restores the impersonation the thread had before and releases the logged-on user.
+	/// </summary>
+	public void Dispose()
+	{
+		if (_identity == null)
+			return;
+		_threadState = _previousState;
+		_identity.Dispose();
+		_identity = null;
+	}
+
 	/// <summary>
 	/// The impersonation of one thread.
 	/// </summary>

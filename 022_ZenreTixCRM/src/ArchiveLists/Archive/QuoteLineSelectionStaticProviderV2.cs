@@ -20,7 +20,6 @@ using ZenreTix.Data.Schema.Projects;
 using ZenreTix.Data.Schema.Quotes;
 using ZenreTix.Data.Schema.Selection;
 using ZenreTix.Data.SQL;
-using ZenreTix.Dictionary;
 using ZenreTix.Templates;
 using ZenreTix.Util;
 
