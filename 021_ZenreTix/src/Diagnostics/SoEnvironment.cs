@@ -52,6 +52,15 @@ namespace ZenreTix.Diagnostics
             catch
             {
             }
+            try
+            {
+                // Values registered by EnvironmentValues scopes.
+                if (!Factory.ClassFactoryState.Initializing)
+                    SoLogger.Logger.AddEnvironmentInfo(ret);
+            }
+            catch
+            {
+            }
             return ret;
         }
 

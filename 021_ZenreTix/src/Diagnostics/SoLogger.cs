@@ -531,5 +531,51 @@ namespace ZenreTix.Diagnostics
         }
         #endregion
         #endregion
+            #region Older entry points
+        /// <summary>
+        /// Raised whenever environment info is collected for a log entry; handlers add their own
+        /// values.
+        /// </summary>
+        public event GetEnvironmentInfo OnGetEnvironmentInfo;
+
+        internal void AddEnvironmentInfo(System.Collections.Specialized.NameValueCollection environmentInfo)
+            => OnGetEnvironmentInfo?.Invoke(environmentInfo);
+
+        public static void LogInformation(Type sourceType, string message, string details, bool lightLogOutput)
+            => LogInformation(sourceType.FullName, "{Message}: {Details}", message, details);
+
+        public static void LogWarning(Type sourceType, string message, string details)
+            => LogWarning(sourceType.FullName, "{Message}: {Details}", message, details);
+
+        public static void LogError(Type sourceType, string message, string details)
+            => LogError(sourceType.FullName, "{Message}: {Details}", message, details);
+
+        public static void LogWarning(Exception exception)
+            => LogExceptionWarning(exception?.GetType().FullName ?? nameof(SoLogger), exception, exception?.Message);
+
+        public static void LogError(Exception exception)
+            => LogExceptionError(exception?.GetType().FullName ?? nameof(SoLogger), exception, exception?.Message);
+
+        /// <summary>
+        /// Writes one service call line to the service call log (category "ServiceCalls").
+        /// </summary>
+        public static void LogServiceCallToFile(string serviceCallInformation)
+            => LogInformation("ServiceCalls", "{ServiceCall}", serviceCallInformation);
+
+        /// <summary>
+        /// Starts a logged operation that ends when the returned handle is disposed.
+        /// </summary>
+        public static IDisposable StartOperation(string operationName)
+            => Factory.ClassFactory.CreateRequired<SoOperation>().StartOperation(operationName, "Operation");
+
+        /// <summary>
+        /// Counts each named counter once under the event (see <see cref="SoMetrics"/>).
+        /// </summary>
+        public static void Count(string eventName, params string[] counterNames)
+            => Factory.ClassFactory.CreateRequired<SoMetrics>().Count(eventName, counterNames);
+
+        public static void Count(string eventName, params (string key, double counterValue)[] pairs)
+            => Factory.ClassFactory.CreateRequired<SoMetrics>().Count(eventName, pairs);
+        #endregion
     }
 }

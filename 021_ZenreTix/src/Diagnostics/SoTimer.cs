@@ -82,9 +82,13 @@ namespace ZenreTix.Diagnostics
         }
 
         /// <summary>
-        /// Ends the timing (as <see cref="Dispose"/> does).
+        /// Ends the timing (as <see cref="Dispose"/> does) and gives the time it took.
         /// </summary>
-        public void End() => Dispose();
+        public TimeSpan End()
+        {
+            Dispose();
+            return Elapsed;
+        }
 
         public void Dispose()
         {

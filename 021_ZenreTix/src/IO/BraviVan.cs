@@ -2134,14 +2134,14 @@ namespace ZenreTix.TimeZone
         /// </summary>
         /// <param name="cancellationToken">The cancellation token</param>
         /// <returns>Time zone data</returns>
-        Task<ZenreTix.CRM.TimeZoneData[]> GetTimeZoneDataAsync(CancellationToken cancellationToken);
+        Task<ZenreTix.CRM.TimeZoneData[]> GetTimeZoneDataAsync(CancellationToken cancellationToken = default);
 
         /// <summary>
         /// Fetch base time zone id
         /// </summary>
         /// <param name="cancellationToken">The cancellation token</param>
         /// <returns>The default base time zone id</returns>
-        Task<int> GetBaseTimeZoneIdAsync(CancellationToken cancellationToken);
+        Task<int> GetBaseTimeZoneIdAsync(CancellationToken cancellationToken = default);
     }
 }
 namespace ZenreTix.Util

@@ -81,6 +81,9 @@ namespace ZenreTix.Threading
         public static AsyncContext<TArgument> StartNew<TArgument>(TArgument argument, AsyncOperation<TArgument> asyncOperation, string threadName, bool breakOnError)
             => SpawnThread(asyncOperation, argument, threadName, breakOnError);
 
+        public static AsyncContext<TArgument> StartNew<TArgument>(TArgument argument, Action<TArgument> action, string threadName, bool breakOnError)
+            => SpawnThread<TArgument>((context, a) => action(a), argument, threadName, breakOnError);
+
         public static AsyncContext<Action> StartNew(Action action, string threadName = null)
             => SpawnThread<Action>((context, a) => a(), action, threadName ?? action.Method.Name);
 

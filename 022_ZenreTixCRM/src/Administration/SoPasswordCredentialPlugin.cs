@@ -215,6 +215,35 @@ namespace ZenreTix.CRM.Administration
             return false;
         }
 
+        #region Asynchronous forms of the interface
+        public System.Threading.Tasks.Task<UserCredentialList> GetCredentialUsersInGroupAsync(string groupName, System.Threading.CancellationToken cancellationToken = default)
+            => System.Threading.Tasks.Task.FromResult(GetCredentialUsersInGroup(groupName));
+
+        public System.Threading.Tasks.Task<UserCredentialList> FindCredentialUsersAsync(string searchString, System.Threading.CancellationToken cancellationToken = default)
+            => System.Threading.Tasks.Task.FromResult(FindCredentialUsers(searchString));
+
+        public System.Threading.Tasks.Task<Person> CreatePersonAsync(int contactId, string value, string displayValue, System.Threading.CancellationToken cancellationToken = default)
+            => System.Threading.Tasks.Task.FromResult(CreatePerson(contactId, value, displayValue));
+
+        public System.Threading.Tasks.Task<bool> CanChangePasswordAsync(CredentialsRow row, System.Threading.CancellationToken cancellationToken = default)
+            => System.Threading.Tasks.Task.FromResult(CanChangePassword(row));
+
+        public System.Threading.Tasks.Task<ChangePasswordType[]> GetSupportedChangePasswordTypesAsync(CredentialsRow row, System.Threading.CancellationToken cancellationToken = default)
+            => System.Threading.Tasks.Task.FromResult(GetSupportedChangePasswordTypes(row));
+
+        public System.Threading.Tasks.Task SendChangePasswordEmailAsync(CredentialsRow row)
+        {
+            SendChangePasswordEmail(row);
+            return System.Threading.Tasks.Task.CompletedTask;
+        }
+
+        public System.Threading.Tasks.Task AddDefaultCredentialsToUserAsync(SoUser user, System.Threading.CancellationToken cancellationToken = default)
+        {
+            AddDefaultCredentialsToUser(user);
+            return System.Threading.Tasks.Task.CompletedTask;
+        }
+        #endregion
+
         #endregion
 
     }
