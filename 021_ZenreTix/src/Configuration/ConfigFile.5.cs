@@ -397,6 +397,63 @@ namespace ZenreTix.Configuration
                 public string DBPassword { get; set; }
             }
             /// <summary>
+            /// Static facade over the user and password that anonymous sign-ins run as.
+            /// </summary>
+            [ExcludeFromCodeCoverage]
+            public static class ImplicitAnonymous
+            {
+                public static string SoUser
+                {
+                    get { return ClassFactory.CreateRequired<IDataImplicitAnonymousConfiguration>().SoUser; }
+                    set { ClassFactory.CreateRequired<IDataImplicitAnonymousConfiguration>().SoUser = value; }
+                }
+                public static string SoPassword
+                {
+                    get { return ClassFactory.CreateRequired<IDataImplicitAnonymousConfiguration>().SoPassword; }
+                    set { ClassFactory.CreateRequired<IDataImplicitAnonymousConfiguration>().SoPassword = value; }
+                }
+            }
+
+            /// <summary>
+            /// Static facade over the switch that permits anonymous sign-ins; off when unset.
+            /// </summary>
+            [ExcludeFromCodeCoverage]
+            public static class ImplicitAnonymousAllowed
+            {
+                public static bool Allowed
+                {
+                    get { return ClassFactory.CreateRequired<IDataImplicitAnonymousConfiguration>().Allowed; }
+                    set { ClassFactory.CreateRequired<IDataImplicitAnonymousConfiguration>().Allowed = value; }
+                }
+            }
+
+            /// <summary>
+            /// Section backing IDataImplicitAnonymousConfiguration under ZenreTix/Data/ImplicitAnonymous.
+            /// </summary>
+            [ExcludeFromCodeCoverage]
+            internal class ImplicitAnonymousSection : ConfigFileSection, IDataImplicitAnonymousConfiguration
+            {
+                public ImplicitAnonymousSection(IServiceScopeFactory serviceScopeFactory, IConfiguration configuration) :
+                    base(serviceScopeFactory, configuration, "ZenreTix/Data/ImplicitAnonymous"){}
+
+                public override void GetValues()
+                {
+                    Allowed = GetBoolValue("Allowed", false, null, "ZenreTix:Data:ImplicitAnonymous:Allowed");
+                    SoUser = GetStringValue("SoUser", "ZenreTix:Data:ImplicitAnonymous:SoUser");
+                    SoPassword = GetStringValue("SoPassword", "ZenreTix:Data:ImplicitAnonymous:SoPassword");
+                }
+                public override void SetValues()
+                {
+                    SetBoolValue("Allowed", Allowed, false, null, "ZenreTix:Data:ImplicitAnonymous:Allowed");
+                    SetStringValue("SoUser", SoUser, "ZenreTix:Data:ImplicitAnonymous:SoUser");
+                    SetStringValue("SoPassword", SoPassword, "ZenreTix:Data:ImplicitAnonymous:SoPassword");
+                }
+
+                public bool Allowed { get; set; }
+                public string SoUser { get; set; }
+                public string SoPassword { get; set; }
+            }
+            /// <summary>
             /// Static facade for the session setting, resolved through ClassFactory on each access.
             /// </summary>
             [ExcludeFromCodeCoverage]
@@ -639,6 +696,13 @@ namespace ZenreTix.Configuration
             bool DisableUserInSqlTrackingComments { get; set; }
             int CacheCheckInterval { get; set; }
             int ForceCacheRefreshInterval { get; set; }
+        }
+
+        public interface IDataImplicitAnonymousConfiguration
+        {
+            bool Allowed { get; set; }
+            string SoUser { get; set; }
+            string SoPassword { get; set; }
         }
 
         public interface IDataExplicitConfiguration

@@ -72,7 +72,7 @@ internal class ServiceCallsRepository : IServiceCallsRepository
             var args = Environment.GetCommandLineArgs();
             // The app pool name is the value after "-ap"; otherwise the executable's file name.
             // For example "-ap cust42" gives "cust42", which the prefix check below then skips.
-            var appPool = args.IndexOf("-ap", -1) is var ix && ix >= 0 && args.Length > ix + 1
+            var appPool = Array.IndexOf(args, "-ap") is var ix && ix >= 0 && args.Length > ix + 1
                 ? args[ix + 1]
                 : args.FirstOrDefault()?.Split('\\')?.LastOrDefault() ?? "Unknown";
 

@@ -1,18 +1,13 @@
 namespace ZenreTix.CRM.Administration
 {
-	/// <summary>
-	/// A group a credential plug-in can list users from (e.g. an Active Directory security group).
-	/// </summary>
-	public class UserCredentialGroup
-	{
-		/// <summary>
-		/// The name shown to the administrator.
-		/// </summary>
-		public string DisplayName { get; set; }
+    /// <summary>
+    /// A group in a credential source (for example an Active Directory group): the name the source
+    /// knows it by and the name to show.
+    /// </summary>
+    public class UserCredentialGroup
+    {
+        public string Name { get; set; }
 
-		/// <summary>
-		/// The plug-in's key for the group (e.g. the group's SID).
-		/// </summary>
-		public string Name { get; set; }
-	}
+        public string DisplayName { get; set; }
+    }
 }

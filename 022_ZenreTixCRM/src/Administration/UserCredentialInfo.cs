@@ -1,28 +1,17 @@
 namespace ZenreTix.CRM.Administration
 {
-	/// <summary>
-	/// One user found by a credential plug-in.
-	/// </summary>
-	public class UserCredentialInfo
-	{
-		/// <summary>
-		/// The value shown for the credential (e.g. the logon name).
-		/// </summary>
-		public string DisplayValue { get; set; }
+    /// <summary>
+    /// A user found in a credential source: the credential value stored for the user, the value to
+    /// show, one text per heading of its list, and whether a person can be made from the user.
+    /// </summary>
+    public class UserCredentialInfo
+    {
+        public string Value { get; set; }
 
-		/// <summary>
-		/// The values under the list's headings.
-		/// </summary>
-		public string[] Columns { get; set; }
+        public string DisplayValue { get; set; }
 
-		/// <summary>
-		/// The value stored in the credentials row (e.g. the user's SID).
-		/// </summary>
-		public string Value { get; set; }
+        public string[] Columns { get; set; }
 
-		/// <summary>
-		/// True when the plug-in can create a person from this user.
-		/// </summary>
-		public bool CanCreatePerson { get; set; }
-	}
+        public bool CanCreatePerson { get; set; }
+    }
 }

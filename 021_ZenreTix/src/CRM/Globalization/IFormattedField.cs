@@ -15,6 +15,7 @@ public enum FormattedFieldFlags
     UcaseWords = 2,
     UcaseInitial = 4,
     CountryPrefix = 8,
+    AddPrefixWithDash = 16,
 }
 
 /// <summary>

@@ -13,6 +13,22 @@ namespace ZenreTix.CRM.Security
         /// <summary>
         /// Required by WCF Serializer
         /// </summary>
+        /// <summary>
+        /// Writes the schema type of a serialized field property, and before it the FieldRight type
+        /// it refers to.
+        /// </summary>
+        internal static void WriteComplexType(System.IO.StringWriter sw)
+        {
+            FieldRight.WriteComplexType(sw);
+            sw.Write("<s:complexType name='FieldProperty'>");
+            sw.Write("<s:sequence>");
+            sw.Write("<s:element minOccurs='0' maxOccurs='1' name='FieldRight' type='FieldRight' />");
+            sw.Write("<s:element minOccurs='0' maxOccurs='1' name='FieldType' type='s:string' />");
+            sw.Write("<s:element minOccurs='1' maxOccurs='1' name='FieldLength' type='s:int' />");
+            sw.Write("</s:sequence>");
+            sw.Write("</s:complexType>");
+        }
+
         public FieldProperty() { }
 
         /// <summary>

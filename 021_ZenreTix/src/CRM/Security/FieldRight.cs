@@ -337,6 +337,20 @@ namespace ZenreTix.CRM.Security
 		/// <summary>
 		/// Create a new DEEP copy of this rights mask
 		/// </summary>
+		/// <summary>
+		/// Writes the schema type of a serialized right (its mask and reason) for service
+		/// descriptions.
+		/// </summary>
+		internal static void WriteComplexType(System.IO.StringWriter sw)
+		{
+			sw.Write("<s:complexType name='FieldRight'>");
+			sw.Write("<s:sequence>");
+			sw.Write("<s:element minOccurs='0' maxOccurs='1' name='Mask' type='s:string' />");
+			sw.Write("<s:element minOccurs='0' maxOccurs='1' name='Reason' type='s:string' />");
+			sw.Write("</s:sequence>");
+			sw.Write("</s:complexType>");
+		}
+
 		public object Clone()
 		{
 			// Strings are immutable, so sharing Reason with the copy cannot couple the two

@@ -38,6 +38,7 @@ static class ConfigFileExtensions
 		services.AddSingleton<IDataSessionConfiguration, SessionSection>();
 		services.AddDatabaseScoped<IDataDatabaseConfiguration, DatabaseSection>();
 		services.AddDatabaseScoped<IDataExplicitConfiguration, ExplicitSection>();
+		services.AddDatabaseScoped<IDataImplicitAnonymousConfiguration, ImplicitAnonymousSection>();
 
 		services.AddSingleton<IFactoryConfiguration, FactorySection>();
 		services.AddDatabaseScoped<IFeatureTogglesConfiguration, FeatureTogglesSection>();
