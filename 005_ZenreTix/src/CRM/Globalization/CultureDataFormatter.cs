@@ -234,6 +234,29 @@ namespace ZenreTix.CRM.Globalization
         }
 
         /// <summary>
+        /// Writes a duration as hours and minutes ("h:mm"); hours go past 24, so 26.5 hours gives
+        /// "26:30". Durations carry no marker, so the text needs no localizing.
+        /// </summary>
+        /// <param name="timeSpan">The duration.</param>
+        /// <param name="performEncode">Perform encoding and return an encoded string. False will result in string.Empty.</param>
+        public static string EncodeTimeSpan(TimeSpan timeSpan, bool performEncode)
+        {
+            if (!performEncode)
+                return string.Empty;
+            string sign = timeSpan < TimeSpan.Zero ? "-" : string.Empty;
+            timeSpan = timeSpan.Duration();
+            return string.Format(CultureInfo.InvariantCulture, "{0}{1}:{2:00}", sign, (long)timeSpan.TotalHours, timeSpan.Minutes);
+        }
+
+        /// <summary>
+        /// Writes a duration given in seconds, as <see cref="EncodeTimeSpan(TimeSpan, bool)"/>.
+        /// </summary>
+        public static string EncodeTimeSpan(long seconds, bool performEncode)
+        {
+            return EncodeTimeSpan(TimeSpan.FromSeconds(seconds), performEncode);
+        }
+
+        /// <summary>
         /// Encodes a floating point double value.
         /// </summary>
         /// <param name="val">The double value.</param>

@@ -35,7 +35,7 @@ namespace ZenreTix.CRM.ArchiveLists
 
 		private string _linkHint = string.Empty;
 
-		private TableRight _rowRight = RightsFactory.Get(ETableRight.FULL, "");
+		private TableRight _rowRight = RightsFactory.Get(ZenreTix.CRM.Security.ETableRight.FULL, "");
 
 		private List<ArchiveRowParent> _parents = new List<ArchiveRowParent>(2);
 
@@ -221,7 +221,7 @@ namespace ZenreTix.CRM.ArchiveLists
 		/// </summary>
 		public ArchiveColumnData AddOverlappingColumn(string name)
 		{
-			return AddOverlappingColumn(name, null);
+			return AddOverlappingColumn(name, (ArchiveColumnData)null);
 		}
 
 		public ArchiveColumnData AddOverlappingColumn(string name, string displayValue)
@@ -507,7 +507,7 @@ namespace ZenreTix.CRM.ArchiveLists
         private void ValidateIndex(int i)
         {
             if (_columnData == null)
-                throw new SoIllegalOperationException("Column data is null in row {0}", this.ToString());
+                throw new SoIllegalOperationException(string.Format("Column data is null in row {0}", this.ToString()));
 
             if (i >= _columnData.Count)
                 throw new SoIllegalOperationException(string.Format("Archive row only has {0} columns, column{1} requested. Row: {2}", _columnData.Count, i, this.ToString()), true);
@@ -772,7 +772,7 @@ namespace ZenreTix.CRM.ArchiveLists
 				var result = ArchiveColumnComparer.ColumnComparer(xColumn, yColumn);
 
 
-				if (_orderByInfo[i].Direction == OrderBySortType.DESC)
+				if (_orderByInfo[i].Direction == ZenreTix.Data.OrderBySortType.DESC)
 				{
 					result = -result;
 				}
@@ -1120,7 +1120,7 @@ namespace ZenreTix.CRM.ArchiveLists
         public static Dictionary<string, ArchiveRowTypeInfo> ToNameDictionary(params ArchiveRowTypeInfo[] entityInfos)
         {
             // Keys ignore case, so "Person" and "person" share one key.
-            return entityInfos.ToDictionaryPermissive<ArchiveRowTypeInfo, string>( x => x.Name,
+            return entityInfos.ToDictionaryPermissive<string, ArchiveRowTypeInfo>( x => x.Name,
                 StringComparer.OrdinalIgnoreCase);
         }
 
