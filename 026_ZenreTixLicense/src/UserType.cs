@@ -34,6 +34,17 @@ namespace ZenreTix.License
         /// <summary>An external user (no calendar): an external associate.</summary>
         SubstituteUser = ExternalAssociate,
         AnonymousUser = AnonymousAssociate,
-        SystemUser = SystemAssociate
+        SystemUser = SystemAssociate,
+
+        // The names the sign-in and credential code uses for the same kinds.
+
+        Employee = InternalAssociate,
+        SOUser = InternalAssociate,
+        Partner = ExternalAssociate,
+        External = ExternalAssociate,
+        Anonymous = AnonymousAssociate,
+        System = SystemAssociate,
+        // Only system users may impersonate others (as SoImpersonationSecurityToken checks).
+        NetServerAdmin = SystemAssociate
     }
 }

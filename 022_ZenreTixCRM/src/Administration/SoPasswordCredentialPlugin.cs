@@ -82,7 +82,7 @@ namespace ZenreTix.CRM.Administration
                 if (value.StartsWith("ejhash:!"))
                     row.Secret = value.Substring(7);
                 else
-                    row.Secret = AssociateResolver<UserNameSecurityToken>.SecretFromPassword(row.AssociateId, value);
+                    row.Secret = AssociateResolver.SecretFromPassword(row.AssociateId, value);
             }
         }
 
@@ -124,7 +124,7 @@ namespace ZenreTix.CRM.Administration
 
             if (IsPasswordValid(row, oldPassword))
             {
-                row.Secret = AssociateResolver<UserNameSecurityToken>.SecretFromPassword(row.AssociateId, newPassword);
+                row.Secret = AssociateResolver.SecretFromPassword(row.AssociateId, newPassword);
             }
             else
                 throw new SoException("//The old passowrd does not match the password on record", true);
@@ -153,7 +153,7 @@ namespace ZenreTix.CRM.Administration
         {
             if (row == null || row.IsNew || row.AssociateId <= 0)
                 throw new SoInvalidArgumentException("A credential row saved to the database must be provided", typeof(CredentialsRow), row);
-            return AssociateResolver<UserNameSecurityToken>.IsPasswordValid(row.AssociateId, password, row.Secret);
+            return AssociateResolver.IsPasswordValid(row.AssociateId, password, row.Secret);
         }
 
         /// <summary>

@@ -17,9 +17,9 @@ namespace ZenreTix.Onsite.Authentication
             // Only authenticated identities of type "ActiveDirectory" are Ok. Anything else is
             // Ignore rather than a failure. The reason is always empty.
             if (resolvedIdentity.AuthenticationType == "ActiveDirectory" && resolvedIdentity.IsAuthenticated)
-                return TokenValidationResult.Ok;
+                return TokenValidationResult.Valid;
 
-            return TokenValidationResult.Ignore;
+            return TokenValidationResult.Indifferent;
         }
     }
 }

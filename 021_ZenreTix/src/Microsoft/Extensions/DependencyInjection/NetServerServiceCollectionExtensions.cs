@@ -110,6 +110,7 @@ namespace Microsoft.Extensions.DependencyInjection
 
             services.AddSingleton<INSPrincipalAccessor, TNSPrincipalAccessor>();
             services.AddSingleton<ISoImpersonationService, SoImpersonationService>();
+            services.AddSingleton<INSAuthenticator, SoLocalAuthenticator>();
 
             services.AddSingleton<ITypeFactoriesCollection, TypeFactoriesCollection>();
             services.AddSingleton<ISoInjectionFactory, SoInjectionFactory>();
@@ -121,6 +122,8 @@ namespace Microsoft.Extensions.DependencyInjection
             services.AddSingleton<INetServerCoreOptions>(builder.Options);
             services.AddSingleton<IServiceProviderFactory, ServiceProviderFactory>();
             services.AddSingleton<QuadaDorContextResolver>();
+            // The context factory asks for the resolver by its interface.
+            services.AddSingleton<IContextResolver>(c => c.GetRequiredService<QuadaDorContextResolver>());
 
             services.AddSingleton<ISelfTest, SystemInfoSelfTest>();
 

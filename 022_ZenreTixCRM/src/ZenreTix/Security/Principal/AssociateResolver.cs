@@ -116,7 +116,7 @@ public abstract class AssociateResolver : ISoIdentityResolver, IPlugin
             }
 
             string infoAboutUser = GetInfoAboutUser();
-            await SoCredentialsIdentityResolver.RenewSoCredentialsAsync(credId, infoAboutUser, validTo, null, default(System.Threading.CancellationToken));
+            await SoCredentialsIdentityResolver.RenewSoCredentialsAsync(credId, infoAboutUser, validTo, dbConnection, default(System.Threading.CancellationToken));
         }
         catch (Exception ex)
         {

@@ -27,13 +27,13 @@ internal class SoAccessTokenIdentityValidator : ISoIdentityValidator, IPlugin
         {
             if (resolvedSoAccessToken)
             {
-                return TokenValidationResult.Approve;
+                return TokenValidationResult.Valid;
             }
 
             reason = "No matching identity for access token found.";
-            return TokenValidationResult.Decline;
+            return TokenValidationResult.Rejected;
         }
 
-        return TokenValidationResult.Unrelated;
+        return TokenValidationResult.Indifferent;
     }
 }

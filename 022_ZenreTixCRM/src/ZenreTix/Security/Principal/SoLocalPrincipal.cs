@@ -31,6 +31,7 @@ namespace ZenreTix.Security.Principal
         internal SoLocalPrincipal(SecurityToken[] tokens)
             : base(tokens)
         {
+            _claimsIdentities = new System.Security.Claims.ClaimsIdentity[0];
             //
             // SoLocalPrincipal must use database directly - and not via web services.
             //
@@ -38,6 +39,16 @@ namespace ZenreTix.Security.Principal
             {
                 throw new SoSessionException("It is not permitted to communicate directly with the database while using remote mode to communicate with NetServer Application Server with Web services", true);
             }
+        }
+
+        /// <summary>
+        /// A principal that signs in with the identities of a claims-based sign-in (see
+        /// <see cref="SoLocalAuthenticator"/>).
+        /// </summary>
+        internal SoLocalPrincipal(IEnumerable<System.Security.Claims.ClaimsIdentity> identities)
+            : this(new SecurityToken[0])
+        {
+            _claimsIdentities = identities ?? _claimsIdentities;
         }
 
         /// <summary>
@@ -76,7 +87,7 @@ namespace ZenreTix.Security.Principal
                     // Any single Fail aborts the whole login with an exception; Ignore and Success
                     // both fall through to the next validator, and all validators run before any
                     // resolver.
-                    if (securityTokenValidator.TryValidateTokens(localTokenCopy, out reason) == TokenValidationResult.Fail)
+                    if (securityTokenValidator.TryValidateTokens(localTokenCopy, out reason) == TokenValidationResult.Rejected)
                     {
                         throw new SoSessionException("Failed to validate tokens: " + reason, true);
                     }
@@ -103,7 +114,9 @@ namespace ZenreTix.Security.Principal
                     {
                         // The resolver sees the token list after phase 1 validators have run on
                         // it, so it may find tokens already removed.
-                        identity = identityResolver.ResolveIdentity(localTokenCopy, dbConnection, out reason);
+                        System.Security.Claims.ClaimsIdentity resolved;
+                        (resolved, reason) = identityResolver.ResolveIdentityAsync(_claimsIdentities, dbConnection).GetAwaiter().GetResult();
+                        identity = resolved != null ? new ClaimsSoIdentity(resolved) : null;
                         if (reason != null)
                         {
                             reasons.Add(reason);
@@ -126,10 +139,10 @@ namespace ZenreTix.Security.Principal
                         {
                             // Starts as Ignore so that a validator that throws neither approves
                             // nor rejects the identity.
-                            TokenValidationResult val = TokenValidationResult.Ignore;
+                            TokenValidationResult val = TokenValidationResult.Indifferent;
                             try
                             {
-                                val = identityValidator.TryValidateIdentity(localTokenCopy, identity, dbConnection, out reason);
+                                val = identityValidator.TryValidateIdentity(_claimsIdentities, ((ClaimsSoIdentity)identity).ClaimsIdentity, dbConnection, out reason);
                             }
                             catch (Exception ex)
                             {
@@ -137,12 +150,12 @@ namespace ZenreTix.Security.Principal
                             }
                             switch (val)
                             {
-                                case TokenValidationResult.Success:
+                                case TokenValidationResult.Valid:
                                     success = true;
                                     break;
                                 // The reason from a Fail is added even when it is null, and the
                                 // loop goes on to the next resolver rather than throwing.
-                                case TokenValidationResult.Fail:
+                                case TokenValidationResult.Rejected:
                                     failIdentity = true;
                                     reasons.Add(reason);
                                     break;
@@ -1228,6 +1241,9 @@ namespace ZenreTix.Security.Principal
         private string _cachedCsAccessToken;
 
         private ISoIdentity _identity;
+
+        [NonSerialized]
+        private IEnumerable<System.Security.Claims.ClaimsIdentity> _claimsIdentities;
 
         #endregion crap
     }

@@ -23,10 +23,10 @@ namespace ZenreTix.Security.Principal
             {
                 // Succeeded needs both conditions; a password claim alone on a different
                 // authentication type returns Undecided.
-                return TokenValidationResult.Succeeded;
+                return TokenValidationResult.Valid;
             }
 
-            return TokenValidationResult.Undecided;
+            return TokenValidationResult.Indifferent;
         }
     }
 }

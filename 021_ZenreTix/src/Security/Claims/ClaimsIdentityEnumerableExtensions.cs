@@ -1,0 +1,33 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Security.Claims;
+
+namespace ZenreTix.Security.Claims
+{
+    /// <summary>
+    /// Lookups the identity resolvers and validators make on the identities a sign-in presents.
+    /// </summary>
+    public static class ClaimsIdentityEnumerableExtensions
+    {
+        /// <summary>
+        /// The identities that carry at least one claim of the given type.
+        /// </summary>
+        public static IEnumerable<ClaimsIdentity> HavingClaimsOfClaimType(this IEnumerable<ClaimsIdentity> identities, string claimType)
+            => (identities ?? Enumerable.Empty<ClaimsIdentity>()).Where(i => i != null && i.HasClaim(c => c.Type == claimType));
+
+        /// <summary>
+        /// Every claim of every identity, in order.
+        /// </summary>
+        public static IEnumerable<Claim> AllClaims(this IEnumerable<ClaimsIdentity> identities)
+            => (identities ?? Enumerable.Empty<ClaimsIdentity>()).Where(i => i != null).SelectMany(i => i.Claims);
+
+        /// <summary>
+        /// The value of the first claim of the given type; false when there is none.
+        /// </summary>
+        public static bool TryGetValue(this IEnumerable<Claim> claims, string claimType, out string value)
+        {
+            value = claims?.FirstOrDefault(c => c.Type == claimType)?.Value;
+            return value != null;
+        }
+    }
+}
