@@ -51,7 +51,7 @@ namespace ZenreTix.CRM.Services
         /// Available to generalqueries: Never.
         /// </summary>
         [DataMember]
-        public virtual ZenreTix.Data.ETableRight[] TableRights
+        public virtual ZenreTix.CRM.Security.ETableRight[] TableRights
         {
             // Unlike the two arrays above it has no initializer, so it stays null until it is
             // assigned.

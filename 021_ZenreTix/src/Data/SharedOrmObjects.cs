@@ -63,7 +63,15 @@ public enum CredentialUsage : short
 {
     [EnumMember] Outbound,
     [EnumMember] Inbound,
-    [EnumMember] Session
+    [EnumMember] Session,
+
+    // The names the credential rows' IsActive column is read and written under: 1 is an active
+    // credential (AssociateResolver looks for IsActive 1), session credentials (tickets, access
+    // tokens) are locked to their session.
+    Inactive = Outbound,
+    Active = Inbound,
+    AuthenticatedSession = Session,
+    Locked = Session
 }
 [DataContract(Namespace = "http://www.zenretix.net/ws/crm/NetServer/11.13.0.0")]
 public enum CrmActorType : short
@@ -634,45 +642,7 @@ public enum EMailFlags : short
     Draft = 16,
     Answered = 32,
 }
-[Flags]
-public enum ETableRight
-{
-    None = 0,
-    Select = 1 << 0,
-    Update = 1 << 1,
-    Insert = 1 << 2,
-    Delete = 1 << 3,
-    Filtering = 1 << 4,
-    RestrictedUpdate = 1 << 5,
-    Unused1 = 1 << 6,
-    /// <summary>
-    /// Uninitialized takes a bit of its own, so a mask holding it can still hold real rights; test
-    /// for it with a bit check, not equality.
-    /// </summary>
-    Uninitialized = 1 << 7,
-
-    /// <summary>
-    /// The combined values below are only unions of the single bits; Filtering and RestrictedUpdate
-    /// sit outside FULL, so FULL does not grant them.
-    /// </summary>
-    FULL = Select | Update | Insert | Delete,
-    /// <summary>
-    /// WRITE holds no Select, so it allows changes without read access.
-    /// </summary>
-    WRITE = Update | Insert | RestrictedUpdate,
-    URU = Update | RestrictedUpdate,
-    UDR = Select | Update | Delete,
-
-    UR = Select | Update,
-    URI = Select | Update | Insert,
-
-    R = Select,
-    RI = Select | Insert,
-
-    RF = Select | Filtering,
-    F = Filtering,
-    FI = Filtering | Insert,
-}
+// ETableRight stands once, in ZenreTix.CRM.Security (CategoryPermission.cs), with the same values and its data contract.
 [Flags]
 public enum EFieldRight
 {

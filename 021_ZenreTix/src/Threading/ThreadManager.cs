@@ -11,10 +11,13 @@ namespace ZenreTix.Threading
         static readonly List<AsyncContextProviderInfo> _contextProviders = new List<AsyncContextProviderInfo>();
         static int _runningThreadCount;
 
-        [ThreadStatic]
-        static int _ignoreSentryCount;
-        [ThreadStatic]
-        static int _ignoreRowSentryCount;
+        /// <summary>
+        /// The ignore-sentry depths; the sentries (ZenreTix.CRM.Security.Sentry) count on these same
+        /// counters, so a scope begun here or there is seen by both. AsyncLocal, so a count follows
+        /// awaits and is handed to the threads started from this flow.
+        /// </summary>
+        internal static readonly System.Threading.AsyncLocal<int> IgnoreSentryCounter = new System.Threading.AsyncLocal<int>();
+        internal static readonly System.Threading.AsyncLocal<int> IgnoreRowSentryCounter = new System.Threading.AsyncLocal<int>();
 
         /// <summary>
         /// When set, no threads are created: every operation runs inline on the caller.
@@ -32,8 +35,8 @@ namespace ZenreTix.Threading
         /// </summary>
         public static int IgnoreSentryCount
         {
-            get { return _ignoreSentryCount; }
-            set { _ignoreSentryCount = value; }
+            get { return IgnoreSentryCounter.Value; }
+            set { IgnoreSentryCounter.Value = value; }
         }
 
         internal static IEnumerable<AsyncContextProviderInfo> ContextProviders
@@ -113,9 +116,9 @@ namespace ZenreTix.Threading
                 ExceptionDispatchInfo.Capture(failed.Error).Throw();
         }
 
-        public static bool IgnoreSentry() => _ignoreSentryCount > 0;
+        public static bool IgnoreSentry() => IgnoreSentryCounter.Value > 0;
 
-        public static bool IgnoreRowSentry() => _ignoreRowSentryCount > 0 || IgnoreSentry();
+        public static bool IgnoreRowSentry() => IgnoreRowSentryCounter.Value > 0 || IgnoreSentry();
 
         /// <summary>
         /// Turns off sentry checks on this thread, and on threads started from it, until disposed.
@@ -133,9 +136,9 @@ namespace ZenreTix.Threading
             {
                 _rowOnly = rowOnly;
                 if (_rowOnly)
-                    _ignoreRowSentryCount++;
+                    IgnoreRowSentryCounter.Value++;
                 else
-                    _ignoreSentryCount++;
+                    IgnoreSentryCounter.Value++;
             }
 
             public void Dispose()
@@ -144,9 +147,9 @@ namespace ZenreTix.Threading
                     return;
                 _disposed = true;
                 if (_rowOnly)
-                    _ignoreRowSentryCount--;
+                    IgnoreRowSentryCounter.Value--;
                 else
-                    _ignoreSentryCount--;
+                    IgnoreSentryCounter.Value--;
             }
         }
     }

@@ -4,13 +4,14 @@ using ZenreTix.Factory;
 namespace ZenreTix.CRM.Administration
 {
     /// <summary>
-    /// Marks the plugin that handles one credential type, named by the type (e.g. "CRM5/PASSWORD") (<see cref="IUserCredentialPlugin"/>).
+    /// Marks a credential plugin (<see cref="IUserCredentialPlugin"/>); the name is the credential
+    /// type it handles, under which CredentialsManager.GetPlugin finds it.
     /// </summary>
     [AttributeUsage(AttributeTargets.Class)]
     public sealed class UserCredentialPluginAttribute : PluginAttribute
     {
-        public UserCredentialPluginAttribute(string name)
-            : base(name, typeof(IUserCredentialPlugin))
+        public UserCredentialPluginAttribute(string credentialType)
+            : base(credentialType, typeof(IUserCredentialPlugin))
         {
         }
     }

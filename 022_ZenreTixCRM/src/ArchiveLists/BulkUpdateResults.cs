@@ -205,7 +205,7 @@ namespace ZenreTix.CRM.ArchiveLists
 
 				// Every row is select-only, whatever restrictions or rights were set on the
 				// provider.
-				row.RowRight = new TableRight(ZenreTix.Data.ETableRight.Select);
+				row.RowRight = new TableRight(ZenreTix.CRM.Security.ETableRight.Select);
 				// The job's database record id is the row key and is used twice in the link hint
 				// below, as the binary object id and as the key.
 				row.RowKey = jobResult.DbRecordId;

@@ -108,8 +108,8 @@ public abstract partial class Sentry : ICloneable
     /// so checks resume only when the outermost scope ends. AsyncLocal keeps the count with the
     /// logical call flow, so it follows awaits but does not leak to unrelated threads or requests.
     /// </summary>
-    private static readonly AsyncLocal<int> _ignoreSentry = new AsyncLocal<int>();
-    private static readonly AsyncLocal<int> _ignoreRowSentry = new AsyncLocal<int>();
+    private static readonly AsyncLocal<int> _ignoreSentry = ZenreTix.Threading.ThreadManager.IgnoreSentryCounter;
+    private static readonly AsyncLocal<int> _ignoreRowSentry = ZenreTix.Threading.ThreadManager.IgnoreRowSentryCounter;
 
     /// <summary>
     /// Row-level checks are skipped when either the row scope or the full ignore applies; a full
@@ -370,7 +370,7 @@ public abstract partial class Sentry : ICloneable
         _tableRights = null;
     }
 
-    public abstract ZenreTix.Data.ETableRight GetMainRight();
+    public abstract ZenreTix.CRM.Security.ETableRight GetMainRight();
 
     protected abstract void SuperComputeTableRights();
 
@@ -381,7 +381,7 @@ public abstract partial class Sentry : ICloneable
     /// </summary>
     protected abstract void SuperComputeDerivedTableRights();
 
-    protected abstract void SetAllTableRights(ZenreTix.Data.ETableRight right, string reason);
+    protected abstract void SetAllTableRights(ZenreTix.CRM.Security.ETableRight right, string reason);
 
     public virtual EOwnershipIndex GetRecordOwnershipIndex()
     {
@@ -557,9 +557,9 @@ public abstract partial class Sentry : ICloneable
     /// <summary>
     /// returns a field right which has access for a certain table right but limited to a certain rights
     /// </summary>
-    protected FieldRight MakeFieldFromTableRight(TableRight tableRight, ZenreTix.Data.ETableRight allowOnly)
+    protected FieldRight MakeFieldFromTableRight(TableRight tableRight, ZenreTix.CRM.Security.ETableRight allowOnly)
     {
-        ZenreTix.Data.ETableRight mask = tableRight.Mask;
+        ZenreTix.CRM.Security.ETableRight mask = tableRight.Mask;
 
         // An allowOnly of 0 means no limit; otherwise the mask is narrowed, e.g.
         // ReadAll|Update|Delete masked with ReadAll keeps only ReadAll.
@@ -576,7 +576,7 @@ public abstract partial class Sentry : ICloneable
     /// a new row (RowId 0) only when it allows insert; for example Insert alone gives Update on a
     /// new row but only None on a saved one.
     /// </summary>
-    protected EFieldRight MakeFieldFromTableRight(ZenreTix.Data.ETableRight tableRight)
+    protected EFieldRight MakeFieldFromTableRight(ZenreTix.CRM.Security.ETableRight tableRight)
     {
         int rowId = RowId;
         EFieldRight fieldRight = EFieldRight.None;

@@ -35,7 +35,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             var principal = SoContext.CurrentPrincipal;
             if (principal == null || principal.UserType == License.UserType.AnonymousAssociate)
             {
-                return new CRM.Security.TableRight(Data.ETableRight.None, "[SR_ADMIN_ROLE_ANONYMOUS]");
+                return new CRM.Security.TableRight(CRM.Security.ETableRight.None, "[SR_ADMIN_ROLE_ANONYMOUS]");
             }
             // Either "admin-all" or "admin-users" is enough for full rights; both are combined
             // with OR.
@@ -47,12 +47,12 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             // license still gets no rights at all.
             if (!hasLicense)
             {
-                return new CRM.Security.TableRight(Data.ETableRight.None, "[SR_LICENSE_NEEDED]");
+                return new CRM.Security.TableRight(CRM.Security.ETableRight.None, "[SR_LICENSE_NEEDED]");
             }
 
             if (isAdmin)
             {
-                return new CRM.Security.TableRight(Data.ETableRight.Full, "");
+                return new CRM.Security.TableRight(CRM.Security.ETableRight.Full, "");
             }
 
             // Licensed non-administrators get read-only access, with the access-denied reason

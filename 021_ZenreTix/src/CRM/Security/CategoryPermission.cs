@@ -193,5 +193,19 @@ namespace ZenreTix.CRM.Security {
         /// Filtering, Insert
         /// </summary>
         FI       = Insert | Filtering,
+
+        // The names the sentries and rights callers use for the same masks.
+
+        Read     = Select,
+
+        ReadAll  = Select,
+
+        Create   = Insert,
+
+        AllRights = FULL,
+
+        All      = FULL,
+
+        Full     = FULL,
     }
 }

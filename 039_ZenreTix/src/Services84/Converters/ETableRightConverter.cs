@@ -8,16 +8,16 @@ namespace ZenreTix.Services84.Converters
     /// </summary>
     public static class ETableRightConverter
     {
-        public static ETableRight ToServices84(this ZenreTix.Data.ETableRight source)
+        public static ETableRight ToServices84(this ZenreTix.CRM.Security.ETableRight source)
         {
             // Combined or undefined values pass through unchanged.
             return (ETableRight)(short)source;
         }
-        public static ZenreTix.Data.ETableRight FromServices84(this ETableRight source)
+        public static ZenreTix.CRM.Security.ETableRight FromServices84(this ETableRight source)
         {
-            return (ZenreTix.Data.ETableRight)(short)source;
+            return (ZenreTix.CRM.Security.ETableRight)(short)source;
         }
-        public static ETableRight[] ToServices84(this ZenreTix.Data.ETableRight[] source)
+        public static ETableRight[] ToServices84(this ZenreTix.CRM.Security.ETableRight[] source)
         {
             var rs = new ETableRight[source.Length];
             // Keeps length and order. Null input throws.
@@ -27,9 +27,9 @@ namespace ZenreTix.Services84.Converters
             }
             return rs;
         }
-        public static ZenreTix.Data.ETableRight[] FromServices84(this ETableRight[] source)
+        public static ZenreTix.CRM.Security.ETableRight[] FromServices84(this ETableRight[] source)
         {
-            var rs = new ZenreTix.Data.ETableRight[source.Length];
+            var rs = new ZenreTix.CRM.Security.ETableRight[source.Length];
             for (int i = 0; i < source.Length; i++)
             {
                 rs[i] = source[i].FromServices84();

@@ -8,21 +8,21 @@ namespace ZenreTix.Services86.Converters;
 /// </summary>
 public static class ETableRightConverter
 {
-    public static ETableRight ToServices86(this ZenreTix.Data.ETableRight source)
+    public static ETableRight ToServices86(this ZenreTix.CRM.Security.ETableRight source)
     {
         // An undefined value passes through unchecked.
         return (ETableRight)source;
     }
 
-    public static ZenreTix.Data.ETableRight FromServices86(this ETableRight source)
+    public static ZenreTix.CRM.Security.ETableRight FromServices86(this ETableRight source)
     {
-        return (ZenreTix.Data.ETableRight)source;
+        return (ZenreTix.CRM.Security.ETableRight)source;
     }
 
     /// <summary>
     /// A null array throws. An empty one gives an empty array, and a new array is returned.
     /// </summary>
-    public static ETableRight[] ToServices86(this ZenreTix.Data.ETableRight[] source)
+    public static ETableRight[] ToServices86(this ZenreTix.CRM.Security.ETableRight[] source)
     {
         var converted = new ETableRight[source.Length];
         for (var j = 0; j < source.Length; j++)
@@ -33,9 +33,9 @@ public static class ETableRightConverter
         return converted;
     }
 
-    public static ZenreTix.Data.ETableRight[] FromServices86(this ETableRight[] source)
+    public static ZenreTix.CRM.Security.ETableRight[] FromServices86(this ETableRight[] source)
     {
-        var converted = new ZenreTix.Data.ETableRight[source.Length];
+        var converted = new ZenreTix.CRM.Security.ETableRight[source.Length];
         for (var j = 0; j < source.Length; j++)
         {
             converted[j] = source[j].FromServices86();

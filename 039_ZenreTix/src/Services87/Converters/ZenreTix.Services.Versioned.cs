@@ -100,21 +100,21 @@ namespace ZenreTix.Services87.Converters {
     /// right on both sides. A bit known to only one side is kept, not dropped.
     /// </summary>
     public static class ETableRightConverter {
-        public static ZenreTix.Services87.ETableRight ToServices87(this ZenreTix.Data.ETableRight source) {
+        public static ZenreTix.Services87.ETableRight ToServices87(this ZenreTix.CRM.Security.ETableRight source) {
             // Keeps every bit of the source value, including bits with no named member in the
             // target.
             return (ETableRight) source;
         }
-        public static ZenreTix.Data.ETableRight FromServices87(this ZenreTix.Services87.ETableRight source) {
-            return (ZenreTix.Data.ETableRight) source;
+        public static ZenreTix.CRM.Security.ETableRight FromServices87(this ZenreTix.Services87.ETableRight source) {
+            return (ZenreTix.CRM.Security.ETableRight) source;
         }
-        public static ZenreTix.Services87.ETableRight[] ToServices87(this ZenreTix.Data.ETableRight[] source) {
+        public static ZenreTix.Services87.ETableRight[] ToServices87(this ZenreTix.CRM.Security.ETableRight[] source) {
             ZenreTix.Services87.ETableRight[] result = new ZenreTix.Services87.ETableRight[source.Length];
             for (int i=0; i<source.Length; i++) result[i] = source[i].ToServices87();
             return result;
         }
-        public static ZenreTix.Data.ETableRight[] FromServices87(this ZenreTix.Services87.ETableRight[] source) {
-            ZenreTix.Data.ETableRight[] result = new ZenreTix.Data.ETableRight[source.Length];
+        public static ZenreTix.CRM.Security.ETableRight[] FromServices87(this ZenreTix.Services87.ETableRight[] source) {
+            ZenreTix.CRM.Security.ETableRight[] result = new ZenreTix.CRM.Security.ETableRight[source.Length];
             for (int i=0; i<source.Length; i++) result[i] = source[i].FromServices87();
             return result;
         }

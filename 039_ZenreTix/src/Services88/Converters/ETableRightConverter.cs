@@ -8,18 +8,18 @@ namespace ZenreTix.Services88.Converters
     public static class ETableRightConverter
     {
 
-        public static ETableRight ToServices88(this ZenreTix.Data.ETableRight source)
+        public static ETableRight ToServices88(this ZenreTix.CRM.Security.ETableRight source)
         {
             // The whole number is kept, so combined values keep every bit they had.
             return (ETableRight)source;
         }
 
-        public static ZenreTix.Data.ETableRight FromServices88(this ETableRight source)
+        public static ZenreTix.CRM.Security.ETableRight FromServices88(this ETableRight source)
         {
-            return (ZenreTix.Data.ETableRight)source;
+            return (ZenreTix.CRM.Security.ETableRight)source;
         }
 
-        public static ETableRight[] ToServices88(this ZenreTix.Data.ETableRight[] source)
+        public static ETableRight[] ToServices88(this ZenreTix.CRM.Security.ETableRight[] source)
         {
             // Null gives null; each element is converted at the same index in a new array.
             if (source == null) { return null; }
@@ -31,10 +31,10 @@ namespace ZenreTix.Services88.Converters
             return array;
         }
 
-        public static ZenreTix.Data.ETableRight[] FromServices88(this ETableRight[] source)
+        public static ZenreTix.CRM.Security.ETableRight[] FromServices88(this ETableRight[] source)
         {
             if (source == null) { return null; }
-            ZenreTix.Data.ETableRight[] array = new ZenreTix.Data.ETableRight[source.Length];
+            ZenreTix.CRM.Security.ETableRight[] array = new ZenreTix.CRM.Security.ETableRight[source.Length];
             for (int i = 0; i < source.Length; i++)
             {
                 array[i] = source[i].FromServices88();

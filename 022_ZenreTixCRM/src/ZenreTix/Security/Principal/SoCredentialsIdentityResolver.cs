@@ -16,7 +16,7 @@ namespace ZenreTix.Security.Principal;
 /// </summary>
 public static class SoCredentialsIdentityResolver
 {
-    public const string DbCredentialType = "SoCredentials";
+    public const string DbCredentialType = "Ticket";
 
     private const string TicketPrefix = "7T:";
 
