@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Rows;
 using ZenreTix.Data;
+using ETableRight = ZenreTix.CRM.Security.ETableRight;
 using ZenreTix.Data.SQL;
 using ZenreTix.Factory;
 

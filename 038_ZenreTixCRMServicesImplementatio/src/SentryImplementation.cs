@@ -8,6 +8,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
     using ZenreTix.CRM.Rows;
     using ZenreTix.Data;
+    using ETableRight = ZenreTix.CRM.Security.ETableRight;
     using ZenreTix.Data.SQL;
     using ZenreTix.Exceptions;
     using ZenreTix.Security;

@@ -1,6 +1,7 @@
 namespace ZenreTix.CRM.ArchiveLists;
 
 using ZenreTix.Data;
+using ETableRight = ZenreTix.CRM.Security.ETableRight;
 using ZenreTix.Data.SQL;
 
 [ArchiveProvider(ProviderName, 0x3fffffff)]

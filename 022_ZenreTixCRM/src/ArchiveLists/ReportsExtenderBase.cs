@@ -1,5 +1,6 @@
 using ZenreTix.CRM.Data;
 using ZenreTix.Data;
+using ETableRight = ZenreTix.CRM.Security.ETableRight;
 using ZenreTix.Util;
 using System;
 

@@ -9,6 +9,7 @@ using ZenreTix.CRM.Notification;
 using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Services;
 using ZenreTix.Data;
+using ETableRight = ZenreTix.CRM.Security.ETableRight;
 using ZenreTix.Diagnostics;
 using ZenreTix.Exceptions;
 using ZenreTix.IO;

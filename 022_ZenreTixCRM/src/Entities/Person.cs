@@ -9,6 +9,7 @@ using ZenreTix.CRM.Globalization;
 using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Rows.Implementation;
 using ZenreTix.Data;
+using ETableRight = ZenreTix.CRM.Security.ETableRight;
 using ZenreTix.Data.Cache;
 using ZenreTix.Data.SQL;
 using ZenreTix.Exceptions;

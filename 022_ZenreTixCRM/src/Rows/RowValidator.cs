@@ -8,6 +8,7 @@ using System.Security.Principal;
 using ZenreTix.CD.DSL;
 using ZenreTix.CD.DSL.V1.StepModel;
 using ZenreTix.Data;
+using ETableRight = ZenreTix.CRM.Security.ETableRight;
 using ZenreTix.Data.Dictionary;
 using ZenreTix.Data.SQL;
 using ZenreTix.Diagnostics;

@@ -1,5 +1,6 @@
 using System.Text;
 using ZenreTix.Data;
+using ETableRight = ZenreTix.CRM.Security.ETableRight;
 using ZenreTix.Data.SQL;
 using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Rows;

@@ -9,6 +9,7 @@ using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Services;
 using ZenreTix.CRM.Util;
 using ZenreTix.Data;
+using ETableRight = ZenreTix.CRM.Security.ETableRight;
 using ZenreTix.Data.SQL;
 using ZenreTix.Exceptions;
 using ZenreTix.FeatureToggles;

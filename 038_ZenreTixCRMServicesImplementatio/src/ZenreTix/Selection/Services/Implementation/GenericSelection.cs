@@ -9,6 +9,7 @@ using ZenreTix.CRM.Globalization;
 using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Services.Implementation.BL;
 using ZenreTix.Data;
+using ETableRight = ZenreTix.CRM.Security.ETableRight;
 using ZenreTix.Data.Dialect;
 using ZenreTix.Data.SQL;
 using ZenreTix.Factory;
