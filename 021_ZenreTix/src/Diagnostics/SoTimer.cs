@@ -72,9 +72,23 @@ namespace ZenreTix.Diagnostics
         }
 
         /// <summary>
-        /// Ends the timing (as <see cref="Dispose"/> does).
+        /// Marks a point in the operation, timed from the previous lap; the description is built
+        /// only when a timing context records it.
         /// </summary>
-        public void End() => Dispose();
+        public void Lap(Func<string> description)
+        {
+            foreach (var context in _contexts)
+                context.Lap(description);
+        }
+
+        /// <summary>
+        /// Ends the timing (as <see cref="Dispose"/> does) and gives the time it took.
+        /// </summary>
+        public TimeSpan End()
+        {
+            Dispose();
+            return Elapsed;
+        }
 
         public void Dispose()
         {

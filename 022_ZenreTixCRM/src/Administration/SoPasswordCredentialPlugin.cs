@@ -82,7 +82,7 @@ namespace ZenreTix.CRM.Administration
                 if (value.StartsWith("ejhash:!"))
                     row.Secret = value.Substring(7);
                 else
-                    row.Secret = AssociateResolver<UserNameSecurityToken>.SecretFromPassword(row.AssociateId, value);
+                    row.Secret = AssociateResolver.SecretFromPassword(row.AssociateId, value);
             }
         }
 
@@ -124,7 +124,7 @@ namespace ZenreTix.CRM.Administration
 
             if (IsPasswordValid(row, oldPassword))
             {
-                row.Secret = AssociateResolver<UserNameSecurityToken>.SecretFromPassword(row.AssociateId, newPassword);
+                row.Secret = AssociateResolver.SecretFromPassword(row.AssociateId, newPassword);
             }
             else
                 throw new SoException("//The old passowrd does not match the password on record", true);
@@ -153,7 +153,7 @@ namespace ZenreTix.CRM.Administration
         {
             if (row == null || row.IsNew || row.AssociateId <= 0)
                 throw new SoInvalidArgumentException("A credential row saved to the database must be provided", typeof(CredentialsRow), row);
-            return AssociateResolver<UserNameSecurityToken>.IsPasswordValid(row.AssociateId, password, row.Secret);
+            return AssociateResolver.IsPasswordValid(row.AssociateId, password, row.Secret);
         }
 
         /// <summary>
@@ -214,6 +214,35 @@ namespace ZenreTix.CRM.Administration
 
             return false;
         }
+
+        #region Asynchronous forms of the interface
+        public System.Threading.Tasks.Task<UserCredentialList> GetCredentialUsersInGroupAsync(string groupName, System.Threading.CancellationToken cancellationToken = default)
+            => System.Threading.Tasks.Task.FromResult(GetCredentialUsersInGroup(groupName));
+
+        public System.Threading.Tasks.Task<UserCredentialList> FindCredentialUsersAsync(string searchString, System.Threading.CancellationToken cancellationToken = default)
+            => System.Threading.Tasks.Task.FromResult(FindCredentialUsers(searchString));
+
+        public System.Threading.Tasks.Task<Person> CreatePersonAsync(int contactId, string value, string displayValue, System.Threading.CancellationToken cancellationToken = default)
+            => System.Threading.Tasks.Task.FromResult(CreatePerson(contactId, value, displayValue));
+
+        public System.Threading.Tasks.Task<bool> CanChangePasswordAsync(CredentialsRow row, System.Threading.CancellationToken cancellationToken = default)
+            => System.Threading.Tasks.Task.FromResult(CanChangePassword(row));
+
+        public System.Threading.Tasks.Task<ChangePasswordType[]> GetSupportedChangePasswordTypesAsync(CredentialsRow row, System.Threading.CancellationToken cancellationToken = default)
+            => System.Threading.Tasks.Task.FromResult(GetSupportedChangePasswordTypes(row));
+
+        public System.Threading.Tasks.Task SendChangePasswordEmailAsync(CredentialsRow row)
+        {
+            SendChangePasswordEmail(row);
+            return System.Threading.Tasks.Task.CompletedTask;
+        }
+
+        public System.Threading.Tasks.Task AddDefaultCredentialsToUserAsync(SoUser user, System.Threading.CancellationToken cancellationToken = default)
+        {
+            AddDefaultCredentialsToUser(user);
+            return System.Threading.Tasks.Task.CompletedTask;
+        }
+        #endregion
 
         #endregion
 
