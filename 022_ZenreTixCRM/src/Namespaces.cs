@@ -458,6 +458,7 @@ namespace ZenreTix.CRM.SoDictionary.JalvoLorScript { }
 namespace ZenreTix.CRM.SoInvitationStatus { }
 namespace ZenreTix.CRM.SoProviders { }
 namespace ZenreTix.CRM.SourceNote { }
+namespace ZenreTix.CRM.Sql { }
 namespace ZenreTix.CRM.SqlHelper { }
 namespace ZenreTix.CRM.SqlRepository.Security { }
 namespace ZenreTix.CRM.SqlSyntax.Rows { }

@@ -6,7 +6,6 @@ namespace ZenreTix.CRM.Data
     using System.Diagnostics.CodeAnalysis;
 
     using ZenreTix.Data;
-    using ZenreTix.Data.Util;
     using ZenreTix.Data.DDA;
     using ZenreTix.Data.Schema;
     using ZenreTix.Data.Schema.Tables;

@@ -1,5 +1,4 @@
 using System;
-using ZenreTix.CRM.Dictionary;
 using ZenreTix.Data;
 using ZenreTix.Data.Configuration;
 using ZenreTix.Data.Dictionary;

@@ -22,7 +22,6 @@ using ZenreTix.CRM.Globalization;
 using ZenreTix.CRM.Logging;
 using NullableArgument = ZenreTix.Data.Intermediate.NullValueArgument;
 using ZenreTix.Data.ExtensionMethods;
-using SQL_Expression = ZenreTix.CRM.SqlHelper.SQL_Expression;
 
 namespace ZenreTix.CRM.Lists
 {

@@ -9,7 +9,6 @@ using System.Diagnostics.CodeAnalysis;
 using ZenreTix;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
-using ZenreTix.Features;
 
 using ZenreTix.CRM.Security;
 using ZenreTix.CRM.Rows;

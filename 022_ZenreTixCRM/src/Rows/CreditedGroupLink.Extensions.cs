@@ -1,7 +1,6 @@
 using ZenreTix.CRM.Data;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
-using ZenreTix.Util.Trace;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -7,7 +7,6 @@ using ZenreTix.FeatureToggles;
 using ZenreTix.Factory;
 using ZenreTix.Metadata;
 using ZenreTix.Util;
-using ZenreTix.Util.Trace;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -7,7 +7,6 @@ using ZenreTix.CRM.Data.Validation;
 namespace ZenreTix.CRM.Rows {
 	using ZenreTix.Data;
 	using ZenreTix.Data.SQL;
-	using ZenreTix.Environment;
 	using ZenreTix.Exceptions;
 	using ZenreTix.Factory;
 	using ZenreTix.Globalization;

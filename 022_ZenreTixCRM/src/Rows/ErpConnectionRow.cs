@@ -3,7 +3,6 @@ namespace ZenreTix.CRM.Rows {
     using Data;
     using System;
     using ZenreTix;
-    using ZenreTix.Activator;
     using System.Threading.Tasks;
     using ZenreTix.CRM.Data;
     using Factory;

@@ -8,7 +8,6 @@ using ZenreTix.Diagnostics;
 using ZenreTix.Data.SQL;
 using ZenreTix.Exceptions;
 using ZenreTix.CRM.Data;
-using ZenreTix.QuadaDor;
 using ZenreTix.Factory;
 using Zomp.SyncMethodGenerator;
 

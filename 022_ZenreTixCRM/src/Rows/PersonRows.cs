@@ -22,7 +22,6 @@ using ZenreTix.Server.Runtime.Remoting;
 using ZenreTix.Server.Security;
 using ZenreTix.SystemObjects.Implementation;
 using ZenreTix.Util;
-using ZenreTix.Database;
 using ZenreTix.Security;
 using ZenreTix.CRM.Archive;
 using ZenreTix.CRM.Configuration;

@@ -6,7 +6,6 @@ using System.Diagnostics.CodeAnalysis;
 using ZenreTix.Factory;
 
 using ZenreTix;
-using ZenreTix.Trace;
 using ZenreTix.Util;
 using ZenreTix.Debug;
 using ZenreTix.Exceptions;

@@ -12,7 +12,6 @@ namespace ZenreTix.CRM.Rows
     using ZenreTix.CRM.Security;
     using ZenreTix.Data;
     using ZenreTix.Data.SQL;
-    using ZenreTix.Diagnostics.Trace;
     using ZenreTix.Factory;
     using ZenreTix.Security;
     

@@ -1,5 +1,4 @@
 using ZenreTix.Data;
-using ZenreTix.Data.Factory;
 using ZenreTix.Data.SQL;
 using ZenreTix.Data.SQL.Client;
 using ZenreTix.Factory;

@@ -23,7 +23,6 @@ using ZenreTix.CentralServices.Common.Text.Comparers;
 using ZenreTix.Data.ChangeTracking;
 using ZenreTix.CRM.Queries;
 using ZenreTix.Licensing.LicenseDefinition;
-using ZenreTix.Features;
 using ZenreTix.Exceptions;
 
 

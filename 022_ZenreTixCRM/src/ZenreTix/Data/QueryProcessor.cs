@@ -9,7 +9,6 @@ using ZenreTix.Data.SQL;
 using ZenreTix.Exceptions;
 using ZenreTix.Factory;
 using ZenreTix.FeatureToggles;
-using ZenreTix.SoftTrigger;
 
 /*
  * The QueryProcessor is the queue that a query must pass through before sql can be generated.
