@@ -673,6 +673,14 @@ namespace ZenreTix.Data
 		}
 
 		/// <summary>
+		/// The owner (schema) the tables stand under, written before each table name in SQL.
+		/// </summary>
+		public string TablePrefix
+		{
+			get { return ZenreTix.Configuration.ConfigFile.Data.Database.TablePrefix; }
+		}
+
+		/// <summary>
 		/// The database Server.
 		/// </summary>
 		public string Server

@@ -11,7 +11,7 @@ namespace ZenreTix.Data.Private
 	/// kinds (a batch is taken apart) in <see cref="OnBeforeGenerate"/>, together with the
 	/// original save it was copied from. The other hooks do nothing.
 	/// </summary>
-	internal abstract class SimpleQueryUpdaterBase : IQueryProcessorPlugin
+	public abstract class SimpleQueryUpdaterBase : IQueryProcessorPlugin
 	{
 		private readonly SqlType[] _sqlTypes;
 

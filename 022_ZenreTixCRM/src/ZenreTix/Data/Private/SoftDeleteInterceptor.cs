@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Threading;
 using ZenreTix.Data.SQL;
 using ZenreTix.Util;
+using FieldInfo = ZenreTix.Data.SQL.FieldInfo;
 
 namespace ZenreTix.Data.Private
 {
