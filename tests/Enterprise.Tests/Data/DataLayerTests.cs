@@ -13,62 +13,62 @@ using ZenreTix.Data.SQL;
 
 namespace Enterprise.Tests.Data
 {
-	/// <summary>The CRM's local-mode data layer on MariaDB: the MySql dialect's SQL and the driver connection.</summary>
-	public class DataLayerTests
-	{
-		// The MySql settings of the program's config (the NetServer host's App.config).
-		static readonly Dictionary<string, string> Settings = new Dictionary<string, string>
-		{
-			["ZenreTix:Services:DefaultMode"] = "Local",
-			["ZenreTix:Data:Database:DatabaseMajor"] = "MySql",
-			["ZenreTix:Data:Database:DatabaseMinor"] = "10",
-			["ZenreTix:Data:Database:Server"] = "127.0.0.1",
-			["ZenreTix:Data:Database:Database"] = "crm",
-			["ZenreTix:Data:Database:TablePrefix"] = "crm7",
-		};
+    /// <summary>The CRM's local-mode data layer on MariaDB: the MySql dialect's SQL and the driver connection.</summary>
+    public class DataLayerTests
+    {
+        // The MySql settings of the program's config (the NetServer host's App.config).
+        static readonly Dictionary<string, string> Settings = new Dictionary<string, string>
+        {
+            ["ZenreTix:Services:DefaultMode"] = "Local",
+            ["ZenreTix:Data:Database:DatabaseMajor"] = "MySql",
+            ["ZenreTix:Data:Database:DatabaseMinor"] = "10",
+            ["ZenreTix:Data:Database:Server"] = "127.0.0.1",
+            ["ZenreTix:Data:Database:Database"] = "crm",
+            ["ZenreTix:Data:Database:TablePrefix"] = "crm7",
+        };
 
-		[Fact]
-		public void MySqlDialectWritesSelectWithJoinAndRestriction()
-		{
-			new ServiceCollection()
-				.AddNetServerCoreForSingleSessionProcess(new ConfigurationBuilder().AddInMemoryCollection(Settings).Build())
-				.BuildServiceProvider()
-				.RegisterWithNetServer();
+        [Fact]
+        public void MySqlDialectWritesSelectWithJoinAndRestriction()
+        {
+            new ServiceCollection()
+                .AddNetServerCoreForSingleSessionProcess(new ConfigurationBuilder().AddInMemoryCollection(Settings).Build())
+                .BuildServiceProvider()
+                .RegisterWithNetServer();
 
-			var tables = DictionaryTablesInfo.GetConceptualTableTableInfo();
-			var databases = DictionaryTablesInfo.GetConceptualDatabaseTableInfo();
-			Select select = S.NewSelect();
-			select.ReturnFields.Add(tables.Name);
-			select.JoinRestriction.InnerJoin(tables.ConceptualDatabaseId.Equal(databases.ConceptualDatabaseId));
-			select.Restriction = databases.Name.Equal(S.Parameter("crm"));
+            var tables = DictionaryTablesInfo.GetConceptualTableTableInfo();
+            var databases = DictionaryTablesInfo.GetConceptualDatabaseTableInfo();
+            Select select = S.NewSelect();
+            select.ReturnFields.Add(tables.Name);
+            select.JoinRestriction.InnerJoin(tables.ConceptualDatabaseId.Equal(databases.ConceptualDatabaseId));
+            select.Restriction = databases.Name.Equal(S.Parameter("crm"));
 
-			JalvoLorParameter generated = new MySqlCommon().GenerateSql(select);
+            JalvoLorParameter generated = new MySqlCommon().GenerateSql(select);
 
-			Assert.Equal("SELECT T0.`NAME` FROM crm7.`CONCEPTUALTABLE` T0 INNER JOIN crm7.`CONCEPTUALDATABASE` T1 ON (T0.`CONCEPTUALDATABASE_ID` = T1.`ID`) WHERE T1.`NAME` = @P0",
-				Internal<string>(generated, "Sql"));
-			var parameter = Assert.IsType<Parameter>(Assert.Single(Internal<ArrayList>(generated, "ParameterCollection")));
-			Assert.Equal("crm", parameter.Value);
-		}
+            Assert.Equal("SELECT T0.`NAME` FROM crm7.`CONCEPTUALTABLE` T0 INNER JOIN crm7.`CONCEPTUALDATABASE` T1 ON (T0.`CONCEPTUALDATABASE_ID` = T1.`ID`) WHERE T1.`NAME` = @P0",
+                Internal<string>(generated, "Sql"));
+            var parameter = Assert.IsType<Parameter>(Assert.Single(Internal<ArrayList>(generated, "ParameterCollection")));
+            Assert.Equal("crm", parameter.Value);
+        }
 
-		[Fact]
-		public void MySqlSettingsGiveAnOpenMySqlConnectorConnection()
-		{
-			using (IDbConnection connection = DbConnectionProvider.GetConnection(
-				"Server=" + Settings["ZenreTix:Data:Database:Server"] + ";Database=" + Settings["ZenreTix:Data:Database:Database"] + ";User ID=crm;Password=crm",
-				Settings["ZenreTix:Data:Database:DatabaseMajor"], Settings["ZenreTix:Data:Database:DatabaseMinor"], null, null))
-			{
-				Assert.IsType<MySqlConnector.MySqlConnection>(connection);
-				connection.Open();
-				using (IDbCommand command = connection.CreateCommand())
-				{
-					command.CommandText = "SELECT DATABASE()";
-					Assert.Equal("crm", command.ExecuteScalar());
-				}
-			}
-		}
+        [Fact]
+        public void MySqlSettingsGiveAnOpenMySqlConnectorConnection()
+        {
+            using (IDbConnection connection = DbConnectionProvider.GetConnection(
+                "Server=" + Settings["ZenreTix:Data:Database:Server"] + ";Database=" + Settings["ZenreTix:Data:Database:Database"] + ";User ID=crm;Password=crm",
+                Settings["ZenreTix:Data:Database:DatabaseMajor"], Settings["ZenreTix:Data:Database:DatabaseMinor"], null, null))
+            {
+                Assert.IsType<MySqlConnector.MySqlConnection>(connection);
+                connection.Open();
+                using (IDbCommand command = connection.CreateCommand())
+                {
+                    command.CommandText = "SELECT DATABASE()";
+                    Assert.Equal("crm", command.ExecuteScalar());
+                }
+            }
+        }
 
-		// JalvoLorParameter shows its SQL and parameters only inside the program's assembly.
-		static T Internal<T>(object instance, string property) =>
-			(T)instance.GetType().GetProperty(property, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(instance);
-	}
+        // JalvoLorParameter shows its SQL and parameters only inside the program's assembly.
+        static T Internal<T>(object instance, string property) =>
+            (T)instance.GetType().GetProperty(property, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(instance);
+    }
 }
