@@ -5,6 +5,7 @@ using ZenreTix.Data.SQL;
 using ZenreTix.Data.Dictionary;
 using ZenreTix.Util;
 using System.Threading;
+using System.Threading.Tasks;
 using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Entities;
 using ZenreTix.Exceptions;
@@ -47,6 +48,18 @@ namespace ZenreTix.Data.Private
 
             // Create the index rows
             CreateIndexRecords(dictWords, sourceTable.Definition.TableNumber, sourceId, ownerTable.Definition.TableNumber, ownerId, contactId);
+        }
+
+        public Task SaveIndexDataAsync(TableInfo sourceTable, int sourceId, TableInfo ownerTable, int ownerId, int contactId, string[] words)
+        {
+            SaveIndexData(sourceTable, sourceId, ownerTable, ownerId, contactId, words);
+            return Task.CompletedTask;
+        }
+
+        public Task DeleteIndexDataAsync(TableInfo sourceTable, int sourceId)
+        {
+            DeleteIndexData(sourceTable, sourceId);
+            return Task.CompletedTask;
         }
 
         public void DeleteIndexData(TableInfo sourceTable, int sourceId)
@@ -269,6 +282,12 @@ namespace ZenreTix.Data.Private
         public void SaveIndexData(TableInfo sourceTable, int sourceId, TableInfo ownerTable, int ownerId, int contactId, string[] words)
         {
             _rebuilder.SaveIndexData(sourceTable, sourceId, ownerTable, ownerId, contactId, words);
+        }
+
+        public Task SaveIndexDataAsync(TableInfo sourceTable, int sourceId, TableInfo ownerTable, int ownerId, int contactId, string[] words)
+        {
+            SaveIndexData(sourceTable, sourceId, ownerTable, ownerId, contactId, words);
+            return Task.CompletedTask;
         }
     }
 
