@@ -4,7 +4,7 @@ using System.Globalization;
 using System.Linq;
 using System.Threading;
 using ZenreTix.Data;
-using ZenreTix.Data.S;
+using static ZenreTix.Data.S;
 using ZenreTix.Data.SQL;
 using ZenreTix.Diagnostics;
 using ZenreTix.Factory;
