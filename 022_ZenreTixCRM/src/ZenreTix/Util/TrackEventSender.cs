@@ -15,7 +15,7 @@ using ZenreTix.Diagnostics;
 using ZenreTix.Factory;
 using ZenreTix.FeatureToggles;
 using ZenreTix.Threading;
-using StringExtensions = global::StringExtensions;
+using StringExtensions = global::ZenreTix.StringExtensions;
 
 namespace ZenreTix.Util
 {
