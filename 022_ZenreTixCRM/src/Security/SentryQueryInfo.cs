@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using ZenreTix.CRM.Data;
-using ZenreTix.CRM.Sentry;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using ZenreTix.Diagnostics;
