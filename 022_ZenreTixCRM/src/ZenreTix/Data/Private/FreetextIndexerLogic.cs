@@ -32,6 +32,7 @@ namespace ZenreTix.Data.Private
         private readonly IFreetextIndexerPlugin[] _indexers;
         private readonly IFreetextMassmodeIndexerPlugin[] _massIndexers;
 
+        [SoInjectConstructor]
         public FreetextIndexerLogic() : this(IndexingMode.Incremental)
         {
         }
