@@ -13,7 +13,6 @@ using ZenreTix.Diagnostics;
 using ZenreTix.Factory;
 using ZenreTix.CRM.Services;
 using ZenreTix.Licence;
-using DataExceptions = ZenreTix.Data.Exceptions;
 
 namespace ZenreTix.CRM
 {

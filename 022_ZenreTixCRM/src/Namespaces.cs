@@ -654,9 +654,7 @@ namespace ZenreTix.Data.Entity { }
 namespace ZenreTix.Data.Entity.Runtime { }
 namespace ZenreTix.Data.EntityEngine { }
 namespace ZenreTix.Data.Events { }
-namespace ZenreTix.Data.Exceptions { }
 namespace ZenreTix.Data.ExtensionMethods { }
-namespace ZenreTix.Data.Extensions { }
 namespace ZenreTix.Data.Fields { }
 namespace ZenreTix.Data.Filters { }
 namespace ZenreTix.Data.Generics { }
@@ -701,7 +699,6 @@ namespace ZenreTix.Data.SQLPeta { }
 namespace ZenreTix.Data.Sal { }
 namespace ZenreTix.Data.SchemaInfo { }
 namespace ZenreTix.Data.SchemaInformation { }
-namespace ZenreTix.Data.Sentry { }
 namespace ZenreTix.Data.Services { }
 namespace ZenreTix.Data.Services.Interfaces { }
 namespace ZenreTix.Data.Setup { }
@@ -744,11 +741,6 @@ namespace ZenreTix.DateTimeProvider { }
 namespace ZenreTix.DateTimeUtilities { }
 namespace ZenreTix.Db { }
 namespace ZenreTix.DbUpgrade.DataCompare { }
-namespace ZenreTix.Debug { }
-namespace ZenreTix.Debug.Eval { }
-namespace ZenreTix.Debug.Exceptions { }
-namespace ZenreTix.Debug.Message { }
-namespace ZenreTix.Debug.VerboseLogging { }
 namespace ZenreTix.Debugging { }
 namespace ZenreTix.Deleted { }
 namespace ZenreTix.DependencyInjection { }

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
-using ZenreTix.Debug;
 using ZenreTix.CRM.Data;
 
 namespace ZenreTix.CRM.ArchiveLists

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using ZenreTix.CRM.Administration;
-using ZenreTix.Debug;
 using ZenreTix.Exceptions;
 using ZenreTix.Security;
 using ZenreTix.Util;

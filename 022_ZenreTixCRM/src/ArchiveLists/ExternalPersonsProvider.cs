@@ -1,7 +1,6 @@
 using ZenreTix.CRM.Data;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
-using ZenreTix.Debug;
 using ZenreTix.IconUtilities;
 
 namespace ZenreTix.CRM.ArchiveLists

@@ -18,7 +18,6 @@ using ZenreTix.CRM.Services.SyncContacts;
 using ZenreTix.CRM.Tooltips;
 using ZenreTix.Data.Schema;
 using ZenreTix.Data.SQL;
-using ZenreTix.Debug;
 using ZenreTix.Exceptions;
 using ZenreTix.Marketing.AffiliateWeb;
 using ZenreTix.Marketing.Email;

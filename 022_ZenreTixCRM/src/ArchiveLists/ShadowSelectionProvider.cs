@@ -12,7 +12,6 @@ using ZenreTix.CRM.Qualifiers;
 using ZenreTix.Threading;
 using ZenreTix.CRM.Neptun;
 using ZenreTix.Marketing.Campaigns;
-using ZenreTix.Debug;
 using ZenreTix.CRM.Logging;
 using ZenreTix.CRM.Data.Model.Contact.Channels;
 using ZenreTix.CRM.Security._Common;

@@ -1,4 +1,3 @@
-using ZenreTix.Debug;
 using ZenreTix.Data;
 using ZenreTix.Data.Dictionary;
 using ZenreTix.Data.SQL;

@@ -10,7 +10,6 @@ namespace ZenreTix.CRM.Data {
 	using FieldInfo = ZenreTix.Data.SQL.FieldInfo;
 	using ZenreTix.Data.SQL.Helpers;
 	using ZenreTix.Data.Dictionary;
-	using ZenreTix.Data.Exceptions;
 	using ZenreTix.Data.Modifiers;
 	using ZenreTix.Localization;
 

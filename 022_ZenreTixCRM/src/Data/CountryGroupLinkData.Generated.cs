@@ -7,7 +7,6 @@ namespace ZenreTix.CRM.Data {
 	using ZenreTix.Data.SQL;
 	using ZenreTix.Data.SQL.Helpers;
 	using ZenreTix.Data.Dictionary;
-	using ZenreTix.Data.Exceptions;
 	using ZenreTix.Data.Modifiers;
 	using ZenreTix.Localization;
 

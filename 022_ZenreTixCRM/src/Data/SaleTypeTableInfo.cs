@@ -5,7 +5,6 @@ using System.Diagnostics.CodeAnalysis;
 using ZenreTix.Data;
 using ZenreTix.Data.Schema;
 using ZenreTix.Data.Dictionary;
-using ZenreTix.Data.Exceptions;
 using ZenreTix.Data.SQL;
 
 namespace ZenreTix.CRM.Data

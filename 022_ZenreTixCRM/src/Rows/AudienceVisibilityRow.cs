@@ -12,7 +12,6 @@ using ZenreTix.FeatureToggles;
 using ZenreTix.Globalization;
 using ZenreTix.Security;
 using ZenreTix.UDDescriptor;
-using ZenreTix.Debug;
 using ZenreTix.CRM.Security;
 using ZenreTix.CRM.Data;
 using ZenreTix.Text;

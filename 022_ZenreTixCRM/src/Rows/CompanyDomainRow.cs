@@ -1,4 +1,3 @@
-using ZenreTix.Debug;
 using ZenreTix.Util;
 using ZenreTix.CRM.Data;
 using ZenreTix.Data;

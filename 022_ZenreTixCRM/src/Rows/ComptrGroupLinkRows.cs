@@ -21,7 +21,6 @@ using ZenreTix.Data.SQL;
 using ZenreTix.Data.SQL.Clauses;
 using ZenreTix.Data.Schema;
 using ZenreTix.Storage;
-using ZenreTix.Debug;
 using System.Threading.Tasks;
 using System.Threading;
 

@@ -7,7 +7,6 @@ using System.Threading.Tasks;
 using ZenreTix;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;                                                                                              //Parameter, Restriction
-using ZenreTix.Debug;
 using ZenreTix.Exceptions;
 using ZenreTix.Factory;
 using ZenreTix.Util;

@@ -7,7 +7,6 @@ using ZenreTix.CRM.Globalization.Kb;
 using ZenreTix.CRM.Scripting;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
-using ZenreTix.Debug;
 using ZenreTix.Exceptions;
 using ZenreTix.Factory;
 using Zomp.SyncMethodGenerator;

@@ -6,7 +6,6 @@ using Zomp.SyncMethodGenerator;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using ZenreTix.Data.SQL.Parameters;
-using ZenreTix.Debug;
 using ZenreTix.Exceptions;
 using ZenreTix.Factory;
 using ZenreTix.Util;

@@ -16,7 +16,6 @@ using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Validation;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
-using ZenreTix.Debug;
 using ZenreTix.Factory;
 using ZenreTix.Globalization;
 using ZenreTix.Util;

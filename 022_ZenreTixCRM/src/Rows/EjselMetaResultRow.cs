@@ -8,8 +8,6 @@ using ZenreTix.Collections;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using ZenreTix.Data.SQL.Functions;
-using ZenreTix.Debug;
-using ZenreTix.Debug.Exceptions;
 using ZenreTix.Exceptions;
 using ZenreTix.Factory;
 using ZenreTix.Net;

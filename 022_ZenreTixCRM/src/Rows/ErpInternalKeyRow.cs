@@ -3,7 +3,6 @@ namespace ZenreTix.CRM.Rows
     using System;
     using System.Diagnostics.CodeAnalysis;
     using ZenreTix.Data;
-    using ZenreTix.Debug;
     using ZenreTix.Exceptions;
     using ZenreTix.Factory;
     using ZenreTix.CRM.Data;

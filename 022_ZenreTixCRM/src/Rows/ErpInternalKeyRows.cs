@@ -14,7 +14,6 @@ using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using ZenreTix.Data.Schema;
 using ZenreTix.CRM.Security;
-using ZenreTix.Debug;
 using ZenreTix;
 using ZenreTix.Factory;
 

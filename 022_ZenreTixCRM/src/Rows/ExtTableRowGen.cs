@@ -2,7 +2,6 @@ using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using ZenreTix.Data.SQL.Collections;
 using ZenreTix.Data.SQL.Implementation;
-using ZenreTix.Debug.VerboseLogging;
 using ZenreTix.CRM;
 using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Services;

@@ -8,7 +8,6 @@ namespace ZenreTix.CRM.Rows
 	using Zomp.SyncMethodGenerator;
 	using ZenreTix.Data;
 	using ZenreTix.Data.SQL;
-	using ZenreTix.Debug;
 	using ZenreTix.Exceptions;
 	using ZenreTix.Factory;
 	using ZenreTix.Globalization;

@@ -5,7 +5,6 @@ using ZenreTix.CRM.Data;
 using System.Text;
 using ZenreTix.CRM.Security;
 using System.Data.SqlTypes;
-using ZenreTix.Data.Extensions;
 using System.Collections.Generic;
 using System;
 using System.Threading.Tasks;

@@ -10,7 +10,6 @@ using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Views;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
-using ZenreTix.Debug;
 using ZenreTix.Exceptions;                   
 using ZenreTix.Util;
 using ZenreTix.Licensing;

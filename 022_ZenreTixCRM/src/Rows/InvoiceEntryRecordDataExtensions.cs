@@ -7,7 +7,6 @@ using System.Threading.Tasks;
 using ZenreTix.CRM.Data;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
-using ZenreTix.Debug.Exceptions;
 using ZenreTix.Util.Logging;
 using static ZenreTix.Data.S;
 using IAsyncDisposable = System.IAsyncDisposable;

@@ -5,7 +5,6 @@ using System;
 using ZenreTix;
 using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Security;
-using ZenreTix.Debug;
 using ZenreTix.Util;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using ZenreTix;
 using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Security;
-using ZenreTix.Debug;
 using ZenreTix.Util;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;

@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using ZenreTix.CRM.Data;
-using ZenreTix.Debug.Exceptions;
 using System.Linq;
 using System.Threading;
 using Zomp.SyncMethodGenerator;

@@ -8,7 +8,6 @@ using System.Data.SqlClient;
 using System.Data.OleDb;
 using ZenreTix.Text;
 using ZenreTix.Factory;
-using ZenreTix.Debug;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using ZenreTix.CRM.Security;

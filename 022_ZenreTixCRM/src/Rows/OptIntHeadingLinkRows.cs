@@ -5,7 +5,6 @@ using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Security;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
-using ZenreTix.Debug;
 using ZenreTix.Factory;
 
 namespace ZenreTix.CRM.Rows

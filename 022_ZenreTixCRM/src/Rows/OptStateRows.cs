@@ -5,7 +5,6 @@ using ZenreTix.CRM.Security;
 using ZenreTix.CRM.Statements;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
-using ZenreTix.Debug.Exceptions;
 using ZenreTix.Util;
 
 namespace ZenreTix.CRM.Rows

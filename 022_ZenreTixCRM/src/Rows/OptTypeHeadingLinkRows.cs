@@ -10,7 +10,6 @@ using ZenreTix.Util;
 using ZenreTix.Data.SQL;
 using ZenreTix.Data.Schema;
 using ZenreTix.Data.Schema.Tools;
-using ZenreTix.Debug;
 using ZenreTix.CRM.Data.Info;
 using ZenreTix.CRM.Exceptions;
 using ZenreTix.CRM.FieldSecurity;

@@ -12,7 +12,6 @@ using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Types;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
-using ZenreTix.Debug.Eval;
 using ZenreTix.Exceptions;
 using ZenreTix.Factory;
 using ZenreTix.License;

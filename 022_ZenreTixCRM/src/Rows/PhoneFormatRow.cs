@@ -5,7 +5,6 @@ using ZenreTix.CRM.Security.Sentries;
 using ZenreTix.DataAccess;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
-using ZenreTix.Debug;
 using ZenreTix.Exceptions;
 using ZenreTix.Factory;
 using ZenreTix.Util;

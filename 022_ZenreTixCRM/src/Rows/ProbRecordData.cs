@@ -3,7 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 
 using ZenreTix.CRM.Data;
 using ZenreTix.Data;
-using ZenreTix.Debug;
 
 namespace ZenreTix.CRM.Rows
 {

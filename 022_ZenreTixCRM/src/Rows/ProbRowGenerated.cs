@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using ZenreTix.CRM.Data;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
-using ZenreTix.Debug;
 using ZenreTix.Exceptions;
 using ZenreTix.Factory;
 using Zomp.SyncMethodGenerator;

@@ -5,7 +5,6 @@ using ZenreTix.Factory;
 using ZenreTix;
 using ZenreTix;
 using ZenreTix.Util;
-using ZenreTix.Debug;
 using ZenreTix.Exceptions;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;

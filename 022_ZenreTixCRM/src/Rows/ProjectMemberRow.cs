@@ -7,7 +7,6 @@ using ZenreTix.Factory;
 
 using ZenreTix;
 using ZenreTix.Util;
-using ZenreTix.Debug;
 using ZenreTix.Exceptions;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;

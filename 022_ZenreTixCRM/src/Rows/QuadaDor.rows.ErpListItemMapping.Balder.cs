@@ -1,6 +1,5 @@
 using System;
 using ZenreTix.Data.SQL;
-using ZenreTix.Debug;
 using ZenreTix.Factory;
 using ZenreTix.Data;
 

@@ -2,7 +2,6 @@ using System;
 using ZenreTix.CRM.Data;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
-using ZenreTix.Debug;
 using ZenreTix.Globalization;
 using ZenreTix.Exceptions;
 using ZenreTix.Factory;

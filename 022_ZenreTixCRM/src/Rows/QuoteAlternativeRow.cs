@@ -17,7 +17,6 @@ using ZenreTix.Factory;
 using ZenreTix.Text;
 using ZenreTix.Util;
 using ZenreTix.Exceptions;
-using ZenreTix.Debug;
 using ZenreTix.DBMetadataCaching;
 using ZenreTix.ReadAccessAudit;
 using Zomp.SyncMethodGenerator;

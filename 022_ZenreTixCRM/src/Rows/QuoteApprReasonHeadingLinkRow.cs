@@ -19,7 +19,6 @@ using ZenreTix.CRM.Internal;
 using ZenreTix.CRM.Security;
 using ZenreTix.Data.SQL;
 using ZenreTix.Data.SQL.Functions;
-using ZenreTix.Debug;
 using ZenreTix.Tasks;
 using ZenreTix.Text;
 using ZenreTix.Xml;

@@ -10,7 +10,6 @@ using System.Linq.Expressions;
 
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
-using ZenreTix.Debug;
 using ZenreTix.Factory;
 using ZenreTix.CRM.Archive;
 using ZenreTix.CRM.Data;

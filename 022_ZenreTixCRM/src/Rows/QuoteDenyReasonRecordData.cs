@@ -18,7 +18,6 @@ using ZenreTix.Security;
 using ZenreTix.SystemCore;
 using ZenreTix.Types;
 using ZenreTix.Types.Internal;
-using ZenreTix.Debug;
 using ZenreTix.Rows;
 using ZenreTix.CRM.SDK;
 using ZenreTix.CRM.Data.Internal;

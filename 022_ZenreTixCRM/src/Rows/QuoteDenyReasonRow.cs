@@ -13,7 +13,6 @@ using ZenreTix.Text;
 using ZenreTix.CRM.CacheManagement;
 using X = ZenreTix.CRM.Data;
 using S = ZenreTix.Data.S;
-using ZenreTix.Debug;
 using ZenreTix.ErrorHandling;
 using ZenreTix.Types;
 using ZenreTix.Factory;

@@ -18,7 +18,6 @@ using ZenreTix.Exceptions;
 using ZenreTix.Diagnostics.Logging;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
-using ZenreTix.Data.Sentry;
 
 using ZenreTix.CRM;
 using ZenreTix.CRM.Exceptions;

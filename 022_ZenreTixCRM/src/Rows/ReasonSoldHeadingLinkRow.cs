@@ -6,8 +6,6 @@ using System.Diagnostics.CodeAnalysis;
 using ZenreTix.Collections;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
-using ZenreTix.Debug;
-using ZenreTix.Debug.Message;
 using ZenreTix.DependencyInjection;
 using ZenreTix.Exceptions;
 using ZenreTix.Util;

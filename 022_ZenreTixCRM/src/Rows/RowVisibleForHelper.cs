@@ -2,7 +2,6 @@ namespace ZenreTix.CRM.Rows
 {
     using System;
     using ZenreTix;
-    using ZenreTix.Debug;
     using ZenreTix.Util;
     using ZenreTix.Util.Logging;
     using ZenreTix.Data.SQL;

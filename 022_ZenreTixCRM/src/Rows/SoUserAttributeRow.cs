@@ -2,7 +2,6 @@ using System;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using ZenreTix.CRM.Data;
-using ZenreTix.Debug;
 using ZenreTix.Util;
 using ZenreTix.Util.Logging;
 using ZenreTix.CRM.Services;

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using ZenreTix;
-using ZenreTix.Debug;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using ZenreTix.Util;

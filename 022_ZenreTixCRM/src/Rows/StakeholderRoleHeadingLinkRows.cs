@@ -11,7 +11,6 @@ using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Security;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
-using ZenreTix.Debug.Exceptions;
 using ZenreTix.Factory;
 using ZenreTix.Globalization;
 using ZenreTix.Util.Logging;

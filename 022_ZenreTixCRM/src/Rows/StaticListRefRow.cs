@@ -12,7 +12,6 @@ using ZenreTix.Logging;
 using ZenreTix.Scripting;
 using ZenreTix.SystemServiceDiscovery;
 using ZenreTix.Util;
-using ZenreTix.Debug;
 using ZenreTix.Security;
 using ZenreTix.Instrumentation;
 using ZenreTix.CRM.Data;

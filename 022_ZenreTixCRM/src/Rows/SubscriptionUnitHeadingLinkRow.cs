@@ -4,7 +4,6 @@ using ZenreTix;
 using ZenreTix.CRM.Rows;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
-using ZenreTix.Debug;
 using ZenreTix.Exceptions;
 using ZenreTix.ExtensionMethods;
 using ZenreTix.Security;

@@ -9,7 +9,6 @@ namespace ZenreTix.CRM.Rows
 	using ZenreTix.Data.SQL;
 	using ZenreTix.CRM.Data;
 	using ZenreTix.CRM.Options;
-	using ZenreTix.Debug;
 	using ZenreTix.Exceptions;
 	using ZenreTix.Factory;
 	using ZenreTix.Utilities;

@@ -20,7 +20,6 @@ using ZenreTix.Data.SQL;
 using ZenreTix.Collections;
 using ZenreTix.Exceptions;
 using ZenreTix.Util;
-using ZenreTix.Debug;
 
 using ZenreTix.Threading;
 using ZenreTix.CRM.Data;

@@ -10,7 +10,6 @@ namespace ZenreTix.CRM.Rows
 	using ZenreTix.Processing;
 	using ZenreTix.Data;
 	using ZenreTix.Data.SQL;
-	using ZenreTix.Debug;
 	using ZenreTix.Factory;
 	using ZenreTix.Util;
 	using ZenreTix.Exceptions;

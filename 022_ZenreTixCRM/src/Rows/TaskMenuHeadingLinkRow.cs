@@ -5,7 +5,6 @@ namespace ZenreTix.CRM.Rows
 	using System.Threading.Tasks;
 	using ZenreTix.Data;
 	using ZenreTix.Data.SQL;
-	using ZenreTix.Debug;
 	using ZenreTix.Exceptions;
 	using ZenreTix.Factory;
 	using ZenreTix.Util.Logging;

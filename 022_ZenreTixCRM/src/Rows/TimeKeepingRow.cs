@@ -10,12 +10,9 @@ namespace ZenreTix.CRM.Rows
     using ZenreTix.Data;
     using ZenreTix.Data.SQL;
     using ZenreTix.Exceptions;
-    using ZenreTix.Debug;
-    using ZenreTix.Debug.Exceptions;
     using ZenreTix.Util;
     using ZenreTix.CRM.Data;
 
-    using sso = ZenreTix.Debug;
 
     #endregion
 

@@ -18,7 +18,6 @@ using ZenreTix.CRM.Services;
 using ZenreTix.CRM.Public;
 using ZenreTix.Collections;
 using ZenreTix.ArrayExtensions;
-using ZenreTix.Debug;
 using ZenreTix.Exceptions;
 using ZenreTix.CRM.Database;
 namespace ZenreTix.CRM.Rows

@@ -16,7 +16,6 @@ using ZenreTix.CRM.Security;
 using ZenreTix.Data;
 using ZenreTix.Data.Schema;
 using ZenreTix.Data.SQL;
-using ZenreTix.Debug;
 using ZenreTix.Util;
 using ZenreTix.Exceptions;
 using ZenreTix.ErrorHandling;

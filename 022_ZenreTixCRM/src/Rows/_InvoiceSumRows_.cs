@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using ZenreTix.CRM.Data;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
-using ZenreTix.Debug.Exceptions;
 using ZenreTix.Factory;
 using static ZenreTix.Data.S;
 using AlwaysInline = System.Runtime.CompilerServices.MethodImplAttribute;

@@ -7,7 +7,6 @@ namespace ZenreTix
     using ZenreTix.CRM;
     using ZenreTix.CRM.ArchiveLists;
     using ZenreTix.Data;
-    using ZenreTix.Debug;
     using ZenreTix.Exceptions;
 
     /// <summary>

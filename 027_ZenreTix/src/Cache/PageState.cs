@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using ZenreTix.Debug;
 
 namespace ZenreTix.Cache
 {

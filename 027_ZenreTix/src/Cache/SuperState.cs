@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using ZenreTix;
-using ZenreTix.Debug;
 using ZenreTix.CRM.Services;
 
 namespace ZenreTix.Cache

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 
 using ZenreTix;
-using ZenreTix.Debug;
 
 namespace ZenreTix.Cache
 {

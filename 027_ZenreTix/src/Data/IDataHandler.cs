@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Xml;
 
 using ZenreTix.Cache;
-using ZenreTix.Debug;
 using ZenreTix.Services;
 
 namespace ZenreTix.Data

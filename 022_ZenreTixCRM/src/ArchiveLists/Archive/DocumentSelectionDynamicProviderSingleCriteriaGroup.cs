@@ -10,7 +10,6 @@ using ZenreTix.Globalization;
 using ZenreTix.Exceptions;
 using ZenreTix.CRM.Globalization;
 using ZenreTix.Exceptions.CRM;
-using ZenreTix.Debug;
 using ZenreTix.ArchiveLists;
 using static ZenreTix.CRM.ArchiveLists.Archive.DocumentExtenderWithoutDescriptionBase;
 using ZenreTix.Security;

@@ -7,7 +7,6 @@ using ZenreTix.Data.SQL;
 using ZenreTix.Data;
 using ZenreTix.CRM.Globalization;
 using ZenreTix.Exceptions;
-using ZenreTix.Debug;
 using ZenreTix.CRM.Logic;
 using ZenreTix.CRM.Exceptions;
 

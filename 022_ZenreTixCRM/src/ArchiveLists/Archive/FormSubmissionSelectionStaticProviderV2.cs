@@ -2,7 +2,6 @@ using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Entities;
 using ZenreTix.Data.SQL;
 using ZenreTix.Data;
-using ZenreTix.Debug;
 using ZenreTix.CRM.Logic;
 using ZenreTix.CRM.Services;
 using ZenreTix.Security;

@@ -3,7 +3,6 @@ using ZenreTix.Data.SQL;
 using ZenreTix.Data;
 using ZenreTix.CRM.Logic;
 using ZenreTix.CRM.Services;
-using ZenreTix.Debug;
 using ZenreTix.CRM.Security;
 
 using ZenreTix.Security;

@@ -5,7 +5,6 @@ using ZenreTix.CRM.Archive;
 using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Security;
 using ZenreTix.CRM.ArchiveLists.Archive;
-using ZenreTix.Data.Exceptions;
 
 namespace ZenreTix.CRM.ArchiveLists.Archive
 {

@@ -9,7 +9,6 @@ using ZenreTix.Globalization;
 using ZenreTix.Exceptions;
 using ZenreTix.CRM.Globalization;
 using ZenreTix.Exceptions.CRM;
-using ZenreTix.Debug;
 using ZenreTix.ArchiveLists;
 using ZenreTix.Security;
 using static ZenreTix.CRM.ArchiveLists.Archive.ProjectExtenderBase;

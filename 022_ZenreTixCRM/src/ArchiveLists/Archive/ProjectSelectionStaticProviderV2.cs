@@ -9,7 +9,6 @@ using ZenreTix.CRM.Services.Rows;
 using ZenreTix;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
-using ZenreTix.Data.Exceptions;
 using ZenreTix.Data.Schema;
 using ZenreTix.Data.Schema.Projects;
 using ZenreTix.Data.Schema.Selection;

@@ -15,7 +15,6 @@ using ZenreTix.CRM.Archive;
 using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Options;
 using ZenreTix.CRM.Serializers;
-using ZenreTix.Data.Exceptions;
 using ZenreTix.Data.Schema.Purchases;
 
 /// <summary>

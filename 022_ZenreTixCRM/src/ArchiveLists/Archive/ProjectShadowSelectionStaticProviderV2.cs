@@ -15,7 +15,6 @@ using ZenreTix;
 using ZenreTix.CRM.Security;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
-using ZenreTix.Data.Exceptions;
 using ZenreTix.Data.Schema;
 using ZenreTix.Data.Schema.Projects;
 using ZenreTix.Data.Schema.Selection;

@@ -19,7 +19,6 @@ using ZenreTix;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using ZenreTix.Data.SQL.Clauses;
-using ZenreTix.Data.Exceptions;
 using ZenreTix.Data.Schema;
 using ZenreTix.Data.Dictionary.Xml;
 using ZenreTix.CRM.Security;

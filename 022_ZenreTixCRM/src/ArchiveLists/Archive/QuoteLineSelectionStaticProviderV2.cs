@@ -14,7 +14,6 @@ using ZenreTix.CRM.Services.Rows;
 using ZenreTix.CRM.Tables;
 using ZenreTix.Data;
 using ZenreTix.Data.Dictionary.Xml;
-using ZenreTix.Data.Exceptions;
 using ZenreTix.Data.Schema;
 using ZenreTix.Data.Schema.Projects;
 using ZenreTix.Data.Schema.Quotes;

@@ -12,7 +12,6 @@ using ZenreTix.CRM.Archive;
 using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Options;
 using ZenreTix.CRM.Serializers;
-using ZenreTix.Data.Exceptions;
 using ZenreTix.Data.Schema.Purchases;
 
 namespace ZenreTix.CRM.ArchiveLists.Archive

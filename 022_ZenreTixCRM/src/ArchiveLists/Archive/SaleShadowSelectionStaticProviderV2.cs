@@ -8,7 +8,6 @@ using ZenreTix.CRM.Services.Rows;
 using ZenreTix.CRM.SaleExtenders;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
-using ZenreTix.Data.Exceptions;
 using ZenreTix.Data.Schema;
 using ZenreTix.Data.Schema.Contacts;
 using ZenreTix.Data.Dictionary.Xml;

@@ -3,7 +3,6 @@ using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Security;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
-using ZenreTix.Debug.Exceptions;
 using ZenreTix.Util;
 using ZenreTix.CRM.Services;
 using ZenreTix.CRM.Statements;
