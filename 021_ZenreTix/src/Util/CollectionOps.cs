@@ -35,7 +35,7 @@ namespace ZenreTix.Util
         /// </summary>
         /// <typeparam name="T">Type in array. Must implement ICloneable</typeparam>
         /// <param name="input">array to clone</param>
-        public static T[] DeepCloneArray<T>(T[] input)
+        public static T[] DeepCloneArray<T>(this T[] input)
             where T : ICloneable
         {
             // Null and empty input both give a new zero-length array, never null, so callers can
@@ -232,7 +232,7 @@ namespace ZenreTix.Util
 
         #region --- dictionary to array helpers ---
 
-        public static KeyType[] DictionaryKeysToArray<KeyType, ValueType>(Dictionary<KeyType, ValueType> dictionary)
+        public static KeyType[] DictionaryKeysToArray<KeyType, ValueType>(this Dictionary<KeyType, ValueType> dictionary)
         {
             if (dictionary == null)
                 return new KeyType[0];

@@ -27,7 +27,7 @@ namespace ZenreTix.Data.Dialect
 				new DateTime( 1760, 01, 01 ),
                 0,
                 -1,
-                ZenreTix.SoContext.CurrentPrincipal.AssociateId,
+                ZenreTix.SoContext.CurrentPrincipal.GetAssociateId(),
 				"",
 				Util.DateUtility.DropFractionsOfSecond( DateTime.Now ),
 			};

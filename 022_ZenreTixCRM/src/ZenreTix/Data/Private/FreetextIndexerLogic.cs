@@ -48,7 +48,7 @@ namespace ZenreTix.Data.Private
                     if (attr == null || string.IsNullOrEmpty(attr.TableName) || _ownerPlugins.ContainsKey(attr.TableName))
                         continue;
                     if (QuadaDor.GetCurrent().Dictionary.HasTable(attr.TableName))
-                        _ownerPlugins.Add(attr.TableName, plug.Create(ClassFactory.ServiceProvider) as IFreetextIndexOwnerPlugin);
+                        _ownerPlugins.Add(attr.TableName, plug.Create() as IFreetextIndexOwnerPlugin);
                     else
                         SoLogger.LogWarning<FreetextIndexerLogic>("Unknown table name {tableName} in freetext index owner plugin; the plugin is ignored", attr.TableName);
                 }

@@ -52,10 +52,10 @@ namespace ZenreTix.Data.SQL
         {
             get
             {
-                foreach (FieldInfo field in _fieldValuePairs.FieldInfos)
+                foreach (FieldInfo @field in _fieldValuePairs.FieldInfos)
                 {
-                    if (field.IsPrimaryKey)
-                        return field;
+                    if (@field.IsPrimaryKey)
+                        return @field;
                 }
 
                 if (_fieldValuePairs.Tables.GetNumberOfItems() > 0)

@@ -334,6 +334,11 @@ namespace ZenreTix.Data.SQL
             return _grouping.Count;
         }
 
+        public Argument this[int index]
+        {
+            get { return _grouping[index]; }
+        }
+
         public bool Contains(FieldInfo field)
         {
             return _grouping.Contains(field);
