@@ -637,7 +637,6 @@ namespace ZenreTix.Data.Collections { }
 namespace ZenreTix.Data.Common { }
 namespace ZenreTix.Data.Common.Configuration { }
 namespace ZenreTix.Data.ConceptModel { }
-namespace ZenreTix.Data.Configuration { }
 namespace ZenreTix.Data.CoreSql { }
 namespace ZenreTix.Data.DB { }
 namespace ZenreTix.Data.DDA { }

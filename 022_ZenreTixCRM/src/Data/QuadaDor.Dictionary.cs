@@ -1,6 +1,5 @@
 using System;
 using ZenreTix.Data;
-using ZenreTix.Data.Configuration;
 using ZenreTix.Data.Dictionary;
 using ZenreTix.Data.SQL;
 using ZenreTix.Diagnostics;

@@ -1,6 +1,5 @@
 using ZenreTix.CRM.Data;
 using ZenreTix.Data;
-using ZenreTix.Data.Configuration;
 using ZenreTix.Data.SQL;
 
 namespace ZenreTix.CRM.Rows

@@ -7,7 +7,6 @@ using System.Threading.Tasks;
 using ZenreTix.Collections;
 using ZenreTix.CRM.Data;
 using ZenreTix.Data;
-using ZenreTix.Data.Configuration;
 using ZenreTix.Data.SQL;
 using ZenreTix.Extensions;
 using ZenreTix.Factory;

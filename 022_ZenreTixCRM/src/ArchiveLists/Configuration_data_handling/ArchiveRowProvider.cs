@@ -5,7 +5,6 @@ using System.Threading; //For Monitor
 using System.IO; //For File-open
 
 using ZenreTix.Data;
-using ZenreTix.Data.Configuration;
 using ZenreTix.Exceptions;
 using ZenreTix.Util;
 using ZenreTix.CRM.Lists.Configuration;
