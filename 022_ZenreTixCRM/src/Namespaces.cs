@@ -459,6 +459,7 @@ namespace ZenreTix.CRM.SoDictionary.JalvoLorScript { }
 namespace ZenreTix.CRM.SoInvitationStatus { }
 namespace ZenreTix.CRM.SoProviders { }
 namespace ZenreTix.CRM.SourceNote { }
+namespace ZenreTix.CRM.Sql { }
 namespace ZenreTix.CRM.SqlHelper { }
 namespace ZenreTix.CRM.SqlRepository.Security { }
 namespace ZenreTix.CRM.SqlSyntax.Rows { }
@@ -636,7 +637,6 @@ namespace ZenreTix.Data.Collections { }
 namespace ZenreTix.Data.Common { }
 namespace ZenreTix.Data.Common.Configuration { }
 namespace ZenreTix.Data.ConceptModel { }
-namespace ZenreTix.Data.Configuration { }
 namespace ZenreTix.Data.CoreSql { }
 namespace ZenreTix.Data.DB { }
 namespace ZenreTix.Data.DDA { }
@@ -653,9 +653,7 @@ namespace ZenreTix.Data.Entity { }
 namespace ZenreTix.Data.Entity.Runtime { }
 namespace ZenreTix.Data.EntityEngine { }
 namespace ZenreTix.Data.Events { }
-namespace ZenreTix.Data.Exceptions { }
 namespace ZenreTix.Data.ExtensionMethods { }
-namespace ZenreTix.Data.Extensions { }
 namespace ZenreTix.Data.Fields { }
 namespace ZenreTix.Data.Filters { }
 namespace ZenreTix.Data.Generics { }
@@ -700,7 +698,6 @@ namespace ZenreTix.Data.SQLPeta { }
 namespace ZenreTix.Data.Sal { }
 namespace ZenreTix.Data.SchemaInfo { }
 namespace ZenreTix.Data.SchemaInformation { }
-namespace ZenreTix.Data.Sentry { }
 namespace ZenreTix.Data.Services { }
 namespace ZenreTix.Data.Services.Interfaces { }
 namespace ZenreTix.Data.Setup { }
@@ -743,11 +740,6 @@ namespace ZenreTix.DateTimeProvider { }
 namespace ZenreTix.DateTimeUtilities { }
 namespace ZenreTix.Db { }
 namespace ZenreTix.DbUpgrade.DataCompare { }
-namespace ZenreTix.Debug { }
-namespace ZenreTix.Debug.Eval { }
-namespace ZenreTix.Debug.Exceptions { }
-namespace ZenreTix.Debug.Message { }
-namespace ZenreTix.Debug.VerboseLogging { }
 namespace ZenreTix.Debugging { }
 namespace ZenreTix.Deleted { }
 namespace ZenreTix.DependencyInjection { }
