@@ -7,7 +7,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
     /// <summary>Provides functionality for saving and retrieving large blocks of data as
     /// binary data types in a database</summary>
     [ZenreTix.CRM.Services.Reflection.AgentRemoteAttribute(typeof(IBlobManager), ZenreTix.CRM.Services.Reflection.ServiceAgentVersion.Services88)]
-    public class BlobManagerWcfProxy : ZenreTix.Services88.SoWcfClient<IWcfBlobManagerService>, IBlobManager
+    public class BlobManagerWcfProxy : SoWcfClient<IWcfBlobManagerService>, IBlobManager
     {
         /// <summary>
         /// Sends the whole encoded block in one request, stored under the given id.

@@ -1,5 +1,5 @@
 using ZenreTix.CRM.Services.Reflection;
-using SoWcfClient = ZenreTix.CRM.Services.WcfProxy.Services88.SoWcfClient<ZenreTix.Services88.IWcfBulkUpdateService>;
+using SoWcfClient = ZenreTix.CRM.Services.WcfProxy.Services88.SoWcfClient<ZenreTix.Services88.Wcf.IWcfBulkUpdateService>;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services88
 {

@@ -161,7 +161,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88 {
                 request.OutgoingMessages = OutgoingMessageConverter.ToServices88(outgoingMessages);
             }, (service, request) => service.SendMessages(request)).Response);
 
-        public MessageDeliveryStatus[] SendMessagesWithConfig(string plugin, OutgoingMessage[] outgoingMessages, System.Collections.Specialized.StringDictionary config) =>
+        public MessageDeliveryStatus[] SendMessagesWithConfig(string plugin, OutgoingMessage[] outgoingMessages, ZenreTix.CRM.Services.StringDictionary config) =>
             MessageDeliveryStatusConverter.FromServices88(
             this.Execute<WcfMessagingService.SendMessagesWithConfigRequest, WcfMessagingService.SendMessagesWithConfigResponse>(request => {
                 request.Plugin = plugin;

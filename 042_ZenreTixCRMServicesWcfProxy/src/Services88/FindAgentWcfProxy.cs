@@ -1,5 +1,4 @@
 using ZenreTix.CRM.ArchiveLists;
-using ZenreTix.CRM.Services.Configuration.WCF;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Services88.Converters;
 using ZenreTix.Services88.Wcf;

@@ -6,7 +6,6 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
     /// <summary>
     /// Wcf proxy for IListAgent.
     /// </summary>
-    [AgentRemote(typeof(IListAgent), ServiceAgentVersion.Services88)]
     public partial class ListAgentWcfProxy : SoWcfClient<SVC88.Wcf.IWcfListService>, IListAgent
     {
         /// <summary>

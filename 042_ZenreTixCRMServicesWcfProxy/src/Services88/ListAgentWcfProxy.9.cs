@@ -237,7 +237,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
         /// Unlike the other getters, this returns the Response string directly with no converter,
         /// while only the navigation argument is translated through NavigationConverter.
         /// </summary>
-        public string GenerateNavigationUrl(Data.Navigation visibleIn, string windowName)
+        public string GenerateNavigationUrl(ZenreTix.Data.Navigation visibleIn, string windowName)
         {
             return Execute<BW.GenerateNavigationUrlRequest, BW.GenerateNavigationUrlResponse>(
             	request =>

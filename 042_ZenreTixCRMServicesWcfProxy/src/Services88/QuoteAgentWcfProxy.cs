@@ -17,7 +17,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
     /// that version of the service contract.
     /// </summary>
     [AgentRemote(typeof(IQuoteAgent), ServiceAgentVersion.Services88)]
-    public class QuoteAgentWcfProxy : ZenreTix.CRM.Services.SoWcfClient<IWcfQuoteService>, IQuoteAgent
+    public class QuoteAgentWcfProxy : SoWcfClient<IWcfQuoteService>, IQuoteAgent
     {
 
         #region IQuoteAgent Members
@@ -203,7 +203,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
         /// The connection data StringDictionary is converted to the Services88 form before it is
         /// sent. The plugin's answer comes back as a PluginResponse.
         /// </summary>
-        public ZenreTix.CRM.Services.PluginResponse TestConnection(System.String connectorName, System.Collections.Specialized.StringDictionary connectionData)
+        public ZenreTix.CRM.Services.PluginResponse TestConnection(System.String connectorName, ZenreTix.CRM.Services.StringDictionary connectionData)
         {
             var response = this.Execute<WcfQuoteService.TestConnectionRequest
                 , WcfQuoteService.TestConnectionResponse>(
@@ -843,7 +843,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
             return PluginResponseConverter.FromServices88(response.Response);
         }
 
-        public System.Collections.Specialized.StringDictionary GetConnectionConfigFields(int quoteConnectionId)
+        public ZenreTix.CRM.Services.StringDictionary GetConnectionConfigFields(int quoteConnectionId)
         {
             var response = this.Execute<WcfQuoteService.GetConnectionConfigFieldsRequest
                 , WcfQuoteService.GetConnectionConfigFieldsResponse>(
@@ -862,7 +862,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
         /// The fields are sent in the converted form, and the returned dictionary is the server's
         /// version of them after the save. It is converted back the same way.
         /// </summary>
-        public System.Collections.Specialized.StringDictionary SaveConnectionConfigFields(int quoteConnectionId, System.Collections.Specialized.StringDictionary connectionConfigFields)
+        public ZenreTix.CRM.Services.StringDictionary SaveConnectionConfigFields(int quoteConnectionId, ZenreTix.CRM.Services.StringDictionary connectionConfigFields)
         {
             var response = this.Execute<WcfQuoteService.SaveConnectionConfigFieldsRequest
                 , WcfQuoteService.SaveConnectionConfigFieldsResponse>(

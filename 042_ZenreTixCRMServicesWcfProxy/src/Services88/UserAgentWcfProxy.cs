@@ -335,7 +335,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
         /// RoleType is an enum on both sides and is mapped through RoleTypeConverter, so a value
         /// with no Service88 counterpart depends on how that converter handles it.
         /// </summary>
-        public SelectableMDOListItem[] GetAllRoles(RoleType roleType)
+        public SelectableMDOListItem[] GetAllRoles(ZenreTix.Data.RoleType roleType)
         {
             return SelectableMDOListItemConverter.FromServices88(Execute<WcfUserService.GetAllRolesRequest, WcfUserService.GetAllRolesResponse>(request =>
             {
@@ -348,7 +348,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
         /// This uses the same request shape and list-item converter as GetAllRoles, but a different
         /// operation.
         /// </summary>
-        public SelectableMDOListItem[] GetAllFunctionalRights(RoleType roleType)
+        public SelectableMDOListItem[] GetAllFunctionalRights(ZenreTix.Data.RoleType roleType)
         {
             return SelectableMDOListItemConverter.FromServices88(Execute<WcfUserService.GetAllFunctionalRightsRequest, WcfUserService.GetAllFunctionalRightsResponse>(request =>
             {
@@ -429,7 +429,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
         /// The role type is converted before sending, and the default entity that comes back uses
         /// the same converter as CreateDefaultRoleEntity.
         /// </summary>
-        public RoleEntity CreateDefaultRoleEntityFromType(RoleType type)
+        public RoleEntity CreateDefaultRoleEntityFromType(ZenreTix.Data.RoleType type)
         {
             return RoleEntityConverter.FromServices88(Execute<WcfUserService.CreateDefaultRoleEntityFromTypeRequest, WcfUserService.CreateDefaultRoleEntityFromTypeResponse>(request =>
             {
@@ -1163,9 +1163,9 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
         }
 
         /// <summary>
-        /// The return type is qualified as Data.UserInfo to name that exact type.
+        /// The return type is qualified as ZenreTix.CRM.Services.UserInfo to name that exact type.
         /// </summary>
-        public Data.UserInfo GetUserInfo(int userInfoId)
+        public ZenreTix.CRM.Services.UserInfo GetUserInfo(int userInfoId)
         {
             return UserInfoConverter.FromServices88(Execute<WcfUserService.GetUserInfoRequest, WcfUserService.GetUserInfoResponse>(request =>
             {
@@ -1173,9 +1173,9 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
             }, (service, request) => service.GetUserInfo(request)).Response);
         }
 
-        public Data.UserInfo[] GetUserInfoList(int[] userInfoIds)
+        public ZenreTix.CRM.Services.UserInfo[] GetUserInfoList(int[] userInfoIds)
         {
-            // The id array is passed through, and the reply converts into Data.UserInfo values.
+            // The id array is passed through, and the reply converts into ZenreTix.CRM.Services.UserInfo values.
             return UserInfoConverter.FromServices88(Execute<WcfUserService.GetUserInfoListRequest, WcfUserService.GetUserInfoListResponse>(request =>
             {
                 request.UserInfoIds = userInfoIds;

@@ -351,11 +351,11 @@ namespace ZenreTix.Services86.Wcf {
         
         [System.ServiceModel.OperationContractAttribute()]
         [WsdlDocumentationAttribute("Returns the person image that is displayed in the CRM application.")]
-        ZenreTix.Services86.Wcf.WcfBLOBService.GetPersonImageResponse GetPersonImage(ZenreTix.Services86.Wcf.WcfBLOBService.GetPersonImageRequest request);
+        ZenreTix.Services86.Wcf.WcfPersonService.GetPersonImageResponse GetPersonImage(ZenreTix.Services86.Wcf.WcfPersonService.GetPersonImageRequest request);
         
         [System.ServiceModel.OperationContractAttribute()]
         [WsdlDocumentationAttribute("Stores the person image that is displayed in the CRM application.")]
-        ZenreTix.Services86.Wcf.WcfBLOBService.SetPersonImageResponse SetPersonImage(ZenreTix.Services86.Wcf.WcfBLOBService.SetPersonImageRequest request);
+        ZenreTix.Services86.Wcf.WcfPersonService.SetPersonImageResponse SetPersonImage(ZenreTix.Services86.Wcf.WcfPersonService.SetPersonImageRequest request);
         
         [System.ServiceModel.OperationContractAttribute()]
         [WsdlDocumentationAttribute("Creates a PersonEntity with default values based on the contactId.")]
@@ -389,7 +389,7 @@ namespace ZenreTix.Services86.Wcf {
         [System.ServiceModel.OperationContractAttribute()]
         [WsdlDocumentationAttribute("Checks if the number is unique or required.  The setting is configured from admin" +
             " under system options.")]
-        ZenreTix.Services86.Wcf.WcfSaleService.IsNumberValidResponse IsNumberValid(ZenreTix.Services86.Wcf.WcfSaleService.IsNumberValidRequest request);
+        ZenreTix.Services86.Wcf.WcfPersonService.IsNumberValidResponse IsNumberValid(ZenreTix.Services86.Wcf.WcfPersonService.IsNumberValidRequest request);
         
         [System.ServiceModel.OperationContractAttribute()]
         [WsdlDocumentationAttribute("Set a specified type of consent on the person.")]

@@ -65,7 +65,7 @@ namespace ZenreTix.Services86.Wcf {
         [System.ServiceModel.OperationContractAttribute()]
         [WsdlDocumentationAttribute("This entity supports Soft Delete. Call this method to Undelete a previously soft-de" +
             "leted record")]
-        ZenreTix.Services86.Wcf.WcfPersonService.UndeleteResponse Undelete(ZenreTix.Services86.Wcf.WcfPersonService.UndeleteRequest request);
+        ZenreTix.Services86.Wcf.WcfContactService.UndeleteResponse Undelete(ZenreTix.Services86.Wcf.WcfContactService.UndeleteRequest request);
         
         [System.ServiceModel.OperationContractAttribute()]
         [WsdlDocumentationAttribute("Returns an array of all the contact persons for the company card.")]
@@ -91,11 +91,11 @@ namespace ZenreTix.Services86.Wcf {
         [System.ServiceModel.OperationContractAttribute()]
         [WsdlDocumentationAttribute("Change country regenerates the default values and localized information such as p" +
             "hone number and address format")]
-        ZenreTix.Services86.Wcf.WcfPersonService.ChangeCountryResponse ChangeCountry(ZenreTix.Services86.Wcf.WcfPersonService.ChangeCountryRequest request);
+        ZenreTix.Services86.Wcf.WcfContactService.ChangeCountryResponse ChangeCountry(ZenreTix.Services86.Wcf.WcfContactService.ChangeCountryRequest request);
         
         [System.ServiceModel.OperationContractAttribute()]
         [WsdlDocumentationAttribute("Gets the contact\'s localized address.")]
-        ZenreTix.Services86.Wcf.WcfPersonService.GetAddressResponse GetAddress(ZenreTix.Services86.Wcf.WcfPersonService.GetAddressRequest request);
+        ZenreTix.Services86.Wcf.WcfContactService.GetAddressResponse GetAddress(ZenreTix.Services86.Wcf.WcfContactService.GetAddressRequest request);
         
         /// <summary>
         /// This has the same documented purpose as GetAddress. It stays a separate operation
@@ -103,7 +103,7 @@ namespace ZenreTix.Services86.Wcf {
         /// </summary>
         [System.ServiceModel.OperationContractAttribute()]
         [WsdlDocumentationAttribute("Gets the contact\'s localized address.")]
-        ZenreTix.Services86.Wcf.WcfPersonService.GetAddressByCountryResponse GetAddressByCountry(ZenreTix.Services86.Wcf.WcfPersonService.GetAddressByCountryRequest request);
+        ZenreTix.Services86.Wcf.WcfContactService.GetAddressByCountryResponse GetAddressByCountry(ZenreTix.Services86.Wcf.WcfContactService.GetAddressByCountryRequest request);
         
         [System.ServiceModel.OperationContractAttribute()]
         [WsdlDocumentationAttribute("Add a person to the given contact")]
@@ -131,7 +131,7 @@ namespace ZenreTix.Services86.Wcf {
         /// </summary>
         [System.ServiceModel.OperationContractAttribute()]
         [WsdlDocumentationAttribute("Merge two contacts. The destination contact will remain.")]
-        ZenreTix.Services86.Wcf.WcfPersonService.MergeResponse Merge(ZenreTix.Services86.Wcf.WcfPersonService.MergeRequest request);
+        ZenreTix.Services86.Wcf.WcfContactService.MergeResponse Merge(ZenreTix.Services86.Wcf.WcfContactService.MergeRequest request);
         
         /// <summary>
         /// The copy leaves out activities and related data. Callers that need those must move them
@@ -152,7 +152,7 @@ namespace ZenreTix.Services86.Wcf {
         [System.ServiceModel.OperationContractAttribute()]
         [WsdlDocumentationAttribute("Checks if the number is unique or required.  The setting is configured from admin u" +
             "nder system options.")]
-        ZenreTix.Services86.Wcf.WcfSaleService.IsNumberValidResponse IsNumberValid(ZenreTix.Services86.Wcf.WcfSaleService.IsNumberValidRequest request);
+        ZenreTix.Services86.Wcf.WcfContactService.IsNumberValidResponse IsNumberValid(ZenreTix.Services86.Wcf.WcfContactService.IsNumberValidRequest request);
         
         [System.ServiceModel.OperationContractAttribute()]
         [WsdlDocumentationAttribute("Get the associated billing and invoice quote version addresses. These addresses mig" +
@@ -170,7 +170,7 @@ namespace ZenreTix.Services86.Wcf {
         [System.ServiceModel.OperationContractAttribute()]
         [WsdlDocumentationAttribute("Trigger deletion of contacts (companies) that has been (soft) deleted and have timed" +
             " out the expiry period (the SoftDeleteRetention preference).")]
-        ZenreTix.Services86.Wcf.WcfPersonService.DeleteExpiredResponse DeleteExpired(ZenreTix.Services86.Wcf.WcfPersonService.DeleteExpiredRequest request);
+        ZenreTix.Services86.Wcf.WcfContactService.DeleteExpiredResponse DeleteExpired(ZenreTix.Services86.Wcf.WcfContactService.DeleteExpiredRequest request);
         
         [System.ServiceModel.OperationContractAttribute()]
         [WsdlDocumentationAttribute("Gets an array of Contact objects..")]

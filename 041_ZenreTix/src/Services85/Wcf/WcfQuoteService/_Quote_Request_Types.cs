@@ -128,13 +128,13 @@ namespace ZenreTix.Services85.Wcf.WcfQuoteService
     #endregion
     #region SaveQuoteVersionRequest
     /// <summary>
-    /// The only body member is a whole Crm.QuoteVersion object rather than an id.
+    /// The only body member is a whole ZenreTix.Services85.QuoteVersion object rather than an id.
     /// </summary>
     [MessageContract(WrapperName = "SaveQuoteVersion", WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", IsWrapped = true)]
     public class SaveQuoteVersionRequest : SoWcfAuthenticatedRequest
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services85", Order = 0)]
-        public Crm.QuoteVersion QuoteVersion;
+        public ZenreTix.Services85.QuoteVersion QuoteVersion;
 
         public SaveQuoteVersionRequest()
         {
@@ -148,7 +148,7 @@ namespace ZenreTix.Services85.Wcf.WcfQuoteService
         {
         }
 
-        public SaveQuoteVersionRequest(Crm.SoCredentialsHeader soCredentials, Crm.SoTimeZoneHeader timeZone, Crm.QuoteVersion quoteVersion) 
+        public SaveQuoteVersionRequest(Crm.SoCredentialsHeader soCredentials, Crm.SoTimeZoneHeader timeZone, ZenreTix.Services85.QuoteVersion quoteVersion) 
             : base(soCredentials, timeZone)
         {
             // The reference is stored as given, and the object is not validated here.

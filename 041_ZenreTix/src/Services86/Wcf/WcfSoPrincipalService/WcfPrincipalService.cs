@@ -85,6 +85,26 @@ public class AuthenticateUsernamePasswordRequest : SoWcfRequest
     }
 }
 
+[WsdlDocumentation("Authentication request parameter for access token authentication")]
+[global::System.ServiceModel.MessageContractAttribute(WrapperName = "AuthenticateWithAccessToken", WrapperNamespace =
+    "http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped = true)]
+public class AuthenticateWithAccessTokenRequest : SoWcfRequest
+{
+    [WsdlDocumentation("Access token")]
+    [global::System.ServiceModel.MessageBodyMemberAttribute(Namespace =
+        "http://www.zenretix.net/ws/crm/NetServer/Services86", Order = 0)]
+    public string AccessToken { get; set; }
+
+    public AuthenticateWithAccessTokenRequest()
+    {
+    }
+
+    public AuthenticateWithAccessTokenRequest(string accessToken) : base()
+    {
+        this.AccessToken = accessToken;
+    }
+}
+
 /// <summary>
 /// Serialized as a list of AuthenticationGenericDataKeyValuePair items with Key and Value children.
 /// Because it is a Dictionary, a key can appear only once, and Add throws on a duplicate.

@@ -9,7 +9,7 @@ namespace ZenreTix.Services87.Wcf.WcfCustomerServiceService
     [MessageContractAttribute(WrapperName = "CreateDefaultCustomerCenterConfig",
         WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87",
         IsWrapped = true)]
-    public class CreateDefaultCustomerCenterConfigRequest : ZenreTix.Services87.WcfAuthenticatedRequests
+    public class CreateDefaultCustomerCenterConfigRequest : ZenreTix.Services87.Wcf
         .SoWcfAuthenticatedRequest
     {
         public CreateDefaultCustomerCenterConfigRequest()

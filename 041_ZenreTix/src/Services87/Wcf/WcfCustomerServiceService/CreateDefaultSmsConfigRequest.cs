@@ -9,7 +9,7 @@ namespace ZenreTix.Services87.Wcf.WcfCustomerServiceService
     [MessageContractAttribute(WrapperName = "CreateDefaultSmsConfig",
         WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87",
         IsWrapped = true)]
-    public class CreateDefaultSmsConfigRequest : ZenreTix.Services87.WcfAuthenticatedRequests
+    public class CreateDefaultSmsConfigRequest : ZenreTix.Services87.Wcf
         .SoWcfAuthenticatedRequest
     {
         public CreateDefaultSmsConfigRequest()

@@ -8,7 +8,7 @@ namespace ZenreTix.Services87.Wcf.WcfCustomerServiceService
     [MessageContractAttribute(WrapperName = "DeleteCustomerCenterConfig",
         WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87",
         IsWrapped = true)]
-    public class DeleteCustomerCenterConfigRequest : ZenreTix.Services87.WcfAuthenticatedRequests
+    public class DeleteCustomerCenterConfigRequest : ZenreTix.Services87.Wcf
         .SoWcfAuthenticatedRequest
     {
         [MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]

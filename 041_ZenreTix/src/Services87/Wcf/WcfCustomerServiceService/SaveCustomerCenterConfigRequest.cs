@@ -9,7 +9,7 @@ namespace ZenreTix.Services87.Wcf.WcfCustomerServiceService
     [MessageContractAttribute(WrapperName = "SaveCustomerCenterConfig",
         WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87",
         IsWrapped = true)]
-    public class SaveCustomerCenterConfigRequest : ZenreTix.Services87.WcfAuthenticatedRequests
+    public class SaveCustomerCenterConfigRequest : ZenreTix.Services87.Wcf
         .SoWcfAuthenticatedRequest
     {
         [MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]

@@ -9,7 +9,7 @@ namespace ZenreTix.Services87.Wcf.WcfCustomerServiceService
     [MessageContractAttribute(WrapperName = "SaveSmsConfig",
         WrapperNamespace = "http://www.zenretix.net/ws/crm/NetServer/Services87",
         IsWrapped = true)]
-    public class SaveSmsConfigRequest : ZenreTix.Services87.WcfAuthenticatedRequests
+    public class SaveSmsConfigRequest : ZenreTix.Services87.Wcf
         .SoWcfAuthenticatedRequest
     {
         [MessageBodyMemberAttribute(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order = 0)]

@@ -1,0 +1,34 @@
+namespace ZenreTix.Services88.Wcf
+{
+    /// <summary>
+    /// Service contract of the BulkUpdate web service; Name and Namespace are part of the published WSDL.
+    /// </summary>
+    [System.ServiceModel.ServiceContractAttribute(Name="BulkUpdate", Namespace="http://www.zenretix.net/ws/crm/NetServer/Services88", ConfigurationName="WcfBulkUpdateService")]
+    [ZenreTix.Services88.Wcf.WsdlDocumentationAttribute("Declaration of Wcf web services for BulkUpdate")]
+    public interface IWcfBulkUpdateService
+    {
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services88.Wcf.WcfBulkUpdateService.GetAvailableFieldsResponse GetAvailableFields(ZenreTix.Services88.Wcf.WcfBulkUpdateService.GetAvailableFieldsRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services88.Wcf.WcfBulkUpdateService.GetStoredFieldsResponse GetStoredFields(ZenreTix.Services88.Wcf.WcfBulkUpdateService.GetStoredFieldsRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services88.Wcf.WcfBulkUpdateService.ExecuteBySelectionIdResponse ExecuteBySelectionId(ZenreTix.Services88.Wcf.WcfBulkUpdateService.ExecuteBySelectionIdRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services88.Wcf.WcfBulkUpdateService.ExecuteByEntityIdsResponse ExecuteByEntityIds(ZenreTix.Services88.Wcf.WcfBulkUpdateService.ExecuteByEntityIdsRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services88.Wcf.WcfBulkUpdateService.GetJobResultsFromStorageAsJsonResponse GetJobResultsFromStorageAsJson(ZenreTix.Services88.Wcf.WcfBulkUpdateService.GetJobResultsFromStorageAsJsonRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services88.Wcf.WcfBulkUpdateService.RemoveStoredFieldsResponse RemoveStoredFields(ZenreTix.Services88.Wcf.WcfBulkUpdateService.RemoveStoredFieldsRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services88.Wcf.WcfBulkUpdateService.RemoveStoredFieldsAndGetDefaultFieldsResponse RemoveStoredFieldsAndGetDefaultFields(ZenreTix.Services88.Wcf.WcfBulkUpdateService.RemoveStoredFieldsAndGetDefaultFieldsRequest request);
+
+        [System.ServiceModel.OperationContractAttribute()]
+        ZenreTix.Services88.Wcf.WcfBulkUpdateService.GetJobResultAsJsonFromBinaryObjectIdResponse GetJobResultAsJsonFromBinaryObjectId(ZenreTix.Services88.Wcf.WcfBulkUpdateService.GetJobResultAsJsonFromBinaryObjectIdRequest request);
+    }
+}
