@@ -33,13 +33,22 @@ namespace ZenreTix.NetServer.Host
                     var attribute = contract.GetCustomAttributes(typeof(ServiceContractAttribute), false).Cast<ServiceContractAttribute>().FirstOrDefault();
                     if (attribute == null)
                         continue;
-                    var host = new ServiceHost(service);
-                    var binding = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue };
-                    binding.ReaderQuotas.MaxStringContentLength = int.MaxValue;
-                    binding.ReaderQuotas.MaxArrayLength = int.MaxValue;
-                    host.AddServiceEndpoint(contract, binding, baseUrl + service.Namespace.Split('.')[1] + "/" + attribute.Name + ".svc");
-                    host.Open();
-                    hosts.Add(host);
+                    var address = baseUrl + service.Namespace.Split('.')[1] + "/" + attribute.Name + ".svc";
+                    try
+                    {
+                        var host = new ServiceHost(service);
+                        var binding = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue };
+                        binding.ReaderQuotas.MaxStringContentLength = int.MaxValue;
+                        binding.ReaderQuotas.MaxArrayLength = int.MaxValue;
+                        host.AddServiceEndpoint(contract, binding, address);
+                        host.Open();
+                        hosts.Add(host);
+                    }
+                    catch (Exception exception)
+                    {
+                        // One service whose contract the host cannot open does not keep the others shut.
+                        Console.Error.WriteLine("{0} not opened: {1}", address, exception.Message);
+                    }
                 }
             }
             Console.WriteLine("{0} web services open at {1}; Ctrl+C stops.", hosts.Count, baseUrl);
