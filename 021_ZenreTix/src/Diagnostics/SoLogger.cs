@@ -340,6 +340,12 @@ namespace ZenreTix.Diagnostics
         }
 
         /// <summary>
+        /// The form the callers use without a category: the exception is logged under SoLogger.
+        /// </summary>
+        public static void LogExceptionError(Exception exception, string message = "", params object[] args)
+            => LogExceptionError<SoLogger>(exception, message, args);
+
+        /// <summary>
         /// Logs under the full name of <paramref name="sourceType"/>.
         /// </summary>
         public static void LogError(Type sourceType, string message, params object[] args)

@@ -1,3 +1,4 @@
+using WcfAppointmentService = ZenreTix.Services88.Wcf.WcfAppointmentService;
 using System;
 using System.IO;
 using ZenreTix.CRM.Services;

@@ -1,3 +1,4 @@
+using WcfArchiveService = ZenreTix.Services88.Wcf.WcfArchiveService;
 using System.ServiceModel;
 
 using ZenreTix.CRM.Services;

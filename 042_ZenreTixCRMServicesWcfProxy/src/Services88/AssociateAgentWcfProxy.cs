@@ -1,3 +1,4 @@
+using WcfAssociateService = ZenreTix.Services88.Wcf.WcfAssociateService;
 using ZenreTix.CRM.Services;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Services88.Converters;

@@ -1,3 +1,4 @@
+using WcfAudienceService = ZenreTix.Services88.Wcf.WcfAudienceService;
 using System;
 using System.Drawing;
 using ZenreTix.CRM.Services.Reflection;

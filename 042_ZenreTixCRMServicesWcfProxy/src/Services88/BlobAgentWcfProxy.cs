@@ -1,3 +1,4 @@
+using WcfBLOBService = ZenreTix.Services88.Wcf.WcfBLOBService;
 using System;
 using System.IO;
 using ZenreTix.CRM.Services.Reflection;

@@ -1,3 +1,4 @@
+using WcfContactService = ZenreTix.Services88.Wcf.WcfContactService;
 using ZenreTix.Collections;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.CRM.Services.Util;

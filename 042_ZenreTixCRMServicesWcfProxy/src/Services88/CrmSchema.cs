@@ -1,3 +1,6 @@
+using WcfMDOService = ZenreTix.Services88.Wcf.WcfMDOService;
+using WcfMessagingService = ZenreTix.Services88.Wcf.WcfMessagingService;
+using WcfNavigatorService = ZenreTix.Services88.Wcf.WcfNavigatorService;
 namespace ZenreTix.CRM.Services.WcfProxy.Services88 {
     using ZenreTix.CRM.Services.Reflection;
     using ZenreTix.Services88.Converters;

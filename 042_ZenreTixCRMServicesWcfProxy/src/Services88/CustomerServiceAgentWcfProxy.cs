@@ -1,3 +1,4 @@
+using WcfCustomerServiceService = ZenreTix.Services88.Wcf.WcfCustomerServiceService;
 namespace ZenreTix.CRM.Services.WcfProxy.Services88
 {
     using ZenreTix.CRM.Services.Reflection;

@@ -1,3 +1,4 @@
+using WcfDashService = ZenreTix.Services88.Wcf.WcfDashService;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Services88.Converters;
 using ZenreTix.Services88.Wcf;

@@ -1,3 +1,4 @@
+using WcfDashboardService = ZenreTix.Services88.Wcf.WcfDashboardService;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Services88.Wcf;
 using ZenreTix.Services88.Converters;

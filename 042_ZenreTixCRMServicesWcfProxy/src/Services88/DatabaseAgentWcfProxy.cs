@@ -1,3 +1,4 @@
+using WcfDatabaseService = ZenreTix.Services88.Wcf.WcfDatabaseService;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Services88.Wcf;
 using ZenreTix.Services88.Converters;

@@ -1,3 +1,4 @@
+using WcfDatabaseTableService = ZenreTix.Services88.Wcf.WcfDatabaseTableService;
 using System;
 
 using ZenreTix.CRM.Services;

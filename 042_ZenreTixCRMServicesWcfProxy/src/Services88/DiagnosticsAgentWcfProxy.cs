@@ -1,3 +1,4 @@
+using WcfDiagnosticsService = ZenreTix.Services88.Wcf.WcfDiagnosticsService;
 using System;
 
 using ZenreTix.CRM.Services;

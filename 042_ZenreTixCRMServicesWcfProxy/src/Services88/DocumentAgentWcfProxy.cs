@@ -1,3 +1,4 @@
+using WcfDocumentService = ZenreTix.Services88.Wcf.WcfDocumentService;
 namespace ZenreTix.CRM.Services.WcfProxy.Services88
 {
     #region Using Directives

@@ -1,3 +1,4 @@
+using WcfEMailService = ZenreTix.Services88.Wcf.WcfEMailService;
 using System;
 using ZenreTix.CRM.Services;
 using ZenreTix.CRM.Services.Reflection;

@@ -1,3 +1,4 @@
+using WcfErpSyncService = ZenreTix.Services88.Wcf.WcfErpSyncService;
 using System;
 using System.Collections.Specialized;
 using ZenreTix.CRM.Services.Reflection;

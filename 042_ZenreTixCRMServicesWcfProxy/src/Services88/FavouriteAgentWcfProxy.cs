@@ -1,3 +1,4 @@
+using WcfFavouriteService = ZenreTix.Services88.Wcf.WcfFavouriteService;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Services88.Converters;
 using ZenreTix.Services88.Wcf;

@@ -1,3 +1,4 @@
+using WcfFindService = ZenreTix.Services88.Wcf.WcfFindService;
 using ZenreTix.CRM.ArchiveLists;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Services88.Converters;

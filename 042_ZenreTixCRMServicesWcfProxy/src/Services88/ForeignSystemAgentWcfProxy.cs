@@ -1,3 +1,4 @@
+using WcfForeignSystemService = ZenreTix.Services88.Wcf.WcfForeignSystemService;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Services88.Converters;
 using ZenreTix.Services88.Wcf;

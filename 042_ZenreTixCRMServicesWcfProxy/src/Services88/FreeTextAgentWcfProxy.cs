@@ -1,3 +1,4 @@
+using WcfFreeTextService = ZenreTix.Services88.Wcf.WcfFreeTextService;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Services88.Converters;
 using ZenreTix.Services88.Wcf;

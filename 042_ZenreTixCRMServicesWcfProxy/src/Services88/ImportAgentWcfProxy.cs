@@ -1,3 +1,4 @@
+using WcfImportService = ZenreTix.Services88.Wcf.WcfImportService;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Data;
 using ZenreTix.Services88.Converters;

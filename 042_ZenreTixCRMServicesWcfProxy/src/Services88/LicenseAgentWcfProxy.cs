@@ -1,3 +1,4 @@
+using WcfLicenseService = ZenreTix.Services88.Wcf.WcfLicenseService;
 using System.Security.Cryptography.X509Certificates;
 using ZenreTix.CRM.Services;
 using ZenreTix.CRM.Services.WcfProxy;

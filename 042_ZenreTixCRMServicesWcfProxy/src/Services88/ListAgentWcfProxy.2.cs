@@ -1,3 +1,4 @@
+using WcfListService = ZenreTix.Services88.Wcf.WcfListService;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Services88;
 using ZenreTix.Services88.Wcf;

@@ -1,3 +1,4 @@
+using WcfListService = ZenreTix.Services88.Wcf.WcfListService;
 using System;
 
 using ZenreTix.CRM.Services;

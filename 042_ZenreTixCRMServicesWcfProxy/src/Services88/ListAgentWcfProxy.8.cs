@@ -1,3 +1,4 @@
+using WcfListService = ZenreTix.Services88.Wcf.WcfListService;
 using ZenreTix.Services88.Wcf;
 using ZenreTix.Services88.Converters;
 namespace ZenreTix.CRM.Services.WcfProxy.Services88

@@ -1,3 +1,4 @@
+using WcfPersonService = ZenreTix.Services88.Wcf.WcfPersonService;
 using System;
 using ZenreTix;
 using ZenreTix.CRM.Services;

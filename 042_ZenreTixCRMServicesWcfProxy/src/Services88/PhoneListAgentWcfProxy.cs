@@ -1,3 +1,4 @@
+using WcfPhoneListService = ZenreTix.Services88.Wcf.WcfPhoneListService;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Services88.Converters;
 using ZenreTix.Services88.Wcf;

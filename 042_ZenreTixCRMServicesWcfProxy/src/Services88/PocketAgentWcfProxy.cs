@@ -1,3 +1,4 @@
+using WcfPocketService = ZenreTix.Services88.Wcf.WcfPocketService;
 using ZenreTix;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Data;

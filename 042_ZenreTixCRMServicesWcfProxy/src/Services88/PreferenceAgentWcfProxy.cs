@@ -1,3 +1,4 @@
+using WcfPreferenceService = ZenreTix.Services88.Wcf.WcfPreferenceService;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Services88;
 using ZenreTix.Services88.Wcf;

@@ -1,3 +1,4 @@
+using WcfPreviewsService = ZenreTix.Services88.Wcf.WcfPreviewsService;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Services88.Wcf;
 

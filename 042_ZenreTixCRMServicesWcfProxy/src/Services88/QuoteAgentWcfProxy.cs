@@ -1,3 +1,4 @@
+using WcfQuoteService = ZenreTix.Services88.Wcf.WcfQuoteService;
 using System;
 using System.Linq;
 

@@ -1,3 +1,4 @@
+using WcfRelationService = ZenreTix.Services88.Wcf.WcfRelationService;
 using System.ServiceModel;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Services88.Wcf;

@@ -1,3 +1,4 @@
+using WcfReplicationService = ZenreTix.Services88.Wcf.WcfReplicationService;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Services88.Wcf;
 using ZenreTix.Services88.Converters;

@@ -1,3 +1,4 @@
+using WcfReportService = ZenreTix.Services88.Wcf.WcfReportService;
 using ZenreTix;
 using ZenreTix.CRM.ArchiveLists;
 using ZenreTix.CRM.Services;

@@ -1,3 +1,4 @@
+using WcfResourceService = ZenreTix.Services88.Wcf.WcfResourceService;
 using System.ServiceModel;
 using ZenreTix.CRM.Services;
 using ZenreTix.Services88;

@@ -1,3 +1,4 @@
+using WcfSaleService = ZenreTix.Services88.Wcf.WcfSaleService;
 using System;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Services88.Wcf;

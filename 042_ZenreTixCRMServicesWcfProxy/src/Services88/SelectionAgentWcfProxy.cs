@@ -1,3 +1,4 @@
+using WcfSelectionService = ZenreTix.Services88.Wcf.WcfSelectionService;
 using System;
 using ZenreTix;
 using ZenreTix.Data;

@@ -102,7 +102,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
 			var channelFactory = GetChannelFactory();
 			var serviceObject = channelFactory.CreateChannel();
 			var executeObject = (IClientChannel)serviceObject;
-			Debug.Assert( executeObject != null );
+			System.Diagnostics.Debug.Assert( executeObject != null );
 
 			// Open sits outside the try, so an open failure is neither logged nor wrapped in
 			// SoException.
@@ -127,7 +127,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
 		{
 			TResponse response = null;
 			Execute( service => { response = method( service ); } );
-			Debug.Assert( response != null );
+			System.Diagnostics.Debug.Assert( response != null );
 
 			if( response.Succeeded )
 			{

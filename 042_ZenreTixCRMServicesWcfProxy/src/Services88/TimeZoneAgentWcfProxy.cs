@@ -1,3 +1,4 @@
+using WcfTimeZoneService = ZenreTix.Services88.Wcf.WcfTimeZoneService;
 using System;
 using System.ServiceModel;
 

@@ -1,3 +1,4 @@
+using WcfTooltipsService = ZenreTix.Services88.Wcf.WcfTooltipsService;
 using System;
 using System.ServiceModel;
 

@@ -1,3 +1,4 @@
+using WcfUserService = ZenreTix.Services88.Wcf.WcfUserService;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.CRM.Services.Util;
 using ZenreTix.Data;

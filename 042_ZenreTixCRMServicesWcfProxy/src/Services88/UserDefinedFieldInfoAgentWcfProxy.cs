@@ -1,3 +1,4 @@
+using WcfUserDefinedFieldInfoService = ZenreTix.Services88.Wcf.WcfUserDefinedFieldInfoService;
 using System;
 using System.Linq; using static ZenreTix.CRM.Services.Reflection.ServiceAgentVersion;
 

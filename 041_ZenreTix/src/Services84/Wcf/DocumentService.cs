@@ -47,17 +47,17 @@ namespace ZenreTix.Services84.Wcf
 
         public global::ZenreTix.Services84.Wcf.WcfDocumentService.CreateDocumentStreamResponse CreateDocumentStream(global::ZenreTix.Services84.Wcf.WcfDocumentService.CreateDocumentStreamRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfDocumentService.CreateDocumentStreamResponse { Response = agent.CreateDocumentStream(request.DocumentEntity, request.OverwriteExistingData) });
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfDocumentService.CreateDocumentStreamResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.CreateDocumentStream(request.DocumentEntity, request.OverwriteExistingData)) });
         }
 
         public global::ZenreTix.Services84.Wcf.WcfDocumentService.GetTemplateStreamResponse GetTemplateStream(global::ZenreTix.Services84.Wcf.WcfDocumentService.GetTemplateStreamRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfDocumentService.GetTemplateStreamResponse { Response = agent.GetTemplateStream(request.TemplateName, request.AllowPersonal, request.UiCulture) });
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfDocumentService.GetTemplateStreamResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetTemplateStream(request.TemplateName, request.AllowPersonal, request.UiCulture)) });
         }
 
         public global::ZenreTix.Services84.Wcf.WcfDocumentService.GetTemplateStreamFromIdResponse GetTemplateStreamFromId(global::ZenreTix.Services84.Wcf.WcfDocumentService.GetTemplateStreamFromIdRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfDocumentService.GetTemplateStreamFromIdResponse { Response = agent.GetTemplateStreamFromId(request.TemplateId, request.UiCulture) });
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfDocumentService.GetTemplateStreamFromIdResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetTemplateStreamFromId(request.TemplateId, request.UiCulture)) });
         }
 
         public global::ZenreTix.Services84.Wcf.WcfDocumentService.CreateNewPhysicalMailMergeDocumentFromTemplateResponse CreateNewPhysicalMailMergeDocumentFromTemplate(global::ZenreTix.Services84.Wcf.WcfDocumentService.CreateNewPhysicalMailMergeDocumentFromTemplateRequest request)
@@ -97,7 +97,7 @@ namespace ZenreTix.Services84.Wcf
 
         public global::ZenreTix.Services84.Wcf.WcfDocumentService.GetTempFileResponse GetTempFile(global::ZenreTix.Services84.Wcf.WcfDocumentService.GetTempFileRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfDocumentService.GetTempFileResponse { Response = agent.GetTempFile(request.Filename) });
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfDocumentService.GetTempFileResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetTempFile(request.Filename)) });
         }
 
         public global::ZenreTix.Services84.Wcf.WcfDocumentService.DeleteTempFileResponse DeleteTempFile(global::ZenreTix.Services84.Wcf.WcfDocumentService.DeleteTempFileRequest request)
@@ -107,7 +107,7 @@ namespace ZenreTix.Services84.Wcf
 
         public global::ZenreTix.Services84.Wcf.WcfDocumentService.SetTemplateStreamResponse SetTemplateStream(global::ZenreTix.Services84.Wcf.WcfDocumentService.SetTemplateStreamRequest request)
         {
-            return Execute(request, agent => { agent.SetTemplateStream(request.Filename, request.Personal, request.Stream); return new global::ZenreTix.Services84.Wcf.WcfDocumentService.SetTemplateStreamResponse(); });
+            return Execute(request, agent => { agent.SetTemplateStream(request.Filename, request.Personal, global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToStream(request.Stream)); return new global::ZenreTix.Services84.Wcf.WcfDocumentService.SetTemplateStreamResponse(); });
         }
 
         public global::ZenreTix.Services84.Wcf.WcfDocumentService.CreateNewPhysicalDocumentFromTemplateResponse CreateNewPhysicalDocumentFromTemplate(global::ZenreTix.Services84.Wcf.WcfDocumentService.CreateNewPhysicalDocumentFromTemplateRequest request)
@@ -117,12 +117,12 @@ namespace ZenreTix.Services84.Wcf
 
         public global::ZenreTix.Services84.Wcf.WcfDocumentService.SubstituteMergeDocumentTemplateVariablesResponse SubstituteMergeDocumentTemplateVariables(global::ZenreTix.Services84.Wcf.WcfDocumentService.SubstituteMergeDocumentTemplateVariablesRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfDocumentService.SubstituteMergeDocumentTemplateVariablesResponse { Response = agent.SubstituteMergeDocumentTemplateVariables(request.DocumentId, request.AssociateId, request.CustomTags, request.CustomValues) });
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfDocumentService.SubstituteMergeDocumentTemplateVariablesResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.SubstituteMergeDocumentTemplateVariables(request.DocumentId, request.AssociateId, request.CustomTags, request.CustomValues)) });
         }
 
         public global::ZenreTix.Services84.Wcf.WcfDocumentService.SubstituteMergeDocumentTemplateVariables2Response SubstituteMergeDocumentTemplateVariables2(global::ZenreTix.Services84.Wcf.WcfDocumentService.SubstituteMergeDocumentTemplateVariables2Request request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfDocumentService.SubstituteMergeDocumentTemplateVariables2Response { Response = agent.SubstituteMergeDocumentTemplateVariables2(request.DocumentId, request.AssociateId, request.CustomTags) });
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfDocumentService.SubstituteMergeDocumentTemplateVariables2Response { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.SubstituteMergeDocumentTemplateVariables2(request.DocumentId, request.AssociateId, request.CustomTags)) });
         }
 
         public global::ZenreTix.Services84.Wcf.WcfDocumentService.SubstituteTemplateVariablesExResponse SubstituteTemplateVariablesEx(global::ZenreTix.Services84.Wcf.WcfDocumentService.SubstituteTemplateVariablesExRequest request)
@@ -137,12 +137,12 @@ namespace ZenreTix.Services84.Wcf
 
         public global::ZenreTix.Services84.Wcf.WcfDocumentService.SubstituteMergeDocumentTemplateVariablesExResponse SubstituteMergeDocumentTemplateVariablesEx(global::ZenreTix.Services84.Wcf.WcfDocumentService.SubstituteMergeDocumentTemplateVariablesExRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfDocumentService.SubstituteMergeDocumentTemplateVariablesExResponse { Response = agent.SubstituteMergeDocumentTemplateVariablesEx(request.MergeDocumentId, request.ContactId, request.PersonId, request.ProjectId, request.SelectionId, request.AppointmentId, request.DocumentId, request.SaleId, request.CustomTags, request.CustomValues) });
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfDocumentService.SubstituteMergeDocumentTemplateVariablesExResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.SubstituteMergeDocumentTemplateVariablesEx(request.MergeDocumentId, request.ContactId, request.PersonId, request.ProjectId, request.SelectionId, request.AppointmentId, request.DocumentId, request.SaleId, request.CustomTags, request.CustomValues)) });
         }
 
         public global::ZenreTix.Services84.Wcf.WcfDocumentService.SubstituteMergeDocumentTemplateVariablesEx2Response SubstituteMergeDocumentTemplateVariablesEx2(global::ZenreTix.Services84.Wcf.WcfDocumentService.SubstituteMergeDocumentTemplateVariablesEx2Request request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfDocumentService.SubstituteMergeDocumentTemplateVariablesEx2Response { Response = agent.SubstituteMergeDocumentTemplateVariablesEx2(request.MergeDocumentId, request.ContactId, request.PersonId, request.ProjectId, request.SelectionId, request.AppointmentId, request.DocumentId, request.SaleId, request.CustomTags) });
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfDocumentService.SubstituteMergeDocumentTemplateVariablesEx2Response { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.SubstituteMergeDocumentTemplateVariablesEx2(request.MergeDocumentId, request.ContactId, request.PersonId, request.ProjectId, request.SelectionId, request.AppointmentId, request.DocumentId, request.SaleId, request.CustomTags)) });
         }
 
         public global::ZenreTix.Services84.Wcf.WcfDocumentService.GetDocumentUrlResponse GetDocumentUrl(global::ZenreTix.Services84.Wcf.WcfDocumentService.GetDocumentUrlRequest request)

@@ -337,7 +337,7 @@ namespace ZenreTix.Services84.Wcf
 
         public global::ZenreTix.Services84.Wcf.WcfListService.SetDocumentTemplateStreamResponse SetDocumentTemplateStream(global::ZenreTix.Services84.Wcf.WcfListService.SetDocumentTemplateStreamRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.SetDocumentTemplateStreamResponse { Response = agent.SetDocumentTemplateStream(request.DocumentTemplateEntity, request.Stream, request.LanguageCode, request.PluginId) });
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.SetDocumentTemplateStreamResponse { Response = agent.SetDocumentTemplateStream(request.DocumentTemplateEntity, global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToStream(request.Stream), request.LanguageCode, request.PluginId) });
         }
 
         public global::ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplateUsedInSalesStageResponse GetDocumentTemplateUsedInSalesStage(global::ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplateUsedInSalesStageRequest request)
@@ -387,7 +387,7 @@ namespace ZenreTix.Services84.Wcf
 
         public global::ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplateStreamFromIdResponse GetDocumentTemplateStreamFromId(global::ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplateStreamFromIdRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplateStreamFromIdResponse { Response = agent.GetDocumentTemplateStreamFromId(request.DocumentTemplateId, request.LanguageCode) });
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplateStreamFromIdResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetDocumentTemplateStreamFromId(request.DocumentTemplateId, request.LanguageCode)) });
         }
 
         public global::ZenreTix.Services84.Wcf.WcfListService.GetAllSaleStagesResponse GetAllSaleStages(global::ZenreTix.Services84.Wcf.WcfListService.GetAllSaleStagesRequest request)

@@ -77,7 +77,7 @@ namespace ZenreTix.Services84.Wcf
 
         public global::ZenreTix.Services84.Wcf.WcfProjectService.SetProjectImageResponse SetProjectImage(global::ZenreTix.Services84.Wcf.WcfProjectService.SetProjectImageRequest request)
         {
-            return Execute(request, agent => { agent.SetProjectImage(request.ProjectId, request.Image); return new global::ZenreTix.Services84.Wcf.WcfProjectService.SetProjectImageResponse(); });
+            return Execute(request, agent => { agent.SetProjectImage(request.ProjectId, global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToImage(request.Image)); return new global::ZenreTix.Services84.Wcf.WcfProjectService.SetProjectImageResponse(); });
         }
 
         public global::ZenreTix.Services84.Wcf.WcfProjectService.DeleteProjectMemberByIdsResponse DeleteProjectMemberByIds(global::ZenreTix.Services84.Wcf.WcfProjectService.DeleteProjectMemberByIdsRequest request)

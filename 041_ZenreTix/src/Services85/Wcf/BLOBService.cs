@@ -27,22 +27,22 @@ namespace ZenreTix.Services85.Wcf
 
         public global::ZenreTix.Services85.Wcf.WcfBLOBService.GetProjectImageResponse GetProjectImage(global::ZenreTix.Services85.Wcf.WcfBLOBService.GetProjectImageRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services85.Wcf.WcfBLOBService.GetProjectImageResponse { Response = agent.GetProjectImage(request.ProjectId) });
+            return Execute(request, agent => new global::ZenreTix.Services85.Wcf.WcfBLOBService.GetProjectImageResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetProjectImage(request.ProjectId)) });
         }
 
         public global::ZenreTix.Services85.Wcf.WcfBLOBService.GetPersonImageResponse GetPersonImage(global::ZenreTix.Services85.Wcf.WcfBLOBService.GetPersonImageRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services85.Wcf.WcfBLOBService.GetPersonImageResponse { Response = agent.GetPersonImage(request.PersonId) });
+            return Execute(request, agent => new global::ZenreTix.Services85.Wcf.WcfBLOBService.GetPersonImageResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetPersonImage(request.PersonId)) });
         }
 
         public global::ZenreTix.Services85.Wcf.WcfBLOBService.SetProjectImageResponse SetProjectImage(global::ZenreTix.Services85.Wcf.WcfBLOBService.SetProjectImageRequest request)
         {
-            return Execute(request, agent => { agent.SetProjectImage(request.ProjectId, request.Image); return new global::ZenreTix.Services85.Wcf.WcfBLOBService.SetProjectImageResponse(); });
+            return Execute(request, agent => { agent.SetProjectImage(request.ProjectId, global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToImage(request.Image)); return new global::ZenreTix.Services85.Wcf.WcfBLOBService.SetProjectImageResponse(); });
         }
 
         public global::ZenreTix.Services85.Wcf.WcfBLOBService.SetPersonImageResponse SetPersonImage(global::ZenreTix.Services85.Wcf.WcfBLOBService.SetPersonImageRequest request)
         {
-            return Execute(request, agent => { agent.SetPersonImage(request.PersonId, request.Image); return new global::ZenreTix.Services85.Wcf.WcfBLOBService.SetPersonImageResponse(); });
+            return Execute(request, agent => { agent.SetPersonImage(request.PersonId, global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToImage(request.Image)); return new global::ZenreTix.Services85.Wcf.WcfBLOBService.SetPersonImageResponse(); });
         }
 
         public global::ZenreTix.Services85.Wcf.WcfBLOBService.ChangeProjectImageResponse ChangeProjectImage(global::ZenreTix.Services85.Wcf.WcfBLOBService.ChangeProjectImageRequest request)
@@ -52,7 +52,7 @@ namespace ZenreTix.Services85.Wcf
 
         public global::ZenreTix.Services85.Wcf.WcfBLOBService.SaveProjectImageResponse SaveProjectImage(global::ZenreTix.Services85.Wcf.WcfBLOBService.SaveProjectImageRequest request)
         {
-            return Execute(request, agent => { agent.SaveProjectImage(request.Description, request.Image); return new global::ZenreTix.Services85.Wcf.WcfBLOBService.SaveProjectImageResponse(); });
+            return Execute(request, agent => { agent.SaveProjectImage(request.Description, global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToImage(request.Image)); return new global::ZenreTix.Services85.Wcf.WcfBLOBService.SaveProjectImageResponse(); });
         }
 
         public global::ZenreTix.Services85.Wcf.WcfBLOBService.GetBlobEntityOnProjectResponse GetBlobEntityOnProject(global::ZenreTix.Services85.Wcf.WcfBLOBService.GetBlobEntityOnProjectRequest request)
@@ -82,27 +82,27 @@ namespace ZenreTix.Services85.Wcf
 
         public global::ZenreTix.Services85.Wcf.WcfBLOBService.SaveImageStreamResponse SaveImageStream(global::ZenreTix.Services85.Wcf.WcfBLOBService.SaveImageStreamRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services85.Wcf.WcfBLOBService.SaveImageStreamResponse { Response = agent.SaveImageStream(request.Type, request.Image, request.Description) });
+            return Execute(request, agent => new global::ZenreTix.Services85.Wcf.WcfBLOBService.SaveImageStreamResponse { Response = agent.SaveImageStream(request.Type, global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToImage(request.Image), request.Description) });
         }
 
         public global::ZenreTix.Services85.Wcf.WcfBLOBService.GetProductImageResponse GetProductImage(global::ZenreTix.Services85.Wcf.WcfBLOBService.GetProductImageRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services85.Wcf.WcfBLOBService.GetProductImageResponse { Response = agent.GetProductImage(request.ProductId) });
+            return Execute(request, agent => new global::ZenreTix.Services85.Wcf.WcfBLOBService.GetProductImageResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetProductImage(request.ProductId)) });
         }
 
         public global::ZenreTix.Services85.Wcf.WcfBLOBService.SetProductImageResponse SetProductImage(global::ZenreTix.Services85.Wcf.WcfBLOBService.SetProductImageRequest request)
         {
-            return Execute(request, agent => { agent.SetProductImage(request.ProductId, request.Image); return new global::ZenreTix.Services85.Wcf.WcfBLOBService.SetProductImageResponse(); });
+            return Execute(request, agent => { agent.SetProductImage(request.ProductId, global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToImage(request.Image)); return new global::ZenreTix.Services85.Wcf.WcfBLOBService.SetProductImageResponse(); });
         }
 
         public global::ZenreTix.Services85.Wcf.WcfBLOBService.GetProductThumbnailResponse GetProductThumbnail(global::ZenreTix.Services85.Wcf.WcfBLOBService.GetProductThumbnailRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services85.Wcf.WcfBLOBService.GetProductThumbnailResponse { Response = agent.GetProductThumbnail(request.ProductId) });
+            return Execute(request, agent => new global::ZenreTix.Services85.Wcf.WcfBLOBService.GetProductThumbnailResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetProductThumbnail(request.ProductId)) });
         }
 
         public global::ZenreTix.Services85.Wcf.WcfBLOBService.SetProductThumbnailResponse SetProductThumbnail(global::ZenreTix.Services85.Wcf.WcfBLOBService.SetProductThumbnailRequest request)
         {
-            return Execute(request, agent => { agent.SetProductThumbnail(request.ProductId, request.Image); return new global::ZenreTix.Services85.Wcf.WcfBLOBService.SetProductThumbnailResponse(); });
+            return Execute(request, agent => { agent.SetProductThumbnail(request.ProductId, global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToImage(request.Image)); return new global::ZenreTix.Services85.Wcf.WcfBLOBService.SetProductThumbnailResponse(); });
         }
 
         public global::ZenreTix.Services85.Wcf.WcfBLOBService.ChangeProductImageResponse ChangeProductImage(global::ZenreTix.Services85.Wcf.WcfBLOBService.ChangeProductImageRequest request)
@@ -112,7 +112,7 @@ namespace ZenreTix.Services85.Wcf
 
         public global::ZenreTix.Services85.Wcf.WcfBLOBService.GetQuoteLineImageResponse GetQuoteLineImage(global::ZenreTix.Services85.Wcf.WcfBLOBService.GetQuoteLineImageRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services85.Wcf.WcfBLOBService.GetQuoteLineImageResponse { Response = agent.GetQuoteLineImage(request.QuoteLineId) });
+            return Execute(request, agent => new global::ZenreTix.Services85.Wcf.WcfBLOBService.GetQuoteLineImageResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetQuoteLineImage(request.QuoteLineId)) });
         }
 
         public global::ZenreTix.Services85.Wcf.WcfBLOBService.GetAppDataResponse GetAppData(global::ZenreTix.Services85.Wcf.WcfBLOBService.GetAppDataRequest request)
@@ -127,17 +127,17 @@ namespace ZenreTix.Services85.Wcf
 
         public global::ZenreTix.Services85.Wcf.WcfBLOBService.GetPersonImageWithSizeResponse GetPersonImageWithSize(global::ZenreTix.Services85.Wcf.WcfBLOBService.GetPersonImageWithSizeRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services85.Wcf.WcfBLOBService.GetPersonImageWithSizeResponse { Response = agent.GetPersonImageWithSize(request.PersonId, request.Width, request.Height) });
+            return Execute(request, agent => new global::ZenreTix.Services85.Wcf.WcfBLOBService.GetPersonImageWithSizeResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetPersonImageWithSize(request.PersonId, request.Width, request.Height)) });
         }
 
         public global::ZenreTix.Services85.Wcf.WcfBLOBService.GetProjectImageWithSizeResponse GetProjectImageWithSize(global::ZenreTix.Services85.Wcf.WcfBLOBService.GetProjectImageWithSizeRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services85.Wcf.WcfBLOBService.GetProjectImageWithSizeResponse { Response = agent.GetProjectImageWithSize(request.ProjectId, request.Width, request.Height) });
+            return Execute(request, agent => new global::ZenreTix.Services85.Wcf.WcfBLOBService.GetProjectImageWithSizeResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetProjectImageWithSize(request.ProjectId, request.Width, request.Height)) });
         }
 
         public global::ZenreTix.Services85.Wcf.WcfBLOBService.GetChatImageWithSizeResponse GetChatImageWithSize(global::ZenreTix.Services85.Wcf.WcfBLOBService.GetChatImageWithSizeRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services85.Wcf.WcfBLOBService.GetChatImageWithSizeResponse { Response = agent.GetChatImageWithSize(request.ChatTopicId, request.Width, request.Height) });
+            return Execute(request, agent => new global::ZenreTix.Services85.Wcf.WcfBLOBService.GetChatImageWithSizeResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetChatImageWithSize(request.ChatTopicId, request.Width, request.Height)) });
         }
     }
 }

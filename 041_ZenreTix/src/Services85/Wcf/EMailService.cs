@@ -132,7 +132,7 @@ namespace ZenreTix.Services85.Wcf
 
         public global::ZenreTix.Services85.Wcf.WcfEMailService.GetEMailAsStreamResponse GetEMailAsStream(global::ZenreTix.Services85.Wcf.WcfEMailService.GetEMailAsStreamRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services85.Wcf.WcfEMailService.GetEMailAsStreamResponse { Response = agent.GetEMailAsStream(request.ConnectionInfo, request.MessageServerId, request.StripAttachments) });
+            return Execute(request, agent => new global::ZenreTix.Services85.Wcf.WcfEMailService.GetEMailAsStreamResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetEMailAsStream(request.ConnectionInfo, request.MessageServerId, request.StripAttachments)) });
         }
 
         public global::ZenreTix.Services85.Wcf.WcfEMailService.FindAddressResponse FindAddress(global::ZenreTix.Services85.Wcf.WcfEMailService.FindAddressRequest request)

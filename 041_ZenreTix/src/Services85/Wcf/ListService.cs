@@ -162,12 +162,12 @@ namespace ZenreTix.Services85.Wcf
 
         public global::ZenreTix.Services85.Wcf.WcfListService.GetDocumentTemplateStreamFromIdResponse GetDocumentTemplateStreamFromId(global::ZenreTix.Services85.Wcf.WcfListService.GetDocumentTemplateStreamFromIdRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services85.Wcf.WcfListService.GetDocumentTemplateStreamFromIdResponse { Response = agent.GetDocumentTemplateStreamFromId(request.DocumentTemplateId, request.LanguageCode) });
+            return Execute(request, agent => new global::ZenreTix.Services85.Wcf.WcfListService.GetDocumentTemplateStreamFromIdResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetDocumentTemplateStreamFromId(request.DocumentTemplateId, request.LanguageCode)) });
         }
 
         public global::ZenreTix.Services85.Wcf.WcfListService.SaveDocumentTemplateStreamResponse SaveDocumentTemplateStream(global::ZenreTix.Services85.Wcf.WcfListService.SaveDocumentTemplateStreamRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services85.Wcf.WcfListService.SaveDocumentTemplateStreamResponse { Response = agent.SaveDocumentTemplateStream(request.DocumentTemplateId, request.Content, request.LanguageCode, request.PluginId) });
+            return Execute(request, agent => new global::ZenreTix.Services85.Wcf.WcfListService.SaveDocumentTemplateStreamResponse { Response = agent.SaveDocumentTemplateStream(request.DocumentTemplateId, global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToStream(request.Content), request.LanguageCode, request.PluginId) });
         }
 
         public global::ZenreTix.Services85.Wcf.WcfListService.GetPluginListResponse GetPluginList(global::ZenreTix.Services85.Wcf.WcfListService.GetPluginListRequest request)
@@ -757,7 +757,7 @@ namespace ZenreTix.Services85.Wcf
 
         public global::ZenreTix.Services85.Wcf.WcfListService.SetDocumentTemplateStreamResponse SetDocumentTemplateStream(global::ZenreTix.Services85.Wcf.WcfListService.SetDocumentTemplateStreamRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services85.Wcf.WcfListService.SetDocumentTemplateStreamResponse { Response = agent.SetDocumentTemplateStream(request.DocumentTemplateEntity, request.Stream, request.LanguageCode, request.PluginId) });
+            return Execute(request, agent => new global::ZenreTix.Services85.Wcf.WcfListService.SetDocumentTemplateStreamResponse { Response = agent.SetDocumentTemplateStream(request.DocumentTemplateEntity, global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToStream(request.Stream), request.LanguageCode, request.PluginId) });
         }
 
         public global::ZenreTix.Services85.Wcf.WcfListService.GetDocumentTemplateUsedInSalesStageResponse GetDocumentTemplateUsedInSalesStage(global::ZenreTix.Services85.Wcf.WcfListService.GetDocumentTemplateUsedInSalesStageRequest request)

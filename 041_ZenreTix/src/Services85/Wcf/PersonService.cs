@@ -82,12 +82,12 @@ namespace ZenreTix.Services85.Wcf
 
         public global::ZenreTix.Services85.Wcf.WcfPersonService.GetPersonImageResponse GetPersonImage(global::ZenreTix.Services85.Wcf.WcfPersonService.GetPersonImageRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services85.Wcf.WcfPersonService.GetPersonImageResponse { Response = agent.GetPersonImage(request.PersonId) });
+            return Execute(request, agent => new global::ZenreTix.Services85.Wcf.WcfPersonService.GetPersonImageResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetPersonImage(request.PersonId)) });
         }
 
         public global::ZenreTix.Services85.Wcf.WcfPersonService.SetPersonImageResponse SetPersonImage(global::ZenreTix.Services85.Wcf.WcfPersonService.SetPersonImageRequest request)
         {
-            return Execute(request, agent => { agent.SetPersonImage(request.PersonId, request.Image); return new global::ZenreTix.Services85.Wcf.WcfPersonService.SetPersonImageResponse(); });
+            return Execute(request, agent => { agent.SetPersonImage(request.PersonId, global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToImage(request.Image)); return new global::ZenreTix.Services85.Wcf.WcfPersonService.SetPersonImageResponse(); });
         }
 
         public global::ZenreTix.Services85.Wcf.WcfPersonService.CreateDefaultByContactIdResponse CreateDefaultByContactId(global::ZenreTix.Services85.Wcf.WcfPersonService.CreateDefaultByContactIdRequest request)

@@ -87,7 +87,7 @@ namespace ZenreTix.Services86.Wcf
 
         public global::ZenreTix.Services86.Wcf.WcfBLOBService.GetProductImageResponse GetProductImage(global::ZenreTix.Services86.Wcf.WcfBLOBService.GetProductImageRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfBLOBService.GetProductImageResponse { Response = agent.GetProductImage(request.ProductId) });
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfBLOBService.GetProductImageResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetProductImage(request.ProductId)) });
         }
 
         public global::ZenreTix.Services86.Wcf.WcfBLOBService.SetProductImageResponse SetProductImage(global::ZenreTix.Services86.Wcf.WcfBLOBService.SetProductImageRequest request)
@@ -97,7 +97,7 @@ namespace ZenreTix.Services86.Wcf
 
         public global::ZenreTix.Services86.Wcf.WcfBLOBService.GetProductThumbnailResponse GetProductThumbnail(global::ZenreTix.Services86.Wcf.WcfBLOBService.GetProductThumbnailRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfBLOBService.GetProductThumbnailResponse { Response = agent.GetProductThumbnail(request.ProductId) });
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfBLOBService.GetProductThumbnailResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetProductThumbnail(request.ProductId)) });
         }
 
         public global::ZenreTix.Services86.Wcf.WcfBLOBService.SetProductThumbnailResponse SetProductThumbnail(global::ZenreTix.Services86.Wcf.WcfBLOBService.SetProductThumbnailRequest request)
@@ -112,7 +112,7 @@ namespace ZenreTix.Services86.Wcf
 
         public global::ZenreTix.Services86.Wcf.WcfBLOBService.GetQuoteLineImageResponse GetQuoteLineImage(global::ZenreTix.Services86.Wcf.WcfBLOBService.GetQuoteLineImageRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfBLOBService.GetQuoteLineImageResponse { Response = agent.GetQuoteLineImage(request.QuoteLineId) });
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfBLOBService.GetQuoteLineImageResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetQuoteLineImage(request.QuoteLineId)) });
         }
 
         public global::ZenreTix.Services86.Wcf.WcfBLOBService.GetAppDataResponse GetAppData(global::ZenreTix.Services86.Wcf.WcfBLOBService.GetAppDataRequest request)
@@ -127,17 +127,17 @@ namespace ZenreTix.Services86.Wcf
 
         public global::ZenreTix.Services86.Wcf.WcfBLOBService.GetPersonImageWithSizeResponse GetPersonImageWithSize(global::ZenreTix.Services86.Wcf.WcfBLOBService.GetPersonImageWithSizeRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfBLOBService.GetPersonImageWithSizeResponse { Response = agent.GetPersonImageWithSize(request.PersonId, request.Width, request.Height) });
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfBLOBService.GetPersonImageWithSizeResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetPersonImageWithSize(request.PersonId, request.Width, request.Height)) });
         }
 
         public global::ZenreTix.Services86.Wcf.WcfBLOBService.GetProjectImageWithSizeResponse GetProjectImageWithSize(global::ZenreTix.Services86.Wcf.WcfBLOBService.GetProjectImageWithSizeRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfBLOBService.GetProjectImageWithSizeResponse { Response = agent.GetProjectImageWithSize(request.ProjectId, request.Width, request.Height) });
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfBLOBService.GetProjectImageWithSizeResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetProjectImageWithSize(request.ProjectId, request.Width, request.Height)) });
         }
 
         public global::ZenreTix.Services86.Wcf.WcfBLOBService.GetChatImageWithSizeResponse GetChatImageWithSize(global::ZenreTix.Services86.Wcf.WcfBLOBService.GetChatImageWithSizeRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfBLOBService.GetChatImageWithSizeResponse { Response = agent.GetChatImageWithSize(request.ChatTopicId, request.Width, request.Height) });
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfBLOBService.GetChatImageWithSizeResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetChatImageWithSize(request.ChatTopicId, request.Width, request.Height)) });
         }
     }
 }

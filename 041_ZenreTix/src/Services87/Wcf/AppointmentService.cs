@@ -242,7 +242,7 @@ namespace ZenreTix.Services87.Wcf
 
         public global::ZenreTix.Services87.Wcf.WcfAppointmentService.UpdateAppointmentFromIcsResponseResponse UpdateAppointmentFromIcsResponse(global::ZenreTix.Services87.Wcf.WcfAppointmentService.UpdateAppointmentFromIcsResponseRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfAppointmentService.UpdateAppointmentFromIcsResponseResponse { Response = agent.UpdateAppointmentFromIcsResponse(request.EmailAddress, request.IcsData) });
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfAppointmentService.UpdateAppointmentFromIcsResponseResponse { Response = agent.UpdateAppointmentFromIcsResponse(request.EmailAddress, global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToStream(request.IcsData)) });
         }
 
         public global::ZenreTix.Services87.Wcf.WcfAppointmentService.GetAppointmentListResponse GetAppointmentList(global::ZenreTix.Services87.Wcf.WcfAppointmentService.GetAppointmentListRequest request)

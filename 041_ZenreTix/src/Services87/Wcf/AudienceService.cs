@@ -97,42 +97,42 @@ namespace ZenreTix.Services87.Wcf
 
         public global::ZenreTix.Services87.Wcf.WcfAudienceService.GetDefaultProjectImageResponse GetDefaultProjectImage(global::ZenreTix.Services87.Wcf.WcfAudienceService.GetDefaultProjectImageRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfAudienceService.GetDefaultProjectImageResponse { Response = agent.GetDefaultProjectImage(request.LayoutName) });
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfAudienceService.GetDefaultProjectImageResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetDefaultProjectImage(request.LayoutName)) });
         }
 
         public global::ZenreTix.Services87.Wcf.WcfAudienceService.SetDefaultProjectImageResponse SetDefaultProjectImage(global::ZenreTix.Services87.Wcf.WcfAudienceService.SetDefaultProjectImageRequest request)
         {
-            return Execute(request, agent => { agent.SetDefaultProjectImage(request.LayoutName, request.Image); return new global::ZenreTix.Services87.Wcf.WcfAudienceService.SetDefaultProjectImageResponse(); });
+            return Execute(request, agent => { agent.SetDefaultProjectImage(request.LayoutName, global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToImage(request.Image)); return new global::ZenreTix.Services87.Wcf.WcfAudienceService.SetDefaultProjectImageResponse(); });
         }
 
         public global::ZenreTix.Services87.Wcf.WcfAudienceService.SetDefaultPersonImageResponse SetDefaultPersonImage(global::ZenreTix.Services87.Wcf.WcfAudienceService.SetDefaultPersonImageRequest request)
         {
-            return Execute(request, agent => { agent.SetDefaultPersonImage(request.LayoutName, request.Image); return new global::ZenreTix.Services87.Wcf.WcfAudienceService.SetDefaultPersonImageResponse(); });
+            return Execute(request, agent => { agent.SetDefaultPersonImage(request.LayoutName, global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToImage(request.Image)); return new global::ZenreTix.Services87.Wcf.WcfAudienceService.SetDefaultPersonImageResponse(); });
         }
 
         public global::ZenreTix.Services87.Wcf.WcfAudienceService.GetDefaultPersonImageResponse GetDefaultPersonImage(global::ZenreTix.Services87.Wcf.WcfAudienceService.GetDefaultPersonImageRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfAudienceService.GetDefaultPersonImageResponse { Response = agent.GetDefaultPersonImage(request.LayoutName) });
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfAudienceService.GetDefaultPersonImageResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetDefaultPersonImage(request.LayoutName)) });
         }
 
         public global::ZenreTix.Services87.Wcf.WcfAudienceService.SetDefaultCountryFlagResponse SetDefaultCountryFlag(global::ZenreTix.Services87.Wcf.WcfAudienceService.SetDefaultCountryFlagRequest request)
         {
-            return Execute(request, agent => { agent.SetDefaultCountryFlag(request.LayoutName, request.Image); return new global::ZenreTix.Services87.Wcf.WcfAudienceService.SetDefaultCountryFlagResponse(); });
+            return Execute(request, agent => { agent.SetDefaultCountryFlag(request.LayoutName, global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToImage(request.Image)); return new global::ZenreTix.Services87.Wcf.WcfAudienceService.SetDefaultCountryFlagResponse(); });
         }
 
         public global::ZenreTix.Services87.Wcf.WcfAudienceService.GetDefaultCountryFlagResponse GetDefaultCountryFlag(global::ZenreTix.Services87.Wcf.WcfAudienceService.GetDefaultCountryFlagRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfAudienceService.GetDefaultCountryFlagResponse { Response = agent.GetDefaultCountryFlag(request.LayoutName) });
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfAudienceService.GetDefaultCountryFlagResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetDefaultCountryFlag(request.LayoutName)) });
         }
 
         public global::ZenreTix.Services87.Wcf.WcfAudienceService.GetLogoImageResponse GetLogoImage(global::ZenreTix.Services87.Wcf.WcfAudienceService.GetLogoImageRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfAudienceService.GetLogoImageResponse { Response = agent.GetLogoImage(request.LayoutName) });
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfAudienceService.GetLogoImageResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetLogoImage(request.LayoutName)) });
         }
 
         public global::ZenreTix.Services87.Wcf.WcfAudienceService.SetLogoImageResponse SetLogoImage(global::ZenreTix.Services87.Wcf.WcfAudienceService.SetLogoImageRequest request)
         {
-            return Execute(request, agent => { agent.SetLogoImage(request.LayoutName, request.Image); return new global::ZenreTix.Services87.Wcf.WcfAudienceService.SetLogoImageResponse(); });
+            return Execute(request, agent => { agent.SetLogoImage(request.LayoutName, global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToImage(request.Image)); return new global::ZenreTix.Services87.Wcf.WcfAudienceService.SetLogoImageResponse(); });
         }
     }
 }

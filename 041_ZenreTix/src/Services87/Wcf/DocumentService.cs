@@ -47,32 +47,32 @@ namespace ZenreTix.Services87.Wcf
 
         public global::ZenreTix.Services87.Wcf.WcfDocumentService.CreateDocumentStreamResponse CreateDocumentStream(global::ZenreTix.Services87.Wcf.WcfDocumentService.CreateDocumentStreamRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfDocumentService.CreateDocumentStreamResponse { Response = agent.CreateDocumentStream(request.DocumentEntity, request.OverwriteExistingData) });
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfDocumentService.CreateDocumentStreamResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.CreateDocumentStream(request.DocumentEntity, request.OverwriteExistingData)) });
         }
 
         public global::ZenreTix.Services87.Wcf.WcfDocumentService.GetTemplateStreamResponse GetTemplateStream(global::ZenreTix.Services87.Wcf.WcfDocumentService.GetTemplateStreamRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfDocumentService.GetTemplateStreamResponse { Response = agent.GetTemplateStream(request.TemplateName, request.AllowPersonal, request.UiCulture) });
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfDocumentService.GetTemplateStreamResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetTemplateStream(request.TemplateName, request.AllowPersonal, request.UiCulture)) });
         }
 
         public global::ZenreTix.Services87.Wcf.WcfDocumentService.GetSanitizedTemplateStreamResponse GetSanitizedTemplateStream(global::ZenreTix.Services87.Wcf.WcfDocumentService.GetSanitizedTemplateStreamRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfDocumentService.GetSanitizedTemplateStreamResponse { Response = agent.GetSanitizedTemplateStream(request.TemplateName, request.AllowPersonal, request.UiCulture) });
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfDocumentService.GetSanitizedTemplateStreamResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetSanitizedTemplateStream(request.TemplateName, request.AllowPersonal, request.UiCulture)) });
         }
 
         public global::ZenreTix.Services87.Wcf.WcfDocumentService.GetTemplateStreamFromIdResponse GetTemplateStreamFromId(global::ZenreTix.Services87.Wcf.WcfDocumentService.GetTemplateStreamFromIdRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfDocumentService.GetTemplateStreamFromIdResponse { Response = agent.GetTemplateStreamFromId(request.TemplateId, request.UiCulture) });
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfDocumentService.GetTemplateStreamFromIdResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetTemplateStreamFromId(request.TemplateId, request.UiCulture)) });
         }
 
         public global::ZenreTix.Services87.Wcf.WcfDocumentService.GetSanitizedTemplateStreamFromIdResponse GetSanitizedTemplateStreamFromId(global::ZenreTix.Services87.Wcf.WcfDocumentService.GetSanitizedTemplateStreamFromIdRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfDocumentService.GetSanitizedTemplateStreamFromIdResponse { Response = agent.GetSanitizedTemplateStreamFromId(request.TemplateId, request.UiCulture) });
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfDocumentService.GetSanitizedTemplateStreamFromIdResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetSanitizedTemplateStreamFromId(request.TemplateId, request.UiCulture)) });
         }
 
         public global::ZenreTix.Services87.Wcf.WcfDocumentService.GetSanitizedDocumentStreamResponse GetSanitizedDocumentStream(global::ZenreTix.Services87.Wcf.WcfDocumentService.GetSanitizedDocumentStreamRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfDocumentService.GetSanitizedDocumentStreamResponse { Response = agent.GetSanitizedDocumentStream(request.DocumentId) });
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfDocumentService.GetSanitizedDocumentStreamResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetSanitizedDocumentStream(request.DocumentId)) });
         }
 
         public global::ZenreTix.Services87.Wcf.WcfDocumentService.CreateNewPhysicalMailMergeDocumentFromTemplateResponse CreateNewPhysicalMailMergeDocumentFromTemplate(global::ZenreTix.Services87.Wcf.WcfDocumentService.CreateNewPhysicalMailMergeDocumentFromTemplateRequest request)
@@ -112,7 +112,7 @@ namespace ZenreTix.Services87.Wcf
 
         public global::ZenreTix.Services87.Wcf.WcfDocumentService.GetTempFileResponse GetTempFile(global::ZenreTix.Services87.Wcf.WcfDocumentService.GetTempFileRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfDocumentService.GetTempFileResponse { Response = agent.GetTempFile(request.Filename) });
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfDocumentService.GetTempFileResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetTempFile(request.Filename)) });
         }
 
         public global::ZenreTix.Services87.Wcf.WcfDocumentService.DeleteTempFileResponse DeleteTempFile(global::ZenreTix.Services87.Wcf.WcfDocumentService.DeleteTempFileRequest request)
@@ -132,12 +132,12 @@ namespace ZenreTix.Services87.Wcf
 
         public global::ZenreTix.Services87.Wcf.WcfDocumentService.SubstituteMergeDocumentTemplateVariablesResponse SubstituteMergeDocumentTemplateVariables(global::ZenreTix.Services87.Wcf.WcfDocumentService.SubstituteMergeDocumentTemplateVariablesRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfDocumentService.SubstituteMergeDocumentTemplateVariablesResponse { Response = agent.SubstituteMergeDocumentTemplateVariables(request.DocumentId, request.AssociateId, request.CustomTags, request.CustomValues) });
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfDocumentService.SubstituteMergeDocumentTemplateVariablesResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.SubstituteMergeDocumentTemplateVariables(request.DocumentId, request.AssociateId, request.CustomTags, request.CustomValues)) });
         }
 
         public global::ZenreTix.Services87.Wcf.WcfDocumentService.SubstituteMergeDocumentTemplateVariables2Response SubstituteMergeDocumentTemplateVariables2(global::ZenreTix.Services87.Wcf.WcfDocumentService.SubstituteMergeDocumentTemplateVariables2Request request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfDocumentService.SubstituteMergeDocumentTemplateVariables2Response { Response = agent.SubstituteMergeDocumentTemplateVariables2(request.DocumentId, request.AssociateId, request.CustomTags) });
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfDocumentService.SubstituteMergeDocumentTemplateVariables2Response { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.SubstituteMergeDocumentTemplateVariables2(request.DocumentId, request.AssociateId, request.CustomTags)) });
         }
 
         public global::ZenreTix.Services87.Wcf.WcfDocumentService.SubstituteTemplateVariablesExResponse SubstituteTemplateVariablesEx(global::ZenreTix.Services87.Wcf.WcfDocumentService.SubstituteTemplateVariablesExRequest request)
@@ -152,12 +152,12 @@ namespace ZenreTix.Services87.Wcf
 
         public global::ZenreTix.Services87.Wcf.WcfDocumentService.SubstituteMergeDocumentTemplateVariablesExResponse SubstituteMergeDocumentTemplateVariablesEx(global::ZenreTix.Services87.Wcf.WcfDocumentService.SubstituteMergeDocumentTemplateVariablesExRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfDocumentService.SubstituteMergeDocumentTemplateVariablesExResponse { Response = agent.SubstituteMergeDocumentTemplateVariablesEx(request.MergeDocumentId, request.ContactId, request.PersonId, request.ProjectId, request.SelectionId, request.AppointmentId, request.DocumentId, request.SaleId, request.CustomTags, request.CustomValues) });
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfDocumentService.SubstituteMergeDocumentTemplateVariablesExResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.SubstituteMergeDocumentTemplateVariablesEx(request.MergeDocumentId, request.ContactId, request.PersonId, request.ProjectId, request.SelectionId, request.AppointmentId, request.DocumentId, request.SaleId, request.CustomTags, request.CustomValues)) });
         }
 
         public global::ZenreTix.Services87.Wcf.WcfDocumentService.SubstituteMergeDocumentTemplateVariablesEx2Response SubstituteMergeDocumentTemplateVariablesEx2(global::ZenreTix.Services87.Wcf.WcfDocumentService.SubstituteMergeDocumentTemplateVariablesEx2Request request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfDocumentService.SubstituteMergeDocumentTemplateVariablesEx2Response { Response = agent.SubstituteMergeDocumentTemplateVariablesEx2(request.MergeDocumentId, request.ContactId, request.PersonId, request.ProjectId, request.SelectionId, request.AppointmentId, request.DocumentId, request.SaleId, request.CustomTags) });
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfDocumentService.SubstituteMergeDocumentTemplateVariablesEx2Response { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.SubstituteMergeDocumentTemplateVariablesEx2(request.MergeDocumentId, request.ContactId, request.PersonId, request.ProjectId, request.SelectionId, request.AppointmentId, request.DocumentId, request.SaleId, request.CustomTags)) });
         }
 
         public global::ZenreTix.Services87.Wcf.WcfDocumentService.GetDocumentUrlResponse GetDocumentUrl(global::ZenreTix.Services87.Wcf.WcfDocumentService.GetDocumentUrlRequest request)
@@ -232,7 +232,7 @@ namespace ZenreTix.Services87.Wcf
 
         public global::ZenreTix.Services87.Wcf.WcfDocumentService.SaveDocumentTemplateStreamResponse SaveDocumentTemplateStream(global::ZenreTix.Services87.Wcf.WcfListService.SaveDocumentTemplateStreamRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfDocumentService.SaveDocumentTemplateStreamResponse { Response = agent.SaveDocumentTemplateStream(request.DocumentTemplateId, request.Content, request.LanguageCode, request.PluginId) });
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfDocumentService.SaveDocumentTemplateStreamResponse { Response = agent.SaveDocumentTemplateStream(request.DocumentTemplateId, global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToStream(request.Content), request.LanguageCode, request.PluginId) });
         }
 
         public global::ZenreTix.Services87.Wcf.WcfDocumentService.SetDocumentStreamFromIdResponse SetDocumentStreamFromId(global::ZenreTix.Services87.Wcf.WcfDocumentService.SetDocumentStreamFromIdRequest request)

@@ -737,12 +737,12 @@ namespace ZenreTix.Services87.Wcf
 
         public global::ZenreTix.Services87.Wcf.WcfListService.GetDocumentTemplateStreamFromIdResponse GetDocumentTemplateStreamFromId(global::ZenreTix.Services87.Wcf.WcfListService.GetDocumentTemplateStreamFromIdRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfListService.GetDocumentTemplateStreamFromIdResponse { Response = agent.GetDocumentTemplateStreamFromId(request.DocumentTemplateId, request.LanguageCode) });
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfListService.GetDocumentTemplateStreamFromIdResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetDocumentTemplateStreamFromId(request.DocumentTemplateId, request.LanguageCode)) });
         }
 
         public global::ZenreTix.Services87.Wcf.WcfListService.SaveDocumentTemplateStreamResponse SaveDocumentTemplateStream(global::ZenreTix.Services87.Wcf.WcfListService.SaveDocumentTemplateStreamRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfListService.SaveDocumentTemplateStreamResponse { Response = agent.SaveDocumentTemplateStream(request.DocumentTemplateId, request.Content, request.LanguageCode, request.PluginId) });
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfListService.SaveDocumentTemplateStreamResponse { Response = agent.SaveDocumentTemplateStream(request.DocumentTemplateId, global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToStream(request.Content), request.LanguageCode, request.PluginId) });
         }
 
         public global::ZenreTix.Services87.Wcf.WcfListService.GetPluginListResponse GetPluginList(global::ZenreTix.Services87.Wcf.WcfListService.GetPluginListRequest request)

@@ -72,12 +72,12 @@ namespace ZenreTix.Services87.Wcf
 
         public global::ZenreTix.Services87.Wcf.WcfProjectService.GetProjectImageResponse GetProjectImage(global::ZenreTix.Services87.Wcf.WcfProjectService.GetProjectImageRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfProjectService.GetProjectImageResponse { Response = agent.GetProjectImage(request.ProjectId) });
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfProjectService.GetProjectImageResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetProjectImage(request.ProjectId)) });
         }
 
         public global::ZenreTix.Services87.Wcf.WcfProjectService.SetProjectImageResponse SetProjectImage(global::ZenreTix.Services87.Wcf.WcfProjectService.SetProjectImageRequest request)
         {
-            return Execute(request, agent => { agent.SetProjectImage(request.ProjectId, request.Image); return new global::ZenreTix.Services87.Wcf.WcfProjectService.SetProjectImageResponse(); });
+            return Execute(request, agent => { agent.SetProjectImage(request.ProjectId, global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToImage(request.Image)); return new global::ZenreTix.Services87.Wcf.WcfProjectService.SetProjectImageResponse(); });
         }
 
         public global::ZenreTix.Services87.Wcf.WcfProjectService.DeleteProjectMemberByIdsResponse DeleteProjectMemberByIds(global::ZenreTix.Services87.Wcf.WcfProjectService.DeleteProjectMemberByIdsRequest request)

@@ -337,7 +337,7 @@ namespace ZenreTix.Services87.Wcf
 
         public global::ZenreTix.Services87.Wcf.WcfBLOBService.GetQuoteLineImageResponse GetQuoteLineImage(global::ZenreTix.Services87.Wcf.WcfQuoteService.GetQuoteLineImageRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfBLOBService.GetQuoteLineImageResponse { Response = agent.GetQuoteLineImage(request.QuoteLineId, request.Rank) });
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfBLOBService.GetQuoteLineImageResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetQuoteLineImage(request.QuoteLineId, request.Rank)) });
         }
 
         public global::ZenreTix.Services87.Wcf.WcfQuoteService.SaveQuoteLineImageResponse SaveQuoteLineImage(global::ZenreTix.Services87.Wcf.WcfQuoteService.SaveQuoteLineImageRequest request)

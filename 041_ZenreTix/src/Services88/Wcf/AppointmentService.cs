@@ -237,7 +237,7 @@ namespace ZenreTix.Services88.Wcf
 
         public global::ZenreTix.Services88.Wcf.WcfAppointmentService.UpdateAppointmentFromIcsResponseResponse UpdateAppointmentFromIcsResponse(global::ZenreTix.Services88.Wcf.WcfAppointmentService.UpdateAppointmentFromIcsResponseRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfAppointmentService.UpdateAppointmentFromIcsResponseResponse { Response = agent.UpdateAppointmentFromIcsResponse(request.EmailAddress, request.IcsData) });
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfAppointmentService.UpdateAppointmentFromIcsResponseResponse { Response = agent.UpdateAppointmentFromIcsResponse(request.EmailAddress, global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToStream(request.IcsData)) });
         }
 
         public global::ZenreTix.Services88.Wcf.WcfAppointmentService.ValidateAppointmentEntityResponse ValidateAppointmentEntity(global::ZenreTix.Services88.Wcf.WcfAppointmentService.ValidateAppointmentEntityRequest request)

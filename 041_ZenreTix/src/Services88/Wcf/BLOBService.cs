@@ -27,12 +27,12 @@ namespace ZenreTix.Services88.Wcf
 
         public global::ZenreTix.Services88.Wcf.WcfBLOBService.GetProjectImageResponse GetProjectImage(global::ZenreTix.Services88.Wcf.WcfBLOBService.GetProjectImageRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfBLOBService.GetProjectImageResponse { Response = agent.GetProjectImage(request.ProjectId) });
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfBLOBService.GetProjectImageResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetProjectImage(request.ProjectId)) });
         }
 
         public global::ZenreTix.Services88.Wcf.WcfBLOBService.GetPersonImageResponse GetPersonImage(global::ZenreTix.Services88.Wcf.WcfBLOBService.GetPersonImageRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfBLOBService.GetPersonImageResponse { Response = agent.GetPersonImage(request.PersonId) });
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfBLOBService.GetPersonImageResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetPersonImage(request.PersonId)) });
         }
 
         public global::ZenreTix.Services88.Wcf.WcfBLOBService.SetProjectImageResponse SetProjectImage(global::ZenreTix.Services88.Wcf.WcfBLOBService.SetProjectImageRequest request)
@@ -82,27 +82,27 @@ namespace ZenreTix.Services88.Wcf
 
         public global::ZenreTix.Services88.Wcf.WcfBLOBService.SaveImageStreamResponse SaveImageStream(global::ZenreTix.Services88.Wcf.WcfBLOBService.SaveImageStreamRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfBLOBService.SaveImageStreamResponse { Response = agent.SaveImageStream(request.Type, request.Image, request.Description) });
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfBLOBService.SaveImageStreamResponse { Response = agent.SaveImageStream(request.Type, global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToImage(request.Image), request.Description) });
         }
 
         public global::ZenreTix.Services88.Wcf.WcfBLOBService.GetProductImageResponse GetProductImage(global::ZenreTix.Services88.Wcf.WcfBLOBService.GetProductImageRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfBLOBService.GetProductImageResponse { Response = agent.GetProductImage(request.ProductId) });
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfBLOBService.GetProductImageResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetProductImage(request.ProductId)) });
         }
 
         public global::ZenreTix.Services88.Wcf.WcfBLOBService.SetProductImageResponse SetProductImage(global::ZenreTix.Services88.Wcf.WcfBLOBService.SetProductImageRequest request)
         {
-            return Execute(request, agent => { agent.SetProductImage(request.ProductId, request.Image); return new global::ZenreTix.Services88.Wcf.WcfBLOBService.SetProductImageResponse(); });
+            return Execute(request, agent => { agent.SetProductImage(request.ProductId, global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToImage(request.Image)); return new global::ZenreTix.Services88.Wcf.WcfBLOBService.SetProductImageResponse(); });
         }
 
         public global::ZenreTix.Services88.Wcf.WcfBLOBService.GetProductThumbnailResponse GetProductThumbnail(global::ZenreTix.Services88.Wcf.WcfBLOBService.GetProductThumbnailRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfBLOBService.GetProductThumbnailResponse { Response = agent.GetProductThumbnail(request.ProductId) });
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfBLOBService.GetProductThumbnailResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetProductThumbnail(request.ProductId)) });
         }
 
         public global::ZenreTix.Services88.Wcf.WcfBLOBService.SetProductThumbnailResponse SetProductThumbnail(global::ZenreTix.Services88.Wcf.WcfBLOBService.SetProductThumbnailRequest request)
         {
-            return Execute(request, agent => { agent.SetProductThumbnail(request.ProductId, request.Image); return new global::ZenreTix.Services88.Wcf.WcfBLOBService.SetProductThumbnailResponse(); });
+            return Execute(request, agent => { agent.SetProductThumbnail(request.ProductId, global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToImage(request.Image)); return new global::ZenreTix.Services88.Wcf.WcfBLOBService.SetProductThumbnailResponse(); });
         }
 
         public global::ZenreTix.Services88.Wcf.WcfBLOBService.ChangeProductImageResponse ChangeProductImage(global::ZenreTix.Services88.Wcf.WcfBLOBService.ChangeProductImageRequest request)
@@ -112,7 +112,7 @@ namespace ZenreTix.Services88.Wcf
 
         public global::ZenreTix.Services88.Wcf.WcfBLOBService.GetQuoteLineImageResponse GetQuoteLineImage(global::ZenreTix.Services88.Wcf.WcfBLOBService.GetQuoteLineImageRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfBLOBService.GetQuoteLineImageResponse { Response = agent.GetQuoteLineImage(request.QuoteLineId) });
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfBLOBService.GetQuoteLineImageResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetQuoteLineImage(request.QuoteLineId)) });
         }
 
         public global::ZenreTix.Services88.Wcf.WcfBLOBService.GetAppDataResponse GetAppData(global::ZenreTix.Services88.Wcf.WcfBLOBService.GetAppDataRequest request)
@@ -127,27 +127,27 @@ namespace ZenreTix.Services88.Wcf
 
         public global::ZenreTix.Services88.Wcf.WcfBLOBService.GetPersonImageWithSizeResponse GetPersonImageWithSize(global::ZenreTix.Services88.Wcf.WcfBLOBService.GetPersonImageWithSizeRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfBLOBService.GetPersonImageWithSizeResponse { Response = agent.GetPersonImageWithSize(request.PersonId, request.Width, request.Height) });
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfBLOBService.GetPersonImageWithSizeResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetPersonImageWithSize(request.PersonId, request.Width, request.Height)) });
         }
 
         public global::ZenreTix.Services88.Wcf.WcfBLOBService.GetProjectImageWithSizeResponse GetProjectImageWithSize(global::ZenreTix.Services88.Wcf.WcfBLOBService.GetProjectImageWithSizeRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfBLOBService.GetProjectImageWithSizeResponse { Response = agent.GetProjectImageWithSize(request.ProjectId, request.Width, request.Height) });
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfBLOBService.GetProjectImageWithSizeResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetProjectImageWithSize(request.ProjectId, request.Width, request.Height)) });
         }
 
         public global::ZenreTix.Services88.Wcf.WcfBLOBService.GetChatImageWithSizeResponse GetChatImageWithSize(global::ZenreTix.Services88.Wcf.WcfBLOBService.GetChatImageWithSizeRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfBLOBService.GetChatImageWithSizeResponse { Response = agent.GetChatImageWithSize(request.ChatTopicId, request.Width, request.Height) });
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfBLOBService.GetChatImageWithSizeResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetChatImageWithSize(request.ChatTopicId, request.Width, request.Height)) });
         }
 
         public global::ZenreTix.Services88.Wcf.WcfBLOBService.GetContactImageResponse GetContactImage(global::ZenreTix.Services88.Wcf.WcfBLOBService.GetContactImageRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfBLOBService.GetContactImageResponse { Response = agent.GetContactImage(request.ContactId) });
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfBLOBService.GetContactImageResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetContactImage(request.ContactId)) });
         }
 
         public global::ZenreTix.Services88.Wcf.WcfBLOBService.SetContactImageResponse SetContactImage(global::ZenreTix.Services88.Wcf.WcfBLOBService.SetContactImageRequest request)
         {
-            return Execute(request, agent => { agent.SetContactImage(request.ContactId, request.Image); return new global::ZenreTix.Services88.Wcf.WcfBLOBService.SetContactImageResponse(); });
+            return Execute(request, agent => { agent.SetContactImage(request.ContactId, global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToImage(request.Image)); return new global::ZenreTix.Services88.Wcf.WcfBLOBService.SetContactImageResponse(); });
         }
 
         public global::ZenreTix.Services88.Wcf.WcfBLOBService.ChangeContactImageResponse ChangeContactImage(global::ZenreTix.Services88.Wcf.WcfBLOBService.ChangeContactImageRequest request)
@@ -162,12 +162,12 @@ namespace ZenreTix.Services88.Wcf
 
         public global::ZenreTix.Services88.Wcf.WcfBLOBService.GetContactImageWithSizeResponse GetContactImageWithSize(global::ZenreTix.Services88.Wcf.WcfBLOBService.GetContactImageWithSizeRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfBLOBService.GetContactImageWithSizeResponse { Response = agent.GetContactImageWithSize(request.ContactId, request.Width, request.Height) });
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfBLOBService.GetContactImageWithSizeResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetContactImageWithSize(request.ContactId, request.Width, request.Height)) });
         }
 
         public global::ZenreTix.Services88.Wcf.WcfBLOBService.GetOutputFromBatchResponse GetOutputFromBatch(global::ZenreTix.Services88.Wcf.WcfBLOBService.GetOutputFromBatchRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfBLOBService.GetOutputFromBatchResponse { Response = agent.GetOutputFromBatch(request.BatchTaskId) });
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfBLOBService.GetOutputFromBatchResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetOutputFromBatch(request.BatchTaskId)) });
         }
 
         public global::ZenreTix.Services88.Wcf.WcfBLOBService.CleanupBatchTaskResponse CleanupBatchTask(global::ZenreTix.Services88.Wcf.WcfBLOBService.CleanupBatchTaskRequest request)

@@ -52,32 +52,32 @@ namespace ZenreTix.Services88.Wcf
 
         public global::ZenreTix.Services88.Wcf.WcfDocumentService.CreateDocumentStreamResponse CreateDocumentStream(global::ZenreTix.Services88.Wcf.WcfDocumentService.CreateDocumentStreamRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfDocumentService.CreateDocumentStreamResponse { Response = agent.CreateDocumentStream(request.DocumentEntity, request.OverwriteExistingData) });
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfDocumentService.CreateDocumentStreamResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.CreateDocumentStream(request.DocumentEntity, request.OverwriteExistingData)) });
         }
 
         public global::ZenreTix.Services88.Wcf.WcfDocumentService.GetTemplateStreamResponse GetTemplateStream(global::ZenreTix.Services88.Wcf.WcfDocumentService.GetTemplateStreamRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfDocumentService.GetTemplateStreamResponse { Response = agent.GetTemplateStream(request.TemplateName, request.AllowPersonal, request.UiCulture) });
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfDocumentService.GetTemplateStreamResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetTemplateStream(request.TemplateName, request.AllowPersonal, request.UiCulture)) });
         }
 
         public global::ZenreTix.Services88.Wcf.WcfDocumentService.GetSanitizedTemplateStreamResponse GetSanitizedTemplateStream(global::ZenreTix.Services88.Wcf.WcfDocumentService.GetSanitizedTemplateStreamRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfDocumentService.GetSanitizedTemplateStreamResponse { Response = agent.GetSanitizedTemplateStream(request.TemplateName, request.AllowPersonal, request.UiCulture) });
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfDocumentService.GetSanitizedTemplateStreamResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetSanitizedTemplateStream(request.TemplateName, request.AllowPersonal, request.UiCulture)) });
         }
 
         public global::ZenreTix.Services88.Wcf.WcfDocumentService.GetTemplateStreamFromIdResponse GetTemplateStreamFromId(global::ZenreTix.Services88.Wcf.WcfDocumentService.GetTemplateStreamFromIdRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfDocumentService.GetTemplateStreamFromIdResponse { Response = agent.GetTemplateStreamFromId(request.TemplateId, request.UiCulture) });
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfDocumentService.GetTemplateStreamFromIdResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetTemplateStreamFromId(request.TemplateId, request.UiCulture)) });
         }
 
         public global::ZenreTix.Services88.Wcf.WcfDocumentService.GetSanitizedTemplateStreamFromIdResponse GetSanitizedTemplateStreamFromId(global::ZenreTix.Services88.Wcf.WcfDocumentService.GetSanitizedTemplateStreamFromIdRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfDocumentService.GetSanitizedTemplateStreamFromIdResponse { Response = agent.GetSanitizedTemplateStreamFromId(request.TemplateId, request.UiCulture) });
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfDocumentService.GetSanitizedTemplateStreamFromIdResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetSanitizedTemplateStreamFromId(request.TemplateId, request.UiCulture)) });
         }
 
         public global::ZenreTix.Services88.Wcf.WcfDocumentService.GetSanitizedDocumentStreamResponse GetSanitizedDocumentStream(global::ZenreTix.Services88.Wcf.WcfDocumentService.GetSanitizedDocumentStreamRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfDocumentService.GetSanitizedDocumentStreamResponse { Response = agent.GetSanitizedDocumentStream(request.DocumentId) });
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfDocumentService.GetSanitizedDocumentStreamResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetSanitizedDocumentStream(request.DocumentId)) });
         }
 
         public global::ZenreTix.Services88.Wcf.WcfDocumentService.GetPreviewDocumentStreamResponse GetPreviewDocumentStream(global::ZenreTix.Services88.Wcf.WcfDocumentService.GetPreviewDocumentStreamRequest request)
@@ -127,7 +127,7 @@ namespace ZenreTix.Services88.Wcf
 
         public global::ZenreTix.Services88.Wcf.WcfDocumentService.GetTempFileResponse GetTempFile(global::ZenreTix.Services88.Wcf.WcfDocumentService.GetTempFileRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfDocumentService.GetTempFileResponse { Response = agent.GetTempFile(request.Filename) });
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfDocumentService.GetTempFileResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetTempFile(request.Filename)) });
         }
 
         public global::ZenreTix.Services88.Wcf.WcfDocumentService.DeleteTempFileResponse DeleteTempFile(global::ZenreTix.Services88.Wcf.WcfDocumentService.DeleteTempFileRequest request)
@@ -147,12 +147,12 @@ namespace ZenreTix.Services88.Wcf
 
         public global::ZenreTix.Services88.Wcf.WcfDocumentService.SubstituteMergeDocumentTemplateVariablesResponse SubstituteMergeDocumentTemplateVariables(global::ZenreTix.Services88.Wcf.WcfDocumentService.SubstituteMergeDocumentTemplateVariablesRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfDocumentService.SubstituteMergeDocumentTemplateVariablesResponse { Response = agent.SubstituteMergeDocumentTemplateVariables(request.DocumentId, request.AssociateId, request.CustomTags, request.CustomValues) });
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfDocumentService.SubstituteMergeDocumentTemplateVariablesResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.SubstituteMergeDocumentTemplateVariables(request.DocumentId, request.AssociateId, request.CustomTags, request.CustomValues)) });
         }
 
         public global::ZenreTix.Services88.Wcf.WcfDocumentService.SubstituteMergeDocumentTemplateVariables2Response SubstituteMergeDocumentTemplateVariables2(global::ZenreTix.Services88.Wcf.WcfDocumentService.SubstituteMergeDocumentTemplateVariables2Request request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfDocumentService.SubstituteMergeDocumentTemplateVariables2Response { Response = agent.SubstituteMergeDocumentTemplateVariables2(request.DocumentId, request.AssociateId, request.CustomTags) });
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfDocumentService.SubstituteMergeDocumentTemplateVariables2Response { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.SubstituteMergeDocumentTemplateVariables2(request.DocumentId, request.AssociateId, request.CustomTags)) });
         }
 
         public global::ZenreTix.Services88.Wcf.WcfDocumentService.SubstituteTemplateVariablesExResponse SubstituteTemplateVariablesEx(global::ZenreTix.Services88.Wcf.WcfDocumentService.SubstituteTemplateVariablesExRequest request)
@@ -167,12 +167,12 @@ namespace ZenreTix.Services88.Wcf
 
         public global::ZenreTix.Services88.Wcf.WcfDocumentService.SubstituteMergeDocumentTemplateVariablesExResponse SubstituteMergeDocumentTemplateVariablesEx(global::ZenreTix.Services88.Wcf.WcfDocumentService.SubstituteMergeDocumentTemplateVariablesExRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfDocumentService.SubstituteMergeDocumentTemplateVariablesExResponse { Response = agent.SubstituteMergeDocumentTemplateVariablesEx(request.MergeDocumentId, request.ContactId, request.PersonId, request.ProjectId, request.SelectionId, request.AppointmentId, request.DocumentId, request.SaleId, request.CustomTags, request.CustomValues) });
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfDocumentService.SubstituteMergeDocumentTemplateVariablesExResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.SubstituteMergeDocumentTemplateVariablesEx(request.MergeDocumentId, request.ContactId, request.PersonId, request.ProjectId, request.SelectionId, request.AppointmentId, request.DocumentId, request.SaleId, request.CustomTags, request.CustomValues)) });
         }
 
         public global::ZenreTix.Services88.Wcf.WcfDocumentService.SubstituteMergeDocumentTemplateVariablesEx2Response SubstituteMergeDocumentTemplateVariablesEx2(global::ZenreTix.Services88.Wcf.WcfDocumentService.SubstituteMergeDocumentTemplateVariablesEx2Request request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfDocumentService.SubstituteMergeDocumentTemplateVariablesEx2Response { Response = agent.SubstituteMergeDocumentTemplateVariablesEx2(request.MergeDocumentId, request.ContactId, request.PersonId, request.ProjectId, request.SelectionId, request.AppointmentId, request.DocumentId, request.SaleId, request.CustomTags) });
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfDocumentService.SubstituteMergeDocumentTemplateVariablesEx2Response { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.SubstituteMergeDocumentTemplateVariablesEx2(request.MergeDocumentId, request.ContactId, request.PersonId, request.ProjectId, request.SelectionId, request.AppointmentId, request.DocumentId, request.SaleId, request.CustomTags)) });
         }
 
         public global::ZenreTix.Services88.Wcf.WcfDocumentService.GetDocumentUrlResponse GetDocumentUrl(global::ZenreTix.Services88.Wcf.WcfDocumentService.GetDocumentUrlRequest request)
@@ -247,12 +247,12 @@ namespace ZenreTix.Services88.Wcf
 
         public global::ZenreTix.Services88.Wcf.WcfDocumentService.SaveDocumentTemplateStreamResponse SaveDocumentTemplateStream(global::ZenreTix.Services88.Wcf.WcfDocumentService.SaveDocumentTemplateStreamRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfDocumentService.SaveDocumentTemplateStreamResponse { Response = agent.SaveDocumentTemplateStream(request.DocumentTemplateId, request.Content, request.LanguageCode, request.PluginId) });
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfDocumentService.SaveDocumentTemplateStreamResponse { Response = agent.SaveDocumentTemplateStream(request.DocumentTemplateId, global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToStream(request.Content), request.LanguageCode, request.PluginId) });
         }
 
         public global::ZenreTix.Services88.Wcf.WcfDocumentService.SetDocumentStreamFromIdResponse SetDocumentStreamFromId(global::ZenreTix.Services88.Wcf.WcfDocumentService.SetDocumentStreamFromIdRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfDocumentService.SetDocumentStreamFromIdResponse { Response = agent.SetDocumentStreamFromId(request.DocumentId, request.Stream) });
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfDocumentService.SetDocumentStreamFromIdResponse { Response = agent.SetDocumentStreamFromId(request.DocumentId, global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToStream(request.Stream)) });
         }
 
         public global::ZenreTix.Services88.Wcf.WcfDocumentService.SavePrivacyReportResponse SavePrivacyReport(global::ZenreTix.Services88.Wcf.WcfDocumentService.SavePrivacyReportRequest request)

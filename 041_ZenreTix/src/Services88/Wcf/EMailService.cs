@@ -167,7 +167,7 @@ namespace ZenreTix.Services88.Wcf
 
         public global::ZenreTix.Services88.Wcf.WcfEMailService.GetEMailAsStreamResponse GetEMailAsStream(global::ZenreTix.Services88.Wcf.WcfEMailService.GetEMailAsStreamRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.GetEMailAsStreamResponse { Response = agent.GetEMailAsStream(request.ConnectionInfo, request.MessageServerId, request.StripAttachments) });
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.GetEMailAsStreamResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetEMailAsStream(request.ConnectionInfo, request.MessageServerId, request.StripAttachments)) });
         }
 
         public global::ZenreTix.Services88.Wcf.WcfEMailService.FindAddressResponse FindAddress(global::ZenreTix.Services88.Wcf.WcfEMailService.FindAddressRequest request)
@@ -467,7 +467,7 @@ namespace ZenreTix.Services88.Wcf
 
         public global::ZenreTix.Services88.Wcf.WcfEMailService.GetEmailDocumentAsMimeStreamResponse GetEmailDocumentAsMimeStream(global::ZenreTix.Services88.Wcf.WcfEMailService.GetEmailDocumentAsMimeStreamRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.GetEmailDocumentAsMimeStreamResponse { Response = agent.GetEmailDocumentAsMimeStream(request.DocumentId) });
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfEMailService.GetEmailDocumentAsMimeStreamResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetEmailDocumentAsMimeStream(request.DocumentId)) });
         }
 
         public global::ZenreTix.Services88.Wcf.WcfEMailService.GetEMailSOInfoResponse GetEMailSOInfo(global::ZenreTix.Services88.Wcf.WcfEMailService.GetEMailSOInfoRequest request)

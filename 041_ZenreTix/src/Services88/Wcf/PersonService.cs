@@ -87,7 +87,7 @@ namespace ZenreTix.Services88.Wcf
 
         public global::ZenreTix.Services88.Wcf.WcfPersonService.GetPersonImageResponse GetPersonImage(global::ZenreTix.Services88.Wcf.WcfPersonService.GetPersonImageRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfPersonService.GetPersonImageResponse { Response = agent.GetPersonImage(request.PersonId) });
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfPersonService.GetPersonImageResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetPersonImage(request.PersonId)) });
         }
 
         public global::ZenreTix.Services88.Wcf.WcfPersonService.SetPersonImageResponse SetPersonImage(global::ZenreTix.Services88.Wcf.WcfPersonService.SetPersonImageRequest request)

@@ -337,12 +337,12 @@ namespace ZenreTix.Services88.Wcf
 
         public global::ZenreTix.Services88.Wcf.WcfQuoteService.GetQuoteLineImageResponse GetQuoteLineImage(global::ZenreTix.Services88.Wcf.WcfQuoteService.GetQuoteLineImageRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfQuoteService.GetQuoteLineImageResponse { Response = agent.GetQuoteLineImage(request.QuoteLineId, request.Rank) });
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfQuoteService.GetQuoteLineImageResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetQuoteLineImage(request.QuoteLineId, request.Rank)) });
         }
 
         public global::ZenreTix.Services88.Wcf.WcfQuoteService.SaveQuoteLineImageResponse SaveQuoteLineImage(global::ZenreTix.Services88.Wcf.WcfQuoteService.SaveQuoteLineImageRequest request)
         {
-            return Execute(request, agent => { agent.SaveQuoteLineImage(request.QuoteLineId, request.Image, request.Rank); return new global::ZenreTix.Services88.Wcf.WcfQuoteService.SaveQuoteLineImageResponse(); });
+            return Execute(request, agent => { agent.SaveQuoteLineImage(request.QuoteLineId, global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToImage(request.Image), request.Rank); return new global::ZenreTix.Services88.Wcf.WcfQuoteService.SaveQuoteLineImageResponse(); });
         }
 
         public global::ZenreTix.Services88.Wcf.WcfQuoteService.GetExtraInfoResponse GetExtraInfo(global::ZenreTix.Services88.Wcf.WcfQuoteService.GetExtraInfoRequest request)

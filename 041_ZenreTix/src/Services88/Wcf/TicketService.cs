@@ -42,12 +42,12 @@ namespace ZenreTix.Services88.Wcf
 
         public global::ZenreTix.Services88.Wcf.WcfTicketService.UploadAttachmentResponse UploadAttachment(global::ZenreTix.Services88.Wcf.WcfTicketService.UploadAttachmentRequest request)
         {
-            return Execute(request, agent => { agent.UploadAttachment(request.AttachmentId, request.Content); return new global::ZenreTix.Services88.Wcf.WcfTicketService.UploadAttachmentResponse(); });
+            return Execute(request, agent => { agent.UploadAttachment(request.AttachmentId, global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToStream(request.Content)); return new global::ZenreTix.Services88.Wcf.WcfTicketService.UploadAttachmentResponse(); });
         }
 
         public global::ZenreTix.Services88.Wcf.WcfTicketService.GetAttachmentStreamResponse GetAttachmentStream(global::ZenreTix.Services88.Wcf.WcfTicketService.GetAttachmentStreamRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfTicketService.GetAttachmentStreamResponse { Response = agent.GetAttachmentStream(request.AttachmentId) });
+            return Execute(request, agent => new global::ZenreTix.Services88.Wcf.WcfTicketService.GetAttachmentStreamResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetAttachmentStream(request.AttachmentId)) });
         }
 
         public global::ZenreTix.Services88.Wcf.WcfTicketService.GetTicketResponse GetTicket(global::ZenreTix.Services88.Wcf.WcfTicketService.GetTicketRequest request)
