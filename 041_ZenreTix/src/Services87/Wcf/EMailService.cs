@@ -5,62 +5,62 @@ namespace ZenreTix.Services87.Wcf
     /// </summary>
     public class EMailService : SoWcfService<ZenreTix.Services87.EMailAgent>, IWcfEMailService
     {
-        public global::ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailAddressResponse CreateDefaultEMailAddress(global::ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailAddressResponse CreateDefaultEMailAddress(global::ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailAddressRequest request)
         {
             return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailAddressResponse { Response = agent.CreateDefaultEMailAddress() });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailAppointmentResponse CreateDefaultEMailAppointment(global::ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailAppointmentResponse CreateDefaultEMailAppointment(global::ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailAppointmentRequest request)
         {
             return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailAppointmentResponse { Response = agent.CreateDefaultEMailAppointment() });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailAttachmentResponse CreateDefaultEMailAttachment(global::ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailAttachmentResponse CreateDefaultEMailAttachment(global::ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailAttachmentRequest request)
         {
             return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailAttachmentResponse { Response = agent.CreateDefaultEMailAttachment() });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailConnectionInfoResponse CreateDefaultEMailConnectionInfo(global::ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailConnectionInfoResponse CreateDefaultEMailConnectionInfo(global::ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailConnectionInfoRequest request)
         {
             return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailConnectionInfoResponse { Response = agent.CreateDefaultEMailConnectionInfo() });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailConnectionInfoExtendedResponse CreateDefaultEMailConnectionInfoExtended(global::ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailConnectionInfoExtendedResponse CreateDefaultEMailConnectionInfoExtended(global::ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailConnectionInfoExtendedRequest request)
         {
             return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailConnectionInfoExtendedResponse { Response = agent.CreateDefaultEMailConnectionInfoExtended() });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailCustomHeaderResponse CreateDefaultEMailCustomHeader(global::ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailCustomHeaderResponse CreateDefaultEMailCustomHeader(global::ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailCustomHeaderRequest request)
         {
             return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailCustomHeaderResponse { Response = agent.CreateDefaultEMailCustomHeader() });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailEntityResponse CreateDefaultEMailEntity(global::ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailEntityResponse CreateDefaultEMailEntity(global::ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailEntityRequest request)
         {
             return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailEntityResponse { Response = agent.CreateDefaultEMailEntity() });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailEnvelopeResponse CreateDefaultEMailEnvelope(global::ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailEnvelopeResponse CreateDefaultEMailEnvelope(global::ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailEnvelopeRequest request)
         {
             return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailEnvelopeResponse { Response = agent.CreateDefaultEMailEnvelope() });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailFolderResponse CreateDefaultEMailFolder(global::ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailFolderResponse CreateDefaultEMailFolder(global::ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailFolderRequest request)
         {
             return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailFolderResponse { Response = agent.CreateDefaultEMailFolder() });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailSOInfoResponse CreateDefaultEMailSOInfo(global::ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailSOInfoResponse CreateDefaultEMailSOInfo(global::ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailSOInfoRequest request)
         {
             return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailSOInfoResponse { Response = agent.CreateDefaultEMailSOInfo() });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailAccountResponse CreateDefaultEMailAccount(global::ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailAccountResponse CreateDefaultEMailAccount(global::ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailAccountRequest request)
         {
             return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailAccountResponse { Response = agent.CreateDefaultEMailAccount() });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfEMailService.SaveEMailAccountResponse SaveEMailAccount(global::ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfEMailService.SaveEMailAccountResponse SaveEMailAccount(global::ZenreTix.Services87.Wcf.WcfEMailService.SaveEMailAccountRequest request)
         {
             return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfEMailService.SaveEMailAccountResponse { Response = agent.SaveEMailAccount(request.EMailAccount) });
         }
@@ -250,102 +250,102 @@ namespace ZenreTix.Services87.Wcf
             return Execute(request, agent => { agent.RelayMessage(request.ConnectionInfoExtended, request.Rfc822, request.From, request.Recipients); return new global::ZenreTix.Services87.Wcf.WcfEMailService.RelayMessageResponse(); });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfEMailService.GetEMailResponse GetEMail(global::ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfEMailService.GetEMailResponse GetEMail(global::ZenreTix.Services87.Wcf.WcfEMailService.GetEMailRequest request)
         {
             return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfEMailService.GetEMailResponse { Response = agent.GetEMail(request.Id, request.IncludeAttachments) });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfEMailService.MarkEmailsAsReadResponse MarkEmailsAsRead(global::ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfEMailService.MarkEmailsAsReadResponse MarkEmailsAsRead(global::ZenreTix.Services87.Wcf.WcfEMailService.MarkEmailsAsReadRequest request)
         {
             return Execute(request, agent => { agent.MarkEmailsAsRead(request.Ids, request.Read); return new global::ZenreTix.Services87.Wcf.WcfEMailService.MarkEmailsAsReadResponse(); });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfEMailService.DeleteEmailsResponse DeleteEmails(global::ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfEMailService.DeleteEmailsResponse DeleteEmails(global::ZenreTix.Services87.Wcf.WcfEMailService.DeleteEmailsRequest request)
         {
             return Execute(request, agent => { agent.DeleteEmails(request.Ids, request.MoveToFolder); return new global::ZenreTix.Services87.Wcf.WcfEMailService.DeleteEmailsResponse(); });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfEMailService.MoveEmailsToTrashResponse MoveEmailsToTrash(global::ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfEMailService.MoveEmailsToTrashResponse MoveEmailsToTrash(global::ZenreTix.Services87.Wcf.WcfEMailService.MoveEmailsToTrashRequest request)
         {
             return Execute(request, agent => { agent.MoveEmailsToTrash(request.Ids); return new global::ZenreTix.Services87.Wcf.WcfEMailService.MoveEmailsToTrashResponse(); });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfEMailService.SaveResponse Save(global::ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfEMailService.SaveResponse Save(global::ZenreTix.Services87.Wcf.WcfEMailService.SaveRequest request)
         {
             return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfEMailService.SaveResponse { Response = agent.Save(request.Email) });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfEMailService.SaveToMailServerResponse SaveToMailServer(global::ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfEMailService.SaveToMailServerResponse SaveToMailServer(global::ZenreTix.Services87.Wcf.WcfEMailService.SaveToMailServerRequest request)
         {
             return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfEMailService.SaveToMailServerResponse { Response = agent.SaveToMailServer(request.Email) });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfEMailService.SendResponse Send(global::ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfEMailService.SendResponse Send(global::ZenreTix.Services87.Wcf.WcfEMailService.SendRequest request)
         {
             return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfEMailService.SendResponse { Response = agent.Send(request.Emails) });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfEMailService.CreateForwardEmailResponse CreateForwardEmail(global::ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfEMailService.CreateForwardEmailResponse CreateForwardEmail(global::ZenreTix.Services87.Wcf.WcfEMailService.CreateForwardEmailRequest request)
         {
             return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfEMailService.CreateForwardEmailResponse { Response = agent.CreateForwardEmail(request.Email) });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfEMailService.FindContactOrPersonByEmailNameResponse FindContactOrPersonByEmailName(global::ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfEMailService.FindContactOrPersonByEmailNameResponse FindContactOrPersonByEmailName(global::ZenreTix.Services87.Wcf.WcfEMailService.FindContactOrPersonByEmailNameRequest request)
         {
             return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfEMailService.FindContactOrPersonByEmailNameResponse { Response = agent.FindContactOrPersonByEmailName(request.Name, request.EmailAddress) });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfEMailService.FindContactOrPersonByEmailNameWithLimitResponse FindContactOrPersonByEmailNameWithLimit(global::ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfEMailService.FindContactOrPersonByEmailNameWithLimitResponse FindContactOrPersonByEmailNameWithLimit(global::ZenreTix.Services87.Wcf.WcfEMailService.FindContactOrPersonByEmailNameWithLimitRequest request)
         {
             return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfEMailService.FindContactOrPersonByEmailNameWithLimitResponse { Response = agent.FindContactOrPersonByEmailNameWithLimit(request.Name, request.EmailAddress, request.NumberOfContacts, request.NumberOfPersons) });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfEMailService.RefreshFolderForAssociateResponse RefreshFolderForAssociate(global::ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfEMailService.RefreshFolderForAssociateResponse RefreshFolderForAssociate(global::ZenreTix.Services87.Wcf.WcfEMailService.RefreshFolderForAssociateRequest request)
         {
             return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfEMailService.RefreshFolderForAssociateResponse { Response = agent.RefreshFolderForAssociate(request.Folders) });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfEMailService.GetNewMailResponse GetNewMail(global::ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfEMailService.GetNewMailResponse GetNewMail(global::ZenreTix.Services87.Wcf.WcfEMailService.GetNewMailRequest request)
         {
             return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfEMailService.GetNewMailResponse { Response = agent.GetNewMail(request.Folders) });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfEMailService.CacheFolderListResponse CacheFolderList(global::ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfEMailService.CacheFolderListResponse CacheFolderList(global::ZenreTix.Services87.Wcf.WcfEMailService.CacheFolderListRequest request)
         {
             return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfEMailService.CacheFolderListResponse { Response = agent.CacheFolderList() });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfEMailService.MoveEmailsToFolderResponse MoveEmailsToFolder(global::ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfEMailService.MoveEmailsToFolderResponse MoveEmailsToFolder(global::ZenreTix.Services87.Wcf.WcfEMailService.MoveEmailsToFolderRequest request)
         {
             return Execute(request, agent => { agent.MoveEmailsToFolder(request.FolderId, request.EmailItemIds); return new global::ZenreTix.Services87.Wcf.WcfEMailService.MoveEmailsToFolderResponse(); });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfEMailService.GetMailFromMessageIdResponse GetMailFromMessageId(global::ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfEMailService.GetMailFromMessageIdResponse GetMailFromMessageId(global::ZenreTix.Services87.Wcf.WcfEMailService.GetMailFromMessageIdRequest request)
         {
             return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfEMailService.GetMailFromMessageIdResponse { Response = agent.GetMailFromMessageId(request.MessageId) });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfEMailService.GetMailFromInReplyToResponse GetMailFromInReplyTo(global::ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfEMailService.GetMailFromInReplyToResponse GetMailFromInReplyTo(global::ZenreTix.Services87.Wcf.WcfEMailService.GetMailFromInReplyToRequest request)
         {
             return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfEMailService.GetMailFromInReplyToResponse { Response = agent.GetMailFromInReplyTo(request.MessageId) });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfEMailService.SendAndSaveEmailToTmpDocumentResponse SendAndSaveEmailToTmpDocument(global::ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfEMailService.SendAndSaveEmailToTmpDocumentResponse SendAndSaveEmailToTmpDocument(global::ZenreTix.Services87.Wcf.WcfEMailService.SendAndSaveEmailToTmpDocumentRequest request)
         {
             return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfEMailService.SendAndSaveEmailToTmpDocumentResponse { Response = agent.SendAndSaveEmailToTmpDocument(request.Email, request.StripAttachments) });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfEMailService.SaveEmailToTmpDocumentResponse SaveEmailToTmpDocument(global::ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfEMailService.SaveEmailToTmpDocumentResponse SaveEmailToTmpDocument(global::ZenreTix.Services87.Wcf.WcfEMailService.SaveEmailToTmpDocumentRequest request)
         {
             return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfEMailService.SaveEmailToTmpDocumentResponse { Response = agent.SaveEmailToTmpDocument(request.Email, request.FolderId, request.StripAttachments) });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfEMailService.SaveDraftResponse SaveDraft(global::ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfEMailService.SaveDraftResponse SaveDraft(global::ZenreTix.Services87.Wcf.WcfEMailService.SaveDraftRequest request)
         {
             return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfEMailService.SaveDraftResponse { Response = agent.SaveDraft(request.Entity) });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfEMailService.SetRepliedAtResponse SetRepliedAt(global::ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfEMailService.SetRepliedAtResponse SetRepliedAt(global::ZenreTix.Services87.Wcf.WcfEMailService.SetRepliedAtRequest request)
         {
             return Execute(request, agent => { agent.SetRepliedAt(request.MessageId); return new global::ZenreTix.Services87.Wcf.WcfEMailService.SetRepliedAtResponse(); });
         }
@@ -450,7 +450,7 @@ namespace ZenreTix.Services87.Wcf
             return Execute(request, agent => { agent.SyncEmailAccount(request.SyncUserAccount); return new global::ZenreTix.Services87.Wcf.WcfEMailService.SyncEmailAccountResponse(); });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfEMailService.SyncEmailAccountsResponse SyncEmailAccounts(global::ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfEMailService.SyncEmailAccountsResponse SyncEmailAccounts(global::ZenreTix.Services87.Wcf.WcfEMailService.SyncEmailAccountsRequest request)
         {
             return Execute(request, agent => { agent.SyncEmailAccounts(request.SyncUserAccounts); return new global::ZenreTix.Services87.Wcf.WcfEMailService.SyncEmailAccountsResponse(); });
         }

@@ -8,40 +8,40 @@ namespace ZenreTix.Services87.Wcf
     public interface IWcfEMailService
     {
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailAddressResponse CreateDefaultEMailAddress(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailAddressResponse CreateDefaultEMailAddress(ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailAddressRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailAppointmentResponse CreateDefaultEMailAppointment(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailAppointmentResponse CreateDefaultEMailAppointment(ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailAppointmentRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailAttachmentResponse CreateDefaultEMailAttachment(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailAttachmentResponse CreateDefaultEMailAttachment(ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailAttachmentRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailConnectionInfoResponse CreateDefaultEMailConnectionInfo(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailConnectionInfoResponse CreateDefaultEMailConnectionInfo(ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailConnectionInfoRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailConnectionInfoExtendedResponse CreateDefaultEMailConnectionInfoExtended(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailConnectionInfoExtendedResponse CreateDefaultEMailConnectionInfoExtended(ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailConnectionInfoExtendedRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailCustomHeaderResponse CreateDefaultEMailCustomHeader(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailCustomHeaderResponse CreateDefaultEMailCustomHeader(ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailCustomHeaderRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailEntityResponse CreateDefaultEMailEntity(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailEntityResponse CreateDefaultEMailEntity(ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailEntityRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailEnvelopeResponse CreateDefaultEMailEnvelope(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailEnvelopeResponse CreateDefaultEMailEnvelope(ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailEnvelopeRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailFolderResponse CreateDefaultEMailFolder(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailFolderResponse CreateDefaultEMailFolder(ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailFolderRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailSOInfoResponse CreateDefaultEMailSOInfo(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailSOInfoResponse CreateDefaultEMailSOInfo(ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailSOInfoRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailAccountResponse CreateDefaultEMailAccount(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailAccountResponse CreateDefaultEMailAccount(ZenreTix.Services87.Wcf.WcfEMailService.CreateDefaultEMailAccountRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.SaveEMailAccountResponse SaveEMailAccount(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.SaveEMailAccountResponse SaveEMailAccount(ZenreTix.Services87.Wcf.WcfEMailService.SaveEMailAccountRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
         ZenreTix.Services87.Wcf.WcfEMailService.DeleteEMailAccountResponse DeleteEMailAccount(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
@@ -155,64 +155,64 @@ namespace ZenreTix.Services87.Wcf
         ZenreTix.Services87.Wcf.WcfEMailService.RelayMessageResponse RelayMessage(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.GetEMailResponse GetEMail(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.GetEMailResponse GetEMail(ZenreTix.Services87.Wcf.WcfEMailService.GetEMailRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.MarkEmailsAsReadResponse MarkEmailsAsRead(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.MarkEmailsAsReadResponse MarkEmailsAsRead(ZenreTix.Services87.Wcf.WcfEMailService.MarkEmailsAsReadRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.DeleteEmailsResponse DeleteEmails(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.DeleteEmailsResponse DeleteEmails(ZenreTix.Services87.Wcf.WcfEMailService.DeleteEmailsRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.MoveEmailsToTrashResponse MoveEmailsToTrash(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.MoveEmailsToTrashResponse MoveEmailsToTrash(ZenreTix.Services87.Wcf.WcfEMailService.MoveEmailsToTrashRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.SaveResponse Save(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.SaveResponse Save(ZenreTix.Services87.Wcf.WcfEMailService.SaveRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.SaveToMailServerResponse SaveToMailServer(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.SaveToMailServerResponse SaveToMailServer(ZenreTix.Services87.Wcf.WcfEMailService.SaveToMailServerRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.SendResponse Send(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.SendResponse Send(ZenreTix.Services87.Wcf.WcfEMailService.SendRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.CreateForwardEmailResponse CreateForwardEmail(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.CreateForwardEmailResponse CreateForwardEmail(ZenreTix.Services87.Wcf.WcfEMailService.CreateForwardEmailRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.FindContactOrPersonByEmailNameResponse FindContactOrPersonByEmailName(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.FindContactOrPersonByEmailNameResponse FindContactOrPersonByEmailName(ZenreTix.Services87.Wcf.WcfEMailService.FindContactOrPersonByEmailNameRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.FindContactOrPersonByEmailNameWithLimitResponse FindContactOrPersonByEmailNameWithLimit(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.FindContactOrPersonByEmailNameWithLimitResponse FindContactOrPersonByEmailNameWithLimit(ZenreTix.Services87.Wcf.WcfEMailService.FindContactOrPersonByEmailNameWithLimitRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.RefreshFolderForAssociateResponse RefreshFolderForAssociate(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.RefreshFolderForAssociateResponse RefreshFolderForAssociate(ZenreTix.Services87.Wcf.WcfEMailService.RefreshFolderForAssociateRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.GetNewMailResponse GetNewMail(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.GetNewMailResponse GetNewMail(ZenreTix.Services87.Wcf.WcfEMailService.GetNewMailRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.CacheFolderListResponse CacheFolderList(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.CacheFolderListResponse CacheFolderList(ZenreTix.Services87.Wcf.WcfEMailService.CacheFolderListRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.MoveEmailsToFolderResponse MoveEmailsToFolder(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.MoveEmailsToFolderResponse MoveEmailsToFolder(ZenreTix.Services87.Wcf.WcfEMailService.MoveEmailsToFolderRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.GetMailFromMessageIdResponse GetMailFromMessageId(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.GetMailFromMessageIdResponse GetMailFromMessageId(ZenreTix.Services87.Wcf.WcfEMailService.GetMailFromMessageIdRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.GetMailFromInReplyToResponse GetMailFromInReplyTo(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.GetMailFromInReplyToResponse GetMailFromInReplyTo(ZenreTix.Services87.Wcf.WcfEMailService.GetMailFromInReplyToRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.SendAndSaveEmailToTmpDocumentResponse SendAndSaveEmailToTmpDocument(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.SendAndSaveEmailToTmpDocumentResponse SendAndSaveEmailToTmpDocument(ZenreTix.Services87.Wcf.WcfEMailService.SendAndSaveEmailToTmpDocumentRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.SaveEmailToTmpDocumentResponse SaveEmailToTmpDocument(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.SaveEmailToTmpDocumentResponse SaveEmailToTmpDocument(ZenreTix.Services87.Wcf.WcfEMailService.SaveEmailToTmpDocumentRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.SaveDraftResponse SaveDraft(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.SaveDraftResponse SaveDraft(ZenreTix.Services87.Wcf.WcfEMailService.SaveDraftRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.SetRepliedAtResponse SetRepliedAt(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.SetRepliedAtResponse SetRepliedAt(ZenreTix.Services87.Wcf.WcfEMailService.SetRepliedAtRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
         ZenreTix.Services87.Wcf.WcfEMailService.GetEMailFromDocumentIdWithoutAttachmentStreamResponse GetEMailFromDocumentIdWithoutAttachmentStream(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
@@ -275,6 +275,6 @@ namespace ZenreTix.Services87.Wcf
         ZenreTix.Services87.Wcf.WcfEMailService.SyncEmailAccountResponse SyncEmailAccount(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.SyncEmailAccountsResponse SyncEmailAccounts(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.SyncEmailAccountsResponse SyncEmailAccounts(ZenreTix.Services87.Wcf.WcfEMailService.SyncEmailAccountsRequest request);
     }
 }
