@@ -1,3 +1,4 @@
+using WcfListService = ZenreTix.Services88.Wcf.WcfListService;
 using System.IO;
 using System.ServiceModel;
 using ZenreTix.CRM.Services.Reflection;
@@ -18,7 +19,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
             // Each call fills a fresh request in the first delegate and sends it through the
             // second, then converts the returned Response into the local CRM type before it
             // reaches the caller.
-            return CustomerLanguageConverter.FromServices88(Execute(
+            return CustomerLanguageConverter.FromServices88(Execute<WcfListService.GetCustomerLanguageListRequest, WcfListService.GetCustomerLanguageListResponse>(
                 request => request.CustomerLanguageIds = customerLanguageIds,
                 (service, request) => service.GetCustomerLanguageList(request)).Response);
         }
@@ -27,7 +28,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
         {
             // An empty initializer still sends a request object; the service call takes a request
             // even when there is nothing to filter on.
-            return CustomerLanguageConverter.FromServices88(Execute(
+            return CustomerLanguageConverter.FromServices88(Execute<WcfListService.GetCustomerLanguagesRequest, WcfListService.GetCustomerLanguagesResponse>(
                 request => { },
                 (service, request) => service.GetCustomerLanguages(request)).Response);
         }
@@ -36,14 +37,14 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
         #region DeliveryTerm
         public DeliveryTerm GetDeliveryTerm(int deliveryTermId)
         {
-            return DeliveryTermConverter.FromServices88(Execute(
+            return DeliveryTermConverter.FromServices88(Execute<WcfListService.GetDeliveryTermRequest, WcfListService.GetDeliveryTermResponse>(
                 request => request.DeliveryTermId = deliveryTermId,
                 (service, request) => service.GetDeliveryTerm(request)).Response);
         }
 
         public DeliveryTerm[] GetDeliveryTerms()
         {
-            return DeliveryTermConverter.FromServices88(Execute(
+            return DeliveryTermConverter.FromServices88(Execute<WcfListService.GetDeliveryTermsRequest, WcfListService.GetDeliveryTermsResponse>(
                 request => { },
                 (service, request) => service.GetDeliveryTerms(request)).Response);
         }
@@ -52,14 +53,14 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
         #region DeliveryType
         public DeliveryType GetDeliveryType(int deliveryTypeId)
         {
-            return DeliveryTypeConverter.FromServices88(Execute(
+            return DeliveryTypeConverter.FromServices88(Execute<WcfListService.GetDeliveryTypeRequest, WcfListService.GetDeliveryTypeResponse>(
                 request => request.DeliveryTypeId = deliveryTypeId,
                 (service, request) => service.GetDeliveryType(request)).Response);
         }
 
         public DeliveryType[] GetDeliveryTypes()
         {
-            return DeliveryTypeConverter.FromServices88(Execute(
+            return DeliveryTypeConverter.FromServices88(Execute<WcfListService.GetDeliveryTypesRequest, WcfListService.GetDeliveryTypesResponse>(
                 request => { },
                 (service, request) => service.GetDeliveryTypes(request)).Response);
         }
@@ -68,21 +69,21 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
         #region Department
         public Department GetDepartment(int departmentId)
         {
-            return DepartmentConverter.FromServices88(Execute(
+            return DepartmentConverter.FromServices88(Execute<WcfListService.GetDepartmentRequest, WcfListService.GetDepartmentResponse>(
                 request => request.DepartmentId = departmentId,
                 (service, request) => service.GetDepartment(request)).Response);
         }
 
         public Department[] GetDepartmentList(int[] departmentIds)
         {
-            return DepartmentConverter.FromServices88(Execute(
+            return DepartmentConverter.FromServices88(Execute<WcfListService.GetDepartmentListRequest, WcfListService.GetDepartmentListResponse>(
                 request => request.DepartmentIds = departmentIds,
                 (service, request) => service.GetDepartmentList(request)).Response);
         }
 
         public Department[] GetDepartments()
         {
-            return DepartmentConverter.FromServices88(Execute(
+            return DepartmentConverter.FromServices88(Execute<WcfListService.GetDepartmentsRequest, WcfListService.GetDepartmentsResponse>(
                 request => { },
                 (service, request) => service.GetDepartments(request)).Response);
         }
@@ -91,14 +92,14 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
         #region DocumentTemplate
         public DocumentTemplate GetDocumentTemplate(int documentTemplateId)
         {
-            return DocumentTemplateConverter.FromServices88(Execute(
+            return DocumentTemplateConverter.FromServices88(Execute<WcfListService.GetDocumentTemplateRequest, WcfListService.GetDocumentTemplateResponse>(
                 request => request.DocumentTemplateId = documentTemplateId,
                 (service, request) => service.GetDocumentTemplate(request)).Response);
         }
 
         public DocumentTemplateEntity GetDocumentTemplateEntity(int documentTemplateEntityId)
         {
-            return DocumentTemplateEntityConverter.FromServices88(Execute(
+            return DocumentTemplateEntityConverter.FromServices88(Execute<WcfListService.GetDocumentTemplateEntityRequest, WcfListService.GetDocumentTemplateEntityResponse>(
                 request => request.DocumentTemplateEntityId = documentTemplateEntityId,
                 (service, request) => service.GetDocumentTemplateEntity(request)).Response);
         }
@@ -109,7 +110,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
         /// </summary>
         public DocumentTemplateEntity SetDocumentTemplateStream(DocumentTemplateEntity documentTemplateEntity, Stream stream, string languageCode, int pluginId)
         {
-            return DocumentTemplateEntityConverter.FromServices88(Execute(
+            return DocumentTemplateEntityConverter.FromServices88(Execute<WcfListService.SetDocumentTemplateStreamRequest, WcfListService.SetDocumentTemplateStreamResponse>(
                 request =>
                 {
                     // The entity is converted to the service type before sending, and the entity
@@ -132,14 +133,14 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
         /// </summary>
         public string[] GetDocumentTemplateUsedInSalesStage(int documentTemplateId)
         {
-            return Execute(
+            return Execute<WcfListService.GetDocumentTemplateUsedInSalesStageRequest, WcfListService.GetDocumentTemplateUsedInSalesStageResponse>(
                 request => request.DocumentTemplateId = documentTemplateId,
                 (service, request) => service.GetDocumentTemplateUsedInSalesStage(request)).Response;
         }
 
         public string[] GetDocumentTemplateUsedInProjectStage(int documentTemplateId)
         {
-            return Execute(
+            return Execute<WcfListService.GetDocumentTemplateUsedInProjectStageRequest, WcfListService.GetDocumentTemplateUsedInProjectStageResponse>(
                 request => request.DocumentTemplateId = documentTemplateId,
                 (service, request) => service.GetDocumentTemplateUsedInProjectStage(request)).Response;
         }
@@ -150,7 +151,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
         /// </summary>
         public string GetDocumentTemplateUrl(int documentTemplateId, bool writableUrl, string languageCode)
         {
-            return Execute(
+            return Execute<WcfListService.GetDocumentTemplateUrlRequest, WcfListService.GetDocumentTemplateUrlResponse>(
                 request =>
                 {
                     request.DocumentTemplateId = documentTemplateId;
@@ -166,7 +167,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
         /// </summary>
         public StringDictionary GetDocumentTemplateProperties(int documentTemplateId, string[] requestedProperties)
         {
-            return CustomConverters.FromServices88(Execute(
+            return CustomConverters.FromServices88(Execute<WcfListService.GetDocumentTemplatePropertiesRequest, WcfListService.GetDocumentTemplatePropertiesResponse>(
                 request =>
                 {
                     request.DocumentTemplateId = documentTemplateId;
@@ -177,7 +178,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
 
         public string[] GetDocumentTemplateLanguages(int documentTemplateId)
         {
-            return Execute(
+            return Execute<WcfListService.GetDocumentTemplateLanguagesRequest, WcfListService.GetDocumentTemplateLanguagesResponse>(
                 request => request.DocumentTemplateId = documentTemplateId,
                 (service, request) => service.GetDocumentTemplateLanguages(request)).Response;
         }
@@ -188,7 +189,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
         /// </summary>
         public void CreateDefaultDocumentTemplateLanguage(int documentTemplateId, string languageCode)
         {
-            Execute(
+            Execute<WcfListService.CreateDefaultDocumentTemplateLanguageRequest, WcfListService.CreateDefaultDocumentTemplateLanguageResponse>(
                 request =>
                 {
                     request.DocumentTemplateId = documentTemplateId;
@@ -199,7 +200,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
 
         public void DeleteDocumentTemplateLanguage(int documentTemplateId, string languageCode)
         {
-            Execute(
+            Execute<WcfListService.DeleteDocumentTemplateLanguageRequest, WcfListService.DeleteDocumentTemplateLanguageResponse>(
                 request =>
                 {
                     request.DocumentTemplateId = documentTemplateId;
@@ -210,7 +211,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
 
         public string GetDocumentTemplateExtension(int documentTemplateId)
         {
-            return Execute(
+            return Execute<WcfListService.GetDocumentTemplateExtensionRequest, WcfListService.GetDocumentTemplateExtensionResponse>(
                 request => request.DocumentTemplateId = documentTemplateId,
                 (service, request) => service.GetDocumentTemplateExtension(request)).Response;
         }
@@ -221,7 +222,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
         /// </summary>
         public DocumentTemplateEntity SetDocumentTemplateFromDocumentTemplate(int sourceDocumentTemplateId, DocumentTemplateEntity documentTemplateEntity)
         {
-            return DocumentTemplateEntityConverter.FromServices88(Execute(
+            return DocumentTemplateEntityConverter.FromServices88(Execute<WcfListService.SetDocumentTemplateFromDocumentTemplateRequest, WcfListService.SetDocumentTemplateFromDocumentTemplateResponse>(
                 request =>
                 {
                     request.SourceDocumentTemplateId = sourceDocumentTemplateId;
@@ -238,7 +239,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
         /// </summary>
         public Stream GetDocumentTemplateStreamFromId(int documentTemplateId, string languageCode)
         {
-            return TypeConversion.ConvertToStream(Execute(
+            return TypeConversion.ConvertToStream(Execute<WcfListService.GetDocumentTemplateStreamFromIdRequest, WcfListService.GetDocumentTemplateStreamFromIdResponse>(
                 request =>
                 {
                     request.DocumentTemplateId = documentTemplateId;
@@ -253,7 +254,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
         /// </summary>
         public Documents.TemplateInfo SaveDocumentTemplateStream(int documentTemplateId, Stream content, string languageCode, int pluginId)
         {
-            return TemplateInfoConverter.FromServices88(Execute(
+            return TemplateInfoConverter.FromServices88(Execute<WcfListService.SaveDocumentTemplateStreamRequest, WcfListService.SaveDocumentTemplateStreamResponse>(
                 request =>
                 {
                     request.DocumentTemplateId = documentTemplateId;
@@ -274,7 +275,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
         /// </summary>
         public StringDictionary GetPluginList()
         {
-            return CustomConverters.FromServices88(Execute(
+            return CustomConverters.FromServices88(Execute<WcfListService.GetPluginListRequest, WcfListService.GetPluginListResponse>(
                 request => { },
                 (service, request) => service.GetPluginList(request)).Response);
         }
