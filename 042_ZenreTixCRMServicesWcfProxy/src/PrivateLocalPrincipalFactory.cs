@@ -16,7 +16,7 @@ namespace ZenreTix.CRM.Services.WcfProxy
 
         object IPrivateFactory.Create(Type type, Type[] constructorArgumentTypes, object[] constructorArguments)
         {
-            if (Configuration.ConfigFile.Services.DefaultMode == ServiceMode.WCF)
+            if (ZenreTix.Configuration.ConfigFile.Services.DefaultMode == ServiceMode.WCF)
             {
                 return new SoSystemInfoRemoteWcf();
             }

@@ -1,12 +1,12 @@
 using System;
 
-using Service = ZenreTix.Services88.Wcf.WcfCRMScriptService;
 using BaseService = ZenreTix.Services88.Wcf.IWcfCRMScriptService;
-using Converters = ZenreTix.Services88.Converters;
 using Reflection = ZenreTix.CRM.Services.Reflection;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services88
 {
+    using Service = ZenreTix.Services88.Wcf.WcfCRMScriptService;
+    using Converters = ZenreTix.Services88.Converters;
     /// <summary>
     /// Proxy for the <see cref="ZenreTix.CRM.Services.ICRMScriptAgent">ICRMScriptAgent</see> for version 8.8 and all variations.
     /// </summary>

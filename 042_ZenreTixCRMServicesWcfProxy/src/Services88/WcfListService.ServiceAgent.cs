@@ -6,6 +6,7 @@ using ZenreTix.CRM.Services.Reflection;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services88
 {
+    using Converters = ZenreTix.Services88.Converters;
    public partial class ListAgentWcfProxy :
       SoWcfClient<IWcfListService>,
       IListAgent
