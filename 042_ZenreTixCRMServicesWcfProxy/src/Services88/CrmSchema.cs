@@ -1,3 +1,6 @@
+using WcfMDOService = ZenreTix.Services88.Wcf.WcfMDOService;
+using WcfMessagingService = ZenreTix.Services88.Wcf.WcfMessagingService;
+using WcfNavigatorService = ZenreTix.Services88.Wcf.WcfNavigatorService;
 namespace ZenreTix.CRM.Services.WcfProxy.Services88 {
     using ZenreTix.CRM.Services.Reflection;
     using ZenreTix.Services88.Converters;
@@ -161,7 +164,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88 {
                 request.OutgoingMessages = OutgoingMessageConverter.ToServices88(outgoingMessages);
             }, (service, request) => service.SendMessages(request)).Response);
 
-        public MessageDeliveryStatus[] SendMessagesWithConfig(string plugin, OutgoingMessage[] outgoingMessages, System.Collections.Specialized.StringDictionary config) =>
+        public MessageDeliveryStatus[] SendMessagesWithConfig(string plugin, OutgoingMessage[] outgoingMessages, ZenreTix.CRM.Services.StringDictionary config) =>
             MessageDeliveryStatusConverter.FromServices88(
             this.Execute<WcfMessagingService.SendMessagesWithConfigRequest, WcfMessagingService.SendMessagesWithConfigResponse>(request => {
                 request.Plugin = plugin;

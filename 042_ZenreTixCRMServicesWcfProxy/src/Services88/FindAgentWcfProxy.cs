@@ -1,5 +1,5 @@
+using WcfFindService = ZenreTix.Services88.Wcf.WcfFindService;
 using ZenreTix.CRM.ArchiveLists;
-using ZenreTix.CRM.Services.Configuration.WCF;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.Services88.Converters;
 using ZenreTix.Services88.Wcf;

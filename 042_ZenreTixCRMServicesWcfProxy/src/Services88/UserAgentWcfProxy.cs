@@ -1,3 +1,4 @@
+using WcfUserService = ZenreTix.Services88.Wcf.WcfUserService;
 using ZenreTix.CRM.Services.Reflection;
 using ZenreTix.CRM.Services.Util;
 using ZenreTix.Data;
@@ -335,7 +336,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
         /// RoleType is an enum on both sides and is mapped through RoleTypeConverter, so a value
         /// with no Service88 counterpart depends on how that converter handles it.
         /// </summary>
-        public SelectableMDOListItem[] GetAllRoles(RoleType roleType)
+        public SelectableMDOListItem[] GetAllRoles(ZenreTix.Data.RoleType roleType)
         {
             return SelectableMDOListItemConverter.FromServices88(Execute<WcfUserService.GetAllRolesRequest, WcfUserService.GetAllRolesResponse>(request =>
             {
@@ -348,7 +349,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
         /// This uses the same request shape and list-item converter as GetAllRoles, but a different
         /// operation.
         /// </summary>
-        public SelectableMDOListItem[] GetAllFunctionalRights(RoleType roleType)
+        public SelectableMDOListItem[] GetAllFunctionalRights(ZenreTix.Data.RoleType roleType)
         {
             return SelectableMDOListItemConverter.FromServices88(Execute<WcfUserService.GetAllFunctionalRightsRequest, WcfUserService.GetAllFunctionalRightsResponse>(request =>
             {
@@ -429,7 +430,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
         /// The role type is converted before sending, and the default entity that comes back uses
         /// the same converter as CreateDefaultRoleEntity.
         /// </summary>
-        public RoleEntity CreateDefaultRoleEntityFromType(RoleType type)
+        public RoleEntity CreateDefaultRoleEntityFromType(ZenreTix.Data.RoleType type)
         {
             return RoleEntityConverter.FromServices88(Execute<WcfUserService.CreateDefaultRoleEntityFromTypeRequest, WcfUserService.CreateDefaultRoleEntityFromTypeResponse>(request =>
             {

@@ -1,3 +1,4 @@
+using WcfListService = ZenreTix.Services88.Wcf.WcfListService;
 using ZenreTix.Services88;
 using ZenreTix.Services88.Wcf;
 using ZenreTix.CRM.Services.WcfProxy;
@@ -5,6 +6,7 @@ using ZenreTix.CRM.Services.Reflection;
 
 namespace ZenreTix.CRM.Services.WcfProxy.Services88
 {
+    using Converters = ZenreTix.Services88.Converters;
    public partial class ListAgentWcfProxy :
       SoWcfClient<IWcfListService>,
       IListAgent
