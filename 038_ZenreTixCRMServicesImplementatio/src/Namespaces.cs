@@ -74,7 +74,6 @@ namespace ZenreTix.DSL.Util { }
 namespace ZenreTix.Data.Cache.Cachers { }
 namespace ZenreTix.Data.Columns.Abstract { }
 namespace ZenreTix.Data.DataCopy { }
-namespace ZenreTix.Data.ImportColumnDef { }
 namespace ZenreTix.Data.SoClient { }
 namespace ZenreTix.DataHandlers { }
 namespace ZenreTix.DbUtil { }

@@ -1,12 +1,12 @@
 namespace ZenreTix.Data
 {
     /// <summary>
-    /// Implicitly numbered from Root = 0.
+    /// Implicitly numbered from NoJoin = 0.
     /// </summary>
     public enum ArchiveJoinType
     {
-        Root,
-        Outer,
-        Inner
+        NoJoin,
+        LeftJoin,
+        InnerJoin
     }
 }

@@ -169,6 +169,71 @@ namespace ZenreTix.CRM.ArchiveLists
             RootQuery.Query.JoinRestriction.InnerJoin(ejMessageJoin, rTitle.Or(rBody).Or(rHtmlBody));
         }
 
+        /// <summary>Maps the ticket columns to their fields and binds the restrictions that need joins.</summary>
+        /// <remarks>
+        /// Columns whose field is stored in minutes are found by the base after this runs
+        /// (<c>_minuteFields</c>), from the field bindings made here.
+        /// </remarks>
+        protected override void InnerModifyQuery()
+        {
+            MapIdField(_ourTable.TicketId);
+            MapSimpleReturnField(_ourTable.TicketId, _colTicketId);
+            MapSimpleReturnField(_ourTable.ContactId, _colContactId);
+            MapSimpleReturnField(_ourTable.CustId, _colPersonId);
+            MapSimpleListReturnField(_ourTable.TicketStatus, "TicketTicketStatus", _colTicketStatusName);
+            MapSimpleListReturnField(_ourTable.Category, "EjCategory", _colCategoryFullName);
+            MapSimpleListReturnField(_ourTable.Priority, "TicketPriority", _colPriorityName);
+            MapSimpleReturnField(_ourTable.Title, _colTitle);
+            MapSimpleReturnField(_ourTable.CreatedAt, _colCreatedAt);
+            MapSimpleReturnField(_ourTable.LastChanged, _colLastChanged);
+            MapSimpleReturnField(_ourTable.Author, _colAuthor);
+            MapSimpleReturnField(_ourTable.ReadByOwner, _colReadByOwner);
+            MapSimpleReturnField(_ourTable.FirstReadByOwner, _colFirstReadByOwner);
+            MapSimpleReturnField(_ourTable.FirstReadByUser, _colFirstReadByUser);
+            MapSimpleReturnField(_ourTable.ReadByCustomer, _colReadByCustomer);
+            MapSimpleListReturnField(_ourTable.Status, "TicketStatus", _colStatus);
+            MapSimpleListReturnField(_ourTable.Origin, "TicketOrigin", _colOrigin);
+            MapSimpleListReturnField(_ourTable.Slevel, "TicketSLevel", _colSLevel);
+            MapSimpleReturnField(_ourTable.NumMessages, _colNumberOfMessages);
+            MapSimpleReturnField(_ourTable.NumReplies, _colNumberOfReplies);
+            MapSimpleReturnField(_ourTable.ConnectId, _colConnectId);
+            MapSimpleListReturnField(_ourTable.ReadStatus, "TicketRead", _colReadStatus);
+            MapSimpleReturnField(_ourTable.RealTimeSpentQueue, _colRealTimeSpentQueue);
+            MapSimpleReturnField(_ourTable.RealTimeSpentExternally, _colRealTimeSpentExternally);
+            MapSimpleReturnField(_ourTable.RealTimeSpentInternally, _colRealTimeSpentInternally);
+            MapSimpleReturnField(_ourTable.TimeSpentQueue, _colTimeSpentQueue);
+            MapSimpleReturnField(_ourTable.TimeSpentExternally, _colTimeSpentExternally);
+            MapSimpleReturnField(_ourTable.TimeSpentInternally, _colTimeSpentInternally);
+            MapSimpleReturnField(_ourTable.TimeToReply, _colTimeToReply);
+            MapSimpleReturnField(_ourTable.TimeToClose, _colTimeToClose);
+            MapSimpleReturnField(_ourTable.RealTimeToReply, _colRealTimeToReply);
+            MapSimpleReturnField(_ourTable.RealTimeToClose, _colRealTimeToClose);
+            MapSimpleReturnField(_ourTable.RepliedAt, _colRepliedAt);
+            MapSimpleReturnField(_ourTable.ClosedAt, _colClosedAt);
+            MapSimpleReturnField(_ourTable.Activate, _colActivated);
+            MapSimpleReturnField(_ourTable.Deadline, _colDeadline);
+            MapSimpleReturnField(_ourTable.HasAttachment, _colHasAttachment);
+            MapSimpleReturnField(_ourTable.Tags, _colTags);
+            MapEjUserField(_ourTable.OwnedBy, _colOwnedBy);
+            MapSimpleReturnField(_ourTable.Language, _colLanguageCode);
+            MapSimpleReturnField(_ourTable.Sentiment, _colSentimentScore);
+            MapSimpleListReturnField(_ourTable.SuggestedCategoryId, "EjCategory", _colSuggestedCategory);
+
+            // Every row is styled by its read status, and the sentiment icon needs the confidence
+            // beside the score.
+            RootQuery.Query.ReturnFields.Add(_ourTable.ReadStatus);
+            if (WantColumnForOutput(_colSentimentScore))
+            {
+                RootQuery.Query.ReturnFields.Add(_ourTable.Sentiment, _ourTable.SentimentConfidence);
+            }
+
+            InternalRestrictionHelper.SetCustomBinding(_colPersonId.Name, ProcessPersonIdRestriction);
+            InternalRestrictionHelper.SetCustomBinding(_colContactId.Name, ProcessContactIdRestriction);
+            InternalRestrictionHelper.SetCustomBinding(_colContent.Name, ProcessContent);
+            InternalRestrictionHelper.SetCustomBinding(_colLanguageCode.Name, ProcessLanguageRestriction);
+            InternalRestrictionHelper.SetCustomBinding(_colSentimentScore.Name, ProcessSentimentRestriction);
+        }
+
         /// <summary>Takes a datarecord set and maps its columns to your output columns.</summary>
         /// <param name="reader">The buffer that contains the current row.</param>
         /// <param name="row">Output row.</param>

@@ -17,9 +17,14 @@ namespace ZenreTix.Util
         }
 
         public TwoWayDictionary(int capacity, IEqualityComparer<TLeft> leftComparer = null)
+            : this(capacity, leftComparer, null)
+        {
+        }
+
+        public TwoWayDictionary(int capacity, IEqualityComparer<TLeft> leftComparer, IEqualityComparer<TRight> rightComparer)
         {
             _leftToRight = new Dictionary<TLeft, TRight>(capacity, leftComparer ?? EqualityComparer<TLeft>.Default);
-            _rightToLeft = new Dictionary<TRight, TLeft>(capacity);
+            _rightToLeft = new Dictionary<TRight, TLeft>(capacity, rightComparer ?? EqualityComparer<TRight>.Default);
         }
 
         public int Count => _leftToRight.Count;

@@ -9,7 +9,7 @@ using ZenreTix.CRM.Globalization;
 using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Services;
 using ZenreTix.Data;
-using ZenreTix.Data.ImportColumnDef;
+using static ZenreTix.Data.ImportColumnDef;
 using ZenreTix.Data.SQL;
 using ZenreTix.Diagnostics;
 using ZenreTix.Exceptions;
