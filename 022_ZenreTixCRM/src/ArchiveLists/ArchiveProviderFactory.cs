@@ -37,7 +37,7 @@ namespace ZenreTix.CRM.ArchiveLists
         /// Per-database cache of column and row-type lists, keyed by provider name, context and
         /// Udef availability.
         /// </summary>
-        [CacheV2("Database")]
+        [CacheV2(0)]
         public class ArchiveProviderCache : CacheBaseV2
         {
             public Dictionary<string, KeyValuePair<List<ArchiveColumnInfo>, List<ArchiveRowTypeInfo>>> EntityColumnInfo { get; } = new Dictionary<string, KeyValuePair<List<ArchiveColumnInfo>, List<ArchiveRowTypeInfo>>>();

@@ -26,6 +26,12 @@ namespace ZenreTix.CRM.ArchiveLists {
 		/// </summary>
 		public bool AllowRightJoin { get; set; } = true;
 
+		/// <summary>
+		/// True when restrictions given to the list reached this person part (forced restrictions do
+		/// not count); the combined contact-and-person lists then list persons.
+		/// </summary>
+		public bool HasGenuinePersonRestrictions => RestrictionSetForSubtree;
+
 		// .................................................................
 		/// <summary>
 		/// Constructor

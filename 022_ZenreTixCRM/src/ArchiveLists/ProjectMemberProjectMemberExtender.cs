@@ -1,0 +1,21 @@
+using ZenreTix.CRM.Data;
+using ZenreTix.Data;
+
+namespace ZenreTix.CRM.ArchiveLists
+{
+    /// <summary>
+    /// The ProjectMemberExtenderBase whose project member table is the base table of the query (no join).
+    /// </summary>
+    public class ProjectMemberProjectMemberExtender : ProjectMemberExtenderBase
+    {
+        public ProjectMemberProjectMemberExtender() : this(Features.All) { }
+
+        public ProjectMemberProjectMemberExtender(Features features) : base(features) { }
+
+        protected override ProjectMemberTableInfo SetJoin()
+        {
+            // No join: our table is the root of the query.
+            return TablesInfo.GetProjectMemberTableInfo();
+        }
+    }
+}
