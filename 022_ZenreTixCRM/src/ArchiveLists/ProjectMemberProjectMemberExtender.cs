@@ -1,5 +1,6 @@
 using ZenreTix.CRM.Data;
 using ZenreTix.Data;
+using ZenreTix.Data.SQL;
 
 namespace ZenreTix.CRM.ArchiveLists
 {
@@ -8,6 +9,8 @@ namespace ZenreTix.CRM.ArchiveLists
     /// </summary>
     public class ProjectMemberProjectMemberExtender : ProjectMemberExtenderBase
     {
+        private ProjectMemberTableInfo _primaryTable = TablesInfo.GetProjectMemberTableInfo();
+
         public ProjectMemberProjectMemberExtender() : this(Features.All) { }
 
         public ProjectMemberProjectMemberExtender(Features features) : base(features) { }
@@ -15,7 +18,9 @@ namespace ZenreTix.CRM.ArchiveLists
         protected override ProjectMemberTableInfo SetJoin()
         {
             // No join: our table is the root of the query.
-            return TablesInfo.GetProjectMemberTableInfo();
+            return _primaryTable;
         }
+
+        public override TableInfo TableToExtend => _primaryTable;
     }
 }
