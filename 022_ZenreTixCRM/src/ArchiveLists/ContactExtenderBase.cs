@@ -97,7 +97,14 @@ namespace ZenreTix.CRM.ArchiveLists
 				AddAndInitializeExtensionProvider(new ContactPostalAddressExtender(), "postAddress", string.Empty);
 
 			if ((features & Features.Email) != 0)
-				AddAndInitializeExtensionProvider(new ContactEmailExtender(), "email", string.Empty);
+				EmailExtender = AddAndInitializeExtensionProvider(new ContactEmailExtender(), "email", string.Empty);
+
+			// The search parts join only when restricted (any phone, any address of the contact).
+			if ((features & Features.Phones) != 0)
+				SearchPhoneExtender = AddAndInitializeExtensionProvider(new ContactAnyPhoneExtender(), "searchphone", string.Empty);
+
+			if ((features & Features.Address) != 0)
+				SearchAddressExtender = AddAndInitializeExtensionProvider(new ContactAnyAddressExtender(), "restrictionAddress", string.Empty);
 
 			if ((features & Features.Url) != 0)
 				AddAndInitializeExtensionProvider(new ContactUrlExtender(), "url", string.Empty);
@@ -105,6 +112,18 @@ namespace ZenreTix.CRM.ArchiveLists
 			if ((features & Features.Udef) != 0 && SoContext.IsUdefAvailable)
 				AddAndInitializeExtensionProvider(new ContactUdefExtender(), "contactUdef", string.Empty);
 		}
+
+		/// <summary>The contact's e-mail part ("email"), when the Email feature is on.</summary>
+		public EmailExtenderBase EmailExtender { get; private set; }
+
+		/// <summary>Searches any phone of the contact ("searchphone"), when the Phones feature is on.</summary>
+		public PhoneExtenderBase SearchPhoneExtender { get; private set; }
+
+		/// <summary>Searches any address of the contact ("restrictionAddress"), when the Address feature is on.</summary>
+		public AddressExtenderBase SearchAddressExtender { get; private set; }
+
+		/// <summary>Leaves stopped contacts out, where the extender joining the contact honours it.</summary>
+		public bool DropStoppedContacts { get; set; }
 
 		/// <summary>
 		/// The contact's name and department as one value (with a navigation link to the contact).

@@ -106,7 +106,14 @@ namespace ZenreTix.CRM.ArchiveLists
 				AddAndInitializeExtensionProvider(new PersonAssociateExtender(), "personAssociate", string.Empty);
 
 			if ((features & Features.Email) != 0)
-				AddAndInitializeExtensionProvider(new PersonEmailExtender(), "personEmail", string.Empty);
+				EmailExtender = AddAndInitializeExtensionProvider(new PersonEmailExtender(), "personEmail", string.Empty);
+
+			// The search parts join only when restricted (any phone, the address of the person).
+			if ((features & Features.SearchPhone) != 0)
+				SearchPhoneExtender = AddAndInitializeExtensionProvider(new PersonAnyPhoneExtender(), "searchphone", string.Empty);
+
+			if ((features & Features.SearchAddress) != 0)
+				SearchAddressExtender = AddAndInitializeExtensionProvider(new PersonAddressExtender(), "restrictionAddress", string.Empty);
 
 			if ((features & Features.Url) != 0)
 				AddAndInitializeExtensionProvider(new PersonUrlExtender(), "personUrl", string.Empty);
@@ -121,6 +128,18 @@ namespace ZenreTix.CRM.ArchiveLists
 					(features & Features.NoContactPrefix) != 0 ? string.Empty : "personContact", string.Empty);
 			}
 		}
+
+		/// <summary>The person's e-mail part ("personEmail"), when the Email feature is on.</summary>
+		public EmailExtenderBase EmailExtender { get; private set; }
+
+		/// <summary>Searches any phone of the person ("searchphone"), when the SearchPhone feature is on.</summary>
+		public PhoneExtenderBase SearchPhoneExtender { get; private set; }
+
+		/// <summary>Searches the person's address ("restrictionAddress"), when the SearchAddress feature is on.</summary>
+		public AddressExtenderBase SearchAddressExtender { get; private set; }
+
+		/// <summary>Leaves retired persons out, where the extender joining the person honours it.</summary>
+		public bool DropRetiredPersons { get; set; }
 
 		protected override void InnerModifyQuery()
 		{
