@@ -13,6 +13,8 @@ namespace ZenreTix.CRM.ArchiveLists
         /// </summary>
         public const string ProviderName = "SelectionDynamicContactProvider";
 
+        private const string dynamicContactEntity = "dynamicContact";
+
         /// <summary>
         /// Default constructor
         /// </summary>

@@ -18,6 +18,8 @@ namespace ZenreTix.CRM.ArchiveLists
         /// </summary>
         public const string ProviderName = "InnerSelectionStaticContactProvider";
 
+        private const string staticContactEntity = "staticContact";
+
         /// <summary>
         /// The selection member table is both the root and the primary table, so the query starts
         /// from members rather than contacts.
