@@ -22,7 +22,9 @@ namespace ZenreTix.CRM.ArchiveLists
 
         protected ContactWithPersonExtenderBase(ContactExtenderBase.Features features) : base(features)
         {
-            PersonExtender = AddAndInitializeExtensionProvider(new TPerson(), "person", string.Empty);
+            // No prefix: the person columns (fullName, personCategory, personEmail/...) stand beside
+            // the contact's in one row.
+            PersonExtender = AddAndInitializeExtensionProvider(new TPerson(), string.Empty, string.Empty);
             PersonExtender.AllowRightJoin = (features & ContactExtenderBase.Features.NoRightJoin) == 0;
         }
 
