@@ -106,7 +106,11 @@ namespace ZenreTix.CRM.ArchiveLists
 				AddAndInitializeExtensionProvider(new PersonAssociateExtender(), "personAssociate", string.Empty);
 
 			if ((features & Features.Email) != 0)
-				EmailExtender = AddAndInitializeExtensionProvider(new PersonEmailExtender(), "personEmail", string.Empty);
+				EmailExtender = AddAndInitializeExtensionProvider(new PersonEmailExtender(), "email", string.Empty);
+
+			// Selection lists show the person's e-mail beside the contact's "email", as "personEmail".
+			if ((features & Features.PersonEmailInSelection) != 0)
+				AddAndInitializeExtensionProvider(new PersonEmailExtender(), "personEmail", string.Empty);
 
 			// The search parts join only when restricted (any phone, the address of the person).
 			if ((features & Features.SearchPhone) != 0)
@@ -129,7 +133,7 @@ namespace ZenreTix.CRM.ArchiveLists
 			}
 		}
 
-		/// <summary>The person's e-mail part ("personEmail"), when the Email feature is on.</summary>
+		/// <summary>The person's e-mail part ("email"), when the Email feature is on.</summary>
 		public EmailExtenderBase EmailExtender { get; private set; }
 
 		/// <summary>Searches any phone of the person ("searchphone"), when the SearchPhone feature is on.</summary>

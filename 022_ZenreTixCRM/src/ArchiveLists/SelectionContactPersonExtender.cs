@@ -9,7 +9,8 @@ namespace ZenreTix.CRM.ArchiveLists
         public SelectionContactPersonExtender()
             : base(PersonExtenderBase.Features.SelectionPerson |
                 PersonExtenderBase.Features.NoContact |
-                PersonExtenderBase.Features.NoContactPrefix)
+                PersonExtenderBase.Features.NoContactPrefix |
+                PersonExtenderBase.Features.PersonEmailInSelection)
         {
         }
 
