@@ -11,6 +11,7 @@ namespace ZenreTix.CRM.ArchiveLists
         SavedReports,
         Raw,
         SaleArchive,
-        PersonArchive
+        PersonArchive,
+        AutomaticActivity
     }
 }

@@ -54,6 +54,8 @@ namespace ZenreTix.CRM.ArchiveLists
 			ShallowContact = 1L << 26,
 			NoContactPrefix = 1L << 27,
 			NoRightJoin = 1L << 28,
+			/// <summary>A contact's support person: the contact is the parent, so no contact of its own.</summary>
+			SupportPerson = NoContact,
 			Shallow = Associate | Udef | Email | InfoText | Address | ShallowContact,
 			All = Shallow | Url | Phones | Interests | Consent | NavigationLinks,
 			FindOrSelection = All | Appointment | Request | ProjectMember,

@@ -60,6 +60,14 @@ public static class SelectableListHelper
     }
 
     /// <summary>
+    /// <see cref="ConvertToSelectableAsync"/> for the older synchronous list providers.
+    /// </summary>
+    public static void ConvertToSelectable(ISoListProvider source, int[] selectedIds, out List<ISoListItem> rootItems, out List<ISoListHeading> headingItems, out List<ISoListItem> historyItems)
+    {
+        (rootItems, headingItems, historyItems) = ConvertToSelectableAsync(source, selectedIds).GetAwaiter().GetResult();
+    }
+
+    /// <summary>
     /// Reads all three lists from the provider in turn and returns the distinct ids of the entries
     /// marked selected.
     /// </summary>
