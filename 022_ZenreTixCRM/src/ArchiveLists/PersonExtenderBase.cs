@@ -54,6 +54,8 @@ namespace ZenreTix.CRM.ArchiveLists
 			ShallowContact = 1L << 26,
 			NoContactPrefix = 1L << 27,
 			NoRightJoin = 1L << 28,
+			/// <summary>A contact's support person: the contact is the parent, so no contact of its own.</summary>
+			SupportPerson = NoContact,
 			Shallow = Associate | Udef | Email | InfoText | Address | ShallowContact,
 			All = Shallow | Url | Phones | Interests | Consent | NavigationLinks,
 			FindOrSelection = All | Appointment | Request | ProjectMember,
@@ -106,7 +108,18 @@ namespace ZenreTix.CRM.ArchiveLists
 				AddAndInitializeExtensionProvider(new PersonAssociateExtender(), "personAssociate", string.Empty);
 
 			if ((features & Features.Email) != 0)
+				EmailExtender = AddAndInitializeExtensionProvider(new PersonEmailExtender(), "email", string.Empty);
+
+			// Selection lists show the person's e-mail beside the contact's "email", as "personEmail".
+			if ((features & Features.PersonEmailInSelection) != 0)
 				AddAndInitializeExtensionProvider(new PersonEmailExtender(), "personEmail", string.Empty);
+
+			// The search parts join only when restricted (any phone, the address of the person).
+			if ((features & Features.SearchPhone) != 0)
+				SearchPhoneExtender = AddAndInitializeExtensionProvider(new PersonAnyPhoneExtender(), "searchphone", string.Empty);
+
+			if ((features & Features.SearchAddress) != 0)
+				SearchAddressExtender = AddAndInitializeExtensionProvider(new PersonAddressExtender(), "restrictionAddress", string.Empty);
 
 			if ((features & Features.Url) != 0)
 				AddAndInitializeExtensionProvider(new PersonUrlExtender(), "personUrl", string.Empty);
@@ -121,6 +134,18 @@ namespace ZenreTix.CRM.ArchiveLists
 					(features & Features.NoContactPrefix) != 0 ? string.Empty : "personContact", string.Empty);
 			}
 		}
+
+		/// <summary>The person's e-mail part ("email"), when the Email feature is on.</summary>
+		public EmailExtenderBase EmailExtender { get; private set; }
+
+		/// <summary>Searches any phone of the person ("searchphone"), when the SearchPhone feature is on.</summary>
+		public PhoneExtenderBase SearchPhoneExtender { get; private set; }
+
+		/// <summary>Searches the person's address ("restrictionAddress"), when the SearchAddress feature is on.</summary>
+		public AddressExtenderBase SearchAddressExtender { get; private set; }
+
+		/// <summary>Leaves retired persons out, where the extender joining the person honours it.</summary>
+		public bool DropRetiredPersons { get; set; }
 
 		protected override void InnerModifyQuery()
 		{
