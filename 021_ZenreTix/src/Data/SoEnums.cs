@@ -799,6 +799,8 @@ namespace ZenreTix.Data
         [EnumMember] MsWord2007 = 14,
         /// <summary>Text whose tag values are put in as they are, without encoding.</summary>
         [EnumMember] DontExpand = 15,
+        /// <summary>A file that is no template (an attachment or package part of another format): it is not merged.</summary>
+        [EnumMember] Plain = 16,
     }
 
     /// <summary>

@@ -160,6 +160,21 @@ namespace ZenreTix.IO
         }
 
         /// <summary>
+        /// The template format of a file found inside another template (a mail attachment, a
+        /// package part): <see cref="GeneratorEncoding.Plain"/> when the file is no template that
+        /// can be merged, so it is copied as it is.
+        /// </summary>
+        protected static GeneratorEncoding GetEncoding(string fileName)
+        {
+            var encoding = GetEncodingFromFileName(fileName);
+            if (encoding == GeneratorEncoding.Pdf)
+                return GeneratorEncoding.Plain;
+            if (encoding == GeneratorEncoding.Text && !string.Equals(Path.GetExtension(fileName ?? string.Empty), ".txt", StringComparison.OrdinalIgnoreCase))
+                return GeneratorEncoding.Plain;
+            return encoding;
+        }
+
+        /// <summary>
         /// The template format that a file extension stands for; text when unknown.
         /// </summary>
         public static GeneratorEncoding GetEncodingFromFileName(string fileName)

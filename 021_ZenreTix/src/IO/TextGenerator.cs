@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
 
@@ -388,6 +389,12 @@ namespace ZenreTix.IO
             }
             else
             {
+                // A tag that markup has split (e.g. Word runs between the braces) is found by the
+                // tag expressions, and its value replaces the whole span from marker to marker.
+                string regexTag = MatchTagRegex(line.Substring(0, index + 1));
+                if (regexTag != null && await Tags.IsTagLegalAsync(regexTag, cancellationToken))
+                    tagData = await Tags.GetValueAsync(regexTag, cancellationToken);
+                else
                 // Get data from illegal tag
                 tagData = await GetTagDataAsync(line.Substring(0, index + 1), cancellationToken);
             }
@@ -429,6 +436,46 @@ namespace ZenreTix.IO
             return rest;
         }
 
+        /// <summary>
+        /// Option that leaves out the escaped angle brackets (&amp;lt; &amp;gt;) as tag markers.
+        /// </summary>
+        public const string OptionSkipLtGtTags = "SkipLtGtTags";
+
+        /// <summary>
+        /// The generator options that are set (e.g. <see cref="OptionSkipLtGtTags"/>), compared
+        /// without regard to case.
+        /// </summary>
+        public ISet<string> Options { get; } = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+
+        protected bool HasOption(string option)
+        {
+            return Options.Contains(option);
+        }
+
+        /// <summary>
+        /// Adds an expression that finds a tag name inside the text from a start marker to an end
+        /// marker, for tags that markup has split; its match is the tag name.
+        /// </summary>
+        protected void AddTagRegex(Regex tagRegex)
+        {
+            _tagRegexes.Add(tagRegex);
+        }
+
+        /// <summary>
+        /// The tag name the first matching tag expression finds in a marked span, or null.
+        /// </summary>
+        private string MatchTagRegex(string span)
+        {
+            foreach (var regex in _tagRegexes)
+            {
+                var match = regex.Match(span);
+                if (match.Success)
+                    return match.Value;
+            }
+            return null;
+        }
+
+        private readonly List<Regex> _tagRegexes = new List<Regex>();
         protected List<string> _startTags = new List<string>();
         protected List<string> _endTags = new List<string>();
         /// <summary>

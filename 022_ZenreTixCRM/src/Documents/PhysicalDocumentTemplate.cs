@@ -71,7 +71,7 @@ namespace ZenreTix.CRM.Documents
 			if (plugin == null)
 				throw new ArgumentNullException("plugin", "Document plugin not defined");
 			// A null culture is passed to the plugin as an empty string.
-			return await plugin.LoadDocumentTemplateStreamAsync(_documentTemplateInfo, culture ?? "", cancellationToken);
+			return plugin.LoadDocumentTemplateStream(_documentTemplateInfo, culture ?? "");
 		}
 
 		private async Task<Stream?> LoadFromArchivePathAsync(string? culture, CancellationToken cancellationToken)
@@ -92,6 +92,14 @@ namespace ZenreTix.CRM.Documents
 			if (!string.IsNullOrEmpty(innerTemplatePath))
 				return await _fileAccess.OpenReadOnlyNoLockAsync(innerTemplatePath, cancellationToken);
 			return null;
+		}
+
+		/// <summary>
+		/// Blocking form of <see cref="LoadAsync(string?, CancellationToken)"/>.
+		/// </summary>
+		public Stream? Load(string? culture = null)
+		{
+			return ZenreTix.Threading.SafeBlockingTasks.SafeBlock(() => LoadAsync(culture, CancellationToken.None));
 		}
 
 		public async Task<Stream?> LoadAsync(CancellationToken cancellationToken = default)
@@ -126,7 +134,7 @@ namespace ZenreTix.CRM.Documents
 				throw new ArgumentNullException("plugin", "Document plugin not defined");
 			if (_documentTemplateInfo == null)
 				throw new ArgumentNullException("_documentTemplateInfo", "Document info not defined");
-			await plugin.SaveDocumentTemplateStreamAsync(_documentTemplateInfo, template, culture ?? "", cancellationToken);
+			plugin.SaveDocumentTemplateStream(_documentTemplateInfo, template, culture ?? "");
 		}
 
 		private async Task SaveToArchivePathAsync(Stream template, CancellationToken cancellationToken)
