@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Text;
 using System.Xml;
@@ -11,6 +12,14 @@ namespace ZenreTix;
 /// </summary>
 public static class StringExtensions
 {
+    /// <summary>
+    /// The text as a readable UTF-8 stream, positioned at its start.
+    /// </summary>
+    public static Stream GenerateStreamFromString(this string value)
+    {
+        return new MemoryStream(Encoding.UTF8.GetBytes(value ?? string.Empty));
+    }
+
     public static bool IsNullOrEmpty(this string value)
     {
         return string.IsNullOrEmpty(value);

@@ -98,6 +98,14 @@ namespace ZenreTix.IO
         }
 
         /// <summary>
+        /// Writes the merged document to <paramref name="output"/>, blocking until done.
+        /// </summary>
+        public void Generate(Stream output)
+        {
+            SafeBlockingTasks.SafeBlock(() => GenerateAsync(output, CancellationToken.None));
+        }
+
+        /// <summary>
         /// A generator for a text template.
         /// </summary>
         public static Generator GetGenerator(string template, TagContainer tags, GeneratorEncoding encoding = GeneratorEncoding.Text, string uiCulture = null)

@@ -20,6 +20,14 @@ public class ProviderStream : Stream, IDisposable
     }
 
     /// <summary>
+    /// Blocking form of <see cref="GetProviderStreamAsync"/>.
+    /// </summary>
+    public static ProviderStream GetProviderStream(IStreamProvider provider, AccessMode accessMode)
+    {
+        return ZenreTix.Threading.SafeBlockingTasks.SafeBlock(() => GetProviderStreamAsync(provider, accessMode, CancellationToken.None));
+    }
+
+    /// <summary>
     /// Read mode marks the buffer with -1 so the first read fetches from the provider; write mode
     /// starts with an empty buffer of full size.
     /// </summary>

@@ -95,7 +95,7 @@ namespace ZenreTix.CRM.Documents
                 string message = "Unable to find/read document template." +
                     "\nId: " + template.DocumentTemplateInfo.Id +
                     "\nTemplate name: " + template.DocumentTemplateInfo.Name +
-                    "\nFilename: " + template.DocumentTemplateInfo.FileName;
+                    "\nFilename: " + template.DocumentTemplateInfo.ExternalReference;
                 // The same text is passed as both the message and the third argument, so it
                 // appears in both places.
                 throw new SoException(message, null, message);
@@ -121,7 +121,7 @@ namespace ZenreTix.CRM.Documents
 
             // The template file name is passed on, presumably so the generator can choose a format
             // from it.
-            Generator   generator     = Generator.GetGenerator(inputStream, templateTags, documentInfo.DocumentTemplateInfo.FileName);
+            Generator   generator     = Generator.GetGenerator(inputStream, templateTags, documentInfo.DocumentTemplateInfo.ExternalReference);
 
             Stream      outputStream  = ProviderStream.GetProviderStream(document, ProviderStream.AccessMode.Write);
             // The output stream is not null-checked, unlike in the overload that copies the

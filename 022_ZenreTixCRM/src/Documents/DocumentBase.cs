@@ -43,6 +43,15 @@ namespace ZenreTix.CRM.Documents
         }
 
         /// <summary>
+        /// Creates the folder, with any missing parent folders, when it does not exist yet.
+        /// </summary>
+        internal static void EnsureDirectoryExists(DirectoryInfo directory)
+        {
+            if (!directory.Exists)
+                directory.Create();
+        }
+
+        /// <summary>
         /// Each call replaces the stored context without disposing the earlier one, so calls should
         /// be paired one-for-one with RevertUser.
         /// </summary>

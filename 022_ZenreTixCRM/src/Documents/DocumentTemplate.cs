@@ -32,7 +32,7 @@ namespace ZenreTix.CRM.Documents
             // A null info leaves the template name empty, so Load would look for the folder itself
             // as a file.
             if (documentTemplateInfo != null)
-                _templateName = documentTemplateInfo.FileName;
+                _templateName = documentTemplateInfo.ExternalReference;
         }
 
         internal DocumentTemplate(string templateName, string templatePath)

@@ -204,6 +204,23 @@ namespace ZenreTix.CRM.Documents
             return DocumentPlugins.GetCreateDocumentTemplatePlugins().DefaultIfEmpty(SoDocumentType.Arc).First();
         }
 
+        /// <summary>
+        /// The installed plugins: id to the name their DocumentPlugin2 attribute gives.
+        /// </summary>
+        public static Dictionary<int, string> GetPluginList()
+        {
+            var list = new Dictionary<int, string>();
+            if (!DocumentPlugins.HasDocumentPlugins)
+                return list;
+            foreach (int pluginId in DocumentPlugins.GetAllPluginIds())
+            {
+                var plugin = DocumentPlugins.GetPlugin(pluginId);
+                var attribute = plugin.GetType().GetCustomAttributes(typeof(DocumentPlugin2Attribute), true).OfType<DocumentPlugin2Attribute>().FirstOrDefault();
+                list.Add(pluginId, attribute != null ? attribute.Name : plugin.GetType().Name);
+            }
+            return list;
+        }
+
         public static Dictionary<string, string> GetPluginCapabilities(int pluginId)
         {
             return FindPlugin(pluginId)?.GetPluginCapabilities() ?? new Dictionary<string, string>();
@@ -369,13 +386,24 @@ namespace ZenreTix.CRM.Documents
         /// name (external reference) it is kept under; for the file archive, the name the
         /// template row already has.
         /// </summary>
-        public static string CreateDefaultDocumentTemplate(int documentTypeKey, int documentTemplateId)
+        public static string CreateDefaultDocumentTemplate(string documentTypeKey, int documentTemplateId)
         {
             var templateInfo = new DocumentTemplateInfo(documentTemplateId);
             var plugin = FindPlugin(templateInfo.TemplateStoredInPluginId);
-            if (plugin == null)
+            if (plugin == null || string.IsNullOrEmpty(documentTypeKey))
                 return templateInfo.ExternalReference;
-            return plugin.CreateDefaultDocumentTemplate(documentTypeKey, templateInfo)?.ExternalReference ?? templateInfo.ExternalReference;
+            // The key is one of the plugin's document type keys, given as a number or by its name.
+            int key;
+            if (!int.TryParse(documentTypeKey, out key))
+            {
+                var match = plugin.GetSupportedDocumentTypesForDocumentTemplates()
+                    .Where(type => string.Equals(type.Value, documentTypeKey, StringComparison.OrdinalIgnoreCase))
+                    .Select(type => (int?)type.Key).FirstOrDefault();
+                if (match == null)
+                    return templateInfo.ExternalReference;
+                key = match.Value;
+            }
+            return plugin.CreateDefaultDocumentTemplate(key, templateInfo)?.ExternalReference ?? templateInfo.ExternalReference;
         }
 
         /// <summary>

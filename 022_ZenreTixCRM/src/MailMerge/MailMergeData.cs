@@ -6,6 +6,7 @@ namespace ZenreTix.CRM.MailMerge {
     using ZenreTix.CRM.Documents;
     using ZenreTix.CRM.Globalization;
     using ZenreTix.Exceptions;
+    using Document = ZenreTix.CRM.Entities.Document;
 
 
     /// <summary>
