@@ -248,7 +248,9 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 if (carrier.Date != DateTime.MinValue)
                     appointment.DoBy = carrier.Date;
                 appointment.Status = AppointmentRow.GetAppointmentStatus(InvitationStatus.None, AssignmentStatus.None, carrier.Completed);
-                appointment.AssociateId = carrier.Associate != null ? carrier.Associate.AssociateId : SoContext.CurrentPrincipal.AssociateId;
+                // Without an associate on the carrier the owner stays (a new document's owner comes from the defaults).
+                if (carrier.Associate != null)
+                    appointment.AssociateId = carrier.Associate.AssociateId;
                 appointment.ContactId = carrier.Contact != null ? carrier.Contact.ContactId : 0;
                 appointment.PersonId = carrier.Person != null ? carrier.Person.PersonId : 0;
                 appointment.ProjectId = carrier.Project != null ? carrier.Project.ProjectId : 0;
@@ -344,9 +346,9 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             DocumentPreview preview = DocumentPreviewImplementation.CreateDefault();
             preview.Name = document.DocumentInfo.Name;
             preview.Type = Path.GetExtension(document.DocumentInfo.Name ?? string.Empty).TrimStart('.');
-            using (stream ?? new MemoryStream())
+            using (Stream content = stream ?? new MemoryStream())
             {
-                preview.Stream = (stream ?? new MemoryStream()).ToByteArray();
+                preview.Stream = content.ToByteArray();
             }
             preview.Size = preview.Stream.Length;
             return preview;
@@ -364,7 +366,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 documentEntity = Save(documentEntity);
             PhysicalDocument document = GetPhysicalDocument(documentEntity.DocumentId);
             if (!isNew && !overwriteExistingData && document.Exists)
-                throw new SoIllegalOperationException("Document " + documentEntity.DocumentId + " already has content", true);
+                return GetFromId(documentEntity.DocumentId);
             if (isNew)
                 CreatePhysical(document);
             ReturnInfo result = document.SaveDocumentStream(stream ?? new MemoryStream(), ServerReturnTypes, isNew);
@@ -665,8 +667,8 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         }
 
         /// <summary>
-        /// The content of a mail-merge document made from its template, for the document's own
-        /// contact and person.
+        /// A mail-merge document holds a template as its content: the content is merged for the
+        /// document's own contact and person and stored back as the document's content.
         /// </summary>
         public DocumentEntity CreateNewPhysicalMailMergeDocumentFromTemplate(int documentId, string uiCulture)
         {
@@ -674,7 +676,10 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             if (documentEntity == null)
                 throw new SoIllegalOperationException("Document " + documentId + " does not exist", true);
             var tags = new TemplateVariables(documentEntity.Contact != null ? documentEntity.Contact.ContactId : 0, documentEntity.Person != null ? documentEntity.Person.PersonId : 0, 0, documentId, 0, 0, 0);
-            return CreateFromTemplate(documentId, uiCulture, tags);
+            tags.CurrentUiCulture = uiCulture;
+            PhysicalDocument document = GetPhysicalDocument(documentId);
+            using (Stream merged = Merge(document.LoadDocumentStream(), document.DocumentInfo.Name, uiCulture, tags))
+                return SetDocumentStream(documentEntity, merged, true);
         }
 
         /// <summary>
