@@ -98,6 +98,14 @@ namespace ZenreTix.IO
         }
 
         /// <summary>
+        /// Writes the merged document to <paramref name="output"/>, blocking until done.
+        /// </summary>
+        public void Generate(Stream output)
+        {
+            SafeBlockingTasks.SafeBlock(() => GenerateAsync(output, CancellationToken.None));
+        }
+
+        /// <summary>
         /// A generator for a text template.
         /// </summary>
         public static Generator GetGenerator(string template, TagContainer tags, GeneratorEncoding encoding = GeneratorEncoding.Text, string uiCulture = null)
@@ -157,6 +165,21 @@ namespace ZenreTix.IO
 
             generator.UiCulture = uiCulture;
             return generator;
+        }
+
+        /// <summary>
+        /// The template format of a file found inside another template (a mail attachment, a
+        /// package part): <see cref="GeneratorEncoding.Plain"/> when the file is no template that
+        /// can be merged, so it is copied as it is.
+        /// </summary>
+        protected static GeneratorEncoding GetEncoding(string fileName)
+        {
+            var encoding = GetEncodingFromFileName(fileName);
+            if (encoding == GeneratorEncoding.Pdf)
+                return GeneratorEncoding.Plain;
+            if (encoding == GeneratorEncoding.Text && !string.Equals(Path.GetExtension(fileName ?? string.Empty), ".txt", StringComparison.OrdinalIgnoreCase))
+                return GeneratorEncoding.Plain;
+            return encoding;
         }
 
         /// <summary>
