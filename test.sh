@@ -18,6 +18,9 @@ for host in localhost 127.0.0.1; do
   mysql -e "CREATE USER IF NOT EXISTS 'crm'@'$host' IDENTIFIED BY 'crm'; GRANT ALL ON \`crm%\`.* TO 'crm'@'$host';"
 done
 mysql -e "CREATE DATABASE IF NOT EXISTS crm"
+# The CRM's tables, as its TableInfo classes define them, in the database that the config's TablePrefix names.
+mysql -e "CREATE DATABASE IF NOT EXISTS crm7"
+mysql crm7 < 022_ZenreTixCRM/src/ZenreTix/Data/Schema/crm-mariadb.sql
 dotnet build Enterprise.sln -v q -clp:NoSummary
 cd tests/Enterprise.Tests/bin/Debug/net48
 # The runner stands beside the tests, as a program stands beside its plug-ins (Windows Forms programs
