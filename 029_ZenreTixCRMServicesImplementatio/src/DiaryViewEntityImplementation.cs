@@ -291,44 +291,44 @@ namespace ZenreTix.CRM.Services.Implementation
 
             // Populate a single value from the rows corresponding to the column TABLE.COL1
             if (HandleFieldRights("DiaryViewId", carrier,
-                dataContainer.MainRow.Sentries, dataContainer.MainRow.DiaryViewTableInfo.DiaryViewId, typeof(System.Int32), EFieldRight.CanRead, true))
+                dataContainer.MainRow.Sentries, dataContainer.MainRow.DiaryViewTableInfo.DiaryViewId, typeof(System.Int32), EFieldRight.Read, true))
             {
                 carrier.DiaryViewId = dataContainer.MainRow.DiaryViewId;
             }
             // Populate a single value from the rows corresponding to the column TABLE.COL2
             if (HandleFieldRights("Name", carrier,
-                dataContainer.MainRow.Sentries, dataContainer.MainRow.DiaryViewTableInfo.Name, typeof(System.String), EFieldRight.CanRead, true))
+                dataContainer.MainRow.Sentries, dataContainer.MainRow.DiaryViewTableInfo.Name, typeof(System.String), EFieldRight.Read, true))
             {
                 carrier.Name = dataContainer.MainRow.Name;
             }
             // Populate a single value from the rows corresponding to the column TABLE.COL2
             if (HandleFieldRights("Tooltip", carrier,
-                dataContainer.MainRow.Sentries, dataContainer.MainRow.DiaryViewTableInfo.Tooltip, typeof(System.String), EFieldRight.CanRead, true))
+                dataContainer.MainRow.Sentries, dataContainer.MainRow.DiaryViewTableInfo.Tooltip, typeof(System.String), EFieldRight.Read, true))
             {
                 carrier.Tooltip = dataContainer.MainRow.Tooltip;
             }
             // Populate a single value from the rows corresponding to the column TABLE.COL3
             if (HandleFieldRights("VisibleColumns", carrier,
-                dataContainer.MainRow.Sentries, dataContainer.MainRow.DiaryViewTableInfo.VisibleColumns, typeof(System.Int16), EFieldRight.CanRead, true))
+                dataContainer.MainRow.Sentries, dataContainer.MainRow.DiaryViewTableInfo.VisibleColumns, typeof(System.Int16), EFieldRight.Read, true))
             {
                 carrier.VisibleColumns = dataContainer.MainRow.VisibleColumns;
             }
             
             // Populate a single value from the rows corresponding to the column TABLE.COL4
             if (HandleFieldRights("Rank", carrier,
-                dataContainer.MainRow.Sentries, dataContainer.MainRow.DiaryViewTableInfo.Rank, typeof(System.Int16), EFieldRight.CanRead, true))
+                dataContainer.MainRow.Sentries, dataContainer.MainRow.DiaryViewTableInfo.Rank, typeof(System.Int16), EFieldRight.Read, true))
             {
                 carrier.Rank = dataContainer.MainRow.Rank;
             }
             // Populate a single value from the rows corresponding to the column TABLE.COL5
             if (HandleFieldRights("AssocId", carrier,
-                dataContainer.MainRow.Sentries, dataContainer.MainRow.DiaryViewTableInfo.AssocId, typeof(System.Int32), EFieldRight.CanRead, true))
+                dataContainer.MainRow.Sentries, dataContainer.MainRow.DiaryViewTableInfo.AssocId, typeof(System.Int32), EFieldRight.Read, true))
             {
                 carrier.AssocId = dataContainer.MainRow.AssocId;
             }
             // Populate a single value from the rows corresponding to the column TABLE.COL6
             if (HandleFieldRights("TzLocationId", carrier,
-                dataContainer.MainRow.Sentries, dataContainer.MainRow.DiaryViewTableInfo.TzLocationId, typeof(System.Int32), EFieldRight.CanRead, true))
+                dataContainer.MainRow.Sentries, dataContainer.MainRow.DiaryViewTableInfo.TzLocationId, typeof(System.Int32), EFieldRight.Read, true))
             {
                 carrier.TzLocationId = dataContainer.MainRow.TzLocationId;
             }
@@ -360,37 +360,37 @@ namespace ZenreTix.CRM.Services.Implementation
             this.PrePopulateDataContainerFromCarrier<DiaryViewRow>(dataContainer, carrier);
             // Populate a single value from the rows corresponding to the column TABLE.COL2
             if (HandleFieldRights("DiaryView", carrier,
-                dataContainer.MainRow.Sentries, dataContainer.MainRow.DiaryViewTableInfo.Name, typeof(System.String), EFieldRight.CanWrite, false))
+                dataContainer.MainRow.Sentries, dataContainer.MainRow.DiaryViewTableInfo.Name, typeof(System.String), EFieldRight.Write, false))
             {
                 dataContainer.MainRow.Name = carrier.Name;
             }
             // Populate a single value from the rows corresponding to the column TABLE.COL2
             if (HandleFieldRights("DiaryView", carrier,
-                dataContainer.MainRow.Sentries, dataContainer.MainRow.DiaryViewTableInfo.Tooltip, typeof(System.String), EFieldRight.CanWrite, false))
+                dataContainer.MainRow.Sentries, dataContainer.MainRow.DiaryViewTableInfo.Tooltip, typeof(System.String), EFieldRight.Write, false))
             {
                 dataContainer.MainRow.Tooltip = carrier.Tooltip;
             }
             // Populate a single value from the rows corresponding to the column TABLE.COL3
             if (HandleFieldRights("DiaryView", carrier,
-                dataContainer.MainRow.Sentries, dataContainer.MainRow.DiaryViewTableInfo.VisibleColumns, typeof(System.Int16), EFieldRight.CanWrite, false))
+                dataContainer.MainRow.Sentries, dataContainer.MainRow.DiaryViewTableInfo.VisibleColumns, typeof(System.Int16), EFieldRight.Write, false))
             {
                 dataContainer.MainRow.VisibleColumns = carrier.VisibleColumns;
             }
             // Populate a single value from the rows corresponding to the column TABLE.COL4
             if (HandleFieldRights("DiaryView", carrier,
-                dataContainer.MainRow.Sentries, dataContainer.MainRow.DiaryViewTableInfo.Rank, typeof(System.Int16), EFieldRight.CanWrite, false))
+                dataContainer.MainRow.Sentries, dataContainer.MainRow.DiaryViewTableInfo.Rank, typeof(System.Int16), EFieldRight.Write, false))
             {
                 dataContainer.MainRow.Rank = carrier.Rank;
             }
             // Populate a single value from the rows corresponding to the column TABLE.COL5
             if (HandleFieldRights("DiaryView", carrier,
-                dataContainer.MainRow.Sentries, dataContainer.MainRow.DiaryViewTableInfo.AssocId, typeof(System.Int32), EFieldRight.CanWrite, false))
+                dataContainer.MainRow.Sentries, dataContainer.MainRow.DiaryViewTableInfo.AssocId, typeof(System.Int32), EFieldRight.Write, false))
             {
                 dataContainer.MainRow.AssocId = carrier.AssocId;
             }
             // Populate a single value from the rows corresponding to the column TABLE.COL6
             if (HandleFieldRights("DiaryView", carrier,
-                dataContainer.MainRow.Sentries, dataContainer.MainRow.DiaryViewTableInfo.TzLocationId, typeof(System.Int32), EFieldRight.CanWrite, false))
+                dataContainer.MainRow.Sentries, dataContainer.MainRow.DiaryViewTableInfo.TzLocationId, typeof(System.Int32), EFieldRight.Write, false))
             {
                 dataContainer.MainRow.TzLocationId = carrier.TzLocationId;
             }

@@ -13,7 +13,6 @@ using ZenreTix.CRM.Entities;
 using ZenreTix.CRM.Globalisation;
 using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Security;
-using EFieldRight = ZenreTix.CRM.Security.EFieldRight;
 using ZenreTix.CRM.Services.Implementation;
 using ZenreTix.CRM.Sales;
 using ZenreTix.CRM.Services.Implementation.BL;
@@ -70,17 +69,17 @@ namespace ZenreTix.CRM.Services.Implementation
             }
 
             //Goes through all properties, and sets the field rights of each of them.
-            if (HandleFieldRights("AssociateId", user, soUser, soUser.MainTable.AssociateId, typeof(int), EFieldRight.READ, true))
+            if (HandleFieldRights("AssociateId", user, soUser, soUser.MainTable.AssociateId, typeof(int), EFieldRight.Read, true))
             {
                 user.AssociateId = soUser.AssociateId;
             }
 
-            if (HandleFieldRights("Name", user, soUser, soUser.MainTable.Name, typeof(string), EFieldRight.READ, true))
+            if (HandleFieldRights("Name", user, soUser, soUser.MainTable.Name, typeof(string), EFieldRight.Read, true))
             {
                 user.Name = soUser.LogonName;
             }
 
-            if (HandleFieldRights("Deleted", user, soUser, soUser.MainTable.Deleted, typeof(bool), EFieldRight.READ, true))
+            if (HandleFieldRights("Deleted", user, soUser, soUser.MainTable.Deleted, typeof(bool), EFieldRight.Read, true))
             {
                 user.Deleted = soUser.Deleted;
             }
@@ -90,17 +89,17 @@ namespace ZenreTix.CRM.Services.Implementation
 
             // Only create person if active.
             if (soUser.PersonId > 0 &&
-                HandleFieldRights("Person", user, soUser, soUser.MainTable.PersonId, typeof(Person), EFieldRight.READ, true))
+                HandleFieldRights("Person", user, soUser, soUser.MainTable.PersonId, typeof(Person), EFieldRight.Read, true))
             {
                 // Since the pseudo has personType "user", we have to create it the conventional way
                 user.Person = PersonImplementation.GetPerson(soUser.PersonId);
-                HandleFieldRights("PersonId", user.Person, soUser, soUser.MainTable.PersonId, typeof(int), EFieldRight.READ, true);
+                HandleFieldRights("PersonId", user.Person, soUser, soUser.MainTable.PersonId, typeof(int), EFieldRight.Read, true);
             }
             // Use the person from pseudo if available (inactive/admin users), otherwise set it to null.
-            else if (HandleFieldRights("Person", user, soUser, soUser.MainTable.PersonId, typeof(Person), EFieldRight.READ, true))
+            else if (HandleFieldRights("Person", user, soUser, soUser.MainTable.PersonId, typeof(Person), EFieldRight.Read, true))
             {
                 user.Person = PersonImplementation.PopulateFromEntity(soUser.Person);
-                HandleFieldRights("PersonId", user.Person, soUser, soUser.MainTable.PersonId, typeof(int), EFieldRight.READ, true);
+                HandleFieldRights("PersonId", user.Person, soUser, soUser.MainTable.PersonId, typeof(int), EFieldRight.Read, true);
             }
 
             if (soUser.Person != null)
@@ -113,11 +112,11 @@ namespace ZenreTix.CRM.Services.Implementation
             ZenreTix.Data.SQL.FieldInfo roleField = soUser.UserRoleLinkTableInfo == null ? null : soUser.UserRoleLinkTableInfo.RoleId;
             if (roleField == null)
             {
-                FieldProperty fieldProperty = new FieldProperty(RightsFactory.Get(EFieldRight.READ, ""), typeof(Role));
+                FieldProperty fieldProperty = new FieldProperty(RightsFactory.Get(EFieldRight.Read, ""), typeof(Role));
                 CarrierUtility.AddFieldProperty("Role", user, fieldProperty);
             }
 
-            if (roleField != null && HandleFieldRights("Role", user, soUser, roleField, typeof(Role), EFieldRight.READ, true))
+            if (roleField != null && HandleFieldRights("Role", user, soUser, roleField, typeof(Role), EFieldRight.Read, true))
             {
                 user.Role = RoleImplementation.GetRole(soUser.RoleIdx);
             }
@@ -134,64 +133,64 @@ namespace ZenreTix.CRM.Services.Implementation
 
             // These rights are recorded, but the ticket categories and other groups below are
             // filled whether or not the check passes.
-            HandleFieldRights("TicketCategories", user, soUser, soUser.MainTable.EjUserId, typeof(MDOListItem[]), EFieldRight.READ, true);
+            HandleFieldRights("TicketCategories", user, soUser, soUser.MainTable.EjUserId, typeof(MDOListItem[]), EFieldRight.Read, true);
             user.TicketCategories = TicketCategoryListImplementation.GetTicketCategoryMDOList(soUser.EjUserId, soUser.EjCategoryIds);
 
-            HandleFieldRights("OtherGroups", user, soUser, soUser.MainTable.GroupIdx, typeof(UserGroup[]), EFieldRight.READ, true);
+            HandleFieldRights("OtherGroups", user, soUser, soUser.MainTable.GroupIdx, typeof(UserGroup[]), EFieldRight.Read, true);
             user.OtherGroups = UserGroupListImplementation.GetUserGroupList(soUser.OtherGroupIds);
 
-            if (HandleFieldRights("UserGroup", user, soUser, soUser.MainTable.GroupIdx, typeof(UserGroup), EFieldRight.READ, true))
+            if (HandleFieldRights("UserGroup", user, soUser, soUser.MainTable.GroupIdx, typeof(UserGroup), EFieldRight.Read, true))
             {
                 user.UserGroup = UserGroupImplementation.GetUserGroup(soUser.GroupIdx);
             }
 
-            if (HandleFieldRights("Type", user, soUser, soUser.MainTable.Type, typeof(UserType), EFieldRight.READ, true))
+            if (HandleFieldRights("Type", user, soUser, soUser.MainTable.Type, typeof(UserType), EFieldRight.Read, true))
             {
                 user.Type = soUser.UserType;
             }
 
-            if (HandleFieldRights("EjUserId", user, soUser, soUser.MainTable.EjUserId, typeof(int), EFieldRight.READ, true))
+            if (HandleFieldRights("EjUserId", user, soUser, soUser.MainTable.EjUserId, typeof(int), EFieldRight.Read, true))
             {
                 user.EjUserId = soUser.EjUserId;
             }
 
             // Signature and nickname come from the linked ticket user and fall back to an empty
             // string when there is none.
-            if (HandleFieldRights("Signature", user, soUser, soUser.MainTable.EjUserId, typeof(string), EFieldRight.READ, true))
+            if (HandleFieldRights("Signature", user, soUser, soUser.MainTable.EjUserId, typeof(string), EFieldRight.Read, true))
             {
                 user.RequestSignature = soUser.Ejuser != null ? soUser.Ejuser.Signature : string.Empty;
             }
 
-            if (HandleFieldRights("UserName", user, soUser, soUser.MainTable.EjUserId, typeof(string), EFieldRight.READ, true))
+            if (HandleFieldRights("UserName", user, soUser, soUser.MainTable.EjUserId, typeof(string), EFieldRight.Read, true))
             {
                 user.NickName = soUser.Ejuser != null ? soUser.Ejuser.Username : string.Empty;
             }
 
             user.IsOnTravel = soUser.IsOnTravel;
 
-            if (HandleFieldRights("Lastlogin", user, soUser, soUser.MainTable.Lastlogin, typeof(DateTime), EFieldRight.READ, true))
+            if (HandleFieldRights("Lastlogin", user, soUser, soUser.MainTable.Lastlogin, typeof(DateTime), EFieldRight.Read, true))
             {
                 user.Lastlogin = soUser.LastLogin;
             }
 
-            if (HandleFieldRights("Lastlogout", user, soUser, soUser.MainTable.Lastlogout, typeof(DateTime), EFieldRight.READ, true))
+            if (HandleFieldRights("Lastlogout", user, soUser, soUser.MainTable.Lastlogout, typeof(DateTime), EFieldRight.Read, true))
             {
                 user.Lastlogout = soUser.Lastlogout;
             }
 
-            if (HandleFieldRights("Rank", user, soUser, soUser.MainTable.Rank, typeof(short), EFieldRight.READ, true))
+            if (HandleFieldRights("Rank", user, soUser, soUser.MainTable.Rank, typeof(short), EFieldRight.Read, true))
             {
                 user.Rank = soUser.Rank;
             }
 
-            if (HandleFieldRights("Tooltip", user, soUser, soUser.MainTable.Tooltip, typeof(string), EFieldRight.READ, true))
+            if (HandleFieldRights("Tooltip", user, soUser, soUser.MainTable.Tooltip, typeof(string), EFieldRight.Read, true))
             {
                 user.Tooltip = soUser.Tooltip;
             }
 
             // This uses the same "UserName" key as the nickname check above, but against the
             // UserName column.
-            if (HandleFieldRights("UserName", user, soUser, soUser.MainTable.UserName, typeof(string), EFieldRight.READ, true))
+            if (HandleFieldRights("UserName", user, soUser, soUser.MainTable.UserName, typeof(string), EFieldRight.Read, true))
             {
                 user.UserName = soUser.UserName;
             }

@@ -229,41 +229,41 @@ namespace LorvoNo.DataDirector.UDT.Rows
                       // DateTime.MinValue) instead of the stored value, so a 0 here cannot be told
                       // apart from an unreadable field. IsPersistedFieldValueKnown is the way to
                       // tell them apart.
-                      return _sentries.FieldRight(_tableInfo.Ibdd3restId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedIbdd3restId: 0;
+                      return _sentries.FieldRight(_tableInfo.Ibdd3restId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedIbdd3restId: 0;
                   case "ibdd3ruleid":
-                      return _sentries.FieldRight(_tableInfo.Ibdd3ruleId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedIbdd3ruleId: 0;
+                      return _sentries.FieldRight(_tableInfo.Ibdd3ruleId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedIbdd3ruleId: 0;
                   case "mask":
-                      return _sentries.FieldRight(_tableInfo.Mask).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedMask: 0;
+                      return _sentries.FieldRight(_tableInfo.Mask).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedMask: 0;
                   case "type":
-                      return _sentries.FieldRight(_tableInfo.Type).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedType: 0;
+                      return _sentries.FieldRight(_tableInfo.Type).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedType: 0;
                   case "tableid":
-                      return _sentries.FieldRight(_tableInfo.Tableid).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedTableid: 0;
+                      return _sentries.FieldRight(_tableInfo.Tableid).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedTableid: 0;
                   case "tablename":
-                      return _sentries.FieldRight(_tableInfo.Tablename).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedTablename: string.Empty;
+                      return _sentries.FieldRight(_tableInfo.Tablename).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedTablename: string.Empty;
                   case "fieldid":
-                      return _sentries.FieldRight(_tableInfo.Fieldid).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedFieldid: 0;
+                      return _sentries.FieldRight(_tableInfo.Fieldid).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedFieldid: 0;
                   case "fieldname":
-                      return _sentries.FieldRight(_tableInfo.Fieldname).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedFieldname: string.Empty;
+                      return _sentries.FieldRight(_tableInfo.Fieldname).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedFieldname: string.Empty;
                   case "name":
-                      return _sentries.FieldRight(_tableInfo.Name).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedName: string.Empty;
+                      return _sentries.FieldRight(_tableInfo.Name).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedName: string.Empty;
                   case "status":
-                      return _sentries.FieldRight(_tableInfo.Status).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedStatus: 0;
+                      return _sentries.FieldRight(_tableInfo.Status).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedStatus: 0;
                   case "reserved1":
-                      return _sentries.FieldRight(_tableInfo.Reserved1).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedReserved1: 0;
+                      return _sentries.FieldRight(_tableInfo.Reserved1).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedReserved1: 0;
                   case "reserved2":
-                      return _sentries.FieldRight(_tableInfo.Reserved2).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedReserved2: string.Empty;
+                      return _sentries.FieldRight(_tableInfo.Reserved2).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedReserved2: string.Empty;
                   case "rank":
-                      return _sentries.FieldRight(_tableInfo.Rank).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedRank: (short)0;
+                      return _sentries.FieldRight(_tableInfo.Rank).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedRank: (short)0;
                   case "registered":
-                      return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedRegistered: System.DateTime.MinValue;
+                      return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedRegistered: System.DateTime.MinValue;
                   case "registeredassociateid":
-                      return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedRegisteredAssociateId: 0;
+                      return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedRegisteredAssociateId: 0;
                   case "updated":
-                      return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedUpdated: System.DateTime.MinValue;
+                      return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdated: System.DateTime.MinValue;
                   case "updatedassociateid":
-                      return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedUpdatedAssociateId: 0;
+                      return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdatedAssociateId: 0;
                   case "description":
-                      return _sentries.FieldRight(_tableInfo.Description).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedDescription: string.Empty;
+                      return _sentries.FieldRight(_tableInfo.Description).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedDescription: string.Empty;
 
 					default:
 						throw new ZenreTix.Exceptions.SoException("Unknown field: " + field.Name);
@@ -283,41 +283,41 @@ namespace LorvoNo.DataDirector.UDT.Rows
 				switch (field.Name.Replace("_", "").ToLowerInvariant())
 				{
 					case "ibdd3restid":
-                      return _sentries.FieldRight(_tableInfo.Ibdd3restId).CanDo(ZenreTix.Data.EFieldRight.Read);
+                      return _sentries.FieldRight(_tableInfo.Ibdd3restId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                   case "ibdd3ruleid":
-                      return _sentries.FieldRight(_tableInfo.Ibdd3ruleId).CanDo(ZenreTix.Data.EFieldRight.Read);
+                      return _sentries.FieldRight(_tableInfo.Ibdd3ruleId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                   case "mask":
-                      return _sentries.FieldRight(_tableInfo.Mask).CanDo(ZenreTix.Data.EFieldRight.Read);
+                      return _sentries.FieldRight(_tableInfo.Mask).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                   case "type":
-                      return _sentries.FieldRight(_tableInfo.Type).CanDo(ZenreTix.Data.EFieldRight.Read);
+                      return _sentries.FieldRight(_tableInfo.Type).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                   case "tableid":
-                      return _sentries.FieldRight(_tableInfo.Tableid).CanDo(ZenreTix.Data.EFieldRight.Read);
+                      return _sentries.FieldRight(_tableInfo.Tableid).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                   case "tablename":
-                      return _sentries.FieldRight(_tableInfo.Tablename).CanDo(ZenreTix.Data.EFieldRight.Read);
+                      return _sentries.FieldRight(_tableInfo.Tablename).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                   case "fieldid":
-                      return _sentries.FieldRight(_tableInfo.Fieldid).CanDo(ZenreTix.Data.EFieldRight.Read);
+                      return _sentries.FieldRight(_tableInfo.Fieldid).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                   case "fieldname":
-                      return _sentries.FieldRight(_tableInfo.Fieldname).CanDo(ZenreTix.Data.EFieldRight.Read);
+                      return _sentries.FieldRight(_tableInfo.Fieldname).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                   case "name":
-                      return _sentries.FieldRight(_tableInfo.Name).CanDo(ZenreTix.Data.EFieldRight.Read);
+                      return _sentries.FieldRight(_tableInfo.Name).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                   case "status":
-                      return _sentries.FieldRight(_tableInfo.Status).CanDo(ZenreTix.Data.EFieldRight.Read);
+                      return _sentries.FieldRight(_tableInfo.Status).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                   case "reserved1":
-                      return _sentries.FieldRight(_tableInfo.Reserved1).CanDo(ZenreTix.Data.EFieldRight.Read);
+                      return _sentries.FieldRight(_tableInfo.Reserved1).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                   case "reserved2":
-                      return _sentries.FieldRight(_tableInfo.Reserved2).CanDo(ZenreTix.Data.EFieldRight.Read);
+                      return _sentries.FieldRight(_tableInfo.Reserved2).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                   case "rank":
-                      return _sentries.FieldRight(_tableInfo.Rank).CanDo(ZenreTix.Data.EFieldRight.Read);
+                      return _sentries.FieldRight(_tableInfo.Rank).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                   case "registered":
-                      return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.Read);
+                      return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                   case "registeredassociateid":
-                      return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read);
+                      return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                   case "updated":
-                      return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.Read);
+                      return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                   case "updatedassociateid":
-                      return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read);
+                      return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                   case "description":
-                      return _sentries.FieldRight(_tableInfo.Description).CanDo(ZenreTix.Data.EFieldRight.Read);
+                      return _sentries.FieldRight(_tableInfo.Description).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 
 				}
 			}

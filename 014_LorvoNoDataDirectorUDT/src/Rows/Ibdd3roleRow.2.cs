@@ -292,27 +292,27 @@ namespace LorvoNo.DataDirector.UDT.Rows
 						// field; otherwise the type's empty value is returned (0, empty string,
 						// (short)0 or DateTime.MinValue), so callers cannot tell a hidden value
 						// from a stored empty one without IsPersistedFieldValueKnown.
-						return _sentries.FieldRight(_tableInfo.Ibdd3roleId).CanDo(EFieldRight.ViewOrPick) ? _persistedIbdd3roleId : 0;
+						return _sentries.FieldRight(_tableInfo.Ibdd3roleId).CanDo(EFieldRight.Read) ? _persistedIbdd3roleId : 0;
 					case "name":
-						return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.ViewOrPick) ? _persistedName : string.Empty;
+						return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read) ? _persistedName : string.Empty;
 					case "status":
-						return _sentries.FieldRight(_tableInfo.Status).CanDo(EFieldRight.ViewOrPick) ? _persistedStatus : 0;
+						return _sentries.FieldRight(_tableInfo.Status).CanDo(EFieldRight.Read) ? _persistedStatus : 0;
 					case "reserved1":
-						return _sentries.FieldRight(_tableInfo.Reserved1).CanDo(EFieldRight.ViewOrPick) ? _persistedReserved1 : 0;
+						return _sentries.FieldRight(_tableInfo.Reserved1).CanDo(EFieldRight.Read) ? _persistedReserved1 : 0;
 					case "reserved2":
-						return _sentries.FieldRight(_tableInfo.Reserved2).CanDo(EFieldRight.ViewOrPick) ? _persistedReserved2 : string.Empty;
+						return _sentries.FieldRight(_tableInfo.Reserved2).CanDo(EFieldRight.Read) ? _persistedReserved2 : string.Empty;
 					case "rank":
-						return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.ViewOrPick) ? _persistedRank : (short) 0;
+						return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.Read) ? _persistedRank : (short) 0;
 					case "registered":
-						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.ViewOrPick) ? _persistedRegistered : DateTime.MinValue;
+						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? _persistedRegistered : DateTime.MinValue;
 					case "registeredassociateid":
-						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.ViewOrPick) ? _persistedRegisteredAssociateId : 0;
+						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? _persistedRegisteredAssociateId : 0;
 					case "updated":
-						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.ViewOrPick) ? _persistedUpdated : DateTime.MinValue;
+						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) ? _persistedUpdated : DateTime.MinValue;
 					case "updatedassociateid":
-						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.ViewOrPick) ? _persistedUpdatedAssociateId : 0;
+						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
 					case "description":
-						return _sentries.FieldRight(_tableInfo.Description).CanDo(EFieldRight.ViewOrPick) ? _persistedDescription : string.Empty;
+						return _sentries.FieldRight(_tableInfo.Description).CanDo(EFieldRight.Read) ? _persistedDescription : string.Empty;
 					default:
 						throw new SoException("Unknown field: " + field.Name);
 				}
@@ -336,27 +336,27 @@ namespace LorvoNo.DataDirector.UDT.Rows
 					// Mirrors the rights checks in GetPersistedFieldValue: true here means the
 					// value returned there is the stored one and not an empty substitute.
 					case "ibdd3roleid":
-						return _sentries.FieldRight(_tableInfo.Ibdd3roleId).CanDo(EFieldRight.ViewOrPick);
+						return _sentries.FieldRight(_tableInfo.Ibdd3roleId).CanDo(EFieldRight.Read);
 					case "name":
-						return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.ViewOrPick);
+						return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read);
 					case "status":
-						return _sentries.FieldRight(_tableInfo.Status).CanDo(EFieldRight.ViewOrPick);
+						return _sentries.FieldRight(_tableInfo.Status).CanDo(EFieldRight.Read);
 					case "reserved1":
-						return _sentries.FieldRight(_tableInfo.Reserved1).CanDo(EFieldRight.ViewOrPick);
+						return _sentries.FieldRight(_tableInfo.Reserved1).CanDo(EFieldRight.Read);
 					case "reserved2":
-						return _sentries.FieldRight(_tableInfo.Reserved2).CanDo(EFieldRight.ViewOrPick);
+						return _sentries.FieldRight(_tableInfo.Reserved2).CanDo(EFieldRight.Read);
 					case "rank":
-						return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.ViewOrPick);
+						return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.Read);
 					case "registered":
-						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.ViewOrPick);
+						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
 					case "registeredassociateid":
-						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.ViewOrPick);
+						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
 					case "updated":
-						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.ViewOrPick);
+						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
 					case "updatedassociateid":
-						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.ViewOrPick);
+						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
 					case "description":
-						return _sentries.FieldRight(_tableInfo.Description).CanDo(EFieldRight.ViewOrPick);
+						return _sentries.FieldRight(_tableInfo.Description).CanDo(EFieldRight.Read);
 				}
 			}
 			// Unknown field names fall through the switch without a default and end here, so this

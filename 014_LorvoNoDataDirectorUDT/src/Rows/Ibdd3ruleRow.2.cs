@@ -179,7 +179,7 @@ namespace LorvoNo.DataDirector.UDT.Rows
 		{
 			// Read rights come from the row's sentries, so the same row can report different
 			// values to different callers.
-			return _sentries.FieldRight(field).CanDo(ZenreTix.Data.EFieldRight.Read);
+			return _sentries.FieldRight(field).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 		}
 
 		/// <summary>

@@ -692,31 +692,31 @@ namespace LorvoNo.DataDirector.UDT.Rows
 						// empty string or DateTime.MinValue) instead of the stored value. This
 						// means a hidden value and a real zero look the same here, and
 						// IsPersistedFieldValueKnown is the way to tell them apart.
-						return _sentries.FieldRight(_tableInfo.Ibdd3usroId).CanDo(ZenreTix.Data.EFieldRight.READ)? _persistedIbdd3usroId: default(int);
+						return _sentries.FieldRight(_tableInfo.Ibdd3usroId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)? _persistedIbdd3usroId: default(int);
 					case "ibdd3userid":
-						return _sentries.FieldRight(_tableInfo.Ibdd3userId).CanDo(ZenreTix.Data.EFieldRight.READ)? _persistedIbdd3userId: default(int);
+						return _sentries.FieldRight(_tableInfo.Ibdd3userId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)? _persistedIbdd3userId: default(int);
 					case "ibdd3roleid":
-						return _sentries.FieldRight(_tableInfo.Ibdd3roleId).CanDo(ZenreTix.Data.EFieldRight.READ)? _persistedIbdd3roleId: default(int);
+						return _sentries.FieldRight(_tableInfo.Ibdd3roleId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)? _persistedIbdd3roleId: default(int);
 					case "name":
-						return _sentries.FieldRight(_tableInfo.Name).CanDo(ZenreTix.Data.EFieldRight.READ)? _persistedName: string.Empty;
+						return _sentries.FieldRight(_tableInfo.Name).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)? _persistedName: string.Empty;
 					case "status":
-						return _sentries.FieldRight(_tableInfo.Status).CanDo(ZenreTix.Data.EFieldRight.READ)? _persistedStatus: default(int);
+						return _sentries.FieldRight(_tableInfo.Status).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)? _persistedStatus: default(int);
 					case "reserved1":
-						return _sentries.FieldRight(_tableInfo.Reserved1).CanDo(ZenreTix.Data.EFieldRight.READ)? _persistedReserved1: default(int);
+						return _sentries.FieldRight(_tableInfo.Reserved1).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)? _persistedReserved1: default(int);
 					case "reserved2":
-						return _sentries.FieldRight(_tableInfo.Reserved2).CanDo(ZenreTix.Data.EFieldRight.READ)? _persistedReserved2: string.Empty;
+						return _sentries.FieldRight(_tableInfo.Reserved2).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)? _persistedReserved2: string.Empty;
 					case "rank":
-						return _sentries.FieldRight(_tableInfo.Rank).CanDo(ZenreTix.Data.EFieldRight.READ)? _persistedRank: default(Int16);
+						return _sentries.FieldRight(_tableInfo.Rank).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)? _persistedRank: default(Int16);
 					case "registered":
-						return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.READ)? _persistedRegistered: default(DateTime);
+						return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)? _persistedRegistered: default(DateTime);
 					case "registeredassociateid":
-						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.READ)? _persistedRegisteredAssociateId: default(int);
+						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)? _persistedRegisteredAssociateId: default(int);
 					case "updated":
-						return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.READ)? _persistedUpdated: default(DateTime);
+						return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)? _persistedUpdated: default(DateTime);
 					case "updatedassociateid":
-						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.READ)? _persistedUpdatedAssociateId: default(int);
+						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)? _persistedUpdatedAssociateId: default(int);
 					case "description":
-						return _sentries.FieldRight(_tableInfo.Description).CanDo(ZenreTix.Data.EFieldRight.READ)? _persistedDescription: string.Empty;
+						return _sentries.FieldRight(_tableInfo.Description).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)? _persistedDescription: string.Empty;
 					default:
 						throw new ZenreTix.Exceptions.SoException("Unknown field: " + field.Name);
 				}
@@ -733,31 +733,31 @@ namespace LorvoNo.DataDirector.UDT.Rows
 				switch (field.Name.Replace("_", "").ToLowerInvariant())
 				{
 					case "ibdd3usroid":
-						return _sentries.FieldRight(_tableInfo.Ibdd3usroId).CanDo(ZenreTix.Data.EFieldRight.READ);
+						return _sentries.FieldRight(_tableInfo.Ibdd3usroId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "ibdd3userid":
-						return _sentries.FieldRight(_tableInfo.Ibdd3userId).CanDo(ZenreTix.Data.EFieldRight.READ);
+						return _sentries.FieldRight(_tableInfo.Ibdd3userId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "ibdd3roleid":
-						return _sentries.FieldRight(_tableInfo.Ibdd3roleId).CanDo(ZenreTix.Data.EFieldRight.READ);
+						return _sentries.FieldRight(_tableInfo.Ibdd3roleId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "name":
-						return _sentries.FieldRight(_tableInfo.Name).CanDo(ZenreTix.Data.EFieldRight.READ);
+						return _sentries.FieldRight(_tableInfo.Name).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "status":
-						return _sentries.FieldRight(_tableInfo.Status).CanDo(ZenreTix.Data.EFieldRight.READ);
+						return _sentries.FieldRight(_tableInfo.Status).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "reserved1":
-						return _sentries.FieldRight(_tableInfo.Reserved1).CanDo(ZenreTix.Data.EFieldRight.READ);
+						return _sentries.FieldRight(_tableInfo.Reserved1).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "reserved2":
-						return _sentries.FieldRight(_tableInfo.Reserved2).CanDo(ZenreTix.Data.EFieldRight.READ);
+						return _sentries.FieldRight(_tableInfo.Reserved2).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "rank":
-						return _sentries.FieldRight(_tableInfo.Rank).CanDo(ZenreTix.Data.EFieldRight.READ);
+						return _sentries.FieldRight(_tableInfo.Rank).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "registered":
-						return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.READ);
+						return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "registeredassociateid":
-						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.READ);
+						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "updated":
-						return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.READ);
+						return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "updatedassociateid":
-						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.READ);
+						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "description":
-						return _sentries.FieldRight(_tableInfo.Description).CanDo(ZenreTix.Data.EFieldRight.READ);
+						return _sentries.FieldRight(_tableInfo.Description).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 				}
 			}
 			return false;

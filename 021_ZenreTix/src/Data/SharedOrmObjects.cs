@@ -643,34 +643,7 @@ public enum EMailFlags : short
     Answered = 32,
 }
 // ETableRight stands once, in ZenreTix.CRM.Security (CategoryPermission.cs), with the same values and its data contract.
-[Flags]
-public enum EFieldRight
-{
-    None = 0,
-    Read = 1 << 0,
-    Write = 1 << 1,
-    /// <summary>
-    /// Update and FULL are both Read | Write (3), so a value of 3 can print under either name.
-    /// </summary>
-    Update = Read | Write,
-    Unused1 = 1 << 2,
-    Unused2 = 1 << 3,
-    Unused3 = 1 << 4,
-    Unused4 = 1 << 5,
-
-    /// <summary>
-    /// Nullable shares bit 5 with Unused4, so both names are the same value; Enum.ToString and flag
-    /// tests cannot tell them apart, and setting one sets the other.
-    /// </summary>
-    Nullable = 1 << 5,
-
-    UIHintMandatory = 1 << 6,
-    UIHintReadOnly = 1 << 7,
-
-    FULL = Read | Write,
-
-    UIHints = UIHintMandatory | UIHintReadOnly
-}
+// EFieldRight stands once, in ZenreTix.CRM.Security (CategoryPermission.cs), with the same values and its data contract.
 
 /// <summary>
 /// The login enums start at 1 with no member at 0, so a zero value means "not set" and must be

@@ -475,7 +475,7 @@ namespace ZenreTix.CRM.ArchiveLists
             // The modify right on Status decides both the toggle hint for the completed column and
             // the canToggleCompleted flag in the row link.
             FieldRight completedRight = reader.GetFieldProperty(_ourAppointmentTable.Status).FieldRight;
-            bool haveAppointmentModifyRight = completedRight.CanDo(EFieldRight.CanModify);
+            bool haveAppointmentModifyRight = completedRight.CanDo(EFieldRight.Read);
 
             AppointmentStatus appointmentStatus = (AppointmentStatus)reader.GetInt16(_ourAppointmentTable.Status);
 

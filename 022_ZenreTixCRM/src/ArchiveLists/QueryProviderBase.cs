@@ -493,7 +493,7 @@ namespace ZenreTix.CRM.ArchiveLists
                             // A zero key is let through without a field rights check only when
                             // duplicate keys are allowed; the inline comment further down
                             // describes that as a single primary key with no restrictions.
-                            if (((inhibitDistinctPrimaryKeys && key == 0) || _phaseOneReader.Sentries.CanFieldDo(_primaryKey, EFieldRight.read)) && SafeAcceptRow(_phaseOneReader))
+                            if (((inhibitDistinctPrimaryKeys && key == 0) || _phaseOneReader.Sentries.CanFieldDo(_primaryKey, EFieldRight.Read)) && SafeAcceptRow(_phaseOneReader))
                             {
                                 if (!inhibitDistinctPrimaryKeys)
                                 {
@@ -539,7 +539,7 @@ namespace ZenreTix.CRM.ArchiveLists
                             Count("KeysRead");
                             if (firstPhaseOneRow) { _opsTracker.AddInfo("Phase 2 keys", "First row read"); firstPhaseOneRow = false; }
                             int primaryKey = _phaseOneReader.GetInt32(_primaryKey);
-                            if (_phaseOneReader.Sentries.CanFieldDo(_primaryKey, EFieldRight.read) && SafeAcceptRow(_phaseOneReader))
+                            if (_phaseOneReader.Sentries.CanFieldDo(_primaryKey, EFieldRight.Read) && SafeAcceptRow(_phaseOneReader))
                             {
                                 distinctPrimaryKeys.Add(primaryKey, null);
                                 phaseOneResultSet.Add(primaryKey);
@@ -630,7 +630,7 @@ namespace ZenreTix.CRM.ArchiveLists
                     //
                     // Check visibility
                     //
-                    if (isTwoPhaseSelected || (inhibitDistinctPrimaryKeys && primaryKey == 0) /* Single primary key, no restrictions = zero */ || _phaseTwoReader.Sentries.CanFieldDo(_primaryKey, EFieldRight.read))
+                    if (isTwoPhaseSelected || (inhibitDistinctPrimaryKeys && primaryKey == 0) /* Single primary key, no restrictions = zero */ || _phaseTwoReader.Sentries.CanFieldDo(_primaryKey, EFieldRight.Read))
                     {
                         if (isTwoPhaseSelected || SafeAcceptRow(_phaseTwoReader))
                         {
@@ -733,7 +733,7 @@ namespace ZenreTix.CRM.ArchiveLists
                 {
                     Count("KeysRead");
                     int readPrimaryKey = reader.GetInt32(_primaryKey);
-                    if (reader.Sentries.CanFieldDo(_primaryKey, EFieldRight.read) && SafeAcceptRow(reader))
+                    if (reader.Sentries.CanFieldDo(_primaryKey, EFieldRight.Read) && SafeAcceptRow(reader))
                     {
                         // Shares the dictionary used by the reader's pre-accept delegate, so keys
                         // already taken for the page are filtered out. Add would throw on a
@@ -811,7 +811,7 @@ namespace ZenreTix.CRM.ArchiveLists
                     {
                         
                         int key = reader.Reader.GetInt32(_primaryKey);
-                        if (reader.Reader.Sentries.CanFieldDo(_primaryKey, EFieldRight.read) && SafeAcceptRow(reader.Reader))
+                        if (reader.Reader.Sentries.CanFieldDo(_primaryKey, EFieldRight.Read) && SafeAcceptRow(reader.Reader))
                         {
                             if (!InhibitDistinctPrimaryKeys)
                             {

@@ -396,8 +396,8 @@ namespace ZenreTix.CRM.ArchiveLists
                 // right alone.
                 if (status != SaleStatus.Won && status != SaleStatus.Lost && rightDone.CanUIRead)
                 {
-                    var editSaleRight = RightsFactory.Get(EFieldRight.Editsale, null);
-                    var manageLicenseRight = RightsFactory.Get(EFieldRight.ManageLicenses, null);
+                    var editSaleRight = RightsFactory.Get(EFieldRight.Read, null);
+                    var manageLicenseRight = RightsFactory.Get(EFieldRight.Read, null);
                     rightDone = rightDone & editSaleRight & manageLicenseRight;
                 }
 

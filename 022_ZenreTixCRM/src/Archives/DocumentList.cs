@@ -37,7 +37,7 @@ namespace ZenreTix.CRM.Archives
                 // Both the document table right and the document id field right are needed, so the
                 // list can hold fewer items than the count requested.
                 if (reader.Sentries.CanTableDo(documentTableInfo, ETableRight.cRead) &&
-                    reader.Sentries.CanFieldDo(documentTableInfo.DocumentId, EFieldRight.cRead))
+                    reader.Sentries.CanFieldDo(documentTableInfo.DocumentId, EFieldRight.Read))
                 {
                     ListCollection.Add(new DocumentListItem(query, reader));
                 }

@@ -229,36 +229,36 @@ namespace ZenreTix.CRM.Archives
             // Columns are read by ordinal, so SaleListQuery must select them in exactly this
             // order, 0 through 22. Adding or reordering a column shifts every later index. A field
             // whose read right is refused keeps its value from before Load.
-            if (HandleFieldRights("SaleId", reader.Sentries, reader.GetFieldInfo(0), reader.GetFieldType(0), Data.EFieldRight.Read, true))
+            if (HandleFieldRights("SaleId", reader.Sentries, reader.GetFieldInfo(0), reader.GetFieldType(0), ZenreTix.CRM.Security.EFieldRight.Read, true))
             {
                 _saleId = reader.GetInt32(0);
             }
 
-            if (HandleFieldRights("SaleDate", reader.Sentries, reader.GetFieldInfo(1), reader.GetFieldType(1), Data.EFieldRight.Read, true))
+            if (HandleFieldRights("SaleDate", reader.Sentries, reader.GetFieldInfo(1), reader.GetFieldType(1), ZenreTix.CRM.Security.EFieldRight.Read, true))
             {
                 _saleDate = reader.IsDBNull(1) ? DateTime.MinValue : reader.GetDateTime(1);
             }
 
-            if (HandleFieldRights("Probability", reader.Sentries, reader.GetFieldInfo(2), reader.GetFieldType(2), Data.EFieldRight.Read, true))
+            if (HandleFieldRights("Probability", reader.Sentries, reader.GetFieldInfo(2), reader.GetFieldType(2), ZenreTix.CRM.Security.EFieldRight.Read, true))
             {
                 // The column is read as Int32 and narrowed to short. A value outside the short
                 // range would wrap.
                 _probability = (short)reader.GetInt32(2);
             }
 
-            if (HandleFieldRights("Status", reader.Sentries, reader.GetFieldInfo(3), reader.GetFieldType(3), Data.EFieldRight.Read, true))
+            if (HandleFieldRights("Status", reader.Sentries, reader.GetFieldInfo(3), reader.GetFieldType(3), ZenreTix.CRM.Security.EFieldRight.Read, true))
             {
                 // The integer is cast straight to SaleStatus, so a value with no matching member
                 // is kept as is.
                 _status = (Data.SaleStatus)reader.GetInt32(3);
             }
 
-            if (HandleFieldRights("Title", reader.Sentries, reader.GetFieldInfo(4), reader.GetFieldType(4), Data.EFieldRight.Read, true))
+            if (HandleFieldRights("Title", reader.Sentries, reader.GetFieldInfo(4), reader.GetFieldType(4), ZenreTix.CRM.Security.EFieldRight.Read, true))
             {
                 _title = reader.IsDBNull(4) ? "" : reader.GetString(4);
             }
 
-            if (HandleFieldRights("Amount", reader.Sentries, reader.GetFieldInfo(5), reader.GetFieldType(5), Data.EFieldRight.Read, true))
+            if (HandleFieldRights("Amount", reader.Sentries, reader.GetFieldInfo(5), reader.GetFieldType(5), ZenreTix.CRM.Security.EFieldRight.Read, true))
             {
                 _amount = reader.GetDouble(5);
             }
@@ -280,8 +280,8 @@ namespace ZenreTix.CRM.Archives
             _personFullName = PersonNameFormatter.GetFullName(firstName, lastName, role);
             _description = reader.IsDBNull(13) ? "" : reader.GetString(13);
 
-            if ((reader.Sentries.CanFieldDo(Data.TablesInfo.GetSaleTableInfo().Probability, Data.EFieldRight.Read)) &&
-                    (reader.Sentries.CanFieldDo(Data.TablesInfo.GetSaleTableInfo().Amount, Data.EFieldRight.Read))
+            if ((reader.Sentries.CanFieldDo(Data.TablesInfo.GetSaleTableInfo().Probability, ZenreTix.CRM.Security.EFieldRight.Read)) &&
+                    (reader.Sentries.CanFieldDo(Data.TablesInfo.GetSaleTableInfo().Amount, ZenreTix.CRM.Security.EFieldRight.Read))
                     )
             {
                 // Weighted amount is only computed when both Probability and Amount are readable.
@@ -291,42 +291,42 @@ namespace ZenreTix.CRM.Archives
             }
 
 
-            if (HandleFieldRights("ProjectId", reader.Sentries, reader.GetFieldInfo(14), reader.GetFieldType(14), Data.EFieldRight.Read, true))
+            if (HandleFieldRights("ProjectId", reader.Sentries, reader.GetFieldInfo(14), reader.GetFieldType(14), ZenreTix.CRM.Security.EFieldRight.Read, true))
             {
                 _projectId = reader.GetInt32(14);
             }
 
-            if (HandleFieldRights("ContactId", reader.Sentries, reader.GetFieldInfo(15), reader.GetFieldType(15), Data.EFieldRight.Read, true))
+            if (HandleFieldRights("ContactId", reader.Sentries, reader.GetFieldInfo(15), reader.GetFieldType(15), ZenreTix.CRM.Security.EFieldRight.Read, true))
             {
                 _contactId = reader.GetInt32(15);
             }
 
-            if (HandleFieldRights("Earning", reader.Sentries, reader.GetFieldInfo(16), reader.GetFieldType(16), Data.EFieldRight.Read, true))
+            if (HandleFieldRights("Earning", reader.Sentries, reader.GetFieldInfo(16), reader.GetFieldType(16), ZenreTix.CRM.Security.EFieldRight.Read, true))
             {
                 _earning = reader.GetDouble(16);
             }
 
-            if (HandleFieldRights("EarningPercent", reader.Sentries, reader.GetFieldInfo(17), reader.GetFieldType(17), Data.EFieldRight.Read, true))
+            if (HandleFieldRights("EarningPercent", reader.Sentries, reader.GetFieldInfo(17), reader.GetFieldType(17), ZenreTix.CRM.Security.EFieldRight.Read, true))
             {
                 _earningPercent = reader.GetDouble(17);
             }
 
-            if (HandleFieldRights("AssociateId", reader.Sentries, reader.GetFieldInfo(18), reader.GetFieldType(18), Data.EFieldRight.Read, true))
+            if (HandleFieldRights("AssociateId", reader.Sentries, reader.GetFieldInfo(18), reader.GetFieldType(18), ZenreTix.CRM.Security.EFieldRight.Read, true))
             {
                 _associateId = reader.GetInt32(18);
             }
 
-            if (HandleFieldRights("SaleTypeId", reader.Sentries, reader.GetFieldInfo(19), reader.GetFieldType(19), Data.EFieldRight.Read, true))
+            if (HandleFieldRights("SaleTypeId", reader.Sentries, reader.GetFieldInfo(19), reader.GetFieldType(19), ZenreTix.CRM.Security.EFieldRight.Read, true))
             {
                 _saleTypeId = reader.GetInt32(19);
             }
 
-            if (HandleFieldRights("SaleTypeName", reader.Sentries, reader.GetFieldInfo(20), reader.GetFieldType(20), Data.EFieldRight.Read, true))
+            if (HandleFieldRights("SaleTypeName", reader.Sentries, reader.GetFieldInfo(20), reader.GetFieldType(20), ZenreTix.CRM.Security.EFieldRight.Read, true))
             {
                 _saleTypeName = reader.GetString(20);
             }
 
-            if (HandleFieldRights("Done", reader.Sentries, reader.GetFieldInfo(21), reader.GetFieldType(21), Data.EFieldRight.Read, true))
+            if (HandleFieldRights("Done", reader.Sentries, reader.GetFieldInfo(21), reader.GetFieldType(21), ZenreTix.CRM.Security.EFieldRight.Read, true))
             {
                 // The Done column is read as Int16 and exposed as Completed.
                 _completed = reader.GetInt16(21);
@@ -342,7 +342,7 @@ namespace ZenreTix.CRM.Archives
             // The rights check for this column uses the Number1 name taken from the query's table
             // info, not a fixed literal.
             if (HandleFieldRights(query.SaleTableInfo.Number1.Name, reader.Sentries, reader.GetFieldInfo(22), reader.GetFieldType(22),
-                Data.EFieldRight.Read, true))
+                ZenreTix.CRM.Security.EFieldRight.Read, true))
                 _number = reader.IsDBNull(22) ? "" : reader.GetString(22);
         }
     }

@@ -65,7 +65,7 @@ namespace ZenreTix.CRM.Entities
             // again on each access.
             get
             {
-                if (_udef == null && Row.Sentries.CanFieldDo(TableInfo.UserdefId, EFieldRight.read) && Row.Sentries.CanFieldDo(TableInfo.Userdef2Id, EFieldRight.read))
+                if (_udef == null && Row.Sentries.CanFieldDo(TableInfo.UserdefId, EFieldRight.Read) && Row.Sentries.CanFieldDo(TableInfo.Userdef2Id, EFieldRight.Read))
                 {
                     _udef = new EntityUdefHelper(this);
                 }
@@ -908,7 +908,7 @@ namespace ZenreTix.CRM.Entities
         {
             get
             {
-                if (!_row.Sentries.CanFieldDo(Row.AppointmentTableInfo.ProjectId, EFieldRight.read))
+                if (!_row.Sentries.CanFieldDo(Row.AppointmentTableInfo.ProjectId, EFieldRight.Read))
                     return null;
                 if (_project == null)
                 {
@@ -932,7 +932,7 @@ namespace ZenreTix.CRM.Entities
                 {
                     // Setting a non-null value requires update rights on the foreign key field;
                     // null clears it without that check.
-                    _row.Sentries.FieldRight(Row.AppointmentTableInfo.ProjectId).DemandRight(EFieldRight.update);
+                    _row.Sentries.FieldRight(Row.AppointmentTableInfo.ProjectId).DemandRight(EFieldRight.Write);
                     value.SetSaveOwner(this);
                 }
                 if (_project != null)
@@ -948,7 +948,7 @@ namespace ZenreTix.CRM.Entities
         {
             get
             {
-                if (!_row.Sentries.CanFieldDo(Row.AppointmentTableInfo.AssociateId, EFieldRight.read))
+                if (!_row.Sentries.CanFieldDo(Row.AppointmentTableInfo.AssociateId, EFieldRight.Read))
                     return null;
                 if (_associate == null)
                     CreateRelatedAssociate();
@@ -964,7 +964,7 @@ namespace ZenreTix.CRM.Entities
         {
             get
             {
-                if (!_row.Sentries.CanFieldDo(Row.AppointmentTableInfo.ContactId, EFieldRight.read))
+                if (!_row.Sentries.CanFieldDo(Row.AppointmentTableInfo.ContactId, EFieldRight.Read))
                     return null;
                 if (_contact == null)
                 {
@@ -986,7 +986,7 @@ namespace ZenreTix.CRM.Entities
             {
                 if (value != null)
                 {
-                    _row.Sentries.FieldRight(Row.AppointmentTableInfo.ContactId).DemandRight(EFieldRight.update);
+                    _row.Sentries.FieldRight(Row.AppointmentTableInfo.ContactId).DemandRight(EFieldRight.Write);
                     value.SetSaveOwner(this);
                 }
                 if (_contact != null)
@@ -999,7 +999,7 @@ namespace ZenreTix.CRM.Entities
         {
             get
             {
-                if (!_row.Sentries.CanFieldDo(Row.AppointmentTableInfo.InvitedPersonId, EFieldRight.read))
+                if (!_row.Sentries.CanFieldDo(Row.AppointmentTableInfo.InvitedPersonId, EFieldRight.Read))
                     return null;
                 if (_invitedPerson == null)
                 {
@@ -1021,7 +1021,7 @@ namespace ZenreTix.CRM.Entities
             {
                 if (value != null)
                 {
-                    _row.Sentries.FieldRight(Row.AppointmentTableInfo.InvitedPersonId).DemandRight(EFieldRight.update);
+                    _row.Sentries.FieldRight(Row.AppointmentTableInfo.InvitedPersonId).DemandRight(EFieldRight.Write);
                     value.SetSaveOwner(this);
                 }
                 if (_invitedPerson != null)
@@ -1034,7 +1034,7 @@ namespace ZenreTix.CRM.Entities
         {
             get
             {
-                if (!_row.Sentries.CanFieldDo(Row.AppointmentTableInfo.RegisteredAssociateId, EFieldRight.read))
+                if (!_row.Sentries.CanFieldDo(Row.AppointmentTableInfo.RegisteredAssociateId, EFieldRight.Read))
                     return null;
                 if (_createdAssociate == null)
                     CreateRelatedCreatedAssociate();
@@ -1050,7 +1050,7 @@ namespace ZenreTix.CRM.Entities
         {
             get
             {
-                if (!_row.Sentries.CanFieldDo(Row.AppointmentTableInfo.TaskIdx, EFieldRight.read))
+                if (!_row.Sentries.CanFieldDo(Row.AppointmentTableInfo.TaskIdx, EFieldRight.Read))
                     return null;
                 if (_task == null)
                 {
@@ -1072,7 +1072,7 @@ namespace ZenreTix.CRM.Entities
             {
                 if (value != null)
                 {
-                    _row.Sentries.FieldRight(Row.AppointmentTableInfo.TaskIdx).DemandRight(EFieldRight.update);
+                    _row.Sentries.FieldRight(Row.AppointmentTableInfo.TaskIdx).DemandRight(EFieldRight.Write);
                     // The related row also inherits the appointment's sentries, so its field
                     // rights follow those of the appointment.
                     value.Sentries.Add(_row.Sentries);
@@ -1093,7 +1093,7 @@ namespace ZenreTix.CRM.Entities
         {
             get
             {
-                if (!_row.Sentries.CanFieldDo(Row.AppointmentTableInfo.TaskIdx, EFieldRight.read))
+                if (!_row.Sentries.CanFieldDo(Row.AppointmentTableInfo.TaskIdx, EFieldRight.Read))
                     return null;
                 if (_docTmpl == null)
                 {
@@ -1115,7 +1115,7 @@ namespace ZenreTix.CRM.Entities
             {
                 if (value != null)
                 {
-                    _row.Sentries.FieldRight(Row.AppointmentTableInfo.TaskIdx).DemandRight(EFieldRight.update);
+                    _row.Sentries.FieldRight(Row.AppointmentTableInfo.TaskIdx).DemandRight(EFieldRight.Write);
                     value.Sentries.Add(_row.Sentries);
                     value.SetSaveOwner(this);
                 }
@@ -1129,7 +1129,7 @@ namespace ZenreTix.CRM.Entities
         {
             get
             {
-                if (!_row.Sentries.CanFieldDo(Row.AppointmentTableInfo.UserdefId, EFieldRight.read))
+                if (!_row.Sentries.CanFieldDo(Row.AppointmentTableInfo.UserdefId, EFieldRight.Read))
                     return null;
                 if (_udefSmall == null)
                 {
@@ -1155,7 +1155,7 @@ namespace ZenreTix.CRM.Entities
             {
                 if (value != null)
                 {
-                    _row.Sentries.FieldRight(Row.AppointmentTableInfo.UserdefId).DemandRight(EFieldRight.update);
+                    _row.Sentries.FieldRight(Row.AppointmentTableInfo.UserdefId).DemandRight(EFieldRight.Write);
                     value.Sentries.Add(_row.Sentries);
                     value.SetSaveOwner(this);
                 }
@@ -1169,7 +1169,7 @@ namespace ZenreTix.CRM.Entities
         {
             get
             {
-                if (!_row.Sentries.CanFieldDo(Row.AppointmentTableInfo.RecurrenceRuleId, EFieldRight.read))
+                if (!_row.Sentries.CanFieldDo(Row.AppointmentTableInfo.RecurrenceRuleId, EFieldRight.Read))
                     return null;
                 if (_recurrenceRule == null)
                 {
@@ -1191,7 +1191,7 @@ namespace ZenreTix.CRM.Entities
             {
                 if (value != null)
                 {
-                    _row.Sentries.FieldRight(Row.AppointmentTableInfo.RecurrenceRuleId).DemandRight(EFieldRight.update);
+                    _row.Sentries.FieldRight(Row.AppointmentTableInfo.RecurrenceRuleId).DemandRight(EFieldRight.Write);
                     value.Sentries.Add(_row.Sentries);
                     value.SetSaveOwner(this);
                 }
@@ -1205,7 +1205,7 @@ namespace ZenreTix.CRM.Entities
         {
             get
             {
-                if (!_row.Sentries.CanFieldDo(Row.AppointmentTableInfo.AssignedBy, EFieldRight.read))
+                if (!_row.Sentries.CanFieldDo(Row.AppointmentTableInfo.AssignedBy, EFieldRight.Read))
                     return null;
                 if (_assignedBy == null)
                     CreateRelatedAssignedBy();
@@ -1221,7 +1221,7 @@ namespace ZenreTix.CRM.Entities
         {
             get
             {
-                if (!_row.Sentries.CanFieldDo(Row.AppointmentTableInfo.Userdef2Id, EFieldRight.read))
+                if (!_row.Sentries.CanFieldDo(Row.AppointmentTableInfo.Userdef2Id, EFieldRight.Read))
                     return null;
                 if (_udefLarge == null)
                 {
@@ -1245,7 +1245,7 @@ namespace ZenreTix.CRM.Entities
             {
                 if (value != null)
                 {
-                    _row.Sentries.FieldRight(Row.AppointmentTableInfo.Userdef2Id).DemandRight(EFieldRight.update);
+                    _row.Sentries.FieldRight(Row.AppointmentTableInfo.Userdef2Id).DemandRight(EFieldRight.Write);
                     value.Sentries.Add(_row.Sentries);
                     value.SetSaveOwner(this);
                 }
@@ -1259,7 +1259,7 @@ namespace ZenreTix.CRM.Entities
         {
             get
             {
-                if (!_row.Sentries.CanFieldDo(Row.AppointmentTableInfo.UpdatedAssociateId, EFieldRight.read))
+                if (!_row.Sentries.CanFieldDo(Row.AppointmentTableInfo.UpdatedAssociateId, EFieldRight.Read))
                     return null;
                 if (_updatedAssociate == null)
                     CreateRelatedUpdatedAssociate();
@@ -1275,7 +1275,7 @@ namespace ZenreTix.CRM.Entities
         {
             get
             {
-                if (!_row.Sentries.CanFieldDo(Row.AppointmentTableInfo.TextId, EFieldRight.read))
+                if (!_row.Sentries.CanFieldDo(Row.AppointmentTableInfo.TextId, EFieldRight.Read))
                     return null;
                 if (_appointmentText == null)
                 {
@@ -1298,7 +1298,7 @@ namespace ZenreTix.CRM.Entities
             {
                 if (value != null)
                 {
-                    _row.Sentries.FieldRight(Row.AppointmentTableInfo.TextId).DemandRight(EFieldRight.update);
+                    _row.Sentries.FieldRight(Row.AppointmentTableInfo.TextId).DemandRight(EFieldRight.Write);
                     value.Sentries.Add(_row.Sentries);
                     value.SetSaveOwner(this);
                 }
@@ -1321,7 +1321,7 @@ namespace ZenreTix.CRM.Entities
         {
             get
             {
-                if (!_row.Sentries.CanFieldDo(Row.AppointmentTableInfo.AgendaTextId, EFieldRight.read))
+                if (!_row.Sentries.CanFieldDo(Row.AppointmentTableInfo.AgendaTextId, EFieldRight.Read))
                     return null;
                 if (_agenda == null)
                 {
@@ -1344,7 +1344,7 @@ namespace ZenreTix.CRM.Entities
             {
                 if (value != null)
                 {
-                    _row.Sentries.FieldRight(Row.AppointmentTableInfo.AgendaTextId).DemandRight(EFieldRight.update);
+                    _row.Sentries.FieldRight(Row.AppointmentTableInfo.AgendaTextId).DemandRight(EFieldRight.Write);
                     value.Sentries.Add(_row.Sentries);
                     value.SetSaveOwner(this);
                 }
@@ -1358,7 +1358,7 @@ namespace ZenreTix.CRM.Entities
         {
             get
             {
-                if (!_row.Sentries.CanFieldDo(Row.AppointmentTableInfo.InternalNotesTextId, EFieldRight.read))
+                if (!_row.Sentries.CanFieldDo(Row.AppointmentTableInfo.InternalNotesTextId, EFieldRight.Read))
                     return null;
                 if (_internalNotes == null)
                 {
@@ -1381,7 +1381,7 @@ namespace ZenreTix.CRM.Entities
             {
                 if (value != null)
                 {
-                    _row.Sentries.FieldRight(Row.AppointmentTableInfo.InternalNotesTextId).DemandRight(EFieldRight.update);
+                    _row.Sentries.FieldRight(Row.AppointmentTableInfo.InternalNotesTextId).DemandRight(EFieldRight.Write);
                     value.Sentries.Add(_row.Sentries);
                     value.SetSaveOwner(this);
                 }
@@ -1395,7 +1395,7 @@ namespace ZenreTix.CRM.Entities
         {
             get
             {
-                if (!_row.Sentries.CanFieldDo(Row.AppointmentTableInfo.PersonId, EFieldRight.read))
+                if (!_row.Sentries.CanFieldDo(Row.AppointmentTableInfo.PersonId, EFieldRight.Read))
                     return null;
                 if (_person == null)
                 {
@@ -1417,7 +1417,7 @@ namespace ZenreTix.CRM.Entities
             {
                 if (value != null)
                 {
-                    _row.Sentries.FieldRight(Row.AppointmentTableInfo.PersonId).DemandRight(EFieldRight.update);
+                    _row.Sentries.FieldRight(Row.AppointmentTableInfo.PersonId).DemandRight(EFieldRight.Write);
                     value.SetSaveOwner(this);
                 }
                 if (_person != null)
@@ -1430,7 +1430,7 @@ namespace ZenreTix.CRM.Entities
         {
             get
             {
-                if (!_row.Sentries.CanFieldDo(Row.AppointmentTableInfo.PriorityIdx, EFieldRight.read))
+                if (!_row.Sentries.CanFieldDo(Row.AppointmentTableInfo.PriorityIdx, EFieldRight.Read))
                     return null;
                 if (_priority == null)
                 {
@@ -1452,7 +1452,7 @@ namespace ZenreTix.CRM.Entities
             {
                 if (value != null)
                 {
-                    _row.Sentries.FieldRight(Row.AppointmentTableInfo.PriorityIdx).DemandRight(EFieldRight.update);
+                    _row.Sentries.FieldRight(Row.AppointmentTableInfo.PriorityIdx).DemandRight(EFieldRight.Write);
                     value.Sentries.Add(_row.Sentries);
                     value.SetSaveOwner(this);
                 }
@@ -1466,7 +1466,7 @@ namespace ZenreTix.CRM.Entities
         {
             get
             {
-                if (!_row.Sentries.CanFieldDo(Row.AppointmentTableInfo.GroupIdx, EFieldRight.read))
+                if (!_row.Sentries.CanFieldDo(Row.AppointmentTableInfo.GroupIdx, EFieldRight.Read))
                     return null;
                 if (_userGroup == null)
                 {
@@ -1488,7 +1488,7 @@ namespace ZenreTix.CRM.Entities
             {
                 if (value != null)
                 {
-                    _row.Sentries.FieldRight(Row.AppointmentTableInfo.GroupIdx).DemandRight(EFieldRight.update);
+                    _row.Sentries.FieldRight(Row.AppointmentTableInfo.GroupIdx).DemandRight(EFieldRight.Write);
                     value.Sentries.Add(_row.Sentries);
                     value.SetSaveOwner(this);
                 }

@@ -236,7 +236,7 @@ namespace ZenreTix.CRM.Entities
                 appointment.Row.OnValueChanged += AppointmentRow_OnValueChanged;
                 // Text edits are only passed on when every right on the text field is held, so a
                 // read-only text never fans out.
-                if( appointment.Row.Sentries.CanFieldDoAll( appointment.TableInfo.TextId, EFieldRight.RDWR ) )
+                if( appointment.Row.Sentries.CanFieldDoAll( appointment.TableInfo.TextId, EFieldRight.Update ) )
                     appointment.AppointmentText.OnTextChange += AppointmentText_OnTextChange;
 
                 appointment.UdefHelper.OnUdefValueChange += UdefHelper_OnUdefValueChange;

@@ -111,7 +111,7 @@ namespace ZenreTix.CRM.Entities
 
 			// Starts as unenforced; each flag below adds bits to the mask, so a field with no
 			// flags keeps the unenforced right.
-			FieldRight right = RightsFactory.Get(EFieldRight.Unenforced);
+			FieldRight right = RightsFactory.Get(EFieldRight.Read);
 
 			if (field != null)
 			{
@@ -119,7 +119,7 @@ namespace ZenreTix.CRM.Entities
 				// Do not check here and ignore, just for special handling.
 				if (ToBoolean(field.AdditionalValues, "Hidden"))
 				{
-					right = RightsFactory.Get(EFieldRight.HiddenFixedMask);
+					right = RightsFactory.Get(EFieldRight.Read);
 				}
 
 				bool notEmpty = ToBoolean(field.AdditionalValues, "NotEmpty");
@@ -128,18 +128,18 @@ namespace ZenreTix.CRM.Entities
 				if (!field.IsNotNull && !notEmpty)
 				{
 					// ControlOptional only for columns that are not not-null
-					right = RightsFactory.Get(right.Mask | EFieldRight.ControlOptionalMask);
+					right = RightsFactory.Get(right.Mask | EFieldRight.Read);
 				}
 
 				// ReadOnly should have an override over Hidden
 				if (ToBoolean(field.AdditionalValues, "ReadOnly"))
 				{
-					right = RightsFactory.Get(right.Mask | EFieldRight.ReadonlyMask);
+					right = RightsFactory.Get(right.Mask | EFieldRight.Read);
 				}
 
 				if (notEmpty)
 				{
-					right = RightsFactory.Get(right.Mask | EFieldRight.NotEmptyMask, "[SR_ACCESS_MANDATORY]");
+					right = RightsFactory.Get(right.Mask | EFieldRight.Read, "[SR_ACCESS_MANDATORY]");
 				}
 			}
 

@@ -228,14 +228,14 @@ public sealed class EntityUdefHelper : UdefValueHelper {
             // Mandatory is added before the read-only handling, so the label from this step is
             // replaced if a read-only branch runs.
             if (Convert.ToBoolean(udefFieldRow.Mandatory))
-                right = RightsFactory.Get(right.Mask | EFieldRight.ufRigMandatory, "[SR_ACCESS_MANDATORY]");
+                right = RightsFactory.Get(right.Mask | EFieldRight.Read, "[SR_ACCESS_MANDATORY]");
 
             bool allowReadOnlyOverride = SoContext.CurrentPrincipal.HasFunctionRight("allow-readonly-override");
 
             if (!right.HasNone && allowReadOnlyOverride) {
-                right = RightsFactory.Get(right.Mask & ~EFieldRight.ufRigReadOnly, "");
+                right = RightsFactory.Get(right.Mask & ~EFieldRight.Read, "");
             } else if (!right.HasNone && udefFieldRow.ReadOnly == 1) {
-                right = RightsFactory.Get(right.Mask | EFieldRight.ufRigReadOnly, "");
+                right = RightsFactory.Get(right.Mask | EFieldRight.Read, "");
             }
 
             return right;
@@ -277,7 +277,7 @@ public sealed class EntityUdefHelper : UdefValueHelper {
             // texts refreshed either way.
             var convertedToDockValue = ConvertSpecificToDbType(definition, defaultValue);
             FieldRight fieldRight = GetFieldRight(definition)!;
-            if (fieldRight.CanDo(EFieldRight.ufRigModify)) {
+            if (fieldRight.CanDo(EFieldRight.Read)) {
                 SetFieldContent(definition, convertedToDockValue);
             }
 
@@ -400,7 +400,7 @@ public sealed class EntityUdefHelper : UdefValueHelper {
         }
 
         if (Convert.ToBoolean(definition.ReadOnly)) {
-            right = RightsFactory.Get(right.Mask | EFieldRight.ufRigReadOnly, "");
+            right = RightsFactory.Get(right.Mask | EFieldRight.Read, "");
         }
 
         return right;

@@ -37,7 +37,7 @@ namespace ZenreTix.CRM.Entities
 				// The helper is only built when both user-defined keys are viewable. Otherwise it
 				// stays null on every call, and ValidateAsync skips user-defined validation.
 				if (_udef == null)// it will only be null if there are no sensible fields to display for this entity
-					if (_row.Sentries.CanFieldDo(TableInfo.UserdefId, EFieldRight.View) && _row.Sentries.CanFieldDo(TableInfo.Userdef2Id, EFieldRight.View))
+					if (_row.Sentries.CanFieldDo(TableInfo.UserdefId, EFieldRight.Read) && _row.Sentries.CanFieldDo(TableInfo.Userdef2Id, EFieldRight.Read))
 						_udef = new EntityUdefHelper(this);
 				return _udef;
 			}
@@ -388,7 +388,7 @@ namespace ZenreTix.CRM.Entities
 			{
 				// Returns null when the key field may not be viewed, so callers must handle null
 				// even if the project has a status.
-				if (!_row.Sentries.CanFieldDo(Row.ProjectTableInfo.StatusIdx, EFieldRight.View))
+				if (!_row.Sentries.CanFieldDo(Row.ProjectTableInfo.StatusIdx, EFieldRight.Read))
 					return null;
 
 				//Assuming lazy loading is turned on
@@ -416,7 +416,7 @@ namespace ZenreTix.CRM.Entities
 				// check and only detaches the old row.
 				if (value != null)
 				{
-					_row.Sentries.FieldRight(this.Row.ProjectTableInfo.StatusIdx).DemandRight(EFieldRight.Edit); //Demand write access to set fieldvalue
+					_row.Sentries.FieldRight(this.Row.ProjectTableInfo.StatusIdx).DemandRight(EFieldRight.Write); //Demand write access to set fieldvalue
 					value.Sentries.Add(_row.Sentries);
 					value.SetSaveOwner(this); //NB not sure if this is the best location to set owner
 				}
@@ -494,7 +494,7 @@ namespace ZenreTix.CRM.Entities
 		{
 			get
 			{
-				if (!_row.Sentries.CanFieldDo(Row.ProjectTableInfo.PostitTextId, EFieldRight.View))
+				if (!_row.Sentries.CanFieldDo(Row.ProjectTableInfo.PostitTextId, EFieldRight.Read))
 					return null;
 
 				//Assuming lazy loading is turned on
@@ -519,7 +519,7 @@ namespace ZenreTix.CRM.Entities
 			{
 				if (value != null)
 				{
-					_row.Sentries.FieldRight(this.Row.ProjectTableInfo.PostitTextId).DemandRight(EFieldRight.Edit); //Demand write access to set fieldvalue
+					_row.Sentries.FieldRight(this.Row.ProjectTableInfo.PostitTextId).DemandRight(EFieldRight.Write); //Demand write access to set fieldvalue
 					value.Sentries.Add(_row.Sentries);
 					value.SetSaveOwner(this); //NB not sure if this is the best location to set owner
 				}
@@ -599,7 +599,7 @@ namespace ZenreTix.CRM.Entities
 		{
 			get
 			{
-				if (!_row.Sentries.CanFieldDo(Row.ProjectTableInfo.UpdatedAssociateId, EFieldRight.View))
+				if (!_row.Sentries.CanFieldDo(Row.ProjectTableInfo.UpdatedAssociateId, EFieldRight.Read))
 					return null;
 
 				//Assuming lazy loading is turned on
@@ -623,7 +623,7 @@ namespace ZenreTix.CRM.Entities
 		{
 			get
 			{
-				if (!_row.Sentries.CanFieldDo(Row.ProjectTableInfo.TypeIdx, EFieldRight.View))
+				if (!_row.Sentries.CanFieldDo(Row.ProjectTableInfo.TypeIdx, EFieldRight.Read))
 					return null;
 
 				//Assuming lazy loading is turned on
@@ -647,7 +647,7 @@ namespace ZenreTix.CRM.Entities
 			{
 				if (value != null)
 				{
-					_row.Sentries.FieldRight(this.Row.ProjectTableInfo.TypeIdx).DemandRight(EFieldRight.Edit); //Demand write access to set fieldvalue
+					_row.Sentries.FieldRight(this.Row.ProjectTableInfo.TypeIdx).DemandRight(EFieldRight.Write); //Demand write access to set fieldvalue
 					value.Sentries.Add(_row.Sentries);
 					value.SetSaveOwner(this); //NB not sure if this is the best location to set owner
 				}
@@ -697,7 +697,7 @@ namespace ZenreTix.CRM.Entities
 		{
 			get
 			{
-				if (!_row.Sentries.CanFieldDo(Row.ProjectTableInfo.Userdef2Id, EFieldRight.View))
+				if (!_row.Sentries.CanFieldDo(Row.ProjectTableInfo.Userdef2Id, EFieldRight.Read))
 					return null;
 
 				//Assuming lazy loading is turned on
@@ -726,7 +726,7 @@ namespace ZenreTix.CRM.Entities
 			{
 				if (value != null)
 				{
-					_row.Sentries.FieldRight(this.Row.ProjectTableInfo.Userdef2Id).DemandRight(EFieldRight.Edit); //Demand write access to set fieldvalue
+					_row.Sentries.FieldRight(this.Row.ProjectTableInfo.Userdef2Id).DemandRight(EFieldRight.Write); //Demand write access to set fieldvalue
 					value.Sentries.Add(_row.Sentries);
 					value.SetSaveOwner(this); //NB not sure if this is the best location to set owner
 				}
@@ -747,7 +747,7 @@ namespace ZenreTix.CRM.Entities
 		{
 			get
 			{
-				if (!_row.Sentries.CanFieldDo(Row.ProjectTableInfo.UserdefId, EFieldRight.View))
+				if (!_row.Sentries.CanFieldDo(Row.ProjectTableInfo.UserdefId, EFieldRight.Read))
 					return null;
 
 				//Assuming lazy loading is turned on
@@ -776,7 +776,7 @@ namespace ZenreTix.CRM.Entities
 			{
 				if (value != null)
 				{
-					_row.Sentries.FieldRight(this.Row.ProjectTableInfo.UserdefId).DemandRight(EFieldRight.Edit); //Demand write access to set fieldvalue
+					_row.Sentries.FieldRight(this.Row.ProjectTableInfo.UserdefId).DemandRight(EFieldRight.Write); //Demand write access to set fieldvalue
 					value.Sentries.Add(_row.Sentries);
 					value.SetSaveOwner(this); //NB not sure if this is the best location to set owner
 				}
@@ -826,7 +826,7 @@ namespace ZenreTix.CRM.Entities
 		{
 			get
 			{
-				if (!_row.Sentries.CanFieldDo(Row.ProjectTableInfo.RegisteredAssociateId, EFieldRight.View))
+				if (!_row.Sentries.CanFieldDo(Row.ProjectTableInfo.RegisteredAssociateId, EFieldRight.Read))
 					return null;
 
 				//Assuming lazy loading is turned on
@@ -850,7 +850,7 @@ namespace ZenreTix.CRM.Entities
 		{
 			get
 			{
-				if (!_row.Sentries.CanFieldDo(Row.ProjectTableInfo.AssociateId, EFieldRight.View))
+				if (!_row.Sentries.CanFieldDo(Row.ProjectTableInfo.AssociateId, EFieldRight.Read))
 					return null;
 
 				//Assuming lazy loading is turned on
@@ -902,7 +902,7 @@ namespace ZenreTix.CRM.Entities
 		{
 			get
 			{
-				if (!_row.Sentries.CanFieldDo(Row.ProjectTableInfo.TextId, EFieldRight.View))
+				if (!_row.Sentries.CanFieldDo(Row.ProjectTableInfo.TextId, EFieldRight.Read))
 					return null;
 
 				//Assuming lazy loading is turned on
@@ -927,7 +927,7 @@ namespace ZenreTix.CRM.Entities
 			{
 				if (value != null)
 				{
-					_row.Sentries.FieldRight(this.Row.ProjectTableInfo.TextId).DemandRight(EFieldRight.Edit); //Demand write access to set fieldvalue
+					_row.Sentries.FieldRight(this.Row.ProjectTableInfo.TextId).DemandRight(EFieldRight.Write); //Demand write access to set fieldvalue
 					value.Sentries.Add(_row.Sentries);
 					value.SetSaveOwner(this); //NB not sure if this is the best location to set owner
 				}
@@ -978,7 +978,7 @@ namespace ZenreTix.CRM.Entities
 		{
 			get
 			{
-				if (!_row.Sentries.CanFieldDo(Row.ProjectTableInfo.GroupId, EFieldRight.View))
+				if (!_row.Sentries.CanFieldDo(Row.ProjectTableInfo.GroupId, EFieldRight.Read))
 					return null;
 
 				//Assuming lazy loading is turned on
@@ -1002,7 +1002,7 @@ namespace ZenreTix.CRM.Entities
 			{
 				if (value != null)
 				{
-					_row.Sentries.FieldRight(this.Row.ProjectTableInfo.GroupId).DemandRight(EFieldRight.Edit); //Demand write access to set fieldvalue
+					_row.Sentries.FieldRight(this.Row.ProjectTableInfo.GroupId).DemandRight(EFieldRight.Write); //Demand write access to set fieldvalue
 					value.Sentries.Add(_row.Sentries);
 					value.SetSaveOwner(this); //NB not sure if this is the best location to set owner
 				}

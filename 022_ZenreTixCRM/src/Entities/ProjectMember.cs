@@ -345,7 +345,7 @@ namespace ZenreTix.CRM.Entities
             {
                 // Without read right on the id field the relation is hidden as null rather than
                 // loaded, so callers must treat null as "not visible" as well as "not present".
-                if (!_row.Sentries.CanFieldDo(this.Row.ProjectMemberTableInfo.PersonId, ZenreTix.Data.EFieldRight.Read))
+                if (!_row.Sentries.CanFieldDo(this.Row.ProjectMemberTableInfo.PersonId, ZenreTix.CRM.Security.EFieldRight.Read))
                     return null;
                 
                 
@@ -375,7 +375,7 @@ namespace ZenreTix.CRM.Entities
                 {
                     // Update right on the id field is demanded only when assigning a value;
                     // assigning null skips the check and just detaches the old object.
-                    _row.Sentries.FieldRight(this.Row.ProjectMemberTableInfo.PersonId).DemandRight(ZenreTix.Data.EFieldRight.Update);
+                    _row.Sentries.FieldRight(this.Row.ProjectMemberTableInfo.PersonId).DemandRight(ZenreTix.CRM.Security.EFieldRight.Update);
 
 					value.SetSaveOwner(this);
                 }
@@ -396,7 +396,7 @@ namespace ZenreTix.CRM.Entities
         {
             get
             {
-                if (!_row.Sentries.CanFieldDo(this.Row.ProjectMemberTableInfo.ContactId, ZenreTix.Data.EFieldRight.Read))
+                if (!_row.Sentries.CanFieldDo(this.Row.ProjectMemberTableInfo.ContactId, ZenreTix.CRM.Security.EFieldRight.Read))
                     return null;
                 
                 
@@ -421,7 +421,7 @@ namespace ZenreTix.CRM.Entities
             {
                 if (value != null)
                 {
-                    _row.Sentries.FieldRight(this.Row.ProjectMemberTableInfo.ContactId).DemandRight(ZenreTix.Data.EFieldRight.Update);
+                    _row.Sentries.FieldRight(this.Row.ProjectMemberTableInfo.ContactId).DemandRight(ZenreTix.CRM.Security.EFieldRight.Update);
 
 					value.SetSaveOwner(this);
                 }
@@ -440,7 +440,7 @@ namespace ZenreTix.CRM.Entities
         {
             get
             {
-                if (!_row.Sentries.CanFieldDo(this.Row.ProjectMemberTableInfo.RegisteredAssociateId, ZenreTix.Data.EFieldRight.Read))
+                if (!_row.Sentries.CanFieldDo(this.Row.ProjectMemberTableInfo.RegisteredAssociateId, ZenreTix.CRM.Security.EFieldRight.Read))
                     return null;
 
                 // Associates are filled from the associate cache rather than a database query,
@@ -462,7 +462,7 @@ namespace ZenreTix.CRM.Entities
         {
             get
             {
-                if (!_row.Sentries.CanFieldDo(this.Row.ProjectMemberTableInfo.UpdatedAssociateId, ZenreTix.Data.EFieldRight.Read))
+                if (!_row.Sentries.CanFieldDo(this.Row.ProjectMemberTableInfo.UpdatedAssociateId, ZenreTix.CRM.Security.EFieldRight.Read))
                     return null;
 
                 if (_updatedAssociate == null)
@@ -480,7 +480,7 @@ namespace ZenreTix.CRM.Entities
         {
             get
             {
-                if (!_row.Sentries.CanFieldDo(this.Row.ProjectMemberTableInfo.TextId, ZenreTix.Data.EFieldRight.Read))
+                if (!_row.Sentries.CanFieldDo(this.Row.ProjectMemberTableInfo.TextId, ZenreTix.CRM.Security.EFieldRight.Read))
                     return null;
                 
                 
@@ -505,7 +505,7 @@ namespace ZenreTix.CRM.Entities
             {
                 if (value != null)
                 {
-                    _row.Sentries.FieldRight(this.Row.ProjectMemberTableInfo.TextId).DemandRight(ZenreTix.Data.EFieldRight.Update);
+                    _row.Sentries.FieldRight(this.Row.ProjectMemberTableInfo.TextId).DemandRight(ZenreTix.CRM.Security.EFieldRight.Update);
 
 					// Text and member type rows are bare rows, so the main row's access sentries
 					// are added to them to apply the same field rights.
@@ -527,7 +527,7 @@ namespace ZenreTix.CRM.Entities
         {
             get
             {
-                if (!_row.Sentries.CanFieldDo(this.Row.ProjectMemberTableInfo.MtypeIdx, ZenreTix.Data.EFieldRight.Read))
+                if (!_row.Sentries.CanFieldDo(this.Row.ProjectMemberTableInfo.MtypeIdx, ZenreTix.CRM.Security.EFieldRight.Read))
                     return null;
                 
                 
@@ -554,7 +554,7 @@ namespace ZenreTix.CRM.Entities
             {
                 if (value != null)
                 {
-                    _row.Sentries.FieldRight(this.Row.ProjectMemberTableInfo.MtypeIdx).DemandRight(ZenreTix.Data.EFieldRight.Update);
+                    _row.Sentries.FieldRight(this.Row.ProjectMemberTableInfo.MtypeIdx).DemandRight(ZenreTix.CRM.Security.EFieldRight.Update);
 
 					value.Sentries.Add(Row.Sentries);
 					value.SetSaveOwner(this);
@@ -574,7 +574,7 @@ namespace ZenreTix.CRM.Entities
         {
             get
             {
-                if (!_row.Sentries.CanFieldDo(this.Row.ProjectMemberTableInfo.ProjectId, ZenreTix.Data.EFieldRight.Read))
+                if (!_row.Sentries.CanFieldDo(this.Row.ProjectMemberTableInfo.ProjectId, ZenreTix.CRM.Security.EFieldRight.Read))
                     return null;
                 
                 
@@ -599,7 +599,7 @@ namespace ZenreTix.CRM.Entities
             {
                 if (value != null)
                 {
-                    _row.Sentries.FieldRight(this.Row.ProjectMemberTableInfo.ProjectId).DemandRight(ZenreTix.Data.EFieldRight.Update);
+                    _row.Sentries.FieldRight(this.Row.ProjectMemberTableInfo.ProjectId).DemandRight(ZenreTix.CRM.Security.EFieldRight.Update);
 
 					value.SetSaveOwner(this);
                 }

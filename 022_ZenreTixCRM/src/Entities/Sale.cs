@@ -51,7 +51,7 @@ namespace ZenreTix.CRM.Entities
                 // The helper is only built when both user-defined id fields may be searched.
                 // Without those rights it stays null, and the user-defined checks in ValidateAsync
                 // are skipped.
-                if (_udef == null && _row.Sentries.CanFieldDo(TableInfo.UserdefId, EFieldRight.Search) && _row.Sentries.CanFieldDo(TableInfo.Userdef2Id, EFieldRight.Search))
+                if (_udef == null && _row.Sentries.CanFieldDo(TableInfo.UserdefId, EFieldRight.Read) && _row.Sentries.CanFieldDo(TableInfo.Userdef2Id, EFieldRight.Read))
                     _udef = new EntityUdefHelper(this);
 
                 return _udef;
@@ -537,7 +537,7 @@ namespace ZenreTix.CRM.Entities
             {
                 // Without search rights on the key the relation reads as null, and nothing is
                 // loaded or cached. Callers must handle null.
-                if (!_row.Sentries.CanFieldDo(Row.SaleTableInfo.ReasonId, EFieldRight.Search))
+                if (!_row.Sentries.CanFieldDo(Row.SaleTableInfo.ReasonId, EFieldRight.Read))
                     return null;
                 if (_reason == null)
                 {
@@ -584,7 +584,7 @@ namespace ZenreTix.CRM.Entities
         {
             get
             {
-                if (!_row.Sentries.CanFieldDo(Row.SaleTableInfo.ReasonSoldId, EFieldRight.Search))
+                if (!_row.Sentries.CanFieldDo(Row.SaleTableInfo.ReasonSoldId, EFieldRight.Read))
                     return null;
                 if (_reasonSold == null)
                 {
@@ -624,7 +624,7 @@ namespace ZenreTix.CRM.Entities
         {
             get
             {
-                if (!_row.Sentries.CanFieldDo(Row.SaleTableInfo.ReasonStalledId, EFieldRight.Search))
+                if (!_row.Sentries.CanFieldDo(Row.SaleTableInfo.ReasonStalledId, EFieldRight.Read))
                     return null;
                 if (_reasonStalled == null)
                 {
@@ -663,7 +663,7 @@ namespace ZenreTix.CRM.Entities
         {
             get
             {
-                if (!_row.Sentries.CanFieldDo(Row.SaleTableInfo.AssociateId, EFieldRight.Search))
+                if (!_row.Sentries.CanFieldDo(Row.SaleTableInfo.AssociateId, EFieldRight.Read))
                     return null;
                 // The associate comes from the associate cache and not from a query, and it is
                 // only refreshed when the key changes.
@@ -682,7 +682,7 @@ namespace ZenreTix.CRM.Entities
         {
             get
             {
-                if (!_row.Sentries.CanFieldDo(Row.SaleTableInfo.GroupIdx, EFieldRight.Search))
+                if (!_row.Sentries.CanFieldDo(Row.SaleTableInfo.GroupIdx, EFieldRight.Read))
                     return null;
                 if (_userGroup == null)
                 {
@@ -722,7 +722,7 @@ namespace ZenreTix.CRM.Entities
         {
             get
             {
-                if (!_row.Sentries.CanFieldDo(Row.SaleTableInfo.ProjectId, EFieldRight.Search))
+                if (!_row.Sentries.CanFieldDo(Row.SaleTableInfo.ProjectId, EFieldRight.Read))
                     return null;
                 if (_project == null)
                 {
@@ -763,7 +763,7 @@ namespace ZenreTix.CRM.Entities
         {
             get
             {
-                if (!_row.Sentries.CanFieldDo(Row.SaleTableInfo.ProbabilityIdx, EFieldRight.Search))
+                if (!_row.Sentries.CanFieldDo(Row.SaleTableInfo.ProbabilityIdx, EFieldRight.Read))
                     return null;
                 if (_probabilityRow == null)
                 {
@@ -803,7 +803,7 @@ namespace ZenreTix.CRM.Entities
         {
             get
             {
-                if (!_row.Sentries.CanFieldDo(Row.SaleTableInfo.SaleTypeId, EFieldRight.Search))
+                if (!_row.Sentries.CanFieldDo(Row.SaleTableInfo.SaleTypeId, EFieldRight.Read))
                     return null;
                 if (_saleType == null)
                 {
@@ -843,7 +843,7 @@ namespace ZenreTix.CRM.Entities
         {
             get
             {
-                if (!_row.Sentries.CanFieldDo(Row.SaleTableInfo.TextId, EFieldRight.Search))
+                if (!_row.Sentries.CanFieldDo(Row.SaleTableInfo.TextId, EFieldRight.Read))
                     return null;
                 if (_saleText == null)
                 {
@@ -884,7 +884,7 @@ namespace ZenreTix.CRM.Entities
         {
             get
             {
-                if (!_row.Sentries.CanFieldDo(Row.SaleTableInfo.PostitTextId, EFieldRight.Search))
+                if (!_row.Sentries.CanFieldDo(Row.SaleTableInfo.PostitTextId, EFieldRight.Read))
                     return null;
                 if (_postit == null)
                 {
@@ -925,7 +925,7 @@ namespace ZenreTix.CRM.Entities
         {
             get
             {
-                if (!_row.Sentries.CanFieldDo(Row.SaleTableInfo.UserdefId, EFieldRight.Search))
+                if (!_row.Sentries.CanFieldDo(Row.SaleTableInfo.UserdefId, EFieldRight.Read))
                     return null;
                 if (_udefSmall == null)
                 {
@@ -1009,7 +1009,7 @@ namespace ZenreTix.CRM.Entities
         {
             get
             {
-                if (!_row.Sentries.CanFieldDo(Row.SaleTableInfo.CurrencyId, EFieldRight.Search))
+                if (!_row.Sentries.CanFieldDo(Row.SaleTableInfo.CurrencyId, EFieldRight.Read))
                     return null;
                 if (_currency == null)
                 {
@@ -1048,7 +1048,7 @@ namespace ZenreTix.CRM.Entities
         {
             get
             {
-                if (!_row.Sentries.CanFieldDo(Row.SaleTableInfo.RegisteredAssociateId, EFieldRight.Search))
+                if (!_row.Sentries.CanFieldDo(Row.SaleTableInfo.RegisteredAssociateId, EFieldRight.Read))
                     return null;
                 if (_createdAssociate == null)
                     CreateRelatedCreatedAssociate();
@@ -1065,7 +1065,7 @@ namespace ZenreTix.CRM.Entities
         {
             get
             {
-                if (!_row.Sentries.CanFieldDo(Row.SaleTableInfo.CreditedId, EFieldRight.Search))
+                if (!_row.Sentries.CanFieldDo(Row.SaleTableInfo.CreditedId, EFieldRight.Read))
                     return null;
                 if (_credited == null)
                 {
@@ -1105,7 +1105,7 @@ namespace ZenreTix.CRM.Entities
         {
             get
             {
-                if (!_row.Sentries.CanFieldDo(Row.SaleTableInfo.ContactId, EFieldRight.Search))
+                if (!_row.Sentries.CanFieldDo(Row.SaleTableInfo.ContactId, EFieldRight.Read))
                     return null;
                 if (_contact == null)
                 {
@@ -1144,7 +1144,7 @@ namespace ZenreTix.CRM.Entities
         {
             get
             {
-                if (!_row.Sentries.CanFieldDo(Row.SaleTableInfo.SourceId, EFieldRight.Search))
+                if (!_row.Sentries.CanFieldDo(Row.SaleTableInfo.SourceId, EFieldRight.Read))
                     return null;
                 if (_sourceRow == null)
                 {
@@ -1183,7 +1183,7 @@ namespace ZenreTix.CRM.Entities
         {
             get
             {
-                if (!_row.Sentries.CanFieldDo(Row.SaleTableInfo.UpdatedAssociateId, EFieldRight.Search))
+                if (!_row.Sentries.CanFieldDo(Row.SaleTableInfo.UpdatedAssociateId, EFieldRight.Read))
                     return null;
                 if (_updatedAssociate == null)
                     CreateRelatedUpdatedAssociate();
@@ -1200,7 +1200,7 @@ namespace ZenreTix.CRM.Entities
         {
             get
             {
-                if (!_row.Sentries.CanFieldDo(Row.SaleTableInfo.ComptrId, EFieldRight.Search))
+                if (!_row.Sentries.CanFieldDo(Row.SaleTableInfo.ComptrId, EFieldRight.Read))
                     return null;
                 if (_competitor == null)
                 {
@@ -1240,7 +1240,7 @@ namespace ZenreTix.CRM.Entities
         {
             get
             {
-                if (!_row.Sentries.CanFieldDo(Row.SaleTableInfo.Userdef2Id, EFieldRight.Search))
+                if (!_row.Sentries.CanFieldDo(Row.SaleTableInfo.Userdef2Id, EFieldRight.Read))
                     return null;
                 if (_udefLarge == null)
                 {
@@ -1282,7 +1282,7 @@ namespace ZenreTix.CRM.Entities
         {
             get
             {
-                if (!_row.Sentries.CanFieldDo(Row.SaleTableInfo.PersonId, EFieldRight.Search))
+                if (!_row.Sentries.CanFieldDo(Row.SaleTableInfo.PersonId, EFieldRight.Read))
                     return null;
                 if (_person == null)
                 {
@@ -2056,7 +2056,7 @@ namespace ZenreTix.CRM.Entities
             // The text is only read when the sale text field may be searched, and the heading is
             // only written when it may be updated. Without either right the heading is left
             // unchanged.
-            if(Row.Sentries.CanFieldDo(TableInfo.TextId, EFieldRight.Search) && Row.Sentries.CanFieldDo(TableInfo.Heading, EFieldRight.Update))
+            if(Row.Sentries.CanFieldDo(TableInfo.TextId, EFieldRight.Read) && Row.Sentries.CanFieldDo(TableInfo.Heading, EFieldRight.Update))
             {
                 // This only fills an empty heading. A heading the user has typed is never
                 // overwritten, and an empty or missing sale text leaves the heading empty, which

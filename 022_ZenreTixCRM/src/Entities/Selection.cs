@@ -391,7 +391,7 @@ namespace ZenreTix.CRM.Entities
             {
                 // The getter returns null when the current user may not view this field, even if a
                 // related row is cached.
-                if (!_row.Sentries.CanFieldDo(Row.SelectionTableInfo.UpdatedAssociateId, EFieldRight.ViewInEntityWhenLoaded))
+                if (!_row.Sentries.CanFieldDo(Row.SelectionTableInfo.UpdatedAssociateId, EFieldRight.Read))
                 {
                     return null;
                 }
@@ -415,7 +415,7 @@ namespace ZenreTix.CRM.Entities
         {
             get
             {
-                if (!_row.Sentries.CanFieldDo(Row.SelectionTableInfo.LastLoadedBy, EFieldRight.ViewInEntityWhenLoaded))
+                if (!_row.Sentries.CanFieldDo(Row.SelectionTableInfo.LastLoadedBy, EFieldRight.Read))
                 {
                     return null;
                 }
@@ -437,7 +437,7 @@ namespace ZenreTix.CRM.Entities
         {
             get
             {
-                if (!_row.Sentries.CanFieldDo(Row.SelectionTableInfo.LastMembershipChangeBy, EFieldRight.ViewInEntityWhenLoaded))
+                if (!_row.Sentries.CanFieldDo(Row.SelectionTableInfo.LastMembershipChangeBy, EFieldRight.Read))
                 {
                     return null;
                 }
@@ -459,7 +459,7 @@ namespace ZenreTix.CRM.Entities
         {
             get
             {
-                if (!_row.Sentries.CanFieldDo(Row.SelectionTableInfo.GroupIdx, EFieldRight.ViewInEntityWhenLoaded))
+                if (!_row.Sentries.CanFieldDo(Row.SelectionTableInfo.GroupIdx, EFieldRight.Read))
                 {
                     return null;
                 }
@@ -492,7 +492,7 @@ namespace ZenreTix.CRM.Entities
                 // from the key.
                 if (value != null)
                 {
-                    _row.Sentries.FieldRight(Row.SelectionTableInfo.GroupIdx).DemandRight(EFieldRight.Readable);
+                    _row.Sentries.FieldRight(Row.SelectionTableInfo.GroupIdx).DemandRight(EFieldRight.Write);
                     value.Sentries.Add(_row.Sentries);
 
                     value.SetSaveOwner(this);
@@ -513,7 +513,7 @@ namespace ZenreTix.CRM.Entities
         {
             get
             {
-                if (!_row.Sentries.CanFieldDo(Row.SelectionTableInfo.TextId, EFieldRight.ViewInEntityWhenLoaded))
+                if (!_row.Sentries.CanFieldDo(Row.SelectionTableInfo.TextId, EFieldRight.Read))
                 {
                     return null;
                 }
@@ -541,7 +541,7 @@ namespace ZenreTix.CRM.Entities
             {
                 if (value != null)
                 {
-                    _row.Sentries.FieldRight(Row.SelectionTableInfo.TextId).DemandRight(EFieldRight.Readable);
+                    _row.Sentries.FieldRight(Row.SelectionTableInfo.TextId).DemandRight(EFieldRight.Write);
                     value.Sentries.Add(_row.Sentries);
 
                     value.SetSaveOwner(this);
@@ -560,7 +560,7 @@ namespace ZenreTix.CRM.Entities
         {
             get
             {
-                if (!_row.Sentries.CanFieldDo(Row.SelectionTableInfo.AssociateId, EFieldRight.ViewInEntityWhenLoaded))
+                if (!_row.Sentries.CanFieldDo(Row.SelectionTableInfo.AssociateId, EFieldRight.Read))
                 {
                     return null;
                 }
@@ -607,7 +607,7 @@ namespace ZenreTix.CRM.Entities
         {
             get
             {
-                if (!_row.Sentries.CanFieldDo(Row.SelectionTableInfo.RegisteredAssociateId, EFieldRight.ViewInEntityWhenLoaded))
+                if (!_row.Sentries.CanFieldDo(Row.SelectionTableInfo.RegisteredAssociateId, EFieldRight.Read))
                 {
                     return null;
                 }
@@ -629,7 +629,7 @@ namespace ZenreTix.CRM.Entities
         {
             get
             {
-                if (!_row.Sentries.CanFieldDo(Row.SelectionTableInfo.PostitTextId, EFieldRight.ViewInEntityWhenLoaded))
+                if (!_row.Sentries.CanFieldDo(Row.SelectionTableInfo.PostitTextId, EFieldRight.Read))
                 {
                     return null;
                 }
@@ -657,7 +657,7 @@ namespace ZenreTix.CRM.Entities
             {
                 if (value != null)
                 {
-                    _row.Sentries.FieldRight(Row.SelectionTableInfo.PostitTextId).DemandRight(EFieldRight.Readable);
+                    _row.Sentries.FieldRight(Row.SelectionTableInfo.PostitTextId).DemandRight(EFieldRight.Write);
                     value.Sentries.Add(_row.Sentries);
 
                     value.SetSaveOwner(this);
@@ -676,7 +676,7 @@ namespace ZenreTix.CRM.Entities
         {
             get
             {
-                if (!_row.Sentries.CanFieldDo(Row.SelectionTableInfo.SearchCatId, EFieldRight.ViewInEntityWhenLoaded))
+                if (!_row.Sentries.CanFieldDo(Row.SelectionTableInfo.SearchCatId, EFieldRight.Read))
                 {
                     return null;
                 }
@@ -703,7 +703,7 @@ namespace ZenreTix.CRM.Entities
             {
                 if (value != null)
                 {
-                    _row.Sentries.FieldRight(Row.SelectionTableInfo.SearchCatId).DemandRight(EFieldRight.Readable);
+                    _row.Sentries.FieldRight(Row.SelectionTableInfo.SearchCatId).DemandRight(EFieldRight.Write);
                     value.Sentries.Add(_row.Sentries);
 
                     value.SetSaveOwner(this);

@@ -33,7 +33,7 @@ namespace ZenreTix.CRM.Entities
             {
                 foreach(ZenreTix.Data.SQL.FieldInfo fi in main.TableInfo.All)
                 {
-                    if (main.Sentries.CanFieldDo(fi, EFieldRight.Mandatory))
+                    if (main.Sentries.CanFieldDo(fi, EFieldRight.UIHintMandatory))
                     {
                         // With prefix "person" and field "firstname" the key becomes
                         // "person.firstname"; with no prefix it is the bare field name.

@@ -257,9 +257,9 @@ namespace ZenreTix.CRM.Lists
             {
                 // A row whose first, middle or last name cannot be constrained under the reader's
                 // field rights is dropped from the result.
-                if (!reader.Sentries.CanFieldDo(_personTable.Firstname, EFieldRight.Constraint) ||
-                    !reader.Sentries.CanFieldDo(_personTable.MiddleName, EFieldRight.Constraint) ||
-                    !reader.Sentries.CanFieldDo(_personTable.Lastname, EFieldRight.Constraint)
+                if (!reader.Sentries.CanFieldDo(_personTable.Firstname, EFieldRight.UIHintMandatory) ||
+                    !reader.Sentries.CanFieldDo(_personTable.MiddleName, EFieldRight.UIHintMandatory) ||
+                    !reader.Sentries.CanFieldDo(_personTable.Lastname, EFieldRight.UIHintMandatory)
                   )
                     return null;
             }

@@ -75,8 +75,8 @@ namespace ZenreTix.CRM.Lists
         {
 			// A row whose id or name the caller may not view is left out: OnRead returns null for
 			// it.
-			if(!reader.Sentries.CanFieldDo(_tableInfo.CustLangId, EFieldRight.ViewField) 
-				|| !reader.Sentries.CanFieldDo(_tableInfo.Name, EFieldRight.ViewField))
+			if(!reader.Sentries.CanFieldDo(_tableInfo.CustLangId, EFieldRight.Read) 
+				|| !reader.Sentries.CanFieldDo(_tableInfo.Name, EFieldRight.Read))
 			{
 				return null;
 			}

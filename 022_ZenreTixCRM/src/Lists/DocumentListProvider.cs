@@ -70,8 +70,8 @@ namespace ZenreTix.CRM.Lists
         protected override ISoListItem OnRead(SoDataReader reader, Int16 lastRank)
         {
             // A row whose id or header the caller may not view is skipped.
-            if (!reader.Sentries.CanFieldDo(_documentTableInfo.DocumentId, EFieldRight.ViewField)
-                || !reader.Sentries.CanFieldDo(_documentTableInfo.Header, EFieldRight.ViewField))
+            if (!reader.Sentries.CanFieldDo(_documentTableInfo.DocumentId, EFieldRight.Read)
+                || !reader.Sentries.CanFieldDo(_documentTableInfo.Header, EFieldRight.Read))
             {
                 return null;
             }

@@ -7,7 +7,6 @@ using ZenreTix.Data;
 using ZenreTix.CRM;
 using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Security;
-using EFieldRight = ZenreTix.CRM.Security.EFieldRight;
 using ZenreTix.Exceptions;
 using ZenreTix.CRM.Lists;
 using ZenreTix.Text.Core;

@@ -290,8 +290,8 @@ public class SaleListProvider : AnyTableListProviderBase
 	{
 		// Rows whose id or heading the caller cannot read return null and are left out of the
 		// list.
-		if (reader.Sentries.CanFieldDo(_saleTable.SaleId, EFieldRight.ReadAccess) == false ||
-			 reader.Sentries.CanFieldDo(_saleTable.Heading, EFieldRight.ReadAccess) == false)
+		if (reader.Sentries.CanFieldDo(_saleTable.SaleId, EFieldRight.Read) == false ||
+			 reader.Sentries.CanFieldDo(_saleTable.Heading, EFieldRight.Read) == false)
 		{
 			return null;
 		}

@@ -390,8 +390,8 @@ namespace ZenreTix.CRM.Lists
             // A project the user may not read, by id or by name, is returned as null so it is left
             // out of the list.
             if (
-                !reader.Sentries.CanFieldDo(projectInfo.ProjectId, EFieldRight.ReadOK)
-                || !reader.Sentries.CanFieldDo(projectInfo.Name, EFieldRight.ReadOK)
+                !reader.Sentries.CanFieldDo(projectInfo.ProjectId, EFieldRight.Read)
+                || !reader.Sentries.CanFieldDo(projectInfo.Name, EFieldRight.Read)
                 )
                 return null;
 
@@ -680,8 +680,8 @@ namespace ZenreTix.CRM.Lists
 
         protected override ISoListItem OnRead(SoDataReader reader, short lastRank)
         {
-            if (!reader.Sentries.CanFieldDo(_projectTable.ProjectId, EFieldRight.ReadOK)
-                || !reader.Sentries.CanFieldDo(_projectTable.Name, EFieldRight.ReadOK))
+            if (!reader.Sentries.CanFieldDo(_projectTable.ProjectId, EFieldRight.Read)
+                || !reader.Sentries.CanFieldDo(_projectTable.Name, EFieldRight.Read))
                 return null;
 
             int projectId = (int)reader[_projectTable.ProjectId];

@@ -79,8 +79,8 @@ namespace ZenreTix.CRM.Lists
         protected override ISoListItem OnRead(SoDataReader reader, short lastRank)
         {
             // Rows whose id or name the user may not see return null and are left out.
-            if (!reader.Sentries.CanFieldDo(_tableInfo.TicketPriorityId, EFieldRight.eCanSeeFieldValue) ||
-                !reader.Sentries.CanFieldDo(_tableInfo.Name, EFieldRight.eCanSeeFieldValue))
+            if (!reader.Sentries.CanFieldDo(_tableInfo.TicketPriorityId, EFieldRight.Read) ||
+                !reader.Sentries.CanFieldDo(_tableInfo.Name, EFieldRight.Read))
                 return null;
 
             bool deleted = _tableInfo.Status [reader] == TicketPriorityStatus.eDeleted;

@@ -46,8 +46,8 @@ namespace ZenreTix.CRM.Lists
         /// </summary>
         protected override ISoListItem OnRead(SoDataReader reader, short lastRank)
         {
-            if (!reader.Sentries.CanFieldDo(_tableInfo.TicketStatusId, EFieldRight.eCanSeeFieldValue) ||
-                !reader.Sentries.CanFieldDo(_tableInfo.Name, EFieldRight.eCanSeeFieldValue))
+            if (!reader.Sentries.CanFieldDo(_tableInfo.TicketStatusId, EFieldRight.Read) ||
+                !reader.Sentries.CanFieldDo(_tableInfo.Name, EFieldRight.Read))
                 return null;
 
             string name = reader.GetString(_tableInfo.Name);

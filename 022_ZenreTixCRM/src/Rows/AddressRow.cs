@@ -372,43 +372,43 @@ namespace ZenreTix.CRM.Rows
                         // Without read access each field reports its type's default (0, an empty
                         // string or DateTime.MinValue) instead of the stored value, so a hidden
                         // value looks like an unset one.
-                        return _sentries.FieldRight(_tableInfo.AddressId).CanDo(EFieldRight.ReadAccess) ? _persistedAddressId : 0;
+                        return _sentries.FieldRight(_tableInfo.AddressId).CanDo(EFieldRight.Read) ? _persistedAddressId : 0;
                     case "ownerid":
-                        return _sentries.FieldRight(_tableInfo.OwnerId).CanDo(EFieldRight.ReadAccess) ? _persistedOwnerId : 0;
+                        return _sentries.FieldRight(_tableInfo.OwnerId).CanDo(EFieldRight.Read) ? _persistedOwnerId : 0;
                     case "atypeidx":
-                        return _sentries.FieldRight(_tableInfo.AtypeIdx).CanDo(EFieldRight.ReadAccess) ? _persistedAtypeIdx : 0;
+                        return _sentries.FieldRight(_tableInfo.AtypeIdx).CanDo(EFieldRight.Read) ? _persistedAtypeIdx : 0;
                     case "zipcode":
-                        return !_sentries.FieldRight(_tableInfo.Zipcode).CanDo(EFieldRight.ReadAccess) ? string.Empty : _persistedZipcode;
+                        return !_sentries.FieldRight(_tableInfo.Zipcode).CanDo(EFieldRight.Read) ? string.Empty : _persistedZipcode;
                     case "city":
-                        return !_sentries.FieldRight(_tableInfo.City).CanDo(EFieldRight.ReadAccess) ? string.Empty : _persistedCity;
+                        return !_sentries.FieldRight(_tableInfo.City).CanDo(EFieldRight.Read) ? string.Empty : _persistedCity;
                     case "state":
-                        return !_sentries.FieldRight(_tableInfo.State).CanDo(EFieldRight.ReadAccess) ? string.Empty : _persistedState;
+                        return !_sentries.FieldRight(_tableInfo.State).CanDo(EFieldRight.Read) ? string.Empty : _persistedState;
                     case "county":
-                        return !_sentries.FieldRight(_tableInfo.County).CanDo(EFieldRight.ReadAccess) ? string.Empty : _persistedCounty;
+                        return !_sentries.FieldRight(_tableInfo.County).CanDo(EFieldRight.Read) ? string.Empty : _persistedCounty;
                     case "address1":
-                        return !_sentries.FieldRight(_tableInfo.Address1).CanDo(EFieldRight.ReadAccess) ? string.Empty : _persistedAddress1;
+                        return !_sentries.FieldRight(_tableInfo.Address1).CanDo(EFieldRight.Read) ? string.Empty : _persistedAddress1;
                     case "address2":
-                        return !_sentries.FieldRight(_tableInfo.Address2).CanDo(EFieldRight.ReadAccess) ? string.Empty : _persistedAddress2;
+                        return !_sentries.FieldRight(_tableInfo.Address2).CanDo(EFieldRight.Read) ? string.Empty : _persistedAddress2;
                     case "address3":
-                        return !_sentries.FieldRight(_tableInfo.Address3).CanDo(EFieldRight.ReadAccess) ? string.Empty : _persistedAddress3;
+                        return !_sentries.FieldRight(_tableInfo.Address3).CanDo(EFieldRight.Read) ? string.Empty : _persistedAddress3;
                     case "registered":
-                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.ReadAccess) ? _persistedRegistered : DateTime.MinValue;
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? _persistedRegistered : DateTime.MinValue;
                     case "registeredassociateid":
-                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.ReadAccess) ? _persistedRegisteredAssociateId : 0;
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? _persistedRegisteredAssociateId : 0;
                     case "updated":
-                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.ReadAccess) ? _persistedUpdated : DateTime.MinValue;
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) ? _persistedUpdated : DateTime.MinValue;
                     case "updatedassociateid":
-                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.ReadAccess) ? _persistedUpdatedAssociateId : 0;
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
                     case "updatedcount":
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.ReadAccess) ? _persistedUpdatedCount : (short)0;
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : (short)0;
                     case "validfrom":
-                        return _sentries.FieldRight(_tableInfo.ValidFrom).CanDo(EFieldRight.ReadAccess) ? _persistedValidFrom : DateTime.MinValue;
+                        return _sentries.FieldRight(_tableInfo.ValidFrom).CanDo(EFieldRight.Read) ? _persistedValidFrom : DateTime.MinValue;
                     case "validto":
-                        return _sentries.FieldRight(_tableInfo.ValidTo).CanDo(EFieldRight.ReadAccess) ? _persistedValidTo : DateTime.MinValue;
+                        return _sentries.FieldRight(_tableInfo.ValidTo).CanDo(EFieldRight.Read) ? _persistedValidTo : DateTime.MinValue;
                     case "wgs84latitude":
-                        return _sentries.FieldRight(_tableInfo.Wgs84Latitude).CanDo(EFieldRight.ReadAccess) ? _persistedWgs84Latitude : 0;
+                        return _sentries.FieldRight(_tableInfo.Wgs84Latitude).CanDo(EFieldRight.Read) ? _persistedWgs84Latitude : 0;
                     case "wgs84longitude":
-                        return _sentries.FieldRight(_tableInfo.Wgs84Longitude).CanDo(EFieldRight.ReadAccess) ? _persistedWgs84Longitude : 0;
+                        return _sentries.FieldRight(_tableInfo.Wgs84Longitude).CanDo(EFieldRight.Read) ? _persistedWgs84Longitude : 0;
                     default:
                         throw new ArgumentException("Unknown field: " + field.Name);
                 }
@@ -432,43 +432,43 @@ namespace ZenreTix.CRM.Rows
                 switch (field.Name.ToLowerInvariant().Replace("_", ""))
                 {
                     case "addressid":
-                        return _sentries.FieldRight(_tableInfo.AddressId).CanDo(EFieldRight.ReadAccess);
+                        return _sentries.FieldRight(_tableInfo.AddressId).CanDo(EFieldRight.Read);
                     case "ownerid":
-                        return _sentries.FieldRight(_tableInfo.OwnerId).CanDo(EFieldRight.ReadAccess);
+                        return _sentries.FieldRight(_tableInfo.OwnerId).CanDo(EFieldRight.Read);
                     case "atypeidx":
-                        return _sentries.FieldRight(_tableInfo.AtypeIdx).CanDo(EFieldRight.ReadAccess);
+                        return _sentries.FieldRight(_tableInfo.AtypeIdx).CanDo(EFieldRight.Read);
                     case "zipcode":
-                        return _sentries.FieldRight(_tableInfo.Zipcode).CanDo(EFieldRight.ReadAccess);
+                        return _sentries.FieldRight(_tableInfo.Zipcode).CanDo(EFieldRight.Read);
                     case "city":
-                        return _sentries.FieldRight(_tableInfo.City).CanDo(EFieldRight.ReadAccess);
+                        return _sentries.FieldRight(_tableInfo.City).CanDo(EFieldRight.Read);
                     case "state":
-                        return _sentries.FieldRight(_tableInfo.State).CanDo(EFieldRight.ReadAccess);
+                        return _sentries.FieldRight(_tableInfo.State).CanDo(EFieldRight.Read);
                     case "county":
-                        return _sentries.FieldRight(_tableInfo.County).CanDo(EFieldRight.ReadAccess);
+                        return _sentries.FieldRight(_tableInfo.County).CanDo(EFieldRight.Read);
                     case "address1":
-                        return _sentries.FieldRight(_tableInfo.Address1).CanDo(EFieldRight.ReadAccess);
+                        return _sentries.FieldRight(_tableInfo.Address1).CanDo(EFieldRight.Read);
                     case "address2":
-                        return _sentries.FieldRight(_tableInfo.Address2).CanDo(EFieldRight.ReadAccess);
+                        return _sentries.FieldRight(_tableInfo.Address2).CanDo(EFieldRight.Read);
                     case "address3":
-                        return _sentries.FieldRight(_tableInfo.Address3).CanDo(EFieldRight.ReadAccess);
+                        return _sentries.FieldRight(_tableInfo.Address3).CanDo(EFieldRight.Read);
                     case "registered":
-                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.ReadAccess);
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
                     case "registeredassociateid":
-                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.ReadAccess);
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
                     case "updated":
-                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.ReadAccess);
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
                     case "updatedassociateid":
-                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.ReadAccess);
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
                     case "updatedcount":
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.ReadAccess);
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
                     case "validfrom":
-                        return _sentries.FieldRight(_tableInfo.ValidFrom).CanDo(EFieldRight.ReadAccess);
+                        return _sentries.FieldRight(_tableInfo.ValidFrom).CanDo(EFieldRight.Read);
                     case "validto":
-                        return _sentries.FieldRight(_tableInfo.ValidTo).CanDo(EFieldRight.ReadAccess);
+                        return _sentries.FieldRight(_tableInfo.ValidTo).CanDo(EFieldRight.Read);
                     case "wgs84latitude":
-                        return _sentries.FieldRight(_tableInfo.Wgs84Latitude).CanDo(EFieldRight.ReadAccess);
+                        return _sentries.FieldRight(_tableInfo.Wgs84Latitude).CanDo(EFieldRight.Read);
                     case "wgs84longitude":
-                        return _sentries.FieldRight(_tableInfo.Wgs84Longitude).CanDo(EFieldRight.ReadAccess);
+                        return _sentries.FieldRight(_tableInfo.Wgs84Longitude).CanDo(EFieldRight.Read);
                 }
             }
 
@@ -791,7 +791,7 @@ namespace ZenreTix.CRM.Rows
                 // While the row is saving, the read check is bypassed, so the stored values are
                 // written even when the caller cannot read them. Otherwise an unreadable field
                 // reads as its default.
-                if (IsSaving || _sentries.FieldRight(_tableInfo.AtypeIdx).CanDo(EFieldRight.ReadAccess))
+                if (IsSaving || _sentries.FieldRight(_tableInfo.AtypeIdx).CanDo(EFieldRight.Read))
                 {
                     return _currentAtypeIdx;
                 }
@@ -807,7 +807,7 @@ namespace ZenreTix.CRM.Rows
                 {
                     // Write access is demanded only when the value actually changes. Assigning the
                     // same value never throws, so round-tripping an unchanged form passes.
-                    _sentries.FieldRight(_tableInfo.AtypeIdx).DemandRight(EFieldRight.WriteAccess);
+                    _sentries.FieldRight(_tableInfo.AtypeIdx).DemandRight(EFieldRight.Write);
                     _currentAtypeIdx = value;
                 }
             }
@@ -817,7 +817,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                if (IsSaving || _sentries.FieldRight(_tableInfo.Zipcode).CanDo(EFieldRight.ReadAccess))
+                if (IsSaving || _sentries.FieldRight(_tableInfo.Zipcode).CanDo(EFieldRight.Read))
                 {
                     return _currentZipcode;
                 }
@@ -831,7 +831,7 @@ namespace ZenreTix.CRM.Rows
             {
                 if (_currentZipcode != value)
                 {
-                    _sentries.FieldRight(_tableInfo.Zipcode).DemandRight(EFieldRight.WriteAccess);
+                    _sentries.FieldRight(_tableInfo.Zipcode).DemandRight(EFieldRight.Write);
                     _currentZipcode = value;
                 }
             }
@@ -841,7 +841,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                if (IsSaving || _sentries.FieldRight(_tableInfo.City).CanDo(EFieldRight.ReadAccess))
+                if (IsSaving || _sentries.FieldRight(_tableInfo.City).CanDo(EFieldRight.Read))
                 {
                     return _currentCity;
                 }
@@ -855,7 +855,7 @@ namespace ZenreTix.CRM.Rows
             {
                 if (_currentCity != value)
                 {
-                    _sentries.FieldRight(_tableInfo.City).DemandRight(EFieldRight.WriteAccess);
+                    _sentries.FieldRight(_tableInfo.City).DemandRight(EFieldRight.Write);
                     _currentCity = value;
                 }
             }
@@ -865,7 +865,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                if (IsSaving || _sentries.FieldRight(_tableInfo.State).CanDo(EFieldRight.ReadAccess))
+                if (IsSaving || _sentries.FieldRight(_tableInfo.State).CanDo(EFieldRight.Read))
                 {
                     return _currentState;
                 }
@@ -879,7 +879,7 @@ namespace ZenreTix.CRM.Rows
             {
                 if (_currentState != value)
                 {
-                    _sentries.FieldRight(_tableInfo.State).DemandRight(EFieldRight.WriteAccess);
+                    _sentries.FieldRight(_tableInfo.State).DemandRight(EFieldRight.Write);
                     _currentState = value;
                 }
             }
@@ -889,7 +889,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                if (IsSaving || _sentries.FieldRight(_tableInfo.County).CanDo(EFieldRight.ReadAccess))
+                if (IsSaving || _sentries.FieldRight(_tableInfo.County).CanDo(EFieldRight.Read))
                 {
                     return _currentCounty;
                 }
@@ -903,7 +903,7 @@ namespace ZenreTix.CRM.Rows
             {
                 if (_currentCounty != value)
                 {
-                    _sentries.FieldRight(_tableInfo.County).DemandRight(EFieldRight.WriteAccess);
+                    _sentries.FieldRight(_tableInfo.County).DemandRight(EFieldRight.Write);
                     _currentCounty = value;
                 }
             }
@@ -913,7 +913,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                if (IsSaving || _sentries.FieldRight(_tableInfo.Address1).CanDo(EFieldRight.ReadAccess))
+                if (IsSaving || _sentries.FieldRight(_tableInfo.Address1).CanDo(EFieldRight.Read))
                 {
                     return _currentAddress1;
                 }
@@ -927,7 +927,7 @@ namespace ZenreTix.CRM.Rows
             {
                 if (_currentAddress1 != value)
                 {
-                    _sentries.FieldRight(_tableInfo.Address1).DemandRight(EFieldRight.WriteAccess);
+                    _sentries.FieldRight(_tableInfo.Address1).DemandRight(EFieldRight.Write);
                     _currentAddress1 = value;
                 }
             }
@@ -937,7 +937,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                if (IsSaving || _sentries.FieldRight(_tableInfo.Address2).CanDo(EFieldRight.ReadAccess))
+                if (IsSaving || _sentries.FieldRight(_tableInfo.Address2).CanDo(EFieldRight.Read))
                 {
                     return _currentAddress2;
                 }
@@ -951,7 +951,7 @@ namespace ZenreTix.CRM.Rows
             {
                 if (_currentAddress2 != value)
                 {
-                    _sentries.FieldRight(_tableInfo.Address2).DemandRight(EFieldRight.WriteAccess);
+                    _sentries.FieldRight(_tableInfo.Address2).DemandRight(EFieldRight.Write);
                     _currentAddress2 = value;
                 }
             }
@@ -961,7 +961,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                if (IsSaving || _sentries.FieldRight(_tableInfo.Address3).CanDo(EFieldRight.ReadAccess))
+                if (IsSaving || _sentries.FieldRight(_tableInfo.Address3).CanDo(EFieldRight.Read))
                 {
                     return _currentAddress3;
                 }
@@ -975,7 +975,7 @@ namespace ZenreTix.CRM.Rows
             {
                 if (_currentAddress3 != value)
                 {
-                    _sentries.FieldRight(_tableInfo.Address3).DemandRight(EFieldRight.WriteAccess);
+                    _sentries.FieldRight(_tableInfo.Address3).DemandRight(EFieldRight.Write);
                     _currentAddress3 = value;
                 }
             }
@@ -985,7 +985,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                if (IsSaving || _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.ReadAccess))
+                if (IsSaving || _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read))
                 {
                     return _currentRegistered;
                 }
@@ -999,7 +999,7 @@ namespace ZenreTix.CRM.Rows
             {
                 if (_currentRegistered != value)
                 {
-                    _sentries.FieldRight(_tableInfo.Registered).DemandRight(EFieldRight.WriteAccess);
+                    _sentries.FieldRight(_tableInfo.Registered).DemandRight(EFieldRight.Write);
                     _currentRegistered = value;
                 }
             }
@@ -1009,7 +1009,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                if (IsSaving || _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.ReadAccess))
+                if (IsSaving || _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read))
                 {
                     return _currentRegisteredAssociateId;
                 }
@@ -1023,7 +1023,7 @@ namespace ZenreTix.CRM.Rows
             {
                 if (_currentRegisteredAssociateId != value)
                 {
-                    _sentries.FieldRight(_tableInfo.RegisteredAssociateId).DemandRight(EFieldRight.WriteAccess);
+                    _sentries.FieldRight(_tableInfo.RegisteredAssociateId).DemandRight(EFieldRight.Write);
                     _currentRegisteredAssociateId = value;
                 }
             }
@@ -1033,7 +1033,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                if (IsSaving || _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.ReadAccess))
+                if (IsSaving || _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read))
                 {
                     return _currentUpdated;
                 }
@@ -1047,7 +1047,7 @@ namespace ZenreTix.CRM.Rows
             {
                 if (_currentUpdated != value)
                 {
-                    _sentries.FieldRight(_tableInfo.Updated).DemandRight(EFieldRight.WriteAccess);
+                    _sentries.FieldRight(_tableInfo.Updated).DemandRight(EFieldRight.Write);
                     _currentUpdated = value;
                 }
             }
@@ -1057,7 +1057,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                if (IsSaving || _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.ReadAccess))
+                if (IsSaving || _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read))
                 {
                     return _currentUpdatedAssociateId;
                 }
@@ -1071,7 +1071,7 @@ namespace ZenreTix.CRM.Rows
             {
                 if (_currentUpdatedAssociateId != value)
                 {
-                    _sentries.FieldRight(_tableInfo.UpdatedAssociateId).DemandRight(EFieldRight.WriteAccess);
+                    _sentries.FieldRight(_tableInfo.UpdatedAssociateId).DemandRight(EFieldRight.Write);
                     _currentUpdatedAssociateId = value;
                 }
             }
@@ -1081,7 +1081,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                if (IsSaving || _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.ReadAccess))
+                if (IsSaving || _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read))
                 {
                     return _currentUpdatedCount;
                 }
@@ -1095,7 +1095,7 @@ namespace ZenreTix.CRM.Rows
             {
                 if (_currentUpdatedCount != value)
                 {
-                    _sentries.FieldRight(_tableInfo.UpdatedCount).DemandRight(EFieldRight.WriteAccess);
+                    _sentries.FieldRight(_tableInfo.UpdatedCount).DemandRight(EFieldRight.Write);
                     _currentUpdatedCount = value;
                 }
             }

@@ -201,13 +201,13 @@ namespace ZenreTix.CRM.Rows
                     Restriction returnRestriction = null;
                     switch (_zipcodeSearchType)
                     {
-                        case ZenreTix.Data.StringSearchType.Left:
+                        case ZenreTix.Data.StringSearchType.BeginsWith:
                             // Left means the value is a prefix, e.g. "12" matches "12345". The
                             // value is not escaped, so % or _ inside it also act as wildcards.
                             returnRestriction = TableInfo.Zipcode.Like(S.Parameter(_zipcode + "%"));
                             break;
 
-                        case ZenreTix.Data.StringSearchType.Right:
+                        case ZenreTix.Data.StringSearchType.EndsWith:
                             returnRestriction = TableInfo.Zipcode.Like(S.Parameter("%" + _zipcode));
                             break;
 
@@ -272,13 +272,13 @@ namespace ZenreTix.CRM.Rows
                     Restriction returnRestriction = null;
                     switch (_stateSearchType)
                     {
-                        case ZenreTix.Data.StringSearchType.Left:
+                        case ZenreTix.Data.StringSearchType.BeginsWith:
                             // Left means the value is a prefix, e.g. "N" matches "NY". The value
                             // is not escaped, so % or _ inside it also act as wildcards.
                             returnRestriction = TableInfo.State.Like(S.Parameter(_state + "%"));
                             break;
 
-                        case ZenreTix.Data.StringSearchType.Right:
+                        case ZenreTix.Data.StringSearchType.EndsWith:
                             returnRestriction = TableInfo.State.Like(S.Parameter("%" + _state));
                             break;
 

@@ -190,16 +190,16 @@ namespace ZenreTix.CRM.Rows
                     innerRestriction = TableInfo.AssociateId.Equal(S.Parameter(_associateId));
                     switch (_chatIdSearchType)
                     {
-                        case ZenreTix.Data.StringSearchType.Start:
+                        case ZenreTix.Data.StringSearchType.BeginsWith:
                             // The search types add the wildcard on the matching side: "abc" with
                             // Start gives "abc%", with End "%abc", with AnyPart "%abc%". Wildcard
                             // characters already in the value are not escaped.
                             innerRestriction = innerRestriction.And(TableInfo.ChatId.Like(S.Parameter(_chatId+"%")));
                             break;
-                        case ZenreTix.Data.StringSearchType.End:
+                        case ZenreTix.Data.StringSearchType.EndsWith:
                             innerRestriction = innerRestriction.And(TableInfo.ChatId.Like(S.Parameter("%"+_chatId)));
                             break;
-                        case ZenreTix.Data.StringSearchType.AnyPart:
+                        case ZenreTix.Data.StringSearchType.Contains:
                             innerRestriction = innerRestriction.And(TableInfo.ChatId.Like(S.Parameter("%"+_chatId+"%")));
                             break;
                         default:
@@ -275,13 +275,13 @@ namespace ZenreTix.CRM.Rows
                     innerRestriction = TableInfo.AssociateId.Equal(S.Parameter(_associateId));
                     switch (_chatIdSearchType)
                     {
-                        case ZenreTix.Data.StringSearchType.Start:
+                        case ZenreTix.Data.StringSearchType.BeginsWith:
                             innerRestriction = innerRestriction.And(TableInfo.ChatId.Like(S.Parameter(_chatId+"%")));
                             break;
-                        case ZenreTix.Data.StringSearchType.End:
+                        case ZenreTix.Data.StringSearchType.EndsWith:
                             innerRestriction = innerRestriction.And(TableInfo.ChatId.Like(S.Parameter("%"+_chatId)));
                             break;
-                        case ZenreTix.Data.StringSearchType.AnyPart:
+                        case ZenreTix.Data.StringSearchType.Contains:
                             innerRestriction = innerRestriction.And(TableInfo.ChatId.Like(S.Parameter("%"+_chatId+"%")));
                             break;
                         default:

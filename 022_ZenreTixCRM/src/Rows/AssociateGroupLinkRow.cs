@@ -261,28 +261,28 @@ namespace ZenreTix.CRM.Rows {
 						// Without read rights on the field the caller gets the type's default (0
 						// or DateTime.MinValue) rather than the stored value, so a zero here does
 						// not prove the column is zero.
-						return _sentries.FieldRight(_tableInfo.AssociategrouplinkId).CanDo(ZenreTix.Data.EFieldRight.Read) ? this._persistedAssociategrouplinkId : default(int);
+						return _sentries.FieldRight(_tableInfo.AssociategrouplinkId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? this._persistedAssociategrouplinkId : default(int);
 					
 					case "associateid": 
-						return _sentries.FieldRight(_tableInfo.AssociateId).CanDo(ZenreTix.Data.EFieldRight.Read) ? this._persistedAssociateId : default(int);
+						return _sentries.FieldRight(_tableInfo.AssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? this._persistedAssociateId : default(int);
 					
 					case "groupid": 
-						return _sentries.FieldRight(_tableInfo.GroupId).CanDo(ZenreTix.Data.EFieldRight.Read) ? this._persistedGroupId : default(int);
+						return _sentries.FieldRight(_tableInfo.GroupId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? this._persistedGroupId : default(int);
 					
 					case "registered": 
-						return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.Read) ? this._persistedRegistered : default(System.DateTime);
+						return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? this._persistedRegistered : default(System.DateTime);
 					
 					case "registeredassociateid": 
-						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read) ? this._persistedRegisteredAssociateId : default(int);
+						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? this._persistedRegisteredAssociateId : default(int);
 					
 					case "updated": 
-						return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.Read) ? this._persistedUpdated : default(System.DateTime);
+						return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? this._persistedUpdated : default(System.DateTime);
 					
 					case "updatedassociateid": 
-						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read) ? this._persistedUpdatedAssociateId : default(int);
+						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? this._persistedUpdatedAssociateId : default(int);
 					
 					case "updatedcount": 
-						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.Read) ? this._persistedUpdatedCount : default(short);
+						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? this._persistedUpdatedCount : default(short);
 					
 					default:
 						throw new ArgumentException("Unknown field: " + field.Name);
@@ -299,30 +299,30 @@ namespace ZenreTix.CRM.Rows {
 			if ((field.Parent == TableInfo && !IsNew) || (field.Parent.IsSameTable(TableInfo) && IsNew)) { 
 				switch(field.Name.ToLowerInvariant().Replace("_", "")) {
 					case "associategrouplinkid": 
-						return _sentries.FieldRight(_tableInfo.AssociategrouplinkId).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.AssociategrouplinkId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 						
 					case "associateid": 
-						return _sentries.FieldRight(_tableInfo.AssociateId).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.AssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 						
 					case "groupid": 
-						return _sentries.FieldRight(_tableInfo.GroupId).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.GroupId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 						
 					case "registered": 
-						return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 						
 					case "registeredassociateid": 
-						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 						
 					case "updated": 
-						return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 						
 					case "updatedassociateid": 
-						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 						
 					case "updatedcount": 
 						// An unknown field name leaves the switch without a match and returns
 						// false, unlike GetPersistedFieldValue, which throws for it.
-						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					}
 			}
 			return false;

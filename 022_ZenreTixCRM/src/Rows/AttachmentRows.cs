@@ -461,7 +461,7 @@ namespace ZenreTix.CRM.Rows
                     
                     switch(_dbiKeySearchType)
                     {
-                        case StringSearchType.StartsWith:
+                        case StringSearchType.BeginsWith:
                             // Example: a key of "abc" becomes the pattern "abc%", matching any key
                             // that begins with "abc".
                             restriction = TableInfo.DbiKey.Like(S.Parameter(_dbiKey + "%"));

@@ -199,27 +199,27 @@ namespace ZenreTix.CRM.Rows
 						// Without FieldRead right the caller gets the type's empty value (0, empty
 						// string, DateTime.MinValue) instead of the stored one, which looks the
 						// same as a real empty value; IsPersistedFieldValueKnown tells them apart.
-						return _sentries.FieldRight(_tableInfo.AudienceLayoutId).CanDo(EFieldRight.FieldRead) ? _persistedAudienceLayoutId: 0;
+						return _sentries.FieldRight(_tableInfo.AudienceLayoutId).CanDo(EFieldRight.Read) ? _persistedAudienceLayoutId: 0;
 					case "instancename":
-						if ( !_sentries.FieldRight(_tableInfo.InstanceName).CanDo(EFieldRight.FieldRead)) 
+						if ( !_sentries.FieldRight(_tableInfo.InstanceName).CanDo(EFieldRight.Read)) 
 							return string.Empty;
 						else
 							return _persistedInstanceName;
 					case "instancelayout":
-						if ( !_sentries.FieldRight(_tableInfo.InstanceLayout).CanDo(EFieldRight.FieldRead)) 
+						if ( !_sentries.FieldRight(_tableInfo.InstanceLayout).CanDo(EFieldRight.Read)) 
 							return string.Empty;
 						else
 							return _persistedInstanceLayout;
 					case "registered":
-						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.FieldRead) ? _persistedRegistered: DateTime.MinValue;
+						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? _persistedRegistered: DateTime.MinValue;
 					case "registeredassociateid":
-						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.FieldRead) ? _persistedRegisteredAssociateId: 0;
+						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? _persistedRegisteredAssociateId: 0;
 					case "updated":
-						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.FieldRead) ? _persistedUpdated: DateTime.MinValue;
+						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) ? _persistedUpdated: DateTime.MinValue;
 					case "updatedassociateid":
-						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.FieldRead) ? _persistedUpdatedAssociateId: 0;
+						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId: 0;
 					case "updatedcount":
-						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.FieldRead) ? _persistedUpdatedCount: (short) 0;
+						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount: (short) 0;
 					default:
 						throw new ArgumentException("Unknown field: " + field.Name);
 				}
@@ -242,21 +242,21 @@ namespace ZenreTix.CRM.Rows
 				switch(field.Name.ToLowerInvariant().Replace("_", ""))
 				{
  					case "audiencelayoutid":
-						return _sentries.FieldRight(_tableInfo.AudienceLayoutId).CanDo(EFieldRight.FieldRead);
+						return _sentries.FieldRight(_tableInfo.AudienceLayoutId).CanDo(EFieldRight.Read);
 					case "instancename":
-						return _sentries.FieldRight(_tableInfo.InstanceName).CanDo(EFieldRight.FieldRead);
+						return _sentries.FieldRight(_tableInfo.InstanceName).CanDo(EFieldRight.Read);
 					case "instancelayout":
-						return _sentries.FieldRight(_tableInfo.InstanceLayout).CanDo(EFieldRight.FieldRead);
+						return _sentries.FieldRight(_tableInfo.InstanceLayout).CanDo(EFieldRight.Read);
 					case "registered":
-						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.FieldRead);
+						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
 					case "registeredassociateid":
-						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.FieldRead);
+						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
 					case "updated":
-						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.FieldRead);
+						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
 					case "updatedassociateid":
-						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.FieldRead);
+						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
 					case "updatedcount":
-						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.FieldRead);
+						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
 				}
 			}
 			

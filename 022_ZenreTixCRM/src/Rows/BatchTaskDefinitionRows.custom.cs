@@ -122,7 +122,7 @@ namespace ZenreTix.CRM.Rows
             /// <summary>
             /// With the default Equals the name is used as the LIKE pattern with nothing added.
             /// </summary>
-            private ZenreTix.Data.StringSearchType _nameSearchType = ZenreTix.Data.StringSearchType.Equals;
+            private ZenreTix.Data.StringSearchType _nameSearchType = ZenreTix.Data.StringSearchType.Exact;
 
             /// <param name="name">Search for an exact match</param>
             public IdxName(string name)
@@ -161,7 +161,7 @@ namespace ZenreTix.CRM.Rows
 
                 // Only an exact match gives a single value for a new row's Name. With StartsWith,
                 // EndsWith or Contains the search term is not a real name, so Name is left unset.
-                if (_nameSearchType == ZenreTix.Data.StringSearchType.Equals)
+                if (_nameSearchType == ZenreTix.Data.StringSearchType.Exact)
                     row.Name = _name;
 
             }
@@ -174,7 +174,7 @@ namespace ZenreTix.CRM.Rows
 
                     switch (_nameSearchType)
                     {
-                        case ZenreTix.Data.StringSearchType.StartsWith:
+                        case ZenreTix.Data.StringSearchType.BeginsWith:
                             // The term goes into a parameter, so the '%' wildcard is added here in
                             // code. With "Exp" the pattern is "Exp%".
                             sqlRest = TableInfo.Name.Like(ZenreTix.Data.S.Parameter(_name + "%"));
@@ -205,9 +205,9 @@ namespace ZenreTix.CRM.Rows
         public sealed class IdxNameAssemblyVersion : BatchTaskDefinitionRowsIdx
         {
             private string _name;
-            private ZenreTix.Data.StringSearchType _nameSearchType = ZenreTix.Data.StringSearchType.Equals;
+            private ZenreTix.Data.StringSearchType _nameSearchType = ZenreTix.Data.StringSearchType.Exact;
             private string _assemblyVersion;
-            private ZenreTix.Data.StringSearchType _assemblyVersionSearchType = ZenreTix.Data.StringSearchType.Equals;
+            private ZenreTix.Data.StringSearchType _assemblyVersionSearchType = ZenreTix.Data.StringSearchType.Exact;
 
             /// <param name="name">Search for an exact match</param>
             /// <param name="assemblyVersion">Search for an exact match</param>
@@ -264,10 +264,10 @@ namespace ZenreTix.CRM.Rows
 
                 // Each column is copied only when its own search type is Equals, so one column can
                 // be set while the other stays unset.
-                if (_nameSearchType == ZenreTix.Data.StringSearchType.Equals)
+                if (_nameSearchType == ZenreTix.Data.StringSearchType.Exact)
                     row.Name = _name;
 
-                if (_assemblyVersionSearchType == ZenreTix.Data.StringSearchType.Equals)
+                if (_assemblyVersionSearchType == ZenreTix.Data.StringSearchType.Exact)
                     row.AssemblyVersion = _assemblyVersion;
 
             }
@@ -282,7 +282,7 @@ namespace ZenreTix.CRM.Rows
                     // below is joined to it with And.
                     switch (_nameSearchType)
                     {
-                        case ZenreTix.Data.StringSearchType.StartsWith:
+                        case ZenreTix.Data.StringSearchType.BeginsWith:
                             sqlRest = TableInfo.Name.Like(ZenreTix.Data.S.Parameter(_name + "%"));
                             break;
                         case ZenreTix.Data.StringSearchType.EndsWith:
@@ -302,7 +302,7 @@ namespace ZenreTix.CRM.Rows
                     // LIKE "Exp%" AND version LIKE "1.0".
                     switch (_assemblyVersionSearchType)
                     {
-                        case ZenreTix.Data.StringSearchType.StartsWith:
+                        case ZenreTix.Data.StringSearchType.BeginsWith:
                             sqlRest = sqlRest.And(TableInfo.AssemblyVersion.Like(ZenreTix.Data.S.Parameter(_assemblyVersion + "%")));
                             break;
                         case ZenreTix.Data.StringSearchType.EndsWith:

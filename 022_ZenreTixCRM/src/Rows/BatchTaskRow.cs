@@ -513,45 +513,45 @@ namespace ZenreTix.CRM.Rows
 						// Without read rights the type default is returned instead of the stored
 						// value: 0 for numbers, string.Empty for text, DateTime.MinValue for
 						// dates.
-						return _sentries.FieldRight(_tableInfo.BatchTaskId).CanDo(SoData.EFieldRight.Read) ? _persistedBatchTaskId : 0;
+						return _sentries.FieldRight(_tableInfo.BatchTaskId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedBatchTaskId : 0;
 					case "batchtaskdefinitionid":
-						return _sentries.FieldRight(_tableInfo.BatchTaskDefinitionId).CanDo(SoData.EFieldRight.Read) ? _persistedBatchTaskDefinitionId : 0;
+						return _sentries.FieldRight(_tableInfo.BatchTaskDefinitionId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedBatchTaskDefinitionId : 0;
 					case "description":
-						return _sentries.FieldRight(_tableInfo.Description).CanDo(SoData.EFieldRight.Read) ? _persistedDescription : string.Empty;
+						return _sentries.FieldRight(_tableInfo.Description).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedDescription : string.Empty;
 					case "dbtag":
-						return _sentries.FieldRight(_tableInfo.DbTag).CanDo(SoData.EFieldRight.Read) ? _persistedDbTag : string.Empty;
+						return _sentries.FieldRight(_tableInfo.DbTag).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedDbTag : string.Empty;
 					case "state":
-						return _sentries.FieldRight(_tableInfo.State).CanDo(SoData.EFieldRight.Read) ? _persistedState : 0;
+						return _sentries.FieldRight(_tableInfo.State).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedState : 0;
 					case "detailstable":
 						// The (short)0 cast keeps the boxed value a short, so callers that unbox
 						// it as short do not throw.
-						return _sentries.FieldRight(_tableInfo.DetailsTable).CanDo(SoData.EFieldRight.Read) ? _persistedDetailsTable : (short)0;
+						return _sentries.FieldRight(_tableInfo.DetailsTable).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedDetailsTable : (short)0;
 					case "detailsrecord":
-						return _sentries.FieldRight(_tableInfo.DetailsRecord).CanDo(SoData.EFieldRight.Read) ? _persistedDetailsRecord : 0;
+						return _sentries.FieldRight(_tableInfo.DetailsRecord).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedDetailsRecord : 0;
 					case "request":
-						return _sentries.FieldRight(_tableInfo.Request).CanDo(SoData.EFieldRight.Read) ? _persistedRequest : string.Empty;
+						return _sentries.FieldRight(_tableInfo.Request).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedRequest : string.Empty;
 					case "response":
-						return _sentries.FieldRight(_tableInfo.Response).CanDo(SoData.EFieldRight.Read) ? _persistedResponse : string.Empty;
+						return _sentries.FieldRight(_tableInfo.Response).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedResponse : string.Empty;
 					case "startcount":
-						return _sentries.FieldRight(_tableInfo.StartCount).CanDo(SoData.EFieldRight.Read) ? _persistedStartCount : 0;
+						return _sentries.FieldRight(_tableInfo.StartCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedStartCount : 0;
 					case "laststarted":
-						return _sentries.FieldRight(_tableInfo.LastStarted).CanDo(SoData.EFieldRight.Read) ? _persistedLastStarted : DateTime.MinValue;
+						return _sentries.FieldRight(_tableInfo.LastStarted).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedLastStarted : DateTime.MinValue;
 					case "progresspercent":
-						return _sentries.FieldRight(_tableInfo.ProgressPercent).CanDo(SoData.EFieldRight.Read) ? _persistedProgressPercent : (short)0;
+						return _sentries.FieldRight(_tableInfo.ProgressPercent).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedProgressPercent : (short)0;
 					case "progressdescription":
-						return _sentries.FieldRight(_tableInfo.ProgressDescription).CanDo(SoData.EFieldRight.Read) ? _persistedProgressDescription : string.Empty;
+						return _sentries.FieldRight(_tableInfo.ProgressDescription).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedProgressDescription : string.Empty;
 					case "registered":
-						return _sentries.FieldRight(_tableInfo.Registered).CanDo(SoData.EFieldRight.Read) ? _persistedRegistered : DateTime.MinValue;
+						return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedRegistered : DateTime.MinValue;
 					case "registeredassociateid":
-						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(SoData.EFieldRight.Read) ? _persistedRegisteredAssociateId : 0;
+						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedRegisteredAssociateId : 0;
 					case "updated":
-						return _sentries.FieldRight(_tableInfo.Updated).CanDo(SoData.EFieldRight.Read) ? _persistedUpdated : DateTime.MinValue;
+						return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdated : DateTime.MinValue;
 					case "updatedassociateid":
-						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(SoData.EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
+						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
 					case "updatedcount":
-						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(SoData.EFieldRight.Read) ? _persistedUpdatedCount : (short)0;
+						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdatedCount : (short)0;
 					case "filename":
-						return _sentries.FieldRight(_tableInfo.FileName).CanDo(SoData.EFieldRight.Read) ? _persistedFileName : string.Empty;
+						return _sentries.FieldRight(_tableInfo.FileName).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedFileName : string.Empty;
 					default:
 						throw new ArgumentException("Unknown field: " + field.Name);
 				}
@@ -574,43 +574,43 @@ namespace ZenreTix.CRM.Rows
 				switch (field.Name.ToLowerInvariant().Replace("_", ""))
 				{
 					case "batchtaskid":
-						return _sentries.FieldRight(_tableInfo.BatchTaskId).CanDo(SoData.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.BatchTaskId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "batchtaskdefinitionid":
-						return _sentries.FieldRight(_tableInfo.BatchTaskDefinitionId).CanDo(SoData.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.BatchTaskDefinitionId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "description":
-						return _sentries.FieldRight(_tableInfo.Description).CanDo(SoData.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.Description).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "dbtag":
-						return _sentries.FieldRight(_tableInfo.DbTag).CanDo(SoData.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.DbTag).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "state":
-						return _sentries.FieldRight(_tableInfo.State).CanDo(SoData.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.State).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "detailstable":
-						return _sentries.FieldRight(_tableInfo.DetailsTable).CanDo(SoData.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.DetailsTable).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "detailsrecord":
-						return _sentries.FieldRight(_tableInfo.DetailsRecord).CanDo(SoData.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.DetailsRecord).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "request":
-						return _sentries.FieldRight(_tableInfo.Request).CanDo(SoData.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.Request).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "response":
-						return _sentries.FieldRight(_tableInfo.Response).CanDo(SoData.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.Response).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "startcount":
-						return _sentries.FieldRight(_tableInfo.StartCount).CanDo(SoData.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.StartCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "laststarted":
-						return _sentries.FieldRight(_tableInfo.LastStarted).CanDo(SoData.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.LastStarted).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "progresspercent":
-						return _sentries.FieldRight(_tableInfo.ProgressPercent).CanDo(SoData.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.ProgressPercent).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "progressdescription":
-						return _sentries.FieldRight(_tableInfo.ProgressDescription).CanDo(SoData.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.ProgressDescription).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "registered":
-						return _sentries.FieldRight(_tableInfo.Registered).CanDo(SoData.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "registeredassociateid":
-						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(SoData.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "updated":
-						return _sentries.FieldRight(_tableInfo.Updated).CanDo(SoData.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "updatedassociateid":
-						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(SoData.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "updatedcount":
-						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(SoData.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "filename":
-						return _sentries.FieldRight(_tableInfo.FileName).CanDo(SoData.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.FileName).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					default:
 						// An unknown field name returns false here, whereas GetPersistedFieldValue
 						// throws for it.

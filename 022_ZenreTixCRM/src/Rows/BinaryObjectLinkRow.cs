@@ -200,29 +200,29 @@ namespace ZenreTix.CRM.Rows
                         // Without the CanNormalRead right, the caller gets the type's default (0,
                         // empty string, DateTime.MinValue or default enum) instead of the stored
                         // value. The same rule applies to every case below.
-                        return _sentries.FieldRight( _tableInfo.BinaryObjectLinkId ).CanDo( EFieldRight.CanNormalRead ) ? _persistedBinaryObjectLinkId : (int)0;
+                        return _sentries.FieldRight( _tableInfo.BinaryObjectLinkId ).CanDo( EFieldRight.Read ) ? _persistedBinaryObjectLinkId : (int)0;
                     case "binaryobjectid":
-                        return _sentries.FieldRight( _tableInfo.BinaryObjectId ).CanDo( EFieldRight.CanNormalRead ) ? _persistedBinaryObjectId : (int)0;
+                        return _sentries.FieldRight( _tableInfo.BinaryObjectId ).CanDo( EFieldRight.Read ) ? _persistedBinaryObjectId : (int)0;
                     case "ownertable":
-                        return _sentries.FieldRight( _tableInfo.OwnerTable ).CanDo( EFieldRight.CanNormalRead ) ? _persistedOwnerTable : (short)0;
+                        return _sentries.FieldRight( _tableInfo.OwnerTable ).CanDo( EFieldRight.Read ) ? _persistedOwnerTable : (short)0;
                     case "ownerrecord":
-                        return _sentries.FieldRight( _tableInfo.OwnerRecord ).CanDo( EFieldRight.CanNormalRead ) ? _persistedOwnerRecord : (int)0;
+                        return _sentries.FieldRight( _tableInfo.OwnerRecord ).CanDo( EFieldRight.Read ) ? _persistedOwnerRecord : (int)0;
                     case "linkcomment":
-                        return _sentries.FieldRight( _tableInfo.LinkComment ).CanDo( EFieldRight.CanNormalRead ) ? _persistedLinkComment : string.Empty;
+                        return _sentries.FieldRight( _tableInfo.LinkComment ).CanDo( EFieldRight.Read ) ? _persistedLinkComment : string.Empty;
                     case "linktype":
-                        return _sentries.FieldRight( _tableInfo.LinkType ).CanDo( EFieldRight.CanNormalRead ) ? _persistedLinkType : default(BlobLinkType);
+                        return _sentries.FieldRight( _tableInfo.LinkType ).CanDo( EFieldRight.Read ) ? _persistedLinkType : default(BlobLinkType);
                     case "rank":
-                        return _sentries.FieldRight( _tableInfo.Rank ).CanDo( EFieldRight.CanNormalRead ) ? _persistedRank : (short)0;
+                        return _sentries.FieldRight( _tableInfo.Rank ).CanDo( EFieldRight.Read ) ? _persistedRank : (short)0;
                     case "registered":
-                        return _sentries.FieldRight( _tableInfo.Registered ).CanDo( EFieldRight.CanNormalRead ) ? _persistedRegistered : System.DateTime.MinValue;
+                        return _sentries.FieldRight( _tableInfo.Registered ).CanDo( EFieldRight.Read ) ? _persistedRegistered : System.DateTime.MinValue;
                     case "registeredassociateid":
-                        return _sentries.FieldRight( _tableInfo.RegisteredAssociateId ).CanDo( EFieldRight.CanNormalRead ) ? _persistedRegisteredAssociateId : (int)0;
+                        return _sentries.FieldRight( _tableInfo.RegisteredAssociateId ).CanDo( EFieldRight.Read ) ? _persistedRegisteredAssociateId : (int)0;
                     case "updated":
-                        return _sentries.FieldRight( _tableInfo.Updated ).CanDo( EFieldRight.CanNormalRead ) ? _persistedUpdated : System.DateTime.MinValue;
+                        return _sentries.FieldRight( _tableInfo.Updated ).CanDo( EFieldRight.Read ) ? _persistedUpdated : System.DateTime.MinValue;
                     case "updatedassociateid":
-                        return _sentries.FieldRight( _tableInfo.UpdatedAssociateId ).CanDo( EFieldRight.CanNormalRead ) ? _persistedUpdatedAssociateId : (int)0;
+                        return _sentries.FieldRight( _tableInfo.UpdatedAssociateId ).CanDo( EFieldRight.Read ) ? _persistedUpdatedAssociateId : (int)0;
                     case "updatedcount":
-                        return _sentries.FieldRight( _tableInfo.UpdatedCount ).CanDo( EFieldRight.CanNormalRead ) ? _persistedUpdatedCount : (short)0;
+                        return _sentries.FieldRight( _tableInfo.UpdatedCount ).CanDo( EFieldRight.Read ) ? _persistedUpdatedCount : (short)0;
                     default:
                         throw new ArgumentException( "Unknown field: " + field.Name );
                 }
@@ -238,29 +238,29 @@ namespace ZenreTix.CRM.Rows
                 switch( field.Name.ToLowerInvariant().Replace("_", "") )
                 {
                     case "binaryobjectlinkid":
-                        return _sentries.FieldRight( _tableInfo.BinaryObjectLinkId ).CanDo( EFieldRight.CanNormalRead );
+                        return _sentries.FieldRight( _tableInfo.BinaryObjectLinkId ).CanDo( EFieldRight.Read );
                     case "binaryobjectid":
-                        return _sentries.FieldRight( _tableInfo.BinaryObjectId ).CanDo( EFieldRight.CanNormalRead );
+                        return _sentries.FieldRight( _tableInfo.BinaryObjectId ).CanDo( EFieldRight.Read );
                     case "ownertable":
-                        return _sentries.FieldRight( _tableInfo.OwnerTable ).CanDo( EFieldRight.CanNormalRead );
+                        return _sentries.FieldRight( _tableInfo.OwnerTable ).CanDo( EFieldRight.Read );
                     case "ownerrecord":
-                        return _sentries.FieldRight( _tableInfo.OwnerRecord ).CanDo( EFieldRight.CanNormalRead );
+                        return _sentries.FieldRight( _tableInfo.OwnerRecord ).CanDo( EFieldRight.Read );
                     case "linkcomment":
-                        return _sentries.FieldRight( _tableInfo.LinkComment ).CanDo( EFieldRight.CanNormalRead );
+                        return _sentries.FieldRight( _tableInfo.LinkComment ).CanDo( EFieldRight.Read );
                     case "linktype":
-                        return _sentries.FieldRight( _tableInfo.LinkType ).CanDo( EFieldRight.CanNormalRead );
+                        return _sentries.FieldRight( _tableInfo.LinkType ).CanDo( EFieldRight.Read );
                     case "rank":
-                        return _sentries.FieldRight( _tableInfo.Rank ).CanDo( EFieldRight.CanNormalRead );
+                        return _sentries.FieldRight( _tableInfo.Rank ).CanDo( EFieldRight.Read );
                     case "registered":
-                        return _sentries.FieldRight( _tableInfo.Registered ).CanDo( EFieldRight.CanNormalRead );
+                        return _sentries.FieldRight( _tableInfo.Registered ).CanDo( EFieldRight.Read );
                     case "registeredassociateid":
-                        return _sentries.FieldRight( _tableInfo.RegisteredAssociateId ).CanDo( EFieldRight.CanNormalRead );
+                        return _sentries.FieldRight( _tableInfo.RegisteredAssociateId ).CanDo( EFieldRight.Read );
                     case "updated":
-                        return _sentries.FieldRight( _tableInfo.Updated ).CanDo( EFieldRight.CanNormalRead );
+                        return _sentries.FieldRight( _tableInfo.Updated ).CanDo( EFieldRight.Read );
                     case "updatedassociateid":
-                        return _sentries.FieldRight( _tableInfo.UpdatedAssociateId ).CanDo( EFieldRight.CanNormalRead );
+                        return _sentries.FieldRight( _tableInfo.UpdatedAssociateId ).CanDo( EFieldRight.Read );
                     case "updatedcount":
-                        return _sentries.FieldRight( _tableInfo.UpdatedCount ).CanDo( EFieldRight.CanNormalRead );
+                        return _sentries.FieldRight( _tableInfo.UpdatedCount ).CanDo( EFieldRight.Read );
                     default:
                         return false;
                 }

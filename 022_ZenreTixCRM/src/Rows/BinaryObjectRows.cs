@@ -243,7 +243,7 @@ namespace ZenreTix.CRM.Rows
                     ZenreTix.Data.SQL.Restriction cond1 = null;
                     switch (_conceptualTypeSearchType)
                     {
-                        case ZenreTix.Data.StringSearchType.StartsWith:
+                        case ZenreTix.Data.StringSearchType.BeginsWith:
                             // The wildcard is added to the parameter value, not to the SQL text.
                             // For example, "img" becomes the parameter "img%", which matches
                             // "img", "image" and "imgX".
@@ -314,7 +314,7 @@ namespace ZenreTix.CRM.Rows
                     ZenreTix.Data.SQL.Restriction cond1 = null;
                     switch (_mimeTypeSearchType)
                     {
-                        case ZenreTix.Data.StringSearchType.StartsWith:
+                        case ZenreTix.Data.StringSearchType.BeginsWith:
                             cond1 = this.TableInfo.MimeType.Like(ZenreTix.Data.S.Parameter((_mimeType + "%")));
                             break;
                         case ZenreTix.Data.StringSearchType.EndsWith:
@@ -380,7 +380,7 @@ namespace ZenreTix.CRM.Rows
                     ZenreTix.Data.SQL.Restriction cond1 = null;
                     switch (_extraInfoSearchType)
                     {
-                        case ZenreTix.Data.StringSearchType.StartsWith:
+                        case ZenreTix.Data.StringSearchType.BeginsWith:
                             cond1 = this.TableInfo.ExtraInfo.Like(ZenreTix.Data.S.Parameter((_extraInfo + "%")));
                             break;
                         case ZenreTix.Data.StringSearchType.EndsWith:

@@ -273,28 +273,28 @@ namespace ZenreTix.CRM.Rows
 					// Without read right the typed default (0 or DateTime.MinValue) is returned,
 					// which cannot be told apart from a stored zero. Use
 					// IsPersistedFieldValueKnown to distinguish the two.
-					case "businessgrouplinkid": return _sentries.FieldRight(_tableInfo.BusinessgrouplinkId).CanDo(EFieldRight.ReadOnly) ? _persistedBusinessgrouplinkId : 0;
+					case "businessgrouplinkid": return _sentries.FieldRight(_tableInfo.BusinessgrouplinkId).CanDo(EFieldRight.Read) ? _persistedBusinessgrouplinkId : 0;
 					#endregion
 					#region BusinessId
-					case "businessid": return _sentries.FieldRight(_tableInfo.BusinessId).CanDo(EFieldRight.ReadOnly) ? _persistedBusinessId : 0;
+					case "businessid": return _sentries.FieldRight(_tableInfo.BusinessId).CanDo(EFieldRight.Read) ? _persistedBusinessId : 0;
 					#endregion
 					#region GroupId
-					case "groupid": return _sentries.FieldRight(_tableInfo.GroupId).CanDo(EFieldRight.ReadOnly) ? _persistedGroupId : 0;
+					case "groupid": return _sentries.FieldRight(_tableInfo.GroupId).CanDo(EFieldRight.Read) ? _persistedGroupId : 0;
 					#endregion
 					#region Registered
-					case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.ReadOnly) ? _persistedRegistered : DateTime.MinValue;
+					case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? _persistedRegistered : DateTime.MinValue;
 					#endregion
 					#region RegisteredAssociateId
-					case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.ReadOnly) ? _persistedRegisteredAssociateId : 0;
+					case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? _persistedRegisteredAssociateId : 0;
 					#endregion
 					#region Updated
-					case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.ReadOnly) ? _persistedUpdated : DateTime.MinValue;
+					case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) ? _persistedUpdated : DateTime.MinValue;
 					#endregion
 					#region UpdatedAssociateId
-					case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.ReadOnly) ? _persistedUpdatedAssociateId : 0;
+					case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
 					#endregion
 					#region UpdatedCount
-					case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.ReadOnly) ? _persistedUpdatedCount : (Int16)0;
+					case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : (Int16)0;
 					#endregion
 					
 					
@@ -320,28 +320,28 @@ namespace ZenreTix.CRM.Rows
 				switch (field.Name.ToLowerInvariant().Replace("_", ""))
 				{
 					#region BusinessgrouplinkId
-					case "businessgrouplinkid": return _sentries.FieldRight(_tableInfo.BusinessgrouplinkId).CanDo(EFieldRight.ReadOnly);
+					case "businessgrouplinkid": return _sentries.FieldRight(_tableInfo.BusinessgrouplinkId).CanDo(EFieldRight.Read);
 					#endregion
 					#region BusinessId
-					case "businessid": return _sentries.FieldRight(_tableInfo.BusinessId).CanDo(EFieldRight.ReadOnly);
+					case "businessid": return _sentries.FieldRight(_tableInfo.BusinessId).CanDo(EFieldRight.Read);
 					#endregion
 					#region GroupId
-					case "groupid": return _sentries.FieldRight(_tableInfo.GroupId).CanDo(EFieldRight.ReadOnly);
+					case "groupid": return _sentries.FieldRight(_tableInfo.GroupId).CanDo(EFieldRight.Read);
 					#endregion
 					#region Registered
-					case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.ReadOnly);
+					case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
 					#endregion
 					#region RegisteredAssociateId
-					case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.ReadOnly);
+					case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
 					#endregion
 					#region Updated
-					case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.ReadOnly);
+					case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
 					#endregion
 					#region UpdatedAssociateId
-					case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.ReadOnly);
+					case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
 					#endregion
 					#region UpdatedCount
-					case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.ReadOnly);
+					case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
 					#endregion
 					
 					

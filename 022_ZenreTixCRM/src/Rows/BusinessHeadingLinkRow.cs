@@ -374,21 +374,21 @@ namespace ZenreTix.CRM.Rows
 						// DateTime.MinValue for dates) instead of the stored one, so a 0 here does
 						// not prove the stored value is 0; use IsPersistedFieldValueKnown to tell
 						// the cases apart.
-						return _sentries.FieldRight(_tableInfo.BusinessheadinglinkId).CanDo(ZenreTix.Data.EFieldRight.ReadValue)?_persistedBusinessheadinglinkId:0;
+						return _sentries.FieldRight(_tableInfo.BusinessheadinglinkId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)?_persistedBusinessheadinglinkId:0;
 					case "businessid":
-						return _sentries.FieldRight(_tableInfo.BusinessId).CanDo(ZenreTix.Data.EFieldRight.ReadValue)?_persistedBusinessId:0;
+						return _sentries.FieldRight(_tableInfo.BusinessId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)?_persistedBusinessId:0;
 					case "headingid":
-						return _sentries.FieldRight(_tableInfo.HeadingId).CanDo(ZenreTix.Data.EFieldRight.ReadValue)?_persistedHeadingId:0;
+						return _sentries.FieldRight(_tableInfo.HeadingId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)?_persistedHeadingId:0;
 					case "registered":
-						return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.ReadValue)?_persistedRegistered:DateTime.MinValue;
+						return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)?_persistedRegistered:DateTime.MinValue;
 					case "registeredassociateid":
-						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.ReadValue)?_persistedRegisteredAssociateId:0;
+						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)?_persistedRegisteredAssociateId:0;
 					case "updated":
-						return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.ReadValue)?_persistedUpdated:DateTime.MinValue;
+						return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)?_persistedUpdated:DateTime.MinValue;
 					case "updatedassociateid":
-						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.ReadValue)?_persistedUpdatedAssociateId:0;
+						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)?_persistedUpdatedAssociateId:0;
 					case "updatedcount":
-						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.ReadValue)?_persistedUpdatedCount:(short)0;
+						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)?_persistedUpdatedCount:(short)0;
 
 					default:
 						throw new ArgumentException("Unknown field: " + field.Name);
@@ -416,21 +416,21 @@ namespace ZenreTix.CRM.Rows
 				switch (field.Name.ToLowerInvariant().Replace("_", ""))
 				{
 					case "businessheadinglinkid":
-						return _sentries.FieldRight(_tableInfo.BusinessheadinglinkId).CanDo(ZenreTix.Data.EFieldRight.ReadValue);
+						return _sentries.FieldRight(_tableInfo.BusinessheadinglinkId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "businessid":
-						return _sentries.FieldRight(_tableInfo.BusinessId).CanDo(ZenreTix.Data.EFieldRight.ReadValue);
+						return _sentries.FieldRight(_tableInfo.BusinessId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "headingid":
-						return _sentries.FieldRight(_tableInfo.HeadingId).CanDo(ZenreTix.Data.EFieldRight.ReadValue);
+						return _sentries.FieldRight(_tableInfo.HeadingId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "registered":
-						return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.ReadValue);
+						return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "registeredassociateid":
-						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.ReadValue);
+						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "updated":
-						return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.ReadValue);
+						return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "updatedassociateid":
-						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.ReadValue);
+						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "updatedcount":
-						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.ReadValue);
+						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 
 				}
 			}

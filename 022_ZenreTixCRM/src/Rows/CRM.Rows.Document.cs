@@ -966,7 +966,7 @@ namespace ZenreTix.CRM.Rows
 				{
                     // The change right is demanded before the event and the assignment. If it is
                     // refused, the value stays as it was and no handler sees the attempt.
-                    this._sentries.FieldRight(_tableInfo.ApplicationId).DemandRight(EFieldRight.Change);
+                    this._sentries.FieldRight(_tableInfo.ApplicationId).DemandRight(EFieldRight.Write);
 					// Handlers receive the persisted value, the old current value and the new
 					// value, in that order. The new value is stored only after every handler has
 					// returned.
@@ -990,7 +990,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (this._currentName != value)
 				{
-                    this._sentries.FieldRight(_tableInfo.Name).DemandRight(EFieldRight.Change);
+                    this._sentries.FieldRight(_tableInfo.Name).DemandRight(EFieldRight.Write);
 					_onNameChange?.Invoke(this, _persistedName, this._currentName, value);
 					this._currentName = value;
 				}
@@ -1015,7 +1015,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (this._currentHeader != value)
 				{
-                    this._sentries.FieldRight(_tableInfo.Header).DemandRight(EFieldRight.Change);
+                    this._sentries.FieldRight(_tableInfo.Header).DemandRight(EFieldRight.Write);
 					_onHeaderChange?.Invoke(this, _persistedHeader, this._currentHeader, value);
 					this._currentHeader = value;
 				}
@@ -1039,7 +1039,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (this._currentOurRef != value)
 				{
-                    this._sentries.FieldRight(_tableInfo.OurRef).DemandRight(EFieldRight.Change);
+                    this._sentries.FieldRight(_tableInfo.OurRef).DemandRight(EFieldRight.Write);
 					_onOurRefChange?.Invoke(this, _persistedOurRef, this._currentOurRef, value);
 					this._currentOurRef = value;
 				}
@@ -1064,7 +1064,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (this._currentYourRef != value)
 				{
-                    this._sentries.FieldRight(_tableInfo.YourRef).DemandRight(EFieldRight.Change);
+                    this._sentries.FieldRight(_tableInfo.YourRef).DemandRight(EFieldRight.Write);
 					_onYourRefChange?.Invoke(this, _persistedYourRef, this._currentYourRef, value);
 					this._currentYourRef = value;
 				}
@@ -1089,7 +1089,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (this._currentSearchname != value)
 				{
-                    this._sentries.FieldRight(_tableInfo.Searchname).DemandRight(EFieldRight.Change);
+                    this._sentries.FieldRight(_tableInfo.Searchname).DemandRight(EFieldRight.Write);
 					_onSearchnameChange?.Invoke(this, _persistedSearchname, this._currentSearchname, value);
 					this._currentSearchname = value;
 				}
@@ -1114,7 +1114,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (this._currentAttention != value)
 				{
-                    this._sentries.FieldRight(_tableInfo.Attention).DemandRight(EFieldRight.Change);
+                    this._sentries.FieldRight(_tableInfo.Attention).DemandRight(EFieldRight.Write);
 					_onAttentionChange?.Invoke(this, _persistedAttention, this._currentAttention, value);
 					this._currentAttention = value;
 				}
@@ -1139,7 +1139,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (this._currentTextId != value)
 				{
-                    this._sentries.FieldRight(_tableInfo.TextId).DemandRight(EFieldRight.Change);
+                    this._sentries.FieldRight(_tableInfo.TextId).DemandRight(EFieldRight.Write);
 					_onTextIdChange?.Invoke(this, _persistedTextId, this._currentTextId, value);
 					this._currentTextId = value;
 				}
@@ -1163,7 +1163,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (this._currentArchiveProvider != value)
 				{
-                    this._sentries.FieldRight(_tableInfo.ArchiveProvider).DemandRight(EFieldRight.Change);
+                    this._sentries.FieldRight(_tableInfo.ArchiveProvider).DemandRight(EFieldRight.Write);
 					_onArchiveProviderChange?.Invoke(this, _persistedArchiveProvider, this._currentArchiveProvider, value);
 					this._currentArchiveProvider = value;
 				}
@@ -1206,7 +1206,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (this._currentRegistered != value)
 				{
-                    this._sentries.FieldRight(_tableInfo.Registered).DemandRight(EFieldRight.Change);
+                    this._sentries.FieldRight(_tableInfo.Registered).DemandRight(EFieldRight.Write);
 					_onRegisteredChange?.Invoke(this, _persistedRegistered, this._currentRegistered, value);
 					this._currentRegistered = value;
 				}
@@ -1231,7 +1231,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (this._currentRegisteredAssociateId != value)
 				{
-                    this._sentries.FieldRight(_tableInfo.RegisteredAssociateId).DemandRight(EFieldRight.Change);
+                    this._sentries.FieldRight(_tableInfo.RegisteredAssociateId).DemandRight(EFieldRight.Write);
 					_onRegisteredAssociateIdChange?.Invoke(this, _persistedRegisteredAssociateId, this._currentRegisteredAssociateId, value);
 					this._currentRegisteredAssociateId = value;
 				}
@@ -1256,7 +1256,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (this._currentUpdated != value)
 				{
-                    this._sentries.FieldRight(_tableInfo.Updated).DemandRight(EFieldRight.Change);
+                    this._sentries.FieldRight(_tableInfo.Updated).DemandRight(EFieldRight.Write);
 					_onUpdatedChange?.Invoke(this, _persistedUpdated, this._currentUpdated, value);
 					this._currentUpdated = value;
 				}
@@ -1281,7 +1281,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (this._currentUpdatedAssociateId != value)
 				{
-                    this._sentries.FieldRight(_tableInfo.UpdatedAssociateId).DemandRight(EFieldRight.Change);
+                    this._sentries.FieldRight(_tableInfo.UpdatedAssociateId).DemandRight(EFieldRight.Write);
 					_onUpdatedAssociateIdChange?.Invoke(this, _persistedUpdatedAssociateId, this._currentUpdatedAssociateId, value);
 					this._currentUpdatedAssociateId = value;
 				}
@@ -1306,7 +1306,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (this._currentUpdatedCount != value)
 				{
-                    this._sentries.FieldRight(_tableInfo.UpdatedCount).DemandRight(EFieldRight.Change);
+                    this._sentries.FieldRight(_tableInfo.UpdatedCount).DemandRight(EFieldRight.Write);
 					_onUpdatedCountChange?.Invoke(this, _persistedUpdatedCount, this._currentUpdatedCount, value);
 					this._currentUpdatedCount = value;
 				}
@@ -1345,7 +1345,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (this._currentExtref != value)
 				{
-                    this._sentries.FieldRight(_tableInfo.Extref).DemandRight(EFieldRight.Change);
+                    this._sentries.FieldRight(_tableInfo.Extref).DemandRight(EFieldRight.Write);
 					_onExtrefChange?.Invoke(this, _persistedExtref, this._currentExtref, value);
 					this._currentExtref = value;
 				}

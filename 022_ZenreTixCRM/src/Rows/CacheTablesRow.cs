@@ -120,17 +120,17 @@ namespace ZenreTix.CRM.Rows
                   // When the caller lacks read rights on the field, the type's zero is returned
                   // instead of the stored value, so a 0 here can mean hidden as well as stored as
                   // 0.
-                  return _sentries.FieldRight(_tableInfo.CacheTabsId).CanDo(EFieldRight.SERead) ? _persistedCacheTabsId : 0;
+                  return _sentries.FieldRight(_tableInfo.CacheTabsId).CanDo(EFieldRight.Read) ? _persistedCacheTabsId : 0;
                case "tableid":
                   // The zero is cast to short so the boxed value has the same type as the TableId
                   // column and not int.
-                  return _sentries.FieldRight(_tableInfo.TableId).CanDo(EFieldRight.SERead) ? _persistedTableId : (short)0;
+                  return _sentries.FieldRight(_tableInfo.TableId).CanDo(EFieldRight.Read) ? _persistedTableId : (short)0;
                case "subkeyid":
-                  return _sentries.FieldRight(_tableInfo.SubKeyId).CanDo(EFieldRight.SERead) ? _persistedSubKeyId : 0;
+                  return _sentries.FieldRight(_tableInfo.SubKeyId).CanDo(EFieldRight.Read) ? _persistedSubKeyId : 0;
                case "subkeyvalue":
-                  return _sentries.FieldRight(_tableInfo.SubKeyValue).CanDo(EFieldRight.SERead) ? _persistedSubKeyValue : 0;
+                  return _sentries.FieldRight(_tableInfo.SubKeyValue).CanDo(EFieldRight.Read) ? _persistedSubKeyValue : 0;
                case "checksum":
-                  return _sentries.FieldRight(_tableInfo.CheckSum).CanDo(EFieldRight.SERead) ? _persistedCheckSum : 0;
+                  return _sentries.FieldRight(_tableInfo.CheckSum).CanDo(EFieldRight.Read) ? _persistedCheckSum : 0;
                default:
                   throw new ArgumentException("Unknown field: " + field.Name);
             }
@@ -147,15 +147,15 @@ namespace ZenreTix.CRM.Rows
             switch (field.Name.ToLowerInvariant().Replace("_", ""))
             {
                case "cachetabsid":
-                  return _sentries.FieldRight(_tableInfo.CacheTabsId).CanDo(EFieldRight.SERead);
+                  return _sentries.FieldRight(_tableInfo.CacheTabsId).CanDo(EFieldRight.Read);
                case "tableid":
-                  return _sentries.FieldRight(_tableInfo.TableId).CanDo(EFieldRight.SERead);
+                  return _sentries.FieldRight(_tableInfo.TableId).CanDo(EFieldRight.Read);
                case "subkeyid":
-                  return _sentries.FieldRight(_tableInfo.SubKeyId).CanDo(EFieldRight.SERead);
+                  return _sentries.FieldRight(_tableInfo.SubKeyId).CanDo(EFieldRight.Read);
                case "subkeyvalue":
-                  return _sentries.FieldRight(_tableInfo.SubKeyValue).CanDo(EFieldRight.SERead);
+                  return _sentries.FieldRight(_tableInfo.SubKeyValue).CanDo(EFieldRight.Read);
                case "checksum":
-                  return _sentries.FieldRight(_tableInfo.CheckSum).CanDo(EFieldRight.SERead);
+                  return _sentries.FieldRight(_tableInfo.CheckSum).CanDo(EFieldRight.Read);
             }
          }
          return false;

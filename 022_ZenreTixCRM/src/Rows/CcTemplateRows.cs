@@ -237,7 +237,7 @@ namespace ZenreTix.CRM.Rows
                 CcTemplateRow row = (CcTemplateRow)baseRow;
                 // Only an exact-match search implies a specific key value; prefix, suffix and
                 // contains searches leave the new row's key unset.
-                if (_keySearchType == StringSearchType.Equals)
+                if (_keySearchType == StringSearchType.Exact)
                 {
                     row.Key = _key;
                 }

@@ -1286,69 +1286,69 @@ namespace ZenreTix.CRM.Rows {
 					// Without read rights each case returns the same default the field starts
 					// with, so a caller cannot tell a denied read from a stored default. The
 					// switch takes only "id" for the key, not "chatsessionid".
-					return _sentries.FieldRight(_tableInfo.ChatSessionId).CanDo(ZenreTix.Data.EFieldRight.Read)	? _persistedChatSessionId	: 0;
+					return _sentries.FieldRight(_tableInfo.ChatSessionId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)	? _persistedChatSessionId	: 0;
 				case "topicid":
-					return _sentries.FieldRight(_tableInfo.TopicId).CanDo(ZenreTix.Data.EFieldRight.Read)	? _persistedTopicId	: -1;
+					return _sentries.FieldRight(_tableInfo.TopicId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)	? _persistedTopicId	: -1;
 				case "userid":
-					return _sentries.FieldRight(_tableInfo.UserId).CanDo(ZenreTix.Data.EFieldRight.Read)	? _persistedUserId	: -1;
+					return _sentries.FieldRight(_tableInfo.UserId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)	? _persistedUserId	: -1;
 				case "customerid":
-					return _sentries.FieldRight(_tableInfo.CustomerId).CanDo(ZenreTix.Data.EFieldRight.Read)	? _persistedCustomerId	: -1;
+					return _sentries.FieldRight(_tableInfo.CustomerId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)	? _persistedCustomerId	: -1;
 				case "customeralias":
-					return _sentries.FieldRight(_tableInfo.CustomerAlias).CanDo(ZenreTix.Data.EFieldRight.Read)	? _persistedCustomerAlias	: string.Empty;
+					return _sentries.FieldRight(_tableInfo.CustomerAlias).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)	? _persistedCustomerAlias	: string.Empty;
 				case "status":
-					return _sentries.FieldRight(_tableInfo.Status).CanDo(ZenreTix.Data.EFieldRight.Read)	? _persistedStatus	: (ZenreTix.Data.ChatSessionStatus)0;
+					return _sentries.FieldRight(_tableInfo.Status).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)	? _persistedStatus	: (ZenreTix.Data.ChatSessionStatus)0;
 				case "whenrequested":
-					return _sentries.FieldRight(_tableInfo.WhenRequested).CanDo(ZenreTix.Data.EFieldRight.Read)	? _persistedWhenRequested	: System.DateTime.MinValue;
+					return _sentries.FieldRight(_tableInfo.WhenRequested).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)	? _persistedWhenRequested	: System.DateTime.MinValue;
 				case "whenstarted":
-					return _sentries.FieldRight(_tableInfo.WhenStarted).CanDo(ZenreTix.Data.EFieldRight.Read)	? _persistedWhenStarted	: System.DateTime.MinValue;
+					return _sentries.FieldRight(_tableInfo.WhenStarted).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)	? _persistedWhenStarted	: System.DateTime.MinValue;
 				case "whenended":
-					return _sentries.FieldRight(_tableInfo.WhenEnded).CanDo(ZenreTix.Data.EFieldRight.Read)	? _persistedWhenEnded	: System.DateTime.MinValue;
+					return _sentries.FieldRight(_tableInfo.WhenEnded).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)	? _persistedWhenEnded	: System.DateTime.MinValue;
 				case "idle":
-					return _sentries.FieldRight(_tableInfo.Idle).CanDo(ZenreTix.Data.EFieldRight.Read)	? _persistedIdle	: System.DateTime.MinValue;
+					return _sentries.FieldRight(_tableInfo.Idle).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)	? _persistedIdle	: System.DateTime.MinValue;
 				case "customerfetch":
-					return _sentries.FieldRight(_tableInfo.CustomerFetch).CanDo(ZenreTix.Data.EFieldRight.Read)	? _persistedCustomerFetch	: System.DateTime.MinValue;
+					return _sentries.FieldRight(_tableInfo.CustomerFetch).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)	? _persistedCustomerFetch	: System.DateTime.MinValue;
 				case "sessionkey":
-					return _sentries.FieldRight(_tableInfo.SessionKey).CanDo(ZenreTix.Data.EFieldRight.Read)	? _persistedSessionKey	: string.Empty;
+					return _sentries.FieldRight(_tableInfo.SessionKey).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)	? _persistedSessionKey	: string.Empty;
 				case "initialqueuepos":
-					return _sentries.FieldRight(_tableInfo.InitialQueuePos).CanDo(ZenreTix.Data.EFieldRight.Read)	? _persistedInitialQueuePos	: 0;
+					return _sentries.FieldRight(_tableInfo.InitialQueuePos).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)	? _persistedInitialQueuePos	: 0;
 				case "customerhost":
-					return _sentries.FieldRight(_tableInfo.CustomerHost).CanDo(ZenreTix.Data.EFieldRight.Read)	? _persistedCustomerHost	: string.Empty;
+					return _sentries.FieldRight(_tableInfo.CustomerHost).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)	? _persistedCustomerHost	: string.Empty;
 				case "alertlevel":
-					return _sentries.FieldRight(_tableInfo.AlertLevel).CanDo(ZenreTix.Data.EFieldRight.Read)	? _persistedAlertLevel	: 0;
+					return _sentries.FieldRight(_tableInfo.AlertLevel).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)	? _persistedAlertLevel	: 0;
 				case "rank":
-					return _sentries.FieldRight(_tableInfo.Rank).CanDo(ZenreTix.Data.EFieldRight.Read)	? _persistedRank	: 0;
+					return _sentries.FieldRight(_tableInfo.Rank).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)	? _persistedRank	: 0;
 				case "name":
-					return _sentries.FieldRight(_tableInfo.Name).CanDo(ZenreTix.Data.EFieldRight.Read)	? _persistedName	: string.Empty;
+					return _sentries.FieldRight(_tableInfo.Name).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)	? _persistedName	: string.Empty;
 				case "companyname":
-					return _sentries.FieldRight(_tableInfo.CompanyName).CanDo(ZenreTix.Data.EFieldRight.Read)	? _persistedCompanyName	: string.Empty;
+					return _sentries.FieldRight(_tableInfo.CompanyName).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)	? _persistedCompanyName	: string.Empty;
 				case "email":
-					return _sentries.FieldRight(_tableInfo.Email).CanDo(ZenreTix.Data.EFieldRight.Read)	? _persistedEmail	: string.Empty;
+					return _sentries.FieldRight(_tableInfo.Email).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)	? _persistedEmail	: string.Empty;
 				case "phone":
-					return _sentries.FieldRight(_tableInfo.Phone).CanDo(ZenreTix.Data.EFieldRight.Read)	? _persistedPhone	: string.Empty;
+					return _sentries.FieldRight(_tableInfo.Phone).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)	? _persistedPhone	: string.Empty;
 				case "firstmessage":
-					return _sentries.FieldRight(_tableInfo.FirstMessage).CanDo(ZenreTix.Data.EFieldRight.Read)	? _persistedFirstMessage	: string.Empty;
+					return _sentries.FieldRight(_tableInfo.FirstMessage).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)	? _persistedFirstMessage	: string.Empty;
 				case "lastmessage":
-					return _sentries.FieldRight(_tableInfo.LastMessage).CanDo(ZenreTix.Data.EFieldRight.Read)	? _persistedLastMessage	: string.Empty;
+					return _sentries.FieldRight(_tableInfo.LastMessage).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)	? _persistedLastMessage	: string.Empty;
 				case "flags":
-					return _sentries.FieldRight(_tableInfo.Flags).CanDo(ZenreTix.Data.EFieldRight.Read)	? _persistedFlags	: (ZenreTix.Data.ChatSessionFlags)0;
+					return _sentries.FieldRight(_tableInfo.Flags).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)	? _persistedFlags	: (ZenreTix.Data.ChatSessionFlags)0;
 				case "projectid":
-					return _sentries.FieldRight(_tableInfo.ProjectId).CanDo(ZenreTix.Data.EFieldRight.Read)	? _persistedProjectId	: 0;
+					return _sentries.FieldRight(_tableInfo.ProjectId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)	? _persistedProjectId	: 0;
 				case "saleid":
-					return _sentries.FieldRight(_tableInfo.SaleId).CanDo(ZenreTix.Data.EFieldRight.Read)	? _persistedSaleId	: 0;
+					return _sentries.FieldRight(_tableInfo.SaleId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)	? _persistedSaleId	: 0;
 				case "ticketid":
-					return _sentries.FieldRight(_tableInfo.TicketId).CanDo(ZenreTix.Data.EFieldRight.Read)	? _persistedTicketId	: 0;
+					return _sentries.FieldRight(_tableInfo.TicketId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)	? _persistedTicketId	: 0;
 				case "contactid":
-					return _sentries.FieldRight(_tableInfo.ContactId).CanDo(ZenreTix.Data.EFieldRight.Read)	? _persistedContactId	: 0;
+					return _sentries.FieldRight(_tableInfo.ContactId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)	? _persistedContactId	: 0;
 				case "transferto":
-					return _sentries.FieldRight(_tableInfo.TransferTo).CanDo(ZenreTix.Data.EFieldRight.Read)	? _persistedTransferTo	: 0;
+					return _sentries.FieldRight(_tableInfo.TransferTo).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)	? _persistedTransferTo	: 0;
 				case "consented":
-					return _sentries.FieldRight(_tableInfo.Consented).CanDo(ZenreTix.Data.EFieldRight.Read)	? _persistedConsented	: (short)0;
+					return _sentries.FieldRight(_tableInfo.Consented).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)	? _persistedConsented	: (short)0;
 				case "chatbotisactive":
-					return _sentries.FieldRight(_tableInfo.ChatbotIsactive).CanDo(ZenreTix.Data.EFieldRight.Read)	? _persistedChatbotIsactive	: (int)0;
+					return _sentries.FieldRight(_tableInfo.ChatbotIsactive).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)	? _persistedChatbotIsactive	: (int)0;
 				case "country":
-					return _sentries.FieldRight(_tableInfo.Country).CanDo(ZenreTix.Data.EFieldRight.Read)	? _persistedCountry	: 0;
+					return _sentries.FieldRight(_tableInfo.Country).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)	? _persistedCountry	: 0;
 				case "rating":
-					return _sentries.FieldRight(_tableInfo.Rating).CanDo(ZenreTix.Data.EFieldRight.Read)	? _persistedRating	: 0;
+					return _sentries.FieldRight(_tableInfo.Rating).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)	? _persistedRating	: 0;
 				default:
 					throw new System.ArgumentException("Unknown field: " + field.Name);
 				}
@@ -1387,69 +1387,69 @@ namespace ZenreTix.CRM.Rows {
 			if ((field.Parent == TableInfo) && !IsNew || (field.Parent.IsSameTable(TableInfo) && IsNew)) {
 				switch (field.Name.ToLowerInvariant().Replace("_", "")) {
 				case "id":
-					return _sentries.FieldRight(_tableInfo.ChatSessionId).CanDo(ZenreTix.Data.EFieldRight.Read);
+					return _sentries.FieldRight(_tableInfo.ChatSessionId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 				case "topicid":
-					return _sentries.FieldRight(_tableInfo.TopicId).CanDo(ZenreTix.Data.EFieldRight.Read);
+					return _sentries.FieldRight(_tableInfo.TopicId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 				case "userid":
-					return _sentries.FieldRight(_tableInfo.UserId).CanDo(ZenreTix.Data.EFieldRight.Read);
+					return _sentries.FieldRight(_tableInfo.UserId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 				case "customerid":
-					return _sentries.FieldRight(_tableInfo.CustomerId).CanDo(ZenreTix.Data.EFieldRight.Read);
+					return _sentries.FieldRight(_tableInfo.CustomerId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 				case "customeralias":
-					return _sentries.FieldRight(_tableInfo.CustomerAlias).CanDo(ZenreTix.Data.EFieldRight.Read);
+					return _sentries.FieldRight(_tableInfo.CustomerAlias).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 				case "status":
-					return _sentries.FieldRight(_tableInfo.Status).CanDo(ZenreTix.Data.EFieldRight.Read);
+					return _sentries.FieldRight(_tableInfo.Status).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 				case "whenrequested":
-					return _sentries.FieldRight(_tableInfo.WhenRequested).CanDo(ZenreTix.Data.EFieldRight.Read);
+					return _sentries.FieldRight(_tableInfo.WhenRequested).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 				case "whenstarted":
-					return _sentries.FieldRight(_tableInfo.WhenStarted).CanDo(ZenreTix.Data.EFieldRight.Read);
+					return _sentries.FieldRight(_tableInfo.WhenStarted).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 				case "whenended":
-					return _sentries.FieldRight(_tableInfo.WhenEnded).CanDo(ZenreTix.Data.EFieldRight.Read);
+					return _sentries.FieldRight(_tableInfo.WhenEnded).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 				case "idle":
-					return _sentries.FieldRight(_tableInfo.Idle).CanDo(ZenreTix.Data.EFieldRight.Read);
+					return _sentries.FieldRight(_tableInfo.Idle).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 				case "customerfetch":
-					return _sentries.FieldRight(_tableInfo.CustomerFetch).CanDo(ZenreTix.Data.EFieldRight.Read);
+					return _sentries.FieldRight(_tableInfo.CustomerFetch).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 				case "sessionkey":
-					return _sentries.FieldRight(_tableInfo.SessionKey).CanDo(ZenreTix.Data.EFieldRight.Read);
+					return _sentries.FieldRight(_tableInfo.SessionKey).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 				case "initialqueuepos":
-					return _sentries.FieldRight(_tableInfo.InitialQueuePos).CanDo(ZenreTix.Data.EFieldRight.Read);
+					return _sentries.FieldRight(_tableInfo.InitialQueuePos).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 				case "customerhost":
-					return _sentries.FieldRight(_tableInfo.CustomerHost).CanDo(ZenreTix.Data.EFieldRight.Read);
+					return _sentries.FieldRight(_tableInfo.CustomerHost).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 				case "alertlevel":
-					return _sentries.FieldRight(_tableInfo.AlertLevel).CanDo(ZenreTix.Data.EFieldRight.Read);
+					return _sentries.FieldRight(_tableInfo.AlertLevel).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 				case "rank":
-					return _sentries.FieldRight(_tableInfo.Rank).CanDo(ZenreTix.Data.EFieldRight.Read);
+					return _sentries.FieldRight(_tableInfo.Rank).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 				case "name":
-					return _sentries.FieldRight(_tableInfo.Name).CanDo(ZenreTix.Data.EFieldRight.Read);
+					return _sentries.FieldRight(_tableInfo.Name).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 				case "companyname":
-					return _sentries.FieldRight(_tableInfo.CompanyName).CanDo(ZenreTix.Data.EFieldRight.Read);
+					return _sentries.FieldRight(_tableInfo.CompanyName).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 				case "email":
-					return _sentries.FieldRight(_tableInfo.Email).CanDo(ZenreTix.Data.EFieldRight.Read);
+					return _sentries.FieldRight(_tableInfo.Email).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 				case "phone":
-					return _sentries.FieldRight(_tableInfo.Phone).CanDo(ZenreTix.Data.EFieldRight.Read);
+					return _sentries.FieldRight(_tableInfo.Phone).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 				case "firstmessage":
-					return _sentries.FieldRight(_tableInfo.FirstMessage).CanDo(ZenreTix.Data.EFieldRight.Read);
+					return _sentries.FieldRight(_tableInfo.FirstMessage).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 				case "lastmessage":
-					return _sentries.FieldRight(_tableInfo.LastMessage).CanDo(ZenreTix.Data.EFieldRight.Read);
+					return _sentries.FieldRight(_tableInfo.LastMessage).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 				case "flags":
-					return _sentries.FieldRight(_tableInfo.Flags).CanDo(ZenreTix.Data.EFieldRight.Read);
+					return _sentries.FieldRight(_tableInfo.Flags).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 				case "projectid":
-					return _sentries.FieldRight(_tableInfo.ProjectId).CanDo(ZenreTix.Data.EFieldRight.Read);
+					return _sentries.FieldRight(_tableInfo.ProjectId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 				case "saleid":
-					return _sentries.FieldRight(_tableInfo.SaleId).CanDo(ZenreTix.Data.EFieldRight.Read);
+					return _sentries.FieldRight(_tableInfo.SaleId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 				case "ticketid":
-					return _sentries.FieldRight(_tableInfo.TicketId).CanDo(ZenreTix.Data.EFieldRight.Read);
+					return _sentries.FieldRight(_tableInfo.TicketId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 				case "contactid":
-					return _sentries.FieldRight(_tableInfo.ContactId).CanDo(ZenreTix.Data.EFieldRight.Read);
+					return _sentries.FieldRight(_tableInfo.ContactId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 				case "transferto":
-					return _sentries.FieldRight(_tableInfo.TransferTo).CanDo(ZenreTix.Data.EFieldRight.Read);
+					return _sentries.FieldRight(_tableInfo.TransferTo).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 				case "consented":
-					return _sentries.FieldRight(_tableInfo.Consented).CanDo(ZenreTix.Data.EFieldRight.Read);
+					return _sentries.FieldRight(_tableInfo.Consented).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 				case "chatbotisactive":
-					return _sentries.FieldRight(_tableInfo.ChatbotIsactive).CanDo(ZenreTix.Data.EFieldRight.Read);
+					return _sentries.FieldRight(_tableInfo.ChatbotIsactive).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 				case "country":
-					return _sentries.FieldRight(_tableInfo.Country).CanDo(ZenreTix.Data.EFieldRight.Read);
+					return _sentries.FieldRight(_tableInfo.Country).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 				case "rating":
-					return _sentries.FieldRight(_tableInfo.Rating).CanDo(ZenreTix.Data.EFieldRight.Read);
+					return _sentries.FieldRight(_tableInfo.Rating).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 				}
 			}
 			return false;

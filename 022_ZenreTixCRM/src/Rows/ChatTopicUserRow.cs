@@ -140,19 +140,19 @@ namespace ZenreTix.CRM.Rows
 					case "id":
 						// Without view rights the field's empty value is returned instead; the two
 						// foreign keys use -1 for this, the other fields their default.
-						return Sentries.FieldRight(_tableInfo.ChatTopicUserId).CanDo(EFieldRight.ViewContents) ? _persistedChatTopicUserId : default;
+						return Sentries.FieldRight(_tableInfo.ChatTopicUserId).CanDo(EFieldRight.Read) ? _persistedChatTopicUserId : default;
 					case "userid":
-						return Sentries.FieldRight(_tableInfo.UserId).CanDo(EFieldRight.ViewContents) ? _persistedUserId : -1;
+						return Sentries.FieldRight(_tableInfo.UserId).CanDo(EFieldRight.Read) ? _persistedUserId : -1;
 					case "topicid":
-						return Sentries.FieldRight(_tableInfo.TopicId).CanDo(EFieldRight.ViewContents) ? _persistedTopicId : -1;
+						return Sentries.FieldRight(_tableInfo.TopicId).CanDo(EFieldRight.Read) ? _persistedTopicId : -1;
 					case "canrespond":
-						return Sentries.FieldRight(_tableInfo.CanRespond).CanDo(EFieldRight.ViewContents) ? _persistedCanRespond : default;
+						return Sentries.FieldRight(_tableInfo.CanRespond).CanDo(EFieldRight.Read) ? _persistedCanRespond : default;
 					case "notifications":
-						return Sentries.FieldRight(_tableInfo.Notifications).CanDo(EFieldRight.ViewContents) ? _persistedNotifications : default;
+						return Sentries.FieldRight(_tableInfo.Notifications).CanDo(EFieldRight.Read) ? _persistedNotifications : default;
 					case "canlisten":
-						return Sentries.FieldRight(_tableInfo.CanListen).CanDo(EFieldRight.ViewContents) ? _persistedCanListen : default;
+						return Sentries.FieldRight(_tableInfo.CanListen).CanDo(EFieldRight.Read) ? _persistedCanListen : default;
 					case "manager":
-						return Sentries.FieldRight(_tableInfo.Manager).CanDo(EFieldRight.ViewContents) ? _persistedManager : default;
+						return Sentries.FieldRight(_tableInfo.Manager).CanDo(EFieldRight.Read) ? _persistedManager : default;
 					default:
 						throw new ArgumentException("Unknown field: " + field.Name);
 				}
@@ -174,19 +174,19 @@ namespace ZenreTix.CRM.Rows
 				switch (field.Name.ToLowerInvariant().Replace("_", ""))
 				{
 					case "id":
-						return Sentries.FieldRight(_tableInfo.ChatTopicUserId).CanDo(EFieldRight.ViewContents);
+						return Sentries.FieldRight(_tableInfo.ChatTopicUserId).CanDo(EFieldRight.Read);
 					case "userid":
-						return Sentries.FieldRight(_tableInfo.UserId).CanDo(EFieldRight.ViewContents);
+						return Sentries.FieldRight(_tableInfo.UserId).CanDo(EFieldRight.Read);
 					case "topicid":
-						return Sentries.FieldRight(_tableInfo.TopicId).CanDo(EFieldRight.ViewContents);
+						return Sentries.FieldRight(_tableInfo.TopicId).CanDo(EFieldRight.Read);
 					case "canrespond":
-						return Sentries.FieldRight(_tableInfo.CanRespond).CanDo(EFieldRight.ViewContents);
+						return Sentries.FieldRight(_tableInfo.CanRespond).CanDo(EFieldRight.Read);
 					case "notifications":
-						return Sentries.FieldRight(_tableInfo.Notifications).CanDo(EFieldRight.ViewContents);
+						return Sentries.FieldRight(_tableInfo.Notifications).CanDo(EFieldRight.Read);
 					case "canlisten":
-						return Sentries.FieldRight(_tableInfo.CanListen).CanDo(EFieldRight.ViewContents);
+						return Sentries.FieldRight(_tableInfo.CanListen).CanDo(EFieldRight.Read);
 					case "manager":
-						return Sentries.FieldRight(_tableInfo.Manager).CanDo(EFieldRight.ViewContents);
+						return Sentries.FieldRight(_tableInfo.Manager).CanDo(EFieldRight.Read);
 				}
 			}
 

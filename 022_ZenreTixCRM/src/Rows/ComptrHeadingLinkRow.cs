@@ -138,23 +138,23 @@ namespace ZenreTix.CRM.Rows
 				switch (field.Name.ToLowerInvariant().Replace("_", ""))
 				{
 					case "comptrheadinglinkid" :
-						return _sentries.FieldRight(_tableInfo.ComptrheadinglinkId).CanDo(EFieldRight.CanRead) ? _persistedComptrheadinglinkId : 0;
+						return _sentries.FieldRight(_tableInfo.ComptrheadinglinkId).CanDo(EFieldRight.Read) ? _persistedComptrheadinglinkId : 0;
 					case "comptrid" :
-						return _sentries.FieldRight(_tableInfo.ComptrId).CanDo(EFieldRight.CanRead) ? _persistedComptrId : 0;
+						return _sentries.FieldRight(_tableInfo.ComptrId).CanDo(EFieldRight.Read) ? _persistedComptrId : 0;
 					case "headingid" :
-						return _sentries.FieldRight(_tableInfo.HeadingId).CanDo(EFieldRight.CanRead) ? _persistedHeadingId : 0;
+						return _sentries.FieldRight(_tableInfo.HeadingId).CanDo(EFieldRight.Read) ? _persistedHeadingId : 0;
 					case "registered" :
-						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.CanRead) ? _persistedRegistered : DateTime.MinValue;
+						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? _persistedRegistered : DateTime.MinValue;
 					case "registeredassociateid" :
-						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.CanRead) ? _persistedRegisteredAssociateId : 0;
+						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? _persistedRegisteredAssociateId : 0;
 					case "updated" :
-						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.CanRead) ? _persistedUpdated : DateTime.MinValue;
+						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) ? _persistedUpdated : DateTime.MinValue;
 					case "updatedassociateid" :
-						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.CanRead) ? _persistedUpdatedAssociateId : 0;
+						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
 					case "updatedcount" :
 						// The cast keeps the boxed type a short, so callers that unbox to short
 						// also work when read rights are missing.
-						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.CanRead) ? _persistedUpdatedCount : (short)0;
+						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : (short)0;
 					default :
 						throw new ArgumentException("Unknown field: " + field.Name);
 				}
@@ -175,21 +175,21 @@ namespace ZenreTix.CRM.Rows
 				switch (field.Name.ToLowerInvariant().Replace("_", ""))
 				{
 					case "comptrheadinglinkid" :
-						return _sentries.FieldRight(_tableInfo.ComptrheadinglinkId).CanDo(EFieldRight.CanRead);
+						return _sentries.FieldRight(_tableInfo.ComptrheadinglinkId).CanDo(EFieldRight.Read);
 					case "comptrid" :
-						return _sentries.FieldRight(_tableInfo.ComptrId).CanDo(EFieldRight.CanRead);
+						return _sentries.FieldRight(_tableInfo.ComptrId).CanDo(EFieldRight.Read);
 					case "headingid" :
-						return _sentries.FieldRight(_tableInfo.HeadingId).CanDo(EFieldRight.CanRead);
+						return _sentries.FieldRight(_tableInfo.HeadingId).CanDo(EFieldRight.Read);
 					case "registered" :
-						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.CanRead);
+						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
 					case "registeredassociateid" :
-						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.CanRead);
+						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
 					case "updated" :
-						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.CanRead);
+						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
 					case "updatedassociateid" :
-						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.CanRead);
+						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
 					case "updatedcount" :
-						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.CanRead);
+						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
 					default :
 						return false;
 				}

@@ -127,25 +127,25 @@ namespace ZenreTix.CRM.Rows
 							   // Without read rights the field reads as its default (0, empty
 							   // string or DateTime.MinValue), so callers cannot tell a hidden
 							   // value from a real default.
-							   return _sentries.FieldRight(_tableInfo.ComptrId).CanDo(EFieldRight.read) ? _persistedComptrId : (int)0;
+							   return _sentries.FieldRight(_tableInfo.ComptrId).CanDo(EFieldRight.Read) ? _persistedComptrId : (int)0;
 					    case "name" :
-							   return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.read) ? _persistedName : string.Empty;
+							   return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read) ? _persistedName : string.Empty;
 					    case "rank" :
-							   return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.read) ? _persistedRank : (short)0;
+							   return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.Read) ? _persistedRank : (short)0;
 					    case "tooltip" :
-							   return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.read) ? _persistedTooltip : string.Empty;
+							   return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.Read) ? _persistedTooltip : string.Empty;
 					    case "deleted" :
-							   return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.read) ? _persistedDeleted : (short)0;
+							   return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.Read) ? _persistedDeleted : (short)0;
 					    case "registered" :
-							   return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.read) ? _persistedRegistered : DateTime.MinValue;
+							   return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? _persistedRegistered : DateTime.MinValue;
 					    case "registeredassociateid" :
-							   return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.read) ? _persistedRegisteredAssociateId : (int)0;
+							   return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? _persistedRegisteredAssociateId : (int)0;
 					    case "updated" :
-							   return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.read) ? _persistedUpdated : DateTime.MinValue;
+							   return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) ? _persistedUpdated : DateTime.MinValue;
 					    case "updatedassociateid" :
-							   return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.read) ? _persistedUpdatedAssociateId : (int)0;
+							   return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId : (int)0;
 					    case "updatedcount" :
-							   return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.read) ? _persistedUpdatedCount : (short)0;
+							   return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : (short)0;
                     // Throws when a field of this table has a name outside the ten known columns.
                     default :
                         throw new ArgumentException("Unknown field: " + field.Name);
@@ -165,25 +165,25 @@ namespace ZenreTix.CRM.Rows
                 switch (field.Name.ToLowerInvariant().Replace("_", ""))
                 {
                     case "comptrid" :
-							   return _sentries.FieldRight(_tableInfo.ComptrId).CanDo(EFieldRight.read);
+							   return _sentries.FieldRight(_tableInfo.ComptrId).CanDo(EFieldRight.Read);
 					    case "name" :
-							   return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.read);
+							   return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read);
 					    case "rank" :
-							   return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.read);
+							   return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.Read);
 					    case "tooltip" :
-							   return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.read);
+							   return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.Read);
 					    case "deleted" :
-							   return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.read);
+							   return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.Read);
 					    case "registered" :
-							   return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.read);
+							   return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
 					    case "registeredassociateid" :
-							   return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.read);
+							   return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
 					    case "updated" :
-							   return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.read);
+							   return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
 					    case "updatedassociateid" :
-							   return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.read);
+							   return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
 					    case "updatedcount" :
-							   return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.read);
+							   return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
                     default :
                         return false;
                 }

@@ -114,7 +114,7 @@ namespace ZenreTix.CRM.Rows
         public sealed class IdxRecipeId : ConfigurableScreenDeltaRowsIdx
 		{
             private string _recipeId;
-            private StringSearchType _recipeIdSearchType = StringSearchType.ExactMatch;
+            private StringSearchType _recipeIdSearchType = StringSearchType.Exact;
 
 			public IdxRecipeId(string recipeId)
 			{
@@ -141,7 +141,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				ConfigurableScreenDeltaRow row = baseRow as ConfigurableScreenDeltaRow;
 
-                if (_recipeIdSearchType == StringSearchType.ExactMatch)
+                if (_recipeIdSearchType == StringSearchType.Exact)
                     row.RecipeId = _recipeId;
 			}
 
@@ -153,7 +153,7 @@ namespace ZenreTix.CRM.Rows
 
 					switch(_recipeIdSearchType)
 					{
-						case StringSearchType.StartsWith:
+						case StringSearchType.BeginsWith:
 							// The value is not escaped, so any % or _ in it also acts as a
 							// wildcard.
 							restriction = TableInfo.RecipeId.Like(S.Parameter(_recipeId + "%"));

@@ -125,16 +125,16 @@ namespace ZenreTix.CRM.Rows
                     // Without load rights the default for the type comes back instead: 0, an empty
                     // string or DateTime.MinValue. Callers cannot tell it apart from a real stored
                     // default.
-                    case "connectionconfigfieldid": return (this._sentries.FieldRight(_tableInfo.ConnectionConfigFieldId).CanDo(EFieldRight.LoadAllowed) ? this._persistedConnectionConfigFieldId : 0);
-                    case "erpconnectionid": return (this._sentries.FieldRight(_tableInfo.ErpConnectionId).CanDo(EFieldRight.LoadAllowed) ? this._persistedErpConnectionId : 0);
-                    case "quoteconnectionid": return (this._sentries.FieldRight(_tableInfo.QuoteConnectionId).CanDo(EFieldRight.LoadAllowed) ? this._persistedQuoteConnectionId : 0);
-                    case "fieldkey": return (this._sentries.FieldRight(_tableInfo.FieldKey).CanDo(EFieldRight.LoadAllowed) ? this._persistedFieldKey : string.Empty);
-                    case "fieldvalue": return (this._sentries.FieldRight(_tableInfo.FieldValue).CanDo(EFieldRight.LoadAllowed) ? this._persistedFieldValue : string.Empty);
-                    case "registered": return (this._sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.LoadAllowed) ? this._persistedRegistered : DateTime.MinValue);
-                    case "registeredassociateid": return (this._sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.LoadAllowed) ? this._persistedRegisteredAssociateId : 0);
-                    case "updated": return (this._sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.LoadAllowed) ? this._persistedUpdated : DateTime.MinValue);
-                    case "updatedassociateid": return (this._sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.LoadAllowed) ? this._persistedUpdatedAssociateId : 0);
-                    case "updatedcount": return (this._sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.LoadAllowed) ? this._persistedUpdatedCount : (short)0);
+                    case "connectionconfigfieldid": return (this._sentries.FieldRight(_tableInfo.ConnectionConfigFieldId).CanDo(EFieldRight.Read) ? this._persistedConnectionConfigFieldId : 0);
+                    case "erpconnectionid": return (this._sentries.FieldRight(_tableInfo.ErpConnectionId).CanDo(EFieldRight.Read) ? this._persistedErpConnectionId : 0);
+                    case "quoteconnectionid": return (this._sentries.FieldRight(_tableInfo.QuoteConnectionId).CanDo(EFieldRight.Read) ? this._persistedQuoteConnectionId : 0);
+                    case "fieldkey": return (this._sentries.FieldRight(_tableInfo.FieldKey).CanDo(EFieldRight.Read) ? this._persistedFieldKey : string.Empty);
+                    case "fieldvalue": return (this._sentries.FieldRight(_tableInfo.FieldValue).CanDo(EFieldRight.Read) ? this._persistedFieldValue : string.Empty);
+                    case "registered": return (this._sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? this._persistedRegistered : DateTime.MinValue);
+                    case "registeredassociateid": return (this._sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? this._persistedRegisteredAssociateId : 0);
+                    case "updated": return (this._sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) ? this._persistedUpdated : DateTime.MinValue);
+                    case "updatedassociateid": return (this._sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? this._persistedUpdatedAssociateId : 0);
+                    case "updatedcount": return (this._sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? this._persistedUpdatedCount : (short)0);
                     // An unknown name of this table throws here, while IsPersistedFieldValueKnown
                     // returns false for the same name.
                     default: throw new ArgumentException("Unknown field: " + field.Name);
@@ -156,16 +156,16 @@ namespace ZenreTix.CRM.Rows
             if ( (field.Parent == this.TableInfo && !this.IsNew) || (field.Parent.IsSameTable(this.TableInfo) && this.IsNew) )
                 switch ( field.Name.ToLowerInvariant().Replace("_", "") )
                 {
-                    case "connectionconfigfieldid": return this._sentries.FieldRight(_tableInfo.ConnectionConfigFieldId).CanDo(EFieldRight.LoadAllowed);
-                    case "erpconnectionid": return this._sentries.FieldRight(_tableInfo.ErpConnectionId).CanDo(EFieldRight.LoadAllowed);
-                    case "quoteconnectionid": return this._sentries.FieldRight(_tableInfo.QuoteConnectionId).CanDo(EFieldRight.LoadAllowed);
-                    case "fieldkey": return this._sentries.FieldRight(_tableInfo.FieldKey).CanDo(EFieldRight.LoadAllowed);
-                    case "fieldvalue": return this._sentries.FieldRight(_tableInfo.FieldValue).CanDo(EFieldRight.LoadAllowed);
-                    case "registered": return this._sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.LoadAllowed);
-                    case "registeredassociateid": return this._sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.LoadAllowed);
-                    case "updated": return this._sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.LoadAllowed);
-                    case "updatedassociateid": return this._sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.LoadAllowed);
-                    case "updatedcount": return this._sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.LoadAllowed);
+                    case "connectionconfigfieldid": return this._sentries.FieldRight(_tableInfo.ConnectionConfigFieldId).CanDo(EFieldRight.Read);
+                    case "erpconnectionid": return this._sentries.FieldRight(_tableInfo.ErpConnectionId).CanDo(EFieldRight.Read);
+                    case "quoteconnectionid": return this._sentries.FieldRight(_tableInfo.QuoteConnectionId).CanDo(EFieldRight.Read);
+                    case "fieldkey": return this._sentries.FieldRight(_tableInfo.FieldKey).CanDo(EFieldRight.Read);
+                    case "fieldvalue": return this._sentries.FieldRight(_tableInfo.FieldValue).CanDo(EFieldRight.Read);
+                    case "registered": return this._sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
+                    case "registeredassociateid": return this._sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
+                    case "updated": return this._sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
+                    case "updatedassociateid": return this._sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
+                    case "updatedcount": return this._sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
                     default: return false;
                 }
             else

@@ -567,7 +567,7 @@ namespace ZenreTix.CRM.Rows
 					// "%Acme%".
 					switch (_nameSearchType)
 					{
-						case StringSearchType.StartsWith:
+						case StringSearchType.BeginsWith:
 							restriction = TableInfo.Name.Like(_S.Parameter(_name + "%"));
 							break;
 						case StringSearchType.EndsWith:
@@ -632,7 +632,7 @@ namespace ZenreTix.CRM.Rows
 					Restriction restriction = null;
 					switch (_kananameSearchType)
 					{
-						case StringSearchType.StartsWith:
+						case StringSearchType.BeginsWith:
 							restriction = TableInfo.Kananame.Like(_S.Parameter(_kananame + "%"));
 							break;
 						case StringSearchType.EndsWith:
@@ -695,7 +695,7 @@ namespace ZenreTix.CRM.Rows
 					Restriction restriction = null;
 					switch (_departmentSearchType)
 					{
-						case StringSearchType.StartsWith:
+						case StringSearchType.BeginsWith:
 							restriction = TableInfo.Department.Like(_S.Parameter(_department + "%"));
 							break;
 						case StringSearchType.EndsWith:
@@ -758,7 +758,7 @@ namespace ZenreTix.CRM.Rows
 					Restriction restriction = null;
 					switch (_number1SearchType)
 					{
-						case StringSearchType.StartsWith:
+						case StringSearchType.BeginsWith:
 							restriction = TableInfo.Number1.Like(_S.Parameter(_number1 + "%"));
 							break;
 						case StringSearchType.EndsWith:
@@ -821,7 +821,7 @@ namespace ZenreTix.CRM.Rows
 					Restriction restriction = null;
 					switch (_number2SearchType)
 					{
-						case StringSearchType.StartsWith:
+						case StringSearchType.BeginsWith:
 							restriction = TableInfo.Number2.Like(_S.Parameter(_number2 + "%"));
 							break;
 						case StringSearchType.EndsWith:
@@ -1022,7 +1022,7 @@ namespace ZenreTix.CRM.Rows
 					Restriction restriction = null;
 					switch (_orgNrSearchType)
 					{
-						case StringSearchType.StartsWith:
+						case StringSearchType.BeginsWith:
 							restriction = TableInfo.OrgNr.Like(_S.Parameter(_orgNr + "%"));
 							break;
 						case StringSearchType.EndsWith:
@@ -1085,7 +1085,7 @@ namespace ZenreTix.CRM.Rows
 					Restriction restriction = null;
 					switch (_soundExSearchType)
 					{
-						case StringSearchType.StartsWith:
+						case StringSearchType.BeginsWith:
 							restriction = TableInfo.SoundEx.Like(_S.Parameter(_soundEx + "%"));
 							break;
 						case StringSearchType.EndsWith:
@@ -1252,7 +1252,7 @@ namespace ZenreTix.CRM.Rows
 					Restriction restriction = null;
 					switch (_dbiKeySearchType)
 					{
-						case StringSearchType.StartsWith:
+						case StringSearchType.BeginsWith:
 							restriction = TableInfo.DbiKey.Like(_S.Parameter(_dbiKey + "%"));
 							break;
 						case StringSearchType.EndsWith:
@@ -1459,7 +1459,7 @@ namespace ZenreTix.CRM.Rows
 					// onto it, so restriction is never null when And is called.
 					switch (_nameSearchType)
 					{
-						case StringSearchType.StartsWith:
+						case StringSearchType.BeginsWith:
 							restriction = TableInfo.Name.Like(_S.Parameter(_name + "%"));
 							break;
 						case StringSearchType.EndsWith:
@@ -1476,7 +1476,7 @@ namespace ZenreTix.CRM.Rows
 					// both satisfy their own patterns.
 					switch (_departmentSearchType)
 					{
-						case StringSearchType.StartsWith:
+						case StringSearchType.BeginsWith:
 							restriction = restriction.And(TableInfo.Department.Like(_S.Parameter(_department + "%")));
 							break;
 						case StringSearchType.EndsWith:

@@ -401,28 +401,28 @@ namespace ZenreTix.CRM.Rows
 						// (0 or DateTime.MinValue) instead of the stored one, so the result cannot
 						// tell apart "no right" from "stored as zero". Use
 						// IsPersistedFieldValueKnown to check which it is.
-						return _sentries.FieldRight(_tableInfo.CountrygrouplinkId).CanDo(EFieldRight.PersistedRead) ? _persistedCountrygrouplinkId : 0;
+						return _sentries.FieldRight(_tableInfo.CountrygrouplinkId).CanDo(EFieldRight.Read) ? _persistedCountrygrouplinkId : 0;
 
 					case "countryid":
-						return _sentries.FieldRight(_tableInfo.CountryId).CanDo(EFieldRight.PersistedRead) ? _persistedCountryId : 0;
+						return _sentries.FieldRight(_tableInfo.CountryId).CanDo(EFieldRight.Read) ? _persistedCountryId : 0;
 
 					case "groupid":
-						return _sentries.FieldRight(_tableInfo.GroupId).CanDo(EFieldRight.PersistedRead) ? _persistedGroupId : 0;
+						return _sentries.FieldRight(_tableInfo.GroupId).CanDo(EFieldRight.Read) ? _persistedGroupId : 0;
 
 					case "registered":
-						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.PersistedRead) ? _persistedRegistered : DateTime.MinValue;
+						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? _persistedRegistered : DateTime.MinValue;
 
 					case "registeredassociateid":
-						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.PersistedRead) ? _persistedRegisteredAssociateId : 0;
+						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? _persistedRegisteredAssociateId : 0;
 
 					case "updated":
-						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.PersistedRead) ? _persistedUpdated : DateTime.MinValue;
+						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) ? _persistedUpdated : DateTime.MinValue;
 
 					case "updatedassociateid":
-						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.PersistedRead) ? _persistedUpdatedAssociateId : 0;
+						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
 
 					case "updatedcount":
-						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.PersistedRead) ? _persistedUpdatedCount : (short)0;
+						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : (short)0;
 
 					default:
 						throw new ArgumentException("Unknown field: " + field.Name);
@@ -439,30 +439,30 @@ namespace ZenreTix.CRM.Rows
 				switch (field.Name.ToLowerInvariant().Replace("_", ""))
 				{
 					case "countrygrouplinkid":
-						return _sentries.FieldRight(_tableInfo.CountrygrouplinkId).CanDo(EFieldRight.PersistedRead);
+						return _sentries.FieldRight(_tableInfo.CountrygrouplinkId).CanDo(EFieldRight.Read);
 
 					case "countryid":
-						return _sentries.FieldRight(_tableInfo.CountryId).CanDo(EFieldRight.PersistedRead);
+						return _sentries.FieldRight(_tableInfo.CountryId).CanDo(EFieldRight.Read);
 
 					case "groupid":
-						return _sentries.FieldRight(_tableInfo.GroupId).CanDo(EFieldRight.PersistedRead);
+						return _sentries.FieldRight(_tableInfo.GroupId).CanDo(EFieldRight.Read);
 
 					case "registered":
-						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.PersistedRead);
+						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
 
 					case "registeredassociateid":
-						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.PersistedRead);
+						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
 
 					case "updated":
-						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.PersistedRead);
+						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
 
 					case "updatedassociateid":
-						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.PersistedRead);
+						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
 
 					case "updatedcount":
 						// Unlike GetPersistedFieldValue, an unknown field name here falls through
 						// and returns false instead of throwing.
-						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.PersistedRead);
+						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
 
 				}
 			}

@@ -317,7 +317,7 @@ namespace ZenreTix.CRM.Rows
 					ZenreTix.Data.SQL.Restriction restriction = null;
 					switch (_englishNameSearchType)
 					{
-					case ZenreTix.Data.StringSearchType.StartsWith:
+					case ZenreTix.Data.StringSearchType.BeginsWith:
 						// Prefix match: the wildcard goes only at the end, so "Nor" becomes
 						// "Nor%". Any % or _ already inside the value still acts as a wildcard,
 						// since the value is not escaped here.

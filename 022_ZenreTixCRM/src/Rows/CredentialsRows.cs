@@ -385,7 +385,7 @@ namespace ZenreTix.CRM.Rows
                 // Only an exact-match search names one definite value to copy into a new row. For
                 // StartsWith, EndsWith and Contains the stored text is only a pattern fragment, so
                 // the row's SearchName is left as created.
-                if (_searchNameSearchType == StringSearchType.Equals)
+                if (_searchNameSearchType == StringSearchType.Exact)
                 {
                     row.SearchName = _searchName;
 
@@ -403,7 +403,7 @@ namespace ZenreTix.CRM.Rows
                     Restriction r = null;
                     switch (_searchNameSearchType)
                     {
-                        case StringSearchType.StartsWith:
+                        case StringSearchType.BeginsWith:
                             // The wildcard is added here, so a caller passing "abc" gets the
                             // pattern "abc%". Any % or _ already in the value is passed through
                             // and also acts as a wildcard.
@@ -475,7 +475,7 @@ namespace ZenreTix.CRM.Rows
                 CredentialsRow row = (CredentialsRow)baseRow;
                 // Same rule as the name index: only an exact-match search copies its value into a
                 // new row, because the other search types hold only a fragment.
-                if (_credentialTypeSearchType == StringSearchType.Equals)
+                if (_credentialTypeSearchType == StringSearchType.Exact)
                 {
                     row.CredentialType = _credentialType;
 
@@ -493,7 +493,7 @@ namespace ZenreTix.CRM.Rows
                     Restriction r = null;
                     switch (_credentialTypeSearchType)
                     {
-                        case StringSearchType.StartsWith:
+                        case StringSearchType.BeginsWith:
                             // For example, "Sys" with StartsWith becomes the pattern "Sys%".
                             // EndsWith and Contains put the % on the other side or on both sides.
                             r = TableInfo.CredentialType.Like(S.Parameter(_credentialType + "%"));
@@ -573,7 +573,7 @@ namespace ZenreTix.CRM.Rows
                 CredentialsRow row = (CredentialsRow)baseRow;
                 // The credential type is copied only for exact matches, but PersonId below is
                 // always copied, because it is always compared with Equal in the restriction.
-                if (_credentialTypeSearchType == StringSearchType.Equals)
+                if (_credentialTypeSearchType == StringSearchType.Exact)
                 {
                     row.CredentialType = _credentialType;
 
@@ -592,7 +592,7 @@ namespace ZenreTix.CRM.Rows
                     Restriction r = null;
                     switch (_credentialTypeSearchType)
                     {
-                        case StringSearchType.StartsWith:
+                        case StringSearchType.BeginsWith:
                             r = TableInfo.CredentialType.Like(S.Parameter(_credentialType + "%"));
                             break;
                         case StringSearchType.EndsWith:
@@ -673,7 +673,7 @@ namespace ZenreTix.CRM.Rows
                 CredentialsRow row = (CredentialsRow)baseRow;
                 // The credential type is copied only for exact matches, but IsActive below is
                 // always set, because the restriction always compares it with Equal.
-                if (_credentialTypeSearchType == StringSearchType.Equals)
+                if (_credentialTypeSearchType == StringSearchType.Exact)
                 {
                     row.CredentialType = _credentialType;
 
@@ -692,7 +692,7 @@ namespace ZenreTix.CRM.Rows
                     Restriction r = null;
                     switch (_credentialTypeSearchType)
                     {
-                        case StringSearchType.StartsWith:
+                        case StringSearchType.BeginsWith:
                             r = TableInfo.CredentialType.Like(S.Parameter(_credentialType + "%"));
                             break;
                         case StringSearchType.EndsWith:

@@ -564,16 +564,16 @@ namespace ZenreTix.CRM.Rows
 					// When the caller lacks Select rights on a column, the type's empty value is
 					// returned instead of the stored one: 0, string.Empty or DateTime.MinValue. So
 					// a 0 here does not prove the column holds 0.
-					case "creditedid": return _sentries.FieldRight( _tableInfo.CreditedId ).CanDo( EFieldRight.Select ) == false ? 0 : _persistedCreditedId;
-					case "name": return _sentries.FieldRight( _tableInfo.Name ).CanDo( EFieldRight.Select ) == false ? string.Empty : _persistedName;
-					case "rank": return _sentries.FieldRight( _tableInfo.Rank ).CanDo( EFieldRight.Select ) == false ? 0 : _persistedRank;
-					case "tooltip": return _sentries.FieldRight( _tableInfo.Tooltip ).CanDo( EFieldRight.Select ) == false ? string.Empty : _persistedTooltip;
-					case "deleted": return _sentries.FieldRight( _tableInfo.Deleted ).CanDo( EFieldRight.Select ) == false ? 0 : _persistedDeleted;
-					case "registered": return _sentries.FieldRight( _tableInfo.Registered ).CanDo( EFieldRight.Select ) == false ? DateTime.MinValue : _persistedRegistered;
-					case "registeredassociateid": return _sentries.FieldRight( _tableInfo.RegisteredAssociateId ).CanDo( EFieldRight.Select ) == false ? 0 : _persistedRegisteredAssociateId;
-					case "updated": return _sentries.FieldRight( _tableInfo.Updated ).CanDo( EFieldRight.Select ) == false ? DateTime.MinValue : _persistedUpdated;
-					case "updatedassociateid": return _sentries.FieldRight( _tableInfo.UpdatedAssociateId ).CanDo( EFieldRight.Select ) == false ? 0 : _persistedUpdatedAssociateId;
-					case "updatedcount": return _sentries.FieldRight( _tableInfo.UpdatedCount ).CanDo( EFieldRight.Select ) == false ? 0 : _persistedUpdatedCount;
+					case "creditedid": return _sentries.FieldRight( _tableInfo.CreditedId ).CanDo( EFieldRight.Read ) == false ? 0 : _persistedCreditedId;
+					case "name": return _sentries.FieldRight( _tableInfo.Name ).CanDo( EFieldRight.Read ) == false ? string.Empty : _persistedName;
+					case "rank": return _sentries.FieldRight( _tableInfo.Rank ).CanDo( EFieldRight.Read ) == false ? 0 : _persistedRank;
+					case "tooltip": return _sentries.FieldRight( _tableInfo.Tooltip ).CanDo( EFieldRight.Read ) == false ? string.Empty : _persistedTooltip;
+					case "deleted": return _sentries.FieldRight( _tableInfo.Deleted ).CanDo( EFieldRight.Read ) == false ? 0 : _persistedDeleted;
+					case "registered": return _sentries.FieldRight( _tableInfo.Registered ).CanDo( EFieldRight.Read ) == false ? DateTime.MinValue : _persistedRegistered;
+					case "registeredassociateid": return _sentries.FieldRight( _tableInfo.RegisteredAssociateId ).CanDo( EFieldRight.Read ) == false ? 0 : _persistedRegisteredAssociateId;
+					case "updated": return _sentries.FieldRight( _tableInfo.Updated ).CanDo( EFieldRight.Read ) == false ? DateTime.MinValue : _persistedUpdated;
+					case "updatedassociateid": return _sentries.FieldRight( _tableInfo.UpdatedAssociateId ).CanDo( EFieldRight.Read ) == false ? 0 : _persistedUpdatedAssociateId;
+					case "updatedcount": return _sentries.FieldRight( _tableInfo.UpdatedCount ).CanDo( EFieldRight.Read ) == false ? 0 : _persistedUpdatedCount;
 					default: throw new ArgumentException( "Unknown field: " + field.Name );
 				}
 			}
@@ -592,16 +592,16 @@ namespace ZenreTix.CRM.Rows
 			{
 				switch ( field.Name.ToLowerInvariant().Replace( "_", "" ) )
 				{
-					case "creditedid": return _sentries.FieldRight( _tableInfo.CreditedId ).CanDo( EFieldRight.Select );
-					case "name": return _sentries.FieldRight( _tableInfo.Name ).CanDo( EFieldRight.Select );
-					case "rank": return _sentries.FieldRight( _tableInfo.Rank ).CanDo( EFieldRight.Select );
-					case "tooltip": return _sentries.FieldRight( _tableInfo.Tooltip ).CanDo( EFieldRight.Select );
-					case "deleted": return _sentries.FieldRight( _tableInfo.Deleted ).CanDo( EFieldRight.Select );
-					case "registered": return _sentries.FieldRight( _tableInfo.Registered ).CanDo( EFieldRight.Select );
-					case "registeredassociateid": return _sentries.FieldRight( _tableInfo.RegisteredAssociateId ).CanDo( EFieldRight.Select );
-					case "updated": return _sentries.FieldRight( _tableInfo.Updated ).CanDo( EFieldRight.Select );
-					case "updatedassociateid": return _sentries.FieldRight( _tableInfo.UpdatedAssociateId ).CanDo( EFieldRight.Select );
-					case "updatedcount": return _sentries.FieldRight( _tableInfo.UpdatedCount ).CanDo( EFieldRight.Select );
+					case "creditedid": return _sentries.FieldRight( _tableInfo.CreditedId ).CanDo( EFieldRight.Read );
+					case "name": return _sentries.FieldRight( _tableInfo.Name ).CanDo( EFieldRight.Read );
+					case "rank": return _sentries.FieldRight( _tableInfo.Rank ).CanDo( EFieldRight.Read );
+					case "tooltip": return _sentries.FieldRight( _tableInfo.Tooltip ).CanDo( EFieldRight.Read );
+					case "deleted": return _sentries.FieldRight( _tableInfo.Deleted ).CanDo( EFieldRight.Read );
+					case "registered": return _sentries.FieldRight( _tableInfo.Registered ).CanDo( EFieldRight.Read );
+					case "registeredassociateid": return _sentries.FieldRight( _tableInfo.RegisteredAssociateId ).CanDo( EFieldRight.Read );
+					case "updated": return _sentries.FieldRight( _tableInfo.Updated ).CanDo( EFieldRight.Read );
+					case "updatedassociateid": return _sentries.FieldRight( _tableInfo.UpdatedAssociateId ).CanDo( EFieldRight.Read );
+					case "updatedcount": return _sentries.FieldRight( _tableInfo.UpdatedCount ).CanDo( EFieldRight.Read );
 
 					// An unknown field name returns false here, while GetPersistedFieldValue
 					// throws ArgumentException for the same name.

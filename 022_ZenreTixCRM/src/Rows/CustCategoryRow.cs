@@ -136,22 +136,22 @@ namespace ZenreTix.CRM.Rows
                     case "id":
                         // Without read rights the caller gets the type default (0 or an empty
                         // string) instead of the stored value, so the real value stays hidden.
-                        return this._sentries.FieldRight(this._tableInfo.CustCategoryId).CanDo(ZenreTix.Data.EFieldRight.eRead) ? _persistedCustCategoryId : 0;
+                        return this._sentries.FieldRight(this._tableInfo.CustCategoryId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedCustCategoryId : 0;
 
                     case "name":
-                        return this._sentries.FieldRight(this._tableInfo.Name).CanDo(ZenreTix.Data.EFieldRight.eRead) ? _persistedName : string.Empty;
+                        return this._sentries.FieldRight(this._tableInfo.Name).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedName : string.Empty;
 
                     case "languageid":
-                        return this._sentries.FieldRight(this._tableInfo.LanguageId).CanDo(ZenreTix.Data.EFieldRight.eRead) ? _persistedLanguageId : 0;
+                        return this._sentries.FieldRight(this._tableInfo.LanguageId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedLanguageId : 0;
 
                     case "categoryid":
-                        return this._sentries.FieldRight(this._tableInfo.CategoryId).CanDo(ZenreTix.Data.EFieldRight.eRead) ? _persistedCategoryId : 0;
+                        return this._sentries.FieldRight(this._tableInfo.CategoryId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedCategoryId : 0;
 
                     case "parentid":
-                        return this._sentries.FieldRight(this._tableInfo.ParentId).CanDo(ZenreTix.Data.EFieldRight.eRead) ? _persistedParentId : 0;
+                        return this._sentries.FieldRight(this._tableInfo.ParentId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedParentId : 0;
 
                     case "fullname":
-                        return this._sentries.FieldRight(this._tableInfo.Fullname).CanDo(ZenreTix.Data.EFieldRight.eRead) ? _persistedFullname : string.Empty;
+                        return this._sentries.FieldRight(this._tableInfo.Fullname).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedFullname : string.Empty;
 
                     default:
                         throw new ArgumentException("Unknown field: " + field.Name);
@@ -173,22 +173,22 @@ namespace ZenreTix.CRM.Rows
                 switch (field.Name.ToLowerInvariant().Replace("_", ""))
                 {
                     case "id":
-                        return this._sentries.FieldRight(this._tableInfo.CustCategoryId).CanDo(ZenreTix.Data.EFieldRight.eRead);
+                        return this._sentries.FieldRight(this._tableInfo.CustCategoryId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 
                     case "name":
-                        return this._sentries.FieldRight(this._tableInfo.Name).CanDo(ZenreTix.Data.EFieldRight.eRead);
+                        return this._sentries.FieldRight(this._tableInfo.Name).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 
                     case "languageid":
-                        return this._sentries.FieldRight(this._tableInfo.LanguageId).CanDo(ZenreTix.Data.EFieldRight.eRead);
+                        return this._sentries.FieldRight(this._tableInfo.LanguageId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 
                     case "categoryid":
-                        return this._sentries.FieldRight(this._tableInfo.CategoryId).CanDo(ZenreTix.Data.EFieldRight.eRead);
+                        return this._sentries.FieldRight(this._tableInfo.CategoryId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 
                     case "parentid":
-                        return this._sentries.FieldRight(this._tableInfo.ParentId).CanDo(ZenreTix.Data.EFieldRight.eRead);
+                        return this._sentries.FieldRight(this._tableInfo.ParentId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 
                     case "fullname":
-                        return this._sentries.FieldRight(this._tableInfo.Fullname).CanDo(ZenreTix.Data.EFieldRight.eRead);
+                        return this._sentries.FieldRight(this._tableInfo.Fullname).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 
                     default:
                         // Unknown names return false here, where GetPersistedFieldValue throws, so

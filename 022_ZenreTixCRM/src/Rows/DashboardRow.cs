@@ -233,41 +233,41 @@ namespace ZenreTix.CRM.Rows
                         // When READ is denied, a type default is returned: 0, an empty string,
                         // DateTime.MinValue or an empty array. A caller cannot tell a hidden value
                         // from a stored default without IsPersistedFieldValueKnown.
-                        return (_sentries.FieldRight(_tableInfo.DashboardId).CanDo(EFieldRight.READ) ? _persistedDashboardId : 0);
+                        return (_sentries.FieldRight(_tableInfo.DashboardId).CanDo(EFieldRight.Read) ? _persistedDashboardId : 0);
                     case "associateid":
-                        return (_sentries.FieldRight(_tableInfo.AssociateId).CanDo(EFieldRight.READ) ? _persistedAssociateId : 0);
+                        return (_sentries.FieldRight(_tableInfo.AssociateId).CanDo(EFieldRight.Read) ? _persistedAssociateId : 0);
                     case "name":
-                        return (_sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.READ) ? _persistedName : string.Empty);
+                        return (_sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read) ? _persistedName : string.Empty);
                     case "description":
-                        return (_sentries.FieldRight(_tableInfo.Description).CanDo(EFieldRight.READ) ? _persistedDescription : string.Empty);
+                        return (_sentries.FieldRight(_tableInfo.Description).CanDo(EFieldRight.Read) ? _persistedDescription : string.Empty);
                     case "dashboardthemeid":
-                        return (_sentries.FieldRight(_tableInfo.DashboardThemeId).CanDo(EFieldRight.READ) ? _persistedDashboardThemeId : 0);
+                        return (_sentries.FieldRight(_tableInfo.DashboardThemeId).CanDo(EFieldRight.Read) ? _persistedDashboardThemeId : 0);
                     case "registered":
-                        return (_sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.READ) ? _persistedRegistered : DateTime.MinValue);
+                        return (_sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? _persistedRegistered : DateTime.MinValue);
                     case "registeredassociateid":
-                        return (_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.READ) ? _persistedRegisteredAssociateId : 0);
+                        return (_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? _persistedRegisteredAssociateId : 0);
                     case "updated":
-                        return (_sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.READ) ? _persistedUpdated : DateTime.MinValue);
+                        return (_sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) ? _persistedUpdated : DateTime.MinValue);
                     case "updatedassociateid":
-                        return (_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.READ) ? _persistedUpdatedAssociateId : 0);
+                        return (_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId : 0);
                     case "updatedcount":
-                        return (_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.READ) ? _persistedUpdatedCount : (short)0);
+                        return (_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : (short)0);
                     case "visibleforall":
-                        return (_sentries.FieldRight(_tableInfo.VisibleForAll).CanDo(EFieldRight.READ) ? _persistedVisibleForAll : (short)0);
+                        return (_sentries.FieldRight(_tableInfo.VisibleForAll).CanDo(EFieldRight.Read) ? _persistedVisibleForAll : (short)0);
                     case "visibleforassociates":
-                        return (_sentries.FieldRight(_tableInfo.VisibleForAssociates).CanDo(EFieldRight.READ) ? _persistedVisibleForAssociates : new int[0]);
+                        return (_sentries.FieldRight(_tableInfo.VisibleForAssociates).CanDo(EFieldRight.Read) ? _persistedVisibleForAssociates : new int[0]);
                     case "visibleforgroups":
-                        return (_sentries.FieldRight(_tableInfo.VisibleForGroups).CanDo(EFieldRight.READ) ? _persistedVisibleForGroups : new int[0]);
+                        return (_sentries.FieldRight(_tableInfo.VisibleForGroups).CanDo(EFieldRight.Read) ? _persistedVisibleForGroups : new int[0]);
                     case "pinforall":
-                        return (_sentries.FieldRight(_tableInfo.PinForAll).CanDo(EFieldRight.READ) ? _persistedPinForAll : (short)0);
+                        return (_sentries.FieldRight(_tableInfo.PinForAll).CanDo(EFieldRight.Read) ? _persistedPinForAll : (short)0);
                     case "pinforassociates":
-                        return (_sentries.FieldRight(_tableInfo.PinForAssociates).CanDo(EFieldRight.READ) ? _persistedPinForAssociates : new int[0]);
+                        return (_sentries.FieldRight(_tableInfo.PinForAssociates).CanDo(EFieldRight.Read) ? _persistedPinForAssociates : new int[0]);
                     case "pinforgroups":
-                        return (_sentries.FieldRight(_tableInfo.PinForGroups).CanDo(EFieldRight.READ) ? _persistedPinForGroups : new int[0]);
+                        return (_sentries.FieldRight(_tableInfo.PinForGroups).CanDo(EFieldRight.Read) ? _persistedPinForGroups : new int[0]);
                     case "columns":
-                        return (_sentries.FieldRight(_tableInfo.Columns).CanDo(EFieldRight.READ) ? _persistedColumns : 0);
+                        return (_sentries.FieldRight(_tableInfo.Columns).CanDo(EFieldRight.Read) ? _persistedColumns : 0);
                     case "guid":
-                        return (_sentries.FieldRight(_tableInfo.Guid).CanDo(EFieldRight.READ) ? _persistedGuid : string.Empty);
+                        return (_sentries.FieldRight(_tableInfo.Guid).CanDo(EFieldRight.Read) ? _persistedGuid : string.Empty);
                     
                     default:
                         throw new ArgumentException("Unknown field: " + field.Name);
@@ -290,41 +290,41 @@ namespace ZenreTix.CRM.Rows
                 switch (field.Name.ToLowerInvariant().Replace("_", ""))
                 {
                     case "dashboardid":
-                        return _sentries.FieldRight(_tableInfo.DashboardId).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.DashboardId).CanDo(EFieldRight.Read);
                     case "associateid":
-                        return _sentries.FieldRight(_tableInfo.AssociateId).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.AssociateId).CanDo(EFieldRight.Read);
                     case "name":
-                        return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read);
                     case "description":
-                        return _sentries.FieldRight(_tableInfo.Description).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.Description).CanDo(EFieldRight.Read);
                     case "dashboardthemeid":
-                        return _sentries.FieldRight(_tableInfo.DashboardThemeId).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.DashboardThemeId).CanDo(EFieldRight.Read);
                     case "registered":
-                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
                     case "registeredassociateid":
-                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
                     case "updated":
-                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
                     case "updatedassociateid":
-                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
                     case "updatedcount":
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
                     case "visibleforall":
-                        return _sentries.FieldRight(_tableInfo.VisibleForAll).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.VisibleForAll).CanDo(EFieldRight.Read);
                     case "visibleforassociates":
-                        return _sentries.FieldRight(_tableInfo.VisibleForAssociates).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.VisibleForAssociates).CanDo(EFieldRight.Read);
                     case "visibleforgroups":
-                        return _sentries.FieldRight(_tableInfo.VisibleForGroups).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.VisibleForGroups).CanDo(EFieldRight.Read);
                     case "pinforall":
-                        return _sentries.FieldRight(_tableInfo.PinForAll).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.PinForAll).CanDo(EFieldRight.Read);
                     case "pinforassociates":
-                        return _sentries.FieldRight(_tableInfo.PinForAssociates).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.PinForAssociates).CanDo(EFieldRight.Read);
                     case "pinforgroups":
-                        return _sentries.FieldRight(_tableInfo.PinForGroups).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.PinForGroups).CanDo(EFieldRight.Read);
                     case "columns":
-                        return _sentries.FieldRight(_tableInfo.Columns).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.Columns).CanDo(EFieldRight.Read);
                     case "guid":
-                        return _sentries.FieldRight(_tableInfo.Guid).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.Guid).CanDo(EFieldRight.Read);
                     
                 }
         }
@@ -535,7 +535,7 @@ namespace ZenreTix.CRM.Rows
         {
             // WRITE on the key field is demanded before any state changes, so a denied caller
             // leaves the row untouched.
-            _sentries.FieldRight(_tableInfo.DashboardId).DemandRight(EFieldRight.WRITE);
+            _sentries.FieldRight(_tableInfo.DashboardId).DemandRight(EFieldRight.Write);
             // A persisted key of 0 is the sole test IsNew uses.
             _persistedDashboardId = 0;
             // The current key becomes -1 so that it differs from the persisted 0. This keeps
@@ -673,7 +673,7 @@ namespace ZenreTix.CRM.Rows
                             // While the row is saving, reads bypass the READ check so that the
                             // real value is written. Otherwise a hidden field would be saved as
                             // its default.
-                            if (!IsSaving && !_sentries.FieldRight(_tableInfo.AssociateId).CanDo(EFieldRight.READ))
+                            if (!IsSaving && !_sentries.FieldRight(_tableInfo.AssociateId).CanDo(EFieldRight.Read))
                             return 0;
                                     return _currentAssociateId;
             }
@@ -683,7 +683,7 @@ namespace ZenreTix.CRM.Rows
                                 // Assigning the current value succeeds even without write rights.
                                 if (_currentAssociateId != value)
                             {
-                                _sentries.FieldRight(_tableInfo.AssociateId).DemandRight(EFieldRight.WRITE);
+                                _sentries.FieldRight(_tableInfo.AssociateId).DemandRight(EFieldRight.Write);
                                 _currentAssociateId = value;
                             }
             }
@@ -693,7 +693,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                            if (!IsSaving && !_sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.READ))
+                            if (!IsSaving && !_sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read))
                             return string.Empty;
                                     return _currentName;
             }
@@ -701,7 +701,7 @@ namespace ZenreTix.CRM.Rows
             {
                                 if (_currentName != value)
                             {
-                                _sentries.FieldRight(_tableInfo.Name).DemandRight(EFieldRight.WRITE);
+                                _sentries.FieldRight(_tableInfo.Name).DemandRight(EFieldRight.Write);
                                 _currentName = value;
                             }
             }
@@ -711,7 +711,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                            if (!IsSaving && !_sentries.FieldRight(_tableInfo.Description).CanDo(EFieldRight.READ))
+                            if (!IsSaving && !_sentries.FieldRight(_tableInfo.Description).CanDo(EFieldRight.Read))
                             return string.Empty;
                                     return _currentDescription;
             }
@@ -719,7 +719,7 @@ namespace ZenreTix.CRM.Rows
             {
                                 if (_currentDescription != value)
                             {
-                                _sentries.FieldRight(_tableInfo.Description).DemandRight(EFieldRight.WRITE);
+                                _sentries.FieldRight(_tableInfo.Description).DemandRight(EFieldRight.Write);
                                 _currentDescription = value;
                             }
             }
@@ -729,7 +729,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                            if (!IsSaving && !_sentries.FieldRight(_tableInfo.DashboardThemeId).CanDo(EFieldRight.READ))
+                            if (!IsSaving && !_sentries.FieldRight(_tableInfo.DashboardThemeId).CanDo(EFieldRight.Read))
                             return 0;
                                     return _currentDashboardThemeId;
             }
@@ -737,7 +737,7 @@ namespace ZenreTix.CRM.Rows
             {
                                 if (_currentDashboardThemeId != value)
                             {
-                                _sentries.FieldRight(_tableInfo.DashboardThemeId).DemandRight(EFieldRight.WRITE);
+                                _sentries.FieldRight(_tableInfo.DashboardThemeId).DemandRight(EFieldRight.Write);
                                 _currentDashboardThemeId = value;
                             }
             }
@@ -747,7 +747,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                            if (!IsSaving && !_sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.READ))
+                            if (!IsSaving && !_sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read))
                             return DateTime.MinValue;
                                     return _currentRegistered;
             }
@@ -755,7 +755,7 @@ namespace ZenreTix.CRM.Rows
             {
                                 if (_currentRegistered != value)
                             {
-                                _sentries.FieldRight(_tableInfo.Registered).DemandRight(EFieldRight.WRITE);
+                                _sentries.FieldRight(_tableInfo.Registered).DemandRight(EFieldRight.Write);
                                 _currentRegistered = value;
                             }
             }
@@ -765,7 +765,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                            if (!IsSaving && !_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.READ))
+                            if (!IsSaving && !_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read))
                             return 0;
                                     return _currentRegisteredAssociateId;
             }
@@ -773,7 +773,7 @@ namespace ZenreTix.CRM.Rows
             {
                                 if (_currentRegisteredAssociateId != value)
                             {
-                                _sentries.FieldRight(_tableInfo.RegisteredAssociateId).DemandRight(EFieldRight.WRITE);
+                                _sentries.FieldRight(_tableInfo.RegisteredAssociateId).DemandRight(EFieldRight.Write);
                                 _currentRegisteredAssociateId = value;
                             }
             }
@@ -783,7 +783,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                            if (!IsSaving && !_sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.READ))
+                            if (!IsSaving && !_sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read))
                             return DateTime.MinValue;
                                     return _currentUpdated;
             }
@@ -791,7 +791,7 @@ namespace ZenreTix.CRM.Rows
             {
                                 if (_currentUpdated != value)
                             {
-                                _sentries.FieldRight(_tableInfo.Updated).DemandRight(EFieldRight.WRITE);
+                                _sentries.FieldRight(_tableInfo.Updated).DemandRight(EFieldRight.Write);
                                 _currentUpdated = value;
                             }
             }
@@ -801,7 +801,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                            if (!IsSaving && !_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.READ))
+                            if (!IsSaving && !_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read))
                             return 0;
                                     return _currentUpdatedAssociateId;
             }
@@ -809,7 +809,7 @@ namespace ZenreTix.CRM.Rows
             {
                                 if (_currentUpdatedAssociateId != value)
                             {
-                                _sentries.FieldRight(_tableInfo.UpdatedAssociateId).DemandRight(EFieldRight.WRITE);
+                                _sentries.FieldRight(_tableInfo.UpdatedAssociateId).DemandRight(EFieldRight.Write);
                                 _currentUpdatedAssociateId = value;
                             }
             }
@@ -819,7 +819,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                            if (!IsSaving && !_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.READ))
+                            if (!IsSaving && !_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read))
                             return 0;
                                     return _currentUpdatedCount;
             }
@@ -827,7 +827,7 @@ namespace ZenreTix.CRM.Rows
             {
                                 if (_currentUpdatedCount != value)
                             {
-                                _sentries.FieldRight(_tableInfo.UpdatedCount).DemandRight(EFieldRight.WRITE);
+                                _sentries.FieldRight(_tableInfo.UpdatedCount).DemandRight(EFieldRight.Write);
                                 _currentUpdatedCount = value;
                             }
             }
@@ -837,7 +837,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                            if (!IsSaving && !_sentries.FieldRight(_tableInfo.VisibleForAll).CanDo(EFieldRight.READ))
+                            if (!IsSaving && !_sentries.FieldRight(_tableInfo.VisibleForAll).CanDo(EFieldRight.Read))
                             return 0;
                                     return _currentVisibleForAll;
             }
@@ -845,7 +845,7 @@ namespace ZenreTix.CRM.Rows
             {
                                 if (_currentVisibleForAll != value)
                             {
-                                _sentries.FieldRight(_tableInfo.VisibleForAll).DemandRight(EFieldRight.WRITE);
+                                _sentries.FieldRight(_tableInfo.VisibleForAll).DemandRight(EFieldRight.Write);
                                 _currentVisibleForAll = value;
                             }
             }
@@ -857,7 +857,7 @@ namespace ZenreTix.CRM.Rows
             {
                             // Each denied read returns a fresh empty array, so changes a caller
                             // makes to it are not kept.
-                            if (!IsSaving && !_sentries.FieldRight(_tableInfo.VisibleForAssociates).CanDo(EFieldRight.READ))
+                            if (!IsSaving && !_sentries.FieldRight(_tableInfo.VisibleForAssociates).CanDo(EFieldRight.Read))
                             return new int[0];
                                     return _currentVisibleForAssociates;
             }
@@ -867,7 +867,7 @@ namespace ZenreTix.CRM.Rows
                                 // contents still demands WRITE and replaces the stored reference.
                                 if (_currentVisibleForAssociates != value)
                             {
-                                _sentries.FieldRight(_tableInfo.VisibleForAssociates).DemandRight(EFieldRight.WRITE);
+                                _sentries.FieldRight(_tableInfo.VisibleForAssociates).DemandRight(EFieldRight.Write);
                                 _currentVisibleForAssociates = value;
                             }
             }
@@ -877,7 +877,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                            if (!IsSaving && !_sentries.FieldRight(_tableInfo.VisibleForGroups).CanDo(EFieldRight.READ))
+                            if (!IsSaving && !_sentries.FieldRight(_tableInfo.VisibleForGroups).CanDo(EFieldRight.Read))
                             return new int[0];
                                     return _currentVisibleForGroups;
             }
@@ -885,7 +885,7 @@ namespace ZenreTix.CRM.Rows
             {
                                 if (_currentVisibleForGroups != value)
                             {
-                                _sentries.FieldRight(_tableInfo.VisibleForGroups).DemandRight(EFieldRight.WRITE);
+                                _sentries.FieldRight(_tableInfo.VisibleForGroups).DemandRight(EFieldRight.Write);
                                 _currentVisibleForGroups = value;
                             }
             }
@@ -895,7 +895,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                            if (!IsSaving && !_sentries.FieldRight(_tableInfo.PinForAll).CanDo(EFieldRight.READ))
+                            if (!IsSaving && !_sentries.FieldRight(_tableInfo.PinForAll).CanDo(EFieldRight.Read))
                             return 0;
                                     return _currentPinForAll;
             }
@@ -903,7 +903,7 @@ namespace ZenreTix.CRM.Rows
             {
                                 if (_currentPinForAll != value)
                             {
-                                _sentries.FieldRight(_tableInfo.PinForAll).DemandRight(EFieldRight.WRITE);
+                                _sentries.FieldRight(_tableInfo.PinForAll).DemandRight(EFieldRight.Write);
                                 _currentPinForAll = value;
                             }
             }
@@ -913,7 +913,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                            if (!IsSaving && !_sentries.FieldRight(_tableInfo.PinForAssociates).CanDo(EFieldRight.READ))
+                            if (!IsSaving && !_sentries.FieldRight(_tableInfo.PinForAssociates).CanDo(EFieldRight.Read))
                             return new int[0];
                                     return _currentPinForAssociates;
             }
@@ -921,7 +921,7 @@ namespace ZenreTix.CRM.Rows
             {
                                 if (_currentPinForAssociates != value)
                             {
-                                _sentries.FieldRight(_tableInfo.PinForAssociates).DemandRight(EFieldRight.WRITE);
+                                _sentries.FieldRight(_tableInfo.PinForAssociates).DemandRight(EFieldRight.Write);
                                 _currentPinForAssociates = value;
                             }
             }
@@ -931,7 +931,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                            if (!IsSaving && !_sentries.FieldRight(_tableInfo.PinForGroups).CanDo(EFieldRight.READ))
+                            if (!IsSaving && !_sentries.FieldRight(_tableInfo.PinForGroups).CanDo(EFieldRight.Read))
                             return new int[0];
                                     return _currentPinForGroups;
             }
@@ -939,7 +939,7 @@ namespace ZenreTix.CRM.Rows
             {
                                 if (_currentPinForGroups != value)
                             {
-                                _sentries.FieldRight(_tableInfo.PinForGroups).DemandRight(EFieldRight.WRITE);
+                                _sentries.FieldRight(_tableInfo.PinForGroups).DemandRight(EFieldRight.Write);
                                 _currentPinForGroups = value;
                             }
             }
@@ -949,7 +949,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                            if (!IsSaving && !_sentries.FieldRight(_tableInfo.Columns).CanDo(EFieldRight.READ))
+                            if (!IsSaving && !_sentries.FieldRight(_tableInfo.Columns).CanDo(EFieldRight.Read))
                             return 0;
                                     return _currentColumns;
             }
@@ -957,7 +957,7 @@ namespace ZenreTix.CRM.Rows
             {
                                 if (_currentColumns != value)
                             {
-                                _sentries.FieldRight(_tableInfo.Columns).DemandRight(EFieldRight.WRITE);
+                                _sentries.FieldRight(_tableInfo.Columns).DemandRight(EFieldRight.Write);
                                 _currentColumns = value;
                             }
             }
@@ -967,7 +967,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                            if (!IsSaving && !_sentries.FieldRight(_tableInfo.Guid).CanDo(EFieldRight.READ))
+                            if (!IsSaving && !_sentries.FieldRight(_tableInfo.Guid).CanDo(EFieldRight.Read))
                             return string.Empty;
                                     return _currentGuid;
             }
@@ -975,7 +975,7 @@ namespace ZenreTix.CRM.Rows
             {
                                 if (_currentGuid != value)
                             {
-                                _sentries.FieldRight(_tableInfo.Guid).DemandRight(EFieldRight.WRITE);
+                                _sentries.FieldRight(_tableInfo.Guid).DemandRight(EFieldRight.Write);
                                 _currentGuid = value;
                             }
             }

@@ -199,31 +199,31 @@ namespace ZenreTix.CRM.Rows
                         // empty string, DateTime.MinValue) comes back in place of the stored
                         // value, so callers cannot tell a hidden value from a real default; use
                         // IsPersistedFieldValueKnown to tell them apart.
-                        return _sentries.FieldRight(_tableInfo.DashboardThemeId).CanDo(ZenreTix.Data.EFieldRight.ComprehensiveRead) ? _persistedDashboardThemeId : 0;
+                        return _sentries.FieldRight(_tableInfo.DashboardThemeId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedDashboardThemeId : 0;
                     case "name":
-                        return _sentries.FieldRight(_tableInfo.Name).CanDo(ZenreTix.Data.EFieldRight.ComprehensiveRead) ? _persistedName : string.Empty;
+                        return _sentries.FieldRight(_tableInfo.Name).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedName : string.Empty;
                     case "config":
-                        return _sentries.FieldRight(_tableInfo.Config).CanDo(ZenreTix.Data.EFieldRight.ComprehensiveRead) ? _persistedConfig : string.Empty;
+                        return _sentries.FieldRight(_tableInfo.Config).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedConfig : string.Empty;
                     case "registered":
-                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.ComprehensiveRead) ? _persistedRegistered : DateTime.MinValue;
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedRegistered : DateTime.MinValue;
                     case "registeredassociateid":
-                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.ComprehensiveRead) ? _persistedRegisteredAssociateId : 0;
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedRegisteredAssociateId : 0;
                     case "updated":
-                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.ComprehensiveRead) ? _persistedUpdated : DateTime.MinValue;
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdated : DateTime.MinValue;
                     case "updatedassociateid":
-                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.ComprehensiveRead) ? _persistedUpdatedAssociateId : 0;
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
                     case "updatedcount":
                         // The short defaults are cast to short so the boxed value has the same
                         // type as the stored one and casts back with (short) without failing.
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.ComprehensiveRead) ? _persistedUpdatedCount : (short)0;
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdatedCount : (short)0;
                     case "rank":
-                        return _sentries.FieldRight(_tableInfo.Rank).CanDo(ZenreTix.Data.EFieldRight.ComprehensiveRead) ? _persistedRank : (short)0;
+                        return _sentries.FieldRight(_tableInfo.Rank).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedRank : (short)0;
                     case "client":
-                        return _sentries.FieldRight(_tableInfo.Client).CanDo(ZenreTix.Data.EFieldRight.ComprehensiveRead) ? _persistedClient : string.Empty;
+                        return _sentries.FieldRight(_tableInfo.Client).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedClient : string.Empty;
                     case "isbuiltin":
-                        return _sentries.FieldRight(_tableInfo.IsBuiltIn).CanDo(ZenreTix.Data.EFieldRight.ComprehensiveRead) ? _persistedIsBuiltIn : (short)0;
+                        return _sentries.FieldRight(_tableInfo.IsBuiltIn).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedIsBuiltIn : (short)0;
                     case "style":
-                        return _sentries.FieldRight(_tableInfo.Style).CanDo(ZenreTix.Data.EFieldRight.ComprehensiveRead) ? _persistedStyle : string.Empty;
+                        return _sentries.FieldRight(_tableInfo.Style).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedStyle : string.Empty;
 
                     default:
                         throw new ArgumentException("Unknown field: " + field.Name);
@@ -251,29 +251,29 @@ namespace ZenreTix.CRM.Rows
                 switch (field.Name.ToLowerInvariant().Replace("_", ""))
                 {
                     case "dashboardthemeid":
-                        return _sentries.FieldRight(_tableInfo.DashboardThemeId).CanDo(ZenreTix.Data.EFieldRight.ComprehensiveRead);
+                        return _sentries.FieldRight(_tableInfo.DashboardThemeId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "name":
-                        return _sentries.FieldRight(_tableInfo.Name).CanDo(ZenreTix.Data.EFieldRight.ComprehensiveRead);
+                        return _sentries.FieldRight(_tableInfo.Name).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "config":
-                        return _sentries.FieldRight(_tableInfo.Config).CanDo(ZenreTix.Data.EFieldRight.ComprehensiveRead);
+                        return _sentries.FieldRight(_tableInfo.Config).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "registered":
-                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.ComprehensiveRead);
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "registeredassociateid":
-                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.ComprehensiveRead);
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "updated":
-                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.ComprehensiveRead);
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "updatedassociateid":
-                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.ComprehensiveRead);
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "updatedcount":
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.ComprehensiveRead);
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "rank":
-                        return _sentries.FieldRight(_tableInfo.Rank).CanDo(ZenreTix.Data.EFieldRight.ComprehensiveRead);
+                        return _sentries.FieldRight(_tableInfo.Rank).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "client":
-                        return _sentries.FieldRight(_tableInfo.Client).CanDo(ZenreTix.Data.EFieldRight.ComprehensiveRead);
+                        return _sentries.FieldRight(_tableInfo.Client).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "isbuiltin":
-                        return _sentries.FieldRight(_tableInfo.IsBuiltIn).CanDo(ZenreTix.Data.EFieldRight.ComprehensiveRead);
+                        return _sentries.FieldRight(_tableInfo.IsBuiltIn).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "style":
-                        return _sentries.FieldRight(_tableInfo.Style).CanDo(ZenreTix.Data.EFieldRight.ComprehensiveRead); default:
+                        return _sentries.FieldRight(_tableInfo.Style).CanDo(ZenreTix.CRM.Security.EFieldRight.Read); default:
                         break;
                 }
             }

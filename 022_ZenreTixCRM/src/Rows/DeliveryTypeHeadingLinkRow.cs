@@ -102,14 +102,14 @@ namespace ZenreTix.CRM.Rows
 					// Without read right the field reports its type's default (0 or
 					// DateTime.MinValue) instead of the stored value, so a caller cannot tell
 					// "hidden" from "stored as zero"; IsPersistedFieldValueKnown tells them apart.
-					case "deliverytypeheadinglinkid": return _sentries.FieldRight(_tableInfo.DeliveryTypeHeadingLinkId).CanDo(Data.EFieldRight.Read) ? _persistedDeliveryTypeHeadingLinkId : 0;
-					case "deliverytypeid": return _sentries.FieldRight(_tableInfo.DeliveryTypeId).CanDo(Data.EFieldRight.Read) ? _persistedDeliveryTypeId : 0;
-					case "headingid": return _sentries.FieldRight(_tableInfo.HeadingId).CanDo(Data.EFieldRight.Read) ? _persistedHeadingId : 0;
-					case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo(Data.EFieldRight.Read) ? _persistedRegistered : DateTime.MinValue;
-					case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(Data.EFieldRight.Read) ? _persistedRegisteredAssociateId : 0;
-					case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo(Data.EFieldRight.Read) ? _persistedUpdated : DateTime.MinValue;
-					case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(Data.EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
-					case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(Data.EFieldRight.Read) ? _persistedUpdatedCount : (short) 0;
+					case "deliverytypeheadinglinkid": return _sentries.FieldRight(_tableInfo.DeliveryTypeHeadingLinkId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedDeliveryTypeHeadingLinkId : 0;
+					case "deliverytypeid": return _sentries.FieldRight(_tableInfo.DeliveryTypeId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedDeliveryTypeId : 0;
+					case "headingid": return _sentries.FieldRight(_tableInfo.HeadingId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedHeadingId : 0;
+					case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedRegistered : DateTime.MinValue;
+					case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedRegisteredAssociateId : 0;
+					case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdated : DateTime.MinValue;
+					case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
+					case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdatedCount : (short) 0;
 				}
 				throw new ArgumentException("Unknown field: " + field.Name);
 			}
@@ -123,14 +123,14 @@ namespace ZenreTix.CRM.Rows
 		public override bool IsPersistedFieldValueKnown(ZenreTix.Data.SQL.FieldInfo field) {
 			if ((field.Parent == TableInfo && !IsNew) || (field.Parent.IsSameTable(TableInfo) && IsNew)) {
 				switch(field.Name.ToLowerInvariant().Replace("_", "")) {
-					case "deliverytypeheadinglinkid": return _sentries.FieldRight(_tableInfo.DeliveryTypeHeadingLinkId).CanDo(Data.EFieldRight.Read);
-					case "deliverytypeid": return _sentries.FieldRight(_tableInfo.DeliveryTypeId).CanDo(Data.EFieldRight.Read);
-					case "headingid": return _sentries.FieldRight(_tableInfo.HeadingId).CanDo(Data.EFieldRight.Read);
-					case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo(Data.EFieldRight.Read);
-					case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(Data.EFieldRight.Read);
-					case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo(Data.EFieldRight.Read);
-					case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(Data.EFieldRight.Read);
-					case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(Data.EFieldRight.Read);
+					case "deliverytypeheadinglinkid": return _sentries.FieldRight(_tableInfo.DeliveryTypeHeadingLinkId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
+					case "deliverytypeid": return _sentries.FieldRight(_tableInfo.DeliveryTypeId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
+					case "headingid": return _sentries.FieldRight(_tableInfo.HeadingId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
+					case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
+					case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
+					case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
+					case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
+					case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 				}
 			}
 			return false;

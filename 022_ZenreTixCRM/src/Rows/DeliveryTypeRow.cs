@@ -225,25 +225,25 @@ namespace ZenreTix.CRM.Rows
                         // Without free read right on the field, a neutral value is returned
                         // instead of the stored one: 0 for numbers, empty for strings,
                         // DateTime.MinValue for dates.
-                        return _sentries.FieldRight(_tableInfo.DeliveryTypeId).CanDo(EFieldRight.FreeRead) ? this._persistedDeliveryTypeId : (int)0;
+                        return _sentries.FieldRight(_tableInfo.DeliveryTypeId).CanDo(EFieldRight.Read) ? this._persistedDeliveryTypeId : (int)0;
                     case "name":
-                        return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.FreeRead) ? this._persistedName : string.Empty;
+                        return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read) ? this._persistedName : string.Empty;
                     case "rank":
-                        return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.FreeRead) ? this._persistedRank : (short)0;
+                        return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.Read) ? this._persistedRank : (short)0;
                     case "tooltip":
-                        return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.FreeRead) ? this._persistedTooltip : string.Empty;
+                        return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.Read) ? this._persistedTooltip : string.Empty;
                     case "deleted":
-                        return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.FreeRead) ? this._persistedDeleted : (short)0;
+                        return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.Read) ? this._persistedDeleted : (short)0;
                     case "registered":
-                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.FreeRead) ? this._persistedRegistered : System.DateTime.MinValue;
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? this._persistedRegistered : System.DateTime.MinValue;
                     case "registeredassociateid":
-                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.FreeRead) ? this._persistedRegisteredAssociateId : (int)0;
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? this._persistedRegisteredAssociateId : (int)0;
                     case "updated":
-                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.FreeRead) ? this._persistedUpdated : System.DateTime.MinValue;
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) ? this._persistedUpdated : System.DateTime.MinValue;
                     case "updatedassociateid":
-                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.FreeRead) ? this._persistedUpdatedAssociateId : (int)0;
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? this._persistedUpdatedAssociateId : (int)0;
                     case "updatedcount":
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.FreeRead) ? this._persistedUpdatedCount : (short)0;
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? this._persistedUpdatedCount : (short)0;
                     default:
                         throw new System.ArgumentException("Unknown field: " + field.Name);
                 }
@@ -266,25 +266,25 @@ namespace ZenreTix.CRM.Rows
                 switch (field.Name.ToLowerInvariant().Replace("_", ""))
                 {
                     case "deliverytypeid":
-                        return _sentries.FieldRight(_tableInfo.DeliveryTypeId).CanDo(EFieldRight.FreeRead);
+                        return _sentries.FieldRight(_tableInfo.DeliveryTypeId).CanDo(EFieldRight.Read);
                     case "name":
-                        return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.FreeRead);
+                        return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read);
                     case "rank":
-                        return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.FreeRead);
+                        return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.Read);
                     case "tooltip":
-                        return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.FreeRead);
+                        return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.Read);
                     case "deleted":
-                        return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.FreeRead);
+                        return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.Read);
                     case "registered":
-                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.FreeRead);
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
                     case "registeredassociateid":
-                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.FreeRead);
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
                     case "updated":
-                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.FreeRead);
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
                     case "updatedassociateid":
-                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.FreeRead);
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
                     case "updatedcount":
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.FreeRead);
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
                     default:
                         return false;
                 }

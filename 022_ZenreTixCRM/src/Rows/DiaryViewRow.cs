@@ -746,31 +746,31 @@ namespace ZenreTix.CRM.Rows
                         // Without Get rights on a field the type's default value is returned in
                         // place of the persisted one, so 0, an empty string or DateTime.MinValue
                         // may mean "not readable" as well as a stored value.
-                        return _sentries.FieldRight(_tableInfo.DiaryViewId).CanDo(EFieldRight.Get) ? _persistedDiaryViewId : 0;
+                        return _sentries.FieldRight(_tableInfo.DiaryViewId).CanDo(EFieldRight.Read) ? _persistedDiaryViewId : 0;
                     case "associd":
-                        return _sentries.FieldRight(_tableInfo.AssocId).CanDo(EFieldRight.Get) ? _persistedAssocId : 0;
+                        return _sentries.FieldRight(_tableInfo.AssocId).CanDo(EFieldRight.Read) ? _persistedAssocId : 0;
                     case "name":
-                        return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Get) ? _persistedName : string.Empty;
+                        return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read) ? _persistedName : string.Empty;
                     case "rank":
-                        return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.Get) ? _persistedRank : (short)0;
+                        return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.Read) ? _persistedRank : (short)0;
                     case "tooltip":
-                        return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.Get) ? _persistedTooltip : string.Empty;
+                        return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.Read) ? _persistedTooltip : string.Empty;
                     case "visiblecolumns":
-                        return _sentries.FieldRight(_tableInfo.VisibleColumns).CanDo(EFieldRight.Get) ? _persistedVisibleColumns : (short)0;
+                        return _sentries.FieldRight(_tableInfo.VisibleColumns).CanDo(EFieldRight.Read) ? _persistedVisibleColumns : (short)0;
                     case "extrainfo":
-                        return _sentries.FieldRight(_tableInfo.ExtraInfo).CanDo(EFieldRight.Get) ? _persistedExtraInfo : string.Empty;
+                        return _sentries.FieldRight(_tableInfo.ExtraInfo).CanDo(EFieldRight.Read) ? _persistedExtraInfo : string.Empty;
                     case "registered":
-                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Get) ? _persistedRegistered : DateTime.MinValue;
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? _persistedRegistered : DateTime.MinValue;
                     case "registeredassociateid":
-                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Get) ? _persistedRegisteredAssociateId : 0;
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? _persistedRegisteredAssociateId : 0;
                     case "updated":
-                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Get) ? _persistedUpdated : DateTime.MinValue;
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) ? _persistedUpdated : DateTime.MinValue;
                     case "updatedassociateid":
-                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Get) ? _persistedUpdatedAssociateId : 0;
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
                     case "updatedcount":
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Get) ? _persistedUpdatedCount : (short)0;
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : (short)0;
                     case "tzlocationid":
-                        return _sentries.FieldRight(_tableInfo.TzLocationId).CanDo(EFieldRight.Get) ? _persistedTzLocationId : 0;
+                        return _sentries.FieldRight(_tableInfo.TzLocationId).CanDo(EFieldRight.Read) ? _persistedTzLocationId : 0;
                     default:
                         throw new ArgumentException("Unknown field: " + field.Name);
                 }
@@ -797,31 +797,31 @@ namespace ZenreTix.CRM.Rows
                 switch (field.Name.ToLowerInvariant().Replace("_", ""))
                 {
                     case "diaryviewid":
-                        return _sentries.FieldRight(_tableInfo.DiaryViewId).CanDo(EFieldRight.Get);
+                        return _sentries.FieldRight(_tableInfo.DiaryViewId).CanDo(EFieldRight.Read);
                     case "associd":
-                        return _sentries.FieldRight(_tableInfo.AssocId).CanDo(EFieldRight.Get);
+                        return _sentries.FieldRight(_tableInfo.AssocId).CanDo(EFieldRight.Read);
                     case "name":
-                        return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Get);
+                        return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read);
                     case "rank":
-                        return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.Get);
+                        return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.Read);
                     case "tooltip":
-                        return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.Get);
+                        return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.Read);
                     case "visiblecolumns":
-                        return _sentries.FieldRight(_tableInfo.VisibleColumns).CanDo(EFieldRight.Get);
+                        return _sentries.FieldRight(_tableInfo.VisibleColumns).CanDo(EFieldRight.Read);
                     case "extrainfo":
-                        return _sentries.FieldRight(_tableInfo.ExtraInfo).CanDo(EFieldRight.Get);
+                        return _sentries.FieldRight(_tableInfo.ExtraInfo).CanDo(EFieldRight.Read);
                     case "registered":
-                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Get);
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
                     case "registeredassociateid":
-                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Get);
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
                     case "updated":
-                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Get);
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
                     case "updatedassociateid":
-                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Get);
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
                     case "updatedcount":
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Get);
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
                     case "tzlocationid":
-                        return _sentries.FieldRight(_tableInfo.TzLocationId).CanDo(EFieldRight.Get);
+                        return _sentries.FieldRight(_tableInfo.TzLocationId).CanDo(EFieldRight.Read);
                     default:
                         // An unknown field name gives false here, while GetPersistedFieldValue
                         // throws for the same name.

@@ -180,23 +180,23 @@ namespace ZenreTix.CRM.Rows
                 switch (field.Name.ToLowerInvariant().Replace("_", ""))
                 {
                     case "diaryviewrowid":
-                        return (_sentries.FieldRight(_tableInfo.DiaryViewRowId).CanDo(ZenreTix.Data.EFieldRight.Read)) ? this._persistedDiaryViewRowId : (int)0;
+                        return (_sentries.FieldRight(_tableInfo.DiaryViewRowId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) ? this._persistedDiaryViewRowId : (int)0;
                     case "diaryviewid":
-                        return (_sentries.FieldRight(_tableInfo.DiaryViewId).CanDo(ZenreTix.Data.EFieldRight.Read)) ? this._persistedDiaryViewId : (int)0;
+                        return (_sentries.FieldRight(_tableInfo.DiaryViewId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) ? this._persistedDiaryViewId : (int)0;
                     case "associd":
-                        return (_sentries.FieldRight(_tableInfo.AssocId).CanDo(ZenreTix.Data.EFieldRight.Read)) ? this._persistedAssocId : (int)0;
+                        return (_sentries.FieldRight(_tableInfo.AssocId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) ? this._persistedAssocId : (int)0;
                     case "rank":
-                        return (_sentries.FieldRight(_tableInfo.Rank).CanDo(ZenreTix.Data.EFieldRight.Read)) ? this._persistedRank : (short)0;
+                        return (_sentries.FieldRight(_tableInfo.Rank).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) ? this._persistedRank : (short)0;
                     case "registered":
-                        return (_sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.Read)) ? this._persistedRegistered : System.DateTime.MinValue;
+                        return (_sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) ? this._persistedRegistered : System.DateTime.MinValue;
                     case "registeredassociateid":
-                        return (_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read)) ? this._persistedRegisteredAssociateId : (int)0;
+                        return (_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) ? this._persistedRegisteredAssociateId : (int)0;
                     case "updated":
-                        return (_sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.Read)) ? this._persistedUpdated : System.DateTime.MinValue;
+                        return (_sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) ? this._persistedUpdated : System.DateTime.MinValue;
                     case "updatedassociateid":
-                        return (_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read)) ? this._persistedUpdatedAssociateId : (int)0;
+                        return (_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) ? this._persistedUpdatedAssociateId : (int)0;
                     case "updatedcount":
-                        return (_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.Read)) ? this._persistedUpdatedCount : (short)0;
+                        return (_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) ? this._persistedUpdatedCount : (short)0;
                     default:
                         throw new System.ArgumentException("Unknown field: " + field.Name);
                 }
@@ -215,23 +215,23 @@ namespace ZenreTix.CRM.Rows
                 switch (field.Name.ToLowerInvariant().Replace("_", ""))
                 {
                     case "diaryviewrowid":
-                        return (_sentries.FieldRight(_tableInfo.DiaryViewRowId).CanDo(ZenreTix.Data.EFieldRight.Read));
+                        return (_sentries.FieldRight(_tableInfo.DiaryViewRowId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read));
                     case "diaryviewid":
-                        return (_sentries.FieldRight(_tableInfo.DiaryViewId).CanDo(ZenreTix.Data.EFieldRight.Read));
+                        return (_sentries.FieldRight(_tableInfo.DiaryViewId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read));
                     case "associd":
-                        return (_sentries.FieldRight(_tableInfo.AssocId).CanDo(ZenreTix.Data.EFieldRight.Read));
+                        return (_sentries.FieldRight(_tableInfo.AssocId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read));
                     case "rank":
-                        return (_sentries.FieldRight(_tableInfo.Rank).CanDo(ZenreTix.Data.EFieldRight.Read));
+                        return (_sentries.FieldRight(_tableInfo.Rank).CanDo(ZenreTix.CRM.Security.EFieldRight.Read));
                     case "registered":
-                        return (_sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.Read));
+                        return (_sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read));
                     case "registeredassociateid":
-                        return (_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read));
+                        return (_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read));
                     case "updated":
-                        return (_sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.Read));
+                        return (_sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read));
                     case "updatedassociateid":
-                        return (_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read));
+                        return (_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read));
                     case "updatedcount":
-                        return (_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.Read));
+                        return (_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read));
                 }
             }
             return false;

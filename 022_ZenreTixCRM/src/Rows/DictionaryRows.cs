@@ -429,7 +429,7 @@ namespace ZenreTix.CRM.Rows
 		public sealed class IdxWord: DictionaryRowsIdx
 		{
 			private string _word = null;
-			private ZenreTix.Data.StringSearchType _wordSearchType = ZenreTix.Data.StringSearchType.EqualsTo;
+			private ZenreTix.Data.StringSearchType _wordSearchType = ZenreTix.Data.StringSearchType.Exact;
 #region [ user defined constructors ]
 #endregion
 			/// <summary>
@@ -476,7 +476,7 @@ namespace ZenreTix.CRM.Rows
 			public override void UpdateRow(TableRowBase baseRow)
 			{
 				DictionaryRow row = (DictionaryRow)baseRow;
-				if (_wordSearchType == ZenreTix.Data.StringSearchType.EqualsTo)
+				if (_wordSearchType == ZenreTix.Data.StringSearchType.Exact)
 				{
 					row.Word = _word;
 				}

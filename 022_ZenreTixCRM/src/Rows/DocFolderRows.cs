@@ -291,7 +291,7 @@ namespace ZenreTix.CRM.Rows
 
 					switch (_titleSearchType)
 					{
-						case StringSearchType.StartsWith:
+						case StringSearchType.BeginsWith:
 							rs = TableInfo.Title.Like(S.Parameter(_title + "%"));
 							break;
 						case StringSearchType.EndsWith:

@@ -272,7 +272,7 @@ public class DocumentRows : TableRowsBase
             DocumentRow row = (DocumentRow)baseRow;
             // Only an exact match fixes the column, so a new row takes the header only for Equal;
             // a StartsWith, EndsWith or Contains pattern would be written as literal text.
-            if (_headerSearchType == StringSearchType.Equal) 
+            if (_headerSearchType == StringSearchType.Exact) 
             {
                 row.Header = _header;
             }
@@ -288,7 +288,7 @@ public class DocumentRows : TableRowsBase
                 // value other than the three pattern types falls through to the exact match.
                 switch (_headerSearchType)
                 {
-                    case StringSearchType.StartsWith:
+                    case StringSearchType.BeginsWith:
                         // The value is passed as a parameter and not escaped, so any % or _
                         // already in it still acts as a LIKE wildcard. With "Inv" this matches
                         // "Inv%".
@@ -300,7 +300,7 @@ public class DocumentRows : TableRowsBase
                     case StringSearchType.Contains:
                         retVal = TableInfo.Header.Like((S.Parameter("%" + _header + "%")));
                         break;
-                    default: // StringSearchType.Equal
+                    default: // StringSearchType.Exact
                         // Equal is also built with LIKE, so wildcards inside the value still widen
                         // the match.
                         retVal = TableInfo.Header.Like((S.Parameter(_header)));
@@ -345,7 +345,7 @@ public class DocumentRows : TableRowsBase
             DocumentRow row = (DocumentRow)baseRow;
             // Only an exact match fixes the column, so a new row takes our-ref only for Equal, and
             // patterns are never written.
-            if (_ourRefSearchType == StringSearchType.Equal) 
+            if (_ourRefSearchType == StringSearchType.Exact) 
             {
                 row.OurRef = _ourRef;
             }
@@ -359,7 +359,7 @@ public class DocumentRows : TableRowsBase
                 Restriction retVal = null;
                 switch (_ourRefSearchType)
                 {
-                    case StringSearchType.StartsWith:
+                    case StringSearchType.BeginsWith:
                         retVal = TableInfo.OurRef.Like((S.Parameter(_ourRef + "%")));
                         break;
                     case StringSearchType.EndsWith:
@@ -368,7 +368,7 @@ public class DocumentRows : TableRowsBase
                     case StringSearchType.Contains:
                         retVal = TableInfo.OurRef.Like((S.Parameter("%" + _ourRef + "%")));
                         break;
-                    default: // StringSearchType.Equal
+                    default: // StringSearchType.Exact
                         retVal = TableInfo.OurRef.Like((S.Parameter(_ourRef)));
                         break;
                 }
@@ -411,7 +411,7 @@ public class DocumentRows : TableRowsBase
             DocumentRow row = (DocumentRow)baseRow;
             // Only an exact match fixes the column, so a new row takes the search name only for
             // Equal, and patterns are never written.
-            if (_searchnameSearchType == StringSearchType.Equal) 
+            if (_searchnameSearchType == StringSearchType.Exact) 
             {
                 row.Searchname = _searchname;
             }
@@ -425,7 +425,7 @@ public class DocumentRows : TableRowsBase
                 Restriction retVal = null;
                 switch (_searchnameSearchType)
                 {
-                    case StringSearchType.StartsWith:
+                    case StringSearchType.BeginsWith:
                         retVal = TableInfo.Searchname.Like((S.Parameter(_searchname + "%")));
                         break;
                     case StringSearchType.EndsWith:
@@ -434,7 +434,7 @@ public class DocumentRows : TableRowsBase
                     case StringSearchType.Contains:
                         retVal = TableInfo.Searchname.Like((S.Parameter("%" + _searchname + "%")));
                         break;
-                    default: // StringSearchType.Equal
+                    default: // StringSearchType.Exact
                         retVal = TableInfo.Searchname.Like((S.Parameter(_searchname)));
                         break;
                 }
@@ -515,7 +515,7 @@ public class DocumentRows : TableRowsBase
             DocumentRow row = (DocumentRow)baseRow;
             // Only an exact match fixes the column, so a new row takes extref only for Equal, and
             // patterns are never written.
-            if (_extrefSearchType == StringSearchType.Equal) 
+            if (_extrefSearchType == StringSearchType.Exact) 
             {
                 row.Extref = _extref;
             }
@@ -529,7 +529,7 @@ public class DocumentRows : TableRowsBase
                 Restriction retVal = null;
                 switch (_extrefSearchType)
                 {
-                    case StringSearchType.StartsWith:
+                    case StringSearchType.BeginsWith:
                         retVal = TableInfo.Extref.Like((S.Parameter(_extref + "%")));
                         break;
                     case StringSearchType.EndsWith:
@@ -538,7 +538,7 @@ public class DocumentRows : TableRowsBase
                     case StringSearchType.Contains:
                         retVal = TableInfo.Extref.Like((S.Parameter("%" + _extref + "%")));
                         break;
-                    default: // StringSearchType.Equal
+                    default: // StringSearchType.Exact
                         retVal = TableInfo.Extref.Like((S.Parameter(_extref)));
                         break;
                 }

@@ -309,7 +309,7 @@ namespace ZenreTix.CRM.Rows
 					Restriction res = null;
 					switch (_nameSearchType)
 					{
-					case StringSearchType.StartsWith:
+					case StringSearchType.BeginsWith:
 						// The pattern is built by string concatenation, so Name "Ann" becomes
 						// "Ann%". A null name becomes just "%", because concatenating null in C#
 						// yields an empty string.
@@ -443,7 +443,7 @@ namespace ZenreTix.CRM.Rows
 					Restriction res = null;
 					switch (_dbiKeySearchType)
 					{
-					case StringSearchType.StartsWith:
+					case StringSearchType.BeginsWith:
 						res = TableInfo.DbiKey.Like(S.Parameter(_dbiKey + "%"));
 						break;
 					case StringSearchType.EndsWith:

@@ -457,31 +457,31 @@ namespace ZenreTix.CRM.Rows
 					// Without read rights the field's type default is returned (0, -1 or empty
 					// text). The caller cannot tell this from a real value, so check
 					// IsPersistedFieldValueKnown first.
-					if(_sentries.FieldRight(_tableInfo.EabFolderId).CanDo(EFieldRight.read))
+					if(_sentries.FieldRight(_tableInfo.EabFolderId).CanDo(EFieldRight.Read))
 						return _persistedEabFolderId;
 					else
 						return 0;
 					
 					case "folderid":
-					  if (_sentries.FieldRight(_tableInfo.FolderId).CanDo(EFieldRight.read))
+					  if (_sentries.FieldRight(_tableInfo.FolderId).CanDo(EFieldRight.Read))
 						return _persistedFolderId;
 					else
 						return -1;
 					
 					case "name":
-					  if (_sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.read))
+					  if (_sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read))
 						return _persistedName;
 					else
 						return string.Empty;
 					
 					case "description":
-					  if (_sentries.FieldRight(_tableInfo.Description).CanDo(EFieldRight.read))
+					  if (_sentries.FieldRight(_tableInfo.Description).CanDo(EFieldRight.Read))
 						return _persistedDescription;
 					else
 						return string.Empty;
 					
 					case "fullname":
-					  if (_sentries.FieldRight(_tableInfo.Fullname).CanDo(EFieldRight.read))
+					  if (_sentries.FieldRight(_tableInfo.Fullname).CanDo(EFieldRight.Read))
 						return _persistedFullname;
 					else
 						return string.Empty;
@@ -505,19 +505,19 @@ namespace ZenreTix.CRM.Rows
 				switch(field.Name.ToLowerInvariant().Replace("_", string.Empty))
 				{
 					case "id":
-					return _sentries.FieldRight(_tableInfo.EabFolderId).CanDo(EFieldRight.read);
+					return _sentries.FieldRight(_tableInfo.EabFolderId).CanDo(EFieldRight.Read);
 					
 					case "folderid":
-					return _sentries.FieldRight(_tableInfo.FolderId).CanDo(EFieldRight.read);
+					return _sentries.FieldRight(_tableInfo.FolderId).CanDo(EFieldRight.Read);
 					
 					case "name":
-					return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.read);
+					return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read);
 					
 					case "description":
-					return _sentries.FieldRight(_tableInfo.Description).CanDo(EFieldRight.read);
+					return _sentries.FieldRight(_tableInfo.Description).CanDo(EFieldRight.Read);
 					
 					case "fullname":
-					return _sentries.FieldRight(_tableInfo.Fullname).CanDo(EFieldRight.read);
+					return _sentries.FieldRight(_tableInfo.Fullname).CanDo(EFieldRight.Read);
 				}
 			}
 

@@ -219,7 +219,7 @@ namespace ZenreTix.CRM.Rows
                 var row = (EabFolderRow)baseRow;
                 // Only an exact-match search gives one definite name to copy into a new row; a
                 // partial pattern does not, so the name is left alone.
-                if (_nameSearchType ==  StringSearchType.ExactMatch)
+                if (_nameSearchType ==  StringSearchType.Exact)
                 {
                     row.Name = _name;
                 }
@@ -233,7 +233,7 @@ namespace ZenreTix.CRM.Rows
                     {
                         // The wildcard is added to the parameter value, not the SQL text, so the
                         // name itself is never spliced into the statement.
-                        case StringSearchType.StartsWith: ret = TableInfo.Name.Like(Parameter(_name + "%")); break;
+                        case StringSearchType.BeginsWith: ret = TableInfo.Name.Like(Parameter(_name + "%")); break;
                         case StringSearchType.EndsWith: ret = TableInfo.Name.Like(Parameter("%" + _name)); break;
                         case StringSearchType.Contains: ret = TableInfo.Name.Like(Parameter("%" + _name + "%")); break;
                         // Exact match still goes through LIKE with no added wildcards, so any % or

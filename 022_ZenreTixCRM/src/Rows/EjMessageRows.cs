@@ -488,7 +488,7 @@ namespace ZenreTix.CRM.Rows {
                     // unchanged in that branch, so any % or _ already in it still act as
                     // wildcards.
                     switch (_messageIdSearchType) {
-                    case StringSearchType.StartsWith:
+                    case StringSearchType.BeginsWith:
                         // Example: "abc" becomes "abc%". A null value concatenates as an empty
                         // string, giving "%", which matches every non-null MessageId.
                         messageIdRestriction = TableInfo.MessageId.Like(S.Parameter(_messageId + "%"));
@@ -720,7 +720,7 @@ namespace ZenreTix.CRM.Rows {
                     // "%invoice%". A null title with a wildcard search type matches every non-null
                     // SearchTitle.
                     switch (_searchTitleSearchType) {
-                    case StringSearchType.StartsWith:
+                    case StringSearchType.BeginsWith:
                         searchTitleRestriction = TableInfo.SearchTitle.Like(S.Parameter(_searchTitle + "%"));
                         break;
                     case StringSearchType.EndsWith:
@@ -825,7 +825,7 @@ namespace ZenreTix.CRM.Rows {
                     // The title condition is built first. Every branch assigns it, so it is never
                     // null when the body condition is ANDed onto it below.
                     switch (_searchTitleSearchType) {
-                    case StringSearchType.StartsWith:
+                    case StringSearchType.BeginsWith:
                         searchTitleRestriction = TableInfo.SearchTitle.Like(S.Parameter(_searchTitle + "%"));
                         break;
                     case StringSearchType.EndsWith:
@@ -842,7 +842,7 @@ namespace ZenreTix.CRM.Rows {
                     // both. Example: title StartsWith "Re" and body Contains "refund" gives
                     // SearchTitle LIKE 'Re%' AND Body LIKE '%refund%'.
                     switch (_bodySearchType) {
-                    case StringSearchType.StartsWith:
+                    case StringSearchType.BeginsWith:
                         searchTitleRestriction = searchTitleRestriction.And(TableInfo.Body.Like(S.Parameter(_body + "%")));
                         break;
                     case StringSearchType.EndsWith:
@@ -969,7 +969,7 @@ namespace ZenreTix.CRM.Rows {
                     // The title condition comes first and is always assigned. The body and
                     // HtmlBody conditions are then ANDed onto it in that order.
                     switch (_searchTitleSearchType) {
-                    case StringSearchType.StartsWith:
+                    case StringSearchType.BeginsWith:
                         searchTitleRestriction = TableInfo.SearchTitle.Like(S.Parameter(_searchTitle + "%"));
                         break;
                     case StringSearchType.EndsWith:
@@ -984,7 +984,7 @@ namespace ZenreTix.CRM.Rows {
                     }
                     // The body condition is ANDed onto the title condition.
                     switch (_bodySearchType) {
-                    case StringSearchType.StartsWith:
+                    case StringSearchType.BeginsWith:
                         searchTitleRestriction = searchTitleRestriction.And(TableInfo.Body.Like(S.Parameter(_body + "%")));
                         break;
                     case StringSearchType.EndsWith:
@@ -1000,7 +1000,7 @@ namespace ZenreTix.CRM.Rows {
                     // The HtmlBody condition is ANDed last, so all three conditions must hold for
                     // a row to match.
                     switch (_htmlBodySearchType) {
-                    case StringSearchType.StartsWith:
+                    case StringSearchType.BeginsWith:
                         searchTitleRestriction = searchTitleRestriction.And(TableInfo.HtmlBody.Like(S.Parameter(_htmlBody + "%")));
                         break;
                     case StringSearchType.EndsWith:

@@ -179,7 +179,7 @@ using ZenreTix.CRM.Services;
 				/// <summary>
 				/// Defaults to ExactMatch when only the value is given to the constructor.
 				/// </summary>
-				private StringSearchType _includeIdSearchType = StringSearchType.ExactMatch;
+				private StringSearchType _includeIdSearchType = StringSearchType.Exact;
 
 
 				/// <summary> Constructs an IDX to be used for retrieving rows from Ejscript search.td>
@@ -208,7 +208,7 @@ using ZenreTix.CRM.Services;
 						// Only an exact match names one concrete value; a prefix, suffix or
 						// contains pattern says nothing definite about a new row, so those leave
 						// IncludeId untouched.
-						if (_includeIdSearchType == StringSearchType.ExactMatch) {
+						if (_includeIdSearchType == StringSearchType.Exact) {
 				row.IncludeId = _includeId;
 						}
 				}
@@ -218,7 +218,7 @@ using ZenreTix.CRM.Services;
 				get {
 								Restriction result = null;
 						switch (_includeIdSearchType) {
-							case StringSearchType.StartsWith:
+							case StringSearchType.BeginsWith:
 								// The value is joined to the wildcard unchanged, so a percent or
 								// underscore inside it also acts as a LIKE wildcard. For example
 								// "ab" gives "ab%", matching "abc".

@@ -128,15 +128,15 @@ namespace ZenreTix.CRM.Rows
 						// When the field right denies Get, the persisted value is masked with the
 						// field's unset value (0 for the id, -1 for the others), so callers cannot
 						// tell a hidden value from an unset one.
-						returnValue = _sentries.FieldRight( _tableInfo.EjselResultSetId ).CanDo( EFieldRight.Get ) ? _persistedEjselResultSetId : 0;
+						returnValue = _sentries.FieldRight( _tableInfo.EjselResultSetId ).CanDo( EFieldRight.Read ) ? _persistedEjselResultSetId : 0;
 						break;
 
 					case "metaresult":
-						returnValue = _sentries.FieldRight( _tableInfo.MetaResult ).CanDo( EFieldRight.Get ) ? _persistedMetaResult : -1;
+						returnValue = _sentries.FieldRight( _tableInfo.MetaResult ).CanDo( EFieldRight.Read ) ? _persistedMetaResult : -1;
 						break;
 
 					case "refid":
-						returnValue = _sentries.FieldRight( _tableInfo.RefId ).CanDo( EFieldRight.Get ) ? _persistedRefId : -1;
+						returnValue = _sentries.FieldRight( _tableInfo.RefId ).CanDo( EFieldRight.Read ) ? _persistedRefId : -1;
 						break;
 
 					default:
@@ -158,13 +158,13 @@ namespace ZenreTix.CRM.Rows
                 switch (field.Name.ToLowerInvariant().Replace("_", ""))
                 {
                     case "id":
-                        return _sentries.FieldRight(_tableInfo.EjselResultSetId).CanDo(EFieldRight.Get);
+                        return _sentries.FieldRight(_tableInfo.EjselResultSetId).CanDo(EFieldRight.Read);
 
                     case "metaresult":
-                        return _sentries.FieldRight(_tableInfo.MetaResult).CanDo(EFieldRight.Get);
+                        return _sentries.FieldRight(_tableInfo.MetaResult).CanDo(EFieldRight.Read);
 
                     case "refid":
-                        return _sentries.FieldRight(_tableInfo.RefId).CanDo(EFieldRight.Get);
+                        return _sentries.FieldRight(_tableInfo.RefId).CanDo(EFieldRight.Read);
 
                     default:
                         // Unlike GetPersistedFieldValue, an unknown field name returns false here

@@ -240,31 +240,31 @@ namespace ZenreTix.CRM.Rows {
 						// string, -1 or 1) instead of the stored value, so callers cannot tell a
 						// hidden value from a real default; use IsPersistedFieldValueKnown to
 						// distinguish them.
-						return _sentries.FieldRight(_tableInfo.EjselectionId).CanDo(EFieldRight.Load) ? (Int32)_persistedEjselectionId : (Int32)0;
+						return _sentries.FieldRight(_tableInfo.EjselectionId).CanDo(EFieldRight.Read) ? (Int32)_persistedEjselectionId : (Int32)0;
 					case "name": 
-						return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Load) ? (String)_persistedName : (string)string.Empty;
+						return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read) ? (String)_persistedName : (string)string.Empty;
 					case "includeid": 
-						return _sentries.FieldRight(_tableInfo.IncludeId).CanDo(EFieldRight.Load) ? (String)_persistedIncludeId : (string)string.Empty;
+						return _sentries.FieldRight(_tableInfo.IncludeId).CanDo(EFieldRight.Read) ? (String)_persistedIncludeId : (string)string.Empty;
 					case "ejtable": 
-						return _sentries.FieldRight(_tableInfo.EjTable).CanDo(EFieldRight.Load) ? (String)_persistedEjTable : (string)string.Empty;
+						return _sentries.FieldRight(_tableInfo.EjTable).CanDo(EFieldRight.Read) ? (String)_persistedEjTable : (string)string.Empty;
 					case "displayproperties": 
-						return _sentries.FieldRight(_tableInfo.DisplayProperties).CanDo(EFieldRight.Load) ? (String)_persistedDisplayProperties : (string)string.Empty;
+						return _sentries.FieldRight(_tableInfo.DisplayProperties).CanDo(EFieldRight.Read) ? (String)_persistedDisplayProperties : (string)string.Empty;
 					case "hierarchyid": 
-						return _sentries.FieldRight(_tableInfo.HierarchyId).CanDo(EFieldRight.Load) ? (Int32)_persistedHierarchyId : (Int32)(-1);
+						return _sentries.FieldRight(_tableInfo.HierarchyId).CanDo(EFieldRight.Read) ? (Int32)_persistedHierarchyId : (Int32)(-1);
 					case "sourcetype": 
-						return _sentries.FieldRight(_tableInfo.SourceType).CanDo(EFieldRight.Load) ? (Int32)_persistedSourceType : (Int32)(-1);
+						return _sentries.FieldRight(_tableInfo.SourceType).CanDo(EFieldRight.Read) ? (Int32)_persistedSourceType : (Int32)(-1);
 					case "sourceid": 
-						return _sentries.FieldRight(_tableInfo.SourceId).CanDo(EFieldRight.Load) ? (Int32)_persistedSourceId : (Int32)(-1);
+						return _sentries.FieldRight(_tableInfo.SourceId).CanDo(EFieldRight.Read) ? (Int32)_persistedSourceId : (Int32)(-1);
 					case "accesslevel": 
-						return _sentries.FieldRight(_tableInfo.AccessLevel).CanDo(EFieldRight.Load) ? (Int32)_persistedAccessLevel : (Int32)1;
+						return _sentries.FieldRight(_tableInfo.AccessLevel).CanDo(EFieldRight.Read) ? (Int32)_persistedAccessLevel : (Int32)1;
 					case "leftmenu": 
-						return _sentries.FieldRight(_tableInfo.LeftMenu).CanDo(EFieldRight.Load) ? (Int16)_persistedLeftMenu : (short)0;
+						return _sentries.FieldRight(_tableInfo.LeftMenu).CanDo(EFieldRight.Read) ? (Int16)_persistedLeftMenu : (short)0;
 					case "creator": 
-						return _sentries.FieldRight(_tableInfo.Creator).CanDo(EFieldRight.Load) ? (Int32)_persistedCreator : (Int32)(-1);
+						return _sentries.FieldRight(_tableInfo.Creator).CanDo(EFieldRight.Read) ? (Int32)_persistedCreator : (Int32)(-1);
 					case "lastcount": 
-						return _sentries.FieldRight(_tableInfo.LastCount).CanDo(EFieldRight.Load) ? (Int32)_persistedLastCount : (Int32)0;
+						return _sentries.FieldRight(_tableInfo.LastCount).CanDo(EFieldRight.Read) ? (Int32)_persistedLastCount : (Int32)0;
 					case "resultconfig": 
-						return _sentries.FieldRight(_tableInfo.ResultConfig).CanDo(EFieldRight.Load) ? (String)_persistedResultConfig : (string)string.Empty;
+						return _sentries.FieldRight(_tableInfo.ResultConfig).CanDo(EFieldRight.Read) ? (String)_persistedResultConfig : (string)string.Empty;
 					default:
 						throw new System.ArgumentException("Unknown field: " + field.Name);
 				}
@@ -281,31 +281,31 @@ namespace ZenreTix.CRM.Rows {
       if ((ReferenceEquals(field.Parent, TableInfo) && !IsNew) || (field.Parent.IsSameTable(TableInfo) && IsNew)) {
         switch (field.Name.ToLowerInvariant().Replace("_", "")) {
           case "id":
-            return _sentries.FieldRight(_tableInfo.EjselectionId).CanDo(EFieldRight.Load);
+            return _sentries.FieldRight(_tableInfo.EjselectionId).CanDo(EFieldRight.Read);
           case "name":
-            return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Load);
+            return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read);
           case "includeid":
-            return _sentries.FieldRight(_tableInfo.IncludeId).CanDo(EFieldRight.Load);
+            return _sentries.FieldRight(_tableInfo.IncludeId).CanDo(EFieldRight.Read);
           case "ejtable":
-            return _sentries.FieldRight(_tableInfo.EjTable).CanDo(EFieldRight.Load);
+            return _sentries.FieldRight(_tableInfo.EjTable).CanDo(EFieldRight.Read);
           case "displayproperties":
-            return _sentries.FieldRight(_tableInfo.DisplayProperties).CanDo(EFieldRight.Load);
+            return _sentries.FieldRight(_tableInfo.DisplayProperties).CanDo(EFieldRight.Read);
           case "hierarchyid":
-            return _sentries.FieldRight(_tableInfo.HierarchyId).CanDo(EFieldRight.Load);
+            return _sentries.FieldRight(_tableInfo.HierarchyId).CanDo(EFieldRight.Read);
           case "sourcetype":
-            return _sentries.FieldRight(_tableInfo.SourceType).CanDo(EFieldRight.Load);
+            return _sentries.FieldRight(_tableInfo.SourceType).CanDo(EFieldRight.Read);
           case "sourceid":
-            return _sentries.FieldRight(_tableInfo.SourceId).CanDo(EFieldRight.Load);
+            return _sentries.FieldRight(_tableInfo.SourceId).CanDo(EFieldRight.Read);
           case "accesslevel":
-            return _sentries.FieldRight(_tableInfo.AccessLevel).CanDo(EFieldRight.Load);
+            return _sentries.FieldRight(_tableInfo.AccessLevel).CanDo(EFieldRight.Read);
           case "leftmenu":
-            return _sentries.FieldRight(_tableInfo.LeftMenu).CanDo(EFieldRight.Load);
+            return _sentries.FieldRight(_tableInfo.LeftMenu).CanDo(EFieldRight.Read);
           case "creator":
-            return _sentries.FieldRight(_tableInfo.Creator).CanDo(EFieldRight.Load);
+            return _sentries.FieldRight(_tableInfo.Creator).CanDo(EFieldRight.Read);
           case "lastcount":
-            return _sentries.FieldRight(_tableInfo.LastCount).CanDo(EFieldRight.Load);
+            return _sentries.FieldRight(_tableInfo.LastCount).CanDo(EFieldRight.Read);
           case "resultconfig":
-            return _sentries.FieldRight(_tableInfo.ResultConfig).CanDo(EFieldRight.Load);
+            return _sentries.FieldRight(_tableInfo.ResultConfig).CanDo(EFieldRight.Read);
           default:
             break;
         }

@@ -234,7 +234,7 @@ namespace ZenreTix.CRM.Rows
         EjselectionRow row = (EjselectionRow)baseRow;
         // The value is only copied into a row for an exact-match search. A prefix, suffix or
         // substring pattern is not a real value for the column.
-        if (_includeIdSearchType == StringSearchType.Equals) row.IncludeId = _includeId;
+        if (_includeIdSearchType == StringSearchType.Exact) row.IncludeId = _includeId;
       }
       ///<summary> This property returns a restriction built from the index parameters</summary>
       ///<include file='Row.Doc.xml' path='mDoc/messages/SkipGetterComment[@name="Obsolete"]/*' />
@@ -249,7 +249,7 @@ namespace ZenreTix.CRM.Rows
           // passed through.
           switch (_includeIdSearchType)
           {
-            case StringSearchType.StartsWith:
+            case StringSearchType.BeginsWith:
               ret = TableInfo.IncludeId.Like(S.Parameter(_includeId + "%"));
               break;
             case StringSearchType.EndsWith:

@@ -888,161 +888,161 @@ namespace ZenreTix.CRM.Rows
 					// throwing: 0, -1, 1, 3, 4 or 60 for numbers, "" for strings and
 					// DateTime.MinValue for dates. These match the field initializers, so a hidden
 					// value looks the same as a value that was never set.
-					return (_sentries.FieldRight(_tableInfo.EjuserId).CanDo( EFieldRight.read )) ? _persistedEjuserId : 0;
+					return (_sentries.FieldRight(_tableInfo.EjuserId).CanDo( EFieldRight.Read )) ? _persistedEjuserId : 0;
 				case "loginname":
-					if (!_sentries.FieldRight(_tableInfo.Loginname).CanDo( EFieldRight.read ))
+					if (!_sentries.FieldRight(_tableInfo.Loginname).CanDo( EFieldRight.Read ))
 						return "";
 					else
 						return _persistedLoginname;
 				case "usergroup":
-					return (_sentries.FieldRight(_tableInfo.Usergroup).CanDo( EFieldRight.read )) ? _persistedUsergroup : -1;
+					return (_sentries.FieldRight(_tableInfo.Usergroup).CanDo( EFieldRight.Read )) ? _persistedUsergroup : -1;
 				case "username":
-					if (!_sentries.FieldRight(_tableInfo.Username).CanDo( EFieldRight.read ))
+					if (!_sentries.FieldRight(_tableInfo.Username).CanDo( EFieldRight.Read ))
 						return "";
 					else
 						return _persistedUsername;
 				case "password":
-					if (!_sentries.FieldRight(_tableInfo.Password).CanDo( EFieldRight.read ))
+					if (!_sentries.FieldRight(_tableInfo.Password).CanDo( EFieldRight.Read ))
 						return "";
 					else
 						return _persistedPassword;
 				case "firstname":
-					if (!_sentries.FieldRight(_tableInfo.Firstname).CanDo( EFieldRight.read ))
+					if (!_sentries.FieldRight(_tableInfo.Firstname).CanDo( EFieldRight.Read ))
 						return "";
 					else
 						return _persistedFirstname;
 				case "middlename":
-					if (!_sentries.FieldRight(_tableInfo.Middlename).CanDo( EFieldRight.read ))
+					if (!_sentries.FieldRight(_tableInfo.Middlename).CanDo( EFieldRight.Read ))
 						return "";
 					else
 						return _persistedMiddlename;
 				case "lastname":
-					if (!_sentries.FieldRight(_tableInfo.Lastname).CanDo( EFieldRight.read ))
+					if (!_sentries.FieldRight(_tableInfo.Lastname).CanDo( EFieldRight.Read ))
 						return "";
 					else
 						return _persistedLastname;
 				case "email":
-					if (!_sentries.FieldRight(_tableInfo.Email).CanDo( EFieldRight.read ))
+					if (!_sentries.FieldRight(_tableInfo.Email).CanDo( EFieldRight.Read ))
 						return "";
 					else
 						return _persistedEmail;
 				case "accesslevel":
-					return (_sentries.FieldRight(_tableInfo.AccessLevel).CanDo( EFieldRight.read )) ? _persistedAccessLevel : 0;
+					return (_sentries.FieldRight(_tableInfo.AccessLevel).CanDo( EFieldRight.Read )) ? _persistedAccessLevel : 0;
 				case "status":
 					// The (short)0 cast keeps both arms of the conditional typed short. Without it
 					// the boxed result would be an int, and a caller that unboxes it as short
 					// would throw.
-					return (_sentries.FieldRight(_tableInfo.Status).CanDo( EFieldRight.read )) ? _persistedStatus : (short)0;
+					return (_sentries.FieldRight(_tableInfo.Status).CanDo( EFieldRight.Read )) ? _persistedStatus : (short)0;
 				case "signature":
-					if (!_sentries.FieldRight(_tableInfo.Signature).CanDo( EFieldRight.read ))
+					if (!_sentries.FieldRight(_tableInfo.Signature).CanDo( EFieldRight.Read ))
 						return "";
 					else
 						return _persistedSignature;
 				case "notifymask":
-					return (_sentries.FieldRight(_tableInfo.NotifyMask).CanDo( EFieldRight.read )) ? _persistedNotifyMask : 0;
+					return (_sentries.FieldRight(_tableInfo.NotifyMask).CanDo( EFieldRight.Read )) ? _persistedNotifyMask : 0;
 				case "emailmask":
-					return (_sentries.FieldRight(_tableInfo.EmailMask).CanDo( EFieldRight.read )) ? _persistedEmailMask : 0;
+					return (_sentries.FieldRight(_tableInfo.EmailMask).CanDo( EFieldRight.Read )) ? _persistedEmailMask : 0;
 				case "smsmask":
-					return (_sentries.FieldRight(_tableInfo.SmsMask).CanDo( EFieldRight.read )) ? _persistedSmsMask : 0;
+					return (_sentries.FieldRight(_tableInfo.SmsMask).CanDo( EFieldRight.Read )) ? _persistedSmsMask : 0;
 				case "language":
-					if (!_sentries.FieldRight(_tableInfo.Language).CanDo( EFieldRight.read ))
+					if (!_sentries.FieldRight(_tableInfo.Language).CanDo( EFieldRight.Read ))
 						return "";
 					else
 						return _persistedLanguage;
 				case "dictionary":
-					if (!_sentries.FieldRight(_tableInfo.Dictionary).CanDo( EFieldRight.read ))
+					if (!_sentries.FieldRight(_tableInfo.Dictionary).CanDo( EFieldRight.Read ))
 						return "";
 					else
 						return _persistedDictionary;
 				case "defaultcategory":
-					return (_sentries.FieldRight(_tableInfo.DefaultCategory).CanDo( EFieldRight.read )) ? _persistedDefaultCategory : -1;
+					return (_sentries.FieldRight(_tableInfo.DefaultCategory).CanDo( EFieldRight.Read )) ? _persistedDefaultCategory : -1;
 				case "textareasize":
-					if (!_sentries.FieldRight(_tableInfo.Textareasize).CanDo( EFieldRight.read ))
+					if (!_sentries.FieldRight(_tableInfo.Textareasize).CanDo( EFieldRight.Read ))
 						return "";
 					else
 						return _persistedTextareasize;
 				case "flags":
-					return (_sentries.FieldRight(_tableInfo.Flags).CanDo( EFieldRight.read )) ? _persistedFlags : 0;
+					return (_sentries.FieldRight(_tableInfo.Flags).CanDo( EFieldRight.Read )) ? _persistedFlags : 0;
 				case "lastcategory":
-					return (_sentries.FieldRight(_tableInfo.LastCategory).CanDo( EFieldRight.read )) ? _persistedLastCategory : 0;
+					return (_sentries.FieldRight(_tableInfo.LastCategory).CanDo( EFieldRight.Read )) ? _persistedLastCategory : 0;
 				case "profileid":
-					return (_sentries.FieldRight(_tableInfo.ProfileId).CanDo( EFieldRight.read )) ? _persistedProfileId : -1;
+					return (_sentries.FieldRight(_tableInfo.ProfileId).CanDo( EFieldRight.Read )) ? _persistedProfileId : -1;
 				case "hiddenbagbitset":
-					if (!_sentries.FieldRight(_tableInfo.HiddenBagBitset).CanDo( EFieldRight.read ))
+					if (!_sentries.FieldRight(_tableInfo.HiddenBagBitset).CanDo( EFieldRight.Read ))
 						return "";
 					else
 						return _persistedHiddenBagBitset;
 				case "notifyexternallock":
-					return (_sentries.FieldRight(_tableInfo.NotifyExternalLock).CanDo( EFieldRight.read )) ? _persistedNotifyExternalLock : DateTime.MinValue;
+					return (_sentries.FieldRight(_tableInfo.NotifyExternalLock).CanDo( EFieldRight.Read )) ? _persistedNotifyExternalLock : DateTime.MinValue;
 				case "notifyexternalsource":
-					if (!_sentries.FieldRight(_tableInfo.NotifyExternalSource).CanDo( EFieldRight.read ))
+					if (!_sentries.FieldRight(_tableInfo.NotifyExternalSource).CanDo( EFieldRight.Read ))
 						return "";
 					else
 						return _persistedNotifyExternalSource;
 				case "loginattempts":
-					return (_sentries.FieldRight(_tableInfo.LoginAttempts).CanDo( EFieldRight.read )) ? _persistedLoginAttempts : 0;
+					return (_sentries.FieldRight(_tableInfo.LoginAttempts).CanDo( EFieldRight.Read )) ? _persistedLoginAttempts : 0;
 				case "lastloginattempt":
-					return (_sentries.FieldRight(_tableInfo.LastLoginAttempt).CanDo( EFieldRight.read )) ? _persistedLastLoginAttempt : DateTime.MinValue;
+					return (_sentries.FieldRight(_tableInfo.LastLoginAttempt).CanDo( EFieldRight.Read )) ? _persistedLastLoginAttempt : DateTime.MinValue;
 				case "idletime":
-					return (_sentries.FieldRight(_tableInfo.IdleTime).CanDo( EFieldRight.read )) ? _persistedIdleTime : 0;
+					return (_sentries.FieldRight(_tableInfo.IdleTime).CanDo( EFieldRight.Read )) ? _persistedIdleTime : 0;
 				case "defaultuser":
-					return (_sentries.FieldRight(_tableInfo.DefaultUser).CanDo( EFieldRight.read )) ? _persistedDefaultUser : 1;
+					return (_sentries.FieldRight(_tableInfo.DefaultUser).CanDo( EFieldRight.Read )) ? _persistedDefaultUser : 1;
 				case "sms":
-					if (!_sentries.FieldRight(_tableInfo.Sms).CanDo( EFieldRight.read ))
+					if (!_sentries.FieldRight(_tableInfo.Sms).CanDo( EFieldRight.Read ))
 						return "";
 					else
 						return _persistedSms;
 				case "newgui":
-					return (_sentries.FieldRight(_tableInfo.NewGui).CanDo( EFieldRight.read )) ? _persistedNewGui : 0;
+					return (_sentries.FieldRight(_tableInfo.NewGui).CanDo( EFieldRight.Read )) ? _persistedNewGui : 0;
 				case "dbiagentid":
-					return (_sentries.FieldRight(_tableInfo.DbiAgentId).CanDo( EFieldRight.read )) ? _persistedDbiAgentId : -1;
+					return (_sentries.FieldRight(_tableInfo.DbiAgentId).CanDo( EFieldRight.Read )) ? _persistedDbiAgentId : -1;
 				case "dbikey":
-					if (!_sentries.FieldRight(_tableInfo.DbiKey).CanDo( EFieldRight.read ))
+					if (!_sentries.FieldRight(_tableInfo.DbiKey).CanDo( EFieldRight.Read ))
 						return "";
 					else
 						return _persistedDbiKey;
 				case "dbilastsyncronized":
-					return (_sentries.FieldRight(_tableInfo.DbiLastSyncronized).CanDo( EFieldRight.read )) ? _persistedDbiLastSyncronized : DateTime.MinValue;
+					return (_sentries.FieldRight(_tableInfo.DbiLastSyncronized).CanDo( EFieldRight.Read )) ? _persistedDbiLastSyncronized : DateTime.MinValue;
 				case "dbilastmodified":
-					return (_sentries.FieldRight(_tableInfo.DbiLastModified).CanDo( EFieldRight.read )) ? _persistedDbiLastModified : DateTime.MinValue;
+					return (_sentries.FieldRight(_tableInfo.DbiLastModified).CanDo( EFieldRight.Read )) ? _persistedDbiLastModified : DateTime.MinValue;
 				case "minuteoffset":
-					return (_sentries.FieldRight(_tableInfo.MinuteOffset).CanDo( EFieldRight.read )) ? _persistedMinuteOffset : 60;
+					return (_sentries.FieldRight(_tableInfo.MinuteOffset).CanDo( EFieldRight.Read )) ? _persistedMinuteOffset : 60;
 				case "dateformat":
-					return (_sentries.FieldRight(_tableInfo.DateFormat).CanDo( EFieldRight.read )) ? _persistedDateFormat : 4;
+					return (_sentries.FieldRight(_tableInfo.DateFormat).CanDo( EFieldRight.Read )) ? _persistedDateFormat : 4;
 				case "simultaneouslogin":
-					return (_sentries.FieldRight(_tableInfo.SimultaneousLogin).CanDo( EFieldRight.read )) ? _persistedSimultaneousLogin : 0;
+					return (_sentries.FieldRight(_tableInfo.SimultaneousLogin).CanDo( EFieldRight.Read )) ? _persistedSimultaneousLogin : 0;
 				case "pictureid":
-					return (_sentries.FieldRight(_tableInfo.PictureId).CanDo( EFieldRight.read )) ? _persistedPictureId : 0;
+					return (_sentries.FieldRight(_tableInfo.PictureId).CanDo( EFieldRight.Read )) ? _persistedPictureId : 0;
 				case "notpresent":
-					if (!_sentries.FieldRight(_tableInfo.NotPresent).CanDo( EFieldRight.read ))
+					if (!_sentries.FieldRight(_tableInfo.NotPresent).CanDo( EFieldRight.Read ))
 						return "";
 					else
 						return _persistedNotPresent;
 				case "defaultstatusnewticket":
-					return (_sentries.FieldRight(_tableInfo.DefaultStatusNewTicket).CanDo( EFieldRight.read )) ? _persistedDefaultStatusNewTicket : 0;
+					return (_sentries.FieldRight(_tableInfo.DefaultStatusNewTicket).CanDo( EFieldRight.Read )) ? _persistedDefaultStatusNewTicket : 0;
 				case "defaultstatusaddmessage":
-					return (_sentries.FieldRight(_tableInfo.DefaultStatusAddMessage).CanDo( EFieldRight.read )) ? _persistedDefaultStatusAddMessage : 0;
+					return (_sentries.FieldRight(_tableInfo.DefaultStatusAddMessage).CanDo( EFieldRight.Read )) ? _persistedDefaultStatusAddMessage : 0;
 				case "numexpandedmessages":
-					return (_sentries.FieldRight(_tableInfo.NumExpandedMessages).CanDo( EFieldRight.read )) ? _persistedNumExpandedMessages : 3;
+					return (_sentries.FieldRight(_tableInfo.NumExpandedMessages).CanDo( EFieldRight.Read )) ? _persistedNumExpandedMessages : 3;
 				case "dateformatstring":
-					if (!_sentries.FieldRight(_tableInfo.DateFormatString).CanDo( EFieldRight.read ))
+					if (!_sentries.FieldRight(_tableInfo.DateFormatString).CanDo( EFieldRight.Read ))
 						return "";
 					else
 						return _persistedDateFormatString;
 				case "timeformatstring":
-					if (!_sentries.FieldRight(_tableInfo.TimeFormatString).CanDo( EFieldRight.read ))
+					if (!_sentries.FieldRight(_tableInfo.TimeFormatString).CanDo( EFieldRight.Read ))
 						return "";
 					else
 						return _persistedTimeFormatString;
 				case "dateformatlongstring":
-					if (!_sentries.FieldRight(_tableInfo.DateFormatLongString).CanDo( EFieldRight.read ))
+					if (!_sentries.FieldRight(_tableInfo.DateFormatLongString).CanDo( EFieldRight.Read ))
 						return "";
 					else
 						return _persistedDateFormatLongString;
 				case "chatstatus":
 					// The fallback is the enum's zero value, which matches the default of
 					// _persistedChatStatus when it is not initialized.
-					return (_sentries.FieldRight(_tableInfo.ChatStatus).CanDo( EFieldRight.read )) ? _persistedChatStatus : (ChatStatus)(0);
+					return (_sentries.FieldRight(_tableInfo.ChatStatus).CanDo( EFieldRight.Read )) ? _persistedChatStatus : (ChatStatus)(0);
 				default:
 					throw new ArgumentException( "Unknown field: " + field.Name );
 				}
@@ -1067,99 +1067,99 @@ namespace ZenreTix.CRM.Rows
 				switch (lowerFieldName.Replace("_", "" ))
 				{
 				case "id":
-					return _sentries.FieldRight(_tableInfo.EjuserId).CanDo( EFieldRight.read );
+					return _sentries.FieldRight(_tableInfo.EjuserId).CanDo( EFieldRight.Read );
 				case "loginname":
-					return _sentries.FieldRight(_tableInfo.Loginname).CanDo( EFieldRight.read );
+					return _sentries.FieldRight(_tableInfo.Loginname).CanDo( EFieldRight.Read );
 				case "usergroup":
-					return _sentries.FieldRight(_tableInfo.Usergroup).CanDo( EFieldRight.read );
+					return _sentries.FieldRight(_tableInfo.Usergroup).CanDo( EFieldRight.Read );
 				case "username":
-					return _sentries.FieldRight(_tableInfo.Username).CanDo( EFieldRight.read );
+					return _sentries.FieldRight(_tableInfo.Username).CanDo( EFieldRight.Read );
 				case "password":
-					return _sentries.FieldRight(_tableInfo.Password).CanDo( EFieldRight.read );
+					return _sentries.FieldRight(_tableInfo.Password).CanDo( EFieldRight.Read );
 				case "firstname":
-					return _sentries.FieldRight(_tableInfo.Firstname).CanDo( EFieldRight.read );
+					return _sentries.FieldRight(_tableInfo.Firstname).CanDo( EFieldRight.Read );
 				case "middlename":
-					return _sentries.FieldRight(_tableInfo.Middlename).CanDo( EFieldRight.read );
+					return _sentries.FieldRight(_tableInfo.Middlename).CanDo( EFieldRight.Read );
 				case "lastname":
-					return _sentries.FieldRight(_tableInfo.Lastname).CanDo( EFieldRight.read );
+					return _sentries.FieldRight(_tableInfo.Lastname).CanDo( EFieldRight.Read );
 				case "email":
-					return _sentries.FieldRight(_tableInfo.Email).CanDo( EFieldRight.read );
+					return _sentries.FieldRight(_tableInfo.Email).CanDo( EFieldRight.Read );
 				case "accesslevel":
-					return _sentries.FieldRight(_tableInfo.AccessLevel).CanDo( EFieldRight.read );
+					return _sentries.FieldRight(_tableInfo.AccessLevel).CanDo( EFieldRight.Read );
 				case "status":
-					return _sentries.FieldRight(_tableInfo.Status).CanDo( EFieldRight.read );
+					return _sentries.FieldRight(_tableInfo.Status).CanDo( EFieldRight.Read );
 				case "signature":
-					return _sentries.FieldRight(_tableInfo.Signature).CanDo( EFieldRight.read );
+					return _sentries.FieldRight(_tableInfo.Signature).CanDo( EFieldRight.Read );
 				case "notifymask":
-					return _sentries.FieldRight(_tableInfo.NotifyMask).CanDo( EFieldRight.read );
+					return _sentries.FieldRight(_tableInfo.NotifyMask).CanDo( EFieldRight.Read );
 				case "emailmask":
-					return _sentries.FieldRight(_tableInfo.EmailMask).CanDo( EFieldRight.read );
+					return _sentries.FieldRight(_tableInfo.EmailMask).CanDo( EFieldRight.Read );
 				case "smsmask":
-					return _sentries.FieldRight(_tableInfo.SmsMask).CanDo( EFieldRight.read );
+					return _sentries.FieldRight(_tableInfo.SmsMask).CanDo( EFieldRight.Read );
 				case "language":
-					return _sentries.FieldRight(_tableInfo.Language).CanDo( EFieldRight.read );
+					return _sentries.FieldRight(_tableInfo.Language).CanDo( EFieldRight.Read );
 				case "dictionary":
-					return _sentries.FieldRight(_tableInfo.Dictionary).CanDo( EFieldRight.read );
+					return _sentries.FieldRight(_tableInfo.Dictionary).CanDo( EFieldRight.Read );
 				case "defaultcategory":
-					return _sentries.FieldRight(_tableInfo.DefaultCategory).CanDo( EFieldRight.read );
+					return _sentries.FieldRight(_tableInfo.DefaultCategory).CanDo( EFieldRight.Read );
 				case "textareasize":
-					return _sentries.FieldRight(_tableInfo.Textareasize).CanDo( EFieldRight.read );
+					return _sentries.FieldRight(_tableInfo.Textareasize).CanDo( EFieldRight.Read );
 				case "flags":
-					return _sentries.FieldRight(_tableInfo.Flags).CanDo( EFieldRight.read );
+					return _sentries.FieldRight(_tableInfo.Flags).CanDo( EFieldRight.Read );
 				case "lastcategory":
-					return _sentries.FieldRight(_tableInfo.LastCategory).CanDo( EFieldRight.read );
+					return _sentries.FieldRight(_tableInfo.LastCategory).CanDo( EFieldRight.Read );
 				case "profileid":
-					return _sentries.FieldRight(_tableInfo.ProfileId).CanDo( EFieldRight.read );
+					return _sentries.FieldRight(_tableInfo.ProfileId).CanDo( EFieldRight.Read );
 				case "hiddenbagbitset":
-					return _sentries.FieldRight(_tableInfo.HiddenBagBitset).CanDo( EFieldRight.read );
+					return _sentries.FieldRight(_tableInfo.HiddenBagBitset).CanDo( EFieldRight.Read );
 				case "notifyexternallock":
-					return _sentries.FieldRight(_tableInfo.NotifyExternalLock).CanDo( EFieldRight.read );
+					return _sentries.FieldRight(_tableInfo.NotifyExternalLock).CanDo( EFieldRight.Read );
 				case "notifyexternalsource":
-					return _sentries.FieldRight(_tableInfo.NotifyExternalSource).CanDo( EFieldRight.read );
+					return _sentries.FieldRight(_tableInfo.NotifyExternalSource).CanDo( EFieldRight.Read );
 				case "loginattempts":
-					return _sentries.FieldRight(_tableInfo.LoginAttempts).CanDo( EFieldRight.read );
+					return _sentries.FieldRight(_tableInfo.LoginAttempts).CanDo( EFieldRight.Read );
 				case "lastloginattempt":
-					return _sentries.FieldRight(_tableInfo.LastLoginAttempt).CanDo( EFieldRight.read );
+					return _sentries.FieldRight(_tableInfo.LastLoginAttempt).CanDo( EFieldRight.Read );
 				case "idletime":
-					return _sentries.FieldRight(_tableInfo.IdleTime).CanDo( EFieldRight.read );
+					return _sentries.FieldRight(_tableInfo.IdleTime).CanDo( EFieldRight.Read );
 				case "defaultuser":
-					return _sentries.FieldRight(_tableInfo.DefaultUser).CanDo( EFieldRight.read );
+					return _sentries.FieldRight(_tableInfo.DefaultUser).CanDo( EFieldRight.Read );
 				case "sms":
-					return _sentries.FieldRight(_tableInfo.Sms).CanDo( EFieldRight.read );
+					return _sentries.FieldRight(_tableInfo.Sms).CanDo( EFieldRight.Read );
 				case "newgui":
-					return _sentries.FieldRight(_tableInfo.NewGui).CanDo( EFieldRight.read );
+					return _sentries.FieldRight(_tableInfo.NewGui).CanDo( EFieldRight.Read );
 				case "dbiagentid":
-					return _sentries.FieldRight(_tableInfo.DbiAgentId).CanDo( EFieldRight.read );
+					return _sentries.FieldRight(_tableInfo.DbiAgentId).CanDo( EFieldRight.Read );
 				case "dbikey":
-					return _sentries.FieldRight(_tableInfo.DbiKey).CanDo( EFieldRight.read );
+					return _sentries.FieldRight(_tableInfo.DbiKey).CanDo( EFieldRight.Read );
 				case "dbilastsyncronized":
-					return _sentries.FieldRight(_tableInfo.DbiLastSyncronized).CanDo( EFieldRight.read );
+					return _sentries.FieldRight(_tableInfo.DbiLastSyncronized).CanDo( EFieldRight.Read );
 				case "dbilastmodified":
-					return _sentries.FieldRight(_tableInfo.DbiLastModified).CanDo( EFieldRight.read );
+					return _sentries.FieldRight(_tableInfo.DbiLastModified).CanDo( EFieldRight.Read );
 				case "minuteoffset":
-					return _sentries.FieldRight(_tableInfo.MinuteOffset).CanDo( EFieldRight.read );
+					return _sentries.FieldRight(_tableInfo.MinuteOffset).CanDo( EFieldRight.Read );
 				case "dateformat":
-					return _sentries.FieldRight(_tableInfo.DateFormat).CanDo( EFieldRight.read );
+					return _sentries.FieldRight(_tableInfo.DateFormat).CanDo( EFieldRight.Read );
 				case "simultaneouslogin":
-					return _sentries.FieldRight(_tableInfo.SimultaneousLogin).CanDo( EFieldRight.read );
+					return _sentries.FieldRight(_tableInfo.SimultaneousLogin).CanDo( EFieldRight.Read );
 				case "pictureid":
-					return _sentries.FieldRight(_tableInfo.PictureId).CanDo( EFieldRight.read );
+					return _sentries.FieldRight(_tableInfo.PictureId).CanDo( EFieldRight.Read );
 				case "notpresent":
-					return _sentries.FieldRight(_tableInfo.NotPresent).CanDo( EFieldRight.read );
+					return _sentries.FieldRight(_tableInfo.NotPresent).CanDo( EFieldRight.Read );
 				case "defaultstatusnewticket":
-					return _sentries.FieldRight(_tableInfo.DefaultStatusNewTicket).CanDo( EFieldRight.read );
+					return _sentries.FieldRight(_tableInfo.DefaultStatusNewTicket).CanDo( EFieldRight.Read );
 				case "defaultstatusaddmessage":
-					return _sentries.FieldRight(_tableInfo.DefaultStatusAddMessage).CanDo( EFieldRight.read );
+					return _sentries.FieldRight(_tableInfo.DefaultStatusAddMessage).CanDo( EFieldRight.Read );
 				case "numexpandedmessages":
-					return _sentries.FieldRight(_tableInfo.NumExpandedMessages).CanDo( EFieldRight.read );
+					return _sentries.FieldRight(_tableInfo.NumExpandedMessages).CanDo( EFieldRight.Read );
 				case "dateformatstring":
-					return _sentries.FieldRight(_tableInfo.DateFormatString).CanDo( EFieldRight.read );
+					return _sentries.FieldRight(_tableInfo.DateFormatString).CanDo( EFieldRight.Read );
 				case "timeformatstring":
-					return _sentries.FieldRight(_tableInfo.TimeFormatString).CanDo( EFieldRight.read );
+					return _sentries.FieldRight(_tableInfo.TimeFormatString).CanDo( EFieldRight.Read );
 				case "dateformatlongstring":
-					return _sentries.FieldRight(_tableInfo.DateFormatLongString).CanDo( EFieldRight.read );
+					return _sentries.FieldRight(_tableInfo.DateFormatLongString).CanDo( EFieldRight.Read );
 				case "chatstatus":
-					return _sentries.FieldRight(_tableInfo.ChatStatus).CanDo( EFieldRight.read );
+					return _sentries.FieldRight(_tableInfo.ChatStatus).CanDo( EFieldRight.Read );
 				}
 			}
 

@@ -300,7 +300,7 @@ public sealed class IdxEmailAddress : EmailAccountRowsIdx {
 		var row = ((EmailAccountRow)baseRow);
 		// Only an exact search gives a complete address to copy onto a new row. A prefix, suffix
 		// or substring is only part of an address, so it leaves the column untouched.
-		if (_emailAddressSearchType == StringSearchType.EQUALS)
+		if (_emailAddressSearchType == StringSearchType.Exact)
 		{
 			row.EmailAddress = _emailAddress;
 		}
@@ -317,13 +317,13 @@ public sealed class IdxEmailAddress : EmailAccountRowsIdx {
 			// "%ann%" for CONTAINS.
 			switch (_emailAddressSearchType)
 			{
-				case StringSearchType.BEGIN_WITH: 
+				case StringSearchType.BeginsWith: 
 					predicate = TableInfo.EmailAddress.Like(S.Parameter(_emailAddress + "%")as Argument);
 					break;
-				case StringSearchType.END_WITH:
+				case StringSearchType.EndsWith:
 					predicate = TableInfo.EmailAddress.Like(S.Parameter("%" + _emailAddress) as Argument);
 					break;
-				case StringSearchType.CONTAINS: 
+				case StringSearchType.Contains: 
 					predicate = TableInfo.EmailAddress.Like(S.Parameter("%" + _emailAddress + "%") as Argument);
 					break;
 				default:

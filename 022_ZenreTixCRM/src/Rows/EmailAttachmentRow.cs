@@ -142,29 +142,29 @@ namespace ZenreTix.CRM.Rows
 				switch(field.Name.ToLowerInvariant().Replace("_", ""))
 				{
 					case "emailattachmentid":
-						return _sentries.FieldRight( _tableInfo.EmailAttachmentId ).CanDo( EFieldRight.DataAndSchemaRead ) ? _persistedEmailAttachmentId : 0;
+						return _sentries.FieldRight( _tableInfo.EmailAttachmentId ).CanDo( EFieldRight.Read ) ? _persistedEmailAttachmentId : 0;
 					case "emailitemid":
-						return _sentries.FieldRight( _tableInfo.EmailItemId ).CanDo( EFieldRight.DataAndSchemaRead ) ? _persistedEmailItemId : 0;
+						return _sentries.FieldRight( _tableInfo.EmailItemId ).CanDo( EFieldRight.Read ) ? _persistedEmailItemId : 0;
 					case "cid":
-						if ( !_sentries.FieldRight( _tableInfo.Cid ).CanDo( EFieldRight.DataAndSchemaRead ) ) return string.Empty;
+						if ( !_sentries.FieldRight( _tableInfo.Cid ).CanDo( EFieldRight.Read ) ) return string.Empty;
 						return _persistedCid;
 					case "description":
-						if ( !_sentries.FieldRight( _tableInfo.Description ).CanDo( EFieldRight.DataAndSchemaRead ) ) return string.Empty;
+						if ( !_sentries.FieldRight( _tableInfo.Description ).CanDo( EFieldRight.Read ) ) return string.Empty;
 						return _persistedDescription;
 					case "filename":
-						if ( !_sentries.FieldRight( _tableInfo.Filename ).CanDo( EFieldRight.DataAndSchemaRead ) ) return string.Empty;
+						if ( !_sentries.FieldRight( _tableInfo.Filename ).CanDo( EFieldRight.Read ) ) return string.Empty;
 						return _persistedFilename;
 					case "disposition":
-						if ( !_sentries.FieldRight( _tableInfo.Disposition ).CanDo( EFieldRight.DataAndSchemaRead ) ) return string.Empty;
+						if ( !_sentries.FieldRight( _tableInfo.Disposition ).CanDo( EFieldRight.Read ) ) return string.Empty;
 						return _persistedDisposition;
 					case "type":
-						if ( !_sentries.FieldRight( _tableInfo.Type ).CanDo( EFieldRight.DataAndSchemaRead ) ) return string.Empty;
+						if ( !_sentries.FieldRight( _tableInfo.Type ).CanDo( EFieldRight.Read ) ) return string.Empty;
 						return _persistedType;
 					case "encoding":
-						if ( !_sentries.FieldRight( _tableInfo.Encoding ).CanDo( EFieldRight.DataAndSchemaRead ) ) return string.Empty;
+						if ( !_sentries.FieldRight( _tableInfo.Encoding ).CanDo( EFieldRight.Read ) ) return string.Empty;
 						return _persistedEncoding;
 					case "size":
-						return _sentries.FieldRight( _tableInfo.Size ).CanDo( EFieldRight.DataAndSchemaRead ) ? _persistedSize : 0;
+						return _sentries.FieldRight( _tableInfo.Size ).CanDo( EFieldRight.Read ) ? _persistedSize : 0;
 					default:
 						throw new ArgumentException("Unknown field: " + field.Name);
 				}
@@ -179,23 +179,23 @@ namespace ZenreTix.CRM.Rows
 				switch(field.Name.ToLowerInvariant().Replace("_", ""))
 				{
 					case "emailattachmentid":
-						return _sentries.FieldRight( _tableInfo.EmailAttachmentId ).CanDo( EFieldRight.DataAndSchemaRead );
+						return _sentries.FieldRight( _tableInfo.EmailAttachmentId ).CanDo( EFieldRight.Read );
 					case "emailitemid":
-						return _sentries.FieldRight( _tableInfo.EmailItemId ).CanDo( EFieldRight.DataAndSchemaRead );
+						return _sentries.FieldRight( _tableInfo.EmailItemId ).CanDo( EFieldRight.Read );
 					case "cid":
-						return _sentries.FieldRight( _tableInfo.Cid ).CanDo( EFieldRight.DataAndSchemaRead );
+						return _sentries.FieldRight( _tableInfo.Cid ).CanDo( EFieldRight.Read );
 					case "description":
-						return _sentries.FieldRight( _tableInfo.Description ).CanDo( EFieldRight.DataAndSchemaRead );
+						return _sentries.FieldRight( _tableInfo.Description ).CanDo( EFieldRight.Read );
 					case "filename":
-						return _sentries.FieldRight( _tableInfo.Filename ).CanDo( EFieldRight.DataAndSchemaRead );
+						return _sentries.FieldRight( _tableInfo.Filename ).CanDo( EFieldRight.Read );
 					case "disposition":
-						return _sentries.FieldRight( _tableInfo.Disposition ).CanDo( EFieldRight.DataAndSchemaRead );
+						return _sentries.FieldRight( _tableInfo.Disposition ).CanDo( EFieldRight.Read );
 					case "type":
-						return _sentries.FieldRight( _tableInfo.Type ).CanDo( EFieldRight.DataAndSchemaRead );
+						return _sentries.FieldRight( _tableInfo.Type ).CanDo( EFieldRight.Read );
 					case "encoding":
-						return _sentries.FieldRight( _tableInfo.Encoding ).CanDo( EFieldRight.DataAndSchemaRead );
+						return _sentries.FieldRight( _tableInfo.Encoding ).CanDo( EFieldRight.Read );
 					case "size":
-						return _sentries.FieldRight( _tableInfo.Size ).CanDo( EFieldRight.DataAndSchemaRead );
+						return _sentries.FieldRight( _tableInfo.Size ).CanDo( EFieldRight.Read );
 				}
 			}
 			return false;

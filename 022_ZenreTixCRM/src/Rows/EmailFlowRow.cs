@@ -560,57 +560,57 @@ namespace ZenreTix.CRM.Rows
 			case "emailflowid": //EmailFlowRow.EmailFlowId
 				// Without read rights the persisted value is hidden and the field's default is
 				// returned: 0, -1, DateTime.MinValue or an empty string.
-				return _sentries.FieldRight(_tableInfo.EmailFlowId).CanDo(EFieldRight.ReadOnly) ? _persistedEmailFlowId : 0;
+				return _sentries.FieldRight(_tableInfo.EmailFlowId).CanDo(EFieldRight.Read) ? _persistedEmailFlowId : 0;
 			case "workflowid": //EmailFlowRow.WorkflowId
-				return _sentries.FieldRight(_tableInfo.WorkflowId).CanDo(EFieldRight.ReadOnly) ? _persistedWorkflowId : 0;
+				return _sentries.FieldRight(_tableInfo.WorkflowId).CanDo(EFieldRight.Read) ? _persistedWorkflowId : 0;
 			case "shipmenttypeid": //EmailFlowRow.ShipmentTypeId
-				return _sentries.FieldRight(_tableInfo.ShipmentTypeId).CanDo(EFieldRight.ReadOnly) ? _persistedShipmentTypeId : 0;
+				return _sentries.FieldRight(_tableInfo.ShipmentTypeId).CanDo(EFieldRight.Read) ? _persistedShipmentTypeId : 0;
 			case "overrideconsentsubscription": //EmailFlowRow.OverrideConsentSubscription
 				// The (short)0 and enum casts keep the boxed type equal to the field's real type,
 				// so callers that unbox this value do not fail.
-				return _sentries.FieldRight(_tableInfo.OverrideConsentSubscription).CanDo(EFieldRight.ReadOnly) ? _persistedOverrideConsentSubscription : (short)0;
+				return _sentries.FieldRight(_tableInfo.OverrideConsentSubscription).CanDo(EFieldRight.Read) ? _persistedOverrideConsentSubscription : (short)0;
 			case "registered": //EmailFlowRow.Registered
-				return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.ReadOnly) ? _persistedRegistered : DateTime.MinValue;
+				return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? _persistedRegistered : DateTime.MinValue;
 			case "registeredassociateid": //EmailFlowRow.RegisteredAssociateId
-				return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.ReadOnly) ? _persistedRegisteredAssociateId : 0;
+				return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? _persistedRegisteredAssociateId : 0;
 			case "updated": //EmailFlowRow.Updated
-				return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.ReadOnly) ? _persistedUpdated : DateTime.MinValue;
+				return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) ? _persistedUpdated : DateTime.MinValue;
 			case "updatedassociateid": //EmailFlowRow.UpdatedAssociateId
-				return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.ReadOnly) ? _persistedUpdatedAssociateId : 0;
+				return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
 			case "updatedcount": //EmailFlowRow.UpdatedCount
-				return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.ReadOnly) ? _persistedUpdatedCount : (short)0;
+				return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : (short)0;
 			case "hierarchyid": //EmailFlowRow.HierarchyId
-				return _sentries.FieldRight(_tableInfo.HierarchyId).CanDo(EFieldRight.ReadOnly) ? _persistedHierarchyId : -1;
+				return _sentries.FieldRight(_tableInfo.HierarchyId).CanDo(EFieldRight.Read) ? _persistedHierarchyId : -1;
 			case "fromname": //EmailFlowRow.FromName
-				return _sentries.FieldRight(_tableInfo.FromName).CanDo(EFieldRight.ReadOnly) ? _persistedFromName : string.Empty;
+				return _sentries.FieldRight(_tableInfo.FromName).CanDo(EFieldRight.Read) ? _persistedFromName : string.Empty;
 			case "fromaddr": //EmailFlowRow.FromAddr
-				return _sentries.FieldRight(_tableInfo.FromAddr).CanDo(EFieldRight.ReadOnly) ? _persistedFromAddr : string.Empty;
+				return _sentries.FieldRight(_tableInfo.FromAddr).CanDo(EFieldRight.Read) ? _persistedFromAddr : string.Empty;
 			case "replytoaddr": //EmailFlowRow.ReplyToAddr
-				return _sentries.FieldRight(_tableInfo.ReplyToAddr).CanDo(EFieldRight.ReadOnly) ? _persistedReplyToAddr : string.Empty;
+				return _sentries.FieldRight(_tableInfo.ReplyToAddr).CanDo(EFieldRight.Read) ? _persistedReplyToAddr : string.Empty;
 			case "smssender": //EmailFlowRow.SmsSender
-				return _sentries.FieldRight(_tableInfo.SmsSender).CanDo(EFieldRight.ReadOnly) ? _persistedSmsSender : string.Empty;
+				return _sentries.FieldRight(_tableInfo.SmsSender).CanDo(EFieldRight.Read) ? _persistedSmsSender : string.Empty;
 			case "usetimeframe": //EmailFlowRow.UseTimeframe
-				return _sentries.FieldRight(_tableInfo.UseTimeframe).CanDo(EFieldRight.ReadOnly) ? _persistedUseTimeframe : (short)0;
+				return _sentries.FieldRight(_tableInfo.UseTimeframe).CanDo(EFieldRight.Read) ? _persistedUseTimeframe : (short)0;
 			case "selecteddays": //EmailFlowRow.SelectedDays
-				return _sentries.FieldRight(_tableInfo.SelectedDays).CanDo(EFieldRight.ReadOnly) ? _persistedSelectedDays : (Weekday)0;
+				return _sentries.FieldRight(_tableInfo.SelectedDays).CanDo(EFieldRight.Read) ? _persistedSelectedDays : (Weekday)0;
 			case "timeframestart": //EmailFlowRow.TimeframeStart
-				return _sentries.FieldRight(_tableInfo.TimeframeStart).CanDo(EFieldRight.ReadOnly) ? _persistedTimeframeStart : DateTime.MinValue;
+				return _sentries.FieldRight(_tableInfo.TimeframeStart).CanDo(EFieldRight.Read) ? _persistedTimeframeStart : DateTime.MinValue;
 			case "timeframeend": //EmailFlowRow.TimeframeEnd
-				return _sentries.FieldRight(_tableInfo.TimeframeEnd).CanDo(EFieldRight.ReadOnly) ? _persistedTimeframeEnd : DateTime.MinValue;
+				return _sentries.FieldRight(_tableInfo.TimeframeEnd).CanDo(EFieldRight.Read) ? _persistedTimeframeEnd : DateTime.MinValue;
 			case "usegoogleanalytics": //EmailFlowRow.UseGoogleAnalytics
-				return _sentries.FieldRight(_tableInfo.UseGoogleAnalytics).CanDo(EFieldRight.ReadOnly) ? _persistedUseGoogleAnalytics : (short)0;
+				return _sentries.FieldRight(_tableInfo.UseGoogleAnalytics).CanDo(EFieldRight.Read) ? _persistedUseGoogleAnalytics : (short)0;
 			case "gasource": //EmailFlowRow.GaSource
-				return _sentries.FieldRight(_tableInfo.GaSource).CanDo(EFieldRight.ReadOnly) ? _persistedGaSource : string.Empty;
+				return _sentries.FieldRight(_tableInfo.GaSource).CanDo(EFieldRight.Read) ? _persistedGaSource : string.Empty;
 			case "gacampaign": //EmailFlowRow.GaCampaign
-				return _sentries.FieldRight(_tableInfo.GaCampaign).CanDo(EFieldRight.ReadOnly) ? _persistedGaCampaign : string.Empty;
+				return _sentries.FieldRight(_tableInfo.GaCampaign).CanDo(EFieldRight.Read) ? _persistedGaCampaign : string.Empty;
 			case "fromtype": //EmailFlowRow.FromType
-				return _sentries.FieldRight(_tableInfo.FromType).CanDo(EFieldRight.ReadOnly) ? _persistedFromType : (EmailFromType)0;
+				return _sentries.FieldRight(_tableInfo.FromType).CanDo(EFieldRight.Read) ? _persistedFromType : (EmailFromType)0;
 			case "replytotype": //EmailFlowRow.ReplyToType
-				return _sentries.FieldRight(_tableInfo.ReplyToType).CanDo(EFieldRight.ReadOnly) ? _persistedReplyToType : (EmailReplyToType)0;
+				return _sentries.FieldRight(_tableInfo.ReplyToType).CanDo(EFieldRight.Read) ? _persistedReplyToType : (EmailReplyToType)0;
 			case "replytoname": //EmailFlowRow.ReplyToName
-				return _sentries.FieldRight(_tableInfo.ReplyToName).CanDo(EFieldRight.ReadOnly) ? _persistedReplyToName : string.Empty;
+				return _sentries.FieldRight(_tableInfo.ReplyToName).CanDo(EFieldRight.Read) ? _persistedReplyToName : string.Empty;
 			case "mainmessageid": //EmailFlowRow.MainMessageId
-				return _sentries.FieldRight(_tableInfo.MainMessageId).CanDo(EFieldRight.ReadOnly) ? _persistedMainMessageId : 0;
+				return _sentries.FieldRight(_tableInfo.MainMessageId).CanDo(EFieldRight.Read) ? _persistedMainMessageId : 0;
 					default:
 						throw new ArgumentException("Unknown field: " + field.Name);
 				}
@@ -631,55 +631,55 @@ namespace ZenreTix.CRM.Rows
 				switch (field.Name.ToLowerInvariant().Replace("_", ""))
 				{
 			case "emailflowid": //EmailFlowRow.EmailFlowId
-				return _sentries.FieldRight(_tableInfo.EmailFlowId).CanDo(EFieldRight.ReadOnly);
+				return _sentries.FieldRight(_tableInfo.EmailFlowId).CanDo(EFieldRight.Read);
 			case "workflowid": //EmailFlowRow.WorkflowId
-				return _sentries.FieldRight(_tableInfo.WorkflowId).CanDo(EFieldRight.ReadOnly);
+				return _sentries.FieldRight(_tableInfo.WorkflowId).CanDo(EFieldRight.Read);
 			case "shipmenttypeid": //EmailFlowRow.ShipmentTypeId
-				return _sentries.FieldRight(_tableInfo.ShipmentTypeId).CanDo(EFieldRight.ReadOnly);
+				return _sentries.FieldRight(_tableInfo.ShipmentTypeId).CanDo(EFieldRight.Read);
 			case "overrideconsentsubscription": //EmailFlowRow.OverrideConsentSubscription
-				return _sentries.FieldRight(_tableInfo.OverrideConsentSubscription).CanDo(EFieldRight.ReadOnly);
+				return _sentries.FieldRight(_tableInfo.OverrideConsentSubscription).CanDo(EFieldRight.Read);
 			case "registered": //EmailFlowRow.Registered
-				return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.ReadOnly);
+				return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
 			case "registeredassociateid": //EmailFlowRow.RegisteredAssociateId
-				return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.ReadOnly);
+				return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
 			case "updated": //EmailFlowRow.Updated
-				return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.ReadOnly);
+				return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
 			case "updatedassociateid": //EmailFlowRow.UpdatedAssociateId
-				return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.ReadOnly);
+				return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
 			case "updatedcount": //EmailFlowRow.UpdatedCount
-				return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.ReadOnly);
+				return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
 			case "hierarchyid": //EmailFlowRow.HierarchyId
-				return _sentries.FieldRight(_tableInfo.HierarchyId).CanDo(EFieldRight.ReadOnly);
+				return _sentries.FieldRight(_tableInfo.HierarchyId).CanDo(EFieldRight.Read);
 			case "fromname": //EmailFlowRow.FromName
-				return _sentries.FieldRight(_tableInfo.FromName).CanDo(EFieldRight.ReadOnly);
+				return _sentries.FieldRight(_tableInfo.FromName).CanDo(EFieldRight.Read);
 			case "fromaddr": //EmailFlowRow.FromAddr
-				return _sentries.FieldRight(_tableInfo.FromAddr).CanDo(EFieldRight.ReadOnly);
+				return _sentries.FieldRight(_tableInfo.FromAddr).CanDo(EFieldRight.Read);
 			case "replytoaddr": //EmailFlowRow.ReplyToAddr
-				return _sentries.FieldRight(_tableInfo.ReplyToAddr).CanDo(EFieldRight.ReadOnly);
+				return _sentries.FieldRight(_tableInfo.ReplyToAddr).CanDo(EFieldRight.Read);
 			case "smssender": //EmailFlowRow.SmsSender
-				return _sentries.FieldRight(_tableInfo.SmsSender).CanDo(EFieldRight.ReadOnly);
+				return _sentries.FieldRight(_tableInfo.SmsSender).CanDo(EFieldRight.Read);
 			case "usetimeframe": //EmailFlowRow.UseTimeframe
-				return _sentries.FieldRight(_tableInfo.UseTimeframe).CanDo(EFieldRight.ReadOnly);
+				return _sentries.FieldRight(_tableInfo.UseTimeframe).CanDo(EFieldRight.Read);
 			case "selecteddays": //EmailFlowRow.SelectedDays
-				return _sentries.FieldRight(_tableInfo.SelectedDays).CanDo(EFieldRight.ReadOnly);
+				return _sentries.FieldRight(_tableInfo.SelectedDays).CanDo(EFieldRight.Read);
 			case "timeframestart": //EmailFlowRow.TimeframeStart
-				return _sentries.FieldRight(_tableInfo.TimeframeStart).CanDo(EFieldRight.ReadOnly);
+				return _sentries.FieldRight(_tableInfo.TimeframeStart).CanDo(EFieldRight.Read);
 			case "timeframeend": //EmailFlowRow.TimeframeEnd
-				return _sentries.FieldRight(_tableInfo.TimeframeEnd).CanDo(EFieldRight.ReadOnly);
+				return _sentries.FieldRight(_tableInfo.TimeframeEnd).CanDo(EFieldRight.Read);
 			case "usegoogleanalytics": //EmailFlowRow.UseGoogleAnalytics
-				return _sentries.FieldRight(_tableInfo.UseGoogleAnalytics).CanDo(EFieldRight.ReadOnly);
+				return _sentries.FieldRight(_tableInfo.UseGoogleAnalytics).CanDo(EFieldRight.Read);
 			case "gasource": //EmailFlowRow.GaSource
-				return _sentries.FieldRight(_tableInfo.GaSource).CanDo(EFieldRight.ReadOnly);
+				return _sentries.FieldRight(_tableInfo.GaSource).CanDo(EFieldRight.Read);
 			case "gacampaign": //EmailFlowRow.GaCampaign
-				return _sentries.FieldRight(_tableInfo.GaCampaign).CanDo(EFieldRight.ReadOnly);
+				return _sentries.FieldRight(_tableInfo.GaCampaign).CanDo(EFieldRight.Read);
 			case "fromtype": //EmailFlowRow.FromType
-				return _sentries.FieldRight(_tableInfo.FromType).CanDo(EFieldRight.ReadOnly);
+				return _sentries.FieldRight(_tableInfo.FromType).CanDo(EFieldRight.Read);
 			case "replytotype": //EmailFlowRow.ReplyToType
-				return _sentries.FieldRight(_tableInfo.ReplyToType).CanDo(EFieldRight.ReadOnly);
+				return _sentries.FieldRight(_tableInfo.ReplyToType).CanDo(EFieldRight.Read);
 			case "replytoname": //EmailFlowRow.ReplyToName
-				return _sentries.FieldRight(_tableInfo.ReplyToName).CanDo(EFieldRight.ReadOnly);
+				return _sentries.FieldRight(_tableInfo.ReplyToName).CanDo(EFieldRight.Read);
 			case "mainmessageid": //EmailFlowRow.MainMessageId
-				return _sentries.FieldRight(_tableInfo.MainMessageId).CanDo(EFieldRight.ReadOnly);
+				return _sentries.FieldRight(_tableInfo.MainMessageId).CanDo(EFieldRight.Read);
 					default:
 						return false;
 				}
@@ -819,7 +819,7 @@ namespace ZenreTix.CRM.Rows
 				// While saving, the real value is returned without a rights check, so the stored
 				// value is not replaced by a masked 0. Outside a save, a field without read rights
 				// reads as 0.
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.WorkflowId).CanDo(EFieldRight.ReadOnly)) 
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.WorkflowId).CanDo(EFieldRight.Read)) 
 					return 0;
 				return _currentWorkflowId;
 			}
@@ -831,7 +831,7 @@ namespace ZenreTix.CRM.Rows
 				{
 					// The write right is demanded before the assignment, so a failed demand leaves
 					// the current value unchanged.
-					_sentries.FieldRight(_tableInfo.WorkflowId).DemandRight(EFieldRight.ReadWrite);
+					_sentries.FieldRight(_tableInfo.WorkflowId).DemandRight(EFieldRight.Write);
 					_currentWorkflowId = value;
 				}
 			}
@@ -846,7 +846,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.ShipmentTypeId).CanDo(EFieldRight.ReadOnly)) 
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.ShipmentTypeId).CanDo(EFieldRight.Read)) 
 					return 0;
 				return _currentShipmentTypeId;
 			}
@@ -854,7 +854,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentShipmentTypeId != value)
 				{
-					_sentries.FieldRight(_tableInfo.ShipmentTypeId).DemandRight(EFieldRight.ReadWrite);
+					_sentries.FieldRight(_tableInfo.ShipmentTypeId).DemandRight(EFieldRight.Write);
 					_currentShipmentTypeId = value;
 				}
 			}
@@ -869,7 +869,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.OverrideConsentSubscription).CanDo(EFieldRight.ReadOnly)) 
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.OverrideConsentSubscription).CanDo(EFieldRight.Read)) 
 					return 0;
 				return _currentOverrideConsentSubscription;
 			}
@@ -877,7 +877,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentOverrideConsentSubscription != value)
 				{
-					_sentries.FieldRight(_tableInfo.OverrideConsentSubscription).DemandRight(EFieldRight.ReadWrite);
+					_sentries.FieldRight(_tableInfo.OverrideConsentSubscription).DemandRight(EFieldRight.Write);
 					_currentOverrideConsentSubscription = value;
 				}
 			}
@@ -894,7 +894,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				// A date without read rights reads as DateTime.MinValue, the same value used for
 				// the field's default.
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.ReadOnly))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read))
 					return DateTime.MinValue;
 				return _currentRegistered;
 			}
@@ -902,7 +902,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentRegistered != value)
 				{
-					_sentries.FieldRight(_tableInfo.Registered).DemandRight(EFieldRight.ReadWrite);
+					_sentries.FieldRight(_tableInfo.Registered).DemandRight(EFieldRight.Write);
 					_currentRegistered = value;
 				}
 			}
@@ -917,7 +917,7 @@ namespace ZenreTix.CRM.Rows
         {
 			get
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.ReadOnly)) 
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read)) 
 					return 0;
 				return _currentRegisteredAssociateId;
 			}
@@ -925,7 +925,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentRegisteredAssociateId != value)
 				{
-					_sentries.FieldRight(_tableInfo.RegisteredAssociateId).DemandRight(EFieldRight.ReadWrite);
+					_sentries.FieldRight(_tableInfo.RegisteredAssociateId).DemandRight(EFieldRight.Write);
 					_currentRegisteredAssociateId = value;
 				}
 			}
@@ -940,7 +940,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.ReadOnly))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read))
 					return DateTime.MinValue;
 				return _currentUpdated;
 			}
@@ -948,7 +948,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentUpdated != value)
 				{
-					_sentries.FieldRight(_tableInfo.Updated).DemandRight(EFieldRight.ReadWrite);
+					_sentries.FieldRight(_tableInfo.Updated).DemandRight(EFieldRight.Write);
 					_currentUpdated = value;
 				}
 			}
@@ -963,7 +963,7 @@ namespace ZenreTix.CRM.Rows
         {
 			get
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.ReadOnly)) 
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read)) 
 					return 0;
 				return _currentUpdatedAssociateId;
 			}
@@ -971,7 +971,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentUpdatedAssociateId != value)
 				{
-					_sentries.FieldRight(_tableInfo.UpdatedAssociateId).DemandRight(EFieldRight.ReadWrite);
+					_sentries.FieldRight(_tableInfo.UpdatedAssociateId).DemandRight(EFieldRight.Write);
 					_currentUpdatedAssociateId = value;
 				}
 			}
@@ -986,7 +986,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.ReadOnly)) 
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read)) 
 					return 0;
 				return _currentUpdatedCount;
 			}
@@ -994,7 +994,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentUpdatedCount != value)
 				{
-					_sentries.FieldRight(_tableInfo.UpdatedCount).DemandRight(EFieldRight.ReadWrite);
+					_sentries.FieldRight(_tableInfo.UpdatedCount).DemandRight(EFieldRight.Write);
 					_currentUpdatedCount = value;
 				}
 			}

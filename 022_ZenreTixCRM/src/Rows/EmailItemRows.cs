@@ -426,7 +426,7 @@ public class EmailItemRows : TableRowsBase
             var row = (EmailItemRow)baseRow;
             // Only a full match names one concrete message id. Partial matches leave MessageId on
             // the new row unchanged.
-            if (_messageIdSearchType == StringSearchType.MatchFull)
+            if (_messageIdSearchType == StringSearchType.Exact)
                 row.MessageId = _messageId;
         }
 
@@ -439,13 +439,13 @@ public class EmailItemRows : TableRowsBase
                 {
                     // "abc" becomes "abc%" here, "%abc" for MatchEnd and "%abc%" for
                     // MatchAnywhere.
-                    case StringSearchType.MatchBeginning:
+                    case StringSearchType.BeginsWith:
                         result = TableInfo.MessageId.Like(S.Parameter(_messageId + '%'));
                         break;
-                    case StringSearchType.MatchEnd:
+                    case StringSearchType.EndsWith:
                         result = TableInfo.MessageId.Like(S.Parameter('%' + _messageId));
                         break;
-                    case StringSearchType.MatchAnywhere:
+                    case StringSearchType.Contains:
                         result = TableInfo.MessageId.Like(S.Parameter('%' + _messageId + '%'));
                         break;
                     // Any other search type, MatchFull included, uses LIKE with no added

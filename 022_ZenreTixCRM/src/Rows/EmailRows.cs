@@ -449,7 +449,7 @@ namespace ZenreTix.CRM.Rows {
 			/// </summary>
 			public override void UpdateRow(TableRowBase baseRow) {
 				EmailRow row = (EmailRow)baseRow;
-				if (_protocolSearchType == StringSearchType.Equal) {
+				if (_protocolSearchType == StringSearchType.Exact) {
 					row.Protocol = _protocol;
 				}
 			}
@@ -462,13 +462,13 @@ namespace ZenreTix.CRM.Rows {
 					// EndsWith and "%smtp%" for LeadingWildCard. A % or _ inside the given text
 					// still acts as a Like wildcard.
 					switch (_protocolSearchType) {
-						case StringSearchType.StartsWith:
+						case StringSearchType.BeginsWith:
 							r = TableInfo.Protocol.Like(S.Parameter(_protocol + '%'));
 							break;
 						case StringSearchType.EndsWith:
 							r = TableInfo.Protocol.Like(S.Parameter('%' + _protocol));
 							break;
-						case StringSearchType.LeadingWildCard:
+						case StringSearchType.EndsWith:
 							r = TableInfo.Protocol.Like(S.Parameter('%' + _protocol + '%'));
 							break;
 						default:
@@ -516,7 +516,7 @@ namespace ZenreTix.CRM.Rows {
 			/// </summary>
 			public override void UpdateRow(TableRowBase baseRow) {
 				EmailRow row = (EmailRow)baseRow;
-				if (_emailAddressSearchType == StringSearchType.Equal) {
+				if (_emailAddressSearchType == StringSearchType.Exact) {
 					row.EmailAddress = _emailAddress;
 				}
 			}
@@ -527,13 +527,13 @@ namespace ZenreTix.CRM.Rows {
 					// "example.org" with EndsWith becomes "%example.org". With LeadingWildCard it
 					// becomes "%example.org%", which matches the text anywhere in the address.
 					switch (_emailAddressSearchType) {
-						case StringSearchType.StartsWith:
+						case StringSearchType.BeginsWith:
 							r = TableInfo.EmailAddress.Like(S.Parameter(_emailAddress + '%'));
 							break;
 						case StringSearchType.EndsWith:
 							r = TableInfo.EmailAddress.Like(S.Parameter('%' + _emailAddress));
 							break;
-						case StringSearchType.LeadingWildCard:
+						case StringSearchType.EndsWith:
 							r = TableInfo.EmailAddress.Like(S.Parameter('%' + _emailAddress + '%'));
 							break;
 						default:

@@ -112,24 +112,24 @@ public class ErpConfigurationRow : TableRowBase
           // Without read rights each field returns its type's default (0, an empty string or
           // DateTime.MinValue), so a caller cannot tell a hidden value from a stored default; use
           // IsPersistedFieldValueKnown to tell them apart.
-          return (this._sentries.FieldRight(this._tableInfo.ErpConfigurationId).CanDo(ZenreTix.Data.EFieldRight.CanRead) ? this._persistedErpConfigurationId : 0);
+          return (this._sentries.FieldRight(this._tableInfo.ErpConfigurationId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? this._persistedErpConfigurationId : 0);
         case "connectionrank":
-          if (!this._sentries.FieldRight(this._tableInfo.ConnectionRank).CanDo(ZenreTix.Data.EFieldRight.CanRead)) { return string.Empty; }
+          if (!this._sentries.FieldRight(this._tableInfo.ConnectionRank).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) { return string.Empty; }
           return this._persistedConnectionRank;
         case "syncinterval":
-          return (this._sentries.FieldRight(this._tableInfo.SyncInterval).CanDo(ZenreTix.Data.EFieldRight.CanRead) ? this._persistedSyncInterval : 0);
+          return (this._sentries.FieldRight(this._tableInfo.SyncInterval).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? this._persistedSyncInterval : 0);
         case "syncrunning":
-          return (this._sentries.FieldRight(this._tableInfo.SyncRunning).CanDo(ZenreTix.Data.EFieldRight.CanRead) ? this._persistedSyncRunning : (short)0);
+          return (this._sentries.FieldRight(this._tableInfo.SyncRunning).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? this._persistedSyncRunning : (short)0);
         case "registered":
-          return (this._sentries.FieldRight(this._tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.CanRead) ? this._persistedRegistered : System.DateTime.MinValue);
+          return (this._sentries.FieldRight(this._tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? this._persistedRegistered : System.DateTime.MinValue);
         case "registeredassociateid":
-          return (this._sentries.FieldRight(this._tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.CanRead) ? this._persistedRegisteredAssociateId : 0);
+          return (this._sentries.FieldRight(this._tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? this._persistedRegisteredAssociateId : 0);
         case "updated":
-          return (this._sentries.FieldRight(this._tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.CanRead) ? this._persistedUpdated : System.DateTime.MinValue);
+          return (this._sentries.FieldRight(this._tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? this._persistedUpdated : System.DateTime.MinValue);
         case "updatedassociateid":
-          return (this._sentries.FieldRight(this._tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.CanRead) ? this._persistedUpdatedAssociateId : 0);
+          return (this._sentries.FieldRight(this._tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? this._persistedUpdatedAssociateId : 0);
         case "updatedcount":
-          return (this._sentries.FieldRight(this._tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.CanRead) ? this._persistedUpdatedCount : (short)0);
+          return (this._sentries.FieldRight(this._tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? this._persistedUpdatedCount : (short)0);
         default:
             throw new System.ArgumentException("Unknown field: " + field.Name);
       }
@@ -157,23 +157,23 @@ public class ErpConfigurationRow : TableRowBase
       switch (field.Name.ToLowerInvariant().Replace("_", ""))
       {
         case "erpconfigurationid":
-          return (this._sentries.FieldRight(this._tableInfo.ErpConfigurationId).CanDo(ZenreTix.Data.EFieldRight.CanRead));
+          return (this._sentries.FieldRight(this._tableInfo.ErpConfigurationId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read));
         case "connectionrank":
-          return (this._sentries.FieldRight(this._tableInfo.ConnectionRank).CanDo(ZenreTix.Data.EFieldRight.CanRead));
+          return (this._sentries.FieldRight(this._tableInfo.ConnectionRank).CanDo(ZenreTix.CRM.Security.EFieldRight.Read));
         case "syncinterval":
-          return (this._sentries.FieldRight(this._tableInfo.SyncInterval).CanDo(ZenreTix.Data.EFieldRight.CanRead));
+          return (this._sentries.FieldRight(this._tableInfo.SyncInterval).CanDo(ZenreTix.CRM.Security.EFieldRight.Read));
         case "syncrunning":
-          return (this._sentries.FieldRight(this._tableInfo.SyncRunning).CanDo(ZenreTix.Data.EFieldRight.CanRead));
+          return (this._sentries.FieldRight(this._tableInfo.SyncRunning).CanDo(ZenreTix.CRM.Security.EFieldRight.Read));
         case "registered":
-          return (this._sentries.FieldRight(this._tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.CanRead));
+          return (this._sentries.FieldRight(this._tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read));
         case "registeredassociateid":
-          return (this._sentries.FieldRight(this._tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.CanRead));
+          return (this._sentries.FieldRight(this._tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read));
         case "updated":
-          return (this._sentries.FieldRight(this._tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.CanRead));
+          return (this._sentries.FieldRight(this._tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read));
         case "updatedassociateid":
-          return (this._sentries.FieldRight(this._tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.CanRead));
+          return (this._sentries.FieldRight(this._tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read));
         case "updatedcount":
-          return (this._sentries.FieldRight(this._tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.CanRead));
+          return (this._sentries.FieldRight(this._tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read));
       }
     }
 

@@ -237,27 +237,27 @@ namespace ZenreTix.CRM.Rows
                         // MinValue for dates and enum value 0 for ActorType. Callers cannot tell
                         // this apart from a stored default, so use IsPersistedFieldValueKnown to
                         // tell them apart.
-                        return _sentries.FieldRight(_tableInfo.ErpExternalKeyId).CanDo(ZenreTix.Data.EFieldRight.Read) ? (object) _persistedErpExternalKeyId /*field value: ErpExternalKeyId*/ : 0;
+                        return _sentries.FieldRight(_tableInfo.ErpExternalKeyId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? (object) _persistedErpExternalKeyId /*field value: ErpExternalKeyId*/ : 0;
                     case "erpinternalkeyid":
-                        return _sentries.FieldRight(_tableInfo.ErpInternalKeyId).CanDo(ZenreTix.Data.EFieldRight.Read) ? (object) _persistedErpInternalKeyId /*field value: ErpInternalKeyId*/ : 0;
+                        return _sentries.FieldRight(_tableInfo.ErpInternalKeyId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? (object) _persistedErpInternalKeyId /*field value: ErpInternalKeyId*/ : 0;
                     case "erpconnectionid":
-                        return _sentries.FieldRight(_tableInfo.ErpConnectionId).CanDo(ZenreTix.Data.EFieldRight.Read) ? (object) _persistedErpConnectionId /*field value: ErpConnectionId*/ : 0;
+                        return _sentries.FieldRight(_tableInfo.ErpConnectionId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? (object) _persistedErpConnectionId /*field value: ErpConnectionId*/ : 0;
                     case "erpkey":
-                        return _sentries.FieldRight(_tableInfo.ErpKey).CanDo(ZenreTix.Data.EFieldRight.Read) ? (object) _persistedErpKey /*field value: ErpKey*/ : string.Empty;
+                        return _sentries.FieldRight(_tableInfo.ErpKey).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? (object) _persistedErpKey /*field value: ErpKey*/ : string.Empty;
                     case "actortype":
-                        return _sentries.FieldRight(_tableInfo.ActorType).CanDo(ZenreTix.Data.EFieldRight.Read) ? (object) _persistedActorType /*field value: ActorType*/ : (ZenreTix.Data.ErpActorType) 0;
+                        return _sentries.FieldRight(_tableInfo.ActorType).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? (object) _persistedActorType /*field value: ActorType*/ : (ZenreTix.Data.ErpActorType) 0;
                     case "mostrecenttimestamp":
-                        return _sentries.FieldRight(_tableInfo.MostRecentTimestamp).CanDo(ZenreTix.Data.EFieldRight.Read) ? (object) _persistedMostRecentTimestamp /*field value: MostRecentTimestamp*/ : string.Empty;
+                        return _sentries.FieldRight(_tableInfo.MostRecentTimestamp).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? (object) _persistedMostRecentTimestamp /*field value: MostRecentTimestamp*/ : string.Empty;
                     case "registered":
-                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.Read) ? (object) _persistedRegistered /*field value: Registered*/ : System.DateTime.MinValue;
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? (object) _persistedRegistered /*field value: Registered*/ : System.DateTime.MinValue;
                     case "registeredassociateid":
-                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read) ? (object) _persistedRegisteredAssociateId /*field value: RegisteredAssociateId*/ : 0;
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? (object) _persistedRegisteredAssociateId /*field value: RegisteredAssociateId*/ : 0;
                     case "updated":
-                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.Read) ? (object) _persistedUpdated /*field value: Updated*/ : System.DateTime.MinValue;
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? (object) _persistedUpdated /*field value: Updated*/ : System.DateTime.MinValue;
                     case "updatedassociateid":
-                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read) ? (object) _persistedUpdatedAssociateId /*field value: UpdatedAssociateId*/ : 0;
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? (object) _persistedUpdatedAssociateId /*field value: UpdatedAssociateId*/ : 0;
                     case "updatedcount":
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.Read) ? (object) _persistedUpdatedCount /*field value: UpdatedCount*/ : (short) 0;
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? (object) _persistedUpdatedCount /*field value: UpdatedCount*/ : (short) 0;
                     default:
                         throw new System.ArgumentException("Unknown field: " + field.Name);
                 }
@@ -272,27 +272,27 @@ namespace ZenreTix.CRM.Rows
                 switch(field.Name.ToLowerInvariant().Replace("_",""))
                 {
                     case "erpexternalkeyid":
-                        return _sentries.FieldRight(_tableInfo.ErpExternalKeyId).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.ErpExternalKeyId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "erpinternalkeyid":
-                        return _sentries.FieldRight(_tableInfo.ErpInternalKeyId).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.ErpInternalKeyId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "erpconnectionid":
-                        return _sentries.FieldRight(_tableInfo.ErpConnectionId).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.ErpConnectionId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "erpkey":
-                        return _sentries.FieldRight(_tableInfo.ErpKey).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.ErpKey).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "actortype":
-                        return _sentries.FieldRight(_tableInfo.ActorType).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.ActorType).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "mostrecenttimestamp":
-                        return _sentries.FieldRight(_tableInfo.MostRecentTimestamp).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.MostRecentTimestamp).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "registered":
-                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "registeredassociateid":
-                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "updated":
-                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "updatedassociateid":
-                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "updatedcount":
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                 }
             return false;
         }

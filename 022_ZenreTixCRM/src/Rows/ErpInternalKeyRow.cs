@@ -181,25 +181,25 @@ namespace ZenreTix.CRM.Rows
                         // DateTime.MinValue) instead of the stored value, so a zero cannot tell
                         // "no right" from "stored zero"; IsPersistedFieldValueKnown makes that
                         // distinction.
-                        return _sentries.FieldRight(_tableInfo.ErpInternalKeyId).CanDo(EFieldRight.READ) ? _persistedErpInternalKeyId : default;
+                        return _sentries.FieldRight(_tableInfo.ErpInternalKeyId).CanDo(EFieldRight.Read) ? _persistedErpInternalKeyId : default;
                     case "tableid":
-                        return _sentries.FieldRight(_tableInfo.TableId).CanDo(EFieldRight.READ) ? _persistedTableId : default;
+                        return _sentries.FieldRight(_tableInfo.TableId).CanDo(EFieldRight.Read) ? _persistedTableId : default;
                     case "recordid":
-                        return _sentries.FieldRight(_tableInfo.RecordId).CanDo(EFieldRight.READ) ? _persistedRecordId : default;
+                        return _sentries.FieldRight(_tableInfo.RecordId).CanDo(EFieldRight.Read) ? _persistedRecordId : default;
                     case "mostrecenttimestamp":
                         // Strings fall back to string.Empty rather than null, matching the field
                         // initializers.
-                        return _sentries.FieldRight(_tableInfo.MostRecentTimestamp).CanDo(EFieldRight.READ) ? _persistedMostRecentTimestamp : string.Empty;
+                        return _sentries.FieldRight(_tableInfo.MostRecentTimestamp).CanDo(EFieldRight.Read) ? _persistedMostRecentTimestamp : string.Empty;
                     case "registered":
-                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.READ) ? _persistedRegistered : DateTime.MinValue;
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? _persistedRegistered : DateTime.MinValue;
                     case "registeredassociateid":
-                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.READ) ? _persistedRegisteredAssociateId : default;
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? _persistedRegisteredAssociateId : default;
                     case "updated":
-                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.READ) ? _persistedUpdated : DateTime.MinValue;
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) ? _persistedUpdated : DateTime.MinValue;
                     case "updatedassociateid":
-                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.READ) ? _persistedUpdatedAssociateId : default;
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId : default;
                     case "updatedcount":
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.READ) ? _persistedUpdatedCount : default;
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : default;
                     default:
                         throw new ArgumentException("Unknown field: " + field.Name);
                 }
@@ -218,23 +218,23 @@ namespace ZenreTix.CRM.Rows
                 switch (field.Name.ToLowerInvariant().Replace("_", ""))
                 {
                     case "erpinternalkeyid":
-                        return _sentries.FieldRight(_tableInfo.ErpInternalKeyId).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.ErpInternalKeyId).CanDo(EFieldRight.Read);
                     case "tableid":
-                        return _sentries.FieldRight(_tableInfo.TableId).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.TableId).CanDo(EFieldRight.Read);
                     case "recordid":
-                        return _sentries.FieldRight(_tableInfo.RecordId).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.RecordId).CanDo(EFieldRight.Read);
                     case "mostrecenttimestamp":
-                        return _sentries.FieldRight(_tableInfo.MostRecentTimestamp).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.MostRecentTimestamp).CanDo(EFieldRight.Read);
                     case "registered":
-                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
                     case "registeredassociateid":
-                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
                     case "updated":
-                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
                     case "updatedassociateid":
-                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
                     case "updatedcount":
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
                 }
             }
             // Reached for fields of another table and for unknown names on this table, unlike

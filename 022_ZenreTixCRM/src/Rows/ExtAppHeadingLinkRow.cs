@@ -133,21 +133,21 @@ namespace ZenreTix.CRM.Rows
 						// Without read rights the type's default (0, or DateTime.MinValue for
 						// dates) comes back instead of the stored value, so callers cannot tell a
 						// hidden value from a real zero.
-						return _sentries.FieldRight(_tableInfo.ExtappheadinglinkId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedExtappheadinglinkId : default(int);
+						return _sentries.FieldRight(_tableInfo.ExtappheadinglinkId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedExtappheadinglinkId : default(int);
 					case "extappid":
-						return _sentries.FieldRight(_tableInfo.ExtAppId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedExtAppId : default(int);
+						return _sentries.FieldRight(_tableInfo.ExtAppId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedExtAppId : default(int);
 					case "headingid":
-						return _sentries.FieldRight(_tableInfo.HeadingId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedHeadingId : default(int);
+						return _sentries.FieldRight(_tableInfo.HeadingId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedHeadingId : default(int);
 					case "updatedcount":
-						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedUpdatedCount : default(short);
+						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdatedCount : default(short);
 					case "updated":
-						return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedUpdated : DateTime.MinValue;
+						return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdated : DateTime.MinValue;
 					case "updatedassociateid":
-						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedUpdatedAssociateId : default(int);
+						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdatedAssociateId : default(int);
 					case "registered":
-						return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedRegistered : DateTime.MinValue;
+						return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedRegistered : DateTime.MinValue;
 					case "registeredassociateid":
-						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedRegisteredAssociateId : default(int);
+						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedRegisteredAssociateId : default(int);
 					// An unknown name throws only when the table check passes; fields of other
 					// tables fall through to null.
 					default: throw new ArgumentException("Unknown field: " + field.Name);
@@ -165,21 +165,21 @@ namespace ZenreTix.CRM.Rows
 				switch (field.Name.ToLowerInvariant().Replace("_", ""))
 				{
 					case "extappheadinglinkid":
-						return _sentries.FieldRight(_tableInfo.ExtappheadinglinkId).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.ExtappheadinglinkId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "extappid":
-						return _sentries.FieldRight(_tableInfo.ExtAppId).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.ExtAppId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "headingid":
-						return _sentries.FieldRight(_tableInfo.HeadingId).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.HeadingId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "updatedcount":
-						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "updated":
-						return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "updatedassociateid":
-						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "registered":
-						return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "registeredassociateid":
-						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 				}
 			}
 			// Unknown field names and fields of other tables both yield false here rather than

@@ -234,31 +234,31 @@ namespace ZenreTix.CRM.Rows
           // instead of the stored value: 0, an empty string, MinValue or the enum's zero. That
           // result cannot be told apart from a real default, so use IsPersistedFieldValueKnown to
           // tell the two apart.
-          case "extappid": return _sentries.FieldRight(_tableInfo.ExtAppId).CanDo(EFieldRight.Select) ? this._persistedExtAppId : 0;
-          case "name": if (!_sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Select)) return string.Empty; else return this._persistedName;
-          case "rank": return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.Select) ? this._persistedRank : (short)0;
-          case "tooltip": if (!_sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.Select)) return string.Empty; else return this._persistedTooltip;
-          case "deleted": return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.Select) ? this._persistedDeleted : (short)0;
-          case "path": if (!_sentries.FieldRight(_tableInfo.Path).CanDo(EFieldRight.Select)) return string.Empty; else return this._persistedPath;
-          case "filename": if (!_sentries.FieldRight(_tableInfo.Filename).CanDo(EFieldRight.Select)) return string.Empty; else return this._persistedFilename;
-          case "parameters": if (!_sentries.FieldRight(_tableInfo.Parameters).CanDo(EFieldRight.Select)) return string.Empty; else return this._persistedParameters;
-          case "workdir": if (!_sentries.FieldRight(_tableInfo.Workdir).CanDo(EFieldRight.Select)) return string.Empty; else return this._persistedWorkdir;
-          case "icon": return _sentries.FieldRight(_tableInfo.Icon).CanDo(EFieldRight.Select) ? this._persistedIcon : (short)0;
-          case "availableinstate": return _sentries.FieldRight(_tableInfo.AvailableInState).CanDo(EFieldRight.Select) ? this._persistedAvailableInState : (AppAvailState)0;
-          case "executeonevent": return _sentries.FieldRight(_tableInfo.ExecuteOnEvent).CanDo(EFieldRight.Select) ? this._persistedExecuteOnEvent : (ExecuteOnEvent)0;
-          case "navigation": return _sentries.FieldRight(_tableInfo.Navigation).CanDo(EFieldRight.Select) ? this._persistedNavigation : (ZenreTix.Data.Navigation)0;
-          case "showstate": return _sentries.FieldRight(_tableInfo.ShowState).CanDo(EFieldRight.Select) ? this._persistedShowState : (ShowState)0;
-          case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Select) ? this._persistedRegistered : DateTime.MinValue;
-          case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Select) ? this._persistedRegisteredAssociateId : 0;
-          case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Select) ? this._persistedUpdated : DateTime.MinValue;
-          case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Select) ? this._persistedUpdatedAssociateId : 0;
-          case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Select) ? this._persistedUpdatedCount : (short)0;
-          case "apptype": return _sentries.FieldRight(_tableInfo.AppType).CanDo(EFieldRight.Select) ? this._persistedAppType : (short)0;
-          case "waittofinish": return _sentries.FieldRight(_tableInfo.WaitToFinish).CanDo(EFieldRight.Select) ? this._persistedWaitToFinish : (short)0;
-          case "windowname": if (!_sentries.FieldRight(_tableInfo.WindowName).CanDo(EFieldRight.Select)) return string.Empty; else return this._persistedWindowName;
-          case "url1": if (!_sentries.FieldRight(_tableInfo.Url1).CanDo(EFieldRight.Select)) return string.Empty; else return this._persistedUrl1;
-          case "url2": if (!_sentries.FieldRight(_tableInfo.Url2).CanDo(EFieldRight.Select)) return string.Empty; else return this._persistedUrl2;
-          case "configinfo": if (!_sentries.FieldRight(_tableInfo.ConfigInfo).CanDo(EFieldRight.Select)) return string.Empty; else return this._persistedConfigInfo;
+          case "extappid": return _sentries.FieldRight(_tableInfo.ExtAppId).CanDo(EFieldRight.Read) ? this._persistedExtAppId : 0;
+          case "name": if (!_sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read)) return string.Empty; else return this._persistedName;
+          case "rank": return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.Read) ? this._persistedRank : (short)0;
+          case "tooltip": if (!_sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.Read)) return string.Empty; else return this._persistedTooltip;
+          case "deleted": return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.Read) ? this._persistedDeleted : (short)0;
+          case "path": if (!_sentries.FieldRight(_tableInfo.Path).CanDo(EFieldRight.Read)) return string.Empty; else return this._persistedPath;
+          case "filename": if (!_sentries.FieldRight(_tableInfo.Filename).CanDo(EFieldRight.Read)) return string.Empty; else return this._persistedFilename;
+          case "parameters": if (!_sentries.FieldRight(_tableInfo.Parameters).CanDo(EFieldRight.Read)) return string.Empty; else return this._persistedParameters;
+          case "workdir": if (!_sentries.FieldRight(_tableInfo.Workdir).CanDo(EFieldRight.Read)) return string.Empty; else return this._persistedWorkdir;
+          case "icon": return _sentries.FieldRight(_tableInfo.Icon).CanDo(EFieldRight.Read) ? this._persistedIcon : (short)0;
+          case "availableinstate": return _sentries.FieldRight(_tableInfo.AvailableInState).CanDo(EFieldRight.Read) ? this._persistedAvailableInState : (AppAvailState)0;
+          case "executeonevent": return _sentries.FieldRight(_tableInfo.ExecuteOnEvent).CanDo(EFieldRight.Read) ? this._persistedExecuteOnEvent : (ExecuteOnEvent)0;
+          case "navigation": return _sentries.FieldRight(_tableInfo.Navigation).CanDo(EFieldRight.Read) ? this._persistedNavigation : (ZenreTix.Data.Navigation)0;
+          case "showstate": return _sentries.FieldRight(_tableInfo.ShowState).CanDo(EFieldRight.Read) ? this._persistedShowState : (ShowState)0;
+          case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? this._persistedRegistered : DateTime.MinValue;
+          case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? this._persistedRegisteredAssociateId : 0;
+          case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) ? this._persistedUpdated : DateTime.MinValue;
+          case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? this._persistedUpdatedAssociateId : 0;
+          case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? this._persistedUpdatedCount : (short)0;
+          case "apptype": return _sentries.FieldRight(_tableInfo.AppType).CanDo(EFieldRight.Read) ? this._persistedAppType : (short)0;
+          case "waittofinish": return _sentries.FieldRight(_tableInfo.WaitToFinish).CanDo(EFieldRight.Read) ? this._persistedWaitToFinish : (short)0;
+          case "windowname": if (!_sentries.FieldRight(_tableInfo.WindowName).CanDo(EFieldRight.Read)) return string.Empty; else return this._persistedWindowName;
+          case "url1": if (!_sentries.FieldRight(_tableInfo.Url1).CanDo(EFieldRight.Read)) return string.Empty; else return this._persistedUrl1;
+          case "url2": if (!_sentries.FieldRight(_tableInfo.Url2).CanDo(EFieldRight.Read)) return string.Empty; else return this._persistedUrl2;
+          case "configinfo": if (!_sentries.FieldRight(_tableInfo.ConfigInfo).CanDo(EFieldRight.Read)) return string.Empty; else return this._persistedConfigInfo;
 
           default: throw new ArgumentException("Unknown field: " + field.Name);
         }
@@ -286,31 +286,31 @@ namespace ZenreTix.CRM.Rows
       {
         switch (field.Name.ToLowerInvariant().Replace("_", ""))
         {
-          case "extappid": return _sentries.FieldRight(_tableInfo.ExtAppId).CanDo(EFieldRight.Select);
-          case "name": return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Select);
-          case "rank": return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.Select);
-          case "tooltip": return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.Select);
-          case "deleted": return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.Select);
-          case "path": return _sentries.FieldRight(_tableInfo.Path).CanDo(EFieldRight.Select);
-          case "filename": return _sentries.FieldRight(_tableInfo.Filename).CanDo(EFieldRight.Select);
-          case "parameters": return _sentries.FieldRight(_tableInfo.Parameters).CanDo(EFieldRight.Select);
-          case "workdir": return _sentries.FieldRight(_tableInfo.Workdir).CanDo(EFieldRight.Select);
-          case "icon": return _sentries.FieldRight(_tableInfo.Icon).CanDo(EFieldRight.Select);
-          case "availableinstate": return _sentries.FieldRight(_tableInfo.AvailableInState).CanDo(EFieldRight.Select);
-          case "executeonevent": return _sentries.FieldRight(_tableInfo.ExecuteOnEvent).CanDo(EFieldRight.Select);
-          case "navigation": return _sentries.FieldRight(_tableInfo.Navigation).CanDo(EFieldRight.Select);
-          case "showstate": return _sentries.FieldRight(_tableInfo.ShowState).CanDo(EFieldRight.Select);
-          case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Select);
-          case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Select);
-          case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Select);
-          case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Select);
-          case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Select);
-          case "apptype": return _sentries.FieldRight(_tableInfo.AppType).CanDo(EFieldRight.Select);
-          case "waittofinish": return _sentries.FieldRight(_tableInfo.WaitToFinish).CanDo(EFieldRight.Select);
-          case "windowname": return _sentries.FieldRight(_tableInfo.WindowName).CanDo(EFieldRight.Select);
-          case "url1": return _sentries.FieldRight(_tableInfo.Url1).CanDo(EFieldRight.Select);
-          case "url2": return _sentries.FieldRight(_tableInfo.Url2).CanDo(EFieldRight.Select);
-          case "configinfo": return _sentries.FieldRight(_tableInfo.ConfigInfo).CanDo(EFieldRight.Select);
+          case "extappid": return _sentries.FieldRight(_tableInfo.ExtAppId).CanDo(EFieldRight.Read);
+          case "name": return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read);
+          case "rank": return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.Read);
+          case "tooltip": return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.Read);
+          case "deleted": return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.Read);
+          case "path": return _sentries.FieldRight(_tableInfo.Path).CanDo(EFieldRight.Read);
+          case "filename": return _sentries.FieldRight(_tableInfo.Filename).CanDo(EFieldRight.Read);
+          case "parameters": return _sentries.FieldRight(_tableInfo.Parameters).CanDo(EFieldRight.Read);
+          case "workdir": return _sentries.FieldRight(_tableInfo.Workdir).CanDo(EFieldRight.Read);
+          case "icon": return _sentries.FieldRight(_tableInfo.Icon).CanDo(EFieldRight.Read);
+          case "availableinstate": return _sentries.FieldRight(_tableInfo.AvailableInState).CanDo(EFieldRight.Read);
+          case "executeonevent": return _sentries.FieldRight(_tableInfo.ExecuteOnEvent).CanDo(EFieldRight.Read);
+          case "navigation": return _sentries.FieldRight(_tableInfo.Navigation).CanDo(EFieldRight.Read);
+          case "showstate": return _sentries.FieldRight(_tableInfo.ShowState).CanDo(EFieldRight.Read);
+          case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
+          case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
+          case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
+          case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
+          case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
+          case "apptype": return _sentries.FieldRight(_tableInfo.AppType).CanDo(EFieldRight.Read);
+          case "waittofinish": return _sentries.FieldRight(_tableInfo.WaitToFinish).CanDo(EFieldRight.Read);
+          case "windowname": return _sentries.FieldRight(_tableInfo.WindowName).CanDo(EFieldRight.Read);
+          case "url1": return _sentries.FieldRight(_tableInfo.Url1).CanDo(EFieldRight.Read);
+          case "url2": return _sentries.FieldRight(_tableInfo.Url2).CanDo(EFieldRight.Read);
+          case "configinfo": return _sentries.FieldRight(_tableInfo.ConfigInfo).CanDo(EFieldRight.Read);
 
         }
       }

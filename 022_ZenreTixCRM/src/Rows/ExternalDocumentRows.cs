@@ -302,7 +302,7 @@ public class ExternalDocumentRows : TableRowsBase
                 Restriction result = null;
                 switch (_titleSearchType)
                 {
-                    case StringSearchType.StartsWith:
+                    case StringSearchType.BeginsWith:
                         // For example a title of "Inv" with StartsWith becomes the parameter
                         // "Inv%"; the wildcard is added to the parameter value, not the SQL text.
                         result = TableInfo.Title.Like(S.Parameter(_title + "%"));

@@ -207,40 +207,40 @@ namespace ZenreTix.CRM.Rows
 						// When Read is denied the caller gets the type's zero value rather than an
 						// exception, so 0 cannot be told apart from a stored 0; use
 						// IsPersistedFieldValueKnown for that.
-						return this._sentries.FieldRight(_tableInfo.ExtraMenusId).CanDo(ZenreTix.Data.EFieldRight.Read) == true ? this._persistedExtraMenusId : 0;
+						return this._sentries.FieldRight(_tableInfo.ExtraMenusId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true ? this._persistedExtraMenusId : 0;
                     case "screen":
 						// The zero is boxed as a short so the result has the same runtime type as
 						// the readable value and can be unboxed with the same cast.
-						return this._sentries.FieldRight(_tableInfo.Screen).CanDo(ZenreTix.Data.EFieldRight.Read) == true ? this._persistedScreen : Convert.ToInt16(0);
+						return this._sentries.FieldRight(_tableInfo.Screen).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true ? this._persistedScreen : Convert.ToInt16(0);
                     case "label":
 						// Text fields return an empty string, not null, when Read is denied, which
 						// matches the empty-string defaults of the holders.
-						if (this._sentries.FieldRight(_tableInfo.Label).CanDo(ZenreTix.Data.EFieldRight.Read) == false) { return string.Empty; }
+						if (this._sentries.FieldRight(_tableInfo.Label).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == false) { return string.Empty; }
 						return this._persistedLabel;
                     case "url":
-						if (this._sentries.FieldRight(_tableInfo.Url).CanDo(ZenreTix.Data.EFieldRight.Read) == false) { return string.Empty; }
+						if (this._sentries.FieldRight(_tableInfo.Url).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == false) { return string.Empty; }
 						return this._persistedUrl;
                     case "target":
-						if (this._sentries.FieldRight(_tableInfo.Target).CanDo(ZenreTix.Data.EFieldRight.Read) == false) { return string.Empty; }
+						if (this._sentries.FieldRight(_tableInfo.Target).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == false) { return string.Empty; }
 						return this._persistedTarget;
                     case "iconurl":
-						if (this._sentries.FieldRight(_tableInfo.IconUrl).CanDo(ZenreTix.Data.EFieldRight.Read) == false) { return string.Empty; }
+						if (this._sentries.FieldRight(_tableInfo.IconUrl).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == false) { return string.Empty; }
 						return this._persistedIconUrl;
                     case "extrainfo":
-						if (this._sentries.FieldRight(_tableInfo.ExtraInfo).CanDo(ZenreTix.Data.EFieldRight.Read) == false) { return string.Empty; }
+						if (this._sentries.FieldRight(_tableInfo.ExtraInfo).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == false) { return string.Empty; }
 						return this._persistedExtraInfo;
                     case "orderpos":
-						return this._sentries.FieldRight(_tableInfo.OrderPos).CanDo(ZenreTix.Data.EFieldRight.Read) == true ? this._persistedOrderPos : 0;
+						return this._sentries.FieldRight(_tableInfo.OrderPos).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true ? this._persistedOrderPos : 0;
                     case "flags":
 						// Boxed as uint to match the Flags column type, so callers can always
 						// unbox the result as uint.
-						return this._sentries.FieldRight(_tableInfo.Flags).CanDo(ZenreTix.Data.EFieldRight.Read) == true ? this._persistedFlags : Convert.ToUInt32(0);
+						return this._sentries.FieldRight(_tableInfo.Flags).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true ? this._persistedFlags : Convert.ToUInt32(0);
                     case "baseprogram":
-						return this._sentries.FieldRight(_tableInfo.BaseProgram).CanDo(ZenreTix.Data.EFieldRight.Read) == true ? this._persistedBaseProgram : Convert.ToInt16(0);
+						return this._sentries.FieldRight(_tableInfo.BaseProgram).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true ? this._persistedBaseProgram : Convert.ToInt16(0);
                     case "extratable":
-						return this._sentries.FieldRight(_tableInfo.ExtraTable).CanDo(ZenreTix.Data.EFieldRight.Read) == true ? this._persistedExtraTable : Convert.ToInt32(0);
+						return this._sentries.FieldRight(_tableInfo.ExtraTable).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true ? this._persistedExtraTable : Convert.ToInt32(0);
                     case "groupid":
-						return this._sentries.FieldRight(_tableInfo.GroupId).CanDo(ZenreTix.Data.EFieldRight.Read) == true ? this._persistedGroupId : Convert.ToInt32(0);
+						return this._sentries.FieldRight(_tableInfo.GroupId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true ? this._persistedGroupId : Convert.ToInt32(0);
                 }
                 // Reached only for a field of this table whose name matches no case.
                 throw new ArgumentException("Unknown field: " + field.Name);
@@ -265,29 +265,29 @@ namespace ZenreTix.CRM.Rows
                 switch (field.Name.ToLowerInvariant().Replace("_", ""))
                 {
                     case "id":
-						return this._sentries.FieldRight(_tableInfo.ExtraMenusId).CanDo(ZenreTix.Data.EFieldRight.Read) == true;
+						return this._sentries.FieldRight(_tableInfo.ExtraMenusId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true;
                     case "screen":
-						return this._sentries.FieldRight(_tableInfo.Screen).CanDo(ZenreTix.Data.EFieldRight.Read) == true;
+						return this._sentries.FieldRight(_tableInfo.Screen).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true;
                     case "label":
-						return this._sentries.FieldRight(_tableInfo.Label).CanDo(ZenreTix.Data.EFieldRight.Read) == true;
+						return this._sentries.FieldRight(_tableInfo.Label).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true;
                     case "url":
-						return this._sentries.FieldRight(_tableInfo.Url).CanDo(ZenreTix.Data.EFieldRight.Read) == true;
+						return this._sentries.FieldRight(_tableInfo.Url).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true;
                     case "target":
-						return this._sentries.FieldRight(_tableInfo.Target).CanDo(ZenreTix.Data.EFieldRight.Read) == true;
+						return this._sentries.FieldRight(_tableInfo.Target).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true;
                     case "iconurl":
-						return this._sentries.FieldRight(_tableInfo.IconUrl).CanDo(ZenreTix.Data.EFieldRight.Read) == true;
+						return this._sentries.FieldRight(_tableInfo.IconUrl).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true;
                     case "extrainfo":
-						return this._sentries.FieldRight(_tableInfo.ExtraInfo).CanDo(ZenreTix.Data.EFieldRight.Read) == true;
+						return this._sentries.FieldRight(_tableInfo.ExtraInfo).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true;
                     case "orderpos":
-						return this._sentries.FieldRight(_tableInfo.OrderPos).CanDo(ZenreTix.Data.EFieldRight.Read) == true;
+						return this._sentries.FieldRight(_tableInfo.OrderPos).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true;
                     case "flags":
-						return this._sentries.FieldRight(_tableInfo.Flags).CanDo(ZenreTix.Data.EFieldRight.Read) == true;
+						return this._sentries.FieldRight(_tableInfo.Flags).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true;
                     case "baseprogram":
-						return this._sentries.FieldRight(_tableInfo.BaseProgram).CanDo(ZenreTix.Data.EFieldRight.Read) == true;
+						return this._sentries.FieldRight(_tableInfo.BaseProgram).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true;
                     case "extratable":
-						return this._sentries.FieldRight(_tableInfo.ExtraTable).CanDo(ZenreTix.Data.EFieldRight.Read) == true;
+						return this._sentries.FieldRight(_tableInfo.ExtraTable).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true;
                     case "groupid":
-						return this._sentries.FieldRight(_tableInfo.GroupId).CanDo(ZenreTix.Data.EFieldRight.Read) == true;
+						return this._sentries.FieldRight(_tableInfo.GroupId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true;
                 }
             }
 

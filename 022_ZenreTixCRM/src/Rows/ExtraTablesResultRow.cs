@@ -133,27 +133,27 @@ namespace ZenreTix.CRM.Rows
                         // Without read rights the unset value for that field is returned instead
                         // of the stored one: 0 for the key and counters, -1 for the reference
                         // columns.
-                        if (!_sentries.FieldRight(_tableInfo.ExtraTablesResultId).CanDo(EFieldRight.READ))
+                        if (!_sentries.FieldRight(_tableInfo.ExtraTablesResultId).CanDo(EFieldRight.Read))
                             return 0;
 
                         return _persistedExtraTablesResultId;
                     case "loginid":
-                        if (!_sentries.FieldRight(_tableInfo.LoginId).CanDo(EFieldRight.READ))
+                        if (!_sentries.FieldRight(_tableInfo.LoginId).CanDo(EFieldRight.Read))
                             return -1;
 
                         return _persistedLoginId;
                     case "extratable":
-                        if (!_sentries.FieldRight(_tableInfo.ExtraTable).CanDo(EFieldRight.READ))
+                        if (!_sentries.FieldRight(_tableInfo.ExtraTable).CanDo(EFieldRight.Read))
                             return -1;
 
                         return _persistedExtraTable;
                     case "numentries":
-                        if (!_sentries.FieldRight(_tableInfo.NumEntries).CanDo(EFieldRight.READ))
+                        if (!_sentries.FieldRight(_tableInfo.NumEntries).CanDo(EFieldRight.Read))
                             return 0;
 
                         return _persistedNumEntries;
                     case "activepage":
-                        if (!_sentries.FieldRight(_tableInfo.ActivePage).CanDo(EFieldRight.READ))
+                        if (!_sentries.FieldRight(_tableInfo.ActivePage).CanDo(EFieldRight.Read))
                             return 0;
 
                         return _persistedActivePage;
@@ -173,15 +173,15 @@ namespace ZenreTix.CRM.Rows
                 switch (field.Name.ToLowerInvariant().Replace("_", ""))
                 {
                     case "id":
-                        return _sentries.FieldRight(_tableInfo.ExtraTablesResultId).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.ExtraTablesResultId).CanDo(EFieldRight.Read);
                     case "loginid":
-                        return _sentries.FieldRight(_tableInfo.LoginId).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.LoginId).CanDo(EFieldRight.Read);
                     case "extratable":
-                        return _sentries.FieldRight(_tableInfo.ExtraTable).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.ExtraTable).CanDo(EFieldRight.Read);
                     case "numentries":
-                        return _sentries.FieldRight(_tableInfo.NumEntries).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.NumEntries).CanDo(EFieldRight.Read);
                     case "activepage":
-                        return _sentries.FieldRight(_tableInfo.ActivePage).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.ActivePage).CanDo(EFieldRight.Read);
                 }
             }
             return false;

@@ -171,23 +171,23 @@ namespace ZenreTix.CRM.Rows
                         // Each field without read access yields its type's zero value,
                         // DateTime.MinValue for dates, so callers cannot tell a hidden value from
                         // a stored zero.
-                        return this._sentries.FieldRight(_tableInfo.FieldLabelId).CanDo(EFieldRight.ReadAccess) ? _persistedFieldLabelId : 0;
+                        return this._sentries.FieldRight(_tableInfo.FieldLabelId).CanDo(EFieldRight.Read) ? _persistedFieldLabelId : 0;
                     case "resourceid":
-                        return this._sentries.FieldRight(_tableInfo.ResourceId).CanDo(EFieldRight.ReadAccess) ? _persistedResourceId : 0;
+                        return this._sentries.FieldRight(_tableInfo.ResourceId).CanDo(EFieldRight.Read) ? _persistedResourceId : 0;
                     case "parentid":
-                        return this._sentries.FieldRight(_tableInfo.ParentId).CanDo(EFieldRight.ReadAccess) ? _persistedParentId : 0;
+                        return this._sentries.FieldRight(_tableInfo.ParentId).CanDo(EFieldRight.Read) ? _persistedParentId : 0;
                     case "active":
-                        return this._sentries.FieldRight(_tableInfo.Active).CanDo(EFieldRight.ReadAccess) ? _persistedActive : (short)0;
+                        return this._sentries.FieldRight(_tableInfo.Active).CanDo(EFieldRight.Read) ? _persistedActive : (short)0;
                     case "registered":
-                        return this._sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.ReadAccess) ? _persistedRegistered : DateTime.MinValue;
+                        return this._sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? _persistedRegistered : DateTime.MinValue;
                     case "registeredassociateid":
-                        return this._sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.ReadAccess) ? _persistedRegisteredAssociateId : 0;
+                        return this._sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? _persistedRegisteredAssociateId : 0;
                     case "updated":
-                        return this._sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.ReadAccess) ? _persistedUpdated : DateTime.MinValue;
+                        return this._sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) ? _persistedUpdated : DateTime.MinValue;
                     case "updatedassociateid":
-                        return this._sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.ReadAccess) ? _persistedUpdatedAssociateId : 0;
+                        return this._sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
                     case "updatedcount":
-                        return this._sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.ReadAccess) ? _persistedUpdatedCount : (short)0;
+                        return this._sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : (short)0;
 
                     default:
                         throw new ArgumentException("Unknown field: " + field.Name);
@@ -212,23 +212,23 @@ namespace ZenreTix.CRM.Rows
                 switch(field.Name.ToLowerInvariant().Replace("_", ""))
                 {
                     case "fieldlabelid":
-                        return this._sentries.FieldRight(_tableInfo.FieldLabelId).CanDo(EFieldRight.ReadAccess);
+                        return this._sentries.FieldRight(_tableInfo.FieldLabelId).CanDo(EFieldRight.Read);
                     case "resourceid":
-                        return this._sentries.FieldRight(_tableInfo.ResourceId).CanDo(EFieldRight.ReadAccess);
+                        return this._sentries.FieldRight(_tableInfo.ResourceId).CanDo(EFieldRight.Read);
                     case "parentid":
-                        return this._sentries.FieldRight(_tableInfo.ParentId).CanDo(EFieldRight.ReadAccess);
+                        return this._sentries.FieldRight(_tableInfo.ParentId).CanDo(EFieldRight.Read);
                     case "active":
-                        return this._sentries.FieldRight(_tableInfo.Active).CanDo(EFieldRight.ReadAccess);
+                        return this._sentries.FieldRight(_tableInfo.Active).CanDo(EFieldRight.Read);
                     case "registered":
-                        return this._sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.ReadAccess);
+                        return this._sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
                     case "registeredassociateid":
-                        return this._sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.ReadAccess);
+                        return this._sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
                     case "updated":
-                        return this._sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.ReadAccess);
+                        return this._sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
                     case "updatedassociateid":
-                        return this._sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.ReadAccess);
+                        return this._sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
                     case "updatedcount":
-                        return this._sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.ReadAccess);
+                        return this._sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
                 }
             }
 

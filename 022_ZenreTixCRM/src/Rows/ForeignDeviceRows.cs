@@ -297,7 +297,7 @@ namespace ZenreTix.CRM.Rows
 			// Containing patterns are partial values and leave the row's name unchanged.
 			switch (_nameSearchType)
 			{
-				case StringSearchType.EqualTo:
+				case StringSearchType.Exact:
 				row.Name = _name;
 				break;
 			}
@@ -314,15 +314,15 @@ namespace ZenreTix.CRM.Rows
 
 				switch (_nameSearchType)
 				{
-					case StringSearchType.Starting:
+					case StringSearchType.BeginsWith:
 						// Wildcards are added around the raw value. A % or _ inside the value
 						// itself also acts as a wildcard in the LIKE.
 						result = TableInfo.Name.Like(S.Parameter(_name + "%"));
 						break;
-					case StringSearchType.Ending:
+					case StringSearchType.EndsWith:
 						result = TableInfo.Name.Like(S.Parameter("%" + _name));
 						break;
-					case StringSearchType.Containing:
+					case StringSearchType.Contains:
 						result = TableInfo.Name.Like(S.Parameter("%" + _name + "%"));
 						break;
 					default:	//	Equal
@@ -379,7 +379,7 @@ namespace ZenreTix.CRM.Rows
 			// As with the name index, only an exact match copies the device id into new rows.
 			switch (_deviceIdSearchType)
 			{
-				case StringSearchType.EqualTo:
+				case StringSearchType.Exact:
 				row.DeviceId = _deviceId;
 				break;
 			}
@@ -396,15 +396,15 @@ namespace ZenreTix.CRM.Rows
 
 				switch (_deviceIdSearchType)
 				{
-					case StringSearchType.Starting:
+					case StringSearchType.BeginsWith:
 						// Builds the LIKE pattern from the search type. Any % or _ already in the
 						// device id is passed through unchanged.
 						result = TableInfo.DeviceId.Like(S.Parameter(_deviceId + "%"));
 						break;
-					case StringSearchType.Ending:
+					case StringSearchType.EndsWith:
 						result = TableInfo.DeviceId.Like(S.Parameter("%" + _deviceId));
 						break;
-					case StringSearchType.Containing:
+					case StringSearchType.Contains:
 						result = TableInfo.DeviceId.Like(S.Parameter("%" + _deviceId + "%"));
 						break;
 					default:	//	Equal

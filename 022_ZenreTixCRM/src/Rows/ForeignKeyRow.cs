@@ -167,29 +167,29 @@ namespace ZenreTix.CRM.Rows {
 			// the boxed type equal to the column type.
 			switch (field.Name.ToLowerInvariant().Replace("_", string.Empty)) {
 			case "foreignkeyid":
-			    return this._sentries.FieldRight(this._tableInfo.ForeignkeyId).CanDo(EFieldRight.Select) ? this._persistedForeignkeyId : 0;
+			    return this._sentries.FieldRight(this._tableInfo.ForeignkeyId).CanDo(EFieldRight.Read) ? this._persistedForeignkeyId : 0;
 			case "foreigndeviceid":
-			    return this._sentries.FieldRight(this._tableInfo.ForeigndeviceId).CanDo(EFieldRight.Select) ? this._persistedForeigndeviceId : 0;
+			    return this._sentries.FieldRight(this._tableInfo.ForeigndeviceId).CanDo(EFieldRight.Read) ? this._persistedForeigndeviceId : 0;
 			case "tableid":
-			    return this._sentries.FieldRight(this._tableInfo.TableId).CanDo(EFieldRight.Select) ? this._persistedTableId : (short)0;
+			    return this._sentries.FieldRight(this._tableInfo.TableId).CanDo(EFieldRight.Read) ? this._persistedTableId : (short)0;
 			case "recordid":
-			    return this._sentries.FieldRight(this._tableInfo.RecordId).CanDo(EFieldRight.Select) ? this._persistedRecordId : 0;
+			    return this._sentries.FieldRight(this._tableInfo.RecordId).CanDo(EFieldRight.Read) ? this._persistedRecordId : 0;
 			case "seqno":
-			    return this._sentries.FieldRight(this._tableInfo.Seqno).CanDo(EFieldRight.Select) ? this._persistedSeqno : 0;
+			    return this._sentries.FieldRight(this._tableInfo.Seqno).CanDo(EFieldRight.Read) ? this._persistedSeqno : 0;
 			case "subkey":
-			    return this._sentries.FieldRight(this._tableInfo.Subkey).CanDo(EFieldRight.Select) ? this._persistedSubkey : string.Empty;
+			    return this._sentries.FieldRight(this._tableInfo.Subkey).CanDo(EFieldRight.Read) ? this._persistedSubkey : string.Empty;
 			case "subvalue":
-			    return this._sentries.FieldRight(this._tableInfo.Subvalue).CanDo(EFieldRight.Select) ? this._persistedSubvalue : string.Empty;
+			    return this._sentries.FieldRight(this._tableInfo.Subvalue).CanDo(EFieldRight.Read) ? this._persistedSubvalue : string.Empty;
 			case "registered":
-			    return this._sentries.FieldRight(this._tableInfo.Registered).CanDo(EFieldRight.Select) ? this._persistedRegistered : System.DateTime.MinValue;
+			    return this._sentries.FieldRight(this._tableInfo.Registered).CanDo(EFieldRight.Read) ? this._persistedRegistered : System.DateTime.MinValue;
 			case "registeredassociateid":
-			    return this._sentries.FieldRight(this._tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Select) ? this._persistedRegisteredAssociateId : 0;
+			    return this._sentries.FieldRight(this._tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? this._persistedRegisteredAssociateId : 0;
 			case "updated":
-			    return this._sentries.FieldRight(this._tableInfo.Updated).CanDo(EFieldRight.Select) ? this._persistedUpdated : System.DateTime.MinValue;
+			    return this._sentries.FieldRight(this._tableInfo.Updated).CanDo(EFieldRight.Read) ? this._persistedUpdated : System.DateTime.MinValue;
 			case "updatedassociateid":
-			    return this._sentries.FieldRight(this._tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Select) ? this._persistedUpdatedAssociateId : 0;
+			    return this._sentries.FieldRight(this._tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? this._persistedUpdatedAssociateId : 0;
 			case "updatedcount":
-			    return this._sentries.FieldRight(this._tableInfo.UpdatedCount).CanDo(EFieldRight.Select) ? this._persistedUpdatedCount : (short)0;
+			    return this._sentries.FieldRight(this._tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? this._persistedUpdatedCount : (short)0;
 			default:
 			    throw new System.ArgumentException("Unknown field: " + field.Name);
 			}
@@ -206,29 +206,29 @@ namespace ZenreTix.CRM.Rows {
 			
 			switch (field.Name.ToLowerInvariant().Replace("_", string.Empty)) {
 			case "foreignkeyid":
-			    return this._sentries.FieldRight(this._tableInfo.ForeignkeyId).CanDo(EFieldRight.Select);
+			    return this._sentries.FieldRight(this._tableInfo.ForeignkeyId).CanDo(EFieldRight.Read);
 			case "foreigndeviceid":
-			    return this._sentries.FieldRight(this._tableInfo.ForeigndeviceId).CanDo(EFieldRight.Select);
+			    return this._sentries.FieldRight(this._tableInfo.ForeigndeviceId).CanDo(EFieldRight.Read);
 			case "tableid":
-			    return this._sentries.FieldRight(this._tableInfo.TableId).CanDo(EFieldRight.Select);
+			    return this._sentries.FieldRight(this._tableInfo.TableId).CanDo(EFieldRight.Read);
 			case "recordid":
-			    return this._sentries.FieldRight(this._tableInfo.RecordId).CanDo(EFieldRight.Select);
+			    return this._sentries.FieldRight(this._tableInfo.RecordId).CanDo(EFieldRight.Read);
 			case "seqno":
-			    return this._sentries.FieldRight(this._tableInfo.Seqno).CanDo(EFieldRight.Select);
+			    return this._sentries.FieldRight(this._tableInfo.Seqno).CanDo(EFieldRight.Read);
 			case "subkey":
-			    return this._sentries.FieldRight(this._tableInfo.Subkey).CanDo(EFieldRight.Select);
+			    return this._sentries.FieldRight(this._tableInfo.Subkey).CanDo(EFieldRight.Read);
 			case "subvalue":
-			    return this._sentries.FieldRight(this._tableInfo.Subvalue).CanDo(EFieldRight.Select);
+			    return this._sentries.FieldRight(this._tableInfo.Subvalue).CanDo(EFieldRight.Read);
 			case "registered":
-			    return this._sentries.FieldRight(this._tableInfo.Registered).CanDo(EFieldRight.Select);
+			    return this._sentries.FieldRight(this._tableInfo.Registered).CanDo(EFieldRight.Read);
 			case "registeredassociateid":
-			    return this._sentries.FieldRight(this._tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Select);
+			    return this._sentries.FieldRight(this._tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
 			case "updated":
-			    return this._sentries.FieldRight(this._tableInfo.Updated).CanDo(EFieldRight.Select);
+			    return this._sentries.FieldRight(this._tableInfo.Updated).CanDo(EFieldRight.Read);
 			case "updatedassociateid":
-			    return this._sentries.FieldRight(this._tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Select);
+			    return this._sentries.FieldRight(this._tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
 			case "updatedcount":
-			    return this._sentries.FieldRight(this._tableInfo.UpdatedCount).CanDo(EFieldRight.Select);
+			    return this._sentries.FieldRight(this._tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
 			default:
 			    return false;
 			}

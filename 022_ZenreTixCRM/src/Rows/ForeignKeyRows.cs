@@ -294,9 +294,9 @@ namespace ZenreTix.CRM.Rows {
 					switch (this._subkeySearchType) {
 						// Head matches values that start with the text, e.g. "ab" becomes "ab%";
 						// Tail gives "%ab", and Body gives "%ab%".
-						case StringSearchType.Head: restr = TableInfo.Subkey.Like(S.Parameter(_subkey + "%")); break;
-						case StringSearchType.Tail: restr = TableInfo.Subkey.Like(S.Parameter("%" + _subkey)); break;
-						case StringSearchType.Body: restr = TableInfo.Subkey.Like(S.Parameter("%" + _subkey + "%")); break;
+						case StringSearchType.BeginsWith: restr = TableInfo.Subkey.Like(S.Parameter(_subkey + "%")); break;
+						case StringSearchType.EndsWith: restr = TableInfo.Subkey.Like(S.Parameter("%" + _subkey)); break;
+						case StringSearchType.Contains: restr = TableInfo.Subkey.Like(S.Parameter("%" + _subkey + "%")); break;
 						default: restr = TableInfo.Subkey.Like(S.Parameter(_subkey)); break;
 					}
 					return restr;
@@ -342,9 +342,9 @@ namespace ZenreTix.CRM.Rows {
 					// Same patterns as for sub-keys; the default branch also covers Exact, and any
 					// % or _ in the value is still a wildcard.
 					switch (this._subvalueSearchType) {
-						case StringSearchType.Head: restr = TableInfo.Subvalue.Like(S.Parameter(_subvalue + "%")); break;
-						case StringSearchType.Tail: restr = TableInfo.Subvalue.Like(S.Parameter("%" + _subvalue)); break;
-						case StringSearchType.Body: restr = TableInfo.Subvalue.Like(S.Parameter("%" + _subvalue + "%")); break;
+						case StringSearchType.BeginsWith: restr = TableInfo.Subvalue.Like(S.Parameter(_subvalue + "%")); break;
+						case StringSearchType.EndsWith: restr = TableInfo.Subvalue.Like(S.Parameter("%" + _subvalue)); break;
+						case StringSearchType.Contains: restr = TableInfo.Subvalue.Like(S.Parameter("%" + _subvalue + "%")); break;
 						default: restr = TableInfo.Subvalue.Like(S.Parameter(_subvalue)); break;
 					}
 					return restr;

@@ -142,21 +142,21 @@ namespace ZenreTix.CRM.Rows
 						// Without read rights the type's empty value is returned, so callers
 						// cannot tell a hidden value from a real zero, empty string or
 						// DateTime.MinValue.
-						return _sentries.FieldRight(_tableInfo.FormFieldRestrictionId).CanDo(EFieldRight.CanRead) ? _persistedFormFieldRestrictionId : 0;
+						return _sentries.FieldRight(_tableInfo.FormFieldRestrictionId).CanDo(EFieldRight.Read) ? _persistedFormFieldRestrictionId : 0;
 					case "fieldidentifier":
-						return _sentries.FieldRight(_tableInfo.FieldIdentifier).CanDo(EFieldRight.CanRead) ? _persistedFieldIdentifier : String.Empty;
+						return _sentries.FieldRight(_tableInfo.FieldIdentifier).CanDo(EFieldRight.Read) ? _persistedFieldIdentifier : String.Empty;
 					case "fieldrestriction":
-						return _sentries.FieldRight(_tableInfo.FieldRestriction).CanDo(EFieldRight.CanRead) ? _persistedFieldRestriction : 0;
+						return _sentries.FieldRight(_tableInfo.FieldRestriction).CanDo(EFieldRight.Read) ? _persistedFieldRestriction : 0;
 					case "registered":
-						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.CanRead) ? _persistedRegistered : DateTime.MinValue;
+						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? _persistedRegistered : DateTime.MinValue;
 					case "registeredassociateid":
-						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.CanRead) ? _persistedRegisteredAssociateId : 0;
+						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? _persistedRegisteredAssociateId : 0;
 					case "updated":
-						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.CanRead) ? _persistedUpdated : DateTime.MinValue;
+						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) ? _persistedUpdated : DateTime.MinValue;
 					case "updatedassociateid":
-						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.CanRead) ? _persistedUpdatedAssociateId : 0;
+						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
 					case "updatedcount":
-						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.CanRead) ? _persistedUpdatedCount : 0;
+						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : 0;
 					default:
 						throw new ArgumentException("Unknown field: " + field.Name);
 				}
@@ -180,21 +180,21 @@ namespace ZenreTix.CRM.Rows
 				switch (field.Name.ToLowerInvariant().Replace("_", ""))
 				{
 					case "formfieldrestrictionid":
-						return _sentries.FieldRight(_tableInfo.FormFieldRestrictionId).CanDo(EFieldRight.CanRead);
+						return _sentries.FieldRight(_tableInfo.FormFieldRestrictionId).CanDo(EFieldRight.Read);
 					case "fieldidentifier":
-						return _sentries.FieldRight(_tableInfo.FieldIdentifier).CanDo(EFieldRight.CanRead);
+						return _sentries.FieldRight(_tableInfo.FieldIdentifier).CanDo(EFieldRight.Read);
 					case "fieldrestriction":
-						return _sentries.FieldRight(_tableInfo.FieldRestriction).CanDo(EFieldRight.CanRead);
+						return _sentries.FieldRight(_tableInfo.FieldRestriction).CanDo(EFieldRight.Read);
 					case "registered":
-						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.CanRead);
+						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
 					case "registeredassociateid":
-						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.CanRead);
+						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
 					case "updated":
-						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.CanRead);
+						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
 					case "updatedassociateid":
-						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.CanRead);
+						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
 					case "updatedcount":
-						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.CanRead);
+						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
 				}
 			}
 			return false;

@@ -335,13 +335,13 @@ namespace ZenreTix.CRM.Rows
 					Restriction returnValue = null;
 					switch (_labelSearchType)
 					{
-						case StringSearchType.MatchingStart:
+						case StringSearchType.BeginsWith:
 							returnValue = TableInfo.Label.Like(S.Parameter(_label + "%"));
 							break;
-						case StringSearchType.MatchingEnd:
+						case StringSearchType.EndsWith:
 							returnValue = TableInfo.Label.Like(S.Parameter("%" + _label));
 							break;
-						case StringSearchType.Containing:
+						case StringSearchType.Contains:
 							returnValue = TableInfo.Label.Like(S.Parameter("%" + _label + "%"));
 							break;
 						default:
@@ -407,13 +407,13 @@ namespace ZenreTix.CRM.Rows
 					Restriction returnValue = null;
 					switch (_typeSearchType)
 					{
-						case StringSearchType.MatchingStart:
+						case StringSearchType.BeginsWith:
 							returnValue = TableInfo.Type.Like(S.Parameter(_type + "%"));
 							break;
-						case StringSearchType.MatchingEnd:
+						case StringSearchType.EndsWith:
 							returnValue = TableInfo.Type.Like(S.Parameter("%" + _type));
 							break;
-						case StringSearchType.Containing:
+						case StringSearchType.Contains:
 							returnValue = TableInfo.Type.Like(S.Parameter("%" + _type + "%"));
 							break;
 						default:
@@ -519,13 +519,13 @@ namespace ZenreTix.CRM.Rows
 					Restriction returnValue = null;
 					switch (_stringValueSearchType)
 					{
-						case StringSearchType.MatchingStart:
+						case StringSearchType.BeginsWith:
 							returnValue = TableInfo.StringValue.Like(S.Parameter(_stringValue + "%"));
 							break;
-						case StringSearchType.MatchingEnd:
+						case StringSearchType.EndsWith:
 							returnValue = TableInfo.StringValue.Like(S.Parameter("%" + _stringValue));
 							break;
-						case StringSearchType.Containing:
+						case StringSearchType.Contains:
 							returnValue = TableInfo.StringValue.Like(S.Parameter("%" + _stringValue + "%"));
 							break;
 						default:

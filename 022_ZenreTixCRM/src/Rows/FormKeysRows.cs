@@ -254,7 +254,7 @@ namespace ZenreTix.CRM.Rows
         #region Translate
             switch( _formKeySearchType )
             { 
-                case StringSearchType.StartsWith:
+                case StringSearchType.BeginsWith:
                     // The key is joined to the wildcard unescaped, so any % or _ inside it also
                     // acts as a wildcard.
                     restriction = TableInfo.FormKey.Like(S.Parameter(_formKey + "%"));

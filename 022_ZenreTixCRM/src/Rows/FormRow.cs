@@ -10,7 +10,7 @@ using ZenreTix.Exceptions;
 using ZenreTix.CRM;
 using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Rows;
-using FieldRight = ZenreTix.Data.EFieldRight;
+using FieldRight = ZenreTix.CRM.Security.EFieldRight;
 
 namespace ZenreTix.CRM.Rows
 {

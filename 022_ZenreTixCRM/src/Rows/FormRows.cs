@@ -254,7 +254,7 @@ public class FormRows : TableRowsBase
         public override void UpdateRow(Rows.TableRowBase baseRow)
         {
             FormRow row = (FormRow)baseRow;
-            if (_formKeySearchType == StringSearchType.PerfectMatch)
+            if (_formKeySearchType == StringSearchType.Exact)
                 row.FormKey = _formKey;
         }
 
@@ -269,10 +269,10 @@ public class FormRows : TableRowsBase
                 Restriction restriction = null;
                 switch (_formKeySearchType)
                 {
-                    case StringSearchType.Starts:
+                    case StringSearchType.BeginsWith:
                         restriction = TableInfo.FormKey.Like(S.Parameter(_formKey + "%"));
                         break;
-                    case StringSearchType.Ends:
+                    case StringSearchType.EndsWith:
                         restriction = TableInfo.FormKey.Like(S.Parameter("%" + _formKey));
                         break;
                     case StringSearchType.Contains:

@@ -584,7 +584,7 @@ public partial class FormSubmissionRow
 	}
 	
 	/// <summary>
-	/// Gets the last persisted value of the specified field (a <see cref="FieldInfo" />) as an <see cref="Object"/>. If DataBaseAccessRights are in effect, EFieldRight.CanRead (for the specified field) must be true. Otherwise, a <see cref="SoException"/> with the error code <see cref="SoDbErr.ErrorCodes.ErrorNotEnoughFieldReadAccessRight">SoNoSql.SoDataErrors.SoErrorDatabaseAccessRights.ErrorNotEnoughFieldReadAccessRight</see> is thrown. This method does not raise any trigger events.
+	/// Gets the last persisted value of the specified field (a <see cref="FieldInfo" />) as an <see cref="Object"/>. If DataBaseAccessRights are in effect, EFieldRight.Read (for the specified field) must be true. Otherwise, a <see cref="SoException"/> with the error code <see cref="SoDbErr.ErrorCodes.ErrorNotEnoughFieldReadAccessRight">SoNoSql.SoDataErrors.SoErrorDatabaseAccessRights.ErrorNotEnoughFieldReadAccessRight</see> is thrown. This method does not raise any trigger events.
 	/// NOTE: When the row is new, only the fields having default values will return a non-null value. All other fields will return null. Furthermore, if the row was not created with same ITableInfo as the fields belong to, null will always be returned.
 	/// </summary>
 	/// <param name="field">An instance of a field (as a <see cref="FieldInfo"/>)</param>
@@ -601,36 +601,36 @@ public partial class FormSubmissionRow
 					// Without read rights this returns the field's default (0, DateTime.MinValue,
 					// empty string, -1 or the default status) instead of throwing. A zero here can
 					// therefore mean "no read access" as well as a stored zero.
-					return (_sentries.FieldRight(_tableInfo.FormSubmissionId).CanDo(EFieldRight.CanRead) ? _persistedFormSubmissionId : ((int)0));
+					return (_sentries.FieldRight(_tableInfo.FormSubmissionId).CanDo(EFieldRight.Read) ? _persistedFormSubmissionId : ((int)0));
 
 				case "formid":
-					return (_sentries.FieldRight(_tableInfo.FormId).CanDo(EFieldRight.CanRead) ? _persistedFormId : ((int)0));
+					return (_sentries.FieldRight(_tableInfo.FormId).CanDo(EFieldRight.Read) ? _persistedFormId : ((int)0));
 
 				case "whensubmitted":
-					return (_sentries.FieldRight(_tableInfo.WhenSubmitted).CanDo(EFieldRight.CanRead) ? _persistedWhenSubmitted : ((DateTime)DateTime.MinValue));
+					return (_sentries.FieldRight(_tableInfo.WhenSubmitted).CanDo(EFieldRight.Read) ? _persistedWhenSubmitted : ((DateTime)DateTime.MinValue));
 
 				case "contactid":
-					return (_sentries.FieldRight(_tableInfo.ContactId).CanDo(EFieldRight.CanRead) ? _persistedContactId : ((int)0));
+					return (_sentries.FieldRight(_tableInfo.ContactId).CanDo(EFieldRight.Read) ? _persistedContactId : ((int)0));
 
 				case "personid":
-					return (_sentries.FieldRight(_tableInfo.PersonId).CanDo(EFieldRight.CanRead) ? _persistedPersonId : ((int)0));
+					return (_sentries.FieldRight(_tableInfo.PersonId).CanDo(EFieldRight.Read) ? _persistedPersonId : ((int)0));
 
 				case "emailaddress":
-					return (_sentries.FieldRight(_tableInfo.EmailAddress).CanDo(EFieldRight.CanRead) ? _persistedEmailAddress : ((string)string.Empty));
+					return (_sentries.FieldRight(_tableInfo.EmailAddress).CanDo(EFieldRight.Read) ? _persistedEmailAddress : ((string)string.Empty));
 
 				case "responseshipmentaddrid":
 					// The fallback for ResponseShipmentAddrId is -1, not 0, so that it matches the
 					// field's initial value.
-					return (_sentries.FieldRight(_tableInfo.ResponseShipmentAddrId).CanDo(EFieldRight.CanRead) ? _persistedResponseShipmentAddrId : ((int)-1));
+					return (_sentries.FieldRight(_tableInfo.ResponseShipmentAddrId).CanDo(EFieldRight.Read) ? _persistedResponseShipmentAddrId : ((int)-1));
 
 				case "response":
-					return (_sentries.FieldRight(_tableInfo.Response).CanDo(EFieldRight.CanRead) ? _persistedResponse : ((string)string.Empty));
+					return (_sentries.FieldRight(_tableInfo.Response).CanDo(EFieldRight.Read) ? _persistedResponse : ((string)string.Empty));
 
 				case "status":
-					return (_sentries.FieldRight(_tableInfo.Status).CanDo(EFieldRight.CanRead) ? _persistedStatus : default(FormSubmissionStatus));
+					return (_sentries.FieldRight(_tableInfo.Status).CanDo(EFieldRight.Read) ? _persistedStatus : default(FormSubmissionStatus));
 
 				case "processinglog":
-					return (_sentries.FieldRight(_tableInfo.ProcessingLog).CanDo(EFieldRight.CanRead) ? _persistedProcessingLog : ((string)string.Empty));
+					return (_sentries.FieldRight(_tableInfo.ProcessingLog).CanDo(EFieldRight.Read) ? _persistedProcessingLog : ((string)string.Empty));
 
 				default:
 					throw (new ArgumentException("Unknown field: " + field.Name));
@@ -655,34 +655,34 @@ public partial class FormSubmissionRow
 			switch (field.Name.ToLowerInvariant().Replace("_", ""))
 			{
 				case "formsubmissionid":
-					return (_sentries.FieldRight(_tableInfo.FormSubmissionId).CanDo(EFieldRight.CanRead));
+					return (_sentries.FieldRight(_tableInfo.FormSubmissionId).CanDo(EFieldRight.Read));
 
 				case "formid":
-					return (_sentries.FieldRight(_tableInfo.FormId).CanDo(EFieldRight.CanRead));
+					return (_sentries.FieldRight(_tableInfo.FormId).CanDo(EFieldRight.Read));
 
 				case "whensubmitted":
-					return (_sentries.FieldRight(_tableInfo.WhenSubmitted).CanDo(EFieldRight.CanRead));
+					return (_sentries.FieldRight(_tableInfo.WhenSubmitted).CanDo(EFieldRight.Read));
 
 				case "contactid":
-					return (_sentries.FieldRight(_tableInfo.ContactId).CanDo(EFieldRight.CanRead));
+					return (_sentries.FieldRight(_tableInfo.ContactId).CanDo(EFieldRight.Read));
 
 				case "personid":
-					return (_sentries.FieldRight(_tableInfo.PersonId).CanDo(EFieldRight.CanRead));
+					return (_sentries.FieldRight(_tableInfo.PersonId).CanDo(EFieldRight.Read));
 
 				case "emailaddress":
-					return (_sentries.FieldRight(_tableInfo.EmailAddress).CanDo(EFieldRight.CanRead));
+					return (_sentries.FieldRight(_tableInfo.EmailAddress).CanDo(EFieldRight.Read));
 
 				case "responseshipmentaddrid":
-					return (_sentries.FieldRight(_tableInfo.ResponseShipmentAddrId).CanDo(EFieldRight.CanRead));
+					return (_sentries.FieldRight(_tableInfo.ResponseShipmentAddrId).CanDo(EFieldRight.Read));
 
 				case "response":
-					return (_sentries.FieldRight(_tableInfo.Response).CanDo(EFieldRight.CanRead));
+					return (_sentries.FieldRight(_tableInfo.Response).CanDo(EFieldRight.Read));
 
 				case "status":
-					return (_sentries.FieldRight(_tableInfo.Status).CanDo(EFieldRight.CanRead));
+					return (_sentries.FieldRight(_tableInfo.Status).CanDo(EFieldRight.Read));
 
 				case "processinglog":
-					return (_sentries.FieldRight(_tableInfo.ProcessingLog).CanDo(EFieldRight.CanRead));
+					return (_sentries.FieldRight(_tableInfo.ProcessingLog).CanDo(EFieldRight.Read));
 
 				// Unlike the other switches, an unknown name falls through to false instead of
 				// throwing.

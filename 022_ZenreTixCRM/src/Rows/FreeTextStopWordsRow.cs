@@ -89,11 +89,11 @@ public partial class FreeTextStopWordsRow : TableRowBase
 					// Without read rights the caller gets 0 for the key or an empty word instead
 					// of the stored value, so a zero or empty result does not prove the stored
 					// value is empty.
-					return _sentries.FieldRight(_tableInfo.FreetextwordsId).CanDo(EFieldRight.ReadAllowed)
+					return _sentries.FieldRight(_tableInfo.FreetextwordsId).CanDo(EFieldRight.Read)
 						? _persistedFreetextwordsId
 						: (int) 0;
 				case "word":
-					return _sentries.FieldRight(_tableInfo.Word).CanDo(EFieldRight.ReadAllowed)
+					return _sentries.FieldRight(_tableInfo.Word).CanDo(EFieldRight.Read)
 						? _persistedWord
 						: string.Empty;
 
@@ -115,8 +115,8 @@ public partial class FreeTextStopWordsRow : TableRowBase
 			{
 				case "freetextwordsid":
 					return _sentries.FieldRight(_tableInfo.FreetextwordsId)
-						.CanDo(EFieldRight.ReadAllowed);
-				case "word": return _sentries.FieldRight(_tableInfo.Word).CanDo(EFieldRight.ReadAllowed);
+						.CanDo(EFieldRight.Read);
+				case "word": return _sentries.FieldRight(_tableInfo.Word).CanDo(EFieldRight.Read);
 			}
 		}
 

@@ -38,7 +38,7 @@ namespace ZenreTix.CRM.Rows
                 FreeTextStopWordsRow row = (FreeTextStopWordsRow)baseRow;
                 // Only an exact match pins the word, so only then is it copied onto new rows;
                 // pattern searches leave it untouched.
-                if (_wordSearchType == StringSearchType.Equal)
+                if (_wordSearchType == StringSearchType.Exact)
                     row.Word = _word;
             }
 
@@ -52,14 +52,14 @@ namespace ZenreTix.CRM.Rows
                     switch (_wordSearchType)
                     {
                         // LeftClosed fixes the start of the word: "abc" becomes "abc%".
-                        case StringSearchType.LeftClosed:
+                        case StringSearchType.BeginsWith:
                             res = TableInfo.Word.Like(S.Parameter(_word + '%'));
                             break;
-                        case StringSearchType.RightClosed:
+                        case StringSearchType.EndsWith:
                             // RightClosed fixes the end of the word: "abc" becomes "%abc".
                             res = TableInfo.Word.Like(S.Parameter('%' + _word));
                             break;
-                        case StringSearchType.Open:
+                        case StringSearchType.Contains:
                             res = TableInfo.Word.Like(S.Parameter('%' + _word + '%'));
                             break;
                         // The one-argument constructor leaves the search type at its default,

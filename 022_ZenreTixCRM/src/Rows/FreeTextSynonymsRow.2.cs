@@ -75,11 +75,11 @@ namespace ZenreTix.CRM.Rows
                     case "freetextsynonymid":
                         // Without view rights the caller gets 0, which looks like an unset key, so
                         // use IsPersistedFieldValueKnown to tell the two apart.
-                        return _sentries.FieldRight(_tableInfo.FreetextsynonymId).CanDo(EFieldRight.ViewContent) ? _persistedFreetextsynonymId : (int)0;
+                        return _sentries.FieldRight(_tableInfo.FreetextsynonymId).CanDo(EFieldRight.Read) ? _persistedFreetextsynonymId : (int)0;
                     case "primarywordid":
-                        return _sentries.FieldRight(_tableInfo.PrimarywordId).CanDo(EFieldRight.ViewContent) ? _persistedPrimarywordId : (int)0;
+                        return _sentries.FieldRight(_tableInfo.PrimarywordId).CanDo(EFieldRight.Read) ? _persistedPrimarywordId : (int)0;
                     case "synonymwordid":
-                        return _sentries.FieldRight(_tableInfo.SynonymwordId).CanDo(EFieldRight.ViewContent) ? _persistedSynonymwordId : (int)0;
+                        return _sentries.FieldRight(_tableInfo.SynonymwordId).CanDo(EFieldRight.Read) ? _persistedSynonymwordId : (int)0;
                     default:
                         throw new SoException("Unknown field: " + field.Name);
                 }
@@ -94,11 +94,11 @@ namespace ZenreTix.CRM.Rows
                 switch (field.Name.Replace("_","").ToLowerInvariant())
                 {
                     case "freetextsynonymid":
-                        return _sentries.FieldRight(_tableInfo.FreetextsynonymId).CanDo(EFieldRight.ViewContent);
+                        return _sentries.FieldRight(_tableInfo.FreetextsynonymId).CanDo(EFieldRight.Read);
                     case "primarywordid":
-                        return _sentries.FieldRight(_tableInfo.PrimarywordId).CanDo(EFieldRight.ViewContent);
+                        return _sentries.FieldRight(_tableInfo.PrimarywordId).CanDo(EFieldRight.Read);
                     case "synonymwordid":
-                        return _sentries.FieldRight(_tableInfo.SynonymwordId).CanDo(EFieldRight.ViewContent);
+                        return _sentries.FieldRight(_tableInfo.SynonymwordId).CanDo(EFieldRight.Read);
                 }
         
             return false;

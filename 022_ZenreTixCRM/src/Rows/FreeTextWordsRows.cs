@@ -255,7 +255,7 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public sealed class IdxWord : FreeTextWordsRows.FreeTextWordsRowsIdx
 		{
-			private string _word; // In case _wordSearchType is StringSearchType.Equals this is used by UpdateRow.
+			private string _word; // In case _wordSearchType is StringSearchType.Exact this is used by UpdateRow.
 			private StringSearchType _wordSearchType; // Defines if _word is a part of, or equal to 'Word'.
 
 			/// <summary>
@@ -295,7 +295,7 @@ namespace ZenreTix.CRM.Rows
 				// Only an exact-match index can give a new row its Word; a prefix, suffix or
 				// substring pattern says nothing definite about the full value, so the row is left
 				// as it was.
-				if ( _wordSearchType == StringSearchType.Equals )
+				if ( _wordSearchType == StringSearchType.Exact )
 					row.Word = _word;
 			}
 
@@ -309,7 +309,7 @@ namespace ZenreTix.CRM.Rows
 					// produces an exact match.
 					switch (_wordSearchType)
 					{
-						case StringSearchType.StartsWith:
+						case StringSearchType.BeginsWith:
 							// The wildcard is appended to the parameter value, not the SQL text. A
 							// '%' or '_' inside _word therefore still acts as a LIKE wildcard; for
 							// example "ab_" with StartsWith matches "abc" and "abx".
@@ -318,7 +318,7 @@ namespace ZenreTix.CRM.Rows
 						case StringSearchType.EndsWith:
 							restriction = TableInfo.Word.Like(S.Parameter('%' + _word));
 							break;
-						case StringSearchType.ContainedIn:
+						case StringSearchType.Contains:
 							restriction = TableInfo.Word.Like(S.Parameter('%' + _word + '%'));
 							break;
 						default:
@@ -339,7 +339,7 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public sealed class IdxSoundEx : FreeTextWordsRows.FreeTextWordsRowsIdx
 		{
-			private string _soundEx; // In case _soundExSearchType is StringSearchType.Equals this is used by UpdateRow.
+			private string _soundEx; // In case _soundExSearchType is StringSearchType.Exact this is used by UpdateRow.
 			private StringSearchType _soundExSearchType; // Defines if _soundEx is a part of, or equal to 'SoundEx'.
 
 			/// <summary>
@@ -377,7 +377,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				FreeTextWordsRow row = (FreeTextWordsRow)baseRow;
 				// As for IdxWord, only an exact SoundEx match is copied onto a new row.
-				if ( _soundExSearchType == StringSearchType.Equals )
+				if ( _soundExSearchType == StringSearchType.Exact )
 					row.SoundEx = _soundEx;
 			}
 
@@ -390,13 +390,13 @@ namespace ZenreTix.CRM.Rows
 					// value, which falls into the exact-match branch below.
 					switch (_soundExSearchType)
 					{
-						case StringSearchType.StartsWith:
+						case StringSearchType.BeginsWith:
 							restriction = TableInfo.SoundEx.Like(S.Parameter(_soundEx + '%'));
 							break;
 						case StringSearchType.EndsWith:
 							restriction = TableInfo.SoundEx.Like(S.Parameter('%' + _soundEx));
 							break;
-						case StringSearchType.ContainedIn:
+						case StringSearchType.Contains:
 							restriction = TableInfo.SoundEx.Like(S.Parameter('%' + _soundEx + '%'));
 							break;
 						default:

@@ -178,31 +178,31 @@ namespace ZenreTix.CRM.Rows
                                 // Without Select right on a field the caller gets the type's empty
                                 // value (0, empty string, DateTime.MinValue) instead of the stored
                                 // one, so a returned 0 does not prove the stored value is 0.
-                                return (this._sentries.FieldRight(_tableInfo.FunctionRightRoleLinkId).CanDo(EFieldRight.Select)) ? _persistedFunctionRightRoleLinkId : 0;
+                                return (this._sentries.FieldRight(_tableInfo.FunctionRightRoleLinkId).CanDo(EFieldRight.Read)) ? _persistedFunctionRightRoleLinkId : 0;
                             }
                     case "roleid": {
-                                return (this._sentries.FieldRight(_tableInfo.RoleId).CanDo(EFieldRight.Select)) ? _persistedRoleId : 0;
+                                return (this._sentries.FieldRight(_tableInfo.RoleId).CanDo(EFieldRight.Read)) ? _persistedRoleId : 0;
                             }
                     case "functionrightid": {
-                                return (this._sentries.FieldRight(_tableInfo.FunctionRightId).CanDo(EFieldRight.Select)) ? _persistedFunctionRightId : 0;
+                                return (this._sentries.FieldRight(_tableInfo.FunctionRightId).CanDo(EFieldRight.Read)) ? _persistedFunctionRightId : 0;
                             }
                     case "encryptedcheck": {
-                                return (this._sentries.FieldRight(_tableInfo.EncryptedCheck).CanDo(EFieldRight.Select)) ? _persistedEncryptedCheck : string.Empty;
+                                return (this._sentries.FieldRight(_tableInfo.EncryptedCheck).CanDo(EFieldRight.Read)) ? _persistedEncryptedCheck : string.Empty;
                             }
                     case "registered": {
-                                return (this._sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Select)) ? _persistedRegistered : DateTime.MinValue;
+                                return (this._sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read)) ? _persistedRegistered : DateTime.MinValue;
                             }
                     case "registeredassociateid": {
-                                return (this._sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Select)) ? _persistedRegisteredAssociateId : 0;
+                                return (this._sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read)) ? _persistedRegisteredAssociateId : 0;
                             }
                     case "updated": {
-                                return (this._sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Select)) ? _persistedUpdated : DateTime.MinValue;
+                                return (this._sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read)) ? _persistedUpdated : DateTime.MinValue;
                             }
                     case "updatedassociateid": {
-                                return (this._sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Select)) ? _persistedUpdatedAssociateId : 0;
+                                return (this._sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read)) ? _persistedUpdatedAssociateId : 0;
                             }
                     case "updatedcount": {
-                                return (this._sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Select)) ? _persistedUpdatedCount : (short)0;
+                                return (this._sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read)) ? _persistedUpdatedCount : (short)0;
                             }
                     default: {
                                 throw new ArgumentException("Unknown field: " + field.Name);
@@ -220,31 +220,31 @@ namespace ZenreTix.CRM.Rows
             if (((field.Parent == TableInfo) && (!IsNew)) || ((field.Parent.IsSameTable(TableInfo)) && (IsNew))) {
                 switch (field.Name.ToLowerInvariant().Replace("_", "")) {
                     case "functionrightrolelinkid": {
-                                return (this._sentries.FieldRight(_tableInfo.FunctionRightRoleLinkId).CanDo(EFieldRight.Select)) ? true : false;
+                                return (this._sentries.FieldRight(_tableInfo.FunctionRightRoleLinkId).CanDo(EFieldRight.Read)) ? true : false;
                             }
                     case "roleid": {
-                                return (this._sentries.FieldRight(_tableInfo.RoleId).CanDo(EFieldRight.Select)) ? true : false;
+                                return (this._sentries.FieldRight(_tableInfo.RoleId).CanDo(EFieldRight.Read)) ? true : false;
                             }
                     case "functionrightid": {
-                                return (this._sentries.FieldRight(_tableInfo.FunctionRightId).CanDo(EFieldRight.Select)) ? true : false;
+                                return (this._sentries.FieldRight(_tableInfo.FunctionRightId).CanDo(EFieldRight.Read)) ? true : false;
                             }
                     case "encryptedcheck": {
-                                return (this._sentries.FieldRight(_tableInfo.EncryptedCheck).CanDo(EFieldRight.Select)) ? true : false;
+                                return (this._sentries.FieldRight(_tableInfo.EncryptedCheck).CanDo(EFieldRight.Read)) ? true : false;
                             }
                     case "registered": {
-                                return (this._sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Select)) ? true : false;
+                                return (this._sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read)) ? true : false;
                             }
                     case "registeredassociateid": {
-                                return (this._sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Select)) ? true : false;
+                                return (this._sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read)) ? true : false;
                             }
                     case "updated": {
-                                return (this._sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Select)) ? true : false;
+                                return (this._sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read)) ? true : false;
                             }
                     case "updatedassociateid": {
-                                return (this._sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Select)) ? true : false;
+                                return (this._sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read)) ? true : false;
                             }
                     case "updatedcount": {
-                                return (this._sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Select)) ? true : false;
+                                return (this._sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read)) ? true : false;
                             }
                 }
             }

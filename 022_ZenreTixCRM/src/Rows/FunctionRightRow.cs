@@ -1,4 +1,4 @@
-using Sentry = ZenreTix.Data.EFieldRight;
+using Sentry = ZenreTix.CRM.Security.EFieldRight;
 using System;
 using System.IO;
 using System.Threading.Tasks;

@@ -643,7 +643,7 @@ namespace ZenreTix.CRM.Rows
 			{ 
                 // Read rights are skipped while saving, so the save path sees the real value even
                 // when the user cannot. Outside a save an unreadable field reads as 0.
-                if (!IsSaving && !_sentries.FieldRight(_tableInfo.Type).CanDo(ZenreTix.Data.EFieldRight.Read))
+                if (!IsSaving && !_sentries.FieldRight(_tableInfo.Type).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
                     return (short)0;
                 return _currentType;
             }
@@ -653,7 +653,7 @@ namespace ZenreTix.CRM.Rows
                 {
                     // Write right is demanded only when the value actually changes, so assigning
                     // the current value succeeds even without write right.
-                    _sentries.FieldRight(_tableInfo.Type).DemandRight(ZenreTix.Data.EFieldRight.Write);
+                    _sentries.FieldRight(_tableInfo.Type).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                     _currentType=value;
                 }
 			}
@@ -663,7 +663,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{ 
-                if (!IsSaving && !_sentries.FieldRight(_tableInfo.Description).CanDo(ZenreTix.Data.EFieldRight.Read))
+                if (!IsSaving && !_sentries.FieldRight(_tableInfo.Description).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
                     return string.Empty;
                 return _currentDescription;
             }
@@ -671,7 +671,7 @@ namespace ZenreTix.CRM.Rows
 			{
                 if (_currentDescription!=value)
                 {
-                    _sentries.FieldRight(_tableInfo.Description).DemandRight(ZenreTix.Data.EFieldRight.Write);
+                    _sentries.FieldRight(_tableInfo.Description).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                     _currentDescription=value;
                 }
 			}
@@ -681,7 +681,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{ 
-                if (!IsSaving && !_sentries.FieldRight(_tableInfo.UrlAddress).CanDo(ZenreTix.Data.EFieldRight.Read))
+                if (!IsSaving && !_sentries.FieldRight(_tableInfo.UrlAddress).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
                     return string.Empty;
                 return _currentUrlAddress;
             }
@@ -689,7 +689,7 @@ namespace ZenreTix.CRM.Rows
 			{
                 if (_currentUrlAddress!=value)
                 {
-                    _sentries.FieldRight(_tableInfo.UrlAddress).DemandRight(ZenreTix.Data.EFieldRight.Write);
+                    _sentries.FieldRight(_tableInfo.UrlAddress).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                     _currentUrlAddress=value;
                 }
 			}
@@ -699,7 +699,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{ 
-                if (!IsSaving && !_sentries.FieldRight(_tableInfo.Rank).CanDo(ZenreTix.Data.EFieldRight.Read))
+                if (!IsSaving && !_sentries.FieldRight(_tableInfo.Rank).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
                     return (short)0;
                 return _currentRank;
             }
@@ -707,7 +707,7 @@ namespace ZenreTix.CRM.Rows
 			{
                 if (_currentRank!=value)
                 {
-                    _sentries.FieldRight(_tableInfo.Rank).DemandRight(ZenreTix.Data.EFieldRight.Write);
+                    _sentries.FieldRight(_tableInfo.Rank).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                     _currentRank=value;
                 }
 			}
@@ -717,7 +717,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{ 
-                if (!IsSaving && !_sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.Read))
+                if (!IsSaving && !_sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
                     return DateTime.MinValue;
                 return _currentRegistered;
             }
@@ -725,7 +725,7 @@ namespace ZenreTix.CRM.Rows
 			{
                 if (_currentRegistered!=value)
                 {
-                    _sentries.FieldRight(_tableInfo.Registered).DemandRight(ZenreTix.Data.EFieldRight.Write);
+                    _sentries.FieldRight(_tableInfo.Registered).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                     _currentRegistered=value;
                 }
 			}
@@ -735,7 +735,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{ 
-                if (!IsSaving && !_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read))
+                if (!IsSaving && !_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
                     return (int)0;
                 return _currentRegisteredAssociateId;
             }
@@ -743,7 +743,7 @@ namespace ZenreTix.CRM.Rows
 			{
                 if (_currentRegisteredAssociateId!=value)
                 {
-                    _sentries.FieldRight(_tableInfo.RegisteredAssociateId).DemandRight(ZenreTix.Data.EFieldRight.Write);
+                    _sentries.FieldRight(_tableInfo.RegisteredAssociateId).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                     _currentRegisteredAssociateId=value;
                 }
 			}
@@ -753,7 +753,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{ 
-                if (!IsSaving && !_sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.Read))
+                if (!IsSaving && !_sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
                     return DateTime.MinValue;
                 return _currentUpdated;
             }
@@ -761,7 +761,7 @@ namespace ZenreTix.CRM.Rows
 			{
                 if (_currentUpdated!=value)
                 {
-                    _sentries.FieldRight(_tableInfo.Updated).DemandRight(ZenreTix.Data.EFieldRight.Write);
+                    _sentries.FieldRight(_tableInfo.Updated).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                     _currentUpdated=value;
                 }
 			}
@@ -771,7 +771,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{ 
-                if (!IsSaving && !_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read))
+                if (!IsSaving && !_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
                     return (int)0;
                 return _currentUpdatedAssociateId;
             }
@@ -779,7 +779,7 @@ namespace ZenreTix.CRM.Rows
 			{
                 if (_currentUpdatedAssociateId!=value)
                 {
-                    _sentries.FieldRight(_tableInfo.UpdatedAssociateId).DemandRight(ZenreTix.Data.EFieldRight.Write);
+                    _sentries.FieldRight(_tableInfo.UpdatedAssociateId).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                     _currentUpdatedAssociateId=value;
                 }
 			}
@@ -789,7 +789,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{ 
-                if (!IsSaving && !_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.Read))
+                if (!IsSaving && !_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
                     return (short)0;
                 return _currentUpdatedCount;
             }
@@ -797,7 +797,7 @@ namespace ZenreTix.CRM.Rows
 			{
                 if (_currentUpdatedCount!=value)
                 {
-                    _sentries.FieldRight(_tableInfo.UpdatedCount).DemandRight(ZenreTix.Data.EFieldRight.Write);
+                    _sentries.FieldRight(_tableInfo.UpdatedCount).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                     _currentUpdatedCount=value;
                 }
 			}

@@ -70,7 +70,7 @@ namespace ZenreTix.CRM.Rows
                 HeadingRow row = (HeadingRow)baseRow;
                 // A new row gets this name only for an equality search, because a partial pattern
                 // does not give one concrete name.
-                if (_nameSearchType == StringSearchType.Equality)
+                if (_nameSearchType == StringSearchType.Exact)
                     row.Name = _name;
             }
             
@@ -87,10 +87,10 @@ namespace ZenreTix.CRM.Rows
                     Restriction restriction = null;
                     switch (_nameSearchType)
                     {
-                        case StringSearchType.LeftAnchored:
+                        case StringSearchType.BeginsWith:
                             restriction = TableInfo.Name.Like(S.Parameter(_name + '%'));
                             break;
-                        case StringSearchType.RightAnchored:
+                        case StringSearchType.EndsWith:
                             restriction = TableInfo.Name.Like(S.Parameter('%' + _name));
                             break;
                         case StringSearchType.Contains:

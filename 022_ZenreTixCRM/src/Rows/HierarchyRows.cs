@@ -238,7 +238,7 @@ public class HierarchyRows : TableRowsBase
 				Restriction restriction = null;
 				switch (_nameSearchType)
 				{
-					case StringSearchType.StartsWith:
+					case StringSearchType.BeginsWith:
 						// The name is not escaped, so % or _ inside it also act as wildcards.
 						restriction = TableInfo.Name.Like(S.Parameter(_name + "%"));
 						break;

@@ -305,51 +305,51 @@ namespace ZenreTix.CRM.Rows
 						// Without read rights a type default (0, empty string, MinValue) is
 						// returned instead of the stored value, so callers cannot tell a real 0
 						// from a hidden one. IsPersistedFieldValueKnown tells them apart.
-						return (_sentries.FieldRight(_tableInfo.ImportDefaultId).CanDo(EFieldRight.READ)) ?
+						return (_sentries.FieldRight(_tableInfo.ImportDefaultId).CanDo(EFieldRight.Read)) ?
 							_persistedImportDefaultId :
 							0;
 					case "importobjectid":
-						return (_sentries.FieldRight(_tableInfo.ImportObjectId).CanDo(EFieldRight.READ)) ?
+						return (_sentries.FieldRight(_tableInfo.ImportObjectId).CanDo(EFieldRight.Read)) ?
 							_persistedImportObjectId :
 							0;
 					case "dbfieldid":
-						return (_sentries.FieldRight(_tableInfo.DbFieldId).CanDo(EFieldRight.READ)) ?
+						return (_sentries.FieldRight(_tableInfo.DbFieldId).CanDo(EFieldRight.Read)) ?
 							_persistedDbFieldId :
 							0;
 					case "intvalue":
-						return (_sentries.FieldRight(_tableInfo.IntValue).CanDo(EFieldRight.READ)) ?
+						return (_sentries.FieldRight(_tableInfo.IntValue).CanDo(EFieldRight.Read)) ?
 							_persistedIntValue :
 							0;
 					case "strvalue":
-						return (_sentries.FieldRight(_tableInfo.StrValue).CanDo(EFieldRight.READ)) ?
+						return (_sentries.FieldRight(_tableInfo.StrValue).CanDo(EFieldRight.Read)) ?
 							_persistedStrValue :
 							string.Empty;
 					case "issearchfield":
-						return (_sentries.FieldRight(_tableInfo.IsSearchField).CanDo(EFieldRight.READ)) ?
+						return (_sentries.FieldRight(_tableInfo.IsSearchField).CanDo(EFieldRight.Read)) ?
 							_persistedIsSearchField :
 							(short)0;
 					case "registered":
-						return (_sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.READ)) ?
+						return (_sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read)) ?
 							_persistedRegistered :
 							DateTime.MinValue;
 					case "registeredassociateid":
-						return (_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.READ)) ?
+						return (_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read)) ?
 							_persistedRegisteredAssociateId :
 							0;
 					case "updated":
-						return (_sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.READ)) ?
+						return (_sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read)) ?
 							_persistedUpdated :
 							DateTime.MinValue;
 					case "updatedassociateid":
-						return (_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.READ)) ?
+						return (_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read)) ?
 							_persistedUpdatedAssociateId :
 							0;
 					case "updatedcount":
-						return (_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.READ)) ?
+						return (_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read)) ?
 							_persistedUpdatedCount :
 							(short)0;
 					case "isbuiltin":
-						return (_sentries.FieldRight(_tableInfo.IsBuiltin).CanDo(EFieldRight.READ)) ?
+						return (_sentries.FieldRight(_tableInfo.IsBuiltin).CanDo(EFieldRight.Read)) ?
 							_persistedIsBuiltin :
 							(short)0;
 					default:
@@ -372,29 +372,29 @@ namespace ZenreTix.CRM.Rows
 				switch (field.Name.ToLowerInvariant().Replace("_", ""))
 				{
 					case "importdefaultid":
-						return (_sentries.FieldRight(_tableInfo.ImportDefaultId).CanDo(EFieldRight.READ));
+						return (_sentries.FieldRight(_tableInfo.ImportDefaultId).CanDo(EFieldRight.Read));
 					case "importobjectid":
-						return (_sentries.FieldRight(_tableInfo.ImportObjectId).CanDo(EFieldRight.READ));
+						return (_sentries.FieldRight(_tableInfo.ImportObjectId).CanDo(EFieldRight.Read));
 					case "dbfieldid":
-						return (_sentries.FieldRight(_tableInfo.DbFieldId).CanDo(EFieldRight.READ));
+						return (_sentries.FieldRight(_tableInfo.DbFieldId).CanDo(EFieldRight.Read));
 					case "intvalue":
-						return (_sentries.FieldRight(_tableInfo.IntValue).CanDo(EFieldRight.READ));
+						return (_sentries.FieldRight(_tableInfo.IntValue).CanDo(EFieldRight.Read));
 					case "strvalue":
-						return (_sentries.FieldRight(_tableInfo.StrValue).CanDo(EFieldRight.READ));
+						return (_sentries.FieldRight(_tableInfo.StrValue).CanDo(EFieldRight.Read));
 					case "issearchfield":
-						return (_sentries.FieldRight(_tableInfo.IsSearchField).CanDo(EFieldRight.READ));
+						return (_sentries.FieldRight(_tableInfo.IsSearchField).CanDo(EFieldRight.Read));
 					case "registered":
-						return (_sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.READ));
+						return (_sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read));
 					case "registeredassociateid":
-						return (_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.READ));
+						return (_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read));
 					case "updated":
-						return (_sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.READ));
+						return (_sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read));
 					case "updatedassociateid":
-						return (_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.READ));
+						return (_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read));
 					case "updatedcount":
-						return (_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.READ));
+						return (_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read));
 					case "isbuiltin":
-						return (_sentries.FieldRight(_tableInfo.IsBuiltin).CanDo(EFieldRight.READ));
+						return (_sentries.FieldRight(_tableInfo.IsBuiltin).CanDo(EFieldRight.Read));
 					default:
 						return false;
 				}

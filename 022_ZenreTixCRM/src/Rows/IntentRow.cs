@@ -416,43 +416,43 @@ namespace ZenreTix.CRM.Rows
                         // Without read right the type's empty value is returned instead of the
                         // stored one, so a caller cannot tell a hidden value from a real 0, empty
                         // string or DateTime.MinValue.
-                        return (_sentries.FieldRight(_tableInfo.IntentId).CanDo(EFieldRight.read))
+                        return (_sentries.FieldRight(_tableInfo.IntentId).CanDo(EFieldRight.Read))
                             ? _persistedIntentId
                             : (int)0;
                     case "name":
-                        return (_sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.read))
+                        return (_sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read))
                             ? _persistedName
                             : (string)(string.Empty);
                     case "rank":
-                        return (_sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.read))
+                        return (_sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.Read))
                             ? _persistedRank
                             : (short)0;
                     case "tooltip":
-                        return (_sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.read))
+                        return (_sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.Read))
                             ? _persistedTooltip
                             : (string)(string.Empty);
                     case "deleted":
-                        return (_sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.read))
+                        return (_sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.Read))
                             ? _persistedDeleted
                             : (short)0;
                     case "registered":
-                        return (_sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.read))
+                        return (_sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read))
                             ? _persistedRegistered
                             : (DateTime)(DateTime.MinValue);
                     case "registeredassociateid":
-                        return (_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.read))
+                        return (_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read))
                             ? _persistedRegisteredAssociateId
                             : (int)0;
                     case "updated":
-                        return (_sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.read))
+                        return (_sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read))
                             ? _persistedUpdated
                             : (DateTime)(DateTime.MinValue);
                     case "updatedassociateid":
-                        return (_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.read))
+                        return (_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read))
                             ? _persistedUpdatedAssociateId
                             : (int)0;
                     case "updatedcount":
-                        return (_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.read))
+                        return (_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read))
                             ? _persistedUpdatedCount
                             : (short)0;
                     default:
@@ -478,25 +478,25 @@ namespace ZenreTix.CRM.Rows
                 switch (field.Name.ToLowerInvariant().Replace("_", ""))
                 {
                     case "intentid":
-                        return _sentries.FieldRight(_tableInfo.IntentId).CanDo(EFieldRight.read);
+                        return _sentries.FieldRight(_tableInfo.IntentId).CanDo(EFieldRight.Read);
                     case "name":
-                        return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.read);
+                        return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read);
                     case "rank":
-                        return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.read);
+                        return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.Read);
                     case "tooltip":
-                        return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.read);
+                        return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.Read);
                     case "deleted":
-                        return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.read);
+                        return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.Read);
                     case "registered":
-                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.read);
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
                     case "registeredassociateid":
-                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.read);
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
                     case "updated":
-                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.read);
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
                     case "updatedassociateid":
-                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.read);
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
                     case "updatedcount":
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.read);
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
                     default:
                         return false;
                 }

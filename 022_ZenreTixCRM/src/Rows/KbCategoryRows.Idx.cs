@@ -194,7 +194,7 @@ public partial class KbCategoryRows
                     // The wildcard is added here, so the caller passes the bare text. For example,
                     // "ab" becomes "ab%" for StartsWith, "%ab" for EndsWith and "%ab%" for
                     // Contains.
-                    case StringSearchType.StartsWith:
+                    case StringSearchType.BeginsWith:
                         restriction = TableInfo.DbiKey.Like(S.Parameter(_dbiKey + "%"));
                         break;
                     case StringSearchType.EndsWith:

@@ -299,7 +299,7 @@ namespace ZenreTix.CRM.Rows
 				KbEntryCommentRow row = (KbEntryCommentRow)baseRow;
 				// Only a Standard search names one exact key, so only then is the key copied into
 				// a new row; a BeginsWith, EndsWith or Contains pattern is no value to store.
-				if (_dbiKeySearchType == StringSearchType.Standard) row.DbiKey = _dbiKey;
+				if (_dbiKeySearchType == StringSearchType.Exact) row.DbiKey = _dbiKey;
 			}
 
 			protected override ZenreTix.Data.SQL.Restriction InnerRestriction

@@ -178,7 +178,7 @@ public class KbEntryKeywordRows : TableRowsBase
     public sealed class IdxKeyword : KbEntryKeywordRowsIdx
     {
         private string _keyword;
-        private StringSearchType _keywordSearchType = StringSearchType.ExactMatch;
+        private StringSearchType _keywordSearchType = StringSearchType.Exact;
         public IdxKeyword(string keyword)
         {
             _keyword = keyword;
@@ -196,7 +196,7 @@ public class KbEntryKeywordRows : TableRowsBase
             var row = (KbEntryKeywordRow)baseRow;
             // Only an exact search fixes a single keyword value; for partial searches the new
             // row's keyword is left alone.
-            if (_keywordSearchType == StringSearchType.ExactMatch) 
+            if (_keywordSearchType == StringSearchType.Exact) 
                 row.Keyword = _keyword; 
         }
 
@@ -209,9 +209,9 @@ public class KbEntryKeywordRows : TableRowsBase
                 {
                     // The keyword is inserted into the LIKE pattern as is, so % or _ inside it
                     // also act as wildcards; "net" here matches any keyword starting with "net".
-                    case StringSearchType.MatchFirstCharacters: r = TableInfo.Keyword.Like(S.Parameter(_keyword + "%")); break;
-                    case StringSearchType.MatchLastCharacters: r = TableInfo.Keyword.Like(S.Parameter("%" + _keyword)); break;
-                    case StringSearchType.SubString: r = TableInfo.Keyword.Like(S.Parameter("%" + _keyword + "%")); break;
+                    case StringSearchType.BeginsWith: r = TableInfo.Keyword.Like(S.Parameter(_keyword + "%")); break;
+                    case StringSearchType.EndsWith: r = TableInfo.Keyword.Like(S.Parameter("%" + _keyword)); break;
+                    case StringSearchType.Contains: r = TableInfo.Keyword.Like(S.Parameter("%" + _keyword + "%")); break;
                     // Exact match still uses LIKE, so wildcard characters in the keyword are
                     // honoured.
                     default: r = TableInfo.Keyword.Like(S.Parameter(_keyword)); break;

@@ -524,15 +524,15 @@ namespace ZenreTix.CRM.Rows
 
 					switch (_dbiKeySearchType)
 					{
-						case StringSearchType.BeginningWith:
+						case StringSearchType.BeginsWith:
 							// Wildcards are appended to the parameter value rather than the SQL
 							// text, e.g. "abc" with BeginningWith becomes the parameter "abc%".
 							restriction = TableInfo.DbiKey.Like(S.Parameter(_dbiKey + "%"));
 							break;
-						case StringSearchType.EndingWith:
+						case StringSearchType.EndsWith:
 							restriction = TableInfo.DbiKey.Like(S.Parameter("%" + _dbiKey));
 							break;
-						case StringSearchType.Containing:
+						case StringSearchType.Contains:
 							restriction = TableInfo.DbiKey.Like(S.Parameter("%" + _dbiKey + "%"));
 							break;
 						// The exact case still uses LIKE with no added wildcards, so any % or _
@@ -740,13 +740,13 @@ namespace ZenreTix.CRM.Rows
 
 					switch (_titleSearchType)
 					{
-						case StringSearchType.BeginningWith:
+						case StringSearchType.BeginsWith:
 							restriction = TableInfo.Title.Like(S.Parameter(_title + "%"));
 							break;
-						case StringSearchType.EndingWith:
+						case StringSearchType.EndsWith:
 							restriction = TableInfo.Title.Like(S.Parameter("%" + _title));
 							break;
-						case StringSearchType.Containing:
+						case StringSearchType.Contains:
 							restriction = TableInfo.Title.Like(S.Parameter("%" + _title + "%"));
 							break;
 						default:
@@ -834,13 +834,13 @@ namespace ZenreTix.CRM.Rows
 
 					switch (_titleSearchType)
 					{
-						case StringSearchType.BeginningWith:
+						case StringSearchType.BeginsWith:
 							restriction = TableInfo.Title.Like(S.Parameter(_title + "%"));
 							break;
-						case StringSearchType.EndingWith:
+						case StringSearchType.EndsWith:
 							restriction = TableInfo.Title.Like(S.Parameter("%" + _title));
 							break;
-						case StringSearchType.Containing:
+						case StringSearchType.Contains:
 							restriction = TableInfo.Title.Like(S.Parameter("%" + _title + "%"));
 							break;
 						default:
@@ -850,13 +850,13 @@ namespace ZenreTix.CRM.Rows
 
 					switch (_questionSearchType)
 					{
-						case StringSearchType.BeginningWith:
+						case StringSearchType.BeginsWith:
 							restriction = restriction.And(TableInfo.Question.Like(S.Parameter(_question + "%")));
 							break;
-						case StringSearchType.EndingWith:
+						case StringSearchType.EndsWith:
 							restriction = restriction.And(TableInfo.Question.Like(S.Parameter("%" + _question)));
 							break;
-						case StringSearchType.Containing:
+						case StringSearchType.Contains:
 							restriction = restriction.And(TableInfo.Question.Like(S.Parameter("%" + _question + "%")));
 							break;
 						default:
@@ -962,13 +962,13 @@ namespace ZenreTix.CRM.Rows
 
 					switch (_titleSearchType)
 					{
-						case StringSearchType.BeginningWith:
+						case StringSearchType.BeginsWith:
 							restriction = TableInfo.Title.Like(S.Parameter(_title + "%"));
 							break;
-						case StringSearchType.EndingWith:
+						case StringSearchType.EndsWith:
 							restriction = TableInfo.Title.Like(S.Parameter("%" + _title));
 							break;
-						case StringSearchType.Containing:
+						case StringSearchType.Contains:
 							restriction = TableInfo.Title.Like(S.Parameter("%" + _title + "%"));
 							break;
 						default:
@@ -978,13 +978,13 @@ namespace ZenreTix.CRM.Rows
 
 					switch (_questionSearchType)
 					{
-						case StringSearchType.BeginningWith:
+						case StringSearchType.BeginsWith:
 							restriction = restriction.And(TableInfo.Question.Like(S.Parameter(_question + "%")));
 							break;
-						case StringSearchType.EndingWith:
+						case StringSearchType.EndsWith:
 							restriction = restriction.And(TableInfo.Question.Like(S.Parameter("%" + _question)));
 							break;
-						case StringSearchType.Containing:
+						case StringSearchType.Contains:
 							restriction = restriction.And(TableInfo.Question.Like(S.Parameter("%" + _question + "%")));
 							break;
 						default:
@@ -994,13 +994,13 @@ namespace ZenreTix.CRM.Rows
 
 					switch (_answerSearchType)
 					{
-						case StringSearchType.BeginningWith:
+						case StringSearchType.BeginsWith:
 							restriction = restriction.And(TableInfo.Answer.Like(S.Parameter(_answer + "%")));
 							break;
-						case StringSearchType.EndingWith:
+						case StringSearchType.EndsWith:
 							restriction = restriction.And(TableInfo.Answer.Like(S.Parameter("%" + _answer)));
 							break;
-						case StringSearchType.Containing:
+						case StringSearchType.Contains:
 							restriction = restriction.And(TableInfo.Answer.Like(S.Parameter("%" + _answer + "%")));
 							break;
 						default:
@@ -1128,13 +1128,13 @@ namespace ZenreTix.CRM.Rows
 
 					switch (_titleSearchType)
 					{
-						case StringSearchType.BeginningWith:
+						case StringSearchType.BeginsWith:
 							restriction = TableInfo.Title.Like(S.Parameter(_title + "%"));
 							break;
-						case StringSearchType.EndingWith:
+						case StringSearchType.EndsWith:
 							restriction = TableInfo.Title.Like(S.Parameter("%" + _title));
 							break;
-						case StringSearchType.Containing:
+						case StringSearchType.Contains:
 							restriction = TableInfo.Title.Like(S.Parameter("%" + _title + "%"));
 							break;
 						default:
@@ -1144,13 +1144,13 @@ namespace ZenreTix.CRM.Rows
 
 					switch (_questionSearchType)
 					{
-						case StringSearchType.BeginningWith:
+						case StringSearchType.BeginsWith:
 							restriction = restriction.And(TableInfo.Question.Like(S.Parameter(_question + "%")));
 							break;
-						case StringSearchType.EndingWith:
+						case StringSearchType.EndsWith:
 							restriction = restriction.And(TableInfo.Question.Like(S.Parameter("%" + _question)));
 							break;
-						case StringSearchType.Containing:
+						case StringSearchType.Contains:
 							restriction = restriction.And(TableInfo.Question.Like(S.Parameter("%" + _question + "%")));
 							break;
 						default:
@@ -1160,13 +1160,13 @@ namespace ZenreTix.CRM.Rows
 
 					switch (_answerSearchType)
 					{
-						case StringSearchType.BeginningWith:
+						case StringSearchType.BeginsWith:
 							restriction = restriction.And(TableInfo.Answer.Like(S.Parameter(_answer + "%")));
 							break;
-						case StringSearchType.EndingWith:
+						case StringSearchType.EndsWith:
 							restriction = restriction.And(TableInfo.Answer.Like(S.Parameter("%" + _answer)));
 							break;
-						case StringSearchType.Containing:
+						case StringSearchType.Contains:
 							restriction = restriction.And(TableInfo.Answer.Like(S.Parameter("%" + _answer + "%")));
 							break;
 						default:
@@ -1176,13 +1176,13 @@ namespace ZenreTix.CRM.Rows
 
 					switch (_keywordsSearchType)
 					{
-						case StringSearchType.BeginningWith:
+						case StringSearchType.BeginsWith:
 							restriction = restriction.And(TableInfo.Keywords.Like(S.Parameter(_keywords + "%")));
 							break;
-						case StringSearchType.EndingWith:
+						case StringSearchType.EndsWith:
 							restriction = restriction.And(TableInfo.Keywords.Like(S.Parameter("%" + _keywords)));
 							break;
-						case StringSearchType.Containing:
+						case StringSearchType.Contains:
 							restriction = restriction.And(TableInfo.Keywords.Like(S.Parameter("%" + _keywords + "%")));
 							break;
 						default:

@@ -196,7 +196,7 @@ public class KbEntryWordsRows : TableRowsBase
         {
             RowType inRow = (RowType)baseRow;
 
-            if(_wordSearchType == StringSearchType.EqualTo)
+            if(_wordSearchType == StringSearchType.Exact)
                 inRow.Word = _word;
         }
 
@@ -210,21 +210,21 @@ public class KbEntryWordsRows : TableRowsBase
                 // because the field keeps its default value.
                 switch (_wordSearchType)
                 {
-                    case StringSearchType.Beginning:
+                    case StringSearchType.BeginsWith:
                         // The word goes into a LIKE parameter as given, so any wildcard characters
                         // it contains also act as wildcards. For example, "kb" with Beginning
                         // becomes "kb%".
                         restriction = TableInfo.Word.Like(ZenreTix.Data.S.Parameter(_word + "%"));
                         break;
-                    case StringSearchType.End:
+                    case StringSearchType.EndsWith:
                         restriction = TableInfo.Word.Like(ZenreTix.Data.S.Parameter("%" + _word));
                         break;
-                    case StringSearchType.Containing:
+                    case StringSearchType.Contains:
                         restriction = TableInfo.Word.Like(ZenreTix.Data.S.Parameter("%" + _word + "%"));
                         break;
                     // Any unlisted search type falls through to an exact match.
                     default:
-                    case StringSearchType.EqualTo:
+                    case StringSearchType.Exact:
                         // Exact matching also uses LIKE, so wildcards inside the word still take
                         // effect.
                         restriction = TableInfo.Word.Like(ZenreTix.Data.S.Parameter(_word));

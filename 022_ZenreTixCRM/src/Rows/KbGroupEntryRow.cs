@@ -131,19 +131,19 @@ public class KbGroupEntryRow : TableRowBase
         case "id":
           // Without read rights the key reads as 0 and the foreign keys as -1, the same values an
           // unset row holds, so callers cannot tell a hidden value from a missing one.
-          if (!_sentries.FieldRight(_tableInfo.KbGroupEntryId).CanDo(ZenreTix.Data.EFieldRight.Read))
+          if (!_sentries.FieldRight(_tableInfo.KbGroupEntryId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
             return 0;
           return _persistedKbGroupEntryId;
         case "kbgroupid":
-          if (!_sentries.FieldRight(_tableInfo.KbGroupId).CanDo(ZenreTix.Data.EFieldRight.Read))
+          if (!_sentries.FieldRight(_tableInfo.KbGroupId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
             return -1;
           return _persistedKbGroupId;
         case "kbentryid":
-          if (!_sentries.FieldRight(_tableInfo.KbEntryId).CanDo(ZenreTix.Data.EFieldRight.Read))
+          if (!_sentries.FieldRight(_tableInfo.KbEntryId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
             return -1;
           return _persistedKbEntryId;
         case "sortpos":
-          if (!_sentries.FieldRight(_tableInfo.SortPos).CanDo(ZenreTix.Data.EFieldRight.Read))
+          if (!_sentries.FieldRight(_tableInfo.SortPos).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
             return 0;
           return _persistedSortPos;
         #endregion
@@ -169,13 +169,13 @@ public class KbGroupEntryRow : TableRowBase
         // This must grant the same read rights as GetPersistedFieldValue, so that a known value is
         // never the masked 0 or -1.
         case "id":
-          return _sentries.FieldRight(_tableInfo.KbGroupEntryId).CanDo(ZenreTix.Data.EFieldRight.Read);
+          return _sentries.FieldRight(_tableInfo.KbGroupEntryId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
         case "kbgroupid":
-          return _sentries.FieldRight(_tableInfo.KbGroupId).CanDo(ZenreTix.Data.EFieldRight.Read);
+          return _sentries.FieldRight(_tableInfo.KbGroupId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
         case "kbentryid":
-          return _sentries.FieldRight(_tableInfo.KbEntryId).CanDo(ZenreTix.Data.EFieldRight.Read);
+          return _sentries.FieldRight(_tableInfo.KbEntryId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
         case "sortpos":
-          return _sentries.FieldRight(_tableInfo.SortPos).CanDo(ZenreTix.Data.EFieldRight.Read);
+          return _sentries.FieldRight(_tableInfo.SortPos).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
         #endregion
       }
     }

@@ -227,7 +227,7 @@ namespace ZenreTix.CRM.Rows
 					Restriction restriction;
 					switch (_dbiKeySearchType)
 					{
-						case StringSearchType.StartsWith:
+						case StringSearchType.BeginsWith:
 							restriction = TableInfo.DbiKey.Like(S.Parameter(_dbiKey + "%"));
 							break;
 						case StringSearchType.EndsWith:

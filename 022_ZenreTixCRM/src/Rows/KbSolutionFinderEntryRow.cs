@@ -339,11 +339,11 @@ namespace ZenreTix.CRM.Rows
 						// Without read rights the unset value is returned (0 for the id, -1 for
 						// the others), so the caller cannot tell a hidden value from an empty one;
 						// check IsPersistedFieldValueKnown first.
-						return _sentries.FieldRight(_tableInfo.KbSolutionFinderEntryId).CanDo(EFieldRight.ReadValue) ? _persistedKbSolutionFinderEntryId : 0;
+						return _sentries.FieldRight(_tableInfo.KbSolutionFinderEntryId).CanDo(EFieldRight.Read) ? _persistedKbSolutionFinderEntryId : 0;
 					case "solutionfinder":
-						return _sentries.FieldRight(_tableInfo.SolutionFinder).CanDo(EFieldRight.ReadValue) ? _persistedSolutionFinder : -1;
+						return _sentries.FieldRight(_tableInfo.SolutionFinder).CanDo(EFieldRight.Read) ? _persistedSolutionFinder : -1;
 					case "kbentry":
-						return _sentries.FieldRight(_tableInfo.KbEntry).CanDo(EFieldRight.ReadValue) ? _persistedKbEntry : -1;
+						return _sentries.FieldRight(_tableInfo.KbEntry).CanDo(EFieldRight.Read) ? _persistedKbEntry : -1;
 					default:
 						throw new ArgumentException("Unknown field: " + field.Name);
 				}
@@ -359,11 +359,11 @@ namespace ZenreTix.CRM.Rows
 				switch(field.Name.ToLowerInvariant().Replace("_", ""))
 				{
 					case "id":
-						return _sentries.FieldRight(_tableInfo.KbSolutionFinderEntryId).CanDo(EFieldRight.ReadValue);
+						return _sentries.FieldRight(_tableInfo.KbSolutionFinderEntryId).CanDo(EFieldRight.Read);
 					case "solutionfinder":
-						return _sentries.FieldRight(_tableInfo.SolutionFinder).CanDo(EFieldRight.ReadValue);
+						return _sentries.FieldRight(_tableInfo.SolutionFinder).CanDo(EFieldRight.Read);
 					case "kbentry":
-						return _sentries.FieldRight(_tableInfo.KbEntry).CanDo(EFieldRight.ReadValue);
+						return _sentries.FieldRight(_tableInfo.KbEntry).CanDo(EFieldRight.Read);
 					default:
 						// Unknown names give false here, while GetPersistedFieldValue throws for
 						// them.

@@ -115,7 +115,7 @@ namespace ZenreTix.CRM.Rows
         /// <see cref="ArgumentException"/> is thrown.
         /// <para></para>
         /// Setting the field is ignored, if the field has been given the
-        /// <see cref="EFieldRight.Touchable"/> access rights.
+        /// <see cref="EFieldRight.Write"/> access rights.
         /// Use the <see cref="FireFieldRight"/> property to check this value.
         /// </summary>
         /// <param name="fieldName">The field (column) for which the value is set/queried.</param>
@@ -254,19 +254,19 @@ namespace ZenreTix.CRM.Rows
                     // When the field is not readable, the type's zero (0, (short)0 or
                     // DateTime.MinValue) is returned instead of the stored value. A caller cannot
                     // tell this from a real zero, so check IsPersistedFieldValueKnown first.
-                    case "languageinfocountryid": return _sentries.FieldRight(_tableInfo.LanguageInfoCountryId).CanDo(EFieldRight.Readable) ? _persistedLanguageInfoCountryId : 0;
-                    case "languageid": return _sentries.FieldRight(_tableInfo.LanguageId).CanDo(EFieldRight.Readable) ? _persistedLanguageId : 0;
-                    case "countryid": return _sentries.FieldRight(_tableInfo.CountryId).CanDo(EFieldRight.Readable) ? _persistedCountryId : 0;
-                    case "percentage": return _sentries.FieldRight(_tableInfo.Percentage).CanDo(EFieldRight.Readable) ? _persistedPercentage : (short)0;
-                    case "official": return _sentries.FieldRight(_tableInfo.Official).CanDo(EFieldRight.Readable) ? _persistedOfficial : (short)0;
-                    case "lcid": return _sentries.FieldRight(_tableInfo.Lcid).CanDo(EFieldRight.Readable) ? _persistedLcid : 0;
-                    case "isdefault": return _sentries.FieldRight(_tableInfo.IsDefault).CanDo(EFieldRight.Readable) ? _persistedIsDefault : (short)0;
-                    case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Readable) ? _persistedRegistered : DateTime.MinValue;
-                    case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Readable) ? _persistedRegisteredAssociateId : 0;
-                    case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Readable) ? _persistedUpdated : DateTime.MinValue;
-                    case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Readable) ? _persistedUpdatedAssociateId : 0;
-                    case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Readable) ? _persistedUpdatedCount : (short)0;
-                    case "isbuiltin": return _sentries.FieldRight(_tableInfo.IsBuiltIn).CanDo(EFieldRight.Readable) ? _persistedIsBuiltIn : (short)0;
+                    case "languageinfocountryid": return _sentries.FieldRight(_tableInfo.LanguageInfoCountryId).CanDo(EFieldRight.Read) ? _persistedLanguageInfoCountryId : 0;
+                    case "languageid": return _sentries.FieldRight(_tableInfo.LanguageId).CanDo(EFieldRight.Read) ? _persistedLanguageId : 0;
+                    case "countryid": return _sentries.FieldRight(_tableInfo.CountryId).CanDo(EFieldRight.Read) ? _persistedCountryId : 0;
+                    case "percentage": return _sentries.FieldRight(_tableInfo.Percentage).CanDo(EFieldRight.Read) ? _persistedPercentage : (short)0;
+                    case "official": return _sentries.FieldRight(_tableInfo.Official).CanDo(EFieldRight.Read) ? _persistedOfficial : (short)0;
+                    case "lcid": return _sentries.FieldRight(_tableInfo.Lcid).CanDo(EFieldRight.Read) ? _persistedLcid : 0;
+                    case "isdefault": return _sentries.FieldRight(_tableInfo.IsDefault).CanDo(EFieldRight.Read) ? _persistedIsDefault : (short)0;
+                    case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? _persistedRegistered : DateTime.MinValue;
+                    case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? _persistedRegisteredAssociateId : 0;
+                    case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) ? _persistedUpdated : DateTime.MinValue;
+                    case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
+                    case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : (short)0;
+                    case "isbuiltin": return _sentries.FieldRight(_tableInfo.IsBuiltIn).CanDo(EFieldRight.Read) ? _persistedIsBuiltIn : (short)0;
                     // An unknown name throws only once the table check above has passed. A field
                     // of another table returns null before reaching this switch.
                     default: throw new ArgumentException("Unknown field: " + field.Name);
@@ -298,19 +298,19 @@ namespace ZenreTix.CRM.Rows
                 // the ArgumentException that GetPersistedFieldValue throws.
                 switch (field.Name.ToLowerInvariant().Replace("_", ""))
                 {
-                    case "languageinfocountryid": return _sentries.FieldRight(_tableInfo.LanguageInfoCountryId).CanDo(EFieldRight.Readable);
-                    case "languageid": return _sentries.FieldRight(_tableInfo.LanguageId).CanDo(EFieldRight.Readable);
-                    case "countryid": return _sentries.FieldRight(_tableInfo.CountryId).CanDo(EFieldRight.Readable);
-                    case "percentage": return _sentries.FieldRight(_tableInfo.Percentage).CanDo(EFieldRight.Readable);
-                    case "official": return _sentries.FieldRight(_tableInfo.Official).CanDo(EFieldRight.Readable);
-                    case "lcid": return _sentries.FieldRight(_tableInfo.Lcid).CanDo(EFieldRight.Readable);
-                    case "isdefault": return _sentries.FieldRight(_tableInfo.IsDefault).CanDo(EFieldRight.Readable);
-                    case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Readable);
-                    case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Readable);
-                    case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Readable);
-                    case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Readable);
-                    case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Readable);
-                    case "isbuiltin": return _sentries.FieldRight(_tableInfo.IsBuiltIn).CanDo(EFieldRight.Readable);
+                    case "languageinfocountryid": return _sentries.FieldRight(_tableInfo.LanguageInfoCountryId).CanDo(EFieldRight.Read);
+                    case "languageid": return _sentries.FieldRight(_tableInfo.LanguageId).CanDo(EFieldRight.Read);
+                    case "countryid": return _sentries.FieldRight(_tableInfo.CountryId).CanDo(EFieldRight.Read);
+                    case "percentage": return _sentries.FieldRight(_tableInfo.Percentage).CanDo(EFieldRight.Read);
+                    case "official": return _sentries.FieldRight(_tableInfo.Official).CanDo(EFieldRight.Read);
+                    case "lcid": return _sentries.FieldRight(_tableInfo.Lcid).CanDo(EFieldRight.Read);
+                    case "isdefault": return _sentries.FieldRight(_tableInfo.IsDefault).CanDo(EFieldRight.Read);
+                    case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
+                    case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
+                    case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
+                    case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
+                    case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
+                    case "isbuiltin": return _sentries.FieldRight(_tableInfo.IsBuiltIn).CanDo(EFieldRight.Read);
                 }
             }
             return false;

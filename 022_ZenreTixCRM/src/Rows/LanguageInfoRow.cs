@@ -167,18 +167,18 @@ namespace ZenreTix.CRM.Rows
                     // Without Query rights the caller receives the type default (0, an empty
                     // string or DateTime.MinValue) rather than an error, so a zero here may mean
                     // either a stored zero or a hidden value.
-                    case "languageinfoid": return _sentries.FieldRight(_tableInfo.LanguageInfoId).CanDo(EFieldRight.Query) ? _persistedLanguageInfoId : default(Int32);
-                    case "defaultlcid": return _sentries.FieldRight(_tableInfo.DefaultLcid).CanDo(EFieldRight.Query) ? _persistedDefaultLcid : default(Int32);
-                    case "abbrev3": return _sentries.FieldRight(_tableInfo.Abbrev3).CanDo(EFieldRight.Query) ? _persistedAbbrev3 : string.Empty;
-                    case "abbrev2": return _sentries.FieldRight(_tableInfo.Abbrev2).CanDo(EFieldRight.Query) ? _persistedAbbrev2 : string.Empty;
-                    case "englishname": return _sentries.FieldRight(_tableInfo.EnglishName).CanDo(EFieldRight.Query) ? _persistedEnglishName : string.Empty;
-                    case "nativename": return _sentries.FieldRight(_tableInfo.NativeName).CanDo(EFieldRight.Query) ? _persistedNativeName : string.Empty;
-                    case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Query) ? _persistedRegistered : DateTime.MinValue;
-                    case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Query) ? _persistedRegisteredAssociateId : default(Int32);
-                    case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Query) ? _persistedUpdated : DateTime.MinValue;
-                    case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Query) ? _persistedUpdatedAssociateId : default(Int32);
-                    case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Query) ? _persistedUpdatedCount : default(Int16);
-                    case "isbuiltin": return _sentries.FieldRight(_tableInfo.IsBuiltIn).CanDo(EFieldRight.Query) ? _persistedIsBuiltIn : default(Int16);
+                    case "languageinfoid": return _sentries.FieldRight(_tableInfo.LanguageInfoId).CanDo(EFieldRight.Read) ? _persistedLanguageInfoId : default(Int32);
+                    case "defaultlcid": return _sentries.FieldRight(_tableInfo.DefaultLcid).CanDo(EFieldRight.Read) ? _persistedDefaultLcid : default(Int32);
+                    case "abbrev3": return _sentries.FieldRight(_tableInfo.Abbrev3).CanDo(EFieldRight.Read) ? _persistedAbbrev3 : string.Empty;
+                    case "abbrev2": return _sentries.FieldRight(_tableInfo.Abbrev2).CanDo(EFieldRight.Read) ? _persistedAbbrev2 : string.Empty;
+                    case "englishname": return _sentries.FieldRight(_tableInfo.EnglishName).CanDo(EFieldRight.Read) ? _persistedEnglishName : string.Empty;
+                    case "nativename": return _sentries.FieldRight(_tableInfo.NativeName).CanDo(EFieldRight.Read) ? _persistedNativeName : string.Empty;
+                    case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? _persistedRegistered : DateTime.MinValue;
+                    case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? _persistedRegisteredAssociateId : default(Int32);
+                    case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) ? _persistedUpdated : DateTime.MinValue;
+                    case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId : default(Int32);
+                    case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : default(Int16);
+                    case "isbuiltin": return _sentries.FieldRight(_tableInfo.IsBuiltIn).CanDo(EFieldRight.Read) ? _persistedIsBuiltIn : default(Int16);
                 }
                 throw new ArgumentException("Unknown field: " + field.Name);
             }
@@ -199,18 +199,18 @@ namespace ZenreTix.CRM.Rows
             {
                 switch (field.Name.ToLowerInvariant().Replace("_", ""))
                 {
-                    case "languageinfoid": return _sentries.FieldRight(_tableInfo.LanguageInfoId).CanDo(EFieldRight.Query);
-                    case "defaultlcid": return _sentries.FieldRight(_tableInfo.DefaultLcid).CanDo(EFieldRight.Query);
-                    case "abbrev3": return _sentries.FieldRight(_tableInfo.Abbrev3).CanDo(EFieldRight.Query);
-                    case "abbrev2": return _sentries.FieldRight(_tableInfo.Abbrev2).CanDo(EFieldRight.Query);
-                    case "englishname": return _sentries.FieldRight(_tableInfo.EnglishName).CanDo(EFieldRight.Query);
-                    case "nativename": return _sentries.FieldRight(_tableInfo.NativeName).CanDo(EFieldRight.Query);
-                    case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Query);
-                    case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Query);
-                    case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Query);
-                    case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Query);
-                    case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Query);
-                    case "isbuiltin": return _sentries.FieldRight(_tableInfo.IsBuiltIn).CanDo(EFieldRight.Query);
+                    case "languageinfoid": return _sentries.FieldRight(_tableInfo.LanguageInfoId).CanDo(EFieldRight.Read);
+                    case "defaultlcid": return _sentries.FieldRight(_tableInfo.DefaultLcid).CanDo(EFieldRight.Read);
+                    case "abbrev3": return _sentries.FieldRight(_tableInfo.Abbrev3).CanDo(EFieldRight.Read);
+                    case "abbrev2": return _sentries.FieldRight(_tableInfo.Abbrev2).CanDo(EFieldRight.Read);
+                    case "englishname": return _sentries.FieldRight(_tableInfo.EnglishName).CanDo(EFieldRight.Read);
+                    case "nativename": return _sentries.FieldRight(_tableInfo.NativeName).CanDo(EFieldRight.Read);
+                    case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
+                    case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
+                    case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
+                    case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
+                    case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
+                    case "isbuiltin": return _sentries.FieldRight(_tableInfo.IsBuiltIn).CanDo(EFieldRight.Read);
                 }
             }
             return false;

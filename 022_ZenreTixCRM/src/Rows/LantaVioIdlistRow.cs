@@ -106,12 +106,12 @@ namespace ZenreTix.CRM.Rows
                         // Without Select right on the key, 0 is returned instead of the stored
                         // key. The name falls back to an empty string the same way, so the caller
                         // cannot tell a hidden value from a real one.
-                        return (_sentries.FieldRight(_tableInfo.LantaVioIdlistId).CanDo(EFieldRight.Select)
+                        return (_sentries.FieldRight(_tableInfo.LantaVioIdlistId).CanDo(EFieldRight.Read)
                             ? (Object) this._persistedLantaVioIdlistId
                             : (Object) 0);
 
                     case "name":
-                        return (_sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Select)
+                        return (_sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read)
                             ? (Object) this._persistedName
                             : (Object) string.Empty);
 
@@ -130,10 +130,10 @@ namespace ZenreTix.CRM.Rows
                 switch (field.Name.ToLowerInvariant().Replace("_", string.Empty))
                 {
                     case "id":
-                        return _sentries.FieldRight(_tableInfo.LantaVioIdlistId).CanDo(EFieldRight.Select);
+                        return _sentries.FieldRight(_tableInfo.LantaVioIdlistId).CanDo(EFieldRight.Read);
 
                     case "name":
-                        return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Select);
+                        return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read);
                 }
             }
             // Unknown field names and other tables give false here, whereas GetPersistedFieldValue

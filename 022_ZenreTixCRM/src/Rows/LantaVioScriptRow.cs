@@ -189,12 +189,12 @@ namespace ZenreTix.CRM.Rows
 					case "id":
 						// A field the sentries forbid reading reports a neutral value (0 for the
 						// key, empty for the body) instead of the stored one.
-						if (!_sentries.FieldRight(_tableInfo.LantaVioScriptId).CanDo(EFieldRight.CanRead))
+						if (!_sentries.FieldRight(_tableInfo.LantaVioScriptId).CanDo(EFieldRight.Read))
 							return 0;
 						else
 							return _persistedLantaVioScriptId;
 					case "body":
-						if (!_sentries.FieldRight(_tableInfo.Body).CanDo(EFieldRight.CanRead))
+						if (!_sentries.FieldRight(_tableInfo.Body).CanDo(EFieldRight.Read))
 							return string.Empty;
 						else
 							return _persistedBody;
@@ -222,9 +222,9 @@ namespace ZenreTix.CRM.Rows
 				switch (field.Name.ToLowerInvariant().Replace("_", string.Empty))
 				{
 					case "id":
-						return _sentries.FieldRight(_tableInfo.LantaVioScriptId).CanDo(Data.EFieldRight.CanRead);
+						return _sentries.FieldRight(_tableInfo.LantaVioScriptId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "body":
-						return _sentries.FieldRight(_tableInfo.Body).CanDo(Data.EFieldRight.CanRead);
+						return _sentries.FieldRight(_tableInfo.Body).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 				}
 			}
 			return false;

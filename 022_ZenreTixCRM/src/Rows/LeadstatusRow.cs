@@ -120,15 +120,15 @@ namespace ZenreTix.CRM.Rows
                 switch (field.Name.ToLowerInvariant().Replace("_", ""))
                 {
                     case "leadstatusid":
-                        return (_sentries.FieldRight(_tableInfo.LeadstatusId).CanDo(EFieldRight.Select) ? _persistedLeadstatusId : 0);
+                        return (_sentries.FieldRight(_tableInfo.LeadstatusId).CanDo(EFieldRight.Read) ? _persistedLeadstatusId : 0);
                     case "name":
-                        return (_sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Select) ? _persistedName : string.Empty);
+                        return (_sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read) ? _persistedName : string.Empty);
                     case "rank":
-                        return (_sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.Select) ? _persistedRank : (short)0);
+                        return (_sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.Read) ? _persistedRank : (short)0);
                     case "tooltip":
-                        return (_sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.Select) ? _persistedTooltip : string.Empty);
+                        return (_sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.Read) ? _persistedTooltip : string.Empty);
                     case "deleted":
-                        return (_sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.Select) ? _persistedDeleted : (short)0);
+                        return (_sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.Read) ? _persistedDeleted : (short)0);
                     default:
                         throw new ArgumentException("Unknown field: " + field.Name);
                 }
@@ -151,15 +151,15 @@ namespace ZenreTix.CRM.Rows
                 switch (field.Name.ToLowerInvariant().Replace("_", ""))
                 {
                     case "leadstatusid":
-                        return _sentries.FieldRight(_tableInfo.LeadstatusId).CanDo(EFieldRight.Select);
+                        return _sentries.FieldRight(_tableInfo.LeadstatusId).CanDo(EFieldRight.Read);
                     case "name":
-                        return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Select);
+                        return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read);
                     case "rank":
-                        return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.Select);
+                        return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.Read);
                     case "tooltip":
-                        return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.Select);
+                        return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.Read);
                     case "deleted":
-                        return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.Select);
+                        return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.Read);
                     default:
                         return false;
                 }

@@ -539,49 +539,49 @@ namespace ZenreTix.CRM.Rows
                 switch (field.Name.ToLowerInvariant().Replace("_", ""))
                 {
                     case "legalbaseid":
-                        return _sentries.FieldRight(_tableInfo.LegalBaseId).CanDo(EFieldRight.ReadAllowed) ? _persistedLegalBaseId : 0;
+                        return _sentries.FieldRight(_tableInfo.LegalBaseId).CanDo(EFieldRight.Read) ? _persistedLegalBaseId : 0;
 
                     case "name":
-                        if (!_sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.ReadAllowed))
+                        if (!_sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read))
 						{
                             return string.Empty;
                         }
                         return _persistedName;
 
                     case "rank":
-                        return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.ReadAllowed) ? _persistedRank : (short)0;
+                        return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.Read) ? _persistedRank : (short)0;
 
                     case "tooltip":
-                        if (!_sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.ReadAllowed))
+                        if (!_sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.Read))
 						{
                             return string.Empty;
                         }
                         return _persistedTooltip;
 
                     case "deleted":
-                        return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.ReadAllowed) ? _persistedDeleted : (short)0;
+                        return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.Read) ? _persistedDeleted : (short)0;
 
                     case "key":
-                        if (!_sentries.FieldRight(_tableInfo.Key).CanDo(EFieldRight.ReadAllowed))
+                        if (!_sentries.FieldRight(_tableInfo.Key).CanDo(EFieldRight.Read))
 						{
                             return string.Empty;
                         }
                         return _persistedKey;
 
                     case "registered":
-                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.ReadAllowed) ? _persistedRegistered : DateTime.MinValue;
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? _persistedRegistered : DateTime.MinValue;
 
                     case "registeredassociateid":
-                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.ReadAllowed) ? _persistedRegisteredAssociateId : 0;
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? _persistedRegisteredAssociateId : 0;
 
                     case "updated":
-                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.ReadAllowed) ? _persistedUpdated : DateTime.MinValue;
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) ? _persistedUpdated : DateTime.MinValue;
 
                     case "updatedassociateid":
-                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.ReadAllowed) ? _persistedUpdatedAssociateId : 0;
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
 
                     case "updatedcount":
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.ReadAllowed) ? _persistedUpdatedCount : (short)0;
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : (short)0;
 
                     default:
                         throw new ArgumentException("Unknown field: " + field.Name);
@@ -601,27 +601,27 @@ namespace ZenreTix.CRM.Rows
                 switch (field.Name.ToLowerInvariant().Replace("_", ""))
                 {
                     case "legalbaseid":
-                        return _sentries.FieldRight(_tableInfo.LegalBaseId).CanDo(EFieldRight.ReadAllowed);
+                        return _sentries.FieldRight(_tableInfo.LegalBaseId).CanDo(EFieldRight.Read);
                     case "name":
-                        return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.ReadAllowed);
+                        return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read);
                     case "rank":
-                        return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.ReadAllowed);
+                        return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.Read);
                     case "tooltip":
-                        return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.ReadAllowed);
+                        return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.Read);
                     case "deleted":
-                        return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.ReadAllowed);
+                        return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.Read);
                     case "key":
-                        return _sentries.FieldRight(_tableInfo.Key).CanDo(EFieldRight.ReadAllowed);
+                        return _sentries.FieldRight(_tableInfo.Key).CanDo(EFieldRight.Read);
                     case "registered":
-                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.ReadAllowed);
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
                     case "registeredassociateid":
-                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.ReadAllowed);
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
                     case "updated":
-                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.ReadAllowed);
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
                     case "updatedassociateid":
-                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.ReadAllowed);
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
                     case "updatedcount":
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.ReadAllowed);
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
                 }
             }
 			return false;

@@ -80,13 +80,13 @@ namespace ZenreTix.CRM.Rows
                     case "id":
                         // Without read rights the persisted value is hidden: the key reads as 0
                         // and the tag as an empty string, not as an error.
-                        if (!this._sentries.FieldRight(this._tableInfo.LegalHtmlTagsId).CanDo(global::ZenreTix.Data.EFieldRight.Read))
+                        if (!this._sentries.FieldRight(this._tableInfo.LegalHtmlTagsId).CanDo(global::ZenreTix.CRM.Security.EFieldRight.Read))
                             return default(int);
                         else
                             return _persistedLegalHtmlTagsId;
 
                     case "htmltag":
-                        if (!this._sentries.FieldRight(this._tableInfo.HtmlTag).CanDo(global::ZenreTix.Data.EFieldRight.Read))
+                        if (!this._sentries.FieldRight(this._tableInfo.HtmlTag).CanDo(global::ZenreTix.CRM.Security.EFieldRight.Read))
                             return string.Empty;
                         else
                             return _persistedHtmlTag;
@@ -111,10 +111,10 @@ namespace ZenreTix.CRM.Rows
                 switch (field.Name.ToLowerInvariant().Replace("_", ""))
                 {
                     case "id":
-                        return this._sentries.FieldRight(this._tableInfo.LegalHtmlTagsId).CanDo(global::ZenreTix.Data.EFieldRight.Read);
+                        return this._sentries.FieldRight(this._tableInfo.LegalHtmlTagsId).CanDo(global::ZenreTix.CRM.Security.EFieldRight.Read);
 
                     case "htmltag":
-                        return this._sentries.FieldRight(this._tableInfo.HtmlTag).CanDo(global::ZenreTix.Data.EFieldRight.Read);
+                        return this._sentries.FieldRight(this._tableInfo.HtmlTag).CanDo(global::ZenreTix.CRM.Security.EFieldRight.Read);
 
                 }
             }

@@ -619,20 +619,20 @@ namespace ZenreTix.CRM.Rows
 				{
 					// Without read rights the type's default comes back, such as 0 or an empty
 					// string, so a missing right looks like an empty value.
-					case "licencesatllinkid" : return ( _sentries.FieldRight( _tableInfo.LicenceSatlLinkId ).CanDo( EFieldRight.READ ) ? _persistedLicenceSatlLinkId : 0 );
-					case "modulelicenceid" : return ( _sentries.FieldRight( _tableInfo.ModuleLicenceId ).CanDo( EFieldRight.READ ) ? _persistedModuleLicenceId : 0 );
-					case "satelliteid" : return ( _sentries.FieldRight( _tableInfo.SatelliteId ).CanDo( EFieldRight.READ ) ? _persistedSatelliteId : 0 );
-					case "validfrom" : return ( _sentries.FieldRight( _tableInfo.ValidFrom ).CanDo( EFieldRight.READ ) ? _persistedValidFrom : DateTime.MinValue );
-					case "validto" : return ( _sentries.FieldRight( _tableInfo.ValidTo ).CanDo( EFieldRight.READ ) ? _persistedValidTo : DateTime.MinValue );
-					case "licencenumber" : return ( _sentries.FieldRight( _tableInfo.LicenceNumber ).CanDo( EFieldRight.READ ) ? _persistedLicenceNumber : 0 );
-					case "comment" : return ( _sentries.FieldRight( _tableInfo.Comment ).CanDo( EFieldRight.READ ) ? _persistedComment : string.Empty );
-					case "encryptedcheck" : return ( _sentries.FieldRight( _tableInfo.EncryptedCheck ).CanDo( EFieldRight.READ ) ? _persistedEncryptedCheck : string.Empty );
-					case "registered" : return ( _sentries.FieldRight( _tableInfo.Registered ).CanDo( EFieldRight.READ ) ? _persistedRegistered : DateTime.MinValue );
-					case "registeredassociateid" : return ( _sentries.FieldRight( _tableInfo.RegisteredAssociateId ).CanDo( EFieldRight.READ ) ? _persistedRegisteredAssociateId : 0 );
-					case "updated" : return ( _sentries.FieldRight( _tableInfo.Updated ).CanDo( EFieldRight.READ ) ? _persistedUpdated : DateTime.MinValue );
-					case "updatedassociateid" : return ( _sentries.FieldRight( _tableInfo.UpdatedAssociateId ).CanDo( EFieldRight.READ ) ? _persistedUpdatedAssociateId : 0 );
+					case "licencesatllinkid" : return ( _sentries.FieldRight( _tableInfo.LicenceSatlLinkId ).CanDo( EFieldRight.Read ) ? _persistedLicenceSatlLinkId : 0 );
+					case "modulelicenceid" : return ( _sentries.FieldRight( _tableInfo.ModuleLicenceId ).CanDo( EFieldRight.Read ) ? _persistedModuleLicenceId : 0 );
+					case "satelliteid" : return ( _sentries.FieldRight( _tableInfo.SatelliteId ).CanDo( EFieldRight.Read ) ? _persistedSatelliteId : 0 );
+					case "validfrom" : return ( _sentries.FieldRight( _tableInfo.ValidFrom ).CanDo( EFieldRight.Read ) ? _persistedValidFrom : DateTime.MinValue );
+					case "validto" : return ( _sentries.FieldRight( _tableInfo.ValidTo ).CanDo( EFieldRight.Read ) ? _persistedValidTo : DateTime.MinValue );
+					case "licencenumber" : return ( _sentries.FieldRight( _tableInfo.LicenceNumber ).CanDo( EFieldRight.Read ) ? _persistedLicenceNumber : 0 );
+					case "comment" : return ( _sentries.FieldRight( _tableInfo.Comment ).CanDo( EFieldRight.Read ) ? _persistedComment : string.Empty );
+					case "encryptedcheck" : return ( _sentries.FieldRight( _tableInfo.EncryptedCheck ).CanDo( EFieldRight.Read ) ? _persistedEncryptedCheck : string.Empty );
+					case "registered" : return ( _sentries.FieldRight( _tableInfo.Registered ).CanDo( EFieldRight.Read ) ? _persistedRegistered : DateTime.MinValue );
+					case "registeredassociateid" : return ( _sentries.FieldRight( _tableInfo.RegisteredAssociateId ).CanDo( EFieldRight.Read ) ? _persistedRegisteredAssociateId : 0 );
+					case "updated" : return ( _sentries.FieldRight( _tableInfo.Updated ).CanDo( EFieldRight.Read ) ? _persistedUpdated : DateTime.MinValue );
+					case "updatedassociateid" : return ( _sentries.FieldRight( _tableInfo.UpdatedAssociateId ).CanDo( EFieldRight.Read ) ? _persistedUpdatedAssociateId : 0 );
 					// The cast keeps the boxed value a short, the same type as the stored field.
-					case "updatedcount" : return ( _sentries.FieldRight( _tableInfo.UpdatedCount ).CanDo( EFieldRight.READ ) ? _persistedUpdatedCount : ( short )0 );
+					case "updatedcount" : return ( _sentries.FieldRight( _tableInfo.UpdatedCount ).CanDo( EFieldRight.Read ) ? _persistedUpdatedCount : ( short )0 );
 					default : throw new SoException( "Unknown field: " + field.Name );
 				}
 			}
@@ -654,19 +654,19 @@ namespace ZenreTix.CRM.Rows
 			{
 				switch( field.Name.Replace( "_", string.Empty ).ToLowerInvariant() )
 				{
-					case "licencesatllinkid" : return _sentries.FieldRight( _tableInfo.LicenceSatlLinkId ).CanDo( EFieldRight.READ );
-					case "modulelicenceid" : return _sentries.FieldRight( _tableInfo.ModuleLicenceId ).CanDo( EFieldRight.READ );
-					case "satelliteid" : return _sentries.FieldRight( _tableInfo.SatelliteId ).CanDo( EFieldRight.READ );
-					case "validfrom" : return _sentries.FieldRight( _tableInfo.ValidFrom ).CanDo( EFieldRight.READ );
-					case "validto" : return _sentries.FieldRight( _tableInfo.ValidTo ).CanDo( EFieldRight.READ );
-					case "licencenumber" : return _sentries.FieldRight( _tableInfo.LicenceNumber ).CanDo( EFieldRight.READ );
-					case "comment" : return _sentries.FieldRight( _tableInfo.Comment ).CanDo( EFieldRight.READ );
-					case "encryptedcheck" : return _sentries.FieldRight( _tableInfo.EncryptedCheck ).CanDo( EFieldRight.READ );
-					case "registered" : return _sentries.FieldRight( _tableInfo.Registered ).CanDo( EFieldRight.READ );
-					case "registeredassociateid" : return _sentries.FieldRight( _tableInfo.RegisteredAssociateId ).CanDo( EFieldRight.READ );
-					case "updated" : return _sentries.FieldRight( _tableInfo.Updated ).CanDo( EFieldRight.READ );
-					case "updatedassociateid" : return _sentries.FieldRight( _tableInfo.UpdatedAssociateId ).CanDo( EFieldRight.READ );
-					case "updatedcount" : return _sentries.FieldRight( _tableInfo.UpdatedCount ).CanDo( EFieldRight.READ );
+					case "licencesatllinkid" : return _sentries.FieldRight( _tableInfo.LicenceSatlLinkId ).CanDo( EFieldRight.Read );
+					case "modulelicenceid" : return _sentries.FieldRight( _tableInfo.ModuleLicenceId ).CanDo( EFieldRight.Read );
+					case "satelliteid" : return _sentries.FieldRight( _tableInfo.SatelliteId ).CanDo( EFieldRight.Read );
+					case "validfrom" : return _sentries.FieldRight( _tableInfo.ValidFrom ).CanDo( EFieldRight.Read );
+					case "validto" : return _sentries.FieldRight( _tableInfo.ValidTo ).CanDo( EFieldRight.Read );
+					case "licencenumber" : return _sentries.FieldRight( _tableInfo.LicenceNumber ).CanDo( EFieldRight.Read );
+					case "comment" : return _sentries.FieldRight( _tableInfo.Comment ).CanDo( EFieldRight.Read );
+					case "encryptedcheck" : return _sentries.FieldRight( _tableInfo.EncryptedCheck ).CanDo( EFieldRight.Read );
+					case "registered" : return _sentries.FieldRight( _tableInfo.Registered ).CanDo( EFieldRight.Read );
+					case "registeredassociateid" : return _sentries.FieldRight( _tableInfo.RegisteredAssociateId ).CanDo( EFieldRight.Read );
+					case "updated" : return _sentries.FieldRight( _tableInfo.Updated ).CanDo( EFieldRight.Read );
+					case "updatedassociateid" : return _sentries.FieldRight( _tableInfo.UpdatedAssociateId ).CanDo( EFieldRight.Read );
+					case "updatedcount" : return _sentries.FieldRight( _tableInfo.UpdatedCount ).CanDo( EFieldRight.Read );
 				}
 			}
 			

@@ -235,46 +235,46 @@ namespace ZenreTix.CRM.Rows
                         // When read rights are missing, the type's default (0, MinValue or empty)
                         // is returned instead of throwing, so callers see a blank value and not an
                         // error.
-                        return _sentries.FieldRight(_tableInfo.LicenseAssocLinkId).CanDo(EFieldRight.ERead) ? 
+                        return _sentries.FieldRight(_tableInfo.LicenseAssocLinkId).CanDo(EFieldRight.Read) ? 
                             _persistedLicenseAssocLinkId : 0;
                     case "modulelicenseid":
-                        return _sentries.FieldRight(_tableInfo.ModuleLicenseId).CanDo(EFieldRight.ERead) ? 
+                        return _sentries.FieldRight(_tableInfo.ModuleLicenseId).CanDo(EFieldRight.Read) ? 
                             _persistedModuleLicenseId : 0;
                     case "associd":
-                        return _sentries.FieldRight(_tableInfo.AssocId).CanDo(EFieldRight.ERead) ? 
+                        return _sentries.FieldRight(_tableInfo.AssocId).CanDo(EFieldRight.Read) ? 
                             _persistedAssocId : 0;
                     case "validfrom":
-                        return _sentries.FieldRight(_tableInfo.ValidFrom).CanDo(EFieldRight.ERead) ? 
+                        return _sentries.FieldRight(_tableInfo.ValidFrom).CanDo(EFieldRight.Read) ? 
                             _persistedValidFrom : System.DateTime.MinValue;
                     case "validto":
-                        return _sentries.FieldRight(_tableInfo.ValidTo).CanDo(EFieldRight.ERead) ? 
+                        return _sentries.FieldRight(_tableInfo.ValidTo).CanDo(EFieldRight.Read) ? 
                             _persistedValidTo : System.DateTime.MinValue;
                     case "licensenumber":
                         // Without the cast, the conditional between a uint field and the literal 0
                         // is typed as long, so boxing would yield a long and a later (uint) unbox
                         // would fail. The cast keeps the boxed type at uint.
-                        return (uint)(_sentries.FieldRight(_tableInfo.LicenseNumber).CanDo(EFieldRight.ERead) ? 
+                        return (uint)(_sentries.FieldRight(_tableInfo.LicenseNumber).CanDo(EFieldRight.Read) ? 
                             _persistedLicenseNumber : 0);
                     case "comment":
-                        return _sentries.FieldRight(_tableInfo.Comment).CanDo(EFieldRight.ERead) ? 
+                        return _sentries.FieldRight(_tableInfo.Comment).CanDo(EFieldRight.Read) ? 
                             _persistedComment : string.Empty;
                     case "encryptedcheck":
-                        return _sentries.FieldRight(_tableInfo.EncryptedCheck).CanDo(EFieldRight.ERead) ? 
+                        return _sentries.FieldRight(_tableInfo.EncryptedCheck).CanDo(EFieldRight.Read) ? 
                             _persistedEncryptedCheck : string.Empty;
                     case "registered":
-                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.ERead) ? 
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? 
                             _persistedRegistered : System.DateTime.MinValue;
                     case "registeredassociateid":
-                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.ERead) ? 
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? 
                             _persistedRegisteredAssociateId : 0;
                     case "updated":
-                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.ERead) ? 
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) ? 
                             _persistedUpdated : System.DateTime.MinValue;
                     case "updatedassociateid":
-                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.ERead) ? 
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? 
                             _persistedUpdatedAssociateId : 0;
                     case "updatedcount":
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.ERead) ? 
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? 
                             _persistedUpdatedCount : (short)0;
                     default:
                         throw new ArgumentException("Unknown field: " + field.Name);
@@ -295,31 +295,31 @@ namespace ZenreTix.CRM.Rows
                 switch (field.Name.ToLowerInvariant().Replace("_", ""))
                 {
                     case "licenseassoclinkid":
-                        return _sentries.FieldRight(_tableInfo.LicenseAssocLinkId).CanDo(EFieldRight.ERead);
+                        return _sentries.FieldRight(_tableInfo.LicenseAssocLinkId).CanDo(EFieldRight.Read);
                     case "modulelicenseid":
-                        return _sentries.FieldRight(_tableInfo.ModuleLicenseId).CanDo(EFieldRight.ERead);
+                        return _sentries.FieldRight(_tableInfo.ModuleLicenseId).CanDo(EFieldRight.Read);
                     case "associd":
-                        return _sentries.FieldRight(_tableInfo.AssocId).CanDo(EFieldRight.ERead);
+                        return _sentries.FieldRight(_tableInfo.AssocId).CanDo(EFieldRight.Read);
                     case "validfrom":
-                        return _sentries.FieldRight(_tableInfo.ValidFrom).CanDo(EFieldRight.ERead);
+                        return _sentries.FieldRight(_tableInfo.ValidFrom).CanDo(EFieldRight.Read);
                     case "validto":
-                        return _sentries.FieldRight(_tableInfo.ValidTo).CanDo(EFieldRight.ERead);
+                        return _sentries.FieldRight(_tableInfo.ValidTo).CanDo(EFieldRight.Read);
                     case "licensenumber":
-                        return _sentries.FieldRight(_tableInfo.LicenseNumber).CanDo(EFieldRight.ERead);
+                        return _sentries.FieldRight(_tableInfo.LicenseNumber).CanDo(EFieldRight.Read);
                     case "comment":
-                        return _sentries.FieldRight(_tableInfo.Comment).CanDo(EFieldRight.ERead);
+                        return _sentries.FieldRight(_tableInfo.Comment).CanDo(EFieldRight.Read);
                     case "encryptedcheck":
-                        return _sentries.FieldRight(_tableInfo.EncryptedCheck).CanDo(EFieldRight.ERead);
+                        return _sentries.FieldRight(_tableInfo.EncryptedCheck).CanDo(EFieldRight.Read);
                     case "registered":
-                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.ERead);
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
                     case "registeredassociateid":
-                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.ERead);
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
                     case "updated":
-                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.ERead);
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
                     case "updatedassociateid":
-                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.ERead);
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
                     case "updatedcount":
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.ERead);
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
                     default:
                         return false;
                 }
@@ -585,7 +585,7 @@ namespace ZenreTix.CRM.Rows
                 // While IsSaving is set, the real value is returned even without read rights. The
                 // value lists built during a save read the fields directly, but other save steps
                 // may go through these getters and must not write the masked default.
-                if (IsSaving || _sentries.FieldRight(_tableInfo.ModuleLicenseId).CanDo(EFieldRight.ERead))
+                if (IsSaving || _sentries.FieldRight(_tableInfo.ModuleLicenseId).CanDo(EFieldRight.Read))
                     return _currentModuleLicenseId;
                 return 0;
             }
@@ -598,7 +598,7 @@ namespace ZenreTix.CRM.Rows
                 {
                     // DemandRight runs before the assignment, so a denied change leaves the
                     // current value untouched.
-                    _sentries.FieldRight(_tableInfo.ModuleLicenseId).DemandRight(EFieldRight.EChange);
+                    _sentries.FieldRight(_tableInfo.ModuleLicenseId).DemandRight(EFieldRight.Write);
                     _currentModuleLicenseId = value;
                 }
             }
@@ -613,7 +613,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                if (IsSaving || _sentries.FieldRight(_tableInfo.AssocId).CanDo(EFieldRight.ERead))
+                if (IsSaving || _sentries.FieldRight(_tableInfo.AssocId).CanDo(EFieldRight.Read))
                     return _currentAssocId;
                 return 0;
             }
@@ -621,7 +621,7 @@ namespace ZenreTix.CRM.Rows
             {
                 if (_currentAssocId != value)
                 {
-                    _sentries.FieldRight(_tableInfo.AssocId).DemandRight(EFieldRight.EChange);
+                    _sentries.FieldRight(_tableInfo.AssocId).DemandRight(EFieldRight.Write);
                     _currentAssocId = value;
                 }
             }
@@ -634,7 +634,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                if (IsSaving || _sentries.FieldRight(_tableInfo.ValidFrom).CanDo(EFieldRight.ERead))
+                if (IsSaving || _sentries.FieldRight(_tableInfo.ValidFrom).CanDo(EFieldRight.Read))
                     return _currentValidFrom;
                 return System.DateTime.MinValue;
             }
@@ -642,7 +642,7 @@ namespace ZenreTix.CRM.Rows
             {
                 if (_currentValidFrom != value)
                 {
-                    _sentries.FieldRight(_tableInfo.ValidFrom).DemandRight(EFieldRight.EChange);
+                    _sentries.FieldRight(_tableInfo.ValidFrom).DemandRight(EFieldRight.Write);
                     _currentValidFrom = value;
                 }
             }
@@ -655,7 +655,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                if (IsSaving || _sentries.FieldRight(_tableInfo.ValidTo).CanDo(EFieldRight.ERead))
+                if (IsSaving || _sentries.FieldRight(_tableInfo.ValidTo).CanDo(EFieldRight.Read))
                     return _currentValidTo;
                 return System.DateTime.MinValue;
             }
@@ -663,7 +663,7 @@ namespace ZenreTix.CRM.Rows
             {
                 if (_currentValidTo != value)
                 {
-                    _sentries.FieldRight(_tableInfo.ValidTo).DemandRight(EFieldRight.EChange);
+                    _sentries.FieldRight(_tableInfo.ValidTo).DemandRight(EFieldRight.Write);
                     _currentValidTo = value;
                 }
             }
@@ -677,7 +677,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                if (IsSaving || _sentries.FieldRight(_tableInfo.LicenseNumber).CanDo(EFieldRight.ERead))
+                if (IsSaving || _sentries.FieldRight(_tableInfo.LicenseNumber).CanDo(EFieldRight.Read))
                     return _currentLicenseNumber;
                 return 0;
             }
@@ -685,7 +685,7 @@ namespace ZenreTix.CRM.Rows
             {
                 if (_currentLicenseNumber != value)
                 {
-                    _sentries.FieldRight(_tableInfo.LicenseNumber).DemandRight(EFieldRight.EChange);
+                    _sentries.FieldRight(_tableInfo.LicenseNumber).DemandRight(EFieldRight.Write);
                     _currentLicenseNumber = value;
                 }
             }
@@ -698,7 +698,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                if (IsSaving || _sentries.FieldRight(_tableInfo.Comment).CanDo(EFieldRight.ERead))
+                if (IsSaving || _sentries.FieldRight(_tableInfo.Comment).CanDo(EFieldRight.Read))
                     return _currentComment;
                 return string.Empty;
             }
@@ -708,7 +708,7 @@ namespace ZenreTix.CRM.Rows
                 // when the field is null, does not trigger a rights check.
                 if (_currentComment != value)
                 {
-                    _sentries.FieldRight(_tableInfo.Comment).DemandRight(EFieldRight.EChange);
+                    _sentries.FieldRight(_tableInfo.Comment).DemandRight(EFieldRight.Write);
                     _currentComment = value;
                 }
             }
@@ -721,7 +721,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                if (IsSaving || _sentries.FieldRight(_tableInfo.EncryptedCheck).CanDo(EFieldRight.ERead))
+                if (IsSaving || _sentries.FieldRight(_tableInfo.EncryptedCheck).CanDo(EFieldRight.Read))
                     return _currentEncryptedCheck;
                 return string.Empty;
             }
@@ -729,7 +729,7 @@ namespace ZenreTix.CRM.Rows
             {
                 if (_currentEncryptedCheck != value)
                 {
-                    _sentries.FieldRight(_tableInfo.EncryptedCheck).DemandRight(EFieldRight.EChange);
+                    _sentries.FieldRight(_tableInfo.EncryptedCheck).DemandRight(EFieldRight.Write);
                     _currentEncryptedCheck = value;
                 }
             }
@@ -742,7 +742,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                if (IsSaving || _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.ERead))
+                if (IsSaving || _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read))
                     return _currentRegistered;
                 return System.DateTime.MinValue;
             }
@@ -750,7 +750,7 @@ namespace ZenreTix.CRM.Rows
             {
                 if (_currentRegistered != value)
                 {
-                    _sentries.FieldRight(_tableInfo.Registered).DemandRight(EFieldRight.EChange);
+                    _sentries.FieldRight(_tableInfo.Registered).DemandRight(EFieldRight.Write);
                     _currentRegistered = value;
                 }
             }
@@ -764,7 +764,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                if (IsSaving || _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.ERead))
+                if (IsSaving || _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read))
                     return _currentRegisteredAssociateId;
                 return 0;
             }
@@ -772,7 +772,7 @@ namespace ZenreTix.CRM.Rows
             {
                 if (_currentRegisteredAssociateId != value)
                 {
-                    _sentries.FieldRight(_tableInfo.RegisteredAssociateId).DemandRight(EFieldRight.EChange);
+                    _sentries.FieldRight(_tableInfo.RegisteredAssociateId).DemandRight(EFieldRight.Write);
                     _currentRegisteredAssociateId = value;
                 }
             }
@@ -785,7 +785,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                if (IsSaving || _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.ERead))
+                if (IsSaving || _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read))
                     return _currentUpdated;
                 return System.DateTime.MinValue;
             }
@@ -793,7 +793,7 @@ namespace ZenreTix.CRM.Rows
             {
                 if (_currentUpdated != value)
                 {
-                    _sentries.FieldRight(_tableInfo.Updated).DemandRight(EFieldRight.EChange);
+                    _sentries.FieldRight(_tableInfo.Updated).DemandRight(EFieldRight.Write);
                     _currentUpdated = value;
                 }
             }
@@ -807,7 +807,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                if (IsSaving || _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.ERead))
+                if (IsSaving || _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read))
                     return _currentUpdatedAssociateId;
                 return 0;
             }
@@ -815,7 +815,7 @@ namespace ZenreTix.CRM.Rows
             {
                 if (_currentUpdatedAssociateId != value)
                 {
-                    _sentries.FieldRight(_tableInfo.UpdatedAssociateId).DemandRight(EFieldRight.EChange);
+                    _sentries.FieldRight(_tableInfo.UpdatedAssociateId).DemandRight(EFieldRight.Write);
                     _currentUpdatedAssociateId = value;
                 }
             }
@@ -828,7 +828,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                if (IsSaving || _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.ERead))
+                if (IsSaving || _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read))
                     return _currentUpdatedCount;
                 return 0;
             }
@@ -836,7 +836,7 @@ namespace ZenreTix.CRM.Rows
             {
                 if (_currentUpdatedCount != value)
                 {
-                    _sentries.FieldRight(_tableInfo.UpdatedCount).DemandRight(EFieldRight.EChange);
+                    _sentries.FieldRight(_tableInfo.UpdatedCount).DemandRight(EFieldRight.Write);
                     _currentUpdatedCount = value;
                 }
             }

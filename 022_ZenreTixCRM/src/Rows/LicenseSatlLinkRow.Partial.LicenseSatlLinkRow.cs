@@ -237,55 +237,55 @@ public partial class LicenseSatlLinkRow
                     // Without read right the type's empty value is returned, so callers cannot
                     // tell a hidden value from a stored zero; use IsPersistedFieldValueKnown for
                     // that.
-                    return _sentries.FieldRight(_tableInfo.LicenseSatlLinkId).CanDo(EFieldRight.READ)
+                    return _sentries.FieldRight(_tableInfo.LicenseSatlLinkId).CanDo(EFieldRight.Read)
                         ? _persistedLicenseSatlLinkId
                         : 0;
                 case "modulelicenseid":
-                    return _sentries.FieldRight(_tableInfo.ModuleLicenseId).CanDo(EFieldRight.READ)
+                    return _sentries.FieldRight(_tableInfo.ModuleLicenseId).CanDo(EFieldRight.Read)
                         ? _persistedModuleLicenseId
                         : 0;
                 case "satelliteid":
-                    return _sentries.FieldRight(_tableInfo.SatelliteId).CanDo(EFieldRight.READ)
+                    return _sentries.FieldRight(_tableInfo.SatelliteId).CanDo(EFieldRight.Read)
                         ? _persistedSatelliteId
                         : 0;
                 case "validfrom":
-                    return _sentries.FieldRight(_tableInfo.ValidFrom).CanDo(EFieldRight.READ)
+                    return _sentries.FieldRight(_tableInfo.ValidFrom).CanDo(EFieldRight.Read)
                         ? _persistedValidFrom
                         : DateTime.MinValue;
                 case "validto":
-                    return _sentries.FieldRight(_tableInfo.ValidTo).CanDo(EFieldRight.READ)
+                    return _sentries.FieldRight(_tableInfo.ValidTo).CanDo(EFieldRight.Read)
                         ? _persistedValidTo
                         : DateTime.MinValue;
                 case "licensenumber":
-                    return _sentries.FieldRight(_tableInfo.LicenseNumber).CanDo(EFieldRight.READ)
+                    return _sentries.FieldRight(_tableInfo.LicenseNumber).CanDo(EFieldRight.Read)
                         ? (uint)_persistedLicenseNumber
                         : 0;
                 case "comment":
-                    return _sentries.FieldRight(_tableInfo.Comment).CanDo(EFieldRight.READ)
+                    return _sentries.FieldRight(_tableInfo.Comment).CanDo(EFieldRight.Read)
                         ? _persistedComment
                         : string.Empty;
                 case "encryptedcheck":
-                    return _sentries.FieldRight(_tableInfo.EncryptedCheck).CanDo(EFieldRight.READ)
+                    return _sentries.FieldRight(_tableInfo.EncryptedCheck).CanDo(EFieldRight.Read)
                         ? _persistedEncryptedCheck
                         : string.Empty;
                 case "registered":
-                    return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.READ)
+                    return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read)
                         ? _persistedRegistered
                         : DateTime.MinValue;
                 case "registeredassociateid":
-                    return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.READ)
+                    return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read)
                         ? _persistedRegisteredAssociateId
                         : 0;
                 case "updated":
-                    return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.READ)
+                    return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read)
                         ? _persistedUpdated
                         : DateTime.MinValue;
                 case "updatedassociateid":
-                    return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.READ)
+                    return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read)
                         ? _persistedUpdatedAssociateId
                         : 0;
                 case "updatedcount":
-                    return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.READ)
+                    return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read)
                         ? _persistedUpdatedCount
                         : (short)0;
 
@@ -308,31 +308,31 @@ public partial class LicenseSatlLinkRow
             switch (field.Name.ToLowerInvariant().Replace("_", ""))
             {
                 case "licensesatllinkid":
-                    return _sentries.FieldRight(_tableInfo.LicenseSatlLinkId).CanDo(EFieldRight.READ);
+                    return _sentries.FieldRight(_tableInfo.LicenseSatlLinkId).CanDo(EFieldRight.Read);
                 case "modulelicenseid":
-                    return _sentries.FieldRight(_tableInfo.ModuleLicenseId).CanDo(EFieldRight.READ);
+                    return _sentries.FieldRight(_tableInfo.ModuleLicenseId).CanDo(EFieldRight.Read);
                 case "satelliteid":
-                    return _sentries.FieldRight(_tableInfo.SatelliteId).CanDo(EFieldRight.READ);
+                    return _sentries.FieldRight(_tableInfo.SatelliteId).CanDo(EFieldRight.Read);
                 case "validfrom":
-                    return _sentries.FieldRight(_tableInfo.ValidFrom).CanDo(EFieldRight.READ);
+                    return _sentries.FieldRight(_tableInfo.ValidFrom).CanDo(EFieldRight.Read);
                 case "validto":
-                    return _sentries.FieldRight(_tableInfo.ValidTo).CanDo(EFieldRight.READ);
+                    return _sentries.FieldRight(_tableInfo.ValidTo).CanDo(EFieldRight.Read);
                 case "licensenumber":
-                    return _sentries.FieldRight(_tableInfo.LicenseNumber).CanDo(EFieldRight.READ);
+                    return _sentries.FieldRight(_tableInfo.LicenseNumber).CanDo(EFieldRight.Read);
                 case "comment":
-                    return _sentries.FieldRight(_tableInfo.Comment).CanDo(EFieldRight.READ);
+                    return _sentries.FieldRight(_tableInfo.Comment).CanDo(EFieldRight.Read);
                 case "encryptedcheck":
-                    return _sentries.FieldRight(_tableInfo.EncryptedCheck).CanDo(EFieldRight.READ);
+                    return _sentries.FieldRight(_tableInfo.EncryptedCheck).CanDo(EFieldRight.Read);
                 case "registered":
-                    return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.READ);
+                    return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
                 case "registeredassociateid":
-                    return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.READ);
+                    return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
                 case "updated":
-                    return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.READ);
+                    return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
                 case "updatedassociateid":
-                    return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.READ);
+                    return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
                 case "updatedcount":
-                    return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.READ);
+                    return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
             }
         }
 
@@ -577,7 +577,7 @@ public partial class LicenseSatlLinkRow
     {
         // While saving, the real value is returned even without read right, so hidden fields are
         // still written unchanged.
-        get => IsSaving || _sentries.FieldRight(_tableInfo.ModuleLicenseId).CanDo(EFieldRight.READ)
+        get => IsSaving || _sentries.FieldRight(_tableInfo.ModuleLicenseId).CanDo(EFieldRight.Read)
             ? _currentModuleLicenseId
             : 0;
         set
@@ -586,7 +586,7 @@ public partial class LicenseSatlLinkRow
             // throws.
             if (_currentModuleLicenseId != value)
             {
-                _sentries.FieldRight(_tableInfo.ModuleLicenseId).DemandRight(EFieldRight.WRITE);
+                _sentries.FieldRight(_tableInfo.ModuleLicenseId).DemandRight(EFieldRight.Write);
                 _currentModuleLicenseId = value;
             }
         }
@@ -594,14 +594,14 @@ public partial class LicenseSatlLinkRow
 
     public virtual int SatelliteId
     {
-        get => IsSaving || _sentries.FieldRight(_tableInfo.SatelliteId).CanDo(EFieldRight.READ)
+        get => IsSaving || _sentries.FieldRight(_tableInfo.SatelliteId).CanDo(EFieldRight.Read)
             ? _currentSatelliteId
             : 0;
         set
         {
             if (_currentSatelliteId != value)
             {
-                _sentries.FieldRight(_tableInfo.SatelliteId).DemandRight(EFieldRight.WRITE);
+                _sentries.FieldRight(_tableInfo.SatelliteId).DemandRight(EFieldRight.Write);
                 _currentSatelliteId = value;
             }
         }
@@ -609,14 +609,14 @@ public partial class LicenseSatlLinkRow
 
     public virtual DateTime ValidFrom
     {
-        get => IsSaving || _sentries.FieldRight(_tableInfo.ValidFrom).CanDo(EFieldRight.READ)
+        get => IsSaving || _sentries.FieldRight(_tableInfo.ValidFrom).CanDo(EFieldRight.Read)
             ? _currentValidFrom
             : DateTime.MinValue;
         set
         {
             if (_currentValidFrom != value)
             {
-                _sentries.FieldRight(_tableInfo.ValidFrom).DemandRight(EFieldRight.WRITE);
+                _sentries.FieldRight(_tableInfo.ValidFrom).DemandRight(EFieldRight.Write);
                 _currentValidFrom = value;
             }
         }
@@ -624,14 +624,14 @@ public partial class LicenseSatlLinkRow
 
     public virtual DateTime ValidTo
     {
-        get => IsSaving || _sentries.FieldRight(_tableInfo.ValidTo).CanDo(EFieldRight.READ)
+        get => IsSaving || _sentries.FieldRight(_tableInfo.ValidTo).CanDo(EFieldRight.Read)
             ? _currentValidTo
             : DateTime.MinValue;
         set
         {
             if (_currentValidTo != value)
             {
-                _sentries.FieldRight(_tableInfo.ValidTo).DemandRight(EFieldRight.WRITE);
+                _sentries.FieldRight(_tableInfo.ValidTo).DemandRight(EFieldRight.Write);
                 _currentValidTo = value;
             }
         }
@@ -639,14 +639,14 @@ public partial class LicenseSatlLinkRow
 
     public virtual uint LicenseNumber
     {
-        get => IsSaving || _sentries.FieldRight(_tableInfo.LicenseNumber).CanDo(EFieldRight.READ)
+        get => IsSaving || _sentries.FieldRight(_tableInfo.LicenseNumber).CanDo(EFieldRight.Read)
             ? _currentLicenseNumber
             : 0;
         set
         {
             if (_currentLicenseNumber != value)
             {
-                _sentries.FieldRight(_tableInfo.LicenseNumber).DemandRight(EFieldRight.WRITE);
+                _sentries.FieldRight(_tableInfo.LicenseNumber).DemandRight(EFieldRight.Write);
                 _currentLicenseNumber = value;
             }
         }
@@ -654,14 +654,14 @@ public partial class LicenseSatlLinkRow
 
     public virtual string Comment
     {
-        get => IsSaving || _sentries.FieldRight(_tableInfo.Comment).CanDo(EFieldRight.READ)
+        get => IsSaving || _sentries.FieldRight(_tableInfo.Comment).CanDo(EFieldRight.Read)
             ? _currentComment
             : string.Empty;
         set
         {
             if (_currentComment != value)
             {
-                _sentries.FieldRight(_tableInfo.Comment).DemandRight(EFieldRight.WRITE);
+                _sentries.FieldRight(_tableInfo.Comment).DemandRight(EFieldRight.Write);
                 _currentComment = value;
             }
         }
@@ -669,14 +669,14 @@ public partial class LicenseSatlLinkRow
 
     public virtual string EncryptedCheck
     {
-        get => IsSaving || _sentries.FieldRight(_tableInfo.EncryptedCheck).CanDo(EFieldRight.READ)
+        get => IsSaving || _sentries.FieldRight(_tableInfo.EncryptedCheck).CanDo(EFieldRight.Read)
             ? _currentEncryptedCheck
             : string.Empty;
         set
         {
             if (_currentEncryptedCheck != value)
             {
-                _sentries.FieldRight(_tableInfo.EncryptedCheck).DemandRight(EFieldRight.WRITE);
+                _sentries.FieldRight(_tableInfo.EncryptedCheck).DemandRight(EFieldRight.Write);
                 _currentEncryptedCheck = value;
             }
         }
@@ -684,14 +684,14 @@ public partial class LicenseSatlLinkRow
 
     public virtual DateTime Registered
     {
-        get => IsSaving || _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.READ)
+        get => IsSaving || _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read)
             ? _currentRegistered
             : DateTime.MinValue;
         set
         {
             if (_currentRegistered != value)
             {
-                _sentries.FieldRight(_tableInfo.Registered).DemandRight(EFieldRight.WRITE);
+                _sentries.FieldRight(_tableInfo.Registered).DemandRight(EFieldRight.Write);
                 _currentRegistered = value;
             }
         }
@@ -699,14 +699,14 @@ public partial class LicenseSatlLinkRow
 
     public virtual int RegisteredAssociateId
     {
-        get => IsSaving || _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.READ)
+        get => IsSaving || _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read)
             ? _currentRegisteredAssociateId
             : 0;
         set
         {
             if (_currentRegisteredAssociateId != value)
             {
-                _sentries.FieldRight(_tableInfo.RegisteredAssociateId).DemandRight(EFieldRight.WRITE);
+                _sentries.FieldRight(_tableInfo.RegisteredAssociateId).DemandRight(EFieldRight.Write);
                 _currentRegisteredAssociateId = value;
             }
         }
@@ -714,14 +714,14 @@ public partial class LicenseSatlLinkRow
 
     public virtual DateTime Updated
     {
-        get => IsSaving || _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.READ)
+        get => IsSaving || _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read)
             ? _currentUpdated
             : DateTime.MinValue;
         set
         {
             if (_currentUpdated != value)
             {
-                _sentries.FieldRight(_tableInfo.Updated).DemandRight(EFieldRight.WRITE);
+                _sentries.FieldRight(_tableInfo.Updated).DemandRight(EFieldRight.Write);
                 _currentUpdated = value;
             }
         }
@@ -729,14 +729,14 @@ public partial class LicenseSatlLinkRow
 
     public virtual int UpdatedAssociateId
     {
-        get => IsSaving || _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.READ)
+        get => IsSaving || _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read)
             ? _currentUpdatedAssociateId
             : 0;
         set
         {
             if (_currentUpdatedAssociateId != value)
             {
-                _sentries.FieldRight(_tableInfo.UpdatedAssociateId).DemandRight(EFieldRight.WRITE);
+                _sentries.FieldRight(_tableInfo.UpdatedAssociateId).DemandRight(EFieldRight.Write);
                 _currentUpdatedAssociateId = value;
             }
         }
@@ -744,14 +744,14 @@ public partial class LicenseSatlLinkRow
 
     public virtual short UpdatedCount
     {
-        get => IsSaving || _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.READ)
+        get => IsSaving || _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read)
             ? _currentUpdatedCount
             : (short)0;
         set
         {
             if (_currentUpdatedCount != value)
             {
-                _sentries.FieldRight(_tableInfo.UpdatedCount).DemandRight(EFieldRight.WRITE);
+                _sentries.FieldRight(_tableInfo.UpdatedCount).DemandRight(EFieldRight.Write);
                 _currentUpdatedCount = value;
             }
         }

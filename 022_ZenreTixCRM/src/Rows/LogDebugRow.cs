@@ -181,15 +181,15 @@ namespace ZenreTix.CRM.Rows
 					case "id":
 						// Without read right the persisted value is hidden and the type's default
 						// is returned instead: 0, an empty string or DateTime.MinValue.
-						return _sentries.FieldRight(_tableInfo.LogDebugId).CanDo(ZenreTix.Data.EFieldRight.READ)
+						return _sentries.FieldRight(_tableInfo.LogDebugId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)
 							? _persistedLogDebugId
 							: 0;
 					case "info":
-						return _sentries.FieldRight(_tableInfo.Info).CanDo(ZenreTix.Data.EFieldRight.READ)
+						return _sentries.FieldRight(_tableInfo.Info).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)
 							? _persistedInfo
 							: String.Empty;
 					case "timeofentry":
-						return _sentries.FieldRight(_tableInfo.TimeOfEntry).CanDo(ZenreTix.Data.EFieldRight.READ)
+						return _sentries.FieldRight(_tableInfo.TimeOfEntry).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)
 							? _persistedTimeOfEntry
 							: DateTime.MinValue;
 					default:
@@ -211,11 +211,11 @@ namespace ZenreTix.CRM.Rows
 				switch (field.Name.ToLowerInvariant().Replace("_", ""))
 				{
 					case "id":
-						return _sentries.FieldRight(_tableInfo.LogDebugId).CanDo(ZenreTix.Data.EFieldRight.READ);
+						return _sentries.FieldRight(_tableInfo.LogDebugId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "info":
-						return _sentries.FieldRight(_tableInfo.Info).CanDo(ZenreTix.Data.EFieldRight.READ);
+						return _sentries.FieldRight(_tableInfo.Info).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "timeofentry":
-						return _sentries.FieldRight(_tableInfo.TimeOfEntry).CanDo(ZenreTix.Data.EFieldRight.READ);
+						return _sentries.FieldRight(_tableInfo.TimeOfEntry).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 				}
 			}
 			return false;

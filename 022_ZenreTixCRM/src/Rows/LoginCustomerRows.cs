@@ -390,7 +390,7 @@ namespace ZenreTix.CRM.Rows
                ZenreTix.Data.SQL.Restriction restriction = null;
                switch (_sessionKeySearchType)
                {
-                  case StringSearchType.StartsWith:
+                  case StringSearchType.BeginsWith:
                      restriction = TableInfo.SessionKey.Like(S.Parameter(_sessionKey + "%"));
                      break;
 

@@ -268,7 +268,7 @@ namespace ZenreTix.CRM.Rows
             public override void UpdateRow(TableRowBase baseRow)
             {
                 LoginRow row = (LoginRow)baseRow;
-                if ((this._sessionKeySearchType == StringSearchType.ExactMatch))
+                if ((this._sessionKeySearchType == StringSearchType.Exact))
                     row.SessionKey = this.SessionKey;
             }
 
@@ -283,14 +283,14 @@ namespace ZenreTix.CRM.Rows
                     Restriction whereClauses = null;
                     switch (this._sessionKeySearchType)
                     {
-                        case StringSearchType.StartsWith:
+                        case StringSearchType.BeginsWith:
                             // StartsWith appends %, so the key "ab" becomes the pattern "ab%".
                             whereClauses = this.TableInfo.SessionKey.Like(S.Parameter(this.SessionKey + "%"));
                             break;
                         case StringSearchType.EndsWith:
                             whereClauses = this.TableInfo.SessionKey.Like(S.Parameter("%" + this.SessionKey));
                             break;
-                        case StringSearchType.ContainsString:
+                        case StringSearchType.Contains:
                             whereClauses = this.TableInfo.SessionKey.Like(S.Parameter("%" + this.SessionKey + "%"));
                             break;
                         default:

@@ -527,19 +527,19 @@ namespace ZenreTix.CRM.Rows
                         // rights, 0 is returned in place of the stored value, the same as for a
                         // never-saved row.
                         return
-        _sentries.FieldRight(_tableInfo.MailAliasId).CanDo(EFieldRight.ViewValue)
+        _sentries.FieldRight(_tableInfo.MailAliasId).CanDo(EFieldRight.Read)
         ? (_persistedMailAliasId as int?)
         : 0;
                     case "filterid":
                         // Hidden values come back as the field's default, -1 here, so a caller
                         // cannot tell a hidden value from an unset one.
                         return
-        _sentries.FieldRight(_tableInfo.FilterId).CanDo(EFieldRight.ViewValue)
+        _sentries.FieldRight(_tableInfo.FilterId).CanDo(EFieldRight.Read)
         ? (_persistedFilterId as int?)
         : -1;
                     case "alias":
                         return
-        _sentries.FieldRight(_tableInfo.Alias).CanDo(EFieldRight.ViewValue)
+        _sentries.FieldRight(_tableInfo.Alias).CanDo(EFieldRight.Read)
         ? (_persistedAlias as string)
         : string.Empty;
 
@@ -563,13 +563,13 @@ namespace ZenreTix.CRM.Rows
                 {
                     case "id":
                         return
-            _sentries.FieldRight(_tableInfo.MailAliasId).CanDo(EFieldRight.ViewValue);
+            _sentries.FieldRight(_tableInfo.MailAliasId).CanDo(EFieldRight.Read);
                     case "filterid":
                         return
-            _sentries.FieldRight(_tableInfo.FilterId).CanDo(EFieldRight.ViewValue);
+            _sentries.FieldRight(_tableInfo.FilterId).CanDo(EFieldRight.Read);
                     case "alias":
                         return
-            _sentries.FieldRight(_tableInfo.Alias).CanDo(EFieldRight.ViewValue);
+            _sentries.FieldRight(_tableInfo.Alias).CanDo(EFieldRight.Read);
                 }
             }
 

@@ -193,27 +193,27 @@ namespace ZenreTix.CRM.Rows
                         // Without read rights the field's default is returned instead of the
                         // stored value, for example 0 for the id and -1 for FilterId, so callers
                         // cannot tell a hidden value from a default.
-                        return _sentries.FieldRight(_tableInfo.MailInUidlId).CanDo(EFieldRight.canRead)?_persistedMailInUidlId:(int)0;
+                        return _sentries.FieldRight(_tableInfo.MailInUidlId).CanDo(EFieldRight.Read)?_persistedMailInUidlId:(int)0;
 
                     case "filterid":
 
-                        return _sentries.FieldRight(_tableInfo.FilterId).CanDo(EFieldRight.canRead)?_persistedFilterId:(int)-1;
+                        return _sentries.FieldRight(_tableInfo.FilterId).CanDo(EFieldRight.Read)?_persistedFilterId:(int)-1;
 
                     case "uidl":
 
-                        return _sentries.FieldRight(_tableInfo.Uidl).CanDo(EFieldRight.canRead)?_persistedUidl:string.Empty;
+                        return _sentries.FieldRight(_tableInfo.Uidl).CanDo(EFieldRight.Read)?_persistedUidl:string.Empty;
 
                     case "lastchecked":
 
-                        return _sentries.FieldRight(_tableInfo.LastChecked).CanDo(EFieldRight.canRead)?_persistedLastChecked:DateTime.MinValue;
+                        return _sentries.FieldRight(_tableInfo.LastChecked).CanDo(EFieldRight.Read)?_persistedLastChecked:DateTime.MinValue;
 
                     case "status":
 
-                        return _sentries.FieldRight(_tableInfo.Status).CanDo(EFieldRight.canRead)?_persistedStatus:(short)0;
+                        return _sentries.FieldRight(_tableInfo.Status).CanDo(EFieldRight.Read)?_persistedStatus:(short)0;
 
                     case "retries":
 
-                        return _sentries.FieldRight(_tableInfo.Retries).CanDo(EFieldRight.canRead)?_persistedRetries:(int)0;
+                        return _sentries.FieldRight(_tableInfo.Retries).CanDo(EFieldRight.Read)?_persistedRetries:(int)0;
 
                     default:
 
@@ -237,27 +237,27 @@ namespace ZenreTix.CRM.Rows
                 {
                     case "id":
 
-                        return _sentries.FieldRight(_tableInfo.MailInUidlId).CanDo(EFieldRight.canRead);
+                        return _sentries.FieldRight(_tableInfo.MailInUidlId).CanDo(EFieldRight.Read);
 
                     case "filterid":
 
-                        return _sentries.FieldRight(_tableInfo.FilterId).CanDo(EFieldRight.canRead);
+                        return _sentries.FieldRight(_tableInfo.FilterId).CanDo(EFieldRight.Read);
 
                     case "uidl":
 
-                        return _sentries.FieldRight(_tableInfo.Uidl).CanDo(EFieldRight.canRead);
+                        return _sentries.FieldRight(_tableInfo.Uidl).CanDo(EFieldRight.Read);
 
                     case "lastchecked":
 
-                        return _sentries.FieldRight(_tableInfo.LastChecked).CanDo(EFieldRight.canRead);
+                        return _sentries.FieldRight(_tableInfo.LastChecked).CanDo(EFieldRight.Read);
 
                     case "status":
 
-                        return _sentries.FieldRight(_tableInfo.Status).CanDo(EFieldRight.canRead);
+                        return _sentries.FieldRight(_tableInfo.Status).CanDo(EFieldRight.Read);
 
                     case "retries":
 
-                        return _sentries.FieldRight(_tableInfo.Retries).CanDo(EFieldRight.canRead);
+                        return _sentries.FieldRight(_tableInfo.Retries).CanDo(EFieldRight.Read);
 
                 }
             }

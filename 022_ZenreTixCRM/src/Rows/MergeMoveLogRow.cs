@@ -149,27 +149,27 @@ namespace ZenreTix.CRM.Rows
             // Without read rights, a type default is returned in place of the stored value: 0 for
             // numbers, an empty string for text, and DateTime.MinValue for dates. The short
             // columns are cast so that the boxed value keeps its short type.
-            return ( (_sentries.FieldRight(_tableInfo.MergeMoveLogId)).CanDo(EFieldRight.READ) ? _persistedMergeMoveLogId : 0 );
+            return ( (_sentries.FieldRight(_tableInfo.MergeMoveLogId)).CanDo(EFieldRight.Read) ? _persistedMergeMoveLogId : 0 );
           case "tablenumber":
-            return ( (_sentries.FieldRight(_tableInfo.TableNumber)).CanDo(EFieldRight.READ) ? _persistedTableNumber : (short)0 );
+            return ( (_sentries.FieldRight(_tableInfo.TableNumber)).CanDo(EFieldRight.Read) ? _persistedTableNumber : (short)0 );
           case "operation":
-            return ( (_sentries.FieldRight(_tableInfo.Operation)).CanDo(EFieldRight.READ) ? _persistedOperation : (short)0 );
+            return ( (_sentries.FieldRight(_tableInfo.Operation)).CanDo(EFieldRight.Read) ? _persistedOperation : (short)0 );
           case "sourcerecord":
-            return ( (_sentries.FieldRight(_tableInfo.SourceRecord)).CanDo(EFieldRight.READ) ? _persistedSourceRecord : 0 );
+            return ( (_sentries.FieldRight(_tableInfo.SourceRecord)).CanDo(EFieldRight.Read) ? _persistedSourceRecord : 0 );
           case "destinationrecord":
-            return ( (_sentries.FieldRight(_tableInfo.DestinationRecord)).CanDo(EFieldRight.READ) ? _persistedDestinationRecord : 0 );
+            return ( (_sentries.FieldRight(_tableInfo.DestinationRecord)).CanDo(EFieldRight.Read) ? _persistedDestinationRecord : 0 );
           case "options":
-            return ( (_sentries.FieldRight(_tableInfo.Options)).CanDo(EFieldRight.READ) ? _persistedOptions : string.Empty );
+            return ( (_sentries.FieldRight(_tableInfo.Options)).CanDo(EFieldRight.Read) ? _persistedOptions : string.Empty );
           case "registered":
-            return ( (_sentries.FieldRight(_tableInfo.Registered)).CanDo(EFieldRight.READ) ? _persistedRegistered : System.DateTime.MinValue );
+            return ( (_sentries.FieldRight(_tableInfo.Registered)).CanDo(EFieldRight.Read) ? _persistedRegistered : System.DateTime.MinValue );
           case "registeredassociateid":
-            return ( (_sentries.FieldRight(_tableInfo.RegisteredAssociateId)).CanDo(EFieldRight.READ) ? _persistedRegisteredAssociateId : 0 );
+            return ( (_sentries.FieldRight(_tableInfo.RegisteredAssociateId)).CanDo(EFieldRight.Read) ? _persistedRegisteredAssociateId : 0 );
           case "updated":
-            return ( (_sentries.FieldRight(_tableInfo.Updated)).CanDo(EFieldRight.READ) ? _persistedUpdated : System.DateTime.MinValue );
+            return ( (_sentries.FieldRight(_tableInfo.Updated)).CanDo(EFieldRight.Read) ? _persistedUpdated : System.DateTime.MinValue );
           case "updatedassociateid":
-            return ( (_sentries.FieldRight(_tableInfo.UpdatedAssociateId)).CanDo(EFieldRight.READ) ? _persistedUpdatedAssociateId : 0 );
+            return ( (_sentries.FieldRight(_tableInfo.UpdatedAssociateId)).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId : 0 );
           case "updatedcount":
-            return ( (_sentries.FieldRight(_tableInfo.UpdatedCount)).CanDo(EFieldRight.READ) ? _persistedUpdatedCount : (short)0 );
+            return ( (_sentries.FieldRight(_tableInfo.UpdatedCount)).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : (short)0 );
           default:
         		throw new ArgumentException("Unknown field: " + field.Name);
         }
@@ -198,27 +198,27 @@ namespace ZenreTix.CRM.Rows
         switch( field.Name.ToLowerInvariant().Replace("_", "") )
         {
           case "mergemovelogid":
-            return (_sentries.FieldRight(_tableInfo.MergeMoveLogId)).CanDo(EFieldRight.READ);
+            return (_sentries.FieldRight(_tableInfo.MergeMoveLogId)).CanDo(EFieldRight.Read);
           case "tablenumber":
-            return (_sentries.FieldRight(_tableInfo.TableNumber)).CanDo(EFieldRight.READ);
+            return (_sentries.FieldRight(_tableInfo.TableNumber)).CanDo(EFieldRight.Read);
           case "operation":
-            return (_sentries.FieldRight(_tableInfo.Operation)).CanDo(EFieldRight.READ);
+            return (_sentries.FieldRight(_tableInfo.Operation)).CanDo(EFieldRight.Read);
           case "sourcerecord":
-            return (_sentries.FieldRight(_tableInfo.SourceRecord)).CanDo(EFieldRight.READ);
+            return (_sentries.FieldRight(_tableInfo.SourceRecord)).CanDo(EFieldRight.Read);
           case "destinationrecord":
-            return (_sentries.FieldRight(_tableInfo.DestinationRecord)).CanDo(EFieldRight.READ);
+            return (_sentries.FieldRight(_tableInfo.DestinationRecord)).CanDo(EFieldRight.Read);
           case "options":
-            return (_sentries.FieldRight(_tableInfo.Options)).CanDo(EFieldRight.READ);
+            return (_sentries.FieldRight(_tableInfo.Options)).CanDo(EFieldRight.Read);
           case "registered":
-            return (_sentries.FieldRight(_tableInfo.Registered)).CanDo(EFieldRight.READ);
+            return (_sentries.FieldRight(_tableInfo.Registered)).CanDo(EFieldRight.Read);
           case "registeredassociateid":
-            return (_sentries.FieldRight(_tableInfo.RegisteredAssociateId)).CanDo(EFieldRight.READ);
+            return (_sentries.FieldRight(_tableInfo.RegisteredAssociateId)).CanDo(EFieldRight.Read);
           case "updated":
-            return (_sentries.FieldRight(_tableInfo.Updated)).CanDo(EFieldRight.READ);
+            return (_sentries.FieldRight(_tableInfo.Updated)).CanDo(EFieldRight.Read);
           case "updatedassociateid":
-            return (_sentries.FieldRight(_tableInfo.UpdatedAssociateId)).CanDo(EFieldRight.READ);
+            return (_sentries.FieldRight(_tableInfo.UpdatedAssociateId)).CanDo(EFieldRight.Read);
           case "updatedcount":
-            return (_sentries.FieldRight(_tableInfo.UpdatedCount)).CanDo(EFieldRight.READ);
+            return (_sentries.FieldRight(_tableInfo.UpdatedCount)).CanDo(EFieldRight.Read);
         }
       }
       return false;

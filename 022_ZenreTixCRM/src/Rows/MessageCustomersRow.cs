@@ -118,13 +118,13 @@ namespace ZenreTix.CRM.Rows
                     // Without select rights the caller gets the field's default (0, -1 or an empty
                     // string), not the stored value. IsPersistedFieldValueKnown tells the two
                     // apart.
-                    return _sentries.FieldRight(_tableInfo.MessageCustomersId).CanDo(EFieldRight.Select) ? _persistedMessageCustomersId : 0;
+                    return _sentries.FieldRight(_tableInfo.MessageCustomersId).CanDo(EFieldRight.Read) ? _persistedMessageCustomersId : 0;
                 case "messageid":
-                    return _sentries.FieldRight(_tableInfo.MessageId).CanDo(EFieldRight.Select) ? _persistedMessageId : -1;
+                    return _sentries.FieldRight(_tableInfo.MessageId).CanDo(EFieldRight.Read) ? _persistedMessageId : -1;
                 case "customerid":
-                    return _sentries.FieldRight(_tableInfo.CustomerId).CanDo(EFieldRight.Select) ? _persistedCustomerId : -1;
+                    return _sentries.FieldRight(_tableInfo.CustomerId).CanDo(EFieldRight.Read) ? _persistedCustomerId : -1;
                 case "email":
-                    return _sentries.FieldRight(_tableInfo.Email).CanDo(EFieldRight.Select) ? _persistedEmail : (string)string.Empty;
+                    return _sentries.FieldRight(_tableInfo.Email).CanDo(EFieldRight.Read) ? _persistedEmail : (string)string.Empty;
                 default: 
                     throw new ArgumentException("Unknown field: " + field.Name);
                 }
@@ -142,13 +142,13 @@ namespace ZenreTix.CRM.Rows
                 String lowerFieldName = field.Name.ToLowerInvariant().Replace("_", "");
                 switch (lowerFieldName) {
                 case "id":
-                    return _sentries.FieldRight(_tableInfo.MessageCustomersId).CanDo(EFieldRight.Select);
+                    return _sentries.FieldRight(_tableInfo.MessageCustomersId).CanDo(EFieldRight.Read);
                 case "messageid":
-                    return _sentries.FieldRight(_tableInfo.MessageId).CanDo(EFieldRight.Select);
+                    return _sentries.FieldRight(_tableInfo.MessageId).CanDo(EFieldRight.Read);
                 case "customerid":
-                    return _sentries.FieldRight(_tableInfo.CustomerId).CanDo(EFieldRight.Select);
+                    return _sentries.FieldRight(_tableInfo.CustomerId).CanDo(EFieldRight.Read);
                 case "email":
-                    return _sentries.FieldRight(_tableInfo.Email).CanDo(EFieldRight.Select);
+                    return _sentries.FieldRight(_tableInfo.Email).CanDo(EFieldRight.Read);
                 default: 
                     // Unknown field names give false here, whereas GetPersistedFieldValue throws
                     // for them.

@@ -235,32 +235,32 @@ namespace ZenreTix.CRM.Rows
 					  // Without REPORTING right the caller gets the type's empty value, so a
 					  // hidden field cannot be told apart from a stored zero. Use
 					  // IsPersistedFieldValueKnown to tell the two cases apart.
-					  return _sentries.FieldRight(this._tableInfo.MessageHandlerId).CanDo(EFieldRight.REPORTING) ? this._persistedMessageHandlerId : 0;
+					  return _sentries.FieldRight(this._tableInfo.MessageHandlerId).CanDo(EFieldRight.Read) ? this._persistedMessageHandlerId : 0;
 					case "uniqueidentifier":
-					  return _sentries.FieldRight(this._tableInfo.UniqueIdentifier).CanDo(EFieldRight.REPORTING) ? this._persistedUniqueIdentifier : String.Empty;
+					  return _sentries.FieldRight(this._tableInfo.UniqueIdentifier).CanDo(EFieldRight.Read) ? this._persistedUniqueIdentifier : String.Empty;
 					case "machine":
-					  return _sentries.FieldRight(this._tableInfo.Machine).CanDo(EFieldRight.REPORTING) ? this._persistedMachine : String.Empty;
+					  return _sentries.FieldRight(this._tableInfo.Machine).CanDo(EFieldRight.Read) ? this._persistedMachine : String.Empty;
 					case "port":
 					  // Both branches are cast to uint so the conditional and the boxed result
 					  // stay uint. Unboxing code expecting uint then works for the hidden case
 					  // too.
-					  return _sentries.FieldRight(this._tableInfo.Port).CanDo(EFieldRight.REPORTING) ? (uint) this._persistedPort : (uint)0;
+					  return _sentries.FieldRight(this._tableInfo.Port).CanDo(EFieldRight.Read) ? (uint) this._persistedPort : (uint)0;
 					case "processidlow":
-					  return _sentries.FieldRight(this._tableInfo.ProcessIdLow).CanDo(EFieldRight.REPORTING) ? (uint) this._persistedProcessIdLow : (uint)0;
+					  return _sentries.FieldRight(this._tableInfo.ProcessIdLow).CanDo(EFieldRight.Read) ? (uint) this._persistedProcessIdLow : (uint)0;
 					case "processidhigh":
-					  return _sentries.FieldRight(this._tableInfo.ProcessIdHigh).CanDo(EFieldRight.REPORTING) ? (uint) this._persistedProcessIdHigh : (uint)0;
+					  return _sentries.FieldRight(this._tableInfo.ProcessIdHigh).CanDo(EFieldRight.Read) ? (uint) this._persistedProcessIdHigh : (uint)0;
 					case "role":
-					  return _sentries.FieldRight(this._tableInfo.Role).CanDo(EFieldRight.REPORTING) ? this._persistedRole : 0;
+					  return _sentries.FieldRight(this._tableInfo.Role).CanDo(EFieldRight.Read) ? this._persistedRole : 0;
 					case "registered":
-					  return _sentries.FieldRight(this._tableInfo.Registered).CanDo(EFieldRight.REPORTING) ? this._persistedRegistered : DateTime.MinValue;
+					  return _sentries.FieldRight(this._tableInfo.Registered).CanDo(EFieldRight.Read) ? this._persistedRegistered : DateTime.MinValue;
 					case "registeredassociateid":
-					  return _sentries.FieldRight(this._tableInfo.RegisteredAssociateId).CanDo(EFieldRight.REPORTING) ? this._persistedRegisteredAssociateId : 0;
+					  return _sentries.FieldRight(this._tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? this._persistedRegisteredAssociateId : 0;
 					case "updated":
-					  return _sentries.FieldRight(this._tableInfo.Updated).CanDo(EFieldRight.REPORTING) ? this._persistedUpdated : DateTime.MinValue;
+					  return _sentries.FieldRight(this._tableInfo.Updated).CanDo(EFieldRight.Read) ? this._persistedUpdated : DateTime.MinValue;
 					case "updatedassociateid":
-					  return _sentries.FieldRight(this._tableInfo.UpdatedAssociateId).CanDo(EFieldRight.REPORTING) ? this._persistedUpdatedAssociateId : 0;
+					  return _sentries.FieldRight(this._tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? this._persistedUpdatedAssociateId : 0;
 					case "updatedcount":
-					  return _sentries.FieldRight(this._tableInfo.UpdatedCount).CanDo(EFieldRight.REPORTING) ? this._persistedUpdatedCount : (short)0;
+					  return _sentries.FieldRight(this._tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? this._persistedUpdatedCount : (short)0;
 					default:
 						throw new System.ArgumentException("Unknown field: " + field.Name);
 				}
@@ -279,29 +279,29 @@ namespace ZenreTix.CRM.Rows
 				switch(field.Name.ToLowerInvariant().Replace("_", ""))
 				{
 					case "messagehandlerid":
-					  return _sentries.FieldRight(this._tableInfo.MessageHandlerId).CanDo(EFieldRight.REPORTING);
+					  return _sentries.FieldRight(this._tableInfo.MessageHandlerId).CanDo(EFieldRight.Read);
 					case "uniqueidentifier":
-					  return _sentries.FieldRight(this._tableInfo.UniqueIdentifier).CanDo(EFieldRight.REPORTING);
+					  return _sentries.FieldRight(this._tableInfo.UniqueIdentifier).CanDo(EFieldRight.Read);
 					case "machine":
-					  return _sentries.FieldRight(this._tableInfo.Machine).CanDo(EFieldRight.REPORTING);
+					  return _sentries.FieldRight(this._tableInfo.Machine).CanDo(EFieldRight.Read);
 					case "port":
-					  return _sentries.FieldRight(this._tableInfo.Port).CanDo(EFieldRight.REPORTING);
+					  return _sentries.FieldRight(this._tableInfo.Port).CanDo(EFieldRight.Read);
 					case "processidlow":
-					  return _sentries.FieldRight(this._tableInfo.ProcessIdLow).CanDo(EFieldRight.REPORTING);
+					  return _sentries.FieldRight(this._tableInfo.ProcessIdLow).CanDo(EFieldRight.Read);
 					case "processidhigh":
-					  return _sentries.FieldRight(this._tableInfo.ProcessIdHigh).CanDo(EFieldRight.REPORTING);
+					  return _sentries.FieldRight(this._tableInfo.ProcessIdHigh).CanDo(EFieldRight.Read);
 					case "role":
-					  return _sentries.FieldRight(this._tableInfo.Role).CanDo(EFieldRight.REPORTING);
+					  return _sentries.FieldRight(this._tableInfo.Role).CanDo(EFieldRight.Read);
 					case "registered":
-					  return _sentries.FieldRight(this._tableInfo.Registered).CanDo(EFieldRight.REPORTING);
+					  return _sentries.FieldRight(this._tableInfo.Registered).CanDo(EFieldRight.Read);
 					case "registeredassociateid":
-					  return _sentries.FieldRight(this._tableInfo.RegisteredAssociateId).CanDo(EFieldRight.REPORTING);
+					  return _sentries.FieldRight(this._tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
 					case "updated":
-					  return _sentries.FieldRight(this._tableInfo.Updated).CanDo(EFieldRight.REPORTING);
+					  return _sentries.FieldRight(this._tableInfo.Updated).CanDo(EFieldRight.Read);
 					case "updatedassociateid":
-					  return _sentries.FieldRight(this._tableInfo.UpdatedAssociateId).CanDo(EFieldRight.REPORTING);
+					  return _sentries.FieldRight(this._tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
 					case "updatedcount":
-					  return _sentries.FieldRight(this._tableInfo.UpdatedCount).CanDo(EFieldRight.REPORTING);
+					  return _sentries.FieldRight(this._tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
 				}
 			}
 			return false;

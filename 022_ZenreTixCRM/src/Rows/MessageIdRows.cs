@@ -101,14 +101,14 @@ namespace ZenreTix.CRM.Rows
 				MessageIdRow row = (MessageIdRow)baseRow;
 				// Only an exact match gives one value that every row found must have, so only then
 				// is it copied into a new row; the wildcard types leave MessageId unset.
-				if (this._messageIdSearchType == StringSearchType.Equal)
+				if (this._messageIdSearchType == StringSearchType.Exact)
 				{
 					row.MessageId = this._messageId;
 				}
 			}
 
 			private string _messageId = null;
-			private StringSearchType _messageIdSearchType = StringSearchType.Equal;
+			private StringSearchType _messageIdSearchType = StringSearchType.Exact;
 
 			protected override Restriction InnerRestriction
 			{
@@ -121,7 +121,7 @@ namespace ZenreTix.CRM.Rows
 						// StartsWith, EndsWith and Contains add % wildcards to the value, so "abc"
 						// as Contains becomes "%abc%". Any % or _ already in the value is passed
 						// on to LIKE as a wildcard too.
-						case StringSearchType.StartsWith:
+						case StringSearchType.BeginsWith:
 							where = TableInfo.MessageId.Like(S.Parameter(this._messageId + "%"));
 							break;
 						case StringSearchType.EndsWith:

@@ -242,30 +242,30 @@ namespace ZenreTix.CRM.Rows
             if ((field.Parent == TableInfo && !IsNew) || (field.Parent.IsSameTable(TableInfo) && IsNew))
                 switch (field.Name.ToLowerInvariant().Replace("_", ""))
                 {
-                    case "modulelicenseid": return _sentries.FieldRight(_tableInfo.ModuleLicenseId).CanDo(EFieldRight.cdRead) ? _persistedModuleLicenseId : 0;
-                    case "modulename": return _sentries.FieldRight(_tableInfo.ModuleName).CanDo(EFieldRight.cdRead) ? _persistedModuleName : string.Empty;
-                    case "moduledescription": return _sentries.FieldRight(_tableInfo.ModuleDescription).CanDo(EFieldRight.cdRead) ? _persistedModuleDescription : string.Empty;
-                    case "moduleversion": return _sentries.FieldRight(_tableInfo.ModuleVersion).CanDo(EFieldRight.cdRead) ? _persistedModuleVersion : string.Empty;
-                    case "tooltip": return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.cdRead) ? _persistedTooltip : string.Empty;
-                    case "licensetype": return _sentries.FieldRight(_tableInfo.LicenseType).CanDo(EFieldRight.cdRead) ? _persistedLicenseType : 0;
-                    case "licensenumber": return _sentries.FieldRight(_tableInfo.LicenseNumber).CanDo(EFieldRight.cdRead) ? _persistedLicenseNumber : 0;
-                    case "allowedassocsmask": return _sentries.FieldRight(_tableInfo.AllowedAssocsMask).CanDo(EFieldRight.cdRead) ? _persistedAllowedAssocsMask : 0;
-                    case "extraflags": return _sentries.FieldRight(_tableInfo.ExtraFlags).CanDo(EFieldRight.cdRead) ? _persistedExtraFlags : 0;
-                    case "extrainfo": return _sentries.FieldRight(_tableInfo.ExtraInfo).CanDo(EFieldRight.cdRead) ? _persistedExtraInfo : string.Empty;
-                    case "encryptedcheck": return _sentries.FieldRight(_tableInfo.EncryptedCheck).CanDo(EFieldRight.cdRead) ? _persistedEncryptedCheck : string.Empty;
-                    case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.cdRead) ? _persistedRegistered : DateTime.MinValue;
-                    case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.cdRead) ? _persistedRegisteredAssociateId : 0;
-                    case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.cdRead) ? _persistedUpdated : DateTime.MinValue;
-                    case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.cdRead) ? _persistedUpdatedAssociateId : 0;
+                    case "modulelicenseid": return _sentries.FieldRight(_tableInfo.ModuleLicenseId).CanDo(EFieldRight.Read) ? _persistedModuleLicenseId : 0;
+                    case "modulename": return _sentries.FieldRight(_tableInfo.ModuleName).CanDo(EFieldRight.Read) ? _persistedModuleName : string.Empty;
+                    case "moduledescription": return _sentries.FieldRight(_tableInfo.ModuleDescription).CanDo(EFieldRight.Read) ? _persistedModuleDescription : string.Empty;
+                    case "moduleversion": return _sentries.FieldRight(_tableInfo.ModuleVersion).CanDo(EFieldRight.Read) ? _persistedModuleVersion : string.Empty;
+                    case "tooltip": return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.Read) ? _persistedTooltip : string.Empty;
+                    case "licensetype": return _sentries.FieldRight(_tableInfo.LicenseType).CanDo(EFieldRight.Read) ? _persistedLicenseType : 0;
+                    case "licensenumber": return _sentries.FieldRight(_tableInfo.LicenseNumber).CanDo(EFieldRight.Read) ? _persistedLicenseNumber : 0;
+                    case "allowedassocsmask": return _sentries.FieldRight(_tableInfo.AllowedAssocsMask).CanDo(EFieldRight.Read) ? _persistedAllowedAssocsMask : 0;
+                    case "extraflags": return _sentries.FieldRight(_tableInfo.ExtraFlags).CanDo(EFieldRight.Read) ? _persistedExtraFlags : 0;
+                    case "extrainfo": return _sentries.FieldRight(_tableInfo.ExtraInfo).CanDo(EFieldRight.Read) ? _persistedExtraInfo : string.Empty;
+                    case "encryptedcheck": return _sentries.FieldRight(_tableInfo.EncryptedCheck).CanDo(EFieldRight.Read) ? _persistedEncryptedCheck : string.Empty;
+                    case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? _persistedRegistered : DateTime.MinValue;
+                    case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? _persistedRegisteredAssociateId : 0;
+                    case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) ? _persistedUpdated : DateTime.MinValue;
+                    case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
                     // The cast to short keeps the boxed type equal to the column's type. A bare 0
                     // would box as int and break callers that unbox to short.
-                    case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.cdRead) ? _persistedUpdatedCount : (short)0;
-                    case "moduleownerid": return _sentries.FieldRight(_tableInfo.ModuleOwnerId).CanDo(EFieldRight.cdRead) ? _persistedModuleOwnerId : 0;
-                    case "sortorder": return _sentries.FieldRight(_tableInfo.SortOrder).CanDo(EFieldRight.cdRead) ? _persistedSortOrder : 0;
-                    case "signature": return _sentries.FieldRight(_tableInfo.Signature).CanDo(EFieldRight.cdRead) ? _persistedSignature : string.Empty;
-                    case "unrestricted": return _sentries.FieldRight(_tableInfo.Unrestricted).CanDo(EFieldRight.cdRead) ? _persistedUnrestricted : (short)0;
-                    case "hidden": return _sentries.FieldRight(_tableInfo.Hidden).CanDo(EFieldRight.cdRead) ? _persistedHidden : (short)0;
-                    case "prerequisitemodule": return _sentries.FieldRight(_tableInfo.PrerequisiteModule).CanDo(EFieldRight.cdRead) ? _persistedPrerequisiteModule : string.Empty;
+                    case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : (short)0;
+                    case "moduleownerid": return _sentries.FieldRight(_tableInfo.ModuleOwnerId).CanDo(EFieldRight.Read) ? _persistedModuleOwnerId : 0;
+                    case "sortorder": return _sentries.FieldRight(_tableInfo.SortOrder).CanDo(EFieldRight.Read) ? _persistedSortOrder : 0;
+                    case "signature": return _sentries.FieldRight(_tableInfo.Signature).CanDo(EFieldRight.Read) ? _persistedSignature : string.Empty;
+                    case "unrestricted": return _sentries.FieldRight(_tableInfo.Unrestricted).CanDo(EFieldRight.Read) ? _persistedUnrestricted : (short)0;
+                    case "hidden": return _sentries.FieldRight(_tableInfo.Hidden).CanDo(EFieldRight.Read) ? _persistedHidden : (short)0;
+                    case "prerequisitemodule": return _sentries.FieldRight(_tableInfo.PrerequisiteModule).CanDo(EFieldRight.Read) ? _persistedPrerequisiteModule : string.Empty;
                     default: throw new ArgumentException("Unknown field: " + field.Name);
                 }
 
@@ -281,28 +281,28 @@ namespace ZenreTix.CRM.Rows
             if ((field.Parent == TableInfo && !IsNew) || (field.Parent.IsSameTable(TableInfo) && IsNew))
                 switch (field.Name.ToLowerInvariant().Replace("_", ""))
                 {
-                    case "modulelicenseid": return _sentries.FieldRight(_tableInfo.ModuleLicenseId).CanDo(EFieldRight.cdRead);
-                    case "modulename": return _sentries.FieldRight(_tableInfo.ModuleName).CanDo(EFieldRight.cdRead);
-                    case "moduledescription": return _sentries.FieldRight(_tableInfo.ModuleDescription).CanDo(EFieldRight.cdRead);
-                    case "moduleversion": return _sentries.FieldRight(_tableInfo.ModuleVersion).CanDo(EFieldRight.cdRead);
-                    case "tooltip": return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.cdRead);
-                    case "licensetype": return _sentries.FieldRight(_tableInfo.LicenseType).CanDo(EFieldRight.cdRead);
-                    case "licensenumber": return _sentries.FieldRight(_tableInfo.LicenseNumber).CanDo(EFieldRight.cdRead);
-                    case "allowedassocsmask": return _sentries.FieldRight(_tableInfo.AllowedAssocsMask).CanDo(EFieldRight.cdRead);
-                    case "extraflags": return _sentries.FieldRight(_tableInfo.ExtraFlags).CanDo(EFieldRight.cdRead);
-                    case "extrainfo": return _sentries.FieldRight(_tableInfo.ExtraInfo).CanDo(EFieldRight.cdRead);
-                    case "encryptedcheck": return _sentries.FieldRight(_tableInfo.EncryptedCheck).CanDo(EFieldRight.cdRead);
-                    case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.cdRead);
-                    case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.cdRead);
-                    case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.cdRead);
-                    case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.cdRead);
-                    case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.cdRead);
-                    case "moduleownerid": return _sentries.FieldRight(_tableInfo.ModuleOwnerId).CanDo(EFieldRight.cdRead);
-                    case "sortorder": return _sentries.FieldRight(_tableInfo.SortOrder).CanDo(EFieldRight.cdRead);
-                    case "signature": return _sentries.FieldRight(_tableInfo.Signature).CanDo(EFieldRight.cdRead);
-                    case "unrestricted": return _sentries.FieldRight(_tableInfo.Unrestricted).CanDo(EFieldRight.cdRead);
-                    case "hidden": return _sentries.FieldRight(_tableInfo.Hidden).CanDo(EFieldRight.cdRead);
-                    case "prerequisitemodule": return _sentries.FieldRight(_tableInfo.PrerequisiteModule).CanDo(EFieldRight.cdRead);
+                    case "modulelicenseid": return _sentries.FieldRight(_tableInfo.ModuleLicenseId).CanDo(EFieldRight.Read);
+                    case "modulename": return _sentries.FieldRight(_tableInfo.ModuleName).CanDo(EFieldRight.Read);
+                    case "moduledescription": return _sentries.FieldRight(_tableInfo.ModuleDescription).CanDo(EFieldRight.Read);
+                    case "moduleversion": return _sentries.FieldRight(_tableInfo.ModuleVersion).CanDo(EFieldRight.Read);
+                    case "tooltip": return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.Read);
+                    case "licensetype": return _sentries.FieldRight(_tableInfo.LicenseType).CanDo(EFieldRight.Read);
+                    case "licensenumber": return _sentries.FieldRight(_tableInfo.LicenseNumber).CanDo(EFieldRight.Read);
+                    case "allowedassocsmask": return _sentries.FieldRight(_tableInfo.AllowedAssocsMask).CanDo(EFieldRight.Read);
+                    case "extraflags": return _sentries.FieldRight(_tableInfo.ExtraFlags).CanDo(EFieldRight.Read);
+                    case "extrainfo": return _sentries.FieldRight(_tableInfo.ExtraInfo).CanDo(EFieldRight.Read);
+                    case "encryptedcheck": return _sentries.FieldRight(_tableInfo.EncryptedCheck).CanDo(EFieldRight.Read);
+                    case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
+                    case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
+                    case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
+                    case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
+                    case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
+                    case "moduleownerid": return _sentries.FieldRight(_tableInfo.ModuleOwnerId).CanDo(EFieldRight.Read);
+                    case "sortorder": return _sentries.FieldRight(_tableInfo.SortOrder).CanDo(EFieldRight.Read);
+                    case "signature": return _sentries.FieldRight(_tableInfo.Signature).CanDo(EFieldRight.Read);
+                    case "unrestricted": return _sentries.FieldRight(_tableInfo.Unrestricted).CanDo(EFieldRight.Read);
+                    case "hidden": return _sentries.FieldRight(_tableInfo.Hidden).CanDo(EFieldRight.Read);
+                    case "prerequisitemodule": return _sentries.FieldRight(_tableInfo.PrerequisiteModule).CanDo(EFieldRight.Read);
                 }
 
             return false;

@@ -291,7 +291,7 @@ public sealed class IdxModuleName : ModuleLicenseRows.ModuleLicenseRowsIdx
 				ModuleLicenseRow row = (ModuleLicenseRow)baseRow;
 				// The name is copied into a new row only for an Equal search. A pattern such as a
 				// prefix is not a real value for the row.
-				if (_moduleNameSearchType == StringSearchType.Equal) row.ModuleName = _moduleName;
+				if (_moduleNameSearchType == StringSearchType.Exact) row.ModuleName = _moduleName;
 			}
 
 			/// <summary>
@@ -393,8 +393,8 @@ public sealed class IdxModuleNameModuleVersion : ModuleLicenseRows.ModuleLicense
 			{
 				ModuleLicenseRow row = (ModuleLicenseRow)baseRow;
 				// Each column is copied independently, only when its own search type is Equal.
-				if (_moduleNameSearchType == StringSearchType.Equal) row.ModuleName = _moduleName;
-				if (_moduleVersionSearchType == StringSearchType.Equal) row.ModuleVersion = _moduleVersion;
+				if (_moduleNameSearchType == StringSearchType.Exact) row.ModuleName = _moduleName;
+				if (_moduleVersionSearchType == StringSearchType.Exact) row.ModuleVersion = _moduleVersion;
 			}
 
 			/// <summary>

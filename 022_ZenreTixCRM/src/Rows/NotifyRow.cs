@@ -459,55 +459,55 @@ namespace ZenreTix.CRM.Rows
 						// stored value: 0 for most ids, -1 for UserId, OwnerId and TicketId, an
 						// empty string for text and DateTime.MinValue for dates, matching the
 						// initial field values.
-						return _sentries.FieldRight(_tableInfo.NotifyId).CanDo(EFieldRight.ReadOK) ? _persistedNotifyId : default(int);
+						return _sentries.FieldRight(_tableInfo.NotifyId).CanDo(EFieldRight.Read) ? _persistedNotifyId : default(int);
 
 					case "type":
-						return _sentries.FieldRight(_tableInfo.Type).CanDo(EFieldRight.ReadOK) ? _persistedType : default(int);
+						return _sentries.FieldRight(_tableInfo.Type).CanDo(EFieldRight.Read) ? _persistedType : default(int);
 
 					case "expires":
-						return _sentries.FieldRight(_tableInfo.Expires).CanDo(EFieldRight.ReadOK) ? _persistedExpires : System.DateTime.MinValue;
+						return _sentries.FieldRight(_tableInfo.Expires).CanDo(EFieldRight.Read) ? _persistedExpires : System.DateTime.MinValue;
 
 					case "userid":
-						return _sentries.FieldRight(_tableInfo.UserId).CanDo(EFieldRight.ReadOK) ? _persistedUserId : -1;
+						return _sentries.FieldRight(_tableInfo.UserId).CanDo(EFieldRight.Read) ? _persistedUserId : -1;
 
 					case "ownerid":
-						return _sentries.FieldRight(_tableInfo.OwnerId).CanDo(EFieldRight.ReadOK) ? _persistedOwnerId : -1;
+						return _sentries.FieldRight(_tableInfo.OwnerId).CanDo(EFieldRight.Read) ? _persistedOwnerId : -1;
 
 					case "ticketid":
-						return _sentries.FieldRight(_tableInfo.TicketId).CanDo(EFieldRight.ReadOK) ? _persistedTicketId : -1;
+						return _sentries.FieldRight(_tableInfo.TicketId).CanDo(EFieldRight.Read) ? _persistedTicketId : -1;
 
 					case "user2id":
-						return _sentries.FieldRight(_tableInfo.User2Id).CanDo(EFieldRight.ReadOK) ? _persistedUser2Id : default(int);
+						return _sentries.FieldRight(_tableInfo.User2Id).CanDo(EFieldRight.Read) ? _persistedUser2Id : default(int);
 
 					case "categoryid":
-						return _sentries.FieldRight(_tableInfo.CategoryId).CanDo(EFieldRight.ReadOK) ? _persistedCategoryId : default(int);
+						return _sentries.FieldRight(_tableInfo.CategoryId).CanDo(EFieldRight.Read) ? _persistedCategoryId : default(int);
 
 					case "chattopicid":
-						return _sentries.FieldRight(_tableInfo.ChatTopicId).CanDo(EFieldRight.ReadOK) ? _persistedChatTopicId : default(int);
+						return _sentries.FieldRight(_tableInfo.ChatTopicId).CanDo(EFieldRight.Read) ? _persistedChatTopicId : default(int);
 
 					case "chatnickname":
-						return _sentries.FieldRight(_tableInfo.ChatNickName).CanDo(EFieldRight.ReadOK) ? _persistedChatNickName : string.Empty;
+						return _sentries.FieldRight(_tableInfo.ChatNickName).CanDo(EFieldRight.Read) ? _persistedChatNickName : string.Empty;
 
 					case "ticketalertid":
-						return _sentries.FieldRight(_tableInfo.TicketAlertId).CanDo(EFieldRight.ReadOK) ? _persistedTicketAlertId : default(int);
+						return _sentries.FieldRight(_tableInfo.TicketAlertId).CanDo(EFieldRight.Read) ? _persistedTicketAlertId : default(int);
 
 					case "custommessage":
-						return _sentries.FieldRight(_tableInfo.CustomMessage).CanDo(EFieldRight.ReadOK) ? _persistedCustomMessage : string.Empty;
+						return _sentries.FieldRight(_tableInfo.CustomMessage).CanDo(EFieldRight.Read) ? _persistedCustomMessage : string.Empty;
 
 					case "contactid":
-						return _sentries.FieldRight(_tableInfo.ContactId).CanDo(EFieldRight.ReadOK) ? _persistedContactId : default(int);
+						return _sentries.FieldRight(_tableInfo.ContactId).CanDo(EFieldRight.Read) ? _persistedContactId : default(int);
 
 					case "personid":
-						return _sentries.FieldRight(_tableInfo.PersonId).CanDo(EFieldRight.ReadOK) ? _persistedPersonId : default(int);
+						return _sentries.FieldRight(_tableInfo.PersonId).CanDo(EFieldRight.Read) ? _persistedPersonId : default(int);
 
 					case "customurl":
-						return _sentries.FieldRight(_tableInfo.CustomUrl).CanDo(EFieldRight.ReadOK) ? _persistedCustomUrl : string.Empty;
+						return _sentries.FieldRight(_tableInfo.CustomUrl).CanDo(EFieldRight.Read) ? _persistedCustomUrl : string.Empty;
 
 					case "registered":
-						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.ReadOK) ? _persistedRegistered : System.DateTime.MinValue;
+						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? _persistedRegistered : System.DateTime.MinValue;
 
 					case "registeredassociateid":
-						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.ReadOK) ? _persistedRegisteredAssociateId : default(int);
+						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? _persistedRegisteredAssociateId : default(int);
 
 					default:
 						throw new ArgumentException("Unknown field: " + field.Name);
@@ -527,55 +527,55 @@ namespace ZenreTix.CRM.Rows
 				switch (field.Name.ToLowerInvariant().Replace("_", string.Empty))
 				{
 					case "id":
-						return _sentries.FieldRight(_tableInfo.NotifyId).CanDo(EFieldRight.ReadOK);
+						return _sentries.FieldRight(_tableInfo.NotifyId).CanDo(EFieldRight.Read);
 
 					case "type":
-						return _sentries.FieldRight(_tableInfo.Type).CanDo(EFieldRight.ReadOK);
+						return _sentries.FieldRight(_tableInfo.Type).CanDo(EFieldRight.Read);
 
 					case "expires":
-						return _sentries.FieldRight(_tableInfo.Expires).CanDo(EFieldRight.ReadOK);
+						return _sentries.FieldRight(_tableInfo.Expires).CanDo(EFieldRight.Read);
 
 					case "userid":
-						return _sentries.FieldRight(_tableInfo.UserId).CanDo(EFieldRight.ReadOK);
+						return _sentries.FieldRight(_tableInfo.UserId).CanDo(EFieldRight.Read);
 
 					case "ownerid":
-						return _sentries.FieldRight(_tableInfo.OwnerId).CanDo(EFieldRight.ReadOK);
+						return _sentries.FieldRight(_tableInfo.OwnerId).CanDo(EFieldRight.Read);
 
 					case "ticketid":
-						return _sentries.FieldRight(_tableInfo.TicketId).CanDo(EFieldRight.ReadOK);
+						return _sentries.FieldRight(_tableInfo.TicketId).CanDo(EFieldRight.Read);
 
 					case "user2id":
-						return _sentries.FieldRight(_tableInfo.User2Id).CanDo(EFieldRight.ReadOK);
+						return _sentries.FieldRight(_tableInfo.User2Id).CanDo(EFieldRight.Read);
 
 					case "categoryid":
-						return _sentries.FieldRight(_tableInfo.CategoryId).CanDo(EFieldRight.ReadOK);
+						return _sentries.FieldRight(_tableInfo.CategoryId).CanDo(EFieldRight.Read);
 
 					case "chattopicid":
-						return _sentries.FieldRight(_tableInfo.ChatTopicId).CanDo(EFieldRight.ReadOK);
+						return _sentries.FieldRight(_tableInfo.ChatTopicId).CanDo(EFieldRight.Read);
 
 					case "chatnickname":
-						return _sentries.FieldRight(_tableInfo.ChatNickName).CanDo(EFieldRight.ReadOK);
+						return _sentries.FieldRight(_tableInfo.ChatNickName).CanDo(EFieldRight.Read);
 
 					case "ticketalertid":
-						return _sentries.FieldRight(_tableInfo.TicketAlertId).CanDo(EFieldRight.ReadOK);
+						return _sentries.FieldRight(_tableInfo.TicketAlertId).CanDo(EFieldRight.Read);
 
 					case "custommessage":
-						return _sentries.FieldRight(_tableInfo.CustomMessage).CanDo(EFieldRight.ReadOK);
+						return _sentries.FieldRight(_tableInfo.CustomMessage).CanDo(EFieldRight.Read);
 
 					case "contactid":
-						return _sentries.FieldRight(_tableInfo.ContactId).CanDo(EFieldRight.ReadOK);
+						return _sentries.FieldRight(_tableInfo.ContactId).CanDo(EFieldRight.Read);
 
 					case "personid":
-						return _sentries.FieldRight(_tableInfo.PersonId).CanDo(EFieldRight.ReadOK);
+						return _sentries.FieldRight(_tableInfo.PersonId).CanDo(EFieldRight.Read);
 
 					case "customurl":
-						return _sentries.FieldRight(_tableInfo.CustomUrl).CanDo(EFieldRight.ReadOK);
+						return _sentries.FieldRight(_tableInfo.CustomUrl).CanDo(EFieldRight.Read);
 
 					case "registered":
-						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.ReadOK);
+						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
 
 					case "registeredassociateid":
-						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.ReadOK);
+						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
 
 					default:
 						break;

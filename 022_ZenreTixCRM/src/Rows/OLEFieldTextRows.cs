@@ -148,7 +148,7 @@ namespace ZenreTix.CRM.Rows
                 OLEFieldTextRow row = (OLEFieldTextRow)baseRow;
                 // The name is copied only for an exact-match search. A LIKE pattern such as a
                 // prefix or substring does not identify one name to give a new row.
-                if (_nameSearchType == StringSearchType.Equal)
+                if (_nameSearchType == StringSearchType.Exact)
                 {
                     row.Name = _name;
                 }
@@ -161,15 +161,15 @@ namespace ZenreTix.CRM.Rows
 
                     switch (_nameSearchType)
                     {
-                        case StringSearchType.StartwithOrEqual:
+                        case StringSearchType.BeginsWith:
                             // The name is inserted into the pattern unescaped, so any % or _ it
                             // contains also act as wildcards. For example, "ab" becomes "ab%".
                             res = TableInfo.Name.Like(S.Parameter(_name + "%"));
                             break;
-                        case StringSearchType.EndwithOrEqual:
+                        case StringSearchType.EndsWith:
                             res = TableInfo.Name.Like(S.Parameter("%" + _name));
                             break;
-                        case StringSearchType.Contain:
+                        case StringSearchType.Contains:
                             res = TableInfo.Name.Like(S.Parameter("%" + _name + "%"));
                             break;
                         // Equal, and any other search type, still uses LIKE without added

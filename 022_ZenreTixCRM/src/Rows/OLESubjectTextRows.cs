@@ -334,7 +334,7 @@ namespace ZenreTix.CRM.Rows
 
 					switch (_nameSearchType)
 					{
-						case StringSearchType.StartsWith:
+						case StringSearchType.BeginsWith:
 							// With a name of "Mail" this matches "Mail%", so "Mailing" is found;
 							// the other cases put the percent sign at the front or at both ends.
 							restriction = TableInfo.Name.Like(S.Parameter(_name+"%"));

@@ -186,7 +186,7 @@ namespace ZenreTix.CRM.Rows
 				OLEViewTextRow oleviewtextrow = (OLEViewTextRow)baseRow;
 				// Only an exact-match search implies a name, so pattern searches leave new rows
 				// unnamed.
-				if (this._nameSearchType == StringSearchType.Equal)
+				if (this._nameSearchType == StringSearchType.Exact)
 				{
 					oleviewtextrow.Name = this._name;
 				}
@@ -203,7 +203,7 @@ namespace ZenreTix.CRM.Rows
 					Restriction restriction = null;
 					switch (this._nameSearchType)
 					{
-					case StringSearchType.StartsWith:
+					case StringSearchType.BeginsWith:
 						// A name of "Doc" becomes the pattern "Doc%".
 						restriction = TableInfo.Name.Like(ZenreTix.Data.S.Parameter(this._name + "%"));
 						break;

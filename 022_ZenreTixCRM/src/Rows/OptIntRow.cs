@@ -441,16 +441,16 @@ namespace ZenreTix.CRM.Rows
           // Each field yields its stored value only when the read right allows it; without that
           // right the type's default is returned (0, empty string or DateTime.MinValue),
           // indistinguishable from a real default value.
-          case "optintid" : return _sentries.FieldRight(_tableInfo.OptIntId).CanDo(EFieldRight.eRead) ? _persistedOptIntId : 0;
-          case "name" : return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.eRead) ? _persistedName : string.Empty;
-          case "rank" : return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.eRead) ? _persistedRank : (Int16)0;
-          case "tooltip" : return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.eRead) ? _persistedTooltip : string.Empty;
-          case "deleted" : return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.eRead) ? _persistedDeleted : (Int16)0;
-          case "registered" : return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.eRead) ? _persistedRegistered : DateTime.MinValue;
-          case "registeredassociateid" : return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.eRead) ? _persistedRegisteredAssociateId : 0;
-          case "updated" : return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.eRead) ? _persistedUpdated : DateTime.MinValue;
-          case "updatedassociateid" : return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.eRead) ? _persistedUpdatedAssociateId : 0;
-          case "updatedcount" : return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.eRead) ? _persistedUpdatedCount : (Int16)0;
+          case "optintid" : return _sentries.FieldRight(_tableInfo.OptIntId).CanDo(EFieldRight.Read) ? _persistedOptIntId : 0;
+          case "name" : return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read) ? _persistedName : string.Empty;
+          case "rank" : return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.Read) ? _persistedRank : (Int16)0;
+          case "tooltip" : return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.Read) ? _persistedTooltip : string.Empty;
+          case "deleted" : return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.Read) ? _persistedDeleted : (Int16)0;
+          case "registered" : return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? _persistedRegistered : DateTime.MinValue;
+          case "registeredassociateid" : return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? _persistedRegisteredAssociateId : 0;
+          case "updated" : return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) ? _persistedUpdated : DateTime.MinValue;
+          case "updatedassociateid" : return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
+          case "updatedcount" : return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : (Int16)0;
           default: throw new SoException("Unknown field: " + field.Name);
         }
       }
@@ -471,16 +471,16 @@ namespace ZenreTix.CRM.Rows
       {
         switch (field.Name.Replace("_", "").ToLowerInvariant())
         {
-          case "optintid" : return _sentries.FieldRight(_tableInfo.OptIntId).CanDo(EFieldRight.eRead);
-          case "name" : return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.eRead);
-          case "rank" : return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.eRead);
-          case "tooltip" : return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.eRead);
-          case "deleted" : return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.eRead);
-          case "registered" : return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.eRead);
-          case "registeredassociateid" : return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.eRead);
-          case "updated" : return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.eRead);
-          case "updatedassociateid" : return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.eRead);
-          case "updatedcount" : return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.eRead);
+          case "optintid" : return _sentries.FieldRight(_tableInfo.OptIntId).CanDo(EFieldRight.Read);
+          case "name" : return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read);
+          case "rank" : return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.Read);
+          case "tooltip" : return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.Read);
+          case "deleted" : return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.Read);
+          case "registered" : return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
+          case "registeredassociateid" : return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
+          case "updated" : return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
+          case "updatedassociateid" : return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
+          case "updatedcount" : return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
         }
       }
       return false;

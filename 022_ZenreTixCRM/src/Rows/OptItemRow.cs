@@ -1259,41 +1259,41 @@ namespace ZenreTix.CRM.Rows
                         // Without read rights on the field, the type's default comes back, 0 or
                         // DateTime.MinValue, so callers cannot tell a hidden value from a stored
                         // zero. Use IsPersistedFieldValueKnown to tell them apart.
-                        return (_sentries.FieldRight(_tableInfo.OptItemId).CanDo(ZenreTix.CRM.Security.EFieldRight.ReadField)) ? _persistedOptItemId : 0;
+                        return (_sentries.FieldRight(_tableInfo.OptItemId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) ? _persistedOptItemId : 0;
                     case "opportunityid":
-                        return (_sentries.FieldRight(_tableInfo.OpportunityId).CanDo(ZenreTix.CRM.Security.EFieldRight.ReadField)) ? _persistedOpportunityId : 0;
+                        return (_sentries.FieldRight(_tableInfo.OpportunityId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) ? _persistedOpportunityId : 0;
                     case "taskid":
-                        return (_sentries.FieldRight(_tableInfo.TaskId).CanDo(ZenreTix.CRM.Security.EFieldRight.ReadField)) ? _persistedTaskId : 0;
+                        return (_sentries.FieldRight(_tableInfo.TaskId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) ? _persistedTaskId : 0;
                     case "appointmentid":
-                        return (_sentries.FieldRight(_tableInfo.AppointmentId).CanDo(ZenreTix.CRM.Security.EFieldRight.ReadField)) ? _persistedAppointmentId : 0;
+                        return (_sentries.FieldRight(_tableInfo.AppointmentId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) ? _persistedAppointmentId : 0;
                     case "doby":
-                        return (_sentries.FieldRight(_tableInfo.DoBy).CanDo(ZenreTix.CRM.Security.EFieldRight.ReadField)) ? _persistedDoBy : DateTime.MinValue;
+                        return (_sentries.FieldRight(_tableInfo.DoBy).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) ? _persistedDoBy : DateTime.MinValue;
                     case "duration":
-                        return (_sentries.FieldRight(_tableInfo.Duration).CanDo(ZenreTix.CRM.Security.EFieldRight.ReadField)) ? _persistedDuration : 0;
+                        return (_sentries.FieldRight(_tableInfo.Duration).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) ? _persistedDuration : 0;
                     case "done":
-                        return (_sentries.FieldRight(_tableInfo.Done).CanDo(ZenreTix.CRM.Security.EFieldRight.ReadField)) ? _persistedDone : 0;
+                        return (_sentries.FieldRight(_tableInfo.Done).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) ? _persistedDone : 0;
                     case "personid":
-                        return (_sentries.FieldRight(_tableInfo.PersonId).CanDo(ZenreTix.CRM.Security.EFieldRight.ReadField)) ? _persistedPersonId : 0;
+                        return (_sentries.FieldRight(_tableInfo.PersonId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) ? _persistedPersonId : 0;
                     case "associateid":
-                        return (_sentries.FieldRight(_tableInfo.AssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.ReadField)) ? _persistedAssociateId : 0;
+                        return (_sentries.FieldRight(_tableInfo.AssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) ? _persistedAssociateId : 0;
                     case "textid":
-                        return (_sentries.FieldRight(_tableInfo.TextId).CanDo(ZenreTix.CRM.Security.EFieldRight.ReadField)) ? _persistedTextId : 0;
+                        return (_sentries.FieldRight(_tableInfo.TextId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) ? _persistedTextId : 0;
                     case "recordtype":
                         // The (short)0 cast keeps both branches short, so the boxed result has the
                         // same type as a readable value.
-                        return (_sentries.FieldRight(_tableInfo.RecordType).CanDo(ZenreTix.CRM.Security.EFieldRight.ReadField)) ? _persistedRecordType : (short)0;
+                        return (_sentries.FieldRight(_tableInfo.RecordType).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) ? _persistedRecordType : (short)0;
                     case "direction":
-                        return (_sentries.FieldRight(_tableInfo.Direction).CanDo(ZenreTix.CRM.Security.EFieldRight.ReadField)) ? _persistedDirection : (short)0;
+                        return (_sentries.FieldRight(_tableInfo.Direction).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) ? _persistedDirection : (short)0;
                     case "registered":
-                        return (_sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.ReadField)) ? _persistedRegistered : DateTime.MinValue;
+                        return (_sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) ? _persistedRegistered : DateTime.MinValue;
                     case "registeredassociateid":
-                        return (_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.ReadField)) ? _persistedRegisteredAssociateId : 0;
+                        return (_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) ? _persistedRegisteredAssociateId : 0;
                     case "updated":
-                        return (_sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.ReadField)) ? _persistedUpdated : DateTime.MinValue;
+                        return (_sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) ? _persistedUpdated : DateTime.MinValue;
                     case "updatedassociateid":
-                        return (_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.ReadField)) ? _persistedUpdatedAssociateId : 0;
+                        return (_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) ? _persistedUpdatedAssociateId : 0;
                     case "updatedcount":
-                        return (_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.ReadField)) ? _persistedUpdatedCount : (short)0;
+                        return (_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) ? _persistedUpdatedCount : (short)0;
                     // An unknown column of this table throws here, whereas
                     // IsPersistedFieldValueKnown returns false for it.
                     default:
@@ -1316,39 +1316,39 @@ namespace ZenreTix.CRM.Rows
                 switch(field.Name.Replace("_", "").ToLowerInvariant())
                 {
                     case "optitemid":
-                        return (_sentries.FieldRight(_tableInfo.OptItemId).CanDo(ZenreTix.CRM.Security.EFieldRight.ReadField));
+                        return (_sentries.FieldRight(_tableInfo.OptItemId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read));
                     case "opportunityid":
-                        return (_sentries.FieldRight(_tableInfo.OpportunityId).CanDo(ZenreTix.CRM.Security.EFieldRight.ReadField));
+                        return (_sentries.FieldRight(_tableInfo.OpportunityId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read));
                     case "taskid":
-                        return (_sentries.FieldRight(_tableInfo.TaskId).CanDo(ZenreTix.CRM.Security.EFieldRight.ReadField));
+                        return (_sentries.FieldRight(_tableInfo.TaskId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read));
                     case "appointmentid":
-                        return (_sentries.FieldRight(_tableInfo.AppointmentId).CanDo(ZenreTix.CRM.Security.EFieldRight.ReadField));
+                        return (_sentries.FieldRight(_tableInfo.AppointmentId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read));
                     case "doby":
-                        return (_sentries.FieldRight(_tableInfo.DoBy).CanDo(ZenreTix.CRM.Security.EFieldRight.ReadField));
+                        return (_sentries.FieldRight(_tableInfo.DoBy).CanDo(ZenreTix.CRM.Security.EFieldRight.Read));
                     case "duration":
-                        return (_sentries.FieldRight(_tableInfo.Duration).CanDo(ZenreTix.CRM.Security.EFieldRight.ReadField));
+                        return (_sentries.FieldRight(_tableInfo.Duration).CanDo(ZenreTix.CRM.Security.EFieldRight.Read));
                     case "done":
-                        return (_sentries.FieldRight(_tableInfo.Done).CanDo(ZenreTix.CRM.Security.EFieldRight.ReadField));
+                        return (_sentries.FieldRight(_tableInfo.Done).CanDo(ZenreTix.CRM.Security.EFieldRight.Read));
                     case "personid":
-                        return (_sentries.FieldRight(_tableInfo.PersonId).CanDo(ZenreTix.CRM.Security.EFieldRight.ReadField));
+                        return (_sentries.FieldRight(_tableInfo.PersonId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read));
                     case "associateid":
-                        return (_sentries.FieldRight(_tableInfo.AssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.ReadField));
+                        return (_sentries.FieldRight(_tableInfo.AssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read));
                     case "textid":
-                        return (_sentries.FieldRight(_tableInfo.TextId).CanDo(ZenreTix.CRM.Security.EFieldRight.ReadField));
+                        return (_sentries.FieldRight(_tableInfo.TextId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read));
                     case "recordtype":
-                        return (_sentries.FieldRight(_tableInfo.RecordType).CanDo(ZenreTix.CRM.Security.EFieldRight.ReadField));
+                        return (_sentries.FieldRight(_tableInfo.RecordType).CanDo(ZenreTix.CRM.Security.EFieldRight.Read));
                     case "direction":
-                        return (_sentries.FieldRight(_tableInfo.Direction).CanDo(ZenreTix.CRM.Security.EFieldRight.ReadField));
+                        return (_sentries.FieldRight(_tableInfo.Direction).CanDo(ZenreTix.CRM.Security.EFieldRight.Read));
                     case "registered":
-                        return (_sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.ReadField));
+                        return (_sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read));
                     case "registeredassociateid":
-                        return (_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.ReadField));
+                        return (_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read));
                     case "updated":
-                        return (_sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.ReadField));
+                        return (_sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read));
                     case "updatedassociateid":
-                        return (_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.ReadField));
+                        return (_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read));
                     case "updatedcount":
-                        return (_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.ReadField));
+                        return (_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read));
                     // An unrecognised field name reports unknown instead of throwing, unlike
                     // GetPersistedFieldValue.
                     default:

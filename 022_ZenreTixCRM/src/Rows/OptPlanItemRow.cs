@@ -542,40 +542,40 @@ namespace ZenreTix.CRM.Rows
 						// Without read rights the type's default is returned instead of the stored
 						// value: 0 for numbers and DateTime.MinValue for dates.
 						// IsPersistedFieldValueKnown tells these apart from real zeros.
-						return _sentries.FieldRight(_tableInfo.OptPlanItemId).CanDo(EFieldRight.read)?_persistedOptPlanItemId:default(int);
+						return _sentries.FieldRight(_tableInfo.OptPlanItemId).CanDo(EFieldRight.Read)?_persistedOptPlanItemId:default(int);
 						
 					case "optplanid":
-						return _sentries.FieldRight(_tableInfo.OptPlanId).CanDo(EFieldRight.read)?_persistedOptPlanId:default(int);
+						return _sentries.FieldRight(_tableInfo.OptPlanId).CanDo(EFieldRight.Read)?_persistedOptPlanId:default(int);
 						
 					case "taskid":
-						return _sentries.FieldRight(_tableInfo.TaskId).CanDo(EFieldRight.read)?_persistedTaskId:default(int);
+						return _sentries.FieldRight(_tableInfo.TaskId).CanDo(EFieldRight.Read)?_persistedTaskId:default(int);
 						
 					case "daybefore":
-						return _sentries.FieldRight(_tableInfo.Daybefore).CanDo(EFieldRight.read)?_persistedDaybefore:default(short);
+						return _sentries.FieldRight(_tableInfo.Daybefore).CanDo(EFieldRight.Read)?_persistedDaybefore:default(short);
 						
 					case "rank":
-						return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.read)?_persistedRank:default(short);
+						return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.Read)?_persistedRank:default(short);
 						
 					case "recordtype":
-						return _sentries.FieldRight(_tableInfo.RecordType).CanDo(EFieldRight.read)?_persistedRecordType:default(short);
+						return _sentries.FieldRight(_tableInfo.RecordType).CanDo(EFieldRight.Read)?_persistedRecordType:default(short);
 						
 					case "direction":
-						return _sentries.FieldRight(_tableInfo.Direction).CanDo(EFieldRight.read)?_persistedDirection:default(short);
+						return _sentries.FieldRight(_tableInfo.Direction).CanDo(EFieldRight.Read)?_persistedDirection:default(short);
 						
 					case "registered":
-						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.read)?_persistedRegistered:default(DateTime);
+						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read)?_persistedRegistered:default(DateTime);
 						
 					case "registeredassociateid":
-						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.read)?_persistedRegisteredAssociateId:default(int);
+						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read)?_persistedRegisteredAssociateId:default(int);
 						
 					case "updated":
-						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.read)?_persistedUpdated:default(DateTime);
+						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read)?_persistedUpdated:default(DateTime);
 						
 					case "updatedassociateid":
-						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.read)?_persistedUpdatedAssociateId:default(int);
+						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read)?_persistedUpdatedAssociateId:default(int);
 						
 					case "updatedcount":
-						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.read)?_persistedUpdatedCount:default(short);
+						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read)?_persistedUpdatedCount:default(short);
 						
 					default:
 						throw new SoException("Unknown field: "+field.Name);
@@ -597,40 +597,40 @@ namespace ZenreTix.CRM.Rows
 				switch (field.Name.Replace("_","").ToLowerInvariant())
 				{
 					case "optplanitemid":
-						return _sentries.FieldRight(_tableInfo.OptPlanItemId).CanDo(EFieldRight.read);
+						return _sentries.FieldRight(_tableInfo.OptPlanItemId).CanDo(EFieldRight.Read);
 						
 					case "optplanid":
-						return _sentries.FieldRight(_tableInfo.OptPlanId).CanDo(EFieldRight.read);
+						return _sentries.FieldRight(_tableInfo.OptPlanId).CanDo(EFieldRight.Read);
 						
 					case "taskid":
-						return _sentries.FieldRight(_tableInfo.TaskId).CanDo(EFieldRight.read);
+						return _sentries.FieldRight(_tableInfo.TaskId).CanDo(EFieldRight.Read);
 						
 					case "daybefore":
-						return _sentries.FieldRight(_tableInfo.Daybefore).CanDo(EFieldRight.read);
+						return _sentries.FieldRight(_tableInfo.Daybefore).CanDo(EFieldRight.Read);
 						
 					case "rank":
-						return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.read);
+						return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.Read);
 						
 					case "recordtype":
-						return _sentries.FieldRight(_tableInfo.RecordType).CanDo(EFieldRight.read);
+						return _sentries.FieldRight(_tableInfo.RecordType).CanDo(EFieldRight.Read);
 						
 					case "direction":
-						return _sentries.FieldRight(_tableInfo.Direction).CanDo(EFieldRight.read);
+						return _sentries.FieldRight(_tableInfo.Direction).CanDo(EFieldRight.Read);
 						
 					case "registered":
-						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.read);
+						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
 						
 					case "registeredassociateid":
-						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.read);
+						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
 						
 					case "updated":
-						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.read);
+						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
 						
 					case "updatedassociateid":
-						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.read);
+						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
 						
 					case "updatedcount":
-						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.read);
+						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
 						
 				}
 			}

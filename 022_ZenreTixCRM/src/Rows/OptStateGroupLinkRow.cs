@@ -444,30 +444,30 @@ namespace ZenreTix.CRM.Rows {
                         // Without read rights the type's default is returned in place of the
                         // stored value, so 0 or DateTime.MinValue cannot tell a hidden value from
                         // a real one; IsPersistedFieldValueKnown tells them apart.
-                        if ((!(@_sentries.FieldRight(_tableInfo.OptstategrouplinkId).CanDo(ZenreTix.CRM.Security.EFieldRight.ReadValue)))) return 0;
+                        if ((!(@_sentries.FieldRight(_tableInfo.OptstategrouplinkId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)))) return 0;
                         return @_persistedOptstategrouplinkId;
                     case "optstateid":
-                        if ((!(@_sentries.FieldRight(_tableInfo.OptStateId).CanDo(ZenreTix.CRM.Security.EFieldRight.ReadValue)))) return 0;
+                        if ((!(@_sentries.FieldRight(_tableInfo.OptStateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)))) return 0;
                         return @_persistedOptStateId;
                     case "groupid":
-                        if ((!(@_sentries.FieldRight(_tableInfo.GroupId).CanDo(ZenreTix.CRM.Security.EFieldRight.ReadValue)))) return 0;
+                        if ((!(@_sentries.FieldRight(_tableInfo.GroupId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)))) return 0;
                         return @_persistedGroupId;
                     case "registered":
-                        if ((!(@_sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.ReadValue)))) return DateTime.MinValue;
+                        if ((!(@_sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)))) return DateTime.MinValue;
                         return @_persistedRegistered;
                     case "registeredassociateid":
-                        if ((!(@_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.ReadValue)))) return 0;
+                        if ((!(@_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)))) return 0;
                         return @_persistedRegisteredAssociateId;
                     case "updated":
-                        if ((!(@_sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.ReadValue)))) return DateTime.MinValue;
+                        if ((!(@_sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)))) return DateTime.MinValue;
                         return @_persistedUpdated;
                     case "updatedassociateid":
-                        if ((!(@_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.ReadValue)))) return 0;
+                        if ((!(@_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)))) return 0;
                         return @_persistedUpdatedAssociateId;
                     case "updatedcount":
                         // The default is boxed as a short so callers get the same boxed type as
                         // the stored value.
-                        if ((!(@_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.ReadValue)))) return ((short)(0));
+                        if ((!(@_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)))) return ((short)(0));
                         return @_persistedUpdatedCount;
                     default:
                         // An unknown field name on this table throws here, while
@@ -489,21 +489,21 @@ namespace ZenreTix.CRM.Rows {
                         && (@IsNew == true)))) {
                 switch (field.Name.Replace("_", "").ToLowerInvariant()) {
                     case "optstategrouplinkid":
-                        return @_sentries.FieldRight(_tableInfo.OptstategrouplinkId).CanDo(ZenreTix.CRM.Security.EFieldRight.ReadValue);
+                        return @_sentries.FieldRight(_tableInfo.OptstategrouplinkId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "optstateid":
-                        return @_sentries.FieldRight(_tableInfo.OptStateId).CanDo(ZenreTix.CRM.Security.EFieldRight.ReadValue);
+                        return @_sentries.FieldRight(_tableInfo.OptStateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "groupid":
-                        return @_sentries.FieldRight(_tableInfo.GroupId).CanDo(ZenreTix.CRM.Security.EFieldRight.ReadValue);
+                        return @_sentries.FieldRight(_tableInfo.GroupId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "registered":
-                        return @_sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.ReadValue);
+                        return @_sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "registeredassociateid":
-                        return @_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.ReadValue);
+                        return @_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "updated":
-                        return @_sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.ReadValue);
+                        return @_sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "updatedassociateid":
-                        return @_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.ReadValue);
+                        return @_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "updatedcount":
-                        return @_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.ReadValue);
+                        return @_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                 }
             }
             return false;

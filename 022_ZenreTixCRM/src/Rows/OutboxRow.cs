@@ -818,52 +818,52 @@ namespace ZenreTix.CRM.Rows
                             // allows it. Otherwise it returns the type's default (0, string.Empty
                             // or DateTime.MinValue), so callers cannot tell a hidden value from an
                             // empty one.
-                            return this._sentries.FieldRight( _tableInfo.OutboxId ).CanDo( ZenreTix.Data.EFieldRight.Read ) ? this._persistedOutboxId : default(int);
+                            return this._sentries.FieldRight( _tableInfo.OutboxId ).CanDo( ZenreTix.CRM.Security.EFieldRight.Read ) ? this._persistedOutboxId : default(int);
 					
 						case "ticketid":
-                            return this._sentries.FieldRight( _tableInfo.TicketId ).CanDo( ZenreTix.Data.EFieldRight.Read ) ? this._persistedTicketId : default(int);
+                            return this._sentries.FieldRight( _tableInfo.TicketId ).CanDo( ZenreTix.CRM.Security.EFieldRight.Read ) ? this._persistedTicketId : default(int);
 					
 						case "messageid":
-                            return this._sentries.FieldRight( _tableInfo.MessageId ).CanDo( ZenreTix.Data.EFieldRight.Read ) ? this._persistedMessageId : default(int);
+                            return this._sentries.FieldRight( _tableInfo.MessageId ).CanDo( ZenreTix.CRM.Security.EFieldRight.Read ) ? this._persistedMessageId : default(int);
 					
 						case "subject":
-                            return this._sentries.FieldRight( _tableInfo.Subject ).CanDo( ZenreTix.Data.EFieldRight.Read ) ? this._persistedSubject : string.Empty;
+                            return this._sentries.FieldRight( _tableInfo.Subject ).CanDo( ZenreTix.CRM.Security.EFieldRight.Read ) ? this._persistedSubject : string.Empty;
 					
 						case "fromemail":
-                            return this._sentries.FieldRight( _tableInfo.FromEmail ).CanDo( ZenreTix.Data.EFieldRight.Read ) ? this._persistedFromEmail : string.Empty;
+                            return this._sentries.FieldRight( _tableInfo.FromEmail ).CanDo( ZenreTix.CRM.Security.EFieldRight.Read ) ? this._persistedFromEmail : string.Empty;
 					
 						case "fromenvelope":
-                            return this._sentries.FieldRight( _tableInfo.FromEnvelope ).CanDo( ZenreTix.Data.EFieldRight.Read ) ? this._persistedFromEnvelope : string.Empty;
+                            return this._sentries.FieldRight( _tableInfo.FromEnvelope ).CanDo( ZenreTix.CRM.Security.EFieldRight.Read ) ? this._persistedFromEnvelope : string.Empty;
 					
 						case "rcpt":
-                            return this._sentries.FieldRight( _tableInfo.Rcpt ).CanDo( ZenreTix.Data.EFieldRight.Read ) ? this._persistedRcpt : string.Empty;
+                            return this._sentries.FieldRight( _tableInfo.Rcpt ).CanDo( ZenreTix.CRM.Security.EFieldRight.Read ) ? this._persistedRcpt : string.Empty;
 					
 						case "mailsize":
-                            return this._sentries.FieldRight( _tableInfo.MailSize ).CanDo( ZenreTix.Data.EFieldRight.Read ) ? this._persistedMailSize : default(int);
+                            return this._sentries.FieldRight( _tableInfo.MailSize ).CanDo( ZenreTix.CRM.Security.EFieldRight.Read ) ? this._persistedMailSize : default(int);
 					
 						case "created":
-                            return this._sentries.FieldRight( _tableInfo.Created ).CanDo( ZenreTix.Data.EFieldRight.Read ) ? this._persistedCreated : System.DateTime.MinValue;
+                            return this._sentries.FieldRight( _tableInfo.Created ).CanDo( ZenreTix.CRM.Security.EFieldRight.Read ) ? this._persistedCreated : System.DateTime.MinValue;
 					
 						case "status":
-                            return this._sentries.FieldRight( _tableInfo.Status ).CanDo( ZenreTix.Data.EFieldRight.Read ) ? this._persistedStatus : default(int);
+                            return this._sentries.FieldRight( _tableInfo.Status ).CanDo( ZenreTix.CRM.Security.EFieldRight.Read ) ? this._persistedStatus : default(int);
 					
 						case "retries":
-                            return this._sentries.FieldRight( _tableInfo.Retries ).CanDo( ZenreTix.Data.EFieldRight.Read ) ? this._persistedRetries : default(int);
+                            return this._sentries.FieldRight( _tableInfo.Retries ).CanDo( ZenreTix.CRM.Security.EFieldRight.Read ) ? this._persistedRetries : default(int);
 					
 						case "nextretry":
-                            return this._sentries.FieldRight( _tableInfo.NextRetry ).CanDo( ZenreTix.Data.EFieldRight.Read ) ? this._persistedNextRetry : System.DateTime.MinValue;
+                            return this._sentries.FieldRight( _tableInfo.NextRetry ).CanDo( ZenreTix.CRM.Security.EFieldRight.Read ) ? this._persistedNextRetry : System.DateTime.MinValue;
 					
 						case "pid":
-                            return this._sentries.FieldRight( _tableInfo.Pid ).CanDo( ZenreTix.Data.EFieldRight.Read ) ? this._persistedPid : default(int);
+                            return this._sentries.FieldRight( _tableInfo.Pid ).CanDo( ZenreTix.CRM.Security.EFieldRight.Read ) ? this._persistedPid : default(int);
 					
 						case "lasterror":
-                            return this._sentries.FieldRight( _tableInfo.LastError ).CanDo( ZenreTix.Data.EFieldRight.Read ) ? this._persistedLastError : string.Empty;
+                            return this._sentries.FieldRight( _tableInfo.LastError ).CanDo( ZenreTix.CRM.Security.EFieldRight.Read ) ? this._persistedLastError : string.Empty;
 					
 						case "type":
-                            return this._sentries.FieldRight( _tableInfo.Type ).CanDo( ZenreTix.Data.EFieldRight.Read ) ? this._persistedType : default(int);
+                            return this._sentries.FieldRight( _tableInfo.Type ).CanDo( ZenreTix.CRM.Security.EFieldRight.Read ) ? this._persistedType : default(int);
 					
 						case "rfc822content":
-                            return this._sentries.FieldRight( _tableInfo.Rfc822Content ).CanDo( ZenreTix.Data.EFieldRight.Read ) ? this._persistedRfc822Content : string.Empty;
+                            return this._sentries.FieldRight( _tableInfo.Rfc822Content ).CanDo( ZenreTix.CRM.Security.EFieldRight.Read ) ? this._persistedRfc822Content : string.Empty;
 					
 
                     default:
@@ -884,52 +884,52 @@ namespace ZenreTix.CRM.Rows
                 {
                     
 						case "id":
-                            return this._sentries.FieldRight( _tableInfo.OutboxId ).CanDo( ZenreTix.Data.EFieldRight.Read );
+                            return this._sentries.FieldRight( _tableInfo.OutboxId ).CanDo( ZenreTix.CRM.Security.EFieldRight.Read );
 					
 						case "ticketid":
-                            return this._sentries.FieldRight( _tableInfo.TicketId ).CanDo( ZenreTix.Data.EFieldRight.Read );
+                            return this._sentries.FieldRight( _tableInfo.TicketId ).CanDo( ZenreTix.CRM.Security.EFieldRight.Read );
 					
 						case "messageid":
-                            return this._sentries.FieldRight( _tableInfo.MessageId ).CanDo( ZenreTix.Data.EFieldRight.Read );
+                            return this._sentries.FieldRight( _tableInfo.MessageId ).CanDo( ZenreTix.CRM.Security.EFieldRight.Read );
 					
 						case "subject":
-                            return this._sentries.FieldRight( _tableInfo.Subject ).CanDo( ZenreTix.Data.EFieldRight.Read );
+                            return this._sentries.FieldRight( _tableInfo.Subject ).CanDo( ZenreTix.CRM.Security.EFieldRight.Read );
 					
 						case "fromemail":
-                            return this._sentries.FieldRight( _tableInfo.FromEmail ).CanDo( ZenreTix.Data.EFieldRight.Read );
+                            return this._sentries.FieldRight( _tableInfo.FromEmail ).CanDo( ZenreTix.CRM.Security.EFieldRight.Read );
 					
 						case "fromenvelope":
-                            return this._sentries.FieldRight( _tableInfo.FromEnvelope ).CanDo( ZenreTix.Data.EFieldRight.Read );
+                            return this._sentries.FieldRight( _tableInfo.FromEnvelope ).CanDo( ZenreTix.CRM.Security.EFieldRight.Read );
 					
 						case "rcpt":
-                            return this._sentries.FieldRight( _tableInfo.Rcpt ).CanDo( ZenreTix.Data.EFieldRight.Read );
+                            return this._sentries.FieldRight( _tableInfo.Rcpt ).CanDo( ZenreTix.CRM.Security.EFieldRight.Read );
 					
 						case "mailsize":
-                            return this._sentries.FieldRight( _tableInfo.MailSize ).CanDo( ZenreTix.Data.EFieldRight.Read );
+                            return this._sentries.FieldRight( _tableInfo.MailSize ).CanDo( ZenreTix.CRM.Security.EFieldRight.Read );
 					
 						case "created":
-                            return this._sentries.FieldRight( _tableInfo.Created ).CanDo( ZenreTix.Data.EFieldRight.Read );
+                            return this._sentries.FieldRight( _tableInfo.Created ).CanDo( ZenreTix.CRM.Security.EFieldRight.Read );
 					
 						case "status":
-                            return this._sentries.FieldRight( _tableInfo.Status ).CanDo( ZenreTix.Data.EFieldRight.Read );
+                            return this._sentries.FieldRight( _tableInfo.Status ).CanDo( ZenreTix.CRM.Security.EFieldRight.Read );
 					
 						case "retries":
-                            return this._sentries.FieldRight( _tableInfo.Retries ).CanDo( ZenreTix.Data.EFieldRight.Read );
+                            return this._sentries.FieldRight( _tableInfo.Retries ).CanDo( ZenreTix.CRM.Security.EFieldRight.Read );
 					
 						case "nextretry":
-                            return this._sentries.FieldRight( _tableInfo.NextRetry ).CanDo( ZenreTix.Data.EFieldRight.Read );
+                            return this._sentries.FieldRight( _tableInfo.NextRetry ).CanDo( ZenreTix.CRM.Security.EFieldRight.Read );
 					
 						case "pid":
-                            return this._sentries.FieldRight( _tableInfo.Pid ).CanDo( ZenreTix.Data.EFieldRight.Read );
+                            return this._sentries.FieldRight( _tableInfo.Pid ).CanDo( ZenreTix.CRM.Security.EFieldRight.Read );
 					
 						case "lasterror":
-                            return this._sentries.FieldRight( _tableInfo.LastError ).CanDo( ZenreTix.Data.EFieldRight.Read );
+                            return this._sentries.FieldRight( _tableInfo.LastError ).CanDo( ZenreTix.CRM.Security.EFieldRight.Read );
 					
 						case "type":
-                            return this._sentries.FieldRight( _tableInfo.Type ).CanDo( ZenreTix.Data.EFieldRight.Read );
+                            return this._sentries.FieldRight( _tableInfo.Type ).CanDo( ZenreTix.CRM.Security.EFieldRight.Read );
 					
 						case "rfc822content":
-                            return this._sentries.FieldRight( _tableInfo.Rfc822Content ).CanDo( ZenreTix.Data.EFieldRight.Read );
+                            return this._sentries.FieldRight( _tableInfo.Rfc822Content ).CanDo( ZenreTix.CRM.Security.EFieldRight.Read );
 					
                 }
             }

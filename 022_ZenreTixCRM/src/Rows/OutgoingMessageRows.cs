@@ -291,7 +291,7 @@ public class OutgoingMessageRows : TableRowsBase
                 // so '%' or '_' inside the key act as wildcards even in an exact search.
                 switch(_sessionKeySearchType)
                 {
-                    case StringSearchType.StartsWith:
+                    case StringSearchType.BeginsWith:
                         // Example: "ab" with StartsWith becomes the pattern "ab%", matching "abc"
                         // but not "cab".
                         innerRestriction = TableInfo.SessionKey.Like(S.Parameter(_sessionKey + "%"));
@@ -362,7 +362,7 @@ public class OutgoingMessageRows : TableRowsBase
                 Restriction innerRestriction = null;
                 switch(_externalMessageIdSearchType)
                 {
-                    case StringSearchType.StartsWith:
+                    case StringSearchType.BeginsWith:
                         innerRestriction = TableInfo.ExternalMessageId.Like(S.Parameter(_externalMessageId + "%"));
                         break;
                     case StringSearchType.EndsWith:

@@ -164,21 +164,21 @@ namespace ZenreTix.CRM.Rows
 					case "ownercontactlinkid":
 						// When read rights are denied, the type's empty value (0, empty string,
 						// DateTime.MinValue) is returned instead of the stored one.
-						return _sentries.FieldRight(_tableInfo.OwnerContactLinkId).CanDo(ZenreTix.Data.EFieldRight.Read ) ? _persistedOwnerContactLinkId : 0;
+						return _sentries.FieldRight(_tableInfo.OwnerContactLinkId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read ) ? _persistedOwnerContactLinkId : 0;
 					case "contactid":
-						return _sentries.FieldRight(_tableInfo.ContactId).CanDo(ZenreTix.Data.EFieldRight.Read ) ? _persistedContactId : 0;
+						return _sentries.FieldRight(_tableInfo.ContactId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read ) ? _persistedContactId : 0;
 					case "remark":
-						return _sentries.FieldRight(_tableInfo.Remark).CanDo(ZenreTix.Data.EFieldRight.Read ) ? _persistedRemark : string.Empty;
+						return _sentries.FieldRight(_tableInfo.Remark).CanDo(ZenreTix.CRM.Security.EFieldRight.Read ) ? _persistedRemark : string.Empty;
 					case "registered":
-						return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.Read ) ? _persistedRegistered : DateTime.MinValue;
+						return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read ) ? _persistedRegistered : DateTime.MinValue;
 					case "registeredassociateid":
-						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read ) ? _persistedRegisteredAssociateId : 0;
+						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read ) ? _persistedRegisteredAssociateId : 0;
 					case "updated":
-						return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.Read ) ? _persistedUpdated : DateTime.MinValue;
+						return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read ) ? _persistedUpdated : DateTime.MinValue;
 					case "updatedassociateid":
-						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read ) ? _persistedUpdatedAssociateId : 0;
+						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read ) ? _persistedUpdatedAssociateId : 0;
 					case "updatedcount":
-						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.Read ) ? _persistedUpdatedCount : (short)0;
+						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read ) ? _persistedUpdatedCount : (short)0;
 					default:
 						throw new ArgumentException("Unknown field: " + field.Name);
 				}
@@ -202,21 +202,21 @@ namespace ZenreTix.CRM.Rows
 				switch (field.Name.ToLowerInvariant().Replace("_", ""))
 				{
 					case "ownercontactlinkid":
-						return _sentries.FieldRight(_tableInfo.OwnerContactLinkId).CanDo(ZenreTix.Data.EFieldRight.Read );
+						return _sentries.FieldRight(_tableInfo.OwnerContactLinkId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read );
 					case "contactid":
-						return _sentries.FieldRight(_tableInfo.ContactId).CanDo(ZenreTix.Data.EFieldRight.Read );
+						return _sentries.FieldRight(_tableInfo.ContactId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read );
 					case "remark":
-						return _sentries.FieldRight(_tableInfo.Remark).CanDo(ZenreTix.Data.EFieldRight.Read );
+						return _sentries.FieldRight(_tableInfo.Remark).CanDo(ZenreTix.CRM.Security.EFieldRight.Read );
 					case "registered":
-						return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.Read );
+						return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read );
 					case "registeredassociateid":
-						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read );
+						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read );
 					case "updated":
-						return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.Read );
+						return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read );
 					case "updatedassociateid":
-						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read );
+						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read );
 					case "updatedcount":
-						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.Read );
+						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read );
 					default:
 						return false;
 				}

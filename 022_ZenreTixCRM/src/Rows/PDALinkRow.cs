@@ -862,25 +862,25 @@ namespace ZenreTix.CRM.Rows
                         // empty string, DateTime.MinValue or a short 0) instead of the stored
                         // value, so a zero here can mean either "stored as zero" or "not allowed
                         // to see it".
-                        return ((_sentries.FieldRight(_tableInfo.PDALinkId).CanDo(EFieldRight.Valid)) ? _persistedPDALinkId : 0);
+                        return ((_sentries.FieldRight(_tableInfo.PDALinkId).CanDo(EFieldRight.Read)) ? _persistedPDALinkId : 0);
                     case ("associateid"):
-                        return ((_sentries.FieldRight(_tableInfo.AssociateId).CanDo(EFieldRight.Valid)) ? _persistedAssociateId : 0);
+                        return ((_sentries.FieldRight(_tableInfo.AssociateId).CanDo(EFieldRight.Read)) ? _persistedAssociateId : 0);
                     case ("selectionid"):
-                        return ((_sentries.FieldRight(_tableInfo.SelectionId).CanDo(EFieldRight.Valid)) ? _persistedSelectionId : 0);
+                        return ((_sentries.FieldRight(_tableInfo.SelectionId).CanDo(EFieldRight.Read)) ? _persistedSelectionId : 0);
                     case ("pdaid"):
-                        return (_sentries.FieldRight(_tableInfo.PdaId).CanDo(EFieldRight.Valid)) ? _persistedPdaId : string.Empty;
+                        return (_sentries.FieldRight(_tableInfo.PdaId).CanDo(EFieldRight.Read)) ? _persistedPdaId : string.Empty;
                     case ("registered"):
-                        return ((_sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Valid)) ? _persistedRegistered : DateTime.MinValue);
+                        return ((_sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read)) ? _persistedRegistered : DateTime.MinValue);
                     case ("registeredassociateid"):
-                        return ((_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Valid)) ? _persistedRegisteredAssociateId : 0);
+                        return ((_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read)) ? _persistedRegisteredAssociateId : 0);
                     case ("updated"):
-                        return ((_sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Valid)) ? _persistedUpdated : DateTime.MinValue);
+                        return ((_sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read)) ? _persistedUpdated : DateTime.MinValue);
                     case ("updatedassociateid"):
-                        return ((_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Valid)) ? _persistedUpdatedAssociateId : 0);
+                        return ((_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read)) ? _persistedUpdatedAssociateId : 0);
                     case ("updatedcount"):
                         // The cast to short keeps the boxed type the same in both branches; a
                         // plain 0 would box as int and break a caller that unboxes to short.
-                        return ((_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Valid)) ? _persistedUpdatedCount : (short)0);
+                        return ((_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read)) ? _persistedUpdatedCount : (short)0);
                     default:
                         // Unlike IsPersistedFieldValueKnown, which returns false, an unknown name
                         // on a matching table throws here.
@@ -905,23 +905,23 @@ namespace ZenreTix.CRM.Rows
                 switch (field.Name.Replace("_", "").ToLowerInvariant())
 				{
                     case ("pdalinkid"):
-                        return _sentries.FieldRight(_tableInfo.PDALinkId).CanDo(EFieldRight.Valid);
+                        return _sentries.FieldRight(_tableInfo.PDALinkId).CanDo(EFieldRight.Read);
                     case ("associateid"):
-                        return _sentries.FieldRight(_tableInfo.AssociateId).CanDo(EFieldRight.Valid);
+                        return _sentries.FieldRight(_tableInfo.AssociateId).CanDo(EFieldRight.Read);
                     case ("selectionid"):
-                        return _sentries.FieldRight(_tableInfo.SelectionId).CanDo(EFieldRight.Valid);
+                        return _sentries.FieldRight(_tableInfo.SelectionId).CanDo(EFieldRight.Read);
                     case ("pdaid"):
-                        return _sentries.FieldRight(_tableInfo.PdaId).CanDo(EFieldRight.Valid);
+                        return _sentries.FieldRight(_tableInfo.PdaId).CanDo(EFieldRight.Read);
                     case ("registered"):
-                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Valid);
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
                     case ("registeredassociateid"):
-                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Valid);
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
                     case ("updated"):
-                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Valid);
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
                     case ("updatedassociateid"):
-                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Valid);
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
                     case ("updatedcount"):
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Valid);
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
                     default:
                         return false;
                 }

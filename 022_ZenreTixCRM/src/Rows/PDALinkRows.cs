@@ -89,7 +89,7 @@ namespace ZenreTix.CRM.Rows
 		/// <returns>Returns a PDALinkRows</returns>
 		public static PDALinkRows GetFromIdxPdaId(string pdaId)
 			{
-				// The one-argument IdxPdaId uses StringSearchType.Equals. Build an IdxPdaId with a
+				// The one-argument IdxPdaId uses StringSearchType.Exact. Build an IdxPdaId with a
 				// search type yourself to get a prefix, suffix or contains lookup.
 				return (PDALinkRows)(PDALinkRow.PDALinkRowIdxBase)new IdxPdaId(pdaId);
 			}
@@ -336,7 +336,7 @@ namespace ZenreTix.CRM.Rows
 		public sealed class IdxPdaId : PDALinkRows.PDALinkRowsIdx
 			{
 				private string _pdaId;
-				private StringSearchType _pdaIdSearchType = StringSearchType.Equals;
+				private StringSearchType _pdaIdSearchType = StringSearchType.Exact;
 
 				/// <summary>
 				/// Constructs a new PdaId index lookup on PDALink
@@ -389,7 +389,7 @@ namespace ZenreTix.CRM.Rows
 					// Only an exact match gives a full device id to preset; with StartsWith,
 					// EndsWith or Contains the value is just a fragment, so new rows keep their
 					// own PdaId.
-					if( _pdaIdSearchType == StringSearchType.Equals)
+					if( _pdaIdSearchType == StringSearchType.Exact)
 						castRow.PdaId = _pdaId;
 				}
 
@@ -403,7 +403,7 @@ namespace ZenreTix.CRM.Rows
 						ZenreTix.Data.SQL.Restriction retVal = null;
 						switch (_pdaIdSearchType)
 						{
-							case StringSearchType.StartsWith:
+							case StringSearchType.BeginsWith:
 								// Example: "AB" becomes "AB%" and matches "AB12". A null _pdaId
 								// concatenates as an empty string, so the pattern is just "%".
 								retVal = TableInfo.PdaId.Like (ZenreTix.Data.S.Parameter(_pdaId + "%"));

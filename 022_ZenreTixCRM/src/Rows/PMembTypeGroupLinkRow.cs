@@ -149,24 +149,24 @@ namespace ZenreTix.CRM.Rows
 						// (0, (short)0 or DateTime.MinValue) instead of the stored value, so
 						// callers cannot tell a hidden value from a genuine zero;
 						// IsPersistedFieldValueKnown makes that distinction.
-						return _sentries.FieldRight(_tableInfo.PmembtypegrouplinkId).CanDo(EFieldRight.esfrReadSQL)? (object)_persistedPmembtypegrouplinkId : 0;
+						return _sentries.FieldRight(_tableInfo.PmembtypegrouplinkId).CanDo(EFieldRight.Read)? (object)_persistedPmembtypegrouplinkId : 0;
 					case "pmembtypeid":
-						return _sentries.FieldRight(_tableInfo.PMembTypeId).CanDo(EFieldRight.esfrReadSQL)? (object)_persistedPMembTypeId : 0;
+						return _sentries.FieldRight(_tableInfo.PMembTypeId).CanDo(EFieldRight.Read)? (object)_persistedPMembTypeId : 0;
 					case "groupid":
-						return _sentries.FieldRight(_tableInfo.GroupId).CanDo(EFieldRight.esfrReadSQL)? (object)_persistedGroupId : 0;
+						return _sentries.FieldRight(_tableInfo.GroupId).CanDo(EFieldRight.Read)? (object)_persistedGroupId : 0;
 					case "registered":
-						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.esfrReadSQL)? (object)_persistedRegistered : System.DateTime.MinValue;
+						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read)? (object)_persistedRegistered : System.DateTime.MinValue;
 					case "registeredassociateid":
-						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.esfrReadSQL)? (object)_persistedRegisteredAssociateId : 0;
+						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read)? (object)_persistedRegisteredAssociateId : 0;
 					case "updated":
-						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.esfrReadSQL)? (object)_persistedUpdated : System.DateTime.MinValue;
+						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read)? (object)_persistedUpdated : System.DateTime.MinValue;
 					case "updatedassociateid":
-						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.esfrReadSQL)? (object)_persistedUpdatedAssociateId : 0;
+						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read)? (object)_persistedUpdatedAssociateId : 0;
 					case "updatedcount":
 						// This case has no object cast because both branches are short, so the
 						// short is boxed as a short, matching the other cases, which box their own
 						// field type.
-						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.esfrReadSQL)? _persistedUpdatedCount : (short)0;
+						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read)? _persistedUpdatedCount : (short)0;
 					default:
 						throw new ArgumentException("Unknown field: " + field.Name);
 				}
@@ -181,21 +181,21 @@ namespace ZenreTix.CRM.Rows
 				switch (field.Name.ToLowerInvariant().Replace("_", ""))
 				{
 					case "pmembtypegrouplinkid":
-						return _sentries.FieldRight(_tableInfo.PmembtypegrouplinkId).CanDo(EFieldRight.esfrReadSQL);
+						return _sentries.FieldRight(_tableInfo.PmembtypegrouplinkId).CanDo(EFieldRight.Read);
 					case "pmembtypeid":
-						return _sentries.FieldRight(_tableInfo.PMembTypeId).CanDo(EFieldRight.esfrReadSQL);
+						return _sentries.FieldRight(_tableInfo.PMembTypeId).CanDo(EFieldRight.Read);
 					case "groupid":
-						return _sentries.FieldRight(_tableInfo.GroupId).CanDo(EFieldRight.esfrReadSQL);
+						return _sentries.FieldRight(_tableInfo.GroupId).CanDo(EFieldRight.Read);
 					case "registered":
-						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.esfrReadSQL);
+						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
 					case "registeredassociateid":
-						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.esfrReadSQL);
+						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
 					case "updated":
-						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.esfrReadSQL);
+						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
 					case "updatedassociateid":
-						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.esfrReadSQL);
+						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
 					case "updatedcount":
-						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.esfrReadSQL);
+						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
 					default:
 						// Unlike GetPersistedFieldValue, an unknown field name here returns false
 						// instead of throwing ArgumentException.

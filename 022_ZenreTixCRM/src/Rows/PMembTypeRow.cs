@@ -647,25 +647,25 @@ namespace ZenreTix.CRM.Rows
                         // Without read right on the field the caller gets the type's empty value
                         // (0, empty string or DateTime.MinValue) instead of the stored one, so
                         // such a result cannot tell a real zero from a hidden one.
-                        return _sentries.FieldRight(_tableInfo.PMembTypeId).CanDo(EFieldRight.CanRead) ? _persistedPMembTypeId : 0;
+                        return _sentries.FieldRight(_tableInfo.PMembTypeId).CanDo(EFieldRight.Read) ? _persistedPMembTypeId : 0;
                     case "name":
-                        return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.CanRead) ? _persistedName : string.Empty;
+                        return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read) ? _persistedName : string.Empty;
                     case "rank":
-                        return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.CanRead) ? _persistedRank : (short)0;
+                        return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.Read) ? _persistedRank : (short)0;
                     case "tooltip":
-                        return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.CanRead) ? _persistedTooltip : string.Empty;
+                        return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.Read) ? _persistedTooltip : string.Empty;
                     case "deleted":
-                        return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.CanRead) ? _persistedDeleted : (short)0;
+                        return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.Read) ? _persistedDeleted : (short)0;
                     case "registered":
-                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.CanRead) ? _persistedRegistered : DateTime.MinValue;
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? _persistedRegistered : DateTime.MinValue;
                     case "registeredassociateid":
-                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.CanRead) ? _persistedRegisteredAssociateId : 0;
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? _persistedRegisteredAssociateId : 0;
                     case "updated":
-                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.CanRead) ? _persistedUpdated : DateTime.MinValue;
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) ? _persistedUpdated : DateTime.MinValue;
                     case "updatedassociateid":
-                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.CanRead) ? _persistedUpdatedAssociateId : 0;
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
                     case "updatedcount":
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.CanRead) ? _persistedUpdatedCount : (short)0;
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : (short)0;
                 }
 
                 // Only reached for a field of this table whose name matches no column after
@@ -685,25 +685,25 @@ namespace ZenreTix.CRM.Rows
                 switch(field.Name.ToLowerInvariant().Replace("_", ""))
                 {
                     case "pmembtypeid":
-                        return _sentries.FieldRight(_tableInfo.PMembTypeId).CanDo(EFieldRight.CanRead);
+                        return _sentries.FieldRight(_tableInfo.PMembTypeId).CanDo(EFieldRight.Read);
                     case "name":
-                        return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.CanRead);
+                        return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read);
                     case "rank":
-                        return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.CanRead);
+                        return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.Read);
                     case "tooltip":
-                        return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.CanRead);
+                        return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.Read);
                     case "deleted":
-                        return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.CanRead);
+                        return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.Read);
                     case "registered":
-                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.CanRead);
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
                     case "registeredassociateid":
-                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.CanRead);
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
                     case "updated":
-                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.CanRead);
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
                     case "updatedassociateid":
-                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.CanRead);
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
                     case "updatedcount":
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.CanRead);
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
                 }
             }
 

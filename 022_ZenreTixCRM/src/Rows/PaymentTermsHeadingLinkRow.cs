@@ -226,30 +226,30 @@ namespace ZenreTix.CRM.Rows
 						// Without read rights the type's default value is returned instead of the
 						// stored one, so 0 here cannot be told apart from a real 0. Use
 						// IsPersistedFieldValueKnown to tell the two cases apart.
-						return this._sentries.FieldRight(this._tableInfo.PaymentTermsHeadingLinkId).CanDo(EFieldRight.CanRead) ? (object) this._persistedPaymentTermsHeadingLinkId : 0;
+						return this._sentries.FieldRight(this._tableInfo.PaymentTermsHeadingLinkId).CanDo(EFieldRight.Read) ? (object) this._persistedPaymentTermsHeadingLinkId : 0;
 						
 					case "paymenttermsid":
-						return this._sentries.FieldRight(this._tableInfo.PaymentTermsId).CanDo(EFieldRight.CanRead) ? (object) this._persistedPaymentTermsId : 0;
+						return this._sentries.FieldRight(this._tableInfo.PaymentTermsId).CanDo(EFieldRight.Read) ? (object) this._persistedPaymentTermsId : 0;
 						
 					case "headingid":
-						return this._sentries.FieldRight(this._tableInfo.HeadingId).CanDo(EFieldRight.CanRead) ? (object) this._persistedHeadingId : 0;
+						return this._sentries.FieldRight(this._tableInfo.HeadingId).CanDo(EFieldRight.Read) ? (object) this._persistedHeadingId : 0;
 						
 					case "registered":
-						return this._sentries.FieldRight(this._tableInfo.Registered).CanDo(EFieldRight.CanRead) ? (object) this._persistedRegistered : DateTime.MinValue;
+						return this._sentries.FieldRight(this._tableInfo.Registered).CanDo(EFieldRight.Read) ? (object) this._persistedRegistered : DateTime.MinValue;
 						
 					case "registeredassociateid":
-						return this._sentries.FieldRight(this._tableInfo.RegisteredAssociateId).CanDo(EFieldRight.CanRead) ? (object) this._persistedRegisteredAssociateId : 0;
+						return this._sentries.FieldRight(this._tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? (object) this._persistedRegisteredAssociateId : 0;
 						
 					case "updated":
-						return this._sentries.FieldRight(this._tableInfo.Updated).CanDo(EFieldRight.CanRead) ? (object) this._persistedUpdated : DateTime.MinValue;
+						return this._sentries.FieldRight(this._tableInfo.Updated).CanDo(EFieldRight.Read) ? (object) this._persistedUpdated : DateTime.MinValue;
 						
 					case "updatedassociateid":
-						return this._sentries.FieldRight(this._tableInfo.UpdatedAssociateId).CanDo(EFieldRight.CanRead) ? (object) this._persistedUpdatedAssociateId : 0;
+						return this._sentries.FieldRight(this._tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? (object) this._persistedUpdatedAssociateId : 0;
 						
 					case "updatedcount":
 						// The fallback is cast to short so the boxed result has the same type as
 						// the stored UpdatedCount.
-						return this._sentries.FieldRight(this._tableInfo.UpdatedCount).CanDo(EFieldRight.CanRead) ? (object) this._persistedUpdatedCount : (short)0;
+						return this._sentries.FieldRight(this._tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? (object) this._persistedUpdatedCount : (short)0;
 						
 				}
 
@@ -276,28 +276,28 @@ namespace ZenreTix.CRM.Rows
 				switch (field.Name.ToLowerInvariant().Replace("_", ""))
 				{
 					case "paymenttermsheadinglinkid":
-						return this._sentries.FieldRight(this._tableInfo.PaymentTermsHeadingLinkId).CanDo(EFieldRight.CanRead);
+						return this._sentries.FieldRight(this._tableInfo.PaymentTermsHeadingLinkId).CanDo(EFieldRight.Read);
 						
 					case "paymenttermsid":
-						return this._sentries.FieldRight(this._tableInfo.PaymentTermsId).CanDo(EFieldRight.CanRead);
+						return this._sentries.FieldRight(this._tableInfo.PaymentTermsId).CanDo(EFieldRight.Read);
 						
 					case "headingid":
-						return this._sentries.FieldRight(this._tableInfo.HeadingId).CanDo(EFieldRight.CanRead);
+						return this._sentries.FieldRight(this._tableInfo.HeadingId).CanDo(EFieldRight.Read);
 						
 					case "registered":
-						return this._sentries.FieldRight(this._tableInfo.Registered).CanDo(EFieldRight.CanRead);
+						return this._sentries.FieldRight(this._tableInfo.Registered).CanDo(EFieldRight.Read);
 						
 					case "registeredassociateid":
-						return this._sentries.FieldRight(this._tableInfo.RegisteredAssociateId).CanDo(EFieldRight.CanRead);
+						return this._sentries.FieldRight(this._tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
 						
 					case "updated":
-						return this._sentries.FieldRight(this._tableInfo.Updated).CanDo(EFieldRight.CanRead);
+						return this._sentries.FieldRight(this._tableInfo.Updated).CanDo(EFieldRight.Read);
 						
 					case "updatedassociateid":
-						return this._sentries.FieldRight(this._tableInfo.UpdatedAssociateId).CanDo(EFieldRight.CanRead);
+						return this._sentries.FieldRight(this._tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
 						
 					case "updatedcount":
-						return this._sentries.FieldRight(this._tableInfo.UpdatedCount).CanDo(EFieldRight.CanRead);
+						return this._sentries.FieldRight(this._tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
 						
 				}
 			}

@@ -148,23 +148,23 @@ namespace ZenreTix.CRM.Rows
 						// When read rights are missing the type's default (0 or MinValue) is
 						// returned instead of the stored value, so callers cannot tell a hidden
 						// value from a real zero without IsPersistedFieldValueKnown.
-						return _sentries.FieldRight(_tableInfo.PaymentTypeGroupLinkId).CanDo(EFieldRight.READ)? _persistedPaymentTypeGroupLinkId: 0;
+						return _sentries.FieldRight(_tableInfo.PaymentTypeGroupLinkId).CanDo(EFieldRight.Read)? _persistedPaymentTypeGroupLinkId: 0;
 					case "paymenttypeid":
-						return _sentries.FieldRight(_tableInfo.PaymentTypeId).CanDo(EFieldRight.READ)? _persistedPaymentTypeId: 0;
+						return _sentries.FieldRight(_tableInfo.PaymentTypeId).CanDo(EFieldRight.Read)? _persistedPaymentTypeId: 0;
 					case "groupid":
-						return _sentries.FieldRight(_tableInfo.GroupId).CanDo(EFieldRight.READ)? _persistedGroupId: 0;
+						return _sentries.FieldRight(_tableInfo.GroupId).CanDo(EFieldRight.Read)? _persistedGroupId: 0;
 					case "registered":
-						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.READ)? _persistedRegistered: System.DateTime.MinValue;
+						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read)? _persistedRegistered: System.DateTime.MinValue;
 					case "registeredassociateid":
-						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.READ)? _persistedRegisteredAssociateId: 0;
+						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read)? _persistedRegisteredAssociateId: 0;
 					case "updated":
-						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.READ)? _persistedUpdated: System.DateTime.MinValue;
+						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read)? _persistedUpdated: System.DateTime.MinValue;
 					case "updatedassociateid":
-						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.READ)? _persistedUpdatedAssociateId: 0;
+						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read)? _persistedUpdatedAssociateId: 0;
 					case "updatedcount":
 						// The cast keeps the boxed type as short; a bare 0 would box an int and
 						// break callers that unbox to short.
-						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.READ)? _persistedUpdatedCount: (short) 0;
+						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read)? _persistedUpdatedCount: (short) 0;
 
 					default: throw new ArgumentException("Unknown field: " + field.Name);
 				}
@@ -184,21 +184,21 @@ namespace ZenreTix.CRM.Rows
 				switch (field.Name.ToLowerInvariant().Replace("_", ""))
 				{
 					case "paymenttypegrouplinkid":
-						return _sentries.FieldRight(_tableInfo.PaymentTypeGroupLinkId).CanDo(EFieldRight.READ);
+						return _sentries.FieldRight(_tableInfo.PaymentTypeGroupLinkId).CanDo(EFieldRight.Read);
 					case "paymenttypeid":
-						return _sentries.FieldRight(_tableInfo.PaymentTypeId).CanDo(EFieldRight.READ);
+						return _sentries.FieldRight(_tableInfo.PaymentTypeId).CanDo(EFieldRight.Read);
 					case "groupid":
-						return _sentries.FieldRight(_tableInfo.GroupId).CanDo(EFieldRight.READ);
+						return _sentries.FieldRight(_tableInfo.GroupId).CanDo(EFieldRight.Read);
 					case "registered":
-						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.READ);
+						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
 					case "registeredassociateid":
-						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.READ);
+						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
 					case "updated":
-						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.READ);
+						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
 					case "updatedassociateid":
-						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.READ);
+						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
 					case "updatedcount":
-						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.READ);
+						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
 				}
 			}
 			// Unlike GetPersistedFieldValue, an unknown field name here yields false instead of

@@ -488,7 +488,7 @@ namespace ZenreTix.CRM.Rows
 				// Only an Equals search writes the name into a new row. A StartsWith, EndsWith or
 				// Contains value is only a fragment, so the field is left as the factory created
 				// it.
-				if( _lastnameSearchType == StringSearchType.Equals )
+				if( _lastnameSearchType == StringSearchType.Exact )
 					row.Lastname = _lastname;
 			}
 
@@ -499,7 +499,7 @@ namespace ZenreTix.CRM.Rows
 					Restriction ret = null;
 					switch(_lastnameSearchType)
 					{
-						case StringSearchType.StartsWith:
+						case StringSearchType.BeginsWith:
 							// The search text is joined to SQL LIKE wildcards without escaping, so
 							// a '%' or '_' inside the name also acts as a wildcard. For example
 							// "Sm" becomes "Sm%" and matches "Smith".
@@ -561,7 +561,7 @@ namespace ZenreTix.CRM.Rows
 			public override void UpdateRow(TableRowBase baseRow)
 			{
 				var row = (PersonRow)baseRow;
-				if( _firstnameSearchType == StringSearchType.Equals )
+				if( _firstnameSearchType == StringSearchType.Exact )
 					row.Firstname = _firstname;
 			}
 
@@ -572,7 +572,7 @@ namespace ZenreTix.CRM.Rows
 					Restriction ret = null;
 					switch(_firstnameSearchType)
 					{
-						case StringSearchType.StartsWith:
+						case StringSearchType.BeginsWith:
 							ret = TableInfo.Firstname.Like(S.Parameter(_firstname + "%"));
 							break;
 						case StringSearchType.EndsWith:
@@ -664,7 +664,7 @@ namespace ZenreTix.CRM.Rows
 			public override void UpdateRow(TableRowBase baseRow)
 			{
 				var row = (PersonRow)baseRow;
-				if( _personNumberSearchType == StringSearchType.Equals )
+				if( _personNumberSearchType == StringSearchType.Exact )
 					row.PersonNumber = _personNumber;
 			}
 
@@ -675,7 +675,7 @@ namespace ZenreTix.CRM.Rows
 					Restriction ret = null;
 					switch(_personNumberSearchType)
 					{
-						case StringSearchType.StartsWith:
+						case StringSearchType.BeginsWith:
 							ret = TableInfo.PersonNumber.Like(S.Parameter(_personNumber + "%"));
 							break;
 						case StringSearchType.EndsWith:
@@ -728,7 +728,7 @@ namespace ZenreTix.CRM.Rows
 			public override void UpdateRow(TableRowBase baseRow)
 			{
 				var row = (PersonRow)baseRow;
-				if( _kanalnameSearchType == StringSearchType.Equals )
+				if( _kanalnameSearchType == StringSearchType.Exact )
 					row.Kanalname = _kanalname;
 			}
 
@@ -739,7 +739,7 @@ namespace ZenreTix.CRM.Rows
 					Restriction ret = null;
 					switch(_kanalnameSearchType)
 					{
-						case StringSearchType.StartsWith:
+						case StringSearchType.BeginsWith:
 							ret = TableInfo.Kanalname.Like(S.Parameter(_kanalname + "%"));
 							break;
 						case StringSearchType.EndsWith:
@@ -792,7 +792,7 @@ namespace ZenreTix.CRM.Rows
 			public override void UpdateRow(TableRowBase baseRow)
 			{
 				var row = (PersonRow)baseRow;
-				if( _kanafnameSearchType == StringSearchType.Equals )
+				if( _kanafnameSearchType == StringSearchType.Exact )
 					row.Kanafname = _kanafname;
 			}
 
@@ -803,7 +803,7 @@ namespace ZenreTix.CRM.Rows
 					Restriction ret = null;
 					switch(_kanafnameSearchType)
 					{
-						case StringSearchType.StartsWith:
+						case StringSearchType.BeginsWith:
 							ret = TableInfo.Kanafname.Like(S.Parameter(_kanafname + "%"));
 							break;
 						case StringSearchType.EndsWith:
@@ -1054,7 +1054,7 @@ namespace ZenreTix.CRM.Rows
 			public override void UpdateRow(TableRowBase baseRow)
 			{
 				var row = (PersonRow)baseRow;
-				if( _dbiKeySearchType == StringSearchType.Equals )
+				if( _dbiKeySearchType == StringSearchType.Exact )
 					row.DbiKey = _dbiKey;
 			}
 
@@ -1065,7 +1065,7 @@ namespace ZenreTix.CRM.Rows
 					Restriction ret = null;
 					switch(_dbiKeySearchType)
 					{
-						case StringSearchType.StartsWith:
+						case StringSearchType.BeginsWith:
 							ret = TableInfo.DbiKey.Like(S.Parameter(_dbiKey + "%"));
 							break;
 						case StringSearchType.EndsWith:
@@ -1314,7 +1314,7 @@ namespace ZenreTix.CRM.Rows
 			public override void UpdateRow(TableRowBase baseRow)
 			{
 				var row = (PersonRow)baseRow;
-				if( _middleNameSearchType == StringSearchType.Equals )
+				if( _middleNameSearchType == StringSearchType.Exact )
 					row.MiddleName = _middleName;
 			}
 
@@ -1325,7 +1325,7 @@ namespace ZenreTix.CRM.Rows
 					Restriction ret = null;
 					switch(_middleNameSearchType)
 					{
-						case StringSearchType.StartsWith:
+						case StringSearchType.BeginsWith:
 							ret = TableInfo.MiddleName.Like(S.Parameter(_middleName + "%"));
 							break;
 						case StringSearchType.EndsWith:

@@ -198,7 +198,7 @@ namespace ZenreTix.CRM.Rows
                 PhoneFormatRow row = (PhoneFormatRow)baseRow;
                 // A row can only be filled from the prefix under an exact match. Under a pattern
                 // search the prefix is a fragment, so the row's Prefix is left unchanged.
-                if (_prefixSearchType == StringSearchType.is_)
+                if (_prefixSearchType == StringSearchType.Exact)
                     row.Prefix = _prefix;
             }
 
@@ -213,13 +213,13 @@ namespace ZenreTix.CRM.Rows
                     // or _ inside the prefix still act as wildcards in every case.
                     switch (_prefixSearchType)
                     {
-                        case StringSearchType.startsWith:
+                        case StringSearchType.BeginsWith:
                             res = TableInfo.Prefix.Like(S.Parameter(_prefix + "%"));
                             break;
-                        case StringSearchType.endsWith:
+                        case StringSearchType.EndsWith:
                             res = TableInfo.Prefix.Like(S.Parameter("%" + _prefix));
                             break;
-                        case StringSearchType.contains:
+                        case StringSearchType.Contains:
                             res = TableInfo.Prefix.Like(S.Parameter("%" + _prefix + "%"));
                             break;
                         default:

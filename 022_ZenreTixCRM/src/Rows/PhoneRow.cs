@@ -174,41 +174,41 @@ public partial class PhoneRow : TableRowBase
 				// Without read rights the persisted value is masked as zero, an empty string or
 				// DateTime.MinValue, so callers cannot tell a hidden value from a real default;
 				// IsPersistedFieldValueKnown tells the two apart.
-				return _sentries.FieldRight(_tableInfo.PhoneId).CanDo(EFieldRight.ReadData) ? _persistedPhoneId : 0;
+				return _sentries.FieldRight(_tableInfo.PhoneId).CanDo(EFieldRight.Read) ? _persistedPhoneId : 0;
 			case "ownerid":
-				return _sentries.FieldRight(_tableInfo.OwnerId).CanDo(EFieldRight.ReadData) ? _persistedOwnerId : 0;
+				return _sentries.FieldRight(_tableInfo.OwnerId).CanDo(EFieldRight.Read) ? _persistedOwnerId : 0;
 			case "ptypeidx":
-				return _sentries.FieldRight(_tableInfo.PtypeIdx).CanDo(EFieldRight.ReadData) ? _persistedPtypeIdx : ((PhoneType)0);
+				return _sentries.FieldRight(_tableInfo.PtypeIdx).CanDo(EFieldRight.Read) ? _persistedPtypeIdx : ((PhoneType)0);
 			case "phone":
-				if (!_sentries.FieldRight(_tableInfo.Phone).CanDo(EFieldRight.ReadData))
+				if (!_sentries.FieldRight(_tableInfo.Phone).CanDo(EFieldRight.Read))
 				{
 					return string.Empty;
 				}
 				return _persistedPhone;
 			case "rank":
-				return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.ReadData) ? _persistedRank : ((short)0);
+				return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.Read) ? _persistedRank : ((short)0);
 			case "description":
-				if (!_sentries.FieldRight(_tableInfo.Description).CanDo(EFieldRight.ReadData))
+				if (!_sentries.FieldRight(_tableInfo.Description).CanDo(EFieldRight.Read))
 				{
 					return string.Empty;
 				}
 				return _persistedDescription;
 			case "registered":
-				return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.ReadData) ? _persistedRegistered : DateTime.MinValue;
+				return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? _persistedRegistered : DateTime.MinValue;
 			case "registeredassociateid":
-				return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.ReadData) ? _persistedRegisteredAssociateId : 0;
+				return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? _persistedRegisteredAssociateId : 0;
 			case "updated":
-				return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.ReadData) ? _persistedUpdated : DateTime.MinValue;
+				return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) ? _persistedUpdated : DateTime.MinValue;
 			case "updatedassociateid":
-				return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.ReadData) ? _persistedUpdatedAssociateId : 0;
+				return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
 			case "updatedcount":
-				return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.ReadData) ? _persistedUpdatedCount : ((short)0);
+				return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : ((short)0);
 			case "validfrom":
-				return _sentries.FieldRight(_tableInfo.ValidFrom).CanDo(EFieldRight.ReadData) ? _persistedValidFrom : DateTime.MinValue;
+				return _sentries.FieldRight(_tableInfo.ValidFrom).CanDo(EFieldRight.Read) ? _persistedValidFrom : DateTime.MinValue;
 			case "validto":
-				return _sentries.FieldRight(_tableInfo.ValidTo).CanDo(EFieldRight.ReadData) ? _persistedValidTo : DateTime.MinValue;
+				return _sentries.FieldRight(_tableInfo.ValidTo).CanDo(EFieldRight.Read) ? _persistedValidTo : DateTime.MinValue;
 			case "searchphonenumber":
-				if (!_sentries.FieldRight(_tableInfo.SearchPhoneNumber).CanDo(EFieldRight.ReadData))
+				if (!_sentries.FieldRight(_tableInfo.SearchPhoneNumber).CanDo(EFieldRight.Read))
 				{
 					return string.Empty;
 				}
@@ -232,33 +232,33 @@ public partial class PhoneRow : TableRowBase
 			switch (field.Name.ToLowerInvariant().Replace("_", ""))
 			{
 			case "phoneid":
-				return _sentries.FieldRight(_tableInfo.PhoneId).CanDo(EFieldRight.ReadData);
+				return _sentries.FieldRight(_tableInfo.PhoneId).CanDo(EFieldRight.Read);
 			case "ownerid":
-				return _sentries.FieldRight(_tableInfo.OwnerId).CanDo(EFieldRight.ReadData);
+				return _sentries.FieldRight(_tableInfo.OwnerId).CanDo(EFieldRight.Read);
 			case "ptypeidx":
-				return _sentries.FieldRight(_tableInfo.PtypeIdx).CanDo(EFieldRight.ReadData);
+				return _sentries.FieldRight(_tableInfo.PtypeIdx).CanDo(EFieldRight.Read);
 			case "phone":
-				return _sentries.FieldRight(_tableInfo.Phone).CanDo(EFieldRight.ReadData);
+				return _sentries.FieldRight(_tableInfo.Phone).CanDo(EFieldRight.Read);
 			case "rank":
-				return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.ReadData);
+				return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.Read);
 			case "description":
-				return _sentries.FieldRight(_tableInfo.Description).CanDo(EFieldRight.ReadData);
+				return _sentries.FieldRight(_tableInfo.Description).CanDo(EFieldRight.Read);
 			case "registered":
-				return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.ReadData);
+				return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
 			case "registeredassociateid":
-				return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.ReadData);
+				return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
 			case "updated":
-				return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.ReadData);
+				return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
 			case "updatedassociateid":
-				return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.ReadData);
+				return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
 			case "updatedcount":
-				return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.ReadData);
+				return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
 			case "validfrom":
-				return _sentries.FieldRight(_tableInfo.ValidFrom).CanDo(EFieldRight.ReadData);
+				return _sentries.FieldRight(_tableInfo.ValidFrom).CanDo(EFieldRight.Read);
 			case "validto":
-				return _sentries.FieldRight(_tableInfo.ValidTo).CanDo(EFieldRight.ReadData);
+				return _sentries.FieldRight(_tableInfo.ValidTo).CanDo(EFieldRight.Read);
 			case "searchphonenumber":
-				return _sentries.FieldRight(_tableInfo.SearchPhoneNumber).CanDo(EFieldRight.ReadData);
+				return _sentries.FieldRight(_tableInfo.SearchPhoneNumber).CanDo(EFieldRight.Read);
 			}
 		}
 		return false;
@@ -537,7 +537,7 @@ public partial class PhoneRow : TableRowBase
 		{
 			// While saving, the real value is read even without read rights, so the save writes
 			// the stored value and not the masked default.
-			if (!IsSaving && !_sentries.FieldRight(_tableInfo.PtypeIdx).CanDo(EFieldRight.ReadData))
+			if (!IsSaving && !_sentries.FieldRight(_tableInfo.PtypeIdx).CanDo(EFieldRight.Read))
 			{
 				return (PhoneType)0;
 			}
@@ -549,7 +549,7 @@ public partial class PhoneRow : TableRowBase
 			// same value succeeds without write rights.
 			if (_currentPtypeIdx != value)
 			{
-				_sentries.FieldRight(_tableInfo.PtypeIdx).DemandRight(EFieldRight.WriteData);
+				_sentries.FieldRight(_tableInfo.PtypeIdx).DemandRight(EFieldRight.Write);
 				_currentPtypeIdx = value;
 			}
 		}
@@ -559,7 +559,7 @@ public partial class PhoneRow : TableRowBase
 	{
 		get
 		{
-			if (!IsSaving && !_sentries.FieldRight(_tableInfo.Phone).CanDo(EFieldRight.ReadData))
+			if (!IsSaving && !_sentries.FieldRight(_tableInfo.Phone).CanDo(EFieldRight.Read))
 			{
 				return string.Empty;
 			}
@@ -569,7 +569,7 @@ public partial class PhoneRow : TableRowBase
 		{
 			if (_currentPhone != value)
 			{
-				_sentries.FieldRight(_tableInfo.Phone).DemandRight(EFieldRight.WriteData);
+				_sentries.FieldRight(_tableInfo.Phone).DemandRight(EFieldRight.Write);
 				_currentPhone = value;
 			}
 		}
@@ -579,7 +579,7 @@ public partial class PhoneRow : TableRowBase
 	{
 		get
 		{
-			if (!IsSaving && !_sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.ReadData))
+			if (!IsSaving && !_sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.Read))
 			{
 				return 0;
 			}
@@ -589,7 +589,7 @@ public partial class PhoneRow : TableRowBase
 		{
 			if (_currentRank != value)
 			{
-				_sentries.FieldRight(_tableInfo.Rank).DemandRight(EFieldRight.WriteData);
+				_sentries.FieldRight(_tableInfo.Rank).DemandRight(EFieldRight.Write);
 				_currentRank = value;
 			}
 		}
@@ -599,7 +599,7 @@ public partial class PhoneRow : TableRowBase
 	{
 		get
 		{
-			if (!IsSaving && !_sentries.FieldRight(_tableInfo.Description).CanDo(EFieldRight.ReadData))
+			if (!IsSaving && !_sentries.FieldRight(_tableInfo.Description).CanDo(EFieldRight.Read))
 			{
 				return string.Empty;
 			}
@@ -609,7 +609,7 @@ public partial class PhoneRow : TableRowBase
 		{
 			if (_currentDescription != value)
 			{
-				_sentries.FieldRight(_tableInfo.Description).DemandRight(EFieldRight.WriteData);
+				_sentries.FieldRight(_tableInfo.Description).DemandRight(EFieldRight.Write);
 				_currentDescription = value;
 			}
 		}
@@ -619,7 +619,7 @@ public partial class PhoneRow : TableRowBase
 	{
 		get
 		{
-			if (!IsSaving && !_sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.ReadData))
+			if (!IsSaving && !_sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read))
 			{
 				return DateTime.MinValue;
 			}
@@ -629,7 +629,7 @@ public partial class PhoneRow : TableRowBase
 		{
 			if (_currentRegistered != value)
 			{
-				_sentries.FieldRight(_tableInfo.Registered).DemandRight(EFieldRight.WriteData);
+				_sentries.FieldRight(_tableInfo.Registered).DemandRight(EFieldRight.Write);
 				_currentRegistered = value;
 			}
 		}
@@ -639,7 +639,7 @@ public partial class PhoneRow : TableRowBase
 	{
 		get
 		{
-			if (!IsSaving && !_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.ReadData))
+			if (!IsSaving && !_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read))
 			{
 				return 0;
 			}
@@ -649,7 +649,7 @@ public partial class PhoneRow : TableRowBase
 		{
 			if (_currentRegisteredAssociateId != value)
 			{
-				_sentries.FieldRight(_tableInfo.RegisteredAssociateId).DemandRight(EFieldRight.WriteData);
+				_sentries.FieldRight(_tableInfo.RegisteredAssociateId).DemandRight(EFieldRight.Write);
 				_currentRegisteredAssociateId = value;
 			}
 		}
@@ -659,7 +659,7 @@ public partial class PhoneRow : TableRowBase
 	{
 		get
 		{
-			if (!IsSaving && !_sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.ReadData))
+			if (!IsSaving && !_sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read))
 			{
 				return DateTime.MinValue;
 			}
@@ -669,7 +669,7 @@ public partial class PhoneRow : TableRowBase
 		{
 			if (_currentUpdated != value)
 			{
-				_sentries.FieldRight(_tableInfo.Updated).DemandRight(EFieldRight.WriteData);
+				_sentries.FieldRight(_tableInfo.Updated).DemandRight(EFieldRight.Write);
 				_currentUpdated = value;
 			}
 		}
@@ -679,7 +679,7 @@ public partial class PhoneRow : TableRowBase
 	{
 		get
 		{
-			if (!IsSaving && !_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.ReadData))
+			if (!IsSaving && !_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read))
 			{
 				return 0;
 			}
@@ -689,7 +689,7 @@ public partial class PhoneRow : TableRowBase
 		{
 			if (_currentUpdatedAssociateId != value)
 			{
-				_sentries.FieldRight(_tableInfo.UpdatedAssociateId).DemandRight(EFieldRight.WriteData);
+				_sentries.FieldRight(_tableInfo.UpdatedAssociateId).DemandRight(EFieldRight.Write);
 				_currentUpdatedAssociateId = value;
 			}
 		}
@@ -699,7 +699,7 @@ public partial class PhoneRow : TableRowBase
 	{
 		get
 		{
-			if (!IsSaving && !_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.ReadData))
+			if (!IsSaving && !_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read))
 			{
 				return 0;
 			}
@@ -709,7 +709,7 @@ public partial class PhoneRow : TableRowBase
 		{
 			if (_currentUpdatedCount != value)
 			{
-				_sentries.FieldRight(_tableInfo.UpdatedCount).DemandRight(EFieldRight.WriteData);
+				_sentries.FieldRight(_tableInfo.UpdatedCount).DemandRight(EFieldRight.Write);
 				_currentUpdatedCount = value;
 			}
 		}

@@ -353,7 +353,7 @@ namespace ZenreTix.CRM.Rows {
 				get {
 					global::ZenreTix.Data.SQL.Restriction restrictions = null;
 					switch (_searchPhoneNumberSearchType) {
-					case ZenreTix.Data.StringSearchType.StartsWith:
+					case ZenreTix.Data.StringSearchType.BeginsWith:
 						restrictions = (global::ZenreTix.Data.SQL.Restriction)TableInfo.SearchPhoneNumber.Like( global::ZenreTix.Data.S.Parameter( _searchPhoneNumber + "%"));
 						break;
 

@@ -245,7 +245,7 @@ namespace ZenreTix.CRM.Rows
         PrefDescRow row = (PrefDescRow)baseRow;
         // A value is written into new rows only for an exact-match search. A pattern such as a
         // prefix does not give one definite value.
-        if (_prefsectionSearchType == StringSearchType.EqualsTo)
+        if (_prefsectionSearchType == StringSearchType.Exact)
         {
           row.Prefsection = _prefsection;
         }
@@ -262,10 +262,10 @@ namespace ZenreTix.CRM.Rows
           // adding wildcards, so any wildcard characters in the value keep their meaning.
           switch (_prefsectionSearchType)
           {
-            case StringSearchType.Prefix:
+            case StringSearchType.BeginsWith:
               result = TableInfo.Prefsection.Like(S.Parameter(_prefsection + "%"));
               break;
-            case StringSearchType.Suffix:
+            case StringSearchType.EndsWith:
               result = TableInfo.Prefsection.Like(S.Parameter("%" + _prefsection));
               break;
             case StringSearchType.Contains:
@@ -319,7 +319,7 @@ namespace ZenreTix.CRM.Rows
         PrefDescRow row = (PrefDescRow)baseRow;
         // A value is written into new rows only for an exact-match search. A pattern such as a
         // prefix does not give one definite value.
-        if (_prefkeySearchType == StringSearchType.EqualsTo)
+        if (_prefkeySearchType == StringSearchType.Exact)
         {
           row.Prefkey = _prefkey;
         }
@@ -336,10 +336,10 @@ namespace ZenreTix.CRM.Rows
           // adding wildcards, so any wildcard characters in the value keep their meaning.
           switch (_prefkeySearchType)
           {
-            case StringSearchType.Prefix:
+            case StringSearchType.BeginsWith:
               result = TableInfo.Prefkey.Like(S.Parameter(_prefkey + "%"));
               break;
-            case StringSearchType.Suffix:
+            case StringSearchType.EndsWith:
               result = TableInfo.Prefkey.Like(S.Parameter("%" + _prefkey));
               break;
             case StringSearchType.Contains:

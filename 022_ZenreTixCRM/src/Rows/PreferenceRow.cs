@@ -575,15 +575,15 @@ namespace ZenreTix.CRM.Rows
 				{
 					// Without read right the value's default is returned, so a caller cannot tell
 					// a hidden value from a real zero.
-					case "preferenceid": return _sentries.FieldRight(_tableInfo.PreferenceId).CanDo(EFieldRight.READ) ? _persistedPreferenceId : default(int);
-					case "type": return _sentries.FieldRight(_tableInfo.Type).CanDo(EFieldRight.READ) ? _persistedType : default(short);
+					case "preferenceid": return _sentries.FieldRight(_tableInfo.PreferenceId).CanDo(EFieldRight.Read) ? _persistedPreferenceId : default(int);
+					case "type": return _sentries.FieldRight(_tableInfo.Type).CanDo(EFieldRight.Read) ? _persistedType : default(short);
 					// Hidden text comes back as an empty string rather than null.
-					case "pdata": if (!_sentries.FieldRight(_tableInfo.Pdata).CanDo(EFieldRight.READ)) return string.Empty; return _persistedPdata;
-					case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.READ) ? _persistedRegistered : default(DateTime);
-					case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.READ) ? _persistedRegisteredAssociateId : default(int);
-					case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.READ) ? _persistedUpdated : default(DateTime);
-					case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.READ) ? _persistedUpdatedAssociateId : default(int);
-					case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.READ) ? _persistedUpdatedCount : default(short);
+					case "pdata": if (!_sentries.FieldRight(_tableInfo.Pdata).CanDo(EFieldRight.Read)) return string.Empty; return _persistedPdata;
+					case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? _persistedRegistered : default(DateTime);
+					case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? _persistedRegisteredAssociateId : default(int);
+					case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) ? _persistedUpdated : default(DateTime);
+					case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId : default(int);
+					case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : default(short);
 					default: throw new ArgumentException("Unknown field: " + field.Name);
 				}
 			}
@@ -603,14 +603,14 @@ namespace ZenreTix.CRM.Rows
 			{
 				switch (field.Name.ToLowerInvariant().Replace("_", ""))
 				{
-					case "preferenceid": return _sentries.FieldRight(_tableInfo.PreferenceId).CanDo(EFieldRight.READ);
-					case "type": return _sentries.FieldRight(_tableInfo.Type).CanDo(EFieldRight.READ);
-					case "pdata": return _sentries.FieldRight(_tableInfo.Pdata).CanDo(EFieldRight.READ);
-					case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.READ);
-					case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.READ);
-					case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.READ);
-					case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.READ);
-					case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.READ);
+					case "preferenceid": return _sentries.FieldRight(_tableInfo.PreferenceId).CanDo(EFieldRight.Read);
+					case "type": return _sentries.FieldRight(_tableInfo.Type).CanDo(EFieldRight.Read);
+					case "pdata": return _sentries.FieldRight(_tableInfo.Pdata).CanDo(EFieldRight.Read);
+					case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
+					case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
+					case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
+					case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
+					case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
 					// Unknown field names give false here, while GetPersistedFieldValue throws for
 					// them.
 					default: break;

@@ -228,35 +228,35 @@ namespace ZenreTix.CRM.Rows
 						// Without read rights the caller gets the column's empty default (0, empty
 						// string, DateTime.MinValue), which cannot be told apart from a stored
 						// default; IsPersistedFieldValueKnown tells the two cases apart.
-						return (_sentries.FieldRight(_tableInfo.PriceListId)).CanDo(EFieldRight.read) ? _persistedPriceListId : (int)0;
+						return (_sentries.FieldRight(_tableInfo.PriceListId)).CanDo(EFieldRight.Read) ? _persistedPriceListId : (int)0;
 					case "erppricelistkey":
-						return (_sentries.FieldRight(_tableInfo.ERPPriceListKey)).CanDo(EFieldRight.read) ? _persistedERPPriceListKey : string.Empty;
+						return (_sentries.FieldRight(_tableInfo.ERPPriceListKey)).CanDo(EFieldRight.Read) ? _persistedERPPriceListKey : string.Empty;
 					case "quoteconnectionid":
-						return (_sentries.FieldRight(_tableInfo.QuoteConnectionId)).CanDo(EFieldRight.read) ? _persistedQuoteConnectionId : (int)0;
+						return (_sentries.FieldRight(_tableInfo.QuoteConnectionId)).CanDo(EFieldRight.Read) ? _persistedQuoteConnectionId : (int)0;
 					case "name":
-						return (_sentries.FieldRight(_tableInfo.Name)).CanDo(EFieldRight.read) ? _persistedName : string.Empty;
+						return (_sentries.FieldRight(_tableInfo.Name)).CanDo(EFieldRight.Read) ? _persistedName : string.Empty;
 					case "description":
-						return (_sentries.FieldRight(_tableInfo.Description)).CanDo(EFieldRight.read) ? _persistedDescription : string.Empty;
+						return (_sentries.FieldRight(_tableInfo.Description)).CanDo(EFieldRight.Read) ? _persistedDescription : string.Empty;
 					case "currencyid":
-						return (_sentries.FieldRight(_tableInfo.CurrencyId)).CanDo(EFieldRight.read) ? _persistedCurrencyId : (int)0;
+						return (_sentries.FieldRight(_tableInfo.CurrencyId)).CanDo(EFieldRight.Read) ? _persistedCurrencyId : (int)0;
 					case "validfrom":
-						return (_sentries.FieldRight(_tableInfo.ValidFrom)).CanDo(EFieldRight.read) ? _persistedValidFrom : System.DateTime.MinValue;
+						return (_sentries.FieldRight(_tableInfo.ValidFrom)).CanDo(EFieldRight.Read) ? _persistedValidFrom : System.DateTime.MinValue;
 					case "validto":
-						return (_sentries.FieldRight(_tableInfo.ValidTo)).CanDo(EFieldRight.read) ? _persistedValidTo : System.DateTime.MinValue;
+						return (_sentries.FieldRight(_tableInfo.ValidTo)).CanDo(EFieldRight.Read) ? _persistedValidTo : System.DateTime.MinValue;
 					case "isactive":
-						return (_sentries.FieldRight(_tableInfo.IsActive)).CanDo(EFieldRight.read) ? _persistedIsActive : (short)0;
+						return (_sentries.FieldRight(_tableInfo.IsActive)).CanDo(EFieldRight.Read) ? _persistedIsActive : (short)0;
 					case "iserpcopy":
-						return (_sentries.FieldRight(_tableInfo.IsERPCopy)).CanDo(EFieldRight.read) ? _persistedIsERPCopy : (short)0;
+						return (_sentries.FieldRight(_tableInfo.IsERPCopy)).CanDo(EFieldRight.Read) ? _persistedIsERPCopy : (short)0;
 					case "registered":
-						return (_sentries.FieldRight(_tableInfo.Registered)).CanDo(EFieldRight.read) ? _persistedRegistered : System.DateTime.MinValue;
+						return (_sentries.FieldRight(_tableInfo.Registered)).CanDo(EFieldRight.Read) ? _persistedRegistered : System.DateTime.MinValue;
 					case "registeredassociateid":
-						return (_sentries.FieldRight(_tableInfo.RegisteredAssociateId)).CanDo(EFieldRight.read) ? _persistedRegisteredAssociateId : (int)0;
+						return (_sentries.FieldRight(_tableInfo.RegisteredAssociateId)).CanDo(EFieldRight.Read) ? _persistedRegisteredAssociateId : (int)0;
 					case "updated":
-						return (_sentries.FieldRight(_tableInfo.Updated)).CanDo(EFieldRight.read) ? _persistedUpdated : System.DateTime.MinValue;
+						return (_sentries.FieldRight(_tableInfo.Updated)).CanDo(EFieldRight.Read) ? _persistedUpdated : System.DateTime.MinValue;
 					case "updatedassociateid":
-						return (_sentries.FieldRight(_tableInfo.UpdatedAssociateId)).CanDo(EFieldRight.read) ? _persistedUpdatedAssociateId : (int)0;
+						return (_sentries.FieldRight(_tableInfo.UpdatedAssociateId)).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId : (int)0;
 					case "updatedcount":
-						return (_sentries.FieldRight(_tableInfo.UpdatedCount)).CanDo(EFieldRight.read) ? _persistedUpdatedCount : (short)0;
+						return (_sentries.FieldRight(_tableInfo.UpdatedCount)).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : (short)0;
 					default:
 						throw new ArgumentException("Unknown field: " + field.Name);
 				}
@@ -274,35 +274,35 @@ namespace ZenreTix.CRM.Rows
 				switch (field.Name.ToLowerInvariant().Replace("_", ""))
 				{
 					case "pricelistid":
-						return (_sentries.FieldRight(_tableInfo.PriceListId)).CanDo(EFieldRight.read);
+						return (_sentries.FieldRight(_tableInfo.PriceListId)).CanDo(EFieldRight.Read);
 					case "erppricelistkey":
-						return (_sentries.FieldRight(_tableInfo.ERPPriceListKey)).CanDo(EFieldRight.read);
+						return (_sentries.FieldRight(_tableInfo.ERPPriceListKey)).CanDo(EFieldRight.Read);
 					case "quoteconnectionid":
-						return (_sentries.FieldRight(_tableInfo.QuoteConnectionId)).CanDo(EFieldRight.read);
+						return (_sentries.FieldRight(_tableInfo.QuoteConnectionId)).CanDo(EFieldRight.Read);
 					case "name":
-						return (_sentries.FieldRight(_tableInfo.Name)).CanDo(EFieldRight.read);
+						return (_sentries.FieldRight(_tableInfo.Name)).CanDo(EFieldRight.Read);
 					case "description":
-						return (_sentries.FieldRight(_tableInfo.Description)).CanDo(EFieldRight.read);
+						return (_sentries.FieldRight(_tableInfo.Description)).CanDo(EFieldRight.Read);
 					case "currencyid":
-						return (_sentries.FieldRight(_tableInfo.CurrencyId)).CanDo(EFieldRight.read);
+						return (_sentries.FieldRight(_tableInfo.CurrencyId)).CanDo(EFieldRight.Read);
 					case "validfrom":
-						return (_sentries.FieldRight(_tableInfo.ValidFrom)).CanDo(EFieldRight.read);
+						return (_sentries.FieldRight(_tableInfo.ValidFrom)).CanDo(EFieldRight.Read);
 					case "validto":
-						return (_sentries.FieldRight(_tableInfo.ValidTo)).CanDo(EFieldRight.read);
+						return (_sentries.FieldRight(_tableInfo.ValidTo)).CanDo(EFieldRight.Read);
 					case "isactive":
-						return (_sentries.FieldRight(_tableInfo.IsActive)).CanDo(EFieldRight.read);
+						return (_sentries.FieldRight(_tableInfo.IsActive)).CanDo(EFieldRight.Read);
 					case "iserpcopy":
-						return (_sentries.FieldRight(_tableInfo.IsERPCopy)).CanDo(EFieldRight.read);
+						return (_sentries.FieldRight(_tableInfo.IsERPCopy)).CanDo(EFieldRight.Read);
 					case "registered":
-						return (_sentries.FieldRight(_tableInfo.Registered)).CanDo(EFieldRight.read);
+						return (_sentries.FieldRight(_tableInfo.Registered)).CanDo(EFieldRight.Read);
 					case "registeredassociateid":
-						return (_sentries.FieldRight(_tableInfo.RegisteredAssociateId)).CanDo(EFieldRight.read);
+						return (_sentries.FieldRight(_tableInfo.RegisteredAssociateId)).CanDo(EFieldRight.Read);
 					case "updated":
-						return (_sentries.FieldRight(_tableInfo.Updated)).CanDo(EFieldRight.read);
+						return (_sentries.FieldRight(_tableInfo.Updated)).CanDo(EFieldRight.Read);
 					case "updatedassociateid":
-						return (_sentries.FieldRight(_tableInfo.UpdatedAssociateId)).CanDo(EFieldRight.read);
+						return (_sentries.FieldRight(_tableInfo.UpdatedAssociateId)).CanDo(EFieldRight.Read);
 					case "updatedcount":
-						return (_sentries.FieldRight(_tableInfo.UpdatedCount)).CanDo(EFieldRight.read);
+						return (_sentries.FieldRight(_tableInfo.UpdatedCount)).CanDo(EFieldRight.Read);
 				}
 			}
 

@@ -219,28 +219,28 @@ namespace ZenreTix.CRM.Rows
 						// stored one: 0 for ids, DateTime.MinValue for dates and a short 0 for
 						// UpdatedCount. A denied field therefore cannot be told apart from a
 						// stored zero here, which is why IsPersistedFieldValueKnown exists.
-						return _sentries.FieldRight(_tableInfo.PriorityheadinglinkId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedPriorityheadinglinkId : 0;
+						return _sentries.FieldRight(_tableInfo.PriorityheadinglinkId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedPriorityheadinglinkId : 0;
 
 					case "priorityid":
-						return _sentries.FieldRight(_tableInfo.PriorityId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedPriorityId : 0;
+						return _sentries.FieldRight(_tableInfo.PriorityId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedPriorityId : 0;
 
 					case "headingid":
-						return _sentries.FieldRight(_tableInfo.HeadingId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedHeadingId : 0;
+						return _sentries.FieldRight(_tableInfo.HeadingId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedHeadingId : 0;
 
 					case "registered":
-						return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedRegistered : System.DateTime.MinValue;
+						return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedRegistered : System.DateTime.MinValue;
 
 					case "registeredassociateid":
-						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedRegisteredAssociateId : 0;
+						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedRegisteredAssociateId : 0;
 
 					case "updated":
-						return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedUpdated : System.DateTime.MinValue;
+						return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdated : System.DateTime.MinValue;
 
 					case "updatedassociateid":
-						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
+						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
 
 					case "updatedcount":
-						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedUpdatedCount : (short)0;
+						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdatedCount : (short)0;
 
 					default:
 						throw new System.ArgumentException("Unknown field: " + field.Name);
@@ -265,28 +265,28 @@ namespace ZenreTix.CRM.Rows
 				switch (field.Name.ToLowerInvariant().Replace("_", ""))
 				{
 					case "priorityheadinglinkid":
-						return _sentries.FieldRight(_tableInfo.PriorityheadinglinkId).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.PriorityheadinglinkId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 
 					case "priorityid":
-						return _sentries.FieldRight(_tableInfo.PriorityId).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.PriorityId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 
 					case "headingid":
-						return _sentries.FieldRight(_tableInfo.HeadingId).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.HeadingId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 
 					case "registered":
-						return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 
 					case "registeredassociateid":
-						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 
 					case "updated":
-						return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 
 					case "updatedassociateid":
-						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 
 					case "updatedcount":
-						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 
 				}
 			}

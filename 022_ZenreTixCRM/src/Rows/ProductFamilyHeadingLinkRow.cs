@@ -119,14 +119,14 @@ namespace ZenreTix.CRM.Rows
 					// A field without Get right reads as its type's empty value (0, (Int16)0 or
 					// DateTime.MinValue), so callers cannot tell a hidden value from a stored
 					// zero; use IsPersistedFieldValueKnown to tell them apart.
-					case "productfamilyheadinglinkid": return _sentries.FieldRight(_tableInfo.ProductFamilyHeadingLinkId).CanDo( EFieldRight.Get ) ? _persistedProductFamilyHeadingLinkId : 0;
-					case "productfamilyid": return _sentries.FieldRight(_tableInfo.ProductFamilyId).CanDo( EFieldRight.Get ) ? _persistedProductFamilyId : 0;
-					case "headingid": return _sentries.FieldRight(_tableInfo.HeadingId).CanDo( EFieldRight.Get ) ? _persistedHeadingId : 0;
-					case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo( EFieldRight.Get ) ? _persistedRegistered : DateTime.MinValue;
-					case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo( EFieldRight.Get ) ? _persistedRegisteredAssociateId : 0;
-					case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo( EFieldRight.Get ) ? _persistedUpdated : DateTime.MinValue;
-					case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo( EFieldRight.Get ) ? _persistedUpdatedAssociateId : 0;
-					case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo( EFieldRight.Get ) ? _persistedUpdatedCount : (Int16)0;
+					case "productfamilyheadinglinkid": return _sentries.FieldRight(_tableInfo.ProductFamilyHeadingLinkId).CanDo( EFieldRight.Read ) ? _persistedProductFamilyHeadingLinkId : 0;
+					case "productfamilyid": return _sentries.FieldRight(_tableInfo.ProductFamilyId).CanDo( EFieldRight.Read ) ? _persistedProductFamilyId : 0;
+					case "headingid": return _sentries.FieldRight(_tableInfo.HeadingId).CanDo( EFieldRight.Read ) ? _persistedHeadingId : 0;
+					case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo( EFieldRight.Read ) ? _persistedRegistered : DateTime.MinValue;
+					case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo( EFieldRight.Read ) ? _persistedRegisteredAssociateId : 0;
+					case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo( EFieldRight.Read ) ? _persistedUpdated : DateTime.MinValue;
+					case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo( EFieldRight.Read ) ? _persistedUpdatedAssociateId : 0;
+					case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo( EFieldRight.Read ) ? _persistedUpdatedCount : (Int16)0;
 
 					default:
 						throw new ArgumentException($"Unknown field: {field.Name}");
@@ -145,14 +145,14 @@ namespace ZenreTix.CRM.Rows
 				var fieldNameLower = field.Name.ToLowerInvariant().Replace("_", "");
 				switch(fieldNameLower)
 				{
-					case "productfamilyheadinglinkid": return _sentries.FieldRight(_tableInfo.ProductFamilyHeadingLinkId).CanDo( EFieldRight.Get );
-					case "productfamilyid": return _sentries.FieldRight(_tableInfo.ProductFamilyId).CanDo( EFieldRight.Get );
-					case "headingid": return _sentries.FieldRight(_tableInfo.HeadingId).CanDo( EFieldRight.Get );
-					case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo( EFieldRight.Get );
-					case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo( EFieldRight.Get );
-					case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo( EFieldRight.Get );
-					case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo( EFieldRight.Get );
-					case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo( EFieldRight.Get );
+					case "productfamilyheadinglinkid": return _sentries.FieldRight(_tableInfo.ProductFamilyHeadingLinkId).CanDo( EFieldRight.Read );
+					case "productfamilyid": return _sentries.FieldRight(_tableInfo.ProductFamilyId).CanDo( EFieldRight.Read );
+					case "headingid": return _sentries.FieldRight(_tableInfo.HeadingId).CanDo( EFieldRight.Read );
+					case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo( EFieldRight.Read );
+					case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo( EFieldRight.Read );
+					case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo( EFieldRight.Read );
+					case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo( EFieldRight.Read );
+					case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo( EFieldRight.Read );
 				}
 			}
 			return false;

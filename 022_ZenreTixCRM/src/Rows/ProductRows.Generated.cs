@@ -274,12 +274,12 @@ namespace ZenreTix.CRM.Rows
 					Restriction output = null;
 					switch(_eRPProductKeySearchType)
 					{
-						case StringSearchType.StartWith:
+						case StringSearchType.BeginsWith:
 							// The wildcard is added to the parameter value, not the SQL text, so
 							// the key stays parameterized.
 							output = TableInfo.ERPProductKey.Like(S.Parameter(_eRPProductKey + "%"));
 							break;
-						case StringSearchType.EndWith:
+						case StringSearchType.EndsWith:
 							output = TableInfo.ERPProductKey.Like(S.Parameter("%" + _eRPProductKey));
 							break;
 						case StringSearchType.Contains:

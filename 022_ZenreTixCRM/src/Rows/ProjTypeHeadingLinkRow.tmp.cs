@@ -221,32 +221,32 @@ namespace ZenreTix.CRM.Rows
 					case "projtypeheadinglinkid":
 						// Without the ReadFilled right the type's default is returned, so callers
 						// cannot tell a hidden value from a real zero or DateTime.MinValue.
-						return _sentries.FieldRight(_tableInfo.ProjtypeheadinglinkId).CanDo(EFieldRight.ReadFilled) ? _persistedProjtypeheadinglinkId : default(int);
+						return _sentries.FieldRight(_tableInfo.ProjtypeheadinglinkId).CanDo(EFieldRight.Read) ? _persistedProjtypeheadinglinkId : default(int);
 					//------------------------------------------
 
 					// ----- Regular fields.
 					
 					//------------------------------------------
 					case "projtypeid":
-						return _sentries.FieldRight(_tableInfo.ProjTypeId).CanDo(EFieldRight.ReadFilled) ? _persistedProjTypeId : default(int);
+						return _sentries.FieldRight(_tableInfo.ProjTypeId).CanDo(EFieldRight.Read) ? _persistedProjTypeId : default(int);
 					//------------------------------------------
 					case "headingid":
-						return _sentries.FieldRight(_tableInfo.HeadingId).CanDo(EFieldRight.ReadFilled) ? _persistedHeadingId : default(int);
+						return _sentries.FieldRight(_tableInfo.HeadingId).CanDo(EFieldRight.Read) ? _persistedHeadingId : default(int);
 					//------------------------------------------
 					case "registered":
-						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.ReadFilled) ? _persistedRegistered : default(DateTime);
+						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? _persistedRegistered : default(DateTime);
 					//------------------------------------------
 					case "registeredassociateid":
-						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.ReadFilled) ? _persistedRegisteredAssociateId : default(int);
+						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? _persistedRegisteredAssociateId : default(int);
 					//------------------------------------------
 					case "updated":
-						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.ReadFilled) ? _persistedUpdated : default(DateTime);
+						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) ? _persistedUpdated : default(DateTime);
 					//------------------------------------------
 					case "updatedassociateid":
-						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.ReadFilled) ? _persistedUpdatedAssociateId : default(int);
+						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId : default(int);
 					//------------------------------------------
 					case "updatedcount":
-						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.ReadFilled) ? _persistedUpdatedCount : default(short);
+						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : default(short);
 					//------------------------------------------
 
 					// ----- Default / fall through handling.
@@ -278,32 +278,32 @@ namespace ZenreTix.CRM.Rows
 					//PrimaryKey field
 					//------------------------------------------
 					case "projtypeheadinglinkid":
-						return _sentries.FieldRight(_tableInfo.ProjtypeheadinglinkId).CanDo(EFieldRight.ReadFilled);
+						return _sentries.FieldRight(_tableInfo.ProjtypeheadinglinkId).CanDo(EFieldRight.Read);
 					//------------------------------------------
 
 					// ------ Regular fields.
 					
 					//------------------------------------------
 					case "projtypeid":
-						return _sentries.FieldRight(_tableInfo.ProjTypeId).CanDo(EFieldRight.ReadFilled);
+						return _sentries.FieldRight(_tableInfo.ProjTypeId).CanDo(EFieldRight.Read);
 					//------------------------------------------
 					case "headingid":
-						return _sentries.FieldRight(_tableInfo.HeadingId).CanDo(EFieldRight.ReadFilled);
+						return _sentries.FieldRight(_tableInfo.HeadingId).CanDo(EFieldRight.Read);
 					//------------------------------------------
 					case "registered":
-						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.ReadFilled);
+						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
 					//------------------------------------------
 					case "registeredassociateid":
-						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.ReadFilled);
+						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
 					//------------------------------------------
 					case "updated":
-						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.ReadFilled);
+						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
 					//------------------------------------------
 					case "updatedassociateid":
-						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.ReadFilled);
+						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
 					//------------------------------------------
 					case "updatedcount":
-						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.ReadFilled);
+						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
 				}
 			}
 			return false;

@@ -698,20 +698,20 @@ namespace ZenreTix.CRM.Rows
                 // value from a real default unless they check IsPersistedFieldValueKnown.
                 switch (field.Name.ToLowerInvariant().Replace("_", ""))
                 {
-                    case "projtypeid": return _sentries.FieldRight(_tableInfo.ProjTypeId).CanDo(EFieldRight.ReadValue) ? _persistedProjTypeId : 0;
-                    case "name": return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.ReadValue) ? _persistedName : string.Empty;
-                    case "rank": return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.ReadValue) ? _persistedRank : (short)0;
-                    case "tooltip": return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.ReadValue) ? _persistedTooltip : string.Empty;
-                    case "deleted": return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.ReadValue) ? _persistedDeleted : (short)0;
-                    case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.ReadValue) ? _persistedRegistered : DateTime.MinValue;
-                    case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.ReadValue) ? _persistedRegisteredAssociateId : 0;
-                    case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.ReadValue) ? _persistedUpdated : DateTime.MinValue;
-                    case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.ReadValue) ? _persistedUpdatedAssociateId : 0;
-                    case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.ReadValue) ? _persistedUpdatedCount : (short)0;
-                    case "projectduration": return _sentries.FieldRight(_tableInfo.ProjectDuration).CanDo(EFieldRight.ReadValue) ? _persistedProjectDuration : 0;
-                    case "durationunit": return _sentries.FieldRight(_tableInfo.DurationUnit).CanDo(EFieldRight.ReadValue) ? _persistedDurationUnit : (DurationUnit)0;
-                    case "hasguide": return _sentries.FieldRight(_tableInfo.HasGuide).CanDo(EFieldRight.ReadValue) ? _persistedHasGuide : (short)0;
-                    case "isautoadvance": return _sentries.FieldRight(_tableInfo.IsAutoAdvance).CanDo(EFieldRight.ReadValue) ? _persistedIsAutoAdvance : (short)0;
+                    case "projtypeid": return _sentries.FieldRight(_tableInfo.ProjTypeId).CanDo(EFieldRight.Read) ? _persistedProjTypeId : 0;
+                    case "name": return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read) ? _persistedName : string.Empty;
+                    case "rank": return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.Read) ? _persistedRank : (short)0;
+                    case "tooltip": return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.Read) ? _persistedTooltip : string.Empty;
+                    case "deleted": return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.Read) ? _persistedDeleted : (short)0;
+                    case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? _persistedRegistered : DateTime.MinValue;
+                    case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? _persistedRegisteredAssociateId : 0;
+                    case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) ? _persistedUpdated : DateTime.MinValue;
+                    case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
+                    case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : (short)0;
+                    case "projectduration": return _sentries.FieldRight(_tableInfo.ProjectDuration).CanDo(EFieldRight.Read) ? _persistedProjectDuration : 0;
+                    case "durationunit": return _sentries.FieldRight(_tableInfo.DurationUnit).CanDo(EFieldRight.Read) ? _persistedDurationUnit : (DurationUnit)0;
+                    case "hasguide": return _sentries.FieldRight(_tableInfo.HasGuide).CanDo(EFieldRight.Read) ? _persistedHasGuide : (short)0;
+                    case "isautoadvance": return _sentries.FieldRight(_tableInfo.IsAutoAdvance).CanDo(EFieldRight.Read) ? _persistedIsAutoAdvance : (short)0;
                     default: throw new ArgumentException("Unknown field: " + field.Name);
                 }
             }
@@ -733,20 +733,20 @@ namespace ZenreTix.CRM.Rows
             {
                 switch (field.Name.ToLowerInvariant().Replace("_", ""))
                 {
-                    case "projtypeid": return _sentries.FieldRight(_tableInfo.ProjTypeId).CanDo(EFieldRight.ReadValue);
-                    case "name": return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.ReadValue);
-                    case "rank": return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.ReadValue);
-                    case "tooltip": return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.ReadValue);
-                    case "deleted": return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.ReadValue);
-                    case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.ReadValue);
-                    case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.ReadValue);
-                    case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.ReadValue);
-                    case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.ReadValue);
-                    case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.ReadValue);
-                    case "projectduration": return _sentries.FieldRight(_tableInfo.ProjectDuration).CanDo(EFieldRight.ReadValue);
-                    case "durationunit": return _sentries.FieldRight(_tableInfo.DurationUnit).CanDo(EFieldRight.ReadValue);
-                    case "hasguide": return _sentries.FieldRight(_tableInfo.HasGuide).CanDo(EFieldRight.ReadValue);
-                    case "isautoadvance": return _sentries.FieldRight(_tableInfo.IsAutoAdvance).CanDo(EFieldRight.ReadValue);
+                    case "projtypeid": return _sentries.FieldRight(_tableInfo.ProjTypeId).CanDo(EFieldRight.Read);
+                    case "name": return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read);
+                    case "rank": return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.Read);
+                    case "tooltip": return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.Read);
+                    case "deleted": return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.Read);
+                    case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
+                    case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
+                    case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
+                    case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
+                    case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
+                    case "projectduration": return _sentries.FieldRight(_tableInfo.ProjectDuration).CanDo(EFieldRight.Read);
+                    case "durationunit": return _sentries.FieldRight(_tableInfo.DurationUnit).CanDo(EFieldRight.Read);
+                    case "hasguide": return _sentries.FieldRight(_tableInfo.HasGuide).CanDo(EFieldRight.Read);
+                    case "isautoadvance": return _sentries.FieldRight(_tableInfo.IsAutoAdvance).CanDo(EFieldRight.Read);
                 }
             }
             return false;

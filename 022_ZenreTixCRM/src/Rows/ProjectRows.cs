@@ -260,7 +260,7 @@ namespace ZenreTix.CRM.Rows
 				// Only an exact-match index copies its value into a new row; a start, end or
 				// contains search has no single value the row could take, so Name stays at its
 				// default.
-				if (_nameSearchType == StringSearchType.Equals)
+				if (_nameSearchType == StringSearchType.Exact)
 				{
 					row.Name = _name;
 				}
@@ -273,7 +273,7 @@ namespace ZenreTix.CRM.Rows
 					Restriction result = null;
 					switch (_nameSearchType)
 					{
-						case StringSearchType.StartsWith:
+						case StringSearchType.BeginsWith:
 							// Example: "Acme" with StartsWith becomes the pattern "Acme%",
 							// EndsWith gives "%Acme", Contains gives "%Acme%".
 							result = TableInfo.Name.Like(S.Parameter(_name+"%"));
@@ -328,7 +328,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				ProjectRow row = (ProjectRow)baseRow;
 				// As with Name, only an exact-match index prefills ProjectNumber on new rows.
-				if (_projectNumberSearchType == StringSearchType.Equals)
+				if (_projectNumberSearchType == StringSearchType.Exact)
 				{
 					row.ProjectNumber = _projectNumber;
 				}
@@ -341,7 +341,7 @@ namespace ZenreTix.CRM.Rows
 					Restriction result = null;
 					switch (_projectNumberSearchType)
 					{
-						case StringSearchType.StartsWith:
+						case StringSearchType.BeginsWith:
 							result = TableInfo.ProjectNumber.Like(S.Parameter(_projectNumber+"%"));
 							break;
 						case StringSearchType.EndsWith:
@@ -391,7 +391,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				ProjectRow row = (ProjectRow)baseRow;
 				// As with Name, only an exact-match index prefills SoundEx on new rows.
-				if (_soundExSearchType == StringSearchType.Equals)
+				if (_soundExSearchType == StringSearchType.Exact)
 				{
 					row.SoundEx = _soundEx;
 				}
@@ -404,7 +404,7 @@ namespace ZenreTix.CRM.Rows
 					Restriction result = null;
 					switch (_soundExSearchType)
 					{
-						case StringSearchType.StartsWith:
+						case StringSearchType.BeginsWith:
 							result = TableInfo.SoundEx.Like(S.Parameter(_soundEx+"%"));
 							break;
 						case StringSearchType.EndsWith:

@@ -186,25 +186,25 @@ namespace ZenreTix.CRM.Rows
 				        // Without read right the type's zero value is returned, so a caller cannot
 				        // tell a hidden value from a stored 0 or MinValue;
 				        // IsPersistedFieldValueKnown makes the difference.
-				        return _sentries.FieldRight(_tableInfo.ProjectTypeStatusLinkId).CanDo(ZenreTix.Data.EFieldRight.ReadField) ? _persistedProjectTypeStatusLinkId : 0;
+				        return _sentries.FieldRight(_tableInfo.ProjectTypeStatusLinkId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedProjectTypeStatusLinkId : 0;
 					case "projtypeid":
-				        return _sentries.FieldRight(_tableInfo.ProjTypeId).CanDo(ZenreTix.Data.EFieldRight.ReadField) ? _persistedProjTypeId : 0;
+				        return _sentries.FieldRight(_tableInfo.ProjTypeId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedProjTypeId : 0;
 					case "projstatusid":
-				        return _sentries.FieldRight(_tableInfo.ProjStatusId).CanDo(ZenreTix.Data.EFieldRight.ReadField) ? _persistedProjStatusId : 0;
+				        return _sentries.FieldRight(_tableInfo.ProjStatusId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedProjStatusId : 0;
 					case "rank":
-				        return _sentries.FieldRight(_tableInfo.Rank).CanDo(ZenreTix.Data.EFieldRight.ReadField) ? _persistedRank : (short)0;
+				        return _sentries.FieldRight(_tableInfo.Rank).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedRank : (short)0;
 					case "deleted":
-				        return _sentries.FieldRight(_tableInfo.Deleted).CanDo(ZenreTix.Data.EFieldRight.ReadField) ? _persistedDeleted : (short)0;
+				        return _sentries.FieldRight(_tableInfo.Deleted).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedDeleted : (short)0;
 					case "registered":
-				        return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.ReadField) ? _persistedRegistered : System.DateTime.MinValue;
+				        return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedRegistered : System.DateTime.MinValue;
 					case "registeredassociateid":
-				        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.ReadField) ? _persistedRegisteredAssociateId : 0;
+				        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedRegisteredAssociateId : 0;
 					case "updated":
-				        return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.ReadField) ? _persistedUpdated : System.DateTime.MinValue;
+				        return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdated : System.DateTime.MinValue;
 					case "updatedassociateid":
-				        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.ReadField) ? _persistedUpdatedAssociateId : 0;
+				        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
 					case "updatedcount":
-				        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.ReadField) ? _persistedUpdatedCount : (short)0;
+				        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdatedCount : (short)0;
 					default:
 						throw new System.ArgumentException("Unknown field: " + field.Name);
                 }
@@ -223,25 +223,25 @@ namespace ZenreTix.CRM.Rows
                 switch (field.Name.ToLowerInvariant().Replace("_", ""))
                 {
                     case "projecttypestatuslinkid":
-				        return _sentries.FieldRight(_tableInfo.ProjectTypeStatusLinkId).CanDo(ZenreTix.Data.EFieldRight.ReadField);
+				        return _sentries.FieldRight(_tableInfo.ProjectTypeStatusLinkId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "projtypeid":
-				        return _sentries.FieldRight(_tableInfo.ProjTypeId).CanDo(ZenreTix.Data.EFieldRight.ReadField);
+				        return _sentries.FieldRight(_tableInfo.ProjTypeId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "projstatusid":
-				        return _sentries.FieldRight(_tableInfo.ProjStatusId).CanDo(ZenreTix.Data.EFieldRight.ReadField);
+				        return _sentries.FieldRight(_tableInfo.ProjStatusId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "rank":
-				        return _sentries.FieldRight(_tableInfo.Rank).CanDo(ZenreTix.Data.EFieldRight.ReadField);
+				        return _sentries.FieldRight(_tableInfo.Rank).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "deleted":
-				        return _sentries.FieldRight(_tableInfo.Deleted).CanDo(ZenreTix.Data.EFieldRight.ReadField);
+				        return _sentries.FieldRight(_tableInfo.Deleted).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "registered":
-				        return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.ReadField);
+				        return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "registeredassociateid":
-				        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.ReadField);
+				        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "updated":
-				        return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.ReadField);
+				        return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "updatedassociateid":
-				        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.ReadField);
+				        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "updatedcount":
-				        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.ReadField);
+				        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 				}
 			}
 

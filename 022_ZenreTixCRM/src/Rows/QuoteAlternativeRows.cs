@@ -207,7 +207,7 @@ public class QuoteAlternativeRows : TableRowsBase
             var row = (QuoteAlternativeRow)baseRow;
             // Only an exact-match index gives one definite key to copy into new rows; prefix,
             // suffix and substring searches leave the key unset.
-            if (_eRPQuoteAlternativeKeySearchType == StringSearchType.Equal)
+            if (_eRPQuoteAlternativeKeySearchType == StringSearchType.Exact)
                 row.ERPQuoteAlternativeKey = _eRPQuoteAlternativeKey;
         }
         protected override Restriction InnerRestriction
@@ -219,15 +219,15 @@ public class QuoteAlternativeRows : TableRowsBase
                 // itself still act as wildcards, even in the default exact case.
                 switch (_eRPQuoteAlternativeKeySearchType)
                 {
-                    case StringSearchType.Beginning:
+                    case StringSearchType.BeginsWith:
                         // Example: key "AB" with Beginning becomes the pattern "AB%", with End
                         // "%AB", with Anywhere "%AB%".
                         r = TableInfo.ERPQuoteAlternativeKey.Like(S.Parameter(_eRPQuoteAlternativeKey+"%"));
                         break;
-                    case StringSearchType.End:
+                    case StringSearchType.EndsWith:
                         r = TableInfo.ERPQuoteAlternativeKey.Like(S.Parameter("%"+_eRPQuoteAlternativeKey));
                         break;
-                    case StringSearchType.Anywhere:
+                    case StringSearchType.Contains:
                         r = TableInfo.ERPQuoteAlternativeKey.Like(S.Parameter("%"+_eRPQuoteAlternativeKey+"%"));
                         break;
                     // Covers Equal and the default value left by the one-argument constructor.

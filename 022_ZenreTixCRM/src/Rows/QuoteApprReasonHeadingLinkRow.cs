@@ -138,14 +138,14 @@ namespace ZenreTix.CRM.Rows
                     // Without read rights on a field, its default value (0, or DateTime.MinValue
                     // for dates) is returned instead of the stored one, so callers cannot tell a
                     // hidden value from a real zero.
-                    case "quoteapprreasonheadinglinkid": return this._sentries.FieldRight(this._tableInfo.QuoteApprReasonHeadingLinkId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedQuoteApprReasonHeadingLinkId : 0;
-                    case "quoteapprreasonid": return this._sentries.FieldRight(this._tableInfo.QuoteapprreasonId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedQuoteapprreasonId : 0;
-                    case "headingid": return this._sentries.FieldRight(this._tableInfo.HeadingId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedHeadingId : 0;
-                    case "registered": return this._sentries.FieldRight(this._tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedRegistered : System.DateTime.MinValue;
-                    case "registeredassociateid": return this._sentries.FieldRight(this._tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedRegisteredAssociateId : 0;
-                    case "updated": return this._sentries.FieldRight(this._tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedUpdated : System.DateTime.MinValue;
-                    case "updatedassociateid": return this._sentries.FieldRight(this._tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
-                    case "updatedcount": return this._sentries.FieldRight(this._tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedUpdatedCount : (short)0;
+                    case "quoteapprreasonheadinglinkid": return this._sentries.FieldRight(this._tableInfo.QuoteApprReasonHeadingLinkId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedQuoteApprReasonHeadingLinkId : 0;
+                    case "quoteapprreasonid": return this._sentries.FieldRight(this._tableInfo.QuoteapprreasonId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedQuoteapprreasonId : 0;
+                    case "headingid": return this._sentries.FieldRight(this._tableInfo.HeadingId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedHeadingId : 0;
+                    case "registered": return this._sentries.FieldRight(this._tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedRegistered : System.DateTime.MinValue;
+                    case "registeredassociateid": return this._sentries.FieldRight(this._tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedRegisteredAssociateId : 0;
+                    case "updated": return this._sentries.FieldRight(this._tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdated : System.DateTime.MinValue;
+                    case "updatedassociateid": return this._sentries.FieldRight(this._tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
+                    case "updatedcount": return this._sentries.FieldRight(this._tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdatedCount : (short)0;
                     default:
                         throw new System.ArgumentException("Unknown field: " + field.Name);
                 }
@@ -163,14 +163,14 @@ namespace ZenreTix.CRM.Rows
             {
                 switch(field.Name.ToLowerInvariant().Replace("_", ""))
                 {
-                    case "quoteapprreasonheadinglinkid": return this._sentries.FieldRight(this._tableInfo.QuoteApprReasonHeadingLinkId).CanDo(ZenreTix.Data.EFieldRight.Read);
-                    case "quoteapprreasonid": return this._sentries.FieldRight(this._tableInfo.QuoteapprreasonId).CanDo(ZenreTix.Data.EFieldRight.Read);
-                    case "headingid": return this._sentries.FieldRight(this._tableInfo.HeadingId).CanDo(ZenreTix.Data.EFieldRight.Read);
-                    case "registered": return this._sentries.FieldRight(this._tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.Read);
-                    case "registeredassociateid": return this._sentries.FieldRight(this._tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read);
-                    case "updated": return this._sentries.FieldRight(this._tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.Read);
-                    case "updatedassociateid": return this._sentries.FieldRight(this._tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read);
-                    case "updatedcount": return this._sentries.FieldRight(this._tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.Read);
+                    case "quoteapprreasonheadinglinkid": return this._sentries.FieldRight(this._tableInfo.QuoteApprReasonHeadingLinkId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
+                    case "quoteapprreasonid": return this._sentries.FieldRight(this._tableInfo.QuoteapprreasonId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
+                    case "headingid": return this._sentries.FieldRight(this._tableInfo.HeadingId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
+                    case "registered": return this._sentries.FieldRight(this._tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
+                    case "registeredassociateid": return this._sentries.FieldRight(this._tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
+                    case "updated": return this._sentries.FieldRight(this._tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
+                    case "updatedassociateid": return this._sentries.FieldRight(this._tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
+                    case "updatedcount": return this._sentries.FieldRight(this._tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                 }
             }
             return false;

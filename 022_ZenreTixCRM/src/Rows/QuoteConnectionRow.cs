@@ -990,52 +990,52 @@ public sealed class CustomSearch : QuoteConnectionRowIdx
 						// Without read rights the caller gets a type default (0, empty string,
 						// MinValue) and cannot tell it from a real value; use
 						// IsPersistedFieldValueKnown to tell them apart.
-						return (_sentries.FieldRight(_tableInfo.QuoteConnectionId).CanDo(EFieldRight.eRead)) ? _persistedQuoteConnectionId : 0;
+						return (_sentries.FieldRight(_tableInfo.QuoteConnectionId).CanDo(EFieldRight.Read)) ? _persistedQuoteConnectionId : 0;
 					case "erpname":
-						if (!_sentries.FieldRight(_tableInfo.ERPName).CanDo(EFieldRight.eRead))
+						if (!_sentries.FieldRight(_tableInfo.ERPName).CanDo(EFieldRight.Read))
 							return string.Empty;
 						else
 							return _persistedERPName;
 					case "displayname":
-						if (!_sentries.FieldRight(_tableInfo.DisplayName).CanDo(EFieldRight.eRead))
+						if (!_sentries.FieldRight(_tableInfo.DisplayName).CanDo(EFieldRight.Read))
 							return string.Empty;
 						else
 							return _persistedDisplayName;
 					case "displaydescription":
-						if (!_sentries.FieldRight(_tableInfo.DisplayDescription).CanDo(EFieldRight.eRead))
+						if (!_sentries.FieldRight(_tableInfo.DisplayDescription).CanDo(EFieldRight.Read))
 							return string.Empty;
 						else
 							return _persistedDisplayDescription;
 					case "rank":
-						return (_sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.eRead)) ? _persistedRank : 0;
+						return (_sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.Read)) ? _persistedRank : 0;
 					case "connectorname":
-						if (!_sentries.FieldRight(_tableInfo.ConnectorName).CanDo(EFieldRight.eRead))
+						if (!_sentries.FieldRight(_tableInfo.ConnectorName).CanDo(EFieldRight.Read))
 							return string.Empty;
 						else
 							return _persistedConnectorName;
 					case "extradata":
-						if (!_sentries.FieldRight(_tableInfo.ExtraData).CanDo(EFieldRight.eRead))
+						if (!_sentries.FieldRight(_tableInfo.ExtraData).CanDo(EFieldRight.Read))
 							return string.Empty;
 						else
 							return _persistedExtraData;
 					case "erpconnectionid":
-						return (_sentries.FieldRight(_tableInfo.ErpConnectionId).CanDo(EFieldRight.eRead)) ? _persistedErpConnectionId : 0;
+						return (_sentries.FieldRight(_tableInfo.ErpConnectionId).CanDo(EFieldRight.Read)) ? _persistedErpConnectionId : 0;
 					case "allaccess":
 						// The (Int16) casts keep the boxed fallback the same type as the real
 						// value, so callers that unbox to short do not fail.
-						return (_sentries.FieldRight(_tableInfo.AllAccess).CanDo(EFieldRight.eRead)) ? _persistedAllAccess : (Int16)0;
+						return (_sentries.FieldRight(_tableInfo.AllAccess).CanDo(EFieldRight.Read)) ? _persistedAllAccess : (Int16)0;
 					case "deleted":
-						return (_sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.eRead)) ? _persistedDeleted : (Int16)0;
+						return (_sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.Read)) ? _persistedDeleted : (Int16)0;
 					case "registered":
-						return (_sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.eRead)) ? _persistedRegistered : DateTime.MinValue;
+						return (_sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read)) ? _persistedRegistered : DateTime.MinValue;
 					case "registeredassociateid":
-						return (_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.eRead)) ? _persistedRegisteredAssociateId : 0;
+						return (_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read)) ? _persistedRegisteredAssociateId : 0;
 					case "updated":
-						return (_sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.eRead)) ? _persistedUpdated : DateTime.MinValue;
+						return (_sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read)) ? _persistedUpdated : DateTime.MinValue;
 					case "updatedassociateid":
-						return (_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.eRead)) ? _persistedUpdatedAssociateId : 0;
+						return (_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read)) ? _persistedUpdatedAssociateId : 0;
 					case "updatedcount":
-						return (_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.eRead)) ? _persistedUpdatedCount : (Int16)0;
+						return (_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read)) ? _persistedUpdatedCount : (Int16)0;
 					default:
 						throw new ArgumentException("Unknown field: " + field.Name);
 				} // end of switch()
@@ -1061,35 +1061,35 @@ public sealed class CustomSearch : QuoteConnectionRowIdx
 				switch (field.Name.ToLowerInvariant().Replace("_", string.Empty))
 				{
 					case "quoteconnectionid":
-						return _sentries.FieldRight(_tableInfo.QuoteConnectionId).CanDo(EFieldRight.eRead);
+						return _sentries.FieldRight(_tableInfo.QuoteConnectionId).CanDo(EFieldRight.Read);
 					case "erpname":
-						return _sentries.FieldRight(_tableInfo.ERPName).CanDo(EFieldRight.eRead);
+						return _sentries.FieldRight(_tableInfo.ERPName).CanDo(EFieldRight.Read);
 					case "displayname":
-						return _sentries.FieldRight(_tableInfo.DisplayName).CanDo(EFieldRight.eRead);
+						return _sentries.FieldRight(_tableInfo.DisplayName).CanDo(EFieldRight.Read);
 					case "displaydescription":
-						return _sentries.FieldRight(_tableInfo.DisplayDescription).CanDo(EFieldRight.eRead);
+						return _sentries.FieldRight(_tableInfo.DisplayDescription).CanDo(EFieldRight.Read);
 					case "rank":
-						return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.eRead);
+						return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.Read);
 					case "connectorname":
-						return _sentries.FieldRight(_tableInfo.ConnectorName).CanDo(EFieldRight.eRead);
+						return _sentries.FieldRight(_tableInfo.ConnectorName).CanDo(EFieldRight.Read);
 					case "extradata":
-						return _sentries.FieldRight(_tableInfo.ExtraData).CanDo(EFieldRight.eRead);
+						return _sentries.FieldRight(_tableInfo.ExtraData).CanDo(EFieldRight.Read);
 					case "erpconnectionid":
-						return _sentries.FieldRight(_tableInfo.ErpConnectionId).CanDo(EFieldRight.eRead);
+						return _sentries.FieldRight(_tableInfo.ErpConnectionId).CanDo(EFieldRight.Read);
 					case "allaccess":
-						return _sentries.FieldRight(_tableInfo.AllAccess).CanDo(EFieldRight.eRead);
+						return _sentries.FieldRight(_tableInfo.AllAccess).CanDo(EFieldRight.Read);
 					case "deleted":
-						return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.eRead);
+						return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.Read);
 					case "registered":
-						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.eRead);
+						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
 					case "registeredassociateid":
-						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.eRead);
+						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
 					case "updated":
-						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.eRead);
+						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
 					case "updatedassociateid":
-						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.eRead);
+						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
 					case "updatedcount":
-						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.eRead);
+						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
 				} // end of switch
 			} // end of if
 			// An unknown field name on this table also ends here and returns false, whereas

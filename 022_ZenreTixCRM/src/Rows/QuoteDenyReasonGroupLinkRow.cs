@@ -186,28 +186,28 @@ protected short _persistedUpdatedCount;
             // Without read permission, the caller gets the type's default (0, (short)0 or
             // DateTime.MinValue) rather than an exception. The caller therefore cannot tell a
             // hidden value from a real zero; use IsPersistedFieldValueKnown to tell the two apart.
-            return (_sentries.FieldRight(_tableInfo.QuoteDenyReasonGroupLinkId).CanDo(EFieldRight.ReadPermission)) ? _persistedQuoteDenyReasonGroupLinkId : 0;
+            return (_sentries.FieldRight(_tableInfo.QuoteDenyReasonGroupLinkId).CanDo(EFieldRight.Read)) ? _persistedQuoteDenyReasonGroupLinkId : 0;
 
           case "quotedenyreasonid": 
-            return (_sentries.FieldRight(_tableInfo.QuotedenyreasonId).CanDo(EFieldRight.ReadPermission)) ? _persistedQuotedenyreasonId : 0;
+            return (_sentries.FieldRight(_tableInfo.QuotedenyreasonId).CanDo(EFieldRight.Read)) ? _persistedQuotedenyreasonId : 0;
 
           case "groupid": 
-            return (_sentries.FieldRight(_tableInfo.GroupId).CanDo(EFieldRight.ReadPermission)) ? _persistedGroupId : 0;
+            return (_sentries.FieldRight(_tableInfo.GroupId).CanDo(EFieldRight.Read)) ? _persistedGroupId : 0;
 
           case "registered": 
-            return (_sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.ReadPermission)) ? _persistedRegistered : DateTime.MinValue;
+            return (_sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read)) ? _persistedRegistered : DateTime.MinValue;
 
           case "registeredassociateid": 
-            return (_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.ReadPermission)) ? _persistedRegisteredAssociateId : 0;
+            return (_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read)) ? _persistedRegisteredAssociateId : 0;
 
           case "updated": 
-            return (_sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.ReadPermission)) ? _persistedUpdated : DateTime.MinValue;
+            return (_sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read)) ? _persistedUpdated : DateTime.MinValue;
 
           case "updatedassociateid": 
-            return (_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.ReadPermission)) ? _persistedUpdatedAssociateId : 0;
+            return (_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read)) ? _persistedUpdatedAssociateId : 0;
 
           case "updatedcount": 
-            return (_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.ReadPermission)) ? _persistedUpdatedCount : (short)0;
+            return (_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read)) ? _persistedUpdatedCount : (short)0;
 
           default:
             throw new ArgumentException("Unknown field: " + field.Name);
@@ -225,28 +225,28 @@ protected short _persistedUpdatedCount;
         switch (field.Name.ToLowerInvariant().Replace("_", string.Empty))
         {
           case "quotedenyreasongrouplinkid": 
-            return (_sentries.FieldRight(_tableInfo.QuoteDenyReasonGroupLinkId).CanDo(EFieldRight.ReadPermission));
+            return (_sentries.FieldRight(_tableInfo.QuoteDenyReasonGroupLinkId).CanDo(EFieldRight.Read));
 
           case "quotedenyreasonid": 
-            return (_sentries.FieldRight(_tableInfo.QuotedenyreasonId).CanDo(EFieldRight.ReadPermission));
+            return (_sentries.FieldRight(_tableInfo.QuotedenyreasonId).CanDo(EFieldRight.Read));
 
           case "groupid": 
-            return (_sentries.FieldRight(_tableInfo.GroupId).CanDo(EFieldRight.ReadPermission));
+            return (_sentries.FieldRight(_tableInfo.GroupId).CanDo(EFieldRight.Read));
 
           case "registered": 
-            return (_sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.ReadPermission));
+            return (_sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read));
 
           case "registeredassociateid": 
-            return (_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.ReadPermission));
+            return (_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read));
 
           case "updated": 
-            return (_sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.ReadPermission));
+            return (_sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read));
 
           case "updatedassociateid": 
-            return (_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.ReadPermission));
+            return (_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read));
 
           case "updatedcount": 
-            return (_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.ReadPermission));
+            return (_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read));
         }
       }
       return false;

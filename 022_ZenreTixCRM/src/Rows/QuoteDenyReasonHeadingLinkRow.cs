@@ -215,23 +215,23 @@ namespace ZenreTix.CRM.Rows
                     case "quotedenyreasonheadinglinkid":
                         // Without read rights the default of the column type is returned in place
                         // of the stored value, so a zero or MinValue here can mean either.
-                        return (_sentries.FieldRight(_tableInfo.QuoteDenyReasonHeadingLinkId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedQuoteDenyReasonHeadingLinkId : 0);
+                        return (_sentries.FieldRight(_tableInfo.QuoteDenyReasonHeadingLinkId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedQuoteDenyReasonHeadingLinkId : 0);
                     case "quotedenyreasonid":
-                        return (_sentries.FieldRight(_tableInfo.QuotedenyreasonId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedQuotedenyreasonId : 0);
+                        return (_sentries.FieldRight(_tableInfo.QuotedenyreasonId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedQuotedenyreasonId : 0);
                     case "headingid":
-                        return (_sentries.FieldRight(_tableInfo.HeadingId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedHeadingId : 0);
+                        return (_sentries.FieldRight(_tableInfo.HeadingId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedHeadingId : 0);
                     case "registered":
-                        return (_sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedRegistered : System.DateTime.MinValue);
+                        return (_sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedRegistered : System.DateTime.MinValue);
                     case "registeredassociateid":
-                        return (_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedRegisteredAssociateId : 0);
+                        return (_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedRegisteredAssociateId : 0);
                     case "updated":
-                        return (_sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedUpdated : System.DateTime.MinValue);
+                        return (_sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdated : System.DateTime.MinValue);
                     case "updatedassociateid":
-                        return (_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedUpdatedAssociateId : 0);
+                        return (_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdatedAssociateId : 0);
                     case "updatedcount":
                         // The fallback is cast to short so the boxed type matches what a readable
                         // value would give.
-                        return (_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedUpdatedCount : (short)0);
+                        return (_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdatedCount : (short)0);
                     default: 
                         throw new System.ArgumentException("Unknown field: " + field.Name);
                 }
@@ -248,21 +248,21 @@ namespace ZenreTix.CRM.Rows
                 switch (field.Name.ToLowerInvariant().Replace("_", "")) 
                 {
                     case "quotedenyreasonheadinglinkid":
-                        return _sentries.FieldRight(_tableInfo.QuoteDenyReasonHeadingLinkId).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.QuoteDenyReasonHeadingLinkId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "quotedenyreasonid":
-                        return _sentries.FieldRight(_tableInfo.QuotedenyreasonId).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.QuotedenyreasonId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "headingid":
-                        return _sentries.FieldRight(_tableInfo.HeadingId).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.HeadingId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "registered":
-                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "registeredassociateid":
-                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "updated":
-                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "updatedassociateid":
-                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "updatedcount":
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                 }
             }
             // Covers both a field from another table and an unknown column name.

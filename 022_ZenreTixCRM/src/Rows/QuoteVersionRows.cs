@@ -127,7 +127,7 @@ namespace ZenreTix.CRM.Rows
                     ZenreTix.Data.SQL.Restriction result = null;
                     switch(_eRPQuoteVersionKeySearchType)
                     {
-                        case StringSearchType.StartsWith:
+                        case StringSearchType.BeginsWith:
                             // The wildcard is added to the parameter value. Any % or _ inside the
                             // key is also treated as a LIKE wildcard.
                             result = TableInfo.ERPQuoteVersionKey.Like(S.Parameter(_eRPQuoteVersionKey + "%"));
@@ -135,7 +135,7 @@ namespace ZenreTix.CRM.Rows
                         case StringSearchType.EndsWith:
                             result = TableInfo.ERPQuoteVersionKey.Like(S.Parameter("%" + _eRPQuoteVersionKey));
                             break;
-                        case StringSearchType.IndexOf:
+                        case StringSearchType.Contains:
                             result = TableInfo.ERPQuoteVersionKey.Like(S.Parameter("%" + _eRPQuoteVersionKey +"%"));
                             break;
                         case StringSearchType.Exact:

@@ -217,30 +217,30 @@ namespace ZenreTix.CRM.Rows
                         // Without read right the caller sees the type's zero value (0, MinValue or
                         // a short 0) rather than an error, so a zero here can mean either a stored
                         // zero or a hidden field.
-                        return _sentries.FieldRight(_tableInfo.ReasonheadinglinkId).CanDo(ZenreTix.Data.EFieldRight.Read) ? (object)_persistedReasonheadinglinkId : 0;
+                        return _sentries.FieldRight(_tableInfo.ReasonheadinglinkId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? (object)_persistedReasonheadinglinkId : 0;
 
                     case "reasonid":
-                        return _sentries.FieldRight(_tableInfo.ReasonId).CanDo(ZenreTix.Data.EFieldRight.Read) ? (object)_persistedReasonId : 0;
+                        return _sentries.FieldRight(_tableInfo.ReasonId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? (object)_persistedReasonId : 0;
 
                     case "headingid":
-                        return _sentries.FieldRight(_tableInfo.HeadingId).CanDo(ZenreTix.Data.EFieldRight.Read) ? (object)_persistedHeadingId : 0;
+                        return _sentries.FieldRight(_tableInfo.HeadingId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? (object)_persistedHeadingId : 0;
 
                     case "registered":
-                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.Read) ? (object)_persistedRegistered : System.DateTime.MinValue;
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? (object)_persistedRegistered : System.DateTime.MinValue;
 
                     case "registeredassociateid":
-                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read) ? (object)_persistedRegisteredAssociateId : 0;
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? (object)_persistedRegisteredAssociateId : 0;
 
                     case "updated":
-                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.Read) ? (object)_persistedUpdated : System.DateTime.MinValue;
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? (object)_persistedUpdated : System.DateTime.MinValue;
 
                     case "updatedassociateid":
-                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read) ? (object)_persistedUpdatedAssociateId : 0;
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? (object)_persistedUpdatedAssociateId : 0;
 
                     case "updatedcount":
                         // The zero is cast to short so the boxed type matches the type returned
                         // when the right is granted.
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.Read) ? (object)_persistedUpdatedCount : (short)0;
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? (object)_persistedUpdatedCount : (short)0;
 
                     default:
                         throw new System.ArgumentException("Unknown field: " + field.Name);
@@ -262,28 +262,28 @@ namespace ZenreTix.CRM.Rows
                 switch (field.Name.ToLowerInvariant().Replace("_", ""))
                 {
                     case "reasonheadinglinkid":
-                        return _sentries.FieldRight(_tableInfo.ReasonheadinglinkId).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.ReasonheadinglinkId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 
                     case "reasonid":
-                        return _sentries.FieldRight(_tableInfo.ReasonId).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.ReasonId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 
                     case "headingid":
-                        return _sentries.FieldRight(_tableInfo.HeadingId).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.HeadingId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 
                     case "registered":
-                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 
                     case "registeredassociateid":
-                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 
                     case "updated":
-                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 
                     case "updatedassociateid":
-                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 
                     case "updatedcount":
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 
                     default:
                         // Unlike the getters, an unknown field name here reports false instead of

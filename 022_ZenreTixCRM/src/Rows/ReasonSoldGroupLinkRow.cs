@@ -184,28 +184,28 @@ public override object this[string fieldName]
 			// A field the caller may not read yields its type's empty value: 0, DateTime.MinValue
 			// or (short)0. It does not throw, so callers cannot tell a hidden value from a real
 			// zero; use IsPersistedFieldValueKnown for that.
-			return _sentries.FieldRight(_tableInfo.ReasonSoldGroupLinkId).CanDo(EFieldRight.eCanRead) ? _persistedReasonSoldGroupLinkId : 0;
+			return _sentries.FieldRight(_tableInfo.ReasonSoldGroupLinkId).CanDo(EFieldRight.Read) ? _persistedReasonSoldGroupLinkId : 0;
 
 		case "reasonsoldid":
-			return _sentries.FieldRight(_tableInfo.ReasonSoldId).CanDo(EFieldRight.eCanRead) ? _persistedReasonSoldId : 0;
+			return _sentries.FieldRight(_tableInfo.ReasonSoldId).CanDo(EFieldRight.Read) ? _persistedReasonSoldId : 0;
 
 		case "groupid":
-			return _sentries.FieldRight(_tableInfo.GroupId).CanDo(EFieldRight.eCanRead) ? _persistedGroupId : 0;
+			return _sentries.FieldRight(_tableInfo.GroupId).CanDo(EFieldRight.Read) ? _persistedGroupId : 0;
 
 		case "registered":
-			return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.eCanRead) ? _persistedRegistered : DateTime.MinValue;
+			return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? _persistedRegistered : DateTime.MinValue;
 
 		case "registeredassociateid":
-			return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.eCanRead) ? _persistedRegisteredAssociateId : 0;
+			return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? _persistedRegisteredAssociateId : 0;
 
 		case "updated":
-			return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.eCanRead) ? _persistedUpdated : DateTime.MinValue;
+			return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) ? _persistedUpdated : DateTime.MinValue;
 
 		case "updatedassociateid":
-			return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.eCanRead) ? _persistedUpdatedAssociateId : 0;
+			return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
 
 		case "updatedcount":
-			return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.eCanRead) ? _persistedUpdatedCount : (short)0;
+			return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : (short)0;
 
 			default:
         		throw new ArgumentException("Unknown field: " + field.Name);
@@ -224,28 +224,28 @@ public override object this[string fieldName]
     		switch(field.Name.ToLowerInvariant().Replace("_", ""))
     		{
 	    	case "reasonsoldgrouplinkid":
-			return _sentries.FieldRight(_tableInfo.ReasonSoldGroupLinkId).CanDo(EFieldRight.eCanRead);
+			return _sentries.FieldRight(_tableInfo.ReasonSoldGroupLinkId).CanDo(EFieldRight.Read);
 
 	case "reasonsoldid":
-			return _sentries.FieldRight(_tableInfo.ReasonSoldId).CanDo(EFieldRight.eCanRead);
+			return _sentries.FieldRight(_tableInfo.ReasonSoldId).CanDo(EFieldRight.Read);
 
 	case "groupid":
-			return _sentries.FieldRight(_tableInfo.GroupId).CanDo(EFieldRight.eCanRead);
+			return _sentries.FieldRight(_tableInfo.GroupId).CanDo(EFieldRight.Read);
 
 	case "registered":
-			return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.eCanRead);
+			return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
 
 	case "registeredassociateid":
-			return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.eCanRead);
+			return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
 
 	case "updated":
-			return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.eCanRead);
+			return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
 
 	case "updatedassociateid":
-			return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.eCanRead);
+			return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
 
 	case "updatedcount":
-			return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.eCanRead);
+			return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
 
 	}}
     	return false;

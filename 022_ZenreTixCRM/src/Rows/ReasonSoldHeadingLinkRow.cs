@@ -184,35 +184,35 @@ namespace ZenreTix.CRM.Rows
 						// Without read rights the field reports its type's default (0,
 						// DateTime.MinValue) instead of the stored value, so callers cannot tell a
 						// hidden value from a real zero.
-						return _sentries.FieldRight( _tableInfo.ReasonSoldHeadingLinkId ).CanDo( EFieldRight.eRead ) ? _persistedReasonSoldHeadingLinkId : default(int);
+						return _sentries.FieldRight( _tableInfo.ReasonSoldHeadingLinkId ).CanDo( EFieldRight.Read ) ? _persistedReasonSoldHeadingLinkId : default(int);
 					}
 					case "reasonsoldid":
 					{
-						return _sentries.FieldRight( _tableInfo.ReasonSoldId ).CanDo( EFieldRight.eRead ) ? _persistedReasonSoldId : default(int);
+						return _sentries.FieldRight( _tableInfo.ReasonSoldId ).CanDo( EFieldRight.Read ) ? _persistedReasonSoldId : default(int);
 					}
 					case "headingid":
 					{
-						return _sentries.FieldRight( _tableInfo.HeadingId ).CanDo( EFieldRight.eRead ) ? _persistedHeadingId : default(int);
+						return _sentries.FieldRight( _tableInfo.HeadingId ).CanDo( EFieldRight.Read ) ? _persistedHeadingId : default(int);
 					}
 					case "registered":
 					{
-						return _sentries.FieldRight( _tableInfo.Registered ).CanDo( EFieldRight.eRead ) ?  _persistedRegistered : DateTime.MinValue;
+						return _sentries.FieldRight( _tableInfo.Registered ).CanDo( EFieldRight.Read ) ?  _persistedRegistered : DateTime.MinValue;
 					}
 					case "registeredassociateid":
 					{
-						return _sentries.FieldRight( _tableInfo.RegisteredAssociateId ).CanDo( EFieldRight.eRead ) ? _persistedRegisteredAssociateId : default(int);
+						return _sentries.FieldRight( _tableInfo.RegisteredAssociateId ).CanDo( EFieldRight.Read ) ? _persistedRegisteredAssociateId : default(int);
 					}
 					case "updated":
 					{
-						return _sentries.FieldRight( _tableInfo.Updated ).CanDo( EFieldRight.eRead ) ?  _persistedUpdated : DateTime.MinValue;
+						return _sentries.FieldRight( _tableInfo.Updated ).CanDo( EFieldRight.Read ) ?  _persistedUpdated : DateTime.MinValue;
 					}
 					case "updatedassociateid":
 					{
-						return _sentries.FieldRight( _tableInfo.UpdatedAssociateId ).CanDo( EFieldRight.eRead ) ? _persistedUpdatedAssociateId : default(int);
+						return _sentries.FieldRight( _tableInfo.UpdatedAssociateId ).CanDo( EFieldRight.Read ) ? _persistedUpdatedAssociateId : default(int);
 					}
 					case "updatedcount":
 					{
-						return _sentries.FieldRight( _tableInfo.UpdatedCount ).CanDo( EFieldRight.eRead ) ? _persistedUpdatedCount : (short)0;
+						return _sentries.FieldRight( _tableInfo.UpdatedCount ).CanDo( EFieldRight.Read ) ? _persistedUpdatedCount : (short)0;
 					}
 					default:
 					{
@@ -232,35 +232,35 @@ namespace ZenreTix.CRM.Rows
 				{
 					case "reasonsoldheadinglinkid":
 					{
-						return _sentries.FieldRight( _tableInfo.ReasonSoldHeadingLinkId ).CanDo( EFieldRight.eRead );
+						return _sentries.FieldRight( _tableInfo.ReasonSoldHeadingLinkId ).CanDo( EFieldRight.Read );
 					}
 					case "reasonsoldid":
 					{
-						return _sentries.FieldRight( _tableInfo.ReasonSoldId ).CanDo( EFieldRight.eRead );
+						return _sentries.FieldRight( _tableInfo.ReasonSoldId ).CanDo( EFieldRight.Read );
 					}
 					case "headingid":
 					{
-						return _sentries.FieldRight( _tableInfo.HeadingId ).CanDo( EFieldRight.eRead );
+						return _sentries.FieldRight( _tableInfo.HeadingId ).CanDo( EFieldRight.Read );
 					}
 					case "registered":
 					{
-						return _sentries.FieldRight( _tableInfo.Registered ).CanDo( EFieldRight.eRead );
+						return _sentries.FieldRight( _tableInfo.Registered ).CanDo( EFieldRight.Read );
 					}
 					case "registeredassociateid":
 					{
-						return _sentries.FieldRight( _tableInfo.RegisteredAssociateId ).CanDo( EFieldRight.eRead );
+						return _sentries.FieldRight( _tableInfo.RegisteredAssociateId ).CanDo( EFieldRight.Read );
 					}
 					case "updated":
 					{
-						return _sentries.FieldRight( _tableInfo.Updated ).CanDo( EFieldRight.eRead );
+						return _sentries.FieldRight( _tableInfo.Updated ).CanDo( EFieldRight.Read );
 					}
 					case "updatedassociateid":
 					{
-						return _sentries.FieldRight( _tableInfo.UpdatedAssociateId ).CanDo( EFieldRight.eRead );
+						return _sentries.FieldRight( _tableInfo.UpdatedAssociateId ).CanDo( EFieldRight.Read );
 					}
 					case "updatedcount":
 					{
-						return _sentries.FieldRight( _tableInfo.UpdatedCount ).CanDo( EFieldRight.eRead );
+						return _sentries.FieldRight( _tableInfo.UpdatedCount ).CanDo( EFieldRight.Read );
 					}
 				}
 			}

@@ -509,59 +509,59 @@ namespace ZenreTix.CRM.Rows
                     case "recurrenceruleid":
                         // Without select rights the persisted value is hidden. Numbers are
                         // returned as 0 and dates as DateTime.MinValue instead.
-                        return _sentries.FieldRight(_tableInfo.RecurrenceRuleId).CanDo(EFieldRight.Select)
+                        return _sentries.FieldRight(_tableInfo.RecurrenceRuleId).CanDo(EFieldRight.Read)
                                    ? _persistedRecurrenceRuleId
                                    : 0;
                     case "pattern":
-                        return _sentries.FieldRight(_tableInfo.Pattern).CanDo(EFieldRight.Select)
+                        return _sentries.FieldRight(_tableInfo.Pattern).CanDo(EFieldRight.Read)
                                    ? _persistedPattern
                                    : 0;
                     case "subpattern":
-                        return _sentries.FieldRight(_tableInfo.SubPattern).CanDo(EFieldRight.Select)
+                        return _sentries.FieldRight(_tableInfo.SubPattern).CanDo(EFieldRight.Read)
                                    ? _persistedSubPattern
                                    : 0;
                     case "weekdays":
-                        return _sentries.FieldRight(_tableInfo.Weekdays).CanDo(EFieldRight.Select)
+                        return _sentries.FieldRight(_tableInfo.Weekdays).CanDo(EFieldRight.Read)
                                    ? _persistedWeekdays
                                    : 0;
                     case "startdate":
-                        return _sentries.FieldRight(_tableInfo.StartDate).CanDo(EFieldRight.Select)
+                        return _sentries.FieldRight(_tableInfo.StartDate).CanDo(EFieldRight.Read)
                                    ? _persistedStartDate
                                    : DateTime.MinValue;
                     case "enddate":
-                        return _sentries.FieldRight(_tableInfo.EndDate).CanDo(EFieldRight.Select)
+                        return _sentries.FieldRight(_tableInfo.EndDate).CanDo(EFieldRight.Read)
                                    ? _persistedEndDate
                                    : DateTime.MinValue;
                     case "cyclicday":
-                        return _sentries.FieldRight(_tableInfo.CyclicDay).CanDo(EFieldRight.Select)
+                        return _sentries.FieldRight(_tableInfo.CyclicDay).CanDo(EFieldRight.Read)
                                    ? _persistedCyclicDay
                                    : 0;
                     case "cyclicweek":
-                        return _sentries.FieldRight(_tableInfo.CyclicWeek).CanDo(EFieldRight.Select)
+                        return _sentries.FieldRight(_tableInfo.CyclicWeek).CanDo(EFieldRight.Read)
                                    ? _persistedCyclicWeek
                                    : 0;
                     case "cyclicmonth":
-                        return _sentries.FieldRight(_tableInfo.CyclicMonth).CanDo(EFieldRight.Select)
+                        return _sentries.FieldRight(_tableInfo.CyclicMonth).CanDo(EFieldRight.Read)
                                    ? _persistedCyclicMonth
                                    : 0;
                     case "registered":
-                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Select)
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read)
                                    ? _persistedRegistered
                                    : DateTime.MinValue;
                     case "registeredassociateid":
-                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Select)
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read)
                                    ? _persistedRegisteredAssociateId
                                    : 0;
                     case "updated":
-                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Select)
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read)
                                    ? _persistedUpdated
                                    : DateTime.MinValue;
                     case "updatedassociateid":
-                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Select)
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read)
                                    ? _persistedUpdatedAssociateId
                                    : 0;
                     case "updatedcount":
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Select)
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read)
                                    ? _persistedUpdatedCount
                                    : 0;
                     default:
@@ -588,33 +588,33 @@ namespace ZenreTix.CRM.Rows
                 switch (field.Name.ToLowerInvariant().Replace("_", ""))
                 {
                     case "recurrenceruleid":
-                        return _sentries.FieldRight(_tableInfo.RecurrenceRuleId).CanDo(EFieldRight.Select);
+                        return _sentries.FieldRight(_tableInfo.RecurrenceRuleId).CanDo(EFieldRight.Read);
                     case "pattern":
-                        return _sentries.FieldRight(_tableInfo.Pattern).CanDo(EFieldRight.Select);
+                        return _sentries.FieldRight(_tableInfo.Pattern).CanDo(EFieldRight.Read);
                     case "subpattern":
-                        return _sentries.FieldRight(_tableInfo.SubPattern).CanDo(EFieldRight.Select);
+                        return _sentries.FieldRight(_tableInfo.SubPattern).CanDo(EFieldRight.Read);
                     case "weekdays":
-                        return _sentries.FieldRight(_tableInfo.Weekdays).CanDo(EFieldRight.Select);
+                        return _sentries.FieldRight(_tableInfo.Weekdays).CanDo(EFieldRight.Read);
                     case "startdate":
-                        return _sentries.FieldRight(_tableInfo.StartDate).CanDo(EFieldRight.Select);
+                        return _sentries.FieldRight(_tableInfo.StartDate).CanDo(EFieldRight.Read);
                     case "enddate":
-                        return _sentries.FieldRight(_tableInfo.EndDate).CanDo(EFieldRight.Select);
+                        return _sentries.FieldRight(_tableInfo.EndDate).CanDo(EFieldRight.Read);
                     case "cyclicday":
-                        return _sentries.FieldRight(_tableInfo.CyclicDay).CanDo(EFieldRight.Select);
+                        return _sentries.FieldRight(_tableInfo.CyclicDay).CanDo(EFieldRight.Read);
                     case "cyclicweek":
-                        return _sentries.FieldRight(_tableInfo.CyclicWeek).CanDo(EFieldRight.Select);
+                        return _sentries.FieldRight(_tableInfo.CyclicWeek).CanDo(EFieldRight.Read);
                     case "cyclicmonth":
-                        return _sentries.FieldRight(_tableInfo.CyclicMonth).CanDo(EFieldRight.Select);
+                        return _sentries.FieldRight(_tableInfo.CyclicMonth).CanDo(EFieldRight.Read);
                     case "registered":
-                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Select);
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
                     case "registeredassociateid":
-                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Select);
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
                     case "updated":
-                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Select);
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
                     case "updatedassociateid":
-                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Select);
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
                     case "updatedcount":
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Select);
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
                 }
             }
             return false;

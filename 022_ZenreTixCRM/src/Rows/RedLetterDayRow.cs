@@ -7,7 +7,6 @@ using Zomp.SyncMethodGenerator;
 using ClassFactory = ZenreTix.Factory.ClassFactory;
 using SoDataReader = ZenreTix.Data.SoDataReader;
 using TablesInfo = ZenreTix.Data.TablesInfo;
-using EFieldRight = ZenreTix.Data.EFieldRight;
 using S = ZenreTix.Data.S;
 using FieldInfo = ZenreTix.Data.SQL.FieldInfo;
 using TableInfo = ZenreTix.Data.SQL.TableInfo;

@@ -200,29 +200,29 @@ namespace ZenreTix.CRM.Rows
                         // stored value, such as (uint)0, (short)0, (RefcountFlags)0 or
                         // DateTime.MinValue. The boxed type therefore always matches the column,
                         // and a caller that unboxes does not fail.
-                        return _sentries.FieldRight(_tableInfo.RefCountsId).CanDo(EFieldRight.READ) ? _persistedRefCountsId : 0;
+                        return _sentries.FieldRight(_tableInfo.RefCountsId).CanDo(EFieldRight.Read) ? _persistedRefCountsId : 0;
                     case "fieldid":
-                        return _sentries.FieldRight(_tableInfo.FieldId).CanDo(EFieldRight.READ) ? _persistedFieldId : 0;
+                        return _sentries.FieldRight(_tableInfo.FieldId).CanDo(EFieldRight.Read) ? _persistedFieldId : 0;
                     case "recordid":
-                        return _sentries.FieldRight(_tableInfo.RecordId).CanDo(EFieldRight.READ) ? _persistedRecordId : 0;
+                        return _sentries.FieldRight(_tableInfo.RecordId).CanDo(EFieldRight.Read) ? _persistedRecordId : 0;
                     case "currentvalue":
-                        return _sentries.FieldRight(_tableInfo.CurrentValue).CanDo(EFieldRight.READ) ? _persistedCurrentValue : 0;
+                        return _sentries.FieldRight(_tableInfo.CurrentValue).CanDo(EFieldRight.Read) ? _persistedCurrentValue : 0;
                     case "travelprefix":
-                        return _sentries.FieldRight(_tableInfo.TravelPrefix).CanDo(EFieldRight.READ) ? _persistedTravelPrefix : (uint)0;
+                        return _sentries.FieldRight(_tableInfo.TravelPrefix).CanDo(EFieldRight.Read) ? _persistedTravelPrefix : (uint)0;
                     case "satprefix":
-                        return _sentries.FieldRight(_tableInfo.SatPrefix).CanDo(EFieldRight.READ) ? _persistedSatPrefix : (uint)0;
+                        return _sentries.FieldRight(_tableInfo.SatPrefix).CanDo(EFieldRight.Read) ? _persistedSatPrefix : (uint)0;
                     case "flags":
-                        return _sentries.FieldRight(_tableInfo.Flags).CanDo(EFieldRight.READ) ? _persistedFlags : (RefcountFlags)0;
+                        return _sentries.FieldRight(_tableInfo.Flags).CanDo(EFieldRight.Read) ? _persistedFlags : (RefcountFlags)0;
                     case "registered":
-                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.READ) ? _persistedRegistered : DateTime.MinValue;
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? _persistedRegistered : DateTime.MinValue;
                     case "registeredassociateid":
-                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.READ) ? _persistedRegisteredAssociateId : 0;
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? _persistedRegisteredAssociateId : 0;
                     case "updated":
-                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.READ) ? _persistedUpdated : DateTime.MinValue;
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) ? _persistedUpdated : DateTime.MinValue;
                     case "updatedassociateid":
-                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.READ) ? _persistedUpdatedAssociateId : 0;
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
                     case "updatedcount":
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.READ) ? _persistedUpdatedCount : (short)0;
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : (short)0;
                     default:
                         throw new ArgumentException("Unknown field: " + field.Name);
                 }
@@ -239,29 +239,29 @@ namespace ZenreTix.CRM.Rows
                 switch (field.Name.ToLowerInvariant().Replace("_", ""))
                 {
                     case "refcountsid":
-                        return _sentries.FieldRight(_tableInfo.RefCountsId).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.RefCountsId).CanDo(EFieldRight.Read);
                     case "fieldid":
-                        return _sentries.FieldRight(_tableInfo.FieldId).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.FieldId).CanDo(EFieldRight.Read);
                     case "recordid":
-                        return _sentries.FieldRight(_tableInfo.RecordId).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.RecordId).CanDo(EFieldRight.Read);
                     case "currentvalue":
-                        return _sentries.FieldRight(_tableInfo.CurrentValue).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.CurrentValue).CanDo(EFieldRight.Read);
                     case "travelprefix":
-                        return _sentries.FieldRight(_tableInfo.TravelPrefix).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.TravelPrefix).CanDo(EFieldRight.Read);
                     case "satprefix":
-                        return _sentries.FieldRight(_tableInfo.SatPrefix).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.SatPrefix).CanDo(EFieldRight.Read);
                     case "flags":
-                        return _sentries.FieldRight(_tableInfo.Flags).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.Flags).CanDo(EFieldRight.Read);
                     case "registered":
-                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
                     case "registeredassociateid":
-                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
                     case "updated":
-                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
                     case "updatedassociateid":
-                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
                     case "updatedcount":
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
                 }
             }
             return false;

@@ -115,7 +115,7 @@ namespace ZenreTix.CRM.Rows
         /// Return the value of the persisted field.
         /// </summary>
         /// <exception cref="SoSecurityException">
-        /// Thrown when the user does not have <see cref="ZenreTix.Data.EFieldRight.Read"/>-permission on
+        /// Thrown when the user does not have <see cref="ZenreTix.CRM.Security.EFieldRight.Read"/>-permission on
         /// this field.
         /// </exception>
         /// <exception cref="ArgumentException">The field was not found.</exception>

@@ -129,23 +129,23 @@ public partial class RejectReasonHeadingLinkRow : TableRowBase
 	                // Without read rights the type's default comes back instead of the stored
 	                // value: 0 for ids, DateTime.MinValue for dates, (short)0 for the count. The
 	                // caller cannot tell that from a real zero.
-	                return !_sentries.FieldRight(_tableInfo.RejectreasonheadinglinkId).CanDo(ZenreTix.Data.EFieldRight.CanRead) ? 0 : _persistedRejectreasonheadinglinkId;
+	                return !_sentries.FieldRight(_tableInfo.RejectreasonheadinglinkId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? 0 : _persistedRejectreasonheadinglinkId;
 	            case "rejectreasonid":
-	                return !_sentries.FieldRight(_tableInfo.RejectreasonId).CanDo(ZenreTix.Data.EFieldRight.CanRead) ? 0 : _persistedRejectreasonId;
+	                return !_sentries.FieldRight(_tableInfo.RejectreasonId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? 0 : _persistedRejectreasonId;
 	            case "headingid":
-	                return !_sentries.FieldRight(_tableInfo.HeadingId).CanDo(ZenreTix.Data.EFieldRight.CanRead) ? 0 : _persistedHeadingId;
+	                return !_sentries.FieldRight(_tableInfo.HeadingId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? 0 : _persistedHeadingId;
 	            case "registered":
-	                return !_sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.CanRead) ? System.DateTime.MinValue : _persistedRegistered;
+	                return !_sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? System.DateTime.MinValue : _persistedRegistered;
 	            case "registeredassociateid":
-	                return !_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.CanRead) ? 0 : _persistedRegisteredAssociateId;
+	                return !_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? 0 : _persistedRegisteredAssociateId;
 	            case "updated":
-	                return !_sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.CanRead) ? System.DateTime.MinValue : _persistedUpdated;
+	                return !_sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? System.DateTime.MinValue : _persistedUpdated;
 	            case "updatedassociateid":
-	                return !_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.CanRead) ? 0 : _persistedUpdatedAssociateId;
+	                return !_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? 0 : _persistedUpdatedAssociateId;
 	            case "updatedcount":
 	                // The cast keeps the boxed type as short in both branches, so a caller can
 	                // unbox the result as short either way.
-	                return !_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.CanRead) ? (short)0 : _persistedUpdatedCount;
+	                return !_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? (short)0 : _persistedUpdatedCount;
 	            default: throw new System.ArgumentException("Unknown field: " + field.Name);
 	        }
 	    }
@@ -172,21 +172,21 @@ public partial class RejectReasonHeadingLinkRow : TableRowBase
 	            case "rejectreasonheadinglinkid":
 	                // Read rights alone decide this. Every field of this table is treated as known
 	                // once it is readable, for new rows as well.
-	                return _sentries.FieldRight(_tableInfo.RejectreasonheadinglinkId).CanDo(ZenreTix.Data.EFieldRight.CanRead) && true;
+	                return _sentries.FieldRight(_tableInfo.RejectreasonheadinglinkId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) && true;
 	            case "rejectreasonid":
-	                return _sentries.FieldRight(_tableInfo.RejectreasonId).CanDo(ZenreTix.Data.EFieldRight.CanRead) && true;
+	                return _sentries.FieldRight(_tableInfo.RejectreasonId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) && true;
 	            case "headingid":
-	                return _sentries.FieldRight(_tableInfo.HeadingId).CanDo(ZenreTix.Data.EFieldRight.CanRead) && true;
+	                return _sentries.FieldRight(_tableInfo.HeadingId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) && true;
 	            case "registered":
-	                return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.CanRead) && true;
+	                return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) && true;
 	            case "registeredassociateid":
-	                return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.CanRead) && true;
+	                return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) && true;
 	            case "updated":
-	                return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.CanRead) && true;
+	                return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) && true;
 	            case "updatedassociateid":
-	                return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.CanRead) && true;
+	                return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) && true;
 	            case "updatedcount":
-	                return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.CanRead) && true;
+	                return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) && true;
 	        }
 	    }
 	    // Unknown names and foreign tables give false here, where GetPersistedFieldValue would

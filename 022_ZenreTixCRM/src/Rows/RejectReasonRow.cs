@@ -218,35 +218,35 @@ namespace ZenreTix.CRM.Rows
                         // Without read right 1 on the field, the type's default is returned in
                         // place of the stored value (0, empty string or DateTime.MinValue), so a
                         // caller cannot tell a hidden value from a real zero or empty one.
-                        return _sentries.FieldRight(_tableInfo.RejectReasonId).CanDo(((ZenreTix.Data.EFieldRight)1)) ? _persistedRejectReasonId : 0;
+                        return _sentries.FieldRight(_tableInfo.RejectReasonId).CanDo(((ZenreTix.CRM.Security.EFieldRight)1)) ? _persistedRejectReasonId : 0;
                     case "name":
-                        if (!_sentries.FieldRight(_tableInfo.Name).CanDo(((ZenreTix.Data.EFieldRight)1)))
+                        if (!_sentries.FieldRight(_tableInfo.Name).CanDo(((ZenreTix.CRM.Security.EFieldRight)1)))
                         {
                             return string.Empty;
                         }
                         
                         return _persistedName;
                     case "rank":
-                        return _sentries.FieldRight(_tableInfo.Rank).CanDo(((ZenreTix.Data.EFieldRight)1)) ? _persistedRank : (short)0;
+                        return _sentries.FieldRight(_tableInfo.Rank).CanDo(((ZenreTix.CRM.Security.EFieldRight)1)) ? _persistedRank : (short)0;
                     case "tooltip":
-                        if (!_sentries.FieldRight(_tableInfo.Tooltip).CanDo(((ZenreTix.Data.EFieldRight)1)))
+                        if (!_sentries.FieldRight(_tableInfo.Tooltip).CanDo(((ZenreTix.CRM.Security.EFieldRight)1)))
                         {
                             return string.Empty;
                         }
                         
                         return _persistedTooltip;
                     case "deleted":
-                        return _sentries.FieldRight(_tableInfo.Deleted).CanDo(((ZenreTix.Data.EFieldRight)1)) ? _persistedDeleted : (short)0;
+                        return _sentries.FieldRight(_tableInfo.Deleted).CanDo(((ZenreTix.CRM.Security.EFieldRight)1)) ? _persistedDeleted : (short)0;
                     case "registered":
-                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(((ZenreTix.Data.EFieldRight)1)) ? _persistedRegistered : System.DateTime.MinValue;
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(((ZenreTix.CRM.Security.EFieldRight)1)) ? _persistedRegistered : System.DateTime.MinValue;
                     case "registeredassociateid":
-                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(((ZenreTix.Data.EFieldRight)1)) ? _persistedRegisteredAssociateId : 0;
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(((ZenreTix.CRM.Security.EFieldRight)1)) ? _persistedRegisteredAssociateId : 0;
                     case "updated":
-                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(((ZenreTix.Data.EFieldRight)1)) ? _persistedUpdated : System.DateTime.MinValue;
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(((ZenreTix.CRM.Security.EFieldRight)1)) ? _persistedUpdated : System.DateTime.MinValue;
                     case "updatedassociateid":
-                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(((ZenreTix.Data.EFieldRight)1)) ? _persistedUpdatedAssociateId : 0;
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(((ZenreTix.CRM.Security.EFieldRight)1)) ? _persistedUpdatedAssociateId : 0;
                     case "updatedcount":
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(((ZenreTix.Data.EFieldRight)1)) ? _persistedUpdatedCount : (short)0;
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(((ZenreTix.CRM.Security.EFieldRight)1)) ? _persistedUpdatedCount : (short)0;
                     default:
                         throw new ArgumentException("Unknown field: " + field.Name);
                 }
@@ -266,25 +266,25 @@ namespace ZenreTix.CRM.Rows
                 switch (field.Name.ToLowerInvariant().Replace("_", ""))
                 {
                     case "rejectreasonid":
-                        return _sentries.FieldRight(_tableInfo.RejectReasonId).CanDo(((ZenreTix.Data.EFieldRight)1));
+                        return _sentries.FieldRight(_tableInfo.RejectReasonId).CanDo(((ZenreTix.CRM.Security.EFieldRight)1));
                     case "name":
-                        return _sentries.FieldRight(_tableInfo.Name).CanDo(((ZenreTix.Data.EFieldRight)1));
+                        return _sentries.FieldRight(_tableInfo.Name).CanDo(((ZenreTix.CRM.Security.EFieldRight)1));
                     case "rank":
-                        return _sentries.FieldRight(_tableInfo.Rank).CanDo(((ZenreTix.Data.EFieldRight)1));
+                        return _sentries.FieldRight(_tableInfo.Rank).CanDo(((ZenreTix.CRM.Security.EFieldRight)1));
                     case "tooltip":
-                        return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(((ZenreTix.Data.EFieldRight)1));
+                        return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(((ZenreTix.CRM.Security.EFieldRight)1));
                     case "deleted":
-                        return _sentries.FieldRight(_tableInfo.Deleted).CanDo(((ZenreTix.Data.EFieldRight)1));
+                        return _sentries.FieldRight(_tableInfo.Deleted).CanDo(((ZenreTix.CRM.Security.EFieldRight)1));
                     case "registered":
-                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(((ZenreTix.Data.EFieldRight)1));
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(((ZenreTix.CRM.Security.EFieldRight)1));
                     case "registeredassociateid":
-                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(((ZenreTix.Data.EFieldRight)1));
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(((ZenreTix.CRM.Security.EFieldRight)1));
                     case "updated":
-                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(((ZenreTix.Data.EFieldRight)1));
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(((ZenreTix.CRM.Security.EFieldRight)1));
                     case "updatedassociateid":
-                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(((ZenreTix.Data.EFieldRight)1));
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(((ZenreTix.CRM.Security.EFieldRight)1));
                     case "updatedcount":
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(((ZenreTix.Data.EFieldRight)1));
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(((ZenreTix.CRM.Security.EFieldRight)1));
                 }
             }
             return false;

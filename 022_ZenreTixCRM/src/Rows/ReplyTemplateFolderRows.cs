@@ -261,7 +261,7 @@ namespace ZenreTix.CRM.Rows
             #region Constructors
             public IdxName(string name)
             {
-                _nameSearchType = ZenreTix.Data.StringSearchType.Equal;
+                _nameSearchType = ZenreTix.Data.StringSearchType.Exact;
                 _name = name;
             }
             public IdxName(string name,
@@ -293,7 +293,7 @@ namespace ZenreTix.CRM.Rows
             public override void UpdateRow(TableRowBase baseRow)
             {
                 ReplyTemplateFolderRow row = (ReplyTemplateFolderRow)baseRow;
-                if (_nameSearchType == StringSearchType.Equal)
+                if (_nameSearchType == StringSearchType.Exact)
                 {
                     row.Name = _name;
                 }
@@ -310,7 +310,7 @@ namespace ZenreTix.CRM.Rows
 						case StringSearchType.BeginsWith:
 							_innerRestriction = TableInfo.Name.Like(S.Parameter(_name + "%"));
 						    break;
-						case StringSearchType.EndWith:
+						case StringSearchType.EndsWith:
 							_innerRestriction = TableInfo.Name.Like(S.Parameter("%" + _name));
 						    break;
 						case StringSearchType.Contains:

@@ -231,10 +231,10 @@ namespace ZenreTix.CRM.Rows
         /// <para>Options:</para>
         ///  <list type="bullet">
         /// <item>
-        /// Starts with: <c>new ZenreTix.CRM.Rows.ReplyTemplateRows.IdxName("search for", ZenreTix.Data.StringSearchType.StartsWith)</c>
+        /// Starts with: <c>new ZenreTix.CRM.Rows.ReplyTemplateRows.IdxName("search for", ZenreTix.Data.StringSearchType.BeginsWith)</c>
         /// </item>
         /// <item>
-        /// Stops with: <c>new ZenreTix.CRM.Rows.ReplyTemplateRows.IdxName("search for", ZenreTix.Data.StringSearchType.StopsWith)</c>
+        /// Stops with: <c>new ZenreTix.CRM.Rows.ReplyTemplateRows.IdxName("search for", ZenreTix.Data.StringSearchType.EndsWith)</c>
         /// </item>
         /// <item>
         /// Contains: <c>new ZenreTix.CRM.Rows.ReplyTemplateRows.IdxName("search for", ZenreTix.Data.StringSearchType.Contains)</c>
@@ -300,7 +300,7 @@ namespace ZenreTix.CRM.Rows
                 ReplyTemplateRow row = ((ReplyTemplateRow)(baseRow));
                 // Only an exact-match search sets the name on a new row; a prefix, suffix or
                 // contains pattern would not be a meaningful name.
-                if ((_nameSearchType == StringSearchType.Equals))
+                if ((_nameSearchType == StringSearchType.Exact))
                 {
                     row.Name = _name;
                 }
@@ -313,12 +313,12 @@ namespace ZenreTix.CRM.Rows
                     ZenreTix.Data.SQL.Restriction restriction = null;
                     switch (_nameSearchType)
                     {
-                        case StringSearchType.StartsWith:
+                        case StringSearchType.BeginsWith:
                             // The value is passed as a parameter with the wildcard added around
                             // it, so any % or _ inside the name still acts as a wildcard.
                             restriction = TableInfo.Name.Like(ZenreTix.Data.S.Parameter((_name + "%")));
                             break;
-                        case StringSearchType.StopsWith:
+                        case StringSearchType.EndsWith:
                             restriction = TableInfo.Name.Like(ZenreTix.Data.S.Parameter(("%" + _name)));
                             break;
                         case StringSearchType.Contains:

@@ -302,7 +302,7 @@ namespace ZenreTix.CRM.Rows
 				// name.
 				ResourceOverrideRow row = (ResourceOverrideRow)baseRow;
 
-				if (_resourceNameSearchType == StringSearchType.Equals)
+				if (_resourceNameSearchType == StringSearchType.Exact)
 				{
 					row.ResourceName = _resourceName;
 				}
@@ -318,7 +318,7 @@ namespace ZenreTix.CRM.Rows
 					ZenreTix.Data.SQL.Restriction restrict = null;
 					switch (_resourceNameSearchType)
 					{
-						case StringSearchType.StartsWith:
+						case StringSearchType.BeginsWith:
 							// The wildcard is appended to the parameter value, so a search for
 							// "ab" is sent as "ab%".
 							restrict = TableInfo.ResourceName.Like(S.Parameter(_resourceName + "%"));
@@ -331,7 +331,7 @@ namespace ZenreTix.CRM.Rows
 							break;
 						// Equals still goes through LIKE, so wildcard characters inside the name
 						// stay active rather than being matched literally.
-						default: // StringSearchType.Equals:
+						default: // StringSearchType.Exact:
 							restrict = TableInfo.ResourceName.Like(S.Parameter(_resourceName));
 							break;
 					}

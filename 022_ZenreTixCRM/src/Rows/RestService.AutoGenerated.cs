@@ -327,51 +327,51 @@ namespace ZenreTix.CRM.Rows {
                         // When a field is not readable, its type's default (0, empty string,
                         // MinValue or enum 0) is returned instead of the stored value, so callers
                         // cannot tell a hidden value from a real default.
-                        return (this._sentries.FieldRight(this._tableInfo.DashboardTileDefinitionId).CanDo(ZenreTix.Data.EFieldRight.Read) ? this._persistedDashboardTileDefinitionId : 0);
+                        return (this._sentries.FieldRight(this._tableInfo.DashboardTileDefinitionId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? this._persistedDashboardTileDefinitionId : 0);
                     case "name":
-                        return (this._sentries.FieldRight(this._tableInfo.Name).CanDo(ZenreTix.Data.EFieldRight.Read) ? this._persistedName : string.Empty);
+                        return (this._sentries.FieldRight(this._tableInfo.Name).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? this._persistedName : string.Empty);
                     case "description":
-                        return (this._sentries.FieldRight(this._tableInfo.Description).CanDo(ZenreTix.Data.EFieldRight.Read) ? this._persistedDescription : string.Empty);
+                        return (this._sentries.FieldRight(this._tableInfo.Description).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? this._persistedDescription : string.Empty);
                     case "defaultwidth":
-                        return (this._sentries.FieldRight(this._tableInfo.DefaultWidth).CanDo(ZenreTix.Data.EFieldRight.Read) ? this._persistedDefaultWidth : 0);
+                        return (this._sentries.FieldRight(this._tableInfo.DefaultWidth).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? this._persistedDefaultWidth : 0);
                     case "defaultheight":
-                        return (this._sentries.FieldRight(this._tableInfo.DefaultHeight).CanDo(ZenreTix.Data.EFieldRight.Read) ? this._persistedDefaultHeight : 0);
+                        return (this._sentries.FieldRight(this._tableInfo.DefaultHeight).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? this._persistedDefaultHeight : 0);
                     case "tiletype":
-                        return (this._sentries.FieldRight(this._tableInfo.TileType).CanDo(ZenreTix.Data.EFieldRight.Read) ? this._persistedTileType : ((ZenreTix.Data.DashTileType)(0)));
+                        return (this._sentries.FieldRight(this._tableInfo.TileType).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? this._persistedTileType : ((ZenreTix.Data.DashTileType)(0)));
                     case "entitytype":
-                        return (this._sentries.FieldRight(this._tableInfo.EntityType).CanDo(ZenreTix.Data.EFieldRight.Read) ? this._persistedEntityType : ((ZenreTix.Data.DashTileEntityType)(0)));
+                        return (this._sentries.FieldRight(this._tableInfo.EntityType).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? this._persistedEntityType : ((ZenreTix.Data.DashTileEntityType)(0)));
                     case "registered":
-                        return (this._sentries.FieldRight(this._tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.Read) ? this._persistedRegistered : System.DateTime.MinValue);
+                        return (this._sentries.FieldRight(this._tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? this._persistedRegistered : System.DateTime.MinValue);
                     case "registeredassociateid":
-                        return (this._sentries.FieldRight(this._tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read) ? this._persistedRegisteredAssociateId : 0);
+                        return (this._sentries.FieldRight(this._tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? this._persistedRegisteredAssociateId : 0);
                     case "updated":
-                        return (this._sentries.FieldRight(this._tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.Read) ? this._persistedUpdated : System.DateTime.MinValue);
+                        return (this._sentries.FieldRight(this._tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? this._persistedUpdated : System.DateTime.MinValue);
                     case "updatedassociateid":
-                        return (this._sentries.FieldRight(this._tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read) ? this._persistedUpdatedAssociateId : 0);
+                        return (this._sentries.FieldRight(this._tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? this._persistedUpdatedAssociateId : 0);
                     case "updatedcount":
-                        return (this._sentries.FieldRight(this._tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.Read) ? this._persistedUpdatedCount : ((short)(0)));
+                        return (this._sentries.FieldRight(this._tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? this._persistedUpdatedCount : ((short)(0)));
                     case "selectionid":
-                        return (this._sentries.FieldRight(this._tableInfo.SelectionId).CanDo(ZenreTix.Data.EFieldRight.Read) ? this._persistedSelectionId : 0);
+                        return (this._sentries.FieldRight(this._tableInfo.SelectionId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? this._persistedSelectionId : 0);
                     case "currencymode":
-                        return (this._sentries.FieldRight(this._tableInfo.CurrencyMode).CanDo(ZenreTix.Data.EFieldRight.Read) ? this._persistedCurrencyMode : ((ZenreTix.Data.DashTileCurrencyMode)(0)));
+                        return (this._sentries.FieldRight(this._tableInfo.CurrencyMode).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? this._persistedCurrencyMode : ((ZenreTix.Data.DashTileCurrencyMode)(0)));
                     case "sortby":
-                        return (this._sentries.FieldRight(this._tableInfo.SortBy).CanDo(ZenreTix.Data.EFieldRight.Read) ? this._persistedSortBy : string.Empty);
+                        return (this._sentries.FieldRight(this._tableInfo.SortBy).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? this._persistedSortBy : string.Empty);
                     case "measure":
-                        return (this._sentries.FieldRight(this._tableInfo.Measure).CanDo(ZenreTix.Data.EFieldRight.Read) ? this._persistedMeasure : ((ZenreTix.Data.DashTileMeasure)(0)));
+                        return (this._sentries.FieldRight(this._tableInfo.Measure).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? this._persistedMeasure : ((ZenreTix.Data.DashTileMeasure)(0)));
                     case "measurefield":
-                        return (this._sentries.FieldRight(this._tableInfo.MeasureField).CanDo(ZenreTix.Data.EFieldRight.Read) ? this._persistedMeasureField : string.Empty);
+                        return (this._sentries.FieldRight(this._tableInfo.MeasureField).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? this._persistedMeasureField : string.Empty);
                     case "secondaryselectionid":
-                        return (this._sentries.FieldRight(this._tableInfo.SecondarySelectionId).CanDo(ZenreTix.Data.EFieldRight.Read) ? this._persistedSecondarySelectionId : 0);
+                        return (this._sentries.FieldRight(this._tableInfo.SecondarySelectionId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? this._persistedSecondarySelectionId : 0);
                     case "layoutconfig":
-                        return (this._sentries.FieldRight(this._tableInfo.LayoutConfig).CanDo(ZenreTix.Data.EFieldRight.Read) ? this._persistedLayoutConfig : string.Empty);
+                        return (this._sentries.FieldRight(this._tableInfo.LayoutConfig).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? this._persistedLayoutConfig : string.Empty);
                     case "entityname":
-                        return (this._sentries.FieldRight(this._tableInfo.EntityName).CanDo(ZenreTix.Data.EFieldRight.Read) ? this._persistedEntityName : string.Empty);
+                        return (this._sentries.FieldRight(this._tableInfo.EntityName).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? this._persistedEntityName : string.Empty);
                     case "measurebyfield":
-                        return (this._sentries.FieldRight(this._tableInfo.MeasureByField).CanDo(ZenreTix.Data.EFieldRight.Read) ? this._persistedMeasureByField : string.Empty);
+                        return (this._sentries.FieldRight(this._tableInfo.MeasureByField).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? this._persistedMeasureByField : string.Empty);
                     case "currencycode":
-                        return (this._sentries.FieldRight(this._tableInfo.CurrencyCode).CanDo(ZenreTix.Data.EFieldRight.Read) ? this._persistedCurrencyCode : string.Empty);
+                        return (this._sentries.FieldRight(this._tableInfo.CurrencyCode).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? this._persistedCurrencyCode : string.Empty);
                     case "usage":
-                        return (this._sentries.FieldRight(this._tableInfo.Usage).CanDo(ZenreTix.Data.EFieldRight.Read) ? this._persistedUsage : ((ZenreTix.Data.DashTileUsage)(0)));
+                        return (this._sentries.FieldRight(this._tableInfo.Usage).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? this._persistedUsage : ((ZenreTix.Data.DashTileUsage)(0)));
                     default:
                         // Only a field of this table with an unmatched name gets here. A field of
                         // another table returns null above instead of throwing.
@@ -391,51 +391,51 @@ namespace ZenreTix.CRM.Rows {
                         || (field.Parent.IsSameTable(this.TableInfo) && this.IsNew))) {
                 switch (field.Name.ToLowerInvariant().Replace("_", "")) {
                     case "dashboardtiledefinitionid":
-                        return this._sentries.FieldRight(this._tableInfo.DashboardTileDefinitionId).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return this._sentries.FieldRight(this._tableInfo.DashboardTileDefinitionId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "name":
-                        return this._sentries.FieldRight(this._tableInfo.Name).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return this._sentries.FieldRight(this._tableInfo.Name).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "description":
-                        return this._sentries.FieldRight(this._tableInfo.Description).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return this._sentries.FieldRight(this._tableInfo.Description).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "defaultwidth":
-                        return this._sentries.FieldRight(this._tableInfo.DefaultWidth).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return this._sentries.FieldRight(this._tableInfo.DefaultWidth).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "defaultheight":
-                        return this._sentries.FieldRight(this._tableInfo.DefaultHeight).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return this._sentries.FieldRight(this._tableInfo.DefaultHeight).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "tiletype":
-                        return this._sentries.FieldRight(this._tableInfo.TileType).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return this._sentries.FieldRight(this._tableInfo.TileType).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "entitytype":
-                        return this._sentries.FieldRight(this._tableInfo.EntityType).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return this._sentries.FieldRight(this._tableInfo.EntityType).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "registered":
-                        return this._sentries.FieldRight(this._tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return this._sentries.FieldRight(this._tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "registeredassociateid":
-                        return this._sentries.FieldRight(this._tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return this._sentries.FieldRight(this._tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "updated":
-                        return this._sentries.FieldRight(this._tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return this._sentries.FieldRight(this._tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "updatedassociateid":
-                        return this._sentries.FieldRight(this._tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return this._sentries.FieldRight(this._tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "updatedcount":
-                        return this._sentries.FieldRight(this._tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return this._sentries.FieldRight(this._tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "selectionid":
-                        return this._sentries.FieldRight(this._tableInfo.SelectionId).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return this._sentries.FieldRight(this._tableInfo.SelectionId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "currencymode":
-                        return this._sentries.FieldRight(this._tableInfo.CurrencyMode).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return this._sentries.FieldRight(this._tableInfo.CurrencyMode).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "sortby":
-                        return this._sentries.FieldRight(this._tableInfo.SortBy).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return this._sentries.FieldRight(this._tableInfo.SortBy).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "measure":
-                        return this._sentries.FieldRight(this._tableInfo.Measure).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return this._sentries.FieldRight(this._tableInfo.Measure).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "measurefield":
-                        return this._sentries.FieldRight(this._tableInfo.MeasureField).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return this._sentries.FieldRight(this._tableInfo.MeasureField).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "secondaryselectionid":
-                        return this._sentries.FieldRight(this._tableInfo.SecondarySelectionId).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return this._sentries.FieldRight(this._tableInfo.SecondarySelectionId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "layoutconfig":
-                        return this._sentries.FieldRight(this._tableInfo.LayoutConfig).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return this._sentries.FieldRight(this._tableInfo.LayoutConfig).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "entityname":
-                        return this._sentries.FieldRight(this._tableInfo.EntityName).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return this._sentries.FieldRight(this._tableInfo.EntityName).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "measurebyfield":
-                        return this._sentries.FieldRight(this._tableInfo.MeasureByField).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return this._sentries.FieldRight(this._tableInfo.MeasureByField).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "currencycode":
-                        return this._sentries.FieldRight(this._tableInfo.CurrencyCode).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return this._sentries.FieldRight(this._tableInfo.CurrencyCode).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "usage":
-                        return this._sentries.FieldRight(this._tableInfo.Usage).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return this._sentries.FieldRight(this._tableInfo.Usage).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                 }
             }
             return false;
@@ -754,7 +754,7 @@ namespace ZenreTix.CRM.Rows {
         public virtual string Name {
             get {
                 if ((!(this.IsSaving) 
-                            && !(this._sentries.FieldRight(this._tableInfo.Name).CanDo(ZenreTix.Data.EFieldRight.Read)))) {
+                            && !(this._sentries.FieldRight(this._tableInfo.Name).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)))) {
                     return string.Empty;
                 }
                 return this._currentName;
@@ -763,7 +763,7 @@ namespace ZenreTix.CRM.Rows {
             // value a field already holds never throws, even without the right.
             set {
                 if ((this._currentName != value)) {
-                    this._sentries.FieldRight(this._tableInfo.Name).DemandRight(ZenreTix.Data.EFieldRight.Write);
+                    this._sentries.FieldRight(this._tableInfo.Name).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                     this._currentName = value;
                 }
             }
@@ -772,14 +772,14 @@ namespace ZenreTix.CRM.Rows {
         public virtual string Description {
             get {
                 if ((!(this.IsSaving) 
-                            && !(this._sentries.FieldRight(this._tableInfo.Description).CanDo(ZenreTix.Data.EFieldRight.Read)))) {
+                            && !(this._sentries.FieldRight(this._tableInfo.Description).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)))) {
                     return string.Empty;
                 }
                 return this._currentDescription;
             }
             set {
                 if ((this._currentDescription != value)) {
-                    this._sentries.FieldRight(this._tableInfo.Description).DemandRight(ZenreTix.Data.EFieldRight.Write);
+                    this._sentries.FieldRight(this._tableInfo.Description).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                     this._currentDescription = value;
                 }
             }
@@ -788,14 +788,14 @@ namespace ZenreTix.CRM.Rows {
         public virtual int DefaultWidth {
             get {
                 if ((!(this.IsSaving) 
-                            && !(this._sentries.FieldRight(this._tableInfo.DefaultWidth).CanDo(ZenreTix.Data.EFieldRight.Read)))) {
+                            && !(this._sentries.FieldRight(this._tableInfo.DefaultWidth).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)))) {
                     return 0;
                 }
                 return this._currentDefaultWidth;
             }
             set {
                 if ((this._currentDefaultWidth != value)) {
-                    this._sentries.FieldRight(this._tableInfo.DefaultWidth).DemandRight(ZenreTix.Data.EFieldRight.Write);
+                    this._sentries.FieldRight(this._tableInfo.DefaultWidth).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                     this._currentDefaultWidth = value;
                 }
             }
@@ -804,14 +804,14 @@ namespace ZenreTix.CRM.Rows {
         public virtual int DefaultHeight {
             get {
                 if ((!(this.IsSaving) 
-                            && !(this._sentries.FieldRight(this._tableInfo.DefaultHeight).CanDo(ZenreTix.Data.EFieldRight.Read)))) {
+                            && !(this._sentries.FieldRight(this._tableInfo.DefaultHeight).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)))) {
                     return 0;
                 }
                 return this._currentDefaultHeight;
             }
             set {
                 if ((this._currentDefaultHeight != value)) {
-                    this._sentries.FieldRight(this._tableInfo.DefaultHeight).DemandRight(ZenreTix.Data.EFieldRight.Write);
+                    this._sentries.FieldRight(this._tableInfo.DefaultHeight).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                     this._currentDefaultHeight = value;
                 }
             }
@@ -820,14 +820,14 @@ namespace ZenreTix.CRM.Rows {
         public virtual ZenreTix.Data.DashTileType TileType {
             get {
                 if ((!(this.IsSaving) 
-                            && !(this._sentries.FieldRight(this._tableInfo.TileType).CanDo(ZenreTix.Data.EFieldRight.Read)))) {
+                            && !(this._sentries.FieldRight(this._tableInfo.TileType).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)))) {
                     return ((ZenreTix.Data.DashTileType)(0));
                 }
                 return this._currentTileType;
             }
             set {
                 if ((this._currentTileType != value)) {
-                    this._sentries.FieldRight(this._tableInfo.TileType).DemandRight(ZenreTix.Data.EFieldRight.Write);
+                    this._sentries.FieldRight(this._tableInfo.TileType).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                     this._currentTileType = value;
                 }
             }
@@ -836,14 +836,14 @@ namespace ZenreTix.CRM.Rows {
         public virtual ZenreTix.Data.DashTileEntityType EntityType {
             get {
                 if ((!(this.IsSaving) 
-                            && !(this._sentries.FieldRight(this._tableInfo.EntityType).CanDo(ZenreTix.Data.EFieldRight.Read)))) {
+                            && !(this._sentries.FieldRight(this._tableInfo.EntityType).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)))) {
                     return ((ZenreTix.Data.DashTileEntityType)(0));
                 }
                 return this._currentEntityType;
             }
             set {
                 if ((this._currentEntityType != value)) {
-                    this._sentries.FieldRight(this._tableInfo.EntityType).DemandRight(ZenreTix.Data.EFieldRight.Write);
+                    this._sentries.FieldRight(this._tableInfo.EntityType).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                     this._currentEntityType = value;
                 }
             }
@@ -852,14 +852,14 @@ namespace ZenreTix.CRM.Rows {
         public virtual System.DateTime Registered {
             get {
                 if ((!(this.IsSaving) 
-                            && !(this._sentries.FieldRight(this._tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.Read)))) {
+                            && !(this._sentries.FieldRight(this._tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)))) {
                     return System.DateTime.MinValue;
                 }
                 return this._currentRegistered;
             }
             set {
                 if ((this._currentRegistered != value)) {
-                    this._sentries.FieldRight(this._tableInfo.Registered).DemandRight(ZenreTix.Data.EFieldRight.Write);
+                    this._sentries.FieldRight(this._tableInfo.Registered).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                     this._currentRegistered = value;
                 }
             }
@@ -868,14 +868,14 @@ namespace ZenreTix.CRM.Rows {
         public virtual int RegisteredAssociateId {
             get {
                 if ((!(this.IsSaving) 
-                            && !(this._sentries.FieldRight(this._tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read)))) {
+                            && !(this._sentries.FieldRight(this._tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)))) {
                     return 0;
                 }
                 return this._currentRegisteredAssociateId;
             }
             set {
                 if ((this._currentRegisteredAssociateId != value)) {
-                    this._sentries.FieldRight(this._tableInfo.RegisteredAssociateId).DemandRight(ZenreTix.Data.EFieldRight.Write);
+                    this._sentries.FieldRight(this._tableInfo.RegisteredAssociateId).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                     this._currentRegisteredAssociateId = value;
                 }
             }
@@ -884,14 +884,14 @@ namespace ZenreTix.CRM.Rows {
         public virtual System.DateTime Updated {
             get {
                 if ((!(this.IsSaving) 
-                            && !(this._sentries.FieldRight(this._tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.Read)))) {
+                            && !(this._sentries.FieldRight(this._tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)))) {
                     return System.DateTime.MinValue;
                 }
                 return this._currentUpdated;
             }
             set {
                 if ((this._currentUpdated != value)) {
-                    this._sentries.FieldRight(this._tableInfo.Updated).DemandRight(ZenreTix.Data.EFieldRight.Write);
+                    this._sentries.FieldRight(this._tableInfo.Updated).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                     this._currentUpdated = value;
                 }
             }
@@ -900,14 +900,14 @@ namespace ZenreTix.CRM.Rows {
         public virtual int UpdatedAssociateId {
             get {
                 if ((!(this.IsSaving) 
-                            && !(this._sentries.FieldRight(this._tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read)))) {
+                            && !(this._sentries.FieldRight(this._tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)))) {
                     return 0;
                 }
                 return this._currentUpdatedAssociateId;
             }
             set {
                 if ((this._currentUpdatedAssociateId != value)) {
-                    this._sentries.FieldRight(this._tableInfo.UpdatedAssociateId).DemandRight(ZenreTix.Data.EFieldRight.Write);
+                    this._sentries.FieldRight(this._tableInfo.UpdatedAssociateId).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                     this._currentUpdatedAssociateId = value;
                 }
             }
@@ -916,14 +916,14 @@ namespace ZenreTix.CRM.Rows {
         public virtual short UpdatedCount {
             get {
                 if ((!(this.IsSaving) 
-                            && !(this._sentries.FieldRight(this._tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.Read)))) {
+                            && !(this._sentries.FieldRight(this._tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)))) {
                     return ((short)(0));
                 }
                 return this._currentUpdatedCount;
             }
             set {
                 if ((this._currentUpdatedCount != value)) {
-                    this._sentries.FieldRight(this._tableInfo.UpdatedCount).DemandRight(ZenreTix.Data.EFieldRight.Write);
+                    this._sentries.FieldRight(this._tableInfo.UpdatedCount).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                     this._currentUpdatedCount = value;
                 }
             }
@@ -932,14 +932,14 @@ namespace ZenreTix.CRM.Rows {
         public virtual int SelectionId {
             get {
                 if ((!(this.IsSaving) 
-                            && !(this._sentries.FieldRight(this._tableInfo.SelectionId).CanDo(ZenreTix.Data.EFieldRight.Read)))) {
+                            && !(this._sentries.FieldRight(this._tableInfo.SelectionId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)))) {
                     return 0;
                 }
                 return this._currentSelectionId;
             }
             set {
                 if ((this._currentSelectionId != value)) {
-                    this._sentries.FieldRight(this._tableInfo.SelectionId).DemandRight(ZenreTix.Data.EFieldRight.Write);
+                    this._sentries.FieldRight(this._tableInfo.SelectionId).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                     this._currentSelectionId = value;
                 }
             }
@@ -948,14 +948,14 @@ namespace ZenreTix.CRM.Rows {
         public virtual ZenreTix.Data.DashTileCurrencyMode CurrencyMode {
             get {
                 if ((!(this.IsSaving) 
-                            && !(this._sentries.FieldRight(this._tableInfo.CurrencyMode).CanDo(ZenreTix.Data.EFieldRight.Read)))) {
+                            && !(this._sentries.FieldRight(this._tableInfo.CurrencyMode).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)))) {
                     return ((ZenreTix.Data.DashTileCurrencyMode)(0));
                 }
                 return this._currentCurrencyMode;
             }
             set {
                 if ((this._currentCurrencyMode != value)) {
-                    this._sentries.FieldRight(this._tableInfo.CurrencyMode).DemandRight(ZenreTix.Data.EFieldRight.Write);
+                    this._sentries.FieldRight(this._tableInfo.CurrencyMode).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                     this._currentCurrencyMode = value;
                 }
             }
@@ -964,14 +964,14 @@ namespace ZenreTix.CRM.Rows {
         public virtual string SortBy {
             get {
                 if ((!(this.IsSaving) 
-                            && !(this._sentries.FieldRight(this._tableInfo.SortBy).CanDo(ZenreTix.Data.EFieldRight.Read)))) {
+                            && !(this._sentries.FieldRight(this._tableInfo.SortBy).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)))) {
                     return string.Empty;
                 }
                 return this._currentSortBy;
             }
             set {
                 if ((this._currentSortBy != value)) {
-                    this._sentries.FieldRight(this._tableInfo.SortBy).DemandRight(ZenreTix.Data.EFieldRight.Write);
+                    this._sentries.FieldRight(this._tableInfo.SortBy).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                     this._currentSortBy = value;
                 }
             }
@@ -980,14 +980,14 @@ namespace ZenreTix.CRM.Rows {
         public virtual ZenreTix.Data.DashTileMeasure Measure {
             get {
                 if ((!(this.IsSaving) 
-                            && !(this._sentries.FieldRight(this._tableInfo.Measure).CanDo(ZenreTix.Data.EFieldRight.Read)))) {
+                            && !(this._sentries.FieldRight(this._tableInfo.Measure).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)))) {
                     return ((ZenreTix.Data.DashTileMeasure)(0));
                 }
                 return this._currentMeasure;
             }
             set {
                 if ((this._currentMeasure != value)) {
-                    this._sentries.FieldRight(this._tableInfo.Measure).DemandRight(ZenreTix.Data.EFieldRight.Write);
+                    this._sentries.FieldRight(this._tableInfo.Measure).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                     this._currentMeasure = value;
                 }
             }
@@ -996,14 +996,14 @@ namespace ZenreTix.CRM.Rows {
         public virtual string MeasureField {
             get {
                 if ((!(this.IsSaving) 
-                            && !(this._sentries.FieldRight(this._tableInfo.MeasureField).CanDo(ZenreTix.Data.EFieldRight.Read)))) {
+                            && !(this._sentries.FieldRight(this._tableInfo.MeasureField).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)))) {
                     return string.Empty;
                 }
                 return this._currentMeasureField;
             }
             set {
                 if ((this._currentMeasureField != value)) {
-                    this._sentries.FieldRight(this._tableInfo.MeasureField).DemandRight(ZenreTix.Data.EFieldRight.Write);
+                    this._sentries.FieldRight(this._tableInfo.MeasureField).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                     this._currentMeasureField = value;
                 }
             }
@@ -1012,14 +1012,14 @@ namespace ZenreTix.CRM.Rows {
         public virtual int SecondarySelectionId {
             get {
                 if ((!(this.IsSaving) 
-                            && !(this._sentries.FieldRight(this._tableInfo.SecondarySelectionId).CanDo(ZenreTix.Data.EFieldRight.Read)))) {
+                            && !(this._sentries.FieldRight(this._tableInfo.SecondarySelectionId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)))) {
                     return 0;
                 }
                 return this._currentSecondarySelectionId;
             }
             set {
                 if ((this._currentSecondarySelectionId != value)) {
-                    this._sentries.FieldRight(this._tableInfo.SecondarySelectionId).DemandRight(ZenreTix.Data.EFieldRight.Write);
+                    this._sentries.FieldRight(this._tableInfo.SecondarySelectionId).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                     this._currentSecondarySelectionId = value;
                 }
             }
@@ -1028,14 +1028,14 @@ namespace ZenreTix.CRM.Rows {
         public virtual string LayoutConfig {
             get {
                 if ((!(this.IsSaving) 
-                            && !(this._sentries.FieldRight(this._tableInfo.LayoutConfig).CanDo(ZenreTix.Data.EFieldRight.Read)))) {
+                            && !(this._sentries.FieldRight(this._tableInfo.LayoutConfig).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)))) {
                     return string.Empty;
                 }
                 return this._currentLayoutConfig;
             }
             set {
                 if ((this._currentLayoutConfig != value)) {
-                    this._sentries.FieldRight(this._tableInfo.LayoutConfig).DemandRight(ZenreTix.Data.EFieldRight.Write);
+                    this._sentries.FieldRight(this._tableInfo.LayoutConfig).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                     this._currentLayoutConfig = value;
                 }
             }
@@ -1044,14 +1044,14 @@ namespace ZenreTix.CRM.Rows {
         public virtual string EntityName {
             get {
                 if ((!(this.IsSaving) 
-                            && !(this._sentries.FieldRight(this._tableInfo.EntityName).CanDo(ZenreTix.Data.EFieldRight.Read)))) {
+                            && !(this._sentries.FieldRight(this._tableInfo.EntityName).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)))) {
                     return string.Empty;
                 }
                 return this._currentEntityName;
             }
             set {
                 if ((this._currentEntityName != value)) {
-                    this._sentries.FieldRight(this._tableInfo.EntityName).DemandRight(ZenreTix.Data.EFieldRight.Write);
+                    this._sentries.FieldRight(this._tableInfo.EntityName).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                     this._currentEntityName = value;
                 }
             }
@@ -1060,14 +1060,14 @@ namespace ZenreTix.CRM.Rows {
         public virtual string MeasureByField {
             get {
                 if ((!(this.IsSaving) 
-                            && !(this._sentries.FieldRight(this._tableInfo.MeasureByField).CanDo(ZenreTix.Data.EFieldRight.Read)))) {
+                            && !(this._sentries.FieldRight(this._tableInfo.MeasureByField).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)))) {
                     return string.Empty;
                 }
                 return this._currentMeasureByField;
             }
             set {
                 if ((this._currentMeasureByField != value)) {
-                    this._sentries.FieldRight(this._tableInfo.MeasureByField).DemandRight(ZenreTix.Data.EFieldRight.Write);
+                    this._sentries.FieldRight(this._tableInfo.MeasureByField).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                     this._currentMeasureByField = value;
                 }
             }
@@ -1076,14 +1076,14 @@ namespace ZenreTix.CRM.Rows {
         public virtual string CurrencyCode {
             get {
                 if ((!(this.IsSaving) 
-                            && !(this._sentries.FieldRight(this._tableInfo.CurrencyCode).CanDo(ZenreTix.Data.EFieldRight.Read)))) {
+                            && !(this._sentries.FieldRight(this._tableInfo.CurrencyCode).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)))) {
                     return string.Empty;
                 }
                 return this._currentCurrencyCode;
             }
             set {
                 if ((this._currentCurrencyCode != value)) {
-                    this._sentries.FieldRight(this._tableInfo.CurrencyCode).DemandRight(ZenreTix.Data.EFieldRight.Write);
+                    this._sentries.FieldRight(this._tableInfo.CurrencyCode).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                     this._currentCurrencyCode = value;
                 }
             }

@@ -133,9 +133,9 @@ namespace ZenreTix.CRM.Rows
                 // key, -1 otherwise) instead of the stored one.
                 return field.Name.ToLowerInvariant().Replace("_", "") switch
                 {
-                    "id" => _sentries.FieldRight(_tableInfo.RoleMemberId).CanDo(EFieldRight.FlagReadPersisted) ? _persistedRoleMemberId : 0,
-                    "role" => _sentries.FieldRight(_tableInfo.Role).CanDo(EFieldRight.FlagReadPersisted) ? _persistedRole : -1,
-                    "ejuser" => _sentries.FieldRight(_tableInfo.Ejuser).CanDo(EFieldRight.FlagReadPersisted) ? _persistedEjuser : -1,
+                    "id" => _sentries.FieldRight(_tableInfo.RoleMemberId).CanDo(EFieldRight.Read) ? _persistedRoleMemberId : 0,
+                    "role" => _sentries.FieldRight(_tableInfo.Role).CanDo(EFieldRight.Read) ? _persistedRole : -1,
+                    "ejuser" => _sentries.FieldRight(_tableInfo.Ejuser).CanDo(EFieldRight.Read) ? _persistedEjuser : -1,
                     _ => throw new ArgumentException("Unknown field: " + field.Name),
                 };
             }
@@ -151,9 +151,9 @@ namespace ZenreTix.CRM.Rows
             {
                 return field.Name.ToLowerInvariant().Replace("_", "") switch
                 {
-                    "id" => _sentries.FieldRight(_tableInfo.RoleMemberId).CanDo(EFieldRight.FlagReadPersisted),
-                    "role" => _sentries.FieldRight(_tableInfo.Role).CanDo(EFieldRight.FlagReadPersisted),
-                    "ejuser" => _sentries.FieldRight(_tableInfo.Ejuser).CanDo(EFieldRight.FlagReadPersisted),
+                    "id" => _sentries.FieldRight(_tableInfo.RoleMemberId).CanDo(EFieldRight.Read),
+                    "role" => _sentries.FieldRight(_tableInfo.Role).CanDo(EFieldRight.Read),
+                    "ejuser" => _sentries.FieldRight(_tableInfo.Ejuser).CanDo(EFieldRight.Read),
                     _ => false
                 };
             }

@@ -141,23 +141,23 @@ namespace ZenreTix.CRM.Rows
                     // one: 0 for the key, WorkflowAccess and CrmRole, and -1 for Role and
                     // WorkflowId, matching the defaults each field starts with.
                     case "id":
-                        return _sentries.FieldRight(_tableInfo.RoleWorkflowId).CanDo(EFieldRight.frViewValue)
+                        return _sentries.FieldRight(_tableInfo.RoleWorkflowId).CanDo(EFieldRight.Read)
                             ? _persistedRoleWorkflowId
                             : 0;
                     case "role":
-                        return _sentries.FieldRight(_tableInfo.Role).CanDo(EFieldRight.frViewValue)
+                        return _sentries.FieldRight(_tableInfo.Role).CanDo(EFieldRight.Read)
                             ? _persistedRole
                             : -1;
                     case "workflowid":
-                        return _sentries.FieldRight(_tableInfo.WorkflowId).CanDo(EFieldRight.frViewValue)
+                        return _sentries.FieldRight(_tableInfo.WorkflowId).CanDo(EFieldRight.Read)
                             ? _persistedWorkflowId
                             : -1;
                     case "workflowaccess":
-                        return _sentries.FieldRight(_tableInfo.WorkflowAccess).CanDo(EFieldRight.frViewValue)
+                        return _sentries.FieldRight(_tableInfo.WorkflowAccess).CanDo(EFieldRight.Read)
                             ? _persistedWorkflowAccess
                             : 0;
                     case "crmrole":
-                        return _sentries.FieldRight(_tableInfo.CrmRole).CanDo(EFieldRight.frViewValue)
+                        return _sentries.FieldRight(_tableInfo.CrmRole).CanDo(EFieldRight.Read)
                             ? _persistedCrmRole
                             : 0;
                     default:
@@ -180,15 +180,15 @@ namespace ZenreTix.CRM.Rows
                 switch (field.Name.ToLowerInvariant().Replace("_", ""))
                 {
                     case "id":
-                        return _sentries.FieldRight(_tableInfo.RoleWorkflowId).CanDo(EFieldRight.frViewValue);
+                        return _sentries.FieldRight(_tableInfo.RoleWorkflowId).CanDo(EFieldRight.Read);
                     case "role":
-                        return _sentries.FieldRight(_tableInfo.Role).CanDo(EFieldRight.frViewValue);
+                        return _sentries.FieldRight(_tableInfo.Role).CanDo(EFieldRight.Read);
                     case "workflowid":
-                        return _sentries.FieldRight(_tableInfo.WorkflowId).CanDo(EFieldRight.frViewValue);
+                        return _sentries.FieldRight(_tableInfo.WorkflowId).CanDo(EFieldRight.Read);
                     case "workflowaccess":
-                        return _sentries.FieldRight(_tableInfo.WorkflowAccess).CanDo(EFieldRight.frViewValue);
+                        return _sentries.FieldRight(_tableInfo.WorkflowAccess).CanDo(EFieldRight.Read);
                     case "crmrole":
-                        return _sentries.FieldRight(_tableInfo.CrmRole).CanDo(EFieldRight.frViewValue);
+                        return _sentries.FieldRight(_tableInfo.CrmRole).CanDo(EFieldRight.Read);
                 }
             }
             return false;

@@ -234,7 +234,7 @@ namespace ZenreTix.CRM.Rows
 				// Only an exact search gives a single value to copy; a StartsWith, Contains or
 				// EndsWith pattern cannot be stored as the row's e-mail, so the field is left
 				// unset.
-				if (_emailSearchType == StringSearchType.Equal)
+				if (_emailSearchType == StringSearchType.Exact)
 					row.Email = _email;
 			}
 
@@ -246,7 +246,7 @@ namespace ZenreTix.CRM.Rows
 					
 					switch (_emailSearchType)
 					{
-						case StringSearchType.StartsWith:
+						case StringSearchType.BeginsWith:
 							// With "abc" the parameter is "abc%", "%abc" for EndsWith and "%abc%"
 							// for Contains.
 							result = TableInfo.Email.Like(S.Parameter(_email + "%"));
@@ -426,7 +426,7 @@ namespace ZenreTix.CRM.Rows
 				row.ShipmentId = _shipmentId;
 				// The shipment id is always copied, but the e-mail is copied only for an exact
 				// search, for the same reason as in IdxEmail.
-				if (_emailSearchType == StringSearchType.Equal)
+				if (_emailSearchType == StringSearchType.Exact)
 					row.Email = _email;
 			}
 
@@ -442,7 +442,7 @@ namespace ZenreTix.CRM.Rows
 
 					switch (_emailSearchType)
 					{
-						case StringSearchType.StartsWith:
+						case StringSearchType.BeginsWith:
 							result = result.And(TableInfo.Email.Like(S.Parameter(_email + "%")));
 							break;
 						case StringSearchType.EndsWith:

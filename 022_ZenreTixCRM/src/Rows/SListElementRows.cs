@@ -480,7 +480,7 @@ namespace ZenreTix.CRM.Rows
             {
                 SListElementRow row = ( SListElementRow )baseRow;
                 // Only update if compatible
-                if( _addressSearchType == StringSearchType.ExactMatch ) 
+                if( _addressSearchType == StringSearchType.Exact ) 
 	                row.Address = _address;
             }
 
@@ -498,13 +498,13 @@ namespace ZenreTix.CRM.Rows
 					// also act as patterns.
 					switch( _addressSearchType )
 					{
-						case StringSearchType.MatchStartOfField:
+						case StringSearchType.BeginsWith:
 							res = TableInfo.Address.Like( S.Parameter( _address + "%" ) );
 							break;
-						case StringSearchType.MatchEndOfField:
+						case StringSearchType.EndsWith:
 							res = TableInfo.Address.Like( S.Parameter( "%" + _address ) );
 							break;
-						case StringSearchType.MatchWithinField:
+						case StringSearchType.Contains:
 							res = TableInfo.Address.Like( S.Parameter( "%" + _address + "%" ) );
 							break;
 						default:
@@ -569,7 +569,7 @@ namespace ZenreTix.CRM.Rows
             {
                 SListElementRow row = ( SListElementRow )baseRow;
                 // Only update if compatible
-                if( _smsSearchType == StringSearchType.ExactMatch ) 
+                if( _smsSearchType == StringSearchType.Exact ) 
 	                row.Sms = _sms;
             }
 
@@ -586,13 +586,13 @@ namespace ZenreTix.CRM.Rows
 					// "123%", end "%123" and within "%123%".
 					switch( _smsSearchType )
 					{
-						case StringSearchType.MatchStartOfField:
+						case StringSearchType.BeginsWith:
 							res = TableInfo.Sms.Like( S.Parameter( _sms + "%" ) );
 							break;
-						case StringSearchType.MatchEndOfField:
+						case StringSearchType.EndsWith:
 							res = TableInfo.Sms.Like( S.Parameter( "%" + _sms ) );
 							break;
-						case StringSearchType.MatchWithinField:
+						case StringSearchType.Contains:
 							res = TableInfo.Sms.Like( S.Parameter( "%" + _sms + "%" ) );
 							break;
 						default:

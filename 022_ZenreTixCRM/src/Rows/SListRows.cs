@@ -477,7 +477,7 @@ namespace ZenreTix.CRM.Rows
                     // already inside the key still acts as a wildcard.
                     switch (_dbiKeySearchType)
                     {
-                        case StringSearchType.StartsWith:
+                        case StringSearchType.BeginsWith:
                             restriction = TableInfo.DbiKey.Like(S.Parameter(_dbiKey + "%"));
                             break;
                         case StringSearchType.EndsWith:

@@ -639,47 +639,47 @@ namespace ZenreTix.CRM.Rows
                case "id":
                // Knowing a value depends only on the caller's read right for that column, not on
                // whether the row was ever loaded.
-               return _sentries.FieldRight(_tableInfo.SMessageId).CanDo(ZenreTix.Data.EFieldRight.Read);
+               return _sentries.FieldRight(_tableInfo.SMessageId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                   case "plainmessage":
-                  return _sentries.FieldRight(_tableInfo.PlainMessage).CanDo(ZenreTix.Data.EFieldRight.Read);
+                  return _sentries.FieldRight(_tableInfo.PlainMessage).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                   case "htmlmessage":
-                  return _sentries.FieldRight(_tableInfo.HtmlMessage).CanDo(ZenreTix.Data.EFieldRight.Read);
+                  return _sentries.FieldRight(_tableInfo.HtmlMessage).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                   case "smsmessage":
-                  return _sentries.FieldRight(_tableInfo.SmsMessage).CanDo(ZenreTix.Data.EFieldRight.Read);
+                  return _sentries.FieldRight(_tableInfo.SmsMessage).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                   case "description":
-                  return _sentries.FieldRight(_tableInfo.Description).CanDo(ZenreTix.Data.EFieldRight.Read);
+                  return _sentries.FieldRight(_tableInfo.Description).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                   case "subject":
-                  return _sentries.FieldRight(_tableInfo.Subject).CanDo(ZenreTix.Data.EFieldRight.Read);
+                  return _sentries.FieldRight(_tableInfo.Subject).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                   case "headerfield":
-                  return _sentries.FieldRight(_tableInfo.HeaderField).CanDo(ZenreTix.Data.EFieldRight.Read);
+                  return _sentries.FieldRight(_tableInfo.HeaderField).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                   case "flags":
-                  return _sentries.FieldRight(_tableInfo.Flags).CanDo(ZenreTix.Data.EFieldRight.Read);
+                  return _sentries.FieldRight(_tableInfo.Flags).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                   case "folderid":
-                  return _sentries.FieldRight(_tableInfo.FolderId).CanDo(ZenreTix.Data.EFieldRight.Read);
+                  return _sentries.FieldRight(_tableInfo.FolderId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                   case "inlineimages":
-                  return _sentries.FieldRight(_tableInfo.InlineImages).CanDo(ZenreTix.Data.EFieldRight.Read);
+                  return _sentries.FieldRight(_tableInfo.InlineImages).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                   case "registerviews":
-                  return _sentries.FieldRight(_tableInfo.RegisterViews).CanDo(ZenreTix.Data.EFieldRight.Read);
+                  return _sentries.FieldRight(_tableInfo.RegisterViews).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                   case "accesskey":
-                  return _sentries.FieldRight(_tableInfo.AccessKey).CanDo(ZenreTix.Data.EFieldRight.Read);
+                  return _sentries.FieldRight(_tableInfo.AccessKey).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                   case "registered":
-                  return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.Read);
+                  return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                   case "registeredassociateid":
-                  return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read);
+                  return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                   case "updated":
-                  return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.Read);
+                  return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                   case "updatedassociateid":
-                  return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read);
+                  return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                   case "updatedcount":
-                  return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.Read);
+                  return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                   case "documentmessage":
-                  return _sentries.FieldRight(_tableInfo.DocumentMessage).CanDo(ZenreTix.Data.EFieldRight.Read);
+                  return _sentries.FieldRight(_tableInfo.DocumentMessage).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                   case "longdescription":
-                  return _sentries.FieldRight(_tableInfo.LongDescription).CanDo(ZenreTix.Data.EFieldRight.Read);
+                  return _sentries.FieldRight(_tableInfo.LongDescription).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                   case "design":
-                  return _sentries.FieldRight(_tableInfo.Design).CanDo(ZenreTix.Data.EFieldRight.Read);
+                  return _sentries.FieldRight(_tableInfo.Design).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                   case "designtype":
-                  return _sentries.FieldRight(_tableInfo.Designtype).CanDo(ZenreTix.Data.EFieldRight.Read);
+                  return _sentries.FieldRight(_tableInfo.Designtype).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
             }
          }
          // Fields of other tables and unmatched names end here and count as unknown, rather than
@@ -702,51 +702,51 @@ namespace ZenreTix.CRM.Rows
                // Without read right each field gives its type's empty value instead of the stored
                // one: 0, empty string, -1 for FolderId, DateTime.MinValue for dates, default for
                // Designtype.
-               return _sentries.FieldRight(_tableInfo.SMessageId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedSMessageId : 0;
+               return _sentries.FieldRight(_tableInfo.SMessageId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedSMessageId : 0;
                   case "plainmessage":
-                  return _sentries.FieldRight(_tableInfo.PlainMessage).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedPlainMessage : string.Empty;
+                  return _sentries.FieldRight(_tableInfo.PlainMessage).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedPlainMessage : string.Empty;
                   case "htmlmessage":
-                  return _sentries.FieldRight(_tableInfo.HtmlMessage).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedHtmlMessage : string.Empty;
+                  return _sentries.FieldRight(_tableInfo.HtmlMessage).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedHtmlMessage : string.Empty;
                   case "smsmessage":
-                  return _sentries.FieldRight(_tableInfo.SmsMessage).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedSmsMessage : string.Empty;
+                  return _sentries.FieldRight(_tableInfo.SmsMessage).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedSmsMessage : string.Empty;
                   case "description":
-                  return _sentries.FieldRight(_tableInfo.Description).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedDescription : string.Empty;
+                  return _sentries.FieldRight(_tableInfo.Description).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedDescription : string.Empty;
                   case "subject":
-                  return _sentries.FieldRight(_tableInfo.Subject).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedSubject : string.Empty;
+                  return _sentries.FieldRight(_tableInfo.Subject).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedSubject : string.Empty;
                   case "headerfield":
-                  return _sentries.FieldRight(_tableInfo.HeaderField).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedHeaderField : string.Empty;
+                  return _sentries.FieldRight(_tableInfo.HeaderField).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedHeaderField : string.Empty;
                   case "flags":
                   // The literal 0 is boxed as int, not as the enum, when read right is missing, so
                   // callers must not unbox the result straight to the enum type.
-                  return _sentries.FieldRight(_tableInfo.Flags).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedFlags : 0;
+                  return _sentries.FieldRight(_tableInfo.Flags).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedFlags : 0;
                   case "folderid":
-                  return _sentries.FieldRight(_tableInfo.FolderId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedFolderId : -1;
+                  return _sentries.FieldRight(_tableInfo.FolderId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedFolderId : -1;
                   case "inlineimages":
                   // The (short) cast keeps the boxed type short in both branches; a plain 0 would
                   // box as int and an unbox to short would then throw.
-                  return _sentries.FieldRight(_tableInfo.InlineImages).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedInlineImages : (short)0;
+                  return _sentries.FieldRight(_tableInfo.InlineImages).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedInlineImages : (short)0;
                   case "registerviews":
-                  return _sentries.FieldRight(_tableInfo.RegisterViews).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedRegisterViews : (short)0;
+                  return _sentries.FieldRight(_tableInfo.RegisterViews).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedRegisterViews : (short)0;
                   case "accesskey":
-                  return _sentries.FieldRight(_tableInfo.AccessKey).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedAccessKey : string.Empty;
+                  return _sentries.FieldRight(_tableInfo.AccessKey).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedAccessKey : string.Empty;
                   case "registered":
-                  return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedRegistered : System.DateTime.MinValue;
+                  return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedRegistered : System.DateTime.MinValue;
                   case "registeredassociateid":
-                  return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedRegisteredAssociateId : 0;
+                  return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedRegisteredAssociateId : 0;
                   case "updated":
-                  return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedUpdated : System.DateTime.MinValue;
+                  return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdated : System.DateTime.MinValue;
                   case "updatedassociateid":
-                  return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
+                  return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
                   case "updatedcount":
-                  return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedUpdatedCount : (short)0;
+                  return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdatedCount : (short)0;
                   case "documentmessage":
-                  return _sentries.FieldRight(_tableInfo.DocumentMessage).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedDocumentMessage : 0;
+                  return _sentries.FieldRight(_tableInfo.DocumentMessage).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedDocumentMessage : 0;
                   case "longdescription":
-                  return _sentries.FieldRight(_tableInfo.LongDescription).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedLongDescription : string.Empty;
+                  return _sentries.FieldRight(_tableInfo.LongDescription).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedLongDescription : string.Empty;
                   case "design":
-                  return _sentries.FieldRight(_tableInfo.Design).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedDesign : string.Empty;
+                  return _sentries.FieldRight(_tableInfo.Design).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedDesign : string.Empty;
                   case "designtype":
-                  return _sentries.FieldRight(_tableInfo.Designtype).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedDesigntype : default(ZenreTix.Data.DesignType);
+                  return _sentries.FieldRight(_tableInfo.Designtype).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedDesigntype : default(ZenreTix.Data.DesignType);
                   default:
                   // Unlike IsPersistedFieldValueKnown, an unmatched name of this table throws.
                   throw new System.ArgumentException("Unknown field: " + field.Name);

@@ -207,33 +207,33 @@ public override object GetPersistedFieldValue(ZenreTix.Data.SQL.FieldInfo field)
 			// Without read rights each field reports its type's empty value (0, an empty string or
 			// DateTime.MinValue) instead of the stored one, so callers cannot tell a hidden value
 			// from a real zero without asking IsPersistedFieldValueKnown.
-			return _sentries.FieldRight(_tableInfo.SORCriteriaId).CanDo(ZenreTix.Data.EFieldRight.eRead)? _persistedSORCriteriaId:0;
+			return _sentries.FieldRight(_tableInfo.SORCriteriaId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)? _persistedSORCriteriaId:0;
 			case "sorpublishid":
-			return _sentries.FieldRight(_tableInfo.SORPublishId).CanDo(ZenreTix.Data.EFieldRight.eRead)? _persistedSORPublishId:0;
+			return _sentries.FieldRight(_tableInfo.SORPublishId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)? _persistedSORPublishId:0;
 			case "fieldname":
-			return _sentries.FieldRight(_tableInfo.FieldName).CanDo(ZenreTix.Data.EFieldRight.eRead)? _persistedFieldName:string.Empty;
+			return _sentries.FieldRight(_tableInfo.FieldName).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)? _persistedFieldName:string.Empty;
 			case "soroperatorsid":
-			return _sentries.FieldRight(_tableInfo.SOROperatorsId).CanDo(ZenreTix.Data.EFieldRight.eRead)? _persistedSOROperatorsId:0;
+			return _sentries.FieldRight(_tableInfo.SOROperatorsId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)? _persistedSOROperatorsId:0;
 			case "value1":
-			return _sentries.FieldRight(_tableInfo.Value1).CanDo(ZenreTix.Data.EFieldRight.eRead)? _persistedValue1:string.Empty;
+			return _sentries.FieldRight(_tableInfo.Value1).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)? _persistedValue1:string.Empty;
 			case "value2":
-			return _sentries.FieldRight(_tableInfo.Value2).CanDo(ZenreTix.Data.EFieldRight.eRead)? _persistedValue2:string.Empty;
+			return _sentries.FieldRight(_tableInfo.Value2).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)? _persistedValue2:string.Empty;
 			case "useit":
-			return _sentries.FieldRight(_tableInfo.UseIt).CanDo(ZenreTix.Data.EFieldRight.eRead)? _persistedUseIt:(short) 0;
+			return _sentries.FieldRight(_tableInfo.UseIt).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)? _persistedUseIt:(short) 0;
 			case "whereorder":
-			return _sentries.FieldRight(_tableInfo.WhereOrder).CanDo(ZenreTix.Data.EFieldRight.eRead)? _persistedWhereOrder:(short) 0;
+			return _sentries.FieldRight(_tableInfo.WhereOrder).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)? _persistedWhereOrder:(short) 0;
 			case "registered":
-			return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.eRead)? _persistedRegistered:System.DateTime.MinValue;
+			return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)? _persistedRegistered:System.DateTime.MinValue;
 			case "registeredassociateid":
-			return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.eRead)? _persistedRegisteredAssociateId:0;
+			return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)? _persistedRegisteredAssociateId:0;
 			case "updated":
-			return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.eRead)? _persistedUpdated:System.DateTime.MinValue;
+			return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)? _persistedUpdated:System.DateTime.MinValue;
 			case "updatedassociateid":
-			return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.eRead)? _persistedUpdatedAssociateId:0;
+			return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)? _persistedUpdatedAssociateId:0;
 			case "updatedcount":
-			return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.eRead)? _persistedUpdatedCount:(short) 0;
+			return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)? _persistedUpdatedCount:(short) 0;
 			case "locked":
-			return _sentries.FieldRight(_tableInfo.Locked).CanDo(ZenreTix.Data.EFieldRight.eRead)? _persistedLocked:(short) 0;
+			return _sentries.FieldRight(_tableInfo.Locked).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)? _persistedLocked:(short) 0;
 		}
 		throw new System.ArgumentException("Unknown field: " + field.Name);
 	}
@@ -249,33 +249,33 @@ public override bool IsPersistedFieldValueKnown(ZenreTix.Data.SQL.FieldInfo fiel
 		switch (field.Name.ToLowerInvariant().Replace("_", ""))
 		{
 			case "sorcriteriaid":
-			return _sentries.FieldRight(_tableInfo.SORCriteriaId).CanDo(ZenreTix.Data.EFieldRight.eRead);
+			return _sentries.FieldRight(_tableInfo.SORCriteriaId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 			case "sorpublishid":
-			return _sentries.FieldRight(_tableInfo.SORPublishId).CanDo(ZenreTix.Data.EFieldRight.eRead);
+			return _sentries.FieldRight(_tableInfo.SORPublishId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 			case "fieldname":
-			return _sentries.FieldRight(_tableInfo.FieldName).CanDo(ZenreTix.Data.EFieldRight.eRead);
+			return _sentries.FieldRight(_tableInfo.FieldName).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 			case "soroperatorsid":
-			return _sentries.FieldRight(_tableInfo.SOROperatorsId).CanDo(ZenreTix.Data.EFieldRight.eRead);
+			return _sentries.FieldRight(_tableInfo.SOROperatorsId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 			case "value1":
-			return _sentries.FieldRight(_tableInfo.Value1).CanDo(ZenreTix.Data.EFieldRight.eRead);
+			return _sentries.FieldRight(_tableInfo.Value1).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 			case "value2":
-			return _sentries.FieldRight(_tableInfo.Value2).CanDo(ZenreTix.Data.EFieldRight.eRead);
+			return _sentries.FieldRight(_tableInfo.Value2).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 			case "useit":
-			return _sentries.FieldRight(_tableInfo.UseIt).CanDo(ZenreTix.Data.EFieldRight.eRead);
+			return _sentries.FieldRight(_tableInfo.UseIt).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 			case "whereorder":
-			return _sentries.FieldRight(_tableInfo.WhereOrder).CanDo(ZenreTix.Data.EFieldRight.eRead);
+			return _sentries.FieldRight(_tableInfo.WhereOrder).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 			case "registered":
-			return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.eRead);
+			return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 			case "registeredassociateid":
-			return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.eRead);
+			return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 			case "updated":
-			return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.eRead);
+			return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 			case "updatedassociateid":
-			return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.eRead);
+			return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 			case "updatedcount":
-			return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.eRead);
+			return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 			case "locked":
-			return _sentries.FieldRight(_tableInfo.Locked).CanDo(ZenreTix.Data.EFieldRight.eRead);
+			return _sentries.FieldRight(_tableInfo.Locked).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 		}
 	}
 	// An unknown field name returns false here, while GetPersistedFieldValue throws for the same

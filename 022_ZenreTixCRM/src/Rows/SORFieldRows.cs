@@ -205,7 +205,7 @@ namespace ZenreTix.CRM.Rows {
 				var row = (SORFieldRow)baseRow;
 				// A row's field type is preset only for exact-match searches; a pattern such as
 				// "abc" with StartsWith does not describe a concrete value.
-				if (_fieldTypeSearchType == StringSearchType.IsEqual)
+				if (_fieldTypeSearchType == StringSearchType.Exact)
 					row.FieldType = _fieldType;
 			}
 
@@ -217,13 +217,13 @@ namespace ZenreTix.CRM.Rows {
 					switch (_fieldTypeSearchType)
 					{
 						
-						case StringSearchType.StartsWith:
+						case StringSearchType.BeginsWith:
 							r = TableInfo.FieldType.Like(S.Parameter(_fieldType + "%"));
 							break;
 						case StringSearchType.EndsWith:
 							r = TableInfo.FieldType.Like(S.Parameter("%" + _fieldType));
 							break;
-						case StringSearchType.Anywhere:
+						case StringSearchType.Contains:
 							r = TableInfo.FieldType.Like(S.Parameter("%" + _fieldType + "%"));
 							break;
 						// Without a wildcard, LIKE compares the whole value, but any % or _ inside

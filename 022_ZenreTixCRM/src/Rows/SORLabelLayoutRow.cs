@@ -238,25 +238,25 @@ namespace ZenreTix.CRM.Rows
                     // Without view rights the stored value is hidden behind the type's empty
                     // value: 0, an empty string or DateTime.MinValue. Callers cannot tell a hidden
                     // value from a real zero, so use IsPersistedFieldValueKnown when that matters.
-                    case "sorlabellayoutid": return _sentries.FieldRight(_tableInfo.SORLabelLayoutId).CanDo(EFieldRight.view) ? _persistedSORLabelLayoutId : 0;
-                    case "name": return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.view) ? _persistedName : string.Empty;
-                    case "paperwidth": return (uint)(_sentries.FieldRight(_tableInfo.PaperWidth).CanDo(EFieldRight.view) ? _persistedPaperWidth : 0);
-                    case "paperheight": return (uint)(_sentries.FieldRight(_tableInfo.PaperHeight).CanDo(EFieldRight.view) ? _persistedPaperHeight : 0);
-                    case "topmargin": return (uint)(_sentries.FieldRight(_tableInfo.TopMargin).CanDo(EFieldRight.view) ? _persistedTopMargin : 0);
-                    case "bottommargin": return (uint)(_sentries.FieldRight(_tableInfo.BottomMargin).CanDo(EFieldRight.view) ? _persistedBottomMargin : 0);
-                    case "leftmargin": return (uint)(_sentries.FieldRight(_tableInfo.LeftMargin).CanDo(EFieldRight.view) ? _persistedLeftMargin : 0);
-                    case "rightmargin": return (uint)(_sentries.FieldRight(_tableInfo.RightMargin).CanDo(EFieldRight.view) ? _persistedRightMargin : 0);
-                    case "countcolumns": return (short)(_sentries.FieldRight(_tableInfo.CountColumns).CanDo(EFieldRight.view) ? _persistedCountColumns : 0);
-                    case "countrows": return (short)(_sentries.FieldRight(_tableInfo.CountRows).CanDo(EFieldRight.view) ? _persistedCountRows : 0);
-                    case "orientation": return (short)(_sentries.FieldRight(_tableInfo.Orientation).CanDo(EFieldRight.view) ? _persistedOrientation : 0);
-                    case "printwidth": return (uint)(_sentries.FieldRight(_tableInfo.PrintWidth).CanDo(EFieldRight.view) ? _persistedPrintWidth : 0);
-                    case "labelheight": return (uint)(_sentries.FieldRight(_tableInfo.LabelHeight).CanDo(EFieldRight.view) ? _persistedLabelHeight : 0);
-                    case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.view) ? _persistedRegistered : DateTime.MinValue;
-                    case "registeredassociateid": return (int)(_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.view) ? _persistedRegisteredAssociateId : 0);
-                    case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.view) ? _persistedUpdated : DateTime.MinValue;
-                    case "updatedassociateid": return (int)(_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.view) ? _persistedUpdatedAssociateId : 0);
-                    case "updatedcount": return (short)(_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.view) ? _persistedUpdatedCount : 0);
-                    case "description": return _sentries.FieldRight(_tableInfo.Description).CanDo(EFieldRight.view) ? _persistedDescription : string.Empty;
+                    case "sorlabellayoutid": return _sentries.FieldRight(_tableInfo.SORLabelLayoutId).CanDo(EFieldRight.Read) ? _persistedSORLabelLayoutId : 0;
+                    case "name": return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read) ? _persistedName : string.Empty;
+                    case "paperwidth": return (uint)(_sentries.FieldRight(_tableInfo.PaperWidth).CanDo(EFieldRight.Read) ? _persistedPaperWidth : 0);
+                    case "paperheight": return (uint)(_sentries.FieldRight(_tableInfo.PaperHeight).CanDo(EFieldRight.Read) ? _persistedPaperHeight : 0);
+                    case "topmargin": return (uint)(_sentries.FieldRight(_tableInfo.TopMargin).CanDo(EFieldRight.Read) ? _persistedTopMargin : 0);
+                    case "bottommargin": return (uint)(_sentries.FieldRight(_tableInfo.BottomMargin).CanDo(EFieldRight.Read) ? _persistedBottomMargin : 0);
+                    case "leftmargin": return (uint)(_sentries.FieldRight(_tableInfo.LeftMargin).CanDo(EFieldRight.Read) ? _persistedLeftMargin : 0);
+                    case "rightmargin": return (uint)(_sentries.FieldRight(_tableInfo.RightMargin).CanDo(EFieldRight.Read) ? _persistedRightMargin : 0);
+                    case "countcolumns": return (short)(_sentries.FieldRight(_tableInfo.CountColumns).CanDo(EFieldRight.Read) ? _persistedCountColumns : 0);
+                    case "countrows": return (short)(_sentries.FieldRight(_tableInfo.CountRows).CanDo(EFieldRight.Read) ? _persistedCountRows : 0);
+                    case "orientation": return (short)(_sentries.FieldRight(_tableInfo.Orientation).CanDo(EFieldRight.Read) ? _persistedOrientation : 0);
+                    case "printwidth": return (uint)(_sentries.FieldRight(_tableInfo.PrintWidth).CanDo(EFieldRight.Read) ? _persistedPrintWidth : 0);
+                    case "labelheight": return (uint)(_sentries.FieldRight(_tableInfo.LabelHeight).CanDo(EFieldRight.Read) ? _persistedLabelHeight : 0);
+                    case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? _persistedRegistered : DateTime.MinValue;
+                    case "registeredassociateid": return (int)(_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? _persistedRegisteredAssociateId : 0);
+                    case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) ? _persistedUpdated : DateTime.MinValue;
+                    case "updatedassociateid": return (int)(_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId : 0);
+                    case "updatedcount": return (short)(_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : 0);
+                    case "description": return _sentries.FieldRight(_tableInfo.Description).CanDo(EFieldRight.Read) ? _persistedDescription : string.Empty;
                     default:
                         throw new ArgumentException("Unknown field: " + field.Name);
                 }
@@ -276,25 +276,25 @@ namespace ZenreTix.CRM.Rows
             {
                 switch (field.Name.ToLowerInvariant().Replace("_", ""))
                 {
-                    case "sorlabellayoutid": return _sentries.FieldRight(_tableInfo.SORLabelLayoutId).CanDo(EFieldRight.view);
-                    case "name": return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.view);
-                    case "paperwidth": return _sentries.FieldRight(_tableInfo.PaperWidth).CanDo(EFieldRight.view);
-                    case "paperheight": return _sentries.FieldRight(_tableInfo.PaperHeight).CanDo(EFieldRight.view);
-                    case "topmargin": return _sentries.FieldRight(_tableInfo.TopMargin).CanDo(EFieldRight.view);
-                    case "bottommargin": return _sentries.FieldRight(_tableInfo.BottomMargin).CanDo(EFieldRight.view);
-                    case "leftmargin": return _sentries.FieldRight(_tableInfo.LeftMargin).CanDo(EFieldRight.view);
-                    case "rightmargin": return _sentries.FieldRight(_tableInfo.RightMargin).CanDo(EFieldRight.view);
-                    case "countcolumns": return _sentries.FieldRight(_tableInfo.CountColumns).CanDo(EFieldRight.view);
-                    case "countrows": return _sentries.FieldRight(_tableInfo.CountRows).CanDo(EFieldRight.view);
-                    case "orientation": return _sentries.FieldRight(_tableInfo.Orientation).CanDo(EFieldRight.view);
-                    case "printwidth": return _sentries.FieldRight(_tableInfo.PrintWidth).CanDo(EFieldRight.view);
-                    case "labelheight": return _sentries.FieldRight(_tableInfo.LabelHeight).CanDo(EFieldRight.view);
-                    case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.view);
-                    case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.view);
-                    case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.view);
-                    case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.view);
-                    case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.view);
-                    case "description": return _sentries.FieldRight(_tableInfo.Description).CanDo(EFieldRight.view);
+                    case "sorlabellayoutid": return _sentries.FieldRight(_tableInfo.SORLabelLayoutId).CanDo(EFieldRight.Read);
+                    case "name": return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read);
+                    case "paperwidth": return _sentries.FieldRight(_tableInfo.PaperWidth).CanDo(EFieldRight.Read);
+                    case "paperheight": return _sentries.FieldRight(_tableInfo.PaperHeight).CanDo(EFieldRight.Read);
+                    case "topmargin": return _sentries.FieldRight(_tableInfo.TopMargin).CanDo(EFieldRight.Read);
+                    case "bottommargin": return _sentries.FieldRight(_tableInfo.BottomMargin).CanDo(EFieldRight.Read);
+                    case "leftmargin": return _sentries.FieldRight(_tableInfo.LeftMargin).CanDo(EFieldRight.Read);
+                    case "rightmargin": return _sentries.FieldRight(_tableInfo.RightMargin).CanDo(EFieldRight.Read);
+                    case "countcolumns": return _sentries.FieldRight(_tableInfo.CountColumns).CanDo(EFieldRight.Read);
+                    case "countrows": return _sentries.FieldRight(_tableInfo.CountRows).CanDo(EFieldRight.Read);
+                    case "orientation": return _sentries.FieldRight(_tableInfo.Orientation).CanDo(EFieldRight.Read);
+                    case "printwidth": return _sentries.FieldRight(_tableInfo.PrintWidth).CanDo(EFieldRight.Read);
+                    case "labelheight": return _sentries.FieldRight(_tableInfo.LabelHeight).CanDo(EFieldRight.Read);
+                    case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
+                    case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
+                    case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
+                    case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
+                    case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
+                    case "description": return _sentries.FieldRight(_tableInfo.Description).CanDo(EFieldRight.Read);
                 }
             }
             return false;

@@ -305,7 +305,7 @@ public class SORLabelLayoutRows : TableRowsBase
 
       // The name is copied onto new rows only for equality searches. A prefix, postfix or infix
       // pattern does not describe a single value, so it is not copied.
-      if (_nameSearchType == ZenreTix.Data.StringSearchType.Equality)
+      if (_nameSearchType == ZenreTix.Data.StringSearchType.Exact)
         row.Name = _name;
 
     }
@@ -321,15 +321,15 @@ public class SORLabelLayoutRows : TableRowsBase
 
         switch (_nameSearchType)
         {
-          case ZenreTix.Data.StringSearchType.Prefix:
+          case ZenreTix.Data.StringSearchType.BeginsWith:
             // The name text is bound as a parameter after % is added. Any % or _ characters inside
             // the name still act as LIKE wildcards.
             restr = TableInfo.Name.Like(S.Parameter(_name + "%"));
             break;
-          case ZenreTix.Data.StringSearchType.Postfix:
+          case ZenreTix.Data.StringSearchType.EndsWith:
             restr = TableInfo.Name.Like(S.Parameter("%" + _name));
             break;
-          case ZenreTix.Data.StringSearchType.Infix:
+          case ZenreTix.Data.StringSearchType.Contains:
             restr = TableInfo.Name.Like(S.Parameter("%" + _name + "%"));
             break;
           // Equality and an unset search type both come here. The comparison still uses LIKE with

@@ -249,11 +249,11 @@ namespace ZenreTix.CRM.Rows
                 {
                     switch (_operatorTypeSearchType)
                     {
-                        case ZenreTix.Data.StringSearchType.LeftJustified:
+                        case ZenreTix.Data.StringSearchType.BeginsWith:
                             return TableInfo.OperatorType.Like(ZenreTix.Data.S.Parameter(_operatorType + "%"));
-                        case ZenreTix.Data.StringSearchType.RightJustified:
+                        case ZenreTix.Data.StringSearchType.EndsWith:
                             return TableInfo.OperatorType.Like(ZenreTix.Data.S.Parameter("%" + _operatorType));
-                        case ZenreTix.Data.StringSearchType.Containing:
+                        case ZenreTix.Data.StringSearchType.Contains:
                             return TableInfo.OperatorType.Like(ZenreTix.Data.S.Parameter("%" + _operatorType + "%"));
                         // Exact, the default, still compiles to a LIKE, so any % or _ inside
                         // operatorType acts as a wildcard.

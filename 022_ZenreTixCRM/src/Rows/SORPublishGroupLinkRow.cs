@@ -346,7 +346,7 @@ namespace ZenreTix.CRM.Rows {
                 // Without View right the getter hides the value and returns DateTime.MinValue.
                 // While saving, the real value is returned so that the masked default is never
                 // written back.
-                if (!IsSaving && !_sentries.FieldRight(__tableInfo.Registered).CanDo(EFieldRight.View)) {
+                if (!IsSaving && !_sentries.FieldRight(__tableInfo.Registered).CanDo(EFieldRight.Read)) {
                     return DateTime.MinValue;
                 }
                 return _currentRegistered;
@@ -385,7 +385,7 @@ namespace ZenreTix.CRM.Rows {
             get {
                 // A hidden value reads as 0, which cannot be told apart from an unset id. While
                 // saving, the real value is returned.
-                if (!IsSaving && !_sentries.FieldRight(__tableInfo.RegisteredAssociateId).CanDo(EFieldRight.View)) {
+                if (!IsSaving && !_sentries.FieldRight(__tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read)) {
                     return 0;
                 }
                 return _currentRegisteredAssociateId;
@@ -418,7 +418,7 @@ namespace ZenreTix.CRM.Rows {
         /// </summary>
         public virtual DateTime Updated {
             get {
-                if (!IsSaving && !_sentries.FieldRight(__tableInfo.Updated).CanDo(EFieldRight.View)) {
+                if (!IsSaving && !_sentries.FieldRight(__tableInfo.Updated).CanDo(EFieldRight.Read)) {
                     return DateTime.MinValue;
                 }
                 return _currentUpdated;
@@ -451,7 +451,7 @@ namespace ZenreTix.CRM.Rows {
         /// </summary>
         public virtual int UpdatedAssociateId {
             get {
-                if (!IsSaving && !_sentries.FieldRight(__tableInfo.UpdatedAssociateId).CanDo(EFieldRight.View)) {
+                if (!IsSaving && !_sentries.FieldRight(__tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read)) {
                     return 0;
                 }
                 return _currentUpdatedAssociateId;
@@ -486,7 +486,7 @@ namespace ZenreTix.CRM.Rows {
             get {
                 // A hidden count reads as 0. While saving, the real value is returned so the save
                 // writes what is held.
-                if (!IsSaving && !_sentries.FieldRight(__tableInfo.UpdatedCount).CanDo(EFieldRight.View)) {
+                if (!IsSaving && !_sentries.FieldRight(__tableInfo.UpdatedCount).CanDo(EFieldRight.Read)) {
                     return 0;
                 }
                 return _currentUpdatedCount;
@@ -654,23 +654,23 @@ namespace ZenreTix.CRM.Rows {
                 case "sorpublishgrouplinkid":
                     // Unlike the property getters, this has no exemption while saving. Without
                     // View right, the default 0 is returned even during a save.
-                    return _sentries.FieldRight(__tableInfo.SORPublishGoupLinkId).CanDo(EFieldRight.View) ? _persistedSORPublishGoupLinkId : 0;
+                    return _sentries.FieldRight(__tableInfo.SORPublishGoupLinkId).CanDo(EFieldRight.Read) ? _persistedSORPublishGoupLinkId : 0;
                 case "sorpublishid":
-                    return _sentries.FieldRight(__tableInfo.SORPublishId).CanDo(EFieldRight.View) ? _persistedSORPublishId : 0;
+                    return _sentries.FieldRight(__tableInfo.SORPublishId).CanDo(EFieldRight.Read) ? _persistedSORPublishId : 0;
                 case "usergroupid":
-                    return _sentries.FieldRight(__tableInfo.UserGroupId).CanDo(EFieldRight.View) ? _persistedUserGroupId : 0;
+                    return _sentries.FieldRight(__tableInfo.UserGroupId).CanDo(EFieldRight.Read) ? _persistedUserGroupId : 0;
                 case "registered":
-                    return _sentries.FieldRight(__tableInfo.Registered).CanDo(EFieldRight.View) ? _persistedRegistered : DateTime.MinValue;
+                    return _sentries.FieldRight(__tableInfo.Registered).CanDo(EFieldRight.Read) ? _persistedRegistered : DateTime.MinValue;
                 case "registeredassociateid":
-                    return _sentries.FieldRight(__tableInfo.RegisteredAssociateId).CanDo(EFieldRight.View) ? _persistedRegisteredAssociateId : 0;
+                    return _sentries.FieldRight(__tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? _persistedRegisteredAssociateId : 0;
                 case "updated":
-                    return _sentries.FieldRight(__tableInfo.Updated).CanDo(EFieldRight.View) ? _persistedUpdated : DateTime.MinValue;
+                    return _sentries.FieldRight(__tableInfo.Updated).CanDo(EFieldRight.Read) ? _persistedUpdated : DateTime.MinValue;
                 case "updatedassociateid":
-                    return _sentries.FieldRight(__tableInfo.UpdatedAssociateId).CanDo(EFieldRight.View) ? _persistedUpdatedAssociateId : 0;
+                    return _sentries.FieldRight(__tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
                 case "updatedcount":
                     // The zero is cast to short so that the boxed type matches the one returned
                     // when the right is held.
-                    return _sentries.FieldRight(__tableInfo.UpdatedCount).CanDo(EFieldRight.View) ? _persistedUpdatedCount : (short) 0;
+                    return _sentries.FieldRight(__tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : (short) 0;
                 default:
                     throw new ArgumentException("Unknown field: " + field.Name);
                 }
@@ -686,23 +686,23 @@ namespace ZenreTix.CRM.Rows {
             if ((field.Parent == TableInfo && !IsNew) || (field.Parent.IsSameTable(TableInfo) && IsNew)) {
 			    switch (field.Name.ToLowerInvariant().Replace("_", "")) {
                     case "sorpublishgrouplinkid":
-                        return _sentries.FieldRight(__tableInfo.SORPublishGoupLinkId).CanDo(EFieldRight.View);
+                        return _sentries.FieldRight(__tableInfo.SORPublishGoupLinkId).CanDo(EFieldRight.Read);
                     case "sorpublishid":
-                        return _sentries.FieldRight(__tableInfo.SORPublishId).CanDo(EFieldRight.View);
+                        return _sentries.FieldRight(__tableInfo.SORPublishId).CanDo(EFieldRight.Read);
                     case "usergroupid":
-                        return _sentries.FieldRight(__tableInfo.UserGroupId).CanDo(EFieldRight.View);
+                        return _sentries.FieldRight(__tableInfo.UserGroupId).CanDo(EFieldRight.Read);
                     case "registered":
-                        return _sentries.FieldRight(__tableInfo.Registered).CanDo(EFieldRight.View);
+                        return _sentries.FieldRight(__tableInfo.Registered).CanDo(EFieldRight.Read);
                     case "registeredassociateid":
-                        return _sentries.FieldRight(__tableInfo.RegisteredAssociateId).CanDo(EFieldRight.View);
+                        return _sentries.FieldRight(__tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
                     case "updated":
-                        return _sentries.FieldRight(__tableInfo.Updated).CanDo(EFieldRight.View);
+                        return _sentries.FieldRight(__tableInfo.Updated).CanDo(EFieldRight.Read);
                     case "updatedassociateid":
-                        return _sentries.FieldRight(__tableInfo.UpdatedAssociateId).CanDo(EFieldRight.View);
+                        return _sentries.FieldRight(__tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
                     case "updatedcount":
                         // There is no default case, so an unknown field name gives false here
                         // where GetPersistedFieldValue would throw.
-                        return _sentries.FieldRight(__tableInfo.UpdatedCount).CanDo(EFieldRight.View);
+                        return _sentries.FieldRight(__tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
                 }
             }
             // This is reached for fields of other tables, for unmatched names, and for a loaded

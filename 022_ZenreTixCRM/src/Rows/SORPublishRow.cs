@@ -301,41 +301,41 @@ namespace ZenreTix.CRM.Rows
                         // (0, empty string or DateTime.MinValue), not as an error. A caller cannot
                         // tell this apart from a real empty value unless it also calls
                         // IsPersistedFieldValueKnown.
-                        return _sentries.FieldRight(_tableInfo.SORPublishId).CanDo(EFieldRight.canRead) ? _persistedSORPublishId : 0;
+                        return _sentries.FieldRight(_tableInfo.SORPublishId).CanDo(EFieldRight.Read) ? _persistedSORPublishId : 0;
                     case "sortemplateid":
-                        return _sentries.FieldRight(_tableInfo.SORTemplateId).CanDo(EFieldRight.canRead) ? _persistedSORTemplateId : 0;
+                        return _sentries.FieldRight(_tableInfo.SORTemplateId).CanDo(EFieldRight.Read) ? _persistedSORTemplateId : 0;
                     case "name":
-                        return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.canRead) ? _persistedName : String.Empty;
+                        return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read) ? _persistedName : String.Empty;
                     case "nameresid":
                         // The 0 here is an Int32, so for the UInt32 resource-id columns a hidden
                         // value is boxed as Int32, while a readable one is boxed as UInt32.
-                        return _sentries.FieldRight(_tableInfo.NameResId).CanDo(EFieldRight.canRead) ? _persistedNameResId : 0;
+                        return _sentries.FieldRight(_tableInfo.NameResId).CanDo(EFieldRight.Read) ? _persistedNameResId : 0;
                     case "associateid":
-                        return _sentries.FieldRight(_tableInfo.AssociateId).CanDo(EFieldRight.canRead) ? _persistedAssociateId : 0;
+                        return _sentries.FieldRight(_tableInfo.AssociateId).CanDo(EFieldRight.Read) ? _persistedAssociateId : 0;
                     case "ccount":
-                        return _sentries.FieldRight(_tableInfo.CCount).CanDo(EFieldRight.canRead) ? _persistedCCount : (Int16)0;
+                        return _sentries.FieldRight(_tableInfo.CCount).CanDo(EFieldRight.Read) ? _persistedCCount : (Int16)0;
                     case "descriptionresid":
-                        return _sentries.FieldRight(_tableInfo.DescriptionResId).CanDo(EFieldRight.canRead) ? _persistedDescriptionResId : 0;
+                        return _sentries.FieldRight(_tableInfo.DescriptionResId).CanDo(EFieldRight.Read) ? _persistedDescriptionResId : 0;
                     case "defaultlabellayout":
-                        return _sentries.FieldRight(_tableInfo.DefaultLabelLayout).CanDo(EFieldRight.canRead) ? _persistedDefaultLabelLayout : 0;
+                        return _sentries.FieldRight(_tableInfo.DefaultLabelLayout).CanDo(EFieldRight.Read) ? _persistedDefaultLabelLayout : 0;
                     case "forcedefault":
-                        return _sentries.FieldRight(_tableInfo.ForceDefault).CanDo(EFieldRight.canRead) ? _persistedForceDefault : (Int16)0;
+                        return _sentries.FieldRight(_tableInfo.ForceDefault).CanDo(EFieldRight.Read) ? _persistedForceDefault : (Int16)0;
                     case "registered":
-                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.canRead) ? _persistedRegistered : DateTime.MinValue;
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? _persistedRegistered : DateTime.MinValue;
                     case "registeredassociateid":
-                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.canRead) ? _persistedRegisteredAssociateId : 0;
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? _persistedRegisteredAssociateId : 0;
                     case "updated":
-                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.canRead) ? _persistedUpdated : DateTime.MinValue;
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) ? _persistedUpdated : DateTime.MinValue;
                     case "updatedassociateid":
-                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.canRead) ? _persistedUpdatedAssociateId : 0;
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
                     case "updatedcount":
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.canRead) ? _persistedUpdatedCount : (Int16)0;
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : (Int16)0;
                     case "description":
-                        return _sentries.FieldRight(_tableInfo.Description).CanDo(EFieldRight.canRead) ? _persistedDescription : String.Empty;
+                        return _sentries.FieldRight(_tableInfo.Description).CanDo(EFieldRight.Read) ? _persistedDescription : String.Empty;
                     case "isbuiltin":
-                        return _sentries.FieldRight(_tableInfo.IsBuiltIn).CanDo(EFieldRight.canRead) ? _persistedIsBuiltIn : (Int16)0;
+                        return _sentries.FieldRight(_tableInfo.IsBuiltIn).CanDo(EFieldRight.Read) ? _persistedIsBuiltIn : (Int16)0;
                     case "isedited":
-                        return _sentries.FieldRight(_tableInfo.IsEdited).CanDo(EFieldRight.canRead) ? _persistedIsEdited : (Int16)0;
+                        return _sentries.FieldRight(_tableInfo.IsEdited).CanDo(EFieldRight.Read) ? _persistedIsEdited : (Int16)0;
                     default:
                         throw new ArgumentException("Unknown field: " + field.Name);
                 }
@@ -355,39 +355,39 @@ namespace ZenreTix.CRM.Rows
                 switch (field.Name.ToLowerInvariant().Replace("_", ""))
                 {
                     case "sorpublishid":
-                        return _sentries.FieldRight(_tableInfo.SORPublishId).CanDo(EFieldRight.canRead);
+                        return _sentries.FieldRight(_tableInfo.SORPublishId).CanDo(EFieldRight.Read);
                     case "sortemplateid":
-                        return _sentries.FieldRight(_tableInfo.SORTemplateId).CanDo(EFieldRight.canRead);
+                        return _sentries.FieldRight(_tableInfo.SORTemplateId).CanDo(EFieldRight.Read);
                     case "name":
-                        return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.canRead);
+                        return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read);
                     case "nameresid":
-                        return _sentries.FieldRight(_tableInfo.NameResId).CanDo(EFieldRight.canRead);
+                        return _sentries.FieldRight(_tableInfo.NameResId).CanDo(EFieldRight.Read);
                     case "associateid":
-                        return _sentries.FieldRight(_tableInfo.AssociateId).CanDo(EFieldRight.canRead);
+                        return _sentries.FieldRight(_tableInfo.AssociateId).CanDo(EFieldRight.Read);
                     case "ccount":
-                        return _sentries.FieldRight(_tableInfo.CCount).CanDo(EFieldRight.canRead);
+                        return _sentries.FieldRight(_tableInfo.CCount).CanDo(EFieldRight.Read);
                     case "descriptionresid":
-                        return _sentries.FieldRight(_tableInfo.DescriptionResId).CanDo(EFieldRight.canRead);
+                        return _sentries.FieldRight(_tableInfo.DescriptionResId).CanDo(EFieldRight.Read);
                     case "defaultlabellayout":
-                        return _sentries.FieldRight(_tableInfo.DefaultLabelLayout).CanDo(EFieldRight.canRead);
+                        return _sentries.FieldRight(_tableInfo.DefaultLabelLayout).CanDo(EFieldRight.Read);
                     case "forcedefault":
-                        return _sentries.FieldRight(_tableInfo.ForceDefault).CanDo(EFieldRight.canRead);
+                        return _sentries.FieldRight(_tableInfo.ForceDefault).CanDo(EFieldRight.Read);
                     case "registered":
-                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.canRead);
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
                     case "registeredassociateid":
-                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.canRead);
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
                     case "updated":
-                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.canRead);
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
                     case "updatedassociateid":
-                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.canRead);
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
                     case "updatedcount":
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.canRead);
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
                     case "description":
-                        return _sentries.FieldRight(_tableInfo.Description).CanDo(EFieldRight.canRead);
+                        return _sentries.FieldRight(_tableInfo.Description).CanDo(EFieldRight.Read);
                     case "isbuiltin":
-                        return _sentries.FieldRight(_tableInfo.IsBuiltIn).CanDo(EFieldRight.canRead);
+                        return _sentries.FieldRight(_tableInfo.IsBuiltIn).CanDo(EFieldRight.Read);
                     case "isedited":
-                        return _sentries.FieldRight(_tableInfo.IsEdited).CanDo(EFieldRight.canRead);
+                        return _sentries.FieldRight(_tableInfo.IsEdited).CanDo(EFieldRight.Read);
                 }
             }
             // Also reached for a field name that matches no case, since this switch has no
@@ -559,7 +559,7 @@ namespace ZenreTix.CRM.Rows
         {
             // Making the row new is treated as a write to the primary key. A caller without write
             // rights on SORPublishId gets an exception here before either key is touched.
-            _sentries.FieldRight(_tableInfo.SORPublishId).DemandRight(EFieldRight.canWrite);
+            _sentries.FieldRight(_tableInfo.SORPublishId).DemandRight(EFieldRight.Write);
             _persistedSORPublishId = 0;
             // The current key is set to -1, not 0, so current and persisted keys differ. IsDirty
             // then reports true even when no other field changed, which lets the row be saved and
@@ -698,7 +698,7 @@ namespace ZenreTix.CRM.Rows
             // While the row is saving, the real value is returned whatever the caller's rights
             // are, so the save can read it. At other times, a field the caller may not read shows
             // as 0.
-            get { return IsSaving || _sentries.FieldRight(_tableInfo.SORTemplateId).CanDo(EFieldRight.canRead) ? _currentSORTemplateId : 0; }
+            get { return IsSaving || _sentries.FieldRight(_tableInfo.SORTemplateId).CanDo(EFieldRight.Read) ? _currentSORTemplateId : 0; }
             set
             {
                 // The strong-name demand runs on every set, even when the value does not change.
@@ -706,7 +706,7 @@ namespace ZenreTix.CRM.Rows
                 SoStrongName.Permission.Demand();
                 if (_currentSORTemplateId != value)
                 {
-                    _sentries.FieldRight(_tableInfo.SORTemplateId).DemandRight(EFieldRight.canWrite);
+                    _sentries.FieldRight(_tableInfo.SORTemplateId).DemandRight(EFieldRight.Write);
                     // Both handlers run before the field is assigned, so they see the old current
                     // value. If a handler throws, the field keeps its old value.
                     if (_onValueChange != null) _onValueChange(this, _tableInfo.SORTemplateId, _persistedSORTemplateId, _currentSORTemplateId, value);
@@ -721,7 +721,7 @@ namespace ZenreTix.CRM.Rows
         /// </summary>
         public virtual String Name
         {
-            get { return IsSaving || _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.canRead) ? _currentName : String.Empty; }
+            get { return IsSaving || _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read) ? _currentName : String.Empty; }
             set
             {
                 SoStrongName.Permission.Demand();
@@ -729,7 +729,7 @@ namespace ZenreTix.CRM.Rows
                 // and counts as a change from an empty string.
                 if (_currentName != value)
                 {
-                    _sentries.FieldRight(_tableInfo.Name).DemandRight(EFieldRight.canWrite);
+                    _sentries.FieldRight(_tableInfo.Name).DemandRight(EFieldRight.Write);
                     if (_onValueChange != null) _onValueChange(this, _tableInfo.Name, _persistedName, _currentName, value);
                     if (_onNameChange != null) _onNameChange(this, _persistedName, _currentName, value);
                     _currentName = value;
@@ -742,13 +742,13 @@ namespace ZenreTix.CRM.Rows
         /// </summary>
         public virtual UInt32 NameResId
         {
-            get { return IsSaving || _sentries.FieldRight(_tableInfo.NameResId).CanDo(EFieldRight.canRead) ? _currentNameResId : 0; }
+            get { return IsSaving || _sentries.FieldRight(_tableInfo.NameResId).CanDo(EFieldRight.Read) ? _currentNameResId : 0; }
             set
             {
                 SoStrongName.Permission.Demand();
                 if (_currentNameResId != value)
                 {
-                    _sentries.FieldRight(_tableInfo.NameResId).DemandRight(EFieldRight.canWrite);
+                    _sentries.FieldRight(_tableInfo.NameResId).DemandRight(EFieldRight.Write);
                     if (_onValueChange != null) _onValueChange(this, _tableInfo.NameResId, _persistedNameResId, _currentNameResId, value);
                     if (_onNameResIdChange != null) _onNameResIdChange(this, _persistedNameResId, _currentNameResId, value);
                     _currentNameResId = value;
@@ -761,13 +761,13 @@ namespace ZenreTix.CRM.Rows
         /// </summary>
         public virtual Int32 AssociateId
         {
-            get { return IsSaving || _sentries.FieldRight(_tableInfo.AssociateId).CanDo(EFieldRight.canRead) ? _currentAssociateId : 0; }
+            get { return IsSaving || _sentries.FieldRight(_tableInfo.AssociateId).CanDo(EFieldRight.Read) ? _currentAssociateId : 0; }
             set
             {
                 SoStrongName.Permission.Demand();
                 if (_currentAssociateId != value)
                 {
-                    _sentries.FieldRight(_tableInfo.AssociateId).DemandRight(EFieldRight.canWrite);
+                    _sentries.FieldRight(_tableInfo.AssociateId).DemandRight(EFieldRight.Write);
                     if (_onValueChange != null) _onValueChange(this, _tableInfo.AssociateId, _persistedAssociateId, _currentAssociateId, value);
                     if (_onAssociateIdChange != null) _onAssociateIdChange(this, _persistedAssociateId, _currentAssociateId, value);
                     _currentAssociateId = value;
@@ -780,13 +780,13 @@ namespace ZenreTix.CRM.Rows
         /// </summary>
         public virtual Int16 CCount
         {
-            get { return IsSaving || _sentries.FieldRight(_tableInfo.CCount).CanDo(EFieldRight.canRead) ? _currentCCount : (Int16)0; }
+            get { return IsSaving || _sentries.FieldRight(_tableInfo.CCount).CanDo(EFieldRight.Read) ? _currentCCount : (Int16)0; }
             set
             {
                 SoStrongName.Permission.Demand();
                 if (_currentCCount != value)
                 {
-                    _sentries.FieldRight(_tableInfo.CCount).DemandRight(EFieldRight.canWrite);
+                    _sentries.FieldRight(_tableInfo.CCount).DemandRight(EFieldRight.Write);
                     if (_onValueChange != null) _onValueChange(this, _tableInfo.CCount, _persistedCCount, _currentCCount, value);
                     if (_onCCountChange != null) _onCCountChange(this, _persistedCCount, _currentCCount, value);
                     _currentCCount = value;
@@ -799,13 +799,13 @@ namespace ZenreTix.CRM.Rows
         /// </summary>
         public virtual UInt32 DescriptionResId
         {
-            get { return IsSaving || _sentries.FieldRight(_tableInfo.DescriptionResId).CanDo(EFieldRight.canRead) ? _currentDescriptionResId : 0; }
+            get { return IsSaving || _sentries.FieldRight(_tableInfo.DescriptionResId).CanDo(EFieldRight.Read) ? _currentDescriptionResId : 0; }
             set
             {
                 SoStrongName.Permission.Demand();
                 if (_currentDescriptionResId != value)
                 {
-                    _sentries.FieldRight(_tableInfo.DescriptionResId).DemandRight(EFieldRight.canWrite);
+                    _sentries.FieldRight(_tableInfo.DescriptionResId).DemandRight(EFieldRight.Write);
                     if (_onValueChange != null) _onValueChange(this, _tableInfo.DescriptionResId, _persistedDescriptionResId, _currentDescriptionResId, value);
                     if (_onDescriptionResIdChange != null) _onDescriptionResIdChange(this, _persistedDescriptionResId, _currentDescriptionResId, value);
                     _currentDescriptionResId = value;
@@ -818,13 +818,13 @@ namespace ZenreTix.CRM.Rows
         /// </summary>
         public virtual Int32 DefaultLabelLayout
         {
-            get { return IsSaving || _sentries.FieldRight(_tableInfo.DefaultLabelLayout).CanDo(EFieldRight.canRead) ? _currentDefaultLabelLayout : 0; }
+            get { return IsSaving || _sentries.FieldRight(_tableInfo.DefaultLabelLayout).CanDo(EFieldRight.Read) ? _currentDefaultLabelLayout : 0; }
             set
             {
                 SoStrongName.Permission.Demand();
                 if (_currentDefaultLabelLayout != value)
                 {
-                    _sentries.FieldRight(_tableInfo.DefaultLabelLayout).DemandRight(EFieldRight.canWrite);
+                    _sentries.FieldRight(_tableInfo.DefaultLabelLayout).DemandRight(EFieldRight.Write);
                     if (_onValueChange != null) _onValueChange(this, _tableInfo.DefaultLabelLayout, _persistedDefaultLabelLayout, _currentDefaultLabelLayout, value);
                     if (_onDefaultLabelLayoutChange != null) _onDefaultLabelLayoutChange(this, _persistedDefaultLabelLayout, _currentDefaultLabelLayout, value);
                     _currentDefaultLabelLayout = value;
@@ -837,13 +837,13 @@ namespace ZenreTix.CRM.Rows
         /// </summary>
         public virtual Int16 ForceDefault
         {
-            get { return IsSaving || _sentries.FieldRight(_tableInfo.ForceDefault).CanDo(EFieldRight.canRead) ? _currentForceDefault : (Int16)0; }
+            get { return IsSaving || _sentries.FieldRight(_tableInfo.ForceDefault).CanDo(EFieldRight.Read) ? _currentForceDefault : (Int16)0; }
             set
             {
                 SoStrongName.Permission.Demand();
                 if (_currentForceDefault != value)
                 {
-                    _sentries.FieldRight(_tableInfo.ForceDefault).DemandRight(EFieldRight.canWrite);
+                    _sentries.FieldRight(_tableInfo.ForceDefault).DemandRight(EFieldRight.Write);
                     if (_onValueChange != null) _onValueChange(this, _tableInfo.ForceDefault, _persistedForceDefault, _currentForceDefault, value);
                     if (_onForceDefaultChange != null) _onForceDefaultChange(this, _persistedForceDefault, _currentForceDefault, value);
                     _currentForceDefault = value;
@@ -856,13 +856,13 @@ namespace ZenreTix.CRM.Rows
         /// </summary>
         public virtual DateTime Registered
         {
-            get { return IsSaving || _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.canRead) ? _currentRegistered : DateTime.MinValue; }
+            get { return IsSaving || _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? _currentRegistered : DateTime.MinValue; }
             set
             {
                 SoStrongName.Permission.Demand();
                 if (_currentRegistered != value)
                 {
-                    _sentries.FieldRight(_tableInfo.Registered).DemandRight(EFieldRight.canWrite);
+                    _sentries.FieldRight(_tableInfo.Registered).DemandRight(EFieldRight.Write);
                     if (_onValueChange != null) _onValueChange(this, _tableInfo.Registered, _persistedRegistered, _currentRegistered, value);
                     if (_onRegisteredChange != null) _onRegisteredChange(this, _persistedRegistered, _currentRegistered, value);
                     _currentRegistered = value;
@@ -875,13 +875,13 @@ namespace ZenreTix.CRM.Rows
         /// </summary>
         public virtual Int32 RegisteredAssociateId
         {
-            get { return IsSaving || _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.canRead) ? _currentRegisteredAssociateId : 0; }
+            get { return IsSaving || _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? _currentRegisteredAssociateId : 0; }
             set
             {
                 SoStrongName.Permission.Demand();
                 if (_currentRegisteredAssociateId != value)
                 {
-                    _sentries.FieldRight(_tableInfo.RegisteredAssociateId).DemandRight(EFieldRight.canWrite);
+                    _sentries.FieldRight(_tableInfo.RegisteredAssociateId).DemandRight(EFieldRight.Write);
                     if (_onValueChange != null) _onValueChange(this, _tableInfo.RegisteredAssociateId, _persistedRegisteredAssociateId, _currentRegisteredAssociateId, value);
                     if (_onRegisteredAssociateIdChange != null) _onRegisteredAssociateIdChange(this, _persistedRegisteredAssociateId, _currentRegisteredAssociateId, value);
                     _currentRegisteredAssociateId = value;
@@ -894,13 +894,13 @@ namespace ZenreTix.CRM.Rows
         /// </summary>
         public virtual DateTime Updated
         {
-            get { return IsSaving || _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.canRead) ? _currentUpdated : DateTime.MinValue; }
+            get { return IsSaving || _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) ? _currentUpdated : DateTime.MinValue; }
             set
             {
                 SoStrongName.Permission.Demand();
                 if (_currentUpdated != value)
                 {
-                    _sentries.FieldRight(_tableInfo.Updated).DemandRight(EFieldRight.canWrite);
+                    _sentries.FieldRight(_tableInfo.Updated).DemandRight(EFieldRight.Write);
                     if (_onValueChange != null) _onValueChange(this, _tableInfo.Updated, _persistedUpdated, _currentUpdated, value);
                     if (_onUpdatedChange != null) _onUpdatedChange(this, _persistedUpdated, _currentUpdated, value);
                     _currentUpdated = value;
@@ -913,13 +913,13 @@ namespace ZenreTix.CRM.Rows
         /// </summary>
         public virtual Int32 UpdatedAssociateId
         {
-            get { return IsSaving || _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.canRead) ? _currentUpdatedAssociateId : 0; }
+            get { return IsSaving || _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? _currentUpdatedAssociateId : 0; }
             set
             {
                 SoStrongName.Permission.Demand();
                 if (_currentUpdatedAssociateId != value)
                 {
-                    _sentries.FieldRight(_tableInfo.UpdatedAssociateId).DemandRight(EFieldRight.canWrite);
+                    _sentries.FieldRight(_tableInfo.UpdatedAssociateId).DemandRight(EFieldRight.Write);
                     if (_onValueChange != null) _onValueChange(this, _tableInfo.UpdatedAssociateId, _persistedUpdatedAssociateId, _currentUpdatedAssociateId, value);
                     if (_onUpdatedAssociateIdChange != null) _onUpdatedAssociateIdChange(this, _persistedUpdatedAssociateId, _currentUpdatedAssociateId, value);
                     _currentUpdatedAssociateId = value;
@@ -932,13 +932,13 @@ namespace ZenreTix.CRM.Rows
         /// </summary>
         public virtual Int16 UpdatedCount
         {
-            get { return IsSaving || _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.canRead) ? _currentUpdatedCount : (Int16)0; }
+            get { return IsSaving || _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _currentUpdatedCount : (Int16)0; }
             set
             {
                 SoStrongName.Permission.Demand();
                 if (_currentUpdatedCount != value)
                 {
-                    _sentries.FieldRight(_tableInfo.UpdatedCount).DemandRight(EFieldRight.canWrite);
+                    _sentries.FieldRight(_tableInfo.UpdatedCount).DemandRight(EFieldRight.Write);
                     if (_onValueChange != null) _onValueChange(this, _tableInfo.UpdatedCount, _persistedUpdatedCount, _currentUpdatedCount, value);
                     if (_onUpdatedCountChange != null) _onUpdatedCountChange(this, _persistedUpdatedCount, _currentUpdatedCount, value);
                     _currentUpdatedCount = value;
@@ -951,13 +951,13 @@ namespace ZenreTix.CRM.Rows
         /// </summary>
         public virtual String Description
         {
-            get { return IsSaving || _sentries.FieldRight(_tableInfo.Description).CanDo(EFieldRight.canRead) ? _currentDescription : String.Empty; }
+            get { return IsSaving || _sentries.FieldRight(_tableInfo.Description).CanDo(EFieldRight.Read) ? _currentDescription : String.Empty; }
             set
             {
                 SoStrongName.Permission.Demand();
                 if (_currentDescription != value)
                 {
-                    _sentries.FieldRight(_tableInfo.Description).DemandRight(EFieldRight.canWrite);
+                    _sentries.FieldRight(_tableInfo.Description).DemandRight(EFieldRight.Write);
                     if (_onValueChange != null) _onValueChange(this, _tableInfo.Description, _persistedDescription, _currentDescription, value);
                     if (_onDescriptionChange != null) _onDescriptionChange(this, _persistedDescription, _currentDescription, value);
                     _currentDescription = value;
@@ -970,13 +970,13 @@ namespace ZenreTix.CRM.Rows
         /// </summary>
         public virtual Int16 IsBuiltIn
         {
-            get { return IsSaving || _sentries.FieldRight(_tableInfo.IsBuiltIn).CanDo(EFieldRight.canRead) ? _currentIsBuiltIn : (Int16)0; }
+            get { return IsSaving || _sentries.FieldRight(_tableInfo.IsBuiltIn).CanDo(EFieldRight.Read) ? _currentIsBuiltIn : (Int16)0; }
             set
             {
                 SoStrongName.Permission.Demand();
                 if (_currentIsBuiltIn != value)
                 {
-                    _sentries.FieldRight(_tableInfo.IsBuiltIn).DemandRight(EFieldRight.canWrite);
+                    _sentries.FieldRight(_tableInfo.IsBuiltIn).DemandRight(EFieldRight.Write);
                     if (_onValueChange != null) _onValueChange(this, _tableInfo.IsBuiltIn, _persistedIsBuiltIn, _currentIsBuiltIn, value);
                     if (_onIsBuiltInChange != null) _onIsBuiltInChange(this, _persistedIsBuiltIn, _currentIsBuiltIn, value);
                     _currentIsBuiltIn = value;
@@ -989,13 +989,13 @@ namespace ZenreTix.CRM.Rows
         /// </summary>
         public virtual Int16 IsEdited
         {
-            get { return IsSaving || _sentries.FieldRight(_tableInfo.IsEdited).CanDo(EFieldRight.canRead) ? _currentIsEdited : (Int16)0; }
+            get { return IsSaving || _sentries.FieldRight(_tableInfo.IsEdited).CanDo(EFieldRight.Read) ? _currentIsEdited : (Int16)0; }
             set
             {
                 SoStrongName.Permission.Demand();
                 if (_currentIsEdited != value)
                 {
-                    _sentries.FieldRight(_tableInfo.IsEdited).DemandRight(EFieldRight.canWrite);
+                    _sentries.FieldRight(_tableInfo.IsEdited).DemandRight(EFieldRight.Write);
                     if (_onValueChange != null) _onValueChange(this, _tableInfo.IsEdited, _persistedIsEdited, _currentIsEdited, value);
                     if (_onIsEditedChange != null) _onIsEditedChange(this, _persistedIsEdited, _currentIsEdited, value);
                     _currentIsEdited = value;

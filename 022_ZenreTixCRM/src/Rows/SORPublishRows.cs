@@ -241,7 +241,7 @@ namespace ZenreTix.CRM.Rows
 				SORPublishRow row = (SORPublishRow)baseRow;
 				// The name is copied into a new row only for an exact-match search. A prefix,
 				// suffix or partial pattern is not a real name.
-				if (_nameSearchType == StringSearchType.EqualString)
+				if (_nameSearchType == StringSearchType.Exact)
 					row.Name = _name;
 			}
 
@@ -250,24 +250,24 @@ namespace ZenreTix.CRM.Rows
 					Restriction result = null;
 					switch(_nameSearchType)
 					{
-						case StringSearchType.BeginString:{
+						case StringSearchType.BeginsWith:{
 							// The name is placed inside the parameter value, not the SQL text, so
 							// it cannot change the statement. Only the wildcard position differs
 							// between the cases.
 							result = TableInfo.Name.Like(S.Parameter(_name + "%"));
 							break;
 						}
-						case StringSearchType.EndString:{
+						case StringSearchType.EndsWith:{
 							result = TableInfo.Name.Like(S.Parameter("%" + _name));
 							break;
 						}
-						case StringSearchType.PartialString:{
+						case StringSearchType.Contains:{
 							result = TableInfo.Name.Like(S.Parameter("%" + _name + "%"));
 							break;
 						}
 						// An exact match still goes through LIKE without added wildcards, so any %
 						// or _ already in the name acts as a pattern character.
-						default:{ // StringSearchType.EqualString
+						default:{ // StringSearchType.Exact
 							result = TableInfo.Name.Like(S.Parameter(_name));
 							break;
 						}

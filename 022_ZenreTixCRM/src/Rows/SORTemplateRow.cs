@@ -234,14 +234,14 @@ namespace ZenreTix.CRM.Rows
 						// When the caller lacks read right on a field, a typed zero value is
 						// returned instead of the stored value, so callers cannot tell a hidden
 						// value from a real zero without asking IsPersistedFieldValueKnown.
-						return this._sentries.FieldRight(this._tableInfo.SORTemplateId).CanDo(EFieldRight.READ) ? this._persistedSORTemplateId : 0;
+						return this._sentries.FieldRight(this._tableInfo.SORTemplateId).CanDo(EFieldRight.Read) ? this._persistedSORTemplateId : 0;
 					case "subject":
 						// The cast to short is needed so the boxed result is a short; without it
 						// the conditional would box an int and unboxing as short would fail.
-						return this._sentries.FieldRight(this._tableInfo.Subject).CanDo(EFieldRight.READ) ? this._persistedSubject : (short)0;
+						return this._sentries.FieldRight(this._tableInfo.Subject).CanDo(EFieldRight.Read) ? this._persistedSubject : (short)0;
 					case "viewname":
 					{
-						if (!this._sentries.FieldRight(this._tableInfo.ViewName).CanDo(EFieldRight.READ))
+						if (!this._sentries.FieldRight(this._tableInfo.ViewName).CanDo(EFieldRight.Read))
 						{
 							// A field without read right reads as an empty string, never null.
 							return string.Empty;
@@ -249,12 +249,12 @@ namespace ZenreTix.CRM.Rows
 						return this._persistedViewName;
 					}
 					case "layout":
-						return this._sentries.FieldRight(this._tableInfo.Layout).CanDo(EFieldRight.READ) ? this._persistedLayout : (short)0;
+						return this._sentries.FieldRight(this._tableInfo.Layout).CanDo(EFieldRight.Read) ? this._persistedLayout : (short)0;
 					case "orientation":
-						return this._sentries.FieldRight(this._tableInfo.Orientation).CanDo(EFieldRight.READ) ? this._persistedOrientation : (short)0;
+						return this._sentries.FieldRight(this._tableInfo.Orientation).CanDo(EFieldRight.Read) ? this._persistedOrientation : (short)0;
 					case "orderby":
 					{
-						if (!this._sentries.FieldRight(this._tableInfo.OrderBy).CanDo(EFieldRight.READ))
+						if (!this._sentries.FieldRight(this._tableInfo.OrderBy).CanDo(EFieldRight.Read))
 						{
 							return string.Empty;
 						}
@@ -263,29 +263,29 @@ namespace ZenreTix.CRM.Rows
 					case "printwidth":
 						// Both branches are uint here, so the literal 0 converts and the box holds
 						// a uint.
-						return this._sentries.FieldRight(this._tableInfo.PrintWidth).CanDo(EFieldRight.READ) ? this._persistedPrintWidth : 0;
+						return this._sentries.FieldRight(this._tableInfo.PrintWidth).CanDo(EFieldRight.Read) ? this._persistedPrintWidth : 0;
 					case "bottommargin":
-						return this._sentries.FieldRight(this._tableInfo.BottomMargin).CanDo(EFieldRight.READ) ? this._persistedBottomMargin : 0;
+						return this._sentries.FieldRight(this._tableInfo.BottomMargin).CanDo(EFieldRight.Read) ? this._persistedBottomMargin : 0;
 					case "topmargin":
-						return this._sentries.FieldRight(this._tableInfo.TopMargin).CanDo(EFieldRight.READ) ? this._persistedTopMargin : 0;
+						return this._sentries.FieldRight(this._tableInfo.TopMargin).CanDo(EFieldRight.Read) ? this._persistedTopMargin : 0;
 					case "leftmargin":
-						return this._sentries.FieldRight(this._tableInfo.LeftMargin).CanDo(EFieldRight.READ) ? this._persistedLeftMargin : 0;
+						return this._sentries.FieldRight(this._tableInfo.LeftMargin).CanDo(EFieldRight.Read) ? this._persistedLeftMargin : 0;
 					case "rightmargin":
-						return this._sentries.FieldRight(this._tableInfo.RightMargin).CanDo(EFieldRight.READ) ? this._persistedRightMargin : 0;
+						return this._sentries.FieldRight(this._tableInfo.RightMargin).CanDo(EFieldRight.Read) ? this._persistedRightMargin : 0;
 					case "published":
-						return this._sentries.FieldRight(this._tableInfo.Published).CanDo(EFieldRight.READ) ? this._persistedPublished : (short)0;
+						return this._sentries.FieldRight(this._tableInfo.Published).CanDo(EFieldRight.Read) ? this._persistedPublished : (short)0;
 					case "registered":
 						// DateTime.MinValue stands for a hidden date, the same value unset dates
 						// start with, so the two cannot be told apart.
-						return this._sentries.FieldRight(this._tableInfo.Registered).CanDo(EFieldRight.READ) ? this._persistedRegistered : DateTime.MinValue;
+						return this._sentries.FieldRight(this._tableInfo.Registered).CanDo(EFieldRight.Read) ? this._persistedRegistered : DateTime.MinValue;
 					case "registeredassociateid":
-						return this._sentries.FieldRight(this._tableInfo.RegisteredAssociateId).CanDo(EFieldRight.READ) ? this._persistedRegisteredAssociateId : 0;
+						return this._sentries.FieldRight(this._tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? this._persistedRegisteredAssociateId : 0;
 					case "updated":
-						return this._sentries.FieldRight(this._tableInfo.Updated).CanDo(EFieldRight.READ) ? this._persistedUpdated : DateTime.MinValue;
+						return this._sentries.FieldRight(this._tableInfo.Updated).CanDo(EFieldRight.Read) ? this._persistedUpdated : DateTime.MinValue;
 					case "updatedassociateid":
-						return this._sentries.FieldRight(this._tableInfo.UpdatedAssociateId).CanDo(EFieldRight.READ) ? this._persistedUpdatedAssociateId : 0;
+						return this._sentries.FieldRight(this._tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? this._persistedUpdatedAssociateId : 0;
 					case "updatedcount":
-						return this._sentries.FieldRight(this._tableInfo.UpdatedCount).CanDo(EFieldRight.READ) ? this._persistedUpdatedCount : (short)0;
+						return this._sentries.FieldRight(this._tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? this._persistedUpdatedCount : (short)0;
 
 					default:
 						throw new ArgumentException("Unknown field: " + field.Name);
@@ -308,39 +308,39 @@ namespace ZenreTix.CRM.Rows
 				switch (field.Name.ToLowerInvariant().Replace("_", ""))
 				{
 					case "sortemplateid":
-						return this._sentries.FieldRight(this._tableInfo.SORTemplateId).CanDo(EFieldRight.READ);
+						return this._sentries.FieldRight(this._tableInfo.SORTemplateId).CanDo(EFieldRight.Read);
 					case "subject":
-						return this._sentries.FieldRight(this._tableInfo.Subject).CanDo(EFieldRight.READ);
+						return this._sentries.FieldRight(this._tableInfo.Subject).CanDo(EFieldRight.Read);
 					case "viewname":
-						return this._sentries.FieldRight(this._tableInfo.ViewName).CanDo(EFieldRight.READ);
+						return this._sentries.FieldRight(this._tableInfo.ViewName).CanDo(EFieldRight.Read);
 					case "layout":
-						return this._sentries.FieldRight(this._tableInfo.Layout).CanDo(EFieldRight.READ);
+						return this._sentries.FieldRight(this._tableInfo.Layout).CanDo(EFieldRight.Read);
 					case "orientation":
-						return this._sentries.FieldRight(this._tableInfo.Orientation).CanDo(EFieldRight.READ);
+						return this._sentries.FieldRight(this._tableInfo.Orientation).CanDo(EFieldRight.Read);
 					case "orderby":
-						return this._sentries.FieldRight(this._tableInfo.OrderBy).CanDo(EFieldRight.READ);
+						return this._sentries.FieldRight(this._tableInfo.OrderBy).CanDo(EFieldRight.Read);
 					case "printwidth":
-						return this._sentries.FieldRight(this._tableInfo.PrintWidth).CanDo(EFieldRight.READ);
+						return this._sentries.FieldRight(this._tableInfo.PrintWidth).CanDo(EFieldRight.Read);
 					case "bottommargin":
-						return this._sentries.FieldRight(this._tableInfo.BottomMargin).CanDo(EFieldRight.READ);
+						return this._sentries.FieldRight(this._tableInfo.BottomMargin).CanDo(EFieldRight.Read);
 					case "topmargin":
-						return this._sentries.FieldRight(this._tableInfo.TopMargin).CanDo(EFieldRight.READ);
+						return this._sentries.FieldRight(this._tableInfo.TopMargin).CanDo(EFieldRight.Read);
 					case "leftmargin":
-						return this._sentries.FieldRight(this._tableInfo.LeftMargin).CanDo(EFieldRight.READ);
+						return this._sentries.FieldRight(this._tableInfo.LeftMargin).CanDo(EFieldRight.Read);
 					case "rightmargin":
-						return this._sentries.FieldRight(this._tableInfo.RightMargin).CanDo(EFieldRight.READ);
+						return this._sentries.FieldRight(this._tableInfo.RightMargin).CanDo(EFieldRight.Read);
 					case "published":
-						return this._sentries.FieldRight(this._tableInfo.Published).CanDo(EFieldRight.READ);
+						return this._sentries.FieldRight(this._tableInfo.Published).CanDo(EFieldRight.Read);
 					case "registered":
-						return this._sentries.FieldRight(this._tableInfo.Registered).CanDo(EFieldRight.READ);
+						return this._sentries.FieldRight(this._tableInfo.Registered).CanDo(EFieldRight.Read);
 					case "registeredassociateid":
-						return this._sentries.FieldRight(this._tableInfo.RegisteredAssociateId).CanDo(EFieldRight.READ);
+						return this._sentries.FieldRight(this._tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
 					case "updated":
-						return this._sentries.FieldRight(this._tableInfo.Updated).CanDo(EFieldRight.READ);
+						return this._sentries.FieldRight(this._tableInfo.Updated).CanDo(EFieldRight.Read);
 					case "updatedassociateid":
-						return this._sentries.FieldRight(this._tableInfo.UpdatedAssociateId).CanDo(EFieldRight.READ);
+						return this._sentries.FieldRight(this._tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
 					case "updatedcount":
-						return this._sentries.FieldRight(this._tableInfo.UpdatedCount).CanDo(EFieldRight.READ);
+						return this._sentries.FieldRight(this._tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
 
 				}
 			}

@@ -203,33 +203,33 @@ namespace ZenreTix.CRM.Rows
                     case "id":
                         // Without the read right the field's default is returned in place of the
                         // stored value, so a hidden field looks like an unset one.
-                        return _sentries.FieldRight(_tableInfo.SPictureEntryId).CanDo(ZenreTix.Data.EFieldRight.cr) ? _persistedSPictureEntryId : 0;
+                        return _sentries.FieldRight(_tableInfo.SPictureEntryId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedSPictureEntryId : 0;
                     case "attachmentid":
-                        return _sentries.FieldRight(_tableInfo.AttachmentId).CanDo(ZenreTix.Data.EFieldRight.cr) ? _persistedAttachmentId : 0;
+                        return _sentries.FieldRight(_tableInfo.AttachmentId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedAttachmentId : 0;
                     case "description":
-                        return _sentries.FieldRight(_tableInfo.Description).CanDo(ZenreTix.Data.EFieldRight.cr) ? _persistedDescription : string.Empty;
+                        return _sentries.FieldRight(_tableInfo.Description).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedDescription : string.Empty;
                     case "folderid":
                         // The hidden value for FolderId is -1, not 0, matching the field's initial
                         // value, so a hidden folder reads the same as no folder.
-                        return _sentries.FieldRight(_tableInfo.FolderId).CanDo(ZenreTix.Data.EFieldRight.cr) ? _persistedFolderId : -1;
+                        return _sentries.FieldRight(_tableInfo.FolderId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedFolderId : -1;
                     case "flags":
-                        return _sentries.FieldRight(_tableInfo.Flags).CanDo(ZenreTix.Data.EFieldRight.cr) ? _persistedFlags : 0;
+                        return _sentries.FieldRight(_tableInfo.Flags).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedFlags : 0;
                     case "status":
-                        return _sentries.FieldRight(_tableInfo.Status).CanDo(ZenreTix.Data.EFieldRight.cr) ? _persistedStatus : 0;
+                        return _sentries.FieldRight(_tableInfo.Status).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedStatus : 0;
                     case "hits":
-                        return _sentries.FieldRight(_tableInfo.Hits).CanDo(ZenreTix.Data.EFieldRight.cr) ? _persistedHits : 0;
+                        return _sentries.FieldRight(_tableInfo.Hits).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedHits : 0;
                     case "registered":
-                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.cr) ? _persistedRegistered : System.DateTime.MinValue;
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedRegistered : System.DateTime.MinValue;
                     case "registeredassociateid":
-                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.cr) ? _persistedRegisteredAssociateId : 0;
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedRegisteredAssociateId : 0;
                     case "updated":
-                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.cr) ? _persistedUpdated : System.DateTime.MinValue;
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdated : System.DateTime.MinValue;
                     case "updatedassociateid":
-                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.cr) ? _persistedUpdatedAssociateId : 0;
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
                     case "updatedcount":
                         // The cast keeps the boxed type a short. A bare 0 would box an int, and
                         // callers unboxing to short would fail.
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.cr) ? _persistedUpdatedCount : (short)0;
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdatedCount : (short)0;
                     default:
                         throw new ArgumentException("Unknown field: " + field.Name);
                 }
@@ -254,40 +254,40 @@ namespace ZenreTix.CRM.Rows
                 {
                     case "id":
                         return _sentries.FieldRight(_tableInfo.SPictureEntryId)
-                            .CanDo(ZenreTix.Data.EFieldRight.cr);
+                            .CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "attachmentid":
                         return _sentries.FieldRight(_tableInfo.AttachmentId)
-                            .CanDo(ZenreTix.Data.EFieldRight.cr);
+                            .CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "description":
                         return _sentries.FieldRight(_tableInfo.Description)
-                            .CanDo(ZenreTix.Data.EFieldRight.cr);
+                            .CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "folderid":
                         return _sentries.FieldRight(_tableInfo.FolderId)
-                            .CanDo(ZenreTix.Data.EFieldRight.cr);
+                            .CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "flags":
                         return _sentries.FieldRight(_tableInfo.Flags)
-                            .CanDo(ZenreTix.Data.EFieldRight.cr);
+                            .CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "status":
                         return _sentries.FieldRight(_tableInfo.Status)
-                            .CanDo(ZenreTix.Data.EFieldRight.cr);
+                            .CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "hits":
                         return _sentries.FieldRight(_tableInfo.Hits)
-                            .CanDo(ZenreTix.Data.EFieldRight.cr);
+                            .CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "registered":
                         return _sentries.FieldRight(_tableInfo.Registered)
-                            .CanDo(ZenreTix.Data.EFieldRight.cr);
+                            .CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "registeredassociateid":
                         return _sentries.FieldRight(_tableInfo.RegisteredAssociateId)
-                            .CanDo(ZenreTix.Data.EFieldRight.cr);
+                            .CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "updated":
                         return _sentries.FieldRight(_tableInfo.Updated)
-                            .CanDo(ZenreTix.Data.EFieldRight.cr);
+                            .CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "updatedassociateid":
                         return _sentries.FieldRight(_tableInfo.UpdatedAssociateId)
-                            .CanDo(ZenreTix.Data.EFieldRight.cr);
+                            .CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "updatedcount":
                         return _sentries.FieldRight(_tableInfo.UpdatedCount)
-                            .CanDo(ZenreTix.Data.EFieldRight.cr);
+                            .CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                 }
             }
             // Unknown field names fall through to false here instead of throwing as the other

@@ -475,7 +475,7 @@ namespace ZenreTix.CRM.Rows
 					Restriction retVal = null;
 					switch ( _addressSearchType )
 					{
-						case StringSearchType.StartsWith:
+						case StringSearchType.BeginsWith:
 							// StartsWith appends a percent sign, so "Main" becomes the pattern
 							// "Main%". Wildcard characters inside the address are passed through
 							// as they are.

@@ -2030,97 +2030,97 @@ namespace ZenreTix.CRM.Rows
         switch (field.Name.ToLowerInvariant().Replace("_", ""))
          {
           case "id":
-            return _sentries.FieldRight(_tableInfo.SShipmentId).CanDo(EFieldRight.Get);
+            return _sentries.FieldRight(_tableInfo.SShipmentId).CanDo(EFieldRight.Read);
           case "description":
-            return _sentries.FieldRight(_tableInfo.Description).CanDo(EFieldRight.Get);
+            return _sentries.FieldRight(_tableInfo.Description).CanDo(EFieldRight.Read);
           case "messageid":
-            return _sentries.FieldRight(_tableInfo.MessageId).CanDo(EFieldRight.Get);
+            return _sentries.FieldRight(_tableInfo.MessageId).CanDo(EFieldRight.Read);
           case "startdate":
-            return _sentries.FieldRight(_tableInfo.StartDate).CanDo(EFieldRight.Get);
+            return _sentries.FieldRight(_tableInfo.StartDate).CanDo(EFieldRight.Read);
           case "enddate":
-            return _sentries.FieldRight(_tableInfo.EndDate).CanDo(EFieldRight.Get);
+            return _sentries.FieldRight(_tableInfo.EndDate).CanDo(EFieldRight.Read);
           case "fromaddr":
-            return _sentries.FieldRight(_tableInfo.FromAddr).CanDo(EFieldRight.Get);
+            return _sentries.FieldRight(_tableInfo.FromAddr).CanDo(EFieldRight.Read);
           case "replyaddr":
-            return _sentries.FieldRight(_tableInfo.ReplyAddr).CanDo(EFieldRight.Get);
+            return _sentries.FieldRight(_tableInfo.ReplyAddr).CanDo(EFieldRight.Read);
           case "envelopefrom":
-            return _sentries.FieldRight(_tableInfo.EnvelopeFrom).CanDo(EFieldRight.Get);
+            return _sentries.FieldRight(_tableInfo.EnvelopeFrom).CanDo(EFieldRight.Read);
           case "smtpserv":
-            return _sentries.FieldRight(_tableInfo.SmtpServ).CanDo(EFieldRight.Get);
+            return _sentries.FieldRight(_tableInfo.SmtpServ).CanDo(EFieldRight.Read);
           case "smtpport":
-            return _sentries.FieldRight(_tableInfo.SmtpPort).CanDo(EFieldRight.Get);
+            return _sentries.FieldRight(_tableInfo.SmtpPort).CanDo(EFieldRight.Read);
           case "sendrate":
-            return _sentries.FieldRight(_tableInfo.SendRate).CanDo(EFieldRight.Get);
+            return _sentries.FieldRight(_tableInfo.SendRate).CanDo(EFieldRight.Read);
           case "status":
-            return _sentries.FieldRight(_tableInfo.Status).CanDo(EFieldRight.Get);
+            return _sentries.FieldRight(_tableInfo.Status).CanDo(EFieldRight.Read);
           case "recipients":
-            return _sentries.FieldRight(_tableInfo.Recipients).CanDo(EFieldRight.Get);
+            return _sentries.FieldRight(_tableInfo.Recipients).CanDo(EFieldRight.Read);
           case "actualrate":
-            return _sentries.FieldRight(_tableInfo.ActualRate).CanDo(EFieldRight.Get);
+            return _sentries.FieldRight(_tableInfo.ActualRate).CanDo(EFieldRight.Read);
           case "actualtime":
-            return _sentries.FieldRight(_tableInfo.ActualTime).CanDo(EFieldRight.Get);
+            return _sentries.FieldRight(_tableInfo.ActualTime).CanDo(EFieldRight.Read);
           case "actualcount":
-            return _sentries.FieldRight(_tableInfo.ActualCount).CanDo(EFieldRight.Get);
+            return _sentries.FieldRight(_tableInfo.ActualCount).CanDo(EFieldRight.Read);
           case "currentsender":
-            return _sentries.FieldRight(_tableInfo.CurrentSender).CanDo(EFieldRight.Get);
+            return _sentries.FieldRight(_tableInfo.CurrentSender).CanDo(EFieldRight.Read);
           case "ticketowner":
-            return _sentries.FieldRight(_tableInfo.TicketOwner).CanDo(EFieldRight.Get);
+            return _sentries.FieldRight(_tableInfo.TicketOwner).CanDo(EFieldRight.Read);
           case "ticketcategory":
-            return _sentries.FieldRight(_tableInfo.TicketCategory).CanDo(EFieldRight.Get);
+            return _sentries.FieldRight(_tableInfo.TicketCategory).CanDo(EFieldRight.Read);
           case "flags":
-            return _sentries.FieldRight(_tableInfo.Flags).CanDo(EFieldRight.Get);
+            return _sentries.FieldRight(_tableInfo.Flags).CanDo(EFieldRight.Read);
           case "folderid":
-            return _sentries.FieldRight(_tableInfo.FolderId).CanDo(EFieldRight.Get);
+            return _sentries.FieldRight(_tableInfo.FolderId).CanDo(EFieldRight.Read);
           case "configuration":
-            return _sentries.FieldRight(_tableInfo.Configuration).CanDo(EFieldRight.Get);
+            return _sentries.FieldRight(_tableInfo.Configuration).CanDo(EFieldRight.Read);
           case "selectionid":
-            return _sentries.FieldRight(_tableInfo.SelectionId).CanDo(EFieldRight.Get);
+            return _sentries.FieldRight(_tableInfo.SelectionId).CanDo(EFieldRight.Read);
           case "projectid":
-            return _sentries.FieldRight(_tableInfo.ProjectId).CanDo(EFieldRight.Get);
+            return _sentries.FieldRight(_tableInfo.ProjectId).CanDo(EFieldRight.Read);
           case "generateddocumentid":
-            return _sentries.FieldRight(_tableInfo.GeneratedDocumentId).CanDo(EFieldRight.Get);
+            return _sentries.FieldRight(_tableInfo.GeneratedDocumentId).CanDo(EFieldRight.Read);
           case "registered":
-            return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Get);
+            return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
           case "registeredassociateid":
-            return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Get);
+            return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
           case "updated":
-            return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Get);
+            return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
           case "updatedassociateid":
-            return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Get);
+            return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
           case "updatedcount":
-            return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Get);
+            return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
           case "activepane":
-            return _sentries.FieldRight(_tableInfo.ActivePane).CanDo(EFieldRight.Get);
+            return _sentries.FieldRight(_tableInfo.ActivePane).CanDo(EFieldRight.Read);
           case "sorting":
-            return _sentries.FieldRight(_tableInfo.Sorting).CanDo(EFieldRight.Get);
+            return _sentries.FieldRight(_tableInfo.Sorting).CanDo(EFieldRight.Read);
           case "deliverednum":
-            return _sentries.FieldRight(_tableInfo.DeliveredNum).CanDo(EFieldRight.Get);
+            return _sentries.FieldRight(_tableInfo.DeliveredNum).CanDo(EFieldRight.Read);
           case "opennum":
-            return _sentries.FieldRight(_tableInfo.OpenNum).CanDo(EFieldRight.Get);
+            return _sentries.FieldRight(_tableInfo.OpenNum).CanDo(EFieldRight.Read);
           case "openrate":
-            return _sentries.FieldRight(_tableInfo.OpenRate).CanDo(EFieldRight.Get);
+            return _sentries.FieldRight(_tableInfo.OpenRate).CanDo(EFieldRight.Read);
           case "clicknum":
-            return _sentries.FieldRight(_tableInfo.ClickNum).CanDo(EFieldRight.Get);
+            return _sentries.FieldRight(_tableInfo.ClickNum).CanDo(EFieldRight.Read);
           case "clickrate":
-            return _sentries.FieldRight(_tableInfo.ClickRate).CanDo(EFieldRight.Get);
+            return _sentries.FieldRight(_tableInfo.ClickRate).CanDo(EFieldRight.Read);
           case "hardbouncenum":
-            return _sentries.FieldRight(_tableInfo.HardbounceNum).CanDo(EFieldRight.Get);
+            return _sentries.FieldRight(_tableInfo.HardbounceNum).CanDo(EFieldRight.Read);
           case "hardbouncerate":
-            return _sentries.FieldRight(_tableInfo.HardbounceRate).CanDo(EFieldRight.Get);
+            return _sentries.FieldRight(_tableInfo.HardbounceRate).CanDo(EFieldRight.Read);
           case "softbouncenum":
-            return _sentries.FieldRight(_tableInfo.SoftbounceNum).CanDo(EFieldRight.Get);
+            return _sentries.FieldRight(_tableInfo.SoftbounceNum).CanDo(EFieldRight.Read);
           case "softbouncerate":
-            return _sentries.FieldRight(_tableInfo.SoftbounceRate).CanDo(EFieldRight.Get);
+            return _sentries.FieldRight(_tableInfo.SoftbounceRate).CanDo(EFieldRight.Read);
           case "totalbouncenum":
-            return _sentries.FieldRight(_tableInfo.TotalbounceNum).CanDo(EFieldRight.Get);
+            return _sentries.FieldRight(_tableInfo.TotalbounceNum).CanDo(EFieldRight.Read);
           case "totalbouncerate":
-            return _sentries.FieldRight(_tableInfo.TotalbounceRate).CanDo(EFieldRight.Get);
+            return _sentries.FieldRight(_tableInfo.TotalbounceRate).CanDo(EFieldRight.Read);
           case "arestatisticsdirty":
-            return _sentries.FieldRight(_tableInfo.AreStatisticsDirty).CanDo(EFieldRight.Get);
+            return _sentries.FieldRight(_tableInfo.AreStatisticsDirty).CanDo(EFieldRight.Read);
           case "sentnum":
-            return _sentries.FieldRight(_tableInfo.SentNum).CanDo(EFieldRight.Get);
+            return _sentries.FieldRight(_tableInfo.SentNum).CanDo(EFieldRight.Read);
           case "shipmenttypeid":
-            return _sentries.FieldRight(_tableInfo.ShipmenttypeId).CanDo(EFieldRight.Get);
+            return _sentries.FieldRight(_tableInfo.ShipmenttypeId).CanDo(EFieldRight.Read);
           default:
             // Unknown names give false here, while GetPersistedFieldValue throws for them.
             return false;
@@ -2142,108 +2142,108 @@ namespace ZenreTix.CRM.Rows
             // Without read rights the value given is the field's initial value (0, -1, 25,
             // MinValue or an empty string). A caller cannot tell this apart from a real stored
             // value.
-            return _sentries.FieldRight(_tableInfo.SShipmentId).CanDo(EFieldRight.Get) ? (Int32)_persistedSShipmentId : (Int32)0;
+            return _sentries.FieldRight(_tableInfo.SShipmentId).CanDo(EFieldRight.Read) ? (Int32)_persistedSShipmentId : (Int32)0;
           case "description":
-           if (!_sentries.FieldRight(_tableInfo.Description).CanDo(EFieldRight.Get))
+           if (!_sentries.FieldRight(_tableInfo.Description).CanDo(EFieldRight.Read))
             return string.Empty;
            return (System.String)_persistedDescription;
           case "messageid":
-            return _sentries.FieldRight(_tableInfo.MessageId).CanDo(EFieldRight.Get) ? (Int32)_persistedMessageId : (Int32)(-1);
+            return _sentries.FieldRight(_tableInfo.MessageId).CanDo(EFieldRight.Read) ? (Int32)_persistedMessageId : (Int32)(-1);
           case "startdate":
-            return _sentries.FieldRight(_tableInfo.StartDate).CanDo(EFieldRight.Get) ? (System.DateTime)_persistedStartDate : (System.DateTime)System.DateTime.MinValue;
+            return _sentries.FieldRight(_tableInfo.StartDate).CanDo(EFieldRight.Read) ? (System.DateTime)_persistedStartDate : (System.DateTime)System.DateTime.MinValue;
           case "enddate":
-            return _sentries.FieldRight(_tableInfo.EndDate).CanDo(EFieldRight.Get) ? (System.DateTime)_persistedEndDate : (System.DateTime)System.DateTime.MinValue;
+            return _sentries.FieldRight(_tableInfo.EndDate).CanDo(EFieldRight.Read) ? (System.DateTime)_persistedEndDate : (System.DateTime)System.DateTime.MinValue;
           case "fromaddr":
-           if (!_sentries.FieldRight(_tableInfo.FromAddr).CanDo(EFieldRight.Get))
+           if (!_sentries.FieldRight(_tableInfo.FromAddr).CanDo(EFieldRight.Read))
             return string.Empty;
            return (System.String)_persistedFromAddr;
           case "replyaddr":
-           if (!_sentries.FieldRight(_tableInfo.ReplyAddr).CanDo(EFieldRight.Get))
+           if (!_sentries.FieldRight(_tableInfo.ReplyAddr).CanDo(EFieldRight.Read))
             return string.Empty;
            return (System.String)_persistedReplyAddr;
           case "envelopefrom":
-           if (!_sentries.FieldRight(_tableInfo.EnvelopeFrom).CanDo(EFieldRight.Get))
+           if (!_sentries.FieldRight(_tableInfo.EnvelopeFrom).CanDo(EFieldRight.Read))
             return string.Empty;
            return (System.String)_persistedEnvelopeFrom;
           case "smtpserv":
-           if (!_sentries.FieldRight(_tableInfo.SmtpServ).CanDo(EFieldRight.Get))
+           if (!_sentries.FieldRight(_tableInfo.SmtpServ).CanDo(EFieldRight.Read))
             return string.Empty;
            return (System.String)_persistedSmtpServ;
           case "smtpport":
-            return _sentries.FieldRight(_tableInfo.SmtpPort).CanDo(EFieldRight.Get) ? (Int32)_persistedSmtpPort : (Int32)25;
+            return _sentries.FieldRight(_tableInfo.SmtpPort).CanDo(EFieldRight.Read) ? (Int32)_persistedSmtpPort : (Int32)25;
           case "sendrate":
-            return _sentries.FieldRight(_tableInfo.SendRate).CanDo(EFieldRight.Get) ? (Int32)_persistedSendRate : (Int32)0;
+            return _sentries.FieldRight(_tableInfo.SendRate).CanDo(EFieldRight.Read) ? (Int32)_persistedSendRate : (Int32)0;
           case "status":
-            return _sentries.FieldRight(_tableInfo.Status).CanDo(EFieldRight.Get) ? (ZenreTix.Data.ShipmentStatus)_persistedStatus : (ZenreTix.Data.ShipmentStatus)0;
+            return _sentries.FieldRight(_tableInfo.Status).CanDo(EFieldRight.Read) ? (ZenreTix.Data.ShipmentStatus)_persistedStatus : (ZenreTix.Data.ShipmentStatus)0;
           case "recipients":
-            return _sentries.FieldRight(_tableInfo.Recipients).CanDo(EFieldRight.Get) ? (Int32)_persistedRecipients : (Int32)0;
+            return _sentries.FieldRight(_tableInfo.Recipients).CanDo(EFieldRight.Read) ? (Int32)_persistedRecipients : (Int32)0;
           case "actualrate":
-            return _sentries.FieldRight(_tableInfo.ActualRate).CanDo(EFieldRight.Get) ? (Int32)_persistedActualRate : (Int32)0;
+            return _sentries.FieldRight(_tableInfo.ActualRate).CanDo(EFieldRight.Read) ? (Int32)_persistedActualRate : (Int32)0;
           case "actualtime":
-            return _sentries.FieldRight(_tableInfo.ActualTime).CanDo(EFieldRight.Get) ? (System.DateTime)_persistedActualTime : (System.DateTime)System.DateTime.MinValue;
+            return _sentries.FieldRight(_tableInfo.ActualTime).CanDo(EFieldRight.Read) ? (System.DateTime)_persistedActualTime : (System.DateTime)System.DateTime.MinValue;
           case "actualcount":
-            return _sentries.FieldRight(_tableInfo.ActualCount).CanDo(EFieldRight.Get) ? (Int32)_persistedActualCount : (Int32)0;
+            return _sentries.FieldRight(_tableInfo.ActualCount).CanDo(EFieldRight.Read) ? (Int32)_persistedActualCount : (Int32)0;
           case "currentsender":
-            return _sentries.FieldRight(_tableInfo.CurrentSender).CanDo(EFieldRight.Get) ? (Int32)_persistedCurrentSender : (Int32)0;
+            return _sentries.FieldRight(_tableInfo.CurrentSender).CanDo(EFieldRight.Read) ? (Int32)_persistedCurrentSender : (Int32)0;
           case "ticketowner":
-            return _sentries.FieldRight(_tableInfo.TicketOwner).CanDo(EFieldRight.Get) ? (Int32)_persistedTicketOwner : (Int32)0;
+            return _sentries.FieldRight(_tableInfo.TicketOwner).CanDo(EFieldRight.Read) ? (Int32)_persistedTicketOwner : (Int32)0;
           case "ticketcategory":
-            return _sentries.FieldRight(_tableInfo.TicketCategory).CanDo(EFieldRight.Get) ? (Int32)_persistedTicketCategory : (Int32)0;
+            return _sentries.FieldRight(_tableInfo.TicketCategory).CanDo(EFieldRight.Read) ? (Int32)_persistedTicketCategory : (Int32)0;
           case "flags":
-            return _sentries.FieldRight(_tableInfo.Flags).CanDo(EFieldRight.Get) ? (System.UInt32)_persistedFlags : (System.UInt32)0;
+            return _sentries.FieldRight(_tableInfo.Flags).CanDo(EFieldRight.Read) ? (System.UInt32)_persistedFlags : (System.UInt32)0;
           case "folderid":
-            return _sentries.FieldRight(_tableInfo.FolderId).CanDo(EFieldRight.Get) ? (Int32)_persistedFolderId : (Int32)(-1);
+            return _sentries.FieldRight(_tableInfo.FolderId).CanDo(EFieldRight.Read) ? (Int32)_persistedFolderId : (Int32)(-1);
           case "configuration":
-            return _sentries.FieldRight(_tableInfo.Configuration).CanDo(EFieldRight.Get) ? (Int32)_persistedConfiguration : (Int32)0;
+            return _sentries.FieldRight(_tableInfo.Configuration).CanDo(EFieldRight.Read) ? (Int32)_persistedConfiguration : (Int32)0;
           case "selectionid":
-            return _sentries.FieldRight(_tableInfo.SelectionId).CanDo(EFieldRight.Get) ? (Int32)_persistedSelectionId : (Int32)0;
+            return _sentries.FieldRight(_tableInfo.SelectionId).CanDo(EFieldRight.Read) ? (Int32)_persistedSelectionId : (Int32)0;
           case "projectid":
-            return _sentries.FieldRight(_tableInfo.ProjectId).CanDo(EFieldRight.Get) ? (Int32)_persistedProjectId : (Int32)0;
+            return _sentries.FieldRight(_tableInfo.ProjectId).CanDo(EFieldRight.Read) ? (Int32)_persistedProjectId : (Int32)0;
           case "generateddocumentid":
-            return _sentries.FieldRight(_tableInfo.GeneratedDocumentId).CanDo(EFieldRight.Get) ? (Int32)_persistedGeneratedDocumentId : (Int32)0;
+            return _sentries.FieldRight(_tableInfo.GeneratedDocumentId).CanDo(EFieldRight.Read) ? (Int32)_persistedGeneratedDocumentId : (Int32)0;
           case "registered":
-            return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Get) ? (System.DateTime)_persistedRegistered : (System.DateTime)System.DateTime.MinValue;
+            return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? (System.DateTime)_persistedRegistered : (System.DateTime)System.DateTime.MinValue;
           case "registeredassociateid":
-            return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Get) ? (Int32)_persistedRegisteredAssociateId : (Int32)0;
+            return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? (Int32)_persistedRegisteredAssociateId : (Int32)0;
           case "updated":
-            return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Get) ? (System.DateTime)_persistedUpdated : (System.DateTime)System.DateTime.MinValue;
+            return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) ? (System.DateTime)_persistedUpdated : (System.DateTime)System.DateTime.MinValue;
           case "updatedassociateid":
-            return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Get) ? (Int32)_persistedUpdatedAssociateId : (Int32)0;
+            return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? (Int32)_persistedUpdatedAssociateId : (Int32)0;
           case "updatedcount":
-            return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Get) ? (System.Int16)_persistedUpdatedCount : (System.Int16)0;
+            return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? (System.Int16)_persistedUpdatedCount : (System.Int16)0;
           case "activepane":
-            return _sentries.FieldRight(_tableInfo.ActivePane).CanDo(EFieldRight.Get) ? (Int32)_persistedActivePane : (Int32)0;
+            return _sentries.FieldRight(_tableInfo.ActivePane).CanDo(EFieldRight.Read) ? (Int32)_persistedActivePane : (Int32)0;
           case "sorting":
-            return _sentries.FieldRight(_tableInfo.Sorting).CanDo(EFieldRight.Get) ? (ZenreTix.Data.RecipientSorting)_persistedSorting : (ZenreTix.Data.RecipientSorting)0;
+            return _sentries.FieldRight(_tableInfo.Sorting).CanDo(EFieldRight.Read) ? (ZenreTix.Data.RecipientSorting)_persistedSorting : (ZenreTix.Data.RecipientSorting)0;
           case "deliverednum":
-            return _sentries.FieldRight(_tableInfo.DeliveredNum).CanDo(EFieldRight.Get) ? (Int32)_persistedDeliveredNum : (Int32)0;
+            return _sentries.FieldRight(_tableInfo.DeliveredNum).CanDo(EFieldRight.Read) ? (Int32)_persistedDeliveredNum : (Int32)0;
           case "opennum":
-            return _sentries.FieldRight(_tableInfo.OpenNum).CanDo(EFieldRight.Get) ? (Int32)_persistedOpenNum : (Int32)0;
+            return _sentries.FieldRight(_tableInfo.OpenNum).CanDo(EFieldRight.Read) ? (Int32)_persistedOpenNum : (Int32)0;
           case "openrate":
-            return _sentries.FieldRight(_tableInfo.OpenRate).CanDo(EFieldRight.Get) ? (System.Double)_persistedOpenRate : (System.Double)0d;
+            return _sentries.FieldRight(_tableInfo.OpenRate).CanDo(EFieldRight.Read) ? (System.Double)_persistedOpenRate : (System.Double)0d;
           case "clicknum":
-            return _sentries.FieldRight(_tableInfo.ClickNum).CanDo(EFieldRight.Get) ? (Int32)_persistedClickNum : (Int32)0;
+            return _sentries.FieldRight(_tableInfo.ClickNum).CanDo(EFieldRight.Read) ? (Int32)_persistedClickNum : (Int32)0;
           case "clickrate":
-            return _sentries.FieldRight(_tableInfo.ClickRate).CanDo(EFieldRight.Get) ? (System.Double)_persistedClickRate : (System.Double)0d;
+            return _sentries.FieldRight(_tableInfo.ClickRate).CanDo(EFieldRight.Read) ? (System.Double)_persistedClickRate : (System.Double)0d;
           case "hardbouncenum":
-            return _sentries.FieldRight(_tableInfo.HardbounceNum).CanDo(EFieldRight.Get) ? (Int32)_persistedHardbounceNum : (Int32)0;
+            return _sentries.FieldRight(_tableInfo.HardbounceNum).CanDo(EFieldRight.Read) ? (Int32)_persistedHardbounceNum : (Int32)0;
           case "hardbouncerate":
-            return _sentries.FieldRight(_tableInfo.HardbounceRate).CanDo(EFieldRight.Get) ? (System.Double)_persistedHardbounceRate : (System.Double)0d;
+            return _sentries.FieldRight(_tableInfo.HardbounceRate).CanDo(EFieldRight.Read) ? (System.Double)_persistedHardbounceRate : (System.Double)0d;
           case "softbouncenum":
-            return _sentries.FieldRight(_tableInfo.SoftbounceNum).CanDo(EFieldRight.Get) ? (Int32)_persistedSoftbounceNum : (Int32)0;
+            return _sentries.FieldRight(_tableInfo.SoftbounceNum).CanDo(EFieldRight.Read) ? (Int32)_persistedSoftbounceNum : (Int32)0;
           case "softbouncerate":
-            return _sentries.FieldRight(_tableInfo.SoftbounceRate).CanDo(EFieldRight.Get) ? (System.Double)_persistedSoftbounceRate : (System.Double)0d;
+            return _sentries.FieldRight(_tableInfo.SoftbounceRate).CanDo(EFieldRight.Read) ? (System.Double)_persistedSoftbounceRate : (System.Double)0d;
           case "totalbouncenum":
-            return _sentries.FieldRight(_tableInfo.TotalbounceNum).CanDo(EFieldRight.Get) ? (Int32)_persistedTotalbounceNum : (Int32)0;
+            return _sentries.FieldRight(_tableInfo.TotalbounceNum).CanDo(EFieldRight.Read) ? (Int32)_persistedTotalbounceNum : (Int32)0;
           case "totalbouncerate":
-            return _sentries.FieldRight(_tableInfo.TotalbounceRate).CanDo(EFieldRight.Get) ? (System.Double)_persistedTotalbounceRate : (System.Double)0d;
+            return _sentries.FieldRight(_tableInfo.TotalbounceRate).CanDo(EFieldRight.Read) ? (System.Double)_persistedTotalbounceRate : (System.Double)0d;
           case "arestatisticsdirty":
             // The fallback of 1 matches the initial value of AreStatisticsDirty.
-            return _sentries.FieldRight(_tableInfo.AreStatisticsDirty).CanDo(EFieldRight.Get) ? (Int32)_persistedAreStatisticsDirty : (Int32)1;
+            return _sentries.FieldRight(_tableInfo.AreStatisticsDirty).CanDo(EFieldRight.Read) ? (Int32)_persistedAreStatisticsDirty : (Int32)1;
           case "sentnum":
-            return _sentries.FieldRight(_tableInfo.SentNum).CanDo(EFieldRight.Get) ? (Int32)_persistedSentNum : (Int32)0;
+            return _sentries.FieldRight(_tableInfo.SentNum).CanDo(EFieldRight.Read) ? (Int32)_persistedSentNum : (Int32)0;
           case "shipmenttypeid":
-            return _sentries.FieldRight(_tableInfo.ShipmenttypeId).CanDo(EFieldRight.Get) ? (Int32)_persistedShipmenttypeId : (Int32)0;
+            return _sentries.FieldRight(_tableInfo.ShipmenttypeId).CanDo(EFieldRight.Read) ? (Int32)_persistedShipmenttypeId : (Int32)0;
           default:
             throw new ArgumentException("Unknown field: " + field.Name);
         }

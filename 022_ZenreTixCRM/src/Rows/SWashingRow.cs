@@ -178,19 +178,19 @@ namespace ZenreTix.CRM.Rows
                 switch (field.Name.ToLowerInvariant().Replace("_", ""))
                 {
                     case "id":
-                        return _sentries.FieldRight(_tableInfo.SWashingId).CanDo(EFieldRight.ReadData) ? _persistedSWashingId : 0;
+                        return _sentries.FieldRight(_tableInfo.SWashingId).CanDo(EFieldRight.Read) ? _persistedSWashingId : 0;
                     
                     case "emailaddr":
-                        return _sentries.FieldRight(_tableInfo.EmailAddr).CanDo(EFieldRight.ReadData) ? _persistedEmailAddr : string.Empty;
+                        return _sentries.FieldRight(_tableInfo.EmailAddr).CanDo(EFieldRight.Read) ? _persistedEmailAddr : string.Empty;
                     
                     case "bounce":
-                        return _sentries.FieldRight(_tableInfo.Bounce).CanDo(EFieldRight.ReadData) ? _persistedBounce : 0;
+                        return _sentries.FieldRight(_tableInfo.Bounce).CanDo(EFieldRight.Read) ? _persistedBounce : 0;
                     
                     case "shipments":
-                        return _sentries.FieldRight(_tableInfo.Shipments).CanDo(EFieldRight.ReadData) ? _persistedShipments : 0;
+                        return _sentries.FieldRight(_tableInfo.Shipments).CanDo(EFieldRight.Read) ? _persistedShipments : 0;
                     
                     case "type":
-                        return _sentries.FieldRight(_tableInfo.Type).CanDo(EFieldRight.ReadData) ? _persistedType : (short) 0;
+                        return _sentries.FieldRight(_tableInfo.Type).CanDo(EFieldRight.Read) ? _persistedType : (short) 0;
                     
                     default:
                         throw new ArgumentException("Unknown field: " + field.Name);
@@ -213,19 +213,19 @@ namespace ZenreTix.CRM.Rows
                 switch (field.Name.ToLowerInvariant().Replace("_", ""))
                 {
                     case "id":
-                        return _sentries.FieldRight(_tableInfo.SWashingId).CanDo(EFieldRight.ReadData);
+                        return _sentries.FieldRight(_tableInfo.SWashingId).CanDo(EFieldRight.Read);
                     
                     case "emailaddr":
-                        return _sentries.FieldRight(_tableInfo.EmailAddr).CanDo(EFieldRight.ReadData);
+                        return _sentries.FieldRight(_tableInfo.EmailAddr).CanDo(EFieldRight.Read);
                     
                     case "bounce":
-                        return _sentries.FieldRight(_tableInfo.Bounce).CanDo(EFieldRight.ReadData);
+                        return _sentries.FieldRight(_tableInfo.Bounce).CanDo(EFieldRight.Read);
                     
                     case "shipments":
-                        return _sentries.FieldRight(_tableInfo.Shipments).CanDo(EFieldRight.ReadData);
+                        return _sentries.FieldRight(_tableInfo.Shipments).CanDo(EFieldRight.Read);
                     
                     case "type":
-                        return _sentries.FieldRight(_tableInfo.Type).CanDo(EFieldRight.ReadData);
+                        return _sentries.FieldRight(_tableInfo.Type).CanDo(EFieldRight.Read);
                 }
             }
             return false;

@@ -512,12 +512,12 @@ namespace ZenreTix.CRM.Rows
                     Restriction result = null;
 
                     switch ( _headingSearchType ) {
-                        case StringSearchType.StartWith:
+                        case StringSearchType.BeginsWith:
                             // For example, a heading "Offer" with StartWith becomes the pattern
                             // "Offer%"; with Contains it becomes "%Offer%".
                             result = TableInfo.Heading.Like( S.Parameter( _heading + "%" ) );
                             break;
-                        case StringSearchType.EndWith:
+                        case StringSearchType.EndsWith:
                             result = TableInfo.Heading.Like( S.Parameter( "%" + _heading ) );
                             break;
                         case StringSearchType.Contains:
@@ -640,10 +640,10 @@ namespace ZenreTix.CRM.Rows
                     Restriction result = null;
 
                     switch ( _number1SearchType ) {
-                        case StringSearchType.StartWith:
+                        case StringSearchType.BeginsWith:
                             result = TableInfo.Number1.Like( S.Parameter( _number1 + "%" ) );
                             break;
-                        case StringSearchType.EndWith:
+                        case StringSearchType.EndsWith:
                             result = TableInfo.Number1.Like( S.Parameter( "%" + _number1 ) );
                             break;
                         case StringSearchType.Contains:

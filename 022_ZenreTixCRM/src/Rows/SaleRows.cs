@@ -561,7 +561,7 @@ namespace ZenreTix.CRM.Rows
 					Restriction restriction = null;
 					switch (_headingSearchType)
 					{
-						case StringSearchType.StartsWith:
+						case StringSearchType.BeginsWith:
 							// The % is put on the parameter value, not on the SQL text, so the
 							// heading is still sent as a parameter. "Renewal" with StartsWith
 							// becomes the pattern "Renewal%".
@@ -700,7 +700,7 @@ namespace ZenreTix.CRM.Rows
 					Restriction restriction = null;
 					switch (_number1SearchType)
 					{
-						case StringSearchType.StartsWith:
+						case StringSearchType.BeginsWith:
 							restriction = TableInfo.Number1.Like(S.Parameter(_number1 + "%"));
 							break;
 						case StringSearchType.EndsWith:

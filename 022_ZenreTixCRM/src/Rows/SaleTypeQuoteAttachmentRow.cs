@@ -147,23 +147,23 @@ public class SaleTypeQuoteAttachmentRow : ZenreTix.CRM.Rows.TableRowBase
                     // Without read right the caller gets the type's zero value (0, (Int16)0 or
                     // DateTime.MinValue), not the stored one. Use IsPersistedFieldValueKnown to
                     // tell a hidden value from a real zero.
-                    return _sentries.FieldRight(_tableInfo.SaleTypeQuoteAttachmentId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedSaleTypeQuoteAttachmentId : 0;
+                    return _sentries.FieldRight(_tableInfo.SaleTypeQuoteAttachmentId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedSaleTypeQuoteAttachmentId : 0;
                 case "saletypeid":
-                    return _sentries.FieldRight(_tableInfo.SaleTypeId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedSaleTypeId : 0;
+                    return _sentries.FieldRight(_tableInfo.SaleTypeId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedSaleTypeId : 0;
                 case "documentid":
-                    return _sentries.FieldRight(_tableInfo.DocumentId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedDocumentId : 0;
+                    return _sentries.FieldRight(_tableInfo.DocumentId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedDocumentId : 0;
                 case "defaultincluded":
-                    return _sentries.FieldRight(_tableInfo.DefaultIncluded).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedDefaultIncluded : (System.Int16)0;
+                    return _sentries.FieldRight(_tableInfo.DefaultIncluded).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedDefaultIncluded : (System.Int16)0;
                 case "registered":
-                    return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedRegistered : System.DateTime.MinValue;
+                    return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedRegistered : System.DateTime.MinValue;
                 case "registeredassociateid":
-                    return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedRegisteredAssociateId : 0;
+                    return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedRegisteredAssociateId : 0;
                 case "updated":
-                    return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedUpdated : System.DateTime.MinValue;
+                    return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdated : System.DateTime.MinValue;
                 case "updatedassociateid":
-                    return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
+                    return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
                 case "updatedcount":
-                    return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedUpdatedCount : (System.Int16)0;
+                    return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdatedCount : (System.Int16)0;
                         default:
                     throw new System.ArgumentException("Unknown field: " + field.Name);
             }
@@ -181,23 +181,23 @@ public class SaleTypeQuoteAttachmentRow : ZenreTix.CRM.Rows.TableRowBase
             switch (field.Name.ToLowerInvariant().Replace("_", ""))
             {
                 case "saletypequoteattachmentid":
-                    return _sentries.FieldRight(_tableInfo.SaleTypeQuoteAttachmentId).CanDo(ZenreTix.Data.EFieldRight.Read);
+                    return _sentries.FieldRight(_tableInfo.SaleTypeQuoteAttachmentId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                 case "saletypeid":
-                    return _sentries.FieldRight(_tableInfo.SaleTypeId).CanDo(ZenreTix.Data.EFieldRight.Read);
+                    return _sentries.FieldRight(_tableInfo.SaleTypeId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                 case "documentid":
-                    return _sentries.FieldRight(_tableInfo.DocumentId).CanDo(ZenreTix.Data.EFieldRight.Read);
+                    return _sentries.FieldRight(_tableInfo.DocumentId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                 case "defaultincluded":
-                    return _sentries.FieldRight(_tableInfo.DefaultIncluded).CanDo(ZenreTix.Data.EFieldRight.Read);
+                    return _sentries.FieldRight(_tableInfo.DefaultIncluded).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                 case "registered":
-                    return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.Read);
+                    return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                 case "registeredassociateid":
-                    return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read);
+                    return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                 case "updated":
-                    return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.Read);
+                    return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                 case "updatedassociateid":
-                    return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read);
+                    return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                 case "updatedcount":
-                    return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.Read);
+                    return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                         }
         }
 

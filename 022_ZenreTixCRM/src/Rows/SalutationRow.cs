@@ -206,25 +206,25 @@ namespace ZenreTix.CRM.Rows
 	                    // MinValue) instead of the stored value. So a zero here can mean either
 	                    // "no right" or "stored zero"; IsPersistedFieldValueKnown tells them
 	                    // apart.
-	                    return ((_sentries.FieldRight(_tableInfo.SalutationId).CanDo(ZenreTix.Data.EFieldRight.Read)) ? _persistedSalutationId : 0);
+	                    return ((_sentries.FieldRight(_tableInfo.SalutationId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) ? _persistedSalutationId : 0);
 	                case "name":
-	                    return ((_sentries.FieldRight(_tableInfo.Name).CanDo(ZenreTix.Data.EFieldRight.Read)) ? _persistedName : string.Empty);
+	                    return ((_sentries.FieldRight(_tableInfo.Name).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) ? _persistedName : string.Empty);
 	                case "rank":
-	                    return ((_sentries.FieldRight(_tableInfo.Rank).CanDo(ZenreTix.Data.EFieldRight.Read)) ? _persistedRank : (short)0);
+	                    return ((_sentries.FieldRight(_tableInfo.Rank).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) ? _persistedRank : (short)0);
 	                case "tooltip":
-	                    return ((_sentries.FieldRight(_tableInfo.Tooltip).CanDo(ZenreTix.Data.EFieldRight.Read)) ? _persistedTooltip : string.Empty);
+	                    return ((_sentries.FieldRight(_tableInfo.Tooltip).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) ? _persistedTooltip : string.Empty);
 	                case "deleted":
-	                    return ((_sentries.FieldRight(_tableInfo.Deleted).CanDo(ZenreTix.Data.EFieldRight.Read)) ? _persistedDeleted : (short)0);
+	                    return ((_sentries.FieldRight(_tableInfo.Deleted).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) ? _persistedDeleted : (short)0);
 	                case "registered":
-	                    return ((_sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.Read)) ? _persistedRegistered : System.DateTime.MinValue);
+	                    return ((_sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) ? _persistedRegistered : System.DateTime.MinValue);
 	                case "registeredassociateid":
-	                    return ((_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read)) ? _persistedRegisteredAssociateId : 0);
+	                    return ((_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) ? _persistedRegisteredAssociateId : 0);
 	                case "updated":
-	                    return ((_sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.Read)) ? _persistedUpdated : System.DateTime.MinValue);
+	                    return ((_sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) ? _persistedUpdated : System.DateTime.MinValue);
 	                case "updatedassociateid":
-	                    return ((_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read)) ? _persistedUpdatedAssociateId : 0);
+	                    return ((_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) ? _persistedUpdatedAssociateId : 0);
 	                case "updatedcount":
-	                    return ((_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.Read)) ? _persistedUpdatedCount : (short)0);
+	                    return ((_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) ? _persistedUpdatedCount : (short)0);
 	                default:
 	                    throw new System.ArgumentException("Unknown field: " + field.Name);
 	            }
@@ -248,25 +248,25 @@ namespace ZenreTix.CRM.Rows
 	            switch (field.Name.ToLowerInvariant().Replace("_", ""))
 	            {
 	                case "salutationid":
-	                    return (_sentries.FieldRight(_tableInfo.SalutationId).CanDo(ZenreTix.Data.EFieldRight.Read));
+	                    return (_sentries.FieldRight(_tableInfo.SalutationId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read));
 	                case "name":
-	                    return (_sentries.FieldRight(_tableInfo.Name).CanDo(ZenreTix.Data.EFieldRight.Read));
+	                    return (_sentries.FieldRight(_tableInfo.Name).CanDo(ZenreTix.CRM.Security.EFieldRight.Read));
 	                case "rank":
-	                    return (_sentries.FieldRight(_tableInfo.Rank).CanDo(ZenreTix.Data.EFieldRight.Read));
+	                    return (_sentries.FieldRight(_tableInfo.Rank).CanDo(ZenreTix.CRM.Security.EFieldRight.Read));
 	                case "tooltip":
-	                    return (_sentries.FieldRight(_tableInfo.Tooltip).CanDo(ZenreTix.Data.EFieldRight.Read));
+	                    return (_sentries.FieldRight(_tableInfo.Tooltip).CanDo(ZenreTix.CRM.Security.EFieldRight.Read));
 	                case "deleted":
-	                    return (_sentries.FieldRight(_tableInfo.Deleted).CanDo(ZenreTix.Data.EFieldRight.Read));
+	                    return (_sentries.FieldRight(_tableInfo.Deleted).CanDo(ZenreTix.CRM.Security.EFieldRight.Read));
 	                case "registered":
-	                    return (_sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.Read));
+	                    return (_sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read));
 	                case "registeredassociateid":
-	                    return (_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read));
+	                    return (_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read));
 	                case "updated":
-	                    return (_sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.Read));
+	                    return (_sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read));
 	                case "updatedassociateid":
-	                    return (_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read));
+	                    return (_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read));
 	                case "updatedcount":
-	                    return (_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.Read));
+	                    return (_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read));
 	                default:
 	                    break;
 	            }

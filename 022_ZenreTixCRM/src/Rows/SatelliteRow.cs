@@ -177,36 +177,36 @@ namespace ZenreTix.CRM.Rows {
 						// Without Normal right the type's default is returned instead of the
 						// stored value: 0, (short)0, an empty string or DateTime.MinValue. Callers
 						// cannot tell a masked value from a real zero.
-						return _sentries.FieldRight(_tableInfo.SatelliteId).CanDo(EFieldRight.Normal)==false ? 0 : _persistedSatelliteId;
+						return _sentries.FieldRight(_tableInfo.SatelliteId).CanDo(EFieldRight.Read)==false ? 0 : _persistedSatelliteId;
 						 
 					case "areaid":
-						return _sentries.FieldRight(_tableInfo.AreaId).CanDo(EFieldRight.Normal)==false ? 0 : _persistedAreaId;
+						return _sentries.FieldRight(_tableInfo.AreaId).CanDo(EFieldRight.Read)==false ? 0 : _persistedAreaId;
 						 
 					case "contactid":
-						return _sentries.FieldRight(_tableInfo.ContactId).CanDo(EFieldRight.Normal)==false ? 0 : _persistedContactId;
+						return _sentries.FieldRight(_tableInfo.ContactId).CanDo(EFieldRight.Read)==false ? 0 : _persistedContactId;
 						 
 					case "encryptedcomm":
 						// The (short) cast keeps both branches a boxed short, so callers unboxing
 						// to short do not fail on a boxed int.
-						return _sentries.FieldRight(_tableInfo.EncryptedComm).CanDo(EFieldRight.Normal)==false ? (short)0 : _persistedEncryptedComm;
+						return _sentries.FieldRight(_tableInfo.EncryptedComm).CanDo(EFieldRight.Read)==false ? (short)0 : _persistedEncryptedComm;
 						 
 					case "dsn":
-						return _sentries.FieldRight(_tableInfo.DSN).CanDo(EFieldRight.Normal)==false ? string.Empty : _persistedDSN;
+						return _sentries.FieldRight(_tableInfo.DSN).CanDo(EFieldRight.Read)==false ? string.Empty : _persistedDSN;
 						 
 					case "registered":
-						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Normal)==false ? DateTime.MinValue : _persistedRegistered;
+						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read)==false ? DateTime.MinValue : _persistedRegistered;
 						 
 					case "registeredassociateid":
-						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Normal)==false ? 0 : _persistedRegisteredAssociateId;
+						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read)==false ? 0 : _persistedRegisteredAssociateId;
 						 
 					case "updated":
-						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Normal)==false ? DateTime.MinValue : _persistedUpdated;
+						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read)==false ? DateTime.MinValue : _persistedUpdated;
 						 
 					case "updatedassociateid":
-						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Normal)==false ? 0 : _persistedUpdatedAssociateId;
+						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read)==false ? 0 : _persistedUpdatedAssociateId;
 						 
 					case "updatedcount":
-						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Normal)==false ? (short)0 : _persistedUpdatedCount;
+						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read)==false ? (short)0 : _persistedUpdatedCount;
 						 
 
                 default:
@@ -225,34 +225,34 @@ namespace ZenreTix.CRM.Rows {
             if ((field.Parent == this.TableInfo && this.IsNew == false) || (field.Parent.IsSameTable(this.TableInfo) && this.IsNew == true)) {
                 switch (field.Name.ToLowerInvariant().Replace("_", "")) {
 					case "satelliteid":
-						return _sentries.FieldRight(_tableInfo.SatelliteId).CanDo(EFieldRight.Normal);
+						return _sentries.FieldRight(_tableInfo.SatelliteId).CanDo(EFieldRight.Read);
 						 
 					case "areaid":
-						return _sentries.FieldRight(_tableInfo.AreaId).CanDo(EFieldRight.Normal);
+						return _sentries.FieldRight(_tableInfo.AreaId).CanDo(EFieldRight.Read);
 						 
 					case "contactid":
-						return _sentries.FieldRight(_tableInfo.ContactId).CanDo(EFieldRight.Normal);
+						return _sentries.FieldRight(_tableInfo.ContactId).CanDo(EFieldRight.Read);
 						 
 					case "encryptedcomm":
-						return _sentries.FieldRight(_tableInfo.EncryptedComm).CanDo(EFieldRight.Normal);
+						return _sentries.FieldRight(_tableInfo.EncryptedComm).CanDo(EFieldRight.Read);
 						 
 					case "dsn":
-						return _sentries.FieldRight(_tableInfo.DSN).CanDo(EFieldRight.Normal);
+						return _sentries.FieldRight(_tableInfo.DSN).CanDo(EFieldRight.Read);
 						 
 					case "registered":
-						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Normal);
+						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
 						 
 					case "registeredassociateid":
-						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Normal);
+						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
 						 
 					case "updated":
-						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Normal);
+						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
 						 
 					case "updatedassociateid":
-						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Normal);
+						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
 						 
 					case "updatedcount":
-						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Normal);
+						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
 						 
 
                 }
@@ -403,7 +403,7 @@ namespace ZenreTix.CRM.Rows {
         public override void SetRowAsNew() {
             //should really check security on all fields, but e.g. chance of collision is too high
             //so only security check on the pk fields
-        _sentries.FieldRight(_tableInfo.SatelliteId).DemandRight(EFieldRight.Change);
+        _sentries.FieldRight(_tableInfo.SatelliteId).DemandRight(EFieldRight.Write);
             _persistedSatelliteId = 0;
             _currentSatelliteId = -1;
 
@@ -485,7 +485,7 @@ namespace ZenreTix.CRM.Rows {
 				// While saving, the real value is returned regardless of rights, so the SQL
 				// parameters are never built from masked zeros. Outside saving, a caller without
 				// Normal right sees 0.
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.AreaId).CanDo(EFieldRight.Normal))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.AreaId).CanDo(EFieldRight.Read))
 					return 0;
                 return _currentAreaId;
 				
@@ -494,7 +494,7 @@ namespace ZenreTix.CRM.Rows {
                 if (_currentAreaId != value) {
         		    // The Change right is demanded only when the value actually differs. Assigning
         		    // the value the field already holds never checks rights and never throws.
-        		    _sentries.FieldRight(_tableInfo.AreaId).DemandRight(EFieldRight.Change);                _currentAreaId = value;
+        		    _sentries.FieldRight(_tableInfo.AreaId).DemandRight(EFieldRight.Write);                _currentAreaId = value;
                 }
             }
         }
@@ -505,14 +505,14 @@ namespace ZenreTix.CRM.Rows {
         /// </summary>
         public virtual int ContactId {
             get {
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.ContactId).CanDo(EFieldRight.Normal))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.ContactId).CanDo(EFieldRight.Read))
 					return 0;
                 return _currentContactId;
 				
             }
             set {
                 if (_currentContactId != value) {
-        		    _sentries.FieldRight(_tableInfo.ContactId).DemandRight(EFieldRight.Change);                _currentContactId = value;
+        		    _sentries.FieldRight(_tableInfo.ContactId).DemandRight(EFieldRight.Write);                _currentContactId = value;
                 }
             }
         }
@@ -523,14 +523,14 @@ namespace ZenreTix.CRM.Rows {
         /// </summary>
         public virtual short EncryptedComm {
             get {
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.EncryptedComm).CanDo(EFieldRight.Normal))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.EncryptedComm).CanDo(EFieldRight.Read))
 					return 0;
                 return _currentEncryptedComm;
 				
             }
             set {
                 if (_currentEncryptedComm != value) {
-        		    _sentries.FieldRight(_tableInfo.EncryptedComm).DemandRight(EFieldRight.Change);                _currentEncryptedComm = value;
+        		    _sentries.FieldRight(_tableInfo.EncryptedComm).DemandRight(EFieldRight.Write);                _currentEncryptedComm = value;
                 }
             }
         }
@@ -540,14 +540,14 @@ namespace ZenreTix.CRM.Rows {
         /// </summary>
         public virtual string DSN {
             get {
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.DSN).CanDo(EFieldRight.Normal))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.DSN).CanDo(EFieldRight.Read))
 					return string.Empty;
                 return _currentDSN;
 				
             }
             set {
                 if (_currentDSN != value) {
-        		    _sentries.FieldRight(_tableInfo.DSN).DemandRight(EFieldRight.Change);                _currentDSN = value;
+        		    _sentries.FieldRight(_tableInfo.DSN).DemandRight(EFieldRight.Write);                _currentDSN = value;
                 }
             }
         }
@@ -558,14 +558,14 @@ namespace ZenreTix.CRM.Rows {
         /// </summary>
         public virtual DateTime Registered {
             get {
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Normal))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read))
 					return DateTime.MinValue;
                 return _currentRegistered;
 				
             }
             set {
                 if (_currentRegistered != value) {
-        		    _sentries.FieldRight(_tableInfo.Registered).DemandRight(EFieldRight.Change);                _currentRegistered = value;
+        		    _sentries.FieldRight(_tableInfo.Registered).DemandRight(EFieldRight.Write);                _currentRegistered = value;
                 }
             }
         }
@@ -576,14 +576,14 @@ namespace ZenreTix.CRM.Rows {
         /// </summary>
         public virtual int RegisteredAssociateId {
             get {
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Normal))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read))
 					return 0;
                 return _currentRegisteredAssociateId;
 				
             }
             set {
                 if (_currentRegisteredAssociateId != value) {
-        		    _sentries.FieldRight(_tableInfo.RegisteredAssociateId).DemandRight(EFieldRight.Change);                _currentRegisteredAssociateId = value;
+        		    _sentries.FieldRight(_tableInfo.RegisteredAssociateId).DemandRight(EFieldRight.Write);                _currentRegisteredAssociateId = value;
                 }
             }
         }
@@ -594,14 +594,14 @@ namespace ZenreTix.CRM.Rows {
         /// </summary>
         public virtual DateTime Updated {
             get {
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Normal))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read))
 					return DateTime.MinValue;
                 return _currentUpdated;
 				
             }
             set {
                 if (_currentUpdated != value) {
-        		    _sentries.FieldRight(_tableInfo.Updated).DemandRight(EFieldRight.Change);                _currentUpdated = value;
+        		    _sentries.FieldRight(_tableInfo.Updated).DemandRight(EFieldRight.Write);                _currentUpdated = value;
                 }
             }
         }
@@ -612,14 +612,14 @@ namespace ZenreTix.CRM.Rows {
         /// </summary>
         public virtual int UpdatedAssociateId {
             get {
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Normal))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read))
 					return 0;
                 return _currentUpdatedAssociateId;
 				
             }
             set {
                 if (_currentUpdatedAssociateId != value) {
-        		    _sentries.FieldRight(_tableInfo.UpdatedAssociateId).DemandRight(EFieldRight.Change);                _currentUpdatedAssociateId = value;
+        		    _sentries.FieldRight(_tableInfo.UpdatedAssociateId).DemandRight(EFieldRight.Write);                _currentUpdatedAssociateId = value;
                 }
             }
         }
@@ -630,14 +630,14 @@ namespace ZenreTix.CRM.Rows {
         /// </summary>
         public virtual short UpdatedCount {
             get {
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Normal))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read))
 					return 0;
                 return _currentUpdatedCount;
 				
             }
             set {
                 if (_currentUpdatedCount != value) {
-        		    _sentries.FieldRight(_tableInfo.UpdatedCount).DemandRight(EFieldRight.Change);                _currentUpdatedCount = value;
+        		    _sentries.FieldRight(_tableInfo.UpdatedCount).DemandRight(EFieldRight.Write);                _currentUpdatedCount = value;
                 }
             }
         }

@@ -242,7 +242,7 @@ namespace ZenreTix.CRM.Rows
 			}
 		}
 
-		/// <summary>Shortcut method for logical expression : _sentries.FieldRight(XXX).CanDo(EFieldRight.Select).
+		/// <summary>Shortcut method for logical expression : _sentries.FieldRight(XXX).CanDo(EFieldRight.Read).
 		/// This method is faster and group SQL safe.</summary>
 		public override object GetPersistedFieldValue(FieldInfo field)
 		{
@@ -262,33 +262,33 @@ namespace ZenreTix.CRM.Rows
 						// Without select rights the type's empty value comes back, 0 or an empty
 						// string, so callers cannot tell a hidden value from a stored one; use
 						// IsPersistedFieldValueKnown for that.
-						return _sentries.FieldRight(_tableInfo.ScreenDefinitionElementId).CanDo(EFieldRight.Select) ? _persistedScreenDefinitionElementId : (object)0;
+						return _sentries.FieldRight(_tableInfo.ScreenDefinitionElementId).CanDo(EFieldRight.Read) ? _persistedScreenDefinitionElementId : (object)0;
 					
 					case "name":
-						return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Select) ? _persistedName : (object)String.Empty;
+						return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read) ? _persistedName : (object)String.Empty;
 					
 					case "screendefinition":
-						return _sentries.FieldRight(_tableInfo.ScreenDefinition).CanDo(EFieldRight.Select) ? _persistedScreenDefinition : (object)0;
+						return _sentries.FieldRight(_tableInfo.ScreenDefinition).CanDo(EFieldRight.Read) ? _persistedScreenDefinition : (object)0;
 					
 					case "elementtype":
 						// Short fields are boxed as int here, while the indexer returns them as
 						// short.
-						return _sentries.FieldRight(_tableInfo.ElementType).CanDo(EFieldRight.Select) ? (int)_persistedElementType : (object)0;
+						return _sentries.FieldRight(_tableInfo.ElementType).CanDo(EFieldRight.Read) ? (int)_persistedElementType : (object)0;
 					
 					case "description":
-						return _sentries.FieldRight(_tableInfo.Description).CanDo(EFieldRight.Select) ? _persistedDescription : (object)String.Empty;
+						return _sentries.FieldRight(_tableInfo.Description).CanDo(EFieldRight.Read) ? _persistedDescription : (object)String.Empty;
 					
 					case "creationscript":
-						return _sentries.FieldRight(_tableInfo.CreationScript).CanDo(EFieldRight.Select) ? _persistedCreationScript : (object)String.Empty;
+						return _sentries.FieldRight(_tableInfo.CreationScript).CanDo(EFieldRight.Read) ? _persistedCreationScript : (object)String.Empty;
 					
 					case "orderpos":
-						return _sentries.FieldRight(_tableInfo.OrderPos).CanDo(EFieldRight.Select) ? _persistedOrderPos : (object)0;
+						return _sentries.FieldRight(_tableInfo.OrderPos).CanDo(EFieldRight.Read) ? _persistedOrderPos : (object)0;
 					
 					case "basetable":
-						return _sentries.FieldRight(_tableInfo.BaseTable).CanDo(EFieldRight.Select) ? _persistedBaseTable : (object)String.Empty;
+						return _sentries.FieldRight(_tableInfo.BaseTable).CanDo(EFieldRight.Read) ? _persistedBaseTable : (object)String.Empty;
 					
 					case "hide":
-						return _sentries.FieldRight(_tableInfo.Hide).CanDo(EFieldRight.Select) ? (int)_persistedHide : (object)0;
+						return _sentries.FieldRight(_tableInfo.Hide).CanDo(EFieldRight.Read) ? (int)_persistedHide : (object)0;
 					
 					default:
 						throw new ArgumentException(String.Concat("Unknown field: ", field.Name));
@@ -298,7 +298,7 @@ namespace ZenreTix.CRM.Rows
 			return null;
 		}
 		
-		/// <summary>Shortcut method for logical expression : _sentries.FieldRight(XXX).CanDo(EFieldRight.Select).
+		/// <summary>Shortcut method for logical expression : _sentries.FieldRight(XXX).CanDo(EFieldRight.Read).
 		/// This method is faster and group SQL safe.</summary>
 		public override bool IsPersistedFieldValueKnown(FieldInfo field)
 		{
@@ -308,31 +308,31 @@ namespace ZenreTix.CRM.Rows
 				{
 					
 					case "id":
-						return _sentries.FieldRight(_tableInfo.ScreenDefinitionElementId).CanDo(EFieldRight.Select);
+						return _sentries.FieldRight(_tableInfo.ScreenDefinitionElementId).CanDo(EFieldRight.Read);
 					
 					case "name":
-						return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Select);
+						return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read);
 					
 					case "screendefinition":
-						return _sentries.FieldRight(_tableInfo.ScreenDefinition).CanDo(EFieldRight.Select);
+						return _sentries.FieldRight(_tableInfo.ScreenDefinition).CanDo(EFieldRight.Read);
 					
 					case "elementtype":
-						return _sentries.FieldRight(_tableInfo.ElementType).CanDo(EFieldRight.Select);
+						return _sentries.FieldRight(_tableInfo.ElementType).CanDo(EFieldRight.Read);
 					
 					case "description":
-						return _sentries.FieldRight(_tableInfo.Description).CanDo(EFieldRight.Select);
+						return _sentries.FieldRight(_tableInfo.Description).CanDo(EFieldRight.Read);
 					
 					case "creationscript":
-						return _sentries.FieldRight(_tableInfo.CreationScript).CanDo(EFieldRight.Select);
+						return _sentries.FieldRight(_tableInfo.CreationScript).CanDo(EFieldRight.Read);
 					
 					case "orderpos":
-						return _sentries.FieldRight(_tableInfo.OrderPos).CanDo(EFieldRight.Select);
+						return _sentries.FieldRight(_tableInfo.OrderPos).CanDo(EFieldRight.Read);
 					
 					case "basetable":
-						return _sentries.FieldRight(_tableInfo.BaseTable).CanDo(EFieldRight.Select);
+						return _sentries.FieldRight(_tableInfo.BaseTable).CanDo(EFieldRight.Read);
 					
 					case "hide":
-						return _sentries.FieldRight(_tableInfo.Hide).CanDo(EFieldRight.Select);
+						return _sentries.FieldRight(_tableInfo.Hide).CanDo(EFieldRight.Read);
 
 					// Unknown names report false here, whereas GetPersistedFieldValue throws for
 					// them.

@@ -150,7 +150,7 @@ namespace ZenreTix.CRM.Rows
 						// Only "id" is matched here, not the longer key name the indexer also
 						// accepts, so that name falls to the default and throws.
 						case "id":
-							if ( !_sentries.FieldRight(_tableInfo.ScreenDefinitionHiddenId).CanDo( EFieldRight.Select ) )
+							if ( !_sentries.FieldRight(_tableInfo.ScreenDefinitionHiddenId).CanDo( EFieldRight.Read ) )
 							{
 								// Without select right the caller gets the type's empty value (0
 								// or empty string) rather than the stored one.
@@ -158,13 +158,13 @@ namespace ZenreTix.CRM.Rows
 							}
 						return _persistedScreenDefinitionHiddenId;
 						case "screendefinition":
-							if ( !_sentries.FieldRight(_tableInfo.ScreenDefinition).CanDo( EFieldRight.Select ) )
+							if ( !_sentries.FieldRight(_tableInfo.ScreenDefinition).CanDo( EFieldRight.Read ) )
 							{
 								return 0;
 							}
 						return _persistedScreenDefinition;
 						case "variable":
-							if ( !_sentries.FieldRight(_tableInfo.Variable).CanDo( EFieldRight.Select ) )
+							if ( !_sentries.FieldRight(_tableInfo.Variable).CanDo( EFieldRight.Read ) )
 							{
 								return string.Empty;
 							}
@@ -204,11 +204,11 @@ namespace ZenreTix.CRM.Rows
 						// As in GetPersistedFieldValue, only "id" names the key here; any other
 						// unknown name yields false instead of throwing.
 						case "id":
-							return _sentries.FieldRight(_tableInfo.ScreenDefinitionHiddenId).CanDo( EFieldRight.Select );
+							return _sentries.FieldRight(_tableInfo.ScreenDefinitionHiddenId).CanDo( EFieldRight.Read );
 						case "screendefinition":
-							return _sentries.FieldRight(_tableInfo.ScreenDefinition).CanDo( EFieldRight.Select );
+							return _sentries.FieldRight(_tableInfo.ScreenDefinition).CanDo( EFieldRight.Read );
 						case "variable":
-							return _sentries.FieldRight(_tableInfo.Variable).CanDo( EFieldRight.Select );
+							return _sentries.FieldRight(_tableInfo.Variable).CanDo( EFieldRight.Read );
 						default:
 							return false;
 				}

@@ -503,11 +503,11 @@ namespace ZenreTix.CRM.Rows
 					// Without read rights the caller gets the type's empty value (0 or
 					// string.Empty) rather than the stored one, so a 0 or empty result can mean
 					// either no right or no data.
-					case "id": return (_sentries.FieldRight(_tableInfo.ScreenDefinitionLanguageId).CanDo(EFieldRight.CanRead) ? _persistedScreenDefinitionLanguageId : 0);
-        case "screendefinition": return (_sentries.FieldRight(_tableInfo.ScreenDefinition).CanDo(EFieldRight.CanRead) ? _persistedScreenDefinition : 0);
-        case "language": return (_sentries.FieldRight(_tableInfo.Language).CanDo(EFieldRight.CanRead) ? _persistedLanguage : string.Empty);
-        case "variablename": return (_sentries.FieldRight(_tableInfo.VariableName).CanDo(EFieldRight.CanRead) ? _persistedVariableName : string.Empty);
-        case "variablevalue": return (_sentries.FieldRight(_tableInfo.VariableValue).CanDo(EFieldRight.CanRead) ? _persistedVariableValue : string.Empty);
+					case "id": return (_sentries.FieldRight(_tableInfo.ScreenDefinitionLanguageId).CanDo(EFieldRight.Read) ? _persistedScreenDefinitionLanguageId : 0);
+        case "screendefinition": return (_sentries.FieldRight(_tableInfo.ScreenDefinition).CanDo(EFieldRight.Read) ? _persistedScreenDefinition : 0);
+        case "language": return (_sentries.FieldRight(_tableInfo.Language).CanDo(EFieldRight.Read) ? _persistedLanguage : string.Empty);
+        case "variablename": return (_sentries.FieldRight(_tableInfo.VariableName).CanDo(EFieldRight.Read) ? _persistedVariableName : string.Empty);
+        case "variablevalue": return (_sentries.FieldRight(_tableInfo.VariableValue).CanDo(EFieldRight.Read) ? _persistedVariableValue : string.Empty);
 					default: throw new ArgumentException("Unknown field: " + field.Name);
 				}
 			}
@@ -523,11 +523,11 @@ namespace ZenreTix.CRM.Rows
 				{
 					// This answers the same switch as GetPersistedFieldValue, but an unknown field
 					// name gives false here instead of an ArgumentException.
-					case "id": return _sentries.FieldRight(_tableInfo.ScreenDefinitionLanguageId).CanDo(EFieldRight.CanRead);
-        case "screendefinition": return _sentries.FieldRight(_tableInfo.ScreenDefinition).CanDo(EFieldRight.CanRead);
-        case "language": return _sentries.FieldRight(_tableInfo.Language).CanDo(EFieldRight.CanRead);
-        case "variablename": return _sentries.FieldRight(_tableInfo.VariableName).CanDo(EFieldRight.CanRead);
-        case "variablevalue": return _sentries.FieldRight(_tableInfo.VariableValue).CanDo(EFieldRight.CanRead);
+					case "id": return _sentries.FieldRight(_tableInfo.ScreenDefinitionLanguageId).CanDo(EFieldRight.Read);
+        case "screendefinition": return _sentries.FieldRight(_tableInfo.ScreenDefinition).CanDo(EFieldRight.Read);
+        case "language": return _sentries.FieldRight(_tableInfo.Language).CanDo(EFieldRight.Read);
+        case "variablename": return _sentries.FieldRight(_tableInfo.VariableName).CanDo(EFieldRight.Read);
+        case "variablevalue": return _sentries.FieldRight(_tableInfo.VariableValue).CanDo(EFieldRight.Read);
 				}
 			}
 			return false;

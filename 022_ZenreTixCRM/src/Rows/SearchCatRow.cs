@@ -148,25 +148,25 @@ public class SearchCatRow: TableRowBase
                         // Without read rights each field returns an empty value of its own type,
                         // so callers that unbox still succeed. The (short)0 casts on the short
                         // fields keep the boxed type a short instead of an int.
-                        return _sentries.FieldRight(_tableInfo.SearchCatId).CanDo(ZenreTix.Data.EFieldRight.Read) ? (object)_persistedSearchCatId : 0;
+                        return _sentries.FieldRight(_tableInfo.SearchCatId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? (object)_persistedSearchCatId : 0;
                     case "name":
-                        return _sentries.FieldRight(_tableInfo.Name).CanDo(ZenreTix.Data.EFieldRight.Read) ? (object)_persistedName : string.Empty;
+                        return _sentries.FieldRight(_tableInfo.Name).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? (object)_persistedName : string.Empty;
                     case "rank":
-                        return _sentries.FieldRight(_tableInfo.Rank).CanDo(ZenreTix.Data.EFieldRight.Read) ? (object)_persistedRank : (short)0;
+                        return _sentries.FieldRight(_tableInfo.Rank).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? (object)_persistedRank : (short)0;
                     case "tooltip":
-                        return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(ZenreTix.Data.EFieldRight.Read) ? (object)_persistedTooltip : string.Empty;
+                        return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? (object)_persistedTooltip : string.Empty;
                     case "deleted":
-                        return _sentries.FieldRight(_tableInfo.Deleted).CanDo(ZenreTix.Data.EFieldRight.Read) ? (object)_persistedDeleted : (short)0;
+                        return _sentries.FieldRight(_tableInfo.Deleted).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? (object)_persistedDeleted : (short)0;
                     case "registered":
-                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.Read) ? (object)_persistedRegistered : DateTime.MinValue;
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? (object)_persistedRegistered : DateTime.MinValue;
                     case "registeredassociateid":
-                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read) ? (object)_persistedRegisteredAssociateId : 0;
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? (object)_persistedRegisteredAssociateId : 0;
                     case "updated":
-                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.Read) ? (object)_persistedUpdated : DateTime.MinValue;
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? (object)_persistedUpdated : DateTime.MinValue;
                     case "updatedassociateid":
-                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read) ? (object)_persistedUpdatedAssociateId : 0;
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? (object)_persistedUpdatedAssociateId : 0;
                     case "updatedcount":
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.Read) ? (object)_persistedUpdatedCount : (short)0;
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? (object)_persistedUpdatedCount : (short)0;
                     default:
                         throw new ArgumentException("Unknown field: " + field.Name);
                 }
@@ -188,25 +188,25 @@ public class SearchCatRow: TableRowBase
                 switch (field.Name.ToLowerInvariant().Replace("_", ""))
                 {
                     case "searchcatid":
-                        return _sentries.FieldRight(_tableInfo.SearchCatId).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.SearchCatId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "name":
-                        return _sentries.FieldRight(_tableInfo.Name).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.Name).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "rank":
-                        return _sentries.FieldRight(_tableInfo.Rank).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.Rank).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "tooltip":
-                        return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "deleted":
-                        return _sentries.FieldRight(_tableInfo.Deleted).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.Deleted).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "registered":
-                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "registeredassociateid":
-                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "updated":
-                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "updatedassociateid":
-                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "updatedcount":
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     default:
                         return false;
                 }

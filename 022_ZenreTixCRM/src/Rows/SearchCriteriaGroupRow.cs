@@ -210,29 +210,29 @@ namespace ZenreTix.CRM.Rows
                 switch (field.Name.ToLowerInvariant().Replace("_", ""))
                 {
                     case "searchcriteriagroupid":
-                        return _sentries.FieldRight(_tableInfo.SearchCriteriaGroupId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedSearchCriteriaGroupId : (object)(Int32)0;
+                        return _sentries.FieldRight(_tableInfo.SearchCriteriaGroupId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedSearchCriteriaGroupId : (object)(Int32)0;
                     case "searchcriteriaid":
-                        return _sentries.FieldRight(_tableInfo.SearchCriteriaId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedSearchCriteriaId : (object)(Int32)0;
+                        return _sentries.FieldRight(_tableInfo.SearchCriteriaId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedSearchCriteriaId : (object)(Int32)0;
                     case "name":
-                        return _sentries.FieldRight(_tableInfo.Name).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedName : (object)string.Empty;
+                        return _sentries.FieldRight(_tableInfo.Name).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedName : (object)string.Empty;
                     case "textid":
-                        return _sentries.FieldRight(_tableInfo.TextId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedTextId : (object)(Int32)0;
+                        return _sentries.FieldRight(_tableInfo.TextId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedTextId : (object)(Int32)0;
                     case "direction":
-                        return _sentries.FieldRight(_tableInfo.Direction).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedDirection : (object)(Int16)0;
+                        return _sentries.FieldRight(_tableInfo.Direction).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedDirection : (object)(Int16)0;
                     case "rank":
-                        return _sentries.FieldRight(_tableInfo.Rank).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedRank : (object)(Int16)0;
+                        return _sentries.FieldRight(_tableInfo.Rank).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedRank : (object)(Int16)0;
                     case "active":
-                        return _sentries.FieldRight(_tableInfo.Active).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedActive : (object)(Int16)0;
+                        return _sentries.FieldRight(_tableInfo.Active).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedActive : (object)(Int16)0;
                     case "registered":
-                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedRegistered : (object)DateTime.MinValue;
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedRegistered : (object)DateTime.MinValue;
                     case "registeredassociateid":
-                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedRegisteredAssociateId : (object)(Int32)0;
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedRegisteredAssociateId : (object)(Int32)0;
                     case "updated":
-                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedUpdated : (object)DateTime.MinValue;
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdated : (object)DateTime.MinValue;
                     case "updatedassociateid":
-                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedUpdatedAssociateId : (object)(Int32)0;
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdatedAssociateId : (object)(Int32)0;
                     case "updatedcount":
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedUpdatedCount : (object)(Int16)0;
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdatedCount : (object)(Int16)0;
 
                     default:
                         throw new ArgumentException("Unknown field: " + field.Name);
@@ -253,29 +253,29 @@ namespace ZenreTix.CRM.Rows
                 switch (field.Name.ToLowerInvariant().Replace("_", ""))
                 {
                     case "searchcriteriagroupid":
-                        return _sentries.FieldRight(_tableInfo.SearchCriteriaGroupId).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.SearchCriteriaGroupId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "searchcriteriaid":
-                        return _sentries.FieldRight(_tableInfo.SearchCriteriaId).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.SearchCriteriaId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "name":
-                        return _sentries.FieldRight(_tableInfo.Name).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.Name).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "textid":
-                        return _sentries.FieldRight(_tableInfo.TextId).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.TextId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "direction":
-                        return _sentries.FieldRight(_tableInfo.Direction).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.Direction).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "rank":
-                        return _sentries.FieldRight(_tableInfo.Rank).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.Rank).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "active":
-                        return _sentries.FieldRight(_tableInfo.Active).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.Active).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "registered":
-                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "registeredassociateid":
-                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "updated":
-                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "updatedassociateid":
-                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "updatedcount":
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 
                     // Unlike GetPersistedFieldValue, an unknown name gives false here instead of
                     // throwing.

@@ -532,35 +532,35 @@ public class SearchCriteriaRow : TableRowBase
                     // Without read rights the type's default is returned, which cannot be told
                     // apart from a stored 0 or empty string. Use IsPersistedFieldValueKnown to
                     // tell the two cases apart.
-                    return _sentries.FieldRight(_tableInfo.SearchCriteriaId).CanDo(EFieldRight.RdRead) ? (object)_persistedSearchCriteriaId : 0;
+                    return _sentries.FieldRight(_tableInfo.SearchCriteriaId).CanDo(EFieldRight.Read) ? (object)_persistedSearchCriteriaId : 0;
                 case "name":
-                    return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.RdRead) ? (object)_persistedName : string.Empty;
+                    return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read) ? (object)_persistedName : string.Empty;
                 case "textid":
-                    return _sentries.FieldRight(_tableInfo.TextId).CanDo(EFieldRight.RdRead) ? (object)_persistedTextId : 0;
+                    return _sentries.FieldRight(_tableInfo.TextId).CanDo(EFieldRight.Read) ? (object)_persistedTextId : 0;
                 case "ownertype":
                     // The fallback is cast to short so both branches box the same type. A plain 0
                     // would box an int for callers expecting a short.
-                    return _sentries.FieldRight(_tableInfo.OwnerType).CanDo(EFieldRight.RdRead) ? _persistedOwnerType : (short)0;
+                    return _sentries.FieldRight(_tableInfo.OwnerType).CanDo(EFieldRight.Read) ? _persistedOwnerType : (short)0;
                 case "ownertable":
-                    return _sentries.FieldRight(_tableInfo.OwnerTable).CanDo(EFieldRight.RdRead) ? _persistedOwnerTable : (short)0;
+                    return _sentries.FieldRight(_tableInfo.OwnerTable).CanDo(EFieldRight.Read) ? _persistedOwnerTable : (short)0;
                 case "ownerid":
-                    return _sentries.FieldRight(_tableInfo.OwnerId).CanDo(EFieldRight.RdRead) ? (object)_persistedOwnerId : 0;
+                    return _sentries.FieldRight(_tableInfo.OwnerId).CanDo(EFieldRight.Read) ? (object)_persistedOwnerId : 0;
                 case "registered":
-                    return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.RdRead) ? (object)_persistedRegistered : DateTime.MinValue;
+                    return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? (object)_persistedRegistered : DateTime.MinValue;
                 case "registeredassociateid":
-                    return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.RdRead) ? (object)_persistedRegisteredAssociateId : 0;
+                    return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? (object)_persistedRegisteredAssociateId : 0;
                 case "updated":
-                    return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.RdRead) ? (object)_persistedUpdated : DateTime.MinValue;
+                    return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) ? (object)_persistedUpdated : DateTime.MinValue;
                 case "updatedassociateid":
-                    return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.RdRead) ? (object)_persistedUpdatedAssociateId : 0;
+                    return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? (object)_persistedUpdatedAssociateId : 0;
                 case "updatedcount":
-                    return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.RdRead) ? _persistedUpdatedCount : (short)0;
+                    return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : (short)0;
                 case "ownername":
-                    return _sentries.FieldRight(_tableInfo.OwnerName).CanDo(EFieldRight.RdRead) ? (object)_persistedOwnerName : string.Empty;
+                    return _sentries.FieldRight(_tableInfo.OwnerName).CanDo(EFieldRight.Read) ? (object)_persistedOwnerName : string.Empty;
                 case "ownerguiname":
-                    return _sentries.FieldRight(_tableInfo.OwnerGuiName).CanDo(EFieldRight.RdRead) ? (object)_persistedOwnerGuiName : string.Empty;
+                    return _sentries.FieldRight(_tableInfo.OwnerGuiName).CanDo(EFieldRight.Read) ? (object)_persistedOwnerGuiName : string.Empty;
                 case "displayname":
-                    return _sentries.FieldRight(_tableInfo.DisplayName).CanDo(EFieldRight.RdRead) ? (object)_persistedDisplayName : string.Empty;
+                    return _sentries.FieldRight(_tableInfo.DisplayName).CanDo(EFieldRight.Read) ? (object)_persistedDisplayName : string.Empty;
                 default:
                     // An unknown name on a matching table throws here, whereas
                     // IsPersistedFieldValueKnown returns false for the same name.
@@ -583,20 +583,20 @@ public class SearchCriteriaRow : TableRowBase
             // that method would return the real stored value.
             switch (field.Name.ToLowerInvariant().Replace("_", ""))
             {
-                case "searchcriteriaid": return _sentries.FieldRight(_tableInfo.SearchCriteriaId).CanDo(EFieldRight.RdRead);
-                case "name": return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.RdRead);
-                case "textid": return _sentries.FieldRight(_tableInfo.TextId).CanDo(EFieldRight.RdRead);
-                case "ownertype": return _sentries.FieldRight(_tableInfo.OwnerType).CanDo(EFieldRight.RdRead);
-                case "ownertable": return _sentries.FieldRight(_tableInfo.OwnerTable).CanDo(EFieldRight.RdRead);
-                case "ownerid": return _sentries.FieldRight(_tableInfo.OwnerId).CanDo(EFieldRight.RdRead);
-                case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.RdRead);
-                case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.RdRead);
-                case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.RdRead);
-                case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.RdRead);
-                case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.RdRead);
-                case "ownername": return _sentries.FieldRight(_tableInfo.OwnerName).CanDo(EFieldRight.RdRead);
-                case "ownerguiname": return _sentries.FieldRight(_tableInfo.OwnerGuiName).CanDo(EFieldRight.RdRead);
-                case "displayname": return _sentries.FieldRight(_tableInfo.DisplayName).CanDo(EFieldRight.RdRead);
+                case "searchcriteriaid": return _sentries.FieldRight(_tableInfo.SearchCriteriaId).CanDo(EFieldRight.Read);
+                case "name": return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read);
+                case "textid": return _sentries.FieldRight(_tableInfo.TextId).CanDo(EFieldRight.Read);
+                case "ownertype": return _sentries.FieldRight(_tableInfo.OwnerType).CanDo(EFieldRight.Read);
+                case "ownertable": return _sentries.FieldRight(_tableInfo.OwnerTable).CanDo(EFieldRight.Read);
+                case "ownerid": return _sentries.FieldRight(_tableInfo.OwnerId).CanDo(EFieldRight.Read);
+                case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
+                case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
+                case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
+                case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
+                case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
+                case "ownername": return _sentries.FieldRight(_tableInfo.OwnerName).CanDo(EFieldRight.Read);
+                case "ownerguiname": return _sentries.FieldRight(_tableInfo.OwnerGuiName).CanDo(EFieldRight.Read);
+                case "displayname": return _sentries.FieldRight(_tableInfo.DisplayName).CanDo(EFieldRight.Read);
             }
         }
         // Reached for a foreign table and for unknown names alike. It never throws.

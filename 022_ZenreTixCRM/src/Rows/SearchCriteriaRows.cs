@@ -180,7 +180,7 @@ public class SearchCriteriaRows : TableRowsBase
       {
         SearchCriteriaRow row = (SearchCriteriaRow)baseRow;
         row.OwnerId = _ownerId;
-          if (_ownerNameSearchType == StringSearchType.Equal)
+          if (_ownerNameSearchType == StringSearchType.Exact)
             row.OwnerName = _ownerName;
       }
 
@@ -197,13 +197,13 @@ public class SearchCriteriaRows : TableRowsBase
           // the value as given, so any % or _ in it still acts as a wildcard.
           switch (_ownerNameSearchType)
           {
-            case StringSearchType.StartsWith:
+            case StringSearchType.BeginsWith:
               res = res.And(TableInfo.OwnerName.Like(S.Parameter(_ownerName + "%")));
               break;
             case StringSearchType.EndsWith:
               res = res.And(TableInfo.OwnerName.Like(S.Parameter("%" + _ownerName)));
               break;
-            case StringSearchType.Substring:
+            case StringSearchType.Contains:
               res = res.And(TableInfo.OwnerName.Like(S.Parameter("%" + _ownerName + "%")));
               break;
             default:
@@ -273,9 +273,9 @@ public class SearchCriteriaRows : TableRowsBase
       {
         SearchCriteriaRow row = (SearchCriteriaRow)baseRow;
         row.OwnerId = _ownerId;
-          if (_ownerNameSearchType == StringSearchType.Equal)
+          if (_ownerNameSearchType == StringSearchType.Exact)
             row.OwnerName = _ownerName;
-          if (_ownerGuiNameSearchType == StringSearchType.Equal)
+          if (_ownerGuiNameSearchType == StringSearchType.Exact)
             row.OwnerGuiName = _ownerGuiName;
       }
 
@@ -289,13 +289,13 @@ public class SearchCriteriaRows : TableRowsBase
           res = TableInfo.OwnerId.Equal(S.Parameter(_ownerId));
           switch (_ownerNameSearchType)
           {
-            case StringSearchType.StartsWith:
+            case StringSearchType.BeginsWith:
               res = res.And(TableInfo.OwnerName.Like(S.Parameter(_ownerName + "%")));
               break;
             case StringSearchType.EndsWith:
               res = res.And(TableInfo.OwnerName.Like(S.Parameter("%" + _ownerName)));
               break;
-            case StringSearchType.Substring:
+            case StringSearchType.Contains:
               res = res.And(TableInfo.OwnerName.Like(S.Parameter("%" + _ownerName + "%")));
               break;
             default:
@@ -306,13 +306,13 @@ public class SearchCriteriaRows : TableRowsBase
           // three.
           switch (_ownerGuiNameSearchType)
           {
-            case StringSearchType.StartsWith:
+            case StringSearchType.BeginsWith:
               res = res.And(TableInfo.OwnerGuiName.Like(S.Parameter(_ownerGuiName + "%")));
               break;
             case StringSearchType.EndsWith:
               res = res.And(TableInfo.OwnerGuiName.Like(S.Parameter("%" + _ownerGuiName)));
               break;
-            case StringSearchType.Substring:
+            case StringSearchType.Contains:
               res = res.And(TableInfo.OwnerGuiName.Like(S.Parameter("%" + _ownerGuiName + "%")));
               break;
             default:
@@ -493,7 +493,7 @@ public class SearchCriteriaRows : TableRowsBase
         row.OwnerId = _ownerId;
         row.OwnerTable = _ownerTable;
         row.OwnerType = _ownerType;
-          if (_ownerGuiNameSearchType == StringSearchType.Equal)
+          if (_ownerGuiNameSearchType == StringSearchType.Exact)
             row.OwnerGuiName = _ownerGuiName;
       }
 
@@ -510,13 +510,13 @@ public class SearchCriteriaRows : TableRowsBase
           // Same wildcard placement as for the owner name, applied after the three exact matches.
           switch (_ownerGuiNameSearchType)
           {
-            case StringSearchType.StartsWith:
+            case StringSearchType.BeginsWith:
               res = res.And(TableInfo.OwnerGuiName.Like(S.Parameter(_ownerGuiName + "%")));
               break;
             case StringSearchType.EndsWith:
               res = res.And(TableInfo.OwnerGuiName.Like(S.Parameter("%" + _ownerGuiName)));
               break;
-            case StringSearchType.Substring:
+            case StringSearchType.Contains:
               res = res.And(TableInfo.OwnerGuiName.Like(S.Parameter("%" + _ownerGuiName + "%")));
               break;
             default:

@@ -238,75 +238,75 @@ public partial class SearchCriterionRow : TableRowBase
             switch (field.Name.ToLowerInvariant().Replace("_", ""))
             {
                 case "searchcriterionid":
-                    return _sentries.FieldRight(_tableInfo.SearchCriterionId).CanDo(Data.EFieldRight.Read) == true
+                    return _sentries.FieldRight(_tableInfo.SearchCriterionId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true
                         ? _persistedSearchCriterionId
                         : 0;
                 case "searchcriteriagroupid":
-                    return _sentries.FieldRight(_tableInfo.SearchCriteriaGroupId).CanDo(Data.EFieldRight.Read) == true
+                    return _sentries.FieldRight(_tableInfo.SearchCriteriaGroupId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true
                         ? _persistedSearchCriteriaGroupId
                         : 0;
                 case "criterionid":
-                    return _sentries.FieldRight(_tableInfo.CriterionId).CanDo(Data.EFieldRight.Read) == true
+                    return _sentries.FieldRight(_tableInfo.CriterionId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true
                         ? _persistedCriterionId
                         : 0;
                 case "extraid":
-                    return _sentries.FieldRight(_tableInfo.ExtraId).CanDo(Data.EFieldRight.Read) == true
+                    return _sentries.FieldRight(_tableInfo.ExtraId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true
                         ? _persistedExtraId
                         : 0;
                 case "udefidentity":
-                    return _sentries.FieldRight(_tableInfo.UdefIdentity).CanDo(Data.EFieldRight.Read) == true
+                    return _sentries.FieldRight(_tableInfo.UdefIdentity).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true
                         ? _persistedUdefIdentity
                         : 0;
                 case "operatorid":
-                    return _sentries.FieldRight(_tableInfo.OperatorId).CanDo(Data.EFieldRight.Read) == true
+                    return _sentries.FieldRight(_tableInfo.OperatorId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true
                         ? _persistedOperatorId
                         : (short)0;
                 case "linktype":
-                    return _sentries.FieldRight(_tableInfo.LinkType).CanDo(Data.EFieldRight.Read) == true
+                    return _sentries.FieldRight(_tableInfo.LinkType).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true
                         ? _persistedLinkType
                         : (short)0;
                 case "active":
-                    return _sentries.FieldRight(_tableInfo.Active).CanDo(Data.EFieldRight.Read) == true
+                    return _sentries.FieldRight(_tableInfo.Active).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true
                         ? _persistedActive
                         : (short)0;
                 case "rank":
-                    return _sentries.FieldRight(_tableInfo.Rank).CanDo(Data.EFieldRight.Read) == true
+                    return _sentries.FieldRight(_tableInfo.Rank).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true
                         ? _persistedRank
                         : (short)0;
                 case "registered":
-                    return _sentries.FieldRight(_tableInfo.Registered).CanDo(Data.EFieldRight.Read) == true
+                    return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true
                         ? _persistedRegistered
                         : DateTime.MinValue;
                 case "registeredassociateid":
-                    return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(Data.EFieldRight.Read) == true
+                    return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true
                         ? _persistedRegisteredAssociateId
                         : 0;
                 case "updated":
-                    return _sentries.FieldRight(_tableInfo.Updated).CanDo(Data.EFieldRight.Read) == true
+                    return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true
                         ? _persistedUpdated
                         : DateTime.MinValue;
                 case "updatedassociateid":
-                    return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(Data.EFieldRight.Read) == true
+                    return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true
                         ? _persistedUpdatedAssociateId
                         : 0;
                 case "updatedcount":
-                    return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(Data.EFieldRight.Read) == true
+                    return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true
                         ? _persistedUpdatedCount
                         : (short)0;
                 case "columnname":
-                    return _sentries.FieldRight(_tableInfo.ColumnName).CanDo(Data.EFieldRight.Read) == true
+                    return _sentries.FieldRight(_tableInfo.ColumnName).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true
                         ? _persistedColumnName
                         : string.Empty;
                 case "operatorname":
-                    return _sentries.FieldRight(_tableInfo.OperatorName).CanDo(Data.EFieldRight.Read) == true
+                    return _sentries.FieldRight(_tableInfo.OperatorName).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true
                         ? _persistedOperatorName
                         : string.Empty;
                 case "uniquekey":
-                    return _sentries.FieldRight(_tableInfo.UniqueKey).CanDo(Data.EFieldRight.Read) == true
+                    return _sentries.FieldRight(_tableInfo.UniqueKey).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true
                         ? _persistedUniqueKey
                         : 0;
                 case "parenthesis":
-                    return _sentries.FieldRight(_tableInfo.Parenthesis).CanDo(Data.EFieldRight.Read) == true
+                    return _sentries.FieldRight(_tableInfo.Parenthesis).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true
                         ? _persistedParenthesis
                         : (short)0;
                 default:
@@ -324,41 +324,41 @@ public partial class SearchCriterionRow : TableRowBase
             switch (field.Name.ToLowerInvariant().Replace("_", ""))
             {
                 case "searchcriterionid":
-                    return _sentries.FieldRight(_tableInfo.SearchCriterionId).CanDo(Data.EFieldRight.Read);
+                    return _sentries.FieldRight(_tableInfo.SearchCriterionId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                 case "searchcriteriagroupid":
-                    return _sentries.FieldRight(_tableInfo.SearchCriteriaGroupId).CanDo(Data.EFieldRight.Read);
+                    return _sentries.FieldRight(_tableInfo.SearchCriteriaGroupId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                 case "criterionid":
-                    return _sentries.FieldRight(_tableInfo.CriterionId).CanDo(Data.EFieldRight.Read);
+                    return _sentries.FieldRight(_tableInfo.CriterionId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                 case "extraid":
-                    return _sentries.FieldRight(_tableInfo.ExtraId).CanDo(Data.EFieldRight.Read);
+                    return _sentries.FieldRight(_tableInfo.ExtraId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                 case "udefidentity":
-                    return _sentries.FieldRight(_tableInfo.UdefIdentity).CanDo(Data.EFieldRight.Read);
+                    return _sentries.FieldRight(_tableInfo.UdefIdentity).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                 case "operatorid":
-                    return _sentries.FieldRight(_tableInfo.OperatorId).CanDo(Data.EFieldRight.Read);
+                    return _sentries.FieldRight(_tableInfo.OperatorId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                 case "linktype":
-                    return _sentries.FieldRight(_tableInfo.LinkType).CanDo(Data.EFieldRight.Read);
+                    return _sentries.FieldRight(_tableInfo.LinkType).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                 case "active":
-                    return _sentries.FieldRight(_tableInfo.Active).CanDo(Data.EFieldRight.Read);
+                    return _sentries.FieldRight(_tableInfo.Active).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                 case "rank":
-                    return _sentries.FieldRight(_tableInfo.Rank).CanDo(Data.EFieldRight.Read);
+                    return _sentries.FieldRight(_tableInfo.Rank).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                 case "registered":
-                    return _sentries.FieldRight(_tableInfo.Registered).CanDo(Data.EFieldRight.Read);
+                    return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                 case "registeredassociateid":
-                    return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(Data.EFieldRight.Read);
+                    return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                 case "updated":
-                    return _sentries.FieldRight(_tableInfo.Updated).CanDo(Data.EFieldRight.Read);
+                    return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                 case "updatedassociateid":
-                    return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(Data.EFieldRight.Read);
+                    return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                 case "updatedcount":
-                    return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(Data.EFieldRight.Read);
+                    return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                 case "columnname":
-                    return _sentries.FieldRight(_tableInfo.ColumnName).CanDo(Data.EFieldRight.Read);
+                    return _sentries.FieldRight(_tableInfo.ColumnName).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                 case "operatorname":
-                    return _sentries.FieldRight(_tableInfo.OperatorName).CanDo(Data.EFieldRight.Read);
+                    return _sentries.FieldRight(_tableInfo.OperatorName).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                 case "uniquekey":
-                    return _sentries.FieldRight(_tableInfo.UniqueKey).CanDo(Data.EFieldRight.Read);
+                    return _sentries.FieldRight(_tableInfo.UniqueKey).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                 case "parenthesis":
-                    return _sentries.FieldRight(_tableInfo.Parenthesis).CanDo(Data.EFieldRight.Read);
+                    return _sentries.FieldRight(_tableInfo.Parenthesis).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
             }
         }
         return false;

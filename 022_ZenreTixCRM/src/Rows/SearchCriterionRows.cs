@@ -287,7 +287,7 @@ namespace ZenreTix.CRM.Rows
                 SearchCriterionRow row = (SearchCriterionRow)baseRow;
                 // Only an exact match identifies a single column name, so partial-match searches
                 // leave new rows' ColumnName untouched.
-                if (_columnNameSearchType == StringSearchType.Equals)
+                if (_columnNameSearchType == StringSearchType.Exact)
                 {
                     row.ColumnName = _columnName;
                 }

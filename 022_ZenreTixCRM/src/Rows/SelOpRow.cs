@@ -137,55 +137,55 @@ namespace ZenreTix.CRM.Rows
 						// Without read rights the type's default is returned instead of the stored
 						// value, so callers cannot tell a hidden value from a real zero. Use
 						// IsPersistedFieldValueKnown to tell them apart.
-						if (_sentries.FieldRight(_tableInfo.SelOpId).CanDo(EFieldRight.ERead) == false)
+						if (_sentries.FieldRight(_tableInfo.SelOpId).CanDo(EFieldRight.Read) == false)
 							return 0;
 						return _persistedSelOpId;
 					}
 					case "selopchainid":
 					{
-						if (_sentries.FieldRight(_tableInfo.SelOpChainId).CanDo(EFieldRight.ERead) == false)
+						if (_sentries.FieldRight(_tableInfo.SelOpChainId).CanDo(EFieldRight.Read) == false)
 							return 0;
 						return _persistedSelOpChainId;
 					}
 					case "addremove":
 					{
-						if (_sentries.FieldRight(_tableInfo.AddRemove).CanDo(EFieldRight.ERead) == false)
+						if (_sentries.FieldRight(_tableInfo.AddRemove).CanDo(EFieldRight.Read) == false)
 							return 0;
 						return _persistedAddRemove;
 					}
 					case "opdesc":
 					{
-						if (_sentries.FieldRight(_tableInfo.OpDesc).CanDo(EFieldRight.ERead) == false)
+						if (_sentries.FieldRight(_tableInfo.OpDesc).CanDo(EFieldRight.Read) == false)
 							return string.Empty;
 						return _persistedOpDesc;
 					}
 					case "registered":
 					{
-						if (_sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.ERead) == false)
+						if (_sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) == false)
 							return System.DateTime.MinValue;
 						return _persistedRegistered;
 					}
 					case "registeredassociateid":
 					{
-						if (_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.ERead) == false)
+						if (_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) == false)
 							return 0;
 						return _persistedRegisteredAssociateId;
 					}
 					case "updated":
 					{
-						if (_sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.ERead) == false)
+						if (_sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) == false)
 							return System.DateTime.MinValue;
 						return _persistedUpdated;
 					}
 					case "updatedassociateid":
 					{
-						if (_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.ERead) == false)
+						if (_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) == false)
 							return 0;
 						return _persistedUpdatedAssociateId;
 					}
 					case "updatedcount":
 					{
-						if (_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.ERead) == false)
+						if (_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) == false)
 							return 0;
 						return _persistedUpdatedCount;
 					}
@@ -208,23 +208,23 @@ namespace ZenreTix.CRM.Rows
 				switch (field.Name.Replace("_", "").ToLowerInvariant())
 				{
 					case "selopid":
-						return _sentries.FieldRight(_tableInfo.SelOpId).CanDo(EFieldRight.ERead);
+						return _sentries.FieldRight(_tableInfo.SelOpId).CanDo(EFieldRight.Read);
 					case "selopchainid":
-						return _sentries.FieldRight(_tableInfo.SelOpChainId).CanDo(EFieldRight.ERead);
+						return _sentries.FieldRight(_tableInfo.SelOpChainId).CanDo(EFieldRight.Read);
 					case "addremove":
-						return _sentries.FieldRight(_tableInfo.AddRemove).CanDo(EFieldRight.ERead);
+						return _sentries.FieldRight(_tableInfo.AddRemove).CanDo(EFieldRight.Read);
 					case "opdesc":
-						return _sentries.FieldRight(_tableInfo.OpDesc).CanDo(EFieldRight.ERead);
+						return _sentries.FieldRight(_tableInfo.OpDesc).CanDo(EFieldRight.Read);
 					case "registered":
-						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.ERead);
+						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
 					case "registeredassociateid":
-						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.ERead);
+						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
 					case "updated":
-						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.ERead);
+						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
 					case "updatedassociateid":
-						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.ERead);
+						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
 					case "updatedcount":
-						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.ERead);
+						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
 				}
 			}
 

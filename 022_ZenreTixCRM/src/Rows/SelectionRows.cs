@@ -278,7 +278,7 @@ namespace ZenreTix.CRM.Rows
             public IdxName(string name)
             {
                 _name = name;
-                _nameSearchType = StringSearchType.Equal;
+                _nameSearchType = StringSearchType.Exact;
             }
 
             public IdxName(string name, StringSearchType nameSearchType)
@@ -306,7 +306,7 @@ namespace ZenreTix.CRM.Rows
                 SelectionRow row = (SelectionRow) baseRow;
                 // A partial-match search has no single value to write, so the row's Name is left
                 // unchanged.
-                if (_nameSearchType == StringSearchType.Equal)
+                if (_nameSearchType == StringSearchType.Exact)
                     row.Name = _name;
             }
             
@@ -356,7 +356,7 @@ namespace ZenreTix.CRM.Rows
             public IdxSoundEx(string soundEx)
             {
                 _soundEx = soundEx;
-                _soundExSearchType = StringSearchType.Equal;
+                _soundExSearchType = StringSearchType.Exact;
             }
 
             public IdxSoundEx(string soundEx, StringSearchType soundExSearchType)
@@ -383,7 +383,7 @@ namespace ZenreTix.CRM.Rows
             {
                 SelectionRow row = (SelectionRow) baseRow;
                 // As with names, only an Equal search writes its value into a new row.
-                if (_soundExSearchType == StringSearchType.Equal)
+                if (_soundExSearchType == StringSearchType.Exact)
                     row.SoundEx = _soundEx;
             }
             

@@ -212,43 +212,43 @@ namespace ZenreTix.CRM.Rows
 						// string, DateTime.MinValue or enum 0) instead of throwing, so callers
 						// cannot tell a hidden value from a real zero; IsPersistedFieldValueKnown
 						// tells the two apart.
-						return _sentries.FieldRight(_tableInfo.ServiceAuthId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedServiceAuthId : 0;
+						return _sentries.FieldRight(_tableInfo.ServiceAuthId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedServiceAuthId : 0;
 					case "server":
-						if (!(_sentries.FieldRight(_tableInfo.Server).CanDo(ZenreTix.Data.EFieldRight.Read)))
+						if (!(_sentries.FieldRight(_tableInfo.Server).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)))
 							return string.Empty;
 						return _persistedServer;
 					case "port":
-						return _sentries.FieldRight(_tableInfo.Port).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedPort : 0;
+						return _sentries.FieldRight(_tableInfo.Port).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedPort : 0;
 					case "authtype":
-						if (!(_sentries.FieldRight(_tableInfo.AuthType).CanDo(ZenreTix.Data.EFieldRight.Read)))
+						if (!(_sentries.FieldRight(_tableInfo.AuthType).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)))
 							return string.Empty;
 						return _persistedAuthType;
 					case "username":
-						if (!(_sentries.FieldRight(_tableInfo.Username).CanDo(ZenreTix.Data.EFieldRight.Read)))
+						if (!(_sentries.FieldRight(_tableInfo.Username).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)))
 							return string.Empty;
 						return _persistedUsername;
 					case "password":
-						if (!(_sentries.FieldRight(_tableInfo.Password).CanDo(ZenreTix.Data.EFieldRight.Read)))
+						if (!(_sentries.FieldRight(_tableInfo.Password).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)))
 							return string.Empty;
 						return _persistedPassword;
 					case "registered":
-						return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedRegistered : System.DateTime.MinValue;
+						return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedRegistered : System.DateTime.MinValue;
 					case "registeredassociateid":
-						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedRegisteredAssociateId : 0;
+						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedRegisteredAssociateId : 0;
 					case "updated":
-						return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedUpdated : System.DateTime.MinValue;
+						return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdated : System.DateTime.MinValue;
 					case "updatedassociateid":
-						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
+						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
 					case "updatedcount":
-						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedUpdatedCount : (short)0;
+						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdatedCount : (short)0;
 					case "associateid":
-						return _sentries.FieldRight(_tableInfo.AssociateId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedAssociateId : 0;
+						return _sentries.FieldRight(_tableInfo.AssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedAssociateId : 0;
 					case "authstatus":
 						// Casting 0 to the enum gives the zero value whether or not
 						// ServiceAuthStatus names one.
-						return _sentries.FieldRight(_tableInfo.AuthStatus).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedAuthStatus : (ZenreTix.Data.ServiceAuthStatus)0;
+						return _sentries.FieldRight(_tableInfo.AuthStatus).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedAuthStatus : (ZenreTix.Data.ServiceAuthStatus)0;
 					case "encryptedcheck":
-						if (!(_sentries.FieldRight(_tableInfo.EncryptedCheck).CanDo(ZenreTix.Data.EFieldRight.Read)))
+						if (!(_sentries.FieldRight(_tableInfo.EncryptedCheck).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)))
 							return string.Empty;
 						return _persistedEncryptedCheck;
 
@@ -268,35 +268,35 @@ namespace ZenreTix.CRM.Rows
 				switch (field.Name.ToLowerInvariant().Replace("_",""))
 				{
 					case "serviceauthid":
-						return _sentries.FieldRight(_tableInfo.ServiceAuthId).CanDo(ZenreTix.Data.EFieldRight.Read) ? true : false;
+						return _sentries.FieldRight(_tableInfo.ServiceAuthId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? true : false;
 					case "server":
-						return _sentries.FieldRight(_tableInfo.Server).CanDo(ZenreTix.Data.EFieldRight.Read) ? true : false;
+						return _sentries.FieldRight(_tableInfo.Server).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? true : false;
 					case "port":
-						return _sentries.FieldRight(_tableInfo.Port).CanDo(ZenreTix.Data.EFieldRight.Read) ? true : false;
+						return _sentries.FieldRight(_tableInfo.Port).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? true : false;
 					case "authtype":
-						return _sentries.FieldRight(_tableInfo.AuthType).CanDo(ZenreTix.Data.EFieldRight.Read) ? true : false;
+						return _sentries.FieldRight(_tableInfo.AuthType).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? true : false;
 					case "username":
-						return _sentries.FieldRight(_tableInfo.Username).CanDo(ZenreTix.Data.EFieldRight.Read) ? true : false;
+						return _sentries.FieldRight(_tableInfo.Username).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? true : false;
 					case "password":
-						return _sentries.FieldRight(_tableInfo.Password).CanDo(ZenreTix.Data.EFieldRight.Read) ? true : false;
+						return _sentries.FieldRight(_tableInfo.Password).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? true : false;
 					case "registered":
-						return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.Read) ? true : false;
+						return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? true : false;
 					case "registeredassociateid":
-						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read) ? true : false;
+						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? true : false;
 					case "updated":
-						return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.Read) ? true : false;
+						return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? true : false;
 					case "updatedassociateid":
-						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read) ? true : false;
+						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? true : false;
 					case "updatedcount":
-						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.Read) ? true : false;
+						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? true : false;
 					case "associateid":
-						return _sentries.FieldRight(_tableInfo.AssociateId).CanDo(ZenreTix.Data.EFieldRight.Read) ? true : false;
+						return _sentries.FieldRight(_tableInfo.AssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? true : false;
 					case "authstatus":
-						return _sentries.FieldRight(_tableInfo.AuthStatus).CanDo(ZenreTix.Data.EFieldRight.Read) ? true : false;
+						return _sentries.FieldRight(_tableInfo.AuthStatus).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? true : false;
 					case "encryptedcheck":
 						// An unknown field name falls through to false here, whereas
 						// GetPersistedFieldValue throws for it.
-						return _sentries.FieldRight(_tableInfo.EncryptedCheck).CanDo(ZenreTix.Data.EFieldRight.Read) ? true : false;
+						return _sentries.FieldRight(_tableInfo.EncryptedCheck).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? true : false;
 				}
 			}
 			return false;

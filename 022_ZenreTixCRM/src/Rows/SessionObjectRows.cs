@@ -121,7 +121,7 @@ namespace ZenreTix.CRM.Rows
         {
             #region Members
             string _name;
-            StringSearchType _nameSearchType = StringSearchType.Equals;
+            StringSearchType _nameSearchType = StringSearchType.Exact;
             #endregion
 
             #region Constructor
@@ -155,7 +155,7 @@ namespace ZenreTix.CRM.Rows
                 SessionObjectRow row = (SessionObjectRow)baseRow;
                 // Only an exact-match index can give a new row a definite name. For a prefix,
                 // suffix or contains search, the name is left unset.
-                if ( _nameSearchType == StringSearchType.Equals )
+                if ( _nameSearchType == StringSearchType.Exact )
                     row.Name = _name;
 
             }
@@ -168,7 +168,7 @@ namespace ZenreTix.CRM.Rows
 
                     switch ( _nameSearchType )
                     {
-                        case StringSearchType.StartsWith:
+                        case StringSearchType.BeginsWith:
                             // The wildcard is added to the parameter value rather than to the SQL
                             // text, so the name itself is still passed as a parameter.
                             restriction = (Restriction)TableInfo.Name.Like( S.Parameter( _name + "%" ) );
@@ -346,7 +346,7 @@ namespace ZenreTix.CRM.Rows
         /// <summary>
         /// Retrieves a database table entry with the specified key(s)
         /// </summary>
-        /// <param name="name">Key element of type string using the StringSearchType.Equals method</param>
+        /// <param name="name">Key element of type string using the StringSearchType.Exact method</param>
         /// <returns>SessionObjectRows containing all closely matching entries from the database.</returns>
         public static async Task<SessionObjectRows> GetFromIdxNameAsync(string name, CancellationToken cancellationToken = default(CancellationToken))
         {

@@ -228,34 +228,34 @@ namespace ZenreTix.CRM.Rows
                     case "shipmenttypeid":
                         // Without READ right the type's empty value is returned instead of the
                         // stored one, so a hidden field looks like an unset one and not like null.
-                        return _sentries.FieldRight(_tableInfo.ShipmentTypeId).CanDo(EFieldRight.READ) ? _persistedShipmentTypeId : 0;
+                        return _sentries.FieldRight(_tableInfo.ShipmentTypeId).CanDo(EFieldRight.Read) ? _persistedShipmentTypeId : 0;
 
                     case "name":
-                        return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.READ) ? _persistedName : String.Empty;
+                        return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read) ? _persistedName : String.Empty;
 
                     case "tooltip":
-                        return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.READ) ? _persistedTooltip : String.Empty;
+                        return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.Read) ? _persistedTooltip : String.Empty;
 
                     case "rank":
-                        return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.READ) ? _persistedRank : (short)0;
+                        return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.Read) ? _persistedRank : (short)0;
 
                     case "deleted":
-                        return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.READ) ? _persistedDeleted : (short)0;
+                        return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.Read) ? _persistedDeleted : (short)0;
 
                     case "registered":
-                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.READ) ? _persistedRegistered : DateTime.MinValue;
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? _persistedRegistered : DateTime.MinValue;
 
                     case "registeredassociateid":
-                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.READ) ? _persistedRegisteredAssociateId : 0;
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? _persistedRegisteredAssociateId : 0;
 
                     case "updated":
-                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.READ) ? _persistedUpdated : DateTime.MinValue;
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) ? _persistedUpdated : DateTime.MinValue;
 
                     case "updatedassociateid":
-                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.READ) ? _persistedUpdatedAssociateId : 0;
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
 
                     case "updatedcount":
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.READ) ? _persistedUpdatedCount : (short)0;
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : (short)0;
 
                     default:
                         throw new ArgumentException("Unknown field: " + field.Name);
@@ -279,34 +279,34 @@ namespace ZenreTix.CRM.Rows
                 {
 
                     case "shipmenttypeid":
-                        return _sentries.FieldRight(_tableInfo.ShipmentTypeId).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.ShipmentTypeId).CanDo(EFieldRight.Read);
 
                     case "name":
-                        return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read);
 
                     case "tooltip":
-                        return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.Read);
 
                     case "rank":
-                        return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.Read);
 
                     case "deleted":
-                        return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.Read);
 
                     case "registered":
-                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
 
                     case "registeredassociateid":
-                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
 
                     case "updated":
-                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
 
                     case "updatedassociateid":
-                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
 
                     case "updatedcount":
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
 
                     default:
                         // An unknown name gives false here, where GetPersistedFieldValue throws

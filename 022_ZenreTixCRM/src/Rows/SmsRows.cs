@@ -364,7 +364,7 @@ namespace ZenreTix.CRM.Rows
                 SmsRow row = (SmsRow) baseRow;
                 // Only an exact-match key is a real value for a new row; a StartWith, EndWith or
                 // Contains pattern describes many rows, so it is not stored on the child.
-                if( _referenceKeySearchType == StringSearchType.Equal )
+                if( _referenceKeySearchType == StringSearchType.Exact )
                     row.ReferenceKey = _referenceKey;
             }
 
@@ -381,12 +381,12 @@ namespace ZenreTix.CRM.Rows
                     // sends "%AB" and Contains sends "%AB%".
                     switch( _referenceKeySearchType )
                     {
-                        case StringSearchType.StartWith:
+                        case StringSearchType.BeginsWith:
                             // Whatever the caller passes is sent as a bound parameter, so the key
                             // value is never written into the SQL text.
                             res = TableInfo.ReferenceKey.Like( S.Parameter( _referenceKey + "%" ) );
                             break;
-                        case StringSearchType.EndWith:
+                        case StringSearchType.EndsWith:
                             res = TableInfo.ReferenceKey.Like( S.Parameter( "%" + _referenceKey ) );
                             break;
                         case StringSearchType.Contains:
@@ -447,7 +447,7 @@ namespace ZenreTix.CRM.Rows
                 SmsRow row = (SmsRow) baseRow;
                 // Only an exact-match key is a real value for a new row; a StartWith, EndWith or
                 // Contains pattern describes many rows, so it is not stored on the child.
-                if( _sessionKeySearchType == StringSearchType.Equal )
+                if( _sessionKeySearchType == StringSearchType.Exact )
                     row.SessionKey = _sessionKey;
             }
 
@@ -464,10 +464,10 @@ namespace ZenreTix.CRM.Rows
                     // "%AB" and Contains sends "%AB%".
                     switch( _sessionKeySearchType )
                     {
-                        case StringSearchType.StartWith:
+                        case StringSearchType.BeginsWith:
                             res = TableInfo.SessionKey.Like( S.Parameter( _sessionKey + "%" ) );
                             break;
-                        case StringSearchType.EndWith:
+                        case StringSearchType.EndsWith:
                             res = TableInfo.SessionKey.Like( S.Parameter( "%" + _sessionKey ) );
                             break;
                         case StringSearchType.Contains:

@@ -186,21 +186,21 @@ namespace ZenreTix.CRM.Rows
                         // Without READ right the persisted value is hidden and the type's default
                         // is returned, 0 for ints and DateTime.MinValue for dates, so a caller
                         // cannot tell a hidden value from a stored default.
-                        return _sentries.FieldRight(_tableInfo.StakeholderRoleGroupLinkId).CanDo(EFieldRight.READ) ? _persistedStakeholderRoleGroupLinkId : (int)0;
+                        return _sentries.FieldRight(_tableInfo.StakeholderRoleGroupLinkId).CanDo(EFieldRight.Read) ? _persistedStakeholderRoleGroupLinkId : (int)0;
                     case "stakeholderroleid":
-                        return _sentries.FieldRight(_tableInfo.StakeholderRoleId).CanDo(EFieldRight.READ) ? _persistedStakeholderRoleId : (int)0;
+                        return _sentries.FieldRight(_tableInfo.StakeholderRoleId).CanDo(EFieldRight.Read) ? _persistedStakeholderRoleId : (int)0;
                     case "groupid":
-                        return _sentries.FieldRight(_tableInfo.GroupId).CanDo(EFieldRight.READ) ? _persistedGroupId : (int)0;
+                        return _sentries.FieldRight(_tableInfo.GroupId).CanDo(EFieldRight.Read) ? _persistedGroupId : (int)0;
                     case "registered":
-                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.READ) ? _persistedRegistered : System.DateTime.MinValue;
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? _persistedRegistered : System.DateTime.MinValue;
                     case "registeredassociateid":
-                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.READ) ? _persistedRegisteredAssociateId : (int)0;
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? _persistedRegisteredAssociateId : (int)0;
                     case "updated":
-                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.READ) ? _persistedUpdated : System.DateTime.MinValue;
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) ? _persistedUpdated : System.DateTime.MinValue;
                     case "updatedassociateid":
-                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.READ) ? _persistedUpdatedAssociateId : (int)0;
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId : (int)0;
                     case "updatedcount":
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.READ) ? _persistedUpdatedCount : (short)0;
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : (short)0;
                     default:
                         throw new ArgumentException("Unknown field: " + field.Name);
                 }
@@ -226,23 +226,23 @@ namespace ZenreTix.CRM.Rows
                 switch (field.Name.ToLowerInvariant().Replace("_", ""))
                 {
                     case "stakeholderrolegrouplinkid":
-                        return _sentries.FieldRight(_tableInfo.StakeholderRoleGroupLinkId).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.StakeholderRoleGroupLinkId).CanDo(EFieldRight.Read);
                     case "stakeholderroleid":
-                        return _sentries.FieldRight(_tableInfo.StakeholderRoleId).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.StakeholderRoleId).CanDo(EFieldRight.Read);
                     case "groupid":
-                        return _sentries.FieldRight(_tableInfo.GroupId).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.GroupId).CanDo(EFieldRight.Read);
                     case "registered":
-                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
                     case "registeredassociateid":
-                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
                     case "updated":
-                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
                     case "updatedassociateid":
-                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
                     case "updatedcount":
                         // An unknown field name falls out of the switch and returns false here,
                         // where GetPersistedFieldValue throws instead.
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
                 }
             }
 

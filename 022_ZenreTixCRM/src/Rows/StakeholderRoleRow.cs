@@ -144,16 +144,16 @@ namespace ZenreTix.CRM.Rows
                 // If the caller may not read a field, the type default (0, empty string, MinValue)
                 // is returned instead of the stored value. IsPersistedFieldValueKnown tells the
                 // caller which of the two it got.
-                case "stakeholderroleid": return _sentries.FieldRight(_tableInfo.StakeholderRoleId).CanDo(EFieldRight.GetValue) ? _persistedStakeholderRoleId : 0;
-                case "name": return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.GetValue) ? _persistedName : String.Empty;
-                case "rank": return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.GetValue) ? _persistedRank : (Int16) 0;
-                case "tooltip": return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.GetValue) ? _persistedTooltip : String.Empty;
-                case "deleted": return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.GetValue) ? _persistedDeleted : (Int16) 0;
-                case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.GetValue) ? _persistedRegistered : DateTime.MinValue;
-                case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.GetValue) ? _persistedRegisteredAssociateId : 0;
-                case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.GetValue) ? _persistedUpdated : DateTime.MinValue;
-                case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.GetValue) ? _persistedUpdatedAssociateId : 0;
-                case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.GetValue) ? _persistedUpdatedCount : (Int16) 0;
+                case "stakeholderroleid": return _sentries.FieldRight(_tableInfo.StakeholderRoleId).CanDo(EFieldRight.Read) ? _persistedStakeholderRoleId : 0;
+                case "name": return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read) ? _persistedName : String.Empty;
+                case "rank": return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.Read) ? _persistedRank : (Int16) 0;
+                case "tooltip": return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.Read) ? _persistedTooltip : String.Empty;
+                case "deleted": return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.Read) ? _persistedDeleted : (Int16) 0;
+                case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? _persistedRegistered : DateTime.MinValue;
+                case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? _persistedRegisteredAssociateId : 0;
+                case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) ? _persistedUpdated : DateTime.MinValue;
+                case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
+                case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : (Int16) 0;
                 default: throw new ArgumentException("Unknown field: " + field.Name);
                 }
             }
@@ -170,16 +170,16 @@ namespace ZenreTix.CRM.Rows
             {
                 switch (field.Name.ToLowerInvariant().Replace("_", ""))
                 {
-                case "stakeholderroleid": return _sentries.FieldRight(_tableInfo.StakeholderRoleId).CanDo(EFieldRight.GetValue);
-                case "name": return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.GetValue);
-                case "rank": return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.GetValue);
-                case "tooltip": return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.GetValue);
-                case "deleted": return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.GetValue);
-                case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.GetValue);
-                case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.GetValue);
-                case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.GetValue);
-                case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.GetValue);
-                case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.GetValue);
+                case "stakeholderroleid": return _sentries.FieldRight(_tableInfo.StakeholderRoleId).CanDo(EFieldRight.Read);
+                case "name": return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read);
+                case "rank": return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.Read);
+                case "tooltip": return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.Read);
+                case "deleted": return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.Read);
+                case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
+                case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
+                case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
+                case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
+                case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
                 }
             }
             return false;

@@ -205,33 +205,33 @@ namespace ZenreTix.CRM.Rows
 						// Without read rights the type's default is returned instead of the stored
 						// value, so a caller cannot tell a hidden 0 from a real 0; use
 						// IsPersistedFieldValueKnown to tell them apart.
-						return (_sentries.FieldRight(_tableInfo.StatusValueId).CanDo(EFieldRight.eRead) ? _persistedStatusValueId : new Int32());
+						return (_sentries.FieldRight(_tableInfo.StatusValueId).CanDo(EFieldRight.Read) ? _persistedStatusValueId : new Int32());
 					case "statusdefid":
-						return (_sentries.FieldRight(_tableInfo.StatusDefId).CanDo(EFieldRight.eRead) ? _persistedStatusDefId : new Int32());
+						return (_sentries.FieldRight(_tableInfo.StatusDefId).CanDo(EFieldRight.Read) ? _persistedStatusDefId : new Int32());
 					case "contactid":
-						return (_sentries.FieldRight(_tableInfo.ContactId).CanDo(EFieldRight.eRead) ? _persistedContactId : new Int32());
+						return (_sentries.FieldRight(_tableInfo.ContactId).CanDo(EFieldRight.Read) ? _persistedContactId : new Int32());
 					case "personid":
-						return (_sentries.FieldRight(_tableInfo.PersonId).CanDo(EFieldRight.eRead) ? _persistedPersonId : new Int32());
+						return (_sentries.FieldRight(_tableInfo.PersonId).CanDo(EFieldRight.Read) ? _persistedPersonId : new Int32());
 					case "projectid":
-						return (_sentries.FieldRight(_tableInfo.ProjectId).CanDo(EFieldRight.eRead) ? _persistedProjectId : new Int32());
+						return (_sentries.FieldRight(_tableInfo.ProjectId).CanDo(EFieldRight.Read) ? _persistedProjectId : new Int32());
 					case "extra1id":
-						return (_sentries.FieldRight(_tableInfo.Extra1Id).CanDo(EFieldRight.eRead) ? _persistedExtra1Id : new Int32());
+						return (_sentries.FieldRight(_tableInfo.Extra1Id).CanDo(EFieldRight.Read) ? _persistedExtra1Id : new Int32());
 					case "extra2id":
-						return (_sentries.FieldRight(_tableInfo.Extra2Id).CanDo(EFieldRight.eRead) ? _persistedExtra2Id : new Int32());
+						return (_sentries.FieldRight(_tableInfo.Extra2Id).CanDo(EFieldRight.Read) ? _persistedExtra2Id : new Int32());
 					case "issignalled":
-						return (_sentries.FieldRight(_tableInfo.IsSignalled).CanDo(EFieldRight.eRead) ? _persistedIsSignalled : new Int16());
+						return (_sentries.FieldRight(_tableInfo.IsSignalled).CanDo(EFieldRight.Read) ? _persistedIsSignalled : new Int16());
 					case "needsupdate":
-						return (_sentries.FieldRight(_tableInfo.NeedsUpdate).CanDo(EFieldRight.eRead) ? _persistedNeedsUpdate : new Int16());
+						return (_sentries.FieldRight(_tableInfo.NeedsUpdate).CanDo(EFieldRight.Read) ? _persistedNeedsUpdate : new Int16());
 					case "registered":
-						return (_sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.eRead) ? _persistedRegistered : DateTime.MinValue);
+						return (_sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? _persistedRegistered : DateTime.MinValue);
 					case "registeredassociateid":
-						return (_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.eRead) ? _persistedRegisteredAssociateId : new Int32());
+						return (_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? _persistedRegisteredAssociateId : new Int32());
 					case "updated":
-						return (_sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.eRead) ? _persistedUpdated : DateTime.MinValue);
+						return (_sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) ? _persistedUpdated : DateTime.MinValue);
 					case "updatedassociateid":
-						return (_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.eRead) ? _persistedUpdatedAssociateId : new Int32());
+						return (_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId : new Int32());
 					case "updatedcount":
-						return (_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.eRead) ? _persistedUpdatedCount : new Int16());
+						return (_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : new Int16());
 					default:
 						throw new ArgumentException("Unknown field: " + field.Name);
 				}
@@ -251,33 +251,33 @@ namespace ZenreTix.CRM.Rows
 				switch (field.Name.ToLowerInvariant().Replace("_", ""))
 				{
 					case "statusvalueid":
-						return _sentries.FieldRight(_tableInfo.StatusValueId).CanDo(EFieldRight.eRead);
+						return _sentries.FieldRight(_tableInfo.StatusValueId).CanDo(EFieldRight.Read);
 					case "statusdefid":
-						return _sentries.FieldRight(_tableInfo.StatusDefId).CanDo(EFieldRight.eRead);
+						return _sentries.FieldRight(_tableInfo.StatusDefId).CanDo(EFieldRight.Read);
 					case "contactid":
-						return _sentries.FieldRight(_tableInfo.ContactId).CanDo(EFieldRight.eRead);
+						return _sentries.FieldRight(_tableInfo.ContactId).CanDo(EFieldRight.Read);
 					case "personid":
-						return _sentries.FieldRight(_tableInfo.PersonId).CanDo(EFieldRight.eRead);
+						return _sentries.FieldRight(_tableInfo.PersonId).CanDo(EFieldRight.Read);
 					case "projectid":
-						return _sentries.FieldRight(_tableInfo.ProjectId).CanDo(EFieldRight.eRead);
+						return _sentries.FieldRight(_tableInfo.ProjectId).CanDo(EFieldRight.Read);
 					case "extra1id":
-						return _sentries.FieldRight(_tableInfo.Extra1Id).CanDo(EFieldRight.eRead);
+						return _sentries.FieldRight(_tableInfo.Extra1Id).CanDo(EFieldRight.Read);
 					case "extra2id":
-						return _sentries.FieldRight(_tableInfo.Extra2Id).CanDo(EFieldRight.eRead);
+						return _sentries.FieldRight(_tableInfo.Extra2Id).CanDo(EFieldRight.Read);
 					case "issignalled":
-						return _sentries.FieldRight(_tableInfo.IsSignalled).CanDo(EFieldRight.eRead);
+						return _sentries.FieldRight(_tableInfo.IsSignalled).CanDo(EFieldRight.Read);
 					case "needsupdate":
-						return _sentries.FieldRight(_tableInfo.NeedsUpdate).CanDo(EFieldRight.eRead);
+						return _sentries.FieldRight(_tableInfo.NeedsUpdate).CanDo(EFieldRight.Read);
 					case "registered":
-						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.eRead);
+						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
 					case "registeredassociateid":
-						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.eRead);
+						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
 					case "updated":
-						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.eRead);
+						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
 					case "updatedassociateid":
-						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.eRead);
+						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
 					case "updatedcount":
-						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.eRead);
+						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
 				}
 			}
 

@@ -107,16 +107,16 @@ namespace ZenreTix.CRM.Rows
 					// Without read right the caller gets the type's default (0, an empty DateTime
 					// or a short 0) instead of the stored value, so a zero here may mean "not
 					// readable".
-					case "subscriptionunitgrouplinkid":		return _sentries.FieldRight(_tableInfo.SubscriptionUnitGroupLinkId).CanDo(EFieldRight.ReadRight) ? _persistedSubscriptionUnitGroupLinkId : 0;
-					case "subscriptionunitid":		return _sentries.FieldRight(_tableInfo.SubscriptionUnitId).CanDo(EFieldRight.ReadRight) ? _persistedSubscriptionUnitId : 0;
-					case "groupid":		return _sentries.FieldRight(_tableInfo.GroupId).CanDo(EFieldRight.ReadRight) ? _persistedGroupId : 0;
-					case "registered":		return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.ReadRight) ? _persistedRegistered : new DateTime();
-					case "registeredassociateid":		return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.ReadRight) ? _persistedRegisteredAssociateId : 0;
-					case "updated":		return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.ReadRight) ? _persistedUpdated : new DateTime();
-					case "updatedassociateid":		return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.ReadRight) ? _persistedUpdatedAssociateId : 0;
+					case "subscriptionunitgrouplinkid":		return _sentries.FieldRight(_tableInfo.SubscriptionUnitGroupLinkId).CanDo(EFieldRight.Read) ? _persistedSubscriptionUnitGroupLinkId : 0;
+					case "subscriptionunitid":		return _sentries.FieldRight(_tableInfo.SubscriptionUnitId).CanDo(EFieldRight.Read) ? _persistedSubscriptionUnitId : 0;
+					case "groupid":		return _sentries.FieldRight(_tableInfo.GroupId).CanDo(EFieldRight.Read) ? _persistedGroupId : 0;
+					case "registered":		return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? _persistedRegistered : new DateTime();
+					case "registeredassociateid":		return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? _persistedRegisteredAssociateId : 0;
+					case "updated":		return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) ? _persistedUpdated : new DateTime();
+					case "updatedassociateid":		return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
 					// The cast keeps the boxed type a short, matching what the UpdatedCount
 					// property returns.
-					case "updatedcount":		return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.ReadRight) ? _persistedUpdatedCount : (short)0;
+					case "updatedcount":		return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : (short)0;
 					default: throw new ArgumentException("Unknown field: " + field.Name);
 				}
 			else
@@ -134,16 +134,16 @@ namespace ZenreTix.CRM.Rows
 			if ((field.Parent == this.TableInfo && !this.IsNew) || (field.Parent.IsSameTable(this.TableInfo) && this.IsNew))
 				switch (field.Name.ToLowerInvariant().Replace("_", ""))
 				{
-					case "subscriptionunitgrouplinkid":		return _sentries.FieldRight(_tableInfo.SubscriptionUnitGroupLinkId).CanDo(EFieldRight.ReadRight);
-					case "subscriptionunitid":		return _sentries.FieldRight(_tableInfo.SubscriptionUnitId).CanDo(EFieldRight.ReadRight);
-					case "groupid":		return _sentries.FieldRight(_tableInfo.GroupId).CanDo(EFieldRight.ReadRight);
-					case "registered":		return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.ReadRight);
-					case "registeredassociateid":		return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.ReadRight);
-					case "updated":		return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.ReadRight);
-					case "updatedassociateid":		return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.ReadRight);
+					case "subscriptionunitgrouplinkid":		return _sentries.FieldRight(_tableInfo.SubscriptionUnitGroupLinkId).CanDo(EFieldRight.Read);
+					case "subscriptionunitid":		return _sentries.FieldRight(_tableInfo.SubscriptionUnitId).CanDo(EFieldRight.Read);
+					case "groupid":		return _sentries.FieldRight(_tableInfo.GroupId).CanDo(EFieldRight.Read);
+					case "registered":		return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
+					case "registeredassociateid":		return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
+					case "updated":		return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
+					case "updatedassociateid":		return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
 					// An unknown field name in this table falls through to false here, while
 					// GetPersistedFieldValue throws for it.
-					case "updatedcount":		return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.ReadRight);
+					case "updatedcount":		return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
 				}
 			// This field does not belong to this table
 			return false;

@@ -107,10 +107,10 @@ namespace ZenreTix.CRM.Rows
                     // type, and matches the name with LIKE and no added wildcard.
                     switch (_nameSearchType)
                     {
-                        case StringSearchType.BeginWith:
+                        case StringSearchType.BeginsWith:
                             restriction = TableInfo.Name.Like(S.Parameter(_name + "%"));
                             break;
-                        case StringSearchType.EndWith:
+                        case StringSearchType.EndsWith:
                             restriction = TableInfo.Name.Like(S.Parameter("%" + _name));
                             break;
                         case StringSearchType.Contains:

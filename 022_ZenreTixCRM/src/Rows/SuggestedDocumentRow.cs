@@ -289,49 +289,49 @@ namespace ZenreTix.CRM.Rows
                         // DateTime.MinValue, so a hidden value cannot be told apart from a stored
                         // empty value here. IsPersistedFieldValueKnown is the way to tell them
                         // apart.
-                        return _sentries.FieldRight(_tableInfo.SuggestedDocumentId).CanDo(ZenreTix.Data.EFieldRight.READ) ? _persistedSuggestedDocumentId: default;
+                        return _sentries.FieldRight(_tableInfo.SuggestedDocumentId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedSuggestedDocumentId: default;
                     
                     case "name": 
-                        return _sentries.FieldRight(_tableInfo.Name).CanDo(ZenreTix.Data.EFieldRight.READ) ? _persistedName: string.Empty;
+                        return _sentries.FieldRight(_tableInfo.Name).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedName: string.Empty;
                     
                     case "rank": 
-                        return _sentries.FieldRight(_tableInfo.Rank).CanDo(ZenreTix.Data.EFieldRight.READ) ? _persistedRank: default;
+                        return _sentries.FieldRight(_tableInfo.Rank).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedRank: default;
                     
                     case "tooltip": 
-                        return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(ZenreTix.Data.EFieldRight.READ) ? _persistedTooltip: string.Empty;
+                        return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedTooltip: string.Empty;
                     
                     case "deleted": 
-                        return _sentries.FieldRight(_tableInfo.Deleted).CanDo(ZenreTix.Data.EFieldRight.READ) ? _persistedDeleted: default;
+                        return _sentries.FieldRight(_tableInfo.Deleted).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedDeleted: default;
                     
                     case "saletypestagelinkid": 
-                        return _sentries.FieldRight(_tableInfo.SaleTypeStageLinkId).CanDo(ZenreTix.Data.EFieldRight.READ) ? _persistedSaleTypeStageLinkId: default;
+                        return _sentries.FieldRight(_tableInfo.SaleTypeStageLinkId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedSaleTypeStageLinkId: default;
                     
                     case "projecttypestatuslinkid": 
-                        return _sentries.FieldRight(_tableInfo.ProjectTypeStatusLinkId).CanDo(ZenreTix.Data.EFieldRight.READ) ? _persistedProjectTypeStatusLinkId: default;
+                        return _sentries.FieldRight(_tableInfo.ProjectTypeStatusLinkId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedProjectTypeStatusLinkId: default;
                     
                     case "doctmplid": 
-                        return _sentries.FieldRight(_tableInfo.DocTmplId).CanDo(ZenreTix.Data.EFieldRight.READ) ? _persistedDocTmplId: default;
+                        return _sentries.FieldRight(_tableInfo.DocTmplId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedDocTmplId: default;
                     
                     case "header": 
-                        return _sentries.FieldRight(_tableInfo.Header).CanDo(ZenreTix.Data.EFieldRight.READ) ? _persistedHeader: string.Empty;
+                        return _sentries.FieldRight(_tableInfo.Header).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedHeader: string.Empty;
                     
                     case "ourref": 
-                        return _sentries.FieldRight(_tableInfo.OurRef).CanDo(ZenreTix.Data.EFieldRight.READ) ? _persistedOurRef: string.Empty;
+                        return _sentries.FieldRight(_tableInfo.OurRef).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedOurRef: string.Empty;
                     
                     case "registered": 
-                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.READ) ? _persistedRegistered: System.DateTime.MinValue;
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedRegistered: System.DateTime.MinValue;
                     
                     case "registeredassociateid": 
-                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.READ) ? _persistedRegisteredAssociateId: default;
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedRegisteredAssociateId: default;
                     
                     case "updated": 
-                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.READ) ? _persistedUpdated: System.DateTime.MinValue;
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdated: System.DateTime.MinValue;
                     
                     case "updatedassociateid": 
-                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.READ) ? _persistedUpdatedAssociateId: default;
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdatedAssociateId: default;
                     
                     case "updatedcount": 
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.READ) ? _persistedUpdatedCount: default;
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdatedCount: default;
                     
                     // An unknown name on this table throws, while IsPersistedFieldValueKnown
                     // returns false for the same input.
@@ -358,51 +358,51 @@ namespace ZenreTix.CRM.Rows
                 switch (field.Name.ToLowerInvariant().Replace("_", string.Empty)) 
                 {
                     case "suggesteddocumentid": 
-                        return _sentries.FieldRight(_tableInfo.SuggestedDocumentId).CanDo(ZenreTix.Data.EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.SuggestedDocumentId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     
                     case "name": 
-                        return _sentries.FieldRight(_tableInfo.Name).CanDo(ZenreTix.Data.EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.Name).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     
                     case "rank": 
-                        return _sentries.FieldRight(_tableInfo.Rank).CanDo(ZenreTix.Data.EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.Rank).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     
                     case "tooltip": 
-                        return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(ZenreTix.Data.EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     
                     case "deleted": 
-                        return _sentries.FieldRight(_tableInfo.Deleted).CanDo(ZenreTix.Data.EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.Deleted).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     
                     case "saletypestagelinkid": 
-                        return _sentries.FieldRight(_tableInfo.SaleTypeStageLinkId).CanDo(ZenreTix.Data.EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.SaleTypeStageLinkId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     
                     case "projecttypestatuslinkid": 
-                        return _sentries.FieldRight(_tableInfo.ProjectTypeStatusLinkId).CanDo(ZenreTix.Data.EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.ProjectTypeStatusLinkId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     
                     case "doctmplid": 
-                        return _sentries.FieldRight(_tableInfo.DocTmplId).CanDo(ZenreTix.Data.EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.DocTmplId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     
                     case "header": 
-                        return _sentries.FieldRight(_tableInfo.Header).CanDo(ZenreTix.Data.EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.Header).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     
                     case "ourref": 
-                        return _sentries.FieldRight(_tableInfo.OurRef).CanDo(ZenreTix.Data.EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.OurRef).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     
                     case "registered": 
-                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     
                     case "registeredassociateid": 
-                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     
                     case "updated": 
-                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     
                     case "updatedassociateid": 
-                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     
                     case "updatedcount": 
                         // An unrecognised field name falls out of the switch without a default
                         // case and ends up at the final return false.
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.READ);
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 
                 }
 

@@ -228,7 +228,7 @@ namespace ZenreTix.CRM.Rows
 					Restriction adc = null;
 					switch (_nameSearchType)
 					{
-						case StringSearchType.StartsWith:
+						case StringSearchType.BeginsWith:
 							// The wildcard is appended to the parameter value, not to the SQL
 							// text, so the name stays parameterised; "Offer" becomes "Offer%".
 							adc = TableInfo.Name.Like(S.Parameter(_name + "%"));

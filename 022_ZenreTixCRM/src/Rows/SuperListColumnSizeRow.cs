@@ -174,24 +174,24 @@ public class SuperListColumnSizeRow : TableRowBase
                 // Each field whose Visible right is denied reads as its type's empty value (0,
                 // empty string or DateTime.MinValue), so hidden data never leaves the row through
                 // this path.
-                case "superlistcolumnsizeid": return _sentries.FieldRight(_tableInfo.SuperListColumnSizeId).CanDo(EFieldRight.Visible) ? _persistedSuperListColumnSizeId : 0;
-                case "associd": return _sentries.FieldRight(_tableInfo.AssocId).CanDo(EFieldRight.Visible) ? _persistedAssocId : 0;
-                case "listowner": return !_sentries.FieldRight(_tableInfo.ListOwner).CanDo(EFieldRight.Visible) ? string.Empty : _persistedListOwner;
-                case "listcolumn": return !_sentries.FieldRight(_tableInfo.ListColumn).CanDo(EFieldRight.Visible) ? string.Empty : _persistedListColumn;
-                case "columnsize": return !_sentries.FieldRight(_tableInfo.ColumnSize).CanDo(EFieldRight.Visible) ? string.Empty : _persistedColumnSize;
-                case "extrainfo": return !_sentries.FieldRight(_tableInfo.ExtraInfo).CanDo(EFieldRight.Visible) ? string.Empty : _persistedExtraInfo;
-                case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Visible) ? _persistedRegistered : DateTime.MinValue;
-                case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Visible) ? _persistedRegisteredAssociateId : 0;
-                case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Visible) ? _persistedUpdated : DateTime.MinValue;
-                case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Visible) ? _persistedUpdatedAssociateId : 0;
-                case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Visible) ? _persistedUpdatedCount : (short)0;
-                case "rank": return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.Visible) ? _persistedRank : (short)0;
-                case "orderbyrank": return _sentries.FieldRight(_tableInfo.OrderByRank).CanDo(EFieldRight.Visible) ? _persistedOrderByRank : (short)0;
-                case "orderbydirection": return _sentries.FieldRight(_tableInfo.OrderByDirection).CanDo(EFieldRight.Visible) ? _persistedOrderByDirection : (short)0;
-                case "ownertable": return _sentries.FieldRight(_tableInfo.OwnerTable).CanDo(EFieldRight.Visible) ? _persistedOwnerTable : (short)0;
-                case "ownerrecord": return _sentries.FieldRight(_tableInfo.OwnerRecord).CanDo(EFieldRight.Visible) ? _persistedOwnerRecord : 0;
-                case "groupid": return _sentries.FieldRight(_tableInfo.GroupId).CanDo(EFieldRight.Visible) ? _persistedGroupId : 0;
-                case "configurationname": return !_sentries.FieldRight(_tableInfo.ConfigurationName).CanDo(EFieldRight.Visible) ? string.Empty : _persistedConfigurationName;
+                case "superlistcolumnsizeid": return _sentries.FieldRight(_tableInfo.SuperListColumnSizeId).CanDo(EFieldRight.Read) ? _persistedSuperListColumnSizeId : 0;
+                case "associd": return _sentries.FieldRight(_tableInfo.AssocId).CanDo(EFieldRight.Read) ? _persistedAssocId : 0;
+                case "listowner": return !_sentries.FieldRight(_tableInfo.ListOwner).CanDo(EFieldRight.Read) ? string.Empty : _persistedListOwner;
+                case "listcolumn": return !_sentries.FieldRight(_tableInfo.ListColumn).CanDo(EFieldRight.Read) ? string.Empty : _persistedListColumn;
+                case "columnsize": return !_sentries.FieldRight(_tableInfo.ColumnSize).CanDo(EFieldRight.Read) ? string.Empty : _persistedColumnSize;
+                case "extrainfo": return !_sentries.FieldRight(_tableInfo.ExtraInfo).CanDo(EFieldRight.Read) ? string.Empty : _persistedExtraInfo;
+                case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? _persistedRegistered : DateTime.MinValue;
+                case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? _persistedRegisteredAssociateId : 0;
+                case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) ? _persistedUpdated : DateTime.MinValue;
+                case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
+                case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : (short)0;
+                case "rank": return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.Read) ? _persistedRank : (short)0;
+                case "orderbyrank": return _sentries.FieldRight(_tableInfo.OrderByRank).CanDo(EFieldRight.Read) ? _persistedOrderByRank : (short)0;
+                case "orderbydirection": return _sentries.FieldRight(_tableInfo.OrderByDirection).CanDo(EFieldRight.Read) ? _persistedOrderByDirection : (short)0;
+                case "ownertable": return _sentries.FieldRight(_tableInfo.OwnerTable).CanDo(EFieldRight.Read) ? _persistedOwnerTable : (short)0;
+                case "ownerrecord": return _sentries.FieldRight(_tableInfo.OwnerRecord).CanDo(EFieldRight.Read) ? _persistedOwnerRecord : 0;
+                case "groupid": return _sentries.FieldRight(_tableInfo.GroupId).CanDo(EFieldRight.Read) ? _persistedGroupId : 0;
+                case "configurationname": return !_sentries.FieldRight(_tableInfo.ConfigurationName).CanDo(EFieldRight.Read) ? string.Empty : _persistedConfigurationName;
                 default: throw new ArgumentException("Unknown field: " + field.Name);
             }
         }
@@ -208,24 +208,24 @@ public class SuperListColumnSizeRow : TableRowBase
         {
             switch (field.Name.ToLowerInvariant().Replace("_", string.Empty))
             {
-                case "superlistcolumnsizeid": return _sentries.FieldRight(_tableInfo.SuperListColumnSizeId).CanDo(EFieldRight.Visible);
-                case "associd": return _sentries.FieldRight(_tableInfo.AssocId).CanDo(EFieldRight.Visible);
-                case "listowner": return _sentries.FieldRight(_tableInfo.ListOwner).CanDo(EFieldRight.Visible);
-                case "listcolumn": return _sentries.FieldRight(_tableInfo.ListColumn).CanDo(EFieldRight.Visible);
-                case "columnsize": return _sentries.FieldRight(_tableInfo.ColumnSize).CanDo(EFieldRight.Visible);
-                case "extrainfo": return _sentries.FieldRight(_tableInfo.ExtraInfo).CanDo(EFieldRight.Visible);
-                case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Visible);
-                case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Visible);
-                case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Visible);
-                case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Visible);
-                case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Visible);
-                case "rank": return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.Visible);
-                case "orderbyrank": return _sentries.FieldRight(_tableInfo.OrderByRank).CanDo(EFieldRight.Visible);
-                case "orderbydirection": return _sentries.FieldRight(_tableInfo.OrderByDirection).CanDo(EFieldRight.Visible);
-                case "ownertable": return _sentries.FieldRight(_tableInfo.OwnerTable).CanDo(EFieldRight.Visible);
-                case "ownerrecord": return _sentries.FieldRight(_tableInfo.OwnerRecord).CanDo(EFieldRight.Visible);
-                case "groupid": return _sentries.FieldRight(_tableInfo.GroupId).CanDo(EFieldRight.Visible);
-                case "configurationname": return _sentries.FieldRight(_tableInfo.ConfigurationName).CanDo(EFieldRight.Visible);
+                case "superlistcolumnsizeid": return _sentries.FieldRight(_tableInfo.SuperListColumnSizeId).CanDo(EFieldRight.Read);
+                case "associd": return _sentries.FieldRight(_tableInfo.AssocId).CanDo(EFieldRight.Read);
+                case "listowner": return _sentries.FieldRight(_tableInfo.ListOwner).CanDo(EFieldRight.Read);
+                case "listcolumn": return _sentries.FieldRight(_tableInfo.ListColumn).CanDo(EFieldRight.Read);
+                case "columnsize": return _sentries.FieldRight(_tableInfo.ColumnSize).CanDo(EFieldRight.Read);
+                case "extrainfo": return _sentries.FieldRight(_tableInfo.ExtraInfo).CanDo(EFieldRight.Read);
+                case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
+                case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
+                case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
+                case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
+                case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
+                case "rank": return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.Read);
+                case "orderbyrank": return _sentries.FieldRight(_tableInfo.OrderByRank).CanDo(EFieldRight.Read);
+                case "orderbydirection": return _sentries.FieldRight(_tableInfo.OrderByDirection).CanDo(EFieldRight.Read);
+                case "ownertable": return _sentries.FieldRight(_tableInfo.OwnerTable).CanDo(EFieldRight.Read);
+                case "ownerrecord": return _sentries.FieldRight(_tableInfo.OwnerRecord).CanDo(EFieldRight.Read);
+                case "groupid": return _sentries.FieldRight(_tableInfo.GroupId).CanDo(EFieldRight.Read);
+                case "configurationname": return _sentries.FieldRight(_tableInfo.ConfigurationName).CanDo(EFieldRight.Read);
             }
         }
 

@@ -130,11 +130,11 @@ namespace ZenreTix.CRM.Rows
                         // Without read rights the caller sees the type's empty value (0, 0 or the
                         // empty string) instead of the stored one, so a zero here does not prove
                         // the row is new.
-                        return (!_sentries.FieldRight(_tableInfo.SystemScriptId).CanDo(EFieldRight.ReadField)) ? 0 : _persistedSystemScriptId;
+                        return (!_sentries.FieldRight(_tableInfo.SystemScriptId).CanDo(EFieldRight.Read)) ? 0 : _persistedSystemScriptId;
                     case "scriptid":
-                        return (!_sentries.FieldRight(_tableInfo.ScriptId).CanDo(EFieldRight.ReadField)) ? (short) 0 : _persistedScriptId;
+                        return (!_sentries.FieldRight(_tableInfo.ScriptId).CanDo(EFieldRight.Read)) ? (short) 0 : _persistedScriptId;
                     case "body":
-                        return (!_sentries.FieldRight(_tableInfo.Body).CanDo(EFieldRight.ReadField)) ? string.Empty : _persistedBody;
+                        return (!_sentries.FieldRight(_tableInfo.Body).CanDo(EFieldRight.Read)) ? string.Empty : _persistedBody;
                     default:
                         throw new ArgumentException("Unknown field: " + field.Name);
                 }
@@ -160,13 +160,13 @@ namespace ZenreTix.CRM.Rows
                     // Only "id" is matched for the key here as well, so the "systemscriptid"
                     // spelling returns false.
                     case "id":
-                        return _sentries.FieldRight(_tableInfo.SystemScriptId).CanDo(EFieldRight.ReadField);
+                        return _sentries.FieldRight(_tableInfo.SystemScriptId).CanDo(EFieldRight.Read);
 					case "scriptid":
-                        return _sentries.FieldRight(_tableInfo.ScriptId).CanDo(EFieldRight.ReadField);
+                        return _sentries.FieldRight(_tableInfo.ScriptId).CanDo(EFieldRight.Read);
                     case "body":
                         // Unknown field names fall through to false instead of throwing, unlike
                         // GetPersistedFieldValue.
-                        return _sentries.FieldRight(_tableInfo.Body).CanDo(EFieldRight.ReadField);
+                        return _sentries.FieldRight(_tableInfo.Body).CanDo(EFieldRight.Read);
                 }
             }
             return false;

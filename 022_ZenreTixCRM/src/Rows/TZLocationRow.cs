@@ -231,39 +231,39 @@ namespace ZenreTix.CRM.Rows
                         // the type's blank value is returned instead (0, empty string or
                         // DateTime.MinValue), so callers cannot tell a blank stored value from a
                         // denied one.
-                        return _sentries.FieldRight(_tableInfo.TZLocationId).CanDo(EFieldRight.Select) ? _persistedTZLocationId : 0;
+                        return _sentries.FieldRight(_tableInfo.TZLocationId).CanDo(EFieldRight.Read) ? _persistedTZLocationId : 0;
                     case ("countryid"):
-                        return _sentries.FieldRight(_tableInfo.CountryId).CanDo(EFieldRight.Select) ? _persistedCountryId : 0;
+                        return _sentries.FieldRight(_tableInfo.CountryId).CanDo(EFieldRight.Read) ? _persistedCountryId : 0;
                     case ("locationcode"):
-                        return _sentries.FieldRight(_tableInfo.LocationCode).CanDo(EFieldRight.Select) ? _persistedLocationCode : string.Empty;
+                        return _sentries.FieldRight(_tableInfo.LocationCode).CanDo(EFieldRight.Read) ? _persistedLocationCode : string.Empty;
                     case ("groupname"):
-                        return _sentries.FieldRight(_tableInfo.GroupName).CanDo(EFieldRight.Select) ? _persistedGroupName : string.Empty;
+                        return _sentries.FieldRight(_tableInfo.GroupName).CanDo(EFieldRight.Read) ? _persistedGroupName : string.Empty;
                     case ("regionname"):
-                        return _sentries.FieldRight(_tableInfo.RegionName).CanDo(EFieldRight.Select) ? _persistedRegionName : string.Empty;
+                        return _sentries.FieldRight(_tableInfo.RegionName).CanDo(EFieldRight.Read) ? _persistedRegionName : string.Empty;
                     case ("cities"):
-                        return _sentries.FieldRight(_tableInfo.Cities).CanDo(EFieldRight.Select) ? _persistedCities : string.Empty;
+                        return _sentries.FieldRight(_tableInfo.Cities).CanDo(EFieldRight.Read) ? _persistedCities : string.Empty;
                     case ("shortname"):
-                        return _sentries.FieldRight(_tableInfo.ShortName).CanDo(EFieldRight.Select) ? _persistedShortName : string.Empty;
+                        return _sentries.FieldRight(_tableInfo.ShortName).CanDo(EFieldRight.Read) ? _persistedShortName : string.Empty;
                     case ("description"):
-                        return _sentries.FieldRight(_tableInfo.Description).CanDo(EFieldRight.Select) ? _persistedDescription : string.Empty;
+                        return _sentries.FieldRight(_tableInfo.Description).CanDo(EFieldRight.Read) ? _persistedDescription : string.Empty;
                     case ("isbuiltin"):
-                        return _sentries.FieldRight(_tableInfo.IsBuiltIn).CanDo(EFieldRight.Select) ? _persistedIsBuiltIn : 0;
+                        return _sentries.FieldRight(_tableInfo.IsBuiltIn).CanDo(EFieldRight.Read) ? _persistedIsBuiltIn : 0;
                     case ("isactive"):
-                        return _sentries.FieldRight(_tableInfo.IsActive).CanDo(EFieldRight.Select) ? _persistedIsActive : 0;
+                        return _sentries.FieldRight(_tableInfo.IsActive).CanDo(EFieldRight.Read) ? _persistedIsActive : 0;
                     case ("isdeleted"):
                         // Only "isdeleted" is matched here, unlike the indexer, which also accepts
                         // "deleted"; passing "deleted" falls through to the ArgumentException.
-                        return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.Select) ? _persistedDeleted : 0;
+                        return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.Read) ? _persistedDeleted : 0;
                     case ("registered"):
-                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Select) ? _persistedRegistered : DateTime.MinValue;
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? _persistedRegistered : DateTime.MinValue;
                     case ("registeredassociateid"):
-                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Select) ? _persistedRegisteredAssociateId : 0;
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? _persistedRegisteredAssociateId : 0;
                     case ("updated"):
-                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Select) ? _persistedUpdated : DateTime.MinValue;
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) ? _persistedUpdated : DateTime.MinValue;
                     case ("updatedassociateid"):
-                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Select) ? _persistedUpdatedAssociateId : 0;
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
                     case ("updatedcount"):
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Select) ? _persistedUpdatedCount : 0;
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : 0;
                     default:
                         throw new ArgumentException("Unknown field: " + field.Name);
                 }
@@ -283,39 +283,39 @@ namespace ZenreTix.CRM.Rows
                 switch (field.Name.ToLowerInvariant().Replace("_", ""))//Match to NAME - MyTable
                 {
                     case ("tzlocationid"):
-                        return _sentries.FieldRight(_tableInfo.TZLocationId).CanDo(EFieldRight.Select);
+                        return _sentries.FieldRight(_tableInfo.TZLocationId).CanDo(EFieldRight.Read);
                     case ("countryid"):
-                        return _sentries.FieldRight(_tableInfo.CountryId).CanDo(EFieldRight.Select);
+                        return _sentries.FieldRight(_tableInfo.CountryId).CanDo(EFieldRight.Read);
                     case ("locationcode"):
-                        return _sentries.FieldRight(_tableInfo.LocationCode).CanDo(EFieldRight.Select);
+                        return _sentries.FieldRight(_tableInfo.LocationCode).CanDo(EFieldRight.Read);
                     case ("groupname"):
-                        return _sentries.FieldRight(_tableInfo.GroupName).CanDo(EFieldRight.Select);
+                        return _sentries.FieldRight(_tableInfo.GroupName).CanDo(EFieldRight.Read);
                     case ("regionname"):
-                        return _sentries.FieldRight(_tableInfo.RegionName).CanDo(EFieldRight.Select);
+                        return _sentries.FieldRight(_tableInfo.RegionName).CanDo(EFieldRight.Read);
                     case ("cities"):
-                        return _sentries.FieldRight(_tableInfo.Cities).CanDo(EFieldRight.Select);
+                        return _sentries.FieldRight(_tableInfo.Cities).CanDo(EFieldRight.Read);
                     case ("shortname"):
-                        return _sentries.FieldRight(_tableInfo.ShortName).CanDo(EFieldRight.Select);
+                        return _sentries.FieldRight(_tableInfo.ShortName).CanDo(EFieldRight.Read);
                     case ("description"):
-                        return _sentries.FieldRight(_tableInfo.Description).CanDo(EFieldRight.Select);
+                        return _sentries.FieldRight(_tableInfo.Description).CanDo(EFieldRight.Read);
                     case ("isbuiltin"):
-                        return _sentries.FieldRight(_tableInfo.IsBuiltIn).CanDo(EFieldRight.Select);
+                        return _sentries.FieldRight(_tableInfo.IsBuiltIn).CanDo(EFieldRight.Read);
                     case ("isactive"):
-                        return _sentries.FieldRight(_tableInfo.IsActive).CanDo(EFieldRight.Select);
+                        return _sentries.FieldRight(_tableInfo.IsActive).CanDo(EFieldRight.Read);
                     case ("isdeleted"):
                         // Only "isdeleted" maps to the Deleted field; a "deleted" name reaches the
                         // default branch and yields false.
-                        return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.Select);
+                        return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.Read);
                     case ("registered"):
-                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Select);
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
                     case ("registeredassociateid"):
-                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Select);
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
                     case ("updated"):
-                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Select);
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
                     case ("updatedassociateid"):
-                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Select);
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
                     case ("updatedcount"):
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Select);
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
                     // An unknown field name returns false here, where GetPersistedFieldValue would
                     // throw.
                     default:

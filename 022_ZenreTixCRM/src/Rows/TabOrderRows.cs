@@ -375,7 +375,7 @@ namespace ZenreTix.CRM.Rows
                 // contains pattern is not a real tab name. The two-argument constructor leaves the
                 // search type at its default, so whether it counts as exact depends on that
                 // default.
-                if (_tabNameSearchType == StringSearchType.EqualTo)
+                if (_tabNameSearchType == StringSearchType.Exact)
                     t.TabName = _tabName;
 
             }
@@ -390,10 +390,10 @@ namespace ZenreTix.CRM.Rows
                     // percent or underscore characters still acts as a LIKE pattern.
                     switch (_tabNameSearchType)
                     {
-                        case StringSearchType.LeftBeginning:
+                        case StringSearchType.BeginsWith:
                             res = res.And(TableInfo.TabName.Like(S.Parameter(_tabName + "%")));
                             break;
-                        case StringSearchType.RightBeginning:
+                        case StringSearchType.EndsWith:
                             res = res.And(TableInfo.TabName.Like(S.Parameter("%" + _tabName)));
                             break;
                         case StringSearchType.Contains:

@@ -644,6 +644,11 @@ namespace ZenreTix.CRM.Rows
         /// Clients set this to get notification of update of primary key.
         /// </summary>
         public event OnIdUpdate OnElementIdUpdate;
+
+        /// <summary>
+        /// Raised by the generated rows before any field takes a new value, ahead of the field's own event.
+        /// </summary>
+        protected OnTableValueChange _onValueChange;
         #endregion
 
         /// <summary>

@@ -538,25 +538,25 @@ namespace ZenreTix.CRM.Rows
 		     	switch (field.Name.ToLowerInvariant().Replace("_", ""))
 		     	{
 					case TagsFieldName.TagsIdNameLowerCased:
-						return _sentries.FieldRight(_tableInfo.TagsId).CanDo(EFieldRight.CanRead) ? _persistedTagsId : 0;
+						return _sentries.FieldRight(_tableInfo.TagsId).CanDo(EFieldRight.Read) ? _persistedTagsId : 0;
 					case TagsFieldName.NameNameLowerCased:
-						return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.CanRead) ? _persistedName : string.Empty;
+						return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read) ? _persistedName : string.Empty;
 					case TagsFieldName.RankNameLowerCased:
-						return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.CanRead) ? _persistedRank : (short)0;
+						return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.Read) ? _persistedRank : (short)0;
 					case TagsFieldName.TooltipNameLowerCased:
-						return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.CanRead) ? _persistedTooltip : string.Empty;
+						return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.Read) ? _persistedTooltip : string.Empty;
 					case TagsFieldName.DeletedNameLowerCased:
-						return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.CanRead) ? _persistedDeleted : (short)0;
+						return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.Read) ? _persistedDeleted : (short)0;
 					case TagsFieldName.RegisteredNameLowerCased:
-						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.CanRead) ? _persistedRegistered : DateTime.MinValue;
+						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? _persistedRegistered : DateTime.MinValue;
 					case TagsFieldName.RegisteredAssociateIdNameLowerCased:
-						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.CanRead) ? _persistedRegisteredAssociateId : 0;
+						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? _persistedRegisteredAssociateId : 0;
 					case TagsFieldName.UpdatedNameLowerCased:
-						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.CanRead) ? _persistedUpdated : DateTime.MinValue;
+						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) ? _persistedUpdated : DateTime.MinValue;
 					case TagsFieldName.UpdatedAssociateIdNameLowerCased:
-						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.CanRead) ? _persistedUpdatedAssociateId : 0;
+						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
 					case TagsFieldName.UpdatedCountNameLowerCased:
-						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.CanRead) ? _persistedUpdatedCount : (short)0;
+						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : (short)0;
 
 					default:
 						throw new ArgumentException("Unknown field: " + field.Name);
@@ -576,25 +576,25 @@ namespace ZenreTix.CRM.Rows
 		     	switch (field.Name.ToLowerInvariant().Replace("_", ""))
 		     	{
 					case TagsFieldName.TagsIdNameLowerCased:
-						return _sentries.FieldRight(_tableInfo.TagsId).CanDo(EFieldRight.CanRead);
+						return _sentries.FieldRight(_tableInfo.TagsId).CanDo(EFieldRight.Read);
 					case TagsFieldName.NameNameLowerCased:
-						return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.CanRead);
+						return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read);
 					case TagsFieldName.RankNameLowerCased:
-						return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.CanRead);
+						return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.Read);
 					case TagsFieldName.TooltipNameLowerCased:
-						return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.CanRead);
+						return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.Read);
 					case TagsFieldName.DeletedNameLowerCased:
-						return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.CanRead);
+						return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.Read);
 					case TagsFieldName.RegisteredNameLowerCased:
-						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.CanRead);
+						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
 					case TagsFieldName.RegisteredAssociateIdNameLowerCased:
-						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.CanRead);
+						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
 					case TagsFieldName.UpdatedNameLowerCased:
-						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.CanRead);
+						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
 					case TagsFieldName.UpdatedAssociateIdNameLowerCased:
-						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.CanRead);
+						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
 					case TagsFieldName.UpdatedCountNameLowerCased:
-						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.CanRead);
+						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
 
 					default:
 						return false;

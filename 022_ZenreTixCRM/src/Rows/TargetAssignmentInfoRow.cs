@@ -175,18 +175,18 @@ namespace ZenreTix.CRM.Rows
             {
                 switch (field.Name.ToLowerInvariant().Replace("_", ""))
                 {
-                    case ("targetassignmentinfoid"): return _sentries.FieldRight(_tableInfo.TargetAssignmentInfoId).CanDo(EFieldRight.viewRight) ? _persistedTargetAssignmentInfoId : 0;
-                    case ("associateid"): return _sentries.FieldRight(_tableInfo.AssociateId).CanDo(EFieldRight.viewRight) ? _persistedAssociateId : 0;
-                    case ("contactid"): return _sentries.FieldRight(_tableInfo.ContactId).CanDo(EFieldRight.viewRight) ? _persistedContactId : 0;
-                    case ("usergroupid"): return _sentries.FieldRight(_tableInfo.UsergroupId).CanDo(EFieldRight.viewRight) ? _persistedUsergroupId : 0;
-                    case ("currencyid"): return _sentries.FieldRight(_tableInfo.CurrencyId).CanDo(EFieldRight.viewRight) ? _persistedCurrencyId : 0;
-                    case ("locked"): return _sentries.FieldRight(_tableInfo.Locked).CanDo(EFieldRight.viewRight) ? _persistedLocked : (short)0;
-                    case ("registered"): return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.viewRight) ? _persistedRegistered : DateTime.MinValue;
-                    case ("registeredassociateid"): return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.viewRight) ? _persistedRegisteredAssociateId : 0;
-                    case ("updated"): return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.viewRight) ? _persistedUpdated : DateTime.MinValue;
-                    case ("updatedassociateid"): return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.viewRight) ? _persistedUpdatedAssociateId : 0;
-                    case ("updatedcount"): return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.viewRight) ? _persistedUpdatedCount : (short)0;
-                    case ("targetdimensionitemid"): return _sentries.FieldRight(_tableInfo.TargetDimensionItemId).CanDo(EFieldRight.viewRight) ? _persistedTargetDimensionItemId : 0;
+                    case ("targetassignmentinfoid"): return _sentries.FieldRight(_tableInfo.TargetAssignmentInfoId).CanDo(EFieldRight.Read) ? _persistedTargetAssignmentInfoId : 0;
+                    case ("associateid"): return _sentries.FieldRight(_tableInfo.AssociateId).CanDo(EFieldRight.Read) ? _persistedAssociateId : 0;
+                    case ("contactid"): return _sentries.FieldRight(_tableInfo.ContactId).CanDo(EFieldRight.Read) ? _persistedContactId : 0;
+                    case ("usergroupid"): return _sentries.FieldRight(_tableInfo.UsergroupId).CanDo(EFieldRight.Read) ? _persistedUsergroupId : 0;
+                    case ("currencyid"): return _sentries.FieldRight(_tableInfo.CurrencyId).CanDo(EFieldRight.Read) ? _persistedCurrencyId : 0;
+                    case ("locked"): return _sentries.FieldRight(_tableInfo.Locked).CanDo(EFieldRight.Read) ? _persistedLocked : (short)0;
+                    case ("registered"): return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? _persistedRegistered : DateTime.MinValue;
+                    case ("registeredassociateid"): return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? _persistedRegisteredAssociateId : 0;
+                    case ("updated"): return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) ? _persistedUpdated : DateTime.MinValue;
+                    case ("updatedassociateid"): return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
+                    case ("updatedcount"): return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : (short)0;
+                    case ("targetdimensionitemid"): return _sentries.FieldRight(_tableInfo.TargetDimensionItemId).CanDo(EFieldRight.Read) ? _persistedTargetDimensionItemId : 0;
                     default: throw new ArgumentException("Unknown field: " + field.Name);
                 }
             }
@@ -204,18 +204,18 @@ namespace ZenreTix.CRM.Rows
             {
                 switch (field.Name.ToLowerInvariant().Replace("_", ""))
                 {
-                    case ("targetassignmentinfoid"): return _sentries.FieldRight(_tableInfo.TargetAssignmentInfoId).CanDo(EFieldRight.viewRight);
-                    case ("associateid"): return _sentries.FieldRight(_tableInfo.AssociateId).CanDo(EFieldRight.viewRight);
-                    case ("contactid"): return _sentries.FieldRight(_tableInfo.ContactId).CanDo(EFieldRight.viewRight);
-                    case ("usergroupid"): return _sentries.FieldRight(_tableInfo.UsergroupId).CanDo(EFieldRight.viewRight);
-                    case ("currencyid"): return _sentries.FieldRight(_tableInfo.CurrencyId).CanDo(EFieldRight.viewRight);
-                    case ("locked"): return _sentries.FieldRight(_tableInfo.Locked).CanDo(EFieldRight.viewRight);
-                    case ("registered"): return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.viewRight);
-                    case ("registeredassociateid"): return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.viewRight);
-                    case ("updated"): return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.viewRight);
-                    case ("updatedassociateid"): return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.viewRight);
-                    case ("updatedcount"): return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.viewRight);
-                    case ("targetdimensionitemid"): return _sentries.FieldRight(_tableInfo.TargetDimensionItemId).CanDo(EFieldRight.viewRight);
+                    case ("targetassignmentinfoid"): return _sentries.FieldRight(_tableInfo.TargetAssignmentInfoId).CanDo(EFieldRight.Read);
+                    case ("associateid"): return _sentries.FieldRight(_tableInfo.AssociateId).CanDo(EFieldRight.Read);
+                    case ("contactid"): return _sentries.FieldRight(_tableInfo.ContactId).CanDo(EFieldRight.Read);
+                    case ("usergroupid"): return _sentries.FieldRight(_tableInfo.UsergroupId).CanDo(EFieldRight.Read);
+                    case ("currencyid"): return _sentries.FieldRight(_tableInfo.CurrencyId).CanDo(EFieldRight.Read);
+                    case ("locked"): return _sentries.FieldRight(_tableInfo.Locked).CanDo(EFieldRight.Read);
+                    case ("registered"): return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
+                    case ("registeredassociateid"): return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
+                    case ("updated"): return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
+                    case ("updatedassociateid"): return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
+                    case ("updatedcount"): return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
+                    case ("targetdimensionitemid"): return _sentries.FieldRight(_tableInfo.TargetDimensionItemId).CanDo(EFieldRight.Read);
                     default: break;
                 }
             }
@@ -389,7 +389,7 @@ namespace ZenreTix.CRM.Rows
         {
             // Making a row new rewrites its key, so write right on the key is demanded before
             // anything changes. If the right is missing, the row is left as it was.
-            _sentries.FieldRight(_tableInfo.TargetAssignmentInfoId).DemandRight(EFieldRight.writeRight);
+            _sentries.FieldRight(_tableInfo.TargetAssignmentInfoId).DemandRight(EFieldRight.Write);
 
             // Persisted key 0 makes IsNew true. Current key -1 differs from it, so IsDirty is true
             // as well, and a later save uses the insert path in InnerFieldValuePairs.
@@ -507,7 +507,7 @@ namespace ZenreTix.CRM.Rows
             {
                 // While the row is saving, the real value is returned even without view right, so
                 // the save writes the stored value rather than the 0 shown to the user.
-                if (!IsSaving && !_sentries.FieldRight(_tableInfo.AssociateId).CanDo(EFieldRight.viewRight)) return 0;
+                if (!IsSaving && !_sentries.FieldRight(_tableInfo.AssociateId).CanDo(EFieldRight.Read)) return 0;
                 return _currentAssociateId;
             }
 
@@ -517,7 +517,7 @@ namespace ZenreTix.CRM.Rows
                 // value the field already holds passes without the right.
                 if (_currentAssociateId != value)
                 {
-                    _sentries.FieldRight(_tableInfo.AssociateId).DemandRight(EFieldRight.writeRight);
+                    _sentries.FieldRight(_tableInfo.AssociateId).DemandRight(EFieldRight.Write);
                     _currentAssociateId = value;
                 }
             }
@@ -533,7 +533,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                if (!IsSaving && !_sentries.FieldRight(_tableInfo.ContactId).CanDo(EFieldRight.viewRight)) return 0;
+                if (!IsSaving && !_sentries.FieldRight(_tableInfo.ContactId).CanDo(EFieldRight.Read)) return 0;
                 return _currentContactId;
             }
 
@@ -541,7 +541,7 @@ namespace ZenreTix.CRM.Rows
             {
                 if (_currentContactId != value)
                 {
-                    _sentries.FieldRight(_tableInfo.ContactId).DemandRight(EFieldRight.writeRight);
+                    _sentries.FieldRight(_tableInfo.ContactId).DemandRight(EFieldRight.Write);
                     _currentContactId = value;
                 }
             }
@@ -557,7 +557,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                if (!IsSaving && !_sentries.FieldRight(_tableInfo.UsergroupId).CanDo(EFieldRight.viewRight)) return 0;
+                if (!IsSaving && !_sentries.FieldRight(_tableInfo.UsergroupId).CanDo(EFieldRight.Read)) return 0;
                 return _currentUsergroupId;
             }
 
@@ -565,7 +565,7 @@ namespace ZenreTix.CRM.Rows
             {
                 if (_currentUsergroupId != value)
                 {
-                    _sentries.FieldRight(_tableInfo.UsergroupId).DemandRight(EFieldRight.writeRight);
+                    _sentries.FieldRight(_tableInfo.UsergroupId).DemandRight(EFieldRight.Write);
                     _currentUsergroupId = value;
                 }
             }
@@ -581,7 +581,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                if (!IsSaving && !_sentries.FieldRight(_tableInfo.CurrencyId).CanDo(EFieldRight.viewRight)) return 0;
+                if (!IsSaving && !_sentries.FieldRight(_tableInfo.CurrencyId).CanDo(EFieldRight.Read)) return 0;
                 return _currentCurrencyId;
             }
 
@@ -589,7 +589,7 @@ namespace ZenreTix.CRM.Rows
             {
                 if (_currentCurrencyId != value)
                 {
-                    _sentries.FieldRight(_tableInfo.CurrencyId).DemandRight(EFieldRight.writeRight);
+                    _sentries.FieldRight(_tableInfo.CurrencyId).DemandRight(EFieldRight.Write);
                     _currentCurrencyId = value;
                 }
             }
@@ -605,7 +605,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                if (!IsSaving && !_sentries.FieldRight(_tableInfo.Locked).CanDo(EFieldRight.viewRight)) return 0;
+                if (!IsSaving && !_sentries.FieldRight(_tableInfo.Locked).CanDo(EFieldRight.Read)) return 0;
                 return _currentLocked;
             }
 
@@ -613,7 +613,7 @@ namespace ZenreTix.CRM.Rows
             {
                 if (_currentLocked != value)
                 {
-                    _sentries.FieldRight(_tableInfo.Locked).DemandRight(EFieldRight.writeRight);
+                    _sentries.FieldRight(_tableInfo.Locked).DemandRight(EFieldRight.Write);
                     _currentLocked = value;
                 }
             }
@@ -629,7 +629,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                if (!IsSaving && !_sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.viewRight)) return DateTime.MinValue;
+                if (!IsSaving && !_sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read)) return DateTime.MinValue;
                 return _currentRegistered;
             }
 
@@ -637,7 +637,7 @@ namespace ZenreTix.CRM.Rows
             {
                 if (_currentRegistered != value)
                 {
-                    _sentries.FieldRight(_tableInfo.Registered).DemandRight(EFieldRight.writeRight);
+                    _sentries.FieldRight(_tableInfo.Registered).DemandRight(EFieldRight.Write);
                     _currentRegistered = value;
                 }
             }
@@ -653,7 +653,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                if (!IsSaving && !_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.viewRight)) return 0;
+                if (!IsSaving && !_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read)) return 0;
                 return _currentRegisteredAssociateId;
             }
 
@@ -661,7 +661,7 @@ namespace ZenreTix.CRM.Rows
             {
                 if (_currentRegisteredAssociateId != value)
                 {
-                    _sentries.FieldRight(_tableInfo.RegisteredAssociateId).DemandRight(EFieldRight.writeRight);
+                    _sentries.FieldRight(_tableInfo.RegisteredAssociateId).DemandRight(EFieldRight.Write);
                     _currentRegisteredAssociateId = value;
                 }
             }
@@ -677,7 +677,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                if (!IsSaving && !_sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.viewRight)) return DateTime.MinValue;
+                if (!IsSaving && !_sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read)) return DateTime.MinValue;
                 return _currentUpdated;
             }
 
@@ -685,7 +685,7 @@ namespace ZenreTix.CRM.Rows
             {
                 if (_currentUpdated != value)
                 {
-                    _sentries.FieldRight(_tableInfo.Updated).DemandRight(EFieldRight.writeRight);
+                    _sentries.FieldRight(_tableInfo.Updated).DemandRight(EFieldRight.Write);
                     _currentUpdated = value;
                 }
             }
@@ -701,7 +701,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                if (!IsSaving && !_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.viewRight)) return 0;
+                if (!IsSaving && !_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read)) return 0;
                 return _currentUpdatedAssociateId;
             }
 
@@ -709,7 +709,7 @@ namespace ZenreTix.CRM.Rows
             {
                 if (_currentUpdatedAssociateId != value)
                 {
-                    _sentries.FieldRight(_tableInfo.UpdatedAssociateId).DemandRight(EFieldRight.writeRight);
+                    _sentries.FieldRight(_tableInfo.UpdatedAssociateId).DemandRight(EFieldRight.Write);
                     _currentUpdatedAssociateId = value;
                 }
             }
@@ -725,7 +725,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                if (!IsSaving && !_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.viewRight)) return 0;
+                if (!IsSaving && !_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read)) return 0;
                 return _currentUpdatedCount;
             }
 
@@ -733,7 +733,7 @@ namespace ZenreTix.CRM.Rows
             {
                 if (_currentUpdatedCount != value)
                 {
-                    _sentries.FieldRight(_tableInfo.UpdatedCount).DemandRight(EFieldRight.writeRight);
+                    _sentries.FieldRight(_tableInfo.UpdatedCount).DemandRight(EFieldRight.Write);
                     _currentUpdatedCount = value;
                 }
             }

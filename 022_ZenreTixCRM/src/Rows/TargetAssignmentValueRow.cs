@@ -164,23 +164,23 @@ namespace ZenreTix.CRM.Rows
 							// Without read right each field reports its type's zero value (0, 0.0
 							// or DateTime.MinValue) instead of throwing, so callers cannot tell a
 							// hidden value from a real zero without IsPersistedFieldValueKnown.
-							return _sentries.FieldRight(_tableInfo.TargetAssignmentValueId).CanDo(EFieldRight.read) ? _persistedTargetAssignmentValueId : (int)0;
+							return _sentries.FieldRight(_tableInfo.TargetAssignmentValueId).CanDo(EFieldRight.Read) ? _persistedTargetAssignmentValueId : (int)0;
 						case "targetassignmentinfoid":
-							return _sentries.FieldRight(_tableInfo.TargetAssignmentInfoId).CanDo(EFieldRight.read) ? _persistedTargetAssignmentInfoId : (int)0;
+							return _sentries.FieldRight(_tableInfo.TargetAssignmentInfoId).CanDo(EFieldRight.Read) ? _persistedTargetAssignmentInfoId : (int)0;
 						case "targetperiodid":
-							return _sentries.FieldRight(_tableInfo.TargetPeriodId).CanDo(EFieldRight.read) ? _persistedTargetPeriodId : (int)0;
+							return _sentries.FieldRight(_tableInfo.TargetPeriodId).CanDo(EFieldRight.Read) ? _persistedTargetPeriodId : (int)0;
 						case "registered":
-							return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.read) ? _persistedRegistered : System.DateTime.MinValue;
+							return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? _persistedRegistered : System.DateTime.MinValue;
 						case "registeredassociateid":
-							return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.read) ? _persistedRegisteredAssociateId : (int)0;
+							return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? _persistedRegisteredAssociateId : (int)0;
 						case "updated":
-							return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.read) ? _persistedUpdated : System.DateTime.MinValue;
+							return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) ? _persistedUpdated : System.DateTime.MinValue;
 						case "updatedassociateid":
-							return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.read) ? _persistedUpdatedAssociateId : (int)0;
+							return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId : (int)0;
 						case "updatedcount":
-							return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.read) ? _persistedUpdatedCount : (short)0;
+							return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : (short)0;
 						case "targetvalue":
-							return _sentries.FieldRight(_tableInfo.TargetValue).CanDo(EFieldRight.read) ? _persistedTargetValue : 0.0;
+							return _sentries.FieldRight(_tableInfo.TargetValue).CanDo(EFieldRight.Read) ? _persistedTargetValue : 0.0;
 						default:
 							throw new System.ArgumentException("Unknown field: " + field.Name);
 					}
@@ -197,23 +197,23 @@ namespace ZenreTix.CRM.Rows
 					switch (field.Name.ToLowerInvariant().Replace("_", ""))
 					{
 						case "targetassignmentvalueid":
-							return _sentries.FieldRight(_tableInfo.TargetAssignmentValueId).CanDo(EFieldRight.read);
+							return _sentries.FieldRight(_tableInfo.TargetAssignmentValueId).CanDo(EFieldRight.Read);
 						case "targetassignmentinfoid":
-							return _sentries.FieldRight(_tableInfo.TargetAssignmentInfoId).CanDo(EFieldRight.read);
+							return _sentries.FieldRight(_tableInfo.TargetAssignmentInfoId).CanDo(EFieldRight.Read);
 						case "targetperiodid":
-							return _sentries.FieldRight(_tableInfo.TargetPeriodId).CanDo(EFieldRight.read);
+							return _sentries.FieldRight(_tableInfo.TargetPeriodId).CanDo(EFieldRight.Read);
 						case "registered":
-							return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.read);
+							return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
 						case "registeredassociateid":
-							return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.read);
+							return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
 						case "updated":
-							return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.read);
+							return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
 						case "updatedassociateid":
-							return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.read);
+							return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
 						case "updatedcount":
-							return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.read);
+							return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
 						case "targetvalue":
-							return _sentries.FieldRight(_tableInfo.TargetValue).CanDo(EFieldRight.read);
+							return _sentries.FieldRight(_tableInfo.TargetValue).CanDo(EFieldRight.Read);
 					}
 				}
 				return false;
@@ -371,7 +371,7 @@ namespace ZenreTix.CRM.Rows
       {
          // Resetting the key needs write right on the key field; without it this throws before
          // either key value is changed, so the row is left as it was.
-         _sentries.FieldRight(_tableInfo.TargetAssignmentValueId).DemandRight(EFieldRight.write);
+         _sentries.FieldRight(_tableInfo.TargetAssignmentValueId).DemandRight(EFieldRight.Write);
 
 				_persistedTargetAssignmentValueId = 0;
 				// The current key becomes -1 while the persisted key is 0, so the two always
@@ -481,7 +481,7 @@ namespace ZenreTix.CRM.Rows
 				{
 					// While a save is running the read check is skipped, so save logic sees the
 					// real value even for a user who may not read this field.
-					if (!IsSaving && !_sentries.FieldRight(_tableInfo.TargetAssignmentInfoId).CanDo(EFieldRight.read))
+					if (!IsSaving && !_sentries.FieldRight(_tableInfo.TargetAssignmentInfoId).CanDo(EFieldRight.Read))
 						return 0;
 
 					return _currentTargetAssignmentInfoId;
@@ -492,7 +492,7 @@ namespace ZenreTix.CRM.Rows
 					// the value a field already holds succeeds even without write right.
 					if (_currentTargetAssignmentInfoId != value)
 					{
-						_sentries.FieldRight(_tableInfo.TargetAssignmentInfoId).DemandRight(EFieldRight.write);
+						_sentries.FieldRight(_tableInfo.TargetAssignmentInfoId).DemandRight(EFieldRight.Write);
 						_currentTargetAssignmentInfoId = value;
 					}
 				}
@@ -507,7 +507,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				get
 				{
-					if (!IsSaving && !_sentries.FieldRight(_tableInfo.TargetPeriodId).CanDo(EFieldRight.read))
+					if (!IsSaving && !_sentries.FieldRight(_tableInfo.TargetPeriodId).CanDo(EFieldRight.Read))
 						return 0;
 
 					return _currentTargetPeriodId;
@@ -516,7 +516,7 @@ namespace ZenreTix.CRM.Rows
 				{
 					if (_currentTargetPeriodId != value)
 					{
-						_sentries.FieldRight(_tableInfo.TargetPeriodId).DemandRight(EFieldRight.write);
+						_sentries.FieldRight(_tableInfo.TargetPeriodId).DemandRight(EFieldRight.Write);
 						_currentTargetPeriodId = value;
 					}
 				}
@@ -531,7 +531,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				get
 				{
-					if (!IsSaving && !_sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.read))
+					if (!IsSaving && !_sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read))
 						return System.DateTime.MinValue;
 
 					return _currentRegistered;
@@ -540,7 +540,7 @@ namespace ZenreTix.CRM.Rows
 				{
 					if (_currentRegistered != value)
 					{
-						_sentries.FieldRight(_tableInfo.Registered).DemandRight(EFieldRight.write);
+						_sentries.FieldRight(_tableInfo.Registered).DemandRight(EFieldRight.Write);
 						_currentRegistered = value;
 					}
 				}
@@ -556,7 +556,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				get
 				{
-					if (!IsSaving && !_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.read))
+					if (!IsSaving && !_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read))
 						return 0;
 
 					return _currentRegisteredAssociateId;
@@ -565,7 +565,7 @@ namespace ZenreTix.CRM.Rows
 				{
 					if (_currentRegisteredAssociateId != value)
 					{
-						_sentries.FieldRight(_tableInfo.RegisteredAssociateId).DemandRight(EFieldRight.write);
+						_sentries.FieldRight(_tableInfo.RegisteredAssociateId).DemandRight(EFieldRight.Write);
 						_currentRegisteredAssociateId = value;
 					}
 				}
@@ -581,7 +581,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				get
 				{
-					if (!IsSaving && !_sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.read))
+					if (!IsSaving && !_sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read))
 						return System.DateTime.MinValue;
 
 					return _currentUpdated;
@@ -590,7 +590,7 @@ namespace ZenreTix.CRM.Rows
 				{
 					if (_currentUpdated != value)
 					{
-						_sentries.FieldRight(_tableInfo.Updated).DemandRight(EFieldRight.write);
+						_sentries.FieldRight(_tableInfo.Updated).DemandRight(EFieldRight.Write);
 						_currentUpdated = value;
 					}
 				}
@@ -606,7 +606,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				get
 				{
-					if (!IsSaving && !_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.read))
+					if (!IsSaving && !_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read))
 						return 0;
 
 					return _currentUpdatedAssociateId;
@@ -615,7 +615,7 @@ namespace ZenreTix.CRM.Rows
 				{
 					if (_currentUpdatedAssociateId != value)
 					{
-						_sentries.FieldRight(_tableInfo.UpdatedAssociateId).DemandRight(EFieldRight.write);
+						_sentries.FieldRight(_tableInfo.UpdatedAssociateId).DemandRight(EFieldRight.Write);
 						_currentUpdatedAssociateId = value;
 					}
 				}
@@ -631,7 +631,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				get
 				{
-					if (!IsSaving && !_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.read))
+					if (!IsSaving && !_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read))
 						return 0;
 
 					return _currentUpdatedCount;
@@ -640,7 +640,7 @@ namespace ZenreTix.CRM.Rows
 				{
 					if (_currentUpdatedCount != value)
 					{
-						_sentries.FieldRight(_tableInfo.UpdatedCount).DemandRight(EFieldRight.write);
+						_sentries.FieldRight(_tableInfo.UpdatedCount).DemandRight(EFieldRight.Write);
 						_currentUpdatedCount = value;
 					}
 				}
@@ -656,7 +656,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				get
 				{
-					if (!IsSaving && !_sentries.FieldRight(_tableInfo.TargetValue).CanDo(EFieldRight.read))
+					if (!IsSaving && !_sentries.FieldRight(_tableInfo.TargetValue).CanDo(EFieldRight.Read))
 						return 0.0;
 
 					return _currentTargetValue;
@@ -665,7 +665,7 @@ namespace ZenreTix.CRM.Rows
 				{
 					if (_currentTargetValue != value)
 					{
-						_sentries.FieldRight(_tableInfo.TargetValue).DemandRight(EFieldRight.write);
+						_sentries.FieldRight(_tableInfo.TargetValue).DemandRight(EFieldRight.Write);
 						_currentTargetValue = value;
 					}
 				}

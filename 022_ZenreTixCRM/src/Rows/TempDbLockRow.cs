@@ -137,15 +137,15 @@ namespace ZenreTix.CRM.Rows
 				{
 					// Without Select rights on the field the type default is returned (0 or
 					// DateTime.MinValue), so a caller cannot tell a hidden value from a real zero.
-					case "tempdblockid": return this._sentries.FieldRight(this._tableInfo.TempDbLockId).CanDo(EFieldRight.Select)? this._persistedTempDbLockId: default(int);
-					case "tablenumber": return this._sentries.FieldRight(this._tableInfo.TableNumber).CanDo(EFieldRight.Select)? this._persistedTableNumber: default(short);
-					case "key": return this._sentries.FieldRight(this._tableInfo.Key).CanDo(EFieldRight.Select)? this._persistedKey: default(int);
-					case "timeoutat": return this._sentries.FieldRight(this._tableInfo.TimeoutAt).CanDo(EFieldRight.Select)? this._persistedTimeoutAt: default(DateTime);
-					case "registered": return this._sentries.FieldRight(this._tableInfo.Registered).CanDo(EFieldRight.Select)? this._persistedRegistered: default(DateTime);
-					case "registeredassociateid": return this._sentries.FieldRight(this._tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Select)? this._persistedRegisteredAssociateId: default(int);
-					case "updated": return this._sentries.FieldRight(this._tableInfo.Updated).CanDo(EFieldRight.Select)? this._persistedUpdated: default(DateTime);
-					case "updatedassociateid": return this._sentries.FieldRight(this._tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Select)? this._persistedUpdatedAssociateId: default(int);
-					case "updatedcount": return this._sentries.FieldRight(this._tableInfo.UpdatedCount).CanDo(EFieldRight.Select)? this._persistedUpdatedCount: default(short);
+					case "tempdblockid": return this._sentries.FieldRight(this._tableInfo.TempDbLockId).CanDo(EFieldRight.Read)? this._persistedTempDbLockId: default(int);
+					case "tablenumber": return this._sentries.FieldRight(this._tableInfo.TableNumber).CanDo(EFieldRight.Read)? this._persistedTableNumber: default(short);
+					case "key": return this._sentries.FieldRight(this._tableInfo.Key).CanDo(EFieldRight.Read)? this._persistedKey: default(int);
+					case "timeoutat": return this._sentries.FieldRight(this._tableInfo.TimeoutAt).CanDo(EFieldRight.Read)? this._persistedTimeoutAt: default(DateTime);
+					case "registered": return this._sentries.FieldRight(this._tableInfo.Registered).CanDo(EFieldRight.Read)? this._persistedRegistered: default(DateTime);
+					case "registeredassociateid": return this._sentries.FieldRight(this._tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read)? this._persistedRegisteredAssociateId: default(int);
+					case "updated": return this._sentries.FieldRight(this._tableInfo.Updated).CanDo(EFieldRight.Read)? this._persistedUpdated: default(DateTime);
+					case "updatedassociateid": return this._sentries.FieldRight(this._tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read)? this._persistedUpdatedAssociateId: default(int);
+					case "updatedcount": return this._sentries.FieldRight(this._tableInfo.UpdatedCount).CanDo(EFieldRight.Read)? this._persistedUpdatedCount: default(short);
 					default: throw new ArgumentException("Unknown field: " + field.Name);
 				}
 			}
@@ -166,15 +166,15 @@ namespace ZenreTix.CRM.Rows
 			{
 				switch (field.Name.ToLowerInvariant().Replace("_", ""))
 				{
-					case "tempdblockid": return this._sentries.FieldRight(this._tableInfo.TempDbLockId).CanDo(EFieldRight.Select);
-					case "tablenumber": return this._sentries.FieldRight(this._tableInfo.TableNumber).CanDo(EFieldRight.Select);
-					case "key": return this._sentries.FieldRight(this._tableInfo.Key).CanDo(EFieldRight.Select);
-					case "timeoutat": return this._sentries.FieldRight(this._tableInfo.TimeoutAt).CanDo(EFieldRight.Select);
-					case "registered": return this._sentries.FieldRight(this._tableInfo.Registered).CanDo(EFieldRight.Select);
-					case "registeredassociateid": return this._sentries.FieldRight(this._tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Select);
-					case "updated": return this._sentries.FieldRight(this._tableInfo.Updated).CanDo(EFieldRight.Select);
-					case "updatedassociateid": return this._sentries.FieldRight(this._tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Select);
-					case "updatedcount": return this._sentries.FieldRight(this._tableInfo.UpdatedCount).CanDo(EFieldRight.Select);
+					case "tempdblockid": return this._sentries.FieldRight(this._tableInfo.TempDbLockId).CanDo(EFieldRight.Read);
+					case "tablenumber": return this._sentries.FieldRight(this._tableInfo.TableNumber).CanDo(EFieldRight.Read);
+					case "key": return this._sentries.FieldRight(this._tableInfo.Key).CanDo(EFieldRight.Read);
+					case "timeoutat": return this._sentries.FieldRight(this._tableInfo.TimeoutAt).CanDo(EFieldRight.Read);
+					case "registered": return this._sentries.FieldRight(this._tableInfo.Registered).CanDo(EFieldRight.Read);
+					case "registeredassociateid": return this._sentries.FieldRight(this._tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
+					case "updated": return this._sentries.FieldRight(this._tableInfo.Updated).CanDo(EFieldRight.Read);
+					case "updatedassociateid": return this._sentries.FieldRight(this._tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
+					case "updatedcount": return this._sentries.FieldRight(this._tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
 				}
 			}
 

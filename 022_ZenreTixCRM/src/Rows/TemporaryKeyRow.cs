@@ -201,29 +201,29 @@ namespace ZenreTix.CRM.Rows
                         // Without read right each field returns its type's default value (0, empty
                         // string or DateTime.MinValue), never the stored value. Use
                         // IsPersistedFieldValueKnown to tell a real default from a hidden one.
-                        return (_sentries.FieldRight(_tableInfo.TemporaryKeyId).CanDo(EFieldRight.eRead) ? _persistedTemporaryKeyId : 0);
+                        return (_sentries.FieldRight(_tableInfo.TemporaryKeyId).CanDo(EFieldRight.Read) ? _persistedTemporaryKeyId : 0);
                     case "domain":
-                        return (_sentries.FieldRight(_tableInfo.Domain).CanDo(EFieldRight.eRead) ? _persistedDomain : default(TemporaryKeyDomain));
+                        return (_sentries.FieldRight(_tableInfo.Domain).CanDo(EFieldRight.Read) ? _persistedDomain : default(TemporaryKeyDomain));
                     case "targetid":
-                        return (_sentries.FieldRight(_tableInfo.TargetId).CanDo(EFieldRight.eRead) ? _persistedTargetId : 0);
+                        return (_sentries.FieldRight(_tableInfo.TargetId).CanDo(EFieldRight.Read) ? _persistedTargetId : 0);
                     case "personid":
-                        return (_sentries.FieldRight(_tableInfo.PersonId).CanDo(EFieldRight.eRead) ? _persistedPersonId : 0);
+                        return (_sentries.FieldRight(_tableInfo.PersonId).CanDo(EFieldRight.Read) ? _persistedPersonId : 0);
                     case "authkey":
-                        return (_sentries.FieldRight(_tableInfo.Authkey).CanDo(EFieldRight.eRead) ? _persistedAuthkey : string.Empty);
+                        return (_sentries.FieldRight(_tableInfo.Authkey).CanDo(EFieldRight.Read) ? _persistedAuthkey : string.Empty);
                     case "expires":
-                        return (_sentries.FieldRight(_tableInfo.Expires).CanDo(EFieldRight.eRead) ? _persistedExpires : DateTime.MinValue);
+                        return (_sentries.FieldRight(_tableInfo.Expires).CanDo(EFieldRight.Read) ? _persistedExpires : DateTime.MinValue);
                     case "registered":
-                        return (_sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.eRead) ? _persistedRegistered : DateTime.MinValue);
+                        return (_sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? _persistedRegistered : DateTime.MinValue);
                     case "registeredassociateid":
-                        return (_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.eRead) ? _persistedRegisteredAssociateId : 0);
+                        return (_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? _persistedRegisteredAssociateId : 0);
                     case "updated":
-                        return (_sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.eRead) ? _persistedUpdated : DateTime.MinValue);
+                        return (_sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) ? _persistedUpdated : DateTime.MinValue);
                     case "updatedassociateid":
-                        return (_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.eRead) ? _persistedUpdatedAssociateId : 0);
+                        return (_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId : 0);
                     case "updatedcount":
-                        return (_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.eRead) ? _persistedUpdatedCount : (short)0);
+                        return (_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : (short)0);
                     case "payload":
-                        return (_sentries.FieldRight(_tableInfo.Payload).CanDo(EFieldRight.eRead) ? _persistedPayload : string.Empty);
+                        return (_sentries.FieldRight(_tableInfo.Payload).CanDo(EFieldRight.Read) ? _persistedPayload : string.Empty);
                     default:
                         throw new ArgumentException("Unknown field: " + field.Name);
                 }
@@ -244,29 +244,29 @@ namespace ZenreTix.CRM.Rows
                 switch (field.Name.ToLowerInvariant().Replace("_", ""))
                 {
                     case "temporarykeyid":
-                        return _sentries.FieldRight(_tableInfo.TemporaryKeyId).CanDo(EFieldRight.eRead);
+                        return _sentries.FieldRight(_tableInfo.TemporaryKeyId).CanDo(EFieldRight.Read);
                     case "domain":
-                        return _sentries.FieldRight(_tableInfo.Domain).CanDo(EFieldRight.eRead);
+                        return _sentries.FieldRight(_tableInfo.Domain).CanDo(EFieldRight.Read);
                     case "targetid":
-                        return _sentries.FieldRight(_tableInfo.TargetId).CanDo(EFieldRight.eRead);
+                        return _sentries.FieldRight(_tableInfo.TargetId).CanDo(EFieldRight.Read);
                     case "personid":
-                        return _sentries.FieldRight(_tableInfo.PersonId).CanDo(EFieldRight.eRead);
+                        return _sentries.FieldRight(_tableInfo.PersonId).CanDo(EFieldRight.Read);
                     case "authkey":
-                        return _sentries.FieldRight(_tableInfo.Authkey).CanDo(EFieldRight.eRead);
+                        return _sentries.FieldRight(_tableInfo.Authkey).CanDo(EFieldRight.Read);
                     case "expires":
-                        return _sentries.FieldRight(_tableInfo.Expires).CanDo(EFieldRight.eRead);
+                        return _sentries.FieldRight(_tableInfo.Expires).CanDo(EFieldRight.Read);
                     case "registered":
-                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.eRead);
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
                     case "registeredassociateid":
-                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.eRead);
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
                     case "updated":
-                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.eRead);
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
                     case "updatedassociateid":
-                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.eRead);
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
                     case "updatedcount":
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.eRead);
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
                     case "payload":
-                        return _sentries.FieldRight(_tableInfo.Payload).CanDo(EFieldRight.eRead);
+                        return _sentries.FieldRight(_tableInfo.Payload).CanDo(EFieldRight.Read);
                     default:
                         return false;
                 }

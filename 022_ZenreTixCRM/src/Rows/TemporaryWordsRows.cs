@@ -196,7 +196,7 @@ public class TemporaryWordsRows : TableRowsBase
             TemporaryWordsRow row = (TemporaryWordsRow)baseRow;
             // Only an exact search pins one word value; a prefix, suffix or contained-text search
             // leaves the word of a new row untouched.
-            if (_wordSearchType == ZenreTix.Data.StringSearchType.IDX_standard)
+            if (_wordSearchType == ZenreTix.Data.StringSearchType.Exact)
             {
 			    row.Word = _word;
 			}
@@ -209,15 +209,15 @@ public class TemporaryWordsRows : TableRowsBase
                 ZenreTix.Data.SQL.Restriction rest = null;
                 switch (_wordSearchType)
                 {
-                    case ZenreTix.Data.StringSearchType.IDX_begins:
+                    case ZenreTix.Data.StringSearchType.BeginsWith:
                         // The word is put straight into a LIKE pattern, so any % or _ it contains
                         // also act as wildcards.
                         rest = TableInfo.Word.Like(S.Parameter(_word + "%"));
                         break;
-                    case ZenreTix.Data.StringSearchType.IDX_ends:
+                    case ZenreTix.Data.StringSearchType.EndsWith:
                         rest = TableInfo.Word.Like(S.Parameter("%" + _word));
                         break;
-                    case ZenreTix.Data.StringSearchType.IDX_contains:
+                    case ZenreTix.Data.StringSearchType.Contains:
                         rest = TableInfo.Word.Like(S.Parameter("%" + _word + "%"));
                         break;
                     default:    // standard/IDX_standard or any other value.

@@ -339,7 +339,7 @@ public class TextRows : TableRowsBase {
 				Restriction rest = null;
 				switch(_textSearchType)
 				{
-					case StringSearchType.StartsWith :
+					case StringSearchType.BeginsWith :
 						// The text goes in unescaped, so any % or _ in it still works as a LIKE
 						// wildcard. For example, "ab" with StartsWith matches "ab%".
 						rest = TableInfo.Text.Like(S.Parameter(_text + "%"));
@@ -347,7 +347,7 @@ public class TextRows : TableRowsBase {
 					case StringSearchType.EndsWith :
 						rest = TableInfo.Text.Like(S.Parameter("%" + _text));
 						break;
-					case StringSearchType.InText :
+					case StringSearchType.Contains :
 						rest = TableInfo.Text.Like(S.Parameter("%" + _text + "%"));
 						break;
 					default :

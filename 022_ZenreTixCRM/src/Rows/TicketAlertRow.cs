@@ -676,43 +676,43 @@ namespace ZenreTix.CRM.Rows {
                     case "id":
                         // Without read rights, each column returns a fallback instead of the
                         // stored value. For most columns that is the type default.
-                        return this._sentries.FieldRight(_tableInfo.TicketAlertId).CanDo(EFieldRight.FieldRead) ? this._persistedTicketAlertId : default;
+                        return this._sentries.FieldRight(_tableInfo.TicketAlertId).CanDo(EFieldRight.Read) ? this._persistedTicketAlertId : default;
                     case "priority":
                         // Priority falls back to -1 rather than 0, matching its field initializer,
                         // so a hidden priority looks like an unset one.
-                        return this._sentries.FieldRight(_tableInfo.Priority).CanDo(EFieldRight.FieldRead) ? this._persistedPriority : -1;
+                        return this._sentries.FieldRight(_tableInfo.Priority).CanDo(EFieldRight.Read) ? this._persistedPriority : -1;
                     case "alertlevel":
-                        return this._sentries.FieldRight(_tableInfo.AlertLevel).CanDo(EFieldRight.FieldRead) ? this._persistedAlertLevel : default;
+                        return this._sentries.FieldRight(_tableInfo.AlertLevel).CanDo(EFieldRight.Read) ? this._persistedAlertLevel : default;
                     case "alerttimeout":
-                        return this._sentries.FieldRight(_tableInfo.AlertTimeout).CanDo(EFieldRight.FieldRead) ? this._persistedAlertTimeout : default;
+                        return this._sentries.FieldRight(_tableInfo.AlertTimeout).CanDo(EFieldRight.Read) ? this._persistedAlertTimeout : default;
                     case "action":
-                        return this._sentries.FieldRight(_tableInfo.Action).CanDo(EFieldRight.FieldRead) ? this._persistedAction : default;
+                        return this._sentries.FieldRight(_tableInfo.Action).CanDo(EFieldRight.Read) ? this._persistedAction : default;
                     case "delegateto":
-                        return this._sentries.FieldRight(_tableInfo.DelegateTo).CanDo(EFieldRight.FieldRead) ? this._persistedDelegateTo : default;
+                        return this._sentries.FieldRight(_tableInfo.DelegateTo).CanDo(EFieldRight.Read) ? this._persistedDelegateTo : default;
                     case "scriptid":
-                        return this._sentries.FieldRight(_tableInfo.ScriptId).CanDo(EFieldRight.FieldRead) ? this._persistedScriptId : default;
+                        return this._sentries.FieldRight(_tableInfo.ScriptId).CanDo(EFieldRight.Read) ? this._persistedScriptId : default;
                     case "emailto":
                         // The string columns fall back to string.Empty, not null, matching their
                         // initializers.
-                        return this._sentries.FieldRight(_tableInfo.EmailTo).CanDo(EFieldRight.FieldRead) ? this._persistedEmailTo : string.Empty;
+                        return this._sentries.FieldRight(_tableInfo.EmailTo).CanDo(EFieldRight.Read) ? this._persistedEmailTo : string.Empty;
                     case "smsto":
-                        return this._sentries.FieldRight(_tableInfo.SmsTo).CanDo(EFieldRight.FieldRead) ? this._persistedSmsTo : string.Empty;
+                        return this._sentries.FieldRight(_tableInfo.SmsTo).CanDo(EFieldRight.Read) ? this._persistedSmsTo : string.Empty;
                     case "replytemplateidcustomer":
-                        return this._sentries.FieldRight(_tableInfo.ReplyTemplateIdCustomer).CanDo(EFieldRight.FieldRead) ? this._persistedReplyTemplateIdCustomer : default;
+                        return this._sentries.FieldRight(_tableInfo.ReplyTemplateIdCustomer).CanDo(EFieldRight.Read) ? this._persistedReplyTemplateIdCustomer : default;
                     case "replytemplateiduser":
-                        return this._sentries.FieldRight(_tableInfo.ReplyTemplateIdUser).CanDo(EFieldRight.FieldRead) ? this._persistedReplyTemplateIdUser : default;
+                        return this._sentries.FieldRight(_tableInfo.ReplyTemplateIdUser).CanDo(EFieldRight.Read) ? this._persistedReplyTemplateIdUser : default;
                     case "replytemplateidcatmast":
-                        return this._sentries.FieldRight(_tableInfo.ReplyTemplateIdCatmast).CanDo(EFieldRight.FieldRead) ? this._persistedReplyTemplateIdCatmast : default;
+                        return this._sentries.FieldRight(_tableInfo.ReplyTemplateIdCatmast).CanDo(EFieldRight.Read) ? this._persistedReplyTemplateIdCatmast : default;
                     case "replytemplateidemail":
-                        return this._sentries.FieldRight(_tableInfo.ReplyTemplateIdEmail).CanDo(EFieldRight.FieldRead) ? this._persistedReplyTemplateIdEmail : default;
+                        return this._sentries.FieldRight(_tableInfo.ReplyTemplateIdEmail).CanDo(EFieldRight.Read) ? this._persistedReplyTemplateIdEmail : default;
                     case "rticustomersms":
-                        return this._sentries.FieldRight(_tableInfo.RtiCustomerSms).CanDo(EFieldRight.FieldRead) ? this._persistedRtiCustomerSms : default;
+                        return this._sentries.FieldRight(_tableInfo.RtiCustomerSms).CanDo(EFieldRight.Read) ? this._persistedRtiCustomerSms : default;
                     case "replytemplateidusersms":
-                        return this._sentries.FieldRight(_tableInfo.ReplyTemplateIdUserSms).CanDo(EFieldRight.FieldRead) ? this._persistedReplyTemplateIdUserSms : default;
+                        return this._sentries.FieldRight(_tableInfo.ReplyTemplateIdUserSms).CanDo(EFieldRight.Read) ? this._persistedReplyTemplateIdUserSms : default;
                     case "replytemplateidcatmastsms":
-                        return this._sentries.FieldRight(_tableInfo.ReplyTemplateIdCatmastSms).CanDo(EFieldRight.FieldRead) ? this._persistedReplyTemplateIdCatmastSms : default;
+                        return this._sentries.FieldRight(_tableInfo.ReplyTemplateIdCatmastSms).CanDo(EFieldRight.Read) ? this._persistedReplyTemplateIdCatmastSms : default;
                     case "replytemplateidsms":
-                        return this._sentries.FieldRight(_tableInfo.ReplyTemplateIdSms).CanDo(EFieldRight.FieldRead) ? this._persistedReplyTemplateIdSms : default;
+                        return this._sentries.FieldRight(_tableInfo.ReplyTemplateIdSms).CanDo(EFieldRight.Read) ? this._persistedReplyTemplateIdSms : default;
                     default:
                         throw new ArgumentException("Unknown field: " + field.Name);
                 }
@@ -729,39 +729,39 @@ namespace ZenreTix.CRM.Rows {
             if ((field.Parent == this.TableInfo && !this.IsNew) || (field.Parent.IsSameTable(this.TableInfo) && this.IsNew)) {
                 switch (field.Name.ToLowerInvariant().Replace("_", "")) {
                     case "id":
-                        return this._sentries.FieldRight(_tableInfo.TicketAlertId).CanDo(EFieldRight.FieldRead);
+                        return this._sentries.FieldRight(_tableInfo.TicketAlertId).CanDo(EFieldRight.Read);
                     case "priority":
-                        return this._sentries.FieldRight(_tableInfo.Priority).CanDo(EFieldRight.FieldRead);
+                        return this._sentries.FieldRight(_tableInfo.Priority).CanDo(EFieldRight.Read);
                     case "alertlevel":
-                        return this._sentries.FieldRight(_tableInfo.AlertLevel).CanDo(EFieldRight.FieldRead);
+                        return this._sentries.FieldRight(_tableInfo.AlertLevel).CanDo(EFieldRight.Read);
                     case "alerttimeout":
-                        return this._sentries.FieldRight(_tableInfo.AlertTimeout).CanDo(EFieldRight.FieldRead);
+                        return this._sentries.FieldRight(_tableInfo.AlertTimeout).CanDo(EFieldRight.Read);
                     case "action":
-                        return this._sentries.FieldRight(_tableInfo.Action).CanDo(EFieldRight.FieldRead);
+                        return this._sentries.FieldRight(_tableInfo.Action).CanDo(EFieldRight.Read);
                     case "delegateto":
-                        return this._sentries.FieldRight(_tableInfo.DelegateTo).CanDo(EFieldRight.FieldRead);
+                        return this._sentries.FieldRight(_tableInfo.DelegateTo).CanDo(EFieldRight.Read);
                     case "scriptid":
-                        return this._sentries.FieldRight(_tableInfo.ScriptId).CanDo(EFieldRight.FieldRead);
+                        return this._sentries.FieldRight(_tableInfo.ScriptId).CanDo(EFieldRight.Read);
                     case "emailto":
-                        return this._sentries.FieldRight(_tableInfo.EmailTo).CanDo(EFieldRight.FieldRead);
+                        return this._sentries.FieldRight(_tableInfo.EmailTo).CanDo(EFieldRight.Read);
                     case "smsto":
-                        return this._sentries.FieldRight(_tableInfo.SmsTo).CanDo(EFieldRight.FieldRead);
+                        return this._sentries.FieldRight(_tableInfo.SmsTo).CanDo(EFieldRight.Read);
                     case "replytemplateidcustomer":
-                        return this._sentries.FieldRight(_tableInfo.ReplyTemplateIdCustomer).CanDo(EFieldRight.FieldRead);
+                        return this._sentries.FieldRight(_tableInfo.ReplyTemplateIdCustomer).CanDo(EFieldRight.Read);
                     case "replytemplateiduser":
-                        return this._sentries.FieldRight(_tableInfo.ReplyTemplateIdUser).CanDo(EFieldRight.FieldRead);
+                        return this._sentries.FieldRight(_tableInfo.ReplyTemplateIdUser).CanDo(EFieldRight.Read);
                     case "replytemplateidcatmast":
-                        return this._sentries.FieldRight(_tableInfo.ReplyTemplateIdCatmast).CanDo(EFieldRight.FieldRead);
+                        return this._sentries.FieldRight(_tableInfo.ReplyTemplateIdCatmast).CanDo(EFieldRight.Read);
                     case "replytemplateidemail":
-                        return this._sentries.FieldRight(_tableInfo.ReplyTemplateIdEmail).CanDo(EFieldRight.FieldRead);
+                        return this._sentries.FieldRight(_tableInfo.ReplyTemplateIdEmail).CanDo(EFieldRight.Read);
                     case "rticustomersms":
-                        return this._sentries.FieldRight(_tableInfo.RtiCustomerSms).CanDo(EFieldRight.FieldRead);
+                        return this._sentries.FieldRight(_tableInfo.RtiCustomerSms).CanDo(EFieldRight.Read);
                     case "replytemplateidusersms":
-                        return this._sentries.FieldRight(_tableInfo.ReplyTemplateIdUserSms).CanDo(EFieldRight.FieldRead);
+                        return this._sentries.FieldRight(_tableInfo.ReplyTemplateIdUserSms).CanDo(EFieldRight.Read);
                     case "replytemplateidcatmastsms":
-                        return this._sentries.FieldRight(_tableInfo.ReplyTemplateIdCatmastSms).CanDo(EFieldRight.FieldRead);
+                        return this._sentries.FieldRight(_tableInfo.ReplyTemplateIdCatmastSms).CanDo(EFieldRight.Read);
                     case "replytemplateidsms":
-                        return this._sentries.FieldRight(_tableInfo.ReplyTemplateIdSms).CanDo(EFieldRight.FieldRead);
+                        return this._sentries.FieldRight(_tableInfo.ReplyTemplateIdSms).CanDo(EFieldRight.Read);
                 }
             }
             // Unknown names and foreign tables yield false here instead of throwing.

@@ -285,17 +285,17 @@ namespace ZenreTix.CRM.Rows
 					case "id":
 						// Without read right the field reports its default (0, -1 or empty), so
 						// hidden values never leave the row.
-						return _sentries.FieldRight(_tableInfo.TicketAttachmentId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedTicketAttachmentId : 0;
+						return _sentries.FieldRight(_tableInfo.TicketAttachmentId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedTicketAttachmentId : 0;
 					case "attachmentid":
-						return _sentries.FieldRight(_tableInfo.AttachmentId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedAttachmentId : 0;
+						return _sentries.FieldRight(_tableInfo.AttachmentId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedAttachmentId : 0;
 					case "messageid":
-						return _sentries.FieldRight(_tableInfo.MessageId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedMessageId : -1;
+						return _sentries.FieldRight(_tableInfo.MessageId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedMessageId : -1;
 					case "contentid":
-						return _sentries.FieldRight(_tableInfo.ContentId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedContentId : string.Empty;
+						return _sentries.FieldRight(_tableInfo.ContentId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedContentId : string.Empty;
 					case "inlineimage":
 						// InlineImage is returned boxed as int, not short, so callers comparing
 						// types must expect int.
-						return _sentries.FieldRight(_tableInfo.InlineImage).CanDo(ZenreTix.Data.EFieldRight.Read) ? (int)_persistedInlineImage : 0;
+						return _sentries.FieldRight(_tableInfo.InlineImage).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? (int)_persistedInlineImage : 0;
 					default:
 						throw new ArgumentException("Unknown field: " + field.Name);
 				}
@@ -315,15 +315,15 @@ namespace ZenreTix.CRM.Rows
 				switch (field.Name.ToLowerInvariant().Replace("_", ""))
 				{
 					case "id":
-						return _sentries.FieldRight(_tableInfo.TicketAttachmentId).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.TicketAttachmentId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "attachmentid":
-						return _sentries.FieldRight(_tableInfo.AttachmentId).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.AttachmentId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "messageid":
-						return _sentries.FieldRight(_tableInfo.MessageId).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.MessageId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "contentid":
-						return _sentries.FieldRight(_tableInfo.ContentId).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.ContentId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "inlineimage":
-						return _sentries.FieldRight(_tableInfo.InlineImage).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.InlineImage).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 				}
 			}
 

@@ -239,21 +239,21 @@ namespace ZenreTix.CRM.Rows
 						// stored value: 0 for the key and LogChange, -1 for the other ids, and an
 						// empty string for text. This means a missing right cannot be told apart
 						// from a real default.
-						return this._sentries.FieldRight(this._tableInfo.TicketLogChangeId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedTicketLogChangeId : 0;
+						return this._sentries.FieldRight(this._tableInfo.TicketLogChangeId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedTicketLogChangeId : 0;
 					case "ticketid":
-						return this._sentries.FieldRight(this._tableInfo.TicketId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedTicketId : -1;
+						return this._sentries.FieldRight(this._tableInfo.TicketId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedTicketId : -1;
 					case "messageid":
-						return this._sentries.FieldRight(this._tableInfo.MessageId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedMessageId : -1;
+						return this._sentries.FieldRight(this._tableInfo.MessageId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedMessageId : -1;
 					case "actionid":
-						return this._sentries.FieldRight(this._tableInfo.ActionId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedActionId : -1;
+						return this._sentries.FieldRight(this._tableInfo.ActionId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedActionId : -1;
 					case "extrafieldid":
-						return this._sentries.FieldRight(this._tableInfo.ExtraFieldId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedExtraFieldId : -1;
+						return this._sentries.FieldRight(this._tableInfo.ExtraFieldId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedExtraFieldId : -1;
 					case "logchange":
-						return this._sentries.FieldRight(this._tableInfo.LogChange).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedLogChange : 0;
+						return this._sentries.FieldRight(this._tableInfo.LogChange).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedLogChange : 0;
 					case "tovalue":
-						return this._sentries.FieldRight(this._tableInfo.ToValue).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedToValue : string.Empty;
+						return this._sentries.FieldRight(this._tableInfo.ToValue).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedToValue : string.Empty;
 					case "fromvalue":
-						return this._sentries.FieldRight(this._tableInfo.FromValue).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedFromValue : string.Empty;
+						return this._sentries.FieldRight(this._tableInfo.FromValue).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedFromValue : string.Empty;
 					default:
 						throw new ArgumentException("Unknown field: " + field.Name);
 				}
@@ -286,21 +286,21 @@ namespace ZenreTix.CRM.Rows
 				switch (field.Name.ToLowerInvariant().Replace("_", ""))
 				{
 					case "id":
-						return this._sentries.FieldRight(this._tableInfo.TicketLogChangeId).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return this._sentries.FieldRight(this._tableInfo.TicketLogChangeId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "ticketid":
-						return this._sentries.FieldRight(this._tableInfo.TicketId).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return this._sentries.FieldRight(this._tableInfo.TicketId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "messageid":
-						return this._sentries.FieldRight(this._tableInfo.MessageId).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return this._sentries.FieldRight(this._tableInfo.MessageId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "actionid":
-						return this._sentries.FieldRight(this._tableInfo.ActionId).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return this._sentries.FieldRight(this._tableInfo.ActionId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "extrafieldid":
-						return this._sentries.FieldRight(this._tableInfo.ExtraFieldId).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return this._sentries.FieldRight(this._tableInfo.ExtraFieldId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "logchange":
-						return this._sentries.FieldRight(this._tableInfo.LogChange).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return this._sentries.FieldRight(this._tableInfo.LogChange).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "tovalue":
-						return this._sentries.FieldRight(this._tableInfo.ToValue).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return this._sentries.FieldRight(this._tableInfo.ToValue).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "fromvalue":
-						return this._sentries.FieldRight(this._tableInfo.FromValue).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return this._sentries.FieldRight(this._tableInfo.FromValue).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 				}
 			}
 

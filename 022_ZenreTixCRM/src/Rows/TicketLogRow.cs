@@ -204,15 +204,15 @@ namespace ZenreTix.CRM.Rows
                     // When the read right is missing, each field falls back to its initial value
                     // (0 for the id, -1 for ints, empty for strings, DateTime.MinValue for dates),
                     // so callers cannot tell a hidden value from a real default.
-                    case "id": return _sentries.FieldRight(_tableInfo.TicketLogId).CanDo(EFieldRight.ReadField) ? _persistedTicketLogId : 0;
-                    case "ticketid": return _sentries.FieldRight(_tableInfo.TicketId).CanDo(EFieldRight.ReadField) ? _persistedTicketId : -1;
+                    case "id": return _sentries.FieldRight(_tableInfo.TicketLogId).CanDo(EFieldRight.Read) ? _persistedTicketLogId : 0;
+                    case "ticketid": return _sentries.FieldRight(_tableInfo.TicketId).CanDo(EFieldRight.Read) ? _persistedTicketId : -1;
                     // The short is widened to int here, so callers that cast the result must cast
                     // to int, not to short.
-                    case "logcode": return _sentries.FieldRight(_tableInfo.LogCode).CanDo(EFieldRight.ReadField) ? (int)_persistedLogCode : 0;
-                    case "logwho": return !_sentries.FieldRight(_tableInfo.LogWho).CanDo(EFieldRight.ReadField) ? string.Empty : _persistedLogWho;
-                    case "logwhen": return _sentries.FieldRight(_tableInfo.LogWhen).CanDo(EFieldRight.ReadField) ? _persistedLogWhen : DateTime.MinValue;
-                    case "logdescription": return !_sentries.FieldRight(_tableInfo.LogDescription).CanDo(EFieldRight.ReadField) ? string.Empty : _persistedLogDescription;
-                    case "logwhatvalue2": return _sentries.FieldRight(_tableInfo.LogWhatValue2).CanDo(EFieldRight.ReadField) ? _persistedLogWhatValue2 : -1;
+                    case "logcode": return _sentries.FieldRight(_tableInfo.LogCode).CanDo(EFieldRight.Read) ? (int)_persistedLogCode : 0;
+                    case "logwho": return !_sentries.FieldRight(_tableInfo.LogWho).CanDo(EFieldRight.Read) ? string.Empty : _persistedLogWho;
+                    case "logwhen": return _sentries.FieldRight(_tableInfo.LogWhen).CanDo(EFieldRight.Read) ? _persistedLogWhen : DateTime.MinValue;
+                    case "logdescription": return !_sentries.FieldRight(_tableInfo.LogDescription).CanDo(EFieldRight.Read) ? string.Empty : _persistedLogDescription;
+                    case "logwhatvalue2": return _sentries.FieldRight(_tableInfo.LogWhatValue2).CanDo(EFieldRight.Read) ? _persistedLogWhatValue2 : -1;
                     default: throw new ArgumentException("Unknown field: " + field.Name);
                 }
             }
@@ -232,13 +232,13 @@ namespace ZenreTix.CRM.Rows
             {
                 switch (field.Name.ToLowerInvariant().Replace("_", string.Empty))
                 {
-                    case "id": return _sentries.FieldRight(_tableInfo.TicketLogId).CanDo(EFieldRight.ReadField);
-                    case "ticketid": return _sentries.FieldRight(_tableInfo.TicketId).CanDo(EFieldRight.ReadField);
-                    case "logcode": return _sentries.FieldRight(_tableInfo.LogCode).CanDo(EFieldRight.ReadField);
-                    case "logwho": return _sentries.FieldRight(_tableInfo.LogWho).CanDo(EFieldRight.ReadField);
-                    case "logwhen": return _sentries.FieldRight(_tableInfo.LogWhen).CanDo(EFieldRight.ReadField);
-                    case "logdescription": return _sentries.FieldRight(_tableInfo.LogDescription).CanDo(EFieldRight.ReadField);
-                    case "logwhatvalue2": return _sentries.FieldRight(_tableInfo.LogWhatValue2).CanDo(EFieldRight.ReadField);
+                    case "id": return _sentries.FieldRight(_tableInfo.TicketLogId).CanDo(EFieldRight.Read);
+                    case "ticketid": return _sentries.FieldRight(_tableInfo.TicketId).CanDo(EFieldRight.Read);
+                    case "logcode": return _sentries.FieldRight(_tableInfo.LogCode).CanDo(EFieldRight.Read);
+                    case "logwho": return _sentries.FieldRight(_tableInfo.LogWho).CanDo(EFieldRight.Read);
+                    case "logwhen": return _sentries.FieldRight(_tableInfo.LogWhen).CanDo(EFieldRight.Read);
+                    case "logdescription": return _sentries.FieldRight(_tableInfo.LogDescription).CanDo(EFieldRight.Read);
+                    case "logwhatvalue2": return _sentries.FieldRight(_tableInfo.LogWhatValue2).CanDo(EFieldRight.Read);
                 }
             }
 

@@ -320,29 +320,29 @@ namespace ZenreTix.CRM.Rows
 						// Without read right this returns the type's default (0, "", MinValue),
 						// not null. Callers must check IsPersistedFieldValueKnown to tell a hidden
 						// value from a real 0.
-						return _sentries.FieldRight(_tableInfo.TicketRelationTypeId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedTicketRelationTypeId : 0;
+						return _sentries.FieldRight(_tableInfo.TicketRelationTypeId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedTicketRelationTypeId : 0;
 					case "name":
-						return (_sentries.FieldRight(_tableInfo.Name).CanDo(ZenreTix.Data.EFieldRight.Read)) ? _persistedName : string.Empty;
+						return (_sentries.FieldRight(_tableInfo.Name).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) ? _persistedName : string.Empty;
 					case "sourcetype":
-						return _sentries.FieldRight(_tableInfo.SourceType).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedSourceType : 0;
+						return _sentries.FieldRight(_tableInfo.SourceType).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedSourceType : 0;
 					case "targettype":
-						return _sentries.FieldRight(_tableInfo.TargetType).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedTargetType : 0;
+						return _sentries.FieldRight(_tableInfo.TargetType).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedTargetType : 0;
 					case "sourcelabel":
-						return (_sentries.FieldRight(_tableInfo.SourceLabel).CanDo(ZenreTix.Data.EFieldRight.Read)) ? _persistedSourceLabel : string.Empty;
+						return (_sentries.FieldRight(_tableInfo.SourceLabel).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) ? _persistedSourceLabel : string.Empty;
 					case "targetlabel":
-						return (_sentries.FieldRight(_tableInfo.TargetLabel).CanDo(ZenreTix.Data.EFieldRight.Read)) ? _persistedTargetLabel : string.Empty;
+						return (_sentries.FieldRight(_tableInfo.TargetLabel).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) ? _persistedTargetLabel : string.Empty;
 					case "rank":
-						return _sentries.FieldRight(_tableInfo.Rank).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedRank : (short)0;
+						return _sentries.FieldRight(_tableInfo.Rank).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedRank : (short)0;
 					case "registered":
-						return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedRegistered : DateTime.MinValue;
+						return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedRegistered : DateTime.MinValue;
 					case "registeredassociateid":
-						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedRegisteredAssociateId : 0;
+						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedRegisteredAssociateId : 0;
 					case "updated":
-						return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedUpdated : DateTime.MinValue;
+						return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdated : DateTime.MinValue;
 					case "updatedassociateid":
-						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
+						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
 					case "updatedcount":
-						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedUpdatedCount : (short)0;
+						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdatedCount : (short)0;
 					default:
 						throw new ArgumentException("Unknown field: " + field.Name);
 				}
@@ -360,29 +360,29 @@ namespace ZenreTix.CRM.Rows
 				switch (field.Name.ToLowerInvariant().Replace("_", ""))
 				{
 					case "id":
-						return _sentries.FieldRight(_tableInfo.TicketRelationTypeId).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.TicketRelationTypeId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "name":
-						return _sentries.FieldRight(_tableInfo.Name).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.Name).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "sourcetype":
-						return _sentries.FieldRight(_tableInfo.SourceType).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.SourceType).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "targettype":
-						return _sentries.FieldRight(_tableInfo.TargetType).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.TargetType).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "sourcelabel":
-						return _sentries.FieldRight(_tableInfo.SourceLabel).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.SourceLabel).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "targetlabel":
-						return _sentries.FieldRight(_tableInfo.TargetLabel).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.TargetLabel).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "rank":
-						return _sentries.FieldRight(_tableInfo.Rank).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.Rank).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "registered":
-						return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "registeredassociateid":
-						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "updated":
-						return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "updatedassociateid":
-						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "updatedcount":
-						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 				}
 			}
 			return false;

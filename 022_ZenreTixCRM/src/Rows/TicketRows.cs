@@ -1177,7 +1177,7 @@ namespace ZenreTix.CRM.Rows
 					// for Contains.
 					switch (_dbiKeySearchType)
 					{
-						case StringSearchType.StartsWith:
+						case StringSearchType.BeginsWith:
 							result = TableInfo.DbiKey.Like(S.Parameter(_dbiKey + "%"));
 							break;
 						case StringSearchType.EndsWith:

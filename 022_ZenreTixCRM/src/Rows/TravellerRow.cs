@@ -966,41 +966,41 @@ namespace ZenreTix.CRM.Rows
 					case "travellerid":
 						// A field the user may not read gives the type's zero value: 0, MinValue
 						// or an empty string, not the stored value.
-						return _sentries.FieldRight(_tableInfo.TravellerId).CanDo(ZenreTix.Data.EFieldRight.ReadFieldValue) ? _persistedTravellerId : 0;
+						return _sentries.FieldRight(_tableInfo.TravellerId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedTravellerId : 0;
 					case "systemlevel":
-						return _sentries.FieldRight(_tableInfo.Systemlevel).CanDo(ZenreTix.Data.EFieldRight.ReadFieldValue) ? _persistedSystemlevel : (short)0;
+						return _sentries.FieldRight(_tableInfo.Systemlevel).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedSystemlevel : (short)0;
 					case "travelid":
-						return _sentries.FieldRight(_tableInfo.TravelId).CanDo(ZenreTix.Data.EFieldRight.ReadFieldValue) ? _persistedTravelId : 0;
+						return _sentries.FieldRight(_tableInfo.TravelId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedTravelId : 0;
 					case "areaid":
-						return _sentries.FieldRight(_tableInfo.AreaId).CanDo(ZenreTix.Data.EFieldRight.ReadFieldValue) ? _persistedAreaId : 0;
+						return _sentries.FieldRight(_tableInfo.AreaId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedAreaId : 0;
 					case "generatedtime":
-						return _sentries.FieldRight(_tableInfo.Generatedtime).CanDo(ZenreTix.Data.EFieldRight.ReadFieldValue) ? _persistedGeneratedtime : System.DateTime.MinValue;
+						return _sentries.FieldRight(_tableInfo.Generatedtime).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedGeneratedtime : System.DateTime.MinValue;
 					case "lastrecordtime":
-						return _sentries.FieldRight(_tableInfo.LastRecordtime).CanDo(ZenreTix.Data.EFieldRight.ReadFieldValue) ? _persistedLastRecordtime : System.DateTime.MinValue;
+						return _sentries.FieldRight(_tableInfo.LastRecordtime).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedLastRecordtime : System.DateTime.MinValue;
 					case "lastrecordnumber":
-						return _sentries.FieldRight(_tableInfo.LastRecordnumber).CanDo(ZenreTix.Data.EFieldRight.ReadFieldValue) ? _persistedLastRecordnumber : 0;
+						return _sentries.FieldRight(_tableInfo.LastRecordnumber).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedLastRecordnumber : 0;
 					case "lastplaybacktime":
-						return _sentries.FieldRight(_tableInfo.LastPlaybacktime).CanDo(ZenreTix.Data.EFieldRight.ReadFieldValue) ? _persistedLastPlaybacktime : System.DateTime.MinValue;
+						return _sentries.FieldRight(_tableInfo.LastPlaybacktime).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedLastPlaybacktime : System.DateTime.MinValue;
 					case "lastplaybacknumber":
-						return _sentries.FieldRight(_tableInfo.LastPlaybacknumber).CanDo(ZenreTix.Data.EFieldRight.ReadFieldValue) ? _persistedLastPlaybacknumber : 0;
+						return _sentries.FieldRight(_tableInfo.LastPlaybacknumber).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedLastPlaybacknumber : 0;
 					case "databasetype":
-						return _sentries.FieldRight(_tableInfo.Databasetype).CanDo(ZenreTix.Data.EFieldRight.ReadFieldValue) ? _persistedDatabasetype : (short)0;
+						return _sentries.FieldRight(_tableInfo.Databasetype).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedDatabasetype : (short)0;
 					case "encryptedcomm":
-						return _sentries.FieldRight(_tableInfo.EncryptedComm).CanDo(ZenreTix.Data.EFieldRight.ReadFieldValue) ? _persistedEncryptedComm : (ZenreTix.Data.TravelEncryptionChild)0;
+						return _sentries.FieldRight(_tableInfo.EncryptedComm).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedEncryptedComm : (ZenreTix.Data.TravelEncryptionChild)0;
 					case "dbtag":
-						return _sentries.FieldRight(_tableInfo.DbTag).CanDo(ZenreTix.Data.EFieldRight.ReadFieldValue) ? _persistedDbTag : string.Empty;
+						return _sentries.FieldRight(_tableInfo.DbTag).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedDbTag : string.Empty;
 					case "defaultmakereturn":
-						return _sentries.FieldRight(_tableInfo.DefaultMakeReturn).CanDo(ZenreTix.Data.EFieldRight.ReadFieldValue) ? _persistedDefaultMakeReturn : (short)0;
+						return _sentries.FieldRight(_tableInfo.DefaultMakeReturn).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedDefaultMakeReturn : (short)0;
 					case "registered":
-						return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.ReadFieldValue) ? _persistedRegistered : System.DateTime.MinValue;
+						return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedRegistered : System.DateTime.MinValue;
 					case "registeredassociateid":
-						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.ReadFieldValue) ? _persistedRegisteredAssociateId : 0;
+						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedRegisteredAssociateId : 0;
 					case "updated":
-						return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.ReadFieldValue) ? _persistedUpdated : System.DateTime.MinValue;
+						return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdated : System.DateTime.MinValue;
 					case "updatedassociateid":
-						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.ReadFieldValue) ? _persistedUpdatedAssociateId : 0;
+						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
 					case "updatedcount":
-						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.ReadFieldValue) ? _persistedUpdatedCount : (short)0;
+						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdatedCount : (short)0;
 					default:
 						throw new System.ArgumentException("Unknown field: " + field.Name);
 				}
@@ -1020,41 +1020,41 @@ namespace ZenreTix.CRM.Rows
 				switch (field.Name.ToLowerInvariant().Replace("_", ""))
 				{
 					case "travellerid":
-						return _sentries.FieldRight(_tableInfo.TravellerId).CanDo(ZenreTix.Data.EFieldRight.ReadFieldValue);
+						return _sentries.FieldRight(_tableInfo.TravellerId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "systemlevel":
-						return _sentries.FieldRight(_tableInfo.Systemlevel).CanDo(ZenreTix.Data.EFieldRight.ReadFieldValue);
+						return _sentries.FieldRight(_tableInfo.Systemlevel).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "travelid":
-						return _sentries.FieldRight(_tableInfo.TravelId).CanDo(ZenreTix.Data.EFieldRight.ReadFieldValue);
+						return _sentries.FieldRight(_tableInfo.TravelId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "areaid":
-						return _sentries.FieldRight(_tableInfo.AreaId).CanDo(ZenreTix.Data.EFieldRight.ReadFieldValue);
+						return _sentries.FieldRight(_tableInfo.AreaId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "generatedtime":
-						return _sentries.FieldRight(_tableInfo.Generatedtime).CanDo(ZenreTix.Data.EFieldRight.ReadFieldValue);
+						return _sentries.FieldRight(_tableInfo.Generatedtime).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "lastrecordtime":
-						return _sentries.FieldRight(_tableInfo.LastRecordtime).CanDo(ZenreTix.Data.EFieldRight.ReadFieldValue);
+						return _sentries.FieldRight(_tableInfo.LastRecordtime).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "lastrecordnumber":
-						return _sentries.FieldRight(_tableInfo.LastRecordnumber).CanDo(ZenreTix.Data.EFieldRight.ReadFieldValue);
+						return _sentries.FieldRight(_tableInfo.LastRecordnumber).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "lastplaybacktime":
-						return _sentries.FieldRight(_tableInfo.LastPlaybacktime).CanDo(ZenreTix.Data.EFieldRight.ReadFieldValue);
+						return _sentries.FieldRight(_tableInfo.LastPlaybacktime).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "lastplaybacknumber":
-						return _sentries.FieldRight(_tableInfo.LastPlaybacknumber).CanDo(ZenreTix.Data.EFieldRight.ReadFieldValue);
+						return _sentries.FieldRight(_tableInfo.LastPlaybacknumber).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "databasetype":
-						return _sentries.FieldRight(_tableInfo.Databasetype).CanDo(ZenreTix.Data.EFieldRight.ReadFieldValue);
+						return _sentries.FieldRight(_tableInfo.Databasetype).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "encryptedcomm":
-						return _sentries.FieldRight(_tableInfo.EncryptedComm).CanDo(ZenreTix.Data.EFieldRight.ReadFieldValue);
+						return _sentries.FieldRight(_tableInfo.EncryptedComm).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "dbtag":
-						return _sentries.FieldRight(_tableInfo.DbTag).CanDo(ZenreTix.Data.EFieldRight.ReadFieldValue);
+						return _sentries.FieldRight(_tableInfo.DbTag).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "defaultmakereturn":
-						return _sentries.FieldRight(_tableInfo.DefaultMakeReturn).CanDo(ZenreTix.Data.EFieldRight.ReadFieldValue);
+						return _sentries.FieldRight(_tableInfo.DefaultMakeReturn).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "registered":
-						return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.ReadFieldValue);
+						return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "registeredassociateid":
-						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.ReadFieldValue);
+						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "updated":
-						return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.ReadFieldValue);
+						return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "updatedassociateid":
-						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.ReadFieldValue);
+						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "updatedcount":
-						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.ReadFieldValue);
+						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 				}
 			}
 

@@ -135,7 +135,7 @@ namespace ZenreTix.CRM.Rows
 				TreeExplorerEntryRow tmpRow = (TreeExplorerEntryRow)baseRow;
 				// A new row only gets the key value for an exact match; with a pattern search the
 				// value is not a real key and is not copied.
-				if (_sessionKeySearchType == StringSearchType.Equal)
+				if (_sessionKeySearchType == StringSearchType.Exact)
 				{
 					tmpRow.SessionKey = _sessionKey;
 				}
@@ -151,7 +151,7 @@ namespace ZenreTix.CRM.Rows
 					Restriction restriction = null;
 					switch (_sessionKeySearchType)
 					{
-						case StringSearchType.StartsWith:
+						case StringSearchType.BeginsWith:
 							// The wildcard is added to the parameter value, not the SQL text, so
 							// the key itself never becomes part of the statement text.
 							restriction = TableInfo.SessionKey.Like(S.Parameter(_sessionKey + "%"));
@@ -262,7 +262,7 @@ namespace ZenreTix.CRM.Rows
 				TreeExplorerEntryRow tmpRow = (TreeExplorerEntryRow)baseRow;
 				// As for the session key, only an exact-match search copies the tree key into new
 				// rows.
-				if (_treeKeySearchType == StringSearchType.Equal)
+				if (_treeKeySearchType == StringSearchType.Exact)
 				{
 					tmpRow.TreeKey = _treeKey;
 				}
@@ -278,7 +278,7 @@ namespace ZenreTix.CRM.Rows
 					Restriction restriction = null;
 					switch (_treeKeySearchType)
 					{
-						case StringSearchType.StartsWith:
+						case StringSearchType.BeginsWith:
 							restriction = TableInfo.TreeKey.Like(S.Parameter(_treeKey + "%"));
 							break;
 						case StringSearchType.EndsWith:

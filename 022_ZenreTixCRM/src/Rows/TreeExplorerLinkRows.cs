@@ -161,7 +161,7 @@ namespace ZenreTix.CRM.Rows
 			public override void UpdateRow(TableRowBase baseRow)
 			{
 				TreeExplorerLinkRow row = (TreeExplorerLinkRow)baseRow;
-				if (_sessionKeySearchType == StringSearchType.EXACT_MATCH)
+				if (_sessionKeySearchType == StringSearchType.Exact)
 				{
 					row.SessionKey = _sessionKey;
 				}
@@ -174,16 +174,16 @@ namespace ZenreTix.CRM.Rows
 					Restriction restriction = null;
 					switch (_sessionKeySearchType)
 					{
-						case StringSearchType.STARTS_WITH:
+						case StringSearchType.BeginsWith:
 							// The key is wrapped in LIKE wildcards, so "ab" matches "ab…" here,
 							// "…ab" for ENDS_WITH and "…ab…" for CONTAINS. Wildcard characters
 							// already in the key are not escaped and keep their LIKE meaning.
 							restriction = TableInfo.SessionKey.Like(S.Parameter(_sessionKey + "%"));
 							break;
-						case StringSearchType.ENDS_WITH:
+						case StringSearchType.EndsWith:
 							restriction = TableInfo.SessionKey.Like(S.Parameter("%" + _sessionKey));
 							break;
-						case StringSearchType.CONTAINS:
+						case StringSearchType.Contains:
 							restriction = TableInfo.SessionKey.Like(S.Parameter("%" + _sessionKey + "%"));
 							break;
 						default:

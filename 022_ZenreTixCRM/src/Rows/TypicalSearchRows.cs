@@ -197,7 +197,7 @@ namespace ZenreTix.CRM.Rows
 				var row = (TypicalSearchRow)baseRow;
 				// Only an exact-match index pins the row's entity name; for pattern searches the
 				// value is a fragment and is not copied onto the row.
-				if (_entityNameSearchType == StringSearchType.ExactMatch)
+				if (_entityNameSearchType == StringSearchType.Exact)
 					row.EntityName = _entityName;
 			}
 
@@ -211,17 +211,17 @@ namespace ZenreTix.CRM.Rows
                     // whole LIKE pattern.
                     switch (_entityNameSearchType)
 					{
-						case StringSearchType.StartWith:
+						case StringSearchType.BeginsWith:
 							{
 								restriction = TableInfo.EntityName.Like(S.Parameter((_entityName) + ("%")));
 								break;
 							}
-						case StringSearchType.EndWith:
+						case StringSearchType.EndsWith:
 							{
 								restriction = TableInfo.EntityName.Like(S.Parameter(("%") + (_entityName)));
 								break;
 							}
-						case StringSearchType.Contain:
+						case StringSearchType.Contains:
 							{
 								restriction = TableInfo.EntityName.Like(S.Parameter(("%") + ((_entityName) + ("%"))));
 								break;
@@ -275,9 +275,9 @@ namespace ZenreTix.CRM.Rows
 				// Each key is copied onto the row only when its own search type is exact match, so
 				// a pattern on one key leaves that field untouched while the other may still be
 				// set.
-				if (_entityNameSearchType == StringSearchType.ExactMatch)
+				if (_entityNameSearchType == StringSearchType.Exact)
 					row.EntityName = _entityName;
-				if (_sourceSearchType == StringSearchType.ExactMatch)
+				if (_sourceSearchType == StringSearchType.Exact)
 					row.Source = _source;
 			}
 
@@ -290,17 +290,17 @@ namespace ZenreTix.CRM.Rows
                     // source condition below is joined to it with And.
                     switch (_entityNameSearchType)
 					{
-						case StringSearchType.StartWith:
+						case StringSearchType.BeginsWith:
 							{
 								restriction = TableInfo.EntityName.Like(S.Parameter((_entityName) + ("%")));
 								break;
 							}
-						case StringSearchType.EndWith:
+						case StringSearchType.EndsWith:
 							{
 								restriction = TableInfo.EntityName.Like(S.Parameter(("%") + (_entityName)));
 								break;
 							}
-						case StringSearchType.Contain:
+						case StringSearchType.Contains:
 							{
 								restriction = TableInfo.EntityName.Like(S.Parameter(("%") + ((_entityName) + ("%"))));
 								break;
@@ -315,17 +315,17 @@ namespace ZenreTix.CRM.Rows
 					// must match.
 					switch (_sourceSearchType)
 					{
-						case StringSearchType.StartWith:
+						case StringSearchType.BeginsWith:
 							{
 								restriction = restriction.And(TableInfo.Source.Like(S.Parameter((_source) + ("%"))));
 								break;
 							}
-						case StringSearchType.EndWith:
+						case StringSearchType.EndsWith:
 							{
 								restriction = restriction.And(TableInfo.Source.Like(S.Parameter(("%") + (_source))));
 								break;
 							}
-						case StringSearchType.Contain:
+						case StringSearchType.Contains:
 							{
 								restriction = restriction.And(TableInfo.Source.Like(S.Parameter(("%") + ((_source) + ("%")))));
 								break;

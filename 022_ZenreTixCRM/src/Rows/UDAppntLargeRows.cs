@@ -297,7 +297,7 @@ public sealed class IdxString41 : UDAppntLargeRowsIdx
       // Only an Equals search names a single exact value, so only then can the new row take it; a
       // prefix, suffix or substring pattern says nothing about the full field, and the row is left
       // unchanged.
-      if (_string41SearchType == StringSearchType.Equals)
+      if (_string41SearchType == StringSearchType.Exact)
       {
          row.String41 = _string41;
       }
@@ -319,7 +319,7 @@ public sealed class IdxString41 : UDAppntLargeRowsIdx
             default:
                restriction = ((UDAppntLargeTableInfo)TableInfo).String41.Like(S.Parameter(_string41));
                break;
-            case StringSearchType.StartsWith:
+            case StringSearchType.BeginsWith:
                // For "abc" this builds the pattern "abc%"; EndsWith gives "%abc" and Contains
                // "%abc%". A null value concatenates as empty, so StartsWith null becomes "%" and
                // matches every non-null field.
@@ -389,7 +389,7 @@ public sealed class IdxString42 : UDAppntLargeRowsIdx
       UDAppntLargeRow row = (UDAppntLargeRow)baseRow;
       // As in the other indexes, only an exact search value is copied into a new row, because a
       // LIKE pattern cannot be turned back into a field value.
-      if (_string42SearchType == StringSearchType.Equals)
+      if (_string42SearchType == StringSearchType.Exact)
       {
          row.String42 = _string42;
       }
@@ -408,7 +408,7 @@ public sealed class IdxString42 : UDAppntLargeRowsIdx
             default:
                restriction = ((UDAppntLargeTableInfo)TableInfo).String42.Like(S.Parameter(_string42));
                break;
-            case StringSearchType.StartsWith:
+            case StringSearchType.BeginsWith:
                restriction = ((UDAppntLargeTableInfo)TableInfo).String42.Like(S.Parameter(_string42 + "%"));
                break;
             case StringSearchType.EndsWith:
@@ -475,7 +475,7 @@ public sealed class IdxString43 : UDAppntLargeRowsIdx
       UDAppntLargeRow row = (UDAppntLargeRow)baseRow;
       // A new row gets this field only under an exact search; for the pattern searches it keeps
       // its default value.
-      if (_string43SearchType == StringSearchType.Equals)
+      if (_string43SearchType == StringSearchType.Exact)
       {
          row.String43 = _string43;
       }
@@ -494,7 +494,7 @@ public sealed class IdxString43 : UDAppntLargeRowsIdx
             default:
                restriction = ((UDAppntLargeTableInfo)TableInfo).String43.Like(S.Parameter(_string43));
                break;
-            case StringSearchType.StartsWith:
+            case StringSearchType.BeginsWith:
                restriction = ((UDAppntLargeTableInfo)TableInfo).String43.Like(S.Parameter(_string43 + "%"));
                break;
             case StringSearchType.EndsWith:
@@ -560,7 +560,7 @@ public sealed class IdxString44 : UDAppntLargeRowsIdx
    {
       UDAppntLargeRow row = (UDAppntLargeRow)baseRow;
       // Only Equals copies the value; any other search type leaves the new row's field as created.
-      if (_string44SearchType == StringSearchType.Equals)
+      if (_string44SearchType == StringSearchType.Exact)
       {
          row.String44 = _string44;
       }
@@ -579,7 +579,7 @@ public sealed class IdxString44 : UDAppntLargeRowsIdx
             default:
                restriction = ((UDAppntLargeTableInfo)TableInfo).String44.Like(S.Parameter(_string44));
                break;
-            case StringSearchType.StartsWith:
+            case StringSearchType.BeginsWith:
                restriction = ((UDAppntLargeTableInfo)TableInfo).String44.Like(S.Parameter(_string44 + "%"));
                break;
             case StringSearchType.EndsWith:

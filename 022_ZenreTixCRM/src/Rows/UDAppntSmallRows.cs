@@ -765,7 +765,7 @@ namespace ZenreTix.CRM.Rows
             /// ExactMatch is the default when the one-argument constructor is used. The mode is
             /// fixed after construction because there is no setter for it.
             /// </summary>
-            private StringSearchType _string01SearchType = StringSearchType.ExactMatch;
+            private StringSearchType _string01SearchType = StringSearchType.Exact;
 
             /// <summary>
             /// Constructor
@@ -805,7 +805,7 @@ namespace ZenreTix.CRM.Rows
                 UDAppntSmallRow row = (UDAppntSmallRow)baseRow;
                 // Only an exact search gives the row's real value. A prefix, suffix or substring
                 // fragment is not copied, so new rows leave String01 unset in those modes.
-                if (_string01SearchType == StringSearchType.ExactMatch)
+                if (_string01SearchType == StringSearchType.Exact)
                     row.String01 = _string01;
             }
 
@@ -821,16 +821,16 @@ namespace ZenreTix.CRM.Rows
                     Restriction restriction = null;
                     switch (_string01SearchType)
                     {
-                        case StringSearchType.StartingWith:
+                        case StringSearchType.BeginsWith:
                             // Example: "Ab" becomes "Ab%". A null value concatenates as empty,
                             // giving "%".
                             restriction = TableInfo.String01.Like(S.Parameter(_string01 + '%'));
                             break;
-                        case StringSearchType.EndingWith:
+                        case StringSearchType.EndsWith:
                             // Example: "Ab" becomes "%Ab".
                             restriction = TableInfo.String01.Like(S.Parameter('%' + _string01));
                             break;
-                        case StringSearchType.Containing:
+                        case StringSearchType.Contains:
                             // Example: "Ab" becomes "%Ab%". A null value gives "%%".
                             restriction = TableInfo.String01.Like(S.Parameter('%' + _string01 + '%'));
                             break;
@@ -855,7 +855,7 @@ namespace ZenreTix.CRM.Rows
         public sealed class IdxString02 : UDAppntSmallRows.UDAppntSmallRowsIdx
         {
             private string _string02;
-            private StringSearchType _string02SearchType = StringSearchType.ExactMatch;
+            private StringSearchType _string02SearchType = StringSearchType.Exact;
 
             /// <summary>
             /// Constructor
@@ -894,7 +894,7 @@ namespace ZenreTix.CRM.Rows
             {
                 UDAppntSmallRow row = (UDAppntSmallRow)baseRow;
                 // As with String01, new rows are filled only for an exact search.
-                if (_string02SearchType == StringSearchType.ExactMatch)
+                if (_string02SearchType == StringSearchType.Exact)
                     row.String02 = _string02;
             }
 
@@ -910,13 +910,13 @@ namespace ZenreTix.CRM.Rows
                     // contains "%x%", otherwise x unchanged.
                     switch (_string02SearchType)
                     {
-                        case StringSearchType.StartingWith:
+                        case StringSearchType.BeginsWith:
                             restriction = TableInfo.String02.Like(S.Parameter(_string02 + '%'));
                             break;
-                        case StringSearchType.EndingWith:
+                        case StringSearchType.EndsWith:
                             restriction = TableInfo.String02.Like(S.Parameter('%' + _string02));
                             break;
-                        case StringSearchType.Containing:
+                        case StringSearchType.Contains:
                             restriction = TableInfo.String02.Like(S.Parameter('%' + _string02 + '%'));
                             break;
                         default:
@@ -937,7 +937,7 @@ namespace ZenreTix.CRM.Rows
         public sealed class IdxString03 : UDAppntSmallRows.UDAppntSmallRowsIdx
         {
             private string _string03;
-            private StringSearchType _string03SearchType = StringSearchType.ExactMatch;
+            private StringSearchType _string03SearchType = StringSearchType.Exact;
 
             /// <summary>
             /// Constructor
@@ -976,7 +976,7 @@ namespace ZenreTix.CRM.Rows
             {
                 UDAppntSmallRow row = (UDAppntSmallRow)baseRow;
                 // A partial search value is not copied into new rows.
-                if (_string03SearchType == StringSearchType.ExactMatch)
+                if (_string03SearchType == StringSearchType.Exact)
                     row.String03 = _string03;
             }
 
@@ -991,13 +991,13 @@ namespace ZenreTix.CRM.Rows
                     // The same pattern rules apply as for String01.
                     switch (_string03SearchType)
                     {
-                        case StringSearchType.StartingWith:
+                        case StringSearchType.BeginsWith:
                             restriction = TableInfo.String03.Like(S.Parameter(_string03 + '%'));
                             break;
-                        case StringSearchType.EndingWith:
+                        case StringSearchType.EndsWith:
                             restriction = TableInfo.String03.Like(S.Parameter('%' + _string03));
                             break;
-                        case StringSearchType.Containing:
+                        case StringSearchType.Contains:
                             restriction = TableInfo.String03.Like(S.Parameter('%' + _string03 + '%'));
                             break;
                         default:
@@ -1018,7 +1018,7 @@ namespace ZenreTix.CRM.Rows
         public sealed class IdxString04 : UDAppntSmallRows.UDAppntSmallRowsIdx
         {
             private string _string04;
-            private StringSearchType _string04SearchType = StringSearchType.ExactMatch;
+            private StringSearchType _string04SearchType = StringSearchType.Exact;
 
             /// <summary>
             /// Constructor
@@ -1057,7 +1057,7 @@ namespace ZenreTix.CRM.Rows
             {
                 UDAppntSmallRow row = (UDAppntSmallRow)baseRow;
                 // A partial search value is not copied into new rows.
-                if (_string04SearchType == StringSearchType.ExactMatch)
+                if (_string04SearchType == StringSearchType.Exact)
                     row.String04 = _string04;
             }
 
@@ -1072,13 +1072,13 @@ namespace ZenreTix.CRM.Rows
                     // The same pattern rules apply as for String01.
                     switch (_string04SearchType)
                     {
-                        case StringSearchType.StartingWith:
+                        case StringSearchType.BeginsWith:
                             restriction = TableInfo.String04.Like(S.Parameter(_string04 + '%'));
                             break;
-                        case StringSearchType.EndingWith:
+                        case StringSearchType.EndsWith:
                             restriction = TableInfo.String04.Like(S.Parameter('%' + _string04));
                             break;
-                        case StringSearchType.Containing:
+                        case StringSearchType.Contains:
                             restriction = TableInfo.String04.Like(S.Parameter('%' + _string04 + '%'));
                             break;
                         default:

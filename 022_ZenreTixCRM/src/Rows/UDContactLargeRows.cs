@@ -375,7 +375,7 @@ namespace ZenreTix.CRM.Rows {
 				// Only an exact-match index can tell a new row its String41 value; a partial
 				// pattern such as a prefix says nothing definite, so the row is left untouched for
 				// other search types.
-				if (_string41SearchType == StringSearchType.Equals) {
+				if (_string41SearchType == StringSearchType.Exact) {
 					row.String41 = _string41;
 				
 				}
@@ -390,7 +390,7 @@ namespace ZenreTix.CRM.Rows {
 					// as an empty string, so Contains with null becomes "%".
 					switch (_string41SearchType) {
 
-						case StringSearchType.StartsWith:
+						case StringSearchType.BeginsWith:
 							restriction = TableInfo.String41.Like(S.Parameter(_string41 + "%")); break;
 						case StringSearchType.EndsWith:
 							restriction = TableInfo.String41.Like(S.Parameter("%" + _string41)); break;
@@ -444,7 +444,7 @@ namespace ZenreTix.CRM.Rows {
 			public override void UpdateRow(TableRowBase baseRow) {
 				UDContactLargeRow row = (UDContactLargeRow)baseRow;
 				// Same rule as IdxString41: the row gets String42 only for an exact match.
-				if (_string42SearchType == StringSearchType.Equals) {
+				if (_string42SearchType == StringSearchType.Exact) {
 					row.String42 = _string42;
 				
 				}
@@ -454,7 +454,7 @@ namespace ZenreTix.CRM.Rows {
 					ZenreTix.Data.SQL.Restriction restriction = null;
 					switch (_string42SearchType) {
 
-						case StringSearchType.StartsWith:
+						case StringSearchType.BeginsWith:
 							restriction = TableInfo.String42.Like(S.Parameter(_string42 + "%")); break;
 						case StringSearchType.EndsWith:
 							restriction = TableInfo.String42.Like(S.Parameter("%" + _string42)); break;
@@ -506,7 +506,7 @@ namespace ZenreTix.CRM.Rows {
 			public override void UpdateRow(TableRowBase baseRow) {
 				UDContactLargeRow row = (UDContactLargeRow)baseRow;
 				// Same rule as IdxString41: the row gets String43 only for an exact match.
-				if (_string43SearchType == StringSearchType.Equals) {
+				if (_string43SearchType == StringSearchType.Exact) {
 					row.String43 = _string43;
 				
 				}
@@ -516,7 +516,7 @@ namespace ZenreTix.CRM.Rows {
 					ZenreTix.Data.SQL.Restriction restriction = null;
 					switch (_string43SearchType) {
 
-						case StringSearchType.StartsWith:
+						case StringSearchType.BeginsWith:
 							restriction = TableInfo.String43.Like(S.Parameter(_string43 + "%")); break;
 						case StringSearchType.EndsWith:
 							restriction = TableInfo.String43.Like(S.Parameter("%" + _string43)); break;
@@ -568,7 +568,7 @@ namespace ZenreTix.CRM.Rows {
 			public override void UpdateRow(TableRowBase baseRow) {
 				UDContactLargeRow row = (UDContactLargeRow)baseRow;
 				// Same rule as IdxString41: the row gets String44 only for an exact match.
-				if (_string44SearchType == StringSearchType.Equals) {
+				if (_string44SearchType == StringSearchType.Exact) {
 					row.String44 = _string44;
 				
 				}
@@ -578,7 +578,7 @@ namespace ZenreTix.CRM.Rows {
 					ZenreTix.Data.SQL.Restriction restriction = null;
 					switch (_string44SearchType) {
 
-						case StringSearchType.StartsWith:
+						case StringSearchType.BeginsWith:
 							restriction = TableInfo.String44.Like(S.Parameter(_string44 + "%")); break;
 						case StringSearchType.EndsWith:
 							restriction = TableInfo.String44.Like(S.Parameter("%" + _string44)); break;

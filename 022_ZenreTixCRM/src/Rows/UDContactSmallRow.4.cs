@@ -514,7 +514,7 @@ namespace ZenreTix.CRM.Rows
                 // The read right is skipped while the row is saving. The save therefore always
                 // sees the real stored value, whatever rights the current user has.
                 if (!IsSaving)
-                    if (!_sentries.FieldRight(_tableInfo.Long01).CanDo(EFieldRight.FC_READ))
+                    if (!_sentries.FieldRight(_tableInfo.Long01).CanDo(EFieldRight.Read))
                         return 0;
                 // The field is returned here either because the row is saving or because the read
                 // right allows it.
@@ -531,7 +531,7 @@ namespace ZenreTix.CRM.Rows
                     // The right is demanded before the assignment. If the demand throws, the field
                     // keeps its old value, and the update built later does not see a change for
                     // it.
-                    _sentries.FieldRight(_tableInfo.Long01).DemandRight(EFieldRight.FC_WRITE);
+                    _sentries.FieldRight(_tableInfo.Long01).DemandRight(EFieldRight.Write);
 
                     // Only the current field changes here; the persisted value stays as loaded.
                     // The difference between the two is what puts this column into the update.
@@ -550,7 +550,7 @@ namespace ZenreTix.CRM.Rows
             {
                 // Rights are checked per column, so a user may read Long01 but not Long02.
                 if (!IsSaving)
-                    if (!_sentries.FieldRight(_tableInfo.Long02).CanDo(EFieldRight.FC_READ))
+                    if (!_sentries.FieldRight(_tableInfo.Long02).CanDo(EFieldRight.Read))
                         return 0;
                 return _currentLong02;
             }
@@ -562,7 +562,7 @@ namespace ZenreTix.CRM.Rows
                 if (_currentLong02 != value)
                 {
                     // If this demand throws, _currentLong02 keeps its old value.
-                    _sentries.FieldRight(_tableInfo.Long02).DemandRight(EFieldRight.FC_WRITE);
+                    _sentries.FieldRight(_tableInfo.Long02).DemandRight(EFieldRight.Write);
 
                     _currentLong02 = value;
                 }
@@ -578,7 +578,7 @@ namespace ZenreTix.CRM.Rows
             get
             {
                 if (!IsSaving)
-                    if (!_sentries.FieldRight(_tableInfo.Long03).CanDo(EFieldRight.FC_READ))
+                    if (!_sentries.FieldRight(_tableInfo.Long03).CanDo(EFieldRight.Read))
                         return 0;
                 return _currentLong03;
             }
@@ -589,7 +589,7 @@ namespace ZenreTix.CRM.Rows
                 {
                     // The demand comes before the assignment, so a refused write leaves the field
                     // unchanged.
-                    _sentries.FieldRight(_tableInfo.Long03).DemandRight(EFieldRight.FC_WRITE);
+                    _sentries.FieldRight(_tableInfo.Long03).DemandRight(EFieldRight.Write);
 
                     _currentLong03 = value;
                 }
@@ -605,7 +605,7 @@ namespace ZenreTix.CRM.Rows
             get
             {
                 if (!IsSaving)
-                    if (!_sentries.FieldRight(_tableInfo.Long04).CanDo(EFieldRight.FC_READ))
+                    if (!_sentries.FieldRight(_tableInfo.Long04).CanDo(EFieldRight.Read))
                         return 0;
                 return _currentLong04;
             }
@@ -616,7 +616,7 @@ namespace ZenreTix.CRM.Rows
                 {
                     // The demand comes before the assignment, so a refused write leaves the field
                     // unchanged.
-                    _sentries.FieldRight(_tableInfo.Long04).DemandRight(EFieldRight.FC_WRITE);
+                    _sentries.FieldRight(_tableInfo.Long04).DemandRight(EFieldRight.Write);
 
                     _currentLong04 = value;
                 }
@@ -632,7 +632,7 @@ namespace ZenreTix.CRM.Rows
             get
             {
                 if (!IsSaving)
-                    if (!_sentries.FieldRight(_tableInfo.Long05).CanDo(EFieldRight.FC_READ))
+                    if (!_sentries.FieldRight(_tableInfo.Long05).CanDo(EFieldRight.Read))
                         return 0;
                 return _currentLong05;
             }
@@ -643,7 +643,7 @@ namespace ZenreTix.CRM.Rows
                 {
                     // The demand comes before the assignment, so a refused write leaves the field
                     // unchanged.
-                    _sentries.FieldRight(_tableInfo.Long05).DemandRight(EFieldRight.FC_WRITE);
+                    _sentries.FieldRight(_tableInfo.Long05).DemandRight(EFieldRight.Write);
 
                     _currentLong05 = value;
                 }
@@ -659,7 +659,7 @@ namespace ZenreTix.CRM.Rows
             get
             {
                 if (!IsSaving)
-                    if (!_sentries.FieldRight(_tableInfo.Long06).CanDo(EFieldRight.FC_READ))
+                    if (!_sentries.FieldRight(_tableInfo.Long06).CanDo(EFieldRight.Read))
                         return 0;
                 return _currentLong06;
             }
@@ -670,7 +670,7 @@ namespace ZenreTix.CRM.Rows
                 {
                     // The demand comes before the assignment, so a refused write leaves the field
                     // unchanged.
-                    _sentries.FieldRight(_tableInfo.Long06).DemandRight(EFieldRight.FC_WRITE);
+                    _sentries.FieldRight(_tableInfo.Long06).DemandRight(EFieldRight.Write);
 
                     _currentLong06 = value;
                 }

@@ -12,7 +12,7 @@ namespace ZenreTix.CRM.Rows
 				// During a save the rights check is skipped, so persistence reads the real stored
 				// value. Without this, a field the user may not read would be written back as
 				// empty and its stored data lost.
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String16).CanDo(ZenreTix.Data.EFieldRight.Read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String16).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
 				{
 					// Hidden values read as empty, so callers cannot tell a field they may not
 					// read from one that is really empty. Writing this empty value back counts as
@@ -32,7 +32,7 @@ namespace ZenreTix.CRM.Rows
 				{
 					// The right is demanded before the assignment. If the demand throws, the
 					// stored value stays as it was and the row is not left half changed.
-					_sentries.FieldRight(_tableInfo.String16).DemandRight(ZenreTix.Data.EFieldRight.Write);
+					_sentries.FieldRight(_tableInfo.String16).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
 					_currentString16 = value;
 				}
 			}
@@ -45,7 +45,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String17).CanDo(ZenreTix.Data.EFieldRight.Read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String17).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
 				{
 					return string.Empty;
 				}
@@ -55,7 +55,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString17 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String17).DemandRight(ZenreTix.Data.EFieldRight.Write);
+					_sentries.FieldRight(_tableInfo.String17).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
 					_currentString17 = value;
 				}
 			}
@@ -68,7 +68,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String18).CanDo(ZenreTix.Data.EFieldRight.Read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String18).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
 				{
 					return string.Empty;
 				}
@@ -78,7 +78,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString18 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String18).DemandRight(ZenreTix.Data.EFieldRight.Write);
+					_sentries.FieldRight(_tableInfo.String18).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
 					_currentString18 = value;
 				}
 			}
@@ -91,7 +91,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String19).CanDo(ZenreTix.Data.EFieldRight.Read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String19).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
 				{
 					return string.Empty;
 				}
@@ -101,7 +101,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString19 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String19).DemandRight(ZenreTix.Data.EFieldRight.Write);
+					_sentries.FieldRight(_tableInfo.String19).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
 					_currentString19 = value;
 				}
 			}
@@ -114,7 +114,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String20).CanDo(ZenreTix.Data.EFieldRight.Read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String20).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
 				{
 					return string.Empty;
 				}
@@ -124,7 +124,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString20 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String20).DemandRight(ZenreTix.Data.EFieldRight.Write);
+					_sentries.FieldRight(_tableInfo.String20).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
 					_currentString20 = value;
 				}
 			}
@@ -137,7 +137,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String21).CanDo(ZenreTix.Data.EFieldRight.Read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String21).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
 				{
 					return string.Empty;
 				}
@@ -147,7 +147,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString21 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String21).DemandRight(ZenreTix.Data.EFieldRight.Write);
+					_sentries.FieldRight(_tableInfo.String21).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
 					_currentString21 = value;
 				}
 			}
@@ -160,7 +160,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String22).CanDo(ZenreTix.Data.EFieldRight.Read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String22).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
 				{
 					return string.Empty;
 				}
@@ -170,7 +170,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString22 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String22).DemandRight(ZenreTix.Data.EFieldRight.Write);
+					_sentries.FieldRight(_tableInfo.String22).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
 					_currentString22 = value;
 				}
 			}
@@ -183,7 +183,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String23).CanDo(ZenreTix.Data.EFieldRight.Read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String23).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
 				{
 					return string.Empty;
 				}
@@ -193,7 +193,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString23 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String23).DemandRight(ZenreTix.Data.EFieldRight.Write);
+					_sentries.FieldRight(_tableInfo.String23).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
 					_currentString23 = value;
 				}
 			}
@@ -206,7 +206,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String24).CanDo(ZenreTix.Data.EFieldRight.Read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String24).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
 				{
 					return string.Empty;
 				}
@@ -216,7 +216,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString24 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String24).DemandRight(ZenreTix.Data.EFieldRight.Write);
+					_sentries.FieldRight(_tableInfo.String24).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
 					_currentString24 = value;
 				}
 			}
@@ -229,7 +229,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String25).CanDo(ZenreTix.Data.EFieldRight.Read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String25).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
 				{
 					return string.Empty;
 				}
@@ -239,7 +239,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString25 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String25).DemandRight(ZenreTix.Data.EFieldRight.Write);
+					_sentries.FieldRight(_tableInfo.String25).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
 					_currentString25 = value;
 				}
 			}
@@ -252,7 +252,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String26).CanDo(ZenreTix.Data.EFieldRight.Read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String26).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
 				{
 					return string.Empty;
 				}
@@ -262,7 +262,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString26 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String26).DemandRight(ZenreTix.Data.EFieldRight.Write);
+					_sentries.FieldRight(_tableInfo.String26).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
 					_currentString26 = value;
 				}
 			}
@@ -275,7 +275,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String27).CanDo(ZenreTix.Data.EFieldRight.Read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String27).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
 				{
 					return string.Empty;
 				}
@@ -285,7 +285,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString27 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String27).DemandRight(ZenreTix.Data.EFieldRight.Write);
+					_sentries.FieldRight(_tableInfo.String27).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
 					_currentString27 = value;
 				}
 			}
@@ -298,7 +298,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String28).CanDo(ZenreTix.Data.EFieldRight.Read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String28).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
 				{
 					return string.Empty;
 				}
@@ -308,7 +308,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString28 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String28).DemandRight(ZenreTix.Data.EFieldRight.Write);
+					_sentries.FieldRight(_tableInfo.String28).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
 					_currentString28 = value;
 				}
 			}
@@ -321,7 +321,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String29).CanDo(ZenreTix.Data.EFieldRight.Read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String29).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
 				{
 					return string.Empty;
 				}
@@ -331,7 +331,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString29 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String29).DemandRight(ZenreTix.Data.EFieldRight.Write);
+					_sentries.FieldRight(_tableInfo.String29).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
 					_currentString29 = value;
 				}
 			}
@@ -344,7 +344,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String30).CanDo(ZenreTix.Data.EFieldRight.Read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String30).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
 				{
 					return string.Empty;
 				}
@@ -354,7 +354,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString30 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String30).DemandRight(ZenreTix.Data.EFieldRight.Write);
+					_sentries.FieldRight(_tableInfo.String30).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
 					_currentString30 = value;
 				}
 			}
@@ -367,7 +367,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String31).CanDo(ZenreTix.Data.EFieldRight.Read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String31).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
 				{
 					return string.Empty;
 				}
@@ -377,7 +377,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString31 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String31).DemandRight(ZenreTix.Data.EFieldRight.Write);
+					_sentries.FieldRight(_tableInfo.String31).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
 					_currentString31 = value;
 				}
 			}
@@ -390,7 +390,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String32).CanDo(ZenreTix.Data.EFieldRight.Read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String32).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
 				{
 					return string.Empty;
 				}
@@ -400,7 +400,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString32 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String32).DemandRight(ZenreTix.Data.EFieldRight.Write);
+					_sentries.FieldRight(_tableInfo.String32).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
 					_currentString32 = value;
 				}
 			}
@@ -413,7 +413,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String33).CanDo(ZenreTix.Data.EFieldRight.Read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String33).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
 				{
 					return string.Empty;
 				}
@@ -423,7 +423,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString33 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String33).DemandRight(ZenreTix.Data.EFieldRight.Write);
+					_sentries.FieldRight(_tableInfo.String33).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
 					_currentString33 = value;
 				}
 			}
@@ -436,7 +436,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String34).CanDo(ZenreTix.Data.EFieldRight.Read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String34).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
 				{
 					return string.Empty;
 				}
@@ -446,7 +446,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString34 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String34).DemandRight(ZenreTix.Data.EFieldRight.Write);
+					_sentries.FieldRight(_tableInfo.String34).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
 					_currentString34 = value;
 				}
 			}
@@ -459,7 +459,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String35).CanDo(ZenreTix.Data.EFieldRight.Read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String35).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
 				{
 					return string.Empty;
 				}
@@ -469,7 +469,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString35 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String35).DemandRight(ZenreTix.Data.EFieldRight.Write);
+					_sentries.FieldRight(_tableInfo.String35).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
 					_currentString35 = value;
 				}
 			}
@@ -482,7 +482,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String36).CanDo(ZenreTix.Data.EFieldRight.Read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String36).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
 				{
 					return string.Empty;
 				}
@@ -492,7 +492,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString36 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String36).DemandRight(ZenreTix.Data.EFieldRight.Write);
+					_sentries.FieldRight(_tableInfo.String36).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
 					_currentString36 = value;
 				}
 			}
@@ -505,7 +505,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String37).CanDo(ZenreTix.Data.EFieldRight.Read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String37).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
 				{
 					return string.Empty;
 				}
@@ -515,7 +515,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString37 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String37).DemandRight(ZenreTix.Data.EFieldRight.Write);
+					_sentries.FieldRight(_tableInfo.String37).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
 					_currentString37 = value;
 				}
 			}
@@ -528,7 +528,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String38).CanDo(ZenreTix.Data.EFieldRight.Read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String38).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
 				{
 					return string.Empty;
 				}
@@ -538,7 +538,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString38 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String38).DemandRight(ZenreTix.Data.EFieldRight.Write);
+					_sentries.FieldRight(_tableInfo.String38).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
 					_currentString38 = value;
 				}
 			}
@@ -551,7 +551,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String39).CanDo(ZenreTix.Data.EFieldRight.Read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String39).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
 				{
 					return string.Empty;
 				}
@@ -561,7 +561,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString39 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String39).DemandRight(ZenreTix.Data.EFieldRight.Write);
+					_sentries.FieldRight(_tableInfo.String39).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
 					_currentString39 = value;
 				}
 			}
@@ -574,7 +574,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String40).CanDo(ZenreTix.Data.EFieldRight.Read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String40).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
 				{
 					return string.Empty;
 				}
@@ -584,7 +584,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString40 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String40).DemandRight(ZenreTix.Data.EFieldRight.Write);
+					_sentries.FieldRight(_tableInfo.String40).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
 					_currentString40 = value;
 				}
 			}
@@ -601,7 +601,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				// While saving, the real number is returned regardless of read right, so the
 				// stored value is written back intact.
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Double01).CanDo(ZenreTix.Data.EFieldRight.Read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Double01).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
 				{
 					// A hidden number reads as 0, which cannot be told apart from a stored 0.
 					// Setting this 0 back onto a column whose stored value is not 0 is a change
@@ -620,7 +620,7 @@ namespace ZenreTix.CRM.Rows
 				{
 					// Checked before the assignment, so a refused write leaves the old number in
 					// place.
-					_sentries.FieldRight(_tableInfo.Double01).DemandRight(ZenreTix.Data.EFieldRight.Write);
+					_sentries.FieldRight(_tableInfo.Double01).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
 					_currentDouble01 = value;
 				}
 			}
@@ -633,7 +633,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Double02).CanDo(ZenreTix.Data.EFieldRight.Read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Double02).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
 				{
 					return 0;
 				}
@@ -643,7 +643,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentDouble02 != value)
 				{
-					_sentries.FieldRight(_tableInfo.Double02).DemandRight(ZenreTix.Data.EFieldRight.Write);
+					_sentries.FieldRight(_tableInfo.Double02).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
 					_currentDouble02 = value;
 				}
 			}
@@ -656,7 +656,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Double03).CanDo(ZenreTix.Data.EFieldRight.Read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Double03).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
 				{
 					return 0;
 				}
@@ -666,7 +666,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentDouble03 != value)
 				{
-					_sentries.FieldRight(_tableInfo.Double03).DemandRight(ZenreTix.Data.EFieldRight.Write);
+					_sentries.FieldRight(_tableInfo.Double03).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
 					_currentDouble03 = value;
 				}
 			}
@@ -679,7 +679,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Double04).CanDo(ZenreTix.Data.EFieldRight.Read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Double04).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
 				{
 					return 0;
 				}
@@ -689,7 +689,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentDouble04 != value)
 				{
-					_sentries.FieldRight(_tableInfo.Double04).DemandRight(ZenreTix.Data.EFieldRight.Write);
+					_sentries.FieldRight(_tableInfo.Double04).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
 					_currentDouble04 = value;
 				}
 			}
@@ -702,7 +702,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Double05).CanDo(ZenreTix.Data.EFieldRight.Read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Double05).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
 				{
 					return 0;
 				}
@@ -712,7 +712,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentDouble05 != value)
 				{
-					_sentries.FieldRight(_tableInfo.Double05).DemandRight(ZenreTix.Data.EFieldRight.Write);
+					_sentries.FieldRight(_tableInfo.Double05).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
 					_currentDouble05 = value;
 				}
 			}
@@ -725,7 +725,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Double06).CanDo(ZenreTix.Data.EFieldRight.Read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Double06).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
 				{
 					return 0;
 				}
@@ -735,7 +735,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentDouble06 != value)
 				{
-					_sentries.FieldRight(_tableInfo.Double06).DemandRight(ZenreTix.Data.EFieldRight.Write);
+					_sentries.FieldRight(_tableInfo.Double06).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
 					_currentDouble06 = value;
 				}
 			}
@@ -748,7 +748,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Double07).CanDo(ZenreTix.Data.EFieldRight.Read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Double07).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
 				{
 					return 0;
 				}
@@ -758,7 +758,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentDouble07 != value)
 				{
-					_sentries.FieldRight(_tableInfo.Double07).DemandRight(ZenreTix.Data.EFieldRight.Write);
+					_sentries.FieldRight(_tableInfo.Double07).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
 					_currentDouble07 = value;
 				}
 			}
@@ -771,7 +771,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Double08).CanDo(ZenreTix.Data.EFieldRight.Read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Double08).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
 				{
 					return 0;
 				}
@@ -781,7 +781,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentDouble08 != value)
 				{
-					_sentries.FieldRight(_tableInfo.Double08).DemandRight(ZenreTix.Data.EFieldRight.Write);
+					_sentries.FieldRight(_tableInfo.Double08).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
 					_currentDouble08 = value;
 				}
 			}
@@ -794,7 +794,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Double09).CanDo(ZenreTix.Data.EFieldRight.Read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Double09).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
 				{
 					return 0;
 				}
@@ -804,7 +804,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentDouble09 != value)
 				{
-					_sentries.FieldRight(_tableInfo.Double09).DemandRight(ZenreTix.Data.EFieldRight.Write);
+					_sentries.FieldRight(_tableInfo.Double09).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
 					_currentDouble09 = value;
 				}
 			}
@@ -817,7 +817,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Double10).CanDo(ZenreTix.Data.EFieldRight.Read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Double10).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
 				{
 					return 0;
 				}
@@ -827,7 +827,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentDouble10 != value)
 				{
-					_sentries.FieldRight(_tableInfo.Double10).DemandRight(ZenreTix.Data.EFieldRight.Write);
+					_sentries.FieldRight(_tableInfo.Double10).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
 					_currentDouble10 = value;
 				}
 			}

@@ -184,7 +184,7 @@ namespace ZenreTix.CRM.Rows {
                 get {
                     Restriction res = null;
                     switch (_string01SearchType) {
-                        case StringSearchType.StartsWith:
+                        case StringSearchType.BeginsWith:
                             // The caller's text becomes a prefix pattern. For example, "Ann"
                             // becomes the parameter "Ann%". Wildcards inside the caller's text are
                             // passed through unescaped.
@@ -254,7 +254,7 @@ namespace ZenreTix.CRM.Rows {
                 get {
                     Restriction res = null;
                     switch (_string02SearchType) {
-                        case StringSearchType.StartsWith:
+                        case StringSearchType.BeginsWith:
                             // Prefix pattern. For example, "Ann" becomes "Ann%".
                             res = TableInfo.String02.Like(S.Parameter(_string02 + "%"));
                             break;
@@ -319,7 +319,7 @@ namespace ZenreTix.CRM.Rows {
                 get {
                     Restriction res = null;
                     switch (_string03SearchType) {
-                        case StringSearchType.StartsWith:
+                        case StringSearchType.BeginsWith:
                             // Prefix pattern. For example, "Ann" becomes "Ann%".
                             res = TableInfo.String03.Like(S.Parameter(_string03 + "%"));
                             break;
@@ -384,7 +384,7 @@ namespace ZenreTix.CRM.Rows {
                 get {
                     Restriction res = null;
                     switch (_string04SearchType) {
-                        case StringSearchType.StartsWith:
+                        case StringSearchType.BeginsWith:
                             // Prefix pattern. For example, "Ann" becomes "Ann%".
                             res = TableInfo.String04.Like(S.Parameter(_string04 + "%"));
                             break;

@@ -254,7 +254,7 @@ namespace ZenreTix.CRM.Rows
 				// Only an exact-match search copies its value into a new row; a prefix, suffix or
 				// substring pattern does not name one concrete value, so the field is left
 				// untouched.
-				if(this._string41SearchType == StringSearchType.ExactMatch)
+				if(this._string41SearchType == StringSearchType.Exact)
 					row.String41 = this._string41;
 			}
 
@@ -270,7 +270,7 @@ namespace ZenreTix.CRM.Rows
 						// The value is wrapped in wildcards before it becomes a parameter; for
 						// example "abc" becomes "abc%" here, "%abc" for EndsWith and "%abc%" for
 						// Contains.
-						case StringSearchType.StartsWith:
+						case StringSearchType.BeginsWith:
 							r = TableInfo.String41.Like(S.Parameter(this._string41 + "%"));
 							break;
 
@@ -321,7 +321,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				UDDocLargeRow row = (UDDocLargeRow)baseRow;
 				
-				if(this._string42SearchType == StringSearchType.ExactMatch)
+				if(this._string42SearchType == StringSearchType.Exact)
 					row.String42 = this._string42;
 			}
 
@@ -334,7 +334,7 @@ namespace ZenreTix.CRM.Rows
 
 					switch(this._string42SearchType)
 					{
-						case StringSearchType.StartsWith:
+						case StringSearchType.BeginsWith:
 							r = TableInfo.String42.Like(S.Parameter(this._string42 + "%"));
 							break;
 
@@ -383,7 +383,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				UDDocLargeRow row = (UDDocLargeRow)baseRow;
 				
-				if(this._string43SearchType == StringSearchType.ExactMatch)
+				if(this._string43SearchType == StringSearchType.Exact)
 					row.String43 = this._string43;
 			}
 
@@ -396,7 +396,7 @@ namespace ZenreTix.CRM.Rows
 
 					switch(this._string43SearchType)
 					{
-						case StringSearchType.StartsWith:
+						case StringSearchType.BeginsWith:
 							r = TableInfo.String43.Like(S.Parameter(this._string43 + "%"));
 							break;
 
@@ -445,7 +445,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				UDDocLargeRow row = (UDDocLargeRow)baseRow;
 				
-				if(this._string44SearchType == StringSearchType.ExactMatch)
+				if(this._string44SearchType == StringSearchType.Exact)
 					row.String44 = this._string44;
 			}
 
@@ -458,7 +458,7 @@ namespace ZenreTix.CRM.Rows
 
 					switch(this._string44SearchType)
 					{
-						case StringSearchType.StartsWith:
+						case StringSearchType.BeginsWith:
 							r = TableInfo.String44.Like(S.Parameter(this._string44 + "%"));
 							break;
 

@@ -458,7 +458,7 @@ namespace ZenreTix.CRM.Rows
         // Only a full-match search fixes the column to a single value. For StartsWith, EndsWith or
         // Contains, the searched text is only a fragment, so writing it into a new row would store
         // the fragment itself, and the row is left unchanged.
-        if (_string01SearchType == StringSearchType.FullMatch)
+        if (_string01SearchType == StringSearchType.Exact)
         {
           row.String01 = _string01;
         }
@@ -476,7 +476,7 @@ namespace ZenreTix.CRM.Rows
           // branch unless that value is one of the named cases.
           switch (_string01SearchType)
           {
-            case StringSearchType.StartsWith:
+            case StringSearchType.BeginsWith:
               restriction = TableInfo.String01.Like(S.Parameter(_string01 + "%"));
               break;
             case StringSearchType.EndsWith:
@@ -527,7 +527,7 @@ namespace ZenreTix.CRM.Rows
       {
         UDDocSmallRow row = (UDDocSmallRow)baseRow;
         // Same rule as String01: only a full match is copied into new rows.
-        if (_string02SearchType == StringSearchType.FullMatch)
+        if (_string02SearchType == StringSearchType.Exact)
         {
           row.String02 = _string02;
         }
@@ -542,7 +542,7 @@ namespace ZenreTix.CRM.Rows
           // the search type.
           switch (_string02SearchType)
           {
-            case StringSearchType.StartsWith:
+            case StringSearchType.BeginsWith:
               restriction = TableInfo.String02.Like(S.Parameter(_string02 + "%"));
               break;
             case StringSearchType.EndsWith:
@@ -593,7 +593,7 @@ namespace ZenreTix.CRM.Rows
       {
         UDDocSmallRow row = (UDDocSmallRow)baseRow;
         // Same rule as String01: only a full match is copied into new rows.
-        if (_string03SearchType == StringSearchType.FullMatch)
+        if (_string03SearchType == StringSearchType.Exact)
         {
           row.String03 = _string03;
         }
@@ -608,7 +608,7 @@ namespace ZenreTix.CRM.Rows
           // the search type.
           switch (_string03SearchType)
           {
-            case StringSearchType.StartsWith:
+            case StringSearchType.BeginsWith:
               restriction = TableInfo.String03.Like(S.Parameter(_string03 + "%"));
               break;
             case StringSearchType.EndsWith:
@@ -659,7 +659,7 @@ namespace ZenreTix.CRM.Rows
       {
         UDDocSmallRow row = (UDDocSmallRow)baseRow;
         // Same rule as String01: only a full match is copied into new rows.
-        if (_string04SearchType == StringSearchType.FullMatch)
+        if (_string04SearchType == StringSearchType.Exact)
         {
           row.String04 = _string04;
         }
@@ -674,7 +674,7 @@ namespace ZenreTix.CRM.Rows
           // the search type.
           switch (_string04SearchType)
           {
-            case StringSearchType.StartsWith:
+            case StringSearchType.BeginsWith:
               restriction = TableInfo.String04.Like(S.Parameter(_string04 + "%"));
               break;
             case StringSearchType.EndsWith:

@@ -108,7 +108,7 @@ namespace ZenreTix.CRM.Rows
                 UDListRow row = (UDListRow)baseRow;
                 // Only an exact-match search pins one name, so only then can a new row take that
                 // name. Pattern searches leave Name unset.
-                if (this._nameSearchType == ZenreTix.Data.StringSearchType.Equals)
+                if (this._nameSearchType == ZenreTix.Data.StringSearchType.Exact)
                     row.Name = _name;
             }
 
@@ -121,7 +121,7 @@ namespace ZenreTix.CRM.Rows
                     // an exact LIKE on the name as given.
                     switch (_nameSearchType)
                     {
-                        case ZenreTix.Data.StringSearchType.StartsWith:
+                        case ZenreTix.Data.StringSearchType.BeginsWith:
                             // Example: "Ab" becomes the parameter "Ab%", matching names that start
                             // with Ab. Any % or _ already in the name still acts as a wildcard.
                             restriction = TableInfo.Name.Like(S.Parameter(_name + '%'));

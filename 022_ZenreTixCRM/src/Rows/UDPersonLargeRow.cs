@@ -186,25 +186,25 @@ namespace ZenreTix.CRM.Rows
                 switch (field.Name.ToLowerInvariant().Replace("_", string.Empty))
                 {
                 case "udpersonlargeid":
-                    return _sentries.FieldRight(_tableInfo.UdpersonLargeId).CanDo(EFieldRight.ERead) ? _persistedUdpersonLargeId : default;
+                    return _sentries.FieldRight(_tableInfo.UdpersonLargeId).CanDo(EFieldRight.Read) ? _persistedUdpersonLargeId : default;
                 case "string41":
-                    return _sentries.FieldRight(_tableInfo.String41).CanDo(EFieldRight.ERead) ? _persistedString41 : string.Empty;
+                    return _sentries.FieldRight(_tableInfo.String41).CanDo(EFieldRight.Read) ? _persistedString41 : string.Empty;
                 case "string42":
-                    return _sentries.FieldRight(_tableInfo.String42).CanDo(EFieldRight.ERead) ? _persistedString42 : string.Empty;
+                    return _sentries.FieldRight(_tableInfo.String42).CanDo(EFieldRight.Read) ? _persistedString42 : string.Empty;
                 case "string43":
-                    return _sentries.FieldRight(_tableInfo.String43).CanDo(EFieldRight.ERead) ? _persistedString43 : string.Empty;
+                    return _sentries.FieldRight(_tableInfo.String43).CanDo(EFieldRight.Read) ? _persistedString43 : string.Empty;
                 case "string44":
-                    return _sentries.FieldRight(_tableInfo.String44).CanDo(EFieldRight.ERead) ? _persistedString44 : string.Empty;
+                    return _sentries.FieldRight(_tableInfo.String44).CanDo(EFieldRight.Read) ? _persistedString44 : string.Empty;
                 case "string45":
-                    return _sentries.FieldRight(_tableInfo.String45).CanDo(EFieldRight.ERead) ? _persistedString45 : string.Empty;
+                    return _sentries.FieldRight(_tableInfo.String45).CanDo(EFieldRight.Read) ? _persistedString45 : string.Empty;
                 case "string46":
-                    return _sentries.FieldRight(_tableInfo.String46).CanDo(EFieldRight.ERead) ? _persistedString46 : string.Empty;
+                    return _sentries.FieldRight(_tableInfo.String46).CanDo(EFieldRight.Read) ? _persistedString46 : string.Empty;
                 case "string47":
-                    return _sentries.FieldRight(_tableInfo.String47).CanDo(EFieldRight.ERead) ? _persistedString47 : string.Empty;
+                    return _sentries.FieldRight(_tableInfo.String47).CanDo(EFieldRight.Read) ? _persistedString47 : string.Empty;
                 case "string48":
-                    return _sentries.FieldRight(_tableInfo.String48).CanDo(EFieldRight.ERead) ? _persistedString48 : string.Empty;
+                    return _sentries.FieldRight(_tableInfo.String48).CanDo(EFieldRight.Read) ? _persistedString48 : string.Empty;
                 case "string49":
-                    return _sentries.FieldRight(_tableInfo.String49).CanDo(EFieldRight.ERead) ? _persistedString49 : string.Empty;
+                    return _sentries.FieldRight(_tableInfo.String49).CanDo(EFieldRight.Read) ? _persistedString49 : string.Empty;
                 default:
                     throw new ArgumentException("Unknown field: " + field.Name);
                 }
@@ -231,25 +231,25 @@ namespace ZenreTix.CRM.Rows
                 switch (field.Name.ToLowerInvariant().Replace("_", string.Empty))
                 {
                 case "udpersonlargeid":
-                    return _sentries.FieldRight(_tableInfo.UdpersonLargeId).CanDo(EFieldRight.ERead);
+                    return _sentries.FieldRight(_tableInfo.UdpersonLargeId).CanDo(EFieldRight.Read);
                 case "string41":
-                    return _sentries.FieldRight(_tableInfo.String41).CanDo(EFieldRight.ERead);
+                    return _sentries.FieldRight(_tableInfo.String41).CanDo(EFieldRight.Read);
                 case "string42":
-                    return _sentries.FieldRight(_tableInfo.String42).CanDo(EFieldRight.ERead);
+                    return _sentries.FieldRight(_tableInfo.String42).CanDo(EFieldRight.Read);
                 case "string43":
-                    return _sentries.FieldRight(_tableInfo.String43).CanDo(EFieldRight.ERead);
+                    return _sentries.FieldRight(_tableInfo.String43).CanDo(EFieldRight.Read);
                 case "string44":
-                    return _sentries.FieldRight(_tableInfo.String44).CanDo(EFieldRight.ERead);
+                    return _sentries.FieldRight(_tableInfo.String44).CanDo(EFieldRight.Read);
                 case "string45":
-                    return _sentries.FieldRight(_tableInfo.String45).CanDo(EFieldRight.ERead);
+                    return _sentries.FieldRight(_tableInfo.String45).CanDo(EFieldRight.Read);
                 case "string46":
-                    return _sentries.FieldRight(_tableInfo.String46).CanDo(EFieldRight.ERead);
+                    return _sentries.FieldRight(_tableInfo.String46).CanDo(EFieldRight.Read);
                 case "string47":
-                    return _sentries.FieldRight(_tableInfo.String47).CanDo(EFieldRight.ERead);
+                    return _sentries.FieldRight(_tableInfo.String47).CanDo(EFieldRight.Read);
                 case "string48":
-                    return _sentries.FieldRight(_tableInfo.String48).CanDo(EFieldRight.ERead);
+                    return _sentries.FieldRight(_tableInfo.String48).CanDo(EFieldRight.Read);
                 case "string49":
-                    return _sentries.FieldRight(_tableInfo.String49).CanDo(EFieldRight.ERead);
+                    return _sentries.FieldRight(_tableInfo.String49).CanDo(EFieldRight.Read);
                 }
             }
             return false;
@@ -667,7 +667,7 @@ namespace ZenreTix.CRM.Rows
             {
                 // While the row is saving, the real value is returned even without read right, so
                 // the save never writes back the empty string used for hidden values.
-                return (IsSaving || _sentries.FieldRight(_tableInfo.String41).CanDo(EFieldRight.ERead)) ? _currentString41 : string.Empty;
+                return (IsSaving || _sentries.FieldRight(_tableInfo.String41).CanDo(EFieldRight.Read)) ? _currentString41 : string.Empty;
             }
             set
             {
@@ -675,7 +675,7 @@ namespace ZenreTix.CRM.Rows
                 // value already held never throws, even without write right.
                 if (_currentString41 != value)
                 {
-                    _sentries.FieldRight(_tableInfo.String41).DemandRight(EFieldRight.EWrite);
+                    _sentries.FieldRight(_tableInfo.String41).DemandRight(EFieldRight.Write);
                     _currentString41 = value;
                 }
             }
@@ -688,13 +688,13 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                return (IsSaving || _sentries.FieldRight(_tableInfo.String42).CanDo(EFieldRight.ERead)) ? _currentString42 : string.Empty;
+                return (IsSaving || _sentries.FieldRight(_tableInfo.String42).CanDo(EFieldRight.Read)) ? _currentString42 : string.Empty;
             }
             set
             {
                 if (_currentString42 != value)
                 {
-                    _sentries.FieldRight(_tableInfo.String42).DemandRight(EFieldRight.EWrite);
+                    _sentries.FieldRight(_tableInfo.String42).DemandRight(EFieldRight.Write);
                     _currentString42 = value;
                 }
             }
@@ -707,13 +707,13 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                return (IsSaving || _sentries.FieldRight(_tableInfo.String43).CanDo(EFieldRight.ERead)) ? _currentString43 : string.Empty;
+                return (IsSaving || _sentries.FieldRight(_tableInfo.String43).CanDo(EFieldRight.Read)) ? _currentString43 : string.Empty;
             }
             set
             {
                 if (_currentString43 != value)
                 {
-                    _sentries.FieldRight(_tableInfo.String43).DemandRight(EFieldRight.EWrite);
+                    _sentries.FieldRight(_tableInfo.String43).DemandRight(EFieldRight.Write);
                     _currentString43 = value;
                 }
             }
@@ -726,13 +726,13 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                return (IsSaving || _sentries.FieldRight(_tableInfo.String44).CanDo(EFieldRight.ERead)) ? _currentString44 : string.Empty;
+                return (IsSaving || _sentries.FieldRight(_tableInfo.String44).CanDo(EFieldRight.Read)) ? _currentString44 : string.Empty;
             }
             set
             {
                 if (_currentString44 != value)
                 {
-                    _sentries.FieldRight(_tableInfo.String44).DemandRight(EFieldRight.EWrite);
+                    _sentries.FieldRight(_tableInfo.String44).DemandRight(EFieldRight.Write);
                     _currentString44 = value;
                 }
             }
@@ -745,13 +745,13 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                return (IsSaving || _sentries.FieldRight(_tableInfo.String45).CanDo(EFieldRight.ERead)) ? _currentString45 : string.Empty;
+                return (IsSaving || _sentries.FieldRight(_tableInfo.String45).CanDo(EFieldRight.Read)) ? _currentString45 : string.Empty;
             }
             set
             {
                 if (_currentString45 != value)
                 {
-                    _sentries.FieldRight(_tableInfo.String45).DemandRight(EFieldRight.EWrite);
+                    _sentries.FieldRight(_tableInfo.String45).DemandRight(EFieldRight.Write);
                     _currentString45 = value;
                 }
             }
@@ -764,13 +764,13 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                return (IsSaving || _sentries.FieldRight(_tableInfo.String46).CanDo(EFieldRight.ERead)) ? _currentString46 : string.Empty;
+                return (IsSaving || _sentries.FieldRight(_tableInfo.String46).CanDo(EFieldRight.Read)) ? _currentString46 : string.Empty;
             }
             set
             {
                 if (_currentString46 != value)
                 {
-                    _sentries.FieldRight(_tableInfo.String46).DemandRight(EFieldRight.EWrite);
+                    _sentries.FieldRight(_tableInfo.String46).DemandRight(EFieldRight.Write);
                     _currentString46 = value;
                 }
             }
@@ -783,13 +783,13 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                return (IsSaving || _sentries.FieldRight(_tableInfo.String47).CanDo(EFieldRight.ERead)) ? _currentString47 : string.Empty;
+                return (IsSaving || _sentries.FieldRight(_tableInfo.String47).CanDo(EFieldRight.Read)) ? _currentString47 : string.Empty;
             }
             set
             {
                 if (_currentString47 != value)
                 {
-                    _sentries.FieldRight(_tableInfo.String47).DemandRight(EFieldRight.EWrite);
+                    _sentries.FieldRight(_tableInfo.String47).DemandRight(EFieldRight.Write);
                     _currentString47 = value;
                 }
             }
@@ -802,13 +802,13 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                return (IsSaving || _sentries.FieldRight(_tableInfo.String48).CanDo(EFieldRight.ERead)) ? _currentString48 : string.Empty;
+                return (IsSaving || _sentries.FieldRight(_tableInfo.String48).CanDo(EFieldRight.Read)) ? _currentString48 : string.Empty;
             }
             set
             {
                 if (_currentString48 != value)
                 {
-                    _sentries.FieldRight(_tableInfo.String48).DemandRight(EFieldRight.EWrite);
+                    _sentries.FieldRight(_tableInfo.String48).DemandRight(EFieldRight.Write);
                     _currentString48 = value;
                 }
             }
@@ -821,13 +821,13 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                return (IsSaving || _sentries.FieldRight(_tableInfo.String49).CanDo(EFieldRight.ERead)) ? _currentString49 : string.Empty;
+                return (IsSaving || _sentries.FieldRight(_tableInfo.String49).CanDo(EFieldRight.Read)) ? _currentString49 : string.Empty;
             }
             set
             {
                 if (_currentString49 != value)
                 {
-                    _sentries.FieldRight(_tableInfo.String49).DemandRight(EFieldRight.EWrite);
+                    _sentries.FieldRight(_tableInfo.String49).DemandRight(EFieldRight.Write);
                     _currentString49 = value;
                 }
             }

@@ -247,7 +247,7 @@ namespace ZenreTix.CRM.Rows
             {
                 // Remove sentries from the new row while the index updates it, then put them back.
                 SentryCollection sentries = RemoveSentriesFrom(row);
-                // Only an index searching with StringSearchType.EqualsTo writes a value here.
+                // Only an index searching with StringSearchType.Exact writes a value here.
                 // Other search types and CustomSearch leave the new row's fields unchanged.
                 _idx.UpdateRow(row); // we created it, so better update it from the index
                 row.Sentries.Add(sentries);

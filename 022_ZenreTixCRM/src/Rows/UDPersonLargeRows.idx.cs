@@ -79,7 +79,7 @@ namespace ZenreTix.CRM.Rows
                 // Only an exact search names one value, so only then is the key copied into the
                 // new row. A partial key such as "Sm" with Beginning says nothing definite about
                 // the full field, so the row is left as it is.
-                if(_string41SearchType == StringSearchType.EqualsTo)
+                if(_string41SearchType == StringSearchType.Exact)
                 {
                     row.String41 = _string41;
                 }
@@ -102,19 +102,19 @@ namespace ZenreTix.CRM.Rows
                     // value selects.
                     switch(_string41SearchType)
                     {
-                        case StringSearchType.Beginning:
+                        case StringSearchType.BeginsWith:
                             // Builds a LIKE pattern from the key: "Sm" becomes "Sm%". In C#, a
                             // null key concatenates as empty, so null gives "%". Any % or _
                             // already in the key also act as wildcards.
                             restriction = TableInfo.String41.Like(Parameter(_string41 + "%"));
                             break;
 
-                        case StringSearchType.End:
+                        case StringSearchType.EndsWith:
                             // "son" becomes "%son", matching values that end with the key.
                             restriction = TableInfo.String41.Like(Parameter("%" + _string41));
                             break;
 
-                        case StringSearchType.Anywhere:
+                        case StringSearchType.Contains:
                             // "an" becomes "%an%", matching the key anywhere in the value.
                             restriction = TableInfo.String41.Like(Parameter("%" + _string41 + "%"));
                             break;
@@ -182,7 +182,7 @@ namespace ZenreTix.CRM.Rows
                 UDPersonLargeRow row = (UDPersonLargeRow)baseRow;
 
                 // Same rule as IdxString41: only an exact search writes the key into a new row.
-                if(_string42SearchType == StringSearchType.EqualsTo)
+                if(_string42SearchType == StringSearchType.Exact)
                 {
                     row.String42 = _string42;
                 }
@@ -204,15 +204,15 @@ namespace ZenreTix.CRM.Rows
                     // to String42.
                     switch(_string42SearchType)
                     {
-                        case StringSearchType.Beginning:
+                        case StringSearchType.BeginsWith:
                             restriction = TableInfo.String42.Like(Parameter(_string42 + "%"));
                             break;
 
-                        case StringSearchType.End:
+                        case StringSearchType.EndsWith:
                             restriction = TableInfo.String42.Like(Parameter("%" + _string42));
                             break;
 
-                        case StringSearchType.Anywhere:
+                        case StringSearchType.Contains:
                             restriction = TableInfo.String42.Like(Parameter("%" + _string42 + "%"));
                             break;
 
@@ -276,7 +276,7 @@ namespace ZenreTix.CRM.Rows
                 UDPersonLargeRow row = (UDPersonLargeRow)baseRow;
 
                 // Same rule as IdxString41: only an exact search writes the key into a new row.
-                if(_string43SearchType == StringSearchType.EqualsTo)
+                if(_string43SearchType == StringSearchType.Exact)
                 {
                     row.String43 = _string43;
                 }
@@ -298,15 +298,15 @@ namespace ZenreTix.CRM.Rows
                     // to String43.
                     switch(_string43SearchType)
                     {
-                        case StringSearchType.Beginning:
+                        case StringSearchType.BeginsWith:
                             restriction = TableInfo.String43.Like(Parameter(_string43 + "%"));
                             break;
 
-                        case StringSearchType.End:
+                        case StringSearchType.EndsWith:
                             restriction = TableInfo.String43.Like(Parameter("%" + _string43));
                             break;
 
-                        case StringSearchType.Anywhere:
+                        case StringSearchType.Contains:
                             restriction = TableInfo.String43.Like(Parameter("%" + _string43 + "%"));
                             break;
 
@@ -370,7 +370,7 @@ namespace ZenreTix.CRM.Rows
                 UDPersonLargeRow row = (UDPersonLargeRow)baseRow;
 
                 // Same rule as IdxString41: only an exact search writes the key into a new row.
-                if(_string44SearchType == StringSearchType.EqualsTo)
+                if(_string44SearchType == StringSearchType.Exact)
                 {
                     row.String44 = _string44;
                 }
@@ -392,15 +392,15 @@ namespace ZenreTix.CRM.Rows
                     // to String44.
                     switch(_string44SearchType)
                     {
-                        case StringSearchType.Beginning:
+                        case StringSearchType.BeginsWith:
                             restriction = TableInfo.String44.Like(Parameter(_string44 + "%"));
                             break;
 
-                        case StringSearchType.End:
+                        case StringSearchType.EndsWith:
                             restriction = TableInfo.String44.Like(Parameter("%" + _string44));
                             break;
 
-                        case StringSearchType.Anywhere:
+                        case StringSearchType.Contains:
                             restriction = TableInfo.String44.Like(Parameter("%" + _string44 + "%"));
                             break;
 

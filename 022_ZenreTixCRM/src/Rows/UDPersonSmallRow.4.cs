@@ -637,7 +637,7 @@ namespace ZenreTix.CRM.Rows
                 // While the row is saving, the read right is not checked, so the save sees the
                 // real stored value whatever the user's rights are. Outside a save, a user without
                 // read right on this column gets 0 instead of an error.
-                if (!IsSaving && !_sentries.FieldRight(_tableInfo.Long01).CanDo(ZenreTix.Data.EFieldRight.Read))
+                if (!IsSaving && !_sentries.FieldRight(_tableInfo.Long01).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
                 {
                     // A hidden value and a real stored 0 look the same to the caller. Code that
                     // must tell them apart has to check the field right itself.
@@ -655,7 +655,7 @@ namespace ZenreTix.CRM.Rows
                     // The update right is demanded before the field is assigned. If the demand
                     // fails, the field keeps its old value and the change never reaches the next
                     // save.
-                    _sentries.FieldRight(_tableInfo.Long01).DemandRight(ZenreTix.Data.EFieldRight.Update);
+                    _sentries.FieldRight(_tableInfo.Long01).DemandRight(ZenreTix.CRM.Security.EFieldRight.Update);
                     // Only the current value changes. The persisted value stays as it was, and
                     // that difference is what later puts this column into an UPDATE.
                     _currentLong01 = value;
@@ -669,7 +669,7 @@ namespace ZenreTix.CRM.Rows
             {
                 // Same rule as Long01: the read-right check is skipped while saving, and a caller
                 // without read right gets 0 otherwise.
-                if (!IsSaving && !_sentries.FieldRight(_tableInfo.Long02).CanDo(ZenreTix.Data.EFieldRight.Read))
+                if (!IsSaving && !_sentries.FieldRight(_tableInfo.Long02).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
                 {
                     return 0;
                 }
@@ -683,7 +683,7 @@ namespace ZenreTix.CRM.Rows
                 {
                     // The right is demanded first, so a failed demand leaves the old value in
                     // place.
-                    _sentries.FieldRight(_tableInfo.Long02).DemandRight(ZenreTix.Data.EFieldRight.Update);
+                    _sentries.FieldRight(_tableInfo.Long02).DemandRight(ZenreTix.CRM.Security.EFieldRight.Update);
                     _currentLong02 = value;
                     
                 }
@@ -695,7 +695,7 @@ namespace ZenreTix.CRM.Rows
             {
                 // Same rule as Long01: the read-right check is skipped while saving, and a caller
                 // without read right gets 0 otherwise.
-                if (!IsSaving && !_sentries.FieldRight(_tableInfo.Long03).CanDo(ZenreTix.Data.EFieldRight.Read))
+                if (!IsSaving && !_sentries.FieldRight(_tableInfo.Long03).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
                 {
                     return 0;
                 }
@@ -709,7 +709,7 @@ namespace ZenreTix.CRM.Rows
                 {
                     // The right is demanded first, so a failed demand leaves the old value in
                     // place.
-                    _sentries.FieldRight(_tableInfo.Long03).DemandRight(ZenreTix.Data.EFieldRight.Update);
+                    _sentries.FieldRight(_tableInfo.Long03).DemandRight(ZenreTix.CRM.Security.EFieldRight.Update);
                     _currentLong03 = value;
                     
                 }
@@ -721,7 +721,7 @@ namespace ZenreTix.CRM.Rows
             {
                 // Same rule as Long01: the read-right check is skipped while saving, and a caller
                 // without read right gets 0 otherwise.
-                if (!IsSaving && !_sentries.FieldRight(_tableInfo.Long04).CanDo(ZenreTix.Data.EFieldRight.Read))
+                if (!IsSaving && !_sentries.FieldRight(_tableInfo.Long04).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
                 {
                     return 0;
                 }
@@ -735,7 +735,7 @@ namespace ZenreTix.CRM.Rows
                 {
                     // The right is demanded first, so a failed demand leaves the old value in
                     // place.
-                    _sentries.FieldRight(_tableInfo.Long04).DemandRight(ZenreTix.Data.EFieldRight.Update);
+                    _sentries.FieldRight(_tableInfo.Long04).DemandRight(ZenreTix.CRM.Security.EFieldRight.Update);
                     _currentLong04 = value;
                     
                 }
@@ -747,7 +747,7 @@ namespace ZenreTix.CRM.Rows
             {
                 // Same rule as Long01: the read-right check is skipped while saving, and a caller
                 // without read right gets 0 otherwise.
-                if (!IsSaving && !_sentries.FieldRight(_tableInfo.Long05).CanDo(ZenreTix.Data.EFieldRight.Read))
+                if (!IsSaving && !_sentries.FieldRight(_tableInfo.Long05).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
                 {
                     return 0;
                 }
@@ -761,7 +761,7 @@ namespace ZenreTix.CRM.Rows
                 {
                     // The right is demanded first, so a failed demand leaves the old value in
                     // place.
-                    _sentries.FieldRight(_tableInfo.Long05).DemandRight(ZenreTix.Data.EFieldRight.Update);
+                    _sentries.FieldRight(_tableInfo.Long05).DemandRight(ZenreTix.CRM.Security.EFieldRight.Update);
                     _currentLong05 = value;
                     
                 }
@@ -773,7 +773,7 @@ namespace ZenreTix.CRM.Rows
             {
                 // Same rule as Long01: the read-right check is skipped while saving, and a caller
                 // without read right gets 0 otherwise.
-                if (!IsSaving && !_sentries.FieldRight(_tableInfo.Long06).CanDo(ZenreTix.Data.EFieldRight.Read))
+                if (!IsSaving && !_sentries.FieldRight(_tableInfo.Long06).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
                 {
                     return 0;
                 }
@@ -787,7 +787,7 @@ namespace ZenreTix.CRM.Rows
                 {
                     // The right is demanded first, so a failed demand leaves the old value in
                     // place.
-                    _sentries.FieldRight(_tableInfo.Long06).DemandRight(ZenreTix.Data.EFieldRight.Update);
+                    _sentries.FieldRight(_tableInfo.Long06).DemandRight(ZenreTix.CRM.Security.EFieldRight.Update);
                     _currentLong06 = value;
                     
                 }

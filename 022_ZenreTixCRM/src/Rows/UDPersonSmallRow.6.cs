@@ -22,7 +22,7 @@ namespace ZenreTix.CRM.Rows
 				// real stored value. Otherwise a caller without read right gets string.Empty
 				// instead of an error, which looks the same as a field that really holds an empty
 				// string.
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String16).CanDo(EFieldRight.read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String16).CanDo(EFieldRight.Read))
 					return string.Empty;
 
 				// Can still return null if the backing field holds null. The empty-string
@@ -41,7 +41,7 @@ namespace ZenreTix.CRM.Rows
 					// value if DemandRight does not return normally. A caller without read right
 					// who writes back the masked "" over a non-empty value still reaches this
 					// demand.
-					_sentries.FieldRight(_tableInfo.String16).DemandRight(EFieldRight.write);
+					_sentries.FieldRight(_tableInfo.String16).DemandRight(EFieldRight.Write);
 					// Only the current value changes here. The persisted copy is left alone, which
 					// is what lets Reset undo the edit.
 					_currentString16 = value;
@@ -53,7 +53,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get 
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String17).CanDo(EFieldRight.read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String17).CanDo(EFieldRight.Read))
 					return string.Empty;
 
 				return _currentString17;
@@ -62,7 +62,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString17 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String17).DemandRight(EFieldRight.write);
+					_sentries.FieldRight(_tableInfo.String17).DemandRight(EFieldRight.Write);
 					_currentString17 = value;
 				}
 			}
@@ -72,7 +72,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get 
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String18).CanDo(EFieldRight.read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String18).CanDo(EFieldRight.Read))
 					return string.Empty;
 
 				return _currentString18;
@@ -81,7 +81,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString18 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String18).DemandRight(EFieldRight.write);
+					_sentries.FieldRight(_tableInfo.String18).DemandRight(EFieldRight.Write);
 					_currentString18 = value;
 				}
 			}
@@ -91,7 +91,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get 
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String19).CanDo(EFieldRight.read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String19).CanDo(EFieldRight.Read))
 					return string.Empty;
 
 				return _currentString19;
@@ -100,7 +100,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString19 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String19).DemandRight(EFieldRight.write);
+					_sentries.FieldRight(_tableInfo.String19).DemandRight(EFieldRight.Write);
 					_currentString19 = value;
 				}
 			}
@@ -110,7 +110,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get 
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String20).CanDo(EFieldRight.read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String20).CanDo(EFieldRight.Read))
 					return string.Empty;
 
 				return _currentString20;
@@ -119,7 +119,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString20 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String20).DemandRight(EFieldRight.write);
+					_sentries.FieldRight(_tableInfo.String20).DemandRight(EFieldRight.Write);
 					_currentString20 = value;
 				}
 			}
@@ -129,7 +129,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get 
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String21).CanDo(EFieldRight.read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String21).CanDo(EFieldRight.Read))
 					return string.Empty;
 
 				return _currentString21;
@@ -138,7 +138,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString21 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String21).DemandRight(EFieldRight.write);
+					_sentries.FieldRight(_tableInfo.String21).DemandRight(EFieldRight.Write);
 					_currentString21 = value;
 				}
 			}
@@ -148,7 +148,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get 
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String22).CanDo(EFieldRight.read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String22).CanDo(EFieldRight.Read))
 					return string.Empty;
 
 				return _currentString22;
@@ -157,7 +157,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString22 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String22).DemandRight(EFieldRight.write);
+					_sentries.FieldRight(_tableInfo.String22).DemandRight(EFieldRight.Write);
 					_currentString22 = value;
 				}
 			}
@@ -167,7 +167,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get 
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String23).CanDo(EFieldRight.read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String23).CanDo(EFieldRight.Read))
 					return string.Empty;
 
 				return _currentString23;
@@ -176,7 +176,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString23 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String23).DemandRight(EFieldRight.write);
+					_sentries.FieldRight(_tableInfo.String23).DemandRight(EFieldRight.Write);
 					_currentString23 = value;
 				}
 			}
@@ -186,7 +186,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get 
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String24).CanDo(EFieldRight.read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String24).CanDo(EFieldRight.Read))
 					return string.Empty;
 
 				return _currentString24;
@@ -195,7 +195,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString24 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String24).DemandRight(EFieldRight.write);
+					_sentries.FieldRight(_tableInfo.String24).DemandRight(EFieldRight.Write);
 					_currentString24 = value;
 				}
 			}
@@ -205,7 +205,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get 
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String25).CanDo(EFieldRight.read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String25).CanDo(EFieldRight.Read))
 					return string.Empty;
 
 				return _currentString25;
@@ -214,7 +214,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString25 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String25).DemandRight(EFieldRight.write);
+					_sentries.FieldRight(_tableInfo.String25).DemandRight(EFieldRight.Write);
 					_currentString25 = value;
 				}
 			}
@@ -224,7 +224,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get 
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String26).CanDo(EFieldRight.read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String26).CanDo(EFieldRight.Read))
 					return string.Empty;
 
 				return _currentString26;
@@ -233,7 +233,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString26 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String26).DemandRight(EFieldRight.write);
+					_sentries.FieldRight(_tableInfo.String26).DemandRight(EFieldRight.Write);
 					_currentString26 = value;
 				}
 			}
@@ -243,7 +243,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get 
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String27).CanDo(EFieldRight.read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String27).CanDo(EFieldRight.Read))
 					return string.Empty;
 
 				return _currentString27;
@@ -252,7 +252,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString27 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String27).DemandRight(EFieldRight.write);
+					_sentries.FieldRight(_tableInfo.String27).DemandRight(EFieldRight.Write);
 					_currentString27 = value;
 				}
 			}
@@ -262,7 +262,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get 
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String28).CanDo(EFieldRight.read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String28).CanDo(EFieldRight.Read))
 					return string.Empty;
 
 				return _currentString28;
@@ -271,7 +271,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString28 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String28).DemandRight(EFieldRight.write);
+					_sentries.FieldRight(_tableInfo.String28).DemandRight(EFieldRight.Write);
 					_currentString28 = value;
 				}
 			}
@@ -281,7 +281,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get 
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String29).CanDo(EFieldRight.read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String29).CanDo(EFieldRight.Read))
 					return string.Empty;
 
 				return _currentString29;
@@ -290,7 +290,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString29 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String29).DemandRight(EFieldRight.write);
+					_sentries.FieldRight(_tableInfo.String29).DemandRight(EFieldRight.Write);
 					_currentString29 = value;
 				}
 			}
@@ -300,7 +300,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get 
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String30).CanDo(EFieldRight.read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String30).CanDo(EFieldRight.Read))
 					return string.Empty;
 
 				return _currentString30;
@@ -309,7 +309,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString30 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String30).DemandRight(EFieldRight.write);
+					_sentries.FieldRight(_tableInfo.String30).DemandRight(EFieldRight.Write);
 					_currentString30 = value;
 				}
 			}
@@ -319,7 +319,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get 
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String31).CanDo(EFieldRight.read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String31).CanDo(EFieldRight.Read))
 					return string.Empty;
 
 				return _currentString31;
@@ -328,7 +328,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString31 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String31).DemandRight(EFieldRight.write);
+					_sentries.FieldRight(_tableInfo.String31).DemandRight(EFieldRight.Write);
 					_currentString31 = value;
 				}
 			}
@@ -338,7 +338,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get 
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String32).CanDo(EFieldRight.read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String32).CanDo(EFieldRight.Read))
 					return string.Empty;
 
 				return _currentString32;
@@ -347,7 +347,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString32 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String32).DemandRight(EFieldRight.write);
+					_sentries.FieldRight(_tableInfo.String32).DemandRight(EFieldRight.Write);
 					_currentString32 = value;
 				}
 			}
@@ -357,7 +357,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get 
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String33).CanDo(EFieldRight.read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String33).CanDo(EFieldRight.Read))
 					return string.Empty;
 
 				return _currentString33;
@@ -366,7 +366,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString33 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String33).DemandRight(EFieldRight.write);
+					_sentries.FieldRight(_tableInfo.String33).DemandRight(EFieldRight.Write);
 					_currentString33 = value;
 				}
 			}
@@ -376,7 +376,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get 
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String34).CanDo(EFieldRight.read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String34).CanDo(EFieldRight.Read))
 					return string.Empty;
 
 				return _currentString34;
@@ -385,7 +385,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString34 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String34).DemandRight(EFieldRight.write);
+					_sentries.FieldRight(_tableInfo.String34).DemandRight(EFieldRight.Write);
 					_currentString34 = value;
 				}
 			}
@@ -395,7 +395,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get 
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String35).CanDo(EFieldRight.read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String35).CanDo(EFieldRight.Read))
 					return string.Empty;
 
 				return _currentString35;
@@ -404,7 +404,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString35 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String35).DemandRight(EFieldRight.write);
+					_sentries.FieldRight(_tableInfo.String35).DemandRight(EFieldRight.Write);
 					_currentString35 = value;
 				}
 			}
@@ -414,7 +414,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get 
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String36).CanDo(EFieldRight.read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String36).CanDo(EFieldRight.Read))
 					return string.Empty;
 
 				return _currentString36;
@@ -423,7 +423,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString36 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String36).DemandRight(EFieldRight.write);
+					_sentries.FieldRight(_tableInfo.String36).DemandRight(EFieldRight.Write);
 					_currentString36 = value;
 				}
 			}
@@ -433,7 +433,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get 
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String37).CanDo(EFieldRight.read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String37).CanDo(EFieldRight.Read))
 					return string.Empty;
 
 				return _currentString37;
@@ -442,7 +442,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString37 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String37).DemandRight(EFieldRight.write);
+					_sentries.FieldRight(_tableInfo.String37).DemandRight(EFieldRight.Write);
 					_currentString37 = value;
 				}
 			}
@@ -452,7 +452,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get 
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String38).CanDo(EFieldRight.read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String38).CanDo(EFieldRight.Read))
 					return string.Empty;
 
 				return _currentString38;
@@ -461,7 +461,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString38 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String38).DemandRight(EFieldRight.write);
+					_sentries.FieldRight(_tableInfo.String38).DemandRight(EFieldRight.Write);
 					_currentString38 = value;
 				}
 			}
@@ -471,7 +471,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get 
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String39).CanDo(EFieldRight.read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String39).CanDo(EFieldRight.Read))
 					return string.Empty;
 
 				return _currentString39;
@@ -480,7 +480,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString39 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String39).DemandRight(EFieldRight.write);
+					_sentries.FieldRight(_tableInfo.String39).DemandRight(EFieldRight.Write);
 					_currentString39 = value;
 				}
 			}
@@ -490,7 +490,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get 
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String40).CanDo(EFieldRight.read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.String40).CanDo(EFieldRight.Read))
 					return string.Empty;
 
 				return _currentString40;
@@ -499,7 +499,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString40 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String40).DemandRight(EFieldRight.write);
+					_sentries.FieldRight(_tableInfo.String40).DemandRight(EFieldRight.Write);
 					_currentString40 = value;
 				}
 			}
@@ -515,7 +515,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				// Zero is returned when the caller lacks read right and the row is not saving. It
 				// cannot be told apart from a stored 0.
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Double01).CanDo(EFieldRight.read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Double01).CanDo(EFieldRight.Read))
 					return 0;
 
 				return _currentDouble01;
@@ -530,7 +530,7 @@ namespace ZenreTix.CRM.Rows
 				{
 					// As with the strings, the demand runs only when the value would actually
 					// change, and always before the backing field is overwritten.
-					_sentries.FieldRight(_tableInfo.Double01).DemandRight(EFieldRight.write);
+					_sentries.FieldRight(_tableInfo.Double01).DemandRight(EFieldRight.Write);
 					_currentDouble01 = value;
 				}
 			}
@@ -540,7 +540,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get 
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Double02).CanDo(EFieldRight.read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Double02).CanDo(EFieldRight.Read))
 					return 0;
 
 				return _currentDouble02;
@@ -549,7 +549,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentDouble02 != value)
 				{
-					_sentries.FieldRight(_tableInfo.Double02).DemandRight(EFieldRight.write);
+					_sentries.FieldRight(_tableInfo.Double02).DemandRight(EFieldRight.Write);
 					_currentDouble02 = value;
 				}
 			}
@@ -559,7 +559,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get 
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Double03).CanDo(EFieldRight.read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Double03).CanDo(EFieldRight.Read))
 					return 0;
 
 				return _currentDouble03;
@@ -568,7 +568,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentDouble03 != value)
 				{
-					_sentries.FieldRight(_tableInfo.Double03).DemandRight(EFieldRight.write);
+					_sentries.FieldRight(_tableInfo.Double03).DemandRight(EFieldRight.Write);
 					_currentDouble03 = value;
 				}
 			}
@@ -578,7 +578,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get 
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Double04).CanDo(EFieldRight.read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Double04).CanDo(EFieldRight.Read))
 					return 0;
 
 				return _currentDouble04;
@@ -587,7 +587,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentDouble04 != value)
 				{
-					_sentries.FieldRight(_tableInfo.Double04).DemandRight(EFieldRight.write);
+					_sentries.FieldRight(_tableInfo.Double04).DemandRight(EFieldRight.Write);
 					_currentDouble04 = value;
 				}
 			}
@@ -597,7 +597,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get 
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Double05).CanDo(EFieldRight.read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Double05).CanDo(EFieldRight.Read))
 					return 0;
 
 				return _currentDouble05;
@@ -606,7 +606,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentDouble05 != value)
 				{
-					_sentries.FieldRight(_tableInfo.Double05).DemandRight(EFieldRight.write);
+					_sentries.FieldRight(_tableInfo.Double05).DemandRight(EFieldRight.Write);
 					_currentDouble05 = value;
 				}
 			}
@@ -616,7 +616,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get 
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Double06).CanDo(EFieldRight.read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Double06).CanDo(EFieldRight.Read))
 					return 0;
 
 				return _currentDouble06;
@@ -625,7 +625,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentDouble06 != value)
 				{
-					_sentries.FieldRight(_tableInfo.Double06).DemandRight(EFieldRight.write);
+					_sentries.FieldRight(_tableInfo.Double06).DemandRight(EFieldRight.Write);
 					_currentDouble06 = value;
 				}
 			}
@@ -635,7 +635,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get 
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Double07).CanDo(EFieldRight.read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Double07).CanDo(EFieldRight.Read))
 					return 0;
 
 				return _currentDouble07;
@@ -644,7 +644,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentDouble07 != value)
 				{
-					_sentries.FieldRight(_tableInfo.Double07).DemandRight(EFieldRight.write);
+					_sentries.FieldRight(_tableInfo.Double07).DemandRight(EFieldRight.Write);
 					_currentDouble07 = value;
 				}
 			}
@@ -654,7 +654,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get 
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Double08).CanDo(EFieldRight.read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Double08).CanDo(EFieldRight.Read))
 					return 0;
 
 				return _currentDouble08;
@@ -663,7 +663,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentDouble08 != value)
 				{
-					_sentries.FieldRight(_tableInfo.Double08).DemandRight(EFieldRight.write);
+					_sentries.FieldRight(_tableInfo.Double08).DemandRight(EFieldRight.Write);
 					_currentDouble08 = value;
 				}
 			}
@@ -673,7 +673,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get 
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Double09).CanDo(EFieldRight.read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Double09).CanDo(EFieldRight.Read))
 					return 0;
 
 				return _currentDouble09;
@@ -682,7 +682,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentDouble09 != value)
 				{
-					_sentries.FieldRight(_tableInfo.Double09).DemandRight(EFieldRight.write);
+					_sentries.FieldRight(_tableInfo.Double09).DemandRight(EFieldRight.Write);
 					_currentDouble09 = value;
 				}
 			}
@@ -692,7 +692,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get 
 			{
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Double10).CanDo(EFieldRight.read))
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Double10).CanDo(EFieldRight.Read))
 					return 0;
 
 				return _currentDouble10;
@@ -701,7 +701,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentDouble10 != value)
 				{
-					_sentries.FieldRight(_tableInfo.Double10).DemandRight(EFieldRight.write);
+					_sentries.FieldRight(_tableInfo.Double10).DemandRight(EFieldRight.Write);
 					_currentDouble10 = value;
 				}
 			}

@@ -123,7 +123,7 @@ namespace ZenreTix.CRM.Rows
 			// The search value is copied into a new row only for an exact match. A StartsWith,
 			// EndsWith or Contains search does not fix a single column value, so the new row's
 			// String01 is left as it was.
-			if (_string01SearchType == StringSearchType.MatchExactly) {
+			if (_string01SearchType == StringSearchType.Exact) {
 				            row.String01 = _string01;
 			}
 			}
@@ -136,7 +136,7 @@ namespace ZenreTix.CRM.Rows
 				// columns are always compared with Like, never with Equal, so the exact case also
 				// goes through Like.
 				switch (_string01SearchType) {
-				case StringSearchType.StartsWith:
+				case StringSearchType.BeginsWith:
                     return (TableInfo.String01.Like(S.Parameter(_string01 + "%")));
 				case StringSearchType.EndsWith:
                     return (TableInfo.String01.Like(S.Parameter("%" + _string01)));
@@ -166,7 +166,7 @@ namespace ZenreTix.CRM.Rows
 			// The search value is copied into a new row only for an exact match. A prefix, suffix
 			// or contains pattern does not determine one column value, so String02 is left
 			// untouched in those cases.
-			if (_string02SearchType == StringSearchType.MatchExactly) {
+			if (_string02SearchType == StringSearchType.Exact) {
 				            row.String02 = _string02;
 			}
 			}
@@ -176,7 +176,7 @@ namespace ZenreTix.CRM.Rows
 				// Wildcards are placed by search type in the same way as for String01. The default
 				// branch passes the value with no wildcards.
 				switch (_string02SearchType) {
-				case StringSearchType.StartsWith:
+				case StringSearchType.BeginsWith:
                     return (TableInfo.String02.Like(S.Parameter(_string02 + "%")));
 				case StringSearchType.EndsWith:
                     return (TableInfo.String02.Like(S.Parameter("%" + _string02)));
@@ -203,7 +203,7 @@ namespace ZenreTix.CRM.Rows
 			public override void UpdateRow(TableRowBase baseRow) {UDPersonSmallRow row = (UDPersonSmallRow)baseRow;
 			// The search value is copied into a new row only for an exact match. Partial-match
 			// search types leave String03 on the new row unchanged.
-			if (_string03SearchType == StringSearchType.MatchExactly) {
+			if (_string03SearchType == StringSearchType.Exact) {
 				            row.String03 = _string03;
 			}
 			}
@@ -213,7 +213,7 @@ namespace ZenreTix.CRM.Rows
 				// Wildcards are placed by search type in the same way as for String01. The default
 				// branch passes the value with no wildcards.
 				switch (_string03SearchType) {
-				case StringSearchType.StartsWith:
+				case StringSearchType.BeginsWith:
                     return (TableInfo.String03.Like(S.Parameter(_string03 + "%")));
 				case StringSearchType.EndsWith:
                     return (TableInfo.String03.Like(S.Parameter("%" + _string03)));
@@ -240,7 +240,7 @@ namespace ZenreTix.CRM.Rows
 			public override void UpdateRow(TableRowBase baseRow) {UDPersonSmallRow row = (UDPersonSmallRow)baseRow;
 			// The search value is copied into a new row only for an exact match. Partial-match
 			// search types leave String04 on the new row unchanged.
-			if (_string04SearchType == StringSearchType.MatchExactly) {
+			if (_string04SearchType == StringSearchType.Exact) {
 				            row.String04 = _string04;
 			}
 			}
@@ -250,7 +250,7 @@ namespace ZenreTix.CRM.Rows
 				// Wildcards are placed by search type in the same way as for String01. The default
 				// branch passes the value with no wildcards.
 				switch (_string04SearchType) {
-				case StringSearchType.StartsWith:
+				case StringSearchType.BeginsWith:
                     return (TableInfo.String04.Like(S.Parameter(_string04 + "%")));
 				case StringSearchType.EndsWith:
                     return (TableInfo.String04.Like(S.Parameter("%" + _string04)));

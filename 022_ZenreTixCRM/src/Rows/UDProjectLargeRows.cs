@@ -327,11 +327,11 @@ namespace ZenreTix.CRM.Rows
 					// '%ab%'.
 					switch (_string41SearchType)
 					{
-						case ZenreTix.Data.StringSearchType.Start:
+						case ZenreTix.Data.StringSearchType.BeginsWith:
 							rest = TableInfo.String41.Like(S.Parameter(_string41 + "%"));break;
-						case ZenreTix.Data.StringSearchType.End:
+						case ZenreTix.Data.StringSearchType.EndsWith:
 							rest = TableInfo.String41.Like(S.Parameter("%" + _string41));break;
-						case ZenreTix.Data.StringSearchType.Any:
+						case ZenreTix.Data.StringSearchType.Contains:
 							rest = TableInfo.String41.Like(S.Parameter("%" + _string41 + "%"));break;
 						default:
 							// Exact, and any search type not listed above, compares without added
@@ -408,11 +408,11 @@ namespace ZenreTix.CRM.Rows
 					Restriction rest = null;
 					switch (_string42SearchType)
 					{
-						case ZenreTix.Data.StringSearchType.Start:
+						case ZenreTix.Data.StringSearchType.BeginsWith:
 							rest = TableInfo.String42.Like(S.Parameter(_string42 + "%"));break;
-						case ZenreTix.Data.StringSearchType.End:
+						case ZenreTix.Data.StringSearchType.EndsWith:
 							rest = TableInfo.String42.Like(S.Parameter("%" + _string42));break;
-						case ZenreTix.Data.StringSearchType.Any:
+						case ZenreTix.Data.StringSearchType.Contains:
 							rest = TableInfo.String42.Like(S.Parameter("%" + _string42 + "%"));break;
 						default:
 							rest = TableInfo.String42.Like(S.Parameter(_string42));break;
@@ -487,11 +487,11 @@ namespace ZenreTix.CRM.Rows
 					Restriction rest = null;
 					switch (_string43SearchType)
 					{
-						case ZenreTix.Data.StringSearchType.Start:
+						case ZenreTix.Data.StringSearchType.BeginsWith:
 							rest = TableInfo.String43.Like(S.Parameter(_string43 + "%"));break;
-						case ZenreTix.Data.StringSearchType.End:
+						case ZenreTix.Data.StringSearchType.EndsWith:
 							rest = TableInfo.String43.Like(S.Parameter("%" + _string43));break;
-						case ZenreTix.Data.StringSearchType.Any:
+						case ZenreTix.Data.StringSearchType.Contains:
 							rest = TableInfo.String43.Like(S.Parameter("%" + _string43 + "%"));break;
 						default:
 							rest = TableInfo.String43.Like(S.Parameter(_string43));break;
@@ -566,11 +566,11 @@ namespace ZenreTix.CRM.Rows
 					Restriction rest = null;
 					switch (_string44SearchType)
 					{
-						case ZenreTix.Data.StringSearchType.Start:
+						case ZenreTix.Data.StringSearchType.BeginsWith:
 							rest = TableInfo.String44.Like(S.Parameter(_string44 + "%"));break;
-						case ZenreTix.Data.StringSearchType.End:
+						case ZenreTix.Data.StringSearchType.EndsWith:
 							rest = TableInfo.String44.Like(S.Parameter("%" + _string44));break;
-						case ZenreTix.Data.StringSearchType.Any:
+						case ZenreTix.Data.StringSearchType.Contains:
 							rest = TableInfo.String44.Like(S.Parameter("%" + _string44 + "%"));break;
 						default:
 							rest = TableInfo.String44.Like(S.Parameter(_string44));break;

@@ -19,227 +19,227 @@ namespace ZenreTix.CRM.Rows {
 						// The answer is the current user's read right on this field, as reported
 						// by _sentries. It does not show whether a value was ever loaded, so a
 						// loaded value can still report false.
-						return _sentries.FieldRight (_tableInfo.UdprojectSmallId).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.UdprojectSmallId).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long01"):
-						return _sentries.FieldRight (_tableInfo.Long01).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long01).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long02"):
-						return _sentries.FieldRight (_tableInfo.Long02).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long02).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long03"):
-						return _sentries.FieldRight (_tableInfo.Long03).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long03).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long04"):
-						return _sentries.FieldRight (_tableInfo.Long04).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long04).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long05"):
-						return _sentries.FieldRight (_tableInfo.Long05).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long05).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long06"):
-						return _sentries.FieldRight (_tableInfo.Long06).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long06).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long07"):
-						return _sentries.FieldRight (_tableInfo.Long07).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long07).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long08"):
-						return _sentries.FieldRight (_tableInfo.Long08).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long08).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long09"):
-						return _sentries.FieldRight (_tableInfo.Long09).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long09).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long10"):
-						return _sentries.FieldRight (_tableInfo.Long10).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long10).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long11"):
-						return _sentries.FieldRight (_tableInfo.Long11).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long11).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long12"):
-						return _sentries.FieldRight (_tableInfo.Long12).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long12).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long13"):
-						return _sentries.FieldRight (_tableInfo.Long13).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long13).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long14"):
-						return _sentries.FieldRight (_tableInfo.Long14).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long14).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long15"):
-						return _sentries.FieldRight (_tableInfo.Long15).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long15).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long16"):
-						return _sentries.FieldRight (_tableInfo.Long16).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long16).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long17"):
-						return _sentries.FieldRight (_tableInfo.Long17).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long17).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long18"):
-						return _sentries.FieldRight (_tableInfo.Long18).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long18).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long19"):
-						return _sentries.FieldRight (_tableInfo.Long19).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long19).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long20"):
-						return _sentries.FieldRight (_tableInfo.Long20).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long20).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long21"):
-						return _sentries.FieldRight (_tableInfo.Long21).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long21).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long22"):
-						return _sentries.FieldRight (_tableInfo.Long22).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long22).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long23"):
-						return _sentries.FieldRight (_tableInfo.Long23).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long23).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long24"):
-						return _sentries.FieldRight (_tableInfo.Long24).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long24).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long25"):
-						return _sentries.FieldRight (_tableInfo.Long25).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long25).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long26"):
-						return _sentries.FieldRight (_tableInfo.Long26).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long26).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long27"):
-						return _sentries.FieldRight (_tableInfo.Long27).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long27).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long28"):
-						return _sentries.FieldRight (_tableInfo.Long28).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long28).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long29"):
-						return _sentries.FieldRight (_tableInfo.Long29).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long29).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long30"):
-						return _sentries.FieldRight (_tableInfo.Long30).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long30).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long31"):
-						return _sentries.FieldRight (_tableInfo.Long31).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long31).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long32"):
-						return _sentries.FieldRight (_tableInfo.Long32).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long32).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long33"):
-						return _sentries.FieldRight (_tableInfo.Long33).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long33).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long34"):
-						return _sentries.FieldRight (_tableInfo.Long34).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long34).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long35"):
-						return _sentries.FieldRight (_tableInfo.Long35).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long35).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long36"):
-						return _sentries.FieldRight (_tableInfo.Long36).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long36).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long37"):
-						return _sentries.FieldRight (_tableInfo.Long37).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long37).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long38"):
-						return _sentries.FieldRight (_tableInfo.Long38).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long38).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long39"):
-						return _sentries.FieldRight (_tableInfo.Long39).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long39).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long40"):
-						return _sentries.FieldRight (_tableInfo.Long40).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long40).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long41"):
-						return _sentries.FieldRight (_tableInfo.Long41).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long41).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long42"):
-						return _sentries.FieldRight (_tableInfo.Long42).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long42).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long43"):
-						return _sentries.FieldRight (_tableInfo.Long43).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long43).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long44"):
-						return _sentries.FieldRight (_tableInfo.Long44).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long44).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long45"):
-						return _sentries.FieldRight (_tableInfo.Long45).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long45).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long46"):
-						return _sentries.FieldRight (_tableInfo.Long46).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long46).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long47"):
-						return _sentries.FieldRight (_tableInfo.Long47).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long47).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long48"):
-						return _sentries.FieldRight (_tableInfo.Long48).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long48).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long49"):
-						return _sentries.FieldRight (_tableInfo.Long49).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long49).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long50"):
-						return _sentries.FieldRight (_tableInfo.Long50).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long50).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long51"):
-						return _sentries.FieldRight (_tableInfo.Long51).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long51).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long52"):
-						return _sentries.FieldRight (_tableInfo.Long52).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long52).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long53"):
-						return _sentries.FieldRight (_tableInfo.Long53).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long53).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long54"):
-						return _sentries.FieldRight (_tableInfo.Long54).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long54).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long55"):
-						return _sentries.FieldRight (_tableInfo.Long55).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long55).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long56"):
-						return _sentries.FieldRight (_tableInfo.Long56).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long56).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long57"):
-						return _sentries.FieldRight (_tableInfo.Long57).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long57).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long58"):
-						return _sentries.FieldRight (_tableInfo.Long58).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long58).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long59"):
-						return _sentries.FieldRight (_tableInfo.Long59).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long59).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("long60"):
-						return _sentries.FieldRight (_tableInfo.Long60).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Long60).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("string01"):
-						return _sentries.FieldRight (_tableInfo.String01).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.String01).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("string02"):
-						return _sentries.FieldRight (_tableInfo.String02).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.String02).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("string03"):
-						return _sentries.FieldRight (_tableInfo.String03).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.String03).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("string04"):
-						return _sentries.FieldRight (_tableInfo.String04).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.String04).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("string05"):
-						return _sentries.FieldRight (_tableInfo.String05).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.String05).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("string06"):
-						return _sentries.FieldRight (_tableInfo.String06).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.String06).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("string07"):
-						return _sentries.FieldRight (_tableInfo.String07).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.String07).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("string08"):
-						return _sentries.FieldRight (_tableInfo.String08).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.String08).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("string09"):
-						return _sentries.FieldRight (_tableInfo.String09).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.String09).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("string10"):
-						return _sentries.FieldRight (_tableInfo.String10).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.String10).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("string11"):
-						return _sentries.FieldRight (_tableInfo.String11).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.String11).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("string12"):
-						return _sentries.FieldRight (_tableInfo.String12).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.String12).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("string13"):
-						return _sentries.FieldRight (_tableInfo.String13).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.String13).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("string14"):
-						return _sentries.FieldRight (_tableInfo.String14).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.String14).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("string15"):
-						return _sentries.FieldRight (_tableInfo.String15).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.String15).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("string16"):
-						return _sentries.FieldRight (_tableInfo.String16).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.String16).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("string17"):
-						return _sentries.FieldRight (_tableInfo.String17).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.String17).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("string18"):
-						return _sentries.FieldRight (_tableInfo.String18).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.String18).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("string19"):
-						return _sentries.FieldRight (_tableInfo.String19).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.String19).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("string20"):
-						return _sentries.FieldRight (_tableInfo.String20).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.String20).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("string21"):
-						return _sentries.FieldRight (_tableInfo.String21).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.String21).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("string22"):
-						return _sentries.FieldRight (_tableInfo.String22).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.String22).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("string23"):
-						return _sentries.FieldRight (_tableInfo.String23).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.String23).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("string24"):
-						return _sentries.FieldRight (_tableInfo.String24).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.String24).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("string25"):
-						return _sentries.FieldRight (_tableInfo.String25).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.String25).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("string26"):
-						return _sentries.FieldRight (_tableInfo.String26).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.String26).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("string27"):
-						return _sentries.FieldRight (_tableInfo.String27).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.String27).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("string28"):
-						return _sentries.FieldRight (_tableInfo.String28).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.String28).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("string29"):
-						return _sentries.FieldRight (_tableInfo.String29).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.String29).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("string30"):
-						return _sentries.FieldRight (_tableInfo.String30).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.String30).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("string31"):
-						return _sentries.FieldRight (_tableInfo.String31).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.String31).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("string32"):
-						return _sentries.FieldRight (_tableInfo.String32).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.String32).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("string33"):
-						return _sentries.FieldRight (_tableInfo.String33).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.String33).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("string34"):
-						return _sentries.FieldRight (_tableInfo.String34).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.String34).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("string35"):
-						return _sentries.FieldRight (_tableInfo.String35).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.String35).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("string36"):
-						return _sentries.FieldRight (_tableInfo.String36).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.String36).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("string37"):
-						return _sentries.FieldRight (_tableInfo.String37).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.String37).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("string38"):
-						return _sentries.FieldRight (_tableInfo.String38).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.String38).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("string39"):
-						return _sentries.FieldRight (_tableInfo.String39).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.String39).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("string40"):
-						return _sentries.FieldRight (_tableInfo.String40).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.String40).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("double01"):
-						return _sentries.FieldRight (_tableInfo.Double01).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Double01).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("double02"):
-						return _sentries.FieldRight (_tableInfo.Double02).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Double02).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("double03"):
-						return _sentries.FieldRight (_tableInfo.Double03).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Double03).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("double04"):
-						return _sentries.FieldRight (_tableInfo.Double04).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Double04).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("double05"):
-						return _sentries.FieldRight (_tableInfo.Double05).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Double05).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("double06"):
-						return _sentries.FieldRight (_tableInfo.Double06).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Double06).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("double07"):
-						return _sentries.FieldRight (_tableInfo.Double07).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Double07).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("double08"):
-						return _sentries.FieldRight (_tableInfo.Double08).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Double08).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("double09"):
-						return _sentries.FieldRight (_tableInfo.Double09).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Double09).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 					case ("double10"):
-						return _sentries.FieldRight (_tableInfo.Double10).CanDo (ZenreTix.Data.EFieldRight.ReadRight);
+						return _sentries.FieldRight (_tableInfo.Double10).CanDo (ZenreTix.CRM.Security.EFieldRight.Read);
 				}
 			}
 			// This is reached for fields of other tables and for names the switch does not list,

@@ -20,7 +20,7 @@ namespace ZenreTix.CRM.Rows
                 // and the stored value comes back even for a field the user may not see. Any save
                 // path that reads through this property depends on that. Without the exemption, a
                 // hidden field would be read as 0 instead of its stored value.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long07).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long07).CanDo(EFieldRight.Read))
                 { 
                     // A hidden field looks the same as one that really holds 0. Callers cannot use
                     // the result to tell "not visible" from "zero".
@@ -40,7 +40,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong07 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long07).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long07).DemandRight(EFieldRight.Write);
                     // The store comes after the demand, so a demand that ends by throwing leaves
                     // the old value in place. The setter checks neither IsSaving nor visibility,
                     // so a write needs WriteAllowed even during a save, and a field can be changed
@@ -59,7 +59,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long08).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long08).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -70,7 +70,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong08 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long08).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long08).DemandRight(EFieldRight.Write);
                     this._currentLong08 = value; 
                 }
             }
@@ -85,7 +85,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long09).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long09).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -96,7 +96,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong09 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long09).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long09).DemandRight(EFieldRight.Write);
                     this._currentLong09 = value; 
                 }
             }
@@ -111,7 +111,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long10).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long10).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -122,7 +122,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong10 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long10).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long10).DemandRight(EFieldRight.Write);
                     this._currentLong10 = value; 
                 }
             }
@@ -137,7 +137,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long11).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long11).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -148,7 +148,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong11 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long11).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long11).DemandRight(EFieldRight.Write);
                     this._currentLong11 = value; 
                 }
             }
@@ -163,7 +163,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long12).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long12).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -174,7 +174,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong12 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long12).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long12).DemandRight(EFieldRight.Write);
                     this._currentLong12 = value; 
                 }
             }
@@ -189,7 +189,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long13).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long13).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -200,7 +200,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong13 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long13).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long13).DemandRight(EFieldRight.Write);
                     this._currentLong13 = value; 
                 }
             }
@@ -215,7 +215,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long14).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long14).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -226,7 +226,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong14 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long14).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long14).DemandRight(EFieldRight.Write);
                     this._currentLong14 = value; 
                 }
             }
@@ -241,7 +241,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long15).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long15).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -252,7 +252,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong15 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long15).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long15).DemandRight(EFieldRight.Write);
                     this._currentLong15 = value; 
                 }
             }
@@ -267,7 +267,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long16).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long16).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -278,7 +278,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong16 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long16).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long16).DemandRight(EFieldRight.Write);
                     this._currentLong16 = value; 
                 }
             }
@@ -293,7 +293,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long17).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long17).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -304,7 +304,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong17 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long17).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long17).DemandRight(EFieldRight.Write);
                     this._currentLong17 = value; 
                 }
             }
@@ -319,7 +319,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long18).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long18).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -330,7 +330,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong18 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long18).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long18).DemandRight(EFieldRight.Write);
                     this._currentLong18 = value; 
                 }
             }
@@ -345,7 +345,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long19).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long19).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -356,7 +356,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong19 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long19).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long19).DemandRight(EFieldRight.Write);
                     this._currentLong19 = value; 
                 }
             }
@@ -371,7 +371,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long20).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long20).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -382,7 +382,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong20 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long20).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long20).DemandRight(EFieldRight.Write);
                     this._currentLong20 = value; 
                 }
             }
@@ -397,7 +397,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long21).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long21).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -408,7 +408,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong21 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long21).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long21).DemandRight(EFieldRight.Write);
                     this._currentLong21 = value; 
                 }
             }
@@ -423,7 +423,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long22).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long22).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -434,7 +434,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong22 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long22).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long22).DemandRight(EFieldRight.Write);
                     this._currentLong22 = value; 
                 }
             }
@@ -449,7 +449,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long23).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long23).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -460,7 +460,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong23 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long23).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long23).DemandRight(EFieldRight.Write);
                     this._currentLong23 = value; 
                 }
             }
@@ -475,7 +475,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long24).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long24).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -486,7 +486,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong24 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long24).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long24).DemandRight(EFieldRight.Write);
                     this._currentLong24 = value; 
                 }
             }
@@ -501,7 +501,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long25).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long25).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -512,7 +512,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong25 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long25).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long25).DemandRight(EFieldRight.Write);
                     this._currentLong25 = value; 
                 }
             }
@@ -527,7 +527,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long26).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long26).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -538,7 +538,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong26 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long26).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long26).DemandRight(EFieldRight.Write);
                     this._currentLong26 = value; 
                 }
             }
@@ -553,7 +553,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long27).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long27).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -564,7 +564,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong27 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long27).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long27).DemandRight(EFieldRight.Write);
                     this._currentLong27 = value; 
                 }
             }
@@ -579,7 +579,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long28).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long28).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -590,7 +590,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong28 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long28).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long28).DemandRight(EFieldRight.Write);
                     this._currentLong28 = value; 
                 }
             }
@@ -605,7 +605,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long29).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long29).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -616,7 +616,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong29 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long29).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long29).DemandRight(EFieldRight.Write);
                     this._currentLong29 = value; 
                 }
             }
@@ -631,7 +631,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long30).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long30).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -642,7 +642,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong30 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long30).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long30).DemandRight(EFieldRight.Write);
                     this._currentLong30 = value; 
                 }
             }
@@ -657,7 +657,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long31).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long31).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -668,7 +668,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong31 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long31).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long31).DemandRight(EFieldRight.Write);
                     this._currentLong31 = value; 
                 }
             }
@@ -683,7 +683,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long32).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long32).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -694,7 +694,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong32 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long32).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long32).DemandRight(EFieldRight.Write);
                     this._currentLong32 = value; 
                 }
             }
@@ -709,7 +709,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long33).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long33).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -720,7 +720,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong33 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long33).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long33).DemandRight(EFieldRight.Write);
                     this._currentLong33 = value; 
                 }
             }
@@ -735,7 +735,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long34).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long34).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -746,7 +746,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong34 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long34).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long34).DemandRight(EFieldRight.Write);
                     this._currentLong34 = value; 
                 }
             }
@@ -761,7 +761,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long35).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long35).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -772,7 +772,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong35 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long35).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long35).DemandRight(EFieldRight.Write);
                     this._currentLong35 = value; 
                 }
             }
@@ -787,7 +787,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long36).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long36).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -798,7 +798,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong36 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long36).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long36).DemandRight(EFieldRight.Write);
                     this._currentLong36 = value; 
                 }
             }
@@ -813,7 +813,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long37).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long37).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -824,7 +824,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong37 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long37).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long37).DemandRight(EFieldRight.Write);
                     this._currentLong37 = value; 
                 }
             }
@@ -839,7 +839,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long38).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long38).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -850,7 +850,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong38 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long38).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long38).DemandRight(EFieldRight.Write);
                     this._currentLong38 = value; 
                 }
             }
@@ -865,7 +865,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long39).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long39).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -876,7 +876,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong39 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long39).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long39).DemandRight(EFieldRight.Write);
                     this._currentLong39 = value; 
                 }
             }
@@ -891,7 +891,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long40).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long40).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -902,7 +902,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong40 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long40).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long40).DemandRight(EFieldRight.Write);
                     this._currentLong40 = value; 
                 }
             }
@@ -917,7 +917,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long41).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long41).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -928,7 +928,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong41 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long41).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long41).DemandRight(EFieldRight.Write);
                     this._currentLong41 = value; 
                 }
             }
@@ -943,7 +943,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long42).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long42).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -954,7 +954,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong42 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long42).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long42).DemandRight(EFieldRight.Write);
                     this._currentLong42 = value; 
                 }
             }
@@ -969,7 +969,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long43).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long43).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -980,7 +980,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong43 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long43).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long43).DemandRight(EFieldRight.Write);
                     this._currentLong43 = value; 
                 }
             }
@@ -995,7 +995,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long44).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long44).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -1006,7 +1006,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong44 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long44).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long44).DemandRight(EFieldRight.Write);
                     this._currentLong44 = value; 
                 }
             }
@@ -1021,7 +1021,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long45).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long45).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -1032,7 +1032,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong45 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long45).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long45).DemandRight(EFieldRight.Write);
                     this._currentLong45 = value; 
                 }
             }
@@ -1047,7 +1047,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long46).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long46).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -1058,7 +1058,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong46 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long46).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long46).DemandRight(EFieldRight.Write);
                     this._currentLong46 = value; 
                 }
             }
@@ -1073,7 +1073,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long47).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long47).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -1084,7 +1084,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong47 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long47).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long47).DemandRight(EFieldRight.Write);
                     this._currentLong47 = value; 
                 }
             }
@@ -1099,7 +1099,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long48).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long48).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -1110,7 +1110,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong48 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long48).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long48).DemandRight(EFieldRight.Write);
                     this._currentLong48 = value; 
                 }
             }
@@ -1125,7 +1125,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long49).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long49).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -1136,7 +1136,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong49 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long49).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long49).DemandRight(EFieldRight.Write);
                     this._currentLong49 = value; 
                 }
             }
@@ -1151,7 +1151,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long50).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long50).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -1162,7 +1162,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong50 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long50).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long50).DemandRight(EFieldRight.Write);
                     this._currentLong50 = value; 
                 }
             }
@@ -1177,7 +1177,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long51).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long51).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -1188,7 +1188,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong51 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long51).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long51).DemandRight(EFieldRight.Write);
                     this._currentLong51 = value; 
                 }
             }
@@ -1203,7 +1203,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long52).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long52).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -1214,7 +1214,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong52 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long52).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long52).DemandRight(EFieldRight.Write);
                     this._currentLong52 = value; 
                 }
             }
@@ -1229,7 +1229,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long53).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long53).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -1240,7 +1240,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong53 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long53).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long53).DemandRight(EFieldRight.Write);
                     this._currentLong53 = value; 
                 }
             }
@@ -1255,7 +1255,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long54).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long54).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -1266,7 +1266,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong54 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long54).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long54).DemandRight(EFieldRight.Write);
                     this._currentLong54 = value; 
                 }
             }
@@ -1281,7 +1281,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long55).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long55).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -1292,7 +1292,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong55 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long55).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long55).DemandRight(EFieldRight.Write);
                     this._currentLong55 = value; 
                 }
             }
@@ -1307,7 +1307,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long56).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long56).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -1318,7 +1318,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong56 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long56).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long56).DemandRight(EFieldRight.Write);
                     this._currentLong56 = value; 
                 }
             }
@@ -1333,7 +1333,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long57).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long57).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -1344,7 +1344,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong57 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long57).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long57).DemandRight(EFieldRight.Write);
                     this._currentLong57 = value; 
                 }
             }
@@ -1359,7 +1359,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long58).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long58).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -1370,7 +1370,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong58 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long58).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long58).DemandRight(EFieldRight.Write);
                     this._currentLong58 = value; 
                 }
             }
@@ -1385,7 +1385,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long59).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long59).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -1396,7 +1396,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong59 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long59).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long59).DemandRight(EFieldRight.Write);
                     this._currentLong59 = value; 
                 }
             }
@@ -1411,7 +1411,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as Long07: hidden reads 0 unless saving, and only a change demands
                 // WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long60).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.Long60).CanDo(EFieldRight.Read))
                 { 
                     return 0;
                 }
@@ -1422,7 +1422,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentLong60 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.Long60).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.Long60).DemandRight(EFieldRight.Write);
                     this._currentLong60 = value; 
                 }
             }
@@ -1437,7 +1437,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // This uses the same saving exemption as the numeric fields. A masked text field
                 // reads as string.Empty, never null.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.String01).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.String01).CanDo(EFieldRight.Read))
                 { 
                     return string.Empty;
                 }
@@ -1455,7 +1455,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentString01 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.String01).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.String01).DemandRight(EFieldRight.Write);
                     // The value is stored only after the demand. A demand that ends by throwing
                     // keeps the previous text, including a previous null.
                     this._currentString01 = value; 
@@ -1472,7 +1472,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as String01: hidden reads string.Empty unless saving, and only
                 // changed text demands WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.String02).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.String02).CanDo(EFieldRight.Read))
                 { 
                     return string.Empty;
                 }
@@ -1483,7 +1483,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentString02 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.String02).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.String02).DemandRight(EFieldRight.Write);
                     this._currentString02 = value; 
                 }
             }
@@ -1498,7 +1498,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as String01: hidden reads string.Empty unless saving, and only
                 // changed text demands WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.String03).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.String03).CanDo(EFieldRight.Read))
                 { 
                     return string.Empty;
                 }
@@ -1509,7 +1509,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentString03 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.String03).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.String03).DemandRight(EFieldRight.Write);
                     this._currentString03 = value; 
                 }
             }
@@ -1524,7 +1524,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as String01: hidden reads string.Empty unless saving, and only
                 // changed text demands WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.String04).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.String04).CanDo(EFieldRight.Read))
                 { 
                     return string.Empty;
                 }
@@ -1535,7 +1535,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentString04 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.String04).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.String04).DemandRight(EFieldRight.Write);
                     this._currentString04 = value; 
                 }
             }
@@ -1550,7 +1550,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as String01: hidden reads string.Empty unless saving, and only
                 // changed text demands WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.String05).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.String05).CanDo(EFieldRight.Read))
                 { 
                     return string.Empty;
                 }
@@ -1561,7 +1561,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentString05 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.String05).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.String05).DemandRight(EFieldRight.Write);
                     this._currentString05 = value; 
                 }
             }
@@ -1576,7 +1576,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as String01: hidden reads string.Empty unless saving, and only
                 // changed text demands WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.String06).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.String06).CanDo(EFieldRight.Read))
                 { 
                     return string.Empty;
                 }
@@ -1587,7 +1587,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentString06 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.String06).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.String06).DemandRight(EFieldRight.Write);
                     this._currentString06 = value; 
                 }
             }
@@ -1602,7 +1602,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as String01: hidden reads string.Empty unless saving, and only
                 // changed text demands WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.String07).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.String07).CanDo(EFieldRight.Read))
                 { 
                     return string.Empty;
                 }
@@ -1613,7 +1613,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentString07 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.String07).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.String07).DemandRight(EFieldRight.Write);
                     this._currentString07 = value; 
                 }
             }
@@ -1628,7 +1628,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as String01: hidden reads string.Empty unless saving, and only
                 // changed text demands WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.String08).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.String08).CanDo(EFieldRight.Read))
                 { 
                     return string.Empty;
                 }
@@ -1639,7 +1639,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentString08 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.String08).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.String08).DemandRight(EFieldRight.Write);
                     this._currentString08 = value; 
                 }
             }
@@ -1654,7 +1654,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as String01: hidden reads string.Empty unless saving, and only
                 // changed text demands WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.String09).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.String09).CanDo(EFieldRight.Read))
                 { 
                     return string.Empty;
                 }
@@ -1665,7 +1665,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentString09 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.String09).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.String09).DemandRight(EFieldRight.Write);
                     this._currentString09 = value; 
                 }
             }
@@ -1680,7 +1680,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as String01: hidden reads string.Empty unless saving, and only
                 // changed text demands WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.String10).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.String10).CanDo(EFieldRight.Read))
                 { 
                     return string.Empty;
                 }
@@ -1691,7 +1691,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentString10 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.String10).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.String10).DemandRight(EFieldRight.Write);
                     this._currentString10 = value; 
                 }
             }
@@ -1706,7 +1706,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as String01: hidden reads string.Empty unless saving, and only
                 // changed text demands WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.String11).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.String11).CanDo(EFieldRight.Read))
                 { 
                     return string.Empty;
                 }
@@ -1717,7 +1717,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentString11 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.String11).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.String11).DemandRight(EFieldRight.Write);
                     this._currentString11 = value; 
                 }
             }
@@ -1732,7 +1732,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as String01: hidden reads string.Empty unless saving, and only
                 // changed text demands WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.String12).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.String12).CanDo(EFieldRight.Read))
                 { 
                     return string.Empty;
                 }
@@ -1743,7 +1743,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentString12 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.String12).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.String12).DemandRight(EFieldRight.Write);
                     this._currentString12 = value; 
                 }
             }
@@ -1758,7 +1758,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as String01: hidden reads string.Empty unless saving, and only
                 // changed text demands WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.String13).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.String13).CanDo(EFieldRight.Read))
                 { 
                     return string.Empty;
                 }
@@ -1769,7 +1769,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentString13 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.String13).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.String13).DemandRight(EFieldRight.Write);
                     this._currentString13 = value; 
                 }
             }
@@ -1784,7 +1784,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as String01: hidden reads string.Empty unless saving, and only
                 // changed text demands WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.String14).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.String14).CanDo(EFieldRight.Read))
                 { 
                     return string.Empty;
                 }
@@ -1795,7 +1795,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentString14 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.String14).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.String14).DemandRight(EFieldRight.Write);
                     this._currentString14 = value; 
                 }
             }
@@ -1810,7 +1810,7 @@ namespace ZenreTix.CRM.Rows
             { 
                 // Same rules as String01: hidden reads string.Empty unless saving, and only
                 // changed text demands WriteAllowed.
-                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.String15).CanDo(EFieldRight.Visible))
+                if (!IsSaving && !this._sentries.FieldRight(this._tableInfo.String15).CanDo(EFieldRight.Read))
                 { 
                     return string.Empty;
                 }
@@ -1821,7 +1821,7 @@ namespace ZenreTix.CRM.Rows
                 if (this._currentString15 != value)
                 {
                     // Plugins can set values independent of FieldValuesReadOnly
-                    this._sentries.FieldRight(this._tableInfo.String15).DemandRight(EFieldRight.WriteAllowed);
+                    this._sentries.FieldRight(this._tableInfo.String15).DemandRight(EFieldRight.Write);
                     this._currentString15 = value; 
                 }
             }

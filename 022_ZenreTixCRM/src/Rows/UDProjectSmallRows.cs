@@ -233,7 +233,7 @@ namespace ZenreTix.CRM.Rows
           // in every mode including the default one.
           switch(_string01SearchType)
           {
-            case StringSearchType.StartsWith:
+            case StringSearchType.BeginsWith:
               restriction = TableInfo.String01.Like(S.Parameter(_string01+"%"));
               break;
             case StringSearchType.EndsWith:
@@ -293,7 +293,7 @@ namespace ZenreTix.CRM.Rows
           Restriction restriction = null;
           switch(_string02SearchType)
           {
-            case StringSearchType.StartsWith:
+            case StringSearchType.BeginsWith:
               restriction = TableInfo.String02.Like(S.Parameter(_string02+"%"));
               break;
             case StringSearchType.EndsWith:
@@ -351,7 +351,7 @@ namespace ZenreTix.CRM.Rows
           Restriction restriction = null;
           switch(_string03SearchType)
           {
-            case StringSearchType.StartsWith:
+            case StringSearchType.BeginsWith:
               restriction = TableInfo.String03.Like(S.Parameter(_string03+"%"));
               break;
             case StringSearchType.EndsWith:
@@ -409,7 +409,7 @@ namespace ZenreTix.CRM.Rows
           Restriction restriction = null;
           switch(_string04SearchType)
           {
-            case StringSearchType.StartsWith:
+            case StringSearchType.BeginsWith:
               restriction = TableInfo.String04.Like(S.Parameter(_string04+"%"));
               break;
             case StringSearchType.EndsWith:

@@ -171,50 +171,50 @@ namespace ZenreTix.CRM.Rows
                         // and each text field as an empty string, so callers cannot tell a hidden
                         // value from a real empty one. IsPersistedFieldValueKnown reports which
                         // case applies.
-                        return (!this._sentries.FieldRight(this._tableInfo.UdsalelargeId).CanDo(ZenreTix.Data.EFieldRight.Read)) ? 0 : this._persistedUdsalelargeId;
+                        return (!this._sentries.FieldRight(this._tableInfo.UdsalelargeId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) ? 0 : this._persistedUdsalelargeId;
                     case "string41":
                         return 
-                            (!this._sentries.FieldRight(this._tableInfo.String41).CanDo(ZenreTix.Data.EFieldRight.Read)) ? 
+                            (!this._sentries.FieldRight(this._tableInfo.String41).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) ? 
                                 string.Empty : 
                                 this._persistedString41;
                     case "string42":
                         return 
-                            (!this._sentries.FieldRight(this._tableInfo.String42).CanDo(ZenreTix.Data.EFieldRight.Read)) ? 
+                            (!this._sentries.FieldRight(this._tableInfo.String42).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) ? 
                                 string.Empty : 
                                 this._persistedString42;
                     case "string43":
                         return 
-                            (!this._sentries.FieldRight(this._tableInfo.String43).CanDo(ZenreTix.Data.EFieldRight.Read)) ? 
+                            (!this._sentries.FieldRight(this._tableInfo.String43).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) ? 
                                 string.Empty : 
                                 this._persistedString43;
                     case "string44":
                         return 
-                            (!this._sentries.FieldRight(this._tableInfo.String44).CanDo(ZenreTix.Data.EFieldRight.Read)) ? 
+                            (!this._sentries.FieldRight(this._tableInfo.String44).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) ? 
                                 string.Empty : 
                                 this._persistedString44;
                     case "string45":
                         return 
-                            (!this._sentries.FieldRight(this._tableInfo.String45).CanDo(ZenreTix.Data.EFieldRight.Read)) ? 
+                            (!this._sentries.FieldRight(this._tableInfo.String45).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) ? 
                                 string.Empty : 
                                 this._persistedString45;
                     case "string46":
                         return 
-                            (!this._sentries.FieldRight(this._tableInfo.String46).CanDo(ZenreTix.Data.EFieldRight.Read)) ? 
+                            (!this._sentries.FieldRight(this._tableInfo.String46).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) ? 
                                 string.Empty : 
                                 this._persistedString46;
                     case "string47":
                         return 
-                            (!this._sentries.FieldRight(this._tableInfo.String47).CanDo(ZenreTix.Data.EFieldRight.Read)) ? 
+                            (!this._sentries.FieldRight(this._tableInfo.String47).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) ? 
                                 string.Empty : 
                                 this._persistedString47;
                     case "string48":
                         return 
-                            (!this._sentries.FieldRight(this._tableInfo.String48).CanDo(ZenreTix.Data.EFieldRight.Read)) ? 
+                            (!this._sentries.FieldRight(this._tableInfo.String48).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) ? 
                                 string.Empty : 
                                 this._persistedString48;
                     case "string49":
                         return 
-                            (!this._sentries.FieldRight(this._tableInfo.String49).CanDo(ZenreTix.Data.EFieldRight.Read)) ? 
+                            (!this._sentries.FieldRight(this._tableInfo.String49).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) ? 
                                 string.Empty : 
                                 this._persistedString49;
                     default:
@@ -237,25 +237,25 @@ namespace ZenreTix.CRM.Rows
                 switch (field.Name.ToLowerInvariant().Replace("_", string.Empty))
                 {
                     case "udsalelargeid":
-                        return this._sentries.FieldRight(this._tableInfo.UdsalelargeId).CanDo(ZenreTix.Data.EFieldRight.Read);
+                        return this._sentries.FieldRight(this._tableInfo.UdsalelargeId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                         case "string41":
-                            return this._sentries.FieldRight(this._tableInfo.String41).CanDo(ZenreTix.Data.EFieldRight.Read);
+                            return this._sentries.FieldRight(this._tableInfo.String41).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                         case "string42":
-                            return this._sentries.FieldRight(this._tableInfo.String42).CanDo(ZenreTix.Data.EFieldRight.Read);
+                            return this._sentries.FieldRight(this._tableInfo.String42).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                         case "string43":
-                            return this._sentries.FieldRight(this._tableInfo.String43).CanDo(ZenreTix.Data.EFieldRight.Read);
+                            return this._sentries.FieldRight(this._tableInfo.String43).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                         case "string44":
-                            return this._sentries.FieldRight(this._tableInfo.String44).CanDo(ZenreTix.Data.EFieldRight.Read);
+                            return this._sentries.FieldRight(this._tableInfo.String44).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                         case "string45":
-                            return this._sentries.FieldRight(this._tableInfo.String45).CanDo(ZenreTix.Data.EFieldRight.Read);
+                            return this._sentries.FieldRight(this._tableInfo.String45).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                         case "string46":
-                            return this._sentries.FieldRight(this._tableInfo.String46).CanDo(ZenreTix.Data.EFieldRight.Read);
+                            return this._sentries.FieldRight(this._tableInfo.String46).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                         case "string47":
-                            return this._sentries.FieldRight(this._tableInfo.String47).CanDo(ZenreTix.Data.EFieldRight.Read);
+                            return this._sentries.FieldRight(this._tableInfo.String47).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                         case "string48":
-                            return this._sentries.FieldRight(this._tableInfo.String48).CanDo(ZenreTix.Data.EFieldRight.Read);
+                            return this._sentries.FieldRight(this._tableInfo.String48).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                         case "string49":
-                            return this._sentries.FieldRight(this._tableInfo.String49).CanDo(ZenreTix.Data.EFieldRight.Read);
+                            return this._sentries.FieldRight(this._tableInfo.String49).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                 }
             }
 
@@ -638,7 +638,7 @@ namespace ZenreTix.CRM.Rows
                 // At other times a caller without read right gets an empty string, never the
                 // stored value.
                 return
-                    this.IsSaving || this._sentries.FieldRight(this._tableInfo.String41).CanDo(ZenreTix.Data.EFieldRight.Read) ?
+                    this.IsSaving || this._sentries.FieldRight(this._tableInfo.String41).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ?
                         this._currentString41 :
                         string.Empty;
             }
@@ -648,7 +648,7 @@ namespace ZenreTix.CRM.Rows
                 // current value again never checks the right and never throws.
                 if ( this._currentString41 != value )
                 {
-                    this._sentries.FieldRight(this._tableInfo.String41).DemandRight(ZenreTix.Data.EFieldRight.Edit);
+                    this._sentries.FieldRight(this._tableInfo.String41).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                     this._currentString41 = value;
                 }
             }
@@ -661,7 +661,7 @@ namespace ZenreTix.CRM.Rows
             get
             {
                 return
-                    this.IsSaving || this._sentries.FieldRight(this._tableInfo.String42).CanDo(ZenreTix.Data.EFieldRight.Read) ?
+                    this.IsSaving || this._sentries.FieldRight(this._tableInfo.String42).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ?
                         this._currentString42 :
                         string.Empty;
             }
@@ -669,7 +669,7 @@ namespace ZenreTix.CRM.Rows
             {
                 if ( this._currentString42 != value )
                 {
-                    this._sentries.FieldRight(this._tableInfo.String42).DemandRight(ZenreTix.Data.EFieldRight.Edit);
+                    this._sentries.FieldRight(this._tableInfo.String42).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                     this._currentString42 = value;
                 }
             }
@@ -682,7 +682,7 @@ namespace ZenreTix.CRM.Rows
             get
             {
                 return
-                    this.IsSaving || this._sentries.FieldRight(this._tableInfo.String43).CanDo(ZenreTix.Data.EFieldRight.Read) ?
+                    this.IsSaving || this._sentries.FieldRight(this._tableInfo.String43).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ?
                         this._currentString43 :
                         string.Empty;
             }
@@ -690,7 +690,7 @@ namespace ZenreTix.CRM.Rows
             {
                 if ( this._currentString43 != value )
                 {
-                    this._sentries.FieldRight(this._tableInfo.String43).DemandRight(ZenreTix.Data.EFieldRight.Edit);
+                    this._sentries.FieldRight(this._tableInfo.String43).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                     this._currentString43 = value;
                 }
             }
@@ -703,7 +703,7 @@ namespace ZenreTix.CRM.Rows
             get
             {
                 return
-                    this.IsSaving || this._sentries.FieldRight(this._tableInfo.String44).CanDo(ZenreTix.Data.EFieldRight.Read) ?
+                    this.IsSaving || this._sentries.FieldRight(this._tableInfo.String44).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ?
                         this._currentString44 :
                         string.Empty;
             }
@@ -711,7 +711,7 @@ namespace ZenreTix.CRM.Rows
             {
                 if ( this._currentString44 != value )
                 {
-                    this._sentries.FieldRight(this._tableInfo.String44).DemandRight(ZenreTix.Data.EFieldRight.Edit);
+                    this._sentries.FieldRight(this._tableInfo.String44).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                     this._currentString44 = value;
                 }
             }
@@ -724,7 +724,7 @@ namespace ZenreTix.CRM.Rows
             get
             {
                 return
-                    this.IsSaving || this._sentries.FieldRight(this._tableInfo.String45).CanDo(ZenreTix.Data.EFieldRight.Read) ?
+                    this.IsSaving || this._sentries.FieldRight(this._tableInfo.String45).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ?
                         this._currentString45 :
                         string.Empty;
             }
@@ -732,7 +732,7 @@ namespace ZenreTix.CRM.Rows
             {
                 if ( this._currentString45 != value )
                 {
-                    this._sentries.FieldRight(this._tableInfo.String45).DemandRight(ZenreTix.Data.EFieldRight.Edit);
+                    this._sentries.FieldRight(this._tableInfo.String45).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                     this._currentString45 = value;
                 }
             }
@@ -745,7 +745,7 @@ namespace ZenreTix.CRM.Rows
             get
             {
                 return
-                    this.IsSaving || this._sentries.FieldRight(this._tableInfo.String46).CanDo(ZenreTix.Data.EFieldRight.Read) ?
+                    this.IsSaving || this._sentries.FieldRight(this._tableInfo.String46).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ?
                         this._currentString46 :
                         string.Empty;
             }
@@ -753,7 +753,7 @@ namespace ZenreTix.CRM.Rows
             {
                 if ( this._currentString46 != value )
                 {
-                    this._sentries.FieldRight(this._tableInfo.String46).DemandRight(ZenreTix.Data.EFieldRight.Edit);
+                    this._sentries.FieldRight(this._tableInfo.String46).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                     this._currentString46 = value;
                 }
             }
@@ -766,7 +766,7 @@ namespace ZenreTix.CRM.Rows
             get
             {
                 return
-                    this.IsSaving || this._sentries.FieldRight(this._tableInfo.String47).CanDo(ZenreTix.Data.EFieldRight.Read) ?
+                    this.IsSaving || this._sentries.FieldRight(this._tableInfo.String47).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ?
                         this._currentString47 :
                         string.Empty;
             }
@@ -774,7 +774,7 @@ namespace ZenreTix.CRM.Rows
             {
                 if ( this._currentString47 != value )
                 {
-                    this._sentries.FieldRight(this._tableInfo.String47).DemandRight(ZenreTix.Data.EFieldRight.Edit);
+                    this._sentries.FieldRight(this._tableInfo.String47).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                     this._currentString47 = value;
                 }
             }
@@ -787,7 +787,7 @@ namespace ZenreTix.CRM.Rows
             get
             {
                 return
-                    this.IsSaving || this._sentries.FieldRight(this._tableInfo.String48).CanDo(ZenreTix.Data.EFieldRight.Read) ?
+                    this.IsSaving || this._sentries.FieldRight(this._tableInfo.String48).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ?
                         this._currentString48 :
                         string.Empty;
             }
@@ -795,7 +795,7 @@ namespace ZenreTix.CRM.Rows
             {
                 if ( this._currentString48 != value )
                 {
-                    this._sentries.FieldRight(this._tableInfo.String48).DemandRight(ZenreTix.Data.EFieldRight.Edit);
+                    this._sentries.FieldRight(this._tableInfo.String48).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                     this._currentString48 = value;
                 }
             }
@@ -808,7 +808,7 @@ namespace ZenreTix.CRM.Rows
             get
             {
                 return
-                    this.IsSaving || this._sentries.FieldRight(this._tableInfo.String49).CanDo(ZenreTix.Data.EFieldRight.Read) ?
+                    this.IsSaving || this._sentries.FieldRight(this._tableInfo.String49).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ?
                         this._currentString49 :
                         string.Empty;
             }
@@ -816,7 +816,7 @@ namespace ZenreTix.CRM.Rows
             {
                 if ( this._currentString49 != value )
                 {
-                    this._sentries.FieldRight(this._tableInfo.String49).DemandRight(ZenreTix.Data.EFieldRight.Edit);
+                    this._sentries.FieldRight(this._tableInfo.String49).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                     this._currentString49 = value;
                 }
             }

@@ -313,7 +313,7 @@ namespace ZenreTix.CRM.Rows
                     Restriction res = null;
                     switch (_string41SearchType)
                     {
-                        case StringSearchType.StartsWith:
+                        case StringSearchType.BeginsWith:
                             // StartsWith appends the wildcard, so the value "AB" becomes the
                             // pattern "AB%". A "%" or "_" inside the value is not escaped and
                             // still acts as a wildcard.
@@ -385,7 +385,7 @@ namespace ZenreTix.CRM.Rows
                     Restriction res = null;
                     switch (_string42SearchType)
                     {
-                        case StringSearchType.StartsWith:
+                        case StringSearchType.BeginsWith:
                             res = TableInfo.String42.Like(S.Parameter(_string42 + "%"));
                             break;
                         case StringSearchType.EndsWith:
@@ -449,7 +449,7 @@ namespace ZenreTix.CRM.Rows
                     Restriction res = null;
                     switch (_string43SearchType)
                     {
-                        case StringSearchType.StartsWith:
+                        case StringSearchType.BeginsWith:
                             res = TableInfo.String43.Like(S.Parameter(_string43 + "%"));
                             break;
                         case StringSearchType.EndsWith:
@@ -513,7 +513,7 @@ namespace ZenreTix.CRM.Rows
                     Restriction res = null;
                     switch (_string44SearchType)
                     {
-                        case StringSearchType.StartsWith:
+                        case StringSearchType.BeginsWith:
                             res = TableInfo.String44.Like(S.Parameter(_string44 + "%"));
                             break;
                         case StringSearchType.EndsWith:

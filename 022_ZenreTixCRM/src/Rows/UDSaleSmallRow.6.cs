@@ -41,7 +41,7 @@ namespace ZenreTix.CRM.Rows
 					// The demand comes before the assignment, so the backing field is changed only
 					// after the demand has returned. Swapping these two lines would store the
 					// value before the right is checked.
-					_sentries.FieldRight(_tableInfo.String16).DemandRight(EFieldRight.ChangingField);  // check write right for this CS kernel Column and DB column
+					_sentries.FieldRight(_tableInfo.String16).DemandRight(EFieldRight.Write);  // check write right for this CS kernel Column and DB column
 					// The setter does not check IsSaving, unlike the getter. Writes are always
 					// subject to the write right.
 					_currentString16 = value;
@@ -68,7 +68,7 @@ namespace ZenreTix.CRM.Rows
 				// count as different, so changing one to the other demands the write right.
 				if (_currentString17 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String17).DemandRight(EFieldRight.ChangingField);  // check write right for this CS kernel Column and DB column
+					_sentries.FieldRight(_tableInfo.String17).DemandRight(EFieldRight.Write);  // check write right for this CS kernel Column and DB column
 					_currentString17 = value;
 				}
 			}
@@ -91,7 +91,7 @@ namespace ZenreTix.CRM.Rows
 				// An equal value is ignored without any rights check.
 				if (_currentString18 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String18).DemandRight(EFieldRight.ChangingField);  // check write right for this CS kernel Column and DB column
+					_sentries.FieldRight(_tableInfo.String18).DemandRight(EFieldRight.Write);  // check write right for this CS kernel Column and DB column
 					_currentString18 = value;
 				}
 			}
@@ -114,7 +114,7 @@ namespace ZenreTix.CRM.Rows
 				// Only a real change triggers the write-right demand.
 				if (_currentString19 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String19).DemandRight(EFieldRight.ChangingField);  // check write right for this CS kernel Column and DB column
+					_sentries.FieldRight(_tableInfo.String19).DemandRight(EFieldRight.Write);  // check write right for this CS kernel Column and DB column
 					_currentString19 = value;
 				}
 			}
@@ -137,7 +137,7 @@ namespace ZenreTix.CRM.Rows
 				// Only a real change triggers the write-right demand.
 				if (_currentString20 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String20).DemandRight(EFieldRight.ChangingField);  // check write right for this CS kernel Column and DB column
+					_sentries.FieldRight(_tableInfo.String20).DemandRight(EFieldRight.Write);  // check write right for this CS kernel Column and DB column
 					_currentString20 = value;
 				}
 			}
@@ -160,7 +160,7 @@ namespace ZenreTix.CRM.Rows
 				// Only a real change triggers the write-right demand.
 				if (_currentString21 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String21).DemandRight(EFieldRight.ChangingField);  // check write right for this CS kernel Column and DB column
+					_sentries.FieldRight(_tableInfo.String21).DemandRight(EFieldRight.Write);  // check write right for this CS kernel Column and DB column
 					_currentString21 = value;
 				}
 			}
@@ -182,7 +182,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString22 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String22).DemandRight(EFieldRight.ChangingField);  // check write right for this CS kernel Column and DB column
+					_sentries.FieldRight(_tableInfo.String22).DemandRight(EFieldRight.Write);  // check write right for this CS kernel Column and DB column
 					_currentString22 = value;
 				}
 			}
@@ -204,7 +204,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString23 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String23).DemandRight(EFieldRight.ChangingField);  // check write right for this CS kernel Column and DB column
+					_sentries.FieldRight(_tableInfo.String23).DemandRight(EFieldRight.Write);  // check write right for this CS kernel Column and DB column
 					_currentString23 = value;
 				}
 			}
@@ -226,7 +226,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString24 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String24).DemandRight(EFieldRight.ChangingField);  // check write right for this CS kernel Column and DB column
+					_sentries.FieldRight(_tableInfo.String24).DemandRight(EFieldRight.Write);  // check write right for this CS kernel Column and DB column
 					_currentString24 = value;
 				}
 			}
@@ -248,7 +248,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString25 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String25).DemandRight(EFieldRight.ChangingField);  // check write right for this CS kernel Column and DB column
+					_sentries.FieldRight(_tableInfo.String25).DemandRight(EFieldRight.Write);  // check write right for this CS kernel Column and DB column
 					_currentString25 = value;
 				}
 			}
@@ -270,7 +270,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString26 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String26).DemandRight(EFieldRight.ChangingField);  // check write right for this CS kernel Column and DB column
+					_sentries.FieldRight(_tableInfo.String26).DemandRight(EFieldRight.Write);  // check write right for this CS kernel Column and DB column
 					_currentString26 = value;
 				}
 			}
@@ -292,7 +292,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString27 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String27).DemandRight(EFieldRight.ChangingField);  // check write right for this CS kernel Column and DB column
+					_sentries.FieldRight(_tableInfo.String27).DemandRight(EFieldRight.Write);  // check write right for this CS kernel Column and DB column
 					_currentString27 = value;
 				}
 			}
@@ -314,7 +314,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString28 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String28).DemandRight(EFieldRight.ChangingField);  // check write right for this CS kernel Column and DB column
+					_sentries.FieldRight(_tableInfo.String28).DemandRight(EFieldRight.Write);  // check write right for this CS kernel Column and DB column
 					_currentString28 = value;
 				}
 			}
@@ -336,7 +336,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString29 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String29).DemandRight(EFieldRight.ChangingField);  // check write right for this CS kernel Column and DB column
+					_sentries.FieldRight(_tableInfo.String29).DemandRight(EFieldRight.Write);  // check write right for this CS kernel Column and DB column
 					_currentString29 = value;
 				}
 			}
@@ -358,7 +358,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString30 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String30).DemandRight(EFieldRight.ChangingField);  // check write right for this CS kernel Column and DB column
+					_sentries.FieldRight(_tableInfo.String30).DemandRight(EFieldRight.Write);  // check write right for this CS kernel Column and DB column
 					_currentString30 = value;
 				}
 			}
@@ -380,7 +380,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString31 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String31).DemandRight(EFieldRight.ChangingField);  // check write right for this CS kernel Column and DB column
+					_sentries.FieldRight(_tableInfo.String31).DemandRight(EFieldRight.Write);  // check write right for this CS kernel Column and DB column
 					_currentString31 = value;
 				}
 			}
@@ -402,7 +402,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString32 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String32).DemandRight(EFieldRight.ChangingField);  // check write right for this CS kernel Column and DB column
+					_sentries.FieldRight(_tableInfo.String32).DemandRight(EFieldRight.Write);  // check write right for this CS kernel Column and DB column
 					_currentString32 = value;
 				}
 			}
@@ -424,7 +424,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString33 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String33).DemandRight(EFieldRight.ChangingField);  // check write right for this CS kernel Column and DB column
+					_sentries.FieldRight(_tableInfo.String33).DemandRight(EFieldRight.Write);  // check write right for this CS kernel Column and DB column
 					_currentString33 = value;
 				}
 			}
@@ -446,7 +446,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString34 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String34).DemandRight(EFieldRight.ChangingField);  // check write right for this CS kernel Column and DB column
+					_sentries.FieldRight(_tableInfo.String34).DemandRight(EFieldRight.Write);  // check write right for this CS kernel Column and DB column
 					_currentString34 = value;
 				}
 			}
@@ -468,7 +468,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString35 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String35).DemandRight(EFieldRight.ChangingField);  // check write right for this CS kernel Column and DB column
+					_sentries.FieldRight(_tableInfo.String35).DemandRight(EFieldRight.Write);  // check write right for this CS kernel Column and DB column
 					_currentString35 = value;
 				}
 			}
@@ -490,7 +490,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString36 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String36).DemandRight(EFieldRight.ChangingField);  // check write right for this CS kernel Column and DB column
+					_sentries.FieldRight(_tableInfo.String36).DemandRight(EFieldRight.Write);  // check write right for this CS kernel Column and DB column
 					_currentString36 = value;
 				}
 			}
@@ -512,7 +512,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString37 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String37).DemandRight(EFieldRight.ChangingField);  // check write right for this CS kernel Column and DB column
+					_sentries.FieldRight(_tableInfo.String37).DemandRight(EFieldRight.Write);  // check write right for this CS kernel Column and DB column
 					_currentString37 = value;
 				}
 			}
@@ -534,7 +534,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString38 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String38).DemandRight(EFieldRight.ChangingField);  // check write right for this CS kernel Column and DB column
+					_sentries.FieldRight(_tableInfo.String38).DemandRight(EFieldRight.Write);  // check write right for this CS kernel Column and DB column
 					_currentString38 = value;
 				}
 			}
@@ -556,7 +556,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString39 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String39).DemandRight(EFieldRight.ChangingField);  // check write right for this CS kernel Column and DB column
+					_sentries.FieldRight(_tableInfo.String39).DemandRight(EFieldRight.Write);  // check write right for this CS kernel Column and DB column
 					_currentString39 = value;
 				}
 			}
@@ -578,7 +578,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentString40 != value)
 				{
-					_sentries.FieldRight(_tableInfo.String40).DemandRight(EFieldRight.ChangingField);  // check write right for this CS kernel Column and DB column
+					_sentries.FieldRight(_tableInfo.String40).DemandRight(EFieldRight.Write);  // check write right for this CS kernel Column and DB column
 					_currentString40 = value;
 				}
 			}
@@ -606,7 +606,7 @@ namespace ZenreTix.CRM.Rows
 				if (_currentDouble01 != value)
 				{
 					// Demand first, then store, as for the text fields.
-					_sentries.FieldRight(_tableInfo.Double01).DemandRight(EFieldRight.ChangingField);  // check write right for this CS kernel Column and DB column
+					_sentries.FieldRight(_tableInfo.Double01).DemandRight(EFieldRight.Write);  // check write right for this CS kernel Column and DB column
 					_currentDouble01 = value;
 				}
 			}
@@ -630,7 +630,7 @@ namespace ZenreTix.CRM.Rows
 				// against 0.3 counts as a change and needs the write right.
 				if (_currentDouble02 != value)
 				{
-					_sentries.FieldRight(_tableInfo.Double02).DemandRight(EFieldRight.ChangingField);  // check write right for this CS kernel Column and DB column
+					_sentries.FieldRight(_tableInfo.Double02).DemandRight(EFieldRight.Write);  // check write right for this CS kernel Column and DB column
 					_currentDouble02 = value;
 				}
 			}
@@ -652,7 +652,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentDouble03 != value)
 				{
-					_sentries.FieldRight(_tableInfo.Double03).DemandRight(EFieldRight.ChangingField);  // check write right for this CS kernel Column and DB column
+					_sentries.FieldRight(_tableInfo.Double03).DemandRight(EFieldRight.Write);  // check write right for this CS kernel Column and DB column
 					_currentDouble03 = value;
 				}
 			}
@@ -674,7 +674,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentDouble04 != value)
 				{
-					_sentries.FieldRight(_tableInfo.Double04).DemandRight(EFieldRight.ChangingField);  // check write right for this CS kernel Column and DB column
+					_sentries.FieldRight(_tableInfo.Double04).DemandRight(EFieldRight.Write);  // check write right for this CS kernel Column and DB column
 					_currentDouble04 = value;
 				}
 			}
@@ -696,7 +696,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentDouble05 != value)
 				{
-					_sentries.FieldRight(_tableInfo.Double05).DemandRight(EFieldRight.ChangingField);  // check write right for this CS kernel Column and DB column
+					_sentries.FieldRight(_tableInfo.Double05).DemandRight(EFieldRight.Write);  // check write right for this CS kernel Column and DB column
 					_currentDouble05 = value;
 				}
 			}
@@ -718,7 +718,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentDouble06 != value)
 				{
-					_sentries.FieldRight(_tableInfo.Double06).DemandRight(EFieldRight.ChangingField);  // check write right for this CS kernel Column and DB column
+					_sentries.FieldRight(_tableInfo.Double06).DemandRight(EFieldRight.Write);  // check write right for this CS kernel Column and DB column
 					_currentDouble06 = value;
 				}
 			}
@@ -740,7 +740,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentDouble07 != value)
 				{
-					_sentries.FieldRight(_tableInfo.Double07).DemandRight(EFieldRight.ChangingField);  // check write right for this CS kernel Column and DB column
+					_sentries.FieldRight(_tableInfo.Double07).DemandRight(EFieldRight.Write);  // check write right for this CS kernel Column and DB column
 					_currentDouble07 = value;
 				}
 			}
@@ -762,7 +762,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentDouble08 != value)
 				{
-					_sentries.FieldRight(_tableInfo.Double08).DemandRight(EFieldRight.ChangingField);  // check write right for this CS kernel Column and DB column
+					_sentries.FieldRight(_tableInfo.Double08).DemandRight(EFieldRight.Write);  // check write right for this CS kernel Column and DB column
 					_currentDouble08 = value;
 				}
 			}
@@ -784,7 +784,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentDouble09 != value)
 				{
-					_sentries.FieldRight(_tableInfo.Double09).DemandRight(EFieldRight.ChangingField);  // check write right for this CS kernel Column and DB column
+					_sentries.FieldRight(_tableInfo.Double09).DemandRight(EFieldRight.Write);  // check write right for this CS kernel Column and DB column
 					_currentDouble09 = value;
 				}
 			}
@@ -806,7 +806,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (_currentDouble10 != value)
 				{
-					_sentries.FieldRight(_tableInfo.Double10).DemandRight(EFieldRight.ChangingField);  // check write right for this CS kernel Column and DB column
+					_sentries.FieldRight(_tableInfo.Double10).DemandRight(EFieldRight.Write);  // check write right for this CS kernel Column and DB column
 					_currentDouble10 = value;
 				}
 			}

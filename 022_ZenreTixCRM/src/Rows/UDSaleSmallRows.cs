@@ -367,7 +367,7 @@ namespace ZenreTix.CRM.Rows
 				UDSaleSmallRow row = (UDSaleSmallRow)baseRow;
 				// The string is copied onto a new row only for an exact search. A prefix, suffix
 				// or substring search does not give one value that the row must hold.
-				if (_string01SearchType == StringSearchType.EqualTo)
+				if (_string01SearchType == StringSearchType.Exact)
 				{ row.String01 = _string01; }
 			}
 
@@ -381,9 +381,9 @@ namespace ZenreTix.CRM.Rows
 						// The search text is placed inside the LIKE pattern as a parameter value,
 						// so any wildcard characters already in it still act as wildcards. For
 						// example, "ab" with StartsWith becomes the pattern "ab%".
-						case StringSearchType.StartsWith:       result = TableInfo.String01.Like(S.Parameter(_string01 + "%")); break;
+						case StringSearchType.BeginsWith:       result = TableInfo.String01.Like(S.Parameter(_string01 + "%")); break;
 						case StringSearchType.EndsWith:         result = TableInfo.String01.Like(S.Parameter("%" + _string01)); break;
-						case StringSearchType.StringContains:   result = TableInfo.String01.Like(S.Parameter("%" + _string01 + "%")); break;
+						case StringSearchType.Contains:   result = TableInfo.String01.Like(S.Parameter("%" + _string01 + "%")); break;
 						// EqualTo and any other value fall through to LIKE with no added
 						// wildcards. That is an exact match only when the text holds no wildcard
 						// characters itself.
@@ -420,7 +420,7 @@ namespace ZenreTix.CRM.Rows
 			public override void UpdateRow(TableRowBase baseRow)
 			{
 				UDSaleSmallRow row = (UDSaleSmallRow)baseRow;
-				if (_string02SearchType == StringSearchType.EqualTo)
+				if (_string02SearchType == StringSearchType.Exact)
 				{ row.String02 = _string02; }
 			}
 
@@ -431,9 +431,9 @@ namespace ZenreTix.CRM.Rows
 					ZenreTix.Data.SQL.Restriction result = null;
 					switch(_string02SearchType)
 					{
-						case StringSearchType.StartsWith:       result = TableInfo.String02.Like(S.Parameter(_string02 + "%")); break;
+						case StringSearchType.BeginsWith:       result = TableInfo.String02.Like(S.Parameter(_string02 + "%")); break;
 						case StringSearchType.EndsWith:         result = TableInfo.String02.Like(S.Parameter("%" + _string02)); break;
-						case StringSearchType.StringContains:   result = TableInfo.String02.Like(S.Parameter("%" + _string02 + "%")); break;
+						case StringSearchType.Contains:   result = TableInfo.String02.Like(S.Parameter("%" + _string02 + "%")); break;
 						default:                                result = TableInfo.String02.Like(S.Parameter(_string02)); break;
 					}
 					return result;
@@ -467,7 +467,7 @@ namespace ZenreTix.CRM.Rows
 			public override void UpdateRow(TableRowBase baseRow)
 			{
 				UDSaleSmallRow row = (UDSaleSmallRow)baseRow;
-				if (_string03SearchType == StringSearchType.EqualTo)
+				if (_string03SearchType == StringSearchType.Exact)
 				{ row.String03 = _string03; }
 			}
 
@@ -478,9 +478,9 @@ namespace ZenreTix.CRM.Rows
 					ZenreTix.Data.SQL.Restriction result = null;
 					switch(_string03SearchType)
 					{
-						case StringSearchType.StartsWith:       result = TableInfo.String03.Like(S.Parameter(_string03 + "%")); break;
+						case StringSearchType.BeginsWith:       result = TableInfo.String03.Like(S.Parameter(_string03 + "%")); break;
 						case StringSearchType.EndsWith:         result = TableInfo.String03.Like(S.Parameter("%" + _string03)); break;
-						case StringSearchType.StringContains:   result = TableInfo.String03.Like(S.Parameter("%" + _string03 + "%")); break;
+						case StringSearchType.Contains:   result = TableInfo.String03.Like(S.Parameter("%" + _string03 + "%")); break;
 						default:                                result = TableInfo.String03.Like(S.Parameter(_string03)); break;
 					}
 					return result;
@@ -514,7 +514,7 @@ namespace ZenreTix.CRM.Rows
 			public override void UpdateRow(TableRowBase baseRow)
 			{
 				UDSaleSmallRow row = (UDSaleSmallRow)baseRow;
-				if (_string04SearchType == StringSearchType.EqualTo)
+				if (_string04SearchType == StringSearchType.Exact)
 				{ row.String04 = _string04; }
 			}
 
@@ -525,9 +525,9 @@ namespace ZenreTix.CRM.Rows
 					ZenreTix.Data.SQL.Restriction result = null;
 					switch(_string04SearchType)
 					{
-						case StringSearchType.StartsWith:       result = TableInfo.String04.Like(S.Parameter(_string04 + "%")); break;
+						case StringSearchType.BeginsWith:       result = TableInfo.String04.Like(S.Parameter(_string04 + "%")); break;
 						case StringSearchType.EndsWith:         result = TableInfo.String04.Like(S.Parameter("%" + _string04)); break;
-						case StringSearchType.StringContains:   result = TableInfo.String04.Like(S.Parameter("%" + _string04 + "%")); break;
+						case StringSearchType.Contains:   result = TableInfo.String04.Like(S.Parameter("%" + _string04 + "%")); break;
 						default:                                result = TableInfo.String04.Like(S.Parameter(_string04)); break;
 					}
 					return result;

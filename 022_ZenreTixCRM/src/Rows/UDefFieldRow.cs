@@ -475,218 +475,218 @@ namespace ZenreTix.CRM.Rows {
 						// an empty string for text. The caller cannot tell that value from a real
 						// zero, so IsPersistedFieldValueKnown is the way to find out.
 						return
-							_sentries.FieldRight(_tableInfo.UDefFieldId).CanDo(EFieldRight.ReadRight)
+							_sentries.FieldRight(_tableInfo.UDefFieldId).CanDo(EFieldRight.Read)
 								? _persistedUDefFieldId
 								: 0; // persisted
 					case "ownertableid":
 
 						return
-							_sentries.FieldRight(_tableInfo.OwnerTableId).CanDo(EFieldRight.ReadRight)
+							_sentries.FieldRight(_tableInfo.OwnerTableId).CanDo(EFieldRight.Read)
 								? _persistedOwnerTableId
 								: (short) 0; // persisted
 					case "taborder":
 
 						return
-							_sentries.FieldRight(_tableInfo.TabOrder).CanDo(EFieldRight.ReadRight)
+							_sentries.FieldRight(_tableInfo.TabOrder).CanDo(EFieldRight.Read)
 								? _persistedTabOrder
 								: (short) 0; // persisted
 					case "fieldtype":
 
 						return
-							_sentries.FieldRight(_tableInfo.FieldType).CanDo(EFieldRight.ReadRight)
+							_sentries.FieldRight(_tableInfo.FieldType).CanDo(EFieldRight.Read)
 								? _persistedFieldType
 								: (short) 0; // persisted
 					case "listtableid":
 
 						return
-							_sentries.FieldRight(_tableInfo.ListTableId).CanDo(EFieldRight.ReadRight)
+							_sentries.FieldRight(_tableInfo.ListTableId).CanDo(EFieldRight.Read)
 								? _persistedListTableId
 								: (short) 0; // persisted
 					case "udlistdefinitionid":
 
 						return
-							_sentries.FieldRight(_tableInfo.UDListDefinitionId).CanDo(EFieldRight.ReadRight)
+							_sentries.FieldRight(_tableInfo.UDListDefinitionId).CanDo(EFieldRight.Read)
 								? _persistedUDListDefinitionId
 								: 0; // persisted
 					case "columnid":
 
 						return
-							_sentries.FieldRight(_tableInfo.ColumnId).CanDo(EFieldRight.ReadRight)
+							_sentries.FieldRight(_tableInfo.ColumnId).CanDo(EFieldRight.Read)
 								? _persistedColumnId
 								: 0; // persisted
 					case "textlength":
 
 						return
-							_sentries.FieldRight(_tableInfo.TextLength).CanDo(EFieldRight.ReadRight)
+							_sentries.FieldRight(_tableInfo.TextLength).CanDo(EFieldRight.Read)
 								? _persistedTextLength
 								: (short) 0; // persisted
 					case "fielddefault":
 
 						// Text columns fall back to an empty string, not null, when read right is
 						// missing.
-						if (!_sentries.FieldRight(_tableInfo.FieldDefault).CanDo(EFieldRight.ReadRight)) {
+						if (!_sentries.FieldRight(_tableInfo.FieldDefault).CanDo(EFieldRight.Read)) {
 							return string.Empty;
 						}
 						return _persistedFieldDefault; // persisted
 					case "indexed":
 
 						return
-							_sentries.FieldRight(_tableInfo.Indexed).CanDo(EFieldRight.ReadRight)
+							_sentries.FieldRight(_tableInfo.Indexed).CanDo(EFieldRight.Read)
 								? _persistedIndexed
 								: (short) 0; // persisted
 					case "mandatory":
 
 						return
-							_sentries.FieldRight(_tableInfo.Mandatory).CanDo(EFieldRight.ReadRight)
+							_sentries.FieldRight(_tableInfo.Mandatory).CanDo(EFieldRight.Read)
 								? _persistedMandatory
 								: (short) 0; // persisted
 					case "readonly":
 
 						return
-							_sentries.FieldRight(_tableInfo.ReadOnly).CanDo(EFieldRight.ReadRight)
+							_sentries.FieldRight(_tableInfo.ReadOnly).CanDo(EFieldRight.Read)
 								? _persistedReadOnly
 								: (short) 0; // persisted
 					case "tooltip":
 
-						if (!_sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.ReadRight)) {
+						if (!_sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.Read)) {
 							return string.Empty;
 						}
 						return _persistedTooltip; // persisted
 					case "fieldlabel":
 
-						if (!_sentries.FieldRight(_tableInfo.FieldLabel).CanDo(EFieldRight.ReadRight)) {
+						if (!_sentries.FieldRight(_tableInfo.FieldLabel).CanDo(EFieldRight.Read)) {
 							return string.Empty;
 						}
 						return _persistedFieldLabel; // persisted
 					case "labelleft":
 
 						return
-							_sentries.FieldRight(_tableInfo.LabelLeft).CanDo(EFieldRight.ReadRight)
+							_sentries.FieldRight(_tableInfo.LabelLeft).CanDo(EFieldRight.Read)
 								? _persistedLabelLeft
 								: (short) 0; // persisted
 					case "labeltop":
 
 						return
-							_sentries.FieldRight(_tableInfo.LabelTop).CanDo(EFieldRight.ReadRight)
+							_sentries.FieldRight(_tableInfo.LabelTop).CanDo(EFieldRight.Read)
 								? _persistedLabelTop
 								: (short) 0; // persisted
 					case "labelwidth":
 
 						return
-							_sentries.FieldRight(_tableInfo.LabelWidth).CanDo(EFieldRight.ReadRight)
+							_sentries.FieldRight(_tableInfo.LabelWidth).CanDo(EFieldRight.Read)
 								? _persistedLabelWidth
 								: (short) 0; // persisted
 					case "labelheight":
 
 						return
-							_sentries.FieldRight(_tableInfo.LabelHeight).CanDo(EFieldRight.ReadRight)
+							_sentries.FieldRight(_tableInfo.LabelHeight).CanDo(EFieldRight.Read)
 								? _persistedLabelHeight
 								: (short) 0; // persisted
 					case "fieldleft":
 
 						return
-							_sentries.FieldRight(_tableInfo.FieldLeft).CanDo(EFieldRight.ReadRight)
+							_sentries.FieldRight(_tableInfo.FieldLeft).CanDo(EFieldRight.Read)
 								? _persistedFieldLeft
 								: (short) 0; // persisted
 					case "fieldtop":
 
 						return
-							_sentries.FieldRight(_tableInfo.FieldTop).CanDo(EFieldRight.ReadRight)
+							_sentries.FieldRight(_tableInfo.FieldTop).CanDo(EFieldRight.Read)
 								? _persistedFieldTop
 								: (short) 0; // persisted
 					case "fieldwidth":
 
 						return
-							_sentries.FieldRight(_tableInfo.FieldWidth).CanDo(EFieldRight.ReadRight)
+							_sentries.FieldRight(_tableInfo.FieldWidth).CanDo(EFieldRight.Read)
 								? _persistedFieldWidth
 								: (short) 0; // persisted
 					case "fieldheight":
 
 						return
-							_sentries.FieldRight(_tableInfo.FieldHeight).CanDo(EFieldRight.ReadRight)
+							_sentries.FieldRight(_tableInfo.FieldHeight).CanDo(EFieldRight.Read)
 								? _persistedFieldHeight
 								: (short) 0; // persisted
 					case "version":
 
 						return
-							_sentries.FieldRight(_tableInfo.Version).CanDo(EFieldRight.ReadRight)
+							_sentries.FieldRight(_tableInfo.Version).CanDo(EFieldRight.Read)
 								? _persistedVersion
 								: (short) 0; // persisted
 					case "lastversionid":
 
 						return
-							_sentries.FieldRight(_tableInfo.LastVersionId).CanDo(EFieldRight.ReadRight)
+							_sentries.FieldRight(_tableInfo.LastVersionId).CanDo(EFieldRight.Read)
 								? _persistedLastVersionId
 								: 0; // persisted
 					case "page1lineno":
 
 						return
-							_sentries.FieldRight(_tableInfo.Page1LineNo).CanDo(EFieldRight.ReadRight)
+							_sentries.FieldRight(_tableInfo.Page1LineNo).CanDo(EFieldRight.Read)
 								? _persistedPage1LineNo
 								: (short) 0; // persisted
 					case "registered":
 
 						return
-							_sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.ReadRight)
+							_sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read)
 								? _persistedRegistered
 								: DateTime.MinValue; // persisted
 					case "registeredassociateid":
 
 						return
-							_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.ReadRight)
+							_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read)
 								? _persistedRegisteredAssociateId
 								: 0; // persisted
 					case "updated":
 
 						return
-							_sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.ReadRight)
+							_sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read)
 								? _persistedUpdated
 								: DateTime.MinValue; // persisted
 					case "updatedassociateid":
 
 						return
-							_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.ReadRight)
+							_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read)
 								? _persistedUpdatedAssociateId
 								: 0; // persisted
 					case "updatedcount":
 
 						return
-							_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.ReadRight)
+							_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read)
 								? _persistedUpdatedCount
 								: (short) 0; // persisted
 					case "udefidentity":
 
 						return
-							_sentries.FieldRight(_tableInfo.UdefIdentity).CanDo(EFieldRight.ReadRight)
+							_sentries.FieldRight(_tableInfo.UdefIdentity).CanDo(EFieldRight.Read)
 								? _persistedUdefIdentity
 								: 0; // persisted
 					case "hidelabel":
 
 						return
-							_sentries.FieldRight(_tableInfo.HideLabel).CanDo(EFieldRight.ReadRight)
+							_sentries.FieldRight(_tableInfo.HideLabel).CanDo(EFieldRight.Read)
 								? _persistedHideLabel
 								: (short) 0; // persisted
 					case "justification":
 
 						return
-							_sentries.FieldRight(_tableInfo.Justification).CanDo(EFieldRight.ReadRight)
+							_sentries.FieldRight(_tableInfo.Justification).CanDo(EFieldRight.Read)
 								? _persistedJustification
 								: (UdefJustification) 0; // persisted
 					case "progid":
 
-						if (!_sentries.FieldRight(_tableInfo.ProgId).CanDo(EFieldRight.ReadRight)) {
+						if (!_sentries.FieldRight(_tableInfo.ProgId).CanDo(EFieldRight.Read)) {
 							return string.Empty;
 						}
 						return _persistedProgId; // persisted
 					case "formatmask":
 
-						if (!_sentries.FieldRight(_tableInfo.FormatMask).CanDo(EFieldRight.ReadRight)) {
+						if (!_sentries.FieldRight(_tableInfo.FormatMask).CanDo(EFieldRight.Read)) {
 							return string.Empty;
 						}
 						return _persistedFormatMask; // persisted
 					case "shortlabel":
 
-						if (!_sentries.FieldRight(_tableInfo.ShortLabel).CanDo(EFieldRight.ReadRight)) {
+						if (!_sentries.FieldRight(_tableInfo.ShortLabel).CanDo(EFieldRight.Read)) {
 							return string.Empty;
 						}
 						return _persistedShortLabel; // persisted
@@ -707,77 +707,77 @@ namespace ZenreTix.CRM.Rows {
 			if ((object) field.Parent == (object) TableInfo && !IsNew || field.Parent.IsSameTable(TableInfo) && IsNew) {
 				switch (field.Name.ToLowerInvariant().Replace("_", "")) {
 					case "udeffieldid":
-						return _sentries.FieldRight(_tableInfo.UDefFieldId).CanDo(EFieldRight.ReadRight);
+						return _sentries.FieldRight(_tableInfo.UDefFieldId).CanDo(EFieldRight.Read);
 					case "ownertableid":
-						return _sentries.FieldRight(_tableInfo.OwnerTableId).CanDo(EFieldRight.ReadRight);
+						return _sentries.FieldRight(_tableInfo.OwnerTableId).CanDo(EFieldRight.Read);
 					case "taborder":
-						return _sentries.FieldRight(_tableInfo.TabOrder).CanDo(EFieldRight.ReadRight);
+						return _sentries.FieldRight(_tableInfo.TabOrder).CanDo(EFieldRight.Read);
 					case "fieldtype":
-						return _sentries.FieldRight(_tableInfo.FieldType).CanDo(EFieldRight.ReadRight);
+						return _sentries.FieldRight(_tableInfo.FieldType).CanDo(EFieldRight.Read);
 					case "listtableid":
-						return _sentries.FieldRight(_tableInfo.ListTableId).CanDo(EFieldRight.ReadRight);
+						return _sentries.FieldRight(_tableInfo.ListTableId).CanDo(EFieldRight.Read);
 					case "udlistdefinitionid":
-						return _sentries.FieldRight(_tableInfo.UDListDefinitionId).CanDo(EFieldRight.ReadRight);
+						return _sentries.FieldRight(_tableInfo.UDListDefinitionId).CanDo(EFieldRight.Read);
 					case "columnid":
-						return _sentries.FieldRight(_tableInfo.ColumnId).CanDo(EFieldRight.ReadRight);
+						return _sentries.FieldRight(_tableInfo.ColumnId).CanDo(EFieldRight.Read);
 					case "textlength":
-						return _sentries.FieldRight(_tableInfo.TextLength).CanDo(EFieldRight.ReadRight);
+						return _sentries.FieldRight(_tableInfo.TextLength).CanDo(EFieldRight.Read);
 					case "fielddefault":
-						return _sentries.FieldRight(_tableInfo.FieldDefault).CanDo(EFieldRight.ReadRight);
+						return _sentries.FieldRight(_tableInfo.FieldDefault).CanDo(EFieldRight.Read);
 					case "indexed":
-						return _sentries.FieldRight(_tableInfo.Indexed).CanDo(EFieldRight.ReadRight);
+						return _sentries.FieldRight(_tableInfo.Indexed).CanDo(EFieldRight.Read);
 					case "mandatory":
-						return _sentries.FieldRight(_tableInfo.Mandatory).CanDo(EFieldRight.ReadRight);
+						return _sentries.FieldRight(_tableInfo.Mandatory).CanDo(EFieldRight.Read);
 					case "readonly":
-						return _sentries.FieldRight(_tableInfo.ReadOnly).CanDo(EFieldRight.ReadRight);
+						return _sentries.FieldRight(_tableInfo.ReadOnly).CanDo(EFieldRight.Read);
 					case "tooltip":
-						return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.ReadRight);
+						return _sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.Read);
 					case "fieldlabel":
-						return _sentries.FieldRight(_tableInfo.FieldLabel).CanDo(EFieldRight.ReadRight);
+						return _sentries.FieldRight(_tableInfo.FieldLabel).CanDo(EFieldRight.Read);
 					case "labelleft":
-						return _sentries.FieldRight(_tableInfo.LabelLeft).CanDo(EFieldRight.ReadRight);
+						return _sentries.FieldRight(_tableInfo.LabelLeft).CanDo(EFieldRight.Read);
 					case "labeltop":
-						return _sentries.FieldRight(_tableInfo.LabelTop).CanDo(EFieldRight.ReadRight);
+						return _sentries.FieldRight(_tableInfo.LabelTop).CanDo(EFieldRight.Read);
 					case "labelwidth":
-						return _sentries.FieldRight(_tableInfo.LabelWidth).CanDo(EFieldRight.ReadRight);
+						return _sentries.FieldRight(_tableInfo.LabelWidth).CanDo(EFieldRight.Read);
 					case "labelheight":
-						return _sentries.FieldRight(_tableInfo.LabelHeight).CanDo(EFieldRight.ReadRight);
+						return _sentries.FieldRight(_tableInfo.LabelHeight).CanDo(EFieldRight.Read);
 					case "fieldleft":
-						return _sentries.FieldRight(_tableInfo.FieldLeft).CanDo(EFieldRight.ReadRight);
+						return _sentries.FieldRight(_tableInfo.FieldLeft).CanDo(EFieldRight.Read);
 					case "fieldtop":
-						return _sentries.FieldRight(_tableInfo.FieldTop).CanDo(EFieldRight.ReadRight);
+						return _sentries.FieldRight(_tableInfo.FieldTop).CanDo(EFieldRight.Read);
 					case "fieldwidth":
-						return _sentries.FieldRight(_tableInfo.FieldWidth).CanDo(EFieldRight.ReadRight);
+						return _sentries.FieldRight(_tableInfo.FieldWidth).CanDo(EFieldRight.Read);
 					case "fieldheight":
-						return _sentries.FieldRight(_tableInfo.FieldHeight).CanDo(EFieldRight.ReadRight);
+						return _sentries.FieldRight(_tableInfo.FieldHeight).CanDo(EFieldRight.Read);
 					case "version":
-						return _sentries.FieldRight(_tableInfo.Version).CanDo(EFieldRight.ReadRight);
+						return _sentries.FieldRight(_tableInfo.Version).CanDo(EFieldRight.Read);
 					case "lastversionid":
-						return _sentries.FieldRight(_tableInfo.LastVersionId).CanDo(EFieldRight.ReadRight);
+						return _sentries.FieldRight(_tableInfo.LastVersionId).CanDo(EFieldRight.Read);
 					case "page1lineno":
-						return _sentries.FieldRight(_tableInfo.Page1LineNo).CanDo(EFieldRight.ReadRight);
+						return _sentries.FieldRight(_tableInfo.Page1LineNo).CanDo(EFieldRight.Read);
 					case "registered":
-						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.ReadRight);
+						return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
 					case "registeredassociateid":
-						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.ReadRight);
+						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
 					case "updated":
-						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.ReadRight);
+						return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
 					case "updatedassociateid":
-						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.ReadRight);
+						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
 					case "updatedcount":
-						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.ReadRight);
+						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
 					case "udefidentity":
-						return _sentries.FieldRight(_tableInfo.UdefIdentity).CanDo(EFieldRight.ReadRight);
+						return _sentries.FieldRight(_tableInfo.UdefIdentity).CanDo(EFieldRight.Read);
 					case "hidelabel":
-						return _sentries.FieldRight(_tableInfo.HideLabel).CanDo(EFieldRight.ReadRight);
+						return _sentries.FieldRight(_tableInfo.HideLabel).CanDo(EFieldRight.Read);
 					case "justification":
-						return _sentries.FieldRight(_tableInfo.Justification).CanDo(EFieldRight.ReadRight);
+						return _sentries.FieldRight(_tableInfo.Justification).CanDo(EFieldRight.Read);
 					case "progid":
-						return _sentries.FieldRight(_tableInfo.ProgId).CanDo(EFieldRight.ReadRight);
+						return _sentries.FieldRight(_tableInfo.ProgId).CanDo(EFieldRight.Read);
 					case "formatmask":
-						return _sentries.FieldRight(_tableInfo.FormatMask).CanDo(EFieldRight.ReadRight);
+						return _sentries.FieldRight(_tableInfo.FormatMask).CanDo(EFieldRight.Read);
 					case "shortlabel":
-						return _sentries.FieldRight(_tableInfo.ShortLabel).CanDo(EFieldRight.ReadRight);
+						return _sentries.FieldRight(_tableInfo.ShortLabel).CanDo(EFieldRight.Read);
 				}
 			}
 			// Unlike GetPersistedFieldValue, an unknown name or a foreign field gives false here
@@ -921,7 +921,7 @@ namespace ZenreTix.CRM.Rows {
 		public override void SetRowAsNew() {
 			// Write right on the id is demanded before anything changes, so a refused call leaves
 			// the row untouched.
-			_sentries.FieldRight(_tableInfo.UDefFieldId).DemandRight(EFieldRight.WriteRight);
+			_sentries.FieldRight(_tableInfo.UDefFieldId).DemandRight(EFieldRight.Write);
 			// Clearing the persisted id makes IsNew true. Setting the current id to -1 makes it
 			// differ from the persisted 0, so IsDirty is true as well.
 			_persistedUDefFieldId = 0;
@@ -1146,7 +1146,7 @@ namespace ZenreTix.CRM.Rows {
 			get {
 				// While the row is saving, read rights are skipped so that the real value reaches
 				// the database. Outside a save, a caller without read right sees 0.
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.OwnerTableId).CanDo(EFieldRight.ReadRight)) {
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.OwnerTableId).CanDo(EFieldRight.Read)) {
 					return (short) 0;
 				}
 				return _currentOwnerTableId;
@@ -1155,7 +1155,7 @@ namespace ZenreTix.CRM.Rows {
 				// Write right is demanded only when the value actually changes. Assigning the
 				// value already held succeeds even without write right.
 				if (_currentOwnerTableId != value) {
-					_sentries.FieldRight(_tableInfo.OwnerTableId).DemandRight(EFieldRight.WriteRight);
+					_sentries.FieldRight(_tableInfo.OwnerTableId).DemandRight(EFieldRight.Write);
 					_currentOwnerTableId = value;
 				}
 			}
@@ -1163,14 +1163,14 @@ namespace ZenreTix.CRM.Rows {
 		/// <include file='CommentingDoc/UDefFieldRow.xml' path='doc/TabOrder/*' />
 		public virtual short TabOrder {
 			get {
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.TabOrder).CanDo(EFieldRight.ReadRight)) {
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.TabOrder).CanDo(EFieldRight.Read)) {
 					return (short) 0;
 				}
 				return _currentTabOrder;
 			}
 			set {
 				if (_currentTabOrder != value) {
-					_sentries.FieldRight(_tableInfo.TabOrder).DemandRight(EFieldRight.WriteRight);
+					_sentries.FieldRight(_tableInfo.TabOrder).DemandRight(EFieldRight.Write);
 					_currentTabOrder = value;
 				}
 			}
@@ -1178,14 +1178,14 @@ namespace ZenreTix.CRM.Rows {
 		/// <include file='CommentingDoc/UDefFieldRow.xml' path='doc/FieldType/*' />
 		public virtual short FieldType {
 			get {
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.FieldType).CanDo(EFieldRight.ReadRight)) {
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.FieldType).CanDo(EFieldRight.Read)) {
 					return (short) 0;
 				}
 				return _currentFieldType;
 			}
 			set {
 				if (_currentFieldType != value) {
-					_sentries.FieldRight(_tableInfo.FieldType).DemandRight(EFieldRight.WriteRight);
+					_sentries.FieldRight(_tableInfo.FieldType).DemandRight(EFieldRight.Write);
 					_currentFieldType = value;
 				}
 			}
@@ -1193,14 +1193,14 @@ namespace ZenreTix.CRM.Rows {
 		/// <include file='CommentingDoc/UDefFieldRow.xml' path='doc/ListTableId/*' />
 		public virtual short ListTableId {
 			get {
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.ListTableId).CanDo(EFieldRight.ReadRight)) {
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.ListTableId).CanDo(EFieldRight.Read)) {
 					return (short) 0;
 				}
 				return _currentListTableId;
 			}
 			set {
 				if (_currentListTableId != value) {
-					_sentries.FieldRight(_tableInfo.ListTableId).DemandRight(EFieldRight.WriteRight);
+					_sentries.FieldRight(_tableInfo.ListTableId).DemandRight(EFieldRight.Write);
 					_currentListTableId = value;
 				}
 			}
@@ -1208,14 +1208,14 @@ namespace ZenreTix.CRM.Rows {
 		/// <include file='CommentingDoc/UDefFieldRow.xml' path='doc/UDListDefinitionId/*' />
 		public virtual int UDListDefinitionId {
 			get {
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.UDListDefinitionId).CanDo(EFieldRight.ReadRight)) {
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.UDListDefinitionId).CanDo(EFieldRight.Read)) {
 					return 0;
 				}
 				return _currentUDListDefinitionId;
 			}
 			set {
 				if (_currentUDListDefinitionId != value) {
-					_sentries.FieldRight(_tableInfo.UDListDefinitionId).DemandRight(EFieldRight.WriteRight);
+					_sentries.FieldRight(_tableInfo.UDListDefinitionId).DemandRight(EFieldRight.Write);
 					_currentUDListDefinitionId = value;
 				}
 			}
@@ -1223,14 +1223,14 @@ namespace ZenreTix.CRM.Rows {
 		/// <include file='CommentingDoc/UDefFieldRow.xml' path='doc/ColumnId/*' />
 		public virtual int ColumnId {
 			get {
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.ColumnId).CanDo(EFieldRight.ReadRight)) {
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.ColumnId).CanDo(EFieldRight.Read)) {
 					return 0;
 				}
 				return _currentColumnId;
 			}
 			set {
 				if (_currentColumnId != value) {
-					_sentries.FieldRight(_tableInfo.ColumnId).DemandRight(EFieldRight.WriteRight);
+					_sentries.FieldRight(_tableInfo.ColumnId).DemandRight(EFieldRight.Write);
 					_currentColumnId = value;
 				}
 			}
@@ -1238,14 +1238,14 @@ namespace ZenreTix.CRM.Rows {
 		/// <include file='CommentingDoc/UDefFieldRow.xml' path='doc/TextLength/*' />
 		public virtual short TextLength {
 			get {
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.TextLength).CanDo(EFieldRight.ReadRight)) {
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.TextLength).CanDo(EFieldRight.Read)) {
 					return (short) 0;
 				}
 				return _currentTextLength;
 			}
 			set {
 				if (_currentTextLength != value) {
-					_sentries.FieldRight(_tableInfo.TextLength).DemandRight(EFieldRight.WriteRight);
+					_sentries.FieldRight(_tableInfo.TextLength).DemandRight(EFieldRight.Write);
 					_currentTextLength = value;
 				}
 			}
@@ -1253,7 +1253,7 @@ namespace ZenreTix.CRM.Rows {
 		/// <include file='CommentingDoc/UDefFieldRow.xml' path='doc/FieldDefault/*' />
 		public virtual string FieldDefault {
 			get {
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.FieldDefault).CanDo(EFieldRight.ReadRight)) {
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.FieldDefault).CanDo(EFieldRight.Read)) {
 					return string.Empty;
 				}
 
@@ -1263,7 +1263,7 @@ namespace ZenreTix.CRM.Rows {
 				// Strings compare by content and ordinally, so assigning an equal string neither
 				// demands a right nor changes anything.
 				if (_currentFieldDefault != value) {
-					_sentries.FieldRight(_tableInfo.FieldDefault).DemandRight(EFieldRight.WriteRight);
+					_sentries.FieldRight(_tableInfo.FieldDefault).DemandRight(EFieldRight.Write);
 					_currentFieldDefault = value;
 				}
 			}
@@ -1271,14 +1271,14 @@ namespace ZenreTix.CRM.Rows {
 		/// <include file='CommentingDoc/UDefFieldRow.xml' path='doc/Indexed/*' />
 		public virtual short Indexed {
 			get {
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Indexed).CanDo(EFieldRight.ReadRight)) {
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Indexed).CanDo(EFieldRight.Read)) {
 					return (short) 0;
 				}
 				return _currentIndexed;
 			}
 			set {
 				if (_currentIndexed != value) {
-					_sentries.FieldRight(_tableInfo.Indexed).DemandRight(EFieldRight.WriteRight);
+					_sentries.FieldRight(_tableInfo.Indexed).DemandRight(EFieldRight.Write);
 					_currentIndexed = value;
 				}
 			}
@@ -1286,14 +1286,14 @@ namespace ZenreTix.CRM.Rows {
 		/// <include file='CommentingDoc/UDefFieldRow.xml' path='doc/Mandatory/*' />
 		public virtual short Mandatory {
 			get {
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Mandatory).CanDo(EFieldRight.ReadRight)) {
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Mandatory).CanDo(EFieldRight.Read)) {
 					return (short) 0;
 				}
 				return _currentMandatory;
 			}
 			set {
 				if (_currentMandatory != value) {
-					_sentries.FieldRight(_tableInfo.Mandatory).DemandRight(EFieldRight.WriteRight);
+					_sentries.FieldRight(_tableInfo.Mandatory).DemandRight(EFieldRight.Write);
 					_currentMandatory = value;
 				}
 			}
@@ -1301,14 +1301,14 @@ namespace ZenreTix.CRM.Rows {
 		/// <include file='CommentingDoc/UDefFieldRow.xml' path='doc/ReadOnly/*' />
 		public virtual short ReadOnly {
 			get {
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.ReadOnly).CanDo(EFieldRight.ReadRight)) {
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.ReadOnly).CanDo(EFieldRight.Read)) {
 					return (short) 0;
 				}
 				return _currentReadOnly;
 			}
 			set {
 				if (_currentReadOnly != value) {
-					_sentries.FieldRight(_tableInfo.ReadOnly).DemandRight(EFieldRight.WriteRight);
+					_sentries.FieldRight(_tableInfo.ReadOnly).DemandRight(EFieldRight.Write);
 					_currentReadOnly = value;
 				}
 			}
@@ -1316,7 +1316,7 @@ namespace ZenreTix.CRM.Rows {
 		/// <include file='CommentingDoc/UDefFieldRow.xml' path='doc/Tooltip/*' />
 		public virtual string Tooltip {
 			get {
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.ReadRight)) {
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Tooltip).CanDo(EFieldRight.Read)) {
 					return string.Empty;
 				}
 
@@ -1324,7 +1324,7 @@ namespace ZenreTix.CRM.Rows {
 			}
 			set {
 				if (_currentTooltip != value) {
-					_sentries.FieldRight(_tableInfo.Tooltip).DemandRight(EFieldRight.WriteRight);
+					_sentries.FieldRight(_tableInfo.Tooltip).DemandRight(EFieldRight.Write);
 					_currentTooltip = value;
 				}
 			}
@@ -1332,7 +1332,7 @@ namespace ZenreTix.CRM.Rows {
 		/// <include file='CommentingDoc/UDefFieldRow.xml' path='doc/FieldLabel/*' />
 		public virtual string FieldLabel {
 			get {
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.FieldLabel).CanDo(EFieldRight.ReadRight)) {
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.FieldLabel).CanDo(EFieldRight.Read)) {
 					return string.Empty;
 				}
 
@@ -1340,7 +1340,7 @@ namespace ZenreTix.CRM.Rows {
 			}
 			set {
 				if (_currentFieldLabel != value) {
-					_sentries.FieldRight(_tableInfo.FieldLabel).DemandRight(EFieldRight.WriteRight);
+					_sentries.FieldRight(_tableInfo.FieldLabel).DemandRight(EFieldRight.Write);
 					_currentFieldLabel = value;
 				}
 			}
@@ -1348,14 +1348,14 @@ namespace ZenreTix.CRM.Rows {
 		/// <include file='CommentingDoc/UDefFieldRow.xml' path='doc/LabelLeft/*' />
 		public virtual short LabelLeft {
 			get {
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.LabelLeft).CanDo(EFieldRight.ReadRight)) {
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.LabelLeft).CanDo(EFieldRight.Read)) {
 					return (short) 0;
 				}
 				return _currentLabelLeft;
 			}
 			set {
 				if (_currentLabelLeft != value) {
-					_sentries.FieldRight(_tableInfo.LabelLeft).DemandRight(EFieldRight.WriteRight);
+					_sentries.FieldRight(_tableInfo.LabelLeft).DemandRight(EFieldRight.Write);
 					_currentLabelLeft = value;
 				}
 			}
@@ -1363,14 +1363,14 @@ namespace ZenreTix.CRM.Rows {
 		/// <include file='CommentingDoc/UDefFieldRow.xml' path='doc/LabelTop/*' />
 		public virtual short LabelTop {
 			get {
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.LabelTop).CanDo(EFieldRight.ReadRight)) {
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.LabelTop).CanDo(EFieldRight.Read)) {
 					return (short) 0;
 				}
 				return _currentLabelTop;
 			}
 			set {
 				if (_currentLabelTop != value) {
-					_sentries.FieldRight(_tableInfo.LabelTop).DemandRight(EFieldRight.WriteRight);
+					_sentries.FieldRight(_tableInfo.LabelTop).DemandRight(EFieldRight.Write);
 					_currentLabelTop = value;
 				}
 			}
@@ -1378,14 +1378,14 @@ namespace ZenreTix.CRM.Rows {
 		/// <include file='CommentingDoc/UDefFieldRow.xml' path='doc/LabelWidth/*' />
 		public virtual short LabelWidth {
 			get {
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.LabelWidth).CanDo(EFieldRight.ReadRight)) {
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.LabelWidth).CanDo(EFieldRight.Read)) {
 					return (short) 0;
 				}
 				return _currentLabelWidth;
 			}
 			set {
 				if (_currentLabelWidth != value) {
-					_sentries.FieldRight(_tableInfo.LabelWidth).DemandRight(EFieldRight.WriteRight);
+					_sentries.FieldRight(_tableInfo.LabelWidth).DemandRight(EFieldRight.Write);
 					_currentLabelWidth = value;
 				}
 			}
@@ -1393,14 +1393,14 @@ namespace ZenreTix.CRM.Rows {
 		/// <include file='CommentingDoc/UDefFieldRow.xml' path='doc/LabelHeight/*' />
 		public virtual short LabelHeight {
 			get {
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.LabelHeight).CanDo(EFieldRight.ReadRight)) {
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.LabelHeight).CanDo(EFieldRight.Read)) {
 					return (short) 0;
 				}
 				return _currentLabelHeight;
 			}
 			set {
 				if (_currentLabelHeight != value) {
-					_sentries.FieldRight(_tableInfo.LabelHeight).DemandRight(EFieldRight.WriteRight);
+					_sentries.FieldRight(_tableInfo.LabelHeight).DemandRight(EFieldRight.Write);
 					_currentLabelHeight = value;
 				}
 			}
@@ -1408,14 +1408,14 @@ namespace ZenreTix.CRM.Rows {
 		/// <include file='CommentingDoc/UDefFieldRow.xml' path='doc/FieldLeft/*' />
 		public virtual short FieldLeft {
 			get {
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.FieldLeft).CanDo(EFieldRight.ReadRight)) {
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.FieldLeft).CanDo(EFieldRight.Read)) {
 					return (short) 0;
 				}
 				return _currentFieldLeft;
 			}
 			set {
 				if (_currentFieldLeft != value) {
-					_sentries.FieldRight(_tableInfo.FieldLeft).DemandRight(EFieldRight.WriteRight);
+					_sentries.FieldRight(_tableInfo.FieldLeft).DemandRight(EFieldRight.Write);
 					_currentFieldLeft = value;
 				}
 			}
@@ -1423,14 +1423,14 @@ namespace ZenreTix.CRM.Rows {
 		/// <include file='CommentingDoc/UDefFieldRow.xml' path='doc/FieldTop/*' />
 		public virtual short FieldTop {
 			get {
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.FieldTop).CanDo(EFieldRight.ReadRight)) {
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.FieldTop).CanDo(EFieldRight.Read)) {
 					return (short) 0;
 				}
 				return _currentFieldTop;
 			}
 			set {
 				if (_currentFieldTop != value) {
-					_sentries.FieldRight(_tableInfo.FieldTop).DemandRight(EFieldRight.WriteRight);
+					_sentries.FieldRight(_tableInfo.FieldTop).DemandRight(EFieldRight.Write);
 					_currentFieldTop = value;
 				}
 			}
@@ -1438,14 +1438,14 @@ namespace ZenreTix.CRM.Rows {
 		/// <include file='CommentingDoc/UDefFieldRow.xml' path='doc/FieldWidth/*' />
 		public virtual short FieldWidth {
 			get {
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.FieldWidth).CanDo(EFieldRight.ReadRight)) {
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.FieldWidth).CanDo(EFieldRight.Read)) {
 					return (short) 0;
 				}
 				return _currentFieldWidth;
 			}
 			set {
 				if (_currentFieldWidth != value) {
-					_sentries.FieldRight(_tableInfo.FieldWidth).DemandRight(EFieldRight.WriteRight);
+					_sentries.FieldRight(_tableInfo.FieldWidth).DemandRight(EFieldRight.Write);
 					_currentFieldWidth = value;
 				}
 			}
@@ -1453,14 +1453,14 @@ namespace ZenreTix.CRM.Rows {
 		/// <include file='CommentingDoc/UDefFieldRow.xml' path='doc/FieldHeight/*' />
 		public virtual short FieldHeight {
 			get {
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.FieldHeight).CanDo(EFieldRight.ReadRight)) {
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.FieldHeight).CanDo(EFieldRight.Read)) {
 					return (short) 0;
 				}
 				return _currentFieldHeight;
 			}
 			set {
 				if (_currentFieldHeight != value) {
-					_sentries.FieldRight(_tableInfo.FieldHeight).DemandRight(EFieldRight.WriteRight);
+					_sentries.FieldRight(_tableInfo.FieldHeight).DemandRight(EFieldRight.Write);
 					_currentFieldHeight = value;
 				}
 			}
@@ -1468,14 +1468,14 @@ namespace ZenreTix.CRM.Rows {
 		/// <include file='CommentingDoc/UDefFieldRow.xml' path='doc/Version/*' />
 		public virtual short Version {
 			get {
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Version).CanDo(EFieldRight.ReadRight)) {
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Version).CanDo(EFieldRight.Read)) {
 					return (short) 0;
 				}
 				return _currentVersion;
 			}
 			set {
 				if (_currentVersion != value) {
-					_sentries.FieldRight(_tableInfo.Version).DemandRight(EFieldRight.WriteRight);
+					_sentries.FieldRight(_tableInfo.Version).DemandRight(EFieldRight.Write);
 					_currentVersion = value;
 				}
 			}
@@ -1483,14 +1483,14 @@ namespace ZenreTix.CRM.Rows {
 		/// <include file='CommentingDoc/UDefFieldRow.xml' path='doc/LastVersionId/*' />
 		public virtual int LastVersionId {
 			get {
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.LastVersionId).CanDo(EFieldRight.ReadRight)) {
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.LastVersionId).CanDo(EFieldRight.Read)) {
 					return 0;
 				}
 				return _currentLastVersionId;
 			}
 			set {
 				if (_currentLastVersionId != value) {
-					_sentries.FieldRight(_tableInfo.LastVersionId).DemandRight(EFieldRight.WriteRight);
+					_sentries.FieldRight(_tableInfo.LastVersionId).DemandRight(EFieldRight.Write);
 					_currentLastVersionId = value;
 				}
 			}
@@ -1498,14 +1498,14 @@ namespace ZenreTix.CRM.Rows {
 		/// <include file='CommentingDoc/UDefFieldRow.xml' path='doc/Page1LineNo/*' />
 		public virtual short Page1LineNo {
 			get {
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Page1LineNo).CanDo(EFieldRight.ReadRight)) {
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Page1LineNo).CanDo(EFieldRight.Read)) {
 					return (short) 0;
 				}
 				return _currentPage1LineNo;
 			}
 			set {
 				if (_currentPage1LineNo != value) {
-					_sentries.FieldRight(_tableInfo.Page1LineNo).DemandRight(EFieldRight.WriteRight);
+					_sentries.FieldRight(_tableInfo.Page1LineNo).DemandRight(EFieldRight.Write);
 					_currentPage1LineNo = value;
 				}
 			}
@@ -1513,7 +1513,7 @@ namespace ZenreTix.CRM.Rows {
 		/// <include file='CommentingDoc/UDefFieldRow.xml' path='doc/Registered/*' />
 		public virtual DateTime Registered {
 			get {
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.ReadRight)) {
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read)) {
 					// DateTime.MinValue is what a caller without read right sees. It matches the
 					// default held by a fresh row.
 					return DateTime.MinValue;
@@ -1522,7 +1522,7 @@ namespace ZenreTix.CRM.Rows {
 			}
 			set {
 				if (_currentRegistered != value) {
-					_sentries.FieldRight(_tableInfo.Registered).DemandRight(EFieldRight.WriteRight);
+					_sentries.FieldRight(_tableInfo.Registered).DemandRight(EFieldRight.Write);
 					_currentRegistered = value;
 				}
 			}
@@ -1530,14 +1530,14 @@ namespace ZenreTix.CRM.Rows {
 		/// <include file='CommentingDoc/UDefFieldRow.xml' path='doc/RegisteredAssociateId/*' />
 		public virtual int RegisteredAssociateId {
 			get {
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.ReadRight)) {
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read)) {
 					return 0;
 				}
 				return _currentRegisteredAssociateId;
 			}
 			set {
 				if (_currentRegisteredAssociateId != value) {
-					_sentries.FieldRight(_tableInfo.RegisteredAssociateId).DemandRight(EFieldRight.WriteRight);
+					_sentries.FieldRight(_tableInfo.RegisteredAssociateId).DemandRight(EFieldRight.Write);
 					_currentRegisteredAssociateId = value;
 				}
 			}
@@ -1545,14 +1545,14 @@ namespace ZenreTix.CRM.Rows {
 		/// <include file='CommentingDoc/UDefFieldRow.xml' path='doc/Updated/*' />
 		public virtual DateTime Updated {
 			get {
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.ReadRight)) {
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read)) {
 					return DateTime.MinValue;
 				}
 				return _currentUpdated;
 			}
 			set {
 				if (_currentUpdated != value) {
-					_sentries.FieldRight(_tableInfo.Updated).DemandRight(EFieldRight.WriteRight);
+					_sentries.FieldRight(_tableInfo.Updated).DemandRight(EFieldRight.Write);
 					_currentUpdated = value;
 				}
 			}
@@ -1560,14 +1560,14 @@ namespace ZenreTix.CRM.Rows {
 		/// <include file='CommentingDoc/UDefFieldRow.xml' path='doc/UpdatedAssociateId/*' />
 		public virtual int UpdatedAssociateId {
 			get {
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.ReadRight)) {
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read)) {
 					return 0;
 				}
 				return _currentUpdatedAssociateId;
 			}
 			set {
 				if (_currentUpdatedAssociateId != value) {
-					_sentries.FieldRight(_tableInfo.UpdatedAssociateId).DemandRight(EFieldRight.WriteRight);
+					_sentries.FieldRight(_tableInfo.UpdatedAssociateId).DemandRight(EFieldRight.Write);
 					_currentUpdatedAssociateId = value;
 				}
 			}
@@ -1575,14 +1575,14 @@ namespace ZenreTix.CRM.Rows {
 		/// <include file='CommentingDoc/UDefFieldRow.xml' path='doc/UpdatedCount/*' />
 		public virtual short UpdatedCount {
 			get {
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.ReadRight)) {
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read)) {
 					return (short) 0;
 				}
 				return _currentUpdatedCount;
 			}
 			set {
 				if (_currentUpdatedCount != value) {
-					_sentries.FieldRight(_tableInfo.UpdatedCount).DemandRight(EFieldRight.WriteRight);
+					_sentries.FieldRight(_tableInfo.UpdatedCount).DemandRight(EFieldRight.Write);
 					_currentUpdatedCount = value;
 				}
 			}
@@ -1590,14 +1590,14 @@ namespace ZenreTix.CRM.Rows {
 		/// <include file='CommentingDoc/UDefFieldRow.xml' path='doc/UdefIdentity/*' />
 		public virtual int UdefIdentity {
 			get {
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.UdefIdentity).CanDo(EFieldRight.ReadRight)) {
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.UdefIdentity).CanDo(EFieldRight.Read)) {
 					return 0;
 				}
 				return _currentUdefIdentity;
 			}
 			set {
 				if (_currentUdefIdentity != value) {
-					_sentries.FieldRight(_tableInfo.UdefIdentity).DemandRight(EFieldRight.WriteRight);
+					_sentries.FieldRight(_tableInfo.UdefIdentity).DemandRight(EFieldRight.Write);
 					_currentUdefIdentity = value;
 				}
 			}
@@ -1605,14 +1605,14 @@ namespace ZenreTix.CRM.Rows {
 		/// <include file='CommentingDoc/UDefFieldRow.xml' path='doc/HideLabel/*' />
 		public virtual short HideLabel {
 			get {
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.HideLabel).CanDo(EFieldRight.ReadRight)) {
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.HideLabel).CanDo(EFieldRight.Read)) {
 					return (short) 0;
 				}
 				return _currentHideLabel;
 			}
 			set {
 				if (_currentHideLabel != value) {
-					_sentries.FieldRight(_tableInfo.HideLabel).DemandRight(EFieldRight.WriteRight);
+					_sentries.FieldRight(_tableInfo.HideLabel).DemandRight(EFieldRight.Write);
 					_currentHideLabel = value;
 				}
 			}
@@ -1620,14 +1620,14 @@ namespace ZenreTix.CRM.Rows {
 		/// <include file='CommentingDoc/UDefFieldRow.xml' path='doc/Justification/*' />
 		public virtual UdefJustification Justification {
 			get {
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Justification).CanDo(EFieldRight.ReadRight)) {
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Justification).CanDo(EFieldRight.Read)) {
 					return (UdefJustification) 0;
 				}
 				return _currentJustification;
 			}
 			set {
 				if (_currentJustification != value) {
-					_sentries.FieldRight(_tableInfo.Justification).DemandRight(EFieldRight.WriteRight);
+					_sentries.FieldRight(_tableInfo.Justification).DemandRight(EFieldRight.Write);
 					_currentJustification = value;
 				}
 			}
@@ -1635,7 +1635,7 @@ namespace ZenreTix.CRM.Rows {
 		/// <include file='CommentingDoc/UDefFieldRow.xml' path='doc/ProgId/*' />
 		public virtual string ProgId {
 			get {
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.ProgId).CanDo(EFieldRight.ReadRight)) {
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.ProgId).CanDo(EFieldRight.Read)) {
 					return string.Empty;
 				}
 
@@ -1643,7 +1643,7 @@ namespace ZenreTix.CRM.Rows {
 			}
 			set {
 				if (_currentProgId != value) {
-					_sentries.FieldRight(_tableInfo.ProgId).DemandRight(EFieldRight.WriteRight);
+					_sentries.FieldRight(_tableInfo.ProgId).DemandRight(EFieldRight.Write);
 					_currentProgId = value;
 				}
 			}
@@ -1651,7 +1651,7 @@ namespace ZenreTix.CRM.Rows {
 		/// <include file='CommentingDoc/UDefFieldRow.xml' path='doc/FormatMask/*' />
 		public virtual string FormatMask {
 			get {
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.FormatMask).CanDo(EFieldRight.ReadRight)) {
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.FormatMask).CanDo(EFieldRight.Read)) {
 					return string.Empty;
 				}
 
@@ -1659,7 +1659,7 @@ namespace ZenreTix.CRM.Rows {
 			}
 			set {
 				if (_currentFormatMask != value) {
-					_sentries.FieldRight(_tableInfo.FormatMask).DemandRight(EFieldRight.WriteRight);
+					_sentries.FieldRight(_tableInfo.FormatMask).DemandRight(EFieldRight.Write);
 					_currentFormatMask = value;
 				}
 			}
@@ -1667,7 +1667,7 @@ namespace ZenreTix.CRM.Rows {
 		/// <include file='CommentingDoc/UDefFieldRow.xml' path='doc/ShortLabel/*' />
 		public virtual string ShortLabel {
 			get {
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.ShortLabel).CanDo(EFieldRight.ReadRight)) {
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.ShortLabel).CanDo(EFieldRight.Read)) {
 					return string.Empty;
 				}
 
@@ -1675,7 +1675,7 @@ namespace ZenreTix.CRM.Rows {
 			}
 			set {
 				if (_currentShortLabel != value) {
-					_sentries.FieldRight(_tableInfo.ShortLabel).DemandRight(EFieldRight.WriteRight);
+					_sentries.FieldRight(_tableInfo.ShortLabel).DemandRight(EFieldRight.Write);
 					_currentShortLabel = value;
 				}
 			}

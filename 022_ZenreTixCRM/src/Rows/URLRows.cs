@@ -490,7 +490,7 @@ namespace ZenreTix.CRM.Rows
                 // Only a complete match names one exact address, so only then is it copied into a
                 // new row; for prefix, suffix or partial searches the new row's address is left as
                 // it is.
-                if (_urlAddressSearchType == StringSearchType.CompleteMatch)
+                if (_urlAddressSearchType == StringSearchType.Exact)
                 {
                     row.UrlAddress = _urlAddress;
                 }
@@ -503,13 +503,13 @@ namespace ZenreTix.CRM.Rows
                     ZenreTix.Data.SQL.Restriction res = null;
                     switch (_urlAddressSearchType)
                     {
-                        case StringSearchType.LeftMatching:
+                        case StringSearchType.BeginsWith:
                             res = TableInfo.UrlAddress.Like(S.Parameter(_urlAddress + "%"));
                             break;
-                        case StringSearchType.RightMatching:
+                        case StringSearchType.EndsWith:
                             res = TableInfo.UrlAddress.Like(S.Parameter("%" + _urlAddress));
                             break;
-                        case StringSearchType.PartMatching:
+                        case StringSearchType.Contains:
                             res = TableInfo.UrlAddress.Like(S.Parameter("%" + _urlAddress + "%"));
                             break;
                         default:

@@ -175,45 +175,45 @@ namespace ZenreTix.CRM.Rows
 						// Without read right the caller gets a zero of the field's type, not the
 						// stored value, so zero cannot be told apart from a hidden value here;
 						// IsPersistedFieldValueKnown tells them apart.
-						return _sentries.FieldRight(_tableInfo.UsageStatsId).CanDo(EFieldRight.READ)
+						return _sentries.FieldRight(_tableInfo.UsageStatsId).CanDo(EFieldRight.Read)
 							? _persistedUsageStatsId
 							: 0;
 					case "associd":
-						return _sentries.FieldRight(_tableInfo.AssocId).CanDo(EFieldRight.READ)
+						return _sentries.FieldRight(_tableInfo.AssocId).CanDo(EFieldRight.Read)
 							? _persistedAssocId
 							: 0;
 					case "functionid":
-						return _sentries.FieldRight(_tableInfo.FunctionId).CanDo(EFieldRight.READ)
+						return _sentries.FieldRight(_tableInfo.FunctionId).CanDo(EFieldRight.Read)
 							? _persistedFunctionId
 							: 0;
 					case "subid":
-						return _sentries.FieldRight(_tableInfo.SubId).CanDo(EFieldRight.READ)
+						return _sentries.FieldRight(_tableInfo.SubId).CanDo(EFieldRight.Read)
 							? _persistedSubId
 							: 0;
 					case "uses":
 						// 0U keeps the boxed type uint, matching what is returned when read is
 						// allowed.
-						return _sentries.FieldRight(_tableInfo.Uses).CanDo(EFieldRight.READ)
+						return _sentries.FieldRight(_tableInfo.Uses).CanDo(EFieldRight.Read)
 							? _persistedUses
 							: 0U;
 					case "data1":
-						return _sentries.FieldRight(_tableInfo.Data1).CanDo(EFieldRight.READ)
+						return _sentries.FieldRight(_tableInfo.Data1).CanDo(EFieldRight.Read)
 							? _persistedData1
 							: 0;
 					case "data2":
-						return _sentries.FieldRight(_tableInfo.Data2).CanDo(EFieldRight.READ)
+						return _sentries.FieldRight(_tableInfo.Data2).CanDo(EFieldRight.Read)
 							? _persistedData2
 							: 0;
 					case "data3":
-						return _sentries.FieldRight(_tableInfo.Data3).CanDo(EFieldRight.READ)
+						return _sentries.FieldRight(_tableInfo.Data3).CanDo(EFieldRight.Read)
 							? _persistedData3
 							: 0;
 					case "data4":
-						return _sentries.FieldRight(_tableInfo.Data4).CanDo(EFieldRight.READ)
+						return _sentries.FieldRight(_tableInfo.Data4).CanDo(EFieldRight.Read)
 							? _persistedData4
 							: 0;
 					case "data5":
-						return _sentries.FieldRight(_tableInfo.Data5).CanDo(EFieldRight.READ)
+						return _sentries.FieldRight(_tableInfo.Data5).CanDo(EFieldRight.Read)
 							? _persistedData5
 							: 0;
 					default:
@@ -232,25 +232,25 @@ namespace ZenreTix.CRM.Rows
 				switch (field.Name.ToLowerInvariant().Replace("_", ""))
 				{
 					case "usagestatsid":
-						return _sentries.FieldRight(_tableInfo.UsageStatsId).CanDo(EFieldRight.READ);
+						return _sentries.FieldRight(_tableInfo.UsageStatsId).CanDo(EFieldRight.Read);
 					case "associd":
-						return _sentries.FieldRight(_tableInfo.AssocId).CanDo(EFieldRight.READ);
+						return _sentries.FieldRight(_tableInfo.AssocId).CanDo(EFieldRight.Read);
 					case "functionid":
-						return _sentries.FieldRight(_tableInfo.FunctionId).CanDo(EFieldRight.READ);
+						return _sentries.FieldRight(_tableInfo.FunctionId).CanDo(EFieldRight.Read);
 					case "subid":
-						return _sentries.FieldRight(_tableInfo.SubId).CanDo(EFieldRight.READ);
+						return _sentries.FieldRight(_tableInfo.SubId).CanDo(EFieldRight.Read);
 					case "uses":
-						return _sentries.FieldRight(_tableInfo.Uses).CanDo(EFieldRight.READ);
+						return _sentries.FieldRight(_tableInfo.Uses).CanDo(EFieldRight.Read);
 					case "data1":
-						return _sentries.FieldRight(_tableInfo.Data1).CanDo(EFieldRight.READ);
+						return _sentries.FieldRight(_tableInfo.Data1).CanDo(EFieldRight.Read);
 					case "data2":
-						return _sentries.FieldRight(_tableInfo.Data2).CanDo(EFieldRight.READ);
+						return _sentries.FieldRight(_tableInfo.Data2).CanDo(EFieldRight.Read);
 					case "data3":
-						return _sentries.FieldRight(_tableInfo.Data3).CanDo(EFieldRight.READ);
+						return _sentries.FieldRight(_tableInfo.Data3).CanDo(EFieldRight.Read);
 					case "data4":
-						return _sentries.FieldRight(_tableInfo.Data4).CanDo(EFieldRight.READ);
+						return _sentries.FieldRight(_tableInfo.Data4).CanDo(EFieldRight.Read);
 					case "data5":
-						return _sentries.FieldRight(_tableInfo.Data5).CanDo(EFieldRight.READ);
+						return _sentries.FieldRight(_tableInfo.Data5).CanDo(EFieldRight.Read);
 				}
 			}
 

@@ -298,19 +298,19 @@ namespace ZenreTix.CRM.Rows
 
                     switch (_attKeySearchType)
                     {
-                        case StringSearchType.LikeEnd:
+                        case StringSearchType.BeginsWith:
                             {
                                 restriction = TableInfo.AttKey.Like(S.Parameter(_attKey + "%"));
                                 break;
                             }
 
-                        case StringSearchType.LikeStart:
+                        case StringSearchType.EndsWith:
                             {
                                 restriction = TableInfo.AttKey.Like(S.Parameter("%" + _attKey));
                                 break;
                             }
 
-                        case StringSearchType.LikeAnywhere:
+                        case StringSearchType.Contains:
                             {
                                 restriction = TableInfo.AttKey.Like(S.Parameter("%" + _attKey + "%"));
                                 break;

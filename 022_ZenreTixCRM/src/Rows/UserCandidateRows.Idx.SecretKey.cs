@@ -49,7 +49,7 @@ public partial class UserCandidateRows
             UserCandidateRow thisRow = ((UserCandidateRow)baseRow);
             // Only an exact search gives a single concrete key to copy onto new rows; pattern
             // searches leave SecretKey untouched.
-            if (_secretKeySearchType == StringSearchType.IsExactly)
+            if (_secretKeySearchType == StringSearchType.Exact)
                 thisRow.SecretKey = _secretKey;
         }
 

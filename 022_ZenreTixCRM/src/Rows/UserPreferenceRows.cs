@@ -520,7 +520,7 @@ namespace ZenreTix.CRM.Rows
                     // concatenated as an empty string, so null with Contains gives "%%".
                     switch (_prefsectionSearchType)
                     {
-                        case StringSearchType.StartsWith:
+                        case StringSearchType.BeginsWith:
                             restriction = TableInfo.Prefsection.Like(S.Parameter(_prefsection + "%"));
                             break;
                         case StringSearchType.EndsWith:
@@ -609,7 +609,7 @@ namespace ZenreTix.CRM.Rows
                     Restriction restriction = null;
                     switch (_prefkeySearchType)
                     {
-                        case StringSearchType.StartsWith:
+                        case StringSearchType.BeginsWith:
                             restriction = TableInfo.Prefkey.Like(S.Parameter(_prefkey + "%"));
                             break;
                         case StringSearchType.EndsWith:
@@ -726,7 +726,7 @@ namespace ZenreTix.CRM.Rows
                     // LIKE "Sig%".
                     switch (_prefsectionSearchType)
                     {
-                        case StringSearchType.StartsWith:
+                        case StringSearchType.BeginsWith:
                             restriction = TableInfo.Prefsection.Like(S.Parameter(_prefsection + "%"));
                             break;
                         case StringSearchType.EndsWith:
@@ -743,7 +743,7 @@ namespace ZenreTix.CRM.Rows
                     // when this switch calls And.
                     switch (_prefkeySearchType)
                     {
-                        case StringSearchType.StartsWith:
+                        case StringSearchType.BeginsWith:
                             restriction = restriction.And(TableInfo.Prefkey.Like(S.Parameter(_prefkey + "%")));
                             break;
                         case StringSearchType.EndsWith:
@@ -876,7 +876,7 @@ namespace ZenreTix.CRM.Rows
                     Restriction restriction = null;
                     switch (_prefsectionSearchType)
                     {
-                        case StringSearchType.StartsWith:
+                        case StringSearchType.BeginsWith:
                             restriction = TableInfo.Prefsection.Like(S.Parameter(_prefsection + "%"));
                             break;
                         case StringSearchType.EndsWith:
@@ -891,7 +891,7 @@ namespace ZenreTix.CRM.Rows
                     }
                     switch (_prefkeySearchType)
                     {
-                        case StringSearchType.StartsWith:
+                        case StringSearchType.BeginsWith:
                             restriction = restriction.And(TableInfo.Prefkey.Like(S.Parameter(_prefkey + "%")));
                             break;
                         case StringSearchType.EndsWith:
@@ -1048,7 +1048,7 @@ namespace ZenreTix.CRM.Rows
                     // adds a trailing %, EndsWith adds a leading %, and Contains adds both.
                     switch (_prefsectionSearchType)
                     {
-                        case StringSearchType.StartsWith:
+                        case StringSearchType.BeginsWith:
                             restriction = TableInfo.Prefsection.Like(S.Parameter(_prefsection + "%"));
                             break;
                         case StringSearchType.EndsWith:
@@ -1063,7 +1063,7 @@ namespace ZenreTix.CRM.Rows
                     }
                     switch (_prefkeySearchType)
                     {
-                        case StringSearchType.StartsWith:
+                        case StringSearchType.BeginsWith:
                             restriction = restriction.And(TableInfo.Prefkey.Like(S.Parameter(_prefkey + "%")));
                             break;
                         case StringSearchType.EndsWith:

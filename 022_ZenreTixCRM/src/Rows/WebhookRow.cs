@@ -218,22 +218,22 @@ public partial class WebhookRow : TableRowBase
 		{
 			return field.Name.ToLowerInvariant().Replace("_", "") switch
 			{
-				"webhookid" => _sentries.FieldRight(_tableInfo.WebhookId).CanDo(EFieldRight.Show) ? _persistedWebhookId : default,
-				"name" => _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Show) ? _persistedName : string.Empty,
-				"events" => _sentries.FieldRight(_tableInfo.Events).CanDo(EFieldRight.Show) ? _persistedEvents : string.Empty,
-				"targeturl" => _sentries.FieldRight(_tableInfo.TargetUrl).CanDo(EFieldRight.Show) ? _persistedTargetUrl : string.Empty,
-				"type" => _sentries.FieldRight(_tableInfo.Type).CanDo(EFieldRight.Show) ? _persistedType : string.Empty,
-				"applicationtoken" => _sentries.FieldRight(_tableInfo.ApplicationToken).CanDo(EFieldRight.Show) ? _persistedApplicationToken : string.Empty,
-				"headers" => _sentries.FieldRight(_tableInfo.Headers).CanDo(EFieldRight.Show) ? _persistedHeaders : string.Empty,
-				"properties" => _sentries.FieldRight(_tableInfo.Properties).CanDo(EFieldRight.Show) ? _persistedProperties : string.Empty,
-				"secret" => _sentries.FieldRight(_tableInfo.Secret).CanDo(EFieldRight.Show) ? _persistedSecret : string.Empty,
-				"state" => _sentries.FieldRight(_tableInfo.State).CanDo(EFieldRight.Show) ? _persistedState : default,
-				"registered" => _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Show) ? (object)_persistedRegistered : System.DateTime.MinValue,
-				"registeredassociateid" => _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Show) ? _persistedRegisteredAssociateId : default,
-				"updated" => _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Show) ? (object)_persistedUpdated : System.DateTime.MinValue,
-				"updatedassociateid" => _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Show) ? _persistedUpdatedAssociateId : default,
-				"updatedcount" => _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Show) ? _persistedUpdatedCount : default,
-				"errorsemail" => _sentries.FieldRight(_tableInfo.ErrorsEmail).CanDo(EFieldRight.Show) ? _persistedErrorsEmail : string.Empty,
+				"webhookid" => _sentries.FieldRight(_tableInfo.WebhookId).CanDo(EFieldRight.Read) ? _persistedWebhookId : default,
+				"name" => _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read) ? _persistedName : string.Empty,
+				"events" => _sentries.FieldRight(_tableInfo.Events).CanDo(EFieldRight.Read) ? _persistedEvents : string.Empty,
+				"targeturl" => _sentries.FieldRight(_tableInfo.TargetUrl).CanDo(EFieldRight.Read) ? _persistedTargetUrl : string.Empty,
+				"type" => _sentries.FieldRight(_tableInfo.Type).CanDo(EFieldRight.Read) ? _persistedType : string.Empty,
+				"applicationtoken" => _sentries.FieldRight(_tableInfo.ApplicationToken).CanDo(EFieldRight.Read) ? _persistedApplicationToken : string.Empty,
+				"headers" => _sentries.FieldRight(_tableInfo.Headers).CanDo(EFieldRight.Read) ? _persistedHeaders : string.Empty,
+				"properties" => _sentries.FieldRight(_tableInfo.Properties).CanDo(EFieldRight.Read) ? _persistedProperties : string.Empty,
+				"secret" => _sentries.FieldRight(_tableInfo.Secret).CanDo(EFieldRight.Read) ? _persistedSecret : string.Empty,
+				"state" => _sentries.FieldRight(_tableInfo.State).CanDo(EFieldRight.Read) ? _persistedState : default,
+				"registered" => _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? (object)_persistedRegistered : System.DateTime.MinValue,
+				"registeredassociateid" => _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? _persistedRegisteredAssociateId : default,
+				"updated" => _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) ? (object)_persistedUpdated : System.DateTime.MinValue,
+				"updatedassociateid" => _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId : default,
+				"updatedcount" => _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : default,
+				"errorsemail" => _sentries.FieldRight(_tableInfo.ErrorsEmail).CanDo(EFieldRight.Read) ? _persistedErrorsEmail : string.Empty,
 				_ => throw new System.ArgumentException("Unknown field: " + field.Name),
 			};
 		}
@@ -252,37 +252,37 @@ public partial class WebhookRow : TableRowBase
 			switch (field.Name.ToLowerInvariant().Replace("_", ""))
 			{
 				case "webhookid":
-					return _sentries.FieldRight(_tableInfo.WebhookId).CanDo(EFieldRight.Show);
+					return _sentries.FieldRight(_tableInfo.WebhookId).CanDo(EFieldRight.Read);
 				case "name":
-					return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Show);
+					return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read);
 				case "events":
-					return _sentries.FieldRight(_tableInfo.Events).CanDo(EFieldRight.Show);
+					return _sentries.FieldRight(_tableInfo.Events).CanDo(EFieldRight.Read);
 				case "targeturl":
-					return _sentries.FieldRight(_tableInfo.TargetUrl).CanDo(EFieldRight.Show);
+					return _sentries.FieldRight(_tableInfo.TargetUrl).CanDo(EFieldRight.Read);
 				case "type":
-					return _sentries.FieldRight(_tableInfo.Type).CanDo(EFieldRight.Show);
+					return _sentries.FieldRight(_tableInfo.Type).CanDo(EFieldRight.Read);
 				case "applicationtoken":
-					return _sentries.FieldRight(_tableInfo.ApplicationToken).CanDo(EFieldRight.Show);
+					return _sentries.FieldRight(_tableInfo.ApplicationToken).CanDo(EFieldRight.Read);
 				case "headers":
-					return _sentries.FieldRight(_tableInfo.Headers).CanDo(EFieldRight.Show);
+					return _sentries.FieldRight(_tableInfo.Headers).CanDo(EFieldRight.Read);
 				case "properties":
-					return _sentries.FieldRight(_tableInfo.Properties).CanDo(EFieldRight.Show);
+					return _sentries.FieldRight(_tableInfo.Properties).CanDo(EFieldRight.Read);
 				case "secret":
-					return _sentries.FieldRight(_tableInfo.Secret).CanDo(EFieldRight.Show);
+					return _sentries.FieldRight(_tableInfo.Secret).CanDo(EFieldRight.Read);
 				case "state":
-					return _sentries.FieldRight(_tableInfo.State).CanDo(EFieldRight.Show);
+					return _sentries.FieldRight(_tableInfo.State).CanDo(EFieldRight.Read);
 				case "registered":
-					return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Show);
+					return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
 				case "registeredassociateid":
-					return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Show);
+					return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
 				case "updated":
-					return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Show);
+					return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
 				case "updatedassociateid":
-					return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Show);
+					return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
 				case "updatedcount":
-					return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Show);
+					return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
 				case "errorsemail":
-					return _sentries.FieldRight(_tableInfo.ErrorsEmail).CanDo(EFieldRight.Show);
+					return _sentries.FieldRight(_tableInfo.ErrorsEmail).CanDo(EFieldRight.Read);
 			}
 		}
 		return false;

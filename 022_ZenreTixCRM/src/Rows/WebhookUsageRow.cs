@@ -113,25 +113,25 @@ namespace ZenreTix.CRM.Rows
 						// When the caller lacks read rights on a field, its type's default is
 						// returned instead of the stored value, so a zero here can mean either a
 						// stored zero or a hidden value.
-						return _sentries.FieldRight(_tableInfo.WebhookUsageId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedWebhookUsageId : 0; // Mandatory
+						return _sentries.FieldRight(_tableInfo.WebhookUsageId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedWebhookUsageId : 0; // Mandatory
 					case "totalcalls": 
-						return _sentries.FieldRight(_tableInfo.TotalCalls).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedTotalCalls : 0; // Mandatory
+						return _sentries.FieldRight(_tableInfo.TotalCalls).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedTotalCalls : 0; // Mandatory
 					case "totalerrors": 
-						return _sentries.FieldRight(_tableInfo.TotalErrors).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedTotalErrors : 0; // Mandatory
+						return _sentries.FieldRight(_tableInfo.TotalErrors).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedTotalErrors : 0; // Mandatory
 					case "consecutiveerrors": 
-						return _sentries.FieldRight(_tableInfo.ConsecutiveErrors).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedConsecutiveErrors : 0; // Mandatory
+						return _sentries.FieldRight(_tableInfo.ConsecutiveErrors).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedConsecutiveErrors : 0; // Mandatory
 					case "lasterror": 
-						return _sentries.FieldRight(_tableInfo.LastError).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedLastError : string.Empty; // Mandatory
+						return _sentries.FieldRight(_tableInfo.LastError).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedLastError : string.Empty; // Mandatory
 					case "registered": 
-						return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedRegistered : DateTime.MinValue; // Mandatory
+						return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedRegistered : DateTime.MinValue; // Mandatory
 					case "registeredassociateid": 
-						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedRegisteredAssociateId : 0; // Mandatory
+						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedRegisteredAssociateId : 0; // Mandatory
 					case "updated": 
-						return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedUpdated : DateTime.MinValue; // Mandatory
+						return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdated : DateTime.MinValue; // Mandatory
 					case "updatedassociateid": 
-						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedUpdatedAssociateId : 0; // Mandatory
+						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdatedAssociateId : 0; // Mandatory
 					case "updatedcount": 
-						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.Read) ? _persistedUpdatedCount : (short)0; // Mandatory
+						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdatedCount : (short)0; // Mandatory
 					default: throw new System.ArgumentException("Unknown field: " + field.Name);
 				}
 			}
@@ -152,25 +152,25 @@ namespace ZenreTix.CRM.Rows
 				switch (field.Name.ToLowerInvariant().Replace("_", ""))
 				{
 					case "webhookusageid": 
-						return _sentries.FieldRight(_tableInfo.WebhookUsageId).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.WebhookUsageId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "totalcalls": 
-						return _sentries.FieldRight(_tableInfo.TotalCalls).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.TotalCalls).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "totalerrors": 
-						return _sentries.FieldRight(_tableInfo.TotalErrors).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.TotalErrors).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "consecutiveerrors": 
-						return _sentries.FieldRight(_tableInfo.ConsecutiveErrors).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.ConsecutiveErrors).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "lasterror": 
-						return _sentries.FieldRight(_tableInfo.LastError).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.LastError).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "registered": 
-						return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "registeredassociateid": 
-						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "updated": 
-						return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "updatedassociateid": 
-						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 					case "updatedcount": 
-						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.Read);
+						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 				}
 			}
 			// Also reached for a name that matches no case, so unknown fields give false here

@@ -470,19 +470,19 @@ public partial class WordRelationsRow : TableRowBase
                          // Without select rights, the field's default is returned instead of the
                          // persisted value: 0 for the key, Used and origin, and -1 for EntryWordId
                          // and EntryId, the same as the field initialisers.
-                         return (_sentries.FieldRight(_tableInfo.WordRelationsId).CanDo(EFieldRight.Select)) ? _persistedWordRelationsId : 0;
+                         return (_sentries.FieldRight(_tableInfo.WordRelationsId).CanDo(EFieldRight.Read)) ? _persistedWordRelationsId : 0;
 
                     case "entrywordid":
-                         return (_sentries.FieldRight(_tableInfo.EntryWordId).CanDo(EFieldRight.Select)) ? _persistedEntryWordId : -1;
+                         return (_sentries.FieldRight(_tableInfo.EntryWordId).CanDo(EFieldRight.Read)) ? _persistedEntryWordId : -1;
 
                     case "entryid":
-                         return (_sentries.FieldRight(_tableInfo.EntryId).CanDo(EFieldRight.Select)) ? _persistedEntryId : -1;
+                         return (_sentries.FieldRight(_tableInfo.EntryId).CanDo(EFieldRight.Read)) ? _persistedEntryId : -1;
 
                     case "used":
-                         return (_sentries.FieldRight(_tableInfo.Used).CanDo(EFieldRight.Select)) ? _persistedUsed : 0;
+                         return (_sentries.FieldRight(_tableInfo.Used).CanDo(EFieldRight.Read)) ? _persistedUsed : 0;
 
                     case "origin":
-                         return (_sentries.FieldRight(_tableInfo.RelationOrigin).CanDo(EFieldRight.Select)) ? _persistedRelationOrigin : 0;
+                         return (_sentries.FieldRight(_tableInfo.RelationOrigin).CanDo(EFieldRight.Read)) ? _persistedRelationOrigin : 0;
 
                     default:
                          throw new ArgumentException ("Unknown field: " + field.Name);
@@ -508,19 +508,19 @@ public partial class WordRelationsRow : TableRowBase
                switch (field.Name.ToLowerInvariant ().Replace ("_", ""))
                {
                     case "id":
-                         return (_sentries.FieldRight(_tableInfo.WordRelationsId).CanDo(EFieldRight.Select));
+                         return (_sentries.FieldRight(_tableInfo.WordRelationsId).CanDo(EFieldRight.Read));
 
                     case "entrywordid":
-                         return (_sentries.FieldRight(_tableInfo.EntryWordId).CanDo(EFieldRight.Select));
+                         return (_sentries.FieldRight(_tableInfo.EntryWordId).CanDo(EFieldRight.Read));
 
                     case "entryid":
-                         return (_sentries.FieldRight(_tableInfo.EntryId).CanDo(EFieldRight.Select));
+                         return (_sentries.FieldRight(_tableInfo.EntryId).CanDo(EFieldRight.Read));
 
                     case "used":
-                         return (_sentries.FieldRight(_tableInfo.Used).CanDo(EFieldRight.Select));
+                         return (_sentries.FieldRight(_tableInfo.Used).CanDo(EFieldRight.Read));
 
                     case "origin":
-                         return (_sentries.FieldRight(_tableInfo.RelationOrigin).CanDo(EFieldRight.Select));
+                         return (_sentries.FieldRight(_tableInfo.RelationOrigin).CanDo(EFieldRight.Read));
                }
           }
           return false;

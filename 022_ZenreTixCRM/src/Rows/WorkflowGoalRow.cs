@@ -501,7 +501,7 @@ namespace ZenreTix.CRM.Rows
 
                     // DemandRight runs before the field is set, so a denied write leaves the
                     // current value untouched.
-                    _sentries.FieldRight((WorkflowGoalTableInfo.FieldInfoWorkflowId)_tableInfo.WorkflowId).DemandRight(EFieldRight.IsReadWrite);
+                    _sentries.FieldRight((WorkflowGoalTableInfo.FieldInfoWorkflowId)_tableInfo.WorkflowId).DemandRight(EFieldRight.Write);
 					
 
 					_currentWorkflowId = value;
@@ -520,7 +520,7 @@ namespace ZenreTix.CRM.Rows
 			set {
 				if (_currentGoalType != value) {
 
-                    _sentries.FieldRight((WorkflowGoalTableInfo.FieldInfoGoalType)_tableInfo.GoalType).DemandRight(EFieldRight.IsReadWrite);
+                    _sentries.FieldRight((WorkflowGoalTableInfo.FieldInfoGoalType)_tableInfo.GoalType).DemandRight(EFieldRight.Write);
 					
 
 					_currentGoalType = value;
@@ -539,7 +539,7 @@ namespace ZenreTix.CRM.Rows
 			set {
 				if (_currentRegistered != value) {
 
-                    _sentries.FieldRight((WorkflowGoalTableInfo.FieldInfoRegistered)_tableInfo.Registered).DemandRight(EFieldRight.IsReadWrite);
+                    _sentries.FieldRight((WorkflowGoalTableInfo.FieldInfoRegistered)_tableInfo.Registered).DemandRight(EFieldRight.Write);
 					
 
 					_currentRegistered = value;
@@ -558,7 +558,7 @@ namespace ZenreTix.CRM.Rows
 			set {
 				if (_currentRegisteredAssociateId != value) {
 
-                    _sentries.FieldRight((WorkflowGoalTableInfo.FieldInfoRegisteredAssociateId)_tableInfo.RegisteredAssociateId).DemandRight(EFieldRight.IsReadWrite);
+                    _sentries.FieldRight((WorkflowGoalTableInfo.FieldInfoRegisteredAssociateId)_tableInfo.RegisteredAssociateId).DemandRight(EFieldRight.Write);
 					
 
 					_currentRegisteredAssociateId = value;
@@ -577,7 +577,7 @@ namespace ZenreTix.CRM.Rows
 			set {
 				if (_currentUpdated != value) {
 
-                    _sentries.FieldRight((WorkflowGoalTableInfo.FieldInfoUpdated)_tableInfo.Updated).DemandRight(EFieldRight.IsReadWrite);
+                    _sentries.FieldRight((WorkflowGoalTableInfo.FieldInfoUpdated)_tableInfo.Updated).DemandRight(EFieldRight.Write);
 					
 
 					_currentUpdated = value;
@@ -596,7 +596,7 @@ namespace ZenreTix.CRM.Rows
 			set {
 				if (_currentUpdatedAssociateId != value) {
 
-                    _sentries.FieldRight((WorkflowGoalTableInfo.FieldInfoUpdatedAssociateId)_tableInfo.UpdatedAssociateId).DemandRight(EFieldRight.IsReadWrite);
+                    _sentries.FieldRight((WorkflowGoalTableInfo.FieldInfoUpdatedAssociateId)_tableInfo.UpdatedAssociateId).DemandRight(EFieldRight.Write);
 					
 
 					_currentUpdatedAssociateId = value;
@@ -615,7 +615,7 @@ namespace ZenreTix.CRM.Rows
 			set {
 				if (_currentUpdatedCount != value) {
 
-                    _sentries.FieldRight((WorkflowGoalTableInfo.FieldInfoUpdatedCount)_tableInfo.UpdatedCount).DemandRight(EFieldRight.IsReadWrite);
+                    _sentries.FieldRight((WorkflowGoalTableInfo.FieldInfoUpdatedCount)_tableInfo.UpdatedCount).DemandRight(EFieldRight.Write);
 					
 
 					_currentUpdatedCount = value;

@@ -146,17 +146,17 @@ namespace ZenreTix.CRM.Rows
                     // Without read right the caller gets the type's empty value (0,
                     // DateTime.MinValue or a short 0) instead of the stored one, so a zero here
                     // does not prove the column holds zero.
-                    case "workflowrootsteplinkid": return _sentries.FieldRight(_tableInfo.WorkflowRootStepLinkId).CanDo(EFieldRight.CanRead) ? (object)_persistedWorkflowRootStepLinkId : 0;
-                    case "workflowid": return _sentries.FieldRight(_tableInfo.WorkflowId).CanDo(EFieldRight.CanRead) ? (object)_persistedWorkflowId : 0;
-                    case "workflowstepid": return _sentries.FieldRight(_tableInfo.WorkflowStepId).CanDo(EFieldRight.CanRead) ? (object)_persistedWorkflowStepId : 0;
-                    case "rank": return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.CanRead) ? (object)_persistedRank : 0;
-                    case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.CanRead) ? (object)_persistedRegistered : (object)DateTime.MinValue;
-                    case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.CanRead) ? (object)_persistedRegisteredAssociateId : 0;
-                    case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.CanRead) ? (object)_persistedUpdated : (object)DateTime.MinValue;
-                    case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.CanRead) ? (object)_persistedUpdatedAssociateId : 0;
+                    case "workflowrootsteplinkid": return _sentries.FieldRight(_tableInfo.WorkflowRootStepLinkId).CanDo(EFieldRight.Read) ? (object)_persistedWorkflowRootStepLinkId : 0;
+                    case "workflowid": return _sentries.FieldRight(_tableInfo.WorkflowId).CanDo(EFieldRight.Read) ? (object)_persistedWorkflowId : 0;
+                    case "workflowstepid": return _sentries.FieldRight(_tableInfo.WorkflowStepId).CanDo(EFieldRight.Read) ? (object)_persistedWorkflowStepId : 0;
+                    case "rank": return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.Read) ? (object)_persistedRank : 0;
+                    case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? (object)_persistedRegistered : (object)DateTime.MinValue;
+                    case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? (object)_persistedRegisteredAssociateId : 0;
+                    case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) ? (object)_persistedUpdated : (object)DateTime.MinValue;
+                    case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? (object)_persistedUpdatedAssociateId : 0;
                     // The cast to short keeps the boxed type the same as the real value; a boxed
                     // int 0 would fail an unboxing cast to short.
-                    case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.CanRead) ? (object)_persistedUpdatedCount : (object)(short) 0;
+                    case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? (object)_persistedUpdatedCount : (object)(short) 0;
                     default: throw new ArgumentException("Unknown field: " + field.Name);
                 }
             }
@@ -174,15 +174,15 @@ namespace ZenreTix.CRM.Rows
             {
                 switch (field.Name.ToLowerInvariant().Replace("_", ""))
                 {
-                    case "workflowrootsteplinkid": return _sentries.FieldRight(_tableInfo.WorkflowRootStepLinkId).CanDo(EFieldRight.CanRead);
-                    case "workflowid": return _sentries.FieldRight(_tableInfo.WorkflowId).CanDo(EFieldRight.CanRead);
-                    case "workflowstepid": return _sentries.FieldRight(_tableInfo.WorkflowStepId).CanDo(EFieldRight.CanRead);
-                    case "rank": return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.CanRead);
-                    case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.CanRead);
-                    case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.CanRead);
-                    case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.CanRead);
-                    case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.CanRead);
-                    case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.CanRead);
+                    case "workflowrootsteplinkid": return _sentries.FieldRight(_tableInfo.WorkflowRootStepLinkId).CanDo(EFieldRight.Read);
+                    case "workflowid": return _sentries.FieldRight(_tableInfo.WorkflowId).CanDo(EFieldRight.Read);
+                    case "workflowstepid": return _sentries.FieldRight(_tableInfo.WorkflowStepId).CanDo(EFieldRight.Read);
+                    case "rank": return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.Read);
+                    case "registered": return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
+                    case "registeredassociateid": return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
+                    case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
+                    case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
+                    case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
                 }
             }
 
@@ -385,10 +385,10 @@ namespace ZenreTix.CRM.Rows
         {
             // While the row is saving, the raw value is returned whatever the read rights, so the
             // save sees the real data; otherwise a missing read right yields 0.
-            get { return (IsSaving || _sentries.FieldRight(_tableInfo.WorkflowId).CanDo(EFieldRight.CanRead)) ? _currentWorkflowId : 0; }
+            get { return (IsSaving || _sentries.FieldRight(_tableInfo.WorkflowId).CanDo(EFieldRight.Read)) ? _currentWorkflowId : 0; }
             // Write right is demanded only when the value really changes, so assigning the same
             // value never throws even without write right.
-            set { if (_currentWorkflowId != value) { _sentries.FieldRight(_tableInfo.WorkflowId).DemandRight(EFieldRight.CanWrite); _currentWorkflowId = value; } }
+            set { if (_currentWorkflowId != value) { _sentries.FieldRight(_tableInfo.WorkflowId).DemandRight(EFieldRight.Write); _currentWorkflowId = value; } }
         }
 
         /// <summary>
@@ -396,8 +396,8 @@ namespace ZenreTix.CRM.Rows
         /// </summary>
         public virtual int WorkflowStepId
         {
-            get { return (IsSaving || _sentries.FieldRight(_tableInfo.WorkflowStepId).CanDo(EFieldRight.CanRead)) ? _currentWorkflowStepId : 0; }
-            set { if (_currentWorkflowStepId != value) { _sentries.FieldRight(_tableInfo.WorkflowStepId).DemandRight(EFieldRight.CanWrite); _currentWorkflowStepId = value; } }
+            get { return (IsSaving || _sentries.FieldRight(_tableInfo.WorkflowStepId).CanDo(EFieldRight.Read)) ? _currentWorkflowStepId : 0; }
+            set { if (_currentWorkflowStepId != value) { _sentries.FieldRight(_tableInfo.WorkflowStepId).DemandRight(EFieldRight.Write); _currentWorkflowStepId = value; } }
         }
 
         /// <summary>
@@ -405,8 +405,8 @@ namespace ZenreTix.CRM.Rows
         /// </summary>
         public virtual int Rank
         {
-            get { return (IsSaving || _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.CanRead)) ? _currentRank : 0; }
-            set { if (_currentRank != value) { _sentries.FieldRight(_tableInfo.Rank).DemandRight(EFieldRight.CanWrite); _currentRank = value; } }
+            get { return (IsSaving || _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.Read)) ? _currentRank : 0; }
+            set { if (_currentRank != value) { _sentries.FieldRight(_tableInfo.Rank).DemandRight(EFieldRight.Write); _currentRank = value; } }
         }
 
         /// <summary>
@@ -414,8 +414,8 @@ namespace ZenreTix.CRM.Rows
         /// </summary>
         public virtual DateTime Registered
         {
-            get { return (IsSaving || _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.CanRead)) ? _currentRegistered : DateTime.MinValue; }
-            set { if (_currentRegistered != value) { _sentries.FieldRight(_tableInfo.Registered).DemandRight(EFieldRight.CanWrite); _currentRegistered = value; } }
+            get { return (IsSaving || _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read)) ? _currentRegistered : DateTime.MinValue; }
+            set { if (_currentRegistered != value) { _sentries.FieldRight(_tableInfo.Registered).DemandRight(EFieldRight.Write); _currentRegistered = value; } }
         }
 
         /// <summary>
@@ -423,8 +423,8 @@ namespace ZenreTix.CRM.Rows
         /// </summary>
         public virtual int RegisteredAssociateId
         {
-            get { return (IsSaving || _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.CanRead)) ? _currentRegisteredAssociateId : 0; }
-            set { if (_currentRegisteredAssociateId != value) { _sentries.FieldRight(_tableInfo.RegisteredAssociateId).DemandRight(EFieldRight.CanWrite); _currentRegisteredAssociateId = value; } }
+            get { return (IsSaving || _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read)) ? _currentRegisteredAssociateId : 0; }
+            set { if (_currentRegisteredAssociateId != value) { _sentries.FieldRight(_tableInfo.RegisteredAssociateId).DemandRight(EFieldRight.Write); _currentRegisteredAssociateId = value; } }
         }
 
         /// <summary>
@@ -432,8 +432,8 @@ namespace ZenreTix.CRM.Rows
         /// </summary>
         public virtual DateTime Updated
         {
-            get { return (IsSaving || _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.CanRead)) ? _currentUpdated : DateTime.MinValue; }
-            set { if (_currentUpdated != value) { _sentries.FieldRight(_tableInfo.Updated).DemandRight(EFieldRight.CanWrite); _currentUpdated = value; } }
+            get { return (IsSaving || _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read)) ? _currentUpdated : DateTime.MinValue; }
+            set { if (_currentUpdated != value) { _sentries.FieldRight(_tableInfo.Updated).DemandRight(EFieldRight.Write); _currentUpdated = value; } }
         }
 
         /// <summary>
@@ -441,8 +441,8 @@ namespace ZenreTix.CRM.Rows
         /// </summary>
         public virtual int UpdatedAssociateId
         {
-            get { return (IsSaving || _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.CanRead)) ? _currentUpdatedAssociateId : 0; }
-            set { if (_currentUpdatedAssociateId != value) { _sentries.FieldRight(_tableInfo.UpdatedAssociateId).DemandRight(EFieldRight.CanWrite); _currentUpdatedAssociateId = value; } }
+            get { return (IsSaving || _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read)) ? _currentUpdatedAssociateId : 0; }
+            set { if (_currentUpdatedAssociateId != value) { _sentries.FieldRight(_tableInfo.UpdatedAssociateId).DemandRight(EFieldRight.Write); _currentUpdatedAssociateId = value; } }
         }
 
         /// <summary>
@@ -450,8 +450,8 @@ namespace ZenreTix.CRM.Rows
         /// </summary>
         public virtual Int16 UpdatedCount
         {
-            get { return (IsSaving || _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.CanRead)) ? _currentUpdatedCount : (short) 0; }
-            set { if (_currentUpdatedCount != value) { _sentries.FieldRight(_tableInfo.UpdatedCount).DemandRight(EFieldRight.CanWrite); _currentUpdatedCount = value; } }
+            get { return (IsSaving || _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read)) ? _currentUpdatedCount : (short) 0; }
+            set { if (_currentUpdatedCount != value) { _sentries.FieldRight(_tableInfo.UpdatedCount).DemandRight(EFieldRight.Write); _currentUpdatedCount = value; } }
         }
 
         protected override void Reset()

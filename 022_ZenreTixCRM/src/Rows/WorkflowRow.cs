@@ -230,7 +230,7 @@ public class WorkflowRow : TableRowBase {
     }
 
     private bool CanReadField(ZenreTix.Data.SQL.FieldInfo field) {
-        return _sentries.FieldRight(field).CanDo(ZenreTix.Data.EFieldRight.READ);
+        return _sentries.FieldRight(field).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
     }
 
     /// <exclude/>
@@ -403,7 +403,7 @@ public class WorkflowRow : TableRowBase {
     public override void SetRowAsNew() {
         // Turning a row back into a new one discards its id, so this needs WRITE rights on the
         // primary key field.
-        _sentries.FieldRight(_tableInfo.WorkflowId).DemandRight(ZenreTix.Data.EFieldRight.WRITE);
+        _sentries.FieldRight(_tableInfo.WorkflowId).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
 
         _persistedWorkflowId = 0;
         // With the persisted id at 0 and the current id at -1, IsDirty is true straight away.
@@ -551,7 +551,7 @@ public class WorkflowRow : TableRowBase {
         get {
             // While saving, the real value is returned even without READ rights, so the save
             // writes the stored value and not the empty placeholder.
-            if (!IsSaving && !_sentries.FieldRight(_tableInfo.Name).CanDo(ZenreTix.Data.EFieldRight.READ))
+            if (!IsSaving && !_sentries.FieldRight(_tableInfo.Name).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
                 return string.Empty;
             return _currentName;
         }
@@ -559,7 +559,7 @@ public class WorkflowRow : TableRowBase {
             // WRITE rights are demanded only when the value actually changes, so setting the same
             // value again never throws.
             if (_currentName != value) {
-                _sentries.FieldRight(_tableInfo.Name).DemandRight(ZenreTix.Data.EFieldRight.WRITE);
+                _sentries.FieldRight(_tableInfo.Name).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                 _currentName = value;
             }
         }
@@ -570,13 +570,13 @@ public class WorkflowRow : TableRowBase {
     /// </summary>
     virtual public string Description {
         get {
-            if (!IsSaving && !_sentries.FieldRight(_tableInfo.Description).CanDo(ZenreTix.Data.EFieldRight.READ))
+            if (!IsSaving && !_sentries.FieldRight(_tableInfo.Description).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
                 return string.Empty;
             return _currentDescription;
         }
         set {
             if (_currentDescription != value) {
-                _sentries.FieldRight(_tableInfo.Description).DemandRight(ZenreTix.Data.EFieldRight.WRITE);
+                _sentries.FieldRight(_tableInfo.Description).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                 _currentDescription = value;
             }
         }
@@ -587,13 +587,13 @@ public class WorkflowRow : TableRowBase {
     /// </summary>
     virtual public WorkflowDefinitionStatus Status {
         get {
-            if (!IsSaving && !_sentries.FieldRight(_tableInfo.Status).CanDo(ZenreTix.Data.EFieldRight.READ))
+            if (!IsSaving && !_sentries.FieldRight(_tableInfo.Status).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
                 return default;
             return _currentStatus;
         }
         set {
             if (_currentStatus != value) {
-                _sentries.FieldRight(_tableInfo.Status).DemandRight(ZenreTix.Data.EFieldRight.WRITE);
+                _sentries.FieldRight(_tableInfo.Status).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                 _currentStatus = value;
             }
         }
@@ -604,13 +604,13 @@ public class WorkflowRow : TableRowBase {
     /// </summary>
     virtual public int AssociateId {
         get {
-            if (!IsSaving && !_sentries.FieldRight(_tableInfo.AssociateId).CanDo(ZenreTix.Data.EFieldRight.READ))
+            if (!IsSaving && !_sentries.FieldRight(_tableInfo.AssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
                 return 0;
             return _currentAssociateId;
         }
         set {
             if (_currentAssociateId != value) {
-                _sentries.FieldRight(_tableInfo.AssociateId).DemandRight(ZenreTix.Data.EFieldRight.WRITE);
+                _sentries.FieldRight(_tableInfo.AssociateId).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                 _currentAssociateId = value;
                 // Changing the owner also replaces GroupId with that associate's default user
                 // group. The GroupId setter demands WRITE on GroupId and clears rights again, so a
@@ -629,13 +629,13 @@ public class WorkflowRow : TableRowBase {
     /// </summary>
     virtual public int GroupId {
         get {
-            if (!IsSaving && !_sentries.FieldRight(_tableInfo.GroupId).CanDo(ZenreTix.Data.EFieldRight.READ))
+            if (!IsSaving && !_sentries.FieldRight(_tableInfo.GroupId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
                 return 0;
             return _currentGroupId;
         }
         set {
             if (_currentGroupId != value) {
-                _sentries.FieldRight(_tableInfo.GroupId).DemandRight(ZenreTix.Data.EFieldRight.WRITE);
+                _sentries.FieldRight(_tableInfo.GroupId).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                 _currentGroupId = value;
                 // GroupId takes part in the rights decision, so cached rights must be recomputed
                 // after it changes.
@@ -649,13 +649,13 @@ public class WorkflowRow : TableRowBase {
     /// </summary>
     virtual public short StartOnlyOnce {
         get {
-            if (!IsSaving && !_sentries.FieldRight(_tableInfo.StartOnlyOnce).CanDo(ZenreTix.Data.EFieldRight.READ))
+            if (!IsSaving && !_sentries.FieldRight(_tableInfo.StartOnlyOnce).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
                 return 0;
             return _currentStartOnlyOnce;
         }
         set {
             if (_currentStartOnlyOnce != value) {
-                _sentries.FieldRight(_tableInfo.StartOnlyOnce).DemandRight(ZenreTix.Data.EFieldRight.WRITE);
+                _sentries.FieldRight(_tableInfo.StartOnlyOnce).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                 _currentStartOnlyOnce = value;
             }
         }
@@ -666,13 +666,13 @@ public class WorkflowRow : TableRowBase {
     /// </summary>
     virtual public short JumpToFinish {
         get {
-            if (!IsSaving && !_sentries.FieldRight(_tableInfo.JumpToFinish).CanDo(ZenreTix.Data.EFieldRight.READ))
+            if (!IsSaving && !_sentries.FieldRight(_tableInfo.JumpToFinish).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
                 return 0;
             return _currentJumpToFinish;
         }
         set {
             if (_currentJumpToFinish != value) {
-                _sentries.FieldRight(_tableInfo.JumpToFinish).DemandRight(ZenreTix.Data.EFieldRight.WRITE);
+                _sentries.FieldRight(_tableInfo.JumpToFinish).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                 _currentJumpToFinish = value;
             }
         }
@@ -683,13 +683,13 @@ public class WorkflowRow : TableRowBase {
     /// </summary>
     virtual public short VisibleForAll {
         get {
-            if (!IsSaving && !_sentries.FieldRight(_tableInfo.VisibleForAll).CanDo(ZenreTix.Data.EFieldRight.READ))
+            if (!IsSaving && !_sentries.FieldRight(_tableInfo.VisibleForAll).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
                 return 0;
             return _currentVisibleForAll;
         }
         set {
             if (_currentVisibleForAll != value) {
-                _sentries.FieldRight(_tableInfo.VisibleForAll).DemandRight(ZenreTix.Data.EFieldRight.WRITE);
+                _sentries.FieldRight(_tableInfo.VisibleForAll).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                 _currentVisibleForAll = value;
                 // Visibility changes who may read or write the row, so cached field rights are
                 // cleared to force a fresh evaluation.
@@ -703,13 +703,13 @@ public class WorkflowRow : TableRowBase {
     /// </summary>
     virtual public int[] VisibleForAssociates {
         get {
-            if (!IsSaving && !_sentries.FieldRight(_tableInfo.VisibleForAssociates).CanDo(ZenreTix.Data.EFieldRight.READ))
+            if (!IsSaving && !_sentries.FieldRight(_tableInfo.VisibleForAssociates).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
                 return [];
             return _currentVisibleForAssociates;
         }
         set {
             if (_currentVisibleForAssociates != value) {
-                _sentries.FieldRight(_tableInfo.VisibleForAssociates).DemandRight(ZenreTix.Data.EFieldRight.WRITE);
+                _sentries.FieldRight(_tableInfo.VisibleForAssociates).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                 _currentVisibleForAssociates = value;
                 // The new array reference is kept as given, not copied. Later edits to the
                 // caller's array are therefore not seen as a change by the setter.
@@ -723,13 +723,13 @@ public class WorkflowRow : TableRowBase {
     /// </summary>
     virtual public int[] VisibleForGroups {
         get {
-            if (!IsSaving && !_sentries.FieldRight(_tableInfo.VisibleForGroups).CanDo(ZenreTix.Data.EFieldRight.READ))
+            if (!IsSaving && !_sentries.FieldRight(_tableInfo.VisibleForGroups).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
                 return [];
             return _currentVisibleForGroups;
         }
         set {
             if (_currentVisibleForGroups != value) {
-                _sentries.FieldRight(_tableInfo.VisibleForGroups).DemandRight(ZenreTix.Data.EFieldRight.WRITE);
+                _sentries.FieldRight(_tableInfo.VisibleForGroups).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                 _currentVisibleForGroups = value;
                 // As with VisibleForAssociates, the array is stored by reference and the cached
                 // rights are cleared.
@@ -743,13 +743,13 @@ public class WorkflowRow : TableRowBase {
     /// </summary>
     virtual public DateTime Registered {
         get {
-            if (!IsSaving && !_sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.READ))
+            if (!IsSaving && !_sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
                 return DateTime.MinValue;
             return _currentRegistered;
         }
         set {
             if (_currentRegistered != value) {
-                _sentries.FieldRight(_tableInfo.Registered).DemandRight(ZenreTix.Data.EFieldRight.WRITE);
+                _sentries.FieldRight(_tableInfo.Registered).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                 _currentRegistered = value;
             }
         }
@@ -760,13 +760,13 @@ public class WorkflowRow : TableRowBase {
     /// </summary>
     virtual public int RegisteredAssociateId {
         get {
-            if (!IsSaving && !_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.READ))
+            if (!IsSaving && !_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
                 return 0;
             return _currentRegisteredAssociateId;
         }
         set {
             if (_currentRegisteredAssociateId != value) {
-                _sentries.FieldRight(_tableInfo.RegisteredAssociateId).DemandRight(ZenreTix.Data.EFieldRight.WRITE);
+                _sentries.FieldRight(_tableInfo.RegisteredAssociateId).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                 _currentRegisteredAssociateId = value;
             }
         }
@@ -777,13 +777,13 @@ public class WorkflowRow : TableRowBase {
     /// </summary>
     virtual public DateTime Updated {
         get {
-            if (!IsSaving && !_sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.READ))
+            if (!IsSaving && !_sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
                 return DateTime.MinValue;
             return _currentUpdated;
         }
         set {
             if (_currentUpdated != value) {
-                _sentries.FieldRight(_tableInfo.Updated).DemandRight(ZenreTix.Data.EFieldRight.WRITE);
+                _sentries.FieldRight(_tableInfo.Updated).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                 _currentUpdated = value;
             }
         }
@@ -794,13 +794,13 @@ public class WorkflowRow : TableRowBase {
     /// </summary>
     virtual public int UpdatedAssociateId {
         get {
-            if (!IsSaving && !_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.READ))
+            if (!IsSaving && !_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
                 return 0;
             return _currentUpdatedAssociateId;
         }
         set {
             if (_currentUpdatedAssociateId != value) {
-                _sentries.FieldRight(_tableInfo.UpdatedAssociateId).DemandRight(ZenreTix.Data.EFieldRight.WRITE);
+                _sentries.FieldRight(_tableInfo.UpdatedAssociateId).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                 _currentUpdatedAssociateId = value;
             }
         }
@@ -811,13 +811,13 @@ public class WorkflowRow : TableRowBase {
     /// </summary>
     virtual public short UpdatedCount {
         get {
-            if (!IsSaving && !_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.READ))
+            if (!IsSaving && !_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
                 return 0;
             return _currentUpdatedCount;
         }
         set {
             if (_currentUpdatedCount != value) {
-                _sentries.FieldRight(_tableInfo.UpdatedCount).DemandRight(ZenreTix.Data.EFieldRight.WRITE);
+                _sentries.FieldRight(_tableInfo.UpdatedCount).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                 _currentUpdatedCount = value;
             }
         }

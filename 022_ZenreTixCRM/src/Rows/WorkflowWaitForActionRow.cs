@@ -229,23 +229,23 @@ namespace ZenreTix.CRM.Rows
                         // DateTime.MinValue, instead of the stored value. Callers cannot tell this
                         // apart from a real 0. IsPersistedFieldValueKnown exists to make that
                         // distinction.
-                        return _sentries.FieldRight(_tableInfo.WorkflowWaitForActionId).CanDo(Data.EFieldRight.Read) ? _persistedWorkflowWaitForActionId : 0;
+                        return _sentries.FieldRight(_tableInfo.WorkflowWaitForActionId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedWorkflowWaitForActionId : 0;
                     case "workflowstepid":
-                        return _sentries.FieldRight(_tableInfo.WorkflowStepId).CanDo(Data.EFieldRight.Read) ? _persistedWorkflowStepId : 0;
+                        return _sentries.FieldRight(_tableInfo.WorkflowStepId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedWorkflowStepId : 0;
                     case "actiontype":
-                        return _sentries.FieldRight(_tableInfo.ActionType).CanDo(Data.EFieldRight.Read) ? _persistedActionType : 0;
+                        return _sentries.FieldRight(_tableInfo.ActionType).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedActionType : 0;
                     case "rank":
-                        return _sentries.FieldRight(_tableInfo.Rank).CanDo(Data.EFieldRight.Read) ? _persistedRank : 0;
+                        return _sentries.FieldRight(_tableInfo.Rank).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedRank : 0;
                     case "registered":
-                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(Data.EFieldRight.Read) ? _persistedRegistered : DateTime.MinValue;
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedRegistered : DateTime.MinValue;
                     case "registeredassociateid":
-                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(Data.EFieldRight.Read) ? _persistedRegisteredAssociateId : 0;
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedRegisteredAssociateId : 0;
                     case "updated":
-                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(Data.EFieldRight.Read) ? _persistedUpdated : DateTime.MinValue;
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdated : DateTime.MinValue;
                     case "updatedassociateid":
-                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(Data.EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
                     case "updatedcount":
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(Data.EFieldRight.Read) ? _persistedUpdatedCount : default(short);
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedUpdatedCount : default(short);
 
                     default:
                         throw new ArgumentException("Unknown field: " + field.Name);
@@ -265,23 +265,23 @@ namespace ZenreTix.CRM.Rows
                 switch (field.Name.ToLowerInvariant().Replace("_", ""))
                 {
                     case "workflowwaitforactionid":
-                        return _sentries.FieldRight(_tableInfo.WorkflowWaitForActionId).CanDo(Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.WorkflowWaitForActionId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "workflowstepid":
-                        return _sentries.FieldRight(_tableInfo.WorkflowStepId).CanDo(Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.WorkflowStepId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "actiontype":
-                        return _sentries.FieldRight(_tableInfo.ActionType).CanDo(Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.ActionType).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "rank":
-                        return _sentries.FieldRight(_tableInfo.Rank).CanDo(Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.Rank).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "registered":
-                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "registeredassociateid":
-                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "updated":
-                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "updatedassociateid":
-                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                     case "updatedcount":
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(Data.EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
 
                     default:
                         // An unknown field name gives false here, while GetPersistedFieldValue
@@ -470,7 +470,7 @@ namespace ZenreTix.CRM.Rows
             {
                 // While the row is saving, the read right is skipped so that the real value
                 // reaches the database. Otherwise an unreadable field reports its default.
-                if (!IsSaving && !_sentries.FieldRight(_tableInfo.WorkflowStepId).CanDo(Data.EFieldRight.Read))
+                if (!IsSaving && !_sentries.FieldRight(_tableInfo.WorkflowStepId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
                     return default(int);
 
                 return _currentWorkflowStepId;
@@ -481,7 +481,7 @@ namespace ZenreTix.CRM.Rows
                 // current value again succeeds even without write right.
                 if (_currentWorkflowStepId != value)
                 {
-                    _sentries.FieldRight(_tableInfo.WorkflowStepId).DemandRight(Data.EFieldRight.Write);
+                    _sentries.FieldRight(_tableInfo.WorkflowStepId).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                     _currentWorkflowStepId = value;
                 }
             }
@@ -498,7 +498,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                if (!IsSaving && !_sentries.FieldRight(_tableInfo.ActionType).CanDo(Data.EFieldRight.Read))
+                if (!IsSaving && !_sentries.FieldRight(_tableInfo.ActionType).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
                     return default(Data.WorkflowWaitForActionType);
 
                 return _currentActionType;
@@ -507,7 +507,7 @@ namespace ZenreTix.CRM.Rows
             {
                 if (_currentActionType != value)
                 {
-                    _sentries.FieldRight(_tableInfo.ActionType).DemandRight(Data.EFieldRight.Write);
+                    _sentries.FieldRight(_tableInfo.ActionType).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                     _currentActionType = value;
                 }
             }
@@ -524,7 +524,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                if (!IsSaving && !_sentries.FieldRight(_tableInfo.Rank).CanDo(Data.EFieldRight.Read))
+                if (!IsSaving && !_sentries.FieldRight(_tableInfo.Rank).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
                     return default(int);
 
                 return _currentRank;
@@ -533,7 +533,7 @@ namespace ZenreTix.CRM.Rows
             {
                 if (_currentRank != value)
                 {
-                    _sentries.FieldRight(_tableInfo.Rank).DemandRight(Data.EFieldRight.Write);
+                    _sentries.FieldRight(_tableInfo.Rank).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                     _currentRank = value;
                 }
             }
@@ -550,7 +550,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                if (!IsSaving && !_sentries.FieldRight(_tableInfo.Registered).CanDo(Data.EFieldRight.Read))
+                if (!IsSaving && !_sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
                     return DateTime.MinValue;
 
                 return _currentRegistered;
@@ -559,7 +559,7 @@ namespace ZenreTix.CRM.Rows
             {
                 if (_currentRegistered != value)
                 {
-                    _sentries.FieldRight(_tableInfo.Registered).DemandRight(Data.EFieldRight.Write);
+                    _sentries.FieldRight(_tableInfo.Registered).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                     _currentRegistered = value;
                 }
             }
@@ -576,7 +576,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                if (!IsSaving && !_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(Data.EFieldRight.Read))
+                if (!IsSaving && !_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
                     return default(int);
 
                 return _currentRegisteredAssociateId;
@@ -585,7 +585,7 @@ namespace ZenreTix.CRM.Rows
             {
                 if (_currentRegisteredAssociateId != value)
                 {
-                    _sentries.FieldRight(_tableInfo.RegisteredAssociateId).DemandRight(Data.EFieldRight.Write);
+                    _sentries.FieldRight(_tableInfo.RegisteredAssociateId).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                     _currentRegisteredAssociateId = value;
                 }
             }
@@ -602,7 +602,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                if (!IsSaving && !_sentries.FieldRight(_tableInfo.Updated).CanDo(Data.EFieldRight.Read))
+                if (!IsSaving && !_sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
                     return DateTime.MinValue;
 
                 return _currentUpdated;
@@ -611,7 +611,7 @@ namespace ZenreTix.CRM.Rows
             {
                 if (_currentUpdated != value)
                 {
-                    _sentries.FieldRight(_tableInfo.Updated).DemandRight(Data.EFieldRight.Write);
+                    _sentries.FieldRight(_tableInfo.Updated).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                     _currentUpdated = value;
                 }
             }
@@ -628,7 +628,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                if (!IsSaving && !_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(Data.EFieldRight.Read))
+                if (!IsSaving && !_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
                     return default(int);
 
                 return _currentUpdatedAssociateId;
@@ -637,7 +637,7 @@ namespace ZenreTix.CRM.Rows
             {
                 if (_currentUpdatedAssociateId != value)
                 {
-                    _sentries.FieldRight(_tableInfo.UpdatedAssociateId).DemandRight(Data.EFieldRight.Write);
+                    _sentries.FieldRight(_tableInfo.UpdatedAssociateId).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                     _currentUpdatedAssociateId = value;
                 }
             }
@@ -654,7 +654,7 @@ namespace ZenreTix.CRM.Rows
         {
             get
             {
-                if (!IsSaving && !_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(Data.EFieldRight.Read))
+                if (!IsSaving && !_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
                     return default(short);
 
                 return _currentUpdatedCount;
@@ -663,7 +663,7 @@ namespace ZenreTix.CRM.Rows
             {
                 if (_currentUpdatedCount != value)
                 {
-                    _sentries.FieldRight(_tableInfo.UpdatedCount).DemandRight(Data.EFieldRight.Write);
+                    _sentries.FieldRight(_tableInfo.UpdatedCount).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                     _currentUpdatedCount = value;
                 }
             }

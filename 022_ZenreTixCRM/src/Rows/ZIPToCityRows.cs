@@ -124,7 +124,7 @@ public class ZipToCityRows : TableRowsBase
                 Restriction result = null;
                 switch (_citySearchType)
                 {
-                    case StringSearchType.StartsWith:
+                    case StringSearchType.BeginsWith:
                         // The wildcard is added to the parameter value and not the SQL text, so
                         // the city value stays a bound parameter.
                         result = TableInfo.City
@@ -236,7 +236,7 @@ public class ZipToCityRows : TableRowsBase
                         .Equal(S.Parameter(_countryId));
                 switch (_zipcodeSearchType)
                 {
-                    case StringSearchType.StartsWith:
+                    case StringSearchType.BeginsWith:
                         result = result.And(TableInfo.Zipcode.Like(S.Parameter(_zipcode + "%")));
                         break;
                     case StringSearchType.EndsWith:

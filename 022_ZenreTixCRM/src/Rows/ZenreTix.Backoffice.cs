@@ -137,35 +137,35 @@ namespace ZenreTix.CRM.Rows {
                         // When read rights are denied, the type's default (0, MinValue or a short
                         // 0) is returned. A caller cannot tell this from a real stored zero, so
                         // use IsPersistedFieldValueKnown to tell them apart.
-                        return ((_sentries.FieldRight(_tableInfo.TicketTypePriorityId).CanDo(ZenreTix.Data.EFieldRight.Read) == true) 
+                        return ((_sentries.FieldRight(_tableInfo.TicketTypePriorityId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true) 
                                     ? _persistedTicketTypePriorityId
                                     : 0);
                     case "tickettypeid":
-                        return ((_sentries.FieldRight(_tableInfo.TicketTypeId).CanDo(ZenreTix.Data.EFieldRight.Read) == true) 
+                        return ((_sentries.FieldRight(_tableInfo.TicketTypeId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true) 
                                     ? _persistedTicketTypeId
                                     : 0);
                     case "ticketpriorityid":
-                        return ((_sentries.FieldRight(_tableInfo.TicketPriorityId).CanDo(ZenreTix.Data.EFieldRight.Read) == true) 
+                        return ((_sentries.FieldRight(_tableInfo.TicketPriorityId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true) 
                                     ? _persistedTicketPriorityId
                                     : 0);
                     case "registered":
-                        return ((_sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.Read) == true) 
+                        return ((_sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true) 
                                     ? _persistedRegistered
                                     : System.DateTime.MinValue);
                     case "registeredassociateid":
-                        return ((_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read) == true) 
+                        return ((_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true) 
                                     ? _persistedRegisteredAssociateId
                                     : 0);
                     case "updated":
-                        return ((_sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.Read) == true) 
+                        return ((_sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true) 
                                     ? _persistedUpdated
                                     : System.DateTime.MinValue);
                     case "updatedassociateid":
-                        return ((_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read) == true) 
+                        return ((_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true) 
                                     ? _persistedUpdatedAssociateId
                                     : 0);
                     case "updatedcount":
-                        return ((_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.Read) == true) 
+                        return ((_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true) 
                                     ? _persistedUpdatedCount
                                     : ((short)(0)));
                 }
@@ -185,21 +185,21 @@ namespace ZenreTix.CRM.Rows {
                 // name returns false here instead of throwing.
                 switch (field.Name.ToLowerInvariant().Replace("_", "")) {
                     case "tickettypepriorityid":
-                        return (_sentries.FieldRight(_tableInfo.TicketTypePriorityId).CanDo(ZenreTix.Data.EFieldRight.Read) == true);
+                        return (_sentries.FieldRight(_tableInfo.TicketTypePriorityId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true);
                     case "tickettypeid":
-                        return (_sentries.FieldRight(_tableInfo.TicketTypeId).CanDo(ZenreTix.Data.EFieldRight.Read) == true);
+                        return (_sentries.FieldRight(_tableInfo.TicketTypeId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true);
                     case "ticketpriorityid":
-                        return (_sentries.FieldRight(_tableInfo.TicketPriorityId).CanDo(ZenreTix.Data.EFieldRight.Read) == true);
+                        return (_sentries.FieldRight(_tableInfo.TicketPriorityId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true);
                     case "registered":
-                        return (_sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.Data.EFieldRight.Read) == true);
+                        return (_sentries.FieldRight(_tableInfo.Registered).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true);
                     case "registeredassociateid":
-                        return (_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read) == true);
+                        return (_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true);
                     case "updated":
-                        return (_sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.Data.EFieldRight.Read) == true);
+                        return (_sentries.FieldRight(_tableInfo.Updated).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true);
                     case "updatedassociateid":
-                        return (_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.Data.EFieldRight.Read) == true);
+                        return (_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true);
                     case "updatedcount":
-                        return (_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.Data.EFieldRight.Read) == true);
+                        return (_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) == true);
                 }
                 return false;
             }

@@ -161,27 +161,27 @@ public partial class AutosaveRow : ZenreTix.CRM.Rows.TableRowBase
                     // Without read rights the stored default is returned in place of the real
                     // value: 0 for the key and content type, -1 for IndexId, DateTime.MinValue and
                     // an empty string. This hides the value without throwing.
-                    if (!_sentries.FieldRight(_tableInfo.AutosaveId).CanDo(ZenreTix.Data.EFieldRight.Read)) return (int)0;
+                    if (!_sentries.FieldRight(_tableInfo.AutosaveId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) return (int)0;
                     return _persistedAutosaveId;
                 }
                 case "indexid":
                 {
-                    if (!_sentries.FieldRight(_tableInfo.IndexId).CanDo(ZenreTix.Data.EFieldRight.Read)) return (int)-1;
+                    if (!_sentries.FieldRight(_tableInfo.IndexId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) return (int)-1;
                     return _persistedIndexId;
                 }
                 case "contenttype":
                 {
-                    if (!_sentries.FieldRight(_tableInfo.ContentType).CanDo(ZenreTix.Data.EFieldRight.Read)) return (int)0;
+                    if (!_sentries.FieldRight(_tableInfo.ContentType).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) return (int)0;
                     return _persistedContentType;
                 }
                 case "createdat":
                 {
-                    if (!_sentries.FieldRight(_tableInfo.CreatedAt).CanDo(ZenreTix.Data.EFieldRight.Read)) return (DateTime)System.DateTime.MinValue;
+                    if (!_sentries.FieldRight(_tableInfo.CreatedAt).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) return (DateTime)System.DateTime.MinValue;
                     return _persistedCreatedAt;
                 }
                 case "data":
                 {
-                    if (!_sentries.FieldRight(_tableInfo.Data).CanDo(ZenreTix.Data.EFieldRight.Read)) return (string)string.Empty;
+                    if (!_sentries.FieldRight(_tableInfo.Data).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)) return (string)string.Empty;
                     return _persistedData;
                 }
                 default:
@@ -205,23 +205,23 @@ public partial class AutosaveRow : ZenreTix.CRM.Rows.TableRowBase
                 {
                     // This reports the same read-right check used by GetPersistedFieldValue, so
                     // callers can tell a masked default from a real stored value.
-                    return _sentries.FieldRight(_tableInfo.AutosaveId).CanDo(ZenreTix.Data.EFieldRight.Read);
+                    return _sentries.FieldRight(_tableInfo.AutosaveId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                 }
                 case "indexid":
                 {
-                    return _sentries.FieldRight(_tableInfo.IndexId).CanDo(ZenreTix.Data.EFieldRight.Read);
+                    return _sentries.FieldRight(_tableInfo.IndexId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                 }
                 case "contenttype":
                 {
-                    return _sentries.FieldRight(_tableInfo.ContentType).CanDo(ZenreTix.Data.EFieldRight.Read);
+                    return _sentries.FieldRight(_tableInfo.ContentType).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                 }
                 case "createdat":
                 {
-                    return _sentries.FieldRight(_tableInfo.CreatedAt).CanDo(ZenreTix.Data.EFieldRight.Read);
+                    return _sentries.FieldRight(_tableInfo.CreatedAt).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                 }
                 case "data":
                 {
-                    return _sentries.FieldRight(_tableInfo.Data).CanDo(ZenreTix.Data.EFieldRight.Read);
+                    return _sentries.FieldRight(_tableInfo.Data).CanDo(ZenreTix.CRM.Security.EFieldRight.Read);
                 }
             }
         }

@@ -128,7 +128,7 @@ using System.Threading.Tasks;
                 InvitationRow row = (InvitationRow)(baseRow);
                 // Only an exact-match search names one whole value, so only then is it copied into
                 // new rows. A prefix, suffix or fragment is not a full id.
-                if(_eventUidSearchType == StringSearchType.EqualTo)
+                if(_eventUidSearchType == StringSearchType.Exact)
                     row.EventUid = _eventUid;
 
             }
@@ -141,7 +141,7 @@ using System.Threading.Tasks;
 
                     switch (_eventUidSearchType)
                     {
-                        case StringSearchType.StartsWith:
+                        case StringSearchType.BeginsWith:
                             // The wildcard is added inside the parameter value. A % or _ in the
                             // value itself still acts as a LIKE wildcard.
                             eventUidRestriction = TableInfo.EventUid.Like(S.Parameter(_eventUid + "%"));

@@ -99,19 +99,19 @@ namespace ZenreTix.CRM.Rows
                         // Without read rights the field's default value is returned (0 or an empty
                         // string), so a caller cannot tell "hidden" from "empty";
                         // IsPersistedFieldValueKnown tells the two apart.
-                        case "ziptocityid": return _sentries.FieldRight(_tableInfo.ZiptocityId).CanDo(EFieldRight.eRead)
+                        case "ziptocityid": return _sentries.FieldRight(_tableInfo.ZiptocityId).CanDo(EFieldRight.Read)
                                                         ? _persistedZiptocityId
                                                         : default(int);
-                        case "countryid": return _sentries.FieldRight(_tableInfo.CountryId).CanDo(EFieldRight.eRead)
+                        case "countryid": return _sentries.FieldRight(_tableInfo.CountryId).CanDo(EFieldRight.Read)
                                                         ? _persistedCountryId
                                                         : default(int);
-                        case "zipcode": return _sentries.FieldRight(_tableInfo.Zipcode).CanDo(EFieldRight.eRead)
+                        case "zipcode": return _sentries.FieldRight(_tableInfo.Zipcode).CanDo(EFieldRight.Read)
                                                         ? _persistedZipcode
                                                         : string.Empty;
-                        case "city": return _sentries.FieldRight(_tableInfo.City).CanDo(EFieldRight.eRead)
+                        case "city": return _sentries.FieldRight(_tableInfo.City).CanDo(EFieldRight.Read)
                                                         ? _persistedCity
                                                         : string.Empty;
-                        case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.eRead)
+                        case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read)
                                                         ? _persistedUpdatedCount
                                                         : default(short);
                         default: throw new ArgumentException("Unknown field: " + field.Name);
@@ -131,11 +131,11 @@ namespace ZenreTix.CRM.Rows
                 {
                     switch (field.Name.ToLowerInvariant().Replace("_", ""))
                     {
-                        case "ziptocityid": return _sentries.FieldRight(_tableInfo.ZiptocityId).CanDo(EFieldRight.eRead);
-                        case "countryid": return _sentries.FieldRight(_tableInfo.CountryId).CanDo(EFieldRight.eRead);
-                        case "zipcode": return _sentries.FieldRight(_tableInfo.Zipcode).CanDo(EFieldRight.eRead);
-                        case "city": return _sentries.FieldRight(_tableInfo.City).CanDo(EFieldRight.eRead);
-                        case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.eRead);
+                        case "ziptocityid": return _sentries.FieldRight(_tableInfo.ZiptocityId).CanDo(EFieldRight.Read);
+                        case "countryid": return _sentries.FieldRight(_tableInfo.CountryId).CanDo(EFieldRight.Read);
+                        case "zipcode": return _sentries.FieldRight(_tableInfo.Zipcode).CanDo(EFieldRight.Read);
+                        case "city": return _sentries.FieldRight(_tableInfo.City).CanDo(EFieldRight.Read);
+                        case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
                     }
                 }
                 return false;

@@ -143,21 +143,21 @@ namespace ZenreTix.CRM.Rows
 						// Without read rights the field's initial default is returned instead of
 						// the stored value, so a caller cannot tell a hidden value from a real
 						// default.
-						return this._sentries.FieldRight(this._tableInfo.EjRoleId).CanDo(EFieldRight.ReadRow) ? this._persistedEjRoleId : 0;
+						return this._sentries.FieldRight(this._tableInfo.EjRoleId).CanDo(EFieldRight.Read) ? this._persistedEjRoleId : 0;
 					case "name":
-						return this._sentries.FieldRight(this._tableInfo.Name).CanDo(EFieldRight.ReadRow) ? this._persistedName : string.Empty;
+						return this._sentries.FieldRight(this._tableInfo.Name).CanDo(EFieldRight.Read) ? this._persistedName : string.Empty;
 					case "useusergroup":
 						// The short columns are returned boxed as int, unlike the indexer, which
 						// returns them as short.
-						return this._sentries.FieldRight(this._tableInfo.UseUserGroup).CanDo(EFieldRight.ReadRow) ? (int)this._persistedUseUserGroup : 0;
+						return this._sentries.FieldRight(this._tableInfo.UseUserGroup).CanDo(EFieldRight.Read) ? (int)this._persistedUseUserGroup : 0;
 					case "usergroup":
-						return this._sentries.FieldRight(this._tableInfo.UserGroup).CanDo(EFieldRight.ReadRow) ? this._persistedUserGroup : -1;
+						return this._sentries.FieldRight(this._tableInfo.UserGroup).CanDo(EFieldRight.Read) ? this._persistedUserGroup : -1;
 					case "accessmask":
-						return this._sentries.FieldRight(this._tableInfo.AccessMask).CanDo(EFieldRight.ReadRow) ? this._persistedAccessMask : 0;
+						return this._sentries.FieldRight(this._tableInfo.AccessMask).CanDo(EFieldRight.Read) ? this._persistedAccessMask : 0;
 					case "accessvalues":
-						return this._sentries.FieldRight(this._tableInfo.AccessValues).CanDo(EFieldRight.ReadRow) ? this._persistedAccessValues : 0;
+						return this._sentries.FieldRight(this._tableInfo.AccessValues).CanDo(EFieldRight.Read) ? this._persistedAccessValues : 0;
 					case "usecategories":
-						return this._sentries.FieldRight(this._tableInfo.UseCategories).CanDo(EFieldRight.ReadRow) ? (int)this._persistedUseCategories : 0;
+						return this._sentries.FieldRight(this._tableInfo.UseCategories).CanDo(EFieldRight.Read) ? (int)this._persistedUseCategories : 0;
 					default:
 						throw new ArgumentException("Unknown field: " + field.Name);
 				}
@@ -174,19 +174,19 @@ namespace ZenreTix.CRM.Rows
 				switch (field.Name.ToLowerInvariant().Replace("_", string.Empty))
 				{
 					case "id":
-						return this._sentries.FieldRight(this._tableInfo.EjRoleId).CanDo(EFieldRight.ReadRow);
+						return this._sentries.FieldRight(this._tableInfo.EjRoleId).CanDo(EFieldRight.Read);
 					case "name":
-						return this._sentries.FieldRight(this._tableInfo.Name).CanDo(EFieldRight.ReadRow);
+						return this._sentries.FieldRight(this._tableInfo.Name).CanDo(EFieldRight.Read);
 					case "useusergroup":
-						return this._sentries.FieldRight(this._tableInfo.UseUserGroup).CanDo(EFieldRight.ReadRow);
+						return this._sentries.FieldRight(this._tableInfo.UseUserGroup).CanDo(EFieldRight.Read);
 					case "usergroup":
-						return this._sentries.FieldRight(this._tableInfo.UserGroup).CanDo(EFieldRight.ReadRow);
+						return this._sentries.FieldRight(this._tableInfo.UserGroup).CanDo(EFieldRight.Read);
 					case "accessmask":
-						return this._sentries.FieldRight(this._tableInfo.AccessMask).CanDo(EFieldRight.ReadRow);
+						return this._sentries.FieldRight(this._tableInfo.AccessMask).CanDo(EFieldRight.Read);
 					case "accessvalues":
-						return this._sentries.FieldRight(this._tableInfo.AccessValues).CanDo(EFieldRight.ReadRow);
+						return this._sentries.FieldRight(this._tableInfo.AccessValues).CanDo(EFieldRight.Read);
 					case "usecategories":
-						return this._sentries.FieldRight(this._tableInfo.UseCategories).CanDo(EFieldRight.ReadRow);
+						return this._sentries.FieldRight(this._tableInfo.UseCategories).CanDo(EFieldRight.Read);
 				}
 			}
 			return false;

@@ -239,21 +239,21 @@ namespace ZenreTix.CRM.Rows
 						// Without the retrieve right the type default is returned in place of the
 						// stored value, so a caller cannot tell a hidden value from a real 0 or
 						// DateTime.MinValue; IsPersistedFieldValueKnown tells the two apart.
-						return this._sentries.FieldRight(this._tableInfo.ProductTypeGroupLinkId).CanDo(EFieldRight.FieldRetrieveRight) ? this._persistedProductTypeGroupLinkId : (int)0;
+						return this._sentries.FieldRight(this._tableInfo.ProductTypeGroupLinkId).CanDo(EFieldRight.Read) ? this._persistedProductTypeGroupLinkId : (int)0;
 					case "producttypeid":
-						return this._sentries.FieldRight(this._tableInfo.ProductTypeId).CanDo(EFieldRight.FieldRetrieveRight) ? this._persistedProductTypeId : (int)0;
+						return this._sentries.FieldRight(this._tableInfo.ProductTypeId).CanDo(EFieldRight.Read) ? this._persistedProductTypeId : (int)0;
 					case "groupid":
-						return this._sentries.FieldRight(this._tableInfo.GroupId).CanDo(EFieldRight.FieldRetrieveRight) ? this._persistedGroupId : (int)0;
+						return this._sentries.FieldRight(this._tableInfo.GroupId).CanDo(EFieldRight.Read) ? this._persistedGroupId : (int)0;
 					case "registered":
-						return this._sentries.FieldRight(this._tableInfo.Registered).CanDo(EFieldRight.FieldRetrieveRight) ? this._persistedRegistered : DateTime.MinValue;
+						return this._sentries.FieldRight(this._tableInfo.Registered).CanDo(EFieldRight.Read) ? this._persistedRegistered : DateTime.MinValue;
 					case "registeredassociateid":
-						return this._sentries.FieldRight(this._tableInfo.RegisteredAssociateId).CanDo(EFieldRight.FieldRetrieveRight) ? this._persistedRegisteredAssociateId : (int)0;
+						return this._sentries.FieldRight(this._tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? this._persistedRegisteredAssociateId : (int)0;
 					case "updated":
-						return this._sentries.FieldRight(this._tableInfo.Updated).CanDo(EFieldRight.FieldRetrieveRight) ? this._persistedUpdated : DateTime.MinValue;
+						return this._sentries.FieldRight(this._tableInfo.Updated).CanDo(EFieldRight.Read) ? this._persistedUpdated : DateTime.MinValue;
 					case "updatedassociateid":
-						return this._sentries.FieldRight(this._tableInfo.UpdatedAssociateId).CanDo(EFieldRight.FieldRetrieveRight) ? this._persistedUpdatedAssociateId : (int)0;
+						return this._sentries.FieldRight(this._tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? this._persistedUpdatedAssociateId : (int)0;
 					case "updatedcount":
-						return this._sentries.FieldRight(this._tableInfo.UpdatedCount).CanDo(EFieldRight.FieldRetrieveRight) ? this._persistedUpdatedCount : (short)0;
+						return this._sentries.FieldRight(this._tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? this._persistedUpdatedCount : (short)0;
 					default:
 						throw new ArgumentException("Unknown field: " + field.Name);
 				}
@@ -274,21 +274,21 @@ namespace ZenreTix.CRM.Rows
 				switch(field.Name.ToLowerInvariant().Replace("_", ""))
 				{
 					case "producttypegrouplinkid":
-						return this._sentries.FieldRight(this._tableInfo.ProductTypeGroupLinkId).CanDo(EFieldRight.FieldRetrieveRight);
+						return this._sentries.FieldRight(this._tableInfo.ProductTypeGroupLinkId).CanDo(EFieldRight.Read);
 					case "producttypeid":
-						return this._sentries.FieldRight(this._tableInfo.ProductTypeId).CanDo(EFieldRight.FieldRetrieveRight);
+						return this._sentries.FieldRight(this._tableInfo.ProductTypeId).CanDo(EFieldRight.Read);
 					case "groupid":
-						return this._sentries.FieldRight(this._tableInfo.GroupId).CanDo(EFieldRight.FieldRetrieveRight);
+						return this._sentries.FieldRight(this._tableInfo.GroupId).CanDo(EFieldRight.Read);
 					case "registered":
-						return this._sentries.FieldRight(this._tableInfo.Registered).CanDo(EFieldRight.FieldRetrieveRight);
+						return this._sentries.FieldRight(this._tableInfo.Registered).CanDo(EFieldRight.Read);
 					case "registeredassociateid":
-						return this._sentries.FieldRight(this._tableInfo.RegisteredAssociateId).CanDo(EFieldRight.FieldRetrieveRight);
+						return this._sentries.FieldRight(this._tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
 					case "updated":
-						return this._sentries.FieldRight(this._tableInfo.Updated).CanDo(EFieldRight.FieldRetrieveRight);
+						return this._sentries.FieldRight(this._tableInfo.Updated).CanDo(EFieldRight.Read);
 					case "updatedassociateid":
-						return this._sentries.FieldRight(this._tableInfo.UpdatedAssociateId).CanDo(EFieldRight.FieldRetrieveRight);
+						return this._sentries.FieldRight(this._tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
 					case "updatedcount":
-						return this._sentries.FieldRight(this._tableInfo.UpdatedCount).CanDo(EFieldRight.FieldRetrieveRight);
+						return this._sentries.FieldRight(this._tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
 	}
 			}
 			// Either this table instance is not applicable, or it does not know about the field.

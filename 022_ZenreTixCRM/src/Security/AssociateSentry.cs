@@ -219,14 +219,14 @@ namespace ZenreTix.CRM.Security
 
             UserType userType = UserType;
 
-            EFieldRight typeRight = EFieldRight.ReadOnly;
-            EFieldRight required = EFieldRight.ReadOnly;
+            EFieldRight typeRight = EFieldRight.UIHintReadOnly;
+            EFieldRight required = EFieldRight.UIHintReadOnly;
             EFieldRight groupRight = MakeFieldFromTableRight(_groupRight);
 
             if (IsNew)
             {
-                required = EFieldRight.RequiredCreate;
-                typeRight = EFieldRight.RequiredCreate;
+                required = EFieldRight.UIHintMandatory;
+                typeRight = EFieldRight.UIHintMandatory;
                 // A principal who may manage any user type may fill in every interesting Associate
                 // field when creating a contact user.
                 if (UserType == UserType.ContactUser)
@@ -239,14 +239,14 @@ namespace ZenreTix.CRM.Security
                     {
                         foreach (FieldInfo member in GetInterestingFieldsInTable(_queryInfo.MainTable))
                         {
-                            _fieldRights[member] |= RightsFactory.Get(EFieldRight.RequiredCreate, "");
+                            _fieldRights[member] |= RightsFactory.Get(EFieldRight.Read, "");
                         }
                     }
                 }
             }
             else
             {
-                required = EFieldRight.ReadOnly;
+                required = EFieldRight.UIHintReadOnly;
             }
 
             // Role link fields are required for contact, external and anonymous users; system and
@@ -260,7 +260,7 @@ namespace ZenreTix.CRM.Security
                     var fields = GetInterestingFieldsInTable(_queryInfo.UserRoleLinkTableInfo);
                     foreach (FieldInfo member in fields)
                     {
-                        _fieldRights[member] &= RightsFactory.Get(EFieldRight.RequiredAlways, "");
+                        _fieldRights[member] &= RightsFactory.Get(EFieldRight.Read, "");
                     }
                     break;
             }
@@ -269,20 +269,20 @@ namespace ZenreTix.CRM.Security
             // stays read-only.
             if (mainRight.HasDelete)
             {
-                typeRight = EFieldRight.RequiredCreate;
+                typeRight = EFieldRight.UIHintMandatory;
             }
 
             var interestingFields = GetInterestingFieldsInTable(MainTable);
 
             if (interestingFields.Contains(MainTable.Name))
-                _fieldRights[MainTable.Name] &= RightsFactory.Get(EFieldRight.RequiredAlways, "[SR_USERS_MUST_HAVE_UNIQUE_NAME]");
+                _fieldRights[MainTable.Name] &= RightsFactory.Get(EFieldRight.Read, "[SR_USERS_MUST_HAVE_UNIQUE_NAME]");
 
             if (interestingFields.Contains(MainTable.Type))
-                _fieldRights[MainTable.Type] &= RightsFactory.Get(required | EFieldRight.Mandatory, "[SR_USERS_MUST_HAVE_TYPE]");
+                _fieldRights[MainTable.Type] &= RightsFactory.Get(required | EFieldRight.Read, "[SR_USERS_MUST_HAVE_TYPE]");
 
             // Only location users may have the location flag set; for all others it is read-only.
             if (userType != UserType.LocationUser && interestingFields.Contains(MainTable.IsLocation))
-                _fieldRights[MainTable.IsLocation] &= RightsFactory.Get(EFieldRight.ReadOnly, "[SR_ONLY_RESOURCES_CAN_BE_LOCATION]");
+                _fieldRights[MainTable.IsLocation] &= RightsFactory.Get(EFieldRight.Read, "[SR_ONLY_RESOURCES_CAN_BE_LOCATION]");
 
             if (interestingFields.Contains(MainTable.Deleted))
                 _fieldRights[MainTable.Deleted] &= RightsFactory.Get(typeRight, "[SR_ASSOCIATE_CANNOT_DELETE]");
@@ -297,29 +297,29 @@ namespace ZenreTix.CRM.Security
             {
                 case UserType.ContactUser:
                     if (interestingFields.Contains(MainTable.PersonId))
-                        _fieldRights[MainTable.PersonId] &= RightsFactory.Get(required | EFieldRight.Mandatory, "[SR_ASSOCIATE_MUST_HAVE_PERSON]");
+                        _fieldRights[MainTable.PersonId] &= RightsFactory.Get(required | EFieldRight.Read, "[SR_ASSOCIATE_MUST_HAVE_PERSON]");
 
                     if (interestingFields.Contains(MainTable.GroupIdx))
-                        _fieldRights[MainTable.GroupIdx] &= RightsFactory.Get(groupRight | EFieldRight.Mandatory, "[SR_ASSOCIATE_MUST_HAVE_USERGROUP]");
+                        _fieldRights[MainTable.GroupIdx] &= RightsFactory.Get(groupRight | EFieldRight.Read, "[SR_ASSOCIATE_MUST_HAVE_USERGROUP]");
 
                     break;
 
                 case UserType.ExternalUser:
 
                     if (interestingFields.Contains(MainTable.PersonId))
-                        _fieldRights[MainTable.PersonId] &= RightsFactory.Get(required | EFieldRight.Mandatory, "[SR_EXTPERS_MUST_HAVE_PERSON]");
+                        _fieldRights[MainTable.PersonId] &= RightsFactory.Get(required | EFieldRight.Read, "[SR_EXTPERS_MUST_HAVE_PERSON]");
 
                     if (interestingFields.Contains(MainTable.GroupIdx))
-                        _fieldRights[MainTable.GroupIdx] &= RightsFactory.Get(EFieldRight.ReadOnly, "[SR_ONLY_ASSOC_HAVE_USERGROUP]");
+                        _fieldRights[MainTable.GroupIdx] &= RightsFactory.Get(EFieldRight.Read, "[SR_ONLY_ASSOC_HAVE_USERGROUP]");
 
                     break;
 
                 default:
                     if (interestingFields.Contains(MainTable.PersonId))
-                        _fieldRights[MainTable.PersonId] &= RightsFactory.Get(EFieldRight.ReadOnly, "[SR_ONLY_NAMED_USERS_CAN_LINK_PERSON]");
+                        _fieldRights[MainTable.PersonId] &= RightsFactory.Get(EFieldRight.Read, "[SR_ONLY_NAMED_USERS_CAN_LINK_PERSON]");
 
                     if (interestingFields.Contains(MainTable.GroupIdx))
-                        _fieldRights[MainTable.GroupIdx] &= RightsFactory.Get(EFieldRight.ReadOnly, "[SR_ONLY_ASSOC_HAVE_USERGROUP]");
+                        _fieldRights[MainTable.GroupIdx] &= RightsFactory.Get(EFieldRight.Read, "[SR_ONLY_ASSOC_HAVE_USERGROUP]");
 
                     break;
             }

@@ -227,7 +227,7 @@ namespace ZenreTix.CRM.Security
                         if (GetInterestingFieldsInTable(quote).Contains(quote.OrderComment))
                         {
                             _fieldRights[quote.OrderComment] = _fieldRights[quote.OrderComment] &
-                            RightsFactory.Get(EFieldRight.NOREAD | EFieldRight.NOWRITE, message);
+                            RightsFactory.Get(EFieldRight.Read | EFieldRight.Read, message);
                         }
                     }
                 }

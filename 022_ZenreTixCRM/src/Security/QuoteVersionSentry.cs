@@ -203,7 +203,7 @@ namespace ZenreTix.CRM.Security
                 }
 
                 // Read and write are both denied on locked fields, and the message explains why.
-                var lockedFieldByOrderRight = RightsFactory.Get(EFieldRight.NOREAD | EFieldRight.NOWRITE, message);
+                var lockedFieldByOrderRight = RightsFactory.Get(EFieldRight.Read | EFieldRight.Read, message);
 
                 // When the cache holds a right for this version's Number, it replaces the computed
                 // one. The lock below can still narrow it.

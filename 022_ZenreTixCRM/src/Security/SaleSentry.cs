@@ -241,19 +241,19 @@ namespace ZenreTix.CRM.Security
                 }
                 if(gotIterestingFields.Contains(tableInfo.Heading))
                 {
-                    _fieldRights[tableInfo.Heading] &= RightsFactory.Get(EFieldRight.Read | EFieldRight.Update | EFieldRight.Search, "[SR_ACCESS_MANDATORY]");
+                    _fieldRights[tableInfo.Heading] &= RightsFactory.Get(EFieldRight.Read | EFieldRight.Update | EFieldRight.Read, "[SR_ACCESS_MANDATORY]");
                 }
                 if(gotIterestingFields.Contains(tableInfo.Saledate))
                 {
-                    _fieldRights[tableInfo.Saledate] &= RightsFactory.Get(EFieldRight.Read | EFieldRight.Update | EFieldRight.Search, "[SR_ACCESS_MANDATORY]");
+                    _fieldRights[tableInfo.Saledate] &= RightsFactory.Get(EFieldRight.Read | EFieldRight.Update | EFieldRight.Read, "[SR_ACCESS_MANDATORY]");
                 }
                 if(gotIterestingFields.Contains(tableInfo.SaleTypeId))
 				{
-                    _fieldRights[tableInfo.SaleTypeId] &= RightsFactory.Get(EFieldRight.Read | EFieldRight.Update | EFieldRight.Search, "[SR_ACCESS_MANDATORY]");
+                    _fieldRights[tableInfo.SaleTypeId] &= RightsFactory.Get(EFieldRight.Read | EFieldRight.Update | EFieldRight.Read, "[SR_ACCESS_MANDATORY]");
                 }
                 if(gotIterestingFields.Contains(tableInfo.ProbabilityIdx))
                 {
-                    _fieldRights[tableInfo.ProbabilityIdx] &= RightsFactory.Get(EFieldRight.Read | EFieldRight.Update | EFieldRight.Search, "[SR_ACCESS_MANDATORY]");
+                    _fieldRights[tableInfo.ProbabilityIdx] &= RightsFactory.Get(EFieldRight.Read | EFieldRight.Update | EFieldRight.Read, "[SR_ACCESS_MANDATORY]");
                 }
 
                 // check project-license

@@ -179,7 +179,7 @@ namespace ZenreTix.CRM.Security
             // intersection never widens rights beyond what it already had.
             if (associateIdFR.CanDo(EFieldRight.Update))
             {
-                var rights = associateIdFR & RightsFactory.Get(EFieldRight.Insert | EFieldRight.Update | EFieldRight.Read, "");
+                var rights = associateIdFR & RightsFactory.Get(EFieldRight.Read | EFieldRight.Update | EFieldRight.Read, "");
                 _fieldRights[_queryInfo.MainTable.AssociateId] = rights;
             }
         }

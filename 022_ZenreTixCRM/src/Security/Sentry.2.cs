@@ -481,11 +481,11 @@ namespace ZenreTix.CRM.Security
                             var rows = ClassFactory.CreateRequired<ICacheManager>().GetOrCreate<CRM.Rows.UDefFieldCache>().GetFromField(ourfield);
                             if (rows != null)
                             {
-                                if (rows.Mandatory > 0) { newright &= RightsFactory.Get(EFieldRight.ListRead | EFieldRight.ListIndex | EFieldRight.UIHintMandatory, "[SR_UDEF_TOOLTIP_MANDATORY]" ); }
+                                if (rows.Mandatory > 0) { newright &= RightsFactory.Get(EFieldRight.Read | EFieldRight.Read | EFieldRight.UIHintMandatory, "[SR_UDEF_TOOLTIP_MANDATORY]" ); }
                                 // The read-only custom-field flag is ignored for holders of the
                                 // allow-readonly-override function right. The mandatory flag
                                 // applies regardless.
-                                if (!allowReadOnlyOverride && rows.ReadOnly > 0) { newright &= RightsFactory.Get(EFieldRight.ListRead | EFieldRight.ListIndex | EFieldRight.UIHintReadOnly, "[SR_UDEF_TOOLTIP_READONLY]"); }
+                                if (!allowReadOnlyOverride && rows.ReadOnly > 0) { newright &= RightsFactory.Get(EFieldRight.Read | EFieldRight.Read | EFieldRight.UIHintReadOnly, "[SR_UDEF_TOOLTIP_READONLY]"); }
                             }
                         }
 
@@ -641,7 +641,7 @@ namespace ZenreTix.CRM.Security
         /// </summary>
         public virtual EFieldRight GetOwnerFieldRight()
         {
-            EFieldRight fieldRight = EFieldRight.ListRead | EFieldRight.ListIndex;
+            EFieldRight fieldRight = EFieldRight.Read | EFieldRight.Read;
 
             foreach (var field in _coveredTables.ParentFields)
             {
@@ -659,7 +659,7 @@ namespace ZenreTix.CRM.Security
         {
             var quadaDor = QuadaDor.GetCurrent();
 
-            if ((GetOwnerFieldRight() & EFieldRight.ListRead) == 0)
+            if ((GetOwnerFieldRight() & EFieldRight.Read) == 0)
             {
                 return ETableRight.TableRight_None;
             }

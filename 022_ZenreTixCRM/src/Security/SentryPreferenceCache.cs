@@ -63,7 +63,7 @@ namespace ZenreTix.CRM.Security
             return _standardFullTable;
         }
         private readonly TableRight _standardFullTable = RightsFactory.Get(ETableRight.AllFull, string.Empty);
-        private readonly FieldRight _standardFullField = RightsFactory.Get(EFieldRight.ReadFull, string.Empty);
+        private readonly FieldRight _standardFullField = RightsFactory.Get(EFieldRight.Read, string.Empty);
         /// <summary>
         /// Returns the current associate's field right for a given input field. 
         /// </summary>
@@ -537,7 +537,7 @@ namespace ZenreTix.CRM.Security
                 else
                 {
                     // Default value in default
-                    TablePreference = RightsFactory.Get(EFieldRight.ReadFull, string.Empty);
+                    TablePreference = RightsFactory.Get(EFieldRight.Read, string.Empty);
                 }
 
                 if (rowId == 0)
@@ -605,7 +605,7 @@ namespace ZenreTix.CRM.Security
                 }
 
                 // Default
-                return RightsFactory.Get(EFieldRight.ReadFull, string.Empty);
+                return RightsFactory.Get(EFieldRight.Read, string.Empty);
             }
 
             public void ParseRecordData(UserPreferenceRecordData recordData)
@@ -645,7 +645,7 @@ namespace ZenreTix.CRM.Security
             {
                 string[] values = recordData.Prefvalue.Split(',');
 
-                EFieldRight right = EFieldRight.ReadFull;
+                EFieldRight right = EFieldRight.FULL;
                 string rights = string.Empty;
 
                 if (values.Length != 0)

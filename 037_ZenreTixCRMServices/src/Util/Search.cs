@@ -18,7 +18,7 @@ namespace ZenreTix.CRM.Services.Util
             // Exact, and any type not listed, returns the string unchanged with no wildcard.
             string ss = searchString;
 
-            if (searchType == StringSearchType.Start)
+            if (searchType == StringSearchType.BeginsWith)
             {
                 // Percent is the SQL LIKE wildcard; "Han" with Start becomes "Han%".
                 ss += "%";
@@ -27,7 +27,7 @@ namespace ZenreTix.CRM.Services.Util
             {
                 ss = "%" + ss + "%";
             }
-            else if (searchType == StringSearchType.End)
+            else if (searchType == StringSearchType.EndsWith)
             {
                 ss = "%" + ss;
             }

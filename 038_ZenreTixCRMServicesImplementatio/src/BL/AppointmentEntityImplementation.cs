@@ -956,7 +956,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         {
             fieldProperty = dataContainer.GetFieldProperty(dataContainer.MainRow.AppointmentTableInfo.Status);
             fieldProperty.FieldType = typeof(ActivityStatus);
-            if (fieldProperty.FieldRight.CanDoAll(EFieldRight.CanFetch))
+            if (fieldProperty.FieldRight.CanDoAll(EFieldRight.Read))
             {
                 return AppointmentRow.GetCompletedStatus(dataContainer.MainRow.Status);
             }
@@ -1077,7 +1077,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         {
             fieldProperty = dataContainer.GetFieldProperty(dataContainer.MainRow.AppointmentTableInfo.Status);
             fieldProperty.FieldType = typeof(AssignmentStatus);
-            if (fieldProperty.FieldRight.CanDoAll(EFieldRight.CanFetch))
+            if (fieldProperty.FieldRight.CanDoAll(EFieldRight.Read))
             {
                 return AppointmentRow.GetAssignmentStatus(dataContainer.MainRow.Status);
             }
@@ -1094,7 +1094,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         {
             fieldProperty = dataContainer.GetFieldProperty(dataContainer.MainRow.AppointmentTableInfo.Status);
             fieldProperty.FieldType = typeof(InvitationStatus);
-            if (fieldProperty.FieldRight.CanDoAll(EFieldRight.CanFetch))
+            if (fieldProperty.FieldRight.CanDoAll(EFieldRight.Read))
             {
                 return AppointmentRow.GetInvitationStatus(dataContainer.MainRow.Status);
             }
@@ -1111,7 +1111,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         {
             fieldProperty = dataContainer.GetFieldProperty(dataContainer.MainRow.AppointmentTableInfo.MotherId);
             fieldProperty.FieldType = typeof(BookingType);
-            if (fieldProperty.FieldRight.CanDoAll(EFieldRight.CanFetch))
+            if (fieldProperty.FieldRight.CanDoAll(EFieldRight.Read))
             {
                 return dataContainer.AppointmentMatrix.BookingType;
             }
@@ -1127,7 +1127,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         {
             fieldProperty = dataContainer.GetFieldProperty(dataContainer.MainRow.AppointmentTableInfo.PreferredTZLocation);
             fieldProperty.FieldType = typeof(int);
-            if (fieldProperty.FieldRight.CanDoAll(EFieldRight.CanFetch))
+            if (fieldProperty.FieldRight.CanDoAll(EFieldRight.Read))
             {
                 return dataContainer.MainRow.PreferredTZLocation;
             }
@@ -1139,7 +1139,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         {
             //MEMO: we allways have full access to this field, since it does not expose more data than what we
             //must by calling ConflictDetector.
-            fieldProperty = new FieldProperty(RightsFactory.Get(EFieldRight.GuaranteedRights, ""), typeof(bool), 0);
+            fieldProperty = new FieldProperty(RightsFactory.Get(EFieldRight.Read, ""), typeof(bool), 0);
 
             ParticipantInfo[] participants = dataContainer.AppointmentMatrix.GetParticipants();
             List<int> associateIds = new List<int>(participants.Length);
@@ -1187,7 +1187,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
         private bool GetIsRecurrenceFromDataContainer(AppointmentEntityDataContainer dataContainer, AppointmentEntity carrier, out FieldProperty fieldProperty)
         {
-            fieldProperty = new FieldProperty(RightsFactory.Get(EFieldRight.GuaranteedRights, ""), typeof(bool), 0);
+            fieldProperty = new FieldProperty(RightsFactory.Get(EFieldRight.Read, ""), typeof(bool), 0);
             return ((dataContainer.AppointmentMatrix.CurrentAppointmentRow.RecurrenceRuleId > 0) || (dataContainer.AppointmentMatrix.Recurrence.Dates != null && dataContainer.AppointmentMatrix.Recurrence.Dates.Length > 1));
         }
 
@@ -1430,67 +1430,67 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             /* AppointmentRow properties: begin */
 
-            if (HandleFieldRights("CreatedDate", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.AppointmentTableInfo.Registered, typeof(DateTime), EFieldRight.CanFetch, true))
+            if (HandleFieldRights("CreatedDate", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.AppointmentTableInfo.Registered, typeof(DateTime), EFieldRight.Read, true))
             {
                 carrier.CreatedDate = dataContainer.MainRow.Registered;
             }
 
-            if (HandleFieldRights("AppointmentId", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.AppointmentTableInfo.AppointmentId, typeof(int), EFieldRight.CanFetch, true))
+            if (HandleFieldRights("AppointmentId", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.AppointmentTableInfo.AppointmentId, typeof(int), EFieldRight.Read, true))
             {
                 carrier.AppointmentId = dataContainer.MainRow.AppointmentId;
             }
 
-            if (HandleFieldRights("StartDate", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.AppointmentTableInfo.DoBy, typeof(DateTime), EFieldRight.CanFetch, true))
+            if (HandleFieldRights("StartDate", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.AppointmentTableInfo.DoBy, typeof(DateTime), EFieldRight.Read, true))
             {
                 carrier.StartDate = dataContainer.MainRow.DoBy;
             }
 
-            if (HandleFieldRights("EndDate", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.AppointmentTableInfo.EndDate, typeof(DateTime), EFieldRight.CanFetch, true))
+            if (HandleFieldRights("EndDate", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.AppointmentTableInfo.EndDate, typeof(DateTime), EFieldRight.Read, true))
             {
                 carrier.EndDate = dataContainer.MainRow.EndDate;
             }
 
-            if (HandleFieldRights("MotherId", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.AppointmentTableInfo.MotherId, typeof(int), EFieldRight.CanFetch, true))
+            if (HandleFieldRights("MotherId", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.AppointmentTableInfo.MotherId, typeof(int), EFieldRight.Read, true))
             {
                 carrier.MotherId = dataContainer.MainRow.MotherId;
             }
 
-            if (HandleFieldRights("UpdatedDate", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.AppointmentTableInfo.Updated, typeof(DateTime), EFieldRight.CanFetch, true))
+            if (HandleFieldRights("UpdatedDate", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.AppointmentTableInfo.Updated, typeof(DateTime), EFieldRight.Read, true))
             {
                 carrier.UpdatedDate = dataContainer.MainRow.Updated;
             }
 
-            if (HandleFieldRights("ColorIndex", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.AppointmentTableInfo.ColorIndex, typeof(short), EFieldRight.CanFetch, true))
+            if (HandleFieldRights("ColorIndex", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.AppointmentTableInfo.ColorIndex, typeof(short), EFieldRight.Read, true))
             {
                 carrier.ColorIndex = dataContainer.MainRow.ColorIndex;
             }
 
-            if (HandleFieldRights("Location", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.AppointmentTableInfo.Location, typeof(string), EFieldRight.CanFetch, true))
+            if (HandleFieldRights("Location", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.AppointmentTableInfo.Location, typeof(string), EFieldRight.Read, true))
             {
                 carrier.Location = dataContainer.MainRow.Location;
             }
 
-            if (HandleFieldRights("RejectCounter", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.AppointmentTableInfo.RejectCounter, typeof(short), EFieldRight.CanFetch, true))
+            if (HandleFieldRights("RejectCounter", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.AppointmentTableInfo.RejectCounter, typeof(short), EFieldRight.Read, true))
             {
                 carrier.RejectCounter = dataContainer.MainRow.RejectCounter;
             }
 
-            if (HandleFieldRights("RejectReason", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.AppointmentTableInfo.RejectReason, typeof(string), EFieldRight.CanFetch, true))
+            if (HandleFieldRights("RejectReason", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.AppointmentTableInfo.RejectReason, typeof(string), EFieldRight.Read, true))
             {
                 carrier.RejectReason = dataContainer.MainRow.RejectReason;
             }
 
-            if (HandleFieldRights("ActiveDate", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.AppointmentTableInfo.ActiveDate, typeof(DateTime), EFieldRight.CanFetch, true))
+            if (HandleFieldRights("ActiveDate", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.AppointmentTableInfo.ActiveDate, typeof(DateTime), EFieldRight.Read, true))
             {
                 carrier.ActiveDate = dataContainer.MainRow.ActiveDate;
             }
 
-            if (HandleFieldRights("SuggestedAppointmentId", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.AppointmentTableInfo.SuggestedAppointmentId, typeof(int), EFieldRight.CanFetch, true))
+            if (HandleFieldRights("SuggestedAppointmentId", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.AppointmentTableInfo.SuggestedAppointmentId, typeof(int), EFieldRight.Read, true))
             {
                 carrier.SuggestedAppointmentId = dataContainer.MainRow.SuggestedAppointmentId;
             }
 
-            if (HandleFieldRights("CautionWarning", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.AppointmentTableInfo.CautionWarning, typeof(AppointmentCautionWarning), EFieldRight.CanFetch, true))
+            if (HandleFieldRights("CautionWarning", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.AppointmentTableInfo.CautionWarning, typeof(AppointmentCautionWarning), EFieldRight.Read, true))
             {
                 carrier.CautionWarning = dataContainer.MainRow.CautionWarning;
             }
@@ -1525,7 +1525,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             if (dataContainer.Description != null)
             {
-                if (HandleFieldRights("Description", carrier, dataContainer.Description.Sentries, dataContainer.Description.TextTableInfo.Text, typeof(string), EFieldRight.CanFetch, true))
+                if (HandleFieldRights("Description", carrier, dataContainer.Description.Sentries, dataContainer.Description.TextTableInfo.Text, typeof(string), EFieldRight.Read, true))
                 {
                     if (dataContainer.Description != null)
                     {
@@ -1569,7 +1569,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             priorityFieldProperty.FieldType = typeof(Priority);
             AddFieldProperty("Priority", carrier, priorityFieldProperty);
 
-            if (HandleFieldRights("Private", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.AppointmentTableInfo.Private, typeof(AppointmentPrivate), EFieldRight.CanFetch, true))
+            if (HandleFieldRights("Private", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.AppointmentTableInfo.Private, typeof(AppointmentPrivate), EFieldRight.Read, true))
             {
                 carrier.Private = ConvertShortToAppointmentPrivate(dataContainer.MainRow.Private);
             }
@@ -1587,7 +1587,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             projectFieldProperty.FieldType = typeof(Project);
             AddFieldProperty("Project", carrier, projectFieldProperty);
 
-            if (HandleFieldRights("Type", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.AppointmentTableInfo.Type, typeof(AppointmentType), EFieldRight.CanFetch, true))
+            if (HandleFieldRights("Type", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.AppointmentTableInfo.Type, typeof(AppointmentType), EFieldRight.Read, true))
             {
                 carrier.Type = ConvertShortToAppointmentType(dataContainer.MainRow.Type);
             }
@@ -1604,12 +1604,12 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             carrier.Links = GetLinksFromDataContainer(dataContainer, carrier, out linksFieldProperty);
             AddFieldProperty("Links", carrier, linksFieldProperty);
 
-            if (HandleFieldRights("AlarmLeadTime", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.AppointmentTableInfo.Alarm, typeof(TimeSpan), EFieldRight.CanFetch, true))
+            if (HandleFieldRights("AlarmLeadTime", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.AppointmentTableInfo.Alarm, typeof(TimeSpan), EFieldRight.Read, true))
             {
                 carrier.AlarmLeadTime = ConvertShortToTimeSpan(dataContainer.MainRow.Alarm);
             }
 
-            if (HandleFieldRights("HasAlarm", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.AppointmentTableInfo.HasAlarm, typeof(bool), EFieldRight.CanFetch, true))
+            if (HandleFieldRights("HasAlarm", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.AppointmentTableInfo.HasAlarm, typeof(bool), EFieldRight.Read, true))
             {
                 carrier.HasAlarm = ConvertShortToBool(dataContainer.MainRow.HasAlarm);
             }
@@ -1622,12 +1622,12 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             carrier.IsAlldayEvent = GetIsAlldayEventFromDataContainer(dataContainer, carrier, out isAlldayEventFieldProperty);
             AddFieldProperty("IsAlldayEvent", carrier, isAlldayEventFieldProperty);
 
-            if (HandleFieldRights("LagTime", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.AppointmentTableInfo.LagTime, typeof(TimeSpan), EFieldRight.CanFetch, true))
+            if (HandleFieldRights("LagTime", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.AppointmentTableInfo.LagTime, typeof(TimeSpan), EFieldRight.Read, true))
             {
                 carrier.LagTime = ConvertShortToTimeSpan(dataContainer.MainRow.LagTime);
             }
 
-            if (HandleFieldRights("LeadTime", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.AppointmentTableInfo.Leadtime, typeof(TimeSpan), EFieldRight.CanFetch, true))
+            if (HandleFieldRights("LeadTime", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.AppointmentTableInfo.Leadtime, typeof(TimeSpan), EFieldRight.Read, true))
             {
                 carrier.LeadTime = ConvertShortToTimeSpan(dataContainer.MainRow.Leadtime);
             }
@@ -1687,17 +1687,17 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             saleFieldProperty.FieldType = typeof(Sale);
             AddFieldProperty("Sale", carrier, saleFieldProperty);
             
-            if (HandleFieldRights("IsMileStone", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.AppointmentTableInfo.IsMilestone, typeof(bool), EFieldRight.CanFetch, true))
+            if (HandleFieldRights("IsMileStone", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.AppointmentTableInfo.IsMilestone, typeof(bool), EFieldRight.Read, true))
             {
                 carrier.IsMileStone = ConvertShortToBool(dataContainer.MainRow.IsMilestone);
             }
 
-            if (HandleFieldRights("JoinVideomeetUrl", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.AppointmentTableInfo.JoinVideomeetUrl, typeof(string), EFieldRight.CanFetch, true))
+            if (HandleFieldRights("JoinVideomeetUrl", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.AppointmentTableInfo.JoinVideomeetUrl, typeof(string), EFieldRight.Read, true))
             {
                 carrier.JoinVideomeetUrl = ConvertStringToString(dataContainer.MainRow.JoinVideomeetUrl);
             }
 
-            if (HandleFieldRights("CentralserviceVideomeetId", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.AppointmentTableInfo.CentralserviceVideomeetId, typeof(string), EFieldRight.CanFetch, true))
+            if (HandleFieldRights("CentralserviceVideomeetId", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.AppointmentTableInfo.CentralserviceVideomeetId, typeof(string), EFieldRight.Read, true))
             {
                 carrier.CentralserviceVideomeetId = ConvertStringToString(dataContainer.MainRow.CentralserviceVideomeetId);
             }
@@ -2174,7 +2174,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             public void SetAssociateId(int associateId)
             {
-                if (this.Sentries.FieldRight(this.MainRow.AppointmentTableInfo.AssociateId).CanDoAll(EFieldRight.CanAssign))
+                if (this.Sentries.FieldRight(this.MainRow.AppointmentTableInfo.AssociateId).CanDoAll(EFieldRight.Read))
                 {
                     this.MainRow.AssociateId = associateId;
                 }
@@ -2211,7 +2211,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             public void SetAssignedById(int assignedById)
             {
-                if (this.Sentries.FieldRight(this.MainRow.AppointmentTableInfo.AssignedBy).CanDoAll(EFieldRight.CanAssign))
+                if (this.Sentries.FieldRight(this.MainRow.AppointmentTableInfo.AssignedBy).CanDoAll(EFieldRight.Read))
                 {
                     this.MainRow.AssignedBy = assignedById;
                 }
@@ -2221,7 +2221,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             {
                 fieldProperty = base.GetFieldProperty(this.MainRow.AppointmentTableInfo.ContactId);
 
-                if (fieldProperty.FieldRight.CanDoAll(EFieldRight.CanFetch))
+                if (fieldProperty.FieldRight.CanDoAll(EFieldRight.Read))
                 {
                     return this.MainRow.ContactId;
                 }
@@ -2231,7 +2231,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             public void SetContactId(int contactId)
             {
-                if (this.Sentries.FieldRight(this.MainRow.AppointmentTableInfo.ContactId).CanDoAll(EFieldRight.CanAssign))
+                if (this.Sentries.FieldRight(this.MainRow.AppointmentTableInfo.ContactId).CanDoAll(EFieldRight.Read))
                 {
                     this.MainRow.ContactId = contactId;
                 }
@@ -2274,7 +2274,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             {
                 fieldProperty = base.GetFieldProperty(this.MainRow.AppointmentTableInfo.InvitedPersonId);
 
-                if (fieldProperty.FieldRight.CanDoAll(EFieldRight.CanFetch))
+                if (fieldProperty.FieldRight.CanDoAll(EFieldRight.Read))
                 {
                     return this.MainRow.InvitedPersonId;
                 }
@@ -2283,7 +2283,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             public void SetInvitedPersonId(int invitedPersonId)
             {
-                if (this.Sentries.FieldRight(this.MainRow.AppointmentTableInfo.InvitedPersonId).CanDoAll(EFieldRight.CanAssign))
+                if (this.Sentries.FieldRight(this.MainRow.AppointmentTableInfo.InvitedPersonId).CanDoAll(EFieldRight.Read))
                 {
                     this.MainRow.InvitedPersonId = invitedPersonId;
                 }
@@ -2293,7 +2293,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             {
                 fieldProperty = base.GetFieldProperty(this.MainRow.AppointmentTableInfo.PersonId);
 
-                if (fieldProperty.FieldRight.CanDoAll(EFieldRight.CanFetch))
+                if (fieldProperty.FieldRight.CanDoAll(EFieldRight.Read))
                 {
                     return this.MainRow.PersonId;
                 }
@@ -2302,7 +2302,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             public void SetPersonId(int personId)
             {
-                if (this.Sentries.FieldRight(this.MainRow.AppointmentTableInfo.PersonId).CanDoAll(EFieldRight.CanAssign))
+                if (this.Sentries.FieldRight(this.MainRow.AppointmentTableInfo.PersonId).CanDoAll(EFieldRight.Read))
                 {
                     this.MainRow.PersonId = personId;
                 }
@@ -2311,7 +2311,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             public PriorityRow GetPriority(out FieldProperty fieldProperty)
             {
                 fieldProperty = base.GetFieldProperty(this.MainRow.AppointmentTableInfo.PriorityIdx);
-                if (fieldProperty.FieldRight.CanDoAll(EFieldRight.CanFetch) && this._appointmentMatrix.CurrentAppointmentRow.PriorityIdx > 0)
+                if (fieldProperty.FieldRight.CanDoAll(EFieldRight.Read) && this._appointmentMatrix.CurrentAppointmentRow.PriorityIdx > 0)
                 {
                     return PriorityRow.GetFromIdxPriorityId(this._appointmentMatrix.CurrentAppointmentRow.PriorityIdx);
                 }
@@ -2320,7 +2320,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             public void SetPriorityIdx(int priorityIdx)
             {
-                if (this.Sentries.FieldRight(this.MainRow.AppointmentTableInfo.PriorityIdx).CanDoAll(EFieldRight.CanAssign))
+                if (this.Sentries.FieldRight(this.MainRow.AppointmentTableInfo.PriorityIdx).CanDoAll(EFieldRight.Read))
                 {
                     this.MainRow.PriorityIdx = priorityIdx;
                 }
@@ -2329,7 +2329,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             public int GetRecurrenceId(out FieldProperty fieldProperty)
             {
                 fieldProperty = base.GetFieldProperty(this.MainRow.AppointmentTableInfo.RecurrenceRuleId);
-                if (fieldProperty.FieldRight.CanDoAll(EFieldRight.CanFetch))
+                if (fieldProperty.FieldRight.CanDoAll(EFieldRight.Read))
                 {
                     return this.MainRow.RecurrenceRuleId;
                 }
@@ -2339,7 +2339,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             public void SetRecurrenceId(int recurrenceId)
             {
-                if (this.Sentries.FieldRight(this.MainRow.AppointmentTableInfo.RecurrenceRuleId).CanDoAll(EFieldRight.CanAssign))
+                if (this.Sentries.FieldRight(this.MainRow.AppointmentTableInfo.RecurrenceRuleId).CanDoAll(EFieldRight.Read))
                 {
                     this.MainRow.RecurrenceRuleId = recurrenceId;
                 }
@@ -2348,7 +2348,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             public int GetTaskId(out FieldProperty fieldProperty)
             {
                 fieldProperty = base.GetFieldProperty(this.MainRow.AppointmentTableInfo.TaskIdx);
-                if (fieldProperty.FieldRight.CanDoAll(EFieldRight.CanFetch))
+                if (fieldProperty.FieldRight.CanDoAll(EFieldRight.Read))
                 {
                     return this.MainRow.TaskIdx;
                 }
@@ -2359,7 +2359,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             public int GetSaleId(out FieldProperty fieldProperty)
             {
                 fieldProperty = base.GetFieldProperty(this.MainRow.AppointmentTableInfo.SaleId);
-                if (fieldProperty.FieldRight.CanDoAll(EFieldRight.CanFetch))
+                if (fieldProperty.FieldRight.CanDoAll(EFieldRight.Read))
                 {
                     return this.MainRow.SaleId;
                 }
@@ -2369,7 +2369,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             public void SetTaskId(int taskId)
             {
-                if (this.Sentries.FieldRight(this.MainRow.AppointmentTableInfo.TaskIdx).CanDoAll(EFieldRight.CanAssign))
+                if (this.Sentries.FieldRight(this.MainRow.AppointmentTableInfo.TaskIdx).CanDoAll(EFieldRight.Read))
                 {
                     this.MainRow.TaskIdx = taskId;
                 }
@@ -2378,7 +2378,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             public int GetProjectId(out FieldProperty fieldProperty)
             {
                 fieldProperty = base.GetFieldProperty(this.MainRow.AppointmentTableInfo.ProjectId);
-                if (fieldProperty.FieldRight.CanDoAll(EFieldRight.CanFetch))
+                if (fieldProperty.FieldRight.CanDoAll(EFieldRight.Read))
                 {
                     return this.MainRow.ProjectId;
                 }
@@ -2388,7 +2388,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             public void SetProjectId(int projectId)
             {
-                if (this.Sentries.FieldRight(this.MainRow.AppointmentTableInfo.ProjectId).CanDoAll(EFieldRight.CanAssign))
+                if (this.Sentries.FieldRight(this.MainRow.AppointmentTableInfo.ProjectId).CanDoAll(EFieldRight.Read))
                 {
                     this.MainRow.ProjectId = projectId;
                 }
@@ -2406,7 +2406,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             public int GetDocumentId(out FieldProperty fieldProperty)
             {
                 fieldProperty = base.GetFieldProperty(this.MainRow.AppointmentTableInfo.DocumentId);
-                if (fieldProperty.FieldRight.CanDoAll(EFieldRight.CanFetch))
+                if (fieldProperty.FieldRight.CanDoAll(EFieldRight.Read))
                 {
                     return this.MainRow.DocumentId;
                 }
@@ -2416,7 +2416,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             public void SetDocumentId(int documentId)
             {
-                if (this.Sentries.FieldRight(this.MainRow.AppointmentTableInfo.DocumentId).CanDoAll(EFieldRight.CanAssign))
+                if (this.Sentries.FieldRight(this.MainRow.AppointmentTableInfo.DocumentId).CanDoAll(EFieldRight.Read))
                 {
                     this.MainRow.DocumentId = documentId;
                 }

@@ -424,14 +424,14 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
 			// ContactName is read raw from column 7, so it is blanked unless the contact id field
 			// is readable.
-			if (fieldProperty.FieldRight.CanDo(EFieldRight.ReadRight) == true)
+			if (fieldProperty.FieldRight.CanDo(EFieldRight.Read) == true)
 				a.ContactName = (string)reader[7];
 			else
 				a.ContactName = "";
 
 			// The name gets only the read bit of the contact id's rights, keeping the same reason.
 			// A user who may edit the id still only gets read access to the display name.
-			fieldProperty = new FieldProperty(RightsFactory.Get(fieldProperty.FieldRight.Mask & EFieldRight.ReadRight, fieldProperty.FieldRight.Reason), typeof(string), 0);
+			fieldProperty = new FieldProperty(RightsFactory.Get(fieldProperty.FieldRight.Mask & EFieldRight.Read, fieldProperty.FieldRight.Reason), typeof(string), 0);
 			a.FieldProperties.Add("ContactName", fieldProperty);
 
 			a.AssociateId = (int)reader.GetValue(27, out fieldProperty);
@@ -459,7 +459,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 			}
 
 			// AssociateFullName reuses the associate id's rights, reduced to read only.
-			fieldProperty = new FieldProperty(RightsFactory.Get(fieldProperty.FieldRight.Mask & EFieldRight.ReadRight, fieldProperty.FieldRight.Reason), typeof(string), 0);
+			fieldProperty = new FieldProperty(RightsFactory.Get(fieldProperty.FieldRight.Mask & EFieldRight.Read, fieldProperty.FieldRight.Reason), typeof(string), 0);
 			a.FieldProperties.Add("AssociateFullName", fieldProperty);
 
 			a.Description = (string)reader.GetValue(14, out fieldProperty);
@@ -475,7 +475,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 			else
 				a.ProjectName = "";
 
-			fieldProperty = new FieldProperty(RightsFactory.Get(fieldProperty.FieldRight.Mask & EFieldRight.ReadRight, fieldProperty.FieldRight.Reason), typeof(string), 0);
+			fieldProperty = new FieldProperty(RightsFactory.Get(fieldProperty.FieldRight.Mask & EFieldRight.Read, fieldProperty.FieldRight.Reason), typeof(string), 0);
 			a.FieldProperties.Add("ProjectName", fieldProperty);
 
 			a.PersonId = (int)reader.GetValue(18, out fieldProperty);
@@ -486,7 +486,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 			else
 				a.PersonFullName = "";
 
-			fieldProperty = new FieldProperty(RightsFactory.Get(fieldProperty.FieldRight.Mask & EFieldRight.ReadRight, fieldProperty.FieldRight.Reason), typeof(string), 0);
+			fieldProperty = new FieldProperty(RightsFactory.Get(fieldProperty.FieldRight.Mask & EFieldRight.Read, fieldProperty.FieldRight.Reason), typeof(string), 0);
 			a.FieldProperties.Add("PersonName", fieldProperty);
 
 
@@ -559,7 +559,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
 			// SaleName rights are the sale id's rights reduced to read only, like the other name
 			// fields.
-			fieldProperty = new FieldProperty(RightsFactory.Get(fieldProperty.FieldRight.Mask & EFieldRight.ReadRight, fieldProperty.FieldRight.Reason), typeof(string), 0);
+			fieldProperty = new FieldProperty(RightsFactory.Get(fieldProperty.FieldRight.Mask & EFieldRight.Read, fieldProperty.FieldRight.Reason), typeof(string), 0);
 			a.FieldProperties.Add("SaleName", fieldProperty);
 
 			a.CreatedDate = (DateTime)reader.GetValue(54, out fieldProperty);

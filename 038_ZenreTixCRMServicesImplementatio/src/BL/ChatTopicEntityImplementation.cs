@@ -64,10 +64,10 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         {
             // Field rights follow the table right: only callers who can update get ReadWrite on
             // Name; everyone else gets Read.
-            var fr = right.CanDo(ETableRight.Update) ? Data.EFieldRight.ReadWrite : Data.EFieldRight.Read;
+            var fr = right.CanDo(ETableRight.Update) ? ZenreTix.CRM.Security.EFieldRight.Update : ZenreTix.CRM.Security.EFieldRight.Read;
             var fp = new CRM.Security.FieldPropertyDictionary();
             // The 256 is the maximum length reported for the Name field.
-            fp.Add("Name", new CRM.Security.FieldProperty(new CRM.Security.FieldRight(fr | EFieldRight.Hidden, right.Reason), typeof(string), 256));
+            fp.Add("Name", new CRM.Security.FieldProperty(new CRM.Security.FieldRight(fr | EFieldRight.None, right.Reason), typeof(string), 256));
             return fp;
         }
 

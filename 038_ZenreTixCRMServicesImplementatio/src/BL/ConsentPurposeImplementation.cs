@@ -45,7 +45,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 			// Built-in purposes get a read-only Key field so clients cannot edit the key that
 			// identifies them.
 			if(GdprPurposes.IsBuiltin(purpose.Key))
-				purpose.FieldProperties.Add("Key", new FieldProperty(RightsFactory.Get(EFieldRight.ReadOnly), typeof(string)));
+				purpose.FieldProperties.Add("Key", new FieldProperty(RightsFactory.Get(EFieldRight.Read), typeof(string)));
 			
 			return purpose;
 		}

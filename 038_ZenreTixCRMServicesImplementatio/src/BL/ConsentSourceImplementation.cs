@@ -39,7 +39,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 			};
 			// Built-in sources get a read-only Key field so clients cannot edit it.
 			if (GdprSources.IsBuiltin(source.Key))
-				source.FieldProperties.Add("Key", new FieldProperty(RightsFactory.Get(EFieldRight.ReadOnly), typeof(string)));
+				source.FieldProperties.Add("Key", new FieldProperty(RightsFactory.Get(EFieldRight.Read), typeof(string)));
 			
 			return source;
 		}

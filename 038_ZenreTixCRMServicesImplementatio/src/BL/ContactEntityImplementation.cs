@@ -645,7 +645,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         private int GetActiveStatusMonitorIdFromDataContainer(ContactEntityDataContainer dataContainer, ContactEntity carrier, out FieldProperty fieldProperty)
         {
             // Always reported as read-only, regardless of the user's rights.
-            fieldProperty = new FieldProperty(new FieldRight(EFieldRight.READ), typeof(int));
+            fieldProperty = new FieldProperty(new FieldRight(EFieldRight.Read), typeof(int));
 
             return StatusMonitorHelper.GetActiveStatusMonitorId(dataContainer.Contact.ContactId, dataContainer.MainRow.ContactTableInfo);
         }
@@ -916,46 +916,46 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             // HandleFieldRights allows reading it. Denied fields keep the carrier's prior value.
             carrier.TableRight = dataContainer.MainRow.Sentries.TableRight(dataContainer.MainRow.TableInfo);
             #region Main
-            if (HandleFieldRights("ContactId", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.ContactId, typeof(int), EFieldRight.READ, isReadOnly: true))
+            if (HandleFieldRights("ContactId", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.ContactId, typeof(int), EFieldRight.Read, isReadOnly: true))
                 carrier.ContactId = dataContainer.MainRow.ContactId;
-            if (HandleFieldRights("Name", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.Name, typeof(string), EFieldRight.READ, isReadOnly: true))
+            if (HandleFieldRights("Name", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.Name, typeof(string), EFieldRight.Read, isReadOnly: true))
                 carrier.Name = dataContainer.MainRow.Name;
-            if (HandleFieldRights("Department", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.Department, typeof(string), EFieldRight.READ, isReadOnly: true))
+            if (HandleFieldRights("Department", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.Department, typeof(string), EFieldRight.Read, isReadOnly: true))
                 carrier.Department = dataContainer.MainRow.Department;
-            if (HandleFieldRights("OrgNr", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.OrgNr, typeof(string), EFieldRight.READ, isReadOnly: true))
+            if (HandleFieldRights("OrgNr", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.OrgNr, typeof(string), EFieldRight.Read, isReadOnly: true))
                 carrier.OrgNr = dataContainer.MainRow.OrgNr;
-            if (HandleFieldRights("Number1", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.Number1, typeof(string), EFieldRight.READ, isReadOnly: true))
+            if (HandleFieldRights("Number1", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.Number1, typeof(string), EFieldRight.Read, isReadOnly: true))
                 carrier.Number1 = dataContainer.MainRow.Number1;
-            if (HandleFieldRights("Number2", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.Number2, typeof(string), EFieldRight.READ, isReadOnly: true))
+            if (HandleFieldRights("Number2", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.Number2, typeof(string), EFieldRight.Read, isReadOnly: true))
                 carrier.Number2 = dataContainer.MainRow.Number2;
-            if (HandleFieldRights("UpdatedDate", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.Updated, typeof(DateTime), EFieldRight.READ, isReadOnly: true))
+            if (HandleFieldRights("UpdatedDate", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.Updated, typeof(DateTime), EFieldRight.Read, isReadOnly: true))
                 carrier.UpdatedDate = dataContainer.MainRow.Updated;
-            if (HandleFieldRights("CreatedDate", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.Registered, typeof(DateTime), EFieldRight.READ, isReadOnly: true))
+            if (HandleFieldRights("CreatedDate", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.Registered, typeof(DateTime), EFieldRight.Read, isReadOnly: true))
                 carrier.CreatedDate = dataContainer.MainRow.Registered;
-            if (HandleFieldRights("Kananame", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.Kananame, typeof(string), EFieldRight.READ, isReadOnly: true))
+            if (HandleFieldRights("Kananame", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.Kananame, typeof(string), EFieldRight.Read, isReadOnly: true))
                 carrier.Kananame = dataContainer.MainRow.Kananame;
-            if (HandleFieldRights("GroupId", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.GroupId, typeof(int), EFieldRight.READ, isReadOnly: true))
+            if (HandleFieldRights("GroupId", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.GroupId, typeof(int), EFieldRight.Read, isReadOnly: true))
                 carrier.GroupId = dataContainer.MainRow.GroupId;
-            if (HandleFieldRights("Deleted", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.Deleted, typeof(short), EFieldRight.READ, isReadOnly: true))
+            if (HandleFieldRights("Deleted", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.Deleted, typeof(short), EFieldRight.Read, isReadOnly: true))
                 carrier.Deleted = dataContainer.MainRow.Deleted;
-            if (HandleFieldRights("DbiAgentId", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.DbiAgentId, typeof(int), EFieldRight.READ, isReadOnly: true))
+            if (HandleFieldRights("DbiAgentId", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.DbiAgentId, typeof(int), EFieldRight.Read, isReadOnly: true))
                 carrier.DbiAgentId = dataContainer.MainRow.DbiAgentId;
-            if (HandleFieldRights("DbiLastSyncronized", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.DbiLastSyncronized, typeof(DateTime), EFieldRight.READ, isReadOnly: true))
+            if (HandleFieldRights("DbiLastSyncronized", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.DbiLastSyncronized, typeof(DateTime), EFieldRight.Read, isReadOnly: true))
                 carrier.DbiLastSyncronized = dataContainer.MainRow.DbiLastSyncronized;
-            if (HandleFieldRights("DbiKey", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.DbiKey, typeof(string), EFieldRight.READ, isReadOnly: true))
+            if (HandleFieldRights("DbiKey", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.DbiKey, typeof(string), EFieldRight.Read, isReadOnly: true))
                 carrier.DbiKey = dataContainer.MainRow.DbiKey;
-            if (HandleFieldRights("DbiLastModified", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.DbiLastModified, typeof(DateTime), EFieldRight.READ, isReadOnly: true))
+            if (HandleFieldRights("DbiLastModified", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.DbiLastModified, typeof(DateTime), EFieldRight.Read, isReadOnly: true))
                 carrier.DbiLastModified = dataContainer.MainRow.DbiLastModified;
-            if (HandleFieldRights("Source", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.Source, typeof(short), EFieldRight.READ, isReadOnly: true))
+            if (HandleFieldRights("Source", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.Source, typeof(short), EFieldRight.Read, isReadOnly: true))
                 carrier.Source = dataContainer.MainRow.Source;
-            if (HandleFieldRights("ActiveErpLinks", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.ActiveErpLinks, typeof(int), EFieldRight.READ, isReadOnly: true))
+            if (HandleFieldRights("ActiveErpLinks", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.ActiveErpLinks, typeof(int), EFieldRight.Read, isReadOnly: true))
                 carrier.ActiveErpLinks = dataContainer.MainRow.ActiveErpLinks;
             FieldProperty interests_freaddf0f;
             // Interests, persons, active interests and the status monitor id each get their field
             // property from their own helper.
             carrier.Interests = GetInterestsFromDataContainer(dataContainer, carrier, out interests_freaddf0f);
             AddFieldProperty("Interests", carrier, interests_freaddf0f);
-            if (dataContainer.Contact.Info != null && HandleFieldRights("Description", carrier, dataContainer.Contact.Info.Sentries, dataContainer.Contact.Info.TextTableInfo.Text, typeof(string), EFieldRight.READ, isReadOnly: true))
+            if (dataContainer.Contact.Info != null && HandleFieldRights("Description", carrier, dataContainer.Contact.Info.Sentries, dataContainer.Contact.Info.TextTableInfo.Text, typeof(string), EFieldRight.Read, isReadOnly: true))
                 if (dataContainer.Contact.Info != null)
                     carrier.Description = dataContainer.Contact.Info.Text;
                 else
@@ -994,9 +994,9 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             FieldProperty persons_fra82df;
             carrier.Persons = GetPersonsFromDataContainer(dataContainer, carrier, out persons_fra82df);
             AddFieldProperty("Persons", carrier, persons_fra82df);
-            if (HandleFieldRights("NoMailing", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.Nomailing, typeof(bool), EFieldRight.READ, isReadOnly: true))
+            if (HandleFieldRights("NoMailing", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.Nomailing, typeof(bool), EFieldRight.Read, isReadOnly: true))
                 carrier.NoMailing = Convert.ToBoolean(dataContainer.MainRow.Nomailing);
-            if (HandleFieldRights("Xstop", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.Xstop, typeof(bool), EFieldRight.READ, isReadOnly: true))
+            if (HandleFieldRights("Xstop", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.Xstop, typeof(bool), EFieldRight.Read, isReadOnly: true))
                 carrier.Xstop = Convert.ToBoolean(dataContainer.MainRow.Xstop);
             FieldProperty activeInterests_fr4d901;
             carrier.ActiveInterests = GetActiveInterestsFromDataContainer(dataContainer, carrier, out activeInterests_fr4d901);
@@ -1154,37 +1154,37 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             #region Main
             // Each main-row field is written only when write rights allow it. All of them register
             // their property under the single name "Contact".
-            if (HandleFieldRights("Contact", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.Name, typeof(string), EFieldRight.WRITE, isReadOnly: false))
+            if (HandleFieldRights("Contact", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.Name, typeof(string), EFieldRight.Write, isReadOnly: false))
                 dataContainer.MainRow.Name = carrier.Name;
-            if (HandleFieldRights("Contact", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.Department, typeof(string), EFieldRight.WRITE, isReadOnly: false))
+            if (HandleFieldRights("Contact", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.Department, typeof(string), EFieldRight.Write, isReadOnly: false))
                 dataContainer.MainRow.Department = carrier.Department;
-            if (HandleFieldRights("Contact", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.OrgNr, typeof(string), EFieldRight.WRITE, isReadOnly: false))
+            if (HandleFieldRights("Contact", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.OrgNr, typeof(string), EFieldRight.Write, isReadOnly: false))
                 dataContainer.MainRow.OrgNr = carrier.OrgNr;
-            if (HandleFieldRights("Contact", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.Number1, typeof(string), EFieldRight.WRITE, isReadOnly: false))
+            if (HandleFieldRights("Contact", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.Number1, typeof(string), EFieldRight.Write, isReadOnly: false))
                 dataContainer.MainRow.Number1 = carrier.Number1;
-            if (HandleFieldRights("Contact", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.Number2, typeof(string), EFieldRight.WRITE, isReadOnly: false))
+            if (HandleFieldRights("Contact", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.Number2, typeof(string), EFieldRight.Write, isReadOnly: false))
                 dataContainer.MainRow.Number2 = carrier.Number2;
-            if (HandleFieldRights("Contact", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.Updated, typeof(DateTime), EFieldRight.WRITE, isReadOnly: false))
+            if (HandleFieldRights("Contact", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.Updated, typeof(DateTime), EFieldRight.Write, isReadOnly: false))
                 dataContainer.MainRow.Updated = carrier.UpdatedDate;
-            if (HandleFieldRights("Contact", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.Registered, typeof(DateTime), EFieldRight.WRITE, isReadOnly: false))
+            if (HandleFieldRights("Contact", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.Registered, typeof(DateTime), EFieldRight.Write, isReadOnly: false))
                 dataContainer.MainRow.Registered = carrier.CreatedDate;
-            if (HandleFieldRights("Contact", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.Kananame, typeof(string), EFieldRight.WRITE, isReadOnly: false))
+            if (HandleFieldRights("Contact", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.Kananame, typeof(string), EFieldRight.Write, isReadOnly: false))
                 dataContainer.MainRow.Kananame = carrier.Kananame;
-            if (HandleFieldRights("Contact", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.GroupId, typeof(int), EFieldRight.WRITE, isReadOnly: false))
+            if (HandleFieldRights("Contact", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.GroupId, typeof(int), EFieldRight.Write, isReadOnly: false))
                 dataContainer.MainRow.GroupId = carrier.GroupId;
-            if (HandleFieldRights("Contact", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.Deleted, typeof(short), EFieldRight.WRITE, isReadOnly: false))
+            if (HandleFieldRights("Contact", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.Deleted, typeof(short), EFieldRight.Write, isReadOnly: false))
                 dataContainer.MainRow.Deleted = carrier.Deleted;
-            if (HandleFieldRights("Contact", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.DbiAgentId, typeof(int), EFieldRight.WRITE, isReadOnly: false))
+            if (HandleFieldRights("Contact", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.DbiAgentId, typeof(int), EFieldRight.Write, isReadOnly: false))
                 dataContainer.MainRow.DbiAgentId = carrier.DbiAgentId;
-            if (HandleFieldRights("Contact", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.DbiLastSyncronized, typeof(DateTime), EFieldRight.WRITE, isReadOnly: false))
+            if (HandleFieldRights("Contact", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.DbiLastSyncronized, typeof(DateTime), EFieldRight.Write, isReadOnly: false))
                 dataContainer.MainRow.DbiLastSyncronized = carrier.DbiLastSyncronized;
-            if (HandleFieldRights("Contact", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.DbiKey, typeof(string), EFieldRight.WRITE, isReadOnly: false))
+            if (HandleFieldRights("Contact", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.DbiKey, typeof(string), EFieldRight.Write, isReadOnly: false))
                 dataContainer.MainRow.DbiKey = carrier.DbiKey;
-            if (HandleFieldRights("Contact", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.DbiLastModified, typeof(DateTime), EFieldRight.WRITE, isReadOnly: false))
+            if (HandleFieldRights("Contact", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.DbiLastModified, typeof(DateTime), EFieldRight.Write, isReadOnly: false))
                 dataContainer.MainRow.DbiLastModified = carrier.DbiLastModified;
-            if (HandleFieldRights("Contact", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.Source, typeof(short), EFieldRight.WRITE, isReadOnly: false))
+            if (HandleFieldRights("Contact", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.Source, typeof(short), EFieldRight.Write, isReadOnly: false))
                 dataContainer.MainRow.Source = carrier.Source;
-            if (HandleFieldRights("Contact", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.ActiveErpLinks, typeof(int), EFieldRight.WRITE, isReadOnly: false))
+            if (HandleFieldRights("Contact", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.ActiveErpLinks, typeof(int), EFieldRight.Write, isReadOnly: false))
                 dataContainer.MainRow.ActiveErpLinks = carrier.ActiveErpLinks;
             SetInterestsOnDataContainer(dataContainer, carrier);
             // The description is written only when the company has a text row. It is not checked
@@ -1249,19 +1249,19 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             EmailRows emailRows = dataContainer.GetEmails(out emailsProperty);
             // Collection rows are changed only when the user holds update rights on the field, and
             // otherwise left untouched.
-            if (emailsProperty.FieldRight.CanDoAll(EFieldRight.UPDATE))
+            if (emailsProperty.FieldRight.CanDoAll(EFieldRight.Read))
                 CarrierUtility.UpdateEmailRows(carrier.Emails, emailRows);
             FieldProperty urlsProperty;
             URLRows urlRows = dataContainer.GetUrls(out urlsProperty);
-            if (urlsProperty.FieldRight.CanDoAll(EFieldRight.UPDATE))
+            if (urlsProperty.FieldRight.CanDoAll(EFieldRight.Read))
                 CarrierUtility.UpdateUrlRows(carrier.Urls, urlRows);
             FieldProperty phonesProperty;
             PhoneRows phoneRows = dataContainer.GetPhones(out phonesProperty);
-            if (phonesProperty.FieldRight.CanDoAll(EFieldRight.UPDATE))
+            if (phonesProperty.FieldRight.CanDoAll(EFieldRight.Read))
                 CarrierUtility.UpdatePhoneRows(carrier.Phones, phoneRows, dataContainer.CountryId);
             FieldProperty faxesProperty;
             PhoneRows faxRows = dataContainer.GetFaxes(out faxesProperty);
-            if (faxesProperty.FieldRight.CanDoAll(EFieldRight.UPDATE))
+            if (faxesProperty.FieldRight.CanDoAll(EFieldRight.Read))
                 CarrierUtility.UpdatePhoneRows(carrier.Faxes, faxRows, dataContainer.CountryId);
 
             #endregion
@@ -1404,7 +1404,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 fieldProperty = GetFieldProperty(MainRow.ContactTableInfo.SupportPersonId);
                 // Without read rights the result is 0, which callers treat as having no support
                 // person.
-                if (fieldProperty.FieldRight.CanDoAll(EFieldRight.READ))
+                if (fieldProperty.FieldRight.CanDoAll(EFieldRight.Read))
                 {
                     return MainRow.SupportPersonId;
                 }
@@ -1415,7 +1415,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             public void SetSupportPersonId(int supportPersonId)
             {
                 // Checks the WRITE right, while the other setters here check UPDATE.
-                if (GetFieldProperty(MainRow.ContactTableInfo.SupportPersonId).FieldRight.CanDoAll(EFieldRight.WRITE))
+                if (GetFieldProperty(MainRow.ContactTableInfo.SupportPersonId).FieldRight.CanDoAll(EFieldRight.Read))
                 {
                     this.MainRow.SupportPersonId = supportPersonId;
                 }
@@ -1437,7 +1437,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             {
                 // The setters change nothing when update rights are missing, so the value the
                 // caller supplied is dropped silently.
-                if (this.Sentries.FieldRight(MainRow.ContactTableInfo.SupportAssociateId).CanDoAll(EFieldRight.UPDATE))
+                if (this.Sentries.FieldRight(MainRow.ContactTableInfo.SupportAssociateId).CanDoAll(EFieldRight.Read))
                 {
                     MainRow.SupportAssociateId = id;
                 }
@@ -1445,7 +1445,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             public void SetTicketPriorityIdx(int id)
             {
-                if (this.Sentries.FieldRight(MainRow.ContactTableInfo.TicketPriorityId).CanDoAll(EFieldRight.UPDATE))
+                if (this.Sentries.FieldRight(MainRow.ContactTableInfo.TicketPriorityId).CanDoAll(EFieldRight.Read))
                 {
                     MainRow.TicketPriorityId = id;
                 }
@@ -1453,7 +1453,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             public void SetCustomerLanguageIdx(int id)
             {
-                if (this.Sentries.FieldRight(MainRow.ContactTableInfo.SupportLanguageId).CanDoAll(EFieldRight.UPDATE))
+                if (this.Sentries.FieldRight(MainRow.ContactTableInfo.SupportLanguageId).CanDoAll(EFieldRight.Read))
                 {
                     MainRow.SupportLanguageId = id;
                 }
@@ -1471,7 +1471,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             public void SetAssociateId(int associateId)
             {
-                if (this.Sentries.FieldRight(MainRow.ContactTableInfo.AssociateId).CanDoAll(EFieldRight.UPDATE))
+                if (this.Sentries.FieldRight(MainRow.ContactTableInfo.AssociateId).CanDoAll(EFieldRight.Read))
                 {
                     MainRow.AssociateId = associateId;
                 }
@@ -1481,7 +1481,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             {
                 fieldProperty = GetFieldProperty(MainRow.ContactTableInfo.BusinessIdx);
                 // Without read rights the result is null, as for category.
-                if (fieldProperty.FieldRight.CanDoAll(EFieldRight.READ))
+                if (fieldProperty.FieldRight.CanDoAll(EFieldRight.Read))
                 {
                     return _contact.Business;
                 }
@@ -1491,7 +1491,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             public void SetBusinessIdx(int businessIdx)
             {
-                if (this.Sentries.FieldRight(MainRow.ContactTableInfo.BusinessIdx).CanDoAll(EFieldRight.UPDATE))
+                if (this.Sentries.FieldRight(MainRow.ContactTableInfo.BusinessIdx).CanDoAll(EFieldRight.Read))
                 {
                     MainRow.BusinessIdx = businessIdx;
                 }
@@ -1500,7 +1500,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             public CategoryRow GetCategory(out FieldProperty fieldProperty)
             {
                 fieldProperty = GetFieldProperty(MainRow.ContactTableInfo.CategoryIdx);
-                if (fieldProperty.FieldRight.CanDoAll(EFieldRight.READ))
+                if (fieldProperty.FieldRight.CanDoAll(EFieldRight.Read))
                 {
                     return _contact.Category;
                 }
@@ -1510,7 +1510,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             public void SetCategoryIdx(int categoryIdx)
             {
-                if (this.Sentries.FieldRight(MainRow.ContactTableInfo.CategoryIdx).CanDoAll(EFieldRight.UPDATE))
+                if (this.Sentries.FieldRight(MainRow.ContactTableInfo.CategoryIdx).CanDoAll(EFieldRight.Read))
                 {
                     MainRow.CategoryIdx = categoryIdx;
                 }
@@ -1519,7 +1519,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             public int GetCountryId(out FieldProperty fieldProperty)
             {
                 fieldProperty = GetFieldProperty(MainRow.ContactTableInfo.CountryId);
-                if (fieldProperty.FieldRight.CanDoAll(EFieldRight.READ))
+                if (fieldProperty.FieldRight.CanDoAll(EFieldRight.Read))
                 {
                     return MainRow.CountryId;
                 }
@@ -1529,7 +1529,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             public void SetCountryId(int countryId)
             {
-                if (this.Sentries.FieldRight(MainRow.ContactTableInfo.CountryId).CanDoAll(EFieldRight.UPDATE))
+                if (this.Sentries.FieldRight(MainRow.ContactTableInfo.CountryId).CanDoAll(EFieldRight.Read))
                 {
                     MainRow.CountryId = countryId;
                 }

@@ -5,7 +5,6 @@ using ZenreTix.CRM.Entities;
 using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Rows.Util;
 using ZenreTix.CRM.Security;
-using EFieldRight = ZenreTix.CRM.Security.EFieldRight;
 using ZenreTix.CRM.Services;
 using ZenreTix.CRM.Services.Implementation;
 using ZenreTix.CRM.Services.Implementation.Util;

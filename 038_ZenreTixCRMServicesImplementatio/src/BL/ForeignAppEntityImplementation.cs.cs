@@ -454,25 +454,25 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             // Each field is copied only when the user can read it; HandleFieldRights also records
             // the field's properties on the carrier.
             if (HandleFieldRights("ForeignAppId", carrier, dataContainer.MainRow.Sentries,
-                dataContainer.MainRow.ForeignAppTableInfo.ForeignappId, typeof(int), EFieldRight.canRead, true))
+                dataContainer.MainRow.ForeignAppTableInfo.ForeignappId, typeof(int), EFieldRight.Read, true))
             {
                 carrier.ForeignAppId = dataContainer.MainRow.ForeignappId;
             }
 
             if (HandleFieldRights("Name", carrier, dataContainer.MainRow.Sentries,
-                dataContainer.MainRow.ForeignAppTableInfo.Name, typeof(string), EFieldRight.canRead, true))
+                dataContainer.MainRow.ForeignAppTableInfo.Name, typeof(string), EFieldRight.Read, true))
             {
                 carrier.Name = dataContainer.MainRow.Name;
             }
 
             if (HandleFieldRights("CreatedDate", carrier, dataContainer.MainRow.Sentries,
-                dataContainer.MainRow.ForeignAppTableInfo.Registered, typeof(System.DateTime), EFieldRight.canRead, true))
+                dataContainer.MainRow.ForeignAppTableInfo.Registered, typeof(System.DateTime), EFieldRight.Read, true))
             {
                 carrier.CreatedDate = dataContainer.MainRow.Registered;
             }
 
             if (HandleFieldRights("UpdatedDate", carrier, dataContainer.MainRow.Sentries,
-                dataContainer.MainRow.ForeignAppTableInfo.Updated, typeof(System.DateTime), EFieldRight.canRead, true))
+                dataContainer.MainRow.ForeignAppTableInfo.Updated, typeof(System.DateTime), EFieldRight.Read, true))
             {
                 carrier.UpdatedDate = dataContainer.MainRow.Updated;
             }
@@ -506,19 +506,19 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             // Only fields the user may change are copied into the row; the id is never copied,
             // because Save picked the row by id.
             if (HandleFieldRights("ForeignApp", carrier, dataContainer.MainRow.Sentries,
-                dataContainer.MainRow.ForeignAppTableInfo.Name, typeof(string), EFieldRight.canChange, false))
+                dataContainer.MainRow.ForeignAppTableInfo.Name, typeof(string), EFieldRight.Write, false))
             {
                 dataContainer.MainRow.Name = carrier.Name;
             }
 
             if (HandleFieldRights("ForeignApp", carrier, dataContainer.MainRow.Sentries,
-                dataContainer.MainRow.ForeignAppTableInfo.Registered, typeof(System.DateTime), EFieldRight.canChange, false))
+                dataContainer.MainRow.ForeignAppTableInfo.Registered, typeof(System.DateTime), EFieldRight.Write, false))
             {
                 dataContainer.MainRow.Registered = carrier.CreatedDate;
             }
 
             if (HandleFieldRights("ForeignApp", carrier, dataContainer.MainRow.Sentries,
-                dataContainer.MainRow.ForeignAppTableInfo.Updated, typeof(System.DateTime), EFieldRight.canChange, false))
+                dataContainer.MainRow.ForeignAppTableInfo.Updated, typeof(System.DateTime), EFieldRight.Write, false))
             {
                 dataContainer.MainRow.Updated = carrier.UpdatedDate;
             }

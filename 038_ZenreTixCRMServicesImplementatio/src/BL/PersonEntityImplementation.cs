@@ -116,7 +116,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             carrier.TableRight = dataContainer.MainRow.Sentries.TableRight(dataContainer.MainRow.TableInfo);
             //Primary Key property
 
-            if (HandleFieldRights("PersonId", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.PersonId, typeof(int), EFieldRight.SSelect))
+            if (HandleFieldRights("PersonId", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.PersonId, typeof(int), EFieldRight.Read))
             {
                 carrier.PersonId = dataContainer.MainRow.PersonId;
             }
@@ -124,112 +124,112 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             // Automatic Fields
 
-            if (HandleFieldRights("Firstname", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Firstname, typeof(string), EFieldRight.SSelect))
+            if (HandleFieldRights("Firstname", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Firstname, typeof(string), EFieldRight.Read))
             {
                 carrier.Firstname = dataContainer.MainRow.Firstname;
             }
 
-            if (HandleFieldRights("MiddleName", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.MiddleName, typeof(string), EFieldRight.SSelect))
+            if (HandleFieldRights("MiddleName", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.MiddleName, typeof(string), EFieldRight.Read))
             {
                 carrier.MiddleName = dataContainer.MainRow.MiddleName;
             }
 
-            if (HandleFieldRights("Lastname", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Lastname, typeof(string), EFieldRight.SSelect))
+            if (HandleFieldRights("Lastname", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Lastname, typeof(string), EFieldRight.Read))
             {
                 carrier.Lastname = dataContainer.MainRow.Lastname;
             }
 
-            if (HandleFieldRights("Mrmrs", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Mrmrs, typeof(string), EFieldRight.SSelect))
+            if (HandleFieldRights("Mrmrs", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Mrmrs, typeof(string), EFieldRight.Read))
             {
                 carrier.Mrmrs = dataContainer.MainRow.Mrmrs;
             }
 
-            if (HandleFieldRights("Title", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Title, typeof(string), EFieldRight.SSelect))
+            if (HandleFieldRights("Title", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Title, typeof(string), EFieldRight.Read))
             {
                 carrier.Title = dataContainer.MainRow.Title;
             }
 
-            if (HandleFieldRights("UpdatedDate", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Updated, typeof(DateTime), EFieldRight.SSelect))
+            if (HandleFieldRights("UpdatedDate", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Updated, typeof(DateTime), EFieldRight.Read))
             {
                 carrier.UpdatedDate = dataContainer.MainRow.Updated;
             }
 
-            if (HandleFieldRights("CreatedDate", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Registered, typeof(DateTime), EFieldRight.SSelect))
+            if (HandleFieldRights("CreatedDate", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Registered, typeof(DateTime), EFieldRight.Read))
             {
                 carrier.CreatedDate = dataContainer.MainRow.Registered;
             }
 
-            if (HandleFieldRights("PersonNumber", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.PersonNumber, typeof(string), EFieldRight.SSelect))
+            if (HandleFieldRights("PersonNumber", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.PersonNumber, typeof(string), EFieldRight.Read))
             {
                 carrier.PersonNumber = dataContainer.MainRow.PersonNumber;
             }
 
-            if (HandleFieldRights("Post3", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Post3, typeof(string), EFieldRight.SSelect))
+            if (HandleFieldRights("Post3", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Post3, typeof(string), EFieldRight.Read))
             {
                 carrier.Post3 = dataContainer.MainRow.Post3;
             }
 
-            if (HandleFieldRights("Post2", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Post2, typeof(string), EFieldRight.SSelect))
+            if (HandleFieldRights("Post2", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Post2, typeof(string), EFieldRight.Read))
             {
                 carrier.Post2 = dataContainer.MainRow.Post2;
             }
 
-            if (HandleFieldRights("Post1", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Post1, typeof(string), EFieldRight.SSelect))
+            if (HandleFieldRights("Post1", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Post1, typeof(string), EFieldRight.Read))
             {
                 carrier.Post1 = dataContainer.MainRow.Post1;
             }
 
-            if (HandleFieldRights("Kanalname", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Kanalname, typeof(string), EFieldRight.SSelect))
+            if (HandleFieldRights("Kanalname", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Kanalname, typeof(string), EFieldRight.Read))
             {
                 carrier.Kanalname = dataContainer.MainRow.Kanalname;
             }
 
-            if (HandleFieldRights("Kanafname", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Kanafname, typeof(string), EFieldRight.SSelect))
+            if (HandleFieldRights("Kanafname", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Kanafname, typeof(string), EFieldRight.Read))
             {
                 carrier.Kanafname = dataContainer.MainRow.Kanafname;
             }
 
-            if (HandleFieldRights("Salutation", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Salutation, typeof(string), EFieldRight.SSelect))
+            if (HandleFieldRights("Salutation", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Salutation, typeof(string), EFieldRight.Read))
             {
                 carrier.Salutation = dataContainer.MainRow.Salutation;
             }
 
-            if (HandleFieldRights("DbiAgentId", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.DbiAgentId, typeof(int), EFieldRight.SSelect))
+            if (HandleFieldRights("DbiAgentId", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.DbiAgentId, typeof(int), EFieldRight.Read))
             {
                 carrier.DbiAgentId = dataContainer.MainRow.DbiAgentId;
             }
 
-            if (HandleFieldRights("DbiKey", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.DbiKey, typeof(string), EFieldRight.SSelect))
+            if (HandleFieldRights("DbiKey", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.DbiKey, typeof(string), EFieldRight.Read))
             {
                 carrier.DbiKey = dataContainer.MainRow.DbiKey;
             }
 
-            if (HandleFieldRights("DbiLastModified", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.DbiLastModified, typeof(DateTime), EFieldRight.SSelect))
+            if (HandleFieldRights("DbiLastModified", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.DbiLastModified, typeof(DateTime), EFieldRight.Read))
             {
                 carrier.DbiLastModified = dataContainer.MainRow.DbiLastModified;
             }
 
-            if (HandleFieldRights("DbiLastSyncronized", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.DbiLastSyncronized, typeof(DateTime), EFieldRight.SSelect))
+            if (HandleFieldRights("DbiLastSyncronized", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.DbiLastSyncronized, typeof(DateTime), EFieldRight.Read))
             {
                 carrier.DbiLastSyncronized = dataContainer.MainRow.DbiLastSyncronized;
             }
 
-            if (HandleFieldRights("SentInfo", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.SentInfo, typeof(short), EFieldRight.SSelect))
+            if (HandleFieldRights("SentInfo", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.SentInfo, typeof(short), EFieldRight.Read))
             {
                 carrier.SentInfo = dataContainer.MainRow.SentInfo;
             }
 
-            if (HandleFieldRights("ShowContactTickets", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.ShowContactTickets, typeof(short), EFieldRight.SSelect))
+            if (HandleFieldRights("ShowContactTickets", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.ShowContactTickets, typeof(short), EFieldRight.Read))
             {
                 carrier.ShowContactTickets = dataContainer.MainRow.ShowContactTickets;
             }
 
-            if (HandleFieldRights("Source", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Source, typeof(short), EFieldRight.SSelect))
+            if (HandleFieldRights("Source", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Source, typeof(short), EFieldRight.Read))
             {
                 carrier.Source = dataContainer.MainRow.Source;
             }
 
-            if (HandleFieldRights("ActiveErpLinks", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.ActiveErpLinks, typeof(int), EFieldRight.SSelect))
+            if (HandleFieldRights("ActiveErpLinks", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.ActiveErpLinks, typeof(int), EFieldRight.Read))
             {
                 carrier.ActiveErpLinks = dataContainer.MainRow.ActiveErpLinks;
             }
@@ -246,7 +246,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             tmpCreatedByFieldProperty.FieldType = typeof(Associate);
             AddFieldProperty("CreatedBy", carrier, tmpCreatedByFieldProperty);
 
-            if (dataContainer.Description != null && HandleFieldRights("Description", carrier, dataContainer.Description.Sentries, dataContainer.Description.TextTableInfo.Text, typeof(string), EFieldRight.SSelect))
+            if (dataContainer.Description != null && HandleFieldRights("Description", carrier, dataContainer.Description.Sentries, dataContainer.Description.TextTableInfo.Text, typeof(string), EFieldRight.Read))
             {
                 if (dataContainer.Description != null)
                 {
@@ -310,17 +310,17 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             carrier.FullName = GetFullNameFromDataContainer(dataContainer, carrier, out tmpFullName);
             AddFieldProperty("FullName", carrier, tmpFullName);
 
-            if (HandleFieldRights("NoMailing", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Nomailing, typeof(Boolean), EFieldRight.SSelect))
+            if (HandleFieldRights("NoMailing", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Nomailing, typeof(Boolean), EFieldRight.Read))
             {
                 carrier.NoMailing = ConvertShortToBool(dataContainer.MainRow.Nomailing);
             }
 
-            if (HandleFieldRights("UsePersonAddress", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Usepersonaddress, typeof(Boolean), EFieldRight.SSelect))
+            if (HandleFieldRights("UsePersonAddress", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Usepersonaddress, typeof(Boolean), EFieldRight.Read))
             {
                 carrier.UsePersonAddress = ConvertShortToBool(dataContainer.MainRow.Usepersonaddress);
             }
 
-            if (HandleFieldRights("Retired", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Retired, typeof(Boolean), EFieldRight.SSelect))
+            if (HandleFieldRights("Retired", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Retired, typeof(Boolean), EFieldRight.Read))
             {
                 carrier.Retired = ConvertShortToBool(dataContainer.MainRow.Retired);
             }
@@ -544,112 +544,112 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             //Automatic Fields
 
-            if (HandleFieldRights("Person", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Firstname, typeof(string), EFieldRight.SInsert, false))
+            if (HandleFieldRights("Person", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Firstname, typeof(string), EFieldRight.Write, false))
             {
                 dataContainer.MainRow.Firstname = carrier.Firstname;
             }
 
-            if (HandleFieldRights("Person", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.MiddleName, typeof(string), EFieldRight.SInsert, false))
+            if (HandleFieldRights("Person", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.MiddleName, typeof(string), EFieldRight.Write, false))
             {
                 dataContainer.MainRow.MiddleName = carrier.MiddleName;
             }
 
-            if (HandleFieldRights("Person", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Lastname, typeof(string), EFieldRight.SInsert, false))
+            if (HandleFieldRights("Person", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Lastname, typeof(string), EFieldRight.Write, false))
             {
                 dataContainer.MainRow.Lastname = carrier.Lastname;
             }
 
-            if (HandleFieldRights("Person", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Mrmrs, typeof(string), EFieldRight.SInsert, false))
+            if (HandleFieldRights("Person", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Mrmrs, typeof(string), EFieldRight.Write, false))
             {
                 dataContainer.MainRow.Mrmrs = carrier.Mrmrs;
             }
 
-            if (HandleFieldRights("Person", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Title, typeof(string), EFieldRight.SInsert, false))
+            if (HandleFieldRights("Person", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Title, typeof(string), EFieldRight.Write, false))
             {
                 dataContainer.MainRow.Title = carrier.Title;
             }
 
-            if (HandleFieldRights("Person", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Updated, typeof(DateTime), EFieldRight.SInsert, false))
+            if (HandleFieldRights("Person", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Updated, typeof(DateTime), EFieldRight.Write, false))
             {
                 dataContainer.MainRow.Updated = carrier.UpdatedDate;
             }
 
-            if (HandleFieldRights("Person", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Registered, typeof(DateTime), EFieldRight.SInsert, false))
+            if (HandleFieldRights("Person", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Registered, typeof(DateTime), EFieldRight.Write, false))
             {
                 dataContainer.MainRow.Registered = carrier.CreatedDate;
             }
 
-            if (HandleFieldRights("Person", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.PersonNumber, typeof(string), EFieldRight.SInsert, false))
+            if (HandleFieldRights("Person", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.PersonNumber, typeof(string), EFieldRight.Write, false))
             {
                 dataContainer.MainRow.PersonNumber = carrier.PersonNumber;
             }
 
-            if (HandleFieldRights("Person", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Post3, typeof(string), EFieldRight.SInsert, false))
+            if (HandleFieldRights("Person", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Post3, typeof(string), EFieldRight.Write, false))
             {
                 dataContainer.MainRow.Post3 = carrier.Post3;
             }
 
-            if (HandleFieldRights("Person", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Post2, typeof(string), EFieldRight.SInsert, false))
+            if (HandleFieldRights("Person", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Post2, typeof(string), EFieldRight.Write, false))
             {
                 dataContainer.MainRow.Post2 = carrier.Post2;
             }
 
-            if (HandleFieldRights("Person", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Post1, typeof(string), EFieldRight.SInsert, false))
+            if (HandleFieldRights("Person", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Post1, typeof(string), EFieldRight.Write, false))
             {
                 dataContainer.MainRow.Post1 = carrier.Post1;
             }
 
-            if (HandleFieldRights("Person", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Kanalname, typeof(string), EFieldRight.SInsert, false))
+            if (HandleFieldRights("Person", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Kanalname, typeof(string), EFieldRight.Write, false))
             {
                 dataContainer.MainRow.Kanalname = carrier.Kanalname;
             }
 
-            if (HandleFieldRights("Person", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Kanafname, typeof(string), EFieldRight.SInsert, false))
+            if (HandleFieldRights("Person", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Kanafname, typeof(string), EFieldRight.Write, false))
             {
                 dataContainer.MainRow.Kanafname = carrier.Kanafname;
             }
 
-            if (HandleFieldRights("Person", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Salutation, typeof(string), EFieldRight.SInsert, false))
+            if (HandleFieldRights("Person", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Salutation, typeof(string), EFieldRight.Write, false))
             {
                 dataContainer.MainRow.Salutation = carrier.Salutation;
             }
 
-            if (HandleFieldRights("Person", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.DbiAgentId, typeof(int), EFieldRight.SInsert, false))
+            if (HandleFieldRights("Person", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.DbiAgentId, typeof(int), EFieldRight.Write, false))
             {
                 dataContainer.MainRow.DbiAgentId = carrier.DbiAgentId;
             }
 
-            if (HandleFieldRights("Person", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.DbiKey, typeof(string), EFieldRight.SInsert, false))
+            if (HandleFieldRights("Person", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.DbiKey, typeof(string), EFieldRight.Write, false))
             {
                 dataContainer.MainRow.DbiKey = carrier.DbiKey;
             }
 
-            if (HandleFieldRights("Person", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.DbiLastModified, typeof(DateTime), EFieldRight.SInsert, false))
+            if (HandleFieldRights("Person", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.DbiLastModified, typeof(DateTime), EFieldRight.Write, false))
             {
                 dataContainer.MainRow.DbiLastModified = carrier.DbiLastModified;
             }
 
-            if (HandleFieldRights("Person", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.DbiLastSyncronized, typeof(DateTime), EFieldRight.SInsert, false))
+            if (HandleFieldRights("Person", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.DbiLastSyncronized, typeof(DateTime), EFieldRight.Write, false))
             {
                 dataContainer.MainRow.DbiLastSyncronized = carrier.DbiLastSyncronized;
             }
 
-            if (HandleFieldRights("Person", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.SentInfo, typeof(short), EFieldRight.SInsert, false))
+            if (HandleFieldRights("Person", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.SentInfo, typeof(short), EFieldRight.Write, false))
             {
                 dataContainer.MainRow.SentInfo = carrier.SentInfo;
             }
 
-            if (HandleFieldRights("Person", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.ShowContactTickets, typeof(short), EFieldRight.SInsert, false))
+            if (HandleFieldRights("Person", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.ShowContactTickets, typeof(short), EFieldRight.Write, false))
             {
                 dataContainer.MainRow.ShowContactTickets = carrier.ShowContactTickets;
             }
 
-            if (HandleFieldRights("Person", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Source, typeof(short), EFieldRight.SInsert, false))
+            if (HandleFieldRights("Person", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.Source, typeof(short), EFieldRight.Write, false))
             {
                 dataContainer.MainRow.Source = carrier.Source;
             }
 
-            if (HandleFieldRights("Person", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.ActiveErpLinks, typeof(int), EFieldRight.SInsert, false))
+            if (HandleFieldRights("Person", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.PersonTableInfo.ActiveErpLinks, typeof(int), EFieldRight.Write, false))
             {
                 dataContainer.MainRow.ActiveErpLinks = carrier.ActiveErpLinks;
             }
@@ -757,47 +757,47 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             EmailRows tmpInternalEmails = dataContainer.GetEmails(out tmpEmailsFieldProperty);
             // A collection is replaced only with both select and update rights. Otherwise the
             // carrier's list is ignored.
-            if (tmpEmailsFieldProperty.FieldRight.CanDoAll(EFieldRight.SSelect | EFieldRight.SUpdate))
+            if (tmpEmailsFieldProperty.FieldRight.CanDoAll(EFieldRight.Read | EFieldRight.Read))
                 CarrierUtility.UpdateEmailRows(carrier.Emails, tmpInternalEmails, false, EmailType.Email);
 
             FieldProperty tmpPrivatePhonesFieldProperty = null;
             PhoneRows tmpPrivatePhones = dataContainer.GetPrivatePhones(out tmpPrivatePhonesFieldProperty);
-            if (tmpPrivatePhonesFieldProperty.FieldRight.CanDoAll(EFieldRight.SSelect | EFieldRight.SUpdate))
+            if (tmpPrivatePhonesFieldProperty.FieldRight.CanDoAll(EFieldRight.Read | EFieldRight.Read))
                 CarrierUtility.UpdatePhoneRows(carrier.PrivatePhones, tmpPrivatePhones, dataContainer.CountryId);
 
             FieldProperty tmpFaxesFieldProperty = null;
             PhoneRows tmpFaxes = dataContainer.GetFaxes(out tmpFaxesFieldProperty);
-            if (tmpFaxesFieldProperty.FieldRight.CanDoAll(EFieldRight.SSelect | EFieldRight.SUpdate))
+            if (tmpFaxesFieldProperty.FieldRight.CanDoAll(EFieldRight.Read | EFieldRight.Read))
                 CarrierUtility.UpdatePhoneRows(carrier.Faxes, tmpFaxes, dataContainer.CountryId);
 
             FieldProperty tmpMobilePhonesFieldProperty = null;
             PhoneRows tmpMobilePhones = dataContainer.GetMobilePhones(out tmpMobilePhonesFieldProperty);
-            if (tmpMobilePhonesFieldProperty.FieldRight.CanDoAll(EFieldRight.SSelect | EFieldRight.SUpdate))
+            if (tmpMobilePhonesFieldProperty.FieldRight.CanDoAll(EFieldRight.Read | EFieldRight.Read))
                 CarrierUtility.UpdatePhoneRows(carrier.MobilePhones, tmpMobilePhones, dataContainer.CountryId);
 
             FieldProperty tmpOfficePhonesFieldProperty = null;
             PhoneRows tmpOfficePhones = dataContainer.GetOfficePhones(out tmpOfficePhonesFieldProperty);
-            if (tmpOfficePhonesFieldProperty.FieldRight.CanDoAll(EFieldRight.SSelect | EFieldRight.SUpdate))
+            if (tmpOfficePhonesFieldProperty.FieldRight.CanDoAll(EFieldRight.Read | EFieldRight.Read))
                 CarrierUtility.UpdatePhoneRows(carrier.OfficePhones, tmpOfficePhones, dataContainer.CountryId);
 
             FieldProperty tmpOtherPhonesFieldProperty = null;
             PhoneRows tmpOtherPhones = dataContainer.GetOtherPhones(out tmpOtherPhonesFieldProperty);
-            if (tmpOtherPhonesFieldProperty.FieldRight.CanDoAll(EFieldRight.SSelect | EFieldRight.SUpdate))
+            if (tmpOtherPhonesFieldProperty.FieldRight.CanDoAll(EFieldRight.Read | EFieldRight.Read))
                 CarrierUtility.UpdatePhoneRows(carrier.OtherPhones, tmpOtherPhones, dataContainer.CountryId);
 
             FieldProperty tmpUrlsFieldProperty = null;
             URLRows tmpUrls = dataContainer.GetUrls(out tmpUrlsFieldProperty);
-            if (tmpUrlsFieldProperty.FieldRight.CanDoAll(EFieldRight.SSelect | EFieldRight.SUpdate))
+            if (tmpUrlsFieldProperty.FieldRight.CanDoAll(EFieldRight.Read | EFieldRight.Read))
                 CarrierUtility.UpdateUrlRows(carrier.Urls, tmpUrls);
 
             FieldProperty tmpChatEmailsFieldProperty = null;
             EmailRows tmpChatEmails = dataContainer.GetChatEmails(out tmpChatEmailsFieldProperty);
-            if (tmpChatEmailsFieldProperty.FieldRight.CanDoAll(EFieldRight.SSelect | EFieldRight.SUpdate))
+            if (tmpChatEmailsFieldProperty.FieldRight.CanDoAll(EFieldRight.Read | EFieldRight.Read))
                 CarrierUtility.UpdateEmailRows(carrier.ChatEmails, tmpChatEmails, false, EmailType.ChatEmail);
 
             FieldProperty tmpInternetPhonesFieldProperty = null;
             EmailRows tmpInternetPhones = dataContainer.GetInternetPhones(out tmpInternetPhonesFieldProperty);
-            if (tmpInternetPhonesFieldProperty.FieldRight.CanDoAll(EFieldRight.SSelect | EFieldRight.SUpdate))
+            if (tmpInternetPhonesFieldProperty.FieldRight.CanDoAll(EFieldRight.Read | EFieldRight.Read))
                 CarrierUtility.UpdateEmailRows(carrier.InternetPhones, tmpInternetPhones, false, EmailType.InternetPhone);
 
             // Foreign keys from the carrier are applied last, after all the field writes.
@@ -1676,9 +1676,9 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         {
             // The birth date is written only when all three parts are updatable, so a partial
             // right changes nothing.
-            if (dataContainer.Sentries.CanFieldDo(dataContainer.Person.TableInfo.DayOfBirth, EFieldRight.SUpdate)
-                && dataContainer.Sentries.CanFieldDo(dataContainer.Person.TableInfo.MonthOfBirth, EFieldRight.SUpdate)
-                && dataContainer.Sentries.CanFieldDo(dataContainer.Person.TableInfo.YearOfBirth, EFieldRight.SUpdate)
+            if (dataContainer.Sentries.CanFieldDo(dataContainer.Person.TableInfo.DayOfBirth, EFieldRight.Write)
+                && dataContainer.Sentries.CanFieldDo(dataContainer.Person.TableInfo.MonthOfBirth, EFieldRight.Write)
+                && dataContainer.Sentries.CanFieldDo(dataContainer.Person.TableInfo.YearOfBirth, EFieldRight.Write)
                 )
             {
                 if (carrier.BirthDate != DateTime.MinValue)
@@ -1920,7 +1920,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         private int GetActiveStatusMonitorIdFromDataContainer(PersonEntityDataContainer dataContainer, PersonEntity carrier, out FieldProperty fieldProperty)
         {
             // This value is always reported as select-only and is never written back.
-            fieldProperty = new FieldProperty(new FieldRight(EFieldRight.SSelect), typeof(int), 0);
+            fieldProperty = new FieldProperty(new FieldRight(EFieldRight.Read), typeof(int), 0);
             return StatusMonitorHelper.GetActiveStatusMonitorId(dataContainer.Person.PersonId, dataContainer.MainRow.PersonTableInfo);
         }
 
@@ -2214,7 +2214,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             // Consents are checked against the select right of the PersonId field. Without that
             // right an empty array is returned, but the NoMailing changes above have already been
             // applied.
-            if (fpConsents.FieldRight.CanDo(EFieldRight.SSelect))
+            if (fpConsents.FieldRight.CanDo(EFieldRight.Read))
                 return consents;
             else
                 return new ZenreTix.CRM.Services.ConsentInfo[] { };
@@ -2561,7 +2561,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
                 // Without select rights, Position, Category and Business come back as null, which
                 // looks the same as no value.
-                if (fieldProperty.FieldRight.CanDoAll(EFieldRight.SSelect))
+                if (fieldProperty.FieldRight.CanDoAll(EFieldRight.Read))
                     return this._person.Position;
                 else
                     return null;
@@ -2571,7 +2571,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             {
                 // A setter writes only with both insert and update rights. Otherwise the call is
                 // silently ignored.
-                if (Sentries.FieldRight(this.MainRow.PersonTableInfo.PositionIdx).CanDoAll(EFieldRight.SInsert | EFieldRight.SUpdate))
+                if (Sentries.FieldRight(this.MainRow.PersonTableInfo.PositionIdx).CanDoAll(EFieldRight.Read | EFieldRight.Read))
                     this.MainRow.PositionIdx = positionIdx;
             }
 
@@ -2592,7 +2592,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             public int GetContactId(out FieldProperty fieldProperty)
             {
                 fieldProperty = base.GetFieldProperty(this.MainRow.PersonTableInfo.ContactId);
-                if (fieldProperty.FieldRight.CanDoAll(EFieldRight.SSelect))
+                if (fieldProperty.FieldRight.CanDoAll(EFieldRight.Read))
                     return this.MainRow.ContactId;
                 else
                     return 0;
@@ -2600,7 +2600,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             public void SetContactId(int contactId)
             {
-                if (Sentries.FieldRight(this.MainRow.PersonTableInfo.ContactId).CanDoAll(EFieldRight.SInsert | EFieldRight.SUpdate))
+                if (Sentries.FieldRight(this.MainRow.PersonTableInfo.ContactId).CanDoAll(EFieldRight.Read | EFieldRight.Read))
                     this.MainRow.ContactId = contactId;
             }
 
@@ -2608,7 +2608,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             {
                 fieldProperty = base.GetFieldProperty(this.MainRow.PersonTableInfo.CountryId);
 
-                if (fieldProperty.FieldRight.CanDoAll(EFieldRight.SSelect))
+                if (fieldProperty.FieldRight.CanDoAll(EFieldRight.Read))
                     return this.MainRow.CountryId;
                 else
                     return 0;
@@ -2616,7 +2616,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             public void SetCountryId(int countryId)
             {
-                if (Sentries.FieldRight(this.MainRow.PersonTableInfo.CountryId).CanDoAll(EFieldRight.SInsert | EFieldRight.SUpdate))
+                if (Sentries.FieldRight(this.MainRow.PersonTableInfo.CountryId).CanDoAll(EFieldRight.Read | EFieldRight.Read))
                     this.MainRow.CountryId = countryId;
             }
 
@@ -2651,7 +2651,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             {
                 fieldProperty = base.GetFieldProperty(this.MainRow.PersonTableInfo.CategoryIdx);
 
-                if (fieldProperty.FieldRight.CanDoAll(EFieldRight.SSelect))
+                if (fieldProperty.FieldRight.CanDoAll(EFieldRight.Read))
                     return this._person.Category;
                 else
                     return null;
@@ -2659,7 +2659,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             public void SetCategoryIdx(int categoryIdx)
             {
-                if (Sentries.FieldRight(this.MainRow.PersonTableInfo.CategoryIdx).CanDoAll(EFieldRight.SInsert | EFieldRight.SUpdate))
+                if (Sentries.FieldRight(this.MainRow.PersonTableInfo.CategoryIdx).CanDoAll(EFieldRight.Read | EFieldRight.Read))
                     this.MainRow.CategoryIdx = categoryIdx;
             }
 
@@ -2667,7 +2667,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             {
                 fieldProperty = base.GetFieldProperty(this.MainRow.PersonTableInfo.BusinessIdx);
 
-                if (fieldProperty.FieldRight.CanDoAll(EFieldRight.SSelect))
+                if (fieldProperty.FieldRight.CanDoAll(EFieldRight.Read))
                     return this._person.Business;
                 else
                     return null;
@@ -2675,7 +2675,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             public void SetBusinessIdx(int businessIdx)
             {
-                if (Sentries.FieldRight(this.MainRow.PersonTableInfo.BusinessIdx).CanDoAll(EFieldRight.SInsert | EFieldRight.SUpdate))
+                if (Sentries.FieldRight(this.MainRow.PersonTableInfo.BusinessIdx).CanDoAll(EFieldRight.Read | EFieldRight.Read))
                     this.MainRow.BusinessIdx = businessIdx;
             }
 
@@ -2706,19 +2706,19 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             public void SetSupportAssociateId(int id)
             {
-                if (Sentries.FieldRight(this.MainRow.PersonTableInfo.SupportAssociateId).CanDoAll(EFieldRight.SInsert | EFieldRight.SUpdate))
+                if (Sentries.FieldRight(this.MainRow.PersonTableInfo.SupportAssociateId).CanDoAll(EFieldRight.Read | EFieldRight.Read))
                     this.MainRow.SupportAssociateId = id;
             }
 
             public void SetTicketPriorityIdx(int id)
             {
-                if (Sentries.FieldRight(this.MainRow.PersonTableInfo.TicketPriorityId).CanDoAll(EFieldRight.SInsert | EFieldRight.SUpdate))
+                if (Sentries.FieldRight(this.MainRow.PersonTableInfo.TicketPriorityId).CanDoAll(EFieldRight.Read | EFieldRight.Read))
                     this.MainRow.TicketPriorityId = id;
             }
 
             public void SetCustomerLanguageIdx(int id)
             {
-                if (Sentries.FieldRight(this.MainRow.PersonTableInfo.SupportLanguageId).CanDoAll(EFieldRight.SInsert | EFieldRight.SUpdate))
+                if (Sentries.FieldRight(this.MainRow.PersonTableInfo.SupportLanguageId).CanDoAll(EFieldRight.Read | EFieldRight.Read))
                     this.MainRow.SupportLanguageId = id;
             }
 
@@ -2734,7 +2734,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             public void SetAssociateId(int associateId)
             {
-                if (Sentries.FieldRight(this.MainRow.PersonTableInfo.AssociateId).CanDoAll(EFieldRight.SInsert | EFieldRight.SUpdate))
+                if (Sentries.FieldRight(this.MainRow.PersonTableInfo.AssociateId).CanDoAll(EFieldRight.Read | EFieldRight.Read))
                     this.MainRow.AssociateId = associateId;
             }
 

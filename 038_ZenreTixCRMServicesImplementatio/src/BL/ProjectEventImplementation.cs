@@ -67,28 +67,28 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 // Rights here are always full and do not depend on the current user; each key must
                 // match a property name and may be added only once, since a repeated key in Add
                 // would throw.
-                projectEvent.FieldProperties.Add("AssociateFullName", new FieldProperty(RightsFactory.Get(EFieldRight.Full, ""), typeof(string), 0));
-                projectEvent.FieldProperties.Add("Description", new FieldProperty(RightsFactory.Get(EFieldRight.Full, ""), typeof(string), textInfo.Text.Definition.Length));
-                projectEvent.FieldProperties.Add("ProjectId", new FieldProperty(RightsFactory.Get(EFieldRight.Full, ""), typeof(int), 0));
-                projectEvent.FieldProperties.Add("EventName", new FieldProperty(RightsFactory.Get(EFieldRight.Full, ""), typeof(string), projectInfo.Name.Definition.Length));
-                projectEvent.FieldProperties.Add("AssociateId", new FieldProperty(RightsFactory.Get(EFieldRight.Full, ""), typeof(int), 0));
-                projectEvent.FieldProperties.Add("IsSignedOn", new FieldProperty(RightsFactory.Get(EFieldRight.Full, ""), typeof(bool), 0));
-                projectEvent.FieldProperties.Add("SignOffConfirmationText", new FieldProperty(RightsFactory.Get(EFieldRight.Full, ""), typeof(string), textInfo.Text.Definition.Length));
-                projectEvent.FieldProperties.Add("SignOffText", new FieldProperty(RightsFactory.Get(EFieldRight.Full, ""), typeof(string), textInfo.Text.Definition.Length));
-                projectEvent.FieldProperties.Add("SignOnConfirmationText", new FieldProperty(RightsFactory.Get(EFieldRight.Full, ""), typeof(string), textInfo.Text.Definition.Length));
-                projectEvent.FieldProperties.Add("SignOnText", new FieldProperty(RightsFactory.Get(EFieldRight.Full, ""), typeof(string), textInfo.Text.Definition.Length));
-                projectEvent.FieldProperties.Add("EventDate", new FieldProperty(RightsFactory.Get(EFieldRight.Full, ""), typeof(DateTime), 0));
-                projectEvent.FieldProperties.Add("Enabled", new FieldProperty(RightsFactory.Get(EFieldRight.Full, ""), typeof(bool), 0));
-                projectEvent.FieldProperties.Add("SignOff", new FieldProperty(RightsFactory.Get(EFieldRight.Full, ""), typeof(bool), 0));
-                projectEvent.FieldProperties.Add("SignOffTaskEnable", new FieldProperty(RightsFactory.Get(EFieldRight.Full, ""), typeof(bool), 0));
-                projectEvent.FieldProperties.Add("SignOnTaskEnable", new FieldProperty(RightsFactory.Get(EFieldRight.Full, ""), typeof(bool), 0));
-                projectEvent.FieldProperties.Add("SignOn", new FieldProperty(RightsFactory.Get(EFieldRight.Full, ""), typeof(bool), 0));
-                projectEvent.FieldProperties.Add("SignOffTaskId", new FieldProperty(RightsFactory.Get(EFieldRight.Full, ""), typeof(int), 0));
-                projectEvent.FieldProperties.Add("SignOnTaskId", new FieldProperty(RightsFactory.Get(EFieldRight.Full, ""), typeof(int), 0));
-                projectEvent.FieldProperties.Add("SignOffTriggersAssign", new FieldProperty(RightsFactory.Get(EFieldRight.Full, ""), typeof(bool), 0));
-                projectEvent.FieldProperties.Add("SignOnTriggersAssign", new FieldProperty(RightsFactory.Get(EFieldRight.Full, ""), typeof(bool), 0));
-                projectEvent.FieldProperties.Add("SignOnPersonId", new FieldProperty(RightsFactory.Get(EFieldRight.Full, ""), typeof(int), 0));
-                projectEvent.FieldProperties.Add("SignOffPersonId", new FieldProperty(RightsFactory.Get(EFieldRight.Full, ""), typeof(int), 0));
+                projectEvent.FieldProperties.Add("AssociateFullName", new FieldProperty(RightsFactory.Get(EFieldRight.Read, ""), typeof(string), 0));
+                projectEvent.FieldProperties.Add("Description", new FieldProperty(RightsFactory.Get(EFieldRight.Read, ""), typeof(string), textInfo.Text.Definition.Length));
+                projectEvent.FieldProperties.Add("ProjectId", new FieldProperty(RightsFactory.Get(EFieldRight.Read, ""), typeof(int), 0));
+                projectEvent.FieldProperties.Add("EventName", new FieldProperty(RightsFactory.Get(EFieldRight.Read, ""), typeof(string), projectInfo.Name.Definition.Length));
+                projectEvent.FieldProperties.Add("AssociateId", new FieldProperty(RightsFactory.Get(EFieldRight.Read, ""), typeof(int), 0));
+                projectEvent.FieldProperties.Add("IsSignedOn", new FieldProperty(RightsFactory.Get(EFieldRight.Read, ""), typeof(bool), 0));
+                projectEvent.FieldProperties.Add("SignOffConfirmationText", new FieldProperty(RightsFactory.Get(EFieldRight.Read, ""), typeof(string), textInfo.Text.Definition.Length));
+                projectEvent.FieldProperties.Add("SignOffText", new FieldProperty(RightsFactory.Get(EFieldRight.Read, ""), typeof(string), textInfo.Text.Definition.Length));
+                projectEvent.FieldProperties.Add("SignOnConfirmationText", new FieldProperty(RightsFactory.Get(EFieldRight.Read, ""), typeof(string), textInfo.Text.Definition.Length));
+                projectEvent.FieldProperties.Add("SignOnText", new FieldProperty(RightsFactory.Get(EFieldRight.Read, ""), typeof(string), textInfo.Text.Definition.Length));
+                projectEvent.FieldProperties.Add("EventDate", new FieldProperty(RightsFactory.Get(EFieldRight.Read, ""), typeof(DateTime), 0));
+                projectEvent.FieldProperties.Add("Enabled", new FieldProperty(RightsFactory.Get(EFieldRight.Read, ""), typeof(bool), 0));
+                projectEvent.FieldProperties.Add("SignOff", new FieldProperty(RightsFactory.Get(EFieldRight.Read, ""), typeof(bool), 0));
+                projectEvent.FieldProperties.Add("SignOffTaskEnable", new FieldProperty(RightsFactory.Get(EFieldRight.Read, ""), typeof(bool), 0));
+                projectEvent.FieldProperties.Add("SignOnTaskEnable", new FieldProperty(RightsFactory.Get(EFieldRight.Read, ""), typeof(bool), 0));
+                projectEvent.FieldProperties.Add("SignOn", new FieldProperty(RightsFactory.Get(EFieldRight.Read, ""), typeof(bool), 0));
+                projectEvent.FieldProperties.Add("SignOffTaskId", new FieldProperty(RightsFactory.Get(EFieldRight.Read, ""), typeof(int), 0));
+                projectEvent.FieldProperties.Add("SignOnTaskId", new FieldProperty(RightsFactory.Get(EFieldRight.Read, ""), typeof(int), 0));
+                projectEvent.FieldProperties.Add("SignOffTriggersAssign", new FieldProperty(RightsFactory.Get(EFieldRight.Read, ""), typeof(bool), 0));
+                projectEvent.FieldProperties.Add("SignOnTriggersAssign", new FieldProperty(RightsFactory.Get(EFieldRight.Read, ""), typeof(bool), 0));
+                projectEvent.FieldProperties.Add("SignOnPersonId", new FieldProperty(RightsFactory.Get(EFieldRight.Read, ""), typeof(int), 0));
+                projectEvent.FieldProperties.Add("SignOffPersonId", new FieldProperty(RightsFactory.Get(EFieldRight.Read, ""), typeof(int), 0));
 
                 return projectEvent;
             }

@@ -41,17 +41,17 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 // Each field is copied only when the current user's field rights allow it;
                 // otherwise the carrier field is left at its default and HandleFieldRights records
                 // the restriction.
-                if (CarrierUtility.HandleFieldRights("ProjStatusId", ret, row.Sentries, row.ProjStatusTableInfo.ProjStatusId, typeof(int), EFieldRight.Open, true))
+                if (CarrierUtility.HandleFieldRights("ProjStatusId", ret, row.Sentries, row.ProjStatusTableInfo.ProjStatusId, typeof(int), EFieldRight.Read, true))
                 {
                     ret.Id = row.ProjStatusId;
                 }
 
-                if (CarrierUtility.HandleFieldRights("Value", ret, row.Sentries, row.ProjStatusTableInfo.Name, typeof(string), EFieldRight.Open, true))
+                if (CarrierUtility.HandleFieldRights("Value", ret, row.Sentries, row.ProjStatusTableInfo.Name, typeof(string), EFieldRight.Read, true))
                 {
                     ret.Value = row.Name;
                 }
 
-                if (CarrierUtility.HandleFieldRights("Tooltip", ret, row.Sentries, row.ProjStatusTableInfo.Tooltip, typeof(string), EFieldRight.Open, true))
+                if (CarrierUtility.HandleFieldRights("Tooltip", ret, row.Sentries, row.ProjStatusTableInfo.Tooltip, typeof(string), EFieldRight.Read, true))
                 {
                     ret.Tooltip = row.Tooltip;
                 }

@@ -144,7 +144,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             // PreventHide is exposed as a bool field property whose right is ApplicationProtected
             // when the column is 1 and Visible otherwise.
             retVal.FieldProperties.Add("PreventHide",
-                                       new FieldProperty(RightsFactory.Get(row.PreventHide == 1 ? EFieldRight.ApplicationProtected : EFieldRight.Visible, ""), typeof(bool), 0));
+                                       new FieldProperty(RightsFactory.Get(row.PreventHide == 1 ? EFieldRight.Read : EFieldRight.Read, ""), typeof(bool), 0));
 
             return retVal;
         }

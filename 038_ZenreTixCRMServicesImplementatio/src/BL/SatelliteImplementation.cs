@@ -31,24 +31,24 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 			// caller cannot read stays unset in the result.
 			item.TableRight = row.Sentries.TableRight(row.TableInfo);
 
-			if (CarrierUtility.HandleFieldRights("Area", item, row.Sentries, row.SatelliteTableInfo.AreaId, typeof(Area), ZenreTix.Data.EFieldRight.ColumnRead, true))
+			if (CarrierUtility.HandleFieldRights("Area", item, row.Sentries, row.SatelliteTableInfo.AreaId, typeof(Area), ZenreTix.CRM.Security.EFieldRight.Read, true))
 			{
 				item.Area = AreaImplementation.GetArea(row.AreaId);
-				CarrierUtility.HandleFieldRights("AreaId", item.Area, row.Sentries, row.SatelliteTableInfo.AreaId, typeof(int), ZenreTix.Data.EFieldRight.ColumnRead, true);
+				CarrierUtility.HandleFieldRights("AreaId", item.Area, row.Sentries, row.SatelliteTableInfo.AreaId, typeof(int), ZenreTix.CRM.Security.EFieldRight.Read, true);
 			}
 
-			if (CarrierUtility.HandleFieldRights("Contact", item, row.Sentries, row.SatelliteTableInfo.ContactId, typeof(Contact), ZenreTix.Data.EFieldRight.ColumnRead, true))
+			if (CarrierUtility.HandleFieldRights("Contact", item, row.Sentries, row.SatelliteTableInfo.ContactId, typeof(Contact), ZenreTix.CRM.Security.EFieldRight.Read, true))
 			{
 				item.Contact = ContactImplementation.GetContact(row.ContactId);
-				CarrierUtility.HandleFieldRights("ContactId", item.Contact, row.Sentries, row.SatelliteTableInfo.ContactId, typeof(int), ZenreTix.Data.EFieldRight.ColumnRead, true);
+				CarrierUtility.HandleFieldRights("ContactId", item.Contact, row.Sentries, row.SatelliteTableInfo.ContactId, typeof(int), ZenreTix.CRM.Security.EFieldRight.Read, true);
 			}
 
-			if (CarrierUtility.HandleFieldRights("Created", item, row.Sentries, row.SatelliteTableInfo.Registered, typeof(DateTime), ZenreTix.Data.EFieldRight.ColumnRead, true))
+			if (CarrierUtility.HandleFieldRights("Created", item, row.Sentries, row.SatelliteTableInfo.Registered, typeof(DateTime), ZenreTix.CRM.Security.EFieldRight.Read, true))
 			{
 				item.Created = row.Registered;
 			}
 
-			if (CarrierUtility.HandleFieldRights("CreatedBy", item, row.Sentries, row.SatelliteTableInfo.RegisteredAssociateId, typeof(Associate), ZenreTix.Data.EFieldRight.ColumnRead, true))
+			if (CarrierUtility.HandleFieldRights("CreatedBy", item, row.Sentries, row.SatelliteTableInfo.RegisteredAssociateId, typeof(Associate), ZenreTix.CRM.Security.EFieldRight.Read, true))
 			{
 				item.CreatedBy = AssociateImplementation.GetAssociate(row.RegisteredAssociateId);
 			}
@@ -56,17 +56,17 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 			// License owners are filled in with no field-right check, unlike the other fields.
 			item.LicenseOwners = LicenseConvertionHelper.ConvertToLicenseOwner(LicenseManager.GetCurrent().GetSatelliteLicenses(satelliteId, false));
 
-			if (CarrierUtility.HandleFieldRights("SatelliteId", item, row.Sentries, row.SatelliteTableInfo.SatelliteId, typeof(int), ZenreTix.Data.EFieldRight.ColumnRead, true))
+			if (CarrierUtility.HandleFieldRights("SatelliteId", item, row.Sentries, row.SatelliteTableInfo.SatelliteId, typeof(int), ZenreTix.CRM.Security.EFieldRight.Read, true))
 			{
 				item.SatelliteId = row.SatelliteId;
 			}
 
-			if (CarrierUtility.HandleFieldRights("Updated", item, row.Sentries, row.SatelliteTableInfo.Updated, typeof(DateTime), ZenreTix.Data.EFieldRight.ColumnRead, true))
+			if (CarrierUtility.HandleFieldRights("Updated", item, row.Sentries, row.SatelliteTableInfo.Updated, typeof(DateTime), ZenreTix.CRM.Security.EFieldRight.Read, true))
 			{
 				item.Updated = row.Updated;
 			}
 
-			if (CarrierUtility.HandleFieldRights("UpdatedBy", item, row.Sentries, row.SatelliteTableInfo.UpdatedAssociateId, typeof(Associate), ZenreTix.Data.EFieldRight.ColumnRead, true))
+			if (CarrierUtility.HandleFieldRights("UpdatedBy", item, row.Sentries, row.SatelliteTableInfo.UpdatedAssociateId, typeof(Associate), ZenreTix.CRM.Security.EFieldRight.Read, true))
 			{
 				item.UpdatedBy = AssociateImplementation.GetAssociate(row.UpdatedAssociateId);
 			}

@@ -2123,8 +2123,8 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         {
             // For saved selections, the target table becomes read-only. A static selection also
             // gets a read-only type. New selections keep both editable.
-            EFieldRight readRight = EFieldRight.CreateAndUpdate;
-            EFieldRight updateRight = EFieldRight.CreateAndUpdate;
+            EFieldRight readRight = EFieldRight.Write;
+            EFieldRight updateRight = EFieldRight.Write;
             FieldRight fieldRight1 = null;
             FieldRight fieldRight2 = null;
 
@@ -2371,7 +2371,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             {
                 // Needs both create and update field rights. Otherwise the call is silently
                 // ignored and the existing owner stays.
-                if (Sentries.FieldRight(MainRow.SelectionTableInfo.AssociateId).CanDoAll(EFieldRight.CreateAndUpdate))
+                if (Sentries.FieldRight(MainRow.SelectionTableInfo.AssociateId).CanDoAll(EFieldRight.Read))
                     MainRow.AssociateId = associateId;
             }
 
@@ -2432,7 +2432,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             public void SetSelectionKindIdx(int selectionKindIdx)
             {
-                if (Sentries.FieldRight(MainRow.SelectionTableInfo.Seltype).CanDoAll(EFieldRight.CreateAndUpdate))
+                if (Sentries.FieldRight(MainRow.SelectionTableInfo.Seltype).CanDoAll(EFieldRight.Read))
                     MainRow.Seltype = (short)selectionKindIdx;
             }
 
@@ -2446,7 +2446,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             public void SetSelectionCategoryIdx(int selectionCategoryIdx)
             {
-                if (Sentries.FieldRight(MainRow.SelectionTableInfo.SearchCatId).CanDoAll(EFieldRight.CreateAndUpdate))
+                if (Sentries.FieldRight(MainRow.SelectionTableInfo.SearchCatId).CanDoAll(EFieldRight.Read))
                     MainRow.SearchCatId = selectionCategoryIdx;
             }
 

@@ -282,12 +282,12 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             var bodyRight = qeh.Reader.Sentries.FieldRight(message.Body);
             // Markable is always added on top of the field right the sentry returned, so body text
             // can be marked even when the stored right lacks the flag.
-            bodyRight = RightsFactory.Get(bodyRight.Mask | EFieldRight.Markable, "");
+            bodyRight = RightsFactory.Get(bodyRight.Mask | EFieldRight.Read, "");
             retVal.FieldProperties.Add("Body", new FieldProperty(bodyRight, typeof(string), message.Body.Definition.Length));
 
             retVal.HtmlBody = message.HtmlBody.GetValue(qeh.Reader);
             var htmlBodyRight = qeh.Reader.Sentries.FieldRight(message.HtmlBody);
-            htmlBodyRight = RightsFactory.Get(htmlBodyRight.Mask | EFieldRight.Markable, "");
+            htmlBodyRight = RightsFactory.Get(htmlBodyRight.Mask | EFieldRight.Read, "");
             retVal.FieldProperties.Add("HtmlBody", new FieldProperty(htmlBodyRight, typeof(string), message.HtmlBody.Definition.Length));
             
             retVal.EmailHeader = message.EmailHeader.GetValue(qeh.Reader);
@@ -341,26 +341,26 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             ret.Ticket.Deadline = TimeConverterHelper.TimeBaseDb;
             ret.Person = new Person();
 
-            ret.FieldProperties.Add("EjMessageId", new FieldProperty(new FieldRight(EFieldRight.Visible | EFieldRight.Protected), typeof(int), IntLength));
-            ret.FieldProperties.Add("Ticket", new FieldProperty(new FieldRight(EFieldRight.Visible | EFieldRight.Protected), typeof(int), IntLength));
-            ret.FieldProperties.Add("CreatedAt", new FieldProperty(new FieldRight(EFieldRight.Visible | EFieldRight.Protected), typeof(DateTime), DateTimeLength));
-            ret.FieldProperties.Add("CreatedBy", new FieldProperty(new FieldRight(EFieldRight.Visible | EFieldRight.Protected), typeof(Associate), IntLength));
-            ret.FieldProperties.Add("Author", new FieldProperty(new FieldRight(EFieldRight.Visible | EFieldRight.Protected), typeof(string), 255));
-            ret.FieldProperties.Add("Slevel", new FieldProperty(new FieldRight(EFieldRight.Visible | EFieldRight.Protected), typeof(short), ShortLength));
-            ret.FieldProperties.Add("Type", new FieldProperty(new FieldRight(EFieldRight.Visible | EFieldRight.Protected), typeof(short), ShortLength));
-            ret.FieldProperties.Add("MessageId", new FieldProperty(new FieldRight(EFieldRight.Visible | EFieldRight.Protected), typeof(string), 255));
-            ret.FieldProperties.Add("TimeSpent", new FieldProperty(new FieldRight(EFieldRight.Visible | EFieldRight.Protected), typeof(int), IntLength));
+            ret.FieldProperties.Add("EjMessageId", new FieldProperty(new FieldRight(EFieldRight.Read | EFieldRight.UIHintReadOnly), typeof(int), IntLength));
+            ret.FieldProperties.Add("Ticket", new FieldProperty(new FieldRight(EFieldRight.Read | EFieldRight.UIHintReadOnly), typeof(int), IntLength));
+            ret.FieldProperties.Add("CreatedAt", new FieldProperty(new FieldRight(EFieldRight.Read | EFieldRight.UIHintReadOnly), typeof(DateTime), DateTimeLength));
+            ret.FieldProperties.Add("CreatedBy", new FieldProperty(new FieldRight(EFieldRight.Read | EFieldRight.UIHintReadOnly), typeof(Associate), IntLength));
+            ret.FieldProperties.Add("Author", new FieldProperty(new FieldRight(EFieldRight.Read | EFieldRight.UIHintReadOnly), typeof(string), 255));
+            ret.FieldProperties.Add("Slevel", new FieldProperty(new FieldRight(EFieldRight.Read | EFieldRight.UIHintReadOnly), typeof(short), ShortLength));
+            ret.FieldProperties.Add("Type", new FieldProperty(new FieldRight(EFieldRight.Read | EFieldRight.UIHintReadOnly), typeof(short), ShortLength));
+            ret.FieldProperties.Add("MessageId", new FieldProperty(new FieldRight(EFieldRight.Read | EFieldRight.UIHintReadOnly), typeof(string), 255));
+            ret.FieldProperties.Add("TimeSpent", new FieldProperty(new FieldRight(EFieldRight.Read | EFieldRight.UIHintReadOnly), typeof(int), IntLength));
             // Body, HtmlBody, EmailHeader and DebugInfo get int.MaxValue as their length because
             // no column definition is available here. After a load they are replaced by the real
             // column lengths.
-            ret.FieldProperties.Add("Body", new FieldProperty(new FieldRight(EFieldRight.Visible | EFieldRight.Markable | EFieldRight.Protected), typeof(string), int.MaxValue));
-            ret.FieldProperties.Add("HtmlBody", new FieldProperty(new FieldRight(EFieldRight.Visible | EFieldRight.Markable | EFieldRight.Protected), typeof(string), int.MaxValue));
-            ret.FieldProperties.Add("EmailHeader", new FieldProperty(new FieldRight(EFieldRight.Visible | EFieldRight.Protected), typeof(string), int.MaxValue));
-            ret.FieldProperties.Add("DebugInfo", new FieldProperty(new FieldRight(EFieldRight.Visible | EFieldRight.Protected), typeof(string), int.MaxValue));
-            ret.FieldProperties.Add("MailSorter", new FieldProperty(new FieldRight(EFieldRight.Visible | EFieldRight.Protected), typeof(string), 255));
-            ret.FieldProperties.Add("MessageCategory", new FieldProperty(new FieldRight(EFieldRight.Visible | EFieldRight.Protected), typeof(short), ShortLength));
-            ret.FieldProperties.Add("Person", new FieldProperty(new FieldRight(EFieldRight.Visible | EFieldRight.Protected), typeof(Person), IntLength));
-            ret.FieldProperties.Add("SearchTitle", new FieldProperty(new FieldRight(EFieldRight.Visible | EFieldRight.Protected), typeof(string), 255));
+            ret.FieldProperties.Add("Body", new FieldProperty(new FieldRight(EFieldRight.Read | EFieldRight.Write | EFieldRight.UIHintReadOnly), typeof(string), int.MaxValue));
+            ret.FieldProperties.Add("HtmlBody", new FieldProperty(new FieldRight(EFieldRight.Read | EFieldRight.Write | EFieldRight.UIHintReadOnly), typeof(string), int.MaxValue));
+            ret.FieldProperties.Add("EmailHeader", new FieldProperty(new FieldRight(EFieldRight.Read | EFieldRight.UIHintReadOnly), typeof(string), int.MaxValue));
+            ret.FieldProperties.Add("DebugInfo", new FieldProperty(new FieldRight(EFieldRight.Read | EFieldRight.UIHintReadOnly), typeof(string), int.MaxValue));
+            ret.FieldProperties.Add("MailSorter", new FieldProperty(new FieldRight(EFieldRight.Read | EFieldRight.UIHintReadOnly), typeof(string), 255));
+            ret.FieldProperties.Add("MessageCategory", new FieldProperty(new FieldRight(EFieldRight.Read | EFieldRight.UIHintReadOnly), typeof(short), ShortLength));
+            ret.FieldProperties.Add("Person", new FieldProperty(new FieldRight(EFieldRight.Read | EFieldRight.UIHintReadOnly), typeof(Person), IntLength));
+            ret.FieldProperties.Add("SearchTitle", new FieldProperty(new FieldRight(EFieldRight.Read | EFieldRight.UIHintReadOnly), typeof(string), 255));
             return ret;
         }
 

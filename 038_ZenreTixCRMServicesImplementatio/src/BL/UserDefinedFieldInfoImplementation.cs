@@ -635,7 +635,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 info.FieldProperties.Remove("IsIndexed");
 
                 info.FieldProperties.Add("IsIndexed", new FieldProperty(
-                RightsFactory.Get(EFieldRight.ReadWrite),
+                RightsFactory.Get(EFieldRight.Read),
                 typeof(bool)));
             }
             return info;
@@ -653,7 +653,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             FieldInfo virtualFieldWithoutIndex = UdefHelper.FindAvailableFieldWithoutIndex(info.Type, info.FieldType);
 
-            EFieldRight indexRight = EFieldRight.ReadWrite;
+            EFieldRight indexRight = EFieldRight.Update;
 
             // For a new field lacking one kind of column, the index choice is locked. If only
             // indexed columns are free, the field is forced to be indexed.
@@ -693,7 +693,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 }
             }
 
-            EFieldRight mandatoryRight = EFieldRight.ReadWrite;
+            EFieldRight mandatoryRight = EFieldRight.Update;
 
             if (info.FieldType == UDefFieldType.SoBoolean)
             {

@@ -13,7 +13,6 @@ using ZenreTix.Variants;
 using ZenreTix.Exceptions;
 using ZenreTix.CRM.Localization;
 using ZenreTix.CRM.Security;
-using EFieldRight = ZenreTix.CRM.Security.EFieldRight;
 using System.Security.Principal;
 
 using ZenreTix.CRM.Data;

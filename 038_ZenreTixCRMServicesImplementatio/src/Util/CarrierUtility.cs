@@ -7,7 +7,6 @@ using ZenreTix.CRM.Query;
 using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Rows.Util;
 using ZenreTix.CRM.Security;
-using EFieldRight = ZenreTix.CRM.Security.EFieldRight;
 using ZenreTix.CRM.Services;
 using ZenreTix.CRM.Services.Implementation.BL;
 using ZenreTix.CRM.Services.Implementation.Globalization;

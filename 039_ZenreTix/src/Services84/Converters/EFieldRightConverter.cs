@@ -8,16 +8,16 @@ namespace ZenreTix.Services84.Converters
     /// </summary>
     public static class EFieldRightConverter
     {
-        public static EFieldRight ToServices84(this ZenreTix.Data.EFieldRight source)
+        public static EFieldRight ToServices84(this ZenreTix.CRM.Security.EFieldRight source)
         {
             // Combined or unknown values pass through unchanged, since the cast never validates.
             return (EFieldRight)(short)source;
         }
-        public static ZenreTix.Data.EFieldRight FromServices84(this EFieldRight source)
+        public static ZenreTix.CRM.Security.EFieldRight FromServices84(this EFieldRight source)
         {
-            return (ZenreTix.Data.EFieldRight)(short)source;
+            return (ZenreTix.CRM.Security.EFieldRight)(short)source;
         }
-        public static EFieldRight[] ToServices84(this ZenreTix.Data.EFieldRight[] source)
+        public static EFieldRight[] ToServices84(this ZenreTix.CRM.Security.EFieldRight[] source)
         {
             var rs = new EFieldRight[source.Length];
             // Keeps length and order. A null source throws.
@@ -27,9 +27,9 @@ namespace ZenreTix.Services84.Converters
             }
             return rs;
         }
-        public static ZenreTix.Data.EFieldRight[] FromServices84(this EFieldRight[] source)
+        public static ZenreTix.CRM.Security.EFieldRight[] FromServices84(this EFieldRight[] source)
         {
-            var rs = new ZenreTix.Data.EFieldRight[source.Length];
+            var rs = new ZenreTix.CRM.Security.EFieldRight[source.Length];
             for (int i = 0; i < source.Length; i++)
             {
                 rs[i] = source[i].FromServices84();

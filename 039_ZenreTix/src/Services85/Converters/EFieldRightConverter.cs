@@ -8,23 +8,23 @@ namespace ZenreTix.Services85.Converters
     /// </summary>
     public static class EFieldRightConverter
     {
-        public static EFieldRight ToServices85(this ZenreTix.Data.EFieldRight source)
+        public static EFieldRight ToServices85(this ZenreTix.CRM.Security.EFieldRight source)
         {
             // Passing through short keeps the number, so each right must carry the same value in
             // both enums.
             return (EFieldRight)(short)source;
         }
 
-        public static ZenreTix.Data.EFieldRight FromServices85(this EFieldRight source)
+        public static ZenreTix.CRM.Security.EFieldRight FromServices85(this EFieldRight source)
         {
-            return (ZenreTix.Data.EFieldRight)(short)source;
+            return (ZenreTix.CRM.Security.EFieldRight)(short)source;
         }
 
         /// <summary>
         /// Builds a new array of the same length, element by element; a null input throws when
         /// Length is read.
         /// </summary>
-        public static EFieldRight[] ToServices85(this ZenreTix.Data.EFieldRight[] source)
+        public static EFieldRight[] ToServices85(this ZenreTix.CRM.Security.EFieldRight[] source)
         {
             EFieldRight[] target = new EFieldRight[source.Length];
             for (int i = 0; i < source.Length; i++)
@@ -34,9 +34,9 @@ namespace ZenreTix.Services85.Converters
             return target;
         }
 
-        public static ZenreTix.Data.EFieldRight[] FromServices85(this EFieldRight[] source)
+        public static ZenreTix.CRM.Security.EFieldRight[] FromServices85(this EFieldRight[] source)
         {
-            ZenreTix.Data.EFieldRight[] target = new ZenreTix.Data.EFieldRight[source.Length];
+            ZenreTix.CRM.Security.EFieldRight[] target = new ZenreTix.CRM.Security.EFieldRight[source.Length];
             for (int i = 0; i < source.Length; i++)
             {
                 target[i] = source[i].FromServices85();

@@ -8,21 +8,21 @@ namespace ZenreTix.Services86.Converters;
 /// </summary>
 public static class EFieldRightConverter
 {
-    public static EFieldRight ToServices86(this ZenreTix.Data.EFieldRight source)
+    public static EFieldRight ToServices86(this ZenreTix.CRM.Security.EFieldRight source)
     {
         // An unnamed value is passed on unchecked.
         return (EFieldRight)source;
     }
 
-    public static ZenreTix.Data.EFieldRight FromServices86(this EFieldRight source)
+    public static ZenreTix.CRM.Security.EFieldRight FromServices86(this EFieldRight source)
     {
-        return (ZenreTix.Data.EFieldRight)source;
+        return (ZenreTix.CRM.Security.EFieldRight)source;
     }
 
     /// <summary>
     /// A null array throws. An empty one yields an empty array, and order is kept.
     /// </summary>
-    public static EFieldRight[] ToServices86(this ZenreTix.Data.EFieldRight[] source)
+    public static EFieldRight[] ToServices86(this ZenreTix.CRM.Security.EFieldRight[] source)
     {
         var converted = new EFieldRight[source.Length];
         for (var j = 0; j < source.Length; j++)
@@ -33,9 +33,9 @@ public static class EFieldRightConverter
         return converted;
     }
 
-    public static ZenreTix.Data.EFieldRight[] FromServices86(this EFieldRight[] source)
+    public static ZenreTix.CRM.Security.EFieldRight[] FromServices86(this EFieldRight[] source)
     {
-        var converted = new ZenreTix.Data.EFieldRight[source.Length];
+        var converted = new ZenreTix.CRM.Security.EFieldRight[source.Length];
         for (var j = 0; j < source.Length; j++)
         {
             converted[j] = source[j].FromServices86();

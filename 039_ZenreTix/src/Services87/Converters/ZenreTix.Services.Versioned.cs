@@ -336,20 +336,20 @@ namespace ZenreTix.Services87.Converters {
     /// both enums must give each bit the same meaning.
     /// </summary>
     public static class EFieldRightConverter {
-        public static ZenreTix.Services87.EFieldRight ToServices87(this ZenreTix.Data.EFieldRight source) {
+        public static ZenreTix.Services87.EFieldRight ToServices87(this ZenreTix.CRM.Security.EFieldRight source) {
             // No masking: bits unknown to the interface enum are still present in the result.
             return (EFieldRight) source;
         }
-        public static ZenreTix.Data.EFieldRight FromServices87(this ZenreTix.Services87.EFieldRight source) {
-            return (ZenreTix.Data.EFieldRight) source;
+        public static ZenreTix.CRM.Security.EFieldRight FromServices87(this ZenreTix.Services87.EFieldRight source) {
+            return (ZenreTix.CRM.Security.EFieldRight) source;
         }
-        public static ZenreTix.Services87.EFieldRight[] ToServices87(this ZenreTix.Data.EFieldRight[] source) {
+        public static ZenreTix.Services87.EFieldRight[] ToServices87(this ZenreTix.CRM.Security.EFieldRight[] source) {
             ZenreTix.Services87.EFieldRight[] result = new ZenreTix.Services87.EFieldRight[source.Length];
             for (int i=0; i<source.Length; i++) result[i] = source[i].ToServices87();
             return result;
         }
-        public static ZenreTix.Data.EFieldRight[] FromServices87(this ZenreTix.Services87.EFieldRight[] source) {
-            ZenreTix.Data.EFieldRight[] result = new ZenreTix.Data.EFieldRight[source.Length];
+        public static ZenreTix.CRM.Security.EFieldRight[] FromServices87(this ZenreTix.Services87.EFieldRight[] source) {
+            ZenreTix.CRM.Security.EFieldRight[] result = new ZenreTix.CRM.Security.EFieldRight[source.Length];
             for (int i=0; i<source.Length; i++) result[i] = source[i].FromServices87();
             return result;
         }

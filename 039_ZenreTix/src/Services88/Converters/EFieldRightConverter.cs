@@ -6,18 +6,18 @@ namespace ZenreTix.Services88.Converters
 	/// </summary>
 	public static class EFieldRightConverter
 	{
-		public static EFieldRight ToServices88(this global::ZenreTix.Data.EFieldRight source)
+		public static EFieldRight ToServices88(this global::ZenreTix.CRM.Security.EFieldRight source)
 		{
 			// Narrowing to short loses bits above 16 without error.
 			return (EFieldRight)(short)source;
 		}
 
-		public static global::ZenreTix.Data.EFieldRight FromServices88(this EFieldRight source)
+		public static global::ZenreTix.CRM.Security.EFieldRight FromServices88(this EFieldRight source)
 		{
-			return (global::ZenreTix.Data.EFieldRight)(short)source;
+			return (global::ZenreTix.CRM.Security.EFieldRight)(short)source;
 		}
 
-		public static EFieldRight[] ToServices88(this global::ZenreTix.Data.EFieldRight[] source)
+		public static EFieldRight[] ToServices88(this global::ZenreTix.CRM.Security.EFieldRight[] source)
 		{
 			// Null in, null out. The result has the same length and order.
 			if (source == null)
@@ -30,11 +30,11 @@ namespace ZenreTix.Services88.Converters
 			return result;
 		}
 
-		public static global::ZenreTix.Data.EFieldRight[] FromServices88(this EFieldRight[] source)
+		public static global::ZenreTix.CRM.Security.EFieldRight[] FromServices88(this EFieldRight[] source)
 		{
 			if (source == null)
 				return null;
-			global::ZenreTix.Data.EFieldRight[] result = new global::ZenreTix.Data.EFieldRight[source.Length];
+			global::ZenreTix.CRM.Security.EFieldRight[] result = new global::ZenreTix.CRM.Security.EFieldRight[source.Length];
 			for (int i = 0; i < source.Length; i++)
 			{
 				result[i] = FromServices88(source[i]);
