@@ -15,8 +15,6 @@ using ZenreTix.Util;
 using ZenreTix.CRM.Globalization;
 using System.IO;
 
-using SO = ZenreTix.CRM.Database.Statements;
-using ZenreTix.CRM.FeatureToggles;
 using ZenreTix.CRM.Lists;
 
 namespace ZenreTix.CRM.BulkUpdate

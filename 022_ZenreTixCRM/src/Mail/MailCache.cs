@@ -2,7 +2,6 @@ namespace ZenreTix.CRM.Mail
 {
 	using System;
 
-    using CommonFactory;
     using Data;
     using Diagnostics;
 

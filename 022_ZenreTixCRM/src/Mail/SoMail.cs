@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using System.Web;
-using SOCRMMail;
 using ZenreTix.CRM.Services;
 using ZenreTix.Configuration;
 using ZenreTix.Data;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using CentralServices.Data.Pocket;
-using SoMail.Shared;
 using ZenreTix.CRM.ArchiveLists;
 using ZenreTix.CRM.Cache;
 using ZenreTix.CRM.Clients;
@@ -17,7 +16,6 @@ using ZenreTix.Exceptions;
 using ZenreTix.FeatureToggles;
 using ZenreTix.ProductAccess;
 using ZenreTix.Util;
-using static ZenreTix.CRM.Notification.ExchangeWebHookNotification;
 using static ZenreTix.CRM.Rows.TicketRow;
 
 namespace ZenreTix.CRM.Notification

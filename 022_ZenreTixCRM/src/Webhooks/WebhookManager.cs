@@ -202,7 +202,7 @@ namespace ZenreTix.CRM.Webhooks
             {
                 // A null result from the plugin becomes an empty array, so callers can always
                 // enumerate the result.
-                return _systemPlugin.GetAllWebhooks( name, eventName, appToken, state ) ?? new Webhook[0];
+                return _systemPlugin.GetAllWebhooksAsync( name, eventName, appToken, state ).GetAwaiter().GetResult() ?? new Webhook[0];
             }
             else if (!ConfigFile.Webhooks.EnableWebhooks)
             {
@@ -221,7 +221,7 @@ namespace ZenreTix.CRM.Webhooks
         {
             if ( _systemPlugin != null )
             {
-                Webhook rv = _systemPlugin.GetWebhook( id );
+                Webhook rv = _systemPlugin.GetWebhookAsync( id ).GetAwaiter().GetResult();
 
                 // this operation must apply (no application token specified) or be bound
                 // to an application token to filter the webhooks
@@ -263,7 +263,7 @@ namespace ZenreTix.CRM.Webhooks
                 // token-filtered reads and deletes will match it.
                 webhook.ApplicationToken = webhook.ApplicationToken ?? SoOperationContext.GetClosestApplicationToken();
 
-                var rv = _systemPlugin.SaveWebhook( webhook );
+                var rv = _systemPlugin.SaveWebhookAsync( webhook ).GetAwaiter().GetResult();
 
                 // Refreshed right away so that events raised after the save see the new or changed
                 // webhook.
@@ -298,7 +298,7 @@ namespace ZenreTix.CRM.Webhooks
                 // need this or appToken to be bound
                 if ( appToken != null )
                 {
-                    var existingPlugin = _systemPlugin.GetWebhook( id );
+                    var existingPlugin = _systemPlugin.GetWebhookAsync( id ).GetAwaiter().GetResult();
 
                     // ensure we aren't deleting a webhook from another token
                     if(existingPlugin != null && existingPlugin.ApplicationToken != appToken )
@@ -307,7 +307,7 @@ namespace ZenreTix.CRM.Webhooks
                     }
                 }
 
-                _systemPlugin.DeleteWebhook( id );
+                _systemPlugin.DeleteWebhookAsync( id ).GetAwaiter().GetResult();
                 // Keeps the cache from dispatching to the deleted webhook.
                 GetCache().Refresh();
             }
@@ -332,7 +332,7 @@ namespace ZenreTix.CRM.Webhooks
 
             if ( _systemPlugin != null )
             {
-                var rv = _systemPlugin.TestWebhook( webhook );
+                var rv = _systemPlugin.TestWebhookAsync( webhook ).GetAwaiter().GetResult();
 
                 // A null result from the system plugin means it did not handle the test, so the
                 // custom plugins are asked in turn.
@@ -347,7 +347,7 @@ namespace ZenreTix.CRM.Webhooks
                         {
                             // The first non-null response wins; later plugins are skipped once rv
                             // is set.
-                            rv = rv ?? notifyPlugin.Value.Notify( webhook, eventInfo );
+                            rv = rv ?? notifyPlugin.Value.NotifyAsync( webhook, eventInfo ).GetAwaiter().GetResult();
                         }
                     }
                 }
@@ -371,7 +371,7 @@ namespace ZenreTix.CRM.Webhooks
         {
             if ( _systemPlugin != null )
             {
-                return _systemPlugin.GetLastError( webhookId );
+                return _systemPlugin.GetLastErrorAsync( webhookId ).GetAwaiter().GetResult();
             }
             else if (!ConfigFile.Webhooks.EnableWebhooks)
             {

@@ -9,7 +9,6 @@ namespace ZenreTix.CD.Sync { }
 namespace ZenreTix.CD.DSL.ConceptModel.V1 { }
 namespace ZenreTix.CD.DSL.Database { }
 namespace ZenreTix.CD.DSL.Elements { }
-namespace ZenreTix.CD.DSL.ImportExport { }
 namespace ZenreTix.CD.DSL.Implementation.PluginSupport { }
 namespace ZenreTix.CD.DSL.Protocol { }
 namespace ZenreTix.CD.DSL.Rows { }
