@@ -374,7 +374,7 @@ namespace ZenreTix.Data.SQL
     /// <summary>
     /// Represents an Argument in a command.
     /// </summary>
-    public abstract class Argument : QueryElement
+    public abstract partial class Argument : QueryElement
     {
         /// <summary>
         /// Alias
