@@ -11,6 +11,7 @@ using ZenreTix.CRM.Rows;
 using ZenreTix.Data;
 using ZenreTix.Data.Dictionary;
 using ZenreTix.Data.SQL;
+using ZenreTix.Data.Cache;
 namespace LorvoNo.DataDirector.Core.SO
 {
     /// <summary>

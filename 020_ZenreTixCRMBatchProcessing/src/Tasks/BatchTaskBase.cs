@@ -17,6 +17,7 @@ using ZenreTix.Factory;
 using ZenreTix.Security.Util;
 using ZenreTix.Services;
 using ZenreTix.Threading;
+using ZenreTix.Data.Cache;
 
 
 namespace ZenreTix.CRM.BatchProcessing.Tasks

@@ -16,6 +16,7 @@ using ZenreTix.Exceptions;
 using ZenreTix.Factory;
 using ZenreTix.FeatureToggles;
 using ZenreTix.Util;
+using ZenreTix.Data.Cache;
 
 namespace ZenreTix.CRM.ArchiveLists
 {

@@ -635,7 +635,7 @@ namespace ZenreTix.CRM.ArchiveLists
             // The lookup result is not checked. The caller reaches this only after LeftContainsKey
             // succeeded on the same name.
             info._udefColumnMapping.LeftTryGetValue(restriction.Name, out udefOwner);
-            var udefField = CRM.Rows.UDefFieldCache.GetCurrent().GetFromUdefIdentity(udefOwner.Value, udefOwner.Key);
+            var udefField = global::ZenreTix.Data.Cache.UDefFieldCache.GetCurrent().GetFromUdefIdentity(udefOwner.Value, udefOwner.Key);
 
             criterionRow.CriterionId = udefField.ColumnId;
             criterionRow.UdefIdentity = udefOwner.Value;
@@ -1689,7 +1689,7 @@ namespace ZenreTix.CRM.ArchiveLists
             foreach (var udefType in udefMappingConfig.Keys)
             {
                 var type = (SD.UDefType)Enum.Parse(typeof(SD.UDefType), udefType);
-                var udefFields = CRM.Rows.UDefFieldCache.GetCurrent().GetFromType(type);
+                var udefFields = global::ZenreTix.Data.Cache.UDefFieldCache.GetCurrent().GetFromType(type);
                 string prefix = null;
                 if (udefMappingConfig[udefType].TryGetValue("prefix", out prefix))
                 {

@@ -1331,7 +1331,7 @@ public static class RestrictionOperations
     {
         // 5 is the UDEF field type that marks an unlimited date. Fields with no UDEF entry count
         // as not unlimited.
-        return Rows.UDefFieldCache.GetCurrent().GetFromField(fieldInfo)?.FieldType == 5;
+        return global::ZenreTix.Data.Cache.UDefFieldCache.GetCurrent().GetFromField(fieldInfo)?.FieldType == 5;
     }
 
     private static Restriction ParseIs(ArchiveRestrictionInfo restriction, FieldInfo targetField)

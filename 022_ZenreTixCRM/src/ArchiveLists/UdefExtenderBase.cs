@@ -16,6 +16,7 @@ using ZenreTix.CRM.Globalization;
 using ZenreTix.CRM.Data.Util;
 
 using ZenreTix.CRM.Services;
+using ZenreTix.Data.Cache;
 
 namespace ZenreTix.CRM.ArchiveLists
 {

@@ -18,6 +18,7 @@ using System.IO;
 using SO = ZenreTix.CRM.Database.Statements;
 using ZenreTix.CRM.FeatureToggles;
 using ZenreTix.CRM.Lists;
+using ZenreTix.Data.Cache;
 
 namespace ZenreTix.CRM.BulkUpdate
 {

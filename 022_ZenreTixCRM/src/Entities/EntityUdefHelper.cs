@@ -113,10 +113,10 @@ public sealed class EntityUdefHelper : UdefValueHelper {
                 UDefFieldType fieldType = (UDefFieldType)definition.FieldType;
 
                 switch (fieldType) {
-                    case UDefFieldType.reference:
+                    case UDefFieldType.Checkbox:
                         _ = progIds.Add($"{definition.ProgId}{DisplayTextSuffix}");
                         break;
-                    case UDefFieldType.list:
+                    case UDefFieldType.List:
                         _ = progIds.Add($"{definition.ProgId}{DisplayTextSuffix}");
                         _ = progIds.Add($"{definition.ProgId}{DisplayTooltipSuffix}");
                         break;
@@ -255,7 +255,7 @@ public sealed class EntityUdefHelper : UdefValueHelper {
 
         // Only list fields need their texts refreshed here. Reference texts for this field are not
         // rebuilt, unlike in SetValueAsync.
-        if (udefFieldRow.FieldType == (short)UDefFieldType.list) {
+        if (udefFieldRow.FieldType == (short)UDefFieldType.List) {
             var udefs = UDefFieldRows.CreateNew();
             udefs.Add(udefFieldRow);
             await UpdateDisplayTextsAsync(udefs).ConfigureAwait(false);
@@ -281,7 +281,7 @@ public sealed class EntityUdefHelper : UdefValueHelper {
                 SetFieldContent(definition, convertedToDockValue);
             }
 
-            if (definition.FieldType == (short)UDefFieldType.list) {
+            if (definition.FieldType == (short)UDefFieldType.List) {
                 refTypes.Add(definition);
             }
         }
@@ -310,7 +310,7 @@ public sealed class EntityUdefHelper : UdefValueHelper {
             UDefFieldType fieldType = (UDefFieldType)definition.FieldType;
 
             switch (fieldType) {
-                case UDefFieldType.list:
+                case UDefFieldType.List:
                     SoTable? table = QuadaDor.GetCurrent().Dictionary.GetFromTableNumber(definition.ListTableId);
                     if (table != null) {
                         if (table.IsMDOList || table == _userGroup || table == _shipmentType) {
@@ -326,7 +326,7 @@ public sealed class EntityUdefHelper : UdefValueHelper {
                     AddDisplayText($"{definition.ProgId}{DisplayTextSuffix}", string.Empty);
                     AddDisplayText($"{definition.ProgId}{DisplayTooltipSuffix}", string.Empty);
                     break;
-                case UDefFieldType.reference:
+                case UDefFieldType.Checkbox:
                     bool value = Convert.ToBoolean(GetFieldContent(definition));
                     AddDisplayText($"{definition.ProgId}{DisplayTextSuffix}", value ? "[SR_YES]" : "[SR_NO]");
                     break;
@@ -376,11 +376,11 @@ public sealed class EntityUdefHelper : UdefValueHelper {
     }
 
     private int GetColumnIndex(UDefFieldRow udefFieldRow) {
-        return SoDictionary.GetColumnIndex(udefFieldRow.ColumnId);
+        return global::ZenreTix.Data.Dictionary.SoDictionary.GetColumnIndex(udefFieldRow.ColumnId);
     }
 
     private int GetTableNumber(UDefFieldRow udefFieldRow) {
-        return SoDictionary.GetTableNumber(udefFieldRow.ColumnId);
+        return global::ZenreTix.Data.Dictionary.SoDictionary.GetTableNumber(udefFieldRow.ColumnId);
     }
 
     /// <summary>
@@ -491,6 +491,13 @@ public sealed class EntityUdefHelper : UdefValueHelper {
         string defaultValue = def.FieldDefault;
 
         return ExtraFieldsHelper.AreDifferent(currentValue, dbValue, defaultValue);
+    }
+
+    public List<string> ProgIds => SafeBlockingTasks.SafeBlock(() => GetProgIdsAsync());
+
+    public object? this[string progId] {
+        get => GetValue(progId);
+        set => SafeBlockingTasks.SafeBlock(() => SetValueAsync(progId, value));
     }
 
     public event UdefValueChange? OnUdefValueChange {

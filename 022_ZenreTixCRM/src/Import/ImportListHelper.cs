@@ -12,6 +12,7 @@ using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using ZenreTix.SoSessionData;
 using ZenreTix.Util;
+using ZenreTix.Data.Cache;
 
 namespace ZenreTix.CRM.Import
 {

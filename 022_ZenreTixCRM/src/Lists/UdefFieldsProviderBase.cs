@@ -3,6 +3,7 @@ using System.Linq;
 using ZenreTix.CRM.Rows;
 using ZenreTix.Data;
 using ZenreTix.Exceptions;
+using ZenreTix.Data.Cache;
 
 namespace ZenreTix.CRM.Lists
 {

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using ZenreTix.CRM.Rows;
 using ZenreTix.Data;
+using ZenreTix.Data.Cache;
 
 namespace ZenreTix.CRM.Lists
 {

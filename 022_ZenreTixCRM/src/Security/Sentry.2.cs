@@ -478,7 +478,7 @@ namespace ZenreTix.CRM.Security
 
                         if (tableIsNotUdefTable)
                         {
-                            var rows = ClassFactory.CreateRequired<ICacheManager>().GetOrCreate<CRM.Rows.UDefFieldCache>().GetFromField(ourfield);
+                            var rows = ClassFactory.CreateRequired<ICacheManager>().GetOrCreate<global::ZenreTix.Data.Cache.UDefFieldCache>().GetFromField(ourfield);
                             if (rows != null)
                             {
                                 if (rows.Mandatory > 0) { newright &= RightsFactory.Get(EFieldRight.ListRead | EFieldRight.ListIndex | EFieldRight.UIHintMandatory, "[SR_UDEF_TOOLTIP_MANDATORY]" ); }

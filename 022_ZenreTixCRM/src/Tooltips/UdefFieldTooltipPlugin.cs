@@ -2,6 +2,7 @@ using ZenreTix;
 using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Tooltips;
 using ZenreTix.Data;
+using ZenreTix.Data.Cache;
 
 namespace ZenreTix.CRM.Tooltips
 {

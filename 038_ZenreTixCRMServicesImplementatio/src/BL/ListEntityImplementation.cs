@@ -10,6 +10,7 @@ using ZenreTix.Exceptions;
 using ZenreTix.Data.SQL;
 using ZenreTix.CRM.Security;
 using System;
+using ZenreTix.Data.Cache;
 
 namespace ZenreTix.CRM.Services.Implementation.BL
 {

@@ -14,6 +14,7 @@ using ZenreTix.Configuration;
 using Newtonsoft.Json.Linq;
 using ZenreTix.FeatureToggles;
 using System.Reflection;
+using ZenreTix.Data.Cache;
 
 namespace ZenreTix.CRM.Services.Implementation.BL
 {

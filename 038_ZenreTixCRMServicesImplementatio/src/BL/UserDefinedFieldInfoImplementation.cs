@@ -10,6 +10,7 @@ using ZenreTix.Data.SQL;
 using ZenreTix.CRM.Services;
 using ZenreTix.Data.Dictionary;
 using ZenreTix.Exceptions;
+using ZenreTix.Data.Cache;
 
 namespace ZenreTix.CRM.Services.Implementation.BL
 {
@@ -793,7 +794,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             // A field counts as published when the published cache holds a field with the same
             // UdefIdentity for this owner type.
-            if (ZenreTix.CRM.Rows.UDefFieldCache.GetCurrent().GetFromUdefIdentity(info.UdefIdentity, info.Type) != null)
+            if (global::ZenreTix.Data.Cache.UDefFieldCache.GetCurrent().GetFromUdefIdentity(info.UdefIdentity, info.Type) != null)
             {
                 info.HasBeenPublished = true;
             }

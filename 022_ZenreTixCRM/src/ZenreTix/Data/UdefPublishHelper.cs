@@ -7,6 +7,7 @@ using ZenreTix.CRM.Globalization;
 using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Security;
 using ZenreTix.Data;
+using ZenreTix.Data.Cache;
 using ZenreTix.Data.Dialect;
 using ZenreTix.Data.Private;
 using ZenreTix.Data.SQL;

@@ -13,6 +13,7 @@ using ZenreTix.Data.Dialect;
 using ZenreTix.Data.Private;
 using ZenreTix.Data.SQL;
 using ZenreTix.DCF.Services;
+using ZenreTix.Data.Cache;
 
 namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
 {

@@ -319,7 +319,7 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
             {
                 return;	// display a picture instead of page one fields and return during udef defining
             }
-            List<Rows.UDefFieldCache.PageOneFieldInfo> pageOneFieldInfos = Rows.UDefFieldCache.GetCurrent().GetPageOneFieldsFromType(uci._type, SoContext.CurrentPrincipal.GroupId);
+            List<global::ZenreTix.Data.Cache.UDefFieldCache.PageOneFieldInfo> pageOneFieldInfos = global::ZenreTix.Data.Cache.UDefFieldCache.GetCurrent().GetPageOneFieldsFromType(uci._type, SoContext.CurrentPrincipal.GroupId);
 
             if (pageOneFieldInfos == null)
             {
@@ -333,7 +333,7 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
             // PageMoreLineNumber.
             int rowCount = RowCount(target) + 1; // we want to append
 
-            foreach (Rows.UDefFieldCache.PageOneFieldInfo pofi in pageOneFieldInfos)
+            foreach (global::ZenreTix.Data.Cache.UDefFieldCache.PageOneFieldInfo pofi in pageOneFieldInfos)
             {
                 // Only page-one lines 1 to 3 are used. Each field id is added once, even if it
                 // appears on several lines.
@@ -395,7 +395,7 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
             // admin cache. Only published ones get range validation in the Add*Control methods.
             if (uci._published)
             {
-                udefFieldRows = Rows.UDefFieldCache.GetCurrent().GetFromType(uci._type);
+                udefFieldRows = global::ZenreTix.Data.Cache.UDefFieldCache.GetCurrent().GetFromType(uci._type);
             }
             else
             {
@@ -489,7 +489,7 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
 
             // The list name is written together with the list definition id in an "extrainfo"
             // attribute.
-            string listName = Rows.UDefFieldCache.GetListName(uDefFieldRow);
+            string listName = global::ZenreTix.Data.Cache.UDefFieldCache.GetListName(uDefFieldRow);
             XmlUtil.SafeSetAttribute(SafeSetConfigNode(control, "listname", listName), "extrainfo", uDefFieldRow.UDListDefinitionId.ToString());
             SafeSetConfigNode(control, "searchable", "true");
             SafeSetConfigNode(control, "showicons", "false");

@@ -10,6 +10,7 @@ using ZenreTix.CRM.Rows;
 using ZenreTix.Data;
 using ZenreTix.Exceptions;
 using ZenreTix.Factory;
+using ZenreTix.Data.Cache;
 
 namespace ZenreTix.ErpSync
 {

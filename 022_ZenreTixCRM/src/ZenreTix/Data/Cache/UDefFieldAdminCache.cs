@@ -14,6 +14,8 @@ namespace ZenreTix.Data.Cache
     {
         public UDefFieldAdminCache() : base(Factory.ClassFactory.CreateRequired<IUdefHelper>()) { }
 
+        public static UDefFieldAdminCache GetCurrent() => Factory.ClassFactory.CreateRequired<ICacheManager>().GetOrCreate<UDefFieldAdminCache>();
+
         protected override async Task<Dictionary<UDefType, int>> GetVersionsAsync()
         {
             // Versions are taken from the administration source, so this cache reloads on its own

@@ -8,5 +8,7 @@ namespace ZenreTix.Data.Cache
     public class UDefFieldCache : UDefFieldCacheBase
     {
         public UDefFieldCache() : base(Factory.ClassFactory.CreateRequired<IUdefHelper>()) { }
+
+        public static UDefFieldCache GetCurrent() => Factory.ClassFactory.CreateRequired<ICacheManager>().GetOrCreate<UDefFieldCache>();
     }
 }

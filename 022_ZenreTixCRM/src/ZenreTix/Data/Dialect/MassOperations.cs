@@ -20,6 +20,7 @@ using ZenreTix.Factory;
 using ZenreTix.License;
 using ZenreTix.Threading;
 using ZenreTix.Util;
+using ZenreTix.Data.Cache;
 
 namespace ZenreTix.Data.Dialect
 {
