@@ -11,6 +11,7 @@ using ZenreTix.Factory;
 using ZenreTix.Util;
 
 using SD = ZenreTix.Data;
+using ZenreTix.Data.Cache;
 using SO = ZenreTix.Data.SQL;
 using SOD = ZenreTix.Data.Dictionary;
 
