@@ -16,6 +16,7 @@ using ZenreTix.CRM.Globalization;
 using System.IO;
 
 using ZenreTix.CRM.Lists;
+using ZenreTix.Data.Cache;
 
 namespace ZenreTix.CRM.BulkUpdate
 {
