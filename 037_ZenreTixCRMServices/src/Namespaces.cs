@@ -43,7 +43,6 @@ namespace ZenreTix.CRM.Services.Internal { }
 namespace ZenreTix.CRM.Services.Internal.Rules { }
 namespace ZenreTix.CRM.Services.Internals { }
 namespace ZenreTix.CRM.Services.Layouts { }
-namespace ZenreTix.CRM.Services.Logging { }
 namespace ZenreTix.CRM.Services.Logs { }
 namespace ZenreTix.CRM.Services.MessageHandling { }
 namespace ZenreTix.CRM.Services.Misc { }

@@ -14,10 +14,14 @@ namespace ZenreTix.CRM.TimeZone
     /// </summary>
     public class SoLocalTimeConverterDataFetcher : SoTimeConverterDataFetcher
     {
+        public override Task<TimeZoneData[]> GetTimeZoneDataAsync(CancellationToken cancellationToken) => Task.FromResult(GetTimeZoneData());
+
+        public override Task<int> GetBaseTimeZoneIdAsync(CancellationToken cancellationToken) => Task.FromResult(GetBaseTimeZoneId());
+
         /// <summary>
         /// Returns all known TimeZoneData
         /// </summary>
-        public override TimeZoneData[] GetTimeZoneData()
+        public TimeZoneData[] GetTimeZoneData()
         {
             // If the converter already holds data, that data is returned and the database is not
             // queried.
@@ -236,7 +240,7 @@ namespace ZenreTix.CRM.TimeZone
         /// <summary>
         /// Gets the id of the base time zone
         /// </summary>
-        public override int GetBaseTimeZoneId()
+        public int GetBaseTimeZoneId()
         {
             BaseTZLocationTableInfo baseTimeZoneLocationTableInfo = TablesInfo.GetBaseTZLocationTableInfo();
 

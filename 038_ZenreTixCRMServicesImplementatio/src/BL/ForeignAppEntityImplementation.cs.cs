@@ -245,7 +245,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             /// Taken once per container and used to resolve the created-by and updated-by
             /// associates.
             /// </summary>
-            private readonly Cache.AssociateCache _associateCache = Cache.AssociateCache.GetCurrent();
+            private readonly ZenreTix.CRM.Cache.AssociateCache _associateCache = ZenreTix.CRM.Cache.AssociateCache.GetCurrent();
 
             #region Constructor(s)
 

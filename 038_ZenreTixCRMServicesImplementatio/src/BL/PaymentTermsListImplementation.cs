@@ -2,7 +2,6 @@ using ZenreTix;
 using ZenreTix.CRM.Rows;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
-using TableSqlNames = ZenreTix.CRM.Data.PaymentTermsTableInfo.SqlName;
 
 namespace ZenreTix.CRM.Services.Implementation.BL
 {

@@ -12,7 +12,7 @@ namespace ZenreTix.Data
     /// Redirects the methodcalls in implementations of nested persist to the saveowner.
     /// If theres no saveowner then the the methodcall will be envoked on oneself.
     /// </summary>
-    public abstract class NestedPersist : INestedPersist
+    public abstract partial class NestedPersist : INestedPersist
     {
         /// <summary>
         /// SaveOwner for this instance.
@@ -41,6 +41,7 @@ namespace ZenreTix.Data
         /// Will recieve a primary key if they are needed.
         /// Calls OnPrimaryKeyRequest, OnPrimaryKeyUpdate, OnIdUpdate, OnSave and OnSaved
         /// </summary>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public virtual async Task SaveAsync()
         {
             try
@@ -174,6 +175,14 @@ namespace ZenreTix.Data
 
 
         #region Overridables
+
+        // Sync hooks that the sync Save() calls; unless overridden they run the async hooks.
+        protected virtual void OnPreIdUpdate() => OnPreIdUpdateAsync().GetAwaiter().GetResult();
+        protected virtual void OnPrimaryKeyRequest(PKContainer pkContainer) => OnPrimaryKeyRequestAsync(pkContainer).GetAwaiter().GetResult();
+        protected virtual void OnPrimaryKeyUpdate(PKContainer pkContainer) => OnPrimaryKeyUpdateAsync(pkContainer).GetAwaiter().GetResult();
+        protected virtual void OnIdUpdate() => OnIdUpdateAsync().GetAwaiter().GetResult();
+        protected virtual void OnSave(BatchSave batchSave) => OnSaveAsync(batchSave).GetAwaiter().GetResult();
+        protected virtual void OnSaved(bool bSucceeded) => OnSavedAsync(bSucceeded).GetAwaiter().GetResult();
 
         /// <summary>
         /// Called by ZenreTix.Data before the function OnPrimaryKeyUpdate
