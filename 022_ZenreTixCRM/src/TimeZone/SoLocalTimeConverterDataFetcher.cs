@@ -6,6 +6,7 @@ using ZenreTix.Data;
 using ZenreTix.TimeZone;
 using ZenreTix.Util;
 using ZenreTix.Data.SQL;
+using TimeConverter = ZenreTix.Util.TimeConverter;
 
 namespace ZenreTix.CRM.TimeZone
 {
