@@ -208,7 +208,6 @@ namespace ZenreTix.CRM.ErrorCode { }
 namespace ZenreTix.CRM.ErrorHandling { }
 namespace ZenreTix.CRM.Errors { }
 namespace ZenreTix.CRM.Eventing { }
-namespace ZenreTix.CRM.Events { }
 namespace ZenreTix.CRM.ExceptionHandlers { }
 namespace ZenreTix.CRM.Exceptions { }
 namespace ZenreTix.CRM.Extender { }

@@ -49,11 +49,11 @@ namespace ZenreTix.Events
         /// Hands the event to each event engine in turn; each sees what the one before it left in state and
         /// arguments.
         /// </summary>
-        public static void SendEvent(string methodName, bool async, ref object state, ref SendEventArguments arguments)
+        public static void SendEvent(string methodName, bool isAsync, ref object state, ref SendEventArguments arguments)
         {
             foreach (var engine in Engines)
             {
-                engine.SendEvent(methodName, async, ref state, ref arguments);
+                engine.SendEvent(methodName, isAsync, ref state, ref arguments);
             }
         }
 

@@ -13,7 +13,6 @@ using System.Threading.Tasks;
 using Task = System.Threading.Tasks.Task;
 using ZenreTix.Factory;
 using System.Diagnostics.CodeAnalysis;
-using ZenreTix.CRM.Events;
 using ZenreTix.CRM.Services;
 
 namespace ZenreTix.CRM.Rows
