@@ -21,7 +21,7 @@ namespace ZenreTix.CRM.Services.Implementation
         }
         public ZenreTix.CRM.Services.AudienceLayoutEntity CreateDefaultAudienceLayoutEntity()
         {
-            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Audience", "CreateDefault"))
+            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Audience", "CreateDefault"))
             {
                 try
                 {
@@ -49,7 +49,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
         public ZenreTix.CRM.Services.AudienceLayoutEntity SaveAudienceLayoutEntity(ZenreTix.CRM.Services.AudienceLayoutEntity audienceLayoutEntity)
         {
-            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Audience", "SaveAudienceLayoutEntity", "AudienceLayoutEntity", audienceLayoutEntity))
+            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Audience", "SaveAudienceLayoutEntity", "AudienceLayoutEntity", audienceLayoutEntity))
             {
                 try
                 {
@@ -79,7 +79,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
         public void DeleteAudienceLayoutEntity(int audienceLayoutEntityId)
         {
-            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Audience", "Delete", "audienceLayoutEntityId", audienceLayoutEntityId))
+            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Audience", "Delete", "audienceLayoutEntityId", audienceLayoutEntityId))
             {
                 try
                 {
@@ -104,7 +104,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
         public ZenreTix.CRM.Services.AudienceConfigParameter SaveConfigParameter(string layoutName, ZenreTix.CRM.Services.AudienceConfigParameter configParameter)
         {
-            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Audience", "SaveConfigParameter", new string[] { "layoutName", "configParameter" }, new object[] { layoutName, configParameter }))
+            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Audience", "SaveConfigParameter", new string[] { "layoutName", "configParameter" }, new object[] { layoutName, configParameter }))
             {
                 try
                 {
@@ -134,7 +134,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
         public string GetConfigParameterValue(string layoutName, string parameterName)
         {
-            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Audience", "GetConfigParameterValue", new string[] { "layoutName", "parameterName" }, new object[] { layoutName, parameterName }))
+            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Audience", "GetConfigParameterValue", new string[] { "layoutName", "parameterName" }, new object[] { layoutName, parameterName }))
             {
                 try
                 {
@@ -164,7 +164,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
         public ZenreTix.CRM.Services.AudienceConfigParameter GetConfigParameter(string layoutName, string parameterName)
         {
-            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Audience", "GetConfigParameter", new string[] { "layoutName", "parameterName" }, new object[] { layoutName, parameterName }))
+            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Audience", "GetConfigParameter", new string[] { "layoutName", "parameterName" }, new object[] { layoutName, parameterName }))
             {
                 try
                 {
@@ -194,7 +194,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
         public void DeleteConfigParameter(string layoutName, string parameterName)
         {
-            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Audience", "DeleteConfigParameter", new string[] { "layoutName", "parameterName" }, new object[] { layoutName, parameterName }))
+            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Audience", "DeleteConfigParameter", new string[] { "layoutName", "parameterName" }, new object[] { layoutName, parameterName }))
             {
                 try
                 {
@@ -219,7 +219,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
         public ZenreTix.CRM.Services.AudienceConfigParameter GetMyConfigParameter(string parameterName)
         {
-            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Audience", "GetMyConfigParameter", new string[] { "parameterName" }, new object[] { parameterName }))
+            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Audience", "GetMyConfigParameter", new string[] { "parameterName" }, new object[] { parameterName }))
             {
                 try
                 {
@@ -249,7 +249,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
         public string GetMyConfigParameterValue(string parameterName)
         {
-            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Audience", "GetMyConfigParameterValue", new string[] { "parameterName" }, new object[] { parameterName }))
+            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Audience", "GetMyConfigParameterValue", new string[] { "parameterName" }, new object[] { parameterName }))
             {
                 try
                 {
@@ -279,7 +279,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
         public string GetConfigParameterValueOnPerson(string parameterName, int personId)
         {
-            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Audience", "GetConfigParameterValueOnPerson", new string[] { "parameterName", "personId" }, new object[] { parameterName, personId }))
+            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Audience", "GetConfigParameterValueOnPerson", new string[] { "parameterName", "personId" }, new object[] { parameterName, personId }))
             {
                 try
                 {
@@ -309,7 +309,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
         public ZenreTix.CRM.Services.AudienceConfigParameter GetConfigParameterOnPerson(string parameterName, int personId)
         {
-            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Audience", "GetConfigParameterOnPerson", new string[] { "parameterName", "personId" }, new object[] { parameterName, personId }))
+            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Audience", "GetConfigParameterOnPerson", new string[] { "parameterName", "personId" }, new object[] { parameterName, personId }))
             {
                 try
                 {
@@ -339,7 +339,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
         public ZenreTix.CRM.Services.AudienceConfigParameter[] GetConfigParametersByLayoutName(string layoutName)
         {
-            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Audience", "GetConfigParametersByLayoutName", new string[] { "layoutName" }, new object[] { layoutName }))
+            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Audience", "GetConfigParametersByLayoutName", new string[] { "layoutName" }, new object[] { layoutName }))
             {
                 try
                 {
@@ -369,7 +369,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
         public ZenreTix.CRM.Services.AudienceConfigParameter[] GetMyConfigParameters()
         {
-            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Audience", "GetMyConfigParameters", new string[0], new object[0]))
+            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Audience", "GetMyConfigParameters", new string[0], new object[0]))
             {
                 try
                 {
@@ -399,7 +399,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
         public ZenreTix.CRM.Services.AudienceConfigParameter[] GetConfigParametersOnPerson(int personId)
         {
-            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Audience", "GetConfigParametersOnPerson", new string[] { "personId" }, new object[] { personId }))
+            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Audience", "GetConfigParametersOnPerson", new string[] { "personId" }, new object[] { personId }))
             {
                 try
                 {
@@ -429,7 +429,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
         public ZenreTix.CRM.Services.AudienceLayoutEntity GetAudienceLayoutEntity(int audienceLayoutEntityId)
         {
-            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Audience", "GetAudienceLayoutEntity", "audienceLayoutEntityId", audienceLayoutEntityId))
+            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Audience", "GetAudienceLayoutEntity", "audienceLayoutEntityId", audienceLayoutEntityId))
             {
                 try
                 {
@@ -459,7 +459,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
         public ZenreTix.CRM.Services.AudienceLayoutEntity GetAudienceLayoutByName(string layoutName)
         {
-            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Audience", "GetAudienceLayoutByName", new string[] { "layoutName" }, new object[] { layoutName }))
+            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Audience", "GetAudienceLayoutByName", new string[] { "layoutName" }, new object[] { layoutName }))
             {
                 try
                 {
@@ -489,7 +489,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
         public ZenreTix.CRM.Services.AudienceLayoutEntity GetMyAudienceLayout()
         {
-            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Audience", "GetMyAudienceLayout", new string[0], new object[0]))
+            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Audience", "GetMyAudienceLayout", new string[0], new object[0]))
             {
                 try
                 {
@@ -519,7 +519,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
         public global::ZenreTix.CRM.Services.AudienceLayoutEntity GetAudienceLayoutOnPerson(int personId)
         {
-            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Audience", "GetAudienceLayoutOnPerson", new string[] { "personId" }, new object[] { personId }))
+            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Audience", "GetAudienceLayoutOnPerson", new string[] { "personId" }, new object[] { personId }))
             {
                 try
                 {
@@ -549,7 +549,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
         public Image GetDefaultProjectImage(string layoutName)
         {
-            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Audience", "GetDefaultProjectImage", new string[] { "layoutName" }, new object[] { layoutName }))
+            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Audience", "GetDefaultProjectImage", new string[] { "layoutName" }, new object[] { layoutName }))
             {
                 try
                 {
@@ -579,7 +579,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
         public void SetDefaultProjectImage(string layoutName, Image image)
         {
-            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Audience", "SetDefaultProjectImage", new string[] { "layoutName", "image" }, new object[] { layoutName, image }))
+            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Audience", "SetDefaultProjectImage", new string[] { "layoutName", "image" }, new object[] { layoutName, image }))
             {
                 try
                 {
@@ -604,7 +604,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
         public void SetDefaultPersonImage(string layoutName, Image image)
         {
-            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Audience", "SetDefaultPersonImage", new string[] { "layoutName", "image" }, new object[] { layoutName, image }))
+            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Audience", "SetDefaultPersonImage", new string[] { "layoutName", "image" }, new object[] { layoutName, image }))
             {
                 try
                 {
@@ -629,7 +629,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
         public Image GetDefaultPersonImage(string layoutName)
         {
-            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Audience", "GetDefaultPersonImage", new string[] { "layoutName" }, new object[] { layoutName }))
+            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Audience", "GetDefaultPersonImage", new string[] { "layoutName" }, new object[] { layoutName }))
             {
                 try
                 {
@@ -659,7 +659,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
         public void SetDefaultCountryFlag(string layoutName, Image image)
         {
-            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Audience", "SetDefaultCountryFlag", new string[] { "layoutName", "image" }, new object[] { layoutName, image }))
+            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Audience", "SetDefaultCountryFlag", new string[] { "layoutName", "image" }, new object[] { layoutName, image }))
             {
                 try
                 {
@@ -684,7 +684,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
         public Image GetDefaultCountryFlag(string layoutName)
         {
-            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Audience", "GetDefaultCountryFlag", new string[] { "layoutName" }, new object[] { layoutName }))
+            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Audience", "GetDefaultCountryFlag", new string[] { "layoutName" }, new object[] { layoutName }))
             {
                 try
                 {
@@ -714,7 +714,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
         public Image GetLogoImage(string layoutName)
         {
-            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Audience", "GetLogoImage", new string[] { "layoutName" }, new object[] { layoutName }))
+            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Audience", "GetLogoImage", new string[] { "layoutName" }, new object[] { layoutName }))
             {
                 try
                 {
@@ -744,7 +744,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
         public void SetLogoImage(string layoutName, Image image)
         {
-            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Audience", "SetLogoImage", new string[] { "layoutName", "image" }, new object[] { layoutName, image }))
+            using (ServiceLogContext logCtx = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Audience", "SetLogoImage", new string[] { "layoutName", "image" }, new object[] { layoutName, image }))
             {
                 try
                 {

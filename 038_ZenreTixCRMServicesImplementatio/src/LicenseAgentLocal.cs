@@ -37,7 +37,7 @@ namespace ZenreTix.CRM.Services.Implementation {
         }
         public ZenreTix.License.ExtendedLicenseInfo[] GetLicenseForAllOwnersFromDB()
         {
-            using (ZenreTix.Diagnostics.Logger.ServiceLogContext ServiceLogContext__ = ServiceLogger.DeferredLogCall("License", "GetLicenseForAllOwnersFromDB", new string[] {  }, new object[] {  }))
+            using (ZenreTix.CRM.Services.Implementation.ServiceLogContext ServiceLogContext__ = ServiceLogger.DeferredLogCall("License", "GetLicenseForAllOwnersFromDB", new string[] {  }, new object[] {  }))
             {
 				try
 				{
@@ -69,7 +69,7 @@ namespace ZenreTix.CRM.Services.Implementation {
         }
         public ZenreTix.License.ExtendedLicenseInfo GetLicenseFromLicenseServer(string @ownerName)
         {
-            using (ZenreTix.Diagnostics.Logger.ServiceLogContext ServiceLogContext__ = ServiceLogger.DeferredLogCall("License", "GetLicenseFromLicenseServer", new string[] { "ownerName" }, new object[] { @ownerName }))
+            using (ZenreTix.CRM.Services.Implementation.ServiceLogContext ServiceLogContext__ = ServiceLogger.DeferredLogCall("License", "GetLicenseFromLicenseServer", new string[] { "ownerName" }, new object[] { @ownerName }))
             {
 				try
 				{
@@ -101,7 +101,7 @@ namespace ZenreTix.CRM.Services.Implementation {
         }
         public string GetModuleLicenseHistoryFromLicenseServer(ZenreTix.License.ExtendedLicenseInfo licenseInfo, ZenreTix.License.ExtendedModuleLicense moduleLicense)
         {
-            using (ZenreTix.Diagnostics.Logger.ServiceLogContext ServiceLogContext__ = ServiceLogger.DeferredLogCall("License", "GetModuleLicenseHistoryFromLicenseServer", new string[] { "licenseInfo", "moduleLicense" }, new object[] { licenseInfo, moduleLicense }))
+            using (ZenreTix.CRM.Services.Implementation.ServiceLogContext ServiceLogContext__ = ServiceLogger.DeferredLogCall("License", "GetModuleLicenseHistoryFromLicenseServer", new string[] { "licenseInfo", "moduleLicense" }, new object[] { licenseInfo, moduleLicense }))
             {
 				try
 				{
@@ -133,7 +133,7 @@ namespace ZenreTix.CRM.Services.Implementation {
         }
         public ZenreTix.CRM.Services.LicenseResult ValidateLicenseInfo(ZenreTix.License.ExtendedLicenseInfo licenseInfo)
         {
-            using (ZenreTix.Diagnostics.Logger.ServiceLogContext ServiceLogContext__ = ServiceLogger.DeferredLogCall("License", "ValidateLicenseInfo", new string[] { "licenseInfo" }, new object[] { licenseInfo }))
+            using (ZenreTix.CRM.Services.Implementation.ServiceLogContext ServiceLogContext__ = ServiceLogger.DeferredLogCall("License", "ValidateLicenseInfo", new string[] { "licenseInfo" }, new object[] { licenseInfo }))
             {
 				try
 				{
@@ -165,7 +165,7 @@ namespace ZenreTix.CRM.Services.Implementation {
         }
         public ZenreTix.CRM.Services.LicenseResult ActivateLicenseInfo(ZenreTix.License.ExtendedLicenseInfo newLicense)
         {
-            using (ZenreTix.Diagnostics.Logger.ServiceLogContext ServiceLogContext__ = ServiceLogger.DeferredLogCall("License", "ActivateLicenseInfo", new string[] { "newLicense" }, new object[] { newLicense }))
+            using (ZenreTix.CRM.Services.Implementation.ServiceLogContext ServiceLogContext__ = ServiceLogger.DeferredLogCall("License", "ActivateLicenseInfo", new string[] { "newLicense" }, new object[] { newLicense }))
             {
 				try
 				{
@@ -197,7 +197,7 @@ namespace ZenreTix.CRM.Services.Implementation {
         }
         public ZenreTix.License.CheckLicenseStatusResult GetLicenseStatusFromLicenseServer(string @ownerName)
         {
-            using (ZenreTix.Diagnostics.Logger.ServiceLogContext ServiceLogContext__ = ServiceLogger.DeferredLogCall("License", "GetLicenseStatusFromLicenseServer", new string[] { "ownerName" }, new object[] { @ownerName }))
+            using (ZenreTix.CRM.Services.Implementation.ServiceLogContext ServiceLogContext__ = ServiceLogger.DeferredLogCall("License", "GetLicenseStatusFromLicenseServer", new string[] { "ownerName" }, new object[] { @ownerName }))
             {
 				try
 				{
@@ -229,7 +229,7 @@ namespace ZenreTix.CRM.Services.Implementation {
         }
         public ZenreTix.License.ExtendedLicenseInfo GetLicenseFromDB(string @ownerName)
         {
-            using (ZenreTix.Diagnostics.Logger.ServiceLogContext ServiceLogContext__ = ServiceLogger.DeferredLogCall("License", "GetLicenseFromDB", new string[] { "ownerName" }, new object[] { @ownerName }))
+            using (ZenreTix.CRM.Services.Implementation.ServiceLogContext ServiceLogContext__ = ServiceLogger.DeferredLogCall("License", "GetLicenseFromDB", new string[] { "ownerName" }, new object[] { @ownerName }))
             {
 				try
 				{
@@ -261,7 +261,7 @@ namespace ZenreTix.CRM.Services.Implementation {
         }
         public ZenreTix.CRM.Services.LicenseResult ChangeSerialNumber(string newCompanyName, string newSerialNumber)
         {
-            using (ZenreTix.Diagnostics.Logger.ServiceLogContext ServiceLogContext__ = ServiceLogger.DeferredLogCall("License", "ChangeSerialNumber", new string[] { "newCompanyName", "newSerialNumber" }, new object[] { newCompanyName, newSerialNumber }))
+            using (ZenreTix.CRM.Services.Implementation.ServiceLogContext ServiceLogContext__ = ServiceLogger.DeferredLogCall("License", "ChangeSerialNumber", new string[] { "newCompanyName", "newSerialNumber" }, new object[] { newCompanyName, newSerialNumber }))
             {
 				try
 				{
@@ -293,7 +293,7 @@ namespace ZenreTix.CRM.Services.Implementation {
         }
         public ZenreTix.CRM.Services.LicenseOwner[] GetUserLicenses(int associateId)
         {
-            using (ZenreTix.Diagnostics.Logger.ServiceLogContext ServiceLogContext__ = ServiceLogger.DeferredLogCall("License", "GetUserLicenses", new string[] { "associateId" }, new object[] { associateId }))
+            using (ZenreTix.CRM.Services.Implementation.ServiceLogContext ServiceLogContext__ = ServiceLogger.DeferredLogCall("License", "GetUserLicenses", new string[] { "associateId" }, new object[] { associateId }))
             {
 				try
 				{
@@ -325,7 +325,7 @@ namespace ZenreTix.CRM.Services.Implementation {
         }
         public ZenreTix.CRM.Services.LicenseOwner[] GetSatelliteLicenses(int satelliteId)
         {
-            using (ZenreTix.Diagnostics.Logger.ServiceLogContext ServiceLogContext__ = ServiceLogger.DeferredLogCall("License", "GetSatelliteLicenses", new string[] { "satelliteId" }, new object[] { satelliteId }))
+            using (ZenreTix.CRM.Services.Implementation.ServiceLogContext ServiceLogContext__ = ServiceLogger.DeferredLogCall("License", "GetSatelliteLicenses", new string[] { "satelliteId" }, new object[] { satelliteId }))
             {
 				try
 				{
@@ -357,7 +357,7 @@ namespace ZenreTix.CRM.Services.Implementation {
         }
         public ZenreTix.CRM.Services.LicenseResult RemoveLicenseFromDB(string moduleOwner)
         {
-            using (ZenreTix.Diagnostics.Logger.ServiceLogContext ServiceLogContext__ = ServiceLogger.DeferredLogCall("License", "RemoveLicenseFromDB", new string[] { "moduleOwner" }, new object[] { moduleOwner }))
+            using (ZenreTix.CRM.Services.Implementation.ServiceLogContext ServiceLogContext__ = ServiceLogger.DeferredLogCall("License", "RemoveLicenseFromDB", new string[] { "moduleOwner" }, new object[] { moduleOwner }))
             {
 				try
 				{
@@ -389,7 +389,7 @@ namespace ZenreTix.CRM.Services.Implementation {
         }
         public ZenreTix.License.ExtendedLicenseInfo GetLicenseFromFile(string fileContent)
         {
-            using (ZenreTix.Diagnostics.Logger.ServiceLogContext ServiceLogContext__ = ServiceLogger.DeferredLogCall("License", "GetLicenseFromFile", new string[] { "fileContent" }, new object[] { fileContent }))
+            using (ZenreTix.CRM.Services.Implementation.ServiceLogContext ServiceLogContext__ = ServiceLogger.DeferredLogCall("License", "GetLicenseFromFile", new string[] { "fileContent" }, new object[] { fileContent }))
             {
 				try
 				{
@@ -421,7 +421,7 @@ namespace ZenreTix.CRM.Services.Implementation {
         }
         public string GetShopUrl(string ownerName)
         {
-            using (ZenreTix.Diagnostics.Logger.ServiceLogContext ServiceLogContext__ = ServiceLogger.DeferredLogCall("License", "GetShopUrl", new string[] { "ownerName" }, new object[] { ownerName }))
+            using (ZenreTix.CRM.Services.Implementation.ServiceLogContext ServiceLogContext__ = ServiceLogger.DeferredLogCall("License", "GetShopUrl", new string[] { "ownerName" }, new object[] { ownerName }))
             {
 				try
 				{
@@ -453,7 +453,7 @@ namespace ZenreTix.CRM.Services.Implementation {
         }
         public ZenreTix.CRM.Services.SelectableMDOListItem[] GetUserLicensesMDOList()
         {
-            using (ZenreTix.Diagnostics.Logger.ServiceLogContext ServiceLogContext__ = ServiceLogger.DeferredLogCall("License", "GetUserLicensesMDOList", new string[] {  }, new object[] {  }))
+            using (ZenreTix.CRM.Services.Implementation.ServiceLogContext ServiceLogContext__ = ServiceLogger.DeferredLogCall("License", "GetUserLicensesMDOList", new string[] {  }, new object[] {  }))
             {
 				try
 				{
@@ -485,7 +485,7 @@ namespace ZenreTix.CRM.Services.Implementation {
         }
         public ZenreTix.License.ModuleLicense GetModuleLicenseFromDB(string ownerName, string moduleName)
         {
-            using (ZenreTix.Diagnostics.Logger.ServiceLogContext ServiceLogContext__ = ServiceLogger.DeferredLogCall("License", "GetModuleLicenseFromDB", new string[] { "ownerName", "moduleName" }, new object[] { ownerName, moduleName }))
+            using (ZenreTix.CRM.Services.Implementation.ServiceLogContext ServiceLogContext__ = ServiceLogger.DeferredLogCall("License", "GetModuleLicenseFromDB", new string[] { "ownerName", "moduleName" }, new object[] { ownerName, moduleName }))
             {
 				try
 				{
@@ -517,7 +517,7 @@ namespace ZenreTix.CRM.Services.Implementation {
         }
         public ZenreTix.License.ExtendedLicenseInfo AddLicenseFromFile(string fileContent)
         {
-            using (ZenreTix.Diagnostics.Logger.ServiceLogContext ServiceLogContext__ = ServiceLogger.DeferredLogCall("License", "AddLicenseFromFile", new string[] { "fileContent" }, new object[] { fileContent }))
+            using (ZenreTix.CRM.Services.Implementation.ServiceLogContext ServiceLogContext__ = ServiceLogger.DeferredLogCall("License", "AddLicenseFromFile", new string[] { "fileContent" }, new object[] { fileContent }))
             {
 				try
 				{
@@ -549,7 +549,7 @@ namespace ZenreTix.CRM.Services.Implementation {
         }
         public ZenreTix.CRM.Services.ModuleLicenseLink[] GetThirdPartyLicenseAssignments(int @associateId, string moduleOwner)
         {
-            using (ZenreTix.Diagnostics.Logger.ServiceLogContext ServiceLogContext__ = ServiceLogger.DeferredLogCall("License", "GetThirdPartyLicenseAssignments", new string[] { "associateId", "moduleOwner" }, new object[] { @associateId, moduleOwner }))
+            using (ZenreTix.CRM.Services.Implementation.ServiceLogContext ServiceLogContext__ = ServiceLogger.DeferredLogCall("License", "GetThirdPartyLicenseAssignments", new string[] { "associateId", "moduleOwner" }, new object[] { @associateId, moduleOwner }))
             {
 				try
 				{
@@ -581,7 +581,7 @@ namespace ZenreTix.CRM.Services.Implementation {
         }
         public ZenreTix.CRM.Services.ModuleLicenseLink[] AssignThirdPartyLicenses(int @associateId, string moduleOwner, string[] moduleLicenseNames)
         {
-            using (ZenreTix.Diagnostics.Logger.ServiceLogContext ServiceLogContext__ = ServiceLogger.DeferredLogCall("License", "AssignThirdPartyLicenses", new string[] { "associateId", "moduleOwner", "moduleLicenseNames" }, new object[] { @associateId, moduleOwner, moduleLicenseNames }))
+            using (ZenreTix.CRM.Services.Implementation.ServiceLogContext ServiceLogContext__ = ServiceLogger.DeferredLogCall("License", "AssignThirdPartyLicenses", new string[] { "associateId", "moduleOwner", "moduleLicenseNames" }, new object[] { @associateId, moduleOwner, moduleLicenseNames }))
             {
 				try
 				{
@@ -613,7 +613,7 @@ namespace ZenreTix.CRM.Services.Implementation {
         }
         public ZenreTix.CRM.Services.ModuleLicenseLink[] UnassignThirdPartyLicenses(int @associateId, string moduleOwner, string[] moduleLicenseNames)
         {
-            using (ZenreTix.Diagnostics.Logger.ServiceLogContext ServiceLogContext__ = ServiceLogger.DeferredLogCall("License", "UnassignThirdPartyLicenses", new string[] { "associateId", "moduleOwner", "moduleLicenseNames" }, new object[] { @associateId, moduleOwner, moduleLicenseNames }))
+            using (ZenreTix.CRM.Services.Implementation.ServiceLogContext ServiceLogContext__ = ServiceLogger.DeferredLogCall("License", "UnassignThirdPartyLicenses", new string[] { "associateId", "moduleOwner", "moduleLicenseNames" }, new object[] { @associateId, moduleOwner, moduleLicenseNames }))
             {
 				try
 				{

@@ -26,7 +26,7 @@ namespace ZenreTix.CRM.Services.Implementation
 		{
 			// The log context is created before the try block, so the catch can still read its
 			// crash information. It is disposed only after the wrapped exception has been built.
-			using (ServiceLogContext _logContext = ZenreTix.Diagnostics.ServiceLogger.DeferredLogCall("List", "GetTicketStatusList", "ticketStatusEntityIds", ticketStatusEntityIds))
+			using (ServiceLogContext _logContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "GetTicketStatusList", "ticketStatusEntityIds", ticketStatusEntityIds))
 			{
 				try
 				{
@@ -85,7 +85,7 @@ namespace ZenreTix.CRM.Services.Implementation
 		/// </summary>
 		public TicketStatusEntity[] GetTicketStatuses()
 		{
-			using (ServiceLogContext _logContext = ZenreTix.Diagnostics.ServiceLogger.DeferredLogCall("List", "GetTicketStatuses", new string[] { }, new object[] {  }))
+			using (ServiceLogContext _logContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "GetTicketStatuses", new string[] { }, new object[] {  }))
 			{
 				try
 				{
@@ -126,7 +126,7 @@ namespace ZenreTix.CRM.Services.Implementation
 		/// </summary>
 		public WebPanelEntity GetWebPanelEntity(Int32 webPanelEntityId)
 		{
-			using (ServiceLogContext _logContext = ZenreTix.Diagnostics.ServiceLogger.DeferredLogCall("List", "GetWebPanelEntity", "webPanelEntityId", webPanelEntityId))
+			using (ServiceLogContext _logContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "GetWebPanelEntity", "webPanelEntityId", webPanelEntityId))
 			{
 				try
 				{
@@ -172,7 +172,7 @@ namespace ZenreTix.CRM.Services.Implementation
 		/// </summary>
 		public String GenerateNavigationUrl(Navigation visibleIn, String windowName)
 		{
-			using (ServiceLogContext _logContext = ZenreTix.Diagnostics.ServiceLogger.DeferredLogCall("List", "GenerateNavigationUrl", new string[] { "visibleIn", "windowName" }, new object[] { visibleIn, windowName }))
+			using (ServiceLogContext _logContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "GenerateNavigationUrl", new string[] { "visibleIn", "windowName" }, new object[] { visibleIn, windowName }))
 			{
 				try
 				{
@@ -216,7 +216,7 @@ namespace ZenreTix.CRM.Services.Implementation
 		/// </summary>
 		public WebPanelEntity[] GetWebPanelList()
 		{
-			using (ServiceLogContext _logContext = ZenreTix.Diagnostics.ServiceLogger.DeferredLogCall("List", "GetWebPanelList", new string[] { }, new object[] {  }))
+			using (ServiceLogContext _logContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "GetWebPanelList", new string[] { }, new object[] {  }))
 			{
 				try
 				{
@@ -257,7 +257,7 @@ namespace ZenreTix.CRM.Services.Implementation
 		/// </summary>
 		public void DeleteWebPanel(Int32 id)
 		{
-			using (ServiceLogContext _logContext = ZenreTix.Diagnostics.ServiceLogger.DeferredLogCall("List", "DeleteWebPanel", new string[] { "id" }, new object[] { id }))
+			using (ServiceLogContext _logContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "DeleteWebPanel", new string[] { "id" }, new object[] { id }))
 			{
 				try
 				{
@@ -299,7 +299,7 @@ namespace ZenreTix.CRM.Services.Implementation
 		/// </summary>
 		public WebPanelEntity[] GetAppWebPanels()
 		{
-			using (ServiceLogContext _logContext = ZenreTix.Diagnostics.ServiceLogger.DeferredLogCall("List", "GetAppWebPanels", new string[] { }, new object[] {  }))
+			using (ServiceLogContext _logContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "GetAppWebPanels", new string[] { }, new object[] {  }))
 			{
 				try
 				{
@@ -340,7 +340,7 @@ namespace ZenreTix.CRM.Services.Implementation
 		/// </summary>
 		public void DeleteAppWebPanels()
 		{
-			using (ServiceLogContext _logContext = ZenreTix.Diagnostics.ServiceLogger.DeferredLogCall("List", "DeleteAppWebPanels", new string[] { }, new object[] {  }))
+			using (ServiceLogContext _logContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "DeleteAppWebPanels", new string[] { }, new object[] {  }))
 			{
 				try
 				{
@@ -377,7 +377,7 @@ namespace ZenreTix.CRM.Services.Implementation
 		/// </summary>
 		public WebPanelEntity GetWebPanelByProgId(string progId)
 		{
-			using (ServiceLogContext _logContext = ZenreTix.Diagnostics.ServiceLogger.DeferredLogCall("List", "GetWebPanelByProgId", new string[] { "progId" }, new object[] { progId }))
+			using (ServiceLogContext _logContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "GetWebPanelByProgId", new string[] { "progId" }, new object[] { progId }))
 			{
 				try
 				{

@@ -17,7 +17,7 @@ namespace ZenreTix.CRM.Services.Implementation
             // The using block disposes the log context on every path, including when the catch
             // below rethrows. The crash information it supplies is therefore gathered before
             // disposal.
-            using (global::ZenreTix.Client.ServiceLogContext log = global::ZenreTix.Client.ServiceLogger.DeferredLogCall("List", "GetAmountClassEntity", "amountClassEntityId", amountClassEntityId))
+            using (global::ZenreTix.CRM.Services.Implementation.ServiceLogContext log = global::ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "GetAmountClassEntity", "amountClassEntityId", amountClassEntityId))
             {
                 try
                 {
@@ -71,7 +71,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
         public global::ZenreTix.CRM.Services.Business GetBusiness(int businessId)
         {
-            using (global::ZenreTix.Client.ServiceLogContext log = global::ZenreTix.Client.ServiceLogger.DeferredLogCall("List", "GetBusiness", "businessId", businessId))
+            using (global::ZenreTix.CRM.Services.Implementation.ServiceLogContext log = global::ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "GetBusiness", "businessId", businessId))
             {
                 try
                 {
@@ -105,7 +105,7 @@ namespace ZenreTix.CRM.Services.Implementation
         public global::ZenreTix.CRM.Services.Business[] GetBusinessList(int[] businessIds)
         {
             // The id array is passed to the logger as a single named argument.
-            using (global::ZenreTix.Client.ServiceLogContext log = global::ZenreTix.Client.ServiceLogger.DeferredLogCall("List", "GetBusinessList", "businessIds", businessIds))
+            using (global::ZenreTix.CRM.Services.Implementation.ServiceLogContext log = global::ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "GetBusinessList", "businessIds", businessIds))
             {
                 try
                 {
@@ -143,7 +143,7 @@ namespace ZenreTix.CRM.Services.Implementation
         {
             // With no parameters, empty name and value arrays are passed to the logger so that it
             // records an argument-free call.
-            using (global::ZenreTix.Client.ServiceLogContext log = global::ZenreTix.Client.ServiceLogger.DeferredLogCall("List", "GetBusinesses", new string[] { }, new object[] { }))
+            using (global::ZenreTix.CRM.Services.Implementation.ServiceLogContext log = global::ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "GetBusinesses", new string[] { }, new object[] { }))
             {
                 try
                 {
@@ -178,7 +178,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
         public global::ZenreTix.CRM.Services.Category GetCategory(int categoryId)
         {
-            using (global::ZenreTix.Client.ServiceLogContext log = global::ZenreTix.Client.ServiceLogger.DeferredLogCall("List", "GetCategory", "categoryId", categoryId))
+            using (global::ZenreTix.CRM.Services.Implementation.ServiceLogContext log = global::ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "GetCategory", "categoryId", categoryId))
             {
                 try
                 {
@@ -210,7 +210,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
         public global::ZenreTix.CRM.Services.Category[] GetCategoryList(int[] categoryIds)
         {
-            using (global::ZenreTix.Client.ServiceLogContext log = global::ZenreTix.Client.ServiceLogger.DeferredLogCall("List", "GetCategoryList", "categoryIds", categoryIds))
+            using (global::ZenreTix.CRM.Services.Implementation.ServiceLogContext log = global::ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "GetCategoryList", "categoryIds", categoryIds))
             {
                 try
                 {
@@ -241,7 +241,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
         public global::ZenreTix.CRM.Services.Category[] GetCategories()
         {
-            using (global::ZenreTix.Client.ServiceLogContext log = global::ZenreTix.Client.ServiceLogger.DeferredLogCall("List", "GetCategories", new string[] { }, new object[] { }))
+            using (global::ZenreTix.CRM.Services.Implementation.ServiceLogContext log = global::ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "GetCategories", new string[] { }, new object[] { }))
             {
                 try
                 {
@@ -272,7 +272,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
         public global::ZenreTix.CRM.Services.Competitor GetCompetitor(int competitorId)
         {
-            using (global::ZenreTix.Client.ServiceLogContext log = global::ZenreTix.Client.ServiceLogger.DeferredLogCall("List", "GetCompetitor", "competitorId", competitorId))
+            using (global::ZenreTix.CRM.Services.Implementation.ServiceLogContext log = global::ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "GetCompetitor", "competitorId", competitorId))
             {
                 try
                 {
@@ -303,7 +303,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
         public global::ZenreTix.CRM.Services.Competitor[] GetCompetitorList(int[] competitorIds)
         {
-            using (global::ZenreTix.Client.ServiceLogContext log = global::ZenreTix.Client.ServiceLogger.DeferredLogCall("List", "GetCompetitorList", "competitorIds", competitorIds))
+            using (global::ZenreTix.CRM.Services.Implementation.ServiceLogContext log = global::ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "GetCompetitorList", "competitorIds", competitorIds))
             {
                 try
                 {
@@ -334,7 +334,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
         public global::ZenreTix.CRM.Services.Competitor[] GetCompetitors()
         {
-            using (global::ZenreTix.Client.ServiceLogContext log = global::ZenreTix.Client.ServiceLogger.DeferredLogCall("List", "GetCompetitors", new string[] { }, new object[] { }))
+            using (global::ZenreTix.CRM.Services.Implementation.ServiceLogContext log = global::ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "GetCompetitors", new string[] { }, new object[] { }))
             {
                 try
                 {
@@ -364,7 +364,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
         public global::ZenreTix.CRM.Services.ConsentPurpose GetConsentPurpose(int consentPurposeId)
         {
-            using (global::ZenreTix.Client.ServiceLogContext log = global::ZenreTix.Client.ServiceLogger.DeferredLogCall("List", "GetConsentPurpose", "consentPurposeId", consentPurposeId))
+            using (global::ZenreTix.CRM.Services.Implementation.ServiceLogContext log = global::ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "GetConsentPurpose", "consentPurposeId", consentPurposeId))
             {
                 try
                 {
@@ -397,7 +397,7 @@ namespace ZenreTix.CRM.Services.Implementation
         {
             // The entity to save is logged as it arrived, before any Before listener could replace
             // it.
-            using (global::ZenreTix.Client.ServiceLogContext log = global::ZenreTix.Client.ServiceLogger.DeferredLogCall("List", "SaveConsentPurpose", new string[] { "consentPurpose" }, new object[] { consentPurpose }))
+            using (global::ZenreTix.CRM.Services.Implementation.ServiceLogContext log = global::ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "SaveConsentPurpose", new string[] { "consentPurpose" }, new object[] { consentPurpose }))
             {
                 try
                 {
@@ -436,7 +436,7 @@ namespace ZenreTix.CRM.Services.Implementation
         public void SetEmarketingStrictMode(bool enable)
         {
             // The flag is logged as it arrived, before any listener could change it.
-            using (global::ZenreTix.Client.ServiceLogContext log = global::ZenreTix.Client.ServiceLogger.DeferredLogCall("List", "SetEmarketingStrictMode", new string[] { "enable" }, new object[] { enable }))
+            using (global::ZenreTix.CRM.Services.Implementation.ServiceLogContext log = global::ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "SetEmarketingStrictMode", new string[] { "enable" }, new object[] { enable }))
             {
                 try
                 {
@@ -468,7 +468,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
         public bool GetEmarketingStrictMode()
         {
-            using (global::ZenreTix.Client.ServiceLogContext log = global::ZenreTix.Client.ServiceLogger.DeferredLogCall("List", "GetEmarketingStrictMode", new string[] { }, new object[] { }))
+            using (global::ZenreTix.CRM.Services.Implementation.ServiceLogContext log = global::ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "GetEmarketingStrictMode", new string[] { }, new object[] { }))
             {
                 try
                 {
@@ -503,7 +503,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
         public global::ZenreTix.CRM.Services.ConsentPurpose[] GetConsentPurposeList(int[] consentPurposeIds)
         {
-            using (global::ZenreTix.Client.ServiceLogContext log = global::ZenreTix.Client.ServiceLogger.DeferredLogCall("List", "GetConsentPurposeList", "consentPurposeIds", consentPurposeIds))
+            using (global::ZenreTix.CRM.Services.Implementation.ServiceLogContext log = global::ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "GetConsentPurposeList", "consentPurposeIds", consentPurposeIds))
             {
                 try
                 {
@@ -534,7 +534,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
         public global::ZenreTix.CRM.Services.ConsentPurpose[] GetConsentPurposes()
         {
-            using (global::ZenreTix.Client.ServiceLogContext log = global::ZenreTix.Client.ServiceLogger.DeferredLogCall("List", "GetConsentPurposes", new string[] { }, new object[] { }))
+            using (global::ZenreTix.CRM.Services.Implementation.ServiceLogContext log = global::ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "GetConsentPurposes", new string[] { }, new object[] { }))
             {
                 try
                 {
@@ -565,7 +565,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
         public global::ZenreTix.CRM.Services.ConsentSource GetConsentSource(int consentSourceId)
         {
-            using (global::ZenreTix.Client.ServiceLogContext log = global::ZenreTix.Client.ServiceLogger.DeferredLogCall("List", "GetConsentSource", "consentSourceId", consentSourceId))
+            using (global::ZenreTix.CRM.Services.Implementation.ServiceLogContext log = global::ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "GetConsentSource", "consentSourceId", consentSourceId))
             {
                 try
                 {
@@ -596,7 +596,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
         public global::ZenreTix.CRM.Services.ConsentSource SaveConsentSource(global::ZenreTix.CRM.Services.ConsentSource consentSource)
         {
-            using (global::ZenreTix.Client.ServiceLogContext log = global::ZenreTix.Client.ServiceLogger.DeferredLogCall("List", "SaveConsentSource", new string[] { "consentSource" }, new object[] { consentSource }))
+            using (global::ZenreTix.CRM.Services.Implementation.ServiceLogContext log = global::ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "SaveConsentSource", new string[] { "consentSource" }, new object[] { consentSource }))
             {
                 try
                 {
@@ -633,7 +633,7 @@ namespace ZenreTix.CRM.Services.Implementation
         {
             // This is the only method here that calls the logger with just the service and method
             // names, passing no argument arrays.
-            using (global::ZenreTix.Client.ServiceLogContext log = global::ZenreTix.Client.ServiceLogger.DeferredLogCall("List", "GetAllConsentSource"))
+            using (global::ZenreTix.CRM.Services.Implementation.ServiceLogContext log = global::ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "GetAllConsentSource"))
             {
                 try
                 {
@@ -666,7 +666,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
         public global::ZenreTix.CRM.Services.ConsentSource[] GetConsentSourceList(int[] consentSourceIds)
         {
-            using (global::ZenreTix.Client.ServiceLogContext log = global::ZenreTix.Client.ServiceLogger.DeferredLogCall("List", "GetConsentSourceList", "consentSourceIds", consentSourceIds))
+            using (global::ZenreTix.CRM.Services.Implementation.ServiceLogContext log = global::ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "GetConsentSourceList", "consentSourceIds", consentSourceIds))
             {
                 try
                 {

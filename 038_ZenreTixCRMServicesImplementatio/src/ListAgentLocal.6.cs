@@ -16,7 +16,7 @@ namespace ZenreTix.CRM.Services.Implementation {
             // The parameter names and the values must stay in the same order and count, since the
             // log pairs them by position. The using block disposes the context on both normal
             // return and rethrow.
-            using (ServiceLogContext ctx = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("List", "SetListItemsForHeading", new string[] {
+            using (ServiceLogContext ctx = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "SetListItemsForHeading", new string[] {
                             "udListDefinitionId",
                             "headingId",
                             "listItemIds",
@@ -80,7 +80,7 @@ namespace ZenreTix.CRM.Services.Implementation {
         
         public void SetListItemsForHeadingFromListName(string udListDefinitionName, int headingId, int[] listItemIds, bool enable) {
 
-            using (ServiceLogContext ctx = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("List", "SetListItemsForHeadingFromListName", new string[] {
+            using (ServiceLogContext ctx = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "SetListItemsForHeadingFromListName", new string[] {
                             "udListDefinitionName",
                             "headingId",
                             "listItemIds",
@@ -123,7 +123,7 @@ namespace ZenreTix.CRM.Services.Implementation {
         
         public void SetHeadingsForListItem(int udListDefinitionId, int listItemId, int[] headingIds, bool enable) {
 
-            using (ServiceLogContext ctx = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("List", "SetHeadingsForListItem", new string[] {
+            using (ServiceLogContext ctx = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "SetHeadingsForListItem", new string[] {
                             "udListDefinitionId",
                             "listItemId",
                             "headingIds",
@@ -166,7 +166,7 @@ namespace ZenreTix.CRM.Services.Implementation {
         /// </summary>
         public void SetRankOnHeadings(int udListDefinitionId, int[] headingIds) {
 
-            using (ServiceLogContext ctx = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("List", "SetRankOnHeadings", new string[] {
+            using (ServiceLogContext ctx = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "SetRankOnHeadings", new string[] {
                             "udListDefinitionId",
                             "headingIds"}, new object[] {
                             udListDefinitionId,
@@ -198,7 +198,7 @@ namespace ZenreTix.CRM.Services.Implementation {
         
         public void SetRankOnSaleActivity(int saleTypeStageLinkId, int[] itemsIds) {
 
-            using (ServiceLogContext ctx = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("List", "SetRankOnSaleActivity", new string[] {
+            using (ServiceLogContext ctx = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "SetRankOnSaleActivity", new string[] {
                             "saleTypeStageLinkId",
                             "itemsIds"}, new object[] {
                             saleTypeStageLinkId,
@@ -230,7 +230,7 @@ namespace ZenreTix.CRM.Services.Implementation {
         
         public void SetRankOnSaleDocument(int saleTypeStageLinkId, int[] itemsIds) {
 
-            using (ServiceLogContext ctx = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("List", "SetRankOnSaleDocument", new string[] {
+            using (ServiceLogContext ctx = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "SetRankOnSaleDocument", new string[] {
                             "saleTypeStageLinkId",
                             "itemsIds"}, new object[] {
                             saleTypeStageLinkId,
@@ -260,7 +260,7 @@ namespace ZenreTix.CRM.Services.Implementation {
         }
 
         public void SetRankOnProjectActivity(int projectTypeStatusLinkId, int[] itemsIds) {
-            using (ServiceLogContext ctx = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("List", "SetRankOnProjectActivity", new string[] {
+            using (ServiceLogContext ctx = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "SetRankOnProjectActivity", new string[] {
                             "projectTypeStatusLinkId",
                             "itemsIds"}, new object[] {
                             projectTypeStatusLinkId,
@@ -290,7 +290,7 @@ namespace ZenreTix.CRM.Services.Implementation {
         }
 
         public void SetRankOnProjectDocument(int projectTypeStatusLinkId, int[] itemsIds) {
-            using (ServiceLogContext ctx = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("List", "SetRankOnProjectDocument", new string[] {
+            using (ServiceLogContext ctx = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "SetRankOnProjectDocument", new string[] {
                             "projectTypeStatusLinkId",
                             "itemsIds"}, new object[] {
                             projectTypeStatusLinkId,
@@ -325,7 +325,7 @@ namespace ZenreTix.CRM.Services.Implementation {
         /// </summary>
         public ZenreTix.CRM.Services.ListItemEntity[] GetAllFromListDefinition(int udListDefinitionId, bool includeDeleted) {
 
-            using (ServiceLogContext ctx = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("List", "GetAllFromListDefinition", new string[] {
+            using (ServiceLogContext ctx = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "GetAllFromListDefinition", new string[] {
                             "udListDefinitionId",
                             "includeDeleted"}, new object[] {
                             udListDefinitionId,
@@ -370,7 +370,7 @@ namespace ZenreTix.CRM.Services.Implementation {
         
         public ZenreTix.CRM.Services.ListItemEntity[] GetAllFromListName(string udListDefinitionName, bool includeDeleted) {
 
-            using (ServiceLogContext ctx = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("List", "GetAllFromListName", new string[] {
+            using (ServiceLogContext ctx = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "GetAllFromListName", new string[] {
                             "udListDefinitionName",
                             "includeDeleted"}, new object[] {
                             udListDefinitionName,
@@ -404,7 +404,7 @@ namespace ZenreTix.CRM.Services.Implementation {
         
         public ZenreTix.CRM.Services.ListItemEntity[] SaveAllFromListDefinition(int udListDefinitionId, ZenreTix.CRM.Services.ListItemEntity[] items) {
 
-            using (ServiceLogContext ctx = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("List", "SaveAllFromListDefinition", new string[] {
+            using (ServiceLogContext ctx = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "SaveAllFromListDefinition", new string[] {
                             "udListDefinitionId",
                             "items"}, new object[] {
                             udListDefinitionId,
@@ -440,7 +440,7 @@ namespace ZenreTix.CRM.Services.Implementation {
         
         public ZenreTix.CRM.Services.ListItemEntity[] SaveAllFromListName(string udListDefinitionName, ZenreTix.CRM.Services.ListItemEntity[] items) {
 
-            using (ServiceLogContext ctx = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("List", "SaveAllFromListName", new string[] {
+            using (ServiceLogContext ctx = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "SaveAllFromListName", new string[] {
                             "udListDefinitionName",
                             "items"}, new object[] {
                             udListDefinitionName,
@@ -474,7 +474,7 @@ namespace ZenreTix.CRM.Services.Implementation {
         
         public ZenreTix.CRM.Services.ListItemEntity AddFromListDefinition(int udListDefinitionId, ZenreTix.CRM.Services.ListItemEntity item) {
 
-            using (ServiceLogContext ctx = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("List", "AddFromListDefinition", new string[] {
+            using (ServiceLogContext ctx = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "AddFromListDefinition", new string[] {
                             "udListDefinitionId",
                             "item"}, new object[] {
                             udListDefinitionId,
@@ -511,7 +511,7 @@ namespace ZenreTix.CRM.Services.Implementation {
         
         public ZenreTix.CRM.Services.ListItemEntity AddFromListName(string udListDefinitionName, ZenreTix.CRM.Services.ListItemEntity item) {
 
-            using (ServiceLogContext ctx = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("List", "AddFromListName", new string[] {
+            using (ServiceLogContext ctx = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "AddFromListName", new string[] {
                             "udListDefinitionName",
                             "item"}, new object[] {
                             udListDefinitionName,
@@ -548,7 +548,7 @@ namespace ZenreTix.CRM.Services.Implementation {
         /// </summary>
         public void DeleteAllFromListDefinition(int udListDefinitionId) {
 
-            using (ServiceLogContext ctx = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("List", "DeleteAllFromListDefinition", new string[] {
+            using (ServiceLogContext ctx = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "DeleteAllFromListDefinition", new string[] {
                             "udListDefinitionId"}, new object[] {
                             udListDefinitionId})) {
                     try {
@@ -577,7 +577,7 @@ namespace ZenreTix.CRM.Services.Implementation {
         
         public void DeleteAllFromListName(string udListDefinitionName) {
 
-            using (ServiceLogContext ctx = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("List", "DeleteAllFromListName", new string[] {
+            using (ServiceLogContext ctx = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "DeleteAllFromListName", new string[] {
                             "udListDefinitionName"}, new object[] {
                             udListDefinitionName})) {
                     try {
@@ -604,7 +604,7 @@ namespace ZenreTix.CRM.Services.Implementation {
         
         public ZenreTix.CRM.Services.ListItemEntity GetFromListDefinition(int id, int udListDefinitionId) {
 
-            using (ServiceLogContext ctx = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("List", "GetFromListDefinition", new string[] {
+            using (ServiceLogContext ctx = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "GetFromListDefinition", new string[] {
                             "id",
                             "udListDefinitionId"}, new object[] {
                             id,
@@ -640,7 +640,7 @@ namespace ZenreTix.CRM.Services.Implementation {
         
         public ZenreTix.CRM.Services.ListItemEntity GetFromListName(int id, string udListDefinitionName) {
 
-            using (ServiceLogContext ctx = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("List", "GetFromListName", new string[] {
+            using (ServiceLogContext ctx = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "GetFromListName", new string[] {
                             "id",
                             "udListDefinitionName"}, new object[] {
                             id,

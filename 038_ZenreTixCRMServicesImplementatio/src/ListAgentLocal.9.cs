@@ -10,7 +10,7 @@ namespace ZenreTix.CRM.Services.Implementation
     {
 
 		public ZenreTix.CRM.Services.ProjectStatus[] GetProjectStatusList(int[] projectStatusIds) {
-			using (var ___logContext = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("List", "GetProjectStatusList", "projectStatusIds", projectStatusIds)) {
+			using (var ___logContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "GetProjectStatusList", "projectStatusIds", projectStatusIds)) {
 			try {
 
 				// The same extension object is passed by reference to every event of this call, so
@@ -56,7 +56,7 @@ namespace ZenreTix.CRM.Services.Implementation
 		public ZenreTix.CRM.Services.ProjectStatus[] GetProjectStatuses() {
 			// No arguments are logged, so the name and value arrays are both empty and stay the
 			// same length.
-			using (var ___logContext = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("List", "GetProjectStatuses", new string[] { }, new object[] { })) {
+			using (var ___logContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "GetProjectStatuses", new string[] { }, new object[] { })) {
 			try {
 
 				object extension = null;
@@ -99,7 +99,7 @@ namespace ZenreTix.CRM.Services.Implementation
 		/// this call makes a round trip to the server. Therefore if you need to obtain several ProjectType entities, then consider use of the non-cached version GetProjectTypeList.</para>
 		/// </remarks>
 		public ZenreTix.CRM.Services.ProjectType GetProjectType(int projectTypeId) {
-			using (var ___logContext = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("List", "GetProjectType", "projectTypeId", projectTypeId)) {
+			using (var ___logContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "GetProjectType", "projectTypeId", projectTypeId)) {
 			try {
 
 				object extension = null;
@@ -140,7 +140,7 @@ namespace ZenreTix.CRM.Services.Implementation
 		/// server.</para>
 		/// </remarks>
 		public ZenreTix.CRM.Services.ProjectTypeEntity GetProjectTypeEntity(int projectTypeEntityId) {
-			using (var ___logContext = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("List", "GetProjectTypeEntity", "projectTypeEntityId", projectTypeEntityId)) {
+			using (var ___logContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "GetProjectTypeEntity", "projectTypeEntityId", projectTypeEntityId)) {
 			try {
 
 				object extension = null;
@@ -171,7 +171,7 @@ namespace ZenreTix.CRM.Services.Implementation
 	}
 
 		public ZenreTix.CRM.Services.ProjectType[] GetProjectTypeList(int[] projectTypeIds) {
-			using (var ___logContext = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("List", "GetProjectTypeList", "projectTypeIds", projectTypeIds)) {
+			using (var ___logContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "GetProjectTypeList", "projectTypeIds", projectTypeIds)) {
 			try {
 
 				object extension = null;
@@ -203,7 +203,7 @@ namespace ZenreTix.CRM.Services.Implementation
 	}
 
 		public ZenreTix.CRM.Services.ProjectType[] GetProjectTypes() {
-			using (var ___logContext = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("List", "GetProjectTypes", new string[] { }, new object[] { })) {
+			using (var ___logContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "GetProjectTypes", new string[] { }, new object[] { })) {
 			try {
 
 				object extension = null;
@@ -236,7 +236,7 @@ namespace ZenreTix.CRM.Services.Implementation
 		public void SaveQuickReplies(ZenreTix.CRM.Services.QuickReply[] quickReplies) {
 			// The array is logged as passed in, before any Before handler replaces it, so the log
 			// can show different input from what is saved.
-			using (var ___logContext = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("List", "SaveQuickReplies", new string[] { "quickReplies" }, new object[] { quickReplies })) {
+			using (var ___logContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "SaveQuickReplies", new string[] { "quickReplies" }, new object[] { quickReplies })) {
 			try {
 
 				object extension = null;
@@ -275,7 +275,7 @@ namespace ZenreTix.CRM.Services.Implementation
 	}
 
 		public ZenreTix.CRM.Services.QuickReply[] GetQuickReplies() {
-			using (var ___logContext = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("List", "GetQuickReplies", new string[] { }, new object[] { })) {
+			using (var ___logContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "GetQuickReplies", new string[] { }, new object[] { })) {
 			try {
 
 				object extension = null;
@@ -309,7 +309,7 @@ namespace ZenreTix.CRM.Services.Implementation
 		/// </summary>
 		/// <param name="ratingId">The ID of the entity to return.</param>
 		public ZenreTix.CRM.Services.Rating GetRating(int ratingId) {
-			using (var ___logContext = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("List", "GetRating", "ratingId", ratingId)) {
+			using (var ___logContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "GetRating", "ratingId", ratingId)) {
 			try {
 
 				object extension = null;
@@ -344,7 +344,7 @@ namespace ZenreTix.CRM.Services.Implementation
 		/// </summary>
 		/// <param name="ratingIds">Array of ratingIds to return.</param>
 		public ZenreTix.CRM.Services.Rating[] GetRatingList(int[] ratingIds) {
-			using (var ___logContext = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("List", "GetRatingList", "ratingIds", ratingIds)) {
+			using (var ___logContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "GetRatingList", "ratingIds", ratingIds)) {
 			try {
 
 				object extension = null;
@@ -377,7 +377,7 @@ namespace ZenreTix.CRM.Services.Implementation
 		/// <para>Returns all ratings.</para>
 		/// </summary>
 		public ZenreTix.CRM.Services.Rating[] GetRatings() {
-			using (var ___logContext = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("List", "GetRatings", new string[] { }, new object[] { })) {
+			using (var ___logContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "GetRatings", new string[] { }, new object[] { })) {
 			try {
 
 				object extension = null;
@@ -413,7 +413,7 @@ namespace ZenreTix.CRM.Services.Implementation
 		public ZenreTix.CRM.Services.SaleStageEntity[] GetAllSaleStages(bool includeDeleted) {
 			// The flag is logged as the original parameter value, while the lookup uses the value
 			// in eeArgs after the Before event.
-			using (var ___logContext = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("List", "GetAllSaleStages", new string[] { "includeDeleted" }, new object[] { includeDeleted })) {
+			using (var ___logContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "GetAllSaleStages", new string[] { "includeDeleted" }, new object[] { includeDeleted })) {
 			try {
 
 				object extension = null;
@@ -447,7 +447,7 @@ namespace ZenreTix.CRM.Services.Implementation
 		/// </summary>
 		/// <param name="reasonId">The ID of the entity to return.</param>
 		public ZenreTix.CRM.Services.Reason GetReason(int reasonId) {
-			using (var ___logContext = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("List", "GetReason", "reasonId", reasonId)) {
+			using (var ___logContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "GetReason", "reasonId", reasonId)) {
 			try {
 
 				object extension = null;
@@ -481,7 +481,7 @@ namespace ZenreTix.CRM.Services.Implementation
 		/// </summary>
 		/// <param name="reasonIds">The ID of the Reasons to return.</param>
 		public ZenreTix.CRM.Services.Reason[] GetReasonList(int[] reasonIds) {
-			using (var ___logContext = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("List", "GetReasonList", "reasonIds", reasonIds)) {
+			using (var ___logContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "GetReasonList", "reasonIds", reasonIds)) {
 			try {
 
 				object extension = null;
@@ -514,7 +514,7 @@ namespace ZenreTix.CRM.Services.Implementation
 		/// <para>Returns all reasons.</para>
 		/// </summary>
 		public ZenreTix.CRM.Services.Reason[] GetReasons() {
-			using (var ___logContext = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("List", "GetReasons", new string[] { }, new object[] { })) {
+			using (var ___logContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "GetReasons", new string[] { }, new object[] { })) {
 			try {
 
 				object extension = null;
@@ -544,7 +544,7 @@ namespace ZenreTix.CRM.Services.Implementation
 	}
 
 		public ZenreTix.CRM.Services.ReasonSold GetReasonSold(int reasonSoldId) {
-			using (var ___logContext = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("List", "GetReasonSold", "reasonSoldId", reasonSoldId)) {
+			using (var ___logContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "GetReasonSold", "reasonSoldId", reasonSoldId)) {
 			try {
 
 				object extension = null;
@@ -576,7 +576,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
 		public ZenreTix.CRM.Services.ReasonSold[] GetAllReasonSold() {
 			// This overload is given only the service and method names, with no argument arrays.
-			using (var ___logContext = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("List", "GetAllReasonSold")) {
+			using (var ___logContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "GetAllReasonSold")) {
 			try {
 
 				object extension = null;
@@ -608,7 +608,7 @@ namespace ZenreTix.CRM.Services.Implementation
 	}
 
 		public ZenreTix.CRM.Services.ReasonSold[] GetReasonSoldList(int[] reasonSoldIds) {
-			using (var ___logContext = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("List", "GetReasonSoldList", "reasonSoldIds", reasonSoldIds)) {
+			using (var ___logContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "GetReasonSoldList", "reasonSoldIds", reasonSoldIds)) {
 			try {
 
 				object extension = null;
@@ -639,7 +639,7 @@ namespace ZenreTix.CRM.Services.Implementation
 	}
 
 		public ZenreTix.CRM.Services.ReasonStalled GetReasonStalled(int reasonStalledId) {
-			using (var ___logContext = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("List", "GetReasonStalled", "reasonStalledId", reasonStalledId)) {
+			using (var ___logContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "GetReasonStalled", "reasonStalledId", reasonStalledId)) {
 			try {
 
 				object extension = null;
@@ -670,7 +670,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
 		public ZenreTix.CRM.Services.ReasonStalled[] GetAllReasonStalled() {
 			// As with GetAllReasonSold, no argument arrays are passed to the logger.
-			using (var ___logContext = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("List", "GetAllReasonStalled")) {
+			using (var ___logContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("List", "GetAllReasonStalled")) {
 			try {
 
 				object extension = null;

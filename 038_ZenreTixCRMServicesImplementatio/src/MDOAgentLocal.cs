@@ -14,7 +14,7 @@ namespace ZenreTix.CRM.Services.Implementation
         public MDOAgentLocal() { }
         public ZenreTix.CRM.Services.MDOListItem[] GetList(System.String name, System.Boolean forceFlatList, System.String additionalInfo, System.Boolean onlyHistory)
         {
-            using (var _scope = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("MDO", "GetList", new string[] {"name", "forceFlatList", "additionalInfo", "onlyHistory"}, new object[] {name, forceFlatList, additionalInfo, onlyHistory}))
+            using (var _scope = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("MDO", "GetList", new string[] {"name", "forceFlatList", "additionalInfo", "onlyHistory"}, new object[] {name, forceFlatList, additionalInfo, onlyHistory}))
             {
                 try
                 {
@@ -45,7 +45,7 @@ namespace ZenreTix.CRM.Services.Implementation
         
         public ZenreTix.CRM.Services.MDOListItem[] GetListWithHistory(System.String name, System.Boolean forceFlatList, System.String additionalInfo, System.Int32[] historyItems, System.Boolean onlyHistory)
         {
-            using (var _scope = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("MDO", "GetListWithHistory", new string[] {"name", "forceFlatList", "additionalInfo", "historyItems", "onlyHistory"}, new object[] {name, forceFlatList, additionalInfo, historyItems, onlyHistory}))
+            using (var _scope = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("MDO", "GetListWithHistory", new string[] {"name", "forceFlatList", "additionalInfo", "historyItems", "onlyHistory"}, new object[] {name, forceFlatList, additionalInfo, historyItems, onlyHistory}))
             {
                 try
                 {
@@ -76,7 +76,7 @@ namespace ZenreTix.CRM.Services.Implementation
         
         public ZenreTix.CRM.Services.MDOListItem[] GetListWithRestriction(System.String name, System.String additionalInfo, System.String searchValue)
         {
-            using (var _scope = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("MDO", "GetListWithRestriction", new string[] {"name", "additionalInfo", "searchValue"}, new object[] {name, additionalInfo, searchValue}))
+            using (var _scope = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("MDO", "GetListWithRestriction", new string[] {"name", "additionalInfo", "searchValue"}, new object[] {name, additionalInfo, searchValue}))
             {
                 try
                 {
@@ -107,7 +107,7 @@ namespace ZenreTix.CRM.Services.Implementation
         
         public ZenreTix.CRM.Services.MDOListItem[] GetSimpleList(System.String name)
         {
-            using (var _scope = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("MDO", "GetSimpleList", new string[] {"name"}, new object[] {name}))
+            using (var _scope = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("MDO", "GetSimpleList", new string[] {"name"}, new object[] {name}))
             {
                 try
                 {
@@ -138,7 +138,7 @@ namespace ZenreTix.CRM.Services.Implementation
         
         public ZenreTix.CRM.Services.MDOListItem GetListItem(System.String listName, System.Int32 id)
         {
-            using (var _scope = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("MDO", "GetListItem", new string[] {"listName", "id"}, new object[] {listName, id}))
+            using (var _scope = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("MDO", "GetListItem", new string[] {"listName", "id"}, new object[] {listName, id}))
             {
                 try
                 {
@@ -169,7 +169,7 @@ namespace ZenreTix.CRM.Services.Implementation
         
         public System.String[] GetListNames()
         {
-            using (var _scope = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("MDO", "GetListNames", new string[] {}, new object[] {}))
+            using (var _scope = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("MDO", "GetListNames", new string[] {}, new object[] {}))
             {
                 try
                 {
@@ -200,7 +200,7 @@ namespace ZenreTix.CRM.Services.Implementation
         
         public System.Int32 GetListIdByListName(System.String name)
         {
-            using (var _scope = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("MDO", "GetListIdByListName", new string[] {"name"}, new object[] {name}))
+            using (var _scope = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("MDO", "GetListIdByListName", new string[] {"name"}, new object[] {name}))
             {
                 try
                 {
@@ -231,7 +231,7 @@ namespace ZenreTix.CRM.Services.Implementation
         
         public ZenreTix.CRM.Services.SelectableMDOListItem[] GetSelectableSimpleList(System.String name)
         {
-            using (var _scope = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("MDO", "GetSelectableSimpleList", new string[] {"name"}, new object[] {name}))
+            using (var _scope = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("MDO", "GetSelectableSimpleList", new string[] {"name"}, new object[] {name}))
             {
                 try
                 {
@@ -262,7 +262,7 @@ namespace ZenreTix.CRM.Services.Implementation
         
         public ZenreTix.CRM.Services.SelectableMDOListItem[] GetSelectableListWithRestriction(System.String name, System.String additionalInfo, System.String searchValue)
         {
-            using (var _scope = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("MDO", "GetSelectableListWithRestriction", new string[] {"name", "additionalInfo", "searchValue"}, new object[] {name, additionalInfo, searchValue}))
+            using (var _scope = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("MDO", "GetSelectableListWithRestriction", new string[] {"name", "additionalInfo", "searchValue"}, new object[] {name, additionalInfo, searchValue}))
             {
                 try
                 {
@@ -293,7 +293,7 @@ namespace ZenreTix.CRM.Services.Implementation
         
         public ZenreTix.CRM.Services.SelectableMDOListItem[] GetSelectableListWithHistory(System.String name, System.Boolean forceFlatList, System.String additionalInfo, System.Int32[] historyItems, System.Boolean onlyHistory)
         {
-            using (var _scope = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("MDO", "GetSelectableListWithHistory", new string[] {"name", "forceFlatList", "additionalInfo", "historyItems", "onlyHistory"}, new object[] {name, forceFlatList, additionalInfo, historyItems, onlyHistory}))
+            using (var _scope = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("MDO", "GetSelectableListWithHistory", new string[] {"name", "forceFlatList", "additionalInfo", "historyItems", "onlyHistory"}, new object[] {name, forceFlatList, additionalInfo, historyItems, onlyHistory}))
             {
                 try
                 {
@@ -324,7 +324,7 @@ namespace ZenreTix.CRM.Services.Implementation
         
         public ZenreTix.CRM.Services.SelectableMDOListItem[] GetSelectableList(System.String name, System.Boolean forceFlatList, System.String additionalInfo, System.Boolean onlyHistory)
         {
-            using (var _scope = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("MDO", "GetSelectableList", new string[] {"name", "forceFlatList", "additionalInfo", "onlyHistory"}, new object[] {name, forceFlatList, additionalInfo, onlyHistory}))
+            using (var _scope = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("MDO", "GetSelectableList", new string[] {"name", "forceFlatList", "additionalInfo", "onlyHistory"}, new object[] {name, forceFlatList, additionalInfo, onlyHistory}))
             {
                 try
                 {
@@ -355,7 +355,7 @@ namespace ZenreTix.CRM.Services.Implementation
         
         public ZenreTix.CRM.Services.SelectableMDOListItem[] SetSelected(System.String name, System.String additionalInfo, ZenreTix.CRM.Services.SelectableMDOListItem[] selectableMDOList)
         {
-            using (var _scope = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("MDO", "SetSelected", new string[] {"name", "additionalInfo", "selectableMDOList"}, new object[] {name, additionalInfo, selectableMDOList}))
+            using (var _scope = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("MDO", "SetSelected", new string[] {"name", "additionalInfo", "selectableMDOList"}, new object[] {name, additionalInfo, selectableMDOList}))
             {
                 try
                 {

@@ -31,7 +31,7 @@ namespace ZenreTix.CRM.Services.Implementation
             // The log context is opened before anything else, so GetCrashInformation in the catch
             // block can describe this call, and disposing it closes the entry on every exit path,
             // including a throw.
-            using (ServiceLogContext callContext = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("PhoneList", "Search", new[] {"searchString"}, new object [] {searchString}))
+            using (ServiceLogContext callContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("PhoneList", "Search", new[] {"searchString"}, new object [] {searchString}))
             {
                 // Every failure below is rethrown as an SoException with the original as its inner
                 // exception. This includes failures from event handlers, the business layer and
@@ -82,7 +82,7 @@ namespace ZenreTix.CRM.Services.Implementation
         {
             // The parameter names and values are passed in matching order, so the deferred log can
             // pair each name with its value.
-            using (ServiceLogContext callContext = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("PhoneList", "SearchWithPreferences", new[] {"searchString", "preferences"}, new object [] {searchString, preferences}))
+            using (ServiceLogContext callContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("PhoneList", "SearchWithPreferences", new[] {"searchString", "preferences"}, new object [] {searchString, preferences}))
             {
                 try
                 {
@@ -118,7 +118,7 @@ namespace ZenreTix.CRM.Services.Implementation
         {
             // departmentId is boxed into the log arguments. It is an Int32, so it is never null
             // here.
-            using (ServiceLogContext callContext = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("PhoneList", "GetDepartmentPhones", new[] {"departmentId"}, new object [] {departmentId}))
+            using (ServiceLogContext callContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("PhoneList", "GetDepartmentPhones", new[] {"departmentId"}, new object [] {departmentId}))
             {
                 try
                 {
@@ -152,7 +152,7 @@ namespace ZenreTix.CRM.Services.Implementation
         public PhoneListItem[] GetFavoritesPhones()
         {
             // This call has no parameters, so both log arrays are empty and of equal length.
-            using (ServiceLogContext callContext = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("PhoneList", "GetFavoritesPhones", new string[] {}, new object [] {}))
+            using (ServiceLogContext callContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("PhoneList", "GetFavoritesPhones", new string[] {}, new object [] {}))
             {
                 try
                 {
@@ -185,7 +185,7 @@ namespace ZenreTix.CRM.Services.Implementation
         public PhoneListItem[] GetContactPhones(Int32 contactId)
         {
             // The pattern is the same as GetDepartmentPhones, but it is keyed by a contact id.
-            using (ServiceLogContext callContext = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("PhoneList", "GetContactPhones", new[] {"contactId"}, new object [] {contactId}))
+            using (ServiceLogContext callContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("PhoneList", "GetContactPhones", new[] {"contactId"}, new object [] {contactId}))
             {
                 try
                 {
@@ -217,7 +217,7 @@ namespace ZenreTix.CRM.Services.Implementation
         {
             // The contact id is logged before the call, so it appears in the crash information
             // even if adding fails.
-            using (ServiceLogContext callContext = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("PhoneList", "AddToFavorites", new[] {"contactId"}, new object [] {contactId}))
+            using (ServiceLogContext callContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("PhoneList", "AddToFavorites", new[] {"contactId"}, new object [] {contactId}))
             {
                 try
                 {
@@ -253,7 +253,7 @@ namespace ZenreTix.CRM.Services.Implementation
         public PhoneListPreferences GetPreferences()
         {
             // This call has no parameters, so empty arrays are logged.
-            using (ServiceLogContext callContext = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("PhoneList", "GetPreferences", new string[] {}, new object[] {}))
+            using (ServiceLogContext callContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("PhoneList", "GetPreferences", new string[] {}, new object[] {}))
             {
                 try
                 {
@@ -285,7 +285,7 @@ namespace ZenreTix.CRM.Services.Implementation
         {
             // The preferences object is logged as a reference. What the log shows depends on how
             // the logger formats it.
-            using (ServiceLogContext callContext = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("PhoneList", "SetPreferences", new[] {"preferences"}, new object [] {preferences}))
+            using (ServiceLogContext callContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("PhoneList", "SetPreferences", new[] {"preferences"}, new object [] {preferences}))
             {
                 try
                 {

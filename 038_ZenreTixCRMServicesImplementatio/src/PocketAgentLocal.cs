@@ -32,7 +32,7 @@ namespace ZenreTix.CRM.Services.Implementation
         {
             // The tables array and the client time are logged as given, before any handler can
             // replace them.
-            using (ServiceLogContext callContext = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Pocket", "GetPocketStartupData", new[] {"tables", "currentClientTime"}, new object [] {tables, currentClientTime}))
+            using (ServiceLogContext callContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Pocket", "GetPocketStartupData", new[] {"tables", "currentClientTime"}, new object [] {tables, currentClientTime}))
             {
                 try
                 {
@@ -71,7 +71,7 @@ namespace ZenreTix.CRM.Services.Implementation
         {
             // The device information is logged before registration, so it appears in the crash
             // text if registration fails.
-            using (ServiceLogContext callContext = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Pocket", "RegisterDeviceForPushNotification", new[] {"deviceInfo"}, new object [] {deviceInfo}))
+            using (ServiceLogContext callContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Pocket", "RegisterDeviceForPushNotification", new[] {"deviceInfo"}, new object [] {deviceInfo}))
             {
                 try
                 {
@@ -102,7 +102,7 @@ namespace ZenreTix.CRM.Services.Implementation
         public PocketDeviceInfo[] GetRegisteredDevices(Int32 associateId)
         {
             // The associate id is logged before the lookup.
-            using (ServiceLogContext callContext = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Pocket", "GetRegisteredDevices", new[] {"associateId"}, new object [] {associateId}))
+            using (ServiceLogContext callContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Pocket", "GetRegisteredDevices", new[] {"associateId"}, new object [] {associateId}))
             {
                 try
                 {
@@ -138,7 +138,7 @@ namespace ZenreTix.CRM.Services.Implementation
         public void SetPushNotificationTagsForDevice(String deviceIdentifier, String tags)
         {
             // Both the device identifier and the tags are recorded in the deferred log.
-            using (ServiceLogContext callContext = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Pocket", "SetPushNotificationTagsForDevice", new[] {"deviceIdentifier", "tags"}, new object [] {deviceIdentifier, tags}))
+            using (ServiceLogContext callContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Pocket", "SetPushNotificationTagsForDevice", new[] {"deviceIdentifier", "tags"}, new object [] {deviceIdentifier, tags}))
             {
                 try
                 {
@@ -171,7 +171,7 @@ namespace ZenreTix.CRM.Services.Implementation
         {
             // The pattern is the same as the device tags call, but it is keyed by associate id
             // instead of device identifier.
-            using (ServiceLogContext callContext = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Pocket", "SetPushNotificationTagsForUser", new[] {"associateId", "tags"}, new object [] {associateId, tags}))
+            using (ServiceLogContext callContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Pocket", "SetPushNotificationTagsForUser", new[] {"associateId", "tags"}, new object [] {associateId, tags}))
             {
                 try
                 {
@@ -202,7 +202,7 @@ namespace ZenreTix.CRM.Services.Implementation
         public String GetPushNotificationTagsForDevice(String deviceIdentifier)
         {
             // The device identifier is logged before the lookup.
-            using (ServiceLogContext callContext = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Pocket", "GetPushNotificationTagsForDevice", new[] {"deviceIdentifier"}, new object [] {deviceIdentifier}))
+            using (ServiceLogContext callContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Pocket", "GetPushNotificationTagsForDevice", new[] {"deviceIdentifier"}, new object [] {deviceIdentifier}))
             {
                 try
                 {
@@ -236,7 +236,7 @@ namespace ZenreTix.CRM.Services.Implementation
         public void SendPushNotification(Int32[] associateIds, PocketNotificationMessage message)
         {
             // The recipient ids and the message are logged before sending.
-            using (ServiceLogContext callContext = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Pocket", "SendPushNotification", new[] {"associateIds", "message"}, new object [] {associateIds, message}))
+            using (ServiceLogContext callContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Pocket", "SendPushNotification", new[] {"associateIds", "message"}, new object [] {associateIds, message}))
             {
                 try
                 {
@@ -269,7 +269,7 @@ namespace ZenreTix.CRM.Services.Implementation
         public void RunAppointmentAlarmBroker()
         {
             // This call has no parameters, so empty arrays are logged.
-            using (ServiceLogContext callContext = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Pocket", "RunAppointmentAlarmBroker", new string[] {}, new object[] {}))
+            using (ServiceLogContext callContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Pocket", "RunAppointmentAlarmBroker", new string[] {}, new object[] {}))
             {
                 try
                 {
@@ -307,7 +307,7 @@ namespace ZenreTix.CRM.Services.Implementation
         public void NotifyUsers(NotificationEventType notificationEventType, Int32 id)
         {
             // The enum value and the id are both logged as boxed values.
-            using (ServiceLogContext callContext = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Pocket", "NotifyUsers", new[] {"notificationEventType", "id"}, new object [] {notificationEventType, id}))
+            using (ServiceLogContext callContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Pocket", "NotifyUsers", new[] {"notificationEventType", "id"}, new object [] {notificationEventType, id}))
             {
                 try
                 {
@@ -340,7 +340,7 @@ namespace ZenreTix.CRM.Services.Implementation
         {
             // This has the same argument layout as NotifyUsers, so the two calls can share handler
             // logic for unpacking arguments.
-            using (ServiceLogContext callContext = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Pocket", "NotificationHandled", new[] {"notificationEventType", "id"}, new object [] {notificationEventType, id}))
+            using (ServiceLogContext callContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Pocket", "NotificationHandled", new[] {"notificationEventType", "id"}, new object [] {notificationEventType, id}))
             {
                 try
                 {
@@ -370,7 +370,7 @@ namespace ZenreTix.CRM.Services.Implementation
         public void NotificationsHandled(NotificationEvent[] notificationEvents)
         {
             // The whole array is logged as a single argument.
-            using (ServiceLogContext callContext = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Pocket", "NotificationsHandled", new[] {"notificationEvents"}, new object [] {notificationEvents}))
+            using (ServiceLogContext callContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Pocket", "NotificationsHandled", new[] {"notificationEvents"}, new object [] {notificationEvents}))
             {
                 try
                 {

@@ -23,7 +23,7 @@ namespace ZenreTix.CRM.Services.Implementation
         }
         public SaleEntity CreateDefaultSaleEntity()
         {
-            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Sale", "CreateDefault"))
+            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Sale", "CreateDefault"))
             {
                 try
                 {
@@ -49,7 +49,7 @@ namespace ZenreTix.CRM.Services.Implementation
         }
         public SaleEntity SaveSaleEntity(SaleEntity saleEntity)
         {
-            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Sale", "SaveSaleEntity", "SaleEntity", saleEntity))
+            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Sale", "SaveSaleEntity", "SaleEntity", saleEntity))
             {
                 try
                 {
@@ -79,7 +79,7 @@ namespace ZenreTix.CRM.Services.Implementation
         }
         public void DeleteSaleEntity(int saleEntityId)
         {
-            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Sale", "Delete", "saleEntityId", saleEntityId))
+            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Sale", "Delete", "saleEntityId", saleEntityId))
             {
                 try
                 {
@@ -106,7 +106,7 @@ namespace ZenreTix.CRM.Services.Implementation
         }
         public SaleStakeholder CreateDefaultSaleStakeholder()
         {
-            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Sale", "CreateDefault"))
+            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Sale", "CreateDefault"))
             {
                 try
                 {
@@ -132,7 +132,7 @@ namespace ZenreTix.CRM.Services.Implementation
         }
         public SaleStakeholder SaveSaleStakeholder(SaleStakeholder saleStakeholder)
         {
-            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Sale", "SaveSaleStakeholder", "SaleStakeholder", saleStakeholder))
+            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Sale", "SaveSaleStakeholder", "SaleStakeholder", saleStakeholder))
             {
                 try
                 {
@@ -162,7 +162,7 @@ namespace ZenreTix.CRM.Services.Implementation
         }
         public void DeleteSaleStakeholder(int saleStakeholderId)
         {
-            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Sale", "Delete", "saleStakeholderId", saleStakeholderId))
+            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Sale", "Delete", "saleStakeholderId", saleStakeholderId))
             {
                 try
                 {
@@ -189,7 +189,7 @@ namespace ZenreTix.CRM.Services.Implementation
         }
         public SaleSummary CreateDefaultSaleSummary()
         {
-            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Sale", "CreateDefault"))
+            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Sale", "CreateDefault"))
             {
                 try
                 {
@@ -215,7 +215,7 @@ namespace ZenreTix.CRM.Services.Implementation
         }
         public Sale GetSale(int saleId)
         {
-            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Sale", "GetSale", "saleId", saleId))
+            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Sale", "GetSale", "saleId", saleId))
             {
                 try
                 {
@@ -245,7 +245,7 @@ namespace ZenreTix.CRM.Services.Implementation
         }
         public SaleEntity GetSaleEntity(int saleEntityId)
         {
-            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Sale", "GetSaleEntity", "saleEntityId", saleEntityId))
+            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Sale", "GetSaleEntity", "saleEntityId", saleEntityId))
             {
                 try
                 {
@@ -275,7 +275,7 @@ namespace ZenreTix.CRM.Services.Implementation
         }
         public bool HasGuide(int saleId)
         {
-            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Sale", "HasGuide", new string[] {
+            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Sale", "HasGuide", new string[] {
                         "saleId"}, new object[] {
                         saleId}))
             {
@@ -307,7 +307,7 @@ namespace ZenreTix.CRM.Services.Implementation
         }
         public DateTime GetNextDueDate(int saleId)
         {
-            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Sale", "GetNextDueDate", new string[] {
+            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Sale", "GetNextDueDate", new string[] {
                         "saleId"}, new object[] {
                         saleId}))
             {
@@ -339,7 +339,7 @@ namespace ZenreTix.CRM.Services.Implementation
         }
         public void BatchUpdateNextDueDate()
         {
-            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Sale", "BatchUpdateNextDueDate", new string[] {
+            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Sale", "BatchUpdateNextDueDate", new string[] {
                         }, new object[] {
                         }))
             {
@@ -368,7 +368,7 @@ namespace ZenreTix.CRM.Services.Implementation
         }
         public int GetNextSaleStage(int saleId, bool includeCurrentStage)
         {
-            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Sale", "GetNextSaleStage", new string[] {
+            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Sale", "GetNextSaleStage", new string[] {
                         "saleId",
                         "includeCurrentStage"}, new object[] {
                         saleId,
@@ -404,7 +404,7 @@ namespace ZenreTix.CRM.Services.Implementation
         }
         public bool HasGuideActivities(int saleId)
         {
-            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Sale", "HasGuideActivities", new string[] {
+            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Sale", "HasGuideActivities", new string[] {
                         "saleId"}, new object[] {
                         saleId}))
             {
@@ -436,7 +436,7 @@ namespace ZenreTix.CRM.Services.Implementation
         }
         public bool OfferAutoNextStageOnApppointmentCompleted(int appointmentId)
         {
-            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Sale", "OfferAutoNextStageOnApppointmentCompleted", new string[] {
+            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Sale", "OfferAutoNextStageOnApppointmentCompleted", new string[] {
                         "appointmentId"}, new object[] {
                         appointmentId}))
             {
@@ -468,7 +468,7 @@ namespace ZenreTix.CRM.Services.Implementation
         }
         public int GetProbabilityFromStage(int stageId)
         {
-            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Sale", "GetProbabilityFromStage", new string[] {
+            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Sale", "GetProbabilityFromStage", new string[] {
                         "stageId"}, new object[] {
                         stageId}))
             {
@@ -500,7 +500,7 @@ namespace ZenreTix.CRM.Services.Implementation
         }
         public bool IsNumberValid(int contactId, string number)
         {
-            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Sale", "IsNumberValid", new string[] {
+            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Sale", "IsNumberValid", new string[] {
                         "contactId",
                         "number"}, new object[] {
                         contactId,
@@ -536,7 +536,7 @@ namespace ZenreTix.CRM.Services.Implementation
         }
         public void AddSaleStakeholders(int saleId, SaleStakeholder[] saleStakeholders)
         {
-            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Sale", "AddSaleStakeholders", new string[] {
+            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Sale", "AddSaleStakeholders", new string[] {
                         "saleId",
                         "saleStakeholders"}, new object[] {
                         saleId,
@@ -569,7 +569,7 @@ namespace ZenreTix.CRM.Services.Implementation
         }
         public void DeleteSaleStakeholders(Int32[] saleStakeholderIds)
         {
-            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Sale", "DeleteSaleStakeholders", new string[] {
+            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Sale", "DeleteSaleStakeholders", new string[] {
                         "saleStakeholderIds"}, new object[] {
                         saleStakeholderIds}))
             {
@@ -598,7 +598,7 @@ namespace ZenreTix.CRM.Services.Implementation
         }
         public bool HasStakeholderSetting(int saleId)
         {
-            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Sale", "HasStakeholderSetting", new string[] {
+            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Sale", "HasStakeholderSetting", new string[] {
                         "saleId"}, new object[] {
                         saleId}))
             {
@@ -630,7 +630,7 @@ namespace ZenreTix.CRM.Services.Implementation
         }
         public StringDictionary ValidateSaleEntity(SaleEntity saleEntity)
         {
-            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Sale", "ValidateSaleEntity", new string[] {
+            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Sale", "ValidateSaleEntity", new string[] {
                         "saleEntity"}, new object[] {
                         saleEntity}))
             {
@@ -662,7 +662,7 @@ namespace ZenreTix.CRM.Services.Implementation
         }
         public Sale[] GetSaleList(Int32[] saleIds)
         {
-            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Sale", "GetSaleList", "saleIds", saleIds))
+            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Sale", "GetSaleList", "saleIds", saleIds))
             {
                 try
                 {
@@ -692,7 +692,7 @@ namespace ZenreTix.CRM.Services.Implementation
         }
         public Sale[] GetMyOpportunities(int count)
         {
-            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Sale", "GetMyOpportunities", new string[] {
+            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Sale", "GetMyOpportunities", new string[] {
                         "count"}, new object[] {
                         count}))
             {
@@ -724,7 +724,7 @@ namespace ZenreTix.CRM.Services.Implementation
         }
         public Sale[] GetRecentSales(int amountLimit, int count)
         {
-            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Sale", "GetRecentSales", new string[] {
+            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Sale", "GetRecentSales", new string[] {
                         "amountLimit",
                         "count"}, new object[] {
                         amountLimit,
@@ -760,7 +760,7 @@ namespace ZenreTix.CRM.Services.Implementation
         }
         public Sale[] GetUpcomingSales(int weightedAmountLimit, int count)
         {
-            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Sale", "GetUpcomingSales", new string[] {
+            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Sale", "GetUpcomingSales", new string[] {
                         "weightedAmountLimit",
                         "count"}, new object[] {
                         weightedAmountLimit,
@@ -796,7 +796,7 @@ namespace ZenreTix.CRM.Services.Implementation
         }
         public Sale[] GetSalesByDate(DateTime fromDate, DateTime toDate, int amountLimit, SaleStatus status)
         {
-            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Sale", "GetSalesByDate", new string[] {
+            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Sale", "GetSalesByDate", new string[] {
                         "fromDate",
                         "toDate",
                         "amountLimit",
@@ -840,7 +840,7 @@ namespace ZenreTix.CRM.Services.Implementation
         }
         public Sale[] GetOpenSalesForContact(int contactId)
         {
-            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Sale", "GetOpenSalesForContact", new string[] {
+            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Sale", "GetOpenSalesForContact", new string[] {
                         "contactId"}, new object[] {
                         contactId}))
             {
@@ -872,7 +872,7 @@ namespace ZenreTix.CRM.Services.Implementation
         }
         public void SetAsSold(Int32[] saleIds)
         {
-            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Sale", "SetAsSold", new string[] {
+            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Sale", "SetAsSold", new string[] {
                         "saleIds"}, new object[] {
                         saleIds}))
             {
@@ -901,7 +901,7 @@ namespace ZenreTix.CRM.Services.Implementation
         }
         public void SetAsLost(Int32[] saleIds)
         {
-            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Sale", "SetAsLost", new string[] {
+            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Sale", "SetAsLost", new string[] {
                         "saleIds"}, new object[] {
                         saleIds}))
             {
@@ -930,7 +930,7 @@ namespace ZenreTix.CRM.Services.Implementation
         }
         public Sale[] GetSalesFromContact(int contactId, bool onlyOpenSales)
         {
-            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Sale", "GetSalesFromContact", new string[] {
+            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Sale", "GetSalesFromContact", new string[] {
                         "contactId",
                         "onlyOpenSales"}, new object[] {
                         contactId,
@@ -966,7 +966,7 @@ namespace ZenreTix.CRM.Services.Implementation
         }
         public Sale[] GetSalesFromPerson(int personId, bool onlyOpenSales)
         {
-            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Sale", "GetSalesFromPerson", new string[] {
+            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Sale", "GetSalesFromPerson", new string[] {
                         "personId",
                         "onlyOpenSales"}, new object[] {
                         personId,
@@ -1002,7 +1002,7 @@ namespace ZenreTix.CRM.Services.Implementation
         }
         public SaleStakeholder GetSaleStakeholder(int saleStakeholderId)
         {
-            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Sale", "GetSaleStakeholder", "saleStakeholderId", saleStakeholderId))
+            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Sale", "GetSaleStakeholder", "saleStakeholderId", saleStakeholderId))
             {
                 try
                 {
@@ -1032,7 +1032,7 @@ namespace ZenreTix.CRM.Services.Implementation
         }
         public SaleStakeholder[] GetSaleStakeholderList(Int32[] saleStakeholderIds)
         {
-            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Sale", "GetSaleStakeholderList", "saleStakeholderIds", saleStakeholderIds))
+            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Sale", "GetSaleStakeholderList", "saleStakeholderIds", saleStakeholderIds))
             {
                 try
                 {
@@ -1062,7 +1062,7 @@ namespace ZenreTix.CRM.Services.Implementation
         }
         public SaleStakeholder[] GetSaleStakeholders(int saleId)
         {
-            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Sale", "GetSaleStakeholders", new string[] {
+            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Sale", "GetSaleStakeholders", new string[] {
                         "saleId"}, new object[] {
                         saleId}))
             {
@@ -1094,7 +1094,7 @@ namespace ZenreTix.CRM.Services.Implementation
         }
         public SaleStakeholder[] UpdateSaleStakeholders(SaleStakeholder[] stakeholders)
         {
-            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Sale", "UpdateSaleStakeholders", new string[] {
+            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Sale", "UpdateSaleStakeholders", new string[] {
                         "stakeholders"}, new object[] {
                         stakeholders}))
             {
@@ -1126,7 +1126,7 @@ namespace ZenreTix.CRM.Services.Implementation
         }
         public SaleStakeholder[] GetSaleStakeholderById(Int32[] saleStakeholderIds)
         {
-            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Sale", "GetSaleStakeholderById", new string[] {
+            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Sale", "GetSaleStakeholderById", new string[] {
                         "saleStakeholderIds"}, new object[] {
                         saleStakeholderIds}))
             {
@@ -1158,7 +1158,7 @@ namespace ZenreTix.CRM.Services.Implementation
         }
         public SaleSummary GetSummaryByAssociate(int associateId, DateTime fromDate, DateTime toDate)
         {
-            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Sale", "GetSummaryByAssociate", new string[] {
+            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Sale", "GetSummaryByAssociate", new string[] {
                         "associateId",
                         "fromDate",
                         "toDate"}, new object[] {
@@ -1198,7 +1198,7 @@ namespace ZenreTix.CRM.Services.Implementation
         }
         public SaleSummary GetSummaryByGroup(int groupId, DateTime fromDate, DateTime toDate)
         {
-            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Sale", "GetSummaryByGroup", new string[] {
+            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Sale", "GetSummaryByGroup", new string[] {
                         "groupId",
                         "fromDate",
                         "toDate"}, new object[] {
@@ -1238,7 +1238,7 @@ namespace ZenreTix.CRM.Services.Implementation
         }
         public SaleSummary GetSummaryByContact(int contactId, DateTime fromDate, DateTime toDate)
         {
-            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("Sale", "GetSummaryByContact", new string[] {
+            using (ServiceLogContext _loggingScope = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("Sale", "GetSummaryByContact", new string[] {
                         "contactId",
                         "fromDate",
                         "toDate"}, new object[] {

@@ -14,7 +14,7 @@ namespace ZenreTix.CRM.Services.Implementation
         ///<access>Public</access>
         public global::ZenreTix.CRM.Services.History GetHistory(int historyId)
         {
-            using(global::ZenreTix.CRM.Services.ServiceLogContext __serviceLogger = global::ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("ViewState", "GetHistory", "historyId", historyId))
+            using(global::ZenreTix.CRM.Services.Implementation.ServiceLogContext __serviceLogger = global::ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("ViewState", "GetHistory", "historyId", historyId))
             {
                 try
                 {
@@ -45,7 +45,7 @@ namespace ZenreTix.CRM.Services.Implementation
         ///<access>Public</access>
         public global::ZenreTix.CRM.Services.History GetCurrent(string historyName)
         {
-            using(global::ZenreTix.CRM.Services.ServiceLogContext __serviceLogger = global::ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("ViewState", "GetCurrent", new string[] {
+            using(global::ZenreTix.CRM.Services.Implementation.ServiceLogContext __serviceLogger = global::ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("ViewState", "GetCurrent", new string[] {
                             "historyName"}, new object[] {
                             historyName}))
             {
@@ -78,7 +78,7 @@ namespace ZenreTix.CRM.Services.Implementation
         ///<access>Public</access>
         public global::ZenreTix.CRM.Services.History SaveCurrent(global::ZenreTix.CRM.Services.History current)
         {
-            using(global::ZenreTix.CRM.Services.ServiceLogContext __serviceLogger = global::ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("ViewState", "SaveCurrent", new string[] {
+            using(global::ZenreTix.CRM.Services.Implementation.ServiceLogContext __serviceLogger = global::ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("ViewState", "SaveCurrent", new string[] {
                             "current"}, new object[] {
                             current}))
             {
@@ -111,7 +111,7 @@ namespace ZenreTix.CRM.Services.Implementation
         ///<access>Public</access>
         public global::ZenreTix.CRM.Services.History GetNextCurrent(string historyName, int id)
         {
-            using(global::ZenreTix.CRM.Services.ServiceLogContext __serviceLogger = global::ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("ViewState", "GetNextCurrent", new string[] {
+            using(global::ZenreTix.CRM.Services.Implementation.ServiceLogContext __serviceLogger = global::ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("ViewState", "GetNextCurrent", new string[] {
                             "historyName",
                             "id"}, new object[] {
                             historyName,
@@ -148,7 +148,7 @@ namespace ZenreTix.CRM.Services.Implementation
         ///<access>Public</access>
         public global::ZenreTix.CRM.Services.History GetPreviousCurrent(string historyName, int id)
         {
-            using(global::ZenreTix.CRM.Services.ServiceLogContext __serviceLogger = global::ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("ViewState", "GetPreviousCurrent", new string[] {
+            using(global::ZenreTix.CRM.Services.Implementation.ServiceLogContext __serviceLogger = global::ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("ViewState", "GetPreviousCurrent", new string[] {
                             "historyName",
                             "id"}, new object[] {
                             historyName,
@@ -185,7 +185,7 @@ namespace ZenreTix.CRM.Services.Implementation
         ///<access>Public</access>
         public void DeleteHistory(string historyName, int id)
         {
-            using(global::ZenreTix.CRM.Services.ServiceLogContext __serviceLogger = global::ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("ViewState", "DeleteHistory", new string[] {
+            using(global::ZenreTix.CRM.Services.Implementation.ServiceLogContext __serviceLogger = global::ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("ViewState", "DeleteHistory", new string[] {
                             "historyName",
                             "id"}, new object[] {
                             historyName,
@@ -218,7 +218,7 @@ namespace ZenreTix.CRM.Services.Implementation
         ///<access>Public</access>
         public global::ZenreTix.CRM.Services.History[] GetHistories()
         {
-            using(global::ZenreTix.CRM.Services.ServiceLogContext __serviceLogger = global::ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("ViewState", "GetHistories", new string[0], new object[0]))
+            using(global::ZenreTix.CRM.Services.Implementation.ServiceLogContext __serviceLogger = global::ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("ViewState", "GetHistories", new string[0], new object[0]))
             {
                 try
                 {
@@ -247,7 +247,7 @@ namespace ZenreTix.CRM.Services.Implementation
         ///<access>Public</access>
         public global::ZenreTix.CRM.Services.History[] GetHistoriesByName(string historyName)
         {
-            using(global::ZenreTix.CRM.Services.ServiceLogContext __serviceLogger = global::ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("ViewState", "GetHistoriesByName", new string[] {
+            using(global::ZenreTix.CRM.Services.Implementation.ServiceLogContext __serviceLogger = global::ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("ViewState", "GetHistoriesByName", new string[] {
                             "historyName"}, new object[] {
                             historyName}))
             {
@@ -280,7 +280,7 @@ namespace ZenreTix.CRM.Services.Implementation
         ///<access>Public</access>
         public global::ZenreTix.CRM.Services.History[] GetHistoriesByNames(string[] historyNames)
         {
-            using(global::ZenreTix.CRM.Services.ServiceLogContext __serviceLogger = global::ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("ViewState", "GetHistoriesByNames", new string[] {
+            using(global::ZenreTix.CRM.Services.Implementation.ServiceLogContext __serviceLogger = global::ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("ViewState", "GetHistoriesByNames", new string[] {
                             "historyNames"}, new object[] {
                             historyNames}))
             {
@@ -313,7 +313,7 @@ namespace ZenreTix.CRM.Services.Implementation
         ///<access>Public</access>
         public global::ZenreTix.CRM.Services.History[] SaveHistories(string historyName, global::ZenreTix.CRM.Services.History[] history)
         {
-            using(global::ZenreTix.CRM.Services.ServiceLogContext __serviceLogger = global::ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("ViewState", "SaveHistories", new string[] {
+            using(global::ZenreTix.CRM.Services.Implementation.ServiceLogContext __serviceLogger = global::ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("ViewState", "SaveHistories", new string[] {
                             "historyName",
                             "history"}, new object[] {
                             historyName,
@@ -350,7 +350,7 @@ namespace ZenreTix.CRM.Services.Implementation
         ///<access>Public</access>
         public int GetHistoryLengthPrefValue()
         {
-            using(global::ZenreTix.CRM.Services.ServiceLogContext __serviceLogger = global::ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("ViewState", "GetHistoryLengthPrefValue", new string[0], new object[0]))
+            using(global::ZenreTix.CRM.Services.Implementation.ServiceLogContext __serviceLogger = global::ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("ViewState", "GetHistoryLengthPrefValue", new string[0], new object[0]))
             {
                 try
                 {
@@ -379,7 +379,7 @@ namespace ZenreTix.CRM.Services.Implementation
         ///<access>Public</access>
         public void SetHistoryLengthPrefValue(int length)
         {
-            using(global::ZenreTix.CRM.Services.ServiceLogContext __serviceLogger = global::ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("ViewState", "SetHistoryLengthPrefValue", new string[] {
+            using(global::ZenreTix.CRM.Services.Implementation.ServiceLogContext __serviceLogger = global::ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("ViewState", "SetHistoryLengthPrefValue", new string[] {
                             "length"}, new object[] {
                             length}))
             {
@@ -408,7 +408,7 @@ namespace ZenreTix.CRM.Services.Implementation
         ///<access>Public</access>
         public global::ZenreTix.CRM.Services.History[] SaveCurrents(global::ZenreTix.CRM.Services.History[] currents)
         {
-            using(global::ZenreTix.CRM.Services.ServiceLogContext __serviceLogger = global::ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("ViewState", "SaveCurrents", new string[] {
+            using(global::ZenreTix.CRM.Services.Implementation.ServiceLogContext __serviceLogger = global::ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("ViewState", "SaveCurrents", new string[] {
                             "currents"}, new object[] {
                             currents}))
             {
@@ -441,7 +441,7 @@ namespace ZenreTix.CRM.Services.Implementation
         ///<access>Public</access>
         public global::ZenreTix.CRM.Services.History[] GetHistoriesByNamesAndIds(global::ZenreTix.CRM.Services.HistoryRequest[] requests)
         {
-            using(global::ZenreTix.CRM.Services.ServiceLogContext __serviceLogger = global::ZenreTix.CRM.Services.ServiceLogger.DeferredLogCall("ViewState", "GetHistoriesByNamesAndIds", new string[] {
+            using(global::ZenreTix.CRM.Services.Implementation.ServiceLogContext __serviceLogger = global::ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall("ViewState", "GetHistoriesByNamesAndIds", new string[] {
                             "requests"}, new object[] {
                             requests}))
             {
