@@ -16,6 +16,11 @@ using ZenreTix.CRM.Services.Reflection;
 public partial class CRMScriptAgentLocal : ICRMScriptAgent, IAgent
 {
 	/// <summary>
+	/// The agent's name in the service log and in its error messages.
+	/// </summary>
+	private const string SERVICE_NAME = "CRMScript";
+
+	/// <summary>
 	/// This agent keeps no instance state. Each call builds its own event arguments and log
 	/// context.
 	/// </summary>

@@ -91,6 +91,15 @@ namespace ZenreTix.CRM.Services.Implementation.ServiceFacades
         }
 
         /// <summary>
+        /// Calls a ZenreTix service on the SO server and waits for its answer; the agents' synchronous form of
+        /// <see cref="CallServiceAsync"/>.
+        /// </summary>
+        public static string CallService(string methodName, string arguments)
+        {
+            return ClassFactory.CreateRequired<ServiceFacade>().CallServiceAsync(methodName, arguments).GetAwaiter().GetResult();
+        }
+
+        /// <summary>
         /// Starts a service call in the user context without waiting for it ("fire and forget").
         /// The response of the call is not used.
         /// </summary>
