@@ -1022,7 +1022,6 @@ namespace ZenreTix.SuperID { }
 namespace ZenreTix.SuperId { }
 namespace ZenreTix.Support { }
 namespace ZenreTix.Synch { }
-namespace ZenreTix.Sys { }
 namespace ZenreTix.Sysinfo { }
 namespace ZenreTix.SystemAPI { }
 namespace ZenreTix.SystemCore { }

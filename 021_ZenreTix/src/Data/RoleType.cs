@@ -20,6 +20,13 @@ namespace ZenreTix.Data
         /// System is the last member, and new roles should take values above 3.
         /// </summary>
         [EnumMember]
-        System = 3
+        System = 3,
+
+        // The role types the function-right cache knows beyond the four: Demo for a role it can't resolve,
+        // OpenEnterprise for a role holding every right but the "hide" ones.
+        [EnumMember]
+        Demo = 4,
+        [EnumMember]
+        OpenEnterprise = 5
     }
 }

@@ -7,7 +7,6 @@ using ZenreTix.Data;
 using ZenreTix.Data.Setup;
 using ZenreTix.Data.SQL;
 using ZenreTix.Data.Dictionary;
-using ZenreTix.Sys;
 
 using System.Diagnostics.CodeAnalysis;
 

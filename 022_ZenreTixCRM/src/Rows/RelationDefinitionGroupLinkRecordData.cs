@@ -3,7 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 using ZenreTix;
 using ZenreTix.Exceptions;
 using ZenreTix.SoSysLogAccess;
-using ZenreTix.Sys;
 
 namespace ZenreTix.CRM.Rows
 {

@@ -8,7 +8,6 @@ using ZenreTix.Data.SQL;
 using ZenreTix.Exceptions;
 using ZenreTix.Factory;
 using ZenreTix.SoSysLogAccess;
-using ZenreTix.Sys;
 using ZenreTix.Util;
 using Zomp.SyncMethodGenerator;
 using ZenreTix.CRM.Data;

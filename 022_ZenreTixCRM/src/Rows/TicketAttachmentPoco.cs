@@ -6,7 +6,6 @@ using System.Text;
 using System.Threading.Tasks;
 using ZenreTix.Utilities;
 using ZenreTix.Data;
-using ZenreTix.Sys;
 using ZenreTix.Data.SQL;
 using ZenreTix.CRM.Data;
 

@@ -4,7 +4,6 @@ using System;
 using ZenreTix.Data;
 using ZenreTix.CRM;
 using ZenreTix.Data.SQL;
-using ZenreTix.Sys;
 using ZenreTix.Util;
 using ZenreTix.CRM.Data;
 public partial class UDPersonSmallRow : TableRowBase
