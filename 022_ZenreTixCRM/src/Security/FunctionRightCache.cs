@@ -14,6 +14,14 @@ namespace ZenreTix.CRM.Security
     public partial class FunctionRightCache : CacheBaseV2
     {
         /// <summary>
+        /// The cache of the current tenant, loaded by the cache manager on first use.
+        /// </summary>
+        public static FunctionRightCache GetCurrent()
+        {
+            return ZenreTix.Factory.ClassFactory.Create<CacheManager>().Get<FunctionRightCache>();
+        }
+
+        /// <summary>
         /// Right names are stored lower-cased (see OnLoadAsync), so lookups must lower-case the
         /// requested name before comparing.
         /// </summary>

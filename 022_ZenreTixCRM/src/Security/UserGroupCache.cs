@@ -18,6 +18,14 @@ namespace ZenreTix.CRM.Security
     public sealed partial class UserGroupCache : CacheBaseV2
     {
         /// <summary>
+        /// The cache of the current tenant, loaded by the cache manager on first use.
+        /// </summary>
+        public static UserGroupCache GetCurrent()
+        {
+            return ClassFactory.Create<CacheManager>().Get<UserGroupCache>();
+        }
+
+        /// <summary>
         /// How a second user relates to the first through user groups; the primary group is checked
         /// before secondary groups.
         /// </summary>
