@@ -95,6 +95,17 @@ namespace ZenreTix.Data
 		}
 
 		/// <summary>
+		/// The rows' form for a field that may hold NULL: a null value (allowNull, allowNulls) goes as NULL, and
+		/// with treatZeroAsNull a zero number or false goes as NULL too.
+		/// </summary>
+		public static SQL.Parameter Parameter(object parameter, bool allowNull = false, bool allowNulls = false, bool treatZeroAsNull = false)
+		{
+			if (treatZeroAsNull && parameter != null && (parameter.GetType().IsPrimitive || parameter.GetType().IsEnum) && !(parameter is char) && Convert.ToDouble(parameter) == 0)
+				parameter = DBNull.Value;
+			return Parameter(parameter, true);
+		}
+
+		/// <summary>
 		/// Lets the caller choose the FieldDataType explicitly instead of having it inferred from
 		/// the runtime type as in Parameter(object, bool).
 		/// </summary>
