@@ -55,7 +55,7 @@ public static partial class QuoteConnectionAccessRecordDataExtensions
 		CancellationToken cancellationToken = default)
 	{
 		QuoteConnectionAccessTableInfo ti = TablesInfo.GetQuoteConnectionAccessTableInfo();
-		Insert ins = Data.S.NewInsert();
+		Insert ins = ZenreTix.Data.S.NewInsert();
 
 		// A key of zero means "not yet assigned", and a new one is drawn from the sequence. The
 		// new key is written back to the record, so the caller can see it after the insert is
@@ -64,17 +64,17 @@ public static partial class QuoteConnectionAccessRecordDataExtensions
 			? record.QuoteConnectionAccessId
 			: await Sequence.GetNextAsync(ti, cancellationToken);
 
-		ins.FieldValuePairs.Add(ti.QuoteConnectionAccessId, Data.S.Parameter(record.QuoteConnectionAccessId));
-		ins.FieldValuePairs.Add(ti.QuoteConnectionId, Data.S.Parameter(record.QuoteConnectionId));
-		ins.FieldValuePairs.Add(ti.AssociateId, Data.S.Parameter(record.AssociateId));
-		ins.FieldValuePairs.Add(ti.UserGroupId, Data.S.Parameter(record.UserGroupId));
-		ins.FieldValuePairs.Add(ti.Registered, Data.S.Parameter(record.Registered));
-		ins.FieldValuePairs.Add(ti.RegisteredAssociateId, Data.S.Parameter(record.RegisteredAssociateId));
-		ins.FieldValuePairs.Add(ti.Updated, Data.S.Parameter(record.Updated));
-		ins.FieldValuePairs.Add(ti.UpdatedAssociateId, Data.S.Parameter(record.UpdatedAssociateId));
+		ins.FieldValuePairs.Add(ti.QuoteConnectionAccessId, ZenreTix.Data.S.Parameter(record.QuoteConnectionAccessId));
+		ins.FieldValuePairs.Add(ti.QuoteConnectionId, ZenreTix.Data.S.Parameter(record.QuoteConnectionId));
+		ins.FieldValuePairs.Add(ti.AssociateId, ZenreTix.Data.S.Parameter(record.AssociateId));
+		ins.FieldValuePairs.Add(ti.UserGroupId, ZenreTix.Data.S.Parameter(record.UserGroupId));
+		ins.FieldValuePairs.Add(ti.Registered, ZenreTix.Data.S.Parameter(record.Registered));
+		ins.FieldValuePairs.Add(ti.RegisteredAssociateId, ZenreTix.Data.S.Parameter(record.RegisteredAssociateId));
+		ins.FieldValuePairs.Add(ti.Updated, ZenreTix.Data.S.Parameter(record.Updated));
+		ins.FieldValuePairs.Add(ti.UpdatedAssociateId, ZenreTix.Data.S.Parameter(record.UpdatedAssociateId));
 		// UpdatedCount is the only value passed with the extra true flag. Keep it when adding
 		// fields, since it is the one parameter built differently.
-		ins.FieldValuePairs.Add(ti.UpdatedCount, Data.S.Parameter(record.UpdatedCount, true));
+		ins.FieldValuePairs.Add(ti.UpdatedCount, ZenreTix.Data.S.Parameter(record.UpdatedCount, true));
 		return ins;
 	}
 
@@ -98,17 +98,17 @@ public static partial class QuoteConnectionAccessRecordDataExtensions
 				? record.QuoteConnectionAccessId
 				: firstKey++;
 
-			Insert ins = Data.S.NewInsert();
+			Insert ins = ZenreTix.Data.S.NewInsert();
 
-			ins.FieldValuePairs.Add(ti.QuoteConnectionAccessId, Data.S.Parameter(record.QuoteConnectionAccessId));
-			ins.FieldValuePairs.Add(ti.QuoteConnectionId, Data.S.Parameter(record.QuoteConnectionId));
-			ins.FieldValuePairs.Add(ti.AssociateId, Data.S.Parameter(record.AssociateId));
-			ins.FieldValuePairs.Add(ti.UserGroupId, Data.S.Parameter(record.UserGroupId));
-			ins.FieldValuePairs.Add(ti.Registered, Data.S.Parameter(record.Registered));
-			ins.FieldValuePairs.Add(ti.RegisteredAssociateId, Data.S.Parameter(record.RegisteredAssociateId));
-			ins.FieldValuePairs.Add(ti.Updated, Data.S.Parameter(record.Updated));
-			ins.FieldValuePairs.Add(ti.UpdatedAssociateId, Data.S.Parameter(record.UpdatedAssociateId));
-			ins.FieldValuePairs.Add(ti.UpdatedCount, Data.S.Parameter(record.UpdatedCount, true));
+			ins.FieldValuePairs.Add(ti.QuoteConnectionAccessId, ZenreTix.Data.S.Parameter(record.QuoteConnectionAccessId));
+			ins.FieldValuePairs.Add(ti.QuoteConnectionId, ZenreTix.Data.S.Parameter(record.QuoteConnectionId));
+			ins.FieldValuePairs.Add(ti.AssociateId, ZenreTix.Data.S.Parameter(record.AssociateId));
+			ins.FieldValuePairs.Add(ti.UserGroupId, ZenreTix.Data.S.Parameter(record.UserGroupId));
+			ins.FieldValuePairs.Add(ti.Registered, ZenreTix.Data.S.Parameter(record.Registered));
+			ins.FieldValuePairs.Add(ti.RegisteredAssociateId, ZenreTix.Data.S.Parameter(record.RegisteredAssociateId));
+			ins.FieldValuePairs.Add(ti.Updated, ZenreTix.Data.S.Parameter(record.Updated));
+			ins.FieldValuePairs.Add(ti.UpdatedAssociateId, ZenreTix.Data.S.Parameter(record.UpdatedAssociateId));
+			ins.FieldValuePairs.Add(ti.UpdatedCount, ZenreTix.Data.S.Parameter(record.UpdatedCount, true));
 			yield return ins;
 		}
 	}

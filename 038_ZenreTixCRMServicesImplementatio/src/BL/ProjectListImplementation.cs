@@ -69,7 +69,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 			// duplicate projects is left to ProjectImplementation.PopulateFromRDB.
 			customSearch.JoinRestriction.LeftOuterJoin(customSearch.ProjectTableInfo.ProjectId.Equal(customSearch.ProjectMemberTableInfo.ProjectId));
 			customSearch.JoinRestriction.InnerJoin(customSearch.AssociateTableInfo.PersonId.Equal(customSearch.PersonTableInfo.PersonId));
-			customSearch.Restriction = customSearch.ProjectMemberTableInfo.PersonId.Equal(Data.S.Parameter(personId));
+			customSearch.Restriction = customSearch.ProjectMemberTableInfo.PersonId.Equal(ZenreTix.Data.S.Parameter(personId));
 			return ProjectImplementation.PopulateFromRDB(customSearch);
 		}
 		/// <summary>
@@ -82,7 +82,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 			ProjectList.CustomSearch customSearch = new ProjectList.CustomSearch();
 			customSearch.JoinRestriction.LeftOuterJoin(customSearch.ProjectTableInfo.ProjectId.Equal(customSearch.ProjectMemberTableInfo.ProjectId));
 			customSearch.JoinRestriction.InnerJoin(customSearch.AssociateTableInfo.PersonId.Equal(customSearch.PersonTableInfo.PersonId));
-			customSearch.Restriction = customSearch.ProjectMemberTableInfo.ContactId.Equal(Data.S.Parameter(contactId));
+			customSearch.Restriction = customSearch.ProjectMemberTableInfo.ContactId.Equal(ZenreTix.Data.S.Parameter(contactId));
 			return ProjectImplementation.PopulateFromRDB(customSearch);
 		}
 		/// <summary>
@@ -99,7 +99,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 			// Matches projects owned by the associate or having the person as a member. Passing -1
 			// for either id makes that side of the OR match nothing, assuming no row uses -1 as an
 			// id, which lets callers switch a side off.
-			customSearch.Restriction = customSearch.ProjectTableInfo.AssociateId.Equal(Data.S.Parameter(associateId)).Or(customSearch.ProjectMemberTableInfo.PersonId.Equal(Data.S.Parameter(personId)));
+			customSearch.Restriction = customSearch.ProjectTableInfo.AssociateId.Equal(ZenreTix.Data.S.Parameter(associateId)).Or(customSearch.ProjectMemberTableInfo.PersonId.Equal(ZenreTix.Data.S.Parameter(personId)));
 			return ProjectImplementation.PopulateFromRDB(customSearch);
 		}
 		/// <summary>
@@ -115,7 +115,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 			// is midnight at the start of yesterday, so a PublishTo of any time on or after
 			// yesterday's date qualifies; run on 10 March, PublishTo on 9 March 08:00 still
 			// matches, one on 8 March does not.
-			customSearch.Restriction = customSearch.ProjectTableInfo.ProjectId.Equal(Data.S.Parameter(projectId)).And(customSearch.PublishTableInfo.PublishId.IsNotNull()).And(customSearch.PublishTableInfo.PublishFrom.Equal(Data.S.Parameter(DateTime.MinValue)).And(customSearch.PublishTableInfo.PublishTo.Equal(Data.S.Parameter(DateTime.MinValue))).Or(customSearch.PublishTableInfo.PublishFrom.LessThan(Data.S.Parameter(DateTime.Now)).And(customSearch.PublishTableInfo.PublishTo.GreaterThan(Data.S.Parameter(new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day).AddDays(-1.0))))));
+			customSearch.Restriction = customSearch.ProjectTableInfo.ProjectId.Equal(ZenreTix.Data.S.Parameter(projectId)).And(customSearch.PublishTableInfo.PublishId.IsNotNull()).And(customSearch.PublishTableInfo.PublishFrom.Equal(ZenreTix.Data.S.Parameter(DateTime.MinValue)).And(customSearch.PublishTableInfo.PublishTo.Equal(ZenreTix.Data.S.Parameter(DateTime.MinValue))).Or(customSearch.PublishTableInfo.PublishFrom.LessThan(ZenreTix.Data.S.Parameter(DateTime.Now)).And(customSearch.PublishTableInfo.PublishTo.GreaterThan(ZenreTix.Data.S.Parameter(new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day).AddDays(-1.0))))));
 			Project[] array = ProjectImplementation.PopulateFromRDB(customSearch);
 			// Only the first match is returned; null means the project is not published or its
 			// period is closed.
@@ -140,7 +140,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 			ProjectList.CustomSearch customSearch = new ProjectList.CustomSearch();
 			// Same publish filter as GetPublishedProject. No empty check is made here, unlike
 			// GetProjectList, so an empty or null array reaches ToArgumentArray and In as given.
-			customSearch.Restriction = customSearch.ProjectTableInfo.ProjectId.In(argumentArray).And(customSearch.PublishTableInfo.PublishId.IsNotNull()).And(customSearch.PublishTableInfo.PublishFrom.Equal(Data.S.Parameter(DateTime.MinValue)).And(customSearch.PublishTableInfo.PublishTo.Equal(Data.S.Parameter(DateTime.MinValue))).Or(customSearch.PublishTableInfo.PublishFrom.LessThan(Data.S.Parameter(DateTime.Now)).And(customSearch.PublishTableInfo.PublishTo.GreaterThan(Data.S.Parameter(new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day).AddDays(-1.0))))));
+			customSearch.Restriction = customSearch.ProjectTableInfo.ProjectId.In(argumentArray).And(customSearch.PublishTableInfo.PublishId.IsNotNull()).And(customSearch.PublishTableInfo.PublishFrom.Equal(ZenreTix.Data.S.Parameter(DateTime.MinValue)).And(customSearch.PublishTableInfo.PublishTo.Equal(ZenreTix.Data.S.Parameter(DateTime.MinValue))).Or(customSearch.PublishTableInfo.PublishFrom.LessThan(ZenreTix.Data.S.Parameter(DateTime.Now)).And(customSearch.PublishTableInfo.PublishTo.GreaterThan(ZenreTix.Data.S.Parameter(new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day).AddDays(-1.0))))));
 			return ProjectImplementation.PopulateFromRDB(customSearch);
 		}
 		/// <summary>
@@ -153,7 +153,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 			customSearch.JoinRestriction.LeftOuterJoin(customSearch.ProjectTableInfo.ProjectId.Equal(customSearch.ProjectMemberTableInfo.ProjectId));
 			// Same publish filter, restricted to projects where the current user's person is a
 			// member; no associate join is added, unlike GetAssociateProjectEntities.
-			customSearch.Restriction = customSearch.ProjectMemberTableInfo.PersonId.Equal(Data.S.Parameter(SoContext.CurrentPrincipal.PersonId)).And(customSearch.PublishTableInfo.PublishId.IsNotNull()).And(customSearch.PublishTableInfo.PublishFrom.Equal(Data.S.Parameter(DateTime.MinValue)).And(customSearch.PublishTableInfo.PublishTo.Equal(Data.S.Parameter(DateTime.MinValue))).Or(customSearch.PublishTableInfo.PublishFrom.LessThan(Data.S.Parameter(DateTime.Now)).And(customSearch.PublishTableInfo.PublishTo.GreaterThan(Data.S.Parameter(new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day).AddDays(-1.0))))));
+			customSearch.Restriction = customSearch.ProjectMemberTableInfo.PersonId.Equal(ZenreTix.Data.S.Parameter(SoContext.CurrentPrincipal.PersonId)).And(customSearch.PublishTableInfo.PublishId.IsNotNull()).And(customSearch.PublishTableInfo.PublishFrom.Equal(ZenreTix.Data.S.Parameter(DateTime.MinValue)).And(customSearch.PublishTableInfo.PublishTo.Equal(ZenreTix.Data.S.Parameter(DateTime.MinValue))).Or(customSearch.PublishTableInfo.PublishFrom.LessThan(ZenreTix.Data.S.Parameter(DateTime.Now)).And(customSearch.PublishTableInfo.PublishTo.GreaterThan(ZenreTix.Data.S.Parameter(new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day).AddDays(-1.0))))));
             customSearch.OrderBy = new Data.SQL.OrderBy();
             // Most recently updated projects come first.
             customSearch.OrderBy.Add(customSearch.ProjectTableInfo.Updated, "DESC");
@@ -169,7 +169,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 			ProjectList.CustomSearch customSearch = new ProjectList.CustomSearch();
 			customSearch.JoinRestriction.LeftOuterJoin(customSearch.ProjectTableInfo.ProjectId.Equal(customSearch.ProjectMemberTableInfo.ProjectId));
 			// Same filter and ordering as GetMyPublishedProjects, but for any given person id.
-			customSearch.Restriction = customSearch.ProjectMemberTableInfo.PersonId.Equal(Data.S.Parameter(personId)).And(customSearch.PublishTableInfo.PublishId.IsNotNull()).And(customSearch.PublishTableInfo.PublishFrom.Equal(Data.S.Parameter(DateTime.MinValue)).And(customSearch.PublishTableInfo.PublishTo.Equal(Data.S.Parameter(DateTime.MinValue))).Or(customSearch.PublishTableInfo.PublishFrom.LessThan(Data.S.Parameter(DateTime.Now)).And(customSearch.PublishTableInfo.PublishTo.GreaterThan(Data.S.Parameter(new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day).AddDays(-1.0))))));
+			customSearch.Restriction = customSearch.ProjectMemberTableInfo.PersonId.Equal(ZenreTix.Data.S.Parameter(personId)).And(customSearch.PublishTableInfo.PublishId.IsNotNull()).And(customSearch.PublishTableInfo.PublishFrom.Equal(ZenreTix.Data.S.Parameter(DateTime.MinValue)).And(customSearch.PublishTableInfo.PublishTo.Equal(ZenreTix.Data.S.Parameter(DateTime.MinValue))).Or(customSearch.PublishTableInfo.PublishFrom.LessThan(ZenreTix.Data.S.Parameter(DateTime.Now)).And(customSearch.PublishTableInfo.PublishTo.GreaterThan(ZenreTix.Data.S.Parameter(new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day).AddDays(-1.0))))));
             customSearch.OrderBy = new Data.SQL.OrderBy();
             customSearch.OrderBy.Add(customSearch.ProjectTableInfo.Updated, "DESC");
             return ProjectImplementation.PopulateFromRDB(customSearch);

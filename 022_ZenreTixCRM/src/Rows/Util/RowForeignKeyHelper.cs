@@ -79,7 +79,7 @@ namespace ZenreTix.CRM.Rows.Util
                 if(tableNumber != 0 && recordId != 0 )
                 {
                     ForeignKeyRows.CustomSearch search = new ForeignKeyRows.CustomSearch();
-                    search.Restriction = search.TableInfo.TableId.Equal(Data.S.Parameter(tableNumber)).And(search.TableInfo.RecordId.Equal(Data.S.Parameter(recordId)));
+                    search.Restriction = search.TableInfo.TableId.Equal(ZenreTix.Data.S.Parameter(tableNumber)).And(search.TableInfo.RecordId.Equal(ZenreTix.Data.S.Parameter(recordId)));
                     // Ordering by Seqno puts the pieces of a split value in order, so that Get can
                     // join them in the order they were loaded.
                     search.OrderBy.Add(search.TableInfo.Seqno);
@@ -404,7 +404,7 @@ namespace ZenreTix.CRM.Rows.Util
         public static async Task<ForeignAppRow> GetForeignAppRowAsync(string appName, CancellationToken cancellationToken=default )
         {
             ForeignAppRow.CustomSearch search = new ForeignAppRow.CustomSearch();
-            search.Restriction = search.TableInfo.Name.Equal(Data.S.Parameter(appName));
+            search.Restriction = search.TableInfo.Name.Equal(ZenreTix.Data.S.Parameter(appName));
 
             var retval = await search.ToForeignAppRowAsync(cancellationToken);
 
@@ -431,9 +431,9 @@ namespace ZenreTix.CRM.Rows.Util
         public static async Task<ForeignDeviceRow> GetForeignDeviceRowAsync(int foreignAppId, string deviceName, string deviceId, CancellationToken cancellationToken=default)
         {
             ForeignDeviceRow.CustomSearch search = new ForeignDeviceRow.CustomSearch();
-            search.Restriction = search.TableInfo.ForeignappId.Equal(Data.S.Parameter(foreignAppId)).And(
-                                    search.TableInfo.Name.Equal(Data.S.Parameter(deviceName))).And(
-                                        search.TableInfo.DeviceId.Equal(Data.S.Parameter(deviceId)));
+            search.Restriction = search.TableInfo.ForeignappId.Equal(ZenreTix.Data.S.Parameter(foreignAppId)).And(
+                                    search.TableInfo.Name.Equal(ZenreTix.Data.S.Parameter(deviceName))).And(
+                                        search.TableInfo.DeviceId.Equal(ZenreTix.Data.S.Parameter(deviceId)));
 
             var retval = await search.ToForeignDeviceRowAsync(cancellationToken);
 
