@@ -1,3 +1,4 @@
+using ZenreTix.Data;
 using System.Threading.Tasks;
 using System.Threading;
 using System;

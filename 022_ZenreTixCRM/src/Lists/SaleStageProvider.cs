@@ -1,3 +1,4 @@
+using ZenreTix.Data;
 namespace ZenreTix.CRM.Lists;
 
 /// <summary>

@@ -1,3 +1,4 @@
+using ZenreTix.Data;
 #region Auto generated file
 /* THIS FILE IS AUTO-GENERATED. DO NOT MAKE CHANGES TO THIS FILE */
 namespace ZenreTix.CRM.Rows

@@ -1,3 +1,4 @@
+using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using ZenreTix.CRM.Services;
 using ZenreTix.CRM.Data;

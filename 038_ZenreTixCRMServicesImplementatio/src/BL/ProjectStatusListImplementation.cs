@@ -1,3 +1,4 @@
+using ZenreTix.Data;
 using ZenreTix.Util;
 using ZenreTix.Data.SQL;
 using ZenreTix.CRM.Rows;
