@@ -195,6 +195,27 @@ namespace ZenreTix.CRM.Data
         }
 
             #endregion
+        #region Field names
+        /// <summary>
+        /// The field names as the row's indexer matches them: lower case, without underscores.
+        /// </summary>
+        public static class FieldNames
+        {
+            public const string SystemEventId = "systemeventid";
+            public const string Scope = "scope";
+            public const string Owner = "owner";
+            public const string Eventkey = "eventkey";
+            public const string Eventmess = "eventmess";
+            public const string ExtraInfo = "extrainfo";
+            public const string Eta = "eta";
+            public const string Registered = "registered";
+            public const string RegisteredAssociateId = "registeredassociateid";
+            public const string Updated = "updated";
+            public const string UpdatedAssociateId = "updatedassociateid";
+            public const string UpdatedCount = "updatedcount";
+        }
+        #endregion
+
         #region Index selections
 
         /// <summary>
