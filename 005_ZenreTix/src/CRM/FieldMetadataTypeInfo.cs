@@ -16,6 +16,26 @@ namespace ZenreTix.CRM
         Double,
         List,
         Datetime,
-        Label = 99
+        Label = 99,
+
+        // The other names the connector and archive code give the types above, and the types only they know.
+        Bool = Checkbox,
+        Boolean = Checkbox,
+        CHECKBOX = Checkbox,
+        YesNo = Checkbox,
+        String = Text,
+        Int = Integer,
+        Decimal = Double,
+        DateTime = Datetime,
+        Date = Datetime,
+        ShortString = 7,
+        LongString = 8,
+        Money = 9,
+        Currency = Money,
+        Special = 10,
+        Calc = 11,
+        Database = 12,
+        Unknown = 13,
+        Undefined = Unknown
     }
 }
