@@ -8,6 +8,10 @@ namespace ZenreTix.CRM
     {
         Normal,
         Mandatory,
-        ReadOnly
+        ReadOnly,
+
+        // The ErpSync field keys' names for a field the user may write: Normal.
+        Write = Normal,
+        ReadWrite = Normal
     }
 }
