@@ -45,7 +45,7 @@ namespace ZenreTix.CRM.Services.Implementation
                 }
                 catch (Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call Archive.CreateDefaultArchiveListResult failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex, null);
+                    throw new ZenreTix.Exceptions.SoException("Service call Archive.CreateDefaultArchiveListResult failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex);
                 }
             }
         }
@@ -75,7 +75,7 @@ namespace ZenreTix.CRM.Services.Implementation
                 }
                 catch (Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call Archive.GetActivityFilter failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex, null);
+                    throw new ZenreTix.Exceptions.SoException("Service call Archive.GetActivityFilter failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex);
                 }
             }
         }
@@ -102,7 +102,7 @@ namespace ZenreTix.CRM.Services.Implementation
                 }
                 catch (Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call Archive.SetActivityFilter failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex, null);
+                    throw new ZenreTix.Exceptions.SoException("Service call Archive.SetActivityFilter failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex);
                 }
             }
         }
@@ -132,7 +132,7 @@ namespace ZenreTix.CRM.Services.Implementation
                 }
                 catch (Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call Archive.GetGroupAssociateIds failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex, null);
+                    throw new ZenreTix.Exceptions.SoException("Service call Archive.GetGroupAssociateIds failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex);
                 }
             }
         }
@@ -162,7 +162,7 @@ namespace ZenreTix.CRM.Services.Implementation
                 }
                 catch (Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call Archive.GetArchiveConfiguration failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex, null);
+                    throw new ZenreTix.Exceptions.SoException("Service call Archive.GetArchiveConfiguration failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex);
                 }
             }
         }
@@ -192,7 +192,7 @@ namespace ZenreTix.CRM.Services.Implementation
                 }
                 catch (Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call Archive.GetArchiveConfigurationWithContext failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex, null);
+                    throw new ZenreTix.Exceptions.SoException("Service call Archive.GetArchiveConfigurationWithContext failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex);
                 }
             }
         }
@@ -219,7 +219,7 @@ namespace ZenreTix.CRM.Services.Implementation
                 }
                 catch (Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call Archive.SetColumnWidths failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex, null);
+                    throw new ZenreTix.Exceptions.SoException("Service call Archive.SetColumnWidths failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex);
                 }
             }
         }
@@ -246,7 +246,7 @@ namespace ZenreTix.CRM.Services.Implementation
                 }
                 catch (Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call Archive.SetChosenEntities failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex, null);
+                    throw new ZenreTix.Exceptions.SoException("Service call Archive.SetChosenEntities failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex);
                 }
             }
         }
@@ -273,7 +273,7 @@ namespace ZenreTix.CRM.Services.Implementation
                 }
                 catch (Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call Archive.SetChosenColumns failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex, null);
+                    throw new ZenreTix.Exceptions.SoException("Service call Archive.SetChosenColumns failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex);
                 }
             }
         }
@@ -303,7 +303,7 @@ namespace ZenreTix.CRM.Services.Implementation
                 }
                 catch (Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call Archive.GetArchiveConfigurationV2 failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex, null);
+                    throw new ZenreTix.Exceptions.SoException("Service call Archive.GetArchiveConfigurationV2 failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex);
                 }
             }
         }
@@ -330,7 +330,7 @@ namespace ZenreTix.CRM.Services.Implementation
                 }
                 catch (Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call Archive.SetColumnWidthsV2 failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex, null);
+                    throw new ZenreTix.Exceptions.SoException("Service call Archive.SetColumnWidthsV2 failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex);
                 }
             }
         }
@@ -357,7 +357,7 @@ namespace ZenreTix.CRM.Services.Implementation
                 }
                 catch (Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call Archive.SetChosenEntitiesV2 failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex, null);
+                    throw new ZenreTix.Exceptions.SoException("Service call Archive.SetChosenEntitiesV2 failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex);
                 }
             }
         }
@@ -384,7 +384,7 @@ namespace ZenreTix.CRM.Services.Implementation
                 }
                 catch (Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call Archive.SetChosenColumnsV2 failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex, null);
+                    throw new ZenreTix.Exceptions.SoException("Service call Archive.SetChosenColumnsV2 failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex);
                 }
             }
         }
@@ -414,7 +414,7 @@ namespace ZenreTix.CRM.Services.Implementation
                 }
                 catch (Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call Archive.GetArchiveListByColumns failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex, null);
+                    throw new ZenreTix.Exceptions.SoException("Service call Archive.GetArchiveListByColumns failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex);
                 }
             }
         }
@@ -444,7 +444,7 @@ namespace ZenreTix.CRM.Services.Implementation
                 }
                 catch (Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call Archive.GetArchiveListByColumnsWithContext failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex, null);
+                    throw new ZenreTix.Exceptions.SoException("Service call Archive.GetArchiveListByColumnsWithContext failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex);
                 }
             }
         }
@@ -474,7 +474,7 @@ namespace ZenreTix.CRM.Services.Implementation
                 }
                 catch (Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call Archive.GetArchiveList failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex, null);
+                    throw new ZenreTix.Exceptions.SoException("Service call Archive.GetArchiveList failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex);
                 }
             }
         }
@@ -504,7 +504,7 @@ namespace ZenreTix.CRM.Services.Implementation
                 }
                 catch (Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call Archive.GetArchiveListWithContext failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex, null);
+                    throw new ZenreTix.Exceptions.SoException("Service call Archive.GetArchiveListWithContext failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex);
                 }
             }
         }
@@ -534,7 +534,7 @@ namespace ZenreTix.CRM.Services.Implementation
                 }
                 catch (Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call Archive.GetArchiveListByColumnsWithHeader failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex, null);
+                    throw new ZenreTix.Exceptions.SoException("Service call Archive.GetArchiveListByColumnsWithHeader failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex);
                 }
             }
         }
@@ -564,7 +564,7 @@ namespace ZenreTix.CRM.Services.Implementation
                 }
                 catch (Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call Archive.GetProviderNames failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex, null);
+                    throw new ZenreTix.Exceptions.SoException("Service call Archive.GetProviderNames failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex);
                 }
             }
         }
@@ -594,7 +594,7 @@ namespace ZenreTix.CRM.Services.Implementation
                 }
                 catch (Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call Archive.GetArchiveListByColumnsWithHeaderWithContext failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex, null);
+                    throw new ZenreTix.Exceptions.SoException("Service call Archive.GetArchiveListByColumnsWithHeaderWithContext failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex);
                 }
             }
         }
@@ -624,7 +624,7 @@ namespace ZenreTix.CRM.Services.Implementation
                 }
                 catch (Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call Archive.GetAvailableColumns failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex, null);
+                    throw new ZenreTix.Exceptions.SoException("Service call Archive.GetAvailableColumns failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex);
                 }
             }
         }
@@ -654,7 +654,7 @@ namespace ZenreTix.CRM.Services.Implementation
                 }
                 catch (Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call Archive.GetAvailableEntities failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex, null);
+                    throw new ZenreTix.Exceptions.SoException("Service call Archive.GetAvailableEntities failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex);
                 }
             }
         }
@@ -684,7 +684,7 @@ namespace ZenreTix.CRM.Services.Implementation
                 }
                 catch (Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call Archive.GetArchiveListByColumns2 failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex, null);
+                    throw new ZenreTix.Exceptions.SoException("Service call Archive.GetArchiveListByColumns2 failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex);
                 }
             }
         }
@@ -714,7 +714,7 @@ namespace ZenreTix.CRM.Services.Implementation
                 }
                 catch (Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call Archive.GetArchiveListByColumnsWithContext2 failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex, null);
+                    throw new ZenreTix.Exceptions.SoException("Service call Archive.GetArchiveListByColumnsWithContext2 failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex);
                 }
             }
         }
@@ -744,7 +744,7 @@ namespace ZenreTix.CRM.Services.Implementation
                 }
                 catch (Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call Archive.GetArchiveList2 failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex, null);
+                    throw new ZenreTix.Exceptions.SoException("Service call Archive.GetArchiveList2 failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex);
                 }
             }
         }
@@ -774,7 +774,7 @@ namespace ZenreTix.CRM.Services.Implementation
                 }
                 catch (Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call Archive.GetArchiveListWithContext2 failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex, null);
+                    throw new ZenreTix.Exceptions.SoException("Service call Archive.GetArchiveListWithContext2 failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex);
                 }
             }
         }
@@ -804,7 +804,7 @@ namespace ZenreTix.CRM.Services.Implementation
                 }
                 catch (Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call Archive.GetArchiveListByColumnsWithHeader2 failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex, null);
+                    throw new ZenreTix.Exceptions.SoException("Service call Archive.GetArchiveListByColumnsWithHeader2 failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex);
                 }
             }
         }
@@ -834,7 +834,7 @@ namespace ZenreTix.CRM.Services.Implementation
                 }
                 catch (Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call Archive.GetArchiveListByColumnsWithHeaderWithContext2 failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex, null);
+                    throw new ZenreTix.Exceptions.SoException("Service call Archive.GetArchiveListByColumnsWithHeaderWithContext2 failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex);
                 }
             }
         }
@@ -864,7 +864,7 @@ namespace ZenreTix.CRM.Services.Implementation
                 }
                 catch (Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call Archive.ExportArchive failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex, null);
+                    throw new ZenreTix.Exceptions.SoException("Service call Archive.ExportArchive failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex);
                 }
             }
         }

@@ -109,7 +109,7 @@ namespace ZenreTix.CRM.Services.WcfProxy
             {
                 // Every failure, including a service fault, leaves the state at Failed.
                 base.State = AuthorizationState.Failed;
-                throw new SoException(e.Message, e, null);
+                throw new SoException(e.Message, e);
             }
         }
 

@@ -34,7 +34,7 @@ namespace ZenreTix.CRM.Services.Implementation.Globalization
 			}
 			catch (Exception exception)
 			{
-				throw new SoException("Formatted address had wrong format", exception, null);
+				throw new SoException("Formatted address had wrong format", exception);
 			}
 		}
 
