@@ -453,6 +453,18 @@ public static partial class SoPreference
         }
     }
 
+    // The synchronous forms the services and call-home code use; each waits for its async twin.
+    public static void SetPreference(string section, string key, int value) => SetPreferenceAsync(section, key, value).GetAwaiter().GetResult();
+
+    public static void SetPreference(string section, string key, bool value) => SetPreferenceAsync(section, key, value).GetAwaiter().GetResult();
+
+    public static void SetPreference(string section, string key, DateTime value) => SetPreferenceAsync(section, key, value).GetAwaiter().GetResult();
+
+    public static void SetPreference(string section, string key, string value) => SetPreferenceAsync(section, key, value).GetAwaiter().GetResult();
+
+    public static int SetPreference(string section, string key, string value, int ownerId, PreferenceLevel level, bool removeOnLowerLevels = false, bool skipPermissionCheck = false) =>
+        SetPreferenceAsync(section, key, value, ownerId, level, removeOnLowerLevels, skipPermissionCheck).GetAwaiter().GetResult();
+
     public static async Task SetPreferenceAsync(string section, string key, int value, CancellationToken cancellationToken = default) =>
         await SetPreferenceAsync(section, key, value.ToString(), cancellationToken);
 
