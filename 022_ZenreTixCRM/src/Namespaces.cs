@@ -208,7 +208,6 @@ namespace ZenreTix.CRM.ErrorCode { }
 namespace ZenreTix.CRM.ErrorHandling { }
 namespace ZenreTix.CRM.Errors { }
 namespace ZenreTix.CRM.Eventing { }
-namespace ZenreTix.CRM.Events { }
 namespace ZenreTix.CRM.ExceptionHandlers { }
 namespace ZenreTix.CRM.Exceptions { }
 namespace ZenreTix.CRM.Extender { }
@@ -1023,7 +1022,6 @@ namespace ZenreTix.SuperID { }
 namespace ZenreTix.SuperId { }
 namespace ZenreTix.Support { }
 namespace ZenreTix.Synch { }
-namespace ZenreTix.Sys { }
 namespace ZenreTix.Sysinfo { }
 namespace ZenreTix.SystemAPI { }
 namespace ZenreTix.SystemCore { }
