@@ -16,7 +16,7 @@ namespace ZenreTix.CRM.Rows
     /// successful insert or update copies current into persisted.
     /// </summary>
     [ExcludeFromCodeCoverage]
-    public class AddressRow : TableRowBase
+    public partial class AddressRow : TableRowBase
     {
         #region Private fields
 
@@ -125,6 +125,7 @@ namespace ZenreTix.CRM.Rows
             return await idx.ToAddressRowAsync(cancellationToken);
         }
 
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<AddressRow> GetFromIdxOwnerIdAtypeIdxAsync(int ownerId, AddressType atypeIdx, CancellationToken cancellationToken = default)
         {
             var idx = new IdxOwnerIdAtypeIdx(ownerId, atypeIdx);
@@ -1303,7 +1304,7 @@ namespace ZenreTix.CRM.Rows
         /// keys into the row it loads.
         /// </summary>
         [ExcludeFromCodeCoverage]
-        public abstract class AddressRowIdxBase : IdxBase<AddressTableInfo>
+        public abstract partial class AddressRowIdxBase : IdxBase<AddressTableInfo>
         {
             /// <summary>
             /// Every index uses the shared address table info, which the row then adopts in its

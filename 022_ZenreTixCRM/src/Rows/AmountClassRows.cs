@@ -19,7 +19,7 @@ namespace ZenreTix.CRM.Rows
     /// factory methods that load rows by index or custom search.
     /// </summary>
     [ExcludeFromCodeCoverage]
-    public class AmountClassRows : TableRowsBase
+    public partial class AmountClassRows : TableRowsBase
     {
         #region constructor(s)
         internal AmountClassRows(AmountClassRow.AmountClassRowIdxBase idx)
@@ -86,6 +86,7 @@ namespace ZenreTix.CRM.Rows
         /// </summary>
         /// <param name="query">The object containing the needed restrictions and order bys.</param>
         /// <returns>A ZenreTix.CRM.Rows.AmountClassRows that is populated from the given custom search.</returns>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<AmountClassRows> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default)
         {
             // The query's restriction and order by decide which rows are loaded and in what order.

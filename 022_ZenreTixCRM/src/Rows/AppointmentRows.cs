@@ -19,7 +19,7 @@ namespace ZenreTix.CRM.Rows
 	/// Represents a collection of AppointmentRow instances.
 	/// </summary>
 	[ExcludeFromCodeCoverage]
-	public class AppointmentRows : TableRowsBase
+	public partial class AppointmentRows : TableRowsBase
 	{
 		/// <summary>
 		/// The index passed here is stored by the base and later used by CreateChild to pre-fill
@@ -87,6 +87,7 @@ namespace ZenreTix.CRM.Rows
 		/// Runs a caller-built CustomSearch. If no restriction was ever set on the query, its
 		/// restriction is null.
 		/// </summary>
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<AppointmentRows> GetFromCustomSearchAsync(AppointmentRows.CustomSearch query, CancellationToken cancellationToken = default(CancellationToken))
 		{
 			return await query.ToAppointmentRowsAsync(cancellationToken);
@@ -136,6 +137,7 @@ namespace ZenreTix.CRM.Rows
 			return await (new AppointmentRows.IdxProjectId(projectId)).ToAppointmentRowsAsync(cancellationToken);
 		}
 
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<AppointmentRows> GetFromIdxMotherIdAsync(int motherId, CancellationToken cancellationToken = default(CancellationToken))
 		{
 			return await (new AppointmentRows.IdxMotherId(motherId)).ToAppointmentRowsAsync(cancellationToken);

@@ -11,7 +11,7 @@ namespace ZenreTix.CRM.Rows {
     /// Represents a collection of records in the &lt;b&gt;ASSOCIATE&lt;/b&gt; table.
     /// </summary>
 	[ExcludeFromCodeCoverage]
-	public class AssociateRows : TableRowsBase
+	public partial class AssociateRows : TableRowsBase
 	{
         internal AssociateRows(AssociateRow.AssociateRowIdxBase idx) : base(idx) { }
 
@@ -86,6 +86,7 @@ namespace ZenreTix.CRM.Rows {
 		/// <summary>
 		/// GetFromCustomSearch
 		/// </summary>
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<AssociateRows> GetFromCustomSearchAsync(AssociateRows.CustomSearch query, CancellationToken cancellationToken = default)
 		{
 			 return await query.ToAssociateRowsAsync(cancellationToken);

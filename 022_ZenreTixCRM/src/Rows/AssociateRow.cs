@@ -25,7 +25,7 @@ namespace ZenreTix.CRM.Rows
    /// [Current state and Persisted state].
    /// </summary>
    [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-   public class AssociateRow : TableRowBase, IMDOListElement
+   public partial class AssociateRow : TableRowBase, IMDOListElement
    {
       #region member variables
       private AssociateTableInfo _tableInfo;
@@ -143,6 +143,7 @@ namespace ZenreTix.CRM.Rows
       }
 
 		///<exclude/>
+	[CreateSyncVersion(OmitNullableDirective = true)]
 	public static async Task<AssociateRow> GetFromIdxAssociateIdAsync(
 		int			associateId, CancellationToken cancellationToken = default)
 	{
@@ -1575,7 +1576,7 @@ namespace ZenreTix.CRM.Rows
       /// Represent one or more rows in the Associate table.
       /// </summary> 
       [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-      public abstract class AssociateRowIdxBase: IdxBase<AssociateTableInfo>
+      public abstract partial class AssociateRowIdxBase: IdxBase<AssociateTableInfo>
       {
          /// <summary>
          /// Initializes a new instance of the <see cref="AssociateRowIdx"/> class. 

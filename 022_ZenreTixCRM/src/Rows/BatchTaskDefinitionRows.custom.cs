@@ -438,6 +438,7 @@ namespace ZenreTix.CRM.Rows
         /// <returns>A BatchTaskDefinitionRows with the specified Name.</returns>
         /// <param name="name">The Name attribute of the BatchTaskDefinitionRows</param>
         /// <param name="cancellationToken"></param>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<BatchTaskDefinitionRows> GetFromIdxNameAsync(string name, CancellationToken cancellationToken = default)
         {
             // Uses the constructor for an exact match, so the name is used as the LIKE pattern

@@ -21,7 +21,7 @@ namespace ZenreTix.CRM.Rows
 	/// Class representing a row in the BatchTask table
 	/// </summary>
 	[ExcludeFromCodeCoverage]
-	public class BatchTaskRow : TableRowBase
+	public partial class BatchTaskRow : TableRowBase
 	{
 
 		/// <summary>
@@ -31,7 +31,7 @@ namespace ZenreTix.CRM.Rows
 		/// For INSERT, UPDATE, DELETE queries: ToBatchTaskRowAsync does not exist, use this with ITableRowLoadHandler for a row per row execution<br/>
 		/// </summary>
 		[ExcludeFromCodeCoverage]
-		public abstract class BatchTaskRowIdxBase : IdxBase<BatchTaskTableInfo>
+		public abstract partial class BatchTaskRowIdxBase : IdxBase<BatchTaskTableInfo>
 		{
 
 			/// <summary>
@@ -865,6 +865,7 @@ namespace ZenreTix.CRM.Rows
 		/// <summary>
 		/// Get an instance of the BatchTaskRow class that represents the data
 		/// </summary>
+		[CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<BatchTaskRow> GetFromIdxBatchTaskIdAsync(int batchTaskId, CancellationToken cancellationToken = default)
 		{
 			IdxBatchTaskId query = new IdxBatchTaskId(batchTaskId);

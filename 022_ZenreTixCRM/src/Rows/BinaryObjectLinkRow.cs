@@ -26,7 +26,7 @@ namespace ZenreTix.CRM.Rows
     /// Reset.
     /// </summary>
     [ExcludeFromCodeCoverage]
-    public class BinaryObjectLinkRow: TableRowBase
+    public partial class BinaryObjectLinkRow: TableRowBase
     {
         private BinaryObjectLinkTableInfo _tableInfo;
         #region protected fields for the persisted and current value
@@ -318,6 +318,7 @@ namespace ZenreTix.CRM.Rows
         /// <returns>
         /// TableRow
         /// </returns>
+        [CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<BinaryObjectLinkRow> GetFromIdxBinaryObjectLinkIdAsync(int binaryObjectLinkId, CancellationToken cancellationToken = default)
         {
             // If no record has this id, the result is whatever RowLoad leaves behind, so check

@@ -8,7 +8,7 @@ using ZenreTix.CRM.Data;
 namespace ZenreTix.CRM.Rows
 {
     [ExcludeFromCodeCoverage]
-	public class BinaryObjectLinkRows : TableRowsBase
+	public partial class BinaryObjectLinkRows : TableRowsBase
 	{
         /// <summary>
         /// The index passed here is the one CreateChild later uses to stamp key values onto rows
@@ -78,6 +78,7 @@ namespace ZenreTix.CRM.Rows
         #region Get methods
         /// <summary>Gets a populated collection of BinaryObjectLinkRows based on the provided CustomSearch object.</summary>
         ///<param name="query">An initialized CustomSearch object with the requested restrictions.</param>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async System.Threading.Tasks.Task<BinaryObjectLinkRows> GetFromCustomSearchAsync(CustomSearch query, System.Threading.CancellationToken cancellationToken = default(System.Threading.CancellationToken))
         {
             return await query.ToBinaryObjectLinkRowsAsync(cancellationToken);
@@ -98,6 +99,7 @@ namespace ZenreTix.CRM.Rows
             return await new IdxOwnerTableOwnerRecordLinkType(ownerTable, ownerRecord, linkType).ToBinaryObjectLinkRowsAsync(cancellationToken);
         }
         /// <summary>Gets a populated collection of BinaryObjectLinkRows based on the provided OwnerTable, OwnerRecord, LinkType and Rank.</summary>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async System.Threading.Tasks.Task<BinaryObjectLinkRows> GetFromIdxOwnerTableOwnerRecordLinkTypeRankAsync(Int16 ownerTable, Int32 ownerRecord, BlobLinkType linkType, Int16 rank, System.Threading.CancellationToken cancellationToken = default(System.Threading.CancellationToken))
         {
             return await new IdxOwnerTableOwnerRecordLinkTypeRank(ownerTable, ownerRecord, linkType, rank).ToBinaryObjectLinkRowsAsync(cancellationToken);

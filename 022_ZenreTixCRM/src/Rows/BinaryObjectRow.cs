@@ -439,6 +439,7 @@ namespace ZenreTix.CRM.Rows
 		/// </summary>
 		/// <param name="binaryObjectId">The primary key of the row to fetch.</param>
 		/// <returns>A BinaryObjectRow with values from the database</returns>
+		[CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<BinaryObjectRow> GetFromIdxBinaryObjectIdAsync(int binaryObjectId, CancellationToken cancellationToken = default(CancellationToken))
 		{
 			// The key is sent as a parameter of an equality restriction. A key with no match

@@ -1,7 +1,7 @@
 namespace ZenreTix.CRM.Rows
 {
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-    public class BinaryObjectRows : TableRowsBase
+    public partial class BinaryObjectRows : TableRowsBase
     {
 		internal BinaryObjectRows(BinaryObjectRow.BinaryObjectRowIdxBase idx) : base(idx)
         {
@@ -49,6 +49,7 @@ namespace ZenreTix.CRM.Rows
             return (BinaryObjectRows) ZenreTix.Factory.ClassFactory.Create(typeof(BinaryObjectRows));
         }
 
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async System.Threading.Tasks.Task<BinaryObjectRows> GetFromCustomSearchAsync(
             BinaryObjectRows.CustomSearch query,
             System.Threading.CancellationToken cancellationToken = default)

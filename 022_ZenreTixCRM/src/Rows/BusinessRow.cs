@@ -15,7 +15,7 @@ namespace ZenreTix.CRM.Rows
     /// The row holds propertyes that maps to the columns of the Business table.
     /// </summary>
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-    public class BusinessRow : TableRowBase, IMDOListElement
+    public partial class BusinessRow : TableRowBase, IMDOListElement
     {
         /// <summary>
         /// Set by the constructor from the index, or from the shared Business table info when no
@@ -253,6 +253,7 @@ namespace ZenreTix.CRM.Rows
         /// <summary>
         /// Returns the single row you usually can get from a query.
         /// </summary>
+        [CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<BusinessRow> GetFromIdxBusinessIdAsync(int businessId, CancellationToken cancellationToken = default(CancellationToken))
         {
             IdxBusinessId query = new IdxBusinessId(businessId);
@@ -767,7 +768,7 @@ namespace ZenreTix.CRM.Rows
         /// An abstract acceptable argument to the GetFromIdx(...) methods on the <see cref="ZenreTix.CRM.Rows.BusinessRow"/> and derived classes. There are several overloads to the various implementations of the this base type.
         /// </summary>
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-        public abstract class BusinessRowIdxBase : IdxBase<BusinessTableInfo>
+        public abstract partial class BusinessRowIdxBase : IdxBase<BusinessTableInfo>
         {
             /// <summary>
             /// Create a new index.

@@ -11,7 +11,7 @@ using ZenreTix.CRM.Documents;
 namespace ZenreTix.CRM.Rows
 {
 	[global::System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-    public class DocumentRow : TableRowBase
+    public partial class DocumentRow : TableRowBase
 	{
 		private ZenreTix.CRM.Data.DocumentTableInfo _tableInfo;
 
@@ -150,6 +150,7 @@ namespace ZenreTix.CRM.Rows
         /// <summary>
         /// Get a <c>DocumentRow</c> by its primary key.
         /// </summary>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async System.Threading.Tasks.Task<DocumentRow> GetFromIdxDocumentIdAsync(
             global::System.Int32 documentId,
         System.Threading.CancellationToken cancellationToken = default        )

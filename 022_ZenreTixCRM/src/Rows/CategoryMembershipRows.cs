@@ -12,7 +12,7 @@ namespace ZenreTix.CRM.Rows
     using ZenreTix.Util;
 
     [ExcludeFromCodeCoverage]
-    public class CategoryMembershipRows : TableRowsBase
+    public partial class CategoryMembershipRows : TableRowsBase
     {
         /// <summary>
         /// The index passed in is kept by the base and applied to rows made through AddNew, so new
@@ -73,6 +73,7 @@ namespace ZenreTix.CRM.Rows
             return (CategoryMembershipRows) Factory.ClassFactory.Create(typeof(CategoryMembershipRows));
         }
 
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<CategoryMembershipRows> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default(CancellationToken))
         {
             var result = await query.ToCategoryMembershipRowsAsync(cancellationToken);

@@ -18,7 +18,7 @@ namespace ZenreTix.CRM.Rows
 	/// </summary>
 	///   
 	[ExcludeFromCodeCoverage]
-	public class CategoryRow : TableRowBase, IMDOListElement
+	public partial class CategoryRow : TableRowBase, IMDOListElement
 	{
 		private CategoryTableInfo _tableInfo;
 		protected int _persistedCategoryId ;
@@ -305,11 +305,13 @@ namespace ZenreTix.CRM.Rows
 			return query.ToCategoryRow();
 		}
 
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<CategoryRow> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default)
 		{
 			return await query.ToCategoryRowAsync(cancellationToken);
 		}
 
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<CategoryRow> GetFromIdxCategoryIdAsync(int categoryId, CancellationToken cancellationToken = default)
 		{
 			IdxCategoryId idx = new IdxCategoryId(categoryId);

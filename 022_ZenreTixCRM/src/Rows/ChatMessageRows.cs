@@ -12,7 +12,7 @@ using ZenreTix.Factory;
 namespace ZenreTix.CRM.Rows
 {
     [ExcludeFromCodeCoverage]
-    public class ChatMessageRows : TableRowsBase
+    public partial class ChatMessageRows : TableRowsBase
     {
         internal ChatMessageRows(ChatMessageRow.ChatMessageRowIdxBase idx)
             : base(idx)
@@ -52,6 +52,7 @@ namespace ZenreTix.CRM.Rows
             return ClassFactory.Create(typeof(ChatMessageRows)) as ChatMessageRows;
         }
 
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<ChatMessageRows> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default)
         {
             return await query.ToChatMessageRowsAsync(cancellationToken).ConfigureAwait(false);

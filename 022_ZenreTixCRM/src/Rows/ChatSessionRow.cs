@@ -54,7 +54,7 @@ namespace ZenreTix.CRM.Rows {
 	/// </para>
 	/// </summary>
 	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-	public class ChatSessionRow : ZenreTix.CRM.Rows.TableRowBase {
+	public partial class ChatSessionRow : ZenreTix.CRM.Rows.TableRowBase {
 
 		// used internally by the ctor
 		private ZenreTix.CRM.Data.ChatSessionTableInfo _tableInfo;
@@ -217,6 +217,7 @@ namespace ZenreTix.CRM.Rows {
 		/// </summary>
 		/// <param name="chatSessionId">Input argument.</param>
 		/// <returns>Exactly one row from the database otherwise an exception is thrown (e.g. if the restriction does not return exactly one row).</returns>
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async System.Threading.Tasks.Task<ChatSessionRow> GetFromIdxChatSessionIdAsync(System.Int32 chatSessionId, System.Threading.CancellationToken cancellationToken = default(System.Threading.CancellationToken))
 		{
 			// The key search object is passed on to the new row, so the row's load uses the

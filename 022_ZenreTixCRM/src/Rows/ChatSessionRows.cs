@@ -13,7 +13,7 @@ using ZenreTix.CRM.Data;
 namespace ZenreTix.CRM.Rows
 {
 	[ExcludeFromCodeCoverage]
-	public class ChatSessionRows : TableRowsBase
+	public partial class ChatSessionRows : TableRowsBase
 	{
 		#region general list
 
@@ -63,6 +63,7 @@ namespace ZenreTix.CRM.Rows
 
 		#region Get data for ChatSessionRows
 
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<ChatSessionRows> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default)
 		{
 			return await query.ToChatSessionRowsAsync(cancellationToken);

@@ -27,7 +27,7 @@ namespace ZenreTix.CRM.Rows
   /// This comment is not stored in the data dictionary.
   /// </remarks>
   [ExcludeFromCodeCoverage]
-  public class ChatTopicRow : TableRowBase
+  public partial class ChatTopicRow : TableRowBase
   {
     #region member variables
     private ChatTopicTableInfo _tableInfo;
@@ -2647,6 +2647,7 @@ namespace ZenreTix.CRM.Rows
     /// <param name="chatTopicId">The value to search for</param>
     /// <param name="cancellationToken">A token that indicates that the asynchronous operation should be cancelled</param>
     /// <returns>ChatTopicRow</returns>
+    [CreateSyncVersion(OmitNullableDirective = true)]
     public static async Task<ChatTopicRow> GetFromIdxChatTopicIdAsync(int chatTopicId, CancellationToken cancellationToken = default(CancellationToken))
     {
       // The row comes back even when no record has this id. In that case it has been loaded with
@@ -5201,7 +5202,7 @@ namespace ZenreTix.CRM.Rows
     /// This is the abstract baseclass for all index classes contained in this class.
     /// </summary>
     [ExcludeFromCodeCoverage]
-    public abstract class ChatTopicRowIdxBase : IdxBase<ChatTopicTableInfo>
+    public abstract partial class ChatTopicRowIdxBase : IdxBase<ChatTopicTableInfo>
     {
       /// <summary>
       /// A default constructor

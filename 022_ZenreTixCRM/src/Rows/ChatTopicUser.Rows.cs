@@ -22,7 +22,7 @@ namespace ZenreTix.CRM.Rows
 	/// Wraps the contained rows in type safe methods and properties.
 	/// </summary>
 	[ExcludeFromCodeCoverage]
-	public class ChatTopicUserRows : TableRowsBase
+	public partial class ChatTopicUserRows : TableRowsBase
 	{
 		/// <summary>
 		/// The index is kept so that rows created through AddNew get their foreign key copied from
@@ -89,6 +89,7 @@ namespace ZenreTix.CRM.Rows
 		/// <summary>
 		/// Get ChatTopicUserRows from a custom search object
 		/// </summary>
+		[CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<ChatTopicUserRows> GetFromCustomSearchAsync(ChatTopicUserRows.CustomSearch query,
 			CancellationToken cancellationToken = default)
 		{
@@ -98,6 +99,7 @@ namespace ZenreTix.CRM.Rows
 		/// <summary>
 		/// Get ChatTopicUserRows from IdxUserId
 		/// </summary>
+		[CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<ChatTopicUserRows> GetFromIdxUserIdAsync(int userId,
 			CancellationToken cancellationToken = default)
 		{
@@ -109,6 +111,7 @@ namespace ZenreTix.CRM.Rows
 		/// <summary>
 		/// Get ChatTopicUserRows from IdxTopicId
 		/// </summary>
+		[CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<ChatTopicUserRows> GetFromIdxTopicIdAsync(int topicId,
 			CancellationToken cancellationToken = default)
 		{

@@ -11,7 +11,7 @@ using ZenreTix.CRM.Data;
 namespace ZenreTix.CRM.Rows
 {
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-    public class ConfigRow : TableRowBase
+    public partial class ConfigRow : TableRowBase
     {
         private ConfigTableInfo _tableInfo;
 
@@ -214,6 +214,7 @@ namespace ZenreTix.CRM.Rows
             return ( await( query.ToConfigRowAsync( cancellationToken ) ) );
         }
 
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async System.Threading.Tasks.Task<ConfigRow> GetFromIdxConfigIdAsync(System.Int32 configId, System.Threading.CancellationToken cancellationToken = default) 
         {
             // The index wraps the key so that the loaded row takes it through UpdateRow.

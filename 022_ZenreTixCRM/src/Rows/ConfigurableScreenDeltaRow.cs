@@ -434,6 +434,7 @@ namespace ZenreTix.CRM.Rows
         /// Retrieves the row with the given primary key.
         /// </summary>
         /// <param name="configurableScreenDeltaId">The primary key of the row.</param>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async System.Threading.Tasks.Task<ConfigurableScreenDeltaRow> GetFromIdxConfigurableScreenDeltaIdAsync(int configurableScreenDeltaId, System.Threading.CancellationToken cancellationToken = default(System.Threading.CancellationToken))
         {
             // The index seeds the new row's current key through UpdateRow before loading.

@@ -22,7 +22,7 @@ namespace ZenreTix.CRM.Rows
 	/// values.
 	/// </summary>
 	[ExcludeFromCodeCoverage]
-    public class ConfigurableScreenDeltaRows : TableRowsBase
+    public partial class ConfigurableScreenDeltaRows : TableRowsBase
 	{
 		#region constructors
 
@@ -37,6 +37,7 @@ namespace ZenreTix.CRM.Rows
 			return ClassFactory.Create(typeof(ConfigurableScreenDeltaRows)) as ConfigurableScreenDeltaRows;
         }
 
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<ConfigurableScreenDeltaRows> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default)
         {
             return await query.ToConfigurableScreenDeltaRowsAsync(cancellationToken) as ConfigurableScreenDeltaRows;

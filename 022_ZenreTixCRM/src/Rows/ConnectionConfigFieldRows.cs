@@ -16,7 +16,7 @@ namespace ZenreTix.CRM.Rows
     /// Contains a list of rows represented by <see cref = "ConnectionConfigFieldRow" />.
     /// </summary>
     [ExcludeFromCodeCoverage]
-    public class ConnectionConfigFieldRows : TableRowsBase
+    public partial class ConnectionConfigFieldRows : TableRowsBase
     {
         /// <summary>
         /// Initializes a new instance of the <see cref = "ConnectionConfigFieldRows" /> class.
@@ -112,6 +112,7 @@ namespace ZenreTix.CRM.Rows
         /// <returns>
         /// Returns a <see cref = "ConnectionConfigFieldRows" /> from the query.
         /// </returns>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<ConnectionConfigFieldRows> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default)
         {
             // A restriction left null on the custom search is passed on as is; what that returns
@@ -128,6 +129,7 @@ namespace ZenreTix.CRM.Rows
         /// <returns>
         /// Returns a <see cref = "ConnectionConfigFieldRows" /> where the ErpConnectionId is equal to the value.
         /// </returns>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<ConnectionConfigFieldRows> GetFromIdxErpConnectionIdAsync(int erpConnectionId, CancellationToken cancellationToken = default)
         {
             // The index both filters the query and, for rows made with AddNew, presets

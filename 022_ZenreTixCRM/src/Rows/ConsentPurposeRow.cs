@@ -23,7 +23,7 @@ namespace ZenreTix.CRM.Rows
 	/// and acts as a region of the row identified by the field ConsentPurposeId.
 	/// </summary>
 	[ExcludeFromCodeCoverage]
-	public class ConsentPurposeRow : TableRowBase
+	public partial class ConsentPurposeRow : TableRowBase
 	{
 		/// <summary>
 		/// The meta data of the table ConsentPurpose
@@ -445,6 +445,7 @@ namespace ZenreTix.CRM.Rows
 		/// </summary>
 		/// <param name="consentPurposeId">Corresponding parameter to the ConsentPurposeId property value.</param>
 		/// <returns>Returns a ConsentPurposeRow with the values specified in the ConsentPurposeRow.IdxConsentPurposeId object.</returns>
+		[CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<ConsentPurposeRow> GetFromIdxConsentPurposeIdAsync(int consentPurposeId, CancellationToken cancellationToken = default(CancellationToken))
 		{
 			// make no changes in this method: changes should be made in the IdxBase query classes
@@ -1191,7 +1192,7 @@ namespace ZenreTix.CRM.Rows
 		/// This is a abstract helper class for looking up instances of <see cref="ZenreTix.CRM.Rows.ConsentPurpose"/> that have the same restrictions
 		/// </summary>
 		[ExcludeFromCodeCoverage]
-		public abstract class ConsentPurposeRowIdxBase : IdxBase<ConsentPurposeTableInfo>
+		public abstract partial class ConsentPurposeRowIdxBase : IdxBase<ConsentPurposeTableInfo>
 		{
 			/// <summary>
 			/// Protected constructor to prevent instantiation.

@@ -405,6 +405,7 @@ namespace ZenreTix.CRM.Rows
       return await query.ToConsentSourceRowAsync(cancellationToken);
     }
     
+    [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
     public static async System.Threading.Tasks.Task<ConsentSourceRow> GetFromIdxConsentSourceIdAsync(int consentSourceId, System.Threading.CancellationToken cancellationToken = default(System.Threading.CancellationToken))
     {
       var idx = new IdxConsentSourceId(consentSourceId);
@@ -423,7 +424,7 @@ namespace ZenreTix.CRM.Rows
     ///  - ConsentSource.Key
     /// </summary>
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-    public abstract class ConsentSourceRowIdxBase : IdxBase<ConsentSourceTableInfo>
+    public abstract partial class ConsentSourceRowIdxBase : IdxBase<ConsentSourceTableInfo>
     {
       protected ConsentSourceRowIdxBase()
         : base (TablesInfo.GetConsentSourceTableInfo())

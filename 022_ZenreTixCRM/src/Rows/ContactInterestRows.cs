@@ -34,7 +34,7 @@ namespace ZenreTix.CRM.Rows
     ///	Represents zero or more rows in the ContactInterest table.
     ///	</summary>
     [ExcludeFromCodeCoverage]
-    public class ContactInterestRows : TableRowsBase
+    public partial class ContactInterestRows : TableRowsBase
     {
         /// <summary>
         /// Constructor.
@@ -165,6 +165,7 @@ namespace ZenreTix.CRM.Rows
         ///
         /// All properties must be set before getting items from the collection.
         /// </summary>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async System.Threading.Tasks.Task<ContactInterestRows> GetFromIdxContactIdAsync(Int32 contactId, System.Threading.CancellationToken cancellationToken = default)
         {
             return await new IdxContactId(contactId).ToContactInterestRowsAsync(cancellationToken);

@@ -171,6 +171,7 @@ public partial class ContactRow : TableRowBase, IExtraFieldsHelper
 		throw new NotImplementedException("This method must be overriden in a derived class");
 		}
 
+	[CreateSyncVersion(OmitNullableDirective = true)]
 	public static async Task<ContactRow> GetFromIdxContactIdAsync(Int32 contactId, CancellationToken cancellationToken = default(CancellationToken))
 		{
 		IdxContactId idx = new IdxContactId(contactId);

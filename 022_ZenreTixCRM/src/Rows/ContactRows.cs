@@ -22,7 +22,7 @@ namespace ZenreTix.CRM.Rows
 	/// factory, not constructed directly, because the constructor is internal and needs an index.
 	/// </summary>
 	[ExcludeFromCodeCoverage]
-	public class ContactRows : TableRowsBase
+	public partial class ContactRows : TableRowsBase
 	{
 		internal ContactRows(ContactRow.ContactRowIdxBase idx) : base(idx) { }
 
@@ -111,6 +111,7 @@ namespace ZenreTix.CRM.Rows
 		/// </summary>
 		/// <param name="query">The search query</param>
 		/// <returns>A new ContactRows object</returns>
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async System.Threading.Tasks.Task<ContactRows> GetFromCustomSearchAsync(CustomSearch query, System.Threading.CancellationToken cancellationToken = default)
 		{
 			// The row cap and query come from the search object itself. This method only forwards

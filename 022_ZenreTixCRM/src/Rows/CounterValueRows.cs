@@ -14,7 +14,7 @@ namespace ZenreTix.CRM.Rows
 	/// This class represents a collection of rows for the Counter Value Table (a table not visible in ZenreTix).
 	/// </summary>
 	[ExcludeFromCodeCoverage]
-	public class CounterValueRows : TableRowsBase
+	public partial class CounterValueRows : TableRowsBase
 	{
 		/// <summary>
 		/// Internal constructor. See also CounterValueRow.CreateNew()
@@ -87,6 +87,7 @@ namespace ZenreTix.CRM.Rows
 		/// <summary>
 		/// Generic async search method
 		/// </summary>
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<CounterValueRows> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default)
 		{
 			// The query's Restriction may still be null at this point if nothing was ever set or

@@ -19,7 +19,7 @@ namespace ZenreTix.CRM.Rows
     ///Each instance represents a row in the underlying table.
     ///</summary> 
     [ExcludeFromCodeCoverage]
-    public class CountryRow : TableRowBase, IMDOListElement
+    public partial class CountryRow : TableRowBase, IMDOListElement
     {
         private CountryTableInfo _tableInfo;
         
@@ -368,11 +368,13 @@ namespace ZenreTix.CRM.Rows
             return row;
         }
 
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<CountryRow> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default)
         {
             return await query.ToCountryRowAsync(cancellationToken).ConfigureAwait(false);
         }
 
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<CountryRow> GetFromIdxCountryIdAsync(int countryId, CancellationToken cancellationToken = default)
         {
             IdxCountryId idx = new IdxCountryId(countryId);

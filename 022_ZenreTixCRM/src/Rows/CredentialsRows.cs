@@ -15,7 +15,7 @@ namespace ZenreTix.CRM.Rows
     /// This is the table rows for row type CredentialsRow.
     /// </summary>
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-    public class CredentialsRows : TableRowsBase
+    public partial class CredentialsRows : TableRowsBase
     {
         #region Constructors
 
@@ -113,6 +113,7 @@ namespace ZenreTix.CRM.Rows
         /// A ZenreTix.CRM.Rows.CredentialsRows 
         /// object that contain all matching rows.
         /// </returns>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async System.Threading.Tasks.Task<CredentialsRows> GetFromCustomSearchAsync(CredentialsRows.CustomSearch query, System.Threading.CancellationToken cancellationToken = default)
         {
             return await query.ToCredentialsRowsAsync(cancellationToken);

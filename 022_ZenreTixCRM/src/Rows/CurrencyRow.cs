@@ -13,7 +13,7 @@ using ZenreTix.Factory;
 namespace ZenreTix.CRM.Rows
 {
     [ExcludeFromCodeCoverage]
-    public class CurrencyRow : TableRowBase, IMDOListElement
+    public partial class CurrencyRow : TableRowBase, IMDOListElement
     {
         private CurrencyTableInfo _tableInfo;
 
@@ -295,6 +295,7 @@ namespace ZenreTix.CRM.Rows
         /// Looks up by primary key; when no record matches the row comes back with the searched id
         /// as its current key.
         /// </summary>
+        [CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<CurrencyRow> GetFromIdxCurrencyIdAsync(int currencyId, CancellationToken cancellationToken = default)
         {
             var idx = new CurrencyRow.IdxCurrencyId(currencyId);
@@ -847,7 +848,7 @@ namespace ZenreTix.CRM.Rows
         #region Idx classes for CurrencyRow
 
         [ExcludeFromCodeCoverage]
-        public abstract class CurrencyRowIdxBase : IdxBase<CurrencyTableInfo>
+        public abstract partial class CurrencyRowIdxBase : IdxBase<CurrencyTableInfo>
         {
             /// <summary>
             /// Every index is bound to the shared currency table info, which the rows it creates

@@ -19,7 +19,7 @@ using Factory;
 using System.Text;
 
 [ExcludeFromCodeCoverage]
-public class CustConfigRows : TableRowsBase
+public partial class CustConfigRows : TableRowsBase
 {
     /// <summary>
     /// The index passed here decides how new children are initialised by CreateChild.
@@ -69,6 +69,7 @@ public class CustConfigRows : TableRowsBase
         return (CustConfigRows)ClassFactory.Create(typeof(CustConfigRows));
     }
 
+    [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
     public static async Task<CustConfigRows> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default)
     {
         return await query.ToCustConfigRowsAsync(cancellationToken);

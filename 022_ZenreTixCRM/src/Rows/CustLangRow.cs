@@ -17,7 +17,7 @@ using Zomp.SyncMethodGenerator;
 namespace ZenreTix.CRM.Rows
 {
 	[ExcludeFromCodeCoverage]
-	public class CustLangRow : TableRowBase
+	public partial class CustLangRow : TableRowBase
 	{
 		
 		private CustLangTableInfo _tableInfo;
@@ -303,6 +303,7 @@ namespace ZenreTix.CRM.Rows
 			return await query.ToCustLangRowAsync(cancellationToken);
 		}
 
+		[CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<CustLangRow> GetFromIdxCustLangIdAsync(int custLangId, CancellationToken cancellationToken = default)
 		{
 			CustLangRow.IdxCustLangId idx = new CustLangRow.IdxCustLangId(custLangId);
@@ -754,7 +755,7 @@ namespace ZenreTix.CRM.Rows
 		}
 
 		[ExcludeFromCodeCoverage]
-		public abstract class CustLangRowIdxBase : IdxBase<CustLangTableInfo>
+		public abstract partial class CustLangRowIdxBase : IdxBase<CustLangTableInfo>
 		{
 			/// <summary>
 			/// Every index is bound to the shared CustLang table info.

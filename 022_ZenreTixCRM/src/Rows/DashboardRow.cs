@@ -24,7 +24,7 @@ namespace ZenreTix.CRM.Rows
     /// Represents a data record in the 'Dashboard' table.
     /// </summary>
     [ExcludeFromCodeCoverage]
-    public class DashboardRow : TableRowBase
+    public partial class DashboardRow : TableRowBase
     {
 
         /// <summary>
@@ -449,6 +449,7 @@ namespace ZenreTix.CRM.Rows
         /// <summary>
         /// Populates a new row from an idx object. Runs asynchronously.
         /// </summary>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<DashboardRow> GetFromIdxDashboardIdAsync(int dashboardId, System.Threading.CancellationToken cancellationToken = default)
         {
             var idx = new IdxDashboardId(dashboardId);

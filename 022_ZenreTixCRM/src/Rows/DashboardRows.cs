@@ -17,7 +17,7 @@ namespace ZenreTix.CRM.Rows
     using Factory = ZenreTix.Factory;
 
 	[ExcludeFromCodeCoverage]
-    public class DashboardRows : TableRowsBase
+    public partial class DashboardRows : TableRowsBase
     {
         /// <summary>
         /// The index passed here is held by the base class as _idx. CreateChild later uses it to
@@ -123,6 +123,7 @@ namespace ZenreTix.CRM.Rows
         /// <summary>
         /// Gets result rows from a <see cref="ZenreTix.Data.SQL.Select">Select</see>.
         /// </summary>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<DashboardRows> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default)
 		{
             return await query.ToDashboardRowsAsync(cancellationToken);

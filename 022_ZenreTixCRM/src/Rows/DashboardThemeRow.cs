@@ -12,7 +12,7 @@ namespace ZenreTix.CRM.Rows
     /// Represents a row in table DashboardTheme.
     /// </summary>
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-    public class DashboardThemeRow : TableRowBase
+    public partial class DashboardThemeRow : TableRowBase
     {
         /// <summary>
         /// You cannot instantiate this class. Use <see cref="CreateNew"/> instead.
@@ -1061,6 +1061,7 @@ namespace ZenreTix.CRM.Rows
         /// </summary>
         /// <param name="dashboardThemeId">The primary key to search for.</param>
         /// <returns>The row found, or a new row if none was found.</returns>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async System.Threading.Tasks.Task<DashboardThemeRow> GetFromIdxDashboardThemeIdAsync(System.Int32 dashboardThemeId, System.Threading.CancellationToken cancellationToken = default)
         {
             // An id with no stored theme gives a new row rather than null; check IsNew on the

@@ -6,7 +6,7 @@ namespace ZenreTix.CRM.Rows;
 using Data = ZenreTix.Data;
 
 [ExcludeFromCodeCoverage] // Generated code
-public class DashboardThemeRows : TableRowsBase {
+public partial class DashboardThemeRows : TableRowsBase {
 	// Constructors
 	internal DashboardThemeRows(DashboardThemeRow.DashboardThemeRowIdxBase idx):base(idx){}
 	
@@ -43,6 +43,7 @@ public class DashboardThemeRows : TableRowsBase {
 		return (DashboardThemeRows)ZenreTix.Factory.ClassFactory.Create(typeof(DashboardThemeRows));
 	}
 
+	[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 	public static async System.Threading.Tasks.Task<DashboardThemeRows> GetFromCustomSearchAsync(CustomSearch query, System.Threading.CancellationToken cancellationToken = default)
 	{
 		var rows = await query.ToDashboardThemeRowsAsync(cancellationToken);

@@ -13,7 +13,7 @@ using Zomp.SyncMethodGenerator;
 namespace ZenreTix.CRM.Rows;
 
 [ExcludeFromCodeCoverage]
-public class DashboardTileRow : TableRowBase
+public partial class DashboardTileRow : TableRowBase
 {
     private DashboardTileTableInfo _tableInfo;
 
@@ -505,6 +505,7 @@ public class DashboardTileRow : TableRowBase
     /// Fill an object with the existing data from the database identified by the primary key. Returns Null if there's no results. 
     /// </summary>
     /// <param name="dashboardTileId"> The primary key value of type System.Int32 to the search by </param>
+    [CreateSyncVersion(OmitNullableDirective = true)]
     public static async Task<DashboardTileRow> GetFromIdxDashboardTileIdAsync(int dashboardTileId, CancellationToken cancellationToken = default)
     {
         var idx = new IdxDashboardTileId(dashboardTileId);
@@ -1075,7 +1076,7 @@ public class DashboardTileRow : TableRowBase
     /// The base class for the index classes
     /// </summary>
     [ExcludeFromCodeCoverage]
-    public abstract class DashboardTileRowIdxBase : IdxBase<DashboardTileTableInfo> 
+    public abstract partial class DashboardTileRowIdxBase : IdxBase<DashboardTileTableInfo> 
     { 
         /// <summary>
         /// Every index starts with the shared table info for the dashboard tile table, which rows

@@ -18,7 +18,7 @@ using ZenreTix.Factory;
 namespace ZenreTix.CRM.Rows
 {
 	[ExcludeFromCodeCoverage]
-	public class DataRightRows : TableRowsBase
+	public partial class DataRightRows : TableRowsBase
 	{
 		internal DataRightRows(DataRightRow.DataRightRowIdxBase idx)
 			: base(idx)
@@ -78,6 +78,7 @@ namespace ZenreTix.CRM.Rows
 			return await query.ToDataRightRowsAsync(cancellationToken);
 		}
 
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<DataRightRows> GetFromIdxRoleIdAsync(int roleId, CancellationToken cancellationToken = default)
 		{
 			return await new IdxRoleId(roleId).ToDataRightRowsAsync(cancellationToken);
@@ -88,6 +89,7 @@ namespace ZenreTix.CRM.Rows
 			return await new IdxRoleIdTableId(roleId, tableId).ToDataRightRowsAsync(cancellationToken);
 		}
 
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<DataRightRows> GetFromIdxRoleIdTableIdFieldIdAsync(int roleId, short tableId, int fieldId, CancellationToken cancellationToken = default)
 		{
 			return await new IdxRoleIdTableIdFieldId(roleId, tableId, fieldId).ToDataRightRowsAsync(cancellationToken);

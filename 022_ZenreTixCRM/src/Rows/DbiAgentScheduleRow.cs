@@ -33,7 +33,7 @@ namespace ZenreTix.CRM.Rows
     /// pairs, and an update writes only the fields whose pairs differ.
     /// </summary>
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-    public class DbiAgentScheduleRow : TableRowBase
+    public partial class DbiAgentScheduleRow : TableRowBase
     {
         /// <summary>
         ///  Represents the table information associated with a <see cref="DbiAgentScheduleRow"/>.
@@ -395,6 +395,7 @@ namespace ZenreTix.CRM.Rows
         /// query.RestrictionAnd(query.TableInfo.PropertyName.Equal(value));
         /// DbiAgentScheduleRow row = await DbiAgentScheduleRow.GetFromCustomSearchAsync(query);
         /// </example>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<DbiAgentScheduleRow> GetFromCustomSearchAsync(CustomSearch query, System.Threading.CancellationToken cancellationToken = default)
         {
             return await query.ToDbiAgentScheduleRowAsync(cancellationToken);

@@ -17,14 +17,14 @@ namespace ZenreTix.CRM.Rows
     /// Application specific code should derive from this class.
     /// </summary>
     [ExcludeFromCodeCoverage]
-    public class DeliveryTermsRow : TableRowBase, IMDOListElement
+    public partial class DeliveryTermsRow : TableRowBase, IMDOListElement
     {
         /// <summary>
         /// Base class for all indexes to rows.
         /// This is where common restrictions should go.
         /// </summary> 
         [ExcludeFromCodeCoverage]
-        public abstract class DeliveryTermsRowIdxBase : IdxBase<DeliveryTermsTableInfo>
+        public abstract partial class DeliveryTermsRowIdxBase : IdxBase<DeliveryTermsTableInfo>
         {
             /// <summary>
             /// This field can be removed, it is here for syntactical sugar; will not incur runtime overhead
@@ -528,6 +528,7 @@ namespace ZenreTix.CRM.Rows
             return await query.ToDeliveryTermsRowAsync(cancellationToken);
         }
 
+        [CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<DeliveryTermsRow> GetFromIdxDeliveryTermsIdAsync(int deliveryTermsId, CancellationToken cancellationToken = default)
         {
             var index = new IdxDeliveryTermsId(deliveryTermsId);

@@ -20,7 +20,7 @@ using System.Diagnostics.CodeAnalysis;
 namespace ZenreTix.CRM.Rows
 {
     [ExcludeFromCodeCoverage]
-    public class DeliveryTermsRows : TableRowsBase
+    public partial class DeliveryTermsRows : TableRowsBase
     {
         internal DeliveryTermsRows(DeliveryTermsRow.DeliveryTermsRowIdxBase idx)
             : base(idx)
@@ -68,6 +68,7 @@ namespace ZenreTix.CRM.Rows
             return (DeliveryTermsRows)ZenreTix.Factory.ClassFactory.Create(typeof(DeliveryTermsRows));
         }
 
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<DeliveryTermsRows> GetFromCustomSearchAsync(DeliveryTermsRows.CustomSearch query, System.Threading.CancellationToken cancellationToken = default(System.Threading.CancellationToken))
         {
             return await query.ToDeliveryTermsRowsAsync(cancellationToken);

@@ -388,6 +388,7 @@ namespace ZenreTix.CRM.Rows
             return await query.ToDeliveryTypeRowAsync(cancellationToken);
 		}
 
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<DeliveryTypeRow> GetFromIdxDeliveryTypeIdAsync(int deliveryTypeId, CancellationToken cancellationToken = default)
         {
             IdxDeliveryTypeId idx = new(deliveryTypeId);

@@ -33,7 +33,7 @@ namespace ZenreTix.CRM.Rows
     /// information about the ordering of the original data.</p>
     /// </remarks>
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-    public class DeliveryTypeRows : TableRowsBase
+    public partial class DeliveryTypeRows : TableRowsBase
     {
         internal DeliveryTypeRows(DeliveryTypeRow.DeliveryTypeRowIdxBase idx) : base(idx)
         {
@@ -111,6 +111,7 @@ namespace ZenreTix.CRM.Rows
         /// <summary>
         /// Returns a <c>DeliveryTypeRows</c> object populated from the given <c>CustomSearch</c> query.
         /// </summary>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<DeliveryTypeRows> GetFromCustomSearchAsync(CustomSearch query,
             CancellationToken cancellationToken = default)
         {

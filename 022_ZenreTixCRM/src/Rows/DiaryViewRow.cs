@@ -17,7 +17,7 @@ using ZenreTix.Text;
 namespace ZenreTix.CRM.Rows
 {
     [ExcludeFromCodeCoverage]
-    public class DiaryViewRow : TableRowBase
+    public partial class DiaryViewRow : TableRowBase
     {
         #region Update row
 
@@ -25,7 +25,7 @@ namespace ZenreTix.CRM.Rows
         /// Abstract class used to update diaryView rows.
         /// </summary>
         [ExcludeFromCodeCoverage]
-        public abstract class DiaryViewRowIdxBase : IdxBase<DiaryViewTableInfo>
+        public abstract partial class DiaryViewRowIdxBase : IdxBase<DiaryViewTableInfo>
         {
             /// <summary>
             /// Protected constructor.
@@ -397,6 +397,7 @@ namespace ZenreTix.CRM.Rows
         /// </summary>
         /// <param name="diaryViewId">Primary key.</param>
         /// <returns>A DiaryViewRow based on the primary key Id.</returns>
+        [CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<DiaryViewRow> GetFromIdxDiaryViewIdAsync(int diaryViewId, CancellationToken cancellationToken = default)
         {
             // Returns a row even when no view has this id; check IsNew to tell whether one was

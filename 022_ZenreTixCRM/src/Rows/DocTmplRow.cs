@@ -34,7 +34,7 @@ namespace ZenreTix.CRM.Rows
 	/// table (row) and can easily be regenerated when the schema is updated.
 	/// </summary>
 	[ExcludeFromCodeCoverage]
-	public class DocTmplRow : TableRowBase, IMDOListElement
+	public partial class DocTmplRow : TableRowBase, IMDOListElement
 	{
 		/// <summary>	
 		/// Base class for index handling of a <see cref="DocTmplRow"/>.
@@ -59,7 +59,7 @@ namespace ZenreTix.CRM.Rows
 		/// </code>
 		/// </summary>
 		[ExcludeFromCodeCoverage]
-		public abstract class DocTmplRowIdxBase : IdxBase<DocTmplTableInfo>
+		public abstract partial class DocTmplRowIdxBase : IdxBase<DocTmplTableInfo>
 		{
 			/// <summary>
 			/// Default constructor
@@ -597,6 +597,7 @@ namespace ZenreTix.CRM.Rows
 		/// DocTmplRows docTmpls = await docTmplQuery.ToDocTmplRowsAsync();
 		/// </code>
 		/// </example>
+		[CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<DocTmplRow> GetFromIdxDocTmplIdAsync(int docTmplId, CancellationToken cancellationToken = default)
 		{
 			IdxDocTmplId idx = new IdxDocTmplId(docTmplId);

@@ -18,7 +18,7 @@ namespace ZenreTix.CRM.Rows {
     /// <para>You use this collection to retrieve rows of the type <see cref="DocTmplRow"/>.</para>
     /// </example>
     [ExcludeFromCodeCoverage]
-    public class DocTmplRows : TableRowsBase
+    public partial class DocTmplRows : TableRowsBase
     {
         #region Class Members
         /// <summary>
@@ -93,6 +93,7 @@ namespace ZenreTix.CRM.Rows {
         /// </code>
         /// </example>
         /// <seealso cref="DocTmplRows.CustomSearch"/>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<DocTmplRows> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default) => await query.ToDocTmplRowsAsync(cancellationToken);
 
         /// <summary>

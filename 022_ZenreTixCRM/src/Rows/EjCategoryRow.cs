@@ -286,6 +286,7 @@ namespace ZenreTix.CRM.Rows
 			return await query.ToEjCategoryRowAsync(cancellationToken);
 		}
 		
+		[CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<EjCategoryRow> GetFromIdxEjCategoryIdAsync(Int32 ejCategoryId, CancellationToken cancellationToken = default(CancellationToken))
 		{
 			EjCategoryRow.IdxEjCategoryId idx = new EjCategoryRow.IdxEjCategoryId(ejCategoryId);

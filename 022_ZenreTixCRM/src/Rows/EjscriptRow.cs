@@ -582,6 +582,7 @@ namespace ZenreTix.CRM.Rows
 		/// <param name="query">The search query to get the row from.</param>
 		/// <param name="cancellationToken">Token used to cancel the operation.</param>
 		/// <returns>The row found in the database. Could be null (if this is an outer join).</returns>
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<EjscriptRow> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default)
 		{
 			return await query.ToEjscriptRowAsync(cancellationToken);
@@ -593,6 +594,7 @@ namespace ZenreTix.CRM.Rows
 		/// <param name="ejscriptId">The EjscriptId of the Ejscript to look for.</param>
 		/// <param name="cancellationToken">Token used to cancel the operation.</param>
 		/// <returns>The row found in the database.</returns>
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<EjscriptRow> GetFromIdxEjscriptIdAsync(int ejscriptId, CancellationToken cancellationToken = default)
 		{
 			// Reads the row whose EjscriptId matches. When nothing matches, the result depends on
@@ -607,6 +609,7 @@ namespace ZenreTix.CRM.Rows
 		/// <param name="uniqueIdentifier">The UniqueIdentifier of the Ejscript to look for.</param>
 		/// <param name="cancellationToken">Token used to cancel the operation.</param>
 		/// <returns>The row found in the database.</returns>
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<EjscriptRow> GetFromIdxUniqueIdentifierAsync(string uniqueIdentifier, CancellationToken cancellationToken = default)
 		{
 			// Same as the id lookup, but keyed on UniqueIdentifier.

@@ -1214,6 +1214,7 @@ namespace ZenreTix.CRM.Rows
 			return await query.ToEjuserRowAsync(cancellationToken);
 		}
 
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<EjuserRow> GetFromIdxEjuserIdAsync(int ejuserId, CancellationToken cancellationToken = default)
 		{
 			// The index restricts on the key and also writes the key into the row through

@@ -18,7 +18,7 @@ using System.Diagnostics.CodeAnalysis;
 /// <exclude/>
 [SuppressMessage("StyleCop.CSharp.SpacingRules", "SA1025:CodeMustNotContainMultipleWhitespaceInARow", Justification = "Generated file")]
 [ExcludeFromCodeCoverage]
-public class EmailAccountRows : TableRowsBase {
+public partial class EmailAccountRows : TableRowsBase {
 #region Constructor
 	internal EmailAccountRows(EmailAccountRow.EmailAccountRowIdxBase idx)
 		: base(idx) { }
@@ -75,6 +75,7 @@ public static async System.Threading.Tasks.Task<EmailAccountRows> GetFromCustomS
 /// Free email account<br/>where (associate_0 == associateId)</para>
 /// </summary>
 /// <param name="associateId">Id for the N:1 relation, between an email account and an associate</param>
+[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 public static async System.Threading.Tasks.Task<EmailAccountRows> GetFromIdxAssociateIdAsync(int associateId, System.Threading.CancellationToken cancellationToken = default) {
 	return await new EmailAccountRows.IdxAssociateId(associateId).ToEmailAccountRowsAsync(cancellationToken);
 }

@@ -14,7 +14,7 @@ namespace ZenreTix.CRM.Rows;
 /// </summary>
 [ExcludeFromCodeCoverage]
 
-public class EmailAttachmentRows : TableRowsBase
+public partial class EmailAttachmentRows : TableRowsBase
 {
     internal EmailAttachmentRows(EmailAttachmentRow.EmailAttachmentRowIdxBase idx) : base(idx)
     {
@@ -43,6 +43,7 @@ public class EmailAttachmentRows : TableRowsBase
     public static async Task<EmailAttachmentRows> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default)
     { return await query.ToEmailAttachmentRowsAsync(cancellationToken); }
 
+    [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
     public static async Task<EmailAttachmentRows> GetFromIdxEmailItemIdAsync(int emailItemId, CancellationToken cancellationToken = default)
     { return await new IdxEmailItemId(emailItemId).ToEmailAttachmentRowsAsync(cancellationToken); }
 

@@ -21,7 +21,7 @@ namespace ZenreTix.CRM.Rows
 	/// This class is the table wrapper class for the EmailFolder table.
 	/// </summary>
 	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-	public class EmailFolderRows : TableRowsBase
+	public partial class EmailFolderRows : TableRowsBase
 	{
 		internal EmailFolderRows(EmailFolderRow.EmailFolderRowIdxBase idx)
 			: base(idx)
@@ -83,11 +83,13 @@ namespace ZenreTix.CRM.Rows
 			return (EmailFolderRows)ClassFactory.Create(typeof(EmailFolderRows));
 		}
 
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<EmailFolderRows> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default)
 		{
 			return await query.ToEmailFolderRowsAsync(cancellationToken);
 		}
 
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<EmailFolderRows> GetFromIdxAccountIdAsync(int accountId, CancellationToken cancellationToken = default)
 		{
 			return await new IdxAccountId(accountId).ToEmailFolderRowsAsync(cancellationToken);

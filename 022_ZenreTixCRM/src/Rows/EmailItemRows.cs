@@ -13,7 +13,7 @@ using ZenreTix.Util;
 namespace ZenreTix.CRM.Rows;
 
 [ExcludeFromCodeCoverage]
-public class EmailItemRows : TableRowsBase
+public partial class EmailItemRows : TableRowsBase
 {
     internal EmailItemRows(EmailItemRow.EmailItemRowIdxBase idx)
         : base(idx)
@@ -82,6 +82,7 @@ public class EmailItemRows : TableRowsBase
     /// <summary>
     /// Creates a collection of rows by executing a custom query, given by a CustomSearch object.
     /// </summary>
+    [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
     public static async Task<EmailItemRows> GetFromCustomSearchAsync(EmailItemRows.CustomSearch query, CancellationToken cancellationToken = default)
     {
         return await query.ToEmailItemRowsAsync(cancellationToken);

@@ -15,7 +15,7 @@ namespace ZenreTix.CRM.Rows
 	/// Email Row.
 	/// </summary>
 	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-	public class EmailRow : TableRowBase
+	public partial class EmailRow : TableRowBase
 	{
 		private EmailTableInfo _tableInfo;
 
@@ -330,6 +330,7 @@ namespace ZenreTix.CRM.Rows
 		/// This builds a key index and loads through it. When no record matches, the returned row
 		/// is still not null.
 		/// </summary>
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async System.Threading.Tasks.Task<EmailRow> GetFromIdxEmailIdAsync( Int32 emailId, System.Threading.CancellationToken cancellationToken=default(System.Threading.CancellationToken))
 		{
 			EmailRow.IdxEmailId idx = new EmailRow.IdxEmailId(

@@ -21,7 +21,7 @@ namespace ZenreTix.CRM.Rows {
 	/// Contains a typed collection of class EmailRow
 	/// </summary>
 	[global::System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-	public class EmailRows : TableRowsBase {
+	public partial class EmailRows : TableRowsBase {
 		/// <summary>
 		/// A collection tied to an index applies that index's key values to the rows it creates
 		/// through AddNew.
@@ -91,6 +91,7 @@ namespace ZenreTix.CRM.Rows {
 		///     Gets the Rows matching the query specified by a CustomSearch object.
 		/// </summary>
 		/// <param name="query">The query to be run.</param>
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<EmailRows> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default) {
 			// The query's restriction and order by decide the rows. With no restriction set, the
 			// base select runs unrestricted.
@@ -101,14 +102,17 @@ namespace ZenreTix.CRM.Rows {
 		/// The lookup helpers below each wrap one index type and run it once. Build the index
 		/// directly to keep it and change its key later.
 		/// </summary>
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<EmailRows> GetFromIdxContactIdAsync(int contactId, CancellationToken cancellationToken = default) {
 			return await new IdxContactId(contactId).ToEmailRowsAsync(cancellationToken);
 		}
 
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<EmailRows> GetFromIdxPersonIdAsync(int personId, CancellationToken cancellationToken = default) {
 			return await new IdxPersonId(personId).ToEmailRowsAsync(cancellationToken);
 		}
 
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<EmailRows> GetFromIdxProjectIdAsync(int projectId, CancellationToken cancellationToken = default) {
 			return await new IdxProjectId(projectId).ToEmailRowsAsync(cancellationToken);
 		}

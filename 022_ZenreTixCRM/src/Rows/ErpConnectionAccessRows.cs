@@ -17,7 +17,7 @@ using ZenreTix.Factory;
 namespace ZenreTix.CRM.Rows
 {
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-    public class ErpConnectionAccessRows : TableRowsBase
+    public partial class ErpConnectionAccessRows : TableRowsBase
     {
         internal ErpConnectionAccessRows(ErpConnectionAccessRow.ErpConnectionAccessRowIdxBase idx) : base(idx)
         {
@@ -117,6 +117,7 @@ namespace ZenreTix.CRM.Rows
             }
         }
 
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<ErpConnectionAccessRows> GetFromCustomSearchAsync(
             ErpConnectionAccessRows.CustomSearch query,
             CancellationToken cancellationToken = default)

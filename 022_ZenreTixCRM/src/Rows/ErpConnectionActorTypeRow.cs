@@ -18,7 +18,7 @@ namespace ZenreTix.CRM.Rows
     /// This class represents a row of the ErpConnectionActorType table in the database.
     /// </summary>
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-    public class ErpConnectionActorTypeRow : TableRowBase
+    public partial class ErpConnectionActorTypeRow : TableRowBase
     {
         private ErpConnectionActorTypeTableInfo _tableInfo;
 
@@ -323,6 +323,7 @@ namespace ZenreTix.CRM.Rows
             return await searcher.ToErpConnectionActorTypeRowAsync(cancellationToken);
         }
 
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async System.Threading.Tasks.Task<ErpConnectionActorTypeRow> GetFromIdxErpConnectionIdActorTypeErpAsync(int erpConnectionId, ErpActorType actorTypeErp, System.Threading.CancellationToken cancellationToken = default)
         {
             var searcher = new IdxErpConnectionIdActorTypeErp(erpConnectionId, actorTypeErp);

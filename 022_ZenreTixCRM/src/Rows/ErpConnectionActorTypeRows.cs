@@ -17,7 +17,7 @@ namespace ZenreTix.CRM.Rows
 	/// The rows in a table or the rows of a result.
 	/// </summary>
 	[ExcludeFromCodeCoverage]
-	public class ErpConnectionActorTypeRows : TableRowsBase
+	public partial class ErpConnectionActorTypeRows : TableRowsBase
 	{
 
 		#region Constructors
@@ -106,6 +106,7 @@ namespace ZenreTix.CRM.Rows
 		/// Returns an <see cref="ErpConnectionActorTypeRows"/> collection from a <see cref="IdxErpConnectionId"/> request.
 		/// <para>An empty <see cref="ErpConnectionActorTypeRows"/> collection is returned if nothing is found.</para>
 		/// </summary>
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<ErpConnectionActorTypeRows> GetFromIdxErpConnectionIdAsync(int erpConnectionId, CancellationToken cancellationToken = default(CancellationToken))
 		{
 			return await new IdxErpConnectionId(erpConnectionId).ToErpConnectionActorTypeRowsAsync(cancellationToken);

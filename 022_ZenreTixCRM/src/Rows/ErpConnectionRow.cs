@@ -13,7 +13,7 @@ namespace ZenreTix.CRM.Rows {
     using Zomp.SyncMethodGenerator;
 
     [ExcludeFromCodeCoverage]
-    public class ErpConnectionRow : TableRowBase {
+    public partial class ErpConnectionRow : TableRowBase {
 
         #region Fast Attributes
         private ErpConnectionTableInfo _tableInfo;
@@ -378,6 +378,7 @@ namespace ZenreTix.CRM.Rows {
         /// The lookup builds an id index and loads through it, so the row's key is set from the
         /// argument before loading.
         /// </summary>
+        [CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<ErpConnectionRow> GetFromIdxErpConnectionIdAsync(int erpConnectionId, CancellationToken cancellationToken = default) {
             IdxErpConnectionId idx = new IdxErpConnectionId(erpConnectionId);
             return await idx.ToErpConnectionRowAsync(cancellationToken);
@@ -387,6 +388,7 @@ namespace ZenreTix.CRM.Rows {
         /// The lookup builds a connection key index, so the row's connection key is set from the
         /// argument before loading.
         /// </summary>
+        [CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<ErpConnectionRow> GetFromIdxConnectionIdAsync(string connectionId, CancellationToken cancellationToken = default) {
             IdxConnectionId idx = new IdxConnectionId(connectionId);
             return await idx.ToErpConnectionRowAsync(cancellationToken);
@@ -1008,7 +1010,7 @@ namespace ZenreTix.CRM.Rows {
 
         #region Abstract Idx classes
         [ExcludeFromCodeCoverage]
-        public abstract class ErpConnectionRowIdxBase : IdxBase<ErpConnectionTableInfo> {
+        public abstract partial class ErpConnectionRowIdxBase : IdxBase<ErpConnectionTableInfo> {
 
             /// <summary>
             /// All indexes on this table share the default ErpConnection table info.

@@ -21,7 +21,7 @@ namespace ZenreTix.CRM.Rows
 	/// Represents a row in the ErpConnector table.
 	/// </summary>
 	[ExcludeFromCodeCoverage]
-	public class ErpConnectorRow : TableRowBase
+	public partial class ErpConnectorRow : TableRowBase
 	{
 		#region Datamembers
     
@@ -197,6 +197,7 @@ namespace ZenreTix.CRM.Rows
 		/// <summary>
 		/// Loads a ErpConnectorRow using the identifier for the ErpConnectorId column.
 		/// </summary>
+		[CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<ErpConnectorRow> GetFromIdxErpConnectorIdAsync(Int32 erpConnectorId, CancellationToken cancellationToken = default) {
 			IdxErpConnectorId idx = new IdxErpConnectorId(erpConnectorId);
 			return await idx.ToErpConnectorRowAsync(cancellationToken);
@@ -441,7 +442,7 @@ namespace ZenreTix.CRM.Rows
     #endregion
     
 	[ExcludeFromCodeCoverage]
-	public abstract class ErpConnectorRowIdxBase : IdxBase<ErpConnectorTableInfo> {
+	public abstract partial class ErpConnectorRowIdxBase : IdxBase<ErpConnectorTableInfo> {
 		protected ErpConnectorRowIdxBase() : base(TablesInfo.GetErpConnectorTableInfo()) {}
 		[Obsolete("Use the inherited TableInfo property instead.")] public ErpConnectorTableInfo ErpConnectorTableInfo { get { return TableInfo; } }
 

@@ -357,6 +357,7 @@ namespace ZenreTix.CRM.Rows
             return await query.ToErpExternalKeyRowAsync(cancellationToken);
         }
         
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async System.Threading.Tasks.Task<ErpExternalKeyRow> GetFromIdxErpExternalKeyIdAsync(int erpExternalKeyId, System.Threading.CancellationToken cancellationToken = default(global::System.Threading.CancellationToken))
         {
             // Looks up by primary key. The returned row is never null; call IsNew on it to see
@@ -365,6 +366,7 @@ namespace ZenreTix.CRM.Rows
             return await idx.ToErpExternalKeyRowAsync(cancellationToken);
         }
         
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async System.Threading.Tasks.Task<ErpExternalKeyRow> GetFromIdxErpConnectionIdErpInternalKeyIdAsync(int erpConnectionId, int erpInternalKeyId, System.Threading.CancellationToken cancellationToken = default(global::System.Threading.CancellationToken))
         {
             // Looks up the single row for this connection and internal key.
@@ -372,6 +374,7 @@ namespace ZenreTix.CRM.Rows
             return await idx.ToErpExternalKeyRowAsync(cancellationToken);
         }
         
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async System.Threading.Tasks.Task<ErpExternalKeyRow> GetFromIdxErpConnectionIdActorTypeErpKeyAsync(int erpConnectionId, ZenreTix.Data.ErpActorType actorType, string erpKey, System.Threading.CancellationToken cancellationToken = default(global::System.Threading.CancellationToken))
         {
             // Looks up the single row for this connection, actor type and external key.

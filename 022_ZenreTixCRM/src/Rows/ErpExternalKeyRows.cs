@@ -18,7 +18,7 @@ namespace ZenreTix.CRM.Rows;
 /// </summary>
 
 [ExcludeFromCodeCoverage]
-public class ErpExternalKeyRows : TableRowsBase
+public partial class ErpExternalKeyRows : TableRowsBase
 {
     #region Constructor
 
@@ -92,6 +92,7 @@ public class ErpExternalKeyRows : TableRowsBase
     /// <summary>
     /// Rows follow the query's restriction and order; a null restriction is passed as it stands.
     /// </summary>
+    [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
     public static async Task<ErpExternalKeyRows> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default)
     {
         return await query.ToErpExternalKeyRowsAsync(cancellationToken);

@@ -22,7 +22,7 @@ namespace ZenreTix.CRM.Rows
     ///and delete table information.
     ///</summary>
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-    public class ErpFieldRow : TableRowBase
+    public partial class ErpFieldRow : TableRowBase
     {
         private ErpFieldTableInfo _tableInfo;
 
@@ -203,6 +203,7 @@ namespace ZenreTix.CRM.Rows
         }
 
         /// <summary> GetFromIdxErpFieldIdAsync </summary>
+        [CreateSyncVersion(OmitNullableDirective = true)]
         public static async System.Threading.Tasks.Task<ErpFieldRow> GetFromIdxErpFieldIdAsync(int erpFieldId, System.Threading.CancellationToken cancellationToken = default)
         {
             IdxErpFieldId idxErpFieldId = new IdxErpFieldId(erpFieldId);
@@ -1289,7 +1290,7 @@ namespace ZenreTix.CRM.Rows
         ///// and define the restriction on this class.
         ///// </summary>
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-        public abstract class ErpFieldRowIdxBase : IdxBase<ErpFieldTableInfo>
+        public abstract partial class ErpFieldRowIdxBase : IdxBase<ErpFieldTableInfo>
         {
             /// <summary> Protected class constructor - instantiate abstract indexer class internally only</summary>
             protected ErpFieldRowIdxBase() : base(TablesInfo.GetErpFieldTableInfo())

@@ -12,7 +12,7 @@ using ZenreTix.CRM.Data;
 namespace ZenreTix.CRM.Rows;
 
 [ExcludeFromCodeCoverage]
-public class ErpFieldRows : TableRowsBase
+public partial class ErpFieldRows : TableRowsBase
 {
     #region Constructor
 
@@ -173,11 +173,13 @@ public class ErpFieldRows : TableRowsBase
 
     #region FromIdx
 
+    [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
     public static async Task<ErpFieldRows> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default)
     {
         return await query.ToErpFieldRowsAsync(cancellationToken);
     }
 
+    [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
     public static async Task<ErpFieldRows> GetFromIdxErpConnectionActorTypeIdAsync(int erpConnectionActorTypeId, CancellationToken cancellationToken = default)
     {
         return await (new IdxErpConnectionActorTypeId(erpConnectionActorTypeId)).ToErpFieldRowsAsync(cancellationToken);

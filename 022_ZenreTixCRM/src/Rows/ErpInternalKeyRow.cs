@@ -19,7 +19,7 @@ namespace ZenreTix.CRM.Rows
     /// to the database.</p>
     /// </summary>
     [ExcludeFromCodeCoverage]
-    public class ErpInternalKeyRow : TableRowBase
+    public partial class ErpInternalKeyRow : TableRowBase
     {
         /// <summary>
         /// Set in the constructor from the index or from the shared table info, and replaced by the
@@ -299,6 +299,7 @@ namespace ZenreTix.CRM.Rows
             return await query.ToErpInternalKeyRowAsync(cancellationToken);
         }
 
+        [CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<ErpInternalKeyRow> GetFromIdxErpInternalKeyIdAsync(
           int erpInternalKeyId, CancellationToken cancellationToken = default)
         {
@@ -705,7 +706,7 @@ namespace ZenreTix.CRM.Rows
         }
 
         [ExcludeFromCodeCoverage]
-        public abstract class ErpInternalKeyRowIdxBase :
+        public abstract partial class ErpInternalKeyRowIdxBase :
           IdxBase<ErpInternalKeyTableInfo>
         {
             /// <summary>

@@ -23,7 +23,7 @@ namespace ZenreTix.CRM.Rows
     /// Summary description for ErpInternalKeyRows.
     /// </summary>
     [ExcludeFromCodeCoverage]
-    public class ErpInternalKeyRows : TableRowsBase
+    public partial class ErpInternalKeyRows : TableRowsBase
     {
         internal ErpInternalKeyRows(ErpInternalKeyRow.ErpInternalKeyRowIdxBase idx)
             : base(idx)
@@ -85,6 +85,7 @@ namespace ZenreTix.CRM.Rows
         /// <summary>
         /// Returns the result from the provided CustomSearch.
         /// </summary>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<ErpInternalKeyRows> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default)
         {
             return await query.ToErpInternalKeyRowsAsync(cancellationToken);

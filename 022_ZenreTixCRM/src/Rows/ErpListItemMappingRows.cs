@@ -21,7 +21,7 @@ namespace ZenreTix.CRM.Rows
 {
     /// <summary> Table ErpListItemMapping contains ErpListItemMappingRow rows. </summary>
     [ExcludeFromCodeCoverage]
-    public class ErpListItemMappingRows : TableRowsBase
+    public partial class ErpListItemMappingRows : TableRowsBase
     {
         /// <summary>
         /// The idx supplies the values CreateChild sets on each new row and the criteria used when
@@ -68,11 +68,13 @@ namespace ZenreTix.CRM.Rows
         }
 
         /// <summary> Used together with CustomSearch for fetching ErpListItemMappingRows records, </summary>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<ErpListItemMappingRows> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default)
         {
             return await query.ToErpListItemMappingRowsAsync(cancellationToken);
         }
         /// <summary> Perform a database query using the criteria specified in the idx object </summary>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<ErpListItemMappingRows> GetFromIdxErpFieldIdAsync(int erpFieldId, CancellationToken cancellationToken = default)
         {
             return await new IdxErpFieldId(erpFieldId).ToErpListItemMappingRowsAsync(cancellationToken);

@@ -22,7 +22,7 @@ namespace ZenreTix.CRM.Rows
     /// ExtAppGroupLinkRows
     /// </summary>
     [ExcludeFromCodeCoverage]
-    public class ExtAppGroupLinkRows : TableRowsBase
+    public partial class ExtAppGroupLinkRows : TableRowsBase
     {
         /// <summary>
         /// Constructor
@@ -85,6 +85,7 @@ namespace ZenreTix.CRM.Rows
         /// <summary>
         /// Get based on custom search.
         /// </summary>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<ExtAppGroupLinkRows> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default)
         {
             return await query.ToExtAppGroupLinkRowsAsync(cancellationToken);

@@ -14,7 +14,7 @@ using System.Threading.Tasks;
 namespace ZenreTix.CRM.Rows
 {
     [ExcludeFromCodeCoverage]
-	public class FavouriteRows : TableRowsBase
+	public partial class FavouriteRows : TableRowsBase
 	{
 		/// <summary>
 		/// The index, when given, fills the key fields of every row created through AddNew.
@@ -54,6 +54,7 @@ namespace ZenreTix.CRM.Rows
 			return (FavouriteRows)ClassFactory.Create(typeof(FavouriteRows));
 		}
 
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<FavouriteRows> GetFromCustomSearchAsync(CustomSearch query,CancellationToken cancellationToken = default)
 		{
 			return await query.ToFavouriteRowsAsync(cancellationToken);

@@ -19,7 +19,7 @@ namespace ZenreTix.CRM.Rows {
 	///
 	///</summary>
 	[ExcludeFromCodeCoverage]
-	public class ForeignKeyRows : TableRowsBase {
+	public partial class ForeignKeyRows : TableRowsBase {
 		internal ForeignKeyRows (ForeignKeyRow.ForeignKeyRowIdxBase idx) : base(idx) {
 		}
 
@@ -57,6 +57,7 @@ namespace ZenreTix.CRM.Rows {
 			return (ForeignKeyRows) ClassFactory.Create(typeof(ForeignKeyRows));
 		}
 
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<ForeignKeyRows> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default(CancellationToken)) {
 			return await query.ToForeignKeyRowsAsync(cancellationToken);
 		}

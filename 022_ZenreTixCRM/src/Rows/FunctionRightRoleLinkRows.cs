@@ -22,7 +22,7 @@ namespace ZenreTix.CRM.Rows {
 	///	Implemented as Generic Table-variable-length collection.
 	/// </summary>
 	[ExcludeFromCodeCoverage]
-	public class FunctionRightRoleLinkRows : TableRowsBase
+	public partial class FunctionRightRoleLinkRows : TableRowsBase
 	{
 
 		/// <summary>
@@ -114,6 +114,7 @@ namespace ZenreTix.CRM.Rows {
 		/// <param name="roleId"> (ForeignKey)</param>
 		/// <param name="cancellationToken">Cancellation token</param>
 		/// <returns>A collection of the matching FunctionRightRoleLinkRow instances.</returns>
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<FunctionRightRoleLinkRows> GetFromIdxRoleIdAsync(int roleId, CancellationToken cancellationToken = default)
 		{
 			return await new IdxRoleId(roleId).ToFunctionRightRoleLinkRowsAsync(cancellationToken);

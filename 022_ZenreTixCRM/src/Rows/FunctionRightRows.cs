@@ -15,7 +15,7 @@ using System.Diagnostics.CodeAnalysis;
 namespace ZenreTix.CRM.Rows
 {
 	[ExcludeFromCodeCoverage]
-	public class FunctionRightRows : TableRowsBase
+	public partial class FunctionRightRows : TableRowsBase
 	{
 		/// <summary>
 		/// Constructor for internal usage
@@ -88,6 +88,7 @@ namespace ZenreTix.CRM.Rows
 		/// Obtains a collection of rows given a custom SQL query
 		/// </summary>
 		/// <param name="query">The custom query to be used to obtain the collection of rows</param>
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<FunctionRightRows> GetFromCustomSearchAsync(ZenreTix.CRM.Rows.FunctionRightRows.CustomSearch query, System.Threading.CancellationToken cancellationToken = default)
 		{
 			// All query building and execution happens in the CustomSearch conversion; this only

@@ -371,6 +371,7 @@ namespace ZenreTix.CRM.Rows
             return await query.ToURLRowAsync(cancellationToken);
         }
 
+        [CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<URLRow> GetFromIdxUrlIdAsync(int urlId, CancellationToken cancellationToken = default)
         {
             URLRow.IdxUrlId idx = new URLRow.IdxUrlId(urlId);
@@ -938,7 +939,7 @@ namespace ZenreTix.CRM.Rows
 		#region Index
 
 	    [ExcludeFromCodeCoverage] ////Ignore UT code coverage. LogicGenerator generated: do not change
-		public abstract class URLRowIdxBase : IdxBase<ZenreTix.CRM.Data.URLTableInfo>
+		public abstract partial class URLRowIdxBase : IdxBase<ZenreTix.CRM.Data.URLTableInfo>
 		{
 			protected URLRowIdxBase()
                 : base(TablesInfo.GetURLTableInfo())

@@ -17,7 +17,7 @@ namespace ZenreTix.CRM.Rows
 	/// </summary>
 
 	[ExcludeFromCodeCoverage]
-	public class HeadingRow : TableRowBase
+	public partial class HeadingRow : TableRowBase
 	{
 		private HeadingTableInfo _tableInfo;
 
@@ -228,6 +228,7 @@ namespace ZenreTix.CRM.Rows
 		}
 
 		/// <exclude/>
+		[CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<HeadingRow> GetFromIdxHeadingIdAsync(int headingId, CancellationToken cancellationToken = default)
 		{
 			IdxHeadingId query = new IdxHeadingId(headingId);
@@ -672,7 +673,7 @@ namespace ZenreTix.CRM.Rows
 		#region Contained classes
 
 		[ExcludeFromCodeCoverage]
-		public abstract class HeadingRowIdxBase : IdxBase<HeadingTableInfo>
+		public abstract partial class HeadingRowIdxBase : IdxBase<HeadingTableInfo>
 		{
 			[Obsolete("Use the inherited TableInfo property instead.")]
 			public HeadingTableInfo HeadingTableInfo

@@ -21,7 +21,7 @@ namespace ZenreTix.CRM.Rows
     /// string-representations of the class.
     /// </summary>
     [ExcludeFromCodeCoverage]
-    public class HeadingRows : TableRowsBase
+    public partial class HeadingRows : TableRowsBase
     {
         #region Indexes
 
@@ -258,6 +258,7 @@ namespace ZenreTix.CRM.Rows
 
         #region static constructors
 
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<HeadingRows> GetFromCustomSearchAsync(HeadingRows.CustomSearch query, CancellationToken cancellationToken = default)
         {
             return await query.ToHeadingRowsAsync(cancellationToken);
@@ -269,6 +270,7 @@ namespace ZenreTix.CRM.Rows
             return await index.ToHeadingRowsAsync(cancellationToken);
         }
 
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<HeadingRows> GetFromIdxListTableIdAsync(short listTableId, CancellationToken cancellationToken = default)
         {
             var index = new IdxListTableId(listTableId);

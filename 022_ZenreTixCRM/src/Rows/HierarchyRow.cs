@@ -90,6 +90,7 @@ namespace ZenreTix.CRM.Rows {
 		/// Load a Hierarchy based on the HierarchyId.
 		/// </summary>
 		/// <param name="hierarchyId">The hierarchyId</param>
+		[CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<HierarchyRow> GetFromIdxHierarchyIdAsync(int hierarchyId, CancellationToken cancellationToken = default)
 		{
 			IdxHierarchyId idx = new IdxHierarchyId(hierarchyId);

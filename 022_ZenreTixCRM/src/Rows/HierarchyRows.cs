@@ -14,7 +14,7 @@ using ZenreTix.Types;
 using ZenreTix;
 using System.Diagnostics.CodeAnalysis;
 [ExcludeFromCodeCoverage]
-public class HierarchyRows : TableRowsBase
+public partial class HierarchyRows : TableRowsBase
 {
 
 	internal HierarchyRows(HierarchyRow.HierarchyRowIdxBase idx)
@@ -95,6 +95,7 @@ public class HierarchyRows : TableRowsBase
 	/// Use one of the factory methods in the HierarchyRows class instead.
 	/// Example: HierarchyRows rows = HierarchyRows.GetFromIdxDomain(domain);
 	/// </summary>
+	[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 	public static async Task<HierarchyRows> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default)
 	{
 		// The rows come back already filtered and ordered by the search's own restriction and
@@ -143,6 +144,7 @@ public class HierarchyRows : TableRowsBase
 	/// Use one of the factory methods in the HierarchyRows class instead.
 	/// Example: HierarchyRows rows = HierarchyRows.GetFromIdxDomain(domain);
 	/// </summary>
+	[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 	public static async Task<HierarchyRows> GetFromIdxDomainAsync(int domain, CancellationToken cancellationToken = default)
 	{
 		return await new HierarchyRows.IdxDomain(domain).ToHierarchyRowsAsync(cancellationToken);
@@ -183,6 +185,7 @@ public class HierarchyRows : TableRowsBase
 	/// Use one of the factory methods in the HierarchyRows class instead.
 	/// Example: HierarchyRows rows = HierarchyRows.GetFromIdxParentId(parentId);
 	/// </summary>
+	[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 	public static async Task<HierarchyRows> GetFromIdxParentIdAsync(int parentId, CancellationToken cancellationToken = default)
 	{
 		return await new HierarchyRows.IdxParentId(parentId).ToHierarchyRowsAsync(cancellationToken);
@@ -262,6 +265,7 @@ public class HierarchyRows : TableRowsBase
 	/// Use one of the factory methods in the HierarchyRows class instead.
 	/// Example: HierarchyRows rows = HierarchyRows.GetFromIdxName(name);
 	/// </summary>
+	[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 	public static async Task<HierarchyRows> GetFromIdxNameAsync(string name, CancellationToken cancellationToken = default)
 	{
 		return await new HierarchyRows.IdxName(name).ToHierarchyRowsAsync(cancellationToken);

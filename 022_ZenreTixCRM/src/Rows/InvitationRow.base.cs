@@ -27,7 +27,7 @@ using Zomp.SyncMethodGenerator;
 namespace ZenreTix.CRM.Rows
 {
 	[ExcludeFromCodeCoverage]
-	public class InvitationRow : TableRowBase
+	public partial class InvitationRow : TableRowBase
 	{
 		private InvitationTableInfo _tableInfo;
 		protected int _persistedInvitationId;
@@ -385,6 +385,7 @@ namespace ZenreTix.CRM.Rows
 			return await query.ToInvitationRowAsync(cancellationToken);
 		}
 
+		[CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<InvitationRow> GetFromIdxInvitationIdAsync(System.Int32 invitationId, CancellationToken cancellationToken = default)
 		{
 			// Loads a single row by key. When no row matches, the result is whatever RowLoadAsync
@@ -960,7 +961,7 @@ namespace ZenreTix.CRM.Rows
 		/// used to load one row or a collection.
 		/// </summary>
 		[ExcludeFromCodeCoverage]
-		public abstract class InvitationRowIdxBase : IdxBase<InvitationTableInfo>
+		public abstract partial class InvitationRowIdxBase : IdxBase<InvitationTableInfo>
 		{
 			protected InvitationRowIdxBase() : base(TablesInfo.GetInvitationTableInfo())
 			{

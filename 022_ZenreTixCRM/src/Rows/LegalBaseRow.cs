@@ -16,7 +16,7 @@ namespace ZenreTix.CRM.Rows
     #endregion
 
     [ExcludeFromCodeCoverage]
-    public class LegalBaseRow : TableRowBase
+    public partial class LegalBaseRow : TableRowBase
     {
         #region FinalFields
 
@@ -88,6 +88,7 @@ namespace ZenreTix.CRM.Rows
         }
 
         /// <summary />
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<LegalBaseRow> GetFromIdxLegalBaseIdAsync(
                                   int legalBaseId
                                 , CancellationToken cancellationToken = default)

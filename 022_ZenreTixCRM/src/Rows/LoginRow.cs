@@ -12,7 +12,7 @@ using ZenreTix.CRM.Data;
 namespace ZenreTix.CRM.Rows
 {
     [ExcludeFromCodeCoverage]
-	public class LoginRow : TableRowBase
+	public partial class LoginRow : TableRowBase
 	{
         private LoginTableInfo _tableInfo;
 
@@ -239,6 +239,7 @@ public override object this[string fieldName]
             return row;
 		}
 
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<LoginRow> GetFromCustomSearchAsync(CustomSearch query,System.Threading.CancellationToken cancellationToken = default)
 		{
             return await query.ToLoginRowAsync(cancellationToken);
@@ -253,6 +254,7 @@ public override object this[string fieldName]
         /// Loads by key through an IdxLoginId index. If nothing matches, the index's load
         /// determines what the row holds.
         /// </summary>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<LoginRow> GetFromIdxLoginIdAsync(int loginId, System.Threading.CancellationToken cancellationToken = default)
         {
             IdxLoginId idx = new IdxLoginId(loginId);

@@ -20,7 +20,7 @@ using ZenreTix.CRM.Security;
 namespace ZenreTix.CRM.Rows
 {
     [ExcludeFromCodeCoverage]
-    public class MailAliasRows : TableRowsBase
+    public partial class MailAliasRows : TableRowsBase
     {
         internal MailAliasRows(MailAliasRow.MailAliasRowIdxBase idx) : base(idx) { }
 
@@ -129,6 +129,7 @@ namespace ZenreTix.CRM.Rows
         /// </code>
         /// </example>
         /// </summary>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<MailAliasRows> GetFromReaderAsync(SoDataReader reader, MailAliasTableInfo tableInfo, CancellationToken cancellationToken = default(CancellationToken))
         {
             MailAliasRows result = CreateNew();

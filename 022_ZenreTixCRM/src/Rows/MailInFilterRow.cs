@@ -12,13 +12,13 @@ namespace ZenreTix.CRM.Rows
     using Zomp.SyncMethodGenerator;
 
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-    public class MailInFilterRow : TableRowBase
+    public partial class MailInFilterRow : TableRowBase
     {
        /// <summary>
        /// Do not use this class directly. It is available in order to simplify creation of new instances of a MailInFilterRow
        /// </summary>
        [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-       public abstract class MailInFilterRowIdxBase : IdxBase<ZenreTix.CRM.Data.MailInFilterTableInfo>
+       public abstract partial class MailInFilterRowIdxBase : IdxBase<ZenreTix.CRM.Data.MailInFilterTableInfo>
        {
           protected MailInFilterRowIdxBase()
              : base(TablesInfo.GetMailInFilterTableInfo())
@@ -134,7 +134,7 @@ namespace ZenreTix.CRM.Rows
        } // end class IdxMailInFilterId
 
        [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-       public sealed class CustomSearch: MailInFilterRowIdx
+       public sealed partial class CustomSearch: MailInFilterRowIdx
        {
           private Restriction _restriction;
           private OrderBy _orderBy;
@@ -530,6 +530,7 @@ namespace ZenreTix.CRM.Rows
         /// </summary>
         /// <param name="mailInFilterId"></param>
         /// <returns>An instance of this class</returns>
+        [CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<MailInFilterRow> GetFromIdxMailInFilterIdAsync( int mailInFilterId, CancellationToken cancellationToken = default(CancellationToken))
         {
             // The returned row is new, not null, when no record has this id.

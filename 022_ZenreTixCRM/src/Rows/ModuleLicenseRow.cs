@@ -364,6 +364,7 @@ namespace ZenreTix.CRM.Rows
         /// Gives a row even when nothing matches, depending on how RowLoadAsync handles a miss.
         /// Check IsNew on the result rather than testing for null.
         /// </summary>
+        [CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<ModuleLicenseRow> GetFromIdxModuleLicenseIdAsync(int moduleLicenseId, CancellationToken cancellationToken = default)
         {
             IdxModuleLicenseId idx = new IdxModuleLicenseId(moduleLicenseId);

@@ -17,7 +17,7 @@ namespace ZenreTix.CRM.Rows
     /// Represents a row in the table ModuleOwner and its associated table classes
     /// </summary>
     [ExcludeFromCodeCoverage]
-    public class ModuleOwnerRow : TableRowBase
+    public partial class ModuleOwnerRow : TableRowBase
     {
         private ModuleOwnerTableInfo _tableInfo;
 
@@ -598,6 +598,7 @@ namespace ZenreTix.CRM.Rows
         /// <summary>
         /// <c>Gets a ModuleOwnerRow instance with the ModuleOwnerId that has the specified primary key. This method does not need a database connection.</c>
         /// </summary>
+        [CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<ModuleOwnerRow> GetFromIdxModuleOwnerIdAsync(int moduleOwnerId, CancellationToken cancellationToken = default)
         {
             IdxModuleOwnerId query = new IdxModuleOwnerId(moduleOwnerId);
@@ -1532,7 +1533,7 @@ namespace ZenreTix.CRM.Rows
         /// <c>Base class for the Idx_ table classes</c>
         /// </summary>
         [ExcludeFromCodeCoverage]
-        public abstract class ModuleOwnerRowIdxBase : IdxBase<ModuleOwnerTableInfo>
+        public abstract partial class ModuleOwnerRowIdxBase : IdxBase<ModuleOwnerTableInfo>
         {
             /// <summary>
             /// <c>For internal use only.</c>

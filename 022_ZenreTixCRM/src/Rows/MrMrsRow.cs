@@ -225,6 +225,7 @@ public partial class MrMrsRow : TableRowBase, IMDOListElement
 	/// </summary>
 	/// <param name="mrMrsId">MrMrsId</param>
 	/// <returns>MrMrsRow</returns>
+	[CreateSyncVersion(OmitNullableDirective = true)]
 	public static async Task<MrMrsRow> GetFromIdxMrMrsIdAsync(int mrMrsId, CancellationToken cancellationToken = default)
 	{
 		var idx = new IdxMrMrsId(mrMrsId);

@@ -17,7 +17,7 @@ namespace ZenreTix.CRM.Rows
 	/// how new child rows are prefilled.
 	/// </summary>
 	[ExcludeFromCodeCoverage]
-	public class OwnerContactLinkRows : TableRowsBase
+	public partial class OwnerContactLinkRows : TableRowsBase
 	{
 		internal OwnerContactLinkRows(OwnerContactLinkRow.OwnerContactLinkRowIdxBase idx)
 			: base(idx)
@@ -67,6 +67,7 @@ namespace ZenreTix.CRM.Rows
 			return (OwnerContactLinkRows)ClassFactory.Create(typeof(OwnerContactLinkRows));
 		}
 
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<OwnerContactLinkRows> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default)
 		{
 			return await query.ToOwnerContactLinkRowsAsync(cancellationToken).ConfigureAwait(false);

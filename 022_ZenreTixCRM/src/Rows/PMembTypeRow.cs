@@ -72,6 +72,7 @@ namespace ZenreTix.CRM.Rows
             return await query.ToPMembTypeRowAsync(cancellationToken);
         }
 
+        [CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<PMembTypeRow> GetFromIdxPMembTypeIdAsync( int pMembTypeId, CancellationToken cancellationToken = default )
         {
             IdxPMembTypeId idx = new IdxPMembTypeId( pMembTypeId );

@@ -28,7 +28,7 @@ namespace ZenreTix.CRM.Rows
     /// <para>UpdatedCount: Mandatory. This is automatically updated by the system. It is used to control that the row has not been updated by another associate while this associate has been editing the data.</para>
     /// </summary>
     [ExcludeFromCodeCoverage]
-    public class PaymentTypeRow : TableRowBase, IMDOListElement
+    public partial class PaymentTypeRow : TableRowBase, IMDOListElement
     {
         private PaymentTypeTableInfo _tableInfo;
         public override object this[string fieldName]
@@ -225,6 +225,7 @@ namespace ZenreTix.CRM.Rows
             return await query.ToPaymentTypeRowAsync( cancellationToken );
         }
 
+        [CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<PaymentTypeRow> GetFromIdxPaymentTypeIdAsync( int paymentTypeId, CancellationToken cancellationToken = default )
         {
             var idx = new IdxPaymentTypeId( paymentTypeId );
@@ -618,7 +619,7 @@ namespace ZenreTix.CRM.Rows
 
         // Row IDX classes
         [ExcludeFromCodeCoverage]
-        public abstract class PaymentTypeRowIdxBase : IdxBase<PaymentTypeTableInfo>
+        public abstract partial class PaymentTypeRowIdxBase : IdxBase<PaymentTypeTableInfo>
         {
             protected PaymentTypeRowIdxBase() : base( TablesInfo.GetPaymentTypeTableInfo() )
             {

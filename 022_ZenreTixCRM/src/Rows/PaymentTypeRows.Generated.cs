@@ -32,7 +32,7 @@ namespace ZenreTix.CRM.Rows
 	/// may result in errors.
 	/// </remarks>
     [ExcludeFromCodeCoverage]
-	public class PaymentTypeRows : TableRowsBase
+	public partial class PaymentTypeRows : TableRowsBase
 	{
         #region ".Idx Interface"
         internal PaymentTypeRows(Row.PaymentTypeRowIdxBase idx) : base(idx)
@@ -75,6 +75,7 @@ namespace ZenreTix.CRM.Rows
     /// returned; the as cast yields null if the factory hands back another type.
     /// </summary>
     public static Rows CreateNew() { return ClassFactory.Create(typeof(Rows)) as Rows; }
+    [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
     public static async Task<Rows> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default)
     {
         return await query.ToPaymentTypeRowsAsync(cancellationToken);

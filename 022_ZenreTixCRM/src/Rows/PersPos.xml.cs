@@ -322,6 +322,7 @@ namespace ZenreTix.CRM.Rows
         /// <param name="persPosId">Used in restriction <c>IdxPersPosId</c></param>
         /// <param name="cancellationToken">A cancellation token that allows the caller to cancel the asynchronous operation.</param>
         /// <returns>A new instance of PersPosRow with the properties loaded from the database.</returns>
+        [CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<PersPosRow> GetFromIdxPersPosIdAsync(int persPosId, CancellationToken cancellationToken = default)
         {
             // Goes through the index object so that the lookup, the load and the key back-fill

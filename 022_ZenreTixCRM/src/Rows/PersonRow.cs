@@ -1053,6 +1053,7 @@ namespace ZenreTix.CRM.Rows
 		/// <remarks>
 		/// Returns a PersonRow where (Person.PersonId = <c>personId</c>).
 		/// </remarks>
+		[CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<PersonRow> GetFromIdxPersonIdAsync(int personId, CancellationToken cancellationToken = default)
 		{
 			// Loading by an index for an id that is not in the table still returns a row, because

@@ -63,7 +63,7 @@ namespace ZenreTix.CRM.Rows
 	///  TableTypes: [SoUser,SoGenerateRow]
 	/// </summary>
 	[ExcludeFromCodeCoverage]
-	public class PersonRows : TableRowsBase
+	public partial class PersonRows : TableRowsBase
 	{
 		internal PersonRows(PersonRow.PersonRowIdxBase idx) : base(idx) { }
 
@@ -111,6 +111,7 @@ namespace ZenreTix.CRM.Rows
 		/// <summary>
 		/// Initializes a rows object with data from this search object.
 		/// </summary>
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<PersonRows> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default)
 		{
 			// Each GetFrom method only builds an index object and passes it to ToPersonRowsAsync,

@@ -266,6 +266,7 @@ namespace ZenreTix.CRM.Rows
 			return await query.ToPrefDescLineRowAsync(cancellationToken);
 		}
 
+		[CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<PrefDescLineRow> GetFromIdxPrefDescLineIdAsync(int prefDescLineId, CancellationToken cancellationToken = default)
 		{
 			var idx = new IdxPrefDescLineId(prefDescLineId);

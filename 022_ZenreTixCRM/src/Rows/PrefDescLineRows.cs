@@ -18,7 +18,7 @@ namespace ZenreTix.CRM.Rows;
 /// <br />
 /// </summary>
 [ExcludeFromCodeCoverage]
-public class PrefDescLineRows : TableRowsBase
+public partial class PrefDescLineRows : TableRowsBase
 {
 	/// <summary>
 	/// Initializes a new instance of <see cref="PrefDescLineRows">PrefDescLineRows</see>.<br />This constructor is for internal use only.
@@ -105,6 +105,7 @@ public class PrefDescLineRows : TableRowsBase
 	/// <param name="query">The <see cref="PrefDescLineRows.CustomSearch">CustomSearch</see> that defines which PrefDescLine rows to select.</param>
 	/// <param name="cancellationToken"> Cancels the operation.</param>
 	/// <returns><see cref="PrefDescLineRows">PrefDescLineRows</see></returns>
+	[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 	public static async Task<PrefDescLineRows> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default)
 		=> await query.ToPrefDescLineRowsAsync(cancellationToken);
 

@@ -268,6 +268,7 @@ namespace ZenreTix.CRM.Rows
 		/// </summary>
 		/// <param name="prefDescId"></param>
 		/// <returns></returns>
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<PrefDescRow> GetFromIdxPrefDescIdAsync(int prefDescId, CancellationToken cancellationToken = default)
 		{
 			// Lookup by primary key; for an id with no row the result is a new row whose current

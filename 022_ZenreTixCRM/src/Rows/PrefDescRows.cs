@@ -14,7 +14,7 @@ using ZenreTix.CRM.Data;
 namespace ZenreTix.CRM.Rows
 {
   [ExcludeFromCodeCoverage]
-  public class PrefDescRows : TableRowsBase
+  public partial class PrefDescRows : TableRowsBase
   {
     internal PrefDescRows(PrefDescRow.PrefDescRowIdxBase idx)
       : base(idx)
@@ -83,6 +83,7 @@ namespace ZenreTix.CRM.Rows
     }
 
 
+    [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
     public static async Task<PrefDescRows> GetFromCustomSearchAsync(PrefDescRows.CustomSearch query, CancellationToken cancellationToken = default) 
     { 
       return await query.ToPrefDescRowsAsync(cancellationToken); 

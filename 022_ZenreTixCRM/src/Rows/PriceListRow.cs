@@ -12,7 +12,7 @@ using System.Diagnostics.CodeAnalysis;
 namespace ZenreTix.CRM.Rows
 {
 	[ExcludeFromCodeCoverage]
-	public class PriceListRow : TableRowBase
+	public partial class PriceListRow : TableRowBase
 	{
 		private PriceListTableInfo _tableInfo;
 		
@@ -334,6 +334,7 @@ namespace ZenreTix.CRM.Rows
 
 		public static PriceListRow GetFromCustomSearch(CustomSearch query) => query.ToPriceListRow();
 
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async System.Threading.Tasks.Task<PriceListRow> GetFromIdxPriceListIdAsync(int priceListId, System.Threading.CancellationToken cancellationToken = default)
 		{
 			var idx = new IdxPriceListId(priceListId);

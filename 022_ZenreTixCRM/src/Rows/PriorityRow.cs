@@ -15,7 +15,7 @@ namespace ZenreTix.CRM.Rows
     /// <include file="Comments.xml" path='docs/member[@name="PriorityRow"]/*' />
     #endregion
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-    public class PriorityRow : global::ZenreTix.CRM.Rows.TableRowBase, global::ZenreTix.CRM.Rows.IMDOListElement
+    public partial class PriorityRow : global::ZenreTix.CRM.Rows.TableRowBase, global::ZenreTix.CRM.Rows.IMDOListElement
     {
         private PriorityTableInfo _tableInfo;
 
@@ -426,6 +426,7 @@ namespace ZenreTix.CRM.Rows
             return row;
         }
 
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<PriorityRow> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default(CancellationToken))
         {
             return await query.ToPriorityRowAsync(cancellationToken);
@@ -436,6 +437,7 @@ namespace ZenreTix.CRM.Rows
             return query.ToPriorityRow();
         }
 
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<PriorityRow> GetFromIdxPriorityIdAsync(int priorityId, CancellationToken cancellationToken = default(CancellationToken))
         {
             var idxPriorityId = new IdxPriorityId(priorityId);

@@ -394,6 +394,7 @@ namespace ZenreTix.CRM.Rows
         /// <summary>
         /// Create a new row asynchronously, and load it [<c>async</c>]. 
         /// </summary>
+        [CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<ProbRow> GetFromIdxProbIdAsync(
             int probId,
             CancellationToken cancellationToken = default

@@ -251,6 +251,7 @@ namespace ZenreTix.CRM.Rows
         /// Lookup by primary key. The returned row is built from the index, so the requested id is
         /// placed on it by UpdateRow.
         /// </summary>
+        [CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<ProductCategoryRow> GetFromIdxProductCategoryIdAsync(int productCategoryId, CancellationToken cancellationToken = default)
         {
             IdxProductCategoryId c = new IdxProductCategoryId(productCategoryId);

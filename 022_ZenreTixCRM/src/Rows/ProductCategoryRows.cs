@@ -12,7 +12,7 @@ using System.Diagnostics.CodeAnalysis;
 namespace ZenreTix.CRM.Rows
     {
     [ExcludeFromCodeCoverage]
-    public class ProductCategoryRows : TableRowsBase
+    public partial class ProductCategoryRows : TableRowsBase
         {
         internal ProductCategoryRows(ProductCategoryRow.ProductCategoryRowIdxBase idx) : base(idx)
             {
@@ -71,6 +71,7 @@ namespace ZenreTix.CRM.Rows
             return (ProductCategoryRows)ClassFactory.Create(typeof(ProductCategoryRows));
             }
 
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<ProductCategoryRows> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default)
             {
             // The query itself runs the select with its current restriction and ordering.

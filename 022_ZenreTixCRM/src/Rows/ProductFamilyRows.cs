@@ -30,7 +30,7 @@ namespace ZenreTix.CRM.Rows
 	/// Table: ProductFamily
 	/// </summary>
 	[ExcludeFromCodeCoverage]
-	public class ProductFamilyRows : TableRowsBase
+	public partial class ProductFamilyRows : TableRowsBase
 	{
 		#region Rows specific methods
 		#region Constructor overrides
@@ -102,6 +102,7 @@ namespace ZenreTix.CRM.Rows
 		/// </summary>
 		/// <param name="query">A CustomSearch query to as base for the search.</param>
 		/// <returns></returns>
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<ProductFamilyRows> GetFromCustomSearchAsync(ProductFamilyRows.CustomSearch query, CancellationToken cancellationToken = default)
 		{
 			// The search itself is done by the query. This method only awaits it and returns its

@@ -17,7 +17,7 @@ namespace ZenreTix.CRM.Rows
 	/// The class has methods, indexes and a special QuickSearch.
 	/// </summary>
 	[ExcludeFromCodeCoverage] // Most if not all coverage here comes from ApplicationTests or other projects.
-	public class ProductRows : TableRowsBase
+	public partial class ProductRows : TableRowsBase
 	{
 		/// <summary>
 		/// Rows can't be created directly. Use CreateNew instead.
@@ -84,6 +84,7 @@ namespace ZenreTix.CRM.Rows
 		/// <summary>
 		/// Returns a list of ProductRows based on a custom search - LINQ
 		/// </summary>
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async System.Threading.Tasks.Task<ProductRows> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default)
 		{
 			return await query.ToProductRowsAsync(cancellationToken);

@@ -16,7 +16,7 @@ namespace ZenreTix.CRM.Rows;
 /// each new child row.
 /// </summary>
 [ExcludeFromCodeCoverage]
-public class ProductTypeRows : TableRowsBase
+public partial class ProductTypeRows : TableRowsBase
 {
     internal ProductTypeRows(ProductTypeRow.ProductTypeRowIdxBase idx) : base(idx) { }
 
@@ -69,6 +69,7 @@ public class ProductTypeRows : TableRowsBase
         return ((ProductTypeRows)ZenreTix.Factory.ClassFactory.Create(typeof(ProductTypeRows)));
     }
 
+    [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
     public static async Task<ProductTypeRows> GetFromCustomSearchAsync(ProductTypeRows.CustomSearch query, CancellationToken cancellationToken = default)
     {
         return await query.ToProductTypeRowsAsync(cancellationToken);

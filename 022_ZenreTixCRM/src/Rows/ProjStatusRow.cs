@@ -111,6 +111,7 @@ namespace ZenreTix.CRM.Rows
         /// <summary>
         /// Generated helper function.
         /// </summary>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<ProjStatusRow> GetFromIdxProjStatusIdAsync(int projStatusId, CancellationToken cancellationToken = default(CancellationToken))
         {
             IdxProjStatusId idx = new IdxProjStatusId(projStatusId);

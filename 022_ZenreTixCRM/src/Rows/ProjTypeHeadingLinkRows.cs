@@ -20,7 +20,7 @@ namespace ZenreTix.CRM.Rows
 	/// or use the GetRowsxxx to get table (also GetWhere for conditions not defined ie. UserGet(filter))
 	/// </summary>
 	[ExcludeFromCodeCoverage]
-	public class ProjTypeHeadingLinkRows: TableRowsBase
+	public partial class ProjTypeHeadingLinkRows: TableRowsBase
 	{
         /// <summary>
         /// use ProjTypeHeadingLinkRow.GetWhere(Idx...)
@@ -96,6 +96,7 @@ namespace ZenreTix.CRM.Rows
 				/// <summary>
 		/// Get Rows from a custom defined search, see ProjTypeHeadingLinkRows.CustomSearch
 		/// </summary>
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<ProjTypeHeadingLinkRows> GetFromCustomSearchAsync(ProjTypeHeadingLinkRows.CustomSearch query, CancellationToken cancellationToken = default)
 		{
 						return await query.ToProjTypeHeadingLinkRowsAsync(cancellationToken);

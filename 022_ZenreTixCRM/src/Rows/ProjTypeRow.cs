@@ -115,6 +115,7 @@ namespace ZenreTix.CRM.Rows
         /// Builds a key index and loads through it. The row is returned whether or not a record
         /// matched.
         /// </summary>
+        [CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<ProjTypeRow> GetFromIdxProjTypeIdAsync(int projTypeId,
             CancellationToken cancellationToken = default(CancellationToken))
         {

@@ -303,6 +303,7 @@ namespace ZenreTix.CRM.Rows
         // This allows shadowing from ProjectMemberRowIdx
         // (ReSharper complains because it does not know better)
         // ReSharper disable once UnusedMember.Global
+        [CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<ProjectMemberRow> GetFromIdxProjectmemberIdAsync(Int32 projectmemberId, CancellationToken cancellationToken = default(CancellationToken))
         {
             IdxProjectmemberId idx = new IdxProjectmemberId(projectmemberId);

@@ -18,7 +18,7 @@ namespace ZenreTix.CRM.Rows
     /// by key and fill key columns on new rows.
     /// </summary>
     [ExcludeFromCodeCoverage]
-    public class ProjectMemberRows : TableRowsBase
+    public partial class ProjectMemberRows : TableRowsBase
     {
         internal ProjectMemberRows(ProjectMemberRow.ProjectMemberRowIdxBase idx) : base(idx) { }
 
@@ -63,6 +63,7 @@ namespace ZenreTix.CRM.Rows
             return (ProjectMemberRows)ClassFactory.Create(typeof(ProjectMemberRows));
         }
 
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<ProjectMemberRows> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default)
         {
             return await query.ToProjectMemberRowsAsync(cancellationToken);

@@ -18,7 +18,7 @@ namespace ZenreTix.CRM.Rows
     /// Reset. Most getters and setters check the user's field rights through _sentries.
     /// </summary>
     [ExcludeFromCodeCoverage]
-    public class ProjectRow : TableRowBase
+    public partial class ProjectRow : TableRowBase
     {
         /// <summary>
         /// Replaced in OnLoad by the table info the reader was read with, so it can differ from the
@@ -601,6 +601,7 @@ namespace ZenreTix.CRM.Rows
         /// Runs the search and returns the first matching row. It is loaded through the search
         /// index.
         /// </summary>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<ProjectRow> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default)
         {
             return await query.ToProjectRowAsync(cancellationToken);
@@ -610,6 +611,7 @@ namespace ZenreTix.CRM.Rows
       /// Returns a ProjectRow for the given id. IdxProjectId.UpdateRow puts the id in the current
       /// ProjectId.
       /// </summary>
+      [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
       public static async Task<ProjectRow> GetFromIdxProjectIdAsync(int projectId, CancellationToken cancellationToken = default)
         {
             IdxProjectId idx = new IdxProjectId(projectId);

@@ -313,6 +313,7 @@ namespace ZenreTix.CRM.Rows
 		/// Use this method to return an instance of <see cref="ProjectTypeStatusLinkRow"/> for the data pointed at by this instance of <see cref="IdxProjectTypeStatusLinkId"/>.
 		/// </summary>
 		/// <returns>An instance of <see cref="ProjectTypeStatusLinkRow"/>.</returns>
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async System.Threading.Tasks.Task<ProjectTypeStatusLinkRow> GetFromIdxProjectTypeStatusLinkIdAsync(int projectTypeStatusLinkId, System.Threading.CancellationToken cancellationToken = default)
 		{
 			var index = new IdxProjectTypeStatusLinkId(projectTypeStatusLinkId);

@@ -17,7 +17,7 @@ namespace ZenreTix.CRM.Rows;
 /// </summary>
 [ExcludeFromCodeCoverage]
 [SuppressMessage("Microsoft.Design", "CA1052:StaticHolderTypesShouldBeSealed", Justification = "Due to historic reasons this class is not static")]
-public class PushNotificationServiceRows : TableRowsBase {
+public partial class PushNotificationServiceRows : TableRowsBase {
 
    /// <summary>
    /// The indexer for the collection.
@@ -112,6 +112,7 @@ public class PushNotificationServiceRows : TableRowsBase {
    ///           PushNotificationServiceRows rows = PushNotificationServiceRows.GetFromCustomSearch(query);
    /// </code>
    /// </example>
+   [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
    public static async System.Threading.Tasks.Task<PushNotificationServiceRows> GetFromCustomSearchAsync(PushNotificationServiceRows.CustomSearch query, System.Threading.CancellationToken cancellationToken = default)
    {
       return await query.ToPushNotificationServiceRowsAsync(cancellationToken);

@@ -27,7 +27,7 @@ namespace ZenreTix.CRM.Rows
 	/// and presets fields on rows it creates.
 	/// </summary>
 	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-	public class QuickReplyRows : TableRowsBase
+	public partial class QuickReplyRows : TableRowsBase
 	{
 		internal QuickReplyRows(QuickReplyRow.QuickReplyRowIdxBase idx)
 			: base(idx)
@@ -139,6 +139,7 @@ namespace ZenreTix.CRM.Rows
 
 		}
 
+		[CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<QuickReplyRows> GetFromCustomSearchAsync(
 			CustomSearch query,
 			CancellationToken cancellationToken = default)

@@ -18,7 +18,7 @@ using ZenreTix.Encryption;
 namespace ZenreTix.CRM.Rows;
 
 [ExcludeFromCodeCoverage]
-public class QuoteAlternativeRows : TableRowsBase
+public partial class QuoteAlternativeRows : TableRowsBase
 {
     internal QuoteAlternativeRows(QuoteAlternativeRow.QuoteAlternativeRowIdxBase idx)
         : base(idx)
@@ -67,6 +67,7 @@ public class QuoteAlternativeRows : TableRowsBase
         return (QuoteAlternativeRows)Factory.ClassFactory.Create(typeof(QuoteAlternativeRows));
     }
 
+    [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
     public static async Task<QuoteAlternativeRows> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default)
     {
         return await query.ToQuoteAlternativeRowsAsync(cancellationToken);
@@ -77,6 +78,7 @@ public class QuoteAlternativeRows : TableRowsBase
         return await new IdxERPQuoteAlternativeKey(eRPQuoteAlternativeKey).ToQuoteAlternativeRowsAsync(cancellationToken);
     }
     
+    [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
     public static async Task<QuoteAlternativeRows> GetFromIdxQuoteVersionIdAsync(int quoteVersionId, CancellationToken cancellationToken = default)
     {
         return await new IdxQuoteVersionId(quoteVersionId).ToQuoteAlternativeRowsAsync(cancellationToken);

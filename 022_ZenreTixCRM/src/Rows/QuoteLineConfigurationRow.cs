@@ -12,7 +12,7 @@ using Zomp.SyncMethodGenerator;
 namespace ZenreTix.CRM.Rows
 {
 [ExcludeFromCodeCoverage]
-	public class QuoteLineConfigurationRow : TableRowBase
+	public partial class QuoteLineConfigurationRow : TableRowBase
 	{
 		protected int _persistedQuoteLineConfigurationId;
 		protected short _persistedInUse;
@@ -379,6 +379,7 @@ namespace ZenreTix.CRM.Rows
 			return await query.ToQuoteLineConfigurationRowAsync(cancellationToken);
 		}
 
+		[CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<QuoteLineConfigurationRow> GetFromIdxQuoteLineConfigurationIdAsync(int quoteLineConfigurationId, CancellationToken cancellationToken = default)
 		{
 			IdxQuoteLineConfigurationId idx = new IdxQuoteLineConfigurationId(quoteLineConfigurationId);
@@ -386,7 +387,7 @@ namespace ZenreTix.CRM.Rows
 		}
 
 		[ExcludeFromCodeCoverage]
-		public abstract class QuoteLineConfigurationRowIdxBase : IdxBase<ZenreTix.CRM.Data.QuoteLineConfigurationTableInfo>
+		public abstract partial class QuoteLineConfigurationRowIdxBase : IdxBase<ZenreTix.CRM.Data.QuoteLineConfigurationTableInfo>
 		{
 			protected QuoteLineConfigurationRowIdxBase() : base(TablesInfo.GetQuoteLineConfigurationTableInfo())
 			{

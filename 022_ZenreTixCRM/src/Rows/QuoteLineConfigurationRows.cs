@@ -18,7 +18,7 @@ using ZenreTix.CRM.Consistency;
 namespace ZenreTix.CRM.Rows
 {
     [ExcludeFromCodeCoverage]
-    public class QuoteLineConfigurationRows : TableRowsBase
+    public partial class QuoteLineConfigurationRows : TableRowsBase
     {
         /// <summary>
         /// The index given here is kept as _idx and is applied to every row made through AddNew.
@@ -74,6 +74,7 @@ namespace ZenreTix.CRM.Rows
             return (QuoteLineConfigurationRows)ClassFactory.Create(typeof(QuoteLineConfigurationRows));
         }
 
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<QuoteLineConfigurationRows> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default)
         {
             return await query.ToQuoteLineConfigurationRowsAsync(cancellationToken);

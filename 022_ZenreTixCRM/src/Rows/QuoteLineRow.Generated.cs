@@ -216,6 +216,7 @@ namespace ZenreTix.CRM.Rows {
         /// <param name="quoteLineId"></param>
         /// <param name="cancellationToken">A cancellation token. Optional.</param>
         /// <returns>New instance of <see cref="QuoteLineRow"/></returns>
+        [CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<QuoteLineRow> GetFromIdxQuoteLineIdAsync(int quoteLineId, CancellationToken cancellationToken = default)
         {
             // The lookup goes through the primary-key index, so at most one row can match.
@@ -2746,7 +2747,7 @@ namespace ZenreTix.CRM.Rows {
         /// A common base class for QuoteLine indeces.
         /// </summary>
         [ExcludeFromCodeCoverage]
-        public abstract class QuoteLineRowIdxBase : IdxBase<QuoteLineTableInfo>
+        public abstract partial class QuoteLineRowIdxBase : IdxBase<QuoteLineTableInfo>
         {
             /// <summary>
             /// Default constructor.

@@ -28,7 +28,7 @@ namespace ZenreTix.CRM.Rows;
 /// custom search) or filled by hand.
 /// </summary>
 [ExcludeFromCodeCoverage]
-public class QuoteLineRows : TableRowsBase
+public partial class QuoteLineRows : TableRowsBase
 {
     [ExcludeFromCodeCoverage]
     public abstract class QuoteLineRowsIdx : QuoteLineRow.QuoteLineRowIdxBase {
@@ -81,7 +81,7 @@ public class QuoteLineRows : TableRowsBase
     /// Free-form query. The caller supplies the restriction and ordering instead of a fixed key.
     /// </summary>
     [ExcludeFromCodeCoverage]
-    public sealed class CustomSearch : QuoteLineRows.QuoteLineRowsIdx
+    public sealed partial class CustomSearch : QuoteLineRows.QuoteLineRowsIdx
     {
         private Restriction _restriction;
         private OrderBy _orderBy;
@@ -195,10 +195,12 @@ public class QuoteLineRows : TableRowsBase
         { 
             return (QuoteLineRows)ClassFactory.Create(typeof(QuoteLineRows));
         }
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<QuoteLineRows> GetFromCustomSearchAsync(QuoteLineRows.CustomSearch query, CancellationToken cancellationToken = default(CancellationToken))
         {
             return await query.ToQuoteLineRowsAsync(cancellationToken);
         }
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<QuoteLineRows> GetFromIdxQuoteAlternativeIdAsync(int quoteAlternativeId, CancellationToken cancellationToken = default(CancellationToken))
         {
             return await new QuoteLineRows.IdxQuoteAlternativeId(quoteAlternativeId).ToQuoteLineRowsAsync(cancellationToken);

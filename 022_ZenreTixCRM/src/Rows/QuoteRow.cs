@@ -13,7 +13,7 @@ namespace ZenreTix.CRM.Rows
     /// ZenreTix.CRM.Rows.QuoteRow
     /// </summary>
     [ExcludeFromCodeCoverage]
-    public class QuoteRow : TableRowBase
+    public partial class QuoteRow : TableRowBase
     {
         QuoteTableInfo _tableInfo;
 
@@ -386,6 +386,7 @@ namespace ZenreTix.CRM.Rows
             return await query.ToQuoteRowAsync(cancellationToken);
         }
 
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<QuoteRow> GetFromIdxQuoteIdAsync(int quoteId, System.Threading.CancellationToken cancellationToken = default)
         {
             // This loads by primary key through an IdxQuoteId built from the given key.
@@ -1073,7 +1074,7 @@ namespace ZenreTix.CRM.Rows
         /// IdxBase
         /// </summary>
         [ExcludeFromCodeCoverage]
-        public abstract class QuoteRowIdxBase : IdxBase<QuoteTableInfo>
+        public abstract partial class QuoteRowIdxBase : IdxBase<QuoteTableInfo>
         {
             /// <summary>
             /// Every idx uses the default quote table info.

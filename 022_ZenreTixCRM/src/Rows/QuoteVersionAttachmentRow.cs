@@ -17,7 +17,7 @@ namespace ZenreTix.CRM.Rows
     /// Row in database table QuoteVersionAttachment
     /// </summary>
     [ExcludeFromCodeCoverage]
-    public class QuoteVersionAttachmentRow : TableRowBase
+    public partial class QuoteVersionAttachmentRow : TableRowBase
     {
         private QuoteVersionAttachmentTableInfo _tableInfo;
 
@@ -295,6 +295,7 @@ namespace ZenreTix.CRM.Rows
             return await query.ToQuoteVersionAttachmentRowAsync(cancellationToken);
         }
 
+        [CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<QuoteVersionAttachmentRow> GetFromIdxQuoteVersionAttachmentIdAsync(int quoteVersionAttachmentId, CancellationToken cancellationToken = default)
         {
             IdxQuoteVersionAttachmentId query = new IdxQuoteVersionAttachmentId(quoteVersionAttachmentId);
@@ -667,7 +668,7 @@ namespace ZenreTix.CRM.Rows
         /// Base class for generated QuoteVersionAttachment Index classes
         /// </summary>
         [ExcludeFromCodeCoverage]
-        public abstract class QuoteVersionAttachmentRowIdxBase : IdxBase<QuoteVersionAttachmentTableInfo>
+        public abstract partial class QuoteVersionAttachmentRowIdxBase : IdxBase<QuoteVersionAttachmentTableInfo>
         {
             protected QuoteVersionAttachmentRowIdxBase() : base (TablesInfo.GetQuoteVersionAttachmentTableInfo()) {}
             

@@ -10,7 +10,7 @@ namespace ZenreTix.CRM.Rows
   /// RowPlural for QuoteVersionAttachmentTable
   /// </summary>
   [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-  public class QuoteVersionAttachmentRows : TableRowsBase
+  public partial class QuoteVersionAttachmentRows : TableRowsBase
   {
     internal QuoteVersionAttachmentRows(QuoteVersionAttachmentRow.QuoteVersionAttachmentRowIdxBase idx)
         : base(idx)
@@ -49,6 +49,7 @@ namespace ZenreTix.CRM.Rows
       return (QuoteVersionAttachmentRows)ZenreTix.Factory.ClassFactory.Create(typeof(QuoteVersionAttachmentRows));
     }
 
+    [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
     public static async System.Threading.Tasks.Task<QuoteVersionAttachmentRows> GetFromCustomSearchAsync(
       QuoteVersionAttachmentRows.CustomSearch query, System.Threading.CancellationToken cancellationToken = default)
     {

@@ -359,6 +359,7 @@ namespace ZenreTix.CRM.Rows
         /// </summary>
         /// <param name="quoteVersionId">The value of the quoteVersionId field.</param>
         /// <returns>A QuoteVersionRow based on the supplied primary key.</returns>
+        [CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<QuoteVersionRow> GetFromIdxQuoteVersionIdAsync(int quoteVersionId, CancellationToken cancellationToken = default)
         {
             // This loads by key alone; the index supplies the restriction and sets the row's

@@ -16,7 +16,7 @@ using System.Threading;
 namespace ZenreTix.CRM.Rows
 {
     [ExcludeFromCodeCoverage]
-    public class QuoteVersionRows : TableRowsBase
+    public partial class QuoteVersionRows : TableRowsBase
     {
         /// <summary>
         /// Creation only allowed through CreateNew
@@ -277,6 +277,7 @@ namespace ZenreTix.CRM.Rows
         #endregion
 
         #region async
+        [CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<QuoteVersionRows> GetFromCustomSearchAsync(QuoteVersionRows.CustomSearch query, CancellationToken cancellationToken = default(CancellationToken))
         {
             return await query.ToQuoteVersionRowsAsync(cancellationToken);
@@ -287,6 +288,7 @@ namespace ZenreTix.CRM.Rows
             return await new IdxERPQuoteVersionKey(eRPQuoteVersionKey).ToQuoteVersionRowsAsync(cancellationToken);
         }
 
+        [CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<QuoteVersionRows> GetFromIdxQuoteIdAsync(int quoteId, CancellationToken cancellationToken = default(CancellationToken))
         {
             return await new IdxQuoteId(quoteId).ToQuoteVersionRowsAsync(cancellationToken);

@@ -350,6 +350,7 @@ namespace ZenreTix.CRM.Rows
             return await query.ToReasonRowAsync(cancellationToken);
         }
 
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async System.Threading.Tasks.Task<ReasonRow> GetFromIdxReasonIdAsync(int reasonId, System.Threading.CancellationToken cancellationToken = default)
         {
             var query = new IdxReasonId(reasonId);
@@ -797,7 +798,7 @@ public override void Validate(RowValidator rowValidator)
         /// Base class for all indices on the Reason table.
         /// </summary>
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-        public abstract class ReasonRowIdxBase : IdxBase<ReasonTableInfo>
+        public abstract partial class ReasonRowIdxBase : IdxBase<ReasonTableInfo>
         {
             protected ReasonRowIdxBase() : base(TablesInfo.GetReasonTableInfo())
             {

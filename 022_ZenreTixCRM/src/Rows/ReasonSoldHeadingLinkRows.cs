@@ -16,7 +16,7 @@ using ZenreTix.LocalObjects;
 namespace ZenreTix.CRM.Rows
 {
 [ExcludeFromCodeCoverage]
-public class ReasonSoldHeadingLinkRows : TableRowsBase
+public partial class ReasonSoldHeadingLinkRows : TableRowsBase
     {
         internal ReasonSoldHeadingLinkRows(ReasonSoldHeadingLinkRow.ReasonSoldHeadingLinkRowIdxBase idx)
             : base(idx)
@@ -118,6 +118,7 @@ public class ReasonSoldHeadingLinkRows : TableRowsBase
         /// </example>
         /// </summary>
         /// <returns></returns>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<ReasonSoldHeadingLinkRows> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default)
         {
             return await query.ToReasonSoldHeadingLinkRowsAsync(cancellationToken);

@@ -15,7 +15,7 @@ namespace ZenreTix.CRM.Rows {
     /// </summary>
     /// <see cref="ReasonSoldRow.ReasonSoldRowIdxBase"/>
     [ExcludeFromCodeCoverage]
-    public class ReasonSoldRow : TableRowBase, IMDOListElement {
+    public partial class ReasonSoldRow : TableRowBase, IMDOListElement {
         /// <summary>
         /// Set once by the constructor from the index or the shared table layout, and replaced by
         /// OnLoad with the layout the row was read through, so field lookups always use the layout
@@ -415,6 +415,7 @@ namespace ZenreTix.CRM.Rows {
         /// <param name="reasonSoldId"></param>
         /// <param name="cancellationToken">A token that can have cancellation requested on it.</param>
         /// <returns>The ReasonSoldRow that matches the search criteria of the index.</returns>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<ReasonSoldRow> GetFromIdxReasonSoldIdAsync(int reasonSoldId, CancellationToken cancellationToken = default(CancellationToken)) {
             ReasonSoldRow.IdxReasonSoldId idx = new ReasonSoldRow.IdxReasonSoldId(reasonSoldId);
             return await idx.ToReasonSoldRowAsync(cancellationToken);
@@ -982,7 +983,7 @@ namespace ZenreTix.CRM.Rows {
         /// A base class row index for the ReasonSold table. See also the ZenreTix.CRM.Rows.ReasonSoldRow.ReasonSoldRowIdx that can be derived to get user specific indexes.
         /// </summary>
         [ExcludeFromCodeCoverage]
-        public abstract class ReasonSoldRowIdxBase : IdxBase<ReasonSoldTableInfo> {
+        public abstract partial class ReasonSoldRowIdxBase : IdxBase<ReasonSoldTableInfo> {
 
             /// <summary>
             /// This constructor is used by the derived classes.

@@ -367,6 +367,7 @@ namespace ZenreTix.CRM.Rows
 		/// <param name="reasonStalledId">
 		/// Parameter specified from the primary key database-field.
 		/// </param>
+		[CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<ReasonStalledRow> GetFromIdxReasonStalledIdAsync(int reasonStalledId, System.Threading.CancellationToken cancellationToken = default)
 		{
 			IdxReasonStalledId querier = new IdxReasonStalledId(reasonStalledId);
@@ -982,7 +983,7 @@ namespace ZenreTix.CRM.Rows
 		/// object was found from.
 		/// 		</summary>
 		[ExcludeFromCodeCoverage]
-		public abstract class ReasonStalledRowIdxBase : IdxBase<ReasonStalledTableInfo>
+		public abstract partial class ReasonStalledRowIdxBase : IdxBase<ReasonStalledTableInfo>
 		{
 			protected ReasonStalledRowIdxBase() : base(TablesInfo.GetReasonStalledTableInfo()) { }
 			/// Use the inherited TableInfo property instead.

@@ -191,6 +191,7 @@ namespace ZenreTix.CRM.Rows
         /// </summary>
         /// <param name = "recurrenceRuleId"></param>
         /// <param name = "cancellationToken">Optional cancellation token to abort the task.</param>
+        [CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<RecurrenceRuleRow> GetFromIdxRecurrenceRuleIdAsync(int recurrenceRuleId, CancellationToken cancellationToken = default)
         {
             IdxRecurrenceRuleId idx = new IdxRecurrenceRuleId(recurrenceRuleId);

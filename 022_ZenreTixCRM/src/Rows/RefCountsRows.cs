@@ -19,7 +19,7 @@ namespace ZenreTix.CRM.Rows
     /// that load rows by field, by record, or by both.
     /// </summary>
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-    public class RefCountsRows : TableRowsBase
+    public partial class RefCountsRows : TableRowsBase
     {
         internal RefCountsRows(RefCountsRow.RefCountsRowIdxBase idx) : base(idx)
         {
@@ -65,6 +65,7 @@ namespace ZenreTix.CRM.Rows
             return (RefCountsRows) ZenreTix.Factory.ClassFactory.Create(typeof(RefCountsRows));
         }//CreateNew()
 
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<RefCountsRows> GetFromCustomSearchAsync(RefCountsRows.CustomSearch query, System.Threading.CancellationToken cancellationToken = default)
         {
             return await query.ToRefCountsRowsAsync(cancellationToken);

@@ -25,12 +25,12 @@ namespace ZenreTix.CRM.Rows
     //TableRowBase.
     //</summary>
     [ExcludeFromCodeCoverage]
-    public class RelationDefinitionRow : TableRowBase
+    public partial class RelationDefinitionRow : TableRowBase
     {
         #region AUTO SELECT - DO NOT CHANGE!!!!!!!!!!!!!!!!!!!
 
         [ExcludeFromCodeCoverage]
-        public abstract class RelationDefinitionRowIdxBase : IdxBase<RelationDefinitionTableInfo>
+        public abstract partial class RelationDefinitionRowIdxBase : IdxBase<RelationDefinitionTableInfo>
         {
             protected RelationDefinitionRowIdxBase()
                 : base(TablesInfo.GetRelationDefinitionTableInfo())
@@ -762,6 +762,7 @@ namespace ZenreTix.CRM.Rows
         /// Creates a new RelationDefinitionRow-object based on index IdxReldefId.
         /// </summary>
         /// <param name="reldefId">reldefId for query</param>
+        [CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<RelationDefinitionRow> GetFromIdxReldefIdAsync(int reldefId, CancellationToken cancellationToken = default)
         {
             var query = new IdxReldefId(reldefId);

@@ -25,7 +25,7 @@ namespace ZenreTix.CRM.Rows
 	/// Represents a single record in the sales relation table.
 	/// </summary>
 	[ExcludeFromCodeCoverage]
-	public class RelationsRow : TableRowBase
+	public partial class RelationsRow : TableRowBase
 	{
 		/// <summary>
 		/// Returns the table information for <see cref="RelationsRow">RelationsRows</see>.
@@ -504,6 +504,7 @@ namespace ZenreTix.CRM.Rows
 		/// RelationsRow row = await RelationsRow.GetFromIdxRelationIdAsync(myRelationId);
 		/// </para>
 		/// </summary>
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<RelationsRow> GetFromIdxRelationIdAsync(int relationId, CancellationToken cancellationToken = default)
 		{
 			RelationsRow.IdxRelationId idx = new RelationsRow.IdxRelationId(relationId);

@@ -93,6 +93,7 @@ namespace ZenreTix.CRM.Rows
 		/// <summary>
 		/// <para>Searches for an exact match in ReplyTemplate using the primary key. Changes to the returned row will be saved to the database.</para>
 		/// </summary>
+		[CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<ReplyTemplateRow> GetFromIdxReplyTemplateIdAsync(int replyTemplateId, CancellationToken cancellationToken = default(CancellationToken))
 		{
 			var query = new IdxReplyTemplateId(replyTemplateId);

@@ -198,6 +198,7 @@ namespace ZenreTix.CRM.Rows
         }
 
         /// <summary>Loads a row based on the index. Will return null if no row could be found.</summary>
+        [CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<ResourceOverrideRow> GetFromIdxResourceNameCultureAsync(string resourceName, string culture, CancellationToken cancellationToken = default(CancellationToken)) {
             // Name and culture together select one row. The summary states null when nothing
             // matches.

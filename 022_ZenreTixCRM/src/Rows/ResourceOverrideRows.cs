@@ -22,7 +22,7 @@ namespace ZenreTix.CRM.Rows
 	/// Represents a set of rows of table 'ResourceOverride'
 	/// </summary>
 	[ExcludeFromCodeCoverage]
-	public class ResourceOverrideRows : TableRowsBase
+	public partial class ResourceOverrideRows : TableRowsBase
 	{
 		// Constructors
 
@@ -114,6 +114,7 @@ namespace ZenreTix.CRM.Rows
 		/// Looks up 'ResourceOverride' from the database as an async call. The Index is part of the Index, with the Where 'ResourceName' LIKE. Supports using wildcards inside the string, or by specifying the StringComparison type of contains, ends with and starts with.  You can also instantiate the Idx object yourself, and wrap that in a 'ResourceOverrideRows' call.
 		/// </summary>
 		/// <param name="resourceName">The name of the overridden resource.</param>
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<ResourceOverrideRows> GetFromIdxResourceNameAsync(string resourceName, CancellationToken cancellationToken = default)
 			=> await new IdxResourceName(resourceName).ToResourceOverrideRowsAsync(cancellationToken);
 

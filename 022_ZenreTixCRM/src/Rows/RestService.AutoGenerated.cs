@@ -5,7 +5,7 @@ namespace ZenreTix.CRM.Rows {
     /// Represents a row in the DashboardTileDefinition table.
     /// </summary>
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage()]
-    public class DashboardTileDefinitionRow : TableRowBase {
+    public partial class DashboardTileDefinitionRow : TableRowBase {
         
         private ZenreTix.CRM.Data.DashboardTileDefinitionTableInfo _tableInfo;
         
@@ -488,6 +488,7 @@ namespace ZenreTix.CRM.Rows {
         /// Gets a new filled DashboardTileDefinitionRow from db (asynchronously), using the specified identifiers.
         /// </summary>
         /// <param name="dashboardTileDefinitionId">Value for the DashboardTileDefinitionId field.</param>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async System.Threading.Tasks.Task<DashboardTileDefinitionRow> GetFromIdxDashboardTileDefinitionIdAsync(int dashboardTileDefinitionId, System.Threading.CancellationToken cancellationToken = default(System.Threading.CancellationToken)) {
             DashboardTileDefinitionRow.IdxDashboardTileDefinitionId idx2 = new DashboardTileDefinitionRow.IdxDashboardTileDefinitionId(dashboardTileDefinitionId);
             return await idx2.ToDashboardTileDefinitionRowAsync(cancellationToken);

@@ -357,6 +357,7 @@ namespace ZenreTix.CRM.Rows
 			return await query.ToRoleRowAsync(cancellationToken);
 		}
 
+		[CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<RoleRow> GetFromIdxRoleIdAsync(int roleId, System.Threading.CancellationToken cancellationToken = default)
 		{
 			IdxRoleId idx = new IdxRoleId(roleId);

@@ -14,7 +14,7 @@ using System.Text;
 /// </summary>
 /// <seealso cref="ZenreTix.CRM.Security.CrmRole" />
 [ExcludeFromCodeCoverage]
-public class RoleRows : TableRowsBase
+public partial class RoleRows : TableRowsBase
 {
     #region Constructors
 
@@ -69,6 +69,7 @@ public class RoleRows : TableRowsBase
     /// </summary>
     /// <param name="query">The search object.</param>
     /// <returns></returns>
+    [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
     public static async Task<RoleRows> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default)
     {
         return await query.ToRoleRowsAsync(cancellationToken);

@@ -41,7 +41,7 @@ namespace ZenreTix.CRM.Rows {
     /// comparing the two.
     /// </summary>
     [ExcludeFromCodeCoverage]
-    public class TargetGroupRow : TableRowBase {
+    public partial class TargetGroupRow : TableRowBase {
 
         protected int _persistedTargetGroupId;
 
@@ -298,6 +298,7 @@ namespace ZenreTix.CRM.Rows {
             return await query.ToTargetGroupRowAsync(cancellationToken);
         }
         
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<TargetGroupRow> GetFromIdxTargetGroupIdAsync(int targetGroupId, System.Threading.CancellationToken cancellationToken = default(System.Threading.CancellationToken)) {
             TargetGroupRow.IdxTargetGroupId idxTargetGroupId = new TargetGroupRow.IdxTargetGroupId(targetGroupId);
             return await idxTargetGroupId.ToTargetGroupRowAsync(cancellationToken);

@@ -133,7 +133,7 @@ namespace ZenreTix.CRM.Rows
 namespace ZenreTix.CRM.Rows
 {
     [ExcludeFromCodeCoverage]
-    public class PaymentTermsRows : TableRowsBase
+    public partial class PaymentTermsRows : TableRowsBase
     {
         internal PaymentTermsRows(PaymentTermsRow.PaymentTermsRowIdxBase idx)
             : base(idx)
@@ -180,6 +180,7 @@ namespace ZenreTix.CRM.Rows
         {
             protected PaymentTermsRowsIdx() { }
         }
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<PaymentTermsRows> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default)
         {
             return await query.ToPaymentTermsRowsAsync(cancellationToken);

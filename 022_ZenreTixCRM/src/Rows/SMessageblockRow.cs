@@ -209,6 +209,7 @@ namespace ZenreTix.CRM.Rows
         /// <summary>
         /// Gets a SMessageblockRow from (Int32 SMessageblockId)
         /// </summary>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<SMessageblockRow> GetFromIdxSMessageblockIdAsync(int sMessageblockId, CancellationToken cancellationToken = default)
         {
             var query = new IdxSMessageblockId(sMessageblockId);

@@ -14,7 +14,7 @@ using ZenreTix.Factory;
 namespace ZenreTix.CRM.Rows
 {
     [ExcludeFromCodeCoverage]
-    public class SORLabelLayoutRow : TableRowBase
+    public partial class SORLabelLayoutRow : TableRowBase
     {
         /// <summary>
         /// The field is replaced on every load by the TableInfo passed to OnLoad.
@@ -113,6 +113,7 @@ namespace ZenreTix.CRM.Rows
         /// This loads by primary key through an IdxSORLabelLayoutId index. The row is returned even
         /// when no record matches, so check IsNew rather than null.
         /// </summary>
+        [CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<SORLabelLayoutRow> GetFromIdxSORLabelLayoutIdAsync(int sORLabelLayoutId, CancellationToken cancellationToken = default)
         {
             IdxSORLabelLayoutId query = new IdxSORLabelLayoutId(sORLabelLayoutId);
@@ -801,7 +802,7 @@ namespace ZenreTix.CRM.Rows
         }
 
         [ExcludeFromCodeCoverage]
-        public abstract class SORLabelLayoutRowIdxBase : IdxBase<SORLabelLayoutTableInfo>
+        public abstract partial class SORLabelLayoutRowIdxBase : IdxBase<SORLabelLayoutTableInfo>
         {
             protected SORLabelLayoutRowIdxBase()
                 : base(TablesInfo.GetSORLabelLayoutTableInfo())

@@ -20,7 +20,7 @@ namespace ZenreTix.CRM.Rows
 	/// Zero or more <see cref="SShipmentAddrRow">SShipmentAddrRows</see>.
 	/// </summary>
 	[ExcludeFromCodeCoverage]
-	public class SShipmentAddrRows : TableRowsBase
+	public partial class SShipmentAddrRows : TableRowsBase
 	{
 		internal SShipmentAddrRows( SShipmentAddrRow.SShipmentAddrRowIdxBase idx ) : base( idx )
 		{}
@@ -102,6 +102,7 @@ namespace ZenreTix.CRM.Rows
 		/// <param name="shipmentId">shipmentId</param>
 		/// <returns>A <see cref="SShipmentAddrRows"/> object.</returns>
 		/// <remarks>Not available to ZenreTix.CRM.Data.SShipmentAddr mapped class.</remarks>
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<SShipmentAddrRows> GetFromIdxShipmentIdAsync( int shipmentId, CancellationToken cancellationToken = default(CancellationToken) )
 		{
 			return await new IdxShipmentId( shipmentId ).ToSShipmentAddrRowsAsync( cancellationToken );

@@ -30,7 +30,7 @@ namespace ZenreTix.CRM.Rows {
     /// <para>See "Table_Sale.Description" in the SDK for a description of the purpose of this table.</para>
     /// </summary>
     [ExcludeFromCodeCoverage()]
-    public class SaleRow: TableRowBase {
+    public partial class SaleRow: TableRowBase {
         private SaleTableInfo _tableInfo;
         
         protected int _persistedSaleId;
@@ -605,6 +605,7 @@ namespace ZenreTix.CRM.Rows {
             return await query.ToSaleRowAsync(cancellationToken);
         }
         
+        [CreateSyncVersion(OmitNullableDirective = true)]
         public static async System.Threading.Tasks.Task<SaleRow> GetFromIdxSaleIdAsync(int saleId, CancellationToken cancellationToken = default(CancellationToken)) {
             IdxSaleId query = new IdxSaleId(saleId);
             return await query.ToSaleRowAsync(cancellationToken);
@@ -1372,7 +1373,7 @@ namespace ZenreTix.CRM.Rows {
         }
         
         [ExcludeFromCodeCoverage()]
-        public abstract class SaleRowIdxBase: IdxBase<SaleTableInfo> {
+        public abstract partial class SaleRowIdxBase: IdxBase<SaleTableInfo> {
             /// <summary>
             /// Every index starts with the global Sale table info. The rows it creates take their
             /// column references from it.

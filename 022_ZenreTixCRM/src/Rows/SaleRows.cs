@@ -14,7 +14,7 @@ namespace ZenreTix.CRM.Rows
 {
 	/// <summary>Wrapper for rows of the Sale table.</summary>
 	[ExcludeFromCodeCoverage]
-	public class SaleRows : TableRowsBase
+	public partial class SaleRows : TableRowsBase
 	{
 		internal SaleRows(SaleRow.SaleRowIdxBase idx) : base(idx)
 		{ }
@@ -58,6 +58,7 @@ namespace ZenreTix.CRM.Rows
 		}
 
 		/// <summary>Gets SaleRow instances based on your custom query.</summary>
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<SaleRows> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default)
 		{
 			return await query.ToSaleRowsAsync(cancellationToken);

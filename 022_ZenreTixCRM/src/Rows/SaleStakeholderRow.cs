@@ -19,7 +19,7 @@ namespace ZenreTix.CRM.Rows
 	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 	public
 	
-	class SaleStakeholderRow : TableRowBase
+	partial class SaleStakeholderRow : TableRowBase
 	{
 		#region Constructor, factory methods and properties
 		
@@ -77,6 +77,7 @@ namespace ZenreTix.CRM.Rows
 		/// <summary>
 		/// Gets an SaleStakeholderRow instance by its primary key.
 		/// </summary>
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<SaleStakeholderRow> GetFromIdxSaleStakeholderIdAsync( int saleStakeholderId, CancellationToken cancellationToken = default )
 		{
 			var index = new IdxSaleStakeholderId( saleStakeholderId );

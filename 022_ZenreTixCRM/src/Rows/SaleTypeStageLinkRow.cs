@@ -16,7 +16,7 @@ namespace ZenreTix.CRM.Rows
 	/// the two drives IsDirty and the update parameter list.
 	/// </summary>
 	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-	public class SaleTypeStageLinkRow : TableRowBase
+	public partial class SaleTypeStageLinkRow : TableRowBase
 	{
 		private SaleTypeStageLinkTableInfo _tableInfo;
 		public override object this[string fieldName]
@@ -220,6 +220,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			return await query.ToSaleTypeStageLinkRowAsync(cancellationToken);
 		}
+		[CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<SaleTypeStageLinkRow> GetFromIdxSaleTypeStageLinkIdAsync(int saleTypeStageLinkId, CancellationToken cancellationToken = default(CancellationToken))
 		{
 			IdxSaleTypeStageLinkId idx = new IdxSaleTypeStageLinkId(saleTypeStageLinkId);
@@ -600,7 +601,7 @@ namespace ZenreTix.CRM.Rows
 		}
 
 		[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-		public abstract class SaleTypeStageLinkRowIdxBase : IdxBase<SaleTypeStageLinkTableInfo>
+		public abstract partial class SaleTypeStageLinkRowIdxBase : IdxBase<SaleTypeStageLinkTableInfo>
 		{
 			protected SaleTypeStageLinkRowIdxBase() : base(TablesInfo.GetSaleTypeStageLinkTableInfo())
 			{

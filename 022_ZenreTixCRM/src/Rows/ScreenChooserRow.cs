@@ -468,12 +468,14 @@ namespace ZenreTix.CRM.Rows
 			return await query.ToScreenChooserRowAsync(cancellationToken);
 		}
 		
+		[CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<ScreenChooserRow> GetFromIdxScreenChooserIdAsync(int screenChooserId, CancellationToken cancellationToken = default)
 		{
 			IdxScreenChooserId idx = new IdxScreenChooserId(screenChooserId);
 			return await idx.ToScreenChooserRowAsync(cancellationToken);
 		}
 		
+		[CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<ScreenChooserRow> GetFromIdxUniqueIdentifierAsync(string uniqueIdentifier, CancellationToken cancellationToken = default)
 		{
 			IdxUniqueIdentifier idx = new IdxUniqueIdentifier(uniqueIdentifier);

@@ -11,7 +11,7 @@ namespace ZenreTix.CRM.Rows
 {
     using Sql = ZenreTix.Data.SQL;
     [ExcludeFromCodeCoverage]
-public class SearchCatRow: TableRowBase
+public partial class SearchCatRow: TableRowBase
     , IMDOListElement
     {
         private ZenreTix.CRM.Data.SearchCatTableInfo _tableInfo;
@@ -266,6 +266,7 @@ public class SearchCatRow: TableRowBase
         
         [Zoc(OmitNullableDirective = true)]
 
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<SearchCatRow> GetFromCustomSearchAsync(SearchCatRow.CustomSearch query, System.Threading.CancellationToken cancellationToken = default) {
             return await query.ToSearchCatRowAsync(cancellationToken);
         }

@@ -75,6 +75,7 @@ namespace ZenreTix.CRM.Rows
       return (SearchCatRows)ClassFactory.Create(typeof(SearchCatRows));
     }
     
+    [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
     public static async Task<SearchCatRows> GetFromCustomSearchAsync(CustomSearch query, System.Threading.CancellationToken cancellationToken = default)
     {
       return await query.ToSearchCatRowsAsync(cancellationToken);

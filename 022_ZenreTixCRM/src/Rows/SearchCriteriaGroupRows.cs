@@ -22,7 +22,7 @@ using System.Threading;
 /// onto every newly created row.
 /// </summary>
 [ExcludeFromCodeCoverage]
-public class SearchCriteriaGroupRows : TableRowsBase
+public partial class SearchCriteriaGroupRows : TableRowsBase
 {
 
 	internal SearchCriteriaGroupRows(SearchCriteriaGroupRow.SearchCriteriaGroupRowIdxBase idx) : base(idx) { }
@@ -71,6 +71,7 @@ public class SearchCriteriaGroupRows : TableRowsBase
 		return (SearchCriteriaGroupRows) ClassFactory.Create(typeof(SearchCriteriaGroupRows));
 	}
 
+	[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 	public static async Task<SearchCriteriaGroupRows> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default)
 	{
 		return await query.ToSearchCriteriaGroupRowsAsync(cancellationToken);

@@ -17,7 +17,7 @@ namespace ZenreTix.CRM.Rows;
 /// two.
 /// </summary>
 [ExcludeFromCodeCoverage]
-public class SearchCriteriaRow : TableRowBase
+public partial class SearchCriteriaRow : TableRowBase
 {
     SearchCriteriaTableInfo _tableInfo;
     protected int _persistedSearchCriteriaId;
@@ -86,6 +86,7 @@ public class SearchCriteriaRow : TableRowBase
         return await query.ToSearchCriteriaRowAsync(cancellationToken);
     }
 
+    [CreateSyncVersion(OmitNullableDirective = true)]
     public static async Task<SearchCriteriaRow> GetFromIdxSearchCriteriaIdAsync(int searchCriteriaId, CancellationToken cancellationToken = default)
     {
         IdxSearchCriteriaId idx = new(searchCriteriaId);
@@ -717,7 +718,7 @@ public class SearchCriteriaRow : TableRowBase
     }
 
     [ExcludeFromCodeCoverage]
-    public abstract class SearchCriteriaRowIdxBase : IdxBase<SearchCriteriaTableInfo>
+    public abstract partial class SearchCriteriaRowIdxBase : IdxBase<SearchCriteriaTableInfo>
     {
         /// <summary>
         /// Every index starts from the shared SearchCriteria table info, and rows created through

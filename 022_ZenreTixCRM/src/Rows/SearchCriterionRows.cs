@@ -15,7 +15,7 @@ namespace ZenreTix.CRM.Rows
     /// Collection of SearchCriterionRow
     /// </summary>
     [ExcludeFromCodeCoverage]
-    public class SearchCriterionRows : TableRowsBase
+    public partial class SearchCriterionRows : TableRowsBase
     {
         internal SearchCriterionRows(SearchCriterionRow.SearchCriterionRowIdxBase idx) : base(idx)
         {
@@ -80,6 +80,7 @@ namespace ZenreTix.CRM.Rows
         /// <summary>
         /// Retrieve the rows matching a custom search
         /// </summary>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<SearchCriterionRows> GetFromCustomSearchAsync(SearchCriterionRows.CustomSearch query, System.Threading.CancellationToken cancellationToken = default)
         {
             return await query.ToSearchCriterionRowsAsync(cancellationToken);

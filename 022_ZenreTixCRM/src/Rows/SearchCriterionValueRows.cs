@@ -11,7 +11,7 @@ using System.Threading.Tasks;
 namespace ZenreTix.CRM.Rows
 {
 	[ExcludeFromCodeCoverage]
-	public class SearchCriterionValueRows : TableRowsBase
+	public partial class SearchCriterionValueRows : TableRowsBase
 	{
 		internal SearchCriterionValueRows(SearchCriterionValueRow.SearchCriterionValueRowIdxBase idx)
 			: base(idx){}
@@ -156,6 +156,7 @@ namespace ZenreTix.CRM.Rows
 			}
 		}
 		
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<SearchCriterionValueRows> GetFromCustomSearchAsync(CustomSearch query, System.Threading.CancellationToken cancellationToken = default)
 		{
 			return await query.ToSearchCriterionValueRowsAsync(cancellationToken);

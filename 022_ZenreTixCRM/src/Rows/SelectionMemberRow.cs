@@ -244,6 +244,7 @@ namespace ZenreTix.CRM.Rows
 			return row;
 		}
 
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<SelectionMemberRow> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default)
 		{
 			return await query.ToSelectionMemberRowAsync(cancellationToken);

@@ -17,7 +17,7 @@ namespace ZenreTix.CRM.Rows
 
 
 	[global::System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-	public class SelectionMemberRows : TableRowsBase
+	public partial class SelectionMemberRows : TableRowsBase
 	{
 		internal SelectionMemberRows(SelectionMemberRow.SelectionMemberRowIdxBase idx)
 			: base(idx)
@@ -64,6 +64,7 @@ namespace ZenreTix.CRM.Rows
 			return await query.ToSelectionMemberRowsAsync(cancellationToken);
 		}
 
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<SelectionMemberRows> GetFromIdxSelectionIdAsync(int selectionId, CancellationToken cancellationToken = default)
 		{
 			return await new IdxSelectionId(selectionId).ToSelectionMemberRowsAsync(cancellationToken);

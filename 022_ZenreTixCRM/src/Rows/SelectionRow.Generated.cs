@@ -135,6 +135,7 @@ namespace ZenreTix.CRM.Rows {
 		public static async Task<SelectionRow> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default) {
 			return await query.ToSelectionRowAsync(cancellationToken);
 		}
+		[CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<SelectionRow> GetFromIdxSelectionIdAsync(int selectionId, CancellationToken cancellationToken = default) {
 
 			var idx = new IdxSelectionId(selectionId);
@@ -1939,7 +1940,7 @@ namespace ZenreTix.CRM.Rows {
 		}
 
 		[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-		public abstract class SelectionRowIdxBase : IdxBase<SelectionTableInfo> {
+		public abstract partial class SelectionRowIdxBase : IdxBase<SelectionTableInfo> {
 
 			protected SelectionRowIdxBase()
 				: base(TablesInfo.GetSelectionTableInfo()) {

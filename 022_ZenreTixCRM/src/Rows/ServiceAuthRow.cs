@@ -15,7 +15,7 @@ using Idx = ZenreTix.CRM.Rows.ServiceAuthRow.ServiceAuthRowIdx;
 namespace ZenreTix.CRM.Rows
 {
 	[ExcludeFromCodeCoverage]
-	public class ServiceAuthRow : TableRowBase
+	public partial class ServiceAuthRow : TableRowBase
 	{
 		private ServiceAuthTableInfo _tableInfo;
 
@@ -348,6 +348,7 @@ namespace ZenreTix.CRM.Rows
 			return await query.ToServiceAuthRowAsync(cancellationToken);
 		}
 
+		[CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<ServiceAuthRow> GetFromIdxServiceAuthIdAsync(int serviceAuthId, CancellationToken cancellationToken = default)
 		{
 			// Looks up exactly one record by key; the returned row is new if no record matches.
@@ -871,7 +872,7 @@ namespace ZenreTix.CRM.Rows
 		}
 
 		[ExcludeFromCodeCoverage]
-		public abstract class ServiceAuthRowIdxBase : IdxBase<ServiceAuthTableInfo>
+		public abstract partial class ServiceAuthRowIdxBase : IdxBase<ServiceAuthTableInfo>
 		{
 			protected ServiceAuthRowIdxBase()
 				: base(TablesInfo.GetServiceAuthTableInfo())

@@ -327,6 +327,7 @@ namespace ZenreTix.CRM.Rows
         /// </summary>
         /// <param name="query">CustomSearch containing the queries parameters</param>
         /// <returns>"SessionObjectRows" containing data from the custom search query.</returns>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<SessionObjectRows> GetFromCustomSearchAsync(SessionObjectRows.CustomSearch query, CancellationToken cancellationToken = default(CancellationToken))
         {
             return await query.ToSessionObjectRowsAsync(cancellationToken);

@@ -22,7 +22,7 @@ namespace ZenreTix.CRM.Rows {
     /// Represents a row from table <c>SoProductFamily</c>.
     /// </summary>
     [ExcludeFromCodeCoverage]
-    public class ProductFamilyRow : TableRowBase, IMDOListElement {
+    public partial class ProductFamilyRow : TableRowBase, IMDOListElement {
         #region Constructors
 
         /// <summary>
@@ -103,6 +103,7 @@ namespace ZenreTix.CRM.Rows {
         /// <param name="productFamilyId">The ProductFamily ID.</param>
         /// <param name="cancellationToken">The cancellation token (see <see cref="CancellationToken"/>)</param>
         /// <returns>This row or <c>null</c>.</returns>
+        [CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<ProductFamilyRow> GetFromIdxProductFamilyIdAsync(int productFamilyId, CancellationToken cancellationToken = default) {
             IdxProductFamilyId idx = new IdxProductFamilyId( productFamilyId);
             // The id is unique, so at most one row matches.
@@ -965,7 +966,7 @@ namespace ZenreTix.CRM.Rows {
         /// Retriever for <see cref="ProductFamilyRow"/> instances from a custom MDO search
         /// </summary>
         [ExcludeFromCodeCoverage]
-        public abstract class ProductFamilyRowIdxBase : IdxBase<ProductFamilyTableInfo> {
+        public abstract partial class ProductFamilyRowIdxBase : IdxBase<ProductFamilyTableInfo> {
 
             #region Constructors
 

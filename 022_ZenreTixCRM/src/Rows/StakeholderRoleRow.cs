@@ -16,7 +16,7 @@ namespace ZenreTix.CRM.Rows
     /// Warning: This code is generated. All changes to the source code will be overwritten later at any given build.
     /// </remarks>
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-    public class StakeholderRoleRow: TableRowBase, IMDOListElement
+    public partial class StakeholderRoleRow: TableRowBase, IMDOListElement
     {
         /// <summary>
         /// Each column is held twice, as a persisted value (last loaded or saved) and a current
@@ -238,6 +238,7 @@ namespace ZenreTix.CRM.Rows
         /// Executes a IdxStakeholderRoleId selecting StakeholderRoleRow objects and loads the single result.
         /// </summary>
         /// <returns>A new StakeholderRoleRow instance or <code>null</code> if no result</returns>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<StakeholderRoleRow> GetFromIdxStakeholderRoleIdAsync(Int32 stakeholderRoleId, System.Threading.CancellationToken cancellationToken = default)
         {
             IdxStakeholderRoleId query = new IdxStakeholderRoleId(stakeholderRoleId);

@@ -16,7 +16,7 @@ namespace ZenreTix.CRM.Rows
     /// </summary>
     [SuppressMessage( "Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling", Justification = "It is auto generated" )]
 	[ExcludeFromCodeCoverage]
-    public class StatusDefRow : TableRowBase
+    public partial class StatusDefRow : TableRowBase
     {
         private StatusDefTableInfo _tableInfo;
         protected int _persistedStatusDefId;
@@ -103,6 +103,7 @@ namespace ZenreTix.CRM.Rows
         /// <summary>
         /// Loads by key through an IdxStatusDefId and returns whatever row that load produces.
         /// </summary>
+        [CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<StatusDefRow> GetFromIdxStatusDefIdAsync( int statusDefId, CancellationToken cancellationToken = default)
         {          
             IdxStatusDefId idxStatusDefId = new IdxStatusDefId( statusDefId);

@@ -18,7 +18,7 @@ namespace ZenreTix.CRM.Rows
     /// Typed collection of StatusDefRow over the untyped inner list of the base class.
     /// </summary>
     [ExcludeFromCodeCoverage]
-    public class StatusDefRows : TableRowsBase
+    public partial class StatusDefRows : TableRowsBase
     {
         internal StatusDefRows(StatusDefRow.StatusDefRowIdxBase idx) : base(idx) { }
 
@@ -73,6 +73,7 @@ namespace ZenreTix.CRM.Rows
         /// </summary>
         /// <param name="query">A custom search that implements search for StatusDefRows</param>
         /// <returns>StatusDefRows</returns>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<StatusDefRows> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default)
         {
             return await query.ToStatusDefRowsAsync(cancellationToken);

@@ -10,7 +10,7 @@ namespace ZenreTix.CRM.Rows
 {
     /// <summary>A collection of rows of the StatusValue table.</summary>
     [ExcludeFromCodeCoverage]
-    public class StatusValueRows : TableRowsBase
+    public partial class StatusValueRows : TableRowsBase
     {
         internal StatusValueRows(StatusValueRow.StatusValueRowIdxBase idx) : base(idx) { }
 
@@ -47,6 +47,7 @@ namespace ZenreTix.CRM.Rows
         }
 
         /// <summary>Loads the rows of a CustomSearch query.</summary>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<StatusValueRows> GetFromCustomSearchAsync(StatusValueRows.CustomSearch query, CancellationToken cancellationToken = default)
         {
             return await query.ToStatusValueRowsAsync(cancellationToken);
@@ -59,6 +60,7 @@ namespace ZenreTix.CRM.Rows
         }
 
         /// <summary>Loads the rows of a IdxStatusDefId query.</summary>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<StatusValueRows> GetFromIdxStatusDefIdAsync(int statusDefId, CancellationToken cancellationToken = default)
         {
             return await new StatusValueRows.IdxStatusDefId(statusDefId).ToStatusValueRowsAsync(cancellationToken);

@@ -16,7 +16,7 @@ namespace ZenreTix.CRM.Rows
     /// to this file since they will be overwritten from time to time.</remarks>
     /// </summary>
     [ExcludeFromCodeCoverage]
-    public class SuggestedAppointmentRow : TableRowBase
+    public partial class SuggestedAppointmentRow : TableRowBase
     {
         private SuggestedAppointmentTableInfo _tableInfo;
 
@@ -490,6 +490,7 @@ namespace ZenreTix.CRM.Rows
         /// <returns>The row</returns>
         /// <remarks>This source code is generated from the table definition using an automated process. Please don't make any changes
         /// to this file since they will be overwritten from time to time.</remarks>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<SuggestedAppointmentRow> GetFromIdxSuggestedAppointmentIdAsync(int suggestedAppointmentId, CancellationToken cancellationToken = default)
         {
             // The index carries the key both into the WHERE restriction and into the row through
@@ -1254,7 +1255,7 @@ namespace ZenreTix.CRM.Rows
         /// to this file since they will be overwritten from time to time.</remarks>
         /// </summary>
         [ExcludeFromCodeCoverage]
-        public abstract class SuggestedAppointmentRowIdxBase : IdxBase<SuggestedAppointmentTableInfo>
+        public abstract partial class SuggestedAppointmentRowIdxBase : IdxBase<SuggestedAppointmentTableInfo>
         {
             /// <summary>
             /// Every index is bound to the shared table info for this table, and a row created from

@@ -17,7 +17,7 @@ using System.ComponentModel.Design.Serialization;
 namespace ZenreTix.CRM.Rows
 {
     [ExcludeFromCodeCoverage]
-    public class SuggestedAppointmentRows : TableRowsBase
+    public partial class SuggestedAppointmentRows : TableRowsBase
     {
         internal SuggestedAppointmentRows(SuggestedAppointmentRow.SuggestedAppointmentRowIdxBase idx) : base(idx)
         {
@@ -249,6 +249,7 @@ namespace ZenreTix.CRM.Rows
             }
         }
 
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<SuggestedAppointmentRows> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default)
         {
             return await query.ToSuggestedAppointmentRowsAsync(cancellationToken);
@@ -257,10 +258,12 @@ namespace ZenreTix.CRM.Rows
         {
             return await new IdxName(name).ToSuggestedAppointmentRowsAsync(cancellationToken);
         }
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<SuggestedAppointmentRows> GetFromIdxSaleTypeStageLinkIdAsync(int saleTypeStageLinkId, CancellationToken cancellationToken = default)
         {
             return await new IdxSaleTypeStageLinkId(saleTypeStageLinkId).ToSuggestedAppointmentRowsAsync(cancellationToken);
         }
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<SuggestedAppointmentRows> GetFromIdxProjectTypeStatusLinkIdAsync(int projectTypeStatusLinkId, CancellationToken cancellationToken = default)
         {
             return await new IdxProjectTypeStatusLinkId(projectTypeStatusLinkId).ToSuggestedAppointmentRowsAsync(cancellationToken);

@@ -15,7 +15,7 @@ namespace ZenreTix.CRM.Rows
 {
     /// <summary>Typed strongly rows collection</summary>
     [ExcludeFromCodeCoverage]
-	public class SuggestedDocumentRows : TableRowsBase
+	public partial class SuggestedDocumentRows : TableRowsBase
 	{
 		/*
 		 * Do not modify the methods or properties in this file.  If you need to customize
@@ -80,11 +80,13 @@ namespace ZenreTix.CRM.Rows
 			return await new IdxName(name).ToSuggestedDocumentRowsAsync(cancellationToken);
 		}
 
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<SuggestedDocumentRows> GetFromIdxSaleTypeStageLinkIdAsync(int saleTypeStageLinkId, CancellationToken cancellationToken = default)
 		{
 			return await new IdxSaleTypeStageLinkId(saleTypeStageLinkId).ToSuggestedDocumentRowsAsync(cancellationToken);
 		}
 
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<SuggestedDocumentRows> GetFromIdxProjectTypeStatusLinkIdAsync(int projectTypeStatusLinkId, CancellationToken cancellationToken = default)
 		{
 			return await new IdxProjectTypeStatusLinkId(projectTypeStatusLinkId).ToSuggestedDocumentRowsAsync(cancellationToken);

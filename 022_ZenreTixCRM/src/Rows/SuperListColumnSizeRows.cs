@@ -10,7 +10,7 @@ namespace ZenreTix.CRM.Rows
 {
     /// <summary>A collection of rows of the SuperListColumnSize table.</summary>
     [ExcludeFromCodeCoverage]
-    public class SuperListColumnSizeRows : TableRowsBase
+    public partial class SuperListColumnSizeRows : TableRowsBase
     {
         internal SuperListColumnSizeRows(SuperListColumnSizeRow.SuperListColumnSizeRowIdxBase idx) : base(idx) { }
 
@@ -47,6 +47,7 @@ namespace ZenreTix.CRM.Rows
         }
 
         /// <summary>Loads the rows of a CustomSearch query.</summary>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<SuperListColumnSizeRows> GetFromCustomSearchAsync(SuperListColumnSizeRows.CustomSearch query, CancellationToken cancellationToken = default)
         {
             return await query.ToSuperListColumnSizeRowsAsync(cancellationToken);

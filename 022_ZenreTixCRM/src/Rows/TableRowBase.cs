@@ -435,7 +435,7 @@ namespace ZenreTix.CRM.Rows
                     return "formSubmissionName";
                 default:
                     {
-                        return ClassFactory.CreateRequired<Data.Cache.ICacheManager>()
+                        return ClassFactory.CreateRequired<ZenreTix.Data.Cache.ICacheManager>()
                             .GetOrCreate<ZenreTix.CRM.Cache.ExtraFieldsCache>()
                             .GetDisplayField(entityName) ?? manager?.PrimaryKey ?? throw new SoException("Unknown entity name: " + entityName, true);
                     }
@@ -558,7 +558,7 @@ namespace ZenreTix.CRM.Rows
             }
             catch (Exception e)
             {
-                SoLogger.LogError<TableRowBase>(e);
+                SoLogger.LogError<TableRowBase>(e, "Failed to save the row");
                 throw new SoException("Failed to save the row [" + ToString() + "] ", e);
             }
             finally
@@ -837,7 +837,7 @@ namespace ZenreTix.CRM.Rows
                 {
                     // The validator itself is thrown; its conversion to bool gives the pass or
                     // fail result.
-                    throw rowValidator;
+                    throw (Exception)rowValidator;
                 }
             }
 

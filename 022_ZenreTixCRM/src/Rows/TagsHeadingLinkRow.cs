@@ -13,7 +13,7 @@ namespace ZenreTix.CRM.Rows
 {
   /// <summary>Generated row class for the TagsHeadingLink table</summary>
     [global::System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-  public class TagsHeadingLinkRow : TableRowBase
+  public partial class TagsHeadingLinkRow : TableRowBase
   {
     /// <summary>Returns the metadata for TagsHeadingLink. If you want to know more about metadata, have a look at the TableInfo base class.</summary>
     private TagsHeadingLinkTableInfo _tableInfo;
@@ -492,6 +492,7 @@ namespace ZenreTix.CRM.Rows
         /// <param name="query">A filled out TagsHeadingLink.CustomSearch instance</param>
         /// <param name="cancellationToken">Cancellation token for async operations</param>
         /// <returns>Task with TagsHeadingLinkRow or null if not found</returns>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<TagsHeadingLinkRow> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default(CancellationToken)) => await query.ToTagsHeadingLinkRowAsync(cancellationToken);
 
         /// <summary>

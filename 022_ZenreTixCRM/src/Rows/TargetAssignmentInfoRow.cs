@@ -278,6 +278,7 @@ namespace ZenreTix.CRM.Rows
         /// Get from supplied primary key.
         /// </summary>
         /// <returns> the row or null if row does not exist.</returns>
+        [CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<TargetAssignmentInfoRow> GetFromIdxTargetAssignmentInfoIdAsync(int targetAssignmentInfoId, CancellationToken cancellationToken = default(CancellationToken))
         {
             IdxTargetAssignmentInfoId search = new IdxTargetAssignmentInfoId(targetAssignmentInfoId);

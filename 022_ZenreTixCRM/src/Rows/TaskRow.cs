@@ -481,6 +481,7 @@ namespace ZenreTix.CRM.Rows
             return await query.ToTaskRowAsync(cancellationToken);
         }
 
+		[CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<TaskRow> GetFromIdxTaskIdAsync(int taskId, CancellationToken cancellationToken = default)
 		{
 			// Looks up by key. If no row matches, a row object is still returned.

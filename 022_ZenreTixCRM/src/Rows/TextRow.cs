@@ -20,7 +20,7 @@ namespace ZenreTix.CRM.Rows
     /// UPDATE column lists and Reset all work by comparing or copying between the two sets.
     /// </summary>
     [ExcludeFromCodeCoverage]
-    public class TextRow : TableRowBase
+    public partial class TextRow : TableRowBase
     {
         private TextTableInfo _tableInfo;
         protected int _persistedTextId;
@@ -298,6 +298,7 @@ namespace ZenreTix.CRM.Rows
         {
             return await query.ToTextRowAsync(cancellationToken);
         }
+        [CreateSyncVersion(OmitNullableDirective = true)]
         public static async System.Threading.Tasks.Task<TextRow> GetFromIdxTextIdAsync(int textId, System.Threading.CancellationToken cancellationToken = new System.Threading.CancellationToken())
         {
             IdxTextId idx = new IdxTextId(textId);

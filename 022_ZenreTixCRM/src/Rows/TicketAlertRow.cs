@@ -17,7 +17,7 @@ namespace ZenreTix.CRM.Rows {
     /// needs a field pair and an entry in every per-field method below.
     /// </summary>
     [ExcludeFromCodeCoverage]
-    public class TicketAlertRow : TableRowBase {
+    public partial class TicketAlertRow : TableRowBase {
         /// <summary>
         /// The index's TableInfo is used when there is one, so the row reads columns through the
         /// same table instance the index queries. Without an index it falls back to the shared
@@ -69,6 +69,7 @@ namespace ZenreTix.CRM.Rows {
         /// Loads at most one row by primary key. A missing id yields an unloaded row rather than
         /// null, judging by GetFromReader's pattern; callers should check IsNew.
         /// </summary>
+        [CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<TicketAlertRow> GetFromIdxTicketAlertIdAsync(int ticketAlertId, CancellationToken cancellationToken = default) {
             IdxTicketAlertId idx = new IdxTicketAlertId(ticketAlertId);
             return await idx.ToTicketAlertRowAsync(cancellationToken);
@@ -937,7 +938,7 @@ namespace ZenreTix.CRM.Rows {
         /// TicketAlertRow index base class. Used for restriction and updating.
         /// </summary>
         [ExcludeFromCodeCoverage]
-        public abstract class TicketAlertRowIdxBase : IdxBase<TicketAlertTableInfo> {
+        public abstract partial class TicketAlertRowIdxBase : IdxBase<TicketAlertTableInfo> {
             /// <summary>
             /// Every index is bound to the shared TicketAlert table info, which the row constructor
             /// then adopts.

@@ -10,7 +10,7 @@ using System.Threading;
 namespace ZenreTix.CRM.Rows
 {
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-    public class TicketPriorityRows : TableRowsBase
+    public partial class TicketPriorityRows : TableRowsBase
     {
         internal TicketPriorityRows(TicketPriorityRow.TicketPriorityRowIdxBase idx) : base(idx)
         {
@@ -76,6 +76,7 @@ namespace ZenreTix.CRM.Rows
         #endregion
 
         #region static GetFromCustomSearch
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async System.Threading.Tasks.Task<TicketPriorityRows> GetFromCustomSearchAsync(ZenreTix.CRM.Rows.TicketPriorityRows.CustomSearch query, CancellationToken cancellationToken = default(CancellationToken))
         {
             return await query.ToTicketPriorityRowsAsync(cancellationToken);

@@ -646,6 +646,7 @@ namespace ZenreTix.CRM.Rows {
 		///<summary>
 		/// Loads the row with the specified primary key asynchronously
 		///</summary>
+		[CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<TicketRow> GetFromIdxTicketIdAsync(Int32 ticketId, CancellationToken cancellationToken = default(CancellationToken)) {
 			IdxTicketId idx = new IdxTicketId(ticketId);
 			return await idx.ToTicketRowAsync(cancellationToken);

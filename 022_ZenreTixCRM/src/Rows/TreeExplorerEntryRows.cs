@@ -26,7 +26,7 @@ namespace ZenreTix.CRM.Rows
 	/// Row class for table TreeExplorerEntry.
 	/// </summary>
 	[ExcludeFromCodeCoverage]
-	public class TreeExplorerEntryRows : TableRowsBase
+	public partial class TreeExplorerEntryRows : TableRowsBase
 	{
 		
 		/// <summary>
@@ -468,6 +468,7 @@ namespace ZenreTix.CRM.Rows
 		/// <summary>
 		/// Retrieves rows based on a custom query.
 		/// </summary>
+		[CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<TreeExplorerEntryRows> GetFromCustomSearchAsync(TreeExplorerEntryRows.CustomSearch query, CancellationToken cancellationToken = default)
 		{
 			return await query.ToTreeExplorerEntryRowsAsync(cancellationToken);

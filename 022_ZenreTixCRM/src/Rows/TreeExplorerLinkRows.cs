@@ -18,7 +18,7 @@ namespace ZenreTix.CRM.Rows
 	/// the default values stamped onto rows created through AddNew.
 	/// </summary>
 	[ExcludeFromCodeCoverage]
-	public class TreeExplorerLinkRows : TableRowsBase
+	public partial class TreeExplorerLinkRows : TableRowsBase
 	{
 		internal TreeExplorerLinkRows(TreeExplorerLinkRow.TreeExplorerLinkRowIdxBase idx) :
 			base(idx)
@@ -294,6 +294,7 @@ namespace ZenreTix.CRM.Rows
 			return (TreeExplorerLinkRows)ClassFactory.Create(typeof(TreeExplorerLinkRows));
 		}
 
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<TreeExplorerLinkRows> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default)
 		{
 			return await query.ToTreeExplorerLinkRowsAsync(cancellationToken);

@@ -15,7 +15,7 @@ using ZenreTix.Factory;
 namespace ZenreTix.CRM.Rows
 {
 	[ExcludeFromCodeCoverage]
-	public class TypicalSearchRows : TableRowsBase
+	public partial class TypicalSearchRows : TableRowsBase
 	{
         internal TypicalSearchRows(TypicalSearchRow.TypicalSearchRowIdxBase idx) : base(idx) { }
 
@@ -59,6 +59,7 @@ namespace ZenreTix.CRM.Rows
 			return (TypicalSearchRows)ClassFactory.Create(typeof(ZenreTix.CRM.Rows.TypicalSearchRows));
 		}
 
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async System.Threading.Tasks.Task<TypicalSearchRows> GetFromCustomSearchAsync(TypicalSearchRows.CustomSearch query, CancellationToken cancellationToken = default)
 		{
 			return await query.ToTypicalSearchRowsAsync(cancellationToken);

@@ -18,7 +18,7 @@ namespace ZenreTix.CRM.Rows
     /// with these objects returned from one of the UDDocSmallRows.
     /// </summary>
     [ExcludeFromCodeCoverage]
-    public class UDDocSmallRow : TableRowBase
+    public partial class UDDocSmallRow : TableRowBase
     {
 #region Fields
         // Couple the row to the tableinfo class
@@ -444,6 +444,7 @@ namespace ZenreTix.CRM.Rows
         /// <param name="query">The custom search</param>
         /// <param name="cancellationToken">The cancellation token to cancel the query.</param>
         /// <returns>The loaded row</returns>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<UDDocSmallRow> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default)
         {
             // The row returned is the first match of the search, or a new row when nothing

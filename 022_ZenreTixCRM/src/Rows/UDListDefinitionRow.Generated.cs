@@ -10,7 +10,7 @@ namespace ZenreTix.CRM.Rows
 {
     
     [ExcludeFromCodeCoverage]
-    public class UDListDefinitionRow : TableRowBase
+    public partial class UDListDefinitionRow : TableRowBase
     {
         #region Member Variables
         UDListDefinitionTableInfo _tableInfo;
@@ -231,6 +231,7 @@ namespace ZenreTix.CRM.Rows
             return query.ToUDListDefinitionRow();
         }
         
+        [CreateSyncVersion(OmitNullableDirective = true)]
         public static async System.Threading.Tasks.Task<UDListDefinitionRow> GetFromIdxUDListDefinitionIdAsync(int uDListDefinitionId, System.Threading.CancellationToken cancellationToken = default(System.Threading.CancellationToken))
         {
             UDListDefinitionRow.IdxUDListDefinitionId search = new UDListDefinitionRow.IdxUDListDefinitionId(uDListDefinitionId);
@@ -684,7 +685,7 @@ namespace ZenreTix.CRM.Rows
         #endregion
         
         [ExcludeFromCodeCoverage]
-        public abstract class UDListDefinitionRowIdxBase : IdxBase<UDListDefinitionTableInfo>
+        public abstract partial class UDListDefinitionRowIdxBase : IdxBase<UDListDefinitionTableInfo>
         {
             #region UDListDefinitionRowIdxBase Constructors
             protected UDListDefinitionRowIdxBase()

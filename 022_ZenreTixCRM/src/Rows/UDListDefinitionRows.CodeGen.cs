@@ -19,7 +19,7 @@ namespace ZenreTix.CRM.Rows
 	/// Contains a list of Rows retrieved from the UDListDefinition table.
 	/// </summary>
 	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-	public  class UDListDefinitionRows : TableRowsBase
+	public  partial class UDListDefinitionRows : TableRowsBase
 	{
 		/// <summary>
 		/// This is internal so that only this library can construct the collection. The idx
@@ -80,6 +80,7 @@ namespace ZenreTix.CRM.Rows
 		/// <summary>
 		/// Get UDListDefinitionRows from custom search.
 		/// </summary>
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<UDListDefinitionRows> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default)
 		{
 			return await query.ToUDListDefinitionRowsAsync(cancellationToken);

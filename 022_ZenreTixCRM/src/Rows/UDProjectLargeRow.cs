@@ -12,7 +12,7 @@ namespace ZenreTix.CRM.Rows
 	/// This class represents a row in the SQL table 'UDProjectLarge'.
 	/// </summary>
 	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-	public class UDProjectLargeRow : TableRowBase
+	public partial class UDProjectLargeRow : TableRowBase
 	{
 		private UDProjectLargeTableInfo _tableInfo;
 
@@ -302,6 +302,7 @@ namespace ZenreTix.CRM.Rows
 		/// This method will retrieve the row given the custom search.
 		/// </para>
 		/// </summary>
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async System.Threading.Tasks.Task<UDProjectLargeRow> GetFromCustomSearchAsync(CustomSearch query, System.Threading.CancellationToken cancellationToken = default(System.Threading.CancellationToken))
 		{
 			return await query.ToUDProjectLargeRowAsync(cancellationToken);

@@ -864,6 +864,7 @@ namespace ZenreTix.CRM.Rows {
 
 
 		/// <include file='CommentingDoc/UDefFieldRow.xml' path='doc/GetFromIdxUDefFieldIdAsync/*' />
+		[CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<UDefFieldRow> GetFromIdxUDefFieldIdAsync(int uDefFieldId, CancellationToken cancellationToken = default)
 		{
 			var idxUDefFieldId = new UDefFieldRow.IdxUDefFieldId(uDefFieldId);

@@ -15,7 +15,7 @@ using ZenreTix.Factory;
 namespace ZenreTix.CRM.Rows
 {
 	[ExcludeFromCodeCoverage]
-	public class UDefFieldRows : TableRowsBase
+	public partial class UDefFieldRows : TableRowsBase
 	{
 		internal UDefFieldRows(UDefFieldRow.UDefFieldRowIdxBase idx) : base(idx)
 		{
@@ -55,6 +55,7 @@ namespace ZenreTix.CRM.Rows
 			return (UDefFieldRows)ClassFactory.Create(typeof(UDefFieldRows));
 		}
 
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<UDefFieldRows> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default)
 		{
 			return await query.ToUDefFieldRowsAsync(cancellationToken);

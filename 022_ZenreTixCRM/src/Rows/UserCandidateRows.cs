@@ -86,6 +86,7 @@ public partial class UserCandidateRows
     /// UserCandidateRows rows = UserCandidateRows.GetFromCustomSearch(cs);
     /// </code>
     /// 	</param>
+    [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
     public static async Task<UserCandidateRows> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default)
     {
         return await query.ToUserCandidateRowsAsync(cancellationToken);

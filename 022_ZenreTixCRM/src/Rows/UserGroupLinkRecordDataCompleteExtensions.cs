@@ -125,7 +125,7 @@ public static partial class UserGroupRecordDataExtensions
 }
 
 [ExcludeFromCodeCoverage]
-public class UserGroupLinkRows : TableRowsBase
+public partial class UserGroupLinkRows : TableRowsBase
 {
     internal UserGroupLinkRows(UserGroupLinkRow.UserGroupLinkRowIdxBase idx)
         : base(idx)
@@ -185,6 +185,7 @@ public class UserGroupLinkRows : TableRowsBase
     
     public static async Task<UserGroupLinkRows> GetFromIdxAssocIdAsync(int assocId, CancellationToken cancellationToken = default) => await new IdxAssocId(assocId).ToUserGroupLinkRowsAsync(cancellationToken);
     
+    [CreateSyncVersion(OmitNullableDirective = true)]
     public static async Task<UserGroupLinkRows> GetFromIdxUserGroupIdAsync(int userGroupId, CancellationToken cancellationToken = default) => await new IdxUserGroupId(userGroupId).ToUserGroupLinkRowsAsync(cancellationToken);
     
     public static async Task<UserGroupLinkRows> GetFromReaderAsync(SoDataReader reader, UserGroupLinkTableInfo tableInfo, CancellationToken cancellationToken = default)

@@ -9,7 +9,7 @@ using ZenreTix.Factory;
 namespace ZenreTix.CRM.Rows
 {
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-    public class UserGroupRow : TableRowBase
+    public partial class UserGroupRow : TableRowBase
     {
         #region Private fields, generated run-time from Table definition
 
@@ -80,12 +80,14 @@ namespace ZenreTix.CRM.Rows
             return userGroupRow;
         }
 
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async System.Threading.Tasks.Task<UserGroupRow> GetFromCustomSearchAsync(CustomSearch query, 
             System.Threading.CancellationToken cancellationToken = default)
         {
             return await query.ToUserGroupRowAsync(cancellationToken);
         }
 
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async System.Threading.Tasks.Task<UserGroupRow> GetFromIdxUserGroupIdAsync(int userGroupId, 
             System.Threading.CancellationToken cancellationToken = default)
         {

@@ -423,11 +423,13 @@ namespace ZenreTix.CRM.Rows
             return row;
         }
 
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async System.Threading.Tasks.Task<UserPreferenceRow> GetFromCustomSearchAsync(CustomSearch query, System.Threading.CancellationToken cancellationToken = default (System.Threading.CancellationToken))
         {
             return await query.ToUserPreferenceRowAsync(cancellationToken);
         }
 
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async System.Threading.Tasks.Task<UserPreferenceRow> GetFromIdxUserpreferenceIdAsync(int userpreferenceId, System.Threading.CancellationToken cancellationToken = default (System.Threading.CancellationToken))
         {
             var idx = new IdxUserpreferenceId(userpreferenceId);

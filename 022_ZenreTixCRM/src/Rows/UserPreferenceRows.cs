@@ -17,7 +17,7 @@ namespace ZenreTix.CRM.Rows
     /// Container class handling a set (array/list) of UserPreferenceRow.
     /// </summary>
     [ExcludeFromCodeCoverage]
-	public class UserPreferenceRows : TableRowsBase
+	public partial class UserPreferenceRows : TableRowsBase
 	{
 		/// <summary>
 		/// Constructor used when index is known.
@@ -93,6 +93,7 @@ namespace ZenreTix.CRM.Rows
         /// Query a CustomSearch and on success fill this container.
         /// </summary>
         /// <returns>If search was successful this container will contain the result, otherwise it will be empty.</returns>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<UserPreferenceRows> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default)
         {
             // The search object decides the restriction and sort order. This method only runs the

@@ -16,7 +16,7 @@ namespace ZenreTix.CRM.Rows
     /// This is the collection class for the UserRoleLinkRow class
     /// </summary>
     [ExcludeFromCodeCoverage]
-    public class UserRoleLinkRows : TableRowsBase
+    public partial class UserRoleLinkRows : TableRowsBase
     {
         /// <summary>
         /// The idx decides how new children are filled in (see CreateChild); it may be null, and
@@ -90,6 +90,7 @@ namespace ZenreTix.CRM.Rows
         /// </summary>
         /// <param name="query">A class deriving from UserRoleLinkRowsIdx with an overload building a restriction, orderby and (optionally) groupby expression.</param>
         /// <param name="cancellationToken">The cancellation token.</param>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<UserRoleLinkRows> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default)
         {
             // The query is run right away and every matching row is read into memory.

@@ -14,7 +14,7 @@ using System.Threading.Tasks;
 namespace ZenreTix.CRM.Rows
 {
 	[ExcludeFromCodeCoverage]
-	public class VisibleForRows : TableRowsBase
+	public partial class VisibleForRows : TableRowsBase
 	{
 		/// <summary>
 		/// The idx is kept by the base class and used by CreateChild to fill key values into new
@@ -81,6 +81,7 @@ namespace ZenreTix.CRM.Rows
 		/// Gets a VisibleForRow collection that contains the search result, using the query method
 		/// </summary>
 		/// <param name="query">Holds the criterias for the search</param>
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<VisibleForRows> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default)
 		{
 			// The query's own restriction and sort order decide the result. A CustomSearch whose

@@ -19,7 +19,7 @@ using ZenreTix.Util;
 namespace ZenreTix.CRM.Rows 
 {
 	[ExcludeFromCodeCoverage]
-	public class WebAppUsageRows : TableRowsBase 
+	public partial class WebAppUsageRows : TableRowsBase 
 	{
 		internal WebAppUsageRows(WebAppUsageRow.WebAppUsageRowIdxBase idx)
 			: base(idx) 
@@ -78,6 +78,7 @@ namespace ZenreTix.CRM.Rows
 		/// The query decides both the filter and the ordering. Without a restriction set,
 		/// InnerRestriction is null.
 		/// </summary>
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<WebAppUsageRows> GetFromCustomSearchAsync(WebAppUsageRows.CustomSearch query, CancellationToken cancellationToken = default) 
 		{
 			return await query.ToWebAppUsageRowsAsync(cancellationToken);

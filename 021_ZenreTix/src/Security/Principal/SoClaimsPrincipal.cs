@@ -56,7 +56,7 @@ namespace ZenreTix.Security.Principal
         public EjAccess EjAccessLevel => Principal.EjAccessLevel;
         public EjUserStatus EjUserStatus => Principal.EjUserStatus;
         public int[] SecondaryGroups => Principal.SecondaryGroups;
-        public int TimeZone => Principal.TimeZone;
+        public int TimeZone { get => Principal.TimeZone; set => Principal.TimeZone = value; }
         public AuthorizationState State => Principal.State;
 
         public bool HasLicense(string fullName) => Principal.HasLicense(fullName);

@@ -178,10 +178,10 @@ namespace ZenreTix.Data.Dictionary
         {
             get
             {
-                foreach (SoField field in Fields)
+                foreach (SoField @field in Fields)
                 {
-                    if (field.IsHashField || field.IsHashSource)
-                        yield return field;
+                    if (@field.IsHashField || @field.IsHashSource)
+                        yield return @field;
                 }
             }
         }
