@@ -6,6 +6,7 @@ using ZenreTix.CRM.HistoryReader;
 using ZenreTix.CRM.QueryParsing;
 using ZenreTix.CRM.Security;
 using ZenreTix.CRM.Services;
+using Sentry = ZenreTix.CRM.Security.Sentry;
 using ZenreTix.ServiceProvider;
 using ZenreTix.Util;
 

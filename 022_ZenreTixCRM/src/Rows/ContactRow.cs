@@ -8,6 +8,7 @@ using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Entities;
 using ZenreTix.CRM.Security;
 using ZenreTix.CRM.Services;
+using Sentry = ZenreTix.CRM.Security.Sentry;
 using ZenreTix.CRM.Utilities;
 using ZenreTix.Data;
 using ZenreTix.Data.Cache;

@@ -13,6 +13,7 @@ using ZenreTix.CRM.Data.RowCallOuts.Writer;
 using ZenreTix.CRM.Logging;
 using ZenreTix.CRM.Security;
 using ZenreTix.CRM.Services;
+using Sentry = ZenreTix.CRM.Security.Sentry;
 using ZenreTix.Globalization;
 using ZenreTix.Util;
 using SuperRow = ZenreTix.CRM.Rows.DashboardRow;

@@ -11,6 +11,7 @@ using System.Threading.Tasks;
 using Task = System.Threading.Tasks.Task;
 using ZenreTix.CRM.Security;
 using ZenreTix.CRM.Services;
+using Sentry = ZenreTix.CRM.Security.Sentry;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using ZenreTix.Factory;

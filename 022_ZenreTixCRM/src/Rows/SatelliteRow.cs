@@ -3,6 +3,7 @@ using ZenreTix.Data.SQL;
 using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Security;
 using ZenreTix.CRM.Services;
+using Sentry = ZenreTix.CRM.Security.Sentry;
 using ZenreTix.Exceptions;
 using ZenreTix.Util;
 using ZenreTix.Factory;

@@ -18,6 +18,7 @@ namespace ZenreTix.CRM.Rows
 	using ZenreTix.CRM.Rows;
 	using ZenreTix.CRM.Security;
 	using ZenreTix.CRM.Services;
+	using Sentry = ZenreTix.CRM.Security.Sentry;
 	using ZenreTix.Text;
 	using Zomp.SyncMethodGenerator;
 

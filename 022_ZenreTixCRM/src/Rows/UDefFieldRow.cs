@@ -14,6 +14,7 @@ using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Globalization;
 using ZenreTix.CRM.Services;
+using Sentry = ZenreTix.CRM.Security.Sentry;
 using ZenreTix.CRM.Security;
 using ZenreTix.CRM.Logging;
 using ZenreTix.CRM.Globalization.Framework;
