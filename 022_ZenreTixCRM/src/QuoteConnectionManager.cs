@@ -68,6 +68,11 @@ namespace ZenreTix.CRM
                 .GetCurrentAsync(cancellationToken);
         }
 
+        public static QuoteConnectionManager GetCurrent()
+        {
+            return GetCurrentAsync().GetAwaiter().GetResult();
+        }
+
         public static void Flush()
         {
             ClassFactory.ForgetInstance<QcmCache>();

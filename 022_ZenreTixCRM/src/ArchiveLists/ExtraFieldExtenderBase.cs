@@ -16,6 +16,7 @@ using ZenreTix.CRM.Globalization;
 using ZenreTix.CRM.Globalization.Resources;
 using static ZenreTix.CD.DSL.Models.CommandFromEjExtraBuilder;
 using Constants = ZenreTix.CRM.ArchiveLists.Constants;
+using ExtraFieldType = ZenreTix.CD.DSL.Models.ExtraFieldType;
 
 namespace ZenreTix.CRM.ArchiveLists
 {

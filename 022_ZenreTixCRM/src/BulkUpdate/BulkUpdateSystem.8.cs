@@ -30,6 +30,7 @@ using ZenreTix.Util;
 using ZenreTix.CRM.Globalization;
 using ZenreTix.CRM.Security;
 using ZenreTix.CRM.Database;
+using Person = ZenreTix.CRM.Entities.Person;
 
 
 namespace ZenreTix.CRM.BulkUpdate

@@ -17,6 +17,7 @@ using System.IO;
 
 using ZenreTix.CRM.Lists;
 using ZenreTix.Data.Cache;
+using Person = ZenreTix.CRM.Entities.Person;
 
 namespace ZenreTix.CRM.BulkUpdate
 {

@@ -7,6 +7,7 @@ using ZenreTix.CRM.Logging;
 using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Services;
 using ZenreTix.Data;
+using Person = ZenreTix.CRM.Entities.Person;
 
 namespace ZenreTix.CRM.BulkUpdate
 {

@@ -101,6 +101,14 @@ namespace ZenreTix.CRM.Cache
         private readonly ConcurrentDictionary<int, List<PersonImageData>> _personImages = new ConcurrentDictionary<int, List<PersonImageData>>();
 
         /// <summary>
+        /// The current instance, from the cache manager.
+        /// </summary>
+        public static AssociateCache GetCurrent()
+        {
+            return ClassFactory.Create<CacheManager>().Get<AssociateCache>();
+        }
+
+        /// <summary>
         /// This cache validates these tables.
         /// </summary>
         protected internal override IEnumerable<string> TableNames

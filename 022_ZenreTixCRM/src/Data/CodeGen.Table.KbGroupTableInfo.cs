@@ -10,6 +10,7 @@ using ZenreTix.Data.SQL;
 using ZenreTix.Text;
 using ZenreTix.Util;
 using ZenreTix.Data.Middleware;
+using FieldInfo = ZenreTix.Data.SQL.FieldInfo;
 
 namespace ZenreTix.CRM.Data
 {

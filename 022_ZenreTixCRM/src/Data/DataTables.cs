@@ -9,6 +9,7 @@ using ZenreTix.License;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using DictionaryTable=ZenreTix.Data.Dictionary.SoTable;
+using FieldInfo = ZenreTix.Data.SQL.FieldInfo;
 
 namespace ZenreTix.CRM.Data
 {

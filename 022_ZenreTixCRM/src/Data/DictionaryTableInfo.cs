@@ -6,6 +6,7 @@ using ZenreTix.Data;
 using ZenreTix.Data.Dictionary;
 using ZenreTix.Data.SQL;
 using ZenreTix.Globalization;
+using FieldInfo = ZenreTix.Data.SQL.FieldInfo;
 namespace ZenreTix.CRM.Data
 {
     /// <summary>

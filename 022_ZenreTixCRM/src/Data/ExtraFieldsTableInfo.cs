@@ -8,6 +8,7 @@ using ZenreTix.Data;
 using ZenreTix.Data.SqlClient;
 using ZenreTix.Data.Dictionary;
 using ZenreTix.Data.SQL;
+using FieldInfo = ZenreTix.Data.SQL.FieldInfo;
 namespace ZenreTix.CRM.Data
 {
     /// <summary>

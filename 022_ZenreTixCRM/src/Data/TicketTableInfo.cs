@@ -6,6 +6,7 @@ using System.Reflection;
 using ZenreTix.Data;
 using ZenreTix.Data.Dictionary;
 using ZenreTix.Data.SQL;
+using FieldInfo = ZenreTix.Data.SQL.FieldInfo;
 
 namespace ZenreTix.CRM.Data
 {

@@ -10,6 +10,7 @@ using ZenreTix.CRM.Classes;
 using ZenreTix.CRM.Enums;
 using ZenreTix.Data.Dictionary;
 using S = ZenreTix.Data.S;
+using FieldInfo = ZenreTix.Data.SQL.FieldInfo;
 namespace ZenreTix.CRM.Data
 {
 	[ DatabaseTable("temporary_words"), ExcludeFromCodeCoverage ]

@@ -10,6 +10,7 @@ using ZenreTix.Data.SQL;
 using ZenreTix.CRM.ArchiveLists;
 using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Tooltips;
+using FieldInfo = ZenreTix.Data.SQL.FieldInfo;
 
 namespace ZenreTix.CRM.Lists {
   /// <summary>

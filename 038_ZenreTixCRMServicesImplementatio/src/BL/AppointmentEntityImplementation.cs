@@ -19,6 +19,7 @@ using Ical.Net;
 using Ical.Net.CalendarComponents;
 using Ical.Net.DataTypes;
 using StringDictionary = ZenreTix.CRM.Services.StringDictionary;
+using CarrierUtility = ZenreTix.CRM.Services.Implementation.Util.CarrierUtility;
 
 namespace ZenreTix.CRM.Services.Implementation.BL
 {

@@ -11,6 +11,7 @@ using ZenreTix.Data.SQL;
 using ZenreTix.Exceptions;
 using ZenreTix.CRM.Security;
 using ZenreTix.CRM.Services.Implementation.Util;
+using CarrierUtility = ZenreTix.CRM.Services.Implementation.Util.CarrierUtility;
 
 namespace ZenreTix.CRM.Services.Implementation.BL
 {

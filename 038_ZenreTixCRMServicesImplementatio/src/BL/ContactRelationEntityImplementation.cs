@@ -4,6 +4,7 @@ using ZenreTix.Data;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using CarrierUtility = ZenreTix.CRM.Services.Implementation.Util.CarrierUtility;
 
 namespace ZenreTix.CRM.Services.Implementation.BL
 {

@@ -10,6 +10,7 @@ using ZenreTix.CRM.Services.Implementation;
 using ZenreTix.CRM.Services.Implementation.Util;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
+using CarrierUtility = ZenreTix.CRM.Services.Implementation.Util.CarrierUtility;
 
 namespace ZenreTix.CRM.Services.Implementation.BL
 {

@@ -4,6 +4,7 @@ using ZenreTix.CRM.Security;
 using ZenreTix.CRM.Services.Implementation.Util;
 using ZenreTix.Data;
 using System.Linq;
+using CarrierUtility = ZenreTix.CRM.Services.Implementation.Util.CarrierUtility;
 
 namespace ZenreTix.CRM.Services.Implementation.BL
 {

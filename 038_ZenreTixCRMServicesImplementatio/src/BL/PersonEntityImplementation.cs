@@ -28,6 +28,7 @@ using System.Linq;
 using System.Collections;
 
 using ZenreTix.CD.DSL.Implementation.Consistency;
+using CarrierUtility = ZenreTix.CRM.Services.Implementation.Util.CarrierUtility;
 
 namespace ZenreTix.CRM.Services.Implementation.BL
 {

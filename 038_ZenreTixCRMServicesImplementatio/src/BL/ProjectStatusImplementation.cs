@@ -11,6 +11,7 @@ using ZenreTix.Exceptions;
 using ZenreTix.TenantLevelSettings;
 using ZenreTix.Data;
 using ZenreTix.CRM.ADODBSearch;
+using CarrierUtility = ZenreTix.CRM.Services.Implementation.Util.CarrierUtility;
 
 namespace ZenreTix.CRM.Services.Implementation.BL
 {

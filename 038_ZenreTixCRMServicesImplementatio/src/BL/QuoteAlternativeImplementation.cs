@@ -5,6 +5,7 @@ using ZenreTix.CRM.Sale;
 using ZenreTix.CRM.Services;
 using ZenreTix.CRM.Services.Implementation.Util;
 using ZenreTix.Data;
+using CarrierUtility = ZenreTix.CRM.Services.Implementation.Util.CarrierUtility;
 
 namespace ZenreTix.CRM.Services.Implementation.BL
 {

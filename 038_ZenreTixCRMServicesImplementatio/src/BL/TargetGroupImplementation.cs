@@ -8,6 +8,7 @@ using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using ZenreTix.Exceptions;
 using ZenreTix.Util;
+using CarrierUtility = ZenreTix.CRM.Services.Implementation.Util.CarrierUtility;
 
 namespace ZenreTix.CRM.Services.Implementation.BL {
     /// <summary>

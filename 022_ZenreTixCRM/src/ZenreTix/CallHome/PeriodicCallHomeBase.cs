@@ -16,6 +16,7 @@ using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using ZenreTix.License;
 using ZenreTix.Util;
+using FieldInfo = ZenreTix.Data.SQL.FieldInfo;
 
 namespace ZenreTix.CallHome
 {

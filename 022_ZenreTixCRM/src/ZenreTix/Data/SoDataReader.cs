@@ -218,6 +218,34 @@ namespace ZenreTix.Data
         public object GetValue(FieldInfo field) { return GetValue(IndexOf(field)); }
         public bool IsDBNull(FieldInfo field) { return IsDBNull(IndexOf(field)); }
 
+        /// <summary>
+        /// The value with the field property for reading it (null for a column that is no field)
+        /// </summary>
+        public object GetValue(FieldInfo field, out FieldProperty fieldProperty)
+        {
+            fieldProperty = GetFieldProperty(field);
+            return GetValue(field);
+        }
+
+        public object GetValue(int i, out FieldProperty fieldProperty)
+        {
+            FieldInfo field = GetFieldInfo(i);
+            fieldProperty = field != null ? GetFieldProperty(field) : null;
+            return GetValue(i);
+        }
+
+        /// <summary>
+        /// Reads the field into value when the query returns it and it is not NULL; else value stays as it is and false is returned.
+        /// </summary>
+        public bool TryGetValue<T>(FieldInfo field, ref T value)
+        {
+            int index = GetIndexOfField(field);
+            if (index < 0 || _reader.IsDBNull(index))
+                return false;
+            value = GetEnum<T>(field);
+            return true;
+        }
+
         public int[] GetInt32Array(FieldInfo field)
         {
             int index = IndexOf(field);

@@ -11,6 +11,11 @@ namespace ZenreTix.Data.SQL
     /// </summary>
     public abstract partial class Argument
     {
+        /// <summary>
+        /// Starts an expression from a field or other argument; it is already the argument, so it is returned as it is.
+        /// </summary>
+        public static Argument New(Argument argument) { return argument; }
+
         public Equal Equal<T>(T value) where T : struct { return Equal(S.Parameter(value)); }
         public Equal Equal(string value) { return Equal(S.Parameter(value)); }
 
