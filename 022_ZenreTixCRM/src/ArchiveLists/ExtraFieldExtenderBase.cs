@@ -19,6 +19,7 @@ using Constants = ZenreTix.CRM.ArchiveLists.Constants;
 
 namespace ZenreTix.CRM.ArchiveLists
 {
+	using Exceptions = global::ZenreTix.Exceptions; // ZenreTix.CRM.Exceptions would hide it
     /// <summary>
     /// This is a static EJ extender that provides the columns for EJ extra fields
     /// </summary>

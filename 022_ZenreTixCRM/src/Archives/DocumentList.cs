@@ -13,6 +13,7 @@ using ZenreTix.Data.SQL;
 
 namespace ZenreTix.CRM.Archives
 {
+	using Exceptions = global::ZenreTix.Exceptions; // ZenreTix.CRM.Exceptions would hide it
     /// <summary>
     /// Provides a list of documents.
     /// </summary>

@@ -9,6 +9,7 @@ using ZenreTix.WsdlUtil;
 
 namespace ZenreTix.CRM.CS
 {
+	using Exceptions = global::ZenreTix.Exceptions; // ZenreTix.CRM.Exceptions would hide it
 	/// <summary>
 	/// Summary description for CsSessionManager
 	/// </summary>

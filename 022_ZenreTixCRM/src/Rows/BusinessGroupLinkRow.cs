@@ -15,6 +15,7 @@ using ZenreTix.Factory;
 
 namespace ZenreTix.CRM.Rows
 {
+	using Exceptions = global::ZenreTix.Exceptions; // ZenreTix.CRM.Exceptions would hide it
 	#region BusinessGroupLinkRow Class
 	/// <summary>
 	/// <c>BusinessGroupLinkRow</c> represents a row in Business group links.

@@ -11,6 +11,7 @@ using ZenreTix.Factory;
 
 namespace ZenreTix.CRM.Rows
 {
+	using Exceptions = global::ZenreTix.Exceptions; // ZenreTix.CRM.Exceptions would hide it
 #pragma warning disable 1591 // don't warn about missing XML comments
 
 	/// <summary>

@@ -6,6 +6,7 @@ using System.Threading.Tasks;
 
 namespace ZenreTix.CRM.Rows
 {
+	using Exceptions = global::ZenreTix.Exceptions; // ZenreTix.CRM.Exceptions would hide it
 	/// <summary>
 	/// Represents a row in table 'ExtAppHeadingLink'.
 	/// </summary>

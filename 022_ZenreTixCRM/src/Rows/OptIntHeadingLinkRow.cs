@@ -19,6 +19,7 @@ using ZenreTix.CRM.Services;
 
 namespace ZenreTix.CRM.Rows
 {
+	using Permissions = global::ZenreTix.Security.Permissions; // ZenreTix.CRM.Permissions would hide it
 	///<summary>
 	///Represents a row in the table: OptIntHeadingLink.<BR>
 	///Each property will get/set a value in the cache. The data is persisted when calling the Save() method.<BR>

@@ -10,6 +10,7 @@ using ZenreTix.Text;
 
 namespace ZenreTix.CRM.Rows
 {
+	using Exceptions = global::ZenreTix.Exceptions; // ZenreTix.CRM.Exceptions would hide it
     /// <summary>
     /// Defines a survey plan.
     /// </summary>

@@ -1,6 +1,7 @@
 #pragma warning disable 1591
 
 namespace ZenreTix.CRM.Rows {
+	using Permissions = global::ZenreTix.Security.Permissions; // ZenreTix.CRM.Permissions would hide it
 	using System;
 	using ZenreTix;
 	using ZenreTix.Util;

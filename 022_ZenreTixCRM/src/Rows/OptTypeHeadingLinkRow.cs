@@ -1,4 +1,5 @@
 namespace ZenreTix.CRM.Rows {
+	using Permissions = global::ZenreTix.Security.Permissions; // ZenreTix.CRM.Permissions would hide it
     using System;
     using ZenreTix;
     using ZenreTix.CRM.Data;

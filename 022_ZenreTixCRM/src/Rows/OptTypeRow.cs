@@ -9,6 +9,7 @@ using ZenreTix.CRM.Security;
 
 namespace ZenreTix.CRM.Rows
 {
+	using Permissions = global::ZenreTix.Security.Permissions; // ZenreTix.CRM.Permissions would hide it
 	/// <summary>
 	/// Rows of table OptType
 	/// </summary>

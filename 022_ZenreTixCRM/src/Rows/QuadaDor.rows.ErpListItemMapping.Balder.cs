@@ -6,6 +6,7 @@ using ZenreTix.Data;
 
 namespace ZenreTix.CRM.Rows
 {
+	using Exceptions = global::ZenreTix.Exceptions; // ZenreTix.CRM.Exceptions would hide it
 	#region Normal Idx, TableRow & TableRows
 	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 	public partial class ErpListItemMappingRow : TableRowBase

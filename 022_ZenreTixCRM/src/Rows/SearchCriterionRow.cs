@@ -6,6 +6,7 @@ using Zomp.SyncMethodGenerator;
 using Activator = ZenreTix.Factory.ClassFactory;
 
 namespace ZenreTix.CRM.Rows;
+using Exceptions = global::ZenreTix.Exceptions; // ZenreTix.CRM.Exceptions would hide it
 
 using ZenreTix.CRM.Data;
 using Data = ZenreTix.Data;

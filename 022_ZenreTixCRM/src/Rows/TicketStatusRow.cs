@@ -14,6 +14,7 @@ using ZenreTix.CRM.Data;
 
 namespace ZenreTix.CRM.Rows
 {
+	using Exceptions = global::ZenreTix.Exceptions; // ZenreTix.CRM.Exceptions would hide it
 	/// <summary>
 	/// Represents a row in the <see cref="TableInfo.TicketStatus"/> database table.
 	/// </summary>

@@ -6,6 +6,7 @@ using System;
 
 namespace ZenreTix.CRM.Rows
 {
+	using Exceptions = global::ZenreTix.Exceptions; // ZenreTix.CRM.Exceptions would hide it
 	/// <summary>
 	/// Row for the usage-statistics table. Each column is held twice: the persisted value as last
 	/// loaded or saved, and the current value as edited. IsDirty, the update parameters and Reset

@@ -12,6 +12,7 @@ using Zomp.SyncMethodGenerator;
 
 namespace ZenreTix.CRM.Rows
 {
+	using Exceptions = global::ZenreTix.Exceptions; // ZenreTix.CRM.Exceptions would hide it
     using Data = ZenreTix.Data;
 
     /// <summary>

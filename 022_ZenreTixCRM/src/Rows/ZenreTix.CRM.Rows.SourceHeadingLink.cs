@@ -8,6 +8,7 @@ using System.Threading.Tasks;
 
 namespace ZenreTix.CRM.Rows
 {
+	using Exceptions = global::ZenreTix.Exceptions; // ZenreTix.CRM.Exceptions would hide it
     ///<summary><br/>
     /// A SourceHeadingLinkRow represents a SourceHeadingLink record as a C#
     ///  object. SourceHeadingLink records are stored in the

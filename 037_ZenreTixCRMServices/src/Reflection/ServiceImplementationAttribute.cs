@@ -2,6 +2,7 @@ using System;
 
 namespace ZenreTix.CRM.Services.Reflection
 {
+	using Exceptions = global::ZenreTix.Exceptions; // ZenreTix.CRM.Exceptions would hide it
     /// <summary>
     /// Place this attribute on implementation class files (eg BookingAgent.cs).
     /// </summary>
