@@ -45,6 +45,11 @@ public partial class Diagnostic
             throw new DiagnoseException(scaffolder);
     }
 
+    /// <summary>
+    /// The form the synchronous callers use: their check takes the scaffolder alone (see DiagnoseMethod).
+    /// </summary>
+    public static void Diagnose(DiagnoseMethod diagnoseMethod) => Diagnose((d, _) => { diagnoseMethod(d); return Task.CompletedTask; });
+
     private static bool EnableScaffolding() => ConfigFile.Diagnostics.EnableScaffolding;
 
     public void Error(string message)
