@@ -146,6 +146,11 @@ namespace ZenreTix.CRM.Security
 		}
 
 		/// <summary>
+		/// True when the field's value may be read (any Read bit granted).
+		/// </summary>
+		public bool CanRead() => CanDo(EFieldRight.Read);
+
+		/// <summary>
 		/// Check if this instance has both of the specified rights.
 		/// </summary>
 		/// <param name="right">The rights you're interested in.</param>
