@@ -20,6 +20,7 @@ using ExtraFieldType = ZenreTix.CD.DSL.Models.ExtraFieldType;
 
 namespace ZenreTix.CRM.ArchiveLists
 {
+	using Exceptions = global::ZenreTix.Exceptions; // ZenreTix.CRM.Exceptions would hide it
     /// <summary>
     /// This is a static EJ extender that provides the columns for EJ extra fields
     /// </summary>
