@@ -1,0 +1,243 @@
+using System;
+using System.Collections.Generic;
+using System.Threading;
+using System.Threading.Tasks;
+using ZenreTix.CRM.Data;
+using ZenreTix.CRM.Rows;
+using ZenreTix.Data;
+using ZenreTix.Data.SQL;
+
+namespace ZenreTix.CRM
+{
+    /// <summary>
+    /// Helpers for the admin lists: table names of list definitions, and the rank order of list items.
+    /// </summary>
+    public static partial class ListsHelper
+    {
+        /// <summary>
+        /// One list item as read for reordering: its primary key, name and stored rank.
+        /// </summary>
+        public class ItemRow
+        {
+            public int Id { get; set; }
+            public string Name { get; set; }
+            public int Rank { get; set; }
+        }
+
+        /// <summary>
+        /// The table name of a list table id (<paramref name="tableName"/> set), or its list name
+        /// as lists are asked for by name. The list ids without a table of their own keep their
+        /// items in a shared table: web panels (30001) in extapp, chat (30002) in udlist, e-mail
+        /// templates (30003) in doctmpl.
+        /// </summary>
+        public static string GetTableName(int listTableId, bool tableName)
+        {
+            switch (listTableId)
+            {
+                case ListNameConstants.WebPanelId:
+                    return tableName ? ListNameConstants.ExtApp : ListNameConstants.WebPanel;
+                case ListNameConstants.ChatId:
+                    return tableName ? ListNameConstants.UdList : ListNameConstants.Chat;
+                case ListNameConstants.EmailTemplateId:
+                    return tableName ? QuadaDor.GetCurrent().Dictionary[ListNameConstants.DocTmplTableId].Name.ToLowerInvariant()
+                        : ListNameConstants.EmailTemplate;
+            }
+            return QuadaDor.GetCurrent().Dictionary[listTableId].Name.ToLowerInvariant();
+        }
+
+        /// <summary>
+        /// The name link tables use for a list table: the primary key column without "_id", so
+        /// "&lt;name&gt;grouplink" and "&lt;name&gt;headinglink" hold a "&lt;name&gt;_id" column.
+        /// </summary>
+        public static string GetLinkTableName(string tableName)
+        {
+            if (string.IsNullOrEmpty(tableName))
+            {
+                return tableName;
+            }
+            string key = QuadaDor.GetCurrent().Dictionary[tableName].GetTableInfo().PrimaryKeyField.Name;
+            return key.EndsWith("_id", StringComparison.OrdinalIgnoreCase) ? key.Substring(0, key.Length - 3) : tableName.ToLowerInvariant();
+        }
+
+        /// <summary>
+        /// The list definition of an id; a negative id names a list table id instead, and a
+        /// positive id without a definition is retried as one. Never null: a missing definition
+        /// comes back as a new row.
+        /// </summary>
+        public static UDListDefinitionRow GetUDListDefinition(int udListDefinitionId)
+        {
+            UDListDefinitionRow udListDefinition = null;
+            if (udListDefinitionId < 0)
+            {
+                if (-udListDefinitionId <= short.MaxValue)
+                {
+                    var cs = new UDListDefinitionRow.CustomSearch();
+                    cs.RestrictionAnd(cs.TableInfo.ListTableId.Equal(-udListDefinitionId));
+                    udListDefinition = UDListDefinitionRow.GetFromCustomSearch(cs);
+                }
+            }
+            else
+            {
+                udListDefinition = UDListDefinitionRow.GetFromIdxUDListDefinitionId(udListDefinitionId);
+                if (udListDefinition.IsNew && udListDefinitionId > 0)
+                {
+                    udListDefinition = GetUDListDefinition(-udListDefinitionId);
+                }
+            }
+            return udListDefinition ?? UDListDefinitionRow.CreateNew();
+        }
+
+        /// <summary>
+        /// The list definition of a name: its own name, else its list name (see
+        /// <see cref="GetTableName"/>, e.g. "webpanel" or "category"); null when none matches.
+        /// </summary>
+        public static UDListDefinitionRow GetUDListDefinitionFromName(string udListDefinitionName)
+        {
+            if (string.IsNullOrEmpty(udListDefinitionName))
+            {
+                return null;
+            }
+            UDListDefinitionRow row = UDListDefinitionRow.GetFromIdxName(udListDefinitionName);
+            if (!row.IsNew)
+            {
+                return row;
+            }
+            foreach (UDListDefinitionRow definition in UDListDefinitionRows.GetFromCustomSearch(new UDListDefinitionRows.CustomSearch()))
+            {
+                if (string.Equals(GetTableName(definition.ListTableId, false), udListDefinitionName, StringComparison.OrdinalIgnoreCase))
+                {
+                    return definition;
+                }
+            }
+            return null;
+        }
+
+        public static TableInfo GetQueryFromListDefinition(int udListDefinitionId, Select cmd)
+        {
+            int listTableId;
+            return GetQueryFromListDefinition(udListDefinitionId, cmd, out listTableId);
+        }
+
+        /// <summary>
+        /// The table holding the items of a list definition, with <paramref name="cmd"/> narrowed
+        /// to that list's rows where tables are shared: associates of type 1, udlist rows of the
+        /// definition, e-mail templates (record_type 3) apart from the other document templates.
+        /// </summary>
+        public static TableInfo GetQueryFromListDefinition(int udListDefinitionId, Select cmd, out int listTableId)
+        {
+            UDListDefinitionRow udListDefinition = GetUDListDefinition(udListDefinitionId);
+            if (udListDefinition.IsNew)
+            {
+                throw new ArgumentException("Unable to find TableInfo from udlistdefinition id " + udListDefinitionId);
+            }
+            listTableId = udListDefinition.ListTableId;
+            TableInfo tableInfo = QuadaDor.GetCurrent().Dictionary[GetTableName(listTableId, true)].GetTableInfo();
+
+            if (tableInfo.TableName == TablesInfo.GetAssociateTableInfo().TableName)
+            {
+                cmd.RestrictionAnd(tableInfo.FindField("type").Equal(S.Parameter(1)));
+            }
+            else if (tableInfo.TableName.ToLowerInvariant() == "udlist")
+            {
+                cmd.RestrictionAnd(tableInfo.FindField("UDListDefinition_id").Equal(S.Parameter(udListDefinition.UDListDefinitionId)));
+            }
+            else if (listTableId == ListNameConstants.EmailTemplateId)
+            {
+                cmd.RestrictionAnd(tableInfo.FindField("record_type").Equal(S.Parameter(ListNameConstants.EmailRecordType)));
+            }
+            else if (listTableId == ListNameConstants.DocTmplTableId)
+            {
+                cmd.RestrictionAnd(tableInfo.FindField("record_type").UnEqual(S.Parameter(ListNameConstants.EmailRecordType)));
+            }
+            return tableInfo;
+        }
+
+        /// <summary>
+        /// The rank a new item of the table gets: one above the highest rank in use, 1 for an empty table.
+        /// </summary>
+        public static int GetNextRank(string tableName)
+        {
+            TableInfo tableInfo = QuadaDor.GetCurrent().Dictionary[tableName].GetTableInfo();
+            FieldInfo rankField = tableInfo.FindField("rank");
+            Select cmd = S.NewSelect("GetNextRank");
+            cmd.ReturnFields.Add(rankField);
+            int max = 0;
+            using (var helper = new QueryExecutionHelper(cmd))
+            {
+                while (helper.Reader.Read())
+                {
+                    max = Math.Max(max, helper.Reader.GetInt32(rankField));
+                }
+            }
+            return max + 1;
+        }
+
+        /// <summary>
+        /// Renumbers the ranks of all items of the table 1..n in their current rank order.
+        /// </summary>
+        public static void RefreshListRank(string tableName)
+        {
+            TableInfo tableInfo = QuadaDor.GetCurrent().Dictionary[tableName].GetTableInfo();
+            Select cmd = S.NewSelect("RefreshListRank");
+            UpdateRankOnListItems(tableInfo, LoadAllListItems(cmd, tableInfo));
+        }
+
+        public static Task RefreshListRankAsync(string tableName, CancellationToken cancellationToken)
+        {
+            cancellationToken.ThrowIfCancellationRequested();
+            RefreshListRank(tableName);
+            return Task.CompletedTask;
+        }
+
+        /// <summary>
+        /// Reads id, name and rank of the table's items through <paramref name="cmd"/> (which may
+        /// already hold restrictions), in rank order.
+        /// </summary>
+        public static List<ItemRow> LoadAllListItems(Select cmd, TableInfo tableInfo)
+        {
+            FieldInfo nameField = tableInfo.FindField("name");
+            FieldInfo rankField = tableInfo.FindField("rank");
+            cmd.ReturnFields.Add(tableInfo.PrimaryKeyField);
+            cmd.ReturnFields.Add(nameField);
+            cmd.ReturnFields.Add(rankField);
+            cmd.OrderBy.Add(rankField);
+
+            var items = new List<ItemRow>();
+            using (var helper = new QueryExecutionHelper(cmd))
+            {
+                while (helper.Reader.Read())
+                {
+                    items.Add(new ItemRow
+                    {
+                        Id = helper.Reader.GetInt32(tableInfo.PrimaryKeyField),
+                        Name = helper.Reader.GetString(nameField),
+                        Rank = helper.Reader.GetInt32(rankField),
+                    });
+                }
+            }
+            return items;
+        }
+
+        /// <summary>
+        /// Gives the items ranks 1..n in list order, writing only the rows whose rank changes.
+        /// </summary>
+        public static void UpdateRankOnListItems(TableInfo tableInfo, List<ItemRow> items)
+        {
+            FieldInfo rankField = tableInfo.FindField("rank");
+            for (int i = 0; i < items.Count; i++)
+            {
+                int rank = i + 1;
+                if (items[i].Rank == rank)
+                {
+                    continue;
+                }
+                var update = S.NewUpdate("UpdateRankOnListItems");
+                update.SetPrimaryKey(tableInfo.PrimaryKeyField);
+                update.SetPrimaryKeyValue(S.Parameter(items[i].Id));
+                update.FieldValuePairs.Add(rankField, S.Parameter((short)rank));
+                QueryExectionExtensions.ExecuteNonQuery(update);
+                items[i].Rank = rank;
+            }
+        }
+    }
+}
