@@ -153,6 +153,108 @@ namespace ZenreTix.CRM
         }
 
         /// <summary>
+        /// Restricts a heading query to the headings of a list: those of its list table and, for
+        /// user-defined lists (udlist), of its definition (kept in ExtraId).
+        /// </summary>
+        public static void SetHeadingRestrictions(int udListDefinitionId, Select sql, HeadingTableInfo headingInfo)
+        {
+            UDListDefinitionRow udListDefinition = GetUDListDefinition(udListDefinitionId);
+            sql.RestrictionAnd(headingInfo.ListTableId.Equal(S.Parameter(udListDefinition.ListTableId)));
+            if (udListDefinition.ListTableId == ListNameConstants.UdListTableId)
+            {
+                sql.RestrictionAnd(headingInfo.ExtraId.Equal(S.Parameter(udListDefinition.UDListDefinitionId)));
+            }
+        }
+
+        /// <summary>
+        /// A search for the headings of a list (see <see cref="SetHeadingRestrictions"/>), in rank order.
+        /// </summary>
+        public static HeadingRows.CustomSearch GetHeadingCustomSearch(int udListDefinitionId)
+        {
+            var search = new HeadingRows.CustomSearch();
+            UDListDefinitionRow udListDefinition = GetUDListDefinition(udListDefinitionId);
+            search.Restriction = search.TableInfo.ListTableId.Equal(S.Parameter(udListDefinition.ListTableId));
+            if (udListDefinition.ListTableId == ListNameConstants.UdListTableId)
+            {
+                search.RestrictionAnd(search.TableInfo.ExtraId.Equal(S.Parameter(udListDefinition.UDListDefinitionId)));
+            }
+            search.OrderBy.Add(search.TableInfo.Rank);
+            return search;
+        }
+
+        /// <summary>
+        /// Shows or hides list items for a user group through "&lt;linkName&gt;grouplink".
+        /// </summary>
+        public static void SetListItemsForUserGroup(int userGroupId, string linkName, int[] listItemIds, bool enable)
+        {
+            foreach (int listItemId in listItemIds)
+            {
+                SetLink(linkName, "group", listItemId, userGroupId, enable);
+            }
+        }
+
+        public static void SetVisibleForUserGroup(int listItemId, string linkName, int userGroupId, bool enable)
+        {
+            SetLink(linkName, "group", listItemId, userGroupId, enable);
+        }
+
+        public static void SetVisibleForUserGroup(int listItemId, string linkName, int[] userGroupIds, bool enable)
+        {
+            foreach (int userGroupId in userGroupIds)
+            {
+                SetLink(linkName, "group", listItemId, userGroupId, enable);
+            }
+        }
+
+        /// <summary>
+        /// Adds list items to a heading, or takes them out, through "&lt;linkName&gt;headinglink".
+        /// </summary>
+        public static void SetListItemsForHeading(int headingId, string linkName, int[] listItemIds, bool enable)
+        {
+            foreach (int listItemId in listItemIds)
+            {
+                SetLink(linkName, "heading", listItemId, headingId, enable);
+            }
+        }
+
+        /// <summary>
+        /// Adds the link row "&lt;linkName&gt;_id, &lt;type&gt;_id" to "&lt;linkName&gt;&lt;type&gt;link"
+        /// when enabling and it is missing, or deletes it when disabling and it is there.
+        /// </summary>
+        private static void SetLink(string linkName, string type, int listItemId, int otherId, bool enable)
+        {
+            TableInfo linkTable = QuadaDor.GetCurrent().Dictionary[linkName + type + "link"].GetTableInfo();
+            FieldInfo itemField = linkTable.FindField(linkName + "_id");
+            FieldInfo otherField = linkTable.FindField(type + "_id");
+
+            Select cmd = S.NewSelect("SetLink");
+            cmd.ReturnFields.Add(linkTable.PrimaryKeyField);
+            cmd.RestrictionAnd(itemField.Equal(S.Parameter(listItemId)));
+            cmd.RestrictionAnd(otherField.Equal(S.Parameter(otherId)));
+            int linkId = 0;
+            using (var helper = new QueryExecutionHelper(cmd))
+            {
+                if (helper.Reader.Read())
+                {
+                    linkId = helper.Reader.GetInt32(linkTable.PrimaryKeyField);
+                }
+            }
+
+            if (enable && linkId == 0)
+            {
+                Insert insert = S.NewInsert("SetLink");
+                insert.FieldValuePairs.Add(linkTable.PrimaryKeyField, S.Parameter(Sequence.GetNext(linkTable)));
+                insert.FieldValuePairs.Add(itemField, S.Parameter(listItemId));
+                insert.FieldValuePairs.Add(otherField, S.Parameter(otherId));
+                QueryExectionExtensions.ExecuteNonQuery(insert);
+            }
+            else if (!enable && linkId != 0)
+            {
+                QueryExectionExtensions.ExecuteNonQuery(S.NewDelete(linkTable.PrimaryKeyField, linkId));
+            }
+        }
+
+        /// <summary>
         /// The rank a new item of the table gets: one above the highest rank in use, 1 for an empty table.
         /// </summary>
         public static int GetNextRank(string tableName)
