@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Rows;
 using ZenreTix.Data;
+using ZenreTix.Data.Dictionary;
 using ZenreTix.Data.SQL;
 
 namespace ZenreTix.CRM
@@ -57,6 +58,34 @@ namespace ZenreTix.CRM
             }
             string key = QuadaDor.GetCurrent().Dictionary[tableName].GetTableInfo().PrimaryKeyField.Name;
             return key.EndsWith("_id", StringComparison.OrdinalIgnoreCase) ? key.Substring(0, key.Length - 3) : tableName.ToLowerInvariant();
+        }
+
+        /// <summary>
+        /// The list name a field's list is looked up under: "udlist&lt;definition id&gt;" for
+        /// user-defined lists, else the list name of the table; null for a field without a list.
+        /// </summary>
+        public static string GetMdoTableName(int listTableId, int udListDefinitionId)
+        {
+            if (listTableId <= 0)
+            {
+                return null;
+            }
+            if (listTableId == ListNameConstants.UdListTableId)
+            {
+                return ListNameConstants.UdList + udListDefinitionId;
+            }
+            return GetTableName(listTableId, false);
+        }
+
+        /// <summary>
+        /// The id (as text) of the list definition over a table; null when the table has none.
+        /// </summary>
+        public static string GetUdListDefinitionIdForSoTable(SoTable table)
+        {
+            var cs = new UDListDefinitionRow.CustomSearch();
+            cs.RestrictionAnd(cs.TableInfo.ListTableId.Equal(table.TableNumber));
+            UDListDefinitionRow row = UDListDefinitionRow.GetFromCustomSearch(cs);
+            return row == null || row.IsNew ? null : row.UDListDefinitionId.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>
