@@ -23,6 +23,12 @@ namespace ZenreTix.Exceptions
         {
         }
 
+        /// <param name="resourceKey">Key of the text shown to the user, as on <see cref="SoException.ResourceKey"/>.</param>
+        public SoIllegalOperationException(string message, string resourceKey)
+            : base(message, null, resourceKey)
+        {
+        }
+
         public SoIllegalOperationException(string message, Exception innerException)
             : base(message, innerException)
         {

@@ -250,7 +250,7 @@ public static class XmlUtil
     /// <param name="attrName">The attribute name</param>
     /// <param name="attrValue">The attribute value</param>
     /// <param name="overrideExisting">Set to DoNotOverride if you don't want to override existing values</param>
-    public static void SafeSetAttribute(System.Xml.XmlNode node, string attrName, string attrValue, Override overrideExisting)
+    public static void SafeSetAttribute(this System.Xml.XmlNode node, string attrName, string attrValue, Override overrideExisting = Override.Override)
     {
         if (node.Attributes == null)
         {
@@ -343,7 +343,7 @@ public static class XmlUtil
     /// <param name="childName">The child node. May not contain any path specifications (/../././..), will only take element names.
     /// Required, cannot be null or empty string.</param>
     /// <param name="childText">The text to set. May be an empty string or null if you don't wish to set the text.</param>
-    public static System.Xml.XmlNode SafeSetChildNodeText(System.Xml.XmlNode parent, string childName, string childText)
+    public static System.Xml.XmlNode SafeSetChildNodeText(this System.Xml.XmlNode parent, string childName, string childText)
     {
         // The same sanitized name is used both for the lookup and for the creation below, so the
         // two stay in step.

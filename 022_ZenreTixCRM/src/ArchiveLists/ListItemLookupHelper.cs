@@ -154,6 +154,13 @@ namespace ZenreTix.CRM.ArchiveLists
             return await InnerLookupItemAsync(listName, id, true, cancellationToken);
         }
 
+        // Synchronous forms for the callers that are not async; the lookup steps run synchronously.
+        public ISoListItem LookupItem(int listTableNumber, int id) => LookupItemAsync(listTableNumber, id).GetAwaiter().GetResult();
+
+        public ISoListItem LookupItem(string listName, int id) => LookupItemAsync(listName, id).GetAwaiter().GetResult();
+
+        public ISoListItem LookupItem(string listName, string listAdditionalInfo, string key) => LookupItemAsync(listName, listAdditionalInfo, key, default).GetAwaiter().GetResult();
+
         /// <summary>
         /// canRecurse allows at most one flush-and-retry per call, so the recursion is at most one
         /// level deep.

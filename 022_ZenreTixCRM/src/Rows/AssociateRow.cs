@@ -1472,6 +1472,39 @@ namespace ZenreTix.CRM.Rows
       }
       
       
+      /// <summary>
+      /// Loads the row from a cached associate record the way OnLoad does from a reader: the values
+      /// become the persisted ones and the row is not dirty.
+      /// </summary>
+      internal void LoadFromRecordData(AssociateRecordData record)
+      {
+            this._persistedAssociateId = record.AssociateId;
+            this._persistedName = record.Name;
+            this._persistedRank = record.Rank;
+            this._persistedTooltip = record.Tooltip;
+            this._persistedDeleted = record.Deleted;
+            this._persistedGroupIdx = record.GroupIdx;
+            this._persistedLastlogin = record.Lastlogin;
+            this._persistedLastlogout = record.Lastlogout;
+            this._persistedPersonId = record.PersonId;
+            this._persistedChecklistlimit = record.Checklistlimit;
+            this._persistedType = record.Type;
+            this._persistedUserFlags = record.UserFlags;
+            this._persistedRegistered = record.Registered;
+            this._persistedRegisteredAssociateId = record.RegisteredAssociateId;
+            this._persistedUpdated = record.Updated;
+            this._persistedUpdatedAssociateId = record.UpdatedAssociateId;
+            this._persistedUpdatedCount = record.UpdatedCount;
+            this._persistedIsLocation = record.IsLocation;
+            this._persistedTzLocationId = record.TzLocationId;
+            this._persistedLocationAddress = record.LocationAddress;
+            this._persistedEjUserId = record.EjUserId;
+            this._persistedEncryptedCheck = record.EncryptedCheck;
+            this._persistedUserName = record.UserName;
+            this._persistedWaitingForApproval = record.WaitingForApproval;
+            this.Reset();
+      }
+
       /// <seealso cref="TableRowBase.SetPrimaryKey"/>
       protected override void SetPrimaryKey(int primaryKey)
       {

@@ -163,6 +163,21 @@ namespace ZenreTix.CRM.Rows
         }
 
         /// <summary>
+        /// Generic form the generated rows call: runs the ValidateField overload declared for T and
+        /// keeps the value it leaves. A type without an overload passes.
+        /// </summary>
+        public bool ValidateField<T>(ref T field, FieldInfo fieldInfo)
+        {
+            var method = GetType().GetMethod(nameof(ValidateField), new[] { typeof(T).MakeByRefType(), typeof(FieldInfo) });
+            if (method == null || method.IsGenericMethodDefinition)
+                return true;
+            var args = new object[] { field, fieldInfo };
+            var result = (bool)method.Invoke(this, args);
+            field = (T)args[0];
+            return result;
+        }
+
+        /// <summary>
         /// Dispatches a boxed value to the ValidateField overload whose first parameter has exactly
         /// the value's runtime type. A value whose type has no overload is skipped without error.
         /// </summary>

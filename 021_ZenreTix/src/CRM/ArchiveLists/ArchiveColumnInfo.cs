@@ -119,20 +119,20 @@ namespace ZenreTix.CRM.ArchiveLists
         /// <param name="displayName">DisplayName primary key string used in dictionary for the column heading text</param>
         /// <param name="displayTooltip">DisplayTooltip primary key string used in dictionary for the tooltip text</param>
         /// <param name="displayType">Type to display as</param>
-        /// <param name="canOrderBy">Can this column be used as an orderable column</param>
-        /// <param name="isVisible">Should this column be showed initially in the list?</param>
+        /// <param name="fIsSearchable">Can this column be used as an orderable column</param>
+        /// <param name="fIsVisible">Should this column be showed initially in the list?</param>
         /// <param name="width">What width should this column be wide. String Format to allow for different measurements (% or c)</param>
         /// <param name="restrictionType">What kind of filter building assistance to offer in the UI to the user</param>
         /// <exception cref="SoIllegalOperationException">If <paramref name="restrictionType"/> does not support being specified in this constructor</exception>
-        public ArchiveColumnInfo(string name, string displayName, string displayTooltip, string displayType, bool canOrderBy, bool isVisible, string width, string restrictionType)
+        public ArchiveColumnInfo(string name, string displayName, string displayTooltip, string displayType, bool fIsSearchable, bool fIsVisible, string width, string restrictionType)
         {
             this._name = name;
             this._displayType = displayType;
             this.DisplayTooltip = displayTooltip;
             this.DisplayName = displayName;
             this._canRestrictBy = true;
-            this._canOrderBy = canOrderBy;
-            this._isVisible = isVisible;
+            this._canOrderBy = fIsSearchable;
+            this._isVisible = fIsVisible;
             this._width = width;
             this._iconHint = string.Empty;
             this._headingIconHint = string.Empty;
@@ -158,6 +158,16 @@ namespace ZenreTix.CRM.ArchiveLists
             {
                 throw new SoIllegalOperationException("You cannot use this constructor to specify a restriction of type list, since there is no list name parameter.", true);
             }
+        }
+
+        /// <summary>
+        /// Form the callers give wholly by name: CanFilter sets whether the column can restrict, CanSort whether it can
+        /// order, GroupFunction is the restriction type. The column is visible.
+        /// </summary>
+        public ArchiveColumnInfo(string name, string displayName, string displayTooltip, string displayType, string Width, string GroupFunction, bool CanFilter, bool CanSort)
+            : this(name, displayName, displayTooltip, displayType, CanSort, true, Width, GroupFunction)
+        {
+            this._canRestrictBy = CanFilter;
         }
 
         /// <summary>

@@ -75,6 +75,10 @@ namespace ZenreTix.CRM.Lists
 			_extraInfo = ExtraInfo;
 		}
 
+		/// <summary>Short form for fixed lists: no extra info, and the tooltip may be left out.</summary>
+		public SoListItem(int Id, string Name, string Tooltip = "") : this(Id, Name, Tooltip, string.Empty)
+		{}
+
 
 #region Properties
 

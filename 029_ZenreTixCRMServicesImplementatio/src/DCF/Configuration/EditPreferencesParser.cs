@@ -348,7 +348,7 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
             control.SafeSetAttribute("width", "200px");
             // The "fetcher" attribute is set on the listname node that SafeSetConfigNode returns,
             // not on the control itself.
-            control.SafeSetAttribute(SafeSetConfigNode(control, "listname", "TimeZone"), "fetcher", "SoTimeZoneMDOControlDataFetcher");
+            XmlUtil.SafeSetAttribute(SafeSetConfigNode(control, "listname", "TimeZone"), "fetcher", "SoTimeZoneMDOControlDataFetcher");
             control.SafeSetChildNodeText("tooltip", GetDataHandler(key) + ZenreTix.CRM.Entities.EntityUdefHelper.DisplayTooltipSuffix).SafeSetAttribute("binding", "data");
             SafeSetConfigNode(control, "globalsort", "true");
             SafeSetConfigNode(control, "customiconpath", "Images/SmallFlag/");
