@@ -1911,3 +1911,25 @@ namespace ZenreTix.CRM.Rows
       #endregion queries
    }
 }
+
+// Kept with AssociateRow so that it comes into the build together with the row and its record data.
+namespace ZenreTix.CRM.Rows.Implementation
+{
+    /// <summary>
+    /// Turns an associate record from the associate cache into an AssociateRow for the entities'
+    /// related-associate properties.
+    /// </summary>
+    public static class AssociateRowFromRecordData
+    {
+        /// <summary>
+        /// A missing record (unknown id) gives a new, empty row, as the index lookups do.
+        /// </summary>
+        public static AssociateRow Convert(AssociateRecordData record)
+        {
+            var row = AssociateRow.CreateNew();
+            if (record != null)
+                row.LoadFromRecordData(record);
+            return row;
+        }
+    }
+}
