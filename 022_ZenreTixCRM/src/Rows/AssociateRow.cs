@@ -1473,6 +1473,39 @@ namespace ZenreTix.CRM.Rows
       }
       
       
+      /// <summary>
+      /// Loads the row from a cached associate record the way OnLoad does from a reader: the values
+      /// become the persisted ones and the row is not dirty.
+      /// </summary>
+      internal void LoadFromRecordData(AssociateRecordData record)
+      {
+            this._persistedAssociateId = record.AssociateId;
+            this._persistedName = record.Name;
+            this._persistedRank = record.Rank;
+            this._persistedTooltip = record.Tooltip;
+            this._persistedDeleted = record.Deleted;
+            this._persistedGroupIdx = record.GroupIdx;
+            this._persistedLastlogin = record.Lastlogin;
+            this._persistedLastlogout = record.Lastlogout;
+            this._persistedPersonId = record.PersonId;
+            this._persistedChecklistlimit = record.Checklistlimit;
+            this._persistedType = record.Type;
+            this._persistedUserFlags = record.UserFlags;
+            this._persistedRegistered = record.Registered;
+            this._persistedRegisteredAssociateId = record.RegisteredAssociateId;
+            this._persistedUpdated = record.Updated;
+            this._persistedUpdatedAssociateId = record.UpdatedAssociateId;
+            this._persistedUpdatedCount = record.UpdatedCount;
+            this._persistedIsLocation = record.IsLocation;
+            this._persistedTzLocationId = record.TzLocationId;
+            this._persistedLocationAddress = record.LocationAddress;
+            this._persistedEjUserId = record.EjUserId;
+            this._persistedEncryptedCheck = record.EncryptedCheck;
+            this._persistedUserName = record.UserName;
+            this._persistedWaitingForApproval = record.WaitingForApproval;
+            this.Reset();
+      }
+
       /// <seealso cref="TableRowBase.SetPrimaryKey"/>
       protected override void SetPrimaryKey(int primaryKey)
       {
@@ -1878,4 +1911,26 @@ namespace ZenreTix.CRM.Rows
       }
       #endregion queries
    }
+}
+
+// Kept with AssociateRow so that it comes into the build together with the row and its record data.
+namespace ZenreTix.CRM.Rows.Implementation
+{
+    /// <summary>
+    /// Turns an associate record from the associate cache into an AssociateRow for the entities'
+    /// related-associate properties.
+    /// </summary>
+    public static class AssociateRowFromRecordData
+    {
+        /// <summary>
+        /// A missing record (unknown id) gives a new, empty row, as the index lookups do.
+        /// </summary>
+        public static AssociateRow Convert(AssociateRecordData record)
+        {
+            var row = AssociateRow.CreateNew();
+            if (record != null)
+                row.LoadFromRecordData(record);
+            return row;
+        }
+    }
 }
