@@ -1654,7 +1654,7 @@ namespace ZenreTix.CRM.Entities
                         _appointmentText.OwnerId = Row.MotherId != 0 ? Row.MotherId : Row.AppointmentId;
                     else
                         _appointmentText.OwnerId = -1;
-                    _appointmentText.Type = TextType.Appointment;
+                    _appointmentText.Type = TextType.AppointmentText;
                 }
             }
             if (_agenda != null)
@@ -1669,7 +1669,7 @@ namespace ZenreTix.CRM.Entities
                         _agenda.OwnerId = Row.MotherId != 0 ? Row.MotherId : Row.AppointmentId;
                     else
                         _agenda.OwnerId = -1;
-                    _agenda.Type = TextType.Appointment;
+                    _agenda.Type = TextType.AppointmentText;
                 }
             }
             if (_internalNotes != null)
@@ -1684,7 +1684,7 @@ namespace ZenreTix.CRM.Entities
                         _internalNotes.OwnerId = Row.MotherId != 0 ? Row.MotherId : Row.AppointmentId;
                     else
                         _internalNotes.OwnerId = -1;
-                    _internalNotes.Type = TextType.Appointment;
+                    _internalNotes.Type = TextType.AppointmentText;
                 }
             }
             if (_person != null)
@@ -1750,7 +1750,7 @@ namespace ZenreTix.CRM.Entities
                     // falls back to the appointment's own id. By now AppointmentId holds the saved
                     // value, for example MotherId 0 and AppointmentId 512 gives an OwnerId of 512.
                     _appointmentText.OwnerId = Row.MotherId > 0 ? Row.MotherId : Row.AppointmentId;
-                    _appointmentText.Type = TextType.Appointment;
+                    _appointmentText.Type = TextType.AppointmentText;
                 }
             }
             if (_agenda != null)
@@ -1760,7 +1760,7 @@ namespace ZenreTix.CRM.Entities
                 if (_agenda.IsDirty || !_agenda.IsNew)
                 {
                     _agenda.OwnerId = Row.MotherId > 0 ? Row.MotherId : Row.AppointmentId;
-                    _agenda.Type = TextType.Appointment;
+                    _agenda.Type = TextType.AppointmentText;
                 }
             }
             if (_internalNotes != null)
@@ -1770,7 +1770,7 @@ namespace ZenreTix.CRM.Entities
                 if (_internalNotes.IsDirty || !_internalNotes.IsNew)
                 {
                     _internalNotes.OwnerId = Row.MotherId > 0 ? Row.MotherId : Row.AppointmentId;
-                    _internalNotes.Type = TextType.Appointment;
+                    _internalNotes.Type = TextType.AppointmentText;
                 }
             }
             if (_person != null && Row.PersonId != 0)

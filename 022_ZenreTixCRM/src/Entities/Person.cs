@@ -1684,7 +1684,7 @@ namespace ZenreTix.CRM.Entities
 			}
 			if (_saleHistory != null)
 			{
-				foreach (var x in _saleHistory)
+				foreach (SaleHistRow x in _saleHistory)
 				{
 					// Rows that already point at this person are left alone so they do not become
 					// dirty. When the person is new, -1 marks the key for the later fix-up in
@@ -1717,7 +1717,7 @@ namespace ZenreTix.CRM.Entities
 				// ranks become 1, 2, 3 whatever they held before. The phone type is forced too, so
 				// a row moved between lists is stored with that list's type.
 				short rank = 1;
-				foreach (var x in _mobilePhones)
+				foreach (PhoneRow x in _mobilePhones)
 				{
 					if (x.OwnerId != Row.PersonId && Row.PersonId != 0)
 					{
@@ -1733,7 +1733,7 @@ namespace ZenreTix.CRM.Entities
 			}
 			if (_invitations != null)
 			{
-				foreach (var x in _invitations)
+				foreach (Appointment x in _invitations)
 				{
 					if (x.Row.InvitedPersonId != Row.PersonId && Row.PersonId != 0)
 					{
@@ -1771,7 +1771,7 @@ namespace ZenreTix.CRM.Entities
 			}
 			if (_interests != null)
 			{
-				foreach (var x in _interests)
+				foreach (PersonInterestRow x in _interests)
 				{
 					if (x.PersonId != Row.PersonId && Row.PersonId != 0)
 					{
@@ -1785,7 +1785,7 @@ namespace ZenreTix.CRM.Entities
 			}
 			if (_shipmentTypeReservations != null)
 			{
-				foreach (var x in _shipmentTypeReservations)
+				foreach (ShipmentTypeReservationRow x in _shipmentTypeReservations)
 				{
 					if (x.PersonId != Row.PersonId && Row.PersonId != 0)
 					{
@@ -1799,7 +1799,7 @@ namespace ZenreTix.CRM.Entities
 			}
 			if (_consentPersons != null)
 			{
-				foreach (var x in _consentPersons)
+				foreach (ConsentPersonRow x in _consentPersons)
 				{
 					if (x.PersonId != Row.PersonId && Row.PersonId != 0)
 					{
@@ -1813,7 +1813,7 @@ namespace ZenreTix.CRM.Entities
 			}
 			if (_selectionMemberships != null)
 			{
-				foreach (var x in _selectionMemberships)
+				foreach (SelectionMemberRow x in _selectionMemberships)
 				{
 					if (x.PersonId != Row.PersonId && Row.PersonId != 0)
 					{
@@ -1854,7 +1854,7 @@ namespace ZenreTix.CRM.Entities
 			if (_faxes != null)
 			{
 				short rank = 1;
-				foreach (var x in _faxes)
+				foreach (PhoneRow x in _faxes)
 				{
 					if (x.OwnerId != Row.PersonId && Row.PersonId != 0)
 					{
@@ -1895,7 +1895,7 @@ namespace ZenreTix.CRM.Entities
 			if (_officePhones != null)
 			{
 				short rank = 1;
-				foreach (var x in _officePhones)
+				foreach (PhoneRow x in _officePhones)
 				{
 					if (x.OwnerId != Row.PersonId && Row.PersonId != 0)
 					{
@@ -1948,7 +1948,7 @@ namespace ZenreTix.CRM.Entities
 			if (_privatePhones != null)
 			{
 				short rank = 1;
-				foreach (var x in _privatePhones)
+				foreach (PhoneRow x in _privatePhones)
 				{
 					if (x.OwnerId != Row.PersonId && Row.PersonId != 0)
 					{
@@ -1964,7 +1964,7 @@ namespace ZenreTix.CRM.Entities
 			}
 			if (_sales != null)
 			{
-				foreach (var x in _sales)
+				foreach (Sale x in _sales)
 				{
 					if (x.Row.PersonId != Row.PersonId && Row.PersonId != 0)
 					{
@@ -1979,7 +1979,7 @@ namespace ZenreTix.CRM.Entities
 			if (_urls != null)
 			{
 				short rank = 1;
-				foreach (var x in _urls)
+				foreach (URLRow x in _urls)
 				{
 					if (x.PersonId != Row.PersonId && Row.PersonId != 0)
 					{
@@ -1995,7 +1995,7 @@ namespace ZenreTix.CRM.Entities
 			if (_projectMemberships != null)
 			{
 				short rank = 1;
-				foreach (var x in _projectMemberships)
+				foreach (ProjectMember x in _projectMemberships)
 				{
 					if (x.Row.PersonId != Row.PersonId && Row.PersonId != 0)
 					{
@@ -2010,7 +2010,7 @@ namespace ZenreTix.CRM.Entities
 			}
 			if (_appointments != null)
 			{
-				foreach (var x in _appointments)
+				foreach (Appointment x in _appointments)
 				{
 					if (x.Row.PersonId != Row.PersonId && Row.PersonId != 0)
 					{
@@ -2052,7 +2052,7 @@ namespace ZenreTix.CRM.Entities
 			if (_pagers != null)
 			{
 				short rank = 1;
-				foreach (var x in _pagers)
+				foreach (PhoneRow x in _pagers)
 				{
 					if (x.OwnerId != Row.PersonId && Row.PersonId != 0)
 					{
@@ -2069,7 +2069,7 @@ namespace ZenreTix.CRM.Entities
 			if (_emails != null)
 			{
 				short rank = 1;
-				foreach (var x in _emails)
+				foreach (EmailRow x in _emails)
 				{
 					if (x.PersonId != Row.PersonId && Row.PersonId != 0)
 					{
@@ -2089,7 +2089,7 @@ namespace ZenreTix.CRM.Entities
 			if (_chatEmails != null)
 			{
 				short rank = 1;
-				foreach (var x in _chatEmails)
+				foreach (EmailRow x in _chatEmails)
 				{
 					if (x.PersonId != Row.PersonId && Row.PersonId != 0)
 					{
@@ -2109,7 +2109,7 @@ namespace ZenreTix.CRM.Entities
 			if (_internetPhones != null)
 			{
 				short rank = 1;
-				foreach (var x in _internetPhones)
+				foreach (EmailRow x in _internetPhones)
 				{
 					if (x.PersonId != Row.PersonId && Row.PersonId != 0)
 					{
@@ -2146,7 +2146,7 @@ namespace ZenreTix.CRM.Entities
 			}
 			if (_saleHistory != null)
 			{
-				foreach (var x in _saleHistory)
+				foreach (SaleHistRow x in _saleHistory)
 				{
 					if (x.PersonId != Row.PersonId)
 					{
@@ -2163,7 +2163,7 @@ namespace ZenreTix.CRM.Entities
 			if (_mobilePhones != null)
 			{
 				short rank = 1;
-				foreach (var x in _mobilePhones)
+				foreach (PhoneRow x in _mobilePhones)
 				{
 					if (x.OwnerId != Row.PersonId)
 					{
@@ -2175,7 +2175,7 @@ namespace ZenreTix.CRM.Entities
 			}
 			if (_invitations != null)
 			{
-				foreach (var x in _invitations)
+				foreach (Appointment x in _invitations)
 				{
 					if (x.Row.InvitedPersonId != Row.PersonId)
 					{
@@ -2197,7 +2197,7 @@ namespace ZenreTix.CRM.Entities
 			}
 			if (_interests != null)
 			{
-				foreach (var x in _interests)
+				foreach (PersonInterestRow x in _interests)
 				{
 					if (x.PersonId != Row.PersonId)
 					{
@@ -2207,7 +2207,7 @@ namespace ZenreTix.CRM.Entities
 			}
 			if (_shipmentTypeReservations != null)
 			{
-				foreach (var x in _shipmentTypeReservations)
+				foreach (ShipmentTypeReservationRow x in _shipmentTypeReservations)
 				{
 					if (x.PersonId != Row.PersonId)
 					{
@@ -2217,7 +2217,7 @@ namespace ZenreTix.CRM.Entities
 			}
 			if (_consentPersons != null)
 			{
-				foreach (var x in _consentPersons)
+				foreach (ConsentPersonRow x in _consentPersons)
 				{
 					if (x.PersonId != Row.PersonId)
 					{
@@ -2227,7 +2227,7 @@ namespace ZenreTix.CRM.Entities
 			}
 			if (_selectionMemberships != null)
 			{
-				foreach (var x in _selectionMemberships)
+				foreach (SelectionMemberRow x in _selectionMemberships)
 				{
 					if (x.PersonId != Row.PersonId)
 					{
@@ -2250,7 +2250,7 @@ namespace ZenreTix.CRM.Entities
 			if (_faxes != null)
 			{
 				short rank = 1;
-				foreach (var x in _faxes)
+				foreach (PhoneRow x in _faxes)
 				{
 					if (x.OwnerId != Row.PersonId)
 					{
@@ -2275,7 +2275,7 @@ namespace ZenreTix.CRM.Entities
 			if (_officePhones != null)
 			{
 				short rank = 1;
-				foreach (var x in _officePhones)
+				foreach (PhoneRow x in _officePhones)
 				{
 					if (x.OwnerId != Row.PersonId)
 					{
@@ -2308,7 +2308,7 @@ namespace ZenreTix.CRM.Entities
 			if (_privatePhones != null)
 			{
 				short rank = 1;
-				foreach (var x in _privatePhones)
+				foreach (PhoneRow x in _privatePhones)
 				{
 					if (x.OwnerId != Row.PersonId)
 					{
@@ -2320,7 +2320,7 @@ namespace ZenreTix.CRM.Entities
 			}
 			if (_sales != null)
 			{
-				foreach (var x in _sales)
+				foreach (Sale x in _sales)
 				{
 					if (x.Row.PersonId != Row.PersonId)
 					{
@@ -2331,7 +2331,7 @@ namespace ZenreTix.CRM.Entities
 			if (_urls != null)
 			{
 				short rank = 1;
-				foreach (var x in _urls)
+				foreach (URLRow x in _urls)
 				{
 					if (x.PersonId != Row.PersonId)
 					{
@@ -2343,7 +2343,7 @@ namespace ZenreTix.CRM.Entities
 			if (_projectMemberships != null)
 			{
 				short rank = 1;
-				foreach (var x in _projectMemberships)
+				foreach (ProjectMember x in _projectMemberships)
 				{
 					if (x.Row.PersonId != Row.PersonId)
 					{
@@ -2354,7 +2354,7 @@ namespace ZenreTix.CRM.Entities
 			}
 			if (_appointments != null)
 			{
-				foreach (var x in _appointments)
+				foreach (Appointment x in _appointments)
 				{
 					if (x.Row.PersonId != Row.PersonId)
 					{
@@ -2379,7 +2379,7 @@ namespace ZenreTix.CRM.Entities
 			if (_pagers != null)
 			{
 				short rank = 1;
-				foreach (var x in _pagers)
+				foreach (PhoneRow x in _pagers)
 				{
 					if (x.OwnerId != Row.PersonId)
 					{
@@ -2392,7 +2392,7 @@ namespace ZenreTix.CRM.Entities
 			if (_emails != null)
 			{
 				short rank = 1;
-				foreach (var x in _emails)
+				foreach (EmailRow x in _emails)
 				{
 					if (x.PersonId != Row.PersonId)
 					{
@@ -2408,7 +2408,7 @@ namespace ZenreTix.CRM.Entities
 			if (_chatEmails != null)
 			{
 				short rank = 1;
-				foreach (var x in _chatEmails)
+				foreach (EmailRow x in _chatEmails)
 				{
 					if (x.PersonId != Row.PersonId)
 					{
@@ -2424,7 +2424,7 @@ namespace ZenreTix.CRM.Entities
 			if (_internetPhones != null)
 			{
 				short rank = 1;
-				foreach (var x in _internetPhones)
+				foreach (EmailRow x in _internetPhones)
 				{
 					if (x.PersonId != Row.PersonId)
 					{

@@ -37,12 +37,12 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             where TRow : TableRowBase { }
 
         /// <summary>
-        /// Passes straight through to CarrierUtility; populateCarrier selects the direction of the
-        /// copy.
+        /// Passes straight through to CarrierUtility; isReadOnly (the read direction, row to carrier, and
+        /// the default) selects the direction of the copy: it is CarrierUtility's populateCarrier.
         /// </summary>
-        protected static bool HandleFieldRights(string fieldName, TCarrier carrier, SentryCollection sentries, ZenreTix.Data.SQL.FieldInfo field, Type fieldType, EFieldRight requestedRight, bool populateCarrier)
+        protected static bool HandleFieldRights(string fieldName, TCarrier carrier, SentryCollection sentries, ZenreTix.Data.SQL.FieldInfo field, Type fieldType, EFieldRight requestedRight, bool isReadOnly = true)
         {
-            return CarrierUtility.HandleFieldRights(fieldName, carrier, sentries, field, fieldType, requestedRight, populateCarrier);
+            return CarrierUtility.HandleFieldRights(fieldName, carrier, sentries, field, fieldType, requestedRight, isReadOnly);
         }
 
         protected static void AddFieldProperty(string fieldName, TCarrier carrier, FieldRight fieldRight, Type fieldType, int fieldLength)
