@@ -1341,6 +1341,11 @@ SaleHistory,
 			}
 		}
 		/// <summary>
+		/// The Emails list for the synchronous callers; loads it as GetEmailsAsync does.
+		/// </summary>
+		public EmailRows Emails => GetEmailsAsync().GetAwaiter().GetResult();
+
+		/// <summary>
 		/// Readonly property
 		/// </summary>
 		public async Task<EmailRows> GetEmailsAsync(CancellationToken cancellationToken = default)

@@ -1524,6 +1524,11 @@ namespace ZenreTix.CRM.Entities
 		}
 
 		/// <summary>
+		/// The Emails list for the synchronous callers; loads it as GetEmailsAsync does.
+		/// </summary>
+		public EmailRows Emails => GetEmailsAsync().GetAwaiter().GetResult();
+
+		/// <summary>
 		/// Gets a collection of objects representing the Emails table.
 		/// </summary>
 		public async Task<EmailRows> GetEmailsAsync(CancellationToken cancellationToken = default)

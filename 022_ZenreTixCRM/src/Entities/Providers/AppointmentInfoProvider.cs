@@ -2,6 +2,9 @@ namespace ZenreTix.CRM.Entities.Providers
 {
     using ZenreTix.CRM.Globalization;
     using ZenreTix.CRM.Services;
+    // The entities of this namespace, not the carriers of the same names that ZenreTix.CRM.Services brings in.
+    using Appointment = ZenreTix.CRM.Entities.Appointment;
+    using Person = ZenreTix.CRM.Entities.Person;
     using ZenreTix.Data;
     using ZenreTix.Util;
     using System;
