@@ -14,7 +14,7 @@ namespace ZenreTix.CRM.Rows
     /// A ConsentSource Row.
     /// </summary>
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-    public class ConsentSourceRow: TableRowBase
+    public partial class ConsentSourceRow: TableRowBase
     {
       private ConsentSourceTableInfo _tableInfo;
       

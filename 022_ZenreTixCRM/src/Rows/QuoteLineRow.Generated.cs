@@ -23,7 +23,7 @@ namespace ZenreTix.CRM.Rows {
     /// <summary>
     /// Provides access to a single row in the <see cref="ZenreTix.CRM.QuoteLine"/> table.
     /// </summary>
-    [ExcludeFromCodeCoverage]    public class QuoteLineRow : TableRowBase
+    [ExcludeFromCodeCoverage]    public partial class QuoteLineRow : TableRowBase
     {
         #region Private
         private QuoteLineTableInfo _tableInfo;

@@ -266,7 +266,6 @@ public partial class SearchCatRow: TableRowBase
         
         [Zoc(OmitNullableDirective = true)]
 
-        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<SearchCatRow> GetFromCustomSearchAsync(SearchCatRow.CustomSearch query, System.Threading.CancellationToken cancellationToken = default) {
             return await query.ToSearchCatRowAsync(cancellationToken);
         }
