@@ -123,7 +123,7 @@ namespace LorvoNo.DataDirector.Sentry
                         
                         if (iResult.ResultUIRestricted)
                         {
-                            tableRight = tableRight | ETableRight.Restricted;
+                            tableRight = tableRight | ETableRight.RestrictedUpdate;
                         }
                         ZenreTix.CRM.Security.TableRight output = RightsFactory.Get(tableRight, iResult.ResultDescription);
                         // The indexer adds or replaces the entry. If two results name the same

@@ -222,7 +222,7 @@ namespace ZenreTix.CRM.Services.Implementation
             dataContainer.Save();
 
             // Return the new entity.
-            if (!dataContainer.MainRow.Sentries.TableRight(dataContainer.MainRow.TableInfo).CanDo(ETableRight.CanRead))
+            if (!dataContainer.MainRow.Sentries.TableRight(dataContainer.MainRow.TableInfo).CanDo(ETableRight.Select))
                 return null;
 
             // Return new instance
@@ -263,7 +263,7 @@ namespace ZenreTix.CRM.Services.Implementation
             // A row that is still new means no view exists for the id; that case returns null, as
             // does a missing table read right.
             if (dataContainer == null || dataContainer.MainRow == null || dataContainer.MainRow.IsNew
-                || !dataContainer.MainRow.Sentries.CanTableDo(dataContainer.MainRow.TableInfo, ETableRight.CanRead))
+                || !dataContainer.MainRow.Sentries.CanTableDo(dataContainer.MainRow.TableInfo, ETableRight.Select))
                 return null;
 
             // Return new instance

@@ -78,7 +78,7 @@ namespace ZenreTix.CRM.ArchiveLists
                 // right and a "deleted_item" style.
                 if( reader.GetInt32(erpConnTable.Deleted) == 1 )
                 {
-                    row.RowRight = RightsFactory.Get(ETableRight.RIGHT_EMPLOYEE_READ);
+                    row.RowRight = RightsFactory.Get(ETableRight.Select);
 
                     row.AddStyleHint("deleted_item");
                 }

@@ -114,7 +114,7 @@ namespace ZenreTix.CRM.ArchiveLists
             {
                 RowType = RtCurrent,
                 RowKey = ++pk,
-                RowRight = new TableRight(ETableRight.ReadOnly, "This is a data snapshot that cannot be changed"),
+                RowRight = new TableRight(ETableRight.Select, "This is a data snapshot that cannot be changed"),
                 ColumnData = new Dictionary<string, ArchiveColumnData>()
                 {
                     { ColContextId, new ArchiveColumnData(l.ContextId) },

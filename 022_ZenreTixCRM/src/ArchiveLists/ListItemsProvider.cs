@@ -188,7 +188,7 @@ namespace ZenreTix.CRM.ArchiveLists
                 bool location = reader.GetInt32(_fieldLocation) != 0;
                 AddDbInfo(row.AddOverlappingBoolColumn(_colLocation.Name, location), _fieldLocation);
                 // Rows from the associate table get only view rights.
-                row.RowRight = RightsFactory.Get(ETableRight.View);
+                row.RowRight = RightsFactory.Get(ETableRight.Select);
             }
             if(_fieldProbability != null && this.WantColumnForOutput(_colProbability))
             {
@@ -221,7 +221,7 @@ namespace ZenreTix.CRM.ArchiveLists
                 else if (invitationType != DocTmplInvitationType.None)
                 {
                     // Invitation templates get edit rights only, not full rights.
-                    row.RowRight = RightsFactory.Get(ETableRight.Edit);
+                    row.RowRight = RightsFactory.Get(ETableRight.Update);
                     type = "[SR_DOCTMPL_MEETINGINVITATION]";
                 }
                 AddDbInfo(row.AddOverlappingColumn(_colEmailTemplateType.Name, type), _fieldEmailQuoteTemplateType);
@@ -233,7 +233,7 @@ namespace ZenreTix.CRM.ArchiveLists
             if (isDeleted)
             {
                 row.AddStyleHint(@"deleted_item");
-                row.RowRight = RightsFactory.Get(ETableRight.Edit);
+                row.RowRight = RightsFactory.Get(ETableRight.Update);
             }
             
             row.AddLinkHint(string.Format(@"nav=adminlistitems&tablename={0}&udlistdefinition_id={1}&adminlistitem_id={2}", ListsHelper.GetTableName(_listTableId, false), _udlistdefinitionId, id));

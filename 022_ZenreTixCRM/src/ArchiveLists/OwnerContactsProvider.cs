@@ -89,7 +89,7 @@ namespace ZenreTix.CRM.ArchiveLists
             if (numOfPeople > 0 || contactIdInSat > 0)
                 row.RowRight = RightsFactory.Get(ETableRight.Delete);
             else
-                row.RowRight = RightsFactory.Get(ETableRight.FullControl);
+                row.RowRight = RightsFactory.Get(ETableRight.FULL);
         }
 
         /// <summary>

@@ -361,7 +361,7 @@ namespace ZenreTix.CRM.ArchiveLists
                 Sentry s = Sentry.CreateSentry(this.PrimaryTable);
                 // If the primary table cannot be read, the result is empty rather than an
                 // exception.
-                if (s != null && !s.CanTableDo(this.PrimaryTable, ETableRight.read, false))
+                if (s != null && !s.CanTableDo(this.PrimaryTable, ETableRight.Select, false))
 				{
                     yield break;
                 }

@@ -458,7 +458,7 @@ namespace ZenreTix.CRM.ArchiveLists
                 using (var helper = new SD.QueryExecutionHelper(selectStatement))
                 {
                     if (helper.Reader.Read())
-                        result &= helper.Reader.Sentries.CanTableDo(tableInfo, checkForUpdate ? ZenreTix.CRM.Security.ETableRight.ReadUpdateCreateDelete : ZenreTix.CRM.Security.ETableRight.RightOnTable);
+                        result &= helper.Reader.Sentries.CanTableDo(tableInfo, checkForUpdate ? ZenreTix.CRM.Security.ETableRight.FULL : ZenreTix.CRM.Security.ETableRight.Select);
                     else
                         result = false;
                 }

@@ -606,7 +606,7 @@ namespace ZenreTix.CRM.ArchiveLists
          if (associateId == SoContext.CurrentPrincipal.AssociateId)
             row.RowRight = new TableRight(ETableRight.Read);
          else
-            row.RowRight = new TableRight(ETableRight.ReadAccess);
+            row.RowRight = new TableRight(ETableRight.Select);
       }
 
       /// <summary>

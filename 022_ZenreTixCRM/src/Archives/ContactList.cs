@@ -22,7 +22,7 @@ namespace ZenreTix.CRM.Archives
             {
                 // Rows are dropped, not failed, when the user lacks read rights on the contact
                 // table or its id field, so the list can be shorter than the query result.
-                if (reader.Sentries.CanTableDo(contactInfo, ETableRight.READ) && reader.Sentries.CanFieldDo(contactInfo.ContactId, EFieldRight.Read))
+                if (reader.Sentries.CanTableDo(contactInfo, ETableRight.Select) && reader.Sentries.CanFieldDo(contactInfo.ContactId, EFieldRight.Read))
                     ListCollection.Add(new ContactListItem(query, reader));
             }
 

@@ -37,7 +37,7 @@ namespace ZenreTix.CRM.Archives
                 // Rows the current user may not read are skipped rather than failing the load.
                 // Both the document table right and the document id field right are needed, so the
                 // list can hold fewer items than the count requested.
-                if (reader.Sentries.CanTableDo(documentTableInfo, ETableRight.cRead) &&
+                if (reader.Sentries.CanTableDo(documentTableInfo, ETableRight.Select) &&
                     reader.Sentries.CanFieldDo(documentTableInfo.DocumentId, EFieldRight.Read))
                 {
                     ListCollection.Add(new DocumentListItem(query, reader));

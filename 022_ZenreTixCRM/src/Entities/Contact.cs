@@ -1574,7 +1574,7 @@ SaleHistory,
 					// demanded. The demand throws when read or write on the address table is not
 					// allowed.
 					_row.Sentries.AddLookup(value);
-					_row.Sentries.TableRight(value.TableInfo).DemandRight(ETableRight.Read | ETableRight.Write);
+					_row.Sentries.TableRight(value.TableInfo).DemandRight(ETableRight.Read | ETableRight.WRITE);
 					value.Sentries.Add(_row.Sentries);
 					value.SetSaveOwner(this);
 
@@ -1715,7 +1715,7 @@ SaleHistory,
 				if (value != null)
 				{
 					_row.Sentries.AddLookup(value);
-					_row.Sentries.TableRight(value.TableInfo).DemandRight(ETableRight.Read | ETableRight.Write);
+					_row.Sentries.TableRight(value.TableInfo).DemandRight(ETableRight.Read | ETableRight.WRITE);
 					value.Sentries.Add(_row.Sentries);
 					value.SetSaveOwner(this);
 

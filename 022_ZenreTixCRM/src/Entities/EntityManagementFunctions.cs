@@ -217,7 +217,7 @@ namespace ZenreTix.CRM.Entities
 
             // Rights checks are skipped when the caller already runs with sentry ignored.
             // Otherwise write rights on the person table are required.
-            if (!ignoreSentry && !person.Row.Sentries.CanTableDo(person.TableInfo, ETableRight.PrivilegeWriteField))
+            if (!ignoreSentry && !person.Row.Sentries.CanTableDo(person.TableInfo, ETableRight.Update))
             {
                 throw new SoException("Lacking sentry rights for MovePerson operation");
             }
@@ -288,7 +288,7 @@ namespace ZenreTix.CRM.Entities
 
 
             PersonRow person = await PersonRow.GetFromIdxPersonIdAsync(personId, cancellationToken);
-            if (!ignoreSentry && !person.Sentries.CanTableDo(person.TableInfo, ETableRight.PrivilegeWriteField))
+            if (!ignoreSentry && !person.Sentries.CanTableDo(person.TableInfo, ETableRight.Update))
             {
                 throw new SoException("Lacking sentry rights for MovePerson operation");
             }
@@ -575,8 +575,8 @@ namespace ZenreTix.CRM.Entities
             {
                 // Writing to the destination requires an existing destination project and write
                 // rights. The source needs delete rights only if it exists.
-                if (destinationProject.IsNew || !destinationProject.Sentries.CanTableDo(destinationProject.TableInfo, ETableRight.PrivilegeWriteField)
-                    || !sourceProject.IsNew && !sourceProject.Sentries.CanTableDo(sourceProject.TableInfo, ETableRight.PrivilegeDelete))
+                if (destinationProject.IsNew || !destinationProject.Sentries.CanTableDo(destinationProject.TableInfo, ETableRight.Update)
+                    || !sourceProject.IsNew && !sourceProject.Sentries.CanTableDo(sourceProject.TableInfo, ETableRight.Delete))
                 {
                     throw new SoIllegalOperationException("Lacking sentry rights for MergeProjects operation");
                 }
@@ -747,8 +747,8 @@ namespace ZenreTix.CRM.Entities
 
             // Copying requires only read rights on the source, and on persons when they are
             // copied. The new contact is then created with sentry ignored.
-            if (!sourceContact.Row.Sentries.CanTableDo(sourceContact.TableInfo, ETableRight.PrivilegeRead) ||
-                copyPersons && !sourceContact.Row.Sentries.CanTableDo(TablesInfo.GetPersonTableInfo(), ETableRight.PrivilegeRead))
+            if (!sourceContact.Row.Sentries.CanTableDo(sourceContact.TableInfo, ETableRight.Select) ||
+                copyPersons && !sourceContact.Row.Sentries.CanTableDo(TablesInfo.GetPersonTableInfo(), ETableRight.Select))
             {
                 throw new SoException("Lacking sentry rights for copy contact operation");
             }

@@ -1318,7 +1318,7 @@ namespace ZenreTix.CRM.Entities
 					// Setting an address needs read, write and create rights on the address table,
 					// not a field right, because no foreign key on the person is set.
 					_row.Sentries.AddLookup(value);
-					_row.Sentries.TableRight(value.TableInfo).DemandRight(ETableRight.Read | ETableRight.Write | ETableRight.Create);
+					_row.Sentries.TableRight(value.TableInfo).DemandRight(ETableRight.Read | ETableRight.WRITE | ETableRight.Create);
 					value.Sentries.Add(_row.Sentries);
 					value.SetSaveOwner(this);
 				}

@@ -56,7 +56,7 @@ namespace ZenreTix.CRM.Security
                 SoContext.CurrentPrincipal.HasFunctionRight("admin-email-flow-assets") ||
                 SoContext.CurrentPrincipal.HasFunctionRight("cs-system") ||
                 SoContext.CurrentPrincipal.HasFunctionRight("cs-categories"))
-                rights = RightsFactory.Get(ETableRight.Write | ETableRight.Read | ETableRight.Create | ETableRight.Delete, "");
+                rights = RightsFactory.Get(ETableRight.WRITE | ETableRight.Read | ETableRight.Create | ETableRight.Delete, "");
 
             return rights;
         }

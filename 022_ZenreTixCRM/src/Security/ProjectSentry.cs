@@ -156,7 +156,7 @@ namespace ZenreTix.CRM.Security
 
                 // Rights are intersected with the default insert mask, so no delete comes through
                 // for an unsaved row.
-                rightsForMainTable = TableRight.And(rightsForMainTable, ETableRight.DefaultInsert);
+                rightsForMainTable = TableRight.And(rightsForMainTable, ETableRight.Insert);
             }
             else if (GetIntField(MainTable.ActiveErpLinks) > 0)
             {
@@ -176,13 +176,13 @@ namespace ZenreTix.CRM.Security
                 {
                     // Without the base project licence the row is fully denied, whatever ownership
                     // gave.
-                    rightsForMainTable = ETableRight.FullDeny;
+                    rightsForMainTable = ETableRight.None;
                     rightsReason = "[SA_ERR_ACCESS_DENIED]";
                 }
                 else if (!principal.HasLicense("zenretix.project-cal"))
                 {
                     // The basic licence without the second one limits the row to read-only.
-                    rightsForMainTable = TableRight.And(rightsForMainTable, ETableRight.DefaultReadOnly);
+                    rightsForMainTable = TableRight.And(rightsForMainTable, ETableRight.Select);
                     rightsReason = "[SR_ACCESS_LEVEL_R]";
                 }
             }
@@ -207,7 +207,7 @@ namespace ZenreTix.CRM.Security
                 ETableRight right = ClassFactory.CreateRequired<ICacheManager>().GetOrCreate<Sentry.DataRightCache>().GetTableRight(projectMemberTablenumber, Sentry.GetRecordOwnershipIndex(AssociateId, GroupId));
                 if (RowId == 0)
                 { // For new records (RowId==0), we can't give delete rights nor restrict updates
-                    right = TableRight.And(right, ETableRight.DefaultInsert);
+                    right = TableRight.And(right, ETableRight.Insert);
                 }
                 // The & keeps the stricter of the project-derived and the cached member rights.
                 _tableRights[_queryInfo.MemberTableInfo] = _tableRights[_queryInfo.MemberTableInfo] & RightsFactory.Get(right, "");

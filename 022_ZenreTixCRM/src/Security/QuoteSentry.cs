@@ -155,23 +155,23 @@ namespace ZenreTix.CRM.Security
             // gives only READABLE.
             if (RowId == 0)
             {
-                rights = TableRight.And(parentRightMask, ETableRight.READABLE | ETableRight.UPDATABLE | ETableRight.INSERTABLE);
+                rights = TableRight.And(parentRightMask, ETableRight.Select | ETableRight.Update | ETableRight.Insert);
             }
             else
             {
                 if (TableRight.CanRead(parentRightMask))
-                    rights |= ETableRight.READABLE;
+                    rights |= ETableRight.Select;
 
                 if (TableRight.CanInsert(parentRightMask))
-                    rights |= ETableRight.INSERTABLE;
+                    rights |= ETableRight.Insert;
 
                 // Update on the sale also allows inserting quotes.
                 if (TableRight.CanUpdate(parentRightMask))
-                    rights |= (ETableRight.UPDATABLE | ETableRight.INSERTABLE);
+                    rights |= (ETableRight.Update | ETableRight.Insert);
 
                 // Delete on the sale grants every right on the quote.
                 if (TableRight.CanDelete(parentRightMask))
-                    rights |= (ETableRight.READABLE | ETableRight.UPDATABLE | ETableRight.INSERTABLE | ETableRight.DELETABLE);
+                    rights |= (ETableRight.Select | ETableRight.Update | ETableRight.Insert | ETableRight.Delete);
 
                 // Without update or delete on the sale, a quote keeps more than read only if it
                 // was registered today by the current associate. A quote registered yesterday, or
@@ -181,7 +181,7 @@ namespace ZenreTix.CRM.Security
                     if (Registered.Date != System.DateTime.Today ||
                         RegisteredAssociateId != SoContext.CurrentPrincipal.GetAssociateId())
                     {
-                        rights &= ETableRight.READABLE;
+                        rights &= ETableRight.Select;
                     }
                 }
 
@@ -201,7 +201,7 @@ namespace ZenreTix.CRM.Security
         protected override void ComputeFieldRights()
         {
             // Field rights
-            if (this.InterestedInAnyInstanceOf<QuoteTableInfo>() && _tableRights[MainTable].CanDoAll(ETableRight.UPDATABLE))
+            if (this.InterestedInAnyInstanceOf<QuoteTableInfo>() && _tableRights[MainTable].CanDoAll(ETableRight.Update))
             {
                 var message = "";
                 bool lockedFields = false;

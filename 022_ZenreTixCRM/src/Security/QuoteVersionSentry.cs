@@ -146,20 +146,20 @@ namespace ZenreTix.CRM.Security
             // never delete.
             if (RowId == 0)
             {
-                rights = TableRight.And(parentRightMask, ETableRight.READABLE | ETableRight.UPDATABLE | ETableRight.INSERTABLE);
+                rights = TableRight.And(parentRightMask, ETableRight.Select | ETableRight.Update | ETableRight.Insert);
             }
             else
             {
                 if (TableRight.CanRead(parentRightMask))
-                    rights |= ETableRight.READABLE;
+                    rights |= ETableRight.Select;
 
                 if (TableRight.CanInsert(parentRightMask))
-                    rights |= ETableRight.INSERTABLE;
+                    rights |= ETableRight.Insert;
 
                 // Unlike the quote's mapping, update alone on the quote already grants delete on
                 // the version.
                 if (TableRight.CanUpdate(parentRightMask) || TableRight.CanDelete(parentRightMask))
-                    rights |= (ETableRight.READABLE | ETableRight.UPDATABLE | ETableRight.INSERTABLE | ETableRight.DELETABLE);
+                    rights |= (ETableRight.Select | ETableRight.Update | ETableRight.Insert | ETableRight.Delete);
 
                 // Applied after the parent mapping and on the combined mask.
                 ModifySameDayRights(ref rights, ref message);
@@ -175,7 +175,7 @@ namespace ZenreTix.CRM.Security
         protected override void ComputeFieldRights()
         {
             // Field rights
-            if (_tableRights[MainTable].CanDoAll(ETableRight.UPDATABLE))
+            if (_tableRights[MainTable].CanDoAll(ETableRight.Update))
             {
                 // The state comes from the persisted value, so editing State in memory does not
                 // change the lock.

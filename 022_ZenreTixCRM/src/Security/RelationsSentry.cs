@@ -115,7 +115,7 @@ namespace ZenreTix.CRM.Security {
 			//If this field is unset, it is a ghost.
 			if (RowId == 0) {
 				//Remove save, update and delete rights
-				rights = TableRight.And(rights, ETableRight.Create | ETableRight.Read | ETableRight.FilterList);
+				rights = TableRight.And(rights, ETableRight.Create | ETableRight.Read | ETableRight.Select);
 			}
 
 			// Without a principal the licence checks are skipped and the role rights stand

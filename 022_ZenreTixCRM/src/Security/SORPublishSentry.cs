@@ -94,7 +94,7 @@ namespace ZenreTix.CRM.Security
 			// A new row, where RowId is 0, gets at most read, write and organize rights.
 			if (RowId == 0)
 			{
-				tableRight = TableRight.And(tableRight, ETableRight.ReadWriteOrganize);
+				tableRight = TableRight.And(tableRight, ETableRight.FULL);
 			}
 			if(SoContext.CurrentPrincipal != null)
 			{

@@ -152,7 +152,7 @@ namespace ZenreTix.CRM.Security
                 }
                 else if (!SoContext.CurrentPrincipal.HasLicense("zenretix.sale-cal"))
                 {
-                    tableRightMask = TableRight.And(tableRightMask, ETableRight.Read | ETableRight.ShowRow);
+                    tableRightMask = TableRight.And(tableRightMask, ETableRight.Read | ETableRight.Select);
                     reason = "[SR_ACCESS_LEVEL_R]";
                 }
             }
@@ -186,7 +186,7 @@ namespace ZenreTix.CRM.Security
                     if (!SoContext.CurrentPrincipal.HasLicense("zenretix.stakeholder-cal"))
                     {
                         setReason = "[SR_LICENSE_NEEDED]";
-                        dataright = TableRight.And(dataright, ETableRight.Read | ETableRight.ShowRow);
+                        dataright = TableRight.And(dataright, ETableRight.Read | ETableRight.Select);
                     }
                     else if (!SoContext.CurrentPrincipal.HasLicense("zenretix.stakeholder"))
                     {

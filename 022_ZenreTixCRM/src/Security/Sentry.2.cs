@@ -116,12 +116,12 @@ namespace ZenreTix.CRM.Security
             {
                 foreach (var table in SentryQueryInfo)
                 {
-                    _tableRights[table] = RightsFactory.Get(ETableRight.TableRight_None, mainRight.Reason);
+                    _tableRights[table] = RightsFactory.Get(ETableRight.None, mainRight.Reason);
                 }
             }
             else if ((RowId == 0 && mainRight.HasInsert) || (RowId != 0 && mainRight.HasUpdate) || mainRight.HasDelete)
             {
-                SetAllTableRights(ETableRight.TableRight_All, mainRight.Reason);
+                SetAllTableRights(ETableRight.FULL, mainRight.Reason);
             }
             else
             {
@@ -138,11 +138,11 @@ namespace ZenreTix.CRM.Security
         {
             if (!mainRight.HasRead)
             {
-                return RightsFactory.Get(ETableRight.TableRight_None, mainRight.Reason);
+                return RightsFactory.Get(ETableRight.None, mainRight.Reason);
             }
             if ((RowId == 0 && mainRight.HasInsert) || (RowId != 0 && mainRight.HasUpdate) || mainRight.HasDelete)
             {
-                return RightsFactory.Get(ETableRight.TableRight_All, mainRight.Reason);
+                return RightsFactory.Get(ETableRight.FULL, mainRight.Reason);
             }
             return RightsFactory.Get(mainRight.Mask, mainRight.Reason);
         }
@@ -160,7 +160,7 @@ namespace ZenreTix.CRM.Security
         {
             try
             {
-                var         mainRight = ETableRight.Undefined;
+                var         mainRight = ETableRight.None;
                 var         reason    = String.Empty;
                 var         oldRight  = mainRight;
                 _tableRights = new TableRights();
@@ -188,7 +188,7 @@ namespace ZenreTix.CRM.Security
                          assocCache.GetAssociate(assocId) != null 
                         ) //Make sure associate actually exists, 10.3 tests write into and deletes contacts->persons->associates inside Isolation & in this picture Persons and Contacts are indeed visible
                 {
-                    const int noRight = (int)ETableRight.TableRight_None;
+                    const int noRight = (int)ETableRight.None;
 
                     mainRight = (ETableRight)noRight;
                     oldRight  = (ETableRight)noRight;
@@ -205,7 +205,7 @@ namespace ZenreTix.CRM.Security
                         // Related tables get this widened right: when the main right allows
                         // update, Modify is added for them. The main table keeps the unwidened
                         // mainRight.
-                        oldRight = TableRight.Add(oldRight, ETableRight.Modify);
+                        oldRight = TableRight.Add(oldRight, ETableRight.Update);
                     }
                     switch (ownership)
                     {
@@ -661,10 +661,10 @@ namespace ZenreTix.CRM.Security
 
             if ((GetOwnerFieldRight() & EFieldRight.Read) == 0)
             {
-                return ETableRight.TableRight_None;
+                return ETableRight.None;
             }
 
-            return ETableRight.TableRight_All;
+            return ETableRight.FULL;
         }
 
         public SentryQueryInfo<TMainTable> SentryQueryInfo

@@ -301,7 +301,7 @@ namespace ZenreTix.CRM.Security
 			// Starts from every right and narrows it with each sentry using &=, so each sentry can
 			// only take rights away. With no matching sentry, a null table, or checks ignored,
 			// every right is granted.
-			var tableRight = RightsFactory.Get(ETableRight.Administrate | ETableRight.Delete | ETableRight.Read | ETableRight.Write);
+			var tableRight = RightsFactory.Get(ETableRight.FULL | ETableRight.Delete | ETableRight.Read | ETableRight.WRITE);
 			if (table != null && !Sentry.IgnoreSentry() && _enabled && !IsSentryIgnored)
 			{
 				foreach (Sentry sen in GetTableSentries(table))

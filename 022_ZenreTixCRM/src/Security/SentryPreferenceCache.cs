@@ -62,7 +62,7 @@ namespace ZenreTix.CRM.Security
             // means unrestricted access.
             return _standardFullTable;
         }
-        private readonly TableRight _standardFullTable = RightsFactory.Get(ETableRight.AllFull, string.Empty);
+        private readonly TableRight _standardFullTable = RightsFactory.Get(ETableRight.FULL, string.Empty);
         private readonly FieldRight _standardFullField = RightsFactory.Get(EFieldRight.Read, string.Empty);
         /// <summary>
         /// Returns the current associate's field right for a given input field. 
@@ -371,7 +371,7 @@ namespace ZenreTix.CRM.Security
                 else
                 {
                     // Default value in default
-                    TablePreference = RightsFactory.Get(ETableRight.AllFull, string.Empty);
+                    TablePreference = RightsFactory.Get(ETableRight.FULL, string.Empty);
                 }
 
                 // Row id 0 means a new record, so only the New rights apply; any other id uses
@@ -447,7 +447,7 @@ namespace ZenreTix.CRM.Security
                 }
 
                 // Default
-                return RightsFactory.Get(ETableRight.AllFull, string.Empty);
+                return RightsFactory.Get(ETableRight.FULL, string.Empty);
             }
 
             public void ParseRecordData(UserPreferenceRecordData row)
@@ -491,7 +491,7 @@ namespace ZenreTix.CRM.Security
             {
                 string[] values = recordData.Prefvalue.Split(',');
 
-                ETableRight right = ETableRight.AllFull;
+                ETableRight right = ETableRight.FULL;
                 string rights = string.Empty;
 
                 // Split always returns at least one element, even for an empty string, so

@@ -234,7 +234,7 @@ namespace ZenreTix.CRM.Tooltips
 
             // Only appointments with a mother have participants, and the caller needs select
             // rights on the appointment table.
-            if (appointment.MotherId != 0 && appointment.Sentries.CanTableDo(appointment.TableInfo, ETableRight.SelectRight))
+            if (appointment.MotherId != 0 && appointment.Sentries.CanTableDo(appointment.TableInfo, ETableRight.Select))
             {
                 // Fetching MDO names through ArchiveProvider as it is the only secure (== takes restrictions into consideration) way to do it.
                 List<ArchiveRowTypeInfo> availableParticipants = ArchiveProviderFactory.GetAvailableEntities(

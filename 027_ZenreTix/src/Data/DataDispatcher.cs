@@ -444,7 +444,7 @@ namespace ZenreTix.Data
 				if (dataHandler.DataCarriers.ContainsKey(carrierId) && dataHandler.DataCarriers[carrierId] == null)
 				{
 					//Handler had no data for the carrier
-					retVal = new DataObject(null, null, RightsFactory.Get(ETableRight.Readonly, "Readonly"), 0);
+					retVal = new DataObject(null, null, RightsFactory.Get(ETableRight.Select, "Readonly"), 0);
 					// Add rather than assign: it is reached only when the lookup above missed, so
 					// the key is new; a second entry for the same key would throw here.
 					_soNullDataState.Add(handlerId + "." + carrierId, retVal);

@@ -660,7 +660,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 {
                     row.AssociateId = associateIds[i];
                 }
-                result[i] = row.Sentries.CanTableDo(row.TableInfo, ETableRight.CanInsert);
+                result[i] = row.Sentries.CanTableDo(row.TableInfo, ETableRight.Insert);
             }
 
             return result;
@@ -1384,7 +1384,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             // the save may have moved this row out of our own restriction, so we can't see it anymore;
             // in that case we return null.
-            if (!appointmentContainer.MainRow.Sentries.TableRight(appointmentContainer.MainRow.TableInfo).CanDo(ETableRight.CanFetch))
+            if (!appointmentContainer.MainRow.Sentries.TableRight(appointmentContainer.MainRow.TableInfo).CanDo(ETableRight.Select))
             {
                 return null;
             }
@@ -1412,7 +1412,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             AppointmentEntityDataContainer appointmentContainer = AppointmentEntityDataContainer.GetDataContainerFromId(appointmentEntityId);
 
-            if (appointmentContainer == null || appointmentContainer.MainRow == null || appointmentContainer.MainRow.IsNew || !appointmentContainer.MainRow.Sentries.CanTableDo(appointmentContainer.MainRow.TableInfo, ETableRight.CanFetch))
+            if (appointmentContainer == null || appointmentContainer.MainRow == null || appointmentContainer.MainRow.IsNew || !appointmentContainer.MainRow.Sentries.CanTableDo(appointmentContainer.MainRow.TableInfo, ETableRight.Select))
             {
                 return null;
             }

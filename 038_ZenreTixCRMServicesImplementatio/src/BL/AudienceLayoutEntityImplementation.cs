@@ -397,7 +397,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             dataContainer.Save();
 
             // Return  if RecordAccess has been revoked
-            if (!dataContainer.MainRow.Sentries.TableRight(dataContainer.MainRow.TableInfo).CanDo(ETableRight.ChangeOrRead))
+            if (!dataContainer.MainRow.Sentries.TableRight(dataContainer.MainRow.TableInfo).CanDo(ETableRight.Update))
             {
                 return null;
             }
@@ -425,7 +425,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             }
 
             AudienceLayoutEntityDataContainer dataContainer = AudienceLayoutEntityDataContainer.GetDataContainerFromId(audienceLayoutEntityId);
-            if (dataContainer == null || dataContainer.MainRow == null || dataContainer.MainRow.IsNew || !dataContainer.MainRow.Sentries.CanTableDo(dataContainer.MainRow.TableInfo, ETableRight.ChangeOrRead))
+            if (dataContainer == null || dataContainer.MainRow == null || dataContainer.MainRow.IsNew || !dataContainer.MainRow.Sentries.CanTableDo(dataContainer.MainRow.TableInfo, ETableRight.Update))
             { 
                 return null;
             }

@@ -861,7 +861,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             // The save has already happened here. If the current user lacks table read rights, the
             // caller gets null even though the record was stored.
-            if (!dataContainer.MainRow.Sentries.TableRight(dataContainer.MainRow.TableInfo).CanDo(ETableRight.READ))
+            if (!dataContainer.MainRow.Sentries.TableRight(dataContainer.MainRow.TableInfo).CanDo(ETableRight.Select))
             {
                 // We do not have rights to read the record, so there is nothing to return.
                 return null;
@@ -897,7 +897,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             ContactEntityDataContainer dataContainer = ContactEntityDataContainer.GetDataContainerFromId(contactEntityId);
             // A missing row, a new (unsaved) row or the absence of table read rights all give
             // null, so callers cannot tell these cases apart.
-            if (dataContainer == null || dataContainer.MainRow == null || dataContainer.MainRow.IsNew || !dataContainer.MainRow.Sentries.CanTableDo(dataContainer.MainRow.TableInfo, ETableRight.READ))
+            if (dataContainer == null || dataContainer.MainRow == null || dataContainer.MainRow.IsNew || !dataContainer.MainRow.Sentries.CanTableDo(dataContainer.MainRow.TableInfo, ETableRight.Select))
             {
                 return null;
             }

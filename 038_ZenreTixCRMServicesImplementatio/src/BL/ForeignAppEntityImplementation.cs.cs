@@ -389,7 +389,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             // The save has already happened; without read rights the caller gets null even though
             // the row is stored.
-            if (!foreignAppEntityData.MainRow.Sentries.TableRight(foreignAppEntityData.MainRow.TableInfo).CanDo(ETableRight.canRead))
+            if (!foreignAppEntityData.MainRow.Sentries.TableRight(foreignAppEntityData.MainRow.TableInfo).CanDo(ETableRight.Select))
             {
                 return null;
             }
@@ -430,7 +430,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             if (dataContainer == null ||
                 dataContainer.MainRow == null ||
                 dataContainer.MainRow.IsNew ||
-                !dataContainer.MainRow.Sentries.CanTableDo(dataContainer.MainRow.TableInfo, ETableRight.canRead))
+                !dataContainer.MainRow.Sentries.CanTableDo(dataContainer.MainRow.TableInfo, ETableRight.Select))
                 return null;
 
             var foreignApp = new ForeignAppEntity();

@@ -19,12 +19,12 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         static TableRight GetTableRight()
         {
             if (SoContext.CurrentPrincipal == null)
-                return new TableRight(ETableRight.TABLERIGHT_NONE, "Not logged in");
+                return new TableRight(ETableRight.None, "Not logged in");
 
             if (SoContext.CurrentPrincipal.HasFunctionRight("admin-all") || SoContext.CurrentPrincipal.HasFunctionRight("cs-categories") || SoContext.CurrentPrincipal.HasFunctionRight("admin-lists"))
-                return new TableRight(ETableRight.TABLERIGHT_READ | ETableRight.TABLERIGHT_WRITE );
+                return new TableRight(ETableRight.Select | ETableRight.WRITE );
 
-            return new TableRight(ETableRight.TABLERIGHT_READ, "Need admin rights");
+            return new TableRight(ETableRight.Select, "Need admin rights");
         }
 
         private static HierarchyEntity FromRow(HierarchyRow row)

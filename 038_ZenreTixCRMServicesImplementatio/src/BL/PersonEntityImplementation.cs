@@ -69,7 +69,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             dataContainer.Save();
             // A save succeeds but returns null when the caller cannot select the table afterwards.
-            if (!dataContainer.MainRow.Sentries.TableRight(dataContainer.MainRow.TableInfo).CanDo(ETableRight.SSelect))
+            if (!dataContainer.MainRow.Sentries.TableRight(dataContainer.MainRow.TableInfo).CanDo(ETableRight.Select))
                 return null;
 
 
@@ -100,7 +100,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             // Null is returned for a zero id, a missing or new row, or a missing select right.
             // Callers cannot tell these cases apart.
-            if (personEntityDataContainer == null || personEntityDataContainer.MainRow == null || personEntityDataContainer.MainRow.IsNew || !personEntityDataContainer.MainRow.Sentries.CanTableDo(personEntityDataContainer.MainRow.TableInfo, ETableRight.SSelect))
+            if (personEntityDataContainer == null || personEntityDataContainer.MainRow == null || personEntityDataContainer.MainRow.IsNew || !personEntityDataContainer.MainRow.Sentries.CanTableDo(personEntityDataContainer.MainRow.TableInfo, ETableRight.Select))
                 return null;
 
             PersonEntity retVal = new PersonEntity();

@@ -180,7 +180,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                     // same result as a missing ticket.
                     if(SoContext.CurrentPrincipal.UserType == UserType.TIME)
                     {
-                        tableRight = ETableRight.ManageRight;
+                        tableRight = ETableRight.FULL;
                         fieldRightData = "";
                     }
                     else if(!tableRight.CanRead())

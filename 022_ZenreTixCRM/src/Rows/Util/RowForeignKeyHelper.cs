@@ -119,7 +119,7 @@ namespace ZenreTix.CRM.Rows.Util
             {
                 foreach (ForeignKeyRows foreignKeyRows in foreignKeys.Values)
                 {
-                    foreach (var foreignKeyRow in foreignKeyRows)
+                    foreach (ForeignKeyRow foreignKeyRow in foreignKeyRows)
                     {
                         yield return foreignKeyRow;
                     }
@@ -248,7 +248,7 @@ namespace ZenreTix.CRM.Rows.Util
 
             if (_foreignKeyRows.ContainsKey(deviceId) && _foreignKeyRows[deviceId].ContainsKey(foreignKey))
             {
-                foreach (var foreignKeyRow in _foreignKeyRows[deviceId][foreignKey])
+                foreach (ForeignKeyRow foreignKeyRow in _foreignKeyRows[deviceId][foreignKey])
                 {
                     // The pieces are joined in collection order. That order is Seqno order for
                     // loaded rows and insertion order for rows added by Set.

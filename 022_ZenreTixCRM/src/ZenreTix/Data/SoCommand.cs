@@ -183,9 +183,9 @@ namespace ZenreTix.Data
                 XmlDocument serializedXml = sqlCommandXml.Serialize(_sqlCommand);
 
                 XmlElement infoNode = serializedXml.CreateElement("Information");
-                XmlUtil.SafeSetAttribute(infoNode, "executiontime", ZenreTix.CRM.Globalization.CultureDataFormatter.EncodeDouble(executionTime.TotalMilliseconds), XmlUtil.Override.CreateEmptyAttribute);
-                XmlUtil.SafeSetAttribute(infoNode, "associate", associateId, XmlUtil.Override.CreateEmptyAttribute);
-                XmlUtil.SafeSetAttribute(infoNode, "timestamp", ZenreTix.CRM.Globalization.CultureDataFormatter.EncodeDateTime(DateTime.Now), XmlUtil.Override.CreateEmptyAttribute);
+                XmlUtil.SafeSetAttribute(infoNode, "executiontime", ZenreTix.CRM.Globalization.CultureDataFormatter.EncodeDouble(executionTime.TotalMilliseconds), XmlUtil.Override.Override);
+                XmlUtil.SafeSetAttribute(infoNode, "associate", associateId, XmlUtil.Override.Override);
+                XmlUtil.SafeSetAttribute(infoNode, "timestamp", ZenreTix.CRM.Globalization.CultureDataFormatter.EncodeDateTime(DateTime.Now), XmlUtil.Override.Override);
 
                 // The Information element is appended to the first child node of the serialized
                 // document, which is assumed to be its root.

@@ -510,7 +510,7 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
                         parentNode,
                         attName,
                         "",
-                        XmlUtil.Override.No);
+                        XmlUtil.Override.DoNotOverride);
                     _needSave = true;
                     return parentNode.SelectSingleNode("./@"+attName);
                 case "[comment]":

@@ -456,7 +456,7 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
             // To get the <config isGrid="true"> in the controls to transfer to the target node, we need to add them first.
             foreach (XmlAttribute attr in addedElement.Attributes)
             {
-                XmlUtil.SafeSetAttribute(target, attr.Name, attr.Value, XmlUtil.Override.IfDefined);
+                XmlUtil.SafeSetAttribute(target, attr.Name, attr.Value, XmlUtil.Override.Override);
             }
 
             // Runs after the attribute copy, so a "reference" attribute carried on the fragment
@@ -465,7 +465,7 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
             XmlUtil.SafeRemoveAttribute(target, "referenceWithIdUpdate");
             if (_leaveFragmentMarks)
             {
-                XmlUtil.SafeSetAttribute(target, "wasFragment", "true", XmlUtil.Override.Never);
+                XmlUtil.SafeSetAttribute(target, "wasFragment", "true", XmlUtil.Override.DoNotOverride);
             }
             // Assigning InnerXml re-parses the text and replaces every child. Child nodes of
             // target held from before are detached afterwards.
@@ -671,14 +671,14 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
             // To get the <config isGrid="true"> in the controls to transfer to the target node, we need to add them first.
             foreach (XmlAttribute attr in addedElement.Attributes)
             {
-                XmlUtil.SafeSetAttribute(target, attr.Name, attr.Value, XmlUtil.Override.IfDefined);
+                XmlUtil.SafeSetAttribute(target, attr.Name, attr.Value, XmlUtil.Override.Override);
             }
 
             XmlUtil.SafeRemoveAttribute(target, "reference");
             XmlUtil.SafeRemoveAttribute(target, "referenceWithIdUpdate");
             if (_leaveFragmentMarks)
             {
-                XmlUtil.SafeSetAttribute(target, "wasFragment", "true", XmlUtil.Override.Never);
+                XmlUtil.SafeSetAttribute(target, "wasFragment", "true", XmlUtil.Override.DoNotOverride);
             }
             target.InnerXml = XmlUtil.InnerMerge(target, addedElement);
         }

@@ -22,7 +22,7 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
         protected bool _setProviderLoadName = false;
 
         /// <summary>
-        /// Help for implementations, calls <c> Util.XmlUtil.SafeSetAttribute(document.DocumentElement, "loadedBy", provider.Name, XmlUtil.Override.Never); </c>.
+        /// Help for implementations, calls <c> Util.XmlUtil.SafeSetAttribute(document.DocumentElement, "loadedBy", provider.Name, XmlUtil.Override.DoNotOverride); </c>.
         /// </summary>
         public static string SetProviderMark(string configXML, IConfigurationProvider provider)
         {
@@ -31,7 +31,7 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
             // and insignificant whitespace is dropped.
             xd.LoadXml(configXML);
 
-            XmlUtil.SafeSetAttribute(xd.DocumentElement, "loadedBy", provider.Name, XmlUtil.Override.Never);
+            XmlUtil.SafeSetAttribute(xd.DocumentElement, "loadedBy", provider.Name, XmlUtil.Override.DoNotOverride);
 
             return xd.OuterXml;
         }

@@ -164,7 +164,7 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
             var controlGroups = target.OwnerDocument.CreateElement("controlgroups");
             var controlGroup = target.OwnerDocument.CreateElement("controlgroup");
             controlGroup.SafeSetAttribute("id", ControlGroupId(section));
-            controlGroup.SafeSetAttribute("type", "SoControlGroup", XmlUtil.Override.Yes);
+            controlGroup.SafeSetAttribute("type", "SoControlGroup", XmlUtil.Override.Override);
             SafeSetConfigNode(controlGroup, "grouptype", "grid");
             SafeSetConfigNode(controlGroup, "cssclass", "preferencegroup");
 
@@ -316,14 +316,14 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
             SafeSetConfigNode(config, "allowblank", "true");
 
             var itemYes = config.OwnerDocument.CreateElement("item");
-            itemYes.SafeSetAttribute("name", "[SR_YES]", XmlUtil.Override.Yes);
-            itemYes.SafeSetAttribute("value", "1", XmlUtil.Override.Yes);
-            itemYes.SafeSetAttribute("onclick", string.Empty, XmlUtil.Override.Yes);
+            itemYes.SafeSetAttribute("name", "[SR_YES]", XmlUtil.Override.Override);
+            itemYes.SafeSetAttribute("value", "1", XmlUtil.Override.Override);
+            itemYes.SafeSetAttribute("onclick", string.Empty, XmlUtil.Override.Override);
 
             var itemNo = config.OwnerDocument.CreateElement("item");
-            itemNo.SafeSetAttribute("name", "[SR_NO]", XmlUtil.Override.Yes);
-            itemNo.SafeSetAttribute("value", "0", XmlUtil.Override.Yes);
-            itemNo.SafeSetAttribute("onclick", string.Empty, XmlUtil.Override.Yes);
+            itemNo.SafeSetAttribute("name", "[SR_NO]", XmlUtil.Override.Override);
+            itemNo.SafeSetAttribute("value", "0", XmlUtil.Override.Override);
+            itemNo.SafeSetAttribute("onclick", string.Empty, XmlUtil.Override.Override);
 
             var items = config.OwnerDocument.CreateElement("items");
             items.AppendChild(itemYes);

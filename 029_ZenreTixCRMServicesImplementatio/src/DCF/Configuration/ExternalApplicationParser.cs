@@ -739,8 +739,8 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
                     row = 0;
                 }
 
-                XmlUtil.SafeSetAttribute(newNode, "row", row.ToString(), XmlUtil.Override.No);
-                XmlUtil.SafeSetAttribute(newNode, "column", column.ToString(), XmlUtil.Override.No);
+                XmlUtil.SafeSetAttribute(newNode, "row", row.ToString(), XmlUtil.Override.DoNotOverride);
+                XmlUtil.SafeSetAttribute(newNode, "column", column.ToString(), XmlUtil.Override.DoNotOverride);
 
                 // set the caption of the link
                 XmlUtil.SafeSetChildNodeText(newNode, @"caption", element._caption);
@@ -835,12 +835,12 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
             XmlNode configElement = ConfigurationParserBase.SafeFindConfigNode(newNode, element._paramElementName + @"s");
             XmlNode newParam = newNode.OwnerDocument.CreateElement(element._paramElementName);
             // case 119939
-            XmlUtil.SafeSetAttribute(newParam, @"caption", element._caption, XmlUtil.Override.No);
-            XmlUtil.SafeSetAttribute(newParam, @"tooltip", element._tooltip, XmlUtil.Override.No);
-            XmlUtil.SafeSetAttribute(newParam, @"encoding", element._encoding.ToString(), XmlUtil.Override.No);
+            XmlUtil.SafeSetAttribute(newParam, @"caption", element._caption, XmlUtil.Override.DoNotOverride);
+            XmlUtil.SafeSetAttribute(newParam, @"tooltip", element._tooltip, XmlUtil.Override.DoNotOverride);
+            XmlUtil.SafeSetAttribute(newParam, @"encoding", element._encoding.ToString(), XmlUtil.Override.DoNotOverride);
             if (!string.IsNullOrEmpty(element._soProtocolModeBits))
             {
-                XmlUtil.SafeSetAttribute(newParam, @"browsermode", element._soProtocolModeBits, XmlUtil.Override.No);
+                XmlUtil.SafeSetAttribute(newParam, @"browsermode", element._soProtocolModeBits, XmlUtil.Override.DoNotOverride);
             }
             newParam.InnerText = element._urlOrParams;
             configElement.AppendChild(newParam);
@@ -856,21 +856,21 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
                 XmlUtil.SafeSetChildNodeText(newNode, @"tooltip", element._tooltip);
                 if (!string.IsNullOrEmpty(element._soProtocolModeBits))
                 {
-                    XmlUtil.SafeSetAttribute(newParam, @"browsermode", element._soProtocolModeBits, XmlUtil.Override.No);
-                    XmlUtil.SafeSetAttribute(newParam, @"encoding", element._encoding.ToString(), XmlUtil.Override.No);
+                    XmlUtil.SafeSetAttribute(newParam, @"browsermode", element._soProtocolModeBits, XmlUtil.Override.DoNotOverride);
+                    XmlUtil.SafeSetAttribute(newParam, @"encoding", element._encoding.ToString(), XmlUtil.Override.DoNotOverride);
                 }
                 newParam.InnerText = element._urlOrParams;
                 configElement.AppendChild(newParam);
             }
             if (!string.IsNullOrEmpty(element._targetWindowName))
             {
-                XmlUtil.SafeSetAttribute(newNode, @"soprotocol", WindowNameToSoProtocol(element._targetWindowName), XmlUtil.Override.Yes);
+                XmlUtil.SafeSetAttribute(newNode, @"soprotocol", WindowNameToSoProtocol(element._targetWindowName), XmlUtil.Override.Override);
             }
             else
             {
                 // Override.No keeps a soprotocol the template already has. A window name, on the
                 // other hand, always overrides it.
-                XmlUtil.SafeSetAttribute(newNode, @"soprotocol", (@"extapp" + element._id), XmlUtil.Override.No);
+                XmlUtil.SafeSetAttribute(newNode, @"soprotocol", (@"extapp" + element._id), XmlUtil.Override.DoNotOverride);
             }
         }
 

@@ -187,10 +187,10 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
                             bool isChecked = false;
                             XmlNode userpreferences = menuNode.OwnerDocument.CreateElement("userpreferences");
                             XmlNode userpreference = menuNode.OwnerDocument.CreateElement("userpreference");
-                            XmlUtil.SafeSetAttribute(userpreference, "type", "check", XmlUtil.Override.Yes);
-                            XmlUtil.SafeSetAttribute(userpreference, "section", "QuickLaunchBar", XmlUtil.Override.Yes);
-                            XmlUtil.SafeSetAttribute(userpreference, "key", "QuickLaunchButtons", XmlUtil.Override.Yes);
-                            XmlUtil.SafeSetAttribute(userpreference, "operator", "contains", XmlUtil.Override.Yes);
+                            XmlUtil.SafeSetAttribute(userpreference, "type", "check", XmlUtil.Override.Override);
+                            XmlUtil.SafeSetAttribute(userpreference, "section", "QuickLaunchBar", XmlUtil.Override.Override);
+                            XmlUtil.SafeSetAttribute(userpreference, "key", "QuickLaunchButtons", XmlUtil.Override.Override);
+                            XmlUtil.SafeSetAttribute(userpreference, "operator", "contains", XmlUtil.Override.Override);
                             // The trailing semicolon delimits the protocol inside the "contains"
                             // check on the QuickLaunchButtons list.
                             userpreference.InnerText = soProtocol + ";";
@@ -454,7 +454,7 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
                        //add a <soprotocols> node to the menu item node
                        XmlNode soProtocols = menuNode.OwnerDocument.CreateElement("soprotocols");
                        XmlNode soProtocol = menuNode.OwnerDocument.CreateElement("soprotocol");
-                       XmlUtil.SafeSetAttribute(soProtocol, "type", "check", XmlUtil.Override.Yes);
+                       XmlUtil.SafeSetAttribute(soProtocol, "type", "check", XmlUtil.Override.Override);
                        soProtocol.InnerText = protocol.ToLowerInvariant();
                        soProtocols.AppendChild(soProtocol);
                        menuItem.AppendChild(soProtocols);
@@ -507,11 +507,11 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
             XmlNode menuItem = menuNode.OwnerDocument.CreateElement("menuitem");
             if (isChecked)
             {
-                XmlUtil.SafeSetAttribute(menuItem, "checked", "true", XmlUtil.Override.Yes);
+                XmlUtil.SafeSetAttribute(menuItem, "checked", "true", XmlUtil.Override.Override);
             }
             // Override.No keeps any id already present rather than replacing it.
-            XmlUtil.SafeSetAttribute(menuItem, "id", id + "_item", XmlUtil.Override.No);
-            XmlUtil.SafeSetAttribute(menuItem, "type", "normal", XmlUtil.Override.No);
+            XmlUtil.SafeSetAttribute(menuItem, "id", id + "_item", XmlUtil.Override.DoNotOverride);
+            XmlUtil.SafeSetAttribute(menuItem, "type", "normal", XmlUtil.Override.DoNotOverride);
             XmlUtil.SafeSetChildNodeText(menuItem, "caption", caption);
             if (tooltip != string.Empty)
             {
