@@ -53,7 +53,7 @@ namespace ZenreTix.CRM.Services.WcfProxy
         {
             get
             {
-                return SoAuthenticationType.ZenreTix;
+                return SoAuthenticationType.CRM5;
             }
         }
 

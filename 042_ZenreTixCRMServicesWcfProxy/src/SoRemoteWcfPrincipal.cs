@@ -36,10 +36,10 @@ namespace ZenreTix.CRM.Services.WcfProxy
             SoStrongName.Permission.Assert();
             try
             {
-                base.State = AuthorizationState.Authenticating;
+                base.State = AuthorizationState.Authorizing;
                 //must create proxy in order to authenticate ourselves
              
-                ISoPrincipalService proxy = FactoryHelper.CreateService<ISoPrincipalService>();
+                ISoPrincipalService proxy = ZenreTix.CRM.Services.Reflection.FactoryHelper.CreateService<ISoPrincipalService>();
 
                 System.IdentityModel.Tokens.SecurityToken token = null;
 
@@ -103,12 +103,12 @@ namespace ZenreTix.CRM.Services.WcfProxy
                     throw new SoSessionException("Remote authentication failed", true);
                 }
 
-                base.State = AuthorizationState.Authenticated;
+                base.State = AuthorizationState.Authorized;
             }
             catch (Exception e)
             {
                 // Every failure, including a service fault, leaves the state at Failed.
-                base.State = AuthorizationState.Failed;
+                base.State = AuthorizationState.AuthorizationFailed;
                 throw new SoException(e.Message, e);
             }
         }

@@ -33,10 +33,10 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
             // converted back to the local type.
             return ReportEntityConverter.FromServices88(
                 Execute<WcfReportService.CreateDefaultReportEntityRequest, WcfReportService.CreateDefaultReportEntityResponse>(
-                    OnPrepareRequest: request =>
+                    prepareRequest: request =>
                     {
                     },
-                    OnExecute: (service, request) => { return service.CreateDefaultReportEntity(request); }
+                    method: (service, request) => { return service.CreateDefaultReportEntity(request); }
                 )
             .Response);
         }
@@ -54,14 +54,14 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
             // object.
             return ReportEntityConverter.FromServices88(
                 Execute<WcfReportService.SaveReportEntityRequest, WcfReportService.SaveReportEntityResponse>(
-                    OnPrepareRequest: request =>
+                    prepareRequest: request =>
                     {
                         // The local entity is converted to the version 88 service type inside the
                         // prepare step, so the conversion runs only when Execute builds the
                         // request, not when this method is entered.
                         request.ReportEntity = ReportEntityConverter.ToServices88(reportEntity);
                     },
-                    OnExecute: (service, request) => { return service.SaveReportEntity(request); }
+                    method: (service, request) => { return service.SaveReportEntity(request); }
                 )
             .Response);
         }
@@ -78,10 +78,10 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
             // the service builds, converted to the local type.
             return ReportLabelLayoutEntityConverter.FromServices88(
                 Execute<WcfReportService.CreateDefaultReportLabelLayoutEntityRequest, WcfReportService.CreateDefaultReportLabelLayoutEntityResponse>(
-                    OnPrepareRequest: request =>
+                    prepareRequest: request =>
                     {
                     },
-                    OnExecute: (service, request) => { return service.CreateDefaultReportLabelLayoutEntity(request); }
+                    method: (service, request) => { return service.CreateDefaultReportLabelLayoutEntity(request); }
                 )
             .Response);
         }
@@ -98,13 +98,13 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
             // not from the object that was passed in.
             return ReportLabelLayoutEntityConverter.FromServices88(
                 Execute<WcfReportService.SaveReportLabelLayoutEntityRequest, WcfReportService.SaveReportLabelLayoutEntityResponse>(
-                    OnPrepareRequest: request =>
+                    prepareRequest: request =>
                     {
                         // The layout is converted to the service type inside the prepare step,
                         // just before the call is made.
                         request.ReportLabelLayoutEntity = ReportLabelLayoutEntityConverter.ToServices88(reportLabelLayoutEntity);
                     },
-                    OnExecute: (service, request) => { return service.SaveReportLabelLayoutEntity(request); }
+                    method: (service, request) => { return service.SaveReportLabelLayoutEntity(request); }
                 )
             .Response);
         }
@@ -122,13 +122,13 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
             // Nothing is read from the reply, so the caller learns of a failure only through
             // whatever Execute raises.
             Execute<WcfReportService.DeleteReportLabelLayoutEntityRequest, WcfReportService.DeleteReportLabelLayoutEntityResponse>(
-                    OnPrepareRequest: request =>
+                    prepareRequest: request =>
                     {
                         // The identifier is passed through unchecked; a zero or negative value
                         // reaches the service as given.
                         request.ReportLabelLayoutEntityId = reportLabelLayoutEntityId;
                     },
-                    OnExecute: (service, request) => { return service.DeleteReportLabelLayoutEntity(request); }
+                    method: (service, request) => { return service.DeleteReportLabelLayoutEntity(request); }
                 );
         }
 
@@ -145,13 +145,13 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
             // The reply entity is converted to the local type before it is returned.
             return ReportEntityConverter.FromServices88(
                 Execute<WcfReportService.GetReportEntityRequest, WcfReportService.GetReportEntityResponse>(
-                    OnPrepareRequest: request =>
+                    prepareRequest: request =>
                     {
                         // The identifier is sent unchanged; how an unknown identifier is reported
                         // depends on the service.
                         request.ReportEntityId = reportEntityId;
                     },
-                    OnExecute: (service, request) => { return service.GetReportEntity(request); }
+                    method: (service, request) => { return service.GetReportEntity(request); }
                 )
             .Response);
         }
@@ -173,7 +173,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
             // returned from the reply.
             return ReportEntityConverter.FromServices88(
                 Execute<WcfReportService.CreateFavoriteRequest, WcfReportService.CreateFavoriteResponse>(
-                    OnPrepareRequest: request =>
+                    prepareRequest: request =>
                     {
                         // The three values are copied as given; null name or description strings
                         // are not replaced here.
@@ -181,7 +181,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
                         request.Name = name;
                         request.Description = description;
                     },
-                    OnExecute: (service, request) => { return service.CreateFavorite(request); }
+                    method: (service, request) => { return service.CreateFavorite(request); }
                 )
             .Response);
         }
@@ -199,11 +199,11 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
         {
             // As with the other deletes, nothing comes back from the reply.
             Execute<WcfReportService.DeleteFavoriteRequest, WcfReportService.DeleteFavoriteResponse>(
-                    OnPrepareRequest: request =>
+                    prepareRequest: request =>
                     {
                         request.ReportEntityId = reportEntityId;
                     },
-                    OnExecute: (service, request) => { return service.DeleteFavorite(request); }
+                    method: (service, request) => { return service.DeleteFavorite(request); }
                 );
         }
 
@@ -221,13 +221,13 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
             // The updated favourite is taken from the reply, not from the argument.
             return ReportEntityConverter.FromServices88(
                 Execute<WcfReportService.UpdateFavoriteRequest, WcfReportService.UpdateFavoriteResponse>(
-                    OnPrepareRequest: request =>
+                    prepareRequest: request =>
                     {
                         // Conversion to the service type happens inside the prepare step, at
                         // request build time.
                         request.ReportEntity = ReportEntityConverter.ToServices88(reportEntity);
                     },
-                    OnExecute: (service, request) => { return service.UpdateFavorite(request); }
+                    method: (service, request) => { return service.UpdateFavorite(request); }
                 )
             .Response);
         }
@@ -251,7 +251,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
             // The string result is returned as the service sends it, with no conversion on the way
             // back.
             return Execute<WcfReportService.GenerateReportRequest, WcfReportService.GenerateReportResponse>(
-                    OnPrepareRequest: request =>
+                    prepareRequest: request =>
                     {
                         // Report and label layout identifiers are sent together, so one call can
                         // name both a report and a layout.
@@ -264,7 +264,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
                         // values copied as they are.
                         request.Restrictions = ArchiveRestrictionInfoConverter.ToServices88(restrictions);
                     },
-                    OnExecute: (service, request) => { return service.GenerateReport(request); }
+                    method: (service, request) => { return service.GenerateReport(request); }
                 )
             .Response;
         }
@@ -282,13 +282,13 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
         {
             // The integer from the reply is handed back unchanged.
             return Execute<WcfReportService.ImportReportRequest, WcfReportService.ImportReportResponse>(
-                    OnPrepareRequest: request =>
+                    prepareRequest: request =>
                     {
                         // The report text is passed through as given, with no parsing or checks on
                         // this side.
                         request.Report = report;
                     },
-                    OnExecute: (service, request) => { return service.ImportReport(request); }
+                    method: (service, request) => { return service.ImportReport(request); }
                 )
             .Response;
         }
@@ -307,11 +307,11 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
             // The caller gets the service's boolean result directly instead of an exception-only
             // outcome as in the other deletes.
             return Execute<WcfReportService.DeleteReportRequest, WcfReportService.DeleteReportResponse>(
-                    OnPrepareRequest: request =>
+                    prepareRequest: request =>
                     {
                         request.ReportId = reportId;
                     },
-                    OnExecute: (service, request) => { return service.DeleteReport(request); }
+                    method: (service, request) => { return service.DeleteReport(request); }
                 )
             .Response;
         }
@@ -330,11 +330,11 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
             // The layout read from the reply is converted to the local type.
             return ReportLabelLayoutEntityConverter.FromServices88(
                 Execute<WcfReportService.GetReportLabelLayoutEntityRequest, WcfReportService.GetReportLabelLayoutEntityResponse>(
-                    OnPrepareRequest: request =>
+                    prepareRequest: request =>
                     {
                         request.ReportLabelLayoutEntityId = reportLabelLayoutEntityId;
                     },
-                    OnExecute: (service, request) => { return service.GetReportLabelLayoutEntity(request); }
+                    method: (service, request) => { return service.GetReportLabelLayoutEntity(request); }
                 )
             .Response);
         }

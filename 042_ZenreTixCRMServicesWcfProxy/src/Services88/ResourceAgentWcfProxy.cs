@@ -33,7 +33,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
             // This call returns nothing; the caller sees a failure only through what Execute
             // raises.
             Execute<WcfResourceService.SetResourceSubstitutionRequest, WcfResourceService.SetResourceSubstitutionResponse>(
-                    OnPrepareRequest: request =>
+                    prepareRequest: request =>
                     {
                         // All four values are copied as given, so a null name or culture reaches
                         // the service unchanged.
@@ -42,7 +42,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
                         request.Culture = culture;
                         request.IsActive = isActive;
                     },
-                    OnExecute: (service, request) => { return service.SetResourceSubstitution(request); }
+                    method: (service, request) => { return service.SetResourceSubstitution(request); }
                 );
         }
 
@@ -61,12 +61,12 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
             // A substitution is chosen by resource name and culture together; both are sent as
             // given.
             Execute<WcfResourceService.DeleteResourceSubstitutionRequest, WcfResourceService.DeleteResourceSubstitutionResponse>(
-                    OnPrepareRequest: request =>
+                    prepareRequest: request =>
                     {
                         request.ResourceName = resourceName;
                         request.Culture = culture;
                     },
-                    OnExecute: (service, request) => { return service.DeleteResourceSubstitution(request); }
+                    method: (service, request) => { return service.DeleteResourceSubstitution(request); }
                 );
         }
 
@@ -86,13 +86,13 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
             // The isActive flag is sent as given, so this one call both turns a substitution on
             // and turns it off.
             Execute<WcfResourceService.ActivateResourceSubstitutionRequest, WcfResourceService.ActivateResourceSubstitutionResponse>(
-                    OnPrepareRequest: request =>
+                    prepareRequest: request =>
                     {
                         request.ResourceName = resourceName;
                         request.Culture = culture;
                         request.IsActive = isActive;
                     },
-                    OnExecute: (service, request) => { return service.ActivateResourceSubstitution(request); }
+                    method: (service, request) => { return service.ActivateResourceSubstitution(request); }
                 );
         }
 
@@ -113,7 +113,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
             // ResourceOverride objects.
             return ResourceOverrideConverter.FromServices88(
                 Execute<WcfResourceService.GetResourceSubstitutionsRequest, WcfResourceService.GetResourceSubstitutionsResponse>(
-                    OnPrepareRequest: request =>
+                    prepareRequest: request =>
                     {
                         // A null or empty names array is passed on unchanged; what it matches is
                         // up to the service.
@@ -121,7 +121,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
                         request.Culture = culture;
                         request.ActiveOnly = activeOnly;
                     },
-                    OnExecute: (service, request) => { return service.GetResourceSubstitutions(request); }
+                    method: (service, request) => { return service.GetResourceSubstitutions(request); }
                 )
             .Response);
         }
@@ -142,12 +142,12 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
             // reply array.
             return ResourceOverrideConverter.FromServices88(
                 Execute<WcfResourceService.IsResourceSubstitutionActiveRequest, WcfResourceService.IsResourceSubstitutionActiveResponse>(
-                    OnPrepareRequest: request =>
+                    prepareRequest: request =>
                     {
                         request.ResourceNames = resourceNames;
                         request.Culture = culture;
                     },
-                    OnExecute: (service, request) => { return service.IsResourceSubstitutionActive(request); }
+                    method: (service, request) => { return service.IsResourceSubstitutionActive(request); }
                 )
             .Response);
         }

@@ -21,12 +21,12 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
             // The create-default calls send an empty request; onPrepare is left empty on purpose
             // because the service builds the default object itself.
             var response = Execute<Wcf.WcfSaintService.CreateDefaultSaintConfigurationRequest, Wcf.WcfSaintService.CreateDefaultSaintConfigurationResponse>
-                (onExecute: (service, request) =>
+                (method: (service, request) =>
                 {
                     var response = service.CreateDefaultSaintConfiguration(request);
                     return response;
                 },
-                onPrepare: request =>
+                prepareRequest: request =>
                 {
                 }
             );
@@ -40,12 +40,12 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
         public SaintConfiguration SaveSaintConfiguration(SaintConfiguration saintConfiguration)
         {
             var response = Execute<Wcf.WcfSaintService.SaveSaintConfigurationRequest, Wcf.WcfSaintService.SaveSaintConfigurationResponse>
-                (onExecute: (service, request) =>
+                (method: (service, request) =>
                 {
                     var response = service.SaveSaintConfiguration(request);
                     return response;
                 },
-                onPrepare: request =>
+                prepareRequest: request =>
                 {
                     // The client-side configuration is converted to the Services88 wire shape
                     // before sending; the service's reply, not the argument passed in, is what
@@ -62,12 +62,12 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
         public StatusMonitor CreateDefaultStatusMonitor()
         {
             var response = Execute<Wcf.WcfSaintService.CreateDefaultStatusMonitorRequest, Wcf.WcfSaintService.CreateDefaultStatusMonitorResponse>
-                (onExecute: (service, request) =>
+                (method: (service, request) =>
                 {
                     var response = service.CreateDefaultStatusMonitor(request);
                     return response;
                 },
-                onPrepare: request =>
+                prepareRequest: request =>
                 {
                 }
             );
@@ -79,12 +79,12 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
         public StatusMonitor SaveStatusMonitor(StatusMonitor statusMonitor)
         {
             var response = Execute<Wcf.WcfSaintService.SaveStatusMonitorRequest, Wcf.WcfSaintService.SaveStatusMonitorResponse>
-                (onExecute: (service, request) =>
+                (method: (service, request) =>
                 {
                     var response = service.SaveStatusMonitor(request);
                     return response;
                 },
-                onPrepare: request =>
+                prepareRequest: request =>
                 {
                     // The monitor is converted to the Services88 format here; the caller should
                     // use the returned StatusMonitor, since it is rebuilt from the server's
@@ -100,12 +100,12 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
         public StatusMonitorPeriods CreateDefaultStatusMonitorPeriods()
         {
             var response = Execute<Wcf.WcfSaintService.CreateDefaultStatusMonitorPeriodsRequest, Wcf.WcfSaintService.CreateDefaultStatusMonitorPeriodsResponse>
-                (onExecute: (service, request) =>
+                (method: (service, request) =>
                 {
                     var response = service.CreateDefaultStatusMonitorPeriods(request);
                     return response;
                 },
-                onPrepare: request =>
+                prepareRequest: request =>
                 {
                 }
             );
@@ -117,12 +117,12 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
         public StatusMonitorPeriods SaveStatusMonitorPeriods(StatusMonitorPeriods statusMonitorPeriods)
         {
             var response = Execute<Wcf.WcfSaintService.SaveStatusMonitorPeriodsRequest, Wcf.WcfSaintService.SaveStatusMonitorPeriodsResponse>
-                (onExecute: (service, request) =>
+                (method: (service, request) =>
                 {
                     var response = service.SaveStatusMonitorPeriods(request);
                     return response;
                 },
-                onPrepare: request =>
+                prepareRequest: request =>
                 {
                     // The same round trip as the other saves: the periods go out in Services88
                     // form and the returned value comes from the server's reply.
@@ -137,12 +137,12 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
         public SaintConfiguration[] GetSaintConfigurations()
         {
             var response = Execute<Wcf.WcfSaintService.GetSaintConfigurationsRequest, Wcf.WcfSaintService.GetSaintConfigurationsResponse>
-                (onExecute: (service, request) =>
+                (method: (service, request) =>
                 {
                     var response = service.GetSaintConfigurations(request);
                     return response;
                 },
-                onPrepare: request =>
+                prepareRequest: request =>
                 {
                 }
             );
@@ -156,12 +156,12 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
         public StatusMonitor[] GetStatusMonitors(int id, string type)
         {
             var response = Execute<Wcf.WcfSaintService.GetStatusMonitorsRequest, Wcf.WcfSaintService.GetStatusMonitorsResponse>
-                (onExecute: (service, request) =>
+                (method: (service, request) =>
                 {
                     var response = service.GetStatusMonitors(request);
                     return response;
                 },
-                onPrepare: request =>
+                prepareRequest: request =>
                 {
                     // Both filter values go to the service unchanged; this proxy does not check or
                     // adjust the id or the type string.
@@ -177,12 +177,12 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
         public StatusMonitor GetStatusMonitor(int id)
         {
             var response = Execute<Wcf.WcfSaintService.GetStatusMonitorRequest, Wcf.WcfSaintService.GetStatusMonitorResponse>
-                (onExecute: (service, request) =>
+                (method: (service, request) =>
                 {
                     var response = service.GetStatusMonitor(request);
                     return response;
                 },
-                onPrepare: request =>
+                prepareRequest: request =>
                 {
                     request.Id = id;
                 }
@@ -195,12 +195,12 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
         public BatchTaskInfo RegenerateStatusMonitors(bool runAsBatch)
         {
             var response = Execute<Wcf.WcfSaintService.RegenerateStatusMonitorsRequest, Wcf.WcfSaintService.RegenerateStatusMonitorsResponse>
-                (onExecute: (service, request) =>
+                (method: (service, request) =>
                 {
                     var response = service.RegenerateStatusMonitors(request);
                     return response;
                 },
-                onPrepare: request =>
+                prepareRequest: request =>
                 {
                     // With runAsBatch set, the returned BatchTaskInfo describes the batch task;
                     // the service decides what it holds when the work runs directly.
@@ -217,11 +217,11 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
             // The response is not read, so this method returns nothing even though the service
             // sends a SetRankOnStatusMonitorsResponse back.
             Execute<Wcf.WcfSaintService.SetRankOnStatusMonitorsRequest, Wcf.WcfSaintService.SetRankOnStatusMonitorsResponse>
-                (onExecute: (service, request) =>
+                (method: (service, request) =>
                 {
                     return service.SetRankOnStatusMonitors(request);
                 },
-                onPrepare: request =>
+                prepareRequest: request =>
                 {
                     request.Type = type;
                     // The array reference is handed to the request as is; this proxy does not
@@ -237,11 +237,11 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
             // A single-monitor regenerate has no batch option and returns nothing, unlike
             // RegenerateStatusMonitors and RegenerateCounters.
             Execute<Wcf.WcfSaintService.RegenerateStatusMonitorRequest, Wcf.WcfSaintService.RegenerateStatusMonitorResponse>
-                (onExecute: (service, request) =>
+                (method: (service, request) =>
                 {
                     return service.RegenerateStatusMonitor(request);
                 },
-                onPrepare: request =>
+                prepareRequest: request =>
                 {
                     request.StatusMonitorId = statusMonitorId;
                 }
@@ -251,12 +251,12 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
         public BatchTaskInfo RegenerateCounters(bool runAsBatch)
         {
             var response = Execute<Wcf.WcfSaintService.RegenerateCountersRequest, Wcf.WcfSaintService.RegenerateCountersResponse>
-                (onExecute: (service, request) =>
+                (method: (service, request) =>
                 {
                     var response = service.RegenerateCounters(request);
                     return response;
                 },
-                onPrepare: request =>
+                prepareRequest: request =>
                 {
                     // Mirrors RegenerateStatusMonitors: the flag is passed through unchanged, and
                     // the task info comes from the server's reply.
@@ -271,12 +271,12 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
         public StatusMonitorPeriods GetStatusMonitorPeriods()
         {
             var response = Execute<Wcf.WcfSaintService.GetStatusMonitorPeriodsRequest, Wcf.WcfSaintService.GetStatusMonitorPeriodsResponse>
-                (onExecute: (service, request) =>
+                (method: (service, request) =>
                 {
                     var response = service.GetStatusMonitorPeriods(request);
                     return response;
                 },
-                onPrepare: request =>
+                prepareRequest: request =>
                 {
                 }
             );

@@ -392,85 +392,85 @@ namespace ZenreTix.Services84.Wcf
         ZenreTix.Services84.Wcf.WcfListService.GetAllFromListDefinitionResponse GetAllFromListDefinition(ZenreTix.Services84.Wcf.WcfListService.GetAllFromListDefinitionRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetCurrencies(ZenreTix.Services84.Wcf.WcfListService.GetCurrenciesRequest request);
+        ZenreTix.Services84.Wcf.WcfListService.GetCurrenciesResponse GetCurrencies(ZenreTix.Services84.Wcf.WcfListService.GetCurrenciesRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetAllCurrencies(ZenreTix.Services84.Wcf.WcfListService.GetAllCurrenciesRequest request);
+        ZenreTix.Services84.Wcf.WcfListService.GetAllCurrenciesResponse GetAllCurrencies(ZenreTix.Services84.Wcf.WcfListService.GetAllCurrenciesRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetCustomerLanguage(ZenreTix.Services84.Wcf.WcfListService.GetCustomerLanguageRequest request);
+        ZenreTix.Services84.Wcf.WcfListService.GetCustomerLanguageResponse GetCustomerLanguage(ZenreTix.Services84.Wcf.WcfListService.GetCustomerLanguageRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetCustomerLanguageList(ZenreTix.Services84.Wcf.WcfListService.GetCustomerLanguageListRequest request);
+        ZenreTix.Services84.Wcf.WcfListService.GetCustomerLanguageListResponse GetCustomerLanguageList(ZenreTix.Services84.Wcf.WcfListService.GetCustomerLanguageListRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetCustomerLanguages(ZenreTix.Services84.Wcf.WcfListService.GetCustomerLanguagesRequest request);
+        ZenreTix.Services84.Wcf.WcfListService.GetCustomerLanguagesResponse GetCustomerLanguages(ZenreTix.Services84.Wcf.WcfListService.GetCustomerLanguagesRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetDeliveryTerm(ZenreTix.Services84.Wcf.WcfListService.GetDeliveryTermRequest request);
+        ZenreTix.Services84.Wcf.WcfListService.GetDeliveryTermResponse GetDeliveryTerm(ZenreTix.Services84.Wcf.WcfListService.GetDeliveryTermRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetDeliveryTerms(ZenreTix.Services84.Wcf.WcfListService.GetDeliveryTermsRequest request);
+        ZenreTix.Services84.Wcf.WcfListService.GetDeliveryTermsResponse GetDeliveryTerms(ZenreTix.Services84.Wcf.WcfListService.GetDeliveryTermsRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetDeliveryType(ZenreTix.Services84.Wcf.WcfListService.GetDeliveryTypeRequest request);
+        ZenreTix.Services84.Wcf.WcfListService.GetDeliveryTypeResponse GetDeliveryType(ZenreTix.Services84.Wcf.WcfListService.GetDeliveryTypeRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetDeliveryTypes(ZenreTix.Services84.Wcf.WcfListService.GetDeliveryTypesRequest request);
+        ZenreTix.Services84.Wcf.WcfListService.GetDeliveryTypesResponse GetDeliveryTypes(ZenreTix.Services84.Wcf.WcfListService.GetDeliveryTypesRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetPaymentTerm(ZenreTix.Services84.Wcf.WcfListService.GetPaymentTermRequest request);
+        ZenreTix.Services84.Wcf.WcfListService.GetPaymentTermResponse GetPaymentTerm(ZenreTix.Services84.Wcf.WcfListService.GetPaymentTermRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetPaymentTerms(ZenreTix.Services84.Wcf.WcfListService.GetPaymentTermsRequest request);
+        ZenreTix.Services84.Wcf.WcfListService.GetPaymentTermsResponse GetPaymentTerms(ZenreTix.Services84.Wcf.WcfListService.GetPaymentTermsRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetPaymentType(ZenreTix.Services84.Wcf.WcfListService.GetPaymentTypeRequest request);
+        ZenreTix.Services84.Wcf.WcfListService.GetPaymentTypeResponse GetPaymentType(ZenreTix.Services84.Wcf.WcfListService.GetPaymentTypeRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetPaymentTypes(ZenreTix.Services84.Wcf.WcfListService.GetPaymentTypesRequest request);
+        ZenreTix.Services84.Wcf.WcfListService.GetPaymentTypesResponse GetPaymentTypes(ZenreTix.Services84.Wcf.WcfListService.GetPaymentTypesRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetDepartment(ZenreTix.Services84.Wcf.WcfListService.GetDepartmentRequest request);
+        ZenreTix.Services84.Wcf.WcfListService.GetDepartmentResponse GetDepartment(ZenreTix.Services84.Wcf.WcfListService.GetDepartmentRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetDepartmentList(ZenreTix.Services84.Wcf.WcfListService.GetDepartmentListRequest request);
+        ZenreTix.Services84.Wcf.WcfListService.GetDepartmentListResponse GetDepartmentList(ZenreTix.Services84.Wcf.WcfListService.GetDepartmentListRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetDepartments(ZenreTix.Services84.Wcf.WcfListService.GetDepartmentsRequest request);
+        ZenreTix.Services84.Wcf.WcfListService.GetDepartmentsResponse GetDepartments(ZenreTix.Services84.Wcf.WcfListService.GetDepartmentsRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetDocumentTemplate(ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplateRequest request);
+        ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplateResponse GetDocumentTemplate(ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplateRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetDocumentTemplateList(ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplateListRequest request);
+        ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplateListResponse GetDocumentTemplateList(ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplateListRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetDocumentTemplates(ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplatesRequest request);
+        ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplatesResponse GetDocumentTemplates(ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplatesRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetAllDocumentTemplates(ZenreTix.Services84.Wcf.WcfListService.GetAllDocumentTemplatesRequest request);
+        ZenreTix.Services84.Wcf.WcfListService.GetAllDocumentTemplatesResponse GetAllDocumentTemplates(ZenreTix.Services84.Wcf.WcfListService.GetAllDocumentTemplatesRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetHeadingEntity(ZenreTix.Services84.Wcf.WcfListService.GetHeadingEntityRequest request);
+        ZenreTix.Services84.Wcf.WcfListService.GetHeadingEntityResponse GetHeadingEntity(ZenreTix.Services84.Wcf.WcfListService.GetHeadingEntityRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services84.Wcf.WcfListService.wcfResponse CreateDefaultHeadingFromListDefinition(ZenreTix.Services84.Wcf.WcfListService.CreateDefaultHeadingFromListDefinitionRequest request);
+        ZenreTix.Services84.Wcf.WcfListService.CreateDefaultHeadingFromListDefinitionResponse CreateDefaultHeadingFromListDefinition(ZenreTix.Services84.Wcf.WcfListService.CreateDefaultHeadingFromListDefinitionRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetLanguageInfo(ZenreTix.Services84.Wcf.WcfListService.GetLanguageInfoRequest request);
+        ZenreTix.Services84.Wcf.WcfListService.GetLanguageInfoResponse GetLanguageInfo(ZenreTix.Services84.Wcf.WcfListService.GetLanguageInfoRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetLanguageInfoList(ZenreTix.Services84.Wcf.WcfListService.GetLanguageInfoListRequest request);
+        ZenreTix.Services84.Wcf.WcfListService.GetLanguageInfoListResponse GetLanguageInfoList(ZenreTix.Services84.Wcf.WcfListService.GetLanguageInfoListRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetInstalledLanguages(ZenreTix.Services84.Wcf.WcfListService.GetInstalledLanguagesRequest request);
+        ZenreTix.Services84.Wcf.WcfListService.GetInstalledLanguagesResponse GetInstalledLanguages(ZenreTix.Services84.Wcf.WcfListService.GetInstalledLanguagesRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetLink(ZenreTix.Services84.Wcf.WcfListService.GetLinkRequest request);
+        ZenreTix.Services84.Wcf.WcfListService.GetLinkResponse GetLink(ZenreTix.Services84.Wcf.WcfListService.GetLinkRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetLinkList(ZenreTix.Services84.Wcf.WcfListService.GetLinkListRequest request);
+        ZenreTix.Services84.Wcf.WcfListService.GetLinkListResponse GetLinkList(ZenreTix.Services84.Wcf.WcfListService.GetLinkListRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
         ZenreTix.Services84.Wcf.WcfListService.CreateDefaultCurrencyEntityResponse CreateDefaultCurrencyEntity(ZenreTix.Services84.Wcf.WcfListService.CreateDefaultCurrencyEntityRequest request);

@@ -38,6 +38,6 @@ namespace ZenreTix.Services84.Wcf
         ZenreTix.Services84.Wcf.WcfSaintService.RegenerateCountersResponse RegenerateCounters(ZenreTix.Services84.Wcf.WcfSaintService.RegenerateCountersRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services84.Wcf.WcfSaintService.GetStatusMonitorPeriodsResponse GetStatusMonitorPeriods(ZenreTix.Services84.Wcf.WcfSaintService.OnPrepareRequest request);
+        ZenreTix.Services84.Wcf.WcfSaintService.GetStatusMonitorPeriodsResponse GetStatusMonitorPeriods(ZenreTix.Services84.Wcf.WcfSaintService.GetStatusMonitorPeriodsRequest request);
     }
 }

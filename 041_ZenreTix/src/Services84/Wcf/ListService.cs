@@ -645,139 +645,139 @@ namespace ZenreTix.Services84.Wcf
             return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetAllFromListDefinitionResponse { Response = agent.GetAllFromListDefinition(request.UdListDefinitionId, request.IncludeDeleted) });
         }
 
-        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetCurrencies(global::ZenreTix.Services84.Wcf.WcfListService.GetCurrenciesRequest request)
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetCurrenciesResponse GetCurrencies(global::ZenreTix.Services84.Wcf.WcfListService.GetCurrenciesRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetCurrencies() });
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetCurrenciesResponse { Response = agent.GetCurrencies() });
         }
 
-        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetAllCurrencies(global::ZenreTix.Services84.Wcf.WcfListService.GetAllCurrenciesRequest request)
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetAllCurrenciesResponse GetAllCurrencies(global::ZenreTix.Services84.Wcf.WcfListService.GetAllCurrenciesRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetAllCurrencies(request.IncludeDeleted) });
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetAllCurrenciesResponse { Response = agent.GetAllCurrencies(request.IncludeDeleted) });
         }
 
-        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetCustomerLanguage(global::ZenreTix.Services84.Wcf.WcfListService.GetCustomerLanguageRequest request)
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetCustomerLanguageResponse GetCustomerLanguage(global::ZenreTix.Services84.Wcf.WcfListService.GetCustomerLanguageRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetCustomerLanguage(request.CustomerLanguageId) });
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetCustomerLanguageResponse { Response = agent.GetCustomerLanguage(request.CustomerLanguageId) });
         }
 
-        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetCustomerLanguageList(global::ZenreTix.Services84.Wcf.WcfListService.GetCustomerLanguageListRequest request)
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetCustomerLanguageListResponse GetCustomerLanguageList(global::ZenreTix.Services84.Wcf.WcfListService.GetCustomerLanguageListRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetCustomerLanguageList(request.CustomerLanguageIds) });
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetCustomerLanguageListResponse { Response = agent.GetCustomerLanguageList(request.CustomerLanguageIds) });
         }
 
-        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetCustomerLanguages(global::ZenreTix.Services84.Wcf.WcfListService.GetCustomerLanguagesRequest request)
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetCustomerLanguagesResponse GetCustomerLanguages(global::ZenreTix.Services84.Wcf.WcfListService.GetCustomerLanguagesRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetCustomerLanguages() });
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetCustomerLanguagesResponse { Response = agent.GetCustomerLanguages() });
         }
 
-        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetDeliveryTerm(global::ZenreTix.Services84.Wcf.WcfListService.GetDeliveryTermRequest request)
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetDeliveryTermResponse GetDeliveryTerm(global::ZenreTix.Services84.Wcf.WcfListService.GetDeliveryTermRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetDeliveryTerm(request.DeliveryTermId) });
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetDeliveryTermResponse { Response = agent.GetDeliveryTerm(request.DeliveryTermId) });
         }
 
-        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetDeliveryTerms(global::ZenreTix.Services84.Wcf.WcfListService.GetDeliveryTermsRequest request)
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetDeliveryTermsResponse GetDeliveryTerms(global::ZenreTix.Services84.Wcf.WcfListService.GetDeliveryTermsRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetDeliveryTerms() });
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetDeliveryTermsResponse { Response = agent.GetDeliveryTerms() });
         }
 
-        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetDeliveryType(global::ZenreTix.Services84.Wcf.WcfListService.GetDeliveryTypeRequest request)
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetDeliveryTypeResponse GetDeliveryType(global::ZenreTix.Services84.Wcf.WcfListService.GetDeliveryTypeRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetDeliveryType(request.DeliveryTypeId) });
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetDeliveryTypeResponse { Response = agent.GetDeliveryType(request.DeliveryTypeId) });
         }
 
-        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetDeliveryTypes(global::ZenreTix.Services84.Wcf.WcfListService.GetDeliveryTypesRequest request)
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetDeliveryTypesResponse GetDeliveryTypes(global::ZenreTix.Services84.Wcf.WcfListService.GetDeliveryTypesRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetDeliveryTypes() });
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetDeliveryTypesResponse { Response = agent.GetDeliveryTypes() });
         }
 
-        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetPaymentTerm(global::ZenreTix.Services84.Wcf.WcfListService.GetPaymentTermRequest request)
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetPaymentTermResponse GetPaymentTerm(global::ZenreTix.Services84.Wcf.WcfListService.GetPaymentTermRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetPaymentTerm(request.PaymentTermId) });
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetPaymentTermResponse { Response = agent.GetPaymentTerm(request.PaymentTermId) });
         }
 
-        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetPaymentTerms(global::ZenreTix.Services84.Wcf.WcfListService.GetPaymentTermsRequest request)
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetPaymentTermsResponse GetPaymentTerms(global::ZenreTix.Services84.Wcf.WcfListService.GetPaymentTermsRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetPaymentTerms() });
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetPaymentTermsResponse { Response = agent.GetPaymentTerms() });
         }
 
-        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetPaymentType(global::ZenreTix.Services84.Wcf.WcfListService.GetPaymentTypeRequest request)
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetPaymentTypeResponse GetPaymentType(global::ZenreTix.Services84.Wcf.WcfListService.GetPaymentTypeRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetPaymentType(request.PaymentTypeId) });
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetPaymentTypeResponse { Response = agent.GetPaymentType(request.PaymentTypeId) });
         }
 
-        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetPaymentTypes(global::ZenreTix.Services84.Wcf.WcfListService.GetPaymentTypesRequest request)
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetPaymentTypesResponse GetPaymentTypes(global::ZenreTix.Services84.Wcf.WcfListService.GetPaymentTypesRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetPaymentTypes() });
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetPaymentTypesResponse { Response = agent.GetPaymentTypes() });
         }
 
-        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetDepartment(global::ZenreTix.Services84.Wcf.WcfListService.GetDepartmentRequest request)
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetDepartmentResponse GetDepartment(global::ZenreTix.Services84.Wcf.WcfListService.GetDepartmentRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetDepartment(request.DepartmentId) });
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetDepartmentResponse { Response = agent.GetDepartment(request.DepartmentId) });
         }
 
-        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetDepartmentList(global::ZenreTix.Services84.Wcf.WcfListService.GetDepartmentListRequest request)
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetDepartmentListResponse GetDepartmentList(global::ZenreTix.Services84.Wcf.WcfListService.GetDepartmentListRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetDepartmentList(request.DepartmentIds) });
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetDepartmentListResponse { Response = agent.GetDepartmentList(request.DepartmentIds) });
         }
 
-        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetDepartments(global::ZenreTix.Services84.Wcf.WcfListService.GetDepartmentsRequest request)
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetDepartmentsResponse GetDepartments(global::ZenreTix.Services84.Wcf.WcfListService.GetDepartmentsRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetDepartments() });
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetDepartmentsResponse { Response = agent.GetDepartments() });
         }
 
-        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetDocumentTemplate(global::ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplateRequest request)
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplateResponse GetDocumentTemplate(global::ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplateRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetDocumentTemplate(request.DocumentTemplateId) });
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplateResponse { Response = agent.GetDocumentTemplate(request.DocumentTemplateId) });
         }
 
-        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetDocumentTemplateList(global::ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplateListRequest request)
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplateListResponse GetDocumentTemplateList(global::ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplateListRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetDocumentTemplateList(request.DocumentTemplateIds) });
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplateListResponse { Response = agent.GetDocumentTemplateList(request.DocumentTemplateIds) });
         }
 
-        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetDocumentTemplates(global::ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplatesRequest request)
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplatesResponse GetDocumentTemplates(global::ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplatesRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetDocumentTemplates() });
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetDocumentTemplatesResponse { Response = agent.GetDocumentTemplates() });
         }
 
-        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetAllDocumentTemplates(global::ZenreTix.Services84.Wcf.WcfListService.GetAllDocumentTemplatesRequest request)
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetAllDocumentTemplatesResponse GetAllDocumentTemplates(global::ZenreTix.Services84.Wcf.WcfListService.GetAllDocumentTemplatesRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetAllDocumentTemplates(request.IncludeDeleted) });
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetAllDocumentTemplatesResponse { Response = agent.GetAllDocumentTemplates(request.IncludeDeleted) });
         }
 
-        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetHeadingEntity(global::ZenreTix.Services84.Wcf.WcfListService.GetHeadingEntityRequest request)
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetHeadingEntityResponse GetHeadingEntity(global::ZenreTix.Services84.Wcf.WcfListService.GetHeadingEntityRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetHeadingEntity(request.HeadingEntityId) });
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetHeadingEntityResponse { Response = agent.GetHeadingEntity(request.HeadingEntityId) });
         }
 
-        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse CreateDefaultHeadingFromListDefinition(global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultHeadingFromListDefinitionRequest request)
+        public global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultHeadingFromListDefinitionResponse CreateDefaultHeadingFromListDefinition(global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultHeadingFromListDefinitionRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.CreateDefaultHeadingFromListDefinition(request.UdListDefinitionId) });
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultHeadingFromListDefinitionResponse { Response = agent.CreateDefaultHeadingFromListDefinition(request.UdListDefinitionId) });
         }
 
-        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetLanguageInfo(global::ZenreTix.Services84.Wcf.WcfListService.GetLanguageInfoRequest request)
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetLanguageInfoResponse GetLanguageInfo(global::ZenreTix.Services84.Wcf.WcfListService.GetLanguageInfoRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetLanguageInfo(request.LanguageInfoId) });
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetLanguageInfoResponse { Response = agent.GetLanguageInfo(request.LanguageInfoId) });
         }
 
-        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetLanguageInfoList(global::ZenreTix.Services84.Wcf.WcfListService.GetLanguageInfoListRequest request)
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetLanguageInfoListResponse GetLanguageInfoList(global::ZenreTix.Services84.Wcf.WcfListService.GetLanguageInfoListRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetLanguageInfoList(request.LanguageInfoIds) });
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetLanguageInfoListResponse { Response = agent.GetLanguageInfoList(request.LanguageInfoIds) });
         }
 
-        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetInstalledLanguages(global::ZenreTix.Services84.Wcf.WcfListService.GetInstalledLanguagesRequest request)
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetInstalledLanguagesResponse GetInstalledLanguages(global::ZenreTix.Services84.Wcf.WcfListService.GetInstalledLanguagesRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetInstalledLanguages() });
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetInstalledLanguagesResponse { Response = agent.GetInstalledLanguages() });
         }
 
-        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetLink(global::ZenreTix.Services84.Wcf.WcfListService.GetLinkRequest request)
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetLinkResponse GetLink(global::ZenreTix.Services84.Wcf.WcfListService.GetLinkRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetLink(request.LinkId) });
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetLinkResponse { Response = agent.GetLink(request.LinkId) });
         }
 
-        public global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse GetLinkList(global::ZenreTix.Services84.Wcf.WcfListService.GetLinkListRequest request)
+        public global::ZenreTix.Services84.Wcf.WcfListService.GetLinkListResponse GetLinkList(global::ZenreTix.Services84.Wcf.WcfListService.GetLinkListRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.wcfResponse { Response = agent.GetLinkList(request.LinkIds) });
+            return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfListService.GetLinkListResponse { Response = agent.GetLinkList(request.LinkIds) });
         }
 
         public global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultCurrencyEntityResponse CreateDefaultCurrencyEntity(global::ZenreTix.Services84.Wcf.WcfListService.CreateDefaultCurrencyEntityRequest request)

@@ -77,7 +77,7 @@ namespace ZenreTix.Services84.Wcf
 
         public global::ZenreTix.Services84.Wcf.WcfPreferenceService.UpdateNetServicesStatusResponse UpdateNetServicesStatus(global::ZenreTix.Services84.Wcf.WcfPreferenceService.UpdateNetServicesStatusRequest request)
         {
-            return Execute(request, agent => { agent.UpdateNetServicesStatus(request.XmlOrJson); return new global::ZenreTix.Services84.Wcf.WcfPreferenceService.UpdateNetServicesStatusResponse(); });
+            return Execute(request, agent => { agent.UpdateNetServicesStatus(request.Xml_or_json); return new global::ZenreTix.Services84.Wcf.WcfPreferenceService.UpdateNetServicesStatusResponse(); });
         }
 
         public global::ZenreTix.Services84.Wcf.WcfPreferenceService.GetPreferenceDescriptionResponse GetPreferenceDescription(global::ZenreTix.Services84.Wcf.WcfPreferenceService.GetPreferenceDescriptionRequest request)

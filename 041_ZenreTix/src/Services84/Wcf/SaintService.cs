@@ -55,7 +55,7 @@ namespace ZenreTix.Services84.Wcf
             return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfSaintService.RegenerateCountersResponse { Response = agent.RegenerateCounters(request.RunAsBatch) });
         }
 
-        public global::ZenreTix.Services84.Wcf.WcfSaintService.GetStatusMonitorPeriodsResponse GetStatusMonitorPeriods(global::ZenreTix.Services84.Wcf.WcfSaintService.OnPrepareRequest request)
+        public global::ZenreTix.Services84.Wcf.WcfSaintService.GetStatusMonitorPeriodsResponse GetStatusMonitorPeriods(global::ZenreTix.Services84.Wcf.WcfSaintService.GetStatusMonitorPeriodsRequest request)
         {
             return Execute(request, agent => new global::ZenreTix.Services84.Wcf.WcfSaintService.GetStatusMonitorPeriodsResponse { Response = agent.GetStatusMonitorPeriods() });
         }

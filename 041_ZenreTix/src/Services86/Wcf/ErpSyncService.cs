@@ -135,9 +135,9 @@ namespace ZenreTix.Services86.Wcf
             return Execute(request, agent => { agent.DeleteConnection(request.ErpConnectionId); return new global::ZenreTix.Services86.Wcf.WcfErpSyncService.DeleteConnectionResponse(); });
         }
 
-        public global::ZenreTix.Services86.Wcf.WcfQuoteService.GetConfigurationFieldsResponse GetConfigurationFields(global::ZenreTix.Services86.Wcf.WcfErpSyncService.GetConfigurationFieldsRequest request)
+        public global::ZenreTix.Services86.Wcf.WcfErpSyncService.GetConfigurationFieldsResponse GetConfigurationFields(global::ZenreTix.Services86.Wcf.WcfErpSyncService.GetConfigurationFieldsRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfQuoteService.GetConfigurationFieldsResponse { Response = agent.GetConfigurationFields(request.ErpConnectorId) });
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfErpSyncService.GetConfigurationFieldsResponse { Response = agent.GetConfigurationFields(request.ErpConnectorId) });
         }
 
         public global::ZenreTix.Services86.Wcf.WcfErpSyncService.GetErpConnectionConfigFieldsResponse GetErpConnectionConfigFields(global::ZenreTix.Services86.Wcf.WcfErpSyncService.GetErpConnectionConfigFieldsRequest request)

@@ -86,7 +86,7 @@ namespace ZenreTix.Services86.Wcf
         ZenreTix.Services86.Wcf.WcfErpSyncService.DeleteConnectionResponse DeleteConnection(ZenreTix.Services86.Wcf.WcfErpSyncService.DeleteConnectionRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services86.Wcf.WcfQuoteService.GetConfigurationFieldsResponse GetConfigurationFields(ZenreTix.Services86.Wcf.WcfErpSyncService.GetConfigurationFieldsRequest request);
+        ZenreTix.Services86.Wcf.WcfErpSyncService.GetConfigurationFieldsResponse GetConfigurationFields(ZenreTix.Services86.Wcf.WcfErpSyncService.GetConfigurationFieldsRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
         ZenreTix.Services86.Wcf.WcfErpSyncService.GetErpConnectionConfigFieldsResponse GetErpConnectionConfigFields(ZenreTix.Services86.Wcf.WcfErpSyncService.GetErpConnectionConfigFieldsRequest request);

@@ -77,7 +77,7 @@ namespace ZenreTix.Services86.Wcf
 
         public global::ZenreTix.Services86.Wcf.WcfPreferenceService.UpdateNetServicesStatusResponse UpdateNetServicesStatus(global::ZenreTix.Services86.Wcf.WcfPreferenceService.UpdateNetServicesStatusRequest request)
         {
-            return Execute(request, agent => { agent.UpdateNetServicesStatus(request.XmlOrJson); return new global::ZenreTix.Services86.Wcf.WcfPreferenceService.UpdateNetServicesStatusResponse(); });
+            return Execute(request, agent => { agent.UpdateNetServicesStatus(request.Xml_or_json); return new global::ZenreTix.Services86.Wcf.WcfPreferenceService.UpdateNetServicesStatusResponse(); });
         }
 
         public global::ZenreTix.Services86.Wcf.WcfPreferenceService.GetPreferenceDescriptionResponse GetPreferenceDescription(global::ZenreTix.Services86.Wcf.WcfPreferenceService.GetPreferenceDescriptionRequest request)

@@ -5,249 +5,249 @@ namespace ZenreTix.Services86.Wcf
     /// </summary>
     public class ProjectService : SoWcfService<ZenreTix.Services86.ProjectAgent>, IWcfProjectService
     {
-        public global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse CreateDefaultProjectEntity(global::ZenreTix.Services86.Wcf.WcfProjectService.CreateDefaultProjectEntityRequest request)
+        public global::ZenreTix.Services86.Wcf.WcfProjectService.CreateDefaultProjectEntityResponse CreateDefaultProjectEntity(global::ZenreTix.Services86.Wcf.WcfProjectService.CreateDefaultProjectEntityRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse { Response = agent.CreateDefaultProjectEntity() });
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.CreateDefaultProjectEntityResponse { Response = agent.CreateDefaultProjectEntity() });
         }
 
-        public global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse SaveProjectEntity(global::ZenreTix.Services86.Wcf.WcfProjectService.SaveProjectEntityRequest request)
+        public global::ZenreTix.Services86.Wcf.WcfProjectService.SaveProjectEntityResponse SaveProjectEntity(global::ZenreTix.Services86.Wcf.WcfProjectService.SaveProjectEntityRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse { Response = agent.SaveProjectEntity(request.ProjectEntity) });
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.SaveProjectEntityResponse { Response = agent.SaveProjectEntity(request.ProjectEntity) });
         }
 
-        public global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse DeleteProjectEntity(global::ZenreTix.Services86.Wcf.WcfProjectService.DeleteProjectEntityRequest request)
+        public global::ZenreTix.Services86.Wcf.WcfProjectService.DeleteProjectEntityResponse DeleteProjectEntity(global::ZenreTix.Services86.Wcf.WcfProjectService.DeleteProjectEntityRequest request)
         {
-            return Execute(request, agent => { agent.DeleteProjectEntity(request.ProjectEntityId); return new global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse(); });
+            return Execute(request, agent => { agent.DeleteProjectEntity(request.ProjectEntityId); return new global::ZenreTix.Services86.Wcf.WcfProjectService.DeleteProjectEntityResponse(); });
         }
 
-        public global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse CreateDefaultProjectEventEntity(global::ZenreTix.Services86.Wcf.WcfProjectService.CreateDefaultProjectEventEntityRequest request)
+        public global::ZenreTix.Services86.Wcf.WcfProjectService.CreateDefaultProjectEventEntityResponse CreateDefaultProjectEventEntity(global::ZenreTix.Services86.Wcf.WcfProjectService.CreateDefaultProjectEventEntityRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse { Response = agent.CreateDefaultProjectEventEntity() });
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.CreateDefaultProjectEventEntityResponse { Response = agent.CreateDefaultProjectEventEntity() });
         }
 
-        public global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse SaveProjectEventEntity(global::ZenreTix.Services86.Wcf.WcfProjectService.SaveProjectEventEntityRequest request)
+        public global::ZenreTix.Services86.Wcf.WcfProjectService.SaveProjectEventEntityResponse SaveProjectEventEntity(global::ZenreTix.Services86.Wcf.WcfProjectService.SaveProjectEventEntityRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse { Response = agent.SaveProjectEventEntity(request.ProjectEventEntity) });
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.SaveProjectEventEntityResponse { Response = agent.SaveProjectEventEntity(request.ProjectEventEntity) });
         }
 
-        public global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse DeleteProjectEventEntity(global::ZenreTix.Services86.Wcf.WcfProjectService.DeleteProjectEventEntityRequest request)
+        public global::ZenreTix.Services86.Wcf.WcfProjectService.DeleteProjectEventEntityResponse DeleteProjectEventEntity(global::ZenreTix.Services86.Wcf.WcfProjectService.DeleteProjectEventEntityRequest request)
         {
-            return Execute(request, agent => { agent.DeleteProjectEventEntity(request.ProjectEventEntityId); return new global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse(); });
+            return Execute(request, agent => { agent.DeleteProjectEventEntity(request.ProjectEventEntityId); return new global::ZenreTix.Services86.Wcf.WcfProjectService.DeleteProjectEventEntityResponse(); });
         }
 
-        public global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse CreateDefaultProjectMember(global::ZenreTix.Services86.Wcf.WcfProjectService.CreateDefaultProjectMemberRequest request)
+        public global::ZenreTix.Services86.Wcf.WcfProjectService.CreateDefaultProjectMemberResponse CreateDefaultProjectMember(global::ZenreTix.Services86.Wcf.WcfProjectService.CreateDefaultProjectMemberRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse { Response = agent.CreateDefaultProjectMember() });
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.CreateDefaultProjectMemberResponse { Response = agent.CreateDefaultProjectMember() });
         }
 
-        public global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse SaveProjectMember(global::ZenreTix.Services86.Wcf.WcfProjectService.SaveProjectMemberRequest request)
+        public global::ZenreTix.Services86.Wcf.WcfProjectService.SaveProjectMemberResponse SaveProjectMember(global::ZenreTix.Services86.Wcf.WcfProjectService.SaveProjectMemberRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse { Response = agent.SaveProjectMember(request.ProjectMember) });
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.SaveProjectMemberResponse { Response = agent.SaveProjectMember(request.ProjectMember) });
         }
 
-        public global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse DeleteProjectMember(global::ZenreTix.Services86.Wcf.WcfProjectService.DeleteProjectMemberRequest request)
+        public global::ZenreTix.Services86.Wcf.WcfProjectService.DeleteProjectMemberResponse DeleteProjectMember(global::ZenreTix.Services86.Wcf.WcfProjectService.DeleteProjectMemberRequest request)
         {
-            return Execute(request, agent => { agent.DeleteProjectMember(request.ProjectMemberId); return new global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse(); });
+            return Execute(request, agent => { agent.DeleteProjectMember(request.ProjectMemberId); return new global::ZenreTix.Services86.Wcf.WcfProjectService.DeleteProjectMemberResponse(); });
         }
 
-        public global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse GetProject(global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectRequest request)
+        public global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectResponse GetProject(global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse { Response = agent.GetProject(request.ProjectId) });
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectResponse { Response = agent.GetProject(request.ProjectId) });
         }
 
-        public global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse GetProjectEntity(global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectEntityRequest request)
+        public global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectEntityResponse GetProjectEntity(global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectEntityRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse { Response = agent.GetProjectEntity(request.ProjectEntityId) });
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectEntityResponse { Response = agent.GetProjectEntity(request.ProjectEntityId) });
         }
 
-        public global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse AddProjectMembers(global::ZenreTix.Services86.Wcf.WcfProjectService.AddProjectMembersRequest request)
+        public global::ZenreTix.Services86.Wcf.WcfProjectService.AddProjectMembersResponse AddProjectMembers(global::ZenreTix.Services86.Wcf.WcfProjectService.AddProjectMembersRequest request)
         {
-            return Execute(request, agent => { agent.AddProjectMembers(request.ProjectEntityId, request.ProjectMembers); return new global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse(); });
+            return Execute(request, agent => { agent.AddProjectMembers(request.ProjectEntityId, request.ProjectMembers); return new global::ZenreTix.Services86.Wcf.WcfProjectService.AddProjectMembersResponse(); });
         }
 
-        public global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse DeleteProjectMembers(global::ZenreTix.Services86.Wcf.WcfProjectService.DeleteProjectMembersRequest request)
+        public global::ZenreTix.Services86.Wcf.WcfProjectService.DeleteProjectMembersResponse DeleteProjectMembers(global::ZenreTix.Services86.Wcf.WcfProjectService.DeleteProjectMembersRequest request)
         {
-            return Execute(request, agent => { agent.DeleteProjectMembers(request.ProjectEntityId, request.MemberIds); return new global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse(); });
+            return Execute(request, agent => { agent.DeleteProjectMembers(request.ProjectEntityId, request.MemberIds); return new global::ZenreTix.Services86.Wcf.WcfProjectService.DeleteProjectMembersResponse(); });
         }
 
-        public global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse GetProjectImage(global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectImageRequest request)
+        public global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectImageResponse GetProjectImage(global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectImageRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse { Response = agent.GetProjectImage(request.ProjectId) });
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectImageResponse { Response = agent.GetProjectImage(request.ProjectId) });
         }
 
-        public global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse SetProjectImage(global::ZenreTix.Services86.Wcf.WcfProjectService.SetProjectImageRequest request)
+        public global::ZenreTix.Services86.Wcf.WcfProjectService.SetProjectImageResponse SetProjectImage(global::ZenreTix.Services86.Wcf.WcfProjectService.SetProjectImageRequest request)
         {
-            return Execute(request, agent => { agent.SetProjectImage(request.ProjectId, request.Image); return new global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse(); });
+            return Execute(request, agent => { agent.SetProjectImage(request.ProjectId, request.Image); return new global::ZenreTix.Services86.Wcf.WcfProjectService.SetProjectImageResponse(); });
         }
 
-        public global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse DeleteProjectMemberByIds(global::ZenreTix.Services86.Wcf.WcfProjectService.DeleteProjectMemberByIdsRequest request)
+        public global::ZenreTix.Services86.Wcf.WcfProjectService.DeleteProjectMemberByIdsResponse DeleteProjectMemberByIds(global::ZenreTix.Services86.Wcf.WcfProjectService.DeleteProjectMemberByIdsRequest request)
         {
-            return Execute(request, agent => { agent.DeleteProjectMemberByIds(request.ProjectMemberIds); return new global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse(); });
+            return Execute(request, agent => { agent.DeleteProjectMemberByIds(request.ProjectMemberIds); return new global::ZenreTix.Services86.Wcf.WcfProjectService.DeleteProjectMemberByIdsResponse(); });
         }
 
-        public global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse GetDuplicates(global::ZenreTix.Services86.Wcf.WcfProjectService.GetDuplicatesRequest request)
+        public global::ZenreTix.Services86.Wcf.WcfProjectService.GetDuplicatesResponse GetDuplicates(global::ZenreTix.Services86.Wcf.WcfProjectService.GetDuplicatesRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse { Response = agent.GetDuplicates(request.Name) });
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.GetDuplicatesResponse { Response = agent.GetDuplicates(request.Name) });
         }
 
-        public global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse CreateNewEntry(global::ZenreTix.Services86.Wcf.WcfProjectService.CreateNewEntryRequest request)
+        public global::ZenreTix.Services86.Wcf.WcfProjectService.CreateNewEntryResponse CreateNewEntry(global::ZenreTix.Services86.Wcf.WcfProjectService.CreateNewEntryRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse { Response = agent.CreateNewEntry(request.Duplicate) });
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.CreateNewEntryResponse { Response = agent.CreateNewEntry(request.Duplicate) });
         }
 
-        public global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse SetDuplicateRulesStatus(global::ZenreTix.Services86.Wcf.WcfProjectService.SetDuplicateRulesStatusRequest request)
+        public global::ZenreTix.Services86.Wcf.WcfProjectService.SetDuplicateRulesStatusResponse SetDuplicateRulesStatus(global::ZenreTix.Services86.Wcf.WcfProjectService.SetDuplicateRulesStatusRequest request)
         {
-            return Execute(request, agent => { agent.SetDuplicateRulesStatus(request.Rules); return new global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse(); });
+            return Execute(request, agent => { agent.SetDuplicateRulesStatus(request.Rules); return new global::ZenreTix.Services86.Wcf.WcfProjectService.SetDuplicateRulesStatusResponse(); });
         }
 
-        public global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse GetDuplicateRules(global::ZenreTix.Services86.Wcf.WcfProjectService.GetDuplicateRulesRequest request)
+        public global::ZenreTix.Services86.Wcf.WcfProjectService.GetDuplicateRulesResponse GetDuplicateRules(global::ZenreTix.Services86.Wcf.WcfProjectService.GetDuplicateRulesRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse { Response = agent.GetDuplicateRules() });
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.GetDuplicateRulesResponse { Response = agent.GetDuplicateRules() });
         }
 
-        public global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse Merge(global::ZenreTix.Services86.Wcf.WcfProjectService.MergeRequest request)
+        public global::ZenreTix.Services86.Wcf.WcfProjectService.MergeResponse Merge(global::ZenreTix.Services86.Wcf.WcfProjectService.MergeRequest request)
         {
-            return Execute(request, agent => { agent.Merge(request.SourceProjectId, request.DestinationProjectId, request.ReplaceEmptyFieldsOnDestination); return new global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse(); });
+            return Execute(request, agent => { agent.Merge(request.SourceProjectId, request.DestinationProjectId, request.ReplaceEmptyFieldsOnDestination); return new global::ZenreTix.Services86.Wcf.WcfProjectService.MergeResponse(); });
         }
 
-        public global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse IsNumberValid(global::ZenreTix.Services86.Wcf.WcfProjectService.IsNumberValidRequest request)
+        public global::ZenreTix.Services86.Wcf.WcfProjectService.IsNumberValidResponse IsNumberValid(global::ZenreTix.Services86.Wcf.WcfProjectService.IsNumberValidRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse { Response = agent.IsNumberValid(request.ContactId, request.Number) });
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.IsNumberValidResponse { Response = agent.IsNumberValid(request.ContactId, request.Number) });
         }
 
-        public global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse HasGuide(global::ZenreTix.Services86.Wcf.WcfProjectService.HasGuideRequest request)
+        public global::ZenreTix.Services86.Wcf.WcfProjectService.HasGuideResponse HasGuide(global::ZenreTix.Services86.Wcf.WcfProjectService.HasGuideRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse { Response = agent.HasGuide(request.ProjectId) });
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.HasGuideResponse { Response = agent.HasGuide(request.ProjectId) });
         }
 
-        public global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse GetNextMilestone(global::ZenreTix.Services86.Wcf.WcfProjectService.GetNextMilestoneRequest request)
+        public global::ZenreTix.Services86.Wcf.WcfProjectService.GetNextMilestoneResponse GetNextMilestone(global::ZenreTix.Services86.Wcf.WcfProjectService.GetNextMilestoneRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse { Response = agent.GetNextMilestone(request.ProjectId) });
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.GetNextMilestoneResponse { Response = agent.GetNextMilestone(request.ProjectId) });
         }
 
-        public global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse OfferAutoNextStatusOnApppointmentCompleted(global::ZenreTix.Services86.Wcf.WcfProjectService.OfferAutoNextStatusOnApppointmentCompletedRequest request)
+        public global::ZenreTix.Services86.Wcf.WcfProjectService.OfferAutoNextStatusOnApppointmentCompletedResponse OfferAutoNextStatusOnApppointmentCompleted(global::ZenreTix.Services86.Wcf.WcfProjectService.OfferAutoNextStatusOnApppointmentCompletedRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse { Response = agent.OfferAutoNextStatusOnApppointmentCompleted(request.AppointmentId) });
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.OfferAutoNextStatusOnApppointmentCompletedResponse { Response = agent.OfferAutoNextStatusOnApppointmentCompleted(request.AppointmentId) });
         }
 
-        public global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse GetNextProjectStatus(global::ZenreTix.Services86.Wcf.WcfProjectService.GetNextProjectStatusRequest request)
+        public global::ZenreTix.Services86.Wcf.WcfProjectService.GetNextProjectStatusResponse GetNextProjectStatus(global::ZenreTix.Services86.Wcf.WcfProjectService.GetNextProjectStatusRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse { Response = agent.GetNextProjectStatus(request.ProjectId) });
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.GetNextProjectStatusResponse { Response = agent.GetNextProjectStatus(request.ProjectId) });
         }
 
-        public global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse HasGuideActivities(global::ZenreTix.Services86.Wcf.WcfProjectService.HasGuideActivitiesRequest request)
+        public global::ZenreTix.Services86.Wcf.WcfProjectService.HasGuideActivitiesResponse HasGuideActivities(global::ZenreTix.Services86.Wcf.WcfProjectService.HasGuideActivitiesRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse { Response = agent.HasGuideActivities(request.ProjectId) });
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.HasGuideActivitiesResponse { Response = agent.HasGuideActivities(request.ProjectId) });
         }
 
-        public global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse GetProjectEvent(global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectEventRequest request)
+        public global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectEventResponse GetProjectEvent(global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectEventRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse { Response = agent.GetProjectEvent(request.ProjectEventId) });
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectEventResponse { Response = agent.GetProjectEvent(request.ProjectEventId) });
         }
 
-        public global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse GetProjectEventOnPerson(global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectEventOnPersonRequest request)
+        public global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectEventOnPersonResponse GetProjectEventOnPerson(global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectEventOnPersonRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse { Response = agent.GetProjectEventOnPerson(request.ProjectId, request.PersonId) });
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectEventOnPersonResponse { Response = agent.GetProjectEventOnPerson(request.ProjectId, request.PersonId) });
         }
 
-        public global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse GetProjectEventEntity(global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectEventEntityRequest request)
+        public global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectEventEntityResponse GetProjectEventEntity(global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectEventEntityRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse { Response = agent.GetProjectEventEntity(request.ProjectEventEntityId) });
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectEventEntityResponse { Response = agent.GetProjectEventEntity(request.ProjectEventEntityId) });
         }
 
-        public global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse GetProjectEventEntityFromProjectId(global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectEventEntityFromProjectIdRequest request)
+        public global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectEventEntityFromProjectIdResponse GetProjectEventEntityFromProjectId(global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectEventEntityFromProjectIdRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse { Response = agent.GetProjectEventEntityFromProjectId(request.ProjectId) });
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectEventEntityFromProjectIdResponse { Response = agent.GetProjectEventEntityFromProjectId(request.ProjectId) });
         }
 
-        public global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse DeleteProjectEventEntityFromProjectId(global::ZenreTix.Services86.Wcf.WcfProjectService.DeleteProjectEventEntityFromProjectIdRequest request)
+        public global::ZenreTix.Services86.Wcf.WcfProjectService.DeleteProjectEventEntityFromProjectIdResponse DeleteProjectEventEntityFromProjectId(global::ZenreTix.Services86.Wcf.WcfProjectService.DeleteProjectEventEntityFromProjectIdRequest request)
         {
-            return Execute(request, agent => { agent.DeleteProjectEventEntityFromProjectId(request.ProjectId); return new global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse(); });
+            return Execute(request, agent => { agent.DeleteProjectEventEntityFromProjectId(request.ProjectId); return new global::ZenreTix.Services86.Wcf.WcfProjectService.DeleteProjectEventEntityFromProjectIdResponse(); });
         }
 
-        public global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse GetProjectEventList(global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectEventListRequest request)
+        public global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectEventListResponse GetProjectEventList(global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectEventListRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse { Response = agent.GetProjectEventList(request.ProjectEventIds) });
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectEventListResponse { Response = agent.GetProjectEventList(request.ProjectEventIds) });
         }
 
-        public global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse GetMyProjectEvents(global::ZenreTix.Services86.Wcf.WcfProjectService.GetMyProjectEventsRequest request)
+        public global::ZenreTix.Services86.Wcf.WcfProjectService.GetMyProjectEventsResponse GetMyProjectEvents(global::ZenreTix.Services86.Wcf.WcfProjectService.GetMyProjectEventsRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse { Response = agent.GetMyProjectEvents() });
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.GetMyProjectEventsResponse { Response = agent.GetMyProjectEvents() });
         }
 
-        public global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse GetProjectEventsOnPerson(global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectEventsOnPersonRequest request)
+        public global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectEventsOnPersonResponse GetProjectEventsOnPerson(global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectEventsOnPersonRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse { Response = agent.GetProjectEventsOnPerson(request.PersonId) });
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectEventsOnPersonResponse { Response = agent.GetProjectEventsOnPerson(request.PersonId) });
         }
 
-        public global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse GetProjectList(global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectListRequest request)
+        public global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectListResponse GetProjectList(global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectListRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse { Response = agent.GetProjectList(request.ProjectIds) });
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectListResponse { Response = agent.GetProjectList(request.ProjectIds) });
         }
 
-        public global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse GetMyProjects(global::ZenreTix.Services86.Wcf.WcfProjectService.GetMyProjectsRequest request)
+        public global::ZenreTix.Services86.Wcf.WcfProjectService.GetMyProjectsResponse GetMyProjects(global::ZenreTix.Services86.Wcf.WcfProjectService.GetMyProjectsRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse { Response = agent.GetMyProjects(request.IncludeMemberProjects) });
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.GetMyProjectsResponse { Response = agent.GetMyProjects(request.IncludeMemberProjects) });
         }
 
-        public global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse GetMyMemberProjects(global::ZenreTix.Services86.Wcf.WcfProjectService.GetMyMemberProjectsRequest request)
+        public global::ZenreTix.Services86.Wcf.WcfProjectService.GetMyMemberProjectsResponse GetMyMemberProjects(global::ZenreTix.Services86.Wcf.WcfProjectService.GetMyMemberProjectsRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse { Response = agent.GetMyMemberProjects() });
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.GetMyMemberProjectsResponse { Response = agent.GetMyMemberProjects() });
         }
 
-        public global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse GetProjectsFromPerson(global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectsFromPersonRequest request)
+        public global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectsFromPersonResponse GetProjectsFromPerson(global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectsFromPersonRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse { Response = agent.GetProjectsFromPerson(request.PersonId) });
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectsFromPersonResponse { Response = agent.GetProjectsFromPerson(request.PersonId) });
         }
 
-        public global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse GetProjectsFromContact(global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectsFromContactRequest request)
+        public global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectsFromContactResponse GetProjectsFromContact(global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectsFromContactRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse { Response = agent.GetProjectsFromContact(request.ContactId) });
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectsFromContactResponse { Response = agent.GetProjectsFromContact(request.ContactId) });
         }
 
-        public global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse GetPublishedProject(global::ZenreTix.Services86.Wcf.WcfProjectService.GetPublishedProjectRequest request)
+        public global::ZenreTix.Services86.Wcf.WcfProjectService.GetPublishedProjectResponse GetPublishedProject(global::ZenreTix.Services86.Wcf.WcfProjectService.GetPublishedProjectRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse { Response = agent.GetPublishedProject(request.ProjectId) });
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.GetPublishedProjectResponse { Response = agent.GetPublishedProject(request.ProjectId) });
         }
 
-        public global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse GetPublishedProjects(global::ZenreTix.Services86.Wcf.WcfProjectService.GetPublishedProjectsRequest request)
+        public global::ZenreTix.Services86.Wcf.WcfProjectService.GetPublishedProjectsResponse GetPublishedProjects(global::ZenreTix.Services86.Wcf.WcfProjectService.GetPublishedProjectsRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse { Response = agent.GetPublishedProjects(request.ProjectIds) });
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.GetPublishedProjectsResponse { Response = agent.GetPublishedProjects(request.ProjectIds) });
         }
 
-        public global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse GetMyPublishedProjects(global::ZenreTix.Services86.Wcf.WcfProjectService.GetMyPublishedProjectsRequest request)
+        public global::ZenreTix.Services86.Wcf.WcfProjectService.GetMyPublishedProjectsResponse GetMyPublishedProjects(global::ZenreTix.Services86.Wcf.WcfProjectService.GetMyPublishedProjectsRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse { Response = agent.GetMyPublishedProjects() });
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.GetMyPublishedProjectsResponse { Response = agent.GetMyPublishedProjects() });
         }
 
-        public global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse GetPublishedProjectsOnPersonId(global::ZenreTix.Services86.Wcf.WcfProjectService.GetPublishedProjectsOnPersonIdRequest request)
+        public global::ZenreTix.Services86.Wcf.WcfProjectService.GetPublishedProjectsOnPersonIdResponse GetPublishedProjectsOnPersonId(global::ZenreTix.Services86.Wcf.WcfProjectService.GetPublishedProjectsOnPersonIdRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse { Response = agent.GetPublishedProjectsOnPersonId(request.PersonId) });
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.GetPublishedProjectsOnPersonIdResponse { Response = agent.GetPublishedProjectsOnPersonId(request.PersonId) });
         }
 
-        public global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse GetProjectMember(global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectMemberRequest request)
+        public global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectMemberResponse GetProjectMember(global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectMemberRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse { Response = agent.GetProjectMember(request.ProjectMemberId) });
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectMemberResponse { Response = agent.GetProjectMember(request.ProjectMemberId) });
         }
 
-        public global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse GetProjectMembers(global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectMembersRequest request)
+        public global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectMembersResponse GetProjectMembers(global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectMembersRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse { Response = agent.GetProjectMembers(request.ProjectId) });
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectMembersResponse { Response = agent.GetProjectMembers(request.ProjectId) });
         }
 
-        public global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse UpdateProjectMember(global::ZenreTix.Services86.Wcf.WcfProjectService.UpdateProjectMemberRequest request)
+        public global::ZenreTix.Services86.Wcf.WcfProjectService.UpdateProjectMemberResponse UpdateProjectMember(global::ZenreTix.Services86.Wcf.WcfProjectService.UpdateProjectMemberRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse { Response = agent.UpdateProjectMember(request.ProjectMember) });
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.UpdateProjectMemberResponse { Response = agent.UpdateProjectMember(request.ProjectMember) });
         }
 
-        public global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse GetProjectMembersById(global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectMembersByIdRequest request)
+        public global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectMembersByIdResponse GetProjectMembersById(global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectMembersByIdRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse { Response = agent.GetProjectMembersById(request.ProjectMemberIds) });
+            return Execute(request, agent => new global::ZenreTix.Services86.Wcf.WcfProjectService.GetProjectMembersByIdResponse { Response = agent.GetProjectMembersById(request.ProjectMemberIds) });
         }
 
-        public global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse SaveProjectMembersFunctionAndComment(global::ZenreTix.Services86.Wcf.WcfProjectService.SaveProjectMembersFunctionAndCommentRequest request)
+        public global::ZenreTix.Services86.Wcf.WcfProjectService.SaveProjectMembersFunctionAndCommentResponse SaveProjectMembersFunctionAndComment(global::ZenreTix.Services86.Wcf.WcfProjectService.SaveProjectMembersFunctionAndCommentRequest request)
         {
-            return Execute(request, agent => { agent.SaveProjectMembersFunctionAndComment(request.ProjectMemberIds, request.RoleId, request.Comment); return new global::ZenreTix.Services86.Wcf.WcfProjectService.wcfResponse(); });
+            return Execute(request, agent => { agent.SaveProjectMembersFunctionAndComment(request.ProjectMemberIds, request.RoleId, request.Comment); return new global::ZenreTix.Services86.Wcf.WcfProjectService.SaveProjectMembersFunctionAndCommentResponse(); });
         }
     }
 }

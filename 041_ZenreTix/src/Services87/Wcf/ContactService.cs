@@ -60,9 +60,9 @@ namespace ZenreTix.Services87.Wcf
             return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfContactService.GetMyBizCardResponse { Response = agent.GetMyBizCard() });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfPersonService.ChangeCountryResponse ChangeCountry(global::ZenreTix.Services87.Wcf.WcfContactService.ChangeCountryRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfContactService.ChangeCountryResponse ChangeCountry(global::ZenreTix.Services87.Wcf.WcfContactService.ChangeCountryRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfPersonService.ChangeCountryResponse { Response = agent.ChangeCountry(request.ContactEntity, request.ToCountryId) });
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfContactService.ChangeCountryResponse { Response = agent.ChangeCountry(request.ContactEntity, request.ToCountryId) });
         }
 
         public global::ZenreTix.Services87.Wcf.WcfPersonService.GetAddressResponse GetAddress(global::ZenreTix.Services87.Wcf.WcfContactService.GetAddressRequest request)

@@ -41,7 +41,7 @@ namespace ZenreTix.Services87.Wcf
         ZenreTix.Services87.Wcf.WcfContactService.GetMyBizCardResponse GetMyBizCard(ZenreTix.Services87.Wcf.WcfContactService.GetMyBizCardRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfPersonService.ChangeCountryResponse ChangeCountry(ZenreTix.Services87.Wcf.WcfContactService.ChangeCountryRequest request);
+        ZenreTix.Services87.Wcf.WcfContactService.ChangeCountryResponse ChangeCountry(ZenreTix.Services87.Wcf.WcfContactService.ChangeCountryRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
         ZenreTix.Services87.Wcf.WcfPersonService.GetAddressResponse GetAddress(ZenreTix.Services87.Wcf.WcfContactService.GetAddressRequest request);

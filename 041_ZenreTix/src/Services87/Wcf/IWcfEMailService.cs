@@ -44,115 +44,115 @@ namespace ZenreTix.Services87.Wcf
         ZenreTix.Services87.Wcf.WcfEMailService.SaveEMailAccountResponse SaveEMailAccount(ZenreTix.Services87.Wcf.WcfEMailService.SaveEMailAccountRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.DeleteEMailAccountResponse DeleteEMailAccount(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.DeleteEMailAccountResponse DeleteEMailAccount(ZenreTix.Services87.Wcf.WcfEMailService.DeleteEMailAccountRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.GetPersonEntitiesFromEmailAddressResponse GetPersonEntitiesFromEmailAddress(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.GetPersonEntitiesFromEmailAddressResponse GetPersonEntitiesFromEmailAddress(ZenreTix.Services87.Wcf.WcfEMailService.GetPersonEntitiesFromEmailAddressRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.GetPersonsFromEmailAddressResponse GetPersonsFromEmailAddress(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.GetPersonsFromEmailAddressResponse GetPersonsFromEmailAddress(ZenreTix.Services87.Wcf.WcfEMailService.GetPersonsFromEmailAddressRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.HasMXRecordResponse HasMXRecord(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.HasMXRecordResponse HasMXRecord(ZenreTix.Services87.Wcf.WcfEMailService.HasMXRecordRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.GetEMailFromIdResponse GetEMailFromId(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.GetEMailFromIdResponse GetEMailFromId(ZenreTix.Services87.Wcf.WcfEMailService.GetEMailFromIdRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.SendEMailsResponse SendEMails(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.SendEMailsResponse SendEMails(ZenreTix.Services87.Wcf.WcfEMailService.SendEMailsRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.SaveEMailResponse SaveEMail(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.SaveEMailResponse SaveEMail(ZenreTix.Services87.Wcf.WcfEMailService.SaveEMailRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.AuthenticateIncomingResponse AuthenticateIncoming(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.AuthenticateIncomingResponse AuthenticateIncoming(ZenreTix.Services87.Wcf.WcfEMailService.AuthenticateIncomingRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.AuthenticateOutgoingResponse AuthenticateOutgoing(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.AuthenticateOutgoingResponse AuthenticateOutgoing(ZenreTix.Services87.Wcf.WcfEMailService.AuthenticateOutgoingRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.GetFolderListResponse GetFolderList(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.GetFolderListResponse GetFolderList(ZenreTix.Services87.Wcf.WcfEMailService.GetFolderListRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.GetAttachmentResponse GetAttachment(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.GetAttachmentResponse GetAttachment(ZenreTix.Services87.Wcf.WcfEMailService.GetAttachmentRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.MarkAsReadResponse MarkAsRead(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.MarkAsReadResponse MarkAsRead(ZenreTix.Services87.Wcf.WcfEMailService.MarkAsReadRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.GetFolderEMailCountResponse GetFolderEMailCount(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.GetFolderEMailCountResponse GetFolderEMailCount(ZenreTix.Services87.Wcf.WcfEMailService.GetFolderEMailCountRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.DeleteResponse Delete(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.DeleteResponse Delete(ZenreTix.Services87.Wcf.WcfEMailService.DeleteRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.MoveToFolderResponse MoveToFolder(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.MoveToFolderResponse MoveToFolder(ZenreTix.Services87.Wcf.WcfEMailService.MoveToFolderRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.EmptyFolderResponse EmptyFolder(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.EmptyFolderResponse EmptyFolder(ZenreTix.Services87.Wcf.WcfEMailService.EmptyFolderRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.GetEMailAsStreamResponse GetEMailAsStream(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.GetEMailAsStreamResponse GetEMailAsStream(ZenreTix.Services87.Wcf.WcfEMailService.GetEMailAsStreamRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.FindAddressResponse FindAddress(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.FindAddressResponse FindAddress(ZenreTix.Services87.Wcf.WcfEMailService.FindAddressRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.GetEMailFromDocumentIdResponse GetEMailFromDocumentId(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.GetEMailFromDocumentIdResponse GetEMailFromDocumentId(ZenreTix.Services87.Wcf.WcfEMailService.GetEMailFromDocumentIdRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.GetEMailFromAttachmentIdResponse GetEMailFromAttachmentId(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.GetEMailFromAttachmentIdResponse GetEMailFromAttachmentId(ZenreTix.Services87.Wcf.WcfEMailService.GetEMailFromAttachmentIdRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.GetEMailFromDocumentAttachmentIdResponse GetEMailFromDocumentAttachmentId(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.GetEMailFromDocumentAttachmentIdResponse GetEMailFromDocumentAttachmentId(ZenreTix.Services87.Wcf.WcfEMailService.GetEMailFromDocumentAttachmentIdRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.GetEMailEnvelopesResponse GetEMailEnvelopes(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.GetEMailEnvelopesResponse GetEMailEnvelopes(ZenreTix.Services87.Wcf.WcfEMailService.GetEMailEnvelopesRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.SetSubscriptionResponse SetSubscription(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.SetSubscriptionResponse SetSubscription(ZenreTix.Services87.Wcf.WcfEMailService.SetSubscriptionRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.CreateFolderResponse CreateFolder(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.CreateFolderResponse CreateFolder(ZenreTix.Services87.Wcf.WcfEMailService.CreateFolderRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.DeleteFolderResponse DeleteFolder(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.DeleteFolderResponse DeleteFolder(ZenreTix.Services87.Wcf.WcfEMailService.DeleteFolderRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.CreateEMailFromDocumentEntityResponse CreateEMailFromDocumentEntity(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.CreateEMailFromDocumentEntityResponse CreateEMailFromDocumentEntity(ZenreTix.Services87.Wcf.WcfEMailService.CreateEMailFromDocumentEntityRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.CreateEMailFromMimeMessageResponse CreateEMailFromMimeMessage(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.CreateEMailFromMimeMessageResponse CreateEMailFromMimeMessage(ZenreTix.Services87.Wcf.WcfEMailService.CreateEMailFromMimeMessageRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.GetFolderInfoResponse GetFolderInfo(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.GetFolderInfoResponse GetFolderInfo(ZenreTix.Services87.Wcf.WcfEMailService.GetFolderInfoRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.GetFolderHasNewEMailResponse GetFolderHasNewEMail(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.GetFolderHasNewEMailResponse GetFolderHasNewEMail(ZenreTix.Services87.Wcf.WcfEMailService.GetFolderHasNewEMailRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.GetEMailAddressesResponse GetEMailAddresses(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.GetEMailAddressesResponse GetEMailAddresses(ZenreTix.Services87.Wcf.WcfEMailService.GetEMailAddressesRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.RefreshFolderResponse RefreshFolder(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.RefreshFolderResponse RefreshFolder(ZenreTix.Services87.Wcf.WcfEMailService.RefreshFolderRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.GetEMailFromTempResponse GetEMailFromTemp(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.GetEMailFromTempResponse GetEMailFromTemp(ZenreTix.Services87.Wcf.WcfEMailService.GetEMailFromTempRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.AuthenticateResponse Authenticate(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.AuthenticateResponse Authenticate(ZenreTix.Services87.Wcf.WcfEMailService.AuthenticateRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.GetEmailMessageIdsResponse GetEmailMessageIds(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.GetEmailMessageIdsResponse GetEmailMessageIds(ZenreTix.Services87.Wcf.WcfEMailService.GetEmailMessageIdsRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.GetEmailsAsStringResponse GetEmailsAsString(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.GetEmailsAsStringResponse GetEmailsAsString(ZenreTix.Services87.Wcf.WcfEMailService.GetEmailsAsStringRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.DeleteExtendedResponse DeleteExtended(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.DeleteExtendedResponse DeleteExtended(ZenreTix.Services87.Wcf.WcfEMailService.DeleteExtendedRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.RelayMessageResponse RelayMessage(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.RelayMessageResponse RelayMessage(ZenreTix.Services87.Wcf.WcfEMailService.RelayMessageRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
         ZenreTix.Services87.Wcf.WcfEMailService.GetEMailResponse GetEMail(ZenreTix.Services87.Wcf.WcfEMailService.GetEMailRequest request);
@@ -215,64 +215,64 @@ namespace ZenreTix.Services87.Wcf
         ZenreTix.Services87.Wcf.WcfEMailService.SetRepliedAtResponse SetRepliedAt(ZenreTix.Services87.Wcf.WcfEMailService.SetRepliedAtRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.GetEMailFromDocumentIdWithoutAttachmentStreamResponse GetEMailFromDocumentIdWithoutAttachmentStream(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.GetEMailFromDocumentIdWithoutAttachmentStreamResponse GetEMailFromDocumentIdWithoutAttachmentStream(ZenreTix.Services87.Wcf.WcfEMailService.GetEMailFromDocumentIdWithoutAttachmentStreamRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.GetAttachmentFromIdResponse GetAttachmentFromId(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.GetAttachmentFromIdResponse GetAttachmentFromId(ZenreTix.Services87.Wcf.WcfEMailService.GetAttachmentFromIdRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.GetPreviewAttachmentFromIdResponse GetPreviewAttachmentFromId(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.GetPreviewAttachmentFromIdResponse GetPreviewAttachmentFromId(ZenreTix.Services87.Wcf.WcfEMailService.GetPreviewAttachmentFromIdRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.GetPreviewAttachmentFromDocIdResponse GetPreviewAttachmentFromDocId(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.GetPreviewAttachmentFromDocIdResponse GetPreviewAttachmentFromDocId(ZenreTix.Services87.Wcf.WcfEMailService.GetPreviewAttachmentFromDocIdRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.TestAuthenticateResponse TestAuthenticate(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.TestAuthenticateResponse TestAuthenticate(ZenreTix.Services87.Wcf.WcfEMailService.TestAuthenticateRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.ToggleSubscriptionResponse ToggleSubscription(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.ToggleSubscriptionResponse ToggleSubscription(ZenreTix.Services87.Wcf.WcfEMailService.ToggleSubscriptionRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.HasNewMailResponse HasNewMail(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.HasNewMailResponse HasNewMail(ZenreTix.Services87.Wcf.WcfEMailService.HasNewMailRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.LatestItemIdByFolderResponse LatestItemIdByFolder(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.LatestItemIdByFolderResponse LatestItemIdByFolder(ZenreTix.Services87.Wcf.WcfEMailService.LatestItemIdByFolderRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.CreateInlineHtmlHeaderResponse CreateInlineHtmlHeader(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.CreateInlineHtmlHeaderResponse CreateInlineHtmlHeader(ZenreTix.Services87.Wcf.WcfEMailService.CreateInlineHtmlHeaderRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.GetEmailAppointmentResponse GetEmailAppointment(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.GetEmailAppointmentResponse GetEmailAppointment(ZenreTix.Services87.Wcf.WcfEMailService.GetEmailAppointmentRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.GetEmailAppointmentRecurrenceResponse GetEmailAppointmentRecurrence(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.GetEmailAppointmentRecurrenceResponse GetEmailAppointmentRecurrence(ZenreTix.Services87.Wcf.WcfEMailService.GetEmailAppointmentRecurrenceRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.GetParticipantInfoFromEmailAddressResponse GetParticipantInfoFromEmailAddress(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.GetParticipantInfoFromEmailAddressResponse GetParticipantInfoFromEmailAddress(ZenreTix.Services87.Wcf.WcfEMailService.GetParticipantInfoFromEmailAddressRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.GetEmailDocumentAsMimeStreamResponse GetEmailDocumentAsMimeStream(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.GetEmailDocumentAsMimeStreamResponse GetEmailDocumentAsMimeStream(ZenreTix.Services87.Wcf.WcfEMailService.GetEmailDocumentAsMimeStreamRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.GetEMailSOInfoResponse GetEMailSOInfo(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.GetEMailSOInfoResponse GetEMailSOInfo(ZenreTix.Services87.Wcf.WcfEMailService.GetEMailSOInfoRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.GetEMailAccountResponse GetEMailAccount(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.GetEMailAccountResponse GetEMailAccount(ZenreTix.Services87.Wcf.WcfEMailService.GetEMailAccountRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.GetEMailAccountFromEMailAddressResponse GetEMailAccountFromEMailAddress(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.GetEMailAccountFromEMailAddressResponse GetEMailAccountFromEMailAddress(ZenreTix.Services87.Wcf.WcfEMailService.GetEMailAccountFromEMailAddressRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.GetCurrentAccountIdResponse GetCurrentAccountId(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.GetCurrentAccountIdResponse GetCurrentAccountId(ZenreTix.Services87.Wcf.WcfEMailService.GetCurrentAccountIdRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.GetCurrentAccountResponse GetCurrentAccount(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.GetCurrentAccountResponse GetCurrentAccount(ZenreTix.Services87.Wcf.WcfEMailService.GetCurrentAccountRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.GetReadySyncEmailAccountsResponse GetReadySyncEmailAccounts(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.GetReadySyncEmailAccountsResponse GetReadySyncEmailAccounts(ZenreTix.Services87.Wcf.WcfEMailService.GetReadySyncEmailAccountsRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfEMailService.SyncEmailAccountResponse SyncEmailAccount(ZenreTix.Services87.Wcf.WcfEMailService.OnPrepareRequest request);
+        ZenreTix.Services87.Wcf.WcfEMailService.SyncEmailAccountResponse SyncEmailAccount(ZenreTix.Services87.Wcf.WcfEMailService.SyncEmailAccountRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
         ZenreTix.Services87.Wcf.WcfEMailService.SyncEmailAccountsResponse SyncEmailAccounts(ZenreTix.Services87.Wcf.WcfEMailService.SyncEmailAccountsRequest request);

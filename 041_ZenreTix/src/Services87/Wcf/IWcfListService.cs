@@ -317,16 +317,16 @@ namespace ZenreTix.Services87.Wcf
         ZenreTix.Services87.Wcf.WcfListService.DeleteAllFromListNameResponse DeleteAllFromListName(ZenreTix.Services87.Wcf.WcfListService.DeleteAllFromListNameRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfListService.soResponse GetFromListDefinition(ZenreTix.Services87.Wcf.WcfListService.GetFromListDefinitionRequest request);
+        ZenreTix.Services87.Wcf.WcfListService.GetFromListDefinitionResponse GetFromListDefinition(ZenreTix.Services87.Wcf.WcfListService.GetFromListDefinitionRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfListService.soResponse GetFromListName(ZenreTix.Services87.Wcf.WcfListService.GetFromListNameRequest request);
+        ZenreTix.Services87.Wcf.WcfListService.GetFromListNameResponse GetFromListName(ZenreTix.Services87.Wcf.WcfListService.GetFromListNameRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfListService.soResponse SaveFromListDefinition(ZenreTix.Services87.Wcf.WcfListService.SaveFromListDefinitionRequest request);
+        ZenreTix.Services87.Wcf.WcfListService.SaveFromListDefinitionResponse SaveFromListDefinition(ZenreTix.Services87.Wcf.WcfListService.SaveFromListDefinitionRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfListService.soResponse SaveFromListName(ZenreTix.Services87.Wcf.WcfListService.SaveFromListNameRequest request);
+        ZenreTix.Services87.Wcf.WcfListService.SaveFromListNameResponse SaveFromListName(ZenreTix.Services87.Wcf.WcfListService.SaveFromListNameRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
         ZenreTix.Services87.Wcf.WcfListService.DeleteFromListDefinitionResponse DeleteFromListDefinition(ZenreTix.Services87.Wcf.WcfListService.DeleteFromListDefinitionRequest request);
@@ -335,22 +335,22 @@ namespace ZenreTix.Services87.Wcf
         ZenreTix.Services87.Wcf.WcfListService.DeleteFromListNameResponse DeleteFromListName(ZenreTix.Services87.Wcf.WcfListService.DeleteFromListNameRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfListService.soResponse GetHeadingsFromName(ZenreTix.Services87.Wcf.WcfListService.GetHeadingsFromNameRequest request);
+        ZenreTix.Services87.Wcf.WcfListService.GetHeadingsFromNameResponse GetHeadingsFromName(ZenreTix.Services87.Wcf.WcfListService.GetHeadingsFromNameRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfListService.soResponse GetHeadingsFromListDefinition(ZenreTix.Services87.Wcf.WcfListService.GetHeadingsFromListDefinitionRequest request);
+        ZenreTix.Services87.Wcf.WcfListService.GetHeadingsFromListDefinitionResponse GetHeadingsFromListDefinition(ZenreTix.Services87.Wcf.WcfListService.GetHeadingsFromListDefinitionRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfListService.soResponse SaveHeadingsFromName(ZenreTix.Services87.Wcf.WcfListService.SaveHeadingsFromNameRequest request);
+        ZenreTix.Services87.Wcf.WcfListService.SaveHeadingsFromNameResponse SaveHeadingsFromName(ZenreTix.Services87.Wcf.WcfListService.SaveHeadingsFromNameRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfListService.soResponse SaveHeadingsFromListDefinition(ZenreTix.Services87.Wcf.WcfListService.SaveHeadingsFromListDefinitionRequest request);
+        ZenreTix.Services87.Wcf.WcfListService.SaveHeadingsFromListDefinitionResponse SaveHeadingsFromListDefinition(ZenreTix.Services87.Wcf.WcfListService.SaveHeadingsFromListDefinitionRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfListService.soResponse SaveHeadingFromName(ZenreTix.Services87.Wcf.WcfListService.SaveHeadingFromNameRequest request);
+        ZenreTix.Services87.Wcf.WcfListService.SaveHeadingFromNameResponse SaveHeadingFromName(ZenreTix.Services87.Wcf.WcfListService.SaveHeadingFromNameRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfListService.soResponse SaveHeadingFromListDefinition(ZenreTix.Services87.Wcf.WcfListService.SaveHeadingFromListDefinitionRequest request);
+        ZenreTix.Services87.Wcf.WcfListService.SaveHeadingFromListDefinitionResponse SaveHeadingFromListDefinition(ZenreTix.Services87.Wcf.WcfListService.SaveHeadingFromListDefinitionRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
         ZenreTix.Services87.Wcf.WcfListService.DeleteAllHeadingsFromNameResponse DeleteAllHeadingsFromName(ZenreTix.Services87.Wcf.WcfListService.DeleteAllHeadingsFromNameRequest request);
@@ -359,31 +359,31 @@ namespace ZenreTix.Services87.Wcf
         ZenreTix.Services87.Wcf.WcfListService.DeleteAllHeadingsFromListDefinitionResponse DeleteAllHeadingsFromListDefinition(ZenreTix.Services87.Wcf.WcfListService.DeleteAllHeadingsFromListDefinitionRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfListService.soResponse GetLocalizedText(ZenreTix.Services87.Wcf.WcfListService.GetLocalizedTextRequest request);
+        ZenreTix.Services87.Wcf.WcfListService.GetLocalizedTextResponse GetLocalizedText(ZenreTix.Services87.Wcf.WcfListService.GetLocalizedTextRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfListService.soResponse GetLocalizedTextByType(ZenreTix.Services87.Wcf.WcfListService.GetLocalizedTextByTypeRequest request);
+        ZenreTix.Services87.Wcf.WcfListService.GetLocalizedTextByTypeResponse GetLocalizedTextByType(ZenreTix.Services87.Wcf.WcfListService.GetLocalizedTextByTypeRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfListService.soResponse GetLocalizedTextList(ZenreTix.Services87.Wcf.WcfListService.GetLocalizedTextListRequest request);
+        ZenreTix.Services87.Wcf.WcfListService.GetLocalizedTextListResponse GetLocalizedTextList(ZenreTix.Services87.Wcf.WcfListService.GetLocalizedTextListRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfListService.soResponse GetLocalizedTexts(ZenreTix.Services87.Wcf.WcfListService.GetLocalizedTextsRequest request);
+        ZenreTix.Services87.Wcf.WcfListService.GetLocalizedTextsResponse GetLocalizedTexts(ZenreTix.Services87.Wcf.WcfListService.GetLocalizedTextsRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfListService.soResponse GetLocalizedTextsByLanguageId(ZenreTix.Services87.Wcf.WcfListService.GetLocalizedTextsByLanguageIdRequest request);
+        ZenreTix.Services87.Wcf.WcfListService.GetLocalizedTextsByLanguageIdResponse GetLocalizedTextsByLanguageId(ZenreTix.Services87.Wcf.WcfListService.GetLocalizedTextsByLanguageIdRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfListService.soResponse GetLocalizedTextsByType(ZenreTix.Services87.Wcf.WcfListService.GetLocalizedTextsByTypeRequest request);
+        ZenreTix.Services87.Wcf.WcfListService.GetLocalizedTextsByTypeResponse GetLocalizedTextsByType(ZenreTix.Services87.Wcf.WcfListService.GetLocalizedTextsByTypeRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfListService.soResponse GetMrMrs(ZenreTix.Services87.Wcf.WcfListService.GetMrMrsRequest request);
+        ZenreTix.Services87.Wcf.WcfListService.GetMrMrsResponse GetMrMrs(ZenreTix.Services87.Wcf.WcfListService.GetMrMrsRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfListService.soResponse GetMrMrsList(ZenreTix.Services87.Wcf.WcfListService.GetMrMrsListRequest request);
+        ZenreTix.Services87.Wcf.WcfListService.GetMrMrsListResponse GetMrMrsList(ZenreTix.Services87.Wcf.WcfListService.GetMrMrsListRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfListService.soResponse GetMrMrses(ZenreTix.Services87.Wcf.WcfListService.GetMrMrsesRequest request);
+        ZenreTix.Services87.Wcf.WcfListService.GetMrMrsesResponse GetMrMrses(ZenreTix.Services87.Wcf.WcfListService.GetMrMrsesRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
         ZenreTix.Services87.Wcf.WcfListService.GetAllTicketPrioritiesResponse GetAllTicketPriorities(ZenreTix.Services87.Wcf.WcfListService.GetAllTicketPrioritiesRequest request);

@@ -44,7 +44,7 @@ namespace ZenreTix.Services87.Wcf
         ZenreTix.Services87.Wcf.WcfQuoteService.CopyZenreTixPriceListResponse CopyZenreTixPriceList(ZenreTix.Services87.Wcf.WcfQuoteService.CopyZenreTixPriceListRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
-        ZenreTix.Services87.Wcf.WcfBLOBService.GetProductImageResponse GetProductImage(ZenreTix.Services87.Wcf.WcfQuoteService.GetProductImageRequest request);
+        ZenreTix.Services87.Wcf.WcfQuoteService.GetProductImageResponse GetProductImage(ZenreTix.Services87.Wcf.WcfQuoteService.GetProductImageRequest request);
 
         [System.ServiceModel.OperationContractAttribute()]
         ZenreTix.Services87.Wcf.WcfQuoteService.FindProductResponse FindProduct(ZenreTix.Services87.Wcf.WcfQuoteService.FindProductRequest request);

@@ -520,24 +520,24 @@ namespace ZenreTix.Services87.Wcf
             return Execute(request, agent => { agent.DeleteAllFromListName(request.UdListDefinitionName); return new global::ZenreTix.Services87.Wcf.WcfListService.DeleteAllFromListNameResponse(); });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfListService.soResponse GetFromListDefinition(global::ZenreTix.Services87.Wcf.WcfListService.GetFromListDefinitionRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfListService.GetFromListDefinitionResponse GetFromListDefinition(global::ZenreTix.Services87.Wcf.WcfListService.GetFromListDefinitionRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfListService.soResponse { Response = agent.GetFromListDefinition(request.Id, request.UdListDefinitionId) });
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfListService.GetFromListDefinitionResponse { Response = agent.GetFromListDefinition(request.Id, request.UdListDefinitionId) });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfListService.soResponse GetFromListName(global::ZenreTix.Services87.Wcf.WcfListService.GetFromListNameRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfListService.GetFromListNameResponse GetFromListName(global::ZenreTix.Services87.Wcf.WcfListService.GetFromListNameRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfListService.soResponse { Response = agent.GetFromListName(request.Id, request.UdListDefinitionName) });
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfListService.GetFromListNameResponse { Response = agent.GetFromListName(request.Id, request.UdListDefinitionName) });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfListService.soResponse SaveFromListDefinition(global::ZenreTix.Services87.Wcf.WcfListService.SaveFromListDefinitionRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfListService.SaveFromListDefinitionResponse SaveFromListDefinition(global::ZenreTix.Services87.Wcf.WcfListService.SaveFromListDefinitionRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfListService.soResponse { Response = agent.SaveFromListDefinition(request.Id, request.UdListDefinitionId, request.Item) });
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfListService.SaveFromListDefinitionResponse { Response = agent.SaveFromListDefinition(request.Id, request.UdListDefinitionId, request.Item) });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfListService.soResponse SaveFromListName(global::ZenreTix.Services87.Wcf.WcfListService.SaveFromListNameRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfListService.SaveFromListNameResponse SaveFromListName(global::ZenreTix.Services87.Wcf.WcfListService.SaveFromListNameRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfListService.soResponse { Response = agent.SaveFromListName(request.Id, request.UdListDefinitionName, request.Item) });
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfListService.SaveFromListNameResponse { Response = agent.SaveFromListName(request.Id, request.UdListDefinitionName, request.Item) });
         }
 
         public global::ZenreTix.Services87.Wcf.WcfListService.DeleteFromListDefinitionResponse DeleteFromListDefinition(global::ZenreTix.Services87.Wcf.WcfListService.DeleteFromListDefinitionRequest request)
@@ -550,34 +550,34 @@ namespace ZenreTix.Services87.Wcf
             return Execute(request, agent => { agent.DeleteFromListName(request.Id, request.UdListDefinitionName); return new global::ZenreTix.Services87.Wcf.WcfListService.DeleteFromListNameResponse(); });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfListService.soResponse GetHeadingsFromName(global::ZenreTix.Services87.Wcf.WcfListService.GetHeadingsFromNameRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfListService.GetHeadingsFromNameResponse GetHeadingsFromName(global::ZenreTix.Services87.Wcf.WcfListService.GetHeadingsFromNameRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfListService.soResponse { Response = agent.GetHeadingsFromName(request.Name) });
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfListService.GetHeadingsFromNameResponse { Response = agent.GetHeadingsFromName(request.Name) });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfListService.soResponse GetHeadingsFromListDefinition(global::ZenreTix.Services87.Wcf.WcfListService.GetHeadingsFromListDefinitionRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfListService.GetHeadingsFromListDefinitionResponse GetHeadingsFromListDefinition(global::ZenreTix.Services87.Wcf.WcfListService.GetHeadingsFromListDefinitionRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfListService.soResponse { Response = agent.GetHeadingsFromListDefinition(request.Id) });
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfListService.GetHeadingsFromListDefinitionResponse { Response = agent.GetHeadingsFromListDefinition(request.Id) });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfListService.soResponse SaveHeadingsFromName(global::ZenreTix.Services87.Wcf.WcfListService.SaveHeadingsFromNameRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfListService.SaveHeadingsFromNameResponse SaveHeadingsFromName(global::ZenreTix.Services87.Wcf.WcfListService.SaveHeadingsFromNameRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfListService.soResponse { Response = agent.SaveHeadingsFromName(request.Name, request.Entities) });
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfListService.SaveHeadingsFromNameResponse { Response = agent.SaveHeadingsFromName(request.Name, request.Entities) });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfListService.soResponse SaveHeadingsFromListDefinition(global::ZenreTix.Services87.Wcf.WcfListService.SaveHeadingsFromListDefinitionRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfListService.SaveHeadingsFromListDefinitionResponse SaveHeadingsFromListDefinition(global::ZenreTix.Services87.Wcf.WcfListService.SaveHeadingsFromListDefinitionRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfListService.soResponse { Response = agent.SaveHeadingsFromListDefinition(request.Id, request.Entities) });
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfListService.SaveHeadingsFromListDefinitionResponse { Response = agent.SaveHeadingsFromListDefinition(request.Id, request.Entities) });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfListService.soResponse SaveHeadingFromName(global::ZenreTix.Services87.Wcf.WcfListService.SaveHeadingFromNameRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfListService.SaveHeadingFromNameResponse SaveHeadingFromName(global::ZenreTix.Services87.Wcf.WcfListService.SaveHeadingFromNameRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfListService.soResponse { Response = agent.SaveHeadingFromName(request.Name, request.Entity) });
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfListService.SaveHeadingFromNameResponse { Response = agent.SaveHeadingFromName(request.Name, request.Entity) });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfListService.soResponse SaveHeadingFromListDefinition(global::ZenreTix.Services87.Wcf.WcfListService.SaveHeadingFromListDefinitionRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfListService.SaveHeadingFromListDefinitionResponse SaveHeadingFromListDefinition(global::ZenreTix.Services87.Wcf.WcfListService.SaveHeadingFromListDefinitionRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfListService.soResponse { Response = agent.SaveHeadingFromListDefinition(request.Id, request.Entity) });
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfListService.SaveHeadingFromListDefinitionResponse { Response = agent.SaveHeadingFromListDefinition(request.Id, request.Entity) });
         }
 
         public global::ZenreTix.Services87.Wcf.WcfListService.DeleteAllHeadingsFromNameResponse DeleteAllHeadingsFromName(global::ZenreTix.Services87.Wcf.WcfListService.DeleteAllHeadingsFromNameRequest request)
@@ -590,49 +590,49 @@ namespace ZenreTix.Services87.Wcf
             return Execute(request, agent => { agent.DeleteAllHeadingsFromListDefinition(request.Id); return new global::ZenreTix.Services87.Wcf.WcfListService.DeleteAllHeadingsFromListDefinitionResponse(); });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfListService.soResponse GetLocalizedText(global::ZenreTix.Services87.Wcf.WcfListService.GetLocalizedTextRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfListService.GetLocalizedTextResponse GetLocalizedText(global::ZenreTix.Services87.Wcf.WcfListService.GetLocalizedTextRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfListService.soResponse { Response = agent.GetLocalizedText(request.LocalizedTextId) });
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfListService.GetLocalizedTextResponse { Response = agent.GetLocalizedText(request.LocalizedTextId) });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfListService.soResponse GetLocalizedTextByType(global::ZenreTix.Services87.Wcf.WcfListService.GetLocalizedTextByTypeRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfListService.GetLocalizedTextByTypeResponse GetLocalizedTextByType(global::ZenreTix.Services87.Wcf.WcfListService.GetLocalizedTextByTypeRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfListService.soResponse { Response = agent.GetLocalizedTextByType(request.TextType, request.ResourceId, request.LanguageId) });
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfListService.GetLocalizedTextByTypeResponse { Response = agent.GetLocalizedTextByType(request.TextType, request.ResourceId, request.LanguageId) });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfListService.soResponse GetLocalizedTextList(global::ZenreTix.Services87.Wcf.WcfListService.GetLocalizedTextListRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfListService.GetLocalizedTextListResponse GetLocalizedTextList(global::ZenreTix.Services87.Wcf.WcfListService.GetLocalizedTextListRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfListService.soResponse { Response = agent.GetLocalizedTextList(request.LocalizedTextIds) });
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfListService.GetLocalizedTextListResponse { Response = agent.GetLocalizedTextList(request.LocalizedTextIds) });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfListService.soResponse GetLocalizedTexts(global::ZenreTix.Services87.Wcf.WcfListService.GetLocalizedTextsRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfListService.GetLocalizedTextsResponse GetLocalizedTexts(global::ZenreTix.Services87.Wcf.WcfListService.GetLocalizedTextsRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfListService.soResponse { Response = agent.GetLocalizedTexts() });
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfListService.GetLocalizedTextsResponse { Response = agent.GetLocalizedTexts() });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfListService.soResponse GetLocalizedTextsByLanguageId(global::ZenreTix.Services87.Wcf.WcfListService.GetLocalizedTextsByLanguageIdRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfListService.GetLocalizedTextsByLanguageIdResponse GetLocalizedTextsByLanguageId(global::ZenreTix.Services87.Wcf.WcfListService.GetLocalizedTextsByLanguageIdRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfListService.soResponse { Response = agent.GetLocalizedTextsByLanguageId(request.LanguageId) });
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfListService.GetLocalizedTextsByLanguageIdResponse { Response = agent.GetLocalizedTextsByLanguageId(request.LanguageId) });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfListService.soResponse GetLocalizedTextsByType(global::ZenreTix.Services87.Wcf.WcfListService.GetLocalizedTextsByTypeRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfListService.GetLocalizedTextsByTypeResponse GetLocalizedTextsByType(global::ZenreTix.Services87.Wcf.WcfListService.GetLocalizedTextsByTypeRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfListService.soResponse { Response = agent.GetLocalizedTextsByType(request.TextTypes) });
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfListService.GetLocalizedTextsByTypeResponse { Response = agent.GetLocalizedTextsByType(request.TextTypes) });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfListService.soResponse GetMrMrs(global::ZenreTix.Services87.Wcf.WcfListService.GetMrMrsRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfListService.GetMrMrsResponse GetMrMrs(global::ZenreTix.Services87.Wcf.WcfListService.GetMrMrsRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfListService.soResponse { Response = agent.GetMrMrs(request.MrMrsId) });
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfListService.GetMrMrsResponse { Response = agent.GetMrMrs(request.MrMrsId) });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfListService.soResponse GetMrMrsList(global::ZenreTix.Services87.Wcf.WcfListService.GetMrMrsListRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfListService.GetMrMrsListResponse GetMrMrsList(global::ZenreTix.Services87.Wcf.WcfListService.GetMrMrsListRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfListService.soResponse { Response = agent.GetMrMrsList(request.MrMrsIds) });
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfListService.GetMrMrsListResponse { Response = agent.GetMrMrsList(request.MrMrsIds) });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfListService.soResponse GetMrMrses(global::ZenreTix.Services87.Wcf.WcfListService.GetMrMrsesRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfListService.GetMrMrsesResponse GetMrMrses(global::ZenreTix.Services87.Wcf.WcfListService.GetMrMrsesRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfListService.soResponse { Response = agent.GetMrMrses() });
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfListService.GetMrMrsesResponse { Response = agent.GetMrMrses() });
         }
 
         public global::ZenreTix.Services87.Wcf.WcfListService.GetAllTicketPrioritiesResponse GetAllTicketPriorities(global::ZenreTix.Services87.Wcf.WcfListService.GetAllTicketPrioritiesRequest request)

@@ -65,9 +65,9 @@ namespace ZenreTix.Services87.Wcf
             return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfQuoteService.CopyZenreTixPriceListResponse { Response = agent.CopyZenreTixPriceList(request.OriginalPriceListId, request.NewName, request.ValidFrom, request.ValidTo, request.NewCurrencyId, request.ConvertCurrency) });
         }
 
-        public global::ZenreTix.Services87.Wcf.WcfBLOBService.GetProductImageResponse GetProductImage(global::ZenreTix.Services87.Wcf.WcfQuoteService.GetProductImageRequest request)
+        public global::ZenreTix.Services87.Wcf.WcfQuoteService.GetProductImageResponse GetProductImage(global::ZenreTix.Services87.Wcf.WcfQuoteService.GetProductImageRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfBLOBService.GetProductImageResponse { Response = agent.GetProductImage(request.QuoteConnectionId, request.ERPProductKey, request.Rank) });
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfQuoteService.GetProductImageResponse { Response = agent.GetProductImage(request.QuoteConnectionId, request.ERPProductKey, request.Rank) });
         }
 
         public global::ZenreTix.Services87.Wcf.WcfQuoteService.FindProductResponse FindProduct(global::ZenreTix.Services87.Wcf.WcfQuoteService.FindProductRequest request)

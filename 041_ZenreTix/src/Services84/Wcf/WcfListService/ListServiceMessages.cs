@@ -223,10 +223,4 @@ namespace ZenreTix.Services84.Wcf.WcfListService
         public ZenreTix.Services84.WebPanelEntity Response;
     }
 
-    [System.ServiceModel.MessageContractAttribute(WrapperName="GetCurrenciesResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services84", IsWrapped=true)]
-    public partial class wcfResponse : ZenreTix.Services84.Wcf.SoWcfResponse
-    {
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services84", Order=0)]
-        public ZenreTix.Services84.Currency[] Response;
-    }
 }

@@ -695,4 +695,11 @@ namespace ZenreTix.Services86.Wcf.WcfErpSyncService
     public partial class ValidateArchiveColumnConfigResponse : ZenreTix.Services86.Wcf.SoWcfResponse
     {
     }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetConfigurationFieldsResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
+    public partial class GetConfigurationFieldsResponse : ZenreTix.Services86.Wcf.SoWcfResponse
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", Order=0)]
+        public ZenreTix.Services86.FieldMetadata[] Response;
+    }
 }

@@ -362,9 +362,323 @@ namespace ZenreTix.Services86.Wcf.WcfProjectService
     }
 
     [System.ServiceModel.MessageContractAttribute(WrapperName="CreateDefaultProjectEntityResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
-    public partial class wcfResponse : ZenreTix.Services86.Wcf.SoWcfResponse
+    public partial class CreateDefaultProjectEntityResponse : ZenreTix.Services86.Wcf.SoWcfResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", Order=0)]
-        public Services86.ProjectEntity Response;
+        public ZenreTix.Services86.ProjectEntity Response;
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="SaveProjectEntityResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
+    public partial class SaveProjectEntityResponse : ZenreTix.Services86.Wcf.SoWcfResponse
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", Order=0)]
+        public ZenreTix.Services86.ProjectEntity Response;
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="DeleteProjectEntityResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
+    public partial class DeleteProjectEntityResponse : ZenreTix.Services86.Wcf.SoWcfResponse
+    {
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="CreateDefaultProjectEventEntityResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
+    public partial class CreateDefaultProjectEventEntityResponse : ZenreTix.Services86.Wcf.SoWcfResponse
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", Order=0)]
+        public ZenreTix.Services86.ProjectEventEntity Response;
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="SaveProjectEventEntityResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
+    public partial class SaveProjectEventEntityResponse : ZenreTix.Services86.Wcf.SoWcfResponse
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", Order=0)]
+        public ZenreTix.Services86.ProjectEventEntity Response;
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="DeleteProjectEventEntityResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
+    public partial class DeleteProjectEventEntityResponse : ZenreTix.Services86.Wcf.SoWcfResponse
+    {
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="CreateDefaultProjectMemberResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
+    public partial class CreateDefaultProjectMemberResponse : ZenreTix.Services86.Wcf.SoWcfResponse
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", Order=0)]
+        public ZenreTix.Services86.ProjectMember Response;
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="SaveProjectMemberResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
+    public partial class SaveProjectMemberResponse : ZenreTix.Services86.Wcf.SoWcfResponse
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", Order=0)]
+        public ZenreTix.Services86.ProjectMember Response;
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="DeleteProjectMemberResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
+    public partial class DeleteProjectMemberResponse : ZenreTix.Services86.Wcf.SoWcfResponse
+    {
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetProjectResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
+    public partial class GetProjectResponse : ZenreTix.Services86.Wcf.SoWcfResponse
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", Order=0)]
+        public ZenreTix.Services86.Project Response;
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetProjectEntityResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
+    public partial class GetProjectEntityResponse : ZenreTix.Services86.Wcf.SoWcfResponse
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", Order=0)]
+        public ZenreTix.Services86.ProjectEntity Response;
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="AddProjectMembersResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
+    public partial class AddProjectMembersResponse : ZenreTix.Services86.Wcf.SoWcfResponse
+    {
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="DeleteProjectMembersResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
+    public partial class DeleteProjectMembersResponse : ZenreTix.Services86.Wcf.SoWcfResponse
+    {
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="DeleteProjectMemberByIdsResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
+    public partial class DeleteProjectMemberByIdsResponse : ZenreTix.Services86.Wcf.SoWcfResponse
+    {
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetNextMilestoneResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
+    public partial class GetNextMilestoneResponse : ZenreTix.Services86.Wcf.SoWcfResponse
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", Order=0)]
+        public ZenreTix.Services86.Appointment Response;
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="OfferAutoNextStatusOnApppointmentCompletedResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
+    public partial class OfferAutoNextStatusOnApppointmentCompletedResponse : ZenreTix.Services86.Wcf.SoWcfResponse
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", Order=0)]
+        public bool Response;
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetNextProjectStatusResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
+    public partial class GetNextProjectStatusResponse : ZenreTix.Services86.Wcf.SoWcfResponse
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", Order=0)]
+        public int Response;
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetProjectEventResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
+    public partial class GetProjectEventResponse : ZenreTix.Services86.Wcf.SoWcfResponse
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", Order=0)]
+        public ZenreTix.Services86.ProjectEvent Response;
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetProjectEventOnPersonResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
+    public partial class GetProjectEventOnPersonResponse : ZenreTix.Services86.Wcf.SoWcfResponse
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", Order=0)]
+        public ZenreTix.Services86.ProjectEvent Response;
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetProjectEventEntityResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
+    public partial class GetProjectEventEntityResponse : ZenreTix.Services86.Wcf.SoWcfResponse
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", Order=0)]
+        public ZenreTix.Services86.ProjectEventEntity Response;
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetProjectEventEntityFromProjectIdResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
+    public partial class GetProjectEventEntityFromProjectIdResponse : ZenreTix.Services86.Wcf.SoWcfResponse
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", Order=0)]
+        public ZenreTix.Services86.ProjectEventEntity Response;
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="DeleteProjectEventEntityFromProjectIdResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
+    public partial class DeleteProjectEventEntityFromProjectIdResponse : ZenreTix.Services86.Wcf.SoWcfResponse
+    {
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetProjectEventListResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
+    public partial class GetProjectEventListResponse : ZenreTix.Services86.Wcf.SoWcfResponse
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", Order=0)]
+        public ZenreTix.Services86.ProjectEvent[] Response;
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetMyProjectEventsResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
+    public partial class GetMyProjectEventsResponse : ZenreTix.Services86.Wcf.SoWcfResponse
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", Order=0)]
+        public ZenreTix.Services86.ProjectEvent[] Response;
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetProjectEventsOnPersonResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
+    public partial class GetProjectEventsOnPersonResponse : ZenreTix.Services86.Wcf.SoWcfResponse
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", Order=0)]
+        public ZenreTix.Services86.ProjectEvent[] Response;
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetProjectListResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
+    public partial class GetProjectListResponse : ZenreTix.Services86.Wcf.SoWcfResponse
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", Order=0)]
+        public ZenreTix.Services86.Project[] Response;
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetMyProjectsResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
+    public partial class GetMyProjectsResponse : ZenreTix.Services86.Wcf.SoWcfResponse
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", Order=0)]
+        public ZenreTix.Services86.Project[] Response;
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetMyMemberProjectsResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
+    public partial class GetMyMemberProjectsResponse : ZenreTix.Services86.Wcf.SoWcfResponse
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", Order=0)]
+        public ZenreTix.Services86.Project[] Response;
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetProjectsFromPersonResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
+    public partial class GetProjectsFromPersonResponse : ZenreTix.Services86.Wcf.SoWcfResponse
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", Order=0)]
+        public ZenreTix.Services86.Project[] Response;
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetProjectsFromContactResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
+    public partial class GetProjectsFromContactResponse : ZenreTix.Services86.Wcf.SoWcfResponse
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", Order=0)]
+        public ZenreTix.Services86.Project[] Response;
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetPublishedProjectResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
+    public partial class GetPublishedProjectResponse : ZenreTix.Services86.Wcf.SoWcfResponse
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", Order=0)]
+        public ZenreTix.Services86.Project Response;
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetPublishedProjectsResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
+    public partial class GetPublishedProjectsResponse : ZenreTix.Services86.Wcf.SoWcfResponse
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", Order=0)]
+        public ZenreTix.Services86.Project[] Response;
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetMyPublishedProjectsResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
+    public partial class GetMyPublishedProjectsResponse : ZenreTix.Services86.Wcf.SoWcfResponse
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", Order=0)]
+        public ZenreTix.Services86.Project[] Response;
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetPublishedProjectsOnPersonIdResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
+    public partial class GetPublishedProjectsOnPersonIdResponse : ZenreTix.Services86.Wcf.SoWcfResponse
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", Order=0)]
+        public ZenreTix.Services86.Project[] Response;
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetProjectMemberResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
+    public partial class GetProjectMemberResponse : ZenreTix.Services86.Wcf.SoWcfResponse
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", Order=0)]
+        public ZenreTix.Services86.ProjectMember Response;
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetProjectMembersResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
+    public partial class GetProjectMembersResponse : ZenreTix.Services86.Wcf.SoWcfResponse
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", Order=0)]
+        public ZenreTix.Services86.ProjectMember[] Response;
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="UpdateProjectMemberResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
+    public partial class UpdateProjectMemberResponse : ZenreTix.Services86.Wcf.SoWcfResponse
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", Order=0)]
+        public ZenreTix.Services86.ProjectMember Response;
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetProjectMembersByIdResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
+    public partial class GetProjectMembersByIdResponse : ZenreTix.Services86.Wcf.SoWcfResponse
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", Order=0)]
+        public ZenreTix.Services86.ProjectMember[] Response;
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="SaveProjectMembersFunctionAndCommentResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
+    public partial class SaveProjectMembersFunctionAndCommentResponse : ZenreTix.Services86.Wcf.SoWcfResponse
+    {
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetProjectImageResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
+    public partial class GetProjectImageResponse : ZenreTix.Services86.Wcf.SoWcfResponse
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", Order=0)]
+        public System.Drawing.Image Response;
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="SetProjectImageResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
+    public partial class SetProjectImageResponse : ZenreTix.Services86.Wcf.SoWcfResponse
+    {
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetDuplicatesResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
+    public partial class GetDuplicatesResponse : ZenreTix.Services86.Wcf.SoWcfResponse
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", Order=0)]
+        public ZenreTix.Services86.DuplicateEntry[] Response;
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="CreateNewEntryResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
+    public partial class CreateNewEntryResponse : ZenreTix.Services86.Wcf.SoWcfResponse
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", Order=0)]
+        public int Response;
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="SetDuplicateRulesStatusResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
+    public partial class SetDuplicateRulesStatusResponse : ZenreTix.Services86.Wcf.SoWcfResponse
+    {
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetDuplicateRulesResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
+    public partial class GetDuplicateRulesResponse : ZenreTix.Services86.Wcf.SoWcfResponse
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", Order=0)]
+        public ZenreTix.Services86.DuplicateRule[] Response;
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="MergeResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
+    public partial class MergeResponse : ZenreTix.Services86.Wcf.SoWcfResponse
+    {
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="IsNumberValidResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
+    public partial class IsNumberValidResponse : ZenreTix.Services86.Wcf.SoWcfResponse
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", Order=0)]
+        public bool Response;
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="HasGuideResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
+    public partial class HasGuideResponse : ZenreTix.Services86.Wcf.SoWcfResponse
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", Order=0)]
+        public bool Response;
+    }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="HasGuideActivitiesResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services86", IsWrapped=true)]
+    public partial class HasGuideActivitiesResponse : ZenreTix.Services86.Wcf.SoWcfResponse
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services86", Order=0)]
+        public bool Response;
     }
 }

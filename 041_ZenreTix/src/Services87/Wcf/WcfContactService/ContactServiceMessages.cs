@@ -419,4 +419,11 @@ namespace ZenreTix.Services87.Wcf.WcfContactService
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
         public int Id;
     }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="ChangeCountryResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped=true)]
+    public partial class ChangeCountryResponse : ZenreTix.Services87.Wcf.SoWcfResponse
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
+        public ZenreTix.Services87.ContactEntity Response;
+    }
 }

@@ -634,10 +634,4 @@ namespace ZenreTix.Services87.Wcf.WcfListService
         public int PluginId;
     }
 
-    [System.ServiceModel.MessageContractAttribute(WrapperName="GetFromListDefinitionResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped=true)]
-    public partial class soResponse : ZenreTix.Services87.Wcf.SoWcfResponse
-    {
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
-        public ListItemEntity Response;
-    }
 }

@@ -1298,4 +1298,11 @@ namespace ZenreTix.Services87.Wcf.WcfQuoteService
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
         public QuoteVersionValidated Response;
     }
+
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetProductImageResponse", WrapperNamespace="http://www.zenretix.net/ws/crm/NetServer/Services87", IsWrapped=true)]
+    public partial class GetProductImageResponse : ZenreTix.Services87.Wcf.SoWcfResponse
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
+        public string Response;
+    }
 }
