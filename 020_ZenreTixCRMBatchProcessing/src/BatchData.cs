@@ -360,7 +360,7 @@ namespace ZenreTix.CRM.BatchProcessing
             newRow.ProgressDescription = batchTaskInfo.ProgressDescription;
             newRow.ProgressPercent = batchTaskInfo.ProgressPercent;
             newRow.LastStarted = DateTime.Now;
-            newRow.State = (int)BatchTaskState.UnAquired;
+            newRow.State = (int)BatchTaskState.New;
             newRow.BatchTaskDefinitionId = batchTaskDefinitionId;
             newRow.FileName = batchTaskInfo.FileName;
            
@@ -459,7 +459,7 @@ namespace ZenreTix.CRM.BatchProcessing
                 row.LastStarted = DateTime.Now;
             }
 
-            if (state == BatchTaskState.Aborted || state == BatchTaskState.Done)
+            if (state == BatchTaskState.Aborted || state == BatchTaskState.Succeeded)
             {
                 row.Response = batchTaskInfo.Result;
             }

@@ -62,8 +62,8 @@ namespace ZenreTix.CRM.BatchProcessing
         private HashSet<BatchTaskState> _statesToPurge = new HashSet<BatchTaskState>
         {
             BatchTaskState.FailedWithoutInitializing,
-            BatchTaskState.Successful,
-            BatchTaskState.UnSuccessful
+            BatchTaskState.Succeeded,
+            BatchTaskState.Failed
         };
         
         [SoInjectConstructor]
@@ -296,7 +296,7 @@ namespace ZenreTix.CRM.BatchProcessing
             BatchTaskInfo taskInfo = GetTaskInfo(taskId);
             // Throws if the id is unknown or the task has no Info yet, because taskInfo is then
             // null.
-            return taskInfo.State == BatchTaskState.FailedWithoutInitializing || taskInfo.State == BatchTaskState.Successful || taskInfo.State == BatchTaskState.UnSuccessful;
+            return taskInfo.State == BatchTaskState.FailedWithoutInitializing || taskInfo.State == BatchTaskState.Succeeded || taskInfo.State == BatchTaskState.Failed;
         }
 
 

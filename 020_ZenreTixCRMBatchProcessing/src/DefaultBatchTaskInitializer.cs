@@ -17,7 +17,7 @@ namespace ZenreTix.CRM.BatchProcessing
         {
             if (ConfigFile.BatchService.RunTasksInProcess)
             {
-                row.State = (int)BatchTaskState.Pending;
+                row.State = (int)BatchTaskState.New;
             }
             row.Save();
             if (ConfigFile.BatchService.RunTasksInProcess)

@@ -34,8 +34,8 @@ namespace ZenreTix.CRM.Services.Implementation
 			// Computed before the row is overwritten: it is true only when a non-published row
 			// becomes published and the recipe had no published layout changes yet.
 			var publishingChangesToProduction = 
-				row.DeltaState != DeltaState.Publish &&
-				configurableScreenDelta.DeltaState == DeltaState.Publish &&
+				row.DeltaState != DeltaState.Published &&
+				configurableScreenDelta.DeltaState == DeltaState.Published &&
 				!DCF.Configuration.ScreenConfigurationDeltaBuilder.HasPublishedAnyLayoutChanges(row.RecipeId);
 
 			var rowIsNew = row.IsNew;
@@ -95,16 +95,16 @@ namespace ZenreTix.CRM.Services.Implementation
             {
 				// Deleting a published row, or a master draft with a published twin, may remove
 				// the recipe's last published change, so udefs are rebuilt.
-				bool hasSavedAnyLayoutChanges = row.DeltaState == DeltaState.Publish;
+				bool hasSavedAnyLayoutChanges = row.DeltaState == DeltaState.Published;
 				//check if a draft has a published version and also delete that one
-				if (row.DeltaType == DeltaType.Master && row.DeltaState == DeltaState.Draft)
+				if (row.DeltaType == DeltaType.System && row.DeltaState == DeltaState.Draft)
 				{
 					var customSearch = new ConfigurableScreenDeltaRow.CustomSearch();
 					customSearch.RestrictionAnd(customSearch.TableInfo.RecipeId.Equal(row.RecipeId));
 					customSearch.RestrictionAnd(customSearch.TableInfo.AppliesTo.Equal(row.AppliesTo));
 					customSearch.RestrictionAnd(customSearch.TableInfo.DeltaType.Equal(row.DeltaType));
-					customSearch.RestrictionAnd(customSearch.TableInfo.DeltaType.Equal(DeltaType.Master));
-					customSearch.RestrictionAnd(customSearch.TableInfo.DeltaState.Equal(DeltaState.Publish));
+					customSearch.RestrictionAnd(customSearch.TableInfo.DeltaType.Equal(DeltaType.System));
+					customSearch.RestrictionAnd(customSearch.TableInfo.DeltaState.Equal(DeltaState.Published));
 					ConfigurableScreenDeltaRow publishedRow = ConfigurableScreenDeltaRow.GetFromCustomSearch(customSearch);
 					if(!publishedRow.IsNew)//only delete published row if exists
 					{
@@ -139,7 +139,7 @@ namespace ZenreTix.CRM.Services.Implementation
 			var result = Save(delta);
 			var cachedJson = result.DeltaJson;
 			result.DeltaJson = string.Empty;
-			result.DeltaState = DeltaState.Publish;
+			result.DeltaState = DeltaState.Published;
 			var deltasFound = GetConfigurableScreenDeltasByDelta(result);
 			if (deltasFound.Length == 1)
 			{
@@ -151,7 +151,7 @@ namespace ZenreTix.CRM.Services.Implementation
 				CreateDefault();
 				// Setting the id to 0 makes Save create a new row, so the draft is left in place.
 				result.ConfigurableScreenDeltaId = 0;
-				result.DeltaState = DeltaState.Publish;
+				result.DeltaState = DeltaState.Published;
 				result.DeltaJson = cachedJson;
 				result.UserGroupIds = result.UserGroupIds;
 				return Save(result);
@@ -253,7 +253,7 @@ namespace ZenreTix.CRM.Services.Implementation
 					UserGroupIds = AppliesToFromStringToIntArray(row.AppliesTo, "usergroup").ToArray(),
 					RecipeId = row.RecipeId,
 					DeltaType = row.DeltaType,
-					DeltaState = row.DeltaState == DeltaState.Draft ? DeltaState.Publish : DeltaState.Draft
+					DeltaState = row.DeltaState == DeltaState.Draft ? DeltaState.Published : DeltaState.Draft
 				};
 				var deltaRes = GetConfigurableScreenDeltasByDelta(searchDelta);
 				if (deltaRes != null && deltaRes.Length == 1)
@@ -284,12 +284,12 @@ namespace ZenreTix.CRM.Services.Implementation
 				addSearchStmt = true;
 				search.RestrictionAnd(search.TableInfo.DeltaJson.Equal(delta.DeltaJson));
 			}
-			if (delta.DeltaState != DeltaState.Invalid)
+			if (delta.DeltaState != DeltaState.Unknown)
 			{
 				addSearchStmt = true;
 				search.RestrictionAnd(search.TableInfo.DeltaState.Equal(delta.DeltaState));
 			}
-			if (delta.DeltaType != DeltaType.Invalid)
+			if (delta.DeltaType != DeltaType.Unknown)
 			{
 				addSearchStmt = true;
 				search.RestrictionAnd(search.TableInfo.DeltaType.Equal(delta.DeltaType));
@@ -354,7 +354,7 @@ namespace ZenreTix.CRM.Services.Implementation
 			{
 				// RestrictionOr adds the global group-0 "udefDelta" udef row on top of the
 				// matching rows.
-				search.RestrictionOr(search.TableInfo.RecipeId.Equal(query.RecipeId).And(search.TableInfo.AppliesTo.Equal(AppliesToFromIntArrayToString(new int[] { 0 }, "usergroup", -1))).And(search.TableInfo.Name.Equal("udefDelta")).And(search.TableInfo.DeltaType.Equal(DeltaType.Udef)));
+				search.RestrictionOr(search.TableInfo.RecipeId.Equal(query.RecipeId).And(search.TableInfo.AppliesTo.Equal(AppliesToFromIntArrayToString(new int[] { 0 }, "usergroup", -1))).And(search.TableInfo.Name.Equal("udefDelta")).And(search.TableInfo.DeltaType.Equal(DeltaType.CustomFields)));
 			}
 			
 			

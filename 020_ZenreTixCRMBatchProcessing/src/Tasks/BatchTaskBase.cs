@@ -144,7 +144,7 @@ namespace ZenreTix.CRM.BatchProcessing.Tasks
             _onBatchTaskStatusChanged = onBatchTaskStatusChanged;
 
             //Set state
-            SetState(BatchTaskState.Starting);
+            SetState(BatchTaskState.Started);
 
             //Create a new thread
             _asyncContext = ThreadManager.SpawnThread<BatchTaskInfo>(TaskRunner, GetTaskInfo(), String.Format("Batch_{0}", _id), true, false, true);
@@ -181,7 +181,7 @@ namespace ZenreTix.CRM.BatchProcessing.Tasks
             _batchTaskInfo = batchTaskInfo;
 
             //Set state
-            SetState(BatchTaskState.Starting);
+            SetState(BatchTaskState.Started);
 
             //Create a new thread
             _asyncContext = ThreadManager.SpawnThread<BatchTaskInfo>(TaskRunner, batchTaskInfo, String.Format("Batch_{0}", _id), true, false, true);
@@ -239,7 +239,7 @@ namespace ZenreTix.CRM.BatchProcessing.Tasks
             // The runner thread reports a missing task info as Error rather than throwing.
             if (taskInfo == null)
             {
-                SetState(BatchTaskState.Error);
+                SetState(BatchTaskState.Failed);
                 return;
             }
 
@@ -252,7 +252,7 @@ namespace ZenreTix.CRM.BatchProcessing.Tasks
                 if (_attribute.IsMultiPass)
                 {
                     //Do this in a loop
-                    SetState(BatchTaskState.Busy);
+                    SetState(BatchTaskState.Started);
                     while (!_isEnding)
                     {
                         var startTime = DateTime.Now;
@@ -260,7 +260,7 @@ namespace ZenreTix.CRM.BatchProcessing.Tasks
 
                         if (!Run(taskInfo.Name, taskInfo.Context))
                         {
-                            SetState(BatchTaskState.Error);
+                            SetState(BatchTaskState.Failed);
                             return;
                         }
 
@@ -284,14 +284,14 @@ namespace ZenreTix.CRM.BatchProcessing.Tasks
 
                     // Error returns early inside the loop, so this check only matters if another
                     // thread sets Error while the task is ending.
-                    if (_state != BatchTaskState.Error)
+                    if (_state != BatchTaskState.Failed)
                     {
-                        SetState(BatchTaskState.Done);
+                        SetState(BatchTaskState.Succeeded);
                     }
                 }
                 else
                 {
-                    SetState(BatchTaskState.Busy);
+                    SetState(BatchTaskState.Started);
                     _progressStopwatch.Start();
                     if (Run(taskInfo.Name, taskInfo.Context))
                     {
@@ -299,15 +299,15 @@ namespace ZenreTix.CRM.BatchProcessing.Tasks
                         // triggered by SetState.
                         if (_attribute.ManualCleanup)
                         {
-                            SetState(BatchTaskState.Waiting);
+                            SetState(BatchTaskState.SucceededManualCleanup);
                         }
                         else
                         {
-                            SetState(BatchTaskState.Done);
+                            SetState(BatchTaskState.Succeeded);
                         }
                     }
                     else
-                        SetState(BatchTaskState.Error);
+                        SetState(BatchTaskState.Failed);
                     _progressStopwatch.Stop();
                 }
             }
@@ -318,7 +318,7 @@ namespace ZenreTix.CRM.BatchProcessing.Tasks
                 string msg = ExceptionHelper.SimpleMessageStack(ex, "\n");
                 SetResult(msg);
                 SoLogger.LogError<BatchTaskBase>(ex, "TaskRunner {batchTask}", taskInfo);
-                SetState(BatchTaskState.Error);
+                SetState(BatchTaskState.Failed);
             }
         }
 
@@ -494,7 +494,7 @@ namespace ZenreTix.CRM.BatchProcessing.Tasks
 
                 // Error and Done are final, so they also mark the task as ending; this stops the
                 // multi-pass loop.
-                if (state == BatchTaskState.Error || state == BatchTaskState.Done)
+                if (state == BatchTaskState.Failed || state == BatchTaskState.Succeeded)
                     EndTask();
             }
             else

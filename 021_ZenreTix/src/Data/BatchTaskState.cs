@@ -30,6 +30,21 @@ namespace ZenreTix.Data
         SucceededManualCleanup = 6,
 
         /// <summary>
+        /// The task failed before its initializer had run, so it never started.
+        /// </summary>
+        [EnumMember]
+        FailedWithoutInitializing = 7,
+
+        [EnumMember]
+        AbortPending = 8,
+
+        [EnumMember]
+        Aborted = 9,
+
+        [EnumMember]
+        Stopped = 10,
+
+        /// <summary>
         /// All is 99999, far from the real states, which leaves room for new states below it.
         /// </summary>
         [EnumMember]

@@ -59,8 +59,8 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
             // The "usergroup0" pattern has no such space, so it also matches any group number that
             // starts with 0.
             var query = S.NewSelect<ConfigurableScreenDeltaTableInfo>(
-                t => t.DeltaType.Equal(DeltaType.CustomChangesForEntity)
-                    .And(t.DeltaState.Equal(DeltaState.Ready))
+                t => t.DeltaType.Equal(DeltaType.Customized)
+                    .And(t.DeltaState.Equal(DeltaState.Published))
                     .And(t.AppliesTo.Like($"%usergroup{SoContext.CurrentPrincipal.GroupId} %")
                         .Or(t.AppliesTo.Like("%usergroup0%")))
             );
@@ -111,9 +111,9 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
         {
             // Any state other than InDevelopment takes the published path, which reads the cache.
             // InDevelopment builds the unpublished udef JSON fresh and saves nothing.
-            if (deltaType == DeltaType.UserDefinedFields)
-                return GetUdefFields(deltaState != DeltaState.InDevelopment);
-            if (deltaType == DeltaType.WebPanels)
+            if (deltaType == DeltaType.CustomFields)
+                return GetUdefFields(deltaState != DeltaState.Draft);
+            if (deltaType == DeltaType.WebPanel)
                 return GetWebPanels();
 
             // Any other delta type gets an empty array, not an empty string.
@@ -233,7 +233,7 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
             // build saves its public row under the name "udefDelta"; whether these two names match
             // depends on the database collation.
             var query = S.NewSelect<ConfigurableScreenDeltaTableInfo>(
-               t => t.DeltaType.Equal(DeltaType.UserDefinedFields).And(t.AppliesTo.Equal($"X usergroup{SoContext.CurrentPrincipal.GroupId} X").Or(t.Name.Equal("udefdelta")))
+               t => t.DeltaType.Equal(DeltaType.CustomFields).And(t.AppliesTo.Equal($"X usergroup{SoContext.CurrentPrincipal.GroupId} X").Or(t.Name.Equal("udefdelta")))
             );
             var deltas = query.Records(t => new FieldInfo[] { t.DeltaJson }).Select(r => r.Table.DeltaJson[r]).ToList();
 
@@ -274,7 +274,7 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
             groups = groups.Select(x => x = $"X usergroup{x} X").ToList();
 
             var query = S.NewSelect<ConfigurableScreenDeltaTableInfo>(
-                t => t.DeltaType.Equal(DeltaType.WebPanels).And(t.AppliesTo.In(groups))
+                t => t.DeltaType.Equal(DeltaType.WebPanel).And(t.AppliesTo.In(groups))
             );
             var deltas = query.Records(t => new FieldInfo[] { t.DeltaJson }).Select(r => r.Table.DeltaJson[r]).ToArray();
 
@@ -431,7 +431,7 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
                         // collect if complete recipe
                         if ((newWebpanel.ContainsKey("targetRecipe")) && (newWebpanel["targetRecipe"].Type == JTokenType.String))
                         {
-                            SaveJsonInDb("Scil webpanel for recipe..", setGroup, "[" + newWebpanel.ToString() + "]", DeltaType.WebPanels, newWebpanel["targetRecipe"].ToString());
+                            SaveJsonInDb("Scil webpanel for recipe..", setGroup, "[" + newWebpanel.ToString() + "]", DeltaType.WebPanel, newWebpanel["targetRecipe"].ToString());
                         }
 
                         var entity = CreateNavJson(extAppJoinTable, wpRecord);
@@ -479,7 +479,7 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
                 // reaches.
                 if ((newWebpanel.ContainsKey("targetRecipe")) && (newWebpanel["targetRecipe"].Type == JTokenType.String))
                 {
-                    SaveJsonInDb("Scil webpanel for recipe..", setGroup, "[" + newWebpanel.ToString() + "]", DeltaType.WebPanels, newWebpanel["targetRecipe"].ToString());
+                    SaveJsonInDb("Scil webpanel for recipe..", setGroup, "[" + newWebpanel.ToString() + "]", DeltaType.WebPanel, newWebpanel["targetRecipe"].ToString());
                 }
 
                 // In per-group mode, "All users" gets an empty array, so group 0 always has a row.
@@ -504,7 +504,7 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
                         // collect if complete recipe
                         if ((newWebpanel.ContainsKey("targetRecipe")) && (newWebpanel["targetRecipe"].Type == JTokenType.String))
                         {
-                            SaveJsonInDb("Scil webpanel for recipe..", 0, "[" + newWebpanel.ToString() + "]", DeltaType.WebPanels, newWebpanel["targetRecipe"].ToString());
+                            SaveJsonInDb("Scil webpanel for recipe..", 0, "[" + newWebpanel.ToString() + "]", DeltaType.WebPanel, newWebpanel["targetRecipe"].ToString());
                         }
 
                         JObject resWp;
@@ -545,7 +545,7 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
 
                 if ((newWebpanel.ContainsKey("targetRecipe")) && (newWebpanel["targetRecipe"].Type == JTokenType.String))
                 {
-                    SaveJsonInDb("Scil webpanel for recipe..", 0, "[" + newWebpanel.ToString() + "]", DeltaType.WebPanels, newWebpanel["targetRecipe"].ToString());
+                    SaveJsonInDb("Scil webpanel for recipe..", 0, "[" + newWebpanel.ToString() + "]", DeltaType.WebPanel, newWebpanel["targetRecipe"].ToString());
                 }
 
             }
@@ -556,7 +556,7 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
             var keyForBo = "Scil WebPanel For Group";
             foreach (var keyAndWebpanel in wpDictionary)
             {
-                SaveJsonInDb(keyForBo, keyAndWebpanel.Key, keyAndWebpanel.Value.ToString(), DeltaType.WebPanels, "");
+                SaveJsonInDb(keyForBo, keyAndWebpanel.Key, keyAndWebpanel.Value.ToString(), DeltaType.WebPanel, "");
             }
 
         }
@@ -582,7 +582,7 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
             insert.FieldValuePairs.Add(tableInfo.FindField("deltaJson"), S.Parameter(json));
             insert.FieldValuePairs.Add(tableInfo.FindField("deltaType"), S.Parameter(deltaType));
             // Written as Ready so that rows read by state see them at once.
-            insert.FieldValuePairs.Add(tableInfo.FindField("deltaState"), S.Parameter(DeltaState.Ready));  // Always publish - user edit is not used
+            insert.FieldValuePairs.Add(tableInfo.FindField("deltaState"), S.Parameter(DeltaState.Published));  // Always publish - user edit is not used
             insert.FieldValuePairs.Add(tableInfo.FindField("name"), S.Parameter(keyForBo));
             insert.FieldValuePairs.Add(tableInfo.FindField("description"), S.Parameter("System delta")); // Set anything 
             insert.FieldValuePairs.Add(tableInfo.FindField("recipeId"), S.Parameter(recipeId));
@@ -1060,8 +1060,8 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
         public static bool HasPublishedAnyLayoutChanges(string recipeId)
         {
             var query = S.NewSelect<ConfigurableScreenDeltaTableInfo>(
-                t => t.DeltaType.Equal(DeltaType.CustomChangesForEntity)
-                    .And(t.DeltaState.Equal(DeltaState.Ready))
+                t => t.DeltaType.Equal(DeltaType.Customized)
+                    .And(t.DeltaState.Equal(DeltaState.Published))
                     .And(t.RecipeId.Equal(recipeId)));
 
             var deltaIDs = query.Records(t => t.ConfigurableScreenDeltaId).ToArray();
@@ -1310,7 +1310,7 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
 
             if (published)
             {
-                bInsert.Add(PutJsonInBatchSave("udefDelta", 0, "[" + udef.ToString() + "]", DeltaType.UserDefinedFields, $"{entity}CardRecipe", configScreenDeltaTableInfo, primKey++, featAndOut, associateId));
+                bInsert.Add(PutJsonInBatchSave("udefDelta", 0, "[" + udef.ToString() + "]", DeltaType.CustomFields, $"{entity}CardRecipe", configScreenDeltaTableInfo, primKey++, featAndOut, associateId));
             }
 
             var wpWide = CreateContainerProperties("main", string.Empty, "children", "box2", "FlexGrid");
@@ -1323,7 +1323,7 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
                 // serialization, so each row gets only its own group's lines.
                 wide["deltas"][0]["items"]["targetItems"] = GetJsonPageOne(pageOneLines.Value);
 
-                bInsert.Add(PutJsonInBatchSave("udefPageOne", pageOneLines.Key, "[" + wide.ToString() + "]", DeltaType.UserDefinedFields, "", configScreenDeltaTableInfo, primKey++, featAndOut, associateId));
+                bInsert.Add(PutJsonInBatchSave("udefPageOne", pageOneLines.Key, "[" + wide.ToString() + "]", DeltaType.CustomFields, "", configScreenDeltaTableInfo, primKey++, featAndOut, associateId));
             }
 
             return udef;
@@ -1348,7 +1348,7 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
         /// </remarks>
         public static void RebuildWebpanelDeltas()
         {
-            RebuildSystemDeltas(DeltaType.WebPanels, rebuildWebpanelDeltasKey);
+            RebuildSystemDeltas(DeltaType.WebPanel, rebuildWebpanelDeltasKey);
         }
 
         /// <summary>
@@ -1360,7 +1360,7 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
         /// </remarks>
         public static void RebuildUdefDeltas()
         {
-            RebuildSystemDeltas(DeltaType.UserDefinedFields, rebuildUdefDeltasKey);
+            RebuildSystemDeltas(DeltaType.CustomFields, rebuildUdefDeltasKey);
         }
 
         /// <summary>
@@ -1373,7 +1373,7 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
         {
             // Here we should only support one delta at at time. If Udef or webpanel
 
-            if (deltaType != DeltaType.UserDefinedFields && deltaType != DeltaType.WebPanels)
+            if (deltaType != DeltaType.CustomFields && deltaType != DeltaType.WebPanel)
                 return;
 
             try
@@ -1394,7 +1394,7 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
 
                     DatabaseOperations.GetCurrent().BulkDelete(QuadaDor.GetCurrent().Dictionary["ConfigurableScreenDelta"], idsToBeDeleted);
 
-                    if (deltaType == DeltaType.UserDefinedFields)
+                    if (deltaType == DeltaType.CustomFields)
                     {
                         RebuildUdefDeltas(true);
                     }
