@@ -14,6 +14,7 @@ namespace ZenreTix.Diagnostics
         private readonly Stopwatch _stopwatch = Stopwatch.StartNew();
         private readonly List<ISoTimeRecorderContext> _contexts = new List<ISoTimeRecorderContext>();
         private bool _disposed;
+        private TimeSpan _lastLap = TimeSpan.Zero;
 
         public SoTimer(SoTimerType type, string category, object description)
         {
@@ -63,22 +64,25 @@ namespace ZenreTix.Diagnostics
         }
 
         /// <summary>
-        /// Marks a point in the operation, timed from the previous lap.
+        /// Marks a point in the operation, timed from the previous lap; gives the time since the previous lap.
         /// </summary>
-        public void Lap(string description)
+        public TimeSpan Lap(string description)
         {
-            foreach (var context in _contexts)
-                context.Lap(() => description);
+            return Lap(() => description);
         }
 
         /// <summary>
         /// Marks a point in the operation, timed from the previous lap; the description is built
-        /// only when a timing context records it.
+        /// only when a timing context records it. Gives the time since the previous lap (or the start).
         /// </summary>
-        public void Lap(Func<string> description)
+        public TimeSpan Lap(Func<string> description)
         {
             foreach (var context in _contexts)
                 context.Lap(description);
+            var now = _stopwatch.Elapsed;
+            var lap = now - _lastLap;
+            _lastLap = now;
+            return lap;
         }
 
         /// <summary>

@@ -18,6 +18,7 @@ namespace ZenreTix.Diagnostics
         Database,
         MethodCall,
         SoProtocol,
-        Operation
+        Operation,
+        SQLExecution
     }
 }
