@@ -98,4 +98,12 @@ public static class StringExtensions
         }
         return builder.ToString().Normalize(NormalizationForm.FormC);
     }
+
+    /// <summary>
+    /// Null for a null or empty string, else the string itself.
+    /// </summary>
+    public static string EmptyToNull(this string value)
+    {
+        return string.IsNullOrEmpty(value) ? null : value;
+    }
 }

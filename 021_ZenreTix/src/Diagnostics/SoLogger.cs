@@ -373,7 +373,7 @@ namespace ZenreTix.Diagnostics
             }
         }
 
-        public static void LogExceptionError(string categoryName, Exception exception, string message, params object[] args)
+        public static void LogExceptionError(string categoryName, Exception exception, string message = "", params object[] args)
         {
             try
             {
@@ -481,6 +481,9 @@ namespace ZenreTix.Diagnostics
                 logger.LogCritical(exception, message, args);
             }
         }
+
+        public static void LogError<T>(Exception exception)
+            => LogError<T>(exception, "{Message}", exception?.Message);
 
         public static void LogError<T>(Exception exception, string message, params object[] args)
         {

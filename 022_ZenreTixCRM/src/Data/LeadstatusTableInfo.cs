@@ -93,7 +93,7 @@ namespace ZenreTix.CRM.Data
 
             // Registers the columns in this order; each name passed to a field must match its
             // DatabaseField attribute.
-            RegisterFields(new[]
+            RegisterFields(new FieldInfo[]
 			{
 _leadstatusId,_name,_rank,_tooltip,_deleted,
 			});

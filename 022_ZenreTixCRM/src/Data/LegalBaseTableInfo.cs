@@ -117,7 +117,7 @@ namespace ZenreTix.CRM.Data
 
             // Field order here sets the registered column order; keep each name in step with its
             // DatabaseField attribute when adding columns.
-            RegisterFields(new[]
+            RegisterFields(new FieldInfo[]
 			{
 _legalBaseId,_name,_rank,_tooltip,_deleted,_key,_registered,_registeredAssociateId,_updated,_updatedAssociateId,_updatedCount,
 			});

@@ -75,7 +75,7 @@ namespace ZenreTix.CRM.Data
             _legalHtmlTagsId = new Int32FieldInfo(this, FieldDataType.Int, "id");
             _htmlTag = new StringFieldInfo(this, FieldDataType.VarChar, "html_tag");
 
-            RegisterFields(new[]
+            RegisterFields(new FieldInfo[]
 			{
 _legalHtmlTagsId,_htmlTag,
 			});

@@ -1138,9 +1138,9 @@ namespace ZenreTix.Data
 					q.ReturnFields.Add(registryTableInfo.RegValue, registryTableInfo.RegId);
 					q.Restriction = ((Argument)registryTableInfo.RegId).In(new Argument[]
 						{
-							S.Parameter((int)RegistryID.ZENRETIX_PWD),
-							S.Parameter((int)RegistryID.EJREGISTRY_EXTENSION),
-							S.Parameter((int)RegistryID.WWW_FOLDER)
+							S.Parameter((int)ZenreTix.Data.Registry.ZenreTixIntegrationPassword),
+							S.Parameter((int)ZenreTix.Data.Registry.UseExtension),
+							S.Parameter((int)ZenreTix.Data.Registry.WwwPath)
 						});
 
 					cmd.SqlCommand = q;
@@ -1150,13 +1150,13 @@ namespace ZenreTix.Data
 					{
 						switch (dr.GetInt32(registryTableInfo.RegId))
 						{
-							case (int)RegistryID.ZENRETIX_PWD:
+							case (int)ZenreTix.Data.Registry.ZenreTixIntegrationPassword:
 								this._eJRegistrySOPwd = dr.GetString(registryTableInfo.RegValue);
 								break;
-							case (int)RegistryID.EJREGISTRY_EXTENSION:
+							case (int)ZenreTix.Data.Registry.UseExtension:
                                 this._eJRegistryExtension = dr.GetString(registryTableInfo.RegValue);
 								break;
-							case (int)RegistryID.WWW_FOLDER:
+							case (int)ZenreTix.Data.Registry.WwwPath:
 								this._eJWwwFolder = dr.GetString(registryTableInfo.RegValue);
 								break;
 						}
@@ -1194,7 +1194,7 @@ namespace ZenreTix.Data
                     var sql = S.NewSelect();
                     sql.Restriction = preferenceTable.Prefsection.Equal("DiaryView")
                         .And(preferenceTable.Prefkey.Equal("NewFollowUpDialogActive"))
-                        .And(preferenceTable.Deflevel.Equal(PreferenceLevel.Main));
+                        .And(preferenceTable.Deflevel.Equal(PreferenceLevel.SystemWide));
                     sql.ReturnFields.Add(preferenceTable.UserpreferenceId, preferenceTable.Prefvalue);
                     cmd.SqlCommand = sql;
                     var dr = cmd.ExecuteReader();
@@ -1242,8 +1242,8 @@ namespace ZenreTix.Data
                         insertSql.FieldValuePairs.Add(preferenceTable.Prefsection, S.Parameter("DiaryView"));
                         insertSql.FieldValuePairs.Add(preferenceTable.Prefkey, S.Parameter("NewFollowUpDialogActive"));
                         insertSql.FieldValuePairs.Add(preferenceTable.OwnerId, S.Parameter(0));
-                        insertSql.FieldValuePairs.Add(preferenceTable.Deflevel, S.Parameter((int)PreferenceLevel.Main));
-                        insertSql.FieldValuePairs.Add(preferenceTable.Maxlevel, S.Parameter((int)PreferenceLevel.Main));
+                        insertSql.FieldValuePairs.Add(preferenceTable.Deflevel, S.Parameter((int)PreferenceLevel.SystemWide));
+                        insertSql.FieldValuePairs.Add(preferenceTable.Maxlevel, S.Parameter((int)PreferenceLevel.SystemWide));
                         insertSql.FieldValuePairs.Add(preferenceTable.Prefvalue, S.Parameter(FeatureToggle.IsOn<NewFollowUpDialog>() ? "1" : "0"));
                         insertSql.FieldValuePairs.Add(preferenceTable.Registered, S.Parameter(timestamp));
                         insertSql.FieldValuePairs.Add(preferenceTable.RegisteredAssociateId, S.Parameter(0));
@@ -1308,7 +1308,7 @@ namespace ZenreTix.Data
             bool shouldLogTransactions = false;
             Select q = S.NewSelect((section + "." + key));
             q.ReturnFields.Add(up.Prefvalue);
-            q.Restriction = ((Argument)up.Prefsection).Equal(section).And(((Argument)up.Prefkey).Equal(key).And(((Argument)up.Deflevel).LessThanOrEqual(S.Parameter((int)PreferenceLevel.Zenretix))));
+            q.Restriction = ((Argument)up.Prefsection).Equal(section).And(((Argument)up.Prefkey).Equal(key).And(((Argument)up.Deflevel).LessThanOrEqual(S.Parameter((int)PreferenceLevel.SystemWide))));
             q.OrderBy.Add(up.Deflevel, OrderBySortType.Desc);
             cmd.SqlCommand = q;
             SoDataReader dr = cmd.ExecuteReader();

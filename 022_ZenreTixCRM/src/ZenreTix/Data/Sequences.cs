@@ -68,7 +68,7 @@ namespace ZenreTix.Data
 				// Identity columns hand out one value per insert, so a block cannot be reserved
 				// for these tables.
 				if (count > 1)
-					throw new SoIllegalOperationException("Table {0} is a CS 'extratable' with identity autoincrement in the database; you can only insert one record at a time for such tables, not {1}".Fmt(soTable.Name, count), true);
+					throw new SoIllegalOperationException("Table {0} is a CS 'extratable' with identity autoincrement in the database; you can only insert one record at a time for such tables, not {1}".FormatWith(soTable.Name, count), true);
 
 				return GetNextFromAutoIdentity(soTable);
 			}
@@ -256,7 +256,7 @@ namespace ZenreTix.Data
 BEGIN TRANSACTION;
 UPDATE [{0}].[sequence] SET [next_id] = [next_id] + @count WHERE [id] = @seqId;
 SELECT [next_id] FROM [{0}].[sequence] WHERE [id] = @seqId;
-COMMIT TRANSACTION".Fmt(prefix?.Replace("]", "]]"));
+COMMIT TRANSACTION".FormatWith(prefix?.Replace("]", "]]"));
 
 			int retries = 5;
 			while (retries-- > 0)
@@ -301,7 +301,7 @@ COMMIT TRANSACTION".Fmt(prefix?.Replace("]", "]]"));
 		private static int PostgreSqlOptimized_GetNextFromSequence(int sequenceID, int count, string prefix)
 		{
 			// The prefix is placed inside double quotes, so any double quote in it is doubled.
-			string sql = @"UPDATE ""{0}"".""sequence"" SET ""next_id"" = ""next_id"" + @count WHERE ""id"" = @seqId RETURNING ""next_id"";".Fmt(prefix?.Replace("\"", "\"\""));
+			string sql = @"UPDATE ""{0}"".""sequence"" SET ""next_id"" = ""next_id"" + @count WHERE ""id"" = @seqId RETURNING ""next_id"";".FormatWith(prefix?.Replace("\"", "\"\""));
 
 			int retries = 5;
 			while (retries-- > 0)

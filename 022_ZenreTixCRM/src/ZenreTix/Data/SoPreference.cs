@@ -82,7 +82,7 @@ public static partial class SoPreference
         SoPreference.AddLevelRestrictions(search, true);
 
         string? lastSection = null;
-        foreach (var record in await search.RecordsAsync(t => new[] { t.Prefkey, t.Prefsection, t.Prefvalue }, cancellationToken)
+        foreach (var record in await search.RecordsAsync(t => new FieldInfo[] { t.Prefkey, t.Prefsection, t.Prefvalue }, cancellationToken)
             .Select(r => (Section: r.Table.Prefsection[r], Key: r.Table.Prefkey[r], Value: r.Table.Prefvalue[r]))
             .ToArrayAsync(cancellationToken))
         {
@@ -97,7 +97,7 @@ public static partial class SoPreference
                 if (keys != null && lastSection != null)
                 {
                     if (principal != null)
-                        principal.SetCachedItem(SectionCacheKey(lastSection), [.. keys], CacheLifetime);
+                        principal.SetCachedItem<string[]>(SectionCacheKey(lastSection), [.. keys], CacheLifetime);
 
                     keys.Clear();
                 }
@@ -145,7 +145,7 @@ public static partial class SoPreference
 
         SoPreference.AddLevelRestrictions(search, true);
 
-        var dbPrefs = search.RecordsAsync(t => new[] { t.UserpreferenceId, t.Prefkey, t.Prefvalue, t.Deflevel }, cancellationToken)
+        var dbPrefs = search.RecordsAsync(t => new FieldInfo[] { t.UserpreferenceId, t.Prefkey, t.Prefvalue, t.Deflevel }, cancellationToken)
             .Select(r => (ID: r.Table.UserpreferenceId[r], Key: r.Table.Prefkey[r], Value: r.Table.Prefvalue[r], DefLevel: r.Table.Deflevel[r]))
             .ToArrayAsync(cancellationToken);
 
@@ -177,7 +177,7 @@ public static partial class SoPreference
         // for this key.
         search.OrderBy.Add(search.Table.Deflevel, OrderBySortType.Desc);
 
-        var dbPref = await search.RecordsAsync(t => new[] { t.UserpreferenceId, t.Prefvalue, t.Deflevel }, cancellationToken)
+        var dbPref = await search.RecordsAsync(t => new FieldInfo[] { t.UserpreferenceId, t.Prefvalue, t.Deflevel }, cancellationToken)
           .Select(r => new { ID = r.Table.UserpreferenceId[r], Value = r.Table.Prefvalue[r], DefLevel = r.Table.Deflevel[r] })
           .FirstOrDefaultAsync(cancellationToken);
 
@@ -256,7 +256,7 @@ public static partial class SoPreference
         search.Origin = "UserPreference.ReadValuesFromSectionsFromDatabase";
         SoPreference.AddLevelRestrictions(search, false, ownerId, groupId);
 
-        var records = search.RecordsAsync(t => new[] { t.Prefsection, t.Prefkey, t.Prefvalue, t.Deflevel }, cancellationToken)
+        var records = search.RecordsAsync(t => new FieldInfo[] { t.Prefsection, t.Prefkey, t.Prefvalue, t.Deflevel }, cancellationToken)
         .Select(r => (t_prefSection: r.Table.Prefsection[r], t_prefKey: r.Table.Prefkey[r], t_prefValue: r.Table.Prefvalue[r], t_defLevel: r.Table.Deflevel[r]));
 
         return await records.ToArrayAsync(cancellationToken);
@@ -335,7 +335,7 @@ public static partial class SoPreference
             }
 
             // Security.Sentry caches file preferences, and needs to re-fetch if the actual preference changed
-            if (level == PreferenceLevel.System && StringComparer.OrdinalIgnoreCase.Equals(section, "Functions")
+            if (level == PreferenceLevel.SystemWide && StringComparer.OrdinalIgnoreCase.Equals(section, "Functions")
               && StringComparer.OrdinalIgnoreCase.Equals(key, "MandatoryContactOnPerson"))
                 ClassFactory.ForgetInstance(typeof(SentryBehaviourPreferenceCache));
 
@@ -417,11 +417,11 @@ public static partial class SoPreference
     /// </summary>
     private static void AddLevelRestrictions(TargetedSelect<UserPreferenceTableInfo> search, bool addOrderBy, int associateId, int groupId)
     {
-        And compAssoc = search.Table.OwnerId.Equal(associateId).And(search.Table.Deflevel.Equal(PreferenceLevel.Associate));
+        And compAssoc = search.Table.OwnerId.Equal(associateId).And(search.Table.Deflevel.Equal(PreferenceLevel.Individual));
         And compGroup = search.Table.OwnerId.Equal(groupId).And(search.Table.Deflevel.Equal(PreferenceLevel.Group));
-        And compTravel = search.Table.OwnerId.Equal(QuadaDor.GetCurrent()!.TravelCurrentId).And(search.Table.Deflevel.Equal(PreferenceLevel.Travel));
-        And compSystem = search.Table.OwnerId.Equal(0).And(search.Table.Deflevel.Equal(PreferenceLevel.System));
-        And compCustomer = search.Table.OwnerId.Equal(0).And(search.Table.Deflevel.Equal(PreferenceLevel.Customer));
+        And compTravel = search.Table.OwnerId.Equal(QuadaDor.GetCurrent()!.TravelCurrentId).And(search.Table.Deflevel.Equal(PreferenceLevel.Database));
+        And compSystem = search.Table.OwnerId.Equal(0).And(search.Table.Deflevel.Equal(PreferenceLevel.SystemWide));
+        And compCustomer = search.Table.OwnerId.Equal(0).And(search.Table.Deflevel.Equal(PreferenceLevel.HardDefault));
         Or compFull;
 
 
@@ -492,7 +492,7 @@ public static partial class SoPreference
         int ownerId = level switch
         {
             PreferenceLevel.Group => SoContext.CurrentPrincipal.GetGroupId(),
-            PreferenceLevel.Associate => SoContext.CurrentPrincipal.GetAssociateId(),
+            PreferenceLevel.Individual => SoContext.CurrentPrincipal.GetAssociateId(),
             _ => 0
         };
 
@@ -539,7 +539,7 @@ public static partial class SoPreference
             var desc = GetMaxLevelFromDesc(section, key);
             // If the description's level is 0 or below, new rows fall back to Associate as their
             // highest allowed level.
-            dbPref.Maxlevel = (int)desc > 0 ? desc : PreferenceLevel.Associate;
+            dbPref.Maxlevel = (int)desc > 0 ? desc : PreferenceLevel.Individual;
             dbPref.Prefsection = section;
             dbPref.Prefkey = key;
             dbPref.OwnerId = ownerId;
@@ -589,7 +589,7 @@ public static partial class SoPreference
 
         // Mapped system-level preferences are read from the cache the mapper fills. They pass
         // through PostProcessPreference, while table values are returned unchanged.
-        if (level == PreferenceLevel.System && mapper.Mappings.ContainsKey((section, key)))
+        if (level == PreferenceLevel.SystemWide && mapper.Mappings.ContainsKey((section, key)))
         {
             mapper.CheckForMappingAndFetchIntoCache(section);
             string a = SoContext.CurrentPrincipal?.GetCachedItem<string>(IndividualCacheKey(section, key)) ?? "";
@@ -628,7 +628,7 @@ public static partial class SoPreference
         if (maxLevel < level)
             return false;
 
-        if (level == PreferenceLevel.Associate
+        if (level == PreferenceLevel.Individual
             && SoContext.CurrentPrincipal!.GetAssociateId() == associateId)
         {
             return true;
@@ -648,6 +648,6 @@ public static partial class SoPreference
     {
         PreferenceDescription? desc = ClassFactory.Create<PrefDescCache>().GetDescription(section, key);
         // A preference with no description is limited to Associate level.
-        return desc?.MaxLevel ?? PreferenceLevel.Associate;
+        return desc?.MaxLevel ?? PreferenceLevel.Individual;
     }
 }

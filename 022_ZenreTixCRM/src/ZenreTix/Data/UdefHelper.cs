@@ -40,17 +40,17 @@ namespace ZenreTix.Data
         {
             switch (fieldType)
             {
-                case UDefFieldType.Bool:
+                case UDefFieldType.Checkbox:
                 case UDefFieldType.Date:
                 case UDefFieldType.List:
-                case UDefFieldType.Contact:
-                    return UDefFieldDatabaseType.Number;
-                case UDefFieldType.Text:
-                case UDefFieldType.MultiList:
-                    return UDefFieldDatabaseType.ShortText;
-                case UDefFieldType.LargeText:
-                    return UDefFieldDatabaseType.LongText;
+                case UDefFieldType.UnlimitedDate:
                 case UDefFieldType.Number:
+                    return UDefFieldDatabaseType.Number;
+                case UDefFieldType.ShortText:
+                    return UDefFieldDatabaseType.ShortText;
+                case UDefFieldType.LongText:
+                    return UDefFieldDatabaseType.LongText;
+                case UDefFieldType.Decimal:
                     return UDefFieldDatabaseType.Decimal;
                 default:
                     // Field types not listed here are stored in Number columns.
@@ -300,8 +300,8 @@ namespace ZenreTix.Data
             // Only RUNTIME_DEFINITION-level rows are read here, while GetIntFromPreference takes
             // the row with the highest Deflevel at any level. The two paths can disagree if a key
             // is also stored at another level.
-            search.Restriction = search.TableInfo.Prefsection.Equal(S.Parameter("System")).And(search.TableInfo.Prefkey.In(Argument.ToArgumentArray(preferenceKeys))).And(search.TableInfo.Deflevel.Equal(S.Parameter(ZenreTix.PreferenceLevel.RUNTIME_DEFINITION)));
-            foreach (var row in ZenreTix.CRM.Rows.UserPreferenceRows.GetFromCustomSearch(search))
+            search.Restriction = search.TableInfo.Prefsection.Equal(S.Parameter("System")).And(search.TableInfo.Prefkey.In(Argument.ToArgumentArray(preferenceKeys))).And(search.TableInfo.Deflevel.Equal(S.Parameter(PreferenceLevel.Database)));
+            foreach (UserPreferenceRow row in ZenreTix.CRM.Rows.UserPreferenceRows.GetFromCustomSearch(search))
             {
                 for(int i = 0; i < preferenceKeys.Length; ++i)
                 {
@@ -322,7 +322,7 @@ namespace ZenreTix.Data
             var versionString = GetVersionPreferenceAdmin(type);
             if (versionString != "")
             {
-                SoPreference.SetPreference("System", versionString, version.ToString(), 0, ZenreTix.PreferenceLevel.RUNTIME_DEFINITION, true, true);
+                SoPreference.SetPreference("System", versionString, version.ToString(), 0, PreferenceLevel.Database, true, true);
             }
         }
 
@@ -333,7 +333,7 @@ namespace ZenreTix.Data
             {
                 // Unlike SetAdminVersion, the last argument here is false, and the cache
                 // invalidation below runs only in this method.
-                SoPreference.SetPreference("System", versionString, version.ToString(), 0, ZenreTix.PreferenceLevel.RUNTIME_DEFINITION, true, false);
+                SoPreference.SetPreference("System", versionString, version.ToString(), 0, PreferenceLevel.Database, true, false);
 
                 // Invalidate the cache
                 var PrefString = versionString.Substring(_currentVersionStringPrefix.Length).ToLowerInvariant();
@@ -386,7 +386,7 @@ namespace ZenreTix.Data
             if (tableInfo.IsSameTable(infos._udDocSmallInfo) || tableInfo.IsSameTable(infos._udDocLargeInfo))
                 return UDefType.Document;
 
-            return UDefType.Undefined;
+            return UDefType.Invalid;
         }
 
         public static TableInfo GetTableInfoSmall(UDefType type)
@@ -457,7 +457,7 @@ namespace ZenreTix.Data
         
         public static TableInfo GetTableInfoLargeOrSmall(UDefType type, UDefFieldType fieldType)
         {
-            if (fieldType == UDefFieldType.LargeText)
+            if (fieldType == UDefFieldType.LongText)
                 return GetTableInfoLarge(type);
             else
                 return GetTableInfoSmall(type);
@@ -479,7 +479,7 @@ namespace ZenreTix.Data
             if (tableNumber == infos._udDocSmallInfo.Definition.TableNumber || tableNumber == infos._udDocLargeInfo.Definition.TableNumber)
                 return UDefType.Document;
          
-            return UDefType.Undefined;
+            return UDefType.Invalid;
         }
 
         public static bool IsSmallTableColumn(int columnId)
@@ -512,7 +512,7 @@ namespace ZenreTix.Data
             if (ownerTableNumber == infos._udDocInfo.Definition.TableNumber)
                 return UDefType.Document;
 
-            return UDefType.Undefined;
+            return UDefType.Invalid;
         }
 
         /// <summary>
@@ -697,7 +697,7 @@ namespace ZenreTix.Data
             // OwnerTableId is compared against the UDefType enum value cast to int. The stored
             // owner id therefore has to use the same numbering as UDefType.
             search.RestrictionAnd(search.TableInfo.OwnerTableId.Equal(S.Parameter((int)type)));
-            foreach (var row in ZenreTix.CRM.Rows.UDefFieldRows.GetFromCustomSearch(search))
+            foreach (UDefFieldRow row in ZenreTix.CRM.Rows.UDefFieldRows.GetFromCustomSearch(search))
             {
                 var copy = UDefFieldRow.CreateNew();
                 copy.OwnerTableId = row.OwnerTableId;
@@ -775,7 +775,7 @@ namespace ZenreTix.Data
             // A missing live setting counts as false, and it is written to the admin key as "0".
             // The admin page therefore always ends up with an explicit value.
             var value = SoPreference.GetBool("MDOList", GetUserPreferenceMDOListString(type), false);
-            SoPreference.SetPreference("MDOList", GetUserPreferenceMDOListStringAdmin(type), value ? "1" : "0", 0, ZenreTix.PreferenceLevel.RUNTIME_DEFINITION, true, true);
+            SoPreference.SetPreference("MDOList", GetUserPreferenceMDOListStringAdmin(type), value ? "1" : "0", 0, PreferenceLevel.Database, true, true);
         }
 
         #endregion Revision
@@ -822,7 +822,7 @@ namespace ZenreTix.Data
 			// the leftmost column.
 			var minCordinate = udFields.Count > 0 ? 2147483647 : 0;
 			var maxCoordinate = 0;
-			foreach (var udField in udFields)
+			foreach (UDefFieldRow udField in udFields)
 			{
 				if (udField.LabelLeft < minCordinate)
 				{
@@ -965,7 +965,7 @@ namespace ZenreTix.Data
             search.RestrictionAnd(search.TableInfo.OwnerTableId.Equal(S.Parameter((int)ownerType)));
             var rows = ZenreTix.CRM.Rows.UDefFieldRows.GetFromCustomSearch(search);
 
-            foreach (var udField in rows)
+            foreach (UDefFieldRow udField in rows)
             {
                 int index = Array.IndexOf(rankedFieldsIds, udField.UDefFieldId);
 

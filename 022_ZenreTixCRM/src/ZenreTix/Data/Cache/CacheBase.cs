@@ -405,7 +405,7 @@ namespace ZenreTix.Data.Cache
 		/// </summary>
 		public void Refresh()
 		{
-			using (var timer = new SoTimer(SoTimerType.Diagnostics, "Cache.Refresh", new DeferredToString(_name)))
+			using (var timer = new SoTimer(SoTimerType.Cache, "Cache.Refresh", new DeferredToString(_name)))
 			{
 				_lock.WithWriterLock(() => {
 					try

@@ -226,7 +226,7 @@ public class SoDictionary
             // was found.
             if (_tableFromNumber.Count < 350)
             {
-                SoLogger.LogError("Sanity check: Only {tableFromNumberCount} tables in dictionary, too few!" + string.Join(", ", _tableFromNumber.Values.Select(t => t.Name)), _tableFromNumber.Count);
+                SoLogger.LogError(typeof(SoDictionary), "Sanity check: Only {tableFromNumberCount} tables in dictionary, too few!" + string.Join(", ", _tableFromNumber.Values.Select(t => t.Name)), _tableFromNumber.Count);
             }
 
             // Loaded flag is set before list infos are built, since that step runs over the tables
@@ -237,11 +237,11 @@ public class SoDictionary
 
             if (!_tableFromName.TryGetValue("contint", out var contactTable))
             {
-                SoLogger.LogError("Sanity check: Table contint not found, {tableFromNumberCount} tables in dictionary" + string.Join(", ", _tableFromNumber.Values.Select(t => t.Name)), _tableFromNumber.Count);
+                SoLogger.LogError(typeof(SoDictionary), "Sanity check: Table contint not found, {tableFromNumberCount} tables in dictionary" + string.Join(", ", _tableFromNumber.Values.Select(t => t.Name)), _tableFromNumber.Count);
             }
             else if (contactTable.MDOListInfo == null)
             {
-                SoLogger.LogError("Sanity check: Table contint does not have MDO info? {soTable}", JsonConvert.SerializeObject(contactTable, Formatting.Indented));
+                SoLogger.LogError(typeof(SoDictionary), "Sanity check: Table contint does not have MDO info? {soTable}", JsonConvert.SerializeObject(contactTable, Formatting.Indented));
             }
 
             // Runs last because it looks up tables by name, and the selection and selectionmember
@@ -666,7 +666,7 @@ public class SoDictionary
         var supref = new UserPreferenceTableInfo();
         Select sel = S.NewSelect();
         sel.ReturnFields.Add([supref.Prefkey, supref.Prefvalue]);
-        sel.Restriction = supref.Prefsection.Equal(S.Parameter(PreferenceSectionHelper.FIELDREPLICATION_TOKEN)).And(supref.Deflevel.Equal(S.Parameter(PreferenceLevel.System)));
+        sel.Restriction = supref.Prefsection.Equal(S.Parameter(PreferenceSectionHelper.FIELDREPLICATION_TOKEN)).And(supref.Deflevel.Equal(S.Parameter(PreferenceLevel.SystemWide)));
         SoCommand cmd = con.CreateCommand();
         cmd.SqlCommand = sel;
         using (SoDataReader reader = cmd.ExecuteReader())
@@ -685,7 +685,7 @@ public class SoDictionary
 
         Select sel2 = S.NewSelect();
         sel2.ReturnFields.Add(supref.Prefvalue);
-        sel2.Restriction = supref.Prefsection.Equal(S.Parameter(PreferenceSectionHelper.SYSTEM_TOKEN)).And(supref.Deflevel.Equal(S.Parameter(PreferenceLevel.System))).And(supref.Prefkey.Equal(S.Parameter(UserPreferenceConstants.REPLICATE_SELECTION_KEY)));
+        sel2.Restriction = supref.Prefsection.Equal(S.Parameter(PreferenceSectionHelper.SYSTEM_TOKEN)).And(supref.Deflevel.Equal(S.Parameter(PreferenceLevel.SystemWide))).And(supref.Prefkey.Equal(S.Parameter(UserPreferenceConstants.REPLICATE_SELECTION_KEY)));
         cmd.SqlCommand = sel2;
         bool replicateSelection = false;
         using (SoDataReader reader = cmd.ExecuteReader())
