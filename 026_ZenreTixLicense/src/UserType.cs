@@ -44,6 +44,7 @@ namespace ZenreTix.License
         External = ExternalAssociate,
         Anonymous = AnonymousAssociate,
         System = SystemAssociate,
+        ZenreTixInternal = SystemAssociate,
         // Only system users may impersonate others (as SoImpersonationSecurityToken checks).
         NetServerAdmin = SystemAssociate
     }

@@ -82,6 +82,11 @@ namespace ZenreTix.Data
         [EnumMember]
         Quarter = 3,
         [EnumMember]
-        Month = 4
+        Month = 4,
+        /// <summary>
+        /// Four-month periods, three a year.
+        /// </summary>
+        [EnumMember]
+        Trimester = 5
     }
 }

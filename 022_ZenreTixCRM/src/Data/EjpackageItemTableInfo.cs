@@ -31,7 +31,7 @@ namespace ZenreTix.CRM.Data
         {
             get {
                 QuadaDor db = QuadaDor.GetCurrent();
-                SoDictionary dict = db.Dictionary;
+                ZenreTix.Data.Dictionary.SoDictionary dict = db.Dictionary;
 
                 return dict[DictionaryTableName];
             }

@@ -42,7 +42,7 @@ namespace ZenreTix.CRM.Data
         {
             get {
                 QuadaDor db = QuadaDor.GetCurrent();
-                SoDictionary dict = db.Dictionary;
+                ZenreTix.Data.Dictionary.SoDictionary dict = db.Dictionary;
 
                 return dict[DictionaryTableName];
             }

@@ -9,7 +9,7 @@ public static class SoContextHelper
     {
         // A null principal counts as available, so code running without a signed-in user is never
         // blocked by the udef check.
-        get => SoContext.CurrentPrincipal == null || (SoContext.CurrentPrincipal.GetUserType() == ZenreTix.License.UserType.Associate ||
+        get => SoContext.CurrentPrincipal == null || (SoContext.CurrentPrincipal.GetUserType() == ZenreTix.License.UserType.InternalAssociate ||
                                                       SoContext.CurrentPrincipal.HasLicense("zenretix.udef"));
     }
 }

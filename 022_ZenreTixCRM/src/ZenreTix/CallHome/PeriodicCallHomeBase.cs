@@ -329,7 +329,7 @@ namespace ZenreTix.CallHome
 						{
 							SoPreference.SetPreference("DataCollection", "CollectionUrl",
 								collectionResult.ResultFromServer.NextCollectionUrl, 0,
-								ZenreTix.Data.PreferenceLevel.Developer, true, true);
+								ZenreTix.Data.PreferenceLevel.HardDefault, true, true);
 						}
 
 						// Deleting the Configured rows makes the next consent check treat this

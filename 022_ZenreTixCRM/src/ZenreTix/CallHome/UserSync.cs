@@ -199,7 +199,7 @@ namespace ZenreTix.CallHome
                 var select = S.NewSelect<CredentialsTableInfo>(c => c.CredentialType.Equal("CRM5/PASSWORD")
                    .And(c.ValidFrom.LessThanOrEqual(DateTime.Now)).And(c.ValidTo.GreaterThanOrEqual(DateTime.Now)));
                 var restrictionsTable = select.JoinRestriction.AddJoin<AssociateTableInfo>(select.Table.AssociateId_InnerJoin_Associate);
-                select.RestrictionAnd(restrictionsTable.Type.Equal(AssociateType.External).And(restrictionsTable.Deleted.Equal(0)));
+                select.RestrictionAnd(restrictionsTable.Type.Equal(AssociateType.ExternalPerson).And(restrictionsTable.Deleted.Equal(0)));
 
                 var linkTable = TablesInfo.GetLicenseAssocLinkTableInfo();
                 // Splitting yields owner "zenretix" at index 0 and module "extern-user-cal" at
@@ -242,9 +242,9 @@ namespace ZenreTix.CallHome
 
         private static void OnPhoneTableChange(ZenreTix.Data.Dictionary.SoTable table, SqlType sqlType, int primaryKey, PrivateSave save, SqlCommand orgSqlCommandInner)
         {
-            // Only phones whose type index is ContactModule or higher are considered; any other
+            // Only phones whose type index is PersonDirectPhone or higher are considered; any other
             // phone yields owner id 0.
-            var select = S.NewSelect<PhoneTableInfo>(t => t.PhoneId.Equal(primaryKey).And(t.PtypeIdx.GreaterThanOrEqual(PhoneType.ContactModule)));
+            var select = S.NewSelect<PhoneTableInfo>(t => t.PhoneId.Equal(primaryKey).And(t.PtypeIdx.GreaterThanOrEqual(PhoneType.PersonDirectPhone)));
             int ownerId = select.Records(t => t.OwnerId).Select(r => r.Table.OwnerId[r]).FirstOrDefault();
 
             var personService = AssociateCache.GetCurrent();

@@ -159,7 +159,7 @@ public static class QueryExectionExtensions
 
         var sortOrder = OrderBySortType.Ascending;
         // Without an OrderBy, paging falls back to the primary table's key in ascending order.
-        var sortField = primaryTable.PrimaryKeyField;
+        FieldInfo sortField = primaryTable.PrimaryKeyField;
 
         // if we have an orderby field, we will use *that* for the paging - but it must be PrimaryKey or an int right now
         if (select.InternalOrderBy is not null && select.InternalOrderBy.Count > 0)

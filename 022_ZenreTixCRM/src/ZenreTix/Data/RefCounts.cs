@@ -57,7 +57,7 @@ public sealed class RefCounts
     public static bool Unique(RefCountsRow refCount, FieldInfo fieldInfo)
     {
         // Only the flags are checked. The field argument is not used.
-        return (refCount.Flags & (int)RefcountFlags.Unique) == (int)RefcountFlags.Unique;
+        return (refCount.Flags & RefcountFlags.Unique) == RefcountFlags.Unique;
     }
     /// <summary>
     ///  This method shall be used asynchronously
@@ -77,7 +77,7 @@ public sealed class RefCounts
     /// <returns>If the field has RefcountFlags.AllowBlank rule.</returns>
     public static bool AllowBlank(RefCountsRow refCount, FieldInfo fieldInfo)
     {
-        return (refCount.Flags & (int)RefcountFlags.AllowBlank) == (int)RefcountFlags.AllowBlank;
+        return (refCount.Flags & RefcountFlags.AllowBlank) == RefcountFlags.AllowBlank;
     }
 
     /// <summary>
@@ -102,7 +102,7 @@ public sealed class RefCounts
         {
             refCount = rows[0];
             // Table has no refcounter, use common
-            if ((refCount.Flags & (int)RefcountFlags.Allocate) == 0)
+            if ((refCount.Flags & RefcountFlags.Allocate) == 0)
             {
                 // A row without its own counter flag falls back to the common counter. If the
                 // lookup was already for the common counter, 0 is returned, which stops the
@@ -126,7 +126,7 @@ public sealed class RefCounts
         }
 
         // are we trying to get a unique number (primary key)?
-        bool isUnique = (refCount.Flags & (int)RefcountFlags.Unique) == (int)RefcountFlags.Unique && recordId == 0;
+        bool isUnique = (refCount.Flags & RefcountFlags.Unique) == RefcountFlags.Unique && recordId == 0;
 
         bool exsistsFromBefore = false;
         int RetVal = -1;

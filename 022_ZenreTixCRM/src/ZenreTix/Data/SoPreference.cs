@@ -646,7 +646,7 @@ public static partial class SoPreference
 
     private static PreferenceLevel GetMaxLevelFromDesc(string section, string key)
     {
-        PreferenceDescription? desc = ClassFactory.Create<PrefDescCache>().GetDescription(section, key);
+        PrefDescRecordData? desc = ClassFactory.Create<PrefDescCache>().GetDescription(section, key);
         // A preference with no description is limited to Associate level.
         return desc?.MaxLevel ?? PreferenceLevel.Individual;
     }

@@ -199,7 +199,7 @@ namespace ZenreTix.Util
         {
             // Read at resource level from the System section; the trailing arguments are passed as
             // they stand.
-            return SoPreference.GetPreference("System", "CRMBaseURL", 0, PreferenceLevel.Resource, false);
+            return SoPreference.GetPreference("System", "CRMBaseURL", 0, PreferenceLevel.SystemWide, false);
         }
         #endregion
     }

@@ -16,19 +16,19 @@ public static class TargetHelper
     {
         // The stored preference is an integer. Any value that parses to no named member falls back
         // to Monthly below.
-        int periodNumber = await SoPreference.GetIntAsync("Targets", "TargetPeriod", (int)TargetPeriodType.Monthly, cancellationToken);
+        int periodNumber = await SoPreference.GetIntAsync("Targets", "TargetPeriod", (int)TargetPeriodType.Month, cancellationToken);
         // Enum.TryParse also accepts numeric strings that match no named member, so an unknown
         // stored number can pass through as an undefined enum value.
         if (Enum.TryParse(periodNumber.ToString(), out TargetPeriodType intervalType))
             return intervalType;
-        return TargetPeriodType.Monthly;
+        return TargetPeriodType.Month;
     }
 
     public static int TargetPeriod (this DateTime date, TargetPeriodType periodType)
     {
         // Maps months 1-12 to quarters 1-4; for example May (5) gives (5+2)/3 = 2. Every other
         // period type returns the month number unchanged.
-        if (periodType == TargetPeriodType.Quarterly)
+        if (periodType == TargetPeriodType.Quarter)
             return (date.Month + 2) / 3;
 
         return date.Month;
@@ -42,20 +42,20 @@ public static class TargetHelper
     {
         switch (periodType)
         {
-            case TargetPeriodType.Yearly:
+            case TargetPeriodType.Year:
                 return 0;
 
-            case TargetPeriodType.Half_Yearly:
+            case TargetPeriodType.HalfYear:
                 return 1;
 
             case TargetPeriodType.Trimester:
                 return 2;
 
-            case TargetPeriodType.Quarterly:
+            case TargetPeriodType.Quarter:
                 return 4;
 
             default:
-            case TargetPeriodType.Monthly:
+            case TargetPeriodType.Month:
                 return 12;
         }
     }
@@ -68,20 +68,20 @@ public static class TargetHelper
         switch (number)
         {
             case 0:
-                return TargetPeriodType.Yearly;
+                return TargetPeriodType.Year;
 
             case 1:
-                return TargetPeriodType.Half_Yearly;
+                return TargetPeriodType.HalfYear;
 
             case 2:
                 return TargetPeriodType.Trimester;
 
             case 4:
-                return TargetPeriodType.Quarterly;
+                return TargetPeriodType.Quarter;
 
             default:
             case 12:
-                return TargetPeriodType.Monthly;
+                return TargetPeriodType.Month;
         }
     }
 
@@ -216,7 +216,7 @@ public static class TargetHelper
 
         // Each level missing from the flags restricts to info rows where that owner id is 0 or
         // less. So with no flags set, only rows with no associate, usergroup or contact remain.
-        if ((assignmentLevel & TargetAssignementLevel.User) != TargetAssignementLevel.User)
+        if ((assignmentLevel & TargetAssignementLevel.Associate) != TargetAssignementLevel.Associate)
             select.RestrictionAnd(infoTable.AssociateId.LessThanOrEqual(0));
 
         if ((assignmentLevel & TargetAssignementLevel.Group) != TargetAssignementLevel.Group)

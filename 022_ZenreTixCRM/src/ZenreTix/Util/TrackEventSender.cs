@@ -101,7 +101,7 @@ namespace ZenreTix.Util
                 var userflowUrl = _userflowApiKey.StartsWith("ak_eu")
                     ? "https://api.eu.userflow.com/events"
                     : "https://api.userflow.com/events";
-                HttpResponseMessage userflowResponse = await HttpHelper.GetResponseAsync(userflowUrl, null, HttpHelper.RequestType.Post,
+                HttpResponseMessage userflowResponse = await HttpHelper.GetResponseAsync(userflowUrl, null, HttpHelper.RequestType.POST,
                     userflowUserEvent, apiKey: _userflowApiKey, cancellationToken: cancellationToken);
                 if (!userflowResponse.IsSuccessStatusCode)
                 {
@@ -197,7 +197,7 @@ namespace ZenreTix.Util
                 api_key = _amplitudeApiKey,
                 events = new[] { anEvent }
             };
-            HttpResponseMessage response = await HttpHelper.GetResponseAsync("https://api.eu.amplitude.com/2/httpapi", null, HttpHelper.RequestType.Post,
+            HttpResponseMessage response = await HttpHelper.GetResponseAsync("https://api.eu.amplitude.com/2/httpapi", null, HttpHelper.RequestType.POST,
                 postObject, cancellationToken: cancellationToken);
             if (!response.IsSuccessStatusCode)
             {
@@ -232,7 +232,7 @@ namespace ZenreTix.Util
                  new KeyValuePair<string, string>("identification", JsonSerializer.Serialize(@event)),
             });
 
-            HttpResponseMessage response = await HttpHelper.GetResponseAsync("https://api.eu.amplitude.com/identify", null, HttpHelper.RequestType.Post,
+            HttpResponseMessage response = await HttpHelper.GetResponseAsync("https://api.eu.amplitude.com/identify", null, HttpHelper.RequestType.POST,
                 data, cancellationToken: cancellationToken);
             if (!response.IsSuccessStatusCode)
             {

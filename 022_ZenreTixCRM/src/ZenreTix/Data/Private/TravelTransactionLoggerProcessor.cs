@@ -256,7 +256,7 @@ namespace ZenreTix.Data.Private
             var udefHelper = ClassFactory.CreateRequired<IUdefHelper>();
             UDefType udefType = udefHelper.GetUdefType(singleSave.InternalPrimaryKey.Parent);
 
-            if (udefType != UDefType.Unknown)
+            if (udefType != UDefType.Invalid)
             {
                 // Blocks the calling thread on the async lookup because this setup path is
                 // synchronous.

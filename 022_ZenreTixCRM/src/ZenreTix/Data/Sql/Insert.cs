@@ -37,6 +37,15 @@ namespace ZenreTix.Data.SQL
             }
         }
 
+        /// <summary>
+        /// Sets the value the primary key is inserted with (the key among the inserted fields, else the
+        /// key of their table), e.g. one taken from the sequence.
+        /// </summary>
+        public void SetPrimaryKeyValue(Parameter primaryValue)
+        {
+            _fieldValuePairs[InnerPrimaryKey] = primaryValue;
+        }
+
         #region Overrides
 
         protected override ArgumentParameterCollection InnerFieldValuePairs

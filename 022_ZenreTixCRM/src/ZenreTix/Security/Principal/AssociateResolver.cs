@@ -180,7 +180,7 @@ public abstract class AssociateResolver : ISoIdentityResolver, IPlugin
             .And(cti.IsActive.Equal(ZenreTix.Data.S.Parameter(1))));
         credSql.ReturnFields.Add(cti.CredentialsId);
         // A scalar of 0 means no matching credential row.
-        credId = await ZenreTix.Data.QueryExecutionHelper.ExecuteTypedScalarAsync<int>(credSql, isRetryable: false, requireCommitted: false, dbConnection);
+        credId = await ZenreTix.Data.QueryExecutionHelper.ExecuteTypedScalarAsync<int>(credSql, ignoreSentry: true, explicitConnection: dbConnection);
         if (credId == 0)
         {
             return (name: associateName, assocId: 0, credId);
@@ -197,7 +197,7 @@ public abstract class AssociateResolver : ISoIdentityResolver, IPlugin
     protected async Task<(int associateId, string associateName, ZenreTix.Data.AssociateType associateType)> ResolveAssociateFromNameAsync(string associateName, ZenreTix.Data.SoConnection dbConnection)
     {
         int associateId = 0;
-        AssociateType associateType = AssociateType.Invalid;
+        ZenreTix.Data.AssociateType associateType = default;
         AssociateTableInfo ati = ZenreTix.Data.TablesInfo.GetAssociateTableInfo();
         ati.UseNolockIfPossible = true;
         Select assocSql = ZenreTix.Data.S.NewSelect("UserNameIdentityResolver");
@@ -207,11 +207,11 @@ public abstract class AssociateResolver : ISoIdentityResolver, IPlugin
             EmailTableInfo email = ZenreTix.Data.TablesInfo.GetEmailTableInfo();
             email.UseNolockIfPossible = true;
             sqlEmail.JoinRestriction.InnerJoin(ati.PersonId.Equal(email.PersonId));
-            sqlEmail.Restriction = email.EmailAddress.Equal(ZenreTix.Data.S.Parameter(associateName)).And(email.PersonId.GreaterThan(ZenreTix.Data.S.Parameter(0))).And(email.Type.Equal(ZenreTix.Data.S.Parameter(EmailType.Primary)))
+            sqlEmail.Restriction = email.EmailAddress.Equal(ZenreTix.Data.S.Parameter(associateName)).And(email.PersonId.GreaterThan(ZenreTix.Data.S.Parameter(0))).And(email.Type.Equal(ZenreTix.Data.S.Parameter(EmailType.Email)))
                 .And(ati.Deleted.Equal(ZenreTix.Data.S.Parameter(0)));
             sqlEmail.ReturnFields.Add(ati.AssociateId);
             int assocFromEmail = 0;
-            using (var qeh = await ZenreTix.Data.QueryExecutionHelper.ExecuteReaderAsync(sqlEmail, isRetryable: false, requireCommitted: false, dbConnection))
+            using (var qeh = await ZenreTix.Data.QueryExecutionHelper.ExecuteReaderAsync(sqlEmail, ignoreSentry: true, explicitConnection: dbConnection))
             {
                 if (await qeh.Reader.ReadAsync())
                 {
@@ -237,12 +237,12 @@ public abstract class AssociateResolver : ISoIdentityResolver, IPlugin
         assocSql.RestrictionAnd(ati.Deleted.Equal(ZenreTix.Data.S.Parameter(0)));
         assocSql.ReturnFields.Add(ati.AssociateId, ati.Type, ati.Name);
         Select sql = assocSql;
-        using (var qeh = await ZenreTix.Data.QueryExecutionHelper.ExecuteReaderAsync(sql, isRetryable: false, requireCommitted: false, dbConnection))
+        using (var qeh = await ZenreTix.Data.QueryExecutionHelper.ExecuteReaderAsync(sql, ignoreSentry: true, explicitConnection: dbConnection))
         {
             if (await qeh.Reader.ReadAsync())
             {
                 associateId = qeh.Reader.GetInt32(ati.AssociateId);
-                associateType = (AssociateType)(short)qeh.Reader.GetInt32(ati.Type);
+                associateType = (ZenreTix.Data.AssociateType)(short)qeh.Reader.GetInt32(ati.Type);
                 associateName = qeh.Reader.GetString(ati.Name);
             }
             else

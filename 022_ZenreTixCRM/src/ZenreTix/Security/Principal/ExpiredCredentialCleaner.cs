@@ -32,7 +32,7 @@ namespace ZenreTix.Security.Principal {
             }
 
             if (startCleanup && !BlockCleanupDuringTestRuns) {
-                ThreadManager.SpawnThread(CleanupOldTickets, 0);
+                ThreadManager.SpawnThread(CleanupOldTickets, 0, nameof(ExpiredCredentialCleaner));
             }
         }
 

@@ -67,7 +67,7 @@ namespace ZenreTix.Security.Principal
         public SoAuthenticationType SoAuthenticationType
         {
             // Reports credentials authentication even though it is built from an access token.
-            get { return SoAuthenticationType.SoCredentialsAuthentication; }
+            get { return SoAuthenticationType.CRM5; }
         }
 
         public SecurityToken[] Source

@@ -141,7 +141,7 @@ internal sealed class SoAccessTokenIdentityResolver : AssociateResolver
         var token = SoAccessToken.CreateDefault(applicationToken, expiresIn);
         if (includeCsSession)
         {
-            (token.SessionKey, token.LoginId, token.UserId) = await Factory.ClassFactory.CreateRequired<CRM.CS.ICsSessionManager>().CreateCsSessionAsync(string.Empty, CsLoginOrigin.AppToken, cancellationToken);
+            (token.SessionKey, token.LoginId, token.UserId) = await Factory.ClassFactory.CreateRequired<CRM.CS.ICsSessionManager>().CreateCsSessionAsync(string.Empty, CsLoginOrigin.OriginAPI, cancellationToken);
         }
 
         CredentialsTableInfo cti = ZenreTix.Data.TablesInfo.GetCredentialsTableInfo();
@@ -187,7 +187,7 @@ internal sealed class SoAccessTokenIdentityResolver : AssociateResolver
 
         insCred.FieldValuePairs.Add(cti.EncryptedCheck, S.Parameter(string.Empty));
         insCred.DoNotWriteTraveltransactionLog = true;
-        await QueryExecutionHelper.ExecuteNonQueryAsync(insCred, isRetryable: false, requireCommitted: null, cancellationToken);
+        await QueryExecutionHelper.ExecuteNonQueryAsync(insCred, true, cancellationToken: cancellationToken);
 
         // Expired credentials are purged each time a token is issued.
         Factory.ClassFactory.CreateRequired<IExpiredCredentialCleaner>().Cleanup();

@@ -68,7 +68,7 @@ namespace ZenreTix.Security.Principal
         {
             get
             {
-                return SoAuthenticationType.None;
+                return SoAuthenticationType.Unauthenticated;
             }
         }
 

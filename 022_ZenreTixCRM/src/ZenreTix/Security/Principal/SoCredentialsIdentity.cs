@@ -54,7 +54,7 @@ namespace ZenreTix.Security.Principal
 
         public SoAuthenticationType SoAuthenticationType
         {
-            get { return SoAuthenticationType.SoCredentialsAuthentication; }
+            get { return SoAuthenticationType.CRM5; }
         }
 
         public SecurityToken[] Source

@@ -67,7 +67,7 @@ namespace ZenreTix.Security.Principal
         /// <exception cref="SoSessionException">Thrown if a token validator rejects the tokens</exception>
         private ISoIdentity ResolveIdentity(SoConnection dbConnection, IList<string> reasons)
         {
-            using (SoTimer.Start(SoTimerType.PrimaryThread, "SoLocalPrincipal", "ResolveIdentity"))
+            using (SoTimer.Start(SoTimerType.Thread, "SoLocalPrincipal", "ResolveIdentity"))
             {
                 // Validators and resolvers work on this copy, so tokens they remove do not change
                 // the principal's own Tokens array.
@@ -195,7 +195,7 @@ namespace ZenreTix.Security.Principal
             {
                 // Set to Authenticated before the identity is known; the catch blocks below set
                 // NotAuthorized when a license, session or class factory error is raised.
-                State = AuthorizationState.Authenticated;
+                State = AuthorizationState.Authorizing;
 
                 carrier.DatabaseContextIdentifier = QuadaDorContext.GetCurrent().ContextIdentifier;
 
@@ -209,7 +209,7 @@ namespace ZenreTix.Security.Principal
                     // Initiated.
                     if (QuadaDor.GetCurrent()._state != QuadaDor._internalStateType.Initiated)
                     {
-                        QuadaDor.GetCurrent().Init(dbConnection);
+                        QuadaDor.GetCurrent().Init(dbConnection, true);
                     }
 
                     List<string> reason = new List<string>();
@@ -238,13 +238,13 @@ namespace ZenreTix.Security.Principal
             catch (SoLicenseException e)
             {
                 SoLogger.LogFailure(e, "SoLocalPrincipal.Authenticate: License failure");
-                State = AuthorizationState.NotAuthorized;
+                State = AuthorizationState.AuthorizationFailed;
                 throw new SoSessionException("Error in license!", e);
             }
             catch (SoSessionException e)
             {
                 SoLogger.LogFailure(e, "SoLocalPrincipal.Authenticate: Session failure");
-                State = AuthorizationState.NotAuthorized;
+                State = AuthorizationState.AuthorizationFailed;
                 // Session errors, including those thrown by Authorize, are wrapped again so
                 // callers always get "Authentication failed" with the cause inside.
                 throw new SoSessionException("Authentication failed", e);
@@ -252,7 +252,7 @@ namespace ZenreTix.Security.Principal
             catch (SoClassFactoryException e)
             {
                 SoLogger.LogCritical<SoLocalPrincipal>(e, "SoLocalPrincipal.Authenticate: ClassFactory error");
-                State = AuthorizationState.NotAuthorized;
+                State = AuthorizationState.AuthorizationFailed;
                 throw new SoSessionException("Failure in class factory", e);
             }
 
@@ -266,7 +266,7 @@ namespace ZenreTix.Security.Principal
             //
             // Log event
             //
-            SoEventRecorder.RecordState(SoEventRecorder.NetServerState.Authenticated);
+            SoEventRecorder.RecordState(SoEventRecorder.NetServerState.UserAuthenticated);
             SoLogger.LogSuccess((Exception)null, "SoLocalPrincipal.Authenticate");
         }
 
@@ -276,7 +276,7 @@ namespace ZenreTix.Security.Principal
         /// </summary>
         public void ReAuthorize()
         {
-            using (SoTimer.Start(SoTimerType.PrimaryThread, "SoLocalPrincipal", "ReAuthorize"))
+            using (SoTimer.Start(SoTimerType.Thread, "SoLocalPrincipal", "ReAuthorize"))
             {
                 SoStrongName.Permission.Assert();
 
@@ -296,13 +296,13 @@ namespace ZenreTix.Security.Principal
                 {
                     // The state drops to Authenticated while reloading and only returns to
                     // Authorized when Authorize finishes.
-                    State = AuthorizationState.Authenticated;
+                    State = AuthorizationState.Authorizing;
                     using (SoConnection dbConnection = ConnectionFactory.GetUnauthenticatedConnection())
                     {
                         dbConnection.Open();
                         if (QuadaDor.GetCurrent()._state != QuadaDor._internalStateType.Initiated)
                         {
-                            QuadaDor.GetCurrent().Init(dbConnection);
+                            QuadaDor.GetCurrent().Init(dbConnection, true);
                         }
                     }
 
@@ -317,19 +317,19 @@ namespace ZenreTix.Security.Principal
                 catch (SoLicenseException e)
                 {
                     SoLogger.LogFailure(e, "SoLocalPrincipal.ReAuthorize: License");
-                    State = AuthorizationState.NotAuthorized;
+                    State = AuthorizationState.AuthorizationFailed;
                     throw new SoSessionException("Error in license!", e);
                 }
                 catch (SoSessionException e)
                 {
                     SoLogger.LogFailure(e, "SoLocalPrincipal.ReAuthorize: Session");
-                    State = AuthorizationState.NotAuthorized;
+                    State = AuthorizationState.AuthorizationFailed;
                     throw new SoSessionException("Authentication failed", e);
                 }
                 catch (SoClassFactoryException e)
                 {
                     SoLogger.LogCritical<SoLocalPrincipal>(e, "SoLocalPrincipal.ReAuthorize: Class Factory error");
-                    State = AuthorizationState.NotAuthorized;
+                    State = AuthorizationState.AuthorizationFailed;
                     throw new SoSessionException("Failure in class factory", e);
                 }
 
@@ -465,7 +465,7 @@ namespace ZenreTix.Security.Principal
             // Both the start and the end of authorization are recorded, so a start with no
             // matching end marks a failure in between.
             SoEventRecorder.RecordEvent("Authenticate", "Authorize " + carrier.Associate);
-            using (SoTimer.Start(SoTimerType.PrimaryThread, "SoLocalPrincipal", "Authorize"))
+            using (SoTimer.Start(SoTimerType.Thread, "SoLocalPrincipal", "Authorize"))
             {
                 using (SoConnection dbConnection = ConnectionFactory.GetUnauthenticatedConnection())
                 {
@@ -540,7 +540,7 @@ namespace ZenreTix.Security.Principal
 
                                     // Only e-mail rows tied to a person and of type None count, so
                                     // an address on a contact alone cannot sign in.
-                                    select.Restriction = tbEmail.EmailAddress.Like(S.Parameter(carrier.Associate)).And(tbEmail.PersonId.GreaterThan(S.Parameter(0))).And(tbEmail.Type.Equal(S.Parameter(EmailType.None)));
+                                    select.Restriction = tbEmail.EmailAddress.Like(S.Parameter(carrier.Associate)).And(tbEmail.PersonId.GreaterThan(S.Parameter(0))).And(tbEmail.Type.Equal(S.Parameter(EmailType.Email)));
 
                                     reader = command.ExecuteReader();
 
@@ -560,7 +560,7 @@ namespace ZenreTix.Security.Principal
                             reader.GetString(tbTravelCurrent.CentralDbTag);
 
                             carrier.AssociateId = reader.GetInt32(tbAsso.AssociateId);
-                            AssociateType assType = (AssociateType)reader.GetInt16(tbAsso.Type);
+                            ZenreTix.Data.AssociateType assType = (ZenreTix.Data.AssociateType)reader.GetInt16(tbAsso.Type);
                             UserType userType = UserTypeHelper.GetUserType(assType);
 
                             // Throws only when the carrier arrives already marked Anonymous and
@@ -599,7 +599,7 @@ namespace ZenreTix.Security.Principal
                             switch (userType)
                             {
                                 case UserType.Anonymous:
-                                    if (ZenreTix.Configuration.ConfigFile.Data.Explicit.AnonymousAllowed == false)
+                                    if (ZenreTix.Configuration.ConfigFile.Data.ImplicitAnonymousAllowed.Allowed == false)
                                     {
                                         throw new SoSessionException("Anonymous user is not allowed to log in", true);
                                     }
@@ -686,13 +686,13 @@ namespace ZenreTix.Security.Principal
                                     case UserType.Employee:
                                         throw new SoSessionException("An entry in the UserRoleLink table is required for user " + carrier.Associate, true);
                                     case UserType.Partner:
-                                        roleType = RoleType.Partner;
+                                        roleType = ZenreTix.Data.RoleType.ExternalUser;
                                         break;
                                     case UserType.Anonymous:
-                                        roleType = RoleType.Customer;
+                                        roleType = ZenreTix.Data.RoleType.Anonymous;
                                         break;
                                     case UserType.System:
-                                        roleType = RoleType.System;
+                                        roleType = ZenreTix.Data.RoleType.System;
                                         break;
                                     default:
                                         throw new SoException("Unsupported UserType", true);
@@ -852,7 +852,7 @@ namespace ZenreTix.Security.Principal
                                 {
                                     // A missing EJ user row counts as inactive rather than as an
                                     // error.
-                                    carrier.EjUserStatus = EjUserStatus.Inactive;
+                                    carrier.EjUserStatus = EjUserStatus.StatusNone;
                                 }
                             }
                             finally
@@ -962,7 +962,7 @@ namespace ZenreTix.Security.Principal
 
         private void ValidateLicense(CRM.Services.SoPrincipalCarrier carrier)
         {
-            using (SoTimer.Start(SoTimerType.PrimaryThread, "SoLocalPrincipal", "ValidateLicense"))
+            using (SoTimer.Start(SoTimerType.Thread, "SoLocalPrincipal", "ValidateLicense"))
             {
                 //
                 // Check licenses
@@ -1008,14 +1008,14 @@ namespace ZenreTix.Security.Principal
             carrier.RoleId = reader.GetInt32(0);
             carrier.RoleName = reader.GetString(1);
             carrier.RoleDescription = reader.GetString(2);
-            carrier.RoleType = (RoleType)reader.GetInt16(3);
+            carrier.RoleType = (CRM.Services.RoleType)reader.GetInt16(3);
         }
 
         #region Credentials
 
         public override SoCredentials GetSafeCredentials()
         {
-            using (SoTimer.Start(SoTimerType.PrimaryThread, "SoLocalPrincipal", "GetSafeCredentials"))
+            using (SoTimer.Start(SoTimerType.Thread, "SoLocalPrincipal", "GetSafeCredentials"))
             {
                 // A principal not yet authenticated signs in first, so this may throw the same
                 // session errors as Authenticate.
@@ -1071,7 +1071,7 @@ namespace ZenreTix.Security.Principal
 
         public override string GetAccessToken(string applicationToken, bool includeCsSession)
         {
-            using (SoTimer.Start(SoTimerType.PrimaryThread, "SoLocalPrincipal", "GetAccessToken"))
+            using (SoTimer.Start(SoTimerType.Thread, "SoLocalPrincipal", "GetAccessToken"))
             {
                 if (!Identity.IsAuthenticated)
                 {
@@ -1090,11 +1090,11 @@ namespace ZenreTix.Security.Principal
                     {
                         return _cachedCsAccessToken;
                     }
-                    _cachedCsAccessToken = SoAccessTokenIdentityResolver.CreateAccessToken(applicationToken: applicationToken, validityPeriodSeconds: 60 * 60, includeCsSession: includeCsSession);
+                    _cachedCsAccessToken = SoAccessTokenIdentityResolver.CreateAccessTokenAsync(applicationToken: applicationToken, expiresIn: 60 * 60, includeCsSession: includeCsSession).GetAwaiter().GetResult();
                     _cachedCsAccessTokenLastIssued = DateTime.Now;
                     return _cachedCsAccessToken;
                 }
-                return SoAccessTokenIdentityResolver.CreateAccessToken(applicationToken: applicationToken, validityPeriodSeconds: 60 * 60, includeCsSession: includeCsSession);
+                return SoAccessTokenIdentityResolver.CreateAccessTokenAsync(applicationToken: applicationToken, expiresIn: 60 * 60, includeCsSession: includeCsSession).GetAwaiter().GetResult();
             }
         }
 
