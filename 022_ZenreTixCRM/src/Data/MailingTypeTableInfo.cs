@@ -143,7 +143,7 @@ namespace ZenreTix.CRM.Data
 			get
 			{
 				SShipmentTableInfo t2 = ZenreTix.Data.TablesInfo.GetSShipmentTableInfo();
-				return new ZenreTix.Data.SQL.TargetedLeftOuterJoin<SShipmentTableInfo>(this.MailingTypeId.Equal(t2.MailingtypeId));
+				return new ZenreTix.Data.SQL.TargetedLeftOuterJoin<SShipmentTableInfo>(this.MailingTypeId.Equal(t2.ShipmenttypeId));
 			}
 		}
 		/// <summary>

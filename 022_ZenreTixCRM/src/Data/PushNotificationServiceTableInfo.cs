@@ -175,7 +175,7 @@ namespace ZenreTix.CRM.Data
                 // A new join object is built on every get; the ON clause compares this table's
                 // AssociateId with the associate table's AssociateId.
                 AssociateTableInfo targetTable = TablesInfo.GetAssociateTableInfo() ;
-                SqlExpression onExpression = AssociateId.Equal( targetTable.AssociateId );
+                Equal onExpression = AssociateId.Equal( targetTable.AssociateId );
                 return new TargetedInnerJoin<AssociateTableInfo>( onExpression );
             }
         }
@@ -189,7 +189,7 @@ namespace ZenreTix.CRM.Data
             get
             {
                 AssociateTableInfo targetTable = TablesInfo.GetAssociateTableInfo() ;
-                SqlExpression onExpression = RegisteredAssociateId.Equal( targetTable.AssociateId );
+                Equal onExpression = RegisteredAssociateId.Equal( targetTable.AssociateId );
                 return new TargetedInnerJoin<AssociateTableInfo>( onExpression );
             }
         }
@@ -202,7 +202,7 @@ namespace ZenreTix.CRM.Data
             get
             {
                 AssociateTableInfo targetTable = TablesInfo.GetAssociateTableInfo() ;
-                SqlExpression onExpression = UpdatedAssociateId.Equal( targetTable.AssociateId );
+                Equal onExpression = UpdatedAssociateId.Equal( targetTable.AssociateId );
                 return new TargetedInnerJoin<AssociateTableInfo>( onExpression );
             }
         }

@@ -100,7 +100,7 @@ namespace ZenreTix.CRM.Data
                 // A new join is built on every get, comparing dashboard_id with the dashboard
                 // table's key.
                 DashboardTableInfo targetTable = TablesInfo.GetDashboardTableInfo() ;
-                SqlExpression onExpression = DashboardId.Equal( targetTable.DashboardId );
+                Equal onExpression = DashboardId.Equal( targetTable.DashboardId );
                 return new TargetedInnerJoin<DashboardTableInfo>( onExpression );
             }
         }
@@ -113,7 +113,7 @@ namespace ZenreTix.CRM.Data
             get
             {
                 AssociateTableInfo targetTable = TablesInfo.GetAssociateTableInfo() ;
-                SqlExpression onExpression = RegisteredAssociateId.Equal( targetTable.AssociateId );
+                Equal onExpression = RegisteredAssociateId.Equal( targetTable.AssociateId );
                 return new TargetedInnerJoin<AssociateTableInfo>( onExpression );
             }
         }
@@ -126,7 +126,7 @@ namespace ZenreTix.CRM.Data
             get
             {
                 AssociateTableInfo targetTable = TablesInfo.GetAssociateTableInfo() ;
-                SqlExpression onExpression = UpdatedAssociateId.Equal( targetTable.AssociateId );
+                Equal onExpression = UpdatedAssociateId.Equal( targetTable.AssociateId );
                 return new TargetedInnerJoin<AssociateTableInfo>( onExpression );
             }
         }

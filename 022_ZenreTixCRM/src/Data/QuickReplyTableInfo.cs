@@ -113,7 +113,7 @@ namespace ZenreTix.CRM.Data
             get
             {
                 AssociateTableInfo targetTable = TablesInfo.GetAssociateTableInfo() ;
-                SqlExpression onExpression = AssociateId.Equal( targetTable.AssociateId );
+                Equal onExpression = AssociateId.Equal( targetTable.AssociateId );
                 return new TargetedInnerJoin<AssociateTableInfo>( onExpression );
             }
         }
@@ -126,7 +126,7 @@ namespace ZenreTix.CRM.Data
             get
             {
                 AssociateTableInfo targetTable = TablesInfo.GetAssociateTableInfo() ;
-                SqlExpression onExpression = RegisteredAssociateId.Equal( targetTable.AssociateId );
+                Equal onExpression = RegisteredAssociateId.Equal( targetTable.AssociateId );
                 return new TargetedInnerJoin<AssociateTableInfo>( onExpression );
             }
         }
@@ -139,7 +139,7 @@ namespace ZenreTix.CRM.Data
             get
             {
                 AssociateTableInfo targetTable = TablesInfo.GetAssociateTableInfo() ;
-                SqlExpression onExpression = UpdatedAssociateId.Equal( targetTable.AssociateId );
+                Equal onExpression = UpdatedAssociateId.Equal( targetTable.AssociateId );
                 return new TargetedInnerJoin<AssociateTableInfo>( onExpression );
             }
         }

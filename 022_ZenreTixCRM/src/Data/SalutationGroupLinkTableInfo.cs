@@ -227,7 +227,7 @@ namespace ZenreTix.CRM.Data
 				SalutationTableInfo tableInfo = TablesInfo.GetSalutationTableInfo();
 				// Inner join to Salutation: a link whose salutation_id has no matching salutation
 				// is left out of the result.
-				ConditionPair j = this.SalutationId.Equal(tableInfo.SalutationId);
+				Equal j = this.SalutationId.Equal(tableInfo.SalutationId);
 				return new TargetedInnerJoin<SalutationTableInfo>(j);
 			}
 		}
@@ -242,7 +242,7 @@ namespace ZenreTix.CRM.Data
 				UserGroupTableInfo tableInfo = TablesInfo.GetUserGroupTableInfo();
 				// The group_id column joins to UserGroupId, so the linked group lives in the
 				// UserGroup table; an unmatched group_id drops the row.
-				ConditionPair j = this.GroupId.Equal(tableInfo.UserGroupId);
+				Equal j = this.GroupId.Equal(tableInfo.UserGroupId);
 				return new TargetedInnerJoin<UserGroupTableInfo>(j);
 			}
 		}
@@ -257,7 +257,7 @@ namespace ZenreTix.CRM.Data
 				AssociateTableInfo tableInfo = TablesInfo.GetAssociateTableInfo();
 				// Inner join on the creating user; a link whose registered_associate_id has no
 				// match in Associate is left out.
-				ConditionPair j = this.RegisteredAssociateId.Equal(tableInfo.AssociateId);
+				Equal j = this.RegisteredAssociateId.Equal(tableInfo.AssociateId);
 				return new TargetedInnerJoin<AssociateTableInfo>(j);
 			}
 		}
@@ -272,7 +272,7 @@ namespace ZenreTix.CRM.Data
 				AssociateTableInfo tableInfo = TablesInfo.GetAssociateTableInfo();
 				// Inner join on the last changing user; a link whose updated_associate_id has no
 				// match in Associate is left out.
-				ConditionPair j = this.UpdatedAssociateId.Equal(tableInfo.AssociateId);
+				Equal j = this.UpdatedAssociateId.Equal(tableInfo.AssociateId);
 				return new TargetedInnerJoin<AssociateTableInfo>(j);
 			}
 		}

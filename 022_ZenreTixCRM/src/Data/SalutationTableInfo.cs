@@ -265,7 +265,7 @@ namespace ZenreTix.CRM.Data
 				AssociateTableInfo tableInfo = TablesInfo.GetAssociateTableInfo();
 				// Inner join on the creating user: a row whose registered_associate_id has no
 				// match in Associate drops out of the result.
-				ConditionPair j = this.RegisteredAssociateId.Equal(tableInfo.AssociateId);
+				Equal j = this.RegisteredAssociateId.Equal(tableInfo.AssociateId);
 				return new TargetedInnerJoin<AssociateTableInfo>(j);
 			}
 		}
@@ -280,7 +280,7 @@ namespace ZenreTix.CRM.Data
 				AssociateTableInfo tableInfo = TablesInfo.GetAssociateTableInfo();
 				// Inner join on the last changing user: a row whose updated_associate_id has no
 				// match in Associate drops out of the result.
-				ConditionPair j = this.UpdatedAssociateId.Equal(tableInfo.AssociateId);
+				Equal j = this.UpdatedAssociateId.Equal(tableInfo.AssociateId);
 				return new TargetedInnerJoin<AssociateTableInfo>(j);
 			}
 		}
@@ -295,7 +295,7 @@ namespace ZenreTix.CRM.Data
 				SalutationGroupLinkTableInfo tableInfo = TablesInfo.GetSalutationGroupLinkTableInfo();
 				// Left outer join, so a salutation with no group links still appears, with the
 				// link columns empty.
-				ConditionPair j = this.SalutationId.Equal(tableInfo.SalutationId);
+				Equal j = this.SalutationId.Equal(tableInfo.SalutationId);
 				return new TargetedLeftOuterJoin<SalutationGroupLinkTableInfo>(j);
 			}
 		}
@@ -310,7 +310,7 @@ namespace ZenreTix.CRM.Data
 				SalutationHeadingLinkTableInfo tableInfo = TablesInfo.GetSalutationHeadingLinkTableInfo();
 				// Left outer join, so a salutation with no heading links still appears, with the
 				// link columns empty.
-				ConditionPair j = this.SalutationId.Equal(tableInfo.SalutationId);
+				Equal j = this.SalutationId.Equal(tableInfo.SalutationId);
 				return new TargetedLeftOuterJoin<SalutationHeadingLinkTableInfo>(j);
 			}
 		}

@@ -261,7 +261,7 @@ namespace ZenreTix.CRM.Data
 				AreaTableInfo tableInfo = TablesInfo.GetAreaTableInfo();
 				// Inner join to Area: a satellite whose area_id has no matching area is left out
 				// of the result.
-				ConditionPair j = this.AreaId.Equal(tableInfo.AreaId);
+				Equal j = this.AreaId.Equal(tableInfo.AreaId);
 				return new TargetedInnerJoin<AreaTableInfo>(j);
 			}
 		}
@@ -276,7 +276,7 @@ namespace ZenreTix.CRM.Data
 				ContactTableInfo tableInfo = TablesInfo.GetContactTableInfo();
 				// Inner join to Contact: a satellite whose contact_id has no matching contact is
 				// left out of the result.
-				ConditionPair j = this.ContactId.Equal(tableInfo.ContactId);
+				Equal j = this.ContactId.Equal(tableInfo.ContactId);
 				return new TargetedInnerJoin<ContactTableInfo>(j);
 			}
 		}
@@ -291,7 +291,7 @@ namespace ZenreTix.CRM.Data
 				AssociateTableInfo tableInfo = TablesInfo.GetAssociateTableInfo();
 				// Inner join on the creating user; a satellite whose registered_associate_id has
 				// no match in Associate is left out.
-				ConditionPair j = this.RegisteredAssociateId.Equal(tableInfo.AssociateId);
+				Equal j = this.RegisteredAssociateId.Equal(tableInfo.AssociateId);
 				return new TargetedInnerJoin<AssociateTableInfo>(j);
 			}
 		}
@@ -306,7 +306,7 @@ namespace ZenreTix.CRM.Data
 				AssociateTableInfo tableInfo = TablesInfo.GetAssociateTableInfo();
 				// Inner join on the last changing user; a satellite whose updated_associate_id has
 				// no match in Associate is left out.
-				ConditionPair j = this.UpdatedAssociateId.Equal(tableInfo.AssociateId);
+				Equal j = this.UpdatedAssociateId.Equal(tableInfo.AssociateId);
 				return new TargetedInnerJoin<AssociateTableInfo>(j);
 			}
 		}
@@ -321,7 +321,7 @@ namespace ZenreTix.CRM.Data
 				LicenseSatlLinkTableInfo tableInfo = TablesInfo.GetLicenseSatlLinkTableInfo();
 				// Left outer join, so a satellite with no LicenseSatlLink rows still appears, with
 				// the link columns empty.
-				ConditionPair j = this.SatelliteId.Equal(tableInfo.SatelliteId);
+				Equal j = this.SatelliteId.Equal(tableInfo.SatelliteId);
 				return new TargetedLeftOuterJoin<LicenseSatlLinkTableInfo>(j);
 			}
 		}

@@ -861,6 +861,11 @@ namespace ZenreTix.Data
             }
         }
 
+        /// <summary>
+        /// True while the database is being logged out; the caches wait for it to end before they load.
+        /// </summary>
+        public bool LogOutInProgress { get; internal set; }
+
         public string EJWwwFolder
         {
             get

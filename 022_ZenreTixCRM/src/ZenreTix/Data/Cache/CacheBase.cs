@@ -411,8 +411,8 @@ namespace ZenreTix.Data.Cache
 					try
 					{
 						Flush();
-                        SoLocalPrincipal lp = SoContext.CurrentPrincipal as SoLocalPrincipal;
-                        if (lp != null && lp.State == AuthorizationState.SchemaLocked)
+                        SoLocalPrincipal lp = SoContext.CurrentPrincipal?.Principal as SoLocalPrincipal;
+                        if (lp != null && lp.State == AuthorizationState.Authorizing)
                         {
                             SoStrongName.Permission.Assert();
                             using (ThreadManager.BeginIgnoreSentry())

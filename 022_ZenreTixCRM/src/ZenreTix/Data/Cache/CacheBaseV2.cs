@@ -62,6 +62,12 @@ public abstract class CacheBaseV2 : IInstanceContainerDisposable {
   }
 
   /// <summary>
+  /// Name of the instance container that holds this cache, as its SoInject attribute gives it.
+  /// </summary>
+  internal string InstanceContainerName
+    => ((SoInjectAttribute)Attribute.GetCustomAttribute(GetType(), typeof(SoInjectAttribute), true))?.InstanceContainer ?? InstanceContainers.Context;
+
+  /// <summary>
   /// Refreshes cache on absolute expiration.
   /// </summary>
   private void AbsoluteExpirationTimer_Elapsed(object sender, ElapsedEventArgs e) {

@@ -129,7 +129,7 @@ namespace ZenreTix.Data.Cache
 
 			using (ConnectionFactory.BeginUseRawConnection())
 			{
-				var tablesInfo = S.NewSelect(t => t.Name.In(cachedTables))
+				var tablesInfo = S.NewSelect<CacheInvalidationTableInfo>(t => t.Name.In(cachedTables))
 					.Records(t => new SQL.Argument[] { t.Name, t.Generation, t.CacheInvalidationId })
 					.Select(r => (Name: r.Table.Name[r], Generation: r.Table.Generation[r],
 						CacheInvalidationId: r.Table.CacheInvalidationId[r]));
@@ -285,7 +285,7 @@ namespace ZenreTix.Data.Cache
 			{
 				var allCaches = GetAllCachesByTableNames();
 				var ciTableEntries =
-					S.NewSelect().Records(t => new SQL.Argument[] { t.Name, t.Generation })
+					S.NewSelect<CacheInvalidationTableInfo>().Records(t => new SQL.Argument[] { t.Name, t.Generation })
 						.Select(r => (Name: r.Table.Name[r], Generation: r.Table.Generation[r]))
 						.Where(r => !_autoUpdateDisabled.TryGetValue(r.Name, out int i) || i < 1)
 						.ToArray();
