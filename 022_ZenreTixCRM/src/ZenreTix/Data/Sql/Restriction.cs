@@ -26,6 +26,12 @@ namespace ZenreTix.Data.SQL
         }
 
         /// <summary>
+        /// a &amp; b is a.And(b); a | b is a.Or(b).
+        /// </summary>
+        public static And operator &(Restriction left, Restriction right) { return left.And(right); }
+        public static Or operator |(Restriction left, Restriction right) { return left.Or(right); }
+
+        /// <summary>
         /// Generates a restriction for two restrictions, allows for And concatenation.
         /// </summary>
         /// <example>
