@@ -23,6 +23,11 @@ namespace ZenreTix.Data
             this.row = row;
             this.isNew = isNew;
         }
+        /// <summary>
+        /// The synchronous form of <see cref="DisposeAsync"/>; waits for it.
+        /// </summary>
+        public void Dispose() => DisposeAsync().AsTask().GetAwaiter().GetResult();
+
         public async ValueTask DisposeAsync()
         {
             if (row != null)

@@ -190,6 +190,19 @@ namespace ZenreTix.Data
             await QueryExectionExtensions.ExecuteNonQueryAsync(undo);
         }
 
+        // The synchronous forms the publish and freetext code use; each waits for its async twin.
+        public static bool IsAnyPublishEventActiveExcept(UDefType type) => new SystemEventHelper().IsAnyPublishEventActiveExceptAsync(type).GetAwaiter().GetResult();
+
+        public static bool IsPublishEventActive(UDefType type) => new SystemEventHelper().IsPublishEventActiveAsync(type).GetAwaiter().GetResult();
+
+        public static bool IsPublishStartEventActive(UDefType type) => new SystemEventHelper().IsPublishStartEventActiveAsync(type).GetAwaiter().GetResult();
+
+        public static SystemEventRow CreatePublishSystemEvent(UDefType type) => new SystemEventHelper().CreatePublishSystemEventAsync(type).GetAwaiter().GetResult();
+
+        public static void RemovePublishStartSystemEvent(UDefType type) => new SystemEventHelper().RemovePublishStartSystemEventAsync(type).GetAwaiter().GetResult();
+
+        public static ScopedSystemEvent CreateFreetextRebuildEvent() => CreateFreetextRebuildEventAsync().GetAwaiter().GetResult();
+
         public async Task<bool> IsAnyPublishEventActiveAsync()
         {
             // These checks read the system event cache, not the table, so they can lag behind

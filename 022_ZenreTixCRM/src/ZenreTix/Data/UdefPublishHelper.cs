@@ -574,7 +574,7 @@ namespace ZenreTix.Data
             var udefAdminRows = UDefFieldAdminCache.GetCurrent().GetFromType(type);
             int missingLastVersion = 0;
 
-            foreach (var row in udefAdminRows)
+            foreach (UDefFieldRow row in udefAdminRows)
             {
                 if (row.LastVersionId > 0)
                 {
