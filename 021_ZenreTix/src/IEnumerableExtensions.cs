@@ -44,5 +44,19 @@ namespace ZenreTix
             if (batch.Count > 0)
                 yield return batch;
         }
+
+        /// <summary>
+        /// As ToDictionaryPermissive, with a value selector: the last item with a key wins.
+        /// </summary>
+        public static Dictionary<TKey, TValue> ToDictionaryPermissive<TSource, TKey, TValue>(this IEnumerable<TSource> items, Func<TSource, TKey> keySelector, Func<TSource, TValue> valueSelector, IEqualityComparer<TKey> comparer = null)
+        {
+            var result = new Dictionary<TKey, TValue>(comparer ?? EqualityComparer<TKey>.Default);
+            if (items != null)
+            {
+                foreach (var item in items)
+                    result[keySelector(item)] = valueSelector(item);
+            }
+            return result;
+        }
     }
 }

@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Security.Claims;
 
@@ -28,6 +30,28 @@ namespace ZenreTix.Security.Claims
         {
             value = claims?.FirstOrDefault(c => c.Type == claimType)?.Value;
             return value != null;
+        }
+
+        /// <summary>
+        /// The value of the first claim of the given type as an integer (invariant culture, as
+        /// <see cref="ClaimsIdentityBuilder"/> writes it); false when there is none or it is no integer.
+        /// </summary>
+        public static bool TryGetInt32Value(this IEnumerable<Claim> claims, string claimType, out int value)
+        {
+            value = 0;
+            return claims.TryGetValue(claimType, out string text)
+                && int.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out value);
+        }
+
+        /// <summary>
+        /// The value of the first claim of the given type as a date (round-trip format, as
+        /// <see cref="ClaimsIdentityBuilder"/> writes it); false when there is none or it is no date.
+        /// </summary>
+        public static bool TryGetDateTimeValue(this IEnumerable<Claim> claims, string claimType, out DateTime value)
+        {
+            value = DateTime.MinValue;
+            return claims.TryGetValue(claimType, out string text)
+                && DateTime.TryParse(text, CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind, out value);
         }
     }
 }

@@ -122,10 +122,10 @@ public class ServicePreferenceMapper {
         // forceRowId 0 means every row of the table. A mapping whose ForceRowId is 0 applies to
         // any row, so shared columns are read for both password-rules rows 1 and 2.
         var confMappings = mapper.Mappings
-            .Where(m => StringComparer.OrdinalIgnoreCase.Equals(m.Key.Section, section) &&
+            .Where(m => StringComparer.OrdinalIgnoreCase.Equals(m.Key.Item1, section) &&
                         (m.Value.MappingType == fieldMapping || m.Value.MappingType == bitmaskMapping) &&
                         (forceRowId == 0 || m.Value.ForceRowId == 0 || m.Value.ForceRowId == forceRowId) &&
-                        (singleKey == "" || StringComparer.OrdinalIgnoreCase.Equals(m.Key.Key, singleKey)))
+                        (singleKey == "" || StringComparer.OrdinalIgnoreCase.Equals(m.Key.Item2, singleKey)))
             .ToArray();
 
         if (confMappings.Length == 0)
@@ -150,7 +150,7 @@ public class ServicePreferenceMapper {
                     // GetValue returns.
                     value = rec.GetValue(findConfig.Table[confMap.Value.ColumnName]).ToString();
                     if (confMap.Value.Decoder != null)
-                        value = confMap.Value.Decoder!(confMap.Key.Key, value);
+                        value = confMap.Value.Decoder(confMap.Key.Key, value);
                 } else if (confMap.Value.MappingType == bitmaskMapping) {
                     // FlagBitNo 3 gives mask 8, and the value becomes "1" or "0" depending on that
                     // bit only.
@@ -172,9 +172,9 @@ public class ServicePreferenceMapper {
 
         // Filter out mappings we need
         var regMappings = mapper.Mappings
-            .Where(m => StringComparer.OrdinalIgnoreCase.Equals(m.Key.Section, section))
+            .Where(m => StringComparer.OrdinalIgnoreCase.Equals(m.Key.Item1, section))
             .Where(m => m.Value.MappingType == ServicePreferenceMappings.PreferenceMappingType.Registry || m.Value.MappingType == ServicePreferenceMappings.PreferenceMappingType.RegistryConcat)
-            .Where(m => singleKey == "" || StringComparer.OrdinalIgnoreCase.Equals(m.Key.Key, singleKey))
+            .Where(m => singleKey == "" || StringComparer.OrdinalIgnoreCase.Equals(m.Key.Item2, singleKey))
             .ToArray();
 
         // Several concat mappings can share one RegId, so each row is queried once.
@@ -316,7 +316,7 @@ public class ServicePreferenceMapper {
     private async Task SaveEjUserFlagAsync(ServicePreferenceMappings.PreferenceMappingInfo mapping, string value, int ownerId, System.Threading.CancellationToken cancellationToken) {
         var assocCache = await this._cacheManager.GetOrCreateAsync<AssociateCache>(cancellationToken);
         var ejUserRow = await EjuserRow.GetFromIdxEjuserIdAsync(assocCache.GetAssociateEjUserId(ownerId), cancellationToken);
-        var boolValue = SoPreference.ParseBooleanPreference(value);
+        var boolValue = SoPreference.ParseBooleanPreference(value, false);
         var bitmask = 1 << mapping.FlagBitNo;
         // The column is unboxed straight to int, so it must hold an int.
         var flags = (int)ejUserRow[mapping.ColumnName];
@@ -385,7 +385,7 @@ public class ServicePreferenceMapper {
 
     private async Task SaveConfigFlagAsync(ServicePreferenceMappings.PreferenceMappingInfo mapping, string value, CancellationToken cancellationToken) {
         var row = await new ConfigRow.CustomSearch().ToConfigRowAsync(cancellationToken);
-        var boolValue = SoPreference.ParseBooleanPreference(value);
+        var boolValue = SoPreference.ParseBooleanPreference(value, false);
         var bitmask = 1 << mapping.FlagBitNo;
         if (boolValue)
             row.Flags |= bitmask;

@@ -107,9 +107,9 @@ namespace ZenreTix.Data
         {
             // Only the EjUser storage types are handled at user level.
             if (mappingType == PreferenceMappingType.EjUser || mappingType == PreferenceMappingType.EjUserFlag)
-                return PreferenceLevel.User;
+                return PreferenceLevel.Individual;
             else
-                return PreferenceLevel.Service;
+                return PreferenceLevel.SystemWide;
         }
 
         /// <summary>
@@ -202,9 +202,9 @@ namespace ZenreTix.Data
                 // The sections listed here default to user level and all others to service level.
                 // This is separate from MappedLevel, which decides by storage type.
                 if (kvp.Key.Item1 == "request" || kvp.Key.Item1 == "notification" || kvp.Key.Item1 == "notificationEmail" || kvp.Key.Item1 == "notificationSms")
-                    kvp.Value.DefLevel = PreferenceLevel.User;
+                    kvp.Value.DefLevel = PreferenceLevel.Individual;
                 else
-                    kvp.Value.DefLevel = PreferenceLevel.Service;
+                    kvp.Value.DefLevel = PreferenceLevel.SystemWide;
 
                 // The set ignores case, matching the dictionary's key comparison.
                 MappedSections.Add(kvp.Key.Item1);

@@ -102,7 +102,7 @@ namespace ZenreTix.Util
                     ? "https://api.eu.userflow.com/events"
                     : "https://api.userflow.com/events";
                 HttpResponseMessage userflowResponse = await HttpHelper.GetResponseAsync(userflowUrl, null, HttpHelper.RequestType.POST,
-                    userflowUserEvent, apiKey: _userflowApiKey, cancellationToken: cancellationToken);
+                    userflowUserEvent, bearerToken: _userflowApiKey, cancellationToken: cancellationToken);
                 if (!userflowResponse.IsSuccessStatusCode)
                 {
                     _logger.LogWarning("Failed to send event {trackEventEventName} to Userflow {userflowApiKey}: {responseReasonPhrase}", trackEvent.TrackEvent.EventName, _userflowLogKey, userflowResponse.ReasonPhrase);

@@ -76,7 +76,7 @@ namespace ZenreTix.Data.Dialect
 		{
 			// Only joins comparing two fields are accepted, and the right-hand field's table is
 			// the one that gets joined.
-			if (arg != null && ((Extensions.IsFieldInfo(arg.Compare.Right.GetType()) && Extensions.IsFieldInfo(arg.Compare.Left.GetType()))))
+			if (arg != null && ((arg.Compare.Right.GetType().IsFieldInfo() && arg.Compare.Left.GetType().IsFieldInfo())))
 			{
 				TableInfo table = ((FieldInfo)arg.Compare.Right).Parent;
 

@@ -46,6 +46,15 @@ namespace ZenreTix.Data.SQL
             set { _restriction = value; }
         }
 
+        /// <summary>
+        /// Adds a condition to the join with AND, as Select.RestrictionAnd does; a null addition is ignored.
+        /// </summary>
+        public void RestrictionAnd(Restriction additionalRestriction)
+        {
+            if (additionalRestriction != null)
+                _restriction = _restriction == null ? additionalRestriction : _restriction.And(additionalRestriction);
+        }
+
         protected internal override QueryElement[] GetSubElements()
         {
             return new QueryElement[] { _compare, _restriction };
