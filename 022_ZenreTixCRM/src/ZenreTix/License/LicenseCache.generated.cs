@@ -122,20 +122,20 @@ namespace ZenreTix.License
             await foreach (var row in ZenreTix.CRM.Rows.ModuleOwnerRecordDataExtensions.FromSelectAsync(S.NewSelect<ModuleOwnerTableInfo>(), cancellationToken))
             {
                 // Add throws on a repeated owner name or id, which aborts the whole load.
-                moduleOwnersFromName.Add(row.Name, row);
+                moduleOwnersFromName.Add(row.OwnerName, row);
                 moduleOwnersFromId.Add(row.ModuleOwnerId, row);
-                moduleLicensesFromName.Add(row.Name, new Dictionary<string, ModuleLicenseRecordData>());
+                moduleLicensesFromName.Add(row.OwnerName, new Dictionary<string, ModuleLicenseRecordData>());
             }
 
             await foreach (var r in ZenreTix.CRM.Rows.ModuleLicenseRecordDataExtensions.FromSelectAsync(S.NewSelect<ModuleLicenseTableInfo>(), cancellationToken))
             {
                 // A module whose owner id does not match a loaded owner is kept only in the id
                 // map.
-                var name = (r.ModuleOwnerId.HasValue && moduleOwnersFromId.TryGetValue(r.ModuleOwnerId.Value, out var ownerRow)) ? ownerRow.Name : null;
+                var name = moduleOwnersFromId.TryGetValue(r.ModuleOwnerId, out var ownerRow) ? ownerRow.OwnerName : null;
                 if (name != null)
                     moduleLicensesFromName[name].Add(r.ModuleName, r);
 
-                if (r.ModuleOwnerId == null)
+                if (r.ModuleOwnerId == 0)
                     siteLicenses.Add(r);
 
                 moduleLicensesFromId.Add(r.ModuleLicenseId, r);
@@ -150,11 +150,10 @@ namespace ZenreTix.License
             _siteLicenses = siteLicenses;
 
             //Populate cache lookup to making login right checking faster and smarter.
-            _userLoginRightModule = SetLoginRightModules(UserType.Associate
-                , UserType.FloatingNamed
-                , UserType.Outlook
-                , UserType.CrmIpad
-                , UserType.CrmIphone);
+            _userLoginRightModule = SetLoginRightModules(UserType.LoginUser
+                , UserType.SubstituteUser
+                , UserType.SystemUser
+                , UserType.AnonymousUser);
         }
 
         /// <summary>
@@ -183,18 +182,18 @@ namespace ZenreTix.License
 
             foreach (var row in S.NewSelect<ModuleOwnerTableInfo>().FromSelect())
             {
-                moduleOwnersFromName.Add(row.Name, row);
+                moduleOwnersFromName.Add(row.OwnerName, row);
                 moduleOwnersFromId.Add(row.ModuleOwnerId, row);
-                moduleLicensesFromName.Add(row.Name, new Dictionary<string, ModuleLicenseRecordData>());
+                moduleLicensesFromName.Add(row.OwnerName, new Dictionary<string, ModuleLicenseRecordData>());
             }
 
             foreach (var r in ZenreTix.CRM.Rows.ModuleLicenseRecordDataExtensions.FromSelect(S.NewSelect<ModuleLicenseTableInfo>()))
             {
-                var name = (r.ModuleOwnerId.HasValue && moduleOwnersFromId.TryGetValue(r.ModuleOwnerId.Value, out var ownerRow)) ? ownerRow.Name : null;
+                var name = moduleOwnersFromId.TryGetValue(r.ModuleOwnerId, out var ownerRow) ? ownerRow.OwnerName : null;
                 if (name != null)
                     moduleLicensesFromName[name].Add(r.ModuleName, r);
 
-                if (r.ModuleOwnerId == null)
+                if (r.ModuleOwnerId == 0)
                     siteLicenses.Add(r);
 
                 moduleLicensesFromId.Add(r.ModuleLicenseId, r);
@@ -207,11 +206,10 @@ namespace ZenreTix.License
             _siteLicenses = siteLicenses;
 
             //Populate cache lookup to making login right checking faster and smarter.
-            _userLoginRightModule = SetLoginRightModules(UserType.Associate
-                , UserType.FloatingNamed
-                , UserType.Outlook
-                , UserType.CrmIpad
-                , UserType.CrmIphone);
+            _userLoginRightModule = SetLoginRightModules(UserType.LoginUser
+                , UserType.SubstituteUser
+                , UserType.SystemUser
+                , UserType.AnonymousUser);
         }
     }
 }

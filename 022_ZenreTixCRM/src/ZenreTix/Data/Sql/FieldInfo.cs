@@ -172,18 +172,18 @@ namespace ZenreTix.Data.SQL
         public override object Clone() { return new Int32FieldInfo(this); }
 
         // Comparisons with a value give the restriction, as Equal(), UnEqual() etc. do: t.Id == 5.
-        public static Equal operator ==(Int32FieldInfo field, int value) { return field.Equal(S.Parameter(value)); }
-        public static UnEqual operator !=(Int32FieldInfo field, int value) { return field.UnEqual(S.Parameter(value)); }
-        public static GreaterThan operator >(Int32FieldInfo field, int value) { return field.GreaterThan(S.Parameter(value)); }
-        public static LessThan operator <(Int32FieldInfo field, int value) { return field.LessThan(S.Parameter(value)); }
-        public static GreaterThanOrEqual operator >=(Int32FieldInfo field, int value) { return field.GreaterThanOrEqual(S.Parameter(value)); }
-        public static LessThanOrEqual operator <=(Int32FieldInfo field, int value) { return field.LessThanOrEqual(S.Parameter(value)); }
-        public static Equal operator ==(Int32FieldInfo field, Parameter value) { return field.Equal(value); }
-        public static UnEqual operator !=(Int32FieldInfo field, Parameter value) { return field.UnEqual(value); }
-        public static GreaterThan operator >(Int32FieldInfo field, Parameter value) { return field.GreaterThan(value); }
-        public static LessThan operator <(Int32FieldInfo field, Parameter value) { return field.LessThan(value); }
-        public static GreaterThanOrEqual operator >=(Int32FieldInfo field, Parameter value) { return field.GreaterThanOrEqual(value); }
-        public static LessThanOrEqual operator <=(Int32FieldInfo field, Parameter value) { return field.LessThanOrEqual(value); }
+        public static Compare operator ==(Int32FieldInfo field, int value) { return field.Equal(S.Parameter(value)); }
+        public static Compare operator !=(Int32FieldInfo field, int value) { return field.UnEqual(S.Parameter(value)); }
+        public static Compare operator >(Int32FieldInfo field, int value) { return field.GreaterThan(S.Parameter(value)); }
+        public static Compare operator <(Int32FieldInfo field, int value) { return field.LessThan(S.Parameter(value)); }
+        public static Compare operator >=(Int32FieldInfo field, int value) { return field.GreaterThanOrEqual(S.Parameter(value)); }
+        public static Compare operator <=(Int32FieldInfo field, int value) { return field.LessThanOrEqual(S.Parameter(value)); }
+        public static Compare operator ==(Int32FieldInfo field, Parameter value) { return field.Equal(value); }
+        public static Compare operator !=(Int32FieldInfo field, Parameter value) { return field.UnEqual(value); }
+        public static Compare operator >(Int32FieldInfo field, Parameter value) { return field.GreaterThan(value); }
+        public static Compare operator <(Int32FieldInfo field, Parameter value) { return field.LessThan(value); }
+        public static Compare operator >=(Int32FieldInfo field, Parameter value) { return field.GreaterThanOrEqual(value); }
+        public static Compare operator <=(Int32FieldInfo field, Parameter value) { return field.LessThanOrEqual(value); }
     }
 
     /// <summary>
@@ -214,10 +214,10 @@ namespace ZenreTix.Data.SQL
         public override object Clone() { return new UInt16FieldInfo(this); }
 
         // Comparisons with a value give the restriction, as Equal(), UnEqual() etc. do: t.Id == 5.
-        public static Equal operator ==(UInt16FieldInfo field, int value) { return field.Equal(S.Parameter(value)); }
-        public static UnEqual operator !=(UInt16FieldInfo field, int value) { return field.UnEqual(S.Parameter(value)); }
-        public static Equal operator ==(UInt16FieldInfo field, Parameter value) { return field.Equal(value); }
-        public static UnEqual operator !=(UInt16FieldInfo field, Parameter value) { return field.UnEqual(value); }
+        public static Compare operator ==(UInt16FieldInfo field, int value) { return field.Equal(S.Parameter(value)); }
+        public static Compare operator !=(UInt16FieldInfo field, int value) { return field.UnEqual(S.Parameter(value)); }
+        public static Compare operator ==(UInt16FieldInfo field, Parameter value) { return field.Equal(value); }
+        public static Compare operator !=(UInt16FieldInfo field, Parameter value) { return field.UnEqual(value); }
     }
 
     /// <summary>
@@ -248,10 +248,10 @@ namespace ZenreTix.Data.SQL
         public override object Clone() { return new DateTimeFieldInfo(this); }
 
         // Comparisons with a value give the restriction, as Equal(), UnEqual() etc. do: t.Id == 5.
-        public static GreaterThan operator >(DateTimeFieldInfo field, DateTime value) { return field.GreaterThan(S.Parameter(value)); }
-        public static LessThan operator <(DateTimeFieldInfo field, DateTime value) { return field.LessThan(S.Parameter(value)); }
-        public static GreaterThanOrEqual operator >=(DateTimeFieldInfo field, DateTime value) { return field.GreaterThanOrEqual(S.Parameter(value)); }
-        public static LessThanOrEqual operator <=(DateTimeFieldInfo field, DateTime value) { return field.LessThanOrEqual(S.Parameter(value)); }
+        public static Compare operator >(DateTimeFieldInfo field, DateTime value) { return field.GreaterThan(S.Parameter(value)); }
+        public static Compare operator <(DateTimeFieldInfo field, DateTime value) { return field.LessThan(S.Parameter(value)); }
+        public static Compare operator >=(DateTimeFieldInfo field, DateTime value) { return field.GreaterThanOrEqual(S.Parameter(value)); }
+        public static Compare operator <=(DateTimeFieldInfo field, DateTime value) { return field.LessThanOrEqual(S.Parameter(value)); }
     }
 
     /// <summary>
