@@ -405,14 +405,14 @@ namespace ZenreTix.Data.Cache
 		/// </summary>
 		public void Refresh()
 		{
-			using (var timer = new SoTimer(SoTimerType.Diagnostics, "Cache.Refresh", new DeferredToString(_name)))
+			using (var timer = new SoTimer(SoTimerType.Cache, "Cache.Refresh", new DeferredToString(_name)))
 			{
 				_lock.WithWriterLock(() => {
 					try
 					{
 						Flush();
-                        SoLocalPrincipal lp = SoContext.CurrentPrincipal as SoLocalPrincipal;
-                        if (lp != null && lp.State == AuthorizationState.SchemaLocked)
+                        SoLocalPrincipal lp = SoContext.CurrentPrincipal?.Principal as SoLocalPrincipal;
+                        if (lp != null && lp.State == AuthorizationState.Authorizing)
                         {
                             SoStrongName.Permission.Assert();
                             using (ThreadManager.BeginIgnoreSentry())
