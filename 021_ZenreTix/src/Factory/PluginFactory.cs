@@ -23,6 +23,21 @@ namespace ZenreTix.Factory
             return null;
         }
 
+        /// <summary>
+        /// Creates the plugin registered for <paramref name="type"/> under <paramref name="name"/>
+        /// through the service provider; null when none is registered.
+        /// </summary>
+        public static object Create(IServiceProvider serviceProvider, Type type, string name)
+        {
+            PluginInfo info = GetPluginInfo(type, name);
+            if (info == null)
+                return null;
+            if (serviceProvider == null)
+                return info.Create();
+            return serviceProvider.GetService(info.PluginImplementationType)
+                   ?? ActivatorUtilities.CreateInstance(serviceProvider, info.PluginImplementationType);
+        }
+
         public static TPlugin Create<TPlugin>(string name) where TPlugin : class, IPlugin
         {
             PluginInfo info = GetPluginInfo(typeof(TPlugin), name);

@@ -180,7 +180,7 @@ namespace ZenreTix.CRM.Security
 
                     reason = "[SR_SENTRY_GHOST]";
                 }
-                else if (SoContext.CurrentPrincipal.GetUserType() == License.UserType.Rep &&
+                else if (SoContext.CurrentPrincipal.GetUserType() == License.UserType.LoginUser &&
                          assocId > 0 &&
                          !ClassFactory.CreateRequired<ICacheManager>().GetOrCreate<FunctionRightCache>().HasFunctionRight("see-other-companies-associates") &&
                          !assocCache.IsUserInSameContact(assocId) && 
@@ -209,28 +209,28 @@ namespace ZenreTix.CRM.Security
                     }
                     switch (ownership)
                     {
-                        case EOwnershipIndex.RepRightIndex_Owner:
+                        case EOwnershipIndex.Owner:
                             reason = $"[SR_SENTRY_ROLE] '{SoContext.CurrentPrincipal.GetRoleName()}'";
                             break;
-                        case EOwnershipIndex.RepRightIndex_Group:
+                        case EOwnershipIndex.Group:
                             reason = "[SR_SENTRY_GROUP]";
                             break;
-                        case EOwnershipIndex.RepRightIndex_OtherGroup:
+                        case EOwnershipIndex.OtherGroup:
                             reason = "[SR_SENTRY_OTHERGROUP]";
                             break;
-                        case EOwnershipIndex.RepRightIndex_Other:
+                        case EOwnershipIndex.Other:
                             reason = "[SR_SENTRY_OTHER]";
                             break;
-                        case EOwnershipIndex.RepRightIndex_External:
+                        case EOwnershipIndex.External:
                             reason = "[SR_SENTRY_EXTERNAL]";
                             break;
-                        case EOwnershipIndex.RepRightIndex_Anonymous:
+                        case EOwnershipIndex.Anonymous:
                             reason = "[SR_SENTRY_ANONYMOUS]";
                             break;
-                        case EOwnershipIndex.RepRightIndex_MyCompany:
+                        case EOwnershipIndex.MyCompany:
                             reason = "[SR_SENTRY_MYCOMPANY]";
                             break;
-                        case EOwnershipIndex.RepRightIndex_CustomObject:
+                        case EOwnershipIndex.CustomObjects:
                             reason ="[SR_SENTRY_CUSTOM_OBJECTS]";
                             break;
                     }
@@ -462,7 +462,7 @@ namespace ZenreTix.CRM.Security
                     {
                         reftablehasdelsupport = true;
                     }
-                    bool tableIsNotUdefTable  = ClassFactory.CreateRequired<IUdefHelper>().GetUdefType(table) != UDefType.UDefRowsTable;
+                    bool tableIsNotUdefTable  = ClassFactory.CreateRequired<IUdefHelper>().GetUdefType(table) != UDefType.Invalid;
 
                     var user = SoContext.CurrentPrincipal;
                     

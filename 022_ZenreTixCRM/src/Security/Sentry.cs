@@ -133,7 +133,7 @@ public abstract partial class Sentry : ICloneable
         if (principal == null)
             return true;
 
-        var isMigrate = principal.GetUserType() == UserType.Migrate;
+        var isMigrate = principal.GetUserType() == UserType.SystemUser;
         if (isMigrate) return true;
         if (Ignore()) return true;
         return false;
@@ -396,7 +396,7 @@ public abstract partial class Sentry : ICloneable
     public static EOwnershipIndex GetRecordOwnershipIndex(int assocId, int groupId)
     {
         if (assocId == 0 && groupId == 0)
-            return EOwnershipIndex.MyEndUser;
+            return EOwnershipIndex.Owner;
 
         var cacheKey = $"GROI: {assocId}.{groupId}";
         var cachedItem = SoContext.CurrentPrincipal.TryGetCachedItem<EOwnershipIndex>(cacheKey, out var item);
@@ -432,9 +432,9 @@ public abstract partial class Sentry : ICloneable
                 rel = UserGroupCache.GroupRelation.InMySecondaryGroup;
             }
 
-            if (rel == UserGroupCache.GroupRelation.NotRelated)
+            if (rel == UserGroupCache.GroupRelation.NoGroupsInCommon)
             {
-                return EOwnershipIndex.NotRelated;
+                return EOwnershipIndex.OtherGroup;
             }
         }
 
@@ -444,72 +444,72 @@ public abstract partial class Sentry : ICloneable
         // Checks run in order and the first match wins; for an Employee the own-associate test
         // comes before the group tests, so a user's own record is MyEndUser even inside their
         // primary group. Any case that matches nothing ends as NotRelated.
-        switch (cp.GetRoleType())
+        switch ((RoleType)cp.GetRoleType())
         {
             case RoleType.Employee:
                 if (cp.GetAssociateId() == assocId)
                 {
-                    return EOwnershipIndex.MyEndUser;
+                    return EOwnershipIndex.Owner;
                 }
 
                 if (rel == UserGroupCache.GroupRelation.InMyPrimaryGroup)
                 {
-                    return EOwnershipIndex.MyPrimaryGroup;
+                    return EOwnershipIndex.Group;
                 }
 
                 if (rel == UserGroupCache.GroupRelation.InMySecondaryGroup)
                 {
-                    return EOwnershipIndex.MySecondaryGroup;
+                    return EOwnershipIndex.Other;
                 }
 
-                if (assocType == AssociateType.EndUser)
+                if (assocType == AssociateType.ExternalPerson)
                 {
-                    return EOwnershipIndex.MyContactPersons;
+                    return EOwnershipIndex.External;
                 }
 
-                if (assocType == AssociateType.Role)
+                if (assocType == AssociateType.Anonymous)
                 {
-                    return EOwnershipIndex.MyRolePerson;
+                    return EOwnershipIndex.Anonymous;
                 }
                 break;
 
-            case RoleType.EndUser:
+            case RoleType.ExternalUser:
                 if (cp.GetAssociateId() == assocId)
                 {
-                    return EOwnershipIndex.MyEndUser;
+                    return EOwnershipIndex.Owner;
                 }
 
-                if (assocType == AssociateType.Role)
+                if (assocType == AssociateType.Anonymous)
                 {
-                    return EOwnershipIndex.MyRolePerson;
+                    return EOwnershipIndex.Anonymous;
                 }
 
-                if (assocType == AssociateType.SystemAssociate)
+                if (assocType == AssociateType.System)
                 {
-                    return EOwnershipIndex.NotRelated;
+                    return EOwnershipIndex.OtherGroup;
                 }
 
                 if (assocCache.IsUserInSameContact(assocId))
                 {
-                    return EOwnershipIndex.SameContactPersons;
+                    return EOwnershipIndex.MyCompany;
                 }
 
-                if (assocType == AssociateType.EndUser)
+                if (assocType == AssociateType.ExternalPerson)
                 {
-                    return EOwnershipIndex.MyContactPersons;
+                    return EOwnershipIndex.External;
                 }
 
                 break;
 
-            case RoleType.Role:
-                if (assocType == AssociateType.EndUser)
+            case RoleType.Anonymous:
+                if (assocType == AssociateType.ExternalPerson)
                 {
-                    return EOwnershipIndex.MyContactPersons;
+                    return EOwnershipIndex.External;
                 }
 
-                if (assocType == AssociateType.Role)
+                if (assocType == AssociateType.Anonymous)
                 {
-                    return EOwnershipIndex.MyEndUser;
+                    return EOwnershipIndex.Owner;
                 }
 
                 break;
@@ -523,7 +523,7 @@ public abstract partial class Sentry : ICloneable
                 throw new SoSentryException("Unexpected role type, please contact sdk@vendor.example (AssociateId=" + assocId + ", GroupId=" + groupId + ").");
         }
 
-        return EOwnershipIndex.NotRelated;
+        return EOwnershipIndex.OtherGroup;
     }
 
     protected void MapTableToFieldRights(TableInfo tableInfo, TableRight tableRight, FieldInfo[] fieldInfos = null)
@@ -766,7 +766,7 @@ public abstract partial class Sentry : ICloneable
         if (isAssociate && !includeExternalUsers)
         {
             var associateId = cache.GetPersonAssociateId(personId);
-            if (associateId > 0 && (cache.GetAssociateType(associateId) == AssociateType.EndUser))
+            if (associateId > 0 && (cache.GetAssociateType(associateId) == AssociateType.ExternalPerson))
             {
                 isAssociate = false;
             }
@@ -825,7 +825,7 @@ public abstract partial class Sentry : ICloneable
                 return r;
             }
 
-            if (rr.TryGetValue(EOwnershipIndex.MyRolePerson, out r))
+            if (rr.TryGetValue(EOwnershipIndex.Anonymous, out r))
             {
                 return r;
             }
@@ -834,7 +834,7 @@ public abstract partial class Sentry : ICloneable
                 return ETableRight.None;
         }
 
-        public bool HasAtLeastRead(int tableNumber, EOwnershipIndex[] relations)
+        public bool HasAtLeastRead(int tableNumber, params EOwnershipIndex[] relations)
         {
             return HasAtLeastRead(SoContext.CurrentPrincipal.GetRoleId(), tableNumber, relations);
         }

@@ -72,6 +72,11 @@ namespace ZenreTix.CRM.Security
 			get { return (_mask & ETableRight.Update) == ETableRight.Update; }
 		}
 
+		public bool HasRead { get { return CanDo(ETableRight.Select); } }
+		public bool HasUpdate { get { return CanDo(ETableRight.Update); } }
+		public bool HasInsert { get { return CanDo(ETableRight.Insert); } }
+		public bool HasDelete { get { return CanDo(ETableRight.Delete); } }
+
 		/// <summary>
 		/// True when any one of the requested bits is granted.
 		/// </summary>
@@ -125,6 +130,72 @@ namespace ZenreTix.CRM.Security
 			if (string.IsNullOrEmpty(r1))
 				return r2;
 			return r1.EndsWith("\n") ? r1 + r2 : r1 + "\n" + r2;
+		}
+
+		/// <summary>
+		/// True when only a filtered read is granted: Filtering without Select.
+		/// </summary>
+		public bool HasReadFiltered
+		{
+			get { return (_mask & ETableRight.RF) == ETableRight.Filtering; }
+		}
+
+		/// <summary>
+		/// True when update or restricted update is granted.
+		/// </summary>
+		public bool IsUpdateRestricted
+		{
+			get { return CanUpdateSome(_mask); }
+		}
+
+		// Mask helpers the sentries use on a bare ETableRight.
+
+		public static bool CanRead(ETableRight right)
+		{
+			return (right & ETableRight.Select) != 0;
+		}
+
+		public static bool CanUpdate(ETableRight right)
+		{
+			return (right & ETableRight.Update) != 0;
+		}
+
+		/// <summary>
+		/// True when update or restricted update is granted.
+		/// </summary>
+		public static bool CanUpdateSome(ETableRight right)
+		{
+			return (right & ETableRight.URU) != 0;
+		}
+
+		public static bool CanInsert(ETableRight right)
+		{
+			return (right & ETableRight.Insert) != 0;
+		}
+
+		public static bool CanDelete(ETableRight right)
+		{
+			return (right & ETableRight.Delete) != 0;
+		}
+
+		public static ETableRight Add(ETableRight right, ETableRight added)
+		{
+			return right | added;
+		}
+
+		public static ETableRight Subtract(ETableRight right, ETableRight removed)
+		{
+			return right & ~removed;
+		}
+
+		public static ETableRight And(ETableRight right1, ETableRight right2)
+		{
+			return right1 & right2;
+		}
+
+		public static ETableRight Or(ETableRight right1, ETableRight right2)
+		{
+			return right1 | right2;
 		}
 
 		public override string ToString()
