@@ -24,6 +24,20 @@ namespace ZenreTix
         }
 
         /// <summary>
+        /// True when the sequence holds at least one of the candidates.
+        /// </summary>
+        public static bool ContainsAny<T>(this IEnumerable<T> items, IEnumerable<T> candidates)
+        {
+            var set = new HashSet<T>(items);
+            foreach (var candidate in candidates)
+            {
+                if (set.Contains(candidate))
+                    return true;
+            }
+            return false;
+        }
+
+        /// <summary>
         /// The items in consecutive batches of at most <paramref name="size"/> items.
         /// </summary>
         public static IEnumerable<IEnumerable<T>> Batch<T>(this IEnumerable<T> items, int size)

@@ -47,7 +47,7 @@ namespace ZenreTix.CRM.Security
 			get
 			{
 				AppointmentType type = (AppointmentType)(short)GetIntField(_queryInfo.MainTable.Type);
-				return type == AppointmentType.Letter || type == AppointmentType.CampaignResponse || type == AppointmentType.Upload || type == AppointmentType.AcceptedUpload;
+				return type == AppointmentType.Document || type == AppointmentType.SavedReport || type == AppointmentType.MergeDraft || type == AppointmentType.MergeFinal;
 			}
 		}
 
@@ -59,9 +59,9 @@ namespace ZenreTix.CRM.Security
 				// appointments against the appointment table's, both at this row's ownership
 				// level.
 				if(IsDocument)
-					return ClassFactory.CreateRequired<Data.Cache.ICacheManager>().GetOrCreate<DataRightCache>().GetTableRight(_documentTable.Definition.TableNumber, GetRecordOwnershipIndex());
+					return ClassFactory.CreateRequired<ZenreTix.Data.Cache.ICacheManager>().GetOrCreate<DataRightCache>().GetTableRight(_documentTable.Definition.TableNumber, GetRecordOwnershipIndex());
 				else
-					return ClassFactory.CreateRequired<Data.Cache.ICacheManager>().GetOrCreate<DataRightCache>().GetTableRight(MainTable.Definition.TableNumber, GetRecordOwnershipIndex());
+					return ClassFactory.CreateRequired<ZenreTix.Data.Cache.ICacheManager>().GetOrCreate<DataRightCache>().GetTableRight(MainTable.Definition.TableNumber, GetRecordOwnershipIndex());
 			}
 		}
 
@@ -206,7 +206,7 @@ namespace ZenreTix.CRM.Security
 						// Owners may delete their own overdue entries or ones registered today,
 						// even if the role rights do not grant Delete.
 						if(associateId == SoContext.CurrentPrincipal.GetAssociateId())
-							if(status == AppointmentStatus.Overdue || Registered.Date == DateTime.Today)
+							if(status == AppointmentStatus.NotStarted || Registered.Date == DateTime.Today)
 								right = TableRight.Add(right, ETableRight.Delete);
 					}
 				}
@@ -419,10 +419,10 @@ namespace ZenreTix.CRM.Security
 
 		public override Sentry GetRowSentry()
 		{
-			EOwnershipIndex[] candidates = new EOwnershipIndex[] { EOwnershipIndex.All, EOwnershipIndex.MyGroup, EOwnershipIndex.OtherGroup, EOwnershipIndex.Mine, EOwnershipIndex.None, EOwnershipIndex.SelfEntered };
+			EOwnershipIndex[] candidates = new EOwnershipIndex[] { EOwnershipIndex.Owner, EOwnershipIndex.Group, EOwnershipIndex.OtherGroup, EOwnershipIndex.Other, EOwnershipIndex.External, EOwnershipIndex.Anonymous };
 			// Skips the per-row check when the role can read appointments at every ownership
 			// level.
-			if(IgnoreRowSentry() && ClassFactory.CreateRequired<Data.Cache.ICacheManager>().GetOrCreate<DataRightCache>().HasAtLeastRead(MainTable.DictionaryTableNumber, candidates))
+			if(IgnoreRowSentry() && ClassFactory.CreateRequired<ZenreTix.Data.Cache.ICacheManager>().GetOrCreate<DataRightCache>().HasAtLeastRead(MainTable.DictionaryTableNumber, candidates))
 				return null;
 			return new AppointmentSentry(_queryInfo);
 		}

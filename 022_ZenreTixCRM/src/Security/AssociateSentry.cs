@@ -64,12 +64,12 @@ namespace ZenreTix.CRM.Security
         {
             switch (userType)
             {
-                case UserType.ContactUser:
+                case UserType.LoginUser:
                     return SoContext.CurrentPrincipal.GetUserType() == UserType.SystemUser || // system user can manage
                            SoContext.CurrentPrincipal.HasFunctionRight("admin-all") || // if you have admin-all you can change it
                            SoContext.CurrentPrincipal.HasFunctionRight("admin-users");
 
-                case UserType.ExternalUser:
+                case UserType.SubstituteUser:
                     return SoContext.CurrentPrincipal.GetUserType() == UserType.SystemUser || // system user can manage
                            SoContext.CurrentPrincipal.HasFunctionRight("admin-all") || // if you have admin-all you can change it
                            SoContext.CurrentPrincipal.HasLicense("zenretix.admin-extern-user");
@@ -86,7 +86,7 @@ namespace ZenreTix.CRM.Security
                            SoContext.CurrentPrincipal.HasFunctionRight("admin-all") || // if you have admin-all you can change it
                            SoContext.CurrentPrincipal.HasFunctionRight("admin-users") ||
                            SoContext.CurrentPrincipal.HasLicense("zenretix.admin-anonymous-user");
-                case UserType.LocationUser:
+                case UserType.NonLoginUser:
                     return SoContext.CurrentPrincipal.GetUserType() == UserType.SystemUser || // system user can manage
                            SoContext.CurrentPrincipal.HasFunctionRight("admin-all") || // if you have admin-all you can change it
                            SoContext.CurrentPrincipal.HasFunctionRight("admin-lists"); // list managers can manage locations
@@ -229,13 +229,13 @@ namespace ZenreTix.CRM.Security
                 typeRight = EFieldRight.UIHintMandatory;
                 // A principal who may manage any user type may fill in every interesting Associate
                 // field when creating a contact user.
-                if (UserType == UserType.ContactUser)
+                if (UserType == UserType.LoginUser)
                 {
-                    if (CanPrincipalManage(UserType.ContactUser) ||
-                        CanPrincipalManage(UserType.ExternalUser) ||
+                    if (CanPrincipalManage(UserType.LoginUser) ||
+                        CanPrincipalManage(UserType.SubstituteUser) ||
                         CanPrincipalManage(UserType.SystemUser) ||
                         CanPrincipalManage(UserType.AnonymousUser) ||
-                        CanPrincipalManage(UserType.LocationUser))
+                        CanPrincipalManage(UserType.NonLoginUser))
                     {
                         foreach (FieldInfo member in GetInterestingFieldsInTable(_queryInfo.MainTable))
                         {
@@ -253,8 +253,8 @@ namespace ZenreTix.CRM.Security
             // location users are left as they are.
             switch (userType)
             {
-                case UserType.ContactUser:
-                case UserType.ExternalUser:
+                case UserType.LoginUser:
+                case UserType.SubstituteUser:
                 case UserType.AnonymousUser:
                     TableRight userRoleRight = _tableRights[_queryInfo.UserRoleLinkTableInfo];
                     var fields = GetInterestingFieldsInTable(_queryInfo.UserRoleLinkTableInfo);
@@ -281,7 +281,7 @@ namespace ZenreTix.CRM.Security
                 _fieldRights[MainTable.Type] &= RightsFactory.Get(required | EFieldRight.Read, "[SR_USERS_MUST_HAVE_TYPE]");
 
             // Only location users may have the location flag set; for all others it is read-only.
-            if (userType != UserType.LocationUser && interestingFields.Contains(MainTable.IsLocation))
+            if (userType != UserType.NonLoginUser && interestingFields.Contains(MainTable.IsLocation))
                 _fieldRights[MainTable.IsLocation] &= RightsFactory.Get(EFieldRight.Read, "[SR_ONLY_RESOURCES_CAN_BE_LOCATION]");
 
             if (interestingFields.Contains(MainTable.Deleted))
@@ -295,7 +295,7 @@ namespace ZenreTix.CRM.Security
             // group, which follows the group mask and becomes mandatory.
             switch (userType)
             {
-                case UserType.ContactUser:
+                case UserType.LoginUser:
                     if (interestingFields.Contains(MainTable.PersonId))
                         _fieldRights[MainTable.PersonId] &= RightsFactory.Get(required | EFieldRight.Read, "[SR_ASSOCIATE_MUST_HAVE_PERSON]");
 
@@ -304,7 +304,7 @@ namespace ZenreTix.CRM.Security
 
                     break;
 
-                case UserType.ExternalUser:
+                case UserType.SubstituteUser:
 
                     if (interestingFields.Contains(MainTable.PersonId))
                         _fieldRights[MainTable.PersonId] &= RightsFactory.Get(required | EFieldRight.Read, "[SR_EXTPERS_MUST_HAVE_PERSON]");
@@ -350,13 +350,13 @@ namespace ZenreTix.CRM.Security
         /// </summary>
         public override Sentry GetRowSentry()
         {
-            var ownersToCheck = new[] { EOwnershipIndex.User, EOwnershipIndex.UserGroup, EOwnershipIndex.Team, EOwnershipIndex.Database, EOwnershipIndex.Employee, EOwnershipIndex.Anonymous };
+            var ownersToCheck = new[] { EOwnershipIndex.Owner, EOwnershipIndex.Group, EOwnershipIndex.Other, EOwnershipIndex.OtherGroup, EOwnershipIndex.External, EOwnershipIndex.Anonymous };
             if (IgnoreRowSentry() && 
                 ClassFactory.CreateRequired<ICacheManager>().GetOrCreate<Sentry.DataRightCache>().HasAtLeastRead(MainTable.DictionaryTableNumber, ownersToCheck))
             {
                 var principal = SoContext.CurrentPrincipal;
                 // With no principal, or any type other than contact user, no row sentry is needed.
-                if (principal == null || principal.GetUserType() != UserType.ContactUser)
+                if (principal == null || principal.GetUserType() != UserType.LoginUser)
                 { 
                     return null;
                 }

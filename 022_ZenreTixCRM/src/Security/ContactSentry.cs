@@ -10,6 +10,7 @@ using ZenreTix.Data.Cache;
 using ZenreTix.Preferences;
 using ZenreTix.Data.SQL;
 using ZenreTix.CRM.Logic;
+using ZenreTix.License;
 
 namespace ZenreTix.CRM.Security
 {
@@ -165,7 +166,7 @@ namespace ZenreTix.CRM.Security
             // database-owner rule.
             if (IsContactLicenseOwner(rowId))           // Do this one after the default test above
             {
-                mask = TableRight.Subtract(mask, ETableRight.UpdateDelete);
+                mask = TableRight.Subtract(mask, ETableRight.Update | ETableRight.Delete);
                 reason = "[SR_ACCESS_ASSOCCONT_DELETE]";
             }
             else if( IsContactDatabaseOwner(rowId) || IsContactEmployeeUserOwner(rowId) )
@@ -262,7 +263,7 @@ namespace ZenreTix.CRM.Security
 
         public override Sentry GetRowSentry()
         {
-            var ownersToCheck = new[] { EOwnershipIndex.User, EOwnershipIndex.UserGroup, EOwnershipIndex.Team, EOwnershipIndex.Database, EOwnershipIndex.Employee, EOwnershipIndex.Anonymous };
+            var ownersToCheck = new[] { EOwnershipIndex.Owner, EOwnershipIndex.Group, EOwnershipIndex.Other, EOwnershipIndex.OtherGroup, EOwnershipIndex.External, EOwnershipIndex.Anonymous };
             if (IgnoreRowSentry() && ClassFactory.CreateRequired<ICacheManager>().GetOrCreate<DataRightCache>().HasAtLeastRead(MainTable.DictionaryTableNumber, ownersToCheck))
                 return null;
             return new ContactSentry(_queryInfo);

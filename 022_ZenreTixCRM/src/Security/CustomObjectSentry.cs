@@ -50,7 +50,7 @@ namespace ZenreTix.CRM.Security
 
         public override EOwnershipIndex GetRecordOwnershipIndex()
         {
-            return EOwnershipIndex.Everyone;
+            return EOwnershipIndex.CustomObjects;
         }
 
         /// <summary>
@@ -59,7 +59,7 @@ namespace ZenreTix.CRM.Security
         /// </summary>
         public override Sentry GetRowSentry()
         {
-            if ((Sentry.IgnoreRowSentry()) && (ClassFactory.CreateRequired<ICacheManager>().GetOrCreate<Sentry.DataRightCache>()).HasAtLeastRead(_tableNumber, EOwnershipIndex.Everyone))
+            if ((Sentry.IgnoreRowSentry()) && (ClassFactory.CreateRequired<ICacheManager>().GetOrCreate<Sentry.DataRightCache>()).HasAtLeastRead(_tableNumber, EOwnershipIndex.CustomObjects))
                 return null;
 
             return new CustomObjectSentry(_queryInfo);

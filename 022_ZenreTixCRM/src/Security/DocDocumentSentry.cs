@@ -125,7 +125,7 @@ namespace ZenreTix.CRM.Security
                 var ejAccess = SoContext.CurrentPrincipal.GetEjAccessLevel();
                 var currentUserId = SoContext.CurrentPrincipal.GetEjUserId();
                 // Super users skip every check and keep the rights computed so far.
-                if ((ejAccess & EjAccess.SuperUser) == 0)
+                if ((ejAccess & EjAccess.AccessEjournalAdministration) == 0)
                 {
                     // The document's creator always keeps their rights, whatever the access levels
                     // say.

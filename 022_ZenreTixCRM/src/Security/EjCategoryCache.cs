@@ -50,7 +50,7 @@ namespace ZenreTix.CRM.Security
             MembersOnly = 128
         }
 
-        protected internal override IEnumerable<string> TableNames => new string[] { EjCategoryTableInfo.TableName, CategoryMembershipTableInfo.TableName };
+        protected internal override IEnumerable<string> TableNames => new string[] { EjCategoryTableInfo.DictionaryTableName, CategoryMembershipTableInfo.DictionaryTableName };
 
         public int GetFlags(int ejCategoryId)
         {
@@ -121,7 +121,7 @@ namespace ZenreTix.CRM.Security
                 // a positive template. A parent id that is not cached also ends the walk.
                 while (_ejCategoryData.TryGetValue(data._parentId, out data))
                 {
-                    if (((TicketCategoryFlags)data._flags).HasFlag(TicketCategoryFlags.UseCategorysOrAnscestorsReplyTemplate) && data._replyTemplateId > 0 )
+                    if (((TicketCategoryFlags)data._flags).HasFlag(TicketCategoryFlags.PropagateReplyTemplate) && data._replyTemplateId > 0 )
                     {
                         return data._replyTemplateId;
                     }

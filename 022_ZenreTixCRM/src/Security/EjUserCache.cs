@@ -16,7 +16,7 @@ namespace ZenreTix.CRM.Security
 	public class EjUserCache : CacheBase
 	{
 		private const int _preallocateSlots = 100;
-		private static SoTable[] _cachedTables = {EjuserTableInfo.RuntimeDefinition, CategoryMembershipTableInfo.RuntimeDefinition};
+		private static SoTable[] _cachedTables = {QuadaDor.GetCurrent().Dictionary[EjuserTableInfo.DictionaryTableName], QuadaDor.GetCurrent().Dictionary[CategoryMembershipTableInfo.DictionaryTableName]};
 
 		/// <summary>
 		/// The static constructor creates the single instance under an asserted permission;

@@ -57,7 +57,7 @@ namespace ZenreTix.CRM.Security
         }
 
 
-        protected internal override IEnumerable<string> TableNames => new string[] { ErpConnectionAccessTableInfo.TableName };
+        protected internal override IEnumerable<string> TableNames => new string[] { ErpConnectionAccessTableInfo.DictionaryTableName };
 
         [CreateSyncVersion(OmitNullableDirective = true)]
         protected override async Task OnLoadAsync(CancellationToken cancellationToken)

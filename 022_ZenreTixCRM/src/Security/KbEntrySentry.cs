@@ -91,7 +91,7 @@ namespace ZenreTix.CRM.Security
                 var userId = SoContext.CurrentPrincipal.GetEjUserId();
                 // Users holding the Publish flag, and the entry's creator, skip the private
                 // checks.
-                if (!((accessLevel & EjAccess.Publish) == EjAccess.Publish) && (kbEntryCreatedBy != userId))
+                if (!((accessLevel & EjAccess.AccessFaqAdmin) == EjAccess.AccessFaqAdmin) && (kbEntryCreatedBy != userId))
                 {
                     // Denied when the entry itself is private, or when it sits in a category that
                     // is private and owned by someone else. A category id of 0 means no category

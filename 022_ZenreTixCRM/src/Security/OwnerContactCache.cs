@@ -32,7 +32,7 @@ namespace ZenreTix.CRM.Security
 		protected override async Task OnLoadAsync(CancellationToken cancellationToken)
 		{
 			//First find the licenseOwner
-			Data.CompanyTableInfo company = ZenreTix.Data.S.NewSelect<Data.CompanyTableInfo>();
+			var company = ZenreTix.Data.S.NewSelect<Data.CompanyTableInfo>();
 			company.Origin = $"OwnerContactCache: Read Company";
 			company.ReturnFields.Add(company.Table.OwnerContactId, company.Table.DbContactId);
 			// Only the first company row is used; any further rows are ignored.
@@ -53,7 +53,7 @@ namespace ZenreTix.CRM.Security
 			}
 
 			//Find all Satellite owners
-			Data.SatelliteTableInfo satellite = ZenreTix.Data.S.NewSelect<Data.SatelliteTableInfo>();
+			var satellite = ZenreTix.Data.S.NewSelect<Data.SatelliteTableInfo>();
 			satellite.Origin = $"OwnerContactCache: Read Satelittes";
 			satellite.ReturnFields.Add(satellite.Table.ContactId);
 			// Empty when there are no satellites, so the IsContact... checks simply return false
@@ -63,7 +63,7 @@ namespace ZenreTix.CRM.Security
 				.ToHashSetAsync(cancellationToken: cancellationToken);
 
 			// Have associates the right to modify database owner?
-			Data.OwnerContactLinkTableInfo associateOwner = ZenreTix.Data.S.NewSelect<Data.OwnerContactLinkTableInfo>();
+			var associateOwner = ZenreTix.Data.S.NewSelect<Data.OwnerContactLinkTableInfo>();
 			associateOwner.Origin = $"OwnerContactCache: Read Associate Owners";
 			associateOwner.ReturnFields.Add(associateOwner.Table.ContactId);
 			_employeeUserOwners = await associateOwner.RecordsAsync(cancellationToken)

@@ -265,7 +265,7 @@ namespace ZenreTix.CRM.Security
 		public override Sentry GetRowSentry()
 		{
 			EOwnershipIndex[] ownershipsIndexes =
-				{EOwnershipIndex.Owner, EOwnershipIndex.Associate, EOwnershipIndex.Group, EOwnershipIndex.Members,EOwnershipIndex.Shared, EOwnershipIndex.Admin};
+				{EOwnershipIndex.Owner, EOwnershipIndex.Group, EOwnershipIndex.Other, EOwnershipIndex.OtherGroup,EOwnershipIndex.External, EOwnershipIndex.Anonymous};
 
 			// If there is no persistant restrictions we will return null
 			if (Sentry.IgnoreRowSentry() &&

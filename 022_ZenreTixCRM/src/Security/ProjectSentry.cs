@@ -252,12 +252,12 @@ namespace ZenreTix.CRM.Security
         public override Sentry GetRowSentry()
         {
             EOwnershipIndex[] EOwnershipindexes = new EOwnershipIndex[] {
-                EOwnershipIndex.QueryUser,
-                EOwnershipIndex.Me,
-                EOwnershipIndex.MyGroup,
+                EOwnershipIndex.Owner,
+                EOwnershipIndex.Group,
+                EOwnershipIndex.Other,
                 EOwnershipIndex.OtherGroup,
-                EOwnershipIndex.SharedGroup,
-                EOwnershipIndex.OtherUser
+                EOwnershipIndex.External,
+                EOwnershipIndex.Anonymous
                 };
             // A row sentry is skipped only when rows may be ignored and the role can read projects
             // for every ownership bracket, so per-row checks can change nothing.

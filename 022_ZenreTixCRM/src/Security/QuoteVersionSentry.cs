@@ -220,7 +220,7 @@ namespace ZenreTix.CRM.Security
 
                     // Only these fields are locked. Any other field of the version stays as the
                     // table rights allow.
-                    var fields = new[] {
+                    var fields = new FieldInfo[] {
                         MainTable.Number,
                         MainTable.Description,
                         MainTable.HasOwnDeliveryAddress,

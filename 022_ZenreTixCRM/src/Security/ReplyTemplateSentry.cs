@@ -108,7 +108,7 @@ namespace ZenreTix.CRM.Security {
 				EjAccess acc = SoContext.CurrentPrincipal.GetEjAccessLevel();
 				int userId = SoContext.CurrentPrincipal.GetEjUserId();
 				// An admin preview access level may read every template, private ones included.
-				bool isPublicRead = (acc & EjAccess.AdminPreview) != 0;
+				bool isPublicRead = (acc & EjAccess.AccessEjournalAdministration) != 0;
 
 				// A template is hidden only when the user lacks preview access, is not its owner,
 				// and its access level is None or higher; level 3 from another owner gives no

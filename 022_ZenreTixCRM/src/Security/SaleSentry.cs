@@ -204,9 +204,9 @@ namespace ZenreTix.CRM.Security
 		/// </summary>
 		public static bool _IsQuoteVersionLocked(QuoteVersionState state)
 		{
-			return (state == QuoteVersionState.Ordered ||
+			return (state == QuoteVersionState.Sold ||
 					state == QuoteVersionState.Lost ||
-					state == QuoteVersionState.Expired ||
+					state == QuoteVersionState.Archived ||
 					state == QuoteVersionState.Sent);
 		}
 
@@ -285,12 +285,12 @@ namespace ZenreTix.CRM.Security
         {
             var ownershipIndex = new[]
             {
-                EOwnershipIndex.Everyone,
-                EOwnershipIndex.GroupSameGroup,
-                EOwnershipIndex.GroupSameAssociate,
-                EOwnershipIndex.GroupManager,
-                EOwnershipIndex.Manager,
-                EOwnershipIndex.GroupAncestorAssociate
+                EOwnershipIndex.Owner,
+                EOwnershipIndex.Group,
+                EOwnershipIndex.Other,
+                EOwnershipIndex.OtherGroup,
+                EOwnershipIndex.External,
+                EOwnershipIndex.Anonymous
             };
 
             // When row checks are skipped and the caller can read sales across all ownership

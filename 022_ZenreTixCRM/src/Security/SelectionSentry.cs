@@ -74,10 +74,10 @@ namespace ZenreTix.CRM.Security
                 var type = (SelectionSystemType)GetIntField(_queryInfo.MainTable.SystemType);
 
                 return
-                    type == SelectionSystemType.FindPerson ||
-                    type == SelectionSystemType.FindCompany ||
-                    type == SelectionSystemType.Dashboard ||
-                    type == SelectionSystemType.DashboardCategory;
+                    type == SelectionSystemType.PersonalForFind ||
+                    type == SelectionSystemType.DashboardTileSelection ||
+                    type == SelectionSystemType.PersonalForDashboard ||
+                    type == SelectionSystemType.PersonalForDashboardSecondary;
             }
         }
 

@@ -459,23 +459,23 @@ namespace ZenreTix.CRM.Security
                 switch (row.Deflevel)
                 {
                     // System and SystemWide share one slot; whichever is read last is kept.
-                    case PreferenceLevel.System:
+                    case PreferenceLevel.HardDefault:
                     case PreferenceLevel.SystemWide:
                         SystemWideValue = tableRight;
                         break;
                     case PreferenceLevel.Database:
                         DatabaseValue = tableRight;
                         break;
-                    case PreferenceLevel.AssociateGroup:
+                    case PreferenceLevel.Group:
                         GroupValues[row.OwnerId] = tableRight;
                         break;
-                    case PreferenceLevel.Associate:
+                    case PreferenceLevel.Individual:
                         AssociateValues[row.OwnerId] = tableRight;
                         break;
                     // Unknown levels share the None branch, so such rows are logged and dropped
                     // instead of failing the whole load.
                     default:
-                    case PreferenceLevel.None:
+                    case PreferenceLevel.Undefined:
                         SoLogger.LogWarning<TableRightPreference>("Illegal defLevel in userpreference right. Userpreference {row} had illegal defLevel {deflevel} and has been ignored",
                             row.ToString(),
                             row.Deflevel);
@@ -616,21 +616,21 @@ namespace ZenreTix.CRM.Security
                 // the last row read.
                 switch (recordData.Deflevel)
                 {
-                    case PreferenceLevel.System:
+                    case PreferenceLevel.HardDefault:
                     case PreferenceLevel.SystemWide:
                         SystemWideValue = fieldRight;
                         break;
                     case PreferenceLevel.Database:
                         DatabaseValue = fieldRight;
                         break;
-                    case PreferenceLevel.AssociateGroup:
+                    case PreferenceLevel.Group:
                         GroupValues[recordData.OwnerId] = fieldRight;
                         break;
-                    case PreferenceLevel.Associate:
+                    case PreferenceLevel.Individual:
                         AssociateValues[recordData.OwnerId] = fieldRight;
                         break;
                     default:
-                    case PreferenceLevel.None:
+                    case PreferenceLevel.Undefined:
                         SoLogger.LogWarning<FieldRightPreference>("Userpreference {row} had illegal defLevel {rowDeflevel} and has been ignored",
                             recordData.ToString(),
                             recordData.Deflevel);

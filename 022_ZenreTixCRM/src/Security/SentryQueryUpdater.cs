@@ -215,7 +215,7 @@ namespace ZenreTix.CRM.Security
             // that has a parent.
             if ((SqlType) save.SqlType == SqlType.IsInsert)
             {
-                foreach (var f in save.InternalFieldValuePairs.FieldInfos)
+                foreach (FieldInfo f in save.InternalFieldValuePairs.FieldInfos)
                 {
                     t = t ?? f.Parent;
 
@@ -234,7 +234,7 @@ namespace ZenreTix.CRM.Security
             // table right alone.
             if ((SqlType) save.SqlType == SqlType.IsUpdate)
             {
-                foreach (var fi in save.InternalFieldValuePairs.FieldInfos)
+                foreach (FieldInfo fi in save.InternalFieldValuePairs.FieldInfos)
                     CheckSentryAllowsUpdateOfColumn(fi, rightsString);
             }
         }

@@ -89,7 +89,7 @@ namespace ZenreTix.CRM.Security
 
         protected override void ComputeFieldRights()
         {
-            if (SoContext.CurrentPrincipal?.HasFunctionRight("admin-all") == true || SoContext.CurrentPrincipal?.GetUserType() == License.UserType.Admin || IsNew)
+            if (SoContext.CurrentPrincipal?.HasFunctionRight("admin-all") == true || SoContext.CurrentPrincipal?.GetUserType() == License.UserType.SystemUser || IsNew)
                 return;
         }
 

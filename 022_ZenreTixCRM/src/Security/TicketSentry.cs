@@ -226,23 +226,23 @@ namespace ZenreTix.CRM.Security
 
             // Check additional conditions if the user is not the owner
             // and the user is not prevented
-            if (currentUserId != ownedBy && currentUserId > 0 && userStatus != EjUserStatus.Prevented)
+            if (currentUserId != ownedBy && currentUserId > 0 && userStatus != EjUserStatus.StatusSystem)
             {
                 // Default to denying cross-category access unless specific rights are found
-                EjAccess onlyCategory = EjAccess.ListOwnCategory;
+                EjAccess onlyCategory = EjAccess.AccessListOnlyOwn;
                 // The 'All' flag of the intent skips category checks. Lacking it, the
                 // 'OwnCategory' flag requires membership, and lacking both, only the owner passes.
-                EjAccess onlyOwn = EjAccess.ListAll;
+                EjAccess onlyOwn = EjAccess.AccessListOthers;
 
                 if (intent == TicketIntent.View)
                 {
-                    onlyCategory = EjAccess.ViewOwnCategory;
-                    onlyOwn = EjAccess.ViewAll;
+                    onlyCategory = EjAccess.AccessReadOnlyOwn;
+                    onlyOwn = EjAccess.AccessReadOthers;
                 }
                 if (intent == TicketIntent.Edit)
                 {
-                    onlyCategory = EjAccess.EditOwnCategory;
-                    onlyOwn = EjAccess.EditAll;
+                    onlyCategory = EjAccess.AccessEditOnlyOwn;
+                    onlyOwn = EjAccess.AccessEditOthers;
                 }
 
                 // Owners, users with no ej user id, and prevented users skip this block and keep
@@ -313,7 +313,7 @@ namespace ZenreTix.CRM.Security
             if (IgnoreRowSentry())
             {
                 var dataRightCache = ClassFactory.CreateRequired<ICacheManager>().GetOrCreate<DataRightCache>();
-                if (dataRightCache.HasAtLeastRead(MainTable.DictionaryTableNumber, EOwnershipIndex.OwnedBy, EOwnershipIndex.CreatedBy, EOwnershipIndex.SharedWith, EOwnershipIndex.Team, EOwnershipIndex.BelongsTo, EOwnershipIndex.TeamModuleOwner)
+                if (dataRightCache.HasAtLeastRead(MainTable.DictionaryTableNumber, EOwnershipIndex.Owner, EOwnershipIndex.Group, EOwnershipIndex.Other, EOwnershipIndex.OtherGroup, EOwnershipIndex.External, EOwnershipIndex.Anonymous)
                     && (SoContext.CurrentPrincipal?.HasLicense("zenretix.ej-mod-ticket") ?? false))
                     return null;
             }
@@ -358,7 +358,7 @@ namespace ZenreTix.CRM.Security
 
                 // Prevented users and users without an ej user id get no SQL restriction, matching
                 // the checks skipped in EvaluateTicketRights.
-                if (status == EjUserStatus.Prevented || userId <= 0)
+                if (status == EjUserStatus.StatusSystem || userId <= 0)
                     return; // No ticket restriction is added for this user.
 
                 var categoryCache = ClassFactory.CreateRequired<ICacheManager>().GetOrCreate<EjCategoryCache>();
@@ -366,7 +366,7 @@ namespace ZenreTix.CRM.Security
 
                 // Returns early only when the user lists all tickets and no category is restricted
                 // for them.
-                if (user.HasFlag(EjAccess.ListAll) && !restrictedCategories.Any())
+                if (user.HasFlag(EjAccess.AccessListOthers) && !restrictedCategories.Any())
                     return;
 
                 // Mirrors HasFullAccess, but the comparison is strict here, while HasFullAccess
@@ -376,7 +376,7 @@ namespace ZenreTix.CRM.Security
                 CategoryMembershipTableInfo categoryMembershipTableInfo = TablesInfo.GetCategoryMembershipTableInfo();
                 EjCategoryTableInfo ejCategoryTableInfo = TablesInfo.GetEjCategoryTableInfo();
 
-                if (!user.HasFlag(EjAccess.ListAll) && user.HasFlag(EjAccess.ListOwnCategory))
+                if (!user.HasFlag(EjAccess.AccessListOthers) && user.HasFlag(EjAccess.AccessListOnlyOwn))
                 {
                     //	If Your not an admin, or don't have rights to see all tickets you must be the owner of the ticket or and member of the ticket
                     sql.JoinRestriction.LeftOuterJoin(ticketTableInfo.Category.Equal(ejCategoryTableInfo.EjCategoryId));

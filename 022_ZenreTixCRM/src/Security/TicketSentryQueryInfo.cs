@@ -1,4 +1,5 @@
 using ZenreTix.CRM.Data;
+using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using System;
 

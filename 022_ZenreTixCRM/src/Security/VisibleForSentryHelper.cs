@@ -44,7 +44,7 @@ namespace ZenreTix.CRM.Security
         {
             // Rows marked for all are always visible; the associate clause is added only for a
             // logged-in associate.
-            var restriction = v.ForAll.Equal(S.Parameter(1));
+            Restriction restriction = v.ForAll.Equal(S.Parameter(1));
             if(SoContext.CurrentPrincipal.GetAssociateId() != 0)
                 restriction = restriction.Or(v.ForAssocId.Equal(S.Parameter(SoContext.CurrentPrincipal.GetAssociateId())));
 

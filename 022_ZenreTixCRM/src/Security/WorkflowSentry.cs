@@ -118,7 +118,7 @@ namespace ZenreTix.CRM.Security
 
             // A published workflow can never be deleted, not even by administrators; this cap is
             // applied to the table's own mask, so it replaces the caps set above.
-            if (Status == WorkflowDefinitionStatus.Published)
+            if (Status == WorkflowDefinitionStatus.Running)
             {
                 var viewRight = ETableRight.Select | ETableRight.Update | ETableRight.Insert;
                 right = TableRight.And(tableRight.Mask, viewRight);

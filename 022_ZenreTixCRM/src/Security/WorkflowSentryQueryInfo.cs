@@ -1,4 +1,5 @@
 using ZenreTix.CRM.Data;
+using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 
 namespace ZenreTix.CRM.Security
@@ -11,9 +12,26 @@ namespace ZenreTix.CRM.Security
         private readonly TableInfo[] _untypedTables = new TableInfo[0];
         private readonly TableInfo[] _ownerTableCandidates = new TableInfo[0];
 
+        /// <summary>
+        /// Starts as the default email flow table and is swapped for the instance joined in the
+        /// query.
+        /// </summary>
+        private EmailFlowTableInfo _emailFlowTableInfo = TablesInfo.GetEmailFlowTableInfo();
+
+        public EmailFlowTableInfo EmailFlowTableInfo
+        {
+            get { return _emailFlowTableInfo; }
+        }
+
         public WorkflowSentryQueryInfo(WorkflowTableInfo tableInfo)
             : base(tableInfo, false)
         {
+        }
+
+        internal override void UpdateTypedMembers(PrivateSelect sql)
+        {
+            UpdateRelatedTableInfo(sql, ref _emailFlowTableInfo);
+            base.UpdateTypedMembers(sql);
         }
 
         protected override TableInfo[] GetUntypedMembers()
