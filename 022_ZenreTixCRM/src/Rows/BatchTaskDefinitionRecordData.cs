@@ -92,7 +92,7 @@ public class BatchTaskDefinitionRecordData
               ins.FieldValuePairs.Add(ti.Description, S.Parameter(record.Description));
               // IsMultiPass is passed with omitEmpty, unlike most columns, so a zero flag is
               // handled differently from the plain parameters.
-              ins.FieldValuePairs.Add(ti.IsMultiPass, S.Parameter(record.IsMultiPass, omitEmpty:true));
+              ins.FieldValuePairs.Add(ti.IsMultiPass, S.Parameter(record.IsMultiPass, true));
               ins.FieldValuePairs.Add(ti.StartInterval, S.Parameter(record.StartInterval));
               ins.FieldValuePairs.Add(ti.MinimumSleepTime, S.Parameter(record.MinimumSleepTime));
               ins.FieldValuePairs.Add(ti.Timeout, S.Parameter(record.Timeout));
@@ -104,7 +104,7 @@ public class BatchTaskDefinitionRecordData
               ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
               // UpdatedCount is also passed with omitEmpty, so a zero count is treated the same
               // way as a zero IsMultiPass.
-              ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, omitEmpty:true));
+              ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
               return ins;
           }
 
@@ -142,7 +142,7 @@ public class BatchTaskDefinitionRecordData
               ins.FieldValuePairs.Add(ti.BatchTaskDefinitionId, S.Parameter(r.BatchTaskDefinitionId));
               ins.FieldValuePairs.Add(ti.Name, S.Parameter(r.Name));
               ins.FieldValuePairs.Add(ti.Description, S.Parameter(r.Description));
-              ins.FieldValuePairs.Add(ti.IsMultiPass, S.Parameter(r.IsMultiPass, omitEmpty:true));
+              ins.FieldValuePairs.Add(ti.IsMultiPass, S.Parameter(r.IsMultiPass, true));
               ins.FieldValuePairs.Add(ti.StartInterval, S.Parameter(r.StartInterval));
               ins.FieldValuePairs.Add(ti.MinimumSleepTime, S.Parameter(r.MinimumSleepTime));
               ins.FieldValuePairs.Add(ti.Timeout, S.Parameter(r.Timeout));
@@ -152,7 +152,7 @@ public class BatchTaskDefinitionRecordData
               ins.FieldValuePairs.Add(ti.RegisteredAssociateId, S.Parameter(r.RegisteredAssociateId));
               ins.FieldValuePairs.Add(ti.Updated, S.Parameter(r.Updated));
               ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(r.UpdatedAssociateId));
-              ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(r.UpdatedCount, omitEmpty:true));
+              ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(r.UpdatedCount, true));
               yield return ins;
           }
           }

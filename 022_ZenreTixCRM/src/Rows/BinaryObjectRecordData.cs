@@ -90,15 +90,15 @@ namespace ZenreTix.CRM.Rows {
             ins.FieldValuePairs.Add(ti.BlobSize, S.Parameter(record.BlobSize));
             // IsZipped, IsEncrypted and UpdatedCount are the only parameters passed with
             // isMandatory set.
-            ins.FieldValuePairs.Add(ti.IsZipped, S.Parameter(record.IsZipped, isMandatory: true));
-            ins.FieldValuePairs.Add(ti.IsEncrypted, S.Parameter(record.IsEncrypted, isMandatory: true));
+            ins.FieldValuePairs.Add(ti.IsZipped, S.Parameter(record.IsZipped, true));
+            ins.FieldValuePairs.Add(ti.IsEncrypted, S.Parameter(record.IsEncrypted, true));
             ins.FieldValuePairs.Add(ti.ExtraInfo, S.Parameter(record.ExtraInfo));
             ins.FieldValuePairs.Add(ti.BinaryData, S.Parameter(record.BinaryData));
             ins.FieldValuePairs.Add(ti.Registered, S.Parameter(record.Registered));
             ins.FieldValuePairs.Add(ti.RegisteredAssociateId, S.Parameter(record.RegisteredAssociateId));
             ins.FieldValuePairs.Add(ti.Updated, S.Parameter(record.Updated));
             ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
-            ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, isMandatory: true));
+            ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
             return ins;
         }
 
@@ -129,15 +129,15 @@ namespace ZenreTix.CRM.Rows {
                 x.FieldValuePairs.Add(ti.Description, S.Parameter(record.Description));
                 x.FieldValuePairs.Add(ti.OriginalSize, S.Parameter(record.OriginalSize));
                 x.FieldValuePairs.Add(ti.BlobSize, S.Parameter(record.BlobSize));
-                x.FieldValuePairs.Add(ti.IsZipped, S.Parameter(record.IsZipped, isMandatory: true));
-                x.FieldValuePairs.Add(ti.IsEncrypted, S.Parameter(record.IsEncrypted, isMandatory: true));
+                x.FieldValuePairs.Add(ti.IsZipped, S.Parameter(record.IsZipped, true));
+                x.FieldValuePairs.Add(ti.IsEncrypted, S.Parameter(record.IsEncrypted, true));
                 x.FieldValuePairs.Add(ti.ExtraInfo, S.Parameter(record.ExtraInfo));
                 x.FieldValuePairs.Add(ti.BinaryData, S.Parameter(record.BinaryData));
                 x.FieldValuePairs.Add(ti.Registered, S.Parameter(record.Registered));
                 x.FieldValuePairs.Add(ti.RegisteredAssociateId, S.Parameter(record.RegisteredAssociateId));
                 x.FieldValuePairs.Add(ti.Updated, S.Parameter(record.Updated));
                 x.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
-                x.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, isMandatory: true));
+                x.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
                 yield return x;
             }
         }

@@ -73,7 +73,7 @@ namespace ZenreTix.CRM.Rows
             ins.FieldValuePairs.Add(ti.Updated, S.Parameter(record.Updated));
             ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
             // UpdatedCount is passed with isFieldLength set, unlike the other columns.
-            ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, isFieldLength: true));
+            ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
 
             return ins;
         }
@@ -114,7 +114,7 @@ namespace ZenreTix.CRM.Rows
                 ins.FieldValuePairs.Add(ti.RegisteredAssociateId, S.Parameter(record.RegisteredAssociateId));
                 ins.FieldValuePairs.Add(ti.Updated, S.Parameter(record.Updated));
                 ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
-                ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, isFieldLength: true));
+                ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
 
                 yield return ins;
             }

@@ -92,9 +92,9 @@ public static partial class CountryRecordDataExtensions
         ins.FieldValuePairs.Add(ti.Name, S.Parameter(record.Name));
         // Short columns are flagged with isShort so the parameter keeps the 16-bit type instead of
         // widening to int; the same applies to Deleted, UpdatedCount, PhonePartOfNA and IsBuiltIn.
-        ins.FieldValuePairs.Add(ti.Rank, S.Parameter(record.Rank, isShort: true));
+        ins.FieldValuePairs.Add(ti.Rank, S.Parameter(record.Rank, true));
         ins.FieldValuePairs.Add(ti.Tooltip, S.Parameter(record.Tooltip));
-        ins.FieldValuePairs.Add(ti.Deleted, S.Parameter(record.Deleted, isShort: true));
+        ins.FieldValuePairs.Add(ti.Deleted, S.Parameter(record.Deleted, true));
         ins.FieldValuePairs.Add(ti.EnglishName, S.Parameter(record.EnglishName));
         ins.FieldValuePairs.Add(ti.ZipPrefix, S.Parameter(record.ZipPrefix));
         ins.FieldValuePairs.Add(ti.FlagresId, S.Parameter(record.FlagresId));
@@ -108,14 +108,14 @@ public static partial class CountryRecordDataExtensions
         ins.FieldValuePairs.Add(ti.RegisteredAssociateId, S.Parameter(record.RegisteredAssociateId));
         ins.FieldValuePairs.Add(ti.Updated, S.Parameter(record.Updated));
         ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
-        ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, isShort: true));
+        ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
         ins.FieldValuePairs.Add(ti.DefaultLcid, S.Parameter(record.DefaultLcid));
         ins.FieldValuePairs.Add(ti.DialInPrefix, S.Parameter(record.DialInPrefix));
         ins.FieldValuePairs.Add(ti.DialOutPrefix, S.Parameter(record.DialOutPrefix));
         ins.FieldValuePairs.Add(ti.InterAreaPrefix, S.Parameter(record.InterAreaPrefix));
         ins.FieldValuePairs.Add(ti.CustomPhoneDesc, S.Parameter(record.CustomPhoneDesc));
-        ins.FieldValuePairs.Add(ti.PhonePartOfNA, S.Parameter(record.PhonePartOfNA, isShort: true));
-        ins.FieldValuePairs.Add(ti.IsBuiltIn, S.Parameter(record.IsBuiltIn, isShort: true));
+        ins.FieldValuePairs.Add(ti.PhonePartOfNA, S.Parameter(record.PhonePartOfNA, true));
+        ins.FieldValuePairs.Add(ti.IsBuiltIn, S.Parameter(record.IsBuiltIn, true));
         ins.FieldValuePairs.Add(ti.IsoNumber, S.Parameter(record.IsoNumber));
         ins.FieldValuePairs.Add(ti.Abbrev3, S.Parameter(record.Abbrev3));
         ins.FieldValuePairs.Add(ti.Abbrev2, S.Parameter(record.Abbrev2));
@@ -152,9 +152,9 @@ public static partial class CountryRecordDataExtensions
             Insert ins = S.NewInsert();
             ins.FieldValuePairs.Add(ti.CountryId, S.Parameter(record.CountryId));
             ins.FieldValuePairs.Add(ti.Name, S.Parameter(record.Name));
-            ins.FieldValuePairs.Add(ti.Rank, S.Parameter(record.Rank, isShort: true));
+            ins.FieldValuePairs.Add(ti.Rank, S.Parameter(record.Rank, true));
             ins.FieldValuePairs.Add(ti.Tooltip, S.Parameter(record.Tooltip));
-            ins.FieldValuePairs.Add(ti.Deleted, S.Parameter(record.Deleted, isShort: true));
+            ins.FieldValuePairs.Add(ti.Deleted, S.Parameter(record.Deleted, true));
             ins.FieldValuePairs.Add(ti.EnglishName, S.Parameter(record.EnglishName));
             ins.FieldValuePairs.Add(ti.ZipPrefix, S.Parameter(record.ZipPrefix));
             ins.FieldValuePairs.Add(ti.FlagresId, S.Parameter(record.FlagresId));
@@ -168,14 +168,14 @@ public static partial class CountryRecordDataExtensions
             ins.FieldValuePairs.Add(ti.RegisteredAssociateId, S.Parameter(record.RegisteredAssociateId));
             ins.FieldValuePairs.Add(ti.Updated, S.Parameter(record.Updated));
             ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
-            ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, isShort: true));
+            ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
             ins.FieldValuePairs.Add(ti.DefaultLcid, S.Parameter(record.DefaultLcid));
             ins.FieldValuePairs.Add(ti.DialInPrefix, S.Parameter(record.DialInPrefix));
             ins.FieldValuePairs.Add(ti.DialOutPrefix, S.Parameter(record.DialOutPrefix));
             ins.FieldValuePairs.Add(ti.InterAreaPrefix, S.Parameter(record.InterAreaPrefix));
             ins.FieldValuePairs.Add(ti.CustomPhoneDesc, S.Parameter(record.CustomPhoneDesc));
-            ins.FieldValuePairs.Add(ti.PhonePartOfNA, S.Parameter(record.PhonePartOfNA, isShort: true));
-            ins.FieldValuePairs.Add(ti.IsBuiltIn, S.Parameter(record.IsBuiltIn, isShort: true));
+            ins.FieldValuePairs.Add(ti.PhonePartOfNA, S.Parameter(record.PhonePartOfNA, true));
+            ins.FieldValuePairs.Add(ti.IsBuiltIn, S.Parameter(record.IsBuiltIn, true));
             ins.FieldValuePairs.Add(ti.IsoNumber, S.Parameter(record.IsoNumber));
             ins.FieldValuePairs.Add(ti.Abbrev3, S.Parameter(record.Abbrev3));
             ins.FieldValuePairs.Add(ti.Abbrev2, S.Parameter(record.Abbrev2));

@@ -474,16 +474,16 @@ namespace ZenreTix.CRM.Rows
                     pairs[_tableInfo.Name] = S.Parameter(_currentName);
                     // With sendNullIfDefault a Rank of zero is sent as NULL rather than 0; Deleted
                     // and UpdatedCount below follow the same rule.
-                    pairs[_tableInfo.Rank] = S.Parameter(_currentRank, sendNullIfDefault: true);
+                    pairs[_tableInfo.Rank] = S.Parameter(_currentRank, true);
                     pairs[_tableInfo.Tooltip] = S.Parameter(_currentTooltip);
-                    pairs[_tableInfo.Deleted] = S.Parameter(_currentDeleted, sendNullIfDefault: true);
+                    pairs[_tableInfo.Deleted] = S.Parameter(_currentDeleted, true);
                     pairs[_tableInfo.Rate] = S.Parameter(_currentRate);
                     pairs[_tableInfo.Units] = S.Parameter(_currentUnits);
                     pairs[_tableInfo.Registered] = S.Parameter(_currentRegistered);
                     pairs[_tableInfo.RegisteredAssociateId] = S.Parameter(_currentRegisteredAssociateId);
                     pairs[_tableInfo.Updated] = S.Parameter(_currentUpdated);
                     pairs[_tableInfo.UpdatedAssociateId] = S.Parameter(_currentUpdatedAssociateId);
-                    pairs[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount, sendNullIfDefault: true);
+                    pairs[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount, true);
                     pairs[_tableInfo.IsoCode] = S.Parameter(_currentIsoCode);
                 }
                 else
@@ -503,7 +503,7 @@ namespace ZenreTix.CRM.Rows
                     }
                     if (_currentRank != _persistedRank)
                     {
-                        pairs[_tableInfo.Rank] = S.Parameter(_currentRank, sendNullIfDefault: true);
+                        pairs[_tableInfo.Rank] = S.Parameter(_currentRank, true);
                     }
                     if (_currentTooltip != _persistedTooltip)
                     {
@@ -511,7 +511,7 @@ namespace ZenreTix.CRM.Rows
                     }
                     if (_currentDeleted != _persistedDeleted)
                     {
-                        pairs[_tableInfo.Deleted] = S.Parameter(_currentDeleted, sendNullIfDefault: true);
+                        pairs[_tableInfo.Deleted] = S.Parameter(_currentDeleted, true);
                     }
                     if (_currentRate != _persistedRate)
                     {
@@ -539,7 +539,7 @@ namespace ZenreTix.CRM.Rows
                     }
                     if (_currentUpdatedCount != _persistedUpdatedCount)
                     {
-                        pairs[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount, sendNullIfDefault: true);
+                        pairs[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount, true);
                     }
                     if (_currentIsoCode != _persistedIsoCode)
                     {

@@ -120,11 +120,11 @@ public static class DashboardRecordDataExtensions {
         ins.FieldValuePairs.Add(ti.UpdatedAssociateId, Data.S.Parameter(record.UpdatedAssociateId));
         // These three short columns are the only ones marked hasNull; the other parameters are
         // passed without it.
-        ins.FieldValuePairs.Add(ti.UpdatedCount, Data.S.Parameter(record.UpdatedCount, hasNull: true));
-        ins.FieldValuePairs.Add(ti.VisibleForAll, Data.S.Parameter(record.VisibleForAll, hasNull: true));
+        ins.FieldValuePairs.Add(ti.UpdatedCount, Data.S.Parameter(record.UpdatedCount, true));
+        ins.FieldValuePairs.Add(ti.VisibleForAll, Data.S.Parameter(record.VisibleForAll, true));
         ins.FieldValuePairs.Add(ti.VisibleForAssociates, Data.S.Parameter(record.VisibleForAssociates));
         ins.FieldValuePairs.Add(ti.VisibleForGroups, Data.S.Parameter(record.VisibleForGroups));
-        ins.FieldValuePairs.Add(ti.PinForAll, Data.S.Parameter(record.PinForAll, hasNull: true));
+        ins.FieldValuePairs.Add(ti.PinForAll, Data.S.Parameter(record.PinForAll, true));
         ins.FieldValuePairs.Add(ti.PinForAssociates, Data.S.Parameter(record.PinForAssociates));
         ins.FieldValuePairs.Add(ti.PinForGroups, Data.S.Parameter(record.PinForGroups));
         ins.FieldValuePairs.Add(ti.Columns, Data.S.Parameter(record.Columns));
@@ -169,11 +169,11 @@ public static class DashboardRecordDataExtensions {
             ins.FieldValuePairs.Add(ti.RegisteredAssociateId, Data.S.Parameter(record.RegisteredAssociateId));
             ins.FieldValuePairs.Add(ti.Updated, Data.S.Parameter(record.Updated));
             ins.FieldValuePairs.Add(ti.UpdatedAssociateId, Data.S.Parameter(record.UpdatedAssociateId));
-            ins.FieldValuePairs.Add(ti.UpdatedCount, Data.S.Parameter(record.UpdatedCount, hasNull: true));
-            ins.FieldValuePairs.Add(ti.VisibleForAll, Data.S.Parameter(record.VisibleForAll, hasNull: true));
+            ins.FieldValuePairs.Add(ti.UpdatedCount, Data.S.Parameter(record.UpdatedCount, true));
+            ins.FieldValuePairs.Add(ti.VisibleForAll, Data.S.Parameter(record.VisibleForAll, true));
             ins.FieldValuePairs.Add(ti.VisibleForAssociates, Data.S.Parameter(record.VisibleForAssociates));
             ins.FieldValuePairs.Add(ti.VisibleForGroups, Data.S.Parameter(record.VisibleForGroups));
-            ins.FieldValuePairs.Add(ti.PinForAll, Data.S.Parameter(record.PinForAll, hasNull: true));
+            ins.FieldValuePairs.Add(ti.PinForAll, Data.S.Parameter(record.PinForAll, true));
             ins.FieldValuePairs.Add(ti.PinForAssociates, Data.S.Parameter(record.PinForAssociates));
             ins.FieldValuePairs.Add(ti.PinForGroups, Data.S.Parameter(record.PinForGroups));
             ins.FieldValuePairs.Add(ti.Columns, Data.S.Parameter(record.Columns));

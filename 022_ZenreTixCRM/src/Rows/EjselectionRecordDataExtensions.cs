@@ -80,7 +80,7 @@ namespace ZenreTix.CRM.Rows
             ins.FieldValuePairs.Add( ti.AccessLevel, Parameter( record.AccessLevel));
             // LeftMenu is a short, and this flag keeps it sent as a small int when the parameter
             // mode would otherwise widen it, matching the column type that FromRecord casts to.
-            ins.FieldValuePairs.Add( ti.LeftMenu, Parameter( record.LeftMenu, asSmallIntWhenInIntMode: true));
+            ins.FieldValuePairs.Add( ti.LeftMenu, Parameter( record.LeftMenu, true));
             ins.FieldValuePairs.Add( ti.Creator, Parameter( record.Creator));
             ins.FieldValuePairs.Add( ti.LastCount, Parameter( record.LastCount));
             ins.FieldValuePairs.Add( ti.ResultConfig, Parameter( record.ResultConfig));
@@ -124,7 +124,7 @@ namespace ZenreTix.CRM.Rows
                 ins.FieldValuePairs.Add( ti.SourceType, Parameter( record.SourceType));
                 ins.FieldValuePairs.Add( ti.SourceId, Parameter( record.SourceId));
                 ins.FieldValuePairs.Add( ti.AccessLevel, Parameter( record.AccessLevel));
-                ins.FieldValuePairs.Add( ti.LeftMenu, Parameter( record.LeftMenu, asSmallIntWhenInIntMode: true));
+                ins.FieldValuePairs.Add( ti.LeftMenu, Parameter( record.LeftMenu, true));
                 ins.FieldValuePairs.Add( ti.Creator, Parameter( record.Creator));
                 ins.FieldValuePairs.Add( ti.LastCount, Parameter( record.LastCount));
                 ins.FieldValuePairs.Add( ti.ResultConfig, Parameter( record.ResultConfig));

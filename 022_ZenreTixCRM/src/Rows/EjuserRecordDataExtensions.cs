@@ -110,7 +110,7 @@ public static partial class EjuserRecordDataExtensions
 		// parameter, unlike the plain S.Parameter calls. The other short columns NewGui,
 		// DateFormat and SimultaneousLogin are passed the same way, and the batch method below
 		// must keep the same choice for each column.
-		ins.FieldValuePairs.Add(ti.Status, S.Parameter(record.Status, evenIfDefault: true));
+		ins.FieldValuePairs.Add(ti.Status, S.Parameter(record.Status, true));
 		ins.FieldValuePairs.Add(ti.Signature, S.Parameter(record.Signature));
 		ins.FieldValuePairs.Add(ti.NotifyMask, S.Parameter(record.NotifyMask));
 		ins.FieldValuePairs.Add(ti.EmailMask, S.Parameter(record.EmailMask));
@@ -130,14 +130,14 @@ public static partial class EjuserRecordDataExtensions
 		ins.FieldValuePairs.Add(ti.IdleTime, S.Parameter(record.IdleTime));
 		ins.FieldValuePairs.Add(ti.DefaultUser, S.Parameter(record.DefaultUser));
 		ins.FieldValuePairs.Add(ti.Sms, S.Parameter(record.Sms));
-		ins.FieldValuePairs.Add(ti.NewGui, S.Parameter(record.NewGui, evenIfDefault: true));
+		ins.FieldValuePairs.Add(ti.NewGui, S.Parameter(record.NewGui, true));
 		ins.FieldValuePairs.Add(ti.DbiAgentId, S.Parameter(record.DbiAgentId));
 		ins.FieldValuePairs.Add(ti.DbiKey, S.Parameter(record.DbiKey));
 		ins.FieldValuePairs.Add(ti.DbiLastSyncronized, S.Parameter(record.DbiLastSyncronized));
 		ins.FieldValuePairs.Add(ti.DbiLastModified, S.Parameter(record.DbiLastModified));
 		ins.FieldValuePairs.Add(ti.MinuteOffset, S.Parameter(record.MinuteOffset));
-		ins.FieldValuePairs.Add(ti.DateFormat, S.Parameter(record.DateFormat, evenIfDefault: true));
-		ins.FieldValuePairs.Add(ti.SimultaneousLogin, S.Parameter(record.SimultaneousLogin, evenIfDefault: true));
+		ins.FieldValuePairs.Add(ti.DateFormat, S.Parameter(record.DateFormat, true));
+		ins.FieldValuePairs.Add(ti.SimultaneousLogin, S.Parameter(record.SimultaneousLogin, true));
 		ins.FieldValuePairs.Add(ti.PictureId, S.Parameter(record.PictureId));
 		ins.FieldValuePairs.Add(ti.NotPresent, S.Parameter(record.NotPresent));
 		ins.FieldValuePairs.Add(ti.DefaultStatusNewTicket, S.Parameter(record.DefaultStatusNewTicket));
@@ -193,7 +193,7 @@ public static partial class EjuserRecordDataExtensions
 			ins.FieldValuePairs.Add(ti.Lastname, S.Parameter(record.Lastname));
 			ins.FieldValuePairs.Add(ti.Email, S.Parameter(record.Email));
 			ins.FieldValuePairs.Add(ti.AccessLevel, S.Parameter(record.AccessLevel));
-			ins.FieldValuePairs.Add(ti.Status, S.Parameter(record.Status, evenIfDefault: true));
+			ins.FieldValuePairs.Add(ti.Status, S.Parameter(record.Status, true));
 			ins.FieldValuePairs.Add(ti.Signature, S.Parameter(record.Signature));
 			ins.FieldValuePairs.Add(ti.NotifyMask, S.Parameter(record.NotifyMask));
 			ins.FieldValuePairs.Add(ti.EmailMask, S.Parameter(record.EmailMask));
@@ -213,14 +213,14 @@ public static partial class EjuserRecordDataExtensions
 			ins.FieldValuePairs.Add(ti.IdleTime, S.Parameter(record.IdleTime));
 			ins.FieldValuePairs.Add(ti.DefaultUser, S.Parameter(record.DefaultUser));
 			ins.FieldValuePairs.Add(ti.Sms, S.Parameter(record.Sms));
-			ins.FieldValuePairs.Add(ti.NewGui, S.Parameter(record.NewGui, evenIfDefault: true));
+			ins.FieldValuePairs.Add(ti.NewGui, S.Parameter(record.NewGui, true));
 			ins.FieldValuePairs.Add(ti.DbiAgentId, S.Parameter(record.DbiAgentId));
 			ins.FieldValuePairs.Add(ti.DbiKey, S.Parameter(record.DbiKey));
 			ins.FieldValuePairs.Add(ti.DbiLastSyncronized, S.Parameter(record.DbiLastSyncronized));
 			ins.FieldValuePairs.Add(ti.DbiLastModified, S.Parameter(record.DbiLastModified));
 			ins.FieldValuePairs.Add(ti.MinuteOffset, S.Parameter(record.MinuteOffset));
-			ins.FieldValuePairs.Add(ti.DateFormat, S.Parameter(record.DateFormat, evenIfDefault: true));
-			ins.FieldValuePairs.Add(ti.SimultaneousLogin, S.Parameter(record.SimultaneousLogin, evenIfDefault: true));
+			ins.FieldValuePairs.Add(ti.DateFormat, S.Parameter(record.DateFormat, true));
+			ins.FieldValuePairs.Add(ti.SimultaneousLogin, S.Parameter(record.SimultaneousLogin, true));
 			ins.FieldValuePairs.Add(ti.PictureId, S.Parameter(record.PictureId));
 			ins.FieldValuePairs.Add(ti.NotPresent, S.Parameter(record.NotPresent));
 			ins.FieldValuePairs.Add(ti.DefaultStatusNewTicket, S.Parameter(record.DefaultStatusNewTicket));

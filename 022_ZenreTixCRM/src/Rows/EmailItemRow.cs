@@ -856,7 +856,7 @@ namespace ZenreTix.CRM.Rows
                     fvp[_tableInfo.AccountId] = S.Parameter(_currentAccountId);
                     fvp[_tableInfo.ServerId] = S.Parameter(_currentServerId);
                     // The enum is written as Int16 to match the Int16 column that OnLoad unboxes.
-                    fvp[_tableInfo.Flags] = S.Parameter((Int16)_currentFlags, WriteIfZero: true);
+                    fvp[_tableInfo.Flags] = S.Parameter((Int16)_currentFlags, true);
                     fvp[_tableInfo.EmailFolderId] = S.Parameter(_currentEmailFolderId);
                     fvp[_tableInfo.Mime] = S.Parameter(_currentMime);
                     fvp[_tableInfo.MessageId] = S.Parameter(_currentMessageId);
@@ -865,13 +865,13 @@ namespace ZenreTix.CRM.Rows
                     fvp[_tableInfo.Subject] = S.Parameter(_currentSubject);
                     fvp[_tableInfo.PlainBody] = S.Parameter(_currentPlainBody);
                     fvp[_tableInfo.HtmlBody] = S.Parameter(_currentHtmlBody);
-                    fvp[_tableInfo.Priority] = S.Parameter((Int16)_currentPriority, WriteIfZero: true);
+                    fvp[_tableInfo.Priority] = S.Parameter((Int16)_currentPriority, true);
                     fvp[_tableInfo.Registered] = S.Parameter(_currentRegistered);
                     fvp[_tableInfo.RegisteredAssociateId] = S.Parameter(_currentRegisteredAssociateId);
                     fvp[_tableInfo.Updated] = S.Parameter(_currentUpdated);
                     fvp[_tableInfo.UpdatedAssociateId] = S.Parameter(_currentUpdatedAssociateId);
-                    fvp[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount, WriteIfZero : true);
-                    fvp[_tableInfo.HasAttachment] = S.Parameter(_currentHasAttachment, WriteIfZero : true);
+                    fvp[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount, true);
+                    fvp[_tableInfo.HasAttachment] = S.Parameter(_currentHasAttachment, true);
                     fvp[_tableInfo.From] = S.Parameter(_currentFrom);
                     fvp[_tableInfo.To] = S.Parameter(_currentTo);
                     fvp[_tableInfo.Size] = S.Parameter(_currentSize);
@@ -908,7 +908,7 @@ namespace ZenreTix.CRM.Rows
                     }
                     if (_currentFlags != _persistedFlags)
                     {
-                        fvp[_tableInfo.Flags] = S.Parameter((Int16)_currentFlags, WriteIfZero: true);
+                        fvp[_tableInfo.Flags] = S.Parameter((Int16)_currentFlags, true);
                     }
                     if (_currentEmailFolderId != _persistedEmailFolderId)
                     {
@@ -944,7 +944,7 @@ namespace ZenreTix.CRM.Rows
                     }
                     if (_currentPriority != _persistedPriority)
                     {
-                        fvp[_tableInfo.Priority] = S.Parameter((Int16)_currentPriority, WriteIfZero: true);
+                        fvp[_tableInfo.Priority] = S.Parameter((Int16)_currentPriority, true);
                     }
                     if (_currentRegistered != _persistedRegistered)
                     {
@@ -964,11 +964,11 @@ namespace ZenreTix.CRM.Rows
                     }
                     if (_currentUpdatedCount != _persistedUpdatedCount)
                     {
-                        fvp[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount, WriteIfZero: true);
+                        fvp[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount, true);
                     }
                     if (_currentHasAttachment != _persistedHasAttachment)
                     {
-                        fvp[_tableInfo.HasAttachment] = S.Parameter(_currentHasAttachment, WriteIfZero: true);
+                        fvp[_tableInfo.HasAttachment] = S.Parameter(_currentHasAttachment, true);
                     }
                     if (_currentFrom != _persistedFrom)
                     {

@@ -65,13 +65,13 @@ namespace ZenreTix.CRM.Rows
 			ins.FieldValuePairs.Add(ti.UserGroupId, S.Parameter(record.UserGroupId));
 			// CanConnect, CanCreateERP and UpdatedCount are marked asDbDefault, so the database
 			// default applies to them instead of the plain value.
-			ins.FieldValuePairs.Add(ti.CanConnect, S.Parameter(record.CanConnect, asDbDefault: true));
-			ins.FieldValuePairs.Add(ti.CanCreateERP, S.Parameter(record.CanCreateERP, asDbDefault: true));
+			ins.FieldValuePairs.Add(ti.CanConnect, S.Parameter(record.CanConnect, true));
+			ins.FieldValuePairs.Add(ti.CanCreateERP, S.Parameter(record.CanCreateERP, true));
 			ins.FieldValuePairs.Add(ti.Registered, S.Parameter(record.Registered));
 			ins.FieldValuePairs.Add(ti.RegisteredAssociateId, S.Parameter(record.RegisteredAssociateId));
 			ins.FieldValuePairs.Add(ti.Updated, S.Parameter(record.Updated));
 			ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
-			ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, asDbDefault: true));
+			ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
 			return ins;
 		} 
 
@@ -100,13 +100,13 @@ namespace ZenreTix.CRM.Rows
 				ins.FieldValuePairs.Add(ti.ErpConnectionId, S.Parameter(record.ErpConnectionId));
 				ins.FieldValuePairs.Add(ti.AssociateId, S.Parameter(record.AssociateId));
 				ins.FieldValuePairs.Add(ti.UserGroupId, S.Parameter(record.UserGroupId));
-				ins.FieldValuePairs.Add(ti.CanConnect, S.Parameter(record.CanConnect, asDbDefault: true));
-				ins.FieldValuePairs.Add(ti.CanCreateERP, S.Parameter(record.CanCreateERP, asDbDefault: true));
+				ins.FieldValuePairs.Add(ti.CanConnect, S.Parameter(record.CanConnect, true));
+				ins.FieldValuePairs.Add(ti.CanCreateERP, S.Parameter(record.CanCreateERP, true));
 				ins.FieldValuePairs.Add(ti.Registered, S.Parameter(record.Registered));
 				ins.FieldValuePairs.Add(ti.RegisteredAssociateId, S.Parameter(record.RegisteredAssociateId));
 				ins.FieldValuePairs.Add(ti.Updated, S.Parameter(record.Updated));
 				ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
-				ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, asDbDefault: true));
+				ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
 				// Ids are assigned lazily as each insert is pulled, so a caller that stops early
 				// leaves later records at zero even though their ids were reserved.
 				yield return ins;

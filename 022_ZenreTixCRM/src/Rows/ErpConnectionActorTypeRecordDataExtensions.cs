@@ -70,16 +70,16 @@ public static partial class ErpConnectionActorTypeRecordDataExtensions
 		var t = record.Table;
 		return new ErpConnectionActorTypeRecordData()
 		{
-			ErpConnectionActorTypeId = record[t.ErpConnectionActorTypeId],
-			ErpConnectionId = record[t.ErpConnectionId],
-			ActorTypeErp = (ErpActorType)(short)record[t.ActorTypeErp],
-			ActorTypeCrm = (CrmActorType)(short)record[t.ActorTypeCrm],
-			IsActive = record[t.IsActive],
-			Registered = record[t.Registered],
-			RegisteredAssociateId = record[t.RegisteredAssociateId],
-			Updated = record[t.Updated],
-			UpdatedAssociateId = record[t.UpdatedAssociateId],
-			UpdatedCount = record[t.UpdatedCount],
+			ErpConnectionActorTypeId = (int)record.Reader[t.ErpConnectionActorTypeId],
+			ErpConnectionId = (int)record.Reader[t.ErpConnectionId],
+			ActorTypeErp = (ErpActorType)(short)record.Reader[t.ActorTypeErp],
+			ActorTypeCrm = (CrmActorType)(short)record.Reader[t.ActorTypeCrm],
+			IsActive = (short)record.Reader[t.IsActive],
+			Registered = (DateTime)record.Reader[t.Registered],
+			RegisteredAssociateId = (int)record.Reader[t.RegisteredAssociateId],
+			Updated = (DateTime)record.Reader[t.Updated],
+			UpdatedAssociateId = (int)record.Reader[t.UpdatedAssociateId],
+			UpdatedCount = (short)record.Reader[t.UpdatedCount],
 		};
 	}
 

@@ -73,14 +73,14 @@ public static partial class ErpInternalKeyRecordDataExtensions
         ins.FieldValuePairs.Add(ti.ErpInternalKeyId, S.Parameter(record.ErpInternalKeyId));
         // TableId and UpdatedCount are passed with forceNotNull, so a zero short is sent as a
         // value rather than being left to the parameter's default handling.
-        ins.FieldValuePairs.Add(ti.TableId, S.Parameter(record.TableId, forceNotNull: true));
+        ins.FieldValuePairs.Add(ti.TableId, S.Parameter(record.TableId, true));
         ins.FieldValuePairs.Add(ti.RecordId, S.Parameter(record.RecordId));
         ins.FieldValuePairs.Add(ti.MostRecentTimestamp, S.Parameter(record.MostRecentTimestamp));
         ins.FieldValuePairs.Add(ti.Registered, S.Parameter(record.Registered));
         ins.FieldValuePairs.Add(ti.RegisteredAssociateId, S.Parameter(record.RegisteredAssociateId));
         ins.FieldValuePairs.Add(ti.Updated, S.Parameter(record.Updated));
         ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
-        ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, forceNotNull: true));
+        ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
         return ins;
     }
 
@@ -111,14 +111,14 @@ public static partial class ErpInternalKeyRecordDataExtensions
             record.ErpInternalKeyId = record.ErpInternalKeyId == 0 ? start++ : record.ErpInternalKeyId;
             var ins = S.NewInsert();
             ins.FieldValuePairs.Add(ti.ErpInternalKeyId, S.Parameter(record.ErpInternalKeyId));
-            ins.FieldValuePairs.Add(ti.TableId, S.Parameter(record.TableId, forceNotNull: true));
+            ins.FieldValuePairs.Add(ti.TableId, S.Parameter(record.TableId, true));
             ins.FieldValuePairs.Add(ti.RecordId, S.Parameter(record.RecordId));
             ins.FieldValuePairs.Add(ti.MostRecentTimestamp, S.Parameter(record.MostRecentTimestamp));
             ins.FieldValuePairs.Add(ti.Registered, S.Parameter(record.Registered));
             ins.FieldValuePairs.Add(ti.RegisteredAssociateId, S.Parameter(record.RegisteredAssociateId));
             ins.FieldValuePairs.Add(ti.Updated, S.Parameter(record.Updated));
             ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
-            ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, forceNotNull: true));
+            ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
             yield return ins;
         }
     }

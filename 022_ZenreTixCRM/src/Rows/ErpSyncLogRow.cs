@@ -485,14 +485,14 @@ namespace ZenreTix.CRM.Rows
                     fieldValuePairs[_tableInfo.CrmFieldKey] = S.Parameter(_currentCrmFieldKey);
                     // TargetIsCrm and UpdatedCount are sent with useDefaultValue, both here and in
                     // the update branch below.
-                    fieldValuePairs[_tableInfo.TargetIsCrm] = S.Parameter(_currentTargetIsCrm, useDefaultValue: true);
+                    fieldValuePairs[_tableInfo.TargetIsCrm] = S.Parameter(_currentTargetIsCrm, true);
                     fieldValuePairs[_tableInfo.OldValue] = S.Parameter(_currentOldValue);
                     fieldValuePairs[_tableInfo.NewValue] = S.Parameter(_currentNewValue);
                     fieldValuePairs[_tableInfo.Registered] = S.Parameter(_currentRegistered);
                     fieldValuePairs[_tableInfo.RegisteredAssociateId] = S.Parameter(_currentRegisteredAssociateId);
                     fieldValuePairs[_tableInfo.Updated] = S.Parameter(_currentUpdated);
                     fieldValuePairs[_tableInfo.UpdatedAssociateId] = S.Parameter(_currentUpdatedAssociateId);
-                    fieldValuePairs[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount, useDefaultValue: true);
+                    fieldValuePairs[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount, true);
 
                 }
                 else
@@ -519,7 +519,7 @@ namespace ZenreTix.CRM.Rows
                     }
                     if (_currentTargetIsCrm != _persistedTargetIsCrm)
                     {
-                        fieldValuePairs[_tableInfo.TargetIsCrm] = S.Parameter(_currentTargetIsCrm, useDefaultValue: true);
+                        fieldValuePairs[_tableInfo.TargetIsCrm] = S.Parameter(_currentTargetIsCrm, true);
                     }
                     if (_currentOldValue != _persistedOldValue)
                     {
@@ -547,7 +547,7 @@ namespace ZenreTix.CRM.Rows
                     }
                     if (_currentUpdatedCount != _persistedUpdatedCount)
                     {
-                        fieldValuePairs[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount, useDefaultValue: true);
+                        fieldValuePairs[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount, true);
                     }
                 }
                 

@@ -91,7 +91,7 @@ namespace ZenreTix.CRM.Rows
             ins.FieldValuePairs.Add(ti.RegisteredAssociateId, S.Parameter(record.RegisteredAssociateId));
             ins.FieldValuePairs.Add(ti.Updated, S.Parameter(record.Updated));
             ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
-            ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, withUpdatedColumn: true));
+            ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
 
             return ins;
         }
@@ -139,7 +139,7 @@ namespace ZenreTix.CRM.Rows
                 insert.FieldValuePairs.Add(ti.RegisteredAssociateId, S.Parameter(record.RegisteredAssociateId));
                 insert.FieldValuePairs.Add(ti.Updated, S.Parameter(record.Updated));
                 insert.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
-                insert.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, withUpdatedColumn: true));
+                insert.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
 
                 yield return insert;
             }

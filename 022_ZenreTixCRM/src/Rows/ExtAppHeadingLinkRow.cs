@@ -420,7 +420,7 @@ namespace ZenreTix.CRM.Rows
 					fieldValuePairs[_tableInfo.HeadingId] = ZenreTix.Data.S.Parameter(_currentHeadingId);
 					// UpdatedCount alone is marked addForUpdate, in both the insert and update
 					// lists.
-					fieldValuePairs[_tableInfo.UpdatedCount] = ZenreTix.Data.S.Parameter(_currentUpdatedCount, addForUpdate: true);
+					fieldValuePairs[_tableInfo.UpdatedCount] = ZenreTix.Data.S.Parameter(_currentUpdatedCount, true);
 					fieldValuePairs[_tableInfo.Updated] = ZenreTix.Data.S.Parameter(_currentUpdated);
 					fieldValuePairs[_tableInfo.UpdatedAssociateId] = ZenreTix.Data.S.Parameter(_currentUpdatedAssociateId);
 					fieldValuePairs[_tableInfo.Registered] = ZenreTix.Data.S.Parameter(_currentRegistered);
@@ -451,7 +451,7 @@ namespace ZenreTix.CRM.Rows
 
 					if (_currentUpdatedCount != _persistedUpdatedCount)
 					{
-						fieldValuePairs[_tableInfo.UpdatedCount] = ZenreTix.Data.S.Parameter(_currentUpdatedCount, addForUpdate: true);
+						fieldValuePairs[_tableInfo.UpdatedCount] = ZenreTix.Data.S.Parameter(_currentUpdatedCount, true);
 					}
 
 					if (_currentUpdated != _persistedUpdated)

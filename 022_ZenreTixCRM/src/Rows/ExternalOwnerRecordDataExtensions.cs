@@ -39,17 +39,17 @@ public static class ExternalOwnerRecordDataExtensions
 		return
 			new()
 			{
-				ExternalOwnerId = (int)record[ti.ExternalOwnerId],
-				Owner = (ExternalOwner)(short)record[ti.Owner],
-				SourceKey = (string)record[ti.SourceKey],
-				TargetTable = (short)record[ti.TargetTable],
-				TargetRecord = (int)record[ti.TargetRecord],
-				Checksum = (string)record[ti.Checksum],
-				Registered = (DateTime)record[ti.Registered],
-				RegisteredAssociateId = (int)record[ti.RegisteredAssociateId],
-				Updated = (DateTime)record[ti.Updated],
-				UpdatedAssociateId = (int)record[ti.UpdatedAssociateId],
-				UpdatedCount = (short)record[ti.UpdatedCount]
+				ExternalOwnerId = (int)record.Reader[ti.ExternalOwnerId],
+				Owner = (ExternalOwner)(short)record.Reader[ti.Owner],
+				SourceKey = (string)record.Reader[ti.SourceKey],
+				TargetTable = (short)record.Reader[ti.TargetTable],
+				TargetRecord = (int)record.Reader[ti.TargetRecord],
+				Checksum = (string)record.Reader[ti.Checksum],
+				Registered = (DateTime)record.Reader[ti.Registered],
+				RegisteredAssociateId = (int)record.Reader[ti.RegisteredAssociateId],
+				Updated = (DateTime)record.Reader[ti.Updated],
+				UpdatedAssociateId = (int)record.Reader[ti.UpdatedAssociateId],
+				UpdatedCount = (short)record.Reader[ti.UpdatedCount]
 			};
 	}
 

@@ -59,7 +59,7 @@ public static partial class FormFieldRestrictionRecordDataExtensions
         ins.FieldValuePairs.Add (ti.RegisteredAssociateId, ZenreTix.Data.S.Parameter (record.RegisteredAssociateId));
         ins.FieldValuePairs.Add (ti.Updated, ZenreTix.Data.S.Parameter (record.Updated));
         ins.FieldValuePairs.Add (ti.UpdatedAssociateId, ZenreTix.Data.S.Parameter (record.UpdatedAssociateId));
-        ins.FieldValuePairs.Add (ti.UpdatedCount, ZenreTix.Data.S.Parameter (record.UpdatedCount, useScriptValue: true));
+        ins.FieldValuePairs.Add (ti.UpdatedCount, ZenreTix.Data.S.Parameter (record.UpdatedCount, true));
 
         return ins;
     }
@@ -101,7 +101,7 @@ public static partial class FormFieldRestrictionRecordDataExtensions
             ins.FieldValuePairs.Add (ti.RegisteredAssociateId, ZenreTix.Data.S.Parameter (record.RegisteredAssociateId));
             ins.FieldValuePairs.Add (ti.Updated, ZenreTix.Data.S.Parameter (record.Updated));
             ins.FieldValuePairs.Add (ti.UpdatedAssociateId, ZenreTix.Data.S.Parameter (record.UpdatedAssociateId));
-            ins.FieldValuePairs.Add (ti.UpdatedCount, ZenreTix.Data.S.Parameter (record.UpdatedCount, useScriptValue: true));
+            ins.FieldValuePairs.Add (ti.UpdatedCount, ZenreTix.Data.S.Parameter (record.UpdatedCount, true));
 
             yield return ins;
         }

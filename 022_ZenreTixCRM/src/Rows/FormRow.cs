@@ -918,17 +918,17 @@ namespace ZenreTix.CRM.Rows
                     fieldList[_tableInfo.UpdatedAssociateId] = S.Parameter(_currentUpdatedAssociateId);
                     // These short fields are flagged mandatory, both here and in the update
                     // branch, so they are sent even when zero.
-                    fieldList[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount, mandatory: true);
-                    fieldList[_tableInfo.Active] = S.Parameter(_currentActive, mandatory: true);
+                    fieldList[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount, true);
+                    fieldList[_tableInfo.Active] = S.Parameter(_currentActive, true);
                     fieldList[_tableInfo.Expires] = S.Parameter(_currentExpires);
                     fieldList[_tableInfo.MaxSubmits] = S.Parameter(_currentMaxSubmits);
                     // Type is written as a short to match how OnLoad reads it back, keeping the
                     // insert and load representations the same.
-                    fieldList[_tableInfo.Type] = S.Parameter((short) _currentType, mandatory: true);
+                    fieldList[_tableInfo.Type] = S.Parameter((short) _currentType, true);
                     fieldList[_tableInfo.Recipe] = S.Parameter(_currentRecipe);
                     fieldList[_tableInfo.GroupId] = S.Parameter(_currentGroupId);
                     fieldList[_tableInfo.FormKey] = S.Parameter(_currentFormKey);
-                    fieldList[_tableInfo.NewTicket] = S.Parameter(_currentNewTicket, mandatory: true);
+                    fieldList[_tableInfo.NewTicket] = S.Parameter(_currentNewTicket, true);
                 }
                 else // Just update changes.
                 {
@@ -993,12 +993,12 @@ namespace ZenreTix.CRM.Rows
 
                     if(_currentUpdatedCount != _persistedUpdatedCount)
                     {
-                        fieldList[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount, mandatory: true);
+                        fieldList[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount, true);
                     }
 
                     if(_currentActive != _persistedActive)
                     {
-                        fieldList[_tableInfo.Active] = S.Parameter(_currentActive, mandatory: true);
+                        fieldList[_tableInfo.Active] = S.Parameter(_currentActive, true);
                     }
 
                     if(_currentExpires != _persistedExpires)
@@ -1013,7 +1013,7 @@ namespace ZenreTix.CRM.Rows
 
                     if(_currentType != _persistedType)
                     {
-                        fieldList[_tableInfo.Type] = S.Parameter((short) _currentType, mandatory: true);
+                        fieldList[_tableInfo.Type] = S.Parameter((short) _currentType, true);
                     }
 
                     if(_currentRecipe != _persistedRecipe)
@@ -1033,7 +1033,7 @@ namespace ZenreTix.CRM.Rows
 
                     if(_currentNewTicket != _persistedNewTicket)
                     {
-                        fieldList[_tableInfo.NewTicket] = S.Parameter(_currentNewTicket, mandatory: true);
+                        fieldList[_tableInfo.NewTicket] = S.Parameter(_currentNewTicket, true);
                     }
                 }
 

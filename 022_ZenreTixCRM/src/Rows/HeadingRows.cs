@@ -133,7 +133,7 @@ namespace ZenreTix.CRM.Rows
             
             protected override Restriction InnerRestriction
             {
-                get { return TableInfo.ListTableId.Equal(S.Parameter(_listTableId, typeCast: true)); }
+                get { return TableInfo.ListTableId.Equal(S.Parameter(_listTableId, true)); }
             }
         }
 

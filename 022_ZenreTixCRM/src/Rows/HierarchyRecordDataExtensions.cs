@@ -64,7 +64,7 @@ namespace ZenreTix.CRM.Rows {
 			ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
 			// UpdatedCount is forced into the insert so the column gets the value even when it
 			// equals the type default of zero.
-			ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, forceSet: true));
+			ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
 			return ins;
 		}
 		public static async IAsyncEnumerable<Insert> ToInsertsAsync(this IEnumerable<HierarchyRecordData> records, [EnumeratorCancellation] CancellationToken cancellationToken = default) {
@@ -91,7 +91,7 @@ namespace ZenreTix.CRM.Rows {
 				ins.FieldValuePairs.Add(ti.RegisteredAssociateId, S.Parameter(record.RegisteredAssociateId));
 				ins.FieldValuePairs.Add(ti.Updated, S.Parameter(record.Updated));
 				ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
-				ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, forceSet: true));
+				ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
 				yield return ins;
 			}
 		}

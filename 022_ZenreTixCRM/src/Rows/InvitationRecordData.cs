@@ -107,7 +107,7 @@ namespace ZenreTix.CRM.Rows
             ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
             // UpdatedCount is the only parameter built with forceNotNull, so a zero count is
             // written as a value rather than left to the default handling of the other columns.
-            ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, forceNotNull: true));
+            ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
             ins.FieldValuePairs.Add(ti.OrganizerEmail, S.Parameter(record.OrganizerEmail));
             ins.FieldValuePairs.Add(ti.OrganizerFullname, S.Parameter(record.OrganizerFullname));
             ins.FieldValuePairs.Add(ti.RecurringEndDate, S.Parameter(record.RecurringEndDate));
@@ -146,7 +146,7 @@ namespace ZenreTix.CRM.Rows
             ins.FieldValuePairs.Add(ti.RegisteredAssociateId, S.Parameter(record.RegisteredAssociateId));
             ins.FieldValuePairs.Add(ti.Updated, S.Parameter(record.Updated));
             ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
-            ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, forceNotNull: true));
+            ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
             ins.FieldValuePairs.Add(ti.OrganizerEmail, S.Parameter(record.OrganizerEmail));
             ins.FieldValuePairs.Add(ti.OrganizerFullname, S.Parameter(record.OrganizerFullname));
             ins.FieldValuePairs.Add(ti.RecurringEndDate, S.Parameter(record.RecurringEndDate));

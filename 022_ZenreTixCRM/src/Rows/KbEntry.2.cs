@@ -109,7 +109,7 @@ public static class KbEntryRecordDataExtensions
         ins.FieldValuePairs.Add(ti.Keywords, S.Parameter(record.Keywords));
         // AccessLevel and Status are passed as constants rather than bound values, unlike every
         // other column.
-        ins.FieldValuePairs.Add(ti.AccessLevel, S.Parameter(record.AccessLevel, isConstant: true));
+        ins.FieldValuePairs.Add(ti.AccessLevel, S.Parameter(record.AccessLevel, true));
         ins.FieldValuePairs.Add(ti.CreatedBy, S.Parameter(record.CreatedBy));
         ins.FieldValuePairs.Add(ti.SortOrder, S.Parameter(record.SortOrder));
         ins.FieldValuePairs.Add(ti.LastChanged, S.Parameter(record.LastChanged));
@@ -117,7 +117,7 @@ public static class KbEntryRecordDataExtensions
         ins.FieldValuePairs.Add(ti.Score, S.Parameter(record.Score));
         ins.FieldValuePairs.Add(ti.ScoreWeight, S.Parameter(record.ScoreWeight));
         ins.FieldValuePairs.Add(ti.Flags, S.Parameter(record.Flags));
-        ins.FieldValuePairs.Add(ti.Status, S.Parameter(record.Status, isConstant: true));
+        ins.FieldValuePairs.Add(ti.Status, S.Parameter(record.Status, true));
         ins.FieldValuePairs.Add(ti.ExpireDate, S.Parameter(record.ExpireDate));
         ins.FieldValuePairs.Add(ti.WorkflowPhase, S.Parameter(record.WorkflowPhase));
         ins.FieldValuePairs.Add(ti.DbiAgentId, S.Parameter(record.DbiAgentId));
@@ -156,7 +156,7 @@ public static class KbEntryRecordDataExtensions
             ins.FieldValuePairs.Add(ti.Question, S.Parameter(record.Question));
             ins.FieldValuePairs.Add(ti.Answer, S.Parameter(record.Answer));
             ins.FieldValuePairs.Add(ti.Keywords, S.Parameter(record.Keywords));
-            ins.FieldValuePairs.Add(ti.AccessLevel, S.Parameter(record.AccessLevel, isConstant: true));
+            ins.FieldValuePairs.Add(ti.AccessLevel, S.Parameter(record.AccessLevel, true));
             ins.FieldValuePairs.Add(ti.CreatedBy, S.Parameter(record.CreatedBy));
             ins.FieldValuePairs.Add(ti.SortOrder, S.Parameter(record.SortOrder));
             ins.FieldValuePairs.Add(ti.LastChanged, S.Parameter(record.LastChanged));
@@ -164,7 +164,7 @@ public static class KbEntryRecordDataExtensions
             ins.FieldValuePairs.Add(ti.Score, S.Parameter(record.Score));
             ins.FieldValuePairs.Add(ti.ScoreWeight, S.Parameter(record.ScoreWeight));
             ins.FieldValuePairs.Add(ti.Flags, S.Parameter(record.Flags));
-            ins.FieldValuePairs.Add(ti.Status, S.Parameter(record.Status, isConstant: true));
+            ins.FieldValuePairs.Add(ti.Status, S.Parameter(record.Status, true));
             ins.FieldValuePairs.Add(ti.ExpireDate, S.Parameter(record.ExpireDate));
             ins.FieldValuePairs.Add(ti.WorkflowPhase, S.Parameter(record.WorkflowPhase));
             ins.FieldValuePairs.Add(ti.DbiAgentId, S.Parameter(record.DbiAgentId));

@@ -80,7 +80,7 @@ namespace ZenreTix.CRM.Rows {
       ins.FieldValuePairs.Add(ti.Status, S.Parameter(record.Status));
       ins.FieldValuePairs.Add(ti.LoginOrigin, S.Parameter(record.LoginOrigin));
       ins.FieldValuePairs.Add(ti.ErrorMessage, S.Parameter(record.ErrorMessage));
-      ins.FieldValuePairs.Add(ti.AuthenticationType, S.Parameter(record.AuthenticationType, isHardCoded: true));
+      ins.FieldValuePairs.Add(ti.AuthenticationType, S.Parameter(record.AuthenticationType, true));
       ins.FieldValuePairs.Add(ti.ActiveMenu, S.Parameter(record.ActiveMenu));
       ins.FieldValuePairs.Add(ti.NsSecret, S.Parameter(record.NsSecret));
       ins.FieldValuePairs.Add(ti.Flags, S.Parameter(record.Flags));
@@ -108,7 +108,7 @@ namespace ZenreTix.CRM.Rows {
         ins.FieldValuePairs.Add(ti.Status, S.Parameter(record.Status));
         ins.FieldValuePairs.Add(ti.LoginOrigin, S.Parameter(record.LoginOrigin));
         ins.FieldValuePairs.Add(ti.ErrorMessage, S.Parameter(record.ErrorMessage));
-        ins.FieldValuePairs.Add(ti.AuthenticationType, S.Parameter(record.AuthenticationType, isHardCoded: true));
+        ins.FieldValuePairs.Add(ti.AuthenticationType, S.Parameter(record.AuthenticationType, true));
         ins.FieldValuePairs.Add(ti.ActiveMenu, S.Parameter(record.ActiveMenu));
         ins.FieldValuePairs.Add(ti.NsSecret, S.Parameter(record.NsSecret));
         ins.FieldValuePairs.Add(ti.Flags, S.Parameter(record.Flags));

@@ -444,7 +444,7 @@ namespace ZenreTix.CRM.Rows
                     args[_tableInfo.LastChecked] = S.Parameter(_currentLastChecked);
                     // Status is the only field passed with asKey set, both on insert and on
                     // update.
-                    args[_tableInfo.Status] = S.Parameter(_currentStatus, asKey: true);
+                    args[_tableInfo.Status] = S.Parameter(_currentStatus, true);
                     args[_tableInfo.Retries] = S.Parameter(_currentRetries);
 		        }
 		        else
@@ -471,7 +471,7 @@ namespace ZenreTix.CRM.Rows
 		            }
 		            if (_currentStatus != _persistedStatus)
 		            {
-		                args[_tableInfo.Status] = S.Parameter(_currentStatus, asKey: true);
+		                args[_tableInfo.Status] = S.Parameter(_currentStatus, true);
 		            }
 		            if (_currentRetries != _persistedRetries)
 		            {

@@ -126,12 +126,12 @@ namespace ZenreTix.CRM.Rows
 			ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
 			// These three columns are passed with withDefault, unlike the rest; keep the flag when
 			// editing so their handling in the insert stays the same.
-			ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, withDefault: true));
+			ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
 			ins.FieldValuePairs.Add(ti.ModuleOwnerId, S.Parameter(record.ModuleOwnerId));
 			ins.FieldValuePairs.Add(ti.SortOrder, S.Parameter(record.SortOrder));
 			ins.FieldValuePairs.Add(ti.Signature, S.Parameter(record.Signature));
-			ins.FieldValuePairs.Add(ti.Unrestricted, S.Parameter(record.Unrestricted, withDefault: true));
-			ins.FieldValuePairs.Add(ti.Hidden, S.Parameter(record.Hidden, withDefault: true));
+			ins.FieldValuePairs.Add(ti.Unrestricted, S.Parameter(record.Unrestricted, true));
+			ins.FieldValuePairs.Add(ti.Hidden, S.Parameter(record.Hidden, true));
 			ins.FieldValuePairs.Add(ti.PrerequisiteModule, S.Parameter(record.PrerequisiteModule));
 			return ins;
         }
@@ -174,12 +174,12 @@ namespace ZenreTix.CRM.Rows
 				ins.FieldValuePairs.Add(ti.RegisteredAssociateId, S.Parameter(record.RegisteredAssociateId));
 				ins.FieldValuePairs.Add(ti.Updated, S.Parameter(record.Updated));
 				ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
-				ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, withDefault: true));
+				ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
 				ins.FieldValuePairs.Add(ti.ModuleOwnerId, S.Parameter(record.ModuleOwnerId));
 				ins.FieldValuePairs.Add(ti.SortOrder, S.Parameter(record.SortOrder));
 				ins.FieldValuePairs.Add(ti.Signature, S.Parameter(record.Signature));
-				ins.FieldValuePairs.Add(ti.Unrestricted, S.Parameter(record.Unrestricted, withDefault: true));
-				ins.FieldValuePairs.Add(ti.Hidden, S.Parameter(record.Hidden, withDefault: true));
+				ins.FieldValuePairs.Add(ti.Unrestricted, S.Parameter(record.Unrestricted, true));
+				ins.FieldValuePairs.Add(ti.Hidden, S.Parameter(record.Hidden, true));
 				ins.FieldValuePairs.Add(ti.PrerequisiteModule, S.Parameter(record.PrerequisiteModule));
 				yield return ins;
 			}

@@ -69,7 +69,7 @@ namespace ZenreTix.CRM.Rows
             ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
             // UpdatedCount is the only value passed with nullable set. The other fields use the
             // default parameter form.
-            ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, nullable: true));
+            ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
 
             return ins;
         }
@@ -102,7 +102,7 @@ namespace ZenreTix.CRM.Rows
                 ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
                 // UpdatedCount is the only value passed with nullable set, the same as in the
                 // single-record insert.
-                ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, nullable: true));
+                ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
 
                 yield return ins;
             }

@@ -240,14 +240,14 @@ namespace ZenreTix.CRM.Rows
                 {
                     result[_tableInfo.PMembTypeId] = S.Parameter(_currentPMembTypeId);
                     result[_tableInfo.Name] = S.Parameter(_currentName);
-                    result[_tableInfo.Rank] = S.Parameter(_currentRank, useDefault: true);
+                    result[_tableInfo.Rank] = S.Parameter(_currentRank, true);
                     result[_tableInfo.Tooltip] = S.Parameter(_currentTooltip);
-                    result[_tableInfo.Deleted] = S.Parameter(_currentDeleted, useDefault: true);
+                    result[_tableInfo.Deleted] = S.Parameter(_currentDeleted, true);
                     result[_tableInfo.Registered] = S.Parameter(_currentRegistered);
                     result[_tableInfo.RegisteredAssociateId] = S.Parameter(_currentRegisteredAssociateId);
                     result[_tableInfo.Updated] = S.Parameter(_currentUpdated);
                     result[_tableInfo.UpdatedAssociateId] = S.Parameter(_currentUpdatedAssociateId);
-                    result[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount, useDefault: true);
+                    result[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount, true);
 
                     return result;
                 }
@@ -266,13 +266,13 @@ namespace ZenreTix.CRM.Rows
                     result[_tableInfo.Name] = S.Parameter(_currentName);
 
                 if ( _currentRank != _persistedRank )
-                    result[_tableInfo.Rank] = S.Parameter(_currentRank, useDefault: true);
+                    result[_tableInfo.Rank] = S.Parameter(_currentRank, true);
 
                 if ( _currentTooltip != _persistedTooltip )
                     result[_tableInfo.Tooltip] = S.Parameter(_currentTooltip);
 
                 if ( _currentDeleted != _persistedDeleted )
-                    result[_tableInfo.Deleted] = S.Parameter(_currentDeleted, useDefault: true);
+                    result[_tableInfo.Deleted] = S.Parameter(_currentDeleted, true);
 
                 if ( _currentRegistered != _persistedRegistered )
                     result[_tableInfo.Registered] = S.Parameter(_currentRegistered);
@@ -287,7 +287,7 @@ namespace ZenreTix.CRM.Rows
                     result[_tableInfo.UpdatedAssociateId] = S.Parameter(_currentUpdatedAssociateId);
 
                 if ( _currentUpdatedCount != _persistedUpdatedCount )
-                    result[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount, useDefault: true);
+                    result[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount, true);
 
                 return result;
             }

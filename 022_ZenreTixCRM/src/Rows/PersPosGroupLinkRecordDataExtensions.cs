@@ -78,7 +78,7 @@ namespace ZenreTix.CRM.Rows
 			ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
 			// UpdatedCount is the only field passed as nullable; every other column is bound as a
 			// plain parameter.
-			ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, nullable: true));
+			ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
 			return ins;
 		}
 
@@ -110,7 +110,7 @@ namespace ZenreTix.CRM.Rows
 				ins.FieldValuePairs.Add(ti.RegisteredAssociateId, S.Parameter(record.RegisteredAssociateId));
 				ins.FieldValuePairs.Add(ti.Updated, S.Parameter(record.Updated));
 				ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
-				ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, nullable: true));
+				ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
 				yield return ins;
 			}
 

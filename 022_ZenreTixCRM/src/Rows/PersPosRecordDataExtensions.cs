@@ -67,14 +67,14 @@ namespace ZenreTix.CRM.Rows
 
             ins.FieldValuePairs.Add(ti.PersPosId, S.Parameter(record.PersPosId));
             ins.FieldValuePairs.Add(ti.Name, S.Parameter(record.Name));
-            ins.FieldValuePairs.Add(ti.Rank, S.Parameter(record.Rank, convertNullToDBNull:true));
+            ins.FieldValuePairs.Add(ti.Rank, S.Parameter(record.Rank, true));
             ins.FieldValuePairs.Add(ti.Tooltip, S.Parameter(record.Tooltip));
-            ins.FieldValuePairs.Add(ti.Deleted, S.Parameter(record.Deleted, convertNullToDBNull:true));
+            ins.FieldValuePairs.Add(ti.Deleted, S.Parameter(record.Deleted, true));
             ins.FieldValuePairs.Add(ti.Registered, S.Parameter(record.Registered));
             ins.FieldValuePairs.Add(ti.RegisteredAssociateId, S.Parameter(record.RegisteredAssociateId));
             ins.FieldValuePairs.Add(ti.Updated, S.Parameter(record.Updated));
             ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
-            ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, convertNullToDBNull:true));
+            ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
 
             return ins;
         }
@@ -99,14 +99,14 @@ namespace ZenreTix.CRM.Rows
 
                 ins.FieldValuePairs.Add(ti.PersPosId, S.Parameter(record.PersPosId));
                 ins.FieldValuePairs.Add(ti.Name, S.Parameter(record.Name));
-                ins.FieldValuePairs.Add(ti.Rank, S.Parameter(record.Rank, convertNullToDBNull:true));
+                ins.FieldValuePairs.Add(ti.Rank, S.Parameter(record.Rank, true));
                 ins.FieldValuePairs.Add(ti.Tooltip, S.Parameter(record.Tooltip));
-                ins.FieldValuePairs.Add(ti.Deleted, S.Parameter(record.Deleted, convertNullToDBNull:true));
+                ins.FieldValuePairs.Add(ti.Deleted, S.Parameter(record.Deleted, true));
                 ins.FieldValuePairs.Add(ti.Registered, S.Parameter(record.Registered));
                 ins.FieldValuePairs.Add(ti.RegisteredAssociateId, S.Parameter(record.RegisteredAssociateId));
                 ins.FieldValuePairs.Add(ti.Updated, S.Parameter(record.Updated));
                 ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
-                ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, convertNullToDBNull:true));
+                ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
 
                 yield return ins;
             }

@@ -407,7 +407,7 @@ namespace ZenreTix.CRM.Rows
 					argColl[_tableInfo.UpdatedAssociateId] = S.Parameter( this._currentUpdatedAssociateId );
 					// Only UpdatedCount is built with acceptNull, both here and in the update
 					// branch.
-					argColl[_tableInfo.UpdatedCount] = S.Parameter( this._currentUpdatedCount, acceptNull: true);
+					argColl[_tableInfo.UpdatedCount] = S.Parameter( this._currentUpdatedCount, true);
 				}
 				else
 				{
@@ -457,7 +457,7 @@ namespace ZenreTix.CRM.Rows
 					}
 					if( _currentUpdatedCount != this._persistedUpdatedCount )
 					{
-						argColl[_tableInfo.UpdatedCount] = S.Parameter( this._currentUpdatedCount, acceptNull: true);
+						argColl[_tableInfo.UpdatedCount] = S.Parameter( this._currentUpdatedCount, true);
 					}
 				}
 				return argColl;

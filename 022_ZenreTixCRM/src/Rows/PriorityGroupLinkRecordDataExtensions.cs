@@ -74,7 +74,7 @@ namespace ZenreTix.CRM.Rows
             ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
             // UpdatedCount is an Int16, and the parameter is cast explicitly so the database sees
             // a small integer rather than a default integer type.
-            ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, addCast: true));
+            ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
             return ins;
         }
 
@@ -107,7 +107,7 @@ namespace ZenreTix.CRM.Rows
                 ins.FieldValuePairs.Add(ti.RegisteredAssociateId, S.Parameter(record.RegisteredAssociateId));
                 ins.FieldValuePairs.Add(ti.Updated, S.Parameter(record.Updated));
                 ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
-                ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, addCast: true));
+                ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
                 yield return ins;
             }
         }

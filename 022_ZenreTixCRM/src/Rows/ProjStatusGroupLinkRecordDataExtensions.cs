@@ -69,7 +69,7 @@ namespace ZenreTix.CRM.Rows
             ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
             // UpdatedCount is a short, which is why it is passed as an extended parameter unlike
             // the int and DateTime columns.
-            ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, extendedParameter: true));
+            ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
 
             return ins;
         }
@@ -103,7 +103,7 @@ namespace ZenreTix.CRM.Rows
                 ins.FieldValuePairs.Add(ti.RegisteredAssociateId, S.Parameter(record.RegisteredAssociateId));
                 ins.FieldValuePairs.Add(ti.Updated, S.Parameter(record.Updated));
                 ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
-                ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, extendedParameter: true));
+                ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
 
                 yield return ins;
             }

@@ -544,7 +544,7 @@ namespace ZenreTix.CRM.Rows
 					fieldList[_tableInfo.UpdatedAssociateId] = S.Parameter(_currentUpdatedAssociateId);
 					// UpdatedCount alone is wrapped with keepNull set, on both the insert and the
 					// update path.
-					fieldList[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount, keepNull: true);
+					fieldList[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount, true);
 				}
 				else
 				{
@@ -579,7 +579,7 @@ namespace ZenreTix.CRM.Rows
 					}
 					if (_currentUpdatedCount != _persistedUpdatedCount)
 					{
-						fieldList[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount, keepNull: true);
+						fieldList[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount, true);
 					}
 				}
 				return fieldList;

@@ -265,7 +265,7 @@ namespace ZenreTix.CRM.Rows
       ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
       // The update count is passed with nullIfZero set, unlike every other column, so a record
       // that has never been updated is sent differently from one with a positive count.
-      ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, nullIfZero: true));
+      ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
       return ins;
     }
 
@@ -327,7 +327,7 @@ namespace ZenreTix.CRM.Rows
         ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
         // The same nullIfZero handling applies here, so the single and batch paths build identical
         // inserts for the same record.
-        ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, nullIfZero: true));
+        ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
         // Each insert is yielded right after its record's id is set. By the time the caller sees
         // it, the record already carries the id being inserted.
         yield return ins;

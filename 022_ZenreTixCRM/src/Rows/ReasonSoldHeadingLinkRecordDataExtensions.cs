@@ -68,7 +68,7 @@ namespace ZenreTix.CRM.Rows
             ins.FieldValuePairs.Add(ti.Updated, S.Parameter(record.Updated));
             ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
             // Marked as a counter, unlike the other parameters.
-            ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, isCounter: true));
+            ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
 
             return ins;
         }
@@ -103,7 +103,7 @@ namespace ZenreTix.CRM.Rows
                 ins.FieldValuePairs.Add(ti.RegisteredAssociateId, S.Parameter(record.RegisteredAssociateId));
                 ins.FieldValuePairs.Add(ti.Updated, S.Parameter(record.Updated));
                 ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
-                ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, isCounter: true));
+                ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
 
                 // Yielded lazily; ids are assigned only as the caller enumerates.
                 yield return ins;

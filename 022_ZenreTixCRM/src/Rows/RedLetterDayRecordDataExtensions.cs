@@ -83,9 +83,9 @@ ExtraFlags = (uint)record.Reader[table.ExtraFlags],
 		    ins.FieldValuePairs.Add(ti.Colored                , S.Parameter(record.Colored));
 		    // A Color of zero is written as NULL instead of 0, and the same holds for UpdatedCount
 		    // below. FromRecord's short cast cannot read that NULL back.
-		    ins.FieldValuePairs.Add(ti.Color                  , S.Parameter(record.Color, setNullIfDefaultValue: true));
+		    ins.FieldValuePairs.Add(ti.Color                  , S.Parameter(record.Color, true));
 		    ins.FieldValuePairs.Add(ti.Text                   , S.Parameter(record.Text));
-		    ins.FieldValuePairs.Add(ti.UpdatedCount           , S.Parameter(record.UpdatedCount, setNullIfDefaultValue: true));
+		    ins.FieldValuePairs.Add(ti.UpdatedCount           , S.Parameter(record.UpdatedCount, true));
 		    ins.FieldValuePairs.Add(ti.RgbColour              , S.Parameter(record.RgbColour));
 		    ins.FieldValuePairs.Add(ti.ExtraFlags             , S.Parameter(record.ExtraFlags));
 		    return ins;
@@ -122,9 +122,9 @@ ExtraFlags = (uint)record.Reader[table.ExtraFlags],
 			ins.FieldValuePairs.Add(ti.CountryId              , S.Parameter(record.CountryId));
 			ins.FieldValuePairs.Add(ti.Reds                   , S.Parameter(record.Reds));
 			ins.FieldValuePairs.Add(ti.Colored                , S.Parameter(record.Colored));
-			ins.FieldValuePairs.Add(ti.Color                  , S.Parameter(record.Color, setNullIfDefaultValue: true));
+			ins.FieldValuePairs.Add(ti.Color                  , S.Parameter(record.Color, true));
 			ins.FieldValuePairs.Add(ti.Text                   , S.Parameter(record.Text));
-			ins.FieldValuePairs.Add(ti.UpdatedCount           , S.Parameter(record.UpdatedCount, setNullIfDefaultValue: true));
+			ins.FieldValuePairs.Add(ti.UpdatedCount           , S.Parameter(record.UpdatedCount, true));
 			ins.FieldValuePairs.Add(ti.RgbColour              , S.Parameter(record.RgbColour));
 			ins.FieldValuePairs.Add(ti.ExtraFlags             , S.Parameter(record.ExtraFlags));
 

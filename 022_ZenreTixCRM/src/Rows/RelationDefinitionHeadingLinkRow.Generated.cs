@@ -58,7 +58,7 @@ namespace ZenreTix.CRM.Rows {
             ins.FieldValuePairs.Add(ti.RegisteredAssociateId, global::ZenreTix.Data.S.Parameter(record.RegisteredAssociateId));
             ins.FieldValuePairs.Add(ti.Updated, global::ZenreTix.Data.S.Parameter(record.Updated));
             ins.FieldValuePairs.Add(ti.UpdatedAssociateId, global::ZenreTix.Data.S.Parameter(record.UpdatedAssociateId));
-            ins.FieldValuePairs.Add(ti.UpdatedCount, global::ZenreTix.Data.S.Parameter(record.UpdatedCount, nullable: true));
+            ins.FieldValuePairs.Add(ti.UpdatedCount, global::ZenreTix.Data.S.Parameter(record.UpdatedCount, true));
 
             return ins;
         }
@@ -94,7 +94,7 @@ namespace ZenreTix.CRM.Rows {
                 ins.FieldValuePairs.Add(ti.RegisteredAssociateId, global::ZenreTix.Data.S.Parameter(record.RegisteredAssociateId));
                 ins.FieldValuePairs.Add(ti.Updated, global::ZenreTix.Data.S.Parameter(record.Updated));
                 ins.FieldValuePairs.Add(ti.UpdatedAssociateId, global::ZenreTix.Data.S.Parameter(record.UpdatedAssociateId));
-                ins.FieldValuePairs.Add(ti.UpdatedCount, global::ZenreTix.Data.S.Parameter(record.UpdatedCount, nullable: true));
+                ins.FieldValuePairs.Add(ti.UpdatedCount, global::ZenreTix.Data.S.Parameter(record.UpdatedCount, true));
 
                 yield return ins;
             }

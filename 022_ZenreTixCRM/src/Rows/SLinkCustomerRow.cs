@@ -205,7 +205,7 @@ namespace ZenreTix.CRM.Rows
                  argList[this._tableInfo.Pressed]  = S.Parameter( _currentPressed );
                  // The enum goes to the database as a short, the same width OnLoad reads back with
                  // its (short) cast.
-                 argList[this._tableInfo.LinkType]  = S.Parameter( (short)_currentLinkType, runtimeIntType : true );
+                 argList[this._tableInfo.LinkType]  = S.Parameter( (short)_currentLinkType, true );
                  argList[this._tableInfo.Page]  = S.Parameter( _currentPage );
                  argList[this._tableInfo.HttpUserAgent]  = S.Parameter( _currentHttpUserAgent );
               }
@@ -224,7 +224,7 @@ namespace ZenreTix.CRM.Rows
                  if( _currentPressed != _persistedPressed )
                      argList[this._tableInfo.Pressed]  = S.Parameter( _currentPressed );
                  if( _currentLinkType != _persistedLinkType )
-                     argList[this._tableInfo.LinkType]  = S.Parameter( (short)_currentLinkType, runtimeIntType : true );
+                     argList[this._tableInfo.LinkType]  = S.Parameter( (short)_currentLinkType, true );
                  if( _currentPage != _persistedPage )
                      argList[this._tableInfo.Page]  = S.Parameter( _currentPage );
                  if( _currentHttpUserAgent != _persistedHttpUserAgent )

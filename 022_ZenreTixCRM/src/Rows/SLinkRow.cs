@@ -601,7 +601,7 @@ namespace ZenreTix.CRM.Rows
 					// Short fields and the enum fields cast to short are the only ones built with
 					// withNull set. Keep that flag in step with the insert branch and the update
 					// branch below.
-					fields[_tableInfo.Status] = S.Parameter(_currentStatus, withNull:true);
+					fields[_tableInfo.Status] = S.Parameter(_currentStatus, true);
 					fields[_tableInfo.ExtraField] = S.Parameter(_currentExtraField);
 					fields[_tableInfo.LinkValue] = S.Parameter(_currentLinkValue);
 					fields[_tableInfo.FolderId] = S.Parameter(_currentFolderId);
@@ -615,7 +615,7 @@ namespace ZenreTix.CRM.Rows
 					fields[_tableInfo.TemplateText] = S.Parameter(_currentTemplateText);
 					// The flag enum is written as a short, and OnLoad reads it back as a short
 					// before casting to the enum. The two casts must stay paired.
-					fields[_tableInfo.ActionFlags] = S.Parameter((short)_currentActionFlags, withNull:true);
+					fields[_tableInfo.ActionFlags] = S.Parameter((short)_currentActionFlags, true);
 					fields[_tableInfo.AddContactInterest] = S.Parameter(_currentAddContactInterest);
 					fields[_tableInfo.RemoveContactInterest] = S.Parameter(_currentRemoveContactInterest);
 					fields[_tableInfo.AddPersonInterest] = S.Parameter(_currentAddPersonInterest);
@@ -626,7 +626,7 @@ namespace ZenreTix.CRM.Rows
 					fields[_tableInfo.RemoveProject] = S.Parameter(_currentRemoveProject);
 					fields[_tableInfo.TaskText] = S.Parameter(_currentTaskText);
 					fields[_tableInfo.TaskIdx] = S.Parameter(_currentTaskIdx);
-					fields[_tableInfo.TaskFlags] = S.Parameter((short)_currentTaskFlags, withNull:true);
+					fields[_tableInfo.TaskFlags] = S.Parameter((short)_currentTaskFlags, true);
 					fields[_tableInfo.TaskAssociateId] = S.Parameter(_currentTaskAssociateId);
 					fields[_tableInfo.TaskCreatingAssociateId] = S.Parameter(_currentTaskCreatingAssociateId);
 					fields[_tableInfo.TaskProject] = S.Parameter(_currentTaskProject);
@@ -636,9 +636,9 @@ namespace ZenreTix.CRM.Rows
 					fields[_tableInfo.RegisteredAssociateId] = S.Parameter(_currentRegisteredAssociateId);
 					fields[_tableInfo.Updated] = S.Parameter(_currentUpdated);
 					fields[_tableInfo.UpdatedAssociateId] = S.Parameter(_currentUpdatedAssociateId);
-					fields[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount, withNull:true);
+					fields[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount, true);
 					fields[_tableInfo.LocalLink] = S.Parameter(_currentLocalLink);
-					fields[_tableInfo.RedirectKind] = S.Parameter((short)_currentRedirectKind, withNull:true);
+					fields[_tableInfo.RedirectKind] = S.Parameter((short)_currentRedirectKind, true);
 					fields[_tableInfo.LinkParameters] = S.Parameter(_currentLinkParameters);
 					fields[_tableInfo.FormId] = S.Parameter(_currentFormId);
 					fields[_tableInfo.FormParameters] = S.Parameter(_currentFormParameters);
@@ -669,7 +669,7 @@ namespace ZenreTix.CRM.Rows
 						fields[_tableInfo.LastReset] = S.Parameter(_currentLastReset);
 
 					if(_currentStatus != _persistedStatus)
-						fields[_tableInfo.Status] = S.Parameter(_currentStatus, withNull:true);
+						fields[_tableInfo.Status] = S.Parameter(_currentStatus, true);
 
 					if(_currentExtraField != _persistedExtraField)
 						fields[_tableInfo.ExtraField] = S.Parameter(_currentExtraField);
@@ -705,7 +705,7 @@ namespace ZenreTix.CRM.Rows
 						fields[_tableInfo.TemplateText] = S.Parameter(_currentTemplateText);
 
 					if(_currentActionFlags != _persistedActionFlags)
-						fields[_tableInfo.ActionFlags] = S.Parameter((short)_currentActionFlags, withNull:true);
+						fields[_tableInfo.ActionFlags] = S.Parameter((short)_currentActionFlags, true);
 
 					if(_currentAddContactInterest != _persistedAddContactInterest)
 						fields[_tableInfo.AddContactInterest] = S.Parameter(_currentAddContactInterest);
@@ -738,7 +738,7 @@ namespace ZenreTix.CRM.Rows
 						fields[_tableInfo.TaskIdx] = S.Parameter(_currentTaskIdx);
 
 					if(_currentTaskFlags != _persistedTaskFlags)
-						fields[_tableInfo.TaskFlags] = S.Parameter((short)_currentTaskFlags, withNull:true);
+						fields[_tableInfo.TaskFlags] = S.Parameter((short)_currentTaskFlags, true);
 
 					if(_currentTaskAssociateId != _persistedTaskAssociateId)
 						fields[_tableInfo.TaskAssociateId] = S.Parameter(_currentTaskAssociateId);
@@ -768,13 +768,13 @@ namespace ZenreTix.CRM.Rows
 						fields[_tableInfo.UpdatedAssociateId] = S.Parameter(_currentUpdatedAssociateId);
 
 					if(_currentUpdatedCount != _persistedUpdatedCount)
-						fields[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount, withNull:true);
+						fields[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount, true);
 
 					if(_currentLocalLink != _persistedLocalLink)
 						fields[_tableInfo.LocalLink] = S.Parameter(_currentLocalLink);
 
 					if(_currentRedirectKind != _persistedRedirectKind)
-						fields[_tableInfo.RedirectKind] = S.Parameter((short)_currentRedirectKind, withNull:true);
+						fields[_tableInfo.RedirectKind] = S.Parameter((short)_currentRedirectKind, true);
 
 					if(_currentLinkParameters != _persistedLinkParameters)
 						fields[_tableInfo.LinkParameters] = S.Parameter(_currentLinkParameters);

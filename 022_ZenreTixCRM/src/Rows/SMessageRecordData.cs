@@ -201,14 +201,14 @@ namespace ZenreTix.CRM.Rows
 			ins.FieldValuePairs.Add(ti.FolderId, S.Parameter(record.FolderId));
 			// These short counters are forced not null, so a value of 0 is stored as 0 instead of
 			// becoming NULL.
-			ins.FieldValuePairs.Add(ti.InlineImages, S.Parameter(record.InlineImages, forceNotNull:true));
-			ins.FieldValuePairs.Add(ti.RegisterViews, S.Parameter(record.RegisterViews, forceNotNull:true));
+			ins.FieldValuePairs.Add(ti.InlineImages, S.Parameter(record.InlineImages, true));
+			ins.FieldValuePairs.Add(ti.RegisterViews, S.Parameter(record.RegisterViews, true));
 			ins.FieldValuePairs.Add(ti.AccessKey, S.Parameter(record.AccessKey));
 			ins.FieldValuePairs.Add(ti.Registered, S.Parameter(record.Registered));
 			ins.FieldValuePairs.Add(ti.RegisteredAssociateId, S.Parameter(record.RegisteredAssociateId));
 			ins.FieldValuePairs.Add(ti.Updated, S.Parameter(record.Updated));
 			ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
-			ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, forceNotNull:true));
+			ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
 			ins.FieldValuePairs.Add(ti.DocumentMessage, S.Parameter(record.DocumentMessage));
 			ins.FieldValuePairs.Add(ti.LongDescription, S.Parameter(record.LongDescription));
 			ins.FieldValuePairs.Add(ti.Design, S.Parameter(record.Design));
@@ -258,14 +258,14 @@ namespace ZenreTix.CRM.Rows
 				ins.FieldValuePairs.Add(ti.HeaderField, S.Parameter(reco.HeaderField));
 				ins.FieldValuePairs.Add(ti.Flags, S.Parameter((object)reco.Flags));
 				ins.FieldValuePairs.Add(ti.FolderId, S.Parameter(reco.FolderId));
-				ins.FieldValuePairs.Add(ti.InlineImages, S.Parameter(reco.InlineImages, forceNotNull:true));
-				ins.FieldValuePairs.Add(ti.RegisterViews, S.Parameter(reco.RegisterViews, forceNotNull:true));
+				ins.FieldValuePairs.Add(ti.InlineImages, S.Parameter(reco.InlineImages, true));
+				ins.FieldValuePairs.Add(ti.RegisterViews, S.Parameter(reco.RegisterViews, true));
 				ins.FieldValuePairs.Add(ti.AccessKey, S.Parameter(reco.AccessKey));
 				ins.FieldValuePairs.Add(ti.Registered, S.Parameter(reco.Registered));
 				ins.FieldValuePairs.Add(ti.RegisteredAssociateId, S.Parameter(reco.RegisteredAssociateId));
 				ins.FieldValuePairs.Add(ti.Updated, S.Parameter(reco.Updated));
 				ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(reco.UpdatedAssociateId));
-				ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(reco.UpdatedCount, forceNotNull:true));
+				ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(reco.UpdatedCount, true));
 				ins.FieldValuePairs.Add(ti.DocumentMessage, S.Parameter(reco.DocumentMessage));
 				ins.FieldValuePairs.Add(ti.LongDescription, S.Parameter(reco.LongDescription));
 				ins.FieldValuePairs.Add(ti.Design, S.Parameter(reco.Design));

@@ -152,16 +152,16 @@ namespace ZenreTix.CRM.Rows
       // Only CountColumns, CountRows, Orientation and UpdatedCount are passed with isNullable set.
       // The other columns are always sent as plain values, including empty strings and
       // DateTime.MinValue defaults.
-      ins.FieldValuePairs.Add(ti.CountColumns, S.Parameter(record.CountColumns, isNullable: true));
-      ins.FieldValuePairs.Add(ti.CountRows, S.Parameter(record.CountRows, isNullable: true));
-      ins.FieldValuePairs.Add(ti.Orientation, S.Parameter(record.Orientation, isNullable: true));
+      ins.FieldValuePairs.Add(ti.CountColumns, S.Parameter(record.CountColumns, true));
+      ins.FieldValuePairs.Add(ti.CountRows, S.Parameter(record.CountRows, true));
+      ins.FieldValuePairs.Add(ti.Orientation, S.Parameter(record.Orientation, true));
       ins.FieldValuePairs.Add(ti.PrintWidth, S.Parameter(record.PrintWidth));
       ins.FieldValuePairs.Add(ti.LabelHeight, S.Parameter(record.LabelHeight));
       ins.FieldValuePairs.Add(ti.Registered, S.Parameter(record.Registered));
       ins.FieldValuePairs.Add(ti.RegisteredAssociateId, S.Parameter(record.RegisteredAssociateId));
       ins.FieldValuePairs.Add(ti.Updated, S.Parameter(record.Updated));
       ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
-      ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, isNullable: true));
+      ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
       ins.FieldValuePairs.Add(ti.Description, S.Parameter(record.Description));
       return ins;
     }
@@ -207,16 +207,16 @@ namespace ZenreTix.CRM.Rows
         ins.FieldValuePairs.Add(ti.BottomMargin, S.Parameter(record.BottomMargin));
         ins.FieldValuePairs.Add(ti.LeftMargin, S.Parameter(record.LeftMargin));
         ins.FieldValuePairs.Add(ti.RightMargin, S.Parameter(record.RightMargin));
-        ins.FieldValuePairs.Add(ti.CountColumns, S.Parameter(record.CountColumns, isNullable: true));
-        ins.FieldValuePairs.Add(ti.CountRows, S.Parameter(record.CountRows, isNullable: true));
-        ins.FieldValuePairs.Add(ti.Orientation, S.Parameter(record.Orientation, isNullable: true));
+        ins.FieldValuePairs.Add(ti.CountColumns, S.Parameter(record.CountColumns, true));
+        ins.FieldValuePairs.Add(ti.CountRows, S.Parameter(record.CountRows, true));
+        ins.FieldValuePairs.Add(ti.Orientation, S.Parameter(record.Orientation, true));
         ins.FieldValuePairs.Add(ti.PrintWidth, S.Parameter(record.PrintWidth));
         ins.FieldValuePairs.Add(ti.LabelHeight, S.Parameter(record.LabelHeight));
         ins.FieldValuePairs.Add(ti.Registered, S.Parameter(record.Registered));
         ins.FieldValuePairs.Add(ti.RegisteredAssociateId, S.Parameter(record.RegisteredAssociateId));
         ins.FieldValuePairs.Add(ti.Updated, S.Parameter(record.Updated));
         ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
-        ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, isNullable: true));
+        ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
         ins.FieldValuePairs.Add(ti.Description, S.Parameter(record.Description));
         yield return ins;
       }

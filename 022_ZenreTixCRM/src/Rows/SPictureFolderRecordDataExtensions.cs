@@ -69,12 +69,12 @@ namespace ZenreTix.CRM.Rows
       ins.FieldValuePairs.Add(ti.Description, S.Parameter(record.Description));
       // FolderType and UpdatedCount are passed with enumField set, so these short columns are
       // bound the same way as enum-typed fields.
-      ins.FieldValuePairs.Add(ti.FolderType, S.Parameter(record.FolderType, enumField: true));
+      ins.FieldValuePairs.Add(ti.FolderType, S.Parameter(record.FolderType, true));
       ins.FieldValuePairs.Add(ti.Registered, S.Parameter(record.Registered));
       ins.FieldValuePairs.Add(ti.RegisteredAssociateId, S.Parameter(record.RegisteredAssociateId));
       ins.FieldValuePairs.Add(ti.Updated, S.Parameter(record.Updated));
       ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
-      ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, enumField: true));
+      ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
       return ins;
     }
 
@@ -103,12 +103,12 @@ namespace ZenreTix.CRM.Rows
         ins.FieldValuePairs.Add(ti.Name, S.Parameter(record.Name));
         ins.FieldValuePairs.Add(ti.ParentId, S.Parameter(record.ParentId));
         ins.FieldValuePairs.Add(ti.Description, S.Parameter(record.Description));
-        ins.FieldValuePairs.Add(ti.FolderType, S.Parameter(record.FolderType, enumField: true));
+        ins.FieldValuePairs.Add(ti.FolderType, S.Parameter(record.FolderType, true));
         ins.FieldValuePairs.Add(ti.Registered, S.Parameter(record.Registered));
         ins.FieldValuePairs.Add(ti.RegisteredAssociateId, S.Parameter(record.RegisteredAssociateId));
         ins.FieldValuePairs.Add(ti.Updated, S.Parameter(record.Updated));
         ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
-        ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, enumField: true));
+        ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
         yield return ins;
       }
     }

@@ -438,8 +438,8 @@ namespace ZenreTix.CRM.Rows {
                 // changes therefore sends an empty collection.
                 if (IsNew) {
                     arguments[_tableInfo.SaintConfigurationId] = S.Parameter(_currentSaintConfigurationId);
-                    arguments[_tableInfo.OwnerTable] = S.Parameter(_currentOwnerTable, nullable: true);
-                    arguments[_tableInfo.Enabled] = S.Parameter(_currentEnabled, nullable: true);
+                    arguments[_tableInfo.OwnerTable] = S.Parameter(_currentOwnerTable, true);
+                    arguments[_tableInfo.Enabled] = S.Parameter(_currentEnabled, true);
                     arguments[_tableInfo.Period1] = S.Parameter(_currentPeriod1);
                     arguments[_tableInfo.Period2] = S.Parameter(_currentPeriod2);
                     arguments[_tableInfo.Period3] = S.Parameter(_currentPeriod3);
@@ -450,7 +450,7 @@ namespace ZenreTix.CRM.Rows {
                     arguments[_tableInfo.RegisteredAssociateId] = S.Parameter(_currentRegisteredAssociateId);
                     arguments[_tableInfo.Updated] = S.Parameter(_currentUpdated);
                     arguments[_tableInfo.UpdatedAssociateId] = S.Parameter(_currentUpdatedAssociateId);
-                    arguments[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount, nullable: true);
+                    arguments[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount, true);
                 }
                 else {
                     // An UPDATE is keyed on the persisted id, so a changed current key would
@@ -460,11 +460,11 @@ namespace ZenreTix.CRM.Rows {
                     }
 
                     if (_currentOwnerTable != _persistedOwnerTable) {
-                        arguments[_tableInfo.OwnerTable] = S.Parameter(_currentOwnerTable, nullable: true);
+                        arguments[_tableInfo.OwnerTable] = S.Parameter(_currentOwnerTable, true);
                     }
 
                     if (_currentEnabled != _persistedEnabled) {
-                        arguments[_tableInfo.Enabled] = S.Parameter(_currentEnabled, nullable: true);
+                        arguments[_tableInfo.Enabled] = S.Parameter(_currentEnabled, true);
                     }
 
                     if (_currentPeriod1 != _persistedPeriod1) {
@@ -508,7 +508,7 @@ namespace ZenreTix.CRM.Rows {
                     }
 
                     if (_currentUpdatedCount != _persistedUpdatedCount) {
-                        arguments[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount, nullable: true);
+                        arguments[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount, true);
                     }
                 }
 

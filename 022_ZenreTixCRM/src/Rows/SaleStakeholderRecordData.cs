@@ -91,14 +91,14 @@ namespace ZenreTix.CRM.Rows
             ins.FieldValuePairs.Add(ti.ContactId, S.Parameter(record.ContactId));
             ins.FieldValuePairs.Add(ti.PersonId, S.Parameter(record.PersonId));
             // The short values use parenthesize: true, as the UpdatedCount line below does too.
-            ins.FieldValuePairs.Add(ti.Rank, S.Parameter(record.Rank, parenthesize: true));
+            ins.FieldValuePairs.Add(ti.Rank, S.Parameter(record.Rank, true));
             ins.FieldValuePairs.Add(ti.StakeholderRoleId, S.Parameter(record.StakeholderRoleId));
             ins.FieldValuePairs.Add(ti.Comment, S.Parameter(record.Comment));
             ins.FieldValuePairs.Add(ti.Registered, S.Parameter(record.Registered));
             ins.FieldValuePairs.Add(ti.RegisteredAssociateId, S.Parameter(record.RegisteredAssociateId));
             ins.FieldValuePairs.Add(ti.Updated, S.Parameter(record.Updated));
             ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
-            ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, parenthesize: true));
+            ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
 
             return ins;
         }
@@ -131,14 +131,14 @@ namespace ZenreTix.CRM.Rows
                 ins.FieldValuePairs.Add(ti.SaleId, S.Parameter(record.SaleId));
                 ins.FieldValuePairs.Add(ti.ContactId, S.Parameter(record.ContactId));
                 ins.FieldValuePairs.Add(ti.PersonId, S.Parameter(record.PersonId));
-                ins.FieldValuePairs.Add(ti.Rank, S.Parameter(record.Rank, parenthesize: true));
+                ins.FieldValuePairs.Add(ti.Rank, S.Parameter(record.Rank, true));
                 ins.FieldValuePairs.Add(ti.StakeholderRoleId, S.Parameter(record.StakeholderRoleId));
                 ins.FieldValuePairs.Add(ti.Comment, S.Parameter(record.Comment));
                 ins.FieldValuePairs.Add(ti.Registered, S.Parameter(record.Registered));
                 ins.FieldValuePairs.Add(ti.RegisteredAssociateId, S.Parameter(record.RegisteredAssociateId));
                 ins.FieldValuePairs.Add(ti.Updated, S.Parameter(record.Updated));
                 ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
-                ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, parenthesize: true));
+                ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
 
                 yield return ins;
             }

@@ -427,13 +427,13 @@ namespace ZenreTix.CRM.Rows {
                     args[_tableInfo.SatelliteId] = S.Parameter(_currentSatelliteId);
                     args[_tableInfo.AreaId] = S.Parameter(_currentAreaId);
                     args[_tableInfo.ContactId] = S.Parameter(_currentContactId);
-                    args[_tableInfo.EncryptedComm] = S.Parameter(_currentEncryptedComm, AllowSqlDefault:true);
+                    args[_tableInfo.EncryptedComm] = S.Parameter(_currentEncryptedComm, true);
                     args[_tableInfo.DSN] = S.Parameter(_currentDSN);
                     args[_tableInfo.Registered] = S.Parameter(_currentRegistered);
                     args[_tableInfo.RegisteredAssociateId] = S.Parameter(_currentRegisteredAssociateId);
                     args[_tableInfo.Updated] = S.Parameter(_currentUpdated);
                     args[_tableInfo.UpdatedAssociateId] = S.Parameter(_currentUpdatedAssociateId);
-                    args[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount, AllowSqlDefault:true);
+                    args[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount, true);
                 } else {
                     // An UPDATE is keyed by the persisted id, so a changed current id cannot be
                     // sent. It is rejected rather than silently updating another row.
@@ -446,7 +446,7 @@ namespace ZenreTix.CRM.Rows {
                     if (_currentContactId != _persistedContactId)
                         args[_tableInfo.ContactId] = S.Parameter(_currentContactId);
                     if (_currentEncryptedComm != _persistedEncryptedComm)
-                        args[_tableInfo.EncryptedComm] = S.Parameter(_currentEncryptedComm, AllowSqlDefault:true);
+                        args[_tableInfo.EncryptedComm] = S.Parameter(_currentEncryptedComm, true);
                     if (_currentDSN != _persistedDSN)
                         args[_tableInfo.DSN] = S.Parameter(_currentDSN);
                     if (_currentRegistered != _persistedRegistered)
@@ -458,7 +458,7 @@ namespace ZenreTix.CRM.Rows {
                     if (_currentUpdatedAssociateId != _persistedUpdatedAssociateId)
                         args[_tableInfo.UpdatedAssociateId] = S.Parameter(_currentUpdatedAssociateId);
                     if (_currentUpdatedCount != _persistedUpdatedCount)
-                        args[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount, AllowSqlDefault:true);
+                        args[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount, true);
                 }
                 return args;
             }

@@ -476,18 +476,18 @@ namespace ZenreTix.CRM.Rows
                     retVal[this._tableInfo.Name] = S.Parameter(this._currentName);
                     retVal[this._tableInfo.Location] = S.Parameter(this._currentLocation);
                     retVal[this._tableInfo.SkipFrames] = S.Parameter(this._currentSkipFrames);
-                    retVal[this._tableInfo.Enabled] = S.Parameter(this._currentEnabled, replaceNull: true);
+                    retVal[this._tableInfo.Enabled] = S.Parameter(this._currentEnabled, true);
                     retVal[this._tableInfo.Ttl] = S.Parameter(this._currentTtl);
                     retVal[this._tableInfo.AssociateId] = S.Parameter(this._currentAssociateId);
                     retVal[this._tableInfo.Registered] = S.Parameter(this._currentRegistered);
                     retVal[this._tableInfo.RegisteredAssociateId] = S.Parameter(this._currentRegisteredAssociateId);
                     retVal[this._tableInfo.Updated] = S.Parameter(this._currentUpdated);
                     retVal[this._tableInfo.UpdatedAssociateId] = S.Parameter(this._currentUpdatedAssociateId);
-                    retVal[this._tableInfo.UpdatedCount] = S.Parameter(this._currentUpdatedCount, replaceNull: true);
+                    retVal[this._tableInfo.UpdatedCount] = S.Parameter(this._currentUpdatedCount, true);
                     retVal[this._tableInfo.NotificationEmail] = S.Parameter(this._currentNotificationEmail);
-                    retVal[this._tableInfo.Notify] = S.Parameter(this._currentNotify, replaceNull: true);
+                    retVal[this._tableInfo.Notify] = S.Parameter(this._currentNotify, true);
                     retVal[this._tableInfo.NumNotifications] = S.Parameter(this._currentNumNotifications);
-                    retVal[this._tableInfo.ExceptionOnly] = S.Parameter(this._currentExceptionOnly, replaceNull: true);
+                    retVal[this._tableInfo.ExceptionOnly] = S.Parameter(this._currentExceptionOnly, true);
                     retVal[this._tableInfo.SumRuns] = S.Parameter(this._currentSumRuns);
                     retVal[this._tableInfo.SumSize] = S.Parameter(this._currentSumSize);
                     }
@@ -516,7 +516,7 @@ namespace ZenreTix.CRM.Rows
                         retVal[this._tableInfo.SkipFrames] = S.Parameter(this._currentSkipFrames);
 
                     if(this._currentEnabled != this._persistedEnabled)
-                        retVal[this._tableInfo.Enabled] = S.Parameter(this._currentEnabled, replaceNull: true);
+                        retVal[this._tableInfo.Enabled] = S.Parameter(this._currentEnabled, true);
 
                     if(this._currentTtl != this._persistedTtl)
                         retVal[this._tableInfo.Ttl] = S.Parameter(this._currentTtl);
@@ -537,19 +537,19 @@ namespace ZenreTix.CRM.Rows
                         retVal[this._tableInfo.UpdatedAssociateId] = S.Parameter(this._currentUpdatedAssociateId);
 
                     if(this._currentUpdatedCount != this._persistedUpdatedCount)
-                        retVal[this._tableInfo.UpdatedCount] = S.Parameter(this._currentUpdatedCount, replaceNull: true);
+                        retVal[this._tableInfo.UpdatedCount] = S.Parameter(this._currentUpdatedCount, true);
 
                     if(this._currentNotificationEmail != this._persistedNotificationEmail)
                         retVal[this._tableInfo.NotificationEmail] = S.Parameter(this._currentNotificationEmail);
 
                     if(this._currentNotify != this._persistedNotify)
-                        retVal[this._tableInfo.Notify] = S.Parameter(this._currentNotify, replaceNull: true);
+                        retVal[this._tableInfo.Notify] = S.Parameter(this._currentNotify, true);
 
                     if(this._currentNumNotifications != this._persistedNumNotifications)
                         retVal[this._tableInfo.NumNotifications] = S.Parameter(this._currentNumNotifications);
 
                     if(this._currentExceptionOnly != this._persistedExceptionOnly)
-                        retVal[this._tableInfo.ExceptionOnly] = S.Parameter(this._currentExceptionOnly, replaceNull: true);
+                        retVal[this._tableInfo.ExceptionOnly] = S.Parameter(this._currentExceptionOnly, true);
 
                     if(this._currentSumRuns != this._persistedSumRuns)
                         retVal[this._tableInfo.SumRuns] = S.Parameter(this._currentSumRuns);

@@ -65,7 +65,7 @@ public static partial class SearchCatGroupLinkRecordDataExtensions
         ins.FieldValuePairs.Add(ti.UpdatedAssociateId, Parameter(record.UpdatedAssociateId));
         // The update counter is passed as a raw value rather than a bound parameter, unlike every
         // other column.
-        ins.FieldValuePairs.Add(ti.UpdatedCount, Parameter(record.UpdatedCount, asRawValue: true));
+        ins.FieldValuePairs.Add(ti.UpdatedCount, Parameter(record.UpdatedCount, true));
 
         return ins;
     }
@@ -104,7 +104,7 @@ public static partial class SearchCatGroupLinkRecordDataExtensions
             ins.FieldValuePairs.Add(ti.RegisteredAssociateId, Parameter(record.RegisteredAssociateId));
             ins.FieldValuePairs.Add(ti.Updated, Parameter(record.Updated));
             ins.FieldValuePairs.Add(ti.UpdatedAssociateId, Parameter(record.UpdatedAssociateId));
-            ins.FieldValuePairs.Add(ti.UpdatedCount, Parameter(record.UpdatedCount, asRawValue: true));
+            ins.FieldValuePairs.Add(ti.UpdatedCount, Parameter(record.UpdatedCount, true));
 
             yield return ins;
         }

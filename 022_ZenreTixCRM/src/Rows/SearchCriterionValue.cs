@@ -88,14 +88,14 @@ public static partial class SearchCriterionValueRecordDataExtensions
         ins.FieldValuePairs.Add(ti.StringValue, S.Parameter(@record.StringValue));
         // The short fields Rank, ListTableId and UpdatedCount are passed with treatAsNumber set,
         // here and in the batch method; keep the flag on any new short column.
-        ins.FieldValuePairs.Add(ti.Rank, S.Parameter(@record.Rank, treatAsNumber: true));
-        ins.FieldValuePairs.Add(ti.ListTableId, S.Parameter(@record.ListTableId, treatAsNumber: true));
+        ins.FieldValuePairs.Add(ti.Rank, S.Parameter(@record.Rank, true));
+        ins.FieldValuePairs.Add(ti.ListTableId, S.Parameter(@record.ListTableId, true));
         ins.FieldValuePairs.Add(ti.ListItemId, S.Parameter(@record.ListItemId));
         ins.FieldValuePairs.Add(ti.Registered, S.Parameter(@record.Registered));
         ins.FieldValuePairs.Add(ti.RegisteredAssociateId, S.Parameter(@record.RegisteredAssociateId));
         ins.FieldValuePairs.Add(ti.Updated, S.Parameter(@record.Updated));
         ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(@record.UpdatedAssociateId));
-        ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(@record.UpdatedCount, treatAsNumber: true));
+        ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(@record.UpdatedCount, true));
         ins.FieldValuePairs.Add(ti.ValueType, S.Parameter(@record.ValueType));
 
         return ins;
@@ -130,14 +130,14 @@ public static partial class SearchCriterionValueRecordDataExtensions
             ins.FieldValuePairs.Add(ti.LongValue, S.Parameter(@record.LongValue));
             ins.FieldValuePairs.Add(ti.DoubleValue, S.Parameter(@record.DoubleValue));
             ins.FieldValuePairs.Add(ti.StringValue, S.Parameter(@record.StringValue));
-            ins.FieldValuePairs.Add(ti.Rank, S.Parameter(@record.Rank, treatAsNumber: true));
-            ins.FieldValuePairs.Add(ti.ListTableId, S.Parameter(@record.ListTableId, treatAsNumber: true));
+            ins.FieldValuePairs.Add(ti.Rank, S.Parameter(@record.Rank, true));
+            ins.FieldValuePairs.Add(ti.ListTableId, S.Parameter(@record.ListTableId, true));
             ins.FieldValuePairs.Add(ti.ListItemId, S.Parameter(@record.ListItemId));
             ins.FieldValuePairs.Add(ti.Registered, S.Parameter(@record.Registered));
             ins.FieldValuePairs.Add(ti.RegisteredAssociateId, S.Parameter(@record.RegisteredAssociateId));
             ins.FieldValuePairs.Add(ti.Updated, S.Parameter(@record.Updated));
             ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(@record.UpdatedAssociateId));
-            ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(@record.UpdatedCount, treatAsNumber: true));
+            ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(@record.UpdatedCount, true));
             ins.FieldValuePairs.Add(ti.ValueType, S.Parameter(@record.ValueType));
 
             yield return ins;

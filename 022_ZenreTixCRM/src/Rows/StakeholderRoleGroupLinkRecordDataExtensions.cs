@@ -66,7 +66,7 @@ public static class StakeholderRoleGroupLinkRecordDataExtensions
         ins.FieldValuePairs.Add(ti.Updated, S.Parameter(record.Updated));
         ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
         // The update count is passed with autoIncrement set, unlike every other field.
-        ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, autoIncrement: true));
+        ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
         
         return ins;
     }
@@ -97,7 +97,7 @@ public static class StakeholderRoleGroupLinkRecordDataExtensions
             ins.FieldValuePairs.Add(ti.RegisteredAssociateId, S.Parameter(record.RegisteredAssociateId));
             ins.FieldValuePairs.Add(ti.Updated, S.Parameter(record.Updated));
             ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
-            ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, autoIncrement: true));
+            ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
             
             yield return ins;
         }

@@ -146,20 +146,20 @@ namespace ZenreTix.CRM.Rows
 			ins.FieldValuePairs.Add(ti.ValidFrom, S.Parameter(record.ValidFrom));
 			// The short fields are passed with isNotNull so that their value, including zero, is
 			// sent as is.
-			ins.FieldValuePairs.Add(ti.Bias, S.Parameter(record.Bias, isNotNull: true));
+			ins.FieldValuePairs.Add(ti.Bias, S.Parameter(record.Bias, true));
 			ins.FieldValuePairs.Add(ti.StartRule, S.Parameter(record.StartRule));
 			ins.FieldValuePairs.Add(ti.EndRule, S.Parameter(record.EndRule));
-			ins.FieldValuePairs.Add(ti.StartDayOfMonth, S.Parameter(record.StartDayOfMonth, isNotNull: true));
-			ins.FieldValuePairs.Add(ti.StartMonth, S.Parameter(record.StartMonth, isNotNull: true));
-			ins.FieldValuePairs.Add(ti.EndDayOfMonth, S.Parameter(record.EndDayOfMonth, isNotNull: true));
-			ins.FieldValuePairs.Add(ti.EndMonth, S.Parameter(record.EndMonth, isNotNull: true));
+			ins.FieldValuePairs.Add(ti.StartDayOfMonth, S.Parameter(record.StartDayOfMonth, true));
+			ins.FieldValuePairs.Add(ti.StartMonth, S.Parameter(record.StartMonth, true));
+			ins.FieldValuePairs.Add(ti.EndDayOfMonth, S.Parameter(record.EndDayOfMonth, true));
+			ins.FieldValuePairs.Add(ti.EndMonth, S.Parameter(record.EndMonth, true));
 			ins.FieldValuePairs.Add(ti.Description, S.Parameter(record.Description));
-			ins.FieldValuePairs.Add(ti.IsBuiltIn, S.Parameter(record.IsBuiltIn, isNotNull: true));
+			ins.FieldValuePairs.Add(ti.IsBuiltIn, S.Parameter(record.IsBuiltIn, true));
 			ins.FieldValuePairs.Add(ti.Registered, S.Parameter(record.Registered));
 			ins.FieldValuePairs.Add(ti.RegisteredAssociateId, S.Parameter(record.RegisteredAssociateId));
 			ins.FieldValuePairs.Add(ti.Updated, S.Parameter(record.Updated));
 			ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
-			ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, isNotNull: true));
+			ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
 			return ins;
 		}
 
@@ -194,20 +194,20 @@ namespace ZenreTix.CRM.Rows
                 ins.FieldValuePairs.Add(ti.TZDstRuleId, S.Parameter(record.TZDstRuleId));
 				ins.FieldValuePairs.Add(ti.TZLocationId, S.Parameter(record.TZLocationId));
 				ins.FieldValuePairs.Add(ti.ValidFrom, S.Parameter(record.ValidFrom));
-				ins.FieldValuePairs.Add(ti.Bias, S.Parameter(record.Bias, isNotNull: true));
+				ins.FieldValuePairs.Add(ti.Bias, S.Parameter(record.Bias, true));
 				ins.FieldValuePairs.Add(ti.StartRule, S.Parameter(record.StartRule));
 				ins.FieldValuePairs.Add(ti.EndRule, S.Parameter(record.EndRule));
-				ins.FieldValuePairs.Add(ti.StartDayOfMonth, S.Parameter(record.StartDayOfMonth, isNotNull: true));
-				ins.FieldValuePairs.Add(ti.StartMonth, S.Parameter(record.StartMonth, isNotNull: true));
-				ins.FieldValuePairs.Add(ti.EndDayOfMonth, S.Parameter(record.EndDayOfMonth, isNotNull: true));
-				ins.FieldValuePairs.Add(ti.EndMonth, S.Parameter(record.EndMonth, isNotNull: true));
+				ins.FieldValuePairs.Add(ti.StartDayOfMonth, S.Parameter(record.StartDayOfMonth, true));
+				ins.FieldValuePairs.Add(ti.StartMonth, S.Parameter(record.StartMonth, true));
+				ins.FieldValuePairs.Add(ti.EndDayOfMonth, S.Parameter(record.EndDayOfMonth, true));
+				ins.FieldValuePairs.Add(ti.EndMonth, S.Parameter(record.EndMonth, true));
 				ins.FieldValuePairs.Add(ti.Description, S.Parameter(record.Description));
-				ins.FieldValuePairs.Add(ti.IsBuiltIn, S.Parameter(record.IsBuiltIn, isNotNull: true));
+				ins.FieldValuePairs.Add(ti.IsBuiltIn, S.Parameter(record.IsBuiltIn, true));
 				ins.FieldValuePairs.Add(ti.Registered, S.Parameter(record.Registered));
 				ins.FieldValuePairs.Add(ti.RegisteredAssociateId, S.Parameter(record.RegisteredAssociateId));
 				ins.FieldValuePairs.Add(ti.Updated, S.Parameter(record.Updated));
 				ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
-				ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, isNotNull: true));
+				ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
 				yield return ins;
 			}
 

@@ -82,7 +82,7 @@ namespace ZenreTix.CRM.Rows
             ins.FieldValuePairs.Add(ti.Updated, Parameter(record.Updated));
             ins.FieldValuePairs.Add(ti.UpdatedAssociateId, Parameter(record.UpdatedAssociateId));
             // UpdatedCount is forced into the insert, so a count of zero is still written.
-            ins.FieldValuePairs.Add(ti.UpdatedCount, Parameter(record.UpdatedCount, force: true));
+            ins.FieldValuePairs.Add(ti.UpdatedCount, Parameter(record.UpdatedCount, true));
 
             return ins;
         }
@@ -119,7 +119,7 @@ namespace ZenreTix.CRM.Rows
                 ins.FieldValuePairs.Add(ti.RegisteredAssociateId, Parameter(record.RegisteredAssociateId));
                 ins.FieldValuePairs.Add(ti.Updated, Parameter(record.Updated));
                 ins.FieldValuePairs.Add(ti.UpdatedAssociateId, Parameter(record.UpdatedAssociateId));
-                ins.FieldValuePairs.Add(ti.UpdatedCount, Parameter(record.UpdatedCount, force: true));
+                ins.FieldValuePairs.Add(ti.UpdatedCount, Parameter(record.UpdatedCount, true));
 
                 yield return ins;
             }

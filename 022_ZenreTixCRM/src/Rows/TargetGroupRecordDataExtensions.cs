@@ -81,7 +81,7 @@ public static partial class TargetGroupRecordDataExtensions
         ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
         // UpdatedCount is the only column marked as a changed value; the other columns are passed
         // as plain parameters.
-        ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, changedValue: true));
+        ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
         ins.FieldValuePairs.Add(ti.TargetDimensionId, S.Parameter(record.TargetDimensionId));
 
         return ins;
@@ -123,7 +123,7 @@ public static partial class TargetGroupRecordDataExtensions
             ins.FieldValuePairs.Add(ti.RegisteredAssociateId, S.Parameter(record.RegisteredAssociateId));
             ins.FieldValuePairs.Add(ti.Updated, S.Parameter(record.Updated));
             ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
-            ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, changedValue: true));
+            ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
             ins.FieldValuePairs.Add(ti.TargetDimensionId, S.Parameter(record.TargetDimensionId));
             // Inserts are built lazily, so records are only given ids as far as the caller
             // enumerates.

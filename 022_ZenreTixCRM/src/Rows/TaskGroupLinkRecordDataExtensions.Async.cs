@@ -76,7 +76,7 @@ public static partial class TaskGroupLinkRecordDataExtensions {
         insert.FieldValuePairs.Add(tableInfo.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
         // With removeIfDefault, a zero UpdatedCount is left out of the insert, so the database
         // default applies instead of an explicit zero.
-        insert.FieldValuePairs.Add(tableInfo.UpdatedCount, S.Parameter(record.UpdatedCount, removeIfDefault: true));
+        insert.FieldValuePairs.Add(tableInfo.UpdatedCount, S.Parameter(record.UpdatedCount, true));
         return insert;
     }
 
@@ -119,7 +119,7 @@ public static partial class TaskGroupLinkRecordDataExtensions {
             insert.FieldValuePairs.Add(tableInfo.RegisteredAssociateId, S.Parameter(record.RegisteredAssociateId));
             insert.FieldValuePairs.Add(tableInfo.Updated, S.Parameter(record.Updated));
             insert.FieldValuePairs.Add(tableInfo.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
-            insert.FieldValuePairs.Add(tableInfo.UpdatedCount, S.Parameter(record.UpdatedCount, removeIfDefault: true));
+            insert.FieldValuePairs.Add(tableInfo.UpdatedCount, S.Parameter(record.UpdatedCount, true));
 
             // Each insert is produced only when the caller asks for it, so ids are written back to
             // records one by one as enumeration proceeds.

@@ -66,7 +66,7 @@ public static class TaskMenuHeadingLinkRecordDataExtensions {
 		ins.FieldValuePairs.Add(ti.Updated, S.Parameter(record.Updated));
 		ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
 		// UpdatedCount alone is passed with overrideMock set, unlike the other columns.
-		ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, overrideMock: true));
+		ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
 
 		return ins;
 	}
@@ -105,7 +105,7 @@ public static class TaskMenuHeadingLinkRecordDataExtensions {
 			ins.FieldValuePairs.Add(ti.RegisteredAssociateId, S.Parameter(record.RegisteredAssociateId));
 			ins.FieldValuePairs.Add(ti.Updated, S.Parameter(record.Updated));
 			ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
-			ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, overrideMock: true));
+			ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
 
 			yield return ins;
 		}

@@ -330,7 +330,7 @@ namespace ZenreTix.CRM.Rows
 					fieldValuePairs[_tableInfo.UpdatedAssociateId] = S.Parameter(_currentUpdatedAssociateId);
 					// The database-default flag is passed only for UpdatedCount, both here and in
 					// the update branch.
-					fieldValuePairs[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount, useDbDefaultIfNull: true);
+					fieldValuePairs[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount, true);
 				}
 				else
 				{
@@ -364,7 +364,7 @@ namespace ZenreTix.CRM.Rows
 					}
 					if (_currentUpdatedCount != _persistedUpdatedCount)
 					{
-						fieldValuePairs[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount, useDbDefaultIfNull: true);
+						fieldValuePairs[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount, true);
 					}
 				}
 				

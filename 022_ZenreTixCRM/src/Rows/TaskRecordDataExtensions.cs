@@ -74,17 +74,17 @@ public static partial class TaskRecordDataExtensions
         ins.FieldValuePairs.Add(ti.Name, S.Parameter(record.Name));
         // Rank, Deleted, ColorIndex and UpdatedCount are passed as nullable parameters. The other
         // columns are not.
-        ins.FieldValuePairs.Add(ti.Rank, S.Parameter(record.Rank, isNullable: true));
+        ins.FieldValuePairs.Add(ti.Rank, S.Parameter(record.Rank, true));
         ins.FieldValuePairs.Add(ti.Tooltip, S.Parameter(record.Tooltip));
-        ins.FieldValuePairs.Add(ti.Deleted, S.Parameter(record.Deleted, isNullable: true));
+        ins.FieldValuePairs.Add(ti.Deleted, S.Parameter(record.Deleted, true));
         ins.FieldValuePairs.Add(ti.RecordType, S.Parameter(record.RecordType));
         ins.FieldValuePairs.Add(ti.Direction, S.Parameter(record.Direction));
-        ins.FieldValuePairs.Add(ti.ColorIndex, S.Parameter(record.ColorIndex, isNullable: true));
+        ins.FieldValuePairs.Add(ti.ColorIndex, S.Parameter(record.ColorIndex, true));
         ins.FieldValuePairs.Add(ti.Registered, S.Parameter(record.Registered));
         ins.FieldValuePairs.Add(ti.RegisteredAssociateId, S.Parameter(record.RegisteredAssociateId));
         ins.FieldValuePairs.Add(ti.Updated, S.Parameter(record.Updated));
         ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
-        ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, isNullable: true));
+        ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
         ins.FieldValuePairs.Add(ti.DefaultAlldayEvent, S.Parameter(record.DefaultAlldayEvent));
         ins.FieldValuePairs.Add(ti.DefaultFreeBusy, S.Parameter(record.DefaultFreeBusy));
         ins.FieldValuePairs.Add(ti.DefaultPublishType, S.Parameter(record.DefaultPublishType));
@@ -118,17 +118,17 @@ public static partial class TaskRecordDataExtensions
             var ins = S.NewInsert();
             ins.FieldValuePairs.Add(ti.TaskId, S.Parameter(record.TaskId));
             ins.FieldValuePairs.Add(ti.Name, S.Parameter(record.Name));
-            ins.FieldValuePairs.Add(ti.Rank, S.Parameter(record.Rank, isNullable: true));
+            ins.FieldValuePairs.Add(ti.Rank, S.Parameter(record.Rank, true));
             ins.FieldValuePairs.Add(ti.Tooltip, S.Parameter(record.Tooltip));
-            ins.FieldValuePairs.Add(ti.Deleted, S.Parameter(record.Deleted, isNullable: true));
+            ins.FieldValuePairs.Add(ti.Deleted, S.Parameter(record.Deleted, true));
             ins.FieldValuePairs.Add(ti.RecordType, S.Parameter(record.RecordType));
             ins.FieldValuePairs.Add(ti.Direction, S.Parameter(record.Direction));
-            ins.FieldValuePairs.Add(ti.ColorIndex, S.Parameter(record.ColorIndex, isNullable: true));
+            ins.FieldValuePairs.Add(ti.ColorIndex, S.Parameter(record.ColorIndex, true));
             ins.FieldValuePairs.Add(ti.Registered, S.Parameter(record.Registered));
             ins.FieldValuePairs.Add(ti.RegisteredAssociateId, S.Parameter(record.RegisteredAssociateId));
             ins.FieldValuePairs.Add(ti.Updated, S.Parameter(record.Updated));
             ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
-            ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, isNullable: true));
+            ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
             ins.FieldValuePairs.Add(ti.DefaultAlldayEvent, S.Parameter(record.DefaultAlldayEvent));
             ins.FieldValuePairs.Add(ti.DefaultFreeBusy, S.Parameter(record.DefaultFreeBusy));
             ins.FieldValuePairs.Add(ti.DefaultPublishType, S.Parameter(record.DefaultPublishType));

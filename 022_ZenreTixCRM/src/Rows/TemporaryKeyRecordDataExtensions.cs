@@ -86,7 +86,7 @@ public static class TemporaryKeyRecordDataExtensions
         ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
         // UpdatedCount is the only field built with returnParameterName set, so keep that flag if
         // this list is reordered or regenerated.
-        ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, returnParameterName: true));
+        ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
         ins.FieldValuePairs.Add(ti.Payload, S.Parameter(record.Payload));
         return ins;
     }
@@ -129,7 +129,7 @@ public static class TemporaryKeyRecordDataExtensions
             ins.FieldValuePairs.Add(ti.RegisteredAssociateId, S.Parameter(record.RegisteredAssociateId));
             ins.FieldValuePairs.Add(ti.Updated, S.Parameter(record.Updated));
             ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
-            ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, returnParameterName: true));
+            ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
             ins.FieldValuePairs.Add(ti.Payload, S.Parameter(record.Payload));
             yield return ins;
         }

@@ -54,8 +54,8 @@ public static class TicketStatusRecordDataExtensions
 		ins.FieldValuePairs.Add(ti.Name, S.Parameter(record.Name));
 		ins.FieldValuePairs.Add(ti.TimeCounter, S.Parameter(record.TimeCounter));
 		// Deleted and NoEmailReopen are passed with useDefault, unlike the other columns.
-		ins.FieldValuePairs.Add(ti.Deleted, S.Parameter(record.Deleted, useDefault: true));
-		ins.FieldValuePairs.Add(ti.NoEmailReopen, S.Parameter(record.NoEmailReopen, useDefault: true));
+		ins.FieldValuePairs.Add(ti.Deleted, S.Parameter(record.Deleted, true));
+		ins.FieldValuePairs.Add(ti.NoEmailReopen, S.Parameter(record.NoEmailReopen, true));
 		return ins;
 	}
 
@@ -81,8 +81,8 @@ public static class TicketStatusRecordDataExtensions
 			ins.FieldValuePairs.Add(ti.TsRank, S.Parameter(record.TsRank));
 			ins.FieldValuePairs.Add(ti.Name, S.Parameter(record.Name));
 			ins.FieldValuePairs.Add(ti.TimeCounter, S.Parameter(record.TimeCounter));
-			ins.FieldValuePairs.Add(ti.Deleted, S.Parameter(record.Deleted, useDefault: true));
-			ins.FieldValuePairs.Add(ti.NoEmailReopen, S.Parameter(record.NoEmailReopen, useDefault: true));
+			ins.FieldValuePairs.Add(ti.Deleted, S.Parameter(record.Deleted, true));
+			ins.FieldValuePairs.Add(ti.NoEmailReopen, S.Parameter(record.NoEmailReopen, true));
 			yield return ins;
 		}
 	}

@@ -89,15 +89,15 @@ namespace ZenreTix.CRM.Rows
             ins.FieldValuePairs.Add(ti.EntityName, S.Parameter(record.EntityName));
             // The short flag and counter columns are passed with convertNull, unlike the other
             // columns.
-            ins.FieldValuePairs.Add(ti.IsEntityDefault, S.Parameter(record.IsEntityDefault, convertNull: true));
-            ins.FieldValuePairs.Add(ti.IncludePerson, S.Parameter(record.IncludePerson, convertNull: true));
+            ins.FieldValuePairs.Add(ti.IsEntityDefault, S.Parameter(record.IsEntityDefault, true));
+            ins.FieldValuePairs.Add(ti.IncludePerson, S.Parameter(record.IncludePerson, true));
             ins.FieldValuePairs.Add(ti.Source, S.Parameter(record.Source));
             ins.FieldValuePairs.Add(ti.VersionNumber, S.Parameter(record.VersionNumber));
             ins.FieldValuePairs.Add(ti.Registered, S.Parameter(record.Registered));
             ins.FieldValuePairs.Add(ti.RegisteredAssociateId, S.Parameter(record.RegisteredAssociateId));
             ins.FieldValuePairs.Add(ti.Updated, S.Parameter(record.Updated));
             ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
-            ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, convertNull: true));
+            ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
 
             return ins;
         }
@@ -126,15 +126,15 @@ namespace ZenreTix.CRM.Rows
                 ins.FieldValuePairs.Add(ti.Title, S.Parameter(record.Title));
                 ins.FieldValuePairs.Add(ti.Tooltip, S.Parameter(record.Tooltip));
                 ins.FieldValuePairs.Add(ti.EntityName, S.Parameter(record.EntityName));
-                ins.FieldValuePairs.Add(ti.IsEntityDefault, S.Parameter(record.IsEntityDefault, convertNull: true));
-                ins.FieldValuePairs.Add(ti.IncludePerson, S.Parameter(record.IncludePerson, convertNull: true));
+                ins.FieldValuePairs.Add(ti.IsEntityDefault, S.Parameter(record.IsEntityDefault, true));
+                ins.FieldValuePairs.Add(ti.IncludePerson, S.Parameter(record.IncludePerson, true));
                 ins.FieldValuePairs.Add(ti.Source, S.Parameter(record.Source));
                 ins.FieldValuePairs.Add(ti.VersionNumber, S.Parameter(record.VersionNumber));
                 ins.FieldValuePairs.Add(ti.Registered, S.Parameter(record.Registered));
                 ins.FieldValuePairs.Add(ti.RegisteredAssociateId, S.Parameter(record.RegisteredAssociateId));
                 ins.FieldValuePairs.Add(ti.Updated, S.Parameter(record.Updated));
                 ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
-                ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, convertNull: true));
+                ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
 
                 yield return ins;
             }

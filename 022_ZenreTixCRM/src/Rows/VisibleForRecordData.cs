@@ -96,7 +96,7 @@ public class VisibleForRecordData
             record.VisibleForId = record.VisibleForId != 0 ? record.VisibleForId : await Sequence.GetNextAsync(ti, cancellationToken);
             ins.FieldValuePairs.Add(ti.VisibleForId, S.Parameter(record.VisibleForId));
             // TableId and UpdatedCount are passed with useDefault, unlike the other fields.
-            ins.FieldValuePairs.Add(ti.TableId, S.Parameter(record.TableId, useDefault:true));
+            ins.FieldValuePairs.Add(ti.TableId, S.Parameter(record.TableId, true));
             ins.FieldValuePairs.Add(ti.RecordId, S.Parameter(record.RecordId));
             ins.FieldValuePairs.Add(ti.ForAll, S.Parameter(record.ForAll));
             ins.FieldValuePairs.Add(ti.ForGroupId, S.Parameter(record.ForGroupId));
@@ -110,7 +110,7 @@ public class VisibleForRecordData
             ins.FieldValuePairs.Add(ti.RegisteredAssociateId, S.Parameter(record.RegisteredAssociateId));
             ins.FieldValuePairs.Add(ti.Updated, S.Parameter(record.Updated));
             ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
-            ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, useDefault:true));
+            ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
             return ins;
         }
 
@@ -137,7 +137,7 @@ public class VisibleForRecordData
 
                 var ins = S.NewInsert();
                 ins.FieldValuePairs.Add(ti.VisibleForId, S.Parameter(record.VisibleForId));
-                ins.FieldValuePairs.Add(ti.TableId, S.Parameter(record.TableId, useDefault:true));
+                ins.FieldValuePairs.Add(ti.TableId, S.Parameter(record.TableId, true));
                 ins.FieldValuePairs.Add(ti.RecordId, S.Parameter(record.RecordId));
                 ins.FieldValuePairs.Add(ti.ForAll, S.Parameter(record.ForAll));
                 ins.FieldValuePairs.Add(ti.ForGroupId, S.Parameter(record.ForGroupId));
@@ -151,7 +151,7 @@ public class VisibleForRecordData
                 ins.FieldValuePairs.Add(ti.RegisteredAssociateId, S.Parameter(record.RegisteredAssociateId));
                 ins.FieldValuePairs.Add(ti.Updated, S.Parameter(record.Updated));
                 ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
-                ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, useDefault:true));
+                ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
                 yield return ins;
             }
         }

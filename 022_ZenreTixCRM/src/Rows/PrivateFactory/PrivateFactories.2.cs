@@ -38,7 +38,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
             {
                 // This tests the declared types, not the values. It is reached only when no typed
                 // argument matched, and gives an empty collection.
-                return new LicenseAssocLinkRows();
+                return new LicenseAssocLinkRows(null);
             }
             // Null means this factory cannot serve the argument shape, for example three arguments
             // or an index of the wrong type. It is not an error.
@@ -64,7 +64,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
             if (constructorArgumentTypes.Length == 1 && typeof(LicenseAssocLinkRow.LicenseAssocLinkRowIdxBase).IsAssignableFrom(constructorArgumentTypes[0]))
                 return new LicenseAssocLinkRow((LicenseAssocLinkRow.LicenseAssocLinkRowIdxBase)constructorArguments[0]);
             else if (constructorArgumentTypes.Length == 0)
-                return new LicenseAssocLinkRow();
+                return new LicenseAssocLinkRow(null);
 
             // Null reports that no constructor fits the supplied types, so the caller can look
             // elsewhere.
@@ -104,7 +104,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
             }
             else if (constructorArgumentTypes.Length == 0)
             {
-                return new LicenseSatlLinkRows();
+                return new LicenseSatlLinkRows(null);
             }
             // No matching shape gives null.
             return null;
@@ -126,7 +126,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
             if (constructorArgumentTypes.Length == 1 && typeof(LicenseSatlLinkRow.LicenseSatlLinkRowIdxBase).IsAssignableFrom(constructorArgumentTypes[0]))
                 return new LicenseSatlLinkRow((LicenseSatlLinkRow.LicenseSatlLinkRowIdxBase)constructorArguments[0]);
             else if (constructorArgumentTypes.Length == 0)
-                return new LicenseSatlLinkRow();
+                return new LicenseSatlLinkRow(null);
 
             // Null signals an unsupported argument shape.
             return null;
@@ -163,7 +163,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
             else if (constructorArgumentTypes.Length == 0)
             {
                 // Declared types being empty is the only way to get an empty collection.
-                return new LocaleTextRows();
+                return new LocaleTextRows(null);
             }
             // Anything else gives null.
             return null;
@@ -182,7 +182,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
             if (constructorArgumentTypes.Length == 1 && typeof(LocaleTextRow.LocaleTextRowIdxBase).IsAssignableFrom(constructorArgumentTypes[0]))
                 return new LocaleTextRow((LocaleTextRow.LocaleTextRowIdxBase)constructorArguments[0]);
             else if (constructorArgumentTypes.Length == 0)
-                return new LocaleTextRow();
+                return new LocaleTextRow(null);
 
             // Null means the declared types did not fit.
             return null;
@@ -218,7 +218,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
             }
             else if (constructorArgumentTypes.Length == 0)
             {
-                return new LockingRows();
+                return new LockingRows(null);
             }
             // No supported argument shape gives null.
             return null;
@@ -237,7 +237,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
             if (constructorArgumentTypes.Length == 1 && typeof(LockingRow.LockingRowIdxBase).IsAssignableFrom(constructorArgumentTypes[0]))
                 return new LockingRow((LockingRow.LockingRowIdxBase)constructorArguments[0]);
             else if (constructorArgumentTypes.Length == 0)
-                return new LockingRow();
+                return new LockingRow(null);
 
             // Null reports no matching constructor.
             return null;
@@ -273,7 +273,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
             else if (constructorArgumentTypes.Length == 0)
             {
                 // Reached only when no argument types were declared.
-                return new LogDebugRows();
+                return new LogDebugRows(null);
             }
             // Null for any other shape.
             return null;
@@ -292,7 +292,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
             if (constructorArgumentTypes.Length == 1 && typeof(LogDebugRow.LogDebugRowIdxBase).IsAssignableFrom(constructorArgumentTypes[0]))
                 return new LogDebugRow((LogDebugRow.LogDebugRowIdxBase)constructorArguments[0]);
             else if (constructorArgumentTypes.Length == 0)
-                return new LogDebugRow();
+                return new LogDebugRow(null);
 
             return null;
         }
@@ -326,7 +326,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
             }
             else if (constructorArgumentTypes.Length == 0)
             {
-                return new LogEventsRows();
+                return new LogEventsRows(null);
             }
             // Null signals no match.
             return null;
@@ -345,7 +345,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
             if (constructorArgumentTypes.Length == 1 && typeof(LogEventsRow.LogEventsRowIdxBase).IsAssignableFrom(constructorArgumentTypes[0]))
                 return new LogEventsRow((LogEventsRow.LogEventsRowIdxBase)constructorArguments[0]);
             else if (constructorArgumentTypes.Length == 0)
-                return new LogEventsRow();
+                return new LogEventsRow(null);
 
             return null;
         }
@@ -379,7 +379,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
             }
             else if (constructorArgumentTypes.Length == 0)
             {
-                return new LoginRows();
+                return new LoginRows(null);
             }
             // Null for unsupported argument shapes.
             return null;
@@ -398,7 +398,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
             if (constructorArgumentTypes.Length == 1 && typeof(LoginRow.LoginRowIdxBase).IsAssignableFrom(constructorArgumentTypes[0]))
                 return new LoginRow((LoginRow.LoginRowIdxBase)constructorArguments[0]);
             else if (constructorArgumentTypes.Length == 0)
-                return new LoginRow();
+                return new LoginRow(null);
 
             return null;
         }
@@ -432,7 +432,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
             }
             else if (constructorArgumentTypes.Length == 0)
             {
-                return new LoginCustomerRows();
+                return new LoginCustomerRows(null);
             }
             // Null for unsupported shapes.
             return null;
@@ -451,7 +451,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
             if (constructorArgumentTypes.Length == 1 && typeof(LoginCustomerRow.LoginCustomerRowIdxBase).IsAssignableFrom(constructorArgumentTypes[0]))
                 return new LoginCustomerRow((LoginCustomerRow.LoginCustomerRowIdxBase)constructorArguments[0]);
             else if (constructorArgumentTypes.Length == 0)
-                return new LoginCustomerRow();
+                return new LoginCustomerRow(null);
 
             return null;
         }
@@ -485,7 +485,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
             }
             else if (constructorArgumentTypes.Length == 0)
             {
-                return new MailAliasRows();
+                return new MailAliasRows(null);
             }
             // Null for unsupported shapes.
             return null;
@@ -504,7 +504,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
             if (constructorArgumentTypes.Length == 1 && typeof(MailAliasRow.MailAliasRowIdxBase).IsAssignableFrom(constructorArgumentTypes[0]))
                 return new MailAliasRow((MailAliasRow.MailAliasRowIdxBase)constructorArguments[0]);
             else if (constructorArgumentTypes.Length == 0)
-                return new MailAliasRow();
+                return new MailAliasRow(null);
 
             return null;
         }
@@ -538,7 +538,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
             }
             else if (constructorArgumentTypes.Length == 0)
             {
-                return new MailBlockRows();
+                return new MailBlockRows(null);
             }
             // Null for unsupported shapes.
             return null;
@@ -557,7 +557,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
             if (constructorArgumentTypes.Length == 1 && typeof(MailBlockRow.MailBlockRowIdxBase).IsAssignableFrom(constructorArgumentTypes[0]))
                 return new MailBlockRow((MailBlockRow.MailBlockRowIdxBase)constructorArguments[0]);
             else if (constructorArgumentTypes.Length == 0)
-                return new MailBlockRow();
+                return new MailBlockRow(null);
 
             return null;
         }
@@ -591,7 +591,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
             }
             else if (constructorArgumentTypes.Length == 0)
             {
-                return new MailInFilterRows();
+                return new MailInFilterRows(null);
             }
             // Null for unsupported shapes.
             return null;
@@ -610,7 +610,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
             if (constructorArgumentTypes.Length == 1 && typeof(MailInFilterRow.MailInFilterRowIdxBase).IsAssignableFrom(constructorArgumentTypes[0]))
                 return new MailInFilterRow((MailInFilterRow.MailInFilterRowIdxBase)constructorArguments[0]);
             else if (constructorArgumentTypes.Length == 0)
-                return new MailInFilterRow();
+                return new MailInFilterRow(null);
 
             return null;
         }
@@ -644,7 +644,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
             }
             else if (constructorArgumentTypes.Length == 0)
             {
-                return new MailingDomainsRows();
+                return new MailingDomainsRows(null);
             }
             // Null for unsupported shapes.
             return null;
@@ -663,7 +663,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
             if (constructorArgumentTypes.Length == 1 && typeof(MailingDomainsRow.MailingDomainsRowIdxBase).IsAssignableFrom(constructorArgumentTypes[0]))
                 return new MailingDomainsRow((MailingDomainsRow.MailingDomainsRowIdxBase)constructorArguments[0]);
             else if (constructorArgumentTypes.Length == 0)
-                return new MailingDomainsRow();
+                return new MailingDomainsRow(null);
 
             return null;
         }
@@ -697,7 +697,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
             }
             else if (constructorArgumentTypes.Length == 0)
             {
-                return new MailInUidlRows();
+                return new MailInUidlRows(null);
             }
             // Null for unsupported shapes.
             return null;
@@ -716,7 +716,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
             if (constructorArgumentTypes.Length == 1 && typeof(MailInUidlRow.MailInUidlRowIdxBase).IsAssignableFrom(constructorArgumentTypes[0]))
                 return new MailInUidlRow((MailInUidlRow.MailInUidlRowIdxBase)constructorArguments[0]);
             else if (constructorArgumentTypes.Length == 0)
-                return new MailInUidlRow();
+                return new MailInUidlRow(null);
 
             return null;
         }
@@ -751,7 +751,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
             }
             else if (constructorArgumentTypes.Length == 0)
             {
-                return new MergeMoveLogRows();
+                return new MergeMoveLogRows(null);
             }
             // Null for unsupported shapes.
             return null;

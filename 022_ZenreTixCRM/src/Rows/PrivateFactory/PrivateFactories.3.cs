@@ -32,7 +32,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
             // Only this no-argument branch is decided by the length of the types array. The
             // branches above are decided by the length of the values array.
             if (constructorArgumentTypes.Length == 0) {
-                return new PMembTypeHeadingLinkRows();
+                return new PMembTypeHeadingLinkRows(null);
             }
             // Null tells the caller that this factory cannot build the requested type from these
             // arguments. Nothing is thrown here.
@@ -54,7 +54,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
                 return new PMembTypeHeadingLinkRow((PMembTypeHeadingLinkRow.PMembTypeHeadingLinkRowIdxBase)constructorArguments[0]);
             }
             if (constructorArgumentTypes.Length == 0) {
-                return new PMembTypeHeadingLinkRow();
+                return new PMembTypeHeadingLinkRow(null);
             }
             // Null is returned for any other argument count, and for a single argument whose
             // declared type is not an IdxBase.
@@ -79,7 +79,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
                 return new PrefDescRows(constructorArguments[0] as PrefDescRows.PrefDescRowsIdx);
             }
             if (constructorArgumentTypes.Length == 0) {
-                return new PrefDescRows();
+                return new PrefDescRows(null);
             }
             return null;
         }
@@ -96,7 +96,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
                 return new PrefDescRow((PrefDescRow.PrefDescRowIdxBase)constructorArguments[0]);
             }
             if (constructorArgumentTypes.Length == 0) {
-                return new PrefDescRow();
+                return new PrefDescRow(null);
             }
             return null;
         }
@@ -118,7 +118,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
                 return new PrefDescLineRows(constructorArguments[0] as PrefDescLineRows.PrefDescLineRowsIdx);
             }
             if (constructorArgumentTypes.Length == 0) {
-                return new PrefDescLineRows();
+                return new PrefDescLineRows(null);
             }
             return null;
         }
@@ -135,7 +135,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
                 return new PrefDescLineRow((PrefDescLineRow.PrefDescLineRowIdxBase)constructorArguments[0]);
             }
             if (constructorArgumentTypes.Length == 0) {
-                return new PrefDescLineRow();
+                return new PrefDescLineRow(null);
             }
             return null;
         }
@@ -157,7 +157,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
                 return new PreferenceRows(constructorArguments[0] as PreferenceRows.PreferenceRowsIdx);
             }
             if (constructorArgumentTypes.Length == 0) {
-                return new PreferenceRows();
+                return new PreferenceRows(null);
             }
             return null;
         }
@@ -173,7 +173,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
                 return new PreferenceRow((PreferenceRow.PreferenceRowIdxBase)constructorArguments[0]);
             }
             if (constructorArgumentTypes.Length == 0) {
-                return new PreferenceRow();
+                return new PreferenceRow(null);
             }
             return null;
         }
@@ -195,7 +195,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
                 return new PriceListRows(constructorArguments[0] as PriceListRows.PriceListRowsIdx);
             }
             if (constructorArgumentTypes.Length == 0) {
-                return new PriceListRows();
+                return new PriceListRows(null);
             }
             return null;
         }
@@ -217,7 +217,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
             if (constructorArgumentTypes.Length == 0) {
                 // The no-argument case also yields the implementation type, so both paths return
                 // the same concrete class.
-                return new Implementation.PriceListRowImplementation();
+                return new Implementation.PriceListRowImplementation(null);
             }
             return null;
         }
@@ -239,7 +239,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
                 return new PriceUnitRows(constructorArguments[0] as PriceUnitRows.PriceUnitRowsIdx);
             }
             if (constructorArgumentTypes.Length == 0) {
-                return new PriceUnitRows();
+                return new PriceUnitRows(null);
             }
             return null;
         }
@@ -256,7 +256,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
                 return new PriceUnitRow((PriceUnitRow.PriceUnitRowIdxBase)constructorArguments[0]);
             }
             if (constructorArgumentTypes.Length == 0) {
-                return new PriceUnitRow();
+                return new PriceUnitRow(null);
             }
             return null;
         }
@@ -278,7 +278,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
                 return new PriceUnitGroupLinkRows(constructorArguments[0] as PriceUnitGroupLinkRows.PriceUnitGroupLinkRowsIdx);
             }
             if (constructorArgumentTypes.Length == 0) {
-                return new PriceUnitGroupLinkRows();
+                return new PriceUnitGroupLinkRows(null);
             }
             return null;
         }
@@ -294,7 +294,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
                 return new PriceUnitGroupLinkRow((PriceUnitGroupLinkRow.PriceUnitGroupLinkRowIdxBase)constructorArguments[0]);
             }
             if (constructorArgumentTypes.Length == 0) {
-                return new PriceUnitGroupLinkRow();
+                return new PriceUnitGroupLinkRow(null);
             }
             return null;
         }
@@ -316,7 +316,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
                 return new PriceUnitHeadingLinkRows(constructorArguments[0] as PriceUnitHeadingLinkRows.PriceUnitHeadingLinkRowsIdx);
             }
             if (constructorArgumentTypes.Length == 0) {
-                return new PriceUnitHeadingLinkRows();
+                return new PriceUnitHeadingLinkRows(null);
             }
             return null;
         }
@@ -333,7 +333,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
                 return new PriceUnitHeadingLinkRow((PriceUnitHeadingLinkRow.PriceUnitHeadingLinkRowIdxBase)constructorArguments[0]);
             }
             if (constructorArgumentTypes.Length == 0) {
-                return new PriceUnitHeadingLinkRow();
+                return new PriceUnitHeadingLinkRow(null);
             }
             return null;
         }
@@ -355,7 +355,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
                 return new PriorityRows(constructorArguments[0] as PriorityRows.PriorityRowsIdx);
             }
             if (constructorArgumentTypes.Length == 0) {
-                return new PriorityRows();
+                return new PriorityRows(null);
             }
             return null;
         }
@@ -371,7 +371,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
                 return new PriorityRow((PriorityRow.PriorityRowIdxBase)constructorArguments[0]);
             }
             if (constructorArgumentTypes.Length == 0) {
-                return new PriorityRow();
+                return new PriorityRow(null);
             }
             return null;
         }
@@ -392,7 +392,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
                 return new PriorityGroupLinkRows(constructorArguments[0] as PriorityGroupLinkRows.PriorityGroupLinkRowsIdx);
             }
             if (constructorArgumentTypes.Length == 0) {
-                return new PriorityGroupLinkRows();
+                return new PriorityGroupLinkRows(null);
             }
             return null;
         }
@@ -408,7 +408,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
                 return new PriorityGroupLinkRow((PriorityGroupLinkRow.PriorityGroupLinkRowIdxBase)constructorArguments[0]);
             }
             if (constructorArgumentTypes.Length == 0) {
-                return new PriorityGroupLinkRow();
+                return new PriorityGroupLinkRow(null);
             }
             return null;
         }
@@ -429,7 +429,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
                 return new PriorityHeadingLinkRows(constructorArguments[0] as PriorityHeadingLinkRows.PriorityHeadingLinkRowsIdx);
             }
             if (constructorArgumentTypes.Length == 0) {
-                return new PriorityHeadingLinkRows();
+                return new PriorityHeadingLinkRows(null);
             }
             return null;
         }
@@ -445,7 +445,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
                 return new PriorityHeadingLinkRow((PriorityHeadingLinkRow.PriorityHeadingLinkRowIdxBase)constructorArguments[0]);
             }
             if (constructorArgumentTypes.Length == 0) {
-                return new PriorityHeadingLinkRow();
+                return new PriorityHeadingLinkRow(null);
             }
             return null;
         }
@@ -467,7 +467,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
                 return new ProbRows(constructorArguments[0] as ProbRows.ProbRowsIdx);
             }
             if (constructorArgumentTypes.Length == 0) {
-                return new ProbRows();
+                return new ProbRows(null);
             }
             return null;
         }
@@ -483,7 +483,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
                 return new ProbRow((ProbRow.ProbRowIdxBase)constructorArguments[0]);
             }
             if (constructorArgumentTypes.Length == 0) {
-                return new ProbRow();
+                return new ProbRow(null);
             }
             return null;
         }
@@ -505,7 +505,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
                 return new ProbGroupLinkRows(constructorArguments[0] as ProbGroupLinkRows.ProbGroupLinkRowsIdx);
             }
             if (constructorArgumentTypes.Length == 0) {
-                return new ProbGroupLinkRows();
+                return new ProbGroupLinkRows(null);
             }
             return null;
         }
@@ -521,7 +521,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
                 return new ProbGroupLinkRow((ProbGroupLinkRow.ProbGroupLinkRowIdxBase)constructorArguments[0]);
             }
             if (constructorArgumentTypes.Length == 0) {
-                return new ProbGroupLinkRow();
+                return new ProbGroupLinkRow(null);
             }
             return null;
         }

@@ -33,7 +33,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
 			// through to null.
 			if (constructorArgumentTypes.Length == 0)
 			{
-				return new global::ZenreTix.CRM.Rows.SORLabelLayoutRow();
+				return new global::ZenreTix.CRM.Rows.SORLabelLayoutRow(null);
 			}
 			// Null tells the caller this factory cannot satisfy the requested signature. It is not
 			// an error signal.
@@ -86,7 +86,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
 			// signature to resolve consistently.
 			if (constructorArgumentTypes.Length == 0)
 			{
-				return new SourceRows();
+				return new SourceRows(null);
 			}
 			// Null means no constructor shape matched. A two-argument call with a wrong second
 			// argument lands here, and so does a single null argument.
@@ -117,7 +117,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
 			}
 			if (constructorArgumentTypes.Length == 0)
 			{
-				return new global::ZenreTix.CRM.Rows.SourceRow();
+				return new global::ZenreTix.CRM.Rows.SourceRow(null);
 			}
 			return null;
 		}
@@ -159,7 +159,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
 			// The two arrays must agree in length.
 			if (constructorArgumentTypes.Length == 0)
 			{
-				return new SourceGroupLinkRows();
+				return new SourceGroupLinkRows(null);
 			}
 			return null;
 		}
@@ -186,7 +186,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
 			}
 			if (constructorArgumentTypes.Length == 0)
 			{
-				return new global::ZenreTix.CRM.Rows.SourceGroupLinkRow();
+				return new global::ZenreTix.CRM.Rows.SourceGroupLinkRow(null);
 			}
 			return null;
 		}
@@ -225,7 +225,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
 			}
 			if (constructorArgumentTypes.Length == 0)
 			{
-				return new SourceHeadingLinkRows();
+				return new SourceHeadingLinkRows(null);
 			}
 			return null;
 		}
@@ -252,7 +252,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
 			}
 			if (constructorArgumentTypes.Length == 0)
 			{
-				return new global::ZenreTix.CRM.Rows.SourceHeadingLinkRow();
+				return new global::ZenreTix.CRM.Rows.SourceHeadingLinkRow(null);
 			}
 			return null;
 		}
@@ -289,7 +289,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
 			}
 			if (constructorArgumentTypes.Length == 0)
 			{
-				return new SPictureEntryRows();
+				return new SPictureEntryRows(null);
 			}
 			return null;
 		}
@@ -316,7 +316,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
 			}
 			if (constructorArgumentTypes.Length == 0)
 			{
-				return new global::ZenreTix.CRM.Rows.SPictureEntryRow();
+				return new global::ZenreTix.CRM.Rows.SPictureEntryRow(null);
 			}
 			return null;
 		}
@@ -353,7 +353,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
 			}
 			if (constructorArgumentTypes.Length == 0)
 			{
-				return new SPictureFolderRows();
+				return new SPictureFolderRows(null);
 			}
 			return null;
 		}
@@ -380,7 +380,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
 			}
 			if (constructorArgumentTypes.Length == 0)
 			{
-				return new global::ZenreTix.CRM.Rows.SPictureFolderRow();
+				return new global::ZenreTix.CRM.Rows.SPictureFolderRow(null);
 			}
 			return null;
 		}
@@ -418,7 +418,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
 			}
 			if (constructorArgumentTypes.Length == 0)
 			{
-				return new SSentMessageRows();
+				return new SSentMessageRows(null);
 			}
 			return null;
 		}
@@ -445,7 +445,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
 			}
 			if (constructorArgumentTypes.Length == 0)
 			{
-				return new global::ZenreTix.CRM.Rows.SSentMessageRow();
+				return new global::ZenreTix.CRM.Rows.SSentMessageRow(null);
 			}
 			return null;
 		}
@@ -483,7 +483,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
 			}
 			if (constructorArgumentTypes.Length == 0)
 			{
-				return new SShipmentRows();
+				return new SShipmentRows(null);
 			}
 			return null;
 		}
@@ -509,7 +509,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
 			}
 			if (constructorArgumentTypes.Length == 0)
 			{
-				return new global::ZenreTix.CRM.Rows.SShipmentRow();
+				return new global::ZenreTix.CRM.Rows.SShipmentRow(null);
 			}
 			return null;
 		}
@@ -547,7 +547,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
 			}
 			if (constructorArgumentTypes.Length == 0)
 			{
-				return new StakeholderRoleRows();
+				return new StakeholderRoleRows(null);
 			}
 			return null;
 		}
@@ -574,7 +574,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
 			}
 			if (constructorArgumentTypes.Length == 0)
 			{
-				return new global::ZenreTix.CRM.Rows.StakeholderRoleRow();
+				return new global::ZenreTix.CRM.Rows.StakeholderRoleRow(null);
 			}
 			return null;
 		}
@@ -611,7 +611,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
 			}
 			if (constructorArgumentTypes.Length == 0)
 			{
-				return new StakeholderRoleGroupLinkRows();
+				return new StakeholderRoleGroupLinkRows(null);
 			}
 			return null;
 		}
@@ -637,7 +637,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
 			}
 			if (constructorArgumentTypes.Length == 0)
 			{
-				return new global::ZenreTix.CRM.Rows.StakeholderRoleGroupLinkRow();
+				return new global::ZenreTix.CRM.Rows.StakeholderRoleGroupLinkRow(null);
 			}
 			return null;
 		}
@@ -675,7 +675,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
 			}
 			if (constructorArgumentTypes.Length == 0)
 			{
-				return new StakeholderRoleHeadingLinkRows();
+				return new StakeholderRoleHeadingLinkRows(null);
 			}
 			return null;
 		}
@@ -702,7 +702,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
 			}
 			if (constructorArgumentTypes.Length == 0)
 			{
-				return new global::ZenreTix.CRM.Rows.StakeholderRoleHeadingLinkRow();
+				return new global::ZenreTix.CRM.Rows.StakeholderRoleHeadingLinkRow(null);
 			}
 			return null;
 		}
@@ -741,7 +741,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
 			// The empty case counts declared types, unlike the value-count checks above.
 			if (constructorArgumentTypes.Length == 0)
 			{
-				return new StaticListRefRows();
+				return new StaticListRefRows(null);
 			}
 			return null;
 		}

@@ -18,7 +18,7 @@ public class PrivateDocTmplGroupLinkRowFactory : Factory.IPrivateFactory
 			return new DocTmplGroupLinkRow ((DocTmplGroupLinkRow.DocTmplGroupLinkRowIdxBase)constructorArguments[0]);
 		// With no arguments the row is created empty.
 		if (constructorArgumentTypes.Length == 0)
-			return new DocTmplGroupLinkRow ();
+			return new DocTmplGroupLinkRow(null);
 
 		return null;
 	}
@@ -54,7 +54,7 @@ public class PrivateDocTmplHeadingLinkRowsFactory : Factory.IPrivateFactory
 		// This checks the type array, while the branches above check the value array. A call with
 		// zero declared types therefore gets an empty collection.
 		if (constructorArgumentTypes.Length == 0)
-			return new DocTmplHeadingLinkRows();
+			return new DocTmplHeadingLinkRows(null);
 
 		// A one- or two-argument call whose values fail the `is` tests, for example a null index,
 		// ends up here.
@@ -74,7 +74,7 @@ public class PrivateDocTmplHeadingLinkRowFactory : Factory.IPrivateFactory
 		if (constructorArgumentTypes.Length == 1 && typeof (DocTmplHeadingLinkRow.DocTmplHeadingLinkRowIdxBase).IsAssignableFrom (constructorArgumentTypes[0]))
 			return new DocTmplHeadingLinkRow ((DocTmplHeadingLinkRow.DocTmplHeadingLinkRowIdxBase)constructorArguments[0]);
 		if (constructorArgumentTypes.Length == 0)
-			return new DocTmplHeadingLinkRow ();
+			return new DocTmplHeadingLinkRow(null);
 
 		return null;
 	}
@@ -103,7 +103,7 @@ public class PrivateDocumentRowsFactory : Factory.IPrivateFactory
 			return new DocumentRows(constructorArguments[0] as DocumentRows.DocumentRowsIdx);
 
 		if (constructorArgumentTypes.Length == 0)
-			return new DocumentRows();
+			return new DocumentRows(null);
 
 		return null;
 	}
@@ -126,7 +126,7 @@ public class PrivateDocumentRowFactory : Factory.IPrivateFactory
 			return new ZenreTix.CRM.Rows.Implementation.DocumentRowImplementation ((DocumentRow.DocumentRowIdxBase)constructorArguments[0]);
 		// The empty form also creates the implementation type rather than the base row.
 		if (constructorArgumentTypes.Length == 0)
-			return new ZenreTix.CRM.Rows.Implementation.DocumentRowImplementation ();
+			return new ZenreTix.CRM.Rows.Implementation.DocumentRowImplementation(null);
 
 		return null;
 	}
@@ -154,7 +154,7 @@ public class PrivateEabEntryRowsFactory : Factory.IPrivateFactory
 			return new EabEntryRows(constructorArguments[0] as EabEntryRows.EabEntryRowsIdx);
 
 		if (constructorArgumentTypes.Length == 0)
-			return new EabEntryRows();
+			return new EabEntryRows(null);
 
 		return null;
 	}
@@ -172,7 +172,7 @@ public class PrivateEabEntryRowFactory : Factory.IPrivateFactory
 		if (constructorArgumentTypes.Length == 1 && typeof (EabEntryRow.EabEntryRowIdxBase).IsAssignableFrom (constructorArgumentTypes[0]))
 			return new EabEntryRow ((EabEntryRow.EabEntryRowIdxBase)constructorArguments[0]);
 		if (constructorArgumentTypes.Length == 0)
-			return new EabEntryRow ();
+			return new EabEntryRow(null);
 
 		return null;
 	}
@@ -199,7 +199,7 @@ public class PrivateEabFolderRowsFactory : Factory.IPrivateFactory
 			return new EabFolderRows(constructorArguments[0] as EabFolderRows.EabFolderRowsIdx);
 
 		if (constructorArgumentTypes.Length == 0)
-			return new EabFolderRows();
+			return new EabFolderRows(null);
 
 		return null;
 	}
@@ -217,7 +217,7 @@ public class PrivateEabFolderRowFactory : Factory.IPrivateFactory
 		if (constructorArgumentTypes.Length == 1 && typeof (EabFolderRow.EabFolderRowIdxBase).IsAssignableFrom (constructorArgumentTypes[0]))
 			return new EabFolderRow ((EabFolderRow.EabFolderRowIdxBase)constructorArguments[0]);
 		if (constructorArgumentTypes.Length == 0)
-			return new EabFolderRow ();
+			return new EabFolderRow(null);
 
 		return null;
 	}
@@ -244,7 +244,7 @@ public class PrivateEjCategoryRowsFactory : Factory.IPrivateFactory
 			return new EjCategoryRows(constructorArguments[0] as EjCategoryRows.EjCategoryRowsIdx);
 
 		if (constructorArgumentTypes.Length == 0)
-			return new EjCategoryRows();
+			return new EjCategoryRows(null);
 
 		return null;
 	}
@@ -262,7 +262,7 @@ public class PrivateEjCategoryRowFactory : Factory.IPrivateFactory
 		if (constructorArgumentTypes.Length == 1 && typeof (EjCategoryRow.EjCategoryRowIdxBase).IsAssignableFrom (constructorArgumentTypes[0]))
 			return new EjCategoryRow ((EjCategoryRow.EjCategoryRowIdxBase)constructorArguments[0]);
 		if (constructorArgumentTypes.Length == 0)
-			return new EjCategoryRow ();
+			return new EjCategoryRow(null);
 
 		return null;
 	}
@@ -289,7 +289,7 @@ public class PrivateEjCategoryGroupLinkRowsFactory : Factory.IPrivateFactory
 			return new EjCategoryGroupLinkRows(constructorArguments[0] as EjCategoryGroupLinkRows.EjCategoryGroupLinkRowsIdx);
 
 		if (constructorArgumentTypes.Length == 0)
-			return new EjCategoryGroupLinkRows();
+			return new EjCategoryGroupLinkRows(null);
 
 		return null;
 	}
@@ -307,7 +307,7 @@ public class PrivateEjCategoryGroupLinkRowFactory : Factory.IPrivateFactory
 		if (constructorArgumentTypes.Length == 1 && typeof (EjCategoryGroupLinkRow.EjCategoryGroupLinkRowIdxBase).IsAssignableFrom (constructorArgumentTypes[0]))
 			return new EjCategoryGroupLinkRow ((EjCategoryGroupLinkRow.EjCategoryGroupLinkRowIdxBase)constructorArguments[0]);
 		if (constructorArgumentTypes.Length == 0)
-			return new EjCategoryGroupLinkRow ();
+			return new EjCategoryGroupLinkRow(null);
 
 		return null;
 	}
@@ -334,7 +334,7 @@ public class PrivateEjMessageRowsFactory : Factory.IPrivateFactory
 			return new EjMessageRows(constructorArguments[0] as EjMessageRows.EjMessageRowsIdx);
 
 		if (constructorArgumentTypes.Length == 0)
-			return new EjMessageRows();
+			return new EjMessageRows(null);
 
 		return null;
 	}
@@ -382,7 +382,7 @@ public class PrivateEjpackageRowsFactory : Factory.IPrivateFactory
 			return new EjpackageRows(constructorArguments[0] as EjpackageRows.EjpackageRowsIdx);
 
 		if (constructorArgumentTypes.Length == 0)
-			return new EjpackageRows();
+			return new EjpackageRows(null);
 
 		return null;
 	}
@@ -399,7 +399,7 @@ public class PrivateEjpackageRowFactory : Factory.IPrivateFactory
 		if (constructorArgumentTypes.Length == 1 && typeof (EjpackageRow.EjpackageRowIdxBase).IsAssignableFrom (constructorArgumentTypes[0]))
 			return new EjpackageRow ((EjpackageRow.EjpackageRowIdxBase)constructorArguments[0]);
 		if (constructorArgumentTypes.Length == 0)
-			return new EjpackageRow ();
+			return new EjpackageRow(null);
 
 		return null;
 	}
@@ -426,7 +426,7 @@ public class PrivateEjpackageItemRowsFactory : Factory.IPrivateFactory
 			return new EjpackageItemRows(constructorArguments[0] as EjpackageItemRows.EjpackageItemRowsIdx);
 
 		if (constructorArgumentTypes.Length == 0)
-			return new EjpackageItemRows();
+			return new EjpackageItemRows(null);
 
 		return null;
 	}
@@ -444,7 +444,7 @@ public class PrivateEjpackageItemRowFactory : Factory.IPrivateFactory
 		if (constructorArgumentTypes.Length == 1 && typeof (EjpackageItemRow.EjpackageItemRowIdxBase).IsAssignableFrom (constructorArgumentTypes[0]))
 			return new EjpackageItemRow ((EjpackageItemRow.EjpackageItemRowIdxBase)constructorArguments[0]);
 		if (constructorArgumentTypes.Length == 0)
-			return new EjpackageItemRow ();
+			return new EjpackageItemRow(null);
 
 		return null;
 	}
@@ -471,7 +471,7 @@ public class PrivateEjRoleRowsFactory : Factory.IPrivateFactory
 			return new EjRoleRows(constructorArguments[0] as EjRoleRows.EjRoleRowsIdx);
 
 		if (constructorArgumentTypes.Length == 0)
-			return new EjRoleRows();
+			return new EjRoleRows(null);
 
 		return null;
 	}
@@ -489,7 +489,7 @@ public class PrivateEjRoleRowFactory : Factory.IPrivateFactory
 		if (constructorArgumentTypes.Length == 1 && typeof (EjRoleRow.EjRoleRowIdxBase).IsAssignableFrom (constructorArgumentTypes[0]))
 			return new EjRoleRow ((EjRoleRow.EjRoleRowIdxBase)constructorArguments[0]);
 		if (constructorArgumentTypes.Length == 0)
-			return new EjRoleRow ();
+			return new EjRoleRow(null);
 
 		return null;
 	}
@@ -516,7 +516,7 @@ public class PrivateEjscriptRowsFactory : Factory.IPrivateFactory
 			return new EjscriptRows(constructorArguments[0] as EjscriptRows.EjscriptRowsIdx);
 
 		if (constructorArgumentTypes.Length == 0)
-			return new EjscriptRows();
+			return new EjscriptRows(null);
 
 		return null;
 	}
@@ -533,7 +533,7 @@ public class PrivateEjscriptRowFactory : Factory.IPrivateFactory
 		if (constructorArgumentTypes.Length == 1 && typeof (EjscriptRow.EjscriptRowIdxBase).IsAssignableFrom (constructorArgumentTypes[0]))
 			return new EjscriptRow ((EjscriptRow.EjscriptRowIdxBase)constructorArguments[0]);
 		if (constructorArgumentTypes.Length == 0)
-			return new EjscriptRow ();
+			return new EjscriptRow(null);
 
 		return null;
 	}
@@ -560,7 +560,7 @@ public class PrivateEjscriptDebugRowsFactory : Factory.IPrivateFactory
 			return new EjscriptDebugRows(constructorArguments[0] as EjscriptDebugRows.EjscriptDebugRowsIdx);
 
 		if (constructorArgumentTypes.Length == 0)
-			return new EjscriptDebugRows();
+			return new EjscriptDebugRows(null);
 
 		return null;
 	}
@@ -577,7 +577,7 @@ public class PrivateEjscriptDebugRowFactory : Factory.IPrivateFactory
 		if (constructorArgumentTypes.Length == 1 && typeof (EjscriptDebugRow.EjscriptDebugRowIdxBase).IsAssignableFrom (constructorArgumentTypes[0]))
 			return new EjscriptDebugRow ((EjscriptDebugRow.EjscriptDebugRowIdxBase)constructorArguments[0]);
 		if (constructorArgumentTypes.Length == 0)
-			return new EjscriptDebugRow ();
+			return new EjscriptDebugRow(null);
 
 		return null;
 	}
@@ -604,7 +604,7 @@ public class PrivateEjselectionRowsFactory : Factory.IPrivateFactory
 			return new EjselectionRows(constructorArguments[0] as EjselectionRows.EjselectionRowsIdx);
 
 		if (constructorArgumentTypes.Length == 0)
-			return new EjselectionRows();
+			return new EjselectionRows(null);
 
 		return null;
 	}
@@ -622,7 +622,7 @@ public class PrivateEjselectionRowFactory : Factory.IPrivateFactory
 		if (constructorArgumentTypes.Length == 1 && typeof (EjselectionRow.EjselectionRowIdxBase).IsAssignableFrom (constructorArgumentTypes[0]))
 			return new EjselectionRow ((EjselectionRow.EjselectionRowIdxBase)constructorArguments[0]);
 		if (constructorArgumentTypes.Length == 0)
-			return new EjselectionRow ();
+			return new EjselectionRow(null);
 
 		// A null result means no constructor shape matched, so the caller has to handle it.
 		return null;

@@ -19,7 +19,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory {
 				return new FunctionRightRoleLinkRow((FunctionRightRoleLinkRow.FunctionRightRoleLinkRowIdxBase)constructorArguments[0]);
 			}
 			if (constructorArgumentTypes.Length == 0) {
-				return new FunctionRightRoleLinkRow();
+				return new FunctionRightRoleLinkRow(null);
 			}
 			return null;
 		}

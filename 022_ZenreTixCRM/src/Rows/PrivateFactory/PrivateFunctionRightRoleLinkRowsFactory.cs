@@ -25,7 +25,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory {
 				return new FunctionRightRoleLinkRows((FunctionRightRoleLinkRows.FunctionRightRoleLinkRowsIdx)constructorArguments[0]);
 			}
 			if (constructorArgumentTypes.Length == 0) {
-				return new FunctionRightRoleLinkRows();
+				return new FunctionRightRoleLinkRows(null);
 			}
 			// Null tells the caller that no constructor shape fits, for example three arguments or
 			// a wrong index type.

@@ -20,7 +20,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory {
 				return new FunctionRightRow((FunctionRightRow.FunctionRightRowIdxBase)constructorArguments[0]);
 			}
 			if (constructorArgumentTypes.Length == 0) {
-				return new FunctionRightRow();
+				return new FunctionRightRow(null);
 			}
 			return null;
 		}

@@ -19,7 +19,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory {
 				return new Implementation.HeadingRowImplementation((HeadingRow.HeadingRowIdxBase)constructorArguments[0]);
 			}
 			if (constructorArgumentTypes.Length == 0) {
-				return new Implementation.HeadingRowImplementation();
+				return new Implementation.HeadingRowImplementation(null);
 			}
 			return null;
 		}

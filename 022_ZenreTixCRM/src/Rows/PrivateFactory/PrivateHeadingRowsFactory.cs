@@ -23,7 +23,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory {
 			// An empty request reads the types array, unlike the branches above that read the
 			// values.
 			if (constructorArgumentTypes.Length == 0) {
-				return new HeadingRows();
+				return new HeadingRows(null);
 			}
 			return null;
 		}

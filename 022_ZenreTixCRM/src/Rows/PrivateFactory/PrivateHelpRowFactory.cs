@@ -18,7 +18,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory {
 				return new HelpRow((HelpRow.HelpRowIdxBase)constructorArguments[0]);
 			}
 			if (constructorArgumentTypes.Length == 0) {
-				return new HelpRow();
+				return new HelpRow(null);
 			}
 			return null;
 		}

@@ -22,7 +22,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory {
 				return new HelpRows((HelpRows.HelpRowsIdx)constructorArguments[0]);
 			}
 			if (constructorArgumentTypes.Length == 0) {
-				return new HelpRows();
+				return new HelpRows(null);
 			}
 			return null;
 		}

@@ -18,7 +18,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory {
 				return new HierarchyRow((HierarchyRow.HierarchyRowIdxBase)constructorArguments[0]);
 			}
 			if (constructorArgumentTypes.Length == 0) {
-				return new HierarchyRow();
+				return new HierarchyRow(null);
 			}
 			return null;
 		}

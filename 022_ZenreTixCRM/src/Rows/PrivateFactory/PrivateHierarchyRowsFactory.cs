@@ -22,7 +22,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory {
 				return new HierarchyRows((HierarchyRows.HierarchyRowsIdx)constructorArguments[0]);
 			}
 			if (constructorArgumentTypes.Length == 0) {
-				return new HierarchyRows();
+				return new HierarchyRows(null);
 			}
 			return null;
 		}

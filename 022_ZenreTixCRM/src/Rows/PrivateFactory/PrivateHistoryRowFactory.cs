@@ -18,7 +18,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory {
 				return new HistoryRow((HistoryRow.HistoryRowIdxBase)constructorArguments[0]);
 			}
 			if (constructorArgumentTypes.Length == 0) {
-				return new HistoryRow();
+				return new HistoryRow(null);
 			}
 			return null;
 		}

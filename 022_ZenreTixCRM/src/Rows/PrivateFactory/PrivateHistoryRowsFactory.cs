@@ -22,7 +22,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory {
 				return new HistoryRows((HistoryRows.HistoryRowsIdx)constructorArguments[0]);
 			}
 			if (constructorArgumentTypes.Length == 0) {
-				return new HistoryRows();
+				return new HistoryRows(null);
 			}
 			return null;
 		}

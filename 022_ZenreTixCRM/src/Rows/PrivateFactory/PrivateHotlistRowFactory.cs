@@ -18,7 +18,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory {
 				return new HotlistRow((HotlistRow.HotlistRowIdxBase)constructorArguments[0]);
 			}
 			if (constructorArgumentTypes.Length == 0) {
-				return new HotlistRow();
+				return new HotlistRow(null);
 			}
 			return null;
 		}

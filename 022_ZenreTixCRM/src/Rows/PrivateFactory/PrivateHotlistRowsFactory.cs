@@ -21,7 +21,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory {
 				return new HotlistRows((HotlistRows.HotlistRowsIdx)constructorArguments[0]);
 			}
 			if (constructorArgumentTypes.Length == 0) {
-				return new HotlistRows();
+				return new HotlistRows(null);
 			}
 			return null;
 		}

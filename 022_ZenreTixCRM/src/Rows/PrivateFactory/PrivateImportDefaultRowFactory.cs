@@ -15,7 +15,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory {
 				return new ImportDefaultRow((ImportDefaultRow.ImportDefaultRowIdxBase)constructorArguments[0]);
 			}
 			if (constructorArgumentTypes.Length == 0) {
-				return new ImportDefaultRow();
+				return new ImportDefaultRow(null);
 			}
 			return null;
 		}

@@ -22,7 +22,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory {
 				return new ImportDefaultRows((ImportDefaultRows.ImportDefaultRowsIdx)constructorArguments[0]);
 			}
 			if (constructorArgumentTypes.Length == 0) {
-				return new ImportDefaultRows();
+				return new ImportDefaultRows(null);
 			}
 			return null;
 		}

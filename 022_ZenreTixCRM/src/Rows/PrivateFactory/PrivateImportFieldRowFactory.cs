@@ -17,7 +17,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory {
 				return new ImportFieldRow((ImportFieldRow.ImportFieldRowIdxBase)constructorArguments[0]);
 			}
 			if (constructorArgumentTypes.Length == 0) {
-				return new ImportFieldRow();
+				return new ImportFieldRow(null);
 			}
 			return null;
 		}

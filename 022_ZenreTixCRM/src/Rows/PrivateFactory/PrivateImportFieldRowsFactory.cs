@@ -22,7 +22,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory {
 				return new ImportFieldRows((ImportFieldRows.ImportFieldRowsIdx)constructorArguments[0]);
 			}
 			if (constructorArgumentTypes.Length == 0) {
-				return new ImportFieldRows();
+				return new ImportFieldRows(null);
 			}
 			return null;
 		}

@@ -17,7 +17,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory {
 				return new ImportObjectRow((ImportObjectRow.ImportObjectRowIdxBase)constructorArguments[0]);
 			}
 			if (constructorArgumentTypes.Length == 0) {
-				return new ImportObjectRow();
+				return new ImportObjectRow(null);
 			}
 			return null;
 		}

@@ -22,7 +22,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory {
 				return new ImportObjectRows((ImportObjectRows.ImportObjectRowsIdx)constructorArguments[0]);
 			}
 			if (constructorArgumentTypes.Length == 0) {
-				return new ImportObjectRows();
+				return new ImportObjectRows(null);
 			}
 			return null;
 		}

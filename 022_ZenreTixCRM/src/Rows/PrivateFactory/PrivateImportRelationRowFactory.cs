@@ -17,7 +17,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory {
 				return new ImportRelationRow((ImportRelationRow.ImportRelationRowIdxBase)constructorArguments[0]);
 			}
 			if (constructorArgumentTypes.Length == 0) {
-				return new ImportRelationRow();
+				return new ImportRelationRow(null);
 			}
 			return null;
 		}

@@ -22,7 +22,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory {
 				return new ImportRelationRows((ImportRelationRows.ImportRelationRowsIdx)constructorArguments[0]);
 			}
 			if (constructorArgumentTypes.Length == 0) {
-				return new ImportRelationRows();
+				return new ImportRelationRows(null);
 			}
 			return null;
 		}

@@ -18,7 +18,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory {
 				return new InboxRow((InboxRow.InboxRowIdxBase)constructorArguments[0]);
 			}
 			if (constructorArgumentTypes.Length == 0) {
-				return new InboxRow();
+				return new InboxRow(null);
 			}
 			return null;
 		}

@@ -21,7 +21,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory {
 				return new InboxRows((InboxRows.InboxRowsIdx)constructorArguments[0]);
 			}
 			if (constructorArgumentTypes.Length == 0) {
-				return new InboxRows();
+				return new InboxRows(null);
 			}
 			return null;
 		}

@@ -18,7 +18,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory {
 				return new IntentGroupLinkRow((IntentGroupLinkRow.IntentGroupLinkRowIdxBase)constructorArguments[0]);
 			}
 			if (constructorArgumentTypes.Length == 0) {
-				return new IntentGroupLinkRow();
+				return new IntentGroupLinkRow(null);
 			}
 			return null;
 		}

@@ -22,7 +22,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory {
 				return new IntentGroupLinkRows((IntentGroupLinkRows.IntentGroupLinkRowsIdx)constructorArguments[0]);
 			}
 			if (constructorArgumentTypes.Length == 0) {
-				return new IntentGroupLinkRows();
+				return new IntentGroupLinkRows(null);
 			}
 			return null;
 		}

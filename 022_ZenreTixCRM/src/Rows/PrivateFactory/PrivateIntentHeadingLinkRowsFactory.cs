@@ -23,7 +23,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory {
 				return new IntentHeadingLinkRows((IntentHeadingLinkRows.IntentHeadingLinkRowsIdx)constructorArguments[0]);
 			}
 			if (constructorArgumentTypes.Length == 0) {
-				return new IntentHeadingLinkRows();
+				return new IntentHeadingLinkRows(null);
 			}
 			// Null marks a request whose shape matches no constructor, for example a wrong index
 			// type.

@@ -18,7 +18,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory {
 				return new IntentRow((IntentRow.IntentRowIdxBase)constructorArguments[0]);
 			}
 			if (constructorArgumentTypes.Length == 0) {
-				return new IntentRow();
+				return new IntentRow(null);
 			}
 			return null;
 		}

@@ -22,7 +22,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory {
 				return new IntentRows((IntentRows.IntentRowsIdx)constructorArguments[0]);
 			}
 			if (constructorArgumentTypes.Length == 0) {
-				return new IntentRows();
+				return new IntentRows(null);
 			}
 			return null;
 		}

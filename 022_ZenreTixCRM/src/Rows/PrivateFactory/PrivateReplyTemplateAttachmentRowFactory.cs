@@ -40,7 +40,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory  {
 				return new ReplyTemplateAttachmentRow((ReplyTemplateAttachmentRow.ReplyTemplateAttachmentRowIdxBase)constructorArguments[0]);
 
 			else if (constructorArgumentTypes.Length == 0)
-				return new ReplyTemplateAttachmentRow();
+				return new ReplyTemplateAttachmentRow(null);
 
 			else
 				return null;

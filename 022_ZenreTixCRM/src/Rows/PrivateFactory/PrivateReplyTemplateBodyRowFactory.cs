@@ -39,7 +39,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory  {
 				return new ReplyTemplateBodyRow((ReplyTemplateBodyRow.ReplyTemplateBodyRowIdxBase)constructorArguments[0]);
 
 			else if (constructorArgumentTypes.Length == 0)
-				return new ReplyTemplateBodyRow();
+				return new ReplyTemplateBodyRow(null);
 
 			else
 				return null;

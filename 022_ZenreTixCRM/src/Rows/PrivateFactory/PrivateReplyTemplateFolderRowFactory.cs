@@ -39,7 +39,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory  {
 				return new ReplyTemplateFolderRow((ReplyTemplateFolderRow.ReplyTemplateFolderRowIdxBase)constructorArguments[0]);
 
 			else if (constructorArgumentTypes.Length == 0)
-				return new ReplyTemplateFolderRow();
+				return new ReplyTemplateFolderRow(null);
 
 			else
 				return null;

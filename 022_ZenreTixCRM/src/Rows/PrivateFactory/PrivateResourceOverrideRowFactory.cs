@@ -38,7 +38,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory  {
 				return new ResourceOverrideRow((ResourceOverrideRow.ResourceOverrideRowIdxBase)constructorArguments[0]);
 
 			else if (constructorArgumentTypes.Length == 0)
-				return new ResourceOverrideRow();
+				return new ResourceOverrideRow(null);
 
 			else
 				return null;

@@ -38,7 +38,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory  {
 				return new RoleCategoryRow((RoleCategoryRow.RoleCategoryRowIdxBase)constructorArguments[0]);
 
 			else if (constructorArgumentTypes.Length == 0)
-				return new RoleCategoryRow();
+				return new RoleCategoryRow(null);
 
 			else
 				return null;

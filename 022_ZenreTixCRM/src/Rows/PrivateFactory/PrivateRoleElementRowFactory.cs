@@ -38,7 +38,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory  {
 				return new RoleElementRow((RoleElementRow.RoleElementRowIdxBase)constructorArguments[0]);
 
 			else if (constructorArgumentTypes.Length == 0)
-				return new RoleElementRow();
+				return new RoleElementRow(null);
 
 			else
 				return null;

@@ -38,7 +38,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory  {
 				return new RoleMemberRow((RoleMemberRow.RoleMemberRowIdxBase)constructorArguments[0]);
 
 			else if (constructorArgumentTypes.Length == 0)
-				return new RoleMemberRow();
+				return new RoleMemberRow(null);
 
 			else
 				return null;

@@ -38,7 +38,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory  {
 				return new RoleRow((RoleRow.RoleRowIdxBase)constructorArguments[0]);
 
 			else if (constructorArgumentTypes.Length == 0)
-				return new RoleRow();
+				return new RoleRow(null);
 
 			else
 				return null;

@@ -38,7 +38,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory  {
 				return new RoleWorkflowRow((RoleWorkflowRow.RoleWorkflowRowIdxBase)constructorArguments[0]);
 
 			else if (constructorArgumentTypes.Length == 0)
-				return new RoleWorkflowRow();
+				return new RoleWorkflowRow(null);
 
 			else
 				return null;

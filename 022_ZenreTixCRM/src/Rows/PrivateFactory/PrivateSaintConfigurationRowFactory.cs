@@ -39,7 +39,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory  {
 				return new SaintConfigurationRow((SaintConfigurationRow.SaintConfigurationRowIdxBase)constructorArguments[0]);
 
 			else if (constructorArgumentTypes.Length == 0)
-				return new SaintConfigurationRow();
+				return new SaintConfigurationRow(null);
 
 			else
 				return null;

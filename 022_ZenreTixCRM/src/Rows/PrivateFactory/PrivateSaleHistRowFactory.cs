@@ -38,7 +38,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory  {
 				return new SaleHistRow((SaleHistRow.SaleHistRowIdxBase)constructorArguments[0]);
 
 			else if (constructorArgumentTypes.Length == 0)
-				return new SaleHistRow();
+				return new SaleHistRow(null);
 
 			else
 				return null;

@@ -39,7 +39,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory  {
 				return new Implementation.SaleRowImplementation((SaleRow.SaleRowIdxBase)constructorArguments[0]);
 
 			else if (constructorArgumentTypes.Length == 0)
-				return new Implementation.SaleRowImplementation();
+				return new Implementation.SaleRowImplementation(null);
 
 			else
 				return null;

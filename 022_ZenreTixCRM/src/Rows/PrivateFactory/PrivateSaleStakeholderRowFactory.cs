@@ -40,7 +40,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory  {
 				return new Implementation.SaleStakeholderRowImplementation((SaleStakeholderRow.SaleStakeholderRowIdxBase)constructorArguments[0]);
 
 			else if (constructorArgumentTypes.Length == 0)
-				return new Implementation.SaleStakeholderRowImplementation();
+				return new Implementation.SaleStakeholderRowImplementation(null);
 
 			else
 				return null;
