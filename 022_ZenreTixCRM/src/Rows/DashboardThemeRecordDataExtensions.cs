@@ -38,18 +38,18 @@ namespace ZenreTix.CRM.Rows
             DashboardThemeTableInfo ti = @record.Table;
             return new DashboardThemeRecordData
             {
-                DashboardThemeId = @record.Reader[ti.DashboardThemeId],
-                Name = @record.Reader[ti.Name],
-                Config = @record.Reader[ti.Config],
-                Registered = @record.Reader[ti.Registered],
-                RegisteredAssociateId = @record.Reader[ti.RegisteredAssociateId],
-                Updated = @record.Reader[ti.Updated],
-                UpdatedAssociateId = @record.Reader[ti.UpdatedAssociateId],
-                UpdatedCount = @record.Reader[ti.UpdatedCount],
-                Rank = @record.Reader[ti.Rank],
-                Client = @record.Reader[ti.Client],
-                IsBuiltIn = @record.Reader[ti.IsBuiltIn],
-                Style = @record.Reader[ti.Style]
+                DashboardThemeId = (int)@record.Reader[ti.DashboardThemeId],
+                Name = (string)@record.Reader[ti.Name],
+                Config = (string)@record.Reader[ti.Config],
+                Registered = (System.DateTime)@record.Reader[ti.Registered],
+                RegisteredAssociateId = (int)@record.Reader[ti.RegisteredAssociateId],
+                Updated = (System.DateTime)@record.Reader[ti.Updated],
+                UpdatedAssociateId = (int)@record.Reader[ti.UpdatedAssociateId],
+                UpdatedCount = (short)@record.Reader[ti.UpdatedCount],
+                Rank = (short)@record.Reader[ti.Rank],
+                Client = (string)@record.Reader[ti.Client],
+                IsBuiltIn = (short)@record.Reader[ti.IsBuiltIn],
+                Style = (string)@record.Reader[ti.Style]
             };
         }
 

@@ -487,11 +487,11 @@ namespace ZenreTix.CRM.Rows
       // Takes the table info passed in, so a row loaded through an aliased table keeps that alias
       // for later field-rights checks.
       _tableInfo = (DbiAgentTableInfo) tableInfo;
-      _persistedDbiAgentId = reader[_tableInfo.DbiAgentId];
-      _persistedName = reader[_tableInfo.Name];
-      _persistedIdString = reader[_tableInfo.IdString];
-      _persistedProtocol = reader[_tableInfo.Protocol];
-      _persistedPath = reader[_tableInfo.Path];
+      _persistedDbiAgentId = (int)reader[_tableInfo.DbiAgentId];
+      _persistedName = (string)reader[_tableInfo.Name];
+      _persistedIdString = (string)reader[_tableInfo.IdString];
+      _persistedProtocol = (short)reader[_tableInfo.Protocol];
+      _persistedPath = (string)reader[_tableInfo.Path];
       // After a load the current values equal the persisted ones, so the row is neither new
       // (unless the stored key is 0) nor dirty.
       Reset();

@@ -254,7 +254,7 @@ namespace ZenreTix.CRM.Rows {
         public EjMessageRow AddNew() {
             // Goes through the virtual CreateChild, so the index values are stamped before the row
             // is added.
-            var newRow = (EjMessageRow)base.CreateChild();
+            var newRow = (EjMessageRow)this.CreateChild();
             this.Add(newRow);
             return newRow;
         }

@@ -18,7 +18,7 @@ namespace ZenreTix.CRM.Rows
 			/// index take it from here.
 			/// </summary>
 			protected EjpackageItemRowIdxBase()
-				: base(Data.TablesInfo.GetEjpackageItemTableInfo())
+				: base(ZenreTix.Data.TablesInfo.GetEjpackageItemTableInfo())
 			{
 			}
 

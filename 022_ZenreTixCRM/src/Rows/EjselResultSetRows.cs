@@ -257,7 +257,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				get
 				{
-					return TableInfo.MetaResult.Equal(SoData.S.Parameter(_metaResult));
+					return TableInfo.MetaResult.Equal(ZenreTix.Data.S.Parameter(_metaResult));
 				}
 			}
 		}
@@ -299,7 +299,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				get
 				{
-					return TableInfo.RefId.Equal(SoData.S.Parameter(_refId));
+					return TableInfo.RefId.Equal(ZenreTix.Data.S.Parameter(_refId));
 				}
 			}
 		}

@@ -189,8 +189,8 @@ namespace ZenreTix.CRM.Rows
 			// Values are given only when the field belongs to this row's own table: for a loaded
 			// row the table info has to be the same instance, while a new row accepts any field
 			// whose table compares as the same. Any other field yields null instead of throwing.
-			if ( ReferenceEquals( field.Parent, base.TableInfo ) && !base.IsNew ||
-				field.Parent.IsSameTable( base.TableInfo ) && ( base.IsNew ) )
+			if ( ReferenceEquals( field.Parent, this.TableInfo ) && !this.IsNew ||
+				field.Parent.IsSameTable( this.TableInfo ) && ( this.IsNew ) )
 			{
 				switch ( field.Name.ToLowerInvariant().Replace("_", "") )
 				{
@@ -231,8 +231,8 @@ namespace ZenreTix.CRM.Rows
 		{
 			// This uses the same table test as GetPersistedFieldValue, so a field reported as
 			// known here always has a value there that was not replaced by a default.
-			if ( ReferenceEquals( field.Parent, base.TableInfo ) && !base.IsNew ||
-				field.Parent.IsSameTable( base.TableInfo ) && ( base.IsNew ) )
+			if ( ReferenceEquals( field.Parent, this.TableInfo ) && !this.IsNew ||
+				field.Parent.IsSameTable( this.TableInfo ) && ( this.IsNew ) )
 			{
 				switch ( field.Name.ToLowerInvariant().Replace("_", "") )
 				{

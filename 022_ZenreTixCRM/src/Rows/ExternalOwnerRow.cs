@@ -509,16 +509,16 @@ namespace ZenreTix.CRM.Rows
 					parameters[_tableInfo.ExternalOwnerId] = S.Parameter(_currentExternalOwnerId);
 					// The enum goes out as a short, matching the short that OnLoad reads back and
 					// casts to ExternalOwner; the column info is passed along with the value.
-					parameters[_tableInfo.Owner] = S.Parameter((short)_currentOwner, _tableInfo.Owner);
+					parameters[_tableInfo.Owner] = S.Parameter((short)_currentOwner);
 					parameters[_tableInfo.SourceKey] = S.Parameter(_currentSourceKey);
-					parameters[_tableInfo.TargetTable] = S.Parameter(_currentTargetTable, _tableInfo.TargetTable);
+					parameters[_tableInfo.TargetTable] = S.Parameter(_currentTargetTable);
 					parameters[_tableInfo.TargetRecord] = S.Parameter(_currentTargetRecord);
 					parameters[_tableInfo.Checksum] = S.Parameter(_currentChecksum);
 					parameters[_tableInfo.Registered] = S.Parameter(_currentRegistered);
 					parameters[_tableInfo.RegisteredAssociateId] = S.Parameter(_currentRegisteredAssociateId);
 					parameters[_tableInfo.Updated] = S.Parameter(_currentUpdated);
 					parameters[_tableInfo.UpdatedAssociateId] = S.Parameter(_currentUpdatedAssociateId);
-					parameters[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount, _tableInfo.UpdatedCount);
+					parameters[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount);
 				}
 				else
 				{
@@ -531,7 +531,7 @@ namespace ZenreTix.CRM.Rows
 					}
 					if (_currentOwner != _persistedOwner)
 					{
-						parameters[_tableInfo.Owner] = S.Parameter((short)_currentOwner, _tableInfo.Owner);
+						parameters[_tableInfo.Owner] = S.Parameter((short)_currentOwner);
 					}
 					if (_currentSourceKey != _persistedSourceKey)
 					{
@@ -539,7 +539,7 @@ namespace ZenreTix.CRM.Rows
 					}
 					if (_currentTargetTable != _persistedTargetTable)
 					{
-						parameters[_tableInfo.TargetTable] = S.Parameter(_currentTargetTable, _tableInfo.TargetTable);
+						parameters[_tableInfo.TargetTable] = S.Parameter(_currentTargetTable);
 					}
 					if (_currentTargetRecord != _persistedTargetRecord)
 					{
@@ -567,7 +567,7 @@ namespace ZenreTix.CRM.Rows
 					}
 					if (_currentUpdatedCount != _persistedUpdatedCount)
 					{
-						parameters[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount, _tableInfo.UpdatedCount);
+						parameters[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount);
 					}
 				}
 				return parameters;

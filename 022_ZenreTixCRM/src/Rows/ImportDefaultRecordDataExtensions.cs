@@ -49,18 +49,18 @@ public static class ImportDefaultRecordDataExtensions
         var tableInfo = record.Table;
         return new ImportDefaultRecordData
         {
-            ImportDefaultId = record.Reader[tableInfo.ImportDefaultId],
-            ImportObjectId = record.Reader[tableInfo.ImportObjectId],
-            DbFieldId = record.Reader[tableInfo.DbFieldId],
-            IntValue = record.Reader[tableInfo.IntValue],
-            StrValue = record.Reader[tableInfo.StrValue],
-            IsSearchField = record.Reader[tableInfo.IsSearchField],
-            Registered = record.Reader[tableInfo.Registered],
-            RegisteredAssociateId = record.Reader[tableInfo.RegisteredAssociateId],
-            Updated = record.Reader[tableInfo.Updated],
-            UpdatedAssociateId = record.Reader[tableInfo.UpdatedAssociateId],
-            UpdatedCount = record.Reader[tableInfo.UpdatedCount],
-            IsBuiltin = record.Reader[tableInfo.IsBuiltin],
+            ImportDefaultId = (int)record.Reader[tableInfo.ImportDefaultId],
+            ImportObjectId = (int)record.Reader[tableInfo.ImportObjectId],
+            DbFieldId = (int)record.Reader[tableInfo.DbFieldId],
+            IntValue = (uint)record.Reader[tableInfo.IntValue],
+            StrValue = (string)record.Reader[tableInfo.StrValue],
+            IsSearchField = (short)record.Reader[tableInfo.IsSearchField],
+            Registered = (System.DateTime)record.Reader[tableInfo.Registered],
+            RegisteredAssociateId = (int)record.Reader[tableInfo.RegisteredAssociateId],
+            Updated = (System.DateTime)record.Reader[tableInfo.Updated],
+            UpdatedAssociateId = (int)record.Reader[tableInfo.UpdatedAssociateId],
+            UpdatedCount = (short)record.Reader[tableInfo.UpdatedCount],
+            IsBuiltin = (short)record.Reader[tableInfo.IsBuiltin],
         };
     }
 

@@ -84,7 +84,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			// Rows are built through the class factory rather than by direct construction, so a
 			// registered subtype can be used in their place.
-			return (ItemConfigRows) Factory.Create(typeof(ItemConfigRows));
+			return (ItemConfigRows)Factory.ClassFactory.Create(typeof(ItemConfigRows));
 		}
 
 		/// <summary>
@@ -194,7 +194,7 @@ namespace ZenreTix.CRM.Rows
 		/// </summary>
 		protected override TableRowBase CreateChild()
 		{
-			ItemConfigRow row = (ItemConfigRow)Factory.Create(typeof(ItemConfigRow));
+			ItemConfigRow row = (ItemConfigRow)Factory.ClassFactory.Create(typeof(ItemConfigRow));
 			if (_idx != null)
 			{
 				// The sentries are detached while the index sets fields, then put back. This keeps

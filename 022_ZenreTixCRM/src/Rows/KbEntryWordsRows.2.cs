@@ -470,10 +470,10 @@ namespace ZenreTix.CRM.Rows
 			// The table info is replaced by the one the reader was built from, so later field
 			// lookups use that instance.
 			_tableInfo = (KbEntryWordsTableInfo)tableInfo;
-			_persistedKbEntryWordsId = reader[_tableInfo.KbEntryWordsId];
-			_persistedWord = reader[_tableInfo.Word];
-			_persistedScore = reader[_tableInfo.Score];
-			_persistedEntryOrigin = reader[_tableInfo.EntryOrigin];
+			_persistedKbEntryWordsId = (int)reader[_tableInfo.KbEntryWordsId];
+			_persistedWord = (string)reader[_tableInfo.Word];
+			_persistedScore = (int)reader[_tableInfo.Score];
+			_persistedEntryOrigin = (short)reader[_tableInfo.EntryOrigin];
 			// Reset copies the persisted values into the current ones, so a freshly loaded row is
 			// not dirty.
 			Reset();

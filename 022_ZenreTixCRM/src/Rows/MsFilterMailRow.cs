@@ -99,7 +99,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			// Values are only returned for this exact table once the row is saved, or for the same
 			// table while the row is still new. In every other case the result is null.
-			if ((field.Parent == base.TableInfo && !this.IsNew) || (field.Parent.IsSameTable (base.TableInfo) && this.IsNew))
+			if ((field.Parent == this.TableInfo && !this.IsNew) || (field.Parent.IsSameTable (this.TableInfo) && this.IsNew))
 			{
 				switch (field.Name.ToLowerInvariant().Replace("_", ""))
 				{
@@ -120,7 +120,7 @@ namespace ZenreTix.CRM.Rows
 
 		public override bool IsPersistedFieldValueKnown(FieldInfo field)
 		{
-			if ((field.Parent == base.TableInfo && !this.IsNew) || (field.Parent.IsSameTable(base.TableInfo) && this.IsNew))
+			if ((field.Parent == this.TableInfo && !this.IsNew) || (field.Parent.IsSameTable(this.TableInfo) && this.IsNew))
 			{
 				switch (field.Name.ToLowerInvariant().Replace("_", ""))
 				{

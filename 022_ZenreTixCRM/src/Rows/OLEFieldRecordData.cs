@@ -78,7 +78,7 @@ namespace ZenreTix.CRM.Rows
         /// </summary>
         public static Insert ToInsert(this OLEFieldRecordData record)
         {
-            OLEFieldTableInfo tableInfo = Data.TablesInfo.GetOLEFieldTableInfo();
+            OLEFieldTableInfo tableInfo = ZenreTix.Data.TablesInfo.GetOLEFieldTableInfo();
             Insert insert = S.NewInsert();
 
             // Zero means "no key yet". Each call with a zero id draws one value from the sequence,
@@ -109,7 +109,7 @@ namespace ZenreTix.CRM.Rows
         /// </summary>
         public static IEnumerable<Insert> ToInserts(this IEnumerable<OLEFieldRecordData> records)
         {
-            OLEFieldTableInfo tableInfo = Data.TablesInfo.GetOLEFieldTableInfo();
+            OLEFieldTableInfo tableInfo = ZenreTix.Data.TablesInfo.GetOLEFieldTableInfo();
             // The records are enumerated once here for the count and again in the loop. A source
             // that yields different or fresh objects on the second pass would receive keys that do
             // not match this count.

@@ -1,4 +1,5 @@
 using System;
+using ZenreTix.Factory;
 using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Security;

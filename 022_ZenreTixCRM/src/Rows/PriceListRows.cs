@@ -335,7 +335,7 @@ namespace ZenreTix.CRM.Rows
                         // A non-Exact search type widens the match to the span from GetStartTime
                         // to GetEndTime of that type around the given date, so the query uses
                         // Between instead of Equal.
-                        innerResctriction = TableInfo.ValidFrom.Between(S.Parameter(Util.DateTimeUtil.GetStartTime(_validFrom, _validFromSearchType)), S.Parameter(Util.DateTimeUtil.GetEndTime(_validFrom, _validFromSearchType)));
+                        innerResctriction = TableInfo.ValidFrom.Between(S.Parameter(ZenreTix.Util.DateTimeUtil.GetStartTime(_validFrom, _validFromSearchType)), S.Parameter(ZenreTix.Util.DateTimeUtil.GetEndTime(_validFrom, _validFromSearchType)));
                     }
 
                     return innerResctriction;
@@ -415,7 +415,7 @@ namespace ZenreTix.CRM.Rows
                     }
                     else
                     {
-                        innerResctriction = TableInfo.ValidFrom.Between(S.Parameter(Util.DateTimeUtil.GetStartTime(_validFrom, _validFromSearchType)), S.Parameter(Util.DateTimeUtil.GetEndTime(_validFrom, _validFromSearchType)));
+                        innerResctriction = TableInfo.ValidFrom.Between(S.Parameter(ZenreTix.Util.DateTimeUtil.GetStartTime(_validFrom, _validFromSearchType)), S.Parameter(ZenreTix.Util.DateTimeUtil.GetEndTime(_validFrom, _validFromSearchType)));
                     }
                     // Both dates must match, whether each is an exact value or a range.
                     if (_validToSearchType == ZenreTix.Util.DateTimeSearchType.Exact)
@@ -424,7 +424,7 @@ namespace ZenreTix.CRM.Rows
                     }
                     else
                     {
-                        innerResctriction = innerResctriction.And(TableInfo.ValidTo.Between(S.Parameter(Util.DateTimeUtil.GetStartTime(_validTo, _validToSearchType)), S.Parameter(Util.DateTimeUtil.GetEndTime(_validTo, _validToSearchType))));
+                        innerResctriction = innerResctriction.And(TableInfo.ValidTo.Between(S.Parameter(ZenreTix.Util.DateTimeUtil.GetStartTime(_validTo, _validToSearchType)), S.Parameter(ZenreTix.Util.DateTimeUtil.GetEndTime(_validTo, _validToSearchType))));
                     }
 
                     return innerResctriction;
@@ -512,7 +512,7 @@ namespace ZenreTix.CRM.Rows
                     }
                     else
                     {
-                        innerResctriction = TableInfo.ValidFrom.Between(S.Parameter(Util.DateTimeUtil.GetStartTime(_validFrom, _validFromSearchType)), S.Parameter(Util.DateTimeUtil.GetEndTime(_validFrom, _validFromSearchType)));
+                        innerResctriction = TableInfo.ValidFrom.Between(S.Parameter(ZenreTix.Util.DateTimeUtil.GetStartTime(_validFrom, _validFromSearchType)), S.Parameter(ZenreTix.Util.DateTimeUtil.GetEndTime(_validFrom, _validFromSearchType)));
                     }
                     if (_validToSearchType == ZenreTix.Util.DateTimeSearchType.Exact)
                     {
@@ -520,7 +520,7 @@ namespace ZenreTix.CRM.Rows
                     }
                     else
                     {
-                        innerResctriction = innerResctriction.And(TableInfo.ValidTo.Between(S.Parameter(Util.DateTimeUtil.GetStartTime(_validTo, _validToSearchType)), S.Parameter(Util.DateTimeUtil.GetEndTime(_validTo, _validToSearchType))));
+                        innerResctriction = innerResctriction.And(TableInfo.ValidTo.Between(S.Parameter(ZenreTix.Util.DateTimeUtil.GetStartTime(_validTo, _validToSearchType)), S.Parameter(ZenreTix.Util.DateTimeUtil.GetEndTime(_validTo, _validToSearchType))));
                     }
                     // IsActive is matched by equality on the given short value, joined with And to
                     // both date terms.
@@ -626,7 +626,7 @@ namespace ZenreTix.CRM.Rows
                     }
                     else
                     {
-                        innerResctriction = TableInfo.ValidFrom.Between(S.Parameter(Util.DateTimeUtil.GetStartTime(_validFrom, _validFromSearchType)), S.Parameter(Util.DateTimeUtil.GetEndTime(_validFrom, _validFromSearchType)));
+                        innerResctriction = TableInfo.ValidFrom.Between(S.Parameter(ZenreTix.Util.DateTimeUtil.GetStartTime(_validFrom, _validFromSearchType)), S.Parameter(ZenreTix.Util.DateTimeUtil.GetEndTime(_validFrom, _validFromSearchType)));
                     }
                     if (_validToSearchType == ZenreTix.Util.DateTimeSearchType.Exact)
                     {
@@ -634,7 +634,7 @@ namespace ZenreTix.CRM.Rows
                     }
                     else
                     {
-                        innerResctriction = innerResctriction.And(TableInfo.ValidTo.Between(S.Parameter(Util.DateTimeUtil.GetStartTime(_validTo, _validToSearchType)), S.Parameter(Util.DateTimeUtil.GetEndTime(_validTo, _validToSearchType))));
+                        innerResctriction = innerResctriction.And(TableInfo.ValidTo.Between(S.Parameter(ZenreTix.Util.DateTimeUtil.GetStartTime(_validTo, _validToSearchType)), S.Parameter(ZenreTix.Util.DateTimeUtil.GetEndTime(_validTo, _validToSearchType))));
                     }
                     innerResctriction = innerResctriction.And(TableInfo.IsActive.Equal(S.Parameter(_isActive, true)));
                     // All four terms are joined with And, so a row is returned only when both

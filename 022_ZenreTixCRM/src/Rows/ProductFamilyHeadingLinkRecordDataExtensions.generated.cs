@@ -121,14 +121,14 @@ public static partial class ProductFamilyHeadingLinkRecordDataExtensions
     {
         var ti = record.Table;
         var recordData = new ProductFamilyHeadingLinkRecordData();
-        recordData.ProductFamilyHeadingLinkId = record.Reader[ti.ProductFamilyHeadingLinkId];
-        recordData.ProductFamilyId = record.Reader[ti.ProductFamilyId];
-        recordData.HeadingId = record.Reader[ti.HeadingId];
-        recordData.Registered = record.Reader[ti.Registered];
-        recordData.RegisteredAssociateId = record.Reader[ti.RegisteredAssociateId];
-        recordData.Updated = record.Reader[ti.Updated];
-        recordData.UpdatedAssociateId = record.Reader[ti.UpdatedAssociateId];
-        recordData.UpdatedCount = record.Reader[ti.UpdatedCount];
+        recordData.ProductFamilyHeadingLinkId = (int)record.Reader[ti.ProductFamilyHeadingLinkId];
+        recordData.ProductFamilyId = (int)record.Reader[ti.ProductFamilyId];
+        recordData.HeadingId = (int)record.Reader[ti.HeadingId];
+        recordData.Registered = (System.DateTime)record.Reader[ti.Registered];
+        recordData.RegisteredAssociateId = (int)record.Reader[ti.RegisteredAssociateId];
+        recordData.Updated = (System.DateTime)record.Reader[ti.Updated];
+        recordData.UpdatedAssociateId = (int)record.Reader[ti.UpdatedAssociateId];
+        recordData.UpdatedCount = (short)record.Reader[ti.UpdatedCount];
         return recordData;
     }
 }

@@ -23,16 +23,16 @@ namespace ZenreTix.CRM.Rows {
             var ti = record.Table;
             return new QuoteApprReasonRecordData
             {
-                QuoteApprReasonId = record.Reader[ti.QuoteApprReasonId],
-                Name = record.Reader[ti.Name],
-                Rank = record.Reader[ti.Rank],
-                Tooltip = record.Reader[ti.Tooltip],
-                Deleted = record.Reader[ti.Deleted],
-                Registered = record.Reader[ti.Registered],
-                RegisteredAssociateId = record.Reader[ti.RegisteredAssociateId],
-                Updated = record.Reader[ti.Updated],
-                UpdatedAssociateId = record.Reader[ti.UpdatedAssociateId],
-                UpdatedCount = record.Reader[ti.UpdatedCount],
+                QuoteApprReasonId = (int)record.Reader[ti.QuoteApprReasonId],
+                Name = (string)record.Reader[ti.Name],
+                Rank = (short)record.Reader[ti.Rank],
+                Tooltip = (string)record.Reader[ti.Tooltip],
+                Deleted = (short)record.Reader[ti.Deleted],
+                Registered = (System.DateTime)record.Reader[ti.Registered],
+                RegisteredAssociateId = (int)record.Reader[ti.RegisteredAssociateId],
+                Updated = (System.DateTime)record.Reader[ti.Updated],
+                UpdatedAssociateId = (int)record.Reader[ti.UpdatedAssociateId],
+                UpdatedCount = (short)record.Reader[ti.UpdatedCount],
             };
         }
 

@@ -895,12 +895,12 @@ namespace ZenreTix.CRM.Rows
                     fieldValuePairs[_tableInfo.QuoteId] = S.Parameter(_currentQuoteId);
                     fieldValuePairs[_tableInfo.Description] = S.Parameter(_currentDescription);
                     fieldValuePairs[_tableInfo.Number] = S.Parameter(_currentNumber);
-                    // State, ArchivedState and Status are enums, but they are cast to Int16 and
-                    // typed DbType.Int16. This matches OnLoad, which reads them with GetInt16.
+                    // State, ArchivedState and Status are enums, but they are cast to Int16,
+                    // the short overload of S.Parameter. This matches OnLoad, which reads them with GetInt16.
                     // Changing the column width means changing both places.
-                    fieldValuePairs[_tableInfo.State] = S.Parameter((Int16)_currentState, DbType.Int16);
-                    fieldValuePairs[_tableInfo.ArchivedState] = S.Parameter((Int16)_currentArchivedState, DbType.Int16);
-                    fieldValuePairs[_tableInfo.Status] = S.Parameter((Int16)_currentStatus, DbType.Int16);
+                    fieldValuePairs[_tableInfo.State] = S.Parameter((Int16)_currentState);
+                    fieldValuePairs[_tableInfo.ArchivedState] = S.Parameter((Int16)_currentArchivedState);
+                    fieldValuePairs[_tableInfo.Status] = S.Parameter((Int16)_currentStatus);
                     fieldValuePairs[_tableInfo.Reason] = S.Parameter(_currentReason);
                     fieldValuePairs[_tableInfo.LikelyQuoteAlternativeId] = S.Parameter(_currentLikelyQuoteAlternativeId);
                     fieldValuePairs[_tableInfo.SentDate] = S.Parameter(_currentSentDate);
@@ -908,11 +908,11 @@ namespace ZenreTix.CRM.Rows
                     fieldValuePairs[_tableInfo.ExpirationDate] = S.Parameter(_currentExpirationDate);
                     fieldValuePairs[_tableInfo.DeliveryCountryId] = S.Parameter(_currentDeliveryCountryId);
                     // HasOwnDeliveryAddress, HasOwnInvoiceAddress and UpdatedCount are short
-                    // fields. They are given DbType.Int16 explicitly, the same as the enum
+                    // fields. They go through the short overload, the same as the enum
                     // columns.
-                    fieldValuePairs[_tableInfo.HasOwnDeliveryAddress] = S.Parameter(_currentHasOwnDeliveryAddress, DbType.Int16);
+                    fieldValuePairs[_tableInfo.HasOwnDeliveryAddress] = S.Parameter(_currentHasOwnDeliveryAddress);
                     fieldValuePairs[_tableInfo.InvoiceCountryId] = S.Parameter(_currentInvoiceCountryId);
-                    fieldValuePairs[_tableInfo.HasOwnInvoiceAddress] = S.Parameter(_currentHasOwnInvoiceAddress, DbType.Int16);
+                    fieldValuePairs[_tableInfo.HasOwnInvoiceAddress] = S.Parameter(_currentHasOwnInvoiceAddress);
                     fieldValuePairs[_tableInfo.ERPPaymentTermsKey] = S.Parameter(_currentERPPaymentTermsKey);
                     fieldValuePairs[_tableInfo.ERPPaymentTypeKey] = S.Parameter(_currentERPPaymentTypeKey);
                     fieldValuePairs[_tableInfo.ERPDeliveryTermsKey] = S.Parameter(_currentERPDeliveryTermsKey);
@@ -932,7 +932,7 @@ namespace ZenreTix.CRM.Rows
                     fieldValuePairs[_tableInfo.RegisteredAssociateId] = S.Parameter(_currentRegisteredAssociateId);
                     fieldValuePairs[_tableInfo.Updated] = S.Parameter(_currentUpdated);
                     fieldValuePairs[_tableInfo.UpdatedAssociateId] = S.Parameter(_currentUpdatedAssociateId);
-                    fieldValuePairs[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount, DbType.Int16);
+                    fieldValuePairs[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount);
                     fieldValuePairs[_tableInfo.RequestAssociateId] = S.Parameter(_currentRequestAssociateId);
                     fieldValuePairs[_tableInfo.RequestComment] = S.Parameter(_currentRequestComment);
                 }
@@ -955,18 +955,18 @@ namespace ZenreTix.CRM.Rows
                     if (_currentQuoteId != _persistedQuoteId) { fieldValuePairs[_tableInfo.QuoteId] = S.Parameter(_currentQuoteId); }
                     if (_currentDescription != _persistedDescription) { fieldValuePairs[_tableInfo.Description] = S.Parameter(_currentDescription); }
                     if (_currentNumber != _persistedNumber) { fieldValuePairs[_tableInfo.Number] = S.Parameter(_currentNumber); }
-                    if (_currentState != _persistedState) { fieldValuePairs[_tableInfo.State] = S.Parameter((Int16)_currentState, DbType.Int16); }
-                    if (_currentArchivedState != _persistedArchivedState) { fieldValuePairs[_tableInfo.ArchivedState] = S.Parameter((Int16)_currentArchivedState, DbType.Int16); }
-                    if (_currentStatus != _persistedStatus) { fieldValuePairs[_tableInfo.Status] = S.Parameter((Int16)_currentStatus, DbType.Int16); }
+                    if (_currentState != _persistedState) { fieldValuePairs[_tableInfo.State] = S.Parameter((Int16)_currentState); }
+                    if (_currentArchivedState != _persistedArchivedState) { fieldValuePairs[_tableInfo.ArchivedState] = S.Parameter((Int16)_currentArchivedState); }
+                    if (_currentStatus != _persistedStatus) { fieldValuePairs[_tableInfo.Status] = S.Parameter((Int16)_currentStatus); }
                     if (_currentReason != _persistedReason) { fieldValuePairs[_tableInfo.Reason] = S.Parameter(_currentReason); }
                     if (_currentLikelyQuoteAlternativeId != _persistedLikelyQuoteAlternativeId) { fieldValuePairs[_tableInfo.LikelyQuoteAlternativeId] = S.Parameter(_currentLikelyQuoteAlternativeId); }
                     if (_currentSentDate != _persistedSentDate) { fieldValuePairs[_tableInfo.SentDate] = S.Parameter(_currentSentDate); }
                     if (_currentFollowupId != _persistedFollowupId) { fieldValuePairs[_tableInfo.FollowupId] = S.Parameter(_currentFollowupId); }
                     if (_currentExpirationDate != _persistedExpirationDate) { fieldValuePairs[_tableInfo.ExpirationDate] = S.Parameter(_currentExpirationDate); }
                     if (_currentDeliveryCountryId != _persistedDeliveryCountryId) { fieldValuePairs[_tableInfo.DeliveryCountryId] = S.Parameter(_currentDeliveryCountryId); }
-                    if (_currentHasOwnDeliveryAddress != _persistedHasOwnDeliveryAddress) { fieldValuePairs[_tableInfo.HasOwnDeliveryAddress] = S.Parameter(_currentHasOwnDeliveryAddress, DbType.Int16); }
+                    if (_currentHasOwnDeliveryAddress != _persistedHasOwnDeliveryAddress) { fieldValuePairs[_tableInfo.HasOwnDeliveryAddress] = S.Parameter(_currentHasOwnDeliveryAddress); }
                     if (_currentInvoiceCountryId != _persistedInvoiceCountryId) { fieldValuePairs[_tableInfo.InvoiceCountryId] = S.Parameter(_currentInvoiceCountryId); }
-                    if (_currentHasOwnInvoiceAddress != _persistedHasOwnInvoiceAddress) { fieldValuePairs[_tableInfo.HasOwnInvoiceAddress] = S.Parameter(_currentHasOwnInvoiceAddress, DbType.Int16); }
+                    if (_currentHasOwnInvoiceAddress != _persistedHasOwnInvoiceAddress) { fieldValuePairs[_tableInfo.HasOwnInvoiceAddress] = S.Parameter(_currentHasOwnInvoiceAddress); }
                     if (_currentERPPaymentTermsKey != _persistedERPPaymentTermsKey) { fieldValuePairs[_tableInfo.ERPPaymentTermsKey] = S.Parameter(_currentERPPaymentTermsKey); }
                     if (_currentERPPaymentTypeKey != _persistedERPPaymentTypeKey) { fieldValuePairs[_tableInfo.ERPPaymentTypeKey] = S.Parameter(_currentERPPaymentTypeKey); }
                     if (_currentERPDeliveryTermsKey != _persistedERPDeliveryTermsKey) { fieldValuePairs[_tableInfo.ERPDeliveryTermsKey] = S.Parameter(_currentERPDeliveryTermsKey); }
@@ -986,7 +986,7 @@ namespace ZenreTix.CRM.Rows
                     if (_currentRegisteredAssociateId != _persistedRegisteredAssociateId) { fieldValuePairs[_tableInfo.RegisteredAssociateId] = S.Parameter(_currentRegisteredAssociateId); }
                     if (_currentUpdated != _persistedUpdated) { fieldValuePairs[_tableInfo.Updated] = S.Parameter(_currentUpdated); }
                     if (_currentUpdatedAssociateId != _persistedUpdatedAssociateId) { fieldValuePairs[_tableInfo.UpdatedAssociateId] = S.Parameter(_currentUpdatedAssociateId); }
-                    if (_currentUpdatedCount != _persistedUpdatedCount) { fieldValuePairs[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount, DbType.Int16); }
+                    if (_currentUpdatedCount != _persistedUpdatedCount) { fieldValuePairs[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount); }
                     if (_currentRequestAssociateId != _persistedRequestAssociateId) { fieldValuePairs[_tableInfo.RequestAssociateId] = S.Parameter(_currentRequestAssociateId); }
                     if (_currentRequestComment != _persistedRequestComment) { fieldValuePairs[_tableInfo.RequestComment] = S.Parameter(_currentRequestComment); }
                 }

@@ -1,6 +1,7 @@
 #nullable enable
 using Zomp.SyncMethodGenerator;
 using System;
+using ZenreTix.Factory;
 using System.Data.SqlTypes;
 using System.Diagnostics.CodeAnalysis;
 using System.Threading;

@@ -505,7 +505,7 @@ namespace ZenreTix.CRM.Rows {
 			set {
 				// The permission demand comes before the equality check, so a caller without the
 				// permission fails even when assigning the current value.
-				Permission securityDemand = SoStrongName.Permission;
+				System.Security.CodeAccessPermission securityDemand = SoStrongName.Permission;
 				securityDemand.Demand();
 				// The events fire only on a real change, and before the field is assigned.
 				// Handlers receive the persisted value, the old current value and the new value.
@@ -536,7 +536,7 @@ namespace ZenreTix.CRM.Rows {
 				return _currentDescription;
 			}
 			set {
-				Permission securityDemand = SoStrongName.Permission;
+				System.Security.CodeAccessPermission securityDemand = SoStrongName.Permission;
 				securityDemand.Demand();
 				if (_currentDescription != value) {
 					if (_onValueChange != null) {
@@ -559,7 +559,7 @@ namespace ZenreTix.CRM.Rows {
 				return _currentDescriptionResId;
 			}
 			set {
-				Permission securityDemand = SoStrongName.Permission;
+				System.Security.CodeAccessPermission securityDemand = SoStrongName.Permission;
 				securityDemand.Demand();
 				if (_currentDescriptionResId != value) {
 					if (_onValueChange != null) {
@@ -582,7 +582,7 @@ namespace ZenreTix.CRM.Rows {
 				return _currentOperator1;
 			}
 			set {
-				Permission securityDemand = SoStrongName.Permission;
+				System.Security.CodeAccessPermission securityDemand = SoStrongName.Permission;
 				securityDemand.Demand();
 				if (_currentOperator1 != value) {
 					if (_onValueChange != null) {
@@ -605,7 +605,7 @@ namespace ZenreTix.CRM.Rows {
 				return _currentOperator2;
 			}
 			set {
-				Permission securityDemand = SoStrongName.Permission;
+				System.Security.CodeAccessPermission securityDemand = SoStrongName.Permission;
 				securityDemand.Demand();
 				if (_currentOperator2 != value) {
 					if (_onValueChange != null) {
@@ -628,7 +628,7 @@ namespace ZenreTix.CRM.Rows {
 				return _currentRegistered;
 			}
 			set {
-				Permission securityDemand = SoStrongName.Permission;
+				System.Security.CodeAccessPermission securityDemand = SoStrongName.Permission;
 				securityDemand.Demand();
 				if (_currentRegistered != value) {
 					if (_onValueChange != null) {
@@ -651,7 +651,7 @@ namespace ZenreTix.CRM.Rows {
 				return _currentRegisteredAssociateId;
 			}
 			set {
-				Permission securityDemand = SoStrongName.Permission;
+				System.Security.CodeAccessPermission securityDemand = SoStrongName.Permission;
 				securityDemand.Demand();
 				if (_currentRegisteredAssociateId != value) {
 					if (_onValueChange != null) {
@@ -674,7 +674,7 @@ namespace ZenreTix.CRM.Rows {
 				return _currentUpdated;
 			}
 			set {
-				Permission securityDemand = SoStrongName.Permission;
+				System.Security.CodeAccessPermission securityDemand = SoStrongName.Permission;
 				securityDemand.Demand();
 				if (_currentUpdated != value) {
 					if (_onValueChange != null) {
@@ -697,7 +697,7 @@ namespace ZenreTix.CRM.Rows {
 				return _currentUpdatedAssociateId;
 			}
 			set {
-				Permission securityDemand = SoStrongName.Permission;
+				System.Security.CodeAccessPermission securityDemand = SoStrongName.Permission;
 				securityDemand.Demand();
 				if (_currentUpdatedAssociateId != value) {
 					if (_onValueChange != null) {
@@ -720,7 +720,7 @@ namespace ZenreTix.CRM.Rows {
 				return _currentUpdatedCount;
 			}
 			set {
-				Permission securityDemand = SoStrongName.Permission;
+				System.Security.CodeAccessPermission securityDemand = SoStrongName.Permission;
 				securityDemand.Demand();
 				if (_currentUpdatedCount != value) {
 					if (_onValueChange != null) {
@@ -1000,7 +1000,7 @@ namespace ZenreTix.CRM.Rows {
 			/// <returns>A row from the table that matches the search critera.</returns>
 			/// <param name="handler">An optional table row load handler used for customization of the retrieved row.</param>
 			public SOROperatorsRow ToSOROperatorsRow(ITableRowLoadHandler handler) {
-				Permission securityDemand = SoStrongName.Permission;
+				System.Security.CodeAccessPermission securityDemand = SoStrongName.Permission;
 				// The permission is asserted, not demanded, so building the row through
 				// ClassFactory does not require the permission from every caller up the stack.
 				securityDemand.Assert();
@@ -1035,7 +1035,7 @@ namespace ZenreTix.CRM.Rows {
 			/// <param name="tableRowHandlerFactory">Factory for creating table row handlers.</param>
 			/// <returns>The table as a collection of SOROperatorsRow.</returns>
 			public SOROperatorsRows ToSOROperatorsRows(ITableRowLoadHandlerFactory tableRowHandlerFactory) {
-				Permission securityDemand = SoStrongName.Permission;
+				System.Security.CodeAccessPermission securityDemand = SoStrongName.Permission;
 				securityDemand.Assert();
 				// The collection receives both the query and the optional handler factory.
 				return (SOROperatorsRows)ClassFactory.Create(typeof(SOROperatorsRows), new object[] {this, tableRowHandlerFactory});

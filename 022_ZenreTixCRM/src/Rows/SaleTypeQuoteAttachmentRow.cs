@@ -667,7 +667,7 @@ public class SaleTypeQuoteAttachmentRow : ZenreTix.CRM.Rows.TableRowBase
         public async Task<SaleTypeQuoteAttachmentRow> ToSaleTypeQuoteAttachmentRowAsync(CancellationToken cancellationToken = default)
         {
             // A null handler means the row is loaded without a load handler.
-            return await ToSaleTypeQuoteAttachmentRowAsync((Data.ITableRowLoadHandler)null, cancellationToken);
+            return await ToSaleTypeQuoteAttachmentRowAsync((ITableRowLoadHandler)null, cancellationToken);
         }
 
         public async Task<SaleTypeQuoteAttachmentRow> ToSaleTypeQuoteAttachmentRowAsync(ITableRowLoadHandler handler, CancellationToken cancellationToken = default)
@@ -680,7 +680,7 @@ public class SaleTypeQuoteAttachmentRow : ZenreTix.CRM.Rows.TableRowBase
 
         public async Task<SaleTypeQuoteAttachmentRows> ToSaleTypeQuoteAttachmentRowsAsync(CancellationToken cancellationToken = default)
         {
-            return await ToSaleTypeQuoteAttachmentRowsAsync((Data.ITableRowLoadHandlerFactory )null, cancellationToken);
+            return await ToSaleTypeQuoteAttachmentRowsAsync((ITableRowLoadHandlerFactory )null, cancellationToken);
         }
 
         public async Task<SaleTypeQuoteAttachmentRows> ToSaleTypeQuoteAttachmentRowsAsync(ITableRowLoadHandlerFactory tableRowHandlerFactory, CancellationToken cancellationToken = default)
@@ -691,7 +691,7 @@ public class SaleTypeQuoteAttachmentRow : ZenreTix.CRM.Rows.TableRowBase
         }
         public SaleTypeQuoteAttachmentRow ToSaleTypeQuoteAttachmentRow()
         {
-            return ToSaleTypeQuoteAttachmentRow((Data.ITableRowLoadHandler)null);
+            return ToSaleTypeQuoteAttachmentRow((ITableRowLoadHandler)null);
         }
 
         public SaleTypeQuoteAttachmentRow ToSaleTypeQuoteAttachmentRow(ITableRowLoadHandler handler)
@@ -703,7 +703,7 @@ public class SaleTypeQuoteAttachmentRow : ZenreTix.CRM.Rows.TableRowBase
 
         public SaleTypeQuoteAttachmentRows ToSaleTypeQuoteAttachmentRows()
         {
-            return ToSaleTypeQuoteAttachmentRows((Data.ITableRowLoadHandlerFactory)null);
+            return ToSaleTypeQuoteAttachmentRows((ITableRowLoadHandlerFactory)null);
         }
 
         public SaleTypeQuoteAttachmentRows ToSaleTypeQuoteAttachmentRows(ITableRowLoadHandlerFactory tableRowHandlerFactory)

@@ -1,4 +1,5 @@
 using System;
+using ZenreTix.Factory;
 using ZenreTix.CRM.Database;
 using ZenreTix.CRM.Data;
 using ZenreTix.Data.SQL;

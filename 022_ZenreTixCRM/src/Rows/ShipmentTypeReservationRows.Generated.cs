@@ -163,7 +163,7 @@ namespace ZenreTix.CRM.Rows
         {
             // Rows are made through CreateChild, so any index values are applied before the row is
             // added.
-            ShipmentTypeReservationRow o = (ShipmentTypeReservationRow)base.CreateChild();
+            ShipmentTypeReservationRow o = (ShipmentTypeReservationRow)this.CreateChild();
             base.Add(o);
             return o;
         }

@@ -3,6 +3,7 @@ namespace ZenreTix.CRM.Rows
     #region usings
 
     using System;
+    using ZenreTix.Factory;
     using System.Threading;
 
     using ZenreTix;

@@ -110,7 +110,7 @@ namespace ZenreTix.CRM.Rows {
 			// Built through the class factory rather than with new, so whatever type the factory
 			// supplies for this class is what every caller gets, including FindAll and
 			// GetFromReaderAsync.
-			return (UDContactLargeRows)Factory.Create(typeof(UDContactLargeRows));
+			return (UDContactLargeRows)Factory.ClassFactory.Create(typeof(UDContactLargeRows));
 		}
 
 		/// <summary>
@@ -268,7 +268,7 @@ namespace ZenreTix.CRM.Rows {
 		/// 
 		/// </summary>
 		protected override TableRowBase CreateChild() {
-			UDContactLargeRow row = (UDContactLargeRow)Factory.Create(typeof(UDContactLargeRow));
+			UDContactLargeRow row = (UDContactLargeRow)Factory.ClassFactory.Create(typeof(UDContactLargeRow));
 
 			// Without an index the row is returned exactly as the factory built it. With one, its
 			// sentries are taken off first, then the index writes its key values, then the same

@@ -1,4 +1,5 @@
 using System;
+using ZenreTix.Factory;
 using ZenreTix;
 using ZenreTix.Data;
 using ZenreTix.CRM;

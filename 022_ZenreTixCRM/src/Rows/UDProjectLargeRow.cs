@@ -876,7 +876,7 @@ namespace ZenreTix.CRM.Rows
 			/// <returns>A UDProjectLargeRow</returns>
 			public async System.Threading.Tasks.Task<UDProjectLargeRow> ToUDProjectLargeRowAsync(System.Threading.CancellationToken cancellationToken = default(System.Threading.CancellationToken))
 			{
-				return await ToUDProjectLargeRowAsync((ZenreTix.Data.ITableRowLoadHandler) null, cancellationToken);
+				return await ToUDProjectLargeRowAsync((ITableRowLoadHandler) null, cancellationToken);
 			}
 
 

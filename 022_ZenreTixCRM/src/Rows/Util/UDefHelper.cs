@@ -63,8 +63,8 @@ namespace ZenreTix.CRM.Rows.Util
             string key = "CurrentUdefVersion" + ownerTable;
             Select query = S.NewSelect();
             query.ReturnFields.Add(tableInfo.Prefvalue);
-            query.Restriction = tableInfo.Prefsection.Equal(Data.S.Parameter("System")).And(
-                                tableInfo.Prefkey.Equal(Data.S.Parameter(key)));
+            query.Restriction = tableInfo.Prefsection.Equal(ZenreTix.Data.S.Parameter("System")).And(
+                                tableInfo.Prefkey.Equal(ZenreTix.Data.S.Parameter(key)));
             SoCommand get = conn.CreateCommand();
             get.SqlCommand = query;
 
@@ -74,9 +74,9 @@ namespace ZenreTix.CRM.Rows.Util
 
             UDefFieldTableInfo udefFieldInfo = TablesInfo.GetUDefFieldTableInfo();
             Select cols = S.NewSelect();
-            cols.Restriction = udefFieldInfo.Version.Equal(Data.S.Parameter(version)).And(
-                    udefFieldInfo.OwnerTableId.Equal(Data.S.Parameter(ownerTableId))).And(
-                    udefFieldInfo.FieldLabel.Equal(Data.S.Parameter(fieldLabel)));
+            cols.Restriction = udefFieldInfo.Version.Equal(ZenreTix.Data.S.Parameter(version)).And(
+                    udefFieldInfo.OwnerTableId.Equal(ZenreTix.Data.S.Parameter(ownerTableId))).And(
+                    udefFieldInfo.FieldLabel.Equal(ZenreTix.Data.S.Parameter(fieldLabel)));
             cols.ReturnFields.Add(udefFieldInfo.ColumnId);
 
             SoCommand getCol = conn.CreateCommand();
@@ -92,9 +92,9 @@ namespace ZenreTix.CRM.Rows.Util
                     // strip it
                     string tmp = fieldLabel.Substring(0, fieldLabel.Length - 1);
                     cols = S.NewSelect();
-                    cols.Restriction = udefFieldInfo.Version.Equal(Data.S.Parameter(version)).And(
-                            udefFieldInfo.OwnerTableId.Equal(Data.S.Parameter(ownerTableId))).And(
-                            udefFieldInfo.FieldLabel.Equal(Data.S.Parameter(tmp)));
+                    cols.Restriction = udefFieldInfo.Version.Equal(ZenreTix.Data.S.Parameter(version)).And(
+                            udefFieldInfo.OwnerTableId.Equal(ZenreTix.Data.S.Parameter(ownerTableId))).And(
+                            udefFieldInfo.FieldLabel.Equal(ZenreTix.Data.S.Parameter(tmp)));
                     cols.ReturnFields.Add(udefFieldInfo.ColumnId);
                     SoCommand getCol2 = conn.CreateCommand();
                     getCol2.SqlCommand = cols;
@@ -112,9 +112,9 @@ namespace ZenreTix.CRM.Rows.Util
                 {
                     string tmp = fieldLabel + ":";
                     cols = S.NewSelect();
-                    cols.Restriction = udefFieldInfo.Version.Equal(Data.S.Parameter(version)).And(
-                            udefFieldInfo.OwnerTableId.Equal(Data.S.Parameter(ownerTableId))).And(
-                            udefFieldInfo.FieldLabel.Equal(Data.S.Parameter(tmp)));
+                    cols.Restriction = udefFieldInfo.Version.Equal(ZenreTix.Data.S.Parameter(version)).And(
+                            udefFieldInfo.OwnerTableId.Equal(ZenreTix.Data.S.Parameter(ownerTableId))).And(
+                            udefFieldInfo.FieldLabel.Equal(ZenreTix.Data.S.Parameter(tmp)));
                     cols.ReturnFields.Add(udefFieldInfo.ColumnId);
                     SoCommand getCol2 = conn.CreateCommand();
                     getCol2.SqlCommand = cols;
