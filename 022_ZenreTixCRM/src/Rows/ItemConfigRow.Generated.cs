@@ -180,7 +180,7 @@ namespace ZenreTix.CRM.Rows
         /// </summary>
         public static async Task<ItemConfigRow> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default)
         {
-            return await query.ToItemConfigRowAsync(cancellationToken).CAF();
+            return await query.ToItemConfigRowAsync(cancellationToken).ConfigureAwait(false);
         }
         
         /// <summary>
@@ -189,7 +189,7 @@ namespace ZenreTix.CRM.Rows
         public static async Task<ItemConfigRow> GetFromIdxItemConfigIdAsync(int itemConfigId, CancellationToken cancellationToken = default)
         {
             IdxItemConfigId idx = new IdxItemConfigId(itemConfigId);
-            return await idx.ToItemConfigRowAsync(cancellationToken).CAF();
+            return await idx.ToItemConfigRowAsync(cancellationToken).ConfigureAwait(false);
         }
         #endregion
         
@@ -220,7 +220,7 @@ namespace ZenreTix.CRM.Rows
         /// </summary>
         public override async Task SetDefaultsAsync(DefaulterStrategy strategy, CancellationToken cancellationToken = default)
         {
-            await RowDefaulter.SetDefaultsAsync(this, strategy, cancellationToken).CAF();
+            await RowDefaulter.SetDefaultsAsync(this, strategy, cancellationToken).ConfigureAwait(false);
         }
 
         /// <summary>
@@ -511,28 +511,28 @@ namespace ZenreTix.CRM.Rows
         	[CreateSyncVersion(OmitNullableDirective=true)]
             public async Task<ItemConfigRow> ToItemConfigRowAsync(CancellationToken cancellationToken = default)
             {
-                return await ToItemConfigRowAsync(null, cancellationToken).CAF();
+                return await ToItemConfigRowAsync(null, cancellationToken).ConfigureAwait(false);
             }
         
         	[CreateSyncVersion(OmitNullableDirective=true)]
             public async Task<ItemConfigRow> ToItemConfigRowAsync(ITableRowLoadHandler handler, CancellationToken cancellationToken = default)
             {
                 ItemConfigRow row = (ItemConfigRow)ClassFactory.Create(typeof(ItemConfigRow), this);
-                await row.RowLoadAsync(handler, cancellationToken).CAF();
+                await row.RowLoadAsync(handler, cancellationToken).ConfigureAwait(false);
                 return row;
             }
             
          	[CreateSyncVersion(OmitNullableDirective=true)]
             public async Task<ItemConfigRows> ToItemConfigRowsAsync(CancellationToken cancellationToken = default)
             {
-                return await ToItemConfigRowsAsync(null, cancellationToken).CAF();
+                return await ToItemConfigRowsAsync(null, cancellationToken).ConfigureAwait(false);
             }
             
          	[CreateSyncVersion(OmitNullableDirective=true)]
             public async Task<ItemConfigRows> ToItemConfigRowsAsync(ITableRowLoadHandlerFactory tableRowHandlerFactory, CancellationToken cancellationToken = default)
             {
                 ItemConfigRows rows = new ItemConfigRows(this);
-                await rows.RowsLoadAsync(tableRowHandlerFactory, cancellationToken).CAF();
+                await rows.RowsLoadAsync(tableRowHandlerFactory, cancellationToken).ConfigureAwait(false);
                 return rows;
             }
 

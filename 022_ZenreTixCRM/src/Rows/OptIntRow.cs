@@ -856,7 +856,7 @@ namespace ZenreTix.CRM.Rows
           // Handlers run before the assignment and get the persisted, old current and new value; a
           // throwing handler leaves the field unchanged. The delegate is copied first so an
           // unsubscribe in between cannot null it.
-          OnValueChange handler = _onValueChange;
+          OnTableValueChange handler = _onValueChange;
           if (handler != null)
             handler(this, _tableInfo.Name, this._persistedName, this._currentName, value);
           OnFieldChange<System.String> changeHandler = _onNameChange;
@@ -878,7 +878,7 @@ namespace ZenreTix.CRM.Rows
         SoStrongName.Permission.Demand();
         if (_currentRank != value)
         {
-          OnValueChange handler = _onValueChange;
+          OnTableValueChange handler = _onValueChange;
           if (handler != null)
             handler(this, _tableInfo.Rank, this._persistedRank, this._currentRank, value);
           OnFieldChange<System.Int16> changeHandler = _onRankChange;
@@ -900,7 +900,7 @@ namespace ZenreTix.CRM.Rows
         SoStrongName.Permission.Demand();
         if (_currentTooltip != value)
         {
-          OnValueChange handler = _onValueChange;
+          OnTableValueChange handler = _onValueChange;
           if (handler != null)
             handler(this, _tableInfo.Tooltip, this._persistedTooltip, this._currentTooltip, value);
           OnFieldChange<System.String> changeHandler = _onTooltipChange;
@@ -922,7 +922,7 @@ namespace ZenreTix.CRM.Rows
         SoStrongName.Permission.Demand();
         if (_currentDeleted != value)
         {
-          OnValueChange handler = _onValueChange;
+          OnTableValueChange handler = _onValueChange;
           if (handler != null)
             handler(this, _tableInfo.Deleted, this._persistedDeleted, this._currentDeleted, value);
           OnFieldChange<System.Int16> changeHandler = _onDeletedChange;
@@ -944,7 +944,7 @@ namespace ZenreTix.CRM.Rows
         SoStrongName.Permission.Demand();
         if (_currentRegistered != value)
         {
-          OnValueChange handler = _onValueChange;
+          OnTableValueChange handler = _onValueChange;
           if (handler != null)
             handler(this, _tableInfo.Registered, this._persistedRegistered, this._currentRegistered, value);
           OnFieldChange<System.DateTime> changeHandler = _onRegisteredChange;
@@ -966,7 +966,7 @@ namespace ZenreTix.CRM.Rows
         SoStrongName.Permission.Demand();
         if (_currentRegisteredAssociateId != value)
         {
-          OnValueChange handler = _onValueChange;
+          OnTableValueChange handler = _onValueChange;
           if (handler != null)
             handler(this, _tableInfo.RegisteredAssociateId, this._persistedRegisteredAssociateId, this._currentRegisteredAssociateId, value);
           OnFieldChange<System.Int32> changeHandler = _onRegisteredAssociateIdChange;
@@ -988,7 +988,7 @@ namespace ZenreTix.CRM.Rows
         SoStrongName.Permission.Demand();
         if (_currentUpdated != value)
         {
-          OnValueChange handler = _onValueChange;
+          OnTableValueChange handler = _onValueChange;
           if (handler != null)
             handler(this, _tableInfo.Updated, this._persistedUpdated, this._currentUpdated, value);
           OnFieldChange<System.DateTime> changeHandler = _onUpdatedChange;
@@ -1010,7 +1010,7 @@ namespace ZenreTix.CRM.Rows
         SoStrongName.Permission.Demand();
         if (_currentUpdatedAssociateId != value)
         {
-          OnValueChange handler = _onValueChange;
+          OnTableValueChange handler = _onValueChange;
           if (handler != null)
             handler(this, _tableInfo.UpdatedAssociateId, this._persistedUpdatedAssociateId, this._currentUpdatedAssociateId, value);
           OnFieldChange<System.Int32> changeHandler = _onUpdatedAssociateIdChange;
@@ -1032,7 +1032,7 @@ namespace ZenreTix.CRM.Rows
         SoStrongName.Permission.Demand();
         if (_currentUpdatedCount != value)
         {
-          OnValueChange handler = _onValueChange;
+          OnTableValueChange handler = _onValueChange;
           if (handler != null)
             handler(this, _tableInfo.UpdatedCount, this._persistedUpdatedCount, this._currentUpdatedCount, value);
           OnFieldChange<System.Int16> changeHandler = _onUpdatedCountChange;

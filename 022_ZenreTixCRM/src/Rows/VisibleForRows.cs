@@ -86,7 +86,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			// The query's own restriction and sort order decide the result. A CustomSearch whose
 			// restriction was never set passes a null restriction on.
-			return await query.ToVisibleForRowsAsync(cancellationToken).CA();
+			return await query.ToVisibleForRowsAsync(cancellationToken).ConfigureAwait(false);
 		}
 
 
@@ -96,7 +96,7 @@ namespace ZenreTix.CRM.Rows
 		/// <param name="appointmentId">Selects all rows matching appointmentId equal to the passed value</param>
 		public static async Task<VisibleForRows> GetFromIdxAppointmentIdAsync(int appointmentId, CancellationToken cancellationToken = default)
 		{
-			return await new IdxAppointmentId(appointmentId).ToVisibleForRowsAsync(cancellationToken).CA();
+			return await new IdxAppointmentId(appointmentId).ToVisibleForRowsAsync(cancellationToken).ConfigureAwait(false);
 		}
 
 		/// <summary>
@@ -105,7 +105,7 @@ namespace ZenreTix.CRM.Rows
 		/// <param name="saleId">Selects all rows matching saleId equal to the passed value</param>
 		public static async Task<VisibleForRows> GetFromIdxSaleIdAsync(int saleId, CancellationToken cancellationToken = default)
 		{
-			return await new IdxSaleId(saleId).ToVisibleForRowsAsync(cancellationToken).CA();
+			return await new IdxSaleId(saleId).ToVisibleForRowsAsync(cancellationToken).ConfigureAwait(false);
 		}
 
 		/// <summary>
@@ -114,7 +114,7 @@ namespace ZenreTix.CRM.Rows
 		/// <param name="saleHistId">Selects all rows matching saleHistId equal to the passed value</param>
 		public static async Task<VisibleForRows> GetFromIdxSaleHistIdAsync(int saleHistId, CancellationToken cancellationToken = default)
 		{
-			return await new IdxSaleHistId(saleHistId).ToVisibleForRowsAsync(cancellationToken).CA();
+			return await new IdxSaleHistId(saleHistId).ToVisibleForRowsAsync(cancellationToken).ConfigureAwait(false);
 		}
 
 		/// <summary>
@@ -123,7 +123,7 @@ namespace ZenreTix.CRM.Rows
 		/// <param name="selectionId">Selects all rows matching selectionId equal to the passed value</param>
 		public static async Task<VisibleForRows> GetFromIdxSelectionIdAsync(int selectionId, CancellationToken cancellationToken = default)
 		{
-			return await new IdxSelectionId(selectionId).ToVisibleForRowsAsync(cancellationToken).CA();
+			return await new IdxSelectionId(selectionId).ToVisibleForRowsAsync(cancellationToken).ConfigureAwait(false);
 		}
 
 		/// <summary>
@@ -132,7 +132,7 @@ namespace ZenreTix.CRM.Rows
 		/// <param name="recordId">Selects all rows matching recordId equal to the passed value</param>
 		public static async Task<VisibleForRows> GetFromIdxRecordIdAsync(int recordId, CancellationToken cancellationToken = default)
 		{
-			return await new IdxRecordId(recordId).ToVisibleForRowsAsync(cancellationToken).CA();
+			return await new IdxRecordId(recordId).ToVisibleForRowsAsync(cancellationToken).ConfigureAwait(false);
 		}
 
 		/// <summary>
@@ -145,7 +145,7 @@ namespace ZenreTix.CRM.Rows
 			// This takes the same keys as GetFromIdxTableIdRecordIdAsync but in a different order,
 			// and each index reads its own parameter order. Swapped arguments compile only where
 			// both keys have the same type, so check the order.
-			return await new IdxRecordIdTableId(recordId, tableId).ToVisibleForRowsAsync(cancellationToken).CA();
+			return await new IdxRecordIdTableId(recordId, tableId).ToVisibleForRowsAsync(cancellationToken).ConfigureAwait(false);
 		}
 
 		/// <summary>
@@ -154,7 +154,7 @@ namespace ZenreTix.CRM.Rows
 		/// <param name="tableId">Selects all rows matching tableId equal to the passed value</param>
 		public static async Task<VisibleForRows> GetFromIdxTableIdAsync(short tableId, CancellationToken cancellationToken = default)
 		{
-			return await new IdxTableId(tableId).ToVisibleForRowsAsync(cancellationToken).CA();
+			return await new IdxTableId(tableId).ToVisibleForRowsAsync(cancellationToken).ConfigureAwait(false);
 		}
 
 		/// <summary>
@@ -164,7 +164,7 @@ namespace ZenreTix.CRM.Rows
 		/// <param name="recordId">Selects all rows matching recordId equal to the passed value</param>
 		public static async Task<VisibleForRows> GetFromIdxTableIdRecordIdAsync(short tableId, int recordId, CancellationToken cancellationToken = default)
 		{
-			return await new IdxTableIdRecordId(tableId, recordId).ToVisibleForRowsAsync(cancellationToken).CA();
+			return await new IdxTableIdRecordId(tableId, recordId).ToVisibleForRowsAsync(cancellationToken).ConfigureAwait(false);
 		}
 
 		/// <summary>
@@ -175,7 +175,7 @@ namespace ZenreTix.CRM.Rows
 		/// <param name="forAll">Selects all rows matching forAll equal to the passed value</param>
 		public static async Task<VisibleForRows> GetFromIdxTableIdRecordIdForAllAsync(short tableId, int recordId, int forAll, CancellationToken cancellationToken = default)
 		{
-			return await new IdxTableIdRecordIdForAll(tableId, recordId, forAll).ToVisibleForRowsAsync(cancellationToken).CA();
+			return await new IdxTableIdRecordIdForAll(tableId, recordId, forAll).ToVisibleForRowsAsync(cancellationToken).ConfigureAwait(false);
 		}
 
 		/// <summary>
@@ -187,7 +187,7 @@ namespace ZenreTix.CRM.Rows
 		/// <param name="forGroupId">Selects all rows matching forGroupId equal to the passed value</param>
 		public static async Task<VisibleForRows> GetFromIdxTableIdRecordIdForAllForGroupIdAsync(short tableId, int recordId, int forAll, int forGroupId, CancellationToken cancellationToken = default)
 		{
-			return await new IdxTableIdRecordIdForAllForGroupId(tableId, recordId, forAll, forGroupId).ToVisibleForRowsAsync(cancellationToken).CA();
+			return await new IdxTableIdRecordIdForAllForGroupId(tableId, recordId, forAll, forGroupId).ToVisibleForRowsAsync(cancellationToken).ConfigureAwait(false);
 		}
 
 		/// <summary>
@@ -200,7 +200,7 @@ namespace ZenreTix.CRM.Rows
 		/// <param name="forAssocId">Selects all rows matching forAssocId equal to the passed value</param>
 		public static async Task<VisibleForRows> GetFromIdxTableIdRecordIdForAllForGroupIdForAssocIdAsync(short tableId, int recordId, int forAll, int forGroupId, int forAssocId, CancellationToken cancellationToken = default)
 		{
-			return await new IdxTableIdRecordIdForAllForGroupIdForAssocId(tableId, recordId, forAll, forGroupId, forAssocId).ToVisibleForRowsAsync(cancellationToken).CA();
+			return await new IdxTableIdRecordIdForAllForGroupIdForAssocId(tableId, recordId, forAll, forGroupId, forAssocId).ToVisibleForRowsAsync(cancellationToken).ConfigureAwait(false);
 		}
 
 		/// <summary>
@@ -212,7 +212,7 @@ namespace ZenreTix.CRM.Rows
 			VisibleForRows retVal = CreateNew();
 			// The rows are read until the reader is exhausted, so the collection keeps the
 			// reader's order. An empty result gives an empty collection, never null.
-			while (await reader.ReadAsync(cancellationToken).CA())
+			while (await reader.ReadAsync(cancellationToken).ConfigureAwait(false))
 			{
 				// Each row is built with the given tableInfo, which has to describe the columns
 				// the reader returns.
