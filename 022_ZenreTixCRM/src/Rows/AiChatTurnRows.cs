@@ -177,7 +177,7 @@ namespace ZenreTix.CRM.Rows
                 row.AssociateId = _associateId;
                 // The chat id is stamped only when it was matched whole; with a Start, End or
                 // AnyPart search the value is just a fragment of the real id.
-                if (_chatIdSearchType == ZenreTix.Data.StringSearchType.None)
+                if (_chatIdSearchType == ZenreTix.Data.StringSearchType.Exact)
                 {
                     row.ChatId = _chatId;
                 }
@@ -258,7 +258,7 @@ namespace ZenreTix.CRM.Rows
             {
                 var row = (AiChatTurnRow)baseRow;
                 row.AssociateId = _associateId;
-                if (_chatIdSearchType == ZenreTix.Data.StringSearchType.None)
+                if (_chatIdSearchType == ZenreTix.Data.StringSearchType.Exact)
                 {
                     row.ChatId = _chatId;
                 }

@@ -447,7 +447,7 @@ namespace ZenreTix.CRM.Rows
                 // The key is copied into a new row only for a plain match; with StartsWith,
                 // EndsWith or Contains the stored text is a fragment, not the row's real key, so
                 // the field is left untouched.
-                if(_dbiKeySearchType == StringSearchType.None)
+                if(_dbiKeySearchType == StringSearchType.Exact)
                 {
                     row.DbiKey = _dbiKey;
                 }

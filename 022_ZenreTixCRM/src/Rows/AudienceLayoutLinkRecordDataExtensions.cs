@@ -65,7 +65,7 @@ namespace ZenreTix.CRM.Rows
             // An id of zero means "not yet assigned", and one new id is fetched from the table's
             // sequence. The assigned id is written back onto the record, so a second call inserts
             // the same id again.
-            record.AudienceLayoutLinkId = (record.AudienceLayoutLinkId != 0) ? record.AudienceLayoutLinkId : await ti.GetNextAsync(cancellationToken);
+            record.AudienceLayoutLinkId = (record.AudienceLayoutLinkId != 0) ? record.AudienceLayoutLinkId : await ZenreTix.Data.Sequence.GetNextAsync(ti, cancellationToken);
             ins.FieldValuePairs.Add(ti.AudienceLayoutLinkId, S.Parameter(record.AudienceLayoutLinkId));
             ins.FieldValuePairs.Add(ti.AudienceLayoutId, S.Parameter(record.AudienceLayoutId));
             // TargetTable and UpdatedCount are passed with the extra true flag, as every Int16
@@ -97,7 +97,7 @@ namespace ZenreTix.CRM.Rows
             // sequence call is made when every record already has an id. For example, with 3 of 5
             // records at zero and i returned as 100, those three get 100, 101 and 102 in
             // enumeration order.
-            int i = noIdCount > 0 ? await ti.GetNextAsync(noIdCount, cancellationToken) : 0;
+            int i = noIdCount > 0 ? await ZenreTix.Data.Sequence.GetNextAsync(ti, noIdCount, cancellationToken) : 0;
 
             foreach (var record in records)
             {

@@ -85,7 +85,7 @@ public class BatchTaskDefinitionRecordData
               record.BatchTaskDefinitionId =
                 record.BatchTaskDefinitionId != 0
                     ? record.BatchTaskDefinitionId
-                    : await ti.GetNextAsync(cancellationToken);
+                    : await ZenreTix.Data.Sequence.GetNextAsync(ti, cancellationToken);
 
               ins.FieldValuePairs.Add(ti.BatchTaskDefinitionId, S.Parameter(record.BatchTaskDefinitionId));
               ins.FieldValuePairs.Add(ti.Name, S.Parameter(record.Name));
@@ -121,7 +121,7 @@ public class BatchTaskDefinitionRecordData
               // id, the sequence is not touched at all and the start value stays 0.
               var nextId =
                   records.Count(r => r.BatchTaskDefinitionId == 0) is var nextIdsNeededCount and > 0
-                  ? await ti.GetNextAsync(nextIdsNeededCount, cancellationToken)
+                  ? await ZenreTix.Data.Sequence.GetNextAsync(ti, nextIdsNeededCount, cancellationToken)
                   : 0;
 
               // The records are enumerated a second time after the count, and each one is modified

@@ -101,7 +101,7 @@ public static class BatchTaskRecordDataExtensions
 		// This mutates the caller's object, so after the call the record carries the identifier
 		// that was inserted. A nonzero identifier is used as given and is never checked against
 		// existing rows.
-		record.BatchTaskId = (record.BatchTaskId != 0) ? record.BatchTaskId : await ti.GetNextAsync(cancellationToken);
+		record.BatchTaskId = (record.BatchTaskId != 0) ? record.BatchTaskId : await ZenreTix.Data.Sequence.GetNextAsync(ti, cancellationToken);
 		ins.FieldValuePairs.Add(ti.BatchTaskId, S.Parameter(record.BatchTaskId));
 		ins.FieldValuePairs.Add(ti.BatchTaskDefinitionId, S.Parameter(record.BatchTaskDefinitionId));
 		ins.FieldValuePairs.Add(ti.Description, S.Parameter(record.Description));
@@ -136,7 +136,7 @@ public static class BatchTaskRecordDataExtensions
 		// the returned value being the first of missingIdCount consecutive numbers. For example,
 		// with three records where two have zero, GetNextAsync(2) might return 500, and the two
 		// records get 500 and 501. No call is made when nothing is missing.
-		var nextId = missingIdCount > 0 ? await ti.GetNextAsync(missingIdCount, cancellationToken) : 0;
+		var nextId = missingIdCount > 0 ? await ZenreTix.Data.Sequence.GetNextAsync(ti, missingIdCount, cancellationToken) : 0;
 
 		foreach (var record in records)
 		{

@@ -60,7 +60,7 @@ namespace ZenreTix.CRM.Rows
             // A ComptrId of 0 means the record has no id yet, so one is taken from the table's id
             // source. The new id is written back to the record, so the caller sees it after the
             // insert is built.
-            record.ComptrId = record.ComptrId != default ? record.ComptrId : await ti.GetNextAsync(cancellationToken);
+            record.ComptrId = record.ComptrId != default ? record.ComptrId : await ZenreTix.Data.Sequence.GetNextAsync(ti, cancellationToken);
             ins.FieldValuePairs.Add(ti.ComptrId, S.Parameter(record.ComptrId));
             ins.FieldValuePairs.Add(ti.Name, S.Parameter(record.Name));
             // Rank, Deleted and UpdatedCount are passed with the extra true flag, unlike the other
@@ -89,7 +89,7 @@ namespace ZenreTix.CRM.Rows
             // which two have ComptrId 0, one block of two ids is requested and handed out in
             // order.
             var recordsWithoutIds = records.Count(r => r.ComptrId == 0);
-			var id = recordsWithoutIds > 0 ? await ti.GetNextAsync(recordsWithoutIds,cancellationToken) : 0;
+			var id = recordsWithoutIds > 0 ? await ZenreTix.Data.Sequence.GetNextAsync(ti, recordsWithoutIds,cancellationToken) : 0;
 
             foreach (var record in records)
             {

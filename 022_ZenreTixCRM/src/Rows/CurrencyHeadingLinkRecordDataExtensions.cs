@@ -20,7 +20,7 @@ namespace ZenreTix.CRM.Rows
         /// </summary>
         public static async IAsyncEnumerable<CurrencyHeadingLinkRecordData> FromSelectAsync(this TargetedSelect<CurrencyHeadingLinkTableInfo> select, [EnumeratorCancellation] CancellationToken cancellationToken = default)
         {
-            await foreach (var record in select.RecordsAsync(cancellationToken: cancellationToken, selectValues: select.Table.All))
+            await foreach (var record in select.RecordsAsync(cancellationToken: cancellationToken, returnArguments: select.Table.All))
             {
                 yield return record.FromRecord();
             }

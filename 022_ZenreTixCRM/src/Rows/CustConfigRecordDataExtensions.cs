@@ -70,7 +70,7 @@ namespace ZenreTix.CRM.Rows
 
             // A zero id means the record has not been assigned one yet, so the next value comes
             // from the table's sequence. A nonzero id is kept as given.
-            var sequenceKey = record.CustConfigId == 0 ? await ti.GetNextAsync(cancellationToken) : record.CustConfigId;
+            var sequenceKey = record.CustConfigId == 0 ? await ZenreTix.Data.Sequence.GetNextAsync(ti, cancellationToken) : record.CustConfigId;
             // The assigned id is written back into the record, so the caller sees the key that was
             // inserted. A second call on the same record reuses that id instead of drawing again.
             record.CustConfigId = sequenceKey;
@@ -99,7 +99,7 @@ namespace ZenreTix.CRM.Rows
             var count = records.Count(r => r.CustConfigId == 0);
             // When nothing needs an id, the sequence is not touched. The 0 here is never used,
             // because no record takes the zero branch.
-            var nextCustConfigId = count > 0 ? await ti.GetNextAsync(count, cancellationToken) : 0;
+            var nextCustConfigId = count > 0 ? await ZenreTix.Data.Sequence.GetNextAsync(ti, count, cancellationToken) : 0;
             // Records is enumerated a second time here. A source that yields different items on
             // each pass could get out of step with the reserved count.
             foreach (var record in records)

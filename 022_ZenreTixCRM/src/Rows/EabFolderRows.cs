@@ -144,7 +144,7 @@ namespace ZenreTix.CRM.Rows
             sb.AppendFormat("{0} :", Count);
             // At most the first five rows are listed, with an ellipsis line when there are more.
             // For 8 rows the output is "8 :", five row lines, then "...".
-            for (int i = 0; i < Math.Min(5, Count); i++)
+            for (int i = 0; i < System.Math.Min(5, Count); i++)
             { sb.AppendFormat("{0}{1}", Environment.NewLine, this[i].ToString()); }
             if (Count > 5) { sb.AppendFormat("{0}...", Environment.NewLine); }
             return sb.ToString();

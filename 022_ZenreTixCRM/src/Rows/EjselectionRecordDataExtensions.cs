@@ -101,7 +101,7 @@ namespace ZenreTix.CRM.Rows
             var cnt = records.Count( r => r.EjselectionId == 0);
             // One block of cnt ids is reserved, and the ids are assumed consecutive from nextId;
             // with no unassigned records the sequence is not touched and nextId stays unused.
-            var nextId = cnt > 0 ? await Sequence.GetNextAsync( ti, cnt: cnt, cancellationToken) : 0;
+            var nextId = cnt > 0 ? await Sequence.GetNextAsync( ti, cnt, cancellationToken) : 0;
 
             // The records are enumerated twice, once by Count and once here, so a lazy source must
             // yield the same records both times or ids will be skipped or reused.

@@ -72,7 +72,7 @@ public static class ErpConnectorRecordDataExtensions
         Insert                ins = NewInsert();
 
         // Get a sequenced pkey (If it does not already have one)
-        record.ErpConnectorId = record.ErpConnectorId != 0 ? record.ErpConnectorId : await ti.GetNextAsync(cancellationToken);
+        record.ErpConnectorId = record.ErpConnectorId != 0 ? record.ErpConnectorId : await ZenreTix.Data.Sequence.GetNextAsync(ti, cancellationToken);
 
         // The key is added after it has been assigned above, so the insert always carries a
         // non-zero id when the sequence yields one.
@@ -108,7 +108,7 @@ public static class ErpConnectorRecordDataExtensions
         int missingCount = records.Count(r => r.ErpConnectorId == 0);
         // One sequence call reserves all missing ids at once; with none missing the sequence is
         // not touched. E.g. 3 records with id 0 and nextId 100 get 100, 101 and 102.
-        int nextId       = missingCount > 0 ? await ti.GetNextAsync(missingCount, cancellationToken) : 0;
+        int nextId       = missingCount > 0 ? await ZenreTix.Data.Sequence.GetNextAsync(ti, missingCount, cancellationToken) : 0;
 
         foreach (ErpConnectorRecordData record in records)
         {

@@ -106,7 +106,7 @@ namespace ZenreTix.CRM.Rows
 				// An unknown name throws rather than returning null, so a mistyped field name
 				// fails at once instead of reading as an empty value.
 				default:
-					throw new ArgumentException(StringHelper.Format("Unknown field: {0}", fieldName));
+					throw new ArgumentException(string.Format("Unknown field: {0}", fieldName));
 			}
 		} set {
 			//
@@ -201,7 +201,7 @@ namespace ZenreTix.CRM.Rows
 					break;
 
 				default:
-					throw new ArgumentException(StringHelper.Format("Unknown field: {0}", fieldName));
+					throw new ArgumentException(string.Format("Unknown field: {0}", fieldName));
 			}
 		}}
 
@@ -296,7 +296,7 @@ namespace ZenreTix.CRM.Rows
 					break;
 
 				default:
-					throw new ArgumentException(StringHelper.Format("Unknown field: {0}", fieldName));
+					throw new ArgumentException(string.Format("Unknown field: {0}", fieldName));
 			}
 		}
 
@@ -417,7 +417,7 @@ namespace ZenreTix.CRM.Rows
 				// An unknown field name of this table throws here, whereas
 				// IsPersistedFieldValueKnown returns false for the same input.
 				default:
-					throw new ArgumentException(StringHelper.Format("Unknown field: {0}", field.Name));
+					throw new ArgumentException(string.Format("Unknown field: {0}", field.Name));
 				}
 			}
 

@@ -79,7 +79,7 @@ public static partial class FormRecordDataExtensions
         // A FormId of 0 means "not yet assigned": the record is given the next id from the table
         // and is changed in place, so the caller's object carries the id after this call.
         record.FormId = record.FormId == default
-            ? await ti.GetNextAsync(cancellationToken)
+            ? await ZenreTix.Data.Sequence.GetNextAsync(ti, cancellationToken)
             : record.FormId;
         ins.FieldValuePairs.Add(ti.FormId, Data.S.Parameter(record.FormId));
         ins.FieldValuePairs.Add(ti.Name, Data.S.Parameter(record.Name));
@@ -122,7 +122,7 @@ public static partial class FormRecordDataExtensions
         var newIdCount = records.Count(r => r.FormId == default);
         // With no new ids needed the table is not asked at all, and nextId stays 0 without ever
         // being used.
-        var nextId = newIdCount > 0 ? await ti.GetNextAsync(newIdCount, cancellationToken) : 0;
+        var nextId = newIdCount > 0 ? await ZenreTix.Data.Sequence.GetNextAsync(ti, newIdCount, cancellationToken) : 0;
 
         foreach (var record in records)
         {

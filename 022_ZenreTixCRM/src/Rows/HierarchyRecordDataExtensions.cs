@@ -52,7 +52,7 @@ namespace ZenreTix.CRM.Rows {
 			var ins = S.NewInsert();
 			// Zero means "not yet assigned": a fresh id is reserved from the table and written
 			// back to the record, so the caller sees the id that was inserted.
-			record.HierarchyId = record.HierarchyId != 0? record.HierarchyId : await ti.GetNextAsync(cancellationToken: cancellationToken);
+			record.HierarchyId = record.HierarchyId != 0? record.HierarchyId : await ZenreTix.Data.Sequence.GetNextAsync(ti, cancellationToken: cancellationToken);
 			ins.FieldValuePairs.Add(ti.HierarchyId, S.Parameter(record.HierarchyId));
 			ins.FieldValuePairs.Add(ti.Domain, S.Parameter(record.Domain));
 			ins.FieldValuePairs.Add(ti.ParentId, S.Parameter(record.ParentId));
@@ -76,7 +76,7 @@ namespace ZenreTix.CRM.Rows {
 			// With three unassigned records and a returned base of 100, they receive 100, 101 and
 			// 102 in enumeration order; no reservation call is made when every record already has
 			// an id.
-			var baseId = count > 0? await ti.GetNextAsync(count, cancellationToken) : 0;
+			var baseId = count > 0? await ZenreTix.Data.Sequence.GetNextAsync(ti, count, cancellationToken) : 0;
 			foreach (var record in records) {
 				// Post-increment hands out the current base, then advances it for the next
 				// unassigned record.

@@ -100,7 +100,7 @@ public static class KbEntryRecordDataExtensions
         // A KbEntryId of 0 means "not yet assigned"; any other value, including negatives, is kept
         // as is. The id is written back into the record so the caller sees the value that was
         // inserted.
-        record.KbEntryId = record.KbEntryId is not 0 ? record.KbEntryId : await ti.GetNextAsync(cancellationToken);
+        record.KbEntryId = record.KbEntryId is not 0 ? record.KbEntryId : await ZenreTix.Data.Sequence.GetNextAsync(ti, cancellationToken);
         ins.FieldValuePairs.Add(ti.KbEntryId, S.Parameter(record.KbEntryId));
         ins.FieldValuePairs.Add(ti.CategoryId, S.Parameter(record.CategoryId));
         ins.FieldValuePairs.Add(ti.Title, S.Parameter(record.Title));
@@ -141,7 +141,7 @@ public static class KbEntryRecordDataExtensions
         // Only records whose KbEntryId is 0 draw from the sequence, so the block requested is
         // exactly that size; e.g. five records with two zeros reserve two ids starting at firstId.
         // With no zeros, the sequence is not touched and firstId stays 0 unused.
-        var firstId = idsNeeded > 0 ? await ti.GetNextAsync(idsNeeded, cancellationToken) : 0;
+        var firstId = idsNeeded > 0 ? await ZenreTix.Data.Sequence.GetNextAsync(ti, idsNeeded, cancellationToken) : 0;
 
         foreach (var record in records)
         {

@@ -102,7 +102,7 @@ public static partial class LogDebugRecordDataExtensions
         // a negative one, is kept as it is.
         record.LogDebugId = record.LogDebugId != 0
             ? record.LogDebugId
-            : await ti.GetNextAsync(cancellationToken)
+            : await ZenreTix.Data.Sequence.GetNextAsync(ti, cancellationToken)
             ;
         // The id is set before it is added, so the insert always carries the final id and never
         // zero.
@@ -143,7 +143,7 @@ public static partial class LogDebugRecordDataExtensions
         // them; each zero-id record below then takes the next one in order. Example: three zero-id
         // records and a first value of 40 give ids 40, 41 and 42.
         int nv = numberOfNextValues > 0
-            ? await tableInfo.GetNextAsync(numberOfNextValues, cancellationToken)
+            ? await ZenreTix.Data.Sequence.GetNextAsync(tableInfo, numberOfNextValues, cancellationToken)
             : 0
             ;
 

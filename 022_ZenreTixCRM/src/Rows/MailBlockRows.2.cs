@@ -25,7 +25,7 @@ public static partial class MailBlockRecordDataExtensions
         // All columns of the table are selected, because FromRecord reads each of the four fields
         // by column.
         return select
-            .RecordsAsync(cancellationToken, arguments: select.Table.All)
+            .RecordsAsync(cancellationToken, returnArguments: select.Table.All)
             .Select(record => record.FromRecord());
     }
 

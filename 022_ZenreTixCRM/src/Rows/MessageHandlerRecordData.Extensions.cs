@@ -62,7 +62,7 @@ public static partial class MessageHandlerRecordDataExtensions
 		var ins = ZenreTix.Data.S.NewInsert();
 		// Only a zero id requests a key; any nonzero id, including a negative one, is inserted as
 		// given.
-		record.MessageHandlerId = record.MessageHandlerId == 0 ? await ti.GetNextAsync(cancellationToken) : record.MessageHandlerId;
+		record.MessageHandlerId = record.MessageHandlerId == 0 ? await ZenreTix.Data.Sequence.GetNextAsync(ti, cancellationToken) : record.MessageHandlerId;
 		ins.FieldValuePairs.Add(ti.MessageHandlerId, S.Parameter(record.MessageHandlerId));
 		ins.FieldValuePairs.Add(ti.UniqueIdentifier, S.Parameter(record.UniqueIdentifier));
 		ins.FieldValuePairs.Add(ti.Machine, S.Parameter(record.Machine));
@@ -92,7 +92,7 @@ public static partial class MessageHandlerRecordDataExtensions
 		var countWithNoPrimaryKey = records.Count(r => r.MessageHandlerId == 0);
 		// With no zero ids nothing is reserved and nextValue stays 0 unused; with three zero ids
 		// and a returned start of 100, they receive 100, 101 and 102 in enumeration order.
-		var nextValue = countWithNoPrimaryKey > 0 ? await ti.GetNextAsync(countWithNoPrimaryKey, cancellationToken) : 0;
+		var nextValue = countWithNoPrimaryKey > 0 ? await ZenreTix.Data.Sequence.GetNextAsync(ti, countWithNoPrimaryKey, cancellationToken) : 0;
 		foreach (var record in records)
 		{
 			// The post-increment hands out consecutive keys, assuming GetNextAsync with a count

@@ -19,7 +19,7 @@ namespace ZenreTix.CRM.Rows
         {
             // Every column of the table is passed as a select argument, so FromRecord can read
             // each field by its column info without knowing which columns the caller chose.
-            return select.RecordsAsync(cancellationToken: cancellationToken, args: select.Table.All).Select(record =>
+            return select.RecordsAsync(cancellationToken: cancellationToken, returnArguments: select.Table.All).Select(record =>
             {
                 return record.FromRecord();
             });

@@ -3,6 +3,7 @@
 namespace ZenreTix.CRM.Rows
 {
     using System;
+    using ZenreTix.Exceptions;
     using System.Diagnostics.CodeAnalysis;
     using System.Threading;
     using System.Threading.Tasks;

@@ -43,7 +43,7 @@ namespace ZenreTix.CRM.Rows {
 			var ins = S.NewInsert();
 			// Writes the assigned id back into the record, so a caller that inserts it can read
 			// the new key afterwards; a nonzero id is kept as given.
-			record.PreferenceId = record.PreferenceId != 0 ? record.PreferenceId : await ti.GetNextAsync(cancellationToken);
+			record.PreferenceId = record.PreferenceId != 0 ? record.PreferenceId : await ZenreTix.Data.Sequence.GetNextAsync(ti, cancellationToken);
 			ins.FieldValuePairs.Add(ti.PreferenceId, S.Parameter(record.PreferenceId));
 			ins.FieldValuePairs.Add(ti.Type, S.Parameter(record.Type, true));
 			ins.FieldValuePairs.Add(ti.Pdata, S.Parameter(record.Pdata));
@@ -68,7 +68,7 @@ namespace ZenreTix.CRM.Rows {
 			
 			// Get a block of IDs in one go so we avoid multiple queries
 			var nextId = countWithoutID > 0 
-				? await ti.GetNextAsync(countWithoutID, cancellationToken: cancellationToken)
+				? await ZenreTix.Data.Sequence.GetNextAsync(ti, countWithoutID, cancellationToken: cancellationToken)
 				: 0;
 			
 			foreach (var record in records)

@@ -113,7 +113,7 @@ namespace ZenreTix.CRM.Rows
                     // The key can be set only by an index lookup or after an insert, never through
                     // the indexer.
                     case "priorityid":
-                        throw new ZenreTix.Exceptions.SoException("It is not possible assign a value to the primary key.", isHandled: true);
+                        throw new ZenreTix.Exceptions.SoException("It is not possible assign a value to the primary key.", true);
                     #endregion
 
                     #region Name
@@ -185,7 +185,7 @@ namespace ZenreTix.CRM.Rows
             {
                 #region FieldName
                 case "priorityid":
-                    throw new ZenreTix.Exceptions.SoException("It is not possible assign a value to the primary key.", isHandled: true);
+                    throw new ZenreTix.Exceptions.SoException("It is not possible assign a value to the primary key.", true);
                 #endregion
 
                 #region Name
@@ -515,7 +515,7 @@ namespace ZenreTix.CRM.Rows
 					case MDOListElementType.DeletedRow:
 						return PriorityId;
 				}
-				throw new ZenreTix.Exceptions.SoException("The nodetype was of the wrong type! Source: " + this.GetType().FullName, isHandled: true);
+				throw new ZenreTix.Exceptions.SoException("The nodetype was of the wrong type! Source: " + this.GetType().FullName, true);
 			}
 		}
 
@@ -619,7 +619,7 @@ namespace ZenreTix.CRM.Rows
 					// An update is matched on the primary key, so a changed current key would
 					// target another row.
 					if(_currentPriorityId != _persistedPriorityId)
-						throw new SoIllegalOperationException("The persisted and current primary key (e.g. Priority.PriorityId) should be the same for an SQL UPDATE command!", isHandled: true);
+						throw new SoIllegalOperationException("The persisted and current primary key (e.g. Priority.PriorityId) should be the same for an SQL UPDATE command!", true);
 
 					if(_currentName != _persistedName)
 						list[_tableInfo.Name] = S.Parameter(_currentName);

@@ -18,7 +18,7 @@ public static partial class QuoteApprReasonHeadingLinkRecordDataExtensions
 	public static async IAsyncEnumerable<QuoteApprReasonHeadingLinkRecordData> FromSelectAsync(this TargetedSelect<QuoteApprReasonHeadingLinkTableInfo> select, [System.Runtime.CompilerServices.EnumeratorCancellationAttribute]CancellationToken cancellationToken = default)
 	{
 		// All columns are selected because FromRecord reads every one of them.
-		await foreach (var record in select.RecordsAsync(all: select.Table.All, cancellationToken: cancellationToken))
+		await foreach (var record in select.RecordsAsync(returnArguments: select.Table.All, cancellationToken: cancellationToken))
 		{
 			yield return record.FromRecord();
 		}

@@ -72,7 +72,7 @@ namespace ZenreTix.CRM.Rows
 			// record, so a second call on the same record reuses that id instead of taking
 			// another.
 			if ((record.RejectreasongrouplinkId == 0))
-				record.RejectreasongrouplinkId = await ((TableInfo)ti).GetNextAsync(cancellationToken);
+				record.RejectreasongrouplinkId = await ZenreTix.Data.Sequence.GetNextAsync(((TableInfo)ti), cancellationToken);
 			ins.FieldValuePairs.Add(ti.RejectreasongrouplinkId, S.Parameter(record.RejectreasongrouplinkId));
 			ins.FieldValuePairs.Add(ti.RejectreasonId, S.Parameter(record.RejectreasonId));
 			ins.FieldValuePairs.Add(ti.GroupId, S.Parameter(record.GroupId));
@@ -98,7 +98,7 @@ namespace ZenreTix.CRM.Rows
 			// Reserves idCount consecutive ids. Example: for three records where two have id 0,
 			// GetNextAsync(2) returning 100 gives them 100 and 101 in sequence order. When no
 			// record needs an id, no reservation is made.
-			var id = idCount > 0 ? await ((TableInfo)ti).GetNextAsync(idCount, cancellationToken) : 0;
+			var id = idCount > 0 ? await ZenreTix.Data.Sequence.GetNextAsync(((TableInfo)ti), idCount, cancellationToken) : 0;
 			foreach (var record in records)
 			{
 				if ((record.RejectreasongrouplinkId == 0))

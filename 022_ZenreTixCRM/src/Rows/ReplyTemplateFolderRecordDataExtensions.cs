@@ -49,7 +49,7 @@ namespace ZenreTix.CRM.Rows
 			var ins = S.NewInsert();
 			// An id of 0 means the record has no key yet, so one is taken from the sequence; the
 			// new key is written back onto the record as well as into the insert.
-			record.ReplyTemplateFolderId = record.ReplyTemplateFolderId != 0 ? record.ReplyTemplateFolderId : await ti.GetNextAsync(cancellationToken);
+			record.ReplyTemplateFolderId = record.ReplyTemplateFolderId != 0 ? record.ReplyTemplateFolderId : await ZenreTix.Data.Sequence.GetNextAsync(ti, cancellationToken);
 			ins.FieldValuePairs.Add(ti.ReplyTemplateFolderId, S.Parameter(record.ReplyTemplateFolderId));
 			ins.FieldValuePairs.Add(ti.ParentId, S.Parameter(record.ParentId));
 			ins.FieldValuePairs.Add(ti.Name, S.Parameter(record.Name));
@@ -66,7 +66,7 @@ namespace ZenreTix.CRM.Rows
 			// three records with id 0 reserve a block starting at n and receive n, n+1, n+2 in
 			// enumeration order.
 			var nullIdCount = records.Count(r => r.ReplyTemplateFolderId == 0);
-			int nextId = nullIdCount > 0 ? await ti.GetNextAsync(nullIdCount, cancellationToken) : 0;
+			int nextId = nullIdCount > 0 ? await ZenreTix.Data.Sequence.GetNextAsync(ti, nullIdCount, cancellationToken) : 0;
 	
 			// The records are enumerated a second time here, so a lazily built sequence must yield
 			// the same items in the same order as during the count.

@@ -56,7 +56,7 @@ public static partial class RoleMemberRecordDataExtensions
         var ins = S.NewInsert();
         // An id of 0 marks a new record: it takes the next sequence value and writes it back into
         // the record, so the caller sees the id that was inserted.
-        record.RoleMemberId = record.RoleMemberId != 0 ? record.RoleMemberId : await TI.GetNextAsync(cancellationToken);
+        record.RoleMemberId = record.RoleMemberId != 0 ? record.RoleMemberId : await ZenreTix.Data.Sequence.GetNextAsync(TI, cancellationToken);
         ins.FieldValuePairs.Add(TI.RoleMemberId, S.Parameter(record.RoleMemberId));
         ins.FieldValuePairs.Add(TI.Role, S.Parameter(record.Role));
         ins.FieldValuePairs.Add(TI.Ejuser, S.Parameter(record.Ejuser));
@@ -77,7 +77,7 @@ public static partial class RoleMemberRecordDataExtensions
         // say, 40, and the ids become 40, 7 and 41.
         var newCount = records.Count(r => r.RoleMemberId == 0);
         // With no new records the sequence is never touched, and the 0 start value is never used.
-        var startIndex = newCount > 0 ? await TI.GetNextAsync(newCount, cancellationToken) : 0;
+        var startIndex = newCount > 0 ? await ZenreTix.Data.Sequence.GetNextAsync(TI, newCount, cancellationToken) : 0;
         foreach (var record in records)
         {
             record.RoleMemberId = record.RoleMemberId != 0 ? record.RoleMemberId : startIndex++;

@@ -557,7 +557,7 @@ namespace ZenreTix.CRM.Rows // [tableLongName:spictureentry]
 			builder.AppendFormat("{0} :", Count);
 			// At most 5 rows are printed. For example, 8 rows print a header of "8 :", then 5
 			// lines, then "...".
-			for(int i = 0; i <Math.Min(5, Count); i++)
+			for(int i = 0; i <System.Math.Min(5, Count); i++)
 				builder.AppendFormat("{0}{1}", Environment.NewLine, this[i].ToString());
 			if (Count > 5)
 				builder.AppendFormat("{0}...", Environment.NewLine);

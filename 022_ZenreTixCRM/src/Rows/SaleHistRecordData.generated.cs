@@ -26,7 +26,7 @@ namespace ZenreTix.CRM.Rows
 			// Passing select.Table.All requests every column of the table, which FromRecord relies
 			// on because it reads all of them by name. Records are converted one at a time as they
 			// stream in, so a failing row stops enumeration at that point.
-			await foreach (var record in select.RecordsAsync(arguments: select.Table.All, cancellationToken: cancellationToken))
+			await foreach (var record in select.RecordsAsync(returnArguments: select.Table.All, cancellationToken: cancellationToken))
 				yield return record.FromRecord();
 		}
 
@@ -310,7 +310,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			// The query is deferred. Rows are read and converted only while the result is
 			// enumerated, and enumerating it again runs the select again.
-			return from record in @select.Records(arguments: @select.Table.All) select record.FromRecord();
+			return from record in @select.Records(returnArguments: @select.Table.All) select record.FromRecord();
 		}
 	}
 }

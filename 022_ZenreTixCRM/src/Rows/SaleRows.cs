@@ -548,7 +548,7 @@ namespace ZenreTix.CRM.Rows
 				// Only a search with no StringSearchType gives a whole value. StartsWith, EndsWith
 				// and Contains match a pattern, so the heading of a new row is left alone for
 				// them.
-				if (_headingSearchType == StringSearchType.None)
+				if (_headingSearchType == StringSearchType.Exact)
 				{
 					row.Heading = _heading;
 				}
@@ -687,7 +687,7 @@ namespace ZenreTix.CRM.Rows
 				var row = (SaleRow)baseRow;
 				// As with Heading, a pattern search leaves Number1 on a new row untouched; only a
 				// search with no type sets it.
-				if (_number1SearchType == StringSearchType.None)
+				if (_number1SearchType == StringSearchType.Exact)
 				{
 					row.Number1 = _number1;
 				}

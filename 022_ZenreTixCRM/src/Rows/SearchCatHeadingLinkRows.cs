@@ -167,7 +167,7 @@ namespace ZenreTix.CRM.Rows
             builder.AppendFormat("{0} :", Count);
             // At most five rows are listed after the count, with an ellipsis line when more exist,
             // so a list of eight prints the count, five rows and "...".
-            for (int i = 0; i < Math.Min(5, Count); ++i)
+            for (int i = 0; i < System.Math.Min(5, Count); ++i)
                 builder.AppendFormat("{0}{1}", System.Environment.NewLine, this[i].ToString());
             if (Count > 5)
                 builder.AppendFormat("{0}...", System.Environment.NewLine);

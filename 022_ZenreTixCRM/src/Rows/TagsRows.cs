@@ -184,7 +184,7 @@ namespace ZenreTix.CRM.Rows{
 
             // At most five rows are listed; for 8 rows the output is "8 :", five lines, then
             // "...".
-            for (int i = 0; i < Math.Min(5, Count); i++)
+            for (int i = 0; i < System.Math.Min(5, Count); i++)
             {
                 s.AppendFormat("{0}{1}", Environment.NewLine, this[i].ToString());
             }

@@ -70,7 +70,7 @@ public static partial class TargetGroupRecordDataExtensions
 
         // Zero marks a record without an id; only then is one taken from the sequence. The record
         // itself is changed, so the caller sees the id that was used.
-        record.TargetGroupId = record.TargetGroupId != 0 ? record.TargetGroupId : await ti.GetNextAsync(cancellationToken);
+        record.TargetGroupId = record.TargetGroupId != 0 ? record.TargetGroupId : await ZenreTix.Data.Sequence.GetNextAsync(ti, cancellationToken);
         ins.FieldValuePairs.Add(ti.TargetGroupId, S.Parameter(record.TargetGroupId));
         ins.FieldValuePairs.Add(ti.Year, S.Parameter(record.Year));
         ins.FieldValuePairs.Add(ti.EntityType, S.Parameter(record.EntityType));
@@ -100,7 +100,7 @@ public static partial class TargetGroupRecordDataExtensions
         // records at zero and a first id of 40, those three get 40, 41 and 42. When none lack an
         // id the sequence is not touched.
         var firstId = records.Count(r => r.TargetGroupId == 0) is var rowsLacingValue and > 0
-            ? await ti.GetNextAsync(rowsLacingValue, cancellationToken)
+            ? await ZenreTix.Data.Sequence.GetNextAsync(ti, rowsLacingValue, cancellationToken)
             : 0;
         // The id block is reserved before the loop starts. This means the count must match the
         // zero ids met during enumeration.

@@ -21,7 +21,7 @@ namespace ZenreTix.CRM.Rows
         /// </summary>
         public static async IAsyncEnumerable<TicketLogActionRecordData> FromSelectAsync(this TargetedSelect<TicketLogActionTableInfo> select, [System.Runtime.CompilerServices.EnumeratorCancellationAttribute] CancellationToken cancellationToken = default)
         {
-            await foreach (var record in select.RecordsAsync(cancellationToken: cancellationToken, args: select.Table.All))
+            await foreach (var record in select.RecordsAsync(cancellationToken: cancellationToken, returnArguments: select.Table.All))
             {
                 yield return record.FromRecord();
             }

@@ -208,7 +208,7 @@ namespace ZenreTix.CRM.Rows
             sb.AppendFormat("{0} :", Count);
             // At most five rows are listed; with eight rows the text shows the count 8, five rows
             // and a trailing ellipsis.
-            for (int i = 0; i < Math.Min(5, Count); i++)
+            for (int i = 0; i < System.Math.Min(5, Count); i++)
                 sb.AppendFormat("{0}{1}", Environment.NewLine, this[i]);
 
             if (Count > 5)

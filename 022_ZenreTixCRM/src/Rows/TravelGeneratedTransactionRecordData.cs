@@ -75,7 +75,7 @@ namespace ZenreTix.CRM.Rows
 			// An id of zero means the record has no id yet, so the next value is taken from the
 			// table's sequence and written back to the record. Any other value, including a
 			// negative one, is inserted as it stands.
-			record.TravelgeneratedtransactionId = record.TravelgeneratedtransactionId == 0 ? await ti.GetNextAsync(cancellationToken) : record.TravelgeneratedtransactionId;
+			record.TravelgeneratedtransactionId = record.TravelgeneratedtransactionId == 0 ? await ZenreTix.Data.Sequence.GetNextAsync(ti, cancellationToken) : record.TravelgeneratedtransactionId;
 			ins.FieldValuePairs.Add(ti.TravelgeneratedtransactionId, S.Parameter(record.TravelgeneratedtransactionId));
 			ins.FieldValuePairs.Add(ti.TravelId, S.Parameter(record.TravelId));
 			ins.FieldValuePairs.Add(ti.TranlogfirstId, S.Parameter(record.TranlogfirstId));
@@ -106,7 +106,7 @@ namespace ZenreTix.CRM.Rows
 			// them in a single sequence call rather than one call per record. With no new records,
 			// the sequence is never called.
 			var autoValueNeedsAssigned = records.Count(r => r.TravelgeneratedtransactionId == 0);
-			int autoValue = (autoValueNeedsAssigned > 0) ? await ti.GetNextAsync(autoValueNeedsAssigned, cancellationToken) : 0;
+			int autoValue = (autoValueNeedsAssigned > 0) ? await ZenreTix.Data.Sequence.GetNextAsync(ti, autoValueNeedsAssigned, cancellationToken) : 0;
 
 			// The records are enumerated a second time after the count, so a lazy source must give
 			// the same items and the same zero ids both times. Otherwise, more ids could be taken

@@ -73,7 +73,7 @@ namespace ZenreTix.CRM.Rows
         // whole block in one call.
         record.UdlistheadinglinkId = record.UdlistheadinglinkId != 0
             ? record.UdlistheadinglinkId
-            : await ti.GetNextAsync(cancellationToken);
+            : await ZenreTix.Data.Sequence.GetNextAsync(ti, cancellationToken);
         // Column order here matches ToInsertsAsync, so single and bulk inserts produce the same
         // statement shape.
         ins.FieldValuePairs.Add(ti.UdlistheadinglinkId, S.Parameter(record.UdlistheadinglinkId));
@@ -114,7 +114,7 @@ namespace ZenreTix.CRM.Rows
           // consecutively, so with three such records and a first value of 500 they get 500, 501
           // and 502. When none need an id, the sequence is not touched.
           var firstUdlistheadinglinkId = newIdCount > 0
-              ? await ti.GetNextAsync(newIdCount, cancellationToken)
+              ? await ZenreTix.Data.Sequence.GetNextAsync(ti, newIdCount, cancellationToken)
               : 0;
 
           // Run through each entry and assign a value to items that do not have one.

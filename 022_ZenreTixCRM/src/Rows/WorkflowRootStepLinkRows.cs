@@ -210,7 +210,7 @@ namespace ZenreTix.CRM.Rows
             // "...".
             sb.AppendFormat("{0} :", Count);
 
-            for (int i = 0; i < Math.Min(5, Count); ++i)
+            for (int i = 0; i < System.Math.Min(5, Count); ++i)
             {
                 sb.AppendFormat("{0}{1}", Environment.NewLine, this[i].ToString());
             }

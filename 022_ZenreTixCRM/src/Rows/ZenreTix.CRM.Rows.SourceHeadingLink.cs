@@ -46,7 +46,7 @@ namespace ZenreTix.CRM.Rows
             {
                 // The index is handed to the factory as a constructor argument. This lets the row
                 // take the index's table info before UpdateRow and loading run.
-                var row = (SourceHeadingLinkRow) Factory.ClassFactory.Create(typeof(SourceHeadingLinkRow), args: this);
+                var row = (SourceHeadingLinkRow) Factory.ClassFactory.Create(typeof(SourceHeadingLinkRow), this);
 
                 await row.RowLoadAsync(handler, cancellationToken);
                 return row;

@@ -494,7 +494,7 @@ namespace ZenreTix.CRM.Rows
       sb.AppendFormat("{0} :", Count);
       // Only the first five rows are listed, to keep the output short. With 8 rows the text is "8
       // :", five rows, then "...".
-      for (int i = 0; i < Math.Min(5, Count); ++i)
+      for (int i = 0; i < System.Math.Min(5, Count); ++i)
         sb.AppendFormat("{0}{1}", Environment.NewLine, this[i]);
       
       if (Count > 5)

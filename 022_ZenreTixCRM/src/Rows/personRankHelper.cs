@@ -114,8 +114,8 @@ namespace ZenreTix.CRM.Rows
                 return true;
             }
 
-            int lowerRank = Math.Min(selectedPerson.Rank, desiredRank);
-            int upperRank = Math.Max(selectedPerson.Rank, desiredRank);
+            int lowerRank = System.Math.Min(selectedPerson.Rank, desiredRank);
+            int upperRank = System.Math.Max(selectedPerson.Rank, desiredRank);
 
             var movingUp = desiredRank < selectedPerson.Rank;
 
