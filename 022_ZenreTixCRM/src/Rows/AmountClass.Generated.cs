@@ -457,9 +457,9 @@ namespace ZenreTix.CRM.Rows
 			{
 				switch (_nodeType)
 				{
-					case MDOListElementType.Empty:
-					case MDOListElementType.New:
-					case MDOListElementType.Saved:
+					case MDOListElementType.Item:
+					case MDOListElementType.Heading:
+					case MDOListElementType.HeadingLink:
 						return this.AmountClassId;
 
 					default:

@@ -249,9 +249,9 @@ namespace ZenreTix.CRM.Rows
             // type set on this row makes Key throw.
             switch (_nodeType)
             {
-               case MDOListElementType.Registry:
-               case MDOListElementType.Associate:
-               case MDOListElementType.Global:
+               case MDOListElementType.Item:
+               case MDOListElementType.Heading:
+               case MDOListElementType.HeadingLink:
                   return AssociateId;
             }
             throw new ZenreTix.Exceptions.SoException("The nodetype was of the wrong type! Source: "+this.GetType().FullName, true);

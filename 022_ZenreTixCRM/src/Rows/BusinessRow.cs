@@ -354,9 +354,9 @@ namespace ZenreTix.CRM.Rows
                 // it.
                 switch (_nodeType)
                 {
-                    case MDOListElementType.New:
-                    case MDOListElementType.Existing:
-                    case MDOListElementType.Deleted:
+                    case MDOListElementType.Item:
+                    case MDOListElementType.Heading:
+                    case MDOListElementType.HeadingLink:
                         return BusinessId;
 
                     default:

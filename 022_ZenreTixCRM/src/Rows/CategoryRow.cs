@@ -581,9 +581,9 @@ namespace ZenreTix.CRM.Rows
 			{
 				switch (_nodeType)
 				{
-						case MDOListElementType.CategoryByName:
-						case MDOListElementType.Category:
-						case MDOListElementType.CategoryById:
+						case MDOListElementType.Item:
+						case MDOListElementType.Heading:
+						case MDOListElementType.HeadingLink:
 							return CategoryId;
 				}
 				// Only the three category element types have an integer key; any other type set in

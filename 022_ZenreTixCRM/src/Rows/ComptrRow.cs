@@ -300,9 +300,9 @@ namespace ZenreTix.CRM.Rows
             {
                 switch (_nodeType)
                 {
-                    case MDOListElementType.Comptr:
-                    case MDOListElementType.SystemComptrGroup:
-                    case MDOListElementType.UserDefinedComptrGroup:
+                    case MDOListElementType.Item:
+                    case MDOListElementType.Heading:
+                    case MDOListElementType.HeadingLink:
                     return ComptrId;
                     default :
                         throw new SoException("The nodetype was of the wrong type! Source: " +  GetType().FullName, true);

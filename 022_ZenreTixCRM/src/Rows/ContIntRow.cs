@@ -464,9 +464,9 @@ namespace ZenreTix.CRM.Rows
 				// throw, so ElementType must be set before Key is read.
 				switch(_nodeType)
 				{
-					case MDOListElementType.NothingSelected:
-					case MDOListElementType.Normal:
-					case MDOListElementType.ThirdLine:
+					case MDOListElementType.Item:
+					case MDOListElementType.Heading:
+					case MDOListElementType.HeadingLink:
 					{
 						return this.ContIntId;
 					}

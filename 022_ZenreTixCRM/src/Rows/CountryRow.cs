@@ -458,9 +458,9 @@ namespace ZenreTix.CRM.Rows
             {
                 switch(_nodeType)
                 {
-                    case MDOListElementType.SERVER_PERMANENT :
-                    case MDOListElementType.SERVER_VOLATILE :
-                    case MDOListElementType.CLIENT :
+                    case MDOListElementType.Item :
+                    case MDOListElementType.Heading :
+                    case MDOListElementType.HeadingLink :
                         return this.CountryId;
                 }
                 throw new SoException("The nodetype was of the wrong type! Source: " + GetType().FullName, true );

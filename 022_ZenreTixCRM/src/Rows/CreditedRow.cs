@@ -765,9 +765,9 @@ namespace ZenreTix.CRM.Rows
 				// other element type, including the default value of _nodeType, throws.
 				switch( ElementType )
 				{
-					case MDOListElementType.NewElement:
-					case MDOListElementType.OldElement:
-					case MDOListElementType.ToBeDeleted: 
+					case MDOListElementType.Item:
+					case MDOListElementType.Heading:
+					case MDOListElementType.HeadingLink: 
 						return CreditedId;
 					default: 
 						throw new SoException( "The nodetype was of the wrong type! Source: " + GetType().FullName, true );

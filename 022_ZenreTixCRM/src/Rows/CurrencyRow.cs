@@ -373,9 +373,9 @@ namespace ZenreTix.CRM.Rows
                 // reaches the throw unless ElementType has been set.
                 switch (_nodeType)
                 {
-                    case MDOListElementType.Core:
-                    case MDOListElementType.Local:
-                    case MDOListElementType.Remote:
+                    case MDOListElementType.Item:
+                    case MDOListElementType.Heading:
+                    case MDOListElementType.HeadingLink:
                         return CurrencyId;
                     default:
                         throw new SoException("The nodetype was of the wrong type! Source: " + GetType().FullName, true);

@@ -291,7 +291,7 @@ namespace ZenreTix.CRM.Rows
         protected DateTime _currentUpdated = DateTime.MinValue;
         protected int _currentUpdatedAssociateId = 0;
         protected short _currentUpdatedCount = 0;
-        protected MDOListElementType 	_nodeType = MDOListElementType.Default;
+        protected MDOListElementType 	_nodeType = default(MDOListElementType);
 
         public override object this[string fieldName]
         {
@@ -597,9 +597,9 @@ namespace ZenreTix.CRM.Rows
                 // Only these three element types map to the key. Any other type throws.
                 switch (_nodeType)
                 {
-                    case MDOListElementType.Default:
-                    case MDOListElementType.SelectNoRow:
-                    case MDOListElementType.DynamicSearch:
+                    case MDOListElementType.Item:
+                    case MDOListElementType.Heading:
+                    case MDOListElementType.HeadingLink:
                         return DeliveryTermsId;
                 }
                 

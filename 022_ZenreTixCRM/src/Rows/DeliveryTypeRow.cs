@@ -476,9 +476,9 @@ namespace ZenreTix.CRM.Rows
                 // default value of the field when it was never set.
                 switch (_nodeType)
                 {
-                    case MDOListElementType.Global:
-                    case MDOListElementType.Local:
-                    case MDOListElementType.Entity:
+                    case MDOListElementType.Item:
+                    case MDOListElementType.Heading:
+                    case MDOListElementType.HeadingLink:
                         return DeliveryTypeId;
                     default:
                         throw new SoException("The nodetype was of the wrong type! Source: " + GetType().FullName, true);

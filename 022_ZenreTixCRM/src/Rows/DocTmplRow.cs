@@ -732,8 +732,8 @@ namespace ZenreTix.CRM.Rows
 				// them it is the template id. Any other node type throws.
 				switch(_nodeType)
 				{
-					case MDOListElementType.Other:
-					case MDOListElementType.FindResult:
+					case MDOListElementType.Item:
+					case MDOListElementType.Heading:
 					case MDOListElementType.Project:
 					{
 						

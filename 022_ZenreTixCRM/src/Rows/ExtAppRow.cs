@@ -499,9 +499,9 @@ namespace ZenreTix.CRM.Rows
         // throws, so set ElementType before the row is sorted in a list.
         switch (_nodeType)
         {
-          case MDOListElementType.IsTemporary:
-          case MDOListElementType.IsSingle:
-          case MDOListElementType.IsChanged:
+          case MDOListElementType.Item:
+          case MDOListElementType.Heading:
+          case MDOListElementType.HeadingLink:
             return ExtAppId;
         }
         throw new SoException("The nodetype was of the wrong type! Source: " + this.GetType().FullName, true);

@@ -598,9 +598,9 @@ namespace ZenreTix.CRM.Rows
             {
                 switch (_nodeType)
                 {
-                    case MDOListElementType.StandardRow:
-                    case MDOListElementType.SelectiveRetrievalRow:
-                    case MDOListElementType.SelectiveUpdateRow:
+                    case MDOListElementType.Item:
+                    case MDOListElementType.Heading:
+                    case MDOListElementType.HeadingLink:
                         return IntentId;
                     default:
                         throw new SoException("The nodetype was of the wrong type! Source: " + this.GetType().FullName, true);

@@ -309,9 +309,9 @@ public partial class MrMrsRow : TableRowBase, IMDOListElement
 			// including one never set, throws.
 			switch (this._nodeType)
 			{
-				case MDOListElementType.ITEM:
-				case MDOListElementType.CATEGORY:
-				case MDOListElementType.CATEGORY_OR_ITEM: return this.MrMrsId;
+				case MDOListElementType.Item:
+				case MDOListElementType.Heading:
+				case MDOListElementType.HeadingLink: return this.MrMrsId;
 				default: throw new SoException("The nodetype was of the wrong type! Source: " + this.GetType().FullName, true);
 			}
 		}

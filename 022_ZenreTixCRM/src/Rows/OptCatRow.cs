@@ -356,9 +356,9 @@ namespace ZenreTix.CRM.Rows
 				// set, asking for the key throws.
 				switch (_nodeType)
 				{
-					case MDOListElementType.Universe:
-					case MDOListElementType.Direntry:
-					case MDOListElementType.Country:
+					case MDOListElementType.Item:
+					case MDOListElementType.Heading:
+					case MDOListElementType.HeadingLink:
 						return OptCatId;
 				}
 				throw new SoException("The nodetype was of the wrong type! Source: " + GetType().FullName);

@@ -225,9 +225,9 @@ namespace ZenreTix.CRM.Rows
 			{
 				switch (_nodeType)
 				{
-					case MDOListElementType.UserDefName:
-					case MDOListElementType.UserDefValue:
-					case MDOListElementType.UserDefPseudo:
+					case MDOListElementType.Item:
+					case MDOListElementType.Heading:
+					case MDOListElementType.HeadingLink:
 						return OptDecId;
 					default:
 						// Only the three UserDef element types expose a key. Any other type,

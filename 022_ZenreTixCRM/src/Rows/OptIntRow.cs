@@ -702,9 +702,9 @@ namespace ZenreTix.CRM.Rows
         // type throws.
         switch (_nodeType)
         {
-          case MDOListElementType.User:
-          case MDOListElementType.Right:
-          case MDOListElementType.Group:
+          case MDOListElementType.Item:
+          case MDOListElementType.Heading:
+          case MDOListElementType.HeadingLink:
             return this.OptIntId;
           default:
             throw new SoException("The nodetype was of the wrong type! Source: " + this.GetType().FullName);

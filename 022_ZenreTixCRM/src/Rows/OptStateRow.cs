@@ -332,9 +332,9 @@ namespace ZenreTix.CRM.Rows
 			{
 				switch (_nodeType)
 				{
-					case MDOListElementType.None:
-					case MDOListElementType.Branch:
-					case MDOListElementType.Leaf:
+					case MDOListElementType.Item:
+					case MDOListElementType.Heading:
+					case MDOListElementType.HeadingLink:
 						return this.OptStateId;
 					default:
 						throw new SoException("The nodetype was of the wrong type! Source: " + GetType().FullName);

@@ -185,9 +185,9 @@ namespace ZenreTix.CRM.Rows
 			{
 				switch( _nodeType )
 				{
-					case MDOListElementType.OptTypeId:
-					case MDOListElementType.Name:
-					case MDOListElementType.Tooltip:
+					case MDOListElementType.Item:
+					case MDOListElementType.Heading:
+					case MDOListElementType.HeadingLink:
 					{
 						return this.OptTypeId ;
 					}

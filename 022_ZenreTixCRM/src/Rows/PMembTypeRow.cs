@@ -151,9 +151,9 @@ namespace ZenreTix.CRM.Rows
             {
                 switch ( _nodeType )
                 {
-                    case MDOListElementType.PMembType:
-                    case MDOListElementType.PMembTypeTable:
-                    case MDOListElementType.PMembTypeRow:
+                    case MDOListElementType.Item:
+                    case MDOListElementType.Heading:
+                    case MDOListElementType.HeadingLink:
                     {
                         return PMembTypeId;
                     }

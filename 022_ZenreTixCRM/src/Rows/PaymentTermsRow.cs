@@ -501,9 +501,9 @@ namespace ZenreTix.CRM.Rows
 				// on this row throws when Key is read.
 				switch (_nodeType)
 				{
-					case (MDOListElementType.PaymentTerms):
-					case (MDOListElementType.PaymentTermsLink):
-					case (MDOListElementType.PaymentTermsRef):
+					case (MDOListElementType.Item):
+					case (MDOListElementType.Heading):
+					case (MDOListElementType.HeadingLink):
 						return PaymentTermsId;
 					default:
 						throw new SoException("The nodetype was of the wrong type! Source: " + this.GetType().FullName, true);

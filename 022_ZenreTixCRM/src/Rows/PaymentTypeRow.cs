@@ -285,9 +285,9 @@ namespace ZenreTix.CRM.Rows
                 // no row id and throws.
                 switch (_nodeType)
                 {
-					case MDOListElementType.IsNormal:
-					case MDOListElementType.IsFIRST:
-					case MDOListElementType.IsLAST:
+					case MDOListElementType.Item:
+					case MDOListElementType.Heading:
+					case MDOListElementType.HeadingLink:
                     return this.PaymentTypeId;
 
                     default:

@@ -74,9 +74,9 @@ namespace ZenreTix.CRM.Rows
 				// node type is rejected.
 				switch ( _nodeType )
 				{
-					case MDOListElementType.Current:
-					case MDOListElementType.Latest:
-					case MDOListElementType.Original:
+					case MDOListElementType.Item:
+					case MDOListElementType.Heading:
+					case MDOListElementType.HeadingLink:
 						return PersIntId;
 
 					default:

@@ -396,9 +396,9 @@ namespace ZenreTix.CRM.Rows
                 // including the default one of a fresh row, throws on read.
                 switch (_nodeType)
                 {
-                    case MDOListElementType.PersPosFunction:
-                    case MDOListElementType.PersPosWorks:
-                    case MDOListElementType.PersPosRole:
+                    case MDOListElementType.Item:
+                    case MDOListElementType.Heading:
+                    case MDOListElementType.HeadingLink:
                         return PersPosId;
 
                     default:

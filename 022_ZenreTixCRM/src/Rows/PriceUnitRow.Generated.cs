@@ -353,9 +353,9 @@ namespace ZenreTix.CRM.Rows
 				// rather than give a key.
 				switch (_nodeType)
 				{
-					case MDOListElementType.None:
-					case MDOListElementType.Variable:
-					case MDOListElementType.VariableKeepDuplicate:
+					case MDOListElementType.Item:
+					case MDOListElementType.Heading:
+					case MDOListElementType.HeadingLink:
 						return PriceUnitId;
 				}
 				throw new SoException("The nodetype was of the wrong type! Source: " + GetType().FullName, true);

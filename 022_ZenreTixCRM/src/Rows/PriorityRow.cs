@@ -510,9 +510,9 @@ namespace ZenreTix.CRM.Rows
 			{
 				switch (_nodeType)
 				{
-					case MDOListElementType.Row:
-					case MDOListElementType.NewRow:
-					case MDOListElementType.DeletedRow:
+					case MDOListElementType.Item:
+					case MDOListElementType.Heading:
+					case MDOListElementType.HeadingLink:
 						return PriorityId;
 				}
 				throw new ZenreTix.Exceptions.SoException("The nodetype was of the wrong type! Source: " + this.GetType().FullName, true);

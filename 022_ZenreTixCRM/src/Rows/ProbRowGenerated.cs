@@ -476,7 +476,7 @@ namespace ZenreTix.CRM.Rows
 	            {
                     case MDOListElementType.Item:
                     case MDOListElementType.Heading:
-                    case MDOListElementType.HeadingItem:
+                    case MDOListElementType.HeadingLink:
                         return ProbId;
                     default:
                         throw new SoException("The nodetype was of the wrong type! Source: " + GetType().FullName);	

@@ -314,8 +314,8 @@ namespace ZenreTix.CRM.Rows
             {
                 switch (_nodeType)
                 {
-                    case MDOListElementType.Unknown: return ProductCategoryId;
-                    case MDOListElementType.Now: return ProductCategoryId;
+                    case MDOListElementType.Item: return ProductCategoryId;
+                    case MDOListElementType.Heading: return ProductCategoryId;
                     case MDOListElementType.History: return ProductCategoryId;
                     default: break;
                 }

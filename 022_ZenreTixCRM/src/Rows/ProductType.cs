@@ -260,7 +260,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				// Key is only defined for the three key element types; any other element type
 				// throws.
-				if (_nodeType == MDOListElementType.OrgKeys || _nodeType == MDOListElementType.PersonKeys || _nodeType == MDOListElementType.SaleKeys)
+				if (_nodeType == MDOListElementType.Item || _nodeType == MDOListElementType.Heading || _nodeType == MDOListElementType.HeadingLink)
 				{
 					return ProductTypeId;
 				}

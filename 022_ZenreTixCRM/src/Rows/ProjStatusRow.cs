@@ -227,9 +227,9 @@ namespace ZenreTix.CRM.Rows
                 // type throws instead of producing a key.
                 switch(_nodeType)
                 {
-                    case MDOListElementType.New:
-                    case MDOListElementType.Unchanged:
-                    case MDOListElementType.Changed:
+                    case MDOListElementType.Item:
+                    case MDOListElementType.Heading:
+                    case MDOListElementType.HeadingLink:
                         return ProjStatusId;
                     default:
                         throw new SoException("The nodetype was of the wrong type! Source: " + GetType().FullName, true);

@@ -209,9 +209,9 @@ namespace ZenreTix.CRM.Rows
             {
                 switch (_nodeType)
                 {
-                    case MDOListElementType.ContactId:
-                    case MDOListElementType.PersonId:
-                    case MDOListElementType.ProjTypeId:
+                    case MDOListElementType.Item:
+                    case MDOListElementType.Heading:
+                    case MDOListElementType.HeadingLink:
                         return ProjTypeId;
 
                     default:

@@ -445,9 +445,9 @@ namespace ZenreTix.CRM.Rows
             {
                 switch (_nodeType)
                 {
-                    case MDOListElementType.List:
-                    case MDOListElementType.Link:
-                    case MDOListElementType.TreeMenuNode:
+                    case MDOListElementType.Item:
+                    case MDOListElementType.Heading:
+                    case MDOListElementType.HeadingLink:
                         {
                             return QuoteDenyReasonId;
                         }

@@ -744,9 +744,9 @@ namespace ZenreTix.CRM.Rows {
 				// The key is the row id only for these three element types; any other element type
 				// throws.
 				switch (_nodeType) {
-					case MDOListElementType.ContactGroup:
-					case MDOListElementType.SavedList:
-					case MDOListElementType.Hierachy:
+					case MDOListElementType.Item:
+					case MDOListElementType.Heading:
+					case MDOListElementType.HeadingLink:
 						return QuoteApprReasonId;
 				}
 				throw new SoException("The nodetype was of the wrong type! Source: " + GetType().FullName, true);

@@ -418,9 +418,9 @@ namespace ZenreTix.CRM.Rows
                 // ElementType, including the default value, throws.
                 switch(_nodeType)
                 {
-                    case MDOListElementType.Reason:
-                    case MDOListElementType.ReasonNegative:
-                    case MDOListElementType.ReasonNeutral:   
+                    case MDOListElementType.Item:
+                    case MDOListElementType.Heading:
+                    case MDOListElementType.HeadingLink:   
                         return ReasonId;
                     default:
                         throw new SoException("The nodetype was of the wrong type! Source: " + GetType().FullName, true);

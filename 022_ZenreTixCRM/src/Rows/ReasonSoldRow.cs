@@ -512,7 +512,7 @@ namespace ZenreTix.CRM.Rows {
                 // The key exists only for these three element types; any other type set through
                 // ElementType throws below.
                 switch(_nodeType) {
-                    case MDOListElementType.IdList: case MDOListElementType.DataBaseTableRow: case MDOListElementType.NamedTableRow:
+                    case MDOListElementType.Item: case MDOListElementType.Heading: case MDOListElementType.HeadingLink:
                         return this.ReasonSoldId;
                 }
                 

@@ -476,9 +476,9 @@ namespace ZenreTix.CRM.Rows
 				// throws, so ElementType must be set before Key is read.
 				switch(_nodeType)
 				{
-					case MDOListElementType.Previous:
-					case MDOListElementType.Next:
-					case MDOListElementType.Both:
+					case MDOListElementType.Item:
+					case MDOListElementType.Heading:
+					case MDOListElementType.HeadingLink:
 			return ReasonStalledId;
 
 					default:

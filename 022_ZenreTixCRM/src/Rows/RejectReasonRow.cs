@@ -435,9 +435,9 @@ namespace ZenreTix.CRM.Rows
                 {
                     // Key is only defined for these three node types; any other ElementType makes
                     // reading Key throw.
-                    case MDOListElementType.ListElement:
-                    case MDOListElementType.Header:
-                    case MDOListElementType.Footer:
+                    case MDOListElementType.Item:
+                    case MDOListElementType.Heading:
+                    case MDOListElementType.HeadingLink:
                         return RejectReasonId;
                     default:
                         throw new ZenreTix.Exceptions.SoException("The nodetype was of the wrong type! Source: " + this.GetType().FullName, true);

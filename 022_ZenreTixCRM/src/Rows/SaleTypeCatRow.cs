@@ -388,9 +388,9 @@ public class SaleTypeCatRow : TableRowBase, IMDOListElement
 			// type, including the default, throws.
 			switch(_nodeType)
 			{
-				case MDOListElementType.MDO:
-				case MDOListElementType.ProjectMember:
-				case MDOListElementType.ProjectNodeSubscribers:
+				case MDOListElementType.Item:
+				case MDOListElementType.Heading:
+				case MDOListElementType.HeadingLink:
 					return SaleTypeCatId;
 				default:
 					throw new SoException("The nodetype was of the wrong type! Source: " + this.GetType().FullName, true);

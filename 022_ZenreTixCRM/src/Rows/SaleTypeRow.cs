@@ -167,9 +167,9 @@ namespace ZenreTix.CRM.Rows
 				// Only these three element types have a key. Any other value, including an
 				// unassigned one, throws instead of returning an id.
 				switch (_nodeType) {
-				case MDOListElementType.Active:
-				case MDOListElementType.Deleted:
-				case MDOListElementType.Border:
+				case MDOListElementType.Item:
+				case MDOListElementType.Heading:
+				case MDOListElementType.HeadingLink:
 					return this.SaleTypeId;
 				default:
 					// The second argument is passed through to SoException as given.

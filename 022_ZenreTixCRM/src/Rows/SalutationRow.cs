@@ -415,9 +415,9 @@ namespace ZenreTix.CRM.Rows
 	            // throws instead of returning the id.
 	            switch (_nodeType)
 	            {
-	                case MDOListElementType.Record:
-	                case MDOListElementType.Error:
-	                case MDOListElementType.Empty:
+	                case MDOListElementType.Item:
+	                case MDOListElementType.Heading:
+	                case MDOListElementType.HeadingLink:
 	                    return (this.SalutationId);
 	                default:
 	                    throw new ZenreTix.Exceptions.SoException("The nodetype was of the wrong type! Source: " + this.GetType().FullName, true);

@@ -348,9 +348,9 @@ public partial class SearchCatRow: TableRowBase
             {
                 switch (_nodeType) 
                 {
-                     case MDOListElementType.CurrentFolder: 
-                     case MDOListElementType.MyCurrentFolder: 
-                     case MDOListElementType.GroupCurrentFolder: 
+                     case MDOListElementType.Item: 
+                     case MDOListElementType.Heading: 
+                     case MDOListElementType.HeadingLink: 
                         return SearchCatId;
                     default: throw new SoException("The nodetype was of the wrong type! Source: " + GetType().FullName, true);
                 }

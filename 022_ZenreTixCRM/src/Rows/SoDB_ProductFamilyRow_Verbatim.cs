@@ -222,9 +222,9 @@ namespace ZenreTix.CRM.Rows {
                 // Only these three element types yield a key, and any other value of the element
                 // type throws. The key is the family id whatever the element type.
                 switch (_nodeType) {
-                case MDOListElementType.Stage:
-                case MDOListElementType.Process:
-                case MDOListElementType.SubProcess:
+                case MDOListElementType.Item:
+                case MDOListElementType.Heading:
+                case MDOListElementType.HeadingLink:
                     return ProductFamilyId;
                 default:
                     throw new SoException("The nodetype was of the wrong type! Source: " + this.GetType().FullName, true);

@@ -396,9 +396,9 @@ namespace ZenreTix.CRM.Rows
                 // type, including an unset default, throws.
                 switch (_nodeType)
                 {
-                    case MDOListElementType.Request:
-                    case MDOListElementType.Initiative:
-                    case MDOListElementType.Sale:
+                    case MDOListElementType.Item:
+                    case MDOListElementType.Heading:
+                    case MDOListElementType.HeadingLink:
                         return SourceId;
                     default:
                     {

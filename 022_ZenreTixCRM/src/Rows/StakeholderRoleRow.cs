@@ -324,11 +324,11 @@ namespace ZenreTix.CRM.Rows
                 // type was never set, because the default enum value is not one of the three.
                 switch (_nodeType)
                 {
-                case MDOListElementType.PersistedItem:
+                case MDOListElementType.Item:
                     return this.StakeholderRoleId;
-                case MDOListElementType.NewItem:
+                case MDOListElementType.Heading:
                     return this.StakeholderRoleId;
-                case MDOListElementType.DirtyItem:
+                case MDOListElementType.HeadingLink:
                     return this.StakeholderRoleId;
                 default:
                     throw new SoException("The nodetype was of the wrong type! Source: "

@@ -129,9 +129,9 @@ namespace ZenreTix.CRM.Rows
         // Only the three list element types map to the row id; any other type, including an unset
         // default, throws.
         switch (_nodeType) {
-          case MDOListElementType.MDONode:
-          case MDOListElementType.ElementInList:
-          case MDOListElementType.ElementNotInList:
+          case MDOListElementType.Item:
+          case MDOListElementType.Heading:
+          case MDOListElementType.HeadingLink:
             return SubscriptionUnitId;
           default:
             throw new SoException("The nodetype was of the wrong type! Source: " + this.GetType().FullName, true);

@@ -174,9 +174,9 @@ namespace ZenreTix.CRM.Rows
 			{
 				switch (_nodeType)
 				{
-					case MDOListElementType.Tags:
-					case MDOListElementType.TagsJoinTablesKey1:
-					case MDOListElementType.TagsJoinTablesKey2:
+					case MDOListElementType.Item:
+					case MDOListElementType.Heading:
+					case MDOListElementType.HeadingLink:
 						return TagsId;
 					default:
 						throw new SoException("The nodetype was of the wrong type! Source: " + GetType().FullName, true);

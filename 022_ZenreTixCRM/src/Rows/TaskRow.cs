@@ -578,9 +578,9 @@ namespace ZenreTix.CRM.Rows
 				// default a fresh row starts with if that value is not one of the three, throws.
 				switch (_nodeType)
 				{
-				    case MDOListElementType.BaseNode:
-				    case MDOListElementType.Node:
-				    case MDOListElementType.Leaf:
+				    case MDOListElementType.Item:
+				    case MDOListElementType.Heading:
+				    case MDOListElementType.HeadingLink:
 					    return TaskId;
 
 				    default:

@@ -166,9 +166,9 @@ public class UDListRow : TableRowBase, IMDOListElement
             // Key is defined only for the three UDList element types. Any other element type
             // assigned through ElementType makes reading Key throw.
             switch(_nodeType){
-                case MDOListElementType.UDList:
-                case MDOListElementType.UDListValue:
-                case MDOListElementType.UDListWrapper:
+                case MDOListElementType.Item:
+                case MDOListElementType.Heading:
+                case MDOListElementType.HeadingLink:
                     return UDListId;
                 default:
                     throw new SoException("The nodetype was of the wrong type! Source: "+GetType().FullName,true); 

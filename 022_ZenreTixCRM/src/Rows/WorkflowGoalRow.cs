@@ -184,28 +184,28 @@ namespace ZenreTix.CRM.Rows
                         // Without read rights the type's zero value is returned in place of the
                         // stored value, so callers cannot tell a hidden field from a field holding
                         // zero.
-                        return _sentries.FieldRight((WorkflowGoalTableInfo.FieldInfoWorkflowGoalId)_tableInfo.WorkflowGoalId).CanDo(EFieldRight.Read) ? _persistedWorkflowGoalId : (Int32)0;
+                        return _sentries.FieldRight(_tableInfo.WorkflowGoalId).CanDo(EFieldRight.Read) ? _persistedWorkflowGoalId : (Int32)0;
 
 					case "workflowid":
-                        return _sentries.FieldRight((WorkflowGoalTableInfo.FieldInfoWorkflowId)_tableInfo.WorkflowId).CanDo(EFieldRight.Read) ? _persistedWorkflowId : (Int32)0;
+                        return _sentries.FieldRight(_tableInfo.WorkflowId).CanDo(EFieldRight.Read) ? _persistedWorkflowId : (Int32)0;
 
 					case "goaltype":
-                        return _sentries.FieldRight((WorkflowGoalTableInfo.FieldInfoGoalType)_tableInfo.GoalType).CanDo(EFieldRight.Read) ? _persistedGoalType : (ZenreTix.Data.WorkflowGoalType)0;
+                        return _sentries.FieldRight(_tableInfo.GoalType).CanDo(EFieldRight.Read) ? _persistedGoalType : (ZenreTix.Data.WorkflowGoalType)0;
 
 					case "registered":
-                        return _sentries.FieldRight((WorkflowGoalTableInfo.FieldInfoRegistered)_tableInfo.Registered).CanDo(EFieldRight.Read) ? _persistedRegistered : DateTime.MinValue;
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? _persistedRegistered : DateTime.MinValue;
 
 					case "registeredassociateid":
-                        return _sentries.FieldRight((WorkflowGoalTableInfo.FieldInfoRegisteredAssociateId)_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? _persistedRegisteredAssociateId : (Int32)0;
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? _persistedRegisteredAssociateId : (Int32)0;
 
 					case "updated":
-                        return _sentries.FieldRight((WorkflowGoalTableInfo.FieldInfoUpdated)_tableInfo.Updated).CanDo(EFieldRight.Read) ? _persistedUpdated : DateTime.MinValue;
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) ? _persistedUpdated : DateTime.MinValue;
 
 					case "updatedassociateid":
-                        return _sentries.FieldRight((WorkflowGoalTableInfo.FieldInfoUpdatedAssociateId)_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId : (Int32)0;
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId : (Int32)0;
 
 					case "updatedcount":
-                        return _sentries.FieldRight((WorkflowGoalTableInfo.FieldInfoUpdatedCount)_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : (Int16)0;
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : (Int16)0;
 				
 					default:
 						throw new ArgumentException("Unknown field: " + field.Name);
@@ -228,28 +228,28 @@ namespace ZenreTix.CRM.Rows
 					case "workflowgoalid":
                         // Known here means readable by the current user; a field without read
                         // rights is reported as unknown even though a value is stored.
-                        return _sentries.FieldRight((WorkflowGoalTableInfo.FieldInfoWorkflowGoalId)_tableInfo.WorkflowGoalId).CanDo(EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.WorkflowGoalId).CanDo(EFieldRight.Read);
 
 					case "workflowid":
-                        return _sentries.FieldRight((WorkflowGoalTableInfo.FieldInfoWorkflowId)_tableInfo.WorkflowId).CanDo(EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.WorkflowId).CanDo(EFieldRight.Read);
 
 					case "goaltype":
-                        return _sentries.FieldRight((WorkflowGoalTableInfo.FieldInfoGoalType)_tableInfo.GoalType).CanDo(EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.GoalType).CanDo(EFieldRight.Read);
 
 					case "registered":
-                        return _sentries.FieldRight((WorkflowGoalTableInfo.FieldInfoRegistered)_tableInfo.Registered).CanDo(EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
 
 					case "registeredassociateid":
-                        return _sentries.FieldRight((WorkflowGoalTableInfo.FieldInfoRegisteredAssociateId)_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
 
 					case "updated":
-                        return _sentries.FieldRight((WorkflowGoalTableInfo.FieldInfoUpdated)_tableInfo.Updated).CanDo(EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
 
 					case "updatedassociateid":
-                        return _sentries.FieldRight((WorkflowGoalTableInfo.FieldInfoUpdatedAssociateId)_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
 
 					case "updatedcount":
-                        return _sentries.FieldRight((WorkflowGoalTableInfo.FieldInfoUpdatedCount)_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
 				
 				}
 			}
@@ -489,7 +489,7 @@ namespace ZenreTix.CRM.Rows
 
                 // While saving, the read check is skipped so the real value is written even when
                 // the user cannot see it; otherwise a hidden field reads as zero.
-                if (!IsSaving && !_sentries.FieldRight((WorkflowGoalTableInfo.FieldInfoWorkflowId)_tableInfo.WorkflowId).CanDo(EFieldRight.Read))
+                if (!IsSaving && !_sentries.FieldRight(_tableInfo.WorkflowId).CanDo(EFieldRight.Read))
                     return (Int32)0;
 				
 				return _currentWorkflowId;
@@ -501,7 +501,7 @@ namespace ZenreTix.CRM.Rows
 
                     // DemandRight runs before the field is set, so a denied write leaves the
                     // current value untouched.
-                    _sentries.FieldRight((WorkflowGoalTableInfo.FieldInfoWorkflowId)_tableInfo.WorkflowId).DemandRight(EFieldRight.Write);
+                    _sentries.FieldRight(_tableInfo.WorkflowId).DemandRight(EFieldRight.Write);
 					
 
 					_currentWorkflowId = value;
@@ -512,7 +512,7 @@ namespace ZenreTix.CRM.Rows
 		public virtual ZenreTix.Data.WorkflowGoalType GoalType {
 			get {
 
-                if (!IsSaving && !_sentries.FieldRight((WorkflowGoalTableInfo.FieldInfoGoalType)_tableInfo.GoalType).CanDo(EFieldRight.Read))
+                if (!IsSaving && !_sentries.FieldRight(_tableInfo.GoalType).CanDo(EFieldRight.Read))
                     return (ZenreTix.Data.WorkflowGoalType)0;
 				
 				return _currentGoalType;
@@ -520,7 +520,7 @@ namespace ZenreTix.CRM.Rows
 			set {
 				if (_currentGoalType != value) {
 
-                    _sentries.FieldRight((WorkflowGoalTableInfo.FieldInfoGoalType)_tableInfo.GoalType).DemandRight(EFieldRight.Write);
+                    _sentries.FieldRight(_tableInfo.GoalType).DemandRight(EFieldRight.Write);
 					
 
 					_currentGoalType = value;
@@ -531,7 +531,7 @@ namespace ZenreTix.CRM.Rows
 		public virtual DateTime Registered {
 			get {
 
-                if (!IsSaving && !_sentries.FieldRight((WorkflowGoalTableInfo.FieldInfoRegistered)_tableInfo.Registered).CanDo(EFieldRight.Read))
+                if (!IsSaving && !_sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read))
                     return DateTime.MinValue;
 				
 				return _currentRegistered;
@@ -539,7 +539,7 @@ namespace ZenreTix.CRM.Rows
 			set {
 				if (_currentRegistered != value) {
 
-                    _sentries.FieldRight((WorkflowGoalTableInfo.FieldInfoRegistered)_tableInfo.Registered).DemandRight(EFieldRight.Write);
+                    _sentries.FieldRight(_tableInfo.Registered).DemandRight(EFieldRight.Write);
 					
 
 					_currentRegistered = value;
@@ -550,7 +550,7 @@ namespace ZenreTix.CRM.Rows
 		public virtual Int32 RegisteredAssociateId {
 			get {
 
-                if (!IsSaving && !_sentries.FieldRight((WorkflowGoalTableInfo.FieldInfoRegisteredAssociateId)_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read))
+                if (!IsSaving && !_sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read))
                     return (Int32)0;
 				
 				return _currentRegisteredAssociateId;
@@ -558,7 +558,7 @@ namespace ZenreTix.CRM.Rows
 			set {
 				if (_currentRegisteredAssociateId != value) {
 
-                    _sentries.FieldRight((WorkflowGoalTableInfo.FieldInfoRegisteredAssociateId)_tableInfo.RegisteredAssociateId).DemandRight(EFieldRight.Write);
+                    _sentries.FieldRight(_tableInfo.RegisteredAssociateId).DemandRight(EFieldRight.Write);
 					
 
 					_currentRegisteredAssociateId = value;
@@ -569,7 +569,7 @@ namespace ZenreTix.CRM.Rows
 		public virtual DateTime Updated {
 			get {
 
-                if (!IsSaving && !_sentries.FieldRight((WorkflowGoalTableInfo.FieldInfoUpdated)_tableInfo.Updated).CanDo(EFieldRight.Read))
+                if (!IsSaving && !_sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read))
                     return DateTime.MinValue;
 				
 				return _currentUpdated;
@@ -577,7 +577,7 @@ namespace ZenreTix.CRM.Rows
 			set {
 				if (_currentUpdated != value) {
 
-                    _sentries.FieldRight((WorkflowGoalTableInfo.FieldInfoUpdated)_tableInfo.Updated).DemandRight(EFieldRight.Write);
+                    _sentries.FieldRight(_tableInfo.Updated).DemandRight(EFieldRight.Write);
 					
 
 					_currentUpdated = value;
@@ -588,7 +588,7 @@ namespace ZenreTix.CRM.Rows
 		public virtual Int32 UpdatedAssociateId {
 			get {
 
-                if (!IsSaving && !_sentries.FieldRight((WorkflowGoalTableInfo.FieldInfoUpdatedAssociateId)_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read))
+                if (!IsSaving && !_sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read))
                     return (Int32)0;
 				
 				return _currentUpdatedAssociateId;
@@ -596,7 +596,7 @@ namespace ZenreTix.CRM.Rows
 			set {
 				if (_currentUpdatedAssociateId != value) {
 
-                    _sentries.FieldRight((WorkflowGoalTableInfo.FieldInfoUpdatedAssociateId)_tableInfo.UpdatedAssociateId).DemandRight(EFieldRight.Write);
+                    _sentries.FieldRight(_tableInfo.UpdatedAssociateId).DemandRight(EFieldRight.Write);
 					
 
 					_currentUpdatedAssociateId = value;
@@ -607,7 +607,7 @@ namespace ZenreTix.CRM.Rows
 		public virtual Int16 UpdatedCount {
 			get {
 
-                if (!IsSaving && !_sentries.FieldRight((WorkflowGoalTableInfo.FieldInfoUpdatedCount)_tableInfo.UpdatedCount).CanDo(EFieldRight.Read))
+                if (!IsSaving && !_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read))
                     return (Int16)0;
 				
 				return _currentUpdatedCount;
@@ -615,7 +615,7 @@ namespace ZenreTix.CRM.Rows
 			set {
 				if (_currentUpdatedCount != value) {
 
-                    _sentries.FieldRight((WorkflowGoalTableInfo.FieldInfoUpdatedCount)_tableInfo.UpdatedCount).DemandRight(EFieldRight.Write);
+                    _sentries.FieldRight(_tableInfo.UpdatedCount).DemandRight(EFieldRight.Write);
 					
 
 					_currentUpdatedCount = value;
