@@ -49,7 +49,7 @@ namespace ZenreTix.CRM.Rows
         public DateTime Updated = DateTime.MinValue;
         public int UpdatedAssociateId;
         public short UpdatedCount;
-        public ScriptType Type = ScriptType.Standard;
+        public ScriptType Type = ScriptType.Unknown;
         public DateTime LastExecHttp = DateTime.MinValue;
         public DateTime LastExecAnonHttp = DateTime.MinValue;
         public string SourceCode = string.Empty;

@@ -294,7 +294,7 @@ namespace ZenreTix.CRM.Rows
                             case "id":
                                 // A field without read rights returns a placeholder instead of the
                                 // stored value: -1 for HierarchyId, an empty string for text, 0 or
-                                // default for numbers and dates, and ScriptType.Asp for Type.
+                                // default for numbers and dates, and ScriptType.Unknown for Type.
                                 // Callers cannot tell the placeholder from a real value, so use
                                 // IsPersistedFieldValueKnown to tell them apart.
                                 return _sentries.FieldRight(_tableInfo.EjscriptId).CanDo(EFieldRight.Read) ? _persistedEjscriptId : default(int);
@@ -327,7 +327,7 @@ namespace ZenreTix.CRM.Rows
                             case "updatedcount":
                                 return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : 0;
                             case "type":
-                                return _sentries.FieldRight(_tableInfo.Type).CanDo(EFieldRight.Read) ? _persistedType : ScriptType.Asp;
+                                return _sentries.FieldRight(_tableInfo.Type).CanDo(EFieldRight.Read) ? _persistedType : ScriptType.Unknown;
                             case "lastexechttp":
                                 return _sentries.FieldRight(_tableInfo.LastExecHttp).CanDo(EFieldRight.Read) ? _persistedLastExecHttp : default(DateTime);
                             case "lastexecanonhttp":
@@ -434,7 +434,7 @@ namespace ZenreTix.CRM.Rows
 		protected string _persistedUniqueIdentifier = string.Empty;
 		protected DateTime _persistedRegistered = DateTime.MinValue;
 		protected DateTime _persistedUpdated = DateTime.MinValue;
-		protected ScriptType _persistedType = ScriptType.Asp;
+		protected ScriptType _persistedType = ScriptType.Unknown;
 		protected DateTime _persistedLastExecHttp = DateTime.MinValue;
 		protected DateTime _persistedLastExecAnonHttp = DateTime.MinValue;
 		protected string _persistedSourceCode = string.Empty;
@@ -450,7 +450,7 @@ namespace ZenreTix.CRM.Rows
 		protected string _currentUniqueIdentifier = string.Empty;
 		protected DateTime _currentRegistered = DateTime.MinValue;
 		protected DateTime _currentUpdated = DateTime.MinValue;
-		protected ScriptType _currentType = ScriptType.Asp;
+		protected ScriptType _currentType = ScriptType.Unknown;
 		protected DateTime _currentLastExecHttp = DateTime.MinValue;
 		protected DateTime _currentLastExecAnonHttp = DateTime.MinValue;
 		protected string _currentSourceCode = string.Empty;

@@ -554,7 +554,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			if (bSucceeded)
 			{
-				if (SqlType == SqlType.INSERT || SqlType == SqlType.IsUpdate)
+				if (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate)
 				{
 					_persistedLogDebugId = _currentLogDebugId;
 					_persistedInfo = _currentInfo;

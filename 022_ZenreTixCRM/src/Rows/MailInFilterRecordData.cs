@@ -21,7 +21,7 @@ namespace ZenreTix.CRM.Rows;
 public class MailInFilterRecordData
 {
 	public int MailInFilterId;
-	public MailboxType ServerType = MailboxType.Mail;
+	public MailboxType ServerType = MailboxType.Pop;
 	public string PopServer = string.Empty;
 	public string PopUser = string.Empty;
 	public string PopPassword = string.Empty;

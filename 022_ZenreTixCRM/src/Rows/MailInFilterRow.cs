@@ -216,7 +216,7 @@ namespace ZenreTix.CRM.Rows
         /// GetPersistedFieldValue and the current-field initialisers below, or a new row would
         /// start dirty or report wrong defaults.
         /// </summary>
-        protected MailboxType _persistedServerType = MailboxType.Pop3;
+        protected MailboxType _persistedServerType = MailboxType.Pop;
         protected string _persistedPopServer = string.Empty;
         protected string _persistedPopUser = string.Empty;
         protected string _persistedPopPassword = string.Empty;
@@ -243,7 +243,7 @@ namespace ZenreTix.CRM.Rows
         protected short _persistedAiTextAnalysis = 1;
         protected int _persistedTicketType;
         protected int _currentMailInFilterId;
-         protected MailboxType _currentServerType = MailboxType.Pop3;
+         protected MailboxType _currentServerType = MailboxType.Pop;
          protected string _currentPopServer = string.Empty;
          protected string _currentPopUser = string.Empty;
          protected string _currentPopPassword = string.Empty;
@@ -404,7 +404,7 @@ namespace ZenreTix.CRM.Rows
                     // caller cannot tell this apart from a real default, so
                     // IsPersistedFieldValueKnown must be asked first.
                     case "id": return _sentries.FieldRight(_tableInfo.MailInFilterId).CanDo(EFieldRight.Read) ? _persistedMailInFilterId : 0;
-                    case "servertype": return _sentries.FieldRight(_tableInfo.ServerType).CanDo(EFieldRight.Read) ? _persistedServerType : MailboxType.Pop3;
+                    case "servertype": return _sentries.FieldRight(_tableInfo.ServerType).CanDo(EFieldRight.Read) ? _persistedServerType : MailboxType.Pop;
                     case "popserver": return _sentries.FieldRight(_tableInfo.PopServer).CanDo(EFieldRight.Read) ? _persistedPopServer : string.Empty;
                     case "popuser": return _sentries.FieldRight(_tableInfo.PopUser).CanDo(EFieldRight.Read) ? _persistedPopUser : string.Empty;
                     case "poppassword": return _sentries.FieldRight(_tableInfo.PopPassword).CanDo(EFieldRight.Read) ? _persistedPopPassword : string.Empty;

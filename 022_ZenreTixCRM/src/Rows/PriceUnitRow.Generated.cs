@@ -620,7 +620,7 @@ namespace ZenreTix.CRM.Rows
 				// Persisted values are copied from current ones only after a successful insert or
 				// update, so a failed save keeps the row dirty and the same changes are sent again
 				// next time.
-				if (SqlType == SqlType.DefaultForNew ||
+				if (SqlType == SqlType.IsInsert ||
 					SqlType == SqlType.IsUpdate)
 				{
 					_persistedPriceUnitId = _currentPriceUnitId;

@@ -811,7 +811,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				// Persisted values are updated only for this SqlType state; for any other state
 				// they keep their old values.
-				if (SqlType == SqlType.DontKnow || SqlType == SqlType.IsUpdate)
+				if (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate)
 				{
 					_persistedProbId = _currentProbId;
 					_persistedName = _currentName;

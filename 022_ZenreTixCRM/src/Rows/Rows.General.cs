@@ -199,9 +199,9 @@ namespace ZenreTix.CRM.Rows {
                     case "year":
                         return ((Sentries.FieldRight(_tableInfo.Year).CanDo(EFieldRight.Read) ? this._persistedYear : 0));
                     case "entitytype":
-                        return ((Sentries.FieldRight(_tableInfo.EntityType).CanDo(EFieldRight.Read) ? this._persistedEntityType : TargetEntityType.Unknown));
+                        return ((Sentries.FieldRight(_tableInfo.EntityType).CanDo(EFieldRight.Read) ? this._persistedEntityType : TargetEntityType.None));
                     case "periodtype":
-                        return ((Sentries.FieldRight(_tableInfo.PeriodType).CanDo(EFieldRight.Read) ? this._persistedPeriodType : TargetPeriodType.Unknown));
+                        return ((Sentries.FieldRight(_tableInfo.PeriodType).CanDo(EFieldRight.Read) ? this._persistedPeriodType : TargetPeriodType.None));
                     case "registered":
                         return ((Sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? this._persistedRegistered : DateTime.MinValue));
                     case "registeredassociateid":
@@ -472,7 +472,7 @@ namespace ZenreTix.CRM.Rows {
         public virtual ZenreTix.Data.TargetEntityType EntityType {
             get {
                 if ((this.IsSaving == false) && !this.Sentries.FieldRight(this._tableInfo.EntityType).CanDo(EFieldRight.Read)) {
-                        return TargetEntityType.Unknown;
+                        return TargetEntityType.None;
                 }
                 return this._currentEntityType;
             }
@@ -487,7 +487,7 @@ namespace ZenreTix.CRM.Rows {
         public virtual ZenreTix.Data.TargetPeriodType PeriodType {
             get {
                 if ((this.IsSaving == false) && !this.Sentries.FieldRight(this._tableInfo.PeriodType).CanDo(EFieldRight.Read)) {
-                        return TargetPeriodType.Unknown;
+                        return TargetPeriodType.None;
                 }
                 return this._currentPeriodType;
             }

@@ -192,7 +192,7 @@ namespace ZenreTix.CRM.Rows
                     case "pressed":
                         return this._sentries.FieldRight(_tableInfo.Pressed).CanDo(EFieldRight.Read) ? this._persistedPressed : DateTime.MinValue;
                     case "linktype":
-                        return this._sentries.FieldRight(_tableInfo.LinkType).CanDo(EFieldRight.Read) ? this._persistedLinkType : ShipmentLinkType.NONE;
+                        return this._sentries.FieldRight(_tableInfo.LinkType).CanDo(EFieldRight.Read) ? this._persistedLinkType : ShipmentLinkType.Unknown;
                     case "page":
                         return this._sentries.FieldRight(_tableInfo.Page).CanDo(EFieldRight.Read) ? this._persistedPage : 0;
                     case "httpuseragent":
@@ -266,7 +266,7 @@ namespace ZenreTix.CRM.Rows
         /// <summary>
         /// Represents the persisted value of the SLinkCustomerStatical.LinkType field.
         /// </summary>
-        protected ShipmentLinkType _persistedLinkType = ShipmentLinkType.NONE;
+        protected ShipmentLinkType _persistedLinkType = ShipmentLinkType.Unknown;
 
         /// <summary>
         /// Represents the persisted value of the SLinkCustomerStatical.HttpUserAgent field.
@@ -296,7 +296,7 @@ namespace ZenreTix.CRM.Rows
         /// <summary>
         /// Represents the current value of the SLinkCustomerStatical.LinkType field.
         /// </summary>
-        protected ShipmentLinkType _currentLinkType = ShipmentLinkType.NONE;
+        protected ShipmentLinkType _currentLinkType = ShipmentLinkType.Unknown;
 
         /// <summary>
         /// Represents the current value of the SLinkCustomerStatical.HttpUserAgent field.
@@ -1112,7 +1112,7 @@ namespace ZenreTix.CRM.Rows
         /// <summary>
         /// Represents the persisted|current value of the SLinkCustomerStatical.LinkType field.
         /// </summary>
-        public ShipmentLinkType LinkType = ShipmentLinkType.NONE;
+        public ShipmentLinkType LinkType = ShipmentLinkType.Unknown;
 
         /// <summary>
         /// Represents the persisted|current value of the SLinkCustomerStatical.Page field.

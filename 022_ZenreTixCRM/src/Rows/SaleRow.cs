@@ -1018,11 +1018,11 @@ namespace ZenreTix.CRM.Rows {
         /// value returned is read back through the getter.
         /// </summary>
         public ZenreTix.Data.SaleDone ToggleCompleted() {
-            if (this.Done == SaleDone.Completed) {
-                this.Done = SaleDone.NotCompleted;
+            if (this.Done == SaleDone.Done) {
+                this.Done = SaleDone.NotDone;
             }
             else {
-                this.Done = SaleDone.Completed;
+                this.Done = SaleDone.Done;
             }
             return this.Done;
         }

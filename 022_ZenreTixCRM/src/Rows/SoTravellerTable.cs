@@ -46,7 +46,7 @@ namespace ZenreTix.CRM.Rows
 		/// <summary>Database type.</summary>
 		public short Databasetype         = 0;
 		/// <summary>Method of encrypting the communication.</summary>
-		public TravelEncryptionChild EncryptedComm  = TravelEncryptionChild.NotEncrypted;
+		public TravelEncryptionChild EncryptedComm  = TravelEncryptionChild.None;
 		/// <summary>Used to protect the database, default with DBMake.</summary>
 		public string DbTag               = string.Empty;
 		/// <summary>Default value for DBMake when creating return DB's.</summary>

@@ -168,7 +168,7 @@ namespace ZenreTix.CRM.Rows
         case "logwhen":
           return _sentries.FieldRight(_tableInfo.LogWhen).CanDo(EFieldRight.Read) ? this._persistedLogWhen : DateTime.MinValue;
         case "logaction":
-          return _sentries.FieldRight(_tableInfo.LogAction).CanDo(EFieldRight.Read) ? this._persistedLogAction : TicketLogAction.Unknown;
+          return _sentries.FieldRight(_tableInfo.LogAction).CanDo(EFieldRight.Read) ? this._persistedLogAction : TicketLogAction.No_Logging;
         case "description":
           if (!_sentries.FieldRight(_tableInfo.Description).CanDo(EFieldRight.Read))
             return string.Empty;
@@ -251,7 +251,7 @@ namespace ZenreTix.CRM.Rows
 /// <summary>
 /// Internal backing field to persist values.
 /// </summary>
-    protected TicketLogAction _persistedLogAction = TicketLogAction.Unknown;
+    protected TicketLogAction _persistedLogAction = TicketLogAction.No_Logging;
 /// <summary>
 /// Internal backing field to persist values.
 /// </summary>
@@ -266,7 +266,7 @@ namespace ZenreTix.CRM.Rows
     protected int _currentUserId = -1;
     protected int _currentCustomerId = -1;
     protected DateTime _currentLogWhen = DateTime.MinValue;
-    protected TicketLogAction _currentLogAction = TicketLogAction.Unknown;
+    protected TicketLogAction _currentLogAction = TicketLogAction.No_Logging;
     protected string _currentDescription = string.Empty;
     protected string _currentDetails = string.Empty;
 
@@ -947,7 +947,7 @@ namespace ZenreTix.CRM.Rows
     /// </summary>
     public DateTime LogWhen = DateTime.MinValue;
   
-    public TicketLogAction LogAction = TicketLogAction.Unknown;
+    public TicketLogAction LogAction = TicketLogAction.No_Logging;
   
     /// <summary>
     /// Description

@@ -72,7 +72,7 @@ namespace ZenreTix.CRM.Rows
         public string Author = string.Empty;
         public int OwnedBy = 1;
         public int Category = -1;
-        public TicketBaseStatus Status = TicketBaseStatus.NOFOLLOWUP;
+        public TicketBaseStatus Status = TicketBaseStatus.Active;
         public int TicketStatus = -1;
         public int CustId = -1;
         public int Priority = -1;
@@ -86,7 +86,7 @@ namespace ZenreTix.CRM.Rows
         public int FilterId = -1;
         public string DisplayFilter = string.Empty;
         public DateTime RepliedAt = DateTime.MinValue;
-        public TicketReadStatus ReadStatus = TicketReadStatus.UNKNOWN;
+        public TicketReadStatus ReadStatus = TicketReadStatus.Unknown;
         public DateTime Deadline = DateTime.MinValue;
         public string FilterAddress = string.Empty;
         public int DbiAgentId = -1;

@@ -142,7 +142,7 @@ namespace ZenreTix.CRM.Rows
 					case "workflowid": return _sentries.FieldRight(_tableInfo.WorkflowId).CanDo(EFieldRight.Read) ? 
 						(object)_persistedWorkflowId : 0;
 					case "status": return _sentries.FieldRight(_tableInfo.Status).CanDo(EFieldRight.Read) ? 
-						(object)_persistedStatus : WorkflowInstanceStatus.Waiting;
+						(object)_persistedStatus : WorkflowInstanceStatus.None;
 					case "personid": return _sentries.FieldRight(_tableInfo.PersonId).CanDo(EFieldRight.Read) ? 
 						(object)_persistedPersonId : 0;
 					case "contactid": return _sentries.FieldRight(_tableInfo.ContactId).CanDo(EFieldRight.Read) ? 
@@ -589,9 +589,8 @@ namespace ZenreTix.CRM.Rows
 			{
 				if (!IsSaving && !_sentries.FieldRight(_tableInfo.Status).CanDo(EFieldRight.Read))
 				{
-					// A hidden status reads as Waiting, which cannot be told apart from a real
-					// Waiting status.
-					return WorkflowInstanceStatus.Waiting;
+					// A hidden status reads as None.
+					return WorkflowInstanceStatus.None;
 				}
 				return _currentStatus;
 			}

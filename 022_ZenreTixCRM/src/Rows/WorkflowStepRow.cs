@@ -164,7 +164,7 @@ namespace ZenreTix.CRM.Rows
 						// value from a real zero.
 						return _sentries.FieldRight(_tableInfo.WorkflowStepId).CanDo(EFieldRight.Read) ? _persistedWorkflowStepId : 0;
 					case "steptype":
-						return _sentries.FieldRight(_tableInfo.StepType).CanDo(EFieldRight.Read) ? _persistedStepType : WorkflowStepType.Undefined;
+						return _sentries.FieldRight(_tableInfo.StepType).CanDo(EFieldRight.Read) ? _persistedStepType : WorkflowStepType.None;
 					case "settings":
 						if (!_sentries.FieldRight(_tableInfo.Settings).CanDo(EFieldRight.Read)) return string.Empty;
 					return _persistedSettings;
@@ -439,7 +439,7 @@ namespace ZenreTix.CRM.Rows
 				// While saving, the read check is skipped so the stored values are written back
 				// unchanged, rather than the Undefined or empty values a reader without rights
 				// would see.
-				if (!IsSaving && !_sentries.FieldRight(_tableInfo.StepType).CanDo(EFieldRight.Read)) return WorkflowStepType.Undefined;
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.StepType).CanDo(EFieldRight.Read)) return WorkflowStepType.None;
 				return this._currentStepType;
 			}
 			set {

@@ -384,7 +384,7 @@ namespace ZenreTix.CRM.Rows
                 // After a successful insert or update the current values become the persisted
                 // ones, which clears IsDirty and makes IsNew false once the key is not 0. Other
                 // SQL types and failed saves leave the pending edits intact.
-                if (SqlType == SqlType.InsertedNew || SqlType == SqlType.IsUpdate)
+                if (SqlType == SqlType.IsInsert || SqlType == SqlType.IsUpdate)
                 {
                     _persistedZiptocityId = _currentZiptocityId;
                     _persistedCountryId = _currentCountryId;

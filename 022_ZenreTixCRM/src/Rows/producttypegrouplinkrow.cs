@@ -730,7 +730,7 @@ namespace ZenreTix.CRM.Rows
 				// Persisted values are copied from current ones only after a successful insert or
 				// update; after a failure both sets are kept, so IsDirty stays true and the same
 				// changes can be sent again.
-				if(SqlType == SqlType_.Insert || SqlType == SqlType_.IsUpdate)
+				if(SqlType == SqlType_.IsInsert || SqlType == SqlType_.IsUpdate)
 				{
 					// The key is copied first in the same block, so IsNew turns false right after
 					// the first successful insert, once SetPrimaryKey has stored the new key.

@@ -67,7 +67,7 @@ namespace ZenreTix.CRM.Rows.Implementation
 			TextRow.CustomSearch search = new TextRow.CustomSearch();
 
 			search.Restriction =  search.TableInfo.OwnerId.Equal(S.Parameter(_currentUserpreferenceId)).And(
-				search.TableInfo.Type.Equal(S.Parameter((int)TextType.LongPreferenceValue)));
+				search.TableInfo.Type.Equal(S.Parameter((int)TextType.LongPreference)));
 
 
 			TextRow textRow = (TextRow)search;
@@ -94,7 +94,7 @@ namespace ZenreTix.CRM.Rows.Implementation
 				TextRow textRow = FetchTextRecord();
 
 				 textRow.OwnerId = _currentUserpreferenceId;
-                textRow.Type = ZenreTix.Data.TextType.LongPreferenceValue;
+                textRow.Type = ZenreTix.Data.TextType.LongPreference;
 				 textRow.Text = _longActualValue;
 
 				textRow.Save();
