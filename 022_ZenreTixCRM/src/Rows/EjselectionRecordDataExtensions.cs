@@ -80,7 +80,7 @@ namespace ZenreTix.CRM.Rows
             ins.FieldValuePairs.Add( ti.AccessLevel, Parameter( record.AccessLevel));
             // LeftMenu is a short, and this flag keeps it sent as a small int when the parameter
             // mode would otherwise widen it, matching the column type that FromRecord casts to.
-            ins.FieldValuePairs.Add( ti.LeftMenu, Parameter( record.LeftMenu, asSmallIntWhenInIntMode: true));
+            ins.FieldValuePairs.Add( ti.LeftMenu, Parameter( record.LeftMenu, true));
             ins.FieldValuePairs.Add( ti.Creator, Parameter( record.Creator));
             ins.FieldValuePairs.Add( ti.LastCount, Parameter( record.LastCount));
             ins.FieldValuePairs.Add( ti.ResultConfig, Parameter( record.ResultConfig));
@@ -101,7 +101,7 @@ namespace ZenreTix.CRM.Rows
             var cnt = records.Count( r => r.EjselectionId == 0);
             // One block of cnt ids is reserved, and the ids are assumed consecutive from nextId;
             // with no unassigned records the sequence is not touched and nextId stays unused.
-            var nextId = cnt > 0 ? await Sequence.GetNextAsync( ti, cnt: cnt, cancellationToken) : 0;
+            var nextId = cnt > 0 ? await Sequence.GetNextAsync( ti, cnt, cancellationToken) : 0;
 
             // The records are enumerated twice, once by Count and once here, so a lazy source must
             // yield the same records both times or ids will be skipped or reused.
@@ -124,7 +124,7 @@ namespace ZenreTix.CRM.Rows
                 ins.FieldValuePairs.Add( ti.SourceType, Parameter( record.SourceType));
                 ins.FieldValuePairs.Add( ti.SourceId, Parameter( record.SourceId));
                 ins.FieldValuePairs.Add( ti.AccessLevel, Parameter( record.AccessLevel));
-                ins.FieldValuePairs.Add( ti.LeftMenu, Parameter( record.LeftMenu, asSmallIntWhenInIntMode: true));
+                ins.FieldValuePairs.Add( ti.LeftMenu, Parameter( record.LeftMenu, true));
                 ins.FieldValuePairs.Add( ti.Creator, Parameter( record.Creator));
                 ins.FieldValuePairs.Add( ti.LastCount, Parameter( record.LastCount));
                 ins.FieldValuePairs.Add( ti.ResultConfig, Parameter( record.ResultConfig));

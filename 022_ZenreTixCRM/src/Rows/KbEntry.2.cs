@@ -100,7 +100,7 @@ public static class KbEntryRecordDataExtensions
         // A KbEntryId of 0 means "not yet assigned"; any other value, including negatives, is kept
         // as is. The id is written back into the record so the caller sees the value that was
         // inserted.
-        record.KbEntryId = record.KbEntryId is not 0 ? record.KbEntryId : await ti.GetNextAsync(cancellationToken);
+        record.KbEntryId = record.KbEntryId is not 0 ? record.KbEntryId : await ZenreTix.Data.Sequence.GetNextAsync(ti, cancellationToken);
         ins.FieldValuePairs.Add(ti.KbEntryId, S.Parameter(record.KbEntryId));
         ins.FieldValuePairs.Add(ti.CategoryId, S.Parameter(record.CategoryId));
         ins.FieldValuePairs.Add(ti.Title, S.Parameter(record.Title));
@@ -109,7 +109,7 @@ public static class KbEntryRecordDataExtensions
         ins.FieldValuePairs.Add(ti.Keywords, S.Parameter(record.Keywords));
         // AccessLevel and Status are passed as constants rather than bound values, unlike every
         // other column.
-        ins.FieldValuePairs.Add(ti.AccessLevel, S.Parameter(record.AccessLevel, isConstant: true));
+        ins.FieldValuePairs.Add(ti.AccessLevel, S.Parameter(record.AccessLevel, true));
         ins.FieldValuePairs.Add(ti.CreatedBy, S.Parameter(record.CreatedBy));
         ins.FieldValuePairs.Add(ti.SortOrder, S.Parameter(record.SortOrder));
         ins.FieldValuePairs.Add(ti.LastChanged, S.Parameter(record.LastChanged));
@@ -117,7 +117,7 @@ public static class KbEntryRecordDataExtensions
         ins.FieldValuePairs.Add(ti.Score, S.Parameter(record.Score));
         ins.FieldValuePairs.Add(ti.ScoreWeight, S.Parameter(record.ScoreWeight));
         ins.FieldValuePairs.Add(ti.Flags, S.Parameter(record.Flags));
-        ins.FieldValuePairs.Add(ti.Status, S.Parameter(record.Status, isConstant: true));
+        ins.FieldValuePairs.Add(ti.Status, S.Parameter(record.Status, true));
         ins.FieldValuePairs.Add(ti.ExpireDate, S.Parameter(record.ExpireDate));
         ins.FieldValuePairs.Add(ti.WorkflowPhase, S.Parameter(record.WorkflowPhase));
         ins.FieldValuePairs.Add(ti.DbiAgentId, S.Parameter(record.DbiAgentId));
@@ -141,7 +141,7 @@ public static class KbEntryRecordDataExtensions
         // Only records whose KbEntryId is 0 draw from the sequence, so the block requested is
         // exactly that size; e.g. five records with two zeros reserve two ids starting at firstId.
         // With no zeros, the sequence is not touched and firstId stays 0 unused.
-        var firstId = idsNeeded > 0 ? await ti.GetNextAsync(idsNeeded, cancellationToken) : 0;
+        var firstId = idsNeeded > 0 ? await ZenreTix.Data.Sequence.GetNextAsync(ti, idsNeeded, cancellationToken) : 0;
 
         foreach (var record in records)
         {
@@ -156,7 +156,7 @@ public static class KbEntryRecordDataExtensions
             ins.FieldValuePairs.Add(ti.Question, S.Parameter(record.Question));
             ins.FieldValuePairs.Add(ti.Answer, S.Parameter(record.Answer));
             ins.FieldValuePairs.Add(ti.Keywords, S.Parameter(record.Keywords));
-            ins.FieldValuePairs.Add(ti.AccessLevel, S.Parameter(record.AccessLevel, isConstant: true));
+            ins.FieldValuePairs.Add(ti.AccessLevel, S.Parameter(record.AccessLevel, true));
             ins.FieldValuePairs.Add(ti.CreatedBy, S.Parameter(record.CreatedBy));
             ins.FieldValuePairs.Add(ti.SortOrder, S.Parameter(record.SortOrder));
             ins.FieldValuePairs.Add(ti.LastChanged, S.Parameter(record.LastChanged));
@@ -164,7 +164,7 @@ public static class KbEntryRecordDataExtensions
             ins.FieldValuePairs.Add(ti.Score, S.Parameter(record.Score));
             ins.FieldValuePairs.Add(ti.ScoreWeight, S.Parameter(record.ScoreWeight));
             ins.FieldValuePairs.Add(ti.Flags, S.Parameter(record.Flags));
-            ins.FieldValuePairs.Add(ti.Status, S.Parameter(record.Status, isConstant: true));
+            ins.FieldValuePairs.Add(ti.Status, S.Parameter(record.Status, true));
             ins.FieldValuePairs.Add(ti.ExpireDate, S.Parameter(record.ExpireDate));
             ins.FieldValuePairs.Add(ti.WorkflowPhase, S.Parameter(record.WorkflowPhase));
             ins.FieldValuePairs.Add(ti.DbiAgentId, S.Parameter(record.DbiAgentId));

@@ -353,9 +353,9 @@ namespace ZenreTix.CRM.Rows
 				// rather than give a key.
 				switch (_nodeType)
 				{
-					case MDOListElementType.None:
-					case MDOListElementType.Variable:
-					case MDOListElementType.VariableKeepDuplicate:
+					case MDOListElementType.Item:
+					case MDOListElementType.Heading:
+					case MDOListElementType.HeadingLink:
 						return PriceUnitId;
 				}
 				throw new SoException("The nodetype was of the wrong type! Source: " + GetType().FullName, true);
@@ -620,7 +620,7 @@ namespace ZenreTix.CRM.Rows
 				// Persisted values are copied from current ones only after a successful insert or
 				// update, so a failed save keeps the row dirty and the same changes are sent again
 				// next time.
-				if (SqlType == SqlType.DefaultForNew ||
+				if (SqlType == SqlType.IsInsert ||
 					SqlType == SqlType.IsUpdate)
 				{
 					_persistedPriceUnitId = _currentPriceUnitId;
