@@ -856,6 +856,19 @@ namespace ZenreTix.Data
         ProductNoChange = 0x0100,
         Obs = 0x0200,
         ObsERPDuplicate = 0x0400,
+        // What the importer did with a row, as flags above the entity bits: None (no operation yet)
+        // up to UpdatePerson; OperationMask holds them all.
+        None = 0x00000000,
+        NotChecked = 0x00001000,
+        Add = 0x00002000,
+        Update = 0x00004000,
+        DidNotChange = 0x00008000,
+        Skipped = 0x00010000,
+        Duplicate = 0x00020000,
+        InsertPlanned = 0x00040000,
+        ParserError = 0x00080000,
+        UpdatePerson = 0x00100000,
+        OperationMask = NotChecked | Add | Update | DidNotChange | Skipped | Duplicate | InsertPlanned | ParserError | UpdatePerson,
     }
 
 
@@ -900,6 +913,7 @@ namespace ZenreTix.Data
         [EnumMember] MergeBlank = 2,
         [EnumMember] Replace = 3,
         [EnumMember] Skip = 4,
+        [EnumMember] ViewConflicts = 5,
     }
 
 
@@ -923,6 +937,7 @@ namespace ZenreTix.Data
         [EnumMember] AddItemToList = 1,
         [EnumMember] SetToDefault = 2,
         [EnumMember] SetToBlank = 3,
+        [EnumMember] Warn = 4,
     }
 
 

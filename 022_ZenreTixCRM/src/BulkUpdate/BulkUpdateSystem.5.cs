@@ -50,7 +50,7 @@ namespace ZenreTix.CRM.BulkUpdate
 						// The selected value is assigned as the raw string, with no parsing. Any
 						// operation name reaches this line, because this lambda does not look at
 						// Operation.
-						fieldValue.Category.Associate = fieldValueInfo.Parameter[0];
+						fieldValue.Category.Associate = fieldValueInfo.Values[0];
 					},
 			});
 			fieldValues.Add(new FieldValueInfo(FieldValueInfo.EKeyType.kStandard)
@@ -75,7 +75,7 @@ namespace ZenreTix.CRM.BulkUpdate
 					{
 						// Like the category entry, this writes Parameter[0] unparsed and ignores
 						// the operation name.
-						fieldValue.Business.Associate = fieldValueInfo.Parameter[0];
+						fieldValue.Business.Associate = fieldValueInfo.Values[0];
 					},
 			});
 
@@ -106,7 +106,7 @@ namespace ZenreTix.CRM.BulkUpdate
 							// parameter and OverflowException outside the Int32 range. For
 							// example, "12" sets 12 and "" throws. The same holds for the other
 							// integer dropdown fields below.
-							fieldValue.AssociateId = Int32.Parse(fieldValueInfo.Parameter[0]);
+							fieldValue.AssociateId = Int32.Parse(fieldValueInfo.Values[0]);
 						},
 				});
 
@@ -134,7 +134,7 @@ namespace ZenreTix.CRM.BulkUpdate
 						},
 					UpdateFunc = (fieldValue, fieldValueInfo) =>
 						{
-							fieldValue.SupportAssociateId = Int32.Parse(fieldValueInfo.Parameter[0]);
+							fieldValue.SupportAssociateId = Int32.Parse(fieldValueInfo.Values[0]);
 						},
 				});
 
@@ -158,7 +158,7 @@ namespace ZenreTix.CRM.BulkUpdate
 						},
 					UpdateFunc = (fieldValue, fieldValueInfo) =>
 						{
-							fieldValue.SupportPriorityId = Int32.Parse(fieldValueInfo.Parameter[0]);
+							fieldValue.SupportPriorityId = Int32.Parse(fieldValueInfo.Values[0]);
 						},
 				});
 			}
@@ -187,7 +187,7 @@ namespace ZenreTix.CRM.BulkUpdate
 						},
 					UpdateFunc = (fieldValue, fieldValueInfo) =>
 						{
-							fieldValue.SupportLanguageId = Int32.Parse(fieldValueInfo.Parameter[0]);
+							fieldValue.SupportLanguageId = Int32.Parse(fieldValueInfo.Values[0]);
 						},
 				});
 			}
@@ -214,10 +214,10 @@ namespace ZenreTix.CRM.BulkUpdate
 					{
 						// An operation other than the two listed matches no case, and the record
 						// is left unchanged.
-						switch(fieldValueInfo.Operation)
+						switch(fieldValueInfo.CurrentOperationType)
 						{
 							case "selectOne":
-								fieldValue.Position = Int32.Parse(fieldValueInfo.Parameter[0]);
+								fieldValue.Position = Int32.Parse(fieldValueInfo.Values[0]);
 								break;
 							case "clear":
 								// Clearing stores 0, not null. Code that reads Position sees 0
@@ -299,13 +299,13 @@ namespace ZenreTix.CRM.BulkUpdate
 				UpdateFunc = (fieldValue, fieldValueInfo) =>
 					{
 						// Only "set" is handled. Any other operation leaves NoMailings unchanged.
-						switch(fieldValueInfo.Operation)
+						switch(fieldValueInfo.CurrentOperationType)
 						{
 							case "set":
 								// Boolean.Parse accepts "true" or "false" in any letter case, with
 								// surrounding whitespace allowed. Any other text, including "1" or
 								// "", throws FormatException.
-								fieldValue.NoMailings = Boolean.Parse(fieldValueInfo.Parameter[0]);
+								fieldValue.NoMailings = Boolean.Parse(fieldValueInfo.Values[0]);
 								break;
 						}
 					}
@@ -337,10 +337,10 @@ namespace ZenreTix.CRM.BulkUpdate
 					UpdateFunc = (fieldValue, fieldValueInfo) =>
 						{
 							// Handles only "addItems". An unknown operation does nothing.
-							switch(fieldValueInfo.Operation)
+							switch(fieldValueInfo.CurrentOperationType)
 							{
 								case "addItems":
-									string intereststr = fieldValueInfo.Parameter[0];
+									string intereststr = fieldValueInfo.Values[0];
 									// An empty parameter is skipped, so no interest is added. A
 									// non-empty, non-numeric value still throws in Int32.Parse.
 									if(intereststr != "")
@@ -373,10 +373,10 @@ namespace ZenreTix.CRM.BulkUpdate
 						},
 					UpdateFunc = (fieldValue, fieldValueInfo) =>
 						{
-							switch(fieldValueInfo.Operation)
+							switch(fieldValueInfo.CurrentOperationType)
 							{
 								case "removeItems":
-									string intereststr = fieldValueInfo.Parameter[0];
+									string intereststr = fieldValueInfo.Values[0];
 									// As with adding, an empty string means "nothing chosen" and
 									// leaves the interests as they are.
 									if(intereststr != "")
@@ -408,10 +408,10 @@ namespace ZenreTix.CRM.BulkUpdate
 					},
 				UpdateFunc = (fieldValue, fieldValueInfo) =>
 					{
-						switch(fieldValueInfo.Operation)
+						switch(fieldValueInfo.CurrentOperationType)
 						{
 							case "addItems":
-								string subscriptionstr = fieldValueInfo.Parameter[0];
+								string subscriptionstr = fieldValueInfo.Values[0];
 								// An empty string skips the add. The number 100 goes as the second
 								// argument to ShipmentProposals.Add, the same constant used for
 								// interests.
@@ -443,10 +443,10 @@ namespace ZenreTix.CRM.BulkUpdate
 					},
 				UpdateFunc = (fieldValue, fieldValueInfo) =>
 					{
-						switch(fieldValueInfo.Operation)
+						switch(fieldValueInfo.CurrentOperationType)
 						{
 							case "removeItems":
-								string subscriptionstr = fieldValueInfo.Parameter[0];
+								string subscriptionstr = fieldValueInfo.Values[0];
 								// Removal is skipped on an empty parameter. Otherwise the parsed
 								// id is passed to Remove.
 								if(subscriptionstr != "")
@@ -485,19 +485,19 @@ namespace ZenreTix.CRM.BulkUpdate
 							// "add" reads two parameters, while "remove" reads only the first. An
 							// "add" request with fewer than two parameters throws when it reads
 							// Parameter[1].
-							switch(fieldValueInfo.Operation)
+							switch(fieldValueInfo.CurrentOperationType)
 							{
 								case "add":
 									// Both parameters are passed through as strings. Whether this
 									// adds or updates an entry is decided inside
 									// AddOrUpdateLegalBasisEntry.
-									fieldValue.AddOrUpdateLegalBasisEntry(fieldValueInfo.Parameter[0], fieldValueInfo.Parameter[1]);
+									fieldValue.AddOrUpdateLegalBasisEntry(fieldValueInfo.Values[0], fieldValueInfo.Values[1]);
 									break;
 
 								case "remove":
 									// Only Parameter[0] identifies the entry to remove. Any extra
 									// parameters are ignored.
-									fieldValue.RemoveLegalBasisEntry(fieldValueInfo.Parameter[0]);
+									fieldValue.RemoveLegalBasisEntry(fieldValueInfo.Values[0]);
 									break;
 							}
 						}
@@ -526,12 +526,12 @@ namespace ZenreTix.CRM.BulkUpdate
 					{
 						// In both branches DefaultMailingAddress ends up equal to OnMailList, so
 						// the two flags are kept in step by this field.
-						switch(fieldValueInfo.Operation)
+						switch(fieldValueInfo.CurrentOperationType)
 						{
 							case "check":
 								// The value comes from the parameter and is then copied, so "true"
 								// sets both flags to true.
-								fieldValue.OnMailList = Boolean.Parse(fieldValueInfo.Parameter[0]);
+								fieldValue.OnMailList = Boolean.Parse(fieldValueInfo.Values[0]);
 								fieldValue.DefaultMailingAddress = fieldValue.OnMailList;
 								break;
 							case "toggle":
@@ -567,12 +567,12 @@ namespace ZenreTix.CRM.BulkUpdate
 					},
 				UpdateFunc = (fieldValue, fieldValueInfo) =>
 					{
-						switch(fieldValueInfo.Operation)
+						switch(fieldValueInfo.CurrentOperationType)
 						{
 							case "set":
 								// Boolean.Parse applies the same rules as the no-mailings field,
 								// and any other text throws.
-								fieldValue.PersonRetired = Boolean.Parse(fieldValueInfo.Parameter[0]);
+								fieldValue.PersonRetired = Boolean.Parse(fieldValueInfo.Values[0]);
 								break;
 						}
 					}
@@ -733,15 +733,15 @@ namespace ZenreTix.CRM.BulkUpdate
 					{
 						// "set" and "clear" both update Birthday and Birthday2, so the pair never
 						// diverges through this field.
-						switch(fieldValueInfo.Operation)
+						switch(fieldValueInfo.CurrentOperationType)
 						{
 							case "set":
 								// Convert.ToDateTime parses with the current culture, so the same
 								// text can give different dates on differently configured servers.
 								// An unparseable value throws FormatException. The parameter is
 								// parsed twice, once for each property.
-								fieldValue.Birthday = Convert.ToDateTime(fieldValueInfo.Parameter[0]);
-								fieldValue.Birthday2 = Convert.ToDateTime(fieldValueInfo.Parameter[0]);
+								fieldValue.Birthday = Convert.ToDateTime(fieldValueInfo.Values[0]);
+								fieldValue.Birthday2 = Convert.ToDateTime(fieldValueInfo.Values[0]);
 								break;
 							case "clear":
 								// Clearing stores null in both properties, unlike Position, which
@@ -773,7 +773,7 @@ namespace ZenreTix.CRM.BulkUpdate
 				UpdateFunc = (fieldValue, fieldValueInfo) =>
 					{
 						// Country is assigned the raw selected string, whatever the operation.
-						fieldValue.Country = fieldValueInfo.Parameter[0];
+						fieldValue.Country = fieldValueInfo.Values[0];
 					},
 			});
 
@@ -1165,7 +1165,7 @@ namespace ZenreTix.CRM.BulkUpdate
 				UpdateFunc = (fieldValue, fieldValueInfo) =>
 					{
 						// Only clearing is supported. No operation sets a new portrait.
-						switch(fieldValueInfo.Operation)
+						switch(fieldValueInfo.CurrentOperationType)
 						{
 							case "clear":
 								// Clearing stores -1, not 0.
@@ -1199,7 +1199,7 @@ namespace ZenreTix.CRM.BulkUpdate
 							},
 						UpdateFunc = (fieldValue, fieldValueInfo) =>
 						{
-							switch(fieldValueInfo.Operation)
+							switch(fieldValueInfo.CurrentOperationType)
 							{
 								case "set":
 									// The parameter is not read. Choosing "set" always

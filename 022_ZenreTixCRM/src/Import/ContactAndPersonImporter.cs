@@ -113,7 +113,7 @@ namespace ZenreTix.CRM.Import
 		public ImportItem[] DoImport(ImportItem[] rows, string[] columnDefs, bool saveForReal, string culture, bool isErpContact, bool isErpPerson, int connectionId, ErpActorType actorType, Action<List<ContactPersonIdItem>> contactAndPersonsInserted, Action<List<ContactPersonIdItem>> contactsAndPersonsUpdated, Action<List<string>> erpContactKeysToSync, Action<List<string>> erpPersonKeysToSync)
 		{
 			// When external persons are imported, contacts are never altered, only matched.
-			_duplicateContactAction = isErpPerson ? ImportDuplicateAction.Ignore : _duplicateContactAction;
+			_duplicateContactAction = isErpPerson ? ImportDuplicateAction.Skip : _duplicateContactAction;
 			foreach (ImportItem row in rows)
 			{
 				for (int j = 0; j < row.Values.Length; j++)
@@ -188,8 +188,8 @@ namespace ZenreTix.CRM.Import
 
 				_importListHelper = new ImportListHelper(rows, culture, saveForReal, _columnsDictionary);
 
-				var duplicateHelper = new DuplicateHelper(_columnsDictionary, _contactDuplicateMatch, _dupPersonMatch, _contactNameBlankAction, _duplicateContactAction == ImportDuplicateAction.AddNew,
-					_duplicatePersonAction == ImportDuplicateAction.AddNew, personEmailCounter, personMobileCounter);
+				var duplicateHelper = new DuplicateHelper(_columnsDictionary, _contactDuplicateMatch, _dupPersonMatch, _contactNameBlankAction, _duplicateContactAction == ImportDuplicateAction.Add,
+					_duplicatePersonAction == ImportDuplicateAction.Add, personEmailCounter, personMobileCounter);
 				// The duplicate helper fills the lookups with existing records before rows are
 				// enumerated. EnumerateRows depends on those entries to tell duplicates from new
 				// records.
@@ -445,7 +445,7 @@ namespace ZenreTix.CRM.Import
 						contactNameIsSetByFullname = true;
 					}
 					string contactKey = "";
-					contactKey = GetContactKey(contactDepartment, _columnsDictionary, row, _contactDuplicateMatch, contactName, _duplicateContactAction == ImportDuplicateAction.AddNew, isErpPerson);
+					contactKey = GetContactKey(contactDepartment, _columnsDictionary, row, _contactDuplicateMatch, contactName, _duplicateContactAction == ImportDuplicateAction.Add, isErpPerson);
 
 					bool contactIsOptional = false;
 					// With no contact key and contacts optional, the person is imported on its
@@ -460,7 +460,7 @@ namespace ZenreTix.CRM.Import
 					{
 						bool isDupContact = false;
 						bool contactChanged = false;
-						if (_duplicateContactAction == ImportDuplicateAction.AddNew)
+						if (_duplicateContactAction == ImportDuplicateAction.Add)
 						{
 							// Only continue if a contactname is entered.
 							if (String.IsNullOrEmpty(contactName))
@@ -510,11 +510,11 @@ namespace ZenreTix.CRM.Import
 								// database contact counts as a duplicate. The
 								// "FirstDuplicateAdded" marker sends later rows for the same key
 								// down the new-contact path.
-								if (!isErpContact || _duplicateContactAction == ImportDuplicateAction.Ignore || (potentialDuplicatedContact.ContainsKey(_contactTableInfo.ContactId.Name) && (int)potentialDuplicatedContact[_contactTableInfo.ContactId.Name] > 0 && !potentialDuplicatedContact.ContainsKey("FirstDuplicateAdded")))
+								if (!isErpContact || _duplicateContactAction == ImportDuplicateAction.Skip || (potentialDuplicatedContact.ContainsKey(_contactTableInfo.ContactId.Name) && (int)potentialDuplicatedContact[_contactTableInfo.ContactId.Name] > 0 && !potentialDuplicatedContact.ContainsKey("FirstDuplicateAdded")))
 								{
 									isDupContact = true;
 									contact = potentialDuplicatedContact;
-									if (!potentialDuplicatedContact.ContainsKey("FirstDuplicateAdded") && _duplicateContactAction != ImportDuplicateAction.Ignore)
+									if (!potentialDuplicatedContact.ContainsKey("FirstDuplicateAdded") && _duplicateContactAction != ImportDuplicateAction.Skip)
 									{
 										potentialDuplicatedContact.Add("FirstDuplicateAdded", new object());
 									}
@@ -557,13 +557,13 @@ namespace ZenreTix.CRM.Import
 									_contactLookup[contactKey] = contact;
 								}
 							}
-							else if (_duplicateContactAction == ImportDuplicateAction.UpdateExisting || _duplicateContactAction == ImportDuplicateAction.Merge)
+							else if (_duplicateContactAction == ImportDuplicateAction.MergeBlank || _duplicateContactAction == ImportDuplicateAction.Replace)
 							{
 								// Department and name are replaced on Merge, or on UpdateExisting
 								// only when the stored value is empty.
 								if (contactDepartment != "" && (string)contact[_contactTableInfo.Department.Name] != contactDepartment)
 								{
-									if (_duplicateContactAction == ImportDuplicateAction.Merge || (string)contact[_contactTableInfo.Department.Name] == "")
+									if (_duplicateContactAction == ImportDuplicateAction.Replace || (string)contact[_contactTableInfo.Department.Name] == "")
 									{
 										contact[_contactTableInfo.Department.Name] = contactDepartment;
 										AddContactFieldForUpdate(_contactTableInfo.Department);
@@ -574,7 +574,7 @@ namespace ZenreTix.CRM.Import
 								// overwrites a stored name. The owner's own contact keeps its
 								// name.
 								if (contactName != "" && (string)contact[_contactTableInfo.Name.Name] != contactName
-									&& (_duplicateContactAction == ImportDuplicateAction.Merge || (string)contact[_contactTableInfo.Name.Name] == "")
+									&& (_duplicateContactAction == ImportDuplicateAction.Replace || (string)contact[_contactTableInfo.Name.Name] == "")
 									&& (!contactNameIsSetByFullname || (string)contact[_contactTableInfo.Name.Name] == "")
 									&& (!contact.ContainsKey(_contactTableInfo.ContactId.Name) || !_importListHelper.IsContactOwnerContact((int)contact[_contactTableInfo.ContactId.Name])))
 								{
@@ -583,7 +583,7 @@ namespace ZenreTix.CRM.Import
 									contactChanged = true;
 								}
 							}
-							else if (_duplicateContactAction == ImportDuplicateAction.Ignore)
+							else if (_duplicateContactAction == ImportDuplicateAction.Skip)
 							{
 								row.Operation = ImportAction.DidNotChange;
 							}
@@ -595,7 +595,7 @@ namespace ZenreTix.CRM.Import
 								_contactInserted[contactKey] = true;
 								_contactLookup.Add(contactKey, contact);
 							}
-							if (!isDupContact || _duplicateContactAction != ImportDuplicateAction.Ignore)
+							if (!isDupContact || _duplicateContactAction != ImportDuplicateAction.Skip)
 							{
 								bool contactFieldsChanged = HandleContactFromDictionary(row, contact, isDupContact, saveForReal, contactChanged, culture, isErpContact, isErpPerson, connectionId, actorType, out changedPersonLookUpItem);
 								contactChanged |= contactFieldsChanged;
@@ -652,7 +652,7 @@ namespace ZenreTix.CRM.Import
 						bool isDupPerson = false;
 						// Under AddNew every named person is new. In a dry run the row stops here,
 						// after being flagged.
-						if (_duplicatePersonAction == ImportDuplicateAction.AddNew && (!string.IsNullOrEmpty(personFirstname) || !string.IsNullOrEmpty(personLastname)))
+						if (_duplicatePersonAction == ImportDuplicateAction.Add && (!string.IsNullOrEmpty(personFirstname) || !string.IsNullOrEmpty(personLastname)))
 						{
 							row.Operation |= ImportAction.Duplicate;
 							if (!saveForReal)
@@ -750,14 +750,14 @@ namespace ZenreTix.CRM.Import
 								isDupPerson = true;
 								switch (_duplicatePersonAction)
 								{
-									case ImportDuplicateAction.Merge:
-									case ImportDuplicateAction.UpdateExisting:
+									case ImportDuplicateAction.Replace:
+									case ImportDuplicateAction.MergeBlank:
 										newPerson = existingPerson;
 										break;
 									case ImportDuplicateAction.ViewConflicts:
 									default:
 										break;
-									case ImportDuplicateAction.Ignore:
+									case ImportDuplicateAction.Skip:
 										row.Operation |= ImportAction.Skipped;
 										break;
 								}
@@ -777,7 +777,7 @@ namespace ZenreTix.CRM.Import
 						}
 						if ((row.Operation & ImportAction.Skipped) != ImportAction.Skipped)
 						{
-							if (!isDupPerson || _duplicatePersonAction != ImportDuplicateAction.Ignore)
+							if (!isDupPerson || _duplicatePersonAction != ImportDuplicateAction.Skip)
 							{
 								bool personchanged = HandlePersonFromDictionary(row, newPerson, personFirstname, personMiddlename, personLastname, personnumber, isDupPerson, saveForReal, culture, connectionId, actorType, isErpPerson, contactIsOptional);
 								personchanged |= changedPersonLookUpItem;
@@ -897,7 +897,7 @@ namespace ZenreTix.CRM.Import
 		private bool HandlePersonFromDictionary(ImportItem importRow, Dictionary<string, object> newPerson, string firstname, string middlename, string lastname, string personNumber, bool isDupPerson, bool saveForReal, string culture, int connectionId, ErpActorType actorType, bool isErpPerson, bool isOrphan)
 		{
 
-			bool changed = SetStandardFieldsOnNewPerson(newPerson, firstname ?? "", middlename ?? "", lastname ?? "", personNumber ?? "", (_duplicatePersonAction == ImportDuplicateAction.AddNew || _duplicatePersonAction == ImportDuplicateAction.Merge), isDupPerson, _dupPersonMatch == ImportPersonDuplicateMatch.Name, _columnsDictionary.ContainsKey("person.fullname"));
+			bool changed = SetStandardFieldsOnNewPerson(newPerson, firstname ?? "", middlename ?? "", lastname ?? "", personNumber ?? "", (_duplicatePersonAction == ImportDuplicateAction.Add || _duplicatePersonAction == ImportDuplicateAction.Replace), isDupPerson, _dupPersonMatch == ImportPersonDuplicateMatch.Name, _columnsDictionary.ContainsKey("person.fullname"));
 			changed |= SetStringField(importRow, newPerson, "person.mrmrs", _duplicatePersonAction, isDupPerson, _personTableInfo.Mrmrs);
 			changed |= SetStringField(importRow, newPerson, "person.personnumber", _duplicatePersonAction, isDupPerson, _personTableInfo.PersonNumber);
 			changed |= SetStringField(importRow, newPerson, "person.title", _duplicatePersonAction, isDupPerson, _personTableInfo.Title);
@@ -968,41 +968,41 @@ namespace ZenreTix.CRM.Import
 				}
 				else
 				{
-					changed |= SaveEntityList("email", "email_address", _importUrlsEmail == ImportPhoneUrlsEmail.Overwrite, importRow, newPerson, "person.email", pos, saveForReal, _emailTableInfo.Rank, _emailTableInfo);
+					changed |= SaveEntityList("email", "email_address", _importUrlsEmail == ImportPhoneUrlsEmail.Replace, importRow, newPerson, "person.email", pos, saveForReal, _emailTableInfo.Rank, _emailTableInfo);
 				}
 
 			}
 			if (_columnsDictionary.TryGetValue("person.chat", out pos))
 			{
-				changed |= SaveEntityList("chat", "email_address", _importUrlsEmail == ImportPhoneUrlsEmail.Overwrite, importRow, newPerson, "person.chat", pos, saveForReal, _emailTableInfo.Rank, _emailTableInfo);
+				changed |= SaveEntityList("chat", "email_address", _importUrlsEmail == ImportPhoneUrlsEmail.Replace, importRow, newPerson, "person.chat", pos, saveForReal, _emailTableInfo.Rank, _emailTableInfo);
 			}
 			if (_columnsDictionary.TryGetValue("person.internetphones", out pos))
 			{
-				changed |= SaveEntityList("internetphone", "email_address", _importUrlsEmail == ImportPhoneUrlsEmail.Overwrite, importRow, newPerson, "person.internetphones", pos, saveForReal, _emailTableInfo.Rank, _emailTableInfo);
+				changed |= SaveEntityList("internetphone", "email_address", _importUrlsEmail == ImportPhoneUrlsEmail.Replace, importRow, newPerson, "person.internetphones", pos, saveForReal, _emailTableInfo.Rank, _emailTableInfo);
 			}
 			if (_columnsDictionary.TryGetValue("person.privatephones", out pos))
 			{
-				changed |= SaveEntityList("privatephone", "phone", _importPhones == ImportPhoneUrlsEmail.Overwrite, importRow, newPerson, "person.privatephones", pos, saveForReal, _phoneTableInfo.Rank, _phoneTableInfo);
+				changed |= SaveEntityList("privatephone", "phone", _importPhones == ImportPhoneUrlsEmail.Replace, importRow, newPerson, "person.privatephones", pos, saveForReal, _phoneTableInfo.Rank, _phoneTableInfo);
 			}
 			if (_columnsDictionary.TryGetValue("person.faxes", out pos))
 			{
-				changed |= SaveEntityList("fax", "phone", _importPhones == ImportPhoneUrlsEmail.Overwrite, importRow, newPerson, "person.faxes", pos, saveForReal, _phoneTableInfo.Rank, _phoneTableInfo);
+				changed |= SaveEntityList("fax", "phone", _importPhones == ImportPhoneUrlsEmail.Replace, importRow, newPerson, "person.faxes", pos, saveForReal, _phoneTableInfo.Rank, _phoneTableInfo);
 			}
 			if (_columnsDictionary.TryGetValue("person.other", out pos))
 			{
-				changed |= SaveEntityList("other", "phone", _importPhones == ImportPhoneUrlsEmail.Overwrite, importRow, newPerson, "person.other", pos, saveForReal, _phoneTableInfo.Rank, _phoneTableInfo);
+				changed |= SaveEntityList("other", "phone", _importPhones == ImportPhoneUrlsEmail.Replace, importRow, newPerson, "person.other", pos, saveForReal, _phoneTableInfo.Rank, _phoneTableInfo);
 			}
 			if (_columnsDictionary.TryGetValue("person.mobilephones", out pos))
 			{
-				changed |= SaveEntityList("mobilephone", "phone", _importPhones == ImportPhoneUrlsEmail.Overwrite, importRow, newPerson, "person.mobilephones", pos, saveForReal, _phoneTableInfo.Rank, _phoneTableInfo);
+				changed |= SaveEntityList("mobilephone", "phone", _importPhones == ImportPhoneUrlsEmail.Replace, importRow, newPerson, "person.mobilephones", pos, saveForReal, _phoneTableInfo.Rank, _phoneTableInfo);
 			}
 			if (_columnsDictionary.TryGetValue("person.officephones", out pos))
 			{
-				changed |= SaveEntityList("officephone", "phone", _importPhones == ImportPhoneUrlsEmail.Overwrite, importRow, newPerson, "person.officephones", pos, saveForReal, _phoneTableInfo.Rank, _phoneTableInfo);
+				changed |= SaveEntityList("officephone", "phone", _importPhones == ImportPhoneUrlsEmail.Replace, importRow, newPerson, "person.officephones", pos, saveForReal, _phoneTableInfo.Rank, _phoneTableInfo);
 			}
 			if (_columnsDictionary.TryGetValue("person.url", out pos))
 			{
-				changed |= SaveEntityList("url", "url_address", _importUrlsEmail == ImportPhoneUrlsEmail.Overwrite, importRow, newPerson, "person.url", pos, saveForReal, _urlTableInfo.Rank, _urlTableInfo);
+				changed |= SaveEntityList("url", "url_address", _importUrlsEmail == ImportPhoneUrlsEmail.Replace, importRow, newPerson, "person.url", pos, saveForReal, _urlTableInfo.Rank, _urlTableInfo);
 			}
 			if (_columnsDictionary.TryGetValue("person.info", out pos))
 			{
@@ -1241,19 +1241,19 @@ namespace ZenreTix.CRM.Import
 
 			if (_columnsDictionary.TryGetValue("contact.email", out pos))
 			{
-				contactChanged |= SaveEntityList("email", "email_address", _importUrlsEmail == ImportPhoneUrlsEmail.Overwrite, importRow, newContact, "contact.email", pos, saveForReal, _emailTableInfo.Rank, _emailTableInfo);
+				contactChanged |= SaveEntityList("email", "email_address", _importUrlsEmail == ImportPhoneUrlsEmail.Replace, importRow, newContact, "contact.email", pos, saveForReal, _emailTableInfo.Rank, _emailTableInfo);
 			}
 			if (_columnsDictionary.TryGetValue("contact.phone", out pos))
 			{
-				contactChanged |= SaveEntityList("phone", "phone", _importPhones == ImportPhoneUrlsEmail.Overwrite, importRow, newContact, "contact.phone", pos, saveForReal, _phoneTableInfo.Rank, _phoneTableInfo);
+				contactChanged |= SaveEntityList("phone", "phone", _importPhones == ImportPhoneUrlsEmail.Replace, importRow, newContact, "contact.phone", pos, saveForReal, _phoneTableInfo.Rank, _phoneTableInfo);
 			}
 			if (_columnsDictionary.TryGetValue("contact.fax", out pos))
 			{
-				contactChanged |= SaveEntityList("fax", "phone", _importPhones == ImportPhoneUrlsEmail.Overwrite, importRow, newContact, "contact.fax", pos, saveForReal, _phoneTableInfo.Rank, _phoneTableInfo);
+				contactChanged |= SaveEntityList("fax", "phone", _importPhones == ImportPhoneUrlsEmail.Replace, importRow, newContact, "contact.fax", pos, saveForReal, _phoneTableInfo.Rank, _phoneTableInfo);
 			}
 			if (_columnsDictionary.TryGetValue("contact.url", out pos))
 			{
-				contactChanged |= SaveEntityList("url", "url_address", _importUrlsEmail == ImportPhoneUrlsEmail.Overwrite, importRow, newContact, "contact.url", pos, saveForReal, _urlTableInfo.Rank, _urlTableInfo);
+				contactChanged |= SaveEntityList("url", "url_address", _importUrlsEmail == ImportPhoneUrlsEmail.Replace, importRow, newContact, "contact.url", pos, saveForReal, _urlTableInfo.Rank, _urlTableInfo);
 			}
 			if (_columnsDictionary.TryGetValue("contact.info", out pos))
 			{
@@ -1342,12 +1342,12 @@ namespace ZenreTix.CRM.Import
 			if ((pos = IsSetableField(listColumn, isDupContact, _duplicateContactAction, ((int)(newContact.ContainsKey(listField.Name) ? newContact[listField.Name] : 0) <= 0), importRow)) >= 0)
 			{
 				listId = _importListHelper.GetListIdForListAndValue(listName, importRow.Values[pos]);
-				if (listId <= 0 && newListItem == ImportNewListItem.Default)
+				if (listId <= 0 && newListItem == ImportNewListItem.SetToDefault)
 				{
 					listId = defaultListId;
 				}
 			}
-			else if (!_columnsDictionary.TryGetValue(listColumn, out pos) && newListItem == ImportNewListItem.Default && !isDupContact)
+			else if (!_columnsDictionary.TryGetValue(listColumn, out pos) && newListItem == ImportNewListItem.SetToDefault && !isDupContact)
 			{
 				listId = defaultListId;
 			}
@@ -1642,7 +1642,7 @@ namespace ZenreTix.CRM.Import
 
 				// In case of ImportListItemAddNewItems = Default and listItems are empty, the udefitem should nonetheless be inserted,
 				// even though the string is initialized to empty
-				bool forceEmptyListItems = (udefItem.ListTableId > 0 && _newUdListItems == ImportNewListItem.Default && !isDuplicate);
+				bool forceEmptyListItems = (udefItem.ListTableId > 0 && _newUdListItems == ImportNewListItem.SetToDefault && !isDuplicate);
 				if (!String.IsNullOrEmpty(originalUdefColValue) || forceEmptyListItems)
 				{
 					if (_columnsDictionary.TryGetValue(udefColumnName, out int udefImportPosition) || forceEmptyListItems)
@@ -1696,7 +1696,7 @@ namespace ZenreTix.CRM.Import
 							}
 							else
 							{
-								if (_newUdListItems == ImportNewListItem.Default)
+								if (_newUdListItems == ImportNewListItem.SetToDefault)
 								{
 									if (saveForReal)
 									{
@@ -1897,7 +1897,7 @@ namespace ZenreTix.CRM.Import
 
 			if (list.Count > 0)
 			{
-				if (importUrls == ImportPhoneUrlsEmail.Overwrite)
+				if (importUrls == ImportPhoneUrlsEmail.Replace)
 				{
 					urls.Clear();
 				}
@@ -1923,12 +1923,12 @@ namespace ZenreTix.CRM.Import
 				return false;
 			}
 
-			if (importUrlsEmail == ImportPhoneUrlsEmail.Overwrite)
+			if (importUrlsEmail == ImportPhoneUrlsEmail.Replace)
 			{
 				newPerson.Emails.Clear();
 			}
 
-			if (importUrlsEmail == ImportPhoneUrlsEmail.AddNew || importUrlsEmail == ImportPhoneUrlsEmail.Overwrite)
+			if (importUrlsEmail == ImportPhoneUrlsEmail.AddToList || importUrlsEmail == ImportPhoneUrlsEmail.Replace)
 			{
 
 				foreach (string email in personEmail)
@@ -2025,7 +2025,7 @@ namespace ZenreTix.CRM.Import
 					// Without an external person key, a null entry or the Ignore action, the first
 					// hit is taken as the duplicate. With an external key, the loop instead marks
 					// the hit for the counter handling below.
-					if (String.IsNullOrEmpty(erpPersonKey) || foundDictionary == null || _duplicatePersonAction == ImportDuplicateAction.Ignore)
+					if (String.IsNullOrEmpty(erpPersonKey) || foundDictionary == null || _duplicatePersonAction == ImportDuplicateAction.Skip)
 					{
 						break;
 					}
@@ -2075,7 +2075,7 @@ namespace ZenreTix.CRM.Import
 				{
 					// && binds tighter than ||, so oldFieldIsEmpty limits only UpdateExisting and
 					// never Merge.
-					if (!isDuplicateEntity || (duplicateEntityAction == ImportDuplicateAction.Merge || duplicateEntityAction == ImportDuplicateAction.UpdateExisting && oldFieldIsEmpty))
+					if (!isDuplicateEntity || (duplicateEntityAction == ImportDuplicateAction.Replace || duplicateEntityAction == ImportDuplicateAction.MergeBlank && oldFieldIsEmpty))
 					{
 						return pos;
 					}

@@ -924,12 +924,12 @@ namespace ZenreTix.CRM.Import
                     // Finds the lookup entry that holds this entity id. Entries still null are
                     // skipped.
                     var start = entityLookup.Where(kvp => kvp.Value != null && kvp.Value.ContainsKey(keyName) && (int)kvp.Value[keyName] == entityId).Select(kvp => kvp.Value);
-                    if ((start.Any() && !isErpPerson) && isContact && entityDuplicateAction != ImportDuplicateAction.KeepBoth)
+                    if ((start.Any() && !isErpPerson) && isContact && entityDuplicateAction != ImportDuplicateAction.Add)
                     {
                         var removeKey = entityLookup.Where(kvp => kvp.Value != null && kvp.Value.ContainsKey(keyName) && (int)kvp.Value[keyName] == entityId).Select(kvp => kvp.Key);
                         entityLookup.Remove(removeKey.First());
                     }
-                    else if ((start.Any() && (isErpPerson && !isContact && entityDuplicateAction != ImportDuplicateAction.KeepBoth)))
+                    else if ((start.Any() && (isErpPerson && !isContact && entityDuplicateAction != ImportDuplicateAction.Add)))
                     {
                         var removeKey = entityLookup.Where(kvp => kvp.Value != null && kvp.Value.ContainsKey(keyName) && (int)kvp.Value[keyName] == entityId).Select(kvp => kvp.Key);
                         entityLookup.Remove(removeKey.First());

@@ -244,11 +244,11 @@ namespace ZenreTix.CRM.Import
                     // New entries are only created or simulated when the setting for this list is
                     // Add; otherwise both flags are false and an unknown value is only looked up.
                     // A real save creates the entry, a dry run only simulates adding it.
-                    this.ResolveListItem(ctInterestPosItem, "contint", item, this._newInterestItems != ImportNewListItem.Add ? false : _saveForReal, this._newInterestItems != ImportNewListItem.Add ? false : !_saveForReal);
+                    this.ResolveListItem(ctInterestPosItem, "contint", item, this._newInterestItems != ImportNewListItem.AddItemToList ? false : _saveForReal, this._newInterestItems != ImportNewListItem.AddItemToList ? false : !_saveForReal);
                 }
 
-                this.ResolveListItem(ctCategoryPos, "category", item, this._newCategoryItems != ImportNewListItem.Add ? false : _saveForReal, this._newCategoryItems != ImportNewListItem.Add ? false : !_saveForReal);
-                this.ResolveListItem(ctBusinessPos, "business", item, this._newBusinessItems != ImportNewListItem.Add ? false : _saveForReal, this._newBusinessItems != ImportNewListItem.Add ? false : !_saveForReal);
+                this.ResolveListItem(ctCategoryPos, "category", item, this._newCategoryItems != ImportNewListItem.AddItemToList ? false : _saveForReal, this._newCategoryItems != ImportNewListItem.AddItemToList ? false : !_saveForReal);
+                this.ResolveListItem(ctBusinessPos, "business", item, this._newBusinessItems != ImportNewListItem.AddItemToList ? false : _saveForReal, this._newBusinessItems != ImportNewListItem.AddItemToList ? false : !_saveForReal);
                 // Countries are never created by the import, only matched.
                 this.ResolveListItem(ctCountryPos, "country", item, false, false);
 
@@ -259,14 +259,14 @@ namespace ZenreTix.CRM.Import
 
                 foreach (int psInterestPosItem in psInterestPos)
                 {
-                    this.ResolveListItem(psInterestPosItem, "persint", item, this._newInterestItems != ImportNewListItem.Add ? false : _saveForReal, this._newInterestItems != ImportNewListItem.Add ? false : !_saveForReal);
+                    this.ResolveListItem(psInterestPosItem, "persint", item, this._newInterestItems != ImportNewListItem.AddItemToList ? false : _saveForReal, this._newInterestItems != ImportNewListItem.AddItemToList ? false : !_saveForReal);
                 }
 
                 // Contact and person columns share the "category" and "business" caches, so a
                 // value resolved for one is reused for the other without a second lookup.
-                this.ResolveListItem(psCategoryPos, "category", item, this._newCategoryItems != ImportNewListItem.Add ? false : _saveForReal, this._newCategoryItems != ImportNewListItem.Add ? false : !_saveForReal);
-                this.ResolveListItem(psBusinessPos, "business", item, this._newBusinessItems != ImportNewListItem.Add ? false : _saveForReal, this._newBusinessItems != ImportNewListItem.Add ? false : !_saveForReal);
-                this.ResolveListItem(psPositionPos, "perspos", item, this._newPositionItems != ImportNewListItem.Add ? false : _saveForReal, this._newPositionItems != ImportNewListItem.Add ? false : !_saveForReal);
+                this.ResolveListItem(psCategoryPos, "category", item, this._newCategoryItems != ImportNewListItem.AddItemToList ? false : _saveForReal, this._newCategoryItems != ImportNewListItem.AddItemToList ? false : !_saveForReal);
+                this.ResolveListItem(psBusinessPos, "business", item, this._newBusinessItems != ImportNewListItem.AddItemToList ? false : _saveForReal, this._newBusinessItems != ImportNewListItem.AddItemToList ? false : !_saveForReal);
+                this.ResolveListItem(psPositionPos, "perspos", item, this._newPositionItems != ImportNewListItem.AddItemToList ? false : _saveForReal, this._newPositionItems != ImportNewListItem.AddItemToList ? false : !_saveForReal);
                 this.ResolveListItem(psCountryPos, "country", item, false, false);
 
                 foreach (UDefFieldRow psUdefPosItem in this._personUdefRows.Keys)
@@ -289,21 +289,21 @@ namespace ZenreTix.CRM.Import
             {
                 foreach (ImportItem item in _items)
                 {
-                    this.ResolveListItem(psFamilyPos, "productfamily", item, this._newProductFamilyItem != ImportNewListItem.Add ? false : _saveForReal, this._newProductFamilyItem != ImportNewListItem.Add ? false : !_saveForReal);
+                    this.ResolveListItem(psFamilyPos, "productfamily", item, this._newProductFamilyItem != ImportNewListItem.AddItemToList ? false : _saveForReal, this._newProductFamilyItem != ImportNewListItem.AddItemToList ? false : !_saveForReal);
                 }
             }
             if (psCategoryPos != -1)
             {
                 foreach (ImportItem item in _items)
                 {
-                    this.ResolveListItem(psCategoryPos, "productcategory", item, this._newProductCategoryItem != ImportNewListItem.Add ? false : _saveForReal, this._newProductCategoryItem != ImportNewListItem.Add ? false : !_saveForReal);
+                    this.ResolveListItem(psCategoryPos, "productcategory", item, this._newProductCategoryItem != ImportNewListItem.AddItemToList ? false : _saveForReal, this._newProductCategoryItem != ImportNewListItem.AddItemToList ? false : !_saveForReal);
                 }
             }
             if (psTypePos != -1)
             {
                 foreach (ImportItem item in _items)
                 {
-                    this.ResolveListItem(psTypePos, "producttype", item, this._newProductTypeItem != ImportNewListItem.Add ? false : _saveForReal, this._newProductTypeItem != ImportNewListItem.Add ? false : !_saveForReal);
+                    this.ResolveListItem(psTypePos, "producttype", item, this._newProductTypeItem != ImportNewListItem.AddItemToList ? false : _saveForReal, this._newProductTypeItem != ImportNewListItem.AddItemToList ? false : !_saveForReal);
                 }
             }
         }
@@ -386,8 +386,8 @@ namespace ZenreTix.CRM.Import
                     // Only rows the user selected are actually written; unselected rows are still
                     // looked up so their values can resolve.
                     int listItemId = ListsHelper.FindCreateListItem(listName, item.Values[columnPos],
-                        _newUdListItems == ImportNewListItem.Add && _saveForReal && item.Selected,
-                        _newUdListItems == ImportNewListItem.Add && !_saveForReal,
+                        _newUdListItems == ImportNewListItem.AddItemToList && _saveForReal && item.Selected,
+                        _newUdListItems == ImportNewListItem.AddItemToList && !_saveForReal,
                         ref _mdoListCache,
                         _culture);
                     // Ids of zero or less mean not found or not created; these are left out of the

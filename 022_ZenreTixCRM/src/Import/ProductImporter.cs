@@ -111,7 +111,7 @@ namespace ZenreTix.CRM.Import
                 // resolves family, category and type values through this helper.
                 _importListHelper = new ImportListHelper(rows, culture, saveForReal, _columnsDictionary, true);
 
-                ProductDuplicateHelper duplicateHelper = new(_columnsDictionary, _duplicateMatch, _duplicateAction == ImportDuplicateAction.Insert);
+                ProductDuplicateHelper duplicateHelper = new(_columnsDictionary, _duplicateMatch, _duplicateAction == ImportDuplicateAction.Add);
                 // Fills the lookup, inserted and id dictionaries with existing products before
                 // EnumerateRows runs; EnumerateRows decides between insert and update only through
                 // these entries.
@@ -178,7 +178,7 @@ namespace ZenreTix.CRM.Import
                 // Unselected rows are skipped only in a real save; a dry run evaluates every row.
                 if (!importRow.Selected && saveForReal) // If all rows was imported
                 {
-                    importRow.Operation = ZenreTix.Data.ImportAction.Skip;
+                    importRow.Operation = ZenreTix.Data.ImportAction.Skipped;
                     continue;
                 }
 
@@ -205,7 +205,7 @@ namespace ZenreTix.CRM.Import
                 // In Insert mode every named row becomes a new product and duplicates are never
                 // checked. In a dry run the row is only marked as planned and no fields are
                 // evaluated.
-                if (_duplicateAction == ImportDuplicateAction.Insert && !string.IsNullOrEmpty(productName))
+                if (_duplicateAction == ImportDuplicateAction.Add && !string.IsNullOrEmpty(productName))
                 {
                     importRow.Operation |= ZenreTix.Data.ImportAction.InsertPlanned;
                     if (!saveForReal)
@@ -238,7 +238,7 @@ namespace ZenreTix.CRM.Import
                         // A new product is only inserted when it has a code
                         if (string.IsNullOrEmpty(code))
                         {
-                            importRow.Operation |= ZenreTix.Data.ImportAction.Skip;
+                            importRow.Operation |= ZenreTix.Data.ImportAction.Skipped;
                             continue;
                         }
 
@@ -256,32 +256,32 @@ namespace ZenreTix.CRM.Import
                         //Product already exists
                         switch (_duplicateAction)
                         {
-                            case ImportDuplicateAction.InsertUpdate:
+                            case ImportDuplicateAction.MergeBlank:
                                 newProduct = foundProduct;
                                 break;
 
-                            case ImportDuplicateAction.Replacement:
+                            case ImportDuplicateAction.Replace:
                                 // Already found the item so this should work
                                 newProduct = foundProduct;
                                 break;
 
                             // Cancel leaves newProduct null; the Skip flag stops any later use of
                             // it.
-                            case ImportDuplicateAction.Cancel:
-                                importRow.Operation |= ZenreTix.Data.ImportAction.Skip;
+                            case ImportDuplicateAction.Skip:
+                                importRow.Operation |= ZenreTix.Data.ImportAction.Skipped;
                                 break;
                         }
                     }
 
                     // Save the new product
-                    if ((importRow.Operation & ImportAction.Skip) != ImportAction.Skip && _productLookup[productKey] == null)
+                    if ((importRow.Operation & ImportAction.Skipped) != ImportAction.Skipped && _productLookup[productKey] == null)
                         _productLookup[productKey] = newProduct;
                 }
 
-                if ((importRow.Operation & ImportAction.Skip) != ImportAction.Skip)
+                if ((importRow.Operation & ImportAction.Skipped) != ImportAction.Skipped)
                 {
                     //do not update when row Data is invalid 
-                    if (!isDuplicate || _duplicateAction != ImportDuplicateAction.Cancel)
+                    if (!isDuplicate || _duplicateAction != ImportDuplicateAction.Skip)
                     {
                         bool parseFailed;
                         bool success = HandleProductFromDictionary(importRow, newProduct, productName, code, erpKey, isDuplicate, saveForReal, culture, pricelistId, out parseFailed);
@@ -298,12 +298,12 @@ namespace ZenreTix.CRM.Import
                         if (isDuplicate)
                         {
                             // A duplicate with no field changes is marked Skip, not Update.
-                            importRow.Operation |= success ? ZenreTix.Data.ImportAction.Update : ZenreTix.Data.ImportAction.Skip;                              
+                            importRow.Operation |= success ? ZenreTix.Data.ImportAction.Update : ZenreTix.Data.ImportAction.Skipped;                              
                         }
 
                         // This compares against Skip alone, so a row that has both Skip and other
                         // flags can still get ParserError.
-                        if (parseFailed && importRow.Operation != ImportAction.Skip) importRow.Operation |= ImportAction.ParserError;
+                        if (parseFailed && importRow.Operation != ImportAction.Skipped) importRow.Operation |= ImportAction.ParserError;
              
                     }
                 }
@@ -429,7 +429,7 @@ namespace ZenreTix.CRM.Import
 
             bool success = SetStandardFieldsOnNewProduct(newProduct, productName ?? "", 
                                                                     code ?? "", erpKey ?? "", 
-                                                                    _duplicateAction == ImportDuplicateAction.Insert || _duplicateAction == ImportDuplicateAction.Replacement, 
+                                                                    _duplicateAction == ImportDuplicateAction.Add || _duplicateAction == ImportDuplicateAction.Replace, 
                                                                     isDupPerson, matchName, matchCode);
             #region String fields
             success |= SetStringField(importRow, newProduct, "product.description", _duplicateAction, isDupPerson, _productTableInfo.Description);
@@ -608,8 +608,8 @@ namespace ZenreTix.CRM.Import
                 // InsertUpdate fills only fields that are empty, and any other action never
                 // touches a duplicate.
                 if (!isDuplicateEntity ||
-                        duplicateEntityAction == ImportDuplicateAction.Replacement ||
-                        (duplicateEntityAction == ImportDuplicateAction.InsertUpdate && oldFieldIsEmpty))
+                        duplicateEntityAction == ImportDuplicateAction.Replace ||
+                        (duplicateEntityAction == ImportDuplicateAction.MergeBlank && oldFieldIsEmpty))
                     return updateColumnIndex;
             }
             return -1;

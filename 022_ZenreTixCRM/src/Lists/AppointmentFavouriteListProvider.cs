@@ -43,7 +43,7 @@ namespace ZenreTix.CRM.Lists
             ((IArchiveProviderHasEntities)provider).SetDesiredEntities(new [] { CalendarRulesEntityNames.Appointment});
             ((IArchiveProviderHasColumns)provider).SetDesiredColumns(properties.ToArray());
 
-            foreach (ArchiveRow item in ((IArchiveProviderHasRows)provider).GetRows())
+            foreach (ArchiveRow item in ((IArchiveProviderHasRows)provider).GetRows(string.Empty))
             {
                 // Despite the variable name, this holds the appointment id. It is used to build an
                 // "{appointment_id=N}" tag.

@@ -43,7 +43,7 @@ namespace ZenreTix.CRM.Lists
             ((IArchiveProviderHasEntities)provider).SetDesiredEntities(new [] { DocumentRulesEntityNames.Document});
             ((IArchiveProviderHasColumns)provider).SetDesiredColumns(properties.ToArray());
 
-            foreach (ArchiveRow item in ((IArchiveProviderHasRows)provider).GetRows())
+            foreach (ArchiveRow item in ((IArchiveProviderHasRows)provider).GetRows(string.Empty))
             {
                 int documentId = CultureDataFormatter.ParseEncodedInt(item.ColumnData[DocumentProperties.DocumentId].DisplayValue);
                 SoListItem documentListItem = new SoListItem(

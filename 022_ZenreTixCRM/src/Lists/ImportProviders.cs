@@ -162,7 +162,7 @@ namespace ZenreTix.CRM.Lists
   }
 
   /// <summary>
-  /// Item ids are the enum values, so the selected id maps straight back to DuplicateMatchType.
+  /// Item ids are the enum values, so the selected id maps straight back to ImportContactDuplicateMatch.
   /// </summary>
   [MDOProviderPlugin("ImportContactDuplicateMatch")]
   public class ImportContactDuplicateMatchProvider : LiteralsOnlyBase
@@ -171,12 +171,12 @@ namespace ZenreTix.CRM.Lists
 
     protected override void AddItems()
     {
-      RawRootItems.Add(new SoListItem((int) DuplicateMatchType.Name,                 "[SR_IMPORT_NAME]"));
-      RawRootItems.Add(new SoListItem((int) DuplicateMatchType.NameAndDepartment,    "[SR_IMPORT_NAME_DEPARTMENT]"));
-      RawRootItems.Add(new SoListItem((int) DuplicateMatchType.AccountManagerNumber, "[SR_IMPORT_NUMBER]"));
-      RawRootItems.Add(new SoListItem((int) DuplicateMatchType.ContactCode,          "[SR_IMPORT_CODE]"));
-      RawRootItems.Add(new SoListItem((int) DuplicateMatchType.OrganizationNumber,   "[SR_IMPORT_ORGNR]"));
-      RawRootItems.Add(new SoListItem((int) DuplicateMatchType.ColumnIdentifier,     "[SR_ADMIN_IMPORT_COLUMN_ID]"));
+      RawRootItems.Add(new SoListItem((int) ImportContactDuplicateMatch.Name,                 "[SR_IMPORT_NAME]"));
+      RawRootItems.Add(new SoListItem((int) ImportContactDuplicateMatch.NameDepartment,    "[SR_IMPORT_NAME_DEPARTMENT]"));
+      RawRootItems.Add(new SoListItem((int) ImportContactDuplicateMatch.Number, "[SR_IMPORT_NUMBER]"));
+      RawRootItems.Add(new SoListItem((int) ImportContactDuplicateMatch.Code,          "[SR_IMPORT_CODE]"));
+      RawRootItems.Add(new SoListItem((int) ImportContactDuplicateMatch.OrgNr,   "[SR_IMPORT_ORGNR]"));
+      RawRootItems.Add(new SoListItem((int) ImportContactDuplicateMatch.Id,     "[SR_ADMIN_IMPORT_COLUMN_ID]"));
     }
   }
 
@@ -187,14 +187,14 @@ namespace ZenreTix.CRM.Lists
 
     protected override void AddItems()
     {
-      RawRootItems.Add(new SoListItem((int)ZenreTix.CRM.Data.BlankAction.UsePersonName,         "[SR_IMPORT_USE_PERSON_NAME]"));
-      RawRootItems.Add(new SoListItem((int)ZenreTix.CRM.Data.BlankAction.NoNewContacts,         "[SR_IMPORT_NO_NEW]"));
+      RawRootItems.Add(new SoListItem((int)ImportBlankAction.UsePersonName,         "[SR_IMPORT_USE_PERSON_NAME]"));
+      RawRootItems.Add(new SoListItem((int)ImportBlankAction.Skip,         "[SR_IMPORT_NO_NEW]"));
       // The option to allow a contact without a company appears only when the
       // MandatoryContactOnPerson preference is set to No; it defaults to Yes.
       if (ZenreTix.Data.SoPreference.GetInt("Functions", "MandatoryContactOnPerson",
                                   (int)BoolEnum.Yes) == (int)BoolEnum.No)
       {
-        RawRootItems.Add(new SoListItem((int)ZenreTix.CRM.Data.BlankAction.NoMandatoryContact,    "[SR_IMPORT_ALLOW_PERSON_WITHOUT_CONTACT]"));
+        RawRootItems.Add(new SoListItem((int)ImportBlankAction.ImportPersonWithoutContact,    "[SR_IMPORT_ALLOW_PERSON_WITHOUT_CONTACT]"));
       }
     }
   }
@@ -206,10 +206,10 @@ namespace ZenreTix.CRM.Lists
 
     protected override void AddItems()
     {
-      RawRootItems.Add(new SoListItem((int)ZenreTix.CRM.Data.DuplicateAction.Add,            "[SR_IMPORT_ADD]"));
-      RawRootItems.Add(new SoListItem((int)ZenreTix.CRM.Data.DuplicateAction.MergeNonBlank,  "[SR_IMPORT_MERGE_BLANK]"));
-      RawRootItems.Add(new SoListItem((int)ZenreTix.CRM.Data.DuplicateAction.ReplaceAll,     "[SR_IMPORT_REPLACE]"));
-      RawRootItems.Add(new SoListItem((int)ZenreTix.CRM.Data.DuplicateAction.Skip,           "[SR_IMPORT_SKIP]"));
+      RawRootItems.Add(new SoListItem((int)ImportDuplicateAction.Add,            "[SR_IMPORT_ADD]"));
+      RawRootItems.Add(new SoListItem((int)ImportDuplicateAction.MergeBlank,  "[SR_IMPORT_MERGE_BLANK]"));
+      RawRootItems.Add(new SoListItem((int)ImportDuplicateAction.Replace,     "[SR_IMPORT_REPLACE]"));
+      RawRootItems.Add(new SoListItem((int)ImportDuplicateAction.Skip,           "[SR_IMPORT_SKIP]"));
     }
   }
 
@@ -220,12 +220,12 @@ namespace ZenreTix.CRM.Lists
 
     protected override void AddItems()
     {
-      RawRootItems.Add(new SoListItem((int) PersonDuplicateMatchType.Name,            "[SR_IMPORT_NAME]"));
-      RawRootItems.Add(new SoListItem((int) PersonDuplicateMatchType.Email,           "[SR_IMPORT_EMAIL_ADDRESS]"));
-      RawRootItems.Add(new SoListItem((int) PersonDuplicateMatchType.MobilePhone,     "[SR_IMPORT_MOBILE_PHONE]"));
-      RawRootItems.Add(new SoListItem((int) PersonDuplicateMatchType.MemberNumber,    "[SR_IMPORT_NUMBER]"));
-      RawRootItems.Add(new SoListItem((int) PersonDuplicateMatchType.None,            "[SR_IMPORT_NONE]"));
-      RawRootItems.Add(new SoListItem((int) PersonDuplicateMatchType.ColumnIdentifier, "[SR_ADMIN_IMPORT_COLUMN_ID]"));
+      RawRootItems.Add(new SoListItem((int) ImportPersonDuplicateMatch.FullName,            "[SR_IMPORT_NAME]"));
+      RawRootItems.Add(new SoListItem((int) ImportPersonDuplicateMatch.EMailAddress,           "[SR_IMPORT_EMAIL_ADDRESS]"));
+      RawRootItems.Add(new SoListItem((int) ImportPersonDuplicateMatch.MobilePhone,     "[SR_IMPORT_MOBILE_PHONE]"));
+      RawRootItems.Add(new SoListItem((int) ImportPersonDuplicateMatch.Number,    "[SR_IMPORT_NUMBER]"));
+      RawRootItems.Add(new SoListItem((int) ImportPersonDuplicateMatch.None,            "[SR_IMPORT_NONE]"));
+      RawRootItems.Add(new SoListItem((int) ImportPersonDuplicateMatch.Id, "[SR_ADMIN_IMPORT_COLUMN_ID]"));
     }
   }
 
@@ -236,9 +236,9 @@ namespace ZenreTix.CRM.Lists
 
     protected override void AddItems()
     {
-      RawRootItems.Add(new SoListItem((int)ListItemAction.Add,          "[SR_IMPORT_ADD_ITEM]"));
-      RawRootItems.Add(new SoListItem((int)ListItemAction.UseDefault,   "[SR_IMPORT_SET_TO_DEFAULT]"));
-      RawRootItems.Add(new SoListItem((int)ListItemAction.Blank,        "[SR_IMPORT_SET_TO_BLANK]"));
+      RawRootItems.Add(new SoListItem((int)ImportNewListItem.AddItemToList,          "[SR_IMPORT_ADD_ITEM]"));
+      RawRootItems.Add(new SoListItem((int)ImportNewListItem.SetToDefault,   "[SR_IMPORT_SET_TO_DEFAULT]"));
+      RawRootItems.Add(new SoListItem((int)ImportNewListItem.SetToBlank,        "[SR_IMPORT_SET_TO_BLANK]"));
     }
   }
 
@@ -252,8 +252,8 @@ namespace ZenreTix.CRM.Lists
 
     protected override void AddItems()
     {
-      RawRootItems.Add(new SoListItem((int)ListItemAction.Add, "[SR_IMPORT_ADD_ITEM]"));
-      RawRootItems.Add(new SoListItem((int)ListItemAction.Blank, "[SR_IMPORT_SET_TO_BLANK]"));
+      RawRootItems.Add(new SoListItem((int)ImportNewListItem.AddItemToList, "[SR_IMPORT_ADD_ITEM]"));
+      RawRootItems.Add(new SoListItem((int)ImportNewListItem.SetToBlank, "[SR_IMPORT_SET_TO_BLANK]"));
     }
   }
 
@@ -264,9 +264,9 @@ namespace ZenreTix.CRM.Lists
 
     protected override void AddItems()
     {
-      RawRootItems.Add(new SoListItem((int)AddressAction.Add,            "[SR_IMPORT_ADD_TO_LIST]"));
-      RawRootItems.Add(new SoListItem((int)AddressAction.Replace,        "[SR_IMPORT_REPLACE]"));
-      RawRootItems.Add(new SoListItem((int)AddressAction.OnlyEmpty,      "[SR_IMPORT_IGNORE_KEEP_EXISTING]"));
+      RawRootItems.Add(new SoListItem((int)ImportPhoneUrlsEmail.AddToList,            "[SR_IMPORT_ADD_TO_LIST]"));
+      RawRootItems.Add(new SoListItem((int)ImportPhoneUrlsEmail.Replace,        "[SR_IMPORT_REPLACE]"));
+      RawRootItems.Add(new SoListItem((int)ImportPhoneUrlsEmail.Skip,      "[SR_IMPORT_IGNORE_KEEP_EXISTING]"));
     }
   }
 
@@ -277,8 +277,8 @@ namespace ZenreTix.CRM.Lists
 
     protected override void AddItems()
     {
-      RawRootItems.Add(new SoListItem((int)ZenreTix.CRM.Data.ProductListItemAction.Add, "[SR_IMPORT_ADD_ITEM]"));
-      RawRootItems.Add(new SoListItem((int)ZenreTix.CRM.Data.ProductListItemAction.Blank, "[SR_IMPORT_SET_TO_BLANK]"));
+      RawRootItems.Add(new SoListItem((int)ImportNewListItem.AddItemToList, "[SR_IMPORT_ADD_ITEM]"));
+      RawRootItems.Add(new SoListItem((int)ImportNewListItem.SetToBlank, "[SR_IMPORT_SET_TO_BLANK]"));
     }
   }
 
@@ -289,9 +289,9 @@ namespace ZenreTix.CRM.Lists
 
     protected override void AddItems()
     {
-      RawRootItems.Add(new SoListItem((int) DuplicateMatchType.Name,          "[SR_IMPORT_NAME]"));
-      RawRootItems.Add(new SoListItem((int) DuplicateMatchType.ProductCode,   "[SR_IMPORT_CODE]"));
-      RawRootItems.Add(new SoListItem((int) DuplicateMatchType.NameAndCode,   "[SR_IMPORT_NAMECODE]"));
+      RawRootItems.Add(new SoListItem((int) ImportProductDuplicateMatch.Name,          "[SR_IMPORT_NAME]"));
+      RawRootItems.Add(new SoListItem((int) ImportProductDuplicateMatch.Code,   "[SR_IMPORT_CODE]"));
+      RawRootItems.Add(new SoListItem((int) ImportProductDuplicateMatch.NameCode,   "[SR_IMPORT_NAMECODE]"));
     }
   }
 
@@ -306,9 +306,9 @@ namespace ZenreTix.CRM.Lists
 
     protected override void AddItems()
     {
-      RawRootItems.Add(new SoListItem((int)ZenreTix.CRM.Data.DuplicateAction.MergeNonBlank, "[SR_IMPORT_MERGE_BLANK]"));
-      RawRootItems.Add(new SoListItem((int)ZenreTix.CRM.Data.DuplicateAction.ReplaceAll, "[SR_IMPORT_REPLACE]"));
-      RawRootItems.Add(new SoListItem((int)ZenreTix.CRM.Data.DuplicateAction.Skip, "[SR_IMPORT_SKIP]"));
+      RawRootItems.Add(new SoListItem((int)ImportDuplicateAction.MergeBlank, "[SR_IMPORT_MERGE_BLANK]"));
+      RawRootItems.Add(new SoListItem((int)ImportDuplicateAction.Replace, "[SR_IMPORT_REPLACE]"));
+      RawRootItems.Add(new SoListItem((int)ImportDuplicateAction.Skip, "[SR_IMPORT_SKIP]"));
     }
   }
 }

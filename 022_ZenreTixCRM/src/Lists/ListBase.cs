@@ -393,6 +393,38 @@ namespace ZenreTix.CRM.Lists
         }
 
 		/// <summary>
+		/// The synchronous form of CreateListReaderAsync, for callers that load lists without awaiting.
+		/// </summary>
+		protected internal static SoDataReader CreateListReader(SoConnection con, PrivateSelect select, params Sentry[] sentries)
+        {
+            try
+            {
+                SoCommand command = con.CreateCommand();
+                command.SqlCommand = select;
+                foreach (Sentry sentry in sentries)
+                    command.Sentries.Add(sentry);
+                con.Open();
+
+                IgnoreSentryCheck ignoreSentryCheck = null;
+                if (select is ISentryIgnorable && (select as ISentryIgnorable).IsSentryIgnored)
+                    ignoreSentryCheck = command.Sentries.BeginIgnoreSentryCheck();
+                try
+                {
+                    return command.ExecuteReader();
+                }
+                finally
+                {
+                    if (ignoreSentryCheck != null)
+                        ignoreSentryCheck.Dispose();
+                }
+            }
+            catch (Exception ex)
+            {
+                throw new SoException("Failed to create list reader", ex);
+            }
+        }
+
+		/// <summary>
 		/// maxRows 0 means no row limit.
 		/// </summary>
 		protected static async Task<SoDataReader> CreateListReaderAsync(SoConnection con, PrivateSelect select, CancellationToken cancellationToken, params Sentry[] sentries)

@@ -42,7 +42,7 @@ namespace ZenreTix.CRM.Lists
             ((IArchiveProviderHasEntities)provider).SetDesiredEntities(new [] { MailingRulesEntityNames.Mailing});
             ((IArchiveProviderHasColumns)provider).SetDesiredColumns(properties.ToArray());
 
-            foreach (ArchiveRow item in ((IArchiveProviderHasRows)provider).GetRows())
+            foreach (ArchiveRow item in ((IArchiveProviderHasRows)provider).GetRows(string.Empty))
             {
                 int mailingId = CultureDataFormatter.ParseEncodedInt(item.ColumnData[MailingProperties.MailingId].DisplayValue);
                 SoListItem mailingListItem = new SoListItem(

@@ -43,7 +43,7 @@ namespace ZenreTix.CRM.Lists
             ((IArchiveProviderHasEntities)provider).SetDesiredEntities(new [] { ProjectRulesEntityNames.Project});
             ((IArchiveProviderHasColumns)provider).SetDesiredColumns(properties.ToArray());
 
-            foreach (ArchiveRow item in ((IArchiveProviderHasRows)provider).GetRows())
+            foreach (ArchiveRow item in ((IArchiveProviderHasRows)provider).GetRows(string.Empty))
             {
                 int projectId = CultureDataFormatter.ParseEncodedInt(item.ColumnData[ProjectProperties.ProjectId].DisplayValue);
                 SoListItem projectListItem = new SoListItem(

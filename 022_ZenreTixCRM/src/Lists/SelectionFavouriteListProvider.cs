@@ -57,7 +57,7 @@ namespace ZenreTix.CRM.Lists
             ((IArchiveProviderHasEntities)provider).SetDesiredEntities(new [] { SelectionRulesEntityNames.Selection});
             ((IArchiveProviderHasColumns)provider).SetDesiredColumns(properties.ToArray());
 
-            foreach (ArchiveRow item in ((IArchiveProviderHasRows)provider).GetRows())
+            foreach (ArchiveRow item in ((IArchiveProviderHasRows)provider).GetRows(string.Empty))
             {
                 int selectionId = CultureDataFormatter.ParseEncodedInt(item.ColumnData[SelectionProperties.SelectionId].DisplayValue);
                 SoListItem selectionListItem = new SoListItem(

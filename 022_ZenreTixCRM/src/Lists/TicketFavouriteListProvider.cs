@@ -48,7 +48,7 @@ namespace ZenreTix.CRM.Lists
             ((IArchiveProviderHasEntities)provider).SetDesiredEntities(new [] { TicketRulesEntityNames.Ticket});
             ((IArchiveProviderHasColumns)provider).SetDesiredColumns(properties.ToArray());
 
-            foreach (ArchiveRow item in ((IArchiveProviderHasRows)provider).GetRows())
+            foreach (ArchiveRow item in ((IArchiveProviderHasRows)provider).GetRows(string.Empty))
             {
                 int ticketId = CultureDataFormatter.ParseEncodedInt(item.ColumnData[TicketProperties.TicketId].DisplayValue);
                 string ticketName;

@@ -23,13 +23,13 @@ namespace ZenreTix.CRM.Lists
         {
           _typeToResource = new Dictionary<UDefFieldType, string>();
           _typeToResource[UDefFieldType.Number] = "[SR_UDEF_NUMBER]";
-          _typeToResource[UDefFieldType.TextShort] = "[SR_UDEF_TEXT_SHORT]";
-          _typeToResource[UDefFieldType.TextLong] = "[SR_UDEF_TEXT_LONG]";
+          _typeToResource[UDefFieldType.ShortText] = "[SR_UDEF_TEXT_SHORT]";
+          _typeToResource[UDefFieldType.LongText] = "[SR_UDEF_TEXT_LONG]";
           _typeToResource[UDefFieldType.Date] = "[SR_UDEF_DATE]";
-          _typeToResource[UDefFieldType.UnLimitedDate] = "[SR_UDEF_UNLIMITEDDATE]";
-          _typeToResource[UDefFieldType.CheckBox] = "[SR_UDEF_CHECKBOX]";
+          _typeToResource[UDefFieldType.UnlimitedDate] = "[SR_UDEF_UNLIMITEDDATE]";
+          _typeToResource[UDefFieldType.Checkbox] = "[SR_UDEF_CHECKBOX]";
           _typeToResource[UDefFieldType.List] = "[SR_UDEF_LIST]";
-          _typeToResource[UDefFieldType.Float] = "[SR_UDEF_FLOAT]";
+          _typeToResource[UDefFieldType.Decimal] = "[SR_UDEF_FLOAT]";
         }
         return _typeToResource;
       }
@@ -91,44 +91,44 @@ namespace ZenreTix.CRM.Lists
         if (fieldType == UDefFieldType.Number)
         {
           AddItemEvenIfNotAvailable(ownerTableId, UDefFieldType.Number);
-          AddItemIfAvailable(ownerTableId, UDefFieldType.TextShort);
-          AddItemIfAvailable(ownerTableId, UDefFieldType.Float);
+          AddItemIfAvailable(ownerTableId, UDefFieldType.ShortText);
+          AddItemIfAvailable(ownerTableId, UDefFieldType.Decimal);
         }
-        if (fieldType == UDefFieldType.TextShort)
+        if (fieldType == UDefFieldType.ShortText)
         {
           AddItemIfAvailable(ownerTableId, UDefFieldType.Number);
-          AddItemEvenIfNotAvailable(ownerTableId, UDefFieldType.TextShort);
+          AddItemEvenIfNotAvailable(ownerTableId, UDefFieldType.ShortText);
         }
-        if (fieldType == UDefFieldType.TextLong)
+        if (fieldType == UDefFieldType.LongText)
         {
-          AddItemEvenIfNotAvailable(ownerTableId, UDefFieldType.TextLong);
+          AddItemEvenIfNotAvailable(ownerTableId, UDefFieldType.LongText);
         }
         if (fieldType == UDefFieldType.Date)
         {
-          AddItemIfAvailable(ownerTableId, UDefFieldType.TextShort);
+          AddItemIfAvailable(ownerTableId, UDefFieldType.ShortText);
           AddItemEvenIfNotAvailable(ownerTableId, UDefFieldType.Date);
-          AddItemIfAvailable(ownerTableId, UDefFieldType.UnLimitedDate);
+          AddItemIfAvailable(ownerTableId, UDefFieldType.UnlimitedDate);
         }
-        if (fieldType == UDefFieldType.UnLimitedDate)
+        if (fieldType == UDefFieldType.UnlimitedDate)
         {
-          AddItemIfAvailable(ownerTableId, UDefFieldType.TextShort);
-          AddItemEvenIfNotAvailable(ownerTableId, UDefFieldType.UnLimitedDate);
+          AddItemIfAvailable(ownerTableId, UDefFieldType.ShortText);
+          AddItemEvenIfNotAvailable(ownerTableId, UDefFieldType.UnlimitedDate);
         }
-        if (fieldType == UDefFieldType.CheckBox)
+        if (fieldType == UDefFieldType.Checkbox)
         {
-          AddItemIfAvailable(ownerTableId, UDefFieldType.TextShort);
-          AddItemEvenIfNotAvailable(ownerTableId, UDefFieldType.CheckBox);
+          AddItemIfAvailable(ownerTableId, UDefFieldType.ShortText);
+          AddItemEvenIfNotAvailable(ownerTableId, UDefFieldType.Checkbox);
         }
         if (fieldType == UDefFieldType.List)
         {
-          AddItemIfAvailable(ownerTableId, UDefFieldType.TextShort);
+          AddItemIfAvailable(ownerTableId, UDefFieldType.ShortText);
           AddItemEvenIfNotAvailable(ownerTableId, UDefFieldType.List);
         }
-        if (fieldType == UDefFieldType.Float)
+        if (fieldType == UDefFieldType.Decimal)
         {
           AddItemIfAvailable(ownerTableId, UDefFieldType.Number);
-          AddItemIfAvailable(ownerTableId, UDefFieldType.TextShort);
-          AddItemEvenIfNotAvailable(ownerTableId, UDefFieldType.Float);
+          AddItemIfAvailable(ownerTableId, UDefFieldType.ShortText);
+          AddItemEvenIfNotAvailable(ownerTableId, UDefFieldType.Decimal);
         }
       }
     }

@@ -23,6 +23,8 @@ public sealed class ArchiveRestrictionInfo : ICloneable
     public const string MultiListDisplayValueSeparator = "; ";
     public const string UniqueKeyElementDelimiter = "|";
     public const string MissingValueMarker = "!novalue!"; // not a GUID and cannot be accidentally added afterwards
+    public const string RestrictionOperationEquals = "=";
+    public const string RestrictionOperationLike = "like";
 
     private string _name;
 
