@@ -166,14 +166,14 @@ namespace ZenreTix.CRM.Import
 				}
 
 				totalPersonsCount = rows.Length;
-				if (_dupPersonMatch == ImportPersonDuplicateMatch.Email)
+				if (_dupPersonMatch == ImportPersonDuplicateMatch.EMailAddress)
 				{
 					// Each row can give one person key per e-mail or mobile column, so the
 					// capacity is multiplied by the number of such columns. This is only a sizing
 					// hint.
 					totalPersonsCount *= personEmailCounter;
 				}
-				else if (_dupPersonMatch == ImportPersonDuplicateMatch.SkypeNumber)
+				else if (_dupPersonMatch == ImportPersonDuplicateMatch.MobilePhone)
 				{
 					totalPersonsCount *= personMobileCounter;
 				}
@@ -383,7 +383,7 @@ namespace ZenreTix.CRM.Import
 			TSRandom rand = new TSRandom(); // used for secondary key in contacts
 			// A contact is optional only when the preference does not require one, blanks are set
 			// to AddNew, and neither side is external.
-			bool optionalcontact = !BoolValue.ToBoolean(ZenreTix.Data.SoPreference.GetInt("Functions", "MandatoryContactOnPerson", 1)) && _contactNameBlankAction == ImportBlankAction.AddNew && !isErpPerson && !isErpContact;
+			bool optionalcontact = !Convert.ToBoolean(ZenreTix.Data.SoPreference.GetInt("Functions", "MandatoryContactOnPerson", 1)) && _contactNameBlankAction == ImportBlankAction.ImportPersonWithoutContact && !isErpPerson && !isErpContact;
 			List<Dictionary<string, object>> contactList = new List<Dictionary<string, object>>();
 
 			foreach (ImportItem row in rows)
@@ -439,7 +439,7 @@ namespace ZenreTix.CRM.Import
 					}
 
 					var contactNameIsSetByFullname = false;
-					if (String.IsNullOrEmpty(contactName) && _contactNameBlankAction == ImportBlankAction.UseFullName)
+					if (String.IsNullOrEmpty(contactName) && _contactNameBlankAction == ImportBlankAction.UsePersonName)
 					{
 						contactName = fullname;
 						contactNameIsSetByFullname = true;
@@ -897,7 +897,7 @@ namespace ZenreTix.CRM.Import
 		private bool HandlePersonFromDictionary(ImportItem importRow, Dictionary<string, object> newPerson, string firstname, string middlename, string lastname, string personNumber, bool isDupPerson, bool saveForReal, string culture, int connectionId, ErpActorType actorType, bool isErpPerson, bool isOrphan)
 		{
 
-			bool changed = SetStandardFieldsOnNewPerson(newPerson, firstname ?? "", middlename ?? "", lastname ?? "", personNumber ?? "", (_duplicatePersonAction == ImportDuplicateAction.Add || _duplicatePersonAction == ImportDuplicateAction.Replace), isDupPerson, _dupPersonMatch == ImportPersonDuplicateMatch.Name, _columnsDictionary.ContainsKey("person.fullname"));
+			bool changed = SetStandardFieldsOnNewPerson(newPerson, firstname ?? "", middlename ?? "", lastname ?? "", personNumber ?? "", (_duplicatePersonAction == ImportDuplicateAction.Add || _duplicatePersonAction == ImportDuplicateAction.Replace), isDupPerson, _dupPersonMatch == ImportPersonDuplicateMatch.FullName, _columnsDictionary.ContainsKey("person.fullname"));
 			changed |= SetStringField(importRow, newPerson, "person.mrmrs", _duplicatePersonAction, isDupPerson, _personTableInfo.Mrmrs);
 			changed |= SetStringField(importRow, newPerson, "person.personnumber", _duplicatePersonAction, isDupPerson, _personTableInfo.PersonNumber);
 			changed |= SetStringField(importRow, newPerson, "person.title", _duplicatePersonAction, isDupPerson, _personTableInfo.Title);
@@ -1713,14 +1713,14 @@ namespace ZenreTix.CRM.Import
 							{
 								object udefValue = null;
 								UDefFieldType dataFieldType = (UDefFieldType)udefItem.FieldType;
-								if (dataFieldType == UDefFieldType.Integer || dataFieldType == UDefFieldType.Numeric)
+								if (dataFieldType == UDefFieldType.Number || dataFieldType == UDefFieldType.Decimal)
 								{
 									// Integer fields are truncated from the parsed double, so
 									// "3.7" is stored as 3.
 									if (!Double.TryParse(originalUdefColValue, out double num)) continue;
-									udefValue = dataFieldType == UDefFieldType.Integer ? (int)num : num;
+									udefValue = dataFieldType == UDefFieldType.Number ? (int)num : num;
 								}
-								else if (dataFieldType == UDefFieldType.Date || dataFieldType == UDefFieldType.Time)
+								else if (dataFieldType == UDefFieldType.Date || dataFieldType == UDefFieldType.UnlimitedDate)
 								{
 									try
 									{
@@ -1732,7 +1732,7 @@ namespace ZenreTix.CRM.Import
 									}
 									if (String.IsNullOrEmpty(udefValue.ToString())) continue;
 								}
-								else if (dataFieldType == UDefFieldType.YesNo)
+								else if (dataFieldType == UDefFieldType.Checkbox)
 								{
 									if (!TryGetBoolValue(originalUdefColValue, out var boolResult)) continue; // cannot cast to bool, moving on..
 									udefValue = boolResult.ToString();
@@ -1830,19 +1830,19 @@ namespace ZenreTix.CRM.Import
 			{
 				key = CollectionOps.GetNamedValue(importRow.ExternalKey, "crmrecordidparent");
 			}
-			else if (contactDuplicateMatch == ImportContactDuplicateMatch.Standard)
+			else if (contactDuplicateMatch == ImportContactDuplicateMatch.Name)
 			{
 				key = contactName.Trim();
 			}
-			else if (contactDuplicateMatch == ImportContactDuplicateMatch.WithDepartment)
+			else if (contactDuplicateMatch == ImportContactDuplicateMatch.NameDepartment)
 			{
 				key = String.Format("{0},{1}", contactName.Trim(), contactDepartment.Trim());
 			}
-			else if (contactDuplicateMatch == ImportContactDuplicateMatch.CorporateIdentityNumber && columnsDictionary.TryGetValue("contact.number1", out int pos))
+			else if (contactDuplicateMatch == ImportContactDuplicateMatch.Code && columnsDictionary.TryGetValue("contact.number1", out int pos))
 			{
 				key = importRow.GetFieldValue(pos);
 			}
-			else if (contactDuplicateMatch == ImportContactDuplicateMatch.VATNumber && columnsDictionary.TryGetValue("contact.number2", out pos))
+			else if (contactDuplicateMatch == ImportContactDuplicateMatch.Number && columnsDictionary.TryGetValue("contact.number2", out pos))
 			{
 				key = importRow.GetFieldValue(pos);
 			}
@@ -1850,7 +1850,7 @@ namespace ZenreTix.CRM.Import
 			{
 				key = importRow.GetFieldValue(pos);
 			}
-			else if (contactDuplicateMatch == ImportContactDuplicateMatch.ID && columnsDictionary.TryGetValue("contact.id", out pos))
+			else if (contactDuplicateMatch == ImportContactDuplicateMatch.Id && columnsDictionary.TryGetValue("contact.id", out pos))
 			{
 				key = importRow.GetFieldValue(pos);
 			}
@@ -1963,14 +1963,14 @@ namespace ZenreTix.CRM.Import
 			Dictionary<string, object> foundDictionary = null;
 
 			List<string> swapPersonKeys = new List<string>();
-			if (String.Equals(dupPersonMatch.ToString(), ImportPersonDuplicateMatch.Name.ToString()))
+			if (String.Equals(dupPersonMatch.ToString(), ImportPersonDuplicateMatch.FullName.ToString()))
 			{
 				if (fullname != "")
 				{
 					swapPersonKeys.Add(String.Format("{0}:{1}", fullname, contactKey));
 				}
 			}
-			else if (String.Equals(dupPersonMatch.ToString(), ImportPersonDuplicateMatch.Email.ToString()))
+			else if (String.Equals(dupPersonMatch.ToString(), ImportPersonDuplicateMatch.EMailAddress.ToString()))
 			{
 				var personEmailToSort = new List<string>();
 				personEmail.ForEach(personEmailToSort.Add);
@@ -1985,7 +1985,7 @@ namespace ZenreTix.CRM.Import
 				}
 				swapPersonKeys.Add(pEmail + ":" + contactKey);
 			}
-			else if (String.Equals(dupPersonMatch.ToString(), ImportPersonDuplicateMatch.SkypeNumber.ToString()))
+			else if (String.Equals(dupPersonMatch.ToString(), ImportPersonDuplicateMatch.MobilePhone.ToString()))
 			{
 				var personPhoneToSort = new List<string>();
 				personPhone.ForEach(personPhoneToSort.Add);
@@ -1997,14 +1997,14 @@ namespace ZenreTix.CRM.Import
 				}
 				swapPersonKeys.Add(pPhone + ":" + contactKey);
 			}
-			else if (String.Equals(dupPersonMatch.ToString(), ImportPersonDuplicateMatch.SocialNumber.ToString()))
+			else if (String.Equals(dupPersonMatch.ToString(), ImportPersonDuplicateMatch.Number.ToString()))
 			{
 				if (personnumber != "")
 				{
 					swapPersonKeys.Add(String.Format("{0}:{1}", personnumber, contactKey));
 				}
 			}
-			else if (String.Equals(dupPersonMatch.ToString(), ImportPersonDuplicateMatch.ID.ToString()))
+			else if (String.Equals(dupPersonMatch.ToString(), ImportPersonDuplicateMatch.Id.ToString()))
 			{
 				if (personId != "")
 				{

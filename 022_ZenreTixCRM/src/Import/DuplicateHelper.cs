@@ -74,20 +74,20 @@ namespace ZenreTix.CRM.Import
             _emailPos = new int[countEmail];
             _phonePos = new int[countPhones];
 
-            _personFullnameMatch = dupPersonMatch == ImportPersonDuplicateMatch.MatchOnName;
-            _personEmailMatch = dupPersonMatch == ImportPersonDuplicateMatch.MatchOnEmail;
-            _personPhoneMatch = dupPersonMatch == ImportPersonDuplicateMatch.MatchOnPhone;
-            _personNumberMatch = dupPersonMatch == ImportPersonDuplicateMatch.MatchOnNumber;
-            _personSkipAll = dupPersonMatch == ImportPersonDuplicateMatch.MatchOnNone;
-            _personIdMatch = dupPersonMatch == ImportPersonDuplicateMatch.MatchOnPersonId;
+            _personFullnameMatch = dupPersonMatch == ImportPersonDuplicateMatch.FullName;
+            _personEmailMatch = dupPersonMatch == ImportPersonDuplicateMatch.EMailAddress;
+            _personPhoneMatch = dupPersonMatch == ImportPersonDuplicateMatch.MobilePhone;
+            _personNumberMatch = dupPersonMatch == ImportPersonDuplicateMatch.Number;
+            _personSkipAll = dupPersonMatch == ImportPersonDuplicateMatch.None;
+            _personIdMatch = dupPersonMatch == ImportPersonDuplicateMatch.Id;
 
-            _contactUsePersonName = contactNameBlankAction == ImportBlankAction.FillWithPersonName;
-            _contactNameMatch = contactMatch == ImportContactDuplicateMatch.MatchOnName;
-            _contactNameDepMatch = contactMatch == ImportContactDuplicateMatch.MatchOnSameNameDep;
-            _contactNumberMatch = contactMatch == ImportContactDuplicateMatch.MatchOnNumber;
-            _contactCodeMatch = contactMatch == ImportContactDuplicateMatch.MatchOnCode;
-            _contactOrgNrMatch = contactMatch == ImportContactDuplicateMatch.MatchOnOrgNr;
-            _contactIdMatch = contactMatch == ImportContactDuplicateMatch.MatchOnContactId;
+            _contactUsePersonName = contactNameBlankAction == ImportBlankAction.UsePersonName;
+            _contactNameMatch = contactMatch == ImportContactDuplicateMatch.Name;
+            _contactNameDepMatch = contactMatch == ImportContactDuplicateMatch.NameDepartment;
+            _contactNumberMatch = contactMatch == ImportContactDuplicateMatch.Number;
+            _contactCodeMatch = contactMatch == ImportContactDuplicateMatch.Code;
+            _contactOrgNrMatch = contactMatch == ImportContactDuplicateMatch.OrgNr;
+            _contactIdMatch = contactMatch == ImportContactDuplicateMatch.Id;
 
             SetupFieldPositions();
         }
@@ -141,7 +141,7 @@ namespace ZenreTix.CRM.Import
             // name aborts the row, and neither side is an ERP import. In this mode a row with no
             // contact key still goes on to the person search with an empty contact key. Existing
             // persons with contact id 0 can then match it.
-            bool lookForOrphan = (SoPreference.GetInt("Functions", "MandatoryContactOnPerson", 1) == 0) && _contactNameBlankAction == ImportBlankAction.Abort &&
+            bool lookForOrphan = (SoPreference.GetInt("Functions", "MandatoryContactOnPerson", 1) == 0) && _contactNameBlankAction == ImportBlankAction.ImportPersonWithoutContact &&
                                  !isErpPerson && !isErpContact;
 
             foreach (var importLine in importRows)
@@ -765,7 +765,7 @@ namespace ZenreTix.CRM.Import
                         select2.JoinRestriction.InnerJoin(pt.PersonId.Equal(phoneTableInfo.OwnerId));
                         select2.Restriction = phoneTableInfo.SearchPhoneNumber.In(emailPersonArguments.ToArray());
                         // Only mobile phone rows are matched, using the number in its search form.
-                        select2.RestrictionAnd(phoneTableInfo.PtypeIdx.Equal(S.Parameter(PhoneType.MobilePhone)));
+                        select2.RestrictionAnd(phoneTableInfo.PtypeIdx.Equal(S.Parameter(PhoneType.PersonMobile)));
 
                         using (QueryExecutionHelper filteredPeople = new QueryExecutionHelper(select2))
                         {
@@ -882,6 +882,55 @@ namespace ZenreTix.CRM.Import
             where T : TableRowBase
         {
             ResolveRelatedTable<T>(keyField, foreignKey, contactLookup, entityIdRestrictions, relationName, null, -1);
+        }
+
+        /// <summary>
+        /// Loads the rows of the foreign key's table that belong to the found entities, only those
+        /// whose typeField holds typeValue when a typeField is given, and stores them on each entity
+        /// under relationName, in rank order where the table has a rank.
+        /// </summary>
+        private void ResolveRelatedTable<T>(FieldInfo keyField, FieldInfo foreignKey, Dictionary<string, Dictionary<string, object>> contactLookup, List<Argument> entityIdRestrictions, string relationName, string typeField, int typeValue)
+            where T : TableRowBase
+        {
+            var relatedTableDataArray = new List<Dictionary<string, object>>();
+            TableInfo relatedTable = foreignKey.Parent;
+            Select selectRelatedTable = S.NewSelect("ResolveRelatedTable");
+            selectRelatedTable.ReturnFields.Add(relatedTable.All.ToArray());
+            FieldInfo rankField = relatedTable.FindField("rank");
+            if (rankField != null)
+            {
+                selectRelatedTable.OrderBy.Add(rankField);
+            }
+
+            Action<Restriction> processNext = restriction =>
+            {
+                selectRelatedTable.Restriction = typeField != null ? restriction.And(relatedTable.FindField(typeField).Equal(S.Parameter(typeValue))) : restriction;
+                using (var nextToProcess = new QueryExecutionHelper(selectRelatedTable))
+                {
+                    while (nextToProcess.Reader.Read())
+                    {
+                        relatedTableDataArray.Add(nextToProcess.Reader.ToDictionary());
+                    }
+                }
+            };
+
+            // At most 100 ids go into one IN(), as in ResolveUdefTableTable.
+            for (int rangeFrom = 0; rangeFrom < entityIdRestrictions.Count; rangeFrom += 100)
+            {
+                Argument[] args = entityIdRestrictions.GetRange(rangeFrom, Math.Min(100, entityIdRestrictions.Count - rangeFrom)).ToArray();
+                processNext(foreignKey.In(args));
+            }
+
+            foreach (string contactKey in contactLookup.Keys)
+            {
+                var contact = contactLookup[contactKey];
+                if (contact != null)
+                {
+                    Dictionary<string, object>[] tmpArr = relatedTableDataArray.Where(dict =>
+                            Convert.ToInt32(dict[foreignKey.Name]) == Convert.ToInt32(contact[keyField.Name])).ToArray();
+                    contact[relationName] = tmpArr;
+                }
+            }
         }
 
         /// <summary>
@@ -1003,11 +1052,11 @@ namespace ZenreTix.CRM.Import
         /// </summary>
         private void PutContactsInDictionary(Dictionary<string, Dictionary<string, object>> contactLookup, Dictionary<int, string> contactIdLookup, ContactRows cRows, List<Argument> contactIdRestrictions, bool isErpPerson)
         {
-            bool addName = _contactMatch == ImportContactDuplicateMatch.MatchOnName;
-            bool addSameName = _contactMatch == ImportContactDuplicateMatch.MatchOnSameNameDep;
-            bool addNumber = _contactMatch == ImportContactDuplicateMatch.MatchOnNumber;
-            bool addCode = _contactMatch == ImportContactDuplicateMatch.MatchOnCode;
-            bool idMatch = _contactMatch == ImportContactDuplicateMatch.MatchOnContactId;
+            bool addName = _contactMatch == ImportContactDuplicateMatch.Name;
+            bool addSameName = _contactMatch == ImportContactDuplicateMatch.NameDepartment;
+            bool addNumber = _contactMatch == ImportContactDuplicateMatch.Number;
+            bool addCode = _contactMatch == ImportContactDuplicateMatch.Code;
+            bool idMatch = _contactMatch == ImportContactDuplicateMatch.Id;
 
             foreach (ContactRow cRow in cRows)
             {

@@ -68,7 +68,7 @@ namespace ZenreTix.CRM.Import
                 columnData[transactionlogTableInfo.Tablenumber.Name] = importTable.TableNumber;
                 columnData[transactionlogTableInfo.TraveltransactionlogId.Name] = startTransactionLogSequenceId++;
                 columnData[transactionlogTableInfo.Ttime.Name] = DateTime.UtcNow;
-                columnData[transactionlogTableInfo.Type.Name] = TrlogTransType.Create;
+                columnData[transactionlogTableInfo.Type.Name] = TrlogTransType.Insert;
                 columnData[transactionlogTableInfo.AssociateId.Name] = SoContext.CurrentIdentity.AssociateId;
                 columnData[transactionlogTableInfo.Flags.Name] = (short)TrlogFlags.EndRecord;
                 columnData[transactionlogTableInfo.ApplicationId.Name] = 0;

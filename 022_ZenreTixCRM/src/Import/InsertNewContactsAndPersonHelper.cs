@@ -458,41 +458,41 @@ namespace ZenreTix.CRM.Import
                     // id stored on the entity, not startId.
                     startId++;
 
-                    ResolveEntityIdOnRelatedTable(entity, _personTableInfo, "email", emailTableInfo.PersonId, "type", (int)CommType.Email, null);
-                    ResolveEntityIdOnRelatedTable(entity, _personTableInfo, "chat", emailTableInfo.PersonId, "type", (int)CommType.Chat, null);
-                    ResolveEntityIdOnRelatedTable(entity, _personTableInfo, "internetphone", emailTableInfo.PersonId, "type", (int)CommType.InternetPhone, null);
+                    ResolveEntityIdOnRelatedTable(entity, _personTableInfo, "email", emailTableInfo.PersonId, "type", (int)EmailType.Email, null);
+                    ResolveEntityIdOnRelatedTable(entity, _personTableInfo, "chat", emailTableInfo.PersonId, "type", (int)EmailType.Chat, null);
+                    ResolveEntityIdOnRelatedTable(entity, _personTableInfo, "internetphone", emailTableInfo.PersonId, "type", (int)EmailType.VoiP, null);
 
                     // Sets the phone type and builds the search form of the number. Items without
                     // a Phone value get no search number.
-                    ResolveEntityIdOnRelatedTable(entity, _personTableInfo, "officephone", phoneTableInfo.OwnerId, "ptype_idx", (int)TelecomType.OfficePhone,
+                    ResolveEntityIdOnRelatedTable(entity, _personTableInfo, "officephone", phoneTableInfo.OwnerId, "ptype_idx", (int)PhoneType.PersonDirectPhone,
                         (foreignKeyEntity) =>
                         {
                             if (foreignKeyEntity.ContainsKey(phoneTableInfo.Phone.Name))
                                 foreignKeyEntity[phoneTableInfo.SearchPhoneNumber.Name] = GetFixedPhoneNumber(foreignKeyEntity[phoneTableInfo.Phone.Name].ToString());
                         }
                     );
-                    ResolveEntityIdOnRelatedTable(entity, _personTableInfo, "privatephone", phoneTableInfo.OwnerId, "ptype_idx", (int)TelecomType.PrivatePhone,
+                    ResolveEntityIdOnRelatedTable(entity, _personTableInfo, "privatephone", phoneTableInfo.OwnerId, "ptype_idx", (int)PhoneType.PersonPrivate,
                         (foreignKeyEntity) =>
                         {
                             if (foreignKeyEntity.ContainsKey(phoneTableInfo.Phone.Name))
                                 foreignKeyEntity[phoneTableInfo.SearchPhoneNumber.Name] = GetFixedPhoneNumber(foreignKeyEntity[phoneTableInfo.Phone.Name].ToString());
                         }
                     );
-                    ResolveEntityIdOnRelatedTable(entity, _personTableInfo, "mobilephone", phoneTableInfo.OwnerId, "ptype_idx", (int)TelecomType.MobilePhone,
+                    ResolveEntityIdOnRelatedTable(entity, _personTableInfo, "mobilephone", phoneTableInfo.OwnerId, "ptype_idx", (int)PhoneType.PersonMobile,
                         (foreignKeyEntity) =>
                         {
                             if (foreignKeyEntity.ContainsKey(phoneTableInfo.Phone.Name))
                                 foreignKeyEntity[phoneTableInfo.SearchPhoneNumber.Name] = GetFixedPhoneNumber(foreignKeyEntity[phoneTableInfo.Phone.Name].ToString()); 
                         }
                     );
-                    ResolveEntityIdOnRelatedTable(entity, _personTableInfo, "fax", phoneTableInfo.OwnerId, "ptype_idx", (int)TelecomType.OfficeFax,
+                    ResolveEntityIdOnRelatedTable(entity, _personTableInfo, "fax", phoneTableInfo.OwnerId, "ptype_idx", (int)PhoneType.PersonDirectFax,
                         (foreignKeyEntity) =>
                         {
                             if (foreignKeyEntity.ContainsKey(phoneTableInfo.Phone.Name))
                                 foreignKeyEntity[phoneTableInfo.SearchPhoneNumber.Name] = GetFixedPhoneNumber(foreignKeyEntity[phoneTableInfo.Phone.Name].ToString());
                         }
                     );
-                    ResolveEntityIdOnRelatedTable(entity, _personTableInfo, "other", phoneTableInfo.OwnerId, "ptype_idx", (int)TelecomType.OtherPhone,
+                    ResolveEntityIdOnRelatedTable(entity, _personTableInfo, "other", phoneTableInfo.OwnerId, "ptype_idx", (int)PhoneType.PersonPager,
                        (foreignKeyEntity) =>
                        {
                            if (foreignKeyEntity.ContainsKey(phoneTableInfo.Phone.Name))
@@ -502,7 +502,7 @@ namespace ZenreTix.CRM.Import
 
                     // Text items get the person text type. The TextId on the person is set further
                     // down from the reserved sequence.
-                    ResolveEntityIdOnRelatedTable(entity, _personTableInfo, "info", textTableInfo.OwnerId, "type", (int)TextType.Person, null);
+                    ResolveEntityIdOnRelatedTable(entity, _personTableInfo, "info", textTableInfo.OwnerId, "type", (int)TextType.PersonInfo, null);
 
                     ResolveEntityIdOnRelatedTable(entity, _personTableInfo, "address", addressTableInfo.OwnerId, "atype_idx", (int)AddressType.OfficeAddress, null);
 
@@ -795,18 +795,18 @@ namespace ZenreTix.CRM.Import
                     if (!entity.ContainsKey(_contactTableInfo.UpdatedCount.Name))
                         entity[_contactTableInfo.UpdatedCount.Name] = 0;
 
-                    ResolveEntityIdOnRelatedTable(entity, _contactTableInfo, "email", emailTableInfo.ContactId, "type", (int)CommType.Email, null);
+                    ResolveEntityIdOnRelatedTable(entity, _contactTableInfo, "email", emailTableInfo.ContactId, "type", (int)EmailType.Email, null);
 
                     // Company numbers get the plain phone and fax types, unlike the office,
                     // private and mobile types used for persons.
-                    ResolveEntityIdOnRelatedTable(entity, _contactTableInfo, "phone", phoneTableInfo.OwnerId, "ptype_idx", (int)TelecomType.Phone,
+                    ResolveEntityIdOnRelatedTable(entity, _contactTableInfo, "phone", phoneTableInfo.OwnerId, "ptype_idx", (int)PhoneType.ContactPhone,
                         (foreignKeyEntity) =>
                         {
                             if (foreignKeyEntity.ContainsKey(phoneTableInfo.Phone.Name))
                                 foreignKeyEntity[phoneTableInfo.SearchPhoneNumber.Name] = GetFixedPhoneNumber(foreignKeyEntity[phoneTableInfo.Phone.Name].ToString());
                         }
                     );
-                    ResolveEntityIdOnRelatedTable(entity, _contactTableInfo, "fax", phoneTableInfo.OwnerId, "ptype_idx", (int)TelecomType.Fax,
+                    ResolveEntityIdOnRelatedTable(entity, _contactTableInfo, "fax", phoneTableInfo.OwnerId, "ptype_idx", (int)PhoneType.ContactFax,
                         (foreignKeyEntity) =>
                         {
                             if (foreignKeyEntity.ContainsKey(phoneTableInfo.Phone.Name))
@@ -814,7 +814,7 @@ namespace ZenreTix.CRM.Import
                         }
                         );
 
-                    ResolveEntityIdOnRelatedTable(entity, _contactTableInfo, "info", textTableInfo.OwnerId, "type", (int)TextType.Contact, null);
+                    ResolveEntityIdOnRelatedTable(entity, _contactTableInfo, "info", textTableInfo.OwnerId, "type", (int)TextType.ContactInfo, null);
 
                     // Visit and postal addresses go to the same table and are told apart only by
                     // the address type set here.

@@ -67,8 +67,8 @@ namespace ZenreTix.CRM.Import
         /// Preference defaults are read once, when the helper is constructed, so a change made
         /// during an import is not seen by this instance.
         /// </summary>
-        protected readonly int _defaultBusinessId = SoPreference.GetInt("Defaults", "DefaultBusiness");
-        protected readonly int _defaultCategoryId = SoPreference.GetInt("Defaults", "DefaultCategory");
+        protected readonly int _defaultBusinessId = SoPreference.GetInt("Defaults", "DefaultBusiness", 0);
+        protected readonly int _defaultCategoryId = SoPreference.GetInt("Defaults", "DefaultCategory", 0);
         protected readonly int _defaultCountryId = SoPreference.GetInt("System", "OwnCountry", QuadaDor.GetCurrent().DatabaseCountryId);
 
         #endregion

@@ -24,8 +24,8 @@ namespace ZenreTix.CRM.Import
         //Object Product
         protected readonly ProductTableInfo _productTableInfo = TablesInfo.GetProductTableInfo();
 
-        protected readonly int _defaultBusinessId = SoPreference.GetInt("Defaults", "DefaultBusiness");
-        protected readonly int _defaultCategoryId = SoPreference.GetInt("Defaults", "DefaultCategory");
+        protected readonly int _defaultBusinessId = SoPreference.GetInt("Defaults", "DefaultBusiness", 0);
+        protected readonly int _defaultCategoryId = SoPreference.GetInt("Defaults", "DefaultCategory", 0);
         protected readonly int _defaultCountryId = SoPreference.GetInt("System", "OwnCountry", QuadaDor.GetCurrent().DatabaseCountryId);
 
         #endregion

@@ -38,10 +38,10 @@ namespace ZenreTix.CRM.Import
 
             // At most one of these flags is true. For any other match value, all are false and
             // GetDuplicates collects no arguments.
-            _productNameMatch = dupProductMatch == ImportProductDuplicateMatch.ProductName;
-            _productCodeMatch = dupProductMatch == ImportProductDuplicateMatch.ProductCode;
-            _productNameCodeMatch = dupProductMatch == ImportProductDuplicateMatch.ProductNameAndCode;
-            _productErpKeyMatch = dupProductMatch == ImportProductDuplicateMatch.ProductErpKey;
+            _productNameMatch = dupProductMatch == ImportProductDuplicateMatch.Name;
+            _productCodeMatch = dupProductMatch == ImportProductDuplicateMatch.Code;
+            _productNameCodeMatch = dupProductMatch == ImportProductDuplicateMatch.NameCode;
+            _productErpKeyMatch = dupProductMatch == ImportProductDuplicateMatch.ErpKey;
 
             SetupFieldPositions();
         }

@@ -424,8 +424,8 @@ namespace ZenreTix.CRM.Import
             // Fields used to match the duplicate are not overwritten by
             // SetStandardFieldsOnNewProduct. ERPProduct matching is recognised there because
             // neither of these two flags is set.
-            bool matchName = _duplicateMatch == ImportProductDuplicateMatch.Name || _duplicateMatch == ImportProductDuplicateMatch.NameAndCode;
-            bool matchCode = _duplicateMatch == ImportProductDuplicateMatch.Code || _duplicateMatch == ImportProductDuplicateMatch.NameAndCode;
+            bool matchName = _duplicateMatch == ImportProductDuplicateMatch.Name || _duplicateMatch == ImportProductDuplicateMatch.NameCode;
+            bool matchCode = _duplicateMatch == ImportProductDuplicateMatch.Code || _duplicateMatch == ImportProductDuplicateMatch.NameCode;
 
             bool success = SetStandardFieldsOnNewProduct(newProduct, productName ?? "", 
                                                                     code ?? "", erpKey ?? "", 
@@ -576,9 +576,9 @@ namespace ZenreTix.CRM.Import
                 productKey = productName.Trim();
             else if (dupPersonMatch == ImportProductDuplicateMatch.Code && !code.IsNullOrEmpty())
                 productKey = code.Trim();
-            else if (dupPersonMatch == ImportProductDuplicateMatch.ERPProduct && !erpKey.IsNullOrEmpty())
+            else if (dupPersonMatch == ImportProductDuplicateMatch.ErpKey && !erpKey.IsNullOrEmpty())
                 productKey = erpKey.Trim();
-            else if (dupPersonMatch == ImportProductDuplicateMatch.NameAndCode && !productName.IsNullOrEmpty() && !code.IsNullOrEmpty())
+            else if (dupPersonMatch == ImportProductDuplicateMatch.NameCode && !productName.IsNullOrEmpty() && !code.IsNullOrEmpty())
                 productKey = string.Format("{0},{1}", productName.Trim(), code.Trim());
 
             // If no key could be built, an empty key is returned and the caller skips the row.

@@ -16,7 +16,7 @@ namespace ZenreTix.CRM.Lists
     {
       foreach (UDefFieldRow udfi in GetUDefFieldRows(ExtraInfo, (udefType) => UdefHelper.GetAdminVersion(udefType)))
       {
-        RawRootItems.Add(new SoListItem(udfi.UDefFieldId, udfi.FieldLabel, UdefFieldTypeProvider.TypeToResource[udfi.FieldType], udfi.TabOrder, false, udfi.ProgId, 0, string.Empty, string.Empty, UdefFieldTypeProvider.TypeToResource[udfi.FieldType]));
+        RawRootItems.Add(new SoListItem(udfi.UDefFieldId, udfi.FieldLabel, UdefFieldTypeProvider.TypeToResource[(UDefFieldType)udfi.FieldType], udfi.TabOrder, false, udfi.ProgId, 0, string.Empty, string.Empty, UdefFieldTypeProvider.TypeToResource[(UDefFieldType)udfi.FieldType]));
       }
     }
   }

@@ -66,7 +66,7 @@ namespace ZenreTix.CRM.Lists
             query.RestrictionAnd(table.RecordType.Equal(S.Parameter(DocTmplType.Email)));
             if (!bothDirections)
             {
-                query.RestrictionAnd(table.Direction.Equal(S.Parameter(DocTmplDirection.Out)));
+                query.RestrictionAnd(table.Direction.Equal(S.Parameter(DocTmplDirection.Outgoing)));
             }
             // Only one extension filter applies, in this order: onlyHtml wins over onlySoMail,
             // which wins over the default of .htm or .somail; ignoreFileExtention skips all three.
@@ -122,7 +122,7 @@ namespace ZenreTix.CRM.Lists
             }
 
             DocTmplDirection docTmplDirection = (DocTmplDirection)row.GetValue("DIRECTION");
-            if (docTmplDirection != DocTmplDirection.Out && !bothDirections)
+            if (docTmplDirection != DocTmplDirection.Outgoing && !bothDirections)
             {
                 return "";
             }

@@ -34,7 +34,7 @@ namespace ZenreTix.CRM.Lists
             sql.ReturnFields.Add(_docTmplTableInfo.DocTmplId, _docTmplTableInfo.Name, _docTmplTableInfo.Tooltip, _docTmplTableInfo.RecordType, _docTmplTableInfo.Rank);
             sql.JoinRestriction.InnerJoin(_docTmplTableInfo.DocTmplId.Equal(docGroupLinkTableInfo.DocTmplId));
             sql.RestrictionAnd((_docTmplTableInfo.RecordType).Equal(S.Parameter(DocTmplType.Email)));
-            sql.RestrictionAnd(_docTmplTableInfo.Direction.Equal(S.Parameter(DocTmplDirection.Out)));
+            sql.RestrictionAnd(_docTmplTableInfo.Direction.Equal(S.Parameter(DocTmplDirection.Outgoing)));
             // With no groups at all the group filter is dropped, so every outgoing e-mail template
             // linked to any group shows.
             if (groups.Count > 0)

@@ -171,11 +171,11 @@ namespace ZenreTix.CRM.Lists
 
             // Person numbers of four types belong to the person, and the company's main phone
             // belongs to the contact.
-            sql.RestrictionAnd(_phoneTableInfo.OwnerId.Equal(personId).And(_phoneTableInfo.PtypeIdx.Equal(S.Parameter(PhoneType.Fax_Person))
-                .Or(_phoneTableInfo.PtypeIdx.Equal(S.Parameter(PhoneType.Mobile_Phone_Person)))
-                .Or(_phoneTableInfo.PtypeIdx.Equal(S.Parameter(PhoneType.Private_Phone_Person))
-                .Or(_phoneTableInfo.PtypeIdx.Equal(S.Parameter(PhoneType.Other_Person)))))
-                .Or(_phoneTableInfo.OwnerId.Equal(S.Parameter(contactId)).And(_phoneTableInfo.PtypeIdx.Equal(S.Parameter(PhoneType.Phone_Contact)))));
+            sql.RestrictionAnd(_phoneTableInfo.OwnerId.Equal(personId).And(_phoneTableInfo.PtypeIdx.Equal(S.Parameter(PhoneType.PersonDirectFax))
+                .Or(_phoneTableInfo.PtypeIdx.Equal(S.Parameter(PhoneType.PersonMobile)))
+                .Or(_phoneTableInfo.PtypeIdx.Equal(S.Parameter(PhoneType.PersonPrivate))
+                .Or(_phoneTableInfo.PtypeIdx.Equal(S.Parameter(PhoneType.PersonPager)))))
+                .Or(_phoneTableInfo.OwnerId.Equal(S.Parameter(contactId)).And(_phoneTableInfo.PtypeIdx.Equal(S.Parameter(PhoneType.ContactPhone)))));
 
         }
 
@@ -184,7 +184,7 @@ namespace ZenreTix.CRM.Lists
             PhoneType phoneType = (PhoneType)reader.GetInt32(_phoneTableInfo.PtypeIdx);
             // Company numbers use the company country; person numbers fall back to it when the
             // person has no country.
-            int countryId = (phoneType == PhoneType.Phone_Contact ? _companyCountryId : (_countryId > 0 ? _countryId : _companyCountryId));
+            int countryId = (phoneType == PhoneType.ContactPhone ? _companyCountryId : (_countryId > 0 ? _countryId : _companyCountryId));
             string styleHint = string.Empty;
             string value = reader.GetString(_phoneTableInfo.Phone);
             string formattedValue = PhoneFormatter.GetEntityElementValue(countryId, value);
@@ -199,23 +199,23 @@ namespace ZenreTix.CRM.Lists
 
             switch (phoneType)
             {
-                case PhoneType.Mobile_Phone_Person:
+                case PhoneType.PersonMobile:
                     externalData = "[SR_PERSON_MOBILE_PHONE_NUMBER]";
                     rank = 1;
                     break;
-                case PhoneType.Fax_Person:
+                case PhoneType.PersonDirectFax:
                     externalData = "[SR_PERSON_DIRECT_PHONE_NUMBER]";
                     rank = 2;
                     break;
-                case PhoneType.Private_Phone_Person:
+                case PhoneType.PersonPrivate:
                     externalData = "[SR_PERSON_PRIVATE_PHONE_NUMBER]";
                     rank = 3;
                     break;
-                case PhoneType.Phone_Contact:
+                case PhoneType.ContactPhone:
                     externalData = "[SR_CONTACT]";
                     rank += reader.GetInt16(_phoneTableInfo.Rank);
                     break;
-                case PhoneType.Other_Person:
+                case PhoneType.PersonPager:
                     externalData = "[SR_OTHER]";
                     rank = 4;
                     break;

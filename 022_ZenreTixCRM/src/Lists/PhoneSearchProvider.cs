@@ -65,7 +65,7 @@ namespace ZenreTix.CRM.Lists
                 _personContactTable = null;
             }
 
-            // Phone types at or above PhoneType.Person belong to persons and those below to
+            // Phone types at or above PhoneType.PersonDirectPhone belong to persons and those below to
             // contacts. The type condition in each join keeps a person id from matching a contact
             // with the same number.
             if (personsOnly)
@@ -73,12 +73,12 @@ namespace ZenreTix.CRM.Lists
                 // Inner joins narrow the rows to one owner kind. In the combined mode both joins
                 // are left outer, so each phone row finds its owner on one side and null on the
                 // other.
-                sql.JoinRestriction.InnerJoin(_phoneTable.OwnerId.Equal(_personTable.PersonId), _phoneTable.PtypeIdx.GreaterThanOrEqual(PhoneType.Person));
+                sql.JoinRestriction.InnerJoin(_phoneTable.OwnerId.Equal(_personTable.PersonId), _phoneTable.PtypeIdx.GreaterThanOrEqual(PhoneType.PersonDirectPhone));
                 sql.JoinRestriction.LeftOuterJoin(_personTable.ContactId.Equal(_personContactTable.ContactId));
             }
             else if (!contactsOnly)
             {
-                sql.JoinRestriction.LeftOuterJoin(_phoneTable.OwnerId.Equal(_personTable.PersonId), _phoneTable.PtypeIdx.GreaterThanOrEqual(PhoneType.Person));
+                sql.JoinRestriction.LeftOuterJoin(_phoneTable.OwnerId.Equal(_personTable.PersonId), _phoneTable.PtypeIdx.GreaterThanOrEqual(PhoneType.PersonDirectPhone));
                 sql.JoinRestriction.LeftOuterJoin(_personTable.ContactId.Equal(_personContactTable.ContactId));
             }
 
@@ -89,11 +89,11 @@ namespace ZenreTix.CRM.Lists
 
             if (contactsOnly)
             {
-                sql.JoinRestriction.InnerJoin(_phoneTable.OwnerId.Equal(_contactTable.ContactId), _phoneTable.PtypeIdx.LessThan(PhoneType.Person));
+                sql.JoinRestriction.InnerJoin(_phoneTable.OwnerId.Equal(_contactTable.ContactId), _phoneTable.PtypeIdx.LessThan(PhoneType.PersonDirectPhone));
             }
             else if (!personsOnly)
             {
-                sql.JoinRestriction.LeftOuterJoin(_phoneTable.OwnerId.Equal(_contactTable.ContactId), _phoneTable.PtypeIdx.LessThan(PhoneType.Person));
+                sql.JoinRestriction.LeftOuterJoin(_phoneTable.OwnerId.Equal(_contactTable.ContactId), _phoneTable.PtypeIdx.LessThan(PhoneType.PersonDirectPhone));
             }
 
             // Blank or whitespace-only input adds no restriction, so every phone row is returned.
@@ -121,7 +121,7 @@ namespace ZenreTix.CRM.Lists
             PhoneType phoneType = reader.GetEnum<PhoneType>(_phoneTable.PtypeIdx);
             string phone = reader.GetString(_phoneTable.Phone);
             int countryId = 0;
-            if (phoneType >= PhoneType.Person)
+            if (phoneType >= PhoneType.PersonDirectPhone)
             {
                 if (_personIds.Contains(ownerId))
                 {

@@ -18,6 +18,12 @@ namespace ZenreTix.CRM.Rows
         Heading,
         History,
         Root,
-        SubNode
+        SubNode,
+        Item,
+        SubItem,
+        HeadingLink,
+        Company,
+        Person,
+        Project
     }
 }
