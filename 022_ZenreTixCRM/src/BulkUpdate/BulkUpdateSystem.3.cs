@@ -985,7 +985,7 @@ public partial class BulkUpdateSystem
 		using MemoryStream memoryStream = new MemoryStream();
 		DataContractSerializer dataContractSerializer = new DataContractSerializer(typeof(FieldValueStorage));
 		dataContractSerializer.WriteObject(memoryStream, fvs);
-		return Encoding.UTF8.GetString(memoryStream.ToArray());
+		return global::System.Text.Encoding.UTF8.GetString(memoryStream.ToArray());
 	}
 
 	/// <summary>
@@ -996,7 +996,7 @@ public partial class BulkUpdateSystem
 	{
 		using (ms)
 		{
-			XmlDictionaryReader reader = XmlDictionaryReader.CreateTextReader(ms, Encoding.UTF8, new XmlDictionaryReaderQuotas(), null);
+			XmlDictionaryReader reader = XmlDictionaryReader.CreateTextReader(ms, global::System.Text.Encoding.UTF8, new XmlDictionaryReaderQuotas(), null);
 			DataContractSerializer dataContractSerializer = new DataContractSerializer(typeof(FieldValueStorage));
 			return (FieldValueStorage)dataContractSerializer.ReadObject(reader);
 		}

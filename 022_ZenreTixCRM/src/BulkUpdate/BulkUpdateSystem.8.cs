@@ -35,6 +35,11 @@ using Person = ZenreTix.CRM.Entities.Person;
 
 namespace ZenreTix.CRM.BulkUpdate
 {
+  using Contact = ZenreTix.CRM.Entities.Contact;
+  using Project = ZenreTix.CRM.Entities.Project;
+  using Sale = ZenreTix.CRM.Entities.Sale;
+  using Appointment = ZenreTix.CRM.Entities.Appointment;
+
   public partial class BulkUpdateSystem
   {
     #region Module public properties
@@ -406,9 +411,9 @@ namespace ZenreTix.CRM.BulkUpdate
           {
             DataContractJsonSerializer ser = new DataContractJsonSerializer(typeof(JobResultStorageItem));
             ser.WriteObject(ms, jobItem);
-            jsonData = Encoding.UTF8.GetString(ms.ToArray());
+            jsonData = global::System.Text.Encoding.UTF8.GetString(ms.ToArray());
           }
-          bo.BinaryData = new MemoryStream(Encoding.UTF8.GetBytes(jsonData));
+          bo.BinaryData = new MemoryStream(global::System.Text.Encoding.UTF8.GetBytes(jsonData));
           bo.Save();
           // The id is only known after Save, and it identifies the stored log row for later
           // lookup.

@@ -18,6 +18,9 @@ using ZenreTix.Data;
 
 namespace ZenreTix.CRM.BulkUpdate
 {
+    using Selection = ZenreTix.CRM.Entities.Selection;
+    using Document = ZenreTix.CRM.Entities.Document;
+
     public partial class BulkUpdateSystem
     {
         public partial class BackgroundJob : SoBackgroundWorker

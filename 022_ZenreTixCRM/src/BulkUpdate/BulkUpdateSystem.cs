@@ -21,6 +21,12 @@ using Person = ZenreTix.CRM.Entities.Person;
 
 namespace ZenreTix.CRM.BulkUpdate
 {
+    using Contact = ZenreTix.CRM.Entities.Contact;
+    using Project = ZenreTix.CRM.Entities.Project;
+    using Sale = ZenreTix.CRM.Entities.Sale;
+    using Appointment = ZenreTix.CRM.Entities.Appointment;
+    using Document = ZenreTix.CRM.Entities.Document;
+
     public partial class BulkUpdateSystem
     {
         public const string WithListSuffix = "WithList";
@@ -184,15 +190,15 @@ namespace ZenreTix.CRM.BulkUpdate
 
                         switch ((UDefFieldType)row.FieldType)
                         {
-                            case UDefFieldType.kString:
+                            case UDefFieldType.Number:
                                 fieldInfo.ControlInfos =
-                                                    new ControlInfo[] { new ControlInfo("int", new int[] { }) };
+                                                    new ControlInfo[] { new ControlInfo("int") };
                                 fieldInfo.OperationInfos =
                                     new OperationInfo[] {
                                                         new OperationInfo("set", "[SR_BULKUPDATE_OPERATION_SET]")};
                                 break;
-                            case UDefFieldType.kShortText:
-                            case UDefFieldType.kText:
+                            case UDefFieldType.ShortText:
+                            case UDefFieldType.LongText:
                                 {
                                     fieldInfo.ControlInfos =
                                                     new ControlInfo[] { new ControlInfo("string", row.TextLength) };
@@ -200,9 +206,9 @@ namespace ZenreTix.CRM.BulkUpdate
                                     break;
                                 }
 
-                            case UDefFieldType.kDate:
+                            case UDefFieldType.Date:
                                 fieldInfo.ControlInfos =
-                                                    new ControlInfo[] { new ControlInfo("date", new int[] { }) };
+                                                    new ControlInfo[] { new ControlInfo("date") };
                                 fieldInfo.OperationInfos =
                                     new OperationInfo[] {
                                                         new OperationInfo("set", "[SR_BULKUPDATE_OPERATION_SET]"),
@@ -210,9 +216,9 @@ namespace ZenreTix.CRM.BulkUpdate
                                     };
                                 break;
 
-                            case UDefFieldType.kDateWithNotSet:
+                            case UDefFieldType.UnlimitedDate:
                                 fieldInfo.ControlInfos =
-                                                    new ControlInfo[] { new ControlInfo("unlimitedDate", new int[] { }) };
+                                                    new ControlInfo[] { new ControlInfo("unlimitedDate") };
                                 fieldInfo.OperationInfos =
                                     new OperationInfo[] {
                                                         new OperationInfo("set", "[SR_BULKUPDATE_OPERATION_SET]"),
@@ -220,9 +226,9 @@ namespace ZenreTix.CRM.BulkUpdate
                                     };
                                 break;
 
-                            case UDefFieldType.kBoolean:
+                            case UDefFieldType.Checkbox:
                                 fieldInfo.ControlInfos =
-                                                    new ControlInfo[] { new ControlInfo("check", new int[] { }) };
+                                                    new ControlInfo[] { new ControlInfo("check") };
                                 fieldInfo.OperationInfos =
                                     new OperationInfo[] {
                                                                 new OperationInfo("check", "[SR_BULKUPDATE_OPERATION_CHECK]"),
@@ -230,7 +236,7 @@ namespace ZenreTix.CRM.BulkUpdate
                                     };
                                 break;
 
-                            case UDefFieldType.kPickList:
+                            case UDefFieldType.List:
                                 {
                                     // We want to be able to clear pick lists that are not mandatory, which requires the
                                     // option for an empty item to be added to itemlist.
@@ -241,8 +247,7 @@ namespace ZenreTix.CRM.BulkUpdate
                                     if (row.Mandatory > 0)
                                     {
                                         fieldInfo.ControlInfos =
-                                            new ControlInfo[] { new ControlInfo("dropdownlist",
-                                                                    new object[] { listName, null }) };
+                                            new ControlInfo[] { new ControlInfo("dropdownlist", listName, null) };
                                         fieldInfo.OperationInfos =
                                             new OperationInfo[] { new OperationInfo("selectOne", "[SR_BULKUPDATE_OPERATION_SELECTONE]") };
                                     }
@@ -253,8 +258,7 @@ namespace ZenreTix.CRM.BulkUpdate
                                         // list itself is referenced by its base name.
                                         string baseListName = listName.Replace("dropdownlist" + WithNoSelectionSuffix, "");
                                         fieldInfo.ControlInfos =
-                                            new ControlInfo[] { new ControlInfo("dropdownlist" + WithNoSelectionSuffix,
-                                                                    new object[] { baseListName, null })};
+                                            new ControlInfo[] { new ControlInfo("dropdownlist" + WithNoSelectionSuffix, baseListName, null)};
                                         fieldInfo.OperationInfos =
                                             new OperationInfo[] {
                                                 new OperationInfo("selectOne", "[SR_BULKUPDATE_OPERATION_SELECTONE]"),
@@ -264,10 +268,9 @@ namespace ZenreTix.CRM.BulkUpdate
                                     break;
                                 }
 
-                            case UDefFieldType.kMoney:
+                            case UDefFieldType.Decimal:
                                 fieldInfo.ControlInfos =
-                                                           new ControlInfo[] { new ControlInfo("decimal",
-                                                                                    new int[] { }) };
+                                                           new ControlInfo[] { new ControlInfo("decimal") };
                                 fieldInfo.OperationInfos =
                                     new OperationInfo[] {
                                         new OperationInfo("set", "[SR_BULKUPDATE_OPERATION_SET]")
@@ -280,7 +283,7 @@ namespace ZenreTix.CRM.BulkUpdate
                         // i_UdefType. Calling it with a model of another type throws
                         // InvalidCastException. A udef type not listed here leaves UpdateFunc
                         // unset.
-                        if (i_UdefType == UDefType.Company)
+                        if (i_UdefType == UDefType.Contact)
                         {
                             fieldInfo.UpdateFunc =
                                     (i_Model, i_FieldValueInfo) => ProcessUdefField(((Contact)i_Model).UdefHelper, i_FieldValueInfo);

@@ -1313,7 +1313,7 @@ namespace ZenreTix.CRM.Import
 			}
 
 			// udef values
-			contactChanged |= SaveUDef(newContact, importRow, isDupContact, _duplicateContactAction, saveForReal, culture, UDefType.Customer);
+			contactChanged |= SaveUDef(newContact, importRow, isDupContact, _duplicateContactAction, saveForReal, culture, UDefType.Contact);
 			if (isExternalContact & isDupContact)
 			{
 				AddErpKeyToExistingEntity(newContact, importRow, connectionId, actorType);
