@@ -467,14 +467,14 @@ namespace ZenreTix.CRM.BulkUpdate
             }
             // Read is checked before update, so a record that is both unreadable and not updatable
             // is only reported as unreadable.
-            if (resultItem.ReasonsWhy.Count == 0 && !contact.Row.Sentries.TableRight(contact.TableInfo).HasRead)
+            if (resultItem.ReasonsWhy.Count == 0 && !contact.Row.Sentries.TableRight(contact.TableInfo).CanDo(Security.ETableRight.Select))
             {
               resultItem.Description = "[SR_BULKUPDATE_RESULTITEM_RIGHTS_NOREAD]";
               resultItem.ReasonsWhy.Add("[SR_BULKUPDATE_RESULTITEM_RIGHTS_NOREAD_WHY]");
             }
             // No description is set on this path, so the row is reported with an empty
             // Description.
-            if (resultItem.ReasonsWhy.Count == 0 && !contact.Row.Sentries.TableRight(contact.TableInfo).HasUpdate)
+            if (resultItem.ReasonsWhy.Count == 0 && !contact.Row.Sentries.TableRight(contact.TableInfo).CanDo(Security.ETableRight.Update))
             {
               resultItem.ReasonsWhy.Add("[SR_BULKUPDATE_RESULTITEM_RIGHTS_NOUPDATE_WHY]");
             }
@@ -556,12 +556,12 @@ namespace ZenreTix.CRM.BulkUpdate
                 resultItem.Description = "[SR_BULKUPDATE_RESULTITEM_RECORDNOTAVAILABLE]";
                 resultItem.ReasonsWhy.Add("[SR_BULKUPDATE_RESULTITEM_RECORDNOTAVAILABLE_WHY]");
               }
-              if (resultItem.ReasonsWhy.Count == 0 && !person.Row.Sentries.TableRight(person.TableInfo).HasRead)
+              if (resultItem.ReasonsWhy.Count == 0 && !person.Row.Sentries.TableRight(person.TableInfo).CanDo(Security.ETableRight.Select))
               {
                 resultItem.Description = "[SR_BULKUPDATE_RESULTITEM_RIGHTS_NOREAD]";
                 resultItem.ReasonsWhy.Add("[SR_BULKUPDATE_RESULTITEM_RIGHTS_NOREAD_WHY]");
               }
-              if (resultItem.ReasonsWhy.Count == 0 && !person.Row.Sentries.TableRight(person.TableInfo).HasUpdate)
+              if (resultItem.ReasonsWhy.Count == 0 && !person.Row.Sentries.TableRight(person.TableInfo).CanDo(Security.ETableRight.Update))
               {
                 resultItem.ReasonsWhy.Add("[SR_BULKUPDATE_RESULTITEM_RIGHTS_NOUPDATE_WHY]");
               }
@@ -629,12 +629,12 @@ namespace ZenreTix.CRM.BulkUpdate
               resultItem.Description = "[SR_BULKUPDATE_RESULTITEM_RECORDNOTAVAILABLE]";
               resultItem.ReasonsWhy.Add("[SR_BULKUPDATE_RESULTITEM_RECORDNOTAVAILABLE_WHY]");
             }
-            if (resultItem.ReasonsWhy.Count == 0 && !project.Row.Sentries.TableRight(project.TableInfo).HasRead)
+            if (resultItem.ReasonsWhy.Count == 0 && !project.Row.Sentries.TableRight(project.TableInfo).CanDo(Security.ETableRight.Select))
             {
               resultItem.Description = "[SR_BULKUPDATE_RESULTITEM_RIGHTS_NOREAD]";
               resultItem.ReasonsWhy.Add("[SR_BULKUPDATE_RESULTITEM_RIGHTS_NOREAD_WHY]");
             }
-            if (resultItem.ReasonsWhy.Count == 0 && !project.Row.Sentries.TableRight(project.TableInfo).HasUpdate)
+            if (resultItem.ReasonsWhy.Count == 0 && !project.Row.Sentries.TableRight(project.TableInfo).CanDo(Security.ETableRight.Update))
             {
               resultItem.ReasonsWhy.Add("[SR_BULKUPDATE_RESULTITEM_RIGHTS_NOUPDATE_WHY]");
             }
@@ -702,12 +702,12 @@ namespace ZenreTix.CRM.BulkUpdate
               resultItem.Description = "[SR_BULKUPDATE_RESULTITEM_RECORDNOTAVAILABLE]";
               resultItem.ReasonsWhy.Add("[SR_BULKUPDATE_RESULTITEM_RECORDNOTAVAILABLE_WHY]");
             }
-            if (resultItem.ReasonsWhy.Count == 0 && !sale.Row.Sentries.TableRight(sale.TableInfo).HasRead)
+            if (resultItem.ReasonsWhy.Count == 0 && !sale.Row.Sentries.TableRight(sale.TableInfo).CanDo(Security.ETableRight.Select))
             {
               resultItem.Description = "[SR_BULKUPDATE_RESULTITEM_RIGHTS_NOREAD]";
               resultItem.ReasonsWhy.Add("[SR_BULKUPDATE_RESULTITEM_RIGHTS_NOREAD_WHY]");
             }
-            if (resultItem.ReasonsWhy.Count == 0 && !sale.Row.Sentries.TableRight(sale.TableInfo).HasUpdate)
+            if (resultItem.ReasonsWhy.Count == 0 && !sale.Row.Sentries.TableRight(sale.TableInfo).CanDo(Security.ETableRight.Update))
             {
               resultItem.ReasonsWhy.Add("[SR_BULKUPDATE_RESULTITEM_RIGHTS_NOUPDATE_WHY]");
             }
@@ -775,12 +775,12 @@ namespace ZenreTix.CRM.BulkUpdate
               resultItem.Description = "[SR_BULKUPDATE_RESULTITEM_RECORDNOTAVAILABLE]";
               resultItem.ReasonsWhy.Add("[SR_BULKUPDATE_RESULTITEM_RECORDNOTAVAILABLE_WHY]");
             }
-            if (resultItem.ReasonsWhy.Count == 0 && !appointment.Row.Sentries.TableRight(appointment.TableInfo).HasRead)
+            if (resultItem.ReasonsWhy.Count == 0 && !appointment.Row.Sentries.TableRight(appointment.TableInfo).CanDo(Security.ETableRight.Select))
             {
               resultItem.Description = "[SR_BULKUPDATE_RESULTITEM_RIGHTS_NOREAD]";
               resultItem.ReasonsWhy.Add("[SR_BULKUPDATE_RESULTITEM_RIGHTS_NOREAD_WHY]");
             }
-            if (resultItem.ReasonsWhy.Count == 0 && !appointment.Row.Sentries.TableRight(appointment.TableInfo).HasUpdate)
+            if (resultItem.ReasonsWhy.Count == 0 && !appointment.Row.Sentries.TableRight(appointment.TableInfo).CanDo(Security.ETableRight.Update))
             {
               resultItem.ReasonsWhy.Add("[SR_BULKUPDATE_RESULTITEM_RIGHTS_NOUPDATE_WHY]");
             }

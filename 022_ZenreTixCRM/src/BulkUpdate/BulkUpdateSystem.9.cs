@@ -72,14 +72,14 @@ namespace ZenreTix.CRM.BulkUpdate
                         // The ReasonsWhy.Count check must stay first in this condition: when the
                         // record was not found, model may be null, and the short-circuit skips the
                         // rights lookup so it is never dereferenced.
-                        if (item.ReasonsWhy.Count == 0 && !model.Row.Sentries.TableRight(model.TableInfo).HasRead)
+                        if (item.ReasonsWhy.Count == 0 && !model.Row.Sentries.TableRight(model.TableInfo).CanDo(Security.ETableRight.Select))
                         {
                             item.Description = "[SR_BULKUPDATE_RESULTITEM_RIGHTS_NOREAD]";
                             item.ReasonsWhy.Add("[SR_BULKUPDATE_RESULTITEM_RIGHTS_NOREAD_WHY]");
                         }
                         // A missing update right adds a reason but leaves Description empty,
                         // unlike the read-right case.
-                        if (item.ReasonsWhy.Count == 0 && !model.Row.Sentries.TableRight(model.TableInfo).HasUpdate)
+                        if (item.ReasonsWhy.Count == 0 && !model.Row.Sentries.TableRight(model.TableInfo).CanDo(Security.ETableRight.Update))
                         {
                             item.ReasonsWhy.Add("[SR_BULKUPDATE_RESULTITEM_RIGHTS_NOUPDATE_WHY]");
                         }
@@ -108,7 +108,7 @@ namespace ZenreTix.CRM.BulkUpdate
                                     }
                                     catch (Exception ex)
                                     {
-                                        item.ReasonsWhy.Add(BulkUpdateSystem.GetExceptionDetails(ex));
+                                        item.ReasonsWhy.Add(GetExceptionDetails(ex));
                                     }
                                 }
                             }
@@ -128,7 +128,7 @@ namespace ZenreTix.CRM.BulkUpdate
                     }
                     catch (Exception ex)
                     {
-                        item.ReasonsWhy.Add(BulkUpdateSystem.GetExceptionDetails(ex));
+                        item.ReasonsWhy.Add(GetExceptionDetails(ex));
                     }
                     watch.Stop();
                     item.Elapsed = watch.ElapsedMilliseconds;
@@ -177,12 +177,12 @@ namespace ZenreTix.CRM.BulkUpdate
                         }
                         // The ReasonsWhy.Count check must come first so a null model from the
                         // lookup above is never dereferenced here.
-                        if (item.ReasonsWhy.Count == 0 && !model.Row.Sentries.TableRight(model.TableInfo).HasRead)
+                        if (item.ReasonsWhy.Count == 0 && !model.Row.Sentries.TableRight(model.TableInfo).CanDo(Security.ETableRight.Select))
                         {
                             item.Description = "[SR_BULKUPDATE_RESULTITEM_RIGHTS_NOREAD]";
                             item.ReasonsWhy.Add("[SR_BULKUPDATE_RESULTITEM_RIGHTS_NOREAD_WHY]");
                         }
-                        if (item.ReasonsWhy.Count == 0 && !model.Row.Sentries.TableRight(model.TableInfo).HasUpdate)
+                        if (item.ReasonsWhy.Count == 0 && !model.Row.Sentries.TableRight(model.TableInfo).CanDo(Security.ETableRight.Update))
                         {
                             item.ReasonsWhy.Add("[SR_BULKUPDATE_RESULTITEM_RIGHTS_NOUPDATE_WHY]");
                         }
@@ -203,7 +203,7 @@ namespace ZenreTix.CRM.BulkUpdate
                                     }
                                     catch (Exception ex)
                                     {
-                                        item.ReasonsWhy.Add(BulkUpdateSystem.GetExceptionDetails(ex));
+                                        item.ReasonsWhy.Add(GetExceptionDetails(ex));
                                     }
                                 }
                             }
@@ -220,7 +220,7 @@ namespace ZenreTix.CRM.BulkUpdate
                     }
                     catch (Exception ex)
                     {
-                        item.ReasonsWhy.Add(BulkUpdateSystem.GetExceptionDetails(ex));
+                        item.ReasonsWhy.Add(GetExceptionDetails(ex));
                     }
                     watch.Stop();
                     item.Elapsed = watch.ElapsedMilliseconds;
@@ -269,12 +269,12 @@ namespace ZenreTix.CRM.BulkUpdate
                         }
                         // The ReasonsWhy.Count check must come first so a null model from the
                         // lookup above is never dereferenced here.
-                        if (item.ReasonsWhy.Count == 0 && !model.Sentries.TableRight(model.TableInfo).HasRead)
+                        if (item.ReasonsWhy.Count == 0 && !model.Sentries.TableRight(model.TableInfo).CanDo(Security.ETableRight.Select))
                         {
                             item.Description = "[SR_BULKUPDATE_RESULTITEM_RIGHTS_NOREAD]";
                             item.ReasonsWhy.Add("[SR_BULKUPDATE_RESULTITEM_RIGHTS_NOREAD_WHY]");
                         }
-                        if (item.ReasonsWhy.Count == 0 && !model.Sentries.TableRight(model.TableInfo).HasUpdate)
+                        if (item.ReasonsWhy.Count == 0 && !model.Sentries.TableRight(model.TableInfo).CanDo(Security.ETableRight.Update))
                         {
                             item.ReasonsWhy.Add("[SR_BULKUPDATE_RESULTITEM_RIGHTS_NOUPDATE_WHY]");
                         }
@@ -295,7 +295,7 @@ namespace ZenreTix.CRM.BulkUpdate
                                     }
                                     catch (Exception ex)
                                     {
-                                        item.ReasonsWhy.Add(BulkUpdateSystem.GetExceptionDetails(ex));
+                                        item.ReasonsWhy.Add(GetExceptionDetails(ex));
                                     }
                                 }
                             }
@@ -315,7 +315,7 @@ namespace ZenreTix.CRM.BulkUpdate
                     }
                     catch (Exception ex)
                     {
-                        item.ReasonsWhy.Add(BulkUpdateSystem.GetExceptionDetails(ex));
+                        item.ReasonsWhy.Add(GetExceptionDetails(ex));
                     }
                     watch.Stop();
                     item.Elapsed = watch.ElapsedMilliseconds;

@@ -23,7 +23,7 @@ namespace ZenreTix.CRM.Archives
         {
             while (reader.Read())
             {
-                if (reader.Sentries.CanTableDo(query.ProjectTable, ETableRight.Read) && reader.Sentries.CanFieldDo(query.ProjectTable.ProjectId, EFieldRight.Read))
+                if (reader.Sentries.CanTableDo(query.ProjectTable, ETableRight.Select) && reader.Sentries.CanFieldDo(query.ProjectTable.ProjectId, EFieldRight.Read))
                 {
                     ListCollection.Add(new ProjectEventListItem(query, reader));
                 }
@@ -34,7 +34,7 @@ namespace ZenreTix.CRM.Archives
         {
             while (await reader.ReadAsync(cancellationToken))
             {
-                if (reader.Sentries.CanTableDo(query.ProjectTable, ETableRight.Read) && reader.Sentries.CanFieldDo(query.ProjectTable.ProjectId, EFieldRight.Read))
+                if (reader.Sentries.CanTableDo(query.ProjectTable, ETableRight.Select) && reader.Sentries.CanFieldDo(query.ProjectTable.ProjectId, EFieldRight.Read))
                 {
                     ListCollection.Add(new ProjectEventListItem(query, reader));
                 }

@@ -22,7 +22,7 @@ namespace ZenreTix.CRM.Archives
         {
             while (reader.Read())
             {
-                if (reader.Sentries.CanTableDo(query.ProjectTableInfo, ETableRight.Read) && reader.Sentries.CanFieldDo(query.ProjectTableInfo.ProjectId, EFieldRight.Read))
+                if (reader.Sentries.CanTableDo(query.ProjectTableInfo, ETableRight.Select) && reader.Sentries.CanFieldDo(query.ProjectTableInfo.ProjectId, EFieldRight.Read))
                 {
                     ListCollection.Add(new ProjectListItem(query, reader));
                 }
@@ -33,7 +33,7 @@ namespace ZenreTix.CRM.Archives
         {
             while (await reader.ReadAsync(cancellationToken))
             {
-                if (reader.Sentries.CanTableDo(query.ProjectTableInfo, ETableRight.Read) && reader.Sentries.CanFieldDo(query.ProjectTableInfo.ProjectId, EFieldRight.Read))
+                if (reader.Sentries.CanTableDo(query.ProjectTableInfo, ETableRight.Select) && reader.Sentries.CanFieldDo(query.ProjectTableInfo.ProjectId, EFieldRight.Read))
                 {
                     ListCollection.Add(new ProjectListItem(query, reader));
                 }

@@ -23,7 +23,7 @@ namespace ZenreTix.CRM.Archives
         {
             while (reader.Read())
             {
-                if (reader.Sentries.CanTableDo(query.ProjectMemberTable, ETableRight.Read) && reader.Sentries.CanFieldDo(query.ProjectMemberTable.ProjectmemberId, EFieldRight.Read))
+                if (reader.Sentries.CanTableDo(query.ProjectMemberTable, ETableRight.Select) && reader.Sentries.CanFieldDo(query.ProjectMemberTable.ProjectmemberId, EFieldRight.Read))
                 {
                     ListCollection.Add(new ProjectMemberListItem(query, reader));
                 }
@@ -34,7 +34,7 @@ namespace ZenreTix.CRM.Archives
         {
             while (await reader.ReadAsync(cancellationToken))
             {
-                if (reader.Sentries.CanTableDo(query.ProjectMemberTable, ETableRight.Read) && reader.Sentries.CanFieldDo(query.ProjectMemberTable.ProjectmemberId, EFieldRight.Read))
+                if (reader.Sentries.CanTableDo(query.ProjectMemberTable, ETableRight.Select) && reader.Sentries.CanFieldDo(query.ProjectMemberTable.ProjectmemberId, EFieldRight.Read))
                 {
                     ListCollection.Add(new ProjectMemberListItem(query, reader));
                 }
