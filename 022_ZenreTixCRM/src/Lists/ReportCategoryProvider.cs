@@ -31,16 +31,16 @@ namespace ZenreTix.CRM.Lists
         {
             // Favorites sorts first with value 1; the other categories share 2, so their order
             // among themselves is left to the list.
-            RawRootItems.Add(new SoListItem(((int)ReportCategory.ReporterFavorites), "[SR_REPORTER_FAVORITES]", "", (short)1, false, "", 0,
-                                            ";reporter-favorites", "", ReportCategory.ReporterFavorites.ToString(),
+            RawRootItems.Add(new SoListItem(((int)ReportCategory.Favorites), "[SR_REPORTER_FAVORITES]", "", (short)1, false, "", 0,
+                                            ";reporter-favorites", "", ReportCategory.Favorites.ToString(),
                                             ""));
 
-            RawRootItems.Add(new SoListItem(((int)ReportCategory.Companies), "[SR_COMPANY_AND_PERSON]", "", (short)2, false, "", 0, ";reporter-company", "", ReportCategory.Companies.ToString(), ""));
-            RawRootItems.Add(new SoListItem(((int)ReportCategory.Projects), "[SR_SINGULAR_PROJECT]", "", (short)2, false, "", 0, ";reporter-project", "", ReportCategory.Projects.ToString(), ""));
-            RawRootItems.Add(new SoListItem(((int)ReportCategory.Sales), "[SR_SINGULAR_SALE]", "", (short)2, false, "", 0, ";reporter-sale", "", ReportCategory.Sales.ToString(), ""));
+            RawRootItems.Add(new SoListItem(((int)ReportCategory.Contact), "[SR_COMPANY_AND_PERSON]", "", (short)2, false, "", 0, ";reporter-company", "", ReportCategory.Contact.ToString(), ""));
+            RawRootItems.Add(new SoListItem(((int)ReportCategory.Project), "[SR_SINGULAR_PROJECT]", "", (short)2, false, "", 0, ";reporter-project", "", ReportCategory.Project.ToString(), ""));
+            RawRootItems.Add(new SoListItem(((int)ReportCategory.Sale), "[SR_SINGULAR_SALE]", "", (short)2, false, "", 0, ";reporter-sale", "", ReportCategory.Sale.ToString(), ""));
             // Unlike the other categories, the extra text here is the fixed word "activity" rather
             // than the enum name.
-            RawRootItems.Add(new SoListItem(((int)ReportCategory.Activities), "[SR_PL_ACTIVITIES]", "", (short)2, false, "", 0, ";reporter-activity", "", "activity", ""));
+            RawRootItems.Add(new SoListItem(((int)ReportCategory.Appointment), "[SR_PL_ACTIVITIES]", "", (short)2, false, "", 0, ";reporter-activity", "", "activity", ""));
         }
     }
 }

@@ -33,14 +33,14 @@ namespace ZenreTix.CRM.Lists
         {
             // Ids come from ReportType while the sort values run 1 to 8 in the order listed here,
             // so the shown order does not depend on the enum's numbers.
-            RawRootItems.Add(new SoListItem(((int)ReportType.List), "[SR_REPORTER_LIST]", "", (short)1, false, "", 0, "", "", "", ""));
-            RawRootItems.Add(new SoListItem(((int)ReportType.Label), "[SR_REPORTER_LABEL]", "", (short)2, false, "", 0, "", "", "", ""));
-            RawRootItems.Add(new SoListItem(((int)ReportType.GroupList), "[SR_REPORTER_GROUPLIST]", "", (short)3, false, "", 0, "", "", "", ""));
-            RawRootItems.Add(new SoListItem(((int)ReportType.CrossTable), "[SR_REPORTER_CROSSTABLE]", "", (short)4, false, "", 0, "", "", "", ""));
-            RawRootItems.Add(new SoListItem(((int)ReportType.CalendarWeek5), "[SR_REPORTER_CALENDARWEEK5]", "", (short)5, false, "", 0, "", "", "", ""));
-            RawRootItems.Add(new SoListItem(((int)ReportType.CalendarWeek7), "[SR_REPORTER_CALENDARWEEK7]", "", (short)6, false, "", 0, "", "", "", ""));
-            RawRootItems.Add(new SoListItem(((int)ReportType.CalendarMonth), "[SR_REPORTER_CALENDARMONTH]", "", (short)7, false, "", 0, "", "", "", ""));
-            RawRootItems.Add(new SoListItem(((int)ReportType.Text), "[SR_REPORTER_TEXT]", "", (short)8, false, "", 0, "", "", "", ""));
+            RawRootItems.Add(new SoListItem(((int)ReportLayout.List), "[SR_REPORTER_LIST]", "", (short)1, false, "", 0, "", "", "", ""));
+            RawRootItems.Add(new SoListItem(((int)ReportLayout.Label), "[SR_REPORTER_LABEL]", "", (short)2, false, "", 0, "", "", "", ""));
+            RawRootItems.Add(new SoListItem(((int)ReportLayout.GroupList), "[SR_REPORTER_GROUPLIST]", "", (short)3, false, "", 0, "", "", "", ""));
+            RawRootItems.Add(new SoListItem(((int)ReportLayout.CrossTable), "[SR_REPORTER_CROSSTABLE]", "", (short)4, false, "", 0, "", "", "", ""));
+            RawRootItems.Add(new SoListItem(((int)ReportLayout.CalendarWeek5), "[SR_REPORTER_CALENDARWEEK5]", "", (short)5, false, "", 0, "", "", "", ""));
+            RawRootItems.Add(new SoListItem(((int)ReportLayout.CalendarWeek7), "[SR_REPORTER_CALENDARWEEK7]", "", (short)6, false, "", 0, "", "", "", ""));
+            RawRootItems.Add(new SoListItem(((int)ReportLayout.CalendarMonth), "[SR_REPORTER_CALENDARMONTH]", "", (short)7, false, "", 0, "", "", "", ""));
+            RawRootItems.Add(new SoListItem(((int)ReportLayout.Text), "[SR_REPORTER_TEXT]", "", (short)8, false, "", 0, "", "", "", ""));
         }
     }
 }

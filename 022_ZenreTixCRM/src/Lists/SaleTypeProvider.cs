@@ -19,9 +19,9 @@ public class SaleTypeProvider : MDOProviderBase
 	private int convertToMinutes(int duration, DurationUnit dUnit)
 	{
 		// default to three months when no duration is set
-		if (dUnit == DurationUnit.Undefined && duration == 0)
+		if (dUnit == DurationUnit.Unknown && duration == 0)
 		{
-			dUnit = DurationUnit.Months;
+			dUnit = DurationUnit.Month;
 			duration = 3;
 		}
 
@@ -32,19 +32,19 @@ public class SaleTypeProvider : MDOProviderBase
 
 		switch (dUnit)
 		{
-			case DurationUnit.Minutes:
+			case DurationUnit.Minute:
 				return duration;
 
-			case DurationUnit.Hours:
+			case DurationUnit.Hour:
 				future = current.AddHours(duration);
 				break;
-			case DurationUnit.Days:
+			case DurationUnit.Day:
 				future = current.AddDays(duration);
 				break;
-			case DurationUnit.Weeks:
+			case DurationUnit.Week:
 				future = current.AddDays(duration * 7);
 				break;
-			case DurationUnit.Months:
+			case DurationUnit.Month:
 				future = current.AddMonths(duration);
 				break;
 		}

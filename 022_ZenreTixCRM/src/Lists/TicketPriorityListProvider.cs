@@ -49,7 +49,7 @@ namespace ZenreTix.CRM.Lists
             // letter case.
             if (ExtraInfo.IsNullOrEmpty() || !ExtraInfo.ToLower().Contains("showdeleted"))
             {
-                select.RestrictionAnd(_tableInfo.Status.UnEqual(S.Parameter(TicketPriorityStatus.eDeleted)));
+                select.RestrictionAnd(_tableInfo.Status.UnEqual(S.Parameter(TicketPriorityStatus.Deleted)));
             }
 
             select.OrderBy.Add(_tableInfo.SortOrder, _tableInfo.TicketPriorityId);
@@ -83,7 +83,7 @@ namespace ZenreTix.CRM.Lists
                 !reader.Sentries.CanFieldDo(_tableInfo.Name, EFieldRight.Read))
                 return null;
 
-            bool deleted = _tableInfo.Status [reader] == TicketPriorityStatus.eDeleted;
+            bool deleted = _tableInfo.Status [reader] == TicketPriorityStatus.Deleted;
 
             string providerName = ProviderName;
 

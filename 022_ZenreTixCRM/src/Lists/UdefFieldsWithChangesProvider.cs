@@ -46,10 +46,10 @@ namespace ZenreTix.CRM.Lists
         // Rights are encoded in CRUD order, e.g. insert and read only gives "CR".
         ZenreTix.CRM.Security.TableRight tr = udfi.Sentries.TableRight(udfi.TableInfo);
         string sTr = string.Empty;
-        if (tr.HasInsert) sTr += "C";
-        if (tr.HasRead) sTr += "R";
-        if (tr.HasUpdate) sTr += "U";
-        if (tr.HasDelete) sTr += "D";
+        if (tr.CanDo(ZenreTix.CRM.Security.ETableRight.Insert)) sTr += "C";
+        if (tr.CanDo(ZenreTix.CRM.Security.ETableRight.Select)) sTr += "R";
+        if (tr.CanDo(ZenreTix.CRM.Security.ETableRight.Update)) sTr += "U";
+        if (tr.CanDo(ZenreTix.CRM.Security.ETableRight.Delete)) sTr += "D";
 
         result.Add(new SoListItem(udfi.UDefFieldId, udfi.FieldLabel, UdefFieldTypeProvider.TypeToResource[udfi.FieldType], udfi.TabOrder, false, udfi.ProgId, 0, imageResource, fontStyle, "Type=" + UdefFieldTypeProvider.TypeToResource[udfi.FieldType] + ";TableRight=" + sTr));
       }
