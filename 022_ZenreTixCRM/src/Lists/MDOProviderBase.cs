@@ -192,7 +192,7 @@ namespace ZenreTix.CRM.Lists
         [CreateSyncVersion(OmitNullableDirective = true)]
         private async Task ReadHistoryAsync(CancellationToken cancellationToken)
         {
-            foreach (var row in await (await GetHistoryCollectionAsync(cancellationToken)).ToTableRowsAsync(cancellationToken))
+            foreach (ListTableRow row in await (await GetHistoryCollectionAsync(cancellationToken)).ToTableRowsAsync(cancellationToken))
             {
                 // duplicate check
                 if (!_historyRows.Contains(row))
@@ -271,7 +271,7 @@ namespace ZenreTix.CRM.Lists
         protected virtual async Task ReadSimpleListAsync(CancellationToken cancellationToken)
         {
             ListTableRows.CustomSearch query = await GetSimpleListQueryAsync(cancellationToken);
-            foreach (var row in await query.ToTableRowsAsync(cancellationToken))
+            foreach (ListTableRow row in await query.ToTableRowsAsync(cancellationToken))
             {
                 // register the node as an item
                 row.ElementType = MDOListElementType.Item;
@@ -288,7 +288,7 @@ namespace ZenreTix.CRM.Lists
         protected virtual async Task ReadItemsAndHeadingsAsync(CancellationToken cancellationToken)
         {
             ListTableRows.CustomSearch query = (await GetItemsAndHeadingsQueryAsync(cancellationToken));
-            foreach (var row in await query.ToTableRowsAsync(cancellationToken))
+            foreach (ListTableRow row in await query.ToTableRowsAsync(cancellationToken))
             {
                 // 0 is intrepreted as list item not being in any of the subheadings, which means it belongs to the root
                 if ((_searchValue.Length > 0) || (row.GetValue("HeadingId") == null) || ((int)row.GetValue("HeadingId") == 0))

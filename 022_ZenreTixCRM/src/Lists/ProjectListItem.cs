@@ -3,6 +3,7 @@ using ZenreTix.CRM.Cache;
 using ZenreTix.CRM.Lists;
 using ZenreTix.CRM.Security;
 using ZenreTix.Data;
+using ZenreTix.Data.Cache;
 using ZenreTix.Factory;
 
 namespace ZenreTix.CRM.Archives
