@@ -27,12 +27,12 @@ namespace ZenreTix.CRM.Lists
             foreach (var cult in cultures)
             {
                 // Add throws if two cultures map to the same language code.
-                languages.Add(cult.Name.MapCultureToZenreTixLanguage(), "");
+                languages.Add(Globalization.CultureDataFormatter.MapCultureToZenreTixLanguage(cult.Name), "");
             }
 
             // The country lookup finds countries whose two-letter code equals a language code; the
             // id found is stored in languages.
-            var arguments = cultures.Select(info => S.Parameter(info.Name.MapCultureToZenreTixLanguage())).Cast<Argument>().ToList();
+            var arguments = cultures.Select(info => S.Parameter(Globalization.CultureDataFormatter.MapCultureToZenreTixLanguage(info.Name))).Cast<Argument>().ToList();
             var sql2 = S.NewSelect();
             sql2.RestrictionAnd(countryTable.Abbrev2.In(arguments.ToArray()));
             sql2.ReturnFields.Add(countryTable.CountryId, countryTable.Abbrev2, countryTable.Name);
@@ -47,7 +47,7 @@ namespace ZenreTix.CRM.Lists
             short i = 0;
             foreach (var culture in cultures)
             {
-                var zenreTixLanguage = culture.Name.MapCultureToZenreTixLanguage();
+                var zenreTixLanguage = Globalization.CultureDataFormatter.MapCultureToZenreTixLanguage(culture.Name);
                 // The country fields are always filled with an empty string here.
                 var zenreTixCountry = string.Empty;
                 RawRootItems.Add(new SoListItem(culture.LCID, culture.GetCultureDisplayName(), string.Empty, i++, false, zenreTixCountry, 0, zenreTixCountry, string.Empty, zenreTixLanguage.MapZenreTixLanguageToCulture(), ""));

@@ -23,7 +23,7 @@ namespace ZenreTix.CRM.Lists
             short i = 0;
             foreach (var culture in cultures)
             {
-                string zenreTixLanguage = culture.Name.MapCultureToZenreTixLanguage();
+                string zenreTixLanguage = Globalization.CultureDataFormatter.MapCultureToZenreTixLanguage(culture.Name);
                 // Keeps only the display name text before any "(", so "English (United States)"
                 // becomes "English ".
                 int bracketIndex = culture.DisplayName.IndexOf("(", StringComparison.Ordinal);

@@ -39,7 +39,7 @@ namespace ZenreTix.CRM.Lists
       // Only addresses of type Direct are listed.
       sql.RestrictionAnd(_emailTable.Type.Equal((int)EmailType.Direct));
       // open-ended choice of fields that make up a list item (see OnRead() below for the fields that we use this time).
-      sql.ReturnFields.Add(new[] {
+      sql.ReturnFields.Add(new FieldInfo[] {
         _personTable.PersonId, _personTable.ContactId, _personTable.Firstname, _personTable.MiddleName, _personTable.Lastname, _personTable.Nomailing,
         _emailTable.EmailId, _emailTable.EmailAddress, _emailTable.Type, _emailTable.Protocol, _emailTable.Rank, _emailTable.Description, _emailTable.PersonId });
 
@@ -49,7 +49,7 @@ namespace ZenreTix.CRM.Lists
       sql.JoinRestriction.LeftOuterJoin(_personTable.ContactId.Equal(_contactTable.ContactId), _contactTable.Deleted.UnEqual(0x1));
       if (searchContact)
       {
-        sql.ReturnFields.Add(new[] { _contactTable.ContactId, _contactTable.Name, _contactTable.Department });
+        sql.ReturnFields.Add(new FieldInfo[] { _contactTable.ContactId, _contactTable.Name, _contactTable.Department });
         sql.RestrictionAnd(_emailTable.Rank.Equal(0x1));
       }
 
@@ -67,8 +67,8 @@ namespace ZenreTix.CRM.Lists
       sql.JoinRestriction.InnerJoin(_contactTable.ContactId.Equal(_emailTable.ContactId));
       sql.RestrictionAnd(_emailTable.Type.Equal((int)EmailType.Direct));
       // open-ended choice of fields that make up a list item (see OnRead() below for the fields that we use this time).
-      sql.ReturnFields.Add(new[] { _emailTable.EmailId, _emailTable.EmailAddress, _emailTable.Type, _emailTable.Protocol, _emailTable.Rank, _emailTable.Description, _emailTable.PersonId });
-      sql.ReturnFields.Add(new[] { _contactTable.ContactId, _contactTable.Name, _contactTable.Department });
+      sql.ReturnFields.Add(new FieldInfo[] { _emailTable.EmailId, _emailTable.EmailAddress, _emailTable.Type, _emailTable.Protocol, _emailTable.Rank, _emailTable.Description, _emailTable.PersonId });
+      sql.ReturnFields.Add(new FieldInfo[] { _contactTable.ContactId, _contactTable.Name, _contactTable.Department });
 
 
       sql.RestrictionAnd(_emailTable.Rank.Equal(0x1));

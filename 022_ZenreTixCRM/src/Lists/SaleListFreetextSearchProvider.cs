@@ -266,9 +266,9 @@ namespace ZenreTix.CRM.Lists
 
             // this is the target name or description
             string targetName = isProject ? ContactNameFormatter.GetFullName(contactName, contactDepartment) : projectName;
-            if (!global::StringExtensions.IsNullOrEmpty(personFirstname) || !global::StringExtensions.IsNullOrEmpty(personLastname))
+            if (!global::ZenreTix.StringExtensions.IsNullOrEmpty(personFirstname) || !global::ZenreTix.StringExtensions.IsNullOrEmpty(personLastname))
             {
-                if (!global::StringExtensions.IsNullOrEmpty(targetName)) targetName += ": ";
+                if (!global::ZenreTix.StringExtensions.IsNullOrEmpty(targetName)) targetName += ": ";
                 targetName += PersonNameFormatter.GetFullName(personFirstname, "", personLastname);
             }
 

@@ -50,7 +50,7 @@ public class SaleTypeCategoryListProvider : AnyTableListProviderBase
 		string name = reader.GetString(_saleTypeCatTableInfo.Name);
 		string tooltip = reader.GetString(_saleTypeCatTableInfo.Tooltip);
 		short rank = reader.GetInt16(_saleTypeCatTableInfo.Rank);
-		return new SoListItem(saleTypeCatId, name, tooltip, rank);
+		return new SoListItem(saleTypeCatId, name, tooltip, rank, false, string.Empty, 0, string.Empty, string.Empty, string.Empty);
 	}
 	protected override TableInfo TableInfo
 	{

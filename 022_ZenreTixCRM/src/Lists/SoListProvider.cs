@@ -120,7 +120,7 @@ namespace ZenreTix.CRM.Lists
                             // An empty search keeps every row; otherwise only names that start
                             // with the search text are kept, ignoring case.
                             if (sSearchVal == string.Empty || itemName.ToLowerInvariant().StartsWith(sSearchVal))
-                                this._rootItems.Add(new SoListItem(pkValue, itemName, itemName, j));
+                                this._rootItems.Add(new SoListItem(pkValue, itemName, itemName, j, false, string.Empty, 0, string.Empty, string.Empty, string.Empty));
 
                             j++;
                         }
@@ -229,7 +229,7 @@ namespace ZenreTix.CRM.Lists
                             // Nothing here replaces a blank description, so itemName is used
                             // exactly as the reader returns it.
                             if (sSearchVal == string.Empty || itemName.ToLowerInvariant().StartsWith(sSearchVal))
-                                this._rootItems.Add(new SoListItem(pkValue, itemName, itemName, j));
+                                this._rootItems.Add(new SoListItem(pkValue, itemName, itemName, j, false, string.Empty, 0, string.Empty, string.Empty, string.Empty));
 
                             j++;
                         }

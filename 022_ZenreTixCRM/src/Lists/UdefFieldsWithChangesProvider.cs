@@ -51,7 +51,7 @@ namespace ZenreTix.CRM.Lists
         if (tr.CanDo(ZenreTix.CRM.Security.ETableRight.Update)) sTr += "U";
         if (tr.CanDo(ZenreTix.CRM.Security.ETableRight.Delete)) sTr += "D";
 
-        result.Add(new SoListItem(udfi.UDefFieldId, udfi.FieldLabel, UdefFieldTypeProvider.TypeToResource[udfi.FieldType], udfi.TabOrder, false, udfi.ProgId, 0, imageResource, fontStyle, "Type=" + UdefFieldTypeProvider.TypeToResource[udfi.FieldType] + ";TableRight=" + sTr));
+        result.Add(new SoListItem(udfi.UDefFieldId, udfi.FieldLabel, UdefFieldTypeProvider.TypeToResource[(UDefFieldType)udfi.FieldType], udfi.TabOrder, false, udfi.ProgId, 0, imageResource, fontStyle, "Type=" + UdefFieldTypeProvider.TypeToResource[(UDefFieldType)udfi.FieldType] + ";TableRight=" + sTr));
       }
 
       // Check deleted items
