@@ -188,6 +188,14 @@ namespace ZenreTix.CRM.Lists
             private JoinRestriction _joinRestriction;
             private readonly OrderBy _orderBy;
 
+            /// <summary>
+            /// Converting a search to ListTableRows runs it against the database at that moment.
+            /// </summary>
+            public static implicit operator ListTableRows(CustomSearch search)
+            {
+                return search.ToTableRows();
+            }
+
             public CustomSearch (TableInfo tableInfo) : base(tableInfo)
             {
                 // A single OrderBy is created here and reused, so fields added through the OrderBy
