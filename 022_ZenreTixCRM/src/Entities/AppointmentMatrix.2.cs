@@ -349,7 +349,7 @@ namespace ZenreTix.CRM.Entities
         /// </summary>
         private void UpdateVisibleFor()
         {
-            if (_currentAppointment.VisibleForHelper.VisibleFor == Visibility.Everyone)
+            if (_currentAppointment.VisibleForHelper.VisibleFor == Visibility.All)
             {
                 return;
             }
@@ -358,7 +358,7 @@ namespace ZenreTix.CRM.Entities
             AssociateCache assocs = AssociateCache.GetCurrent();
             switch (_currentAppointment.VisibleForHelper.VisibleFor)
             {
-                case Visibility.Everyone:
+                case Visibility.All:
                 {
                     break;
                 }
@@ -386,7 +386,7 @@ namespace ZenreTix.CRM.Entities
                                 GroupRelation.None)
                             {
                                 _currentAppointment.VisibleForHelper.VisibleFor =
-                                    Visibility.Everyone;
+                                    Visibility.All;
                             }
                             else
                             {
@@ -454,7 +454,7 @@ namespace ZenreTix.CRM.Entities
                     IEnumerable<int> ownerGroups = groupCache.GetAllGroupsForAssociate(ownerId);
                     if (!ownerGroups.Any())
                     {
-                        _currentAppointment.VisibleForHelper.VisibleFor = Visibility.Everyone;
+                        _currentAppointment.VisibleForHelper.VisibleFor = Visibility.All;
                         break;
                     }
 
@@ -484,7 +484,7 @@ namespace ZenreTix.CRM.Entities
                             if (commonGroups.Count == 0) //we have a participant missing in all groups
                             {
                                 _currentAppointment.VisibleForHelper.VisibleFor =
-                                    Visibility.Everyone;
+                                    Visibility.All;
                                 // This break only leaves the participant loop; the check that
                                 // follows is needed to stop the switch as well.
                                 break;
@@ -494,7 +494,7 @@ namespace ZenreTix.CRM.Entities
 
                     if (commonGroups.Count == 0)
                     {
-                        _currentAppointment.VisibleForHelper.VisibleFor = Visibility.Everyone;
+                        _currentAppointment.VisibleForHelper.VisibleFor = Visibility.All;
                         break;
                     }
 

@@ -230,7 +230,7 @@ namespace ZenreTix.CRM.Entities
                         else if (visibleFor == 2)
                             EntityVisibleForHelper.SetVisibleForTypeOnRow(entity.VisibleForHelper.Row, Visibility.OnlyAssociateTeam);
                         else
-                            EntityVisibleForHelper.SetVisibleForTypeOnRow(entity.VisibleForHelper.Row, Visibility.Everyone);
+                            EntityVisibleForHelper.SetVisibleForTypeOnRow(entity.VisibleForHelper.Row, Visibility.All);
                     }
 
                     if (entity.UdefHelper != null)
@@ -262,7 +262,7 @@ namespace ZenreTix.CRM.Entities
                     else if (visibleFor == 2)
                         EntityVisibleForHelper.SetVisibleForTypeOnRow(entity.VisibleForHelper.Row, Visibility.OnlyAssociateTeam);
                     else
-                        EntityVisibleForHelper.SetVisibleForTypeOnRow(entity.VisibleForHelper.Row, Visibility.Everyone);
+                        EntityVisibleForHelper.SetVisibleForTypeOnRow(entity.VisibleForHelper.Row, Visibility.All);
                 }
             }
         }

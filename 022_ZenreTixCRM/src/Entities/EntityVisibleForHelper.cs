@@ -100,31 +100,31 @@ namespace ZenreTix.CRM.Entities
                 // The checks run in a fixed order. ForAll wins over any stored group or associate
                 // id, and a group id wins over an associate id.
                 if (_visibleForRow.ForAll == 1)
-                    return Visibility.Everybody;
+                    return Visibility.All;
                 if (_visibleForRow.ForGroupId > 0)
-                    return Visibility.VisibleForGroup;
+                    return Visibility.Group;
                 if (_visibleForRow.ForAssocId > 0)
-                    return Visibility.VisibleForAssociate;
+                    return Visibility.Associate;
 
                 // A row with ForAll 0 and no positive id is reported as Everybody.
-                return Visibility.Everybody;
+                return Visibility.All;
             }
 
             set
             {
                 switch (value)
                 {
-                    case Visibility.Everybody:
+                    case Visibility.All:
                         // For Everybody the id argument is ignored, so the 1 passed here has no
                         // effect.
                         SetVisibleForTypeOnRow(_visibleForRow, value, 1);
                         break;
 
-                    case Visibility.VisibleForGroup:
+                    case Visibility.Group:
                         SetVisibleForTypeOnRow(_visibleForRow, value, _groupId);
                         break;
 
-                    case Visibility.VisibleForAssociate:
+                    case Visibility.Associate:
                         SetVisibleForTypeOnRow(_visibleForRow, value, _associateId);
                         break;
                 }
@@ -141,8 +141,8 @@ namespace ZenreTix.CRM.Entities
             {
                 switch (VisibleFor)
                 {
-                    case Visibility.VisibleForAssociate: return AssociateId;
-                    case Visibility.VisibleForGroup: return GroupId;
+                    case Visibility.Associate: return AssociateId;
+                    case Visibility.Group: return GroupId;
                     default: return 1;
                 }
             }
@@ -150,8 +150,8 @@ namespace ZenreTix.CRM.Entities
             {
                 switch (VisibleFor)
                 {
-                    case Visibility.VisibleForAssociate: AssociateId = value; break;
-                    case Visibility.VisibleForGroup: GroupId = value; break;
+                    case Visibility.Associate: AssociateId = value; break;
+                    case Visibility.Group: GroupId = value; break;
                 }
             }
         }
@@ -161,17 +161,17 @@ namespace ZenreTix.CRM.Entities
 
             switch (visibleForType)
             {
-                case Visibility.Everybody:
+                case Visibility.All:
                     SetVisibleForTypeOnRow(visibleForRow, visibleForType, 1);
                     break;
 
-                case Visibility.VisibleForGroup:
+                case Visibility.Group:
                     // This overload uses the principal's raw group id without the clamp to 1 that
                     // the constructor applies.
                     SetVisibleForTypeOnRow(visibleForRow, visibleForType, SoContext.CurrentPrincipal.GetGroupId());
                     break;
 
-                case Visibility.VisibleForAssociate:
+                case Visibility.Associate:
                     SetVisibleForTypeOnRow(visibleForRow, visibleForType, SoContext.CurrentPrincipal.GetAssociateId());
                     break;
             }
@@ -186,19 +186,19 @@ namespace ZenreTix.CRM.Entities
         {
             switch (visibleForType)
             {
-                case Visibility.Everybody:
+                case Visibility.All:
                     visibleForRow.ForAll = 1;
                     visibleForRow.ForGroupId = 0;
                     visibleForRow.ForAssocId = 0;
                     break;
 
-                case Visibility.VisibleForGroup:
+                case Visibility.Group:
                     visibleForRow.ForAll = 0;
                     visibleForRow.ForGroupId = id;
                     visibleForRow.ForAssocId = 0;
                     break;
 
-                case Visibility.VisibleForAssociate:
+                case Visibility.Associate:
                     visibleForRow.ForAll = 0;
                     visibleForRow.ForGroupId = 0;
                     visibleForRow.ForAssocId = id;
@@ -223,7 +223,7 @@ namespace ZenreTix.CRM.Entities
             set
             {
                 _groupId = value;
-                VisibleFor = Visibility.VisibleForGroup;
+                VisibleFor = Visibility.Group;
             }
         }
 
@@ -253,7 +253,7 @@ namespace ZenreTix.CRM.Entities
             set
             {
                 _associateId = value;
-                VisibleFor = Visibility.VisibleForAssociate;
+                VisibleFor = Visibility.Associate;
             }
         }
 
@@ -366,22 +366,22 @@ namespace ZenreTix.CRM.Entities
             int visibleForValue = 0;
             // These preference values use their own encoding, where 0 means Everybody, 1 means
             // associate and 2 means group, and the comparisons below use that encoding.
-            Visibility newVisibility = Visibility.Everybody;
+            Visibility newVisibility = Visibility.All;
             if (bSucceeded)
             {
                 newVisibility = this.VisibleFor;
                 switch (newVisibility)
                 {
                     default:
-                    case Visibility.Everybody:
+                    case Visibility.All:
                         visibleForValue = 0;
                         break;
 
-                    case Visibility.VisibleForAssociate:
+                    case Visibility.Associate:
                         visibleForValue = 1;
                         break;
 
-                    case Visibility.VisibleForGroup:
+                    case Visibility.Group:
                         visibleForValue = 2;
                         break;
                 }
@@ -472,18 +472,18 @@ namespace ZenreTix.CRM.Entities
         {
             switch (VisibleFor)
             {
-                case Visibility.Everybody:
+                case Visibility.All:
                     visibleForRow.ForAll = 1;
                     visibleForRow.ForGroupId = 0;
                     visibleForRow.ForAssocId = 0;
                     break;
-                case Visibility.VisibleForGroup:
+                case Visibility.Group:
                     visibleForRow.ForAll = 0;
                     visibleForRow.ForGroupId = this._visibleForRow.ForGroupId;
                     visibleForRow.ForAssocId = 0;
                     break;
 
-                case Visibility.VisibleForAssociate:
+                case Visibility.Associate:
                     visibleForRow.ForAll = 0;
                     visibleForRow.ForGroupId = 0;
                     visibleForRow.ForAssocId = this._visibleForRow.ForAssocId;

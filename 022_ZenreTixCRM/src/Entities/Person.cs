@@ -1303,7 +1303,7 @@ namespace ZenreTix.CRM.Entities
 						var query = new AddressRow.CustomSearch();
 						// The address belongs to the person by owner id and by type. The same
 						// owner id with another address type belongs to a different owner kind.
-						query.Restriction = query.TableInfo.OwnerId.Equal(S.Parameter(Row.PersonId)).And(query.TableInfo.AtypeIdx.Equal(S.Parameter((short)AddressType.Person, true)));
+						query.Restriction = query.TableInfo.OwnerId.Equal(S.Parameter(Row.PersonId)).And(query.TableInfo.AtypeIdx.Equal(S.Parameter((short)AddressType.PersonPrivateAddress, true)));
 						_address = AddressRow.GetFromCustomSearch(query);
 					}
 					_address.SetSaveOwner(this);
@@ -1936,7 +1936,7 @@ namespace ZenreTix.CRM.Entities
 				{
 					_address.OwnerId = -1;
 				}
-				_address.AtypeIdx = AddressType.Person;
+				_address.AtypeIdx = AddressType.PersonPrivateAddress;
 			}
 			if (_country != null)
 			{
@@ -2302,7 +2302,7 @@ namespace ZenreTix.CRM.Entities
 				{
 					_address.OwnerId = Row.PersonId;
 				}
-				_address.AtypeIdx = AddressType.Person;
+				_address.AtypeIdx = AddressType.PersonPrivateAddress;
 			}
 			if (_country != null && Row.CountryId != 0)
 			{
@@ -2910,7 +2910,7 @@ namespace ZenreTix.CRM.Entities
 						_addressRelationTableInfo = TablesInfo.GetAddressTableInfo();
 						// The address join also matches on the person address type, so addresses
 						// of other owner kinds with the same id are not joined.
-						idx.JoinRestriction.LeftOuterJoin(TableInfo.PersonId.Equal(_addressRelationTableInfo.OwnerId), S.Parameter(AddressType.Person).Equal(_addressRelationTableInfo.AtypeIdx));
+						idx.JoinRestriction.LeftOuterJoin(TableInfo.PersonId.Equal(_addressRelationTableInfo.OwnerId), S.Parameter(AddressType.PersonPrivateAddress).Equal(_addressRelationTableInfo.AtypeIdx));
 						returnFields.AddRange(_addressRelationTableInfo.All);
 					}
 					{

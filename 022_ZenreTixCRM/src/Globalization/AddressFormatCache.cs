@@ -69,13 +69,13 @@ namespace ZenreTix.CRM.Globalization
 				// unknown types are kept by id but attached to no layout slot.
 				switch ((AddressType)record.AtypeIdx)
 				{
-					case AddressType.PostalAddress:
+					case AddressType.ContactPostalAddress:
 						addressLayout.ContactPostalAddressFormat = addressFormat;
 						break;
-					case AddressType.StreetAddress:
+					case AddressType.ContactStreetAddress:
 						addressLayout.ContactStreetAddressFormat = addressFormat;
 						break;
-					case AddressType.PersonAddress:
+					case AddressType.PersonPrivateAddress:
 						addressLayout.PersonAddressFormat = addressFormat;
 						break;
 					case AddressType.QuoteBillingAddress:

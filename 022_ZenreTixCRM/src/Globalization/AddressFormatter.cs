@@ -127,13 +127,13 @@ namespace ZenreTix.CRM.Globalization
 				// without a person format throws.
 				AddressFormat af = layout.PersonAddressFormat;
 
-				AddField("Address1", "Address1", _data.Addresses[0], af.Address1, AddressType.PersonAddress);
-				AddField("Address2", "Address2", _data.Addresses[0], af.Address2, AddressType.PersonAddress);
-				AddField("Address3", "Address3", _data.Addresses[0], af.Address3, AddressType.PersonAddress);
-				AddField("City", "City", _data.Addresses[0], af.City, AddressType.PersonAddress);
-				AddField("County", "County", _data.Addresses[0], af.County, AddressType.PersonAddress);
-				AddField("State", "State", _data.Addresses[0], af.State, AddressType.PersonAddress);
-				AddField("Zipcode", "Zipcode", _data.Addresses[0], af.Zip, AddressType.PersonAddress);
+				AddField("Address1", "Address1", _data.Addresses[0], af.Address1, AddressType.PersonPrivateAddress);
+				AddField("Address2", "Address2", _data.Addresses[0], af.Address2, AddressType.PersonPrivateAddress);
+				AddField("Address3", "Address3", _data.Addresses[0], af.Address3, AddressType.PersonPrivateAddress);
+				AddField("City", "City", _data.Addresses[0], af.City, AddressType.PersonPrivateAddress);
+				AddField("County", "County", _data.Addresses[0], af.County, AddressType.PersonPrivateAddress);
+				AddField("State", "State", _data.Addresses[0], af.State, AddressType.PersonPrivateAddress);
+				AddField("Zipcode", "Zipcode", _data.Addresses[0], af.Zip, AddressType.PersonPrivateAddress);
 			}
 			else if (_data.Addresses != null && _data.Addresses.Length >= 2 && _data.IsContact)
 			{
@@ -144,24 +144,24 @@ namespace ZenreTix.CRM.Globalization
 				// still laid out.
 				if (pa != null)
 				{
-					AddField("PostalAddress1", "Address1", _data.Addresses[0], pa.Address1, AddressType.PostalAddress);
-					AddField("PostalAddress2", "Address2", _data.Addresses[0], pa.Address2, AddressType.PostalAddress);
-					AddField("PostalAddress3", "Address3", _data.Addresses[0], pa.Address3, AddressType.PostalAddress);
-					AddField("PostalCity", "City", _data.Addresses[0], pa.City, AddressType.PostalAddress);
-					AddField("PostalCounty", "County", _data.Addresses[0], pa.County, AddressType.PostalAddress);
-					AddField("PostalState", "State", _data.Addresses[0], pa.State, AddressType.PostalAddress);
-					AddField("PostalZipcode", "Zipcode", _data.Addresses[0], pa.Zip, AddressType.PostalAddress);
+					AddField("PostalAddress1", "Address1", _data.Addresses[0], pa.Address1, AddressType.ContactPostalAddress);
+					AddField("PostalAddress2", "Address2", _data.Addresses[0], pa.Address2, AddressType.ContactPostalAddress);
+					AddField("PostalAddress3", "Address3", _data.Addresses[0], pa.Address3, AddressType.ContactPostalAddress);
+					AddField("PostalCity", "City", _data.Addresses[0], pa.City, AddressType.ContactPostalAddress);
+					AddField("PostalCounty", "County", _data.Addresses[0], pa.County, AddressType.ContactPostalAddress);
+					AddField("PostalState", "State", _data.Addresses[0], pa.State, AddressType.ContactPostalAddress);
+					AddField("PostalZipcode", "Zipcode", _data.Addresses[0], pa.Zip, AddressType.ContactPostalAddress);
 				}
 
 				if (sa != null)
 				{
-					AddField("StreetAddress1", "Address1", _data.Addresses[1], sa.Address1, AddressType.StreetAddress);
-					AddField("StreetAddress2", "Address2", _data.Addresses[1], sa.Address2, AddressType.StreetAddress);
-					AddField("StreetAddress3", "Address3", _data.Addresses[1], sa.Address3, AddressType.StreetAddress);
-					AddField("StreetCity", "City", _data.Addresses[1], sa.City, AddressType.StreetAddress);
-					AddField("StreetCounty", "County", _data.Addresses[1], sa.County, AddressType.StreetAddress);
-					AddField("StreetState", "State", _data.Addresses[1], sa.State, AddressType.StreetAddress);
-					AddField("StreetZipcode", "Zipcode", _data.Addresses[1], sa.Zip, AddressType.StreetAddress);
+					AddField("StreetAddress1", "Address1", _data.Addresses[1], sa.Address1, AddressType.ContactStreetAddress);
+					AddField("StreetAddress2", "Address2", _data.Addresses[1], sa.Address2, AddressType.ContactStreetAddress);
+					AddField("StreetAddress3", "Address3", _data.Addresses[1], sa.Address3, AddressType.ContactStreetAddress);
+					AddField("StreetCity", "City", _data.Addresses[1], sa.City, AddressType.ContactStreetAddress);
+					AddField("StreetCounty", "County", _data.Addresses[1], sa.County, AddressType.ContactStreetAddress);
+					AddField("StreetState", "State", _data.Addresses[1], sa.State, AddressType.ContactStreetAddress);
+					AddField("StreetZipcode", "Zipcode", _data.Addresses[1], sa.Zip, AddressType.ContactStreetAddress);
 				}
 			}
 			else if (_data.Addresses != null && _data.Addresses.Length >= 2 && _data.IsQuote)

@@ -69,22 +69,22 @@ public class FadTags : TagContainer
         // Postal is the default. A person address is used only for a real person who either asks
         // for it or has no contact, and the street address only when all postal fields are empty
         // and some street field is not.
-        AddressType intype = (AddressType)(int)AddressType.Postal;
+        AddressType intype = (AddressType)(int)AddressType.ContactPostalAddress;
 
         if (_personInfo != null && _personInfo.PersonId != 0)
         {
             if (_personInfo.UsePersonAddress || _personInfo.ContactId == 0)
-                intype = AddressType.PersonAddress;
+                intype = AddressType.PersonPrivateAddress;
         }
 
-        if (intype == AddressType.Postal)
+        if (intype == AddressType.ContactPostalAddress)
         {
             string postAddress = _contactInfo.PostalAddressLine1 + _contactInfo.PostalAddressZip +
                                  _contactInfo.PostalAddressCity;
             string streetAddress = _contactInfo.StreetAddressLine1 + _contactInfo.StreetAddressZip +
                                    _contactInfo.StreetAddressCity;
             if (postAddress == string.Empty && streetAddress != string.Empty)
-                intype = AddressType.Street;
+                intype = AddressType.ContactStreetAddress;
         }
 
         return (int)intype;
@@ -108,7 +108,7 @@ public class FadTags : TagContainer
     /// </summary>
     protected virtual int GetRecipientCountryId(int addressType)
     {
-        if (addressType == Convert.ToInt32(AddressType.PersonAddress))
+        if (addressType == Convert.ToInt32(AddressType.PersonPrivateAddress))
         {
             return _personInfo.CountryId;
         }
@@ -164,11 +164,11 @@ public class FadTags : TagContainer
 
         if (addressLayout != null)
         {
-            if (addressType == Convert.ToInt32(AddressType.Street))
+            if (addressType == Convert.ToInt32(AddressType.ContactStreetAddress))
             {
                 _addressFormatString = addressLayout.ContactStreetAddressFormat == null ? string.Empty : addressLayout.ContactStreetAddressFormat.Record.LabelLayout + addressLayout.ContactStreetAddressFormat.Record.LabelLayout2;
             }
-            else if (addressType == Convert.ToInt32(AddressType.Postal))
+            else if (addressType == Convert.ToInt32(AddressType.ContactPostalAddress))
             {
                 _addressFormatString = addressLayout.ContactPostalAddressFormat == null ? string.Empty : addressLayout.ContactPostalAddressFormat.Record.LabelLayout + addressLayout.ContactPostalAddressFormat.Record.LabelLayout2;
             }

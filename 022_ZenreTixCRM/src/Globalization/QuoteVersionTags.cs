@@ -242,10 +242,10 @@ namespace ZenreTix.CRM.Globalization
             // The preference defaults to false, so company fallback addresses use the street
             // address unless this is switched on.
             var useCompanyPostalAddressForQuote = await SoPreference.GetBoolAsync("Sale", "UseCompanyPostalAddressForQuote", false, cancellationToken);
-            var defaultDeliveryAddressType = AddressType.Street;
+            var defaultDeliveryAddressType = AddressType.ContactStreetAddress;
             if (useCompanyPostalAddressForQuote)
             {
-                defaultDeliveryAddressType = AddressType.Postal;
+                defaultDeliveryAddressType = AddressType.ContactPostalAddress;
             }
 
             // The quote's own delivery address is read as the AlterDeliveryStreet type. Otherwise
@@ -272,7 +272,7 @@ namespace ZenreTix.CRM.Globalization
 
             // When the quote has no invoice address of its own, the company's postal address is
             // always used here, whatever the preference says.
-            this._invoiceFadTags = new QuoteVersionFadTags(invoicePersonInfo, invoiceContactInfo, invoiceFadTemplateVariables, this._invoiceAddressRow == null ? AddressType.Postal : AddressType.AlterDeliveryStreet, countryId);
+            this._invoiceFadTags = new QuoteVersionFadTags(invoicePersonInfo, invoiceContactInfo, invoiceFadTemplateVariables, this._invoiceAddressRow == null ? AddressType.ContactPostalAddress : AddressType.AlterDeliveryStreet, countryId);
         }
 
         /// <summary>

@@ -59,7 +59,7 @@ namespace ZenreTix.CRM.MailMerge
             set { _PriorityId = value; }
         }
 
-        private ZenreTix.Data.Visibility _Visibility = ZenreTix.Data.Visibility.Everyone;
+        private ZenreTix.Data.Visibility _Visibility = ZenreTix.Data.Visibility.All;
 
         public ZenreTix.Data.Visibility Visibility
         {
@@ -126,13 +126,13 @@ namespace ZenreTix.CRM.MailMerge
             // User and UserGroup, and any other Visibility value leaves the row as created.
             switch (Visibility)
             {
-                case (ZenreTix.Data.Visibility.Everyone):
+                case (ZenreTix.Data.Visibility.All):
                     visibility.ForAll = 1;
                     break;
-                case (ZenreTix.Data.Visibility.User):
+                case (ZenreTix.Data.Visibility.Associate):
                     visibility.ForAssocId = VisibilityId;
                     break;
-                case (ZenreTix.Data.Visibility.UserGroup):
+                case (ZenreTix.Data.Visibility.Group):
                     visibility.ForGroupId = VisibilityId;
                     break;
             }
@@ -182,13 +182,13 @@ namespace ZenreTix.CRM.MailMerge
             // visibility row.
             switch (this.Visibility)
             {
-                case (ZenreTix.Data.Visibility.Everyone):
+                case (ZenreTix.Data.Visibility.All):
                     appointment.Private = ZenreTix.Data.AppointmentPrivate.NotPrivate;
                     break;
-                case (ZenreTix.Data.Visibility.User):
+                case (ZenreTix.Data.Visibility.Associate):
                     appointment.Private = ZenreTix.Data.AppointmentPrivate.WithUser;
                     break;
-                case (ZenreTix.Data.Visibility.UserGroup):
+                case (ZenreTix.Data.Visibility.Group):
                     appointment.Private = ZenreTix.Data.AppointmentPrivate.WithUserGroup;
                     break;
             }

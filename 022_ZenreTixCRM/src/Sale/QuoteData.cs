@@ -309,7 +309,7 @@ namespace ZenreTix.CRM.Sale
             // to match.
             if (existingQuoteVersionRow.HasOwnDeliveryAddress == 1 && !QuoteRow.IsNew)
             {
-                var clonedAddressRow = QuoteExtensions.CloneAddress(AddressRow.GetFromIdxOwnerIdAtypeIdx(existingQuoteVersionRow.QuoteVersionId, AddressType.MainDelivery));
+                var clonedAddressRow = QuoteExtensions.CloneAddress(AddressRow.GetFromIdxOwnerIdAtypeIdx(existingQuoteVersionRow.QuoteVersionId, AddressType.QuoteShippingAddress));
                 _versionAddressRows[newQuoteVersionRow].Add(clonedAddressRow);
             }
             else
@@ -320,7 +320,7 @@ namespace ZenreTix.CRM.Sale
 
             if (existingQuoteVersionRow.HasOwnInvoiceAddress == 1 && !QuoteRow.IsNew)
             {
-                var clonedAddressRow = QuoteExtensions.CloneAddress(AddressRow.GetFromIdxOwnerIdAtypeIdx(existingQuoteVersionRow.QuoteVersionId, AddressType.MainInvoice));
+                var clonedAddressRow = QuoteExtensions.CloneAddress(AddressRow.GetFromIdxOwnerIdAtypeIdx(existingQuoteVersionRow.QuoteVersionId, AddressType.QuoteBillingAddress));
                 _versionAddressRows[newQuoteVersionRow].Add(clonedAddressRow);
             }
             else
@@ -1724,12 +1724,12 @@ namespace ZenreTix.CRM.Sale
 
             // Only invoice and delivery addresses set the country and the own-address flag. Other
             // types are just stored.
-            if (addressRow.AtypeIdx == AddressType.MainInvoice)
+            if (addressRow.AtypeIdx == AddressType.QuoteBillingAddress)
             {
                 versionKeys.InvoiceCountryId = countryId;
                 versionKeys.HasOwnInvoiceAddress = 1;
             }
-            else if (addressRow.AtypeIdx == AddressType.MainDelivery)
+            else if (addressRow.AtypeIdx == AddressType.QuoteShippingAddress)
             {
                 versionKeys.DeliveryCountryId = countryId;
                 versionKeys.HasOwnDeliveryAddress = 1;
@@ -1768,10 +1768,10 @@ namespace ZenreTix.CRM.Sale
             {
                 switch (addressType)
                 {
-                    case AddressType.MainInvoice:
+                    case AddressType.QuoteBillingAddress:
                         quoteVersionRow.InvoiceCountryId = addressCountry.CountryId;
                         break;
-                    case AddressType.MainDelivery:
+                    case AddressType.QuoteShippingAddress:
                         quoteVersionRow.DeliveryCountryId = addressCountry.CountryId;
                         break;
                 }
@@ -1799,7 +1799,7 @@ namespace ZenreTix.CRM.Sale
             if (quoteVersionKey.HasOwnInvoiceAddress != 1)
                 return AddressRow.GetFromIdxOwnerIdAtypeIdx(SaleRow.ContactId, AddressType.Mailing);
             else
-                return AddressRow.GetFromIdxOwnerIdAtypeIdx(quoteVersionId, AddressType.MainInvoice);
+                return AddressRow.GetFromIdxOwnerIdAtypeIdx(quoteVersionId, AddressType.QuoteBillingAddress);
         }
 
         public AddressRow GetShippingAddress(int quoteVersionId)
@@ -1811,9 +1811,9 @@ namespace ZenreTix.CRM.Sale
             // Without its own delivery address, the version falls back to the contact's street
             // address.
             if (quoteVersionKey.HasOwnDeliveryAddress != 1)
-                return AddressRow.GetFromIdxOwnerIdAtypeIdx(SaleRow.ContactId, AddressType.Street);
+                return AddressRow.GetFromIdxOwnerIdAtypeIdx(SaleRow.ContactId, AddressType.ContactStreetAddress);
             else
-                return AddressRow.GetFromIdxOwnerIdAtypeIdx(quoteVersionId, AddressType.MainDelivery);
+                return AddressRow.GetFromIdxOwnerIdAtypeIdx(quoteVersionId, AddressType.QuoteShippingAddress);
         }
 
         #endregion  ERP and Serializer methods

@@ -38,22 +38,22 @@ namespace ZenreTix.CRM.Ticket
                     // The child is the destination of a RelatedChildren row and the source of a
                     // RelatedParent row, the mirror of how GetChildRelationsAsync matched the
                     // parent.
-                    if (relationType == TicketRelationType.RelatedChildren)
+                    if (relationType == TicketRelationType.Child)
                     {
                         potentiallyPreventingIds.Add(destinationTicketId);
                     }
-                    else if (relationType == TicketRelationType.RelatedParent)
+                    else if (relationType == TicketRelationType.Parent)
                     {
                         potentiallyPreventingIds.Add(sourceTicketId);
                     }
                 }
                 else if (isCloseWithParent)
                 {
-                    if (relationType == TicketRelationType.RelatedChildren)
+                    if (relationType == TicketRelationType.Child)
                     {
                         potentiallyOfferingIds.Add(destinationTicketId);
                     }
-                    else if (relationType == TicketRelationType.RelatedParent)
+                    else if (relationType == TicketRelationType.Parent)
                     {
                         potentiallyOfferingIds.Add(sourceTicketId);
                     }
@@ -128,8 +128,8 @@ namespace ZenreTix.CRM.Ticket
             sql.RestrictionAnd(sql.Table.IsParentMandatory.Equal(true));
             sql.RestrictionAnd(
                 Restriction.RestrictionOr(
-                    sql.Table.RelationType.Equal(TicketRelationType.RelatedParent).And(ticketRelDefRelTypeTable.SourceTicketTypeId.Equal(ticketTypeId)),
-                    sql.Table.RelationType.Equal(TicketRelationType.RelatedChildren).And(ticketRelDefRelTypeTable.DestinationTicketTypeId.Equal(ticketTypeId))
+                    sql.Table.RelationType.Equal(TicketRelationType.Parent).And(ticketRelDefRelTypeTable.SourceTicketTypeId.Equal(ticketTypeId)),
+                    sql.Table.RelationType.Equal(TicketRelationType.Child).And(ticketRelDefRelTypeTable.DestinationTicketTypeId.Equal(ticketTypeId))
                     ));
 
             return await sql.RecordsAsync(t => t.TicketRelationDefId, cancellationToken).AnyAsync(cancellationToken).ConfigureAwait(false);
@@ -148,11 +148,11 @@ namespace ZenreTix.CRM.Ticket
                 // EvaluateTicketRelationActionsAsync, but here the prevent flag is ignored.
                 if (isCloseWithParent)
                 {
-                    if (relationType == TicketRelationType.RelatedChildren)
+                    if (relationType == TicketRelationType.Child)
                     {
                         childTicketIds.Add(destinationTicketId);
                     }
-                    else if (relationType == TicketRelationType.RelatedParent)
+                    else if (relationType == TicketRelationType.Parent)
                     {
                         childTicketIds.Add(sourceTicketId);
                     }
@@ -241,8 +241,8 @@ namespace ZenreTix.CRM.Ticket
             var sql = S.NewSelect();
             sql.JoinRestriction.InnerJoin(ticketRelationTable.TicketRelationDefId.Equal(ticketRelationDefinitionTable.TicketRelationDefId));
 
-            sql.RestrictionAnd(Restriction.RestrictionOr(ticketRelationDefinitionTable.RelationType.Equal(TicketRelationType.RelatedParent).And(ticketRelationTable.SourceTicketId.Equal(ticketId)),
-                                      ticketRelationDefinitionTable.RelationType.Equal(TicketRelationType.RelatedChildren).And(ticketRelationTable.DestinationTicketId.Equal(ticketId))));
+            sql.RestrictionAnd(Restriction.RestrictionOr(ticketRelationDefinitionTable.RelationType.Equal(TicketRelationType.Parent).And(ticketRelationTable.SourceTicketId.Equal(ticketId)),
+                                      ticketRelationDefinitionTable.RelationType.Equal(TicketRelationType.Child).And(ticketRelationTable.DestinationTicketId.Equal(ticketId))));
             sql.RestrictionAnd(ticketRelationDefinitionTable.IsCloseParentWithChild.Equal(true));
             sql.ReturnFields.Add(ticketRelationTable.SourceTicketId, ticketRelationTable.DestinationTicketId, ticketRelationDefinitionTable.RelationType);
 
@@ -251,7 +251,7 @@ namespace ZenreTix.CRM.Ticket
             var parentTicketId = await sql.ExecuteReaderAsync(cancellationToken).Select((r) =>
             {
                 var relationType = r.GetEnum<TicketRelationType>(ticketRelationDefinitionTable.RelationType);
-                return relationType == TicketRelationType.RelatedParent ? r.GetInt32(ticketRelationTable.DestinationTicketId) : r.GetInt32(ticketRelationTable.SourceTicketId);
+                return relationType == TicketRelationType.Parent ? r.GetInt32(ticketRelationTable.DestinationTicketId) : r.GetInt32(ticketRelationTable.SourceTicketId);
             })
              .FirstOrDefaultAsync(cancellationToken).ConfigureAwait(false);
 
@@ -263,11 +263,11 @@ namespace ZenreTix.CRM.Ticket
             {
                 // Only definitions flagged IsCloseParentWithChild count, and the ticket being
                 // closed is skipped, so only its siblings can keep the parent open.
-                if (isCloseParentWithChild && relationType == TicketRelationType.RelatedChildren && destinationTicketId != ticketId)
+                if (isCloseParentWithChild && relationType == TicketRelationType.Child && destinationTicketId != ticketId)
                 {
                     childTicketIds.Add(destinationTicketId);
                 }
-                else if (isCloseParentWithChild && relationType == TicketRelationType.RelatedParent && sourceTicketId != ticketId)
+                else if (isCloseParentWithChild && relationType == TicketRelationType.Parent && sourceTicketId != ticketId)
                 {
                     childTicketIds.Add(sourceTicketId);
                 }
@@ -300,8 +300,8 @@ namespace ZenreTix.CRM.Ticket
             // A child relation can be stored either way: as RelatedParent with this ticket as
             // destination, or as RelatedChildren with this ticket as source. Both forms must be
             // matched.
-            sql.RestrictionAnd(Restriction.RestrictionOr(ticketRelationDefinitionTable.RelationType.Equal(TicketRelationType.RelatedParent).And(ticketRelationTable.DestinationTicketId.Equal(ticketId)),
-                                      ticketRelationDefinitionTable.RelationType.Equal(TicketRelationType.RelatedChildren).And(ticketRelationTable.SourceTicketId.Equal(ticketId))));
+            sql.RestrictionAnd(Restriction.RestrictionOr(ticketRelationDefinitionTable.RelationType.Equal(TicketRelationType.Parent).And(ticketRelationTable.DestinationTicketId.Equal(ticketId)),
+                                      ticketRelationDefinitionTable.RelationType.Equal(TicketRelationType.Child).And(ticketRelationTable.SourceTicketId.Equal(ticketId))));
             sql.ReturnFields.Add(ticketRelationDefinitionTable.RelationType,
                 ticketRelationDefinitionTable.IsParentMandatory,
                 ticketRelationDefinitionTable.IsCloseParentWithChild,
@@ -391,7 +391,7 @@ namespace ZenreTix.CRM.Ticket
 
             // RelatedAny has no direction, so a definition between the two types matches in either
             // order with no swap.
-            if (ticketRelationType == TicketRelationType.RelatedAny)
+            if (ticketRelationType == TicketRelationType.Related)
             {
                 sql.RestrictionAnd(sql.Table.RelationType.Equal(ticketRelationType));
                 sql.RestrictionAnd(
@@ -404,7 +404,7 @@ namespace ZenreTix.CRM.Ticket
             else
             {
                 //a definition in the reverse direction with the inverse relation type also matches
-                inverseRelationType = ticketRelationType == TicketRelationType.RelatedParent ? TicketRelationType.RelatedChildren : TicketRelationType.RelatedParent;
+                inverseRelationType = ticketRelationType == TicketRelationType.Parent ? TicketRelationType.Child : TicketRelationType.Parent;
 
                 // For a directed type, a definition in the given order must have the same type,
                 // and one in reverse order must have the inverse type. For example, a parent link
@@ -432,7 +432,7 @@ namespace ZenreTix.CRM.Ticket
             if (ticketRelationDefId.Item1 != default)
             {
                 // The inverse check does not apply to RelatedAny, which never swaps.
-                if (ticketRelationType != TicketRelationType.RelatedAny && ticketRelationDefId.Item2 != ticketRelationType)
+                if (ticketRelationType != TicketRelationType.Related && ticketRelationDefId.Item2 != ticketRelationType)
                 {
                     isInverted = true;
                 }
@@ -458,11 +458,11 @@ namespace ZenreTix.CRM.Ticket
 
         public static TicketRelationType InverseRelation(TicketRelationType relationType)
         {
-            if (relationType == TicketRelationType.RelatedChildren)
-                return TicketRelationType.RelatedParent;
+            if (relationType == TicketRelationType.Child)
+                return TicketRelationType.Parent;
 
-            if (relationType == TicketRelationType.RelatedParent)
-                return TicketRelationType.RelatedChildren;
+            if (relationType == TicketRelationType.Parent)
+                return TicketRelationType.Child;
 
             // RelatedAny and any other value map to themselves.
             return relationType;
@@ -513,7 +513,7 @@ namespace ZenreTix.CRM.Ticket
 
             Select sqlRelation = S.NewSelect();
             // RelatedAny definitions are excluded, so only parent and child links are considered.
-            sqlRelation.JoinRestriction.InnerJoin(ticketRelationTable.TicketRelationDefId.Equal(ticketRelationDefTable.TicketRelationDefId), ticketRelationDefTable.RelationType.UnEqual(TicketRelationType.RelatedAny));
+            sqlRelation.JoinRestriction.InnerJoin(ticketRelationTable.TicketRelationDefId.Equal(ticketRelationDefTable.TicketRelationDefId), ticketRelationDefTable.RelationType.UnEqual(TicketRelationType.Related));
             // Merged tickets are filtered in the outer join condition, not in WHERE, so the
             // relation row stays but that ticket's status comes back empty.
             sqlRelation.JoinRestriction.LeftOuterJoin(ticketRelationTable.SourceTicketId.Equal(srcTicketTable.TicketId), srcTicketTable.Status.UnEqual(TicketBaseStatus.Merged));
@@ -522,8 +522,8 @@ namespace ZenreTix.CRM.Ticket
             // a RelatedChildren link.
             sqlRelation.RestrictionAnd(
                 Restriction.RestrictionOr(
-                    Restriction.RestrictionAnd(ticketRelationTable.SourceTicketId.Equal(ticketId), ticketRelationDefTable.RelationType.Equal(TicketRelationType.RelatedParent)),
-                    Restriction.RestrictionAnd(ticketRelationTable.DestinationTicketId.Equal(ticketId), ticketRelationDefTable.RelationType.Equal(TicketRelationType.RelatedChildren))));
+                    Restriction.RestrictionAnd(ticketRelationTable.SourceTicketId.Equal(ticketId), ticketRelationDefTable.RelationType.Equal(TicketRelationType.Parent)),
+                    Restriction.RestrictionAnd(ticketRelationTable.DestinationTicketId.Equal(ticketId), ticketRelationDefTable.RelationType.Equal(TicketRelationType.Child))));
 
             sqlRelation.ReturnFields.Add(ticketRelationTable.TicketRelationId, ticketRelationTable.SourceTicketId, srcTicketTable.Status, ticketRelationTable.DestinationTicketId, destTicketTable.Status, ticketRelationDefTable.RelationType);
             var ticketRelation = await sqlRelation.ExecuteReaderAsync(true, cancellationToken).Select(r => new
@@ -540,7 +540,7 @@ namespace ZenreTix.CRM.Ticket
             {
                 // The parent is the other end: the destination for RelatedParent and the source
                 // for RelatedChildren.
-                var (Id, Status) = ticketRelation.RelationType == TicketRelationType.RelatedParent ?
+                var (Id, Status) = ticketRelation.RelationType == TicketRelationType.Parent ?
                     (ticketRelation.DestinationTicketId, ticketRelation.DestinationTicketStatus) : (ticketRelation.SourceTicketId, ticketRelation.SourceTicketStatus);
                 parentRelationData.TicketRelationId = ticketRelation.TicketRelationId;
                 // The relation id is kept even when the parent is deleted, problem-closed or
@@ -573,13 +573,13 @@ namespace ZenreTix.CRM.Ticket
 
             // Directed definitions of either kind clash with each other, but not with RelatedAny
             // ones.
-            if (relationType == TicketRelationType.RelatedAny)
+            if (relationType == TicketRelationType.Related)
             {
-                sql.RestrictionAnd(sql.Table.RelationType.Equal(TicketRelationType.RelatedAny));
+                sql.RestrictionAnd(sql.Table.RelationType.Equal(TicketRelationType.Related));
             }
             else
             {
-                sql.RestrictionAnd(sql.Table.RelationType.UnEqual(TicketRelationType.RelatedAny));
+                sql.RestrictionAnd(sql.Table.RelationType.UnEqual(TicketRelationType.Related));
             }
 
             // Type pairs match in either order, so a definition from A to B clashes with one from
