@@ -9,6 +9,7 @@ namespace ZenreTix.CRM.Administration
     using ZenreTix.Configuration;
     using ZenreTix.Email;
     using ZenreTix.Data;
+    using ZenreTix.Data.SQL;
     using ZenreTix.Util;
     using ZenreTix.CRM;
     using ZenreTix.CRM.Rows;
@@ -56,7 +57,7 @@ namespace ZenreTix.CRM.Administration
 
         CredentialControlType IUserCredentialPlugin.ControlType
         {
-            get { return CredentialControlType.Choose; }
+            get { return CredentialControlType.Link; }
         }
 
         public bool IsUserNameSupported
@@ -506,7 +507,7 @@ namespace ZenreTix.CRM.Administration
                 return new ChangePasswordType[0];
 
             // Not possible (that we know of) to change a password for a user not logged in with AD using a http url
-            return new ChangePasswordType[] { ChangePasswordType.HttpsUrl };
+            return new ChangePasswordType[] { ChangePasswordType.Password };
         }
 
         public void SendChangePasswordEmail(CredentialsRow row)

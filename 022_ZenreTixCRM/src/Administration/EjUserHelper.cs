@@ -71,7 +71,7 @@ namespace ZenreTix.CRM.Administration
             select.RestrictionAnd(loginTableInfo.UserId.Equal(S.Parameter(ejUserId)));
             // Only sessions still logged in are changed; ones already logged out are left as they
             // are.
-            select.RestrictionAnd(loginTableInfo.Status.Equal(S.Parameter((int)LoginUserStatus.LoggedIn)));
+            select.RestrictionAnd(loginTableInfo.Status.Equal(S.Parameter((int)CsLoginStatus.LoginStatusLogIn)));
             var iterator = select.ExecuteReaderAsync(false);
 
             await foreach (var row in iterator)
@@ -79,7 +79,7 @@ namespace ZenreTix.CRM.Administration
                 int loginId = row.GetInt32(loginTableInfo.LoginId);
 
                 var update = S.NewUpdate("LogoutUser");
-                update.FieldValuePairs.Add(loginTableInfo.Status, S.Parameter((int)LoginUserStatus.LoggedOutByAdmin));
+                update.FieldValuePairs.Add(loginTableInfo.Status, S.Parameter((int)CsLoginStatus.LoginStatusKicked));
                 update.SetPrimaryKey(loginTableInfo.LoginId);
                 update.SetPrimaryKeyValue(S.Parameter(loginId));
                 bSave.Add(update);

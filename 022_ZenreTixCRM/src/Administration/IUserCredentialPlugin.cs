@@ -71,6 +71,14 @@ namespace ZenreTix.CRM.Administration
 		/// Can the password of the specified row be changed
 		/// </summary>
 		Task<bool> CanChangePasswordAsync(CredentialsRow row, CancellationToken cancellationToken = default);
+
+		bool CanChangePassword(CredentialsRow row);
+
+		ChangePasswordType[] GetSupportedChangePasswordTypes(CredentialsRow row);
+
+		void SendChangePasswordEmail(CredentialsRow row);
+
+		void AddDefaultCredentialsToUser(SoUser user);
 		
 		/// <summary>
 		/// Returns the ways the password of the specified row can be changed, as ChangePasswordType

@@ -40,7 +40,7 @@ namespace ZenreTix.CRM.Administration
 
         public CredentialControlType ControlType
         {
-            get { return CredentialControlType.SetValue; }
+            get { return CredentialControlType.Password; }
         }
 
         public bool IsUserNameSupported
@@ -195,7 +195,7 @@ namespace ZenreTix.CRM.Administration
             if (!CanChangePassword(row))
                 return new ChangePasswordType[0];
 
-            return new ChangePasswordType[] { ChangePasswordType.HttpsUrl };
+            return new ChangePasswordType[] { ChangePasswordType.Password };
         }
 
         public void SendChangePasswordEmail(CredentialsRow row)
