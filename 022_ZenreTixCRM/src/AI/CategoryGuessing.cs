@@ -54,7 +54,7 @@ namespace ZenreTix.CRM.AI
             using (ThreadManager.BeginIgnoreSentry())
             {
                 // Reads the target table of the selection; 0 means no such selection exists.
-                ushort ticketTableNumber = S.NewSelect<SelectionTableInfo>(selectionId).Records(t => t.TargetTableNumber).Select(r => r.Table.TargetTableNumber[r]).FirstOrDefault(); //ticket expected
+                ushort ticketTableNumber = (ushort)S.NewSelect<SelectionTableInfo>(selectionId).Records(t => t.TargetTableNumber).Select(r => r.Table.TargetTableNumber[r]).FirstOrDefault(); //ticket expected
 
                 if (ticketTableNumber == 0)
                 {
@@ -160,7 +160,7 @@ namespace ZenreTix.CRM.AI
                 var emailInfo = S.NewSelect<EjMessageTableInfo>(emailBatch);
                 var tti = emailInfo.JoinRestriction.AddJoin(emailInfo.Table.TicketId_InnerJoin_Ticket);
 
-                foreach (var emailInfoRecord in emailInfo.Records(t => new[] { t.EjMessageId, t.SearchTitle, t.Body, tti.FromAddress, tti.Category, t.Inbox }))
+                foreach (var emailInfoRecord in emailInfo.Records(t => new ZenreTix.Data.SQL.Argument[] { t.EjMessageId, t.SearchTitle, t.Body, tti.FromAddress, tti.Category, t.Inbox }))
                 {
                     // Only category, subject and body are filled; sender, mailbox and attachments
                     // stay null.

@@ -410,7 +410,7 @@ namespace ZenreTix.CRM.Entities
 			// sent.
 			if (trackEvent && Row.ContactId != 0)
 			{
-				TrackEventDispatcher tracker = TrackEventDispatcher.GetInstance();
+				ITrackEventDispatcher tracker = TrackEventDispatcher.GetInstance();
 				// TRACK - Analytics tracking
 				tracker?.TrackEvent("Company Created", ("company_id", (object)ContactId));
 			}

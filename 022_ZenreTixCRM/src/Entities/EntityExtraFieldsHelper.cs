@@ -220,7 +220,7 @@ namespace ZenreTix.CRM.Entities
 			bool relationNotFound = false;
 
 			var field = table.Definition.AdditionalFields.FirstOrDefault(f => f.DbName == fieldname);
-			if (field != null && field.ConceptualType == ConceptualType.ListClass)
+			if (field != null && field.ConceptualType == ConceptualType.ListItem)
 			{
 				field.AdditionalValues.TryGetValue("MdoListName", out var mdoListName);
 				// A null or non-int value gives id 0, which skips the list lookup and yields empty

@@ -41,7 +41,7 @@ namespace ZenreTix.CRM.Entities
 
             // If pkToMove is not in the table, the result is -1. That only equals newPosition when
             // the table is empty, so otherwise the indexer below throws.
-            int posInArray = sortItems.IndexOf(s => s.PrimaryKey == pkToMove, -1);
+            int posInArray = sortItems.FindIndex(s => s.PrimaryKey == pkToMove);
             if (posInArray == newPosition)
             {
                 return;

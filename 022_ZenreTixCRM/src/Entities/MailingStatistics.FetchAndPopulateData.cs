@@ -193,7 +193,7 @@ namespace ZenreTix.CRM.Entities
             string[][] values = GetStatisticsUpsertValues(statistics);
 
             // Rows whose id is not matched are inserted as new rows.
-            massOperator.Upsert("s_shipment", columns, keyColumns, values, UpsertNomatchAction.InsertNewRow, false);
+            massOperator.Upsert("s_shipment", columns, keyColumns, values, UpsertNomatchAction.NoChange, false);
         }
 
         private static string[][] GetStatisticsUpsertValues(Dictionary<int, SShipmentStatistics> statistics)

@@ -81,7 +81,7 @@ namespace ZenreTix.CRM.Entities
             notifyEvent.InternalFieldValuePairs.Add(tableInfo.PersonId, S.Parameter(personId));
             notifyEvent.InternalFieldValuePairs.Add(tableInfo.UserId, S.Parameter(assignedToEJUserId));
             notifyEvent.InternalFieldValuePairs.Add(tableInfo.OwnerId, S.Parameter(assignedFromEjUserId));
-            notifyEvent.InternalFieldValuePairs.Add(tableInfo.Type, S.Parameter(NotifyType.Observer));
+            notifyEvent.InternalFieldValuePairs.Add(tableInfo.Type, S.Parameter(NotifyType.ContactAssignment));
             // The notification expires 14 days after local server time.
             DateTime expires = DateTime.Now.AddDays(14);
             notifyEvent.InternalFieldValuePairs.Add(tableInfo.Expires, S.Parameter(expires));

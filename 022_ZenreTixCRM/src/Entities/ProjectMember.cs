@@ -693,7 +693,7 @@ namespace ZenreTix.CRM.Entities
                    else
                       _text.OwnerId = -1;
                    // The text type marks the text row as a project member description.
-                   _text.Type = TextType.ProjectMemberDesc;
+                   _text.Type = TextType.ProjectMemberText;
                 }
             }
             if (_memberType != null)
@@ -739,7 +739,7 @@ namespace ZenreTix.CRM.Entities
                    // Now that this member has its id, the text's owner placeholder is replaced
                    // with the real id.
                    _text.OwnerId = Row.ProjectmemberId;
-                   _text.Type = TextType.ProjectMemberDesc;
+                   _text.Type = TextType.ProjectMemberText;
                 }
             }
             if (_memberType != null && Row.MtypeIdx != 0)

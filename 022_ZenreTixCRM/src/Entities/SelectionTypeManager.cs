@@ -106,7 +106,7 @@ namespace ZenreTix.CRM.Entities
 		{
 			// A missing saved list yields 0 here, which GetSelectionType(int) treats as the
 			// contact kind rather than as unknown.
-			ushort b = (from r in S.NewSelect<SelectionTableInfo>(selectionId).Records((SelectionTableInfo t) => t.TargetTableNumber)
+			ushort b = (ushort)(from r in S.NewSelect<SelectionTableInfo>(selectionId).Records((SelectionTableInfo t) => t.TargetTableNumber)
 				select r.Table.TargetTableNumber[r]).FirstOrDefault();
 			return GetSelectionType(b);
 		}

@@ -16,18 +16,19 @@ namespace ZenreTix.CRM.Entities.Private
     /// Picks the default list item id for a list: first the user's preference, then a matching or
     /// first root item in the list.
     /// </summary>
-    public static class MDODefaulter
+    public static partial class MDODefaulter
     {
         /// <summary>
         /// Get listtype id
         /// </summary>
         /// <param name="mdoType"></param>
         /// <returns></returns>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<int> GetDefaultMDOValueAsync(MDOType mdoType, System.Threading.CancellationToken cancellationToken = default)
         {
             int txtRetVal = 0;
 
-            TaskType taskType = TaskType.NA;
+            TaskType taskType = TaskType.Unknown;
             // Task lists keep this name; the other cases replace it, and the name also chooses the
             // type-matching search below.
             string mdoListName = "AppointmentTask";
@@ -92,7 +93,7 @@ namespace ZenreTix.CRM.Entities.Private
                             "DefaultAppointmentToDoTaskId",
                             0,
                             cancellationToken);
-                    taskType = TaskType.Todo;
+                    taskType = TaskType.ToDo;
                     break;
                 // Unhandled list types return 0 with no lookup.
                 default:
