@@ -29,6 +29,24 @@ namespace ZenreTix.Configuration
                     get { return ClassFactory.CreateRequired<IMailComponentConfiguration>().NumberOfDaysToDownload; }
                     set { ClassFactory.CreateRequired<IMailComponentConfiguration>().NumberOfDaysToDownload = value; }
                 }
+
+                /// <summary>
+                /// Name of the e-mail sender component (an OutgoingMail plug-in).
+                /// </summary>
+                public static string Sender
+                {
+                    get { return ClassFactory.CreateRequired<IMailComponentConfiguration>().Sender; }
+                    set { ClassFactory.CreateRequired<IMailComponentConfiguration>().Sender = value; }
+                }
+
+                /// <summary>
+                /// Name of the e-mail reader component (an IncomingMail plug-in).
+                /// </summary>
+                public static string Reader
+                {
+                    get { return ClassFactory.CreateRequired<IMailComponentConfiguration>().Reader; }
+                    set { ClassFactory.CreateRequired<IMailComponentConfiguration>().Reader = value; }
+                }
             }
             
             /// <summary>
@@ -56,6 +74,8 @@ namespace ZenreTix.Configuration
                     // two differ, a value that is stored and then read back can change without
                     // anyone setting it.
                     NumberOfDaysToDownload = GetIntValue("NumberOfDaysToDownload", 180, "ZenreTix:Mail:Component:NumberOfDaysToDownload");
+                    Sender = GetStringValue("Sender", "EasyMail", false, null, "ZenreTix:Mail:Component:Sender");
+                    Reader = GetStringValue("Reader", "EasyMail", false, null, "ZenreTix:Mail:Component:Reader");
                 }
                 /// <summary>
                 /// Writes the current property back through the base class, using the same name,
@@ -66,9 +86,15 @@ namespace ZenreTix.Configuration
                     // Pass the same default of 180 as GetValues so that reading and writing agree
                     // on the unset value.
                     SetIntValue("NumberOfDaysToDownload", NumberOfDaysToDownload, 180, "ZenreTix:Mail:Component:NumberOfDaysToDownload");
+                    SetStringValue("Sender", Sender, "EasyMail", "ZenreTix:Mail:Component:Sender");
+                    SetStringValue("Reader", Reader, "EasyMail", "ZenreTix:Mail:Component:Reader");
                 }
         
                 public int NumberOfDaysToDownload { get; set; }
+
+                public string Sender { get; set; }
+
+                public string Reader { get; set; }
             }
         }
 

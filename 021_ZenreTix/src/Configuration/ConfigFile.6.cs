@@ -259,6 +259,8 @@ namespace ZenreTix.Configuration
         public interface IMailComponentConfiguration
         {
             int NumberOfDaysToDownload { get; set; }
+            string Sender { get; set; }
+            string Reader { get; set; }
         }
         #endregion
 

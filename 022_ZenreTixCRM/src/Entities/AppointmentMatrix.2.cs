@@ -22,7 +22,7 @@ namespace ZenreTix.CRM.Entities
         {
             // In "This" update mode only the single occurrence is being edited, so the set of
             // dates is left untouched and the call is silently ignored.
-            if (_recurrenceUpdateMode == RecurrenceUpdateMode.This)
+            if (_recurrenceUpdateMode == RecurrenceUpdateMode.OnlyThis)
             {
                 return;
             }
@@ -41,7 +41,7 @@ namespace ZenreTix.CRM.Entities
         {
             // Changing the date set only makes sense for the whole series; in "This" mode the call
             // does nothing.
-            if (_recurrenceUpdateMode == RecurrenceUpdateMode.This)
+            if (_recurrenceUpdateMode == RecurrenceUpdateMode.OnlyThis)
             {
                 return;
             }
@@ -118,7 +118,7 @@ namespace ZenreTix.CRM.Entities
         /// <param name="dates"></param>
         public void RemoveDate(params RecurrenceDate[] dates)
         {
-            if (_recurrenceUpdateMode == RecurrenceUpdateMode.This)
+            if (_recurrenceUpdateMode == RecurrenceUpdateMode.OnlyThis)
             {
                 return;
             }
@@ -798,7 +798,7 @@ namespace ZenreTix.CRM.Entities
             // is saved.
             AppointmentRow select = new AppointmentRow.IdxAppointmentId(appointmentId);
             operationOnFirst(select);
-            if (recurrenceUpdateMode == RecurrenceUpdateMode.ThisAndConsecutive &&
+            if (recurrenceUpdateMode == RecurrenceUpdateMode.ThisAndForward &&
                 select.RecurrenceRuleId > 0)
             {
                 AppointmentRows.CustomSearch csearch = new AppointmentRows.CustomSearch();

@@ -288,7 +288,7 @@ namespace ZenreTix.CRM.Entities
                 HandlePreviousRecurrences();
                 UpdateVisibleFor();
 
-                if (_recurrenceUpdateMode != RecurrenceUpdateMode.ThisAppointment && !_isBookingMasterMissing)
+                if (_recurrenceUpdateMode != RecurrenceUpdateMode.OnlyThis && !_isBookingMasterMissing)
                 {
                     // A changed pattern breaks the series only when earlier appointments exist.
                     // With no previous appointments the series can simply be rebuilt.
@@ -420,7 +420,7 @@ namespace ZenreTix.CRM.Entities
         {
             using (SoTimer.Start(SoTimerType.PersistUpdate, "AppointmentMatrix", new DeferredToString("OnPrimaryKeyRequest")))
             {
-                if (_recurrenceUpdateMode != RecurrenceUpdateMode.ThisAppointment && _previousAppointmentCount == PreviousAppointmentCount.One && _theFirstBookingInTheSeries != null)
+                if (_recurrenceUpdateMode != RecurrenceUpdateMode.OnlyThis && _previousAppointmentCount == PreviousAppointmentCount.One && _theFirstBookingInTheSeries != null)
                 {
                     foreach (AppointmentRow row in _theFirstBookingInTheSeries)
                     {
@@ -451,7 +451,7 @@ namespace ZenreTix.CRM.Entities
             {
                 // The first-booking rows only take part when the series is being broken, matching
                 // OnIdUpdate, OnSave and OnSaved.
-                if (_recurrenceUpdateMode != RecurrenceUpdateMode.ThisAppointment && _bShouldBreakRecurrence && _previousAppointmentCount == PreviousAppointmentCount.One && _theFirstBookingInTheSeries != null)
+                if (_recurrenceUpdateMode != RecurrenceUpdateMode.OnlyThis && _bShouldBreakRecurrence && _previousAppointmentCount == PreviousAppointmentCount.One && _theFirstBookingInTheSeries != null)
                 {
                     foreach (AppointmentRow row in _theFirstBookingInTheSeries)
                     {
@@ -721,7 +721,7 @@ namespace ZenreTix.CRM.Entities
         {
             using (SoTimer.Start(SoTimerType.PersistUpdate, "AppointmentMatrix", new DeferredToString("OnIdUpdate")))
             {
-                if (_bShouldBreakRecurrence && _recurrenceUpdateMode != RecurrenceUpdateMode.ThisAppointment && _previousAppointmentCount == PreviousAppointmentCount.One && _theFirstBookingInTheSeries != null)
+                if (_bShouldBreakRecurrence && _recurrenceUpdateMode != RecurrenceUpdateMode.OnlyThis && _previousAppointmentCount == PreviousAppointmentCount.One && _theFirstBookingInTheSeries != null)
                 {
                     foreach (AppointmentRow row in _theFirstBookingInTheSeries)
                     {
@@ -790,7 +790,7 @@ namespace ZenreTix.CRM.Entities
                     _recurrenceSeries = AppointmentUtility.GetRecurringSeriesOnlyMotherAppointments(_currentAppointment.RecurrenceRule.RecurrenceRuleId); //If mother changes then the child booking's data is invalid
                 }
 
-                if (_recurrenceUpdateMode != RecurrenceUpdateMode.ThisAppointment && _bShouldBreakRecurrence && _previousAppointmentCount == PreviousAppointmentCount.One && _theFirstBookingInTheSeries != null)
+                if (_recurrenceUpdateMode != RecurrenceUpdateMode.OnlyThis && _bShouldBreakRecurrence && _previousAppointmentCount == PreviousAppointmentCount.One && _theFirstBookingInTheSeries != null)
                 {
                     foreach (AppointmentRow row in _theFirstBookingInTheSeries)
                     {
@@ -827,7 +827,7 @@ namespace ZenreTix.CRM.Entities
                     SendPushNotification();
                 }
 
-                if (_recurrenceUpdateMode != RecurrenceUpdateMode.ThisAppointment && _bShouldBreakRecurrence && _previousAppointmentCount == PreviousAppointmentCount.One && _theFirstBookingInTheSeries != null)
+                if (_recurrenceUpdateMode != RecurrenceUpdateMode.OnlyThis && _bShouldBreakRecurrence && _previousAppointmentCount == PreviousAppointmentCount.One && _theFirstBookingInTheSeries != null)
                 {
                     foreach (AppointmentRow row in _theFirstBookingInTheSeries)
                     {
@@ -879,7 +879,7 @@ namespace ZenreTix.CRM.Entities
                     _bShouldBreakRecurrence = false;
                 }
 
-                if (_recurrenceUpdateMode != RecurrenceUpdateMode.ThisAppointment)
+                if (_recurrenceUpdateMode != RecurrenceUpdateMode.OnlyThis)
                 {
                     _recurrenceManager.OnSaved(bSucceeded, IsRecurring);
                 }

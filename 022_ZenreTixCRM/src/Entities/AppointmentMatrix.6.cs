@@ -320,7 +320,7 @@ namespace ZenreTix.CRM.Entities
                                     // When a single occurrence of a series is edited, the reply
                                     // carries a RECURRENCE-ID so that the organizer's client
                                     // applies it to that occurrence only.
-                                    if (_recurrenceUpdateMode == RecurrenceUpdateMode.SingleAppointment)
+                                    if (_recurrenceUpdateMode == RecurrenceUpdateMode.OnlyThis)
                                     {
                                         CalendarEvent calEvent = c.Events.FirstOrDefault();
                                         if (calEvent != null)
@@ -353,7 +353,7 @@ namespace ZenreTix.CRM.Entities
                                     _mainBooking.Row, a, "DECLINED", _rejectReplyDict[item]);
                                 if (c != null)
                                 {
-                                    if (_recurrenceUpdateMode == RecurrenceUpdateMode.SingleAppointment)
+                                    if (_recurrenceUpdateMode == RecurrenceUpdateMode.OnlyThis)
                                     {
                                         CalendarEvent calEvent = c.Events.FirstOrDefault();
                                         if (calEvent != null)

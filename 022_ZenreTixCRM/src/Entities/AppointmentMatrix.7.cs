@@ -112,7 +112,7 @@ public sealed partial class AppointmentMatrix : NestedPersist
             // We've loaded all of the appointments in the recurring series into memory, so we don't need to stream them from the database multiple times
             var loadedAppointments = GetRemovedAppointmentRows().ToList();
             eventState.cancelEvents = new List<CalendarEvent>();
-            if (_recurrenceUpdateMode == RecurrenceUpdateMode.ThisOccurrenceOnly)
+            if (_recurrenceUpdateMode == RecurrenceUpdateMode.OnlyThis)
             {
                 // The current event needs to be canceled, in full, since it's "only this event"
                 eventState.cancelEvents.Add(iCalendarUtility.CreateOnlyThisUpdateEvent(subSeries.InvitationRecordData, _mainBooking.Row, invitationState.participantRows));
@@ -128,7 +128,7 @@ public sealed partial class AppointmentMatrix : NestedPersist
                     subSeries.UpdateInvitationRootAppointmentId(newInvitationRootAppointment.AppointmentId);
                 }
             }
-            else if (_recurrenceUpdateMode == RecurrenceUpdateMode.ThisAndFollowing)
+            else if (_recurrenceUpdateMode == RecurrenceUpdateMode.ThisAndForward)
             {
                 // When the current appointment is the sub-series root, the whole sub-series from
                 // here forward is cancelled, ending at the last appointment's end date.

@@ -297,7 +297,7 @@ namespace ZenreTix.CRM.Entities
                 {
                     _recurrenceManager = new RecurrenceManager( _mainBooking, _currentAppointments.Values );
                 }
-                if( _recurrenceUpdateMode == RecurrenceUpdateMode.SingleDate )
+                if( _recurrenceUpdateMode == RecurrenceUpdateMode.OnlyThis )
                 {
                     // Every date after the first is dropped so the matrix holds a single date;
                     // this relies on GetRowKeys returning the current appointment's date first.
@@ -676,7 +676,7 @@ namespace ZenreTix.CRM.Entities
         {
             // In single-date mode the matrix was cut to one date at construction and must not grow
             // again.
-            if( _recurrenceUpdateMode == RecurrenceUpdateMode.SingleDate )
+            if( _recurrenceUpdateMode == RecurrenceUpdateMode.OnlyThis )
                 return;
             // We do not allow this to be called for recipients, who cannot perform such operations.  Note that
             // a missing booking master does not exempt one from this call.

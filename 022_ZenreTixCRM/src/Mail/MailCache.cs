@@ -123,7 +123,7 @@ namespace ZenreTix.CRM.Mail
             }
             catch (Exception ex)
             {
-                SoLogger.LogError<CacheMailQueueProcessor>(ex);
+                ZenreTix.Diagnostics.SoLogger.LogError<CacheMailQueueProcessor>(ex, "");
             }
             finally
             {

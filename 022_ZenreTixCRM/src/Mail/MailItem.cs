@@ -507,7 +507,7 @@ namespace ZenreTix.CRM.Mail
         {
             // Null recipients and the None type are ignored without error. Duplicates are not
             // checked, so adding the same address twice lists it twice.
-            if (recipient == null || type == EMailRecipientType.None)
+            if (recipient == null || type == EMailRecipientType.Unknown)
                 return;
 
             switch (type)
