@@ -104,7 +104,7 @@ namespace ZenreTix.CRM.Notification
                 if (distinctDevicesToNotify != null && distinctDevicesToNotify.Count > 0)
                 {
                     // create a new message to send
-                    PushNotificationMessage message = new PushNotificationMessage { Type = PushNotificationType.AlarmRefresh };
+                    PushNotificationMessage message = new PushNotificationMessage { Type = PushNotificationType.Alarm };
 
                     // All devices go out in a single call with one shared AlarmRefresh message.
                     _manager.SendMessage(distinctDevicesToNotify, message, false);

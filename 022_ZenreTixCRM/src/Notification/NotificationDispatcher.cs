@@ -100,7 +100,7 @@ namespace ZenreTix.CRM.Notification
                                 // These appointments do have a valid user, so we need to refresh any POCKETs that holds this information.
                                 manager.SendMessage(
                                    associatesToNotify.ToArray(),
-                                   new PushNotificationMessage { Type = PushNotificationType.AlarmRefresh }, false, false);
+                                   new PushNotificationMessage { Type = PushNotificationType.Alarm }, false, false);
                             }
                             catch (System.IO.FileNotFoundException fnfex)
                             {

@@ -49,6 +49,13 @@ namespace ZenreTix.CRM.Notification
 
 
         /// <summary>
+        /// A manager acting for no associate, as the background alarm and dispatch jobs use it.
+        /// </summary>
+        public PushNotificationServiceManager() : this(0)
+        {
+        }
+
+        /// <summary>
         /// Constructor
         /// </summary>
         /// <param name="associateId">Unique identifier for an associate</param>
@@ -154,7 +161,7 @@ namespace ZenreTix.CRM.Notification
                 if (!CheckMobileVersionAtLeast(8, 0, 65, mobileVersion)) return false;
             }
             //It does not need to be LE or Other to be gated, some LE users are operating Unmanaged devices for example.
-            else if (type == CentralServices.Data.Pocket.PushNotificationType.ActivatedTicket
+            else if (type == CentralServices.Data.Pocket.PushNotificationType.TicketActivated
                 || type == CentralServices.Data.Pocket.PushNotificationType.NewTicket
                 || type == CentralServices.Data.Pocket.PushNotificationType.NewTicketMessage
                 || type == CentralServices.Data.Pocket.PushNotificationType.TicketEscalated)
@@ -163,7 +170,7 @@ namespace ZenreTix.CRM.Notification
                 // passing devices still go on to the tag check.
                 if (!CheckMobileVersionAtLeast(10, 1, 8, mobileVersion)) return false;
             }
-            else if (type == CentralServices.Data.Pocket.PushNotificationType.NotificationResolved)
+            else if (type == CentralServices.Data.Pocket.PushNotificationType.NotificationHandled)
             {
                 // Resolved notifications are gated on version only; device tags are never
                 // consulted, because this tag is not in the available tag list and would therefore
@@ -477,13 +484,13 @@ namespace ZenreTix.CRM.Notification
         {
             switch (type)
             {
-                case CentralServices.Data.Pocket.PushNotificationType.SendInvitation:
+                case CentralServices.Data.Pocket.PushNotificationType.MeetingInvitation:
                     return MEETING_INVITATION;
 
-                case CentralServices.Data.Pocket.PushNotificationType.CancelInvitation:
+                case CentralServices.Data.Pocket.PushNotificationType.MeetingCancelled:
                 // Cancelled and changed invitations share one tag, so a single preference controls
                 // both.
-                case CentralServices.Data.Pocket.PushNotificationType.ChangedInvitation:  // The UI text that we're building the tag from was "Inv. Change"
+                case CentralServices.Data.Pocket.PushNotificationType.MeetingChanged:  // The UI text that we're building the tag from was "Inv. Change"
                     return MEETING_INVITATION_CHANGES;
 
                 case CentralServices.Data.Pocket.PushNotificationType.Alarm:
@@ -495,13 +502,13 @@ namespace ZenreTix.CRM.Notification
                 case CentralServices.Data.Pocket.PushNotificationType.NewTicketMessage:
                     return NEW_TICKET_MESSAGE;
 
-                case CentralServices.Data.Pocket.PushNotificationType.ActivatedTicket:
+                case CentralServices.Data.Pocket.PushNotificationType.TicketActivated:
                     return TICKET_ACTIVATED;
 
                 case CentralServices.Data.Pocket.PushNotificationType.TicketEscalated:
                     return TICKET_ESCALATED;
 
-                case CentralServices.Data.Pocket.PushNotificationType.NotificationResolved:
+                case CentralServices.Data.Pocket.PushNotificationType.NotificationHandled:
                     return NOTIFICATION_HANDLED;
 
                 default:
@@ -563,9 +570,9 @@ namespace ZenreTix.CRM.Notification
         {
             switch (message.Type)
             {
-                case PushNotificationType.SendInvitation:
-                case PushNotificationType.CancelInvitation:
-                case PushNotificationType.ChangedInvitation:
+                case PushNotificationType.MeetingInvitation:
+                case PushNotificationType.MeetingCancelled:
+                case PushNotificationType.MeetingChanged:
                     var appointmentUrl = "zenretix://invitations";
 
                     // A record id of zero or less gives the list view instead of a specific item.
@@ -577,7 +584,7 @@ namespace ZenreTix.CRM.Notification
                 case PushNotificationType.NewTicket:
                 case PushNotificationType.NewTicketMessage:
                 case PushNotificationType.TicketEscalated:
-                case PushNotificationType.ActivatedTicket:
+                case PushNotificationType.TicketActivated:
                     var ticketUri = "zenretix://notificationshome.ticketnotifications";
 
                     if (message.RecordIdentifier > 0)
@@ -636,7 +643,7 @@ namespace ZenreTix.CRM.Notification
                         break;
 
                     case CentralServices.Data.Pocket.PushNotificationType.NewTicketMessage:
-                    case CentralServices.Data.Pocket.PushNotificationType.ActivatedTicket:
+                    case CentralServices.Data.Pocket.PushNotificationType.TicketActivated:
                         var ticketTitle = string.Empty;
                         var ticketRow = TicketRow.GetFromIdxTicketId(message.RecordIdentifier);
                         if (ticketRow != null && !ticketRow.IsNew)
@@ -777,7 +784,7 @@ namespace ZenreTix.CRM.Notification
                 case CentralServices.Data.Pocket.PushNotificationType.TicketEscalated:
                     return PushNotificationTextResources.TicketEscalated;
 
-                case CentralServices.Data.Pocket.PushNotificationType.ActivatedTicket:
+                case CentralServices.Data.Pocket.PushNotificationType.TicketActivated:
                     return PushNotificationTextResources.TicketActivated;
             }
             return PushNotificationTextResources.NoValue;
@@ -787,13 +794,13 @@ namespace ZenreTix.CRM.Notification
         {
             switch (type)
             {
-                case CentralServices.Data.Pocket.PushNotificationType.SendInvitation:
+                case CentralServices.Data.Pocket.PushNotificationType.MeetingInvitation:
                     return PushNotificationTextResources.MeetingInvitation;
 
-                case CentralServices.Data.Pocket.PushNotificationType.CancelInvitation:
+                case CentralServices.Data.Pocket.PushNotificationType.MeetingCancelled:
                     return PushNotificationTextResources.MeetingCancelled;
 
-                case CentralServices.Data.Pocket.PushNotificationType.ChangedInvitation:
+                case CentralServices.Data.Pocket.PushNotificationType.MeetingChanged:
                     return PushNotificationTextResources.MeetingChanged;
 
                 case CentralServices.Data.Pocket.PushNotificationType.NewTicket:
@@ -805,7 +812,7 @@ namespace ZenreTix.CRM.Notification
                 case CentralServices.Data.Pocket.PushNotificationType.TicketEscalated:
                     return PushNotificationTextResources.TicketEscalatedTitle;
 
-                case CentralServices.Data.Pocket.PushNotificationType.ActivatedTicket:
+                case CentralServices.Data.Pocket.PushNotificationType.TicketActivated:
                     return PushNotificationTextResources.TicketActivatedTitle;
             }
             return PushNotificationTextResources.NoValue;
@@ -1140,7 +1147,7 @@ namespace ZenreTix.CRM.Notification
                 var notify = TablesInfo.GetNotifyTableInfo();
                 Select select = S.NewSelect();
                 select.RestrictionAnd(notify.UserId.Equal(userId));
-                select.RestrictionAnd(notify.Type.In(NotifyType.NotifyThreadNew, NotifyType.NotifyThreadEscalate, NotifyType.NotifyMessageNewYourOwn, NotifyType.NotifyMessageNewYourAssigned));
+                select.RestrictionAnd(notify.Type.In(NotifyType.NewTicket, NotifyType.TicketEscalated, NotifyType.NewTicketMessage));
                 // Only notifications that have not expired yet are counted.
                 select.RestrictionAnd(notify.Expires.GreaterThanOrEqual(DateTime.Now.ToLocalTime()));
                 select.ReturnFields.Add(S.FieldExpression.Count(notify.NotifyId));
