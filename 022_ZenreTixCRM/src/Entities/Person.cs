@@ -1531,6 +1531,20 @@ namespace ZenreTix.CRM.Entities
 		public EmailRows Emails => GetEmailsAsync().GetAwaiter().GetResult();
 
 		/// <summary>
+		/// The person's rows of the ConsentPerson, PersonInterest, ShipmentTypeReservation and URL
+		/// tables, and its interest helper, for callers that are not async.
+		/// </summary>
+		public ConsentPersonRows ConsentPersons => GetConsentPersonsAsync().GetAwaiter().GetResult();
+
+		public PersonInterestRows Interests => GetInterestsAsync().GetAwaiter().GetResult();
+
+		public ShipmentTypeReservationRows ShipmentTypeReservations => GetShipmentTypeReservationsAsync().GetAwaiter().GetResult();
+
+		public URLRows Urls => GetUrlsAsync().GetAwaiter().GetResult();
+
+		public IInterestHelper InterestHelper => GetInterestHelperAsync().GetAwaiter().GetResult();
+
+		/// <summary>
 		/// Gets a collection of objects representing the Emails table.
 		/// </summary>
 		public async Task<EmailRows> GetEmailsAsync(CancellationToken cancellationToken = default)
@@ -1734,7 +1748,7 @@ namespace ZenreTix.CRM.Entities
 					{
 						x.OwnerId = -1;
 					}
-					x.PtypeIdx = PhoneType.Mobile;
+					x.PtypeIdx = PhoneType.PersonMobile;
 					x.Rank = rank++;
 				}
 			}
@@ -1871,7 +1885,7 @@ namespace ZenreTix.CRM.Entities
 					{
 						x.OwnerId = -1;
 					}
-					x.PtypeIdx = PhoneType.Fax;
+					x.PtypeIdx = PhoneType.PersonDirectFax;
 					x.Rank = rank++;
 				}
 			}
@@ -1912,7 +1926,7 @@ namespace ZenreTix.CRM.Entities
 					{
 						x.OwnerId = -1;
 					}
-					x.PtypeIdx = PhoneType.Office;
+					x.PtypeIdx = PhoneType.PersonDirectPhone;
 					x.Rank = rank++;
 				}
 			}
@@ -1965,7 +1979,7 @@ namespace ZenreTix.CRM.Entities
 					{
 						x.OwnerId = -1;
 					}
-					x.PtypeIdx = PhoneType.Private;
+					x.PtypeIdx = PhoneType.PersonPrivate;
 					x.Rank = rank++;
 				}
 			}
@@ -2053,7 +2067,7 @@ namespace ZenreTix.CRM.Entities
 					{
 						_info.OwnerId = -1;
 					}
-					_info.Type = TextType.Person;
+					_info.Type = TextType.PersonInfo;
 				}
 			}
 			if (_pagers != null)
@@ -2069,7 +2083,7 @@ namespace ZenreTix.CRM.Entities
 					{
 						x.OwnerId = -1;
 					}
-					x.PtypeIdx = PhoneType.Pager;
+					x.PtypeIdx = PhoneType.PersonPager;
 					x.Rank = rank++;
 				}
 			}
@@ -2126,9 +2140,9 @@ namespace ZenreTix.CRM.Entities
 					{
 						x.PersonId = -1;
 					}
-					if (x.Type != EmailType.Internetphone)
+					if (x.Type != EmailType.VoiP)
 					{
-						x.Type = EmailType.Internetphone;
+						x.Type = EmailType.VoiP;
 					}
 					x.Rank = rank++;
 				}
@@ -2176,7 +2190,7 @@ namespace ZenreTix.CRM.Entities
 					{
 						x.OwnerId = Row.PersonId;
 					}
-					x.PtypeIdx = PhoneType.Mobile;
+					x.PtypeIdx = PhoneType.PersonMobile;
 					x.Rank = rank++;
 				}
 			}
@@ -2263,7 +2277,7 @@ namespace ZenreTix.CRM.Entities
 					{
 						x.OwnerId = Row.PersonId;
 					}
-					x.PtypeIdx = PhoneType.Fax;
+					x.PtypeIdx = PhoneType.PersonDirectFax;
 					x.Rank = rank++;
 				}
 			}
@@ -2288,7 +2302,7 @@ namespace ZenreTix.CRM.Entities
 					{
 						x.OwnerId = Row.PersonId;
 					}
-					x.PtypeIdx = PhoneType.Office;
+					x.PtypeIdx = PhoneType.PersonDirectPhone;
 					x.Rank = rank++;
 				}
 			}
@@ -2321,7 +2335,7 @@ namespace ZenreTix.CRM.Entities
 					{
 						x.OwnerId = Row.PersonId;
 					}
-					x.PtypeIdx = PhoneType.Private;
+					x.PtypeIdx = PhoneType.PersonPrivate;
 					x.Rank = rank++;
 				}
 			}
@@ -2380,7 +2394,7 @@ namespace ZenreTix.CRM.Entities
 				if (_info.IsDirty || !_info.IsNew)
 				{
 					_info.OwnerId = Row.PersonId;
-					_info.Type = TextType.Person;
+					_info.Type = TextType.PersonInfo;
 				}
 			}
 			if (_pagers != null)
@@ -2392,7 +2406,7 @@ namespace ZenreTix.CRM.Entities
 					{
 						x.OwnerId = Row.PersonId;
 					}
-					x.PtypeIdx = PhoneType.Pager;
+					x.PtypeIdx = PhoneType.PersonPager;
 					x.Rank = rank++;
 				}
 			}
@@ -2437,9 +2451,9 @@ namespace ZenreTix.CRM.Entities
 					{
 						x.PersonId = Row.PersonId;
 					}
-					if (x.Type != EmailType.Internetphone)
+					if (x.Type != EmailType.VoiP)
 					{
-						x.Type = EmailType.Internetphone;
+						x.Type = EmailType.VoiP;
 					}
 					x.Rank = rank++;
 				}
@@ -2739,7 +2753,7 @@ namespace ZenreTix.CRM.Entities
 			if (!IsNew)
 			{
 				var query = new PhoneRows.CustomSearch();
-				query.Restriction = query.TableInfo.OwnerId.Equal(S.Parameter(PersonId)).And(query.TableInfo.PtypeIdx.In(S.Parameter(PhoneType.Fax), S.Parameter(PhoneType.Office), S.Parameter(PhoneType.Mobile), S.Parameter(PhoneType.Pager), S.Parameter(PhoneType.Private)));
+				query.Restriction = query.TableInfo.OwnerId.Equal(S.Parameter(PersonId)).And(query.TableInfo.PtypeIdx.In(S.Parameter(PhoneType.PersonDirectFax), S.Parameter(PhoneType.PersonDirectPhone), S.Parameter(PhoneType.PersonMobile), S.Parameter(PhoneType.PersonPager), S.Parameter(PhoneType.PersonPrivate)));
 				// Ordering by type and then by rank keeps each list in stored rank order, because
 				// the rows are added in the order they are read.
 				query.OrderBy.Add(query.TableInfo.PtypeIdx);
@@ -2748,19 +2762,19 @@ namespace ZenreTix.CRM.Entities
 				{
 					switch (phone.PtypeIdx)
 					{
-						case PhoneType.Fax:
+						case PhoneType.PersonDirectFax:
 							_faxes.Add(phone);
 							break;
-						case PhoneType.Office:
+						case PhoneType.PersonDirectPhone:
 							_officePhones.Add(phone);
 							break;
-						case PhoneType.Mobile:
+						case PhoneType.PersonMobile:
 							_mobilePhones.Add(phone);
 							break;
-						case PhoneType.Pager:
+						case PhoneType.PersonPager:
 							_pagers.Add(phone);
 							break;
-						case PhoneType.Private:
+						case PhoneType.PersonPrivate:
 							_privatePhones.Add(phone);
 							break;
 					}
