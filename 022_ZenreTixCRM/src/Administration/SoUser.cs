@@ -7,6 +7,7 @@ using System.Threading.Tasks;
 using Zomp.SyncMethodGenerator;
 using ZenreTix.CRM.Entities;
 using ZenreTix.CRM.Rows;
+using ZenreTix.CRM.Rows.Util;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using ZenreTix.Exceptions;

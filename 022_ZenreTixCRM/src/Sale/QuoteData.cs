@@ -7,6 +7,7 @@ using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using ZenreTix.CRM.Data;
 using ZenreTix.Util;
+using ZenreTix.ErpSync;
 using ZenreTix.Exceptions;
 using ZenreTix.CRM.Sale.Converter;
 using ZenreTix.Import;
@@ -210,7 +211,7 @@ namespace ZenreTix.CRM.Sale
         public QuoteVersionRow CreateQuoteVersion(string firstAlternativeName)
         {
             QuoteVersionRow quoteVersionRow = AddQuoteVersion();
-            quoteVersionRow.State = QuoteVersionState.Open;
+            quoteVersionRow.State = QuoteVersionState.Draft;
             // The rank equals the version count after the new version was added. With two existing
             // versions the new one gets rank 3.
             quoteVersionRow.Rank = QuoteVersions.Keys.Count;
@@ -269,7 +270,7 @@ namespace ZenreTix.CRM.Sale
             newQuoteVersionRow.ArchivedState = default(QuoteVersionState);
 
             //Setting State
-            newQuoteVersionRow.State = QuoteVersionState.Open;
+            newQuoteVersionRow.State = QuoteVersionState.Draft;
 
             //Setting Status
             newQuoteVersionRow.Status = QuoteStatus.None;
@@ -532,10 +533,10 @@ namespace ZenreTix.CRM.Sale
             // Its status and reason are cleared. Open and archived versions keep their state.
             if (versionRow.State == QuoteVersionState.Sent
                 || versionRow.State == QuoteVersionState.Followup
-                || versionRow.State == QuoteVersionState.Won
+                || versionRow.State == QuoteVersionState.Sold
                 || versionRow.State == QuoteVersionState.Lost) //Set state to open when changeing those states that have been
             {
-                versionRow.State = QuoteVersionState.Open; //Set state to open
+                versionRow.State = QuoteVersionState.Draft; //Set state to open
                 versionRow.Status = QuoteStatus.None;  //and set status to none
                 versionRow.Reason = string.Empty;
             }

@@ -11,6 +11,7 @@ using ZenreTix.CRM.Globalization;
 using System.Diagnostics;
 using ZenreTix.CRM.Rows;
 using ZenreTix.Util;
+using ZenreTix.ErpSync;
 using ZenreTix.Data.Dictionary;
 using ZenreTix.CRM.Cache;
 using ZenreTix.CRM.Internal;
@@ -1229,9 +1230,9 @@ namespace ZenreTix.CRM.Sale {
             var originalQuoteVersionState = evaluationContext.CRMQuoteVersion.State;
 
             //Lets set the state to Draft if state is NeedsApproval or Approved since the version has changed since that state. If not draft the recalculation may miss out on detecting wrong quote line values compared to the old state!
-            if(evaluationContext.CRMQuoteVersion.State == QuoteVersionStateInfo.NeedsApproval ||
-                evaluationContext.CRMQuoteVersion.State == QuoteVersionStateInfo.Rejected ||
-                evaluationContext.CRMQuoteVersion.State == QuoteVersionStateInfo.Approved)
+            if(evaluationContext.CRMQuoteVersion.State == QuoteVersionStateInfo.DraftNeedsApproval ||
+                evaluationContext.CRMQuoteVersion.State == QuoteVersionStateInfo.DraftNotApproved ||
+                evaluationContext.CRMQuoteVersion.State == QuoteVersionStateInfo.DraftApproved)
                 evaluationContext.CRMQuoteVersion.State = QuoteVersionStateInfo.Draft;
 
 
@@ -1285,7 +1286,7 @@ namespace ZenreTix.CRM.Sale {
 
             QuoteVersionStateInfo theState = context.CRMQuoteVersion.State;
             //To be able to call the connector we must set the version state to a not calculated draft or we can't calculate the values.
-            if(theState == QuoteVersionStateInfo.NeedsApproval || theState == QuoteVersionStateInfo.Draft)
+            if(theState == QuoteVersionStateInfo.DraftNeedsApproval || theState == QuoteVersionStateInfo.Draft)
                 context.CRMQuoteVersion.State = QuoteVersionStateInfo.DraftNotCalculated;
 
             //Let the connector handle validation...
@@ -1347,13 +1348,13 @@ namespace ZenreTix.CRM.Sale {
 
             // An approved or rejected version with an OK status gets OKWithInfo. The
             // "approved/rejected by" text then shows as the status message.
-            if(row.State == QuoteVersionState.Approved && row.Status == QuoteStatus.OK) {
-                row.Status = QuoteStatus.OKWithInfo;
+            if(row.State == QuoteVersionState.DraftApproved && row.Status == QuoteStatus.Ok) {
+                row.Status = QuoteStatus.OkWithInfo;
                 row.Reason = MakeApprovedByText("[SR_APPROVED_BY]", response.CRMQuoteVersion.ApprovedBy, response.CRMQuoteVersion.ApprovedText);
             }
 
-            if(row.State == QuoteVersionState.Rejected && row.Status == QuoteStatus.OK) {
-                row.Status = QuoteStatus.OKWithInfo;
+            if(row.State == QuoteVersionState.DraftNotApproved && row.Status == QuoteStatus.Ok) {
+                row.Status = QuoteStatus.OkWithInfo;
                 row.Reason = MakeApprovedByText("[SR_REJECTED_BY]", response.CRMQuoteVersion.ApprovedBy, response.CRMQuoteVersion.ApprovedText);
             }
 
@@ -1440,7 +1441,7 @@ namespace ZenreTix.CRM.Sale {
                 var innerRow = this.QuoteData.GetVersionRow(fromContext.CRMQuoteVersion.QuoteVersionId);
                 // The stored version status is reset and saved before calling the connector, so an
                 // earlier error does not survive a successful price update.
-                innerRow.Status = QuoteStatus.OK;
+                innerRow.Status = QuoteStatus.Ok;
                 innerRow.Reason = string.Empty;
                 this.QuoteData.Save();
             } else {
@@ -1490,7 +1491,7 @@ namespace ZenreTix.CRM.Sale {
             }
 
             if(context.CRMQuoteVersion != null)
-                if(context.CRMQuoteVersion.State == QuoteVersionStateInfo.Approved || context.CRMQuoteVersion.State == QuoteVersionStateInfo.Rejected) //If it was Approved/Rejected, set it to Draft first...
+                if(context.CRMQuoteVersion.State == QuoteVersionStateInfo.DraftApproved || context.CRMQuoteVersion.State == QuoteVersionStateInfo.DraftNotApproved) //If it was Approved/Rejected, set it to Draft first...
                     context.CRMQuoteVersion.State = QuoteVersionStateInfo.Draft;
 
             string status = string.Empty;
@@ -1655,9 +1656,9 @@ namespace ZenreTix.CRM.Sale {
         /// <returns>The quote alternative response</returns>
         internal QuoteAlternativeWithLinesInfo ApplyWorkflowRules(QuoteVersionStateInfo originalQuoteVersionState, QuoteAlternativeWithLinesInfo quoteAlternativeResponse, ref QuoteVersionStateInfo newQuoteVersionState, QuoteVersionButtonAction action) {
             //obs: Do not apply workflow on approved quotes.
-            bool doReturn = originalQuoteVersionState != QuoteVersionStateInfo.Draft && originalQuoteVersionState != QuoteVersionStateInfo.NeedsApproval;
+            bool doReturn = originalQuoteVersionState != QuoteVersionStateInfo.Draft && originalQuoteVersionState != QuoteVersionStateInfo.DraftNeedsApproval;
             if(doReturn && action == QuoteVersionButtonAction.Sold)       //if action is Sold then allow Approved
-                doReturn = originalQuoteVersionState != QuoteVersionStateInfo.Approved && originalQuoteVersionState != QuoteVersionStateInfo.Sent;
+                doReturn = originalQuoteVersionState != QuoteVersionStateInfo.DraftApproved && originalQuoteVersionState != QuoteVersionStateInfo.Sent;
             if(doReturn)
                 return quoteAlternativeResponse;
 
@@ -1688,19 +1689,19 @@ namespace ZenreTix.CRM.Sale {
                     // Only Draft or NeedsApproval versions are pushed to NeedsApproval. In other
                     // states reached through Sold, the warning status is still added, but the
                     // version state is left as it is.
-                    bool needApproval = originalQuoteVersionState == QuoteVersionStateInfo.Draft || originalQuoteVersionState == QuoteVersionStateInfo.NeedsApproval;
+                    bool needApproval = originalQuoteVersionState == QuoteVersionStateInfo.Draft || originalQuoteVersionState == QuoteVersionStateInfo.DraftNeedsApproval;
                     // The discount is the gap between line subtotals and line totals plus the
                     // alternative-level discount, as a share of the summed subtotals. Example:
                     // subtotals 1000, totals 850 and an alternative discount of 50 give (150 + 50)
                     // * 100 / 1000 = 20 %.
                     if(saleType.MaxDiscountPercentSet != 0 && discountPercent > saleType.MaxDiscountPercent) {
                         if(needApproval)
-                            newQuoteVersionState = QuoteVersionStateInfo.NeedsApproval;
+                            newQuoteVersionState = QuoteVersionStateInfo.DraftNeedsApproval;
                         quoteAlternativeResponse.CRMAlternative.AddStatus(QuoteStatusInfo.Warning, $"[SR_TOTAL_DISCOUNT_IS_OVER_LIMIT]: {saleType.MaxDiscountPercent} %");
                     }
                     if(saleType.MinEarningPercentSet != 0 && earningPercent < saleType.MinEarningPercent) {
                         if(needApproval)
-                            newQuoteVersionState = QuoteVersionStateInfo.NeedsApproval;
+                            newQuoteVersionState = QuoteVersionStateInfo.DraftNeedsApproval;
                         quoteAlternativeResponse.CRMAlternative.AddStatus(QuoteStatusInfo.Warning, $"[SR_TOTAL_EARNING_IS_BELOW_LIMIT]: {saleType.MinEarningPercent} % ");
                     }
                 }
@@ -1745,7 +1746,7 @@ namespace ZenreTix.CRM.Sale {
 
             // Only versions waiting for approval can be approved. Any other state returns an error
             // response without changing anything.
-            if(quoteVersion.State != QuoteVersionState.NeedsApproval)
+            if(quoteVersion.State != QuoteVersionState.DraftNeedsApproval)
                 return new ApproveRejectResponseInfo() {
                     CreatedAppointmentId = 0,
                     PluginResponseInfo = new PluginResponseInfo {
@@ -1783,8 +1784,8 @@ namespace ZenreTix.CRM.Sale {
             // fails, the task has still been saved.
             appointmentToSave.Save();
 
-            quoteVersion.State = QuoteVersionState.Approved;
-            quoteVersion.Status = QuoteStatus.OKWithInfo;
+            quoteVersion.State = QuoteVersionState.DraftApproved;
+            quoteVersion.Status = QuoteStatus.OkWithInfo;
             quoteVersion.Reason = theActivityText;
 
             this.QuoteData.Save();
@@ -1817,7 +1818,7 @@ namespace ZenreTix.CRM.Sale {
             QuoteVersionRow quoteVersion = this.QuoteData.GetVersionRow(quoteVersionId);
 
             // Rejection also needs NeedsApproval and uses the same approve right as approval.
-            if(quoteVersion.State != QuoteVersionState.NeedsApproval)
+            if(quoteVersion.State != QuoteVersionState.DraftNeedsApproval)
                 return new ApproveRejectResponseInfo() {
                     CreatedAppointmentId = 0,
                     PluginResponseInfo = new PluginResponseInfo {
@@ -1853,8 +1854,8 @@ namespace ZenreTix.CRM.Sale {
 
             appointmentToSave.Save();
 
-            quoteVersion.State = QuoteVersionState.Rejected;
-            quoteVersion.Status = QuoteStatus.OKWithInfo;
+            quoteVersion.State = QuoteVersionState.DraftNotApproved;
+            quoteVersion.Status = QuoteStatus.OkWithInfo;
             quoteVersion.Reason = theActivityText;
 
             this.QuoteData.Save();
@@ -2112,7 +2113,7 @@ namespace ZenreTix.CRM.Sale {
             // Orders are placed only from Draft, Approved or Sent. Other states return an error
             // before anything is changed.
             var originalQuoteVersionState = this.QuoteData.ActiveQuoteVersionRow.State;
-            if(originalQuoteVersionState != QuoteVersionState.Approved && originalQuoteVersionState != QuoteVersionState.Draft && originalQuoteVersionState != QuoteVersionState.Sent) {
+            if(originalQuoteVersionState != QuoteVersionState.DraftApproved && originalQuoteVersionState != QuoteVersionState.Draft && originalQuoteVersionState != QuoteVersionState.Sent) {
                 returnvalue.IsOk = false;
                 returnvalue.UserExplanation = "[SR_QUOTE_REASON_CANNOTPLACEORDERNOW]";
                 returnvalue.TechExplanation = "Cannot place order when version state '{0}' is not Draft, Approved, or Sent: ".FormatWith(originalQuoteVersionState.ToString());
@@ -2728,17 +2729,17 @@ namespace ZenreTix.CRM.Sale {
                     displayText = "[SR_QUOTE_QUOTEVERSION_DRAFT]";
                     tooltipText = "[SR_QUOTE_QUOTEVERSION_DRAFT_TOOLTIP]";
                     break;
-                case QuoteVersionState.NeedsApproval:
+                case QuoteVersionState.DraftNeedsApproval:
                     imageHint = "Quote/Needsapproval";
                     displayText = "[SR_QUOTE_QUOTEVERSION_NEEDSAPPROVAL]";
                     tooltipText = "[SR_QUOTE_QUOTEVERSION_NEEDSAPPROVAL_TOOLTIP]";
                     break;
-                case QuoteVersionState.Approved:
+                case QuoteVersionState.DraftApproved:
                     imageHint = "Quote/Approved";
                     displayText = "[SR_QUOTE_QUOTEVERSION_APPROVED]";
                     tooltipText = "[SR_QUOTE_QUOTEVERSION_APPROVED_TOOLTIP]";
                     break;
-                case QuoteVersionState.Rejected:
+                case QuoteVersionState.DraftNotApproved:
                     imageHint = "Quote/Not_approved";
                     displayText = "[SR_QUOTE_QUOTEVERSION_DISAPPROVED]";
                     tooltipText = "[SR_QUOTE_QUOTEVERSION_DISAPPROVED_TOOLTIP]";
@@ -2893,11 +2894,11 @@ namespace ZenreTix.CRM.Sale {
             definitions.RemoveAt(0);
 
             var status = QuoteStatusInfo.Ok;
-            if(unsavedVersionRow != null && unsavedVersionRow.Status > QuoteStatus.OK) {
+            if(unsavedVersionRow != null && unsavedVersionRow.Status > QuoteStatus.Ok) {
                 status = (QuoteStatusInfo) unsavedVersionRow.Status;
                 // An unsaved version row takes the place of its stored status. Approved or
                 // Rejected gives it priority 1, so its reason is shown first.
-                definitions.Add(new { QvId = unsavedVersionRow.QuoteVersionId, QaId = 0, QlId = 0, Level = 1, Reason = unsavedVersionRow.Reason, Status = (int) unsavedVersionRow.Status, Priority = (unsavedVersionRow.State == QuoteVersionState.Approved || unsavedVersionRow.State == QuoteVersionState.Rejected ? 1 : 0) });
+                definitions.Add(new { QvId = unsavedVersionRow.QuoteVersionId, QaId = 0, QlId = 0, Level = 1, Reason = unsavedVersionRow.Reason, Status = (int) unsavedVersionRow.Status, Priority = (unsavedVersionRow.State == QuoteVersionState.DraftApproved || unsavedVersionRow.State == QuoteVersionState.DraftNotApproved ? 1 : 0) });
             }
 
             using(QueryExecutionHelper helper = new QueryExecutionHelper(basequery, true)) {
@@ -2912,15 +2913,15 @@ namespace ZenreTix.CRM.Sale {
                     int qlst = helper.Reader.GetInt32(ql.Status);
 
                     //Add quoteversion
-                    if(qvst > (int) QuoteStatus.OK && definitions.All(qv1 => qv1.QvId != qvId)) {
+                    if(qvst > (int) QuoteStatus.Ok && definitions.All(qv1 => qv1.QvId != qvId)) {
                         if(qvst > (int) status)
                             status = (QuoteStatusInfo) qvst;
 
-                        definitions.Add(new { QvId = qvId, QaId = 0, QlId = 0, Level = 1, Reason = helper.Reader.GetString(qv.Reason), Status = qvst, Priority = (state == QuoteVersionState.Approved || state == QuoteVersionState.Rejected ? 1 : 0) });
+                        definitions.Add(new { QvId = qvId, QaId = 0, QlId = 0, Level = 1, Reason = helper.Reader.GetString(qv.Reason), Status = qvst, Priority = (state == QuoteVersionState.DraftApproved || state == QuoteVersionState.DraftNotApproved ? 1 : 0) });
                     }
 
                     //Add alternatives
-                    if(qast > (int) QuoteStatus.OK && definitions.All(qv1 => qv1.QaId != qaId)) {
+                    if(qast > (int) QuoteStatus.Ok && definitions.All(qv1 => qv1.QaId != qaId)) {
                         if(qast > (int) status)
                             status = (QuoteStatusInfo) qast;
 
@@ -2928,7 +2929,7 @@ namespace ZenreTix.CRM.Sale {
                     }
 
                     //Add lines
-                    if(qlst > (int) QuoteStatus.OK) {
+                    if(qlst > (int) QuoteStatus.Ok) {
 
                         if(qlst > (int) status)
                             status = (QuoteStatusInfo) qlst;
@@ -2943,7 +2944,7 @@ namespace ZenreTix.CRM.Sale {
                 var exists = definitions.FirstOrDefault(m => m.QvId == unsavedVersionRow.QuoteVersionId);
                 if(exists != null) {
                     definitions.Remove(exists);
-                    if(unsavedVersionRow.Status > QuoteStatus.OK)
+                    if(unsavedVersionRow.Status > QuoteStatus.Ok)
                         definitions.Add(new { QvId = 0, QaId = 0, QlId = 0, Level = 3, Reason = unsavedVersionRow.Reason, Status = (int) unsavedVersionRow.Status, Priority = 0 });
                 }
             }
