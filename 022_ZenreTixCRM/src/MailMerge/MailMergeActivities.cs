@@ -463,7 +463,7 @@ namespace ZenreTix.CRM.MailMerge
 						if (taskContact == null)
 						{
 							// Loads the contact by id when it was not among the template data.
-							taskContact = (Contact)new Contact.IdxContactId(contactId);
+							taskContact = Contact.GetFromIdxContactId(contactId);
 						}
 
 						if (taskContact != null && taskContact.Associate != null)

@@ -66,10 +66,10 @@ namespace ZenreTix.CRM.MailMerge
             // TaskEntity is passed as not nullable, so a null task writes no element at all rather
             // than an xsi:nil tag; a reader then sees the task as absent.
             Write5_MailMergeTask(@"TaskEntity", @"", ((ZenreTix.CRM.MailMerge.MailMergeTask)o.@TaskEntity), false, false);
-            WriteElementStringRaw(@"AddCompanyInterest", @"", System.Xml.XmlConvert.ToString((bool)((bool)o.@AddCompanyInterest)));
-            WriteElementStringRaw(@"AddPersonInterest", @"", System.Xml.XmlConvert.ToString((bool)((bool)o.@AddPersonInterest)));
-            WriteElementStringRaw(@"RemoveCompanyInterest", @"", System.Xml.XmlConvert.ToString((bool)((bool)o.@RemoveCompanyInterest)));
-            WriteElementStringRaw(@"RemovePersonInterest", @"", System.Xml.XmlConvert.ToString((bool)((bool)o.@RemovePersonInterest)));
+            WriteElementStringRaw(@"AddCompanyInterest", @"", System.Xml.XmlConvert.ToString((System.Int32)((System.Int32)o.@AddCompanyInterest)));
+            WriteElementStringRaw(@"AddPersonInterest", @"", System.Xml.XmlConvert.ToString((System.Int32)((System.Int32)o.@AddPersonInterest)));
+            WriteElementStringRaw(@"RemoveCompanyInterest", @"", System.Xml.XmlConvert.ToString((System.Int32)((System.Int32)o.@RemoveCompanyInterest)));
+            WriteElementStringRaw(@"RemovePersonInterest", @"", System.Xml.XmlConvert.ToString((System.Int32)((System.Int32)o.@RemovePersonInterest)));
             WriteElementStringRaw(@"IsTemporarySelection", @"", System.Xml.XmlConvert.ToString((bool)((bool)o.@IsTemporarySelection)));
             WriteElementStringRaw(@"TestOnly", @"", System.Xml.XmlConvert.ToString((bool)((bool)o.@TestOnly)));
             WriteElementString(@"ExtraInfo", @"", ((string)o.@ExtraInfo));

@@ -33,7 +33,7 @@ namespace ZenreTix.CRM.Notification
 
             if (quadaDor != null && quadaDor.IsInitialized)
             {
-                SoDictionary dict = quadaDor.Dictionary;
+                ZenreTix.Data.Dictionary.SoDictionary dict = quadaDor.Dictionary;
                 // Only appointment changes are subscribed, and only while a database is
                 // initialized; otherwise no trigger is registered.
                 softTrigger.SubscribeOnPreChange(dict["appointment"].TableNumber, OnPreChange);

@@ -421,7 +421,7 @@ namespace ZenreTix.CRM.Notification
                     // Logs the device handles and the body, but not the SAS token.
                     SoLogger.LogInformation(GetType(), "Push notification sent",
                         "Headers: " + headers.ToString() + "\n" +
-                        "Body: " + body
+                        "Body: " + body, false
                     );
 
 

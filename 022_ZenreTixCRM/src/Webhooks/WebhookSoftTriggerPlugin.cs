@@ -222,7 +222,7 @@ namespace ZenreTix.CRM.Webhooks
 
                     // Completion is independent of status. One save can raise both "sale.sold" and
                     // "sale.completed".
-                    if (changes.TryGetValue("done", out status) && status is int and (int)SaleDoneStatus.Done)
+                    if (changes.TryGetValue("done", out status) && status is int and (int)SaleDone.Done)
                     {
                         _webhookManager.SignalEvent("sale.completed", primaryKey, "sale", changes, GetChangeBy(save));
                     }
@@ -248,14 +248,14 @@ namespace ZenreTix.CRM.Webhooks
                 if (orgSqlCommandInner is ConsentPersonRow cpRow)
                 {
                     primaryKey = cpRow.PersonId;
-                    withdrawn = cpRow.LegalBaseId == ClassFactory.CreateRequired<Data.Cache.ICacheManager>().GetOrCreate<ConsentCache>().WithdrawnBase;
+                    withdrawn = cpRow.LegalBaseId == ClassFactory.CreateRequired<ZenreTix.Data.Cache.ICacheManager>().GetOrCreate<ConsentCache>().WithdrawnBase;
                 }
                 else // Take it from changed fields
                 {
                     // Otherwise both ids come from the written fields. A missing or non-int value
                     // gives 0, and a person id of 0 suppresses the event.
                     primaryKey = GetId(table, "person_id", changes);
-                    withdrawn = GetId(table, "legalBase_id", changes) == ClassFactory.CreateRequired<Data.Cache.ICacheManager>().GetOrCreate<ConsentCache>().WithdrawnBase;
+                    withdrawn = GetId(table, "legalBase_id", changes) == ClassFactory.CreateRequired<ZenreTix.Data.Cache.ICacheManager>().GetOrCreate<ConsentCache>().WithdrawnBase;
                 }
 
                 // No consent signal is sent without a person to attach it to.
