@@ -128,7 +128,7 @@ namespace ZenreTix.CRM.CS
 				login.Save();
 
 				EjuserRow _EjuserRow = EjuserRow.GetFromIdxEjuserId(userId);
-				_EjuserRow.ChatStatus = ChatStatus.Offline;
+				_EjuserRow.ChatStatus = ChatStatus.NotPresent;
 				_EjuserRow.Save();
 			}
 			

@@ -28,7 +28,7 @@ namespace ZenreTix.CRM.Ticket
                 TicketPriorityRecordData ticketPriorityRecord = await GetTicketPriorityAsync(priority, cancellationToken);
                 if (ticketPriorityRecord != null)
                 {
-                    if (ticketPriorityRecord.Flags.HasFlag(TicketPriorityFlags.UseWorkWeek))
+                    if (ticketPriorityRecord.Flags.HasFlag(TicketPriorityFlags.AlertSchedule))
                     {
                         TimeSpan timeSpan;
                         // A positive remaining AlertStop shorter than the full timeout is resumed
@@ -61,32 +61,32 @@ namespace ZenreTix.CRM.Ticket
             TicketPriorityRecordData ticketPriority = await GetTicketPriorityAsync(ticketRow.Priority, cancellationToken);
             TicketPriorityEscalateEvent escalateEvent;
 
-            if (action == TicketPriorityEscalateAction.TicketRead)
+            if (action == TicketPriorityEscalateAction.ActionRead)
                 escalateEvent = ticketPriority.TicketRead;
-            else if (action == TicketPriorityEscalateAction.ChangedOwner)
+            else if (action == TicketPriorityEscalateAction.ActionChangedOwner)
                 escalateEvent = ticketPriority.ChangedOwner;
-            else if (action == TicketPriorityEscalateAction.TicketNewInfo)
+            else if (action == TicketPriorityEscalateAction.ActionNewInfo)
                 escalateEvent = ticketPriority.TicketNewinfo;
-            else if (action == TicketPriorityEscalateAction.TicketClosed)
+            else if (action == TicketPriorityEscalateAction.ActionClosed)
                 escalateEvent = ticketPriority.TicketClosed;
-            else if (action == TicketPriorityEscalateAction.TicketChangedPriority)
+            else if (action == TicketPriorityEscalateAction.ActionChangedPriority)
                 escalateEvent = ticketPriority.TicketChangedPriority;
-            else if (action == TicketPriorityEscalateAction.TicketNew)
+            else if (action == TicketPriorityEscalateAction.ActionNew)
                 escalateEvent = ticketPriority.TicketNew;
             else
                 throw new SoException($"CheckEscalating - unexpected escalate action {action}", true);
 
-            if (escalateEvent == TicketPriorityEscalateEvent.Unset)
+            if (escalateEvent == TicketPriorityEscalateEvent.Stop)
             {
                 await StopEscalationAsync(ticketRow, cancellationToken);
             }
-            else if (escalateEvent == TicketPriorityEscalateEvent.IncreaseLevel)
+            else if (escalateEvent == TicketPriorityEscalateEvent.Continue)
             {
                 // Only a stopped escalation is restarted; a running timeout is left unchanged.
                 if (ticketRow.AlertTimeout == DateTime.MinValue)
                     ticketRow.AlertTimeout = await ComputeAlertTimeoutAsync(ticketRow.Priority, ticketRow.AlertLevel, ticketRow.AlertStop, cancellationToken);
             }
-            else if (escalateEvent == TicketPriorityEscalateEvent.RestartPriority)
+            else if (escalateEvent == TicketPriorityEscalateEvent.Restart)
             {
                 // AlertStop -1 discards any paused remainder so the full level-1 timeout applies.
                 ticketRow.AlertLevel = 1;
@@ -105,7 +105,7 @@ namespace ZenreTix.CRM.Ticket
 
             if (ticketRow.AlertTimeout != DateTime.MinValue)
             {
-                if (ticketPriority.Flags.HasFlag(TicketPriorityFlags.UseWorkWeek))
+                if (ticketPriority.Flags.HasFlag(TicketPriorityFlags.AlertSchedule))
                 {
                     WeekSchedule schedule = new WeekSchedule(ticketPriority);
                     ticketRow.AlertStop = (int)schedule.GetDifference(DateTime.Now, ticketRow.AlertTimeout);

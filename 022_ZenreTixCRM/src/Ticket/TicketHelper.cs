@@ -57,7 +57,7 @@ namespace ZenreTix.CRM.Ticket
 
             switch (ticketStatus)
             {
-                case TicketBaseStatus.Normal://Red if deadline is earlier than current date/time (overdue)
+                case TicketBaseStatus.Active://Red if deadline is earlier than current date/time (overdue)
 
                     // DateTime.MinValue means no deadline is set, so such tickets are never shown
                     // as overdue. The deadline is compared with local time.
@@ -112,7 +112,7 @@ namespace ZenreTix.CRM.Ticket
             }
             else
             {
-                return TicketSecurityLevel.Normal;
+                return TicketSecurityLevel.Internal;
             }
         }
 
@@ -238,14 +238,14 @@ namespace ZenreTix.CRM.Ticket
 
             // Only a ticket still New changes read state here; when noNewInfo is true it stays
             // New. Escalation on unread is skipped for closed tickets.
-            if (ticketRow.ReadStatus == TicketReadStatus.New && !noNewInfo)
+            if (ticketRow.ReadStatus == TicketReadStatus.Red && !noNewInfo)
             {
-                ticketRow.ReadStatus = TicketReadStatus.Unread;
+                ticketRow.ReadStatus = TicketReadStatus.Yellow;
 
                 if (ticketRow.Status != TicketBaseStatus.Closed)
                 {
                     var helper = new TicketAlertHelper();
-                    await helper.CheckEscalatingAsync(TicketPriorityEscalateAction.onUnread, ticketRow, cancellationToken);
+                    await helper.CheckEscalatingAsync(TicketPriorityEscalateAction.ActionNewInfo, ticketRow, cancellationToken);
                 }
             }
         }
