@@ -433,7 +433,7 @@ namespace ZenreTix.CRM.Entities
 
         private void LoadMatrix(Appointment currentAppointment)
         {
-            using (SoTimer timer = SoTimer.Start(SoTimerType.AppointmentMatrix, "AppointmentMatrix", new DeferredToString("LoadMatrix")))
+            using (SoTimer timer = SoTimer.Start(SoTimerType.BusinessLogic, "AppointmentMatrix", new DeferredToString("LoadMatrix")))
             {
                 _matrix = new KeyedMatrix<ParticipantInfo, RecurrenceDate, AppointmentRow>();
 
@@ -533,7 +533,7 @@ namespace ZenreTix.CRM.Entities
 
         private void LoadChildren()
         {
-            using (SoTimer timer = SoTimer.Start(SoTimerType.AppointmentMatrix, "AppointmentMatrix", new DeferredToString("LoadChildren")))
+            using (SoTimer timer = SoTimer.Start(SoTimerType.BusinessLogic, "AppointmentMatrix", new DeferredToString("LoadChildren")))
             {
                 if (_recurrenceUpdateMode == RecurrenceUpdateMode.OnlyThis)
                 {

@@ -281,7 +281,7 @@ namespace ZenreTix.CRM.Entities
 
         protected override void OnPreIdUpdate()
         {
-            using (SoTimer.Start(SoTimerType.PersistUpdate, "AppointmentMatrix", new DeferredToString("OnPreIdUpdate")))
+            using (SoTimer.Start(SoTimerType.Database, "AppointmentMatrix", new DeferredToString("OnPreIdUpdate")))
             {
                 // Previous recurrences and visibility are handled before the series decision
                 // below, which reads _previousAppointmentCount.
@@ -418,7 +418,7 @@ namespace ZenreTix.CRM.Entities
 
         protected override void OnPrimaryKeyRequest(PKContainer pkContainer)
         {
-            using (SoTimer.Start(SoTimerType.PersistUpdate, "AppointmentMatrix", new DeferredToString("OnPrimaryKeyRequest")))
+            using (SoTimer.Start(SoTimerType.Database, "AppointmentMatrix", new DeferredToString("OnPrimaryKeyRequest")))
             {
                 if (_recurrenceUpdateMode != RecurrenceUpdateMode.OnlyThis && _previousAppointmentCount == PreviousAppointmentCount.One && _theFirstBookingInTheSeries != null)
                 {
@@ -447,7 +447,7 @@ namespace ZenreTix.CRM.Entities
 
         protected override void OnPrimaryKeyUpdate(PKContainer pkContainer)
         {
-            using (SoTimer.Start(SoTimerType.PersistUpdate, "AppointmentMatrix", new DeferredToString("OnPrimaryKeyUpdate")))
+            using (SoTimer.Start(SoTimerType.Database, "AppointmentMatrix", new DeferredToString("OnPrimaryKeyUpdate")))
             {
                 // The first-booking rows only take part when the series is being broken, matching
                 // OnIdUpdate, OnSave and OnSaved.
@@ -481,7 +481,7 @@ namespace ZenreTix.CRM.Entities
         /// </summary>
         public override void Save()
         {
-            using (SoTimer.Start(SoTimerType.PersistUpdate, "AppointmentMatrix", new DeferredToString("OnIdUpdate")))
+            using (SoTimer.Start(SoTimerType.Database, "AppointmentMatrix", new DeferredToString("OnIdUpdate")))
             {
                 // This is cleared before saving, so only an e-mail failure from this save is
                 // rethrown.
@@ -719,7 +719,7 @@ namespace ZenreTix.CRM.Entities
 
         protected override void OnIdUpdate()
         {
-            using (SoTimer.Start(SoTimerType.PersistUpdate, "AppointmentMatrix", new DeferredToString("OnIdUpdate")))
+            using (SoTimer.Start(SoTimerType.Database, "AppointmentMatrix", new DeferredToString("OnIdUpdate")))
             {
                 if (_bShouldBreakRecurrence && _recurrenceUpdateMode != RecurrenceUpdateMode.OnlyThis && _previousAppointmentCount == PreviousAppointmentCount.One && _theFirstBookingInTheSeries != null)
                 {
@@ -774,7 +774,7 @@ namespace ZenreTix.CRM.Entities
 
         protected override void OnSave(ZenreTix.Data.SQL.BatchSave batchSave)
         {
-            using (SoTimer.Start(SoTimerType.PersistUpdate, "AppointmentMatrix", new DeferredToString("OnSave")))
+            using (SoTimer.Start(SoTimerType.Database, "AppointmentMatrix", new DeferredToString("OnSave")))
             {
                 // The persisted values are captured before the save overwrites them, so e-mails
                 // can compare old and new time, place and rule.
@@ -817,7 +817,7 @@ namespace ZenreTix.CRM.Entities
 
         protected override void OnSaved(bool bSucceeded)
         {
-            using (SoTimer.Start(SoTimerType.PersistUpdate, "AppointmentMatrix", new DeferredToString("OnSaved")))
+            using (SoTimer.Start(SoTimerType.Database, "AppointmentMatrix", new DeferredToString("OnSaved")))
             {
                 // The booking master is reinitialised and a push notification is sent only after a
                 // successful save.

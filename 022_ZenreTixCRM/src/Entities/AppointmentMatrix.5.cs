@@ -37,7 +37,7 @@ namespace ZenreTix.CRM.Entities
         {
             // Re-reading the children on the master ensures that deleting the master also reaches
             // every linked participant booking.
-            using (SoTimer.Start(SoTimerType.Count, "AppointmentMatrix", "Delete" ))
+            using (SoTimer.Start(SoTimerType.BusinessLogic, "AppointmentMatrix", "Delete" ))
             {
                 // if this is the masterbooking, then load all linked bookings
                 if (_currentAppointment == _mainBooking)
@@ -246,7 +246,7 @@ namespace ZenreTix.CRM.Entities
         /// </summary>
         private void SendPushNotification()
         {
-            using (SoTimer.Start(SoTimerType.Count, "AppointmentMatrix", "SendPushNotification"))
+            using (SoTimer.Start(SoTimerType.BusinessLogic, "AppointmentMatrix", "SendPushNotification"))
             {
                 try
                 {

@@ -34,7 +34,7 @@ namespace ZenreTix.CRM.Entities
             if (!_sendEmailToParticipants)
                 return;
 
-            using (SoTimer.Start(SoTimerType.EntityPlugin, "AppointmentMatrix", "SendEmail"))
+            using (SoTimer.Start(SoTimerType.BusinessLogic, "AppointmentMatrix", "SendEmail"))
             {
                 try
                 {

@@ -226,7 +226,7 @@ namespace ZenreTix.CRM.Entities
 
         public AppointmentMatrix( Appointment appointment, RecurrenceUpdateMode recurrenceUpdateMode )
         {
-            using ( SoTimer timer = SoTimer.Start(SoTimerType.AppointmentMatrix, "AppointmentMatrix", new DeferredToString( "Create" ) ) )
+            using ( SoTimer timer = SoTimer.Start(SoTimerType.BusinessLogic, "AppointmentMatrix", new DeferredToString( "Create" ) ) )
             {
                 _visibleForTableNumber = (short) appointment.TableInfo.Definition.TableNumber;
                 _currentAppointment = appointment;

@@ -26,7 +26,7 @@ namespace ZenreTix.CRM.Entities
             // Marks each date's IsConflict, DescriptionStyleHint, Tooltip and Description in
             // place. A null array returns at once, but a null associates array would fail at
             // associates.Length below.
-            using (SoTimer.Start(SoTimerType.DATABASE_SELECT, "ConflictDetector", "UpdateConflicts"))
+            using (SoTimer.Start(SoTimerType.Database, "ConflictDetector", "UpdateConflicts"))
             {
                 if (null == recurrenceDates)
                 {
@@ -140,7 +140,7 @@ namespace ZenreTix.CRM.Entities
         {
             // Blocks until every subrequest thread is done. All subrequests write into the same
             // Response matrix.
-            using (var soContext = SoTimer.Start(SoTimerType.DATABASE_SELECT, "ConflictDetector", "GetConflicts"))
+            using (var soContext = SoTimer.Start(SoTimerType.Database, "ConflictDetector", "GetConflicts"))
             {
                 if (conflictRequest.CountAssociates == 0 || conflictRequest.CountConflictTimes == 0)
                 {

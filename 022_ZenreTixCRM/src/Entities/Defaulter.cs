@@ -123,7 +123,7 @@ namespace ZenreTix.CRM.Entities
         {
             if (entity != null)
             {
-                if (strategy != DefaulterStrategy.DoNothing)
+                if (strategy != DefaulterStrategy.None)
                 {
                     //set the default values also for the contact on this person object
                     using (entity.Row.BeginIgnoreSentryCheck())
@@ -226,9 +226,9 @@ namespace ZenreTix.CRM.Entities
                         // The preference maps 1 to the associate alone and 2 to the associate's
                         // team, and every other value, including the default 0, to everyone.
                         if (visibleFor == 1)
-                            EntityVisibleForHelper.SetVisibleForTypeOnRow(entity.VisibleForHelper.Row, Visibility.OnlyAssociate);
+                            EntityVisibleForHelper.SetVisibleForTypeOnRow(entity.VisibleForHelper.Row, Visibility.Associate);
                         else if (visibleFor == 2)
-                            EntityVisibleForHelper.SetVisibleForTypeOnRow(entity.VisibleForHelper.Row, Visibility.OnlyAssociateTeam);
+                            EntityVisibleForHelper.SetVisibleForTypeOnRow(entity.VisibleForHelper.Row, Visibility.Group);
                         else
                             EntityVisibleForHelper.SetVisibleForTypeOnRow(entity.VisibleForHelper.Row, Visibility.All);
                     }
@@ -258,9 +258,9 @@ namespace ZenreTix.CRM.Entities
                     // The mapping matches the one used for sales: 1 means the associate, 2 means
                     // the team, anything else means everyone.
                     if (visibleFor == 1)
-                        EntityVisibleForHelper.SetVisibleForTypeOnRow(entity.VisibleForHelper.Row, Visibility.OnlyAssociate);
+                        EntityVisibleForHelper.SetVisibleForTypeOnRow(entity.VisibleForHelper.Row, Visibility.Associate);
                     else if (visibleFor == 2)
-                        EntityVisibleForHelper.SetVisibleForTypeOnRow(entity.VisibleForHelper.Row, Visibility.OnlyAssociateTeam);
+                        EntityVisibleForHelper.SetVisibleForTypeOnRow(entity.VisibleForHelper.Row, Visibility.Group);
                     else
                         EntityVisibleForHelper.SetVisibleForTypeOnRow(entity.VisibleForHelper.Row, Visibility.All);
                 }

@@ -596,8 +596,8 @@ namespace ZenreTix.CRM.Entities
                     destinationProject.StatusIdx = ChooseValue(sourceProject.StatusIdx, destinationProject.StatusIdx, replaceEmptyFieldsOnDestination);
 
                     //handle free text
-                    TextRow sourceNote = await GetTextFromOwnerAndTypeAsync(sourceProject.ProjectId, TextType.Project, cancellationToken);
-                    TextRow destinationNote = await GetTextFromOwnerAndTypeAsync(destinationProject.ProjectId, TextType.Project, cancellationToken);
+                    TextRow sourceNote = await GetTextFromOwnerAndTypeAsync(sourceProject.ProjectId, TextType.ProjectText, cancellationToken);
+                    TextRow destinationNote = await GetTextFromOwnerAndTypeAsync(destinationProject.ProjectId, TextType.ProjectText, cancellationToken);
                     await ConcatenateTextRecordsAsync(sourceNote, destinationNote, row => destinationProject.TextId = row.TextId, destinationProject.ProjectId, cancellationToken);
 
                 }
@@ -611,8 +611,8 @@ namespace ZenreTix.CRM.Entities
 
 
                 //handle postit text - same as free text
-                TextRow sourceNoteTodo = await GetTextFromOwnerAndTypeAsync(sourceProjectId, TextType.ProjectPostit, cancellationToken);
-                TextRow destinationNoteTodo = await GetTextFromOwnerAndTypeAsync(destinationProjectId, TextType.ProjectPostit, cancellationToken);
+                TextRow sourceNoteTodo = await GetTextFromOwnerAndTypeAsync(sourceProjectId, TextType.ProjectInfo, cancellationToken);
+                TextRow destinationNoteTodo = await GetTextFromOwnerAndTypeAsync(destinationProjectId, TextType.ProjectInfo, cancellationToken);
                 await ConcatenateTextRecordsAsync(sourceNoteTodo, destinationNoteTodo, row => destinationProject.PostitTextId = row.TextId, destinationProjectId, cancellationToken);
 
 
@@ -666,8 +666,8 @@ namespace ZenreTix.CRM.Entities
                         destMemberCandidate.MtypeIdx = ChooseValue(sourceMember.MtypeIdx, destMemberCandidate.MtypeIdx, replaceEmptyFieldsOnDestination);
 
                         // handle free text
-                        TextRow sourceMemberNote = await GetTextFromOwnerAndTypeAsync(sourceMember.ProjectmemberId, TextType.ProjectMember, cancellationToken);
-                        TextRow destMemberNote = await GetTextFromOwnerAndTypeAsync(destMemberCandidate.ProjectmemberId, TextType.ProjectMember, cancellationToken);
+                        TextRow sourceMemberNote = await GetTextFromOwnerAndTypeAsync(sourceMember.ProjectmemberId, TextType.ProjectMemberText, cancellationToken);
+                        TextRow destMemberNote = await GetTextFromOwnerAndTypeAsync(destMemberCandidate.ProjectmemberId, TextType.ProjectMemberText, cancellationToken);
                         await ConcatenateTextRecordsAsync(sourceMemberNote, destMemberNote, row => destMemberCandidate.TextId = row.TextId, destMemberCandidate.ProjectmemberId, cancellationToken);
 
                         SoTable projMembSoT = TablesInfo.GetProjectMemberTableInfo().Definition;

@@ -315,9 +315,9 @@ namespace ZenreTix.CRM.Entities
                 // When a search value is set, or a row has no heading or heading 0, the row is
                 // treated as a top-level item.
                 if (_searchValue.Length > 0 || row.GetValue("HeadingId") == null || (int)row.GetValue("HeadingId") == 0)
-                    row.ElementType = MDOListElementType.Item;
+                    row.ElementType = MDOListElementType.Root;
                 else
-                    row.ElementType = MDOListElementType.SubItem;
+                    row.ElementType = MDOListElementType.SubNode;
 
                 // Ignore duplicates - only saving the first occurence
                 if (!existingInterestItemIds.ContainsKey(row.ListItemId))
@@ -351,7 +351,7 @@ namespace ZenreTix.CRM.Entities
 
                 //sort the list by name or rank
                 MDOSortOrder sortOrder = GetPreferredSortOrder();
-                if (sortOrder == MDOSortOrder.Rank)
+                if (sortOrder == MDOSortOrder.ByRank)
                     _tableRows.SortByRank();
                 else
                     _tableRows.SortByName();
@@ -380,7 +380,7 @@ namespace ZenreTix.CRM.Entities
                                                GetItemColor(row), GetItemIconHint(row),
                                                "", "", hasValue, lastChange);
 
-                if (asFlatList || row.ElementType == MDOListElementType.Item)
+                if (asFlatList || row.ElementType == MDOListElementType.Root)
                 {
                     OnAddRootElementToCollection(item);
                     if (hasValue)

@@ -1124,7 +1124,7 @@ namespace ZenreTix.CRM.Entities
 						_info.OwnerId = -1;
 					// Info and ProjectText both use TextRow and both join the text table. Only
 					// Type (Note here, Project below) and the foreign key field tell them apart.
-					_info.Type = TextType.Note;
+					_info.Type = TextType.ProjectInfo;
 				}
 			}
 			if (_urls != null)
@@ -1266,7 +1266,7 @@ namespace ZenreTix.CRM.Entities
 						_projectText.OwnerId = Row.ProjectId;
 					else
 						_projectText.OwnerId = -1;
-					_projectText.Type = TextType.Project;
+					_projectText.Type = TextType.ProjectText;
 				}
 			}
 			if (_emails != null)
@@ -1330,7 +1330,7 @@ namespace ZenreTix.CRM.Entities
 				if (_info.IsDirty || !_info.IsNew)
 				{
 					_info.OwnerId = this.Row.ProjectId;
-					_info.Type = TextType.Note;
+					_info.Type = TextType.ProjectInfo;
 				}
 			}
 			if (_urls != null)
@@ -1410,7 +1410,7 @@ namespace ZenreTix.CRM.Entities
 				if (_projectText.IsDirty || !_projectText.IsNew)
 				{
 					_projectText.OwnerId = this.Row.ProjectId;
-					_projectText.Type = TextType.Project;
+					_projectText.Type = TextType.ProjectText;
 				}
 			}
 			if (_emails != null)

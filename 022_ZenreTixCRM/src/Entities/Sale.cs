@@ -1434,7 +1434,7 @@ namespace ZenreTix.CRM.Entities
                         _postit.OwnerId = Row.SaleId;
                     else
                         _postit.OwnerId = -1;
-                    _postit.Type = TextType.ProjectSaleMisc;
+                    _postit.Type = TextType.SaleInfo;
                 }
             }
 
@@ -1514,7 +1514,7 @@ namespace ZenreTix.CRM.Entities
 						_saleText.OwnerId = Row.SaleId;
 					else
 						_saleText.OwnerId = -1;
-					_saleText.Type = TextType.RegardingProjectSale;
+					_saleText.Type = TextType.SaleText;
 				}
 	        }
 
@@ -1648,7 +1648,7 @@ namespace ZenreTix.CRM.Entities
  				if(_saleText.IsDirty || !_saleText.IsNew)
 				{
 					_saleText.OwnerId = Row.SaleId;
-					_saleText.Type = TextType.RegardingProjectSale;
+					_saleText.Type = TextType.SaleText;
 				}
 	        }
 
@@ -1664,7 +1664,7 @@ namespace ZenreTix.CRM.Entities
                         _postit.OwnerId = Row.SaleId;
                     else
                         _postit.OwnerId = -1;
-                    _postit.Type = TextType.ProjectSaleMisc;
+                    _postit.Type = TextType.SaleInfo;
                 }
             }
 			
@@ -2115,7 +2115,7 @@ namespace ZenreTix.CRM.Entities
             }
 
             //Track when sales are lost
-            if ((Row.Status == SaleStatus.Losed) && (Row.Status != (SaleStatus)Row.GetPersistedFieldValue(TableInfo.Status)))
+            if ((Row.Status == SaleStatus.Lost) && (Row.Status != (SaleStatus)Row.GetPersistedFieldValue(TableInfo.Status)))
             {
                 TrackEventDispatcher.GetInstance()?.TrackEvent("Sale Lost");
             }

@@ -831,7 +831,7 @@ namespace ZenreTix.CRM.Entities
 
                     // The selection text and the info text share the text table; Type tells them
                     // apart (Any here, Postit for SelectionInfo).
-                    _selectionText.Type = TextType.Any;
+                    _selectionText.Type = TextType.SelectionText;
                 }
             }
 
@@ -899,7 +899,7 @@ namespace ZenreTix.CRM.Entities
                         _selectionInfo.OwnerId = -1;
                     }
 
-                    _selectionInfo.Type = TextType.Postit;
+                    _selectionInfo.Type = TextType.SelectionInfo;
                 }
             }
 
@@ -951,7 +951,7 @@ namespace ZenreTix.CRM.Entities
                 if (_selectionText.IsDirty || !_selectionText.IsNew)
                 {
                     _selectionText.OwnerId = Row.SelectionId;
-                    _selectionText.Type = TextType.Any;
+                    _selectionText.Type = TextType.SelectionText;
                 }
             }
 
@@ -994,7 +994,7 @@ namespace ZenreTix.CRM.Entities
                 if (_selectionInfo.IsDirty || !_selectionInfo.IsNew)
                 {
                     _selectionInfo.OwnerId = Row.SelectionId;
-                    _selectionInfo.Type = TextType.Postit;
+                    _selectionInfo.Type = TextType.SelectionInfo;
                 }
             }
 

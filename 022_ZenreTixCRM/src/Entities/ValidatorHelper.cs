@@ -27,7 +27,7 @@ namespace ZenreTix.CRM.Entities
         /// int zero or DateTime.MinValue. Other types such as double or long are never flagged
         /// here.
         /// </summary>
-        public static void ValidateRequiredFields(TableRowBase main, Dictionary<string, string> res, string prefix)
+        public static void ValidateRequiredFields(TableRowBase main, Dictionary<string, string> res, string prefix = "")
         {
             if (main != null)
             {
@@ -76,7 +76,7 @@ namespace ZenreTix.CRM.Entities
         /// Applies the row check to every row with the same prefix, so rows that fail on the same
         /// field share one key and the last one wins.
         /// </summary>
-        public static void ValidateRequiredFields(TableRowsBase mains, Dictionary<string, string> validator, string prefix)
+        public static void ValidateRequiredFields(TableRowsBase mains, Dictionary<string, string> validator, string prefix = "")
         {
             if (mains != null)
                 foreach (TableRowBase row in mains)

@@ -68,7 +68,7 @@ namespace ZenreTix.CRM.Notification
                 _notificationList.Clear();
             }
 
-            using (SoTimer.Start(SoTimerType.Background, "NotificationDispatcher", "SendAlarmNotifications"))
+            using (SoTimer.Start(SoTimerType.Thread, "NotificationDispatcher", "SendAlarmNotifications"))
             {
                 foreach (KeyValuePair<string, AppointmentAndOwnerInfo> pair in copy)
                 {
