@@ -2019,6 +2019,15 @@ namespace ZenreTix.CRM.Entities
                 retVal.Initialize(row);
                 return retVal;
             }
+
+            /// <summary>
+            /// The implicit operator that converts an Idx to an Appointment.
+            /// Calling this operator is the same as calling ToAppointment()
+            /// </summary>
+            public static implicit operator Appointment(AppointmentIdx pThis)
+            {
+                return pThis.ToAppointment();
+            }
         }
 
         public abstract class AppointmentIdx<TIdx> : AppointmentIdx where TIdx : AppointmentRow.AppointmentRowIdx

@@ -883,11 +883,11 @@ namespace ZenreTix.CRM.Entities
             }
             else if (info.PersonId != 0)
             {
-                retVal = PersonNameFormatter.GetFullName((Person)new Person.IdxPersonId(info.PersonId));
+                retVal = PersonNameFormatter.GetFullName(Person.GetFromIdxPersonId(info.PersonId));
             }
             else if (info.ContactId != 0)
             {
-                Contact contact = (Contact)new Contact.IdxContactId(info.ContactId);
+                Contact contact = Contact.GetFromIdxContactId(info.ContactId);
 
                 retVal = contact.Name;
 

@@ -213,6 +213,15 @@ namespace ZenreTix.CRM.Entities
 				retVal.Initialize(row);
 				return retVal;
 			}
+
+			/// <summary>
+			/// The implicit operator that converts an Idx to a Contact.
+			/// Calling this operator is the same as calling ToContact()
+			/// </summary>
+			public static implicit operator Contact(ContactIdx pThis)
+			{
+				return pThis.ToContact();
+			}
 			#endregion
 		}
 

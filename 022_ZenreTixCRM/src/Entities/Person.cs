@@ -2986,6 +2986,15 @@ namespace ZenreTix.CRM.Entities
 				retVal.Initialize(row);
 				return retVal;
 			}
+
+			/// <summary>
+			/// The implicit operator that converts an Idx to a Person.
+			/// Calling this operator is the same as calling ToPerson()
+			/// </summary>
+			public static implicit operator Person(PersonIdx pThis)
+			{
+				return pThis.ToPerson();
+			}
 		}
 
 		public abstract class PersonIdx<TIdx>
