@@ -4,7 +4,7 @@ using System.Linq;
 using System.Security.Cryptography;
 using System.Threading;
 using System.Threading.Tasks;
-using Zomp.SyncMethodGenerator;
+using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Entities;
 using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Rows.Util;
@@ -77,9 +77,30 @@ namespace ZenreTix.CRM.Administration
 		public bool Deleted { get => _row.Deleted != 0; set => _row.Deleted = (short)(value ? 1 : 0); }
 
 		/// <summary>
+		/// The customer-service user linked to this user; 0 for none.
+		/// </summary>
+		public int EjUserId { get => _row.EjUserId; set => _row.EjUserId = value; }
+
+		/// <summary>
+		/// The ticket categories the user's customer-service user is a member of.
+		/// </summary>
+		public int[] EjCategoryIds
+		{
+			get
+			{
+				if (_row.EjUserId == 0)
+					return new int[0];
+				return S.NewSelect<CategoryMembershipTableInfo>(t => t.UserId.Equal(S.Parameter(_row.EjUserId)))
+					.Records(t => new Argument[] { t.CategoryId })
+					.Select(r => r.Table.CategoryId[r])
+					.ToArray();
+			}
+		}
+
+		/// <summary>
 		/// The foreign keys of the associate row.
 		/// </summary>
-		public RowForeignKeyHelper ForeignKeyHelper => _row.GetForeignKeyHelper();
+		public RowForeignKeyHelper ForeignKeyHelper => _row.GetForeignKeyHelperAsync().GetAwaiter().GetResult();
 
 		/// <summary>
 		/// The user's credentials rows, one per credential type.
@@ -123,12 +144,12 @@ namespace ZenreTix.CRM.Administration
 		{
 			get
 			{
-				int moduleId = LicenseCache.GetCurrent().GetLoginRightModuleId(Type);
+				int moduleId = ClassFactory.CreateRequired<ZenreTix.Data.Cache.ICacheManager>().GetOrCreate<LicenseCache>().GetLoginRightModuleId(Type);
 				return moduleId != 0 && _licenseRows.ToArray().Any(r => r.ModuleLicenseId == moduleId && !r.IsMarkedForDelete && r.LicenseNumber > 0);
 			}
 			set
 			{
-				int moduleId = LicenseCache.GetCurrent().GetLoginRightModuleId(Type);
+				int moduleId = ClassFactory.CreateRequired<ZenreTix.Data.Cache.ICacheManager>().GetOrCreate<LicenseCache>().GetLoginRightModuleId(Type);
 				if (moduleId == 0)
 				{
 					if (value)
@@ -143,7 +164,6 @@ namespace ZenreTix.CRM.Administration
 		/// Loads the user with the given associate id; an id that matches no user gives a user with
 		/// associate id 0.
 		/// </summary>
-		[CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<SoUser> ManageUserAsync(int associateId, CancellationToken cancellationToken = default)
 		{
 			return await LoadAsync(await AssociateRow.GetFromIdxAssociateIdAsync(associateId, cancellationToken), cancellationToken);
@@ -153,7 +173,6 @@ namespace ZenreTix.CRM.Administration
 		/// Loads the user with the given associate name; a name that matches no user gives a user
 		/// with associate id 0.
 		/// </summary>
-		[CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<SoUser> ManageUserAsync(string associateName, CancellationToken cancellationToken = default)
 		{
 			return await LoadAsync(await AssociateRow.GetFromIdxNameAsync(associateName, cancellationToken), cancellationToken);
@@ -162,7 +181,6 @@ namespace ZenreTix.CRM.Administration
 		/// <summary>
 		/// Loads every user of the given person.
 		/// </summary>
-		[CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<SoUser[]> ManageUserFromPersonIdAsync(int personId, CancellationToken cancellationToken = default)
 		{
 			return await LoadAllAsync(await AssociateRows.GetFromIdxPersonIdAsync(personId, cancellationToken), cancellationToken);
@@ -171,7 +189,6 @@ namespace ZenreTix.CRM.Administration
 		/// <summary>
 		/// Loads every user linked to the given customer-service user.
 		/// </summary>
-		[CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<SoUser[]> ManageUserFromEjUserIdAsync(int ejUserId, CancellationToken cancellationToken = default)
 		{
 			var search = new AssociateRows.CustomSearch();
@@ -182,7 +199,6 @@ namespace ZenreTix.CRM.Administration
 		/// <summary>
 		/// The user that is logged on.
 		/// </summary>
-		[CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<SoUser> GetCurrentAsync(CancellationToken cancellationToken = default)
 		{
 			return await ManageUserAsync(SoContext.CurrentPrincipal.AssociateId, cancellationToken);
@@ -192,7 +208,6 @@ namespace ZenreTix.CRM.Administration
 		/// A new, unsaved user of the given type for the given person; person id 0 gives the user a
 		/// new person.
 		/// </summary>
-		[CreateSyncVersion(OmitNullableDirective = true)]
 		public static async Task<SoUser> CreateNewAsync(int personId, UserType type, CancellationToken cancellationToken = default)
 		{
 			var row = AssociateRow.CreateNew();
@@ -202,7 +217,23 @@ namespace ZenreTix.CRM.Administration
 			return new SoUser(row, person, CredentialsRows.CreateNew(), LicenseAssocLinkRows.CreateNew());
 		}
 
-		[CreateSyncVersion(OmitNullableDirective = true)]
+		/// <summary>
+		/// The synchronous forms of the loads and the save, for the callers that are not async.
+		/// </summary>
+		public static SoUser ManageUser(int associateId) => ManageUserAsync(associateId).GetAwaiter().GetResult();
+
+		public static SoUser ManageUser(string associateName) => ManageUserAsync(associateName).GetAwaiter().GetResult();
+
+		public static SoUser[] ManageUserFromPersonId(int personId) => ManageUserFromPersonIdAsync(personId).GetAwaiter().GetResult();
+
+		public static SoUser[] ManageUserFromEjUserId(int ejUserId) => ManageUserFromEjUserIdAsync(ejUserId).GetAwaiter().GetResult();
+
+		public static SoUser GetCurrent() => GetCurrentAsync().GetAwaiter().GetResult();
+
+		public static SoUser CreateNew(int personId, UserType type) => CreateNewAsync(personId, type).GetAwaiter().GetResult();
+
+		public void Save() => SaveAsync().GetAwaiter().GetResult();
+
 		private static async Task<SoUser[]> LoadAllAsync(AssociateRows rows, CancellationToken cancellationToken)
 		{
 			var users = new List<SoUser>();
@@ -211,7 +242,6 @@ namespace ZenreTix.CRM.Administration
 			return users.ToArray();
 		}
 
-		[CreateSyncVersion(OmitNullableDirective = true)]
 		private static async Task<SoUser> LoadAsync(AssociateRow row, CancellationToken cancellationToken)
 		{
 			if (row == null || row.AssociateId == 0)
@@ -235,7 +265,6 @@ namespace ZenreTix.CRM.Administration
 		/// the credentials and licences, which point at the associate. A user marked for delete is
 		/// deleted with its credentials and licences instead.
 		/// </summary>
-		[CreateSyncVersion(OmitNullableDirective = true)]
 		public async Task SaveAsync()
 		{
 			if (_isMarkedForDelete)
@@ -410,9 +439,9 @@ namespace ZenreTix.CRM.Administration
 			var link = _licenseLinks.FirstOrDefault(l => l.License.ModuleLicenseId == moduleLicenseId);
 			if (link == null)
 			{
-				link = new AssociateModuleLicenseLink(ModuleLicenseRow.GetFromIdxModuleLicenseId(moduleLicenseId));
+				link = new AssociateModuleLicenseLink(ModuleLicenseRow.GetFromIdxModuleLicenseIdAsync(moduleLicenseId).GetAwaiter().GetResult());
 				link.Link = _licenseRows.ToArray().FirstOrDefault(r => r.ModuleLicenseId == moduleLicenseId);
-				link.InUse = LicenseAssocLinkRows.GetFromIdxModuleLicenseId(moduleLicenseId).ToArray().Count(r => r.LicenseNumber > 0);
+				link.InUse = LicenseAssocLinkRows.GetFromIdxModuleLicenseIdAsync(moduleLicenseId).GetAwaiter().GetResult().ToArray().Count(r => r.LicenseNumber > 0);
 				_licenseLinks.Add(link);
 			}
 			return link;
@@ -443,7 +472,7 @@ namespace ZenreTix.CRM.Administration
 				reason = "[SR_USER_NAME_EMPTY]";
 				return false;
 			}
-			var other = AssociateRow.GetFromIdxName(associateName);
+			var other = AssociateRow.GetFromIdxNameAsync(associateName).GetAwaiter().GetResult();
 			if (other != null && other.AssociateId != 0 && other.AssociateId != AssociateId)
 			{
 				reason = "[SR_USER_NAME_IN_USE]";
@@ -487,7 +516,7 @@ namespace ZenreTix.CRM.Administration
 			var name = ((first.Length > 0 ? first.Substring(0, 1) : string.Empty) + last).Replace(" ", string.Empty).ToUpperInvariant();
 			if (name.Length == 0)
 				name = "USER";
-			var user = CreateNew(PersonId, Type);
+			var user = CreateNewAsync(PersonId, Type).GetAwaiter().GetResult();
 			return user.SetValidAssociateName(name);
 		}
 

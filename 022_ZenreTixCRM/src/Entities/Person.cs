@@ -369,13 +369,13 @@ namespace ZenreTix.CRM.Entities
 		/// </summary>
 		public PersonTableInfo TableInfo { get { return _row.PersonTableInfo; } }
 
-		[CreateSyncVersion(OmitNullableDirective = true)]
+		public void SetDefaults() => SetDefaultsAsync().GetAwaiter().GetResult();
+
 		public async Task SetDefaultsAsync(CancellationToken cancellationToken = default)
 		{
 			await SetDefaultsAsync(DefaulterStrategy.CreateNew, cancellationToken);
 		}
 
-		[CreateSyncVersion(OmitNullableDirective = true)]
 		public async Task SetDefaultsAsync(DefaulterStrategy strategy, CancellationToken cancellationToken = default)
 		{
 			await Defaulter.SetDefaultsAsync(this, strategy, cancellationToken);

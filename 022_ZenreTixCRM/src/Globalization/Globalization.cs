@@ -103,7 +103,7 @@ namespace ZenreTix.CRM.Globalization
         {
             // Both maps are rebuilt from scratch on every refresh, so rows that were removed do
             // not linger.
-            _languageInfoRows = LanguageInfoRows.GetFromCustomSearch(new LanguageInfoRows.CustomSearch());
+            _languageInfoRows = LanguageInfoRows.GetFromCustomSearchAsync(new LanguageInfoRows.CustomSearch()).GetAwaiter().GetResult();
             _fromId.Clear();
             _fromName.Clear();
             foreach (LanguageInfoRow r in _languageInfoRows)

@@ -204,12 +204,12 @@ namespace ZenreTix.CRM.Globalization
             // Otherwise the rows stay null and the company's address is used.
             if (quoteVersion.HasOwnDeliveryAddress)
             {
-                this._deliveryAddressRow = await AddressRow.GetFromIdxOwnerIdAtypeIdxAsync(this._quoteVersionId, AddressType.AlterDeliveryStreet, cancellationToken);
+                this._deliveryAddressRow = await AddressRow.GetFromIdxOwnerIdAtypeIdxAsync(this._quoteVersionId, AddressType.QuoteShippingAddress, cancellationToken);
             }
 
             if (quoteVersion.HasOwnInvoiceAddress)
             {
-                this._invoiceAddressRow = await AddressRow.GetFromIdxOwnerIdAtypeIdxAsync(this._quoteVersionId, AddressType.AlterInvoiceStreet, cancellationToken);
+                this._invoiceAddressRow = await AddressRow.GetFromIdxOwnerIdAtypeIdxAsync(this._quoteVersionId, AddressType.QuoteBillingAddress, cancellationToken);
             }
 
             ((FadTemplateVariables)(object)this._parent).CurrentPerson = new CurrentPersonVariables(deliveryPersonInfo);
@@ -250,7 +250,7 @@ namespace ZenreTix.CRM.Globalization
 
             // The quote's own delivery address is read as the AlterDeliveryStreet type. Otherwise
             // the company's street or postal address is used, as the preference decides.
-            this._deliveryFadTags = new QuoteVersionFadTags(deliveryPersonInfo, deliveryContactInfo, deliveryFadTemplateVariables, hasDeliveryAddress ? AddressType.AlterDeliveryStreet : defaultDeliveryAddressType, countryId);
+            this._deliveryFadTags = new QuoteVersionFadTags(deliveryPersonInfo, deliveryContactInfo, deliveryFadTemplateVariables, hasDeliveryAddress ? AddressType.QuoteShippingAddress : defaultDeliveryAddressType, countryId);
 
             FadTemplateVariables invoiceFadTemplateVariables = null;
 
@@ -272,7 +272,7 @@ namespace ZenreTix.CRM.Globalization
 
             // When the quote has no invoice address of its own, the company's postal address is
             // always used here, whatever the preference says.
-            this._invoiceFadTags = new QuoteVersionFadTags(invoicePersonInfo, invoiceContactInfo, invoiceFadTemplateVariables, this._invoiceAddressRow == null ? AddressType.ContactPostalAddress : AddressType.AlterDeliveryStreet, countryId);
+            this._invoiceFadTags = new QuoteVersionFadTags(invoicePersonInfo, invoiceContactInfo, invoiceFadTemplateVariables, this._invoiceAddressRow == null ? AddressType.ContactPostalAddress : AddressType.QuoteShippingAddress, countryId);
         }
 
         /// <summary>

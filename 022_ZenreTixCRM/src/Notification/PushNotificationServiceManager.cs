@@ -1147,7 +1147,7 @@ namespace ZenreTix.CRM.Notification
                 var notify = TablesInfo.GetNotifyTableInfo();
                 Select select = S.NewSelect();
                 select.RestrictionAnd(notify.UserId.Equal(userId));
-                select.RestrictionAnd(notify.Type.In(NotifyType.NewTicket, NotifyType.TicketEscalated, NotifyType.NewTicketMessage));
+                select.RestrictionAnd(notify.Type.In(new[] { (int)NotifyType.NewTicket, (int)NotifyType.TicketEscalated, (int)NotifyType.NewTicketMessage }));
                 // Only notifications that have not expired yet are counted.
                 select.RestrictionAnd(notify.Expires.GreaterThanOrEqual(DateTime.Now.ToLocalTime()));
                 select.ReturnFields.Add(S.FieldExpression.Count(notify.NotifyId));

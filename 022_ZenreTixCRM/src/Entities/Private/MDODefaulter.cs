@@ -16,14 +16,15 @@ namespace ZenreTix.CRM.Entities.Private
     /// Picks the default list item id for a list: first the user's preference, then a matching or
     /// first root item in the list.
     /// </summary>
-    public static partial class MDODefaulter
+    public static class MDODefaulter
     {
         /// <summary>
         /// Get listtype id
         /// </summary>
         /// <param name="mdoType"></param>
         /// <returns></returns>
-        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
+        public static int GetDefaultMDOValue(MDOType mdoType) => GetDefaultMDOValueAsync(mdoType).GetAwaiter().GetResult();
+
         public static async Task<int> GetDefaultMDOValueAsync(MDOType mdoType, System.Threading.CancellationToken cancellationToken = default)
         {
             int txtRetVal = 0;
