@@ -216,6 +216,15 @@ namespace ZenreTix.IO
 		}
 
 		/// <summary>
+		/// Get value for tag, for the callers that are not async.
+		/// </summary>
+		/// <param name="tag">Tag name</param>
+		public string GetValue(string tag)
+		{
+			return GetValueAsync(tag).GetAwaiter().GetResult();
+		}
+
+		/// <summary>
 		/// Removes user defined tag value.
 		/// </summary>
 		/// <param name="tag">Tag name</param>

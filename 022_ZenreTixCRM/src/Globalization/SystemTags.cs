@@ -80,7 +80,7 @@ namespace ZenreTix.CRM.Globalization
                     return string.Empty;
                 }
 
-                return Configuration.ConfigFile.Documents.ArchivePath;
+                return ZenreTix.Configuration.ConfigFile.Documents.ArchivePath;
             }
         }
 
@@ -147,7 +147,7 @@ namespace ZenreTix.CRM.Globalization
         {
             // Online installations never expose the ticket; elsewhere the principal's credentials
             // ticket is returned.
-            get { return Configuration.ConfigFile.IsOnline ? string.Empty : SoContext.CurrentPrincipal.GetSafeCredentials().Ticket; }
+            get { return ZenreTix.Configuration.ConfigFile.IsOnline ? string.Empty : SoContext.CurrentPrincipal.GetSafeCredentials().Ticket; }
         }
 
         [TemplateTag("uctx")]
@@ -312,10 +312,10 @@ namespace ZenreTix.CRM.Globalization
                 // Only toggles whose value is "true" in any case or exactly "1" are listed, comma
                 // separated; the trailing comma is trimmed, so no active toggles gives an empty
                 // string.
-                foreach (string key in Configuration.ConfigFile.FeatureToggles.State.AllKeys)
+                foreach (string key in ZenreTix.Configuration.ConfigFile.FeatureToggles.State.AllKeys)
                 {
                     //if state is true or 1 add toggle key to return string
-                    var value = Configuration.ConfigFile.FeatureToggles.State[key];
+                    var value = ZenreTix.Configuration.ConfigFile.FeatureToggles.State[key];
                     if (value.ToLowerInvariant() == "true" || value == "1")
                         ret += $"{key},";
                 }

@@ -59,7 +59,7 @@ namespace ZenreTix.CRM.Notification
             {
                 if (_isConfigured.HasValue == false)
                 {
-                    _isConfigured = !string.IsNullOrEmpty(Configuration.ConfigFile.Pocket.AzureNotificationHubName) && !string.IsNullOrEmpty(Configuration.ConfigFile.Pocket.AzureNotificationHubConnectionString);
+                    _isConfigured = !string.IsNullOrEmpty(ZenreTix.Configuration.ConfigFile.Pocket.AzureNotificationHubName) && !string.IsNullOrEmpty(ZenreTix.Configuration.ConfigFile.Pocket.AzureNotificationHubConnectionString);
                 }
 
                 return _isConfigured.Value;
