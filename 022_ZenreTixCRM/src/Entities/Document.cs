@@ -1234,6 +1234,15 @@ namespace ZenreTix.CRM.Entities
 				retVal.Initialize(dataRow);
 				return retVal;
 			}
+
+			/// <summary>
+			/// The implicit operator that converts an Idx to a Document.
+			/// Calling this operator is the same as calling ToDocument()
+			/// </summary>
+			public static implicit operator Document(DocumentIdx pThis)
+			{
+				return pThis.ToDocument();
+			}
 		}
 
 		/// <summary>

@@ -1908,6 +1908,15 @@ namespace ZenreTix.CRM.Entities
 		    }
 
 			/// <summary>
+			/// The implicit operator that converts an Idx to a Project.
+			/// Calling this operator is the same as calling ToProject()
+			/// </summary>
+			public static implicit operator Project(ProjectIdx pThis)
+			{
+				return pThis.ToProject();
+			}
+
+			/// <summary>
 			/// Gets the defined search as a Project 
 			/// </summary>
 			/// <returns>The Project instance for the search</returns>

@@ -1313,6 +1313,15 @@ namespace ZenreTix.CRM.Entities
                 return retVal;
             }
 
+            /// <summary>
+            /// The implicit operator that converts an Idx to a Selection.
+            /// Calling this operator is the same as calling ToSelection()
+            /// </summary>
+            public static implicit operator Selection(SelectionIdx pThis)
+            {
+                return pThis.ToSelection();
+            }
+
             public Selection ToSelection()
             {
                 var retVal = new Selection(this);

@@ -116,7 +116,7 @@ namespace ZenreTix.CRM.MailMerge
 
             catch (Exception exception)
             {
-                SoLogger.LogError<MailMerge>(exception);
+                SoLogger.LogError<MailMerge>(exception, "");
                 throw new SoException("Fatal error occurred during mail merge task: " + exception.Message, exception);
             }
 
@@ -561,7 +561,7 @@ namespace ZenreTix.CRM.MailMerge
                         {
                             // A selection takes precedence here, which matches GetMembers, where a
                             // positive SelectionId is tried before the project.
-                            Selection selection = new Selection.IdxSelectionId(_settings.SelectionId);
+                            ZenreTix.CRM.Entities.Selection selection = new ZenreTix.CRM.Entities.Selection.IdxSelectionId(_settings.SelectionId);
                             body += GetTableRow("Selection", selection.Name + " (" + _settings.SelectionId + ")");
                         }
                         else
@@ -629,7 +629,7 @@ namespace ZenreTix.CRM.MailMerge
                         }
                         catch (Exception e)
                         {
-                            SoLogger.LogError<MailMerge>(e);
+                            SoLogger.LogError<MailMerge>(e, "");
                         }
                     }
                 }
