@@ -450,6 +450,17 @@ namespace ZenreTix.CRM.Entities
 
         #region Retrieval
 
+        /// <summary>
+        /// The synchronous forms of the retrievals and of SetDefaultsAsync, for the callers that are not async.
+        /// </summary>
+        public static Appointment GetFromCustomSearch(CustomSearch query) => GetFromCustomSearchAsync(query).GetAwaiter().GetResult();
+
+        public static Appointment GetFromIdxAppointmentId(int appointmentId) => GetFromIdxAppointmentIdAsync(appointmentId).GetAwaiter().GetResult();
+
+        public void SetDefaults(ZenreTix.Data.TaskType type) => SetDefaultsAsync(type).GetAwaiter().GetResult();
+
+        public void SetDefaults(Rows.DefaulterStrategy strategy) => SetDefaultsAsync(strategy).GetAwaiter().GetResult();
+
         public static async System.Threading.Tasks.Task<Appointment> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default)
         {
             return await query.ToAppointmentAsync(cancellationToken);

@@ -428,6 +428,23 @@ namespace ZenreTix.CRM.Entities
 		/// 
 		/// </summary>
 		/// <returns></returns>
+		/// <summary>
+		/// The synchronous forms of UndeleteAsync, SetDefaultsAsync and the lists, for the callers that are not async.
+		/// </summary>
+		public void Undelete() => UndeleteAsync().GetAwaiter().GetResult();
+
+		public void SetDefaults() => SetDefaultsAsync().GetAwaiter().GetResult();
+
+		public void SetDefaults(DefaulterStrategy strategy) => SetDefaultsAsync(strategy).GetAwaiter().GetResult();
+
+		public URLRows Urls => GetUrlsAsync().GetAwaiter().GetResult();
+
+		public CompanyDomainRows CompanyDomains => GetCompanyDomainsAsync().GetAwaiter().GetResult();
+
+		public IInterestHelper InterestHelper => GetInterestHelperAsync().GetAwaiter().GetResult();
+
+		public ContactInterestRows Interests => GetInterestsAsync().GetAwaiter().GetResult();
+
 		public async Task UndeleteAsync(CancellationToken cancellationToken = default)
 		{
 			// Undeleting replaces both the index and the row with a fresh fetch by id. This

@@ -32,6 +32,13 @@ public abstract class EntityBase : NestedPersist, ITableRowLoadHandler
 
     public abstract Task<Dictionary<string, string>> ValidateAsync(CancellationToken cancellationToken = default);
 
+    /// <summary>
+    /// The synchronous forms of DeleteAsync and ValidateAsync, for the callers that are not async.
+    /// </summary>
+    public void Delete() => DeleteAsync().GetAwaiter().GetResult();
+
+    public Dictionary<string, string> Validate() => ValidateAsync().GetAwaiter().GetResult();
+
     #endregion
 
     #region Public methods

@@ -371,6 +371,16 @@ namespace ZenreTix.CRM.Entities
 
 		public void SetDefaults() => SetDefaultsAsync().GetAwaiter().GetResult();
 
+		public void SetDefaults(DefaulterStrategy strategy) => SetDefaultsAsync(strategy).GetAwaiter().GetResult();
+
+		public void SetDefaults(int contactId) => SetDefaultsAsync(contactId).GetAwaiter().GetResult();
+
+		public void SetDefaults(int contactId, DefaulterStrategy strategy) => SetDefaultsAsync(contactId, strategy).GetAwaiter().GetResult();
+
+		public void Undelete() => UndeleteAsync().GetAwaiter().GetResult();
+
+		public EmailRows ChatEmails => GetChatEmailsAsync().GetAwaiter().GetResult();
+
 		public async Task SetDefaultsAsync(CancellationToken cancellationToken = default)
 		{
 			await SetDefaultsAsync(DefaulterStrategy.CreateNew, cancellationToken);

@@ -300,6 +300,17 @@ namespace ZenreTix.CRM.Entities
         }
 
         /// <summary>
+        /// The synchronous forms of SetDefaultsAsync, for the callers that are not async.
+        /// </summary>
+        public void SetDefaults() => SetDefaultsAsync().GetAwaiter().GetResult();
+
+        public void SetDefaults(DefaulterStrategy strategy) => SetDefaultsAsync(strategy).GetAwaiter().GetResult();
+
+        public ActivityLinksHelper LinksHelper => GetLinksHelperAsync().GetAwaiter().GetResult();
+
+        public URLRows Urls => GetUrlsAsync().GetAwaiter().GetResult();
+
+        /// <summary>
         /// Sets the default strategy for this object: CreateNewDefaulterStrategy
         /// </summary>
         public async Task SetDefaultsAsync(CancellationToken cancellationToken = default(CancellationToken))

@@ -407,6 +407,15 @@ namespace ZenreTix.CRM.Entities
 		public SaleTableInfo TableInfo { get { return _row.SaleTableInfo; } }
 
         /// <summary>
+        /// The synchronous forms of SetDefaultsAsync, for the callers that are not async.
+        /// </summary>
+        public void SetDefaults() => SetDefaultsAsync().GetAwaiter().GetResult();
+
+        public void SetDefaults(DefaulterStrategy strategy) => SetDefaultsAsync(strategy).GetAwaiter().GetResult();
+
+        public ActivityLinksHelper LinksHelper => GetLinksHelperAsync().GetAwaiter().GetResult();
+
+        /// <summary>
         /// Set default properties on the relations that are not loaded asynchronously from Database in the constructor
         /// </summary>
         /// <returns>An awaitable Task that is completed when the relations have been set with default values</returns>

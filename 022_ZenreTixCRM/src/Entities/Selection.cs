@@ -291,6 +291,13 @@ namespace ZenreTix.CRM.Entities
         #region Set Defaults
 
         /// <summary>
+        /// The synchronous forms of SetDefaultsAsync, for the callers that are not async.
+        /// </summary>
+        public void SetDefaults() => SetDefaultsAsync().GetAwaiter().GetResult();
+
+        public void SetDefaults(DefaulterStrategy strategy) => SetDefaultsAsync(strategy).GetAwaiter().GetResult();
+
+        /// <summary>
         /// Initializes the Defaults on this row using the DefaulterStrategy.CreateNew.
         /// </summary>
         public async Task SetDefaultsAsync(CancellationToken cancellationToken = default)
