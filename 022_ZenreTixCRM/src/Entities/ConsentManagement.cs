@@ -19,6 +19,23 @@ namespace ZenreTix.CRM.Entities
     public static class ConsentManagement
     {
 
+        /// <summary>
+        /// The synchronous forms of the consent calls, for the callers that are not async.
+        /// </summary>
+        public static ConsentInfo[] GetConsentInfos(int personId) => GetConsentInfosAsync(personId).GetAwaiter().GetResult();
+
+        public static void SetConsent(int personId, string purposeKey, string sourceKey, string legalBaseKey, string comment) => SetConsentAsync(personId, purposeKey, sourceKey, legalBaseKey, comment).GetAwaiter().GetResult();
+
+        public static void SetConsent(int personId, int consentPurposeId, int consentSourceId, int legalBaseId, string comment) => SetConsentAsync(personId, consentPurposeId, consentSourceId, legalBaseId, comment).GetAwaiter().GetResult();
+
+        public static ConsentPersonRow GetConsentRow(int personId, string purposeKey, string sourceKey, string legalBaseKey, string comment) => GetConsentRowAsync(personId, purposeKey, sourceKey, legalBaseKey, comment).GetAwaiter().GetResult();
+
+        public static ConsentPersonRow GetConsentRow(int personId, int consentPurposeId, int consentSourceId, int legalBaseId, string comment) => GetConsentRowAsync(personId, consentPurposeId, consentSourceId, legalBaseId, comment).GetAwaiter().GetResult();
+
+        public static void RemoveConsent(int personId, string purposeKey) => RemoveConsentAsync(personId, purposeKey).GetAwaiter().GetResult();
+
+        public static bool HasConsent(int personId, string purposeKey) => HasConsentAsync(personId, purposeKey).GetAwaiter().GetResult();
+
         public static async Task<ConsentInfo[]> GetConsentInfosAsync(int personId, CancellationToken cancellationToken = default)
         {
             // Any person id of 0 or below gets one synthetic STORE consent and nothing from the

@@ -17,6 +17,14 @@ namespace ZenreTix.CRM.Entities
     {
         public IReadOnlyDictionary<SoTable, SaintConfigurationRow> ConfigurationRows { get; private set; }
 
+        /// <summary>
+        /// The cache as the cache manager holds it, as AssociateCache.GetCurrent gives its cache.
+        /// </summary>
+        public static SaintConfigurationCache GetCurrent()
+        {
+            return ZenreTix.Factory.ClassFactory.Create<CacheManager>().Get<SaintConfigurationCache>();
+        }
+
         protected internal override IEnumerable<string> TableNames
             => new[] { "SaintConfiguration" };
 
