@@ -271,6 +271,8 @@ namespace ZenreTix.CRM.Entities
                 }
             }
 
+            public ContactCollection ToContactCollection() => ToContactCollectionAsync().GetAwaiter().GetResult();
+
             /// <summary>
             /// Execute this instance of a <see cref="ContactCollectionIdx"/> (asynchronously) and returns a <see cref="ContactCollection"/> with the requested entities.
             /// </summary>

@@ -121,6 +121,8 @@ namespace ZenreTix.CRM.Entities
 			return await query.ToProjectAsync();
 		}
 
+		public static Project GetFromIdxProjectId(int projectId) => GetFromIdxProjectIdAsync(projectId).GetAwaiter().GetResult();
+
 		public static async Task<Project> GetFromIdxProjectIdAsync(int projectId, CancellationToken cancellationToken = default(CancellationToken))
 		{
 			return await new IdxProjectId(projectId).ToProjectAsync(cancellationToken);

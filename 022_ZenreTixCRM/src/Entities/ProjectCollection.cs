@@ -58,6 +58,8 @@ namespace ZenreTix.CRM.Entities
 
 			
 			
+			public ProjectCollection ToProjectCollection() => ToProjectCollectionAsync().GetAwaiter().GetResult();
+
 			public async System.Threading.Tasks.Task <ProjectCollection> ToProjectCollectionAsync(System.Threading.CancellationToken cancellationToken = default) {
 				ProjectCollection retVal = new ProjectCollection(this);
 				// The collection is constructed first and passed in so the loaded rows can be tied
