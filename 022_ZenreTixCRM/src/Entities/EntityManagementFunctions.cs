@@ -727,6 +727,8 @@ namespace ZenreTix.CRM.Entities
             }
         }
 
+        public static int CopyContact(int sourceContactId, string destinationContactName, string destinationContactDepartment, bool copyPersons) => CopyContactAsync(sourceContactId, destinationContactName, destinationContactDepartment, copyPersons).GetAwaiter().GetResult();
+
         public static async Task<int> CopyContactAsync(int sourceContactId, string destinationContactName, string destinationContactDepartment, bool copyPersons, CancellationToken cancellationToken = default)
         {
             if (sourceContactId == 0)

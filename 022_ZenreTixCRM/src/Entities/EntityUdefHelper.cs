@@ -178,6 +178,8 @@ public sealed class EntityUdefHelper : UdefValueHelper {
         }
     }
 
+    public void SetValue(string progId, object? value) => SetValueAsync(progId, value).GetAwaiter().GetResult();
+
     /// <summary>
     /// Writes to the synthetic display text or tooltip keys are silently ignored, since those
     /// values are derived. CopyToAsync depends on this because it passes every key from

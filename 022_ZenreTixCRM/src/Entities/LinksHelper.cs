@@ -179,6 +179,8 @@ namespace ZenreTix.CRM.Entities
         }
 
 
+        public void SetLinks(RelationsRows relationsRows) => SetLinksAsync(relationsRows).GetAwaiter().GetResult();
+
         /// <summary>
         /// For some link helpers, this is the definitive operation.
         /// It sets the links on this entity to exactly the given set.
