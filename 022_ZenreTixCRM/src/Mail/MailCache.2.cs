@@ -130,7 +130,7 @@ namespace ZenreTix.CRM.Mail
             {
                 SetCachingStarted(associateId, credentials);
 
-                using (MessageStoreSession incoming = SoMail.BeginRead(SoMailFolder.AccountIncoming, credentials.Server, credentials.Username, credentials.Password, credentials.UseSSL))
+                using (MessageStoreSession incoming = SoMail.BeginRead(SoMailFolder.Inbox, credentials.Server, credentials.Username, credentials.Password, credentials.UseSSL))
                 {
                     // A null or empty folder means every folder on the server is processed.
                     string[] folderList = string.IsNullOrEmpty(folder) ? incoming.GetFolderList() : new string[] { folder };
@@ -191,7 +191,7 @@ namespace ZenreTix.CRM.Mail
                                 if (folderCount < NumberOfEnvelopesToDownload)
                                 {
                                     // feth all envelopes
-                                    MailEnvelope[] envelopes = incoming.GetEnvelopes(MailSortCriterion.Uid, reverseSort: false);
+                                    MailEnvelope[] envelopes = incoming.GetEnvelopes(MailSortCriterion.OrdinalPosition, reverseSort: false);
                                     if (envelopes != null)
                                         updatedEnvelopes.AddRange(envelopes);
 
@@ -203,7 +203,7 @@ namespace ZenreTix.CRM.Mail
                                 {
                                     // Asks for the newest window by position. With folderCount 200
                                     // and NumberOfEnvelopesToDownload 80, the range is 119 to 199.
-                                    MailEnvelope[] envelopes = incoming.GetEnvelopes(folderCount - NumberOfEnvelopesToDownload - 1, folderCount - 1, MailSortCriterion.Uid, false);
+                                    MailEnvelope[] envelopes = incoming.GetEnvelopes(folderCount - NumberOfEnvelopesToDownload - 1, folderCount - 1, MailSortCriterion.OrdinalPosition, false);
                                     downloadedEnvelopeCount += envelopes.Length;
                                     updatedEnvelopes.AddRange(envelopes);
                                 }
@@ -295,7 +295,7 @@ namespace ZenreTix.CRM.Mail
                 // The single | is deliberate. Every CheckFlag call must run so that all four flags
                 // on the envelope are brought in line with the server. With || the later calls
                 // would be skipped as soon as one returned true.
-                changes = CheckFlag(envelope, readIds, EMailFlags.Read) |
+                changes = CheckFlag(envelope, readIds, EMailFlags.Seen) |
                     CheckFlag(envelope, answeredIds, EMailFlags.Answered) |
                     CheckFlag(envelope, deletedIds, EMailFlags.Deleted) |
                     CheckFlag(envelope, draftIds, EMailFlags.Draft) | changes;
@@ -335,7 +335,7 @@ namespace ZenreTix.CRM.Mail
                 lastMessageId = Math.Max(lastMessageId, env.ServerId);
 
             // try for anything with a larger UID
-            MailEnvelope[] newEnvelopes = incoming.GetEnvelopes(lastMessageId + 1, int.MaxValue, MailSortCriterion.Date);
+            MailEnvelope[] newEnvelopes = incoming.GetEnvelopes(lastMessageId + 1, int.MaxValue, MailSortCriterion.SentDate);
             // Filters again because the server can return envelopes at or below the requested
             // start id. Only ids strictly above the cached maximum count as new.
             newEnvelopes = newEnvelopes.Where(t => t.ServerId > lastMessageId).ToArray();
@@ -371,7 +371,7 @@ namespace ZenreTix.CRM.Mail
                     allIds.RemoveRange(NumberOfEnvelopesToDownload, allIds.Count - NumberOfEnvelopesToDownload);
 
                 //  These envelopes are not currently in  sync with the dbase update, need to find these envelopes and update accoring.
-                newEnvelopes = incoming.GetEnvelopes( allIds.ToArray(), MailSortCriterion.Uid, false );
+                newEnvelopes = incoming.GetEnvelopes( allIds.ToArray(), MailSortCriterion.OrdinalPosition, false );
                 if( newEnvelopes != null )
                 {
                     newDownloaded += newEnvelopes.Length;
@@ -409,7 +409,7 @@ namespace ZenreTix.CRM.Mail
             {
                 SetCachingStarted(associateId, credentials);
 
-                using (MessageStoreSession incoming = SoMail.BeginRead(SoMailFolder.AccountIncoming, credentials.Server, credentials.Username, credentials.Password, credentials.UseSSL))
+                using (MessageStoreSession incoming = SoMail.BeginRead(SoMailFolder.Inbox, credentials.Server, credentials.Username, credentials.Password, credentials.UseSSL))
                 {
                     string[] folderList = string.IsNullOrEmpty(folder) ? incoming.GetFolderList() : new string[] { folder };
 
@@ -430,7 +430,7 @@ namespace ZenreTix.CRM.Mail
                             incoming.SelectFolder(f, readOnly: true);
                             // Only ids above the highest cached ServerId are requested. An empty
                             // cache gives 0, which fetches the whole folder.
-                            MailEnvelope[] newEnvelopes = incoming.GetEnvelopes(lastMailUID + 1, Int32.MaxValue, MailSortCriterion.Uid); // messages with a higher id
+                            MailEnvelope[] newEnvelopes = incoming.GetEnvelopes(lastMailUID + 1, Int32.MaxValue, MailSortCriterion.OrdinalPosition); // messages with a higher id
 
                             // load the mail item complete with attachment links
                             if (newEnvelopes != null && newEnvelopes.Length > 0)
@@ -522,7 +522,7 @@ namespace ZenreTix.CRM.Mail
             {
                 SetCachingStarted(associateId, credentials);
 
-                using (MessageStoreSession incoming = SoMail.BeginRead(SoMailFolder.AccountIncoming, credentials.Server, credentials.Username, credentials.Password, credentials.UseSSL))
+                using (MessageStoreSession incoming = SoMail.BeginRead(SoMailFolder.Inbox, credentials.Server, credentials.Username, credentials.Password, credentials.UseSSL))
                 {
                     string[] folderList = string.IsNullOrEmpty(folder) ? incoming.GetFolderList() : new string[] { folder };
 
@@ -549,7 +549,7 @@ namespace ZenreTix.CRM.Mail
                             incoming.SelectFolder(f, readOnly: true);
                             // Only FLAGS are fetched, because this pass compares status and does
                             // not need full envelopes.
-                            MailEnvelope[] newEnvelope = incoming.GetPartialEnvelopes(0, Int32.MaxValue, MailSortCriterion.Uid, false, "FLAGS");
+                            MailEnvelope[] newEnvelope = incoming.GetPartialEnvelopes(0, Int32.MaxValue, MailSortCriterion.OrdinalPosition, false, "FLAGS");
                             
                             List<MailEnvelope> updatedEnvelopes = new List<MailEnvelope>();
                             // load the mail item complete with attachment links
@@ -956,7 +956,7 @@ namespace ZenreTix.CRM.Mail
                 folders = query.ToEmailFolderRows().Select(r => (r as EmailFolderRow).Name).ToArray();
                 if (folders == null)
                 {
-                    using (MessageStoreSession incoming = SoMail.BeginRead(SoMailFolder.AccountIncoming, credentials.Server, credentials.Username, credentials.Password, credentials.UseSSL))
+                    using (MessageStoreSession incoming = SoMail.BeginRead(SoMailFolder.Inbox, credentials.Server, credentials.Username, credentials.Password, credentials.UseSSL))
                     {
                         folders = incoming.GetRawFolderList(false);
                         SetCachedFolderList(assocId, credentials.Server, credentials.Username, folders);
@@ -1075,7 +1075,7 @@ namespace ZenreTix.CRM.Mail
             query.Restriction =
                 query.TableInfo.Prefsection.Equal(S.Parameter(section)).And(
                     query.TableInfo.Prefkey.Equal(S.Parameter(key))).And(
-                    query.TableInfo.Deflevel.Equal(S.Parameter((int)PreferenceLevel.AssociateId))).And(
+                    query.TableInfo.Deflevel.Equal(S.Parameter((int)PreferenceLevel.Individual))).And(
                     query.TableInfo.OwnerId.Equal(S.Parameter(associId)));
 
             UserPreferenceRow row = query.ToUserPreferenceRow();
@@ -1113,10 +1113,10 @@ namespace ZenreTix.CRM.Mail
                         query.TableInfo.Prefsection.Equal(S.Parameter(section)).And(
                         query.TableInfo.Prefkey.Equal(S.Parameter(key))).And(
                         query.TableInfo.Deflevel.In(
-                            S.Parameter((short)PreferenceLevel.DatabaseDefaults),
-                            S.Parameter((short)PreferenceLevel.Server),
+                            S.Parameter((short)PreferenceLevel.SystemWide),
+                            S.Parameter((short)PreferenceLevel.Database),
                             S.Parameter((short)PreferenceLevel.Group),
-                            S.Parameter((short)PreferenceLevel.AssociateId)).And(
+                            S.Parameter((short)PreferenceLevel.Individual)).And(
                         query.TableInfo.OwnerId.In(S.Parameter(assocId), S.Parameter(groupId), S.Parameter(0))));
 
             UserPreferenceRows rows = query.ToUserPreferenceRows();
@@ -1126,7 +1126,7 @@ namespace ZenreTix.CRM.Mail
                 // Starting below DatabaseDefaults lets any of the four levels win. A higher
                 // Deflevel replaces a lower one, so an associate value beats group, server and
                 // database values.
-                PreferenceLevel bestLevel = PreferenceLevel.DatabaseInstallation;   //  Look for anything at DatabaseDefaults or better.
+                PreferenceLevel bestLevel = PreferenceLevel.HardDefault;   //  Look for anything at DatabaseDefaults or better.
                 foreach (UserPreferenceRow prefRow in rows)
                 {
                     //  Only older values are bigger values, ie. AssociateId > Group > server > Database
@@ -1135,9 +1135,9 @@ namespace ZenreTix.CRM.Mail
                         // A row counts only if its owner fits its level: the group id for Group,
                         // the associate for AssociateId, and 0 for Server and DatabaseDefaults.
                         if ((prefRow.Deflevel == PreferenceLevel.Group && prefRow.OwnerId == groupId) ||
-                            (prefRow.Deflevel == PreferenceLevel.AssociateId && prefRow.OwnerId == assocId) ||
-                            (prefRow.Deflevel == PreferenceLevel.Server && prefRow.OwnerId == 0) ||
-                            (prefRow.Deflevel == PreferenceLevel.DatabaseDefaults && prefRow.OwnerId == 0))
+                            (prefRow.Deflevel == PreferenceLevel.Individual && prefRow.OwnerId == assocId) ||
+                            (prefRow.Deflevel == PreferenceLevel.Database && prefRow.OwnerId == 0) ||
+                            (prefRow.Deflevel == PreferenceLevel.SystemWide && prefRow.OwnerId == 0))
                         {
                             returnVal = prefRow.Prefvalue;
                             bestLevel = prefRow.Deflevel;
@@ -1221,10 +1221,10 @@ namespace ZenreTix.CRM.Mail
             string sentFolder = GetSpecialFolderName(accountId, (int)FolderAttributes.Sent);
             if (create && string.IsNullOrEmpty(sentFolder))
             {
-                sentFolder = SoMail.GetFolderName(SoMailFolder.Sent);
+                sentFolder = SoMail.GetFolderName(SoMailFolder.SentItems);
 
                 EmailFolderRow newFolder = EmailFolderRow.CreateNew();
-                newFolder.Name = SoMail.GetFolderName(SoMailFolder.Sent);
+                newFolder.Name = SoMail.GetFolderName(SoMailFolder.SentItems);
                 newFolder.ParentFolderId = 0;
                 newFolder.AccountId = accountId;
                 newFolder.Attributes = (int)FolderAttributes.Sent;

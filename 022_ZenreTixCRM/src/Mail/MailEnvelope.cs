@@ -203,26 +203,26 @@ namespace ZenreTix.CRM.Mail
         /// </summary>
         public bool Deleted
         {
-            get { return (Flags & (EMailFlags.IsDeleted)) == (EMailFlags.IsDeleted); }
+            get { return (Flags & (EMailFlags.Deleted)) == (EMailFlags.Deleted); }
             set
             {
                 if (value)
-                    Flags |= (EMailFlags.IsDeleted);
+                    Flags |= (EMailFlags.Deleted);
                 else
-                    Flags &= ~(EMailFlags.IsDeleted);
+                    Flags &= ~(EMailFlags.Deleted);
             }
 
         }
 
         public bool Read
         {
-            get { return (Flags & (EMailFlags.WasRead)) == (EMailFlags.WasRead); }
+            get { return (Flags & (EMailFlags.Seen)) == (EMailFlags.Seen); }
             set
             {
                 if (value)
-                    Flags |= (EMailFlags.WasRead);
+                    Flags |= (EMailFlags.Seen);
                 else
-                    Flags &= ~(EMailFlags.WasRead);
+                    Flags &= ~(EMailFlags.Seen);
             }
         }
 
@@ -240,25 +240,25 @@ namespace ZenreTix.CRM.Mail
 
         public bool Flagged
         {
-            get { return (Flags & (EMailFlags.IsMarked)) == (EMailFlags.IsMarked); }
+            get { return (Flags & (EMailFlags.Flagged)) == (EMailFlags.Flagged); }
             set
             {
                 if (value)
-                    Flags |= (EMailFlags.IsMarked);
+                    Flags |= (EMailFlags.Flagged);
                 else
-                    Flags &= ~(EMailFlags.IsMarked);
+                    Flags &= ~(EMailFlags.Flagged);
             }
         }
 
         public bool Draft
         {
-            get { return (Flags & (EMailFlags.IsDraft)) == (EMailFlags.IsDraft); }
+            get { return (Flags & (EMailFlags.Draft)) == (EMailFlags.Draft); }
             set
             {
                 if (value)
-                    Flags |= (EMailFlags.IsDraft);
+                    Flags |= (EMailFlags.Draft);
                 else
-                    Flags &= ~(EMailFlags.IsDraft);
+                    Flags &= ~(EMailFlags.Draft);
             }
         }
 
