@@ -12,6 +12,7 @@ namespace ZenreTix.CRM.Mail
     using Globalization;
     using Util;
     using ZenreTix.Data;
+    using ZenreTix.Diagnostics;
 
     /// <summary>
     /// Class containing mail helper methods.

@@ -234,9 +234,9 @@ namespace ZenreTix.CRM.Mail
             }
 
             //set priority
-            if (email.Priority == EMailPriority.Low || email.Priority == EMailPriority.SubLow)
+            if (email.Priority == EMailPriority.Low || email.Priority == EMailPriority.Lowest)
                 result.Priority = MimeKit.MessagePriority.NonUrgent;
-            else if (email.Priority == EMailPriority.High || email.Priority == EMailPriority.SubHigh)
+            else if (email.Priority == EMailPriority.High || email.Priority == EMailPriority.Highest)
                 result.Priority = MimeKit.MessagePriority.Urgent;
             else if (email.Priority == EMailPriority.Normal)
                 result.Priority = MimeKit.MessagePriority.Normal;
@@ -316,7 +316,7 @@ namespace ZenreTix.CRM.Mail
                                 //Create the inline attachment and add it to the mail body
                                 MimePart inlineAttachment = new MimePart(m)
                                 {
-                                    ContentObject = new ContentObject(attach.Stream, ContentEncoding.Default),
+                                    Content = new MimeContent(attach.Stream, ContentEncoding.Default),
                                     ContentDisposition = new ContentDisposition(ContentDisposition.Inline),
                                     ContentTransferEncoding = ContentEncoding.Base64,
                                     FileName = cid,
@@ -347,7 +347,7 @@ namespace ZenreTix.CRM.Mail
 
                                 MimePart smPart = new MimePart("message/rfc822");
 
-                                smPart.ContentObject = new ContentObject(attach.Stream, ContentEncoding.Default);
+                                smPart.Content = new MimeContent(attach.Stream, ContentEncoding.Default);
 
                                 smPart.FileName = attach.Filename;
 
@@ -366,7 +366,7 @@ namespace ZenreTix.CRM.Mail
                                 //Create the attachment and add it to the mail body
                                 var mimeAttachment = new MimePart(m)
                                 {
-                                    ContentObject = new ContentObject(attach.Stream, ContentEncoding.Default),
+                                    Content = new MimeContent(attach.Stream, ContentEncoding.Default),
                                     FileName = attach.Filename,
                                     ContentTransferEncoding = ContentEncoding.Base64
                                 };
@@ -513,7 +513,7 @@ namespace ZenreTix.CRM.Mail
             //Create the inline attachment and add it to the mail body
             var inlineAttachment = new MimePart(mimeType)
             {
-                ContentObject = new ContentObject(mStream, ContentEncoding.Default),
+                Content = new MimeContent(mStream, ContentEncoding.Default),
                 ContentDisposition = new ContentDisposition(ContentDisposition.Inline),
                 ContentTransferEncoding = ContentEncoding.Base64,
                 FileName = cid,
