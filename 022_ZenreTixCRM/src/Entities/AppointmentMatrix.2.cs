@@ -22,7 +22,7 @@ namespace ZenreTix.CRM.Entities
         {
             // In "This" update mode only the single occurrence is being edited, so the set of
             // dates is left untouched and the call is silently ignored.
-            if (_recurrenceUpdateMode == RecurrenceUpdateMode.This)
+            if (_recurrenceUpdateMode == RecurrenceUpdateMode.OnlyThis)
             {
                 return;
             }
@@ -41,7 +41,7 @@ namespace ZenreTix.CRM.Entities
         {
             // Changing the date set only makes sense for the whole series; in "This" mode the call
             // does nothing.
-            if (_recurrenceUpdateMode == RecurrenceUpdateMode.This)
+            if (_recurrenceUpdateMode == RecurrenceUpdateMode.OnlyThis)
             {
                 return;
             }
@@ -118,7 +118,7 @@ namespace ZenreTix.CRM.Entities
         /// <param name="dates"></param>
         public void RemoveDate(params RecurrenceDate[] dates)
         {
-            if (_recurrenceUpdateMode == RecurrenceUpdateMode.This)
+            if (_recurrenceUpdateMode == RecurrenceUpdateMode.OnlyThis)
             {
                 return;
             }
@@ -349,7 +349,7 @@ namespace ZenreTix.CRM.Entities
         /// </summary>
         private void UpdateVisibleFor()
         {
-            if (_currentAppointment.VisibleForHelper.VisibleFor == Visibility.Everyone)
+            if (_currentAppointment.VisibleForHelper.VisibleFor == Visibility.All)
             {
                 return;
             }
@@ -358,7 +358,7 @@ namespace ZenreTix.CRM.Entities
             AssociateCache assocs = AssociateCache.GetCurrent();
             switch (_currentAppointment.VisibleForHelper.VisibleFor)
             {
-                case Visibility.Everyone:
+                case Visibility.All:
                 {
                     break;
                 }
@@ -386,7 +386,7 @@ namespace ZenreTix.CRM.Entities
                                 GroupRelation.None)
                             {
                                 _currentAppointment.VisibleForHelper.VisibleFor =
-                                    Visibility.Everyone;
+                                    Visibility.All;
                             }
                             else
                             {
@@ -454,7 +454,7 @@ namespace ZenreTix.CRM.Entities
                     IEnumerable<int> ownerGroups = groupCache.GetAllGroupsForAssociate(ownerId);
                     if (!ownerGroups.Any())
                     {
-                        _currentAppointment.VisibleForHelper.VisibleFor = Visibility.Everyone;
+                        _currentAppointment.VisibleForHelper.VisibleFor = Visibility.All;
                         break;
                     }
 
@@ -484,7 +484,7 @@ namespace ZenreTix.CRM.Entities
                             if (commonGroups.Count == 0) //we have a participant missing in all groups
                             {
                                 _currentAppointment.VisibleForHelper.VisibleFor =
-                                    Visibility.Everyone;
+                                    Visibility.All;
                                 // This break only leaves the participant loop; the check that
                                 // follows is needed to stop the switch as well.
                                 break;
@@ -494,7 +494,7 @@ namespace ZenreTix.CRM.Entities
 
                     if (commonGroups.Count == 0)
                     {
-                        _currentAppointment.VisibleForHelper.VisibleFor = Visibility.Everyone;
+                        _currentAppointment.VisibleForHelper.VisibleFor = Visibility.All;
                         break;
                     }
 
@@ -798,7 +798,7 @@ namespace ZenreTix.CRM.Entities
             // is saved.
             AppointmentRow select = new AppointmentRow.IdxAppointmentId(appointmentId);
             operationOnFirst(select);
-            if (recurrenceUpdateMode == RecurrenceUpdateMode.ThisAndConsecutive &&
+            if (recurrenceUpdateMode == RecurrenceUpdateMode.ThisAndForward &&
                 select.RecurrenceRuleId > 0)
             {
                 AppointmentRows.CustomSearch csearch = new AppointmentRows.CustomSearch();

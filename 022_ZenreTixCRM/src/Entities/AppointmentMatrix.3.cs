@@ -433,7 +433,7 @@ namespace ZenreTix.CRM.Entities
 
         private void LoadMatrix(Appointment currentAppointment)
         {
-            using (SoTimer timer = SoTimer.Start(SoTimerType.AppointmentMatrix, "AppointmentMatrix", new DeferredToString("LoadMatrix")))
+            using (SoTimer timer = SoTimer.Start(SoTimerType.BusinessLogic, "AppointmentMatrix", new DeferredToString("LoadMatrix")))
             {
                 _matrix = new KeyedMatrix<ParticipantInfo, RecurrenceDate, AppointmentRow>();
 
@@ -533,7 +533,7 @@ namespace ZenreTix.CRM.Entities
 
         private void LoadChildren()
         {
-            using (SoTimer timer = SoTimer.Start(SoTimerType.AppointmentMatrix, "AppointmentMatrix", new DeferredToString("LoadChildren")))
+            using (SoTimer timer = SoTimer.Start(SoTimerType.BusinessLogic, "AppointmentMatrix", new DeferredToString("LoadChildren")))
             {
                 if (_recurrenceUpdateMode == RecurrenceUpdateMode.OnlyThis)
                 {
@@ -883,11 +883,11 @@ namespace ZenreTix.CRM.Entities
             }
             else if (info.PersonId != 0)
             {
-                retVal = PersonNameFormatter.GetFullName((Person)new Person.IdxPersonId(info.PersonId));
+                retVal = PersonNameFormatter.GetFullName(Person.GetFromIdxPersonId(info.PersonId));
             }
             else if (info.ContactId != 0)
             {
-                Contact contact = (Contact)new Contact.IdxContactId(info.ContactId);
+                Contact contact = Contact.GetFromIdxContactId(info.ContactId);
 
                 retVal = contact.Name;
 

@@ -281,14 +281,14 @@ namespace ZenreTix.CRM.Entities
 
         protected override void OnPreIdUpdate()
         {
-            using (SoTimer.Start(SoTimerType.PersistUpdate, "AppointmentMatrix", new DeferredToString("OnPreIdUpdate")))
+            using (SoTimer.Start(SoTimerType.Database, "AppointmentMatrix", new DeferredToString("OnPreIdUpdate")))
             {
                 // Previous recurrences and visibility are handled before the series decision
                 // below, which reads _previousAppointmentCount.
                 HandlePreviousRecurrences();
                 UpdateVisibleFor();
 
-                if (_recurrenceUpdateMode != RecurrenceUpdateMode.ThisAppointment && !_isBookingMasterMissing)
+                if (_recurrenceUpdateMode != RecurrenceUpdateMode.OnlyThis && !_isBookingMasterMissing)
                 {
                     // A changed pattern breaks the series only when earlier appointments exist.
                     // With no previous appointments the series can simply be rebuilt.
@@ -418,9 +418,9 @@ namespace ZenreTix.CRM.Entities
 
         protected override void OnPrimaryKeyRequest(PKContainer pkContainer)
         {
-            using (SoTimer.Start(SoTimerType.PersistUpdate, "AppointmentMatrix", new DeferredToString("OnPrimaryKeyRequest")))
+            using (SoTimer.Start(SoTimerType.Database, "AppointmentMatrix", new DeferredToString("OnPrimaryKeyRequest")))
             {
-                if (_recurrenceUpdateMode != RecurrenceUpdateMode.ThisAppointment && _previousAppointmentCount == PreviousAppointmentCount.One && _theFirstBookingInTheSeries != null)
+                if (_recurrenceUpdateMode != RecurrenceUpdateMode.OnlyThis && _previousAppointmentCount == PreviousAppointmentCount.One && _theFirstBookingInTheSeries != null)
                 {
                     foreach (AppointmentRow row in _theFirstBookingInTheSeries)
                     {
@@ -447,11 +447,11 @@ namespace ZenreTix.CRM.Entities
 
         protected override void OnPrimaryKeyUpdate(PKContainer pkContainer)
         {
-            using (SoTimer.Start(SoTimerType.PersistUpdate, "AppointmentMatrix", new DeferredToString("OnPrimaryKeyUpdate")))
+            using (SoTimer.Start(SoTimerType.Database, "AppointmentMatrix", new DeferredToString("OnPrimaryKeyUpdate")))
             {
                 // The first-booking rows only take part when the series is being broken, matching
                 // OnIdUpdate, OnSave and OnSaved.
-                if (_recurrenceUpdateMode != RecurrenceUpdateMode.ThisAppointment && _bShouldBreakRecurrence && _previousAppointmentCount == PreviousAppointmentCount.One && _theFirstBookingInTheSeries != null)
+                if (_recurrenceUpdateMode != RecurrenceUpdateMode.OnlyThis && _bShouldBreakRecurrence && _previousAppointmentCount == PreviousAppointmentCount.One && _theFirstBookingInTheSeries != null)
                 {
                     foreach (AppointmentRow row in _theFirstBookingInTheSeries)
                     {
@@ -481,7 +481,7 @@ namespace ZenreTix.CRM.Entities
         /// </summary>
         public override void Save()
         {
-            using (SoTimer.Start(SoTimerType.PersistUpdate, "AppointmentMatrix", new DeferredToString("OnIdUpdate")))
+            using (SoTimer.Start(SoTimerType.Database, "AppointmentMatrix", new DeferredToString("OnIdUpdate")))
             {
                 // This is cleared before saving, so only an e-mail failure from this save is
                 // rethrown.
@@ -719,9 +719,9 @@ namespace ZenreTix.CRM.Entities
 
         protected override void OnIdUpdate()
         {
-            using (SoTimer.Start(SoTimerType.PersistUpdate, "AppointmentMatrix", new DeferredToString("OnIdUpdate")))
+            using (SoTimer.Start(SoTimerType.Database, "AppointmentMatrix", new DeferredToString("OnIdUpdate")))
             {
-                if (_bShouldBreakRecurrence && _recurrenceUpdateMode != RecurrenceUpdateMode.ThisAppointment && _previousAppointmentCount == PreviousAppointmentCount.One && _theFirstBookingInTheSeries != null)
+                if (_bShouldBreakRecurrence && _recurrenceUpdateMode != RecurrenceUpdateMode.OnlyThis && _previousAppointmentCount == PreviousAppointmentCount.One && _theFirstBookingInTheSeries != null)
                 {
                     foreach (AppointmentRow row in _theFirstBookingInTheSeries)
                     {
@@ -774,7 +774,7 @@ namespace ZenreTix.CRM.Entities
 
         protected override void OnSave(ZenreTix.Data.SQL.BatchSave batchSave)
         {
-            using (SoTimer.Start(SoTimerType.PersistUpdate, "AppointmentMatrix", new DeferredToString("OnSave")))
+            using (SoTimer.Start(SoTimerType.Database, "AppointmentMatrix", new DeferredToString("OnSave")))
             {
                 // The persisted values are captured before the save overwrites them, so e-mails
                 // can compare old and new time, place and rule.
@@ -790,7 +790,7 @@ namespace ZenreTix.CRM.Entities
                     _recurrenceSeries = AppointmentUtility.GetRecurringSeriesOnlyMotherAppointments(_currentAppointment.RecurrenceRule.RecurrenceRuleId); //If mother changes then the child booking's data is invalid
                 }
 
-                if (_recurrenceUpdateMode != RecurrenceUpdateMode.ThisAppointment && _bShouldBreakRecurrence && _previousAppointmentCount == PreviousAppointmentCount.One && _theFirstBookingInTheSeries != null)
+                if (_recurrenceUpdateMode != RecurrenceUpdateMode.OnlyThis && _bShouldBreakRecurrence && _previousAppointmentCount == PreviousAppointmentCount.One && _theFirstBookingInTheSeries != null)
                 {
                     foreach (AppointmentRow row in _theFirstBookingInTheSeries)
                     {
@@ -817,7 +817,7 @@ namespace ZenreTix.CRM.Entities
 
         protected override void OnSaved(bool bSucceeded)
         {
-            using (SoTimer.Start(SoTimerType.PersistUpdate, "AppointmentMatrix", new DeferredToString("OnSaved")))
+            using (SoTimer.Start(SoTimerType.Database, "AppointmentMatrix", new DeferredToString("OnSaved")))
             {
                 // The booking master is reinitialised and a push notification is sent only after a
                 // successful save.
@@ -827,7 +827,7 @@ namespace ZenreTix.CRM.Entities
                     SendPushNotification();
                 }
 
-                if (_recurrenceUpdateMode != RecurrenceUpdateMode.ThisAppointment && _bShouldBreakRecurrence && _previousAppointmentCount == PreviousAppointmentCount.One && _theFirstBookingInTheSeries != null)
+                if (_recurrenceUpdateMode != RecurrenceUpdateMode.OnlyThis && _bShouldBreakRecurrence && _previousAppointmentCount == PreviousAppointmentCount.One && _theFirstBookingInTheSeries != null)
                 {
                     foreach (AppointmentRow row in _theFirstBookingInTheSeries)
                     {
@@ -879,7 +879,7 @@ namespace ZenreTix.CRM.Entities
                     _bShouldBreakRecurrence = false;
                 }
 
-                if (_recurrenceUpdateMode != RecurrenceUpdateMode.ThisAppointment)
+                if (_recurrenceUpdateMode != RecurrenceUpdateMode.OnlyThis)
                 {
                     _recurrenceManager.OnSaved(bSucceeded, IsRecurring);
                 }

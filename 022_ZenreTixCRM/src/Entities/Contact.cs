@@ -213,6 +213,15 @@ namespace ZenreTix.CRM.Entities
 				retVal.Initialize(row);
 				return retVal;
 			}
+
+			/// <summary>
+			/// The implicit operator that converts an Idx to a Contact.
+			/// Calling this operator is the same as calling ToContact()
+			/// </summary>
+			public static implicit operator Contact(ContactIdx pThis)
+			{
+				return pThis.ToContact();
+			}
 			#endregion
 		}
 
@@ -410,7 +419,7 @@ namespace ZenreTix.CRM.Entities
 			// sent.
 			if (trackEvent && Row.ContactId != 0)
 			{
-				TrackEventDispatcher tracker = TrackEventDispatcher.GetInstance();
+				ITrackEventDispatcher tracker = TrackEventDispatcher.GetInstance();
 				// TRACK - Analytics tracking
 				tracker?.TrackEvent("Company Created", ("company_id", (object)ContactId));
 			}
@@ -419,6 +428,23 @@ namespace ZenreTix.CRM.Entities
 		/// 
 		/// </summary>
 		/// <returns></returns>
+		/// <summary>
+		/// The synchronous forms of UndeleteAsync, SetDefaultsAsync and the lists, for the callers that are not async.
+		/// </summary>
+		public void Undelete() => UndeleteAsync().GetAwaiter().GetResult();
+
+		public void SetDefaults() => SetDefaultsAsync().GetAwaiter().GetResult();
+
+		public void SetDefaults(DefaulterStrategy strategy) => SetDefaultsAsync(strategy).GetAwaiter().GetResult();
+
+		public URLRows Urls => GetUrlsAsync().GetAwaiter().GetResult();
+
+		public CompanyDomainRows CompanyDomains => GetCompanyDomainsAsync().GetAwaiter().GetResult();
+
+		public IInterestHelper InterestHelper => GetInterestHelperAsync().GetAwaiter().GetResult();
+
+		public ContactInterestRows Interests => GetInterestsAsync().GetAwaiter().GetResult();
+
 		public async Task UndeleteAsync(CancellationToken cancellationToken = default)
 		{
 			// Undeleting replaces both the index and the row with a fresh fetch by id. This

@@ -369,6 +369,18 @@ namespace ZenreTix.CRM.Entities
 		/// </summary>
 		public PersonTableInfo TableInfo { get { return _row.PersonTableInfo; } }
 
+		public void SetDefaults() => SetDefaultsAsync().GetAwaiter().GetResult();
+
+		public void SetDefaults(DefaulterStrategy strategy) => SetDefaultsAsync(strategy).GetAwaiter().GetResult();
+
+		public void SetDefaults(int contactId) => SetDefaultsAsync(contactId).GetAwaiter().GetResult();
+
+		public void SetDefaults(int contactId, DefaulterStrategy strategy) => SetDefaultsAsync(contactId, strategy).GetAwaiter().GetResult();
+
+		public void Undelete() => UndeleteAsync().GetAwaiter().GetResult();
+
+		public EmailRows ChatEmails => GetChatEmailsAsync().GetAwaiter().GetResult();
+
 		public async Task SetDefaultsAsync(CancellationToken cancellationToken = default)
 		{
 			await SetDefaultsAsync(DefaulterStrategy.CreateNew, cancellationToken);
@@ -1303,7 +1315,7 @@ namespace ZenreTix.CRM.Entities
 						var query = new AddressRow.CustomSearch();
 						// The address belongs to the person by owner id and by type. The same
 						// owner id with another address type belongs to a different owner kind.
-						query.Restriction = query.TableInfo.OwnerId.Equal(S.Parameter(Row.PersonId)).And(query.TableInfo.AtypeIdx.Equal(S.Parameter((short)AddressType.Person, true)));
+						query.Restriction = query.TableInfo.OwnerId.Equal(S.Parameter(Row.PersonId)).And(query.TableInfo.AtypeIdx.Equal(S.Parameter((short)AddressType.PersonPrivateAddress, true)));
 						_address = AddressRow.GetFromCustomSearch(query);
 					}
 					_address.SetSaveOwner(this);
@@ -1529,6 +1541,20 @@ namespace ZenreTix.CRM.Entities
 		public EmailRows Emails => GetEmailsAsync().GetAwaiter().GetResult();
 
 		/// <summary>
+		/// The person's rows of the ConsentPerson, PersonInterest, ShipmentTypeReservation and URL
+		/// tables, and its interest helper, for callers that are not async.
+		/// </summary>
+		public ConsentPersonRows ConsentPersons => GetConsentPersonsAsync().GetAwaiter().GetResult();
+
+		public PersonInterestRows Interests => GetInterestsAsync().GetAwaiter().GetResult();
+
+		public ShipmentTypeReservationRows ShipmentTypeReservations => GetShipmentTypeReservationsAsync().GetAwaiter().GetResult();
+
+		public URLRows Urls => GetUrlsAsync().GetAwaiter().GetResult();
+
+		public IInterestHelper InterestHelper => GetInterestHelperAsync().GetAwaiter().GetResult();
+
+		/// <summary>
 		/// Gets a collection of objects representing the Emails table.
 		/// </summary>
 		public async Task<EmailRows> GetEmailsAsync(CancellationToken cancellationToken = default)
@@ -1732,7 +1758,7 @@ namespace ZenreTix.CRM.Entities
 					{
 						x.OwnerId = -1;
 					}
-					x.PtypeIdx = PhoneType.Mobile;
+					x.PtypeIdx = PhoneType.PersonMobile;
 					x.Rank = rank++;
 				}
 			}
@@ -1869,7 +1895,7 @@ namespace ZenreTix.CRM.Entities
 					{
 						x.OwnerId = -1;
 					}
-					x.PtypeIdx = PhoneType.Fax;
+					x.PtypeIdx = PhoneType.PersonDirectFax;
 					x.Rank = rank++;
 				}
 			}
@@ -1910,7 +1936,7 @@ namespace ZenreTix.CRM.Entities
 					{
 						x.OwnerId = -1;
 					}
-					x.PtypeIdx = PhoneType.Office;
+					x.PtypeIdx = PhoneType.PersonDirectPhone;
 					x.Rank = rank++;
 				}
 			}
@@ -1936,7 +1962,7 @@ namespace ZenreTix.CRM.Entities
 				{
 					_address.OwnerId = -1;
 				}
-				_address.AtypeIdx = AddressType.Person;
+				_address.AtypeIdx = AddressType.PersonPrivateAddress;
 			}
 			if (_country != null)
 			{
@@ -1963,7 +1989,7 @@ namespace ZenreTix.CRM.Entities
 					{
 						x.OwnerId = -1;
 					}
-					x.PtypeIdx = PhoneType.Private;
+					x.PtypeIdx = PhoneType.PersonPrivate;
 					x.Rank = rank++;
 				}
 			}
@@ -2051,7 +2077,7 @@ namespace ZenreTix.CRM.Entities
 					{
 						_info.OwnerId = -1;
 					}
-					_info.Type = TextType.Person;
+					_info.Type = TextType.PersonInfo;
 				}
 			}
 			if (_pagers != null)
@@ -2067,7 +2093,7 @@ namespace ZenreTix.CRM.Entities
 					{
 						x.OwnerId = -1;
 					}
-					x.PtypeIdx = PhoneType.Pager;
+					x.PtypeIdx = PhoneType.PersonPager;
 					x.Rank = rank++;
 				}
 			}
@@ -2124,9 +2150,9 @@ namespace ZenreTix.CRM.Entities
 					{
 						x.PersonId = -1;
 					}
-					if (x.Type != EmailType.Internetphone)
+					if (x.Type != EmailType.VoiP)
 					{
-						x.Type = EmailType.Internetphone;
+						x.Type = EmailType.VoiP;
 					}
 					x.Rank = rank++;
 				}
@@ -2174,7 +2200,7 @@ namespace ZenreTix.CRM.Entities
 					{
 						x.OwnerId = Row.PersonId;
 					}
-					x.PtypeIdx = PhoneType.Mobile;
+					x.PtypeIdx = PhoneType.PersonMobile;
 					x.Rank = rank++;
 				}
 			}
@@ -2261,7 +2287,7 @@ namespace ZenreTix.CRM.Entities
 					{
 						x.OwnerId = Row.PersonId;
 					}
-					x.PtypeIdx = PhoneType.Fax;
+					x.PtypeIdx = PhoneType.PersonDirectFax;
 					x.Rank = rank++;
 				}
 			}
@@ -2286,7 +2312,7 @@ namespace ZenreTix.CRM.Entities
 					{
 						x.OwnerId = Row.PersonId;
 					}
-					x.PtypeIdx = PhoneType.Office;
+					x.PtypeIdx = PhoneType.PersonDirectPhone;
 					x.Rank = rank++;
 				}
 			}
@@ -2302,7 +2328,7 @@ namespace ZenreTix.CRM.Entities
 				{
 					_address.OwnerId = Row.PersonId;
 				}
-				_address.AtypeIdx = AddressType.Person;
+				_address.AtypeIdx = AddressType.PersonPrivateAddress;
 			}
 			if (_country != null && Row.CountryId != 0)
 			{
@@ -2319,7 +2345,7 @@ namespace ZenreTix.CRM.Entities
 					{
 						x.OwnerId = Row.PersonId;
 					}
-					x.PtypeIdx = PhoneType.Private;
+					x.PtypeIdx = PhoneType.PersonPrivate;
 					x.Rank = rank++;
 				}
 			}
@@ -2378,7 +2404,7 @@ namespace ZenreTix.CRM.Entities
 				if (_info.IsDirty || !_info.IsNew)
 				{
 					_info.OwnerId = Row.PersonId;
-					_info.Type = TextType.Person;
+					_info.Type = TextType.PersonInfo;
 				}
 			}
 			if (_pagers != null)
@@ -2390,7 +2416,7 @@ namespace ZenreTix.CRM.Entities
 					{
 						x.OwnerId = Row.PersonId;
 					}
-					x.PtypeIdx = PhoneType.Pager;
+					x.PtypeIdx = PhoneType.PersonPager;
 					x.Rank = rank++;
 				}
 			}
@@ -2435,9 +2461,9 @@ namespace ZenreTix.CRM.Entities
 					{
 						x.PersonId = Row.PersonId;
 					}
-					if (x.Type != EmailType.Internetphone)
+					if (x.Type != EmailType.VoiP)
 					{
-						x.Type = EmailType.Internetphone;
+						x.Type = EmailType.VoiP;
 					}
 					x.Rank = rank++;
 				}
@@ -2737,7 +2763,7 @@ namespace ZenreTix.CRM.Entities
 			if (!IsNew)
 			{
 				var query = new PhoneRows.CustomSearch();
-				query.Restriction = query.TableInfo.OwnerId.Equal(S.Parameter(PersonId)).And(query.TableInfo.PtypeIdx.In(S.Parameter(PhoneType.Fax), S.Parameter(PhoneType.Office), S.Parameter(PhoneType.Mobile), S.Parameter(PhoneType.Pager), S.Parameter(PhoneType.Private)));
+				query.Restriction = query.TableInfo.OwnerId.Equal(S.Parameter(PersonId)).And(query.TableInfo.PtypeIdx.In(S.Parameter(PhoneType.PersonDirectFax), S.Parameter(PhoneType.PersonDirectPhone), S.Parameter(PhoneType.PersonMobile), S.Parameter(PhoneType.PersonPager), S.Parameter(PhoneType.PersonPrivate)));
 				// Ordering by type and then by rank keeps each list in stored rank order, because
 				// the rows are added in the order they are read.
 				query.OrderBy.Add(query.TableInfo.PtypeIdx);
@@ -2746,19 +2772,19 @@ namespace ZenreTix.CRM.Entities
 				{
 					switch (phone.PtypeIdx)
 					{
-						case PhoneType.Fax:
+						case PhoneType.PersonDirectFax:
 							_faxes.Add(phone);
 							break;
-						case PhoneType.Office:
+						case PhoneType.PersonDirectPhone:
 							_officePhones.Add(phone);
 							break;
-						case PhoneType.Mobile:
+						case PhoneType.PersonMobile:
 							_mobilePhones.Add(phone);
 							break;
-						case PhoneType.Pager:
+						case PhoneType.PersonPager:
 							_pagers.Add(phone);
 							break;
-						case PhoneType.Private:
+						case PhoneType.PersonPrivate:
 							_privatePhones.Add(phone);
 							break;
 					}
@@ -2910,7 +2936,7 @@ namespace ZenreTix.CRM.Entities
 						_addressRelationTableInfo = TablesInfo.GetAddressTableInfo();
 						// The address join also matches on the person address type, so addresses
 						// of other owner kinds with the same id are not joined.
-						idx.JoinRestriction.LeftOuterJoin(TableInfo.PersonId.Equal(_addressRelationTableInfo.OwnerId), S.Parameter(AddressType.Person).Equal(_addressRelationTableInfo.AtypeIdx));
+						idx.JoinRestriction.LeftOuterJoin(TableInfo.PersonId.Equal(_addressRelationTableInfo.OwnerId), S.Parameter(AddressType.PersonPrivateAddress).Equal(_addressRelationTableInfo.AtypeIdx));
 						returnFields.AddRange(_addressRelationTableInfo.All);
 					}
 					{
@@ -2969,6 +2995,15 @@ namespace ZenreTix.CRM.Entities
 				var row = await RowIdx.ToPersonRowAsync(retVal, cancellationToken);
 				retVal.Initialize(row);
 				return retVal;
+			}
+
+			/// <summary>
+			/// The implicit operator that converts an Idx to a Person.
+			/// Calling this operator is the same as calling ToPerson()
+			/// </summary>
+			public static implicit operator Person(PersonIdx pThis)
+			{
+				return pThis.ToPerson();
 			}
 		}
 

@@ -121,6 +121,8 @@ namespace ZenreTix.CRM.Entities
 			return await query.ToProjectAsync();
 		}
 
+		public static Project GetFromIdxProjectId(int projectId) => GetFromIdxProjectIdAsync(projectId).GetAwaiter().GetResult();
+
 		public static async Task<Project> GetFromIdxProjectIdAsync(int projectId, CancellationToken cancellationToken = default(CancellationToken))
 		{
 			return await new IdxProjectId(projectId).ToProjectAsync(cancellationToken);
@@ -298,6 +300,17 @@ namespace ZenreTix.CRM.Entities
         {
             get { return _row.ProjectTableInfo; }
         }
+
+        /// <summary>
+        /// The synchronous forms of SetDefaultsAsync, for the callers that are not async.
+        /// </summary>
+        public void SetDefaults() => SetDefaultsAsync().GetAwaiter().GetResult();
+
+        public void SetDefaults(DefaulterStrategy strategy) => SetDefaultsAsync(strategy).GetAwaiter().GetResult();
+
+        public ActivityLinksHelper LinksHelper => GetLinksHelperAsync().GetAwaiter().GetResult();
+
+        public URLRows Urls => GetUrlsAsync().GetAwaiter().GetResult();
 
         /// <summary>
         /// Sets the default strategy for this object: CreateNewDefaulterStrategy
@@ -1124,7 +1137,7 @@ namespace ZenreTix.CRM.Entities
 						_info.OwnerId = -1;
 					// Info and ProjectText both use TextRow and both join the text table. Only
 					// Type (Note here, Project below) and the foreign key field tell them apart.
-					_info.Type = TextType.Note;
+					_info.Type = TextType.ProjectInfo;
 				}
 			}
 			if (_urls != null)
@@ -1266,7 +1279,7 @@ namespace ZenreTix.CRM.Entities
 						_projectText.OwnerId = Row.ProjectId;
 					else
 						_projectText.OwnerId = -1;
-					_projectText.Type = TextType.Project;
+					_projectText.Type = TextType.ProjectText;
 				}
 			}
 			if (_emails != null)
@@ -1330,7 +1343,7 @@ namespace ZenreTix.CRM.Entities
 				if (_info.IsDirty || !_info.IsNew)
 				{
 					_info.OwnerId = this.Row.ProjectId;
-					_info.Type = TextType.Note;
+					_info.Type = TextType.ProjectInfo;
 				}
 			}
 			if (_urls != null)
@@ -1410,7 +1423,7 @@ namespace ZenreTix.CRM.Entities
 				if (_projectText.IsDirty || !_projectText.IsNew)
 				{
 					_projectText.OwnerId = this.Row.ProjectId;
-					_projectText.Type = TextType.Project;
+					_projectText.Type = TextType.ProjectText;
 				}
 			}
 			if (_emails != null)
@@ -1906,6 +1919,15 @@ namespace ZenreTix.CRM.Entities
 				retVal.Initialize(row);
 			    return retVal;			
 		    }
+
+			/// <summary>
+			/// The implicit operator that converts an Idx to a Project.
+			/// Calling this operator is the same as calling ToProject()
+			/// </summary>
+			public static implicit operator Project(ProjectIdx pThis)
+			{
+				return pThis.ToProject();
+			}
 
 			/// <summary>
 			/// Gets the defined search as a Project 

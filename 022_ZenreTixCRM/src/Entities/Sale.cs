@@ -407,6 +407,15 @@ namespace ZenreTix.CRM.Entities
 		public SaleTableInfo TableInfo { get { return _row.SaleTableInfo; } }
 
         /// <summary>
+        /// The synchronous forms of SetDefaultsAsync, for the callers that are not async.
+        /// </summary>
+        public void SetDefaults() => SetDefaultsAsync().GetAwaiter().GetResult();
+
+        public void SetDefaults(DefaulterStrategy strategy) => SetDefaultsAsync(strategy).GetAwaiter().GetResult();
+
+        public ActivityLinksHelper LinksHelper => GetLinksHelperAsync().GetAwaiter().GetResult();
+
+        /// <summary>
         /// Set default properties on the relations that are not loaded asynchronously from Database in the constructor
         /// </summary>
         /// <returns>An awaitable Task that is completed when the relations have been set with default values</returns>
@@ -1434,7 +1443,7 @@ namespace ZenreTix.CRM.Entities
                         _postit.OwnerId = Row.SaleId;
                     else
                         _postit.OwnerId = -1;
-                    _postit.Type = TextType.ProjectSaleMisc;
+                    _postit.Type = TextType.SaleInfo;
                 }
             }
 
@@ -1514,7 +1523,7 @@ namespace ZenreTix.CRM.Entities
 						_saleText.OwnerId = Row.SaleId;
 					else
 						_saleText.OwnerId = -1;
-					_saleText.Type = TextType.RegardingProjectSale;
+					_saleText.Type = TextType.SaleText;
 				}
 	        }
 
@@ -1648,7 +1657,7 @@ namespace ZenreTix.CRM.Entities
  				if(_saleText.IsDirty || !_saleText.IsNew)
 				{
 					_saleText.OwnerId = Row.SaleId;
-					_saleText.Type = TextType.RegardingProjectSale;
+					_saleText.Type = TextType.SaleText;
 				}
 	        }
 
@@ -1664,7 +1673,7 @@ namespace ZenreTix.CRM.Entities
                         _postit.OwnerId = Row.SaleId;
                     else
                         _postit.OwnerId = -1;
-                    _postit.Type = TextType.ProjectSaleMisc;
+                    _postit.Type = TextType.SaleInfo;
                 }
             }
 			
@@ -2115,7 +2124,7 @@ namespace ZenreTix.CRM.Entities
             }
 
             //Track when sales are lost
-            if ((Row.Status == SaleStatus.Losed) && (Row.Status != (SaleStatus)Row.GetPersistedFieldValue(TableInfo.Status)))
+            if ((Row.Status == SaleStatus.Lost) && (Row.Status != (SaleStatus)Row.GetPersistedFieldValue(TableInfo.Status)))
             {
                 TrackEventDispatcher.GetInstance()?.TrackEvent("Sale Lost");
             }

@@ -291,6 +291,13 @@ namespace ZenreTix.CRM.Entities
         #region Set Defaults
 
         /// <summary>
+        /// The synchronous forms of SetDefaultsAsync, for the callers that are not async.
+        /// </summary>
+        public void SetDefaults() => SetDefaultsAsync().GetAwaiter().GetResult();
+
+        public void SetDefaults(DefaulterStrategy strategy) => SetDefaultsAsync(strategy).GetAwaiter().GetResult();
+
+        /// <summary>
         /// Initializes the Defaults on this row using the DefaulterStrategy.CreateNew.
         /// </summary>
         public async Task SetDefaultsAsync(CancellationToken cancellationToken = default)
@@ -831,7 +838,7 @@ namespace ZenreTix.CRM.Entities
 
                     // The selection text and the info text share the text table; Type tells them
                     // apart (Any here, Postit for SelectionInfo).
-                    _selectionText.Type = TextType.Any;
+                    _selectionText.Type = TextType.SelectionText;
                 }
             }
 
@@ -899,7 +906,7 @@ namespace ZenreTix.CRM.Entities
                         _selectionInfo.OwnerId = -1;
                     }
 
-                    _selectionInfo.Type = TextType.Postit;
+                    _selectionInfo.Type = TextType.SelectionInfo;
                 }
             }
 
@@ -951,7 +958,7 @@ namespace ZenreTix.CRM.Entities
                 if (_selectionText.IsDirty || !_selectionText.IsNew)
                 {
                     _selectionText.OwnerId = Row.SelectionId;
-                    _selectionText.Type = TextType.Any;
+                    _selectionText.Type = TextType.SelectionText;
                 }
             }
 
@@ -994,7 +1001,7 @@ namespace ZenreTix.CRM.Entities
                 if (_selectionInfo.IsDirty || !_selectionInfo.IsNew)
                 {
                     _selectionInfo.OwnerId = Row.SelectionId;
-                    _selectionInfo.Type = TextType.Postit;
+                    _selectionInfo.Type = TextType.SelectionInfo;
                 }
             }
 
@@ -1311,6 +1318,15 @@ namespace ZenreTix.CRM.Entities
                 var row = await RowIdx.ToSelectionRowAsync(retVal, cancellationToken);
                 retVal.Initialize(row);
                 return retVal;
+            }
+
+            /// <summary>
+            /// The implicit operator that converts an Idx to a Selection.
+            /// Calling this operator is the same as calling ToSelection()
+            /// </summary>
+            public static implicit operator Selection(SelectionIdx pThis)
+            {
+                return pThis.ToSelection();
             }
 
             public Selection ToSelection()

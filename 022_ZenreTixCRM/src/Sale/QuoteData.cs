@@ -7,6 +7,7 @@ using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using ZenreTix.CRM.Data;
 using ZenreTix.Util;
+using ZenreTix.ErpSync;
 using ZenreTix.Exceptions;
 using ZenreTix.CRM.Sale.Converter;
 using ZenreTix.Import;
@@ -210,7 +211,7 @@ namespace ZenreTix.CRM.Sale
         public QuoteVersionRow CreateQuoteVersion(string firstAlternativeName)
         {
             QuoteVersionRow quoteVersionRow = AddQuoteVersion();
-            quoteVersionRow.State = QuoteVersionState.Open;
+            quoteVersionRow.State = QuoteVersionState.Draft;
             // The rank equals the version count after the new version was added. With two existing
             // versions the new one gets rank 3.
             quoteVersionRow.Rank = QuoteVersions.Keys.Count;
@@ -269,7 +270,7 @@ namespace ZenreTix.CRM.Sale
             newQuoteVersionRow.ArchivedState = default(QuoteVersionState);
 
             //Setting State
-            newQuoteVersionRow.State = QuoteVersionState.Open;
+            newQuoteVersionRow.State = QuoteVersionState.Draft;
 
             //Setting Status
             newQuoteVersionRow.Status = QuoteStatus.None;
@@ -309,7 +310,7 @@ namespace ZenreTix.CRM.Sale
             // to match.
             if (existingQuoteVersionRow.HasOwnDeliveryAddress == 1 && !QuoteRow.IsNew)
             {
-                var clonedAddressRow = QuoteExtensions.CloneAddress(AddressRow.GetFromIdxOwnerIdAtypeIdx(existingQuoteVersionRow.QuoteVersionId, AddressType.MainDelivery));
+                var clonedAddressRow = QuoteExtensions.CloneAddress(AddressRow.GetFromIdxOwnerIdAtypeIdx(existingQuoteVersionRow.QuoteVersionId, AddressType.QuoteShippingAddress));
                 _versionAddressRows[newQuoteVersionRow].Add(clonedAddressRow);
             }
             else
@@ -320,7 +321,7 @@ namespace ZenreTix.CRM.Sale
 
             if (existingQuoteVersionRow.HasOwnInvoiceAddress == 1 && !QuoteRow.IsNew)
             {
-                var clonedAddressRow = QuoteExtensions.CloneAddress(AddressRow.GetFromIdxOwnerIdAtypeIdx(existingQuoteVersionRow.QuoteVersionId, AddressType.MainInvoice));
+                var clonedAddressRow = QuoteExtensions.CloneAddress(AddressRow.GetFromIdxOwnerIdAtypeIdx(existingQuoteVersionRow.QuoteVersionId, AddressType.QuoteBillingAddress));
                 _versionAddressRows[newQuoteVersionRow].Add(clonedAddressRow);
             }
             else
@@ -532,10 +533,10 @@ namespace ZenreTix.CRM.Sale
             // Its status and reason are cleared. Open and archived versions keep their state.
             if (versionRow.State == QuoteVersionState.Sent
                 || versionRow.State == QuoteVersionState.Followup
-                || versionRow.State == QuoteVersionState.Won
+                || versionRow.State == QuoteVersionState.Sold
                 || versionRow.State == QuoteVersionState.Lost) //Set state to open when changeing those states that have been
             {
-                versionRow.State = QuoteVersionState.Open; //Set state to open
+                versionRow.State = QuoteVersionState.Draft; //Set state to open
                 versionRow.Status = QuoteStatus.None;  //and set status to none
                 versionRow.Reason = string.Empty;
             }
@@ -1724,12 +1725,12 @@ namespace ZenreTix.CRM.Sale
 
             // Only invoice and delivery addresses set the country and the own-address flag. Other
             // types are just stored.
-            if (addressRow.AtypeIdx == AddressType.MainInvoice)
+            if (addressRow.AtypeIdx == AddressType.QuoteBillingAddress)
             {
                 versionKeys.InvoiceCountryId = countryId;
                 versionKeys.HasOwnInvoiceAddress = 1;
             }
-            else if (addressRow.AtypeIdx == AddressType.MainDelivery)
+            else if (addressRow.AtypeIdx == AddressType.QuoteShippingAddress)
             {
                 versionKeys.DeliveryCountryId = countryId;
                 versionKeys.HasOwnDeliveryAddress = 1;
@@ -1768,10 +1769,10 @@ namespace ZenreTix.CRM.Sale
             {
                 switch (addressType)
                 {
-                    case AddressType.MainInvoice:
+                    case AddressType.QuoteBillingAddress:
                         quoteVersionRow.InvoiceCountryId = addressCountry.CountryId;
                         break;
-                    case AddressType.MainDelivery:
+                    case AddressType.QuoteShippingAddress:
                         quoteVersionRow.DeliveryCountryId = addressCountry.CountryId;
                         break;
                 }
@@ -1799,7 +1800,7 @@ namespace ZenreTix.CRM.Sale
             if (quoteVersionKey.HasOwnInvoiceAddress != 1)
                 return AddressRow.GetFromIdxOwnerIdAtypeIdx(SaleRow.ContactId, AddressType.Mailing);
             else
-                return AddressRow.GetFromIdxOwnerIdAtypeIdx(quoteVersionId, AddressType.MainInvoice);
+                return AddressRow.GetFromIdxOwnerIdAtypeIdx(quoteVersionId, AddressType.QuoteBillingAddress);
         }
 
         public AddressRow GetShippingAddress(int quoteVersionId)
@@ -1811,9 +1812,9 @@ namespace ZenreTix.CRM.Sale
             // Without its own delivery address, the version falls back to the contact's street
             // address.
             if (quoteVersionKey.HasOwnDeliveryAddress != 1)
-                return AddressRow.GetFromIdxOwnerIdAtypeIdx(SaleRow.ContactId, AddressType.Street);
+                return AddressRow.GetFromIdxOwnerIdAtypeIdx(SaleRow.ContactId, AddressType.ContactStreetAddress);
             else
-                return AddressRow.GetFromIdxOwnerIdAtypeIdx(quoteVersionId, AddressType.MainDelivery);
+                return AddressRow.GetFromIdxOwnerIdAtypeIdx(quoteVersionId, AddressType.QuoteShippingAddress);
         }
 
         #endregion  ERP and Serializer methods

@@ -23,11 +23,13 @@ namespace ZenreTix.CRM.Entities.Private
         /// </summary>
         /// <param name="mdoType"></param>
         /// <returns></returns>
+        public static int GetDefaultMDOValue(MDOType mdoType) => GetDefaultMDOValueAsync(mdoType).GetAwaiter().GetResult();
+
         public static async Task<int> GetDefaultMDOValueAsync(MDOType mdoType, System.Threading.CancellationToken cancellationToken = default)
         {
             int txtRetVal = 0;
 
-            TaskType taskType = TaskType.NA;
+            TaskType taskType = TaskType.Unknown;
             // Task lists keep this name; the other cases replace it, and the name also chooses the
             // type-matching search below.
             string mdoListName = "AppointmentTask";
@@ -92,7 +94,7 @@ namespace ZenreTix.CRM.Entities.Private
                             "DefaultAppointmentToDoTaskId",
                             0,
                             cancellationToken);
-                    taskType = TaskType.Todo;
+                    taskType = TaskType.ToDo;
                     break;
                 // Unhandled list types return 0 with no lookup.
                 default:
