@@ -884,7 +884,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
         public void Undelete(int contactEntityId)
         {
-            Contact contact = Contact.GetFromIdxContactId(contactEntityId);
+            ZenreTix.CRM.Entities.Contact contact = ZenreTix.CRM.Entities.Contact.GetFromIdxContactId(contactEntityId);
             contact.Undelete();
         }
 
@@ -1277,9 +1277,9 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         /// </summary>
         public class ContactEntityDataContainer : DataContainer<ContactRow>
         {
-            private Contact _contact;
+            private ZenreTix.CRM.Entities.Contact _contact;
 
-            private ContactEntityDataContainer(Contact contact)
+            private ContactEntityDataContainer(ZenreTix.CRM.Entities.Contact contact)
                 : base(contact.Row)
             {
                 _contact = contact;
@@ -1300,7 +1300,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             public static ContactEntityDataContainer GetNewDataContainer(DefaulterStrategy strategy)
             {
-                var contact = Contact.CreateNew();
+                var contact = ZenreTix.CRM.Entities.Contact.CreateNew();
                 contact.SetDefaults(strategy);
                 return new ContactEntityDataContainer(contact);
             }
@@ -1309,10 +1309,10 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             {
                 // Loads by id. For an unknown id the caller sees a new row, which GetFromId checks
                 // through IsNew.
-                return new ContactEntityDataContainer(new Contact.IdxContactId(contactId).ToContact());
+                return new ContactEntityDataContainer(new ZenreTix.CRM.Entities.Contact.IdxContactId(contactId).ToContact());
             }
 
-            public Contact Contact
+            public ZenreTix.CRM.Entities.Contact Contact
             {
                 get
                 {

@@ -138,11 +138,11 @@ namespace ZenreTix.ErpSync
 
             switch (crmType)
             {
-                case CrmActorType.CrmCompany:
+                case CrmActorType.Contact:
                     return ContactFieldKeys.GetFields();
-                case CrmActorType.CrmPerson:
+                case CrmActorType.Person:
                     return PersonFieldKeys.GetFields();
-                case CrmActorType.CrmProject:
+                case CrmActorType.Project:
                     return ProjectFieldKeys.GetFields();
                 default:
                     // Unmapped types give null, not an empty array.
@@ -175,24 +175,24 @@ namespace ZenreTix.ErpSync
 
                     switch (crmType)
                     {
-                        case CrmActorType.CrmSale:
+                        case CrmActorType.Sale:
                             continue;
 
-                        case CrmActorType.CrmCompany:
+                        case CrmActorType.Contact:
                             Contact cEnt = Contact.GetFromIdxContactId(id);
                             actor = SoEntityToErpSyncActor(cEnt);
                             if (actor == null) { continue; }
                             actors.Add(actor);
                             break;
 
-                        case CrmActorType.CrmPerson:
+                        case CrmActorType.Person:
                             Person pEnt = Person.GetFromIdxPersonId(id);
                             actor = SoEntityToErpSyncActor(pEnt);
                             if (actor == null) { continue; }
                             actors.Add(actor);
                             break;
 
-                        case CrmActorType.CrmProject:
+                        case CrmActorType.Project:
                             Project prEnt = Project.GetFromIdxProjectId(id);
                             actor = actor = SoEntityToErpSyncActor(prEnt);
                             if (actor == null) { continue; }
@@ -221,7 +221,7 @@ namespace ZenreTix.ErpSync
 
             switch (crmType)
             {
-                case CrmActorType.CrmCompany:
+                case CrmActorType.Contact:
                     ContactCollection.CustomSearch csCmp = new ContactCollection.CustomSearch();
                     
                     // The search text is passed to LIKE unchanged, so any wildcards must come from
@@ -234,7 +234,7 @@ namespace ZenreTix.ErpSync
                     actors.AddRange(crmComp.ToArray().Select(r => SoEntityToErpSyncActor(r)).Where(r => r != null));
                     break;
 
-                case CrmActorType.CrmPerson:
+                case CrmActorType.Person:
                     PersonCollection.CustomSearch csPrs = new PersonCollection.CustomSearch();
                     csPrs.RestrictionOr(csPrs.TableInfo.Firstname.Like(S.Parameter(searchText)));
                     csPrs.RestrictionOr(csPrs.TableInfo.Lastname.Like(S.Parameter(searchText)));
@@ -243,14 +243,14 @@ namespace ZenreTix.ErpSync
                     actors.AddRange(crmPrs.ToArray().Select(r => SoEntityToErpSyncActor(r)).Where(r => r != null));
                     break;
 
-                case CrmActorType.CrmProject:
+                case CrmActorType.Project:
                     ProjectCollection.CustomSearch csPrj = new ProjectCollection.CustomSearch();
                     csPrj.RestrictionOr(csPrj.TableInfo.Name.Like(S.Parameter(searchText)));
                     ProjectCollection crmPrj = csPrj.ToProjectCollection();
                     actors.AddRange(crmPrj.ToArray().Select(r => SoEntityToErpSyncActor(r)).Where(r => r != null));
                     break;
 
-                case CrmActorType.CrmSale:
+                case CrmActorType.Sale:
                     // Sale searches always return an empty result.
                     break;
             }
@@ -272,7 +272,7 @@ namespace ZenreTix.ErpSync
 
             switch (crmType)
             {
-                case CrmActorType.CrmCompany:
+                case CrmActorType.Contact:
                     Contact cEnt = Contact.CreateNew();
                     // Values are applied to a new record, and the entity is saved before it is
                     // turned back into an actor, so the actor carries the new id.
@@ -281,21 +281,21 @@ namespace ZenreTix.ErpSync
                     savedActor = SoEntityToErpSyncActor(cEnt);
                     break;
 
-                case CrmActorType.CrmPerson:
+                case CrmActorType.Person:
                     Person pEnt = Person.CreateNew();
                     SetPersonValuesFromActor(act, ref pEnt);
                     pEnt.Save();
                     savedActor = SoEntityToErpSyncActor(pEnt);
                     break;
 
-                case CrmActorType.CrmProject:
+                case CrmActorType.Project:
                     Project prEnt = Project.CreateNew();
                     SetProjectValuesFromActor(act, ref prEnt);
                     prEnt.Save();
                     savedActor = SoEntityToErpSyncActor(prEnt);
                     break;
 
-                case CrmActorType.CrmSale:
+                case CrmActorType.Sale:
                     break;
             }
 
@@ -355,7 +355,7 @@ namespace ZenreTix.ErpSync
                 ErpSyncActor retAct = null;
                 switch (type)
                 {
-                    case CrmActorType.CrmCompany:
+                    case CrmActorType.Contact:
                         // ErpSyncActorToSoEntity throws when the internal key is missing or points
                         // at an unsupported table, which aborts the whole batch.
                         Contact cEnt = (Contact)ErpSyncActorToSoEntity(act, noBlankValues);
@@ -363,13 +363,13 @@ namespace ZenreTix.ErpSync
                         retAct = SoEntityToErpSyncActor(cEnt);
                         break;
 
-                    case CrmActorType.CrmPerson:
+                    case CrmActorType.Person:
                         Person pEnt = (Person)ErpSyncActorToSoEntity(act, noBlankValues);
                         pEnt.Save();
                         retAct = SoEntityToErpSyncActor(pEnt);
                         break;
 
-                    case CrmActorType.CrmProject:
+                    case CrmActorType.Project:
                         Project prEnt = (Project)ErpSyncActorToSoEntity(act, noBlankValues);
                         prEnt.Save();
                         retAct = SoEntityToErpSyncActor(prEnt);
@@ -503,7 +503,7 @@ namespace ZenreTix.ErpSync
                 // that record type's own table.
                 var ca = new ContactCollection.CustomSearch();
                 ca.JoinRestriction.InnerJoin(ca.TableInfo.ContactId.Equal(keyTbl.RecordId));
-                ca.RestrictionAnd(keyTbl.TableId.Equal(S.Parameter(GetTableIdFromCrmActorType(CrmActorType.CrmCompany))));
+                ca.RestrictionAnd(keyTbl.TableId.Equal(S.Parameter(GetTableIdFromCrmActorType(CrmActorType.Contact))));
                 // GreaterThanOrEqual also returns records updated exactly at the last stored
                 // timestamp. Records that really are unchanged are removed below by comparing
                 // timestamps.
@@ -513,14 +513,14 @@ namespace ZenreTix.ErpSync
 
                 var cp = new PersonCollection.CustomSearch();
                 cp.JoinRestriction.InnerJoin(cp.TableInfo.PersonId.Equal(keyTbl.RecordId));
-                cp.RestrictionAnd(keyTbl.TableId.Equal(S.Parameter(GetTableIdFromCrmActorType(CrmActorType.CrmPerson))));
+                cp.RestrictionAnd(keyTbl.TableId.Equal(S.Parameter(GetTableIdFromCrmActorType(CrmActorType.Person))));
                 cp.RestrictionAnd(cp.TableInfo.Updated.GreaterThanOrEqual(S.Parameter(lastUpd)));
                 var crmPers = cp.ToPersonCollection();
                 updatedActors.AddRange(crmPers.ToArray().Select(r => SoEntityToErpSyncActor(r)));
 
                 var cpr = new ProjectCollection.CustomSearch();
                 cpr.JoinRestriction.InnerJoin(cpr.TableInfo.ProjectId.Equal(keyTbl.RecordId));
-                cpr.RestrictionAnd(keyTbl.TableId.Equal(S.Parameter(GetTableIdFromCrmActorType(CrmActorType.CrmProject))));
+                cpr.RestrictionAnd(keyTbl.TableId.Equal(S.Parameter(GetTableIdFromCrmActorType(CrmActorType.Project))));
                 cpr.RestrictionAnd(cpr.TableInfo.Updated.GreaterThanOrEqual(S.Parameter(lastUpd)));
                 var crmPrs = cpr.ToProjectCollection();
                 updatedActors.AddRange(crmPrs.ToArray().Select(r => SoEntityToErpSyncActor(r)));
@@ -629,21 +629,21 @@ namespace ZenreTix.ErpSync
         {
             switch (crmActTp)
             {
-                case CrmActorType.CrmCompany:
+                case CrmActorType.Contact:
                     // Table numbers are read from the current database dictionary, so they depend
                     // on the database the code runs against.
                     return QuadaDor.GetCurrent().Dictionary[ContactTableInfo.TableName]
                         .TableNumber;
 
-                case CrmActorType.CrmPerson:
+                case CrmActorType.Person:
                     return QuadaDor.GetCurrent().Dictionary[PersonTableInfo.TableName]
                         .TableNumber;
 
-                case CrmActorType.CrmProject:
+                case CrmActorType.Project:
                     return QuadaDor.GetCurrent().Dictionary[ProjectTableInfo.TableName]
                         .TableNumber;
 
-                case CrmActorType.CrmSale:
+                case CrmActorType.Sale:
                     return QuadaDor.GetCurrent().Dictionary[SaleTableInfo.TableName]
                         .TableNumber;
 
@@ -657,22 +657,22 @@ namespace ZenreTix.ErpSync
         {
             if (tableId == QuadaDor.GetCurrent().Dictionary[ContactTableInfo.TableName].TableNumber)
             {
-                return CrmActorType.CrmCompany;
+                return CrmActorType.Contact;
             }
             
             if (tableId == QuadaDor.GetCurrent().Dictionary[PersonTableInfo.TableName].TableNumber)
             {
-                return CrmActorType.CrmPerson;
+                return CrmActorType.Person;
             }
 
             if (tableId == QuadaDor.GetCurrent().Dictionary[ProjectTableInfo.TableName].TableNumber)
             {
-                return CrmActorType.CrmProject;
+                return CrmActorType.Project;
             }
 
             if (tableId == QuadaDor.GetCurrent().Dictionary[SaleTableInfo.TableName].TableNumber)
             {
-                return CrmActorType.CrmSale;
+                return CrmActorType.Sale;
             }
 
             // Unset is returned for any table id that is not one of the four supported tables.
@@ -686,22 +686,22 @@ namespace ZenreTix.ErpSync
 
             if (erpKeyTbl.TableId == QuadaDor.GetCurrent().Dictionary[ContactTableInfo.TableName].TableNumber)
             {
-                return CrmActorType.CrmCompany;
+                return CrmActorType.Contact;
             }
 
             if (erpKeyTbl.TableId == QuadaDor.GetCurrent().Dictionary[PersonTableInfo.TableName].TableNumber)
             {
-                return CrmActorType.CrmPerson;
+                return CrmActorType.Person;
             }
 
             if (erpKeyTbl.TableId == QuadaDor.GetCurrent().Dictionary[ProjectTableInfo.TableName].TableNumber)
             {
-                return CrmActorType.CrmProject;
+                return CrmActorType.Project;
             }
 
             if (erpKeyTbl.TableId == QuadaDor.GetCurrent().Dictionary[SaleTableInfo.TableName].TableNumber)
             {
-                return CrmActorType.CrmSale;
+                return CrmActorType.Sale;
             }
 
             return CrmActorType.Unset;
@@ -725,13 +725,13 @@ namespace ZenreTix.ErpSync
             // give null.
             switch (GetCrmActorTypeFromTableId(tableId))
             {
-                case CrmActorType.CrmCompany:
+                case CrmActorType.Contact:
                     return SoEntityToErpSyncActor(Contact.GetFromIdxContactId(recordId));
 
-                case CrmActorType.CrmPerson:
+                case CrmActorType.Person:
                     return SoEntityToErpSyncActor(Person.GetFromIdxPersonId(recordId));
 
-                case CrmActorType.CrmProject:
+                case CrmActorType.Project:
                     return SoEntityToErpSyncActor(Project.GetFromIdxProjectId(recordId));
 
                 default:
@@ -814,7 +814,7 @@ namespace ZenreTix.ErpSync
                 // The parent is always the person's company, given as the contact table id and the
                 // contact id.
                 actor.ParentCrmRecordId = crmPerson.Contact.ContactId;
-                actor.ParentCrmTableId = GetTableIdFromCrmActorType(CrmActorType.CrmCompany);
+                actor.ParentCrmTableId = GetTableIdFromCrmActorType(CrmActorType.Contact);
             }
             else if (soEnt is Project)
             {
@@ -857,7 +857,7 @@ namespace ZenreTix.ErpSync
 
             ErpFieldTableInfo erpFtbl = TablesInfo.GetErpFieldTableInfo();
 
-            foreach(ISoDataRecord keyRow in GetMappedFieldKeys(CrmActorType.CrmCompany))
+            foreach(ISoDataRecord keyRow in GetMappedFieldKeys(CrmActorType.Contact))
             {
                 string key = keyRow.GetString(erpFtbl.CrmFieldKey);
                 // The mapping query is distinct over key and sync flags, so one key can arrive
@@ -1028,7 +1028,7 @@ namespace ZenreTix.ErpSync
 
             ErpFieldTableInfo erpFtbl = TablesInfo.GetErpFieldTableInfo();
 
-            foreach (ISoDataRecord keyRow in GetMappedFieldKeys(CrmActorType.CrmPerson))
+            foreach (ISoDataRecord keyRow in GetMappedFieldKeys(CrmActorType.Person))
             {
                 string key = keyRow.GetString(erpFtbl.CrmFieldKey);
                 if (!string.IsNullOrEmpty(key) && retVals.GetByCrmFieldKey(key) == null)
@@ -1157,7 +1157,7 @@ namespace ZenreTix.ErpSync
 
             ErpFieldTableInfo erpFtbl = TablesInfo.GetErpFieldTableInfo();
 
-            foreach (ISoDataRecord keyRow in GetMappedFieldKeys(CrmActorType.CrmProject))
+            foreach (ISoDataRecord keyRow in GetMappedFieldKeys(CrmActorType.Project))
             {
                 string key = keyRow.GetString(erpFtbl.CrmFieldKey);
                 if (!string.IsNullOrEmpty(key) && retVals.GetByCrmFieldKey(key) == null)
