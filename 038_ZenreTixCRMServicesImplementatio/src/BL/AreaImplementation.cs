@@ -1,3 +1,4 @@
+using ZenreTix.Data;
 using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Services;
 

@@ -1,3 +1,4 @@
+using ZenreTix.Data;
 using System;
 using def = ZenreTix.CRM.Services;
 using ZenreTix.CRM.Security;

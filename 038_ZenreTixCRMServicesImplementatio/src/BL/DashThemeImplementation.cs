@@ -1,3 +1,4 @@
+using ZenreTix.Data;
 using System.Linq;
 using ZenreTix.CRM.Rows;
 using ZenreTix.Exceptions;

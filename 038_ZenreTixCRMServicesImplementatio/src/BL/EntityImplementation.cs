@@ -56,7 +56,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             CarrierUtility.AddFieldProperty(fieldName, carrier, fieldProperty);
         }
 
-        protected static FieldProperty GetFieldProperty(FieldRight fieldRight, Type fieldType, int length)
+        protected static FieldProperty GetFieldProperty(FieldRight fieldRight, Type fieldType, int length = 0)
         {
             return new FieldProperty(fieldRight, fieldType, length);
         }

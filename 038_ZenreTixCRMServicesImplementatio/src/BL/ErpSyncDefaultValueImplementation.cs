@@ -1,3 +1,4 @@
+using ZenreTix.Data;
 using ZenreTix.CRM.Services;
 using ZenreTix.CRM.Rows;
 using ZenreTix.Util;

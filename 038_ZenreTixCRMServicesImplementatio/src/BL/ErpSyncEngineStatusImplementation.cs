@@ -1,3 +1,4 @@
+using ZenreTix.Data;
 using System;
 using System.Web;
 using ZenreTix.CRM.Services;

@@ -37,7 +37,7 @@ namespace ZenreTix.CRM.Security
         /// <param name="fieldRight">The field right.</param>
         /// <param name="fieldType">Type of the field.</param>
         /// <param name="fieldLength">Length of the field.</param>
-        public FieldProperty(FieldRight fieldRight, Type fieldType, int fieldLength, string customFieldType = null)
+        public FieldProperty(FieldRight fieldRight, Type fieldType = null, int fieldLength = 0, string customFieldType = null)
         {
             _fieldRight = fieldRight;
             _fieldType = fieldType;

@@ -72,6 +72,11 @@ namespace ZenreTix.CRM.Security
 			get { return (_mask & ETableRight.Update) == ETableRight.Update; }
 		}
 
+		public bool HasRead { get { return CanDo(ETableRight.Select); } }
+		public bool HasUpdate { get { return CanDo(ETableRight.Update); } }
+		public bool HasInsert { get { return CanDo(ETableRight.Insert); } }
+		public bool HasDelete { get { return CanDo(ETableRight.Delete); } }
+
 		/// <summary>
 		/// True when any one of the requested bits is granted.
 		/// </summary>
