@@ -84,6 +84,22 @@ namespace ZenreTix.Data
         DashboardHtmlTileData = 18,
 
         [EnumMember]
-        ExtraTableIcon = 19
+        ExtraTableIcon = 19,
+
+        // Other names callers use for the same link kinds (not part of the data contract).
+        BatchTaskOutput = BatchTask,
+        TaskResult = BatchTask,
+        ProductPicture = ProductImage,
+        ProductPictureThumbnail = ProductThumbnail,
+        QuotelineThumbnail = QuoteLineThumbnail,
+        ResourceLinkPicture = StatusMonitorImage,
+        Logo = ChatTopicImage,
+        /// <summary>A dashboard linked to its associate.</summary>
+        Object = Dashboard,
+        /// <summary>A tile linked to its associate.</summary>
+        DashboardTileLink = DashboardTile,
+        /// <summary>A tile linked to the dashboard (binary object) that shows it.</summary>
+        BlobReference = DashboardTile,
+        WebHtmlFragment = DashboardHtmlTileData
     }
 }
