@@ -21,13 +21,13 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             {
                 Data.EjuserTableInfo info = TablesInfo.GetEjuserTableInfo();
 
-                Update update = S.NewUpdate("SaveChatPresence");
+                ZenreTix.Data.SQL.Update update = S.NewUpdate("SaveChatPresence");
                 
                 update.SetPrimaryKey(info.EjuserId);
                 update.SetPrimaryKeyValue(S.Parameter(presence.UserId));
 
-                // Present maps to ChatStatus.Present. Anything else maps to ChatStatus.Absent.
-                update.FieldValuePairs.Add(info.ChatStatus, S.Parameter(presence.Present ? ZenreTix.Data.ChatStatus.Present : ZenreTix.Data.ChatStatus.Absent));
+                // Present maps to ChatStatus.Present. Anything else maps to ChatStatus.NotPresent.
+                update.FieldValuePairs.Add(info.ChatStatus, S.Parameter(presence.Present ? ZenreTix.Data.ChatStatus.Present : ZenreTix.Data.ChatStatus.NotPresent));
                 
                 save.Add(update);
             }

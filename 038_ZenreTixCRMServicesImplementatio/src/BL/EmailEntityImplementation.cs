@@ -2798,7 +2798,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 						EmailItemTableInfo ei = TablesInfo.GetEmailItemTableInfo();
 						foreach (var toUpdateId in existingTargetedRecordsWithInboxFlags)
 						{
-							Update update = S.NewUpdate();
+							ZenreTix.Data.SQL.Update update = S.NewUpdate();
 							update.SetPrimaryKey(ei.EmailItemId);
 							update.SetPrimaryKeyValue(S.Parameter(toUpdateId));
 							update.FieldValuePairs.Add(ei.Flags, S.Parameter(envelope.Flags));
