@@ -322,7 +322,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             {
                 // The person is loaded through the entity layer because contact details come from
                 // several child tables not present in the select.
-                Person pe = Person.GetFromIdxPersonId(personId);
+                ZenreTix.CRM.Entities.Person pe = ZenreTix.CRM.Entities.Person.GetFromIdxPersonId(personId);
 
                 // Address
                 syncData.PersonAddress = PopulateAddress(pe.Address);

@@ -8,6 +8,11 @@ using ZenreTix.Exceptions;
 
 namespace ZenreTix.CRM.Services.Implementation.Util
 {
+	// The entities, not the service carriers of the same names in ZenreTix.CRM.Services.
+	using Contact = ZenreTix.CRM.Entities.Contact;
+	using Person = ZenreTix.CRM.Entities.Person;
+	using Appointment = ZenreTix.CRM.Entities.Appointment;
+
 	/*
 	 * Used by RFI to create new leads, appointments and generally handle contacts based on phone number and contact name.
 	 */
