@@ -59,6 +59,12 @@ namespace ZenreTix
 		/// </summary>
 		public static bool IsAuthenticated => CurrentPrincipal.GetClaimsIdentity()?.IsAuthenticated == true;
 
+		/// <summary>
+		/// Starts the operation on a thread of its own, as ThreadManager.SpawnThread does.
+		/// </summary>
+		public static ZenreTix.Threading.AsyncContext<TArgument> SpawnThread<TArgument>(ZenreTix.Threading.AsyncOperation<TArgument> asyncOperation, TArgument argument, string threadName)
+			=> ZenreTix.Threading.ThreadManager.SpawnThread(asyncOperation, argument, threadName);
+
 		private static void SoEventManager_OnGlobalFlush()
 		{
 		}

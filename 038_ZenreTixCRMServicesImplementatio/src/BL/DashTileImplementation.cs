@@ -346,7 +346,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             select.RestrictionAnd(ti.DashboardId.Equal(dashboardId));
             select.ReturnFields.Add(S.FieldExpression.Max(ti.Rank));
 
-            return (short)(select.ExecuteTypedScalar<short>() + 1);
+            return (short)(select.ExecuteScalar<short>() + 1);
         }
 
         public static DashTile DuplicateTile(int dashTileDefinitionId, string name)

@@ -90,7 +90,7 @@ namespace ZenreTix.ErpSync
             select.RestrictionAnd(actorTypeTableInfo.ActorTypeErp.Equal(Data.S.Parameter(erpActorType)));
             select.OrderBy.Add(actorTypeTableInfo.ActorTypeCrm);
 
-            return select.ExecuteTypedScalar<CrmActorType>();
+            return select.ExecuteScalar<CrmActorType>();
         }
 
         /// <summary>
@@ -130,7 +130,7 @@ namespace ZenreTix.ErpSync
             select.ReturnFields.Add(extKey.ErpExternalKeyId);
             select.RestrictionAnd(internalKey.RecordId.Equal(Data.S.Parameter(crmRecordId)).And(internalKey.TableId.Equal(Data.S.Parameter(tableId))).And(extKey.ErpConnectionId.Equal(Data.S.Parameter(erpConnectionId))));
             select.JoinRestriction.InnerJoin(extKey.ErpInternalKeyId.Equal(internalKey.ErpInternalKeyId));
-            var erpExternalKeyId = select.ExecuteTypedScalar<int>();
+            var erpExternalKeyId = select.ExecuteScalar<int>();
 
             // No external key for this record on this connection means there is nothing to break.
             // Any person links already broken above stay broken.
@@ -230,7 +230,7 @@ namespace ZenreTix.ErpSync
             selectExtKey.RestrictionAnd(externalKey.ErpConnectionId.Equal(Data.S.Parameter(erpConnectionId)));
 
             // The same ERP key and type may be linked only once per connection.
-            var extId = selectExtKey.ExecuteTypedScalar<int>();
+            var extId = selectExtKey.ExecuteScalar<int>();
 
             if (extId > 0)
                 return false;
@@ -303,7 +303,7 @@ namespace ZenreTix.ErpSync
             selectIntKey.RestrictionAnd(externalKey.ErpKey.Equal(Data.S.Parameter(erpKey)));
             selectIntKey.RestrictionAnd(externalKey.ActorType.Equal(Data.S.Parameter((int)erpActTp)));
 
-            var intId = selectIntKey.ExecuteTypedScalar<int>();
+            var intId = selectIntKey.ExecuteScalar<int>();
 
             if (intId <= 0)
                 return false;
@@ -326,7 +326,7 @@ namespace ZenreTix.ErpSync
             selectCnt.RestrictionAnd(internalKey.RecordId.Equal(crmRecordId));
             selectCnt.RestrictionAnd(internalKey.TableId.Equal(crmTableId));
 
-            var linkCnt = selectCnt.ExecuteTypedScalar<int>();
+            var linkCnt = selectCnt.ExecuteScalar<int>();
 
             var tableInfo = Data.TablesInfo.GetTableInfo(crmTableId);
 

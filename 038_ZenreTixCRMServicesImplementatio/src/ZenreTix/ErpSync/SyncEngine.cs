@@ -211,7 +211,7 @@ namespace ZenreTix.ErpSync
                 var s = S.NewSelect("GetConnectionRank");
                 s.ReturnFields.Add(configInfo.ConnectionRank);
 
-                s.ExecuteTypedScalar<string>();
+                s.ExecuteScalar<string>();
 
                 //Update all removed, updated or inserted ErpSyncActors
                 List<ErpSyncActor> updatedActorList = [];
