@@ -63,7 +63,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
                 Select select = S.NewSelect();
                 select.RestrictionAnd(statusDefTableInfo.OwnerTable.Equal(S.Parameter(statusMonitor.OwnerTable)));
                 select.ReturnFields.Add(S.FieldExpression.Max(statusDefTableInfo.Rank));
-                fromIdxStatusDefId.Rank = QueryExecutionHelper.ExecuteScalar<short>(select);
+                fromIdxStatusDefId.Rank = QueryExecutionHelper.ExecuteTypedScalar<short>(select);
                 fromIdxStatusDefId.Rank++;
                 statusMonitor.Rank = fromIdxStatusDefId.Rank;
             }
