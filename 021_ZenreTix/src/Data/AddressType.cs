@@ -37,6 +37,33 @@ namespace ZenreTix.Data
         /// This value will never be used for PersonAddress.PredefinedAddrType, but must be used to distinguish between private and company addresses
         /// </summary>
         [EnumMember]
-        PersonPrivateAddress = 16387
+        PersonPrivateAddress = 16387,
+
+        // Other names callers use for the same address kinds (not part of the data contract).
+        Postal = ContactPostalAddress,
+        PostalAddress = ContactPostalAddress,
+        Mailing = ContactPostalAddress,
+        Street = ContactStreetAddress,
+        StreetAddress = ContactStreetAddress,
+        CompanyStreet = ContactStreetAddress,
+        Visit = ContactStreetAddress,
+        VisitAddress = ContactStreetAddress,
+        VisitingAddress = ContactStreetAddress,
+        QuoteInvoice = QuoteBillingAddress,
+        QuoteBilling = QuoteBillingAddress,
+        InvoiceAddress = QuoteBillingAddress,
+        MainInvoice = QuoteBillingAddress,
+        AlterInvoiceStreet = QuoteBillingAddress,
+        QuoteDelivery = QuoteShippingAddress,
+        QuoteShipping = QuoteShippingAddress,
+        MainDelivery = QuoteShippingAddress,
+        AlterDeliveryStreet = QuoteShippingAddress,
+        /// <summary>A person has one address of its own (also used as the person's business address).</summary>
+        PersonAddress = PersonPrivateAddress,
+        Person = PersonPrivateAddress,
+        PersonPrivate = PersonPrivateAddress,
+        PrivateAddress = PersonPrivateAddress,
+        PostalPerson = PersonPrivateAddress,
+        Business = PersonPrivateAddress
     }
 }
