@@ -116,8 +116,8 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 LocalizedAddress = ZenreTix.CRM.Services.Implementation.Globalization.AddressLocalizer.ToLocalizedFieldArray(ZenreTix.CRM.Globalization.AddressFormatter.FormatContact(dataContainer.Contact))
             };
 
-            contactEntity.Address.Street = dataContainer.Contact.StreetAddress.ToStructuredCarrier();
-            contactEntity.Address.Postal = dataContainer.Contact.PostalAddress.ToStructuredCarrier();
+            contactEntity.Address.Street = AddressLocalizer.ToStructuredCarrier(dataContainer.Contact.StreetAddress);
+            contactEntity.Address.Postal = AddressLocalizer.ToStructuredCarrier(dataContainer.Contact.PostalAddress);
 
             if (dataContainer.Contact.StreetAddress != null)
             {
@@ -357,12 +357,12 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 {
                     LocalizedAddress = formattedInvoiceAddress,
                     Street = null,
-                    Postal = invoiceAddress.ToStructuredCarrier()
+                    Postal = AddressLocalizer.ToStructuredCarrier(invoiceAddress)
                 },
                 new Address
                 {
                     LocalizedAddress = formattedDeliveryAddress,
-                    Street = deliveryAddress.ToStructuredCarrier(),
+                    Street = AddressLocalizer.ToStructuredCarrier(deliveryAddress),
                     Postal = null
                 }
             };
@@ -508,12 +508,12 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             address.LocalizedAddress = AddressLocalizer.ToLocalizedFieldArray(formattedAddress);
             if (addressType == AddressType.QuoteInvoice)
             {
-                address.Postal = addressRow.ToStructuredCarrier();
+                address.Postal = AddressLocalizer.ToStructuredCarrier(addressRow);
                 address.Postal.Formatted = AddressFormatter.FormatContact(countryId, addressRow, rowValues).ToString();
             }
             else
             {
-                address.Street = addressRow.ToStructuredCarrier();
+                address.Street = AddressLocalizer.ToStructuredCarrier(addressRow);
                 address.Street.Formatted = AddressFormatter.FormatContact(countryId, addressRow, rowValues).ToString(); ;
             }
 
@@ -559,8 +559,8 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             fieldProperty = AddAddressFieldRights(dataContainer, carrier, retVal);
             #endregion
             retVal.LocalizedAddress = AddressLocalizer.ToLocalizedFieldArray(AddressFormatter.FormatContact(dataContainer.Contact));
-            retVal.Street = dataContainer.Contact.StreetAddress.ToStructuredCarrier();
-            retVal.Postal = dataContainer.Contact.PostalAddress.ToStructuredCarrier();
+            retVal.Street = AddressLocalizer.ToStructuredCarrier(dataContainer.Contact.StreetAddress);
+            retVal.Postal = AddressLocalizer.ToStructuredCarrier(dataContainer.Contact.PostalAddress);
 
             // One empty AddressRow is shared for formatting both parts.
             var rowValues = AddressRow.CreateNew();
