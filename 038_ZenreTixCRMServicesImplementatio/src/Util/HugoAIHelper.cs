@@ -36,7 +36,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
             // licence error even with bad configuration.
             if (!(SoContext.CurrentPrincipal?.HasLicense("zenretix.aiplatform") ?? false))
             {
-                throw new Exceptions.SoLicenseException("zenretix.aiplatform");
+                throw new ZenreTix.Exceptions.SoLicenseException("zenretix.aiplatform");
             }
 
             if (string.IsNullOrWhiteSpace(hugoAIEndpoint))
@@ -68,7 +68,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
             // A text-services licence is required on each call, on top of the platform licence
             // checked when the object was built.
             if (!(SoContext.CurrentPrincipal?.HasLicense("zenretix.aitextservices") ?? false)) {
-                throw new Exceptions.SoLicenseException("zenretix.aitextservices");
+                throw new ZenreTix.Exceptions.SoLicenseException("zenretix.aitextservices");
             }
 
             if (string.IsNullOrWhiteSpace(inputText))
@@ -92,7 +92,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
 		public Sentiment AnalyzeSentiment(string inputText, string language = null)
         {
             if (!(SoContext.CurrentPrincipal?.HasLicense("zenretix.aitextservices") ?? false)) {
-                throw new Exceptions.SoLicenseException("zenretix.aitextservices");
+                throw new ZenreTix.Exceptions.SoLicenseException("zenretix.aitextservices");
             }
 
             if (string.IsNullOrWhiteSpace(inputText))
@@ -121,7 +121,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
         public string TranslateText(string inputText, string targetLanguage)
         {
             if (!(SoContext.CurrentPrincipal?.HasLicense("zenretix.aitextservices") ?? false)) {
-                throw new Exceptions.SoLicenseException("zenretix.aitextservices");
+                throw new ZenreTix.Exceptions.SoLicenseException("zenretix.aitextservices");
             }
 
             if (string.IsNullOrWhiteSpace(inputText))
@@ -139,7 +139,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
         public int GuessCategory(CategorizationRequestItem requestData)
         {
             if (!(SoContext.CurrentPrincipal?.HasLicense("zenretix.aicategorization") ?? false)) {
-                throw new Exceptions.SoLicenseException("zenretix.aicategorization");
+                throw new ZenreTix.Exceptions.SoLicenseException("zenretix.aicategorization");
             }
 
             var response = HttpHelper.GetResponseBodyAsync(CategorizeUrl, HttpHelper.HttpServiceJwtConfig.HugoAI, HttpHelper.RequestType.POST, requestData);
@@ -154,7 +154,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
         public string TrainMLModel(System.Collections.Generic.List<CategorizationTrainingItem> requestData)
         {
             if (!(SoContext.CurrentPrincipal?.HasLicense("zenretix.aicategorization") ?? false)) {
-                throw new Exceptions.SoLicenseException("zenretix.aicategorization");
+                throw new ZenreTix.Exceptions.SoLicenseException("zenretix.aicategorization");
             }
 
             var response = HttpHelper.GetResponseBodyAsync(TrainModelUrl, HttpHelper.HttpServiceJwtConfig.HugoAI, HttpHelper.RequestType.POST, requestData);
@@ -164,7 +164,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
         public CategorizationStatusResponse GetMLModelStatus()
         {
             if (!(SoContext.CurrentPrincipal?.HasLicense("zenretix.aicategorization") ?? false)) {
-                throw new Exceptions.SoLicenseException("zenretix.aicategorization");
+                throw new ZenreTix.Exceptions.SoLicenseException("zenretix.aicategorization");
             }
 
             return HttpHelper.GetObjectFromHttp<CategorizationStatusResponse>(ModelStatusUrl, HttpHelper.HttpServiceJwtConfig.HugoAI, HttpHelper.RequestType.GET, null).Result;
