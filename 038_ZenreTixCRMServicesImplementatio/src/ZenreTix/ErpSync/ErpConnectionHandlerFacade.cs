@@ -65,7 +65,11 @@ namespace ZenreTix.ErpSync
             ErpConnectionRow row = ErpConnectionRow.GetFromIdxErpConnectionId(erpConnectionId);
             if (row.IsNew)
                 throw new SoException("No ERP connection with id " + erpConnectionId, true);
-            return new ErpConnectionHandlerFacade(row, CreateConnector(row.ErpConnectorId));
+            // Registered with the connection manager, as the CRM connection registers itself,
+            // so the sync engine finds the connections it opened.
+            var facade = new ErpConnectionHandlerFacade(row, CreateConnector(row.ErpConnectorId));
+            ZenreTix.Factory.ClassFactory.Create<ConnectionManager>().AddConnection(facade);
+            return facade;
         }
 
         /// <summary>
