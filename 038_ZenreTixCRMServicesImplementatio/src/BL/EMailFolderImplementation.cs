@@ -12,6 +12,9 @@ using ZenreTix.Diagnostics;
 
 namespace ZenreTix.CRM.Services.Implementation.BL
 {
+	// The mail class, not the ZenreTix.SoMail namespace of the same name.
+	using SoMail = ZenreTix.CRM.Mail.SoMail;
+
     [SuppressMessage("Microsoft.Usage", "CA1806:DoNotIgnoreMethodResults", MessageId = "ZenreTix.CRM.Rows.EmailFolderRow.Delete", Justification = "Ignore if folder doesn't exist")]
     [SuppressMessage("Microsoft.Usage", "CA1806:DoNotIgnoreMethodResults", MessageId = "ZenreTix.CRM.Rows.EmailFolderRow.CreateSync", Justification = "Ignore ID of newly created row")]
     [SuppressMessage("Microsoft.Performance", "CA1818:DoNotConcatenateStringsInsideLoops", Justification = "Adding the folder name according to the domain schema")]

@@ -25,6 +25,9 @@ using System.Web;
 
 namespace ZenreTix.CRM.Services.Implementation.BL
 {
+	// The mail class, not the ZenreTix.SoMail namespace of the same name.
+	using SoMail = ZenreTix.CRM.Mail.SoMail;
+
 	public class EMailEntityImplementation
 	{
 		public const int NumberOfEnvelopesToDownload = 500;
