@@ -74,7 +74,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
             query.RestrictionAnd(S.Or(personInfo.PersonId.UnEqual(0), contactInfo.ContactId.UnEqual(0)));
             var nameFormat = PersonNameFormatter.GetNameFormatStylePreference();
 
-            return query.Records(t => new[] { query.Table.EmailAddress, contactInfo.ContactId, contactInfo.Department, contactInfo.Name, categoryTableInfo.Name, personInfo.Firstname, personInfo.MiddleName, personInfo.Lastname, personContactInfo.ContactId, personContactInfo.Department, personContactInfo.Name, personCategoryTableInfo.Name })
+            return query.Records(t => new FieldInfo[] { query.Table.EmailAddress, contactInfo.ContactId, contactInfo.Department, contactInfo.Name, categoryTableInfo.Name, personInfo.Firstname, personInfo.MiddleName, personInfo.Lastname, personContactInfo.ContactId, personContactInfo.Department, personContactInfo.Name, personCategoryTableInfo.Name })
                 .Select(r => new { r, hasPersonContactId = personContactInfo.ContactId[r] != 0 })
                 .Select(a => new ContactOrPersonFromEmail
                 {
@@ -138,7 +138,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
             query.RestrictionAnd(S.Or(personInfo.PersonId.UnEqual(0), contactInfo.ContactId.UnEqual(0)));
             var nameFormat = PersonNameFormatter.GetNameFormatStylePreference();
 
-            return query.Records(t => new[] { query.Table.UrlAddress, contactInfo.ContactId, contactInfo.Department, contactInfo.Name, categoryInfo.Name, personInfo.Firstname, personInfo.MiddleName, personInfo.Lastname, personContactInfo.ContactId, personContactInfo.Department, personContactInfo.Name, personCategoryTableInfo.Name })
+            return query.Records(t => new FieldInfo[] { query.Table.UrlAddress, contactInfo.ContactId, contactInfo.Department, contactInfo.Name, categoryInfo.Name, personInfo.Firstname, personInfo.MiddleName, personInfo.Lastname, personContactInfo.ContactId, personContactInfo.Department, personContactInfo.Name, personCategoryTableInfo.Name })
                 .Select(r => new { r, hasPersonContactId = personContactInfo.ContactId[r] != 0 })
                 .Select(a => new ContactOrPersonFromEmail
                 {
@@ -164,7 +164,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
             var contactInfo = query.Table;
             FilterStoppedContacts(query, contactInfo);
 
-            return query.Records(t => new[] { contactInfo.ContactId, contactInfo.Department, contactInfo.Name, categoryInfo.Name }).Select(r => new ContactOrPersonFromEmail
+            return query.Records(t => new FieldInfo[] { contactInfo.ContactId, contactInfo.Department, contactInfo.Name, categoryInfo.Name }).Select(r => new ContactOrPersonFromEmail
             {
                 ContactId = contactInfo.ContactId[r],
                 ContactDepartment = contactInfo.Department[r],
@@ -227,7 +227,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
             var nameFormat = PersonNameFormatter.GetNameFormatStylePreference();
 
             return query
-               .Records(t => new[] { t.PersonId, t.Firstname, t.MiddleName, t.Lastname, contactInfo.Name, contactInfo.Department, emailInfo.EmailAddress, categoryTableInfo.Name })
+               .Records(t => new FieldInfo[] { t.PersonId, t.Firstname, t.MiddleName, t.Lastname, contactInfo.Name, contactInfo.Department, emailInfo.EmailAddress, categoryTableInfo.Name })
                .Select(r => new ContactOrPersonFromEmail
                {
                    PersonId = query.Table.PersonId[r],
@@ -266,7 +266,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
             var nameFormat = PersonNameFormatter.GetNameFormatStylePreference();
 
             return query
-               .Records(t => new[] { t.PersonId, t.Firstname, t.MiddleName, t.Lastname, contactInfo.Name, contactInfo.Department, emailInfo.EmailAddress, categoryTableInfo.Name })
+               .Records(t => new FieldInfo[] { t.PersonId, t.Firstname, t.MiddleName, t.Lastname, contactInfo.Name, contactInfo.Department, emailInfo.EmailAddress, categoryTableInfo.Name })
                .Select(r => new ContactOrPersonFromEmail
                {
                    PersonId = query.Table.PersonId[r],
@@ -322,7 +322,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
             }
 
             var nameFormat = PersonNameFormatter.GetNameFormatStylePreference();
-            return query.Records(t => new[] { t.PersonId, t.Firstname, t.MiddleName, t.Lastname, contactInfo.Name, contactInfo.Department, emailInfo.EmailAddress, urlInfo.UrlAddress, categoryTableInfo.Name })
+            return query.Records(t => new FieldInfo[] { t.PersonId, t.Firstname, t.MiddleName, t.Lastname, contactInfo.Name, contactInfo.Department, emailInfo.EmailAddress, urlInfo.UrlAddress, categoryTableInfo.Name })
                 .Select(r => new { r, hasEmail = !string.IsNullOrWhiteSpace(emailInfo.EmailAddress[r]) })
                 .Select(a => new ContactOrPersonFromEmail
                 {
