@@ -1043,7 +1043,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 				throw new ArgumentNullException("mimeMessage");
 			}
 
-			var item = MailParser.GetMailItem(new MemoryStream(Encoding.UTF8.GetBytes(mimeMessage)), "somail");
+			var item = MailParser.GetMailItem(new MemoryStream(System.Text.Encoding.UTF8.GetBytes(mimeMessage)), "somail");
 
 			EMailHelper.ResolveAddresses(item);
 
@@ -3057,7 +3057,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 				if (msg.HasAttachment && mimeExists && attachmentIsBroken)
 				{
 					List<MailAttachment> temp = new List<MailAttachment>();
-					var mime = MimeKit.MimeMessage.Load(new MemoryStream(Encoding.UTF8.GetBytes(msg.Mime ?? "")));
+					var mime = MimeKit.MimeMessage.Load(new MemoryStream(System.Text.Encoding.UTF8.GetBytes(msg.Mime ?? "")));
 					int n = 0;
 					foreach (var attachment in mime.BodyParts)
 					{

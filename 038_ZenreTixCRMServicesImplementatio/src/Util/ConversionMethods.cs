@@ -28,7 +28,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
                     if (sanitize)
                         html = MailSanitizer.Strict.GetSanitizedDocument(html);
 
-                    return Encoding.UTF8.GetBytes(html);
+                    return System.Text.Encoding.UTF8.GetBytes(html);
                 }
             }
             catch (Exception e)
@@ -52,7 +52,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
                     if (sanitize)
                     {
                         var sanitizedHtml = MailSanitizer.Strict.GetSanitizedDocument(htmlstream.ToByteArray());
-                        return Encoding.UTF8.GetBytes(sanitizedHtml);
+                        return System.Text.Encoding.UTF8.GetBytes(sanitizedHtml);
                     }
 
                     return htmlstream.ToByteArray();
@@ -98,7 +98,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
                     result = MailSanitizer.Strict.GetSanitizedBody(result);
                 }
 
-                return Encoding.UTF8.GetBytes(result);
+                return System.Text.Encoding.UTF8.GetBytes(result);
             }
         }
 
