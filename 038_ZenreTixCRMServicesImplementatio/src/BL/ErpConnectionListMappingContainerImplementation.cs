@@ -82,7 +82,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 								case CrmActorType.Person:
 									erpCrmUDefActorType = UDefType.Person;
 									break;
-								case CrmActorType.Company:
+								case CrmActorType.Contact:
 									erpCrmUDefActorType = UDefType.Contact;
 									break;
 								default:
@@ -98,7 +98,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 							if (tableInfo != null && tableInfo.Definition != null)
 							{
 								// Standard CRM fields
-								if (erpCrmActorType == CrmActorType.Company && ContactFieldKeys.GetField(erpCrmFieldKey) != null)
+								if (erpCrmActorType == CrmActorType.Contact && ContactFieldKeys.GetField(erpCrmFieldKey) != null)
 								{
 									crmForeignListName = ContactFieldKeys.GetField(erpCrmFieldKey).DisplayName;
 								}

@@ -64,38 +64,38 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             // AvailableInState as they were.
             if (extAppEntity.OnCentral)
             {
-                row.AvailableInState = row.AvailableInState | AppAvailState.AvailCentralClient;
+                row.AvailableInState = row.AvailableInState | AppAvailState.CentralDb;
             }
-            else if ((row.AvailableInState & AppAvailState.AvailCentralClient) != 0)
+            else if ((row.AvailableInState & AppAvailState.CentralDb) != 0)
             {
-                row.AvailableInState = row.AvailableInState & ~AppAvailState.AvailCentralClient;
+                row.AvailableInState = row.AvailableInState & ~AppAvailState.CentralDb;
             }
 
             if (extAppEntity.OnSatellite)
             {
-                row.AvailableInState = row.AvailableInState | AppAvailState.AvailSatelliteClient;
+                row.AvailableInState = row.AvailableInState | AppAvailState.SatelliteDb;
             }
-            else if ((row.AvailableInState & AppAvailState.AvailSatelliteClient) != 0)
+            else if ((row.AvailableInState & AppAvailState.SatelliteDb) != 0)
             {
-                row.AvailableInState = row.AvailableInState & ~AppAvailState.AvailSatelliteClient;
+                row.AvailableInState = row.AvailableInState & ~AppAvailState.SatelliteDb;
             }
 
             if (extAppEntity.OnTravel)
             {
-                row.AvailableInState = row.AvailableInState | AppAvailState.AvailTravelClient;
+                row.AvailableInState = row.AvailableInState | AppAvailState.TravelDb;
             }
-            else if ((row.AvailableInState & AppAvailState.AvailTravelClient) != 0)
+            else if ((row.AvailableInState & AppAvailState.TravelDb) != 0)
             {
-                row.AvailableInState = row.AvailableInState & ~AppAvailState.AvailTravelClient;
+                row.AvailableInState = row.AvailableInState & ~AppAvailState.TravelDb;
             }
 
             if (extAppEntity.OnSalesMarketingPocket)
             {
-                row.AvailableInState = row.AvailableInState | AppAvailState.AvailSMPocketClient;
+                row.AvailableInState = row.AvailableInState | AppAvailState.SalesMarketingPocket;
             }
-            else if ((row.AvailableInState & AppAvailState.AvailSMPocketClient) != 0)
+            else if ((row.AvailableInState & AppAvailState.SalesMarketingPocket) != 0)
             {
-                row.AvailableInState = row.AvailableInState & ~AppAvailState.AvailSMPocketClient;
+                row.AvailableInState = row.AvailableInState & ~AppAvailState.SalesMarketingPocket;
             }
 
             // The id is only assigned by this save, so it must run before ExtAppId is copied back.
@@ -166,9 +166,9 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             }
             else
             {
-                // NotSet is read as available on every client type, which differs from a row where
+                // Always (no bit set) is read as available on every client type, which differs from a row where
                 // all bits were cleared.
-                if (row.AvailableInState == AppAvailState.NotSet)
+                if (row.AvailableInState == AppAvailState.Always)
                 {
                     extAppEntity.OnCentral = true;
                     extAppEntity.OnSatellite = true;
@@ -177,10 +177,10 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 }
                 else
                 {
-                    extAppEntity.OnCentral = (row.AvailableInState & AppAvailState.AvailCentralClient) != 0;
-                    extAppEntity.OnSatellite = (row.AvailableInState & AppAvailState.AvailSatelliteClient) != 0;
-                    extAppEntity.OnTravel = (row.AvailableInState & AppAvailState.AvailTravelClient) != 0;
-                    extAppEntity.OnSalesMarketingPocket = (row.AvailableInState & AppAvailState.AvailSMPocketClient) != 0;
+                    extAppEntity.OnCentral = (row.AvailableInState & AppAvailState.CentralDb) != 0;
+                    extAppEntity.OnSatellite = (row.AvailableInState & AppAvailState.SatelliteDb) != 0;
+                    extAppEntity.OnTravel = (row.AvailableInState & AppAvailState.TravelDb) != 0;
+                    extAppEntity.OnSalesMarketingPocket = (row.AvailableInState & AppAvailState.SalesMarketingPocket) != 0;
                 }
             }
         }

@@ -126,7 +126,7 @@ namespace ZenreTix.CRM.ArchiveLists
             // none.
             switch (crmActorType)
             {
-                case CrmActorType.Company:
+                case CrmActorType.Contact:
                     link = AppLink.CompanyDetails(recordId);
                     break;
                 case CrmActorType.Person:
