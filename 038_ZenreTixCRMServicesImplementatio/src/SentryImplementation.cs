@@ -5,6 +5,7 @@ namespace ZenreTix.CRM.Services.Implementation
 {
     using System;
     using System.Diagnostics.CodeAnalysis;
+    using System.Linq;
 
     using ZenreTix.CRM.Rows;
     using ZenreTix.Data;
@@ -268,7 +269,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
         public static bool CanCreateAppointmentInAllDiaries()
         {
-            return CanCreateAppointmentInAssociateDiaries(AssociateCache.GetCurrent().GetAssociateIds());
+            return CanCreateAppointmentInAssociateDiaries(AssociateCache.GetCurrent().GetAssociateIds().ToArray());
         }
     }
 }

@@ -17,22 +17,22 @@ namespace ZenreTix.Data
             return (TTo)Enum.ToObject(typeof(TTo), Convert.ToInt64(value));
         }
 
-        public static FieldAccess ConvertToFieldAccess(FieldAccessInfo access)
+        public static FieldAccess ConvertToFieldAccess(this FieldAccessInfo access)
         {
             return MapEnums<FieldAccessInfo, FieldAccess>(access);
         }
 
-        public static FieldAccessInfo ConvertToFieldAccessInfo(FieldAccess access)
+        public static FieldAccessInfo ConvertToFieldAccessInfo(this FieldAccess access)
         {
             return MapEnums<FieldAccess, FieldAccessInfo>(access);
         }
 
-        public static FieldMetadataType ConvertToFieldMetadataType(FieldMetadataTypeInfo fieldType)
+        public static FieldMetadataType ConvertToFieldMetadataType(this FieldMetadataTypeInfo fieldType)
         {
             return MapEnums<FieldMetadataTypeInfo, FieldMetadataType>(fieldType);
         }
 
-        public static FieldMetadataTypeInfo ConvertToFieldMetadataTypeInfo(FieldMetadataType fieldType)
+        public static FieldMetadataTypeInfo ConvertToFieldMetadataTypeInfo(this FieldMetadataType fieldType)
         {
             return MapEnums<FieldMetadataType, FieldMetadataTypeInfo>(fieldType);
         }

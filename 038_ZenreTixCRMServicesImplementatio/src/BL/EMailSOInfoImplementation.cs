@@ -20,7 +20,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 				return null;
 
 			var run = new EMailSOInfo();
-			run.Archived = info.Archived;
+			run.Archived = info.Archived.ToString();
 			run.AppointmentId = info.AppointmentId;
 			run.DocumentId = info.DocumentId;
 			run.SaleId = info.SaleId;

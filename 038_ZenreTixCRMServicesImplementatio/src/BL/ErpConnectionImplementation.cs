@@ -320,7 +320,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 selErpField.JoinRestriction.InnerJoin(tblConnectionActorType.ErpConnectionActorTypeId.Equal(tblErpField.ErpConnectionActorTypeId));
                 selErpField.RestrictionAnd(tblConnectionActorType.ErpConnectionId.Equal(S.Parameter(erpConnectionId)));
                 selErpField.RestrictionAnd(tblConnectionActorType.IsActive.Equal(S.Parameter(1)));
-                selErpField.RestrictionAnd(tblErpField.Access.Equal(S.Parameter(FieldAccess.ReadWrite)));
+                selErpField.RestrictionAnd(tblErpField.Access.Equal(S.Parameter(FieldAccess.Normal)));
                 using (var helper = new QueryExecutionHelper(selErpField))
                 {
                     while (helper.Reader.Read())

@@ -7,6 +7,7 @@ using ZenreTix.Data;
 using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Data;
 using ZenreTix.Data.SQL;
+using ZenreTix.Util;
 
 namespace ZenreTix.CRM.Services.Implementation.BL
 {

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Services;
 using ZenreTix.Data;
@@ -49,7 +50,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
                 conn.Open();
 
                 UserPreferenceTableInfo ui = TablesInfo.GetUserPreferenceTableInfo();
-                Update update = S.NewUpdate();
+                ZenreTix.Data.SQL.Update update = S.NewUpdate();
                 update.SetPrimaryKey(ui.UserpreferenceId);
                 update.SetPrimaryKeyValue(S.Parameter(upr.UserpreferenceId));
 

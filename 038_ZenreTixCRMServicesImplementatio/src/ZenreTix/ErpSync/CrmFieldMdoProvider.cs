@@ -44,7 +44,7 @@ namespace ZenreTix.ErpSync
 			// are upper-cased so they can be matched without regard to case.
 			var candidateFields = FieldKeysBase.GetFields(fieldContext.ActorType)
 				.Where(f => f.FieldType.ConvertToFieldMetadataType() == fieldContext.FieldType ||
-					(fieldContext.FieldType == FieldMetadataType.List && f.FieldType.ConvertToFieldMetadataType() == FieldMetadataType.String))
+					(fieldContext.FieldType == FieldMetadataType.List && f.FieldType.ConvertToFieldMetadataType() == FieldMetadataType.Text))
 				.ToDictionary(f => f.FieldKey.ToUpperInvariant());
 
 			Select select2 = S.NewSelect(ProviderName);

@@ -196,7 +196,7 @@ namespace ZenreTix.ErpSync
 			}
 
 			// A MustSet field is forced mandatory. Other access values leave Mandatory as it was.
-			if (rw.Access == FieldAccess.MustSet)
+			if (rw.Access == FieldAccess.Mandatory)
 			{
 				rw.Mandatory = 1;
 			}
