@@ -16,7 +16,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             // recorded as a web login.
             CS.CsSessionManager.CreateCsSession(
                 remoteIp,
-                ZenreTix.Data.CsLoginOrigin.Web,
+                ZenreTix.Data.CsLoginOrigin.OriginWebPages,
                 out string sessionKey,
                 out int loginId,
                 out int personEjUserId);

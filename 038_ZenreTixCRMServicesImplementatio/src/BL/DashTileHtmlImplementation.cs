@@ -120,7 +120,7 @@ public class DashTileHtmlImplementation
 
         // Non-custom or unknown tiles store no HTML; an empty array signals that nothing was
         // saved.
-        if (tileType != DashTileType.Custom)
+        if (tileType != DashTileType.HTML)
         {
             return new DashTileHtml[0];
         }
