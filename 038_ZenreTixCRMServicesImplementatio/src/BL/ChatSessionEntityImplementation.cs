@@ -200,6 +200,30 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             }
             return res.ToArray();
         }
+        /// <summary>
+        /// The sessions still going on (waiting in the queue or in conversation) in the topics the
+        /// current user is connected to.
+        /// </summary>
+        internal static ChatSessionEntity[] ChatSessionsForUser()
+        {
+            // ChatSessionImplementation gives the user's topics with the topic id in ChatSessionId.
+            int[] topicIds = ChatSessionImplementation.ChatSessionsForUser().Select(t => t.ChatSessionId).ToArray();
+            if (topicIds.Length == 0)
+                return new ChatSessionEntity[] { };
+
+            var search = new ChatSessionRows.CustomSearch();
+            search.Restriction = search.TableInfo.TopicId.In(topicIds)
+                .And(search.TableInfo.Status.In(S.Parameter(ChatSessionStatus.InQueue), S.Parameter(ChatSessionStatus.CustomerLast), S.Parameter(ChatSessionStatus.UserLast)));
+            var rows = ChatSessionRows.GetFromCustomSearch(search);
+
+            List<ChatSessionEntity> res = new List<ChatSessionEntity>();
+            foreach (var row in rows)
+            {
+                res.Add(FromRow(row));
+            }
+            return res.ToArray();
+        }
+
         public static ChatSessionEntity GetFromId(int chatSessionEntityId)
         {
             var res = GetFromIds(chatSessionEntityId);
