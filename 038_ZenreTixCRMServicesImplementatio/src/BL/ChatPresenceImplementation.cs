@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Services;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
@@ -7,6 +10,36 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 {
     internal class ChatPresenceImplementation
     {
+        /// <summary>
+        /// The presence of every user connected to a chat topic: the topics, whether the user is in
+        /// active chat mode, and how many sessions the user is in conversation in.
+        /// </summary>
+        public static ChatPresence[] GetChatPresence()
+        {
+            var topicUsers = ChatTopicUserRows.GetFromCustomSearch(new ChatTopicUserRows.CustomSearch());
+            var result = new List<ChatPresence>();
+            foreach (var userTopics in topicUsers.Cast<ChatTopicUserRow>().GroupBy(r => r.UserId))
+            {
+                EjuserRow user = EjuserRow.GetFromIdxEjuserId(userTopics.Key);
+                if (user.IsNew)
+                    continue;
+
+                var sessions = new ChatSessionRows.CustomSearch();
+                sessions.Restriction = sessions.TableInfo.UserId.Equal(S.Parameter(userTopics.Key))
+                    .And(sessions.TableInfo.Status.In(S.Parameter(ZenreTix.Data.ChatSessionStatus.CustomerLast), S.Parameter(ZenreTix.Data.ChatSessionStatus.UserLast)));
+
+                result.Add(new ChatPresence
+                {
+                    UserId = userTopics.Key,
+                    DisplayName = (user.Firstname + " " + user.Lastname).Trim(),
+                    OngoingChats = ChatSessionRows.GetFromCustomSearch(sessions).Count,
+                    Present = user.ChatStatus == ZenreTix.Data.ChatStatus.Present,
+                    ChatTopics = userTopics.Select(r => r.TopicId).Distinct().ToArray()
+                });
+            }
+            return result.ToArray();
+        }
+
         /// <summary>
         /// Save the chat presence to the DB
         /// </summary>
