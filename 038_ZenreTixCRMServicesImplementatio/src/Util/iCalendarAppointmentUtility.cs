@@ -828,16 +828,16 @@ namespace ZenreTix.CRM.Services.Implementation.Util
                 switch (icalPattern.Frequency)
                 {
                     case FrequencyType.Daily:
-                        appointment.RecurringPattern = ZenreTix.Data.RecurrencePattern.RecurringDay;
+                        appointment.RecurringPattern = ZenreTix.Data.RecurrencePattern.Daily;
                         break;
                     case FrequencyType.Weekly:
-                        appointment.RecurringPattern = ZenreTix.Data.RecurrencePattern.RecurringWeek;
+                        appointment.RecurringPattern = ZenreTix.Data.RecurrencePattern.Weekly;
                         break;
                     case FrequencyType.Monthly:
-                        appointment.RecurringPattern = ZenreTix.Data.RecurrencePattern.RecurringMonth;
+                        appointment.RecurringPattern = ZenreTix.Data.RecurrencePattern.Monthly;
                         break;
                     case FrequencyType.Yearly:
-                        appointment.RecurringPattern = ZenreTix.Data.RecurrencePattern.RecurringYear;
+                        appointment.RecurringPattern = ZenreTix.Data.RecurrencePattern.Yearly;
                         break;
                 }
             }
@@ -878,26 +878,26 @@ namespace ZenreTix.CRM.Services.Implementation.Util
             else if (icalPattern.Count > 0)
             {
                 info.RecurrenceCounter = icalPattern.Count;
-                info.RecurrenceEndType = RecurrenceEndType.NumOfOccurrences;
+                info.RecurrenceEndType = RecurrenceEndType.Counter;
             }
             else
             {
                 // An open-ended rule, with neither UNTIL nor COUNT, is limited to 100 occurrences.
                 info.RecurrenceCounter = 100;
-                info.RecurrenceEndType = RecurrenceEndType.NumOfOccurrences;
+                info.RecurrenceEndType = RecurrenceEndType.Counter;
             }
 
             switch (icalPattern.Frequency)
             {
                 case FrequencyType.Daily:
-                    info.Pattern = ZenreTix.Data.RecurrencePattern.RecurringDay;
+                    info.Pattern = ZenreTix.Data.RecurrencePattern.Daily;
                     info.DayPattern = new Services.RecurrenceDayPattern();
 
-                    info.DayPattern.Pattern = RecurrenceDailyPattern.Daily;
+                    info.DayPattern.Pattern = RecurrenceDailyPattern.EveryCyclicDay;
                     info.DayPattern.Cycle = icalPattern.Interval;
                     break;
                 case FrequencyType.Weekly:
-                    info.Pattern = ZenreTix.Data.RecurrencePattern.RecurringWeek;
+                    info.Pattern = ZenreTix.Data.RecurrencePattern.Weekly;
                     info.WeekPattern = new Services.RecurrenceWeekPattern();
                     info.WeekPattern.Weekdays = iCalendarUtility.GetWeekdays(icalPattern.ByDay);
                     info.WeekPattern.Cycle = icalPattern.Interval;
@@ -905,17 +905,17 @@ namespace ZenreTix.CRM.Services.Implementation.Util
                     break;
                 case FrequencyType.Monthly:
                     info.MonthPattern = new Services.RecurrenceMonthPattern();
-                    info.Pattern = ZenreTix.Data.RecurrencePattern.RecurringMonth;
+                    info.Pattern = ZenreTix.Data.RecurrencePattern.Monthly;
                     info.MonthPattern.Cycle = icalPattern.Interval;
 
                     if (icalPattern.ByMonthDay.Count > 0)
                     {
-                        info.MonthPattern.Pattern = RecurrenceMonthlyPattern.OnDayOfEveryMonth;
+                        info.MonthPattern.Pattern = RecurrenceMonthlyPattern.DayOfMonth;
                         info.MonthPattern.Day = (short)icalPattern.ByMonthDay.FirstOrDefault();
                     }
                     else
                     {
-                        info.MonthPattern.Pattern = RecurrenceMonthlyPattern.WeekdayOnDayOfEveryMonth;
+                        info.MonthPattern.Pattern = RecurrenceMonthlyPattern.WeekdayOfMonth;
                         // BYDAY is turned into weekday flags and reused as both Day and Weekday.
                         info.MonthPattern.Day = (short)iCalendarUtility.GetWeekdays(icalPattern.ByDay);
                         info.MonthPattern.Weekday = (Weekday)info.MonthPattern.Day;
@@ -935,7 +935,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
                     break;
                 case FrequencyType.Yearly:
                     info.YearPattern = new Services.RecurrenceYearPattern();
-                    info.Pattern = ZenreTix.Data.RecurrencePattern.RecurringYear;
+                    info.Pattern = ZenreTix.Data.RecurrencePattern.Yearly;
 
                     // The yearly Cycle field holds the start month, not the interval. For example,
                     // a start on 14 March gives Cycle 3.
@@ -943,7 +943,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
 
                     if (icalPattern.ByDay.Count > 0)
                     {
-                        info.YearPattern.Pattern = RecurrenceYearlyPattern.WeekdayInMonth;
+                        info.YearPattern.Pattern = RecurrenceYearlyPattern.WeekdayOfMonth;
                         info.YearPattern.Weekday = iCalendarUtility.GetWeekdays(icalPattern.ByDay);
                         info.YearPattern.Day = (int)iCalendarUtility.GetWeekdays(icalPattern.ByDay);
 
@@ -958,14 +958,14 @@ namespace ZenreTix.CRM.Services.Implementation.Util
                     }
                     else if (icalPattern.ByMonthDay.Count > 0)
                     {
-                        info.YearPattern.Pattern = RecurrenceYearlyPattern.DayInMonth;
+                        info.YearPattern.Pattern = RecurrenceYearlyPattern.DayOfMonth;
                         info.YearPattern.Day = icalPattern.ByMonthDay.FirstOrDefault();
                     }
                     else
                     {
                         // Without BYDAY or BYMONTHDAY, the yearly date falls on the start day of
                         // the start month.
-                        info.YearPattern.Pattern = RecurrenceYearlyPattern.DayInMonth;
+                        info.YearPattern.Pattern = RecurrenceYearlyPattern.DayOfMonth;
                         info.YearPattern.Day = startDate.Day;
                     }
 
