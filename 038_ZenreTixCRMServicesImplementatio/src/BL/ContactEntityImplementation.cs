@@ -116,8 +116,8 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 LocalizedAddress = ZenreTix.CRM.Services.Implementation.Globalization.AddressLocalizer.ToLocalizedFieldArray(ZenreTix.CRM.Globalization.AddressFormatter.FormatContact(dataContainer.Contact))
             };
 
-            contactEntity.Address.Street = dataContainer.Contact.StreetAddress.ToStructuredCarrier();
-            contactEntity.Address.Postal = dataContainer.Contact.PostalAddress.ToStructuredCarrier();
+            contactEntity.Address.Street = AddressLocalizer.ToStructuredCarrier(dataContainer.Contact.StreetAddress);
+            contactEntity.Address.Postal = AddressLocalizer.ToStructuredCarrier(dataContainer.Contact.PostalAddress);
 
             if (dataContainer.Contact.StreetAddress != null)
             {
@@ -357,12 +357,12 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 {
                     LocalizedAddress = formattedInvoiceAddress,
                     Street = null,
-                    Postal = invoiceAddress.ToStructuredCarrier()
+                    Postal = AddressLocalizer.ToStructuredCarrier(invoiceAddress)
                 },
                 new Address
                 {
                     LocalizedAddress = formattedDeliveryAddress,
-                    Street = deliveryAddress.ToStructuredCarrier(),
+                    Street = AddressLocalizer.ToStructuredCarrier(deliveryAddress),
                     Postal = null
                 }
             };
@@ -508,12 +508,12 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             address.LocalizedAddress = AddressLocalizer.ToLocalizedFieldArray(formattedAddress);
             if (addressType == AddressType.QuoteInvoice)
             {
-                address.Postal = addressRow.ToStructuredCarrier();
+                address.Postal = AddressLocalizer.ToStructuredCarrier(addressRow);
                 address.Postal.Formatted = AddressFormatter.FormatContact(countryId, addressRow, rowValues).ToString();
             }
             else
             {
-                address.Street = addressRow.ToStructuredCarrier();
+                address.Street = AddressLocalizer.ToStructuredCarrier(addressRow);
                 address.Street.Formatted = AddressFormatter.FormatContact(countryId, addressRow, rowValues).ToString(); ;
             }
 
@@ -559,8 +559,8 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             fieldProperty = AddAddressFieldRights(dataContainer, carrier, retVal);
             #endregion
             retVal.LocalizedAddress = AddressLocalizer.ToLocalizedFieldArray(AddressFormatter.FormatContact(dataContainer.Contact));
-            retVal.Street = dataContainer.Contact.StreetAddress.ToStructuredCarrier();
-            retVal.Postal = dataContainer.Contact.PostalAddress.ToStructuredCarrier();
+            retVal.Street = AddressLocalizer.ToStructuredCarrier(dataContainer.Contact.StreetAddress);
+            retVal.Postal = AddressLocalizer.ToStructuredCarrier(dataContainer.Contact.PostalAddress);
 
             // One empty AddressRow is shared for formatting both parts.
             var rowValues = AddressRow.CreateNew();
@@ -884,7 +884,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
         public void Undelete(int contactEntityId)
         {
-            Contact contact = Contact.GetFromIdxContactId(contactEntityId);
+            ZenreTix.CRM.Entities.Contact contact = ZenreTix.CRM.Entities.Contact.GetFromIdxContactId(contactEntityId);
             contact.Undelete();
         }
 
@@ -1277,9 +1277,9 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         /// </summary>
         public class ContactEntityDataContainer : DataContainer<ContactRow>
         {
-            private Contact _contact;
+            private ZenreTix.CRM.Entities.Contact _contact;
 
-            private ContactEntityDataContainer(Contact contact)
+            private ContactEntityDataContainer(ZenreTix.CRM.Entities.Contact contact)
                 : base(contact.Row)
             {
                 _contact = contact;
@@ -1300,7 +1300,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             public static ContactEntityDataContainer GetNewDataContainer(DefaulterStrategy strategy)
             {
-                var contact = Contact.CreateNew();
+                var contact = ZenreTix.CRM.Entities.Contact.CreateNew();
                 contact.SetDefaults(strategy);
                 return new ContactEntityDataContainer(contact);
             }
@@ -1309,10 +1309,10 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             {
                 // Loads by id. For an unknown id the caller sees a new row, which GetFromId checks
                 // through IsNew.
-                return new ContactEntityDataContainer(new Contact.IdxContactId(contactId).ToContact());
+                return new ContactEntityDataContainer(new ZenreTix.CRM.Entities.Contact.IdxContactId(contactId).ToContact());
             }
 
-            public Contact Contact
+            public ZenreTix.CRM.Entities.Contact Contact
             {
                 get
                 {

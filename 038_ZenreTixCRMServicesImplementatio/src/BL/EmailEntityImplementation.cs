@@ -25,6 +25,9 @@ using System.Web;
 
 namespace ZenreTix.CRM.Services.Implementation.BL
 {
+	// The mail class, not the ZenreTix.SoMail namespace of the same name.
+	using SoMail = ZenreTix.CRM.Mail.SoMail;
+
 	public class EMailEntityImplementation
 	{
 		public const int NumberOfEnvelopesToDownload = 500;
@@ -1040,7 +1043,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 				throw new ArgumentNullException("mimeMessage");
 			}
 
-			var item = MailParser.GetMailItem(new MemoryStream(Encoding.UTF8.GetBytes(mimeMessage)), "somail");
+			var item = MailParser.GetMailItem(new MemoryStream(System.Text.Encoding.UTF8.GetBytes(mimeMessage)), "somail");
 
 			EMailHelper.ResolveAddresses(item);
 
@@ -2798,7 +2801,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 						EmailItemTableInfo ei = TablesInfo.GetEmailItemTableInfo();
 						foreach (var toUpdateId in existingTargetedRecordsWithInboxFlags)
 						{
-							Update update = S.NewUpdate();
+							ZenreTix.Data.SQL.Update update = S.NewUpdate();
 							update.SetPrimaryKey(ei.EmailItemId);
 							update.SetPrimaryKeyValue(S.Parameter(toUpdateId));
 							update.FieldValuePairs.Add(ei.Flags, S.Parameter(envelope.Flags));
@@ -3054,7 +3057,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 				if (msg.HasAttachment && mimeExists && attachmentIsBroken)
 				{
 					List<MailAttachment> temp = new List<MailAttachment>();
-					var mime = MimeKit.MimeMessage.Load(new MemoryStream(Encoding.UTF8.GetBytes(msg.Mime ?? "")));
+					var mime = MimeKit.MimeMessage.Load(new MemoryStream(System.Text.Encoding.UTF8.GetBytes(msg.Mime ?? "")));
 					int n = 0;
 					foreach (var attachment in mime.BodyParts)
 					{
