@@ -57,10 +57,10 @@ namespace ZenreTix.CRM.Services
         public virtual string CurrentOperationType { get; set; }
 
         [DataMember]
-        public virtual string Values { get; set; }
+        public virtual string[] Values { get; set; }
 
         [DataMember]
-        public virtual string DisplayValues { get; set; }
+        public virtual string[] DisplayValues { get; set; }
 
         [DataMember]
         public virtual OperationInfo[] OperationInfos { get; set; }

@@ -21,82 +21,82 @@ namespace ZenreTix.CRM.Services
         public virtual string OwnCurrency { get; set; }
 
         [DataMember]
-        public virtual string SoldTotalBaseCurrency { get; set; }
+        public virtual double SoldTotalBaseCurrency { get; set; }
 
         [DataMember]
-        public virtual string Sold { get; set; }
+        public virtual int Sold { get; set; }
 
         [DataMember]
-        public virtual string SoldTotalOwnCurrency { get; set; }
+        public virtual double SoldTotalOwnCurrency { get; set; }
 
         [DataMember]
-        public virtual string Lost { get; set; }
+        public virtual int Lost { get; set; }
 
         [DataMember]
-        public virtual string LostTotalBaseCurrency { get; set; }
+        public virtual double LostTotalBaseCurrency { get; set; }
 
         [DataMember]
-        public virtual string LostTotalOwnCurrency { get; set; }
+        public virtual double LostTotalOwnCurrency { get; set; }
 
         [DataMember]
-        public virtual string Open { get; set; }
+        public virtual int Open { get; set; }
 
         [DataMember]
-        public virtual string OpenTotalBaseCurrency { get; set; }
+        public virtual double OpenTotalBaseCurrency { get; set; }
 
         [DataMember]
-        public virtual string OpenTotalOwnCurrency { get; set; }
+        public virtual double OpenTotalOwnCurrency { get; set; }
 
         [DataMember]
-        public virtual string OpenWeightedBaseCurrency { get; set; }
+        public virtual double OpenWeightedBaseCurrency { get; set; }
 
         [DataMember]
-        public virtual string OpenWeightedOwnCurrency { get; set; }
+        public virtual double OpenWeightedOwnCurrency { get; set; }
 
         [DataMember]
-        public virtual string PreviousOverdue { get; set; }
+        public virtual int PreviousOverdue { get; set; }
 
         [DataMember]
-        public virtual string PreviousOverdueTotalBaseCurrency { get; set; }
+        public virtual double PreviousOverdueTotalBaseCurrency { get; set; }
 
         [DataMember]
-        public virtual string PreviousOverdueTotalOwnCurrency { get; set; }
+        public virtual double PreviousOverdueTotalOwnCurrency { get; set; }
 
         [DataMember]
-        public virtual string PreviousOverdueWeightedBaseCurrency { get; set; }
+        public virtual double PreviousOverdueWeightedBaseCurrency { get; set; }
 
         [DataMember]
-        public virtual string PreviousOverdueWeightedOwnCurrency { get; set; }
+        public virtual double PreviousOverdueWeightedOwnCurrency { get; set; }
 
         [DataMember]
-        public virtual string CurrentOverdue { get; set; }
+        public virtual int CurrentOverdue { get; set; }
 
         [DataMember]
-        public virtual string CurrentOverdueTotalBaseCurrency { get; set; }
+        public virtual double CurrentOverdueTotalBaseCurrency { get; set; }
 
         [DataMember]
-        public virtual string CurrentOverdueTotalOwnCurrency { get; set; }
+        public virtual double CurrentOverdueTotalOwnCurrency { get; set; }
 
         [DataMember]
-        public virtual string CurrentOverdueWeightedBaseCurrency { get; set; }
+        public virtual double CurrentOverdueWeightedBaseCurrency { get; set; }
 
         [DataMember]
-        public virtual string CurrentOverdueWeightedOwnCurrency { get; set; }
+        public virtual double CurrentOverdueWeightedOwnCurrency { get; set; }
 
         [DataMember]
-        public virtual string FutureOpen { get; set; }
+        public virtual int FutureOpen { get; set; }
 
         [DataMember]
-        public virtual string FutureOpenTotalBaseCurrency { get; set; }
+        public virtual double FutureOpenTotalBaseCurrency { get; set; }
 
         [DataMember]
-        public virtual string FutureOpenTotalOwnCurrency { get; set; }
+        public virtual double FutureOpenTotalOwnCurrency { get; set; }
 
         [DataMember]
-        public virtual string FutureOpenWeightedBaseCurrency { get; set; }
+        public virtual double FutureOpenWeightedBaseCurrency { get; set; }
 
         [DataMember]
-        public virtual string FutureOpenWeightedOwnCurrency { get; set; }
+        public virtual double FutureOpenWeightedOwnCurrency { get; set; }
 
         public override string ToString()
         {

@@ -18,6 +18,9 @@ using ZenreTix.Diagnostics;
 
 namespace ZenreTix.CRM.Services.Implementation.BL
 {
+    // The security sentry, not the service carrier of the same name in ZenreTix.CRM.Services.
+    using Sentry = ZenreTix.CRM.Security.Sentry;
+
     /// <summary>
     /// Implements the business logic for contacts from History table
     /// </summary>

@@ -16,6 +16,9 @@ using ZenreTix.Util;
 
 namespace ZenreTix.CRM.Services.Implementation.BL
 {
+    // The security sentry, not the service carrier of the same name in ZenreTix.CRM.Services.
+    using Sentry = ZenreTix.CRM.Security.Sentry;
+
     public class HistoryListImplementation
 	{
         //GetHistories and GetHistoriesByName by passes the object model, since there is not the object that we can call this method from.

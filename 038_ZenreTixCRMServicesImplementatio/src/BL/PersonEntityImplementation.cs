@@ -32,6 +32,9 @@ using CarrierUtility = ZenreTix.CRM.Services.Implementation.Util.CarrierUtility;
 
 namespace ZenreTix.CRM.Services.Implementation.BL
 {
+    // The entity, not the service carrier of the same name in ZenreTix.CRM.Services.
+    using Person = ZenreTix.CRM.Entities.Person;
+
     public class PersonEntityImplementation : EntityImplementation<PersonEntity>
     {
         public override PersonEntity CreateDefault()
@@ -1474,7 +1477,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             var sortfield = "appointment.activeDate DESC";
 
             ArchiveAgent arch = new ArchiveAgent();
-            List<ArchiveListItem> list =
+            ArchiveListItem[] list =
                   arch.GetArchiveListByColumns2("dynamic",
                       "appointment.appointment_id, appointment.document_id, appointment:document_id.header, appointment.status, appointment.activeDate, appointment.registered, appointment.text_id.text",
                       sortfield, "appointment.person_id = " + personId + " and appointment.type = 4", "appointment", 0, limit);
@@ -1500,7 +1503,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             var sortfield = "appointment.activeDate DESC";
             ArchiveAgent arch = new ArchiveAgent();
 
-            List<ArchiveListItem> list =
+            ArchiveListItem[] list =
                 arch.GetArchiveListByColumns2("dynamic",
                     "appointment.appointment_id, appointment.status, appointment.activeDate, appointment.registered, appointment.text_id.text",
                     sortfield, "appointment.person_id = " + personId + " and appointment.type = 1", "appointment", 0, limit);
@@ -1525,7 +1528,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             var sortfield = "sale.saledate DESC";
 
             ArchiveAgent arch = new ArchiveAgent();
-            List<ArchiveListItem> list =
+            ArchiveListItem[] list =
                 arch.GetArchiveListByColumns2("dynamic",
                     "sale.id, sale.amount, sale.heading, sale.saledate, sale.probability, sale.status, sale.done, sale.registered, sale.currency_id, sale:currency_id.name ",
                     sortfield, "sale.person_id = " + personId, "sale", 0, limit);
@@ -1554,7 +1557,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             var sortfield = "ticket.created_at DESC";
 
             ArchiveAgent arch = new ArchiveAgent();
-            List<ArchiveListItem> list =
+            ArchiveListItem[] list =
                 arch.GetArchiveListByColumns2("dynamic",
                     "ticket.id, ticket.title, ticket.status, ticket.created_at",
                     sortfield, "ticket.status ne 4 and ticket.status ne 5 and ticket.cust_id = " + personId, "ticket", 0, limit);
@@ -1576,7 +1579,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         {
             const string chatSortfield = "chat_session.when_requested DESC";
             ArchiveAgent arch = new ArchiveAgent();
-            List<ArchiveListItem> list =
+            ArchiveListItem[] list =
                 arch.GetArchiveListByColumns2("dynamic",
                     "chat_session.id, chat_session.when_requested, chat_session.when_ended, chat_session.first_message, chat_session.last_message, chat_session.name, chat_session.company_name",
                     chatSortfield, "chat_session.customer_id = " + personId, "chat_session", 0, limit);
@@ -2086,7 +2089,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             foreach (var e in emails)
             {
-                Update update = S.NewUpdate("PersonEntity.RegisterBounce.Update");
+                ZenreTix.Data.SQL.Update update = S.NewUpdate("PersonEntity.RegisterBounce.Update");
                 // Once the stored count reaches 30000 it is no longer raised, because the column
                 // is read back as Int16. The last-bounce fields are still updated.
                 if (e.Item2 < 30000)

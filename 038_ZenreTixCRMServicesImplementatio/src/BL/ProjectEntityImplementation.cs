@@ -19,6 +19,9 @@ using CarrierUtility = ZenreTix.CRM.Services.Implementation.Util.CarrierUtility;
 
 namespace ZenreTix.CRM.Services.Implementation.BL
 {
+    // The entity, not the service carrier of the same name in ZenreTix.CRM.Services.
+    using Project = ZenreTix.CRM.Entities.Project;
+
     /// <summary>
     /// Contains core ProjectEntity operations.
     /// </summary>

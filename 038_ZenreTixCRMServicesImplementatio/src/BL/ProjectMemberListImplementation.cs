@@ -133,7 +133,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                         continue;
                     }
 
-                    Update memberUpdate = S.NewUpdate("projectMemberUpdate");
+                    ZenreTix.Data.SQL.Update memberUpdate = S.NewUpdate("projectMemberUpdate");
                     memberUpdate.SetPrimaryKey(memberTable.ProjectmemberId);
                     memberUpdate.SetPrimaryKeyValue(S.Parameter(memberId));
                     memberUpdate.FieldValuePairs.Add(memberTable.Updated, S.Parameter(now));
@@ -148,7 +148,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                     // trimmedComment.
                     if (hasComment && textId != 0)
                     {
-                        Update textUpdate = S.NewUpdate("projectMemberTextUpdate");
+                        ZenreTix.Data.SQL.Update textUpdate = S.NewUpdate("projectMemberTextUpdate");
                         textUpdate.SetPrimaryKey(textTable.TextId);
                         textUpdate.SetPrimaryKeyValue(S.Parameter(textId));
                         textUpdate.FieldValuePairs.Add(textTable.Text, S.Parameter(comment));
@@ -195,7 +195,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                     textInsert.FieldValuePairs.Add(textTable.Type, S.Parameter(TextType.ProjectMember));
                     batch.Add(textInsert);
 
-                    Update memberUpdate = S.NewUpdate("projectMemberUpdateInsertText");
+                    ZenreTix.Data.SQL.Update memberUpdate = S.NewUpdate("projectMemberUpdateInsertText");
                     memberUpdate.SetPrimaryKey(memberTable.ProjectmemberId);
                     memberUpdate.SetPrimaryKeyValue(S.Parameter(memberId));
                     // Applies the role only when one was given; otherwise this member keeps its

@@ -107,7 +107,7 @@ public class SmsConfigImplementation
 
     private static PrivateSave GetUpdate(RegistryTableInfo ti, Int32 registryId, string registryName, string registryValue, Int32 primaryKey)
     {
-        Update update = S.NewUpdate("Update SmsConfig");
+        ZenreTix.Data.SQL.Update update = S.NewUpdate("Update SmsConfig");
         update.SetPrimaryKey(ti.RegistryId);
         // Only the row's own primary key is matched. RegId and Name are rewritten with the same
         // values so the row stays consistent.

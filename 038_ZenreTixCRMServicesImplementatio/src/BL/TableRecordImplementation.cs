@@ -158,7 +158,7 @@ internal class TableRecordImplementation
             throw new UnauthorizedAccessException("You do not have access to the table, or it does not exist");
         }
 
-        Update sqlQuery = S.NewUpdate("TableRecord.UpdateRow");
+        ZenreTix.Data.SQL.Update sqlQuery = S.NewUpdate("TableRecord.UpdateRow");
         sqlQuery.SetPrimaryKey(tableInfo.PrimaryKeyField);
         sqlQuery.SetPrimaryKeyValue(S.Parameter(primaryKey));
 

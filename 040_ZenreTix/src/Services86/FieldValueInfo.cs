@@ -77,12 +77,12 @@ namespace ZenreTix.Services86
         }
 
         [DataMember(Order=24)]
-        public string Values {
+        public string[] Values {
             get; set;
         }
 
         [DataMember(Order=25)]
-        public string DisplayValues {
+        public string[] DisplayValues {
             get; set;
         }
 

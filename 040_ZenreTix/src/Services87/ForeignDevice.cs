@@ -32,12 +32,12 @@ namespace ZenreTix.Services87
         }
 
         [DataMember(Order=15)]
-        public int CreatedBy {
+        public string CreatedBy {
             get; set;
         }
 
         [DataMember(Order=16)]
-        public int UpdatedBy {
+        public string UpdatedBy {
             get; set;
         }
 

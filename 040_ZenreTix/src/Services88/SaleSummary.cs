@@ -17,132 +17,132 @@ namespace ZenreTix.Services88
         }
 
         [DataMember(Order=12)]
-        public string SoldTotalBaseCurrency {
+        public double SoldTotalBaseCurrency {
             get; set;
         }
 
         [DataMember(Order=13)]
-        public string Sold {
+        public int Sold {
             get; set;
         }
 
         [DataMember(Order=14)]
-        public string SoldTotalOwnCurrency {
+        public double SoldTotalOwnCurrency {
             get; set;
         }
 
         [DataMember(Order=15)]
-        public string Lost {
+        public int Lost {
             get; set;
         }
 
         [DataMember(Order=16)]
-        public string LostTotalBaseCurrency {
+        public double LostTotalBaseCurrency {
             get; set;
         }
 
         [DataMember(Order=17)]
-        public string LostTotalOwnCurrency {
+        public double LostTotalOwnCurrency {
             get; set;
         }
 
         [DataMember(Order=18)]
-        public string Open {
+        public int Open {
             get; set;
         }
 
         [DataMember(Order=19)]
-        public string OpenTotalBaseCurrency {
+        public double OpenTotalBaseCurrency {
             get; set;
         }
 
         [DataMember(Order=20)]
-        public string OpenTotalOwnCurrency {
+        public double OpenTotalOwnCurrency {
             get; set;
         }
 
         [DataMember(Order=21)]
-        public string OpenWeightedBaseCurrency {
+        public double OpenWeightedBaseCurrency {
             get; set;
         }
 
         [DataMember(Order=22)]
-        public string OpenWeightedOwnCurrency {
+        public double OpenWeightedOwnCurrency {
             get; set;
         }
 
         [DataMember(Order=23)]
-        public string PreviousOverdue {
+        public int PreviousOverdue {
             get; set;
         }
 
         [DataMember(Order=24)]
-        public string PreviousOverdueTotalBaseCurrency {
+        public double PreviousOverdueTotalBaseCurrency {
             get; set;
         }
 
         [DataMember(Order=25)]
-        public string PreviousOverdueTotalOwnCurrency {
+        public double PreviousOverdueTotalOwnCurrency {
             get; set;
         }
 
         [DataMember(Order=26)]
-        public string PreviousOverdueWeightedBaseCurrency {
+        public double PreviousOverdueWeightedBaseCurrency {
             get; set;
         }
 
         [DataMember(Order=27)]
-        public string PreviousOverdueWeightedOwnCurrency {
+        public double PreviousOverdueWeightedOwnCurrency {
             get; set;
         }
 
         [DataMember(Order=28)]
-        public string CurrentOverdue {
+        public int CurrentOverdue {
             get; set;
         }
 
         [DataMember(Order=29)]
-        public string CurrentOverdueTotalBaseCurrency {
+        public double CurrentOverdueTotalBaseCurrency {
             get; set;
         }
 
         [DataMember(Order=30)]
-        public string CurrentOverdueTotalOwnCurrency {
+        public double CurrentOverdueTotalOwnCurrency {
             get; set;
         }
 
         [DataMember(Order=31)]
-        public string CurrentOverdueWeightedBaseCurrency {
+        public double CurrentOverdueWeightedBaseCurrency {
             get; set;
         }
 
         [DataMember(Order=32)]
-        public string CurrentOverdueWeightedOwnCurrency {
+        public double CurrentOverdueWeightedOwnCurrency {
             get; set;
         }
 
         [DataMember(Order=33)]
-        public string FutureOpen {
+        public int FutureOpen {
             get; set;
         }
 
         [DataMember(Order=34)]
-        public string FutureOpenTotalBaseCurrency {
+        public double FutureOpenTotalBaseCurrency {
             get; set;
         }
 
         [DataMember(Order=35)]
-        public string FutureOpenTotalOwnCurrency {
+        public double FutureOpenTotalOwnCurrency {
             get; set;
         }
 
         [DataMember(Order=36)]
-        public string FutureOpenWeightedBaseCurrency {
+        public double FutureOpenWeightedBaseCurrency {
             get; set;
         }
 
         [DataMember(Order=37)]
-        public string FutureOpenWeightedOwnCurrency {
+        public double FutureOpenWeightedOwnCurrency {
             get; set;
         }
     }
