@@ -14,5 +14,13 @@ namespace ZenreTix.Data
         TravelDb = (1 << 2),
         SalesMarketingWeb = (1 << 3),
         SalesMarketingPocket = (1 << 4),
+
+        /// <summary>
+        /// The names the web panels give the states: Unknown is no flag set, the others the database kinds.
+        /// </summary>
+        Unknown = Always,
+        Central = CentralDb,
+        Satellite = SatelliteDb,
+        Travel = TravelDb,
     }
 }

@@ -40,6 +40,12 @@ namespace ZenreTix.Data
 		[EnumMember]
 		Password,
 		[EnumMember]
-		MultiLineText
+		MultiLineText,
+
+		/// <summary>
+		/// The names the preference descriptions give the unset type and the table reference.
+		/// </summary>
+		Undefined = Unknown,
+		SysTableReference = ListTableRef
 	}
 }

@@ -21,6 +21,11 @@ namespace ZenreTix.Data
 		[EnumMember]
 		Individual = 5,
 		[EnumMember]
-		PC = 6
+		PC = 6,
+
+		/// <summary>
+		/// The level of one user's own preferences.
+		/// </summary>
+		User = Individual
 	}
 }

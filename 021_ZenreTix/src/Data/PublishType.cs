@@ -11,6 +11,12 @@ namespace ZenreTix.Data
 		[EnumMember]
 		Undefined = 0,
 		[EnumMember]
-		External = 1
+		External = 1,
+
+		/// <summary>
+		/// The names the project events give the types.
+		/// </summary>
+		None = Undefined,
+		Public = External
 	}
 }

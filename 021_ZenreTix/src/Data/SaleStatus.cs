@@ -24,6 +24,11 @@ namespace ZenreTix.Data
         /// SaintAll sits far above the real statuses, so loops over 1 to 4 leave it out.
         /// </summary>
         [EnumMember]
-        SaintAll = 1000
+        SaintAll = 1000,
+
+        /// <summary>
+        /// The name the quote buttons give a sold sale.
+        /// </summary>
+        Won = Sold
     }
 }

@@ -15,6 +15,12 @@ namespace ZenreTix.Data
         [EnumMember]
         Dynamic = 1,
         [EnumMember]
-        Combined =2
+        Combined =2,
+
+        /// <summary>
+        /// The names the selection entity gives the criteria-based and combined kinds.
+        /// </summary>
+        Conditional = Dynamic,
+        Complex = Combined
     }
 }

@@ -22,5 +22,14 @@ namespace ZenreTix.Data
         List = 7,
         [System.Runtime.Serialization.EnumMemberAttribute()]
         Decimal = 8,
+
+        /// <summary>
+        /// The control names the user-defined field info gives the types.
+        /// </summary>
+        SoNumber = Number,
+        SoString = ShortText,
+        SoTextBox = LongText,
+        SoBoolean = Checkbox,
+        SoList = List,
     }
 }
