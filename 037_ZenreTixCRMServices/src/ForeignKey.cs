@@ -30,10 +30,10 @@ namespace ZenreTix.CRM.Services
         public virtual DateTime UpdatedDate { get; set; }
 
         [DataMember]
-        public virtual string UpdatedBy { get; set; }
+        public virtual int UpdatedBy { get; set; }
 
         [DataMember]
-        public virtual string CreatedBy { get; set; }
+        public virtual int CreatedBy { get; set; }
 
         [DataMember]
         public virtual string TableName { get; set; }

@@ -32,12 +32,12 @@ namespace ZenreTix.Services88
         }
 
         [DataMember(Order=15)]
-        public string CreatedBy {
+        public int CreatedBy {
             get; set;
         }
 
         [DataMember(Order=16)]
-        public string UpdatedBy {
+        public int UpdatedBy {
             get; set;
         }
 
