@@ -39,6 +39,9 @@ using System.Xml.Serialization;
 
 namespace ZenreTix.CRM.Services.Implementation.BL
 {
+    // The carrier helpers of this part, not the MDO list helpers in ZenreTix.Data.
+    using CarrierUtility = ZenreTix.CRM.Services.Implementation.Util.CarrierUtility;
+
     /// <summary>
     /// Service implementation for selection entities. It maps SelectionEntity carriers to and from
     /// SelectionEntityDataContainer under field rights, manages static, conditional (dynamic) and
