@@ -15,56 +15,56 @@ namespace ZenreTix.CRM.ArchiveLists
 
         // Columns that might need to be initialized or continually changed by inherited classes
         protected ArchiveColumnInfo _colCompleted = new ArchiveColumnInfo("completed", "[SR_ACTIVITYARCHIVE_ISDONE]",
-            "[SR_ACTIVITYARCHIVE_ISDONE_TOOLTIP]", "checkbox", dynamicLocal: true, isSortable: true, width: "4c", format: "bool");
+            "[SR_ACTIVITYARCHIVE_ISDONE_TOOLTIP]", "checkbox", fIsVisible: true, fIsSearchable: true, width: "4c", restrictionType: "bool");
         protected ArchiveColumnInfo _colIcon = new ArchiveColumnInfo("icon", "[SR_ACTIVITYARCHIVE_CATEGORY]",
-            "[SR_ACTIVITYARCHIVE_CATEGORY_TOOLTIP]", "icon", dynamicLocal: true, isSortable: true, width: "3c",
-            format: "string");
+            "[SR_ACTIVITYARCHIVE_CATEGORY_TOOLTIP]", "icon", fIsVisible: true, fIsSearchable: true, width: "3c",
+            restrictionType: "string");
 
         protected ArchiveColumnInfo _colDate = new ArchiveColumnInfo("date", "[SR_ACTIVITYARCHIVE_STARTDATE]",
-            "[SR_ACTIVITYARCHIVE_STARTDATE_TOOLTIP]", "date", dynamicLocal: true, isSortable: true, width: "10c",
-            format: "date");
+            "[SR_ACTIVITYARCHIVE_STARTDATE_TOOLTIP]", "date", fIsVisible: true, fIsSearchable: true, width: "10c",
+            restrictionType: "date");
 
-        protected ArchiveColumnInfo _colTime = new ArchiveColumnInfo("time", "[SR_INVITE_TIME]", "[SR_INVITE_TIME]", "time", isSortable: false, width: "5c");
+        protected ArchiveColumnInfo _colTime = new ArchiveColumnInfo("time", "[SR_INVITE_TIME]", "[SR_INVITE_TIME]", "time", canOrderBy: false, isVisible: true, width: "5c");
 
         protected ArchiveColumnInfo _colType = new ArchiveColumnInfo("type", "[SR_ACTIVITYARCHIVE_TYPE]",
-            "[SR_ACTIVITYARCHIVE_TYPE_TOOLTIP]", "string", dynamicLocal: true, isSortable: true, width: "10%",
-            format: "listAny", idOrHint: "!!ListMissing!!");
+            "[SR_ACTIVITYARCHIVE_TYPE_TOOLTIP]", "string", isVisible: true, canOrderBy: true, width: "10%",
+            restrictionType: "listAny", restrictionListName: "!!ListMissing!!");
         protected ArchiveColumnInfo _colRecordType = new ArchiveColumnInfo("recordType", "[SR_ACTIVITYARCHIVE_RECORDTYPE]",
-            "[SR_ACTIVITYARCHIVE_RECORDTYPE_TOOLTIP]", "string", dynamicLocal: true, isSortable: true, width: "10%",
-            format: "string");
+            "[SR_ACTIVITYARCHIVE_RECORDTYPE_TOOLTIP]", "string", fIsVisible: true, fIsSearchable: true, width: "10%",
+            restrictionType: "string");
 
         protected ArchiveColumnInfo cmb = new ArchiveColumnInfo("text", "[SR_ACTIVITYARCHIVE_DESCRIPTION]",
-            "[SR_ACTIVITYARCHIVE_DESCRIPTION_TOOLTIP]", "string", dynamicLocal: true, isSortable: true, width: "60%",
-            format: "positiveString");
+            "[SR_ACTIVITYARCHIVE_DESCRIPTION_TOOLTIP]", "string", fIsVisible: true, fIsSearchable: true, width: "60%",
+            restrictionType: "positiveString");
 
         protected ArchiveColumnInfo _colAssociateId = new ArchiveColumnInfo("associateId", "[SR_ACTIVITYARCHIVE_ASSOCIATEID]",
-            "[SR_ACTIVITYARCHIVE_ASSOCIATEID_TOOLTIP]", "string", dynamicLocal: true, isSortable: true, width: "10%",
-            format: "associate");
+            "[SR_ACTIVITYARCHIVE_ASSOCIATEID_TOOLTIP]", "string", fIsVisible: true, fIsSearchable: true, width: "10%",
+            restrictionType: "associate");
 
         protected ArchiveColumnInfo _colContactId = new ArchiveColumnInfo("contactId", "[SR_CONTACT_ID]",
-            "[SR_CONTACT_ID_TOOLTIP]", "int", dynamicLocal: true, isSortable: true, width: "8c", format: "listAny",
-            idOrHint: "contact_new");
+            "[SR_CONTACT_ID_TOOLTIP]", "int", isVisible: true, canOrderBy: true, width: "8c", restrictionType: "listAny",
+            restrictionListName: "contact_new");
 
         protected ArchiveColumnInfo _colPersonId = new ArchiveColumnInfo("personId", "[SR_PERSON_ID]",
-            "[SR_PERSON_ID_TOOLTIP]", "int", dynamicLocal: true, isSortable: true, width: "8c", format: "listAny",
-            idOrHint: "person");
+            "[SR_PERSON_ID_TOOLTIP]", "int", isVisible: true, canOrderBy: true, width: "8c", restrictionType: "listAny",
+            restrictionListName: "person");
 
         protected ArchiveColumnInfo _colProjectId = new ArchiveColumnInfo("projectId", "[SR_PROJECT_ID]",
-            "[SR_PROJECT_ID_TOOLTIP]", "int", dynamicLocal: true, isSortable: true, width: "8c", format: "listAny",
-            idOrHint: "project_new");
+            "[SR_PROJECT_ID_TOOLTIP]", "int", isVisible: true, canOrderBy: true, width: "8c", restrictionType: "listAny",
+            restrictionListName: "project_new");
 
         protected ArchiveColumnInfo _colSaleId = new ArchiveColumnInfo("saleId", "[SR_SALE_ID]", "[SR_SALE_ID_TOOLTIP]",
-            "int", dynamicLocal: true, isSortable: true, width: "8c", format: "int");
+            "int", fIsVisible: true, fIsSearchable: true, width: "8c", restrictionType: "int");
 
         protected ArchiveColumnInfo _colUserGroup = new ArchiveColumnInfo("userGroup", "[SR_FT_USERGROUP]",
-            "[SR_USERGROUP_TOOLTIP]", "string", dynamicLocal: true, isSortable: true, width: "10%", format: "userGroup",
-            idOrHint: "UserGroup");
+            "[SR_USERGROUP_TOOLTIP]", "string", isVisible: true, canOrderBy: true, width: "10%", restrictionType: "userGroup",
+            restrictionListName: "UserGroup");
 
         /// <summary>
         /// The who column gets no value of its own from the reader. PopulateRowFromReader composes
         /// it from nameDepartment and fullName, so sorting is off.
         /// </summary>
-        protected ArchiveColumnInfo _colWho = new ArchiveColumnInfo("who", "[SR_WHO]", "[SR_WHO_TOOLTIP]", "string", dynamicLocal: true, isSortable: false, width: "10%");
+        protected ArchiveColumnInfo _colWho = new ArchiveColumnInfo("who", "[SR_WHO]", "[SR_WHO_TOOLTIP]", "string", isVisible: true, canOrderBy: false, width: "10%");
 
         protected ArchiveColumnInfo _colUpdatedBy = ArchiveColumnInfo.UpdatedByColumn();
         protected ArchiveColumnInfo _colUpdatedByFullName =

@@ -286,7 +286,7 @@ namespace ZenreTix.CRM.ArchiveLists
 
                 // Udef availability is part of the key because the columns differ with it; example
                 // "ContactArchiveProvider.SQLsale:True".
-                string cacheKey = providerName + context + ":" + Convert.ToString(SoContext.IsUdefAvailable);
+                string cacheKey = providerName + context + ":" + Convert.ToString(SoContextHelper.IsUdefAvailable);
                 KeyValuePair<List<ArchiveColumnInfo>, List<ArchiveRowTypeInfo>> result;
 
                 if (!_entityColumnCache.TryGetValue(cacheKey, out result))

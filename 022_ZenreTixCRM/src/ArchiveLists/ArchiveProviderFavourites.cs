@@ -265,9 +265,9 @@ namespace ZenreTix.CRM.ArchiveLists
     {
         SaleTableInfo _ourSaleTable = TablesInfo.GetSaleTableInfo(); // A pointer to the "sale table"
 
-        protected ArchiveColumnInfo _colItemIcon = new ArchiveColumnInfo(FavouritesProvider.ColumnEntityIcon, "[SR_FAVOURITE_ITEMICON]", "[SR_FAVOURITE_ITEMICON]", ArchiveColumnDisplayType.Icon, true, true, "3c");
-        protected ArchiveColumnInfo _colFavouriteAssociateId = new ArchiveColumnInfo("favouriteAssociateId", "[SR_ACTIVITYARCHIVE_ASSOCIATEID]", "[SR_ACTIVITYARCHIVE_ASSOCIATEID_TOOLTIP]", ArchiveColumnDataType.String, true, true, "10%", "associate");
-        protected ArchiveColumnInfo _colText = new ArchiveColumnInfo("text", "[SR_SINGULAR_FAVOURITE]", "[SR_ACTIVITYARCHIVE_DESCRIPTION_TOOLTIP]", ArchiveColumnDataType.String, true, true, "60%", "positiveString");
+        protected ArchiveColumnInfo _colItemIcon = new ArchiveColumnInfo(FavouritesProvider.ColumnEntityIcon, "[SR_FAVOURITE_ITEMICON]", "[SR_FAVOURITE_ITEMICON]", Constants.DisplayTypes.Icon, true, true, "3c");
+        protected ArchiveColumnInfo _colFavouriteAssociateId = new ArchiveColumnInfo("favouriteAssociateId", "[SR_ACTIVITYARCHIVE_ASSOCIATEID]", "[SR_ACTIVITYARCHIVE_ASSOCIATEID_TOOLTIP]", Constants.DisplayTypes.String, true, true, "10%", "associate");
+        protected ArchiveColumnInfo _colText = new ArchiveColumnInfo("text", "[SR_SINGULAR_FAVOURITE]", "[SR_ACTIVITYARCHIVE_DESCRIPTION_TOOLTIP]", Constants.DisplayTypes.String, true, true, "60%", "positiveString");
 
         public FavouriteSaleExtender()
         {
@@ -322,10 +322,10 @@ namespace ZenreTix.CRM.ArchiveLists
     {
         ContactTableInfo _ourContactTable = TablesInfo.GetContactTableInfo(); // A pointer to the "contact table"
 
-        protected ArchiveColumnInfo _colEntityIcon = new ArchiveColumnInfo(FavouritesProvider.ColumnEntityIcon, "[SR_FAVOURITE_ITEMICON]", "[SR_FAVOURITE_ITEMICON]", ArchiveColumnDisplayType.Icon, true, true, "3c");
-        protected ArchiveColumnInfo _colIcon = new ArchiveColumnInfo("icon", "[SR_ACTIVITYARCHIVE_CATEGORY]", "[SR_ACTIVITYARCHIVE_CATEGORY_TOOLTIP]", ArchiveColumnDisplayType.Icon, true, true, "3c");
-        protected ArchiveColumnInfo _colText = new ArchiveColumnInfo("text", "[SR_SINGULAR_FAVOURITE]", "[SR_ACTIVITYARCHIVE_DESCRIPTION_TOOLTIP]", ArchiveColumnDataType.String, true, true, "60%", "positiveString");
-        protected ArchiveColumnInfo _colFavouriteAssociateId = new ArchiveColumnInfo("favouriteAssociateId", "[SR_ACTIVITYARCHIVE_ASSOCIATEID]", "[SR_ACTIVITYARCHIVE_ASSOCIATEID_TOOLTIP]", ArchiveColumnDataType.String, true, true, "10%", "associate");
+        protected ArchiveColumnInfo _colEntityIcon = new ArchiveColumnInfo(FavouritesProvider.ColumnEntityIcon, "[SR_FAVOURITE_ITEMICON]", "[SR_FAVOURITE_ITEMICON]", Constants.DisplayTypes.Icon, true, true, "3c");
+        protected ArchiveColumnInfo _colIcon = new ArchiveColumnInfo("icon", "[SR_ACTIVITYARCHIVE_CATEGORY]", "[SR_ACTIVITYARCHIVE_CATEGORY_TOOLTIP]", Constants.DisplayTypes.Icon, true, true, "3c");
+        protected ArchiveColumnInfo _colText = new ArchiveColumnInfo("text", "[SR_SINGULAR_FAVOURITE]", "[SR_ACTIVITYARCHIVE_DESCRIPTION_TOOLTIP]", Constants.DisplayTypes.String, true, true, "60%", "positiveString");
+        protected ArchiveColumnInfo _colFavouriteAssociateId = new ArchiveColumnInfo("favouriteAssociateId", "[SR_ACTIVITYARCHIVE_ASSOCIATEID]", "[SR_ACTIVITYARCHIVE_ASSOCIATEID_TOOLTIP]", Constants.DisplayTypes.String, true, true, "10%", "associate");
 
         public FavouriteContactExtender()
         {
@@ -398,10 +398,10 @@ namespace ZenreTix.CRM.ArchiveLists
 
         public const string ColPersonId = "personId";
 
-        protected ArchiveColumnInfo _colEntityIcon = new ArchiveColumnInfo(FavouritesProvider.ColumnEntityIcon, "[SR_FAVOURITE_ITEMICON]", "[SR_FAVOURITE_ITEMICON]", ArchiveColumnDisplayType.Icon, true, true, "3c");
-        protected ArchiveColumnInfo _colIcon = new ArchiveColumnInfo("icon", "[SR_ACTIVITYARCHIVE_CATEGORY]", "[SR_ACTIVITYARCHIVE_CATEGORY_TOOLTIP]", ArchiveColumnDisplayType.Icon, true, true, "3c");
-        protected ArchiveColumnInfo _colText = new ArchiveColumnInfo("text", "[SR_SINGULAR_FAVOURITE]", "[SR_ACTIVITYARCHIVE_DESCRIPTION_TOOLTIP]", ArchiveColumnDataType.String, true, true, "60%", "positiveString");
-        protected ArchiveColumnInfo _colFavouriteAssociateId = new ArchiveColumnInfo("favouriteAssociateId", "[SR_ACTIVITYARCHIVE_ASSOCIATEID]", "[SR_ACTIVITYARCHIVE_ASSOCIATEID_TOOLTIP]", ArchiveColumnDataType.String, true, true, "10%", "associate");
+        protected ArchiveColumnInfo _colEntityIcon = new ArchiveColumnInfo(FavouritesProvider.ColumnEntityIcon, "[SR_FAVOURITE_ITEMICON]", "[SR_FAVOURITE_ITEMICON]", Constants.DisplayTypes.Icon, true, true, "3c");
+        protected ArchiveColumnInfo _colIcon = new ArchiveColumnInfo("icon", "[SR_ACTIVITYARCHIVE_CATEGORY]", "[SR_ACTIVITYARCHIVE_CATEGORY_TOOLTIP]", Constants.DisplayTypes.Icon, true, true, "3c");
+        protected ArchiveColumnInfo _colText = new ArchiveColumnInfo("text", "[SR_SINGULAR_FAVOURITE]", "[SR_ACTIVITYARCHIVE_DESCRIPTION_TOOLTIP]", Constants.DisplayTypes.String, true, true, "60%", "positiveString");
+        protected ArchiveColumnInfo _colFavouriteAssociateId = new ArchiveColumnInfo("favouriteAssociateId", "[SR_ACTIVITYARCHIVE_ASSOCIATEID]", "[SR_ACTIVITYARCHIVE_ASSOCIATEID_TOOLTIP]", Constants.DisplayTypes.String, true, true, "10%", "associate");
 
         public FavouritePersonExtender()
         {
@@ -472,9 +472,9 @@ namespace ZenreTix.CRM.ArchiveLists
     {
         ProjectTableInfo _ourProjectTable = TablesInfo.GetProjectTableInfo(); // A pointer to the "project table"
 
-        protected ArchiveColumnInfo _colItemIcon = new ArchiveColumnInfo(FavouritesProvider.ColumnEntityIcon, "[SR_FAVOURITE_ITEMICON]", "[SR_FAVOURITE_ITEMICON]", ArchiveColumnDisplayType.Icon, true, true, "3c");
-        protected ArchiveColumnInfo _colFavouriteAssociateId = new ArchiveColumnInfo("favouriteAssociateId", "[SR_ACTIVITYARCHIVE_ASSOCIATEID]", "[SR_ACTIVITYARCHIVE_ASSOCIATEID_TOOLTIP]", ArchiveColumnDataType.String, true, true, "10%", "associate");
-        protected ArchiveColumnInfo _colText = new ArchiveColumnInfo("text", "[SR_SINGULAR_FAVOURITE]", "[SR_ACTIVITYARCHIVE_DESCRIPTION_TOOLTIP]", ArchiveColumnDataType.String, true, true, "60%", "positiveString");
+        protected ArchiveColumnInfo _colItemIcon = new ArchiveColumnInfo(FavouritesProvider.ColumnEntityIcon, "[SR_FAVOURITE_ITEMICON]", "[SR_FAVOURITE_ITEMICON]", Constants.DisplayTypes.Icon, true, true, "3c");
+        protected ArchiveColumnInfo _colFavouriteAssociateId = new ArchiveColumnInfo("favouriteAssociateId", "[SR_ACTIVITYARCHIVE_ASSOCIATEID]", "[SR_ACTIVITYARCHIVE_ASSOCIATEID_TOOLTIP]", Constants.DisplayTypes.String, true, true, "10%", "associate");
+        protected ArchiveColumnInfo _colText = new ArchiveColumnInfo("text", "[SR_SINGULAR_FAVOURITE]", "[SR_ACTIVITYARCHIVE_DESCRIPTION_TOOLTIP]", Constants.DisplayTypes.String, true, true, "60%", "positiveString");
 
         public FavouriteProjectExtender()
         {

@@ -33,7 +33,7 @@ namespace ZenreTix.CRM.ArchiveLists
 		}
 
 		// extra restrictions
-		private ArchiveColumnInfo _colAppointmentRestriction = new ArchiveColumnInfo("appointmentRestrictionId", "[SR_RESTRICTION_BOOKINGAPPOINTMENT]", "[SR_RESTRICTION_BOOKINGAPPOINTMENT_TOOLTIP]", "int");
+		private ArchiveColumnInfo _colAppointmentRestriction = new ArchiveColumnInfo("appointmentRestrictionId", "[SR_RESTRICTION_BOOKINGAPPOINTMENT]", "[SR_RESTRICTION_BOOKINGAPPOINTMENT_TOOLTIP]", "int", false, false, "8c", "int");
 
 		public override void PostProcessQuery()
 		{

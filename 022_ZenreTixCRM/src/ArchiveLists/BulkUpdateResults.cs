@@ -55,7 +55,7 @@ namespace ZenreTix.CRM.ArchiveLists
 		/// <summary>
 		/// .RowData column info field constant for int: dbRecordId; header: [SR_BULKUPDATE_ADMIN_JOBS_COLUMN_DBRECORDID]
 		/// </summary>
-		protected ArchiveColumnInfo _colDbRecordId = new ArchiveColumnInfo("dbRecordId", "[SR_BULKUPDATE_ADMIN_JOBS_COLUMN_DBRECORDID]", "", "int", true, true, "8c", ArchiveColumnInfo.TypeInt);
+		protected ArchiveColumnInfo _colDbRecordId = new ArchiveColumnInfo("dbRecordId", "[SR_BULKUPDATE_ADMIN_JOBS_COLUMN_DBRECORDID]", "", "int", true, true, "8c", Constants.RestrictionTypes.Int);
 
 		/// <summary>
 		/// .RowData column info field constant for datetime: date; header: [SR_BULKUPDATE_ADMIN_JOBS_COLUMN_DATE]
@@ -65,7 +65,7 @@ namespace ZenreTix.CRM.ArchiveLists
 		/// <summary>
 		/// .RowData column info field constant for string: entityType; header: [SR_BULKUPDATE_ADMIN_JOBS_COLUMN_ENTITYTYPE]
 		/// </summary>
-		protected ArchiveColumnInfo _colEntityType = new ArchiveColumnInfo("entityType", "[SR_BULKUPDATE_ADMIN_JOBS_COLUMN_ENTITYTYPE]", "", "string", true, true, "15%", ArchiveColumnInfo.TypeString);
+		protected ArchiveColumnInfo _colEntityType = new ArchiveColumnInfo("entityType", "[SR_BULKUPDATE_ADMIN_JOBS_COLUMN_ENTITYTYPE]", "", "string", true, true, "15%", Constants.RestrictionTypes.String);
 
 		/// <summary>
 		/// .RowData column info field constant for int: assocId; header: [SR_BULKUPDATE_ADMIN_JOBS_COLUMN_ASSOCIATEID]
@@ -75,17 +75,17 @@ namespace ZenreTix.CRM.ArchiveLists
 		/// <summary>
 		/// .RowData column info field constant for string: assocName; header: [SR_BULKUPDATE_ADMIN_JOBS_COLUMN_ASSOCIATENAME]
 		/// </summary>
-		protected ArchiveColumnInfo _colAssocName = new ArchiveColumnInfo("assocName", "[SR_BULKUPDATE_ADMIN_JOBS_COLUMN_ASSOCIATENAME]", "", "string", true, true, "10%", ArchiveColumnInfo.TypeString);
+		protected ArchiveColumnInfo _colAssocName = new ArchiveColumnInfo("assocName", "[SR_BULKUPDATE_ADMIN_JOBS_COLUMN_ASSOCIATENAME]", "", "string", true, true, "10%", Constants.RestrictionTypes.String);
 
 		/// <summary>
 		/// .RowData column info field constant for string: result; header: [SR_BULKUPDATE_ADMIN_JOBS_COLUMN_JOBRESULT]
 		/// </summary>
-		protected ArchiveColumnInfo _colResult = new ArchiveColumnInfo("result", "[SR_BULKUPDATE_ADMIN_JOBS_COLUMN_JOBRESULT]", "", "string", true, true, "45%", ArchiveColumnInfo.TypeString);
+		protected ArchiveColumnInfo _colResult = new ArchiveColumnInfo("result", "[SR_BULKUPDATE_ADMIN_JOBS_COLUMN_JOBRESULT]", "", "string", true, true, "45%", Constants.RestrictionTypes.String);
 
 		/// <summary>
 		/// .RowData column info field constant for int: resultCount; header: [SR_BULKUPDATE_ADMIN_JOBS_COLUMN_RESULTCOUNT]
 		/// </summary>
-		protected ArchiveColumnInfo _colResultCount = new ArchiveColumnInfo("resultCount", "[SR_BULKUPDATE_ADMIN_JOBS_COLUMN_RESULTCOUNT]", "", "int", true, true, "8c", ArchiveColumnInfo.TypeInt);
+		protected ArchiveColumnInfo _colResultCount = new ArchiveColumnInfo("resultCount", "[SR_BULKUPDATE_ADMIN_JOBS_COLUMN_RESULTCOUNT]", "", "int", true, true, "8c", Constants.RestrictionTypes.Int);
 
 		/// <summary>
 		/// Creates the provider

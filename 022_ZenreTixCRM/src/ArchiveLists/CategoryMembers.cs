@@ -95,9 +95,9 @@ namespace ZenreTix.CRM.ArchiveLists
         Dictionary<int, int> _removedRows;
         Dictionary<int, int> _addedRows;
 
-        protected ArchiveColumnInfo _colAddedRows = new ArchiveColumnInfo("addedRows", string.Empty, string.Empty, "string", false, false, "5c", ArchiveColumnInfo.TypeString);
-        protected ArchiveColumnInfo _colRemovedRows = new ArchiveColumnInfo("removedRows", string.Empty, string.Empty, "string", false, false, "5c", ArchiveColumnInfo.TypeString);
-        protected ArchiveColumnInfo _colEditedRows = new ArchiveColumnInfo("editedRows", string.Empty, string.Empty, "string", false, false, "5c", ArchiveColumnInfo.TypeString);
+        protected ArchiveColumnInfo _colAddedRows = new ArchiveColumnInfo("addedRows", string.Empty, string.Empty, "string", false, false, "5c", Constants.RestrictionTypes.String);
+        protected ArchiveColumnInfo _colRemovedRows = new ArchiveColumnInfo("removedRows", string.Empty, string.Empty, "string", false, false, "5c", Constants.RestrictionTypes.String);
+        protected ArchiveColumnInfo _colEditedRows = new ArchiveColumnInfo("editedRows", string.Empty, string.Empty, "string", false, false, "5c", Constants.RestrictionTypes.String);
 
         public ExistingCategoryMembersProvider()
             : base(new ArchiveRowTypeInfo(RowTypeName, RowTypeName, false))
@@ -190,8 +190,8 @@ namespace ZenreTix.CRM.ArchiveLists
         Dictionary<int, int> _addedRows;
 
         protected ArchiveColumnInfo _colWeight = new ArchiveColumnInfo("weight", "[SR_ARCHIVE_CATEGORYMEMBERS_WEIGHT]",
-                                       "[SR_ARCHIVE_CATEGORYMEMBERS_WEIGHT]", ArchiveColumnInfo.TypeInt, true, true, "15%", ArchiveColumnInfo.TypeInt);
-        protected ArchiveColumnInfo _colAddedRows = new ArchiveColumnInfo("addedRows", string.Empty, string.Empty, "string", false, false, "5c", ArchiveColumnInfo.TypeString);
+                                       "[SR_ARCHIVE_CATEGORYMEMBERS_WEIGHT]", Constants.DisplayTypes.Int, true, true, "15%", Constants.RestrictionTypes.Int);
+        protected ArchiveColumnInfo _colAddedRows = new ArchiveColumnInfo("addedRows", string.Empty, string.Empty, "string", false, false, "5c", Constants.RestrictionTypes.String);
 
         public NewCategoryMembersProvider()
             : base(new ArchiveRowTypeInfo(RowTypeName, RowTypeName, false))

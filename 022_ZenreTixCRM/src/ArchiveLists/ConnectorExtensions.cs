@@ -199,7 +199,7 @@ namespace ZenreTix.CRM.ArchiveLists
         public static ArchiveColumnInfo ToColumnInfo(this FieldMetadataInfo field, string connectorName)
         {
             ArchiveColumnInfo columnInfo = new ArchiveColumnInfo(field.FieldKey, field.DisplayName,
-                field.DisplayDescription, field.GetDisplayType(), isDefault: false, enabled: true,
+                field.DisplayDescription, field.GetDisplayType(), canOrderBy: true, isVisible: false,
                 field.GetDefaultWidth(), field.GetRestrictionType(), field.GetRestrictionListName(connectorName))
             { CanRestrictBy = true };
 

@@ -109,7 +109,7 @@ namespace ZenreTix.CRM.ArchiveLists
 			if ((features & Features.Url) != 0)
 				AddAndInitializeExtensionProvider(new ContactUrlExtender(), "url", string.Empty);
 
-			if ((features & Features.Udef) != 0 && SoContext.IsUdefAvailable)
+			if ((features & Features.Udef) != 0 && SoContextHelper.IsUdefAvailable)
 				AddAndInitializeExtensionProvider(new ContactUdefExtender(), "contactUdef", string.Empty);
 		}
 

@@ -59,7 +59,7 @@ namespace ZenreTix.CRM.ArchiveLists
 				// Columns are named heading0, heading1 and so on in heading order; GetResultData
 				// writes user columns under the same names.
 				foreach (var column in _users.Headings.Select(heading => new ArchiveColumnInfo(string.Format("heading{0}", counter++), heading, string.Empty,
-				                                                                               ArchiveColumnInfo.TypeString, true, true, "30%")))
+				                                                                               Constants.DisplayTypes.String, true, true, "30%")))
 					ColumnHelper.AddAvailableColumns(column);
 			}
 		}

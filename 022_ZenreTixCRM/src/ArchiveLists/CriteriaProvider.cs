@@ -29,42 +29,42 @@ namespace ZenreTix.CRM.ArchiveLists
 		/// </summary>
 		protected ArchiveColumnInfo _colKey = new ArchiveColumnInfo("key",
 									   "[SR_CRITERION_KEY]", "[SR_CRITERION_KEY_TOOLTIP]",
-									   ArchiveColumnInfo.TypeString, true, false, "10%");
+									   Constants.DisplayTypes.String, true, false, "10%");
 
 		/// <summary>
 		/// column info. Value is boolean instances isActive
 		/// </summary>
 		protected ArchiveColumnInfo _colActive = new ArchiveColumnInfo("active",
 									   "[SR_CRITERION_ACTIVE]", "[SR_CRITERION_ACTIVE_TOOLTIP]",
-									   ArchiveColumnInfo.TypeBool, true, true, "4c");
+									   Constants.DisplayTypes.Bool, true, true, "4c");
 
 		/// <summary>
 		/// Column info. Display value is the column icon
 		/// </summary>
 		protected ArchiveColumnInfo _colIcon = new ArchiveColumnInfo("icon",
 									 "[SR_CRITERION_ICON]", "[SR_CRITERION_ICON_TOOLTIP]",
-									 ArchiveColumnInfo.TypeIcon, true, true, "3c");
+									 Constants.DisplayTypes.Icon, true, true, "3c");
 
 		/// <summary>
 		/// Column info. Display value is the column name, the tooltip also holds ColumnInfo.DisplayTooltip.
 		/// </summary>
 		protected ArchiveColumnInfo _colCriterion = new ArchiveColumnInfo("criterion",
 										  "[SR_CRITERION_NAME]", "[SR_CRITERION_NAME_TOOLTIP]",
-										  ArchiveColumnInfo.TypeString, true, true, "35%");
+										  Constants.DisplayTypes.String, true, true, "35%");
 
 		/// <summary>
 		/// Column info. The display value is the display name of the operator, or the operator itself if it is unknown
 		/// </summary>
 		protected ArchiveColumnInfo _colOperator = new ArchiveColumnInfo("operator",
 										 "[SR_CRITERION_OPERATOR]", "[SR_CRITERION_OPERATOR_TOOLTIP]",
-										 ArchiveColumnInfo.TypeString, true, true, "15%");
+										 Constants.DisplayTypes.String, true, true, "15%");
 
 		/// <summary>
 		/// Column info. The display value is the concatenation of the restriction's display values
 		/// </summary>
 		protected ArchiveColumnInfo _colValue = new ArchiveColumnInfo("value",
 									  "[SR_CRITERION_VALUE]", "[SR_CRITERION_VALUE_TOOLTIP]",
-									  ArchiveColumnInfo.TypeString, true, true, "50%");
+									  Constants.DisplayTypes.String, true, true, "50%");
 
 		#endregion
 

@@ -132,7 +132,7 @@ namespace ZenreTix.CRM.ArchiveLists
             {
                 AddAndInitializeExtensionProvider(new DocumentAssociateExtender(), "associate");
             }
-            if ((features & Features.Udef) != 0 && SoContext.IsUdefAvailable)
+            if ((features & Features.Udef) != 0 && SoContextHelper.IsUdefAvailable)
             {
                 AddAndInitializeExtensionProvider(new DocumentUdefExtender(), "documentUdef");
             }

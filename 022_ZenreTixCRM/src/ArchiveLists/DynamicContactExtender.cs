@@ -29,7 +29,7 @@ namespace ZenreTix.CRM.ArchiveLists
             AddAndInitializeExtensionProvider(new ContactFaxExtender(), "noremember:fax", "[SR_CC_FAX]");
 
             // User-defined fields get an extender only when udef is available in this context.
-            if (SoContext.IsUdefAvailable)
+            if (SoContextHelper.IsUdefAvailable)
                 AddAndInitializeExtensionProvider(new ContactUdefExtender(), String.Empty, String.Empty);
             
             AddAndInitializeExtensionProvider(new ContactEmailExtender());

@@ -36,7 +36,7 @@ namespace ZenreTix.CRM.ArchiveLists
             AddAndInitializeExtensionProvider(new PersonEmailExtender());
             AddAndInitializeExtensionProvider(new PersonInfoTextExtender());
 
-            if (SoContext.IsUdefAvailable)
+            if (SoContextHelper.IsUdefAvailable)
                 AddAndInitializeExtensionProvider(new PersonUdefExtender(), String.Empty, String.Empty);
 
             // The address columns must be registered before the simple fields are looked up and

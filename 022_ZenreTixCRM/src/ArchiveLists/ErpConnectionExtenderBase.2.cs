@@ -20,7 +20,7 @@ namespace ZenreTix.CRM.ArchiveLists
         ///<summary>
         /// The unique identifying column for ErpConnection (ErpConnectionId).
         ///</summary>
-        protected ArchiveColumnInfo _colId = new ArchiveColumnInfo(columnName: "id", columnTitle: "[SR_ERPCONN_ID]", columnTooltip: "[SR_ERPCONN_ID_TOOLTIP]", columnType: "int", fIsSearchable: false, fIsVisible: false, "8c", "int", "ErpConnections");
+        protected ArchiveColumnInfo _colId = new ArchiveColumnInfo(name: "id", displayName: "[SR_ERPCONN_ID]", displayTooltip: "[SR_ERPCONN_ID_TOOLTIP]", displayType: "int", canOrderBy: false, isVisible: false, "8c", "int", "ErpConnections");
 
         ///<summary>
         ///The name of the ErpConnection (Name).

@@ -30,7 +30,7 @@ namespace ZenreTix.CRM.ArchiveLists
 
         }
 
-        protected ArchiveColumnInfo _colId = new ArchiveColumnInfo(columnName: "id", columnTitle: "[SR_ERPCONN_ID]", columnTooltip: "[SR_ERPCONN_ID_TOOLTIP]", columnType: "int", fIsSearchable: true, fIsVisible: false, "8c", "stringorPK", "ErpConnection");
+        protected ArchiveColumnInfo _colId = new ArchiveColumnInfo(name: "id", displayName: "[SR_ERPCONN_ID]", displayTooltip: "[SR_ERPCONN_ID_TOOLTIP]", displayType: "int", canOrderBy: true, isVisible: false, "8c", "stringorPK", "ErpConnection");
 
         protected ArchiveColumnInfo _colUrl = new ArchiveColumnInfo("url", "[SR_ERPCONN_URL]", "[SR_ERPCONN_URL_TOOLTIP]", "string", fIsSearchable: true, fIsVisible: true, "25%", "string");
 

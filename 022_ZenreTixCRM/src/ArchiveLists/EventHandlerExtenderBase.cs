@@ -14,13 +14,13 @@ namespace ZenreTix.CRM.ArchiveLists
     /// </summary>
     public abstract class EventHandlerExtenderBase : TableExtenderBase<ScreenChooserTableInfo>
     {
-        protected ArchiveColumnInfo _colName = ArchiveColumnInfo.StringColumn("name", "[SR_SCRIPT_NAME]", columnWidth: "10c");
-        protected ArchiveColumnInfo _colUniqueIdentifier = ArchiveColumnInfo.StringColumn("uniqueIdentifier", "[SR_SCRIPT_UU]", columnWidth: "10c");
-        protected ArchiveColumnInfo _colPath = ArchiveColumnInfo.StringColumn("path", "[SR_SCRIPT_PATH]", columnWidth: "10c");
+        protected ArchiveColumnInfo _colName = ArchiveColumnInfo.StringColumn("name", "[SR_SCRIPT_NAME]", width: "10c");
+        protected ArchiveColumnInfo _colUniqueIdentifier = ArchiveColumnInfo.StringColumn("uniqueIdentifier", "[SR_SCRIPT_UU]", width: "10c");
+        protected ArchiveColumnInfo _colPath = ArchiveColumnInfo.StringColumn("path", "[SR_SCRIPT_PATH]", width: "10c");
 
-        protected ArchiveColumnInfo _colScreenChooserId = new ArchiveColumnInfo(columnName: "screenChooserId", columnTitle: "[SR_SCREENCHOOSER_ID]", columnTooltip: "[SR_SCREENCHOOSER_ID_TOOLTIP]", columnType: "int", fIsSearchable: true, fIsVisible: false, "8c", "int");
-        protected ArchiveColumnInfo _colScreenType = ArchiveColumnInfo.StringColumn("screenType", "[SR_SCREENCHOOSER_SCREENTYPE]", columnWidth: "10c");
-        protected ArchiveColumnInfo _colEnabled = ArchiveColumnInfo.CheckBoxColumn("enabled", "[SR_SCREENCHOOSER_ENABLED]", columnWidth: "4c");
+        protected ArchiveColumnInfo _colScreenChooserId = new ArchiveColumnInfo(name: "screenChooserId", displayName: "[SR_SCREENCHOOSER_ID]", displayTooltip: "[SR_SCREENCHOOSER_ID_TOOLTIP]", displayType: "int", fIsSearchable: true, fIsVisible: false, "8c", "int");
+        protected ArchiveColumnInfo _colScreenType = ArchiveColumnInfo.StringColumn("screenType", "[SR_SCREENCHOOSER_SCREENTYPE]", width: "10c");
+        protected ArchiveColumnInfo _colEnabled = ArchiveColumnInfo.CheckBoxColumn("enabled", "[SR_SCREENCHOOSER_ENABLED]", width: "4c");
         protected ArchiveColumnInfo _colUpdatedBy = ArchiveColumnInfo.UpdatedByColumn();
         protected ArchiveColumnInfo _colUpdatedDate = ArchiveColumnInfo.UpdatedDateColumn();
         protected ArchiveColumnInfo _colRegisteredBy = ArchiveColumnInfo.RegisteredByColumn();

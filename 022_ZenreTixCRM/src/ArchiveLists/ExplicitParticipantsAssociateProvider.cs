@@ -17,9 +17,9 @@ namespace ZenreTix.CRM.ArchiveLists
 	/// </summary>
 	public sealed class ExplicitParticipantsAssociateProvider : ParticipantsAssociateProvider
 	{
-		private ArchiveColumnInfo _colAssociateRestriction = new ArchiveColumnInfo("associateRestrictionId", "[SR_RESTRICTION_BOOKINGASSOCIATE]", "[SR_RESTRICTION_BOOKINGASSOCIATE_TOOLTIP]", "int");
+		private ArchiveColumnInfo _colAssociateRestriction = new ArchiveColumnInfo("associateRestrictionId", "[SR_RESTRICTION_BOOKINGASSOCIATE]", "[SR_RESTRICTION_BOOKINGASSOCIATE_TOOLTIP]", "int", false, false, "8c", "int");
 
-		private ArchiveColumnInfo _colGroupRestriction = new ArchiveColumnInfo("groupRestrictionId", "[SR_RESTRICTION_BOOKINGGROUP]", "[SR_RESTRICTION_BOOKINGGROUP_TOOLTIP]", "int");
+		private ArchiveColumnInfo _colGroupRestriction = new ArchiveColumnInfo("groupRestrictionId", "[SR_RESTRICTION_BOOKINGGROUP]", "[SR_RESTRICTION_BOOKINGGROUP_TOOLTIP]", "int", false, false, "8c", "int");
 
 		private ExplicitParticipantsHelper _helper;
 

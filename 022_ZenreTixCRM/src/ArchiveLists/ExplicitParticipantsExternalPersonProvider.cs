@@ -20,7 +20,7 @@ namespace ZenreTix.CRM.ArchiveLists
     /// </summary>
     public sealed class ExplicitParticipantsExternalPersonProvider : ParticipantsExternalPersonProvider
     {
-        private ArchiveColumnInfo _colExternalPersonRestriction = new ArchiveColumnInfo("externalPersonRestrictionId", "[SR_RESTRICTION_BOOKINGPERSON]", "[SR_RESTRICTION_BOOKINGPERSON_TOOLTIP]", "int");
+        private ArchiveColumnInfo _colExternalPersonRestriction = new ArchiveColumnInfo("externalPersonRestrictionId", "[SR_RESTRICTION_BOOKINGPERSON]", "[SR_RESTRICTION_BOOKINGPERSON_TOOLTIP]", "int", false, false, "8c", "int");
 
         private ExplicitParticipantsHelper _helper;
         private bool _haveSeenPersonRestriction = false;

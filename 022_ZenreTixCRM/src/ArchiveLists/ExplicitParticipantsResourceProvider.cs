@@ -11,7 +11,7 @@ namespace ZenreTix.CRM.ArchiveLists
 	/// </summary>
 	public sealed class ExplicitParticipantsResourceProvider : ParticipantsResourceProvider
 	{
-        private ArchiveColumnInfo _colResourceRestriction = new ArchiveColumnInfo("resourceRestrictionId", "[SR_RESTRICTION_BOOKINGRESOURCE]", "[SR_RESTRICTION_BOOKINGRESOURCE_TOOLTIP]", "int");
+        private ArchiveColumnInfo _colResourceRestriction = new ArchiveColumnInfo("resourceRestrictionId", "[SR_RESTRICTION_BOOKINGRESOURCE]", "[SR_RESTRICTION_BOOKINGRESOURCE_TOOLTIP]", "int", false, false, "8c", "int");
 
         private ExplicitParticipantsHelper _helper;
         public ExplicitParticipantsResourceProvider() : base()

@@ -29,19 +29,19 @@ namespace ZenreTix.CRM.ArchiveLists
         /// <summary>
         /// isExternalEvent data info
         /// </summary>
-        protected ArchiveColumnInfo _colIsExternalEvent = new ArchiveColumnInfo("isExternalEvent", Texts.SR_EXTERNAL_EVENT, Texts.SR_EXTERNAL_EVENT_TOOLTIP, "icon", true, true, "3c", "bool");
+        protected ArchiveColumnInfo _colIsExternalEvent = new ArchiveColumnInfo("isExternalEvent", "[SR_EXTERNAL_EVENT]", "[SR_EXTERNAL_EVENT_TOOLTIP]", "icon", true, true, "3c", "bool");
         /// <summary>
         /// eventDate data info
         /// </summary>
-        protected ArchiveColumnInfo _colEventDate = new ArchiveColumnInfo("eventDate", Texts.SR_PROJECT_EVENT_DATE, Texts.SR_PUBLISHED_EVENT_DATE_TOOLTIP, "date", true, true, "10c", "date");
+        protected ArchiveColumnInfo _colEventDate = new ArchiveColumnInfo("eventDate", "[SR_PROJECT_EVENT_DATE]", "[SR_PUBLISHED_EVENT_DATE_TOOLTIP]", "date", true, true, "10c", "date");
         /// <summary>
         /// hasSignOn data info
         /// </summary>
-        protected ArchiveColumnInfo _colHasSignOn = new ArchiveColumnInfo("hasSignOn", Texts.SR_EVENT_HASSIGNON, Texts.SR_EVENT_HASSIGNON_TOOLTIP, "icon", true, true, "3c", "bool");
+        protected ArchiveColumnInfo _colHasSignOn = new ArchiveColumnInfo("hasSignOn", "[SR_EVENT_HASSIGNON]", "[SR_EVENT_HASSIGNON_TOOLTIP]", "icon", true, true, "3c", "bool");
         /// <summary>
         /// hasSignOff data info
         /// </summary>
-        protected ArchiveColumnInfo _colHasSignOff = new ArchiveColumnInfo("hasSignOff", Texts.SR_EVENT_HASSIGNOFF, Texts.SR_EVENT_HASSIGNOFF_TOOLTIP, "icon", true, true, "3c", "bool");
+        protected ArchiveColumnInfo _colHasSignOff = new ArchiveColumnInfo("hasSignOff", "[SR_EVENT_HASSIGNOFF]", "[SR_EVENT_HASSIGNOFF_TOOLTIP]", "icon", true, true, "3c", "bool");
 
         /// <summary>
         /// Constructor for ExternalEventExtenderBase

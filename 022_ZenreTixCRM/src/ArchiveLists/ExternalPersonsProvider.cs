@@ -21,10 +21,10 @@ namespace ZenreTix.CRM.ArchiveLists
 
         private const string _personEntityName = "person";
 
-        protected ArchiveColumnInfo _colUserId = new ArchiveColumnInfo("userId", "[SR_LOGIN_USERID]", "[SR_LOGIN_USERID]", ArchiveColumnDataType.String, true, true, "20%", "string");
-        protected ArchiveColumnInfo _colIsActive = new ArchiveColumnInfo("isActive", "[SR_PERSONARCHIVE_ISASSOCIATE]", string.Empty, ArchiveColumnDisplayType.Icon, true, true, "4c", ArchiveColumnDataType.Bool);
-        protected ArchiveColumnInfo _colIsDeleted = new ArchiveColumnInfo("isDeleted", "[SR_MDO_DELETED]", "[SR_MDO_DELETED]", ArchiveColumnDisplayType.Icon, true, false, "4c", ArchiveColumnDataType.Bool);
-        protected ArchiveColumnInfo _colRoleName = new ArchiveColumnInfo("roleName", "[SR_SINGULAR_USERLEVEL]", "[SR_SINGULAR_USERLEVEL]", ArchiveColumnDataType.String, true, true, "20%", "string");
+        protected ArchiveColumnInfo _colUserId = new ArchiveColumnInfo("userId", "[SR_LOGIN_USERID]", "[SR_LOGIN_USERID]", Constants.DisplayTypes.String, true, true, "20%", "string");
+        protected ArchiveColumnInfo _colIsActive = new ArchiveColumnInfo("isActive", "[SR_PERSONARCHIVE_ISASSOCIATE]", string.Empty, Constants.DisplayTypes.Icon, true, true, "4c", Constants.DisplayTypes.Bool);
+        protected ArchiveColumnInfo _colIsDeleted = new ArchiveColumnInfo("isDeleted", "[SR_MDO_DELETED]", "[SR_MDO_DELETED]", Constants.DisplayTypes.Icon, true, false, "4c", Constants.DisplayTypes.Bool);
+        protected ArchiveColumnInfo _colRoleName = new ArchiveColumnInfo("roleName", "[SR_SINGULAR_USERLEVEL]", "[SR_SINGULAR_USERLEVEL]", Constants.DisplayTypes.String, true, true, "20%", "string");
 
         /// <summary>
         /// Constructor!

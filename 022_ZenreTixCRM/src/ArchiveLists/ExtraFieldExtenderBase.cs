@@ -289,7 +289,7 @@ namespace ZenreTix.CRM.ArchiveLists
         {
             // Primary keys get a plain int column without looking up extra-field metadata.
             if (field.IsPrimaryKey)
-                return new ArchiveColumnInfo(field.DbName, field.Name, Texts.SR_ARCHIVEROW_PRIMARYKEY_TOOLTIP + " (" + field.Table.DbName + ")", "int", true, true, "8c", "int");
+                return new ArchiveColumnInfo(field.DbName, field.Name, "[SR_ARCHIVEROW_PRIMARYKEY_TOOLTIP]" + " (" + field.Table.DbName + ")", "int", true, true, "8c", "int");
 
             var metaData = ZenreTix.CRM.Cache.ExtraFieldsCache.GetCurrent().GetExtraFieldsDefinition(field.Table.Name, field.Name);
 

@@ -61,7 +61,7 @@ namespace ZenreTix.CRM.ArchiveLists
             "[SR_USERPREFERENCE_ID]",
             "[SR_USERPREFERENCE_ID_TOOLTIP]",
             "int", true, true, "5c",
-            soType: "int"
+            restrictionType: "int"
         );
 
         protected ArchiveColumnInfo _colDeflevel = new ArchiveColumnInfo(
@@ -69,7 +69,7 @@ namespace ZenreTix.CRM.ArchiveLists
             "[SR_USERPREFERENCE_DEFLEVEL]",
             "[SR_USERPREFERENCE_DEFLEVEL_TOOLTIP]",
             "int", true, true, "1c",
-            soType: "int"
+            restrictionType: "int"
         );
 
         protected ArchiveColumnInfo _colDeflevelName = new ArchiveColumnInfo(
@@ -77,7 +77,7 @@ namespace ZenreTix.CRM.ArchiveLists
             "[SR_PREFERENCE_TYPE]",
             "[SR_PREFERENCE_TYPE_TOOLTIP]",
             "string", true, true, "10c",
-            soType: "string"
+            restrictionType: "string"
         );
 
         protected ArchiveColumnInfo _colMaxlevel = new ArchiveColumnInfo(
@@ -85,7 +85,7 @@ namespace ZenreTix.CRM.ArchiveLists
     "[SR_USERPREFERENCE_MAXLEVEL]",
     "[SR_USERPREFERENCE_MAXLEVEL_TOOLTIP]",
     "int", true, true, "1c",
-    soType: "int"
+    restrictionType: "int"
 );
 
         protected ArchiveColumnInfo _colMaxlevelName = new ArchiveColumnInfo(
@@ -93,7 +93,7 @@ namespace ZenreTix.CRM.ArchiveLists
             "[SR_USERPREFERENCE_MAXLEVELNAME]",
             "[SR_USERPREFERENCE_MAXLEVELNAME_TOOLTIP]",
             "string", true, true, "10c",
-            soType: "string"
+            restrictionType: "string"
         );
 
         protected ArchiveColumnInfo _colOwnerId = new ArchiveColumnInfo(
@@ -101,7 +101,7 @@ namespace ZenreTix.CRM.ArchiveLists
             "[SR_USERPREFERENCE_OWNERID]",
             "[SR_USERPREFERENCE_OWNERID_TOOLTIP]",
             "int", true, true, "5c",
-            soType: "int"
+            restrictionType: "int"
         );
 
         protected ArchiveColumnInfo _colOwner = new ArchiveColumnInfo(
@@ -109,7 +109,7 @@ namespace ZenreTix.CRM.ArchiveLists
             "[SR_PREFERENCE_WHO]",
             "[SR_PREFERENCE_WHO_TOOLTIP]",
             "string", true, true, "15c",
-            soType: "string"
+            restrictionType: "string"
         );
 
         protected ArchiveColumnInfo _colPrefsection = new ArchiveColumnInfo(
@@ -117,7 +117,7 @@ namespace ZenreTix.CRM.ArchiveLists
             "[SR_USERPREFERENCE_SECTION]",
             "[SR_USERPREFERENCE_SECTION_TOOLTIP]",
             "string", true, true, "10c",
-            soType: "string"
+            restrictionType: "string"
         );
 
         protected ArchiveColumnInfo _colPrefkey = new ArchiveColumnInfo(
@@ -125,7 +125,7 @@ namespace ZenreTix.CRM.ArchiveLists
             "[SR_USERPREFERENCE_KEY]",
             "[SR_USERPREFERENCE_KEY_TOOLTIP]",
             "string", true, true, "10c",
-            soType: "string"
+            restrictionType: "string"
         );
 
         protected ArchiveColumnInfo _colPrefvalue = new ArchiveColumnInfo(
@@ -133,7 +133,7 @@ namespace ZenreTix.CRM.ArchiveLists
             "[SR_PREFERENCE_RAWVALUE]",
             "[SR_PREFERENCE_RAWVALUE_TOOLTIP]",
             "string", true, true, "20c",
-            soType: "string"
+            restrictionType: "string"
         );
 
         protected ArchiveColumnInfo _colValue = new ArchiveColumnInfo(
@@ -141,7 +141,7 @@ namespace ZenreTix.CRM.ArchiveLists
             "[SR_PREFERENCE_VALUE]",
             "[SR_PREFERENCE_VALUE_TOOLTIP]",
             "string", true, true, "20c",
-            soType: "string"
+            restrictionType: "string"
         );
         #endregion
 

@@ -55,7 +55,7 @@ namespace ZenreTix.CRM.ArchiveLists
 
         }
 
-        protected ArchiveColumnInfo _colAssociateEmailsInformation = new ArchiveColumnInfo("associateEmailsInformation", "[SR_INFORMATION_BOOKINGEMAILS]", "[SR_INFORMATION_BOOKINGEMAILS_TOOLTIP]", "int");
+        protected ArchiveColumnInfo _colAssociateEmailsInformation = new ArchiveColumnInfo("associateEmailsInformation", "[SR_INFORMATION_BOOKINGEMAILS]", "[SR_INFORMATION_BOOKINGEMAILS_TOOLTIP]", "int", false, false, "8c", "int");
 
         protected override void InnerPopulateRowFromReader(SoDataReader reader, ArchiveRow row)
         {

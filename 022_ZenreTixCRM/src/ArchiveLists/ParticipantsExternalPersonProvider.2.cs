@@ -38,7 +38,7 @@ namespace ZenreTix.CRM.ArchiveLists
         protected ArchiveColumnInfo _colContactDepartment = new ArchiveColumnInfo("contactDepartment", "[SR_BOOKING_DEPARTMENT]", "[SR_BOOKING_DEPARTMENT_TOOLTIP]", "string", false, true, "10%");
         protected ArchiveColumnInfo _colContactFullName = new ArchiveColumnInfo("contactFullName", "[SR_BOOKING_CONTACTDEPT]", "[SR_BOOKING_CONTACTDEPT_TOOLTIP]", "string", false, true, "10%");
 
-        protected ArchiveColumnInfo _colPersonEmailsInformation = new ArchiveColumnInfo("personEmailsInformation", "[SR_INFORMATION_BOOKINGEMAILS]", "[SR_INFORMATION_BOOKINGEMAILS_TOOLTIP]", "int");
+        protected ArchiveColumnInfo _colPersonEmailsInformation = new ArchiveColumnInfo("personEmailsInformation", "[SR_INFORMATION_BOOKINGEMAILS]", "[SR_INFORMATION_BOOKINGEMAILS_TOOLTIP]", "int", false, false, "8c", "int");
 
         #endregion
 

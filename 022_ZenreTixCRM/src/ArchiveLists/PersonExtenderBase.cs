@@ -124,7 +124,7 @@ namespace ZenreTix.CRM.ArchiveLists
 			if ((features & Features.Url) != 0)
 				AddAndInitializeExtensionProvider(new PersonUrlExtender(), "personUrl", string.Empty);
 
-			if ((features & Features.Udef) != 0 && SoContext.IsUdefAvailable)
+			if ((features & Features.Udef) != 0 && SoContextHelper.IsUdefAvailable)
 				AddAndInitializeExtensionProvider(new PersonUdefExtender(), "personUdef", string.Empty);
 
 			if ((features & Features.NoContact) == 0)

@@ -70,7 +70,7 @@ namespace ZenreTix.CRM.ArchiveLists
 			if ((features & Features.Url) != 0)
 				AddAndInitializeExtensionProvider(new ProjectUrlExtender(), "projectUrl", string.Empty);
 
-			if ((features & Features.Udef) != 0 && SoContext.IsUdefAvailable)
+			if ((features & Features.Udef) != 0 && SoContextHelper.IsUdefAvailable)
 				AddAndInitializeExtensionProvider(new ProjectUdefExtender(), "projectUdef", string.Empty);
 
 			if ((features & Features.Sale) != 0 && SoContext.CurrentPrincipal?.HasLicense("zenretix.sale") == true)

@@ -57,24 +57,24 @@ namespace ZenreTix.CRM.ArchiveLists
         private bool hideConflict;
 
         protected ArchiveColumnInfo _colStatus = new ArchiveColumnInfo(ColumnStatus, "[SR_BOOKING_CONFLICT]", "[SR_BOOKING_CONFLICT_TOOLTIP]",
-                "string", excelUseString: false, wantIt: true, columnWidth: "10%");
+                "string", canOrderBy: false, isVisible: true, width: "10%");
 
         protected ArchiveColumnInfo _colFunction = new ArchiveColumnInfo("function", "[SR_PROJECTMEMBERARCHIVE_FUNCTION]",
-            "[SR_PROJECTMEMBERARCHIVE_FUNCTION_TOOLTIP]", "string", excelUseString: true, wantIt: true,
-            columnWidth: "10%", defaultOperator: "listAny", definedList: "PMembType");
+            "[SR_PROJECTMEMBERARCHIVE_FUNCTION_TOOLTIP]", "string", canOrderBy: true, isVisible: true,
+            width: "10%", restrictionType: "listAny", restrictionListName: "PMembType");
 
         protected ArchiveColumnInfo _colFullName = new ArchiveColumnInfo("fullName", "[SR_ACTIVITYARCHIVE_PERSON]",
-            "[SR_ACTIVITYARCHIVE_PERSON_TOOLTIP]", "string", excelUseString: true,
-            wantIt: true, columnWidth: "20%", defaultOperator: "stringorPK",
-            definedList: "locatePerson");
+            "[SR_ACTIVITYARCHIVE_PERSON_TOOLTIP]", "string", canOrderBy: true,
+            isVisible: true, width: "20%", restrictionType: "stringorPK",
+            restrictionListName: "locatePerson");
 
         protected ArchiveColumnInfo _colNameAndDepartment = new ArchiveColumnInfo("nameDepartment", "[SR_ACTIVITYARCHIVE_CONTACT]",
-            "[SR_ACTIVITYARCHIVE_CONTACT_TOOLTIP]", "string", excelUseString: true,
-            wantIt: true, columnWidth: "25%");
+            "[SR_ACTIVITYARCHIVE_CONTACT_TOOLTIP]", "string", canOrderBy: true,
+            isVisible: true, width: "25%");
 
         protected ArchiveColumnInfo _colProjectId = new ArchiveColumnInfo("projectId", "[SR_PROJECT_ID]", "[SR_PROJECT_ID]",
-            "int", excelUseString: true, wantIt: false, columnWidth: "8c",
-            defaultOperator: "int");
+            "int", canOrderBy: true, isVisible: false, width: "8c",
+            restrictionType: "int");
 
 
         public ProjectMemberAssociateProvider()

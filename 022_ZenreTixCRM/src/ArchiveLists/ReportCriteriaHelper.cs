@@ -940,7 +940,7 @@ namespace ZenreTix.CRM.ArchiveLists
             {
                 // Defaults (5c, text, no source type) apply to any field type not handled below.
                 string width = "5c";
-                string fieldtype = StaticColumnInfo.TEXT;
+                string fieldtype = Constants.DisplayTypes.String;
                 string from = string.Empty;
                 string sovalue = string.Empty;
 
@@ -948,7 +948,7 @@ namespace ZenreTix.CRM.ArchiveLists
                 {
                     case UDefFieldType.Integer:
                         width = "8c";
-                        fieldtype = StaticColumnInfo.NUMERIC;
+                        fieldtype = Constants.DisplayTypes.Int;
                         from = "int";
                         break;
                     case UDefFieldType.Short:
@@ -956,27 +956,27 @@ namespace ZenreTix.CRM.ArchiveLists
                         // Text width is half the stored field width as a percentage, using integer
                         // division. For example, 40 gives "20%" and 15 gives "7%".
                         width = (cachedRow.FieldWidth / 2).ToString() + "%";
-                        fieldtype = StaticColumnInfo.TEXT;
-                        from = StaticColumnInfo.TEXT;
+                        fieldtype = Constants.DisplayTypes.String;
+                        from = Constants.RestrictionTypes.String;
                         break;
                     case UDefFieldType.DateAndTime:
                         width = "10c";
-                        fieldtype = StaticColumnInfo.DATE;
-                        from = StaticColumnInfo.DATE_TIME;
+                        fieldtype = Constants.DisplayTypes.Date;
+                        from = Constants.RestrictionTypes.Datetime;
                         break;
                     case UDefFieldType.DateAndNullValue:
                         width = "10c";
-                        fieldtype = StaticColumnInfo.DATE;
-                        from = StaticColumnInfo.UNLIMITED_DATE;
+                        fieldtype = Constants.DisplayTypes.Date;
+                        from = Constants.RestrictionTypes.UnlimitedDate;
                         break;
                     case UDefFieldType.Binary:
                         width = "4c";
-                        fieldtype = StaticColumnInfo.CHECKBOX;
-                        from = StaticColumnInfo.BOOL;
+                        fieldtype = Constants.DisplayTypes.Checkbox;
+                        from = Constants.RestrictionTypes.Bool;
                         break;
                     case UDefFieldType.List:
                         width = "10%";
-                        fieldtype = StaticColumnInfo.TEXT;
+                        fieldtype = Constants.DisplayTypes.String;
                         sovalue = UDefFieldCacheBase.GetListName(cachedRow);
                         // Associate lists keep their own source type. All other lists are matched
                         // as "listAny".
@@ -991,8 +991,8 @@ namespace ZenreTix.CRM.ArchiveLists
                         break;
                     case UDefFieldType.Double:
                         width = "12c";
-                        fieldtype = StaticColumnInfo.DECIMAL;
-                        from = StaticColumnInfo.DECIMAL;
+                        fieldtype = Constants.DisplayTypes.Decimal;
+                        from = Constants.RestrictionTypes.Decimal;
                         break;
                 }
 

@@ -133,7 +133,7 @@ namespace ZenreTix.CRM.ArchiveLists
 			if ((features & Features.Associate) != 0)
 				AddAndInitializeExtensionProvider(new SaleAssociateExtender(), "associate", string.Empty);
 
-			if ((features & Features.Udef) != 0 && SoContext.IsUdefAvailable)
+			if ((features & Features.Udef) != 0 && SoContextHelper.IsUdefAvailable)
 				AddAndInitializeExtensionProvider(new SaleUdefExtender(), "saleUdef", string.Empty);
 
 			if ((features & Features.Appointment) != 0)

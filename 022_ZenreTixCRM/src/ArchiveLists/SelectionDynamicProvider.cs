@@ -27,20 +27,20 @@ namespace ZenreTix.CRM.ArchiveLists
         /// Returned column for static selection
         /// </summary>
         protected ArchiveColumnInfo _colSelectionId = new ArchiveColumnInfo(
-                ArchiveColumnInfo.ColumnIdentifier.SelectionId,
-                ArchiveColumnInfo.CaptionIdentifier.SelectionId,
-                ArchiveColumnInfo.CaptionIdentifier.SelectionIdDescription,
-                ArchiveColumnInfo.DisplayTypeIdentifier.Integer, false, false, "8c", SoFieldType.soInteger);
+                "selectionId",
+                "[SR_SELECTION_ID]",
+                "[SR_SELECTION_ID_TOOLTIP]",
+                Constants.DisplayTypes.Int, false, false, "8c", Constants.RestrictionTypes.Int);
 
         /// <summary>
         /// Returned columns for the list used in outlook & web
         /// To show the rowkind icon
         /// </summary>
         protected ArchiveColumnInfo _colRowKind = new ArchiveColumnInfo(
-                ArchiveColumnInfo.ColumnIdentifier.SelectionRowKind,
-                ArchiveColumnInfo.CaptionIdentifier.SelectionRowKind,
-                ArchiveColumnInfo.CaptionIdentifier.SelectionRowKindDescription,
-                ArchiveColumnInfo.DisplayTypeIdentifier.Icon, false, true, "3c");
+                "rowKind",
+                "[SR_SELECTION_ROWKIND]",
+                "[SR_SELECTION_ROWKIND_TOOLTIP]",
+                Constants.DisplayTypes.Icon, false, true, "3c");
 
         /// <summary>
         /// Filled by SetRestriction and copied onto every row, so SetRestriction must run before

@@ -30,10 +30,10 @@ namespace ZenreTix.CRM.ArchiveLists
         /// selectionmemberId (i.e. PK of selectionmember table)
         /// </summary>
         protected ArchiveColumnInfo _colSelectionMemberId = new ArchiveColumnInfo(
-            ArchiveColumnInfo.ColumnIdentifier.SelectionmemberId,
-                ArchiveColumnInfo.CaptionIdentifier.SelectionmemberId,
-                ArchiveColumnInfo.CaptionIdentifier.SelectionmemberIdDescription,
-                ArchiveColumnInfo.DisplayTypeIdentifier.Integer, false, false, "8c");
+            "selectionMemberId",
+                "[SR_SELECTIONMEMBER_ID]",
+                "[SR_SELECTIONMEMBER_ID_TOOLTIP]",
+                Constants.DisplayTypes.Int, false, false, "8c");
 
         /// <summary>
         /// selectionId passed into the archive overlaps all rows in the ID, to make sure
@@ -41,10 +41,10 @@ namespace ZenreTix.CRM.ArchiveLists
         /// value - eek
         /// </summary>
         protected ArchiveColumnInfo _colSelectionId = new ArchiveColumnInfo(
-                ArchiveColumnInfo.ColumnIdentifier.SelectionId,
-                ArchiveColumnInfo.CaptionIdentifier.SelectionId,
-                ArchiveColumnInfo.CaptionIdentifier.SelectionIdDescription,
-                ArchiveColumnInfo.DisplayTypeIdentifier.Integer, false, false, "8c", SoFieldType.soInteger);
+                "selectionId",
+                "[SR_SELECTION_ID]",
+                "[SR_SELECTION_ID_TOOLTIP]",
+                Constants.DisplayTypes.Int, false, false, "8c", Constants.RestrictionTypes.Int);
 
         /// <summary>
         /// Constructor

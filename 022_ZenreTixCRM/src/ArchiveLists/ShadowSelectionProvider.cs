@@ -95,22 +95,22 @@ namespace ZenreTix.CRM.ArchiveLists
         /// Output columns written over the inner rows; each holds an id or an encoded 0.
         /// </summary>
         protected ArchiveColumnInfo _colContactId = new ArchiveColumnInfo(
-            ArchiveColumnInfo.ColumnIdentifier.ContactId,
+            "contactId",
             "Contact ID",
             "Contact (company) ID",
-            ArchiveColumnInfo.DisplayTypeIdentifier.Integer, false, true, "8c");
+            Constants.DisplayTypes.Int, false, true, "8c");
 
         protected ArchiveColumnInfo _colPersonId = new ArchiveColumnInfo(
-            ArchiveColumnInfo.ColumnIdentifier.PersonId,
+            "personId",
             "Person ID",
             "Person ID",
-            ArchiveColumnInfo.DisplayTypeIdentifier.Integer, false, true, "8c");
+            Constants.DisplayTypes.Int, false, true, "8c");
 
         protected ArchiveColumnInfo _colSelectionId = new ArchiveColumnInfo(
-            ArchiveColumnInfo.ColumnIdentifier.SelectionId,
+            "selectionId",
             "Selection ID",
             "Selection ID",
-            ArchiveColumnInfo.DisplayTypeIdentifier.Integer, false, true, "8c", SoFieldType.soInteger);
+            Constants.DisplayTypes.Int, false, true, "8c", Constants.RestrictionTypes.Int);
         #endregion
 
         #region constructors

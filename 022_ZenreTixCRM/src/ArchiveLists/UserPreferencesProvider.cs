@@ -27,10 +27,10 @@ namespace ZenreTix.CRM.ArchiveLists
         /// </summary>
         protected ArchiveColumnInfo _colSectionKey = new ArchiveColumnInfo(
             name: "sectionKey",
-            caption: "Section" + "|" + "Key",
-            tooltip: "",
-            type: "string", isOut: false, isVisible: false,
-            width: "20c", soType: "string"
+            displayName: "Section" + "|" + "Key",
+            displayTooltip: "",
+            displayType: "string", fIsSearchable: false, fIsVisible: false,
+            width: "20c", restrictionType: "string"
         );
         #endregion
 
