@@ -35,10 +35,10 @@ namespace ZenreTix.CRM.ArchiveLists
             // this throw on building the dictionary.
             Purposes = S.NewSelect<ConsentPurposeTableInfo>()
                 .Records(t => new Argument[] { t.ConsentPurposeId, t.Key, t.Name, t.Description })
-                .ToDictionary(r => r.Table.Key[r].Replace("#", "").ToLower().InitialCap(),
+                .ToDictionary(r => r.Table.Key[r].Replace("#", "").ToLower().FirstToUpper(),
                 r => new ConsentPurpose() {  Id = r.Table.ConsentPurposeId[r],
                                             Key = r.Table.Key[r],
-                                            ColKey = r.Table.Key[r].Replace("#", "").ToLower().InitialCap(),
+                                            ColKey = r.Table.Key[r].Replace("#", "").ToLower().FirstToUpper(),
                                             Name = r.Table.Name[r],
                                             Description = r.Table.Description[r],
                                             TableInfo = TablesInfo.GetConsentPersonTableInfo()

@@ -74,7 +74,7 @@ namespace ZenreTix.CRM.ArchiveLists
             // Removes '#', lowercases, then capitalises the first letter; e.g. key "#EMAIL" gives
             // "consentSourceEmail". Keys that differ only by case or '#' map to the same column
             // name.
-            return "consentSource" +  (consentPurpose.Replace("#", "").ToLower().InitialCap());
+            return "consentSource" +  (consentPurpose.Replace("#", "").ToLower().FirstToUpper());
         }
 
         protected override ZenreTix.CRM.Data.ConsentPersonTableInfo SetJoin()

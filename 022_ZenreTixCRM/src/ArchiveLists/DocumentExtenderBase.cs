@@ -24,7 +24,7 @@ namespace ZenreTix.CRM.ArchiveLists
         protected DocumentExtenderBase(Features features)
             : base(features)
         {
-            _textExtender = AddAndInitializeExtensionProvider(new DocumentTextExtender(), "document");
+            _textExtender = AddAndInitializeExtensionProvider(new DocumentTextExtender(), "document", string.Empty);
         }
 
         protected override void InnerModifyQuery()

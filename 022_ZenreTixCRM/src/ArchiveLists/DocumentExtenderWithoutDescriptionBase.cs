@@ -111,36 +111,36 @@ namespace ZenreTix.CRM.ArchiveLists
             AddAndInitializeExtensionProvider(new DocumentVisibleForExtender());
             if ((features & Features.Publish) != 0)
             {
-                AddAndInitializeExtensionProvider(new DocumentPublishExtender(), "documentPublish");
+                AddAndInitializeExtensionProvider(new DocumentPublishExtender(), "documentPublish", string.Empty);
             }
             if ((features & Features.Person) != 0)
             {
-                AddAndInitializeExtensionProvider(new DocumentPersonExtender(PersonExtenderBase.Features.Shallow), "person");
+                AddAndInitializeExtensionProvider(new DocumentPersonExtender(PersonExtenderBase.Features.Shallow), "person", string.Empty);
             }
             if ((features & Features.Contact) != 0)
             {
-                AddAndInitializeExtensionProvider(new DocumentContactExtender(ContactExtenderBase.Features.Shallow), "contact");
+                AddAndInitializeExtensionProvider(new DocumentContactExtender(ContactExtenderBase.Features.Shallow), "contact", string.Empty);
             }
             if ((features & Features.Project) != 0)
             {
                 if (SoContext.CurrentPrincipal?.HasLicense("zenretix.project") ?? false)
                 {
-                    AddAndInitializeExtensionProvider(new DocumentProjectExtender(ProjectExtenderBase.Features.All), "project");
+                    AddAndInitializeExtensionProvider(new DocumentProjectExtender(ProjectExtenderBase.Features.All), "project", string.Empty);
                 }
             }
             if ((features & Features.Associate) != 0)
             {
-                AddAndInitializeExtensionProvider(new DocumentAssociateExtender(), "associate");
+                AddAndInitializeExtensionProvider(new DocumentAssociateExtender(), "associate", string.Empty);
             }
             if ((features & Features.Udef) != 0 && SoContextHelper.IsUdefAvailable)
             {
-                AddAndInitializeExtensionProvider(new DocumentUdefExtender(), "documentUdef");
+                AddAndInitializeExtensionProvider(new DocumentUdefExtender(), "documentUdef", string.Empty);
             }
             if ((features & Features.Sale) != 0)
             {
                 if (SoContext.CurrentPrincipal?.HasLicense("zenretix.sale") ?? false)
                 {
-                    AddAndInitializeExtensionProvider(new DocumentSaleExtender(SaleExtenderBase.Features.Shallow), "sale");
+                    AddAndInitializeExtensionProvider(new DocumentSaleExtender(SaleExtenderBase.Features.Shallow), "sale", string.Empty);
                 }
             }
 

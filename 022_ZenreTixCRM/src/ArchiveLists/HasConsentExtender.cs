@@ -59,12 +59,12 @@ namespace ZenreTix.CRM.ArchiveLists
 		/// </summary>
 		public static string ConsentKeyToColumnName(string consentPurpose)
 		{
-			return "has" + consentPurpose.Replace("#", "").ToLower().InitialCap() + "Consent";
+			return "has" + consentPurpose.Replace("#", "").ToLower().FirstToUpper() + "Consent";
 		}
 
 		public static string WithdrawnKeyToColumnName(string consentPurpose)
 		{
-			return "withdrawn" + consentPurpose.Replace("#", "").ToLower().InitialCap() + "Consent";
+			return "withdrawn" + consentPurpose.Replace("#", "").ToLower().FirstToUpper() + "Consent";
 		}
 
 		public HasConsentExtender()
@@ -87,7 +87,7 @@ namespace ZenreTix.CRM.ArchiveLists
 			{
 				// The key is normalised here and again inside ConsentKeyToColumnName; the second
 				// pass does nothing new, so both paths give the same name.
-				string columnName = purpose.Key.Replace("#", "").ToLower().InitialCap();
+				string columnName = purpose.Key.Replace("#", "").ToLower().FirstToUpper();
 
 				var consentCol = new ArchiveColumnInfo(ConsentKeyToColumnName(columnName), "[SR_TOOLTIP_CONSENTHAS] - " + purpose.Name, purpose.Tooltip,
 					"checkbox", false, true, "4c", "bool");

@@ -65,7 +65,7 @@ namespace ZenreTix.CRM.ArchiveLists
 		/// </summary>
 		public static string ConsentKeyToColumnName(string consentPurpose)
 		{
-			return "legalBase" + consentPurpose.Replace("#", "").ToLower().InitialCap();
+			return "legalBase" + consentPurpose.Replace("#", "").ToLower().FirstToUpper();
 		}
 
 		// -------------------------------------------------------------------------------------------------------------

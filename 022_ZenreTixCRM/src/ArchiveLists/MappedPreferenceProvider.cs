@@ -200,7 +200,7 @@ namespace ZenreTix.CRM.ArchiveLists
             {
                 // A null or empty wanted section or key means no filter on that field.
                 foreach (var m in from m in serviceMapper.Mappings
-                                  where m.Value.DefLevel == PreferenceLevel.System
+                                  where m.Value.DefLevel == PreferenceLevel.SystemWide
                                      && (string.IsNullOrEmpty(_wantedSection) || m.Key.Section == _wantedSection)
                                      && (string.IsNullOrEmpty(_wantedKey) || m.Key.Key == _wantedKey)
                                   select m)
@@ -252,7 +252,7 @@ namespace ZenreTix.CRM.ArchiveLists
 
             // System-level values belong to the current database, so the owner is its travel id;
             // every other level takes the associate id passed in, which is 0 for system rows.
-            var ownerId = mapping.DefLevel == PreferenceLevel.System ? QuadaDor.GetCurrent().TravelCurrentId : associateId;
+            var ownerId = mapping.DefLevel == PreferenceLevel.SystemWide ? QuadaDor.GetCurrent().TravelCurrentId : associateId;
             row.AddOverlappingIntColumn(_colOwnerId.Name, ownerId);
             row.AddOverlappingColumn(_colOwner.Name, _helper.GetOwnerName(mapping.DefLevel, ownerId));
 
@@ -306,7 +306,7 @@ namespace ZenreTix.CRM.ArchiveLists
             {
                 case PreferenceLevel.DefaultValue:
                     return "Default";
-                case PreferenceLevel.System:
+                case PreferenceLevel.SystemWide:
                     return "[SR_PREFERENCE_SYSTEM]";
                 case PreferenceLevel.Database:
                     return "[SR_PREFERENCE_DATABASE]";
@@ -325,7 +325,7 @@ namespace ZenreTix.CRM.ArchiveLists
             {
                 case PreferenceLevel.DefaultValue:
                     return "default";
-                case PreferenceLevel.System:
+                case PreferenceLevel.SystemWide:
                     return "system";
                 case PreferenceLevel.Database:
                     return "database";
@@ -344,7 +344,7 @@ namespace ZenreTix.CRM.ArchiveLists
             {
                 case PreferenceLevel.DefaultValue:
                     return "Default";
-                case PreferenceLevel.System:
+                case PreferenceLevel.SystemWide:
                     return GetDatabaseName(0);
                 case PreferenceLevel.Database:
                     return GetDatabaseName(ownerId);

@@ -53,11 +53,11 @@ namespace ZenreTix.CRM.ArchiveLists
             // The licence type column is read as a 16-bit value and cast to LicenceType.
             switch ((LicenceType)reader.GetInt16(_ourTable.LicenseType))
             {
-                case LicenceType.System:
+                case LicenceType.WholeSystem:
                     return SystemLicenseEntity;
-                case LicenceType.Site:
+                case LicenceType.Database:
                     return SiteLicenseEntity;
-                case LicenceType.User:
+                case LicenceType.Associate:
                     return UserLicenseEntity;
                 default:
                     return SystemLicenseEntity;

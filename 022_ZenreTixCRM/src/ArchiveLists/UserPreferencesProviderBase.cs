@@ -79,7 +79,7 @@ namespace ZenreTix.CRM.ArchiveLists
             if (
                     DesiredAll ||
                     (DesiredDefault && level == PreferenceLevel.Default) ||
-                    (DesiredSystem && level == PreferenceLevel.System) ||
+                    (DesiredSystem && level == PreferenceLevel.SystemWide) ||
                     (DesiredDatabase && level == PreferenceLevel.Database) ||
                     (DesiredGroup && level == PreferenceLevel.Group) ||
                     (DesiredUser && level == PreferenceLevel.User)
