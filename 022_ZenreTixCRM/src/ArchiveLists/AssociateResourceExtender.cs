@@ -21,7 +21,7 @@ namespace ZenreTix.CRM.ArchiveLists
             // null resource name.
             int assocId = reader.GetInt32(_ourTable.AssociateId);
 
-            AssociateRow assocRow = AssociateCache.GetCurrent().GetAssociate(assocId);
+            AssociateRecordData assocRow = AssociateCache.GetCurrent().GetAssociate(assocId);
             string resourceName = assocRow == null ? null : assocRow.Name;
 
             // First name: Overwrite value with empty string.

@@ -101,7 +101,7 @@ namespace ZenreTix.CRM.ArchiveLists
                 base.SetDesiredColumns (columnIds);
                 // The base narrows the columns itself, so the inner provider is asked for all of
                 // its columns.
-                _innerProvider.SetDesiredColumns (ArchiveColumnInfo.ToNameArray (_innerProvider.GetAvailableColumns()));
+                _innerProvider.SetDesiredColumns (ArchiveColumnInfoExtensions.ToNameArray(_innerProvider.GetAvailableColumns()));
             }
             else
             {

@@ -597,7 +597,7 @@ namespace ZenreTix.CRM.ArchiveLists
         /// <param name="mappedColumns"></param>
         public void SetOrderByMapping(ArchiveColumnInfo keyColumn, params ArchiveColumnInfo[] mappedColumns)
         {
-            _orderByMappings.AddToDictionary(keyColumn.Name, new List<string>(ArchiveColumnInfo.ToNameArray(mappedColumns)));
+            _orderByMappings.AddToDictionary(keyColumn.Name, new List<string>(ArchiveColumnInfoExtensions.ToNameArray(mappedColumns)));
         }
 
         /// <summary>
@@ -2044,7 +2044,7 @@ namespace ZenreTix.CRM.ArchiveLists
             {
                 if (PopulateDisplayValue)
                 {
-                    AssociateRow cacheInfo = AssociateCache.GetCurrent().GetAssociate(assocId);
+                    AssociateRecordData cacheInfo = AssociateCache.GetCurrent().GetAssociate(assocId);
                     if (cacheInfo != null)
                     {
                         displayValue = cacheInfo.Name;

@@ -109,7 +109,7 @@ public class RestrictionHelper
 
     public bool AddRestrictions(ArchiveRestrictionInfo[] restrictions, List<ArchiveColumnInfo> columns)
     {
-        return this.AddRestrictions(restrictions, ArchiveColumnInfo.ToNameArray(columns));
+        return this.AddRestrictions(restrictions, ArchiveColumnInfoExtensions.ToNameArray(columns));
     }
 
     public bool HasRestriction(string restrictionName)

@@ -954,7 +954,7 @@ public static class RestrictionOperations
     {
         // Column names are resolved once per call. Nested sub-restrictions reuse the same provider
         // and context through the recursive call.
-        var lookup = ArchiveColumnInfo.ToNameDictionary(ArchiveProviderFactory.GetAvailableColumns(providerName, context));
+        var lookup = ArchiveColumnInfoExtensions.ToNameDictionary(ArchiveProviderFactory.GetAvailableColumns(providerName, context));
         
         foreach (var r in restrictions)
         {

@@ -207,7 +207,7 @@ namespace ZenreTix.CRM.ArchiveLists
         {
             var columns = ArchiveProviderFactory.GetAvailableColumns(providerName, context);
 
-            return ArchiveColumnInfo.ToNameDictionary(item => item.CanRestrictBy, columns);
+            return ArchiveColumnInfoExtensions.ToNameDictionary(item => item.CanRestrictBy, columns);
         }
 
         protected bool IsSaintColumn(string columnName)

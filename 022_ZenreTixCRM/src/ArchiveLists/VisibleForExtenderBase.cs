@@ -66,7 +66,7 @@ namespace ZenreTix.CRM.ArchiveLists
                 }
                 else if (forAssocId != 0)
                 {
-                    AssociateRow associate = AssociateCache.GetCurrent().GetAssociate(forAssocId);
+                    AssociateRecordData associate = AssociateCache.GetCurrent().GetAssociate(forAssocId);
                     if (associate != null)
                     {
                         columnData = row.AddOverlappingColumn(_colVisibleFor.Name, associate.Name, Tooltips.TooltipProvider.MakeTooltipHint("associate_id", forAssocId))

@@ -101,7 +101,7 @@ namespace ZenreTix.CRM.ArchiveLists.Archive
             // A new helper on every SetRestriction, so no state carries over from an earlier
             // restriction set. SetRestriction must run before PostProcessQuery,
             // RequiredPhaseOneFields or AcceptRow, which use the helper.
-            _shadowSelectionHelper = new ShadowSelectionHelper();
+            _shadowSelectionHelper = new ShadowSelectionHelper(null);
             _shadowSelectionHelper.SetRestriction(restrictions);
             return base.SetRestriction(restrictions);
         }
@@ -232,7 +232,7 @@ namespace ZenreTix.CRM.ArchiveLists.Archive
             // A new helper on every SetRestriction, so no state carries over from an earlier
             // restriction set. SetRestriction must run before PostProcessQuery,
             // RequiredPhaseOneFields or AcceptRow, which use the helper.
-            _shadowSelectionHelper = new ShadowSelectionHelper();
+            _shadowSelectionHelper = new ShadowSelectionHelper(null);
             _shadowSelectionHelper.SetRestriction(restrictions);
             return base.SetRestriction(restrictions);
         }

@@ -79,7 +79,7 @@ namespace ZenreTix.CRM.ArchiveLists.Configuration_data_handling
 
 			string[] displayColumns_orderBy_extrainfoColumn = splitAdditionalInfo[0].Split(';');
 			string[] displayColumns = displayColumns_orderBy_extrainfoColumn[0].Split(',');
-			Dictionary<string, ArchiveColumnInfo> columnDefs = ArchiveColumnInfo.ToNameDictionary(((IArchiveProviderHasColumns)provider).GetAvailableColumns());
+			Dictionary<string, ArchiveColumnInfo> columnDefs = ArchiveColumnInfoExtensions.ToNameDictionary(((IArchiveProviderHasColumns)provider).GetAvailableColumns());
 			List<string> desiredColumns = new List<string>(displayColumns.Length);
 			string orderByColumn = String.Empty;
 
@@ -136,7 +136,7 @@ namespace ZenreTix.CRM.ArchiveLists.Configuration_data_handling
 			((IArchiveProviderHasColumns)provider).SetDesiredColumns(requestColumns.ToArray());
 			((IArchiveProviderHasColumns)provider).SetRestriction(restrictions);
 
-			Dictionary<string, ArchiveColumnInfo> columnInfos = ArchiveColumnInfo.ToNameDictionary(((IArchiveProviderHasColumns)provider).GetAvailableColumns());
+			Dictionary<string, ArchiveColumnInfo> columnInfos = ArchiveColumnInfoExtensions.ToNameDictionary(((IArchiveProviderHasColumns)provider).GetAvailableColumns());
 
 			if (!String.IsNullOrEmpty(searchValue))
 				BuildSearchList(provider, searchValue, columnInfos, desiredColumns, extraInfoColumn, extraInfoIsPrimaryKey);
@@ -216,7 +216,7 @@ namespace ZenreTix.CRM.ArchiveLists.Configuration_data_handling
 		private string ColumnListForException(string providerName)
 		{
 			return "Available columns for provider " + providerName + " are:\n" +
-					ParameterBuilder.Format("\n\t", ArchiveColumnInfo.ToNameArray(ArchiveProviderFactory.GetAvailableColumns(providerName, "")));
+					ParameterBuilder.Format("\n\t", ArchiveColumnInfoExtensions.ToNameArray(ArchiveProviderFactory.GetAvailableColumns(providerName, "")));
 		}
 
 		private ZenreTix.CRM.Lists.ISoListItem BuildItem(ArchiveRow row, Dictionary<string, ArchiveColumnInfo> columnInfos, List<string> desiredColumns, string extraColumn, bool extraColumnIsPrimaryKey)
