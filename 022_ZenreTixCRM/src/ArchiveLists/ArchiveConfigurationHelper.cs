@@ -260,14 +260,14 @@ namespace ZenreTix.CRM.ArchiveLists
                 search.Restriction = search.Restriction.And(search.TableInfo.AssocId.Equal(S.Parameter(SoContext.CurrentPrincipal.AssociateId)));
             }
 
-            SuperListColumnSizeRows rows = search;
+            SuperListColumnSizeRows rows = SuperListColumnSizeRows.GetFromCustomSearch(search);
             if (selectionId > 0 && rows.Count <= 0)
             {
                 realOwnerKeys = string.Format("associate={0}", SoContext.CurrentPrincipal.AssociateId);
                 search = new SuperListColumnSizeRows.CustomSearch();
                 search.Restriction = search.TableInfo.ListOwner.Equal(S.Parameter(guiControlName));
                 search.Restriction = search.Restriction.And(search.TableInfo.AssocId.Equal(S.Parameter(SoContext.CurrentPrincipal.AssociateId)));
-                rows = search;
+                rows = SuperListColumnSizeRows.GetFromCustomSearch(search);
             }
             // An empty result reports "" whichever owner was searched.
             if (rows.Count <= 0)
@@ -380,13 +380,13 @@ namespace ZenreTix.CRM.ArchiveLists
                 search.Restriction = search.Restriction.And(search.TableInfo.AssocId.Equal(S.Parameter(SoContext.CurrentPrincipal.AssociateId)));
             }
 
-            SuperListColumnSizeRows rows = search;
+            SuperListColumnSizeRows rows = SuperListColumnSizeRows.GetFromCustomSearch(search);
             if (selectionId > 0 && rows.Count <= 0)
             {
                 search = new SuperListColumnSizeRows.CustomSearch();
                 search.Restriction = search.TableInfo.ListOwner.Equal(S.Parameter("e:" + guiControlName));
                 search.Restriction = search.Restriction.And(search.TableInfo.AssocId.Equal(S.Parameter(SoContext.CurrentPrincipal.AssociateId)));
-                rows = search;
+                rows = SuperListColumnSizeRows.GetFromCustomSearch(search);
             }
             return rows;
         }

@@ -418,7 +418,7 @@ namespace ZenreTix.CRM.ArchiveLists
             {
                 document = Document.CreateNew();
                 Appointment appointment = Appointment.CreateNew();
-                document.DocumentAppointment.Associate = ZenreTix.CRM.Cache.AssociateCache.GetCurrent().GetAssociate(ownerAssociate);
+                document.DocumentAppointment.Associate = AssociateRow.GetFromIdxAssociateId(ownerAssociate);
             }
             return document.Row.Sentries.TableRight(document.Row.TableInfo);
         }
@@ -714,7 +714,7 @@ namespace ZenreTix.CRM.ArchiveLists
             {
                 document = Document.CreateNew();
                 Appointment appointment = Appointment.CreateNew();
-                document.DocumentAppointment.Associate = ZenreTix.CRM.Cache.AssociateCache.GetCurrent().GetAssociate(ownerAssociate);
+                document.DocumentAppointment.Associate = AssociateRow.GetFromIdxAssociateId(ownerAssociate);
             }
             return document.Row.Sentries.TableRight(document.Row.TableInfo);
         }

@@ -308,7 +308,7 @@ namespace ZenreTix.CRM.ArchiveLists
                         flags.Add((int)ShipmentMessageType.Sms);
                         break;
                     case (int)MailingType.Doc:
-                        flags.Add((int)ShipmentMessageType.Pdf);
+                        flags.Add((int)ShipmentMessageType.Document);
                         break;
                 }
             }
@@ -360,7 +360,7 @@ namespace ZenreTix.CRM.ArchiveLists
                     mailingType = (int)MailingType.Sms;
                     displayMsg = "[SR_ARCHIVE_MAILING_SMS]";
                 }
-                else if (curSMsgFlags == ShipmentMessageType.Pdf)
+                else if (curSMsgFlags == ShipmentMessageType.Document)
                 {
                     mailingType = (int)MailingType.Doc;
                     displayMsg = "[SR_ARCHIVE_MAILING_DOCUMENT]";
