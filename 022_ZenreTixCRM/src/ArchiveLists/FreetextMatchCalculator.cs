@@ -18,6 +18,19 @@ using ZenreTix.Util;
 public static class FreetextMatchCalculator
 {
     /// <summary>
+    /// The numbers callers pass to and read from CalculateMatches: a search operator (2 = word
+    /// start, 3 = exact word) or an owner table number, which keys the matches (5 = contact,
+    /// 6 = person).
+    /// </summary>
+    public enum TokenType
+    {
+        Word = 2,
+        PreciseValueSearch = 3,
+        Contact = 5,
+        ContactPerson = 6
+    }
+
+    /// <summary>
     /// Takes a array of words and returns the owner records where each word is found in the freetext index
     /// </summary>
     /// <param name="searchOp">1=start wildcard, 2=both wildcards, 3=exact match</param>
