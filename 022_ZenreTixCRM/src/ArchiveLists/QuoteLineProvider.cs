@@ -28,9 +28,9 @@ namespace ZenreTix.CRM.ArchiveLists
         /// </summary>
         private QuoteVersionState _versionState;
         /// <summary>
-        /// Starts as Active and is overwritten together with _versionState by the lookup.
+        /// Starts as Open and is overwritten together with _versionState by the lookup.
         /// </summary>
-        private SaleStatus _saleStatus = SaleStatus.Active;
+        private SaleStatus _saleStatus = SaleStatus.Open;
 
         /// <summary>
         /// Constructor for QuoteLineProvider
@@ -91,9 +91,9 @@ namespace ZenreTix.CRM.ArchiveLists
                 return;
             }
             
-            // Lines on a draft whose sale is Completed or Canceled are also read-only, with a
+            // Lines on a draft whose sale is Sold or Lost are also read-only, with a
             // different reason text.
-            if (_saleStatus == SaleStatus.Completed || _saleStatus == SaleStatus.Canceled)
+            if (_saleStatus == SaleStatus.Sold || _saleStatus == SaleStatus.Lost)
             {
                 row.RowRight = RightsFactory.Get(ETableRight.Select, "[SR_QUOTE_SALESTATE]");
             }

@@ -291,7 +291,7 @@ namespace ZenreTix.CRM.ArchiveLists
                                 }
                                 else if (saintCounterType == SaintCounterType.Sale)
                                 {
-                                    restriction.SubRestrictions[0] = SaintRestrictionExtenderBase.ConvertAllChoiceToDbValue(restriction.SubRestrictions[0], (int)SaleStatus.Any);
+                                    restriction.SubRestrictions[0] = SaintRestrictionExtenderBase.ConvertAllChoiceToDbValue(restriction.SubRestrictions[0], (int)SaleStatus.SaintAll);
                                     restriction.SubRestrictions[1] = SaintRestrictionExtenderBase.ConvertAllChoiceToDbValue(restriction.SubRestrictions[1], (int)SaleAmountClass.Any);
                                 }
                                 else if (saintCounterType == SaintCounterType.Ticket)
@@ -613,7 +613,7 @@ namespace ZenreTix.CRM.ArchiveLists
                     else if (type == SaintCounterType.Sale)
                     {
                         var saleStatusSubRestriction = new ArchiveRestrictionInfo(_scolSaleStatus, operatorName, new string[] { subValueStr[0] });
-                        saleStatusSubRestriction = SaintRestrictionExtenderBase.ConvertDbValueToAllChoice(saleStatusSubRestriction, (int)SaleStatus.Any);
+                        saleStatusSubRestriction = SaintRestrictionExtenderBase.ConvertDbValueToAllChoice(saleStatusSubRestriction, (int)SaleStatus.SaintAll);
                         info.AddSubRestriction(saleStatusSubRestriction);
 
                         var saleAmountSubRestriction = new ArchiveRestrictionInfo(_scolAmountClass, operatorName, new string[] { subValueStr[1] });

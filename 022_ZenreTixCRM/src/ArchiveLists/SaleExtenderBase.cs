@@ -394,7 +394,7 @@ namespace ZenreTix.CRM.ArchiveLists
                 // For sales that are not won or lost, the right to toggle completion is narrowed
                 // by the edit-sale and manage-licenses rights; won and lost sales keep the field
                 // right alone.
-                if (status != SaleStatus.Won && status != SaleStatus.Lost && rightDone.CanUIRead)
+                if (status != SaleStatus.Sold && status != SaleStatus.Lost && rightDone.CanUIRead)
                 {
                     var editSaleRight = RightsFactory.Get(EFieldRight.Read, null);
                     var manageLicenseRight = RightsFactory.Get(EFieldRight.Read, null);
@@ -424,10 +424,9 @@ namespace ZenreTix.CRM.ArchiveLists
                     {
                         case SaleStatus.Lost: statusName = "Sale_Lost"; break;
                         case SaleStatus.Open: statusName = "Sale_Open"; break;
-                        case SaleStatus.New: statusName = ""; break;
-                        case SaleStatus.Won: statusName = "Sale_Sold"; break;
+                        case SaleStatus.Unknown: statusName = ""; break;
+                        case SaleStatus.Sold: statusName = "Sale_Sold"; break;
                         case SaleStatus.Stalled: statusName = "Sale_Stalled"; break;
-                        case SaleStatus.None: statusName = ""; break;
                         default: statusName = ""; break;
                     }
 
@@ -458,7 +457,7 @@ namespace ZenreTix.CRM.ArchiveLists
                 if (WantColumnForOutput(_colType))
                 {
                     string localized = string.Empty;
-                    if (status == SaleStatus.Won)
+                    if (status == SaleStatus.Sold)
                         localized = "[SR_SALE_SOLD]";
                     else if (status == SaleStatus.Lost)
                         localized = "[SR_SALE_LOST]";
@@ -494,12 +493,12 @@ namespace ZenreTix.CRM.ArchiveLists
                     int stageRank = probabilityIdx;
                     string localized = ListItemLookupHelper.GetCurrent().LookupItem(_colStage.RestrictionListName, probabilityIdx).Name;
 
-                    if (status == SaleStatus.Won)
+                    if (status == SaleStatus.Sold)
                     {
                         localized = "[SR_SALE_SOLD]";
                         // Closed or stalled sales get the negated status value as rank, so they
                         // sort apart from the positive probability ids of open stages.
-                        stageRank = -Convert.ToInt32(SaleStatus.Won);
+                        stageRank = -Convert.ToInt32(SaleStatus.Sold);
                     }
                     else if (status == SaleStatus.Lost)
                     {
@@ -526,7 +525,7 @@ namespace ZenreTix.CRM.ArchiveLists
                 {
                     int probabilityIdx = reader.GetInt32(_ourSaleTable.ProbabilityIdx);
                     short rank = ListItemLookupHelper.GetCurrent().LookupItem(_colStage.RestrictionListName, probabilityIdx).Rank;
-                    if (status == SaleStatus.Won)
+                    if (status == SaleStatus.Sold)
                     {
                         // Won, lost and stalled ranks are fixed near the top of the short range,
                         // so they sort after ordinary stage ranks; an open sale with no stage and
