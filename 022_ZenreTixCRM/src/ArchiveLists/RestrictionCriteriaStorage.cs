@@ -1895,7 +1895,7 @@ namespace ZenreTix.CRM.ArchiveLists
                 selectStatement.ReturnFields.Add(critInfo, valInfo);
                 selectStatement.Restriction = critInfo.SearchCriteriaGroupId.Equal(SD.S.Parameter(_groupId));
                 selectStatement.JoinRestriction.LeftOuterJoin(critInfo.SearchCriterionId.Equal(valInfo.SearchCriterionId));
-                selectStatement.OrderBy.Add(critInfo.Rank, valInfo.Rank);
+                selectStatement.OrderBy.Add(new SD.SQL.FieldInfo[] { critInfo.Rank, valInfo.Rank });
 
                 _existingValueRows = ZenreTix.CRM.Rows.SearchCriterionValueRows.CreateNew();
                 _existingCriterionRows = ZenreTix.CRM.Rows.SearchCriterionRows.CreateNew();

@@ -34,6 +34,7 @@ namespace ZenreTix.CRM.ArchiveLists
 
         private void ApplyDoneNotDoneFilter()
         {
+            SaleTableInfo _ourSaleTable = (SaleTableInfo)BaseExtender.TableToExtend;
             if (_wantDoneNotDoneFilter == DoneNotDoneFilter.DoneTodayFilter)
             {
                 DateTime start = DateTime.Today;

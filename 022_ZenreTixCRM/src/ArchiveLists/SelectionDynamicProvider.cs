@@ -81,7 +81,7 @@ namespace ZenreTix.CRM.ArchiveLists
             // stored setting is added as an enum name.
             restrictions = ArchiveRestrictionInfo.AddRestrictionIfMissing(restrictions, new ArchiveRestrictionInfo(
                 SelectionPersonExtenderBase.s_Column_includePersonRestriction, 
-                ArchiveRestrictionInfo.Operators.Equals,
+                "equals",
                 ((SelectionContactPersonExtender.IncludePersonType)row.IncludePerson).ToString()));
 
             // Replaces the caller's restrictions with the criteria stored for this selection,

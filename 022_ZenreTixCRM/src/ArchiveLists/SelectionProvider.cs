@@ -91,13 +91,13 @@ namespace ZenreTix.CRM.ArchiveLists
             string strSelectionId = selectionId.ToString();
             var restrictions = new List<ArchiveRestrictionInfo>();
             restrictions.Add(new ArchiveRestrictionInfo(ColumnSelectionId,
-                ArchiveRestrictionInfo.Operators.Equals, strSelectionId));
+                "equals", strSelectionId));
             if (includeStopped)
             {
                 // Contacts with a stop restriction are included only when asked; otherwise the
                 // provider's default applies.
                 restrictions.Add(new ArchiveRestrictionInfo("includeContactWithStopRestriction",
-                    ArchiveRestrictionInfo.Operators.Default, "true"));
+                    "set", "true"));
             }
 
             // Goes through the factory by name, so the registered ContactSelection provider and

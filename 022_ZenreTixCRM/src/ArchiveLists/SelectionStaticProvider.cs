@@ -85,7 +85,7 @@ namespace ZenreTix.CRM.ArchiveLists
                 // setting is added unless the caller gave one.
                 restrictions = ArchiveRestrictionInfo.AddRestrictionIfMissing(restrictions,
                     new ArchiveRestrictionInfo(ContactSelectionInfo.UniqueContactOnly,
-                        ArchiveRestrictionInfo.Operators.Default, row.CompanyUnique.ToString()));
+                        "set", row.CompanyUnique.ToString()));
             }
 
             _rowKind = new ArchiveColumnData(ArchiveProvider.StaticSelectionType, "[SR_SELECTION_STATIC]");

@@ -45,7 +45,7 @@ namespace ZenreTix.CRM.ArchiveLists.Archive
             // attribute.
             IArchiveProvider provider = ArchiveProviderFactory.Create(DocumentSelectionProvider.ProviderName);
             ((IArchiveProviderHasColumns)provider).SetOrderBy(
-                new ArchiveOrderByInfo("documentId", OrderBySortType.Ascending));
+                new ArchiveOrderByInfo("documentId", ZenreTix.Data.OrderBySortType.Ascending));
             ((IArchiveProviderHasColumns)provider).SetDesiredColumns(returnColumns);
             ((IArchiveProviderHasColumns)provider).SetRestriction(restriction.ToArray());
             ((IArchiveProviderHasRows)provider).SetPagingInfo(int.MaxValue, 0);

@@ -84,7 +84,7 @@ namespace ZenreTix.CRM.ArchiveLists.Archive
 
             IArchiveProvider provider = ArchiveProviderFactory.Create(ProjectSelectionProvider.ProviderName);
             ((IArchiveProviderHasColumns)provider).SetOrderBy(
-                new ArchiveOrderByInfo("projectId", OrderBySortType.Ascending));
+                new ArchiveOrderByInfo("projectId", ZenreTix.Data.OrderBySortType.Ascending));
             ((IArchiveProviderHasColumns)provider).SetDesiredColumns(returnColumns);
             ((IArchiveProviderHasColumns)provider).SetRestriction(restriction.ToArray());
             ((IArchiveProviderHasRows)provider).SetPagingInfo(Int32.MaxValue, 0);

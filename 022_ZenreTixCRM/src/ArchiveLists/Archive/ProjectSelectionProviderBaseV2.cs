@@ -35,7 +35,7 @@ namespace ZenreTix.CRM.ArchiveLists.Archive
 
             // The provider is looked up by the name "ProjectSelection", not by a constant.
             IArchiveProvider provider = ArchiveProviderFactory.Create("ProjectSelection");
-            ArchiveOrderByInfo orderBy = new ArchiveOrderByInfo("projectId", OrderBySortType.Ascending);
+            ArchiveOrderByInfo orderBy = new ArchiveOrderByInfo("projectId", ZenreTix.Data.OrderBySortType.Ascending);
             ((IArchiveProviderHasColumns)provider).SetOrderBy(new ArchiveOrderByInfo[] { orderBy });
             ((IArchiveProviderHasColumns)provider).SetDesiredColumns(returnColumns);
 

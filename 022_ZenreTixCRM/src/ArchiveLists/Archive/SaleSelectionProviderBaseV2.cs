@@ -35,7 +35,7 @@ namespace ZenreTix.CRM.ArchiveLists.Archive
 
             // The provider is looked up by the name "SaleSelection".
             IArchiveProvider provider = ArchiveProviderFactory.Create("SaleSelection");
-            ArchiveOrderByInfo orderBy = new ArchiveOrderByInfo("saleId", OrderBySortType.Ascending);
+            ArchiveOrderByInfo orderBy = new ArchiveOrderByInfo("saleId", ZenreTix.Data.OrderBySortType.Ascending);
             ((IArchiveProviderHasColumns)provider).SetOrderBy(new ArchiveOrderByInfo[] { orderBy });
             ((IArchiveProviderHasColumns)provider).SetDesiredColumns(returnColumns);
 
