@@ -8,6 +8,7 @@ using ZenreTix;
 using ZenreTix.CRM.Database;
 using ZenreTix.Data;
 using ZenreTix.CRM.Data;
+using ZenreTix.CRM.Globalization;
 using ZenreTix.Data.SQL;
 
 

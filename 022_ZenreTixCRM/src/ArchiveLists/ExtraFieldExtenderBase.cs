@@ -218,7 +218,7 @@ namespace ZenreTix.CRM.ArchiveLists
                     // so a stored 90 becomes 5400 and is shown as 1:30. The cast assumes RawValue
                     // holds an int; a null or other type throws here.
                     columnData.RawValue = (int)columnData.RawValue * 60;
-                    columnData.DisplayValue = CultureDataFormatter.EncodeTimeSpan((int)columnData.RawValue);
+                    columnData.DisplayValue = CultureDataFormatter.EncodeTimeSpan((int)columnData.RawValue, true);
                 }
             }
         }
@@ -228,7 +228,7 @@ namespace ZenreTix.CRM.ArchiveLists
             // Filter values arrive in seconds and are divided by 60 to match the stored minutes,
             // so an entered 5400 filters on 90. This is the inverse of the scaling done when rows
             // are populated.
-            var restrictionValues = restriction.Values.Select(v => CultureDataFormatter.EncodeTimeSpan((int)CultureDataFormatter.ParseEncoded(v) / 60)).ToArray();
+            var restrictionValues = restriction.Values.Select(v => CultureDataFormatter.EncodeTimeSpan((int)CultureDataFormatter.ParseEncoded(v) / 60, true)).ToArray();
             // Single throws unless exactly one registered column matches the restriction name,
             // compared case-insensitively.
             var restrictionField = _columns.Where(c => c.Value.Name.Equals(restriction.Name, StringComparison.OrdinalIgnoreCase)).Select(c => _ourTable.FindField(c.Key)).Single();

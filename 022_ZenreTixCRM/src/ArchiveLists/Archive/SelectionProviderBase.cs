@@ -95,9 +95,9 @@ namespace ZenreTix.CRM.ArchiveLists.Archive
                 // already set.
                 restrictions = ArchiveRestrictionInfo.AddRestrictionIfMissing(restrictions, new ArchiveRestrictionInfo("leftId", "equals", new[] { selection.LeftSelectionId }));
                 restrictions = ArchiveRestrictionInfo.AddRestrictionIfMissing(restrictions, new ArchiveRestrictionInfo("rightId", "equals", new[] { selection.RightSelectionId }));
-                restrictions = ArchiveRestrictionInfo.AddRestrictionIfMissing(restrictions, new ArchiveRestrictionInfo("targetTableNumber", "equals", new[] { selection.TargetTableNumber }));
+                restrictions = ArchiveRestrictionInfo.AddRestrictionIfMissing(restrictions, new ArchiveRestrictionInfo("targetTableNumber", "equals", new[] { (int)selection.TargetTableNumber }));
                 restrictions = ArchiveRestrictionInfo.AddRestrictionIfMissing(restrictions, new ArchiveRestrictionInfo("combineType", "equals", new[] { (int)selection.CombinationType }));
-                restrictions = ArchiveRestrictionInfo.AddRestrictionIfMissing(restrictions, new ArchiveRestrictionInfo("companyUnique", "equals", new[] { selection.CompanyUnique }));
+                restrictions = ArchiveRestrictionInfo.AddRestrictionIfMissing(restrictions, new ArchiveRestrictionInfo("companyUnique", "equals", new[] { (int)selection.CompanyUnique }));
                 // The shadow flag travels as 0 or 1 because restriction values here are numeric.
                 restrictions = ArchiveRestrictionInfo.AddRestrictionIfMissing(restrictions, new ArchiveRestrictionInfo("isShadow", "equals", new[] { Convert.ToInt32(_isShadow) }));
             }

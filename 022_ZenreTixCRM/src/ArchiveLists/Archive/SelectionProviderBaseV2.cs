@@ -130,11 +130,11 @@ namespace ZenreTix.CRM.ArchiveLists.Archive
 			restrictions = ArchiveRestrictionInfo.AddRestrictionIfMissing(restrictions,
 				new ArchiveRestrictionInfo("rightId", "equals", new[] { selection.RightSelectionId }));
 			restrictions = ArchiveRestrictionInfo.AddRestrictionIfMissing(restrictions,
-				new ArchiveRestrictionInfo("targetTableNumber", "equals", new[] { selection.TargetTableNumber }));
+				new ArchiveRestrictionInfo("targetTableNumber", "equals", new[] { (int)selection.TargetTableNumber }));
 			restrictions = ArchiveRestrictionInfo.AddRestrictionIfMissing(restrictions,
 				new ArchiveRestrictionInfo("combineType", "equals", new[] { (int)selection.CombinationType }));
 			restrictions = ArchiveRestrictionInfo.AddRestrictionIfMissing(restrictions,
-				new ArchiveRestrictionInfo("companyUnique", "equals", new[] { selection.CompanyUnique }));
+				new ArchiveRestrictionInfo("companyUnique", "equals", new[] { (int)selection.CompanyUnique }));
 
 			// No current direct support for archive selections being shadow(selection.IsShadow). 
 			// Lock the shadowness to the shadowness of the parent, which should in practice make shadow selections stay shadow.
