@@ -2014,7 +2014,7 @@ namespace ZenreTix.CRM.ArchiveLists
                     {
                         // A null item keeps the column key present in the row when no sub-extender
                         // delivered data.
-                        row.AddOverlappingColumn(colName, null);
+                        row.AddOverlappingColumn(colName, (ArchiveColumnData)null);
                     }
                 }
             }
@@ -2410,7 +2410,7 @@ namespace ZenreTix.CRM.ArchiveLists
                 }
                 else
                 {
-                    col = row.AddOverlappingColumn(column.Name, null);
+                    col = row.AddOverlappingColumn(column.Name, (ArchiveColumnData)null);
                 }
                 AddDbInfo(col, owner);
             }
@@ -2442,7 +2442,7 @@ namespace ZenreTix.CRM.ArchiveLists
                 }
                 else
                 {
-                    col = row.AddOverlappingColumn(column.Name, null);
+                    col = row.AddOverlappingColumn(column.Name, (ArchiveColumnData)null);
                 }
 
                 AddDbInfo(col, owner);

@@ -30,6 +30,11 @@ namespace ZenreTix.CRM.ArchiveLists
         }
 
 		/// <summary>
+		/// The describing text column of the link lists, as the other link extenders have it; filled from Name.
+		/// </summary>
+		protected ArchiveColumnInfo cmp = new ArchiveColumnInfo("text", "[SR_ACTIVITYARCHIVE_DESCRIPTION]", "[SR_ACTIVITYARCHIVE_DESCRIPTION_TOOLTIP]", "string", true, true, "60%", "string");
+
+		/// <summary>
 		/// Specify columns that are needed.
 		/// </summary>
 		/// <param name="columnIds">List of columns</param>

@@ -250,9 +250,9 @@ namespace ZenreTix.CRM.ArchiveLists
 			AddRegisteredMapping(_colRegisteredBy, _ourTable.RegisteredAssociateId, _colRegisteredDate, _ourTable.Registered);
 			// Updated by full name is mapped from both associate ids. During row population it
 			// falls back to the registered associate when no updated associate is set.
-			MapAssociateField(_ourTable.RegisteredAssociateId, _colRegisteredByFullName, isAssociateKeyField: false);
-			MapAssociateField(_ourTable.RegisteredAssociateId, _colUpdatedByFullName, isAssociateKeyField: false);
-			MapAssociateField(_ourTable.UpdatedAssociateId, _colUpdatedByFullName, isAssociateKeyField: false);
+			MapAssociateField(_ourTable.RegisteredAssociateId, _colRegisteredByFullName, handledByBaseClass: false);
+			MapAssociateField(_ourTable.RegisteredAssociateId, _colUpdatedByFullName, handledByBaseClass: false);
+			MapAssociateField(_ourTable.UpdatedAssociateId, _colUpdatedByFullName, handledByBaseClass: false);
 		}
 
 		public override void SetDesiredColumns(params string[] columnIds)
