@@ -1730,7 +1730,7 @@ public static class RestrictionOperations
     {
         // The empty sentinels are excluded below: empty text, the int form of DateTime.MinValue,
         // or DateTime.MinValue. Unset dates would otherwise always count as "before" any date.
-        var r = targetField.LessThan(IntDateOrUnlimitedDate(dateTime, targetField));
+        Restriction r = targetField.LessThan(IntDateOrUnlimitedDate(dateTime, targetField));
         if (targetField.Definition.ConceptualType == DictFieldType.String)
         {
             r = r.And(targetField.UnEqual(S.Parameter(string.Empty)));
