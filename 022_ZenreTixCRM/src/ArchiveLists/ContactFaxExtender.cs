@@ -16,7 +16,7 @@ namespace ZenreTix.CRM.ArchiveLists {
 		/// specialize from base class
 		/// </summary>
 		public ContactFaxExtender()
-			: base(PhoneType.Fax) {
+			: base(PhoneType.ContactFax) {
 		}
 	}
 }

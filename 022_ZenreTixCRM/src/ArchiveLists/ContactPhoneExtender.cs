@@ -16,7 +16,7 @@ namespace ZenreTix.CRM.ArchiveLists {
 		/// specialize from base class
 		/// </summary>
 		public ContactPhoneExtender()
-			: base(PhoneType.Phone) {
+			: base(PhoneType.ContactPhone) {
 		}
 	}
 }

@@ -172,9 +172,9 @@ namespace ZenreTix.CRM.ArchiveLists
                 // Replied, then Draft, then Read. A mail that is both replied and unread shows as
                 // replied.
                 if (messageFlags.HasFlag(EMailFlags.Deleted)) label = "Email_Deleted";
-                else if (messageFlags.HasFlag(EMailFlags.Replied)) label = "Email_Replied";
+                else if (messageFlags.HasFlag(EMailFlags.Answered)) label = "Email_Replied";
                 else if (messageFlags.HasFlag(EMailFlags.Draft)) label = "Email_Draft";
-                else if (messageFlags.HasFlag(EMailFlags.Read)) label = "Email_Read";
+                else if (messageFlags.HasFlag(EMailFlags.Seen)) label = "Email_Read";
                 else label = "Email_NotRead";
                 row.AddOverlappingColumn(_colStatus.Name, new ArchiveColumnData(label, unusedTooltip));
             }
@@ -245,7 +245,7 @@ namespace ZenreTix.CRM.ArchiveLists
             row.AddLinkHint(linkHint);
 
             //Add bold styling if unread.
-            if (!messageFlags.HasFlag(EMailFlags.Read))
+            if (!messageFlags.HasFlag(EMailFlags.Seen))
             {
                 row.AddStyleHint("bold");
                 row.AddLinkHint("read=false");

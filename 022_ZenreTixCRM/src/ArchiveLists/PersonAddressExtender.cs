@@ -32,7 +32,7 @@ namespace ZenreTix.CRM.ArchiveLists
             // join itself so persons without one still stay in the list.
             RootQuery.Query.JoinRestriction.Joins.Add(
                     new LeftOuterJoin(personTable.PersonId.Equal(addressTable.OwnerId),
-                    addressTable.AtypeIdx.Equal(S.Parameter(AddressType.PersonPrivate))));
+                    addressTable.AtypeIdx.Equal(S.Parameter(AddressType.PersonPrivateAddress))));
             // The person's own country is handed to the base as the parent country.
             _parentCountryId = personTable.CountryId; 
             return addressTable;

@@ -34,7 +34,7 @@ namespace ZenreTix.CRM.ArchiveLists
                 // the result. Other phone types are never matched.
                 RootQuery.Query.JoinRestriction.InnerJoin(persInfo.PersonId.Equal(phoneInfo.OwnerId),
                     phoneInfo.PtypeIdx.In(Argument.ToArgumentArray(
-                    (short)PhoneType.Direct_Fax, (short)PhoneType.Direct, (short)PhoneType.Mobile, (short)PhoneType.Pager, (short)PhoneType.Private)));
+                    (short)PhoneType.PersonDirectFax, (short)PhoneType.PersonDirectPhone, (short)PhoneType.PersonMobile, (short)PhoneType.PersonPager, (short)PhoneType.PersonPrivate)));
 
                 // ParentCountryId is only set on the restricting path and stays null otherwise.
                 _parentCountryId = persInfo.CountryId;

@@ -32,7 +32,7 @@ namespace ZenreTix.CRM.ArchiveLists
             // person's own address.
             RootQuery.Query.JoinRestriction.Joins.Add(
                     new LeftOuterJoin(personTable.ContactId.Equal(addressTable.OwnerId),
-                    addressTable.AtypeIdx.Equal(S.Parameter(AddressType.Postal))));
+                    addressTable.AtypeIdx.Equal(S.Parameter(AddressType.ContactPostalAddress))));
             // The parent country still comes from the person, not from the contact.
             _parentCountryId = personTable.CountryId; 
             return addressTable;

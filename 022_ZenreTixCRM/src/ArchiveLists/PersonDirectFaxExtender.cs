@@ -13,6 +13,6 @@ namespace ZenreTix.CRM.ArchiveLists
         /// <summary>
         /// Creates a PersonDirectFaxExtender object.
         /// </summary>
-        public PersonDirectFaxExtender() : base(PhoneType.Direct_Fax) { }
+        public PersonDirectFaxExtender() : base(PhoneType.PersonDirectFax) { }
     }
 }

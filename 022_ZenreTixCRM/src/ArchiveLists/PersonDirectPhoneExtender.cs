@@ -13,6 +13,6 @@ namespace ZenreTix.CRM.ArchiveLists
         /// <summary>
         /// Creates a PersonDirectPhoneExtender.
         /// </summary>
-        public PersonDirectPhoneExtender() : base(PhoneType.Direct) {}
+        public PersonDirectPhoneExtender() : base(PhoneType.PersonDirectPhone) {}
     }
 }

@@ -13,6 +13,6 @@ namespace ZenreTix.CRM.ArchiveLists
         /// <summary>
         /// Creates a PersonMobilePhoneExtender.
         /// </summary>
-        public PersonMobilePhoneExtender() : base(PhoneType.Mobile) { }
+        public PersonMobilePhoneExtender() : base(PhoneType.PersonMobile) { }
     }
 }

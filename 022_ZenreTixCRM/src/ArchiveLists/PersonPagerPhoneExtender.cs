@@ -13,6 +13,6 @@ namespace ZenreTix.CRM.ArchiveLists
         /// <summary>
         /// Creates a PersonPagerPhoneExtender object.
         /// </summary>
-        public PersonPagerPhoneExtender() : base(PhoneType.Pager) { }
+        public PersonPagerPhoneExtender() : base(PhoneType.PersonPager) { }
     }
 }

@@ -13,6 +13,6 @@ namespace ZenreTix.CRM.ArchiveLists
         /// <summary>
         /// Creates a PersonPrivatePhoneExtender object.
         /// </summary>
-        public PersonPrivatePhoneExtender() : base(PhoneType.Private) { }
+        public PersonPrivatePhoneExtender() : base(PhoneType.PersonPrivate) { }
     }
 }
