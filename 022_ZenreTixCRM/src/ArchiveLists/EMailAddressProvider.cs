@@ -124,9 +124,9 @@ namespace ZenreTix.CRM.ArchiveLists
                     r = et.EmailAddress.Like(s).Or(pt.Firstname.Like(s)).Or(pt.Lastname.Like(s));
                 }
 
-                // Applies to both branches, so only addresses of EmailType.COMPANY are listed
+                // Applies to both branches, so only addresses of EmailType.Email are listed
                 // whatever the search text.
-                r = r.And(et.Type.Equal(S.Parameter(EmailType.COMPANY)));
+                r = r.And(et.Type.Equal(S.Parameter(EmailType.Email)));
 
 
 

@@ -54,7 +54,7 @@ namespace ZenreTix.CRM.ArchiveLists
 				if (groupRestriction.NumValues == 1 && groupRestriction.GetIntValue(0) == -2)
 				{
                     // Every associate
-                    RootQuery.Query.RestrictionAnd(associateTableInfo.Type.Equal(S.Parameter((int)AssociateType.Person)));
+                    RootQuery.Query.RestrictionAnd(associateTableInfo.Type.Equal(S.Parameter((int)AssociateType.Employee)));
 				}
 				else if (groupRestriction.NumValues == 1 && groupRestriction.GetIntValue(0) == -1)
 				{

@@ -93,7 +93,7 @@ namespace ZenreTix.CRM.ArchiveLists
             {
                 // The icon shows only for an external associate that is not deleted; a deleted
                 // external user shows "blank".
-                bool processingUserType = userType == (int)AssociateType.ASSOCIATE_EXTERNAL && userDeleted == 0;
+                bool processingUserType = userType == (int)AssociateType.ExternalPerson && userDeleted == 0;
 
                 ArchiveColumnData archiveColumnData = row.AddOverlappingColumn(_colIsActive.Name, processingUserType ? "Audience_Associate" : "blank", string.Empty);
                 archiveColumnData.SetRawValue(processingUserType);
@@ -130,7 +130,7 @@ namespace ZenreTix.CRM.ArchiveLists
             RootQuery.Query.RestrictionAnd(_ourPerson.Retired.Equal(S.Parameter(0)));
             // Keeps persons with no associate row (null Type) and external associates; every other
             // associate type is excluded.
-            RootQuery.Query.RestrictionAnd(_associateTableInfo.Type.IsNull().Or(_associateTableInfo.Type.Equal(S.Parameter(AssociateType.ASSOCIATE_EXTERNAL))));
+            RootQuery.Query.RestrictionAnd(_associateTableInfo.Type.IsNull().Or(_associateTableInfo.Type.Equal(S.Parameter(AssociateType.ExternalPerson))));
 
             //Map the returned fields onto the columns (role name etc)
             MapSimpleReturnField(_roleTableInfo.Name, _colRoleName);

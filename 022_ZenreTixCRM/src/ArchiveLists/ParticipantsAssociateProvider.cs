@@ -160,7 +160,7 @@ namespace ZenreTix.CRM.ArchiveLists
 
             RootQuery.Query.JoinRestriction.LeftOuterJoin(
 				 AssociateTableInfo.PersonId.Equal(_emailInfo.PersonId),
-				_emailInfo.Rank.Equal(S.Parameter(1)).And(_emailInfo.Type.Equal(S.Parameter(ZenreTix.Data.EmailType.Business)))
+				_emailInfo.Rank.Equal(S.Parameter(1)).And(_emailInfo.Type.Equal(S.Parameter(ZenreTix.Data.EmailType.Email)))
 			);
 
             // Needed by InnerPopulateRowFromReader and AcceptRow, which read EmailId from the
@@ -185,7 +185,7 @@ namespace ZenreTix.CRM.ArchiveLists
 
             // Resources and retired associates are removed even when the query returned them.
             return base.AcceptRow(reader)
-                && type == AssociateType.Person
+                && type == AssociateType.Employee
                 && (!isRetired);
         }
 
