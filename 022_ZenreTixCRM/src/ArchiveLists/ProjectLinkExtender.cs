@@ -17,7 +17,7 @@ namespace ZenreTix.CRM.ArchiveLists
 		/// Creates a ProjectLinkExtender, which will link a column from Projects
 		/// to the project itself.
 		/// </summary>
-        public ProjectLinkExtender() : base(true)
+        public ProjectLinkExtender() : base(Features.None)
         {
         }
 
@@ -30,8 +30,9 @@ namespace ZenreTix.CRM.ArchiveLists
         }
 
 		/// <summary>
-		/// The describing text column of the link lists, as the other link extenders have it; filled from Name.
+		/// The icon and describing text columns of the link lists, as the other link extenders have them; text is filled from Name.
 		/// </summary>
+		protected ArchiveColumnInfo _colIcon = new ArchiveColumnInfo("icon", "[SR_ACTIVITYARCHIVE_CATEGORY]", "[SR_ACTIVITYARCHIVE_CATEGORY_TOOLTIP]", "icon", true, true, "3c");
 		protected ArchiveColumnInfo cmp = new ArchiveColumnInfo("text", "[SR_ACTIVITYARCHIVE_DESCRIPTION]", "[SR_ACTIVITYARCHIVE_DESCRIPTION_TOOLTIP]", "string", true, true, "60%", "string");
 
 		/// <summary>
