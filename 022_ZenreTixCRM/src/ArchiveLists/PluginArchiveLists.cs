@@ -632,7 +632,7 @@ public abstract class RelationQueryProviderBase<SourceExtenderType, TargetExtend
 
         _query = new ArchiveSelect(GetType().Name);
         _query.Query.JoinRestriction.InnerJoin(_relationsTable.ReldefId.Equal(_relationDefinitionTable.ReldefId));
-        RegisterEntity(new ArchiveRowTypeInfo("relation", "Relation"));
+        RegisterEntity(new ArchiveRowTypeInfo("relation", "Relation", false));
 
         _colRelationComment.HeadingIconHint = "paperclip";
     }

@@ -16,7 +16,7 @@ namespace ZenreTix.CRM.ArchiveLists
         /// Default constructor
         /// </summary>
         public SimpleAppointmentsProvider()
-            : base(new ArchiveRowTypeInfo(singularActivityEntity, "[SR_SINGULAR_ACTIVITY]", false))
+            : base(new ArchiveRowTypeInfo("appointment", "[SR_SINGULAR_ACTIVITY]", false))
         {
         }
 

@@ -16,7 +16,7 @@ namespace ZenreTix.CRM.ArchiveLists
         /// Default constructor
         /// </summary>
         public SimpleChatSessionsProvider()
-            : base(new ArchiveRowTypeInfo(singularChatsessionEntity, "[SR_SINGULAR_CHATSESSION]", false))
+            : base(new ArchiveRowTypeInfo("chatsession", "[SR_SINGULAR_CHATSESSION]", false))
         {
         }
 

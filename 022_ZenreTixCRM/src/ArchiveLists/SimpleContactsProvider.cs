@@ -15,7 +15,7 @@ namespace ZenreTix.CRM.ArchiveLists
         /// Default constructor
         /// </summary>
         public SimpleContactsProvider()
-            : base(new ArchiveRowTypeInfo(contactEntity, "[SR_SINGULAR_COMPANY]", false))
+            : base(new ArchiveRowTypeInfo("contact", "[SR_SINGULAR_COMPANY]", false))
         {
         }
 

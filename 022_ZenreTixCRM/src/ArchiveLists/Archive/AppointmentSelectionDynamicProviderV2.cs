@@ -35,7 +35,7 @@ namespace ZenreTix.CRM.ArchiveLists.Archive
 		}
 
 		public AppointmentSelectionDynamicProviderSingleCriteriaGroup(AppointmentExtenderBase.Features features)
-			: base(new ArchiveRowTypeInfo("appointment", "[SR_COMMON_APPOINTMENT]"), new AppointmentAppointmentExtender(features))
+			: base(new ArchiveRowTypeInfo("appointment", "[SR_COMMON_APPOINTMENT]", false), new AppointmentAppointmentExtender(features))
 		{
 		}
 
