@@ -100,10 +100,10 @@ namespace ZenreTix.CRM.ArchiveLists
             }
 
             // Each GetRows call starts a new worker, so each enumeration restarts the inner query.
-            ThreadManager.StartNew(delegate()
+            ThreadManager.StartNew(options, delegate(string o)
             {
                 AsyncGetRows(options);
-            }, false);
+            }, nameof(AsyncGetRows), false);
 
             while (_providerClosed == ProviderClosed.Open) // The finally clause in the0 async thread should force this outer thread to always exit.
             {

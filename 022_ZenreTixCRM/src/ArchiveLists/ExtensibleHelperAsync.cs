@@ -38,7 +38,7 @@ namespace ZenreTix.CRM.ArchiveLists
          int i = 0;
 
          foreach (IArchiveExtender extender in _extenders)
-            asyncContexts[i++] = SoContext.SpawnThread<MergeInfo>(AsyncMerge, new MergeInfo(extender, uniqueColumns), "Merge:" + GetType().Name + "/" + extender.GetType().Name);
+            asyncContexts[i++] = ThreadManager.SpawnThread<MergeInfo>(AsyncMerge, new MergeInfo(extender, uniqueColumns), "Merge:" + GetType().Name + "/" + extender.GetType().Name);
 
          // Blocks until every spawned thread has finished, so the dictionary is complete before it
          // is read.
@@ -120,7 +120,7 @@ namespace ZenreTix.CRM.ArchiveLists
          // All threads share one reader and one row. The extenders must not move the reader
          // forward, and must not clash when they add columns to the row.
          foreach (IArchiveExtender extender in _extenders)
-            asyncContexts[i++] = SoContext.SpawnThread<PopulateInfo>(AsyncPopulate, new PopulateInfo(extender, reader, row), "Populate:" + GetType().Name + "/" + extender.GetType().Name);
+            asyncContexts[i++] = ThreadManager.SpawnThread<PopulateInfo>(AsyncPopulate, new PopulateInfo(extender, reader, row), "Populate:" + GetType().Name + "/" + extender.GetType().Name);
 
          ThreadManager.WaitForOperationsToComplete(asyncContexts);
       }

@@ -75,7 +75,7 @@ namespace ZenreTix.CRM.ArchiveLists
             if (_primaryTable.GetType() != Parent.TableToExtend.GetType())
             {
                 // A missing restriction counts as 0, and then no selection filter is applied.
-                int selId = RestrictionHelper.GetRestriction("selectionId")?.GetIntValue() ?? 0;
+                int selId = RestrictionHelper.GetRestriction("selectionId")?.GetIntValue(0) ?? 0;
                 if (selId > 0)
                 {
                     // This inner join keeps only records that belong to the given selection.

@@ -53,7 +53,7 @@ namespace ZenreTix.CRM.ArchiveLists
             {
                 var quoteConnectionTable = PrimaryTable as QuoteConnectionTableInfo;
                 if(quoteConnectionTable!=null)
-                    Query.Query.RestrictionAnd(quoteConnectionTable.Deleted.Equal(S.Parameter<int>(0)));
+                    Query.Query.RestrictionAnd(quoteConnectionTable.Deleted.Equal(S.Parameter(0)));
             }
         }
 

@@ -42,7 +42,7 @@ namespace ZenreTix.CRM.ArchiveLists
 
             // Each criterion becomes a column, so one report's criteria show up as this provider's
             // column list.
-            return (ClassFactory.Create<ReportCriteriaHelper>().GetAvailableCriteria(reportId)).ConvertAll<ArchiveColumnInfo>(CriteriaToArchiveColumn);
+            return (ClassFactory.Create<ReportCriteriaHelper>().GetAvailableCriteria(reportId, false)).ConvertAll<ArchiveColumnInfo>(CriteriaToArchiveColumn);
         }
 
         private ArchiveColumnInfo CriteriaToArchiveColumn(CriteriaInfo info)
