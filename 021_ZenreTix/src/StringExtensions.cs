@@ -98,4 +98,48 @@ public static class StringExtensions
         }
         return builder.ToString().Normalize(NormalizationForm.FormC);
     }
+
+    /// <summary>
+    /// An UPPER_CASE or lower_case name with underscores in camel case: "SALE_TYPE" becomes
+    /// "saleType".
+    /// </summary>
+    public static string UcToCamelCase(this string value)
+    {
+        if (string.IsNullOrEmpty(value))
+            return value;
+        var parts = value.ToLowerInvariant().Split(new[] { '_' }, StringSplitOptions.RemoveEmptyEntries);
+        return string.Concat(parts.Select((p, i) => i == 0 ? p : char.ToUpperInvariant(p[0]) + p.Substring(1)));
+    }
+
+    /// <summary>
+    /// Splits a spec of the form "name(argument):detail,detail", such as
+    /// "GroupBy(alternative/alternativeOrdering):Footer,2". False when the text has no
+    /// parenthesised argument; the details are empty when there is no ':' part.
+    /// </summary>
+    public static bool ParseParenthesized(this string value, out string name, out string argument, out string[] details)
+    {
+        name = argument = null;
+        details = new string[0];
+        int open = value?.IndexOf('(') ?? -1;
+        int close = open > 0 ? value.IndexOf(')', open) : -1;
+        if (close < 0)
+            return false;
+        name = value.Substring(0, open).Trim();
+        argument = value.Substring(open + 1, close - open - 1).Trim();
+        string rest = value.Substring(close + 1).Trim();
+        if (rest.StartsWith(":"))
+            details = rest.Substring(1).Split(',').Select(d => d.Trim()).ToArray();
+        return true;
+    }
+
+    /// <summary>
+    /// As <see cref="ParseParenthesized(string, out string, out string, out string[])"/>, with the
+    /// argument split at its commas.
+    /// </summary>
+    public static bool ParseParenthesized(this string value, out string name, out string[] arguments, out string[] details)
+    {
+        bool parsed = value.ParseParenthesized(out name, out string argument, out details);
+        arguments = parsed ? argument.Split(',').Select(a => a.Trim()).ToArray() : new string[0];
+        return parsed;
+    }
 }

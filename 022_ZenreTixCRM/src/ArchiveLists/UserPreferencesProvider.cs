@@ -63,7 +63,7 @@ namespace ZenreTix.CRM.ArchiveLists
 
                     // When the split works, only the two derived restrictions are passed on and
                     // every other restriction in the call is dropped.
-                    return base.SetRestriction(sectionRestriction, keyRestriction);
+                    return base.SetRestriction(new[] { sectionRestriction, keyRestriction });
                 }
             }
             return base.SetRestriction(restrictions);
