@@ -304,15 +304,15 @@ namespace ZenreTix.CRM.ArchiveLists
         {
             switch (deflevel)
             {
-                case PreferenceLevel.DefaultValue:
+                case PreferenceLevel.HardDefault:
                     return "Default";
                 case PreferenceLevel.SystemWide:
                     return "[SR_PREFERENCE_SYSTEM]";
                 case PreferenceLevel.Database:
                     return "[SR_PREFERENCE_DATABASE]";
-                case PreferenceLevel.UserGroup:
+                case PreferenceLevel.Group:
                     return "[SR_PREFERENCE_GROUP]";
-                case PreferenceLevel.User:
+                case PreferenceLevel.Individual:
                     return "[SR_PREFERENCE_USER]";
                 default:
                     return "Unknown deflevel: " + Convert.ToString(deflevel);
@@ -323,15 +323,15 @@ namespace ZenreTix.CRM.ArchiveLists
         {
             switch (deflevel)
             {
-                case PreferenceLevel.DefaultValue:
+                case PreferenceLevel.HardDefault:
                     return "default";
                 case PreferenceLevel.SystemWide:
                     return "system";
                 case PreferenceLevel.Database:
                     return "database";
-                case PreferenceLevel.UserGroup:
+                case PreferenceLevel.Group:
                     return "group";
-                case PreferenceLevel.User:
+                case PreferenceLevel.Individual:
                     return "user";
                 default:
                     return "";
@@ -342,17 +342,17 @@ namespace ZenreTix.CRM.ArchiveLists
         {
             switch (deflevel)
             {
-                case PreferenceLevel.DefaultValue:
+                case PreferenceLevel.HardDefault:
                     return "Default";
                 case PreferenceLevel.SystemWide:
                     return GetDatabaseName(0);
                 case PreferenceLevel.Database:
                     return GetDatabaseName(ownerId);
-                case PreferenceLevel.UserGroup:
+                case PreferenceLevel.Group:
                     // Missing groups or associates give a "?"-prefixed placeholder instead of
                     // null, so the owner column is never empty.
                     return UserGroupCache.GetCurrent().GetUserGroup(ownerId)?.Name ?? $"? Group {ownerId}";
-                case PreferenceLevel.User:
+                case PreferenceLevel.Individual:
                     return AssociateCache.GetCurrent().GetAssociate(ownerId)?.Name ?? $"? Associate {ownerId}";
                 default:
                     return $"? {deflevel}: {ownerId}";

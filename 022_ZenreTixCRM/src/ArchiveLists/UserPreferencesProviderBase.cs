@@ -78,11 +78,11 @@ namespace ZenreTix.CRM.ArchiveLists
             PreferenceLevel level = (PreferenceLevel)reader.GetInt32(preferencesTable.Deflevel);
             if (
                     DesiredAll ||
-                    (DesiredDefault && level == PreferenceLevel.Default) ||
+                    (DesiredDefault && level == PreferenceLevel.HardDefault) ||
                     (DesiredSystem && level == PreferenceLevel.SystemWide) ||
                     (DesiredDatabase && level == PreferenceLevel.Database) ||
                     (DesiredGroup && level == PreferenceLevel.Group) ||
-                    (DesiredUser && level == PreferenceLevel.User)
+                    (DesiredUser && level == PreferenceLevel.Individual)
                 )
                 return true;
 
