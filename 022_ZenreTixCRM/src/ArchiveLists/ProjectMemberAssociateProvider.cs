@@ -73,7 +73,7 @@ namespace ZenreTix.CRM.ArchiveLists
             isVisible: true, width: "25%");
 
         protected ArchiveColumnInfo _colProjectId = new ArchiveColumnInfo("projectId", "[SR_PROJECT_ID]", "[SR_PROJECT_ID]",
-            "int", canOrderBy: true, isVisible: false, width: "8c",
+            "int", fIsSearchable: true, fIsVisible: false, width: "8c",
             restrictionType: "int");
 
 
