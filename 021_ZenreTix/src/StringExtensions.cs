@@ -72,6 +72,16 @@ public static class StringExtensions
     }
 
     /// <summary>
+    /// The string with its first character in lower case.
+    /// </summary>
+    public static string FirstToLower(this string value)
+    {
+        if (string.IsNullOrEmpty(value))
+            return value;
+        return char.ToLower(value[0], CultureInfo.CurrentCulture) + value.Substring(1);
+    }
+
+    /// <summary>
     /// An element name fit for an XPath step: every character that cannot stand in an XML name is
     /// dropped, so path parts such as "/" and ".." cannot get in.
     /// </summary>

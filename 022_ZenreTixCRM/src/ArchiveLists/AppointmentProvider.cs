@@ -58,7 +58,7 @@ namespace ZenreTix.CRM.ArchiveLists
 
             // True only when the user selection differs from the full associate list; project and
             // sale lists then keep mother rows that would otherwise be hidden.
-            _doesFilterRestrictAssociates = !CollectionOps.ArraysEquivalent(AssociateCache.GetCurrent().GetAssociateIds(), selectedAssociateId);
+            _doesFilterRestrictAssociates = !CollectionOps.ArraysEquivalent(AssociateCache.GetCurrent().GetAssociateIds().ToArray(), selectedAssociateId);
         }
 
         private AppointmentTableInfo _myBookingAppntAlias;

@@ -729,7 +729,7 @@ namespace ZenreTix.CRM.ArchiveLists
                             overrideRestrict.UniqueHash = origRestrict.UniqueHash;
                             overrideRestrict.Name = overrideName;
 
-                            handled |= _extensibleHelper.SetRestriction(overrideRestrict);
+                            handled |= _extensibleHelper.SetRestriction(new[] { overrideRestrict });
                         }
                     }
                 }

@@ -245,7 +245,7 @@ namespace ZenreTix.CRM.ArchiveLists
         {
             // When this preference is on, each column tooltip also shows the field and its
             // ExtraFieldsId.
-            var debugColCritInfoMode = SoPreference.GetBool("Debug", "colCritInfo");
+            var debugColCritInfoMode = SoPreference.GetBool("Debug", "colCritInfo", false);
 
             // add extra field columns from columns defined in the database
             foreach (var field in _soTable.Fields.Where(f => ShowField(f)))
@@ -353,7 +353,7 @@ namespace ZenreTix.CRM.ArchiveLists
                     break;
                 case ExtraFieldType.DateTime:
                     SetColumnData("datetime", "datetime", "10c");
-                    if (SoPreference.GetBool("ExtraFields", "DateTimeBindToDefaultTimeZone"))
+                    if (SoPreference.GetBool("ExtraFields", "DateTimeBindToDefaultTimeZone", false))
                         extraInfo = Constants.DisplayTypeOverride.CsTzDateTime;
                     break;
                 case ExtraFieldType.Time:

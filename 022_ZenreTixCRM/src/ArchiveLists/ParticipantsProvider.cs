@@ -348,7 +348,7 @@ namespace ZenreTix.CRM.ArchiveLists
                                     // The tooltip is built from "conflict_id=<id>" parts joined
                                     // with "&"; for example, conflicts 12 and 40 give
                                     // "conflict_id=12&conflict_id=40".
-                                    string tooltip = ParameterBuilder.Format("&", conflicts.ConvertToArray(delegate (int conflictAppntId) { return "conflict_id=" + conflictAppntId.ToString(); }));
+                                    string tooltip = ParameterBuilder.Format("&", conflicts.ConvertAll(delegate (int conflictAppntId) { return "conflict_id=" + conflictAppntId.ToString(); }).ToArray());
                                     var conflictColumnData = new ArchiveColumnData("[SR_CONFLICT]", TooltipProvider.MakeTooltipHint(tooltip));
                                     conflictColumnData.SetRawValue(conflicts.ToArray());
                                     r.AddOverlappingColumn("status", conflictColumnData);
@@ -473,8 +473,8 @@ namespace ZenreTix.CRM.ArchiveLists
             _restrictionHelper.AddRestrictions(restrictions, ColumnHelper.AvailableRestrictionColumns);
 
             // these restrictions both have special meaning for the results
-            _appointmentId = _restrictionHelper.GetUniqueIdRestriction(AppointmentRestrictionId);
-            _ownerAssociateId = _restrictionHelper.GetUniqueIdRestriction(OwnerAssociateIdInformation);
+            _appointmentId = _restrictionHelper.GetUniqueIdRestriction(AppointmentRestrictionId, null);
+            _ownerAssociateId = _restrictionHelper.GetUniqueIdRestriction(OwnerAssociateIdInformation, null);
 
             _associateRestriction = _restrictionHelper.GetRestriction(AssociateRestrictionId);
             _groupRestriction = _restrictionHelper.GetRestriction(GroupRestrictionId);

@@ -565,7 +565,7 @@ namespace ZenreTix.CRM.ArchiveLists
                             // keys in result order starting at row zero; Union also drops any
                             // repeated key.
                             var keysSoFar = keysReadFromPhaseOneOnly.Union(phaseOneResultSet).ToList();
-                            ThreadManager.StartNew(() => CompleteAndCachePhaseOne(_phaseOneReader, keysSoFar, distinctPrimaryKeys, oldCmd), true);
+                            ThreadManager.StartNew(() => CompleteAndCachePhaseOne(_phaseOneReader, keysSoFar, distinctPrimaryKeys, oldCmd));
                         }
                         else
                         {

@@ -144,7 +144,7 @@ namespace ZenreTix.CRM.ArchiveLists
                 double height = TwipsConverter.FromTwips(unitType, (uint)reader.GetInt32(_tableInfo.PaperHeight));
                 double width = TwipsConverter.FromTwips(unitType, (uint)reader.GetInt32(_tableInfo.PaperWidth));
                 // Any units other than Inch get the "cm" suffix, matching the Centimeter default.
-                string unitSuffix = unitType == LayoutUnits.Inch ? "in" : "cm";
+                string unitSuffix = unitType == LayoutUnits.Inches ? "in" : "cm";
                 row.AddOverlappingColumn(ColumnPaperSize, string.Format(
                                                             "{0} x {1} " + unitSuffix, width, height));
             }
@@ -183,11 +183,11 @@ namespace ZenreTix.CRM.ArchiveLists
                     // list but leaves unitType as it was.
                     if (restriction.ScalarValue.Equals(Centimeters))
                     {
-                        unitType = LayoutUnits.Centimeter;
+                        unitType = LayoutUnits.Centimeters;
                     }
                     else if (restriction.ScalarValue.Equals(Inches))
                     {
-                        unitType = LayoutUnits.Inch;
+                        unitType = LayoutUnits.Inches;
                     }
 
                     unitRestriction = restriction;
@@ -196,7 +196,7 @@ namespace ZenreTix.CRM.ArchiveLists
 
             if (unitRestriction == null)
             {
-                unitType = LayoutUnits.Centimeter;
+                unitType = LayoutUnits.Centimeters;
             }
             else
             {
