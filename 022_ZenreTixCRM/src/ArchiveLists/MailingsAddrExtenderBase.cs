@@ -86,7 +86,11 @@ namespace ZenreTix.CRM.ArchiveLists
             // Newest sends come first, with the address id as a tiebreak so the order stays
             // stable; slot int.MaxValue should sort this after any order-by that comes earlier.
             if (WantColumnForOutput(_colDate))
-                OrderBySlots.AddOrderByFields(int.MaxValue, new OrderBy(_ourTable.SendingTime, OrderBySortType.Descending) { _ourTable.SShipmentAddrId });
+            {
+                OrderBy orderBy = new OrderBy(_ourTable.SendingTime, OrderBySortType.Descending);
+                orderBy.Add(_ourTable.SShipmentAddrId);
+                OrderBySlots.AddOrderByFields(int.MaxValue, orderBy);
+            }
 
             // Always return the mailing address Ids to link to
             RootQuery.Query.ReturnFields.Add(_ourTable.SShipmentAddrId);
