@@ -649,8 +649,8 @@ namespace ZenreTix.CRM.ArchiveLists
                         case AppointmentType.BookingForChecklist:
                             iconName = "Task";
                             break;
-                        case AppointmentType.note:
-                        case AppointmentType.document:
+                        case AppointmentType.Note:
+                        case AppointmentType.Document:
                             iconName = "Document";
                             break;
                         case AppointmentType.SavedReport:

@@ -206,15 +206,15 @@ namespace ZenreTix.CRM.ArchiveLists
                 // Checked in order: quote, then confirmation details, then privacy, then
                 // invitation. The first match wins, otherwise the label is "normal".
                 string type = "[SR_ADMIN_REPLICATION_NORMAL]";
-                if (quoteType == DocTmplQuoteType.Quote)
+                if (quoteType == DocTmplQuoteType.MainDocument)
                 {
                     type = "[SR_QUOTE_SINGULAR_QUOTE]";
                 }
-                else if (quoteType == DocTmplQuoteType.ConfirmationDetails)
+                else if (quoteType == DocTmplQuoteType.ConfirmationLines)
                 {
                     type = "[SR_QUOTE_CONFDETAILS_DOCUMENT]";
                 }
-                else if (privacyType == DocTmplPrivacyType.Privacy)
+                else if (privacyType == DocTmplPrivacyType.PersonRegistered)
                 {
                     type = "[SR_ADMIN_LISTS_PRIVACY]";
                 }

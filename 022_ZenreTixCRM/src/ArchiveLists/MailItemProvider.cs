@@ -156,9 +156,9 @@ namespace ZenreTix.CRM.ArchiveLists
                     }
                     if (this._wantedColumns.ContainsKey(this._colPriority.Name))
                     {
-                        if (envelope.Priority == EMailPriority.Low || envelope.Priority == EMailPriority.VeryLow)
+                        if (envelope.Priority == EMailPriority.Low || envelope.Priority == EMailPriority.Lowest)
                             res.AddOverlappingColumn(this._colPriority.Name, new ArchiveColumnData("Email_Importance_Low", hintStyle));
-                        else if (envelope.Priority == EMailPriority.High || envelope.Priority == EMailPriority.VeryHigh)
+                        else if (envelope.Priority == EMailPriority.High || envelope.Priority == EMailPriority.Highest)
                             res.AddOverlappingColumn(this._colPriority.Name, new ArchiveColumnData("Email_Importance_High", hintStyle));
                         else
                             res.AddOverlappingColumn(this._colPriority.Name, new ArchiveColumnData(string.Empty, hintStyle));

@@ -230,8 +230,8 @@ namespace ZenreTix.CRM.ArchiveLists
 
 			// The same blob is mapped twice: as a 22 by 22 thumbnail and at its own size for the
 			// large image.
-			MapPictureBlob(_ourTable.QuoteLineId, _colThumbnail, BlobLinkType.QuotelineThumbnail, 22, 22);
-			MapPictureBlob(_ourTable.QuoteLineId, _colThumbnailLarge, BlobLinkType.QuotelineThumbnail);
+			MapPictureBlob(_ourTable.QuoteLineId, _colThumbnail, BlobLinkType.QuoteLineThumbnail, 22, 22);
+			MapPictureBlob(_ourTable.QuoteLineId, _colThumbnailLarge, BlobLinkType.QuoteLineThumbnail);
 
 			MapSimpleReturnField(_ourTable.ERPDiscountAmount, _colDiscountAmountSuggestedByConnector);
 			MapSimpleReturnField(_ourTable.ERPDiscountPercent, _colDiscountPercentSuggestedByConnector);
@@ -448,23 +448,23 @@ namespace ZenreTix.CRM.ArchiveLists
 
 			switch (status)
 			{
-				case QuoteStatus.BoqOk:
+				case QuoteStatus.OkWithInfo:
 					cellData.DisplayValue = "Quote_Status_OKWithInfo";
 					cellData.TooltipHint = "[SR_QUOTE_QUOTELINE_RESPONSE_OKWITHINFO]";
 					break;
-				case QuoteStatus.BoqWarning:
+				case QuoteStatus.Warning:
 					cellData.DisplayValue = "Quote_Status_Warning";
 					cellData.TooltipHint = "[SR_QUOTE_QUOTELINE_RESPONSE_WARNING]";
 					break;
-				case QuoteStatus.BoqError:
+				case QuoteStatus.Error:
 					cellData.DisplayValue = "Quote_Status_Error";
 					cellData.TooltipHint = "[SR_QUOTE_QUOTELINE_RESPONSE_ERROR]";
 					break;
-				case QuoteStatus.NotSet:
+				case QuoteStatus.Ok:
 					break;
 			}
 
-			if (status != QuoteStatus.NotSet)
+			if (status != QuoteStatus.Ok)
 			{
 				// Separates the reason from the status text with a blank line. When the status has
 				// no case above, the tooltip is only the separator and the reason.
