@@ -5,6 +5,7 @@ using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Lists;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
+using ZenreTix.Util;
 
 namespace ZenreTix.CRM.ArchiveLists
 {
@@ -185,10 +186,9 @@ namespace ZenreTix.CRM.ArchiveLists
             {
                 var row = new ArchiveFreetextCountRow();
                 // The overlapping columns are used for display in the UI
-                row
-                    .AddOverlappingColumn(_colEntityName.Name, QuadaDor.GetCurrent().Dictionary[keyValuePair.Key].Name)
-                    .AddOverlappingColumn(_colCount.Name, keyValuePair.Value.EncodeInt()).SetRawValue(keyValuePair.Value)
-                    .AddOverlappingColumn(_colEntityLocalizedName.Name, FreetextMatchCalculator.TableNumberToLocalizedName(keyValuePair.Key));
+                row.AddOverlappingColumn(_colEntityName.Name, QuadaDor.GetCurrent().Dictionary[keyValuePair.Key].Name);
+                row.AddOverlappingColumn(_colCount.Name, Globalization.CultureDataFormatter.EncodeInt(keyValuePair.Value)).SetRawValue(keyValuePair.Value);
+                row.AddOverlappingColumn(_colEntityLocalizedName.Name, FreetextMatchCalculator.TableNumberToLocalizedName(keyValuePair.Key));
                 // Fill out the keys, since they are used for the drilldown view
                 row.RowKey = keyValuePair.Key;
                 row.RowType = EntityName;

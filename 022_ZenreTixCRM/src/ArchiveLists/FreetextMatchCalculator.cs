@@ -31,6 +31,16 @@ public static class FreetextMatchCalculator
     }
 
     /// <summary>
+    /// The search operators of the freetext count: Like matches the words anywhere (1),
+    /// FullText at a word start (2).
+    /// </summary>
+    public enum SearchType
+    {
+        Like = 1,
+        FullText = 2
+    }
+
+    /// <summary>
     /// Takes a array of words and returns the owner records where each word is found in the freetext index
     /// </summary>
     /// <param name="searchOp">1=start wildcard, 2=both wildcards, 3=exact match</param>
