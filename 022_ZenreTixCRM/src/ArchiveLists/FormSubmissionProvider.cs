@@ -84,7 +84,7 @@ namespace ZenreTix.CRM.ArchiveLists
             if (_kind == ActivityArchiveKind.Raw ||
                 _kind == ActivityArchiveKind.PersonArchive)
             {
-                RootQuery.Query.AddFilterRestrictions(BaseExtender.GetAssociateIdField(),
+                FilterDialogDataHandler.AddFilterRestrictions(RootQuery.Query, BaseExtender.GetAssociateIdField(),
                                                       _ourFormSubmissionTable.WhenSubmitted);
             }
         }
