@@ -87,8 +87,8 @@ namespace ZenreTix.CRM.ArchiveLists
 		protected ArchiveColumnInfo _colRegisteredDate = ArchiveColumnInfo.RegisteredDateColumn();
 
 		protected Features _features;
-		private PersonContactExtenderHelper _personHelper;
-		private PersonContactExtender _contactExtender;
+		protected PersonContactExtenderHelper _personHelper;
+		protected PersonContactExtender _contactExtender;
 
 		protected PersonExtenderBase() : this(Features.All)
 		{
