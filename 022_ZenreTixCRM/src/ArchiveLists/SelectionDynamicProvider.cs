@@ -90,7 +90,7 @@ namespace ZenreTix.CRM.ArchiveLists
                 .GetRestrictionViaStorage(
                 restrictions,
                 ProviderName,
-                RestrictionStorageProvider.ValueNameIdentifier,
+                "Criteria",
                 _colSelectionId.Name,
                 "selection");
 

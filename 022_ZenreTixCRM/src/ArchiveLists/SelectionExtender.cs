@@ -305,7 +305,7 @@ namespace ZenreTix.CRM.ArchiveLists
 		/// </summary>
 		public ArchiveRestrictionInfo[] FetchAndSetCriteria(int ownerAssociate)
 		{
-			IRestrictionProvider rp 		= RestrictionStorageFactory.GetProvider("Criteria");
+			IRestrictionStorage rp 		= RestrictionStorageFactory.GetProvider("Criteria");
 			ArchiveRestrictionInfo[] restrictions 	= rp.GetRestrictions(FindContactProvider.ProviderName, "associate=" + ownerAssociate);
 			restrictions 				= ArchiveRestrictionInfo.FilterInactive(restrictions);
 			ProcessRestrictions(restrictions);
