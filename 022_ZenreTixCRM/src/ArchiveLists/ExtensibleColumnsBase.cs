@@ -597,7 +597,7 @@ namespace ZenreTix.CRM.ArchiveLists
         /// <param name="mappedColumns"></param>
         public void SetOrderByMapping(ArchiveColumnInfo keyColumn, params ArchiveColumnInfo[] mappedColumns)
         {
-            _orderByMappings.AddToDictionary(keyColumn.Name, new List<string>(ArchiveColumnInfo.ToNameArray(mappedColumns)));
+            _orderByMappings.AddToDictionary(keyColumn.Name, new List<string>(ArchiveColumnInfoExtensions.ToNameArray(mappedColumns)));
         }
 
         /// <summary>
@@ -729,7 +729,7 @@ namespace ZenreTix.CRM.ArchiveLists
                             overrideRestrict.UniqueHash = origRestrict.UniqueHash;
                             overrideRestrict.Name = overrideName;
 
-                            handled |= _extensibleHelper.SetRestriction(overrideRestrict);
+                            handled |= _extensibleHelper.SetRestriction(new[] { overrideRestrict });
                         }
                     }
                 }
@@ -2014,7 +2014,7 @@ namespace ZenreTix.CRM.ArchiveLists
                     {
                         // A null item keeps the column key present in the row when no sub-extender
                         // delivered data.
-                        row.AddOverlappingColumn(colName, null);
+                        row.AddOverlappingColumn(colName, (ArchiveColumnData)null);
                     }
                 }
             }
@@ -2044,7 +2044,7 @@ namespace ZenreTix.CRM.ArchiveLists
             {
                 if (PopulateDisplayValue)
                 {
-                    AssociateRow cacheInfo = AssociateCache.GetCurrent().GetAssociate(assocId);
+                    AssociateRecordData cacheInfo = AssociateCache.GetCurrent().GetAssociate(assocId);
                     if (cacheInfo != null)
                     {
                         displayValue = cacheInfo.Name;
@@ -2410,7 +2410,7 @@ namespace ZenreTix.CRM.ArchiveLists
                 }
                 else
                 {
-                    col = row.AddOverlappingColumn(column.Name, null);
+                    col = row.AddOverlappingColumn(column.Name, (ArchiveColumnData)null);
                 }
                 AddDbInfo(col, owner);
             }
@@ -2442,7 +2442,7 @@ namespace ZenreTix.CRM.ArchiveLists
                 }
                 else
                 {
-                    col = row.AddOverlappingColumn(column.Name, null);
+                    col = row.AddOverlappingColumn(column.Name, (ArchiveColumnData)null);
                 }
 
                 AddDbInfo(col, owner);

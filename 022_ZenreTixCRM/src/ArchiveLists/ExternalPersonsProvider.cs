@@ -21,10 +21,10 @@ namespace ZenreTix.CRM.ArchiveLists
 
         private const string _personEntityName = "person";
 
-        protected ArchiveColumnInfo _colUserId = new ArchiveColumnInfo("userId", "[SR_LOGIN_USERID]", "[SR_LOGIN_USERID]", ArchiveColumnDataType.String, true, true, "20%", "string");
-        protected ArchiveColumnInfo _colIsActive = new ArchiveColumnInfo("isActive", "[SR_PERSONARCHIVE_ISASSOCIATE]", string.Empty, ArchiveColumnDisplayType.Icon, true, true, "4c", ArchiveColumnDataType.Bool);
-        protected ArchiveColumnInfo _colIsDeleted = new ArchiveColumnInfo("isDeleted", "[SR_MDO_DELETED]", "[SR_MDO_DELETED]", ArchiveColumnDisplayType.Icon, true, false, "4c", ArchiveColumnDataType.Bool);
-        protected ArchiveColumnInfo _colRoleName = new ArchiveColumnInfo("roleName", "[SR_SINGULAR_USERLEVEL]", "[SR_SINGULAR_USERLEVEL]", ArchiveColumnDataType.String, true, true, "20%", "string");
+        protected ArchiveColumnInfo _colUserId = new ArchiveColumnInfo("userId", "[SR_LOGIN_USERID]", "[SR_LOGIN_USERID]", Constants.DisplayTypes.String, true, true, "20%", "string");
+        protected ArchiveColumnInfo _colIsActive = new ArchiveColumnInfo("isActive", "[SR_PERSONARCHIVE_ISASSOCIATE]", string.Empty, Constants.DisplayTypes.Icon, true, true, "4c", Constants.DisplayTypes.Bool);
+        protected ArchiveColumnInfo _colIsDeleted = new ArchiveColumnInfo("isDeleted", "[SR_MDO_DELETED]", "[SR_MDO_DELETED]", Constants.DisplayTypes.Icon, true, false, "4c", Constants.DisplayTypes.Bool);
+        protected ArchiveColumnInfo _colRoleName = new ArchiveColumnInfo("roleName", "[SR_SINGULAR_USERLEVEL]", "[SR_SINGULAR_USERLEVEL]", Constants.DisplayTypes.String, true, true, "20%", "string");
 
         /// <summary>
         /// Constructor!
@@ -93,7 +93,7 @@ namespace ZenreTix.CRM.ArchiveLists
             {
                 // The icon shows only for an external associate that is not deleted; a deleted
                 // external user shows "blank".
-                bool processingUserType = userType == (int)AssociateType.ASSOCIATE_EXTERNAL && userDeleted == 0;
+                bool processingUserType = userType == (int)AssociateType.ExternalPerson && userDeleted == 0;
 
                 ArchiveColumnData archiveColumnData = row.AddOverlappingColumn(_colIsActive.Name, processingUserType ? "Audience_Associate" : "blank", string.Empty);
                 archiveColumnData.SetRawValue(processingUserType);
@@ -130,7 +130,7 @@ namespace ZenreTix.CRM.ArchiveLists
             RootQuery.Query.RestrictionAnd(_ourPerson.Retired.Equal(S.Parameter(0)));
             // Keeps persons with no associate row (null Type) and external associates; every other
             // associate type is excluded.
-            RootQuery.Query.RestrictionAnd(_associateTableInfo.Type.IsNull().Or(_associateTableInfo.Type.Equal(S.Parameter(AssociateType.ASSOCIATE_EXTERNAL))));
+            RootQuery.Query.RestrictionAnd(_associateTableInfo.Type.IsNull().Or(_associateTableInfo.Type.Equal(S.Parameter(AssociateType.ExternalPerson))));
 
             //Map the returned fields onto the columns (role name etc)
             MapSimpleReturnField(_roleTableInfo.Name, _colRoleName);

@@ -218,7 +218,7 @@ namespace ZenreTix.CRM.ArchiveLists
                     // so a stored 90 becomes 5400 and is shown as 1:30. The cast assumes RawValue
                     // holds an int; a null or other type throws here.
                     columnData.RawValue = (int)columnData.RawValue * 60;
-                    columnData.DisplayValue = CultureDataFormatter.EncodeTimeSpan((int)columnData.RawValue);
+                    columnData.DisplayValue = CultureDataFormatter.EncodeTimeSpan((int)columnData.RawValue, true);
                 }
             }
         }
@@ -228,7 +228,7 @@ namespace ZenreTix.CRM.ArchiveLists
             // Filter values arrive in seconds and are divided by 60 to match the stored minutes,
             // so an entered 5400 filters on 90. This is the inverse of the scaling done when rows
             // are populated.
-            var restrictionValues = restriction.Values.Select(v => CultureDataFormatter.EncodeTimeSpan((int)CultureDataFormatter.ParseEncoded(v) / 60)).ToArray();
+            var restrictionValues = restriction.Values.Select(v => CultureDataFormatter.EncodeTimeSpan((int)CultureDataFormatter.ParseEncoded(v) / 60, true)).ToArray();
             // Single throws unless exactly one registered column matches the restriction name,
             // compared case-insensitively.
             var restrictionField = _columns.Where(c => c.Value.Name.Equals(restriction.Name, StringComparison.OrdinalIgnoreCase)).Select(c => _ourTable.FindField(c.Key)).Single();
@@ -245,7 +245,7 @@ namespace ZenreTix.CRM.ArchiveLists
         {
             // When this preference is on, each column tooltip also shows the field and its
             // ExtraFieldsId.
-            var debugColCritInfoMode = SoPreference.GetBool("Debug", "colCritInfo");
+            var debugColCritInfoMode = SoPreference.GetBool("Debug", "colCritInfo", false);
 
             // add extra field columns from columns defined in the database
             foreach (var field in _soTable.Fields.Where(f => ShowField(f)))
@@ -289,7 +289,7 @@ namespace ZenreTix.CRM.ArchiveLists
         {
             // Primary keys get a plain int column without looking up extra-field metadata.
             if (field.IsPrimaryKey)
-                return new ArchiveColumnInfo(field.DbName, field.Name, Texts.SR_ARCHIVEROW_PRIMARYKEY_TOOLTIP + " (" + field.Table.DbName + ")", "int", true, true, "8c", "int");
+                return new ArchiveColumnInfo(field.DbName, field.Name, "[SR_ARCHIVEROW_PRIMARYKEY_TOOLTIP]" + " (" + field.Table.DbName + ")", "int", true, true, "8c", "int");
 
             var metaData = ZenreTix.CRM.Cache.ExtraFieldsCache.GetCurrent().GetExtraFieldsDefinition(field.Table.Name, field.Name);
 
@@ -353,7 +353,7 @@ namespace ZenreTix.CRM.ArchiveLists
                     break;
                 case ExtraFieldType.DateTime:
                     SetColumnData("datetime", "datetime", "10c");
-                    if (SoPreference.GetBool("ExtraFields", "DateTimeBindToDefaultTimeZone"))
+                    if (SoPreference.GetBool("ExtraFields", "DateTimeBindToDefaultTimeZone", false))
                         extraInfo = Constants.DisplayTypeOverride.CsTzDateTime;
                     break;
                 case ExtraFieldType.Time:

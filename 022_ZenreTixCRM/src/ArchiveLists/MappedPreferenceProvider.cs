@@ -61,7 +61,7 @@ namespace ZenreTix.CRM.ArchiveLists
             "[SR_USERPREFERENCE_ID]",
             "[SR_USERPREFERENCE_ID_TOOLTIP]",
             "int", true, true, "5c",
-            soType: "int"
+            restrictionType: "int"
         );
 
         protected ArchiveColumnInfo _colDeflevel = new ArchiveColumnInfo(
@@ -69,7 +69,7 @@ namespace ZenreTix.CRM.ArchiveLists
             "[SR_USERPREFERENCE_DEFLEVEL]",
             "[SR_USERPREFERENCE_DEFLEVEL_TOOLTIP]",
             "int", true, true, "1c",
-            soType: "int"
+            restrictionType: "int"
         );
 
         protected ArchiveColumnInfo _colDeflevelName = new ArchiveColumnInfo(
@@ -77,7 +77,7 @@ namespace ZenreTix.CRM.ArchiveLists
             "[SR_PREFERENCE_TYPE]",
             "[SR_PREFERENCE_TYPE_TOOLTIP]",
             "string", true, true, "10c",
-            soType: "string"
+            restrictionType: "string"
         );
 
         protected ArchiveColumnInfo _colMaxlevel = new ArchiveColumnInfo(
@@ -85,7 +85,7 @@ namespace ZenreTix.CRM.ArchiveLists
     "[SR_USERPREFERENCE_MAXLEVEL]",
     "[SR_USERPREFERENCE_MAXLEVEL_TOOLTIP]",
     "int", true, true, "1c",
-    soType: "int"
+    restrictionType: "int"
 );
 
         protected ArchiveColumnInfo _colMaxlevelName = new ArchiveColumnInfo(
@@ -93,7 +93,7 @@ namespace ZenreTix.CRM.ArchiveLists
             "[SR_USERPREFERENCE_MAXLEVELNAME]",
             "[SR_USERPREFERENCE_MAXLEVELNAME_TOOLTIP]",
             "string", true, true, "10c",
-            soType: "string"
+            restrictionType: "string"
         );
 
         protected ArchiveColumnInfo _colOwnerId = new ArchiveColumnInfo(
@@ -101,7 +101,7 @@ namespace ZenreTix.CRM.ArchiveLists
             "[SR_USERPREFERENCE_OWNERID]",
             "[SR_USERPREFERENCE_OWNERID_TOOLTIP]",
             "int", true, true, "5c",
-            soType: "int"
+            restrictionType: "int"
         );
 
         protected ArchiveColumnInfo _colOwner = new ArchiveColumnInfo(
@@ -109,7 +109,7 @@ namespace ZenreTix.CRM.ArchiveLists
             "[SR_PREFERENCE_WHO]",
             "[SR_PREFERENCE_WHO_TOOLTIP]",
             "string", true, true, "15c",
-            soType: "string"
+            restrictionType: "string"
         );
 
         protected ArchiveColumnInfo _colPrefsection = new ArchiveColumnInfo(
@@ -117,7 +117,7 @@ namespace ZenreTix.CRM.ArchiveLists
             "[SR_USERPREFERENCE_SECTION]",
             "[SR_USERPREFERENCE_SECTION_TOOLTIP]",
             "string", true, true, "10c",
-            soType: "string"
+            restrictionType: "string"
         );
 
         protected ArchiveColumnInfo _colPrefkey = new ArchiveColumnInfo(
@@ -125,7 +125,7 @@ namespace ZenreTix.CRM.ArchiveLists
             "[SR_USERPREFERENCE_KEY]",
             "[SR_USERPREFERENCE_KEY_TOOLTIP]",
             "string", true, true, "10c",
-            soType: "string"
+            restrictionType: "string"
         );
 
         protected ArchiveColumnInfo _colPrefvalue = new ArchiveColumnInfo(
@@ -133,7 +133,7 @@ namespace ZenreTix.CRM.ArchiveLists
             "[SR_PREFERENCE_RAWVALUE]",
             "[SR_PREFERENCE_RAWVALUE_TOOLTIP]",
             "string", true, true, "20c",
-            soType: "string"
+            restrictionType: "string"
         );
 
         protected ArchiveColumnInfo _colValue = new ArchiveColumnInfo(
@@ -141,7 +141,7 @@ namespace ZenreTix.CRM.ArchiveLists
             "[SR_PREFERENCE_VALUE]",
             "[SR_PREFERENCE_VALUE_TOOLTIP]",
             "string", true, true, "20c",
-            soType: "string"
+            restrictionType: "string"
         );
         #endregion
 
@@ -200,7 +200,7 @@ namespace ZenreTix.CRM.ArchiveLists
             {
                 // A null or empty wanted section or key means no filter on that field.
                 foreach (var m in from m in serviceMapper.Mappings
-                                  where m.Value.DefLevel == PreferenceLevel.System
+                                  where m.Value.DefLevel == PreferenceLevel.SystemWide
                                      && (string.IsNullOrEmpty(_wantedSection) || m.Key.Section == _wantedSection)
                                      && (string.IsNullOrEmpty(_wantedKey) || m.Key.Key == _wantedKey)
                                   select m)
@@ -252,7 +252,7 @@ namespace ZenreTix.CRM.ArchiveLists
 
             // System-level values belong to the current database, so the owner is its travel id;
             // every other level takes the associate id passed in, which is 0 for system rows.
-            var ownerId = mapping.DefLevel == PreferenceLevel.System ? QuadaDor.GetCurrent().TravelCurrentId : associateId;
+            var ownerId = mapping.DefLevel == PreferenceLevel.SystemWide ? QuadaDor.GetCurrent().TravelCurrentId : associateId;
             row.AddOverlappingIntColumn(_colOwnerId.Name, ownerId);
             row.AddOverlappingColumn(_colOwner.Name, _helper.GetOwnerName(mapping.DefLevel, ownerId));
 
@@ -304,15 +304,15 @@ namespace ZenreTix.CRM.ArchiveLists
         {
             switch (deflevel)
             {
-                case PreferenceLevel.DefaultValue:
+                case PreferenceLevel.HardDefault:
                     return "Default";
-                case PreferenceLevel.System:
+                case PreferenceLevel.SystemWide:
                     return "[SR_PREFERENCE_SYSTEM]";
                 case PreferenceLevel.Database:
                     return "[SR_PREFERENCE_DATABASE]";
-                case PreferenceLevel.UserGroup:
+                case PreferenceLevel.Group:
                     return "[SR_PREFERENCE_GROUP]";
-                case PreferenceLevel.User:
+                case PreferenceLevel.Individual:
                     return "[SR_PREFERENCE_USER]";
                 default:
                     return "Unknown deflevel: " + Convert.ToString(deflevel);
@@ -323,15 +323,15 @@ namespace ZenreTix.CRM.ArchiveLists
         {
             switch (deflevel)
             {
-                case PreferenceLevel.DefaultValue:
+                case PreferenceLevel.HardDefault:
                     return "default";
-                case PreferenceLevel.System:
+                case PreferenceLevel.SystemWide:
                     return "system";
                 case PreferenceLevel.Database:
                     return "database";
-                case PreferenceLevel.UserGroup:
+                case PreferenceLevel.Group:
                     return "group";
-                case PreferenceLevel.User:
+                case PreferenceLevel.Individual:
                     return "user";
                 default:
                     return "";
@@ -342,17 +342,17 @@ namespace ZenreTix.CRM.ArchiveLists
         {
             switch (deflevel)
             {
-                case PreferenceLevel.DefaultValue:
+                case PreferenceLevel.HardDefault:
                     return "Default";
-                case PreferenceLevel.System:
+                case PreferenceLevel.SystemWide:
                     return GetDatabaseName(0);
                 case PreferenceLevel.Database:
                     return GetDatabaseName(ownerId);
-                case PreferenceLevel.UserGroup:
+                case PreferenceLevel.Group:
                     // Missing groups or associates give a "?"-prefixed placeholder instead of
                     // null, so the owner column is never empty.
                     return UserGroupCache.GetCurrent().GetUserGroup(ownerId)?.Name ?? $"? Group {ownerId}";
-                case PreferenceLevel.User:
+                case PreferenceLevel.Individual:
                     return AssociateCache.GetCurrent().GetAssociate(ownerId)?.Name ?? $"? Associate {ownerId}";
                 default:
                     return $"? {deflevel}: {ownerId}";

@@ -87,8 +87,8 @@ namespace ZenreTix.CRM.ArchiveLists
 		protected ArchiveColumnInfo _colRegisteredDate = ArchiveColumnInfo.RegisteredDateColumn();
 
 		protected Features _features;
-		private PersonContactExtenderHelper _personHelper;
-		private PersonContactExtender _contactExtender;
+		protected PersonContactExtenderHelper _personHelper;
+		protected PersonContactExtender _contactExtender;
 
 		protected PersonExtenderBase() : this(Features.All)
 		{
@@ -124,7 +124,7 @@ namespace ZenreTix.CRM.ArchiveLists
 			if ((features & Features.Url) != 0)
 				AddAndInitializeExtensionProvider(new PersonUrlExtender(), "personUrl", string.Empty);
 
-			if ((features & Features.Udef) != 0 && SoContext.IsUdefAvailable)
+			if ((features & Features.Udef) != 0 && SoContextHelper.IsUdefAvailable)
 				AddAndInitializeExtensionProvider(new PersonUdefExtender(), "personUdef", string.Empty);
 
 			if ((features & Features.NoContact) == 0)

@@ -27,10 +27,10 @@ namespace ZenreTix.CRM.ArchiveLists
         /// </summary>
         protected ArchiveColumnInfo _colSectionKey = new ArchiveColumnInfo(
             name: "sectionKey",
-            caption: "Section" + "|" + "Key",
-            tooltip: "",
-            type: "string", isOut: false, isVisible: false,
-            width: "20c", soType: "string"
+            displayName: "Section" + "|" + "Key",
+            displayTooltip: "",
+            displayType: "string", fIsSearchable: false, fIsVisible: false,
+            width: "20c", restrictionType: "string"
         );
         #endregion
 
@@ -63,7 +63,7 @@ namespace ZenreTix.CRM.ArchiveLists
 
                     // When the split works, only the two derived restrictions are passed on and
                     // every other restriction in the call is dropped.
-                    return base.SetRestriction(sectionRestriction, keyRestriction);
+                    return base.SetRestriction(new[] { sectionRestriction, keyRestriction });
                 }
             }
             return base.SetRestriction(restrictions);
