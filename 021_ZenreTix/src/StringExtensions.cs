@@ -110,13 +110,14 @@ public static class StringExtensions
     }
 
     /// <summary>
-<<<<<<< ours
     /// Null for a null or empty string, else the string itself.
     /// </summary>
     public static string EmptyToNull(this string value)
     {
         return string.IsNullOrEmpty(value) ? null : value;
-=======
+    }
+
+    /// <summary>
     /// An UPPER_CASE or lower_case name with underscores in camel case: "SALE_TYPE" becomes
     /// "saleType".
     /// </summary>
@@ -158,6 +159,5 @@ public static class StringExtensions
         bool parsed = value.ParseParenthesized(out name, out string argument, out details);
         arguments = parsed ? argument.Split(',').Select(a => a.Trim()).ToArray() : new string[0];
         return parsed;
->>>>>>> theirs
     }
 }
