@@ -24,6 +24,11 @@ namespace ZenreTix.Data
 		[EnumMember]
 		PersonMobile = 16389,
 		[EnumMember]
-		PersonPager = 16390
+		PersonPager = 16390,
+
+		/// <summary>
+		/// The name the person entity gives a person's mobile phone.
+		/// </summary>
+		Mobile = PersonMobile
 	}
 }

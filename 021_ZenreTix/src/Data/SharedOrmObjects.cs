@@ -400,6 +400,12 @@ public enum EmailType : short
     [EnumMember] Email = 0,
     [EnumMember] Chat = 1,
     [EnumMember] VoiP = 2,
+
+    /// <summary>
+    /// The names the person entity gives the chat and internet-phone addresses.
+    /// </summary>
+    ChatEmail = Chat,
+    InternetPhone = VoiP,
 }
 [DataContract(Namespace = "http://www.zenretix.net/ws/crm/NetServer/11.13.0.0")]
 public enum ErpActorType : short

@@ -35,6 +35,9 @@ namespace ZenreTix.Data
         [EnumMember]
         RegisterCustomerCenterEmailVerification = 7,
 
-
+        /// <summary>
+        /// The name the person entity gives a key of no domain.
+        /// </summary>
+        None = Unknown,
     }
 }
