@@ -261,6 +261,8 @@ namespace ZenreTix.CRM.Entities
 				set { RowIdx.IsDistinct = value; }
 			}
 			
+			public AppointmentCollection ToAppointmentCollection() => ToAppointmentCollectionAsync().GetAwaiter().GetResult();
+
 			public async Task<AppointmentCollection> ToAppointmentCollectionAsync (CancellationToken cancellationToken = default)
 			{
 				// The collection is built before its rows exist because it is passed to the row

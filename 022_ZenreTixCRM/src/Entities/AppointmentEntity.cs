@@ -105,6 +105,8 @@ namespace ZenreTix.CRM.Entities
 
         private ActivityLinksHelper _linksHelper;
 
+        public ActivityLinksHelper LinksHelper => GetLinksHelperAsync().GetAwaiter().GetResult();
+
         /// <summary>
         /// Created once and cached; later calls return the same instance.
         /// </summary>

@@ -77,7 +77,7 @@ namespace ZenreTix.CRM.Entities
         {
             // The first delegate sets orgStatus before the second delegate compares against it.
             // This relies on ModifyOnRows calling the first delegate before the second.
-            AppointmentStatus orgStatus = AppointmentStatus.Unknown;
+            AppointmentStatus orgStatus = AppointmentStatus.UnknownOrPostIt;
 
             ModifyOnRows(appointmentId, recurrenceUpdateMode,
                 delegate(AppointmentRow apt)

@@ -172,7 +172,7 @@ public class FadTags : TagContainer
             {
                 _addressFormatString = addressLayout.ContactPostalAddressFormat == null ? string.Empty : addressLayout.ContactPostalAddressFormat.Record.LabelLayout + addressLayout.ContactPostalAddressFormat.Record.LabelLayout2;
             }
-            else if (addressType == Convert.ToInt32(AddressType.QuoteBilling))
+            else if (addressType == Convert.ToInt32(AddressType.QuoteBillingAddress))
             {
                 // Quote addresses fall back to the contact layouts when their own format is
                 // missing.
@@ -180,7 +180,7 @@ public class FadTags : TagContainer
                     ? addressLayout.QuoteBillingAddressFormat.Record.LabelLayout + addressLayout.QuoteBillingAddressFormat.Record.LabelLayout2
                     : addressLayout.ContactPostalAddressFormat.Record.LabelLayout + addressLayout.ContactPostalAddressFormat.Record.LabelLayout2;
             }
-            else if (addressType == Convert.ToInt32(AddressType.QuoteShipping))
+            else if (addressType == Convert.ToInt32(AddressType.QuoteShippingAddress))
             {
                 if (addressLayout.QuoteShippingAddressFormat != null)
                     _addressFormatString = addressLayout.QuoteShippingAddressFormat.Record.LabelLayout + addressLayout.QuoteShippingAddressFormat.Record.LabelLayout2;
