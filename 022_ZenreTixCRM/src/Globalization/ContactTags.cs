@@ -674,7 +674,7 @@ namespace ZenreTix.CRM.Globalization
 		public async Task<string> GetSupportPersonNameAsync(CancellationToken cancellationToken = default)
 		{
 			// Awaited so the name lookup completes before the tag value is used.
-			return await Contact.GetSupportPersonNameAsync(cancellationToken);
+			return (await PersonRow.GetFromIdxPersonIdAsync(Contact.SupportPersonId, cancellationToken)).GetFullName();
 		}
 
 		[TemplateTag("cs01")]
