@@ -94,6 +94,25 @@ public class ParallelConsumerQueue<T>(int maxCapacity) where T : class
 	}
 
 	/// <summary>
+	/// Starts the consumers with a synchronous action; disposing the result waits for them to finish the
+	/// queued items (as <see cref="WaitForConsumers"/>), so the items are enqueued inside a using block.
+	/// </summary>
+	public IDisposable Consume(int numberOfParallelTasks, Action<T> consumerAction)
+	{
+		StartConsumers(numberOfParallelTasks, (item, cancellationToken) =>
+		{
+			consumerAction(item);
+			return Task.CompletedTask;
+		});
+		return new ConsumersWaiter(this);
+	}
+
+	private sealed class ConsumersWaiter(ParallelConsumerQueue<T> queue) : IDisposable
+	{
+		public void Dispose() => queue.WaitForConsumers().GetAwaiter().GetResult();
+	}
+
+	/// <summary>
 	/// Waits for the consumer tasks to complete any currenct jobs in the queue
 	/// </summary>
 	public async Task WaitForConsumers()

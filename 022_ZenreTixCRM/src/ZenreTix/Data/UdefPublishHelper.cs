@@ -199,7 +199,7 @@ namespace ZenreTix.Data
 
             ZenreTix.CRM.Rows.TravelTransactionLogRow ttlRow = ZenreTix.CRM.Rows.TravelTransactionLogRow.CreateNew();
             ttlRow.PrevRecordId = newVersionNumber;
-            ttlRow.Type = TrlogTransType.UdefPublish;
+            ttlRow.Type = TrlogTransType.PublishUdef;
             ttlRow.AssociateId = SoContext.CurrentPrincipal.AssociateId;
             ttlRow.Tablenumber = (short)type;
             // RecordId holds the old version and PrevRecordId the new one.

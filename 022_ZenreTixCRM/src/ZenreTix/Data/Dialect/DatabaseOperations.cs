@@ -121,7 +121,7 @@ namespace ZenreTix.Data.Dialect
 
             // Emptying is logged as a single delete-all entry carrying the former row count.
             if(_allowTravelTransactionLog && QuadaDor.GetCurrent().ShouldLogTransactions && table.TravelTransactionLog)
-                TravelTransactionLogger.BulkLogSimpleTransactions(table, new[] { 0 }.ToList(), TrlogTransType.trlogDeleteAll, rowCount, _ttlFlags);
+                TravelTransactionLogger.BulkLogSimpleTransactions(table, new[] { 0 }.ToList(), TrlogTransType.TruncateTable, rowCount, _ttlFlags);
             return rowCount;
         }
 
@@ -281,7 +281,7 @@ namespace ZenreTix.Data.Dialect
             // logging is off or keys are generated.
             if (bulkInsertedPrimaryKeys.Count > 0)
             {
-                TravelTransactionLogger.BulkLogSimpleTransactions(table, bulkInsertedPrimaryKeys, TrlogTransType.trlogInsert, 0, _ttlFlags);
+                TravelTransactionLogger.BulkLogSimpleTransactions(table, bulkInsertedPrimaryKeys, TrlogTransType.Insert, 0, _ttlFlags);
             }
 
             // With a generated key the new ids are unknown until written, so the table is read
@@ -454,7 +454,7 @@ namespace ZenreTix.Data.Dialect
                                                 && h.Events.Any(e => e.Split('.')[0].Equals(tableName, StringComparison.OrdinalIgnoreCase))
                                             ).ToList();
 
-                    ChangeType deleteKind = target.HasSoftDelete ? ChangeType.Deleted : ChangeType.Cleared;
+                    ChangeType deleteKind = target.HasSoftDelete ? ChangeType.SoftDeleted : ChangeType.Deleted;
 
                     var webhooksForDelete = webhooks.Where(h => h.Events.Any(e => e.EndsWith($".{deleteKind}", StringComparison.OrdinalIgnoreCase))).ToList();
 
@@ -479,7 +479,7 @@ namespace ZenreTix.Data.Dialect
                         if (canLog)
                         {
 
-                            TravelTransactionLogger.BulkLogSimpleTransactions(target, batchIds, target.HasSoftDelete ? TrlogTransType.trlogUpdate : TrlogTransType.trlogDelete, 0, _ttlFlags);
+                            TravelTransactionLogger.BulkLogSimpleTransactions(target, batchIds, target.HasSoftDelete ? TrlogTransType.Update : TrlogTransType.Delete, 0, _ttlFlags);
                         }
 
                         foreach (var id in batchIds)

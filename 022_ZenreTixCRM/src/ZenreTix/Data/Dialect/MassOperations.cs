@@ -91,7 +91,7 @@ namespace ZenreTix.Data.Dialect
             _dbOps = DatabaseOperations.GetCurrent();
             // This is set once per instance, so every operation through this object shares these
             // options.
-            _dbOps.SetOptions(true, TtlFlags.IgnoreErrors);
+            _dbOps.SetOptions(true, TtlFlags.MassOperation);
         }
 
         /// <summary>
@@ -114,7 +114,7 @@ namespace ZenreTix.Data.Dialect
             {
                 Success = true,
                 Inserts = (int) affectedRows,
-                RowStatus = insertionStatus.Select(pk => new RowStatus { PrimaryKey = pk, Action = UpsertRowActionStatus.NewlyInserted, RowKeys = null }).ToArray()
+                RowStatus = insertionStatus.Select(pk => new RowStatus { PrimaryKey = pk, Action = UpsertRowActionStatus.Inserted, RowKeys = null }).ToArray()
             };
         }
 
@@ -295,7 +295,7 @@ namespace ZenreTix.Data.Dialect
 
                         // This recursive upsert writes the new references into the owner table,
                         // keyed on its primary key, and leaves unmatched owner rows alone.
-                        var popResult = Upsert(someTargetTable.DbName, new[] { ownerPK.DbName, ownerFK.DbName }, new[] { ownerPK.DbName }, popData, UpsertNomatchAction.LeaveData);
+                        var popResult = Upsert(someTargetTable.DbName, new[] { ownerPK.DbName, ownerFK.DbName }, new[] { ownerPK.DbName }, popData, UpsertNomatchAction.NoChange);
                         timer.Lap($"UDEF: Allocate {needsPopping.Length:N0} new {target.DbName} rows, update {someTargetTable.DbName}");
 
                         // Every allocated owner row already exists, so the nested call must report
@@ -531,7 +531,7 @@ namespace ZenreTix.Data.Dialect
                             // Only KeyMatch rows are logged as updates. Inserts and deletes are
                             // not logged here.
                             var updatedRows = keyedData.Values.Where(v => v.Status == ERowStatus.KeyMatch).Select(v => v.PrimaryKey).ToList();
-                            TravelTransactionLogger.BulkLogSimpleTransactions(target, updatedRows, TrlogTransType.UPDATE, 0, TtlFlags.IgnoreErrors);
+                            TravelTransactionLogger.BulkLogSimpleTransactions(target, updatedRows, TrlogTransType.Update, 0, TtlFlags.MassOperation);
                             timer.Lap($"TravelTransactionlog for {keyedData.Values.Count(v => v.Status == ERowStatus.KeyMatch):N0} UPDATE");
                         }
 
@@ -585,9 +585,9 @@ namespace ZenreTix.Data.Dialect
                             RowStatus = unmatchedTargetIds == null ? new RowStatus[0] : unmatchedTargetIds.Select(ui => new RowStatus { Action = UpsertRowActionStatus.Deleted, PrimaryKey = ui, RowKeys = null }).ToArray()
                         };
 
-                        // LeaveColumns needs new rows to carry their ids in the temp table, so the
+                        // ZeroColumns needs new rows to carry their ids in the temp table, so the
                         // later left join can tell matched rows from unmatched ones.
-                        if (returnRowStatus || nomatchAction == UpsertNomatchAction.LeaveColumns)
+                        if (returnRowStatus || nomatchAction == UpsertNomatchAction.ZeroColumns)
                         {
                             // Now the new rows will have a key, so we can (variable name) rematch all that still
                             // don't have matches in the condition...
@@ -617,7 +617,7 @@ namespace ZenreTix.Data.Dialect
                             timer.Lap($"Populate return data for {result.RowStatus.Length:N0} rows");
                         }
 
-                        if (nomatchAction == UpsertNomatchAction.LeaveColumns)
+                        if (nomatchAction == UpsertNomatchAction.ZeroColumns)
                         {
                             // Reset the value columns of unmatched target rows to their defaults
                             var updateTargetSqlNoMatchLeaveColumns = $"UPDATE {{{target.DbName}}} SET";
@@ -653,7 +653,7 @@ namespace ZenreTix.Data.Dialect
 
                                 if (shouldTrlog)
                                 {
-                                    TravelTransactionLogger.BulkLogSimpleTransactions(target, zeroedPksNoMatch, TrlogTransType.UPDATE, 0, TtlFlags.IgnoreErrors);
+                                    TravelTransactionLogger.BulkLogSimpleTransactions(target, zeroedPksNoMatch, TrlogTransType.Update, 0, TtlFlags.MassOperation);
                                 }
 
                                 if (webhooks.Count > 0)
@@ -669,7 +669,7 @@ namespace ZenreTix.Data.Dialect
                                 if (returnRowStatus)
                                 {
                                     //Instead of returning a count, `rowStatus` comes back with the primary keys and the proper status.
-                                    result.RowStatus = result.RowStatus.Concat(zeroedPksNoMatch.Select(zi => new RowStatus { Action = UpsertRowActionStatus.Zeroed, PrimaryKey = udefPkRemapper.Invoke(zi), RowKeys = null })).ToArray();
+                                    result.RowStatus = result.RowStatus.Concat(zeroedPksNoMatch.Select(zi => new RowStatus { Action = UpsertRowActionStatus.ColumnsZeroed, PrimaryKey = udefPkRemapper.Invoke(zi), RowKeys = null })).ToArray();
                                 }
                                 timer.Lap($"Traveltransctionlog/Webhook callouts for {zeroedPksNoMatch.Count:N0} zeroed rows");
                             }
@@ -696,11 +696,11 @@ namespace ZenreTix.Data.Dialect
             {
                 case ERowStatus.NoMatch: break;
                 case ERowStatus.KeyMatch: return UpsertRowActionStatus.Updated;
-                case ERowStatus.DataMatch: return UpsertRowActionStatus.Unchanged;
-                case ERowStatus.NewlyInserted: return UpsertRowActionStatus.NewlyInserted;
+                case ERowStatus.DataMatch: return UpsertRowActionStatus.NoUpdateNeeded;
+                case ERowStatus.NewlyInserted: return UpsertRowActionStatus.Inserted;
                 default: break;
             }
-            return UpsertRowActionStatus.Unchanged;
+            return UpsertRowActionStatus.NoUpdateNeeded;
         }
 
         /// <summary>

@@ -58,6 +58,12 @@ namespace ZenreTix.Data.Private
         { }
 
         /// <summary>
+        /// The synchronous form of <see cref="BulkLogSimpleTransactionsAsync"/>; waits for it.
+        /// </summary>
+        public static void BulkLogSimpleTransactions(SoTable targetTable, List<int> ids, TrlogTransType operation, int prevRecordId = 0, TtlFlags flags = 0)
+            => BulkLogSimpleTransactionsAsync(targetTable, ids, operation, prevRecordId, flags).GetAwaiter().GetResult();
+
+        /// <summary>
         /// Important to note here that the targetTable and ids list have to contain only one type, which must be inserted into travel transaction log.
         /// As an example, if you are deleting List<int> IDs and the targetTable is a lookup table WHICH IS A SUBTABLE OF TABLENUMBER 2000, then the targetTable(number) must be 2000, NOT 2030.
         /// </summary>
