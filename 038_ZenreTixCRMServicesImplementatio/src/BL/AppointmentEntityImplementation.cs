@@ -2170,7 +2170,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
                 int associateId = this.MainRow.AssociateId;
 
-                return AssociateRowFromRecordData.Convert(AssociateCache.GetCurrent().GetAssociate(associateId));
+                return ZenreTix.CRM.Rows.Implementation.AssociateRowFromRecordData.Convert(AssociateCache.GetCurrent().GetAssociate(associateId));
             }
 
             public void SetAssociateId(int associateId)
@@ -2189,7 +2189,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 {
                     fieldProperty = base.GetFieldProperty(this.AppointmentMatrix.MainBookingRow.AppointmentTableInfo.AppointmentId);
                     int associateId = this.AppointmentMatrix.MainBookingRow.AssociateId;
-                    retVal = AssociateRowFromRecordData.Convert(AssociateCache.GetCurrent().GetAssociate(associateId));
+                    retVal = ZenreTix.CRM.Rows.Implementation.AssociateRowFromRecordData.Convert(AssociateCache.GetCurrent().GetAssociate(associateId));
                 }
                 else
                 {
@@ -2207,7 +2207,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             public AssociateRow GetAssignedBy(out FieldProperty fieldProperty)
             {
                 fieldProperty = base.GetFieldProperty(this.MainRow.AppointmentTableInfo.AssignedBy);
-                return AssociateRowFromRecordData.Convert(AssociateCache.GetCurrent().GetAssociate(this.MainRow.AssignedBy));
+                return ZenreTix.CRM.Rows.Implementation.AssociateRowFromRecordData.Convert(AssociateCache.GetCurrent().GetAssociate(this.MainRow.AssignedBy));
             }
 
             public void SetAssignedById(int assignedById)
@@ -2244,7 +2244,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
                 int associateId = this.MainRow.RegisteredAssociateId;
 
-                return AssociateRowFromRecordData.Convert(AssociateCache.GetCurrent().GetAssociate(associateId));
+                return ZenreTix.CRM.Rows.Implementation.AssociateRowFromRecordData.Convert(AssociateCache.GetCurrent().GetAssociate(associateId));
             }
 
             public void SetCreatedById(int createdById)
@@ -2258,7 +2258,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
                 int associateId = this.MainRow.UpdatedAssociateId;
 
-                return AssociateRowFromRecordData.Convert(AssociateCache.GetCurrent().GetAssociate(associateId));
+                return ZenreTix.CRM.Rows.Implementation.AssociateRowFromRecordData.Convert(AssociateCache.GetCurrent().GetAssociate(associateId));
             }
 
             public void SetUpdatedById(int updatedById)

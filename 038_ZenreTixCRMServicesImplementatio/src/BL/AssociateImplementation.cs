@@ -44,7 +44,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
         public static Associate GetAssociate(int associateId)
         {
-            return PopulateFromHDB(AssociateRowFromRecordData.Convert(AssociateCache.GetCurrent().GetAssociate(associateId)));
+            return PopulateFromHDB(ZenreTix.CRM.Rows.Implementation.AssociateRowFromRecordData.Convert(AssociateCache.GetCurrent().GetAssociate(associateId)));
         }
         public static Associate GetAssociateByPersonId(int personId)
         {

@@ -591,7 +591,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             public AssociateRow GetCreatedBy(out FieldProperty fieldProperty)
             {
                 fieldProperty = GetFieldProperty(MainRow.AudienceLayoutTableInfo.RegisteredAssociateId);
-                return AssociateRowFromRecordData.Convert(_associateCache.GetAssociate(MainRow.RegisteredAssociateId));
+                return ZenreTix.CRM.Rows.Implementation.AssociateRowFromRecordData.Convert(_associateCache.GetAssociate(MainRow.RegisteredAssociateId));
             }
 
             public void SetCreatedById(int createdById)
@@ -600,7 +600,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             public AssociateRow GetUpdatedBy(out FieldProperty fieldProperty)
             {
                 fieldProperty = GetFieldProperty(MainRow.AudienceLayoutTableInfo.UpdatedAssociateId);
-                return AssociateRowFromRecordData.Convert(_associateCache.GetAssociate(MainRow.UpdatedAssociateId));
+                return ZenreTix.CRM.Rows.Implementation.AssociateRowFromRecordData.Convert(_associateCache.GetAssociate(MainRow.UpdatedAssociateId));
             }
 
             public void SetUpdatedById(int updatedById)

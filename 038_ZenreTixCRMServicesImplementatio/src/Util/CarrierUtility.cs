@@ -45,7 +45,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
                 // A lookup from the cache happens only when the associate changed. Otherwise the
                 // row passed in is returned as is.
                 if (oldValue == null || carrier.AssociateId != oldValue.AssociateId)
-                    return AssociateRowFromRecordData.Convert(AssociateCache.GetCurrent().GetAssociate(carrier.AssociateId));
+                    return ZenreTix.CRM.Rows.Implementation.AssociateRowFromRecordData.Convert(AssociateCache.GetCurrent().GetAssociate(carrier.AssociateId));
                 else
                     return oldValue;
             }

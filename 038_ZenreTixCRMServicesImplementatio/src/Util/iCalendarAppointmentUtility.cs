@@ -727,7 +727,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
 
         public static ParticipantInfo GetParticipantInfoFromAssociateId(int assocId)
         {
-            AssociateRow associateRow = AssociateRowFromRecordData.Convert(AssociateCache.GetCurrent().GetAssociate(assocId));
+            AssociateRow associateRow = ZenreTix.CRM.Rows.Implementation.AssociateRowFromRecordData.Convert(AssociateCache.GetCurrent().GetAssociate(assocId));
             int contactId = AssociateCache.GetCurrent().GetAssociateContactId(assocId);
 
             // The e-mail id is always 0 here, and the result is null for an unknown associate.
@@ -1194,7 +1194,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
 
             if (organizer != null && organizer.AssociateId != 0)
             {
-                AssociateRow assoc = AssociateRowFromRecordData.Convert(AssociateCache.GetCurrent().GetAssociate(organizer.AssociateId));
+                AssociateRow assoc = ZenreTix.CRM.Rows.Implementation.AssociateRowFromRecordData.Convert(AssociateCache.GetCurrent().GetAssociate(organizer.AssociateId));
                 appData.AssociateId = assoc.AssociateId;
                 appData.InvitedPersonId = assoc.PersonId;
                 appData.AssignedBy = SoContext.CurrentPrincipal.AssociateId;
