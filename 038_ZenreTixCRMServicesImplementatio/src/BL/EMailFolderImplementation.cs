@@ -42,9 +42,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             EmailFolderRow folderRow = EmailFolderRow.GetFromIdxEmailFolderId(eMailFolderId);
             if (!folderRow.IsNew)
             {
-                // The delete result is discarded on purpose; a folder that is already gone is not
-                // an error.
-                _ = folderRow.Delete();
+                folderRow.Delete();
             }
         }
         public static EMailFolder CreateFromFolderInfo(SoMailFolderInfo info)
@@ -288,12 +286,12 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 {
                     defaultDraftsFolder = "Drafts";
                 }
-                string defaultSentItemsFolder = SoMail.GetFolderName(SoMailFolder.Sent);
+                string defaultSentItemsFolder = SoMail.GetFolderName(SoMailFolder.SentItems);
                 if (string.IsNullOrWhiteSpace(defaultSentItemsFolder))
                 {
                     defaultSentItemsFolder = "Sent Items";
                 }
-                string defaultTrashFolder = SoMail.GetFolderName(SoMailFolder.Trash);
+                string defaultTrashFolder = SoMail.GetFolderName(SoMailFolder.DeletedItems);
                 if (string.IsNullOrWhiteSpace(defaultTrashFolder))
                 {
                     defaultTrashFolder = "Trash";
