@@ -61,7 +61,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 				var incoming = GetMailReader(account, string.Empty, false, false);
 				if (incoming != null)
 				{
-					account.AccountStatus = EmailAccountStatus.OK;
+					account.AccountStatus = EmailAccountStatus.Ok;
 					account.ErrorCount = 0;
 					account.ErrorReason = "";
 					account.Save();
@@ -2172,18 +2172,18 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 							account.ErrorReason = "Could not log in to email account " + account.EmailAddress;
 							if (account.ErrorCount >= 10)
 							{
-								account.AccountStatus = EmailAccountStatus.NeedsAttention;
+								account.AccountStatus = EmailAccountStatus.Failed;
 							}
 							else
 							{
-								account.AccountStatus = EmailAccountStatus.AccountIssue;
+								account.AccountStatus = EmailAccountStatus.Failing;
 							}
 							account.Save();
 							return "[]";
 						}
 						else
 						{
-							account.AccountStatus = EmailAccountStatus.OK;
+							account.AccountStatus = EmailAccountStatus.Ok;
 							account.ErrorCount = 0;
 							account.ErrorReason = "";
 							account.Save();
@@ -2196,11 +2196,11 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 						account.ErrorReason = ExceptionHelper.GetInnermostException(e).Message;
 						if (account.ErrorCount >= 10 || MailHelper.ExceptionIsAuthFail(e, true))
 						{
-							account.AccountStatus = EmailAccountStatus.NeedsAttention;
+							account.AccountStatus = EmailAccountStatus.Failed;
 						}
 						else
 						{
-							account.AccountStatus = EmailAccountStatus.AccountIssue;
+							account.AccountStatus = EmailAccountStatus.Failing;
 						}
 						account.Save();
 						SoLogger.LogWarning<EMailEntityImplementation>("RefreshFolderForAssociate() Could not connect to imap server: {e.Message}", e.Message);
@@ -2602,7 +2602,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 						{
 							account.ErrorCount = 0;
 							account.ErrorReason = "";
-							account.AccountStatus = EmailAccountStatus.OK;
+							account.AccountStatus = EmailAccountStatus.Ok;
 							account.Save();
 						}
 					}
@@ -2613,11 +2613,11 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 						account.ErrorReason = ExceptionHelper.GetInnermostException(e).Message;
 						if (account.ErrorCount >= 10 || MailHelper.ExceptionIsAuthFail(e, true))
 						{
-							account.AccountStatus = EmailAccountStatus.NeedsAttention;
+							account.AccountStatus = EmailAccountStatus.Failed;
 						}
 						else
 						{
-							account.AccountStatus = EmailAccountStatus.AccountIssue;
+							account.AccountStatus = EmailAccountStatus.Failing;
 						}
 						account.Save();
 						throw;
