@@ -901,7 +901,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 				ISoIncomingMailInterface incoming = GetMailReader(connectionInfo, true, true, false);
 				if (incoming == null)
 					throw new ZenreTix.Exceptions.SoException("No imap connection", true);
-				MailEnvelope[] envelopes = incoming.GetEnvelopes(messageServerIds, MailSortCriterion.None, false);
+				MailEnvelope[] envelopes = incoming.GetEnvelopes(messageServerIds, MailSortCriterion.OrdinalPosition, false);
 				incoming.Logout();
 				emailEnvelopes = EMailEnvelopeImplementation.GetEMailEnvelopes(envelopes, true);
 			}
@@ -1096,7 +1096,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 				MailEnvelope[] cachedEnvelopes = MailCache.GetCachedEnvelopes(SoContext.CurrentPrincipal.AssociateId, connectionInfo.ServerName, connectionInfo.UserName, connectionInfo.Folder, out lastServerId);
 				if (cachedEnvelopes != null)
 				{
-					MailEnvelope[] fetchedEnvelopes = incoming.GetEnvelopes(lastServerId + 1, Int32.MaxValue, MailSortCriterion.None);
+					MailEnvelope[] fetchedEnvelopes = incoming.GetEnvelopes(lastServerId + 1, Int32.MaxValue, MailSortCriterion.OrdinalPosition);
 					if (fetchedEnvelopes != null && fetchedEnvelopes.Length > 0)
 					{
 						foreach (MailEnvelope fe in fetchedEnvelopes)
@@ -2456,7 +2456,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 				newEnvelopeIds.RemoveRange(nrOfMessagesToDownload, newEnvelopeIds.Count - nrOfMessagesToDownload);
 			}
 
-			var fetchedEnvelopes = incoming.GetEnvelopes(newEnvelopeIds.ToArray(), MailSortCriterion.None, false);
+			var fetchedEnvelopes = incoming.GetEnvelopes(newEnvelopeIds.ToArray(), MailSortCriterion.OrdinalPosition, false);
 
 			if (fetchedEnvelopes != null)
 			{
@@ -2640,7 +2640,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 								incoming.SelectFolder(imapFolder, true);
 								if (lastServerId >= 1)
 								{
-									downloadedEnvelopes = incoming.GetEnvelopes(lastServerId + 1, Int32.MaxValue, MailSortCriterion.DateAscending);
+									downloadedEnvelopes = incoming.GetEnvelopes(lastServerId + 1, Int32.MaxValue, MailSortCriterion.SentDate);
 								}
 								else
 								{
@@ -2648,7 +2648,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 									int noOfDaysToDownload = ZenreTix.Configuration.ConfigFile.Mail.Component.NumberOfDaysToDownload;
 									string formattedDate = GetImapFormattedDate(DateTime.Now.AddDays(-noOfDaysToDownload));
 									int[] allEnvelopeIds = incoming.GetEnvelopeIds(string.Format("SINCE {0}", formattedDate));
-									downloadedEnvelopes = incoming.GetEnvelopes(allEnvelopeIds, MailSortCriterion.DateAscending, false);
+									downloadedEnvelopes = incoming.GetEnvelopes(allEnvelopeIds, MailSortCriterion.SentDate, false);
 								}
 
 								//Make sure we have no old envelopes in this list.
