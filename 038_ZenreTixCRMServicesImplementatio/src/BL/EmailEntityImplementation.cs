@@ -1383,10 +1383,10 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 						if (Enum.TryParse(calendar.Method, true, out ZenreTix.Data.CalMethod calMethod))
 							service.CalMethod = calMethod;
 						else
-							service.CalMethod = ZenreTix.Data.CalMethod.None;
+							service.CalMethod = ZenreTix.Data.CalMethod.Unknown;
 						if (service.CalMethod == ZenreTix.Data.CalMethod.Reply || service.CalMethod == ZenreTix.Data.CalMethod.Counter)
 						{
-							service.CalReplyStatus = ZenreTix.Data.CalReplyStatus.None;
+							service.CalReplyStatus = ZenreTix.Data.CalReplyStatus.Unknown;
 							Ical.Net.CalendarComponents.CalendarEvent calEvent = calendar.Events.First();
 							if (calEvent.Attendees != null && calEvent.Attendees.Count == 1)
 							{
@@ -3246,7 +3246,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 			out DateTime dtStart,
 			out DateTime dtEnd)
 		{
-			calMethod = ZenreTix.Data.CalMethod.None;
+			calMethod = ZenreTix.Data.CalMethod.Unknown;
 			calendarEvent = null;
 			participants = new string[0];
 			emailPersonId = 0;
