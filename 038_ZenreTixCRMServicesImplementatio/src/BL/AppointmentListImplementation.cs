@@ -940,7 +940,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             if (appntServiceObject.AssociateId > 0)
             {
-                appntServiceObject.AssociateFullName = Cache.AssociateCache.GetCurrent().GetAssociateFullName(appntServiceObject.AssociateId);
+                appntServiceObject.AssociateFullName = ZenreTix.CRM.Cache.AssociateCache.GetCurrent().GetAssociateFullName(appntServiceObject.AssociateId);
             }
             else
             {
@@ -1046,7 +1046,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             if (appntServiceObject.AssignedBy > 0)
             {
-                appntServiceObject.AssignedByFullName = Cache.AssociateCache.GetCurrent().GetAssociateFullName(appntServiceObject.AssignedBy);
+                appntServiceObject.AssignedByFullName = ZenreTix.CRM.Cache.AssociateCache.GetCurrent().GetAssociateFullName(appntServiceObject.AssignedBy);
             }
             else
             {
