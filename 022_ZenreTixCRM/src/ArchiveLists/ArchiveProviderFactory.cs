@@ -100,7 +100,7 @@ namespace ZenreTix.CRM.ArchiveLists
         public static IArchiveProvider Create(string providerName, string context, bool blockAggregationWrapper)
         {
             // Splits record how long creation, extension and aggregation wrapping each take.
-            using (SoTimer timer = new SoTimer(SoTimerType.Init, "CreateArchiveProvider", providerName))
+            using (SoTimer timer = new SoTimer(SoTimerType.Initialization, "CreateArchiveProvider", providerName))
             {
                 IArchiveProvider result = ClassFactory.Create<IArchiveProvider>(providerName, context);
                 // A null from the class factory is passed back without extensions or wrapping.
