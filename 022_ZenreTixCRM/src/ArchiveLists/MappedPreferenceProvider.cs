@@ -219,20 +219,20 @@ namespace ZenreTix.CRM.ArchiveLists
             if (EntityHelper.IsEntityDesired("user"))
             {
                 foreach (var pref in from m in serviceMapper.FetchIndividualValues()
-                                     where (string.IsNullOrEmpty(_wantedSection) || m.Section == _wantedSection)
-                                        && (string.IsNullOrEmpty(_wantedKey) || m.Key == _wantedKey)
+                                     where (string.IsNullOrEmpty(_wantedSection) || m.section == _wantedSection)
+                                        && (string.IsNullOrEmpty(_wantedKey) || m.key == _wantedKey)
                                      select m)
                 {
                     // The lookup indexes Mappings by (section, key), so every individual value
                     // returned by FetchIndividualValues must have a mapping entry, or the indexer
                     // throws.
-                    var mi = serviceMapper.Mappings[(pref.Section, pref.Key)];
+                    var mi = serviceMapper.Mappings[(pref.section, pref.key)];
                     // Row ids are offset by associate id, so two users holding the same mapped
                     // preference get distinct rows; with a fake id of 1000, associate 7 gives row
                     // id 1007.
-                    var row = new ArchiveRow(_helper.GetLevelEntityName(mi.DefLevel), mi.FakeUserPrefId + pref.AssociateId);
+                    var row = new ArchiveRow(_helper.GetLevelEntityName(mi.DefLevel), mi.FakeUserPrefId + pref.assocId);
 
-                    resultRows.Add(CreateResultRow(pref.Section, pref.Key, mi, row, pref.RawValue, pref.AssociateId));
+                    resultRows.Add(CreateResultRow(pref.section, pref.key, mi, row, pref.settingsValue, pref.assocId));
                 }
             }
 
@@ -400,7 +400,7 @@ namespace ZenreTix.CRM.ArchiveLists
                         }
                         break;
 
-                    case PrefDescValueType.List:
+                    case PrefDescValueType.ListOfValues:
                         PrefDescLineRecordData line = ClassFactory.Create<PrefDescCache>().GetLine(desc.PrefDescId, rawValue);
                         if (line != null)
                         {
@@ -410,7 +410,7 @@ namespace ZenreTix.CRM.ArchiveLists
                         }
                         break;
 
-                    case PrefDescValueType.ContactId:
+                    case PrefDescValueType.ContactID:
                         var contact = isNumeric ? ListItemLookupHelper.GetCurrent().LookupItem("contact", intValue) : null;
                         if (contact != null)
                         {
@@ -418,7 +418,7 @@ namespace ZenreTix.CRM.ArchiveLists
                         }
                         break;
 
-                    case PrefDescValueType.EnumId:
+                    case PrefDescValueType.ListTableRef:
                         if (isNumeric)
                         {
                             // For EnumId preferences, MaxValue holds the dictionary index of the
@@ -434,7 +434,7 @@ namespace ZenreTix.CRM.ArchiveLists
                         }
                         break;
 
-                    case PrefDescValueType.PersonId:
+                    case PrefDescValueType.PersonID:
                         var persn = isNumeric ? ListItemLookupHelper.GetCurrent().LookupItem("person", intValue) : null;
                         if (persn != null)
                         {
@@ -442,7 +442,7 @@ namespace ZenreTix.CRM.ArchiveLists
                         }
                         break;
 
-                    case PrefDescValueType.ProjectId:
+                    case PrefDescValueType.ProjectID:
                         var proj = isNumeric ? ListItemLookupHelper.GetCurrent().LookupItem("project", intValue) : null;
                         if (proj != null)
                         {
@@ -450,7 +450,7 @@ namespace ZenreTix.CRM.ArchiveLists
                         }
                         break;
 
-                    case PrefDescValueType.SelectionId:
+                    case PrefDescValueType.SelectionID:
                         var sel = isNumeric ? ListItemLookupHelper.GetCurrent().LookupItem("selection", intValue) : null;
                         if (sel != null)
                         {
@@ -479,9 +479,9 @@ namespace ZenreTix.CRM.ArchiveLists
                         }
                         break;
 
-                    case PrefDescValueType.Int:
+                    case PrefDescValueType.Number:
                     case PrefDescValueType.Color:
-                    case PrefDescValueType.String:
+                    case PrefDescValueType.Text:
                         // Here's a full-blown example of showing something else than what's stored in the database
                         if (section == "request" && key == "numExpandedMsg" && rawValue == "-1")
                         {
@@ -498,7 +498,7 @@ namespace ZenreTix.CRM.ArchiveLists
             }
 
             // Special case: empty string values are shown as empty
-            if (string.IsNullOrEmpty(rawValue) && (desc.ValueType == PrefDescValueType.String || desc.ValueType == PrefDescValueType.CultureProfile))
+            if (string.IsNullOrEmpty(rawValue) && (desc.ValueType == PrefDescValueType.Text || desc.ValueType == PrefDescValueType.CultureProfile))
             {
                 return ("", "");
             }
