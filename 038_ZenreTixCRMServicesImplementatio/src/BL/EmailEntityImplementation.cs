@@ -61,7 +61,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 				var incoming = GetMailReader(account, string.Empty, false, false);
 				if (incoming != null)
 				{
-					account.AccountStatus = EmailAccountStatus.OK;
+					account.AccountStatus = EmailAccountStatus.Ok;
 					account.ErrorCount = 0;
 					account.ErrorReason = "";
 					account.Save();
@@ -901,7 +901,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 				ISoIncomingMailInterface incoming = GetMailReader(connectionInfo, true, true, false);
 				if (incoming == null)
 					throw new ZenreTix.Exceptions.SoException("No imap connection", true);
-				MailEnvelope[] envelopes = incoming.GetEnvelopes(messageServerIds, MailSortCriterion.None, false);
+				MailEnvelope[] envelopes = incoming.GetEnvelopes(messageServerIds, MailSortCriterion.OrdinalPosition, false);
 				incoming.Logout();
 				emailEnvelopes = EMailEnvelopeImplementation.GetEMailEnvelopes(envelopes, true);
 			}
@@ -1096,7 +1096,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 				MailEnvelope[] cachedEnvelopes = MailCache.GetCachedEnvelopes(SoContext.CurrentPrincipal.AssociateId, connectionInfo.ServerName, connectionInfo.UserName, connectionInfo.Folder, out lastServerId);
 				if (cachedEnvelopes != null)
 				{
-					MailEnvelope[] fetchedEnvelopes = incoming.GetEnvelopes(lastServerId + 1, Int32.MaxValue, MailSortCriterion.None);
+					MailEnvelope[] fetchedEnvelopes = incoming.GetEnvelopes(lastServerId + 1, Int32.MaxValue, MailSortCriterion.OrdinalPosition);
 					if (fetchedEnvelopes != null && fetchedEnvelopes.Length > 0)
 					{
 						foreach (MailEnvelope fe in fetchedEnvelopes)
@@ -1383,10 +1383,10 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 						if (Enum.TryParse(calendar.Method, true, out ZenreTix.Data.CalMethod calMethod))
 							service.CalMethod = calMethod;
 						else
-							service.CalMethod = ZenreTix.Data.CalMethod.None;
+							service.CalMethod = ZenreTix.Data.CalMethod.Unknown;
 						if (service.CalMethod == ZenreTix.Data.CalMethod.Reply || service.CalMethod == ZenreTix.Data.CalMethod.Counter)
 						{
-							service.CalReplyStatus = ZenreTix.Data.CalReplyStatus.None;
+							service.CalReplyStatus = ZenreTix.Data.CalReplyStatus.Unknown;
 							Ical.Net.CalendarComponents.CalendarEvent calEvent = calendar.Events.First();
 							if (calEvent.Attendees != null && calEvent.Attendees.Count == 1)
 							{
@@ -2172,18 +2172,18 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 							account.ErrorReason = "Could not log in to email account " + account.EmailAddress;
 							if (account.ErrorCount >= 10)
 							{
-								account.AccountStatus = EmailAccountStatus.NeedsAttention;
+								account.AccountStatus = EmailAccountStatus.Failed;
 							}
 							else
 							{
-								account.AccountStatus = EmailAccountStatus.AccountIssue;
+								account.AccountStatus = EmailAccountStatus.Failing;
 							}
 							account.Save();
 							return "[]";
 						}
 						else
 						{
-							account.AccountStatus = EmailAccountStatus.OK;
+							account.AccountStatus = EmailAccountStatus.Ok;
 							account.ErrorCount = 0;
 							account.ErrorReason = "";
 							account.Save();
@@ -2196,11 +2196,11 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 						account.ErrorReason = ExceptionHelper.GetInnermostException(e).Message;
 						if (account.ErrorCount >= 10 || MailHelper.ExceptionIsAuthFail(e, true))
 						{
-							account.AccountStatus = EmailAccountStatus.NeedsAttention;
+							account.AccountStatus = EmailAccountStatus.Failed;
 						}
 						else
 						{
-							account.AccountStatus = EmailAccountStatus.AccountIssue;
+							account.AccountStatus = EmailAccountStatus.Failing;
 						}
 						account.Save();
 						SoLogger.LogWarning<EMailEntityImplementation>("RefreshFolderForAssociate() Could not connect to imap server: {e.Message}", e.Message);
@@ -2456,7 +2456,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 				newEnvelopeIds.RemoveRange(nrOfMessagesToDownload, newEnvelopeIds.Count - nrOfMessagesToDownload);
 			}
 
-			var fetchedEnvelopes = incoming.GetEnvelopes(newEnvelopeIds.ToArray(), MailSortCriterion.None, false);
+			var fetchedEnvelopes = incoming.GetEnvelopes(newEnvelopeIds.ToArray(), MailSortCriterion.OrdinalPosition, false);
 
 			if (fetchedEnvelopes != null)
 			{
@@ -2602,7 +2602,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 						{
 							account.ErrorCount = 0;
 							account.ErrorReason = "";
-							account.AccountStatus = EmailAccountStatus.OK;
+							account.AccountStatus = EmailAccountStatus.Ok;
 							account.Save();
 						}
 					}
@@ -2613,11 +2613,11 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 						account.ErrorReason = ExceptionHelper.GetInnermostException(e).Message;
 						if (account.ErrorCount >= 10 || MailHelper.ExceptionIsAuthFail(e, true))
 						{
-							account.AccountStatus = EmailAccountStatus.NeedsAttention;
+							account.AccountStatus = EmailAccountStatus.Failed;
 						}
 						else
 						{
-							account.AccountStatus = EmailAccountStatus.AccountIssue;
+							account.AccountStatus = EmailAccountStatus.Failing;
 						}
 						account.Save();
 						throw;
@@ -2640,7 +2640,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 								incoming.SelectFolder(imapFolder, true);
 								if (lastServerId >= 1)
 								{
-									downloadedEnvelopes = incoming.GetEnvelopes(lastServerId + 1, Int32.MaxValue, MailSortCriterion.DateAscending);
+									downloadedEnvelopes = incoming.GetEnvelopes(lastServerId + 1, Int32.MaxValue, MailSortCriterion.SentDate);
 								}
 								else
 								{
@@ -2648,7 +2648,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 									int noOfDaysToDownload = ZenreTix.Configuration.ConfigFile.Mail.Component.NumberOfDaysToDownload;
 									string formattedDate = GetImapFormattedDate(DateTime.Now.AddDays(-noOfDaysToDownload));
 									int[] allEnvelopeIds = incoming.GetEnvelopeIds(string.Format("SINCE {0}", formattedDate));
-									downloadedEnvelopes = incoming.GetEnvelopes(allEnvelopeIds, MailSortCriterion.DateAscending, false);
+									downloadedEnvelopes = incoming.GetEnvelopes(allEnvelopeIds, MailSortCriterion.SentDate, false);
 								}
 
 								//Make sure we have no old envelopes in this list.
@@ -3246,7 +3246,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 			out DateTime dtStart,
 			out DateTime dtEnd)
 		{
-			calMethod = ZenreTix.Data.CalMethod.None;
+			calMethod = ZenreTix.Data.CalMethod.Unknown;
 			calendarEvent = null;
 			participants = new string[0];
 			emailPersonId = 0;
