@@ -9,7 +9,7 @@ using ZenreTix.Data.Schema;
 using ZenreTix.Data.SQL;
 using ZenreTix.Exceptions;
 
-namespace ZenreTix.CRM.Services.Implementation
+namespace ZenreTix.CRM.Services.Implementation.BL
 {
     /// <summary>
     /// Stores screen layout deltas per recipe and user group. AppliesTo encodes the user groups as

@@ -3,7 +3,7 @@ using ZenreTix.CRM.Data;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 
-namespace ZenreTix.CRM.Services.Implementation
+namespace ZenreTix.CRM.Services.Implementation.BL
 {
     /// <summary>
     /// Entity object wrapping the primary row access table: WinPosSizeRow
