@@ -641,6 +641,10 @@ public enum EMailFlags : short
     Flagged = 8,
     Draft = 16,
     Answered = 32,
+    /// <summary>
+    /// The flags the mail server sets by itself (a new message's Recent, a saved draft's Draft).
+    /// </summary>
+    ServerSideSettingFlags = Recent | Draft,
 }
 // ETableRight stands once, in ZenreTix.CRM.Security (CategoryPermission.cs), with the same values and its data contract.
 // EFieldRight stands once, in ZenreTix.CRM.Security (CategoryPermission.cs), with the same values and its data contract.

@@ -1,6 +1,7 @@
 using System.IO;
 using System.Reflection;
 using Aspose.Words;
+using License = Aspose.Words.License;
 
 namespace ZenreTix.CRM.Mail
 {

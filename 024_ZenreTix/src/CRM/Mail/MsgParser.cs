@@ -53,7 +53,7 @@ namespace ZenreTix.CRM.Mail
             _mailItem.To = GetRecipients(msg.Recipients, RecipientType.To);
             _mailItem.Cc = GetRecipients(msg.Recipients, RecipientType.Cc);
             _mailItem.Bcc = GetRecipients(msg.Recipients, RecipientType.Bcc);
-            _mailItem.Date = msg.SentOn ?? DateTime.MinValue;
+            _mailItem.Date = msg.SentOn?.LocalDateTime ?? DateTime.MinValue;
 
             _mailItem.PlainBody = msg.BodyText;
             try

@@ -731,9 +731,9 @@ namespace ZenreTix.CRM.Mail
             if ((flags & FlagValues.Flagged) == FlagValues.Flagged)
                 soFlags |= EMailFlags.Flagged;
             if ((flags & FlagValues.Read) == FlagValues.Read)
-                soFlags |= EMailFlags.Read;
+                soFlags |= EMailFlags.Seen;
             if ((flags & FlagValues.Replied) == FlagValues.Replied)
-                soFlags |= EMailFlags.Replied;
+                soFlags |= EMailFlags.Answered;
             if ((flags & FlagValues.Recent) == FlagValues.Recent)
                 soFlags |= EMailFlags.Recent;
             if ((flags & FlagValues.Deleted) == FlagValues.Deleted)
@@ -750,11 +750,11 @@ namespace ZenreTix.CRM.Mail
                 flags |= FlagValues.Deleted;
             if ((soFlags & EMailFlags.Draft) == EMailFlags.Draft)
                 flags |= FlagValues.Draft;
-            if ((soFlags & EMailFlags.Read) == EMailFlags.Read)
+            if ((soFlags & EMailFlags.Seen) == EMailFlags.Seen)
                 flags |= FlagValues.Read;
             if ((soFlags & EMailFlags.Recent) == EMailFlags.Recent)
                 flags |= FlagValues.Recent;
-            if ((soFlags & EMailFlags.Replied) == EMailFlags.Replied)
+            if ((soFlags & EMailFlags.Answered) == EMailFlags.Answered)
                 flags |= FlagValues.Replied;
             if ((soFlags & EMailFlags.Flagged) == EMailFlags.Flagged)
                 flags |= FlagValues.Flagged;
@@ -946,7 +946,7 @@ namespace ZenreTix.CRM.Mail
             double timeZoneBias = 0;
             double.TryParse(dParts.TimeZoneBias, out timeZoneBias);
 
-            return TimeZone.CurrentTimeZone.ToLocalTime(dParts.Date.AddHours(-timeZoneBias));
+            return System.TimeZone.CurrentTimeZone.ToLocalTime(dParts.Date.AddHours(-timeZoneBias));
         }
         #endregion
 

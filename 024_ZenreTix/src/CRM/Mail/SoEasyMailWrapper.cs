@@ -18,6 +18,7 @@ namespace ZenreTix.CRM.Mail
 
     using MessageID = Quiksoft.EasyMail.IMAP4.MessageID;
     using AuthMode = Quiksoft.EasyMail.POP3.AuthMode;
+    using MailboxType = Quiksoft.EasyMail.IMAP4.MailboxType;
     using BodyPart = Quiksoft.EasyMail.Parse.BodyPart;
     using BodyPartFormat = Quiksoft.EasyMail.Parse.BodyPartFormat;
 

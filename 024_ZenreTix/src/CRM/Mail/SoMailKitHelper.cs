@@ -65,7 +65,7 @@ namespace ZenreTix.CRM.Mail {
             // Deleted maps to Delete here, and the overload below maps it back.
             EMailFlags value = EMailFlags.None;
             if ((flags & MessageFlags.Deleted) == MessageFlags.Deleted)
-                value |= EMailFlags.Delete;
+                value |= EMailFlags.Deleted;
             if ((flags & MessageFlags.Seen) == MessageFlags.Seen)
                 value |= EMailFlags.Seen;
             if ((flags & MessageFlags.Answered) == MessageFlags.Answered)
@@ -92,7 +92,7 @@ namespace ZenreTix.CRM.Mail {
                 value |= MessageFlags.Answered;
             if ((soFlags & EMailFlags.Flagged) == EMailFlags.Flagged)
                 value |= MessageFlags.Flagged;
-            if ((soFlags & EMailFlags.Delete) == EMailFlags.Delete)
+            if ((soFlags & EMailFlags.Deleted) == EMailFlags.Deleted)
                 value |= MessageFlags.Deleted;
             if ((soFlags & EMailFlags.Draft) == EMailFlags.Draft)
                 value |= MessageFlags.Draft;

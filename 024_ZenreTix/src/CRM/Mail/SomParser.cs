@@ -156,19 +156,19 @@ namespace ZenreTix.CRM.Mail
             foreach (var section in data.Sections.Where(c => c.SectionName.ToLowerInvariant().Contains("to")))
             {
                 _mailItem.AddRecipient(GetMailAddressFromSection(section),
-                                       EMailRecipientType.MailRecipientTo);
+                                       EMailRecipientType.To);
             }
 
             foreach (var section in data.Sections.Where(c => c.SectionName.ToLowerInvariant().StartsWith("cc", StringComparison.Ordinal)))
             {
                 _mailItem.AddRecipient(GetMailAddressFromSection(section),
-                                       EMailRecipientType.MailRecipientCC);
+                                       EMailRecipientType.Cc);
             }
 
             foreach (var section in data.Sections.Where(c => c.SectionName.ToLowerInvariant().Contains("bcc")))
             {
                 _mailItem.AddRecipient(GetMailAddressFromSection(section),
-                                       EMailRecipientType.MailRecipientBCC);
+                                       EMailRecipientType.Bcc);
             }
         }
 

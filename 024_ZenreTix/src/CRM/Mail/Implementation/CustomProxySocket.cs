@@ -5,6 +5,7 @@ using System.Net.Sockets;
 using System.Text;
 using ZenreTix.Configuration;
 using ZenreTix.Util;
+using Encoding = System.Text.Encoding;
 
 namespace ZenreTix.CRM.Mail.Implementation
 {
