@@ -5,7 +5,6 @@ using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using ZenreTix.CRM.Configuration.Elements;
 using ZenreTix.CRM.Data;
-using ZenreTix.CRM.Diagnostics;
 using ZenreTix.Configuration;
 
 using ZenreTix.Diagnostics;

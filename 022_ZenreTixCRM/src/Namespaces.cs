@@ -182,7 +182,6 @@ namespace ZenreTix.CRM.Dependencies { }
 namespace ZenreTix.CRM.Deprecated { }
 namespace ZenreTix.CRM.Desktop.Shortcuts { }
 namespace ZenreTix.CRM.Details { }
-namespace ZenreTix.CRM.Diagnostics { }
 namespace ZenreTix.CRM.Dialog { }
 namespace ZenreTix.CRM.Dialogs { }
 namespace ZenreTix.CRM.DocGen { }

@@ -19,7 +19,6 @@ using ZenreTix.CRM.Globalization.Translation.Sql;
 using ZenreTix.Log;
 using ZenreTix.Xml;
 using ZenreTix.CRM.Configuration;
-using ZenreTix.CRM.Diagnostics;
 using ZenreTix.IO;
 using ZenreTix.Licensing;
 using ZenreTix.Services;

@@ -7,7 +7,6 @@ using ZenreTix.Utils;
 using ZenreTix.Factory;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
-using ZenreTix.CRM.Diagnostics;
 using ZenreTix.CRM.Logging.DataAccess;
 using ZenreTix.CRM.Logging.Tracing;
 using ZenreTix.CRM.Common;

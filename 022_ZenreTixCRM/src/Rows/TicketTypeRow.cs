@@ -9,7 +9,6 @@ using ZenreTix.CRM;
 using ZenreTix.CRM.Internal;
 using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Data;
-using ZenreTix.CRM.Diagnostics;
 using ZenreTix.CRM.Rows.Validation;
 using ZenreTix.Data;
 using ZenreTix.Data.Schema;

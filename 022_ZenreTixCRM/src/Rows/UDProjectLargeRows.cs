@@ -15,7 +15,6 @@ using ZenreTix.Data;
 using ZenreTix.Data.Schema;
 using ZenreTix.Data.SQL;
 using ZenreTix.Factory;
-using ZenreTix.CRM.Diagnostics;
 using ZenreTix.CRM.Globalization;
 using ZenreTix.CRM.Globalization.TimeFormatters;
 using System.Data.Common;
