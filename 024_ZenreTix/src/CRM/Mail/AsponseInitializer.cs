@@ -1,10 +1,11 @@
 using System.IO;
 using System.Reflection;
 using Aspose.Words;
-using License = Aspose.Words.License;
 
 namespace ZenreTix.CRM.Mail
 {
+    using License = Aspose.Words.License;
+
     public class AsponseInitializer
     {
         /// <summary>
