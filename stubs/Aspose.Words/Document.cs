@@ -80,6 +80,31 @@ namespace Aspose.Words
         public double RightMargin { get; set; } = 72;
         public double TopMargin { get; set; } = 72;
         public double BottomMargin { get; set; } = 72;
+        public SectionStart SectionStart { get; set; } = SectionStart.NewPage;
+    }
+
+    /// <summary>
+    /// How a section begins when its document is appended to another: NewPage starts a new page.
+    /// </summary>
+    public enum SectionStart
+    {
+        Continuous = 0,
+        NewPage = 2,
+    }
+
+    /// <summary>
+    /// The stand-in's document is one section; it carries the document's page setup.
+    /// </summary>
+    public class Section
+    {
+        private readonly Document _document;
+
+        internal Section(Document document)
+        {
+            _document = document;
+        }
+
+        public PageSetup PageSetup => _document.PageSetup;
     }
 
     public class Document
@@ -124,8 +149,28 @@ namespace Aspose.Words
             }
         }
 
+        public Section FirstSection => new Section(this);
+
+        public void RemoveAllChildren()
+        {
+            Paragraphs.Clear();
+        }
+
+        /// <summary>
+        /// The stand-in keeps no styles, lists or images, so nothing is left unused.
+        /// </summary>
+        public void RemoveUnusedResources()
+        {
+        }
+
+        /// <summary>
+        /// A source whose section starts on a new page is preceded by a form feed, which the PDF
+        /// writer takes as a page break.
+        /// </summary>
         public void AppendDocument(Document srcDoc, ImportFormatMode importFormatMode)
         {
+            if (Paragraphs.Count > 0 && srcDoc.PageSetup.SectionStart == SectionStart.NewPage)
+                Paragraphs.Add("\f");
             Paragraphs.AddRange(srcDoc.Paragraphs);
         }
 

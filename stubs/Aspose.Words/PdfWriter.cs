@@ -34,8 +34,16 @@ namespace Aspose.Words
 
             var lines = new List<string>();
             foreach (var paragraph in paragraphs)
+            {
+                if (paragraph == "\f")
+                {
+                    while (lines.Count % linesPerPage != 0)
+                        lines.Add("");
+                    continue;
+                }
                 foreach (var part in paragraph.Replace("\t", "    ").Split('\n'))
                     Wrap(part, charsPerLine, lines);
+            }
 
             var pages = new List<List<string>>();
             for (var i = 0; i < lines.Count || pages.Count == 0; i += linesPerPage)

@@ -14,6 +14,9 @@ using System.Reflection;
 
 namespace ZenreTix.CRM.BatchProcessing.Plugins
 {
+    using Document = Aspose.Words.Document;
+    using License = Aspose.Words.License;
+
 
     [BatchTask("CSMailMergeBatchPlugin")]
     public class CSMailMergeBatchPlugin : BatchTaskBase
@@ -94,7 +97,7 @@ namespace ZenreTix.CRM.BatchProcessing.Plugins
                 if (shipmentId > 0)
                 {
                     SShipmentRow shipmentRow = SShipmentRow.GetFromIdxSShipmentId(shipmentId);
-                    shipmentRow.Status = ZenreTix.Data.ShipmentStatus.Error;
+                    shipmentRow.Status = ZenreTix.Data.ShipmentStatus.StatusFailed;
                     shipmentRow.CurrentSender = -1;
                     shipmentRow.Save();
                 }
@@ -239,7 +242,7 @@ namespace ZenreTix.CRM.BatchProcessing.Plugins
                     if (docEntity.Name.Length > 100)
                         docEntity.Name = docEntity.Name.Substring(0, 100);
                     docEntity.Description = docEntity.Name;
-                    docEntity.Type = ZenreTix.Data.AppointmentType.AutoMerge;
+                    docEntity.Type = ZenreTix.Data.AppointmentType.MergeFinal;
                     docEntity.Associate = docEntity.Associate ?? new Associate();
                     docEntity.Associate.AssociateId = SoContext.CurrentPrincipal.AssociateId;
                     docEntity.DocumentTemplate = docAgent.GetDocumentEntity(documentRow.DocumentId).DocumentTemplate;
@@ -256,7 +259,7 @@ namespace ZenreTix.CRM.BatchProcessing.Plugins
 
                 //Update the shipment with the id of the produced document
                 shipmentRow.GeneratedDocumentId = docEntity.DocumentId;
-                shipmentRow.Status = ZenreTix.Data.ShipmentStatus.Done;
+                shipmentRow.Status = ZenreTix.Data.ShipmentStatus.Ok;
                 shipmentRow.EndDate = DateTime.Now;
                 shipmentRow.CurrentSender = -1; //reset the currentsender to avoid others removing it after us
                 shipmentRow.Save();
