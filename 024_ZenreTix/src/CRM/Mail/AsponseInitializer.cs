@@ -4,6 +4,8 @@ using Aspose.Words;
 
 namespace ZenreTix.CRM.Mail
 {
+    using License = Aspose.Words.License;
+
     public class AsponseInitializer
     {
         /// <summary>
