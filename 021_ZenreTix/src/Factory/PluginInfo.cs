@@ -167,6 +167,17 @@ namespace ZenreTix.Factory {
         }
 
         /// <summary>
+        /// Creates a new instance of this plugin through the service provider, which supplies the
+        /// constructor's parameters, as PluginFactory.Create does.
+        /// </summary>
+        public IPlugin Create(IServiceProvider serviceProvider) {
+            if (_factory != null) {
+                return _factory();
+            }
+            return Microsoft.Extensions.DependencyInjection.ActivatorUtilities.CreateInstance(serviceProvider, PluginImplementationType) as IPlugin;
+        }
+
+        /// <summary>
         /// Creates a new instance of this plugin, using the parameterized constructor taking a string as a parameter.
         /// </summary>
         /// <param name="id">string ID to pass to the constructor</param>

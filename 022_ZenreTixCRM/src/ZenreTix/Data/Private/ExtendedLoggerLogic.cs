@@ -382,7 +382,7 @@ namespace ZenreTix.Data.Private
 
         private async Task LogSaleAsync(LogEntityKey element, Dictionary<string, object> fields, CancellationToken cancellationToken)
         {
-            var saleEnt = await Sale.GetFromIdxSaleIdAsync(element.Owner.Id, cancellationToken);
+            var saleEnt = await ZenreTix.CRM.Entities.Sale.GetFromIdxSaleIdAsync(element.Owner.Id, cancellationToken);
             Dictionary<string, object> saleFields = LogRowObject(saleEnt.Row, fields);
             LogRowObject(saleEnt.SaleText, saleFields);
             await LogUdefAsync(saleEnt.UdefHelper, saleFields);
@@ -390,7 +390,7 @@ namespace ZenreTix.Data.Private
 
         private async Task LogSelectionAsync(LogEntityKey element, Dictionary<string, object> fields, CancellationToken cancellationToken)
         {
-            var selEnt = await Selection.GetFromIdxSelectionIdAsync(element.Owner.Id, cancellationToken);
+            var selEnt = await ZenreTix.CRM.Entities.Selection.GetFromIdxSelectionIdAsync(element.Owner.Id, cancellationToken);
             Dictionary<string, object> selFields = LogRowObject(selEnt.Row, fields);
             LogRowObject(selEnt.SelectionText, selFields);
         }
@@ -434,7 +434,7 @@ namespace ZenreTix.Data.Private
             return ret;
         }
 
-        private static void LogRowObjects(TableRowBase[] rows, Dictionary<string, object> fields)
+        private static void LogRowObjects(object[] rows, Dictionary<string, object> fields)
         {
             // An empty array adds no key at all. That also keeps rows[0] below from being indexed
             // on an empty array.
@@ -448,7 +448,7 @@ namespace ZenreTix.Data.Private
             }
 
             // All rows are assumed to come from the first row's table.
-            fields.Add(rows[0].TableInfo.DbName.FirstToUpper(), jarry.ToArray());
+            fields.Add(((TableRowBase)rows[0]).TableInfo.DbName.FirstToUpper(), jarry.ToArray());
         }
 
         private static async Task LogUdefAsync(EntityUdefHelper udefHelper, Dictionary<string, object> fields)
