@@ -150,7 +150,7 @@ public class ServicePreferenceMapper {
                     // GetValue returns.
                     value = rec.GetValue(findConfig.Table[confMap.Value.ColumnName]).ToString();
                     if (confMap.Value.Decoder != null)
-                        value = confMap.Value.Decoder(confMap.Key.Key, value);
+                        value = confMap.Value.Decoder(confMap.Key.Item2, value);
                 } else if (confMap.Value.MappingType == bitmaskMapping) {
                     // FlagBitNo 3 gives mask 8, and the value becomes "1" or "0" depending on that
                     // bit only.
@@ -159,8 +159,8 @@ public class ServicePreferenceMapper {
                 }
 
                 // The returned list holds keys, and a key repeats once per matching row.
-                whereToSaveValue(confMap.Value.FakeUserPrefId, confMap.Key.Section, confMap.Key.Key, pkId, targetLevel, value);
-                savedToCache.Add(confMap.Key.Key);
+                whereToSaveValue(confMap.Value.FakeUserPrefId, confMap.Key.Item1, confMap.Key.Item2, pkId, targetLevel, value);
+                savedToCache.Add(confMap.Key.Item2);
             }
         }
 
@@ -235,12 +235,12 @@ public class ServicePreferenceMapper {
             // The decoder runs on fetched and default values alike, including the "" left when a
             // concat part is missing.
             if (mapping.Value.Decoder != null)
-                settingsValue = mapping.Value.Decoder(mapping.Key.Key, settingsValue);
+                settingsValue = mapping.Value.Decoder(mapping.Key.Item2, settingsValue);
 
             // Registry values have no table row, so FakeUserPrefId is passed as the primary key
             // too. They are always SystemWide.
-            whereToSaveValue(mapping.Value.FakeUserPrefId, mapping.Key.Section, mapping.Key.Key, mapping.Value.FakeUserPrefId, PreferenceLevel.SystemWide, settingsValue);
-            savedToCache.Add(mapping.Key.Key);
+            whereToSaveValue(mapping.Value.FakeUserPrefId, mapping.Key.Item1, mapping.Key.Item2, mapping.Value.FakeUserPrefId, PreferenceLevel.SystemWide, settingsValue);
+            savedToCache.Add(mapping.Key.Item2);
         }
 
         return savedToCache;

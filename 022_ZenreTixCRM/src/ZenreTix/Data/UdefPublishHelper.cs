@@ -168,7 +168,7 @@ namespace ZenreTix.Data
 
                 progressHandler.SetProgressDescription("[SR_FIELDS_PUBLISHING_CHANGES]");
 
-                using (TravelTransactionLogger.DisableAsyncUpdateOnThread())
+                using (TravelTransactionLogger.DisableAutoUpdate())
                 {
                     PublishGroupPreference(type);
 
@@ -234,7 +234,7 @@ namespace ZenreTix.Data
 
             try
             {
-                using (TravelTransactionLogger.DisableAsyncUpdateOnThread())
+                using (TravelTransactionLogger.DisableAutoUpdate())
                 {
                     PublishGroupPreference(type);
                     PublishUDefFieldGL(type);
@@ -265,7 +265,7 @@ namespace ZenreTix.Data
             ZenreTix.CRM.ArchiveLists.ArchiveProviderFactory.Flush();
             ZenreTix.CRM.ArchiveLists.RestrictionCriteriaStorage.Flush();
             ZenreTix.CRM.Lists.RelationsSearchListProvider.FlushCache();
-            ZenreTix.CRM.Lists.SoListProviderFactory.Flush();
+            ZenreTix.Factory.ClassFactory.CreateRequired<ZenreTix.CRM.Lists.ISoListProviderFactory>().Flush();
         }
 
         private static void PublishGroupPreference(UDefType type)

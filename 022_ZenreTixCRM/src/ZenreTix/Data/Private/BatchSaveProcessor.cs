@@ -120,6 +120,13 @@ namespace ZenreTix.Data.Private
             await ExecuteBatchSaveAsync(queries, UseTransactionOnBatchSave, cancellationToken);
         }
 
+        /// <summary>
+        /// The synchronous form of <see cref="ExecuteBatchSaveAsync(BatchSave, bool, CancellationToken)"/>; waits for it.
+        /// The batch runs in one transaction unless <paramref name="useTransaction"/> is false.
+        /// </summary>
+        public static void ExecuteBatchSave(BatchSave queries, bool useTransaction = true)
+            => ExecuteBatchSaveAsync(queries, useTransaction).GetAwaiter().GetResult();
+
         public static async Task ExecuteBatchSaveAsync(BatchSave queries, bool useTransaction, CancellationToken cancellationToken = default)
         {
             // An empty batch opens no connection at all.
