@@ -562,6 +562,9 @@ namespace ZenreTix.Diagnostics
         public static void LogWarning(Exception exception)
             => LogExceptionWarning(exception?.GetType().FullName ?? nameof(SoLogger), exception, exception?.Message);
 
+        public static void LogWarning(Exception exception, string categoryName)
+            => LogExceptionWarning(categoryName, exception, exception?.Message);
+
         public static void LogError(Exception exception)
             => LogExceptionError(exception?.GetType().FullName ?? nameof(SoLogger), exception, exception?.Message);
 

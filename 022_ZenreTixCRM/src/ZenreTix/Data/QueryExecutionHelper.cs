@@ -450,6 +450,14 @@ namespace ZenreTix.Data
         }
 
         /// <summary>
+        /// Closes the reader with its command and connection, as Dispose does.
+        /// </summary>
+        public void Close()
+        {
+            Cleanup();
+        }
+
+        /// <summary>
         /// Order is ignore-sentry scope, reader, command, then connection. Each step nulls its
         /// field, so calling this more than once is a no-op.
         /// </summary>

@@ -438,6 +438,22 @@ namespace ZenreTix.Data
 		}
 
 		/// <summary>
+		/// ANDs the given restrictions together, as the list form does.
+		/// </summary>
+		public static SQL.Restriction And(params SQL.Restriction[] restrictions)
+		{
+			return And((IEnumerable<SQL.Restriction>)restrictions);
+		}
+
+		/// <summary>
+		/// ORs the given restrictions together, as the list form does.
+		/// </summary>
+		public static SQL.Restriction Or(params SQL.Restriction[] restrictions)
+		{
+			return Or((IEnumerable<SQL.Restriction>)restrictions);
+		}
+
+		/// <summary>
 		/// Performs ORing on all restrictions in the list.
 		/// Each restriction in the order enumerated will be used as left side operator for an Or clause, until there are no more
 		///    restrictions to use.

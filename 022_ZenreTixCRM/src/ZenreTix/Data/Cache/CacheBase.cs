@@ -175,6 +175,11 @@ namespace ZenreTix.Data.Cache
 		/// cached data.
 		/// </summary>
 		protected ReaderWriterLock Lock { get { return _lock; } }
+
+		/// <summary>
+		/// A read context on the cache's lock, for using (EnterReadContext()) { ... }.
+		/// </summary>
+		protected Locking.ReadContext EnterReadContext() { return Locking.EnterReadContext(_lock); }
 		private ReaderWriterLock _lock     = new ReaderWriterLock();
 		#endregion
 
