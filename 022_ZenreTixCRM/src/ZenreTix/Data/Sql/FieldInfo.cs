@@ -213,6 +213,16 @@ namespace ZenreTix.Data.SQL
 
         public override object Clone() { return new UInt16FieldInfo(this); }
 
+        /// <summary>
+        /// The flag is set: the column is not 0.
+        /// </summary>
+        public UnEqual IsTrue() { return UnEqual(S.Parameter(0)); }
+
+        /// <summary>
+        /// The flag is not set: the column is 0.
+        /// </summary>
+        public Equal IsFalse() { return Equal(S.Parameter(0)); }
+
         // Comparisons with a value give the restriction, as Equal(), UnEqual() etc. do: t.Id == 5.
         public static Compare operator ==(UInt16FieldInfo field, int value) { return field.Equal(S.Parameter(value)); }
         public static Compare operator !=(UInt16FieldInfo field, int value) { return field.UnEqual(S.Parameter(value)); }
