@@ -273,6 +273,19 @@ namespace ZenreTix.Data
         #region IDataRecord (by column position); NULL reads as the type's empty value
 
         public int FieldCount { get { return _reader.FieldCount; } }
+
+        /// <summary>
+        /// The current row as column name (the field's name, else the column name the provider gives) to value.
+        /// </summary>
+        public Dictionary<string, object> ToDictionary()
+        {
+            var row = new Dictionary<string, object>();
+            for (int i = 0; i < FieldCount; i++)
+                row[GetFieldInfo(i)?.Name ?? GetName(i)] = GetValue(i);
+            return row;
+        }
+
+        public int GetInt32(string columnName) { return GetInt32(GetOrdinal(columnName)); }
         public object this[int i] { get { return GetValue(i); } }
         public object this[string name] { get { return GetValue(GetOrdinal(name)); } }
 
