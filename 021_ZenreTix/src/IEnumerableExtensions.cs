@@ -58,5 +58,20 @@ namespace ZenreTix
             }
             return result;
         }
+
+        /// <summary>
+        /// The index of the first item the predicate accepts; <paramref name="notFound"/> when none does.
+        /// </summary>
+        public static int IndexOf<T>(this IEnumerable<T> items, Func<T, bool> predicate, int notFound)
+        {
+            int index = 0;
+            foreach (var item in items)
+            {
+                if (predicate(item))
+                    return index;
+                index++;
+            }
+            return notFound;
+        }
     }
 }

@@ -55,6 +55,11 @@ namespace ZenreTix.Util
 
         public bool LeftContainsKey(TLeft left) => _leftToRight.ContainsKey(left);
 
+        /// <summary>
+        /// The right value paired with <paramref name="left"/>, as a dictionary's indexer.
+        /// </summary>
+        public TRight this[TLeft left] => _leftToRight[left];
+
         public bool LeftTryGetValue(TLeft left, out TRight right) => _leftToRight.TryGetValue(left, out right);
 
         public bool TryGetValue(TLeft left, out TRight right) => LeftTryGetValue(left, out right);

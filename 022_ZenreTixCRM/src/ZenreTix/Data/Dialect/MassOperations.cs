@@ -541,7 +541,7 @@ namespace ZenreTix.Data.Dialect
                         // case-insensitively. When webhooks are disabled in configuration the list
                         // is empty.
                         var allWebhooks = Configuration.ConfigFile.Webhooks.EnableWebhooks ?
-                            webhookManager.GetAllWebhooks(status: WebhookState.Active).Where(h => h.Events.Any(e => e.Split('.')[0].Equals(tableName, StringComparison.OrdinalIgnoreCase))).ToList() :
+                            webhookManager.GetAllWebhooks(state: WebhookState.Active).Where(h => h.Events.Any(e => e.Split('.')[0].Equals(tableName, StringComparison.OrdinalIgnoreCase))).ToList() :
                             new List<Webhook>();
                         // Of those, only hooks subscribed to the Changed event are notified in
                         // this method.

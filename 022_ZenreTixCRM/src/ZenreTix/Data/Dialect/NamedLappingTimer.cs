@@ -26,10 +26,10 @@ namespace ZenreTix.Data.Dialect
 			_sw.Restart();
 		}
 
-		internal List<(string, TimeSpan)> Timings 
+		internal List<(string Name, TimeSpan ElapsedTime)> Timings 
 		{ 
 			get; 
 			private set; 
-		} = new List<(string, TimeSpan)>();
+		} = new List<(string Name, TimeSpan ElapsedTime)>();
 	}
 }
