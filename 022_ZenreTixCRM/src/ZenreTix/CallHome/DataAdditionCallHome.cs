@@ -49,7 +49,7 @@ namespace ZenreTix.CallHome
         }
 
         /// <summary>
-        /// This method will collect the usage statistics of tables in <see cref="PreferenceGroup.DataCollection"/> from <see cref="PreferenceTag.DataAddTables"/>.
+        /// This method will collect the usage statistics of tables in <see cref="ZenreTix.CRM.UserPreferenceStrings.DataCollection.Section"/> from <see cref="ZenreTix.CRM.UserPreferenceStrings.DataCollection.DataAddTables"/>.
         /// </summary>
         /// <returns>The result of the collection</returns>
         protected override CollectionResult CollectAndReport(CollectionLockInfo lockInfo)
@@ -86,7 +86,7 @@ namespace ZenreTix.CallHome
                 var endOfLastWeek = lastWeekEnd.AddDays(1).AddSeconds(-1); // Until end of the day the usage stat starts from
                 
                 // load preference hack - list of tables is stored in preferences
-                string commaListOfTables = SoPreference.GetString(PreferenceGroup.DataCollection, PreferenceTag.DataAddTables,
+                string commaListOfTables = SoPreference.GetString(ZenreTix.CRM.UserPreferenceStrings.DataCollection.Section, ZenreTix.CRM.UserPreferenceStrings.DataCollection.DataAddTables,
                     "appointment;associate;contact;document;email;person;project;projectguideappointment;projectguidedocument;quote;quoteline;sale;saleguideappointment;saleguidedocument;selection;ticket"); // Update this list in sync with Setup!
                 
                 var database = QuadaDor.GetCurrent();
@@ -130,9 +130,9 @@ namespace ZenreTix.CallHome
                         var selectDataAddStats = S.NewSelect("DataAddition stats");
 
                         selectDataAddStats.AddIgnoreAutoSentryTableInfo(tableInfo);
-                        Year theYear = fldCreationTime.Year();
-                        Month theMonth = fldCreationTime.Month();
-                        Day theDay = fldCreationTime.Day();
+                        Year theYear = new Year(fldCreationTime);
+                        Month theMonth = new Month(fldCreationTime);
+                        Day theDay = new Day(fldCreationTime);
                         selectDataAddStats.ReturnFields.Add(theYear);
                         selectDataAddStats.ReturnFields.Add(theMonth);
                         selectDataAddStats.ReturnFields.Add(theDay);
@@ -154,7 +154,7 @@ namespace ZenreTix.CallHome
                         var lines = new Dictionary<string, DataAdditionLineRequest>();
 
                         //Loop through the results
-                        using (QueryExecutionHelper queryExecutionHelper = new QueryExecutionHelper(selectDataAddStats, QueryExecutionHelper.ExecutionType.Reader))
+                        using (QueryExecutionHelper queryExecutionHelper = new QueryExecutionHelper(selectDataAddStats, QueryExecutionHelper.ExecutionType.Reader, false))
                         {
                             while (queryExecutionHelper.Reader.Read())
                             {
@@ -233,7 +233,7 @@ namespace ZenreTix.CallHome
                 // The stored list is overwritten only by a non-empty list that differs from the
                 // one used in this run.
                 if (!newDaTables.IsNullOrEmpty() && newDaTables != commaListOfTables)
-                    SoPreference.SetPreference(PreferenceGroup.DataCollection, PreferenceTag.DataAddTables, newDaTables);
+                    SoPreference.SetPreference(ZenreTix.CRM.UserPreferenceStrings.DataCollection.Section, ZenreTix.CRM.UserPreferenceStrings.DataCollection.DataAddTables, newDaTables);
 
                 return collectionResult;
             }
