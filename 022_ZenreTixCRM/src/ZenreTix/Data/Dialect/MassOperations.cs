@@ -680,7 +680,7 @@ namespace ZenreTix.Data.Dialect
 
                         var totalTiming = TimeSpan.FromMilliseconds(timer.Timings.Sum(t => t.ElapsedTime.TotalMilliseconds));
                         // Message carries the timings of each step plus their sum.
-                        result.Message = "Timings: \n\t" + string.Join("\n\t", timer.Timings.Concat(new[] { ("Total", totalTiming) }).Select(t => $"{t.Name} - {t.ElapsedTime}"));
+                        result.Message = "Timings: \n\t" + string.Join("\n\t", timer.Timings.Concat(new[] { (Name: "Total", ElapsedTime: totalTiming) }).Select(t => $"{t.Name} - {t.ElapsedTime}"));
                         return result;
                     }
                 }
