@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Threading;
+using System.Threading.Tasks;
 
 namespace ZenreTix
 {
@@ -20,6 +22,18 @@ namespace ZenreTix
                 foreach (var item in items)
                     result[keySelector(item)] = item;
             }
+            return result;
+        }
+
+        /// <summary>
+        /// As ToDictionaryPermissive, for an async sequence and with a value selector: the last
+        /// item with a key wins.
+        /// </summary>
+        public static async Task<Dictionary<TKey, TValue>> ToDictionaryPermissiveAsync<TSource, TKey, TValue>(this IAsyncEnumerable<TSource> items, Func<TSource, TKey> keySelector, Func<TSource, TValue> valueSelector, CancellationToken cancellationToken = default)
+        {
+            var result = new Dictionary<TKey, TValue>();
+            await foreach (var item in items.WithCancellation(cancellationToken))
+                result[keySelector(item)] = valueSelector(item);
             return result;
         }
 

@@ -32,7 +32,7 @@ namespace ZenreTix.CRM
         /// </summary>
         /// <param name="keyName">key name of the appointment, document, project, selection or sale, e.g. 'appointment_id'</param>
         /// <param name="id"></param>
-        /// <returns>ActivityStatus.NotCompleted, ActivityStatus.Completed or ActivityStatus.CompletedInOutlook</returns>
+        /// <returns>ActivityStatus.NotStarted, ActivityStatus.Completed or ActivityStatus.CompletedInOutlook</returns>
         public static ActivityStatus ToggleCompleted(string keyName, int id)
         {
             return ToggleCompleted(keyName, id, true);
@@ -72,13 +72,13 @@ namespace ZenreTix.CRM
             SaleRow row = SaleRow.GetFromIdxSaleId(id);
             if (row.IsNew)
             {
-                return ActivityStatus.NotCompleted;
+                return ActivityStatus.NotStarted;
             }
 
-            ActivityStatus retval = ActivityStatus.NotCompleted;
+            ActivityStatus retval = ActivityStatus.NotStarted;
             // The status returned reflects the toggle before saving. Unknown ids return
             // NotCompleted and save nothing.
-            retval = row.ToggleCompleted() == SaleDone.Closed ? ActivityStatus.Completed : ActivityStatus.NotCompleted;
+            retval = row.ToggleCompleted() == SaleDone.Done ? ActivityStatus.Completed : ActivityStatus.NotStarted;
             row.Save();
             return retval;
         }
@@ -87,25 +87,25 @@ namespace ZenreTix.CRM
             ProjectRow row = ProjectRow.GetFromIdxProjectId(id);
             if (row.IsNew)
             {
-                return ActivityStatus.NotCompleted;
+                return ActivityStatus.NotStarted;
             }
 
             // Any nonzero Done counts as done, so a value of 2 toggles to 0.
             row.Done = (row.Done == (short)0) ? (short)1 : (short)0;
             row.Save();
-            return (row.Done != (short)0) ? ActivityStatus.Completed : ActivityStatus.NotCompleted;
+            return (row.Done != (short)0) ? ActivityStatus.Completed : ActivityStatus.NotStarted;
         }
         private static ActivityStatus ToggleSelection(int id)
         {
             SelectionRow row = SelectionRow.GetFromIdxSelectionId(id);
             if (row.IsNew)
             {
-                return ActivityStatus.NotCompleted;
+                return ActivityStatus.NotStarted;
             }
 
             row.Done = (row.Done == (short)0) ? (short)1 : (short)0;
             row.Save();
-            return (row.Done != (short)0) ? ActivityStatus.Completed : ActivityStatus.NotCompleted;
+            return (row.Done != (short)0) ? ActivityStatus.Completed : ActivityStatus.NotStarted;
         }
         private static ActivityStatus ToggleDocument(int id)
         {
@@ -115,10 +115,10 @@ namespace ZenreTix.CRM
             AppointmentRow row = AppointmentRow.GetFromCustomSearch(search);
             if (row.IsNew)
             {
-                return ActivityStatus.NotCompleted;
+                return ActivityStatus.NotStarted;
             }
 
-            ActivityStatus actStatus = row.ToggleCompleted() == AppointmentStatus.Completed ? ActivityStatus.Completed : ActivityStatus.NotCompleted;
+            ActivityStatus actStatus = row.ToggleCompleted() == AppointmentStatus.Completed ? ActivityStatus.Completed : ActivityStatus.NotStarted;
             row.Save();
             return actStatus;
         }
@@ -127,11 +127,11 @@ namespace ZenreTix.CRM
             AppointmentRow apRow = AppointmentRow.GetFromIdxAppointmentId(id);
             if (apRow.IsNew)
             {
-                return ActivityStatus.NotCompleted;
+                return ActivityStatus.NotStarted;
             }
 
             AppointmentStatus appToggleCompletedStatus = apRow.ToggleCompleted();
-            ActivityStatus actStatus = ActivityStatus.NotCompleted;
+            ActivityStatus actStatus = ActivityStatus.NotStarted;
             if (appToggleCompletedStatus == AppointmentStatus.Completed)
             {
                 // When completion is not allowed, the method returns before saving, so the toggle
@@ -164,7 +164,7 @@ namespace ZenreTix.CRM
         /// Sets the done status for the specified activity.
         /// </summary>
         /// <param name="keyAndValue">keyAndValue of the appointment or document, e.g. 'appointment_id=2'</param>
-        /// <param name="activityStatus">ActivityStatus.NotCompleted or ActivityStatus.Completed</param>
+        /// <param name="activityStatus">ActivityStatus.NotStarted or ActivityStatus.Completed</param>
         public static void SetCompleted(string keyAndValue, ActivityStatus activityStatus)
         {
             string keyName = string.Empty;
@@ -234,7 +234,7 @@ namespace ZenreTix.CRM
 
             // Toggles only when the current state differs from the requested one, so repeated
             // calls are idempotent.
-            if ((activityStatus != ActivityStatus.Completed && row.Done == SaleDone.Closed) || (activityStatus == ActivityStatus.Completed && row.Done != SaleDone.Closed))
+            if ((activityStatus != ActivityStatus.Completed && row.Done == SaleDone.Done) || (activityStatus == ActivityStatus.Completed && row.Done != SaleDone.Done))
             {
                 row.ToggleCompleted();
             }
@@ -251,7 +251,7 @@ namespace ZenreTix.CRM
 
             // Statuses other than NotCompleted and Completed leave Done unchanged but still save
             // the row.
-            if (activityStatus == ActivityStatus.NotCompleted)
+            if (activityStatus == ActivityStatus.NotStarted)
             {
                 row.Done = 0;
             }
@@ -292,7 +292,7 @@ namespace ZenreTix.CRM
             }
             else
             {
-                apRow.Status = AppointmentStatus.Normal;
+                apRow.Status = AppointmentStatus.NotStarted;
             }
 
             apRow.Save();
@@ -328,7 +328,7 @@ namespace ZenreTix.CRM
                 }
                 else
                 {
-                    prevActStatus = ActivityStatus.NotCompleted;
+                    prevActStatus = ActivityStatus.NotStarted;
                 }
             }
 

@@ -201,7 +201,7 @@ namespace ZenreTix.CRM
         {
             // Each call resolves the resolver from the class factory afresh; the registration must
             // exist or CreateRequired fails.
-            return ClassFactory.CreateRequired<ICustomerServiceUrlResolver>().GetCgiUrlInternal();
+            return ClassFactory.CreateRequired<ICustomerServicePlugin>().GetCgiUrlInternal();
         }
 
         /// <summary>
@@ -210,7 +210,7 @@ namespace ZenreTix.CRM
         /// <returns></returns>
         public static string GetCgiUrlExternal()
         {
-            return ClassFactory.CreateRequired<ICustomerServiceUrlResolver>().GetCgiUrlExternal();
+            return ClassFactory.CreateRequired<ICustomerServicePlugin>().GetCgiUrlExternal();
         }
 
         /// <summary>
@@ -219,7 +219,7 @@ namespace ZenreTix.CRM
         /// <returns></returns>
         public static string GetCgiUrlDirect()
         {
-            return ClassFactory.CreateRequired<ICustomerServiceUrlResolver>().GetCgiUrlDirect();
+            return ClassFactory.CreateRequired<ICustomerServicePlugin>().GetCgiUrlDirect();
         }
 
         /// <summary>
@@ -228,7 +228,7 @@ namespace ZenreTix.CRM
         /// <returns></returns>
         public static string GetCgiBin()
         {
-            return ClassFactory.CreateRequired<ICustomerServiceUrlResolver>().GetCgiBin();
+            return ClassFactory.CreateRequired<ICustomerServicePlugin>().GetCgiBin();
         }
 
         /// <summary>
@@ -237,7 +237,7 @@ namespace ZenreTix.CRM
         /// <returns></returns>
         public static string GetRegistryExtension()
         {
-            return ClassFactory.CreateRequired<ICustomerServiceUrlResolver>().GetRegistryExtension();
+            return ClassFactory.CreateRequired<ICustomerServicePlugin>().GetRegistryExtension();
         }
 
         /// <summary>
@@ -246,7 +246,7 @@ namespace ZenreTix.CRM
         /// <returns></returns>
         public static string GetWwwFolder()
         {
-            return ClassFactory.CreateRequired<ICustomerServiceUrlResolver>().GetWwwFolder();
+            return ClassFactory.CreateRequired<ICustomerServicePlugin>().GetWwwFolder();
         }
 
         /// <summary>
@@ -315,7 +315,7 @@ namespace ZenreTix.CRM
         /// <returns>An url</returns>
         public static string GetCSAuthUrl(string program, string action, string language, string extraParameters)
         {
-            return GetCsProgramUrl(program, action, language, extraParameters, CsAuthenticationType.NtlmOrTicket);
+            return GetCsProgramUrl(program, action, language, extraParameters, CsAuthenticationType.Login);
         }
 
         /// <summary>
@@ -371,14 +371,14 @@ namespace ZenreTix.CRM
             {
                 // Only the Ticket type adds the preview secret; the logged-in types add nothing
                 // here either.
-                case CsAuthenticationType.NtlmOrTicket:
+                case CsAuthenticationType.Login:
                     // no need to add these, we rely on ntlm or the already set cookie
                     break;
                 case CsAuthenticationType.LoggedInPreview:
                     break;
                 case CsAuthenticationType.LoggedInUnderlying:
                     break;
-                case CsAuthenticationType.Ticket:
+                case CsAuthenticationType.Preview:
                     urlBuilder.AppendFormat("&preview_secret={0}", Util.Encoding.UrlEncode(SoContext.CurrentPrincipal.GetSafeCredentials().Ticket));
                     break;
                 case CsAuthenticationType.None:
@@ -424,7 +424,7 @@ namespace ZenreTix.CRM
             // of them.
             openAction.AppendFormat("openEditMailing=&_insideCRM=1&type={0}&folderId=-1&{1}", mailingsType, sourceContext);
             string paramString = openAction.ToString();
-            return GetCsProgramUrl(program, action, languageCode, paramString, CsAuthenticationType.NtlmOrTicket);
+            return GetCsProgramUrl(program, action, languageCode, paramString, CsAuthenticationType.Login);
         }
 
         /// <summary>
@@ -439,7 +439,7 @@ namespace ZenreTix.CRM
             System.Text.StringBuilder openAction = new System.Text.StringBuilder();
             openAction.AppendFormat("openMailing={0}&_insideCRM=1", shipmentId);
             string paramString = openAction.ToString();
-            return GetCsProgramUrl(program, action, languageCode, paramString, CsAuthenticationType.NtlmOrTicket);
+            return GetCsProgramUrl(program, action, languageCode, paramString, CsAuthenticationType.Login);
         }
 
         /// <summary>
@@ -489,14 +489,14 @@ namespace ZenreTix.CRM
             var timeToLive = await GetSubscriptionManagementTtlAsync(cancellationToken);
             // The key expires timeToLive after the local time now, and is tied to the person for
             // the subscription domain.
-            var tempKey = await TemporaryKeyHelper.CreateTemporaryKeyAsync(TemporaryKeyDomain.MailingSubscriptionManagementUrl, -1, personId, DateTime.Now + timeToLive, "");
+            var tempKey = await TemporaryKeyHelper.CreateTemporaryKeyAsync(TemporaryKeyDomain.MailingRecipient, -1, personId, DateTime.Now + timeToLive, "");
 
             var url = CustomerService.GetCsProgramUrl(
                     "customer",
                     "updateSubscriptionsFrame",
                     "",
                     string.Concat(
-                        languageCode.IsNullOrEmpty() ? "" : string.Concat("customerLang=", CultureDataFormatter.MapLanguageToCsLanguage(languageCode), "&"),
+                        languageCode.IsNullOrEmpty() ? "" : string.Concat("customerLang=", CultureDataFormatter.MapCultureToZenreTixLanguage(languageCode), "&"),
                         "tk=", Util.Encoding.UrlEncode(tempKey)),
                     CsAuthenticationType.None,
                     CsUrlType.External

@@ -37,7 +37,7 @@ namespace ZenreTix.CRM
 			SaleRow saleRow = await SaleRow.GetFromIdxSaleIdAsync(saleId, cancellationToken);
 			if (saleRow.Status == SaleStatus.Stalled)
 				return new NextDateInfo(0, saleRow.ReopenDate);
-			else if (saleRow.Done == SaleDone.Lost)
+			else if (saleRow.Done == SaleDone.Done)
 				return new NextDateInfo(0, saleRow.Saledate);
 			else 
 			{
@@ -99,7 +99,7 @@ namespace ZenreTix.CRM
 				// Stalled and lost sales are left out here, so they stay in the dictionary and get
 				// their end date in the second pass.
 				query.RestrictionAnd(saleInfo.Status.UnEqual(S.Parameter((int)SaleStatus.Stalled)));
-				query.RestrictionAnd(saleInfo.Done.UnEqual(S.Parameter((int)SaleDone.Lost)));
+				query.RestrictionAnd(saleInfo.Done.UnEqual(S.Parameter((int)SaleDone.Done)));
 				estimateCB?.Invoke(sales.Count);
 
 				// Database auto functions are switched off for the whole update phase, covering

@@ -120,7 +120,7 @@ namespace ZenreTix.CRM
                 customSearch.OrderBy.Add(customSearch.TableInfo.QuoteConnectionId);
 
                 var rows = await QuoteConnectionRows.GetFromCustomSearchAsync(customSearch, cancellationToken);
-                foreach (var row in rows)
+                foreach (QuoteConnectionRow row in rows)
                 {
                     // A failing connection is recorded as a startup error and does not stop the
                     // others from loading. The error text includes the exception message only in
@@ -138,7 +138,7 @@ namespace ZenreTix.CRM
                                 IsOk = false,
                                 TechExplanation = $"Connection based on connector: '{row.ConnectorName}' with connectionId: {row.QuoteConnectionId} failed to initialize. Exeption message: {e.Message}",
                                 UserExplanation = $"Connection based on connector: '{row.ConnectorName}' with connectionId: {row.QuoteConnectionId} failed to initialize.",
-                                State = ResponseState.Exception
+                                State = ResponseState.Error
                             });
                         continue;
                     }
@@ -170,7 +170,7 @@ namespace ZenreTix.CRM
             // connection is built. Since managers are cached per associate, they match the user
             // the manager belongs to.
             var currentUserInfo = await UserInfoProvider.PopulateFromCurrentPrincipalAsync();
-            foreach (var accessRow in accessRows)
+            foreach (QuoteConnectionAccessRow accessRow in accessRows)
             {
                 if (accessRow.AssociateId > 0)
                 {
@@ -236,7 +236,7 @@ namespace ZenreTix.CRM
             return new PluginResponseInfo
             {
                 IsOk = false,
-                State = ResponseState.Exception,
+                State = ResponseState.Error,
                 UserExplanation = "[SR_CONNECTOR_NOT_FOUND]",
             };
         }
@@ -288,7 +288,7 @@ namespace ZenreTix.CRM
 
             if (quoteConnector == null)
             {
-                throw new SoLicenseException(SoProducts.OUTLOOK_ERP_SYNCRONIZATION, true);
+                throw new SoLicenseException("zenretix.erp-sync", true);
             }
 
             var quoteConnection = new QuoteConnection(connectorName);
@@ -326,7 +326,7 @@ namespace ZenreTix.CRM
             // The access table is cleared only when the setting moves to SeeSettings from some
             // other value. In that case any access lists sent in are ignored, because access is
             // then governed by the connector's own settings.
-            if (newConnectorConfig == (short)ConnectorConfigurationTypeInfo.SeeSettings && newConnectorConfig != connectionRow.AllAccess)
+            if (newConnectorConfig == true.ToShort() && newConnectorConfig != connectionRow.AllAccess)
             {
                 resetConnector = true;
             }

@@ -14,7 +14,7 @@ namespace ZenreTix.CRM
             if (projectId == 0)
                 return string.Empty;
 
-            return GetProjectTooltip((Project)new Project.IdxProjectId(projectId));
+            return GetProjectTooltip(new Project.IdxProjectId(projectId).ToProject());
         }
 
         public static string GetProjectTooltip(Project project)

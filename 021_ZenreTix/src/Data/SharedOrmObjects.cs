@@ -677,4 +677,7 @@ public enum CsAuthenticationType : int
     None = 0,
     Login = 1,
     Preview = 2,
+    // The logged-in kinds the customer service links use: they rely on the session already set.
+    LoggedInPreview = 3,
+    LoggedInUnderlying = 4,
 }

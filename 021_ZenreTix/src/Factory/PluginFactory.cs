@@ -38,6 +38,11 @@ namespace ZenreTix.Factory
                    ?? ActivatorUtilities.CreateInstance(serviceProvider, info.PluginImplementationType);
         }
 
+        public static TPlugin Create<TPlugin>(IServiceProvider serviceProvider, string name) where TPlugin : class
+        {
+            return Create(serviceProvider, typeof(TPlugin), name) as TPlugin;
+        }
+
         public static TPlugin Create<TPlugin>(string name) where TPlugin : class, IPlugin
         {
             PluginInfo info = GetPluginInfo(typeof(TPlugin), name);

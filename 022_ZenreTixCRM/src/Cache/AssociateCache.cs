@@ -214,7 +214,7 @@ namespace ZenreTix.CRM.Cache
         {
             // Unknown ids report Person, so callers that must tell them apart need the existence
             // check used by the IsAssociateType methods.
-            return GetAssociate(associateId)?.Type ?? AssociateType.Person;
+            return GetAssociate(associateId)?.Type ?? AssociateType.Employee;
         }
 
         /// <summary>
@@ -227,7 +227,7 @@ namespace ZenreTix.CRM.Cache
             // The existence check comes first because GetAssociateType reports Person for unknown
             // ids. This is true only when none of the System bits are set.
             return GetAssociateAggregate(associateId) != null
-                && (GetAssociateType(associateId) & AssociateType.System) == AssociateType.Person;
+                && (GetAssociateType(associateId) & AssociateType.System) == AssociateType.Employee;
         }
 
         /// <summary>
@@ -240,7 +240,7 @@ namespace ZenreTix.CRM.Cache
             // True only when none of the Resource bits are set, and only for an associate that
             // exists.
             return GetAssociateAggregate(associateId) != null
-                && (GetAssociateType(associateId) & AssociateType.Resource) == AssociateType.Person;
+                && (GetAssociateType(associateId) & AssociateType.Resource) == AssociateType.Employee;
         }
 
         /// <summary>
@@ -262,7 +262,7 @@ namespace ZenreTix.CRM.Cache
         public bool IsAssociateTypeNoSentry(int associateId)
         {
             return GetAssociateAggregate(associateId) != null
-                && (GetAssociateType(associateId) & AssociateType.NoSentry) == AssociateType.NoSentry;
+                && (GetAssociateType(associateId) & AssociateType.NoSentryBit) == AssociateType.NoSentryBit;
         }
 
         /// <summary>
@@ -553,7 +553,7 @@ namespace ZenreTix.CRM.Cache
         public EjUserStatus GetAssociateEjUserStatus(int associateId)
         {
             // Unknown associates report Available.
-            return GetAssociateAggregate(associateId)?.EjUserStatus ?? EjUserStatus.Available;
+            return GetAssociateAggregate(associateId)?.EjUserStatus ?? EjUserStatus.StatusNormal;
         }
 
         /// <summary>
@@ -814,7 +814,7 @@ namespace ZenreTix.CRM.Cache
             q.JoinRestriction.InnerJoin(tbBinaryObjectLink.BinaryObjectId.Equal(tbBinaryObject.BinaryObjectId),
             tbBinaryObjectLink.OwnerTable.Equal(S.Parameter(tbPerson.Definition.TableNumber)).And(
             tbBinaryObjectLink.OwnerRecord.Equal(S.Parameter(personId))).And(
-            tbBinaryObjectLink.LinkType.Equal(S.Parameter((int)BinaryObjectType.Photo))));
+            tbBinaryObjectLink.LinkType.Equal(S.Parameter((int)BlobLinkType.PersonImage))));
 
             // The photo links are ordered by Rank and only the first value is read, so the photo
             // with the lowest rank is used.
@@ -843,10 +843,10 @@ namespace ZenreTix.CRM.Cache
             var ej = TablesInfo.GetEjuserTableInfo();
             var url = TablesInfo.GetUserRoleLinkTableInfo();
 
-            var personReturnFields = new[] { pt.ContactId, pt.Firstname, pt.MiddleName, pt.Lastname, pt.Title, pt.Mrmrs, pt.Retired, pt.CountryId, pt.DayOfBirth, pt.MonthOfBirth, pt.YearOfBirth };
-            var emailReturnFields = new[] { et.EmailId, et.EmailAddress };
-            var ejUserReturnFields = new[] { ej.Status };
-            var userRoleLinkReturnFields = new[] { url.RoleId };
+            var personReturnFields = new FieldInfo[] { pt.ContactId, pt.Firstname, pt.MiddleName, pt.Lastname, pt.Title, pt.Mrmrs, pt.Retired, pt.CountryId, pt.DayOfBirth, pt.MonthOfBirth, pt.YearOfBirth };
+            var emailReturnFields = new FieldInfo[] { et.EmailId, et.EmailAddress };
+            var ejUserReturnFields = new FieldInfo[] { ej.Status };
+            var userRoleLinkReturnFields = new FieldInfo[] { url.RoleId };
 
             // Nolock is requested on every joined table, so the load may read rows that are not
             // yet committed.
@@ -854,7 +854,7 @@ namespace ZenreTix.CRM.Cache
             s.JoinRestriction.LeftOuterJoin(s.Table.PersonId.Equal(pt.PersonId));
             // Only the business address of rank 1 is joined. Any other address of the person is
             // never cached.
-            s.JoinRestriction.LeftOuterJoin(pt.PersonId.Equal(et.PersonId), et.Rank.Equal(1).And(et.Type.Equal(EmailType.Business)));
+            s.JoinRestriction.LeftOuterJoin(pt.PersonId.Equal(et.PersonId), et.Rank.Equal(1).And(et.Type.Equal(EmailType.Email)));
             s.JoinRestriction.LeftOuterJoin(s.Table.EjUserId.Equal(ej.EjuserId));
             // Every join is a left outer join, so an associate with no person, email, ejuser or
             // role link is still loaded, with default values in those fields. If a join matches
@@ -941,14 +941,14 @@ namespace ZenreTix.CRM.Cache
             var ej = TablesInfo.GetEjuserTableInfo();
             var url = TablesInfo.GetUserRoleLinkTableInfo();
 
-            var personReturnFields = new[] { pt.ContactId, pt.Firstname, pt.MiddleName, pt.Lastname, pt.Title, pt.Mrmrs, pt.Retired, pt.CountryId, pt.DayOfBirth, pt.MonthOfBirth, pt.YearOfBirth };
-            var emailReturnFields = new[] { et.EmailId, et.EmailAddress };
-            var ejUserReturnFields = new[] { ej.Status };
-            var userRoleLinkReturnFields = new[] { url.RoleId };
+            var personReturnFields = new FieldInfo[] { pt.ContactId, pt.Firstname, pt.MiddleName, pt.Lastname, pt.Title, pt.Mrmrs, pt.Retired, pt.CountryId, pt.DayOfBirth, pt.MonthOfBirth, pt.YearOfBirth };
+            var emailReturnFields = new FieldInfo[] { et.EmailId, et.EmailAddress };
+            var ejUserReturnFields = new FieldInfo[] { ej.Status };
+            var userRoleLinkReturnFields = new FieldInfo[] { url.RoleId };
 
             s.Table.UseNolockIfPossible = pt.UseNolockIfPossible = et.UseNolockIfPossible = ej.UseNolockIfPossible = url.UseNolockIfPossible = true;
             s.JoinRestriction.LeftOuterJoin(s.Table.PersonId.Equal(pt.PersonId));
-            s.JoinRestriction.LeftOuterJoin(pt.PersonId.Equal(et.PersonId), et.Rank.Equal(1).And(et.Type.Equal(EmailType.Business)));
+            s.JoinRestriction.LeftOuterJoin(pt.PersonId.Equal(et.PersonId), et.Rank.Equal(1).And(et.Type.Equal(EmailType.Email)));
             s.JoinRestriction.LeftOuterJoin(s.Table.EjUserId.Equal(ej.EjuserId));
             s.JoinRestriction.LeftOuterJoin(s.Table.AssociateId.Equal(url.AssociateId));
 

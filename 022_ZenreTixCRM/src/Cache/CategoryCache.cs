@@ -17,7 +17,7 @@ namespace ZenreTix.CRM.Cache
         private CategoryCache() { }
 
         protected internal override IEnumerable<string> TableNames => new[] {
-            CategoryTableInfo.TableName
+            CategoryTableInfo.DictionaryTableName
         };
 
         public CategoryRecordData GetCategoryFromId(int id)

@@ -34,7 +34,7 @@ namespace ZenreTix.CRM.Cache
         }
 
         protected internal override IEnumerable<string> TableNames => new[] {
-            ExtAppTableInfo.TableName
+            ExtAppTableInfo.DictionaryTableName
         };
 
         public IEnumerable<ExtAppRecordData> GetByAppType(bool acceptDeleted, params ApplicationType[] appTypes)
@@ -136,7 +136,7 @@ namespace ZenreTix.CRM.Cache
         {
             return new ExtAppRecordData
             {
-                AppType = (int)ApplicationType.FrameOnlyWithNavMenu,
+                AppType = (int)ApplicationType.IntegratedURL,
                 Navigation = Navigation.None,
                 Rank = 0,
                 Name = "www",

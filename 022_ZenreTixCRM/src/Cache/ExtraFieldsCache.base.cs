@@ -5,6 +5,7 @@ using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Rows;
 using ZenreTix.Data;
 using ZenreTix.Data.Cache;
+using ZenreTix.Data.SQL;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Threading;
@@ -96,7 +97,7 @@ namespace ZenreTix.CRM.Cache
         private string GetDisplayFieldName(ExtraTablesRecordData table)
         {
             var displayField = GetExtraFieldsDefinition(table.DisplayField);
-            if (displayField == null || displayField.Flags.HasFlag(ExtraFieldFlags.EJRCPrimaryKeyID))
+            if (displayField == null || ((ExtraFieldFlags)displayField.Flags).HasFlag(ExtraFieldFlags.IsId))
             {
                 return "id";
             }

@@ -61,7 +61,7 @@ namespace ZenreTix.CRM.Cache
             // If the preference cannot be parsed, TryParse sets this to DateTime.MinValue and the
             // starting value is lost; the year check below covers that case.
             var lastIndexed = DateTime.Now;
-            var tmpstr = await SoPreference.GetPreferenceAsync("Freetext", "LastGenerated", 0, PreferenceLevel.Global, true, cancellationToken);
+            var tmpstr = await SoPreference.GetPreferenceAsync("Freetext", "LastGenerated", 0, PreferenceLevel.SystemWide, true, cancellationToken);
             DateTime.TryParse(tmpstr, out lastIndexed);
             // A missing, unparsable or very old value is reported as today, so LastGenerated is
             // never DateTime.MinValue.
@@ -70,7 +70,7 @@ namespace ZenreTix.CRM.Cache
 
             status.LastGenerated = lastIndexed;
 
-            tmpstr = await SoPreference.GetPreferenceAsync("Freetext", "Enabled", 0, PreferenceLevel.Global, true, cancellationToken);
+            tmpstr = await SoPreference.GetPreferenceAsync("Freetext", "Enabled", 0, PreferenceLevel.SystemWide, true, cancellationToken);
             // Only the exact string "1" turns search on; null, empty or any other text leaves it
             // off.
             status.FreeTextEnabled = tmpstr == "1";
@@ -79,17 +79,17 @@ namespace ZenreTix.CRM.Cache
             // And is the default whenever the preference is missing or not a whole number. A
             // parsed number is cast without a range check, so it may not match any named
             // FreeTextOperator value.
-            status.SingleWordOperator = FreeTextOperator.And;
-            tmpstr = await SoPreference.GetPreferenceAsync("Freetext", "SingleWordFTOperator", 0, PreferenceLevel.Global, true, cancellationToken);
+            status.SingleWordOperator = FreeTextOperator.StartsWith;
+            tmpstr = await SoPreference.GetPreferenceAsync("Freetext", "SingleWordFTOperator", 0, PreferenceLevel.SystemWide, true, cancellationToken);
             if (int.TryParse(tmpstr, out intvalue))
                 status.SingleWordOperator = ((FreeTextOperator)intvalue);
 
-            status.MultiWordOperator = FreeTextOperator.And;
-            tmpstr = await SoPreference.GetPreferenceAsync("Freetext", "MultiWordFTOperator", 0, PreferenceLevel.Global, true, cancellationToken);
+            status.MultiWordOperator = FreeTextOperator.StartsWith;
+            tmpstr = await SoPreference.GetPreferenceAsync("Freetext", "MultiWordFTOperator", 0, PreferenceLevel.SystemWide, true, cancellationToken);
             if (int.TryParse(tmpstr, out intvalue))
                 status.MultiWordOperator = ((FreeTextOperator)intvalue);
 
-            tmpstr = await SoPreference.GetPreferenceAsync("Freetext", "AutoEnableTravel", 0, PreferenceLevel.Global, true, cancellationToken);
+            tmpstr = await SoPreference.GetPreferenceAsync("Freetext", "AutoEnableTravel", 0, PreferenceLevel.SystemWide, true, cancellationToken);
             status.AutoEnableTravelAreas = tmpstr == "1";
 
             var dbo = ClassFactory.CreateRequired<IDatabaseOperations>();

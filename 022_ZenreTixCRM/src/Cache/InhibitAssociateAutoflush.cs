@@ -44,7 +44,7 @@ namespace ZenreTix.CRM.Cache
 			{
 				// Only the last scope to close flushes the associate cache, so nested scopes cause
 				// one flush. Disposing twice would lower the count twice.
-				if ( Interlocked.Decrement (ref ClassFactory.Create<InhibitAssociateAutoflush> ().InhibitStatus) == 0 ) AssociateCache.GetCurrent().Flush ();
+				if ( Interlocked.Decrement (ref ClassFactory.Create<InhibitAssociateAutoflush> ().InhibitStatus) == 0 ) ClassFactory.CreateRequired<ZenreTix.Data.Cache.ICacheManager> ().Flush<AssociateCache> ();
 			}
 		}
 	}

@@ -148,7 +148,7 @@ namespace ZenreTix.CRM.Cache
         {
           cache[s] = new MDOPreferenceInfo
           {
-            IsGroupingAllowed = await SoPreference.GetBoolAsync(MDOSectionName, s, cancellationToken: cancellationToken),
+            IsGroupingAllowed = await SoPreference.GetBoolAsync(MDOSectionName, s, false, cancellationToken: cancellationToken),
             GroupingLowerLimit = DefaultGroupingLowerLimit
           };
         }
@@ -178,9 +178,9 @@ namespace ZenreTix.CRM.Cache
 
       #region set Sorting and duplicates preferences
       int preferredList = await SoPreference.GetIntAsync("Sorting", "SortingLists", 5, cancellationToken);
-      _sortOrder = preferredList == 7 ? MDOSortOrder.Custom : MDOSortOrder.Selected;
+      _sortOrder = preferredList == 7 ? MDOSortOrder.ByRank : MDOSortOrder.Alphabetic;
 
-      bool showFlaggedAssociatesInPrimaryGroupOnly = await SoPreference.GetBoolAsync("Functions", ShowAssociatesInPrimaryGroupOnly, cancellationToken: cancellationToken);
+      bool showFlaggedAssociatesInPrimaryGroupOnly = await SoPreference.GetBoolAsync("Functions", ShowAssociatesInPrimaryGroupOnly, false, cancellationToken: cancellationToken);
       _showAssociatesInPrimaryGroupOnly = showFlaggedAssociatesInPrimaryGroupOnly;
       #endregion set Sorting and duplicates preferences
     }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using ZenreTix.CRM.Rows;
 using ZenreTix.Data;
 using ZenreTix.Data.Cache;
+using ZenreTix.Util;
 
 namespace ZenreTix.CRM.Cache
 {
@@ -59,7 +60,7 @@ namespace ZenreTix.CRM.Cache
             // Only handlers updated within the last hour, by local server time, are loaded on
             // refresh; older ones are pulled in one at a time by GetFromId.
             search.Restriction = search.TableInfo.Updated.GreaterThan(S.Parameter(DateTime.Now.AddHours(-1)));
-            return (MessageHandlerRows)search;
+            return search.ToMessageHandlerRows();
         }
 
         protected override void OnParseRow(MessageHandlerRow row)

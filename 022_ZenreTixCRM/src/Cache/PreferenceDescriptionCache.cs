@@ -5,6 +5,7 @@ using ZenreTix.CRM.Logging;
 using ZenreTix.CRM.Rows;
 using ZenreTix.Data;
 using ZenreTix.Data.Cache;
+using ZenreTix.Util;
 
 namespace ZenreTix.CRM.Cache
 {

@@ -57,7 +57,7 @@ namespace ZenreTix.CRM.Cache
 		/// </summary>
 		protected override void OnRefresh ()
         {
-            foreach (Rows.RedLetterDayRow row in (Rows.RedLetterDayRows)new Rows.RedLetterDayRows.CustomSearch()) // use custom row fetching search to avoid massive caching which is not needed in this cache
+            foreach (Rows.RedLetterDayRow row in new Rows.RedLetterDayRows.CustomSearch().ToRedLetterDayRows()) // use custom row fetching search to avoid massive caching which is not needed in this cache
             {
                 if (row.Reds > 0)
                 {

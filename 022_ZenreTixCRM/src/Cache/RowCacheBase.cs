@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using ZenreTix.CRM.Rows;
 using ZenreTix.Data;
 using ZenreTix.Data.Cache;
+using ZenreTix.Util;
 
 namespace ZenreTix.CRM.Cache
 {

@@ -59,12 +59,12 @@ namespace ZenreTix.CRM.Cache
 
 			// An inner join, so a definition with no name row is left out entirely.
 			select.JoinRestriction.InnerJoin( statusDefTableInfo.StatusDefId.Equal(localeTextTableInfo.ResourceId),	// Corresponding locale row
-				localeTextTableInfo.TypeId.Equal( S.Parameter((int)LanguageTypes.STATUSMONITORDEFNAME))) ;
+				localeTextTableInfo.TypeId.Equal( S.Parameter((int)LocalizedTextType.StatusMonitorName))) ;
 
 			// A left join, so a definition without a description is still kept. The text table's
 			// columns are not in the return fields, which matters when TextRow reads them.
 			select.JoinRestriction.LeftOuterJoin( statusDefTableInfo.StatusDefId.Equal(textTableInfo.OwnerId),		// Corresponding text row
-				textTableInfo.Type.Equal(S.Parameter((int)LanguageTypes.STATUSMONITORDEFDESCR)) );
+				textTableInfo.Type.Equal(S.Parameter((int)TextType.StatusMonitorInfo)) );
 
 			select.ReturnFields.Add(statusDefTableInfo.All);
 			select.ReturnFields.Add(localeTextTableInfo.All);

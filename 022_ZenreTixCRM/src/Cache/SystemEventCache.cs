@@ -20,7 +20,7 @@ namespace ZenreTix.CRM.Cache
         public bool IsFreetextRebuildEventActive ()
         {
             // The indexer throws if this runs before the first load has filled the dictionary.
-            return _publishEvents[SystemEventHelper.KSEFreetextRebuild];
+            return _publishEvents[SystemEventHelper.FreetextRebuildEventName];
         }
 
         public bool IsAnyPublishEventActive ()
@@ -63,8 +63,8 @@ namespace ZenreTix.CRM.Cache
             var values = Enum.GetValues(typeof(UDefType)).Cast<UDefType>();
             // Every publish and publish-start name for each UDefType, plus the free-text rebuild
             // key, becomes a key, so the indexers in the getters never miss for those names.
-            var publishSystemEventNames = values.Select(u => SystemEventHelper.GetPublishSystemEventName(u)).Concat(values.Select(u => SystemEventHelper.GetPublishStartSystemEventName(u))).Append(SystemEventHelper.KSEFreetextRebuild).ToList();
-            var newPublishEvents = await S.NewSelect<SystemEventTableInfo>(t => t.Scope.Equal(SystemEventScope.Support).And(t.Eventkey.In(publishSystemEventNames)))
+            var publishSystemEventNames = values.Select(u => SystemEventHelper.GetPublishSystemEventName(u)).Concat(values.Select(u => SystemEventHelper.GetPublishStartSystemEventName(u))).Append(SystemEventHelper.FreetextRebuildEventName).ToList();
+            var newPublishEvents = await S.NewSelect<SystemEventTableInfo>(t => t.Scope.Equal(SystemEventScope.Database).And(t.Eventkey.In(publishSystemEventNames)))
                 .RecordsAsync(r => r.Eventkey, cancellationToken)
                 .Select(r => r.Table.Eventkey[r]).ToHashSetAsync(cancellationToken: cancellationToken);
 
@@ -76,8 +76,8 @@ namespace ZenreTix.CRM.Cache
         protected override void OnLoad()
         {
             var values = Enum.GetValues(typeof(UDefType)).Cast<UDefType>();
-            var publishSystemEventNames = values.Select(u => SystemEventHelper.GetPublishSystemEventName(u)).Concat(values.Select(u => SystemEventHelper.GetPublishStartSystemEventName(u))).Append(SystemEventHelper.KSEFreetextRebuild).ToList();
-            var newPublishEvents = S.NewSelect<SystemEventTableInfo>(t => t.Scope.Equal(SystemEventScope.Support).And(t.Eventkey.In(publishSystemEventNames)))
+            var publishSystemEventNames = values.Select(u => SystemEventHelper.GetPublishSystemEventName(u)).Concat(values.Select(u => SystemEventHelper.GetPublishStartSystemEventName(u))).Append(SystemEventHelper.FreetextRebuildEventName).ToList();
+            var newPublishEvents = S.NewSelect<SystemEventTableInfo>(t => t.Scope.Equal(SystemEventScope.Database).And(t.Eventkey.In(publishSystemEventNames)))
                 .Records(r => r.Eventkey)
                 .Select(r => r.Table.Eventkey[r]).ToHashSet();
 

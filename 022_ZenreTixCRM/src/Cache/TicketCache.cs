@@ -45,7 +45,7 @@ namespace ZenreTix.CRM.Cache
                 // A repeated id overwrites the earlier row, so the entry with the higher sort
                 // order wins.
                 ticketPriorities[ticketPriority.TicketPriorityId] = ticketPriority;
-                if (!defaultIsSet && ticketPriority.Flags.HasFlag (ZenreTix.Data.TicketPriorityFlags.IsDefault))
+                if (!defaultIsSet && ticketPriority.Flags.HasFlag (ZenreTix.Data.TicketPriorityFlags.Default))
                 {
                     // With no flagged row this field keeps the value from any earlier load, and
                     // stays null if none was ever found.
@@ -70,7 +70,7 @@ namespace ZenreTix.CRM.Cache
                 .FromSelect())
             {
                 ticketPriorities[ticketPriority.TicketPriorityId] = ticketPriority;
-                if (!defaultIsSet && ticketPriority.Flags.HasFlag (ZenreTix.Data.TicketPriorityFlags.IsDefault))
+                if (!defaultIsSet && ticketPriority.Flags.HasFlag (ZenreTix.Data.TicketPriorityFlags.Default))
                 {
                     _defaultTicketPriority = ticketPriority;
                     defaultIsSet = true;

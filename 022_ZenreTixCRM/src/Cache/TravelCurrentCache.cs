@@ -56,7 +56,7 @@ namespace ZenreTix.CRM.Cache
 		protected override void OnRefresh ()
         {
             // Only the last row read is kept.
-            foreach (Rows.TravelCurrentRow row in (Rows.TravelCurrentRows)new Rows.TravelCurrentRows.CustomSearch()) // use custom row fetching search to avoid massive caching which is not needed in this cache
+            foreach (Rows.TravelCurrentRow row in new Rows.TravelCurrentRows.CustomSearch().ToTravelCurrentRows()) // use custom row fetching search to avoid massive caching which is not needed in this cache
             {
                 _Row = row;
             }
