@@ -297,12 +297,12 @@ namespace ZenreTix.CRM.Archives
                             res = _a.ActiveDate.Equal(S.Parameter(DateTimeUtil.GetStartTime(DateTime.Now, _date)));
                         break;
 
-                    case DateTimeSearchType.Today:
+                    case DateTimeSearchType.Day:
                     case DateTimeSearchType.Week:
                     case DateTimeSearchType.Month:
                     case DateTimeSearchType.Year:
-                    case DateTimeSearchType.CurrentWeek:
-                    case DateTimeSearchType.CurrentMonth:
+                    case DateTimeSearchType.Quarter:
+                    case DateTimeSearchType.HalfYear:
                         if (res != null)
                             res = res.And(_a.ActiveDate.Between(S.Parameter(DateTimeUtil.GetStartTime(DateTime.Now, _date)), S.Parameter(DateTimeUtil.GetEndTime(DateTime.Now, _date))));
                         else

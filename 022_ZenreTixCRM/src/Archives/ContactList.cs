@@ -220,15 +220,15 @@ namespace ZenreTix.CRM.Archives
 
                 // Keeps only the back-type phone with rank 1; the conditions sit in the join, not
                 // a WHERE, so contacts with no such phone still appear with a null phone.
-                _joinRestriction.LeftOuterJoin(_contactTableInfo.ContactId.Equal(_phoneTableInfo.OwnerId), (_phoneTableInfo.PtypeIdx.Equal(S.Parameter(PhoneType.Back))).And(_phoneTableInfo.Rank.Equal(S.Parameter(1))));
+                _joinRestriction.LeftOuterJoin(_contactTableInfo.ContactId.Equal(_phoneTableInfo.OwnerId), (_phoneTableInfo.PtypeIdx.Equal(S.Parameter(PhoneType.ContactPhone))).And(_phoneTableInfo.Rank.Equal(S.Parameter(1))));
                 // Only the rank 1 e-mail is joined, so each contact gets at most one e-mail row
                 // instead of one row per address.
                 _joinRestriction.LeftOuterJoin(_contactTableInfo.ContactId.Equal(_emailTableInfo.ContactId), _emailTableInfo.Rank.Equal(S.Parameter(1)));
                 _joinRestriction.LeftOuterJoin(_contactTableInfo.ContactId.Equal(_uRLTableInfo.ContactId), _uRLTableInfo.Rank.Equal(S.Parameter(1)));
                 // Two aliases of the address table are joined, one filtered to postal and one to
                 // street, so both addresses land on the same row.
-                _joinRestriction.LeftOuterJoin(_contactTableInfo.ContactId.Equal(_postalAddressTableInfo.OwnerId), _postalAddressTableInfo.AtypeIdx.Equal(S.Parameter(AddressType.Postal)));
-                _joinRestriction.LeftOuterJoin(_contactTableInfo.ContactId.Equal(_streetAddressTableInfo.OwnerId), _streetAddressTableInfo.AtypeIdx.Equal(S.Parameter(AddressType.Street)));
+                _joinRestriction.LeftOuterJoin(_contactTableInfo.ContactId.Equal(_postalAddressTableInfo.OwnerId), _postalAddressTableInfo.AtypeIdx.Equal(S.Parameter(AddressType.ContactPostalAddress)));
+                _joinRestriction.LeftOuterJoin(_contactTableInfo.ContactId.Equal(_streetAddressTableInfo.OwnerId), _streetAddressTableInfo.AtypeIdx.Equal(S.Parameter(AddressType.ContactStreetAddress)));
 
                 // Results come back sorted by contact name.
                 _orderBy.Add(_contactTableInfo.Name);

@@ -340,17 +340,17 @@ namespace ZenreTix.CRM.Archives
                 // mobile and fax per person and avoids multiplying rows.
                 _joinRestriction.LeftOuterJoin(
                     _personTableInfo.PersonId.Equal(_phoneTableInfo.OwnerId),
-                    _phoneTableInfo.PtypeIdx.Equal(S.Parameter(PhoneType.PersonPhone))
+                    _phoneTableInfo.PtypeIdx.Equal(S.Parameter(PhoneType.PersonDirectPhone))
                         .And(_phoneTableInfo.Rank.Equal(S.Parameter(1))));
 
                 _joinRestriction.LeftOuterJoin(
                     _personTableInfo.PersonId.Equal(_mobilePhoneTableInfo.OwnerId),
-                    _mobilePhoneTableInfo.PtypeIdx.Equal(S.Parameter(PhoneType.PersonMobilePhone))
+                    _mobilePhoneTableInfo.PtypeIdx.Equal(S.Parameter(PhoneType.PersonMobile))
                         .And(_mobilePhoneTableInfo.Rank.Equal(S.Parameter(1))));
 
                 _joinRestriction.LeftOuterJoin(
                     _personTableInfo.PersonId.Equal(_faxPhoneTableInfo.OwnerId),
-                    _faxPhoneTableInfo.PtypeIdx.Equal(S.Parameter(PhoneType.PersonFax))
+                    _faxPhoneTableInfo.PtypeIdx.Equal(S.Parameter(PhoneType.PersonDirectFax))
                         .And(_faxPhoneTableInfo.Rank.Equal(S.Parameter(1))));
 
                 // Only the rank 1 e-mail with type 0 is joined, giving at most one address per
@@ -379,7 +379,7 @@ namespace ZenreTix.CRM.Archives
                 // join.
                 _joinRestriction.LeftOuterJoin(
                     _personTableInfo.PersonId.Equal(_textTableInfo.OwnerId),
-                    _textTableInfo.Type.Equal(S.Parameter(TextType.Info))
+                    _textTableInfo.Type.Equal(S.Parameter(TextType.PersonInfo))
                 );
 
                 // Each interest row multiplies the result; the interest count itself is read from
@@ -406,7 +406,7 @@ namespace ZenreTix.CRM.Archives
 
                 _joinRestriction.LeftOuterJoin(
                     _personTableInfo.ContactId.Equal(_contactFaxTableInfo.OwnerId),
-                    _contactFaxTableInfo.PtypeIdx.Equal(PhoneType.Fax).And
+                    _contactFaxTableInfo.PtypeIdx.Equal(PhoneType.ContactFax).And
                         (_contactFaxTableInfo.Rank.Equal(1)).And
                         (_contactFaxTableInfo.OwnerId.UnEqual(0)));
 

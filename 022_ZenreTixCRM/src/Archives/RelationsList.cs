@@ -165,7 +165,7 @@ public sealed class RelationsList : ListBase<RelationsList.RelationsListQuery, R
             theSelect_1.ReturnFields.Add(_r.RelationId, _param_p1Id, _param_p1first, _param_p1last, _c1.ContactId, _c1.Name, _c1.Department, _rd.Name, _r.Relcomment, _param_p2Id, _param_p2first, _param_p2last, _c2.ContactId, _c2.Name, _c2.Department, _a.AssociateId, _a.Name);
             // Contact to contact where the given contact is the source. No person columns apply,
             // so both person slots take the null placeholders.
-            theSelect_1.Restriction = (_r.SourceTable.Equal(S.Parameter((int)ZenreTix.Database.ETableType.Contact))).And(_r.DestinationTable.Equal(S.Parameter((int)ZenreTix.Database.ETableType.Contact))).And(_r.SourceRecord.Equal(S.Parameter((int)_contactid)));
+            theSelect_1.Restriction = (_r.SourceTable.Equal(S.Parameter(_c1.Definition.TableNumber))).And(_r.DestinationTable.Equal(S.Parameter(_c1.Definition.TableNumber))).And(_r.SourceRecord.Equal(S.Parameter((int)_contactid)));
             theSelect_1.JoinRestriction.LeftOuterJoin(_r.SourceRecord.Equal(_c1.ContactId));
             theSelect_1.JoinRestriction.LeftOuterJoin(_r.DestinationRecord.Equal(_c2.ContactId));
             theSelect_1.JoinRestriction.InnerJoin(_r.ReldefId.Equal(_rd.ReldefId));
@@ -181,7 +181,7 @@ public sealed class RelationsList : ListBase<RelationsList.RelationsListQuery, R
             theSelect_2.ReturnFields.Add(_r.RelationId, _p1.PersonId, _p1.Firstname, _p1.Lastname, _c1.ContactId, _c1.Name, _c1.Department, _rd.Name, _r.Relcomment, _param_p2Id, _param_p2first, _param_p2last, _c2.ContactId, _c2.Name, _c2.Department, _a.AssociateId, _a.Name);
             // Contact to person where the given contact is the source. The destination person's
             // company fills the second contact slot, and the second person slot stays null.
-            theSelect_2.Restriction = (_r.SourceTable.Equal(S.Parameter((int)ZenreTix.Database.ETableType.Contact))).And(_r.DestinationTable.Equal(S.Parameter((int)ZenreTix.Database.ETableType.Person))).And(_r.SourceRecord.Equal(S.Parameter((int)_contactid)));
+            theSelect_2.Restriction = (_r.SourceTable.Equal(S.Parameter(_c1.Definition.TableNumber))).And(_r.DestinationTable.Equal(S.Parameter(_p1.Definition.TableNumber))).And(_r.SourceRecord.Equal(S.Parameter((int)_contactid)));
             theSelect_2.JoinRestriction.LeftOuterJoin(_r.SourceRecord.Equal(_c1.ContactId));
             theSelect_2.JoinRestriction.LeftOuterJoin(_r.DestinationRecord.Equal(_p1.PersonId));
             theSelect_2.JoinRestriction.InnerJoin(_p1.ContactId.Equal(_c2.ContactId));
@@ -196,7 +196,7 @@ public sealed class RelationsList : ListBase<RelationsList.RelationsListQuery, R
             theSelect_3.ReturnFields.Add(_r.RelationId, _p1.PersonId, _p1.Firstname, _p1.Lastname, _c1.ContactId, _c1.Name, _c1.Department, _rd.Name, _r.Relcomment, _param_p2Id, _param_p2first, _param_p2last, _c2.ContactId, _c2.Name, _c2.Department, _a.AssociateId, _a.Name);
             // Person to contact where the person belongs to the given contact. The person's
             // company fills the first contact slot.
-            theSelect_3.Restriction = (_r.SourceTable.Equal(S.Parameter((int)ZenreTix.Database.ETableType.Person))).And(_r.DestinationTable.Equal(S.Parameter((int)ZenreTix.Database.ETableType.Contact)));
+            theSelect_3.Restriction = (_r.SourceTable.Equal(S.Parameter(_p1.Definition.TableNumber))).And(_r.DestinationTable.Equal(S.Parameter(_c1.Definition.TableNumber)));
 
             // A negative contact id drops the company filter, so this branch returns
             // person-sourced relations for every company. The value 0 set at initialization is not
@@ -217,7 +217,7 @@ public sealed class RelationsList : ListBase<RelationsList.RelationsListQuery, R
             theSelect_4.ReturnFields.Add(_r.RelationId, _p1.PersonId, _p1.Firstname, _p1.Lastname, _c1.ContactId, _c1.Name, _c1.Department, _rd.Name, _r.Relcomment, _p2.PersonId, _p2.Firstname, _p2.Lastname, _c2.ContactId, _c2.Name, _c2.Department, _a.AssociateId, _a.Name);
             // Person to person where the source person belongs to the given contact. Both people's
             // companies fill the two contact slots.
-            theSelect_4.Restriction = (_r.SourceTable.Equal(S.Parameter((int)ZenreTix.Database.ETableType.Person)).And(_r.DestinationTable.Equal(S.Parameter((int)ZenreTix.Database.ETableType.Person))));
+            theSelect_4.Restriction = (_r.SourceTable.Equal(S.Parameter(_p1.Definition.TableNumber)).And(_r.DestinationTable.Equal(S.Parameter(_p1.Definition.TableNumber))));
 
             if (_contactid >= 0)
                 theSelect_4.Restriction = theSelect_4.Restriction.And(_p1.ContactId.Equal(S.Parameter((int)_contactid)));
@@ -237,7 +237,7 @@ public sealed class RelationsList : ListBase<RelationsList.RelationsListQuery, R
             theSelect_5.ReturnFields.Add(_r.RelationId, _param_p1Id, _param_p1first, _param_p1last, _c1.ContactId, _c1.Name, _c1.Department, _rd.Name, _r.Relcomment, _param_p2Id, _param_p2first, _param_p2last, _c2.ContactId, _c2.Name, _c2.Department, _a.AssociateId, _a.Name);
             // This mirrors the first select, but it matches the given contact as the destination,
             // so relations pointing at the company are also listed.
-            theSelect_5.Restriction = (_r.SourceTable.Equal(S.Parameter((int)ZenreTix.Database.ETableType.Contact))).And(_r.DestinationTable.Equal(S.Parameter((int)ZenreTix.Database.ETableType.Contact))).And(_r.DestinationRecord.Equal(S.Parameter((int)_contactid)));
+            theSelect_5.Restriction = (_r.SourceTable.Equal(S.Parameter(_c1.Definition.TableNumber))).And(_r.DestinationTable.Equal(S.Parameter(_c1.Definition.TableNumber))).And(_r.DestinationRecord.Equal(S.Parameter((int)_contactid)));
             theSelect_5.JoinRestriction.LeftOuterJoin(_r.SourceRecord.Equal(_c1.ContactId));
             theSelect_5.JoinRestriction.LeftOuterJoin(_r.DestinationRecord.Equal(_c2.ContactId));
             theSelect_5.JoinRestriction.InnerJoin(_r.ReldefId.Equal(_rd.ReldefId));
@@ -249,7 +249,7 @@ public sealed class RelationsList : ListBase<RelationsList.RelationsListQuery, R
         {
             Select theSelect_6 = S.NewSelect();
             theSelect_6.ReturnFields.Add(_r.RelationId, _p1.PersonId, _p1.Firstname, _p1.Lastname, _c1.ContactId, _c1.Name, _c1.Department, _rd.Name, _r.Relcomment, _param_p2Id, _param_p2first, _param_p2last, _c2.ContactId, _c2.Name, _c2.Department, _a.AssociateId, _a.Name);
-            theSelect_6.Restriction = (_r.SourceTable.Equal(S.Parameter((int)ZenreTix.Database.ETableType.Contact))).And(_r.DestinationTable.Equal(S.Parameter((int)ZenreTix.Database.ETableType.Person)));
+            theSelect_6.Restriction = (_r.SourceTable.Equal(S.Parameter(_c1.Definition.TableNumber))).And(_r.DestinationTable.Equal(S.Parameter(_p1.Definition.TableNumber)));
 
             // This filters on the destination person's company, so it picks up contact-to-person
             // relations that end at one of the company's people.
@@ -269,7 +269,7 @@ public sealed class RelationsList : ListBase<RelationsList.RelationsListQuery, R
             Select theSelect_7 = S.NewSelect();
             theSelect_7.ReturnFields.Add(_r.RelationId, _p1.PersonId, _p1.Firstname, _p1.Lastname, _c1.ContactId, _c1.Name, _c1.Department, _rd.Name, _r.Relcomment, _param_p2Id, _param_p2first, _param_p2last, _c2.ContactId, _c2.Name, _c2.Department, _a.AssociateId, _a.Name);
             // Person to contact where the given contact is the destination.
-            theSelect_7.Restriction = (_r.SourceTable.Equal(S.Parameter((int)ZenreTix.Database.ETableType.Person)).And(_r.DestinationTable.Equal(S.Parameter((int)ZenreTix.Database.ETableType.Contact))).And(_r.DestinationRecord.Equal(S.Parameter((int)_contactid))));
+            theSelect_7.Restriction = (_r.SourceTable.Equal(S.Parameter(_p1.Definition.TableNumber)).And(_r.DestinationTable.Equal(S.Parameter(_c1.Definition.TableNumber))).And(_r.DestinationRecord.Equal(S.Parameter((int)_contactid))));
             theSelect_7.JoinRestriction.LeftOuterJoin(_r.SourceRecord.Equal(_p1.PersonId));
             theSelect_7.JoinRestriction.InnerJoin(_p1.ContactId.Equal(_c1.ContactId));
             theSelect_7.JoinRestriction.LeftOuterJoin(_r.DestinationRecord.Equal(_c2.ContactId));
@@ -282,7 +282,7 @@ public sealed class RelationsList : ListBase<RelationsList.RelationsListQuery, R
         {
             Select theSelect_8 = S.NewSelect();
             theSelect_8.ReturnFields.Add(_r.RelationId, _p1.PersonId, _p1.Firstname, _p1.Lastname, _c1.ContactId, _c1.Name, _c1.Department, _rd.Name, _r.Relcomment, _p2.PersonId, _p2.Firstname, _p2.Lastname, _c2.ContactId, _c2.Name, _c2.Department, _a.AssociateId, _a.Name);
-            theSelect_8.Restriction = (_r.SourceTable.Equal(S.Parameter((int)ZenreTix.Database.ETableType.Person)).And(_r.DestinationTable.Equal(S.Parameter((int)ZenreTix.Database.ETableType.Person))));
+            theSelect_8.Restriction = (_r.SourceTable.Equal(S.Parameter(_p1.Definition.TableNumber)).And(_r.DestinationTable.Equal(S.Parameter(_p1.Definition.TableNumber))));
             // This filters on the destination person's company, the mirror of the fourth select,
             // so person-to-person relations that end at the company's people are included. A
             // relation between two people of the same company matches both branches.

@@ -172,7 +172,7 @@ namespace ZenreTix.CRM.Archives
         public static async Task<SaleListItem> GetSaleListItemAsync(int saleId, CancellationToken cancellationToken = default)
         {
             var internalSearch = new SaleList.CustomSearch();
-            internalSearch.Restriction = internalSearch.SaleTableInfo.SaleId.Equal(Data.S.Parameter(saleId));
+            internalSearch.Restriction = internalSearch.SaleTableInfo.SaleId.Equal(ZenreTix.Data.S.Parameter(saleId));
             var saleList = await internalSearch.ToSaleListAsync(cancellationToken);
 
             // Only the first matching row is returned. An empty result gives null rather than an
@@ -224,7 +224,7 @@ namespace ZenreTix.CRM.Archives
             var associateCache = ClassFactory.CreateRequired<ICacheManager>().GetOrCreate<AssociateCache>();
 
             // get the table's rights
-            TableRight = reader.Sentries.TableRight(Data.TablesInfo.GetSaleTableInfo());
+            TableRight = reader.Sentries.TableRight(ZenreTix.Data.TablesInfo.GetSaleTableInfo());
 
             // Columns are read by ordinal, so SaleListQuery must select them in exactly this
             // order, 0 through 22. Adding or reordering a column shifts every later index. A field
@@ -250,7 +250,7 @@ namespace ZenreTix.CRM.Archives
             {
                 // The integer is cast straight to SaleStatus, so a value with no matching member
                 // is kept as is.
-                _status = (Data.SaleStatus)reader.GetInt32(3);
+                _status = (ZenreTix.Data.SaleStatus)reader.GetInt32(3);
             }
 
             if (HandleFieldRights("Title", reader.Sentries, reader.GetFieldInfo(4), reader.GetFieldType(4), ZenreTix.CRM.Security.EFieldRight.Read, true))
@@ -280,8 +280,8 @@ namespace ZenreTix.CRM.Archives
             _personFullName = PersonNameFormatter.GetFullName(firstName, lastName, role);
             _description = reader.IsDBNull(13) ? "" : reader.GetString(13);
 
-            if ((reader.Sentries.CanFieldDo(Data.TablesInfo.GetSaleTableInfo().Probability, ZenreTix.CRM.Security.EFieldRight.Read)) &&
-                    (reader.Sentries.CanFieldDo(Data.TablesInfo.GetSaleTableInfo().Amount, ZenreTix.CRM.Security.EFieldRight.Read))
+            if ((reader.Sentries.CanFieldDo(ZenreTix.Data.TablesInfo.GetSaleTableInfo().Probability, ZenreTix.CRM.Security.EFieldRight.Read)) &&
+                    (reader.Sentries.CanFieldDo(ZenreTix.Data.TablesInfo.GetSaleTableInfo().Amount, ZenreTix.CRM.Security.EFieldRight.Read))
                     )
             {
                 // Weighted amount is only computed when both Probability and Amount are readable.

@@ -100,7 +100,7 @@ namespace ZenreTix.CRM.Cache
                 //Fetch from DB because this is allways cached, if it does not exist in the cache it does not exist in the database;
                 MessageHandlerRow.CustomSearch search = new MessageHandlerRow.CustomSearch();
                 search.Restriction = search.TableInfo.UniqueIdentifier.Equal(S.Parameter(uniqueIdentifier));
-                MessageHandlerRow r = (MessageHandlerRow)search;
+                MessageHandlerRow r = search.ToMessageHandlerRow();
                 // A search that finds no match returns a new row, which is treated as not found
                 // and is never cached.
                 if (r.IsDeleted || r.IsNew)
