@@ -18,6 +18,14 @@ namespace ZenreTix.CRM.Cache
     [CacheV2(0)]
     public partial class ConsentCache : ZenreTix.Data.Cache.CacheBaseV2
     {
+        /// <summary>
+        /// The current instance, from the cache manager.
+        /// </summary>
+        public static ConsentCache GetCurrent()
+        {
+            return ZenreTix.Factory.ClassFactory.CreateRequired<ZenreTix.Data.Cache.ICacheManager>().GetOrCreate<ConsentCache>();
+        }
+
         int _withdrawnBase = 0;
         public int WithdrawnBase
         {

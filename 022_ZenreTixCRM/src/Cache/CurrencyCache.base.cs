@@ -15,6 +15,14 @@ namespace ZenreTix.CRM.Cache
     [CacheV2(0)]
     public partial class CurrencyCache : ZenreTix.Data.Cache.CacheBaseV2
     {
+        /// <summary>
+        /// The current instance, from the cache manager.
+        /// </summary>
+        public static CurrencyCache GetCurrent()
+        {
+            return ZenreTix.Factory.ClassFactory.CreateRequired<ZenreTix.Data.Cache.ICacheManager>().GetOrCreate<CurrencyCache>();
+        }
+
 		protected internal override IEnumerable<string> TableNames => new[] { "Currency", };
 		IReadOnlyDictionary<int,CurrencyRecordData> _currencies;
 		IReadOnlyDictionary<string,CurrencyRecordData> _currenciesByName;

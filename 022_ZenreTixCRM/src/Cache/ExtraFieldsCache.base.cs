@@ -17,6 +17,14 @@ namespace ZenreTix.CRM.Cache
     [CacheV2(0)]
     public partial class ExtraFieldsCache : ZenreTix.Data.Cache.CacheBaseV2
     {
+        /// <summary>
+        /// The current instance, from the cache manager.
+        /// </summary>
+        public static ExtraFieldsCache GetCurrent()
+        {
+            return ZenreTix.Factory.ClassFactory.CreateRequired<ZenreTix.Data.Cache.ICacheManager>().GetOrCreate<ExtraFieldsCache>();
+        }
+
         protected internal override IEnumerable<string> TableNames => new[] {"extra_fields", "extra_tables" };
         IReadOnlyDictionary<int, ExtraFieldsRecordData> _extraFieldsById;
 		IReadOnlyDictionary<string,IReadOnlyDictionary<string,ExtraFieldsRecordData>> _extraFieldsByTableAndFieldName;

@@ -99,7 +99,7 @@ namespace ZenreTix.CRM.Previews
                     previewData.subheading = "[SR_TODO_BTN]";
                     previewData.previewImageUrl = "[IMG:ImagePath=Images/LargeIcon/Appointment_Task_Preview.png]";
                     break;
-                case TaskType.Call:
+                case TaskType.Phone:
                     previewData.subheading = "[SR_CALL_BTN]";
                     previewData.previewImageUrl = "[IMG:ImagePath=Images/LargeIcon/Appointment_Phone_Preview.png]";
                     break;

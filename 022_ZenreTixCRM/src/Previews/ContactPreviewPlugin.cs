@@ -44,13 +44,13 @@ namespace ZenreTix.CRM.Previews
 
 				//Add phone
 				sql.JoinRestriction.LeftOuterJoin(_contactTableInfo.ContactId.Equal(_phoneTableInfo.OwnerId),
-					_phoneTableInfo.PtypeIdx.Equal(S.Parameter(PhoneType.Phone)).And(_phoneTableInfo.Rank.Equal(S.Parameter(1))));
+					_phoneTableInfo.PtypeIdx.Equal(S.Parameter(PhoneType.ContactPhone)).And(_phoneTableInfo.Rank.Equal(S.Parameter(1))));
 				//Add Address for contact
-				sql.JoinRestriction.LeftOuterJoin(_contactTableInfo.ContactId.Equal(_addressTableInfo.OwnerId), _addressTableInfo.AtypeIdx.Equal(S.Parameter(AddressType.Visit)));
+				sql.JoinRestriction.LeftOuterJoin(_contactTableInfo.ContactId.Equal(_addressTableInfo.OwnerId), _addressTableInfo.AtypeIdx.Equal(S.Parameter(AddressType.ContactStreetAddress)));
 
 				// Each join carries its type or rank filter in the join condition rather than the
 				// WHERE clause, so a contact without that phone, address or URL is still returned.
-				sql.JoinRestriction.LeftOuterJoin(_contactTableInfo.ContactId.Equal(_postalAddressTableInfo.OwnerId), _postalAddressTableInfo.AtypeIdx.Equal(S.Parameter(AddressType.Postal)));
+				sql.JoinRestriction.LeftOuterJoin(_contactTableInfo.ContactId.Equal(_postalAddressTableInfo.OwnerId), _postalAddressTableInfo.AtypeIdx.Equal(S.Parameter(AddressType.ContactPostalAddress)));
 				//Where
 				sql.Restriction = _contactTableInfo.ContactId.Equal(S.Parameter(id));
 

@@ -106,7 +106,7 @@ namespace ZenreTix.CRM.Previews
             {
                 case DashTileType.Pie:
                     return "Dashboard_GraphType_Pie_Large";
-                case DashTileType.Big_numbers:
+                case DashTileType.BigNum:
                     return "Dashboard_GraphType_BigNumbers_Large";
                 case DashTileType.List:
                     return "Dashboard_GraphType_List_Large";
@@ -118,13 +118,13 @@ namespace ZenreTix.CRM.Previews
                     return "Dashboard_GraphType_Line_Large";
                 case DashTileType.Area:
                     return "Dashboard_GraphType_Area_Large";
-                case DashTileType.ColumnLine2axis:
+                case DashTileType.CombinedBarLine:
                     return "Dashboard_GraphType_CombinedBar_Large";
-                case DashTileType.LineColumn2axis:
+                case DashTileType.CombinedColumnLine:
                     return "Dashboard_GraphType_Combined_Large";
-                case DashTileType.LoginPanel:
+                case DashTileType.WebPanel:
                     return "Dashboard_GraphType_WebPanel_Large";
-                case DashTileType.Html:
+                case DashTileType.HTML:
                     return "Dashboard_GraphType_Html_Large";
                 default:
                     return "Dashboard_GraphType_NotDefined";

@@ -51,12 +51,12 @@ namespace ZenreTix.CRM.Previews
         select.JoinRestriction.LeftOuterJoin(_personTable.ContactId.Equal(_contactTable.ContactId));
         // Only the phone with rank 1 of the person phone type is joined, which keeps the result to
         // at most one phone row.
-        select.JoinRestriction.LeftOuterJoin(_personTable.PersonId.Equal(_phoneTable.OwnerId), _phoneTable.PtypeIdx.Equal(S.Parameter(PhoneType.Person)).And(_phoneTable.Rank.Equal(S.Parameter(1))));
+        select.JoinRestriction.LeftOuterJoin(_personTable.PersonId.Equal(_phoneTable.OwnerId), _phoneTable.PtypeIdx.Equal(S.Parameter(PhoneType.PersonDirectPhone)).And(_phoneTable.Rank.Equal(S.Parameter(1))));
         // Same rule for mobile: the phone with rank 1 and the mobile type.
         select.JoinRestriction.LeftOuterJoin(_personTable.PersonId.Equal(_mobilePhoneTable.OwnerId), _mobilePhoneTable.PtypeIdx.Equal(S.Parameter(PhoneType.PersonMobile)).And(_mobilePhoneTable.Rank.Equal(S.Parameter(1))));        
         // The postal address join has no rank filter, so a person with several postal addresses
         // can produce several rows; only the first row is read.
-        select.JoinRestriction.LeftOuterJoin(_personTable.PersonId.Equal(_addressTable.OwnerId), _addressTable.AtypeIdx.Equal(S.Parameter(AddressType.PostalPerson)));
+        select.JoinRestriction.LeftOuterJoin(_personTable.PersonId.Equal(_addressTable.OwnerId), _addressTable.AtypeIdx.Equal(S.Parameter(AddressType.PersonPrivateAddress)));
         // Only the email with rank 1 is joined.
         select.JoinRestriction.LeftOuterJoin(_personTable.PersonId.Equal(_emailTable.PersonId), _emailTable.Rank.Equal(S.Parameter(1)));
         select.JoinRestriction.LeftOuterJoin(_personTable.PositionIdx.Equal(_persPosTable.PersPosId));

@@ -14,6 +14,14 @@ namespace ZenreTix.CRM.Security
     public partial class EjCategoryCache : CacheBaseV2
     {
         /// <summary>
+        /// The current instance, from the cache manager.
+        /// </summary>
+        public static EjCategoryCache GetCurrent()
+        {
+            return ZenreTix.Factory.ClassFactory.CreateRequired<ZenreTix.Data.Cache.ICacheManager>().GetOrCreate<EjCategoryCache>();
+        }
+
+        /// <summary>
         /// One cached row of EjCategory, plus the user ids taken from the category membership
         /// table.
         /// </summary>

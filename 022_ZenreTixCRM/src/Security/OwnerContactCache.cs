@@ -19,6 +19,14 @@ namespace ZenreTix.CRM.Security
 	[CacheV2]
 	public partial class OwnerContactCache : CacheBaseV2
 	{
+		/// <summary>
+		/// The current instance, from the cache manager.
+		/// </summary>
+		public static OwnerContactCache GetCurrent()
+		{
+		    return ZenreTix.Factory.ClassFactory.CreateRequired<ZenreTix.Data.Cache.ICacheManager>().GetOrCreate<OwnerContactCache>();
+		}
+
 		private int _licenseOwner;
 		private HashSet<int> _satelliteOwners;
 		private int _currentDatabaseOwner;

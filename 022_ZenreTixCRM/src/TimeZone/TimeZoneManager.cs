@@ -18,6 +18,7 @@ using ZenreTix.Util;
 using ZenreTix.Data.Cache;
 using ZenreTix.CRM.Globalization;
 using ZenreTix.Data.Private;
+using ZenreTix.Data.SQL;
 using ZenreTix.CRM.ArchiveLists;
 using ZenreTix.CRM.Data;
 
@@ -173,7 +174,7 @@ namespace ZenreTix.CRM.TimeZone
 
                 // Rules are collected across all locations and saved in two batches after the
                 // loop.
-                foreach (TimeZoneRule rule in location.RuleList)
+                foreach (ZenreTix.License.TimeZone.TimeZoneRule rule in location.RuleList)
                 {
                     TZStdRuleRow.CustomSearch stdRuleSearch = new TZStdRuleRow.CustomSearch();
                     stdRuleSearch.Restriction = stdRuleSearch.TableInfo.TZLocationId.Equal(S.Parameter(tzLocation.TZLocationId));

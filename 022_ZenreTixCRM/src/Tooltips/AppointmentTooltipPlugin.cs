@@ -109,28 +109,28 @@ namespace ZenreTix.CRM.Tooltips
                     tooltip.Add(string.Format("{0}", "[SR_INVITATION_CAUTIONWARNING_NOTINSYNC]"));
                     tooltip.Add(" ");
                     break;
-                case AppointmentCautionWarning.NotNotified:
+                case AppointmentCautionWarning.NotNotifiedByEmail:
                     tooltip.Add(" ");
                     tooltip.Add(string.Format("{0}", "[SR_INVITATION_CAUTIONWARNING_NOTNOTIFIED]"));
                     tooltip.Add(" ");
                     break;
-                case AppointmentCautionWarning.RecurrenceChangeNotSupported:
+                case AppointmentCautionWarning.IncomingRecurrenceChangeNotSupported:
                     tooltip.Add(" ");
                     tooltip.Add(string.Format("{0}", "[SR_INVITATION_CAUTIONWARNING_RECURRENCECHANGENOTSUPPORTED]"));
                     tooltip.Add(" ");
                     break;
-                case AppointmentCautionWarning.DateTimeMismatch:
+                case AppointmentCautionWarning.ExternalParticipantsDateTimeMismatch:
                     tooltip.Add(" ");
                     tooltip.Add(string.Format("{0}", "[SR_INVITATION_CAUTIONWARNING_DATETIMEMISMATCH]"));
                     tooltip.Add(" ");
                     break;
                 // No warning text for an empty caution value.
-                case AppointmentCautionWarning.NullOrEmpty:
+                case AppointmentCautionWarning.OK:
                     break;
                 default:
                     // Unlisted caution values show the unknown label together with the raw enum
                     // name.
-                    if (appointmentRow.CautionWarning == AppointmentCautionWarning.NotSupported)
+                    if (appointmentRow.CautionWarning == AppointmentCautionWarning.RecurrencePatternNotSupported)
                     {
                         tooltip.Add(" ");
                         tooltip.Add(string.Format("{0}", "[SR_INVITATION_CAUTIONWARNING_NOTSUPPORTED]"));
@@ -151,7 +151,7 @@ namespace ZenreTix.CRM.Tooltips
 
             tooltip.Add(MDOListTableCache.GetCurrent().GetNameById(TablesInfo.GetTaskTableInfo(), appointmentRow.TaskIdx));
 
-            if (appointmentRow.Status == AppointmentStatus.Done)
+            if (appointmentRow.Status == AppointmentStatus.Completed)
             {
                 tooltip.Add("[SR_DONE]: " + DateTimeUtil.ToStringWithConditionalDate(appointmentRow.Done));
             }

@@ -35,11 +35,11 @@ namespace ZenreTix.CRM.Tooltips
 
             // Only scheduled appointments and public document-created items are listed, across the
             // listed statuses.
-            filter.RestrictionAnd(filter.TableInfo.Type.In(S.Parameter(AppointmentType.Scheduled), S.Parameter(AppointmentType.DocumentCreated_Public)));
+            filter.RestrictionAnd(filter.TableInfo.Type.In(S.Parameter(AppointmentType.inDiary), S.Parameter(AppointmentType.Document)));
             filter.RestrictionAnd(filter.TableInfo.Status.In(
-                S.Parameter(AppointmentStatus.Forecast), S.Parameter(AppointmentStatus.Hot), S.Parameter(AppointmentStatus.Open), S.Parameter(AppointmentStatus.Postponed),
-                S.Parameter(AppointmentStatus.Reschedule), S.Parameter(AppointmentStatus.Threatened), S.Parameter(AppointmentStatus.Done),
-                S.Parameter(AppointmentStatus.Hidden), S.Parameter(AppointmentStatus.Void)));
+                S.Parameter(AppointmentStatus.NotStarted), S.Parameter(AppointmentStatus.Started), S.Parameter(AppointmentStatus.Booking), S.Parameter(AppointmentStatus.BookingMoved),
+                S.Parameter(AppointmentStatus.BookingSeen), S.Parameter(AppointmentStatus.BookingMovedSeen), S.Parameter(AppointmentStatus.Completed),
+                S.Parameter(AppointmentStatus.Hidden), S.Parameter(AppointmentStatus.Assignment)));
 
             filter.OrderBy.Add(filter.TableInfo.ActiveDate);
             AppointmentCollection appointments = filter;
@@ -55,7 +55,7 @@ namespace ZenreTix.CRM.Tooltips
                 }
                 // All-day events show only their text, or the task name when there is no text,
                 // with no times.
-                if (a.AlldayEvent != AllDayEvent.NotAnEvent)
+                if (a.AlldayEvent != AllDayEvent.No)
                 {
                     retVal.Add("- " + (text.Length > 0 ? text : (a.Task != null ? a.Task.Name : string.Empty)));
                     continue;

@@ -75,13 +75,13 @@ namespace ZenreTix.CRM.Tooltips
 
             // Tested first because when no flag is set none of the checks below adds a line, and
             // the join would give an empty string instead of the "no flags" text.
-            if (flags is TicketCategoryFlags.None)
+            if (flags is TicketCategoryFlags.Unknown)
                 return $"{nTab} [SR_MAIN_NOFLAGSSET]";
 
             if (flags.HasFlag(TicketCategoryFlags.Internal))
                 flagsStringArray.Add($"{nTab}[SR_ENUM_TICKETCATEGORYFLAGS_INTERNAL_DESC]");
 
-            if (flags.HasFlag(TicketCategoryFlags.OnlyLoggedInAssociates))
+            if (flags.HasFlag(TicketCategoryFlags.OnlyLoggedInUsers))
                 flagsStringArray.Add($"{nTab}[SR_ENUM_TICKETCATEGORYFLAGS_ONLYLOGGEDINUSERS_DESC]");
 
             if (flags.HasFlag(TicketCategoryFlags.DefaultToCategoryMaster))
@@ -90,22 +90,22 @@ namespace ZenreTix.CRM.Tooltips
             if (flags.HasFlag(TicketCategoryFlags.ListInMain))
                 flagsStringArray.Add($"{nTab}[SR_ENUM_TICKETCATEGORYFLAGS_LISTINMAIN_DESC]");
 
-            if (flags.HasFlag(TicketCategoryFlags.AllowRedelegationOfNewMessages))
+            if (flags.HasFlag(TicketCategoryFlags.RedelegateNewMsg))
                 flagsStringArray.Add($"{nTab}[SR_ENUM_TICKETCATEGORYFLAGS_REDELEGATENEWMSG_DESC]");
 
             if (flags.HasFlag(TicketCategoryFlags.DelegateToOurContact))
                 flagsStringArray.Add($"{nTab}[SR_ENUM_TICKETCATEGORYFLAGS_DELEGATETOOURCONTACT_DESC]");
 
-            if (flags.HasFlag(TicketCategoryFlags.PropagateReplyTemplateToTicket))
+            if (flags.HasFlag(TicketCategoryFlags.PropagateReplyTemplate))
                 flagsStringArray.Add($"{nTab}[SR_ENUM_TICKETCATEGORYFLAGS_PROPAGATEREPLYTEMPLATE_DESC]");
 
-            if (flags.HasFlag(TicketCategoryFlags.GroupAssociatesAreMemberOnness))
+            if (flags.HasFlag(TicketCategoryFlags.MembersOnly))
                 flagsStringArray.Add($"{nTab}[SR_ENUM_TICKETCATEGORYFLAGS_MEMBERSONLY_DESC]");
 
-            if (flags.HasFlag(TicketCategoryFlags.NotifyGroupAssociatesOnChange))
+            if (flags.HasFlag(TicketCategoryFlags.NotifyMembers))
                 flagsStringArray.Add($"{nTab}[SR_ENUM_TICKETCATEGORYFLAGS_NOTIFIMEMBERS_DESC]");
 
-            if (flags.HasFlag(TicketCategoryFlags.AcceptChangesWhenReplying))
+            if (flags.HasFlag(TicketCategoryFlags.AcceptWhenReplying))
                 flagsStringArray.Add($"{nTab}[SR_ENUM_TICKETCATEGORYFLAGS_ACCEPTWHENREPLYING_DESC]");
 
             return string.Join(",", flagsStringArray);

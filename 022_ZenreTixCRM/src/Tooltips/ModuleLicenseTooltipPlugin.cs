@@ -41,7 +41,7 @@ namespace ZenreTix.CRM.Tooltips
 				// type stays 0.
 				switch (moduleLicenseRow.LicenseType)
 				{
-					case LicenseType.Person:
+					case LicenseType.UserLicense:
 						DateTime now = DateTime.Now;
 						LicenseAssocLinkTableInfo licenseAssocLink = TablesInfo.GetLicenseAssocLinkTableInfo();
 						AssociateTableInfo associate = TablesInfo.GetAssociateTableInfo();
@@ -51,10 +51,10 @@ namespace ZenreTix.CRM.Tooltips
 						query.JoinRestriction.InnerJoin(licenseAssocLink.AssocId.Equal(associate.AssociateId), associate.Deleted.Equal(S.Parameter(0)));//if associate is deleted, this count is ignored)
 						count = QueryExecutionHelper.ExecuteTypedScalar<int>(query);
 						break;
-					case LicenseType.Server:
+					case LicenseType.SiteLicense:
 						count = 1;
 						break;
-					case LicenseType.Satellite:
+					case LicenseType.SatelliteLicense:
 						DateTime now2 = DateTime.Now;
 						LicenseSatlLinkTableInfo licenseSatlLink = TablesInfo.GetLicenseSatlLinkTableInfo();
 						SatelliteTableInfo satellite = TablesInfo.GetSatelliteTableInfo();
@@ -72,7 +72,7 @@ namespace ZenreTix.CRM.Tooltips
 				result += moduleOwnerRow.ProductTypeDescription + " --> " + CultureDataFormatter.EncodeDateTime(moduleOwnerRow.Expiration) + Environment.NewLine;
 
 				// Server licences have no usage line.
-				if (moduleLicenseRow.LicenseType != LicenseType.Server)
+				if (moduleLicenseRow.LicenseType != LicenseType.SiteLicense)
 				{
 					result += CultureDataFormatter.EncodeInt(count);
 					if (moduleLicenseRow.Unrestricted == 0)//flags take the value True =>1 and False =>0

@@ -48,10 +48,10 @@ namespace ZenreTix.CRM.Tooltips
                 // email still returns one row, with empty values for the missing parts.
                 select.JoinRestriction.LeftOuterJoin(personTableInfo.ContactId.Equal(contactTableInfo.ContactId));
                 // Only the rank 1 ordinary phone is joined; other numbers would multiply the rows.
-                select.JoinRestriction.LeftOuterJoin(personTableInfo.PersonId.Equal(phoneTableInfo.OwnerId), phoneTableInfo.PtypeIdx.Equal(S.Parameter(PhoneType.Phone)).And(phoneTableInfo.Rank.Equal(S.Parameter(1))));
+                select.JoinRestriction.LeftOuterJoin(personTableInfo.PersonId.Equal(phoneTableInfo.OwnerId), phoneTableInfo.PtypeIdx.Equal(S.Parameter(PhoneType.PersonDirectPhone)).And(phoneTableInfo.Rank.Equal(S.Parameter(1))));
                 // Only the private address is joined. Several private addresses would give several
                 // rows, and only the first row is read.
-                select.JoinRestriction.LeftOuterJoin(personTableInfo.PersonId.Equal(addressTableInfo.OwnerId), addressTableInfo.AtypeIdx.Equal(S.Parameter(AddressType.PrivateAddress)));
+                select.JoinRestriction.LeftOuterJoin(personTableInfo.PersonId.Equal(addressTableInfo.OwnerId), addressTableInfo.AtypeIdx.Equal(S.Parameter(AddressType.PersonPrivateAddress)));
                 // Only the rank 1 email is joined, which keeps one email per row.
                 select.JoinRestriction.LeftOuterJoin(personTableInfo.PersonId.Equal(emailTableInfo.PersonId), emailTableInfo.Rank.Equal(S.Parameter(1)));
                 select.Restriction = personTableInfo.PersonId.Equal(S.Parameter(num));

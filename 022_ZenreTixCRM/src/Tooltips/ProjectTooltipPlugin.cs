@@ -23,7 +23,7 @@ namespace ZenreTix.CRM.Tooltips
                     return string.Empty;
                 }
 
-                Project fromId = new Project.IdxProjectId(num);
+                ZenreTix.CRM.Entities.Project fromId = new ZenreTix.CRM.Entities.Project.IdxProjectId(num).ToProject();
                 if (!fromId.IsNew)
                 {
                     ParameterBuilder builder = new ParameterBuilder(Environment.NewLine);

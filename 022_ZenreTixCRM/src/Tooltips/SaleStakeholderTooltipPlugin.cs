@@ -1,6 +1,7 @@
 using ZenreTix.CRM.Cache;
 using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Rows;
+using ZenreTix.Data;
 using ZenreTix.Util;
 
 namespace ZenreTix.CRM.Tooltips

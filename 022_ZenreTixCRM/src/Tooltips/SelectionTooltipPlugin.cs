@@ -49,11 +49,11 @@ namespace ZenreTix.CRM.Tooltips
                     // line.
                     switch (selection.VisibleForHelper.VisibleFor)
                     {
-                        case Visibility.AllUsers:
+                        case Visibility.All:
                             visibilityText = "[SR_VFC_ALL]";
                             break;
 
-                        case Visibility.AssociateGroup:
+                        case Visibility.Group:
                             visibilityText = selection.VisibleForHelper.GroupName;
                             break;
 

@@ -36,7 +36,7 @@ namespace ZenreTix.CRM.Tooltips
 
 		protected override string InnerGetTooltip()
 		{
-			int[] alreadyInvitedAppointmentIds = this.GetRawValues(ConflictKey).ConvertToArray<string, int>((value) => CultureDataFormatter.ParseEncodedInt(value));
+			int[] alreadyInvitedAppointmentIds = this.GetRawValues(ConflictKey).ConvertAll<int>((value) => CultureDataFormatter.ParseEncodedInt(value)).ToArray();
 
 			// This separator is placed between the individual conflict tooltips.
 			ParameterBuilder tooltips = new ParameterBuilder("<br>-------------------------------------------------<br>");
@@ -210,9 +210,9 @@ namespace ZenreTix.CRM.Tooltips
 				// The outer joins keep the contact when it has no rank 1 work phone or no visit
 				// address. Only the first row returned is read.
 				sel.JoinRestriction.LeftOuterJoin(ct.ContactId.Equal(pt.OwnerId), 
-					pt.PtypeIdx.Equal(S.Parameter(PhoneType.Work)).And(pt.Rank.Equal(S.Parameter(1))));
+					pt.PtypeIdx.Equal(S.Parameter(PhoneType.ContactPhone)).And(pt.Rank.Equal(S.Parameter(1))));
 				sel.JoinRestriction.LeftOuterJoin(ct.ContactId.Equal(at.OwnerId),
-					at.AtypeIdx.Equal(S.Parameter(AddressType.Visit)));
+					at.AtypeIdx.Equal(S.Parameter(AddressType.ContactStreetAddress)));
 
 				sel.Restriction = ct.ContactId.Equal(S.Parameter(contactId));
 
@@ -307,7 +307,7 @@ namespace ZenreTix.CRM.Tooltips
 			//Country
 			if ((countryId != 0) && (countryId != SoContext.CurrentPrincipal.CountryId))
 			{
-				Country country = CountryCache.GetCurrent().GetFromId(countryId);
+				ZenreTix.CRM.Globalization.Country country = CountryCache.GetCurrent().GetFromId(countryId);
 				if (country != null)
 				{
 					if (hasCity)
@@ -477,7 +477,7 @@ namespace ZenreTix.CRM.Tooltips
 
 			string docText = MDOListTableCache.GetCurrent().GetNameById(TablesInfo.GetDocTmplTableInfo(), appointmentRow.TaskIdx);
 			// A single report always shows the fixed label instead of the template name.
-			if (appointmentRow.Type == AppointmentType.SingleReport)
+			if (appointmentRow.Type == AppointmentType.SavedReport)
 				docText = "[SR_SINGLE_REPORT]";
 
 			// The reference is added only when present, so "Letter" with OurRef "123" gives
@@ -485,7 +485,7 @@ namespace ZenreTix.CRM.Tooltips
 			string ourRef = (documentRow.OurRef != string.Empty) ? " - " + documentRow.OurRef : string.Empty;
 			bldr.Add(docText + ourRef);
 
-			if (appointmentRow.Status == AppointmentStatus.Done)
+			if (appointmentRow.Status == AppointmentStatus.Completed)
 				bldr.Add("[SR_DONE]: " + DateTimeUtil.ToStringWithConditionalDate(appointmentRow.Done));
 
 			bldr.Add(documentRow.Header);
