@@ -299,6 +299,18 @@ namespace ZenreTix.Diagnostics
             }
         }
 
+        /// <summary>
+        /// Logs the exception at the level its event log entry type names: errors and failure
+        /// audits as errors, anything else as a warning.
+        /// </summary>
+        public void LogException(EventLogEntryType entryType, Exception exception)
+        {
+            if (entryType == EventLogEntryType.Error || entryType == EventLogEntryType.FailureAudit)
+                LogExceptionError(nameof(SoLogger), exception, "{Message}", exception?.Message);
+            else
+                LogExceptionWarning(nameof(SoLogger), exception, "{Message}", exception?.Message);
+        }
+
         public static void LogError<T>(string message, params object[] args)
         {
             try

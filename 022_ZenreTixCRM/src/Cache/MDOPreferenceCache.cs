@@ -17,13 +17,13 @@ namespace ZenreTix.CRM.Cache
   [CacheV2(600)]
   public partial class MDOPreferenceCache : CacheBaseV2
   {
-      /// <summary>
-      /// The current instance, from the cache manager.
-      /// </summary>
-      public static MDOPreferenceCache GetCurrent()
-      {
-          return ZenreTix.Factory.ClassFactory.CreateRequired<ZenreTix.Data.Cache.ICacheManager>().GetOrCreate<MDOPreferenceCache>();
-      }
+    /// <summary>
+    /// The current instance, from the cache manager.
+    /// </summary>
+    public static MDOPreferenceCache GetCurrent()
+    {
+      return ZenreTix.Factory.ClassFactory.CreateRequired<ZenreTix.Data.Cache.ICacheManager>().GetOrCreate<MDOPreferenceCache>();
+    }
 
     private IReadOnlyDictionary<string, MDOPreferenceInfo> _cache;
     private MDOSortOrder _sortOrder;

@@ -24,7 +24,7 @@ namespace ZenreTix.CRM.Security
 		/// </summary>
 		public static OwnerContactCache GetCurrent()
 		{
-		    return ZenreTix.Factory.ClassFactory.CreateRequired<ZenreTix.Data.Cache.ICacheManager>().GetOrCreate<OwnerContactCache>();
+			return ZenreTix.Factory.ClassFactory.CreateRequired<ZenreTix.Data.Cache.ICacheManager>().GetOrCreate<OwnerContactCache>();
 		}
 
 		private int _licenseOwner;
