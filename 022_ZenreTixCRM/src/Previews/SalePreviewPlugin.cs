@@ -35,7 +35,7 @@ namespace ZenreTix.CRM.Previews
 			{
 				// The sale is loaded without a check whether it exists, and its contact is read
 				// before the later null checks on Contact.
-				Sale sale = Sale.GetFromIdxSaleId(saleId);
+				ZenreTix.CRM.Entities.Sale sale = ZenreTix.CRM.Entities.Sale.GetFromIdxSaleId(saleId);
 				pd.heading = sale.Heading;
 				pd.subheading = sale.Contact.Name;
 				pd.previewImageUrl = "[IMG:ImagePath=" + GetSaleImage(sale.Status) + "]";

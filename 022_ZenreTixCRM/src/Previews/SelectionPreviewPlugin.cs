@@ -33,7 +33,7 @@ namespace ZenreTix.CRM.Previews
             int selectionId;
             if (TryGetIntHint(SelectionKey, out selectionId))
             {
-                Selection selection = Selection.GetFromIdxSelectionId(selectionId);
+                ZenreTix.CRM.Entities.Selection selection = ZenreTix.CRM.Entities.Selection.GetFromIdxSelectionId(selectionId);
                 if (!selection.IsNew)
                 {
                     pd.heading = selection.Name;

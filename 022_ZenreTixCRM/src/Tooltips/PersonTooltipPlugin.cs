@@ -114,7 +114,7 @@ namespace ZenreTix.CRM.Tooltips
             // 0 means the person is not an associate.
             if (personAssociateId != 0)
             {
-                AssociateRow associate = AssociateCache.GetCurrent().GetAssociate(personAssociateId);
+                AssociateRecordData associate = AssociateCache.GetCurrent().GetAssociate(personAssociateId);
                 UserGroupRecordData userGroup = UserGroupCache.GetCurrent().GetUserGroup(associate.GroupIdx);
                 // The group name is appended only when the group is found in the cache.
                 val.Add(associate.Name + (userGroup != null ? " - " + userGroup.Name : string.Empty));

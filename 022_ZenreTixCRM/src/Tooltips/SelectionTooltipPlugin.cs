@@ -27,7 +27,7 @@ namespace ZenreTix.CRM.Tooltips
 
                 // An unknown id gives a new, empty selection, which yields an empty tooltip rather
                 // than an exception.
-                Selection selection = Selection.GetFromIdxSelectionId(selectionId);
+                ZenreTix.CRM.Entities.Selection selection = ZenreTix.CRM.Entities.Selection.GetFromIdxSelectionId(selectionId);
 
                 if (!selection.IsNew)
                 {
