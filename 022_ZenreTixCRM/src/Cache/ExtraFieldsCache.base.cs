@@ -5,6 +5,7 @@ using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Rows;
 using ZenreTix.Data;
 using ZenreTix.Data.Cache;
+using ZenreTix.Data.SQL;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Threading;
@@ -16,6 +17,14 @@ namespace ZenreTix.CRM.Cache
     [CacheV2(0)]
     public partial class ExtraFieldsCache : ZenreTix.Data.Cache.CacheBaseV2
     {
+        /// <summary>
+        /// The current instance, from the cache manager.
+        /// </summary>
+        public static ExtraFieldsCache GetCurrent()
+        {
+            return ZenreTix.Factory.ClassFactory.CreateRequired<ZenreTix.Data.Cache.ICacheManager>().GetOrCreate<ExtraFieldsCache>();
+        }
+
         protected internal override IEnumerable<string> TableNames => new[] {"extra_fields", "extra_tables" };
         IReadOnlyDictionary<int, ExtraFieldsRecordData> _extraFieldsById;
 		IReadOnlyDictionary<string,IReadOnlyDictionary<string,ExtraFieldsRecordData>> _extraFieldsByTableAndFieldName;
@@ -96,7 +105,7 @@ namespace ZenreTix.CRM.Cache
         private string GetDisplayFieldName(ExtraTablesRecordData table)
         {
             var displayField = GetExtraFieldsDefinition(table.DisplayField);
-            if (displayField == null || displayField.Flags.HasFlag(ExtraFieldFlags.EJRCPrimaryKeyID))
+            if (displayField == null || ((ExtraFieldFlags)displayField.Flags).HasFlag(ExtraFieldFlags.IsId))
             {
                 return "id";
             }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using ZenreTix.CRM.Rows;
 using ZenreTix.Data;
 using ZenreTix.Data.Cache;
+using ZenreTix.Util;
 
 namespace ZenreTix.CRM.Cache
 {
@@ -59,7 +60,7 @@ namespace ZenreTix.CRM.Cache
             // Only handlers updated within the last hour, by local server time, are loaded on
             // refresh; older ones are pulled in one at a time by GetFromId.
             search.Restriction = search.TableInfo.Updated.GreaterThan(S.Parameter(DateTime.Now.AddHours(-1)));
-            return (MessageHandlerRows)search;
+            return search.ToMessageHandlerRows();
         }
 
         protected override void OnParseRow(MessageHandlerRow row)
@@ -99,7 +100,7 @@ namespace ZenreTix.CRM.Cache
                 //Fetch from DB because this is allways cached, if it does not exist in the cache it does not exist in the database;
                 MessageHandlerRow.CustomSearch search = new MessageHandlerRow.CustomSearch();
                 search.Restriction = search.TableInfo.UniqueIdentifier.Equal(S.Parameter(uniqueIdentifier));
-                MessageHandlerRow r = (MessageHandlerRow)search;
+                MessageHandlerRow r = search.ToMessageHandlerRow();
                 // A search that finds no match returns a new row, which is treated as not found
                 // and is never cached.
                 if (r.IsDeleted || r.IsNew)

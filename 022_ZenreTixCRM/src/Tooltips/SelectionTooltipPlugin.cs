@@ -27,7 +27,7 @@ namespace ZenreTix.CRM.Tooltips
 
                 // An unknown id gives a new, empty selection, which yields an empty tooltip rather
                 // than an exception.
-                Selection selection = Selection.GetFromIdxSelectionId(selectionId);
+                ZenreTix.CRM.Entities.Selection selection = ZenreTix.CRM.Entities.Selection.GetFromIdxSelectionId(selectionId);
 
                 if (!selection.IsNew)
                 {
@@ -49,11 +49,11 @@ namespace ZenreTix.CRM.Tooltips
                     // line.
                     switch (selection.VisibleForHelper.VisibleFor)
                     {
-                        case Visibility.AllUsers:
+                        case Visibility.All:
                             visibilityText = "[SR_VFC_ALL]";
                             break;
 
-                        case Visibility.AssociateGroup:
+                        case Visibility.Group:
                             visibilityText = selection.VisibleForHelper.GroupName;
                             break;
 
