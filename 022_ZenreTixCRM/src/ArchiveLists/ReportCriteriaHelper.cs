@@ -682,7 +682,7 @@ namespace ZenreTix.CRM.ArchiveLists
                         SoField sfield = QuadaDor.GetCurrent().Dictionary.GetFromFieldNumber(id);
                         // Fields whose dictionary type is a list are handled as "decimal" instead
                         // of the operator's type.
-                        if (sfield != null && sfield.ConceptualType == DictFieldType.DL2CDictList)
+                        if (sfield != null && sfield.ConceptualType == ZenreTix.CD.DSL.V1.StepModel.DictFieldType.DL2CDictList)
                             datatype = "decimal";
                     }
 
