@@ -17,6 +17,7 @@ using ZenreTix.CRM.Globalization.Resources;
 using static ZenreTix.CD.DSL.Models.CommandFromEjExtraBuilder;
 using Constants = ZenreTix.CRM.ArchiveLists.Constants;
 using ExtraFieldType = ZenreTix.CD.DSL.Models.ExtraFieldType;
+using ExtraFieldFlag = ZenreTix.CD.DSL.Models.ExtraFieldFlag;
 
 namespace ZenreTix.CRM.ArchiveLists
 {
