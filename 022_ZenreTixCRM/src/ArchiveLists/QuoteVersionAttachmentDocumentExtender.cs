@@ -100,7 +100,7 @@ namespace ZenreTix.CRM.ArchiveLists
 
                 if (result != null)
                 {
-                    _quoteVersionSentOrArchived = result.State.IsSent() || result.State == QuoteVersionState.Cancelled;
+                    _quoteVersionSentOrArchived = result.State.IsSent() || result.State == QuoteVersionState.Archived;
                     if (_quoteVersionSentOrArchived)
                     {
                         // A sent or cancelled version shows only included attachments.
