@@ -88,7 +88,7 @@ namespace ZenreTix.CRM.ArchiveLists
             {
                 // The contact reads rely on _contactInfo, which is set only in PostProcessQuery
                 // under the same column check; both conditions must stay matched.
-                string tooltipHint = TooltipProvider.MakeTooltipHint(TooltipProvider.CONTACT_ID_HINT, reader.GetInt32(_contactInfo.ContactId));
+                string tooltipHint = TooltipProvider.MakeTooltipHint("contact_id", reader.GetInt32(_contactInfo.ContactId));
                 
                 if (WantColumnForOutput(_colContactName))
                 {
@@ -162,7 +162,7 @@ namespace ZenreTix.CRM.ArchiveLists
             {
                 row.AddOverlappingColumn(_colParticipantPersonId.Name,
                     CultureDataFormatter.EncodeInt(personId), 
-                    TooltipProvider.MakeTooltipHint(TooltipProvider.PERSON_ID_HINT, personId))
+                    TooltipProvider.MakeTooltipHint("person_id", personId))
                     .
                     SetRawValue(personId);
             }
@@ -179,7 +179,7 @@ namespace ZenreTix.CRM.ArchiveLists
                 {
                     row.AddOverlappingColumn(_colParticipantAssociateId.Name,
                         CultureDataFormatter.EncodeInt(associateId), 
-                        TooltipProvider.MakeTooltipHint(TooltipProvider.ASSOCIATE_ID_HINT, associateId))
+                        TooltipProvider.MakeTooltipHint("associate_id", associateId))
                         .
                         SetRawValue(associateId);
                 }
