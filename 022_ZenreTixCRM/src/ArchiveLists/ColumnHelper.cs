@@ -487,7 +487,7 @@ namespace ZenreTix.CRM.ArchiveLists
 
                 // With the Debug/colCritInfo preference set, each tooltip shows the field each
                 // column came from.
-                bool debugAvailableColumns = Data.SoPreference.GetBool( "Debug", "colCritInfo", false );
+                bool debugAvailableColumns = ZenreTix.Data.SoPreference.GetBool( "Debug", "colCritInfo", false );
 
                 foreach (FieldInfo field in fieldDicts)
                 {

@@ -57,7 +57,7 @@ namespace ZenreTix.CRM.ArchiveLists.Archive
             _shadowSelectionHelper.SetRootQuery(RootQuery);
 
             // Find the project member table info
-            SoTable projectMemberDef = TablesInfo.GetProjectMemberTableInfo().Definition;
+            var projectMemberDef = TablesInfo.GetProjectMemberTableInfo().Definition;
             TableInfo ti = Array.Find<TableInfo>(RootQuery.Query.GetTableInfos(), delegate (TableInfo tableInfo) { return tableInfo.Definition == projectMemberDef; });
             PrimaryKey = ti.PrimaryKeyField;
         }
