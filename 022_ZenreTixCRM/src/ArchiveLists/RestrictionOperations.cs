@@ -1870,7 +1870,7 @@ public static class RestrictionOperations
     {
         // The week start follows the "SundayFirstDay" diary preference, defaulting to false. Every
         // week-based period uses it, so all of them shift together when it changes.
-        bool reporterSunday = Data.SoPreference.GetBool("DiaryView", "SundayFirstDay", false);
+        bool reporterSunday = ZenreTix.Data.SoPreference.GetBool("DiaryView", "SundayFirstDay", false);
         return DateUtility.GetStartOfWeek(date, reporterSunday);
     }
 
