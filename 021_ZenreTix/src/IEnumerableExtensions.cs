@@ -44,5 +44,20 @@ namespace ZenreTix
             if (batch.Count > 0)
                 yield return batch;
         }
+
+        /// <summary>
+        /// Every combination that takes one item from each sequence, in sequence order: {1, 2} and
+        /// {a, b} give (1, a), (1, b), (2, a), (2, b). No sequences give one empty combination.
+        /// </summary>
+        public static IEnumerable<IEnumerable<T>> CartesianProduct<T>(this IEnumerable<IEnumerable<T>> sequences)
+        {
+            IEnumerable<IEnumerable<T>> result = new[] { Enumerable.Empty<T>() };
+            foreach (var sequence in sequences)
+            {
+                var current = sequence;
+                result = result.SelectMany(prefix => current, (prefix, item) => prefix.Concat(new[] { item }));
+            }
+            return result;
+        }
     }
 }

@@ -150,7 +150,7 @@ public class AggregationProvider2 : IArchiveProvider
                     {
                         // Each input row is aggregated and emitted alone, then the buckets are
                         // cleared, so only one row's state is held in memory.
-                        _rootLevel.AcceptRow(inputRow);
+                        _rootLevel.AcceptRow(inputRow, null);
                         _rootLevel.FinalizeCalculations();
 
                         // when we don't want a grand total we still have rootLevel and its aggregation trivially done, and we can skip it
@@ -183,7 +183,7 @@ public class AggregationProvider2 : IArchiveProvider
                     foreach (var row in ((IArchiveProviderHasRows)_dataProvider).GetRows(optionsWithoutLocals))
                     {
                         haveRows = true;
-                        _rootLevel.AcceptRow(row);
+                        _rootLevel.AcceptRow(row, null);
                     }
 
                     // With no input rows there are no buckets, so First() below would throw. No
