@@ -131,7 +131,7 @@ public class QuoteConnectorProvider : InMemoryProviderBase<ArchiveRow>
                         {
                             created = true;
                             // A non-null result from CheckLicensesFor counts as licensed.
-                            licenseIsThere = QuoteConnection.CheckLicensesFor(connector) != null;
+                            licenseIsThere = ZenreTix.CRM.QuoteConnection.CheckLicensesFor(connector) != null;
                         }
                         else
                         {
