@@ -139,7 +139,7 @@ namespace ZenreTix.CRM.ArchiveLists
         private List<ArchiveColumnInfo> RemoveInvisibleFields(List<ArchiveColumnInfo> cols)
         {
             QuoteLineConfigurationTableInfo configInfo = TablesInfo.GetQuoteLineConfigurationTableInfo();
-            Select getInvisibleCols = S.NewSelect("QL config");
+            ZenreTix.Data.SQL.Select getInvisibleCols = S.NewSelect("QL config");
             getInvisibleCols.ReturnFields.Add(configInfo.FieldName);
             getInvisibleCols.Restriction = configInfo.FieldName.Like(S.Parameter("QuoteLine.%")).And(configInfo.InUse.Equal(S.Parameter(0)));
             foreach (string columnName in getInvisibleCols.ExecuteReader(false).Select(r => r.GetString(configInfo.FieldName).Substring("QuoteLine.".Length) ))
