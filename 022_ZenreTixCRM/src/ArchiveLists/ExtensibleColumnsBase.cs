@@ -1540,7 +1540,7 @@ namespace ZenreTix.CRM.ArchiveLists
         {
             if (_orderBy != null)
             {
-                SoDictionary dict = QuadaDor.GetCurrent().Dictionary;
+                var dict = QuadaDor.GetCurrent().Dictionary;
                 int index = 0;
                 foreach (ArchiveOrderByInfo order in _orderBy)
                 {
