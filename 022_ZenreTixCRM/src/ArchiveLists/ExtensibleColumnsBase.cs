@@ -1687,7 +1687,7 @@ namespace ZenreTix.CRM.ArchiveLists
 
                             if (value is MemoryStream ms && ms.Length > 0)
                             {
-                                byte[] pictureData = ms.ReadReliably(0, (int)ms.Length);
+                                byte[] pictureData = ms.ToArray();
 
                                 // The stream is rewound after reading, so ConvertDbTypeToString
                                 // below can read the picture again from the start.
