@@ -128,7 +128,7 @@ public static class StringExtensions
     /// </summary>
     public static bool ParseParenthesized(this string value, out string name, out string argument, out string[] details)
     {
-        name = argument = null;
+        name = argument = string.Empty;
         details = new string[0];
         int open = value?.IndexOf('(') ?? -1;
         int close = open > 0 ? value.IndexOf(')', open) : -1;
@@ -144,12 +144,12 @@ public static class StringExtensions
 
     /// <summary>
     /// As <see cref="ParseParenthesized(string, out string, out string, out string[])"/>, with the
-    /// argument split at its commas.
+    /// argument split into its columns at ';' (as the aggregation column specs list them).
     /// </summary>
     public static bool ParseParenthesized(this string value, out string name, out string[] arguments, out string[] details)
     {
         bool parsed = value.ParseParenthesized(out name, out string argument, out details);
-        arguments = parsed ? argument.Split(',').Select(a => a.Trim()).ToArray() : new string[0];
+        arguments = parsed ? argument.Split(';').Select(a => a.Trim()).ToArray() : new string[0];
         return parsed;
     }
 }

@@ -30,7 +30,7 @@ namespace ZenreTix.CRM.ArchiveLists
                 // whose type is Fax or Phone.
                 RootQuery.Query.JoinRestriction.InnerJoin(
                     parent.ContactId.Equal(phoneTable.OwnerId),
-                    phoneTable.PtypeIdx.In((short)PhoneType.ContactFax, (short)PhoneType.ContactPhone));
+                    phoneTable.PtypeIdx.In(new[] { (short)PhoneType.ContactFax, (short)PhoneType.ContactPhone }));
 				// The parent country id is set only on the restriction path. ParentCountryId stays
 				// null until a join has been made.
 				_parentCountryId = parent.CountryId;

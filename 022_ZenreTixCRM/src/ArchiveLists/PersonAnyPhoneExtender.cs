@@ -33,8 +33,8 @@ namespace ZenreTix.CRM.ArchiveLists
                 // Inner join, so a person with none of the five listed phone types drops out of
                 // the result. Other phone types are never matched.
                 RootQuery.Query.JoinRestriction.InnerJoin(persInfo.PersonId.Equal(phoneInfo.OwnerId),
-                    phoneInfo.PtypeIdx.In(Argument.ToArgumentArray(
-                    (short)PhoneType.PersonDirectFax, (short)PhoneType.PersonDirectPhone, (short)PhoneType.PersonMobile, (short)PhoneType.PersonPager, (short)PhoneType.PersonPrivate)));
+                    phoneInfo.PtypeIdx.In(Argument.ToArgumentArray(new[] {
+                    (short)PhoneType.PersonDirectFax, (short)PhoneType.PersonDirectPhone, (short)PhoneType.PersonMobile, (short)PhoneType.PersonPager, (short)PhoneType.PersonPrivate })));
 
                 // ParentCountryId is only set on the restricting path and stays null otherwise.
                 _parentCountryId = persInfo.CountryId;

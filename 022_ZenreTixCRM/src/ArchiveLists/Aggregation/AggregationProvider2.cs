@@ -102,7 +102,7 @@ public class AggregationProvider2 : IArchiveProvider
                     var freeColumnName = string.Empty;
                     foreach (var cn in c.DataProviderColumn)
                     {
-                        StringExtensions.ParseParenthesized(cn, out freeColumnName, out _, out _);
+                        StringExtensions.ParseParenthesized(cn, out freeColumnName, out string[] _, out _);
                         if (!string.IsNullOrWhiteSpace(freeColumnName)) break;
                     }
 
@@ -261,7 +261,7 @@ public class AggregationProvider2 : IArchiveProvider
         var countGroupByLevels = new HashSet<int>(); // keeeps a log of how many different group-by levels (level 0 is grand-total...) are required
         foreach (var column in _desiredColumnsFromClient)
         {
-            StringExtensions.ParseParenthesized(column, out var clientColumnPluginName, out var clientColumnActualColumnParam, out var modifierList);
+            StringExtensions.ParseParenthesized(column, out var clientColumnPluginName, out string[] clientColumnActualColumnParam, out var modifierList);
             // An unknown function name falls back to Detail, so "Foo(x)" acts as a plain column.
             var plugin = PluginFactory.GetPluginInfo(typeof(IAggregationPlugin), clientColumnPluginName) ?? PluginFactory.GetPluginInfo(typeof(IAggregationPlugin), "Detail");
 
