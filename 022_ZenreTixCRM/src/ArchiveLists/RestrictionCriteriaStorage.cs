@@ -975,7 +975,7 @@ namespace ZenreTix.CRM.ArchiveLists
                     if (allColumns.ContainsKey(baseName))
                         columnsToReturn.Add(requestedRestrictionName, allColumns[baseName]);
                     else
-                        Diagnostics.SoLogger.LogWarning<RestrictionCriteriaStorage>("Restriction mapping defines nonexistent column. Column {requestedRestrictionName} is not supported by provider {providerName} and storage type {storageType}", requestedRestrictionName, providerName, StorageType);
+                        ZenreTix.Diagnostics.SoLogger.LogWarning<RestrictionCriteriaStorage>("Restriction mapping defines nonexistent column. Column {requestedRestrictionName} is not supported by provider {providerName} and storage type {storageType}", requestedRestrictionName, providerName, StorageType);
                 }
 
                 // if we provided a valid storage key, look for values for the current storage key. otherwise, just return the columns
@@ -1119,7 +1119,7 @@ namespace ZenreTix.CRM.ArchiveLists
                 DecodeNamedColumn(providerName, columns, restrictionList, criterionRow, valueRows, columnName);
                 return;
             }
-            Diagnostics.SoLogger.LogWarning<RestrictionCriteriaStorage>("Missing mapping for criterion id {criterionId} of provider {providerName} and criteria storage type {storageType}; criterion row id is {searchCriterionId}\nSuch mappings are typically defined in the ArchiveColumnList.config XML", (int)criterionRow.CriterionId, providerName, StorageType, criterionRow.SearchCriterionId);
+            ZenreTix.Diagnostics.SoLogger.LogWarning<RestrictionCriteriaStorage>("Missing mapping for criterion id {criterionId} of provider {providerName} and criteria storage type {storageType}; criterion row id is {searchCriterionId}\nSuch mappings are typically defined in the ArchiveColumnList.config XML", (int)criterionRow.CriterionId, providerName, StorageType, criterionRow.SearchCriterionId);
         }
 
         private void DecodeUnmappedCriterion(string providerName, Dictionary<string, ArchiveColumnInfo> columns, List<ArchiveRestrictionInfo> restrictionList, ProviderMappingInformation info, CRM.Rows.SearchCriterionRow criterionRow, CRM.Rows.SearchCriterionValueRows valueRows)
@@ -1165,7 +1165,7 @@ namespace ZenreTix.CRM.ArchiveLists
                     return;
                 }
 
-                Diagnostics.SoLogger.LogWarning<RestrictionCriteriaStorage>("Criterion column skipped during reading from database. Column {columnName} (mapped from criterion Id {criterionId}) does not match any available restriction column of provider {providerName} for storage type {storageType}; ; criterion row id is {searchCriterionId}", columnName, (int)criterionRow.CriterionId, providerName, StorageType, criterionRow.SearchCriterionId);
+                ZenreTix.Diagnostics.SoLogger.LogWarning<RestrictionCriteriaStorage>("Criterion column skipped during reading from database. Column {columnName} (mapped from criterion Id {criterionId}) does not match any available restriction column of provider {providerName} for storage type {storageType}; ; criterion row id is {searchCriterionId}", columnName, (int)criterionRow.CriterionId, providerName, StorageType, criterionRow.SearchCriterionId);
                 return;
             }
 
