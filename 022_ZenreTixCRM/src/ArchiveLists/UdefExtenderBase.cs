@@ -186,7 +186,7 @@ namespace ZenreTix.CRM.ArchiveLists
 						// inconsistent, so the query is stopped rather than mapped to the wrong
 						// field.
 						throw new SoIllegalOperationException(string.Format("Table {0} is not an udef table, from udeffield row {1}",
-							SoDictionary.GetTableNumber(
+							ZenreTix.Data.Dictionary.SoDictionary.GetTableNumber(
 								col.UdefRow.ColumnId).ToString(), col.UdefRow.UDefFieldId.ToString()));
 					}
 
@@ -528,7 +528,7 @@ namespace ZenreTix.CRM.ArchiveLists
 				return base.IsQueryRestriction();
 			int checkTable = _restrictionCheckTable.Definition.TableNumber;
 			foreach( ColumnInfo col in _ourColumnInfo )
-				if( InternalRestrictionHelper.HasRestriction(col.BasicInfo.Name) && SoDictionary.GetTableNumber(col.UdefRow.ColumnId)==checkTable )
+				if( InternalRestrictionHelper.HasRestriction(col.BasicInfo.Name) && ZenreTix.Data.Dictionary.SoDictionary.GetTableNumber(col.UdefRow.ColumnId)==checkTable )
 					return true;
 
 			return false;
