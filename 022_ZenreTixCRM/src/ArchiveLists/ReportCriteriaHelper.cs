@@ -946,30 +946,30 @@ namespace ZenreTix.CRM.ArchiveLists
 
                 switch ((UDefFieldType)cachedRow.FieldType)
                 {
-                    case UDefFieldType.Integer:
+                    case UDefFieldType.Number:
                         width = "8c";
                         fieldtype = Constants.DisplayTypes.Int;
                         from = "int";
                         break;
-                    case UDefFieldType.Short:
-                    case UDefFieldType.Long:
+                    case UDefFieldType.ShortText:
+                    case UDefFieldType.LongText:
                         // Text width is half the stored field width as a percentage, using integer
                         // division. For example, 40 gives "20%" and 15 gives "7%".
                         width = (cachedRow.FieldWidth / 2).ToString() + "%";
                         fieldtype = Constants.DisplayTypes.String;
                         from = Constants.RestrictionTypes.String;
                         break;
-                    case UDefFieldType.DateAndTime:
+                    case UDefFieldType.Date:
                         width = "10c";
                         fieldtype = Constants.DisplayTypes.Date;
                         from = Constants.RestrictionTypes.Datetime;
                         break;
-                    case UDefFieldType.DateAndNullValue:
+                    case UDefFieldType.UnlimitedDate:
                         width = "10c";
                         fieldtype = Constants.DisplayTypes.Date;
                         from = Constants.RestrictionTypes.UnlimitedDate;
                         break;
-                    case UDefFieldType.Binary:
+                    case UDefFieldType.Checkbox:
                         width = "4c";
                         fieldtype = Constants.DisplayTypes.Checkbox;
                         from = Constants.RestrictionTypes.Bool;
@@ -989,7 +989,7 @@ namespace ZenreTix.CRM.ArchiveLists
                             from = "listAny";
                         }
                         break;
-                    case UDefFieldType.Double:
+                    case UDefFieldType.Decimal:
                         width = "12c";
                         fieldtype = Constants.DisplayTypes.Decimal;
                         from = Constants.RestrictionTypes.Decimal;
