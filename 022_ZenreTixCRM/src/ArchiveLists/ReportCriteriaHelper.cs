@@ -264,7 +264,7 @@ namespace ZenreTix.CRM.ArchiveLists
         /// </summary>
         public bool IsTemporaryFavorite(int reportId)
         {
-            return !GetForeignKeyRow(reportId, ReportType.FavoriteOfTemporarySelectionReport).IsNew;
+            return !GetForeignKeyRow(reportId, ReportType.Original).IsNew;
         }
         /// <summary>
         /// Returns 0 when the publish row does not exist. Returns originalId when no temporary copy
@@ -273,7 +273,7 @@ namespace ZenreTix.CRM.ArchiveLists
         /// </summary>
         private int GetTemporaryId(int originalId)
         {
-            ForeignKeyRow fkRow = GetForeignKeyRow(originalId, ReportType.TemporarySelectionReport);
+            ForeignKeyRow fkRow = GetForeignKeyRow(originalId, ReportType.Temporary);
             // Null means the publish row itself does not exist. GetId then falls back to the
             // incoming id.
             if (fkRow == null)
@@ -338,9 +338,9 @@ namespace ZenreTix.CRM.ArchiveLists
             // Temporary lookups start from the original report, so they match RecordId. Favourite
             // lookups start from the temporary id, so they match Subvalue, which is stored as
             // text.
-            if (type == ReportType.TemporarySelectionReport)
+            if (type == ReportType.Temporary)
                 typeRestriction = cs.TableInfo.RecordId.Equal(S.Parameter(reportId));
-            else if (type == ReportType.FavoriteOfTemporarySelectionReport)
+            else if (type == ReportType.Original)
                 typeRestriction = cs.TableInfo.Subvalue.Equal(S.Parameter(reportId.ToString()));
 
             int associateid = SoContext.CurrentPrincipal.AssociateId;
@@ -554,7 +554,7 @@ namespace ZenreTix.CRM.ArchiveLists
             SORPublishRow tempPublish = SORPublishRow.GetFromIdxSORPublishId(reportId);
             // reportId here is the temporary id, so the mapping is found through Subvalue.
             // RecordId gives the original report.
-            ForeignKeyRow fkRow = GetForeignKeyRow(reportId, ReportType.FavoriteOfTemporarySelectionReport);
+            ForeignKeyRow fkRow = GetForeignKeyRow(reportId, ReportType.Original);
             SORPublishRow favorite = SORPublishRow.GetFromIdxSORPublishId(fkRow.RecordId);
 
             tempPublish.AssociateId = SoContext.CurrentPrincipal.AssociateId;
