@@ -422,9 +422,9 @@ namespace ZenreTix.CRM.ArchiveLists
             }
             
             if( value )
-                targetQuery.AddExpansion( restriction, ((Argument)_ourAppointmentTable.Status).Equal(S.Parameter((int)AppointmentStatus.Done)) );
+                targetQuery.AddExpansion( restriction, ((Argument)_ourAppointmentTable.Status).Equal(S.Parameter((int)AppointmentStatus.Completed)) );
             else
-                targetQuery.AddExpansion( restriction, ((Argument)_ourAppointmentTable.Status).UnEqual(S.Parameter((int)AppointmentStatus.Done)) );
+                targetQuery.AddExpansion( restriction, ((Argument)_ourAppointmentTable.Status).UnEqual(S.Parameter((int)AppointmentStatus.Completed)) );
         }
 
         /// <summary>
@@ -482,13 +482,13 @@ namespace ZenreTix.CRM.ArchiveLists
             if (WantColumnForOutput(_colCompleted))
             {
                 int id = reader.GetInt32(_ourAppointmentTable.AppointmentId);
-                int completedValue = appointmentStatus == AppointmentStatus.Done ? 1 : 0;
+                int completedValue = appointmentStatus == AppointmentStatus.Completed ? 1 : 0;
                 string completedHint = string.Empty;
                 // Only these statuses get a toggle link; any other status shows the completed
                 // value without a way to toggle it.
                 if (appointmentStatus == AppointmentStatus.NotStarted ||
                     appointmentStatus == AppointmentStatus.OnHold ||
-                    appointmentStatus == AppointmentStatus.Done ||
+                    appointmentStatus == AppointmentStatus.Completed ||
                     appointmentStatus == AppointmentStatus.Revoked ||
                     appointmentStatus == AppointmentStatus.InProgress ||
                     appointmentStatus == AppointmentStatus.WaitingForSomeone)

@@ -221,7 +221,7 @@ namespace ZenreTix.CRM.ArchiveLists
             if (table.AssociateId[reader] == SoContext.CurrentPrincipal.AssociateId)
             {
                 AppointmentStatus status = table.Status[reader];
-                amIInvited = (status == AppointmentStatus.New || status == AppointmentStatus.Tentative || status == AppointmentStatus.Done || status == AppointmentStatus.Accepted);
+                amIInvited = (status == AppointmentStatus.NotStarted || status == AppointmentStatus.Started || status == AppointmentStatus.Completed || status == AppointmentStatus.Accepted);
             }
             row.AddOverlappingColumn(_colParticipating.Name, amIInvited ? "Yes_Superlist" : string.Empty).SetRawValue(amIInvited);
 
@@ -435,7 +435,7 @@ namespace ZenreTix.CRM.ArchiveLists
                 DateTime fromTime = DateTime.Today;
                 DateTime toTime = fromTime.AddDays(1.0).AddSeconds(-1.0);
                 Query.Query.RestrictionAnd(
-                    _ourAppointmentTable.Status.Equal(S.Parameter(AppointmentStatus.Done)).And(
+                    _ourAppointmentTable.Status.Equal(S.Parameter(AppointmentStatus.Completed)).And(
                         _ourAppointmentTable.Done.Between(
                             S.Parameter(fromTime), S.Parameter(toTime))));
                 return;
@@ -450,7 +450,7 @@ namespace ZenreTix.CRM.ArchiveLists
                 toTime = toTime.AddDays(1 + advanceDays);
                 toTime = toTime.AddSeconds(-1.0);
                 Query.Query.RestrictionAnd(
-                    _ourAppointmentTable.Status.In(new Argument[] { S.Parameter(AppointmentStatus.New), S.Parameter(AppointmentStatus.Tentative) }).And(
+                    _ourAppointmentTable.Status.In(new Argument[] { S.Parameter(AppointmentStatus.NotStarted), S.Parameter(AppointmentStatus.Started) }).And(
                         _ourAppointmentTable.DoBy.Between(S.Parameter(fromTime), S.Parameter(toTime))));
             }
         }
@@ -518,7 +518,7 @@ namespace ZenreTix.CRM.ArchiveLists
                 DateTime fromTime = DateTime.Today;
                 DateTime toTime = fromTime.AddDays(1.0).AddSeconds(-1.0);
                 Query.Query.RestrictionAnd(
-                    _ourAppointmentTable.Status.Equal(S.Parameter(AppointmentStatus.Done)).And(
+                    _ourAppointmentTable.Status.Equal(S.Parameter(AppointmentStatus.Completed)).And(
                         _ourAppointmentTable.Done.Between(
                             S.Parameter(fromTime), S.Parameter(toTime))));
                 return;
@@ -530,7 +530,7 @@ namespace ZenreTix.CRM.ArchiveLists
                 DateTime toTime = DateTime.Today;
                 toTime = toTime.AddSeconds(-1.0);
                 Query.Query.RestrictionAnd(
-                    _ourAppointmentTable.Status.In(new Argument[] { S.Parameter(AppointmentStatus.New), S.Parameter(AppointmentStatus.Tentative) }).And(
+                    _ourAppointmentTable.Status.In(new Argument[] { S.Parameter(AppointmentStatus.NotStarted), S.Parameter(AppointmentStatus.Started) }).And(
                         _ourAppointmentTable.DoBy.LessThanOrEqual(S.Parameter(toTime))));
             }
         }

@@ -55,7 +55,7 @@ namespace ZenreTix.CRM.ArchiveLists
                 DateTime fromTime = DateTime.Today;
                 DateTime toTime = fromTime.AddDays(1.0).AddSeconds(-1.0);
                 base.Query.Query.RestrictionAnd(
-                    _ourAppointmentTable.Status.Equal(S.Parameter(AppointmentStatus.Done)).And(
+                    _ourAppointmentTable.Status.Equal(S.Parameter(AppointmentStatus.Completed)).And(
                         _ourAppointmentTable.Done.Between(
                             S.Parameter(fromTime), S.Parameter(toTime))));
                 return;
@@ -69,7 +69,7 @@ namespace ZenreTix.CRM.ArchiveLists
                 date = date.AddDays(1 + adv);
                 date = date.AddSeconds(-1);                
                 base.Query.Query.RestrictionAnd(
-                    _ourAppointmentTable.Status.In(new Argument[] { S.Parameter(AppointmentStatus.New), S.Parameter(AppointmentStatus.Tentative) }).And(                        
+                    _ourAppointmentTable.Status.In(new Argument[] { S.Parameter(AppointmentStatus.NotStarted), S.Parameter(AppointmentStatus.Started) }).And(                        
                         _ourAppointmentTable.ActiveDate.LessThanOrEqual(S.Parameter(date))));
             }
         }
