@@ -1540,7 +1540,7 @@ namespace ZenreTix.CRM.ArchiveLists
         {
             if (_orderBy != null)
             {
-                SoDictionary dict = QuadaDor.GetCurrent().Dictionary;
+                var dict = QuadaDor.GetCurrent().Dictionary;
                 int index = 0;
                 foreach (ArchiveOrderByInfo order in _orderBy)
                 {
@@ -1687,7 +1687,7 @@ namespace ZenreTix.CRM.ArchiveLists
 
                             if (value is MemoryStream ms && ms.Length > 0)
                             {
-                                byte[] pictureData = ms.ReadReliably(0, (int)ms.Length);
+                                byte[] pictureData = ms.ToArray();
 
                                 // The stream is rewound after reading, so ConvertDbTypeToString
                                 // below can read the picture again from the start.

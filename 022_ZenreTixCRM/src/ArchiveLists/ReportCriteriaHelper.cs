@@ -264,7 +264,7 @@ namespace ZenreTix.CRM.ArchiveLists
         /// </summary>
         public bool IsTemporaryFavorite(int reportId)
         {
-            return !GetForeignKeyRow(reportId, ReportType.FavoriteOfTemporarySelectionReport).IsNew;
+            return !GetForeignKeyRow(reportId, ReportType.Original).IsNew;
         }
         /// <summary>
         /// Returns 0 when the publish row does not exist. Returns originalId when no temporary copy
@@ -273,7 +273,7 @@ namespace ZenreTix.CRM.ArchiveLists
         /// </summary>
         private int GetTemporaryId(int originalId)
         {
-            ForeignKeyRow fkRow = GetForeignKeyRow(originalId, ReportType.TemporarySelectionReport);
+            ForeignKeyRow fkRow = GetForeignKeyRow(originalId, ReportType.Temporary);
             // Null means the publish row itself does not exist. GetId then falls back to the
             // incoming id.
             if (fkRow == null)
@@ -338,9 +338,9 @@ namespace ZenreTix.CRM.ArchiveLists
             // Temporary lookups start from the original report, so they match RecordId. Favourite
             // lookups start from the temporary id, so they match Subvalue, which is stored as
             // text.
-            if (type == ReportType.TemporarySelectionReport)
+            if (type == ReportType.Temporary)
                 typeRestriction = cs.TableInfo.RecordId.Equal(S.Parameter(reportId));
-            else if (type == ReportType.FavoriteOfTemporarySelectionReport)
+            else if (type == ReportType.Original)
                 typeRestriction = cs.TableInfo.Subvalue.Equal(S.Parameter(reportId.ToString()));
 
             int associateid = SoContext.CurrentPrincipal.AssociateId;
@@ -554,7 +554,7 @@ namespace ZenreTix.CRM.ArchiveLists
             SORPublishRow tempPublish = SORPublishRow.GetFromIdxSORPublishId(reportId);
             // reportId here is the temporary id, so the mapping is found through Subvalue.
             // RecordId gives the original report.
-            ForeignKeyRow fkRow = GetForeignKeyRow(reportId, ReportType.FavoriteOfTemporarySelectionReport);
+            ForeignKeyRow fkRow = GetForeignKeyRow(reportId, ReportType.Original);
             SORPublishRow favorite = SORPublishRow.GetFromIdxSORPublishId(fkRow.RecordId);
 
             tempPublish.AssociateId = SoContext.CurrentPrincipal.AssociateId;
@@ -682,7 +682,7 @@ namespace ZenreTix.CRM.ArchiveLists
                         SoField sfield = QuadaDor.GetCurrent().Dictionary.GetFromFieldNumber(id);
                         // Fields whose dictionary type is a list are handled as "decimal" instead
                         // of the operator's type.
-                        if (sfield != null && sfield.ConceptualType == DictFieldType.DL2CDictList)
+                        if (sfield != null && sfield.ConceptualType == ZenreTix.CD.DSL.V1.StepModel.DictFieldType.DL2CDictList)
                             datatype = "decimal";
                     }
 
@@ -946,30 +946,30 @@ namespace ZenreTix.CRM.ArchiveLists
 
                 switch ((UDefFieldType)cachedRow.FieldType)
                 {
-                    case UDefFieldType.Integer:
+                    case UDefFieldType.Number:
                         width = "8c";
                         fieldtype = Constants.DisplayTypes.Int;
                         from = "int";
                         break;
-                    case UDefFieldType.Short:
-                    case UDefFieldType.Long:
+                    case UDefFieldType.ShortText:
+                    case UDefFieldType.LongText:
                         // Text width is half the stored field width as a percentage, using integer
                         // division. For example, 40 gives "20%" and 15 gives "7%".
                         width = (cachedRow.FieldWidth / 2).ToString() + "%";
                         fieldtype = Constants.DisplayTypes.String;
                         from = Constants.RestrictionTypes.String;
                         break;
-                    case UDefFieldType.DateAndTime:
+                    case UDefFieldType.Date:
                         width = "10c";
                         fieldtype = Constants.DisplayTypes.Date;
                         from = Constants.RestrictionTypes.Datetime;
                         break;
-                    case UDefFieldType.DateAndNullValue:
+                    case UDefFieldType.UnlimitedDate:
                         width = "10c";
                         fieldtype = Constants.DisplayTypes.Date;
                         from = Constants.RestrictionTypes.UnlimitedDate;
                         break;
-                    case UDefFieldType.Binary:
+                    case UDefFieldType.Checkbox:
                         width = "4c";
                         fieldtype = Constants.DisplayTypes.Checkbox;
                         from = Constants.RestrictionTypes.Bool;
@@ -989,7 +989,7 @@ namespace ZenreTix.CRM.ArchiveLists
                             from = "listAny";
                         }
                         break;
-                    case UDefFieldType.Double:
+                    case UDefFieldType.Decimal:
                         width = "12c";
                         fieldtype = Constants.DisplayTypes.Decimal;
                         from = Constants.RestrictionTypes.Decimal;

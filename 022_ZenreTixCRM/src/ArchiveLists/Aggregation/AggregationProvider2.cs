@@ -102,7 +102,7 @@ public class AggregationProvider2 : IArchiveProvider
                     var freeColumnName = string.Empty;
                     foreach (var cn in c.DataProviderColumn)
                     {
-                        StringExtensions.ParseParenthesized(cn, out freeColumnName, out _, out _);
+                        StringExtensions.ParseParenthesized(cn, out freeColumnName, out string[] _, out _);
                         if (!string.IsNullOrWhiteSpace(freeColumnName)) break;
                     }
 
@@ -150,7 +150,7 @@ public class AggregationProvider2 : IArchiveProvider
                     {
                         // Each input row is aggregated and emitted alone, then the buckets are
                         // cleared, so only one row's state is held in memory.
-                        _rootLevel.AcceptRow(inputRow);
+                        _rootLevel.AcceptRow(inputRow, null);
                         _rootLevel.FinalizeCalculations();
 
                         // when we don't want a grand total we still have rootLevel and its aggregation trivially done, and we can skip it
@@ -183,7 +183,7 @@ public class AggregationProvider2 : IArchiveProvider
                     foreach (var row in ((IArchiveProviderHasRows)_dataProvider).GetRows(optionsWithoutLocals))
                     {
                         haveRows = true;
-                        _rootLevel.AcceptRow(row);
+                        _rootLevel.AcceptRow(row, null);
                     }
 
                     // With no input rows there are no buckets, so First() below would throw. No
@@ -261,7 +261,7 @@ public class AggregationProvider2 : IArchiveProvider
         var countGroupByLevels = new HashSet<int>(); // keeeps a log of how many different group-by levels (level 0 is grand-total...) are required
         foreach (var column in _desiredColumnsFromClient)
         {
-            StringExtensions.ParseParenthesized(column, out var clientColumnPluginName, out var clientColumnActualColumnParam, out var modifierList);
+            StringExtensions.ParseParenthesized(column, out var clientColumnPluginName, out string[] clientColumnActualColumnParam, out var modifierList);
             // An unknown function name falls back to Detail, so "Foo(x)" acts as a plain column.
             var plugin = PluginFactory.GetPluginInfo(typeof(IAggregationPlugin), clientColumnPluginName) ?? PluginFactory.GetPluginInfo(typeof(IAggregationPlugin), "Detail");
 
