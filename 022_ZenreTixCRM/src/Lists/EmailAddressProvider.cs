@@ -37,7 +37,7 @@ namespace ZenreTix.CRM.Lists
       Select sql = S.NewSelect();
       sql.JoinRestriction.InnerJoin(_personTable.PersonId.Equal(_emailTable.PersonId));
       // Only addresses of type Direct are listed.
-      sql.RestrictionAnd(_emailTable.Type.Equal((int)EmailType.Direct));
+      sql.RestrictionAnd(_emailTable.Type.Equal((int)EmailType.Email));
       // open-ended choice of fields that make up a list item (see OnRead() below for the fields that we use this time).
       sql.ReturnFields.Add(new FieldInfo[] {
         _personTable.PersonId, _personTable.ContactId, _personTable.Firstname, _personTable.MiddleName, _personTable.Lastname, _personTable.Nomailing,
@@ -65,7 +65,7 @@ namespace ZenreTix.CRM.Lists
       _personTable = null;
       Select sql = S.NewSelect();
       sql.JoinRestriction.InnerJoin(_contactTable.ContactId.Equal(_emailTable.ContactId));
-      sql.RestrictionAnd(_emailTable.Type.Equal((int)EmailType.Direct));
+      sql.RestrictionAnd(_emailTable.Type.Equal((int)EmailType.Email));
       // open-ended choice of fields that make up a list item (see OnRead() below for the fields that we use this time).
       sql.ReturnFields.Add(new FieldInfo[] { _emailTable.EmailId, _emailTable.EmailAddress, _emailTable.Type, _emailTable.Protocol, _emailTable.Rank, _emailTable.Description, _emailTable.PersonId });
       sql.ReturnFields.Add(new FieldInfo[] { _contactTable.ContactId, _contactTable.Name, _contactTable.Department });

@@ -46,7 +46,7 @@ namespace ZenreTix.CRM.Lists
                 // and when excluding, not those whose highest level is System.
                 if ((! isBridgeUser) &&
                     (((prefDesc.AccessFlags & (PrefDescLineDescAccessFlags.Admin | PrefDescLineDescAccessFlags.User)) == 0) ||
-                     (excludeSystemWidePreferences && (prefDesc.SysMaxLevel == PreferenceLevel.System)))
+                     (excludeSystemWidePreferences && (prefDesc.SysMaxLevel == PreferenceLevel.SystemWide)))
                    )
                     continue;
                 

@@ -1,4 +1,5 @@
 using ZenreTix.CRM.Data;
+using ZenreTix.CRM.Globalization;
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 namespace ZenreTix.CRM.Lists;

@@ -127,21 +127,21 @@ namespace ZenreTix.CRM.Lists
                 // SHOWSTATE is treated as a flag set; each bar that is present adds its own key,
                 // so several can appear together.
                 var state = (ShowState)showState;
-                if ((state & ShowState.Toolbar) == ShowState.Toolbar)
+                if ((state & ShowState.ToolBar) == ShowState.ToolBar)
                 {
                     info += "Toolbar=true&";
                 }
-                if ((state & ShowState.Menubar) == ShowState.Menubar)
+                if ((state & ShowState.MenuBar) == ShowState.MenuBar)
                 {
                     info += "Menubar=true&";
                 }
-                if ((state & ShowState.Urlbar) == ShowState.Urlbar)
+                if ((state & ShowState.AddressBar) == ShowState.AddressBar)
                 {
                     // The Urlbar flag is written under the key "Adressbar", spelled as consumers
                     // of this string expect it.
                     info += "Adressbar=true&";
                 }
-                if ((state & ShowState.Statusbar) == ShowState.Statusbar)
+                if ((state & ShowState.StatusBar) == ShowState.StatusBar)
                 {
                     info += "Statusbar=true&";
                 }
