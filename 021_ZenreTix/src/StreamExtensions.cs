@@ -30,6 +30,19 @@ namespace ZenreTix
         }
 
         /// <summary>
+        /// The bytes of the stream from <paramref name="offset"/> to its end.
+        /// </summary>
+        public static byte[] ToByteArray(this Stream stream, long offset)
+        {
+            stream.Seek(offset, SeekOrigin.Begin);
+            using (var copy = new MemoryStream())
+            {
+                stream.CopyTo(copy);
+                return copy.ToArray();
+            }
+        }
+
+        /// <summary>
         /// Copies the rest of the stream to <paramref name="target"/>, one buffer at a time.
         /// </summary>
         public static void WriteInChunksTo(this Stream stream, Stream target, int chunkSize = 81920)

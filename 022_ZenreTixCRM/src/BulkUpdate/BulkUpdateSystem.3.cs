@@ -942,15 +942,15 @@ public partial class BulkUpdateSystem
 		if (i_FieldValueInfo.Values != null && i_FieldValueInfo.Values.Length >= 1)
 		{
 			int num = CultureDataFormatter.ParseEncodedInt(i_FieldValueInfo.Values[0]);
-			Visibility visType = Visibility.None;
+			Visibility visType = Visibility.All;
 			int id = 0;
 			if (num == int.MinValue)
 			{
-				visType = Visibility.None;
+				visType = Visibility.All;
 			}
 			else if (num < 0)
 			{
-				visType = Visibility.User;
+				visType = Visibility.Group;
 				id = -num;
 			}
 			else if (num > 0)
