@@ -324,7 +324,7 @@ namespace ZenreTix.CRM.BulkUpdate
                     // blob links of the same person are not touched.
                     var linkSelect = S.NewSelect<BinaryObjectLinkTableInfo>( t => t.OwnerTable.Equal( personTableNumber )
                                                                                    .And( t.OwnerRecord.Equal( pers.PersonId ) )
-                                                                                   .And( t.LinkType.Equal( BlobLinkType.Image ) ) );
+                                                                                   .And( t.LinkType.Equal( BlobLinkType.PersonImage ) ) );
 
                     // Only the first matching link is used. When none exists FirstOrDefault yields
                     // 0, which the next check treats as "no portrait".

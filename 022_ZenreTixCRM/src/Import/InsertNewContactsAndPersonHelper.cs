@@ -504,7 +504,7 @@ namespace ZenreTix.CRM.Import
                     // down from the reserved sequence.
                     ResolveEntityIdOnRelatedTable(entity, _personTableInfo, "info", textTableInfo.OwnerId, "type", (int)TextType.PersonInfo, null);
 
-                    ResolveEntityIdOnRelatedTable(entity, _personTableInfo, "address", addressTableInfo.OwnerId, "atype_idx", (int)AddressType.OfficeAddress, null);
+                    ResolveEntityIdOnRelatedTable(entity, _personTableInfo, "address", addressTableInfo.OwnerId, "atype_idx", (int)AddressType.PersonPrivateAddress, null);
 
                     ResolveEntityIdOnRelatedTable(entity, _personTableInfo, "interest", _personInterestTableInfo.PersonId, null, -1, null);
 
@@ -818,8 +818,8 @@ namespace ZenreTix.CRM.Import
 
                     // Visit and postal addresses go to the same table and are told apart only by
                     // the address type set here.
-                    ResolveEntityIdOnRelatedTable(entity, _contactTableInfo, "address", addressTableInfo.OwnerId, "atype_idx", (int)AddressType.VisitAddress, null);
-                    ResolveEntityIdOnRelatedTable(entity, _contactTableInfo, "postaladdress", addressTableInfo.OwnerId, "atype_idx", (int)AddressType.PostalAddress, null);
+                    ResolveEntityIdOnRelatedTable(entity, _contactTableInfo, "address", addressTableInfo.OwnerId, "atype_idx", (int)AddressType.ContactStreetAddress, null);
+                    ResolveEntityIdOnRelatedTable(entity, _contactTableInfo, "postaladdress", addressTableInfo.OwnerId, "atype_idx", (int)AddressType.ContactPostalAddress, null);
 
                     ResolveEntityIdOnRelatedTable(entity, _contactTableInfo, "interest", interestTableInfo.ContactId, null, -1, null);
 

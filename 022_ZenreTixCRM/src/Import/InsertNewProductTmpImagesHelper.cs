@@ -58,7 +58,7 @@ namespace ZenreTix.CRM.Import
                 image[_binaryObjectLinkTableInfo.OwnerTable.Name] = QuadaDor.GetCurrent().Dictionary["Product"].TableNumber;
                 image[_binaryObjectLinkTableInfo.OwnerRecord.Name] = productId;
                 image[_binaryObjectLinkTableInfo.Rank.Name] = 0;
-                image[_binaryObjectLinkTableInfo.LinkType.Name] = BlobLinkType.ProductPicture;
+                image[_binaryObjectLinkTableInfo.LinkType.Name] = BlobLinkType.ProductImage;
                 image[_binaryObjectLinkTableInfo.BinaryObjectId.Name] = _imageId;
 
                 startId++;
@@ -73,7 +73,7 @@ namespace ZenreTix.CRM.Import
                 row = new object[table.Fields.Count()];
 
                 image[_binaryObjectLinkTableInfo.PrimaryKeyField.Name] = startId;
-                image[_binaryObjectLinkTableInfo.LinkType.Name] = BlobLinkType.ProductPictureThumbnail;
+                image[_binaryObjectLinkTableInfo.LinkType.Name] = BlobLinkType.ProductThumbnail;
                 image[_binaryObjectLinkTableInfo.BinaryObjectId.Name] = _thumbnailId;
 
                 startId++;
