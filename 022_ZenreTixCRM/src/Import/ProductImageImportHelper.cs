@@ -441,7 +441,7 @@ namespace ZenreTix.CRM.Import
 			}
 			catch (Exception ex)
 			{
-				SoLogger.LogError<ProductImageImportHelper>(new SoException("Unable to get image from: " + uri, ex));
+				SoLogger.LogError<ProductImageImportHelper>(new SoException("Unable to get image from: " + uri, ex), "Unable to get image from: " + uri);
 				return null;
 			}
 		}
@@ -469,7 +469,7 @@ namespace ZenreTix.CRM.Import
 			}
 			catch (Exception ex)
 			{
-				SoLogger.LogError<ProductImageImportHelper>(new SoException("Unable to import product image ", ex));
+				SoLogger.LogError<ProductImageImportHelper>(new SoException("Unable to import product image ", ex), "Unable to import product image ");
 			}
 		}
 
