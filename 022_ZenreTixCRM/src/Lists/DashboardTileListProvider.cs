@@ -55,7 +55,7 @@ namespace ZenreTix.CRM.Lists
                 {
                     // These are ORed with the filter above, so Activity also takes in
                     // singular-activity and document tiles.
-                    sql.RestrictionOr(t.MimeType.Like("application/vnd.zenretix.dashboardtile." + DashboardTileEntityType.SingularActivity.ToString().ToLowerInvariant() + "+xml"));
+                    sql.RestrictionOr(t.MimeType.Like("application/vnd.zenretix.dashboardtile." + DashboardTileEntityType.Followup.ToString().ToLowerInvariant() + "+xml"));
                     sql.RestrictionOr(t.MimeType.Like("application/vnd.zenretix.dashboardtile." + DashboardTileEntityType.Document.ToString().ToLowerInvariant()+ "+xml"));
                 }                
             }
@@ -136,10 +136,10 @@ namespace ZenreTix.CRM.Lists
                
                         if(dashboardTileEntityTypeNumber == DashboardTileEntityType.Activity)
                         {
-                            if(d.Value.mime.Equals("application/vnd.zenretix.dashboardtile." + DashboardTileEntityType.SingularActivity.ToString().ToLowerInvariant() + "+xml"))
+                            if(d.Value.mime.Equals("application/vnd.zenretix.dashboardtile." + DashboardTileEntityType.Followup.ToString().ToLowerInvariant() + "+xml"))
                             {
                                 // Is this a Singular Activity Dashboard Tile?
-                                li.Type = DashboardTileEntityType.SingularActivity.ToString();
+                                li.Type = DashboardTileEntityType.Followup.ToString();
                             }
                             else if(d.Value.mime.Equals("application/vnd.zenretix.dashboardtile." + DashboardTileEntityType.Document.ToString().ToLowerInvariant() + "+xml"))
                             {
@@ -159,7 +159,7 @@ namespace ZenreTix.CRM.Lists
                 foreach (DashboardTileEntityType dashTileEntityType in Enum.GetValues(typeof(DashboardTileEntityType)))
                 {
                     var dashTileType = dashTileEntityType;
-                    if(dashTileType == DashboardTileEntityType.SingularActivity || dashTileType == DashboardTileEntityType.Document)
+                    if(dashTileType == DashboardTileEntityType.Followup || dashTileType == DashboardTileEntityType.Document)
                     {
                         // We'll set all Singular Activity and Document types to have the "Activity" type here
                         dashTileType = DashboardTileEntityType.Activity;
@@ -201,17 +201,17 @@ namespace ZenreTix.CRM.Lists
         {
             switch (dashboardTileEntityType)
             {
-                case DashboardTileEntityType.Contact:
+                case DashboardTileEntityType.Company:
                     return "[SR_CONTACT]";
                 case DashboardTileEntityType.Project:
                     return "[SR_PROJECT]";
                 case DashboardTileEntityType.Sale:
                     return "[SR_COMMON_SALE]";
-                case DashboardTileEntityType.SingleProduct:
+                case DashboardTileEntityType.Product:
                     return "[SR_SINGULAR_PRODUCT]";
                 case DashboardTileEntityType.Activity:
                     return "[SR_ACTIVITY]";
-                case DashboardTileEntityType.SingularActivity:
+                case DashboardTileEntityType.Followup:
                     return "[SR_SINGULAR_ACTIVITY]";
                 case DashboardTileEntityType.Document:
                     return "[SR_COMMON_DOCUMENT]";
