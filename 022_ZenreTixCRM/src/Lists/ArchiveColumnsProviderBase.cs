@@ -70,7 +70,7 @@ namespace ZenreTix.CRM.Lists {
       // and whatever is left is treated as an owner index or a configuration string.
       int ownerIndex = 0;
 
-      _context = Encoding.UrlDecode(
+      _context = global::ZenreTix.Util.Encoding.UrlDecode(
         CollectionOps.GetNamedValue(guiControl, "context"));
 
       guiControl = CollectionOps.RemoveNamedValue(guiControl, "context");
@@ -78,7 +78,7 @@ namespace ZenreTix.CRM.Lists {
 
 
       string ownerKeys = CollectionOps.GetNamedValue(guiControl, "ownerKeys");
-      ownerKeys = ownerKeys == null ? null : Encoding.UrlDecode(ownerKeys);
+      ownerKeys = ownerKeys == null ? null : global::ZenreTix.Util.Encoding.UrlDecode(ownerKeys);
 
       guiControl = CollectionOps.RemoveNamedValue(guiControl, "ownerKeys");
 

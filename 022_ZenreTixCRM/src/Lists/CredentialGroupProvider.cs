@@ -1,3 +1,4 @@
+using ZenreTix.Util;
 using System.Linq;
 using System.Security;
 using System.DirectoryServices;

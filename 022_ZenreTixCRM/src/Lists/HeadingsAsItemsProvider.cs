@@ -94,8 +94,8 @@ namespace ZenreTix.CRM.Lists
     {
       get
       {
-        var knownProviders = SoListProviderFactory.KnownSoListProviders;
-        var knownHistoryInfos = SoListProviderFactory.KnownHistoryInfos;
+        var knownProviders = Factory.ClassFactory.CreateRequired<ISoListProviderFactory>().KnownSoListProviders;
+        var knownHistoryInfos = Factory.ClassFactory.CreateRequired<ISoListProviderFactory>().KnownHistoryInfos;
         HistoryInfo[] ret = new HistoryInfo[knownProviders.Count];
 
         int index = 0;

@@ -84,8 +84,8 @@ namespace ZenreTix.CRM.Lists
         {
             get
             {
-                var knownProviders = SoListProviderFactory.KnownSoListProviders;
-                var knownHistoryInfos = SoListProviderFactory.KnownHistoryInfos;
+                var knownProviders = Factory.ClassFactory.CreateRequired<ISoListProviderFactory>().KnownSoListProviders;
+                var knownHistoryInfos = Factory.ClassFactory.CreateRequired<ISoListProviderFactory>().KnownHistoryInfos;
 
                 // The array is sized to the provider count and filled in key order, one entry per
                 // provider.

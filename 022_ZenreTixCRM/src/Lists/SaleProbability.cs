@@ -1,3 +1,4 @@
+using ZenreTix.Exceptions;
 namespace ZenreTix.CRM.Lists;
 
 /// <summary>
