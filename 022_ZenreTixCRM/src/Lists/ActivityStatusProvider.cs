@@ -23,9 +23,9 @@ namespace ZenreTix.CRM.Lists {
     /// Done last.
     /// </summary>
     protected override void AddItems() {
-      RawRootItems.Add(new SoListItem(Convert.ToInt32(ActivityStatus.ReporterNotStarted), "[SR_REPORTER_NOT_STARTED]", string.Empty, string.Empty));
-      RawRootItems.Add(new SoListItem(Convert.ToInt32(ActivityStatus.NotDone), "[SR_NOT_DONE]", string.Empty, string.Empty));
-      RawRootItems.Add(new SoListItem(Convert.ToInt32(ActivityStatus.Done), "[SR_DONE]", string.Empty, string.Empty));
+      RawRootItems.Add(new SoListItem(Convert.ToInt32(ActivityStatus.NotStarted), "[SR_REPORTER_NOT_STARTED]", string.Empty, string.Empty));
+      RawRootItems.Add(new SoListItem(Convert.ToInt32(ActivityStatus.Started), "[SR_NOT_DONE]", string.Empty, string.Empty));
+      RawRootItems.Add(new SoListItem(Convert.ToInt32(ActivityStatus.Completed), "[SR_DONE]", string.Empty, string.Empty));
     }
   }
 }

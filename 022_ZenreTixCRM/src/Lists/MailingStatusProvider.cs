@@ -24,10 +24,10 @@ namespace ZenreTix.CRM.Lists
             RawRootItems.Add(MakeItem(ShipmentStatus.Waiting, "[SR_SHIPMENT_STATUS_WAITING]"));
             RawRootItems.Add(MakeItem(ShipmentStatus.Started, "[SR_SHIPMENT_STATUS_STARTED]"));
             RawRootItems.Add(MakeItem(ShipmentStatus.StatusFailed, "[SR_SHIPMENT_STATUS_STATUSFAILED]"));
-            RawRootItems.Add(MakeItem(ShipmentStatus.RetryShipment, "[SR_SHIPMENT_STATUS_RETRY]"));
+            RawRootItems.Add(MakeItem(ShipmentStatus.Retry, "[SR_SHIPMENT_STATUS_RETRY]"));
             RawRootItems.Add(MakeItem(ShipmentStatus.Populating, "[SR_SHIPMENT_STATUS_POPULATING]"));
             RawRootItems.Add(MakeItem(ShipmentStatus.Deleted, "[SR_SHIPMENT_STATUS_DELETED]"));
-            RawRootItems.Add(MakeItem(ShipmentStatus.AwaitingPopulate, "[SR_SHIPMENT_STATUS_AWAITPOPULATE]"));
+            RawRootItems.Add(MakeItem(ShipmentStatus.AwaitPopulate, "[SR_SHIPMENT_STATUS_AWAITPOPULATE]"));
             RawRootItems.Add(MakeItem(ShipmentStatus.PopulatingOnly, "[SR_SHIPMENT_STATUS_POPULATINGONLY]"));
             RawRootItems.Add(MakeItem(ShipmentStatus.PopulateAborted, "[SR_SHIPMENT_STATUS_POPULATEABORTED]"));
             RawRootItems.Add(MakeItem(ShipmentStatus.PopulateError, "[SR_SHIPMENT_STATUS_POPULATEERROR]"));
