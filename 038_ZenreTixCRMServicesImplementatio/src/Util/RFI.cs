@@ -330,7 +330,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
 			newphone.Phone = phoneNumber;
 			newphone.OwnerId = person.Row.PersonId;
 			// Numbers added here are always stored as office phones with rank 1.
-			newphone.PtypeIdx = PhoneType.OfficePhone;
+			newphone.PtypeIdx = PhoneType.PersonDirectPhone;
 			newphone.Rank = 1;
 			newphone.Save();
 		}

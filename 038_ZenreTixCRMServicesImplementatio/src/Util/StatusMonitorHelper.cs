@@ -85,13 +85,13 @@ namespace ZenreTix.CRM.Services.Implementation.Util
                 // Description and default task text are kept as separate text rows. Each is found
                 // by type and owner, and created if it is missing.
                 TextRow.CustomSearch customSearch = new TextRow.CustomSearch();
-                customSearch.Restriction = customSearch.TableInfo.Type.Equal(S.Parameter(TextType.StatusMonitorDescription));
+                customSearch.Restriction = customSearch.TableInfo.Type.Equal(S.Parameter(TextType.StatusMonitorInfo));
                 customSearch.RestrictionAnd(customSearch.TableInfo.OwnerId.Equal(S.Parameter(fromIdxStatusDefId.StatusDefId)));
                 TextRow fromCustomSearch = TextRow.GetFromCustomSearch(customSearch);
                 fromCustomSearch.Text = statusMonitor.Description;
                 if (fromCustomSearch.IsNew)
                 {
-                    fromCustomSearch.Type = TextType.StatusMonitorDescription;
+                    fromCustomSearch.Type = TextType.StatusMonitorInfo;
                     fromCustomSearch.OwnerId = fromIdxStatusDefId.StatusDefId;
                 }
                 fromCustomSearch.Save();
@@ -228,7 +228,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
             }
             Restriction on = localeTextTableInfo.TypeId.Equal(S.Parameter(LocalizedTextType.StatusMonitor));
             select.JoinRestriction.LeftOuterJoin(statusDefTableInfo.StatusDefId.Equal(localeTextTableInfo.ResourceId), on);
-            Restriction on2 = textTableInfo.Type.Equal(S.Parameter(TextType.StatusMonitorDescription));
+            Restriction on2 = textTableInfo.Type.Equal(S.Parameter(TextType.StatusMonitorInfo));
             select.JoinRestriction.LeftOuterJoin(statusDefTableInfo.StatusDefId.Equal(textTableInfo.OwnerId), on2);
             Restriction on3 = textTableInfo2.Type.Equal(S.Parameter(TextType.StatusMonitorDefaultTaskText));
             select.JoinRestriction.LeftOuterJoin(statusDefTableInfo.StatusDefId.Equal(textTableInfo2.OwnerId), on3);

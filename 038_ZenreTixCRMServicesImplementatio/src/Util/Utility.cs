@@ -94,9 +94,9 @@ namespace ZenreTix.CRM.Services.Implementation.Util
         {
             switch (status)
             {
-                case SaleDone.NotCompleted:
+                case SaleDone.NotDone:
                     return ActivityStatus.Started;
-                case SaleDone.Completed:
+                case SaleDone.Done:
                     return ActivityStatus.Completed;
                 default:
                     return ActivityStatus.NotStarted;
@@ -110,10 +110,10 @@ namespace ZenreTix.CRM.Services.Implementation.Util
         {
             if (status == ActivityStatus.Completed)
             {
-                return SaleDone.Completed;
+                return SaleDone.Done;
             }
 
-            return SaleDone.NotCompleted;
+            return SaleDone.NotDone;
         }
     }
 }

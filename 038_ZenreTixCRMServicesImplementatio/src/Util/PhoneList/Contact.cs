@@ -33,7 +33,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util.PhoneList
 
             Select select = S.NewSelect();
             select.ReturnFields.Add(contactInfo.Name, contactInfo.Department, phoneInfo.Phone, countryInfo.Name);
-            select.JoinRestriction.LeftOuterJoin(contactInfo.ContactId.Equal(phoneInfo.OwnerId), phoneInfo.PtypeIdx.Equal(S.Parameter((int)PhoneType.Phone)));
+            select.JoinRestriction.LeftOuterJoin(contactInfo.ContactId.Equal(phoneInfo.OwnerId), phoneInfo.PtypeIdx.Equal(S.Parameter((int)PhoneType.ContactPhone)));
             select.JoinRestriction.InnerJoin(contactInfo.CountryId.Equal(countryInfo.CountryId));
             // The rank filter is in the WHERE clause, so a company with no phone row returns
             // nothing and its fields stay empty.

@@ -67,7 +67,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util.PhoneList
             // Left joins keep the company row when it has no default address or phone. With
             // several phones, the last row read wins.
             select.JoinRestriction.LeftOuterJoin(contactInfo.ContactId.Equal(addrInfo.OwnerId), addrInfo.AtypeIdx.Equal(S.Parameter((int)AddressType.Default)));
-            select.JoinRestriction.LeftOuterJoin(contactInfo.ContactId.Equal(phoneInfo.OwnerId), phoneInfo.PtypeIdx.Equal(S.Parameter((int)PhoneType.Phone)));
+            select.JoinRestriction.LeftOuterJoin(contactInfo.ContactId.Equal(phoneInfo.OwnerId), phoneInfo.PtypeIdx.Equal(S.Parameter((int)PhoneType.ContactPhone)));
             select.JoinRestriction.InnerJoin(contactInfo.ContactId.Equal(personInfo.ContactId));
 
             using (SoConnection conn = ConnectionFactory.GetConnection())

@@ -676,7 +676,7 @@ namespace ZenreTix.ErpSync
             }
 
             // Unset is returned for any table id that is not one of the four supported tables.
-            return CrmActorType.Unset;
+            return CrmActorType.Unknown;
         }
 
         public static CrmActorType GetCrmActorTypeFromInternalKeyId(int internalKeyId)
@@ -704,7 +704,7 @@ namespace ZenreTix.ErpSync
                 return CrmActorType.Sale;
             }
 
-            return CrmActorType.Unset;
+            return CrmActorType.Unknown;
         }
 
         public static int GetInternalKey(int recordId, int tableId)

@@ -117,11 +117,11 @@ namespace ZenreTix.ErpSync
 		{
 			switch (actorType)
 			{
-				case CrmActorType.CONTACT:
+				case CrmActorType.Contact:
 					return ContactFieldKeys.GetFields();
-				case CrmActorType.PERSON:
+				case CrmActorType.Person:
 					return PersonFieldKeys.GetFields();
-				case CrmActorType.PROJECT:
+				case CrmActorType.Project:
 					return ProjectFieldKeys.GetFields();
 				default:
 					throw new SoIllegalOperationException($"Crm actor type {actorType} is not yet supported");
