@@ -105,15 +105,15 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         /// <returns>0 if can delete, 1 can't because has connections, 2 can't because row new</returns>
         public static ErpSyncResponseCode CanDeleteErpSyncConnectorEntity(int erpSyncConnectorId)
         {
-            // The unknown-id check comes first, so an id that does not exist reports ErrorRowIsNew
+            // The unknown-id check comes first, so an id that does not exist reports ErrorNotFound
             // rather than a connection error.
             if (ErpConnectorRow.GetFromIdxErpConnectorId(erpSyncConnectorId).IsNew)
-                return ErpSyncResponseCode.ErrorRowIsNew;
+                return ErpSyncResponseCode.ErrorNotFound;
 
             if (HasConnections(erpSyncConnectorId))
-                return ErpSyncResponseCode.ErrorDeleteHasConnections;
+                return ErpSyncResponseCode.ErrorConnectorHasConnections;
 
-            return ErpSyncResponseCode.OK;
+            return ErpSyncResponseCode.NoError;
         }
 
         /// <summary>
@@ -140,7 +140,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         /// <returns>OK</returns>
         public static ErpSyncResponseCode TestConnectorUrl(string url)
         {
-            return ErpSyncResponseCode.OK;
+            return ErpSyncResponseCode.NoError;
         }
     }
 }
