@@ -194,7 +194,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             var rows = ChatSessionRows.GetFromCustomSearch(search);
 
             List<ChatSessionEntity> res = new List<ChatSessionEntity>();
-            foreach (var row in rows)
+            foreach (ChatSessionRow row in rows)
             {
                 res.Add(FromRow(row));
             }
@@ -217,7 +217,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             var rows = ChatSessionRows.GetFromCustomSearch(search);
 
             List<ChatSessionEntity> res = new List<ChatSessionEntity>();
-            foreach (var row in rows)
+            foreach (ChatSessionRow row in rows)
             {
                 res.Add(FromRow(row));
             }
