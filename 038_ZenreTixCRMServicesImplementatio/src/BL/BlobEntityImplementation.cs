@@ -71,6 +71,45 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 		/// This method populates a blank BlobEntity by an existing blob id.
 		/// </summary>
 		/// <returns>The new BlobEntity</returns>
+		/// <summary>
+		/// Data a third party module keeps in the blob store: one binary object per key (its
+		/// description), of conceptual type AppData, holding the text as UTF-8. Null when none is saved.
+		/// </summary>
+		public static string GetAppData(string key)
+		{
+			BinaryObjectRow row = GetAppDataRow(key);
+			if (row.IsNew || row.BinaryData == null)
+				return null;
+			using (var reader = new StreamReader(row.BinaryData, System.Text.Encoding.UTF8))
+				return reader.ReadToEnd();
+		}
+
+		/// <summary>
+		/// Saves the data of a third party module under its key, replacing what was saved before.
+		/// </summary>
+		public static void SetAppData(string key, string data)
+		{
+			BinaryObjectRow row = GetAppDataRow(key);
+			row.BinaryData = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(data ?? string.Empty));
+			row.IsZipped = 0;
+			row.ConceptualType = AppDataConceptualType;
+			row.MimeType = "text/plain";
+			row.Description = key;
+			row.ExtraInfo = string.Empty;
+			row.Save();
+			row.BinaryData.Close();
+		}
+
+		private const string AppDataConceptualType = "AppData";
+
+		private static BinaryObjectRow GetAppDataRow(string key)
+		{
+			var search = new BinaryObjectRow.CustomSearch();
+			search.RestrictionAnd(search.TableInfo.ConceptualType.Equal(S.Parameter(AppDataConceptualType)));
+			search.RestrictionAnd(search.TableInfo.Description.Equal(S.Parameter(key)));
+			return BinaryObjectRow.GetFromCustomSearch(search);
+		}
+
 		public static BlobEntity GetFromId(int blobEntityId)
 		{
 			return PopulateNewFromHDB((BinaryObjectRow)new BinaryObjectRow.IdxBinaryObjectId(blobEntityId));
