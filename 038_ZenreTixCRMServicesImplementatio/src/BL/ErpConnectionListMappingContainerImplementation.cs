@@ -53,7 +53,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
 			List<ErpConnectionListMapping> erpListItemMappings = new List<ErpConnectionListMapping>();
 			string crmForeignListName = "";
-			using (QueryExecutionHelper queryExecutionHelper = new QueryExecutionHelper(select, QueryExecutionHelper.ExecutionType.Text, true))
+			using (QueryExecutionHelper queryExecutionHelper = new QueryExecutionHelper(select, QueryExecutionHelper.ExecutionType.Reader, true))
 			{
 				while (queryExecutionHelper.Reader.Read())
 				{

@@ -191,7 +191,7 @@ namespace ZenreTix.ErpSync
             var erpConnectionHandler = ErpConnectionHandlerFacade.OpenConnection(erpConnectionId);
             var crmConnectionHandler = CrmConnectionHandlerFacade.OpenConnection();
 
-            var actors = erpConnectionHandler.GetActors(erpActorType, erpKey);
+            var actors = erpConnectionHandler.GetActors(erpActorType, new[] { erpKey });
             var crmActor = crmConnectionHandler.GetActor(crmRecordId, crmTableId);
 
             if (crmActor == null || crmActor.CrmRecordId == 0 || actors.Count() == 0)
