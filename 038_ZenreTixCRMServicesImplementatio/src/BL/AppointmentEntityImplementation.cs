@@ -894,7 +894,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                     carrier.Task.Type = taskRow.RecordType;
                     carrier.Task.Value = taskRow.Name;
                     carrier.Task.IsDefaultFree = taskRow.DefaultFreeBusy == FreeBusy.Free;
-                    carrier.Task.IsDefaultAlldayEvent = taskRow.DefaultAlldayEvent == AllDayEvent.AllDayEvent;
+                    carrier.Task.IsDefaultAlldayEvent = taskRow.DefaultAlldayEvent == AllDayEvent.Yes;
                     carrier.Task.IsDefaultPublished = taskRow.DefaultPublishType == PublishType.PublishAppointment;
                 }
 
@@ -1206,12 +1206,12 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         private bool GetIsAlldayEventFromDataContainer(AppointmentEntityDataContainer dataContainer, AppointmentEntity carrier, out FieldProperty fpIsAlldayEvent)
         {
             fpIsAlldayEvent = new FieldProperty(dataContainer.MainRow.Sentries.FieldRight(dataContainer.MainRow.AppointmentTableInfo.AlldayEvent), typeof(bool), 1);
-            return (dataContainer.MainRow.AlldayEvent == AllDayEvent.AllDayEvent);
+            return (dataContainer.MainRow.AlldayEvent == AllDayEvent.Yes);
         }
 
         private void SetIsAlldayEventOnDataContainer(AppointmentEntityDataContainer dataContainer, AppointmentEntity carrier)
         {
-            dataContainer.MainRow.AlldayEvent = carrier.IsAlldayEvent ? AllDayEvent.AllDayEvent : AllDayEvent.None;
+            dataContainer.MainRow.AlldayEvent = carrier.IsAlldayEvent ? AllDayEvent.Yes : AllDayEvent.No;
         }
 
         private bool GetIsFreeFromDataContainer(AppointmentEntityDataContainer dataContainer, AppointmentEntity carrier, out FieldProperty fpIsFree)

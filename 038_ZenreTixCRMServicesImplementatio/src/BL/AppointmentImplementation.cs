@@ -493,7 +493,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 			// The publish table is left outer joined, so a non-null publish id means a matching
 			// publish row exists. That is the only test for IsPublished.
 			a.IsPublished = reader.IsDBNull(26) ? false : true;
-			a.IsAlldayEvent = AllDayEvent.AllDay == (AllDayEvent)reader.GetValue(28, out fieldProperty);
+			a.IsAlldayEvent = AllDayEvent.Yes == (AllDayEvent)reader.GetValue(28, out fieldProperty);
 			a.FieldProperties.Add("AlldayEvent", fieldProperty);
 
 			a.ColorIndex = (short)reader.GetValue(34, out fieldProperty);

@@ -97,7 +97,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         }
         protected static bool ConvertShortToBool(AllDayEvent value)
         {
-            return value == AllDayEvent.AllDayEvent;
+            return value == AllDayEvent.Yes;
         }
         /// <summary>
         /// The short holds a duration in minutes, e.g. 90 becomes 1 hour 30 minutes.

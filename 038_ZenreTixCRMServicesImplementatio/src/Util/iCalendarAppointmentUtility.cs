@@ -1130,7 +1130,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
 
             if (calEvent.IsAllDay)
             {
-                appData.AlldayEvent = AllDayEvent.Normal;
+                appData.AlldayEvent = AllDayEvent.No;
                 startDate = calEvent.Start.Date;
                 endDate = calEvent.End.Date;
             }
