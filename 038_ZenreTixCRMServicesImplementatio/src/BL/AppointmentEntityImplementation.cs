@@ -563,14 +563,14 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         {
             var organizerInfo = AppointmentUtility.GetOrganizerInfo(motherId);
             
-            if (!string.IsNullOrEmpty(organizerInfo.Name))
+            if (!string.IsNullOrEmpty(organizerInfo.FullName))
             {
-                return organizerInfo.Name;           
+                return organizerInfo.FullName;           
             }
             
-            if (!string.IsNullOrEmpty(organizerInfo.EmailAddress))
+            if (!string.IsNullOrEmpty(organizerInfo.Email))
             {
-                return organizerInfo.EmailAddress;
+                return organizerInfo.Email;
             }
 
             return string.Empty;
