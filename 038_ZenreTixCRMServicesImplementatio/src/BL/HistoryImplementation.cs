@@ -130,7 +130,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             if (current.HistoryName == "groupview")
                 return SaveGroupViewCurrent(current);
             
-            var historyListInfo = SoListProviderFactory.GetHistoryInformation(current.HistoryName);
+            var historyListInfo = ZenreTix.Factory.ClassFactory.CreateRequired<ISoListProviderFactory>().GetHistoryInformation(current.HistoryName);
             if (historyListInfo == null)
                 return null;
             
@@ -541,7 +541,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 				(Action)(delegate () { rows.Save(); })
 				, false, false); 
             
-            HistoryInfo info = SoListProviderFactory.GetHistoryInformation(listName);
+            HistoryInfo info = ZenreTix.Factory.ClassFactory.CreateRequired<ISoListProviderFactory>().GetHistoryInformation(listName);
             int tableId = GetTableIdFromName(info.HistoryTableName);
 
             HistoryRow newRow = HistoryRow.CreateNew();
@@ -573,7 +573,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         /// </summary>
         private static HistoryRow GetHistoryRow(string listName, int recordId)
         {
-        	HistoryInfo info = SoListProviderFactory.GetHistoryInformation(listName);
+        	HistoryInfo info = ZenreTix.Factory.ClassFactory.CreateRequired<ISoListProviderFactory>().GetHistoryInformation(listName);
             int tableId = GetTableIdFromName(info.HistoryTableName);
 			
             if (tableId > 0)
@@ -615,7 +615,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 			string tableName = QuadaDor.GetCurrent().Dictionary.GetFromTableNumber(tableId).Name;
 			// The "WithNoSelection" part is cut from the list name, so both list variants map to
 			// the same history name.
-			return SoListProviderFactory.GetHistoryInformation(tableName, extraId).ListName.Replace("WithNoSelection","");
+			return ZenreTix.Factory.ClassFactory.CreateRequired<ISoListProviderFactory>().GetHistoryInformation(tableName, extraId).ListName.Replace("WithNoSelection","");
 		}
 		private static string GetTableNameFromId(int tableId)
 		{
@@ -776,7 +776,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 		/// </summary>
 		public static Select GetHistorySelect(HistoryTableInfo hti, string historyName)
 		{
-        	HistoryInfo hli = SoListProviderFactory.GetHistoryInformation(historyName);
+        	HistoryInfo hli = ZenreTix.Factory.ClassFactory.CreateRequired<ISoListProviderFactory>().GetHistoryInformation(historyName);
             TableInfo ti = TablesInfo.GetTableInfo(hli.HistoryTableName);
             
             if (ti != null)

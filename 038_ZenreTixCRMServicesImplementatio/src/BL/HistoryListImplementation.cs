@@ -713,7 +713,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 		/// <returns></returns>
         public static HistoryRows GetHistoryRows(string listName)
         {
-            HistoryInfo hinfo = SoListProviderFactory.GetHistoryInformation(listName);
+            HistoryInfo hinfo = ZenreTix.Factory.ClassFactory.CreateRequired<ISoListProviderFactory>().GetHistoryInformation(listName);
 
             int tableid = HistoryImplementation.GetTableIdFromName(hinfo.HistoryTableName);
             // A list whose table name does not resolve to a positive table id gets a new, empty
