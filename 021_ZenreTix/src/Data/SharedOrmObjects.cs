@@ -181,7 +181,13 @@ public enum DiaryGroupType
     Unknown,
     UserDefined,
     UserGroup,
-    ResourceHeading
+    ResourceHeading,
+
+    /// <summary>
+    /// The names the diary history gives a user-defined view (a diary view row) and a resource heading.
+    /// </summary>
+    CustomView = UserDefined,
+    Header = ResourceHeading,
 }
 [DataContract(Namespace = "http://www.zenretix.net/ws/crm/NetServer/11.13.0.0")]
 public enum DocTmplDirection : short
