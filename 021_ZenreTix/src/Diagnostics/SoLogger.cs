@@ -482,6 +482,9 @@ namespace ZenreTix.Diagnostics
             }
         }
 
+        public static void LogError<T>(Exception exception)
+            => LogError<T>(exception, "{Message}", exception?.Message);
+
         public static void LogError<T>(Exception exception, string message, params object[] args)
         {
             if (exception == null)

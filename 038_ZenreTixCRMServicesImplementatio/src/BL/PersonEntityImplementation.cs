@@ -1953,7 +1953,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 }
                 catch (Exception ex)
                 {
-                    Diagnostics.SoLogger.LogError<PersonEntityImplementation>(ex);
+                    ZenreTix.Diagnostics.SoLogger.LogError<PersonEntityImplementation>(ex);
                 }
             });
         }
@@ -2055,7 +2055,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             }
             catch (Exception ex)
             {
-                Diagnostics.SoLogger.LogError<PersonEntityImplementation>(ex);
+                ZenreTix.Diagnostics.SoLogger.LogError<PersonEntityImplementation>(ex);
                 return new TemporaryKeyInfo { Domain = TemporaryKeyDomain.None };
             }
         }
