@@ -18,10 +18,10 @@ namespace ZenreTix.CRM.Services
         public virtual bool CanSupportMultiUse { get; set; }
 
         [DataMember]
-        public virtual string DefaultShowInGui { get; set; }
+        public virtual bool DefaultShowInGui { get; set; }
 
         [DataMember]
-        public virtual string DefaultShowInSelector { get; set; }
+        public virtual bool DefaultShowInSelector { get; set; }
 
         [DataMember]
         public virtual bool IsActive { get; set; }
@@ -33,7 +33,7 @@ namespace ZenreTix.CRM.Services
         public virtual string ValueType { get; set; }
 
         [DataMember]
-        public virtual string Mandatory { get; set; }
+        public virtual bool Mandatory { get; set; }
 
         [DataMember]
         public virtual string EncodedDisplayName { get; set; }

@@ -114,7 +114,7 @@ namespace ZenreTix.CRM.Services
         public virtual string ExtraField5 { get; set; }
 
         [DataMember]
-        public virtual string InStock { get; set; }
+        public virtual double InStock { get; set; }
 
         public override string ToString()
         {

@@ -18,7 +18,7 @@ namespace ZenreTix.CRM.Services
         public virtual User User { get; set; }
 
         [DataMember]
-        public virtual DateTime PersonCreated { get; set; }
+        public virtual bool PersonCreated { get; set; }
 
         public override string ToString()
         {

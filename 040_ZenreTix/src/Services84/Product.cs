@@ -172,7 +172,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=43)]
-        public string InStock {
+        public double InStock {
             get; set;
         }
     }

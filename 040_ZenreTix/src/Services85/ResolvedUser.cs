@@ -12,7 +12,7 @@ namespace ZenreTix.Services85
         }
 
         [DataMember(Order=11)]
-        public System.DateTime PersonCreated {
+        public bool PersonCreated {
             get; set;
         }
     }

@@ -12,12 +12,12 @@ namespace ZenreTix.Services86
         }
 
         [DataMember(Order=11)]
-        public string DefaultShowInGui {
+        public bool DefaultShowInGui {
             get; set;
         }
 
         [DataMember(Order=12)]
-        public string DefaultShowInSelector {
+        public bool DefaultShowInSelector {
             get; set;
         }
 
@@ -37,7 +37,7 @@ namespace ZenreTix.Services86
         }
 
         [DataMember(Order=16)]
-        public string Mandatory {
+        public bool Mandatory {
             get; set;
         }
 
