@@ -30,7 +30,7 @@ namespace ZenreTix.CRM.Services
         public virtual int UdListDefinitionId { get; set; }
 
         [DataMember]
-        public virtual short Rank { get; set; }
+        public virtual int Rank { get; set; }
 
         public override string ToString()
         {

@@ -32,7 +32,7 @@ namespace ZenreTix.Services86
         }
 
         [DataMember(Order=15)]
-        public short Rank {
+        public int Rank {
             get; set;
         }
     }
