@@ -26,17 +26,6 @@ namespace ZenreTix
         }
 
         /// <summary>
-        /// As ToDictionaryPermissive, with a value selector: the last item with a key wins.
-        /// </summary>
-        public static Dictionary<TKey, TValue> ToDictionaryPermissive<TSource, TKey, TValue>(this IEnumerable<TSource> items, Func<TSource, TKey> keySelector, Func<TSource, TValue> valueSelector)
-        {
-            var result = new Dictionary<TKey, TValue>();
-            foreach (var item in items)
-                result[keySelector(item)] = valueSelector(item);
-            return result;
-        }
-
-        /// <summary>
         /// As ToDictionaryPermissive, for an async sequence and with a value selector: the last
         /// item with a key wins.
         /// </summary>
