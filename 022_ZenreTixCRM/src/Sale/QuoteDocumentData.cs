@@ -411,7 +411,7 @@ namespace ZenreTix.CRM.Sale
                             var parsedValue =
                                 data.RawValue != null
                                     ? data.RawValue
-                                    : data.DisplayValue.ParseEncoded();
+                                    : CultureDataFormatter.ParseEncoded(data.DisplayValue);
 
                             if (parsedValue is Double)
                             {
@@ -431,7 +431,7 @@ namespace ZenreTix.CRM.Sale
                                 fields.Add(mapping.Key + ":LongTime", GetLocalizedDateTime("{0:T}", parsedValue));
                             }
 
-                            value = data.DisplayValue.LocalizeEncoded();
+                            value = CultureDataFormatter.LocalizeEncoded(data.DisplayValue);
                         }
                         else
                         {
