@@ -459,6 +459,8 @@ namespace ZenreTix.CRM.Entities
 
         public static Appointment GetFromIdxAppointmentId(int appointmentId) => GetFromIdxAppointmentIdAsync(appointmentId).GetAwaiter().GetResult();
 
+        public void SetDefaults() => SetDefaultsAsync().GetAwaiter().GetResult();
+
         public void SetDefaults(ZenreTix.Data.TaskType type) => SetDefaultsAsync(type).GetAwaiter().GetResult();
 
         public void SetDefaults(Rows.DefaulterStrategy strategy) => SetDefaultsAsync(strategy).GetAwaiter().GetResult();
