@@ -248,7 +248,7 @@ namespace ZenreTix.CRM.Ticket
 
             // Only the first matching parent is used; for RelatedParent rows the parent is the
             // destination, for RelatedChildren rows it is the source.
-            var parentTicketId = await sql.ExecuteReaderAsync(cancellationToken).Select((r) =>
+            var parentTicketId = await sql.ExecuteReaderAsync(cancellationToken: cancellationToken).Select((r) =>
             {
                 var relationType = r.GetEnum<TicketRelationType>(ticketRelationDefinitionTable.RelationType);
                 return relationType == TicketRelationType.Parent ? r.GetInt32(ticketRelationTable.DestinationTicketId) : r.GetInt32(ticketRelationTable.SourceTicketId);
@@ -310,7 +310,7 @@ namespace ZenreTix.CRM.Ticket
                 ticketRelationTable.SourceTicketId,
                 ticketRelationTable.DestinationTicketId);
 
-            return await sql.ExecuteReaderAsync(cancellationToken).Select((r) =>
+            return await sql.ExecuteReaderAsync(cancellationToken: cancellationToken).Select((r) =>
             {
                 return (r.GetEnum<TicketRelationType>(ticketRelationDefinitionTable.RelationType),
                     r.GetInt32(ticketRelationTable.SourceTicketId),
