@@ -273,7 +273,7 @@ namespace ZenreTix.CRM.Sale
             newQuoteVersionRow.State = QuoteVersionState.Draft;
 
             //Setting Status
-            newQuoteVersionRow.Status = QuoteStatus.None;
+            newQuoteVersionRow.Status = QuoteStatus.Ok;
 
             //Setting Reason
             newQuoteVersionRow.Reason = String.Empty;
@@ -537,7 +537,7 @@ namespace ZenreTix.CRM.Sale
                 || versionRow.State == QuoteVersionState.Lost) //Set state to open when changeing those states that have been
             {
                 versionRow.State = QuoteVersionState.Draft; //Set state to open
-                versionRow.Status = QuoteStatus.None;  //and set status to none
+                versionRow.Status = QuoteStatus.Ok;  //and set status to none
                 versionRow.Reason = string.Empty;
             }
         }
@@ -712,7 +712,7 @@ namespace ZenreTix.CRM.Sale
                     cloneQuoteLineRow.EndIgnoreSentryCheck();
 
                     //Clone the BinaryObject (Image) on the cloned QuoteLine
-                    CloneBinaryObject(quoteLineRow, cloneQuoteLineRow, ZenreTix.Data.BlobLinkType.Image);
+                    CloneBinaryObject(quoteLineRow, cloneQuoteLineRow, ZenreTix.Data.BlobLinkType.QuoteLineImage);
                     CloneBinaryObject(quoteLineRow, cloneQuoteLineRow, ZenreTix.Data.BlobLinkType.Thumbnail);
                 }
 
@@ -767,7 +767,7 @@ namespace ZenreTix.CRM.Sale
             // Each call first deletes the existing blob of that type. An empty value therefore
             // removes the image or thumbnail.
             SetQuoteLineImage(quoteLine, ZenreTix.Data.BlobLinkType.Thumbnail, quoteLine.Thumbnail.HasContent() ? quoteLine.Thumbnail : string.Empty, "QuoteLineThumbnail");
-            SetQuoteLineImage(quoteLine, ZenreTix.Data.BlobLinkType.Image, strImage.HasContent() ? strImage : string.Empty, "QuoteLineImage");
+            SetQuoteLineImage(quoteLine, ZenreTix.Data.BlobLinkType.QuoteLineImage, strImage.HasContent() ? strImage : string.Empty, "QuoteLineImage");
 
             // The cache entry exists here because CreateQuoteLine, or the NormalizeQuoteLineRanks
             // call above, made it. The stale copy of the line is replaced by the saved row.
@@ -1798,7 +1798,7 @@ namespace ZenreTix.CRM.Sale
             // Without its own invoice address, the version falls back to the contact's mailing
             // address.
             if (quoteVersionKey.HasOwnInvoiceAddress != 1)
-                return AddressRow.GetFromIdxOwnerIdAtypeIdx(SaleRow.ContactId, AddressType.Mailing);
+                return AddressRow.GetFromIdxOwnerIdAtypeIdx(SaleRow.ContactId, AddressType.ContactPostalAddress);
             else
                 return AddressRow.GetFromIdxOwnerIdAtypeIdx(quoteVersionId, AddressType.QuoteBillingAddress);
         }
