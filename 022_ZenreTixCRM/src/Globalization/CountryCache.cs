@@ -17,6 +17,14 @@ namespace ZenreTix.CRM.Globalization
     public partial class CountryCache : CacheBaseV2
     {
         /// <summary>
+        /// The cache as the cache manager holds it, as AssociateCache.GetCurrent gives its cache.
+        /// </summary>
+        public static CountryCache GetCurrent()
+        {
+            return ZenreTix.Factory.ClassFactory.CreateRequired<ICacheManager>().GetOrCreate<CountryCache>();
+        }
+
+        /// <summary>
         /// Lookup maps are built in OnLoadAsync and replaced as whole objects, so readers never see
         /// a half-filled map.
         /// </summary>

@@ -122,6 +122,7 @@ namespace ZenreTix.CRM.Globalization
             return (NameFormatStylePreference)await SoPreference.GetIntAsync("Sorting", "SortingPersons", 1, cancellationToken);
         }
 
+        [CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<NameFormatStylePreference> GetAssociateNameFormatStylePreferenceAsync(CancellationToken cancellationToken = default)
         {
             NameFormatStylePreference personPref = await GetNameFormatStylePreferenceAsync(cancellationToken);
