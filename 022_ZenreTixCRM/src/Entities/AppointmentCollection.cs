@@ -263,6 +263,15 @@ namespace ZenreTix.CRM.Entities
 			
 			public AppointmentCollection ToAppointmentCollection() => ToAppointmentCollectionAsync().GetAwaiter().GetResult();
 
+			/// <summary>
+			/// The implicit operator that converts an Idx to an AppointmentCollection.
+			/// Calling this operator is the same as calling ToAppointmentCollection()
+			/// </summary>
+			public static implicit operator AppointmentCollection(AppointmentCollectionIdx pThis)
+			{
+				return pThis.ToAppointmentCollection();
+			}
+
 			public async Task<AppointmentCollection> ToAppointmentCollectionAsync (CancellationToken cancellationToken = default)
 			{
 				// The collection is built before its rows exist because it is passed to the row
