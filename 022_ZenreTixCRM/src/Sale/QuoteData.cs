@@ -1763,7 +1763,7 @@ namespace ZenreTix.CRM.Sale
 
             // The country is looked up by name first, then by code. If neither matches, the
             // country id is not changed.
-            Country addressCountry = (CountryCache.GetCurrent().GetFromName(addressInfo.Country) ?? CountryCache.GetCurrent().GetFromName(addressInfo.CountryCode));
+            Country addressCountry = (CountryCache.GetCurrent().GetFromCountryName(addressInfo.Country) ?? CountryCache.GetCurrent().GetFromCountryName(addressInfo.CountryCode));
 
             if (addressCountry != null)
             {
