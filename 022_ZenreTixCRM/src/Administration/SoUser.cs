@@ -41,26 +41,30 @@ namespace ZenreTix.CRM.Administration
 			_person = person;
 			CredentialRows = credentials ?? CredentialsRows.CreateNew();
 			_licenseRows = licenseRows ?? LicenseAssocLinkRows.CreateNew();
+			AssociateId = row.AssociateId;
+			Name = row.Name;
+			PersonId = row.PersonId;
+			Type = row.Type.GetUserType();
 		}
 
 		/// <summary>
-		/// The associate id; 0 for a user not yet saved, or for a name or id that matched no user.
+		/// The associate id; 0 for a user not yet saved.
 		/// </summary>
-		public int AssociateId { get => _row.AssociateId; }
+		public int AssociateId { get; protected set; }
 
 		/// <summary>
 		/// The associate (login) name.
 		/// </summary>
-		public string Name { get => _row.Name; set => _row.Name = value; }
+		public string Name { get; set; }
 
 		/// <summary>
 		/// The name the user logs on with: the associate name.
 		/// </summary>
 		public string LogonName { get => Name; set => Name = value; }
 
-		public int PersonId { get => _row.PersonId; }
+		public int PersonId { get; protected set; }
 
-		public UserType Type { get => _row.Type.GetUserType(); set => _row.Type = value.GetAssociateType(); }
+		public UserType Type { get; set; }
 
 		public UserType UserType { get => Type; set => Type = value; }
 
@@ -214,7 +218,7 @@ namespace ZenreTix.CRM.Administration
 			row.PersonId = personId;
 			row.Type = type.GetAssociateType();
 			var person = personId != 0 ? await Person.GetFromIdxPersonIdAsync(personId, cancellationToken) : Person.CreateNew();
-			return new SoUser(row, person, CredentialsRows.CreateNew(), LicenseAssocLinkRows.CreateNew());
+			return new SoUser(row, person, CredentialsRows.CreateNew(), LicenseAssocLinkRows.CreateNew()) { Type = type };
 		}
 
 		/// <summary>
@@ -283,6 +287,9 @@ namespace ZenreTix.CRM.Administration
 				return;
 			}
 
+			_row.Name = Name;
+			_row.Type = Type.GetAssociateType();
+
 			// Users of a kind with no person (resources, system users) do not store one.
 			if (_person != null && ((_row.Type & AssociateType.NoPersonBit) == 0 || _row.PersonId != 0))
 			{
@@ -291,6 +298,8 @@ namespace ZenreTix.CRM.Administration
 			}
 
 			await _row.SaveAsync();
+			AssociateId = _row.AssociateId;
+			PersonId = _row.PersonId;
 
 			// A password set before the user had an id is written now, as its secret is made with the id.
 			foreach (var credential in CredentialRows.ToArray())
@@ -528,7 +537,7 @@ namespace ZenreTix.CRM.Administration
 		{
 			if (string.IsNullOrWhiteSpace(Name))
 				validator["Name"] = "[SR_USER_NAME_EMPTY]";
-			if ((_row.Type & AssociateType.NoPersonBit) == 0 && _person != null && string.IsNullOrEmpty(_person.Firstname) && string.IsNullOrEmpty(_person.Lastname))
+			if ((Type.GetAssociateType() & AssociateType.NoPersonBit) == 0 && _person != null && string.IsNullOrEmpty(_person.Firstname) && string.IsNullOrEmpty(_person.Lastname))
 			{
 				validator["Firstname"] = "[SR_PDLG_MUSTHAVEANAME]";
 				validator["Lastname"] = "[SR_PDLG_MUSTHAVEANAME]";
