@@ -618,6 +618,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class AccessScriptRowIdxBase : IdxBase<AccessScriptTableInfo>
 		{
+			public static implicit operator AccessScriptRow(AccessScriptRowIdxBase pThis)
+			{
+			    return pThis.ToAccessScriptRow();
+			}
+
+			public static implicit operator AccessScriptRows(AccessScriptRowIdxBase pThis)
+			{
+			    return pThis.ToAccessScriptRows();
+			}
+
 			/// <summary>
 			/// Constructor.
 			/// </summary>

@@ -13,6 +13,16 @@ namespace ZenreTix.CRM.Rows
 		[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 		public abstract class ActiveUserRowIdxBase : IdxBase<ActiveUserTableInfo>
         {
+			public static implicit operator ActiveUserRow(ActiveUserRowIdxBase pThis)
+			{
+			    return pThis.ToActiveUserRow();
+			}
+
+			public static implicit operator ActiveUserRows(ActiveUserRowIdxBase pThis)
+			{
+			    return pThis.ToActiveUserRows();
+			}
+
             protected ActiveUserRowIdxBase() : base(TablesInfo.GetActiveUserTableInfo())
             {
             }

@@ -1306,6 +1306,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract partial class AddressRowIdxBase : IdxBase<AddressTableInfo>
         {
+            public static implicit operator AddressRow(AddressRowIdxBase pThis)
+            {
+                return pThis.ToAddressRow();
+            }
+
+            public static implicit operator AddressRows(AddressRowIdxBase pThis)
+            {
+                return pThis.ToAddressRows();
+            }
+
             /// <summary>
             /// Every index uses the shared address table info, which the row then adopts in its
             /// constructor.

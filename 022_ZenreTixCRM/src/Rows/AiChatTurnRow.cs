@@ -696,6 +696,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class AiChatTurnRowIdxBase : IdxBase<AiChatTurnTableInfo>
         {
+            public static implicit operator AiChatTurnRow(AiChatTurnRowIdxBase pThis)
+            {
+                return pThis.ToAiChatTurnRow();
+            }
+
+            public static implicit operator AiChatTurnRows(AiChatTurnRowIdxBase pThis)
+            {
+                return pThis.ToAiChatTurnRows();
+            }
+
             protected AiChatTurnRowIdxBase()
                 : base(TablesInfo.GetAiChatTurnTableInfo())
             {

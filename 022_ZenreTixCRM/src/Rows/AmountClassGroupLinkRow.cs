@@ -793,6 +793,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract partial class AmountClassGroupLinkRowIdxBase : IdxBase<AmountClassGroupLinkTableInfo>
 		{
+			public static implicit operator AmountClassGroupLinkRow(AmountClassGroupLinkRowIdxBase pThis)
+			{
+			    return pThis.ToAmountClassGroupLinkRow();
+			}
+
+			public static implicit operator AmountClassGroupLinkRows(AmountClassGroupLinkRowIdxBase pThis)
+			{
+			    return pThis.ToAmountClassGroupLinkRows();
+			}
+
 			#region Protected constructor
 			/// <summary>
 			/// Protected constructor.

@@ -32,6 +32,16 @@ public class AmountClassHeadingLinkRow : TableRowBase
 	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 	public abstract class AmountClassHeadingLinkRowIdxBase : IdxBase<AmountClassHeadingLinkTableInfo>
 	{
+		public static implicit operator AmountClassHeadingLinkRow(AmountClassHeadingLinkRowIdxBase pThis)
+		{
+		    return pThis.ToAmountClassHeadingLinkRow();
+		}
+
+		public static implicit operator AmountClassHeadingLinkRows(AmountClassHeadingLinkRowIdxBase pThis)
+		{
+		    return pThis.ToAmountClassHeadingLinkRows();
+		}
+
 		/// <exclude/>
 		protected AmountClassHeadingLinkRowIdxBase(): base(TablesInfo.GetAmountClassHeadingLinkTableInfo())
 		{

@@ -22,6 +22,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract partial class AppointmentRowIdxBase : IdxBase<AppointmentTableInfo>
         {
+            public static implicit operator AppointmentRow(AppointmentRowIdxBase pThis)
+            {
+                return pThis.ToAppointmentRow();
+            }
+
+            public static implicit operator AppointmentRows(AppointmentRowIdxBase pThis)
+            {
+                return pThis.ToAppointmentRows();
+            }
+
             /// <summary> Constructor</summary>
             protected AppointmentRowIdxBase()
                 : base(TablesInfo.GetAppointmentTableInfo())

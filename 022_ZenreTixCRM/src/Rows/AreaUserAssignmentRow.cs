@@ -680,6 +680,16 @@ namespace ZenreTix.CRM.Rows {
         [ExcludeFromCodeCoverage]
         public abstract class AreaUserAssignmentRowIdxBase : ZenreTix.CRM.Rows.IdxBase<AreaUserAssignmentTableInfo>
         {
+            public static implicit operator AreaUserAssignmentRow(AreaUserAssignmentRowIdxBase pThis)
+            {
+                return pThis.ToAreaUserAssignmentRow();
+            }
+
+            public static implicit operator AreaUserAssignmentRows(AreaUserAssignmentRowIdxBase pThis)
+            {
+                return pThis.ToAreaUserAssignmentRows();
+            }
+
             protected AreaUserAssignmentRowIdxBase() : base(ZenreTix.Data.TablesInfo.GetAreaUserAssignmentTableInfo())
             {
             }

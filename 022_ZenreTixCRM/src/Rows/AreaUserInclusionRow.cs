@@ -590,6 +590,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract class AreaUserInclusionRowIdxBase : IdxBase<ZenreTix.CRM.Data.AreaUserInclusionTableInfo>
         {
+            public static implicit operator AreaUserInclusionRow(AreaUserInclusionRowIdxBase pThis)
+            {
+                return pThis.ToAreaUserInclusionRow();
+            }
+
+            public static implicit operator AreaUserInclusionRows(AreaUserInclusionRowIdxBase pThis)
+            {
+                return pThis.ToAreaUserInclusionRows();
+            }
+
             /// <summary>
             /// Every index is bound to the shared table info for this table. Rows created through
             /// an index take that same instance.

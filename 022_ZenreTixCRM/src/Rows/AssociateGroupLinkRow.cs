@@ -841,6 +841,16 @@ namespace ZenreTix.CRM.Rows {
 
 		[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 		public abstract class AssociateGroupLinkRowIdxBase : IdxBase<ZenreTix.CRM.Data.AssociateGroupLinkTableInfo> {
+			public static implicit operator AssociateGroupLinkRow(AssociateGroupLinkRowIdxBase pThis)
+			{
+			    return pThis.ToAssociateGroupLinkRow();
+			}
+
+			public static implicit operator AssociateGroupLinkRows(AssociateGroupLinkRowIdxBase pThis)
+			{
+			    return pThis.ToAssociateGroupLinkRows();
+			}
+
 			
 			protected AssociateGroupLinkRowIdxBase() : base(ZenreTix.Data.TablesInfo.GetAssociateGroupLinkTableInfo()) {}
 			

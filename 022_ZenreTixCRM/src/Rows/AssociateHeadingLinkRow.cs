@@ -636,6 +636,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class AssociateHeadingLinkRowIdxBase : IdxBase<AssociateHeadingLinkTableInfo>
         {
+            public static implicit operator AssociateHeadingLinkRow(AssociateHeadingLinkRowIdxBase pThis)
+            {
+                return pThis.ToAssociateHeadingLinkRow();
+            }
+
+            public static implicit operator AssociateHeadingLinkRows(AssociateHeadingLinkRowIdxBase pThis)
+            {
+                return pThis.ToAssociateHeadingLinkRows();
+            }
+
             /// <summary/>
             protected AssociateHeadingLinkRowIdxBase() : base(TablesInfo.GetAssociateHeadingLinkTableInfo())
             {

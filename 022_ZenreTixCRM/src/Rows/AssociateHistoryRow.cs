@@ -903,6 +903,16 @@ public class AssociateHistoryRow : TableRowBase
     [ExcludeFromCodeCoverage]
     public abstract class AssociateHistoryRowIdxBase : IdxBase<AssociateHistoryTableInfo>
     {
+        public static implicit operator AssociateHistoryRow(AssociateHistoryRowIdxBase pThis)
+        {
+            return pThis.ToAssociateHistoryRow();
+        }
+
+        public static implicit operator AssociateHistoryRows(AssociateHistoryRowIdxBase pThis)
+        {
+            return pThis.ToAssociateHistoryRows();
+        }
+
       protected AssociateHistoryRowIdxBase() : base(TablesInfo.GetAssociateHistoryTableInfo())
       {
       }

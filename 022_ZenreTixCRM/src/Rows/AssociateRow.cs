@@ -1611,6 +1611,16 @@ namespace ZenreTix.CRM.Rows
       [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
       public abstract partial class AssociateRowIdxBase: IdxBase<AssociateTableInfo>
       {
+          public static implicit operator AssociateRow(AssociateRowIdxBase pThis)
+          {
+              return pThis.ToAssociateRow();
+          }
+
+          public static implicit operator AssociateRows(AssociateRowIdxBase pThis)
+          {
+              return pThis.ToAssociateRows();
+          }
+
          /// <summary>
          /// Initializes a new instance of the <see cref="AssociateRowIdx"/> class. 
          /// </summary>

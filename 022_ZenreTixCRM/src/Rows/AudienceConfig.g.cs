@@ -991,6 +991,16 @@ namespace ZenreTix.CRM.Rows
 		[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract partial class AudienceConfigRowIdxBase : IdxBase<AudienceConfigTableInfo>
         {
+            public static implicit operator AudienceConfigRow(AudienceConfigRowIdxBase pThis)
+            {
+                return pThis.ToAudienceConfigRow();
+            }
+
+            public static implicit operator AudienceConfigRows(AudienceConfigRowIdxBase pThis)
+            {
+                return pThis.ToAudienceConfigRows();
+            }
+
             protected AudienceConfigRowIdxBase() : base(TablesInfo.GetAudienceConfigTableInfo()){}
 
 			/// <summary>

@@ -19,6 +19,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract partial class AudienceLayoutLinkRowIdxBase : IdxBase< AudienceLayoutLinkTableInfo >
         {
+            public static implicit operator AudienceLayoutLinkRow(AudienceLayoutLinkRowIdxBase pThis)
+            {
+                return pThis.ToAudienceLayoutLinkRow();
+            }
+
+            public static implicit operator AudienceLayoutLinkRows(AudienceLayoutLinkRowIdxBase pThis)
+            {
+                return pThis.ToAudienceLayoutLinkRows();
+            }
+
             protected AudienceLayoutLinkRowIdxBase()
                 : base(TablesInfo.GetAudienceLayoutLinkTableInfo())
             {

@@ -745,6 +745,16 @@ namespace ZenreTix.CRM.Rows
 		[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]	
 		public abstract partial class AudienceLayoutRowIdxBase : IdxBase<AudienceLayoutTableInfo>
 		{
+			public static implicit operator AudienceLayoutRow(AudienceLayoutRowIdxBase pThis)
+			{
+			    return pThis.ToAudienceLayoutRow();
+			}
+
+			public static implicit operator AudienceLayoutRows(AudienceLayoutRowIdxBase pThis)
+			{
+			    return pThis.ToAudienceLayoutRows();
+			}
+
 			protected AudienceLayoutRowIdxBase() : base(TablesInfo.GetAudienceLayoutTableInfo())
 			{
 			}

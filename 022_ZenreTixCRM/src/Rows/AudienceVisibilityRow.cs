@@ -1035,6 +1035,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class AudienceVisibilityRowIdxBase : IdxBase<AudienceVisibilityTableInfo>
 		{
+			public static implicit operator AudienceVisibilityRow(AudienceVisibilityRowIdxBase pThis)
+			{
+			    return pThis.ToAudienceVisibilityRow();
+			}
+
+			public static implicit operator AudienceVisibilityRows(AudienceVisibilityRowIdxBase pThis)
+			{
+			    return pThis.ToAudienceVisibilityRows();
+			}
+
 			/// <summary>
 			/// Every index of this table starts from the default table info for the table.
 			/// </summary>

@@ -739,6 +739,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract partial class AutomatedCategoryUpdateRowIdxBase : IdxBase<AutomatedCategoryUpdateTableInfo>
 		{
+			public static implicit operator AutomatedCategoryUpdateRow(AutomatedCategoryUpdateRowIdxBase pThis)
+			{
+			    return pThis.ToAutomatedCategoryUpdateRow();
+			}
+
+			public static implicit operator AutomatedCategoryUpdateRows(AutomatedCategoryUpdateRowIdxBase pThis)
+			{
+			    return pThis.ToAutomatedCategoryUpdateRows();
+			}
+
 			/// <summary>
 			/// Initializes index with passed on AutomatedCategoryUpdateTableInfo instance from AutomatedCategoryUpdateRow.
 			/// </summary>

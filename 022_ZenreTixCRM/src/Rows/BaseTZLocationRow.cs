@@ -680,6 +680,11 @@ namespace ZenreTix.CRM.Rows
   [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
   public abstract class BaseTZLocationRowIdxBase : IdxBase<BaseTZLocationTableInfo>
   {
+      public static implicit operator BaseTZLocationRow(BaseTZLocationRowIdxBase pThis)
+      {
+          return pThis.ToBaseTZLocationRow();
+      }
+
    protected BaseTZLocationRowIdxBase() : base(TablesInfo.GetBaseTZLocationTableInfo()) {}
 
    [Obsolete("Use the inherited TableInfo property instead.")]

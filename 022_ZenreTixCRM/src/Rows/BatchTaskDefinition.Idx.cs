@@ -17,6 +17,16 @@ public partial class BatchTaskDefinitionRow : TableRowBase
   public abstract class BatchTaskDefinitionRowIdxBase
     : IdxBase<BatchTaskDefinitionTableInfo>
   {
+      public static implicit operator BatchTaskDefinitionRow(BatchTaskDefinitionRowIdxBase pThis)
+      {
+          return pThis.ToBatchTaskDefinitionRow();
+      }
+
+      public static implicit operator BatchTaskDefinitionRows(BatchTaskDefinitionRowIdxBase pThis)
+      {
+          return pThis.ToBatchTaskDefinitionRows();
+      }
+
     protected BatchTaskDefinitionRowIdxBase() 
       : base(TablesInfo.GetBatchTaskDefinitionTableInfo())
     {      

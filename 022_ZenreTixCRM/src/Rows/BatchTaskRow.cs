@@ -33,6 +33,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract partial class BatchTaskRowIdxBase : IdxBase<BatchTaskTableInfo>
 		{
+			public static implicit operator BatchTaskRow(BatchTaskRowIdxBase pThis)
+			{
+			    return pThis.ToBatchTaskRow();
+			}
+
+			public static implicit operator BatchTaskRows(BatchTaskRowIdxBase pThis)
+			{
+			    return pThis.ToBatchTaskRows();
+			}
+
 
 			/// <summary>
 			/// Initializes a new instance of the BatchTaskRowIdxBase class.

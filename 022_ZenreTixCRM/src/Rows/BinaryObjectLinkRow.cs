@@ -749,6 +749,16 @@ public override void Validate(RowValidator rowValidator)
         [ExcludeFromCodeCoverage]
         public abstract class BinaryObjectLinkRowIdxBase : IdxBase<BinaryObjectLinkTableInfo>
         {
+            public static implicit operator BinaryObjectLinkRow(BinaryObjectLinkRowIdxBase pThis)
+            {
+                return pThis.ToBinaryObjectLinkRow();
+            }
+
+            public static implicit operator BinaryObjectLinkRows(BinaryObjectLinkRowIdxBase pThis)
+            {
+                return pThis.ToBinaryObjectLinkRows();
+            }
+
             /// <summary>
             /// Every index starts with the shared table info for this table.
             /// </summary>

@@ -994,6 +994,16 @@ public override void Validate(RowValidator rowValidator)
 		[ExcludeFromCodeCoverage]
 		public abstract class BoardViewSettingsRowIdxBase: IdxBase<BoardViewSettingsTableInfo>
 		{
+			public static implicit operator BoardViewSettingsRow(BoardViewSettingsRowIdxBase pThis)
+			{
+			    return pThis.ToBoardViewSettingsRow();
+			}
+
+			public static implicit operator BoardViewSettingsRows(BoardViewSettingsRowIdxBase pThis)
+			{
+			    return pThis.ToBoardViewSettingsRows();
+			}
+
 			protected BoardViewSettingsRowIdxBase(): base(TablesInfo.GetBoardViewSettingsTableInfo())
 			{
 			}

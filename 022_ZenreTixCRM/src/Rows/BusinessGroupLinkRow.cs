@@ -953,6 +953,16 @@ namespace ZenreTix.CRM.Rows
 	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 	public abstract class BusinessGroupLinkRowIdxBase : IdxBase<BusinessGroupLinkTableInfo>
 	{
+		public static implicit operator BusinessGroupLinkRow(BusinessGroupLinkRowIdxBase pThis)
+		{
+		    return pThis.ToBusinessGroupLinkRow();
+		}
+
+		public static implicit operator BusinessGroupLinkRows(BusinessGroupLinkRowIdxBase pThis)
+		{
+		    return pThis.ToBusinessGroupLinkRows();
+		}
+
 		/// <summary>
 		/// Internal default constructor used to create index.
 		/// </summary>

@@ -16,6 +16,16 @@ namespace ZenreTix.CRM.Rows
 		[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 		public abstract partial class BusinessHeadingLinkRowIdxBase : IdxBase<ZenreTix.CRM.Data.BusinessHeadingLinkTableInfo>
 		{
+			public static implicit operator BusinessHeadingLinkRow(BusinessHeadingLinkRowIdxBase pThis)
+			{
+			    return pThis.ToBusinessHeadingLinkRow();
+			}
+
+			public static implicit operator BusinessHeadingLinkRows(BusinessHeadingLinkRowIdxBase pThis)
+			{
+			    return pThis.ToBusinessHeadingLinkRows();
+			}
+
 			/// <summary>
 			/// Standard constructor.
 			/// </summary>

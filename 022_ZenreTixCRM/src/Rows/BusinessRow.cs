@@ -770,6 +770,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract partial class BusinessRowIdxBase : IdxBase<BusinessTableInfo>
         {
+            public static implicit operator BusinessRow(BusinessRowIdxBase pThis)
+            {
+                return pThis.ToBusinessRow();
+            }
+
+            public static implicit operator BusinessRows(BusinessRowIdxBase pThis)
+            {
+                return pThis.ToBusinessRows();
+            }
+
             /// <summary>
             /// Create a new index.
             /// </summary>

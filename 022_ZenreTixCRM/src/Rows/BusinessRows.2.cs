@@ -531,6 +531,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract partial class SalutationGroupLinkRowIdxBase : IdxBase<SalutationGroupLinkTableInfo>
 		{
+			public static implicit operator SalutationGroupLinkRow(SalutationGroupLinkRowIdxBase pThis)
+			{
+			    return pThis.ToSalutationGroupLinkRow();
+			}
+
+			public static implicit operator SalutationGroupLinkRows(SalutationGroupLinkRowIdxBase pThis)
+			{
+			    return pThis.ToSalutationGroupLinkRows();
+			}
+
 			protected SalutationGroupLinkRowIdxBase()
 				: base(TablesInfo.GetSalutationGroupLinkTableInfo())
 			{

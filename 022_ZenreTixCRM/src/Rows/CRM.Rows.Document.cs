@@ -1711,6 +1711,16 @@ namespace ZenreTix.CRM.Rows
 		[global::System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 		public abstract class DocumentRowIdxBase : IdxBase<ZenreTix.CRM.Data.DocumentTableInfo>
 		{
+			public static implicit operator DocumentRow(DocumentRowIdxBase pThis)
+			{
+			    return pThis.ToDocumentRow();
+			}
+
+			public static implicit operator DocumentRows(DocumentRowIdxBase pThis)
+			{
+			    return pThis.ToDocumentRows();
+			}
+
 			/// <summary>
 			/// Every index built on this base uses the shared document TableInfo, which the row
 			/// constructor then adopts.

@@ -639,6 +639,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class CacheInvalidationRowIdxBase : IdxBase<CacheInvalidationTableInfo>
 		{
+			public static implicit operator CacheInvalidationRow(CacheInvalidationRowIdxBase pThis)
+			{
+			    return pThis.ToCacheInvalidationRow();
+			}
+
+			public static implicit operator CacheInvalidationRows(CacheInvalidationRowIdxBase pThis)
+			{
+			    return pThis.ToCacheInvalidationRows();
+			}
+
 			/// <summary>
 			/// Every index uses the shared table layout.
 			/// </summary>

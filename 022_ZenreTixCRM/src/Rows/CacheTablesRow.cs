@@ -559,6 +559,16 @@ namespace ZenreTix.CRM.Rows
       [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
       public abstract class CacheTablesRowIdxBase : IdxBase<CacheTablesTableInfo>
       {
+          public static implicit operator CacheTablesRow(CacheTablesRowIdxBase pThis)
+          {
+              return pThis.ToCacheTablesRow();
+          }
+
+          public static implicit operator CacheTablesRows(CacheTablesRowIdxBase pThis)
+          {
+              return pThis.ToCacheTablesRows();
+          }
+
          /// <summary>
          /// Every index of this table starts from the shared table info for CacheTables.
          /// </summary>

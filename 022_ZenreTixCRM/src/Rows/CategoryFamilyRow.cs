@@ -659,6 +659,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract partial class CategoryFamilyRowIdxBase : IdxBase<CategoryFamilyTableInfo>
         {
+            public static implicit operator CategoryFamilyRow(CategoryFamilyRowIdxBase pThis)
+            {
+                return pThis.ToCategoryFamilyRow();
+            }
+
+            public static implicit operator CategoryFamilyRows(CategoryFamilyRowIdxBase pThis)
+            {
+                return pThis.ToCategoryFamilyRows();
+            }
+
             protected CategoryFamilyRowIdxBase() : base(TablesInfo.GetCategoryFamilyTableInfo())
             {
             }

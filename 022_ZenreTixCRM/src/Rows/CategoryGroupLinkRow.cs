@@ -617,6 +617,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class CategoryGroupLinkRowIdxBase : IdxBase<CategoryGroupLinkTableInfo>
 		{
+			public static implicit operator CategoryGroupLinkRow(CategoryGroupLinkRowIdxBase pThis)
+			{
+			    return pThis.ToCategoryGroupLinkRow();
+			}
+
+			public static implicit operator CategoryGroupLinkRows(CategoryGroupLinkRowIdxBase pThis)
+			{
+			    return pThis.ToCategoryGroupLinkRows();
+			}
+
 			protected CategoryGroupLinkRowIdxBase() : base(TablesInfo.GetCategoryGroupLinkTableInfo())
 			{
 			}

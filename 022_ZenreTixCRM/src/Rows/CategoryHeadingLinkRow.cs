@@ -563,6 +563,16 @@ public class CategoryHeadingLinkRow : TableRowBase
 	[ExcludeFromCodeCoverage]
 	public abstract class CategoryHeadingLinkRowIdxBase: IdxBase<CategoryHeadingLinkTableInfo>
 	{
+		public static implicit operator CategoryHeadingLinkRow(CategoryHeadingLinkRowIdxBase pThis)
+		{
+		    return pThis.ToCategoryHeadingLinkRow();
+		}
+
+		public static implicit operator CategoryHeadingLinkRows(CategoryHeadingLinkRowIdxBase pThis)
+		{
+		    return pThis.ToCategoryHeadingLinkRows();
+		}
+
 		protected CategoryHeadingLinkRowIdxBase() : base(TablesInfo.GetCategoryHeadingLinkTableInfo()) { }
 
 		[Obsolete("Use the inherited TableInfo property instead.")]

@@ -328,6 +328,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class CategoryRowIdxBase : IdxBase<CategoryTableInfo>
 		{
+			public static implicit operator CategoryRow(CategoryRowIdxBase pThis)
+			{
+			    return pThis.ToCategoryRow();
+			}
+
+			public static implicit operator CategoryRows(CategoryRowIdxBase pThis)
+			{
+			    return pThis.ToCategoryRows();
+			}
+
 			protected CategoryRowIdxBase() : base(TablesInfo.GetCategoryTableInfo())
 			{
 			}

@@ -573,6 +573,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class CcTemplateRowIdxBase: IdxBase<CcTemplateTableInfo>
 		{
+			public static implicit operator CcTemplateRow(CcTemplateRowIdxBase pThis)
+			{
+			    return pThis.ToCcTemplateRow();
+			}
+
+			public static implicit operator CcTemplateRows(CcTemplateRowIdxBase pThis)
+			{
+			    return pThis.ToCcTemplateRows();
+			}
+
 			protected CcTemplateRowIdxBase()
 				: base(TablesInfo.GetCcTemplateTableInfo())
 			{

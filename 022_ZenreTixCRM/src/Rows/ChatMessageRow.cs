@@ -816,6 +816,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract class ChatMessageRowIdxBase : IdxBase<ChatMessageTableInfo>
         {
+            public static implicit operator ChatMessageRow(ChatMessageRowIdxBase pThis)
+            {
+                return pThis.ToChatMessageRow();
+            }
+
+            public static implicit operator ChatMessageRows(ChatMessageRowIdxBase pThis)
+            {
+                return pThis.ToChatMessageRows();
+            }
+
             protected ChatMessageRowIdxBase() : base(TablesInfo.GetChatMessageTableInfo())
             {
             }

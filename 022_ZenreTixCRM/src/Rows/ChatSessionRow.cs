@@ -1482,6 +1482,16 @@ namespace ZenreTix.CRM.Rows {
 		[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 		public abstract class ChatSessionRowIdxBase : IdxBase<ZenreTix.CRM.Data.ChatSessionTableInfo>
 		{
+			public static implicit operator ChatSessionRow(ChatSessionRowIdxBase pThis)
+			{
+			    return pThis.ToChatSessionRow();
+			}
+
+			public static implicit operator ChatSessionRows(ChatSessionRowIdxBase pThis)
+			{
+			    return pThis.ToChatSessionRows();
+			}
+
 			protected ChatSessionRowIdxBase() : base(ZenreTix.Data.TablesInfo.GetChatSessionTableInfo())
 			{ }
 

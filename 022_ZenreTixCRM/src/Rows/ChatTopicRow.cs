@@ -5204,6 +5204,16 @@ namespace ZenreTix.CRM.Rows
     [ExcludeFromCodeCoverage]
     public abstract partial class ChatTopicRowIdxBase : IdxBase<ChatTopicTableInfo>
     {
+        public static implicit operator ChatTopicRow(ChatTopicRowIdxBase pThis)
+        {
+            return pThis.ToChatTopicRow();
+        }
+
+        public static implicit operator ChatTopicRows(ChatTopicRowIdxBase pThis)
+        {
+            return pThis.ToChatTopicRows();
+        }
+
       /// <summary>
       /// A default constructor
       /// </summary>

@@ -822,6 +822,16 @@ using System.Diagnostics.CodeAnalysis;
 		[ExcludeFromCodeCoverage]
 		public abstract class CompanyRowIdxBase : IdxBase<CompanyTableInfo>
 		{
+			public static implicit operator CompanyRow(CompanyRowIdxBase pThis)
+			{
+			    return pThis.ToCompanyRow();
+			}
+
+			public static implicit operator CompanyRows(CompanyRowIdxBase pThis)
+			{
+			    return pThis.ToCompanyRows();
+			}
+
 			protected CompanyRowIdxBase() : base(TablesInfo.GetCompanyTableInfo()) {}
 
             [Obsolete("Use the inherited TableInfo property instead.")]

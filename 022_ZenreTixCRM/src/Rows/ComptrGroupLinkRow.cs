@@ -590,6 +590,16 @@ public class ComptrGroupLinkRow: TableRowBase
    [ExcludeFromCodeCoverage]
    public abstract class ComptrGroupLinkRowIdxBase: IdxBase<ComptrGroupLinkTableInfo>
    {
+       public static implicit operator ComptrGroupLinkRow(ComptrGroupLinkRowIdxBase pThis)
+       {
+           return pThis.ToComptrGroupLinkRow();
+       }
+
+       public static implicit operator ComptrGroupLinkRows(ComptrGroupLinkRowIdxBase pThis)
+       {
+           return pThis.ToComptrGroupLinkRows();
+       }
+
       protected ComptrGroupLinkRowIdxBase()
          : base(TablesInfo.GetComptrGroupLinkTableInfo()) 
       {

@@ -721,6 +721,16 @@ namespace ZenreTix.CRM.Rows
 		[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 		public abstract class ComptrHeadingLinkRowIdxBase : IdxBase<ComptrHeadingLinkTableInfo>
 		{
+			public static implicit operator ComptrHeadingLinkRow(ComptrHeadingLinkRowIdxBase pThis)
+			{
+			    return pThis.ToComptrHeadingLinkRow();
+			}
+
+			public static implicit operator ComptrHeadingLinkRows(ComptrHeadingLinkRowIdxBase pThis)
+			{
+			    return pThis.ToComptrHeadingLinkRows();
+			}
+
 			protected ComptrHeadingLinkRowIdxBase ()
 				: base(TablesInfo.GetComptrHeadingLinkTableInfo())
 			{

@@ -686,6 +686,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract partial class ComptrRowIdxBase : IdxBase<ComptrTableInfo>
         {
+            public static implicit operator ComptrRow(ComptrRowIdxBase pThis)
+            {
+                return pThis.ToComptrRow();
+            }
+
+            public static implicit operator ComptrRows(ComptrRowIdxBase pThis)
+            {
+                return pThis.ToComptrRows();
+            }
+
             protected ComptrRowIdxBase():base(ZenreTix.Data.TablesInfo.GetComptrTableInfo())
             {
             }

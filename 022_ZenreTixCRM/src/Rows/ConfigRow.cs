@@ -1661,6 +1661,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract class ConfigRowIdxBase : IdxBase<ConfigTableInfo>
         {
+            public static implicit operator ConfigRow(ConfigRowIdxBase pThis)
+            {
+                return pThis.ToConfigRow();
+            }
+
+            public static implicit operator ConfigRows(ConfigRowIdxBase pThis)
+            {
+                return pThis.ToConfigRows();
+            }
+
             protected ConfigRowIdxBase() : base( ZenreTix.Data.TablesInfo.GetConfigTableInfo() )
             { }
 

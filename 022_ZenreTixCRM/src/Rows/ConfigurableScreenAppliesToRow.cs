@@ -600,6 +600,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverageAttribute()]    // this class should not be unit tested
         public abstract class ConfigurableScreenAppliesToRowIdxBase : IdxBase<ConfigurableScreenAppliesToTableInfo> 
         {
+            public static implicit operator ConfigurableScreenAppliesToRow(ConfigurableScreenAppliesToRowIdxBase pThis)
+            {
+                return pThis.ToConfigurableScreenAppliesToRow();
+            }
+
+            public static implicit operator ConfigurableScreenAppliesToRows(ConfigurableScreenAppliesToRowIdxBase pThis)
+            {
+                return pThis.ToConfigurableScreenAppliesToRows();
+            }
+
             protected ConfigurableScreenAppliesToRowIdxBase() : base(TablesInfo.GetConfigurableScreenAppliesToTableInfo()) 
             {
             }

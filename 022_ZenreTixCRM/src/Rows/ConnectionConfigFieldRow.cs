@@ -698,6 +698,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class ConnectionConfigFieldRowIdxBase : IdxBase<ConnectionConfigFieldTableInfo>
         {
+            public static implicit operator ConnectionConfigFieldRow(ConnectionConfigFieldRowIdxBase pThis)
+            {
+                return pThis.ToConnectionConfigFieldRow();
+            }
+
+            public static implicit operator ConnectionConfigFieldRows(ConnectionConfigFieldRowIdxBase pThis)
+            {
+                return pThis.ToConnectionConfigFieldRows();
+            }
+
             /// <summary>
             /// Constructs a set of primary key search arguments in the ConnectionConfigField table.
             /// </summary>

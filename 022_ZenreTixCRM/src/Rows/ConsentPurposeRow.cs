@@ -1194,6 +1194,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract partial class ConsentPurposeRowIdxBase : IdxBase<ConsentPurposeTableInfo>
 		{
+			public static implicit operator ConsentPurposeRow(ConsentPurposeRowIdxBase pThis)
+			{
+			    return pThis.ToConsentPurposeRow();
+			}
+
+			public static implicit operator ConsentPurposeRows(ConsentPurposeRowIdxBase pThis)
+			{
+			    return pThis.ToConsentPurposeRows();
+			}
+
 			/// <summary>
 			/// Protected constructor to prevent instantiation.
 			/// </summary>

@@ -426,6 +426,16 @@ namespace ZenreTix.CRM.Rows
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
     public abstract partial class ConsentSourceRowIdxBase : IdxBase<ConsentSourceTableInfo>
     {
+        public static implicit operator ConsentSourceRow(ConsentSourceRowIdxBase pThis)
+        {
+            return pThis.ToConsentSourceRow();
+        }
+
+        public static implicit operator ConsentSourceRows(ConsentSourceRowIdxBase pThis)
+        {
+            return pThis.ToConsentSourceRows();
+        }
+
       protected ConsentSourceRowIdxBase()
         : base (TablesInfo.GetConsentSourceTableInfo())
       {

@@ -594,6 +594,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class ContIntGroupLinkRowIdxBase : IdxBase<ZenreTix.CRM.Data.ContIntGroupLinkTableInfo>
 		{
+			public static implicit operator ContIntGroupLinkRow(ContIntGroupLinkRowIdxBase pThis)
+			{
+			    return pThis.ToContIntGroupLinkRow();
+			}
+
+			public static implicit operator ContIntGroupLinkRows(ContIntGroupLinkRowIdxBase pThis)
+			{
+			    return pThis.ToContIntGroupLinkRows();
+			}
+
 			/// <summary>
 			/// Default protected constructor.
 			/// </summary>

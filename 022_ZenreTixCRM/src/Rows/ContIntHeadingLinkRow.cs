@@ -587,6 +587,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract partial class ContIntHeadingLinkRowIdxBase : IdxBase<ContIntHeadingLinkTableInfo>
 		{
+			public static implicit operator ContIntHeadingLinkRow(ContIntHeadingLinkRowIdxBase pThis)
+			{
+			    return pThis.ToContIntHeadingLinkRow();
+			}
+
+			public static implicit operator ContIntHeadingLinkRows(ContIntHeadingLinkRowIdxBase pThis)
+			{
+			    return pThis.ToContIntHeadingLinkRows();
+			}
+
 			/// <summary>
 			/// Initializes a new instance of the ContIntHeadingLinkRowIdxBase class.
 			/// </summary>

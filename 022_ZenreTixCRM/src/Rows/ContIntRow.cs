@@ -1143,6 +1143,11 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class ContIntRowIdxBase : IdxBase<ContIntTableInfo>
 		{
+			public static implicit operator ContIntRows(ContIntRowIdxBase pThis)
+			{
+			    return pThis.ToContIntRows();
+			}
+
 			/// <summary>
 			/// Initializes a new instance of the <see cref="ContIntRowIdxBase"/> class.
 			/// </summary>

@@ -408,6 +408,16 @@ namespace ZenreTix.CRM.Rows
 		public abstract class ContactInterestRowIdxBase
 			: IdxBase<ContactInterestTableInfo>
 		{
+			public static implicit operator ContactInterestRow(ContactInterestRowIdxBase pThis)
+			{
+			    return pThis.ToContactInterestRow();
+			}
+
+			public static implicit operator ContactInterestRows(ContactInterestRowIdxBase pThis)
+			{
+			    return pThis.ToContactInterestRows();
+			}
+
   			/// <summary>
   			/// Idx constructor
   			/// </summary>

@@ -546,6 +546,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract partial class CopilotDataSourceSettingRowIdxBase : IdxBase<CopilotDataSourceSettingTableInfo>
         {
+            public static implicit operator CopilotDataSourceSettingRow(CopilotDataSourceSettingRowIdxBase pThis)
+            {
+                return pThis.ToCopilotDataSourceSettingRow();
+            }
+
+            public static implicit operator CopilotDataSourceSettingRows(CopilotDataSourceSettingRowIdxBase pThis)
+            {
+                return pThis.ToCopilotDataSourceSettingRows();
+            }
+
             protected CopilotDataSourceSettingRowIdxBase() : base(TablesInfo.GetCopilotDataSourceSettingTableInfo())
             {
             }

@@ -629,6 +629,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class CopilotRowIdxBase : IdxBase<CopilotTableInfo>
 		{
+			public static implicit operator CopilotRow(CopilotRowIdxBase pThis)
+			{
+			    return pThis.ToCopilotRow();
+			}
+
+			public static implicit operator CopilotRows(CopilotRowIdxBase pThis)
+			{
+			    return pThis.ToCopilotRows();
+			}
+
 			/// <summary>
 			/// Default constructor that initialises the TableInfo property.
 			/// </summary>

@@ -1492,6 +1492,16 @@ namespace ZenreTix.CRM.Rows {
 		/// <summary> Index class of CounterValueRow. </summary>
 		[ExcludeFromCodeCoverage]
 		public abstract class CounterValueRowIdxBase : IdxBase<CounterValueTableInfo> {
+			public static implicit operator CounterValueRow(CounterValueRowIdxBase pThis)
+			{
+			    return pThis.ToCounterValueRow();
+			}
+
+			public static implicit operator CounterValueRows(CounterValueRowIdxBase pThis)
+			{
+			    return pThis.ToCounterValueRows();
+			}
+
 			protected CounterValueRowIdxBase() : base(TablesInfo.GetCounterValueTableInfo()) {
 				
 			}

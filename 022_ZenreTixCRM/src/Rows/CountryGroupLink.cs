@@ -36,6 +36,16 @@ namespace ZenreTix.CRM.Rows
 		public abstract class CountryGroupLinkRowIdxBase
 		: IdxBase<ZenreTix.CRM.Data.CountryGroupLinkTableInfo>
 		{
+			public static implicit operator CountryGroupLinkRow(CountryGroupLinkRowIdxBase pThis)
+			{
+			    return pThis.ToCountryGroupLinkRow();
+			}
+
+			public static implicit operator CountryGroupLinkRows(CountryGroupLinkRowIdxBase pThis)
+			{
+			    return pThis.ToCountryGroupLinkRows();
+			}
+
 			protected CountryGroupLinkRowIdxBase()
 				: base(TablesInfo.GetCountryGroupLinkTableInfo())
 			{

@@ -851,6 +851,16 @@ public partial class CountryHeadingLinkRow : TableRowBase
     [ExcludeFromCodeCoverage]
     public abstract class CountryHeadingLinkRowIdxBase : IdxBase<CountryHeadingLinkTableInfo>
     {
+        public static implicit operator CountryHeadingLinkRow(CountryHeadingLinkRowIdxBase pThis)
+        {
+            return pThis.ToCountryHeadingLinkRow();
+        }
+
+        public static implicit operator CountryHeadingLinkRows(CountryHeadingLinkRowIdxBase pThis)
+        {
+            return pThis.ToCountryHeadingLinkRows();
+        }
+
         /// <summary>
         /// Initializes a new instance of the <see cref="CountryHeadingLinkRowIdxBase"/> class.
         /// </summary>

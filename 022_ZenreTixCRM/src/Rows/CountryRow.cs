@@ -1226,6 +1226,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class CountryRowIdxBase : IdxBase<CountryTableInfo> 
         {
+            public static implicit operator CountryRow(CountryRowIdxBase pThis)
+            {
+                return pThis.ToCountryRow();
+            }
+
+            public static implicit operator CountryRows(CountryRowIdxBase pThis)
+            {
+                return pThis.ToCountryRows();
+            }
+
             protected CountryRowIdxBase() :
                 base( TablesInfo.GetCountryTableInfo() )
             {

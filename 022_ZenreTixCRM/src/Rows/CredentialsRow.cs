@@ -1278,6 +1278,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class CredentialsRowIdxBase : IdxBase<CredentialsTableInfo>
         {
+            public static implicit operator CredentialsRow(CredentialsRowIdxBase pThis)
+            {
+                return pThis.ToCredentialsRow();
+            }
+
+            public static implicit operator CredentialsRows(CredentialsRowIdxBase pThis)
+            {
+                return pThis.ToCredentialsRows();
+            }
+
             protected CredentialsRowIdxBase() : 
                     base(TablesInfo.GetCredentialsTableInfo())
             {

@@ -731,6 +731,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]     
         public abstract class CreditedHeadingLinkRowIdxBase : IdxBase<CreditedHeadingLinkTableInfo>
         {
+            public static implicit operator CreditedHeadingLinkRow(CreditedHeadingLinkRowIdxBase pThis)
+            {
+                return pThis.ToCreditedHeadingLinkRow();
+            }
+
+            public static implicit operator CreditedHeadingLinkRows(CreditedHeadingLinkRowIdxBase pThis)
+            {
+                return pThis.ToCreditedHeadingLinkRows();
+            }
+
             #region Constructor
             /// <summary>
             /// No Documentation Available

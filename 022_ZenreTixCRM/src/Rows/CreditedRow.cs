@@ -42,6 +42,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class CreditedRowIdxBase : IdxBase<CreditedTableInfo>
 		{
+			public static implicit operator CreditedRow(CreditedRowIdxBase pThis)
+			{
+			    return pThis.ToCreditedRow();
+			}
+
+			public static implicit operator CreditedRows(CreditedRowIdxBase pThis)
+			{
+			    return pThis.ToCreditedRows();
+			}
+
 
 			/// <summary>
 			/// Constructs a base instance of a CreditedRowIdxBase.

@@ -693,6 +693,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class CurrencyGroupLinkRowIdxBase : IdxBase<CurrencyGroupLinkTableInfo>
 		{
+			public static implicit operator CurrencyGroupLinkRow(CurrencyGroupLinkRowIdxBase pThis)
+			{
+			    return pThis.ToCurrencyGroupLinkRow();
+			}
+
+			public static implicit operator CurrencyGroupLinkRows(CurrencyGroupLinkRowIdxBase pThis)
+			{
+			    return pThis.ToCurrencyGroupLinkRows();
+			}
+
 			/// <summary>
 			/// Every index is bound to the default table info for this table. The row picks it up
 			/// through idx.TableInfo in its constructor.

@@ -648,6 +648,16 @@ public partial class CurrencyHeadingLinkRow : TableRowBase
 	[ExcludeFromCodeCoverage]
 	public abstract partial class CurrencyHeadingLinkRowIdxBase : IdxBase<CurrencyHeadingLinkTableInfo>
 	{
+		public static implicit operator CurrencyHeadingLinkRow(CurrencyHeadingLinkRowIdxBase pThis)
+		{
+		    return pThis.ToCurrencyHeadingLinkRow();
+		}
+
+		public static implicit operator CurrencyHeadingLinkRows(CurrencyHeadingLinkRowIdxBase pThis)
+		{
+		    return pThis.ToCurrencyHeadingLinkRows();
+		}
+
 		protected CurrencyHeadingLinkRowIdxBase() : base(TablesInfo.GetCurrencyHeadingLinkTableInfo()) { }
 
 		[Obsolete("Use the inherited TableInfo property instead.")]

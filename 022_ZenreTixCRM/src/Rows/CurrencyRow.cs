@@ -850,6 +850,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract partial class CurrencyRowIdxBase : IdxBase<CurrencyTableInfo>
         {
+            public static implicit operator CurrencyRow(CurrencyRowIdxBase pThis)
+            {
+                return pThis.ToCurrencyRow();
+            }
+
+            public static implicit operator CurrencyRows(CurrencyRowIdxBase pThis)
+            {
+                return pThis.ToCurrencyRows();
+            }
+
             /// <summary>
             /// Every index is bound to the shared currency table info, which the rows it creates
             /// then take over in their constructor.

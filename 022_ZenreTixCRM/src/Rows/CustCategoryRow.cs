@@ -615,6 +615,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract class CustCategoryRowIdxBase : IdxBase<ZenreTix.CRM.Data.CustCategoryTableInfo>
         {
+            public static implicit operator CustCategoryRow(CustCategoryRowIdxBase pThis)
+            {
+                return pThis.ToCustCategoryRow();
+            }
+
+            public static implicit operator CustCategoryRows(CustCategoryRowIdxBase pThis)
+            {
+                return pThis.ToCustCategoryRows();
+            }
+
             protected CustCategoryRowIdxBase()
                 : base(ZenreTix.Data.TablesInfo.GetCustCategoryTableInfo())
             {

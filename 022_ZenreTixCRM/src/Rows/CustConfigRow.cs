@@ -569,6 +569,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract partial class CustConfigRowIdxBase : IdxBase<CRM.Data.CustConfigTableInfo>
 		{
+			public static implicit operator CustConfigRow(CustConfigRowIdxBase pThis)
+			{
+			    return pThis.ToCustConfigRow();
+			}
+
+			public static implicit operator CustConfigRows(CustConfigRowIdxBase pThis)
+			{
+			    return pThis.ToCustConfigRows();
+			}
+
 			protected CustConfigRowIdxBase() : base(TablesInfo.GetCustConfigTableInfo())
 			{
 			}

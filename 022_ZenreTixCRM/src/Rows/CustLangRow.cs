@@ -757,6 +757,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract partial class CustLangRowIdxBase : IdxBase<CustLangTableInfo>
 		{
+			public static implicit operator CustLangRow(CustLangRowIdxBase pThis)
+			{
+			    return pThis.ToCustLangRow();
+			}
+
+			public static implicit operator CustLangRows(CustLangRowIdxBase pThis)
+			{
+			    return pThis.ToCustLangRows();
+			}
+
 			/// <summary>
 			/// Every index is bound to the shared CustLang table info.
 			/// </summary>

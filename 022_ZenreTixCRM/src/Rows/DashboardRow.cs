@@ -1147,6 +1147,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class DashboardRowIdxBase : IdxBase<DashboardTableInfo>
         {
+            public static implicit operator DashboardRow(DashboardRowIdxBase pThis)
+            {
+                return pThis.ToDashboardRow();
+            }
+
+            public static implicit operator DashboardRows(DashboardRowIdxBase pThis)
+            {
+                return pThis.ToDashboardRows();
+            }
+
             protected DashboardRowIdxBase()
                 : base(TablesInfo.GetDashboardTableInfo())
             {

@@ -865,6 +865,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract class DashboardThemeRowIdxBase : IdxBase<DashboardThemeTableInfo>
         {
+            public static implicit operator DashboardThemeRow(DashboardThemeRowIdxBase pThis)
+            {
+                return pThis.ToDashboardThemeRow();
+            }
+
+            public static implicit operator DashboardThemeRows(DashboardThemeRowIdxBase pThis)
+            {
+                return pThis.ToDashboardThemeRows();
+            }
+
             protected DashboardThemeRowIdxBase()
                 : base(TablesInfo.GetDashboardThemeTableInfo())
             {

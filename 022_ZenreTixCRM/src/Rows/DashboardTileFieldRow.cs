@@ -714,6 +714,16 @@ namespace ZenreTix.CRM.Rows
 		[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 		public abstract class DashboardTileFieldRowIdxBase : IdxBase<DashboardTileFieldTableInfo>
 		{
+			public static implicit operator DashboardTileFieldRow(DashboardTileFieldRowIdxBase pThis)
+			{
+			    return pThis.ToDashboardTileFieldRow();
+			}
+
+			public static implicit operator DashboardTileFieldRows(DashboardTileFieldRowIdxBase pThis)
+			{
+			    return pThis.ToDashboardTileFieldRows();
+			}
+
 			/// <summary>
 			/// Every index starts from the shared table info, so rows created through an index
 			/// share that instance.

@@ -1077,7 +1077,17 @@ public partial class DashboardTileRow : TableRowBase
     /// </summary>
     [ExcludeFromCodeCoverage]
     public abstract partial class DashboardTileRowIdxBase : IdxBase<DashboardTileTableInfo> 
-    { 
+    {
+        public static implicit operator DashboardTileRow(DashboardTileRowIdxBase pThis)
+        {
+            return pThis.ToDashboardTileRow();
+        }
+
+        public static implicit operator DashboardTileRows(DashboardTileRowIdxBase pThis)
+        {
+            return pThis.ToDashboardTileRows();
+        }
+ 
         /// <summary>
         /// Every index starts with the shared table info for the dashboard tile table, which rows
         /// built from it then take over.

@@ -912,6 +912,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class DataRightRowIdxBase : IdxBase<DataRightTableInfo>
 		{
+			public static implicit operator DataRightRow(DataRightRowIdxBase pThis)
+			{
+			    return pThis.ToDataRightRow();
+			}
+
+			public static implicit operator DataRightRows(DataRightRowIdxBase pThis)
+			{
+			    return pThis.ToDataRightRows();
+			}
+
 			/// <summary>
 			/// Every search is bound to the shared DataRight table info.
 			/// </summary>

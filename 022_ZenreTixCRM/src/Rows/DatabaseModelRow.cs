@@ -26,6 +26,16 @@ namespace ZenreTix.CRM.Rows {
 		[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 		public abstract class DatabaseModelRowIdxBase : IdxBase<DatabaseModelTableInfo>
 		{
+			public static implicit operator DatabaseModelRow(DatabaseModelRowIdxBase pThis)
+			{
+			    return pThis.ToDatabaseModelRow();
+			}
+
+			public static implicit operator DatabaseModelRows(DatabaseModelRowIdxBase pThis)
+			{
+			    return pThis.ToDatabaseModelRows();
+			}
+
 			protected DatabaseModelRowIdxBase()
 				: base(TablesInfo.GetDatabaseModelTableInfo())
 			{

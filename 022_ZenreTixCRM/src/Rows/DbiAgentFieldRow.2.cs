@@ -381,6 +381,16 @@ public class DbiAgentFieldRow : ZenreTix.CRM.Rows.TableRowBase
 	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 	public abstract class DbiAgentFieldRowIdxBase : IdxBase<DbiAgentFieldTableInfo>
 	{
+		public static implicit operator DbiAgentFieldRow(DbiAgentFieldRowIdxBase pThis)
+		{
+		    return pThis.ToDbiAgentFieldRow();
+		}
+
+		public static implicit operator DbiAgentFieldRows(DbiAgentFieldRowIdxBase pThis)
+		{
+		    return pThis.ToDbiAgentFieldRows();
+		}
+
 		protected DbiAgentFieldRowIdxBase()
 			: base(TablesInfo.GetDbiAgentFieldTableInfo())
 		{}

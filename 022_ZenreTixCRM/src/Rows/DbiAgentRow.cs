@@ -569,6 +569,16 @@ namespace ZenreTix.CRM.Rows
     [ExcludeFromCodeCoverage]
     public abstract class DbiAgentRowIdxBase : IdxBase<DbiAgentTableInfo>
     {
+        public static implicit operator DbiAgentRow(DbiAgentRowIdxBase pThis)
+        {
+            return pThis.ToDbiAgentRow();
+        }
+
+        public static implicit operator DbiAgentRows(DbiAgentRowIdxBase pThis)
+        {
+            return pThis.ToDbiAgentRows();
+        }
+
       protected DbiAgentRowIdxBase() : base(TablesInfo.GetDbiAgentTableInfo()) {}
       [Obsolete("Use the inherited TableInfo property instead.")]
       public DbiAgentTableInfo DbiAgentTableInfo {

@@ -816,6 +816,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract class DbiAgentScheduleRowIdxBase : IdxBase<ZenreTix.CRM.Data.DbiAgentScheduleTableInfo>
         {
+            public static implicit operator DbiAgentScheduleRow(DbiAgentScheduleRowIdxBase pThis)
+            {
+                return pThis.ToDbiAgentScheduleRow();
+            }
+
+            public static implicit operator DbiAgentScheduleRows(DbiAgentScheduleRowIdxBase pThis)
+            {
+                return pThis.ToDbiAgentScheduleRows();
+            }
+
             protected DbiAgentScheduleRowIdxBase()
                 : base(TablesInfo.GetDbiAgentScheduleTableInfo())
             {

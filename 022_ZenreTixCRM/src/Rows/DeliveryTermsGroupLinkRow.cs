@@ -710,6 +710,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract class DeliveryTermsGroupLinkRowIdxBase : IdxBase<ZenreTix.CRM.Data.DeliveryTermsGroupLinkTableInfo>
         {
+            public static implicit operator DeliveryTermsGroupLinkRow(DeliveryTermsGroupLinkRowIdxBase pThis)
+            {
+                return pThis.ToDeliveryTermsGroupLinkRow();
+            }
+
+            public static implicit operator DeliveryTermsGroupLinkRows(DeliveryTermsGroupLinkRowIdxBase pThis)
+            {
+                return pThis.ToDeliveryTermsGroupLinkRows();
+            }
+
             /// <summary>
             /// Base class
             /// </summary>

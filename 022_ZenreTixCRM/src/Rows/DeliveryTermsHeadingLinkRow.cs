@@ -542,6 +542,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class DeliveryTermsHeadingLinkRowIdxBase : IdxBase<DeliveryTermsHeadingLinkTableInfo>
         {
+            public static implicit operator DeliveryTermsHeadingLinkRow(DeliveryTermsHeadingLinkRowIdxBase pThis)
+            {
+                return pThis.ToDeliveryTermsHeadingLinkRow();
+            }
+
+            public static implicit operator DeliveryTermsHeadingLinkRows(DeliveryTermsHeadingLinkRowIdxBase pThis)
+            {
+                return pThis.ToDeliveryTermsHeadingLinkRows();
+            }
+
             protected DeliveryTermsHeadingLinkRowIdxBase()
             : base(TablesInfo.GetDeliveryTermsHeadingLinkTableInfo())
             {

@@ -26,6 +26,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract partial class DeliveryTermsRowIdxBase : IdxBase<DeliveryTermsTableInfo>
         {
+            public static implicit operator DeliveryTermsRow(DeliveryTermsRowIdxBase pThis)
+            {
+                return pThis.ToDeliveryTermsRow();
+            }
+
+            public static implicit operator DeliveryTermsRows(DeliveryTermsRowIdxBase pThis)
+            {
+                return pThis.ToDeliveryTermsRows();
+            }
+
             /// <summary>
             /// This field can be removed, it is here for syntactical sugar; will not incur runtime overhead
             /// </summary>

@@ -20,6 +20,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class DeliveryTypeGroupLinkRowIdxBase : IdxBase<DeliveryTypeGroupLinkTableInfo>
 		{
+			public static implicit operator DeliveryTypeGroupLinkRow(DeliveryTypeGroupLinkRowIdxBase pThis)
+			{
+			    return pThis.ToDeliveryTypeGroupLinkRow();
+			}
+
+			public static implicit operator DeliveryTypeGroupLinkRows(DeliveryTypeGroupLinkRowIdxBase pThis)
+			{
+			    return pThis.ToDeliveryTypeGroupLinkRows();
+			}
+
 			/// <summary>
 			/// Every index starts from the shared table info, which the row constructor picks up
 			/// through idx.TableInfo.

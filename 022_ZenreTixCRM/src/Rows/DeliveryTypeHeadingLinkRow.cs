@@ -387,6 +387,16 @@ namespace ZenreTix.CRM.Rows
 
 		[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 		public abstract class DeliveryTypeHeadingLinkRowIdxBase : IdxBase<CRM.Data.DeliveryTypeHeadingLinkTableInfo> {
+			public static implicit operator DeliveryTypeHeadingLinkRow(DeliveryTypeHeadingLinkRowIdxBase pThis)
+			{
+			    return pThis.ToDeliveryTypeHeadingLinkRow();
+			}
+
+			public static implicit operator DeliveryTypeHeadingLinkRows(DeliveryTypeHeadingLinkRowIdxBase pThis)
+			{
+			    return pThis.ToDeliveryTypeHeadingLinkRows();
+			}
+
 
 			protected DeliveryTypeHeadingLinkRowIdxBase() : base(Data.TablesInfo.GetDeliveryTypeHeadingLinkTableInfo()) { }
 

@@ -874,6 +874,16 @@ namespace ZenreTix.CRM.Rows
         [global::System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract partial class DeliveryTypeRowIdxBase : IdxBase<DeliveryTypeTableInfo>
         {
+            public static implicit operator DeliveryTypeRow(DeliveryTypeRowIdxBase pThis)
+            {
+                return pThis.ToDeliveryTypeRow();
+            }
+
+            public static implicit operator DeliveryTypeRows(DeliveryTypeRowIdxBase pThis)
+            {
+                return pThis.ToDeliveryTypeRows();
+            }
+
             /// <summary>
             /// Every index binds to the shared DeliveryType table info, which the row then takes
             /// over in its constructor.

@@ -27,6 +27,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract partial class DiaryViewRowIdxBase : IdxBase<DiaryViewTableInfo>
         {
+            public static implicit operator DiaryViewRow(DiaryViewRowIdxBase pThis)
+            {
+                return pThis.ToDiaryViewRow();
+            }
+
+            public static implicit operator DiaryViewRows(DiaryViewRowIdxBase pThis)
+            {
+                return pThis.ToDiaryViewRows();
+            }
+
             /// <summary>
             /// Protected constructor.
             /// </summary>

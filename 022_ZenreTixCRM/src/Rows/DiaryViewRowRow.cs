@@ -743,6 +743,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract class DiaryViewRowRowIdxBase : IdxBase<ZenreTix.CRM.Data.DiaryViewRowTableInfo>
         {
+            public static implicit operator DiaryViewRowRow(DiaryViewRowRowIdxBase pThis)
+            {
+                return pThis.ToDiaryViewRowRow();
+            }
+
+            public static implicit operator DiaryViewRowRows(DiaryViewRowRowIdxBase pThis)
+            {
+                return pThis.ToDiaryViewRowRows();
+            }
+
             /// <summary>
             /// Every index is bound to the shared DiaryViewRow table info, which the row
             /// constructor then takes over.

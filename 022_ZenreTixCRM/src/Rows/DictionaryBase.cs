@@ -496,6 +496,16 @@ namespace ZenreTix.CRM.Rows
                     [ExcludeFromCodeCoverage]
                     public abstract class DictionaryBaseRowIdxBase : IdxBase<DictionaryBaseTableInfo>
                     {
+                        public static implicit operator DictionaryBaseRow(DictionaryBaseRowIdxBase pThis)
+                        {
+                            return pThis.ToDictionaryBaseRow();
+                        }
+
+                        public static implicit operator DictionaryBaseRows(DictionaryBaseRowIdxBase pThis)
+                        {
+                            return pThis.ToDictionaryBaseRows();
+                        }
+
                         protected DictionaryBaseRowIdxBase()
                             : base(TablesInfo.GetDictionaryBaseTableInfo())
                                                         {

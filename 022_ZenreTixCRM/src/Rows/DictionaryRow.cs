@@ -554,6 +554,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class DictionaryRowIdxBase : IdxBase<DictionaryTableInfo>
         {
+            public static implicit operator DictionaryRow(DictionaryRowIdxBase pThis)
+            {
+                return pThis.ToDictionaryRow();
+            }
+
+            public static implicit operator DictionaryRows(DictionaryRowIdxBase pThis)
+            {
+                return pThis.ToDictionaryRows();
+            }
+
             protected DictionaryRowIdxBase() : base(TablesInfo.GetDictionaryTableInfo()) { }
 
             /// <summary>Do not use. Use the derived TableInfo property instead.</summary>

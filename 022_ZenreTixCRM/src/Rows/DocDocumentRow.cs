@@ -924,6 +924,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class DocDocumentRowIdxBase : IdxBase<DocDocumentTableInfo>
 		{
+			public static implicit operator DocDocumentRow(DocDocumentRowIdxBase pThis)
+			{
+			    return pThis.ToDocDocumentRow();
+			}
+
+			public static implicit operator DocDocumentRows(DocDocumentRowIdxBase pThis)
+			{
+			    return pThis.ToDocDocumentRows();
+			}
+
 			protected DocDocumentRowIdxBase():base(TablesInfo.GetDocDocumentTableInfo())
 			{
 			}

@@ -65,6 +65,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract class DocFolderRowIdxBase : IdxBase<DocFolderTableInfo>
         {
+            public static implicit operator DocFolderRow(DocFolderRowIdxBase pThis)
+            {
+                return pThis.ToDocFolderRow();
+            }
+
+            public static implicit operator DocFolderRows(DocFolderRowIdxBase pThis)
+            {
+                return pThis.ToDocFolderRows();
+            }
+
             protected DocFolderRowIdxBase()
                 : base(TablesInfo.GetDocFolderTableInfo())
             {}

@@ -656,6 +656,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract partial class DocTmplHeadingLinkRowIdxBase : IdxBase<ZenreTix.CRM.Data.DocTmplHeadingLinkTableInfo>
         {
+            public static implicit operator DocTmplHeadingLinkRow(DocTmplHeadingLinkRowIdxBase pThis)
+            {
+                return pThis.ToDocTmplHeadingLinkRow();
+            }
+
+            public static implicit operator DocTmplHeadingLinkRows(DocTmplHeadingLinkRowIdxBase pThis)
+            {
+                return pThis.ToDocTmplHeadingLinkRows();
+            }
+
             protected DocTmplHeadingLinkRowIdxBase() : base(TablesInfo.GetDocTmplHeadingLinkTableInfo()) {}
 
             [Obsolete("Use the inherited TableInfo property instead.")]

@@ -61,6 +61,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract partial class DocTmplRowIdxBase : IdxBase<DocTmplTableInfo>
 		{
+			public static implicit operator DocTmplRow(DocTmplRowIdxBase pThis)
+			{
+			    return pThis.ToDocTmplRow();
+			}
+
+			public static implicit operator DocTmplRows(DocTmplRowIdxBase pThis)
+			{
+			    return pThis.ToDocTmplRows();
+			}
+
 			/// <summary>
 			/// Default constructor
 			/// </summary>

@@ -929,6 +929,16 @@ public override void Validate(RowValidator rowValidator)
         [ExcludeFromCodeCoverage]
         public abstract class EabEntryRowIdxBase : IdxBase<EabEntryTableInfo>
         {
+            public static implicit operator EabEntryRow(EabEntryRowIdxBase pThis)
+            {
+                return pThis.ToEabEntryRow();
+            }
+
+            public static implicit operator EabEntryRows(EabEntryRowIdxBase pThis)
+            {
+                return pThis.ToEabEntryRows();
+            }
+
             protected EabEntryRowIdxBase()
                 : base(TablesInfo.GetEabEntryTableInfo())
             {

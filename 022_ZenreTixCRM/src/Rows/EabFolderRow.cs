@@ -636,6 +636,16 @@ namespace ZenreTix.CRM.Rows
 			public abstract class EabFolderRowIdxBase
 				: IdxBase<EabFolderTableInfo>
 			{
+				public static implicit operator EabFolderRow(EabFolderRowIdxBase pThis)
+				{
+				    return pThis.ToEabFolderRow();
+				}
+
+				public static implicit operator EabFolderRows(EabFolderRowIdxBase pThis)
+				{
+				    return pThis.ToEabFolderRows();
+				}
+
 				protected EabFolderRowIdxBase()
 					: base(TablesInfo.GetEabFolderTableInfo())
 				{

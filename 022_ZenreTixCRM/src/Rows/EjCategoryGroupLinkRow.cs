@@ -579,6 +579,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class EjCategoryGroupLinkRowIdxBase : IdxBase<EjCategoryGroupLinkTableInfo>
         {
+            public static implicit operator EjCategoryGroupLinkRow(EjCategoryGroupLinkRowIdxBase pThis)
+            {
+                return pThis.ToEjCategoryGroupLinkRow();
+            }
+
+            public static implicit operator EjCategoryGroupLinkRows(EjCategoryGroupLinkRowIdxBase pThis)
+            {
+                return pThis.ToEjCategoryGroupLinkRows();
+            }
+
             protected EjCategoryGroupLinkRowIdxBase()
                 : base(TablesInfo.GetEjCategoryGroupLinkTableInfo())
             {

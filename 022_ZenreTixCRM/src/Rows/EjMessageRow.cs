@@ -690,6 +690,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class EjMessageRowIdxBase : IdxBase<EjMessageTableInfo>
         {
+            public static implicit operator EjMessageRow(EjMessageRowIdxBase pThis)
+            {
+                return pThis.ToEjMessageRow();
+            }
+
+            public static implicit operator EjMessageRows(EjMessageRowIdxBase pThis)
+            {
+                return pThis.ToEjMessageRows();
+            }
+
             protected EjMessageRowIdxBase()
                 : base(TablesInfo.GetEjMessageTableInfo())
             {

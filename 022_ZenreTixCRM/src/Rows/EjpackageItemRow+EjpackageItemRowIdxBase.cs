@@ -13,6 +13,16 @@ namespace ZenreTix.CRM.Rows
 		[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 		public abstract partial class EjpackageItemRowIdxBase : IdxBase<EjpackageItemTableInfo>
 		{
+			public static implicit operator EjpackageItemRow(EjpackageItemRowIdxBase pThis)
+			{
+			    return pThis.ToEjpackageItemRow();
+			}
+
+			public static implicit operator EjpackageItemRows(EjpackageItemRowIdxBase pThis)
+			{
+			    return pThis.ToEjpackageItemRows();
+			}
+
 			/// <summary>
 			/// Every index is bound to the shared table info from TablesInfo; rows built through an
 			/// index take it from here.

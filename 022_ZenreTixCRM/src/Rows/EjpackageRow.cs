@@ -965,6 +965,16 @@ namespace ZenreTix.CRM.Rows
     [ExcludeFromCodeCoverage]
     public abstract class EjpackageRowIdxBase : IdxBase<EjpackageTableInfo>
     {
+        public static implicit operator EjpackageRow(EjpackageRowIdxBase pThis)
+        {
+            return pThis.ToEjpackageRow();
+        }
+
+        public static implicit operator EjpackageRows(EjpackageRowIdxBase pThis)
+        {
+            return pThis.ToEjpackageRows();
+        }
+
       /// <summary>
       /// Creates an instance of the <code>EjpackageRowIdxBase</code> class.
       /// </summary>

@@ -477,6 +477,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class EjscriptDebugRowIdxBase: IdxBase<EjscriptDebugTableInfo>
 		{
+			public static implicit operator EjscriptDebugRow(EjscriptDebugRowIdxBase pThis)
+			{
+			    return pThis.ToEjscriptDebugRow();
+			}
+
+			public static implicit operator EjscriptDebugRows(EjscriptDebugRowIdxBase pThis)
+			{
+			    return pThis.ToEjscriptDebugRows();
+			}
+
 			protected EjscriptDebugRowIdxBase() : base(TablesInfo.GetEjscriptDebugTableInfo())
 			{}
 

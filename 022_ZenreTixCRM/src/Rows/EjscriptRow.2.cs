@@ -20,6 +20,16 @@ namespace ZenreTix.CRM.Rows
 		[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 	    public abstract class EjscriptRowIdxBase : IdxBase<EjscriptTableInfo>
 	    {
+	        public static implicit operator EjscriptRow(EjscriptRowIdxBase pThis)
+	        {
+	            return pThis.ToEjscriptRow();
+	        }
+
+	        public static implicit operator EjscriptRows(EjscriptRowIdxBase pThis)
+	        {
+	            return pThis.ToEjscriptRows();
+	        }
+
             /// <summary>
             /// Default constructor, protected to prevent it being called.
             /// </summary>

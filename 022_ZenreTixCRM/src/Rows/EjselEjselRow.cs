@@ -580,6 +580,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class EjselEjselRowIdxBase : IdxBase<EjselEjselTableInfo>
         {
+            public static implicit operator EjselEjselRow(EjselEjselRowIdxBase pThis)
+            {
+                return pThis.ToEjselEjselRow();
+            }
+
+            public static implicit operator EjselEjselRows(EjselEjselRowIdxBase pThis)
+            {
+                return pThis.ToEjselEjselRows();
+            }
+
             protected EjselEjselRowIdxBase()
                 :
                 base(TablesInfo.GetEjselEjselTableInfo())

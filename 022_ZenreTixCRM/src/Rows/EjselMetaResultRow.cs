@@ -515,6 +515,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class EjselMetaResultRowIdxBase : IdxBase<EjselMetaResultTableInfo>
 		{
+			public static implicit operator EjselMetaResultRow(EjselMetaResultRowIdxBase pThis)
+			{
+			    return pThis.ToEjselMetaResultRow();
+			}
+
+			public static implicit operator EjselMetaResultRows(EjselMetaResultRowIdxBase pThis)
+			{
+			    return pThis.ToEjselMetaResultRows();
+			}
+
 			protected EjselMetaResultRowIdxBase() : base(TablesInfo.GetEjselMetaResultTableInfo())
 			{
 			}

@@ -231,6 +231,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract partial class EjselResultSetRowIdxBase : IdxBase<EjselResultSetTableInfo>
 		{
+			public static implicit operator EjselResultSetRow(EjselResultSetRowIdxBase pThis)
+			{
+			    return pThis.ToEjselResultSetRow();
+			}
+
+			public static implicit operator EjselResultSetRows(EjselResultSetRowIdxBase pThis)
+			{
+			    return pThis.ToEjselResultSetRows();
+			}
+
     		/// <summary>
     		/// Creates a new <c>EjselResultSetRowIdxBase</c>.
     		/// </summary>

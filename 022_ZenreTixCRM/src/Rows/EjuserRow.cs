@@ -2559,6 +2559,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract partial class EjuserRowIdxBase : IdxBase<EjuserTableInfo>
 		{
+			public static implicit operator EjuserRow(EjuserRowIdxBase pThis)
+			{
+			    return pThis.ToEjuserRow();
+			}
+
+			public static implicit operator EjuserRows(EjuserRowIdxBase pThis)
+			{
+			    return pThis.ToEjuserRows();
+			}
+
 			/// <summary>
 			/// Every index starts from the shared Ejuser table info, so rows loaded through an
 			/// index carry that same instance.

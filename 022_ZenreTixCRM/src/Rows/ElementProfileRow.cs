@@ -812,6 +812,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract class ElementProfileRowIdxBase : IdxBase<ElementProfileTableInfo>
         {
+            public static implicit operator ElementProfileRow(ElementProfileRowIdxBase pThis)
+            {
+                return pThis.ToElementProfileRow();
+            }
+
+            public static implicit operator ElementProfileRows(ElementProfileRowIdxBase pThis)
+            {
+                return pThis.ToElementProfileRows();
+            }
+
             protected ElementProfileRowIdxBase() : base(TablesInfo.GetElementProfileTableInfo())
             {
             }

@@ -23,6 +23,16 @@ partial class EmailAccountRow
 	[ExcludeFromCodeCoverage]
 	public abstract class EmailAccountRowIdxBase : ZenreTix.CRM.Rows.IdxBase<ZenreTix.CRM.Data.EmailAccountTableInfo>
 	{
+		public static implicit operator EmailAccountRow(EmailAccountRowIdxBase pThis)
+		{
+		    return pThis.ToEmailAccountRow();
+		}
+
+		public static implicit operator EmailAccountRows(EmailAccountRowIdxBase pThis)
+		{
+		    return pThis.ToEmailAccountRows();
+		}
+
 		protected EmailAccountRowIdxBase()
 			:
 			base(ZenreTix.Data.TablesInfo.GetEmailAccountTableInfo())

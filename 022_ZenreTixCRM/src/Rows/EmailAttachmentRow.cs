@@ -753,6 +753,16 @@ namespace ZenreTix.CRM.Rows
 		[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 		public abstract class EmailAttachmentRowIdxBase : IdxBase<EmailAttachmentTableInfo>
 		{
+			public static implicit operator EmailAttachmentRow(EmailAttachmentRowIdxBase pThis)
+			{
+			    return pThis.ToEmailAttachmentRow();
+			}
+
+			public static implicit operator EmailAttachmentRows(EmailAttachmentRowIdxBase pThis)
+			{
+			    return pThis.ToEmailAttachmentRows();
+			}
+
 			/// <summary>
 			/// Initialize a new instance of the <see cref="EmailAttachmentRowIdxBase"/> class.
 			/// </summary>

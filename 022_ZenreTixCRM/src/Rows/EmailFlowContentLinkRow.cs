@@ -703,6 +703,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract class EmailFlowContentLinkRowIdxBase : IdxBase<EmailFlowContentLinkTableInfo>
         {
+            public static implicit operator EmailFlowContentLinkRow(EmailFlowContentLinkRowIdxBase pThis)
+            {
+                return pThis.ToEmailFlowContentLinkRow();
+            }
+
+            public static implicit operator EmailFlowContentLinkRows(EmailFlowContentLinkRowIdxBase pThis)
+            {
+                return pThis.ToEmailFlowContentLinkRows();
+            }
+
             protected EmailFlowContentLinkRowIdxBase()
                 : base(TablesInfo.GetEmailFlowContentLinkTableInfo())
             { }

@@ -1512,6 +1512,16 @@ namespace ZenreTix.CRM.Rows
 	[ExcludeFromCodeCoverage]
     public abstract class EmailFlowRowIdxBase : IdxBase<EmailFlowTableInfo>
     {
+        public static implicit operator EmailFlowRow(EmailFlowRowIdxBase pThis)
+        {
+            return pThis.ToEmailFlowRow();
+        }
+
+        public static implicit operator EmailFlowRows(EmailFlowRowIdxBase pThis)
+        {
+            return pThis.ToEmailFlowRows();
+        }
+
       /// <summary>
       /// Every index search is bound to the shared EmailFlow table info.
       /// </summary>

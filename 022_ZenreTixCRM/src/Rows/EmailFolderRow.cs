@@ -722,6 +722,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class EmailFolderRowIdxBase : IdxBase<EmailFolderTableInfo>
 		{
+			public static implicit operator EmailFolderRow(EmailFolderRowIdxBase pThis)
+			{
+			    return pThis.ToEmailFolderRow();
+			}
+
+			public static implicit operator EmailFolderRows(EmailFolderRowIdxBase pThis)
+			{
+			    return pThis.ToEmailFolderRows();
+			}
+
 			protected EmailFolderRowIdxBase()
 				: base (TablesInfo.GetEmailFolderTableInfo())
 			{}

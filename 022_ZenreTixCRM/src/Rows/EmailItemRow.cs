@@ -1677,6 +1677,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class EmailItemRowIdxBase : IdxBase<EmailItemTableInfo>
         {
+            public static implicit operator EmailItemRow(EmailItemRowIdxBase pThis)
+            {
+                return pThis.ToEmailItemRow();
+            }
+
+            public static implicit operator EmailItemRows(EmailItemRowIdxBase pThis)
+            {
+                return pThis.ToEmailItemRows();
+            }
+
             protected EmailItemRowIdxBase()
                 : base(TablesInfo.GetEmailItemTableInfo())
             {

@@ -1146,6 +1146,16 @@ namespace ZenreTix.CRM.Rows
 		public abstract class EmailRowIdxBase :
 			IdxBase<EmailTableInfo>
 		{
+			public static implicit operator EmailRow(EmailRowIdxBase pThis)
+			{
+			    return pThis.ToEmailRow();
+			}
+
+			public static implicit operator EmailRows(EmailRowIdxBase pThis)
+			{
+			    return pThis.ToEmailRows();
+			}
+
 
 			protected EmailRowIdxBase() : base( TablesInfo.GetEmailTableInfo() ) {}
 

@@ -725,6 +725,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class EntityCountsRowIdxBase : IdxBase<EntityCountsTableInfo>
 		{
+			public static implicit operator EntityCountsRow(EntityCountsRowIdxBase pThis)
+			{
+			    return pThis.ToEntityCountsRow();
+			}
+
+			public static implicit operator EntityCountsRows(EntityCountsRowIdxBase pThis)
+			{
+			    return pThis.ToEntityCountsRows();
+			}
+
 			/// <summary>
 			/// Every index uses the shared EntityCounts table info unless a caller changes it.
 			/// </summary>

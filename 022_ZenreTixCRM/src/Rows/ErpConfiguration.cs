@@ -699,6 +699,16 @@ public class ErpConfigurationRow : TableRowBase
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
     public abstract class ErpConfigurationRowIdxBase : ZenreTix.CRM.Rows.IdxBase<ZenreTix.CRM.Data.ErpConfigurationTableInfo>
     {
+        public static implicit operator ErpConfigurationRow(ErpConfigurationRowIdxBase pThis)
+        {
+            return pThis.ToErpConfigurationRow();
+        }
+
+        public static implicit operator ErpConfigurationRows(ErpConfigurationRowIdxBase pThis)
+        {
+            return pThis.ToErpConfigurationRows();
+        }
+
       /// <summary>
       /// Every index is tied to the shared ErpConfiguration table info, which rows built from it
       /// then adopt.

@@ -698,6 +698,16 @@ public partial class ErpConnectionAccessRow : TableRowBase
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
     public abstract partial class ErpConnectionAccessRowIdxBase : IdxBase<ErpConnectionAccessTableInfo>
     {
+        public static implicit operator ErpConnectionAccessRow(ErpConnectionAccessRowIdxBase pThis)
+        {
+            return pThis.ToErpConnectionAccessRow();
+        }
+
+        public static implicit operator ErpConnectionAccessRows(ErpConnectionAccessRowIdxBase pThis)
+        {
+            return pThis.ToErpConnectionAccessRows();
+        }
+
         #region Constructors
 
         /// <summary>

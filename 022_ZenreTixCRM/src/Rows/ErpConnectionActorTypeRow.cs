@@ -751,6 +751,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract class ErpConnectionActorTypeRowIdxBase : IdxBase<ErpConnectionActorTypeTableInfo>
         {
+            public static implicit operator ErpConnectionActorTypeRow(ErpConnectionActorTypeRowIdxBase pThis)
+            {
+                return pThis.ToErpConnectionActorTypeRow();
+            }
+
+            public static implicit operator ErpConnectionActorTypeRows(ErpConnectionActorTypeRowIdxBase pThis)
+            {
+                return pThis.ToErpConnectionActorTypeRows();
+            }
+
             /// <summary>
             /// Every idx starts with the shared table info, and the row constructor then uses that
             /// same info.

@@ -1011,6 +1011,16 @@ namespace ZenreTix.CRM.Rows {
         #region Abstract Idx classes
         [ExcludeFromCodeCoverage]
         public abstract partial class ErpConnectionRowIdxBase : IdxBase<ErpConnectionTableInfo> {
+            public static implicit operator ErpConnectionRow(ErpConnectionRowIdxBase pThis)
+            {
+                return pThis.ToErpConnectionRow();
+            }
+
+            public static implicit operator ErpConnectionRows(ErpConnectionRowIdxBase pThis)
+            {
+                return pThis.ToErpConnectionRows();
+            }
+
 
             /// <summary>
             /// All indexes on this table share the default ErpConnection table info.

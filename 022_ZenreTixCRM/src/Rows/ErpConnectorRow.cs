@@ -443,6 +443,16 @@ namespace ZenreTix.CRM.Rows
     
 	[ExcludeFromCodeCoverage]
 	public abstract partial class ErpConnectorRowIdxBase : IdxBase<ErpConnectorTableInfo> {
+		public static implicit operator ErpConnectorRow(ErpConnectorRowIdxBase pThis)
+		{
+		    return pThis.ToErpConnectorRow();
+		}
+
+		public static implicit operator ErpConnectorRows(ErpConnectorRowIdxBase pThis)
+		{
+		    return pThis.ToErpConnectorRows();
+		}
+
 		protected ErpConnectorRowIdxBase() : base(TablesInfo.GetErpConnectorTableInfo()) {}
 		[Obsolete("Use the inherited TableInfo property instead.")] public ErpConnectorTableInfo ErpConnectorTableInfo { get { return TableInfo; } }
 

@@ -1292,6 +1292,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract partial class ErpFieldRowIdxBase : IdxBase<ErpFieldTableInfo>
         {
+            public static implicit operator ErpFieldRow(ErpFieldRowIdxBase pThis)
+            {
+                return pThis.ToErpFieldRow();
+            }
+
+            public static implicit operator ErpFieldRows(ErpFieldRowIdxBase pThis)
+            {
+                return pThis.ToErpFieldRows();
+            }
+
             /// <summary> Protected class constructor - instantiate abstract indexer class internally only</summary>
             protected ErpFieldRowIdxBase() : base(TablesInfo.GetErpFieldTableInfo())
             {

@@ -709,6 +709,16 @@ namespace ZenreTix.CRM.Rows
         public abstract partial class ErpInternalKeyRowIdxBase :
           IdxBase<ErpInternalKeyTableInfo>
         {
+            public static implicit operator ErpInternalKeyRow(ErpInternalKeyRowIdxBase pThis)
+            {
+                return pThis.ToErpInternalKeyRow();
+            }
+
+            public static implicit operator ErpInternalKeyRows(ErpInternalKeyRowIdxBase pThis)
+            {
+                return pThis.ToErpInternalKeyRows();
+            }
+
             /// <summary>
             /// Every index starts with the shared table info for this table; rows built from an
             /// index take that instance.

@@ -820,6 +820,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract partial class ErpSyncLogRowIdxBase: IdxBase<ErpSyncLogTableInfo>
         {
+            public static implicit operator ErpSyncLogRow(ErpSyncLogRowIdxBase pThis)
+            {
+                return pThis.ToErpSyncLogRow();
+            }
+
+            public static implicit operator ErpSyncLogRows(ErpSyncLogRowIdxBase pThis)
+            {
+                return pThis.ToErpSyncLogRows();
+            }
+
             protected ErpSyncLogRowIdxBase()
                 : base(TablesInfo.GetErpSyncLogTableInfo())
             {}

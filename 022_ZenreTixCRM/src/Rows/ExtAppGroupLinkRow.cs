@@ -756,6 +756,16 @@ public partial class ExtAppGroupLinkRow : TableRowBase
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
     public abstract partial class ExtAppGroupLinkRowIdxBase : IdxBase<ExtAppGroupLinkTableInfo>
     {
+        public static implicit operator ExtAppGroupLinkRow(ExtAppGroupLinkRowIdxBase pThis)
+        {
+            return pThis.ToExtAppGroupLinkRow();
+        }
+
+        public static implicit operator ExtAppGroupLinkRows(ExtAppGroupLinkRowIdxBase pThis)
+        {
+            return pThis.ToExtAppGroupLinkRows();
+        }
+
         protected ExtAppGroupLinkRowIdxBase()
             : base(TablesInfo.GetExtAppGroupLinkTableInfo())
         {

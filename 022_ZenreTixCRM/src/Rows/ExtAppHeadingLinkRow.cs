@@ -725,6 +725,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract partial class ExtAppHeadingLinkRowIdxBase : ZenreTix.CRM.Rows.IdxBase<ZenreTix.CRM.Data.ExtAppHeadingLinkTableInfo>
 		{
+			public static implicit operator ExtAppHeadingLinkRow(ExtAppHeadingLinkRowIdxBase pThis)
+			{
+			    return pThis.ToExtAppHeadingLinkRow();
+			}
+
+			public static implicit operator ExtAppHeadingLinkRows(ExtAppHeadingLinkRowIdxBase pThis)
+			{
+			    return pThis.ToExtAppHeadingLinkRows();
+			}
+
 			protected ExtAppHeadingLinkRowIdxBase()
 				: base(ZenreTix.Data.TablesInfo.GetExtAppHeadingLinkTableInfo())
 			{

@@ -1301,6 +1301,16 @@ namespace ZenreTix.CRM.Rows
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
     public abstract class ExtAppRowIdxBase : IdxBase<ExtAppTableInfo>
     {
+        public static implicit operator ExtAppRow(ExtAppRowIdxBase pThis)
+        {
+            return pThis.ToExtAppRow();
+        }
+
+        public static implicit operator ExtAppRows(ExtAppRowIdxBase pThis)
+        {
+            return pThis.ToExtAppRows();
+        }
+
       protected ExtAppRowIdxBase() : base(TablesInfo.GetExtAppTableInfo())
       {
       }

@@ -32,6 +32,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract partial class ExtFieldRowIdxBase : IdxBase<ExtFieldTableInfo>
         {
+            public static implicit operator ExtFieldRow(ExtFieldRowIdxBase pThis)
+            {
+                return pThis.ToExtFieldRow();
+            }
+
+            public static implicit operator ExtFieldRows(ExtFieldRowIdxBase pThis)
+            {
+                return pThis.ToExtFieldRows();
+            }
+
             protected ExtFieldRowIdxBase()
                 : base(TablesInfo.GetExtFieldTableInfo())
             {

@@ -708,6 +708,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract class ExternalDocumentRowIdxBase : IdxBase<ExternalDocumentTableInfo>
         {
+            public static implicit operator ExternalDocumentRow(ExternalDocumentRowIdxBase pThis)
+            {
+                return pThis.ToExternalDocumentRow();
+            }
+
+            public static implicit operator ExternalDocumentRows(ExternalDocumentRowIdxBase pThis)
+            {
+                return pThis.ToExternalDocumentRows();
+            }
+
             protected ExternalDocumentRowIdxBase() : base(TablesInfo.GetExternalDocumentTableInfo())
             {
             }

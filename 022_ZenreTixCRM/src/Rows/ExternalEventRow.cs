@@ -1225,6 +1225,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class ExternalEventRowIdxBase : IdxBase<ExternalEventTableInfo>
         {
+			public static implicit operator ExternalEventRow(ExternalEventRowIdxBase pThis)
+			{
+			    return pThis.ToExternalEventRow();
+			}
+
+			public static implicit operator ExternalEventRows(ExternalEventRowIdxBase pThis)
+			{
+			    return pThis.ToExternalEventRows();
+			}
+
 			/// <summary>
 			/// Constructs a new instance of <see cref="ExternalEventRowIdxBase"/>.
 			/// </summary>

@@ -871,6 +871,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class ExternalOwnerRowIdxBase: IdxBase<ExternalOwnerTableInfo>
 		{
+			public static implicit operator ExternalOwnerRow(ExternalOwnerRowIdxBase pThis)
+			{
+			    return pThis.ToExternalOwnerRow();
+			}
+
+			public static implicit operator ExternalOwnerRows(ExternalOwnerRowIdxBase pThis)
+			{
+			    return pThis.ToExternalOwnerRows();
+			}
+
 			protected ExternalOwnerRowIdxBase(): base(TablesInfo.GetExternalOwnerTableInfo())
 			{
 			}

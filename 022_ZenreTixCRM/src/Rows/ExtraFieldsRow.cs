@@ -833,6 +833,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract partial class ExtraFieldsRowIdxBase : IdxBase<ZenreTix.CRM.Data.ExtraFieldsTableInfo>
         {
+            public static implicit operator ExtraFieldsRow(ExtraFieldsRowIdxBase pThis)
+            {
+                return pThis.ToExtraFieldsRow();
+            }
+
+            public static implicit operator ExtraFieldsRows(ExtraFieldsRowIdxBase pThis)
+            {
+                return pThis.ToExtraFieldsRows();
+            }
+
             /// <summary>
             /// Every index is bound to the shared ExtraFields table info, which the row constructor
             /// then adopts.

@@ -898,6 +898,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class ExtraMenusRowIdxBase : IdxBase<ZenreTix.CRM.Data.ExtraMenusTableInfo>
         {
+            public static implicit operator ExtraMenusRow(ExtraMenusRowIdxBase pThis)
+            {
+                return pThis.ToExtraMenusRow();
+            }
+
+            public static implicit operator ExtraMenusRows(ExtraMenusRowIdxBase pThis)
+            {
+                return pThis.ToExtraMenusRows();
+            }
+
             /// <summary>
             /// Every index starts from the shared ExtraMenus table info, which the row then takes
             /// over in its constructor.

@@ -503,6 +503,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract partial class ExtraTablesResultRowIdxBase : IdxBase<ExtraTablesResultTableInfo>
         {
+            public static implicit operator ExtraTablesResultRow(ExtraTablesResultRowIdxBase pThis)
+            {
+                return pThis.ToExtraTablesResultRow();
+            }
+
+            public static implicit operator ExtraTablesResultRows(ExtraTablesResultRowIdxBase pThis)
+            {
+                return pThis.ToExtraTablesResultRows();
+            }
+
             protected ExtraTablesResultRowIdxBase() : base(TablesInfo.GetExtraTablesResultTableInfo())
             {
             }

@@ -1066,6 +1066,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class ExtraTablesRowIdxBase : IdxBase<ExtraTablesTableInfo>
 		{
+			public static implicit operator ExtraTablesRow(ExtraTablesRowIdxBase pThis)
+			{
+			    return pThis.ToExtraTablesRow();
+			}
+
+			public static implicit operator ExtraTablesRows(ExtraTablesRowIdxBase pThis)
+			{
+			    return pThis.ToExtraTablesRows();
+			}
+
 			protected ExtraTablesRowIdxBase()
 				: base(TablesInfo.GetExtraTablesTableInfo())
 			{

@@ -666,6 +666,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract class FavouriteRowIdxBase : IdxBase<ZenreTix.CRM.Data.FavouriteTableInfo>
         {
+            public static implicit operator FavouriteRow(FavouriteRowIdxBase pThis)
+            {
+                return pThis.ToFavouriteRow();
+            }
+
+            public static implicit operator FavouriteRows(FavouriteRowIdxBase pThis)
+            {
+                return pThis.ToFavouriteRows();
+            }
+
 #pragma warning disable 612
 
             /// <summary>

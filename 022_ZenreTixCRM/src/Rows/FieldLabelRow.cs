@@ -766,6 +766,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract class FieldLabelRowIdxBase : IdxBase<FieldLabelTableInfo>
         {
+            public static implicit operator FieldLabelRow(FieldLabelRowIdxBase pThis)
+            {
+                return pThis.ToFieldLabelRow();
+            }
+
+            public static implicit operator FieldLabelRows(FieldLabelRowIdxBase pThis)
+            {
+                return pThis.ToFieldLabelRows();
+            }
+
 
             /// <summary>
             /// Creates an indexer.

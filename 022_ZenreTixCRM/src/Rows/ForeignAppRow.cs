@@ -652,6 +652,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract class ForeignAppRowIdxBase : ZenreTix.CRM.Rows.IdxBase<ZenreTix.CRM.Data.ForeignAppTableInfo>
         {
+            public static implicit operator ForeignAppRow(ForeignAppRowIdxBase pThis)
+            {
+                return pThis.ToForeignAppRow();
+            }
+
+            public static implicit operator ForeignAppRows(ForeignAppRowIdxBase pThis)
+            {
+                return pThis.ToForeignAppRows();
+            }
+
             protected ForeignAppRowIdxBase()
             : base(ZenreTix.Data.TablesInfo.GetForeignAppTableInfo())
             {

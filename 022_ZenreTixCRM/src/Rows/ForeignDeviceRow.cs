@@ -99,6 +99,16 @@ namespace ZenreTix.CRM.Rows
 		[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 		public abstract class ForeignDeviceRowIdxBase : IdxBase<ForeignDeviceTableInfo>
 		{
+			public static implicit operator ForeignDeviceRow(ForeignDeviceRowIdxBase pThis)
+			{
+			    return pThis.ToForeignDeviceRow();
+			}
+
+			public static implicit operator ForeignDeviceRows(ForeignDeviceRowIdxBase pThis)
+			{
+			    return pThis.ToForeignDeviceRows();
+			}
+
 			///<summary>
 			/// Class constructor. Construct a new query based on the ForeignDevice table.
 			///</summary>

@@ -324,6 +324,16 @@ namespace ZenreTix.CRM.Rows {
 
         [ExcludeFromCodeCoverage]
         public abstract class ForeignKeyRowIdxBase : IdxBase<ForeignKeyTableInfo> {
+            public static implicit operator ForeignKeyRow(ForeignKeyRowIdxBase pThis)
+            {
+                return pThis.ToForeignKeyRow();
+            }
+
+            public static implicit operator ForeignKeyRows(ForeignKeyRowIdxBase pThis)
+            {
+                return pThis.ToForeignKeyRows();
+            }
+
             protected ForeignKeyRowIdxBase() : base(TablesInfo.GetForeignKeyTableInfo()) {}
 
             [Zomp.SyncMethodGenerator.CreateSyncVersionAttribute(OmitNullableDirective=true)]

@@ -678,6 +678,16 @@ namespace ZenreTix.CRM.Rows
         [global::System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract class FormFieldRestrictionRowIdxBase : IdxBase<FormFieldRestrictionTableInfo>
         {
+            public static implicit operator FormFieldRestrictionRow(FormFieldRestrictionRowIdxBase pThis)
+            {
+                return pThis.ToFormFieldRestrictionRow();
+            }
+
+            public static implicit operator FormFieldRestrictionRows(FormFieldRestrictionRowIdxBase pThis)
+            {
+                return pThis.ToFormFieldRestrictionRows();
+            }
+
             protected FormFieldRestrictionRowIdxBase()
                 : base(TablesInfo.GetFormFieldRestrictionTableInfo())
             { }

@@ -1143,6 +1143,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class FormFieldValueRowIdxBase : IdxBase<FormFieldValueTableInfo>
         {
+            public static implicit operator FormFieldValueRow(FormFieldValueRowIdxBase pThis)
+            {
+                return pThis.ToFormFieldValueRow();
+            }
+
+            public static implicit operator FormFieldValueRows(FormFieldValueRowIdxBase pThis)
+            {
+                return pThis.ToFormFieldValueRows();
+            }
+
             protected FormFieldValueRowIdxBase() : base(TablesInfo.GetFormFieldValueTableInfo())
             {
             }

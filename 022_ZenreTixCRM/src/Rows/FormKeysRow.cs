@@ -33,6 +33,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract partial class FormKeysRowIdxBase : IdxBase<FormKeysTableInfo>
         {
+            public static implicit operator FormKeysRow(FormKeysRowIdxBase pThis)
+            {
+                return pThis.ToFormKeysRow();
+            }
+
+            public static implicit operator FormKeysRows(FormKeysRowIdxBase pThis)
+            {
+                return pThis.ToFormKeysRows();
+            }
+
             /// <summary> Constructor</summary>
             protected FormKeysRowIdxBase()
                 : base(TablesInfo.GetFormKeysTableInfo())

@@ -1573,6 +1573,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class FormRowIdxBase : IdxBase<FormTableInfo>
         {
+            public static implicit operator FormRow(FormRowIdxBase pThis)
+            {
+                return pThis.ToFormRow();
+            }
+
+            public static implicit operator FormRows(FormRowIdxBase pThis)
+            {
+                return pThis.ToFormRows();
+            }
+
             /// <summary>
             /// Protected constructor to enforce the use of derived classed and to get the correct indexes.
             /// </summary>

@@ -36,6 +36,16 @@ public partial class FormSubmissionRow
 	public abstract partial class FormSubmissionRowIdxBase
 	: IdxBase<FormSubmissionTableInfo>
 	{
+		public static implicit operator FormSubmissionRow(FormSubmissionRowIdxBase pThis)
+		{
+		    return pThis.ToFormSubmissionRow();
+		}
+
+		public static implicit operator FormSubmissionRows(FormSubmissionRowIdxBase pThis)
+		{
+		    return pThis.ToFormSubmissionRows();
+		}
+
 		/// <summary>
 		/// Every index built on this base starts from the shared FormSubmission table info.
 		/// Restrictions built on it refer to that instance.

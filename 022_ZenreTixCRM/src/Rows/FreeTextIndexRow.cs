@@ -541,6 +541,16 @@ namespace ZenreTix.CRM.Rows
 		/// </summary>
 		[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverageAttribute]
 		public abstract class FreeTextIndexRowIdxBase : IdxBase<FreeTextIndexTableInfo> {
+			public static implicit operator FreeTextIndexRow(FreeTextIndexRowIdxBase pThis)
+			{
+			    return pThis.ToFreeTextIndexRow();
+			}
+
+			public static implicit operator FreeTextIndexRows(FreeTextIndexRowIdxBase pThis)
+			{
+			    return pThis.ToFreeTextIndexRows();
+			}
+
 			protected FreeTextIndexRowIdxBase() : base(TablesInfo.GetFreeTextIndexTableInfo()) { }
 			[Obsolete("Use the inherited TableInfo property instead.")]
 			public FreeTextIndexTableInfo FreeTextIndexTableInfo { get { return TableInfo; } }

@@ -365,6 +365,16 @@ public partial class FreeTextStopWordsRow : TableRowBase
 	[ExcludeFromCodeCoverage]
 	public abstract partial class FreeTextStopWordsRowIdxBase : IdxBase<FreeTextStopWordsTableInfo>
 	{
+		public static implicit operator FreeTextStopWordsRow(FreeTextStopWordsRowIdxBase pThis)
+		{
+		    return pThis.ToFreeTextStopWordsRow();
+		}
+
+		public static implicit operator FreeTextStopWordsRows(FreeTextStopWordsRowIdxBase pThis)
+		{
+		    return pThis.ToFreeTextStopWordsRows();
+		}
+
 		#region Constructors
 
 		protected FreeTextStopWordsRowIdxBase() : base(TablesInfo.GetFreeTextStopWordsTableInfo()) { }

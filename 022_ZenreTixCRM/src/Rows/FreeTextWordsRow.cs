@@ -431,6 +431,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract partial class FreeTextWordsRowIdxBase : IdxBase<FreeTextWordsTableInfo>
 		{
+			public static implicit operator FreeTextWordsRow(FreeTextWordsRowIdxBase pThis)
+			{
+			    return pThis.ToFreeTextWordsRow();
+			}
+
+			public static implicit operator FreeTextWordsRows(FreeTextWordsRowIdxBase pThis)
+			{
+			    return pThis.ToFreeTextWordsRows();
+			}
+
 			protected FreeTextWordsRowIdxBase()
 				: base( TablesInfo.GetFreeTextWordsTableInfo() )
 			{

@@ -622,6 +622,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class FunctionRightRoleLinkRowIdxBase : IdxBase<ZenreTix.CRM.Data.FunctionRightRoleLinkTableInfo>
         {
+            public static implicit operator FunctionRightRoleLinkRow(FunctionRightRoleLinkRowIdxBase pThis)
+            {
+                return pThis.ToFunctionRightRoleLinkRow();
+            }
+
+            public static implicit operator FunctionRightRoleLinkRows(FunctionRightRoleLinkRowIdxBase pThis)
+            {
+                return pThis.ToFunctionRightRoleLinkRows();
+            }
+
             /// <summary>
             /// Every index starts from the default table info of this table.
             /// </summary>

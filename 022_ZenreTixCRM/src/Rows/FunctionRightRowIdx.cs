@@ -11,6 +11,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract partial class FunctionRightRowIdxBase : IdxBase<FunctionRightTableInfo>
         {
+            public static implicit operator FunctionRightRow(FunctionRightRowIdxBase pThis)
+            {
+                return pThis.ToFunctionRightRow();
+            }
+
+            public static implicit operator FunctionRightRows(FunctionRightRowIdxBase pThis)
+            {
+                return pThis.ToFunctionRightRows();
+            }
+
             protected FunctionRightRowIdxBase() : base(TablesInfo.GetFunctionRightTableInfo())
             {
             }

@@ -941,6 +941,16 @@ namespace ZenreTix.CRM.Rows
 	    [ExcludeFromCodeCoverage] ////Ignore UT code coverage. LogicGenerator generated: do not change
 		public abstract partial class URLRowIdxBase : IdxBase<ZenreTix.CRM.Data.URLTableInfo>
 		{
+			public static implicit operator URLRow(URLRowIdxBase pThis)
+			{
+			    return pThis.ToURLRow();
+			}
+
+			public static implicit operator URLRows(URLRowIdxBase pThis)
+			{
+			    return pThis.ToURLRows();
+			}
+
 			protected URLRowIdxBase()
                 : base(TablesInfo.GetURLTableInfo())
 			{

@@ -687,6 +687,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract partial class ProfileRowIdxBase : IdxBase<ProfileTableInfo>
         {
+            public static implicit operator ProfileRow(ProfileRowIdxBase pThis)
+            {
+                return pThis.ToProfileRow();
+            }
+
+            public static implicit operator ProfileRows(ProfileRowIdxBase pThis)
+            {
+                return pThis.ToProfileRows();
+            }
+
 
             protected ProfileRowIdxBase() : base (TablesInfo.GetProfileTableInfo()) 
             {

@@ -675,6 +675,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract partial class HeadingRowIdxBase : IdxBase<HeadingTableInfo>
 		{
+			public static implicit operator HeadingRow(HeadingRowIdxBase pThis)
+			{
+			    return pThis.ToHeadingRow();
+			}
+
+			public static implicit operator HeadingRows(HeadingRowIdxBase pThis)
+			{
+			    return pThis.ToHeadingRows();
+			}
+
 			[Obsolete("Use the inherited TableInfo property instead.")]
 			public HeadingTableInfo HeadingTableInfo
 			{

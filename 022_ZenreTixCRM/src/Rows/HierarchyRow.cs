@@ -692,6 +692,16 @@ namespace ZenreTix.CRM.Rows {
 		[ExcludeFromCodeCoverage]
 		public abstract partial class HierarchyRowIdxBase: IdxBase<HierarchyTableInfo>
 		{
+			public static implicit operator HierarchyRow(HierarchyRowIdxBase pThis)
+			{
+			    return pThis.ToHierarchyRow();
+			}
+
+			public static implicit operator HierarchyRows(HierarchyRowIdxBase pThis)
+			{
+			    return pThis.ToHierarchyRows();
+			}
+
 			protected HierarchyRowIdxBase ()
 				: base (TablesInfo.GetHierarchyTableInfo())
 			{

@@ -606,6 +606,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class HistoryRowIdxBase : IdxBase<HistoryTableInfo>
 		{
+			public static implicit operator HistoryRow(HistoryRowIdxBase pThis)
+			{
+			    return pThis.ToHistoryRow();
+			}
+
+			public static implicit operator HistoryRows(HistoryRowIdxBase pThis)
+			{
+			    return pThis.ToHistoryRows();
+			}
+
 			protected HistoryRowIdxBase()
 				: base(TablesInfo.GetHistoryTableInfo())
 			{ }

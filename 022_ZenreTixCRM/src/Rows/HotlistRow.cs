@@ -370,6 +370,16 @@ rowValidator.ValidateField( ref this._currentTicketId, this._tableInfo.TicketId 
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling")]
 		public abstract class HotlistRowIdxBase : IdxBase<HotlistTableInfo>
 		{
+			public static implicit operator HotlistRow(HotlistRowIdxBase pThis)
+			{
+			    return pThis.ToHotlistRow();
+			}
+
+			public static implicit operator HotlistRows(HotlistRowIdxBase pThis)
+			{
+			    return pThis.ToHotlistRows();
+			}
+
 			protected HotlistRowIdxBase() : base(TablesInfo.GetHotlistTableInfo())
 			{
 			}

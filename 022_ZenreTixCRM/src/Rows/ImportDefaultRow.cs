@@ -750,6 +750,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract partial class ImportDefaultRowIdxBase : IdxBase<ImportDefaultTableInfo>
         {
+            public static implicit operator ImportDefaultRow(ImportDefaultRowIdxBase pThis)
+            {
+                return pThis.ToImportDefaultRow();
+            }
+
+            public static implicit operator ImportDefaultRows(ImportDefaultRowIdxBase pThis)
+            {
+                return pThis.ToImportDefaultRows();
+            }
+
 			protected ImportDefaultRowIdxBase() : base(TablesInfo.GetImportDefaultTableInfo())
 			{
 			}

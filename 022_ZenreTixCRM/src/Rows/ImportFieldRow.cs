@@ -42,6 +42,16 @@ using ZenreTix.CRM.Archive;
         [ExcludeFromCodeCoverage()]
         public abstract class ImportFieldRowIdxBase: IdxBase<ImportFieldTableInfo>
         {
+            public static implicit operator ImportFieldRow(ImportFieldRowIdxBase pThis)
+            {
+                return pThis.ToImportFieldRow();
+            }
+
+            public static implicit operator ImportFieldRows(ImportFieldRowIdxBase pThis)
+            {
+                return pThis.ToImportFieldRows();
+            }
+
             protected ImportFieldRowIdxBase()
                 : base(TablesInfo.GetImportFieldTableInfo())
             {

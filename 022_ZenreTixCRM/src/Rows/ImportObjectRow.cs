@@ -792,6 +792,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class ImportObjectRowIdxBase : IdxBase<ImportObjectTableInfo>
 		{
+			public static implicit operator ImportObjectRow(ImportObjectRowIdxBase pThis)
+			{
+			    return pThis.ToImportObjectRow();
+			}
+
+			public static implicit operator ImportObjectRows(ImportObjectRowIdxBase pThis)
+			{
+			    return pThis.ToImportObjectRows();
+			}
+
 			/// <internal/>
 			protected ImportObjectRowIdxBase() : base(TablesInfo.GetImportObjectTableInfo())
 			{

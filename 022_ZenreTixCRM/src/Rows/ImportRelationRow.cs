@@ -777,6 +777,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class ImportRelationRowIdxBase : IdxBase<ZenreTix.CRM.Data.ImportRelationTableInfo>
 		{
+			public static implicit operator ImportRelationRow(ImportRelationRowIdxBase pThis)
+			{
+			    return pThis.ToImportRelationRow();
+			}
+
+			public static implicit operator ImportRelationRows(ImportRelationRowIdxBase pThis)
+			{
+			    return pThis.ToImportRelationRows();
+			}
+
 			protected ImportRelationRowIdxBase() : base(TablesInfo.GetImportRelationTableInfo())
 			{
 			}

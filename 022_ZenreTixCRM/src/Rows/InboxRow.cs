@@ -790,6 +790,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract partial class InboxRowIdxBase : IdxBase<InboxTableInfo>
         {
+            public static implicit operator InboxRow(InboxRowIdxBase pThis)
+            {
+                return pThis.ToInboxRow();
+            }
+
+            public static implicit operator InboxRows(InboxRowIdxBase pThis)
+            {
+                return pThis.ToInboxRows();
+            }
+
             protected InboxRowIdxBase() : base(TablesInfo.GetInboxTableInfo())
             {
             }

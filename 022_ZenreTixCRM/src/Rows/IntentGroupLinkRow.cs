@@ -577,6 +577,16 @@ namespace ZenreTix.CRM.Rows
 		[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage()]
 		public abstract class IntentGroupLinkRowIdxBase  : IdxBase<IntentGroupLinkTableInfo>
 		{
+			public static implicit operator IntentGroupLinkRow(IntentGroupLinkRowIdxBase pThis)
+			{
+			    return pThis.ToIntentGroupLinkRow();
+			}
+
+			public static implicit operator IntentGroupLinkRows(IntentGroupLinkRowIdxBase pThis)
+			{
+			    return pThis.ToIntentGroupLinkRows();
+			}
+
 			protected IntentGroupLinkRowIdxBase() : base(TablesInfo.GetIntentGroupLinkTableInfo())
 			{
 			}

@@ -801,6 +801,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class IntentHeadingLinkRowIdxBase : IdxBase<IntentHeadingLinkTableInfo>
         {
+            public static implicit operator IntentHeadingLinkRow(IntentHeadingLinkRowIdxBase pThis)
+            {
+                return pThis.ToIntentHeadingLinkRow();
+            }
+
+            public static implicit operator IntentHeadingLinkRows(IntentHeadingLinkRowIdxBase pThis)
+            {
+                return pThis.ToIntentHeadingLinkRows();
+            }
+
             /// <summary>
             /// Constructor for index class
             /// </summary>

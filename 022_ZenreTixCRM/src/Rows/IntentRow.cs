@@ -79,6 +79,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract class IntentRowIdxBase : IdxBase<IntentTableInfo>
         {
+            public static implicit operator IntentRow(IntentRowIdxBase pThis)
+            {
+                return pThis.ToIntentRow();
+            }
+
+            public static implicit operator IntentRows(IntentRowIdxBase pThis)
+            {
+                return pThis.ToIntentRows();
+            }
+
             protected IntentRowIdxBase()
                 : base(TablesInfo.GetIntentTableInfo())
             {

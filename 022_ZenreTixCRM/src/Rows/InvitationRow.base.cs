@@ -963,6 +963,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract partial class InvitationRowIdxBase : IdxBase<InvitationTableInfo>
 		{
+			public static implicit operator InvitationRow(InvitationRowIdxBase pThis)
+			{
+			    return pThis.ToInvitationRow();
+			}
+
+			public static implicit operator InvitationRows(InvitationRowIdxBase pThis)
+			{
+			    return pThis.ToInvitationRows();
+			}
+
 			protected InvitationRowIdxBase() : base(TablesInfo.GetInvitationTableInfo())
 			{
 			}

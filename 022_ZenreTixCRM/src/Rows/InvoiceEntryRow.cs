@@ -738,6 +738,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class InvoiceEntryRowIdxBase : IdxBase<InvoiceEntryTableInfo>
 		{
+			public static implicit operator InvoiceEntryRow(InvoiceEntryRowIdxBase pThis)
+			{
+			    return pThis.ToInvoiceEntryRow();
+			}
+
+			public static implicit operator InvoiceEntryRows(InvoiceEntryRowIdxBase pThis)
+			{
+			    return pThis.ToInvoiceEntryRows();
+			}
+
 			protected InvoiceEntryRowIdxBase() : base(TablesInfo.GetInvoiceEntryTableInfo())
 			{}
 

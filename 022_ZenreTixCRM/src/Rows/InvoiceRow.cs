@@ -423,6 +423,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract partial class InvoiceRowIdxBase : IdxBase<InvoiceTableInfo>
         {
+            public static implicit operator InvoiceRow(InvoiceRowIdxBase pThis)
+            {
+                return pThis.ToInvoiceRow();
+            }
+
+            public static implicit operator InvoiceRows(InvoiceRowIdxBase pThis)
+            {
+                return pThis.ToInvoiceRows();
+            }
+
             protected InvoiceRowIdxBase() : base(TablesInfo.GetInvoiceTableInfo())
             {
             }

@@ -593,6 +593,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class InvoiceSumRowIdxBase : IdxBase<InvoiceSumTableInfo>
         {
+            public static implicit operator InvoiceSumRow(InvoiceSumRowIdxBase pThis)
+            {
+                return pThis.ToInvoiceSumRow();
+            }
+
+            public static implicit operator InvoiceSumRows(InvoiceSumRowIdxBase pThis)
+            {
+                return pThis.ToInvoiceSumRows();
+            }
+
             protected InvoiceSumRowIdxBase()
                 : base(TablesInfo.GetInvoiceSumTableInfo())
             {

@@ -469,6 +469,16 @@ namespace ZenreTix.CRM.Rows
 		[ ExcludeFromCodeCoverage ]
 		public abstract class InvoiceTypeRowIdxBase : IdxBase<InvoiceTypeTableInfo>
 		{
+			public static implicit operator InvoiceTypeRow(InvoiceTypeRowIdxBase pThis)
+			{
+			    return pThis.ToInvoiceTypeRow();
+			}
+
+			public static implicit operator InvoiceTypeRows(InvoiceTypeRowIdxBase pThis)
+			{
+			    return pThis.ToInvoiceTypeRows();
+			}
+
 			protected InvoiceTypeRowIdxBase() : base( TablesInfo.GetInvoiceTypeTableInfo() ) { }
 
 			[ Obsolete( "Use the inherited TableInfo property instead." ) ]

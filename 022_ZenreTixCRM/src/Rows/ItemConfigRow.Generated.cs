@@ -495,6 +495,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class ItemConfigRowIdxBase : IdxBase<ItemConfigTableInfo>
         {
+            public static implicit operator ItemConfigRow(ItemConfigRowIdxBase pThis)
+            {
+                return pThis.ToItemConfigRow();
+            }
+
+            public static implicit operator ItemConfigRows(ItemConfigRowIdxBase pThis)
+            {
+                return pThis.ToItemConfigRows();
+            }
+
             protected ItemConfigRowIdxBase() : base(TablesInfo.GetItemConfigTableInfo())
             {
             }

@@ -390,6 +390,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract partial class KbAttachmentRowIdxBase : IdxBase<KbAttachmentTableInfo>
         {
+            public static implicit operator KbAttachmentRow(KbAttachmentRowIdxBase pThis)
+            {
+                return pThis.ToKbAttachmentRow();
+            }
+
+            public static implicit operator KbAttachmentRows(KbAttachmentRowIdxBase pThis)
+            {
+                return pThis.ToKbAttachmentRows();
+            }
+
 			protected KbAttachmentRowIdxBase(): base(TablesInfo.GetKbAttachmentTableInfo())
 			{
 			}

@@ -473,6 +473,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
         public abstract class KbCategoryLogRowIdxBase : IdxBase<KbCategoryLogTableInfo>
         {
+            public static implicit operator KbCategoryLogRow(KbCategoryLogRowIdxBase pThis)
+            {
+                return pThis.ToKbCategoryLogRow();
+            }
+
+            public static implicit operator KbCategoryLogRows(KbCategoryLogRowIdxBase pThis)
+            {
+                return pThis.ToKbCategoryLogRows();
+            }
+
             protected KbCategoryLogRowIdxBase()
                 : base(TablesInfo.GetKbCategoryLogTableInfo())
             {

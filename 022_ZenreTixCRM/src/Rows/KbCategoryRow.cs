@@ -973,6 +973,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class KbCategoryRowIdxBase : IdxBase<KbCategoryTableInfo>
         {
+            public static implicit operator KbCategoryRow(KbCategoryRowIdxBase pThis)
+            {
+                return pThis.ToKbCategoryRow();
+            }
+
+            public static implicit operator KbCategoryRows(KbCategoryRowIdxBase pThis)
+            {
+                return pThis.ToKbCategoryRows();
+            }
+
             
             protected KbCategoryRowIdxBase() : base(TablesInfo.GetKbCategoryTableInfo())
             {

@@ -705,6 +705,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class KbEntryCommentRowIdxBase(): IdxBase<ZenreTix.CRM.Data.KbEntryCommentTableInfo>(TablesInfo.GetKbEntryCommentTableInfo())
 		{
+			public static implicit operator KbEntryCommentRow(KbEntryCommentRowIdxBase pThis)
+			{
+			    return pThis.ToKbEntryCommentRow();
+			}
+
+			public static implicit operator KbEntryCommentRows(KbEntryCommentRowIdxBase pThis)
+			{
+			    return pThis.ToKbEntryCommentRows();
+			}
+
 			[Obsolete("Use the inherited TableInfo property instead.")]
 			public ZenreTix.CRM.Data.KbEntryCommentTableInfo KbEntryCommentTableInfo => TableInfo;
 		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]

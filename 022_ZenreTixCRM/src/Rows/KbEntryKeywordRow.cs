@@ -378,6 +378,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract class KbEntryKeywordRowIdxBase : IdxBase<KbEntryKeywordTableInfo>
         {
+            public static implicit operator KbEntryKeywordRow(KbEntryKeywordRowIdxBase pThis)
+            {
+                return pThis.ToKbEntryKeywordRow();
+            }
+
+            public static implicit operator KbEntryKeywordRows(KbEntryKeywordRowIdxBase pThis)
+            {
+                return pThis.ToKbEntryKeywordRows();
+            }
+
             protected KbEntryKeywordRowIdxBase()
                 : base(TablesInfo.GetKbEntryKeywordTableInfo())
             {

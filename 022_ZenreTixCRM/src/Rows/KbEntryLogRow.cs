@@ -522,6 +522,16 @@ using System.Diagnostics.CodeAnalysis;
     [ExcludeFromCodeCoverage]
     public abstract class KbEntryLogRowIdxBase : IdxBase<KbEntryLogTableInfo>
 		{
+        public static implicit operator KbEntryLogRow(KbEntryLogRowIdxBase pThis)
+        {
+            return pThis.ToKbEntryLogRow();
+        }
+
+        public static implicit operator KbEntryLogRows(KbEntryLogRowIdxBase pThis)
+        {
+            return pThis.ToKbEntryLogRows();
+        }
+
 			protected KbEntryLogRowIdxBase() : base(TablesInfo.GetKbEntryLogTableInfo())
 			{
 			}

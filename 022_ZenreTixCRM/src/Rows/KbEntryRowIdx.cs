@@ -16,6 +16,16 @@ namespace ZenreTix.CRM.Rows
 		[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 		public abstract class KbEntryRowIdxBase : IdxBase<KbEntryTableInfo>
         {
+			public static implicit operator KbEntryRow(KbEntryRowIdxBase pThis)
+			{
+			    return pThis.ToKbEntryRow();
+			}
+
+			public static implicit operator KbEntryRows(KbEntryRowIdxBase pThis)
+			{
+			    return pThis.ToKbEntryRows();
+			}
+
             /// <summary>
             /// The base constructor.
             /// </summary>

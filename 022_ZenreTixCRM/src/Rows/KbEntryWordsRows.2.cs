@@ -528,6 +528,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract partial class KbEntryWordsRowIdxBase : IdxBase<KbEntryWordsTableInfo>
 		{
+			public static implicit operator KbEntryWordsRow(KbEntryWordsRowIdxBase pThis)
+			{
+			    return pThis.ToKbEntryWordsRow();
+			}
+
+			public static implicit operator KbEntryWordsRows(KbEntryWordsRowIdxBase pThis)
+			{
+			    return pThis.ToKbEntryWordsRows();
+			}
+
 			/// <summary>
 			/// Returns a newly instantiated <c>KbEntryWordsRowIdxBase</c> object.
 			/// </summary>

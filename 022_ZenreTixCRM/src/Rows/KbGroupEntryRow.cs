@@ -474,6 +474,16 @@ public class KbGroupEntryRow : TableRowBase
   [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
   public abstract class KbGroupEntryRowIdxBase : IdxBase<KbGroupEntryTableInfo>
   {
+      public static implicit operator KbGroupEntryRow(KbGroupEntryRowIdxBase pThis)
+      {
+          return pThis.ToKbGroupEntryRow();
+      }
+
+      public static implicit operator KbGroupEntryRows(KbGroupEntryRowIdxBase pThis)
+      {
+          return pThis.ToKbGroupEntryRows();
+      }
+
     protected KbGroupEntryRowIdxBase()
       : base(ZenreTix.Data.TablesInfo.GetKbGroupEntryTableInfo())
     { }

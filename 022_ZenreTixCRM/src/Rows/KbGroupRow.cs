@@ -512,6 +512,16 @@ namespace ZenreTix.CRM.Rows
     public abstract class KbGroupRowIdxBase
         : IdxBase<CRM.Data.KbGroupTableInfo>
     {
+        public static implicit operator KbGroupRow(KbGroupRowIdxBase pThis)
+        {
+            return pThis.ToKbGroupRow();
+        }
+
+        public static implicit operator KbGroupRows(KbGroupRowIdxBase pThis)
+        {
+            return pThis.ToKbGroupRows();
+        }
+
         protected KbGroupRowIdxBase()
             : base(TablesInfo.GetKbGroupTableInfo())
         {

@@ -381,6 +381,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class KbHttpLinkRowIdxBase : IdxBase<ZenreTix.CRM.Data.KbHttpLinkTableInfo>
 		{
+			public static implicit operator KbHttpLinkRow(KbHttpLinkRowIdxBase pThis)
+			{
+			    return pThis.ToKbHttpLinkRow();
+			}
+
+			public static implicit operator KbHttpLinkRows(KbHttpLinkRowIdxBase pThis)
+			{
+			    return pThis.ToKbHttpLinkRows();
+			}
+
 			protected KbHttpLinkRowIdxBase() : base(TablesInfo.GetKbHttpLinkTableInfo())
 			{
 			}

@@ -481,6 +481,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract partial class KbSolutionFinderRowIdxBase : IdxBase<KbSolutionFinderTableInfo>
         {
+            public static implicit operator KbSolutionFinderRow(KbSolutionFinderRowIdxBase pThis)
+            {
+                return pThis.ToKbSolutionFinderRow();
+            }
+
+            public static implicit operator KbSolutionFinderRows(KbSolutionFinderRowIdxBase pThis)
+            {
+                return pThis.ToKbSolutionFinderRows();
+            }
+
             protected KbSolutionFinderRowIdxBase() : base(TablesInfo.GetKbSolutionFinderTableInfo())
             {
             }

@@ -35,6 +35,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class KbWorkflowAccessRowIdxBase : IdxBase<KbWorkflowAccessTableInfo>
         {
+            public static implicit operator KbWorkflowAccessRow(KbWorkflowAccessRowIdxBase pThis)
+            {
+                return pThis.ToKbWorkflowAccessRow();
+            }
+
+            public static implicit operator KbWorkflowAccessRows(KbWorkflowAccessRowIdxBase pThis)
+            {
+                return pThis.ToKbWorkflowAccessRows();
+            }
+
             protected KbWorkflowAccessRowIdxBase() : base(TablesInfo.GetKbWorkflowAccessTableInfo())
             {
             }

@@ -18,6 +18,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract partial class KbWorkflowRowIdxBase : IdxBase<KbWorkflowTableInfo>
 		{
+			public static implicit operator KbWorkflowRow(KbWorkflowRowIdxBase pThis)
+			{
+			    return pThis.ToKbWorkflowRow();
+			}
+
+			public static implicit operator KbWorkflowRows(KbWorkflowRowIdxBase pThis)
+			{
+			    return pThis.ToKbWorkflowRows();
+			}
+
 			/// <summary>
 			/// Every index binds to the shared KbWorkflow table info at construction.
 			/// </summary>

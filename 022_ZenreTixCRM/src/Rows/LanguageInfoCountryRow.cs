@@ -950,6 +950,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class LanguageInfoCountryRowIdxBase : IdxBase<LanguageInfoCountryTableInfo>
         {
+            public static implicit operator LanguageInfoCountryRow(LanguageInfoCountryRowIdxBase pThis)
+            {
+                return pThis.ToLanguageInfoCountryRow();
+            }
+
+            public static implicit operator LanguageInfoCountryRows(LanguageInfoCountryRowIdxBase pThis)
+            {
+                return pThis.ToLanguageInfoCountryRows();
+            }
+
             /// <summary>
             /// No public constructor in the abstract idx class.
             /// </summary>

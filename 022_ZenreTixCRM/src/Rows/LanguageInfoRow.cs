@@ -773,6 +773,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class LanguageInfoRowIdxBase : IdxBase<LanguageInfoTableInfo>
         {
+            public static implicit operator LanguageInfoRow(LanguageInfoRowIdxBase pThis)
+            {
+                return pThis.ToLanguageInfoRow();
+            }
+
+            public static implicit operator LanguageInfoRows(LanguageInfoRowIdxBase pThis)
+            {
+                return pThis.ToLanguageInfoRows();
+            }
+
             protected LanguageInfoRowIdxBase()
                 : base(TablesInfo.GetLanguageInfoTableInfo())
             {

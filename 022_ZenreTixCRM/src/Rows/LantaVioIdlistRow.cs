@@ -444,6 +444,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class LantaVioIdlistRowIdxBase : IdxBase<LantaVioIdlistTableInfo>
         {
+            public static implicit operator LantaVioIdlistRow(LantaVioIdlistRowIdxBase pThis)
+            {
+                return pThis.ToLantaVioIdlistRow();
+            }
+
+            public static implicit operator LantaVioIdlistRows(LantaVioIdlistRowIdxBase pThis)
+            {
+                return pThis.ToLantaVioIdlistRows();
+            }
+
             protected LantaVioIdlistRowIdxBase()
                 : base(TablesInfo.GetLantaVioIdlistTableInfo())
             {

@@ -553,6 +553,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract partial class LantaVioScriptRowIdxBase : IdxBase<LantaVioScriptTableInfo>
 		{
+			public static implicit operator LantaVioScriptRow(LantaVioScriptRowIdxBase pThis)
+			{
+			    return pThis.ToLantaVioScriptRow();
+			}
+
+			public static implicit operator LantaVioScriptRows(LantaVioScriptRowIdxBase pThis)
+			{
+			    return pThis.ToLantaVioScriptRows();
+			}
+
 			/// <summary>
 			/// This default constructor is explicitly specified in order to provide a proper intellisense documentation
 			/// this class constructor is not to be used in your client code.

@@ -370,6 +370,16 @@ namespace ZenreTix.CRM.Rows
         public abstract class LantaVioXmlRowIdxBase
             : IdxBase<LantaVioXmlTableInfo>
         {
+            public static implicit operator LantaVioXmlRow(LantaVioXmlRowIdxBase pThis)
+            {
+                return pThis.ToLantaVioXmlRow();
+            }
+
+            public static implicit operator LantaVioXmlRows(LantaVioXmlRowIdxBase pThis)
+            {
+                return pThis.ToLantaVioXmlRows();
+            }
+
             protected LantaVioXmlRowIdxBase()
                 : base(TablesInfo.GetLantaVioXmlTableInfo())
             {}

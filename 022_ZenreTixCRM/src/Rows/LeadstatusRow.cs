@@ -628,6 +628,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract class LeadstatusRowIdxBase : IdxBase<LeadstatusTableInfo>
         {
+            public static implicit operator LeadstatusRow(LeadstatusRowIdxBase pThis)
+            {
+                return pThis.ToLeadstatusRow();
+            }
+
+            public static implicit operator LeadstatusRows(LeadstatusRowIdxBase pThis)
+            {
+                return pThis.ToLeadstatusRows();
+            }
+
             /// <summary>
             /// Every index is bound to the shared Leadstatus table info. Rows built from an index
             /// take this instance in their constructor.

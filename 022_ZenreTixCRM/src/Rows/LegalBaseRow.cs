@@ -733,6 +733,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class LegalBaseRowIdxBase : IdxBase<LegalBaseTableInfo>
         {
+            public static implicit operator LegalBaseRow(LegalBaseRowIdxBase pThis)
+            {
+                return pThis.ToLegalBaseRow();
+            }
+
+            public static implicit operator LegalBaseRows(LegalBaseRowIdxBase pThis)
+            {
+                return pThis.ToLegalBaseRows();
+            }
+
             #region LockableBase + Constructor, Dispose()
 
             /// <summary />

@@ -365,6 +365,16 @@ namespace ZenreTix.CRM.Rows
         [global::System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage()]
         public abstract class LegalHtmlTagsRowIdxBase : global::ZenreTix.CRM.Rows.IdxBase<global::ZenreTix.CRM.Data.LegalHtmlTagsTableInfo>
         {
+            public static implicit operator LegalHtmlTagsRow(LegalHtmlTagsRowIdxBase pThis)
+            {
+                return pThis.ToLegalHtmlTagsRow();
+            }
+
+            public static implicit operator LegalHtmlTagsRows(LegalHtmlTagsRowIdxBase pThis)
+            {
+                return pThis.ToLegalHtmlTagsRows();
+            }
+
 
             protected LegalHtmlTagsRowIdxBase()
                 : base(global::ZenreTix.Data.TablesInfo.GetLegalHtmlTagsTableInfo())

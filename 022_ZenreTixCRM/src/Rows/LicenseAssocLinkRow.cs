@@ -982,6 +982,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class LicenseAssocLinkRowIdxBase : IdxBase<LicenseAssocLinkTableInfo>
         {
+            public static implicit operator LicenseAssocLinkRow(LicenseAssocLinkRowIdxBase pThis)
+            {
+                return pThis.ToLicenseAssocLinkRow();
+            }
+
+            public static implicit operator LicenseAssocLinkRows(LicenseAssocLinkRowIdxBase pThis)
+            {
+                return pThis.ToLicenseAssocLinkRows();
+            }
+
             /// <summary>
             /// Called from the derived <see cref="LicenseAssocLinkRow.LicenseAssocLinkRowIdxBase"/> class.
             /// </summary>

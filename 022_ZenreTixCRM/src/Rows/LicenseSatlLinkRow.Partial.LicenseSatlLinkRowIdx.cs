@@ -20,6 +20,16 @@ public partial class LicenseSatlLinkRow
     [ExcludeFromCodeCoverage]
     public abstract partial class LicenseSatlLinkRowIdxBase : IdxBase<LicenseSatlLinkTableInfo>
     {
+        public static implicit operator LicenseSatlLinkRow(LicenseSatlLinkRowIdxBase pThis)
+        {
+            return pThis.ToLicenseSatlLinkRow();
+        }
+
+        public static implicit operator LicenseSatlLinkRows(LicenseSatlLinkRowIdxBase pThis)
+        {
+            return pThis.ToLicenseSatlLinkRows();
+        }
+
         protected LicenseSatlLinkRowIdxBase()
             : base(TablesInfo.GetLicenseSatlLinkTableInfo())
         {

@@ -1011,6 +1011,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class LockingRowIdxBase : IdxBase<LockingTableInfo>
 		{
+			public static implicit operator LockingRow(LockingRowIdxBase pThis)
+			{
+			    return pThis.ToLockingRow();
+			}
+
+			public static implicit operator LockingRows(LockingRowIdxBase pThis)
+			{
+			    return pThis.ToLockingRows();
+			}
+
 			protected LockingRowIdxBase():base(TablesInfo.GetLockingTableInfo())
 			{
 				

@@ -232,6 +232,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
 		public abstract class LogDebugRowIdxBase : IdxBase<ZenreTix.CRM.Data.LogDebugTableInfo>
 		{
+			public static implicit operator LogDebugRow(LogDebugRowIdxBase pThis)
+			{
+			    return pThis.ToLogDebugRow();
+			}
+
+			public static implicit operator LogDebugRows(LogDebugRowIdxBase pThis)
+			{
+			    return pThis.ToLogDebugRows();
+			}
+
 			protected LogDebugRowIdxBase() 
 				: base(TablesInfo.GetLogDebugTableInfo())
 			{

@@ -692,6 +692,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract class LogEventsRowIdxBase : IdxBase<LogEventsTableInfo>
         {
+            public static implicit operator LogEventsRow(LogEventsRowIdxBase pThis)
+            {
+                return pThis.ToLogEventsRow();
+            }
+
+            public static implicit operator LogEventsRows(LogEventsRowIdxBase pThis)
+            {
+                return pThis.ToLogEventsRows();
+            }
+
             /// <summary>
             /// Every index uses the default log events table description unless a derived class
             /// supplies something else.

@@ -284,6 +284,16 @@ public class LoginCustomerRow : TableRowBase
 	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 	public abstract class LoginCustomerRowIdxBase : IdxBase<LoginCustomerTableInfo>
 	{
+		public static implicit operator LoginCustomerRow(LoginCustomerRowIdxBase pThis)
+		{
+		    return pThis.ToLoginCustomerRow();
+		}
+
+		public static implicit operator LoginCustomerRows(LoginCustomerRowIdxBase pThis)
+		{
+		    return pThis.ToLoginCustomerRows();
+		}
+
 		#region Construction
 		/// <summary>
 		/// Default constructor.

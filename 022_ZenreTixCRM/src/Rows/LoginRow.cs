@@ -657,6 +657,16 @@ public override object this[string fieldName]
         [ExcludeFromCodeCoverage]
         public abstract class LoginRowIdxBase : IdxBase<LoginTableInfo>
 	    {
+            public static implicit operator LoginRow(LoginRowIdxBase pThis)
+            {
+                return pThis.ToLoginRow();
+            }
+
+            public static implicit operator LoginRows(LoginRowIdxBase pThis)
+            {
+                return pThis.ToLoginRows();
+            }
+
 			protected LoginRowIdxBase() : base(TablesInfo.GetLoginTableInfo()) {}
             [Obsolete("Use the inherited TableInfo property instead.")]
             public LoginTableInfo LoginTableInfo { get { return TableInfo; } }

@@ -1321,6 +1321,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract partial class MsFilterRowIdxBase : IdxBase<MsFilterTableInfo>
         {
+            public static implicit operator MsFilterRow(MsFilterRowIdxBase pThis)
+            {
+                return pThis.ToMsFilterRow();
+            }
+
+            public static implicit operator MsFilterRows(MsFilterRowIdxBase pThis)
+            {
+                return pThis.ToMsFilterRows();
+            }
+
             /// <summary>
             /// Every index starts from the shared global table info.
             /// </summary>

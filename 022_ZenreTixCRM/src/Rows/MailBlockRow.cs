@@ -447,6 +447,11 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract partial class MailBlockRowIdxBase : IdxBase<MailBlockTableInfo>
 		{
+			public static implicit operator MailBlockRow(MailBlockRowIdxBase pThis)
+			{
+			    return pThis.ToMailBlockRow();
+			}
+
 			protected MailBlockRowIdxBase() : base(TablesInfo.GetMailBlockTableInfo())
 			{}
 

@@ -20,6 +20,16 @@ namespace ZenreTix.CRM.Rows
        [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
        public abstract partial class MailInFilterRowIdxBase : IdxBase<ZenreTix.CRM.Data.MailInFilterTableInfo>
        {
+           public static implicit operator MailInFilterRow(MailInFilterRowIdxBase pThis)
+           {
+               return pThis.ToMailInFilterRow();
+           }
+
+           public static implicit operator MailInFilterRows(MailInFilterRowIdxBase pThis)
+           {
+               return pThis.ToMailInFilterRows();
+           }
+
           protected MailInFilterRowIdxBase()
              : base(TablesInfo.GetMailInFilterTableInfo())
           {

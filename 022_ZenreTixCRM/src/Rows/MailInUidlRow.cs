@@ -647,6 +647,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract partial class MailInUidlRowIdxBase : IdxBase<MailInUidlTableInfo>
         {
+            public static implicit operator MailInUidlRow(MailInUidlRowIdxBase pThis)
+            {
+                return pThis.ToMailInUidlRow();
+            }
+
+            public static implicit operator MailInUidlRows(MailInUidlRowIdxBase pThis)
+            {
+                return pThis.ToMailInUidlRows();
+            }
+
             /// <summary>
             /// Base index for finding superclass reference values.
             /// </summary>

@@ -662,6 +662,16 @@ public partial class MailingDomainsRow : TableRowBase
     [ExcludeFromCodeCoverage]
     public abstract class MailingDomainsRowIdxBase : IdxBase<MailingDomainsTableInfo>
     {
+        public static implicit operator MailingDomainsRow(MailingDomainsRowIdxBase pThis)
+        {
+            return pThis.ToMailingDomainsRow();
+        }
+
+        public static implicit operator MailingDomainsRows(MailingDomainsRowIdxBase pThis)
+        {
+            return pThis.ToMailingDomainsRows();
+        }
+
         /// <summary>
         /// Every index uses the shared table description, which is then passed to each row it
         /// creates through the row constructor.

@@ -240,6 +240,16 @@ namespace ZenreTix.CRM.Rows
     [ExcludeFromCodeCoverage]
     public abstract class MergeMoveLogRowIdxBase: IdxBase<MergeMoveLogTableInfo>
     {
+        public static implicit operator MergeMoveLogRow(MergeMoveLogRowIdxBase pThis)
+        {
+            return pThis.ToMergeMoveLogRow();
+        }
+
+        public static implicit operator MergeMoveLogRows(MergeMoveLogRowIdxBase pThis)
+        {
+            return pThis.ToMergeMoveLogRows();
+        }
+
       #region MergeMoveLogIdxBase methods.
 
       /// <summary>

@@ -540,6 +540,16 @@ namespace ZenreTix.CRM.Rows
         public abstract class MessageCustomersRowIdxBase
             : IdxBase<MessageCustomersTableInfo>
         {
+            public static implicit operator MessageCustomersRow(MessageCustomersRowIdxBase pThis)
+            {
+                return pThis.ToMessageCustomersRow();
+            }
+
+            public static implicit operator MessageCustomersRows(MessageCustomersRowIdxBase pThis)
+            {
+                return pThis.ToMessageCustomersRows();
+            }
+
 
             protected MessageCustomersRowIdxBase()
                 : base(TablesInfo.GetMessageCustomersTableInfo())

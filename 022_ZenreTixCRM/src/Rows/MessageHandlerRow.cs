@@ -853,6 +853,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class MessageHandlerRowIdxBase : IdxBase<MessageHandlerTableInfo>
 		{
+			public static implicit operator MessageHandlerRow(MessageHandlerRowIdxBase pThis)
+			{
+			    return pThis.ToMessageHandlerRow();
+			}
+
+			public static implicit operator MessageHandlerRows(MessageHandlerRowIdxBase pThis)
+			{
+			    return pThis.ToMessageHandlerRows();
+			}
+
 			// Constructors
 
 			protected MessageHandlerRowIdxBase() 

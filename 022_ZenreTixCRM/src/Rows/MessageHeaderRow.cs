@@ -32,6 +32,16 @@ namespace ZenreTix.CRM.Rows
         #pragma warning disable SA1402
         public abstract class MessageHeaderRowIdxBase : IdxBase<MessageHeaderTableInfo>
         {
+            public static implicit operator MessageHeaderRow(MessageHeaderRowIdxBase pThis)
+            {
+                return pThis.ToMessageHeaderRow();
+            }
+
+            public static implicit operator MessageHeaderRows(MessageHeaderRowIdxBase pThis)
+            {
+                return pThis.ToMessageHeaderRows();
+            }
+
             /// <summary>
             /// Binds the query to the shared MessageHeader table info so restrictions and rows
             /// built from it refer to the same table.

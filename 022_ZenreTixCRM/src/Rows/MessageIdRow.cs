@@ -610,6 +610,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract partial class MessageIdRowIdxBase : IdxBase<MessageIdTableInfo>
         {
+            public static implicit operator MessageIdRow(MessageIdRowIdxBase pThis)
+            {
+                return pThis.ToMessageIdRow();
+            }
+
+            public static implicit operator MessageIdRows(MessageIdRowIdxBase pThis)
+            {
+                return pThis.ToMessageIdRows();
+            }
+
             protected MessageIdRowIdxBase() : base(TablesInfo.GetMessageIdTableInfo())
             {
             }

@@ -927,6 +927,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage()]
         public abstract class MessageRowIdxBase : IdxBase<MessageTableInfo>
         {
+            public static implicit operator MessageRow(MessageRowIdxBase pThis)
+            {
+                return pThis.ToMessageRow();
+            }
+
+            public static implicit operator MessageRows(MessageRowIdxBase pThis)
+            {
+                return pThis.ToMessageRows();
+            }
+
             /// <summary>
             /// Every index starts from the shared Message table info, and rows created from it take
             /// that same instance.

@@ -658,6 +658,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class CopilotDataSourceRowIdxBase: IdxBase<CopilotDataSourceTableInfo>
         {
+            public static implicit operator CopilotDataSourceRow(CopilotDataSourceRowIdxBase pThis)
+            {
+                return pThis.ToCopilotDataSourceRow();
+            }
+
+            public static implicit operator CopilotDataSourceRows(CopilotDataSourceRowIdxBase pThis)
+            {
+                return pThis.ToCopilotDataSourceRows();
+            }
+
             protected CopilotDataSourceRowIdxBase() : base(TablesInfo.GetCopilotDataSourceTableInfo())
             {
             }

@@ -1018,6 +1018,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract partial class ModuleLicenseRowIdxBase : IdxBase<ZenreTix.CRM.Data.ModuleLicenseTableInfo>
         {
+            public static implicit operator ModuleLicenseRow(ModuleLicenseRowIdxBase pThis)
+            {
+                return pThis.ToModuleLicenseRow();
+            }
+
+            public static implicit operator ModuleLicenseRows(ModuleLicenseRowIdxBase pThis)
+            {
+                return pThis.ToModuleLicenseRows();
+            }
+
             /// <summary>
             /// Every index uses the shared ModuleLicense table info. A row built from an index
             /// takes that instance as its own _tableInfo.

@@ -1535,6 +1535,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract partial class ModuleOwnerRowIdxBase : IdxBase<ModuleOwnerTableInfo>
         {
+            public static implicit operator ModuleOwnerRow(ModuleOwnerRowIdxBase pThis)
+            {
+                return pThis.ToModuleOwnerRow();
+            }
+
+            public static implicit operator ModuleOwnerRows(ModuleOwnerRowIdxBase pThis)
+            {
+                return pThis.ToModuleOwnerRows();
+            }
+
             /// <summary>
             /// <c>For internal use only.</c>
             /// </summary>

@@ -517,6 +517,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class MrMrsHeadingLinkRowIdxBase : IdxBase<MrMrsHeadingLinkTableInfo>
 		{
+			public static implicit operator MrMrsHeadingLinkRow(MrMrsHeadingLinkRowIdxBase pThis)
+			{
+			    return pThis.ToMrMrsHeadingLinkRow();
+			}
+
+			public static implicit operator MrMrsHeadingLinkRows(MrMrsHeadingLinkRowIdxBase pThis)
+			{
+			    return pThis.ToMrMrsHeadingLinkRows();
+			}
+
 
 			protected MrMrsHeadingLinkRowIdxBase() : base(TablesInfo.GetMrMrsHeadingLinkTableInfo())
 			{

@@ -669,6 +669,16 @@ public partial class MrMrsRow : TableRowBase, IMDOListElement
 	[ExcludeFromCodeCoverage]
 	public abstract partial class MrMrsRowIdxBase : IdxBase<MrMrsTableInfo>
 	{
+		public static implicit operator MrMrsRow(MrMrsRowIdxBase pThis)
+		{
+		    return pThis.ToMrMrsRow();
+		}
+
+		public static implicit operator MrMrsRows(MrMrsRowIdxBase pThis)
+		{
+		    return pThis.ToMrMrsRows();
+		}
+
 		protected MrMrsRowIdxBase()
 			: base(TablesInfo.GetMrMrsTableInfo())
 		{

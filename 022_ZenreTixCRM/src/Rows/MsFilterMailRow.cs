@@ -434,6 +434,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract partial class MsFilterMailRowIdxBase : IdxBase<ZenreTix.CRM.Data.MsFilterMailTableInfo>
 		{
+			public static implicit operator MsFilterMailRow(MsFilterMailRowIdxBase pThis)
+			{
+			    return pThis.ToMsFilterMailRow();
+			}
+
+			public static implicit operator MsFilterMailRows(MsFilterMailRowIdxBase pThis)
+			{
+			    return pThis.ToMsFilterMailRows();
+			}
+
 			protected MsFilterMailRowIdxBase() : base (TablesInfo.GetMsFilterMailTableInfo())
 			{
 			}

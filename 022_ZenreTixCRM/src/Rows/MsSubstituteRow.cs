@@ -553,6 +553,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class MsSubstituteRowIdxBase : IdxBase<MsSubstituteTableInfo>
         {
+            public static implicit operator MsSubstituteRow(MsSubstituteRowIdxBase pThis)
+            {
+                return pThis.ToMsSubstituteRow();
+            }
+
+            public static implicit operator MsSubstituteRows(MsSubstituteRowIdxBase pThis)
+            {
+                return pThis.ToMsSubstituteRows();
+            }
+
             /// <summary>
             /// Protected constructor for MsSubstituteRowIdxBase.
             /// </summary>

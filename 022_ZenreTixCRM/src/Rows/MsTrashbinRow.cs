@@ -27,6 +27,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract partial class MsTrashbinRowIdxBase : IdxBase<MsTrashbinTableInfo>
 		{
+			public static implicit operator MsTrashbinRow(MsTrashbinRowIdxBase pThis)
+			{
+			    return pThis.ToMsTrashbinRow();
+			}
+
+			public static implicit operator MsTrashbinRows(MsTrashbinRowIdxBase pThis)
+			{
+			    return pThis.ToMsTrashbinRows();
+			}
+
 			#region Constructors
 			protected MsTrashbinRowIdxBase() 
 				: base(TablesInfo.GetMsTrashbinTableInfo())

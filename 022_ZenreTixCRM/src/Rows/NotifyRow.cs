@@ -1095,6 +1095,16 @@ namespace ZenreTix.CRM.Rows
 		[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 		public abstract class NotifyRowIdxBase : IdxBase<NotifyTableInfo>
 		{
+			public static implicit operator NotifyRow(NotifyRowIdxBase pThis)
+			{
+			    return pThis.ToNotifyRow();
+			}
+
+			public static implicit operator NotifyRows(NotifyRowIdxBase pThis)
+			{
+			    return pThis.ToNotifyRows();
+			}
+
 			protected NotifyRowIdxBase() 
 				: base(TablesInfo.GetNotifyTableInfo())
 			{

@@ -900,6 +900,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class OnlineAppRowIdxBase : IdxBase<ZenreTix.CRM.Data.OnlineAppTableInfo>
 		{
+			public static implicit operator OnlineAppRow(OnlineAppRowIdxBase pThis)
+			{
+			    return pThis.ToOnlineAppRow();
+			}
+
+			public static implicit operator OnlineAppRows(OnlineAppRowIdxBase pThis)
+			{
+			    return pThis.ToOnlineAppRows();
+			}
+
 			protected OnlineAppRowIdxBase() : base(TablesInfo.GetOnlineAppTableInfo()) { }
 
 			[Obsolete("Use the inherited TableInfo property instead.")]

@@ -1093,6 +1093,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract class OutboxRowIdxBase : ZenreTix.CRM.Rows.IdxBase<ZenreTix.CRM.Data.OutboxTableInfo>
         {
+            public static implicit operator OutboxRow(OutboxRowIdxBase pThis)
+            {
+                return pThis.ToOutboxRow();
+            }
+
+            public static implicit operator OutboxRows(OutboxRowIdxBase pThis)
+            {
+                return pThis.ToOutboxRows();
+            }
+
             protected OutboxRowIdxBase()
                 : base(ZenreTix.Data.TablesInfo.GetOutboxTableInfo())
                 { }

@@ -20,6 +20,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract partial class OutgoingMessageRowIdxBase : IdxBase<OutgoingMessageTableInfo>
 		{
+			public static implicit operator OutgoingMessageRow(OutgoingMessageRowIdxBase pThis)
+			{
+			    return pThis.ToOutgoingMessageRow();
+			}
+
+			public static implicit operator OutgoingMessageRows(OutgoingMessageRowIdxBase pThis)
+			{
+			    return pThis.ToOutgoingMessageRows();
+			}
+
 			/// <summary>
 			/// Every index starts from the shared table definition, which the loaded rows then take
 			/// over.

@@ -774,6 +774,16 @@ public OwnerContactLinkTableInfo OwnerContactLinkTableInfo
 		public abstract partial class OwnerContactLinkRowIdxBase
 		: IdxBase<OwnerContactLinkTableInfo>
 		{
+			public static implicit operator OwnerContactLinkRow(OwnerContactLinkRowIdxBase pThis)
+			{
+			    return pThis.ToOwnerContactLinkRow();
+			}
+
+			public static implicit operator OwnerContactLinkRows(OwnerContactLinkRowIdxBase pThis)
+			{
+			    return pThis.ToOwnerContactLinkRows();
+			}
+
 			/// <summary>
 			/// Every index starts from the shared table metadata, which the row then takes over in
 			/// its constructor.

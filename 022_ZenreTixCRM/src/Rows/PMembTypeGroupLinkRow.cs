@@ -683,6 +683,16 @@ namespace ZenreTix.CRM.Rows
 		[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 		public abstract class PMembTypeGroupLinkRowIdxBase : IdxBase<PMembTypeGroupLinkTableInfo>
 		{
+			public static implicit operator PMembTypeGroupLinkRow(PMembTypeGroupLinkRowIdxBase pThis)
+			{
+			    return pThis.ToPMembTypeGroupLinkRow();
+			}
+
+			public static implicit operator PMembTypeGroupLinkRows(PMembTypeGroupLinkRowIdxBase pThis)
+			{
+			    return pThis.ToPMembTypeGroupLinkRows();
+			}
+
 
 			protected PMembTypeGroupLinkRowIdxBase() : base(TablesInfo.GetPMembTypeGroupLinkTableInfo())
 			{

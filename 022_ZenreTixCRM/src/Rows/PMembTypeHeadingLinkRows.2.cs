@@ -16,6 +16,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract partial class PMembTypeHeadingLinkRowIdxBase : IdxBase<PMembTypeHeadingLinkTableInfo>
 		{
+			public static implicit operator PMembTypeHeadingLinkRow(PMembTypeHeadingLinkRowIdxBase pThis)
+			{
+			    return pThis.ToPMembTypeHeadingLinkRow();
+			}
+
+			public static implicit operator PMembTypeHeadingLinkRows(PMembTypeHeadingLinkRowIdxBase pThis)
+			{
+			    return pThis.ToPMembTypeHeadingLinkRows();
+			}
+
 			/// <summary>
 			/// Every index for this row type uses the shared table info, which the row constructor
 			/// then takes from the index.

@@ -718,6 +718,16 @@ namespace ZenreTix.CRM.Rows
     [ExcludeFromCodeCoverage]
     public abstract partial class PMembTypeRowIdxBase : IdxBase<PMembTypeTableInfo>
     {
+        public static implicit operator PMembTypeRow(PMembTypeRowIdxBase pThis)
+        {
+            return pThis.ToPMembTypeRow();
+        }
+
+        public static implicit operator PMembTypeRows(PMembTypeRowIdxBase pThis)
+        {
+            return pThis.ToPMembTypeRows();
+        }
+
         protected PMembTypeRowIdxBase() : base(TablesInfo.GetPMembTypeTableInfo())
         {
         }

@@ -793,6 +793,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class PasswordRulesRowIdxBase : IdxBase<PasswordRulesTableInfo>
         {
+            public static implicit operator PasswordRulesRow(PasswordRulesRowIdxBase pThis)
+            {
+                return pThis.ToPasswordRulesRow();
+            }
+
+            public static implicit operator PasswordRulesRows(PasswordRulesRowIdxBase pThis)
+            {
+                return pThis.ToPasswordRulesRows();
+            }
+
             /// <summary>
             /// Do not instantiate. Use derived classes instead.
             /// </summary>

@@ -224,6 +224,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class PaymentTermsGroupLinkRowIdxBase : IdxBase<PaymentTermsGroupLinkTableInfo>
         {
+            public static implicit operator PaymentTermsGroupLinkRow(PaymentTermsGroupLinkRowIdxBase pThis)
+            {
+                return pThis.ToPaymentTermsGroupLinkRow();
+            }
+
+            public static implicit operator PaymentTermsGroupLinkRows(PaymentTermsGroupLinkRowIdxBase pThis)
+            {
+                return pThis.ToPaymentTermsGroupLinkRows();
+            }
+
             protected PaymentTermsGroupLinkRowIdxBase() : base(TablesInfo.GetPaymentTermsGroupLinkTableInfo()) { }
 
             [Obsolete("Use the inherited TableInfo property instead.")]

@@ -800,6 +800,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class PaymentTermsHeadingLinkRowIdxBase : IdxBase<ZenreTix.CRM.Data.PaymentTermsHeadingLinkTableInfo>
 		{
+			public static implicit operator PaymentTermsHeadingLinkRow(PaymentTermsHeadingLinkRowIdxBase pThis)
+			{
+			    return pThis.ToPaymentTermsHeadingLinkRow();
+			}
+
+			public static implicit operator PaymentTermsHeadingLinkRows(PaymentTermsHeadingLinkRowIdxBase pThis)
+			{
+			    return pThis.ToPaymentTermsHeadingLinkRows();
+			}
+
 			/// <summary>
 			/// Creates a new instance of the indexer. Should really only be called from a derived class.
 			/// </summary>

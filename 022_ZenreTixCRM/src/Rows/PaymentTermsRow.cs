@@ -19,6 +19,16 @@ namespace ZenreTix.CRM.Rows
 		[global::System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 		public abstract class PaymentTermsRowIdxBase : IdxBase<PaymentTermsTableInfo>
 		{
+			public static implicit operator PaymentTermsRow(PaymentTermsRowIdxBase pThis)
+			{
+			    return pThis.ToPaymentTermsRow();
+			}
+
+			public static implicit operator PaymentTermsRows(PaymentTermsRowIdxBase pThis)
+			{
+			    return pThis.ToPaymentTermsRows();
+			}
+
 			protected PaymentTermsRowIdxBase() : base(TablesInfo.GetPaymentTermsTableInfo()) {}
 			[Obsolete("Use the inherited TableInfo property instead.")]
 			public PaymentTermsTableInfo PaymentTermsTableInfo

@@ -707,6 +707,11 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
 		public abstract class PaymentTypeGroupLinkRowIdxBase: IdxBase<PaymentTypeGroupLinkTableInfo>
 		{
+			public static implicit operator PaymentTypeGroupLinkRows(PaymentTypeGroupLinkRowIdxBase pThis)
+			{
+			    return pThis.ToPaymentTypeGroupLinkRows();
+			}
+
 			protected PaymentTypeGroupLinkRowIdxBase(): base(TablesInfo.GetPaymentTypeGroupLinkTableInfo())
 			{
 			}

@@ -594,6 +594,16 @@ namespace ZenreTix.CRM.Rows
 		[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 		public abstract partial class PaymentTypeHeadingLinkRowIdxBase : ZenreTix.CRM.Rows.IdxBase<ZenreTix.CRM.Data.PaymentTypeHeadingLinkTableInfo>
 		{
+			public static implicit operator PaymentTypeHeadingLinkRow(PaymentTypeHeadingLinkRowIdxBase pThis)
+			{
+			    return pThis.ToPaymentTypeHeadingLinkRow();
+			}
+
+			public static implicit operator PaymentTypeHeadingLinkRows(PaymentTypeHeadingLinkRowIdxBase pThis)
+			{
+			    return pThis.ToPaymentTypeHeadingLinkRows();
+			}
+
 			protected PaymentTypeHeadingLinkRowIdxBase() : base(TablesInfo.GetPaymentTypeHeadingLinkTableInfo()) {}
 			/// <summary>
 			/// Obsolete. Use TableInfo property instead.

@@ -621,6 +621,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract partial class PaymentTypeRowIdxBase : IdxBase<PaymentTypeTableInfo>
         {
+            public static implicit operator PaymentTypeRow(PaymentTypeRowIdxBase pThis)
+            {
+                return pThis.ToPaymentTypeRow();
+            }
+
+            public static implicit operator PaymentTypeRows(PaymentTypeRowIdxBase pThis)
+            {
+                return pThis.ToPaymentTypeRows();
+            }
+
             protected PaymentTypeRowIdxBase() : base( TablesInfo.GetPaymentTypeTableInfo() )
             {
             }

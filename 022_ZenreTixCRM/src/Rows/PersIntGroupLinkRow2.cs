@@ -826,6 +826,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class PersIntGroupLinkRowIdxBase : IdxBase<ZenreTix.CRM.Data.PersIntGroupLinkTableInfo>
         {
+            public static implicit operator PersIntGroupLinkRow(PersIntGroupLinkRowIdxBase pThis)
+            {
+                return pThis.ToPersIntGroupLinkRow();
+            }
+
+            public static implicit operator PersIntGroupLinkRows(PersIntGroupLinkRowIdxBase pThis)
+            {
+                return pThis.ToPersIntGroupLinkRows();
+            }
+
             /// <summary>
             /// Initializes a new instance of the <see cref="PersIntGroupLinkRowIdxBase" /> class.
             /// </summary>

@@ -25,6 +25,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class PersIntHeadingLinkRowIdxBase : IdxBase<PersIntHeadingLinkTableInfo>
         {
+            public static implicit operator PersIntHeadingLinkRow(PersIntHeadingLinkRowIdxBase pThis)
+            {
+                return pThis.ToPersIntHeadingLinkRow();
+            }
+
+            public static implicit operator PersIntHeadingLinkRows(PersIntHeadingLinkRowIdxBase pThis)
+            {
+                return pThis.ToPersIntHeadingLinkRows();
+            }
+
             /// <include file='CodeLibraryDoc.xml' path='codelibrary/description[@name="privDefaultConstructor"]/summary/*'></include>
             protected PersIntHeadingLinkRowIdxBase()
                 : base(TablesInfo.GetPersIntHeadingLinkTableInfo())

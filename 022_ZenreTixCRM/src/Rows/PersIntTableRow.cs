@@ -16,6 +16,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract partial class PersIntRowIdxBase : IdxBase<PersIntTableInfo>
 		{
+			public static implicit operator PersIntRow(PersIntRowIdxBase pThis)
+			{
+			    return pThis.ToPersIntRow();
+			}
+
+			public static implicit operator PersIntRows(PersIntRowIdxBase pThis)
+			{
+			    return pThis.ToPersIntRows();
+			}
+
 			/// <summary>
 			/// Every index is bound to the shared PersInt table info, so its restrictions and the
 			/// rows it produces refer to the same table metadata.

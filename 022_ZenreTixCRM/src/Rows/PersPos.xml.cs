@@ -804,6 +804,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract partial class PersPosRowIdxBase : IdxBase<PersPosTableInfo>
         {
+            public static implicit operator PersPosRow(PersPosRowIdxBase pThis)
+            {
+                return pThis.ToPersPosRow();
+            }
+
+            public static implicit operator PersPosRows(PersPosRowIdxBase pThis)
+            {
+                return pThis.ToPersPosRows();
+            }
+
             /// <summary>
             /// Every index binds to the shared PersPos table info at construction.
             /// </summary>

@@ -526,6 +526,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class PersPosGroupLinkRowIdxBase : IdxBase<PersPosGroupLinkTableInfo>
         {
+            public static implicit operator PersPosGroupLinkRow(PersPosGroupLinkRowIdxBase pThis)
+            {
+                return pThis.ToPersPosGroupLinkRow();
+            }
+
+            public static implicit operator PersPosGroupLinkRows(PersPosGroupLinkRowIdxBase pThis)
+            {
+                return pThis.ToPersPosGroupLinkRows();
+            }
+
             protected PersPosGroupLinkRowIdxBase()
                 : base(TablesInfo.GetPersPosGroupLinkTableInfo())
             {

@@ -726,6 +726,16 @@ namespace ZenreTix.CRM.Rows
 		[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 		public abstract partial class PersPosHeadingLinkRowIdxBase : IdxBase<PersPosHeadingLinkTableInfo>
 		{
+			public static implicit operator PersPosHeadingLinkRow(PersPosHeadingLinkRowIdxBase pThis)
+			{
+			    return pThis.ToPersPosHeadingLinkRow();
+			}
+
+			public static implicit operator PersPosHeadingLinkRows(PersPosHeadingLinkRowIdxBase pThis)
+			{
+			    return pThis.ToPersPosHeadingLinkRows();
+			}
+
 			/// <summary>
 			/// Every index shares the table definition from TablesInfo, which the row takes over
 			/// when it is built through the index.

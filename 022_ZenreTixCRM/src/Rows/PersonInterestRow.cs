@@ -763,6 +763,16 @@ namespace ZenreTix.CRM.Rows
 		[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 		public abstract class PersonInterestRowIdxBase : IdxBase< PersonInterestTableInfo >
 		{
+			public static implicit operator PersonInterestRow(PersonInterestRowIdxBase pThis)
+			{
+			    return pThis.ToPersonInterestRow();
+			}
+
+			public static implicit operator PersonInterestRows(PersonInterestRowIdxBase pThis)
+			{
+			    return pThis.ToPersonInterestRows();
+			}
+
 			protected PersonInterestRowIdxBase() : base ( TablesInfo.GetPersonInterestTableInfo() ) {}
 
 			[Obsolete("Use the inherited TableInfo property instead.", false)]

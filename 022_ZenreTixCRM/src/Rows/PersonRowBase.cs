@@ -21,6 +21,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract partial class PersonRowIdxBase : IdxBase<PersonTableInfo>
 		{
+			public static implicit operator PersonRow(PersonRowIdxBase pThis)
+			{
+			    return pThis.ToPersonRow();
+			}
+
+			public static implicit operator PersonRows(PersonRowIdxBase pThis)
+			{
+			    return pThis.ToPersonRows();
+			}
+
 			/// <summary>
 			/// Every index starts with the default Person table info. PersonRow's constructor takes
 			/// its table info from the index.

@@ -1037,6 +1037,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class PhoneFormatRowIdxBase : IdxBase<PhoneFormatTableInfo>
 		{
+			public static implicit operator PhoneFormatRow(PhoneFormatRowIdxBase pThis)
+			{
+			    return pThis.ToPhoneFormatRow();
+			}
+
+			public static implicit operator PhoneFormatRows(PhoneFormatRowIdxBase pThis)
+			{
+			    return pThis.ToPhoneFormatRows();
+			}
+
 			/// <summary/>
 			protected PhoneFormatRowIdxBase() : base(TablesInfo.GetPhoneFormatTableInfo())
 			{

@@ -649,6 +649,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract partial class PrefDescLineRowIdxBase : IdxBase<PrefDescLineTableInfo>
 		{
+			public static implicit operator PrefDescLineRow(PrefDescLineRowIdxBase pThis)
+			{
+			    return pThis.ToPrefDescLineRow();
+			}
+
+			public static implicit operator PrefDescLineRows(PrefDescLineRowIdxBase pThis)
+			{
+			    return pThis.ToPrefDescLineRows();
+			}
+
 			/// <summary>
 			/// Default constructor.
 			/// </summary>

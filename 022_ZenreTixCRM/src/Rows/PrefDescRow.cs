@@ -30,6 +30,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract partial class PrefDescRowIdxBase : IdxBase<PrefDescTableInfo>
 		{
+			public static implicit operator PrefDescRow(PrefDescRowIdxBase pThis)
+			{
+			    return pThis.ToPrefDescRow();
+			}
+
+			public static implicit operator PrefDescRows(PrefDescRowIdxBase pThis)
+			{
+			    return pThis.ToPrefDescRows();
+			}
+
 			/// <summary>
 			///  Call ToPrefDescRow() to materialize 'PrefDesc'.
 			/// </summary>

@@ -30,6 +30,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class PreferenceRowIdxBase : IdxBase<PreferenceTableInfo>
 		{
+			public static implicit operator PreferenceRow(PreferenceRowIdxBase pThis)
+			{
+			    return pThis.ToPreferenceRow();
+			}
+
+			public static implicit operator PreferenceRows(PreferenceRowIdxBase pThis)
+			{
+			    return pThis.ToPreferenceRows();
+			}
+
 			/// <summary>
 			/// Default constructor
 			/// </summary>

@@ -765,6 +765,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class PriceListRowIdxBase : IdxBase<PriceListTableInfo>
 		{
+			public static implicit operator PriceListRow(PriceListRowIdxBase pThis)
+			{
+			    return pThis.ToPriceListRow();
+			}
+
+			public static implicit operator PriceListRows(PriceListRowIdxBase pThis)
+			{
+			    return pThis.ToPriceListRows();
+			}
+
 			/// <summary>
 			/// Every index starts with the default price list table info, which the rows it creates
 			/// then take over through the row constructor.

@@ -465,6 +465,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class PriceUnitGroupLinkRowIdxBase : IdxBase<PriceUnitGroupLinkTableInfo>
         {
+            public static implicit operator PriceUnitGroupLinkRow(PriceUnitGroupLinkRowIdxBase pThis)
+            {
+                return pThis.ToPriceUnitGroupLinkRow();
+            }
+
+            public static implicit operator PriceUnitGroupLinkRows(PriceUnitGroupLinkRowIdxBase pThis)
+            {
+                return pThis.ToPriceUnitGroupLinkRows();
+            }
+
             protected PriceUnitGroupLinkRowIdxBase() : base(TablesInfo.GetPriceUnitGroupLinkTableInfo()) {}
 
             /// <summary>

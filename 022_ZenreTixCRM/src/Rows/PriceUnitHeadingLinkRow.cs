@@ -574,6 +574,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract partial class PriceUnitHeadingLinkRowIdxBase : IdxBase<ZenreTix.CRM.Data.PriceUnitHeadingLinkTableInfo>
         {
+            public static implicit operator PriceUnitHeadingLinkRow(PriceUnitHeadingLinkRowIdxBase pThis)
+            {
+                return pThis.ToPriceUnitHeadingLinkRow();
+            }
+
+            public static implicit operator PriceUnitHeadingLinkRows(PriceUnitHeadingLinkRowIdxBase pThis)
+            {
+                return pThis.ToPriceUnitHeadingLinkRows();
+            }
+
             protected PriceUnitHeadingLinkRowIdxBase() : base(ZenreTix.Data.TablesInfo.GetPriceUnitHeadingLinkTableInfo())
             {
             }

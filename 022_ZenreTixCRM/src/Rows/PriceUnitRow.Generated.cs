@@ -661,6 +661,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class PriceUnitRowIdxBase : IdxBase<PriceUnitTableInfo>
 		{
+			public static implicit operator PriceUnitRow(PriceUnitRowIdxBase pThis)
+			{
+			    return pThis.ToPriceUnitRow();
+			}
+
+			public static implicit operator PriceUnitRows(PriceUnitRowIdxBase pThis)
+			{
+			    return pThis.ToPriceUnitRows();
+			}
+
 			protected PriceUnitRowIdxBase()
 				: base(TablesInfo.GetPriceUnitTableInfo())
 			{

@@ -769,6 +769,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class PriorityGroupLinkRowIdxBase : IdxBase<PriorityGroupLinkTableInfo>
         {
+            public static implicit operator PriorityGroupLinkRow(PriorityGroupLinkRowIdxBase pThis)
+            {
+                return pThis.ToPriorityGroupLinkRow();
+            }
+
+            public static implicit operator PriorityGroupLinkRows(PriorityGroupLinkRowIdxBase pThis)
+            {
+                return pThis.ToPriorityGroupLinkRows();
+            }
+
             protected PriorityGroupLinkRowIdxBase() : base(TablesInfo.GetPriorityGroupLinkTableInfo())
             {
             }

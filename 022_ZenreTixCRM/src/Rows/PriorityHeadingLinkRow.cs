@@ -368,6 +368,16 @@ namespace ZenreTix.CRM.Rows
 		[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 		public abstract class PriorityHeadingLinkRowIdxBase : IdxBase<PriorityHeadingLinkTableInfo>
 		{
+			public static implicit operator PriorityHeadingLinkRow(PriorityHeadingLinkRowIdxBase pThis)
+			{
+			    return pThis.ToPriorityHeadingLinkRow();
+			}
+
+			public static implicit operator PriorityHeadingLinkRows(PriorityHeadingLinkRowIdxBase pThis)
+			{
+			    return pThis.ToPriorityHeadingLinkRows();
+			}
+
 			/// <summary>
 			/// <para>Constructor. Does not do anything in this particular class, another constructor should be used.</para>
 			/// </summary>

@@ -891,6 +891,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract class PriorityRowIdxBase : IdxBase<PriorityTableInfo> 
         {
+            public static implicit operator PriorityRow(PriorityRowIdxBase pThis)
+            {
+                return pThis.ToPriorityRow();
+            }
+
+            public static implicit operator PriorityRows(PriorityRowIdxBase pThis)
+            {
+                return pThis.ToPriorityRows();
+            }
+
             protected PriorityRowIdxBase()
                 : base(TablesInfo.GetPriorityTableInfo())
             {

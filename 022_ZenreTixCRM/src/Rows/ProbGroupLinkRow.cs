@@ -605,6 +605,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class ProbGroupLinkRowIdxBase : IdxBase<ProbGroupLinkTableInfo>
         {
+            public static implicit operator ProbGroupLinkRow(ProbGroupLinkRowIdxBase pThis)
+            {
+                return pThis.ToProbGroupLinkRow();
+            }
+
+            public static implicit operator ProbGroupLinkRows(ProbGroupLinkRowIdxBase pThis)
+            {
+                return pThis.ToProbGroupLinkRows();
+            }
+
             protected ProbGroupLinkRowIdxBase()
                 : base(TablesInfo.GetProbGroupLinkTableInfo())
             {

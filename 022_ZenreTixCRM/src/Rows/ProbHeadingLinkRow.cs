@@ -751,6 +751,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage()]
         public abstract partial class ProbHeadingLinkRowIdxBase : IdxBase<ProbHeadingLinkTableInfo>
         {
+            public static implicit operator ProbHeadingLinkRow(ProbHeadingLinkRowIdxBase pThis)
+            {
+                return pThis.ToProbHeadingLinkRow();
+            }
+
+            public static implicit operator ProbHeadingLinkRows(ProbHeadingLinkRowIdxBase pThis)
+            {
+                return pThis.ToProbHeadingLinkRows();
+            }
+
             /// <summary>
             /// Abstract base class for loading ProbHeadingLink rows.
             /// </summary>

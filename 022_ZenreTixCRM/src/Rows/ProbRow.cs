@@ -25,6 +25,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage()]
 	    public abstract partial class ProbRowIdxBase : IdxBase<ProbTableInfo>
 	    {
+	        public static implicit operator ProbRow(ProbRowIdxBase pThis)
+	        {
+	            return pThis.ToProbRow();
+	        }
+
+	        public static implicit operator ProbRows(ProbRowIdxBase pThis)
+	        {
+	            return pThis.ToProbRows();
+	        }
+
 
             /// <summary>
             /// Constructs an index for Prob.

@@ -678,6 +678,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract class ProductCategoryGroupLinkRowIdxBase : IdxBase<ProductCategoryGroupLinkTableInfo>
         {
+            public static implicit operator ProductCategoryGroupLinkRow(ProductCategoryGroupLinkRowIdxBase pThis)
+            {
+                return pThis.ToProductCategoryGroupLinkRow();
+            }
+
+            public static implicit operator ProductCategoryGroupLinkRows(ProductCategoryGroupLinkRowIdxBase pThis)
+            {
+                return pThis.ToProductCategoryGroupLinkRows();
+            }
+
             protected ProductCategoryGroupLinkRowIdxBase()
                 : base (TablesInfo.GetProductCategoryGroupLinkTableInfo())
             {}

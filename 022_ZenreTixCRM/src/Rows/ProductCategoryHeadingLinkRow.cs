@@ -28,6 +28,16 @@ namespace ZenreTix.CRM.Rows {
         ///</summary>
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract class ProductCategoryHeadingLinkRowIdxBase : IdxBase<ProductCategoryHeadingLinkTableInfo> {
+            public static implicit operator ProductCategoryHeadingLinkRow(ProductCategoryHeadingLinkRowIdxBase pThis)
+            {
+                return pThis.ToProductCategoryHeadingLinkRow();
+            }
+
+            public static implicit operator ProductCategoryHeadingLinkRows(ProductCategoryHeadingLinkRowIdxBase pThis)
+            {
+                return pThis.ToProductCategoryHeadingLinkRows();
+            }
+
             
             protected ProductCategoryHeadingLinkRowIdxBase () : base(TablesInfo.GetProductCategoryHeadingLinkTableInfo()) { }
             

@@ -631,6 +631,16 @@ namespace ZenreTix.CRM.Rows
  		[ExcludeFromCodeCoverage]
 		public abstract partial class ProductCategoryRowIdxBase : IdxBase<ProductCategoryTableInfo>
 		{
+			public static implicit operator ProductCategoryRow(ProductCategoryRowIdxBase pThis)
+			{
+			    return pThis.ToProductCategoryRow();
+			}
+
+			public static implicit operator ProductCategoryRows(ProductCategoryRowIdxBase pThis)
+			{
+			    return pThis.ToProductCategoryRows();
+			}
+
  			protected ProductCategoryRowIdxBase() : base(TablesInfo.GetProductCategoryTableInfo()) {}
 
  			[Obsolete("Use the inherited TableInfo property instead.")]

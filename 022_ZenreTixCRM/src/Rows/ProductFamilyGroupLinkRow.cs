@@ -522,6 +522,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class ProductFamilyGroupLinkRowIdxBase : IdxBase<ProductFamilyGroupLinkTableInfo>
 		{
+			public static implicit operator ProductFamilyGroupLinkRow(ProductFamilyGroupLinkRowIdxBase pThis)
+			{
+			    return pThis.ToProductFamilyGroupLinkRow();
+			}
+
+			public static implicit operator ProductFamilyGroupLinkRows(ProductFamilyGroupLinkRowIdxBase pThis)
+			{
+			    return pThis.ToProductFamilyGroupLinkRows();
+			}
+
 			protected ProductFamilyGroupLinkRowIdxBase()
 				: base(TablesInfo.GetProductFamilyGroupLinkTableInfo())
 			{

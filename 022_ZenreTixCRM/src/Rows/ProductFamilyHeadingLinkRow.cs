@@ -482,6 +482,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class ProductFamilyHeadingLinkRowIdxBase : IdxBase<ProductFamilyHeadingLinkTableInfo>
 		{
+			public static implicit operator ProductFamilyHeadingLinkRow(ProductFamilyHeadingLinkRowIdxBase pThis)
+			{
+			    return pThis.ToProductFamilyHeadingLinkRow();
+			}
+
+			public static implicit operator ProductFamilyHeadingLinkRows(ProductFamilyHeadingLinkRowIdxBase pThis)
+			{
+			    return pThis.ToProductFamilyHeadingLinkRows();
+			}
+
 			// A constructor is needed because the abstract base class has a constructor.
 			protected ProductFamilyHeadingLinkRowIdxBase() : base(TablesInfo.GetProductFamilyHeadingLinkTableInfo()) {}
 			[System.ObsoleteAttribute("Use the inherited TableInfo property instead.")]

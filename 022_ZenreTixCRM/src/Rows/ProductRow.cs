@@ -2940,6 +2940,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract partial class ProductRowIdxBase : IdxBase<ProductTableInfo>
         {
+            public static implicit operator ProductRow(ProductRowIdxBase pThis)
+            {
+                return pThis.ToProductRow();
+            }
+
+            public static implicit operator ProductRows(ProductRowIdxBase pThis)
+            {
+                return pThis.ToProductRows();
+            }
+
             protected ProductRowIdxBase()
                 : base(TablesInfo.GetProductTableInfo())
             {

@@ -629,6 +629,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class ProductTypeRowIdxBase : IdxBase<ProductTypeTableInfo>
         {
+            public static implicit operator ProductTypeRow(ProductTypeRowIdxBase pThis)
+            {
+                return pThis.ToProductTypeRow();
+            }
+
+            public static implicit operator ProductTypeRows(ProductTypeRowIdxBase pThis)
+            {
+                return pThis.ToProductTypeRows();
+            }
+
             /// <summary>
             /// Every index uses the shared product-type table info, which the row constructor then
             /// takes from the index.

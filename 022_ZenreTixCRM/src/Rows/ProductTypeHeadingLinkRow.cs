@@ -38,6 +38,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract partial class ProductTypeHeadingLinkRowIdxBase : IdxBase<ProductTypeHeadingLinkTableInfo>
         {
+            public static implicit operator ProductTypeHeadingLinkRow(ProductTypeHeadingLinkRowIdxBase pThis)
+            {
+                return pThis.ToProductTypeHeadingLinkRow();
+            }
+
+            public static implicit operator ProductTypeHeadingLinkRows(ProductTypeHeadingLinkRowIdxBase pThis)
+            {
+                return pThis.ToProductTypeHeadingLinkRows();
+            }
+
             /// <summary> Constructor</summary>
             protected ProductTypeHeadingLinkRowIdxBase()
                 : base(TablesInfo.GetProductTypeHeadingLinkTableInfo())

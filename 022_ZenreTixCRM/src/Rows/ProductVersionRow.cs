@@ -668,6 +668,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class ProductVersionRowIdxBase: IdxBase<ProductVersionTableInfo>
 		{
+			public static implicit operator ProductVersionRow(ProductVersionRowIdxBase pThis)
+			{
+			    return pThis.ToProductVersionRow();
+			}
+
+			public static implicit operator ProductVersionRows(ProductVersionRowIdxBase pThis)
+			{
+			    return pThis.ToProductVersionRows();
+			}
+
 			protected ProductVersionRowIdxBase()
 				: base(TablesInfo.GetProductVersionTableInfo())
 			{

@@ -559,6 +559,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class ProjStatusGroupLinkRowIdxBase : IdxBase<ProjStatusGroupLinkTableInfo>
 		{
+			public static implicit operator ProjStatusGroupLinkRow(ProjStatusGroupLinkRowIdxBase pThis)
+			{
+			    return pThis.ToProjStatusGroupLinkRow();
+			}
+
+			public static implicit operator ProjStatusGroupLinkRows(ProjStatusGroupLinkRowIdxBase pThis)
+			{
+			    return pThis.ToProjStatusGroupLinkRows();
+			}
+
 			protected ProjStatusGroupLinkRowIdxBase() : base(TablesInfo.GetProjStatusGroupLinkTableInfo())
 			{
 			}

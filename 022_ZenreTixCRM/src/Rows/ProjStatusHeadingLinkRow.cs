@@ -590,6 +590,16 @@ namespace ZenreTix.CRM.Rows
     [ExcludeFromCodeCoverage]
     public abstract class ProjStatusHeadingLinkRowIdxBase : IdxBase<ProjStatusHeadingLinkTableInfo>
     {
+        public static implicit operator ProjStatusHeadingLinkRow(ProjStatusHeadingLinkRowIdxBase pThis)
+        {
+            return pThis.ToProjStatusHeadingLinkRow();
+        }
+
+        public static implicit operator ProjStatusHeadingLinkRows(ProjStatusHeadingLinkRowIdxBase pThis)
+        {
+            return pThis.ToProjStatusHeadingLinkRows();
+        }
+
       /// <summary>
       /// Every index shares the table's TableInfo, so rows it builds take that TableInfo in their
       /// constructor.

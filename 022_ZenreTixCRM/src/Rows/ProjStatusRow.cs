@@ -886,6 +886,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class ProjStatusRowIdxBase : IdxBase<ProjStatusTableInfo>
         {
+            public static implicit operator ProjStatusRow(ProjStatusRowIdxBase pThis)
+            {
+                return pThis.ToProjStatusRow();
+            }
+
+            public static implicit operator ProjStatusRows(ProjStatusRowIdxBase pThis)
+            {
+                return pThis.ToProjStatusRows();
+            }
+
             /// <summary>
             /// Initializes a new instance of the <see cref="ProjStatusIdxBase"/> class.
             /// </summary>

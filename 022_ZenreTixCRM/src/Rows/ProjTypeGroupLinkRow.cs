@@ -583,6 +583,16 @@ namespace ZenreTix.CRM.Rows
 		[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 		public abstract class ProjTypeGroupLinkRowIdxBase : IdxBase<ZenreTix.CRM.Data.ProjTypeGroupLinkTableInfo>
 		{
+			public static implicit operator ProjTypeGroupLinkRow(ProjTypeGroupLinkRowIdxBase pThis)
+			{
+			    return pThis.ToProjTypeGroupLinkRow();
+			}
+
+			public static implicit operator ProjTypeGroupLinkRows(ProjTypeGroupLinkRowIdxBase pThis)
+			{
+			    return pThis.ToProjTypeGroupLinkRows();
+			}
+
 			protected ProjTypeGroupLinkRowIdxBase() : base(TablesInfo.GetProjTypeGroupLinkTableInfo()) { }
 
 			[Obsolete("Use the inherited TableInfo property instead.")]

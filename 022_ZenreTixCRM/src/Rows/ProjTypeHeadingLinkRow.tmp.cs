@@ -849,6 +849,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class ProjTypeHeadingLinkRowIdxBase : IdxBase<ProjTypeHeadingLinkTableInfo>
 		{
+			public static implicit operator ProjTypeHeadingLinkRow(ProjTypeHeadingLinkRowIdxBase pThis)
+			{
+			    return pThis.ToProjTypeHeadingLinkRow();
+			}
+
+			public static implicit operator ProjTypeHeadingLinkRows(ProjTypeHeadingLinkRowIdxBase pThis)
+			{
+			    return pThis.ToProjTypeHeadingLinkRows();
+			}
+
 			protected ProjTypeHeadingLinkRowIdxBase()
 				: base(TablesInfo.GetProjTypeHeadingLinkTableInfo())
 			{

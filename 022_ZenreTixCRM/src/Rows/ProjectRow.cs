@@ -1824,6 +1824,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class ProjectRowIdxBase : IdxBase<ProjectTableInfo>
         {
+            public static implicit operator ProjectRow(ProjectRowIdxBase pThis)
+            {
+                return pThis.ToProjectRow();
+            }
+
+            public static implicit operator ProjectRows(ProjectRowIdxBase pThis)
+            {
+                return pThis.ToProjectRows();
+            }
+
             protected ProjectRowIdxBase()
                 : base(TablesInfo.GetProjectTableInfo())
             {

@@ -743,7 +743,17 @@ namespace ZenreTix.CRM.Rows
 		/// </summary>
 		[ExcludeFromCodeCoverage]
 		public abstract partial class ProjectTypeStatusLinkRowIdxBase : IdxBase<ZenreTix.CRM.Data.ProjectTypeStatusLinkTableInfo>
-		{	
+		{
+			public static implicit operator ProjectTypeStatusLinkRow(ProjectTypeStatusLinkRowIdxBase pThis)
+			{
+			    return pThis.ToProjectTypeStatusLinkRow();
+			}
+
+			public static implicit operator ProjectTypeStatusLinkRows(ProjectTypeStatusLinkRowIdxBase pThis)
+			{
+			    return pThis.ToProjectTypeStatusLinkRows();
+			}
+	
 			/// <summary>
 			/// Every index starts from the shared table info, and rows made from an index take it
 			/// through the row constructor.

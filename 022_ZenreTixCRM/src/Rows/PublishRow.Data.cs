@@ -1088,6 +1088,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class PublishRowIdxBase : IdxBase<PublishTableInfo>
         {
+            public static implicit operator PublishRow(PublishRowIdxBase pThis)
+            {
+                return pThis.ToPublishRow();
+            }
+
+            public static implicit operator PublishRows(PublishRowIdxBase pThis)
+            {
+                return pThis.ToPublishRows();
+            }
+
             /// <summary>
             /// Initializes a new instance of the <see cref="PublishRow.PublishRowIdxBase"/> class.
             /// </summary>

@@ -692,6 +692,16 @@ result[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount, true);
         [ExcludeFromCodeCoverage]
 		public abstract class QuickFilterInfoRowIdxBase : IdxBase<QuickFilterInfoTableInfo>
         {
+			public static implicit operator QuickFilterInfoRow(QuickFilterInfoRowIdxBase pThis)
+			{
+			    return pThis.ToQuickFilterInfoRow();
+			}
+
+			public static implicit operator QuickFilterInfoRows(QuickFilterInfoRowIdxBase pThis)
+			{
+			    return pThis.ToQuickFilterInfoRows();
+			}
+
         	protected QuickFilterInfoRowIdxBase() : base(TablesInfo.GetQuickFilterInfoTableInfo())
             {
             }

@@ -629,6 +629,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract partial class QuickReplyRowIdxBase : IdxBase<QuickReplyTableInfo>
         {
+            public static implicit operator QuickReplyRow(QuickReplyRowIdxBase pThis)
+            {
+                return pThis.ToQuickReplyRow();
+            }
+
+            public static implicit operator QuickReplyRows(QuickReplyRowIdxBase pThis)
+            {
+                return pThis.ToQuickReplyRows();
+            }
+
             protected QuickReplyRowIdxBase() : base(TablesInfo.GetQuickReplyTableInfo())
             {
             }

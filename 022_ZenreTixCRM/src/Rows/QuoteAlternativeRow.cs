@@ -1756,6 +1756,16 @@ namespace ZenreTix.CRM.Rows{
 		[ExcludeFromCodeCoverage]
 		public abstract class QuoteAlternativeRowIdxBase : IdxBase<QuoteAlternativeTableInfo>
 		{
+			public static implicit operator QuoteAlternativeRow(QuoteAlternativeRowIdxBase pThis)
+			{
+			    return pThis.ToQuoteAlternativeRow();
+			}
+
+			public static implicit operator QuoteAlternativeRows(QuoteAlternativeRowIdxBase pThis)
+			{
+			    return pThis.ToQuoteAlternativeRows();
+			}
+
 			protected QuoteAlternativeRowIdxBase():base(TablesInfo.GetQuoteAlternativeTableInfo())
             {
             }

@@ -620,6 +620,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class QuoteApprReasonGroupLinkRowIdxBase : IdxBase<QuoteApprReasonGroupLinkTableInfo>
         {
+            public static implicit operator QuoteApprReasonGroupLinkRow(QuoteApprReasonGroupLinkRowIdxBase pThis)
+            {
+                return pThis.ToQuoteApprReasonGroupLinkRow();
+            }
+
+            public static implicit operator QuoteApprReasonGroupLinkRows(QuoteApprReasonGroupLinkRowIdxBase pThis)
+            {
+                return pThis.ToQuoteApprReasonGroupLinkRows();
+            }
+
             protected QuoteApprReasonGroupLinkRowIdxBase()
                 : base(TablesInfo.GetQuoteApprReasonGroupLinkTableInfo())
             {

@@ -467,6 +467,16 @@ _persistedUpdatedCount != _currentUpdatedCount;
         [ExcludeFromCodeCoverage]
         public abstract class QuoteApprReasonHeadingLinkRowIdxBase : IdxBase<QuoteApprReasonHeadingLinkTableInfo>
         {
+            public static implicit operator QuoteApprReasonHeadingLinkRow(QuoteApprReasonHeadingLinkRowIdxBase pThis)
+            {
+                return pThis.ToQuoteApprReasonHeadingLinkRow();
+            }
+
+            public static implicit operator QuoteApprReasonHeadingLinkRows(QuoteApprReasonHeadingLinkRowIdxBase pThis)
+            {
+                return pThis.ToQuoteApprReasonHeadingLinkRows();
+            }
+
             /// <summary>
             /// Every index is bound to the shared table info for this table, and rows created from
             /// an index take it over through the row constructor.

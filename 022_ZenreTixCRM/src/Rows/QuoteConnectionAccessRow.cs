@@ -769,6 +769,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class QuoteConnectionAccessRowIdxBase : IdxBase<QuoteConnectionAccessTableInfo>
 		{
+			public static implicit operator QuoteConnectionAccessRow(QuoteConnectionAccessRowIdxBase pThis)
+			{
+			    return pThis.ToQuoteConnectionAccessRow();
+			}
+
+			public static implicit operator QuoteConnectionAccessRows(QuoteConnectionAccessRowIdxBase pThis)
+			{
+			    return pThis.ToQuoteConnectionAccessRows();
+			}
+
 			/// <summary>Initializes the base class.</summary>
 			protected QuoteConnectionAccessRowIdxBase() : base(TablesInfo.GetQuoteConnectionAccessTableInfo())
 			{

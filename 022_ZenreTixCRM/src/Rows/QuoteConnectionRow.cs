@@ -29,6 +29,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract partial class QuoteConnectionRowIdxBase : IdxBase<QuoteConnectionTableInfo>
 		{
+			public static implicit operator QuoteConnectionRow(QuoteConnectionRowIdxBase pThis)
+			{
+			    return pThis.ToQuoteConnectionRow();
+			}
+
+			public static implicit operator QuoteConnectionRows(QuoteConnectionRowIdxBase pThis)
+			{
+			    return pThis.ToQuoteConnectionRows();
+			}
+
 #region idxbase constructor
 
 			/// <summary>

@@ -641,6 +641,16 @@ protected short _persistedUpdatedCount;
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
     public abstract partial class QuoteDenyReasonGroupLinkRowIdxBase : IdxBase<QuoteDenyReasonGroupLinkTableInfo>
     {
+        public static implicit operator QuoteDenyReasonGroupLinkRow(QuoteDenyReasonGroupLinkRowIdxBase pThis)
+        {
+            return pThis.ToQuoteDenyReasonGroupLinkRow();
+        }
+
+        public static implicit operator QuoteDenyReasonGroupLinkRows(QuoteDenyReasonGroupLinkRowIdxBase pThis)
+        {
+            return pThis.ToQuoteDenyReasonGroupLinkRows();
+        }
+
       protected QuoteDenyReasonGroupLinkRowIdxBase()
         : base(TablesInfo.GetQuoteDenyReasonGroupLinkTableInfo())
       {

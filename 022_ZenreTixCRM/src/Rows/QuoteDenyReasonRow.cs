@@ -867,6 +867,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract partial class QuoteDenyReasonRowIdxBase : IdxBase<X.QuoteDenyReasonTableInfo>
         {
+            public static implicit operator QuoteDenyReasonRow(QuoteDenyReasonRowIdxBase pThis)
+            {
+                return pThis.ToQuoteDenyReasonRow();
+            }
+
+            public static implicit operator QuoteDenyReasonRows(QuoteDenyReasonRowIdxBase pThis)
+            {
+                return pThis.ToQuoteDenyReasonRows();
+            }
+
             /// <summary>
             /// Construct an Idx index with no TableInfo.
             /// </summary>

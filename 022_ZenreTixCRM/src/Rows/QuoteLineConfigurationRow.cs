@@ -389,6 +389,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract partial class QuoteLineConfigurationRowIdxBase : IdxBase<ZenreTix.CRM.Data.QuoteLineConfigurationTableInfo>
 		{
+			public static implicit operator QuoteLineConfigurationRow(QuoteLineConfigurationRowIdxBase pThis)
+			{
+			    return pThis.ToQuoteLineConfigurationRow();
+			}
+
+			public static implicit operator QuoteLineConfigurationRows(QuoteLineConfigurationRowIdxBase pThis)
+			{
+			    return pThis.ToQuoteLineConfigurationRows();
+			}
+
 			protected QuoteLineConfigurationRowIdxBase() : base(TablesInfo.GetQuoteLineConfigurationTableInfo())
 			{
 			}

@@ -2749,6 +2749,16 @@ namespace ZenreTix.CRM.Rows {
         [ExcludeFromCodeCoverage]
         public abstract partial class QuoteLineRowIdxBase : IdxBase<QuoteLineTableInfo>
         {
+            public static implicit operator QuoteLineRow(QuoteLineRowIdxBase pThis)
+            {
+                return pThis.ToQuoteLineRow();
+            }
+
+            public static implicit operator QuoteLineRows(QuoteLineRowIdxBase pThis)
+            {
+                return pThis.ToQuoteLineRows();
+            }
+
             /// <summary>
             /// Default constructor.
             /// </summary>

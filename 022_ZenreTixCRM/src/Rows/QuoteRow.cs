@@ -1076,6 +1076,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract partial class QuoteRowIdxBase : IdxBase<QuoteTableInfo>
         {
+            public static implicit operator QuoteRow(QuoteRowIdxBase pThis)
+            {
+                return pThis.ToQuoteRow();
+            }
+
+            public static implicit operator QuoteRows(QuoteRowIdxBase pThis)
+            {
+                return pThis.ToQuoteRows();
+            }
+
             /// <summary>
             /// Every idx uses the default quote table info.
             /// </summary>

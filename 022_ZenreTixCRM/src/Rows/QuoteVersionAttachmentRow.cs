@@ -670,6 +670,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract partial class QuoteVersionAttachmentRowIdxBase : IdxBase<QuoteVersionAttachmentTableInfo>
         {
+            public static implicit operator QuoteVersionAttachmentRow(QuoteVersionAttachmentRowIdxBase pThis)
+            {
+                return pThis.ToQuoteVersionAttachmentRow();
+            }
+
+            public static implicit operator QuoteVersionAttachmentRows(QuoteVersionAttachmentRowIdxBase pThis)
+            {
+                return pThis.ToQuoteVersionAttachmentRows();
+            }
+
             protected QuoteVersionAttachmentRowIdxBase() : base (TablesInfo.GetQuoteVersionAttachmentTableInfo()) {}
             
             /// <summary>

@@ -27,7 +27,17 @@ namespace ZenreTix.CRM.Rows
         /// </summary>
         [ExcludeFromCodeCoverage]
         public abstract partial class QuoteVersionRowIdxBase : IdxBase<QuoteVersionTableInfo>
-        {                        
+        {
+            public static implicit operator QuoteVersionRow(QuoteVersionRowIdxBase pThis)
+            {
+                return pThis.ToQuoteVersionRow();
+            }
+
+            public static implicit operator QuoteVersionRows(QuoteVersionRowIdxBase pThis)
+            {
+                return pThis.ToQuoteVersionRows();
+            }
+                        
             /// <summary>
             /// The constructor of this object for internal purposes only.
             /// </summary>

@@ -24,6 +24,16 @@ namespace ZenreTix.CRM.Rows {
         /// </summary>
         [ExcludeFromCodeCoverage]
         public abstract class QuoteApprReasonRowIdxBase : IdxBase<QuoteApprReasonTableInfo> {
+            public static implicit operator QuoteApprReasonRow(QuoteApprReasonRowIdxBase pThis)
+            {
+                return pThis.ToQuoteApprReasonRow();
+            }
+
+            public static implicit operator QuoteApprReasonRows(QuoteApprReasonRowIdxBase pThis)
+            {
+                return pThis.ToQuoteApprReasonRows();
+            }
+
             /// <summary>
             /// Initializes members of the QuoteApprReasonRowIdxBase class.
             /// </summary>

@@ -572,6 +572,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract partial class ReasonGroupLinkRowIdxBase : IdxBase<ReasonGroupLinkTableInfo>
         {
+            public static implicit operator ReasonGroupLinkRow(ReasonGroupLinkRowIdxBase pThis)
+            {
+                return pThis.ToReasonGroupLinkRow();
+            }
+
+            public static implicit operator ReasonGroupLinkRows(ReasonGroupLinkRowIdxBase pThis)
+            {
+                return pThis.ToReasonGroupLinkRows();
+            }
+
 
             /// <summary>Dereived ReasonGroupLinkRowIdxBase idx classes must call super with the correct arguments</summary>
             protected ReasonGroupLinkRowIdxBase() :base(ZenreTix.Data.TablesInfo.GetReasonGroupLinkTableInfo())

@@ -800,6 +800,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract partial class ReasonHeadingLinkRowIdxBase : ZenreTix.CRM.Rows.IdxBase<ZenreTix.CRM.Data.ReasonHeadingLinkTableInfo>
         {
+            public static implicit operator ReasonHeadingLinkRow(ReasonHeadingLinkRowIdxBase pThis)
+            {
+                return pThis.ToReasonHeadingLinkRow();
+            }
+
+            public static implicit operator ReasonHeadingLinkRows(ReasonHeadingLinkRowIdxBase pThis)
+            {
+                return pThis.ToReasonHeadingLinkRows();
+            }
+
             protected ReasonHeadingLinkRowIdxBase()
                 : base(TablesInfo.GetReasonHeadingLinkTableInfo())
             {

@@ -800,6 +800,16 @@ public override void Validate(RowValidator rowValidator)
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract partial class ReasonRowIdxBase : IdxBase<ReasonTableInfo>
         {
+            public static implicit operator ReasonRow(ReasonRowIdxBase pThis)
+            {
+                return pThis.ToReasonRow();
+            }
+
+            public static implicit operator ReasonRows(ReasonRowIdxBase pThis)
+            {
+                return pThis.ToReasonRows();
+            }
+
             protected ReasonRowIdxBase() : base(TablesInfo.GetReasonTableInfo())
             {
             }

@@ -597,6 +597,16 @@ await base.OnSavedAsync(bSucceeded);
    [ExcludeFromCodeCoverage()] // The constructor and some of the properties in the class can't be tested via a unit test. The constructor can't be tested due to interacting with Factories. The properties would need a test per line in the class due to being configured an undetermined amount of times.
 	public abstract class ReasonSoldGroupLinkRowIdxBase : IdxBase<MyTable>
 	{
+		public static implicit operator ReasonSoldGroupLinkRow(ReasonSoldGroupLinkRowIdxBase pThis)
+		{
+		    return pThis.ToReasonSoldGroupLinkRow();
+		}
+
+		public static implicit operator ReasonSoldGroupLinkRows(ReasonSoldGroupLinkRowIdxBase pThis)
+		{
+		    return pThis.ToReasonSoldGroupLinkRows();
+		}
+
 		protected ReasonSoldGroupLinkRowIdxBase()
 			: base(TablesInfo.GetReasonSoldGroupLinkTableInfo())
 		{

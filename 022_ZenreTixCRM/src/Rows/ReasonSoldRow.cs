@@ -984,6 +984,16 @@ namespace ZenreTix.CRM.Rows {
         /// </summary>
         [ExcludeFromCodeCoverage]
         public abstract partial class ReasonSoldRowIdxBase : IdxBase<ReasonSoldTableInfo> {
+            public static implicit operator ReasonSoldRow(ReasonSoldRowIdxBase pThis)
+            {
+                return pThis.ToReasonSoldRow();
+            }
+
+            public static implicit operator ReasonSoldRows(ReasonSoldRowIdxBase pThis)
+            {
+                return pThis.ToReasonSoldRows();
+            }
+
 
             /// <summary>
             /// This constructor is used by the derived classes.

@@ -645,6 +645,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
         public abstract class ReasonStalledGroupLinkRowIdxBase : IdxBase<ReasonStalledGroupLinkTableInfo>
 		{
+            public static implicit operator ReasonStalledGroupLinkRow(ReasonStalledGroupLinkRowIdxBase pThis)
+            {
+                return pThis.ToReasonStalledGroupLinkRow();
+            }
+
+            public static implicit operator ReasonStalledGroupLinkRows(ReasonStalledGroupLinkRowIdxBase pThis)
+            {
+                return pThis.ToReasonStalledGroupLinkRows();
+            }
+
 			protected ReasonStalledGroupLinkRowIdxBase()
 				: base(TablesInfo.GetReasonStalledGroupLinkTableInfo())
 			{

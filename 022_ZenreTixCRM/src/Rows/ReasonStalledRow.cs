@@ -985,6 +985,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract partial class ReasonStalledRowIdxBase : IdxBase<ReasonStalledTableInfo>
 		{
+			public static implicit operator ReasonStalledRow(ReasonStalledRowIdxBase pThis)
+			{
+			    return pThis.ToReasonStalledRow();
+			}
+
+			public static implicit operator ReasonStalledRows(ReasonStalledRowIdxBase pThis)
+			{
+			    return pThis.ToReasonStalledRows();
+			}
+
 			protected ReasonStalledRowIdxBase() : base(TablesInfo.GetReasonStalledTableInfo()) { }
 			/// Use the inherited TableInfo property instead.
 			[Obsolete("Use the inherited TableInfo property instead.")]

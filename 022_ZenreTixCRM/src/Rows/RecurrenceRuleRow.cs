@@ -31,6 +31,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract partial class RecurrenceRuleRowIdxBase : IdxBase<RecurrenceRuleTableInfo>
         {
+            public static implicit operator RecurrenceRuleRow(RecurrenceRuleRowIdxBase pThis)
+            {
+                return pThis.ToRecurrenceRuleRow();
+            }
+
+            public static implicit operator RecurrenceRuleRows(RecurrenceRuleRowIdxBase pThis)
+            {
+                return pThis.ToRecurrenceRuleRows();
+            }
+
             /// <summary>
             /// Returns the table info object for the RecurrenceRule table
             /// </summary>

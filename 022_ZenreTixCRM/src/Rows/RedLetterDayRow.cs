@@ -597,6 +597,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class RedLetterDayRowIdxBase : IdxBase<RedLetterDayTableInfo>
 		{
+			public static implicit operator RedLetterDayRow(RedLetterDayRowIdxBase pThis)
+			{
+			    return pThis.ToRedLetterDayRow();
+			}
+
+			public static implicit operator RedLetterDayRows(RedLetterDayRowIdxBase pThis)
+			{
+			    return pThis.ToRedLetterDayRows();
+			}
+
 			protected RedLetterDayRowIdxBase() : base(TablesInfo.GetRedLetterDayTableInfo())
 			{
 			}

@@ -838,6 +838,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class RefCountRangeRowIdxBase : IdxBase<RefCountRangeTableInfo>
 		{
+			public static implicit operator RefCountRangeRow(RefCountRangeRowIdxBase pThis)
+			{
+			    return pThis.ToRefCountRangeRow();
+			}
+
+			public static implicit operator RefCountRangeRows(RefCountRangeRowIdxBase pThis)
+			{
+			    return pThis.ToRefCountRangeRows();
+			}
+
 			/// <summary>
 			/// Constructor that initialize the index with the corresponding table information.
 			/// </summary>

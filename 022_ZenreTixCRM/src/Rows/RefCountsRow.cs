@@ -825,6 +825,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract partial class RefCountsRowIdxBase : IdxBase<RefCountsTableInfo>
         {
+            public static implicit operator RefCountsRow(RefCountsRowIdxBase pThis)
+            {
+                return pThis.ToRefCountsRow();
+            }
+
+            public static implicit operator RefCountsRows(RefCountsRowIdxBase pThis)
+            {
+                return pThis.ToRefCountsRows();
+            }
+
             protected RefCountsRowIdxBase() : base(TablesInfo.GetRefCountsTableInfo())
             {
             }

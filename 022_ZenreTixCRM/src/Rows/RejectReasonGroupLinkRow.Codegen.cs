@@ -602,6 +602,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class RejectReasonGroupLinkRowIdxBase : IdxBase<RejectReasonGroupLinkTableInfo>
 		{
+			public static implicit operator RejectReasonGroupLinkRow(RejectReasonGroupLinkRowIdxBase pThis)
+			{
+			    return pThis.ToRejectReasonGroupLinkRow();
+			}
+
+			public static implicit operator RejectReasonGroupLinkRows(RejectReasonGroupLinkRowIdxBase pThis)
+			{
+			    return pThis.ToRejectReasonGroupLinkRows();
+			}
+
 			protected RejectReasonGroupLinkRowIdxBase() : base(TablesInfo.GetRejectReasonGroupLinkTableInfo())
 			{
 			}

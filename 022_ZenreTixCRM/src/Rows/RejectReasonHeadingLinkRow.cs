@@ -903,6 +903,16 @@ public partial class RejectReasonHeadingLinkRow : TableRowBase
 	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
     public abstract partial class RejectReasonHeadingLinkRowIdxBase : IdxBase<RejectReasonHeadingLinkTableInfo>
     {
+        public static implicit operator RejectReasonHeadingLinkRow(RejectReasonHeadingLinkRowIdxBase pThis)
+        {
+            return pThis.ToRejectReasonHeadingLinkRow();
+        }
+
+        public static implicit operator RejectReasonHeadingLinkRows(RejectReasonHeadingLinkRowIdxBase pThis)
+        {
+            return pThis.ToRejectReasonHeadingLinkRows();
+        }
+
         /// <summary>
         /// The constructor sets the TableInfo property.
         /// </summary>

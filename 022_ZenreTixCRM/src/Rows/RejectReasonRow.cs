@@ -802,6 +802,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract class RejectReasonRowIdxBase : IdxBase<ZenreTix.CRM.Data.RejectReasonTableInfo>
         {
+            public static implicit operator RejectReasonRow(RejectReasonRowIdxBase pThis)
+            {
+                return pThis.ToRejectReasonRow();
+            }
+
+            public static implicit operator RejectReasonRows(RejectReasonRowIdxBase pThis)
+            {
+                return pThis.ToRejectReasonRows();
+            }
+
             /// <summary>
             /// Every index starts from the shared RejectReason table info that TablesInfo supplies.
             /// </summary>

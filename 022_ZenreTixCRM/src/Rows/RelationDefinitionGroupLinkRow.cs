@@ -670,6 +670,16 @@ namespace ZenreTix.CRM.Rows
       [ExcludeFromCodeCoverage]
       public abstract class RelationDefinitionGroupLinkRowIdxBase : IdxBase<ZenreTix.CRM.Data.RelationDefinitionGroupLinkTableInfo>
       {
+          public static implicit operator RelationDefinitionGroupLinkRow(RelationDefinitionGroupLinkRowIdxBase pThis)
+          {
+              return pThis.ToRelationDefinitionGroupLinkRow();
+          }
+
+          public static implicit operator RelationDefinitionGroupLinkRows(RelationDefinitionGroupLinkRowIdxBase pThis)
+          {
+              return pThis.ToRelationDefinitionGroupLinkRows();
+          }
+
          /// <summary>
          /// Protected constructor, as this class is meant only for 
          /// inheritance

@@ -623,6 +623,16 @@ public class RelationDefinitionHeadingLinkRow : TableRowBase
 	[ExcludeFromCodeCoverage]
 	public abstract class RelationDefinitionHeadingLinkRowIdxBase : IdxBase<RelationDefinitionHeadingLinkTableInfo>
 	{
+		public static implicit operator RelationDefinitionHeadingLinkRow(RelationDefinitionHeadingLinkRowIdxBase pThis)
+		{
+		    return pThis.ToRelationDefinitionHeadingLinkRow();
+		}
+
+		public static implicit operator RelationDefinitionHeadingLinkRows(RelationDefinitionHeadingLinkRowIdxBase pThis)
+		{
+		    return pThis.ToRelationDefinitionHeadingLinkRows();
+		}
+
 		/// <summary>
 		/// Every index shares the one table info from TablesInfo, which the row constructor then
 		/// picks up.

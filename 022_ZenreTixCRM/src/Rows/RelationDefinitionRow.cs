@@ -32,6 +32,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract partial class RelationDefinitionRowIdxBase : IdxBase<RelationDefinitionTableInfo>
         {
+            public static implicit operator RelationDefinitionRow(RelationDefinitionRowIdxBase pThis)
+            {
+                return pThis.ToRelationDefinitionRow();
+            }
+
+            public static implicit operator RelationDefinitionRows(RelationDefinitionRowIdxBase pThis)
+            {
+                return pThis.ToRelationDefinitionRows();
+            }
+
             protected RelationDefinitionRowIdxBase()
                 : base(TablesInfo.GetRelationDefinitionTableInfo())
             {

@@ -587,6 +587,16 @@ using Zomp.SyncMethodGenerator;
 		/// </summary>
 		[ExcludeFromCodeCoverage]
         public abstract class RelationTargetRowIdxBase : IdxBase<ZenreTix.CRM.Data.RelationTargetTableInfo> {
+            public static implicit operator RelationTargetRow(RelationTargetRowIdxBase pThis)
+            {
+                return pThis.ToRelationTargetRow();
+            }
+
+            public static implicit operator RelationTargetRows(RelationTargetRowIdxBase pThis)
+            {
+                return pThis.ToRelationTargetRows();
+            }
+
 		
             /// <summary>
             /// Every index binds to the shared RelationTarget table info.

@@ -1325,6 +1325,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class RelationsRowIdxBase : ZenreTix.CRM.Rows.IdxBase<ZenreTix.CRM.Data.RelationsTableInfo>
 		{
+			public static implicit operator RelationsRow(RelationsRowIdxBase pThis)
+			{
+			    return pThis.ToRelationsRow();
+			}
+
+			public static implicit operator RelationsRows(RelationsRowIdxBase pThis)
+			{
+			    return pThis.ToRelationsRows();
+			}
+
 			/// <summary>
 			/// Every index is built on the shared Relations table info, which is what rows created
 			/// from the index use.

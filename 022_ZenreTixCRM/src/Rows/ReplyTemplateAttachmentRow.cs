@@ -158,6 +158,16 @@ namespace ZenreTix.CRM.Rows {
         [ExcludeFromCodeCoverage]
         public abstract partial class ReplyTemplateAttachmentRowIdxBase : IdxBase<ReplyTemplateAttachmentTableInfo>
         {
+            public static implicit operator ReplyTemplateAttachmentRow(ReplyTemplateAttachmentRowIdxBase pThis)
+            {
+                return pThis.ToReplyTemplateAttachmentRow();
+            }
+
+            public static implicit operator ReplyTemplateAttachmentRows(ReplyTemplateAttachmentRowIdxBase pThis)
+            {
+                return pThis.ToReplyTemplateAttachmentRows();
+            }
+
             protected ReplyTemplateAttachmentRowIdxBase()
                 : base( TablesInfo.GetReplyTemplateAttachmentTableInfo() )
             {

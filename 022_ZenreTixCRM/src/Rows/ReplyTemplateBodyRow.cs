@@ -652,6 +652,16 @@ namespace ZenreTix.CRM.Rows
 		public abstract class ReplyTemplateBodyRowIdxBase
 		: IdxBase<ReplyTemplateBodyTableInfo>
 		{
+			public static implicit operator ReplyTemplateBodyRow(ReplyTemplateBodyRowIdxBase pThis)
+			{
+			    return pThis.ToReplyTemplateBodyRow();
+			}
+
+			public static implicit operator ReplyTemplateBodyRows(ReplyTemplateBodyRowIdxBase pThis)
+			{
+			    return pThis.ToReplyTemplateBodyRows();
+			}
+
 			protected ReplyTemplateBodyRowIdxBase()
 				: base(TablesInfo.GetReplyTemplateBodyTableInfo()) { }
 

@@ -627,6 +627,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class ReplyTemplateFolderRowIdxBase : IdxBase<ReplyTemplateFolderTableInfo>
 		{
+			public static implicit operator ReplyTemplateFolderRow(ReplyTemplateFolderRowIdxBase pThis)
+			{
+			    return pThis.ToReplyTemplateFolderRow();
+			}
+
+			public static implicit operator ReplyTemplateFolderRows(ReplyTemplateFolderRowIdxBase pThis)
+			{
+			    return pThis.ToReplyTemplateFolderRows();
+			}
+
 			protected ReplyTemplateFolderRowIdxBase () : base(TablesInfo.GetReplyTemplateFolderTableInfo()) {}
 
 			[Obsolete("Use the inherited TableInfo property instead.")]

@@ -1261,6 +1261,16 @@ namespace ZenreTix.CRM.Rows {
         /// </summary>
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage()]
         public abstract class DashboardTileDefinitionRowIdxBase : IdxBase<ZenreTix.CRM.Data.DashboardTileDefinitionTableInfo> {
+            public static implicit operator DashboardTileDefinitionRow(DashboardTileDefinitionRowIdxBase pThis)
+            {
+                return pThis.ToDashboardTileDefinitionRow();
+            }
+
+            public static implicit operator DashboardTileDefinitionRows(DashboardTileDefinitionRowIdxBase pThis)
+            {
+                return pThis.ToDashboardTileDefinitionRows();
+            }
+
             
             protected DashboardTileDefinitionRowIdxBase() : 
                     base(ZenreTix.Data.TablesInfo.GetDashboardTileDefinitionTableInfo()) {

@@ -570,6 +570,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract class RoleCategoryRowIdxBase : IdxBase<RoleCategoryTableInfo>
         {
+            public static implicit operator RoleCategoryRow(RoleCategoryRowIdxBase pThis)
+            {
+                return pThis.ToRoleCategoryRow();
+            }
+
+            public static implicit operator RoleCategoryRows(RoleCategoryRowIdxBase pThis)
+            {
+                return pThis.ToRoleCategoryRows();
+            }
+
             /// <summary>
             /// <para>constructor</para>
             /// </summary>

@@ -454,6 +454,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class RoleElementRowIdxBase : IdxBase<ZenreTix.CRM.Data.RoleElementTableInfo>
 		{
+			public static implicit operator RoleElementRow(RoleElementRowIdxBase pThis)
+			{
+			    return pThis.ToRoleElementRow();
+			}
+
+			public static implicit operator RoleElementRows(RoleElementRowIdxBase pThis)
+			{
+			    return pThis.ToRoleElementRows();
+			}
+
 			protected RoleElementRowIdxBase()
 				: base(TablesInfo.GetRoleElementTableInfo())
 			{

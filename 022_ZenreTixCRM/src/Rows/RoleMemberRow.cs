@@ -325,6 +325,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class RoleMemberRowIdxBase : ZenreTix.CRM.Rows.IdxBase<RoleMemberTableInfo>
         {
+            public static implicit operator RoleMemberRow(RoleMemberRowIdxBase pThis)
+            {
+                return pThis.ToRoleMemberRow();
+            }
+
+            public static implicit operator RoleMemberRows(RoleMemberRowIdxBase pThis)
+            {
+                return pThis.ToRoleMemberRows();
+            }
+
             protected RoleMemberRowIdxBase() : base(TablesInfo.GetRoleMemberTableInfo())
             {
             }

@@ -821,6 +821,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract partial class RoleRowIdxBase : IdxBase<RoleTableInfo>
 		{
+			public static implicit operator RoleRow(RoleRowIdxBase pThis)
+			{
+			    return pThis.ToRoleRow();
+			}
+
+			public static implicit operator RoleRows(RoleRowIdxBase pThis)
+			{
+			    return pThis.ToRoleRows();
+			}
+
 			protected RoleRowIdxBase() : base( TablesInfo.GetRoleTableInfo() ) { }
 
 			[Obsolete("Use the inherited TableInfo property instead.")]

@@ -674,6 +674,16 @@ namespace ZenreTix.CRM.Rows {
 
         [ExcludeFromCodeCoverage]
         public abstract class TargetGroupRowIdxBase : IdxBase<ZenreTix.CRM.Data.TargetGroupTableInfo> {
+            public static implicit operator TargetGroupRow(TargetGroupRowIdxBase pThis)
+            {
+                return pThis.ToTargetGroupRow();
+            }
+
+            public static implicit operator TargetGroupRows(TargetGroupRowIdxBase pThis)
+            {
+                return pThis.ToTargetGroupRows();
+            }
+
 
             protected TargetGroupRowIdxBase() :
                         base(ZenreTix.Data.TablesInfo.GetTargetGroupTableInfo()) {

@@ -420,6 +420,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract partial class SAttachmentRowIdxBase : IdxBase<SAttachmentTableInfo>
         {
+            public static implicit operator SAttachmentRow(SAttachmentRowIdxBase pThis)
+            {
+                return pThis.ToSAttachmentRow();
+            }
+
+            public static implicit operator SAttachmentRows(SAttachmentRowIdxBase pThis)
+            {
+                return pThis.ToSAttachmentRows();
+            }
+
             protected SAttachmentRowIdxBase()
                 : base(TablesInfo.GetSAttachmentTableInfo())
             {

@@ -656,6 +656,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class SDynCriteriaRowIdxBase : IdxBase<SDynCriteriaTableInfo>
         {
+            public static implicit operator SDynCriteriaRow(SDynCriteriaRowIdxBase pThis)
+            {
+                return pThis.ToSDynCriteriaRow();
+            }
+
+            public static implicit operator SDynCriteriaRows(SDynCriteriaRowIdxBase pThis)
+            {
+                return pThis.ToSDynCriteriaRows();
+            }
+
             /// <summary>
             /// Creates a new index that will key off of all fields.
             /// </summary>

@@ -620,6 +620,16 @@ namespace ZenreTix.CRM.Rows
       [ExcludeFromCodeCoverage]
       public abstract partial class SLinkCustomerRowIdxBase : IdxBase<SLinkCustomerTableInfo>
       {
+          public static implicit operator SLinkCustomerRow(SLinkCustomerRowIdxBase pThis)
+          {
+              return pThis.ToSLinkCustomerRow();
+          }
+
+          public static implicit operator SLinkCustomerRows(SLinkCustomerRowIdxBase pThis)
+          {
+              return pThis.ToSLinkCustomerRows();
+          }
+
          protected SLinkCustomerRowIdxBase() : base( TablesInfo.GetSLinkCustomerTableInfo() ) { }
 
          /// <summary>

@@ -802,6 +802,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class SLinkCustomerStaticalRowIdxBase : IdxBase<ZenreTix.CRM.Data.SLinkCustomerStaticalTableInfo>
         {
+            public static implicit operator SLinkCustomerStaticalRow(SLinkCustomerStaticalRowIdxBase pThis)
+            {
+                return pThis.ToSLinkCustomerStaticalRow();
+            }
+
+            public static implicit operator SLinkCustomerStaticalRows(SLinkCustomerStaticalRowIdxBase pThis)
+            {
+                return pThis.ToSLinkCustomerStaticalRows();
+            }
+
             /// <summary>
             /// Used to initialize a new instance of the SLinkCustomerStaticalRow.SLinkCustomerStaticalRowIdxBase class.
             /// </summary>

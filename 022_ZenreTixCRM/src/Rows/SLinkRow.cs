@@ -2177,6 +2177,16 @@ namespace ZenreTix.CRM.Rows
 		[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 		public abstract class SLinkRowIdxBase : IdxBase<SLinkTableInfo>
 		{
+			public static implicit operator SLinkRow(SLinkRowIdxBase pThis)
+			{
+			    return pThis.ToSLinkRow();
+			}
+
+			public static implicit operator SLinkRows(SLinkRowIdxBase pThis)
+			{
+			    return pThis.ToSLinkRows();
+			}
+
 			/// <summary>
 			/// Every index for this table starts from the shared table info.
 			/// </summary>

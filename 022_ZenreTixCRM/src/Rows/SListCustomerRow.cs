@@ -524,6 +524,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract partial class SListCustomerRowIdxBase : IdxBase<SListCustomerTableInfo>
 		{
+			public static implicit operator SListCustomerRow(SListCustomerRowIdxBase pThis)
+			{
+			    return pThis.ToSListCustomerRow();
+			}
+
+			public static implicit operator SListCustomerRows(SListCustomerRowIdxBase pThis)
+			{
+			    return pThis.ToSListCustomerRows();
+			}
+
 			/// <summary>
 			/// Initializes a description of a common select restriction by selecting from the table SListCustomer.
 			/// </summary>

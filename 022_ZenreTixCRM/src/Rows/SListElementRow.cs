@@ -708,6 +708,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverageAttribute]
         public abstract class SListElementRowIdxBase : IdxBase<SListElementTableInfo>
 		{
+            public static implicit operator SListElementRow(SListElementRowIdxBase pThis)
+            {
+                return pThis.ToSListElementRow();
+            }
+
+            public static implicit operator SListElementRows(SListElementRowIdxBase pThis)
+            {
+                return pThis.ToSListElementRows();
+            }
+
 			#region Constructors
 			/// <summary>
 			/// Constructor.

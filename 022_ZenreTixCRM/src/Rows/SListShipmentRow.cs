@@ -486,6 +486,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class SListShipmentRowIdxBase : IdxBase<Data.SListShipmentTableInfo>
         {
+            public static implicit operator SListShipmentRow(SListShipmentRowIdxBase pThis)
+            {
+                return pThis.ToSListShipmentRow();
+            }
+
+            public static implicit operator SListShipmentRows(SListShipmentRowIdxBase pThis)
+            {
+                return pThis.ToSListShipmentRows();
+            }
+
             protected SListShipmentRowIdxBase() : base(TablesInfo.GetSListShipmentTableInfo()) { }
 
             [Obsolete("Use the inherited TableInfo property instead.")]

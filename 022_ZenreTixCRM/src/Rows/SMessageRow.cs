@@ -13,6 +13,11 @@ namespace ZenreTix.CRM.Rows
       [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
       public abstract class SMessageRowIdxBase : ZenreTix.CRM.Rows.IdxBase<ZenreTix.CRM.Data.SMessageTableInfo>
       {
+          public static implicit operator SMessageRows(SMessageRowIdxBase pThis)
+          {
+              return pThis.ToSMessageRows();
+          }
+
 
          /// <summary>
          /// Base constructor. SHOULD NOT BE USED directly.

@@ -16,6 +16,16 @@ namespace ZenreTix.CRM.Rows
         [global::System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract partial class SMessageblockRowIdxBase : IdxBase<SMessageblockTableInfo>
         {
+            public static implicit operator SMessageblockRow(SMessageblockRowIdxBase pThis)
+            {
+                return pThis.ToSMessageblockRow();
+            }
+
+            public static implicit operator SMessageblockRows(SMessageblockRowIdxBase pThis)
+            {
+                return pThis.ToSMessageblockRows();
+            }
+
             /// <summary>
             /// Every index uses the shared table info, and rows built from it take that same
             /// instance.

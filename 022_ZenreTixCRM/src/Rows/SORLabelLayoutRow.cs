@@ -804,6 +804,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract partial class SORLabelLayoutRowIdxBase : IdxBase<SORLabelLayoutTableInfo>
         {
+            public static implicit operator SORLabelLayoutRow(SORLabelLayoutRowIdxBase pThis)
+            {
+                return pThis.ToSORLabelLayoutRow();
+            }
+
+            public static implicit operator SORLabelLayoutRows(SORLabelLayoutRowIdxBase pThis)
+            {
+                return pThis.ToSORLabelLayoutRows();
+            }
+
             protected SORLabelLayoutRowIdxBase()
                 : base(TablesInfo.GetSORLabelLayoutTableInfo())
             {

@@ -826,6 +826,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract partial class SPictureEntryRowIdxBase : IdxBase<ZenreTix.CRM.Data.SPictureEntryTableInfo>
         {
+            public static implicit operator SPictureEntryRow(SPictureEntryRowIdxBase pThis)
+            {
+                return pThis.ToSPictureEntryRow();
+            }
+
+            public static implicit operator SPictureEntryRows(SPictureEntryRowIdxBase pThis)
+            {
+                return pThis.ToSPictureEntryRows();
+            }
+
             /// <summary>
             /// Every index is bound to the shared table info for this table, and rows created
             /// through it reuse that instance.

@@ -886,6 +886,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class SSentMessageRowIdxBase : IdxBase<SSentMessageTableInfo>
 		{
+			public static implicit operator SSentMessageRow(SSentMessageRowIdxBase pThis)
+			{
+			    return pThis.ToSSentMessageRow();
+			}
+
+			public static implicit operator SSentMessageRows(SSentMessageRowIdxBase pThis)
+			{
+			    return pThis.ToSSentMessageRows();
+			}
+
 			#region Constructor
 			/// <summary>
 			/// Initializes a new instance of the <see cref="SSentMessageRowIdxBase"/> class.

@@ -22,6 +22,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract partial class SShipmentAddrRowIdxBase : IdxBase<SShipmentAddrTableInfo>
         {
+            public static implicit operator SShipmentAddrRow(SShipmentAddrRowIdxBase pThis)
+            {
+                return pThis.ToSShipmentAddrRow();
+            }
+
+            public static implicit operator SShipmentAddrRows(SShipmentAddrRowIdxBase pThis)
+            {
+                return pThis.ToSShipmentAddrRows();
+            }
+
             /// <summary> Constructor</summary>
             protected SShipmentAddrRowIdxBase()
                 : base(TablesInfo.GetSShipmentAddrTableInfo())

@@ -2356,6 +2356,16 @@ namespace ZenreTix.CRM.Rows
     [ExcludeFromCodeCoverage]
     public abstract partial class SShipmentRowIdxBase: IdxBase<ZenreTix.CRM.Data.SShipmentTableInfo>
     {
+        public static implicit operator SShipmentRow(SShipmentRowIdxBase pThis)
+        {
+            return pThis.ToSShipmentRow();
+        }
+
+        public static implicit operator SShipmentRows(SShipmentRowIdxBase pThis)
+        {
+            return pThis.ToSShipmentRows();
+        }
+
       /// <summary>
       /// Every index starts on the shared SO_SHIPMENT table info, which is what the row constructor
       /// reads from the index.

@@ -34,6 +34,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract partial class SSmtpServersRowIdxBase : IdxBase<SSmtpServersTableInfo>
         {
+            public static implicit operator SSmtpServersRow(SSmtpServersRowIdxBase pThis)
+            {
+                return pThis.ToSSmtpServersRow();
+            }
+
+            public static implicit operator SSmtpServersRows(SSmtpServersRowIdxBase pThis)
+            {
+                return pThis.ToSSmtpServersRows();
+            }
+
             /// <summary> Constructor</summary>
             protected SSmtpServersRowIdxBase()
                 : base(TablesInfo.GetSSmtpServersTableInfo())

@@ -513,6 +513,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class SWashingRowIdxBase : IdxBase<SWashingTableInfo>
         {
+            public static implicit operator SWashingRow(SWashingRowIdxBase pThis)
+            {
+                return pThis.ToSWashingRow();
+            }
+
+            public static implicit operator SWashingRows(SWashingRowIdxBase pThis)
+            {
+                return pThis.ToSWashingRows();
+            }
+
             protected SWashingRowIdxBase() : base(TablesInfo.GetSWashingTableInfo())
             {
             }

@@ -767,6 +767,16 @@ namespace ZenreTix.CRM.Rows {
 
         [ExcludeFromCodeCoverage]
         public abstract class SaintConfigurationRowIdxBase: IdxBase<SaintConfigurationTableInfo> {
+            public static implicit operator SaintConfigurationRow(SaintConfigurationRowIdxBase pThis)
+            {
+                return pThis.ToSaintConfigurationRow();
+            }
+
+            public static implicit operator SaintConfigurationRows(SaintConfigurationRowIdxBase pThis)
+            {
+                return pThis.ToSaintConfigurationRows();
+            }
+
             
             protected SaintConfigurationRowIdxBase(): base(TablesInfo.GetSaintConfigurationTableInfo()) {
             }

@@ -1372,6 +1372,16 @@ public partial class SaleHistRow : TableRowBase {
     /// <seealso cref="ToSaleHistRowAsync(ITableRowLoadHandler, CancellationToken)"/>
     [ExcludeFromCodeCoverage]
     public abstract partial class SaleHistRowIdxBase : IdxBase<SaleHistTableInfo> {
+        public static implicit operator SaleHistRow(SaleHistRowIdxBase pThis)
+        {
+            return pThis.ToSaleHistRow();
+        }
+
+        public static implicit operator SaleHistRows(SaleHistRowIdxBase pThis)
+        {
+            return pThis.ToSaleHistRows();
+        }
+
 
         
         protected SaleHistRowIdxBase() : base(TablesInfo.GetSaleHistTableInfo()) {

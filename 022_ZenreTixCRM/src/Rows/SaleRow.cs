@@ -1374,6 +1374,16 @@ namespace ZenreTix.CRM.Rows {
         
         [ExcludeFromCodeCoverage()]
         public abstract partial class SaleRowIdxBase: IdxBase<SaleTableInfo> {
+            public static implicit operator SaleRow(SaleRowIdxBase pThis)
+            {
+                return pThis.ToSaleRow();
+            }
+
+            public static implicit operator SaleRows(SaleRowIdxBase pThis)
+            {
+                return pThis.ToSaleRows();
+            }
+
             /// <summary>
             /// Every index starts with the global Sale table info. The rows it creates take their
             /// column references from it.

@@ -997,6 +997,16 @@ namespace ZenreTix.CRM.Rows
 		[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 		public abstract class SaleStakeholderRowIdxBase : IdxBase<SaleStakeholderTableInfo>
 		{
+			public static implicit operator SaleStakeholderRow(SaleStakeholderRowIdxBase pThis)
+			{
+			    return pThis.ToSaleStakeholderRow();
+			}
+
+			public static implicit operator SaleStakeholderRows(SaleStakeholderRowIdxBase pThis)
+			{
+			    return pThis.ToSaleStakeholderRows();
+			}
+
 			/// <summary>Initialize the search parameters.</summary>
 			protected SaleStakeholderRowIdxBase() : base( TablesInfo.GetSaleStakeholderTableInfo() ) {}
 

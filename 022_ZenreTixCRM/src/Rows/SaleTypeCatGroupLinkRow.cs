@@ -655,6 +655,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract partial class SaleTypeCatGroupLinkRowIdxBase : IdxBase<SaleTypeCatGroupLinkTableInfo>
 		{
+			public static implicit operator SaleTypeCatGroupLinkRow(SaleTypeCatGroupLinkRowIdxBase pThis)
+			{
+			    return pThis.ToSaleTypeCatGroupLinkRow();
+			}
+
+			public static implicit operator SaleTypeCatGroupLinkRows(SaleTypeCatGroupLinkRowIdxBase pThis)
+			{
+			    return pThis.ToSaleTypeCatGroupLinkRows();
+			}
+
 			protected SaleTypeCatGroupLinkRowIdxBase()
 				: base(TablesInfo.GetSaleTypeCatGroupLinkTableInfo())
 			{

@@ -21,6 +21,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class SaleTypeCatHeadingLinkRowIdxBase : IdxBase<SaleTypeCatHeadingLinkTableInfo>
 		{
+			public static implicit operator SaleTypeCatHeadingLinkRow(SaleTypeCatHeadingLinkRowIdxBase pThis)
+			{
+			    return pThis.ToSaleTypeCatHeadingLinkRow();
+			}
+
+			public static implicit operator SaleTypeCatHeadingLinkRows(SaleTypeCatHeadingLinkRowIdxBase pThis)
+			{
+			    return pThis.ToSaleTypeCatHeadingLinkRows();
+			}
+
 			protected SaleTypeCatHeadingLinkRowIdxBase() : base (TablesInfo.GetSaleTypeCatHeadingLinkTableInfo())
 			{
 			}

@@ -797,6 +797,16 @@ public class SaleTypeCatRow : TableRowBase, IMDOListElement
 	[ExcludeFromCodeCoverage]
 	public abstract class SaleTypeCatRowIdxBase : IdxBase<SaleTypeCatTableInfo>
     {
+		public static implicit operator SaleTypeCatRow(SaleTypeCatRowIdxBase pThis)
+		{
+		    return pThis.ToSaleTypeCatRow();
+		}
+
+		public static implicit operator SaleTypeCatRows(SaleTypeCatRowIdxBase pThis)
+		{
+		    return pThis.ToSaleTypeCatRows();
+		}
+
 		protected SaleTypeCatRowIdxBase() : base(TablesInfo.GetSaleTypeCatTableInfo())
         {
         }

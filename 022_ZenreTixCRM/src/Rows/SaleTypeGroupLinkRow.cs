@@ -508,6 +508,16 @@ public class SaleTypeGroupLinkRow : TableRowBase
     [ExcludeFromCodeCoverage]
     public abstract class SaleTypeGroupLinkRowIdxBase : IdxBase<SaleTypeGroupLinkTableInfo>
     {
+        public static implicit operator SaleTypeGroupLinkRow(SaleTypeGroupLinkRowIdxBase pThis)
+        {
+            return pThis.ToSaleTypeGroupLinkRow();
+        }
+
+        public static implicit operator SaleTypeGroupLinkRows(SaleTypeGroupLinkRowIdxBase pThis)
+        {
+            return pThis.ToSaleTypeGroupLinkRows();
+        }
+
         protected SaleTypeGroupLinkRowIdxBase() : base(TablesInfo.GetSaleTypeGroupLinkTableInfo())
         {
         }

@@ -514,6 +514,16 @@ namespace ZenreTix.CRM.Rows
    public 
    abstract class SaleTypeHeadingLinkRowIdxBase : IdxBase<SaleTypeHeadingLinkTableInfo>
    {
+       public static implicit operator SaleTypeHeadingLinkRow(SaleTypeHeadingLinkRowIdxBase pThis)
+       {
+           return pThis.ToSaleTypeHeadingLinkRow();
+       }
+
+       public static implicit operator SaleTypeHeadingLinkRows(SaleTypeHeadingLinkRowIdxBase pThis)
+       {
+           return pThis.ToSaleTypeHeadingLinkRows();
+       }
+
       protected SaleTypeHeadingLinkRowIdxBase() :
          base(TablesInfo.GetSaleTypeHeadingLinkTableInfo())
       {

@@ -656,6 +656,16 @@ public class SaleTypeQuoteAttachmentRow : ZenreTix.CRM.Rows.TableRowBase
 	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverageAttribute()]
     public abstract class SaleTypeQuoteAttachmentRowIdxBase : ZenreTix.CRM.Rows.IdxBase<ZenreTix.CRM.Data.SaleTypeQuoteAttachmentTableInfo>
     {
+        public static implicit operator SaleTypeQuoteAttachmentRow(SaleTypeQuoteAttachmentRowIdxBase pThis)
+        {
+            return pThis.ToSaleTypeQuoteAttachmentRow();
+        }
+
+        public static implicit operator SaleTypeQuoteAttachmentRows(SaleTypeQuoteAttachmentRowIdxBase pThis)
+        {
+            return pThis.ToSaleTypeQuoteAttachmentRows();
+        }
+
         protected SaleTypeQuoteAttachmentRowIdxBase()
             : base(ZenreTix.Data.TablesInfo.GetSaleTypeQuoteAttachmentTableInfo())
         { }

@@ -562,6 +562,16 @@ namespace ZenreTix.CRM.Rows
 		[global::System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 		public abstract partial class SaleTypeRowIdxBase : IdxBase<SaleTypeTableInfo>
 		{
+			public static implicit operator SaleTypeRow(SaleTypeRowIdxBase pThis)
+			{
+			    return pThis.ToSaleTypeRow();
+			}
+
+			public static implicit operator SaleTypeRows(SaleTypeRowIdxBase pThis)
+			{
+			    return pThis.ToSaleTypeRows();
+			}
+
 			protected SaleTypeRowIdxBase () : base (TablesInfo.GetSaleTypeTableInfo())
 			{
 			}

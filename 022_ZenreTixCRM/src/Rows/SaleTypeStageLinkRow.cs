@@ -603,6 +603,16 @@ namespace ZenreTix.CRM.Rows
 		[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 		public abstract partial class SaleTypeStageLinkRowIdxBase : IdxBase<SaleTypeStageLinkTableInfo>
 		{
+			public static implicit operator SaleTypeStageLinkRow(SaleTypeStageLinkRowIdxBase pThis)
+			{
+			    return pThis.ToSaleTypeStageLinkRow();
+			}
+
+			public static implicit operator SaleTypeStageLinkRows(SaleTypeStageLinkRowIdxBase pThis)
+			{
+			    return pThis.ToSaleTypeStageLinkRows();
+			}
+
 			protected SaleTypeStageLinkRowIdxBase() : base(TablesInfo.GetSaleTypeStageLinkTableInfo())
 			{
 			}

@@ -652,6 +652,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class SalutationHeadingLinkRowIdxBase : IdxBase<SalutationHeadingLinkTableInfo>
         {
+            public static implicit operator SalutationHeadingLinkRow(SalutationHeadingLinkRowIdxBase pThis)
+            {
+                return pThis.ToSalutationHeadingLinkRow();
+            }
+
+            public static implicit operator SalutationHeadingLinkRows(SalutationHeadingLinkRowIdxBase pThis)
+            {
+                return pThis.ToSalutationHeadingLinkRows();
+            }
+
             protected SalutationHeadingLinkRowIdxBase()
                 : base(TablesInfo.GetSalutationHeadingLinkTableInfo())
             {

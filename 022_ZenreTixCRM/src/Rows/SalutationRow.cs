@@ -762,6 +762,16 @@ namespace ZenreTix.CRM.Rows
 	    [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 	    public abstract class SalutationRowIdxBase : IdxBase<ZenreTix.CRM.Data.SalutationTableInfo>
 	    {
+	        public static implicit operator SalutationRow(SalutationRowIdxBase pThis)
+	        {
+	            return pThis.ToSalutationRow();
+	        }
+
+	        public static implicit operator SalutationRows(SalutationRowIdxBase pThis)
+	        {
+	            return pThis.ToSalutationRows();
+	        }
+
 	
 	        /// <summary>
 	        /// Every index starts from the shared table info, which the rows it creates then adopt

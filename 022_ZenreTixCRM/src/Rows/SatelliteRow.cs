@@ -759,6 +759,16 @@ namespace ZenreTix.CRM.Rows {
         /// </summary>
         [ExcludeFromCodeCoverage]
         public abstract class SatelliteRowIdxBase: IdxBase<SatelliteTableInfo> {
+            public static implicit operator SatelliteRow(SatelliteRowIdxBase pThis)
+            {
+                return pThis.ToSatelliteRow();
+            }
+
+            public static implicit operator SatelliteRows(SatelliteRowIdxBase pThis)
+            {
+                return pThis.ToSatelliteRows();
+            }
+
 
             /// <summary>
             /// Initializes the SatelliteRowIdxBase instance.

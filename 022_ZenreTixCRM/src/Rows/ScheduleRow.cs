@@ -1470,6 +1470,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class ScheduleRowIdxBase : IdxBase<ScheduleTableInfo>
         {
+            public static implicit operator ScheduleRow(ScheduleRowIdxBase pThis)
+            {
+                return pThis.ToScheduleRow();
+            }
+
+            public static implicit operator ScheduleRows(ScheduleRowIdxBase pThis)
+            {
+                return pThis.ToScheduleRows();
+            }
+
             /// <summary>
             /// Create a new instance of IdxBase.
             /// </summary>

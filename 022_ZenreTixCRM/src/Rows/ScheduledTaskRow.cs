@@ -404,6 +404,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class ScheduledTaskRowIdxBase : IdxBase<ScheduledTaskTableInfo>
 		{
+			public static implicit operator ScheduledTaskRow(ScheduledTaskRowIdxBase pThis)
+			{
+			    return pThis.ToScheduledTaskRow();
+			}
+
+			public static implicit operator ScheduledTaskRows(ScheduledTaskRowIdxBase pThis)
+			{
+			    return pThis.ToScheduledTaskRows();
+			}
+
 			protected ScheduledTaskRowIdxBase() : base(TablesInfo.GetScheduledTaskTableInfo())
 			{
 			}

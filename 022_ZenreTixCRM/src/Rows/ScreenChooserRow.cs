@@ -284,6 +284,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract partial class ScreenChooserRowIdxBase : IdxBase<ScreenChooserTableInfo>
 		{
+			public static implicit operator ScreenChooserRow(ScreenChooserRowIdxBase pThis)
+			{
+			    return pThis.ToScreenChooserRow();
+			}
+
+			public static implicit operator ScreenChooserRows(ScreenChooserRowIdxBase pThis)
+			{
+			    return pThis.ToScreenChooserRows();
+			}
+
 			protected ScreenChooserRowIdxBase() : base(ZenreTix.Data.TablesInfo.GetScreenChooserTableInfo())
 			{
 			}

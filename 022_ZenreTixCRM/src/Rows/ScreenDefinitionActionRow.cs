@@ -31,6 +31,16 @@ namespace ZenreTix.CRM.Rows
     [ExcludeFromCodeCoverage]
     public abstract partial class ScreenDefinitionActionRowIdxBase : IdxBase<ScreenDefinitionActionTableInfo>
     {
+        public static implicit operator ScreenDefinitionActionRow(ScreenDefinitionActionRowIdxBase pThis)
+        {
+            return pThis.ToScreenDefinitionActionRow();
+        }
+
+        public static implicit operator ScreenDefinitionActionRows(ScreenDefinitionActionRowIdxBase pThis)
+        {
+            return pThis.ToScreenDefinitionActionRows();
+        }
+
       ///<summary>
       /// Create an instance of the Idx object.
       ///</summary>

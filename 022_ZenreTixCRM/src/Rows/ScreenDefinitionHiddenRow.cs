@@ -586,6 +586,16 @@ if (reader[tableInfo.ScreenDefinitionHiddenId] != null)
         [ExcludeFromCodeCoverage]
         public abstract class ScreenDefinitionHiddenRowIdxBase : IdxBase<ScreenDefinitionHiddenTableInfo>
         {
+            public static implicit operator ScreenDefinitionHiddenRow(ScreenDefinitionHiddenRowIdxBase pThis)
+            {
+                return pThis.ToScreenDefinitionHiddenRow();
+            }
+
+            public static implicit operator ScreenDefinitionHiddenRows(ScreenDefinitionHiddenRowIdxBase pThis)
+            {
+                return pThis.ToScreenDefinitionHiddenRows();
+            }
+
             /// <summary>
             /// Initializes the IdxBase<ScreenDefinitionHiddenTableInfo>.
             /// </summary>

@@ -929,6 +929,16 @@ namespace ZenreTix.CRM.Rows
 [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract class ScreenDefinitionRowIdxBase : IdxBase<ScreenDefinitionTableInfo>
         {
+            public static implicit operator ScreenDefinitionRow(ScreenDefinitionRowIdxBase pThis)
+            {
+                return pThis.ToScreenDefinitionRow();
+            }
+
+            public static implicit operator ScreenDefinitionRows(ScreenDefinitionRowIdxBase pThis)
+            {
+                return pThis.ToScreenDefinitionRows();
+            }
+
             protected ScreenDefinitionRowIdxBase()
               : base(TablesInfo.GetScreenDefinitionTableInfo())
             {

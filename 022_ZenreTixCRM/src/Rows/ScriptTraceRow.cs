@@ -954,6 +954,16 @@ namespace ZenreTix.CRM.Rows
         #region Base class for ScriptTrace Idx's
         public abstract partial class ScriptTraceRowIdxBase : IdxBase<ScriptTraceTableInfo>
             {
+            public static implicit operator ScriptTraceRow(ScriptTraceRowIdxBase pThis)
+            {
+                return pThis.ToScriptTraceRow();
+            }
+
+            public static implicit operator ScriptTraceRows(ScriptTraceRowIdxBase pThis)
+            {
+                return pThis.ToScriptTraceRows();
+            }
+
             /// <summary>
             /// Every index starts from the shared ScriptTrace table info, and rows created from it
             /// inherit that instance.

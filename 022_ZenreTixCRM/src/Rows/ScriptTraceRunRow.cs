@@ -785,6 +785,16 @@ namespace ZenreTix.CRM.Rows
 		public abstract class ScriptTraceRunRowIdxBase :
 			IdxBase<ScriptTraceRunTableInfo>
 		{
+			public static implicit operator ScriptTraceRunRow(ScriptTraceRunRowIdxBase pThis)
+			{
+			    return pThis.ToScriptTraceRunRow();
+			}
+
+			public static implicit operator ScriptTraceRunRows(ScriptTraceRunRowIdxBase pThis)
+			{
+			    return pThis.ToScriptTraceRunRows();
+			}
+
 
 			protected ScriptTraceRunRowIdxBase()
 				: base(TablesInfo.GetScriptTraceRunTableInfo())

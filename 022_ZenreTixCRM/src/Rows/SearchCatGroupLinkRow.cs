@@ -903,6 +903,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class SearchCatGroupLinkRowIdxBase : IdxBase<SearchCatGroupLinkTableInfo>
         {
+            public static implicit operator SearchCatGroupLinkRow(SearchCatGroupLinkRowIdxBase pThis)
+            {
+                return pThis.ToSearchCatGroupLinkRow();
+            }
+
+            public static implicit operator SearchCatGroupLinkRows(SearchCatGroupLinkRowIdxBase pThis)
+            {
+                return pThis.ToSearchCatGroupLinkRows();
+            }
+
             #region Constructors
             protected SearchCatGroupLinkRowIdxBase()
             : base(TablesInfo.GetSearchCatGroupLinkTableInfo())

@@ -548,6 +548,16 @@ public class SearchCatHeadingLinkRow : TableRowBase
 	/// </summary>
 	[ExcludeFromCodeCoverage]
 	public abstract class SearchCatHeadingLinkRowIdxBase : IdxBase<SearchCatHeadingLinkTableInfo> {
+		public static implicit operator SearchCatHeadingLinkRow(SearchCatHeadingLinkRowIdxBase pThis)
+		{
+		    return pThis.ToSearchCatHeadingLinkRow();
+		}
+
+		public static implicit operator SearchCatHeadingLinkRows(SearchCatHeadingLinkRowIdxBase pThis)
+		{
+		    return pThis.ToSearchCatHeadingLinkRows();
+		}
+
 		protected SearchCatHeadingLinkRowIdxBase() : base(TablesInfo.GetSearchCatHeadingLinkTableInfo())
 		{
 		}

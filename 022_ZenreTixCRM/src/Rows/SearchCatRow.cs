@@ -742,6 +742,16 @@ public partial class SearchCatRow: TableRowBase
         [ExcludeFromCodeCoverage]
         public abstract class SearchCatRowIdxBase: IdxBase<Data.SearchCatTableInfo>
         {
+            public static implicit operator SearchCatRow(SearchCatRowIdxBase pThis)
+            {
+                return pThis.ToSearchCatRow();
+            }
+
+            public static implicit operator SearchCatRows(SearchCatRowIdxBase pThis)
+            {
+                return pThis.ToSearchCatRows();
+            }
+
             protected SearchCatRowIdxBase(): base(ZenreTix.Data.TablesInfo.GetSearchCatTableInfo())
             {
             }

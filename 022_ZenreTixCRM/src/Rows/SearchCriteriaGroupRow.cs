@@ -817,6 +817,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract class SearchCriteriaGroupRowIdxBase : IdxBase<ZenreTix.CRM.Data.SearchCriteriaGroupTableInfo>
         {
+            public static implicit operator SearchCriteriaGroupRow(SearchCriteriaGroupRowIdxBase pThis)
+            {
+                return pThis.ToSearchCriteriaGroupRow();
+            }
+
+            public static implicit operator SearchCriteriaGroupRows(SearchCriteriaGroupRowIdxBase pThis)
+            {
+                return pThis.ToSearchCriteriaGroupRows();
+            }
+
             protected SearchCriteriaGroupRowIdxBase()
                 : base(ZenreTix.Data.TablesInfo.GetSearchCriteriaGroupTableInfo())
             {

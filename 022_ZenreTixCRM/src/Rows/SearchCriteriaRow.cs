@@ -720,6 +720,16 @@ public partial class SearchCriteriaRow : TableRowBase
     [ExcludeFromCodeCoverage]
     public abstract partial class SearchCriteriaRowIdxBase : IdxBase<SearchCriteriaTableInfo>
     {
+        public static implicit operator SearchCriteriaRow(SearchCriteriaRowIdxBase pThis)
+        {
+            return pThis.ToSearchCriteriaRow();
+        }
+
+        public static implicit operator SearchCriteriaRows(SearchCriteriaRowIdxBase pThis)
+        {
+            return pThis.ToSearchCriteriaRows();
+        }
+
         /// <summary>
         /// Every index starts from the shared SearchCriteria table info, and rows created through
         /// it pick that table info up in their constructor.

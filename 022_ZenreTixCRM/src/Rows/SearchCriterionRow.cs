@@ -921,6 +921,16 @@ public partial class SearchCriterionRow : TableRowBase
     [ExcludeFromCodeCoverage]
     public abstract partial class SearchCriterionRowIdxBase : Rows.IdxBase<SearchCriterionTableInfo>
     {
+        public static implicit operator SearchCriterionRow(SearchCriterionRowIdxBase pThis)
+        {
+            return pThis.ToSearchCriterionRow();
+        }
+
+        public static implicit operator SearchCriterionRows(SearchCriterionRowIdxBase pThis)
+        {
+            return pThis.ToSearchCriterionRows();
+        }
+
         protected SearchCriterionRowIdxBase() : base(Data.TablesInfo.GetSearchCriterionTableInfo())
         {
         }

@@ -1176,6 +1176,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract class SearchCriterionValueRowIdxBase : IdxBase<SearchCriterionValueTableInfo>
         {
+            public static implicit operator SearchCriterionValueRow(SearchCriterionValueRowIdxBase pThis)
+            {
+                return pThis.ToSearchCriterionValueRow();
+            }
+
+            public static implicit operator SearchCriterionValueRows(SearchCriterionValueRowIdxBase pThis)
+            {
+                return pThis.ToSearchCriterionValueRows();
+            }
+
         
             /// <summary>
             /// Initialize a new instance of the SearchCriterionValueRowIdxBase. The TableInfo is a meta data class

@@ -28,6 +28,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
 		public abstract class SelectionMemberRowIdxBase : IdxBase<SelectionMemberTableInfo>
 		{
+			public static implicit operator SelectionMemberRow(SelectionMemberRowIdxBase pThis)
+			{
+			    return pThis.ToSelectionMemberRow();
+			}
+
+			public static implicit operator SelectionMemberRows(SelectionMemberRowIdxBase pThis)
+			{
+			    return pThis.ToSelectionMemberRows();
+			}
+
 			/// <summary>
 			/// Every index binds to the shared table info for this table. Rows created from an
 			/// index take it over in their constructor.

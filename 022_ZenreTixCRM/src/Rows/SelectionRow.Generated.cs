@@ -1941,6 +1941,16 @@ namespace ZenreTix.CRM.Rows {
 
 		[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 		public abstract partial class SelectionRowIdxBase : IdxBase<SelectionTableInfo> {
+			public static implicit operator SelectionRow(SelectionRowIdxBase pThis)
+			{
+			    return pThis.ToSelectionRow();
+			}
+
+			public static implicit operator SelectionRows(SelectionRowIdxBase pThis)
+			{
+			    return pThis.ToSelectionRows();
+			}
+
 
 			protected SelectionRowIdxBase()
 				: base(TablesInfo.GetSelectionTableInfo()) {

@@ -28,6 +28,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class SequenceRowIdxBase : IdxBase<SequenceTableInfo>
 		{
+			public static implicit operator SequenceRow(SequenceRowIdxBase pThis)
+			{
+			    return pThis.ToSequenceRow();
+			}
+
+			public static implicit operator SequenceRows(SequenceRowIdxBase pThis)
+			{
+			    return pThis.ToSequenceRows();
+			}
+
 			/// <summary>
 			/// Constructor.
 			/// </summary>

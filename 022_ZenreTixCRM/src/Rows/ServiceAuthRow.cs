@@ -874,6 +874,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract partial class ServiceAuthRowIdxBase : IdxBase<ServiceAuthTableInfo>
 		{
+			public static implicit operator ServiceAuthRow(ServiceAuthRowIdxBase pThis)
+			{
+			    return pThis.ToServiceAuthRow();
+			}
+
+			public static implicit operator ServiceAuthRows(ServiceAuthRowIdxBase pThis)
+			{
+			    return pThis.ToServiceAuthRows();
+			}
+
 			protected ServiceAuthRowIdxBase()
 				: base(TablesInfo.GetServiceAuthTableInfo())
 			{}

@@ -515,6 +515,16 @@ namespace ZenreTix.CRM.Rows
 		[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 		public abstract class SessionObjectRowIdxBase : IdxBase<SessionObjectTableInfo>
 		{
+			public static implicit operator SessionObjectRow(SessionObjectRowIdxBase pThis)
+			{
+			    return pThis.ToSessionObjectRow();
+			}
+
+			public static implicit operator SessionObjectRows(SessionObjectRowIdxBase pThis)
+			{
+			    return pThis.ToSessionObjectRows();
+			}
+
 			protected SessionObjectRowIdxBase()
 				: base(TablesInfo.GetSessionObjectTableInfo())
 			{

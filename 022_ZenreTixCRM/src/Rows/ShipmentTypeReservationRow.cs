@@ -737,6 +737,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract class ShipmentTypeReservationRowIdxBase : IdxBase<ShipmentTypeReservationTableInfo>
 		{
+            public static implicit operator ShipmentTypeReservationRow(ShipmentTypeReservationRowIdxBase pThis)
+            {
+                return pThis.ToShipmentTypeReservationRow();
+            }
+
+            public static implicit operator ShipmentTypeReservationRows(ShipmentTypeReservationRowIdxBase pThis)
+            {
+                return pThis.ToShipmentTypeReservationRows();
+            }
+
 			#region constructors
 
 			///<summary>

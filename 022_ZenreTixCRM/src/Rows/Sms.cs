@@ -991,6 +991,16 @@ namespace ZenreTix.CRM.Rows
 		[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 		public abstract class SmsRowIdxBase : IdxBase<SmsTableInfo>
 		{
+			public static implicit operator SmsRow(SmsRowIdxBase pThis)
+			{
+			    return pThis.ToSmsRow();
+			}
+
+			public static implicit operator SmsRows(SmsRowIdxBase pThis)
+			{
+			    return pThis.ToSmsRows();
+			}
+
 			/// <summary>
 			/// Create a new query instance
 			/// </summary>

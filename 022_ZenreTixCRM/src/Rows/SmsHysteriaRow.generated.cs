@@ -636,6 +636,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class SmsHysteriaRowIdxBase : IdxBase<SmsHysteriaTableInfo>
         {
+            public static implicit operator SmsHysteriaRow(SmsHysteriaRowIdxBase pThis)
+            {
+                return pThis.ToSmsHysteriaRow();
+            }
+
+            public static implicit operator SmsHysteriaRows(SmsHysteriaRowIdxBase pThis)
+            {
+                return pThis.ToSmsHysteriaRows();
+            }
+
             protected SmsHysteriaRowIdxBase() : base(TablesInfo.GetSmsHysteriaTableInfo())
             {
             }

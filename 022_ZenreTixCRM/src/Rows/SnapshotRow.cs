@@ -427,6 +427,16 @@ public class SnapshotRow : TableRowBase
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
     public abstract class SnapshotRowIdxBase : ZenreTix.CRM.Rows.IdxBase<SnapshotTableInfo>
     {
+        public static implicit operator SnapshotRow(SnapshotRowIdxBase pThis)
+        {
+            return pThis.ToSnapshotRow();
+        }
+
+        public static implicit operator SnapshotRows(SnapshotRowIdxBase pThis)
+        {
+            return pThis.ToSnapshotRows();
+        }
+
         protected SnapshotRowIdxBase() : base(TablesInfo.GetSnapshotTableInfo())
         {
         }

@@ -967,6 +967,16 @@ namespace ZenreTix.CRM.Rows {
         /// </summary>
         [ExcludeFromCodeCoverage]
         public abstract partial class ProductFamilyRowIdxBase : IdxBase<ProductFamilyTableInfo> {
+            public static implicit operator ProductFamilyRow(ProductFamilyRowIdxBase pThis)
+            {
+                return pThis.ToProductFamilyRow();
+            }
+
+            public static implicit operator ProductFamilyRows(ProductFamilyRowIdxBase pThis)
+            {
+                return pThis.ToProductFamilyRows();
+            }
+
 
             #region Constructors
 

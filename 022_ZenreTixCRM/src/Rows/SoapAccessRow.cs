@@ -175,6 +175,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
         public abstract class SoapAccessRowIdxBase : IdxBase<SoapAccessTableInfo>
         {
+            public static implicit operator SoapAccessRow(SoapAccessRowIdxBase pThis)
+            {
+                return pThis.ToSoapAccessRow();
+            }
+
+            public static implicit operator SoapAccessRows(SoapAccessRowIdxBase pThis)
+            {
+                return pThis.ToSoapAccessRows();
+            }
+
             protected SoapAccessRowIdxBase() : base(TablesInfo.GetSoapAccessTableInfo())
             {
             }

@@ -24,6 +24,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class SourceGroupLinkRowIdxBase : IdxBase<SourceGroupLinkTableInfo>
         {
+            public static implicit operator SourceGroupLinkRow(SourceGroupLinkRowIdxBase pThis)
+            {
+                return pThis.ToSourceGroupLinkRow();
+            }
+
+            public static implicit operator SourceGroupLinkRows(SourceGroupLinkRowIdxBase pThis)
+            {
+                return pThis.ToSourceGroupLinkRows();
+            }
+
             /// <summary>Protected constructor</summary>
             protected SourceGroupLinkRowIdxBase()
                 : base(TablesInfo.GetSourceGroupLinkTableInfo())

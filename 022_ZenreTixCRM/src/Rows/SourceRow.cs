@@ -43,6 +43,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class SourceRowIdxBase : IdxBase< SourceTableInfo >
         {
+            public static implicit operator SourceRow(SourceRowIdxBase pThis)
+            {
+                return pThis.ToSourceRow();
+            }
+
+            public static implicit operator SourceRows(SourceRowIdxBase pThis)
+            {
+                return pThis.ToSourceRows();
+            }
+
             protected SourceRowIdxBase() : base(TablesInfo.GetSourceTableInfo())
             {
             }

@@ -789,6 +789,16 @@ namespace ZenreTix.CRM.Rows
     	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
     	public abstract class StakeholderRoleGroupLinkRowIdxBase : IdxBase<StakeholderRoleGroupLinkTableInfo>
     	{
+    	    public static implicit operator StakeholderRoleGroupLinkRow(StakeholderRoleGroupLinkRowIdxBase pThis)
+    	    {
+    	        return pThis.ToStakeholderRoleGroupLinkRow();
+    	    }
+
+    	    public static implicit operator StakeholderRoleGroupLinkRows(StakeholderRoleGroupLinkRowIdxBase pThis)
+    	    {
+    	        return pThis.ToStakeholderRoleGroupLinkRows();
+    	    }
+
     		/// <summary>
     		/// Creates an instance of this class, this is the only constructor
     		/// that is accessible by the public.

@@ -272,6 +272,16 @@ public class StakeholderRoleHeadingLinkRow : TableRowBase
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
     public abstract class StakeholderRoleHeadingLinkRowIdxBase : IdxBase<StakeholderRoleHeadingLinkTableInfo>
     {
+        public static implicit operator StakeholderRoleHeadingLinkRow(StakeholderRoleHeadingLinkRowIdxBase pThis)
+        {
+            return pThis.ToStakeholderRoleHeadingLinkRow();
+        }
+
+        public static implicit operator StakeholderRoleHeadingLinkRows(StakeholderRoleHeadingLinkRowIdxBase pThis)
+        {
+            return pThis.ToStakeholderRoleHeadingLinkRows();
+        }
+
         /// <summary>
         /// Initializes a new instance of <code>StakeholderRoleHeadingLinkRowIdxBase</code>.
         /// </summary>

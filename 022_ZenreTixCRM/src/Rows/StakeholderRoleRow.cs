@@ -723,6 +723,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract class StakeholderRoleRowIdxBase : IdxBase<StakeholderRoleTableInfo>
         {
+            public static implicit operator StakeholderRoleRow(StakeholderRoleRowIdxBase pThis)
+            {
+                return pThis.ToStakeholderRoleRow();
+            }
+
+            public static implicit operator StakeholderRoleRows(StakeholderRoleRowIdxBase pThis)
+            {
+                return pThis.ToStakeholderRoleRows();
+            }
+
             protected StakeholderRoleRowIdxBase() : base(TablesInfo.GetStakeholderRoleTableInfo())
             {
             }

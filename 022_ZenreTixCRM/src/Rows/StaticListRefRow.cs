@@ -529,6 +529,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class StaticListRefRowIdxBase : IdxBase<StaticListRefTableInfo>
         {
+            public static implicit operator StaticListRefRow(StaticListRefRowIdxBase pThis)
+            {
+                return pThis.ToStaticListRefRow();
+            }
+
+            public static implicit operator StaticListRefRows(StaticListRefRowIdxBase pThis)
+            {
+                return pThis.ToStaticListRefRows();
+            }
+
             protected StaticListRefRowIdxBase() : base(TablesInfo.GetStaticListRefTableInfo())
             {
             }

@@ -1114,6 +1114,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class StatusDefRowIdxBase : IdxBase<StatusDefTableInfo>
         {
+            public static implicit operator StatusDefRow(StatusDefRowIdxBase pThis)
+            {
+                return pThis.ToStatusDefRow();
+            }
+
+            public static implicit operator StatusDefRows(StatusDefRowIdxBase pThis)
+            {
+                return pThis.ToStatusDefRows();
+            }
+
             protected StatusDefRowIdxBase( ) :  base( TablesInfo.GetStatusDefTableInfo()) {}
             
             [Obsolete( "Use the inherited TableInfo property instead.", false)]

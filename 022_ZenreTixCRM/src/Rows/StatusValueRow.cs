@@ -295,6 +295,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract partial class StatusValueRowIdxBase : IdxBase<StatusValueTableInfo>
 		{
+			public static implicit operator StatusValueRow(StatusValueRowIdxBase pThis)
+			{
+			    return pThis.ToStatusValueRow();
+			}
+
+			public static implicit operator StatusValueRows(StatusValueRowIdxBase pThis)
+			{
+			    return pThis.ToStatusValueRows();
+			}
+
 			protected StatusValueRowIdxBase() : base(TablesInfo.GetStatusValueTableInfo())
 			{
 

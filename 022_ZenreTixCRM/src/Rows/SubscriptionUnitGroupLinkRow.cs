@@ -671,6 +671,16 @@ namespace ZenreTix.CRM.Rows
 		[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 		public abstract partial class SubscriptionUnitGroupLinkRowIdxBase: IdxBase<SubscriptionUnitGroupLinkTableInfo>
 		{
+			public static implicit operator SubscriptionUnitGroupLinkRow(SubscriptionUnitGroupLinkRowIdxBase pThis)
+			{
+			    return pThis.ToSubscriptionUnitGroupLinkRow();
+			}
+
+			public static implicit operator SubscriptionUnitGroupLinkRows(SubscriptionUnitGroupLinkRowIdxBase pThis)
+			{
+			    return pThis.ToSubscriptionUnitGroupLinkRows();
+			}
+
 			/// <summary>
 			/// <para>Constructor only used from inherited IdxBase class.</para>
 			/// </summary>

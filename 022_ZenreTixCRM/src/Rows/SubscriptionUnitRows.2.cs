@@ -635,6 +635,16 @@ namespace ZenreTix.CRM.Rows
     [ExcludeFromCodeCoverage]
     public abstract class SubscriptionUnitRowIdxBase : ZenreTix.CRM.Rows.IdxBase<ZenreTix.CRM.Data.SubscriptionUnitTableInfo>
     {
+        public static implicit operator SubscriptionUnitRow(SubscriptionUnitRowIdxBase pThis)
+        {
+            return pThis.ToSubscriptionUnitRow();
+        }
+
+        public static implicit operator SubscriptionUnitRows(SubscriptionUnitRowIdxBase pThis)
+        {
+            return pThis.ToSubscriptionUnitRows();
+        }
+
       protected SubscriptionUnitRowIdxBase() : base(TablesInfo.GetSubscriptionUnitTableInfo()) {}
 
       [Obsolete("Use the inherited TableInfo property instead.")]

@@ -1257,6 +1257,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract partial class SuggestedAppointmentRowIdxBase : IdxBase<SuggestedAppointmentTableInfo>
         {
+            public static implicit operator SuggestedAppointmentRow(SuggestedAppointmentRowIdxBase pThis)
+            {
+                return pThis.ToSuggestedAppointmentRow();
+            }
+
+            public static implicit operator SuggestedAppointmentRows(SuggestedAppointmentRowIdxBase pThis)
+            {
+                return pThis.ToSuggestedAppointmentRows();
+            }
+
             /// <summary>
             /// Every index is bound to the shared table info for this table, and a row created from
             /// an index takes that table info in its constructor.

@@ -1163,6 +1163,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract class SuggestedDocumentRowIdxBase : IdxBase<ZenreTix.CRM.Data.SuggestedDocumentTableInfo>
         {
+            public static implicit operator SuggestedDocumentRow(SuggestedDocumentRowIdxBase pThis)
+            {
+                return pThis.ToSuggestedDocumentRow();
+            }
+
+            public static implicit operator SuggestedDocumentRows(SuggestedDocumentRowIdxBase pThis)
+            {
+                return pThis.ToSuggestedDocumentRows();
+            }
+
             /// <summary>
             /// Every index query is tied to the shared table info for this table at construction.
             /// </summary>

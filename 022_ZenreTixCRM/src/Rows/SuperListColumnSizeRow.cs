@@ -941,6 +941,16 @@ public class SuperListColumnSizeRow : TableRowBase
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
     public abstract class SuperListColumnSizeRowIdxBase : IdxBase<SuperListColumnSizeTableInfo>
     {
+        public static implicit operator SuperListColumnSizeRow(SuperListColumnSizeRowIdxBase pThis)
+        {
+            return pThis.ToSuperListColumnSizeRow();
+        }
+
+        public static implicit operator SuperListColumnSizeRows(SuperListColumnSizeRowIdxBase pThis)
+        {
+            return pThis.ToSuperListColumnSizeRows();
+        }
+
         protected SuperListColumnSizeRowIdxBase()
             : base(TablesInfo.GetSuperListColumnSizeTableInfo())
         {

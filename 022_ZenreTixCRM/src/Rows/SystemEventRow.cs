@@ -1105,6 +1105,16 @@ namespace ZenreTix.CRM.Rows
 		[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 		public abstract partial class SystemEventRowIdxBase : IdxBase<SystemEventTableInfo>
 		{
+			public static implicit operator SystemEventRow(SystemEventRowIdxBase pThis)
+			{
+			    return pThis.ToSystemEventRow();
+			}
+
+			public static implicit operator SystemEventRows(SystemEventRowIdxBase pThis)
+			{
+			    return pThis.ToSystemEventRows();
+			}
+
 			protected SystemEventRowIdxBase()
 				: base(TablesInfo.GetSystemEventTableInfo())
 			{

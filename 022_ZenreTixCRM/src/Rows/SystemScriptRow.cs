@@ -547,6 +547,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class SystemScriptRowIdxBase : IdxBase<SystemScriptTableInfo>
         {
+            public static implicit operator SystemScriptRow(SystemScriptRowIdxBase pThis)
+            {
+                return pThis.ToSystemScriptRow();
+            }
+
+            public static implicit operator SystemScriptRows(SystemScriptRowIdxBase pThis)
+            {
+                return pThis.ToSystemScriptRows();
+            }
+
             /// <summary>
             /// Default-Konstruktor
             /// </summary>

@@ -1049,6 +1049,16 @@ namespace ZenreTix.CRM.Rows
       [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
       public abstract class TZDstRuleRowIdxBase : IdxBase<TZDstRuleTableInfo>
       {
+          public static implicit operator TZDstRuleRow(TZDstRuleRowIdxBase pThis)
+          {
+              return pThis.ToTZDstRuleRow();
+          }
+
+          public static implicit operator TZDstRuleRows(TZDstRuleRowIdxBase pThis)
+          {
+              return pThis.ToTZDstRuleRows();
+          }
+
          protected TZDstRuleRowIdxBase() :
             base(TablesInfo.GetTZDstRuleTableInfo())
          {

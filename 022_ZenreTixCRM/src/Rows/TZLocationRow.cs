@@ -998,6 +998,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class TZLocationRowIdxBase : IdxBase<TZLocationTableInfo>
         {
+            public static implicit operator TZLocationRow(TZLocationRowIdxBase pThis)
+            {
+                return pThis.ToTZLocationRow();
+            }
+
+            public static implicit operator TZLocationRows(TZLocationRowIdxBase pThis)
+            {
+                return pThis.ToTZLocationRows();
+            }
+
             protected TZLocationRowIdxBase() : base(TablesInfo.GetTZLocationTableInfo()) { }
 
             /// <summary>

@@ -725,6 +725,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract partial class TZStdRuleRowIdxBase : IdxBase<TZStdRuleTableInfo>
 		{
+			public static implicit operator TZStdRuleRow(TZStdRuleRowIdxBase pThis)
+			{
+			    return pThis.ToTZStdRuleRow();
+			}
+
+			public static implicit operator TZStdRuleRows(TZStdRuleRowIdxBase pThis)
+			{
+			    return pThis.ToTZStdRuleRows();
+			}
+
 			protected TZStdRuleRowIdxBase()
 				: base(TablesInfo.GetTZStdRuleTableInfo())
 			{

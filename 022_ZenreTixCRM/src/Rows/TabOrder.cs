@@ -640,6 +640,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract partial class TabOrderRowIdxBase : IdxBase<ZenreTix.CRM.Data.TabOrderTableInfo>
         {
+            public static implicit operator TabOrderRow(TabOrderRowIdxBase pThis)
+            {
+                return pThis.ToTabOrderRow();
+            }
+
+            public static implicit operator TabOrderRows(TabOrderRowIdxBase pThis)
+            {
+                return pThis.ToTabOrderRows();
+            }
+
 
             protected TabOrderRowIdxBase()
                 : base(TablesInfo.GetTabOrderTableInfo())

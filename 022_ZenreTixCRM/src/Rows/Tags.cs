@@ -614,6 +614,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class TagsRowIdxBase : IdxBase<TagsTableInfo>
 		{
+			public static implicit operator TagsRow(TagsRowIdxBase pThis)
+			{
+			    return pThis.ToTagsRow();
+			}
+
+			public static implicit operator TagsRows(TagsRowIdxBase pThis)
+			{
+			    return pThis.ToTagsRows();
+			}
+
 			protected TagsRowIdxBase()  : base(TablesInfo.GetTagsTableInfo())
 			{
 			}

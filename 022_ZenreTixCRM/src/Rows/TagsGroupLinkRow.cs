@@ -58,6 +58,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class TagsGroupLinkRowIdxBase : IdxBase<TagsGroupLinkTableInfo>
         {
+			public static implicit operator TagsGroupLinkRow(TagsGroupLinkRowIdxBase pThis)
+			{
+			    return pThis.ToTagsGroupLinkRow();
+			}
+
+			public static implicit operator TagsGroupLinkRows(TagsGroupLinkRowIdxBase pThis)
+			{
+			    return pThis.ToTagsGroupLinkRows();
+			}
+
 			/// <summary/>
 			protected TagsGroupLinkRowIdxBase() : base(TablesInfo.GetTagsGroupLinkTableInfo())
             { }

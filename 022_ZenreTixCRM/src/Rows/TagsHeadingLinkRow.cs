@@ -784,6 +784,16 @@ namespace ZenreTix.CRM.Rows
     [global::System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
     public abstract class TagsHeadingLinkRowIdxBase : IdxBase<TagsHeadingLinkTableInfo>
     {
+        public static implicit operator TagsHeadingLinkRow(TagsHeadingLinkRowIdxBase pThis)
+        {
+            return pThis.ToTagsHeadingLinkRow();
+        }
+
+        public static implicit operator TagsHeadingLinkRows(TagsHeadingLinkRowIdxBase pThis)
+        {
+            return pThis.ToTagsHeadingLinkRows();
+        }
+
 
         protected TagsHeadingLinkRowIdxBase()
             : base(TablesInfo.GetTagsHeadingLinkTableInfo())

@@ -773,6 +773,16 @@ namespace ZenreTix.CRM.Rows
 			[ExcludeFromCodeCoverage]
 			public abstract partial class TargetAssignmentValueRowIdxBase : IdxBase<TargetAssignmentValueTableInfo>
 			{
+				public static implicit operator TargetAssignmentValueRow(TargetAssignmentValueRowIdxBase pThis)
+				{
+				    return pThis.ToTargetAssignmentValueRow();
+				}
+
+				public static implicit operator TargetAssignmentValueRows(TargetAssignmentValueRowIdxBase pThis)
+				{
+				    return pThis.ToTargetAssignmentValueRows();
+				}
+
 				protected TargetAssignmentValueRowIdxBase()
 					: base(TablesInfo.GetTargetAssignmentValueTableInfo())
 				{

@@ -40,6 +40,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract partial class TargetChangeRowIdxBase : IdxBase<TargetChangeTableInfo>
         {
+            public static implicit operator TargetChangeRow(TargetChangeRowIdxBase pThis)
+            {
+                return pThis.ToTargetChangeRow();
+            }
+
+            public static implicit operator TargetChangeRows(TargetChangeRowIdxBase pThis)
+            {
+                return pThis.ToTargetChangeRows();
+            }
+
             /// <summary> Constructor</summary>
             protected TargetChangeRowIdxBase()
                 : base(TablesInfo.GetTargetChangeTableInfo())

@@ -742,6 +742,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class TargetDimensionRowIdxBase : IdxBase<TargetDimensionTableInfo>
 		{
+			public static implicit operator TargetDimensionRow(TargetDimensionRowIdxBase pThis)
+			{
+			    return pThis.ToTargetDimensionRow();
+			}
+
+			public static implicit operator TargetDimensionRows(TargetDimensionRowIdxBase pThis)
+			{
+			    return pThis.ToTargetDimensionRows();
+			}
+
 			protected TargetDimensionRowIdxBase()
 				: base(TablesInfo.GetTargetDimensionTableInfo())
 			{ }

@@ -754,6 +754,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract partial class TargetPeriodRowIdxBase : IdxBase<TargetPeriodTableInfo>
 		{
+			public static implicit operator TargetPeriodRow(TargetPeriodRowIdxBase pThis)
+			{
+			    return pThis.ToTargetPeriodRow();
+			}
+
+			public static implicit operator TargetPeriodRows(TargetPeriodRowIdxBase pThis)
+			{
+			    return pThis.ToTargetPeriodRows();
+			}
+
 			protected TargetPeriodRowIdxBase()
 				: base(TablesInfo.GetTargetPeriodTableInfo())
 			{

@@ -807,6 +807,16 @@ namespace ZenreTix.CRM.Rows
 		/// </summary>
 		[ExcludeFromCodeCoverage]
 		public abstract class TargetRevisionHistoryRowIdxBase : IdxBase<TargetRevisionHistoryTableInfo> {
+			public static implicit operator TargetRevisionHistoryRow(TargetRevisionHistoryRowIdxBase pThis)
+			{
+			    return pThis.ToTargetRevisionHistoryRow();
+			}
+
+			public static implicit operator TargetRevisionHistoryRows(TargetRevisionHistoryRowIdxBase pThis)
+			{
+			    return pThis.ToTargetRevisionHistoryRows();
+			}
+
 			/// <summary>
 			/// Every index uses the shared table info for this table, so rows built from an index
 			/// share that object. This matters for the field.Parent equality check in

@@ -633,6 +633,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract class TargetRevisionRowIdxBase : IdxBase<TargetRevisionTableInfo>
         {
+            public static implicit operator TargetRevisionRow(TargetRevisionRowIdxBase pThis)
+            {
+                return pThis.ToTargetRevisionRow();
+            }
+
+            public static implicit operator TargetRevisionRows(TargetRevisionRowIdxBase pThis)
+            {
+                return pThis.ToTargetRevisionRows();
+            }
+
             /// <summary>
             /// Every Idx starts from the shared table info, and that instance is handed to the row
             /// through its constructor.

@@ -478,6 +478,16 @@ namespace ZenreTix.CRM.Rows {
         /// </summary>
         [ExcludeFromCodeCoverage]
         public abstract partial class TaskGroupLinkRowIdxBase : IdxBase<TaskGroupLinkTableInfo> {
+            public static implicit operator TaskGroupLinkRow(TaskGroupLinkRowIdxBase pThis)
+            {
+                return pThis.ToTaskGroupLinkRow();
+            }
+
+            public static implicit operator TaskGroupLinkRows(TaskGroupLinkRowIdxBase pThis)
+            {
+                return pThis.ToTaskGroupLinkRows();
+            }
+
             protected TaskGroupLinkRowIdxBase() : base(TablesInfo.GetTaskGroupLinkTableInfo()) {
             }
             [Obsolete("Use the inherited TableInfo property instead.")]

@@ -609,6 +609,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class TaskHeadingLinkRowIdxBase : IdxBase<TaskHeadingLinkTableInfo>
         {
+            public static implicit operator TaskHeadingLinkRow(TaskHeadingLinkRowIdxBase pThis)
+            {
+                return pThis.ToTaskHeadingLinkRow();
+            }
+
+            public static implicit operator TaskHeadingLinkRows(TaskHeadingLinkRowIdxBase pThis)
+            {
+                return pThis.ToTaskHeadingLinkRows();
+            }
+
             /// <exclude/>
             protected TaskHeadingLinkRowIdxBase() : base(TablesInfo.GetTaskHeadingLinkTableInfo()) { }
 

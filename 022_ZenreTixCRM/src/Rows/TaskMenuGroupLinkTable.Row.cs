@@ -652,7 +652,17 @@ namespace ZenreTix.CRM.Rows
         /// </summary>
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract partial class TaskMenuGroupLinkRowIdxBase : IdxBase<TaskMenuGroupLinkTableInfo>
-        {    
+        {
+            public static implicit operator TaskMenuGroupLinkRow(TaskMenuGroupLinkRowIdxBase pThis)
+            {
+                return pThis.ToTaskMenuGroupLinkRow();
+            }
+
+            public static implicit operator TaskMenuGroupLinkRows(TaskMenuGroupLinkRowIdxBase pThis)
+            {
+                return pThis.ToTaskMenuGroupLinkRows();
+            }
+    
             /// <summary>
             /// Every index shares the table description from TablesInfo. A row created through an
             /// index takes this description as its own.

@@ -584,6 +584,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class TaskMenuHeadingLinkRowIdxBase : IdxBase<TaskMenuHeadingLinkTableInfo>
 		{
+			public static implicit operator TaskMenuHeadingLinkRow(TaskMenuHeadingLinkRowIdxBase pThis)
+			{
+			    return pThis.ToTaskMenuHeadingLinkRow();
+			}
+
+			public static implicit operator TaskMenuHeadingLinkRows(TaskMenuHeadingLinkRowIdxBase pThis)
+			{
+			    return pThis.ToTaskMenuHeadingLinkRows();
+			}
+
 			protected TaskMenuHeadingLinkRowIdxBase()
 			: base(TablesInfo.GetTaskMenuHeadingLinkTableInfo())
 			{ }

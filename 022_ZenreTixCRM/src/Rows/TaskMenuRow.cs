@@ -1029,6 +1029,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class TaskMenuRowIdxBase : IdxBase<TaskMenuTableInfo>
 		{
+			public static implicit operator TaskMenuRow(TaskMenuRowIdxBase pThis)
+			{
+			    return pThis.ToTaskMenuRow();
+			}
+
+			public static implicit operator TaskMenuRows(TaskMenuRowIdxBase pThis)
+			{
+			    return pThis.ToTaskMenuRows();
+			}
+
 			/// <exclude/>
 			protected TaskMenuRowIdxBase()
 				: base(TablesInfo.GetTaskMenuTableInfo())

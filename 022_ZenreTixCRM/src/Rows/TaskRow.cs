@@ -1247,6 +1247,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract partial class TaskRowIdxBase : IdxBase<TaskTableInfo>
 		{
+			public static implicit operator TaskRow(TaskRowIdxBase pThis)
+			{
+			    return pThis.ToTaskRow();
+			}
+
+			public static implicit operator TaskRows(TaskRowIdxBase pThis)
+			{
+			    return pThis.ToTaskRows();
+			}
+
 			#region Constructor
 
 			/// <summary>

@@ -649,6 +649,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class TempDbLockRowIdxBase : IdxBase<TempDbLockTableInfo>
 		{
+			public static implicit operator TempDbLockRow(TempDbLockRowIdxBase pThis)
+			{
+			    return pThis.ToTempDbLockRow();
+			}
+
+			public static implicit operator TempDbLockRows(TempDbLockRowIdxBase pThis)
+			{
+			    return pThis.ToTempDbLockRows();
+			}
+
 			/// <summary>
 			/// C'tor
 			/// </summary>

@@ -322,6 +322,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class TemporaryKeyRowIdxBase : IdxBase<TemporaryKeyTableInfo>
         {
+            public static implicit operator TemporaryKeyRow(TemporaryKeyRowIdxBase pThis)
+            {
+                return pThis.ToTemporaryKeyRow();
+            }
+
+            public static implicit operator TemporaryKeyRows(TemporaryKeyRowIdxBase pThis)
+            {
+                return pThis.ToTemporaryKeyRows();
+            }
+
             protected TemporaryKeyRowIdxBase()
                 : base(TablesInfo.GetTemporaryKeyTableInfo())
             {

@@ -624,6 +624,16 @@ public static TemporaryWordsRow GetFromCustomSearch(CustomSearch query)
        [ExcludeFromCodeCoverage]
        public abstract class TemporaryWordsRowIdxBase : IdxBase<ZenreTix.CRM.Data.TemporaryWordsTableInfo>
          {
+           public static implicit operator TemporaryWordsRow(TemporaryWordsRowIdxBase pThis)
+           {
+               return pThis.ToTemporaryWordsRow();
+           }
+
+           public static implicit operator TemporaryWordsRows(TemporaryWordsRowIdxBase pThis)
+           {
+               return pThis.ToTemporaryWordsRows();
+           }
+
          /// <summary>
          /// Default constructor
          /// </summary>

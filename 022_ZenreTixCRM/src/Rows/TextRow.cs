@@ -926,6 +926,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class TextRowIdxBase : IdxBase<TextTableInfo>
         {
+            public static implicit operator TextRow(TextRowIdxBase pThis)
+            {
+                return pThis.ToTextRow();
+            }
+
+            public static implicit operator TextRows(TextRowIdxBase pThis)
+            {
+                return pThis.ToTextRows();
+            }
+
             protected TextRowIdxBase() : base(TablesInfo.GetTextTableInfo())
             {
             }

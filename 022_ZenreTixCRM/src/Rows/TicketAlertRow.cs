@@ -939,6 +939,16 @@ namespace ZenreTix.CRM.Rows {
         /// </summary>
         [ExcludeFromCodeCoverage]
         public abstract partial class TicketAlertRowIdxBase : IdxBase<TicketAlertTableInfo> {
+            public static implicit operator TicketAlertRow(TicketAlertRowIdxBase pThis)
+            {
+                return pThis.ToTicketAlertRow();
+            }
+
+            public static implicit operator TicketAlertRows(TicketAlertRowIdxBase pThis)
+            {
+                return pThis.ToTicketAlertRows();
+            }
+
             /// <summary>
             /// Every index is bound to the shared TicketAlert table info, which the row constructor
             /// then adopts.

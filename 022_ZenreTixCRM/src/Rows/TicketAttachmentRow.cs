@@ -22,6 +22,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract partial class TicketAttachmentRowIdxBase : IdxBase<TicketAttachmentTableInfo>
 		{
+			public static implicit operator TicketAttachmentRow(TicketAttachmentRowIdxBase pThis)
+			{
+			    return pThis.ToTicketAttachmentRow();
+			}
+
+			public static implicit operator TicketAttachmentRows(TicketAttachmentRowIdxBase pThis)
+			{
+			    return pThis.ToTicketAttachmentRows();
+			}
+
 			protected TicketAttachmentRowIdxBase() : 
 				base(TablesInfo.GetTicketAttachmentTableInfo())
 			{

@@ -435,6 +435,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class TicketCustomersRowIdxBase : IdxBase<TicketCustomersTableInfo>
 		{
+			public static implicit operator TicketCustomersRow(TicketCustomersRowIdxBase pThis)
+			{
+			    return pThis.ToTicketCustomersRow();
+			}
+
+			public static implicit operator TicketCustomersRows(TicketCustomersRowIdxBase pThis)
+			{
+			    return pThis.ToTicketCustomersRows();
+			}
+
 			protected TicketCustomersRowIdxBase() : base(TablesInfo.GetTicketCustomersTableInfo()) { }
 
 			[Obsolete("Use the inherited TableInfo property instead.")]

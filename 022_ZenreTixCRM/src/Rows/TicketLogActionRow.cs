@@ -740,6 +740,16 @@ namespace ZenreTix.CRM.Rows
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
     public abstract class TicketLogActionRowIdxBase : IdxBase<TicketLogActionTableInfo>
     {
+        public static implicit operator TicketLogActionRow(TicketLogActionRowIdxBase pThis)
+        {
+            return pThis.ToTicketLogActionRow();
+        }
+
+        public static implicit operator TicketLogActionRows(TicketLogActionRowIdxBase pThis)
+        {
+            return pThis.ToTicketLogActionRows();
+        }
+
       protected TicketLogActionRowIdxBase() : base(TablesInfo.GetTicketLogActionTableInfo())
       {
       }

@@ -770,6 +770,16 @@ namespace ZenreTix.CRM.Rows
 		[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 		public abstract class TicketLogChangeRowIdxBase : IdxBase<TicketLogChangeTableInfo>
 		{
+			public static implicit operator TicketLogChangeRow(TicketLogChangeRowIdxBase pThis)
+			{
+			    return pThis.ToTicketLogChangeRow();
+			}
+
+			public static implicit operator TicketLogChangeRows(TicketLogChangeRowIdxBase pThis)
+			{
+			    return pThis.ToTicketLogChangeRows();
+			}
+
 			/// <summary>
 			/// Constructs a new TicketLogChangeRow.
 			/// <paramref name="idx">The idx object that describes how the TicketLogChangeRow is constructed.</paramref>

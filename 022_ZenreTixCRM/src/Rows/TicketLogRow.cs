@@ -739,6 +739,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract partial class TicketLogRowIdxBase : IdxBase<TicketLogTableInfo>
         {
+            public static implicit operator TicketLogRow(TicketLogRowIdxBase pThis)
+            {
+                return pThis.ToTicketLogRow();
+            }
+
+            public static implicit operator TicketLogRows(TicketLogRowIdxBase pThis)
+            {
+                return pThis.ToTicketLogRows();
+            }
+
             protected TicketLogRowIdxBase()
                 : base(TablesInfo.GetTicketLogTableInfo())
             {

@@ -508,6 +508,16 @@ public partial class TicketRelDefTicketTypeRow : TableRowBase
   [ExcludeFromCodeCoverage]
   public abstract partial class TicketRelDefTicketTypeRowIdxBase : IdxBase<TicketRelDefTicketTypeTableInfo>
   {
+      public static implicit operator TicketRelDefTicketTypeRow(TicketRelDefTicketTypeRowIdxBase pThis)
+      {
+          return pThis.ToTicketRelDefTicketTypeRow();
+      }
+
+      public static implicit operator TicketRelDefTicketTypeRows(TicketRelDefTicketTypeRowIdxBase pThis)
+      {
+          return pThis.ToTicketRelDefTicketTypeRows();
+      }
+
     protected TicketRelDefTicketTypeRowIdxBase() : base(TablesInfo.GetTicketRelDefTicketTypeTableInfo())
     {
     }

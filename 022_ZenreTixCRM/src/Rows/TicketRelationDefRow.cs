@@ -1093,6 +1093,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract class TicketRelationDefRowIdxBase : IdxBase<TicketRelationDefTableInfo>
         {
+            public static implicit operator TicketRelationDefRow(TicketRelationDefRowIdxBase pThis)
+            {
+                return pThis.ToTicketRelationDefRow();
+            }
+
+            public static implicit operator TicketRelationDefRows(TicketRelationDefRowIdxBase pThis)
+            {
+                return pThis.ToTicketRelationDefRows();
+            }
+
             /// <summary>
             /// Constructor. Do not use.
             /// </summary>

@@ -660,6 +660,16 @@ namespace ZenreTix.CRM.Rows
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage()]
     public abstract class TicketRelationRowIdxBase : IdxBase<TicketRelationTableInfo>
     {
+        public static implicit operator TicketRelationRow(TicketRelationRowIdxBase pThis)
+        {
+            return pThis.ToTicketRelationRow();
+        }
+
+        public static implicit operator TicketRelationRows(TicketRelationRowIdxBase pThis)
+        {
+            return pThis.ToTicketRelationRows();
+        }
+
       /// <summary>
       /// Constructor
       /// </summary>

@@ -2329,6 +2329,16 @@ namespace ZenreTix.CRM.Rows {
 
 		[ExcludeFromCodeCoverage]
 		public abstract partial class TicketRowIdxBase : IdxBase<TicketTableInfo> {
+			public static implicit operator TicketRow(TicketRowIdxBase pThis)
+			{
+			    return pThis.ToTicketRow();
+			}
+
+			public static implicit operator TicketRows(TicketRowIdxBase pThis)
+			{
+			    return pThis.ToTicketRows();
+			}
+
 			/// <summary>
 			/// Every index uses the default ticket table info.
 			/// </summary>

@@ -646,6 +646,16 @@ public class TicketStatusHistoryRow
 	[ExcludeFromCodeCoverage()]
 	public abstract class TicketStatusHistoryRowIdxBase : IdxBase<TicketStatusHistoryTableInfo>
 		{
+		public static implicit operator TicketStatusHistoryRow(TicketStatusHistoryRowIdxBase pThis)
+		{
+		    return pThis.ToTicketStatusHistoryRow();
+		}
+
+		public static implicit operator TicketStatusHistoryRows(TicketStatusHistoryRowIdxBase pThis)
+		{
+		    return pThis.ToTicketStatusHistoryRows();
+		}
+
 		/// <exclude/>
 		protected TicketStatusHistoryRowIdxBase() : base(TablesInfo.GetTicketStatusHistoryTableInfo()) { }
 

@@ -30,6 +30,16 @@ namespace ZenreTix.CRM.Rows
 		public abstract partial class TicketStatusRowIdxBase
 			: IdxBase<TicketStatusTableInfo>
 		{
+			public static implicit operator TicketStatusRow(TicketStatusRowIdxBase pThis)
+			{
+			    return pThis.ToTicketStatusRow();
+			}
+
+			public static implicit operator TicketStatusRows(TicketStatusRowIdxBase pThis)
+			{
+			    return pThis.ToTicketStatusRows();
+			}
+
 			protected TicketStatusRowIdxBase() : base(TablesInfo.GetTicketStatusTableInfo()) { }
 
 			[Obsolete("Use the inherited TableInfo property instead.")]

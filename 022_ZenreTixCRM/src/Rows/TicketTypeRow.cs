@@ -34,6 +34,16 @@ namespace ZenreTix.CRM.Rows
         [global::System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverageAttribute()]
         public abstract partial class TicketTypeRowIdxBase: IdxBase<TicketTypeTableInfo>
         {
+            public static implicit operator TicketTypeRow(TicketTypeRowIdxBase pThis)
+            {
+                return pThis.ToTicketTypeRow();
+            }
+
+            public static implicit operator TicketTypeRows(TicketTypeRowIdxBase pThis)
+            {
+                return pThis.ToTicketTypeRows();
+            }
+
             /// <summary>
             /// Constructor
             /// </summary>

@@ -757,6 +757,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class TicketTypeStatusRowIdxBase : IdxBase<TicketTypeStatusTableInfo>
         {
+            public static implicit operator TicketTypeStatusRow(TicketTypeStatusRowIdxBase pThis)
+            {
+                return pThis.ToTicketTypeStatusRow();
+            }
+
+            public static implicit operator TicketTypeStatusRows(TicketTypeStatusRowIdxBase pThis)
+            {
+                return pThis.ToTicketTypeStatusRows();
+            }
+
             /// <summary>
             /// Constructs the idx object, which is the primary key and the index of the table.
             /// </summary>

@@ -43,6 +43,16 @@ namespace ZenreTix.CRM.Rows
 		/// </summary>
 		[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 		public abstract class TimeKeepingRowIdxBase : IdxBase<TimeKeepingTableInfo> {
+			public static implicit operator TimeKeepingRow(TimeKeepingRowIdxBase pThis)
+			{
+			    return pThis.ToTimeKeepingRow();
+			}
+
+			public static implicit operator TimeKeepingRows(TimeKeepingRowIdxBase pThis)
+			{
+			    return pThis.ToTimeKeepingRows();
+			}
+
 			protected TimeKeepingRowIdxBase() : base(TablesInfo.GetTimeKeepingTableInfo()) {}
 
             [Obsolete("Use the inherited TableInfo property instead.")]

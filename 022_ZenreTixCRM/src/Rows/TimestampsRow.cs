@@ -24,6 +24,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class TimestampsRowIdxBase : IdxBase<TimestampsTableInfo>
         {
+            public static implicit operator TimestampsRow(TimestampsRowIdxBase pThis)
+            {
+                return pThis.ToTimestampsRow();
+            }
+
+            public static implicit operator TimestampsRows(TimestampsRowIdxBase pThis)
+            {
+                return pThis.ToTimestampsRows();
+            }
+
             protected TimestampsRowIdxBase()
                 : base(TablesInfo.GetTimestampsTableInfo())
             {

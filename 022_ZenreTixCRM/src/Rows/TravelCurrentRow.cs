@@ -955,6 +955,16 @@ namespace ZenreTix.CRM.Rows {
         /// </summary>
         [ExcludeFromCodeCoverage]
         public abstract class TravelCurrentRowIdxBase: IdxBase<TravelCurrentTableInfo> {
+            public static implicit operator TravelCurrentRow(TravelCurrentRowIdxBase pThis)
+            {
+                return pThis.ToTravelCurrentRow();
+            }
+
+            public static implicit operator TravelCurrentRows(TravelCurrentRowIdxBase pThis)
+            {
+                return pThis.ToTravelCurrentRows();
+            }
+
             protected TravelCurrentRowIdxBase()
                 : base(TablesInfo.GetTravelCurrentTableInfo()) {
             }

@@ -1011,6 +1011,16 @@ namespace ZenreTix.CRM.Rows
 		[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 		public abstract class TravelIDMappingRowIdxBase : IdxBase < TravelIDMappingTableInfo >
 		{
+			public static implicit operator TravelIDMappingRow(TravelIDMappingRowIdxBase pThis)
+			{
+			    return pThis.ToTravelIDMappingRow();
+			}
+
+			public static implicit operator TravelIDMappingRows(TravelIDMappingRowIdxBase pThis)
+			{
+			    return pThis.ToTravelIDMappingRows();
+			}
+
 			#region constructors and destructor
 			/// <summary>The constructor.</summary>
 			protected TravelIDMappingRowIdxBase() 

@@ -666,6 +666,16 @@ namespace ZenreTix.CRM.Rows
     [ExcludeFromCodeCoverage]
     public abstract partial class TravelTransactionLogRowIdxBase : IdxBase<TravelTransactionLogTableInfo>
     {
+        public static implicit operator TravelTransactionLogRow(TravelTransactionLogRowIdxBase pThis)
+        {
+            return pThis.ToTravelTransactionLogRow();
+        }
+
+        public static implicit operator TravelTransactionLogRows(TravelTransactionLogRowIdxBase pThis)
+        {
+            return pThis.ToTravelTransactionLogRows();
+        }
+
       /// <summary>
       /// Every index shares the table info returned by TablesInfo instead of creating its own.
       /// </summary>

@@ -784,6 +784,16 @@ namespace ZenreTix.CRM.Rows {
         [ExcludeFromCodeCoverage]
         public abstract class TrayAppRowIdxBase : IdxBase<TrayAppTableInfo>
         {
+            public static implicit operator TrayAppRow(TrayAppRowIdxBase pThis)
+            {
+                return pThis.ToTrayAppRow();
+            }
+
+            public static implicit operator TrayAppRows(TrayAppRowIdxBase pThis)
+            {
+                return pThis.ToTrayAppRows();
+            }
+
             protected TrayAppRowIdxBase()
                 : base(TablesInfo.GetTrayAppTableInfo())
             {

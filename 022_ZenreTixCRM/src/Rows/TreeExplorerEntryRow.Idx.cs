@@ -20,6 +20,16 @@ namespace ZenreTix.CRM.Rows
 		[global::System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 		public abstract partial class TreeExplorerEntryRowIdxBase : IdxBase<TreeExplorerEntryTableInfo>
 		{
+			public static implicit operator TreeExplorerEntryRow(TreeExplorerEntryRowIdxBase pThis)
+			{
+			    return pThis.ToTreeExplorerEntryRow();
+			}
+
+			public static implicit operator TreeExplorerEntryRows(TreeExplorerEntryRowIdxBase pThis)
+			{
+			    return pThis.ToTreeExplorerEntryRows();
+			}
+
 			/// <summary>
 			/// Every index is bound to the shared table info from TablesInfo. A row built from an
 			/// index takes over this instance.

@@ -24,6 +24,16 @@ namespace ZenreTix.CRM.Rows {
 
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
     public abstract class TreeExplorerLinkRowIdxBase : IdxBase<ZenreTix.CRM.Data.TreeExplorerLinkTableInfo> {
+        public static implicit operator TreeExplorerLinkRow(TreeExplorerLinkRowIdxBase pThis)
+        {
+            return pThis.ToTreeExplorerLinkRow();
+        }
+
+        public static implicit operator TreeExplorerLinkRows(TreeExplorerLinkRowIdxBase pThis)
+        {
+            return pThis.ToTreeExplorerLinkRows();
+        }
+
       /// <summary>
       /// Every index on this table shares one table info from TablesInfo, so restrictions and the
       /// rows they load refer to the same table.

@@ -863,6 +863,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class TypicalSearchRowIdxBase : IdxBase<TypicalSearchTableInfo>
 		{
+			public static implicit operator TypicalSearchRow(TypicalSearchRowIdxBase pThis)
+			{
+			    return pThis.ToTypicalSearchRow();
+			}
+
+			public static implicit operator TypicalSearchRows(TypicalSearchRowIdxBase pThis)
+			{
+			    return pThis.ToTypicalSearchRows();
+			}
+
 			protected TypicalSearchRowIdxBase() : base(TablesInfo.GetTypicalSearchTableInfo())
 			{ }
 			[Obsolete("Use the inherited TableInfo property instead.", false)]

@@ -4677,6 +4677,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class UDAppntSmallRowIdxBase: IdxBase<UDAppntSmallTableInfo>
         {
+            public static implicit operator UDAppntSmallRow(UDAppntSmallRowIdxBase pThis)
+            {
+                return pThis.ToUDAppntSmallRow();
+            }
+
+            public static implicit operator UDAppntSmallRows(UDAppntSmallRowIdxBase pThis)
+            {
+                return pThis.ToUDAppntSmallRows();
+            }
+
             protected UDAppntSmallRowIdxBase(): base(TablesInfo.GetUDAppntSmallTableInfo())
             {
             }

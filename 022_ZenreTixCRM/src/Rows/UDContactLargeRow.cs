@@ -711,6 +711,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class UDContactLargeRowIdxBase : IdxBase<UDContactLargeTableInfo>
         {
+            public static implicit operator UDContactLargeRow(UDContactLargeRowIdxBase pThis)
+            {
+                return pThis.ToUDContactLargeRow();
+            }
+
+            public static implicit operator UDContactLargeRows(UDContactLargeRowIdxBase pThis)
+            {
+                return pThis.ToUDContactLargeRows();
+            }
+
             protected UDContactLargeRowIdxBase() : base(TablesInfo.GetUDContactLargeTableInfo())
             {
             }

@@ -167,6 +167,16 @@ namespace ZenreTix.CRM.Rows {
 		[ExcludeFromCodeCoverage]
         public abstract partial class UDContactSmallRowIdxBase : IdxBase<UDContactSmallTableInfo>
         {
+            public static implicit operator UDContactSmallRow(UDContactSmallRowIdxBase pThis)
+            {
+                return pThis.ToUDContactSmallRow();
+            }
+
+            public static implicit operator UDContactSmallRows(UDContactSmallRowIdxBase pThis)
+            {
+                return pThis.ToUDContactSmallRows();
+            }
+
             /// <summary>
             /// Every index over this table shares the table definition from TablesInfo. TableInfo
             /// and the restrictions built from it always refer to this table.

@@ -710,6 +710,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract partial class UDDocLargeRowIdxBase : IdxBase<UDDocLargeTableInfo>
 		{
+			public static implicit operator UDDocLargeRow(UDDocLargeRowIdxBase pThis)
+			{
+			    return pThis.ToUDDocLargeRow();
+			}
+
+			public static implicit operator UDDocLargeRows(UDDocLargeRowIdxBase pThis)
+			{
+			    return pThis.ToUDDocLargeRows();
+			}
+
 
 
 			protected UDDocLargeRowIdxBase()

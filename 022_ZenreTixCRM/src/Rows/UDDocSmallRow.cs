@@ -261,6 +261,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class UDDocSmallRowIdxBase : IdxBase<UDDocSmallTableInfo>
         {
+            public static implicit operator UDDocSmallRow(UDDocSmallRowIdxBase pThis)
+            {
+                return pThis.ToUDDocSmallRow();
+            }
+
+            public static implicit operator UDDocSmallRows(UDDocSmallRowIdxBase pThis)
+            {
+                return pThis.ToUDDocSmallRows();
+            }
+
             /// <summary>
             /// An internal constructor used by the Idx factories to create a new instance of the <see cref="UDDocSmallRowIdx"/>.
             /// </summary>

@@ -687,6 +687,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract partial class UDListDefinitionRowIdxBase : IdxBase<UDListDefinitionTableInfo>
         {
+            public static implicit operator UDListDefinitionRow(UDListDefinitionRowIdxBase pThis)
+            {
+                return pThis.ToUDListDefinitionRow();
+            }
+
+            public static implicit operator UDListDefinitionRows(UDListDefinitionRowIdxBase pThis)
+            {
+                return pThis.ToUDListDefinitionRows();
+            }
+
             #region UDListDefinitionRowIdxBase Constructors
             protected UDListDefinitionRowIdxBase()
                 : base(TablesInfo.GetUDListDefinitionTableInfo()) {}

@@ -752,6 +752,16 @@ namespace ZenreTix.CRM.Rows
 		[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 		public abstract class UDListGroupLinkRowIdxBase : IdxBase<UDListGroupLinkTableInfo>
 		{
+			public static implicit operator UDListGroupLinkRow(UDListGroupLinkRowIdxBase pThis)
+			{
+			    return pThis.ToUDListGroupLinkRow();
+			}
+
+			public static implicit operator UDListGroupLinkRows(UDListGroupLinkRowIdxBase pThis)
+			{
+			    return pThis.ToUDListGroupLinkRows();
+			}
+
 			/// <summary>
 			/// Constructor for the index
 			/// </summary>

@@ -627,6 +627,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract class UDListHeadingLinkRowIdxBase : IdxBase<UDListHeadingLinkTableInfo>
         {
+            public static implicit operator UDListHeadingLinkRow(UDListHeadingLinkRowIdxBase pThis)
+            {
+                return pThis.ToUDListHeadingLinkRow();
+            }
+
+            public static implicit operator UDListHeadingLinkRows(UDListHeadingLinkRowIdxBase pThis)
+            {
+                return pThis.ToUDListHeadingLinkRows();
+            }
+
             /// <summary>
             /// Every index shares the single UDListHeadingLink table info, so rows built from an
             /// index use the same TableInfo as the index itself.

@@ -836,6 +836,16 @@ public class UDListRow : TableRowBase, IMDOListElement
     [ExcludeFromCodeCoverage]
     public abstract class UDListRowIdxBase : IdxBase<UDListTableInfo>
     {
+        public static implicit operator UDListRow(UDListRowIdxBase pThis)
+        {
+            return pThis.ToUDListRow();
+        }
+
+        public static implicit operator UDListRows(UDListRowIdxBase pThis)
+        {
+            return pThis.ToUDListRows();
+        }
+
         /// <summary>
         /// Initializes a new instance of the <see cref="UDListRow.UDListRowIdxBase"/> class.
         /// </summary>

@@ -968,6 +968,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract class UDPersonLargeRowIdxBase : IdxBase<UDPersonLargeTableInfo>
         {
+            public static implicit operator UDPersonLargeRow(UDPersonLargeRowIdxBase pThis)
+            {
+                return pThis.ToUDPersonLargeRow();
+            }
+
+            public static implicit operator UDPersonLargeRows(UDPersonLargeRowIdxBase pThis)
+            {
+                return pThis.ToUDPersonLargeRows();
+            }
+
             /// <summary>
             /// Constructor.
             /// </summary>

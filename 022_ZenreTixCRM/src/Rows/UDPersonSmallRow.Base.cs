@@ -162,6 +162,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract class UDPersonSmallRowIdxBase : IdxBase<UDPersonSmallTableInfo>
         {
+            public static implicit operator UDPersonSmallRow(UDPersonSmallRowIdxBase pThis)
+            {
+                return pThis.ToUDPersonSmallRow();
+            }
+
+            public static implicit operator UDPersonSmallRows(UDPersonSmallRowIdxBase pThis)
+            {
+                return pThis.ToUDPersonSmallRows();
+            }
+
             /// <summary>
             /// Every index over this table shares the one table info object from TablesInfo, so all
             /// restrictions and order clauses are built against the same column descriptions.

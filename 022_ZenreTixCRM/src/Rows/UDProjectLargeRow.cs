@@ -853,6 +853,16 @@ namespace ZenreTix.CRM.Rows
 		[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 		public abstract class UDProjectLargeRowIdxBase : IdxBase<UDProjectLargeTableInfo>
 		{
+			public static implicit operator UDProjectLargeRow(UDProjectLargeRowIdxBase pThis)
+			{
+			    return pThis.ToUDProjectLargeRow();
+			}
+
+			public static implicit operator UDProjectLargeRows(UDProjectLargeRowIdxBase pThis)
+			{
+			    return pThis.ToUDProjectLargeRows();
+			}
+
 			/// <summary>
 			/// Constructs an instance of this class.
 			/// </summary>

@@ -161,6 +161,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract partial class UDProjectSmallRowIdxBase : IdxBase<UDProjectSmallTableInfo>
         {
+            public static implicit operator UDProjectSmallRow(UDProjectSmallRowIdxBase pThis)
+            {
+                return pThis.ToUDProjectSmallRow();
+            }
+
+            public static implicit operator UDProjectSmallRows(UDProjectSmallRowIdxBase pThis)
+            {
+                return pThis.ToUDProjectSmallRows();
+            }
+
             /// <summary>
             /// Constructor
             /// </summary>

@@ -988,6 +988,16 @@ namespace ZenreTix.CRM.Rows
         //CRM-19530 this class may be inherited outside this assembly
         public abstract class UDSaleLargeRowIdxBase : IdxBase<ZenreTix.CRM.Data.UDSaleLargeTableInfo>
         {
+            public static implicit operator UDSaleLargeRow(UDSaleLargeRowIdxBase pThis)
+            {
+                return pThis.ToUDSaleLargeRow();
+            }
+
+            public static implicit operator UDSaleLargeRows(UDSaleLargeRowIdxBase pThis)
+            {
+                return pThis.ToUDSaleLargeRows();
+            }
+
             protected UDSaleLargeRowIdxBase() : base(ZenreTix.Data.TablesInfo.GetUDSaleLargeTableInfo())
             {
             }

@@ -138,6 +138,16 @@ public partial class UDSaleSmallRow : TableRowBase
     [ExcludeFromCodeCoverage]
     public abstract class UDSaleSmallRowIdxBase : IdxBase<ZenreTix.CRM.Data.UDSaleSmallTableInfo>
     {
+        public static implicit operator UDSaleSmallRow(UDSaleSmallRowIdxBase pThis)
+        {
+            return pThis.ToUDSaleSmallRow();
+        }
+
+        public static implicit operator UDSaleSmallRows(UDSaleSmallRowIdxBase pThis)
+        {
+            return pThis.ToUDSaleSmallRows();
+        }
+
         /// <summary>
         /// Every lookup built on this base shares the one table info from TablesInfo, so
         /// restrictions and ordering always name this table's columns.

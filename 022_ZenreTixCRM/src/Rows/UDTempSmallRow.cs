@@ -5850,6 +5850,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class UDTempSmallRowIdxBase : IdxBase<UDTempSmallTableInfo>
         {
+            public static implicit operator UDTempSmallRow(UDTempSmallRowIdxBase pThis)
+            {
+                return pThis.ToUDTempSmallRow();
+            }
+
+            public static implicit operator UDTempSmallRows(UDTempSmallRowIdxBase pThis)
+            {
+                return pThis.ToUDTempSmallRows();
+            }
+
             /// <summary>
             /// Constructor which sets the table information.
             /// </summary>

@@ -1883,6 +1883,16 @@ namespace ZenreTix.CRM.Rows {
 		[ExcludeFromCodeCoverage]
 		public abstract partial class UDefFieldRowIdxBase : IdxBase<UDefFieldTableInfo>
 		{
+			public static implicit operator UDefFieldRow(UDefFieldRowIdxBase pThis)
+			{
+			    return pThis.ToUDefFieldRow();
+			}
+
+			public static implicit operator UDefFieldRows(UDefFieldRowIdxBase pThis)
+			{
+			    return pThis.ToUDefFieldRows();
+			}
+
 			#region Constructors
 			/// <include file='CommentingDoc/UDefFieldRow.xml' path='doc/IdxUDefFieldRow/*' />
 			protected UDefFieldRowIdxBase()

@@ -427,6 +427,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract class UserCandidateRowIdxBase : IdxBase<UserCandidateTableInfo>
         {
+            public static implicit operator UserCandidateRow(UserCandidateRowIdxBase pThis)
+            {
+                return pThis.ToUserCandidateRow();
+            }
+
+            public static implicit operator UserCandidateRows(UserCandidateRowIdxBase pThis)
+            {
+                return pThis.ToUserCandidateRows();
+            }
+
             protected UserCandidateRowIdxBase()
                 : base(TablesInfo.GetUserCandidateTableInfo())
             {}

@@ -741,6 +741,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class UserGroupLinkRowIdxBase : IdxBase<UserGroupLinkTableInfo>
 		{
+            public static implicit operator UserGroupLinkRow(UserGroupLinkRowIdxBase pThis)
+            {
+                return pThis.ToUserGroupLinkRow();
+            }
+
+            public static implicit operator UserGroupLinkRows(UserGroupLinkRowIdxBase pThis)
+            {
+                return pThis.ToUserGroupLinkRows();
+            }
+
             protected UserGroupLinkRowIdxBase() : base(TablesInfo.GetUserGroupLinkTableInfo())
             {
             }

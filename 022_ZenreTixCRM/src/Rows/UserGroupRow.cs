@@ -559,6 +559,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract class UserGroupRowIdxBase : IdxBase<UserGroupTableInfo>
         {
+            public static implicit operator UserGroupRow(UserGroupRowIdxBase pThis)
+            {
+                return pThis.ToUserGroupRow();
+            }
+
+            public static implicit operator UserGroupRows(UserGroupRowIdxBase pThis)
+            {
+                return pThis.ToUserGroupRows();
+            }
+
             protected UserGroupRowIdxBase()
                 : base(TablesInfo.GetUserGroupTableInfo())
             {

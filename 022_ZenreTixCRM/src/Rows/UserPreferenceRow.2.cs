@@ -13,6 +13,16 @@ namespace ZenreTix.CRM.Rows
         [global::System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract class UserPreferenceRowIdxBase : IdxBase<UserPreferenceTableInfo>
         {
+            public static implicit operator UserPreferenceRow(UserPreferenceRowIdxBase pThis)
+            {
+                return pThis.ToUserPreferenceRow();
+            }
+
+            public static implicit operator UserPreferenceRows(UserPreferenceRowIdxBase pThis)
+            {
+                return pThis.ToUserPreferenceRows();
+            }
+
             /// <summary>
             /// Each index is tied to the shared UserPreference table description, and any row it
             /// builds shares that same instance.

@@ -650,6 +650,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class UserRoleLinkRowIdxBase : IdxBase<ZenreTix.CRM.Data.UserRoleLinkTableInfo>
 		{
+			public static implicit operator UserRoleLinkRow(UserRoleLinkRowIdxBase pThis)
+			{
+			    return pThis.ToUserRoleLinkRow();
+			}
+
+			public static implicit operator UserRoleLinkRows(UserRoleLinkRowIdxBase pThis)
+			{
+			    return pThis.ToUserRoleLinkRows();
+			}
+
 			protected UserRoleLinkRowIdxBase() : base(TablesInfo.GetUserRoleLinkTableInfo())
 			{
 			}

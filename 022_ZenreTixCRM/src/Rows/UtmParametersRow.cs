@@ -1115,6 +1115,16 @@ namespace ZenreTix.CRM.Rows
 		[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 		public abstract class UtmParametersRowIdxBase : IdxBase<UtmParametersTableInfo>
         {
+			public static implicit operator UtmParametersRow(UtmParametersRowIdxBase pThis)
+			{
+			    return pThis.ToUtmParametersRow();
+			}
+
+			public static implicit operator UtmParametersRows(UtmParametersRowIdxBase pThis)
+			{
+			    return pThis.ToUtmParametersRows();
+			}
+
             protected UtmParametersRowIdxBase()
 				: base(TablesInfo.GetUtmParametersTableInfo())
             {

@@ -723,6 +723,16 @@ namespace ZenreTix.CRM.Rows {
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
     public abstract class VisibleForRowIdxBase : IdxBase<VisibleForTableInfo>
     {
+        public static implicit operator VisibleForRow(VisibleForRowIdxBase pThis)
+        {
+            return pThis.ToVisibleForRow();
+        }
+
+        public static implicit operator VisibleForRows(VisibleForRowIdxBase pThis)
+        {
+            return pThis.ToVisibleForRows();
+        }
+
       /// <summary>
       /// Every index binds to the shared VisibleFor table info at construction.
       /// </summary>

@@ -626,6 +626,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverageAttribute]
 		public abstract class WebAppUsageRowIdxBase : IdxBase<ZenreTix.CRM.Data.WebAppUsageTableInfo>
 		{
+			public static implicit operator WebAppUsageRow(WebAppUsageRowIdxBase pThis)
+			{
+			    return pThis.ToWebAppUsageRow();
+			}
+
+			public static implicit operator WebAppUsageRows(WebAppUsageRowIdxBase pThis)
+			{
+			    return pThis.ToWebAppUsageRows();
+			}
+
 			protected WebAppUsageRowIdxBase() :base (TablesInfo.GetWebAppUsageTableInfo())
 			{
 			}

@@ -13,6 +13,16 @@ public partial class WebhookRow
 	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 	public abstract partial class WebhookRowIdxBase : IdxBase<WebhookTableInfo>
 	{
+		public static implicit operator WebhookRow(WebhookRowIdxBase pThis)
+		{
+		    return pThis.ToWebhookRow();
+		}
+
+		public static implicit operator WebhookRows(WebhookRowIdxBase pThis)
+		{
+		    return pThis.ToWebhookRows();
+		}
+
 		/// <summary>
 		/// Every index starts from the shared table info for Webhook.
 		/// </summary>

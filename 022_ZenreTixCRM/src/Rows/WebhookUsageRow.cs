@@ -671,6 +671,16 @@ namespace ZenreTix.CRM.Rows
 	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 	public abstract partial class WebhookUsageRowIdxBase : IdxBase<ZenreTix.CRM.Data.WebhookUsageTableInfo>
 	{
+		public static implicit operator WebhookUsageRow(WebhookUsageRowIdxBase pThis)
+		{
+		    return pThis.ToWebhookUsageRow();
+		}
+
+		public static implicit operator WebhookUsageRows(WebhookUsageRowIdxBase pThis)
+		{
+		    return pThis.ToWebhookUsageRows();
+		}
+
 		protected WebhookUsageRowIdxBase() : base(ZenreTix.Data.TablesInfo.GetWebhookUsageTableInfo())
 		{}
 		

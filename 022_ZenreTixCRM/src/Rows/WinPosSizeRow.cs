@@ -913,6 +913,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class WinPosSizeRowIdxBase : IdxBase<WinPosSizeTableInfo>
         {
+            public static implicit operator WinPosSizeRow(WinPosSizeRowIdxBase pThis)
+            {
+                return pThis.ToWinPosSizeRow();
+            }
+
+            public static implicit operator WinPosSizeRows(WinPosSizeRowIdxBase pThis)
+            {
+                return pThis.ToWinPosSizeRows();
+            }
+
             /// <summary>
             /// Every index is bound to the default table info at construction.
             /// </summary>

@@ -51,6 +51,16 @@ public partial class WordRelationsRow : TableRowBase
      [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
      public abstract partial class WordRelationsRowIdxBase : IdxBase<WordRelationsTableInfo>
      {
+         public static implicit operator WordRelationsRow(WordRelationsRowIdxBase pThis)
+         {
+             return pThis.ToWordRelationsRow();
+         }
+
+         public static implicit operator WordRelationsRows(WordRelationsRowIdxBase pThis)
+         {
+             return pThis.ToWordRelationsRows();
+         }
+
           /// <summary>
           /// Default constructor, implicitly initialises the search specification for the WordRelations data table.
           /// </summary>

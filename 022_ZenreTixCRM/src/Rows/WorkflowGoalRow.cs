@@ -718,6 +718,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class WorkflowGoalRowIdxBase : IdxBase<WorkflowGoalTableInfo>
 		{
+			public static implicit operator WorkflowGoalRow(WorkflowGoalRowIdxBase pThis)
+			{
+			    return pThis.ToWorkflowGoalRow();
+			}
+
+			public static implicit operator WorkflowGoalRows(WorkflowGoalRowIdxBase pThis)
+			{
+			    return pThis.ToWorkflowGoalRows();
+			}
+
 			protected WorkflowGoalRowIdxBase()
 				: base(TablesInfo.GetWorkflowGoalTableInfo())
 			{}		

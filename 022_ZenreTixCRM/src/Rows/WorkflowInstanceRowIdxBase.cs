@@ -20,6 +20,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class WorkflowInstanceRowIdxBase : IdxBase<WorkflowInstanceTableInfo>
 		{
+			public static implicit operator WorkflowInstanceRow(WorkflowInstanceRowIdxBase pThis)
+			{
+			    return pThis.ToWorkflowInstanceRow();
+			}
+
+			public static implicit operator WorkflowInstanceRows(WorkflowInstanceRowIdxBase pThis)
+			{
+			    return pThis.ToWorkflowInstanceRows();
+			}
+
 			/// <summary>
 			/// Every index of this row type binds to the shared workflow instance table info at
 			/// construction.

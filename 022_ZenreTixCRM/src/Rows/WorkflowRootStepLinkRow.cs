@@ -568,6 +568,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class WorkflowRootStepLinkRowIdxBase : IdxBase<WorkflowRootStepLinkTableInfo>
         {
+            public static implicit operator WorkflowRootStepLinkRow(WorkflowRootStepLinkRowIdxBase pThis)
+            {
+                return pThis.ToWorkflowRootStepLinkRow();
+            }
+
+            public static implicit operator WorkflowRootStepLinkRows(WorkflowRootStepLinkRowIdxBase pThis)
+            {
+                return pThis.ToWorkflowRootStepLinkRows();
+            }
+
             protected WorkflowRootStepLinkRowIdxBase()
                 : base(TablesInfo.GetWorkflowRootStepLinkTableInfo())
             {

@@ -1078,6 +1078,16 @@ public class WorkflowRow : TableRowBase {
     /// <exclude/>
     [ExcludeFromCodeCoverage]   // Not fit for test coverage
     public abstract class WorkflowRowIdxBase : IdxBase<WorkflowTableInfo> {
+        public static implicit operator WorkflowRow(WorkflowRowIdxBase pThis)
+        {
+            return pThis.ToWorkflowRow();
+        }
+
+        public static implicit operator WorkflowRows(WorkflowRowIdxBase pThis)
+        {
+            return pThis.ToWorkflowRows();
+        }
+
         /// <exclude/>
         protected WorkflowRowIdxBase() : base(TablesInfo.GetWorkflowTableInfo()) {
         }

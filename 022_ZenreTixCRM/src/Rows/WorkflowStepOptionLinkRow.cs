@@ -606,6 +606,16 @@ public partial class WorkflowStepOptionLinkRow: TableRowBase
     [ExcludeFromCodeCoverage]
     public abstract partial class WorkflowStepOptionLinkRowIdxBase: IdxBase<WorkflowStepOptionLinkTableInfo>
     {
+        public static implicit operator WorkflowStepOptionLinkRow(WorkflowStepOptionLinkRowIdxBase pThis)
+        {
+            return pThis.ToWorkflowStepOptionLinkRow();
+        }
+
+        public static implicit operator WorkflowStepOptionLinkRows(WorkflowStepOptionLinkRowIdxBase pThis)
+        {
+            return pThis.ToWorkflowStepOptionLinkRows();
+        }
+
         protected WorkflowStepOptionLinkRowIdxBase() : base(TablesInfo.GetWorkflowStepOptionLinkTableInfo()) {
         }
 

@@ -771,6 +771,16 @@ namespace ZenreTix.CRM.Rows {
 		[System.Diagnostics.CodeAnalysis.SuppressMessage("Major Code Smell", "S1200:Classes should not be coupled to too many other classes (Single Responsibility Principle)", Justification = "It is generated from the table definition")]
 		public abstract class WorkflowStepOptionRowIdxBase : IdxBase<WorkflowStepOptionTableInfo>
 		{
+			public static implicit operator WorkflowStepOptionRow(WorkflowStepOptionRowIdxBase pThis)
+			{
+			    return pThis.ToWorkflowStepOptionRow();
+			}
+
+			public static implicit operator WorkflowStepOptionRows(WorkflowStepOptionRowIdxBase pThis)
+			{
+			    return pThis.ToWorkflowStepOptionRows();
+			}
+
 			protected WorkflowStepOptionRowIdxBase() : base(ZenreTix.Data.TablesInfo.GetWorkflowStepOptionTableInfo())
 			{
 			}

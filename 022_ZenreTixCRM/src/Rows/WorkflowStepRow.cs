@@ -649,6 +649,16 @@ namespace ZenreTix.CRM.Rows
 		[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage] // Do not make manual changes to this file. This code is generated.
 		public abstract class WorkflowStepRowIdxBase : IdxBase<WorkflowStepTableInfo>
 		{
+			public static implicit operator WorkflowStepRow(WorkflowStepRowIdxBase pThis)
+			{
+			    return pThis.ToWorkflowStepRow();
+			}
+
+			public static implicit operator WorkflowStepRows(WorkflowStepRowIdxBase pThis)
+			{
+			    return pThis.ToWorkflowStepRows();
+			}
+
 			protected WorkflowStepRowIdxBase() : base(TablesInfo.GetWorkflowStepTableInfo())
 			{
 				

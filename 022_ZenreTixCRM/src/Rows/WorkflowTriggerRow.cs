@@ -544,6 +544,16 @@ namespace ZenreTix.CRM.Rows
 		[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 		public abstract class WorkflowTriggerRowIdxBase : IdxBase<WorkflowTriggerTableInfo>
 		{
+			public static implicit operator WorkflowTriggerRow(WorkflowTriggerRowIdxBase pThis)
+			{
+			    return pThis.ToWorkflowTriggerRow();
+			}
+
+			public static implicit operator WorkflowTriggerRows(WorkflowTriggerRowIdxBase pThis)
+			{
+			    return pThis.ToWorkflowTriggerRows();
+			}
+
 			/// <exclude/>
 			protected WorkflowTriggerRowIdxBase() : base(TablesInfo.GetWorkflowTriggerTableInfo())
 			{

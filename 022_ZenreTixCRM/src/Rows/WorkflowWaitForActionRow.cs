@@ -764,6 +764,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract partial class WorkflowWaitForActionRowIdxBase : IdxBase<WorkflowWaitForActionTableInfo>
         {
+            public static implicit operator WorkflowWaitForActionRow(WorkflowWaitForActionRowIdxBase pThis)
+            {
+                return pThis.ToWorkflowWaitForActionRow();
+            }
+
+            public static implicit operator WorkflowWaitForActionRows(WorkflowWaitForActionRowIdxBase pThis)
+            {
+                return pThis.ToWorkflowWaitForActionRows();
+            }
+
             protected WorkflowWaitForActionRowIdxBase()
                 : base(TablesInfo.GetWorkflowWaitForActionTableInfo())
             {

@@ -575,6 +575,16 @@ namespace ZenreTix.CRM.Rows {
         
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage()]
         public abstract class TicketTypePriorityRowIdxBase : ZenreTix.CRM.Rows.IdxBase<ZenreTix.CRM.Data.TicketTypePriorityTableInfo> {
+            public static implicit operator TicketTypePriorityRow(TicketTypePriorityRowIdxBase pThis)
+            {
+                return pThis.ToTicketTypePriorityRow();
+            }
+
+            public static implicit operator TicketTypePriorityRows(TicketTypePriorityRowIdxBase pThis)
+            {
+                return pThis.ToTicketTypePriorityRows();
+            }
+
             
             protected TicketTypePriorityRowIdxBase() : 
                     base(ZenreTix.Data.TablesInfo.GetTicketTypePriorityTableInfo()) {

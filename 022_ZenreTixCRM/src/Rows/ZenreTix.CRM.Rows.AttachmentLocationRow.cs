@@ -638,6 +638,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class AttachmentLocationRowIdxBase : IdxBase<AttachmentLocationTableInfo>
 		{
+			public static implicit operator AttachmentLocationRow(AttachmentLocationRowIdxBase pThis)
+			{
+			    return pThis.ToAttachmentLocationRow();
+			}
+
+			public static implicit operator AttachmentLocationRows(AttachmentLocationRowIdxBase pThis)
+			{
+			    return pThis.ToAttachmentLocationRows();
+			}
+
 			/// <summary>
 			/// Initializes a new instance of the <see cref="AttachmentLocationRowIdxBase"/> class.
 			/// </summary>

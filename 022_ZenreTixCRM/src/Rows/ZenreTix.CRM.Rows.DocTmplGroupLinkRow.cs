@@ -312,6 +312,16 @@ namespace ZenreTix.CRM.Rows
     [ExcludeFromCodeCoverage]
     public abstract class DocTmplGroupLinkRowIdxBase : IdxBase<DocTmplGroupLinkTableInfo>
     {
+        public static implicit operator DocTmplGroupLinkRow(DocTmplGroupLinkRowIdxBase pThis)
+        {
+            return pThis.ToDocTmplGroupLinkRow();
+        }
+
+        public static implicit operator DocTmplGroupLinkRows(DocTmplGroupLinkRowIdxBase pThis)
+        {
+            return pThis.ToDocTmplGroupLinkRows();
+        }
+
       protected DocTmplGroupLinkRowIdxBase() : base(TablesInfo.GetDocTmplGroupLinkTableInfo())
       { }
 

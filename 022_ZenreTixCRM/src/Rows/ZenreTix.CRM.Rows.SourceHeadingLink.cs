@@ -23,6 +23,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public abstract partial class SourceHeadingLinkRowIdxBase: IdxBase<SourceHeadingLinkTableInfo>
         {
+            public static implicit operator SourceHeadingLinkRow(SourceHeadingLinkRowIdxBase pThis)
+            {
+                return pThis.ToSourceHeadingLinkRow();
+            }
+
+            public static implicit operator SourceHeadingLinkRows(SourceHeadingLinkRowIdxBase pThis)
+            {
+                return pThis.ToSourceHeadingLinkRows();
+            }
+
             protected SourceHeadingLinkRowIdxBase()
                 : base(TablesInfo.GetSourceHeadingLinkTableInfo())
             {

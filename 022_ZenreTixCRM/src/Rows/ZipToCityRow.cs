@@ -415,6 +415,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract partial class ZipToCityRowIdxBase : IdxBase<ZipToCityTableInfo>
         {
+            public static implicit operator ZipToCityRow(ZipToCityRowIdxBase pThis)
+            {
+                return pThis.ToZipToCityRow();
+            }
+
+            public static implicit operator ZipToCityRows(ZipToCityRowIdxBase pThis)
+            {
+                return pThis.ToZipToCityRows();
+            }
+
             protected ZipToCityRowIdxBase()
                 : base(TablesInfo.GetZipToCityTableInfo())
             {

@@ -572,6 +572,16 @@ namespace ZenreTix.CRM.Rows
 		[global::System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 		public abstract class CategoryMembershipRowIdxBase : IdxBase<CategoryMembershipTableInfo>
 		{
+			public static implicit operator CategoryMembershipRow(CategoryMembershipRowIdxBase pThis)
+			{
+			    return pThis.ToCategoryMembershipRow();
+			}
+
+			public static implicit operator CategoryMembershipRows(CategoryMembershipRowIdxBase pThis)
+			{
+			    return pThis.ToCategoryMembershipRows();
+			}
+
 			protected CategoryMembershipRowIdxBase()
 				: base (TablesInfo.GetCategoryMembershipTableInfo())
 			{

@@ -2983,6 +2983,16 @@ namespace ZenreTix.CRM.Rows
 	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 	public abstract class AddressFormatRowIdxBase : IdxBase<AddressFormatTableInfo>
 	{
+		public static implicit operator AddressFormatRow(AddressFormatRowIdxBase pThis)
+		{
+		    return pThis.ToAddressFormatRow();
+		}
+
+		public static implicit operator AddressFormatRows(AddressFormatRowIdxBase pThis)
+		{
+		    return pThis.ToAddressFormatRows();
+		}
+
 
 		/// <summary>
 		/// Every index over this table is bound to the shared table info at construction, which is

@@ -567,6 +567,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class EjRoleRowIdxBase : IdxBase<EjRoleTableInfo>
 		{
+			public static implicit operator EjRoleRow(EjRoleRowIdxBase pThis)
+			{
+			    return pThis.ToEjRoleRow();
+			}
+
+			public static implicit operator EjRoleRows(EjRoleRowIdxBase pThis)
+			{
+			    return pThis.ToEjRoleRows();
+			}
+
 			protected EjRoleRowIdxBase() : base(TablesInfo.GetEjRoleTableInfo())
 			{
 			}

@@ -621,6 +621,16 @@ public partial class LocaleTextRow : TableRowBase
 	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverageAttribute]
     public abstract class LocaleTextRowIdxBase : ZenreTix.CRM.Rows.IdxBase<LocaleTextTableInfo>
     {
+        public static implicit operator LocaleTextRow(LocaleTextRowIdxBase pThis)
+        {
+            return pThis.ToLocaleTextRow();
+        }
+
+        public static implicit operator LocaleTextRows(LocaleTextRowIdxBase pThis)
+        {
+            return pThis.ToLocaleTextRows();
+        }
+
 
 		/// <summary>
 		/// Every index uses the default LocaleText table info, which the row constructor then picks

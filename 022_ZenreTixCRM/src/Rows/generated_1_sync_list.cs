@@ -700,6 +700,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract partial class SListRowIdxBase : IdxBase<SListTableInfo>
         {
+            public static implicit operator SListRow(SListRowIdxBase pThis)
+            {
+                return pThis.ToSListRow();
+            }
+
+            public static implicit operator SListRows(SListRowIdxBase pThis)
+            {
+                return pThis.ToSListRows();
+            }
+
             protected SListRowIdxBase() : base(TablesInfo.GetSListTableInfo())
             {
             }

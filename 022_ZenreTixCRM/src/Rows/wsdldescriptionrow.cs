@@ -409,6 +409,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class WsdlDescriptionRowIdxBase : IdxBase<WsdlDescriptionTableInfo>
 		{
+			public static implicit operator WsdlDescriptionRow(WsdlDescriptionRowIdxBase pThis)
+			{
+			    return pThis.ToWsdlDescriptionRow();
+			}
+
+			public static implicit operator WsdlDescriptionRows(WsdlDescriptionRowIdxBase pThis)
+			{
+			    return pThis.ToWsdlDescriptionRows();
+			}
+
 			protected WsdlDescriptionRowIdxBase()
 				 : base(TablesInfo.GetWsdlDescriptionTableInfo())
 			{
