@@ -274,6 +274,7 @@ namespace ZenreTix.CRM.Rows
         /// Load a persisted AreaRow from a IdxAreaId query.
         /// </summary>
         /// <param name="areaId"></param>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<AreaRow?> GetFromIdxAreaIdAsync(int areaId, CancellationToken cancellationToken = default)
         {
             IdxAreaId query = new IdxAreaId(areaId);

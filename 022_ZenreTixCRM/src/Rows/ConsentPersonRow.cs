@@ -244,6 +244,7 @@ namespace ZenreTix.CRM.Rows
         #region Procedure for loading rows using indexes
 
         /// <inheritdoc/>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async global::System.Threading.Tasks.Task<ConsentPersonRow> GetFromIdxConsentPersonIdAsync(System.Int32 consentPersonId, System.Threading.CancellationToken cancellationToken = default)
         {
             var idx = new IdxConsentPersonId( consentPersonId);

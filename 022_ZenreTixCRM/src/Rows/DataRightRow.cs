@@ -364,6 +364,7 @@ namespace ZenreTix.CRM.Rows
 		/// Gets an instance of DataRightRow from a unique index.
 		/// </summary>
 		/// <returns>A new DataRightRow</returns>
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public async static Task<DataRightRow> GetFromIdxRoleIdTableIdFieldIdRelationToOwnerAsync(int roleId, short tableId, int fieldId, short relationToOwner, CancellationToken cancellationToken = default(CancellationToken))
 		{
 			IdxRoleIdTableIdFieldIdRelationToOwner query = new IdxRoleIdTableIdFieldIdRelationToOwner(roleId, tableId, fieldId, relationToOwner);

@@ -406,6 +406,7 @@ protected DateTime _currentLastFetch = DateTime.MinValue;
 		/// This loads by primary key. If no row matches, the returned row is one the index filled
 		/// in rather than null; what a missing match leaves behind is decided in RowLoadAsync.
 		/// </summary>
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public static async System.Threading.Tasks.Task<ZenreTix.CRM.Rows.EmailAccountRow> GetFromIdxEmailAccountIdAsync(int emailAccountId, System.Threading.CancellationToken cancellationToken = default(System.Threading.CancellationToken))
 		{
 			IdxEmailAccountId idx = new IdxEmailAccountId(emailAccountId);

@@ -62,6 +62,7 @@ namespace ZenreTix.CRM.Rows
 			return await query.ToEmailFolderRowAsync(cancellationToken).ConfigureAwait (false);
 		}
 
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public async static Task<EmailFolderRow> GetFromIdxEmailFolderIdAsync (int emailFolderId, System.Threading.CancellationToken cancellationToken = default(CancellationToken))
 		{
 			IdxEmailFolderId query = new IdxEmailFolderId(emailFolderId);

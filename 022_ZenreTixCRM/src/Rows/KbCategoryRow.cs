@@ -391,6 +391,7 @@ namespace ZenreTix.CRM.Rows
         /// <summary>
         /// The search matches on the key alone.
         /// </summary>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         static public async Task<KbCategoryRow> GetFromIdxKbCategoryIdAsync(int  kbCategoryId, CancellationToken cancellationToken = default(CancellationToken))
         {
             IdxKbCategoryId query = new IdxKbCategoryId(kbCategoryId);

@@ -235,6 +235,7 @@ namespace ZenreTix.CRM.Rows
         /// <summary>
         /// Delete all rows in collection.
         /// </summary>
+        [CreateSyncVersion(OmitNullableDirective = true)]
         public virtual async Task DeleteAsync()
         {
             foreach (object o in this)

@@ -350,9 +350,9 @@ namespace ZenreTix.CRM.Rows
             return await query.ToTicketPriorityRowAsync(cancellationToken);
         }
         /// <summary>
-        /// This method has no CreateSyncVersion attribute of its own, so only the async form is
-        /// shown for loading by id.
+        /// Loads the row by id; the sync twin is generated beside it.
         /// </summary>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<TicketPriorityRow> GetFromIdxTicketPriorityIdAsync(int ticketPriorityId, CancellationToken cancellationToken = default(CancellationToken))
         {
             // The index only sets the restriction on the id column; the row it loads still counts

@@ -88,6 +88,7 @@ namespace ZenreTix.CRM.Rows
         /// <summary>
         /// Loads every row whose UDefFieldId equals the given value.
         /// </summary>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async System.Threading.Tasks.Task<UDefFieldGLRows> GetFromIdxUDefFieldIdAsync (System.Int32 uDefFieldId, System.Threading.CancellationToken cancellationToken = default)
         {
             return await (new ZenreTix.CRM.Rows.UDefFieldGLRows.IdxUDefFieldId (uDefFieldId)).ToUDefFieldGLRowsAsync (cancellationToken);

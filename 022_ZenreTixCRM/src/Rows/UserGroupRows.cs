@@ -167,6 +167,7 @@ namespace ZenreTix.CRM.Rows
         /// <summary>
         /// Creates a CustomSearch idx, and retrieves the results based on that.
         /// </summary>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public async static Task<UserGroupRows> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default(CancellationToken))
         {
             return await query.ToUserGroupRowsAsync(cancellationToken);

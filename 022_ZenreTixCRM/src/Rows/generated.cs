@@ -140,6 +140,7 @@ public partial class LocaleTextRow : TableRowBase
 	/// </summary>
 	/// <remarks>
 	/// </remarks>
+	[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 	public static async Task<LocaleTextRow?> GetFromIdxLanguageIdTypeIdResourceIdAsync(int languageId, short typeId, int resourceId, System.Threading.CancellationToken cancellationToken = default)
 	{
 	    var query = new IdxLanguageIdTypeIdResourceId(languageId, typeId, resourceId);
