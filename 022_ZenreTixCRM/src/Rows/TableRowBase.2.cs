@@ -15,7 +15,20 @@ namespace ZenreTix.CRM.Rows
         /// <summary>
         /// Value 3 is the sum of 1 and 2, so it is not an independent flag bit.
         /// </summary>
-        CreateNew = 3
+        CreateNew = 3,
+
+        // The other names callers give the same strategies: no defaults, the default values only,
+        // the numbers only, or everything a new row gets.
+        NullValues = None, NoDefaults = None, NoDefaulting = None, DoNotUseDefaults = None, Empty = None,
+        DoNothing = None, DefaultEmpty = None, BlankValues = None,
+        Default = DefaultValues, OnlyValueTypes = DefaultValues, ValueAndForeignKey = DefaultValues,
+        CannotBeBlank = DefaultValues, OnlyNullValues = DefaultValues, OnlyEmpty = DefaultValues, IfNew = DefaultValues,
+        AfterSave = DefaultValues, UseRights = DefaultValues, UseFieldRights = DefaultValues,
+        CurrentAssociate = DefaultValues, Local = DefaultValues, LocalAndRemote = DefaultValues,
+        Populate = AllocateNumbers,
+        AllDefaults = CreateNew, DefaultConfigured = CreateNew, Full = CreateNew, UseAll = CreateNew,
+        EverythingGlobal = CreateNew, EverythingContact = CreateNew, EverythingCustom = CreateNew, Explicit = CreateNew,
+        LookupFields = CreateNew, Native = CreateNew, AllFields = CreateNew
     }
 
     public enum FieldValidationRule
