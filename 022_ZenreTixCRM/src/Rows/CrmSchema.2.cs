@@ -190,6 +190,11 @@ namespace ZenreTix.CRM.Rows {
 
     [ExcludeFromCodeCoverage]
     public class LocaleTextRows : ZenreTix.CRM.Rows.TableRowsBase {
+        /// <summary>
+        /// The table's field infos, for building restrictions.
+        /// </summary>
+        public static ZenreTix.CRM.Data.LocaleTextTableInfo Meta { get { return ZenreTix.Data.TablesInfo.GetLocaleTextTableInfo(); } }
+
       
         public void ForEach(System.Action<LocaleTextRow> whatToDo)  {
             foreach (LocaleTextRow row in _innerList)

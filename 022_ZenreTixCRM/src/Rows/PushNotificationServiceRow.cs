@@ -18,6 +18,11 @@ namespace ZenreTix.CRM.Rows
   [ExcludeFromCodeCoverage]
   public partial class PushNotificationServiceRow : TableRowBase
   {
+    /// <summary>
+    /// The table's field infos, for building restrictions.
+    /// </summary>
+    public static ZenreTix.CRM.Data.PushNotificationServiceTableInfo Meta { get { return ZenreTix.Data.TablesInfo.GetPushNotificationServiceTableInfo(); } }
+
     #region AnonymousSearch
 
     /// <summary>

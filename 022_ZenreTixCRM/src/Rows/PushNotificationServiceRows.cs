@@ -18,6 +18,11 @@ namespace ZenreTix.CRM.Rows;
 [ExcludeFromCodeCoverage]
 [SuppressMessage("Microsoft.Design", "CA1052:StaticHolderTypesShouldBeSealed", Justification = "Due to historic reasons this class is not static")]
 public partial class PushNotificationServiceRows : TableRowsBase {
+   /// <summary>
+   /// The table's field infos, for building restrictions.
+   /// </summary>
+   public static ZenreTix.CRM.Data.PushNotificationServiceTableInfo Meta { get { return ZenreTix.Data.TablesInfo.GetPushNotificationServiceTableInfo(); } }
+
 
    /// <summary>
    /// The indexer for the collection.
