@@ -146,7 +146,7 @@ namespace ZenreTix.CRM.Rows
             // other field gets null.
             if ( (field.Parent == TableInfo && !IsNew) || (field.Parent.IsSameTable(TableInfo) && IsNew) )
             {
-                SentryGroup sentries = this._sentries;
+                SentryCollection sentries = this._sentries;
 
                 switch ( field.Name.ToLowerInvariant().Replace("_", "") )
                 {
@@ -193,7 +193,7 @@ namespace ZenreTix.CRM.Rows
             // that "known" is true exactly when that method would return the real persisted value.
             if ( (field.Parent == TableInfo && !IsNew) || (field.Parent.IsSameTable(TableInfo) && IsNew) )
             {
-                SentryGroup sentries = this._sentries;
+                SentryCollection sentries = this._sentries;
 
                 switch ( field.Name.ToLowerInvariant().Replace("_", "") )
                 {

@@ -412,8 +412,8 @@ namespace ZenreTix.CRM.Rows
 			get
 			{
 				// While saving, the read check is skipped so the real value is written. Otherwise
-				// a field the user cannot read returns SoNull.Int.
-				if (!IsSaving && !this._sentries.FieldRight(_tableInfo.ContactId).CanDo(EFieldRight.Read)) return SoNull.Int;
+				// a field the user cannot read returns 0.
+				if (!IsSaving && !this._sentries.FieldRight(_tableInfo.ContactId).CanDo(EFieldRight.Read)) return 0;
 				return _currentContactId;
 			}
 
@@ -433,7 +433,7 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{
-				if (!IsSaving && !this._sentries.FieldRight(_tableInfo.PersonId).CanDo(EFieldRight.Read)) return SoNull.Int;
+				if (!IsSaving && !this._sentries.FieldRight(_tableInfo.PersonId).CanDo(EFieldRight.Read)) return 0;
 				return _currentPersonId;
 			}
 

@@ -44,8 +44,8 @@ namespace ZenreTix.CRM.Rows
                 CustomerId = (int)record.Reader[ti.CustomerId],
                 LogWhen = (System.DateTime)record.Reader[ti.LogWhen],
                 LogAction = (TicketLogAction)(int)record.Reader[ti.LogAction],
-                Description = record.Reader.GetNullSafe(ti.Description),
-                Details = record.Reader.GetNullSafe(ti.Details),
+                Description = record.Reader.GetString(ti.Description),
+                Details = record.Reader.GetString(ti.Details),
             };
         }
 

@@ -454,18 +454,18 @@ namespace ZenreTix.CRM.Rows.PrivateFactory {
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
     public class PrivateTicketRowFactory : ZenreTix.Factory.IPrivateFactory {
         /// <summary>
-        /// Callers asking for TicketRow get a TicketRowImplementation instance on both successful
+        /// Callers asking for TicketRow get a TicketRow instance on both successful
         /// paths.
         /// </summary>
         object ZenreTix.Factory.IPrivateFactory.Create(Type type, Type[] constructorArgumentTypes, object[] constructorArguments) {
             // The declared type is tested, not the value, so a null index declared with the right
             // type still builds a ticket.
             if (constructorArgumentTypes.Length == 1 && typeof(TicketRow.TicketRowIdxBase).IsAssignableFrom(constructorArgumentTypes[0])) {
-                return new ZenreTix.CRM.Rows.Implementation.TicketRowImplementation(constructorArguments[0] as TicketRow.TicketRowIdxBase);
+                return new TicketRow(constructorArguments[0] as TicketRow.TicketRowIdxBase);
             }
-            // With no declared types, the implementation class is still used, with a null index.
+            // With no declared types, the row is built with a null index.
             if (constructorArgumentTypes.Length == 0) {
-                return new ZenreTix.CRM.Rows.Implementation.TicketRowImplementation(null);
+                return new TicketRow(null);
             }
             return null;
         }

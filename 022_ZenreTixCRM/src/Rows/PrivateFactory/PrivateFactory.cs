@@ -346,16 +346,16 @@ public class PrivateEjMessageRowsFactory : Factory.IPrivateFactory
 public class PrivateEjMessageRowFactory : Factory.IPrivateFactory
 {
 	/// <summary>
-	/// Registered for EjMessageRow, but it builds EjMessageRowImplementation, just as the document
+	/// Registered for EjMessageRow and builds EjMessageRow itself; the document
 	/// row factory builds its implementation type.
 	/// </summary>
 	object Factory.IPrivateFactory.Create (System.Type type, System.Type[] constructorArgumentTypes, object[] constructorArguments)
 	{
 		// Any index type derived from EjMessageRowIdxBase selects this constructor.
 		if (constructorArgumentTypes.Length == 1 && typeof (EjMessageRow.EjMessageRowIdxBase).IsAssignableFrom (constructorArgumentTypes[0]))
-			return new ZenreTix.CRM.Rows.Implementation.EjMessageRowImplementation ((EjMessageRow.EjMessageRowIdxBase)constructorArguments[0]);
+			return new EjMessageRow ((EjMessageRow.EjMessageRowIdxBase)constructorArguments[0]);
 		if (constructorArgumentTypes.Length == 0)
-			return new ZenreTix.CRM.Rows.Implementation.EjMessageRowImplementation ();
+			return new EjMessageRow (null);
 
 		return null;
 	}
