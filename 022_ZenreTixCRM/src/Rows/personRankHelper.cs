@@ -134,7 +134,7 @@ namespace ZenreTix.CRM.Rows
             // changed and true is returned.
             if (personRows.Count > 1)
             {
-                foreach (var personRow in personRows)
+                foreach (PersonRow personRow in personRows)
                 {
                     // If any single row may not be written, the method returns false before
                     // anything is modified.
@@ -194,7 +194,7 @@ namespace ZenreTix.CRM.Rows
             // Renumbers in the current rank order to 1, 2, 3 and so on. Ties keep the order the
             // database returns.
             int count = 1;
-            foreach (var personRow in personRows)
+            foreach (PersonRow personRow in personRows)
             {
                 // An early return here happens before SaveAsync. Ranks already set in memory are
                 // not saved, and false is returned.
