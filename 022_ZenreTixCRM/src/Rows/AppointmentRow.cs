@@ -1622,6 +1622,19 @@ namespace ZenreTix.CRM.Rows
             }
         }
 
+        /// <summary>
+        /// Completed becomes NotStarted; any other status becomes Completed. The Status setter
+        /// applies; the new status is returned.
+        /// </summary>
+        public ZenreTix.Data.AppointmentStatus ToggleCompleted()
+        {
+            if (this.Status == ZenreTix.Data.AppointmentStatus.Completed)
+                this.Status = ZenreTix.Data.AppointmentStatus.NotStarted;
+            else
+                this.Status = ZenreTix.Data.AppointmentStatus.Completed;
+            return this.Status;
+        }
+
         /// <summary>Status</summary>
         public virtual ZenreTix.Data.AppointmentStatus Status
         {

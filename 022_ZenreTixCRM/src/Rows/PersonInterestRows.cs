@@ -86,6 +86,7 @@ namespace ZenreTix.CRM.Rows
         public async static System.Threading.Tasks.Task<PersonInterestRows> GetFromIdxEndDateAsync(System.DateTime endDate, System.Threading.CancellationToken cancellationToken = default)
         { return await new IdxEndDate(endDate) . ToPersonInterestRowsAsync(cancellationToken); }
 
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public async static System.Threading.Tasks.Task<PersonInterestRows> GetFromIdxPersonIdAsync(System.Int32 personId, System.Threading.CancellationToken cancellationToken = default)
         { return await new IdxPersonId(personId) . ToPersonInterestRowsAsync(cancellationToken); }
 

@@ -1046,6 +1046,7 @@ public partial class PhoneRow : TableRowBase
 	/// Loads the phone with this id; the row comes back even if no phone matches, holding the
 	/// requested id in its current key.
 	/// </summary>
+	[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 	public static async Task<PhoneRow?> GetFromIdxPhoneIdAsync(int phoneId, CancellationToken cancellationToken = default(CancellationToken))
 	{
 		IdxPhoneId obj = new IdxPhoneId(phoneId);

@@ -1013,7 +1013,7 @@ namespace ZenreTix.CRM.Rows {
         }
 
         /// <summary>
-        /// Any value other than Completed becomes Completed; Completed becomes NotCompleted. The
+        /// Any value other than Done becomes Done; Done becomes NotDone. The
         /// Done setter applies, so write rights are demanded and field rights are cleared. The
         /// value returned is read back through the getter.
         /// </summary>

@@ -238,6 +238,7 @@ namespace ZenreTix.CRM.Rows
             return await search.ToUDListDefinitionRowAsync(cancellationToken);
         }
         
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async System.Threading.Tasks.Task<UDListDefinitionRow> GetFromIdxNameAsync(string name, System.Threading.CancellationToken cancellationToken = default(System.Threading.CancellationToken))
         {
             UDListDefinitionRow.IdxName search = new UDListDefinitionRow.IdxName(name);
