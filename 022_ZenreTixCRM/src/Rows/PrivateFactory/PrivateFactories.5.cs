@@ -74,9 +74,8 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
             }
             else if (constructorArgumentTypes.Length == 0)
             {
-                // The cast picks the constructor overload that takes a load handler factory; a
-                // bare null would not choose between it and the index overload.
-                return new TagsRows((ITableRowLoadHandlerFactory)null);
+                // With no arguments the collection is built with a null index.
+                return new TagsRows(null);
             }
             // Reached for any other count, or for one or two arguments whose first value is not a
             // tag collection index.
@@ -132,9 +131,8 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
             }
             else if (constructorArgumentTypes.Length == 0)
             {
-                // The cast selects the load handler overload; without it the call would not
-                // compile against the index overload.
-                return new TagsGroupLinkRows((ITableRowLoadHandlerFactory)null);
+                // With no arguments the collection is built with a null index.
+                return new TagsGroupLinkRows(null);
             }
             return null;
         }
@@ -187,7 +185,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
             }
             else if (constructorArgumentTypes.Length == 0)
             {
-                return new TagsHeadingLinkRows((ITableRowLoadHandlerFactory)null);
+                return new TagsHeadingLinkRows(null);
             }
             return null;
         }
@@ -240,7 +238,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
             }
             else if (constructorArgumentTypes.Length == 0)
             {
-                return new TargetAssignmentInfoRows((ITableRowLoadHandlerFactory)null);
+                return new TargetAssignmentInfoRows(null);
             }
             return null;
         }
@@ -293,7 +291,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
             }
             else if (constructorArgumentTypes.Length == 0)
             {
-                return new TargetAssignmentValueRows((ITableRowLoadHandlerFactory)null);
+                return new TargetAssignmentValueRows(null);
             }
             return null;
         }
@@ -345,7 +343,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
             }
             else if (constructorArgumentTypes.Length == 0)
             {
-                return new TargetChangeRows((ITableRowLoadHandlerFactory)null);
+                return new TargetChangeRows(null);
             }
             return null;
         }
@@ -398,7 +396,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
             }
             else if (constructorArgumentTypes.Length == 0)
             {
-                return new TargetDimensionRows((ITableRowLoadHandlerFactory)null);
+                return new TargetDimensionRows(null);
             }
             return null;
         }
@@ -450,7 +448,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
             }
             else if (constructorArgumentTypes.Length == 0)
             {
-                return new TargetGroupRows((ITableRowLoadHandlerFactory)null);
+                return new TargetGroupRows(null);
             }
             return null;
         }
@@ -502,7 +500,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
             }
             else if (constructorArgumentTypes.Length == 0)
             {
-                return new TargetPeriodRows((ITableRowLoadHandlerFactory)null);
+                return new TargetPeriodRows(null);
             }
             return null;
         }
@@ -554,7 +552,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
             }
             else if (constructorArgumentTypes.Length == 0)
             {
-                return new TargetRevisionRows((ITableRowLoadHandlerFactory)null);
+                return new TargetRevisionRows(null);
             }
             return null;
         }
@@ -607,7 +605,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
             }
             else if (constructorArgumentTypes.Length == 0)
             {
-                return new TargetRevisionHistoryRows((ITableRowLoadHandlerFactory)null);
+                return new TargetRevisionHistoryRows(null);
             }
             return null;
         }
@@ -659,7 +657,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
             }
             else if (constructorArgumentTypes.Length == 0)
             {
-                return new TaskRows((ITableRowLoadHandlerFactory)null);
+                return new TaskRows(null);
             }
             return null;
         }
@@ -711,7 +709,7 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
             }
             else if (constructorArgumentTypes.Length == 0)
             {
-                return new TaskGroupLinkRows((ITableRowLoadHandlerFactory)null);
+                return new TaskGroupLinkRows(null);
             }
             return null;
         }
