@@ -454,7 +454,7 @@ namespace ZenreTix.CRM.Rows
 					// An update identifies the row by the persisted key, so a changed current key
 					// would target a different row; the update is refused instead.
 					if (_currentEmailFolderId != _persistedEmailFolderId)
-						throw new Exceptions.SoIllegalOperationException("The persisted and current primary key (e.g. EmailFolder.EmailFolderId) should be the same for an SQL UPDATE command!");
+						throw new ZenreTix.Exceptions.SoIllegalOperationException("The persisted and current primary key (e.g. EmailFolder.EmailFolderId) should be the same for an SQL UPDATE command!");
 					if (_currentAccountId != _persistedAccountId)
 						argumentCollection[_tableInfo.AccountId] = S.Parameter(_currentAccountId);
 					if (_currentParentFolderId != _persistedParentFolderId)

@@ -61,7 +61,7 @@ namespace ZenreTix.CRM.Rows
       {
         // The assert lets the factory and load run with this assembly's rights even when the
         // caller lacks them, since property setters demand the same permission.
-        OptIntRow.SoStrongName.Permission.Assert();
+        ZenreTix.Security.Permissions.SoStrongName.Permission.Assert();
         // The index passes itself to the row constructor, so the new row takes its TableInfo from
         // the index.
         OptIntRow newTableRow = (OptIntRow)ClassFactory.Create(typeof(OptIntRow), new object[] { this });
@@ -99,7 +99,7 @@ namespace ZenreTix.CRM.Rows
       /// <returns>An object containing the database information for several rows from the OptInt table.</returns>
       public OptIntRows ToOptIntRows(ITableRowLoadHandlerFactory tableRowHandlerFactory)
       {
-        OptIntRow.SoStrongName.Permission.Assert();
+        ZenreTix.Security.Permissions.SoStrongName.Permission.Assert();
         // No rows are read here; the rows object receives the index and loads from it.
         OptIntRows newTableRows = (OptIntRows)ClassFactory.Create(typeof(OptIntRows), new object[] { this, tableRowHandlerFactory });
         return newTableRows;

@@ -145,7 +145,7 @@ namespace ZenreTix.CRM.Rows
 
         public override bool IsPersistedFieldValueKnown(FieldInfo field)
         {
-            FieldRight fieldRight;
+            ZenreTix.CRM.Security.FieldRight fieldRight;
             if ((field.Parent == TableInfo && !IsNew) || (field.Parent.IsSameTable(TableInfo) && IsNew))
             {
                 switch (field.Name.ToLowerInvariant().Replace("_", ""))

@@ -326,7 +326,7 @@ public class SListShipmentRows : TableRowsBase
     {
         StringBuilder retVal = new StringBuilder();
         retVal.AppendFormat("{0} :", Count);
-        for (int i = 0; i < Math.Min(5, Count); i++) 
+        for (int i = 0; i < System.Math.Min(5, Count); i++) 
             retVal.AppendFormat("{0}{1}", Environment.NewLine, this[i]);
 
         if (Count > 5)

@@ -328,7 +328,7 @@ namespace ZenreTix.CRM.Rows
                 // None cannot be turned into a restriction, so it is rejected here; the
                 // one-argument constructor keeps the Exact default instead.
                 if ( saledateSearchType == DateTimeSearchType.None ) {
-                    throw new Exceptions.SoInvalidArgumentException( $"{nameof(DateTimeSearchType)}.{nameof(DateTimeSearchType.None)} is not supported for '{nameof(saledateSearchType)}'.", typeof( DateTimeSearchType ), saledateSearchType, true );
+                    throw new ZenreTix.Exceptions.SoInvalidArgumentException( $"{nameof(DateTimeSearchType)}.{nameof(DateTimeSearchType.None)} is not supported for '{nameof(saledateSearchType)}'.", typeof( DateTimeSearchType ), saledateSearchType, true );
                 }
 
                 _saledate = saledate;
