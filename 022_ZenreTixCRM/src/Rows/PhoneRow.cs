@@ -911,30 +911,25 @@ public partial class PhoneRow : TableRowBase
 	{
 		get
 		{
-			// PhoneType.Undefined, PrivatePhone and PrivateFax have no label here and fall through
-			// to an empty string, as does any value not listed.
+			// PhoneType.Unknown has no label here and falls through to an empty string, as does
+			// any value not listed.
 			switch (PtypeIdx)
 			{
-			case PhoneType.Undefined:
-			case PhoneType.PrivatePhone:
-			case PhoneType.PrivateFax:
+			case PhoneType.Unknown:
 				break;
-			case PhoneType.Phone:
+			case PhoneType.ContactPhone:
 				return "[SR_CC_PHONE]";
-			case PhoneType.Fax:
+			case PhoneType.ContactFax:
 				return "[SR_CC_FAX]";
-			case PhoneType.DirectPhone:
+			case PhoneType.PersonDirectPhone:
 				return "[SR_LABEL_DIRECTPHONE]";
-			case PhoneType.DirectFax:
+			case PhoneType.PersonDirectFax:
 				return "[SR_LABEL_DIRECTFAX]";
-			// MobilePhone maps to the private-phone label and PersonalMobilePhone to the
-			// mobile-phone label; a change here changes what users see for stored rows, so keep
-			// the pairs as they stand unless the labels are meant to move.
-			case PhoneType.MobilePhone:
+			case PhoneType.PersonPrivate:
 				return "[SR_LABEL_PRIVATEPHONE]";
-			case PhoneType.PersonalMobilePhone:
+			case PhoneType.PersonMobile:
 				return "[SR_LABEL_MOBILEPHONE]";
-			case PhoneType.CompanyPager:
+			case PhoneType.PersonPager:
 				return "[SR_LABEL_PAGER]";
 			}
 			return string.Empty;
