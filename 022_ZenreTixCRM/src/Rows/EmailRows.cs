@@ -472,7 +472,7 @@ namespace ZenreTix.CRM.Rows {
 						case StringSearchType.EndsWith:
 							r = TableInfo.Protocol.Like(S.Parameter('%' + _protocol));
 							break;
-						case StringSearchType.EndsWith:
+						case StringSearchType.Contains:
 							r = TableInfo.Protocol.Like(S.Parameter('%' + _protocol + '%'));
 							break;
 						default:
@@ -537,7 +537,7 @@ namespace ZenreTix.CRM.Rows {
 						case StringSearchType.EndsWith:
 							r = TableInfo.EmailAddress.Like(S.Parameter('%' + _emailAddress));
 							break;
-						case StringSearchType.EndsWith:
+						case StringSearchType.Contains:
 							r = TableInfo.EmailAddress.Like(S.Parameter('%' + _emailAddress + '%'));
 							break;
 						default:

@@ -33,7 +33,7 @@ namespace ZenreTix.CRM.Rows {
     public short AuthenticationType = 0;
     public int ActiveMenu = 0;
     public string NsSecret = string.Empty;
-    public ZenreTix.Data.LoginFlags Flags = ZenreTix.Data.LoginFlags.None;
+    public ZenreTix.Data.LoginFlags Flags = (ZenreTix.Data.LoginFlags)0;
   }
   [ExcludeFromCodeCoverage]
   public static partial class LoginRecordDataExtensions {

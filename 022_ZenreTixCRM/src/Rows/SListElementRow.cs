@@ -288,7 +288,7 @@ namespace ZenreTix.CRM.Rows
 						return _sentries.FieldRight( _tableInfo.Sms ).CanDo( EFieldRight.Read ) ? _persistedSms : string.Empty;
 
 					case "status":
-						return _sentries.FieldRight( _tableInfo.Status ).CanDo( EFieldRight.Read ) ? _persistedStatus : ElementStatus.Normal;
+						return _sentries.FieldRight( _tableInfo.Status ).CanDo( EFieldRight.Read ) ? _persistedStatus : (ElementStatus)0;
 
 					default:
 						throw new ArgumentException( "Unknown field: " + field.Name );
