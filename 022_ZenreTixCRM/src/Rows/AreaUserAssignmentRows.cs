@@ -377,7 +377,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				// The OrderBy is created once and exposed read-only, so callers add sort terms to
 				// this instance rather than replacing it.
-				_orderBy = S.CreateOrderBy();
+				_orderBy = new ZenreTix.Data.SQL.OrderBy();
 			}
 
 			/// <summary> Does nothing. </summary>

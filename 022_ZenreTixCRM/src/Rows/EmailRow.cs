@@ -269,7 +269,7 @@ namespace ZenreTix.CRM.Rows
 
 		#region (protected) Constructor of EmailRow
 
-		protected internal EmailRow( EmailRowIdxBase idx ) : base( (TableRowIdxBase)idx )
+		protected internal EmailRow( EmailRowIdxBase idx ) : base( idx )
 		{
 			// Without an index the row falls back to the shared Email table info, which is the
 			// path CreateNew takes through the class factory.

@@ -438,7 +438,7 @@ namespace ZenreTix.CRM.Rows
             public CustomSearch()
             {
                 // Built at construction, so InnerOrderBy and OrderBy never return null.
-                _orderBy = PrivateSelect.CreateOrderBy();
+                _orderBy = new ZenreTix.Data.SQL.OrderBy();
             }
 
             /// <summary>
