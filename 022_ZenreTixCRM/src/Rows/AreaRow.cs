@@ -38,7 +38,7 @@ namespace ZenreTix.CRM.Rows
 {
     /// <summary>Represents a row in the Area table.</summary>
     [ExcludeFromCodeCoverage]
-    public class AreaRow : TableRowBase
+    public partial class AreaRow : TableRowBase
     {
         /// <summary>
         /// Idx is the base class for query upon the table.

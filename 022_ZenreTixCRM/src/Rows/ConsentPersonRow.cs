@@ -17,7 +17,7 @@ namespace ZenreTix.CRM.Rows
    /// The difference between the two decides IsNew, IsDirty and which columns are saved.
    /// </summary>
    [ExcludeFromCodeCoverage]
-   public class ConsentPersonRow: TableRowBase
+   public partial class ConsentPersonRow: TableRowBase
    {
       #region The Fields
 

@@ -24,7 +24,7 @@ namespace ZenreTix.CRM.Rows
 	/// <summary>
 	/// </summary>
 	[ExcludeFromCodeCoverage]
-	public class DataRightRow : TableRowBase
+	public partial class DataRightRow : TableRowBase
 	{
 		private ZenreTix.CRM.Data.DataRightTableInfo _tableInfo;
 		

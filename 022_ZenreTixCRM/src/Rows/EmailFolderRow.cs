@@ -12,7 +12,7 @@ using System.Diagnostics.CodeAnalysis;
 namespace ZenreTix.CRM.Rows
 {
 	[ExcludeFromCodeCoverage]
-	public class EmailFolderRow : TableRowBase
+	public partial class EmailFolderRow : TableRowBase
 	{
 		#region TableInfo
 

@@ -14,7 +14,7 @@ namespace ZenreTix.CRM.Rows
     using System.Diagnostics.CodeAnalysis;
 
     [ExcludeFromCodeCoverage]
-    public class PersonInterestRows : TableRowsBase
+    public partial class PersonInterestRows : TableRowsBase
     {
         #region Constructor
 

@@ -14,7 +14,7 @@ namespace ZenreTix.CRM.Rows
 {
     #region
     [ExcludeFromCodeCoverage]
-    public class UDefFieldGLRows : ZenreTix.CRM.Rows.TableRowsBase
+    public partial class UDefFieldGLRows : ZenreTix.CRM.Rows.TableRowsBase
     {
         /// <summary>
         /// The index passed here is kept by the base and used by CreateChild to stamp new rows with

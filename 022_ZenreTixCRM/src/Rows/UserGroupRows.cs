@@ -18,7 +18,7 @@ namespace ZenreTix.CRM.Rows
     /// Contains a collection of UserGroupRow.
     /// </summary>
     [ExcludeFromCodeCoverage]
-    public class UserGroupRows : TableRowsBase
+    public partial class UserGroupRows : TableRowsBase
     {
         internal UserGroupRows(UserGroupRow.UserGroupRowIdxBase idx)
             : base(idx) { }
