@@ -200,7 +200,7 @@ namespace ZenreTix.CRM.Rows
                 // index writes its key columns and re-attached afterwards, so that writing
                 // ContactId or PersonId here is not checked against the access rules of a row that
                 // has not yet been filled in.
-                SentryCollection sentries = TableRowsBase.RemoveSentriesFrom(newRow);
+                SentryCollection sentries = this.RemoveSentriesFrom(newRow);
 
                 ((SaleStakeholderRow.SaleStakeholderRowIdxBase)_idx).UpdateRow(newRow);
                 newRow.Sentries.Add(sentries);

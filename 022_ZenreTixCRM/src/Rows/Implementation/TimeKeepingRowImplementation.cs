@@ -16,7 +16,7 @@ public class TimeKeepingRowImplementation : TimeKeepingRow
 	/// </summary>
 	private short GetOwnerTableFromTimeKeepingType(TimeKeepingType timeKeepingType)
     {
-        if (timeKeepingType == TimeKeepingType.Sale)
+        if (timeKeepingType == TimeKeepingType.SaleStage)
 	        return (short)QuadaDor.GetCurrent().Dictionary["sale"].TableNumber;
 
         throw new SoException(string.Format("GetOwnerTableFromTimeKeepingType() does not know the type {0}", timeKeepingType), true);
