@@ -22,6 +22,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract partial class AppointmentRowIdxBase : IdxBase<AppointmentTableInfo>
         {
+            public static implicit operator AppointmentRow(AppointmentRowIdxBase pThis)
+            {
+                return pThis.ToAppointmentRow();
+            }
+
+            public static implicit operator AppointmentRows(AppointmentRowIdxBase pThis)
+            {
+                return pThis.ToAppointmentRows();
+            }
+
             /// <summary> Constructor</summary>
             protected AppointmentRowIdxBase()
                 : base(TablesInfo.GetAppointmentTableInfo())
@@ -1610,6 +1620,19 @@ namespace ZenreTix.CRM.Rows
                     _currentType = value;
                 }
             }
+        }
+
+        /// <summary>
+        /// Completed becomes NotStarted; any other status becomes Completed. The Status setter
+        /// applies; the new status is returned.
+        /// </summary>
+        public ZenreTix.Data.AppointmentStatus ToggleCompleted()
+        {
+            if (this.Status == ZenreTix.Data.AppointmentStatus.Completed)
+                this.Status = ZenreTix.Data.AppointmentStatus.NotStarted;
+            else
+                this.Status = ZenreTix.Data.AppointmentStatus.Completed;
+            return this.Status;
         }
 
         /// <summary>Status</summary>

@@ -38,7 +38,7 @@ namespace ZenreTix.CRM.Rows
 {
     /// <summary>Represents a row in the Area table.</summary>
     [ExcludeFromCodeCoverage]
-    public class AreaRow : TableRowBase
+    public partial class AreaRow : TableRowBase
     {
         /// <summary>
         /// Idx is the base class for query upon the table.
@@ -274,6 +274,7 @@ namespace ZenreTix.CRM.Rows
         /// Load a persisted AreaRow from a IdxAreaId query.
         /// </summary>
         /// <param name="areaId"></param>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<AreaRow?> GetFromIdxAreaIdAsync(int areaId, CancellationToken cancellationToken = default)
         {
             IdxAreaId query = new IdxAreaId(areaId);

@@ -24,7 +24,7 @@ namespace ZenreTix.CRM.Rows
 	/// <summary>
 	/// </summary>
 	[ExcludeFromCodeCoverage]
-	public class DataRightRow : TableRowBase
+	public partial class DataRightRow : TableRowBase
 	{
 		private ZenreTix.CRM.Data.DataRightTableInfo _tableInfo;
 		
@@ -364,6 +364,7 @@ namespace ZenreTix.CRM.Rows
 		/// Gets an instance of DataRightRow from a unique index.
 		/// </summary>
 		/// <returns>A new DataRightRow</returns>
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public async static Task<DataRightRow> GetFromIdxRoleIdTableIdFieldIdRelationToOwnerAsync(int roleId, short tableId, int fieldId, short relationToOwner, CancellationToken cancellationToken = default(CancellationToken))
 		{
 			IdxRoleIdTableIdFieldIdRelationToOwner query = new IdxRoleIdTableIdFieldIdRelationToOwner(roleId, tableId, fieldId, relationToOwner);
@@ -912,6 +913,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class DataRightRowIdxBase : IdxBase<DataRightTableInfo>
 		{
+			public static implicit operator DataRightRow(DataRightRowIdxBase pThis)
+			{
+			    return pThis.ToDataRightRow();
+			}
+
+			public static implicit operator DataRightRows(DataRightRowIdxBase pThis)
+			{
+			    return pThis.ToDataRightRows();
+			}
+
 			/// <summary>
 			/// Every search is bound to the shared DataRight table info.
 			/// </summary>

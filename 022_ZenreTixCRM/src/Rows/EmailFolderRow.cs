@@ -12,7 +12,7 @@ using System.Diagnostics.CodeAnalysis;
 namespace ZenreTix.CRM.Rows
 {
 	[ExcludeFromCodeCoverage]
-	public class EmailFolderRow : TableRowBase
+	public partial class EmailFolderRow : TableRowBase
 	{
 		#region TableInfo
 
@@ -62,6 +62,7 @@ namespace ZenreTix.CRM.Rows
 			return await query.ToEmailFolderRowAsync(cancellationToken).ConfigureAwait (false);
 		}
 
+		[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 		public async static Task<EmailFolderRow> GetFromIdxEmailFolderIdAsync (int emailFolderId, System.Threading.CancellationToken cancellationToken = default(CancellationToken))
 		{
 			IdxEmailFolderId query = new IdxEmailFolderId(emailFolderId);
@@ -453,7 +454,7 @@ namespace ZenreTix.CRM.Rows
 					// An update identifies the row by the persisted key, so a changed current key
 					// would target a different row; the update is refused instead.
 					if (_currentEmailFolderId != _persistedEmailFolderId)
-						throw new Exceptions.SoIllegalOperationException("The persisted and current primary key (e.g. EmailFolder.EmailFolderId) should be the same for an SQL UPDATE command!");
+						throw new ZenreTix.Exceptions.SoIllegalOperationException("The persisted and current primary key (e.g. EmailFolder.EmailFolderId) should be the same for an SQL UPDATE command!");
 					if (_currentAccountId != _persistedAccountId)
 						argumentCollection[_tableInfo.AccountId] = S.Parameter(_currentAccountId);
 					if (_currentParentFolderId != _persistedParentFolderId)
@@ -722,6 +723,16 @@ namespace ZenreTix.CRM.Rows
 		[ExcludeFromCodeCoverage]
 		public abstract class EmailFolderRowIdxBase : IdxBase<EmailFolderTableInfo>
 		{
+			public static implicit operator EmailFolderRow(EmailFolderRowIdxBase pThis)
+			{
+			    return pThis.ToEmailFolderRow();
+			}
+
+			public static implicit operator EmailFolderRows(EmailFolderRowIdxBase pThis)
+			{
+			    return pThis.ToEmailFolderRows();
+			}
+
 			protected EmailFolderRowIdxBase()
 				: base (TablesInfo.GetEmailFolderTableInfo())
 			{}

@@ -269,7 +269,7 @@ namespace ZenreTix.CRM.Rows
 
 		#region (protected) Constructor of EmailRow
 
-		protected internal EmailRow( EmailRowIdxBase idx ) : base( (TableRowIdxBase)idx )
+		protected internal EmailRow( EmailRowIdxBase idx ) : base( idx )
 		{
 			// Without an index the row falls back to the shared Email table info, which is the
 			// path CreateNew takes through the class factory.
@@ -1146,6 +1146,16 @@ namespace ZenreTix.CRM.Rows
 		public abstract class EmailRowIdxBase :
 			IdxBase<EmailTableInfo>
 		{
+			public static implicit operator EmailRow(EmailRowIdxBase pThis)
+			{
+			    return pThis.ToEmailRow();
+			}
+
+			public static implicit operator EmailRows(EmailRowIdxBase pThis)
+			{
+			    return pThis.ToEmailRows();
+			}
+
 
 			protected EmailRowIdxBase() : base( TablesInfo.GetEmailTableInfo() ) {}
 

@@ -391,6 +391,7 @@ namespace ZenreTix.CRM.Rows
         /// <summary>
         /// The search matches on the key alone.
         /// </summary>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         static public async Task<KbCategoryRow> GetFromIdxKbCategoryIdAsync(int  kbCategoryId, CancellationToken cancellationToken = default(CancellationToken))
         {
             IdxKbCategoryId query = new IdxKbCategoryId(kbCategoryId);
@@ -973,6 +974,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class KbCategoryRowIdxBase : IdxBase<KbCategoryTableInfo>
         {
+            public static implicit operator KbCategoryRow(KbCategoryRowIdxBase pThis)
+            {
+                return pThis.ToKbCategoryRow();
+            }
+
+            public static implicit operator KbCategoryRows(KbCategoryRowIdxBase pThis)
+            {
+                return pThis.ToKbCategoryRows();
+            }
+
             
             protected KbCategoryRowIdxBase() : base(TablesInfo.GetKbCategoryTableInfo())
             {

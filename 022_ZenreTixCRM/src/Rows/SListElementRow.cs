@@ -288,7 +288,7 @@ namespace ZenreTix.CRM.Rows
 						return _sentries.FieldRight( _tableInfo.Sms ).CanDo( EFieldRight.Read ) ? _persistedSms : string.Empty;
 
 					case "status":
-						return _sentries.FieldRight( _tableInfo.Status ).CanDo( EFieldRight.Read ) ? _persistedStatus : ElementStatus.Normal;
+						return _sentries.FieldRight( _tableInfo.Status ).CanDo( EFieldRight.Read ) ? _persistedStatus : (ElementStatus)0;
 
 					default:
 						throw new ArgumentException( "Unknown field: " + field.Name );
@@ -708,6 +708,16 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverageAttribute]
         public abstract class SListElementRowIdxBase : IdxBase<SListElementTableInfo>
 		{
+            public static implicit operator SListElementRow(SListElementRowIdxBase pThis)
+            {
+                return pThis.ToSListElementRow();
+            }
+
+            public static implicit operator SListElementRows(SListElementRowIdxBase pThis)
+            {
+                return pThis.ToSListElementRows();
+            }
+
 			#region Constructors
 			/// <summary>
 			/// Constructor.

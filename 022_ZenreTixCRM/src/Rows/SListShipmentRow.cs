@@ -145,7 +145,7 @@ namespace ZenreTix.CRM.Rows
 
         public override bool IsPersistedFieldValueKnown(FieldInfo field)
         {
-            FieldRight fieldRight;
+            ZenreTix.CRM.Security.FieldRight fieldRight;
             if ((field.Parent == TableInfo && !IsNew) || (field.Parent.IsSameTable(TableInfo) && IsNew))
             {
                 switch (field.Name.ToLowerInvariant().Replace("_", ""))
@@ -486,6 +486,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract class SListShipmentRowIdxBase : IdxBase<Data.SListShipmentTableInfo>
         {
+            public static implicit operator SListShipmentRow(SListShipmentRowIdxBase pThis)
+            {
+                return pThis.ToSListShipmentRow();
+            }
+
+            public static implicit operator SListShipmentRows(SListShipmentRowIdxBase pThis)
+            {
+                return pThis.ToSListShipmentRows();
+            }
+
             protected SListShipmentRowIdxBase() : base(TablesInfo.GetSListShipmentTableInfo()) { }
 
             [Obsolete("Use the inherited TableInfo property instead.")]

@@ -1013,7 +1013,7 @@ namespace ZenreTix.CRM.Rows {
         }
 
         /// <summary>
-        /// Any value other than Completed becomes Completed; Completed becomes NotCompleted. The
+        /// Any value other than Done becomes Done; Done becomes NotDone. The
         /// Done setter applies, so write rights are demanded and field rights are cleared. The
         /// value returned is read back through the getter.
         /// </summary>
@@ -1374,6 +1374,16 @@ namespace ZenreTix.CRM.Rows {
         
         [ExcludeFromCodeCoverage()]
         public abstract partial class SaleRowIdxBase: IdxBase<SaleTableInfo> {
+            public static implicit operator SaleRow(SaleRowIdxBase pThis)
+            {
+                return pThis.ToSaleRow();
+            }
+
+            public static implicit operator SaleRows(SaleRowIdxBase pThis)
+            {
+                return pThis.ToSaleRows();
+            }
+
             /// <summary>
             /// Every index starts with the global Sale table info. The rows it creates take their
             /// column references from it.

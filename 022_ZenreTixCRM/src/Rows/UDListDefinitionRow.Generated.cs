@@ -238,6 +238,7 @@ namespace ZenreTix.CRM.Rows
             return await search.ToUDListDefinitionRowAsync(cancellationToken);
         }
         
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async System.Threading.Tasks.Task<UDListDefinitionRow> GetFromIdxNameAsync(string name, System.Threading.CancellationToken cancellationToken = default(System.Threading.CancellationToken))
         {
             UDListDefinitionRow.IdxName search = new UDListDefinitionRow.IdxName(name);
@@ -687,6 +688,16 @@ namespace ZenreTix.CRM.Rows
         [ExcludeFromCodeCoverage]
         public abstract partial class UDListDefinitionRowIdxBase : IdxBase<UDListDefinitionTableInfo>
         {
+            public static implicit operator UDListDefinitionRow(UDListDefinitionRowIdxBase pThis)
+            {
+                return pThis.ToUDListDefinitionRow();
+            }
+
+            public static implicit operator UDListDefinitionRows(UDListDefinitionRowIdxBase pThis)
+            {
+                return pThis.ToUDListDefinitionRows();
+            }
+
             #region UDListDefinitionRowIdxBase Constructors
             protected UDListDefinitionRowIdxBase()
                 : base(TablesInfo.GetUDListDefinitionTableInfo()) {}

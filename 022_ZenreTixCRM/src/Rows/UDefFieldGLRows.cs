@@ -14,7 +14,7 @@ namespace ZenreTix.CRM.Rows
 {
     #region
     [ExcludeFromCodeCoverage]
-    public class UDefFieldGLRows : ZenreTix.CRM.Rows.TableRowsBase
+    public partial class UDefFieldGLRows : ZenreTix.CRM.Rows.TableRowsBase
     {
         /// <summary>
         /// The index passed here is kept by the base and used by CreateChild to stamp new rows with
@@ -88,6 +88,7 @@ namespace ZenreTix.CRM.Rows
         /// <summary>
         /// Loads every row whose UDefFieldId equals the given value.
         /// </summary>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async System.Threading.Tasks.Task<UDefFieldGLRows> GetFromIdxUDefFieldIdAsync (System.Int32 uDefFieldId, System.Threading.CancellationToken cancellationToken = default)
         {
             return await (new ZenreTix.CRM.Rows.UDefFieldGLRows.IdxUDefFieldId (uDefFieldId)).ToUDefFieldGLRowsAsync (cancellationToken);

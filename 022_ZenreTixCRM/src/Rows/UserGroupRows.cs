@@ -18,7 +18,7 @@ namespace ZenreTix.CRM.Rows
     /// Contains a collection of UserGroupRow.
     /// </summary>
     [ExcludeFromCodeCoverage]
-    public class UserGroupRows : TableRowsBase
+    public partial class UserGroupRows : TableRowsBase
     {
         internal UserGroupRows(UserGroupRow.UserGroupRowIdxBase idx)
             : base(idx) { }
@@ -167,6 +167,7 @@ namespace ZenreTix.CRM.Rows
         /// <summary>
         /// Creates a CustomSearch idx, and retrieves the results based on that.
         /// </summary>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public async static Task<UserGroupRows> GetFromCustomSearchAsync(CustomSearch query, CancellationToken cancellationToken = default(CancellationToken))
         {
             return await query.ToUserGroupRowsAsync(cancellationToken);

@@ -140,6 +140,7 @@ public partial class LocaleTextRow : TableRowBase
 	/// </summary>
 	/// <remarks>
 	/// </remarks>
+	[Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
 	public static async Task<LocaleTextRow?> GetFromIdxLanguageIdTypeIdResourceIdAsync(int languageId, short typeId, int resourceId, System.Threading.CancellationToken cancellationToken = default)
 	{
 	    var query = new IdxLanguageIdTypeIdResourceId(languageId, typeId, resourceId);
@@ -621,6 +622,16 @@ public partial class LocaleTextRow : TableRowBase
 	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverageAttribute]
     public abstract class LocaleTextRowIdxBase : ZenreTix.CRM.Rows.IdxBase<LocaleTextTableInfo>
     {
+        public static implicit operator LocaleTextRow(LocaleTextRowIdxBase pThis)
+        {
+            return pThis.ToLocaleTextRow();
+        }
+
+        public static implicit operator LocaleTextRows(LocaleTextRowIdxBase pThis)
+        {
+            return pThis.ToLocaleTextRows();
+        }
+
 
 		/// <summary>
 		/// Every index uses the default LocaleText table info, which the row constructor then picks
