@@ -15,6 +15,10 @@ namespace ZenreTix.License
         [EnumMember]
         SatelliteLicense = 2,
         [EnumMember]
-        UserLicense = 3
+        UserLicense = 3,
+
+        // The names the user lists use for the licence that is assigned user by user (not part of the data contract).
+        ModuleLicense = UserLicense,
+        Unlimited = UserLicense
     }
 }

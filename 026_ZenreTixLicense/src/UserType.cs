@@ -46,6 +46,32 @@ namespace ZenreTix.License
         System = SystemAssociate,
         ZenreTixInternal = SystemAssociate,
         // Only system users may impersonate others (as SoImpersonationSecurityToken checks).
-        NetServerAdmin = SystemAssociate
+        NetServerAdmin = SystemAssociate,
+
+        // The names the user lists and services use for the same kinds.
+
+        /// <summary>The ordinary (login) user, whose user plan is the login right.</summary>
+        Normal = InternalAssociate,
+        Internal = InternalAssociate,
+        /// <summary>The system users the "other users" list shows, beside the consumers.</summary>
+        Other = SystemAssociate,
+        /// <summary>The anonymous (customer facing) users.</summary>
+        Consumer = AnonymousAssociate,
+        /// <summary>Only system users see the running service calls.</summary>
+        MssSystemUser = SystemAssociate,
+
+        // Kinds of the older licence that no associate kind gives: no principal or module licence of
+        // this version has them, so the checks naming them find no match (not part of the data contract).
+
+        Potential = 100,
+        Satellite = 101,
+        SatelliteMailMerge = 102,
+        Replication = 103,
+        Administrator = 104,
+        PersonalTool = 105,
+        Readonly = 106,
+        TIME = 107,
+        Bridge = 108,
+        Superuser = 109
     }
 }

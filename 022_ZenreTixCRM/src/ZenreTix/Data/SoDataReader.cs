@@ -33,6 +33,8 @@ namespace ZenreTix.Data
         private int _rowsToSkip;
         private int _rowsRead;
         private bool _closed;
+        private Func<SoDataReader, bool> _preAccept;
+        private readonly HashSet<int> _suppressedColumns = new HashSet<int>();
 
         internal SoDataReader(DbDataReader reader, QueryProcessor queryProcessor, int pageSize, int pageWanted, SoCommand command, SoTimer timer)
         {
@@ -119,6 +121,28 @@ namespace ZenreTix.Data
             return GetFieldProperty(field);
         }
 
+        /// <summary>
+        /// Sets the check a row must pass before the AfterRead plugins and the paging see it (as a key not
+        /// yet handed out); a row it refuses is passed over as a duplicate is. Null removes the check.
+        /// </summary>
+        public void SetPreAcceptDelegate(Func<SoDataReader, bool> preAccept)
+        {
+            _preAccept = preAccept;
+        }
+
+        /// <summary>
+        /// Hides the fields' columns in the current row: until the next row is read they read as NULL.
+        /// </summary>
+        public void SuppressColumns(IEnumerable<FieldInfo> fields)
+        {
+            foreach (FieldInfo field in fields)
+            {
+                int index = GetIndexOfField(field);
+                if (index >= 0)
+                    _suppressedColumns.Add(index);
+            }
+        }
+
         private int IndexOf(Argument argument)
         {
             int index = GetIndexOfField(argument);
@@ -146,7 +170,11 @@ namespace ZenreTix.Data
 
             while (await _reader.ReadAsync(cancellationToken).ConfigureAwait(false))
             {
+                _suppressedColumns.Clear();
                 if (_dialect != null && _dialect.CheckForDuplicateRow(_reader))
+                    continue;
+
+                if (_preAccept != null && !_preAccept(this))
                     continue;
 
                 bool skipRow = false;
@@ -289,24 +317,24 @@ namespace ZenreTix.Data
         public object this[int i] { get { return GetValue(i); } }
         public object this[string name] { get { return GetValue(GetOrdinal(name)); } }
 
-        public bool GetBoolean(int i) { return !_reader.IsDBNull(i) && Convert.ToBoolean(_reader.GetValue(i)); }
-        public byte GetByte(int i) { return _reader.IsDBNull(i) ? (byte)0 : Convert.ToByte(_reader.GetValue(i)); }
-        public char GetChar(int i) { return _reader.IsDBNull(i) ? '\0' : Convert.ToChar(_reader.GetValue(i)); }
-        public DateTime GetDateTime(int i) { return _reader.IsDBNull(i) ? DateTime.MinValue : Convert.ToDateTime(_reader.GetValue(i)); }
-        public Guid GetGuid(int i) { return _reader.IsDBNull(i) ? Guid.Empty : (_reader.GetValue(i) is Guid g ? g : new Guid(Convert.ToString(_reader.GetValue(i)))); }
-        public int GetInt32(int i) { return _reader.IsDBNull(i) ? 0 : Convert.ToInt32(_reader.GetValue(i)); }
-        public long GetInt64(int i) { return _reader.IsDBNull(i) ? 0L : Convert.ToInt64(_reader.GetValue(i)); }
+        public bool GetBoolean(int i) { return !IsDBNull(i) && Convert.ToBoolean(_reader.GetValue(i)); }
+        public byte GetByte(int i) { return IsDBNull(i) ? (byte)0 : Convert.ToByte(_reader.GetValue(i)); }
+        public char GetChar(int i) { return IsDBNull(i) ? '\0' : Convert.ToChar(_reader.GetValue(i)); }
+        public DateTime GetDateTime(int i) { return IsDBNull(i) ? DateTime.MinValue : Convert.ToDateTime(_reader.GetValue(i)); }
+        public Guid GetGuid(int i) { return IsDBNull(i) ? Guid.Empty : (_reader.GetValue(i) is Guid g ? g : new Guid(Convert.ToString(_reader.GetValue(i)))); }
+        public int GetInt32(int i) { return IsDBNull(i) ? 0 : Convert.ToInt32(_reader.GetValue(i)); }
+        public long GetInt64(int i) { return IsDBNull(i) ? 0L : Convert.ToInt64(_reader.GetValue(i)); }
 
-        public short GetInt16(int i) { return _dialect != null ? _dialect.DataReaderGetInt16(this, _reader, i) : (_reader.IsDBNull(i) ? (short)0 : Convert.ToInt16(_reader.GetValue(i))); }
-        public double GetDouble(int i) { return _dialect != null ? _dialect.DataReaderGetDouble(this, _reader, i) : (_reader.IsDBNull(i) ? 0d : Convert.ToDouble(_reader.GetValue(i))); }
-        public decimal GetDecimal(int i) { return _dialect != null ? _dialect.DataReaderGetDecimal(this, _reader, i) : (_reader.IsDBNull(i) ? 0m : Convert.ToDecimal(_reader.GetValue(i))); }
-        public float GetFloat(int i) { return _dialect != null ? _dialect.DataReaderGetFloat(this, _reader, i) : (_reader.IsDBNull(i) ? 0f : Convert.ToSingle(_reader.GetValue(i))); }
-        public string GetString(int i) { return _dialect != null ? _dialect.DataReaderGetString(this, _reader, i) : (_reader.IsDBNull(i) ? string.Empty : Convert.ToString(_reader.GetValue(i))); }
+        public short GetInt16(int i) { return _dialect != null && !_suppressedColumns.Contains(i) ? _dialect.DataReaderGetInt16(this, _reader, i) : (IsDBNull(i) ? (short)0 : Convert.ToInt16(_reader.GetValue(i))); }
+        public double GetDouble(int i) { return _dialect != null && !_suppressedColumns.Contains(i) ? _dialect.DataReaderGetDouble(this, _reader, i) : (IsDBNull(i) ? 0d : Convert.ToDouble(_reader.GetValue(i))); }
+        public decimal GetDecimal(int i) { return _dialect != null && !_suppressedColumns.Contains(i) ? _dialect.DataReaderGetDecimal(this, _reader, i) : (IsDBNull(i) ? 0m : Convert.ToDecimal(_reader.GetValue(i))); }
+        public float GetFloat(int i) { return _dialect != null && !_suppressedColumns.Contains(i) ? _dialect.DataReaderGetFloat(this, _reader, i) : (IsDBNull(i) ? 0f : Convert.ToSingle(_reader.GetValue(i))); }
+        public string GetString(int i) { return _dialect != null && !_suppressedColumns.Contains(i) ? _dialect.DataReaderGetString(this, _reader, i) : (IsDBNull(i) ? string.Empty : Convert.ToString(_reader.GetValue(i))); }
 
         /// <summary>
         /// The column's value as the dialect reads it (DBNull where the database has NULL)
         /// </summary>
-        public object GetValue(int i) { return _dialect != null ? _dialect.DataReaderGetValue(this, _reader, i) : _reader.GetValue(i); }
+        public object GetValue(int i) { return _suppressedColumns.Contains(i) ? DBNull.Value : _dialect != null ? _dialect.DataReaderGetValue(this, _reader, i) : _reader.GetValue(i); }
 
         public int GetValues(object[] values)
         {
@@ -316,7 +344,7 @@ namespace ZenreTix.Data
             return count;
         }
 
-        public bool IsDBNull(int i) { return _reader.IsDBNull(i); }
+        public bool IsDBNull(int i) { return _suppressedColumns.Contains(i) || _reader.IsDBNull(i); }
         public string GetName(int i) { return _reader.GetName(i); }
         public int GetOrdinal(string name) { return _reader.GetOrdinal(name); }
         public Type GetFieldType(int i) { return _reader.GetFieldType(i); }

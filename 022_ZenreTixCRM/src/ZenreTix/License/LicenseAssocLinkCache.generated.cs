@@ -23,6 +23,14 @@ namespace ZenreTix.License
         /// </summary>
         private ILookup<int, LicenseAssocLinkRecordData> _modules;
 
+        /// <summary>
+        /// The current instance, from the cache manager.
+        /// </summary>
+        public static LicenseAssocLinkCache GetCurrent()
+        {
+            return ZenreTix.Factory.ClassFactory.CreateRequired<ICacheManager>().GetOrCreate<LicenseAssocLinkCache>();
+        }
+
         public IEnumerable<int> GetAssignedModuleLicenseIds(int associateId)
         {
             return this.GetAssignedModuleLicenseLinks(associateId).Select(m => m.ModuleLicenseId);

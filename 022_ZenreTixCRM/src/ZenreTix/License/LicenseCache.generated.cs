@@ -35,6 +35,14 @@ namespace ZenreTix.License
         /// </summary>
         private IReadOnlyList<ModuleLicenseRecordData> _siteLicenses;
 
+        /// <summary>
+        /// The current instance, from the cache manager.
+        /// </summary>
+        public static LicenseCache GetCurrent()
+        {
+            return ZenreTix.Factory.ClassFactory.CreateRequired<ICacheManager>().GetOrCreate<LicenseCache>();
+        }
+
         public IEnumerable<ModuleOwnerRecordData> GetOwners()
         {
             return _moduleOwnersFromFromId.Values;

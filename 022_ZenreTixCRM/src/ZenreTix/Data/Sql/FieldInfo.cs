@@ -156,6 +156,10 @@ namespace ZenreTix.Data.SQL
         {
             get { return record.GetEnum<T>(this); }
         }
+
+        // Comparisons with an enumeration value give the restriction, as Equal() and UnEqual() do: t.LinkType == BlobLinkType.X.
+        public static Compare operator ==(TypedFieldInfoBase<T> field, T value) { return field.Equal(S.Parameter((object)value)); }
+        public static Compare operator !=(TypedFieldInfoBase<T> field, T value) { return field.UnEqual(S.Parameter((object)value)); }
     }
 
     /// <summary>
@@ -242,6 +246,10 @@ namespace ZenreTix.Data.SQL
         public string this[ISoDataRecord record] { get { return GetValue(record); } }
 
         public override object Clone() { return new StringFieldInfo(this); }
+
+        // Comparisons with a text give the restriction, as Equal() and UnEqual() do: t.EmailAddress == address.
+        public static Compare operator ==(StringFieldInfo field, string value) { return field.Equal(S.Parameter(value)); }
+        public static Compare operator !=(StringFieldInfo field, string value) { return field.UnEqual(S.Parameter(value)); }
     }
 
     /// <summary>

@@ -343,5 +343,15 @@ namespace ZenreTix.Data.SQL
             // A parameter is not bound to any field, so there is no main field to return.
             return null;
         }
+
+        // A field compared with a parameter gives the restriction, as Equal(), GreaterThan() etc. do:
+        // fi == S.Parameter(id). Only a Parameter operand selects these, so null checks keep their meaning.
+        public static Compare operator ==(FieldInfo field, Parameter value) { return field.Equal(value); }
+        public static Compare operator !=(FieldInfo field, Parameter value) { return field.UnEqual(value); }
+        public static Compare operator >(FieldInfo field, Parameter value) { return field.GreaterThan(value); }
+        public static Compare operator <(FieldInfo field, Parameter value) { return field.LessThan(value); }
+        public static Compare operator >=(FieldInfo field, Parameter value) { return field.GreaterThanOrEqual(value); }
+        public static Compare operator <=(FieldInfo field, Parameter value) { return field.LessThanOrEqual(value); }
+        public static Add operator +(FieldInfo field, Parameter value) { return new Add(field, value); }
     }
 }

@@ -48,6 +48,12 @@ namespace ZenreTix.Data.SQL
         /// </summary>
         public bool ForceRecompile { get; set; }
 
+        /// <summary>
+        /// A hint that the database should join the tables in the order the query gives them, as the archive
+        /// providers set it for their tuned queries. Like ForceRecompile it is a request to the database.
+        /// </summary>
+        public bool ForceJoinOrder { get; set; }
+
         internal GroupBy InternalGroupBy { get { return InnerGroupBy; } }
         protected abstract GroupBy InnerGroupBy { get; }
         internal JoinRestriction InternalJoinRestriction { get { return InnerJoinRestriction; } }
@@ -521,6 +527,7 @@ namespace ZenreTix.Data.SQL
                 // Set simple fields
                 newSelect.IsDistinct = this.IsDistinct;
                 newSelect.ForceRecompile = this.ForceRecompile;
+                newSelect.ForceJoinOrder = this.ForceJoinOrder;
 
                 // Clone GroupBy
                 if (this.InternalGroupBy != null && this.InternalGroupBy.Grouping != null)
