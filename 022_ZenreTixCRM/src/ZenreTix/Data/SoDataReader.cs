@@ -143,6 +143,15 @@ namespace ZenreTix.Data
             }
         }
 
+        /// <summary>
+        /// The relations between the tables of the select that gave this reader (none when the reader
+        /// came from no select).
+        /// </summary>
+        public RelationInfo[] GetRelations(TableInfo mainTable, Dictionary.SoTable relatedTable)
+        {
+            return (_command?.SqlCommand as PrivateSelect)?.GetRelations(mainTable, relatedTable) ?? new RelationInfo[0];
+        }
+
         private int IndexOf(Argument argument)
         {
             int index = GetIndexOfField(argument);

@@ -162,6 +162,14 @@ namespace ZenreTix.Data.SQL
         }
 
         /// <summary>
+        /// Execute Scalar expression, as <see cref="ExecuteScalarAsync{ReturnType}(Func{MainTableInfo, FieldInfo}, CancellationToken)"/> does
+        /// </summary>
+        public ReturnType ExecuteScalar<ReturnType>(Func<MainTableInfo, FieldInfo> getReturnField)
+        {
+            return ExecuteScalarAsync<ReturnType>(getReturnField).GetAwaiter().GetResult();
+        }
+
+        /// <summary>
         /// Set OrderBy expression for records
         /// </summary>
         public TargetedSelect<MainTableInfo> SetOrderBy(Func<MainTableInfo, OrderBy> getOrderBy)
