@@ -241,6 +241,22 @@ namespace ZenreTix.CRM.Archives
                 return list;
             }
 
+            /// <summary>
+            /// The synchronous form of <see cref="ToDocumentListAsync(int, CancellationToken)"/>.
+            /// </summary>
+            public DocumentList ToDocumentList(int count)
+            {
+                return ToDocumentListAsync(count).GetAwaiter().GetResult();
+            }
+
+            /// <summary>
+            /// Converting a query to DocumentList runs it against the database at that moment, with no row limit.
+            /// </summary>
+            public static implicit operator DocumentList(DocumentListQuery query)
+            {
+                return query.ToDocumentList(0);
+            }
+
             #endregion
 
             #region ParseQueryStructure
