@@ -21,7 +21,7 @@ namespace ZenreTix.CRM.Services
         public virtual EntityName[] RowsInfo { get; set; }
 
         [DataMember]
-        public virtual ZenreTix.Data.DataRight[][] Rights { get; set; }
+        public virtual DataRight[][] Rights { get; set; }
 
         public override string ToString()
         {
