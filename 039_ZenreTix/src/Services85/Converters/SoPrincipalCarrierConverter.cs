@@ -33,7 +33,7 @@ namespace ZenreTix.Services85.Converters
 				,RoleId = source.RoleId
 				,RoleName = source.RoleName
 				,RoleDescription = source.RoleDescription
-				,RoleType = source.RoleType.ToServices85()
+				,RoleType = ((ZenreTix.Data.RoleType)source.RoleType).ToServices85()
 				,Licenses = source.Licenses.ToServices85()
 				,FullName = source.FullName
 				,EMailAddress = source.EMailAddress
@@ -71,7 +71,7 @@ namespace ZenreTix.Services85.Converters
 				,RoleId = source.RoleId
 				,RoleName = source.RoleName
 				,RoleDescription = source.RoleDescription
-				,RoleType = source.RoleType.FromServices85()
+				,RoleType = (ZenreTix.CRM.Services.RoleType)source.RoleType.FromServices85()
 				,Licenses = source.Licenses.FromServices85()
 				,FullName = source.FullName
 				,EMailAddress = source.EMailAddress
