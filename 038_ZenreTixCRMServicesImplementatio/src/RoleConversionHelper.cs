@@ -11,6 +11,7 @@ using ZenreTix.FeatureToggles;
 
 namespace ZenreTix.CRM.Services.Implementation
 {
+    using RoleType = ZenreTix.Data.RoleType; // the role row and the role carrier hold this one; CRM.Services.RoleType would hide it
     public static class RoleConversionHelper
     {
         /// <summary>

@@ -18,6 +18,7 @@ using ZenreTix.CRM.Data;
 
 namespace ZenreTix.CRM.Services.Implementation
 {
+    using RoleType = ZenreTix.Data.RoleType; // the role row and the role carrier hold this one; CRM.Services.RoleType would hide it
     /// <summary>
     /// Static entry points for role administration. Every write path calls CheckPermissions first,
     /// while the plain reads do not.
