@@ -91,6 +91,14 @@ namespace ZenreTix.CRM
         }
 
         /// <summary>
+        /// The synchronous form of <see cref="GetEMarketingUrlAsync(string, CancellationToken)"/>.
+        /// </summary>
+        public static string GetEMarketingUrl(string languageCode)
+        {
+            return GetEMarketingUrlAsync(languageCode).GetAwaiter().GetResult();
+        }
+
+        /// <summary>
         /// Gets the url for the main form of all emarketing routines
         /// </summary>
         /// <param name="languageCode">The desired language for the url</param>
@@ -387,6 +395,14 @@ namespace ZenreTix.CRM
             }
 
             return urlBuilder.ToString();
+        }
+
+        /// <summary>
+        /// The synchronous form of <see cref="GetCSRegistryValueAsync(int, CancellationToken)"/>.
+        /// </summary>
+        public static string GetCSRegistryValue(int entryId)
+        {
+            return GetCSRegistryValueAsync(entryId).GetAwaiter().GetResult();
         }
 
         /// <summary>

@@ -62,7 +62,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         {
             // Empty action, language and extra parameters, with ticket authentication and the CS
             // URL type fixed for the customer program.
-            return CustomerService.GetCsProgramUrl("customer", "", "", "", ZenreTix.Data.CsAuthenticationType.CsAuthenticationTypeTicket, CustomerService.CsUrlType.CsUrlTypeCs);
+            return CustomerService.GetCsProgramUrl("customer", "", "", "", ZenreTix.Data.CsAuthenticationType.Preview, CustomerService.CsUrlType.Internal);
         }
 
         public static string GetCSRegistryValue(int entry)
