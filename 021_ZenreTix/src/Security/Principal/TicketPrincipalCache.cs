@@ -11,6 +11,14 @@ namespace ZenreTix.Security.Principal
     {
         private readonly ConcurrentDictionary<string, ClaimsPrincipal> _principals = new ConcurrentDictionary<string, ClaimsPrincipal>();
 
+        /// <summary>
+        /// The cache of the current database, as the service collection registers it.
+        /// </summary>
+        public static ITicketPrincipalCache GetCurrent()
+        {
+            return ZenreTix.Factory.ClassFactory.CreateRequired<ITicketPrincipalCache>();
+        }
+
         public void CachePrincipal(string ticket, ClaimsPrincipal principal)
         {
             if (string.IsNullOrEmpty(ticket) || principal == null)
