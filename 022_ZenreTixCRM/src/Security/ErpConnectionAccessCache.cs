@@ -36,6 +36,22 @@ namespace ZenreTix.CRM.Security
         private ILookup<int, ErpConnectionAccess> _byErpConnectionId;
 
         /// <summary>
+        /// The cache of the current database, from the cache manager.
+        /// </summary>
+        public static ErpConnectionAccessCache GetCurrent()
+        {
+            return ClassFactory.CreateRequired<ICacheManager>().GetOrCreate<ErpConnectionAccessCache>();
+        }
+
+        /// <summary>
+        /// Drops the loaded access rows, e.g. after the connection's access list was saved.
+        /// </summary>
+        public void Flush()
+        {
+            ClassFactory.CreateRequired<ICacheManager>().Flush(this);
+        }
+
+        /// <summary>
         /// Access is granted through a direct row for the current associate or through any of that
         /// associate's user groups.
         /// </summary>
