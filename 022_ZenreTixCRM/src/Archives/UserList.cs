@@ -22,6 +22,10 @@ namespace ZenreTix.CRM.Archives {
     /// Rows are added only when the caller can select the person table and read the person id;
     /// other rows are skipped without an error.
     /// </summary>
+    internal void OnLoad(UserListQuery query, SoDataReader reader) {
+      OnLoadAsync(query, reader, CancellationToken.None).GetAwaiter().GetResult();
+    }
+
     protected override async Task OnLoadAsync(UserListQuery query, SoDataReader reader, CancellationToken cancellationToken) {
       while (await reader.ReadAsync(cancellationToken)) {
         if (reader.Sentries.CanTableDo(query.PersonTableInfo, ETableRight.Select) &&
