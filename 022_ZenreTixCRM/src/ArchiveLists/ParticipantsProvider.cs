@@ -1,6 +1,7 @@
 using ZenreTix.CRM.Cache;
 using ZenreTix.CRM.Data;
 using static ZenreTix.CRM.Entities.ConflictDetector;
+using ConflictDetector = ZenreTix.CRM.Entities.ConflictDetector;
 using ZenreTix.CRM.Exceptions;
 using ZenreTix.CRM.Globalization;
 using ZenreTix.CRM.Rows;
