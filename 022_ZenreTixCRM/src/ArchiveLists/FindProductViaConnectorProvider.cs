@@ -205,32 +205,32 @@ namespace ZenreTix.CRM.ArchiveLists
                 var row = new ArchiveRow(EntityName, ++currId);
                 row.LinkHint = "nav=erpProduct&erpProduct_id=" + p.ERPProductKey;
 
-                row   .AddOverlappingBoolColumn  (_colInAssortment.Name     , p.InAssortment)
-                      .AddOverlappingColumn      (_colERPProductKey.Name    , p.ERPProductKey)
-                      .AddOverlappingColumn      (_colName.Name              , p.Name)
-                      .AddOverlappingColumn      (_colDescription.Name       , p.Description)
-                      .AddOverlappingColumn      (_colCode.Name              , p.Code)
-                      .AddOverlappingColumn      (_colQuantityUnit.Name      , p.QuantityUnit)
-                      .AddOverlappingColumn      (_colPriceUnit.Name         , p.PriceUnit)
-                      .AddOverlappingColumn      (_colItemNumber.Name        , p.ItemNumber)
-                      .AddOverlappingColumn      (_colURL.Name               , p.Url)
-                      .AddOverlappingColumn      (_colProductCategory.Name   , LookupListItem("productcategory" , p.ProductCategoryKey))
-                      .AddOverlappingColumn      (_colProductFamily.Name     , LookupListItem("productfamily"   , p.ProductFamilyKey))
-                      .AddOverlappingColumn      (_colProductType.Name       , LookupListItem("producttype"     , p.ProductTypeKey))
-                      .AddOverlappingColumn      (_colVATInfo.Name           , p.VATInfo)
-                      .AddOverlappingDoubleColumn(_colVAT.Name               , p.VAT)
-                      .AddOverlappingDoubleColumn(_colCost.Name              , p.UnitCost)
-                      .AddOverlappingDoubleColumn(_colMinimumsPrice.Name     , p.UnitMinimumPrice)
-                      .AddOverlappingDoubleColumn(_colListPrice.Name         , p.UnitListPrice)
-                      .AddOverlappingBoolColumn  (_colIsSubscription.Name    , p.IsSubscription)
-                      .AddOverlappingColumn      (_colSubscriptionUnit.Name  , p.SubscriptionUnit)
-                      .AddOverlappingColumn      (_colThumbnail.Name         , p.Thumbnail)
-                      .AddOverlappingColumn      (_colExtra1.Name            , p.ExtraField1)
-                      .AddOverlappingColumn      (_colExtra2.Name            , p.ExtraField2)
-                      .AddOverlappingColumn      (_colExtra3.Name            , p.ExtraField3)
-                      .AddOverlappingColumn      (_colExtra4.Name            , p.ExtraField4)
-                      .AddOverlappingColumn      (_colExtra5.Name            , p.ExtraField5)
-                      .AddOverlappingDoubleColumn(_colInstock.Name           , p.InStock);
+                row   .AddOverlappingBoolColumn  (_colInAssortment.Name     , p.InAssortment);
+                row.AddOverlappingColumn      (_colERPProductKey.Name    , p.ERPProductKey);
+                row.AddOverlappingColumn      (_colName.Name              , p.Name);
+                row.AddOverlappingColumn      (_colDescription.Name       , p.Description);
+                row.AddOverlappingColumn      (_colCode.Name              , p.Code);
+                row.AddOverlappingColumn      (_colQuantityUnit.Name      , p.QuantityUnit);
+                row.AddOverlappingColumn      (_colPriceUnit.Name         , p.PriceUnit);
+                row.AddOverlappingColumn      (_colItemNumber.Name        , p.ItemNumber);
+                row.AddOverlappingColumn      (_colURL.Name               , p.Url);
+                row.AddOverlappingColumn      (_colProductCategory.Name   , LookupListItem("productcategory" , p.ProductCategoryKey));
+                row.AddOverlappingColumn      (_colProductFamily.Name     , LookupListItem("productfamily"   , p.ProductFamilyKey));
+                row.AddOverlappingColumn      (_colProductType.Name       , LookupListItem("producttype"     , p.ProductTypeKey));
+                row.AddOverlappingColumn      (_colVATInfo.Name           , p.VATInfo);
+                row.AddOverlappingDoubleColumn(_colVAT.Name               , p.VAT);
+                row.AddOverlappingDoubleColumn(_colCost.Name              , p.UnitCost);
+                row.AddOverlappingDoubleColumn(_colMinimumsPrice.Name     , p.UnitMinimumPrice);
+                row.AddOverlappingDoubleColumn(_colListPrice.Name         , p.UnitListPrice);
+                row.AddOverlappingBoolColumn  (_colIsSubscription.Name    , p.IsSubscription);
+                row.AddOverlappingColumn      (_colSubscriptionUnit.Name  , p.SubscriptionUnit);
+                row.AddOverlappingColumn      (_colThumbnail.Name         , p.Thumbnail);
+                row.AddOverlappingColumn      (_colExtra1.Name            , p.ExtraField1);
+                row.AddOverlappingColumn      (_colExtra2.Name            , p.ExtraField2);
+                row.AddOverlappingColumn      (_colExtra3.Name            , p.ExtraField3);
+                row.AddOverlappingColumn      (_colExtra4.Name            , p.ExtraField4);
+                row.AddOverlappingColumn      (_colExtra5.Name            , p.ExtraField5);
+                row.AddOverlappingDoubleColumn(_colInstock.Name           , p.InStock);
 
                 rows.Add(row);
             }
