@@ -184,11 +184,11 @@ namespace ZenreTix.CRM.ArchiveLists
                 }
 
                 //then copy the restrictions to a dictionary
-                infosToSave = prevRestrictions.CreateDictionaryFromArray(item => item.Name, StringComparer.OrdinalIgnoreCase);
+                infosToSave = CollectionOps.CreateDictionaryFromArray(prevRestrictions, item => item.Name, StringComparer.OrdinalIgnoreCase);
 
                 //merge in the new ones. Might overwrite the prev restriction completely, or simply write a new one if it does not exist
                 //clone them just in case
-                foreach (ArchiveRestrictionInfo restriction in restrictions.CloneArray())
+                foreach (ArchiveRestrictionInfo restriction in CollectionOps.CloneArray(restrictions))
                 {
                     // The clone is changed, not the caller's array.
                     restriction.IsActive = true;
@@ -455,7 +455,7 @@ namespace ZenreTix.CRM.ArchiveLists
                 reportId = criteriaHelper.GetId(reportId);
             }
 
-            CriteriaInfo[] availableCriteria = criteriaHelper.GetAvailableCriteria(reportId, getInUseOnly);
+            CriteriaInfo[] availableCriteria = criteriaHelper.GetAvailableCriteria(reportId, getInUseOnly).ToArray();
 
             foreach (CriteriaInfo criteriaInfo in availableCriteria)
             {

@@ -91,7 +91,7 @@ namespace ZenreTix.CRM.ArchiveLists
     {
         public QuoteSaleExtender(QuoteExtenderBase.Features features) 
             : base(features.HasFlag(QuoteExtenderBase.Features.DynamicSelection) || features.HasFlag(QuoteExtenderBase.Features.Find) || features.HasFlag(QuoteExtenderBase.Features.Selection) 
-                ? SaleExtenderBase.Features.SearchFull : SaleExtenderBase.Features.NormalGui)
+                ? SaleExtenderBase.Features.FindOrSelection : SaleExtenderBase.Features.All)
         {
             // The project sub-provider is added only in search modes and only when the current
             // user holds the project licence; with no principal it is skipped.
