@@ -91,7 +91,7 @@ namespace ZenreTix.CRM.ArchiveLists
                 var qInfo = TablesInfo.GetQuoteTableInfo();
                 q.JoinRestriction.InnerJoin(qvInfo.QuoteId.Equal(qInfo.QuoteId));
 
-                q.ReturnFields.AddRange(qvInfo.State, qInfo.DocumentId);
+                q.ReturnFields.Add(qvInfo.State, qInfo.DocumentId);
                 q.Restriction = qvInfo.QuoteVersionId.Equal(S.Parameter(quoteVersionId));
                 // Only the first row is used; if the version does not exist, the result is null
                 // and no extra restrictions are added.

@@ -1033,7 +1033,7 @@ public static class RestrictionOperations
         return count;
     }
 
-    public static int CalculateAndValidateNumberOfValues(ArchiveRestrictionInfo restriction, bool throwException)
+    public static int CalculateAndValidateNumberOfValues(ArchiveRestrictionInfo restriction, bool throwException = true)
     {
         int reqdCount = GetNumRequiredValues(restriction, false);
         int actualValueCount = restriction.Values != null ? restriction.Values.Length : 0;

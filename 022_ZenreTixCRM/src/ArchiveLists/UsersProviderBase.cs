@@ -331,7 +331,7 @@ namespace ZenreTix.CRM.ArchiveLists
       /// </summary>
       void ProcessCanLoginRestriction(ArchiveRestrictionInfo restriction, ArchiveSelect query)
       {
-         _canLogin = restriction.GetBoolValue() ? CanLoginRestriction.Yes : CanLoginRestriction.No;
+         _canLogin = restriction.GetBoolValue(0) ? CanLoginRestriction.Yes : CanLoginRestriction.No;
       }
 
       public override void InnerMapFields()
