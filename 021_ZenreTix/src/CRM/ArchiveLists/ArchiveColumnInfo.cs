@@ -998,5 +998,13 @@ namespace ZenreTix.CRM.ArchiveLists
             // key.
             return columnInfos.ToDictionaryPermissive(x => x.Name, StringComparer.OrdinalIgnoreCase);
         }
+
+        /// <summary>
+        /// As <see cref="ToNameDictionary(List{ArchiveColumnInfo})"/>, with only the columns the condition accepts.
+        /// </summary>
+        public static Dictionary<string, ArchiveColumnInfo> ToNameDictionary(Predicate<ArchiveColumnInfo> condition, List<ArchiveColumnInfo> columnInfos)
+        {
+            return columnInfos.FindAll(condition).ToNameDictionary();
+        }
     }
 }
