@@ -274,7 +274,7 @@ namespace ZenreTix.CRM.ArchiveLists
 
 		protected override QuoteLineTableInfo SetJoin()
 		{
-			return TableToExtend;
+			return (QuoteLineTableInfo)TableToExtend;
 		}
 
 		/// <summary>

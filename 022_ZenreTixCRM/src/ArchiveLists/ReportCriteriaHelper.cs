@@ -70,7 +70,7 @@ namespace ZenreTix.CRM.ArchiveLists
         /// Maps a ListSource value with no space in it to the list name used for list criteria.
         /// </summary>
         private Dictionary<string, string> _listNameMapping;
-        private Dictionary<SoTable, SaintConfigurationRow> _saintConfig;
+        private IReadOnlyDictionary<SoTable, SaintConfigurationRow> _saintConfig;
         private SaintConfigurationRow _contactConfig;
         private SaintConfigurationRow _personConfig;
         private SaintConfigurationRow _projectConfig;

@@ -240,7 +240,7 @@ namespace ZenreTix.CRM.ArchiveLists
 
 			// The indexer throws if the cache has no row for a table, so contact, person and
 			// project rows must all be configured, whatever the target.
-			Dictionary<SoTable, SaintConfigurationRow> configurationRows = SaintConfigurationCache.GetCurrent().ConfigurationRows;
+			IReadOnlyDictionary<SoTable, SaintConfigurationRow> configurationRows = SaintConfigurationCache.GetCurrent().ConfigurationRows;
 
 			SaintConfigurationRow contactConfiguration =
 				configurationRows[TablesInfo.GetContactTableInfo().Definition];
