@@ -193,6 +193,22 @@ namespace ZenreTix.Factory {
         }
 
         /// <summary>
+        /// Creates a new instance of this plugin, passing the context to the constructor whose single parameter
+        /// is of the context's type (a string, an archive kind, ...); a null context uses the parameterless constructor.
+        /// </summary>
+        /// <returns>A new instance of this plugin, or null if no such constructor exists</returns>
+        public IPlugin Create(object context) {
+            if (context == null) {
+                return Create();
+            }
+            ConstructorInfo ci = PluginImplementationType.GetConstructor(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, new Type[] { context.GetType() }, new ParameterModifier[0]);
+            if (ci != null) {
+                return ci.Invoke(new object[] { context }) as IPlugin;
+            }
+            return null;
+        }
+
+        /// <summary>
         /// Given an instance of a plugin, gets the Name of the plugin
         /// </summary>
         /// <param name="pluginInstance">Plugin worker instance to get the Plugin Name from</param>
