@@ -658,7 +658,7 @@ namespace ZenreTix.CRM.ArchiveLists
         {
             var criterionRow = saveInfo.CreateSearchCriterion(restriction.Values.Length);
 
-            criterionRow.CriterionId = info._criterionColumnMapping.RightGetValue(restriction.Name);
+            criterionRow.CriterionId = info._criterionColumnMapping[restriction.Name];
 
             SaveColumn(criterionRow, restriction, saveInfo);
         }
