@@ -34,13 +34,13 @@ namespace ZenreTix.CRM.ArchiveLists
             // "Abc_x" (assuming InitialCap only raises the first letter); two keys equal after
             // this throw on building the dictionary.
             Purposes = S.NewSelect<ConsentPurposeTableInfo>()
-                .Records(t => new Argument[] { t.ConsentPurposeId, t.Key, t.Name, t.Description })
+                .Records(t => new Argument[] { t.ConsentPurposeId, t.Key, t.Name, t.Tooltip })
                 .ToDictionary(r => r.Table.Key[r].Replace("#", "").ToLower().FirstToUpper(),
                 r => new ConsentPurpose() {  Id = r.Table.ConsentPurposeId[r],
                                             Key = r.Table.Key[r],
                                             ColKey = r.Table.Key[r].Replace("#", "").ToLower().FirstToUpper(),
                                             Name = r.Table.Name[r],
-                                            Description = r.Table.Description[r],
+                                            Description = r.Table.Tooltip[r],
                                             TableInfo = TablesInfo.GetConsentPersonTableInfo()
                 });
 
