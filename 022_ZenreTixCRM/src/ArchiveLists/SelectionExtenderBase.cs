@@ -112,7 +112,7 @@ namespace ZenreTix.CRM.ArchiveLists
 			MapAssociateField(_ourTable.LastMembershipChangeBy, _colLastMembershipChangeBy, true);
 			MapSimpleReturnField(_ourTable.MemberCount, _colMemberCount);
 			// Only user selections are listed; every other system type is filtered out.
-			RootQuery.Query.RestrictionAnd(_ourTable.SystemType.Equal(SelectionSystemType.UserSelection));
+			RootQuery.Query.RestrictionAnd(_ourTable.SystemType.Equal(SelectionSystemType.User));
 
 			MapAssociateField(_ourTable.RegisteredAssociateId, _colRegisteredByFullName, false);
 			MapAssociateField(_ourTable.RegisteredAssociateId, _colUpdatedByFullName, false);
