@@ -216,7 +216,7 @@ namespace ZenreTix.CRM.ArchiveLists
                         typeMessage = "[SR_PREFERENCE_GROUP]";
                         break;
 
-                    case SystemEventScope.Associate:
+                    case SystemEventScope.User:
                         typeMessage = "[SR_PREFERENCE_USER]";
                         break;
                 }
