@@ -90,7 +90,7 @@ namespace ZenreTix.CRM.ArchiveLists
                             break;
                         case InterRestrictionOperator.Or: operatorValue = ExpressionToken.TokenType.Or;
                             break;
-                        case InterRestrictionOperator.NoValue: break;
+                        case InterRestrictionOperator.None: break;
                     }
                     if (operatorValue != ExpressionToken.TokenType.UnInitialized)
                     {
