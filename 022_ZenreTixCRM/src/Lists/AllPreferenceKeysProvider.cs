@@ -38,8 +38,8 @@ namespace ZenreTix.CRM.Lists
                         prefDesc.PrefDescId,
                         prefDesc.Name,
                         prefDesc.Description,
-                        groupName: prefDesc.Prefsection + "|" + prefDesc.Prefkey,
-                        groupNameDisplayValue: (section?.Name ?? prefDesc.Prefsection ?? ""));
+                        ExtraInfo: prefDesc.Prefsection + "|" + prefDesc.Prefkey,
+                        FullName: (section?.Name ?? prefDesc.Prefsection ?? ""));
                     // Bold marks keys with at least one stored value, compared without case as the
                     // used-key set is built.
                     if (usedPrefKeys.Contains(prefDesc.Prefkey, StringComparer.OrdinalIgnoreCase))

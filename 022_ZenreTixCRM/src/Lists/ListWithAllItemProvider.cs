@@ -60,17 +60,17 @@ namespace ZenreTix.CRM.Lists
                     // The pseudo item with id -2 always comes first, ahead of every inner root
                     // item.
                     _rootItems.Add(new SoListItem(
-                                    id: -2,
-                                    relationStateColor: "[SR_VFC_ALL]",
-                                    sortColumn0: string.Empty,
-                                    isPermanentlySelectable: 0,
-                                    singleLine: false,
-                                    formattedColumn0: string.Empty,
-                                    drillDown: 0,
-                                    relationStateTooltip: "History",
-                                    formattedColumn1: string.Empty,
-                                    name: "[SR_VFC_ALL]",
-                                    additionalInfo: ""));
+                                    Id: -2,
+                                    Name: "[SR_VFC_ALL]",
+                                    Tooltip: string.Empty,
+                                    Rank: 0,
+                                    Deleted: false,
+                                    Type: string.Empty,
+                                    Color: 0,
+                                    IconHint: "History",
+                                    StyleHint: string.Empty,
+                                    ExtraInfo: "[SR_VFC_ALL]",
+                                    FullName: ""));
                     _rootItems.AddRange(_innerList.RootItems);
                 }
 

@@ -171,6 +171,12 @@ public abstract class ListWithLiteralItemsBase : ISoListProvider, ISoList, IPlug
         get { return null; }
     }
 
+    /// <summary>The root items built by ConstructAsync (the live list).</summary>
+    protected List<ISoListItem> RootItems => _rootItems;
+
+    /// <summary>The inner list's history items (the live list, where the inner list keeps one).</summary>
+    protected List<ISoListItem> HistoryItems => GetHistoryItemsAsync().GetAwaiter().GetResult();
+
     public async Task<List<ISoListItem>> GetHistoryItemsAsync(CancellationToken cancellationToken = default)
     {
         return await this._innerList.GetHistoryItemsAsync(cancellationToken);

@@ -44,6 +44,9 @@ namespace ZenreTix.CRM.Lists
         /// </summary>
         protected List<ISoListItem> _historyCollection = new List<ISoListItem>();
 
+        /// <summary>The root items built so far (the live list).</summary>
+        protected List<ISoListItem> RootItems => _rootCollection;
+
         protected List<ISoListHeading> _headingCollection = new List<ISoListHeading>();
 
         /// <summary>

@@ -1,4 +1,7 @@
 using ZenreTix.Data;
+using ZenreTix.Data.SQL;
+using ZenreTix.CRM.Data;
+using ZenreTix.Util;
 namespace ZenreTix.CRM.Lists;
 
 /// <summary>

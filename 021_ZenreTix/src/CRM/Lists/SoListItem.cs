@@ -25,7 +25,7 @@ namespace ZenreTix.CRM.Lists
 		public SoListItem()
 		{}
 
-        public SoListItem(int Id, string Name, string Tooltip, short Rank, bool Deleted, string Type, int Color, string IconHint, string StyleHint, string ExtraInfo, string FullName = "")
+        public SoListItem(int Id, string Name, string Tooltip, short Rank, bool Deleted, string Type = "", int Color = 0, string IconHint = "", string StyleHint = "", string ExtraInfo = "", string FullName = "")
 		{
 			_id = Id;
 			_name = Name;
@@ -56,10 +56,9 @@ namespace ZenreTix.CRM.Lists
 		}
 
 		/// <summary>
-		/// Short form used for simple lists. FullName is not assigned here, so it keeps its
-		/// empty-string default.
+		/// Short form used for simple lists. FullName keeps its empty-string default unless given.
 		/// </summary>
-		public SoListItem(int Id, string Name, string Tooltip, string ExtraInfo)
+		public SoListItem(int Id, string Name, string Tooltip, string ExtraInfo, string FullName = "")
 		{
 			_id = Id;
 			_name = Name;
@@ -73,6 +72,7 @@ namespace ZenreTix.CRM.Lists
 			_iconHint = string.Empty;
 			_styleHint = string.Empty;
 			_extraInfo = ExtraInfo;
+			_fullName = FullName;
 		}
 
 		/// <summary>Short form for fixed lists: no extra info, and the tooltip may be left out.</summary>
