@@ -74,6 +74,14 @@ namespace ZenreTix.Util
             return false;
         }
 
+        /// <summary>As GetNamedBoolValue, but a missing or empty value gives defaultValue.</summary>
+        public static bool GetNamedBoolValue(this string nameValueString, string nameToFind, bool defaultValue)
+        {
+            if (String.IsNullOrEmpty(nameValueString.GetNamedValue(nameToFind)))
+                return defaultValue;
+            return nameValueString.GetNamedBoolValue(nameToFind);
+        }
+
 
         public static bool HasName(this string nameValueString, string nameToFind)
         {

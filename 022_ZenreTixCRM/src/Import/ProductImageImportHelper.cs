@@ -458,10 +458,10 @@ namespace ZenreTix.CRM.Import
 				int maxImageSize = SoPreference.GetInt("Sale", "ImageSize", 2000);
 				int maxThumbnailSize = SoPreference.GetInt("Sale", "ThumbnailSize", 150);
 
-				Image scaledImage = image.FitTo(maxImageSize, maxImageSize);
+				Image scaledImage = ImageUtilities.FitTo(image, maxImageSize, maxImageSize);
 				SetItemImage(scaledImage, product, BlobLinkType.ProductImage);
 
-				Image scaledThumbnail = image.FitTo(maxThumbnailSize, maxThumbnailSize);
+				Image scaledThumbnail = ImageUtilities.FitTo(image, maxThumbnailSize, maxThumbnailSize);
 				SetItemImage(scaledThumbnail, product, BlobLinkType.ProductThumbnail);
 
 				scaledImage.Dispose();
@@ -481,7 +481,7 @@ namespace ZenreTix.CRM.Import
 			string itemCode = product.ContainsKey("Code") ? (string)product["Code"] : "";
 			string itemName = product.ContainsKey("Name") ? (string)product["Name"] : "";
 			string itemDescription = product.ContainsKey("Description") ? (string)product["Description"] : "";
-			string description = ("; ".FormatObjects(itemCode, itemName, itemDescription)).LimitLength(255, "");
+			string description = (ParameterBuilder.FormatObjects("; ", itemCode, itemName, itemDescription)).LimitLength(255, "");
 
 			if (image == null)
 				throw new SoInvalidArgumentException("An image is required", typeof(Image), image);

@@ -155,12 +155,12 @@ namespace ZenreTix.CRM.Lists
         /// </summary>
         private static string GetPriceListName(ProductInfo r)
         {
-            if (r.ERPPriceListKey.HasContent())
+            if (ZenreTix.ErpSync.StringExt.HasContent(r.ERPPriceListKey))
             {
                 var qmCache = ClassFactory.Create<CachedQuoteInfo>();
                 var plName = PriceListCache.GetCurrent().GetPriceListName(qmCache.LastQuoteManager.SaleId, r.ERPPriceListKey);
 
-                if (plName.HasContent())
+                if (ZenreTix.ErpSync.StringExt.HasContent(plName))
                     return plName;
                 else
                     return r.ERPPriceListKey;

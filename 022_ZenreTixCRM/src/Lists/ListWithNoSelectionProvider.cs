@@ -37,7 +37,7 @@ namespace ZenreTix.CRM.Lists
 			// an empty sub-list name. The suffix match ignores case.
 			if (!(listName.Length > Suffix.Length && listName.ToLowerInvariant().EndsWith(Suffix.ToLowerInvariant())))
 			{
-				throw new SoIllegalOperationException($"List name ending with {Suffix} expected, but was {listName}. Factory problem, or bad director construction. Please use the factory to construct list providers.", alert: true);
+				throw new SoIllegalOperationException($"List name ending with {Suffix} expected, but was {listName}. Factory problem, or bad director construction. Please use the factory to construct list providers.", asUser: true);
 			}
 
 			// "ContactWithNoSelection" becomes "Contact".

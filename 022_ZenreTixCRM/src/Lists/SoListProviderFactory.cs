@@ -148,7 +148,7 @@ namespace ZenreTix.CRM.Lists
 
                 // Case 2:  Wildcard provider that publishes a list that looks like <namespace>$<schema-name>, eg. "CRM$Saleslist"
                 if (result == null && wildcardPlugins != null)
-                    result = (await Task.WhenAll(wildcardPlugins.Select(p => p.GetProviderAsync(listName, cancellationToken)))).FirstOrDefault(p => p != null);
+                    result = (await System.Threading.Tasks.Task.WhenAll(wildcardPlugins.Select(p => p.GetProviderAsync(listName, cancellationToken)))).FirstOrDefault(p => p != null);
 
                 // Only a found provider is constructed; when nothing matches, null is returned
                 // with no error.

@@ -12,9 +12,9 @@ namespace ZenreTix.CRM.Lists
         {
             // Unknown stays in the list so stored values still resolve, but is marked deleted.
             AddItem(TicketReadStatus.Unknown, "[SR_ORIGIN_UNKNOWN]").Deleted = true;
-            AddItem(TicketReadStatus.EReadByOwner, "[SR_READ_BY_OWNER]");
-            AddItem(TicketReadStatus.ENewInformation, "[SR_NEW_INFORMATION]");
-            AddItem(TicketReadStatus.ENotReadByOwner, "[SR_NOT_READ_BY_OWNER]");
+            AddItem(TicketReadStatus.Green, "[SR_READ_BY_OWNER]");
+            AddItem(TicketReadStatus.Yellow, "[SR_NEW_INFORMATION]");
+            AddItem(TicketReadStatus.Red, "[SR_NOT_READ_BY_OWNER]");
         }
 
         private ISoListItem AddItem(TicketReadStatus read, string name)
