@@ -11,11 +11,11 @@ namespace ZenreTix.CRM.Lists
         {
             // Deleted and Connected are listed but marked deleted, so existing values still show a
             // name.
-            AddItem(TicketBaseStatus.Open, "[SR_TICKETARCHIVE_STATUS_OPEN]");
+            AddItem(TicketBaseStatus.Active, "[SR_TICKETARCHIVE_STATUS_OPEN]");
             AddItem(TicketBaseStatus.Closed, "[SR_TICKETARCHIVE_STATUS_CLOSED]");
-            AddItem(TicketBaseStatus.Inactive, "[SR_TICKETARCHIVE_STATUS_INACTIVE]");
+            AddItem(TicketBaseStatus.Postponed, "[SR_TICKETARCHIVE_STATUS_INACTIVE]");
             AddItem(TicketBaseStatus.Deleted, "[SR_TICKETARCHIVE_STATUS_DELETED]", true);
-            AddItem(TicketBaseStatus.Connected, "[SR_TICKETARCHIVE_STATUS_CONNECTED]", true);
+            AddItem(TicketBaseStatus.Merged, "[SR_TICKETARCHIVE_STATUS_CONNECTED]", true);
         }
 
         private void AddItem(TicketBaseStatus status, string name, bool deleted = false)

@@ -65,7 +65,7 @@ namespace ZenreTix.CRM.Lists
 
             // Statuses based on Deleted or Connected are marked deleted.
             var deleted = status == (int)TicketBaseStatus.Deleted;
-            deleted |= status == (int)TicketBaseStatus.Connected;
+            deleted |= status == (int)TicketBaseStatus.Merged;
 
             return new SoListItem(id, name, tooltip, rank, deleted, "TicketStatus", 0, cssClass, "", superId, "");
         }

@@ -61,7 +61,7 @@ namespace ZenreTix.CRM.Lists
         // deleted item with read right only.
         if (all.Find((row) => row.LastVersionId == currentRow.UDefFieldId) == null)
         {
-          result.Add(new SoListItem(currentRow.UDefFieldId, currentRow.FieldLabel, UdefFieldTypeProvider.TypeToResource[currentRow.FieldType], currentRow.TabOrder, true, currentRow.ProgId, 0, string.Empty, "deleted_item", "Type=" + UdefFieldTypeProvider.TypeToResource[currentRow.FieldType] + ";TableRight=R"));
+          result.Add(new SoListItem(currentRow.UDefFieldId, currentRow.FieldLabel, UdefFieldTypeProvider.TypeToResource[(UDefFieldType)currentRow.FieldType], currentRow.TabOrder, true, currentRow.ProgId, 0, string.Empty, "deleted_item", "Type=" + UdefFieldTypeProvider.TypeToResource[(UDefFieldType)currentRow.FieldType] + ";TableRight=R"));
         }
       }
 
