@@ -88,6 +88,20 @@ public class EntityCustomFieldsHelper
         return names.ToArray();
     }
 
+    public string[] Names => SafeBlockingTasks.SafeBlock(() => GetNamesAsync());
+
+    /// <summary>
+    /// The display entry (key and text) an extra field adds besides its value; user-defined fields add none here.
+    /// </summary>
+    public (string? displayValueKey, string? displayValue) GetExtraInfo(string fieldName)
+    {
+        if (_extraHelper != null && _extraHelper.Names.Contains(fieldName))
+            return _extraHelper.GetExtraInfo(fieldName);
+        return (null, null);
+    }
+
+    public void Parse(StringDictionary values, string fieldName) => SafeBlockingTasks.SafeBlock(() => ParseAsync(values, fieldName));
+
     public string Encode(string fieldName)
     {
         object? value = GetValue(fieldName);

@@ -285,6 +285,12 @@ namespace ZenreTix.CRM.Entities
 
 		public Task<(string, string, bool)> GetExtraInfoAsync(string fieldname, CancellationToken cancellationToken = default) => GetExtraInfoAsync(fieldname, _row.TableInfo, _row[fieldname], cancellationToken);
 
+		public (string displayValueKey, string displayValue) GetExtraInfo(string fieldname)
+		{
+			var (displayValueKey, displayValue, _) = GetExtraInfoAsync(fieldname).GetAwaiter().GetResult();
+			return (displayValueKey, displayValue);
+		}
+
 		/// <summary>
 		/// Walks all extra fields, validates against some field properties 
 		/// </summary>

@@ -132,6 +132,7 @@ namespace ZenreTix.CRM.Entities
 			return await query.ToSaleAsync(cancellationToken);
         }
 
+        [CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<Sale> GetFromIdxSaleIdAsync(int saleId, CancellationToken cancellationToken = default)
         {
 			return await new IdxSaleId(saleId).ToSaleAsync(cancellationToken);

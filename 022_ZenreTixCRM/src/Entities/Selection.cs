@@ -28,7 +28,7 @@ using System.Linq;
 
 namespace ZenreTix.CRM.Entities
 {
-    public class Selection : EntityBase
+    public partial class Selection : EntityBase
     {
         #region Non public fields
         #region Non Public Common
@@ -132,6 +132,7 @@ namespace ZenreTix.CRM.Entities
         #endregion
 
 
+        [CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<Selection?> GetFromIdxSelectionIdAsync(int selectionId, CancellationToken cancellationToken = default)
         {
             return await new IdxSelectionId(selectionId).ToSelectionAsync(cancellationToken);
@@ -1298,7 +1299,7 @@ namespace ZenreTix.CRM.Entities
         }
         #region SelectionIdx
 
-        public abstract class SelectionIdx : SelectionIdxBase
+        public abstract partial class SelectionIdx : SelectionIdxBase
         {
             protected SelectionIdx(SelectionRow.SelectionRowIdx idx)
                 : base(idx)

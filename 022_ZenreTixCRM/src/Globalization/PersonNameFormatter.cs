@@ -279,6 +279,8 @@ namespace ZenreTix.CRM.Globalization
             return GetOrderBy(personTableInfo, format);
         }
 
+        public static FieldInfo[] GetPersonOrderBy(this PersonTableInfo personInfo) => GetPersonOrderByAsync(personInfo).GetAwaiter().GetResult();
+
         public static async Task<FieldInfo[]> GetAssociateOrderByAsync(this PersonTableInfo personInfo, CancellationToken cancellationToken = default)
         {
             PersonTableInfo personTableInfo = personInfo;
@@ -345,6 +347,13 @@ namespace ZenreTix.CRM.Globalization
         /// the first comma. Otherwise the last word is the last name and at least two words are
         /// needed.
         /// </summary>
+        public static bool TryGetNameParts(string fullName, out string firstName, out string middleName, out string lastName)
+        {
+            bool success;
+            (success, firstName, middleName, lastName) = TryGetNamePartsAsync(fullName).GetAwaiter().GetResult();
+            return success;
+        }
+
         public static async Task<(bool success, string firstName, string middleName, string lastName)> TryGetNamePartsAsync(string fullName, CancellationToken cancellationToken = default)
         {
             bool success = false;
