@@ -154,6 +154,8 @@ namespace ZenreTix.CRM.Entities
         }
 
 
+        public RelationsRows AddLinks(RelationsRows relationsRows) => AddLinksAsync(relationsRows).GetAwaiter().GetResult();
+
         /// <summary>
         /// Rows that fail validation, and rows that Add does not return, are dropped quietly; the
         /// result holds only the rows actually added, so it can be empty.
@@ -254,6 +256,8 @@ namespace ZenreTix.CRM.Entities
 
         }
 
+
+        public void DeleteSimilarLink(RelationsRow relationsRow) => DeleteSimilarLinkAsync(relationsRow).GetAwaiter().GetResult();
 
         /// <summary>
         /// Deletes the "similar" link.

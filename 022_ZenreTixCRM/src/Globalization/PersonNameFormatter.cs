@@ -342,11 +342,6 @@ namespace ZenreTix.CRM.Globalization
             };
         }
 
-        /// <summary>
-        /// Exceptions are swallowed into (false, null, null, null). "Last, First Middle" splits at
-        /// the first comma. Otherwise the last word is the last name and at least two words are
-        /// needed.
-        /// </summary>
         public static bool TryGetNameParts(string fullName, out string firstName, out string middleName, out string lastName)
         {
             bool success;
@@ -354,6 +349,11 @@ namespace ZenreTix.CRM.Globalization
             return success;
         }
 
+        /// <summary>
+        /// Exceptions are swallowed into (false, null, null, null). "Last, First Middle" splits at
+        /// the first comma. Otherwise the last word is the last name and at least two words are
+        /// needed.
+        /// </summary>
         public static async Task<(bool success, string firstName, string middleName, string lastName)> TryGetNamePartsAsync(string fullName, CancellationToken cancellationToken = default)
         {
             bool success = false;

@@ -368,7 +368,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
 			// 0 means the associate has no country, so the country found by the name "NO" is used
 			// instead.
 			if (ownersCountryId == 0)
-				ownersCountryId = ZenreTix.CRM.Globalization.CountryCache.GetCurrent().GetFromName("NO").CountryId;
+				ownersCountryId = ZenreTix.CRM.Globalization.CountryCache.GetCurrent().GetFromIso("NO").CountryId;
 			return ownersCountryId;
 		}
 	}

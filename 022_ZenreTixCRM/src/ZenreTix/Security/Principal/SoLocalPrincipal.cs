@@ -898,7 +898,7 @@ namespace ZenreTix.Security.Principal
 
                     // May be null when the configured code is not in the country cache; then the
                     // carrier's country is left as it was.
-                    var appCountry = CRM.Globalization.CountryCache.GetCurrent().GetFromName(ZenreTix.Configuration.ConfigFile.Globalization.ApplicationCountryCode);
+                    var appCountry = CRM.Globalization.CountryCache.GetCurrent().GetFromIso(ZenreTix.Configuration.ConfigFile.Globalization.ApplicationCountryCode);
 
                     if (carrier.IsPerson && carrier.PersonId != 0)
                     {
