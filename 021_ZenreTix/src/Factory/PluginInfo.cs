@@ -196,7 +196,7 @@ namespace ZenreTix.Factory {
         /// Creates a new instance of this plugin through the service provider, which supplies the
         /// constructor's dependencies; without a provider, as Create().
         /// </summary>
-        public object Create(IServiceProvider serviceProvider) {
+        public object CreateXX_LOCAL(IServiceProvider serviceProvider) {
             if (serviceProvider == null)
                 return Create();
             return Microsoft.Extensions.DependencyInjection.ActivatorUtilities.CreateInstance(serviceProvider, PluginImplementationType);
