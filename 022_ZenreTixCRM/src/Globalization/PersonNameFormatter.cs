@@ -279,6 +279,10 @@ namespace ZenreTix.CRM.Globalization
             return GetOrderBy(personTableInfo, format);
         }
 
+        public static FieldInfo[] GetPersonOrderBy(this PersonTableInfo personInfo) => GetPersonOrderByAsync(personInfo).GetAwaiter().GetResult();
+
+        public static FieldInfo[] GetAssociateOrderBy(this PersonTableInfo personInfo) => GetAssociateOrderByAsync(personInfo).GetAwaiter().GetResult();
+
         public static async Task<FieldInfo[]> GetAssociateOrderByAsync(this PersonTableInfo personInfo, CancellationToken cancellationToken = default)
         {
             PersonTableInfo personTableInfo = personInfo;
@@ -338,6 +342,13 @@ namespace ZenreTix.CRM.Globalization
             personInfo.PersonId
                 },
             };
+        }
+
+        public static bool TryGetNameParts(string fullName, out string firstName, out string middleName, out string lastName)
+        {
+            bool success;
+            (success, firstName, middleName, lastName) = TryGetNamePartsAsync(fullName).GetAwaiter().GetResult();
+            return success;
         }
 
         /// <summary>
