@@ -136,7 +136,7 @@ namespace ZenreTix.CRM.Services.Implementation {
 					SendEventArguments args = new SendEventArguments();
 					args.ReturnType = typeof(ZenreTix.CRM.Services.SmsConfig);
 					SoEventManager.SendEvent("BeforeCreateDefaultSmsConfig", false, ref _sender, ref args);
-					ZenreTix.CRM.Services.SmsConfig _result = ZenreTix.CRM.Services.Implementation.BL.SmsConfigImplementation.CreateDefault();
+					ZenreTix.CRM.Services.SmsConfig _result = ZenreTix.CRM.Services.Implementation.BL.SmsConfigImplementation.CreateDefaultSmsConfig();
 					args.ReturnValue = _result;
 					SoEventManager.SendEvent("AfterCreateDefaultSmsConfig", false, ref _sender, ref args);
 					_result = (ZenreTix.CRM.Services.SmsConfig)args.ReturnValue;
@@ -159,7 +159,7 @@ namespace ZenreTix.CRM.Services.Implementation {
 					args.Arguments = new object[] { smsConfig };
 					args.ReturnType = typeof(ZenreTix.CRM.Services.SmsConfig);
 					SoEventManager.SendEvent("BeforeSaveSmsConfig", false, ref _sender, ref args);
-					ZenreTix.CRM.Services.SmsConfig _result = ZenreTix.CRM.Services.Implementation.BL.SmsConfigImplementation.Save((ZenreTix.CRM.Services.SmsConfig)((object[])args.Arguments)[0]);
+					ZenreTix.CRM.Services.SmsConfig _result = ZenreTix.CRM.Services.Implementation.BL.SmsConfigImplementation.SaveSmsConfig((ZenreTix.CRM.Services.SmsConfig)((object[])args.Arguments)[0]);
 					args.ReturnValue = _result;
 					SoEventManager.SendEvent("AfterSaveSmsConfig", false, ref _sender, ref args);
 					_result = (ZenreTix.CRM.Services.SmsConfig)args.ReturnValue;

@@ -366,7 +366,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
             return phoneCarrierList.ToArray();
         }
 
-        public static void UpdatePhoneRows(EntityElement[] phones, PhoneRows rows, int toCountryId, bool bSaveChanges)
+        public static void UpdatePhoneRows(EntityElement[] phones, PhoneRows rows, int toCountryId, bool bSaveChanges = false)
         {
             if (phones == null)
                 return;
@@ -478,7 +478,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
             }
         }
 
-        public static void UpdateUrlRows(EntityElement[] urls, URLRows rows, bool bSaveChanges)
+        public static void UpdateUrlRows(EntityElement[] urls, URLRows rows, bool bSaveChanges = false)
         {
             if (urls == null)
                 return;
