@@ -85,7 +85,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
             return emailCarrierList.ToArray();
         }
 
-        public static void UpdateEmailRows(EntityElement[] emails, EmailRows rows, bool bSaveChanges, EmailType emailType)
+        public static void UpdateEmailRows(EntityElement[] emails, EmailRows rows, bool bSaveChanges = false, EmailType emailType = EmailType.Email)
         {
             if (emails == null)
                 return;
@@ -401,7 +401,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
                 rows.Save();
         }
 
-        public static void UpdateCompanyDomainRows(string[] domains, CompanyDomainRows cdRows, int contactId, bool bSaveChanges)
+        public static void UpdateCompanyDomainRows(string[] domains, CompanyDomainRows cdRows, int contactId, bool bSaveChanges = false)
         {
             var strings = new List<string>();
             if (domains != null)
@@ -516,7 +516,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
             // Ids of zero or below mean there is no text, and the database is not read.
             if (textId > 0)
             {
-                TextRow textRow = new TextRow.IdxTextId(textId);
+                TextRow textRow = TextRow.GetFromIdxTextId(textId);
                 return textRow.Text;
             }
 
