@@ -32,7 +32,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 activityStartTimeParameter = S.Parameter(activityStartTime);
             else
                 activityStartTimeParameter =
-                S.Parameter(new AssociateRow.IdxAssociateId(thisUser).Lastlogout); // Lastlogin is not yet set at login time
+                S.Parameter(AssociateRow.GetFromIdxAssociateId(thisUser).Lastlogout); // Lastlogin is not yet set at login time
             // A null categories array leaves the category filter off entirely.
             Argument[] categories = Argument.ToArgumentArray(contactCategories);
 
