@@ -15,7 +15,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         {
             DeliveryTermsRows.CustomSearch dbs = new();
             // Only rows whose Deleted value equals 0 are returned.
-            dbs.Restriction = Argument.Let(dbs.TableInfo.Deleted).Equal(S.Parameter(0));
+            dbs.Restriction = Argument.New(dbs.TableInfo.Deleted).Equal(S.Parameter(0));
             dbs.OrderBy.Add(dbs.TableInfo.Name);
 
             return DeliveryTermImplementation.PopulateFromHDB(DeliveryTermsRows.GetFromCustomSearch(dbs));

@@ -16,7 +16,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         {
             DeliveryTypeRows.CustomSearch dbs = new();
             // Only rows whose Deleted value equals 0 are kept.
-            dbs.Restriction = Argument.Let(dbs.TableInfo.Deleted).Equal(S.Parameter(0));
+            dbs.Restriction = Argument.New(dbs.TableInfo.Deleted).Equal(S.Parameter(0));
             dbs.OrderBy.Add(dbs.TableInfo.Name);
 
             return DeliveryTypeImplementation.PopulateFromHDB(DeliveryTypeRows.GetFromCustomSearch(dbs));

@@ -18,7 +18,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             UserGroupRows.CustomSearch cc = new();
             // Deleted groups are not filtered out here, so any requested id that exists is
             // returned.
-            cc.Restriction = Argument.Let(cc.TableInfo.UserGroupId).In(ids);
+            cc.Restriction = Argument.New(cc.TableInfo.UserGroupId).In(ids);
             cc.OrderBy.Add(cc.TableInfo.Name);
             return PopulateFromHDB(cc);
         }
@@ -27,7 +27,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         {
             UserGroupRows.CustomSearch cc = new();
             // Uses "not equal to 1", so a Deleted value other than 0 or 1 still counts as live.
-            cc.Restriction = Argument.Let(cc.TableInfo.Deleted).UnEqual(S.Parameter(1));
+            cc.Restriction = Argument.New(cc.TableInfo.Deleted).UnEqual(S.Parameter(1));
             cc.OrderBy.Add(cc.TableInfo.Name);
             return PopulateFromHDB(cc);
         }

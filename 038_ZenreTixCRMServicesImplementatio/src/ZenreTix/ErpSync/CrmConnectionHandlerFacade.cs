@@ -632,19 +632,19 @@ namespace ZenreTix.ErpSync
                 case CrmActorType.Contact:
                     // Table numbers are read from the current database dictionary, so they depend
                     // on the database the code runs against.
-                    return QuadaDor.GetCurrent().Dictionary[ContactTableInfo.TableName]
+                    return QuadaDor.GetCurrent().Dictionary[ContactTableInfo.DictionaryTableName]
                         .TableNumber;
 
                 case CrmActorType.Person:
-                    return QuadaDor.GetCurrent().Dictionary[PersonTableInfo.TableName]
+                    return QuadaDor.GetCurrent().Dictionary[PersonTableInfo.DictionaryTableName]
                         .TableNumber;
 
                 case CrmActorType.Project:
-                    return QuadaDor.GetCurrent().Dictionary[ProjectTableInfo.TableName]
+                    return QuadaDor.GetCurrent().Dictionary[ProjectTableInfo.DictionaryTableName]
                         .TableNumber;
 
                 case CrmActorType.Sale:
-                    return QuadaDor.GetCurrent().Dictionary[SaleTableInfo.TableName]
+                    return QuadaDor.GetCurrent().Dictionary[SaleTableInfo.DictionaryTableName]
                         .TableNumber;
 
                 // Unsupported types give 0, which matches no table.
@@ -655,22 +655,22 @@ namespace ZenreTix.ErpSync
 
         public static CrmActorType GetCrmActorTypeFromTableId(int tableId)
         {
-            if (tableId == QuadaDor.GetCurrent().Dictionary[ContactTableInfo.TableName].TableNumber)
+            if (tableId == QuadaDor.GetCurrent().Dictionary[ContactTableInfo.DictionaryTableName].TableNumber)
             {
                 return CrmActorType.Contact;
             }
             
-            if (tableId == QuadaDor.GetCurrent().Dictionary[PersonTableInfo.TableName].TableNumber)
+            if (tableId == QuadaDor.GetCurrent().Dictionary[PersonTableInfo.DictionaryTableName].TableNumber)
             {
                 return CrmActorType.Person;
             }
 
-            if (tableId == QuadaDor.GetCurrent().Dictionary[ProjectTableInfo.TableName].TableNumber)
+            if (tableId == QuadaDor.GetCurrent().Dictionary[ProjectTableInfo.DictionaryTableName].TableNumber)
             {
                 return CrmActorType.Project;
             }
 
-            if (tableId == QuadaDor.GetCurrent().Dictionary[SaleTableInfo.TableName].TableNumber)
+            if (tableId == QuadaDor.GetCurrent().Dictionary[SaleTableInfo.DictionaryTableName].TableNumber)
             {
                 return CrmActorType.Sale;
             }
@@ -684,22 +684,22 @@ namespace ZenreTix.ErpSync
             // The internal key row is looked up directly, and its TableId decides the type.
             ErpInternalKeyRow erpKeyTbl = ErpInternalKeyRow.GetFromIdxErpInternalKeyId(internalKeyId);
 
-            if (erpKeyTbl.TableId == QuadaDor.GetCurrent().Dictionary[ContactTableInfo.TableName].TableNumber)
+            if (erpKeyTbl.TableId == QuadaDor.GetCurrent().Dictionary[ContactTableInfo.DictionaryTableName].TableNumber)
             {
                 return CrmActorType.Contact;
             }
 
-            if (erpKeyTbl.TableId == QuadaDor.GetCurrent().Dictionary[PersonTableInfo.TableName].TableNumber)
+            if (erpKeyTbl.TableId == QuadaDor.GetCurrent().Dictionary[PersonTableInfo.DictionaryTableName].TableNumber)
             {
                 return CrmActorType.Person;
             }
 
-            if (erpKeyTbl.TableId == QuadaDor.GetCurrent().Dictionary[ProjectTableInfo.TableName].TableNumber)
+            if (erpKeyTbl.TableId == QuadaDor.GetCurrent().Dictionary[ProjectTableInfo.DictionaryTableName].TableNumber)
             {
                 return CrmActorType.Project;
             }
 
-            if (erpKeyTbl.TableId == QuadaDor.GetCurrent().Dictionary[SaleTableInfo.TableName].TableNumber)
+            if (erpKeyTbl.TableId == QuadaDor.GetCurrent().Dictionary[SaleTableInfo.DictionaryTableName].TableNumber)
             {
                 return CrmActorType.Sale;
             }
@@ -791,7 +791,7 @@ namespace ZenreTix.ErpSync
                 recordId = crmCont.ContactId;
                 // The table number is cast to short, the same width used in the internal-key
                 // comparisons in ErpSyncActorToSoEntity.
-                tblId = (short)QuadaDor.GetCurrent().Dictionary[ContactTableInfo.TableName].TableNumber;
+                tblId = (short)QuadaDor.GetCurrent().Dictionary[ContactTableInfo.DictionaryTableName].TableNumber;
                 updDate = crmCont.Updated;
 
                 // If the contact registration date is after last updated date, use it as updated
@@ -803,7 +803,7 @@ namespace ZenreTix.ErpSync
             {
                 Person crmPerson = (Person)soEnt;
                 recordId = crmPerson.PersonId;
-                tblId = (short)QuadaDor.GetCurrent().Dictionary[PersonTableInfo.TableName].TableNumber;
+                tblId = (short)QuadaDor.GetCurrent().Dictionary[PersonTableInfo.DictionaryTableName].TableNumber;
                 updDate = crmPerson.Updated;
 
                 // If the person registration date is after last updated date, use it as updated
@@ -820,7 +820,7 @@ namespace ZenreTix.ErpSync
             {
                 Project crmProj = (Project)soEnt;
                 recordId = crmProj.ProjectId;
-                tblId = (short)QuadaDor.GetCurrent().Dictionary[ProjectTableInfo.TableName].TableNumber;
+                tblId = (short)QuadaDor.GetCurrent().Dictionary[ProjectTableInfo.DictionaryTableName].TableNumber;
                 updDate = crmProj.Updated;
 
                 // If the project registration date is after last updated date, use it as updated
@@ -1258,21 +1258,21 @@ namespace ZenreTix.ErpSync
                 {
                     // Table numbers are compared as short, the same width used when building
                     // actors.
-                    if (cInternalKey.TableId == (short)QuadaDor.GetCurrent().Dictionary[ContactTableInfo.TableName].TableNumber)
+                    if (cInternalKey.TableId == (short)QuadaDor.GetCurrent().Dictionary[ContactTableInfo.DictionaryTableName].TableNumber)
                     {
                         Contact cCrm = Contact.GetFromIdxContactId(cInternalKey.RecordId);
                         SetContactValuesFromActor(act, ref cCrm, noBlankValues);
                         retEnt = cCrm;
                     }
 
-                    if (cInternalKey.TableId == (short)QuadaDor.GetCurrent().Dictionary[PersonTableInfo.TableName].TableNumber)
+                    if (cInternalKey.TableId == (short)QuadaDor.GetCurrent().Dictionary[PersonTableInfo.DictionaryTableName].TableNumber)
                     {
                         Person cCrm = Person.GetFromIdxPersonId(cInternalKey.RecordId);
                         SetPersonValuesFromActor(act, ref cCrm, noBlankValues);
                         retEnt = cCrm;
                     }
 
-                    if (cInternalKey.TableId == (short)QuadaDor.GetCurrent().Dictionary[ProjectTableInfo.TableName].TableNumber)
+                    if (cInternalKey.TableId == (short)QuadaDor.GetCurrent().Dictionary[ProjectTableInfo.DictionaryTableName].TableNumber)
                     {
                         Project cCrm = Project.GetFromIdxProjectId(cInternalKey.RecordId);
                         SetProjectValuesFromActor(act, ref cCrm, noBlankValues);
