@@ -154,7 +154,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 		/// <returns>An intialized <see cref="Country"/> object or null if countryId is not valid.</returns>
 		private static Country PopulateFromCountryCache(int countryId)
 		{
-			Globalization.Country country = CountryCache.GetCurrent().GetFromId(countryId);
+			ZenreTix.CRM.Globalization.Country country = CountryCache.GetCurrent().GetFromId(countryId);
 
 			if (country != null)
 			{
