@@ -223,7 +223,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             // non-empty number is accepted.
             if (RefCounts.Unique(fieldInfo))
             {
-                search.Restriction = fieldInfo.Equal(QuadaDor.Parameter(number));
+                search.Restriction = fieldInfo.Equal(S.Parameter(number));
                 ContactRow namedRow = ContactRow.GetFromCustomSearch(search);
                 // No match, or a match on the same company, counts as valid, so re-saving a
                 // company with its own number passes.
@@ -273,7 +273,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             int invoiceCountryId = 0;
             int deliveryCountryId = 0;
 
-            var query = QuadaDor.NewSelect<QuoteVersionTableInfo>(quoteVersionId);
+            var query = S.NewSelect<QuoteVersionTableInfo>(quoteVersionId);
             QuoteTableInfo quotetable = query.JoinRestriction.AddJoin<QuoteTableInfo>(query.Table.QuoteId_InnerJoin_Quote);
             SaleTableInfo saletable = query.JoinRestriction.AddJoin<SaleTableInfo>(quotetable.SaleId_InnerJoin_Sale);
 
@@ -310,7 +310,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                     // When the Sale/UseCompanyPostalAddressForQuote preference is on, the fallback
                     // delivery address becomes the company postal address instead of the street
                     // address.
-                    bool useCompanyPostalAddressForQuote = SoPreference.GetBool("Sale", "UseCompanyPostalAddressForQuote");
+                    bool useCompanyPostalAddressForQuote = SoPreference.GetBool("Sale", "UseCompanyPostalAddressForQuote", false);
                     AddressType deliveryAddressType = AddressType.CompanyStreet;
 
                     if (useCompanyPostalAddressForQuote)
@@ -414,7 +414,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             // plus (1 - retentionDays) days. With the default of 14 that is midnight of the day 13
             // days back, so a company deleted 14 or more calendar days ago is purged and one
             // deleted 13 days ago is kept.
-            int[] deletedContacts = QuadaDor.NewSelect<ContactTableInfo>(t => t.DeletedDate.GreaterThan(DateTime.MinValue).And(t.DeletedDate.LessThan(DateTime.UtcNow.AddDays(1 - retentionDays).Date))).Records(t => t.ContactId).Select(r => r.Table.ContactId[r]).ToArray();
+            int[] deletedContacts = S.NewSelect<ContactTableInfo>(t => t.DeletedDate.GreaterThan(DateTime.MinValue).And(t.DeletedDate.LessThan(DateTime.UtcNow.AddDays(1 - retentionDays).Date))).Records(t => t.ContactId).Select(r => r.Table.ContactId[r]).ToArray();
 
             using (SoConnection con = ConnectionFactory.GetConnection())
             {
@@ -440,7 +440,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                     // the deleter has returned and with the same empty details dictionary each
                     // time. If the deleter throws, no events are sent.
                     foreach (var contactId in deletedContacts)
-                        webhookManager.SignalEvent("contact.deleted", contactId, "contact", details);
+                        webhookManager.SignalEvent("contact.deleted", contactId, "contact", details, SoContext.CurrentPrincipal.AssociateId);
                 }
             }
         }
