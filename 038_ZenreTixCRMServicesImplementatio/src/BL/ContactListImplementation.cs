@@ -11,6 +11,7 @@ using ZenreTix.CRM.Services.Util;
 using System.Linq;
 
 namespace ZenreTix.CRM.Services.Implementation.BL {
+    using Selection = ZenreTix.CRM.Entities.Selection;
 
     /// <summary>Helper class for Contact</summary>
     /// <remarks>Internal class</remarks>
