@@ -48,15 +48,15 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 return null;
             }
 
-            // Creator, owner and updater are given as full names rather than associate ids.
-            foreignDevice.CreatedBy = AssociateCache.GetCurrent().GetAssociateFullName(deviceRow.RegisteredAssociateId);
+            // Creator and updater are given as associate ids, the owner as a full name.
+            foreignDevice.CreatedBy = deviceRow.RegisteredAssociateId;
             foreignDevice.CreatedDate = deviceRow.Registered;
             foreignDevice.DeviceIdentifier = deviceRow.DeviceId;
             foreignDevice.ForeignAppId = deviceRow.ForeignappId;    
             foreignDevice.ForeignDeviceId = deviceRow.ForeigndeviceId;
             foreignDevice.AssociateFullName = AssociateCache.GetCurrent().GetAssociateFullName(deviceRow.OwnerId);
             foreignDevice.Name = deviceRow.Name;
-            foreignDevice.UpdatedBy = AssociateCache.GetCurrent().GetAssociateFullName(deviceRow.UpdatedAssociateId);
+            foreignDevice.UpdatedBy = deviceRow.UpdatedAssociateId;
             foreignDevice.UpdatedDate = deviceRow.Updated;
 
             return foreignDevice;

@@ -313,8 +313,8 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 					RecordId = retRows[0].RecordId,
 					CreatedDate = retRows[0].Registered,
 					UpdatedDate = retRows[0].Updated,
-					CreatedBy = AssociateCache.GetCurrent().GetAssociateFullName(retRows[0].RegisteredAssociateId),
-					UpdatedBy = AssociateCache.GetCurrent().GetAssociateFullName(retRows[0].UpdatedAssociateId)
+					CreatedBy = retRows[0].RegisteredAssociateId,
+					UpdatedBy = retRows[0].UpdatedAssociateId
 				};
 			}
 
@@ -405,8 +405,8 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 						key.RecordId = row.RecordId;
 						key.CreatedDate = row.Registered;
 						key.UpdatedDate = row.Updated;
-						key.CreatedBy = AssociateCache.GetCurrent().GetAssociateFullName(row.RegisteredAssociateId);
-						key.UpdatedBy = AssociateCache.GetCurrent().GetAssociateFullName(row.UpdatedAssociateId);
+						key.CreatedBy = row.RegisteredAssociateId;
+						key.UpdatedBy = row.UpdatedAssociateId;
 					}
 				}
 

@@ -154,7 +154,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 			// Same publish filter, restricted to projects where the current user's person is a
 			// member; no associate join is added, unlike GetAssociateProjectEntities.
 			customSearch.Restriction = customSearch.ProjectMemberTableInfo.PersonId.Equal(ZenreTix.Data.S.Parameter(SoContext.CurrentPrincipal.PersonId)).And(customSearch.PublishTableInfo.PublishId.IsNotNull()).And(customSearch.PublishTableInfo.PublishFrom.Equal(ZenreTix.Data.S.Parameter(DateTime.MinValue)).And(customSearch.PublishTableInfo.PublishTo.Equal(ZenreTix.Data.S.Parameter(DateTime.MinValue))).Or(customSearch.PublishTableInfo.PublishFrom.LessThan(ZenreTix.Data.S.Parameter(DateTime.Now)).And(customSearch.PublishTableInfo.PublishTo.GreaterThan(ZenreTix.Data.S.Parameter(new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day).AddDays(-1.0))))));
-            customSearch.OrderBy = new Data.SQL.OrderBy();
+            customSearch.OrderBy = new ZenreTix.Data.SQL.OrderBy();
             // Most recently updated projects come first.
             customSearch.OrderBy.Add(customSearch.ProjectTableInfo.Updated, "DESC");
             return ProjectImplementation.PopulateFromRDB(customSearch);
@@ -170,7 +170,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 			customSearch.JoinRestriction.LeftOuterJoin(customSearch.ProjectTableInfo.ProjectId.Equal(customSearch.ProjectMemberTableInfo.ProjectId));
 			// Same filter and ordering as GetMyPublishedProjects, but for any given person id.
 			customSearch.Restriction = customSearch.ProjectMemberTableInfo.PersonId.Equal(ZenreTix.Data.S.Parameter(personId)).And(customSearch.PublishTableInfo.PublishId.IsNotNull()).And(customSearch.PublishTableInfo.PublishFrom.Equal(ZenreTix.Data.S.Parameter(DateTime.MinValue)).And(customSearch.PublishTableInfo.PublishTo.Equal(ZenreTix.Data.S.Parameter(DateTime.MinValue))).Or(customSearch.PublishTableInfo.PublishFrom.LessThan(ZenreTix.Data.S.Parameter(DateTime.Now)).And(customSearch.PublishTableInfo.PublishTo.GreaterThan(ZenreTix.Data.S.Parameter(new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day).AddDays(-1.0))))));
-            customSearch.OrderBy = new Data.SQL.OrderBy();
+            customSearch.OrderBy = new ZenreTix.Data.SQL.OrderBy();
             customSearch.OrderBy.Add(customSearch.ProjectTableInfo.Updated, "DESC");
             return ProjectImplementation.PopulateFromRDB(customSearch);
 		}

@@ -36,7 +36,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 			projectMember.Firstname			= projectMemberItem.PersonFirstName;
 			projectMember.Lastname			= projectMemberItem.PersonLastName;
 			projectMember.MiddleName		= projectMemberItem.PersonMiddleName;
-			projectMember.FullName			= Globalization.PersonNameFormatter.GetFullName(projectMemberItem.PersonFirstName, projectMemberItem.PersonMiddleName, projectMemberItem.PersonLastName);
+			projectMember.FullName			= ZenreTix.CRM.Globalization.PersonNameFormatter.GetFullName(projectMemberItem.PersonFirstName, projectMemberItem.PersonMiddleName, projectMemberItem.PersonLastName);
 			projectMember.Mrmrs				= projectMemberItem.Mrmrs;
 			projectMember.ContactName		= projectMemberItem.ContactName;
 			projectMember.ContactDepartment = projectMemberItem.ContactDepartment;
@@ -60,7 +60,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
 			// Only the table right is set; FieldProperties stays unset on this path, unlike the
 			// list-item overload.
-			projectMember.TableRight = projectMemberItem.Row.Sentries.TableRight(Data.TablesInfo.GetProjectMemberTableInfo());
+			projectMember.TableRight = projectMemberItem.Row.Sentries.TableRight(ZenreTix.Data.TablesInfo.GetProjectMemberTableInfo());
 
 			projectMember.ProjectmemberId	= projectMemberItem.ProjectmemberId;
 			projectMember.ProjectId			= projectMemberItem.Project.ProjectId;
@@ -80,7 +80,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 			projectMember.MiddleName		= projectMemberItem.Person.MiddleName;
 			// The name is formatted from the person entity here, but from the three separate name
 			// parts in the list-item overload.
-			projectMember.FullName			= Globalization.PersonNameFormatter.GetFullName(projectMemberItem.Person);
+			projectMember.FullName			= ZenreTix.CRM.Globalization.PersonNameFormatter.GetFullName(projectMemberItem.Person);
 			projectMember.Mrmrs				= projectMemberItem.Person.Mrmrs;
 			projectMember.ContactName		= projectMemberItem.Contact.Name;
 			projectMember.ContactDepartment = projectMemberItem.Contact.Department;

@@ -88,7 +88,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             // Only spaces are trimmed, so a comment made of tabs or line breaks still counts as
             // present. A null comment throws here before any ids are checked.
             string trimmedComment = comment.Trim(' ');
-            bool hasComment = !global::StringExtensions.IsNullOrEmpty(trimmedComment);
+            bool hasComment = !global::ZenreTix.StringExtensions.IsNullOrEmpty(trimmedComment);
             // A negative roleId means "leave the role alone"; with no comment as well there is
             // nothing to write, so no query is run.
             if (roleId < 0 && !hasComment)

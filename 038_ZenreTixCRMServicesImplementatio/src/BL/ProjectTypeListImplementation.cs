@@ -21,7 +21,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 			if (projectTypeIds.IsNullOrEmpty())
 				return new ProjectType[0];
 
-			Data.SQL.Argument[] idList = projectTypeIds.ToArgumentArray();
+			ZenreTix.Data.SQL.Argument[] idList = ZenreTix.Data.SQL.Argument.ToArgumentArray(projectTypeIds);
 
 			ProjTypeRows.CustomSearch projTypeSearch = new ProjTypeRows.CustomSearch();
 			projTypeSearch.Restriction = projTypeSearch.TableInfo.ProjTypeId.In(idList);
