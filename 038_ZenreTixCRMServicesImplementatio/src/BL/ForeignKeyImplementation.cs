@@ -172,12 +172,12 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
 			// Each row in the set becomes one chunk. Seqno matches the chunk index, and the reader
 			// relies on that order to join chunks.
-			SoDictionary dict = QuadaDor.GetCurrent().Dictionary;
+			ZenreTix.Data.Dictionary.SoDictionary dict = QuadaDor.GetCurrent().Dictionary;
 			foreach (ForeignKeyRow row in foreignKeyRows)
 			{
 				row.ForeigndeviceId = deviceRow.ForeigndeviceId;
 				row.Subkey = foreignKey.Key;
-				row.Subvalue = Utility.AppendWhiteSpaceToken(Utility.GetSubString(foreignKey.Value, keyOffset, reductionForEachChild));
+				row.Subvalue = ZenreTix.CRM.Services.Implementation.Util.Utility.AppendWhiteSpaceToken(ZenreTix.CRM.Services.Implementation.Util.Utility.GetSubString(foreignKey.Value, keyOffset, reductionForEachChild));
 
 				// An unknown or empty table name stores TableId 0, which readers treat as "no
 				// table".
@@ -412,7 +412,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
 				// Chunks are appended in Seqno order with the marker removed, which rebuilds the
 				// value that was saved.
-				key.Value += Utility.RemoveWhiteSpaceToken(row.Subvalue);
+				key.Value += ZenreTix.CRM.Services.Implementation.Util.Utility.RemoveWhiteSpaceToken(row.Subvalue);
 			}
 
 			// Add last key

@@ -905,7 +905,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             // Only phone types above PersonTypeOffset are returned, which separates the person's
             // phones from other owners' phones.
             tmp.Restriction = ((tmp.TableInfo.OwnerId == S.Parameter(personId))
-                              & (tmp.TableInfo.PtypeIdx > S.Parameter(Constants.PersonTypeOffset)));
+                              & (tmp.TableInfo.PtypeIdx > S.Parameter(ZenreTix.CRM.Services.Util.Constants.PersonTypeOffset)));
 
             return CarrierUtility.GetPhones(tmp, countryId);
         }
