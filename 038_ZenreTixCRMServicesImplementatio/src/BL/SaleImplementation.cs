@@ -74,6 +74,6 @@ public class SaleImplementation
 
 	private static ActivityStatus ConvertShortToActivityStatus(SaleDone value)
 	{
-		return Utility.ConvertToActivityStatus(value);
+		return ZenreTix.CRM.Services.Implementation.Util.Utility.ConvertToActivityStatus(value);
 	}
 }
