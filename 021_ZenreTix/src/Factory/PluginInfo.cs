@@ -193,16 +193,6 @@ namespace ZenreTix.Factory {
         }
 
         /// <summary>
-        /// Creates a new instance of this plugin through the service provider, which supplies the
-        /// constructor's dependencies; without a provider, as Create().
-        /// </summary>
-        public object Create(IServiceProvider serviceProvider) {
-            if (serviceProvider == null)
-                return Create();
-            return Microsoft.Extensions.DependencyInjection.ActivatorUtilities.CreateInstance(serviceProvider, PluginImplementationType);
-        }
-
-        /// <summary>
         /// Given an instance of a plugin, gets the Name of the plugin
         /// </summary>
         /// <param name="pluginInstance">Plugin worker instance to get the Plugin Name from</param>
