@@ -207,6 +207,14 @@ namespace ZenreTix.CRM.Rows
         }
 
         /// <summary>
+        /// Tells whether the given value differs from the field's persisted value.
+        /// </summary>
+        protected bool IsFieldModified(FieldInfo field, object newValue)
+        {
+            return !Equals(GetPersistedFieldValue(field), newValue);
+        }
+
+        /// <summary>
         /// Called by the sentry system when a field needs to verified.
         /// </summary>
         /// <param name="field">The field for which we should provide the value.</param>
@@ -568,6 +576,11 @@ namespace ZenreTix.CRM.Rows
                 _isSaving = false;
             }
         }
+
+        /// <summary>
+        /// Synchronous form of <see cref="SaveAsync"/>.
+        /// </summary>
+        public void Save() => SaveAsync().GetAwaiter().GetResult();
 
         /// <summary>
         /// Deletes the row from the database (actually, the record in the database).

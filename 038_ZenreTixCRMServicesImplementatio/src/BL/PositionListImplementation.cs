@@ -23,7 +23,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             search.Restriction = search.TableInfo.PersPosId.In(arguments);
             search.OrderBy.Add(search.TableInfo.Name);
 
-            return PositionImplementation.PopulateFromHDB(search);
+            return PositionImplementation.PopulateFromHDB((PersPosRows)search);
         }
 
         public static Position[] GetPositions()
@@ -32,7 +32,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             search.Restriction = search.TableInfo.Deleted.UnEqual(S.Parameter(1));
             search.OrderBy.Add(search.TableInfo.Name);
 
-            return PositionImplementation.PopulateFromHDB(search);
+            return PositionImplementation.PopulateFromHDB((PersPosRows)search);
         }
     }
 }

@@ -26,7 +26,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         /// <param name="projectStatusId">Project status ID</param>
         public static ZenreTix.CRM.Services.ProjectStatus GetProjectStatus(int projectStatusId)
         {
-            return PopulateFromHDB(new ZenreTix.CRM.Rows.ProjStatusRow.IdxProjStatusId(projectStatusId));
+            return PopulateFromHDB((ZenreTix.CRM.Rows.ProjStatusRow)new ZenreTix.CRM.Rows.ProjStatusRow.IdxProjStatusId(projectStatusId));
         }
 
 

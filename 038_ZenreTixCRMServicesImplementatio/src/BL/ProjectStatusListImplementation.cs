@@ -20,7 +20,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             // when soft-deleted.
             sr.Restriction = sr.TableInfo.ProjStatusId.In(argArray);
             sr.OrderBy.Add(sr.TableInfo.Name);
-            return ProjectStatusImplementation.PopulateFromHDB(sr);
+            return ProjectStatusImplementation.PopulateFromHDB((ZenreTix.CRM.Rows.ProjStatusRows)sr);
         }
 
         public static ZenreTix.CRM.Services.ProjectStatus[] GetProjectStatuses()
@@ -29,7 +29,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             // Unlike the id-based lookup, this skips soft-deleted statuses.
             sr.Restriction = sr.TableInfo.Deleted.UnEqual(S.Parameter(1));
             sr.OrderBy.Add(sr.TableInfo.Name);
-            return ProjectStatusImplementation.PopulateFromHDB(sr);
+            return ProjectStatusImplementation.PopulateFromHDB((ZenreTix.CRM.Rows.ProjStatusRows)sr);
         }
     }
 }

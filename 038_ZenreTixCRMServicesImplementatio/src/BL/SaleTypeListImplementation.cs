@@ -30,7 +30,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             // The results are ordered by name and not by the order of the ids given; unknown ids
             // are left out.
-            return SaleTypeImplementation.PopulateFromHDB(cs);
+            return SaleTypeImplementation.PopulateFromHDB((SaleTypeRows)cs);
         }
 
 
@@ -42,7 +42,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             SaleTypeRows.CustomSearch cs = new SaleTypeRows.CustomSearch();
             cs.OrderBy.Add(cs.TableInfo.Name);
 
-            return SaleTypeImplementation.PopulateFromHDB(cs);
+            return SaleTypeImplementation.PopulateFromHDB((SaleTypeRows)cs);
         }
 
 		/// <summary>

@@ -115,7 +115,7 @@ namespace ZenreTix.CRM.Rows.Implementation
             // Puts back the real value in place of the marker after save, whether or not it
             // succeeded, and refreshes the preference cache with it.
             _currentPrefvalue = _longActualValue;
-            SoPreference.SetCachedValue(_currentUserpreferenceId, _currentPrefsection, _currentPrefkey, _currentPrefvalue);
+            SoPreference.SetCachedValue(_currentUserpreferenceId, _currentPrefsection, _currentPrefkey, _currentPrefvalue, _currentDeflevel);
             base.OnSaved(bSucceeded);
         }
         public override void Delete()
