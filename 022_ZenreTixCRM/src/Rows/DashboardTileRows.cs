@@ -235,7 +235,7 @@ namespace ZenreTix.CRM.Rows
         #region Add/Remove methods
         public DashboardTileRow.DashboardTileRowIdxBase Idx
         {
-            get { return _idx; }
+            get { return (DashboardTileRow.DashboardTileRowIdxBase)_idx; }
         }
 
         public int Add(DashboardTileRow row)

@@ -31,7 +31,7 @@ namespace ZenreTix.CRM.Rows {
 			// Reads every column of the table, because FromRecord reads each field by column and
 			// needs all of them present in the reader.
 			return select.RecordsAsync(cancellationToken, select.Table.All)
-			.Select<ForeignAppRecordData>(
+			.Select(
 			 record => 
 			{
 				return record.FromRecord();

@@ -965,6 +965,16 @@ namespace ZenreTix.CRM.Rows
 			}
 
 			/// <summary>
+			/// Reads all rows satisfying the restriction into a <see cref="MailingTypeRows"/>.
+			/// </summary>
+			public async Task<MailingTypeRows> ToMailingTypeRowsAsync(CancellationToken cancellationToken = default)
+			{
+				MailingTypeRows rows = new MailingTypeRows(this);
+				await rows.RowsLoadAsync(null, cancellationToken);
+				return rows;
+			}
+
+			/// <summary>
 			/// Performs an implicit conversion from <see cref="MailingTypeRow.MailingTypeRowIdxBase"/> to <see cref="MailingTypeRows"/>.
 			/// </summary>
 			public static implicit operator MailingTypeRows (MailingTypeRowIdxBase pThis)

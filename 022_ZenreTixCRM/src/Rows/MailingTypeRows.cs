@@ -14,6 +14,12 @@ namespace ZenreTix.CRM.Rows
     {
         internal MailingTypeRows(MailingTypeRow.MailingTypeRowIdxBase idx) : base(idx) { }
 
+        /// <summary>Builds the collection around the index and loads the rows it finds; the handler factory may be null.</summary>
+        internal MailingTypeRows(MailingTypeRow.MailingTypeRowIdxBase idx, ITableRowLoadHandlerFactory tableRowHandlerFactory) : base(idx)
+        {
+            RowsLoad(tableRowHandlerFactory);
+        }
+
         /// <summary>Iterates through all elements in the list performing whatToDo on each item.</summary>
         public void ForEach(System.Action<MailingTypeRow> whatToDo)
         {

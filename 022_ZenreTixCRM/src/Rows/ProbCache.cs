@@ -15,7 +15,7 @@ namespace ZenreTix.CRM.Rows
 	public class ProbCache : CacheBase
 	{
 		private ProbRows _rows;
-		private static SoTable[] _cachedTables = {ProbTableInfo.RuntimeDefinition};
+		private static SoTable[] _cachedTables = {QuadaDor.GetCurrent().Dictionary[ProbTableInfo.DictionaryTableName]};
 
 		static ProbCache()
 		{

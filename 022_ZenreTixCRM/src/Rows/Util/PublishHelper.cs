@@ -129,7 +129,7 @@ namespace ZenreTix.CRM.Rows.Util
 		{
 			// A null PublishId means the join found no publish row, so the item counts as
 			// unpublished.
-			int ordinal = reader.GetOrdinal(_publishTableInfo.PublishId);
+			int ordinal = reader.GetIndexOfField(_publishTableInfo.PublishId);
 			if (!reader.IsDBNull(ordinal))
 			{
 				_publishRow.Load(_publishTableInfo, reader);
@@ -281,7 +281,7 @@ namespace ZenreTix.CRM.Rows.Util
 					// the same pair the load join matches on.
 					_publishRow.TableNumber = (short)_tableInfo.Definition.TableNumber;
 					_publishRow.RecordId = _rowId;
-					_publishRow.PublishType = PublishType.Report;
+					_publishRow.PublishType = PublishType.External;
 					break;
 				case PublishSaveState.Update:
 					break;
