@@ -238,7 +238,7 @@ namespace ZenreTix.CRM.Rows
         {
             // Defaults come from the shared RowDefaulter using the given strategy, so this type
             // adds no defaults of its own.
-            await ZenreTix.Data.RowDefaulter.SetDefaultsAsync(this, strategy, cancellationToken);
+            await RowDefaulter.SetDefaultsAsync(this, strategy, cancellationToken);
         }
 
         /// <summary>

@@ -741,6 +741,27 @@ namespace ZenreTix.CRM.Globalization
         }
 
         /// <summary>
+        /// Encodes an int array as the comma separated list of its encoded ints.
+        /// </summary>
+        public static string EncodeIntArr(int[] values)
+        {
+            return string.Join(",", values.Select(v => EncodeInt(v)));
+        }
+
+        /// <summary>
+        /// Parses an int array encoded by EncodeIntArr (a comma separated list of encoded or plain ints).
+        /// </summary>
+        public static int[] ParseEncodedIntArr(string encodedIntArr)
+        {
+            if (string.IsNullOrWhiteSpace(encodedIntArr))
+            {
+                return new int[0];
+            }
+
+            return encodedIntArr.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(s => ParseEncodedInt(s.Trim())).ToArray();
+        }
+
+        /// <summary>
         /// ParseEncodedDouble - takes an encoded double value as "F:123.3" and
         /// returns an Float object. If the string is non-encoded or any other format then a DateTimeFormatException will be thrown.
         /// Use this method if you need to parse doubles to objects that can manipulate the doubles.

@@ -420,27 +420,6 @@ namespace ZenreTix.CRM.Globalization
         }
 
         /// <summary>
-        /// Encodes an int array as the comma separated list of its encoded ints.
-        /// </summary>
-        public static string EncodeIntArr(int[] values)
-        {
-            return string.Join(",", Array.ConvertAll(values, v => EncodeInt(v)));
-        }
-
-        /// <summary>
-        /// Parses an int array encoded by EncodeIntArr (a comma separated list of encoded or plain ints).
-        /// </summary>
-        public static int[] ParseEncodedIntArr(string encodedIntArr)
-        {
-            if (string.IsNullOrEmpty(encodedIntArr))
-            {
-                return new int[0];
-            }
-
-            return Array.ConvertAll(encodedIntArr.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries), s => ParseEncodedInt(s.Trim()));
-        }
-
-        /// <summary>
         /// Parses an encoded double from a string.
         /// </summary>
         /// <param name="encodedDouble">the encoded double to parse.</param>

@@ -17,15 +17,7 @@ namespace ZenreTix.Data.SQL
             return S.Parameter(value);
         }
 
-        public static Parameter Parameter(this int value)
-        {
-            return S.Parameter(value);
-        }
-
-        public static Parameter Parameter(this short value)
-        {
-            return S.Parameter(value);
-        }
+        // int and short values take ZenreTix.Data.ParameterExtensions.Parameter.
 
         public static Parameter Parameter(this string value)
         {
