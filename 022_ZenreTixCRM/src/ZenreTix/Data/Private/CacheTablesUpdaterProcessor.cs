@@ -28,7 +28,7 @@ namespace ZenreTix.Data.Private
       selectCommand.ReturnFields.Add(ctData.CtInfo.CacheTabsId, ctData.CtInfo.CheckSum);
       // One select reads the current checksum of every collected row, so each row is bumped once
       // per batch no matter how many saves touched it.
-      selectCommand.Restriction = ctData.CtInfo.CacheTabsId.In(Argument.ToArgumentArray(_workList.DictionaryKeysToArray()));
+      selectCommand.Restriction = ctData.CtInfo.CacheTabsId.In(ZenreTix.Data.SQL.Argument.ToArgumentArray(_workList.DictionaryKeysToArray()));
       using (var qeh = await QueryExecutionHelper.ExecuteReaderAsync(selectCommand))
       while (await qeh.Reader.ReadAsync())
       {
