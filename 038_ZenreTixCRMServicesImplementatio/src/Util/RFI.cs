@@ -365,7 +365,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
 			var associateCache = ZenreTix.CRM.Cache.AssociateCache.GetCurrent();
 			// Get owners country
 			ownersCountryId = associateCache.GetAssociateCountry(ownerAssociateId);
-			// 0 means the associate has no country, so the country found by the name "NO" is used
+			// 0 means the associate has no country, so the country found by the ISO code "NO" is used
 			// instead.
 			if (ownersCountryId == 0)
 				ownersCountryId = ZenreTix.CRM.Globalization.CountryCache.GetCurrent().GetFromIso("NO").CountryId;
