@@ -159,7 +159,7 @@ namespace ZenreTix.CRM.Entities
                         d.Assert(subRequest.CountAssociates > 0, "0 associates not legal");
                         d.Assert(subRequest.CountConflictTimes > 0, "0 dates not legal.");
                     });
-                    contexts.Add(SoContext.SpawnThread(op, subRequest, "ConflictDetector.GetConflicts"));
+                    contexts.Add(ThreadManager.SpawnThread(op, subRequest, "ConflictDetector.GetConflicts"));
                 }
                 soContext.Lap("Fetching data...");
 
@@ -201,7 +201,7 @@ namespace ZenreTix.CRM.Entities
             var p = (appointmentTableInfo.FreeBusy.Equal(S.Parameter(FreeBusy.Busy)))
                 .And(appointmentTableInfo.Status.NotIn(new[] { S.Parameter(AppointmentStatus.Confidential), S.Parameter(AppointmentStatus.NeedsRescheduling), S.Parameter(AppointmentStatus.QuickAppointment), S.Parameter(AppointmentStatus.Workflow), S.Parameter(AppointmentStatus.WorkflowInitiated) }));
 
-            SelectQuery query = S.NewSelect();
+            Select query = S.NewSelect();
             query.ReturnFields.Add(appointmentTableInfo.AppointmentId, appointmentTableInfo.AssociateId, appointmentTableInfo.DoBy, appointmentTableInfo.EndDate);
             query.Restriction =
                 p.And((appointmentTableInfo.AssociateId.In(Argument.ToArgumentArray(associates))))
