@@ -1224,8 +1224,8 @@ namespace ZenreTix.CRM.Entities
                 validationResult["Name"] = "[SR_MANDATORY_FIELD_5819]";
             }
 
-            validator.CopyRowValidatorToDict(validationResult);
-            validationResult = validationResult.NormalizeKeys();
+            ValidatorHelper.CopyRowValidatorToDict(validator, validationResult);
+            validationResult = ValidatorHelper.NormalizeKeys(validationResult);
             return Task.FromResult(validationResult);
         }
 

@@ -281,6 +281,8 @@ namespace ZenreTix.CRM.Globalization
 
         public static FieldInfo[] GetPersonOrderBy(this PersonTableInfo personInfo) => GetPersonOrderByAsync(personInfo).GetAwaiter().GetResult();
 
+        public static FieldInfo[] GetAssociateOrderBy(this PersonTableInfo personInfo) => GetAssociateOrderByAsync(personInfo).GetAwaiter().GetResult();
+
         public static async Task<FieldInfo[]> GetAssociateOrderByAsync(this PersonTableInfo personInfo, CancellationToken cancellationToken = default)
         {
             PersonTableInfo personTableInfo = personInfo;
