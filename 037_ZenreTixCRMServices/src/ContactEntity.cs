@@ -8,7 +8,7 @@ namespace ZenreTix.CRM.Services
     /// </summary>
     [DataContract(Namespace="http://www.zenretix.net/ws/crm/NetServer/10.0.0.0")]
     [Serializable]
-    public class ContactEntity : Carrier
+    public class ContactEntity : Carrier, IExtraFieldCarrier
     {
         public ContactEntity()
         {
