@@ -604,7 +604,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
         }
 
         [Obsolete("Use the EntityVisibleForHelper on the entity", true)]
-        public static void UpdateVisibleForRow(Appointment row)
+        public static void UpdateVisibleForRow(ZenreTix.CRM.Entities.Appointment row)
         {
             if (row == null)
                 throw new SoException("Instance of 'AppointmentRow' is required", true);
@@ -748,7 +748,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
 
             foreach (FieldInfo field in fields)
             {
-                string customFieldValue = extraFieldHelper.GetValue(field.Name);
+                var customFieldValue = extraFieldHelper.GetValue(field.Name);
                 var encodedValue = entityCustomFieldHelper.Encode(field.Name);
                 // Each field is stored twice, under its name and under name + ":org", both holding
                 // the encoded value. StringDictionary.Add throws on a duplicate key, and its keys
