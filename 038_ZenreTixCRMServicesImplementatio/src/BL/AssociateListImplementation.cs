@@ -43,7 +43,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             DiaryGroupType groupType = (DiaryGroupType)type;
             switch (groupType)
             {
-                case DiaryGroupType.WorkGroup:
+                case DiaryGroupType.UserDefined:
                     {
                         creator.JoinRestriction.InnerJoin(creator.TableInfo.AssociateId.Equal(diaryViewLink.AssocId));
                         creator.Restriction = diaryViewLink.DiaryViewId.Equal(S.Parameter(groupId));
@@ -72,7 +72,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                     }
                     break;
 
-                case DiaryGroupType.Heading:
+                case DiaryGroupType.ResourceHeading:
                     {
                         creator.JoinRestriction.InnerJoin(creator.TableInfo.AssociateId.Equal(assocHeadingLink.AssociateId));
                         creator.Restriction = assocHeadingLink.HeadingId.Equal(S.Parameter(groupId));
