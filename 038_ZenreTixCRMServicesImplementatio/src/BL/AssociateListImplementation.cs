@@ -26,7 +26,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             // Results come back sorted by name, and PopulateFromHDB then overwrites Rank with that
             // position, so Rank here reflects alphabetical order.
             creator.OrderBy.Add(creator.TableInfo.Name);
-            return PopulateFromHDB(creator);
+            return PopulateFromHDB(AssociateRows.GetFromCustomSearch(creator));
         }
 
         public static Associate[] GetAssociatesByGroup(int groupId, int type)
@@ -81,7 +81,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                     }
                     break;
             }
-            return PopulateFromHDB(creator);
+            return PopulateFromHDB(AssociateRows.GetFromCustomSearch(creator));
         }
 
         public static void LogOffWindowsUsers(int[] assoiciateIds)
