@@ -12,7 +12,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         // Exposed members ==========================================================================
 
         public static Department GetDepartment(int departmentId) =>
-            PopulateFromHDB(new UserGroupRow.IdxUserGroupId(departmentId));
+            PopulateFromHDB(UserGroupRow.GetFromIdxUserGroupId(departmentId));
 
         // Internal members =========================================================================
 
