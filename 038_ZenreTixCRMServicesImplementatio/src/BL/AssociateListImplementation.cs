@@ -26,7 +26,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             // Results come back sorted by name, and PopulateFromHDB then overwrites Rank with that
             // position, so Rank here reflects alphabetical order.
             creator.OrderBy.Add(creator.TableInfo.Name);
-            return PopulateFromHDB(creator);
+            return PopulateFromHDB(AssociateRows.GetFromCustomSearch(creator));
         }
 
         public static Associate[] GetAssociatesByGroup(int groupId, int type)
@@ -43,7 +43,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             DiaryGroupType groupType = (DiaryGroupType)type;
             switch (groupType)
             {
-                case DiaryGroupType.WorkGroup:
+                case DiaryGroupType.UserDefined:
                     {
                         creator.JoinRestriction.InnerJoin(creator.TableInfo.AssociateId.Equal(diaryViewLink.AssocId));
                         creator.Restriction = diaryViewLink.DiaryViewId.Equal(S.Parameter(groupId));
@@ -72,7 +72,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                     }
                     break;
 
-                case DiaryGroupType.Heading:
+                case DiaryGroupType.ResourceHeading:
                     {
                         creator.JoinRestriction.InnerJoin(creator.TableInfo.AssociateId.Equal(assocHeadingLink.AssociateId));
                         creator.Restriction = assocHeadingLink.HeadingId.Equal(S.Parameter(groupId));
@@ -81,7 +81,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                     }
                     break;
             }
-            return PopulateFromHDB(creator);
+            return PopulateFromHDB(AssociateRows.GetFromCustomSearch(creator));
         }
 
         public static void LogOffWindowsUsers(int[] assoiciateIds)
