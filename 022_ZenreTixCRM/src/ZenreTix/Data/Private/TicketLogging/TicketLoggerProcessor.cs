@@ -31,7 +31,7 @@ namespace ZenreTix.Data.Private.TicketLogging
             public FieldDataType FieldDataType;
             public object PersistedValue;
             public object NewValue;
-            public TicketLogFieldChange LogChange = TicketLogFieldChange.TicketLog_Default;
+            public TicketLogFieldChange LogChange = default;
             public override string ToString()
             {
                 return $"{PersistedValue} => {NewValue}";
@@ -50,7 +50,7 @@ namespace ZenreTix.Data.Private.TicketLogging
             /// A relation entry is recognised by its action marker in AdditionalInfo, not by a
             /// table name.
             /// </summary>
-            public bool IsRelationLog => AdditionalInfo != null && AdditionalInfo.ContainsKey(TicketLogFieldHelper.TicketLogActionFieldName) && (TicketLogAction)AdditionalInfo[TicketLogFieldHelper.TicketLogActionFieldName] == TicketLogAction.TicketLog_TicketRelation;
+            public bool IsRelationLog => AdditionalInfo != null && AdditionalInfo.ContainsKey(TicketLogFieldHelper.TicketLogActionFieldName) && (TicketLogAction)AdditionalInfo[TicketLogFieldHelper.TicketLogActionFieldName] == TicketLogAction.Ticket_Relation;
             /// <summary>
             /// Message entries are keyed by message id, ticket entries by ticket id.
             /// </summary>
@@ -193,7 +193,7 @@ namespace ZenreTix.Data.Private.TicketLogging
                 if (q.QueryType is SqlType.IsInsert && !q.IsMessageLog)
                 {
                     string attributes = JsonConvert.SerializeObject(new { TicketId = q.TicketId, MessageId = 0 });
-                    eventList.Add(new WorkflowEvent { EventType = WorkflowEventType.TicketCreated, Attributes = attributes });
+                    eventList.Add(new WorkflowEvent { EventType = WorkflowEventType.CreatedRequest, Attributes = attributes });
                 }
             }
 
@@ -288,11 +288,11 @@ namespace ZenreTix.Data.Private.TicketLogging
         {
             switch (relationType)
             {
-                case TicketRelationType.Plain: return TicketLogFieldChange.TicketLog_TicketRelation_PlainRelation;
-                case TicketRelationType.Superseeded: return TicketLogFieldChange.TicketLog_TicketRelation_SupersededRelation;
-                case TicketRelationType.Described: return TicketLogFieldChange.TicketLog_TicketRelation_DescribedRelation;
+                case TicketRelationType.Related: return TicketLogFieldChange.Relation_Related;
+                case TicketRelationType.Parent: return TicketLogFieldChange.Relation_Parent;
+                case TicketRelationType.Child: return TicketLogFieldChange.Relation_Child;
                 // Unknown relation types are logged as plain relations.
-                default: return TicketLogFieldChange.TicketLog_TicketRelation_PlainRelation;
+                default: return TicketLogFieldChange.Relation_Related;
             }
         }
 
@@ -303,7 +303,7 @@ namespace ZenreTix.Data.Private.TicketLogging
         {
             Dictionary<string, object> additionalInfo = new Dictionary<string, object>()
             {
-                { TicketLogFieldHelper.TicketLogActionFieldName, TicketLogAction.TicketLog_TicketRelation }
+                { TicketLogFieldHelper.TicketLogActionFieldName, TicketLogAction.Ticket_Relation }
             };
             Dictionary<string, OldAndNew> fieldList = new Dictionary<string, OldAndNew>
             {
@@ -335,8 +335,8 @@ namespace ZenreTix.Data.Private.TicketLogging
             var tri_info = TablesInfo.GetTicketRelationDefTableInfo();
             select.RestrictionAnd(tri_info.TicketRelationDefId.Equal(relationDefId));
             select.ReturnFields.Add(tri_info.RelationType);
-            // Falls back to Plain when the definition row is missing.
-            TicketRelationType relationType = TicketRelationType.Plain;
+            // Falls back to Related when the definition row is missing.
+            TicketRelationType relationType = TicketRelationType.Related;
             using (var exec = new QueryExecutionHelper(select, QueryExecutionHelper.ExecutionType.Reader, true))
             {
                 if (exec.Reader.Read())
