@@ -365,6 +365,15 @@ namespace ZenreTix.CRM.ArchiveLists
         }
 
         /// <summary>
+        /// The icon column is mapped on the appointment type, so an icon restriction compares the
+        /// appointment type.
+        /// </summary>
+        private void ProcessIconRestriction(ArchiveRestrictionInfo restriction, ArchiveSelect targetQuery)
+        {
+            targetQuery.AddExpansion( restriction, RestrictionOperations.CreateSqlRestriction(restriction, _ourAppointmentTable.Type ) );
+        }
+
+        /// <summary>
         /// A booking child has a nonzero MotherId; true selects children, false selects rows whose
         /// MotherId is zero.
         /// </summary>
@@ -487,11 +496,8 @@ namespace ZenreTix.CRM.ArchiveLists
                 // Only these statuses get a toggle link; any other status shows the completed
                 // value without a way to toggle it.
                 if (appointmentStatus == AppointmentStatus.NotStarted ||
-                    appointmentStatus == AppointmentStatus.OnHold ||
                     appointmentStatus == AppointmentStatus.Completed ||
-                    appointmentStatus == AppointmentStatus.Revoked ||
-                    appointmentStatus == AppointmentStatus.InProgress ||
-                    appointmentStatus == AppointmentStatus.WaitingForSomeone)
+                    appointmentStatus == AppointmentStatus.Started)
                 {
                     completedHint = ToggleCompletedLinkHint("appointment_id", id, completedRight);
                 }
@@ -613,9 +619,9 @@ namespace ZenreTix.CRM.ArchiveLists
             AddAssociateFullName(reader, row, _colUpdatedByFullName, _ourAppointmentTable.UpdatedAssociateId, _ourAppointmentTable.RegisteredAssociateId);
 
             // A row is expired only when DoBy is before today and the status is NotStarted or
-            // OnHold; for example, an on-hold appointment due yesterday is expired, while a done
+            // Started; for example, a started appointment due yesterday is expired, while a done
             // one is not.
-            bool expired = reader.GetDateTime(_ourAppointmentTable.DoBy) < DateTime.Today && (appointmentStatus == AppointmentStatus.NotStarted || appointmentStatus == AppointmentStatus.OnHold);
+            bool expired = reader.GetDateTime(_ourAppointmentTable.DoBy) < DateTime.Today && (appointmentStatus == AppointmentStatus.NotStarted || appointmentStatus == AppointmentStatus.Started);
 
             int privateAppointment = reader.GetInt32( _ourVisibleFor.ForAssocId );
 
@@ -641,7 +647,7 @@ namespace ZenreTix.CRM.ArchiveLists
             string iconName = "Appointment";
             switch (recordType)
             {
-                case DocTmplType.None:
+                case DocTmplType.Unknown:
                 default:
                     switch (basicType)
                     {
@@ -665,31 +671,31 @@ namespace ZenreTix.CRM.ArchiveLists
                             break;
                     }
                     break;
-                case DocTmplType.Standard:
+                case DocTmplType.Appointment:
                     iconName = "Appointment";
                     break;
                 case DocTmplType.Email:
                     iconName = "Email";
                     break;
-                case DocTmplType.FaxLetter:
+                case DocTmplType.Fax:
                     iconName = "Document";
                     break;
                 case DocTmplType.Phone:
                     iconName = "Phone";
                     break;
-                case DocTmplType.Diary:
+                case DocTmplType.Todo:
                     iconName = "Task";
                     break;
-                case DocTmplType.StdLetter:
+                case DocTmplType.Document:
                     iconName = "Document";
                     break;
-                case DocTmplType.StdReport:
+                case DocTmplType.SavedReport:
                     iconName = "Report";
                     break;
-                case DocTmplType.MailMerge:
+                case DocTmplType.MergeDraft:
                     iconName = "Document_MailMerge";
                     break;
-                case DocTmplType.RecurringDocuments:
+                case DocTmplType.MergeFinal:
                     iconName = "Document_MailMerge";
                     break;
             }

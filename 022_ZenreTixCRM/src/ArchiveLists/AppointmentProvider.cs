@@ -221,7 +221,7 @@ namespace ZenreTix.CRM.ArchiveLists
             if (table.AssociateId[reader] == SoContext.CurrentPrincipal.AssociateId)
             {
                 AppointmentStatus status = table.Status[reader];
-                amIInvited = (status == AppointmentStatus.NotStarted || status == AppointmentStatus.Started || status == AppointmentStatus.Completed || status == AppointmentStatus.Accepted);
+                amIInvited = (status == AppointmentStatus.NotStarted || status == AppointmentStatus.Started || status == AppointmentStatus.Completed);
             }
             row.AddOverlappingColumn(_colParticipating.Name, amIInvited ? "Yes_Superlist" : string.Empty).SetRawValue(amIInvited);
 
@@ -333,7 +333,7 @@ namespace ZenreTix.CRM.ArchiveLists
                 bool notMyStoredParticipatingBooking = motherId != 0 && _participatingBookings.ContainsKey(motherId);
                 bool notMyStoredVisibleMasterBooking = motherId != 0 && _visibleMasters.ContainsKey(motherId);
                 bool notMyMasterBooking = motherId != 0 && _availableMasters.ContainsKey(motherId);
-                bool isCancelled = appointmentTable.Status[reader] == AppointmentStatus.Cancelled;
+                bool isCancelled = appointmentTable.Status[reader] == AppointmentStatus.BookingDeleted;
                 bool isMasterlessSlave = isMotherAppointment && (contactId <= 0 && personId > 0 || contactId > 0 && _masterContacts.ContainsKey(motherId) && _masterContacts[motherId] != contactId);
 
                 // A cancelled own booking inside a meeting is always hidden.
@@ -405,7 +405,7 @@ namespace ZenreTix.CRM.ArchiveLists
         }
 
         /// <summary>
-        /// Checklist rows are message and letter types only; the kind filters must be added before
+        /// Checklist rows are the checklist and checklist-booking types only; the kind filters must be added before
         /// base.PostProcessQuery adds the booking joins.
         /// </summary>
         public override void PostProcessQuery()
@@ -413,8 +413,8 @@ namespace ZenreTix.CRM.ArchiveLists
             _ourAppointmentTable = (AppointmentTableInfo)BaseExtender.TableToExtend;
             base.RootQuery.Query.RestrictionAnd(_ourAppointmentTable.Type.In(new Argument[]
             {
-                S.Parameter(AppointmentType.Message),
-                S.Parameter(AppointmentType.Letter)
+                S.Parameter(AppointmentType.inChecklist),
+                S.Parameter(AppointmentType.BookingForChecklist)
             }));
             base.RootQuery.Query.ReturnFields.Add(_ourAppointmentTable.AppointmentId);
 
@@ -489,7 +489,7 @@ namespace ZenreTix.CRM.ArchiveLists
         }
 
         /// <summary>
-        /// Diary rows are appointment and event types only; the filters are added before the
+        /// Diary rows are the diary and diary-booking types only; the filters are added before the
         /// booking joins.
         /// </summary>
         public override void PostProcessQuery()
@@ -497,8 +497,8 @@ namespace ZenreTix.CRM.ArchiveLists
             _ourAppointmentTable = (AppointmentTableInfo)BaseExtender.TableToExtend;
             base.RootQuery.Query.RestrictionAnd(_ourAppointmentTable.Type.In(new Argument[]
             {
-                S.Parameter(AppointmentType.Appointment),
-                S.Parameter(AppointmentType.Event)
+                S.Parameter(AppointmentType.inDiary),
+                S.Parameter(AppointmentType.BookingForDiary)
             }));
             base.RootQuery.Query.ReturnFields.Add(_ourAppointmentTable.AppointmentId);
 

@@ -6,7 +6,7 @@ namespace ZenreTix.CRM.ArchiveLists
 {
     /// <summary>
     /// Responses to the associate's bookings: appointments whose status is a booking response
-    /// (confirmable, no, or yes with warnings). Rows with a response not yet seen get the "new"
+    /// (a declined assignment or a declined booking). Rows with a response not yet seen get the "new"
     /// style hint.
     /// </summary>
     public class BookingResponseInvitationExtender : AssociateInvitationExtenderBase
@@ -15,9 +15,8 @@ namespace ZenreTix.CRM.ArchiveLists
         {
             base.InnerModifyQuery();
             RootQuery.Query.RestrictionAnd(AppointmentInfo.Status.In(
-                S.Parameter((short)AppointmentStatus.ResponseConfirmable),
-                S.Parameter((short)AppointmentStatus.ResponseNo),
-                S.Parameter((short)AppointmentStatus.ResponseYesWithWarnings)));
+                S.Parameter((short)AppointmentStatus.AssignmentDeclined),
+                S.Parameter((short)AppointmentStatus.BookingDeclined)));
         }
 
         protected override void InnerPopulateRowFromReader(SoDataReader reader, ArchiveRow row)

@@ -10,14 +10,14 @@ using ZenreTix.Exceptions;
 namespace ZenreTix.CRM.ArchiveLists
 {
     /// <summary>
-    /// Lists invitations whose appointment status is Deleted. Such rows are the cancelled ones.
+    /// Lists invitations whose appointment status is BookingDeleted. Such rows are the cancelled ones.
     /// </summary>
     public class CancelledInvitationExtender : AssociateInvitationExtenderBase
     {
         protected override void InnerModifyQuery()
         {
             base.InnerModifyQuery();
-            RootQuery.Query.RestrictionAnd(AppointmentInfo.Status.Equal(S.Parameter(AppointmentStatus.Deleted)));
+            RootQuery.Query.RestrictionAnd(AppointmentInfo.Status.Equal(S.Parameter(AppointmentStatus.BookingDeleted)));
         }
 
         protected override void InnerPopulateRowFromReader(SoDataReader reader, ArchiveRow row)
@@ -25,7 +25,7 @@ namespace ZenreTix.CRM.ArchiveLists
             base.InnerPopulateRowFromReader(reader, row);
 
             // Status is read as a 16-bit value and cast to AppointmentStatus. For rows here it is
-            // always Deleted, so every row is marked new.
+            // always BookingDeleted, so every row is marked new.
             SetNewStyleHint((AppointmentStatus)reader.GetInt16(AppointmentInfo.Status), row);
         }
     }

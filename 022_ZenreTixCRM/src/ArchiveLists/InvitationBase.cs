@@ -67,10 +67,9 @@ namespace ZenreTix.CRM.ArchiveLists
         /// </summary>
         public void SetNewStyleHint(AppointmentStatus actualStatus, ArchiveRow row)
         {
-            if (actualStatus == AppointmentStatus.ResponseConfirmable ||
-                actualStatus == AppointmentStatus.ResponseNo ||
-                actualStatus == AppointmentStatus.ResponseYesWithWarnings ||
-                actualStatus == AppointmentStatus.Deleted)
+            if (actualStatus == AppointmentStatus.AssignmentDeclined ||
+                actualStatus == AppointmentStatus.BookingDeclined ||
+                actualStatus == AppointmentStatus.BookingDeleted)
             {
                 row.AddStyleHint(StyleHintPrefix + "new");
             }

@@ -90,11 +90,11 @@ namespace ZenreTix.CRM.ArchiveLists
                         }
                         retVal.Add(row);
                         break;
-                    case AppointmentStatus.BookingNewSeen:
+                    case AppointmentStatus.BookingSeen:
                         break;
                     case AppointmentStatus.BookingMovedSeen:
                         break;
-                    case AppointmentStatus.BookingTentativeSeen:
+                    case AppointmentStatus.AssignmentSeen:
                         break;
                     default:
                         retVal.Add(row);
@@ -137,12 +137,11 @@ namespace ZenreTix.CRM.ArchiveLists
                 // must stay in AdditionalDesiredColumns.
                 AppointmentStatus status = (AppointmentStatus)(short)CultureDataFormatter.ParseEncodedInt(row.GetDisplayValue("rawStatus"));
 
-                if ((status == AppointmentStatus.BookingTentative) ||
-                    (status == AppointmentStatus.BookingTentativeSeen) ||
-                    (status == AppointmentStatus.BookingTentativeMoved) ||
-                    (status == AppointmentStatus.BookingNew) ||
+                if ((status == AppointmentStatus.Assignment) ||
+                    (status == AppointmentStatus.AssignmentSeen) ||
+                    (status == AppointmentStatus.Booking) ||
                     (status == AppointmentStatus.BookingMoved) ||
-                    (status == AppointmentStatus.BookingNewSeen) ||
+                    (status == AppointmentStatus.BookingSeen) ||
                     (status == AppointmentStatus.BookingMovedSeen) ||
                     (status == AppointmentStatus.BookingDeleted) ||
                     (status == AppointmentStatus.BookingDeclined) ||

@@ -23,62 +23,63 @@ namespace ZenreTix.CRM.ArchiveLists
 
          switch (appointmentStatus)
          {
-         case AppointmentStatus.CalApptInvited:
+         case AppointmentStatus.Booking:
             status = "[SR_INVITE_NEW]";
             icon = "Booking_Not_Seen";
             break;
 
-         case AppointmentStatus.CalApptAssigned:
+         case AppointmentStatus.Assignment:
             status = "[SR_INVITE_ASSIGNED]";
             icon = "assignment";
             break;
 
-         case AppointmentStatus.CalApptSeen:
+         case AppointmentStatus.BookingSeen:
             status = "[SR_INVITE_BOOKINGSEEN]";
             icon = "Booking_Seen";
             break;
 
-         case AppointmentStatus.CalApptAssignmentSeen:
+         case AppointmentStatus.AssignmentSeen:
             status = "[SR_INVITE_ASSIGNMENTSEEN]";
             icon = "Assignment_Seen";
             break;
 
-         case AppointmentStatus.CalApptRejected:
+         case AppointmentStatus.BookingDeclined:
             status = "[SR_INVITE_DECLINED]";
             icon = "Booking_Rejected";
             appendRejectReason = true;
             break;
 
-         case AppointmentStatus.CalApptAssignmentRejected:
+         case AppointmentStatus.AssignmentDeclined:
             status = "[SR_INVITE_ASSIGNMENTDECLINED]";
             icon = "Assignment_Declined";
             appendRejectReason = true;
             break;
 
-         case AppointmentStatus.CalApptMoved:
+         case AppointmentStatus.BookingMoved:
             status = "[SR_INVITE_MOVED]";
             icon = "Booking_Moved";
             break;
 
-         case AppointmentStatus.CalApptMovedSeen:
+         case AppointmentStatus.BookingMovedSeen:
             status = "[SR_INVITE_MOVEDSEEN]";
             icon = "Booking_Moved_Seen";
             break;
 
-         case AppointmentStatus.CalApptCancelled:
+         case AppointmentStatus.BookingDeleted:
             status = "[SR_INVITE_CANCELED]";
             icon = "Booking_Cancelled";
             break;
 
-         // Accepted and no-status states show no text, only the accepted icon.
-         case AppointmentStatus.CalApptNothing:
-         case AppointmentStatus.CalApptAccepted:
-         case AppointmentStatus.CalApptAssignmentAccepted:
+         // Accepted (an ordinary appointment status) and no-status states show no text, only the accepted icon.
+         case AppointmentStatus.UnknownOrPostIt:
+         case AppointmentStatus.NotStarted:
+         case AppointmentStatus.Started:
+         case AppointmentStatus.Completed:
             status = string.Empty;
             icon = "Booking_Accepted";
             break;
 
-         case AppointmentStatus.CalApptHidden:
+         case AppointmentStatus.Hidden:
             status = "[SR_INVITE_HIDDEN]";
             // Hidden bookings reuse the rejected icon.
             icon = "Booking_Rejected";

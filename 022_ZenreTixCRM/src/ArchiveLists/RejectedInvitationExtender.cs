@@ -17,7 +17,7 @@ namespace ZenreTix.CRM.ArchiveLists
 
             DateTime today = DateTime.Today;
             Restriction wantedStatus = AppointmentInfo.Status.Equal(S.Parameter((short)AppointmentStatus.BookingDeclined)).Or
-                (AppointmentInfo.Status.Equal(S.Parameter((short)AppointmentStatus.BookingDeclinedSeen)));
+                (AppointmentInfo.Status.Equal(S.Parameter((short)AppointmentStatus.AssignmentDeclined)));
             // Comparisons are strict: single appointments need ActiveDate after the start of
             // yesterday, recurring ones after the start of today.
             And recentAppointmentRestriction = AppointmentInfo.ActiveDate.GreaterThan(S.Parameter(today.AddDays(-1))).And

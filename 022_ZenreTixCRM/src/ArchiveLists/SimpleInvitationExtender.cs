@@ -6,7 +6,7 @@ using ZenreTix.Data.SQL;
 namespace ZenreTix.CRM.ArchiveLists
 {
     /// <summary>
-    /// Pending invitations: new, moved or tentative, seen or not.
+    /// Pending invitations: new, moved or assigned, seen or not.
     /// </summary>
     public class SimpleInvitationExtender : AssociateInvitationExtenderBase
     {
@@ -15,10 +15,10 @@ namespace ZenreTix.CRM.ArchiveLists
             base.InnerModifyQuery();
 
             RootQuery.Query.RestrictionAnd(AppointmentInfo.Status.In(Argument.ToArgumentArray(new short[] {
-                (short)AppointmentStatus.BookingTentative,
-                (short)AppointmentStatus.BookingTentativeSeen,
-                (short)AppointmentStatus.BookingNew,
-                (short)AppointmentStatus.BookingNewSeen,
+                (short)AppointmentStatus.Assignment,
+                (short)AppointmentStatus.AssignmentSeen,
+                (short)AppointmentStatus.Booking,
+                (short)AppointmentStatus.BookingSeen,
                 (short)AppointmentStatus.BookingMoved,
                 (short)AppointmentStatus.BookingMovedSeen
             })));
