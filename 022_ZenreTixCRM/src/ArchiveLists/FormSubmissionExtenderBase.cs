@@ -123,9 +123,9 @@ namespace ZenreTix.CRM.ArchiveLists
                 FormSubmissionStatus status = _ourTable.Status[reader];
 
                 // Input column contains the true status, but the ArchiveColumnProvider expects a string, so we adjust it here.
-                if (status == FormSubmissionStatus.New
+                if (status == FormSubmissionStatus.InProgress
                     || status == FormSubmissionStatus.Processed
-                    || status == FormSubmissionStatus.DuplicateFound)
+                    || status == FormSubmissionStatus.Failed)
                 {
                     row.ColumnData[_colFormSubmissionStatus.Name] = new ArchiveColumnData("[SR_OTHER]");
                 }
@@ -149,13 +149,13 @@ namespace ZenreTix.CRM.ArchiveLists
             foreach (int s in statusValuesStrings)
             {
                 // 32767 is the list value that stands for the grouped "other" statuses, and it
-                // expands into three values. For example, [32767, 5] becomes [New, Processed,
-                // DuplicateFound, 5]. Values that repeat are not removed.
+                // expands into three values. For example, [32767, 5] becomes [InProgress, Processed,
+                // Failed, 5]. Values that repeat are not removed.
                 if (s == 32767)
                 {
-                    statusValuesToUse.Add((int)FormSubmissionStatus.New);
+                    statusValuesToUse.Add((int)FormSubmissionStatus.InProgress);
                     statusValuesToUse.Add((int)FormSubmissionStatus.Processed);
-                    statusValuesToUse.Add((int)FormSubmissionStatus.DuplicateFound);
+                    statusValuesToUse.Add((int)FormSubmissionStatus.Failed);
                 }
                 else
                 {

@@ -60,11 +60,11 @@ namespace ZenreTix.CRM.ArchiveLists
             // only reached through the form submission table type.
             _ourFormSubmissionTable = BaseExtender.TableToExtend as FormSubmissionTableInfo;
 
-            // Raw and person archive lists show only submissions with New status; the associate
+            // Raw and person archive lists show only submissions with InProgress (new) status; the associate
             // and date filters are then added by ApplyStandardFilter.
             if (_kind == ActivityArchiveKind.Raw || _kind == ActivityArchiveKind.PersonArchive)
             {
-                RootQuery.Query.RestrictionAnd(_ourFormSubmissionTable.Status.In(S.Parameter(FormSubmissionStatus.New)));
+                RootQuery.Query.RestrictionAnd(_ourFormSubmissionTable.Status.In(S.Parameter(FormSubmissionStatus.InProgress)));
             }
             ApplyStandardFilter();
 

@@ -505,15 +505,15 @@ namespace ZenreTix.CRM.ArchiveLists
 
         private MailSortCriterion GetSortCriterion()
         {
-            MailSortCriterion envSortOrder = MailSortCriterion.SentDateDown;
+            MailSortCriterion envSortOrder = MailSortCriterion.SentDate;
 
             if (this._orderBy != null && this._orderBy.Length > 0)
             {
                 string name = this._orderBy[0].Name;
                 if (name == this._colSent.Name)
-                    envSortOrder = MailSortCriterion.SentDateDown;
+                    envSortOrder = MailSortCriterion.SentDate;
                 else if (name == this._colId.Name)
-                    envSortOrder = MailSortCriterion.Id;
+                    envSortOrder = MailSortCriterion.OrdinalPosition;
                 else if (name == this._colStatus.Name)
                     envSortOrder = MailSortCriterion.Status;
                 else if (name == this._colAttachment.Name)

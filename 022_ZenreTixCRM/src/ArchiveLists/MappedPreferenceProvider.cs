@@ -471,7 +471,7 @@ namespace ZenreTix.CRM.ArchiveLists
                         toReturn.Item1 = rawValue + ": " + tz.Name + " " + TimeZoneProvider.GenerateName("", tz.GetTZOffset(DateTime.Now));
                         break;
 
-                    case PrefDescValueType.TimeSpan:
+                    case PrefDescValueType.Time:
                         if (isNumeric)
                         {
                             // Time spans are stored as whole seconds; 3600 shows as 01:00:00.
@@ -480,7 +480,7 @@ namespace ZenreTix.CRM.ArchiveLists
                         break;
 
                     case PrefDescValueType.Number:
-                    case PrefDescValueType.Color:
+                    case PrefDescValueType.MultiLineText:
                     case PrefDescValueType.Text:
                         // Here's a full-blown example of showing something else than what's stored in the database
                         if (section == "request" && key == "numExpandedMsg" && rawValue == "-1")
@@ -498,7 +498,7 @@ namespace ZenreTix.CRM.ArchiveLists
             }
 
             // Special case: empty string values are shown as empty
-            if (string.IsNullOrEmpty(rawValue) && (desc.ValueType == PrefDescValueType.Text || desc.ValueType == PrefDescValueType.CultureProfile))
+            if (string.IsNullOrEmpty(rawValue) && (desc.ValueType == PrefDescValueType.Text || desc.ValueType == PrefDescValueType.MultiLineText))
             {
                 return ("", "");
             }

@@ -42,16 +42,16 @@ namespace ZenreTix.CRM.ArchiveLists
                 // inclusive Between.
                 DateTime end = start.AddDays(1).AddSeconds(-1);
 
-                // Acknowledged sales dated today, or any open or cancelled sale regardless of
+                // Done sales dated today, or any not done or unknown sale regardless of
                 // date.
-                Query.Query.RestrictionAnd((_ourSaleTable.Done.Equal(S.Parameter(SaleDone.TaggedAcknowledged)))
+                Query.Query.RestrictionAnd((_ourSaleTable.Done.Equal(S.Parameter(SaleDone.Done)))
                         .And(_ourSaleTable.Saledate.Between(S.Parameter(start), S.Parameter(end)))
-                        .Or(_ourSaleTable.Done.In(S.Parameter(SaleDone.Open), S.Parameter(SaleDone.Cancelled))));
+                        .Or(_ourSaleTable.Done.In(S.Parameter(SaleDone.NotDone), S.Parameter(SaleDone.Unknown))));
             }
             else if (_wantDoneNotDoneFilter == DoneNotDoneFilter.NotDoneFilter)
             {
-                // Only open or cancelled sales are treated as not done.
-                Query.Query.RestrictionAnd(_ourSaleTable.Done.In(S.Parameter(SaleDone.Open), S.Parameter(SaleDone.Cancelled)));
+                // Only not done or unknown sales are treated as not done.
+                Query.Query.RestrictionAnd(_ourSaleTable.Done.In(S.Parameter(SaleDone.NotDone), S.Parameter(SaleDone.Unknown)));
             }
         }
     }

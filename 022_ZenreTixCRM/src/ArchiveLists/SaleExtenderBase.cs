@@ -312,6 +312,14 @@ namespace ZenreTix.CRM.ArchiveLists
 		{
 			targetQuery.AddExpansion(restriction, RestrictionOperations.CreateSqlRestriction(restriction, _ourSaleTable.ProbabilityIdx));
 		}
+		/// <summary>
+		/// The stage columns show the stage list item of ProbabilityIdx, so a stage restriction
+		/// compares ProbabilityIdx.
+		/// </summary>
+		void ProcessStageRestriction(ArchiveRestrictionInfo restriction, ArchiveSelect targetQuery)
+		{
+			targetQuery.AddExpansion(restriction, RestrictionOperations.CreateSqlRestriction(restriction, _ourSaleTable.ProbabilityIdx));
+		}
 		void ProcessHasQuoteRestriction(ArchiveRestrictionInfo restriction, ArchiveSelect targetQuery)
 		{
 			// Only a "set" operator with the value 1 asks for sales that have a quote; any other
@@ -327,12 +335,12 @@ namespace ZenreTix.CRM.ArchiveLists
 		}
 		void ProcessIsCompletedRestriction(ArchiveRestrictionInfo restriction, ArchiveSelect targetQuery)
 		{
-			// A true value matches completed sales and false matches planned ones; other SaleDone
+			// A true value matches done sales and false matches not done ones; other SaleDone
 			// values match neither.
 			if (restriction.GetBoolValue(0))
-				targetQuery.AddExpansion(restriction, _ourSaleTable.Done.Equal(S.Parameter(SaleDone.Completed)));
+				targetQuery.AddExpansion(restriction, _ourSaleTable.Done.Equal(S.Parameter(SaleDone.Done)));
 			else
-				targetQuery.AddExpansion(restriction, _ourSaleTable.Done.Equal(S.Parameter(SaleDone.Planned)));
+				targetQuery.AddExpansion(restriction, _ourSaleTable.Done.Equal(S.Parameter(SaleDone.NotDone)));
 		}
 
 		void ProcessTextRestriction(ArchiveRestrictionInfo restriction, ArchiveSelect targetQuery)
@@ -408,12 +416,12 @@ namespace ZenreTix.CRM.ArchiveLists
                     int saleId = reader.GetInt32(_ourSaleTable.SaleId);
                     SaleDone done = (SaleDone)reader.GetInt16(_ourSaleTable.Done);
 
-                    int completed = (done == SaleDone.Completed ? 1 : 0);
+                    int completed = (done == SaleDone.Done ? 1 : 0);
                     AddDbInfo(row.AddOverlappingIntColumn(
                         _colCompleted.Name, completed,
                         CompletedTooltipHint("sale_id", saleId),
                         ToggleCompletedLinkHint("sale_id", saleId, rightDone)
-                        ).SetRawValue(done == SaleDone.Planned ? false : true),
+                        ).SetRawValue(done == SaleDone.NotDone ? false : true),
                         _ourSaleTable.Done);
                 }
 

@@ -161,7 +161,7 @@ namespace ZenreTix.CRM.ArchiveLists
 				{
 					// The column index is the same for either twin table; only the table it is
 					// looked up in differs.
-					int colNum = SoDictionary.GetColumnIndex(col.UdefRow.ColumnId);
+					int colNum = global::ZenreTix.Data.Dictionary.SoDictionary.GetColumnIndex(col.UdefRow.ColumnId);
 
 					if (UdefHelper.IsSmallTableColumn(col.UdefRow.ColumnId))
 					{
@@ -275,7 +275,7 @@ namespace ZenreTix.CRM.ArchiveLists
 						switch (col.UdefRow.FieldType)
 						{
 							// int32
-							case (short)UDefFieldType.IntOrBool:
+							case (short)UDefFieldType.Number:
 							{
 								// Picked up by int filter for list on ColumnData.GetIntValue
 								valueRaw = Convert.ToInt32(value);
@@ -284,8 +284,8 @@ namespace ZenreTix.CRM.ArchiveLists
 							}
 
 							// textNoIndex
-							case (short)UDefFieldType.TextNoIndex:
-							case (short)UDefFieldType.TextIndex:
+							case (short)UDefFieldType.LongText:
+							case (short)UDefFieldType.ShortText:
 							{
 								// Text values are appended to the tooltip so long text that the
 								// column cuts off can still be read.
@@ -296,7 +296,7 @@ namespace ZenreTix.CRM.ArchiveLists
 
 							// date
 							case (short)UDefFieldType.Date:
-							case (short)UDefFieldType.DateTime:
+							case (short)UDefFieldType.UnlimitedDate:
 							{
 								DateTime dateValue =
 									CultureDataFormatter.ParseEncodedDate(displayValue);
@@ -315,7 +315,7 @@ namespace ZenreTix.CRM.ArchiveLists
 								break;
 							}
 
-							case (short)UDefFieldType.Person:
+							case (short)UDefFieldType.Checkbox:
 							{
 								// Picked up by int filter for list on ColumnData.GetIntValue
 								valueRaw = Convert.ToInt32(value);
@@ -323,7 +323,7 @@ namespace ZenreTix.CRM.ArchiveLists
 							}
 
 							// listAny
-							case (short)UDefFieldType.ListAny:
+							case (short)UDefFieldType.List:
 							{
 								// The key is parsed back from the display string rather than read
 								// from the raw value.
@@ -360,7 +360,7 @@ namespace ZenreTix.CRM.ArchiveLists
 							}
 
 							// double
-							case (short)UDefFieldType.Double:
+							case (short)UDefFieldType.Decimal:
 							{
 								valueRaw = Convert.ToDouble(value);
 								break;
@@ -411,14 +411,14 @@ namespace ZenreTix.CRM.ArchiveLists
 
 				switch ((UDefFieldType)udefRow.FieldType)
 				{
-					case (UDefFieldType.IntOrBool):
+					case (UDefFieldType.Number):
 						defaultWidth = "8c";
 						dataType = "int";
 						restrictionType = "int";
 						break;
 
-					case (UDefFieldType.TextIndex):
-					case (UDefFieldType.TextNoIndex):
+					case (UDefFieldType.ShortText):
+					case (UDefFieldType.LongText):
 						// Text width scales with text length capped at 100: length 40 gives 10 +
 						// 25*40/100 = 20%, length 100 or more gives 35%.
 						defaultWidth = (10 + 25 * Math.Min((short)100, udefRow.TextLength) / 100).ToString() + "%";
@@ -432,27 +432,27 @@ namespace ZenreTix.CRM.ArchiveLists
 						restrictionType = "date";
 						break;
 
-					case (UDefFieldType.DateTime):
+					case (UDefFieldType.UnlimitedDate):
 						defaultWidth = "10c";
 						dataType = "date";
 						dataType = "date";
 						restrictionType = "unlimitedDate";
 						break;
 
-					case (UDefFieldType.Person):
+					case (UDefFieldType.Checkbox):
 						defaultWidth = "4c";
 						dataType = "checkbox";
 						restrictionType = "bool";
 						break;
 
-					case (UDefFieldType.ListAny):
+					case (UDefFieldType.List):
 						defaultWidth = "10%";
 						dataType = "string";
 						restrictionType = "listAny";
 						restrictionlistName = UDefFieldCacheBase.GetListName(udefRow);
 						break;
 
-					case (UDefFieldType.Double):
+					case (UDefFieldType.Decimal):
 						defaultWidth = "12c";
 						dataType = "decimal";
 						restrictionType = "decimal";
