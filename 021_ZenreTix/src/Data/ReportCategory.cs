@@ -32,6 +32,11 @@ namespace ZenreTix.Data
         /// Favorites is a grouping of reports, not an entity type like the others.
         /// </summary>
         [EnumMember]
-        Favorites = 9
+        Favorites = 9,
+        /// <summary>
+        /// The category of reports kept on the report clipboard; the reports list never shows them.
+        /// </summary>
+        [EnumMember]
+        Clipboard = 10
     }
 }

@@ -1096,10 +1096,10 @@ namespace ZenreTix.CRM.ArchiveLists
             .And(statusInfo.Deleted.UnEqual(S.Parameter(1)));
 
             select.JoinRestriction.InnerJoin(statusInfo.StatusDefId.Equal(localeInfo.ResourceId),
-                localeInfo.TypeId.Equal(S.Parameter((int)RoleType.StatusDefinition)));
+                localeInfo.TypeId.Equal(S.Parameter((int)LocalizedTextType.StatusMonitorName)));
 
             select.JoinRestriction.LeftOuterJoin(statusInfo.StatusDefId.Equal(textInfo.OwnerId),
-                textInfo.Type.Equal(S.Parameter((int)TextType.Information)));
+                textInfo.Type.Equal(S.Parameter((int)TextType.StatusMonitorInfo)));
 
             select.ReturnFields.Add(statusInfo.All);
             select.ReturnFields.Add(localeInfo.All);
@@ -1218,7 +1218,7 @@ namespace ZenreTix.CRM.ArchiveLists
             if (this._saintFieldNames.ContainsKey(name))
             {
                 // Reporter keys are lowercase, so the type is taken from "activity" or "sale".
-                // Ticket keys give UnDefined.
+                // Any other key, a ticket key, gives Ticket.
                 if (name.Contains("activity"))
                 {
                     type = SaintCounterType.Activity;
@@ -1229,7 +1229,7 @@ namespace ZenreTix.CRM.ArchiveLists
                 }
                 else
                 {
-                    type = SaintCounterType.UnDefined;
+                    type = SaintCounterType.Ticket;
                 }
                 return true;
             }
@@ -1250,7 +1250,7 @@ namespace ZenreTix.CRM.ArchiveLists
                     }
                     else
                     {
-                        type = SaintCounterType.UnDefined;
+                        type = SaintCounterType.Ticket;
                     }
                     return true;
                 }

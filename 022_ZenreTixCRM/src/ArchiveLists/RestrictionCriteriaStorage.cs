@@ -169,7 +169,7 @@ namespace ZenreTix.CRM.ArchiveLists
                         // group so the group can store its TextId.
                         var text = CRM.Rows.TextRow.GetFromIdxTextId(searchCriteriaGroup.TextId);
                         text.Text = restrictionGroup.Description;
-                        text.Type = SD.TextType.SearchCriteriaGroup;
+                        text.Type = SD.TextType.SearchCriteriaGroupInfo;
                         text.Save();
                         searchCriteriaGroup.TextId = text.TextId;
 
