@@ -285,19 +285,19 @@ namespace ZenreTix.CRM.ArchiveLists
                                     // intention), sale 2 (status, amount class), ticket 2 (status,
                                     // category). "All" choices are converted to the Any value
                                     // before storing.
-                                    restriction.SubRestrictions[0] = SaintRestrictionExtenderBase.ConvertAllChoiceToDbValue(restriction.SubRestrictions[0], (int)ActivityType.Any);
-                                    restriction.SubRestrictions[1] = SaintRestrictionExtenderBase.ConvertAllChoiceToDbValue(restriction.SubRestrictions[1], (int)ActivityDirection.Any);
-                                    restriction.SubRestrictions[2] = SaintRestrictionExtenderBase.ConvertAllChoiceToDbValue(restriction.SubRestrictions[2], (int)ActivityIntention.Any);
+                                    restriction.SubRestrictions[0] = SaintRestrictionExtenderBase.ConvertAllChoiceToDbValue(restriction.SubRestrictions[0], (int)TaskType.SaintAll);
+                                    restriction.SubRestrictions[1] = SaintRestrictionExtenderBase.ConvertAllChoiceToDbValue(restriction.SubRestrictions[1], (int)TaskDirection.SaintAll);
+                                    restriction.SubRestrictions[2] = SaintRestrictionExtenderBase.ConvertAllChoiceToDbValue(restriction.SubRestrictions[2], 0);
                                 }
                                 else if (saintCounterType == SaintCounterType.Sale)
                                 {
                                     restriction.SubRestrictions[0] = SaintRestrictionExtenderBase.ConvertAllChoiceToDbValue(restriction.SubRestrictions[0], (int)SaleStatus.SaintAll);
-                                    restriction.SubRestrictions[1] = SaintRestrictionExtenderBase.ConvertAllChoiceToDbValue(restriction.SubRestrictions[1], (int)SaleAmountClass.Any);
+                                    restriction.SubRestrictions[1] = SaintRestrictionExtenderBase.ConvertAllChoiceToDbValue(restriction.SubRestrictions[1], 0);
                                 }
                                 else if (saintCounterType == SaintCounterType.Ticket)
                                 {
-                                    restriction.SubRestrictions[0] = SaintRestrictionExtenderBase.ConvertAllChoiceToDbValue(restriction.SubRestrictions[0], (int)TicketStatus.Any);
-                                    restriction.SubRestrictions[1] = SaintRestrictionExtenderBase.ConvertAllChoiceToDbValue(restriction.SubRestrictions[1], (int)TicketCategory.Any);
+                                    restriction.SubRestrictions[0] = SaintRestrictionExtenderBase.ConvertAllChoiceToDbValue(restriction.SubRestrictions[0], 0);
+                                    restriction.SubRestrictions[1] = SaintRestrictionExtenderBase.ConvertAllChoiceToDbValue(restriction.SubRestrictions[1], 0);
                                 }
 
                                 // Each sub-filter contributes only its first value followed by a
@@ -599,15 +599,15 @@ namespace ZenreTix.CRM.ArchiveLists
                     if (type == SaintCounterType.Activity)
                     {
                         var activityTypeSubRestriction = new ArchiveRestrictionInfo(_scolActivityType, operatorName, new string[] { subValueStr[0] });
-                        activityTypeSubRestriction = SaintRestrictionExtenderBase.ConvertDbValueToAllChoice(activityTypeSubRestriction, (int)ActivityType.Any);
+                        activityTypeSubRestriction = SaintRestrictionExtenderBase.ConvertDbValueToAllChoice(activityTypeSubRestriction, (int)TaskType.SaintAll);
                         info.AddSubRestriction(activityTypeSubRestriction);
 
                         var activityDirectionSubRestriction = new ArchiveRestrictionInfo(_scolDirection, operatorName, new string[] { subValueStr[1] });
-                        activityDirectionSubRestriction = SaintRestrictionExtenderBase.ConvertDbValueToAllChoice(activityDirectionSubRestriction, (int)ActivityDirection.Any);
+                        activityDirectionSubRestriction = SaintRestrictionExtenderBase.ConvertDbValueToAllChoice(activityDirectionSubRestriction, (int)TaskDirection.SaintAll);
                         info.AddSubRestriction(activityDirectionSubRestriction);
 
                         var activityIntentionSubRestriction = new ArchiveRestrictionInfo(_scolIntention, operatorName, new string[] { subValueStr[2] });
-                        activityIntentionSubRestriction = SaintRestrictionExtenderBase.ConvertDbValueToAllChoice(activityIntentionSubRestriction, (int)ActivityIntention.Any);
+                        activityIntentionSubRestriction = SaintRestrictionExtenderBase.ConvertDbValueToAllChoice(activityIntentionSubRestriction, 0);
                         info.AddSubRestriction(activityIntentionSubRestriction);
                     }
                     else if (type == SaintCounterType.Sale)
@@ -617,17 +617,17 @@ namespace ZenreTix.CRM.ArchiveLists
                         info.AddSubRestriction(saleStatusSubRestriction);
 
                         var saleAmountSubRestriction = new ArchiveRestrictionInfo(_scolAmountClass, operatorName, new string[] { subValueStr[1] });
-                        saleAmountSubRestriction = SaintRestrictionExtenderBase.ConvertDbValueToAllChoice(saleAmountSubRestriction, (int)SaleAmountClass.Any);
+                        saleAmountSubRestriction = SaintRestrictionExtenderBase.ConvertDbValueToAllChoice(saleAmountSubRestriction, 0);
                         info.AddSubRestriction(saleAmountSubRestriction);
                     }
                     else if (type == SaintCounterType.Ticket)
                     {
                         var ticketStatusSubRestriction = new ArchiveRestrictionInfo(_scolTicketStatus, operatorName, new string[] { subValueStr[0] });
-                        ticketStatusSubRestriction = SaintRestrictionExtenderBase.ConvertDbValueToAllChoice(ticketStatusSubRestriction, (int)TicketStatus.Any);
+                        ticketStatusSubRestriction = SaintRestrictionExtenderBase.ConvertDbValueToAllChoice(ticketStatusSubRestriction, 0);
                         info.AddSubRestriction(ticketStatusSubRestriction);
 
                         var ticketCategorySubRestriction = new ArchiveRestrictionInfo(_scolTicketCategory, operatorName, new string[] { subValueStr[1] });
-                        ticketCategorySubRestriction = SaintRestrictionExtenderBase.ConvertDbValueToAllChoice(ticketCategorySubRestriction, (int)TicketCategory.Any);
+                        ticketCategorySubRestriction = SaintRestrictionExtenderBase.ConvertDbValueToAllChoice(ticketCategorySubRestriction, 0);
                         info.AddSubRestriction(ticketCategorySubRestriction);
                     }
                 }
