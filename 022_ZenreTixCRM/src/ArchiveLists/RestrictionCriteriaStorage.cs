@@ -1104,12 +1104,11 @@ namespace ZenreTix.CRM.ArchiveLists
         private bool ISUdefCriterion(CRM.Rows.SearchCriterionRow criterionRow) => criterionRow.UdefIdentity != 0;
 
         /// <summary>
-        /// A criterion counts as saint when any of the SaintStatus, SaintPk or SaintFk flag bits
-        /// are set in its CriterionId. This is checked before udef, so a saint flag takes
-        /// precedence.
+        /// A criterion counts as saint when the SaintStatus or the counter flag bits are set in
+        /// its CriterionId. This is checked before udef, so a saint flag takes precedence.
         /// </summary>
-        private bool IsSaintCriterion(CRM.Rows.SearchCriterionRow criterionRow) => (criterionRow.CriterionId & (int)(SaintRestrictionExtenderBase.Columns.SaintStatus | SaintRestrictionExtenderBase.Columns.SaintPk)) != 0 ||
-            (criterionRow.CriterionId & (int)SaintRestrictionExtenderBase.Columns.SaintFk) != 0;
+        private bool IsSaintCriterion(CRM.Rows.SearchCriterionRow criterionRow) => (criterionRow.CriterionId & (int)SaintRestrictionExtenderBase.Columns.SaintStatus) != 0 ||
+            (criterionRow.CriterionId & SaintRestrictionExtenderBase.CounterMask) != 0;
 
         private void DecodeMappedCriterion(string providerName, Dictionary<string, ArchiveColumnInfo> columns, List<ArchiveRestrictionInfo> restrictionList, ProviderMappingInformation info, CRM.Rows.SearchCriterionRow criterionRow, CRM.Rows.SearchCriterionValueRows valueRows)
         {

@@ -283,14 +283,14 @@ namespace ZenreTix.CRM.ArchiveLists
                     throw new SoIllegalOperationException(saintColumn.ToString() + " saint column type is not handled??");
             }
 
-            // skipValues is 3 for Activity, 2 for Associate or Ticket, and 0 otherwise. Because no
-            // case above yields Associate, that branch is never reached from this switch.
+            // skipValues is 3 for Activity (type, direction, intention), 2 for Sale (status,
+            // amount class) or Ticket (status, category), and 0 otherwise.
             skipValues = 0;
             if (mainType == SaintRestrictionExtenderBase.MainType.Activity)
             {
                 skipValues = 3;
             }
-            else if (mainType == SaintRestrictionExtenderBase.MainType.Associate)
+            else if (mainType == SaintRestrictionExtenderBase.MainType.Sale)
             {
                 skipValues = 2;
             }

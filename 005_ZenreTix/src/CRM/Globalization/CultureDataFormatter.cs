@@ -934,6 +934,62 @@ namespace ZenreTix.CRM.Globalization
             return false;
         }
 
+        /// <summary>
+        /// Try to parse a comma separated list of encoded or plain ints (as written by EncodeIntArr).
+        /// If any part is not convertible into int, a false value will be returned
+        /// </summary>
+        /// <param name="encoded">Encoded string</param>
+        /// <param name="result">Int array equivalent of encoded, if possible</param>
+        /// <returns>True if conversion successful, false otherwise</returns>
+        public static bool TryParse(string encoded, out int[] result)
+        {
+            result = null;
+            if (string.IsNullOrWhiteSpace(encoded))
+                return false;
+
+            string[] parts = encoded.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+            int[] values = new int[parts.Length];
+            for (int i = 0; i < parts.Length; i++)
+            {
+                if (!TryParse(parts[i].Trim(), out values[i]))
+                    return false;
+            }
+
+            result = values;
+            return true;
+        }
+
+        /// <summary>
+        /// Reads a duration written by EncodeTimeSpan ("h:mm", hours may pass 24, an optional leading
+        /// "-") or a plain number of seconds, and returns it in seconds.
+        /// </summary>
+        /// <param name="encodedTimeSpan">The encoded duration.</param>
+        /// <param name="throwOnError">True throws for text that is no duration; false gives 0 for it.</param>
+        public static long ParseEncodedTimeSpan(string encodedTimeSpan, bool throwOnError)
+        {
+            if (string.IsNullOrWhiteSpace(encodedTimeSpan))
+                return 0;
+
+            string text = encodedTimeSpan.Trim();
+            if (long.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out long seconds))
+                return seconds;
+
+            bool negative = text.StartsWith("-");
+            string[] parts = (negative ? text.Substring(1) : text).Split(':');
+            if (parts.Length == 2
+                && long.TryParse(parts[0], NumberStyles.None, CultureInfo.InvariantCulture, out long hours)
+                && int.TryParse(parts[1], NumberStyles.None, CultureInfo.InvariantCulture, out int minutes)
+                && minutes < 60)
+            {
+                long total = hours * 3600 + minutes * 60;
+                return negative ? -total : total;
+            }
+
+            if (throwOnError)
+                throw new InvalidOperationException("Illegal data in CultureDataFormatter: Expected time span, got " + encodedTimeSpan);
+            return 0;
+        }
+
         #endregion
 
         #region ParseEncoded
