@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using ZenreTix.Exceptions;
 using ZenreTix.Factory;
@@ -29,6 +30,21 @@ namespace ZenreTix.CRM.ArchiveLists
             }
             storage.Context = context;
             return storage;
+        }
+
+        /// <summary>
+        /// The mapping configuration nodes at xPath, from the mapping provider plug-in of the storage
+        /// type (e.g. "Criteria"): each node's name with its other attributes; throws when the storage
+        /// type has no mapping provider.
+        /// </summary>
+        public static Dictionary<string, Dictionary<string, string>> GetMapping(string storageType, string xPath)
+        {
+            var mapping = PluginFactory.Create(typeof(IRestrictionStorageMappingConfiguration), storageType) as IRestrictionStorageMappingConfiguration;
+            if (mapping == null)
+            {
+                throw new SoException("No restriction storage mapping configuration for " + storageType);
+            }
+            return mapping.GetConfiguration(xPath);
         }
 
         /// <summary>
