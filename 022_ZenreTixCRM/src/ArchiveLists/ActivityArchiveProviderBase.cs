@@ -42,7 +42,8 @@ namespace ZenreTix.CRM.ArchiveLists
             var todo = new List<AddProviderInfo>
             {
                 new AddProviderInfo(typeof(DoneNotDoneSplitter<DocumentProvider, DocumentDocumentExtender>), kind, typeof(ActivityArchiveKind)), 
-                new AddProviderInfo(typeof(AppointmentProvider), kind, typeof(ActivityArchiveKind))
+                new AddProviderInfo(typeof(DoneNotDoneSplitter<ChecklistAppointmentProvider, AppointmentAppointmentExtender>), kind, typeof(ActivityArchiveKind)),
+                new AddProviderInfo(typeof(DoneNotDoneSplitter<DiaryAppointmentProvider, AppointmentAppointmentExtender>), kind, typeof(ActivityArchiveKind))
             };
             if (kind == ActivityArchiveKind.ProjectArchive || 
                 kind == ActivityArchiveKind.Raw || 
