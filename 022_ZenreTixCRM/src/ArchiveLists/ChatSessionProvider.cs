@@ -49,10 +49,10 @@ namespace ZenreTix.CRM.ArchiveLists
             // the extender's table is not a chat session table.
             _ourChatSessionTable = BaseExtender.TableToExtend as ChatSessionTableInfo;
 
-            // Unless the kind is Raw, only declined or completed chats are listed.
+            // Unless the kind is Raw, only declined (closed from the queue) or completed (finished) chats are listed.
             if (_kind != ActivityArchiveKind.Raw)
-                this.RootQuery.Query.RestrictionAnd(this._ourChatSessionTable.Status.In(S.Parameter((int)ICoreChatContact.SoChatStatus.DECLINED),
-                                                                  S.Parameter((int)ICoreChatContact.SoChatStatus.COMPLETED)));
+                this.RootQuery.Query.RestrictionAnd(this._ourChatSessionTable.Status.In(S.Parameter((int)ChatSessionStatus.ClosedFromQueue),
+                                                                  S.Parameter((int)ChatSessionStatus.Finished)));
 
 
             ApplyStandardFilter();

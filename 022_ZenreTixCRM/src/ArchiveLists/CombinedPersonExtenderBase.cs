@@ -174,7 +174,7 @@ namespace ZenreTix.CRM.ArchiveLists
                 // person is tied to the contact row already being listed.
                 if (ContactExtenderPart != null)
                 {
-                    return ContactExtenderPart.TableToExtend.ContactId;
+                    return ((ContactTableInfo)ContactExtenderPart.TableToExtend).ContactId;
                 }
                 return base.ContactIdField;
             }

@@ -89,7 +89,7 @@ namespace ZenreTix.CRM.ArchiveLists.Archive
             SelectionRow row = SelectionRow.GetFromIdxSelectionId(ArchiveRestrictionInfo.GetUniqueIdRestriction("selectionId", restrictions, "The Selection archive list provider requires a valid, nonzero selectionId restriction using the '=' operator"));
 
             // add person restriction
-            restrictions = ArchiveRestrictionInfo.AddRestrictionIfMissing(restrictions, new ArchiveRestrictionInfo("includePersonRestriction", "=", ((int)YesNo.Yes).ToString()));
+            restrictions = ArchiveRestrictionInfo.AddRestrictionIfMissing(restrictions, new ArchiveRestrictionInfo("includePersonRestriction", "=", "1"));
 
             // save relevant info
             ArchiveRestrictionInfo[] savedRestrictions = restrictions;
@@ -383,8 +383,8 @@ namespace ZenreTix.CRM.ArchiveLists.Archive
             bool returnValue = base.SetRestriction(restrictions);
             // When the caller gave no retired restriction, only non-retired persons are returned
             // by default, using "set" with "0".
-            if (returnValue && !InternalRestrictionHelper.HasRestriction(ColumnRetired))
-                InternalRestrictionHelper.AddUnconditionalRestriction(new ArchiveRestrictionInfo(ColumnRetired, "set", "0"));
+            if (returnValue && !InternalRestrictionHelper.HasRestriction(_colRetired.Name))
+                InternalRestrictionHelper.AddUnconditionalRestriction(new ArchiveRestrictionInfo(_colRetired.Name, "set", "0"));
 
             return returnValue;
         }
