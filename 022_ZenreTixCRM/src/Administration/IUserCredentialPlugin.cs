@@ -41,6 +41,16 @@ namespace ZenreTix.CRM.Administration
 		UserCredentialGroup[] FindGroups(string searchString);
 		
 		/// <summary>
+		/// The credential users of a group, as GetCredentialUsersInGroupAsync without awaiting.
+		/// </summary>
+		UserCredentialList GetCredentialUsersInGroup(string groupName);
+
+		/// <summary>
+		/// The credential users matching the search string, as FindCredentialUsersAsync without awaiting.
+		/// </summary>
+		UserCredentialList FindCredentialUsers(string searchString);
+
+		/// <summary>
 		/// Find existings credentialsrows that match the searchstring for this usercredential. 
 		/// Credentialstype can decide how to find matching rows <see cref="CredentialGroup"/>.
 		/// </summary>
