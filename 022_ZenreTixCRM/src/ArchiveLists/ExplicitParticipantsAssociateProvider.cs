@@ -60,11 +60,11 @@ namespace ZenreTix.CRM.ArchiveLists
 				{
 					// Every diary user
 
-					SoListProvider diaryHist = SoListProviderFactory.Create("diaryowner", string.Empty, null, true, false);
+					ISoListProvider diaryHist = SoListProviderFactory.Create("diaryowner", string.Empty, null, true, false);
 
 					// Ids come from the history items of the "diaryowner" list provider.
 					int[] ids = CollectionOps.ConvertToArray<ISoListItem, int>(
-						diaryHist.HistoryItems,
+						diaryHist.GetHistoryItemsAsync().GetAwaiter().GetResult(),
 						delegate(ISoListItem item){ return item.Id; });
 
 					// An empty IN list would not form a valid restriction, so -1 is used instead,
