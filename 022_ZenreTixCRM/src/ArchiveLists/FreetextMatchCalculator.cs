@@ -53,7 +53,7 @@ public static class FreetextMatchCalculator
         // Each entered string is split the same way the indexer splits text, so one entry can
         // yield several lookup words. Duplicates are dropped so no word is queried twice.
         var lookupWords = wordList
-                .SelectMany(w => Private.FreetextIndexerLogic.GetWordsFromString(w, false))
+                .SelectMany(w => ZenreTix.Data.Private.FreetextIndexerLogic.GetWordsFromString(w, false))
                 .Distinct()
                 .ToList();
 

@@ -121,7 +121,7 @@ namespace ZenreTix.CRM.ArchiveLists
 
 			// Reads the strict mode flag once per extender; only the registry value "1" turns it
 			// on, and a missing row leaves it off.
-			var registryInfo = S.NewSelect<RegistryTableInfo>(t => t.RegId.Equal(EnumRegId.StrictGDPRMode))
+			var registryInfo = S.NewSelect<RegistryTableInfo>(t => t.RegId.Equal((int)ZenreTix.Data.Registry.StrictGDRPMode))
 				.Records(t => t.RegValue).Select(r => r.Table.RegValue[r]).FirstOrDefault();
 
 			_strictGDPRMode = registryInfo == "1";

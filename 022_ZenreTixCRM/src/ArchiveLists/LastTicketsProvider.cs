@@ -56,7 +56,7 @@ namespace ZenreTix.CRM.ArchiveLists
         private int GetTicketLimitFromRegistry()
         {
             int defaultValue = 100;
-            string ticketLimitStr = S.NewSelect<RegistryTableInfo>(x => x.RegId.Equal((int) RegistryId.TicketShowLatestXTickets)).ExecuteScalar<string>(t => t.RegValue);
+            string ticketLimitStr = S.NewSelect<RegistryTableInfo>(x => x.RegId.Equal((int) ZenreTix.Data.Registry.LastRequestTicketLimit)).ExecuteScalar<string>(t => t.RegValue);
 
             // A missing or non-numeric registry value falls back to 100.
             if (!int.TryParse(ticketLimitStr, out var ticketLimit))

@@ -62,7 +62,7 @@ namespace ZenreTix.CRM.ArchiveLists
 
             // The server session opened here is closed only after the last row has been
             // enumerated; a caller that stops early leaves Logout unreached.
-            ISoIncomingMailInterface mailInterface = SoMail.LoginIncoming(_servername, _username, _password, _useSSL, string.Empty, true, false);
+            ISoIncomingMailInterface mailInterface = ZenreTix.CRM.Mail.SoMail.LoginIncoming(_servername, _username, _password, _useSSL, string.Empty, true, false);
 
             char delimeter = '/';
 

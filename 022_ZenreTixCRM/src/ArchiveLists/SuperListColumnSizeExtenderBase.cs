@@ -82,7 +82,7 @@ namespace ZenreTix.CRM.ArchiveLists
 			// Registered under the "associate" prefix, so its columns appear as associate
 			// sub-columns of this list.
 			AddAndInitializeExtensionProvider<SuperListColumnSizeAssociateExtender>(new SuperListColumnSizeAssociateExtender(),
-				"associate", SR.SR_List_Associate);
+				"associate", "[SR_LIST_ASSOCIATE]");
 		}
 
 		/// <summary>

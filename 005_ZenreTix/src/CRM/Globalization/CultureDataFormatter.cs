@@ -961,27 +961,27 @@ namespace ZenreTix.CRM.Globalization
 
         /// <summary>
         /// Reads a duration written by EncodeTimeSpan ("h:mm", hours may pass 24, an optional leading
-        /// "-") or a plain number of seconds, and returns it in seconds.
+        /// "-") or a plain number of seconds, and returns it in whole seconds (as the criterion value rows store it).
         /// </summary>
         /// <param name="encodedTimeSpan">The encoded duration.</param>
         /// <param name="throwOnError">True throws for text that is no duration; false gives 0 for it.</param>
-        public static long ParseEncodedTimeSpan(string encodedTimeSpan, bool throwOnError)
+        public static int ParseEncodedTimeSpan(string encodedTimeSpan, bool throwOnError)
         {
             if (string.IsNullOrWhiteSpace(encodedTimeSpan))
                 return 0;
 
             string text = encodedTimeSpan.Trim();
-            if (long.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out long seconds))
+            if (int.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out int seconds))
                 return seconds;
 
             bool negative = text.StartsWith("-");
             string[] parts = (negative ? text.Substring(1) : text).Split(':');
             if (parts.Length == 2
-                && long.TryParse(parts[0], NumberStyles.None, CultureInfo.InvariantCulture, out long hours)
+                && int.TryParse(parts[0], NumberStyles.None, CultureInfo.InvariantCulture, out int hours)
                 && int.TryParse(parts[1], NumberStyles.None, CultureInfo.InvariantCulture, out int minutes)
                 && minutes < 60)
             {
-                long total = hours * 3600 + minutes * 60;
+                int total = checked(hours * 3600 + minutes * 60);
                 return negative ? -total : total;
             }
 

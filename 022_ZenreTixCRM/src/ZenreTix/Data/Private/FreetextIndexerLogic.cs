@@ -142,6 +142,30 @@ namespace ZenreTix.Data.Private
             return words.ToArray();
         }
 
+        /// <summary>
+        /// The words (runs of letters and digits) of a text, split as the index words of the source
+        /// fields are; with distinct false a word that occurs twice is returned twice.
+        /// </summary>
+        internal static string[] GetWordsFromString(string text, bool distinct)
+        {
+            var words = new List<string>();
+            if (string.IsNullOrEmpty(text))
+                return words.ToArray();
+            int start = -1;
+            for (int i = 0; i <= text.Length; i++)
+            {
+                bool inWord = i < text.Length && char.IsLetterOrDigit(text[i]);
+                if (inWord && start < 0)
+                    start = i;
+                else if (!inWord && start >= 0)
+                {
+                    words.Add(text.Substring(start, i - start));
+                    start = -1;
+                }
+            }
+            return distinct ? words.Distinct(StringComparer.OrdinalIgnoreCase).ToArray() : words.ToArray();
+        }
+
         private static bool IsUnset(object value)
         {
             return value == null || value is DBNull || (value is DateTime date && date == DateTime.MinValue)
