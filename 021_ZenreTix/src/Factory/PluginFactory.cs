@@ -62,6 +62,18 @@ namespace ZenreTix.Factory
         }
 
         /// <summary>
+        /// Creates the first registered plugin of type <typeparamref name="TPlugin"/> in order of priority;
+        /// null when none is registered.
+        /// </summary>
+        public static TPlugin CreateFirst<TPlugin>() where TPlugin : class, IPlugin
+        {
+            PluginInfo[] infos = GetPluginInfo(typeof(TPlugin));
+            if (infos.Length > 0)
+                return (TPlugin)infos[0].Create();
+            return null;
+        }
+
+        /// <summary>
         /// Creates the plugins of type <typeparamref name="TPlugin"/> through the service provider:
         /// the registered plugins in order of priority, then the implicit identity suppliers that
         /// the NetServer options name, then the services registered for the type.
