@@ -98,7 +98,7 @@ namespace ZenreTix.Utilities.Verifiers
             {
                 // Checked first so a disabled anonymous login is reported as such rather than as a
                 // generic authentication failure.
-                if (!ConfigFile.Data.ImplicitAnonymous.Allowed)
+                if (!ConfigFile.Data.ImplicitAnonymousAllowed.Allowed)
                     throw new SoException("Implicit anonymous user is not permitted in the configuration file");
 
                 //Ensure some form of security principal is established

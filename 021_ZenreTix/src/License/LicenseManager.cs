@@ -38,14 +38,15 @@ namespace ZenreTix.License
         public void DemmandLicense(ProductLicense productLicense)
         {
             if(!CheckLicense(productLicense))
-                throw new SoLicenseException(productLicense);
+                throw new SoLicenseException(productLicense.ToString());
         }
 
+        [Obsolete("Not relevant for the new license system")]
         public bool CheckLicense(ProductLicense productLicense)
         {
             // Passes only when every requested flag is set. For example, asking for flags 0x3 when
             // the holder has 0x1 fails.
-            if ((SoContext.CurrentPrincipal.License & productLicense) == productLicense)
+            if ((SoContext.CurrentPrincipal.Principal.License & productLicense) == productLicense)
                 return true;
             else
                 return false;
@@ -70,6 +71,7 @@ namespace ZenreTix.License
 				return products;
 			}
 		}
+        [Obsolete("Not relevant for the new license system")]
         public ProductLicense GetRequiredLicense()
         {
             Product[] products = LoadedProducts;
@@ -82,6 +84,7 @@ namespace ZenreTix.License
             return localLicense;
         }
 
+        [Obsolete("Not relevant for the new license system")]
         public ProductLicense GetDepricatedLicense()
         {
             Product[] products = LoadedProducts;
@@ -89,13 +92,14 @@ namespace ZenreTix.License
 
             foreach (Product product in products)
             {
-                // Only bits inside Depricatable can be waived, so a product cannot drop any other
+                // Only bits inside Deprecatable can be waived, so a product cannot drop any other
                 // required flag.
-                localLicense |= product.DepricatedLicense & ProductLicense.Depricatable;
+                localLicense |= product.DepricatedLicense & ProductLicense.Deprecatable;
             }
             return localLicense;
         }
 
+        [Obsolete("Not relevant for the new license system")]
         public void ValidatePrincipal(SoPrincipal principal)
         {
             ProductLicense requiredLicense = GetRequiredLicense();
@@ -121,7 +125,7 @@ namespace ZenreTix.License
             requiredLicense = requiredLicense & ~depricatedLicense;
 
             if ((principal.License & requiredLicense) != requiredLicense)
-                throw new SoLicenseException(requiredLicense);
+                throw new SoLicenseException(requiredLicense.ToString());
         }
 
 	}

@@ -52,5 +52,10 @@ namespace ZenreTix.Security.Principal
         /// Anonymous principal: no person, anonymous and no calendar
         /// </summary>
         Anonymous   = NoPersonBit | AnonymousBit | NoCalenderBit,
+
+        /// <summary>
+        /// Not a valid associate: every bit set, which no principal has.
+        /// </summary>
+        Invalid     = 0xFFFF,
     }
 }

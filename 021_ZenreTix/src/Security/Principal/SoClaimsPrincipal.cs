@@ -35,6 +35,7 @@ namespace ZenreTix.Security.Principal
         public static implicit operator SoPrincipal(SoClaimsPrincipal claimsPrincipal) => claimsPrincipal?.Principal;
 
         public UserType UserType => Principal.UserType;
+        public AssociateType AssociateType => Principal.AssociateType;
         public string ContextIdentifier => Principal.DatabaseContextIdentifier;
         public string UserName => Principal.UserName;
         public string Associate => Principal.Associate;

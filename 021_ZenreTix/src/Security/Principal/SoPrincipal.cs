@@ -246,6 +246,20 @@ namespace ZenreTix.Security.Principal
         public UserType UserType { get { return _principalCarrier.UserType; } }
 
         /// <summary>
+        /// The associate type (employee, resource, external, system, anonymous) for the Associate,
+        /// from its user type; Invalid when the user type is unknown.
+        /// </summary>
+        public AssociateType AssociateType
+        {
+            get
+            {
+                if (_principalCarrier.UserType == UserType.Unknown)
+                    return AssociateType.Invalid;
+                return (AssociateType)(ushort)_principalCarrier.UserType.GetAssociateType();
+            }
+        }
+
+        /// <summary>
         /// The in-database name for the Associate.
         /// </summary>
         public string Associate { get { return _principalCarrier.Associate; } }
