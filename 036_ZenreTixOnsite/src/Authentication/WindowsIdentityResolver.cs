@@ -77,7 +77,7 @@ namespace ZenreTix.Onsite.Authentication
             using (QueryExecutionHelper qeh = await
                     QueryExecutionHelper.ExecuteReaderAsync(
                         query,
-                        connection: dbConnection))
+                        explicitConnection: dbConnection))
             {
                 if (await qeh.Reader.ReadAsync())
                 {

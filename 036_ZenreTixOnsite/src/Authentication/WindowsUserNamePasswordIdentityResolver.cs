@@ -76,7 +76,7 @@ namespace ZenreTix.Onsite.Authentication
         /// </summary>
         static bool TryGetDomain(out string domain)
         {
-            using ( SoTimer.Start(SoTimerType.CloudLogicHandling, "UsernamePasswordWindowsTokenSupplier", nameof(TryGetDomain)) ) {
+            using ( SoTimer.Start(SoTimerType.MethodCall, "UsernamePasswordWindowsTokenSupplier", nameof(TryGetDomain)) ) {
                 domain = string.Empty;
                 try
                 {
