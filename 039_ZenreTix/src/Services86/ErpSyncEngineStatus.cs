@@ -29,7 +29,7 @@ namespace ZenreTix.Services86
 		/// <summary>
 		/// Interval -
 		/// </summary>
-		public Int32 Interval { get; set; } 
+		public TimeSpan Interval { get; set; } 
 
 		#endregion
 	}
