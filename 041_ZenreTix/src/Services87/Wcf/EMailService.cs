@@ -147,7 +147,7 @@ namespace ZenreTix.Services87.Wcf
 
         public global::ZenreTix.Services87.Wcf.WcfEMailService.GetEMailAsStreamResponse GetEMailAsStream(global::ZenreTix.Services87.Wcf.WcfEMailService.GetEMailAsStreamRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfEMailService.GetEMailAsStreamResponse { Response = agent.GetEMailAsStream(request.ConnectionInfo, request.MessageServerId, request.StripAttachments) });
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfEMailService.GetEMailAsStreamResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetEMailAsStream(request.ConnectionInfo, request.MessageServerId, request.StripAttachments)) });
         }
 
         public global::ZenreTix.Services87.Wcf.WcfEMailService.FindAddressResponse FindAddress(global::ZenreTix.Services87.Wcf.WcfEMailService.FindAddressRequest request)
@@ -412,7 +412,7 @@ namespace ZenreTix.Services87.Wcf
 
         public global::ZenreTix.Services87.Wcf.WcfEMailService.GetEmailDocumentAsMimeStreamResponse GetEmailDocumentAsMimeStream(global::ZenreTix.Services87.Wcf.WcfEMailService.GetEmailDocumentAsMimeStreamRequest request)
         {
-            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfEMailService.GetEmailDocumentAsMimeStreamResponse { Response = agent.GetEmailDocumentAsMimeStream(request.DocumentId) });
+            return Execute(request, agent => new global::ZenreTix.Services87.Wcf.WcfEMailService.GetEmailDocumentAsMimeStreamResponse { Response = global::ZenreTix.CRM.Services.Util.TypeConversion.ConvertToSerializableType(agent.GetEmailDocumentAsMimeStream(request.DocumentId)) });
         }
 
         public global::ZenreTix.Services87.Wcf.WcfEMailService.GetEMailSOInfoResponse GetEMailSOInfo(global::ZenreTix.Services87.Wcf.WcfEMailService.GetEMailSOInfoRequest request)

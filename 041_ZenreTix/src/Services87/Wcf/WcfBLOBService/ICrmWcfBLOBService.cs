@@ -42,13 +42,13 @@ namespace ZenreTix.Services87.Wcf.WcfBLOBService
         /// it first, and any member added later with a higher Order follows it.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
-        public ZenreTix.CRM.Services.BlobEntity Response;
+        public ZenreTix.Services87.BlobEntity Response;
 
         public GetBlobEntityResponse()
         {
         }
         
-        public GetBlobEntityResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.CRM.Services.BlobEntity response) : 
+        public GetBlobEntityResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.BlobEntity response) : 
                 base(timeZone)
         {
             // The entity is kept by reference, not copied. Changes made to it after construction
@@ -191,13 +191,13 @@ namespace ZenreTix.Services87.Wcf.WcfBLOBService
     public class GetBlobEntityOnProjectResponse : ZenreTix.Services87.Wcf.SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
-        public ZenreTix.CRM.Services.BlobEntity Response;
+        public ZenreTix.Services87.BlobEntity Response;
 
         public GetBlobEntityOnProjectResponse()
         {
         }
         
-        public GetBlobEntityOnProjectResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.CRM.Services.BlobEntity response) : 
+        public GetBlobEntityOnProjectResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.BlobEntity response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -208,13 +208,13 @@ namespace ZenreTix.Services87.Wcf.WcfBLOBService
     public class GetBlobEntityOnPersonResponse : ZenreTix.Services87.Wcf.SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
-        public ZenreTix.CRM.Services.BlobEntity Response;
+        public ZenreTix.Services87.BlobEntity Response;
 
         public GetBlobEntityOnPersonResponse()
         {
         }
         
-        public GetBlobEntityOnPersonResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.CRM.Services.BlobEntity response) : 
+        public GetBlobEntityOnPersonResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.BlobEntity response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -225,13 +225,13 @@ namespace ZenreTix.Services87.Wcf.WcfBLOBService
     public class GetBlobEntityOnCountryResponse : ZenreTix.Services87.Wcf.SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
-        public ZenreTix.CRM.Services.BlobEntity Response;
+        public ZenreTix.Services87.BlobEntity Response;
 
         public GetBlobEntityOnCountryResponse()
         {
         }
         
-        public GetBlobEntityOnCountryResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.CRM.Services.BlobEntity response) : 
+        public GetBlobEntityOnCountryResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.BlobEntity response) : 
                 base(timeZone)
         {
             this.Response = response;
@@ -242,13 +242,13 @@ namespace ZenreTix.Services87.Wcf.WcfBLOBService
     public class GetBlobEntityOnProductResponse : ZenreTix.Services87.Wcf.SoWcfResponse
     {
         [MessageBodyMember(Namespace = "http://www.zenretix.net/ws/crm/NetServer/Services87", Order=0)]
-        public ZenreTix.CRM.Services.BlobEntity Response;
+        public ZenreTix.Services87.BlobEntity Response;
 
         public GetBlobEntityOnProductResponse()
         {
         }
         
-        public GetBlobEntityOnProductResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.CRM.Services.BlobEntity response) : 
+        public GetBlobEntityOnProductResponse(ZenreTix.Services87.Wcf.SoTimeZoneHeader timeZone, ZenreTix.Services87.BlobEntity response) : 
                 base(timeZone)
         {
             this.Response = response;
