@@ -153,10 +153,10 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
                 delegate (WcfBLOBService.SetProjectImageRequest request)
                 {
                     request.ProjectId = projectId;
-                    // Images travel as base64 text rather than binary. The same conversion is used
-                    // by every image setter here, and the getters use ConvertToImage on the
-                    // response to reverse it.
-                    request.Image = TypeConversion.ConvertToBase64String(image);
+                    // This message carries the Image itself, as do SetPersonImage and
+                    // SaveProjectImage; the other image setters send its bytes, and the getters
+                    // use ConvertToImage on the response.
+                    request.Image = image;
                 },
                 delegate (IWcfBLOBService service, WcfBLOBService.SetProjectImageRequest request)
                 {
@@ -170,7 +170,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
                 delegate (WcfBLOBService.SetPersonImageRequest request)
                 {
                     request.PersonId = personId;
-                    request.Image = TypeConversion.ConvertToBase64String(image);
+                    request.Image = image;
                 },
                 delegate (IWcfBLOBService service, WcfBLOBService.SetPersonImageRequest request)
                 {
@@ -206,7 +206,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
                 delegate (WcfBLOBService.SaveProjectImageRequest request)
                 {
                     request.Description = description;
-                    request.Image = TypeConversion.ConvertToBase64String(image);
+                    request.Image = image;
                 },
                 delegate (IWcfBLOBService service, WcfBLOBService.SaveProjectImageRequest request)
                 {

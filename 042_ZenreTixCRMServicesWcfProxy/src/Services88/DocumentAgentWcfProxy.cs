@@ -891,15 +891,13 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
             // DeleteTempFile, which take a filename.
             string returnValue;
 
-            // The file name and the encoded data are sent together.
+            // The file name and the data stream are sent together.
             WcfDocumentService.CreateTempFileResponse responseValue = this.Execute<WcfDocumentService.CreateTempFileRequest, WcfDocumentService.CreateTempFileResponse>(delegate(WcfDocumentService.CreateTempFileRequest request)
             {
                 // The file name is forwarded as given.
                 request.Filename = filename;
-                // The whole stream is encoded into one base64 string in memory before sending.
-                // Base64 turns every 3 bytes into 4 characters, so a 3 MB file becomes a 4 MB
-                // string.
-                request.DataStream = TypeConversion.ConvertToBase64String(dataStream);
+                // This message carries the stream itself.
+                request.DataStream = dataStream;
             },
             delegate(IWcfDocumentService service, WcfDocumentService.CreateTempFileRequest request)
             {
@@ -965,16 +963,15 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
         /// </summary>
         public void SetTemplateStream (string filename, bool personal, System.IO.Stream stream)
         {
-            // The template upload is base64-encoded in memory, just like CreateTempFile.
+            // The template upload carries the stream itself, just like CreateTempFile.
             this.Execute<WcfDocumentService.SetTemplateStreamRequest, WcfDocumentService.SetTemplateStreamResponse>(delegate(WcfDocumentService.SetTemplateStreamRequest request)
             {
                 // The file name is set.
                 request.Filename = filename;
                 // The personal flag is set.
                 request.Personal = personal;
-                // The whole stream is read into a base64 string at four characters per three
-                // bytes.
-                request.Stream = TypeConversion.ConvertToBase64String(stream);
+                // The stream is sent as given.
+                request.Stream = stream;
             },
             delegate(IWcfDocumentService service, WcfDocumentService.SetTemplateStreamRequest request)
             {

@@ -291,14 +291,14 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
         /// <param name="image">The image to associate with the person.</param>
         public void SetPersonImage(int personId, Image image)
         {
-            // The image is encoded to a Base64 string inside the request lambda, so encoding only
-            // happens when Execute builds the request.
+            // The image is put into the request inside the request lambda, when Execute builds
+            // the request.
             Execute((WcfPersonService.SetPersonImageRequest request) =>
             {
                 request.PersonId = personId;
-                // The wire format for images is a Base64 string, which matches the conversion done
-                // in GetPersonImage.
-                request.Image = TypeConversion.ConvertToBase64String(image);
+                // This message carries the Image itself; GetPersonImage gets bytes back and
+                // converts them with ConvertToImage.
+                request.Image = image;
             }, (service, request) => { return service.SetPersonImage(request); });
         }
 
