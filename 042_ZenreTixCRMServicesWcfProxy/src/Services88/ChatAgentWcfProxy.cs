@@ -14,17 +14,17 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
     /// second, and converts the app's types to the Services88 shape on the way out and back on the
     /// way in.
     /// </summary>
-    [AgentRemote(typeof(ZenreTix.Services88.IChatAgent), ServiceAgentVersion.Services88)]
-    public class ChatAgentWcfProxy : SoWcfClient<IWcfChatService>, ZenreTix.Services88.IChatAgent
+    [AgentRemote(typeof(ZenreTix.CRM.Services.IChatAgent), ServiceAgentVersion.Services88)]
+    public class ChatAgentWcfProxy : SoWcfClient<IWcfChatService>, ZenreTix.CRM.Services.IChatAgent
     {
-        public ZenreTix.Services88.ChatSessionEntity CreateDefaultChatSessionEntity()
+        public ZenreTix.CRM.Services.ChatSessionEntity CreateDefaultChatSessionEntity()
         {
                 // The request for a default entity carries no fields, so the first lambda is left
                 // empty. Only the Response of the reply is passed to the converter.
                 return ChatSessionEntityConverter.FromServices88(Execute((WcfChatService.CreateDefaultChatSessionEntityRequest request) => {
                 }, (service, request) => service.CreateDefaultChatSessionEntity(request)).Response);
         }
-        public ZenreTix.Services88.ChatSessionEntity SaveChatSessionEntity(ZenreTix.Services88.ChatSessionEntity chatSessionEntity)
+        public ZenreTix.CRM.Services.ChatSessionEntity SaveChatSessionEntity(ZenreTix.CRM.Services.ChatSessionEntity chatSessionEntity)
         {
                 return ChatSessionEntityConverter.FromServices88(Execute((WcfChatService.SaveChatSessionEntityRequest request) => {
                     // The entity must be converted to the Services88 shape before it is sent. The
@@ -43,17 +43,17 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
                 }, (service, request) => service.DeleteChatSessionEntity(request));
                 return;
         }
-        public ZenreTix.Services88.ChatTopicAgent CreateDefaultChatTopicAgent()
+        public ZenreTix.CRM.Services.ChatTopicAgent CreateDefaultChatTopicAgent()
         {
                 return ChatTopicAgentConverter.FromServices88(Execute((WcfChatService.CreateDefaultChatTopicAgentRequest request) => {
                 }, (service, request) => service.CreateDefaultChatTopicAgent(request)).Response);
         }
-        public ZenreTix.Services88.ChatTopicEntity CreateDefaultChatTopicEntity()
+        public ZenreTix.CRM.Services.ChatTopicEntity CreateDefaultChatTopicEntity()
         {
                 return ChatTopicEntityConverter.FromServices88(Execute((WcfChatService.CreateDefaultChatTopicEntityRequest request) => {
                 }, (service, request) => service.CreateDefaultChatTopicEntity(request)).Response);
         }
-        public ZenreTix.Services88.ChatTopicEntity SaveChatTopicEntity(ZenreTix.Services88.ChatTopicEntity chatTopicEntity)
+        public ZenreTix.CRM.Services.ChatTopicEntity SaveChatTopicEntity(ZenreTix.CRM.Services.ChatTopicEntity chatTopicEntity)
         {
                 return ChatTopicEntityConverter.FromServices88(Execute((WcfChatService.SaveChatTopicEntityRequest request) => {
                     request.ChatTopicEntity = ChatTopicEntityConverter.ToServices88(chatTopicEntity);
@@ -66,14 +66,14 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
                 }, (service, request) => service.DeleteChatTopicEntity(request));
                 return;
         }
-        public ZenreTix.Services88.ChatPresence[] GetChatPresence()
+        public ZenreTix.CRM.Services.ChatPresence[] GetChatPresence()
         {
                 // Presence travels as an array in both directions, and the array converter is
                 // applied to the whole reply.
                 return ChatPresenceConverter.FromServices88(Execute((WcfChatService.GetChatPresenceRequest request) => {
                 }, (service, request) => service.GetChatPresence(request)).Response);
         }
-        public void SaveChatPresence(ZenreTix.Services88.ChatPresence[] chatPresence)
+        public void SaveChatPresence(ZenreTix.CRM.Services.ChatPresence[] chatPresence)
         {
                 Execute((WcfChatService.SaveChatPresenceRequest request) => {
                     // The whole presence array is converted and sent in one request, so a save
@@ -82,20 +82,20 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
                 }, (service, request) => service.SaveChatPresence(request));
                 return;
         }
-        public ZenreTix.Services88.ChatSessionEntity GetChatSessionEntity(int chatSessionEntityId)
+        public ZenreTix.CRM.Services.ChatSessionEntity GetChatSessionEntity(int chatSessionEntityId)
         {
                 return ChatSessionEntityConverter.FromServices88(Execute((WcfChatService.GetChatSessionEntityRequest request) => {
                     request.ChatSessionEntityId = chatSessionEntityId;
                 }, (service, request) => service.GetChatSessionEntity(request)).Response);
         }
-        public ZenreTix.Services88.ChatSessionEntity[] ChatSessionsForUser()
+        public ZenreTix.CRM.Services.ChatSessionEntity[] ChatSessionsForUser()
         {
                 // The sessions are those of the calling user. The request carries no user field,
                 // so the service decides who the user is.
                 return ChatSessionEntityConverter.FromServices88(Execute((WcfChatService.ChatSessionsForUserRequest request) => {
                 }, (service, request) => service.ChatSessionsForUser(request)).Response);
         }
-        public ZenreTix.Services88.ChatSessionEntity TransferChatSession(int chatSessionId, string toAssociate)
+        public ZenreTix.CRM.Services.ChatSessionEntity TransferChatSession(int chatSessionId, string toAssociate)
         {
                 // The target associate is passed on as the string given, without any check or
                 // conversion here.
@@ -104,31 +104,31 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
                     request.ToAssociate = toAssociate;
                 }, (service, request) => service.TransferChatSession(request)).Response);
         }
-        public ZenreTix.Services88.ChatSessionEntity AcceptChatSessionTransfer(int chatSessionId)
+        public ZenreTix.CRM.Services.ChatSessionEntity AcceptChatSessionTransfer(int chatSessionId)
         {
                 return ChatSessionEntityConverter.FromServices88(Execute((WcfChatService.AcceptChatSessionTransferRequest request) => {
                     request.ChatSessionId = chatSessionId;
                 }, (service, request) => service.AcceptChatSessionTransfer(request)).Response);
         }
-        public ZenreTix.Services88.ChatSessionEntity RejectChatSessionTransfer(int chatSessionId)
+        public ZenreTix.CRM.Services.ChatSessionEntity RejectChatSessionTransfer(int chatSessionId)
         {
                 return ChatSessionEntityConverter.FromServices88(Execute((WcfChatService.RejectChatSessionTransferRequest request) => {
                     request.ChatSessionId = chatSessionId;
                 }, (service, request) => service.RejectChatSessionTransfer(request)).Response);
         }
-        public ZenreTix.Services88.ChatSessionEntity PickUpChatSession(int chatSessionId)
+        public ZenreTix.CRM.Services.ChatSessionEntity PickUpChatSession(int chatSessionId)
         {
                 return ChatSessionEntityConverter.FromServices88(Execute((WcfChatService.PickUpChatSessionRequest request) => {
                     request.ChatSessionId = chatSessionId;
                 }, (service, request) => service.PickUpChatSession(request)).Response);
         }
-        public ZenreTix.Services88.ChatSessionEntity PickUpFirstChatSession()
+        public ZenreTix.CRM.Services.ChatSessionEntity PickUpFirstChatSession()
         {
                 // No session id is sent; the service chooses which session is picked up.
                 return ChatSessionEntityConverter.FromServices88(Execute((WcfChatService.PickUpFirstChatSessionRequest request) => {
                 }, (service, request) => service.PickUpFirstChatSession(request)).Response);
         }
-        public ZenreTix.Services88.ChatSessionEntity ResetChatSession(int chatSessionId)
+        public ZenreTix.CRM.Services.ChatSessionEntity ResetChatSession(int chatSessionId)
         {
                 return ChatSessionEntityConverter.FromServices88(Execute((WcfChatService.ResetChatSessionRequest request) => {
                     request.ChatSessionId = chatSessionId;
@@ -143,7 +143,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
                     request.Html = html;
                 }, (service, request) => service.GetChatTranscript(request)).Response;
         }
-        public ZenreTix.Services88.ChatMessage[] GetChatMessages(int chatSessionId, int after)
+        public ZenreTix.CRM.Services.ChatMessage[] GetChatMessages(int chatSessionId, int after)
         {
                 // The after value is forwarded to the service unchanged and limits which messages
                 // are returned. Its exact meaning, whether an id or a position, is set by the
@@ -153,7 +153,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
                     request.After = after;
                 }, (service, request) => service.GetChatMessages(request)).Response);
         }
-        public ZenreTix.Services88.ChatMessage AddChatMessage(int chatSessionId, ZenreTix.Services88.ChatMessage message)
+        public ZenreTix.CRM.Services.ChatMessage AddChatMessage(int chatSessionId, ZenreTix.CRM.Services.ChatMessage message)
         {
                 // The session id goes in its own field, apart from the converted message, so the
                 // message itself need not name its session. The returned message is the service's
@@ -163,7 +163,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
                     request.Message = ChatMessageConverter.ToServices88(message);
                 }, (service, request) => service.AddChatMessage(request)).Response);
         }
-        public ZenreTix.Services88.ChatTopicEntity GetChatTopicEntity(int chatTopicEntityId)
+        public ZenreTix.CRM.Services.ChatTopicEntity GetChatTopicEntity(int chatTopicEntityId)
         {
                 return ChatTopicEntityConverter.FromServices88(Execute((WcfChatService.GetChatTopicEntityRequest request) => {
                     request.ChatTopicEntityId = chatTopicEntityId;
@@ -177,12 +177,12 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
                     request.ChatTopicId = chatTopicId;
                 }, (service, request) => service.IsWithinOpeningHours(request)).Response;
         }
-        public ZenreTix.Services88.ChatTopicEntity[] ChatTopicsForUser()
+        public ZenreTix.CRM.Services.ChatTopicEntity[] ChatTopicsForUser()
         {
                 return ChatTopicEntityConverter.FromServices88(Execute((WcfChatService.ChatTopicsForUserRequest request) => {
                 }, (service, request) => service.ChatTopicsForUser(request)).Response);
         }
-        public ZenreTix.Services88.MDOListItem[] GetUserAgentList(bool flat, bool onlyPresent)
+        public ZenreTix.CRM.Services.MDOListItem[] GetUserAgentList(bool flat, bool onlyPresent)
         {
                 // The flat and onlyPresent flags are forwarded unchanged. The converted reply
                 // keeps whatever shape the service builds for them.
@@ -191,20 +191,20 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
                     request.OnlyPresent = onlyPresent;
                 }, (service, request) => service.GetUserAgentList(request)).Response);
         }
-        public ZenreTix.Services88.ChatTopicAgent[] GetChatTopicUserAgentList(int chatTopicId)
+        public ZenreTix.CRM.Services.ChatTopicAgent[] GetChatTopicUserAgentList(int chatTopicId)
         {
                 return ChatTopicAgentConverter.FromServices88(Execute((WcfChatService.GetChatTopicUserAgentListRequest request) => {
                     request.ChatTopicId = chatTopicId;
                 }, (service, request) => service.GetChatTopicUserAgentList(request)).Response);
         }
-        public ZenreTix.Services88.ChatTopicAgent GetChatTopicUserAgent(int chatTopicId, string username)
+        public ZenreTix.CRM.Services.ChatTopicAgent GetChatTopicUserAgent(int chatTopicId, string username)
         {
                 return ChatTopicAgentConverter.FromServices88(Execute((WcfChatService.GetChatTopicUserAgentRequest request) => {
                     request.ChatTopicId = chatTopicId;
                     request.Username = username;
                 }, (service, request) => service.GetChatTopicUserAgent(request)).Response);
         }
-        public ZenreTix.Services88.ChatTopicAgent AddChatTopicUserAgent(int chatTopicId, ZenreTix.Services88.ChatTopicAgent useragent)
+        public ZenreTix.CRM.Services.ChatTopicAgent AddChatTopicUserAgent(int chatTopicId, ZenreTix.CRM.Services.ChatTopicAgent useragent)
         {
                 return ChatTopicAgentConverter.FromServices88(Execute((WcfChatService.AddChatTopicUserAgentRequest request) => {
                     request.ChatTopicId = chatTopicId;
@@ -213,7 +213,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
                     request.Useragent = ChatTopicAgentConverter.ToServices88(useragent);
                 }, (service, request) => service.AddChatTopicUserAgent(request)).Response);
         }
-        public ZenreTix.Services88.ChatTopicAgent UpdateChatTopicUserAgent(int chatTopicId, string username, ZenreTix.Services88.ChatTopicAgent useragent)
+        public ZenreTix.CRM.Services.ChatTopicAgent UpdateChatTopicUserAgent(int chatTopicId, string username, ZenreTix.CRM.Services.ChatTopicAgent useragent)
         {
                 // The username names the agent record to update, while the converted useragent
                 // carries the new values. Both are sent, so the two may differ.
@@ -223,7 +223,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
                     request.Useragent = ChatTopicAgentConverter.ToServices88(useragent);
                 }, (service, request) => service.UpdateChatTopicUserAgent(request)).Response);
         }
-        public ZenreTix.Services88.ChatTopicAgent[] UpdateChatTopicUserAgents(int chatTopicId, ZenreTix.Services88.ChatTopicAgent[] useragents)
+        public ZenreTix.CRM.Services.ChatTopicAgent[] UpdateChatTopicUserAgents(int chatTopicId, ZenreTix.CRM.Services.ChatTopicAgent[] useragents)
         {
                 // The whole array is sent in one call, and the array returned is the converted
                 // reply from the service, not the array that was passed in.
@@ -241,7 +241,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
                 }, (service, request) => service.DeleteChatTopicUserAgent(request));
                 return;
         }
-        public ZenreTix.Services88.ChatSessionEntity CreateChatSessionForTopic(int chatTopicId)
+        public ZenreTix.CRM.Services.ChatSessionEntity CreateChatSessionForTopic(int chatTopicId)
         {
                 // The new session comes from the service for the given topic, and the converted
                 // reply is returned to the caller.
