@@ -181,9 +181,9 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 DeltaType = row.DeltaType,
                 RecipeId = row.RecipeId,
                 CreatedDate = row.Registered,
-                CreatedBy = ZenreTix.CRM.Services.Implementation.Util.CarrierUtility.GetAssociate(ZenreTix.CRM.Cache.AssociateCache.GetCurrent().GetAssociate(row.RegisteredAssociateId)),
+                CreatedBy = ZenreTix.CRM.Services.Implementation.BL.AssociateImplementation.GetAssociate(row.RegisteredAssociateId),
                 UpdatedDate = row.Updated,
-                UpdatedBy = ZenreTix.CRM.Services.Implementation.Util.CarrierUtility.GetAssociate(ZenreTix.CRM.Cache.AssociateCache.GetCurrent().GetAssociate(row.UpdatedAssociateId)),
+                UpdatedBy = ZenreTix.CRM.Services.Implementation.BL.AssociateImplementation.GetAssociate(row.UpdatedAssociateId),
                 UserGroupIds = AppliesToFromStringToIntArray(row.AppliesTo, "usergroup").ToArray()
             };
         }

@@ -125,14 +125,14 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         }
         public static int GetEmailNumberOfDays()
         {
-            return ConfigFile.Mail.Component.NumberOfDaysToDownload;
+            return ZenreTix.Configuration.ConfigFile.Mail.Component.NumberOfDaysToDownload;
         }
 
         public static string GetWwwUrl(string client)
         {
             // An empty or missing corporation-level PageURL preference yields an empty string, and
             // no template substitution is attempted.
-            string url = SoPreference.GetPreference("NetServices", "PageURL", 0, ZenreTix.Data.PreferenceLevel.Corporation, true);
+            string url = SoPreference.GetPreference("NetServices", "PageURL", 0, ZenreTix.Data.PreferenceLevel.SystemWide, true);
             if (string.IsNullOrEmpty(url)) return string.Empty;
 
             // Only the "clie" template variable is supplied explicitly; other tags are resolved
@@ -170,7 +170,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         {
             // The base URL is used as stored, so it must not end with a slash or the result
             // contains "//default.aspx".
-            string baseUrl = SoPreference.GetPreference("System", "CRMBaseURL", 0, PreferenceLevel.Corporation, true);
+            string baseUrl = SoPreference.GetPreference("System", "CRMBaseURL", 0, PreferenceLevel.SystemWide, true);
 
             // Return string format is:
             // http://localhost/sod/crm900/default.aspx?config?obj=person&contactid=123&blahblah=1&frameless=true&login_secret=lkjfslkdjf
