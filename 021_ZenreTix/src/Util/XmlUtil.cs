@@ -186,7 +186,7 @@ public static class XmlUtil
     /// <param name="node">You may pass a null node</param>
     /// <param name="attributeName">The attribute name</param>
     /// <param name="defaultValue">The value to return if the node is null, the attribute is null or the attribute value is null.</param>
-    public static string SafeGetAttribute(System.Xml.XmlNode node, string attributeName, string defaultValue)
+    public static string SafeGetAttribute(this System.Xml.XmlNode node, string attributeName, string defaultValue)
     {
         // A missing attribute and an empty one both yield defaultValue, so the two cases cannot be
         // told apart here.
@@ -204,7 +204,7 @@ public static class XmlUtil
     /// <param name="node">May be null, returns string.Empty if it is</param>
     /// <param name="attributeName">The attribute name</param>
     /// <returns>The attribute value. Never returns null, but may return string.Empty if node or attribute is null.</returns>
-    public static string SafeGetAttribute(System.Xml.XmlNode node, string attributeName)
+    public static string SafeGetAttribute(this System.Xml.XmlNode node, string attributeName)
     {
         // Never returns null. Nodes without an attribute collection, such as text nodes, yield
         // string.Empty.
@@ -228,7 +228,7 @@ public static class XmlUtil
     /// <param name="node">The node to read the attribute from</param>
     /// <param name="attributeName">The attribute name</param>
     /// <returns>The attribute value or throws a SoIllegalXmlException if the attribute is missing or empty</returns>
-    public static string SafeGetRequiredAttribute(System.Xml.XmlNode node, string attributeName)
+    public static string SafeGetRequiredAttribute(this System.Xml.XmlNode node, string attributeName)
     {
         var attribute = SafeGetAttribute(node, attributeName);
 

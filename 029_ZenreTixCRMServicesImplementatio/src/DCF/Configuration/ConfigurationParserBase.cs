@@ -317,11 +317,11 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
             // Values outside the enum match no branch and give false.
             ApplicationType appType = (ApplicationType)extApp.AppType;
 
-            if (appType == ApplicationType.Url || appType == ApplicationType.CollabSite || appType == ApplicationType.CollabSiteSystem || appType == ApplicationType.ReportUrl)
+            if (appType == ApplicationType.URL || appType == ApplicationType.IntegratedURL || appType == ApplicationType.ExtURL)
             {
                 return true;
             }
-            else if (appType == ApplicationType.Executable)
+            else if (appType == ApplicationType.ExtApplication)
             {
                 //It seems you can actually start URLs through the executable type apps.
 
@@ -337,7 +337,7 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
                     )
                 {
                     //Fix for the application
-                    extApp.AppType = (short)ApplicationType.Url;
+                    extApp.AppType = (short)ApplicationType.URL;
                     // Rewrites the caller's row into a Url-type application. A later
                     // GetUrlFromExtAppRow on it reads the address from Url1. Parameters is kept,
                     // so GetEncodingFromExtAppRow on the same row finds no integer and returns

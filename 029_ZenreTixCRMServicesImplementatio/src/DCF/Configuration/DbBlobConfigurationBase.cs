@@ -243,7 +243,7 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
             // The key goes through LIKE, so any % or _ inside names acts as a wildcard.
             search.Restriction = search.TableInfo.ConceptualType.Like(S.Parameter(keystr)).And(search.TableInfo.MimeType.Equal(S.Parameter(_boMimeType)));
 
-            BinaryObjectRow row = search;
+            BinaryObjectRow row = BinaryObjectRow.GetFromCustomSearch(search);
 
             using (row.BeginIgnoreSentryCheck())
             {

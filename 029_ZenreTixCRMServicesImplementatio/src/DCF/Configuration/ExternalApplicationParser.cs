@@ -100,16 +100,16 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
             {
                 ApplicationType type = (ApplicationType)extApp.AppType;
 
-                // The second test matches any state that includes the web flag, so CrmAndCrmWeb is
-                // accepted by either condition.
-                if (extApp.AvailableInState == AppAvailState.CrmAndCrmWeb
-                    || ((extApp.AvailableInState & AppAvailState.CrmWeb) == AppAvailState.CrmWeb))
+                // The second test matches any state that includes the web flag, so an application
+                // available always is accepted by the first and one for the web by the second.
+                if (extApp.AvailableInState == AppAvailState.Always
+                    || ((extApp.AvailableInState & AppAvailState.SalesMarketingWeb) == AppAvailState.SalesMarketingWeb))
                 {
-                    if (type == ApplicationType.ConfigurableApplication)
+                    if (type == ApplicationType.ExtApplication)
                     {
                         HandleEXEApp(extApp);
                     }
-                    else if (type == ApplicationType.ConfigurableWebContent || type == ApplicationType.ConfigurableToolApp || type == ApplicationType.ConfigurableHelpPage)
+                    else if (type == ApplicationType.URL || type == ApplicationType.IntegratedURL || type == ApplicationType.ExtURL)
                     {
                         HandleWebApp(extApp);
                     }
@@ -157,19 +157,19 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
                 // Produces a value such as "[Toolbar=true&Statusbar=true]", which the handlers
                 // write as the browsermode attribute.
                 ParameterBuilder soProtocolModeBits = new ParameterBuilder(@"[", @"&", @"]");
-                if ((extApp.ShowState & ProtocolState.Toolbar) == ProtocolState.Toolbar)
+                if ((extApp.ShowState & ShowState.ToolBar) == ShowState.ToolBar)
                 {
                     soProtocolModeBits.Add("Toolbar=true");
                 }
-                if ((extApp.ShowState & ProtocolState.Menubar) != 0)
+                if ((extApp.ShowState & ShowState.MenuBar) != 0)
                 {
                     soProtocolModeBits.Add("Menubar=true");
                 }
-                if ((extApp.ShowState & ProtocolState.Addressbar) != 0)
+                if ((extApp.ShowState & ShowState.AddressBar) != 0)
                 {
                     soProtocolModeBits.Add("Adressbar=true");
                 }
-                if ((extApp.ShowState & ProtocolState.Statusbar) != 0)
+                if ((extApp.ShowState & ShowState.StatusBar) != 0)
                 {
                     soProtocolModeBits.Add("Statusbar=true");
                 }
