@@ -255,22 +255,22 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
                 case PrefDescValueType.Bool:
                     GenerateBoolControl(controls, key, rowNo);
                     break;
-                case PrefDescValueType.PreferenceLine:
+                case PrefDescValueType.ListOfValues:
                     GeneratePrefDescLineListControl(controls, key, rowNo);
                     break;
-                case PrefDescValueType.List:
+                case PrefDescValueType.ListTableRef:
                     GenerateListControl(controls, key, rowNo, PrefDescRowHelper.TableNameFromSpec(key.MaxValue, key.MinValue));
                     break;
-                case PrefDescValueType.Contact:
+                case PrefDescValueType.ContactID:
                     GenerateListControl(controls, key, rowNo, _contactTableName);
                     break;
                 case PrefDescValueType.Time:
                     GenerateTimeListControl(controls, key, rowNo);
                     break;
-                case PrefDescValueType.Project:
+                case PrefDescValueType.ProjectID:
                     GenerateListControl(controls, key, rowNo, _projectTableName);
                     break;
-                case PrefDescValueType.Selection:
+                case PrefDescValueType.SelectionID:
                     GenerateListControl(controls, key, rowNo, _selectionTableName);
                     break;
                 case PrefDescValueType.TimeZone:

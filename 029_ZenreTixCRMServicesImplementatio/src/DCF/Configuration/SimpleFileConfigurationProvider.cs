@@ -423,27 +423,27 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
             // Field types not listed here get no control.
             switch ((Data.UDefFieldType)udefRow.FieldType)
             {
-                case Data.UDefFieldType.Int:
+                case Data.UDefFieldType.Number:
                     AddNumberControl(target, udefRow, pageOneLineNo, uci);
                     break;
 
-                case Data.UDefFieldType.NVarChar:
+                case Data.UDefFieldType.ShortText:
                     AddTextControl(target, udefRow, pageOneLineNo, uci);
                     break;
 
-                case Data.UDefFieldType.Numeric:
+                case Data.UDefFieldType.LongText:
                     AddTextControl(target, udefRow, pageOneLineNo, uci);
-                    break;
-
-                case Data.UDefFieldType.YearDate:
-                    AddDateSelectorControl(target, udefRow, pageOneLineNo, uci);
                     break;
 
                 case Data.UDefFieldType.Date:
+                    AddDateSelectorControl(target, udefRow, pageOneLineNo, uci);
+                    break;
+
+                case Data.UDefFieldType.UnlimitedDate:
                     AddDateControl(target, udefRow, pageOneLineNo, uci);
                     break;
 
-                case Data.UDefFieldType.Bool:
+                case Data.UDefFieldType.Checkbox:
                     AddCheckBoxControl(target, udefRow, pageOneLineNo, uci);
                     break;
 
@@ -517,12 +517,12 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
             {
                 short udefType = uDefFieldRow.FieldType;
 
-                // This method is reached only for YearDate fields, so the TimeConverter limits
+                // This method is reached only for Date fields, so the TimeConverter limits
                 // always apply here.
-                DateTime minDate = udefType == (short)Data.UDefFieldType.YearDate ?
-                    Util.TimeConverter.MinDate : DateTime.MinValue;
-                DateTime maxDate = udefType == (short)Data.UDefFieldType.YearDate ?
-                    Util.TimeConverter.MaxDate : DateTime.MaxValue;
+                DateTime minDate = udefType == (short)Data.UDefFieldType.Date ?
+                    ZenreTix.Util.TimeConverter.MinDate : DateTime.MinValue;
+                DateTime maxDate = udefType == (short)Data.UDefFieldType.Date ?
+                    ZenreTix.Util.TimeConverter.MaxDate : DateTime.MaxValue;
 
                 AddValidation(control, "DateValidation", (Data.UDefFieldType)uDefFieldRow.FieldType);
                 XmlNode rangeValidation = AddValidation(control, "RangeValidation", (Data.UDefFieldType)uDefFieldRow.FieldType);
@@ -539,11 +539,11 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
 
             short udefType = uDefFieldRow.FieldType;
 
-            // This method is reached only for Date fields, so the DateTime limits apply here.
-            DateTime minDate = udefType == (short)Data.UDefFieldType.YearDate ?
-                Util.TimeConverter.MinDate : DateTime.MinValue;
-            DateTime maxDate = udefType == (short)Data.UDefFieldType.YearDate ?
-                Util.TimeConverter.MaxDate : DateTime.MaxValue;
+            // This method is reached only for UnlimitedDate fields, so the DateTime limits apply here.
+            DateTime minDate = udefType == (short)Data.UDefFieldType.Date ?
+                ZenreTix.Util.TimeConverter.MinDate : DateTime.MinValue;
+            DateTime maxDate = udefType == (short)Data.UDefFieldType.Date ?
+                ZenreTix.Util.TimeConverter.MaxDate : DateTime.MaxValue;
 
             if (uci._published)
             {
