@@ -32,6 +32,12 @@ namespace ZenreTix.Data
         /// This appointment is completed
         /// </summary>
         [EnumMember]
-        Completed = 3
+        Completed = 3,
+
+        /// <summary>
+        /// The appointment was completed with an Outlook status
+        /// </summary>
+        [EnumMember]
+        CompletedInOutlook = 4
     }
 }

@@ -92,6 +92,12 @@ namespace ZenreTix.Data
         /// Assignment has been declined
         /// </summary>
         [EnumMember]
-        AssignmentDeclined = 13
+        AssignmentDeclined = 13,
+
+        /// <summary>
+        /// The status is kept by Outlook
+        /// </summary>
+        [EnumMember]
+        StatusOutlook = 14
     }
 }

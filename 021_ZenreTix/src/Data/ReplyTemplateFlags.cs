@@ -10,8 +10,11 @@ namespace ZenreTix.Data
     public enum ReplyTemplateFlags
     {
         /// <summary>
-        /// Values start at 1, so zero is not a defined template.
+        /// Zero marks an ordinary reply template, one not bound to a predefined task; the predefined
+        /// templates start at 1.
         /// </summary>
+        [EnumMember]
+        Replytemplate = 0,
         [EnumMember]
         ReplyTemplateCustomerNewCustomer = 1,
         [EnumMember]

@@ -20,6 +20,11 @@ namespace ZenreTix.Data
         PropagateReplyTemplate = 0x0040,
         MembersOnly = 0x0080,
         NotifyMembers = 0x0100,
-        AcceptWhenReplying = 0x0200
+        AcceptWhenReplying = 0x0200,
+        /// <summary>
+        /// Administrative marks that the category list shows as icon hints.
+        /// </summary>
+        Blocked = 0x0400,
+        System = 0x0800
     }
 }

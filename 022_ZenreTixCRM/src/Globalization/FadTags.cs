@@ -226,7 +226,7 @@ public class FadTags : TagContainer
         // brackets become markers.
         _addressFormatString = _addressFormatString.Replace("[", bracketOpen).Replace("]", bracketClose);
         string generated;
-        Generator generator = Generator.GetGenerator(_addressFormatString, _parentVariables, GeneratorEncoding.Branch);
+        Generator generator = Generator.GetGenerator(_addressFormatString, _parentVariables, GeneratorEncoding.Text);
 
         generated = await generator.GenerateAsync(cancellationToken);
         generated = ParseConditionals(generated);

@@ -43,7 +43,7 @@ namespace ZenreTix.CRM.Import
             var connection = DatabaseOperations.GetCurrent();
             // These connection options apply to the current connection, so they stay set for any
             // later work on it.
-            connection.SetOptions(updateTransactionLog, TtlFlags.NoIntegration);
+            connection.SetOptions(updateTransactionLog, TtlFlags.Imported);
 
             return connection.ImportTable(importTable, rowGenerator(startSequenceId, importTable), null);
 
@@ -70,7 +70,7 @@ namespace ZenreTix.CRM.Import
                 columnData[transactionlogTableInfo.Ttime.Name] = DateTime.UtcNow;
                 columnData[transactionlogTableInfo.Type.Name] = TrlogTransType.Insert;
                 columnData[transactionlogTableInfo.AssociateId.Name] = SoContext.CurrentIdentity.AssociateId;
-                columnData[transactionlogTableInfo.Flags.Name] = (short)TrlogFlags.EndRecord;
+                columnData[transactionlogTableInfo.Flags.Name] = (short)TtlFlags.Imported;
                 columnData[transactionlogTableInfo.ApplicationId.Name] = 0;
 
                 int ti = 0;

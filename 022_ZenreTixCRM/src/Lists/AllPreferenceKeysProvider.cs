@@ -31,7 +31,7 @@ namespace ZenreTix.CRM.Lists
             foreach (var prefDesc in descriptions)
             {
                 if (isBridgeUser ||
-                    ((prefDesc.AccessFlags & (PrefDescLineDescAccessFlags.Admin | PrefDescLineDescAccessFlags.User)) > 0))
+                    ((prefDesc.AccessFlags & (PrefDescAccessFlags.adminGUI | PrefDescAccessFlags.CRMGUI)) > 0))
                 {
                     var section = cache.GetSection(prefDesc.Prefsection);
                     var item = new SoListItem(

@@ -118,7 +118,7 @@ public abstract partial class AssociateMDOProviderBase : MDOProviderBase
 	protected override string GetItemName(ListTableRow row)
 	{
 		// handle associate case
-		if ((short)row.GetValue("type") == (short)AssociateType.Associate)
+		if ((short)row.GetValue("type") == (short)AssociateType.Employee)
 		{
 			string name = PersonNameFormatter.GetFullName((string)row.GetValue("firstname"), (string)row.GetValue("middlename"), (string)row.GetValue("lastname"), _formatStyle);
 
@@ -136,7 +136,7 @@ public abstract partial class AssociateMDOProviderBase : MDOProviderBase
 	{
 		if (row.ListItemId == ZenreTix.SoContext.CurrentPrincipal.AssociateId)
 			return "Associate_Current";
-		if ((short)row.GetValue("type") == (short)AssociateType.Associate)
+		if ((short)row.GetValue("type") == (short)AssociateType.Employee)
 			return "Associate";
 		return "resource";
 	}
@@ -195,7 +195,7 @@ public abstract partial class AssociateMDOProviderBase : MDOProviderBase
 			bool onlyInternal = _type == AssociateMDOProviderType.Associate;
 			// For the Associate type, supplied ids that are resources or other user types are
 			// dropped, so only internal associates stay in the list.
-			hids.AddRange(_historyIds.Where(hid => !onlyInternal || AssociateCache.GetCurrent().GetAssociateType(hid) == AssociateType.Associate));
+			hids.AddRange(_historyIds.Where(hid => !onlyInternal || AssociateCache.GetCurrent().GetAssociateType(hid) == AssociateType.Employee));
 
 			// No ids leaves an IN clause with nothing to match, so -1, a key that is never
 			// matched, is used to return an empty result.
@@ -507,9 +507,9 @@ public abstract partial class AssociateMDOProviderBase : MDOProviderBase
 			// Retired associates are filtered only when get_deleted is not true. Either way, only
 			// the associate type is returned.
 			if (IncludeDeletedItems)
-				query.RestrictionAnd(li.ListTable.FindField("type").Equal(S.Parameter((int)AssociateType.Associate)));
+				query.RestrictionAnd(li.ListTable.FindField("type").Equal(S.Parameter((int)AssociateType.Employee)));
 			else
-				query.RestrictionAnd(li.ListTable.FindField("type").Equal(S.Parameter((int)AssociateType.Associate)).And(li.Deleted.Equal(S.Parameter(0))));
+				query.RestrictionAnd(li.ListTable.FindField("type").Equal(S.Parameter((int)AssociateType.Employee)).And(li.Deleted.Equal(S.Parameter(0))));
 
 			// If the current user cannot see other contacts, then we must restrict the associate-list to his own.
 			if (_restrictToOwnContact && SoContext.CurrentPrincipal.UserType != License.UserType.SystemAssociate)

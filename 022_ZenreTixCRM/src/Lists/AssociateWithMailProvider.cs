@@ -71,7 +71,7 @@ namespace ZenreTix.CRM.Lists
       // Only the rank-1 e-mail of type email is joined, so each associate yields at most one
       // address row.
       Restriction restr =
-        _mailTableInfo.Rank.Equal(S.Parameter(1)).And(_mailTableInfo.Type.Equal(S.Parameter(EmailType.email)));
+        _mailTableInfo.Rank.Equal(S.Parameter(1)).And(_mailTableInfo.Type.Equal(S.Parameter(EmailType.Email)));
 
       query.JoinRestriction.LeftOuterJoin(PersonTableInfo.PersonId.Equal(_mailTableInfo.PersonId), restr);
 

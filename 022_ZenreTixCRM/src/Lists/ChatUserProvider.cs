@@ -67,7 +67,7 @@ namespace ZenreTix.CRM.Lists
       select.JoinRestriction.InnerJoin(licenseTable.ModuleLicenseId.Equal(moduleInfo.ModuleLicenseId));
       
       if (CollectionOps.GetNamedBoolValue(this.ExtraInfo, "onlyPresent"))
-        select.RestrictionAnd(ejUserTable.ChatStatus.Equal(ChatStatus.Available));
+        select.RestrictionAnd(ejUserTable.ChatStatus.Equal(ChatStatus.Present));
 
       if (CollectionOps.GetNamedBoolValue(this.ExtraInfo, "removeSelf"))
       {

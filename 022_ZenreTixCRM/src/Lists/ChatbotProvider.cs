@@ -34,7 +34,7 @@ namespace ZenreTix.CRM.Lists
       select.RestrictionAnd(scriptTable.HierarchyId.GreaterThan(0));
 
       select.JoinRestriction.InnerJoin(scriptTable.HierarchyId.Equal(hierarchyTable.HierarchyId));
-      select.RestrictionAnd(hierarchyTable.Domain.Equal((int)HierarchyDomain.CRMScript));
+      select.RestrictionAnd(hierarchyTable.Domain.Equal((int)Domain.Scripts));
 
       select.OrderBy.Add(hierarchyTable.Name);
       select.OrderBy.Add(scriptTable.Description);

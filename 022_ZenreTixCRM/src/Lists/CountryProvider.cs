@@ -16,7 +16,7 @@ namespace ZenreTix.CRM.Lists
         /// </summary>
         protected override MDOSortOrder GetPreferredSortOrder()
         {
-            return MDOSortOrder.SortedByKeyCaption;
+            return MDOSortOrder.Alphabetic;
         }
 
         /// <summary>

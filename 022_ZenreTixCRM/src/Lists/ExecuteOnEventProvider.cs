@@ -19,9 +19,9 @@ namespace ZenreTix.CRM.Lists
         /// </summary>
         protected override void AddItems()
         {
-            RawRootItems.Add(new SoListItem(Convert.ToInt32(ZenreTix.Data.ExecuteOnEvent.ZenreTixStarting), "[SR_ADMIN_LIST_RUNWHEN_ZENRETIXSTARTS]", string.Empty, string.Empty));
-            RawRootItems.Add(new SoListItem(Convert.ToInt32(ZenreTix.Data.ExecuteOnEvent.ZenreTixStopping), "[SR_ADMIN_LIST_RUNWHEN_ZENRETIXSHUTDOWN]", string.Empty, string.Empty));
-            RawRootItems.Add(new SoListItem(Convert.ToInt32(ZenreTix.Data.ExecuteOnEvent.Transaction), "[SR_MENU_FILE_TRA_LUPD]", string.Empty, string.Empty));
+            RawRootItems.Add(new SoListItem(Convert.ToInt32(ZenreTix.Data.ExecuteOnEvent.Logon), "[SR_ADMIN_LIST_RUNWHEN_ZENRETIXSTARTS]", string.Empty, string.Empty));
+            RawRootItems.Add(new SoListItem(Convert.ToInt32(ZenreTix.Data.ExecuteOnEvent.Logoff), "[SR_ADMIN_LIST_RUNWHEN_ZENRETIXSHUTDOWN]", string.Empty, string.Empty));
+            RawRootItems.Add(new SoListItem(Convert.ToInt32(ZenreTix.Data.ExecuteOnEvent.LocalUpdate), "[SR_MENU_FILE_TRA_LUPD]", string.Empty, string.Empty));
         }
     }
 }

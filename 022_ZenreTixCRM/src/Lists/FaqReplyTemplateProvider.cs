@@ -128,7 +128,7 @@ namespace ZenreTix.CRM.Lists
                     select.RestrictionAnd(kbEntryTI.Status.Equal((short) FaqEntryStatus.Published));
                     // Only published entries with external access level are offered, in both the
                     // flat and the tree list.
-                    select.RestrictionAnd(kbEntryTI.AccessLevel.Equal((short) KbEntryAccessLevel.External));
+                    select.RestrictionAnd(kbEntryTI.AccessLevel.Equal((short) KbAccessLevel.Public));
 
                     if (_searchValue.Length > 0)
                     {
@@ -188,7 +188,7 @@ namespace ZenreTix.CRM.Lists
                     select.RestrictionAnd(rTemplateTI.Flags.Equal((long)ReplyTemplateFlags.Replytemplate));
                     // A template is shown if it is not private, or if it is private and owned by
                     // the current user.
-                    Restriction temp2 = rTemplateTI.AccessLevel.UnEqual((long)ReplyTemplateAccessFlags.Private).Or(rTemplateTI.OwnedBy.Equal(SoContext.CurrentPrincipal.EjUserId));
+                    Restriction temp2 = rTemplateTI.AccessLevel.UnEqual((long)ReplyTemplateAccessLevel.None).Or(rTemplateTI.OwnedBy.Equal(SoContext.CurrentPrincipal.EjUserId));
                     select.Restriction = select.Restriction.And(temp2);
 
 
@@ -369,7 +369,7 @@ namespace ZenreTix.CRM.Lists
 
                     //add standard restrictions
                     select.RestrictionAnd(kbEntryTI.Status.Equal((short) FaqEntryStatus.Published));
-                    select.RestrictionAnd(kbEntryTI.AccessLevel.Equal((short) KbEntryAccessLevel.External));
+                    select.RestrictionAnd(kbEntryTI.AccessLevel.Equal((short) KbAccessLevel.Public));
 
                     select.OrderBy.Add(kbEntryTI.Title);
 
@@ -439,7 +439,7 @@ namespace ZenreTix.CRM.Lists
 
                     //add standard restrictions
                     select.RestrictionAnd(rTemplateTI.Flags.Equal((long)ReplyTemplateFlags.Replytemplate));
-                    Restriction temp = rTemplateTI.AccessLevel.UnEqual((long)ReplyTemplateAccessFlags.Private).Or(rTemplateTI.OwnedBy.Equal(SoContext.CurrentPrincipal.EjUserId));
+                    Restriction temp = rTemplateTI.AccessLevel.UnEqual((long)ReplyTemplateAccessLevel.None).Or(rTemplateTI.OwnedBy.Equal(SoContext.CurrentPrincipal.EjUserId));
                     select.Restriction = select.Restriction.And(temp);
 
 

@@ -40,7 +40,7 @@ namespace ZenreTix.CRM.Lists
             // them at root level instead of under a heading.
             select.JoinRestriction.LeftOuterJoin(tiS.FolderId.Equal(tiF.SPictureFolderId));
             select.RestrictionAnd(tiS.Configuration.Equal(5));
-            select.RestrictionAnd(tiS.Status.Equal(ShipmentStatus.Sent));
+            select.RestrictionAnd(tiS.Status.Equal(ShipmentStatus.Ok));
             select.OrderBy.Add(tiF.Name);
 
             using (QueryExecutionHelper entry = new QueryExecutionHelper(select))

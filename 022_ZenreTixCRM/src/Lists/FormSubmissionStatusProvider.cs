@@ -16,7 +16,7 @@ namespace ZenreTix.CRM.Lists
 
         protected override void AddItems()
         {
-            this.RawRootItems.Add(MakeItem(FormSubmissionStatus.AwaitingAuthorization, "[SR_FORMSUBMISSION_STATUS_AWAITING_CONFIRMATION]"));
+            this.RawRootItems.Add(MakeItem(FormSubmissionStatus.EmailVerification, "[SR_FORMSUBMISSION_STATUS_AWAITING_CONFIRMATION]"));
             this.RawRootItems.Add(MakeItem(FormSubmissionStatus.Submitted, "[SR_FORMSUBMISSION_STATUS_SUBMITTED]"));
             this.RawRootItems.Add(MakeItem(FormSubmissionStatus.Processed, "[SR_FORMSUBMISSION_STATUS_PROCESSED]"));
             this.RawRootItems.Add(MakeItem((FormSubmissionStatus)OtherRawValue, "[SR_OTHER]"));

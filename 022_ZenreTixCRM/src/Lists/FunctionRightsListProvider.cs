@@ -97,11 +97,11 @@ public class FunctionRightsListProvider : AnyTableListProviderBase
         // Both joins are inner joins, so a right missing either its name or its tooltip text in
         // the chosen language is left out.
         sql.JoinRestriction.InnerJoin(_functionRightTableInfo.FunctionRightId.Equal(_localeTextTableInfoForName.ResourceId));
-        sql.RestrictionAnd(_localeTextTableInfoForName.TypeId.Equal(S.Parameter(ZenreTix.Data.LocalizedTextType.FunctionalRightName)));
+        sql.RestrictionAnd(_localeTextTableInfoForName.TypeId.Equal(S.Parameter(ZenreTix.Data.LocalizedTextType.FunctionRightLabel)));
         sql.RestrictionAnd(_localeTextTableInfoForName.LanguageId.Equal(S.Parameter(languageId)));
 
         sql.JoinRestriction.InnerJoin(_functionRightTableInfo.FunctionRightId.Equal(_localeTextTableInfoForToolTip.ResourceId));
-        sql.RestrictionAnd(_localeTextTableInfoForToolTip.TypeId.Equal(S.Parameter(ZenreTix.Data.LocalizedTextType.FunctionalRightToolTip)));
+        sql.RestrictionAnd(_localeTextTableInfoForToolTip.TypeId.Equal(S.Parameter(ZenreTix.Data.LocalizedTextType.FunctionRightDesc)));
         sql.RestrictionAnd(_localeTextTableInfoForToolTip.LanguageId.Equal(S.Parameter(languageId)));
 
         if (hasRoleTypeInQuery)

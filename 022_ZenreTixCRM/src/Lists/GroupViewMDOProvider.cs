@@ -70,18 +70,18 @@ namespace ZenreTix.CRM.Lists
 		}
 
 		/// <summary>
-		/// UserDefined maps to Personal and Resource to Resource; every other view type, including
-		/// UserGroup, counts as Predefined.
+		/// UserDefined maps to UserDefined and Resource to ResourceHeading; every other view type
+		/// counts as UserGroup.
 		/// </summary>
 		protected override string GetItemType(ListTableRow row)
 		{
 			int viewtype = Convert.ToInt32(row.GetValue("type"));
 			if (viewtype == (int)ZenreTix.Data.DiaryViewType.UserDefined)
-                return ZenreTix.Data.DiaryGroupType.Personal.ToString();
+                return ZenreTix.Data.DiaryGroupType.UserDefined.ToString();
             if (viewtype == (int)ZenreTix.Data.DiaryViewType.Resource)
-                return ZenreTix.Data.DiaryGroupType.Resource.ToString();
+                return ZenreTix.Data.DiaryGroupType.ResourceHeading.ToString();
             
-            return ZenreTix.Data.DiaryGroupType.Predefined.ToString();
+            return ZenreTix.Data.DiaryGroupType.UserGroup.ToString();
 		}
 
 		protected override int GetItemColor(ListTableRow row)

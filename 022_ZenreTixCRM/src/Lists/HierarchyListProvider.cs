@@ -78,7 +78,7 @@ namespace ZenreTix.CRM.Lists
     {
       // Tree building is skipped while searching or when a flat list is forced, so matches stay
       // flat.
-      if (_domain == Domain.None)
+      if (_domain == Domain.Unknown)
         AddDomains(items);
       else if (_search.IsNullOrEmpty() && !ForceFlatList)
         BuildHierarchy(items);

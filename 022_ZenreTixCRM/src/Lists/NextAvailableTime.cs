@@ -419,8 +419,8 @@ namespace ZenreTix.CRM.Lists
             // lastEnds past start, so the first opening begins only when that appointment ends.
             sql.Restriction = appTable.EndDate.GreaterThan(S.Parameter(start)); // all appointments ending after se searched time
             sql.RestrictionAnd(appTable.AssociateId.In(_associates)); // of all associates...
-            sql.RestrictionAnd(appTable.FreeBusy.Equal(S.Parameter((int)ZenreTix.FreeBusyType.Busy))); // that are busy...
-            sql.RestrictionAnd(appTable.Type.Equal(S.Parameter(AppointmentType.AppointmentNormal)).Or(appTable.Type.Equal(S.Parameter(AppointmentType.PrivateAppointment))).Or(appTable.Type.Equal(S.Parameter(AppointmentType.MeetingAppointment))));
+            sql.RestrictionAnd(appTable.FreeBusy.Equal(S.Parameter((int)ZenreTix.Data.FreeBusy.Busy))); // that are busy...
+            sql.RestrictionAnd(appTable.Type.Equal(S.Parameter(AppointmentType.inDiary)).Or(appTable.Type.Equal(S.Parameter(AppointmentType.inDiary))).Or(appTable.Type.Equal(S.Parameter(AppointmentType.BookingForDiary))));
             // The openings logic walks the rows in this order and compares each start with the
             // latest end so far. It depends on the rows coming back in ascending order of the
             // first returned column.

@@ -122,7 +122,7 @@ namespace ZenreTix.CRM.Lists
             {
                 resultStatus = "Associate_Current";
             }
-            else if (associateId != 0 && AssociateCache.GetCurrent().GetAssociateType(associateId) != AssociateType.Deleted)
+            else if (associateId != 0 && AssociateCache.GetCurrent().GetAssociate(associateId)?.Deleted != 1)
             {
                 resultStatus = "associate";
             }

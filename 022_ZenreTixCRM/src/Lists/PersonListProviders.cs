@@ -272,7 +272,7 @@ namespace ZenreTix.CRM.Lists
         protected override void SetSearchRestriction(Select sql, string searchValue)
         {
             //Set restrictions on the query
-            sql.RestrictionAnd(_urlTableInfo.Type.Equal(S.Parameter(EmailType.Primary_Email_Address)));
+            sql.RestrictionAnd(_urlTableInfo.Type.Equal(S.Parameter(EmailType.Email)));
             if (searchValue != null && searchValue.Trim() != string.Empty)
                 sql.RestrictionAnd(_urlTableInfo.UrlAddress.Like(S.Parameter(searchValue + '%')));
 
@@ -356,7 +356,7 @@ namespace ZenreTix.CRM.Lists
             base.SetSearchRestriction(sql, searchValue);
 
             // Leftjoin with email table
-            ZenreTix.Data.SQL.Restriction emailJoin = _mailTableInfo.Type.Equal(S.Parameter(EmailType.Primary_Email_Address));
+            ZenreTix.Data.SQL.Restriction emailJoin = _mailTableInfo.Type.Equal(S.Parameter(EmailType.Email));
             // Without getallemails only the rank-1 primary address is joined, which gives at most
             // one row per person.
             if (string.IsNullOrEmpty(AdditionalInfo) || !AdditionalInfo.ToLower().Contains("getallemails"))

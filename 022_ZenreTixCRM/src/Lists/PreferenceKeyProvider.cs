@@ -45,7 +45,7 @@ namespace ZenreTix.CRM.Lists
                 // Bridge users see every key. Other users see only keys flagged for Admin or User,
                 // and when excluding, not those whose highest level is System.
                 if ((! isBridgeUser) &&
-                    (((prefDesc.AccessFlags & (PrefDescLineDescAccessFlags.Admin | PrefDescLineDescAccessFlags.User)) == 0) ||
+                    (((prefDesc.AccessFlags & (PrefDescAccessFlags.adminGUI | PrefDescAccessFlags.CRMGUI)) == 0) ||
                      (excludeSystemWidePreferences && (prefDesc.SysMaxLevel == PreferenceLevel.SystemWide)))
                    )
                     continue;

@@ -21,7 +21,7 @@ namespace ZenreTix.CRM.Lists
             foreach (var prefDesc in descriptions)
             {
                 if (isBridgeUser ||
-                    ((prefDesc.AccessFlags & (PrefDescLineDescAccessFlags.Admin | PrefDescLineDescAccessFlags.User)) > 0))
+                    ((prefDesc.AccessFlags & (PrefDescAccessFlags.adminGUI | PrefDescAccessFlags.CRMGUI)) > 0))
                 {
                     var group = new SoListItem(prefDesc.PrefDescId, 
                         prefDesc.Name, 
@@ -33,7 +33,7 @@ namespace ZenreTix.CRM.Lists
                         String.Empty,
                         String.Empty,
                         prefDesc.Prefsection, "");
-                    if (prefDesc.ValueType == PrefDescValueType.Section)
+                    if (prefDesc.IsSectionHeader())
                     {
                         group.StyleHint = "bold";
                     }

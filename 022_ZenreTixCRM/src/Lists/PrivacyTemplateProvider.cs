@@ -43,7 +43,7 @@ namespace ZenreTix.CRM.Lists
         private ListTableRows.CustomSearch RestrictTemplateType(ListTableRows.CustomSearch query)
         {
             var docTmplTable = query.TableInfo.Definition.MDOListInfo.ListTable as DocTmplTableInfo;
-            query.RestrictionAnd(docTmplTable.PrivacyDocType.Equal(S.Parameter(DocTmplPrivacyType.MainDocument)));
+            query.RestrictionAnd(docTmplTable.PrivacyDocType.Equal(S.Parameter(DocTmplPrivacyType.PersonRegistered)));
             return query;
         }
 

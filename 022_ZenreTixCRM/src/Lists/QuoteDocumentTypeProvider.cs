@@ -16,7 +16,7 @@ namespace ZenreTix.CRM.Lists
         {
             // Message templates get the two mail types; any other template type gets the three
             // document types. The ids are fixed values, not positions.
-            if ((ExtraInfo.IsNullOrEmpty() ? 0 : (int)System.Enum.Parse(typeof(DocTmplType), ExtraInfo)) == (int)DocTmplType.eMessageTemplate)
+            if ((ExtraInfo.IsNullOrEmpty() ? 0 : (int)System.Enum.Parse(typeof(DocTmplType), ExtraInfo)) == (int)DocTmplType.Email)
             {
                 RawRootItems.Add(new SoListItem(1, "[SR_QUOTE_DOCUMENT_TYPE_MAIL_MESSAGE]", string.Empty, string.Empty));
                 RawRootItems.Add(new SoListItem(4, "[SR_QUOTE_DOCUMENT_TYPE_CONFMAIL_MESSAGE]", string.Empty, string.Empty));

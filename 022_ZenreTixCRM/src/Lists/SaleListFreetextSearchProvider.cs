@@ -64,7 +64,7 @@ namespace ZenreTix.CRM.Lists
 
             // Look up setting in personal
             if (SoPreference.GetBool("Sale", "SkipCompletedSales", false))
-                sql.RestrictionAnd(sti.Done.UnEqual(S.Parameter(SaleDone.DoneWon)));
+                sql.RestrictionAnd(sti.Done.UnEqual(S.Parameter(SaleDone.Done)));
 
             // The joined tables are left out of the automatic access checks. Access is checked per
             // row in OnReadSale, using the sale's own fields.

@@ -100,7 +100,7 @@ public class SaleListProvider : AnyTableListProviderBase
 		// Check if completed sales should be skipped
 		if (SoPreference.GetBool("Sale", "SkipCompletedSales", false) == true)
 		{
-			sql.RestrictionAnd(_saleTable.Done.UnEqual(S.Parameter(SaleDone.Sold)));
+			sql.RestrictionAnd(_saleTable.Done.UnEqual(S.Parameter(SaleDone.Done)));
 		}
 
 		var d = AdditionalInfoToDictionary();
@@ -356,7 +356,7 @@ public class SaleListProvider : AnyTableListProviderBase
 		string extraInfo = "{sale_id=" + id.ToString() + "}";
 		// The deleted state wins over the lost, sold and stalled statuses, in that order of
 		// checks.
-		string iconHint = (done == (short)SaleDone.Deleted) ? "deleted_item" : "";
+		string iconHint = (done == (short)SaleDone.Done) ? "deleted_item" : "";
 
 		if (iconHint == "" && status == SaleStatus.Lost)
 			iconHint = "lost";

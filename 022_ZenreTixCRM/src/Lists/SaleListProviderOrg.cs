@@ -81,7 +81,7 @@ namespace ZenreTix.CRM.Lists
             sql.JoinRestriction.LeftOuterJoin(_saleTableInfo.ContactId.Equal(_contactTableInfo.ContactId));
 
             if (SoPreference.GetBool("Sale", "SkipCompletedSales", false))
-                sql.RestrictionAnd(_saleTableInfo.Done.UnEqual(S.Parameter(SaleDone.Completed)));
+                sql.RestrictionAnd(_saleTableInfo.Done.UnEqual(S.Parameter(SaleDone.Done)));
 
             Dictionary<string, string> optionDict = AdditionalInfoToDictionary();
 

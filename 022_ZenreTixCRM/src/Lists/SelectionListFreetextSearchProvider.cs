@@ -43,7 +43,7 @@ namespace ZenreTix.CRM.Lists
             sql.JoinRestriction.LeftOuterJoin(selecionTi.TextId.Equal(textTi.TextId));
             // Only ordinary selections are listed; other system types stay hidden in both search
             // modes.
-            sql.RestrictionAnd(selecionTi.SystemType.Equal(SelectionSystemType.Ordinary));
+            sql.RestrictionAnd(selecionTi.SystemType.Equal(SelectionSystemType.User));
 
             // This preference is shared with the selection provider, so both lists skip completed
             // selections together.

@@ -60,7 +60,7 @@ namespace ZenreTix.CRM.Lists
             sql.OrderBy.Add(_selectionTableInfo.Name);
 
             sql.JoinRestriction.LeftOuterJoin(_selectionTableInfo.TextId.Equal(_textTableInfo.TextId));
-            sql.RestrictionAnd(_selectionTableInfo.SystemType.Equal(SelectionSystemType.Ordinary));
+            sql.RestrictionAnd(_selectionTableInfo.SystemType.Equal(SelectionSystemType.User));
 
             // The text "0" is treated as no options at all.
             if (!string.IsNullOrEmpty(AdditionalInfo) && AdditionalInfo != "0")//4.6.0 fix - allow searching on tablename then tableNumber from it.

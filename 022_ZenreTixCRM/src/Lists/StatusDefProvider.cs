@@ -59,12 +59,12 @@ namespace ZenreTix.CRM.Lists
             sql.JoinRestriction.InnerJoin(_sdti.StatusDefId.Equal(_lti.ResourceId));
             // Left joins, so a missing tooltip or image still yields the status; the tooltip join
             // only takes the status tooltip text type.
-            sql.JoinRestriction.LeftOuterJoin(_sdti.PrimaryKeyField.Equal(_tti.OwnerId), _tti.Type.Equal(S.Parameter(TextType.StatusDefTooltip)));
+            sql.JoinRestriction.LeftOuterJoin(_sdti.PrimaryKeyField.Equal(_tti.OwnerId), _tti.Type.Equal(S.Parameter(TextType.StatusMonitorInfo)));
             sql.JoinRestriction.LeftOuterJoin(_sdti.PrimaryKeyField.Equal(_bolti.OwnerRecord), 
                 _bolti.OwnerTable.Equal(S.Parameter(_sdti.Definition.TableNumber)).And(_bolti.LinkType.Equal(S.Parameter(kBLTStatusMonitorImage))));
             // Only language 0 texts are taken, so each status gets one name.
             sql.RestrictionAnd(_lti.LanguageId.Equal(S.Parameter(0))
-                .And(_lti.TypeId.Equal(S.Parameter(LocalizedTextType.StatusDef))));
+                .And(_lti.TypeId.Equal(S.Parameter(LocalizedTextType.StatusMonitorName))));
 
             sql.ReturnFields.Add(_sdti.All);
             sql.ReturnFields.Add(_lti.Text);

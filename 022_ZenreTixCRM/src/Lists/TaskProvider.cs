@@ -14,7 +14,7 @@ namespace ZenreTix.CRM.Lists
 
         protected override MDOSortOrder GetPreferredSortOrder()
         {
-            return MDOSortOrder.UseOrder; // The SQL for this plugin has specific ORDER BY
+            return MDOSortOrder.ByRank; // The SQL for this plugin has specific ORDER BY
         }
 
         #region IMDOProvider Members

@@ -21,7 +21,7 @@ namespace ZenreTix.CRM.Lists
             {
                 if (ExtraInfo.ToLower().Contains(All))
                 {
-                    AddItem(TicketPriorityEscalateEvent.Unknown, string.Empty, string.Empty, true);
+                    AddItem(TicketPriorityEscalateEvent.None, string.Empty, string.Empty, true);
                 }
             }
 

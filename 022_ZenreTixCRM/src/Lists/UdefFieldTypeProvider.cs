@@ -56,7 +56,7 @@ namespace ZenreTix.CRM.Lists
     /// </summary>
     protected override void AddItems()
     {
-      UDefType ownerTableId = UDefType.PersonInCompany;
+      UDefType ownerTableId = UDefType.Person;
       UDefFieldType fieldType = UDefFieldType.Number;
       // A missing or unparsable third part leaves this false, so every type is offered.
       bool hasBeenPublished = false;

@@ -98,7 +98,7 @@ namespace ZenreTix.CRM.Lists
             }
 
             // Name sorting ignores case; any other preference falls back to the groups' own rank.
-            if (MDOPreferenceCache.GetCurrent().GetPreferredSortOrder("UserGroup") == MDOSortOrder.NameAscending)
+            if (MDOPreferenceCache.GetCurrent().GetPreferredSortOrder("UserGroup") == MDOSortOrder.Alphabetic)
             {
                 sharedGroupIdKeys.Sort(CompareGroupsByName);
             }
