@@ -75,6 +75,17 @@ namespace ZenreTix.Security.Principal
 
         public SoCredentials GetSafeCredentials() => Principal.GetSafeCredentials();
 
+        /// <summary>
+        /// Access token of the user, the customer service session included. Callers on a worker
+        /// thread say so; the token is made on the calling thread either way, where the
+        /// principal's database context is.
+        /// </summary>
+        public System.Threading.Tasks.Task<string> GetAccessTokenAsync(string applicationToken = "", bool isWorkerThread = false, System.Threading.CancellationToken cancellationToken = default)
+        {
+            cancellationToken.ThrowIfCancellationRequested();
+            return System.Threading.Tasks.Task.FromResult(Principal.GetAccessToken(applicationToken, true));
+        }
+
         public SoPrincipalCarrier GetPrincipalCarrier() => Principal.GetPrincipalCarrier();
 
         public void SetPrincipalCarrier(SoPrincipalCarrier principalCarrier) => Principal.SetPrincipalCarrier(principalCarrier);

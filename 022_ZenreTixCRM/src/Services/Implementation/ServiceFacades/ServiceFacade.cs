@@ -63,7 +63,7 @@ namespace ZenreTix.CRM.Services.Implementation.ServiceFacades
             string arguments,
             CancellationToken cancellationToken = default)
         {
-            using SoOperation operation = _soOperation.StartOperation(
+            using IDisposable operation = _soOperation.StartOperation(
                 methodName,
                 DependencyTypeName,
                 new Dictionary<string,
@@ -229,7 +229,7 @@ namespace ZenreTix.CRM.Services.Implementation.ServiceFacades
             // With no current principal the token is null and the header becomes "Bearer " with
             // nothing after it.
             var accessToken = await (SoContext.CurrentPrincipal?.GetAccessTokenAsync(string.Empty, isWorkerThread: true, cancellationToken)
-                ?? Task.FromResult<string>(default!));
+                ?? System.Threading.Tasks.Task.FromResult<string>(default!));
             startInfo.EnvironmentVariables.Add("HTTP_X_SO_AUTH", $"Bearer {accessToken}");
 
             string? result = null;
@@ -327,7 +327,7 @@ namespace ZenreTix.CRM.Services.Implementation.ServiceFacades
         {
             // The URL comes from the customer service configuration; an empty one cannot be
             // called.
-            string url = CustomerService.GetCsProgramUrl("ajax", methodName, "", "", CsAuthenticationType.Default, CustomerService.CsUrlType.Direct);
+            string url = CustomerService.GetCsProgramUrl("ajax", methodName, "", "", CsAuthenticationType.None, CustomerService.CsUrlType.Direct);
             if (string.IsNullOrEmpty(url))
                 throw new SoException("CallService: no url to Service configured");
 
