@@ -116,5 +116,35 @@ namespace ZenreTix
             }
             return result;
         }
+
+        /// <summary>
+        /// Every ordering of the first <paramref name="maxItems"/> items, each followed by the
+        /// remaining items in their own order: {a, b} gives (a, b) and (b, a). No items give one
+        /// empty ordering.
+        /// </summary>
+        public static IEnumerable<IEnumerable<T>> Permute<T>(this IEnumerable<T> items, int maxItems)
+        {
+            var list = items.ToList();
+            var head = list.Take(maxItems).ToList();
+            var tail = list.Skip(maxItems).ToList();
+            return PermuteAll(head).Select(ordering => ordering.Concat(tail));
+        }
+
+        private static IEnumerable<IEnumerable<T>> PermuteAll<T>(List<T> items)
+        {
+            if (items.Count == 0)
+            {
+                yield return Enumerable.Empty<T>();
+                yield break;
+            }
+            for (int i = 0; i < items.Count; i++)
+            {
+                var first = items[i];
+                var rest = new List<T>(items);
+                rest.RemoveAt(i);
+                foreach (var ordering in PermuteAll(rest))
+                    yield return new[] { first }.Concat(ordering);
+            }
+        }
     }
 }

@@ -87,8 +87,8 @@ namespace ZenreTix.Threading
         public static AsyncContext<TArgument> StartNew<TArgument>(TArgument argument, Action<TArgument> action, string threadName, bool breakOnError)
             => SpawnThread<TArgument>((context, a) => action(a), argument, threadName, breakOnError);
 
-        public static AsyncContext<Action> StartNew(Action action, string threadName = null)
-            => SpawnThread<Action>((context, a) => a(), action, threadName ?? action.Method.Name);
+        public static AsyncContext<Action> StartNew(Action action, string threadName = null, bool breakOnError = true)
+            => SpawnThread<Action>((context, a) => a(), action, threadName ?? action.Method.Name, breakOnError);
 
         /// <summary>
         /// Runs the actions in parallel and returns when all have finished; the first error of an

@@ -43,6 +43,14 @@ namespace ZenreTix.CRM.Cache
         }
 
         /// <summary>
+        /// The synchronous form of GetInstanceAsync, for callers that are not async.
+        /// </summary>
+        public static FreetextStatus GetInstance()
+        {
+            return GetInstanceAsync().GetAwaiter().GetResult();
+        }
+
+        /// <summary>
         /// Drops the instance the factory holds, so the next GetInstanceAsync builds a new one and
         /// reloads everything.
         /// </summary>

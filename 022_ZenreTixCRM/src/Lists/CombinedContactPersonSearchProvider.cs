@@ -224,7 +224,7 @@ namespace ZenreTix.CRM.Lists
                         // since individualTerms already gives "%term%".
                         var param = GetWildCard(term, contains, true ^ contains); // it's an xor
 
-                        var r = _contactTable.Name.Like(param);
+                        Restriction r = _contactTable.Name.Like(param);
                         r = r.Or(_contactTable.Department.Like(param));
 
                         if (restriction == null)
@@ -366,7 +366,7 @@ namespace ZenreTix.CRM.Lists
             string contactDepartment = _contactTable == null ? "" : reader.GetString(_contactTable.Department);
             var soundex = _contactTable == null ? "" : reader.GetString(_contactTable.SoundEx);
             var contactAssociateId = _contactTable == null ? 0 : reader.GetInt32(_contactTable.AssociateId);
-            short contactXstop = _contactTable == null ? 0 : reader.GetInt16(_contactTable.Xstop);
+            short contactXstop = _contactTable == null ? (short)0 : reader.GetInt16(_contactTable.Xstop);
 
             // These reads use _personTable before the null checks on the lines that follow it.
             var personAssociateId = _personTable.AssociateId[reader];

@@ -21,7 +21,7 @@ namespace ZenreTix.CRM.Lists
             var currentZFDProvider = ZenreTix.Data.SoPreference.GetString("ZFD", "CurrentZFDProvider").ToLower();
             if (allPlugins.Length > 1 && allPlugins.Where(c => c.Name.ToLower() == currentZFDProvider).Any())
             {
-                var currentZFDIndex = allPlugins.IndexOf(allPlugins.Where(c => c.Name.ToLower() == currentZFDProvider).FirstOrDefault(), -1); //This is to move the current plugin to the start of the list
+                var currentZFDIndex = allPlugins.IndexOf(c => c.Name.ToLower() == currentZFDProvider, -1); //This is to move the current plugin to the start of the list
                 var currentPlugin = allPlugins[0];
                 var pluginToSwitch = allPlugins[currentZFDIndex];
                 allPlugins[0] = pluginToSwitch;

@@ -50,7 +50,7 @@ namespace ZenreTix.CRM.Lists
                 var zenreTixLanguage = Globalization.CultureDataFormatter.MapCultureToZenreTixLanguage(culture.Name);
                 // The country fields are always filled with an empty string here.
                 var zenreTixCountry = string.Empty;
-                RawRootItems.Add(new SoListItem(culture.LCID, culture.GetCultureDisplayName(), string.Empty, i++, false, zenreTixCountry, 0, zenreTixCountry, string.Empty, Globalization.CultureDataFormatter.MapZenreTixLanguageToCulture(zenreTixLanguage), ""));
+                RawRootItems.Add(new SoListItem(culture.LCID, culture.DisplayName, string.Empty, i++, false, zenreTixCountry, 0, zenreTixCountry, string.Empty, Globalization.CultureDataFormatter.MapZenreTixLanguageToCulture(zenreTixLanguage), ""));
             }
         }
     }
