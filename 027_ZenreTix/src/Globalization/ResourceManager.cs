@@ -517,15 +517,15 @@ namespace ZenreTix.Globalization
         {
             var sb = new System.Text.StringBuilder();
 
-            var localeCodes = CultureManager.GetLanguages().Select(l => l.CultureName);
+            var localeCodes = GetSupportedLanguages().Select(l => l.Name);
 
             // The default language entry is always written first, even when empty. Per-locale
             // entries that repeat it, or that echo the resource name back, are left out.
             string defaultLanguageResource = GetUnfilteredResourceForCulture(resourceName,
-                CultureManager.GetDefaultLanguage().TwoLetterISO);
+                new CultureInfo(DEFAULT_CULTURE).TwoLetterISOLanguageName);
             // The value of the item not containing multilanguage string is added as default
             sb.Append(
-                $"{ZenreTix.CRM.Globalization.CultureDataFormatter.MapCultureToZenreTixLanguage(CultureManager.GetDefaultLanguage().TwoLetterISO).ToUpperInvariant()}:\"{defaultLanguageResource}\";");
+                $"{ZenreTix.CRM.Globalization.CultureDataFormatter.MapCultureToZenreTixLanguage(new CultureInfo(DEFAULT_CULTURE).TwoLetterISOLanguageName).ToUpperInvariant()}:\"{defaultLanguageResource}\";");
 
             foreach (var localeCode in localeCodes)
             {
