@@ -47,12 +47,12 @@ namespace ZenreTix.CRM.Lists
 
             // Deleted priorities are hidden unless the extra info contains "showdeleted", in any
             // letter case.
-            if (ExtraInfo.IsNullOrEmpty() || !ExtraInfo.ToLower().Contains("showdeleted"))
+            if (AdditionalInfo.IsNullOrEmpty() || !AdditionalInfo.ToLower().Contains("showdeleted"))
             {
                 select.RestrictionAnd(_tableInfo.Status.UnEqual(S.Parameter(TicketPriorityStatus.Deleted)));
             }
 
-            select.OrderBy.Add(_tableInfo.SortOrder, _tableInfo.TicketPriorityId);
+            select.OrderBy.Add(new FieldInfo[] { _tableInfo.SortOrder, _tableInfo.TicketPriorityId });
 
             return select;
         }

@@ -257,6 +257,32 @@ namespace ZenreTix.CRM.Globalization
         }
 
         /// <summary>
+        /// Writes a duration given in seconds for reading: each non-zero part as its number and
+        /// postfix, largest first, separated by spaces, so 5400 gives "1" + hoursPostfix + " 30" +
+        /// minutesPostfix. Seconds are written only when asked for; a duration with no part to show
+        /// gives "0" + zeroPostfix.
+        /// </summary>
+        public static string GetReadableTimeSpan(long seconds, bool includeSeconds,
+            string daysPostfix = "[SR_DURATION_DAYS_POSTFIX]", string hoursPostfix = "[SR_DURATION_HOURS_POSTFIX]",
+            string minutesPostfix = "[SR_DURATION_MINUTES_POSTFIX]", string secondsPostfix = "[SR_DURATION_SECONDS_POSTFIX]",
+            string zeroPostfix = "[SR_DURATION_MINUTES_POSTFIX]")
+        {
+            TimeSpan span = TimeSpan.FromSeconds(Math.Abs(seconds));
+            var parts = new List<string>();
+            if (span.Days > 0)
+                parts.Add(span.Days.ToString(CultureInfo.CurrentCulture) + daysPostfix);
+            if (span.Hours > 0)
+                parts.Add(span.Hours.ToString(CultureInfo.CurrentCulture) + hoursPostfix);
+            if (span.Minutes > 0)
+                parts.Add(span.Minutes.ToString(CultureInfo.CurrentCulture) + minutesPostfix);
+            if (includeSeconds && span.Seconds > 0)
+                parts.Add(span.Seconds.ToString(CultureInfo.CurrentCulture) + secondsPostfix);
+            if (parts.Count == 0)
+                return "0" + zeroPostfix;
+            return (seconds < 0 ? "-" : string.Empty) + string.Join(" ", parts);
+        }
+
+        /// <summary>
         /// Encodes a floating point double value.
         /// </summary>
         /// <param name="val">The double value.</param>
