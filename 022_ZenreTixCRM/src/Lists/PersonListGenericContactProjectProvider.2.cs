@@ -69,7 +69,7 @@ namespace ZenreTix.CRM.Lists
                                 {
                                     ArchiveRestrictionInfo archiveRestrictionInfo = new ArchiveRestrictionInfo("selectionId", "=", keyValue[1]);
 
-                                    ArchiveRowProvider.MakeAdditionalInfo(new string[] { "personId" }, archiveRestrictionInfo);
+                                    ArchiveRowProvider.MakeAdditionalInfo(new string[] { "personId" }, new [] { archiveRestrictionInfo });
 
 
                                     IArchiveProvider rdp = ArchiveProviderFactory.Create("ShadowSelection");
@@ -89,7 +89,7 @@ namespace ZenreTix.CRM.Lists
                                 {
                                     ArchiveRestrictionInfo archiveRestrictionInfo = new ArchiveRestrictionInfo("projectId", "=", keyValue[1]);
 
-                                    ArchiveRowProvider.MakeAdditionalInfo(new string[] { "person/personId" }, archiveRestrictionInfo);
+                                    ArchiveRowProvider.MakeAdditionalInfo(new string[] { "person/personId" }, new [] { archiveRestrictionInfo });
 
 
                                     IArchiveProvider rdp = ArchiveProviderFactory.Create("ProjectMember");

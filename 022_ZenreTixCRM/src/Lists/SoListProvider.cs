@@ -610,10 +610,10 @@ namespace ZenreTix.CRM.Lists
             if (ZenreTix.Data.QuadaDor.GetCurrent().Saint)
             {
                 CounterValueTableInfo counterValue = TablesInfo.GetCounterValueTableInfo();
-                // Only counter rows for the project record type, direction Other and intent 0 are
+                // Only the general counter rows (all record types, all directions, intent 0) are
                 // joined, so each project matches a single counter row.
-                Restriction jr = counterValue.RecordType.Equal(S.Parameter((int)EntityType.RECORD_TYPE_PROJECT))
-                                  .And(counterValue.Direction.Equal(S.Parameter((int)CounterValueDirection.Other)))
+                Restriction jr = counterValue.RecordType.Equal(S.Parameter((int)TaskType.SaintAll))
+                                  .And(counterValue.Direction.Equal(S.Parameter((int)TaskDirection.SaintAll)))
                                   .And(counterValue.IntentId.Equal(S.Parameter(0)));
                 // A left outer join keeps projects that have no counter row.
                 sql.JoinRestriction.LeftOuterJoin(project.ProjectId.Equal(counterValue.ProjectId), jr);
@@ -634,7 +634,7 @@ namespace ZenreTix.CRM.Lists
             if (searchValue != null && searchValue.Trim() != string.Empty)
             {
 
-                _hasWildcard = Searching.SearchScoreHelper.HasWildcard(searchValue);
+                _hasWildcard = SearchScoreHelper.HasWildcard(searchValue);
 
                 // Split the query up in words
                 foreach (string term in searchValue.Split(new char[] { ' ', '%', '\t' }))
