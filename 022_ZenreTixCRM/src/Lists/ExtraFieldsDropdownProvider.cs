@@ -25,9 +25,9 @@ namespace ZenreTix.CRM.Lists
         {
             get
             {
-                // Only extra fields whose flags include the value-list bit get a dropdown list.
+                // Only extra fields whose flags include the drop-down bit get a dropdown list.
                 return ExtraFieldsCache.GetCurrent().ExtraFields
-                    .Where(e => (e.Flags & (int)ZenreTix.FieldContentBasedOn.ValueList) != 0)
+                    .Where(e => (e.Flags & (int)ZenreTix.Data.ExtraFieldFlags.DropDown) != 0)
                     .Select(e => new HistoryInfo(GetListName(e.ExtraFieldsId), "extra_field", 0))
                     .ToArray();
             }

@@ -27,12 +27,13 @@ namespace ZenreTix.CRM.Lists
       {
         {
           int lithDef = QuadaDor.GetCurrent().Dictionary["UDList"].TableNumber;
-          var rows = UDListDefinitionRows.GetFromCustomSearch(new UDListDefinitionRows.CustomSearch() { Restriction = UDListDefinitionRows.SearchTable.ListTableId.Equal(
-            S.Parameter(lithDef)) });
+          var search = new UDListDefinitionRows.CustomSearch();
+          search.Restriction = search.TableInfo.ListTableId.Equal(S.Parameter(lithDef));
+          var rows = UDListDefinitionRows.GetFromCustomSearch(search);
 
           HistoryInfo[] historyInfoArray = new HistoryInfo[rows.Count];
           int index = 0;
-          foreach (var row in rows)
+          foreach (UDListDefinitionRow row in rows)
             historyInfoArray[index++] = new HistoryInfo("udlist" + row.UDListDefinitionId.ToString(), row.TableInfo.TableName, row.UDListDefinitionId);
 
           return historyInfoArray;

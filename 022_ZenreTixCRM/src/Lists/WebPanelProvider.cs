@@ -60,9 +60,9 @@ namespace ZenreTix.CRM.Lists
         protected override ListTableRows.CustomSearch GetItemsAndHeadingsQuery(bool bFlattened, params int[] selectedIds)
         {
             var query = base.GetItemsAndHeadingsQuery(bFlattened, selectedIds);
-            // Only rows whose AppType is Navigation are listed; the lookup assumes the base query
+            // Only rows whose AppType is URL (web panels) are listed; the lookup assumes the base query
             // contains an "extapp" table and throws if it does not.
-            query.RestrictionAnd(((ExtAppTableInfo)query.GetTableInfos().First(x => x.TableName == "extapp")).AppType.Equal(S.Parameter((int)ExtAppType.Navigation)));
+            query.RestrictionAnd(((ExtAppTableInfo)query.GetTableInfos().First(x => x.TableName == "extapp")).AppType.Equal(S.Parameter((int)ApplicationType.URL)));
             query = GetSearchRestriction(query);
             return query;
         }
@@ -75,9 +75,9 @@ namespace ZenreTix.CRM.Lists
         protected override ListTableRows.CustomSearch GetSimpleListQuery()
         {
             var query = base.GetSimpleListQuery();
-            // Same Navigation type filter as the items-and-headings query, so the flat list and
+            // Same URL type filter as the items-and-headings query, so the flat list and
             // the grouped list show the same rows.
-            query.RestrictionAnd(((ExtAppTableInfo)query.GetTableInfos().First(x => x.TableName == "extapp")).AppType.Equal(S.Parameter((int)ExtAppType.Navigation)));
+            query.RestrictionAnd(((ExtAppTableInfo)query.GetTableInfos().First(x => x.TableName == "extapp")).AppType.Equal(S.Parameter((int)ApplicationType.URL)));
             query = GetSearchRestriction(query);
             return query;
         }
