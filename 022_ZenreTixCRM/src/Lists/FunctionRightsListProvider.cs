@@ -36,7 +36,7 @@ public class FunctionRightsListProvider : AnyTableListProviderBase
         // joined as two independent aliases of one table.
         _localeTextTableInfoForName = TablesInfo.GetLocaleTextTableInfo();
         _localeTextTableInfoForToolTip = TablesInfo.GetLocaleTextTableInfo();
-        _extendedLicenseInfo = License.LicenseManager.GetCurrent().GetLicenseForAllOwnersFromDB();
+        _extendedLicenseInfo = Factory.ClassFactory.CreateRequired<License.ILicenseManager>().GetLicenseForAllOwnersFromDBAsync().GetAwaiter().GetResult();
     }
 
     /// <summary>
