@@ -177,7 +177,7 @@ public partial class BulkUpdateSystem
 				}
 				// Clear removes every existing link; it reads no values, so it never throws for
 				// missing input.
-				IEnumerable<RelationsRow> links = i_LinksHelper.GetLinks();
+				IEnumerable<RelationsRow> links = i_LinksHelper.GetLinks().Cast<RelationsRow>();
 				{
 					foreach (RelationsRow item in links)
 					{
@@ -225,7 +225,7 @@ public partial class BulkUpdateSystem
 			// link added below.
 			if (i_FieldValueInfo.CurrentOperationType == "replaceWith")
 			{
-				IEnumerable<RelationsRow> links2 = i_LinksHelper.GetLinks();
+				IEnumerable<RelationsRow> links2 = i_LinksHelper.GetLinks().Cast<RelationsRow>();
 				foreach (RelationsRow item2 in links2)
 				{
 					i_LinksHelper.DeleteSimilarLink(item2);

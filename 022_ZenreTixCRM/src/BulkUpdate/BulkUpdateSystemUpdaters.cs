@@ -591,7 +591,7 @@ namespace ZenreTix.CRM.BulkUpdate
             {
                 int intValue = CultureDataFormatter.ParseEncodedInt(value);
 
-                p.InterestHelper.SetItemSelection(intValue, true);
+                ZenreTix.Threading.SafeBlockingTasks.SafeBlock(() => p.InterestHelper.SetItemSelectionAsync(intValue, true));
                 p.ActiveInterests = (short)p.Interests.Count;
             }
         }
@@ -608,7 +608,7 @@ namespace ZenreTix.CRM.BulkUpdate
             {
                 int intValue = CultureDataFormatter.ParseEncodedInt(value);
 
-                p.InterestHelper.SetItemSelection(intValue, false);
+                ZenreTix.Threading.SafeBlockingTasks.SafeBlock(() => p.InterestHelper.SetItemSelectionAsync(intValue, false));
             }
 
             p.ActiveInterests = (short)p.Interests.Count;

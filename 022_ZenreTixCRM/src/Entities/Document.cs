@@ -396,6 +396,8 @@ namespace ZenreTix.CRM.Entities
 			return await query.ToDocumentAsync(cancellationToken);
 		}
 
+		public static Document GetFromIdxDocumentId(int documentId) => GetFromIdxDocumentIdAsync(documentId).GetAwaiter().GetResult();
+
 		public static async Task<Document> GetFromIdxDocumentIdAsync(int documentId, CancellationToken cancellationToken = default)
 		{
 			return await new Document.IdxDocumentId(documentId).ToDocumentAsync(cancellationToken);

@@ -311,7 +311,7 @@ public class AppointmentVariables : TagContainer
     [TemplateTag("bafp")]
     public async System.Threading.Tasks.Task<string> GetInvitedListAsync(System.Threading.CancellationToken cancellationToken = default)
     {
-        return await Appointment.GetInvitedListAsync(cancellationToken);
+        return (Appointment as IAppointmentInfo2)?.InvitedList;
     }
 
     /// <summary>
@@ -320,7 +320,7 @@ public class AppointmentVariables : TagContainer
     [TemplateTag("bate")]
     public async System.Threading.Tasks.Task<string> GetInvitationFormattedListAsync(System.Threading.CancellationToken cancellationToken = default)
     {
-        return await Appointment.GetInvitationFormattedListAsync(cancellationToken);
+        return Appointment.InvitationFormattedList;
     }
 
     /// <summary>
@@ -343,7 +343,7 @@ public class AppointmentVariables : TagContainer
     {
         get
         {
-            return Appointment.JoinMeetingUrl;
+            return (Appointment as IAppointmentInfo3)?.JoinMeetingUrl;
         }
     }
 
@@ -387,7 +387,7 @@ public class AppointmentVariables : TagContainer
     {
         get
         {
-            return Appointment.OldStartDate;
+            return (Appointment as IAppointmentInfo2)?.OldStartDate;
         }
     }
 
@@ -399,7 +399,7 @@ public class AppointmentVariables : TagContainer
     {
         get
         {
-            return Appointment.OldStartTime;
+            return (Appointment as IAppointmentInfo2)?.OldStartTime;
         }
     }
 
@@ -1165,7 +1165,7 @@ public class AppointmentVariables : TagContainer
     {
         get
         {
-            return Appointment.SuggestedAppointmentId;
+            return (Appointment as IAppointmentInfo2)?.SuggestedAppointmentId ?? 0;
         }
     }
 
@@ -1177,7 +1177,7 @@ public class AppointmentVariables : TagContainer
     {
         get
         {
-            return Appointment.IsMilestone;
+            return (Appointment as IAppointmentInfo2)?.IsMilestone;
         }
     }
 

@@ -939,7 +939,7 @@ namespace ZenreTix.CRM.Import
 					{
 						if (ass != SoContext.CurrentPrincipal.AssociateId)
 						{
-							AssociateRow row = AssociateCache.GetCurrent().GetAssociate(ass);
+							AssociateRecordData row = AssociateCache.GetCurrent().GetAssociate(ass);
 							if (row != null)
 							{
 								newPerson[_personTableInfo.GroupId.Name] = row.GroupIdx;
@@ -1200,7 +1200,7 @@ namespace ZenreTix.CRM.Import
 				{
 					if (ass != SoContext.CurrentPrincipal.AssociateId)
 					{
-						AssociateRow row = AssociateCache.GetCurrent().GetAssociate(ass);
+						AssociateRecordData row = AssociateCache.GetCurrent().GetAssociate(ass);
 						if (row != null)
 						{
 							newContact[_contactTableInfo.GroupId.Name] = row.GroupIdx;
@@ -1648,8 +1648,8 @@ namespace ZenreTix.CRM.Import
 					if (_columnsDictionary.TryGetValue(udefColumnName, out int udefImportPosition) || forceEmptyListItems)
 					{
 						string existingUdefValue = String.Empty;
-						int udefColumnIndex = SoDictionary.GetColumnIndex(udefItem.ColumnId);
-						int udefTableNumber = SoDictionary.GetTableNumber(udefItem.ColumnId);
+						int udefColumnIndex = ZenreTix.Data.Dictionary.SoDictionary.GetColumnIndex(udefItem.ColumnId);
+						int udefTableNumber = ZenreTix.Data.Dictionary.SoDictionary.GetTableNumber(udefItem.ColumnId);
 						TableInfo udefTableInfo = TablesInfo.GetTableInfo(udefTableNumber);
 						bool isSmall = (udefTableNumber == _udContactSmallTableInfo.Definition.TableNumber || udefTableNumber == _udPersonSmallTableInfo.Definition.TableNumber);
 						if ((udefTableNumber == _udContactLargeTableInfo.Definition.TableNumber || udefTableNumber == _udPersonLargeTableInfo.Definition.TableNumber) && udefLargeDict != null)

@@ -316,7 +316,7 @@ namespace ZenreTix.CRM.Import
         private Dictionary<UDefFieldRow, int> GetUdefColumns(UDefType udefType)
         {
             Dictionary<UDefFieldRow, int> udefColumns = new Dictionary<UDefFieldRow, int>();
-            UDefFieldRowCollection udefCollection = UDefFieldCache.GetCurrent().GetFromType(udefType);
+            UDefFieldRows udefCollection = UDefFieldCache.GetCurrent().GetFromType(udefType);
             foreach (UDefFieldRow udef in udefCollection)
             {
                 // Column keys have the form "<type>.<progid>" in lower case, for example

@@ -37,7 +37,7 @@ namespace ZenreTix.CRM.Tooltips
 				// the hint lookups left in them.
 				if (!string.IsNullOrEmpty(host) && !string.IsNullOrEmpty(user) && !string.IsNullOrEmpty(folder))
 				{
-					using (var mailSession = SoMail.BeginRead(folder, host, user, password, ssl, true))
+					using (var mailSession = Mail.SoMail.BeginRead(folder, host, user, password, ssl, true))
 					{
 						if (mailSession != null)
 						{
