@@ -10,7 +10,7 @@ namespace ZenreTix.License
 	/// Process-wide singleton that gathers the ProductAttributes of parsed assemblies and checks
 	/// principals' licence flags against them.
 	/// </summary>
-	public sealed class LicenseManager {
+	public sealed partial class LicenseManager {
 		
 		static LicenseManager _this = new LicenseManager();
 		ArrayList _products = new ArrayList();
@@ -38,14 +38,14 @@ namespace ZenreTix.License
         public void DemmandLicense(ProductLicense productLicense)
         {
             if(!CheckLicense(productLicense))
-                throw new SoLicenseException(productLicense);
+                throw new SoLicenseException(productLicense.ToString());
         }
 
         public bool CheckLicense(ProductLicense productLicense)
         {
             // Passes only when every requested flag is set. For example, asking for flags 0x3 when
             // the holder has 0x1 fails.
-            if ((SoContext.CurrentPrincipal.License & productLicense) == productLicense)
+            if ((SoContext.CurrentPrincipal.GetPrincipalCarrier().License & productLicense) == productLicense)
                 return true;
             else
                 return false;
@@ -70,6 +70,7 @@ namespace ZenreTix.License
 				return products;
 			}
 		}
+        [Obsolete("Not relevant for the new license system")]
         public ProductLicense GetRequiredLicense()
         {
             Product[] products = LoadedProducts;
@@ -82,6 +83,7 @@ namespace ZenreTix.License
             return localLicense;
         }
 
+        [Obsolete("Not relevant for the new license system")]
         public ProductLicense GetDepricatedLicense()
         {
             Product[] products = LoadedProducts;
@@ -91,11 +93,12 @@ namespace ZenreTix.License
             {
                 // Only bits inside Depricatable can be waived, so a product cannot drop any other
                 // required flag.
-                localLicense |= product.DepricatedLicense & ProductLicense.Depricatable;
+                localLicense |= product.DepricatedLicense & ProductLicense.Deprecatable;
             }
             return localLicense;
         }
 
+        [Obsolete("Not relevant for the new license system")]
         public void ValidatePrincipal(SoPrincipal principal)
         {
             ProductLicense requiredLicense = GetRequiredLicense();
@@ -103,7 +106,7 @@ namespace ZenreTix.License
 
             // Anonymous and NoCalenderBit principals also need the collaboration expander, while
             // any other associate type ends the session.
-            switch (principal.AssociateType)
+            switch ((AssociateType)principal.UserType.GetAssociateType())
             {
                 case AssociateType.NoCalenderBit:
                 case AssociateType.Anonymous:
@@ -120,8 +123,8 @@ namespace ZenreTix.License
             // type as well.
             requiredLicense = requiredLicense & ~depricatedLicense;
 
-            if ((principal.License & requiredLicense) != requiredLicense)
-                throw new SoLicenseException(requiredLicense);
+            if ((principal.GetPrincipalCarrier().License & requiredLicense) != requiredLicense)
+                throw new SoLicenseException(requiredLicense.ToString());
         }
 
 	}

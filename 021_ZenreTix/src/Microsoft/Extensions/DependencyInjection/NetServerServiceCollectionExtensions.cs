@@ -111,6 +111,8 @@ namespace Microsoft.Extensions.DependencyInjection
             services.AddSingleton<INSPrincipalAccessor, TNSPrincipalAccessor>();
             services.AddSingleton<ISoImpersonationService, SoImpersonationService>();
             services.AddSingleton<INSAuthenticator, SoLocalAuthenticator>();
+            // The licence manager is a process-wide singleton; the container hands out that one instance.
+            services.AddSingleton<ZenreTix.License.ILicenseManager>(_ => ZenreTix.License.LicenseManager.GetCurrent());
 
             services.AddSingleton<ITypeFactoriesCollection, TypeFactoriesCollection>();
             services.AddSingleton<ISoInjectionFactory, SoInjectionFactory>();
