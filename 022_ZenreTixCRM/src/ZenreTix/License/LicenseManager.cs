@@ -605,13 +605,15 @@ public sealed partial class LicenseManager : ILicenseManager
         foreach (var owner in cache.GetOwners())
         {
             var records = cache.GetModules(owner.OwnerName).ToArray();
-            var licenseInfo = ToLicenseInfo(owner, records);
+            LicenseInfo licenseInfo;
             try
             {
+                licenseInfo = ToLicenseInfo(owner, records);
                 ValidateLicenseInfo(licenseInfo, false);
             }
-            catch (SoLicenseException)
+            catch (Exception ex) when (ex is SoLicenseException || ex is SerializationException || ex is XmlException || ex is FormatException)
             {
+                // An owner whose stored licence does not read or does not validate grants nothing.
                 continue;
             }
             if (HasExpired(licenseInfo))
