@@ -10,7 +10,7 @@ namespace ZenreTix.License
 	/// Process-wide singleton that gathers the ProductAttributes of parsed assemblies and checks
 	/// principals' licence flags against them.
 	/// </summary>
-	public sealed class LicenseManager {
+	public sealed partial class LicenseManager {
 		
 		static LicenseManager _this = new LicenseManager();
 		ArrayList _products = new ArrayList();
@@ -41,12 +41,11 @@ namespace ZenreTix.License
                 throw new SoLicenseException(productLicense.ToString());
         }
 
-        [Obsolete("Not relevant for the new license system")]
         public bool CheckLicense(ProductLicense productLicense)
         {
             // Passes only when every requested flag is set. For example, asking for flags 0x3 when
             // the holder has 0x1 fails.
-            if ((SoContext.CurrentPrincipal.Principal.License & productLicense) == productLicense)
+            if ((SoContext.CurrentPrincipal.GetPrincipalCarrier().License & productLicense) == productLicense)
                 return true;
             else
                 return false;
@@ -92,7 +91,7 @@ namespace ZenreTix.License
 
             foreach (Product product in products)
             {
-                // Only bits inside Deprecatable can be waived, so a product cannot drop any other
+                // Only bits inside Depricatable can be waived, so a product cannot drop any other
                 // required flag.
                 localLicense |= product.DepricatedLicense & ProductLicense.Deprecatable;
             }
@@ -107,7 +106,7 @@ namespace ZenreTix.License
 
             // Anonymous and NoCalenderBit principals also need the collaboration expander, while
             // any other associate type ends the session.
-            switch (principal.AssociateType)
+            switch ((AssociateType)principal.UserType.GetAssociateType())
             {
                 case AssociateType.NoCalenderBit:
                 case AssociateType.Anonymous:
@@ -124,7 +123,7 @@ namespace ZenreTix.License
             // type as well.
             requiredLicense = requiredLicense & ~depricatedLicense;
 
-            if ((principal.License & requiredLicense) != requiredLicense)
+            if ((principal.GetPrincipalCarrier().License & requiredLicense) != requiredLicense)
                 throw new SoLicenseException(requiredLicense.ToString());
         }
 
