@@ -847,6 +847,7 @@ namespace ZenreTix.CRM.Rows
         /// <summary>
         /// Returns a fully initialized row given the primary key.
         /// </summary>
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public async static Task<ProductRow> GetFromIdxProductIdAsync(int productId, System.Threading.CancellationToken cancellationToken = default)
         {
             // The search is by primary key only. Whether a missing id gives back an empty row

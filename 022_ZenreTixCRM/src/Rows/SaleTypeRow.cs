@@ -68,6 +68,7 @@ namespace ZenreTix.CRM.Rows
 		/// <param name="cancellationToken">
 		///	An optional cancelation token that can be used to gracefully cancel this operation.
 		/// </param>
+		[CreateSyncVersion(OmitNullableDirective = true)]
 		public async static Task<SaleTypeRow> GetFromIdxSaleTypeIdAsync (int saleTypeId, CancellationToken cancellationToken = default)
 		{
 			var idx = new IdxSaleTypeId (saleTypeId);

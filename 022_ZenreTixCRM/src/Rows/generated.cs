@@ -130,6 +130,7 @@ public partial class LocaleTextRow : TableRowBase
 	/// </summary>
 	/// <remarks>
 	/// </remarks>
+	[CreateSyncVersion(OmitNullableDirective = true)]
 	public static async Task<LocaleTextRow?> GetFromIdxLocaleTextIdAsync(int localeTextId, System.Threading.CancellationToken cancellationToken = default)
 	{
 	    var query = new IdxLocaleTextId(localeTextId);

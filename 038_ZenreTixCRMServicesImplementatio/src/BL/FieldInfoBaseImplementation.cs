@@ -67,7 +67,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             // This maps the caller's original name, not the resolved one, so "user" and
             // "associate" get no user-defined fields.
             var udefType = MapTableNameToUdefType(tableName);
-            if (udefType != Data.UDefType.Undefined)
+            if (udefType != Data.UDefType.Invalid)
             {
                 foreach (var udef in UserDefinedFieldInfoImplementation.GetPublishedUserDefinedFieldList(udefType))
                 {
@@ -132,7 +132,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 case DictFieldType.Int64:
                     // The default is unboxed as long and then narrowed to int, so values outside
                     // the int range wrap around.
-                    fi = new FieldInfoInt { FieldType = CustomFieldType.Numeric, DefaultValue = (int)(long)(f?.DefaultValue ?? 0L) };
+                    fi = new FieldInfoInt { FieldType = CustomFieldType.Integer, DefaultValue = (int)(long)(f?.DefaultValue ?? 0L) };
                     break;
                 case DictFieldType.Int32:
                 case DictFieldType.Int16:
@@ -156,7 +156,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                             // MaxNum falls back to 10 when "fields" is missing or not a number.
                             numFields = 10;
                         }
-                        fi = new FieldInfoTimeSpan { FieldType = CustomFieldType.TimePeriod, DefaultValue = (int)(f?.DefaultValue ?? 0), UseDays = useDays == "1", UseHours = useHours == "1", UseMinutes = useMinutes == "1", MaxNum = numFields };
+                        fi = new FieldInfoTimeSpan { FieldType = CustomFieldType.TimeSpan, DefaultValue = (int)(f?.DefaultValue ?? 0), UseDays = useDays == "1", UseHours = useHours == "1", UseMinutes = useMinutes == "1", MaxNum = numFields };
                     }
                     else if (additionaFieldType == "Link")
                     {
@@ -166,7 +166,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                     }
                     else
                     {
-                        fi = new FieldInfoInt { FieldType = CustomFieldType.Numeric, DefaultValue = f.DefaultValue is long ? (int)(long)(f?.DefaultValue ?? 0L) : (int)(f?.DefaultValue ?? 0) };
+                        fi = new FieldInfoInt { FieldType = CustomFieldType.Integer, DefaultValue = f.DefaultValue is long ? (int)(long)(f?.DefaultValue ?? 0L) : (int)(f?.DefaultValue ?? 0) };
                     }
 
                     break;
@@ -197,13 +197,13 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                         {
                             mdoName += "withnoselection";
                         }
-                        fi = new FieldInfoRelation { FieldType = CustomFieldType.Relation, DefaultValue = (int)(f?.DefaultValue ?? 0), TargetLabel = targetLabel, TargetTable = targetTable, MdoListName = mdoName };
+                        fi = new FieldInfoRelation { FieldType = CustomFieldType.RelationTo, DefaultValue = (int)(f?.DefaultValue ?? 0), TargetLabel = targetLabel, TargetTable = targetTable, MdoListName = mdoName };
                     }
                     else
                     {
                         // With no PrimaryTable value, the target comes from the field's relation
                         // target.
-                        fi = new FieldInfoRelation { FieldType = CustomFieldType.Relation, DefaultValue = f.DefaultValue is long ? (int)(long)(f?.DefaultValue ?? 0L) : (int)(f?.DefaultValue ?? 0), TargetLabel = null, TargetTable = f.RelationTarget.Name, MdoListName = f.RelationTarget.Name };
+                        fi = new FieldInfoRelation { FieldType = CustomFieldType.RelationTo, DefaultValue = f.DefaultValue is long ? (int)(long)(f?.DefaultValue ?? 0L) : (int)(f?.DefaultValue ?? 0), TargetLabel = null, TargetTable = f.RelationTarget.Name, MdoListName = f.RelationTarget.Name };
                     }
                     break;
 
@@ -224,7 +224,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                     {
                         var choices = new FieldInfoListText
                         {
-                            FieldType = CustomFieldType.Dropdown,
+                            FieldType = CustomFieldType.ListText,
                             DefaultValue = (string)f.DefaultValue ?? "",
                             Choices = dropDownOption.Split('\n'),
                         };
@@ -244,7 +244,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                     {
                         var choices = new FieldInfoListText
                         {
-                            FieldType = CustomFieldType.Dropdown,
+                            FieldType = CustomFieldType.ListText,
                             DefaultValue = (string)f.DefaultValue ?? "",
                             Choices = xdropDownOption.Split('\n'),
                         };
@@ -328,10 +328,10 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             FieldInfoBase fi = null;
             switch (udef.FieldType)
             {
-                case Data.UDefFieldType.Bool:
+                case Data.UDefFieldType.Checkbox:
                     // Boolean user-defined fields always default to false, whatever their stored
                     // default.
-                    fi = new FieldInfoBool { FieldType = CustomFieldType.Boolean, DefaultValue = false };
+                    fi = new FieldInfoBool { FieldType = CustomFieldType.Checkbox, DefaultValue = false };
                     break;
                 case Data.UDefFieldType.Date:
                     fi = new FieldInfoDate { FieldType = CustomFieldType.Date, DefaultValue = ParseUdefDate(udef.FieldDefault) };
@@ -339,18 +339,18 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 case Data.UDefFieldType.UnlimitedDate:
                     fi = new FieldInfoDate { FieldType = CustomFieldType.Date, DefaultValue = ParseUnlimitedDate(udef.FieldDefault) };
                     break;
-                case Data.UDefFieldType.Float:
+                case Data.UDefFieldType.Decimal:
                     fi = new FieldInfoDecimal { FieldType = CustomFieldType.Decimal, DefaultValue = CultureDataFormatter.ParseEncodedDouble(udef.FieldDefault) };
                     break;
-                case Data.UDefFieldType.Int:
-                    fi = new FieldInfoInt { FieldType = CustomFieldType.Numeric, DefaultValue = CultureDataFormatter.ParseEncodedInt(udef.FieldDefault) };
+                case Data.UDefFieldType.Number:
+                    fi = new FieldInfoInt { FieldType = CustomFieldType.Integer, DefaultValue = CultureDataFormatter.ParseEncodedInt(udef.FieldDefault) };
                     break;
                 case Data.UDefFieldType.ShortText:
                 case Data.UDefFieldType.LongText:
                     // Short and long text user-defined fields are both described as short text.
                     fi = new FieldInfoShortText { FieldType = CustomFieldType.ShortText, DefaultValue = udef.FieldDefault, FormatMask = udef.FormatMask, TextLength = udef.TextLength };
                     break;
-                case Data.UDefFieldType.MdoList:
+                case Data.UDefFieldType.List:
                     fi = new FieldInfoMdoList { FieldType = CustomFieldType.MdoList, DefaultValue = CultureDataFormatter.ParseEncodedInt(udef.FieldDefault), MdoListName = udef.MdoListName };
                     break;
                 default:
@@ -410,13 +410,13 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             // Throws on a null table name, though the list method guards against null earlier on.
             switch (tableName.ToLowerInvariant())
             {
-                case "contact": return Data.UDefType.Company;
+                case "contact": return Data.UDefType.Contact;
                 case "person": return Data.UDefType.Person;
                 case "project": return Data.UDefType.Project;
                 case "sale": return Data.UDefType.Sale;
                 case "appointment": return Data.UDefType.Appointment;
-                case "document": return Data.UDefType.CRMDocument;
-                default: return Data.UDefType.Undefined;
+                case "document": return Data.UDefType.Document;
+                default: return Data.UDefType.Invalid;
             }
         }
     }

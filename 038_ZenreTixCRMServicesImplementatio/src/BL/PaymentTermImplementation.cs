@@ -9,7 +9,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
     {
         public static PaymentTerm GetPaymentTerm(int paymentTermId)
         {
-            return PopulateFromHDB(PaymentTermsRow.GetFromIdxPaymentTermsId(paymentTermId));
+            return PopulateFromHDB(new PaymentTermsRow.IdxPaymentTermsId(paymentTermId).ToPaymentTermsRow());
         }
 
         internal static PaymentTerm PopulateFromHDB(PaymentTermsRow row)

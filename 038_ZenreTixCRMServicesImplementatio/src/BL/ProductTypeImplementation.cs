@@ -8,7 +8,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
     {
         public static ProductType GetProductType(int productTypeId)
         {
-            return ProductTypeImplementation.PopulateFromHDB(ProductTypeRow.GetFromIdxProductTypeId(productTypeId));
+            return ProductTypeImplementation.PopulateFromHDB(new ProductTypeRow.IdxProductTypeId(productTypeId).ToProductTypeRow());
         }
 
         internal static ProductType PopulateFromHDB(ProductTypeRow row)

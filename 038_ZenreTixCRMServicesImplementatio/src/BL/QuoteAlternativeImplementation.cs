@@ -31,7 +31,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         {
             QuoteAlternative alternative = null;
 
-            QuoteAlternativeRow quoteAlternativeRow = QuoteAlternativeRow.GetFromIdxQuoteAlternativeId(quoteAlternativeId);
+            QuoteAlternativeRow quoteAlternativeRow = new QuoteAlternativeRow.IdxQuoteAlternativeId(quoteAlternativeId);
             // An id with no stored row yields a new row, and null is returned instead of an empty
             // alternative.
             if (!quoteAlternativeRow.IsNew)

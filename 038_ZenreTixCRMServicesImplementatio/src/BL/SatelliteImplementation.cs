@@ -24,7 +24,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 		/// <returns><see cref="Satellite"/></returns>
 		public static Satellite GetFromId(int satelliteId)
 		{
-			SatelliteRow row = SatelliteRow.GetFromIdxSatelliteId(satelliteId);
+			SatelliteRow row = new SatelliteRow.IdxSatelliteId(satelliteId);
 
 			Satellite item = new Satellite();
 			// Each field is filled only when HandleFieldRights allows reading it, so a field the

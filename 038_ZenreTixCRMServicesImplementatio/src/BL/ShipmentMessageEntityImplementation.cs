@@ -39,7 +39,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             if (!CheckAccess())
                 throw new SoIllegalOperationException("You do not have rights to save this shipment message");
 
-            SMessageRow messageRow = SMessageRow.GetFromIdxSMessageId(shipmentMessageEntity.ShipmentMessageId);
+            SMessageRow messageRow = new SMessageRow.IdxSMessageId(shipmentMessageEntity.ShipmentMessageId).ToSMessageRow();
             messageRow.PlainMessage = shipmentMessageEntity.PlainMessage;
             messageRow.HtmlMessage = shipmentMessageEntity.HtmlMessage;
             messageRow.SmsMessage = shipmentMessageEntity.SmsMessage;
