@@ -132,7 +132,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 // An empty batch is skipped, so a heading with no links costs no extra round trip.
                 if (linksToDelete.Count() > 0)
                 {
-                    BatchSave headingLinkTableDeleteBatch = new BatchSave(BatchSave.TravelTransactionLogging.None);
+                    BatchSave headingLinkTableDeleteBatch = new BatchSave(BatchSave.TravelTransactionLogging.NoOpinion);
                     headingLinkTableDeleteBatch.AddRange(linksToDelete);
                     headingLinkTableDeleteBatch.ExecuteNonQuery();
                 }

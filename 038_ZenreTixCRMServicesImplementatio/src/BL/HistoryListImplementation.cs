@@ -491,7 +491,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 								if (tableInfo == saleTable)
 								{
                                     SaleDone status = (SaleDone)qeh.Reader.GetInt16(saleTable.Done);
-                        	  		h.ItemInfo = "completed=" + (status == SaleDone.Completed ? "true" : "false");
+                        	  		h.ItemInfo = "completed=" + (status == SaleDone.Done ? "true" : "false");
                                 }
 								if (tableInfo == saleStakeholderTable)
 								{

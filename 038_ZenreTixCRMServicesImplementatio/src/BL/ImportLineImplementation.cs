@@ -24,8 +24,8 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             return new ImportLine
             {
                 Values = new string[countColumns],
-                Operation = ImportAction.Create,
-                Type = ImportEntityType.Auto,
+                Operation = ImportAction.Add,
+                Type = ImportEntityType.Unknown,
                 Selected = false
             };
         }

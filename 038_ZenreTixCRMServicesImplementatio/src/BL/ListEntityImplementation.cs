@@ -114,7 +114,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             string tableName = ListsHelper.GetTableName(row.ListTableId, isUDList);
             // The groups-and-headings flag is stored as a system-level preference keyed by table
             // name, as "1" or "0".
-            SoPreference.SetPreference("MDOList", tableName, listEntity.UseGroupsAndHeadings ? SupportMdoHeadingsOnGroupsValue : NotSupportMdoHeadingsOnGroupsValue, 0, PreferenceLevel.LEVEL_SYSTEM, false, true);
+            SoPreference.SetPreference("MDOList", tableName, listEntity.UseGroupsAndHeadings ? SupportMdoHeadingsOnGroupsValue : NotSupportMdoHeadingsOnGroupsValue, 0, PreferenceLevel.SystemWide, false, true);
 
             return listEntity;
         }

@@ -81,11 +81,11 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 case MailboxType.Imap:
                     builder.Scheme = "imap";
                     break;
-                case MailboxType.PopSsl:
+                case MailboxType.Pops:
                     builder.Scheme = "pops";
                     break;
-                case MailboxType.ImapSsl:
-                case MailboxType.ImapOAuth2:
+                case MailboxType.Imaps:
+                case MailboxType.ImapOAuth:
                     builder.Scheme = "imaps";
 
                     // If the mail server is brand new then enable oauth2 authentication

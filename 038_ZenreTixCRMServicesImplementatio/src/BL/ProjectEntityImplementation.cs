@@ -719,7 +719,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 }
                 if (carrier.ProjectType == null)
                 {
-                    int defaultProjectType = MDODefaulter.GetDefaultMDOValue(MDOType.ProjectCategory);
+                    int defaultProjectType = MDODefaulter.GetDefaultMDOValue(MDOType.ProjectType);
                     carrier.ProjectType = new ProjectType() { Id = defaultProjectType };
                 }
                 if (carrier.ProjectStatus == null)

@@ -192,7 +192,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                     textInsert.FieldValuePairs.Add(textTable.Seqno, S.Parameter(0));
                     textInsert.FieldValuePairs.Add(textTable.Lcid, S.Parameter(0));
                     textInsert.FieldValuePairs.Add(textTable.OwnerId, S.Parameter(memberId));
-                    textInsert.FieldValuePairs.Add(textTable.Type, S.Parameter(TextType.ProjectMember));
+                    textInsert.FieldValuePairs.Add(textTable.Type, S.Parameter(TextType.ProjectMemberText));
                     batch.Add(textInsert);
 
                     ZenreTix.Data.SQL.Update memberUpdate = S.NewUpdate("projectMemberUpdateInsertText");

@@ -998,13 +998,13 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
                 if (carrier.SaleType == null)
                 {
-                    int saleTypeIdx = ZenreTix.CRM.Entities.Private.MDODefaulter.GetDefaultMDOValue(ZenreTix.CRM.Rows.MDOType.Sales);
+                    int saleTypeIdx = ZenreTix.CRM.Entities.Private.MDODefaulter.GetDefaultMDOValue(ZenreTix.CRM.Rows.MDOType.SaleType);
                     carrier.SaleType = new SaleType { Id = saleTypeIdx };
                 }
 
                 if (carrier.VisibleFor == null)
                 {
-                    carrier.VisibleFor = new[] { new VisibleFor { Visibility = ZenreTix.Data.Visibility.AllUsers } };
+                    carrier.VisibleFor = new[] { new VisibleFor { Visibility = ZenreTix.Data.Visibility.All } };
                 }
             }
         }

@@ -51,7 +51,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 			sale_type.MinEarningPercentSet = false;
 			sale_type.GroupQuoteLinesBy =0;
 			sale_type.SortGroupLinesBy = 0;
-			sale_type.DurationUnit = DurationUnit.Months;
+			sale_type.DurationUnit = DurationUnit.Month;
 			sale_type.SaleDuration = 3;
 			sale_type.SaleTypeCatId = 0;
 			sale_type.Name = "";

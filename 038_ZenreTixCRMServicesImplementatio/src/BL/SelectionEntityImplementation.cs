@@ -2019,7 +2019,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             using (ThreadManager.BeginIgnoreSentry())
             {
                 // delete old temporary selections of the current associate
-                var selectionIds = S.NewSelect<SelectionTableInfo>(t => t.SystemType.Equal(SelectionSystemType.Temporary).And(t.AssociateId.Equal(SoContext.CurrentPrincipal.AssociateId)))
+                var selectionIds = S.NewSelect<SelectionTableInfo>(t => t.SystemType.Equal(SelectionSystemType.TemporaryShortTermStatic).And(t.AssociateId.Equal(SoContext.CurrentPrincipal.AssociateId)))
                     .Records(t => t.SelectionId).Select(r => r.Table.SelectionId[r]).ToArray();
 
 
@@ -2042,10 +2042,10 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 // Convert.ToInt16 throws an OverflowException for numbers outside the short range.
                 selectionDataContainer.Selection.Row.TargetTableNumber = Convert.ToInt16(targetTableNumber);
                 selectionDataContainer.Selection.Name = selectionName;
-                selectionDataContainer.VisibleForHelper.VisibleFor = Visibility.OnlyForMe;
+                selectionDataContainer.VisibleForHelper.VisibleFor = Visibility.Associate;
                 selectionDataContainer.VisibleForHelper.AssociateId = SoContext.CurrentPrincipal.AssociateId;
                 selectionDataContainer.Selection.Seltype = 0; // Static
-                selectionDataContainer.Selection.SystemType = SelectionSystemType.Temporary;
+                selectionDataContainer.Selection.SystemType = SelectionSystemType.TemporaryShortTermStatic;
                 return selectionDataContainer;
             }
         }

@@ -33,7 +33,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             // FirstOrDefault yields 0 when none exists yet.
             var sff = new SelectionForFind
             {
-                SelectionId = S.NewSelect<SelectionTableInfo>(t => t.SystemType.Equal(SelectionSystemType.ForFind)
+                SelectionId = S.NewSelect<SelectionTableInfo>(t => t.SystemType.Equal(SelectionSystemType.PersonalForFind)
                         .And(t.AssociateId.Equal(currentUser))
                         .And(t.TargetTableNumber.Equal(targetTableNumber)))
                     .Records(t => t.SelectionId)
@@ -53,7 +53,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 var sel = SelectionRow.CreateNew();
                 sel.SetDefaults();
                 sel.Seltype = (short)SelectionType.ReadWriteNoCreate;
-                sel.SystemType = SelectionSystemType.ForFind;
+                sel.SystemType = SelectionSystemType.PersonalForFind;
                 sel.AssociateId = currentUser;
                 sel.TargetTableNumber = (short)targetTableNumber;
                 sel.Name = string.Format("For find: {0} ({1}) - {2}", CurrentPrincipal.Associate, currentUser, entityName);

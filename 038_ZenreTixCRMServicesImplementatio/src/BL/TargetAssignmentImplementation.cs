@@ -43,7 +43,7 @@ public class TargetAssignmentImplementation
             Currency = CurrencyImplementation.GetCurrency(infoRow.CurrencyId),
             Locked = infoRow.Locked == 1
         };
-        int[] valueArray = valueRows.Select(t => t.TargetValue).ToArray();
+        int[] valueArray = valueRows.Select(t => (int)t.TargetValue).ToArray();
         result.Values = valueArray;
         return result;
     }
@@ -269,13 +269,13 @@ public class TargetAssignmentImplementation
     {
         switch(periodType)
         {
-            case TargetPeriodType.Yearly:
+            case TargetPeriodType.Year:
                 return 1;
-            case TargetPeriodType.SemiYearly:
+            case TargetPeriodType.HalfYear:
                 return 2;
-            case TargetPeriodType.Quarterly:
+            case TargetPeriodType.Quarter:
                 return 4;
-            case TargetPeriodType.Monthly:
+            case TargetPeriodType.Month:
                 return 12;
             case TargetPeriodType.None:
                 throw new ArgumentException("TargetPeriodType cannot be None when querying for TargetAssignment.");

@@ -269,7 +269,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 var ejUserTable = table.JoinRestriction.AddJoin<EjuserTableInfo>(assocTable.EjUserId_InnerJoin_Ejuser);
                 table.Restriction = table.Table.UserGroupId.Equal(userGroupId);
                 table.RestrictionAnd(assocTable.EjUserId.GreaterThan(1));
-                table.RestrictionAnd(ejUserTable.Status.LessThan(S.Parameter(EjUserStatus.Deleted)));
+                table.RestrictionAnd(ejUserTable.Status.LessThan(S.Parameter(EjUserStatus.StatusDeleted)));
 
                 var result = table.Records(assocTable.EjUserId, assocTable.AssociateId)
                                   .Select(r => new Pair<int, int>() { First = assocTable.EjUserId[r], Second = assocTable.AssociateId[r] })

@@ -81,7 +81,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             CheckPermissions();
             TriggerScriptEntity retVal = new TriggerScriptEntity();
 
-            retVal.ScreenType = EventHandlerType.None;
+            retVal.ScreenType = EventHandlerType.Unknown;
             retVal.Name = "";
             retVal.UniqueIdentifier = "";
             // New scripts start with the language level directive followed by a blank line.

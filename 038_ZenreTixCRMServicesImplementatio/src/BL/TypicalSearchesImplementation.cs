@@ -84,7 +84,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                     string[] nonDefaultSearches = GetTypicalSearchFiles();
                     foreach (string fileName in nonDefaultSearches)
                     {
-                        UpdateSearch(File.ReadAllText(fileName, Encoding.UTF8));
+                        UpdateSearch(File.ReadAllText(fileName, System.Text.Encoding.UTF8));
                         // Update progress
                         if (progress != null)
                         {
