@@ -9,7 +9,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
     {
         public static FieldMetadataDictionary GetConfigurationFields(int connectionId, string connectorName)
         {
-            var serverDict = QuoteConnectionManager.GetCurrent().GetConfigurationFields(connectionId, connectorName);
+            var serverDict = ZenreTix.Threading.SafeBlockingTasks.SafeBlock(async () => await QuoteConnectionManager.GetCurrent().GetConfigurationFieldsAsync(connectionId, connectorName));
             if (serverDict != null)
             {
                 // Returns null when the server gives no fields; duplicate FieldKey values make

@@ -907,7 +907,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             tmp.Restriction = ((tmp.TableInfo.OwnerId == S.Parameter(personId))
                               & (tmp.TableInfo.PtypeIdx > S.Parameter(ZenreTix.CRM.Services.Util.Constants.PersonTypeOffset)));
 
-            return CarrierUtility.GetPhones(tmp, countryId);
+            return CarrierUtility.GetPhones(tmp.ToPhoneRows(), countryId);
         }
 
         public PersonEntity ChangeCountry(PersonEntity personEntity, int toCountryId)

@@ -38,7 +38,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         /// </summary>
         public static Person[] PopulateFromRDB(PersonList.CustomSearch query)
         {
-            PersonList personList = query;
+            PersonList personList = ZenreTix.Threading.SafeBlockingTasks.SafeBlock(async () => await query.ToPersonListAsync());
 
             // Needed to avoid duplicates due to left joins.
             Dictionary<int, Person> foundPersons = new Dictionary<int, Person>();

@@ -55,7 +55,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             // rank in history.
             contactCollection.OrderBy.Add(tiHistory.Rank);
 
-            PersonContactList personContactList = PersonContactList.FromContactCollection((ContactCollection)contactCollection);
+            PersonContactList personContactList = PersonContactList.FromContactCollection(contactCollection.ToContactCollection());
             return PopulateFromPersonContactList(personContactList);
         }
 

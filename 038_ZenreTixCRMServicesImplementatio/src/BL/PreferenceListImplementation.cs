@@ -82,7 +82,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                         pref.DisplayTooltip = pref.DisplayValue;
                         break;
 
-                    case PrefDescValueType.Int:
+                    case PrefDescValueType.Number:
                         int result;
                         if (int.TryParse(pref.RawValue, out result))
                         {
@@ -100,12 +100,12 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                         pref.DisplayTooltip = pref.DisplayValue;
                         break;
 
-                    case PrefDescValueType.Color:
+                    case PrefDescValueType.Text:
                         pref.DisplayValue = pref.RawValue;
                         pref.DisplayTooltip = pref.DisplayValue;
                         break;
 
-                    case PrefDescValueType.Line:
+                    case PrefDescValueType.ListOfValues:
                         pref.DisplayValue = pref.RawValue;
                         pref.DisplayTooltip = pref.DisplayValue;
                         var pdlrLine = pdc.GetLine(pdlr.PrefDescId, pref.RawValue);
@@ -116,12 +116,12 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                         }
                         break;
 
-                    case PrefDescValueType.Table:
+                    case PrefDescValueType.ListTableRef:
                         var tableName = PrefDescRowHelper.TableNameFromSpec(pdlr.MaxValue, pdlr.MinValue);
                         LookupListValue(tableName, pref);
                         break;
 
-                    case PrefDescValueType.Contact:
+                    case PrefDescValueType.ContactID:
                         LookupListValue("contact", pref);
                         break;
 
@@ -136,11 +136,11 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                         }
                         break;
 
-                    case PrefDescValueType.Project:
+                    case PrefDescValueType.ProjectID:
                         LookupListValue("project", pref);
                         break;
 
-                    case PrefDescValueType.Selection:
+                    case PrefDescValueType.SelectionID:
                             LookupListValue("selection", pref);
                         break;
 
@@ -148,7 +148,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                         pref.DisplayValue = pref.RawValue;
                         pref.DisplayTooltip = pref.DisplayValue;
                         break;
-                    case PrefDescValueType.Timezone:
+                    case PrefDescValueType.TimeZone:
                         TimeZoneData tzData;
                         if (TimeConverter.TryGetTimeZoneDataByCode(pref.RawValue, out tzData))
                         {
@@ -217,9 +217,9 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
                 if (specification.Section == "*")
                 {
-                    foreach (string section in SoPreference.GetSections())
+                    foreach (string section in ZenreTix.Threading.SafeBlockingTasks.SafeBlock(async () => await SoPreference.GetSectionsAsync()))
                     {
-                        foreach (string key in SoPreference.GetKeys(section))
+                        foreach (string key in ZenreTix.Threading.SafeBlockingTasks.SafeBlock(async () => await SoPreference.GetKeysAsync(section)))
                         {
                             keys.Add((section, key));
                         }
@@ -227,7 +227,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 }
                 else if (specification.Key == "*")
                 {
-                    foreach (string key in SoPreference.GetKeys(specification.Section))
+                    foreach (string key in ZenreTix.Threading.SafeBlockingTasks.SafeBlock(async () => await SoPreference.GetKeysAsync(specification.Section)))
                     {
                         keys.Add((specification.Section, key));
                     }

@@ -30,7 +30,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
         static public string GetProductImage(int quoteConnectionId, string eRPProductKey, int rank)
         {
-            return QuoteConnectionManager.GetCurrent().GetProductImage(quoteConnectionId, eRPProductKey, rank);
+            return ZenreTix.Threading.SafeBlockingTasks.SafeBlock(async () => await QuoteConnectionManager.GetCurrent().GetProductImageAsync(quoteConnectionId, eRPProductKey, rank));
         }
 
         #region useful stuff for external applications.
@@ -47,7 +47,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
         public static Product GetProduct(int quoteConnectionId, string erpProductKey)
         {
-            return QuoteConverter.GetServicesProduct(QuoteConnectionManager.GetCurrent().GetProduct(quoteConnectionId, erpProductKey));
+            return QuoteConverter.GetServicesProduct(ZenreTix.Threading.SafeBlockingTasks.SafeBlock(async () => await QuoteConnectionManager.GetCurrent().GetProductAsync(quoteConnectionId, erpProductKey)));
         }
 
         public static Product GetProductFromDbId(int productId)

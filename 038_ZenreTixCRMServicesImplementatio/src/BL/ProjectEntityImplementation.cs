@@ -791,7 +791,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                     customSearch.TableInfo.ConceptualType.Like(ZenreTix.Data.S.Parameter("ProjectImage"))).And(
                     binaryObjectLinkTableInfo.OwnerTable.Equal(ZenreTix.Data.S.Parameter(projectTableInfo.Definition.TableNumber))).And(
                     binaryObjectLinkTableInfo.OwnerRecord.Equal(ZenreTix.Data.S.Parameter(project.ProjectId)));
-                _blobRow = customSearch;
+                _blobRow = customSearch.ToBinaryObjectRow();
                 // A row that is both new and deleted is set to null, so BlobRow is null and Save
                 // skips it.
                 if (_blobRow.IsNew && _blobRow.IsDeleted)

@@ -118,7 +118,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             }
             else if (row.SignOffConfTextId > 0)
             {
-                new TextRow.IdxTextId(row.SignOffConfTextId).Delete();
+                new TextRow.IdxTextId(row.SignOffConfTextId).ToTextRow().Delete();
                 row.SignOffConfTextId = 0;
             }
 
@@ -131,7 +131,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             }
             else if (row.SignOffTextId > 0)
             {
-                new TextRow.IdxTextId(row.SignOffTextId).Delete();
+                new TextRow.IdxTextId(row.SignOffTextId).ToTextRow().Delete();
                 row.SignOffTextId = 0;
             }
             
@@ -144,7 +144,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             }
             else if (row.SignOnTextId > 0)
             {
-                new TextRow.IdxTextId(row.SignOnTextId).Delete();
+                new TextRow.IdxTextId(row.SignOnTextId).ToTextRow().Delete();
                 row.SignOnTextId = 0;
             }
 
@@ -157,7 +157,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             }
             else if (row.SignOnConfTextId > 0)
             {
-                new TextRow.IdxTextId(row.SignOnConfTextId).Delete();
+                new TextRow.IdxTextId(row.SignOnConfTextId).ToTextRow().Delete();
                 row.SignOnConfTextId = 0;
             }
 
@@ -215,7 +215,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             // Each existing visibility row of the project is matched by its ControllingTable. A
             // row whose ControllingTable matches none of the three constants is left untouched.
-            foreach (AudienceVisibilityRow audienceVisibilityRow in new AudienceVisibilityRows.IdxSourceTableSourceRecord(row.ParentTable, row.ParentRecord))
+            foreach (AudienceVisibilityRow audienceVisibilityRow in new AudienceVisibilityRows.IdxSourceTableSourceRecord(row.ParentTable, row.ParentRecord).ToAudienceVisibilityRows())
             {
                 if (audienceVisibilityRow.ControllingTable == MemberTableNumber)
                 {
@@ -346,15 +346,15 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             ExternalEventRow externalEventRow = new ExternalEventRow.IdxExternalEventId(externalEventEntityId);
 
             if (externalEventRow.SignOnConfTextId > 0)
-                new TextRow.IdxTextId(externalEventRow.SignOnConfTextId).Delete();
+                new TextRow.IdxTextId(externalEventRow.SignOnConfTextId).ToTextRow().Delete();
             if (externalEventRow.SignOnTextId > 0)
-                new TextRow.IdxTextId(externalEventRow.SignOnTextId).Delete();
+                new TextRow.IdxTextId(externalEventRow.SignOnTextId).ToTextRow().Delete();
             if (externalEventRow.SignOffConfTextId > 0)
-                new TextRow.IdxTextId(externalEventRow.SignOffConfTextId).Delete();
+                new TextRow.IdxTextId(externalEventRow.SignOffConfTextId).ToTextRow().Delete();
             if (externalEventRow.SignOffTextId > 0)
-                new TextRow.IdxTextId(externalEventRow.SignOffTextId).Delete();
+                new TextRow.IdxTextId(externalEventRow.SignOffTextId).ToTextRow().Delete();
 
-            new AudienceVisibilityRows.IdxSourceTableSourceRecord(externalEventRow.ParentTable, externalEventRow.ParentRecord).Delete();
+            new AudienceVisibilityRows.IdxSourceTableSourceRecord(externalEventRow.ParentTable, externalEventRow.ParentRecord).ToAudienceVisibilityRows().Delete();
 
             var publishSearch = new PublishRow.CustomSearch();
             publishSearch.Restriction = publishSearch.TableInfo.TableNumber.Equal(S.Parameter(externalEventRow.ParentTable)).And(publishSearch.TableInfo.RecordId.Equal(S.Parameter(externalEventRow.ParentRecord)));
@@ -474,7 +474,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                     #region Visibility
                     // IsVisibleFor flags are taken from the stored rows. When several category or
                     // interest rows exist, the last one read decides the flag.
-                    foreach (AudienceVisibilityRow audienceVisibilityRow in new AudienceVisibilityRows.IdxSourceTableSourceRecord((short)(TablesInfo.GetProjectTableInfo().Definition.TableNumber), item.ProjectId))
+                    foreach (AudienceVisibilityRow audienceVisibilityRow in new AudienceVisibilityRows.IdxSourceTableSourceRecord((short)(TablesInfo.GetProjectTableInfo().Definition.TableNumber), item.ProjectId).ToAudienceVisibilityRows())
                     {
                         MDOListItem controllingItem;
 

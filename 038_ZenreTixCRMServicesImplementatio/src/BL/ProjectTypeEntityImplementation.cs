@@ -75,7 +75,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         {
             CheckPermissions();
 
-            ProjTypeRow projType = new ProjTypeRow.IdxProjTypeId(pte.ProjTypeId);
+            ProjTypeRow projType = new ProjTypeRow.IdxProjTypeId(pte.ProjTypeId).ToProjTypeRow();
             // Rejects a name that another project type already uses; passing the own id lets an
             // unchanged name be saved again.
             if( SoDuplicateChecker.CheckIfFieldHasValue(projType.TableInfo.FindField("name"), pte.Name, pte.ProjTypeId ))
@@ -121,7 +121,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             ProjectTypeEntity pyte = new ProjectTypeEntity();
 
             // get the selected ProjecttypeEntity
-            ProjTypeRow projType = new ProjTypeRow.IdxProjTypeId(projectTypeEntityId);
+            ProjTypeRow projType = new ProjTypeRow.IdxProjTypeId(projectTypeEntityId).ToProjTypeRow();
 
             // fill the necessary data
             pyte.ProjTypeId = projType.ProjTypeId;

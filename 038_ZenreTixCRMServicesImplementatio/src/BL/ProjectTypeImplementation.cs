@@ -15,7 +15,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         /// <param name="projectTypeId">Project type ID</param>
         public static ProjectType GetProjectType(int projectTypeId)
         {
-            return PopulateFromHDB(new ZenreTix.CRM.Rows.ProjTypeRow.IdxProjTypeId(projectTypeId));
+            return PopulateFromHDB(new ZenreTix.CRM.Rows.ProjTypeRow.IdxProjTypeId(projectTypeId).ToProjTypeRow());
         }
 
         /// <summary>

@@ -27,7 +27,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 			projTypeSearch.Restriction = projTypeSearch.TableInfo.ProjTypeId.In(idList);
 			projTypeSearch.OrderBy.Add(projTypeSearch.TableInfo.Name);
 
-			return ProjectTypeImplementation.PopulateFromHDB(projTypeSearch);
+			return ProjectTypeImplementation.PopulateFromHDB(projTypeSearch.ToProjTypeRows());
 		}
 
 		// Get an array of all valid project types
@@ -39,7 +39,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 			search.Restriction = search.TableInfo.Deleted.UnEqual(S.Parameter((int)1));
 			search.OrderBy.Add(search.TableInfo.Name);
 
-			return ProjectTypeImplementation.PopulateFromHDB(search);
+			return ProjectTypeImplementation.PopulateFromHDB(search.ToProjTypeRows());
 		}
 	}
 }

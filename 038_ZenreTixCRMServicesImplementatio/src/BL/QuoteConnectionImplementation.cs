@@ -35,7 +35,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         /// <returns></returns>
         internal static PriceList[] GetActivePriceLists(int quoteConnectionId, string currencyCode)
         {
-            CRM.QuoteConnection connection = CRM.QuoteConnectionManager.GetCurrent().GetConnection(quoteConnectionId);
+            CRM.QuoteConnection connection = ZenreTix.Threading.SafeBlockingTasks.SafeBlock(async () => await CRM.QuoteConnectionManager.GetCurrent().GetConnectionAsync(quoteConnectionId));
 
             // A missing or unavailable connection yields an empty array and the connector is never
             // called.
@@ -66,7 +66,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         /// <returns></returns>
         public static PriceList[] GetAllPriceLists(int quoteConnectionId, string currency)
         {
-            CRM.QuoteConnection connection = CRM.QuoteConnectionManager.GetCurrent().GetConnection(quoteConnectionId);
+            CRM.QuoteConnection connection = ZenreTix.Threading.SafeBlockingTasks.SafeBlock(async () => await CRM.QuoteConnectionManager.GetCurrent().GetConnectionAsync(quoteConnectionId));
 
             if (connection == null || !connection.IsAvailable)
                 return new PriceList[0];
@@ -141,7 +141,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         /// <returns>Loaded quote connection or <c>null</c> if such id is not found.</returns>
         public static QuoteConnection GetConnection(int quoteConnectionId)
         {
-            CRM.QuoteConnection connection = CRM.QuoteConnectionManager.GetCurrent().GetConnection(quoteConnectionId);
+            CRM.QuoteConnection connection = ZenreTix.Threading.SafeBlockingTasks.SafeBlock(async () => await CRM.QuoteConnectionManager.GetCurrent().GetConnectionAsync(quoteConnectionId));
 
             // A miss may come from a stale cache, so the cache is flushed and the lookup tried
             // once more before giving up.
@@ -151,7 +151,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 CRM.QuoteConnectionManager.Flush();
 
                 // Retry to get connection.
-                connection = CRM.QuoteConnectionManager.GetCurrent().GetConnection(quoteConnectionId);
+                connection = ZenreTix.Threading.SafeBlockingTasks.SafeBlock(async () => await CRM.QuoteConnectionManager.GetCurrent().GetConnectionAsync(quoteConnectionId));
             }
 
             // Null is returned only when the id is still not found after the flush and retry.
@@ -171,7 +171,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         /// <returns>Updated version of the quote connection.</returns>
         public static QuoteConnection SaveConnection(QuoteConnection connection)
         {
-            QuoteConnection c = QuoteConverter.GetServicesQuoteConnection(CRM.QuoteConnectionManager.GetCurrent().SaveConnection(QuoteConverter.GetQuoteConnection(connection)));
+            QuoteConnection c = QuoteConverter.GetServicesQuoteConnection(ZenreTix.Threading.SafeBlockingTasks.SafeBlock(async () => await CRM.QuoteConnectionManager.GetCurrent().SaveConnectionAsync(QuoteConverter.GetQuoteConnection(connection))));
             // The cache is flushed after saving so later lookups see the saved connection.
             CRM.QuoteConnectionManager.Flush();
             return c;
@@ -184,7 +184,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         /// <param name="quoteConnectionId">The id of the quote connection to delete.</param>
         public static void DeleteConnection(int quoteConnectionId)
         {
-            CRM.QuoteConnectionManager.GetCurrent().DeleteConnection(quoteConnectionId);
+            ZenreTix.Threading.SafeBlockingTasks.SafeBlock(async () => await CRM.QuoteConnectionManager.GetCurrent().DeleteConnectionAsync(quoteConnectionId));
         }
 
         /// <summary>
@@ -194,7 +194,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         /// <param name="quoteConnectionId">The id of the quote connection to restore.</param>
         public static void RestoreConnection(int quoteConnectionId)
         {
-            CRM.QuoteConnectionManager.GetCurrent().RestoreConnection(quoteConnectionId);
+            ZenreTix.Threading.SafeBlockingTasks.SafeBlock(async () => await CRM.QuoteConnectionManager.GetCurrent().RestoreConnectionAsync(quoteConnectionId));
         }
 
         /// <summary>
@@ -230,7 +230,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         {
             try
             {
-                CRM.QuoteConnection connection = CRM.QuoteConnectionManager.GetCurrent().GetConnection(quoteConnectionId);
+                CRM.QuoteConnection connection = ZenreTix.Threading.SafeBlockingTasks.SafeBlock(async () => await CRM.QuoteConnectionManager.GetCurrent().GetConnectionAsync(quoteConnectionId));
 
                 if (connection == null)
                     return new string[0];
@@ -254,7 +254,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         /// <returns>True if the quote connection has the capability, false otherwise.</returns>
         public static bool CanConnectorProvideCapability(int quoteConnectionId, string capabilityName)
         {
-            var conn = CRM.QuoteConnectionManager.GetCurrent().GetConnection(quoteConnectionId);
+            var conn = ZenreTix.Threading.SafeBlockingTasks.SafeBlock(async () => await CRM.QuoteConnectionManager.GetCurrent().GetConnectionAsync(quoteConnectionId));
             // A connection with no connector is reported as lacking every capability, and no
             // exception is raised.
             if (conn == null || conn.Connector == null)
@@ -271,7 +271,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         /// <returns>Array of capability name and values for a quote connection.</returns>
         public static string[] GetConnectorCapabilities(int quoteConnectionId)
         {
-            var conn = CRM.QuoteConnectionManager.GetCurrent().GetConnection(quoteConnectionId);
+            var conn = ZenreTix.Threading.SafeBlockingTasks.SafeBlock(async () => await CRM.QuoteConnectionManager.GetCurrent().GetConnectionAsync(quoteConnectionId));
             // Unlike GetConnectorCapabilityNames, a missing connection or connector returns null
             // here rather than an empty array.
             if (conn == null || conn.Connector == null)
@@ -308,7 +308,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         /// <returns>Error-message</returns>
         public static PluginResponse GetConnectionStartupResponse(int connectionId)
         {
-            return ZenreTix.Services.Util.PluginTypeConversion.GetServicesPluginResponse(CRM.QuoteConnectionManager.GetCurrent().GetConnectionStartupResponse(connectionId));
+            return ZenreTix.Services.Util.PluginTypeConversion.GetServicesPluginResponse(ZenreTix.Threading.SafeBlockingTasks.SafeBlock(async () => await CRM.QuoteConnectionManager.GetCurrent().GetConnectionStartupResponseAsync(connectionId)));
         }
 
         /// <summary>
@@ -319,7 +319,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         /// <returns>Collection of config fields.</returns>
         public static StringDictionary GetConnectionConfigFields(int quoteConnectionId)
         {
-            return StringDictionary.FromDictionary(CRM.QuoteConnectionManager.GetCurrent().GetConnectionConfigFields(quoteConnectionId));
+            return StringDictionary.FromDictionary(ZenreTix.Threading.SafeBlockingTasks.SafeBlock(async () => await CRM.QuoteConnectionManager.GetCurrent().GetConnectionConfigFieldsAsync(quoteConnectionId)));
         }
 
         /// <summary>
@@ -335,7 +335,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         {
             // The returned dictionary is the one the manager gives back after saving, not the
             // input, so it holds the stored values.
-            return StringDictionary.FromDictionary(CRM.QuoteConnectionManager.GetCurrent().SaveConnectionConfigFields(quoteConnectionId, connectionConfigFields));
+            return StringDictionary.FromDictionary(ZenreTix.Threading.SafeBlockingTasks.SafeBlock(async () => await CRM.QuoteConnectionManager.GetCurrent().SaveConnectionConfigFieldsAsync(quoteConnectionId, connectionConfigFields)));
         }
     }
 }

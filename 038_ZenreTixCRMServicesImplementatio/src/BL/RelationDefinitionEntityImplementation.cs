@@ -62,7 +62,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             RelationTargetRows.CustomSearch c = new RelationTargetRows.CustomSearch();
             c.Restriction = c.TableInfo.ReldefId.Equal(S.Parameter(relationDefinitionEntity.ReldefId));
             RelationTargetRows targetRows =
-                RelationTargetRows.GetFromCustomSearch(c);
+                c.ToRelationTargetRows();
 
             TableInfo contactTableInfo = TablesInfo.GetContactTableInfo();
             TableInfo personTableInfo = TablesInfo.GetPersonTableInfo();
@@ -225,7 +225,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             RelationTargetRows.CustomSearch c = new RelationTargetRows.CustomSearch();
             c.Restriction = c.TableInfo.ReldefId.Equal(S.Parameter(row.ReldefId));
 
-            RelationTargetRows targetRows = RelationTargetRows.GetFromCustomSearch(c);
+            RelationTargetRows targetRows = c.ToRelationTargetRows();
             TableInfo contactTableInfo = TablesInfo.GetContactTableInfo();
             TableInfo personTableInfo = TablesInfo.GetPersonTableInfo();
 

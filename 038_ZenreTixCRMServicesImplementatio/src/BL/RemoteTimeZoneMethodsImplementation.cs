@@ -27,17 +27,17 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
         public static bool SetBaseTimeZoneId(int timeZoneId)
         {
-            return TimeZoneManager.SetBaseTimeZoneId(timeZoneId);
+            return ZenreTix.Threading.SafeBlockingTasks.SafeBlock(async () => await TimeZoneManager.SetBaseTimeZoneIdAsync(timeZoneId, default));
         }
 
         public static bool CheckNewTimeZoneDataAvailable()
         {
-            return TimeZoneManager.CheckNewTimeZoneDataAvailable();
+            return ZenreTix.Threading.SafeBlockingTasks.SafeBlock(async () => await TimeZoneManager.CheckNewTimeZoneDataAvailableAsync(default));
         }
 
         public static bool UpdateTimeZoneData()
         {
-            return TimeZoneManager.UpdateTimeZoneData();
+            return ZenreTix.Threading.SafeBlockingTasks.SafeBlock(async () => await TimeZoneManager.UpdateTimeZoneDataAsync(default));
         }
 
         /// <summary>
@@ -46,7 +46,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         /// </summary>
         public static void ToggleActiveTimeZoneRow(int id)
         {
-            TimeZoneManager.ToggleActiveTimeZoneRow(id);
+            ZenreTix.Threading.SafeBlockingTasks.SafeBlock(async () => await TimeZoneManager.ToggleActiveTimeZoneRowAsync(id, default));
         }
 
         /// <summary>
@@ -54,27 +54,27 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         /// </summary>
         public static void SetActiveTimeZonesByFilter(String filter, bool active)
         {
-            TimeZoneManager.SetActiveTimeZonesByFilter(filter, active);
+            ZenreTix.Threading.SafeBlockingTasks.SafeBlock(async () => await TimeZoneManager.SetActiveTimeZonesByFilterAsync(filter, active, default));
         }
 
         public static DateTime TimeOfLastTimeZoneUpdate()
         {
-            return TimeZoneManager.TimeOfLastTimeZoneUpdate();
+            return ZenreTix.Threading.SafeBlockingTasks.SafeBlock(async () => await TimeZoneManager.TimeOfLastTimeZoneUpdateAsync(default));
         }
 
         public static int GetDefaultTimeZonePreference()
         {
-            return TimeZoneManager.GetDefaultTimeZonePreference();
+            return ZenreTix.Threading.SafeBlockingTasks.SafeBlock(async () => await TimeZoneManager.GetDefaultTimeZonePreferenceAsync(default));
         }
 
         public static void DeleteTimeZones()
         {
-            TimeZoneManager.DeleteTimeZones();
+            ZenreTix.Threading.SafeBlockingTasks.SafeBlock(async () => await TimeZoneManager.DeleteTimeZonesAsync(default));
         }
 
         public static void SetActiveTimeZoneRow(int id, bool active)
         {
-            TimeZoneManager.SetActiveTimeZoneRow(id, active);
+            ZenreTix.Threading.SafeBlockingTasks.SafeBlock(async () => await TimeZoneManager.SetActiveTimeZoneRowAsync(id, active, default));
         }
     }
 }

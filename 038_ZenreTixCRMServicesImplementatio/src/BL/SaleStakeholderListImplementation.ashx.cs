@@ -115,7 +115,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 			var saleStakeholderNewValues = stakeholders.CreateDictionaryFromArray((SaleStakeholder s) => s.SaleStakeholderId);
 			var searcher = new SaleStakeholderRows.CustomSearch();
 			searcher.Restriction = searcher.TableInfo.SaleStakeholderId.In(parameters);
-			var sh = SaleStakeholderRows.GetFromCustomSearch(searcher);
+			var sh = searcher.ToSaleStakeholderRows();
 			// Sized to the rows actually found, so ids that no longer exist are dropped silently
 			// instead of failing.
 			int[] ids = new int[sh.Count];

@@ -79,7 +79,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL {
             if (!includeDeleted) {
                 search.Restriction = search.TableInfo.Deleted.Equal(S.Parameter(0));
             }
-            var rows = TaskRows.GetFromCustomSearch(search);
+            var rows = search.ToTaskRows();
             var list = new TaskListItem[rows.Count];
             var i = 0;
             foreach (TaskRow row in rows) {

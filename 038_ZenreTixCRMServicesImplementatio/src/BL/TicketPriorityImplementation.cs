@@ -15,7 +15,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 		{
 			// The cast runs the index lookup; when no priority has this id the row is null and
 			// null is returned.
-			return PopulateFromHDB ((TicketPriorityRow)new TicketPriorityRow.IdxTicketPriorityId (ticketPriorityId));
+			return PopulateFromHDB (new TicketPriorityRow.IdxTicketPriorityId (ticketPriorityId).ToTicketPriorityRow());
 		}
 
 		internal static TicketPriority PopulateFromHDB(TicketPriorityRow row)

@@ -33,7 +33,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 			search.Restriction = search.TableInfo.TicketPriorityId.In (args);
 			search.OrderBy.Add (search.TableInfo.Name);
 
-			return TicketPriorityImplementation.PopulateFromHDB ((TicketPriorityRows)search);
+			return TicketPriorityImplementation.PopulateFromHDB (search.ToTicketPriorityRows());
 		}
 
 		/// <summary>
@@ -52,7 +52,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 			search.Restriction = search.TableInfo.Status.Equal(S.Parameter(1));
 			search.OrderBy.Add(search.TableInfo.SortOrder);
 
-			TicketPriorityRows rows = search;
+			TicketPriorityRows rows = search.ToTicketPriorityRows();
 			var newRow = TicketPriorityRow.CreateNew();
 
 		    return TicketPriorityImplementation.PopulateFromHDB(rows);

@@ -405,7 +405,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             // If no row exists for this group, line and owner type, a new one is created;
             // otherwise the existing row is reassigned to the given field.
-            UDefFieldGLRow udefFieldGLRow = search;
+            UDefFieldGLRow udefFieldGLRow = search.ToUDefFieldGLRow();
 
             udefFieldGLRow.FieldLineNo = (short)adminLineNo;
             udefFieldGLRow.GroupId = userGroupId;
