@@ -613,7 +613,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
                 rows[i].AssociateId = SoContext.CurrentPrincipal.AssociateId;
                 rows[i].ExtraId = HistoryImplementation.ParseExtraId(history[i].ItemInfo);
-                rows[i].Rank = history[i].Rank;
+                rows[i].Rank = (short)history[i].Rank;
                 rows[i].RecordId = history[i].Id;
                 rows[i].TableId = (short)HistoryImplementation.GetTableIdFromName(historyName);
             }
