@@ -122,7 +122,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 			int ctr = 0;
 
 			// Update
-			foreach (var currentSaleStakeholder in sh)
+			foreach (SaleStakeholderRow currentSaleStakeholder in sh)
 			{
 				// Find struct for row
 				var newValue = saleStakeholderNewValues[currentSaleStakeholder.SaleStakeholderId];
