@@ -381,6 +381,8 @@ namespace ZenreTix.CRM.Entities
 
 		public EmailRows ChatEmails => GetChatEmailsAsync().GetAwaiter().GetResult();
 
+		public EmailRows InternetPhones => GetInternetPhonesAsync().GetAwaiter().GetResult();
+
 		public async Task SetDefaultsAsync(CancellationToken cancellationToken = default)
 		{
 			await SetDefaultsAsync(DefaulterStrategy.CreateNew, cancellationToken);

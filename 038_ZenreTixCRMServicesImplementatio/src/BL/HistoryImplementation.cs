@@ -501,9 +501,9 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
        		// The save is retried if the database reports a deadlock, since several requests from
        		// the same user can update the same rank rows at once.
-       		QueryExecutionHelper.RepeatIfDeadlock(
-       			(Action)(delegate () { rows.Save(); })
-       			, false, false); 
+       		ZenreTix.Threading.SafeBlockingTasks.SafeBlock(() => QueryExecutionHelper.RepeatIfDeadlockAsync(
+       			(System.Func<System.Threading.Tasks.Task>)(delegate () { rows.Save(); return System.Threading.Tasks.Task.CompletedTask; })
+       			, false, false)); 
         }
 
         /// <summary>
@@ -537,9 +537,9 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             }
 			
 			
-       		QueryExecutionHelper.RepeatIfDeadlock(
-				(Action)(delegate () { rows.Save(); })
-				, false, false); 
+       		ZenreTix.Threading.SafeBlockingTasks.SafeBlock(() => QueryExecutionHelper.RepeatIfDeadlockAsync(
+				(System.Func<System.Threading.Tasks.Task>)(delegate () { rows.Save(); return System.Threading.Tasks.Task.CompletedTask; })
+				, false, false)); 
             
             HistoryInfo info = ZenreTix.Factory.ClassFactory.CreateRequired<ISoListProviderFactory>().GetHistoryInformation(listName);
             int tableId = GetTableIdFromName(info.HistoryTableName);
@@ -717,7 +717,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             		case (int)AssociateType.Resource:
             			historyItem.ItemInfo = "resource";
             			break;
-            		case (int)AssociateType.DiaryOwner:
+            		case (int)AssociateType.ExternalPerson:
             			historyItem.ItemInfo = "diaryowner";
             			break;
             	}
@@ -807,7 +807,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                             historyQuery.ReturnFields.Add(pti.Firstname,
                                                           pti.MiddleName,
                                                           pti.Lastname);
-                            historyQuery.JoinRestriction.InnerJoin(hti.RecordId == pti.PersonId);
+                            historyQuery.JoinRestriction.InnerJoin(hti.RecordId.Equal(pti.PersonId));
                             break;
                         }
                     case "associate":
@@ -818,11 +818,11 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                                                           pti.Lastname);
                             AssociateTableInfo ati = TablesInfo.GetAssociateTableInfo();
                             historyQuery.ReturnFields.Add(ati.Name, ati.PersonId, ati.Type);
-                            historyQuery.JoinRestriction.InnerJoin(hti.RecordId == ati.AssociateId,
+                            historyQuery.JoinRestriction.InnerJoin(hti.RecordId.Equal(ati.AssociateId),
 												ati.Deleted == S.Parameter(0));                            
                             // A left outer join keeps associates without a person, such as
                             // resources, which are handled in PopulateFromSoDataReader.
-                            historyQuery.JoinRestriction.LeftOuterJoin(ati.PersonId == pti.PersonId);
+                            historyQuery.JoinRestriction.LeftOuterJoin(ati.PersonId.Equal(pti.PersonId));
                             break;
                         }
                     case "contact"  :
@@ -830,21 +830,21 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                             ContactTableInfo cti = TablesInfo.GetContactTableInfo();
                             historyQuery.ReturnFields.Add(cti.Name,
                                                           cti.Department);
-                            historyQuery.JoinRestriction.InnerJoin(hti.RecordId == cti.ContactId);
+                            historyQuery.JoinRestriction.InnerJoin(hti.RecordId.Equal(cti.ContactId));
                             break;
                         }
                     case "ticket":
                         {
                             TicketTableInfo tti = TablesInfo.GetTicketTableInfo();
                             historyQuery.ReturnFields.Add(tti.Title);
-                            historyQuery.JoinRestriction.InnerJoin(hti.RecordId == tti.TicketId);
+                            historyQuery.JoinRestriction.InnerJoin(hti.RecordId.Equal(tti.TicketId));
                             break;
                         }
                     default         :
                         {
                             // Joins on the table's first field, which this code treats as the
                             // primary key.
-                            historyQuery.JoinRestriction.InnerJoin(hti.RecordId == ti.All[0]);
+                            historyQuery.JoinRestriction.InnerJoin(hti.RecordId.Equal(ti.All[0]));
 
                             // We don't want the id column here
                             FieldInfo fi = ti.FindField("name");

@@ -1012,10 +1012,10 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             var binaryObjectLinkTableInfo = TablesInfo.GetBinaryObjectLinkTableInfo();
 
             Select sel = S.NewSelect();
-            sel.JoinRestriction.InnerJoin(binaryObjectLinkTableInfo.BinaryObjectId == binaryObjectTableInfo.BinaryObjectId,
+            sel.JoinRestriction.InnerJoin(binaryObjectLinkTableInfo.BinaryObjectId.Equal(binaryObjectTableInfo.BinaryObjectId),
                                          binaryObjectLinkTableInfo.OwnerTable == S.Parameter(personTableInfo.Definition.TableNumber)
                                          & binaryObjectLinkTableInfo.OwnerRecord == S.Parameter(personId)
-                                         & binaryObjectLinkTableInfo.LinkType == S.Parameter((int)BinaryObjectLinkType.Photo));
+                                         & binaryObjectLinkTableInfo.LinkType == S.Parameter((int)BlobLinkType.PersonImage));
             // Photos are ordered by rank, and ExecuteScalar returns the first one. A person
             // without a photo returns null.
             sel.OrderBy.Add(binaryObjectLinkTableInfo.Rank);
@@ -1107,7 +1107,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         public void Move(int personId, int destinationContactId, DateTime moveAfterDate)
         {
             // The final true is passed through as given.
-            EntityManagementFunctions.MovePerson(personId, destinationContactId, moveAfterDate, true);
+            SafeBlockingTasks.SafeBlock(() => EntityManagementFunctions.MovePersonAsync(personId, destinationContactId, moveAfterDate, true));
         }
 
         public void Merge(int sourcePersonId, int destinationPersonId, DateTime moveAfterDate, bool deleteSource, bool replaceEmptyFieldsOnDestination)
@@ -1154,11 +1154,11 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 Restriction firstNameSearch = null, middleNameSearch = null, lastNameSearch = null;
 
                 if (!string.IsNullOrEmpty(firstName))
-                    firstNameSearch = S.ArgumentFunctions.Soundex(t.Firstname) == S.ArgumentFunctions.Soundex(S.Parameter(firstName));
+                    firstNameSearch = S.ArgumentFunctions.Soundex(t.Firstname).Equal(S.ArgumentFunctions.Soundex(S.Parameter(firstName)));
                 if (!string.IsNullOrEmpty(middleName))
-                    middleNameSearch = S.ArgumentFunctions.Soundex(t.MiddleName) == S.ArgumentFunctions.Soundex(S.Parameter(middleName));
+                    middleNameSearch = S.ArgumentFunctions.Soundex(t.MiddleName).Equal(S.ArgumentFunctions.Soundex(S.Parameter(middleName)));
                 if (!string.IsNullOrEmpty(lastName))
-                    lastNameSearch = S.ArgumentFunctions.Soundex(t.Lastname) == S.ArgumentFunctions.Soundex(S.Parameter(lastName));
+                    lastNameSearch = S.ArgumentFunctions.Soundex(t.Lastname).Equal(S.ArgumentFunctions.Soundex(S.Parameter(lastName)));
 
                 // Only the name parts that were present are compared, by Soundex, so spelling
                 // variants with the same sound still match.
@@ -1169,7 +1169,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             if (searchOnEmail)
             {
                 var emailTable = TablesInfo.GetEmailTableInfo();
-                s.JoinRestriction.LeftOuterJoin(t.PersonId == emailTable.PersonId);
+                s.JoinRestriction.LeftOuterJoin(t.PersonId.Equal(emailTable.PersonId));
                 emailSearch = emailTable.EmailAddress.In(searchEmails.Select(P => S.Parameter(P)).ToArray());
 
             }
@@ -1179,7 +1179,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             {
                 var phoneTableInfo = TablesInfo.GetPhoneTableInfo();
                 // Only mobile phone rows are joined, so other phone types never match.
-                s.JoinRestriction.LeftOuterJoin(t.PersonId == phoneTableInfo.OwnerId, phoneTableInfo.PtypeIdx == S.Parameter(PhoneType.Mobile));
+                s.JoinRestriction.LeftOuterJoin(t.PersonId.Equal(phoneTableInfo.OwnerId), phoneTableInfo.PtypeIdx == S.Parameter(PhoneType.Mobile));
 
                 var fuzzyNumbers = searchPhoneNumbers.Select(PhoneNumber.GetSearchPhoneFriendly);
                 // Each number is reduced to its last five digits and matched as a suffix with
@@ -1938,7 +1938,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         public string CreateTemporaryKey(TemporaryKeyDomain domain, int targetId, int personId, DateTime expires)
         {
             // Expiry is stored as given, and CheckTemporaryKey compares it against local time.
-            return TemporaryKeyHelper.CreateTemporaryKey(domain, targetId, personId, expires);
+            return SafeBlockingTasks.SafeBlock(() => TemporaryKeyHelper.CreateTemporaryKeyAsync(domain, targetId, personId, expires));
         }
 
         public void DeleteExpired()
@@ -2000,7 +2000,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                     // One webhook event is sent per purged id, after the deep delete has finished,
                     // with an empty payload map. An empty id list sends nothing.
                     foreach (var id in personIds)
-                        wh.SignalEvent("person.deleted", id, "person", addedMap);
+                        wh.SignalEvent("person.deleted", id, "person", addedMap, SoContext.CurrentPrincipal.AssociateId);
 
                 }
             }
@@ -2063,7 +2063,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         public void DeleteTemporaryKeysOfDomain(TemporaryKeyDomain domain, int personId)
         {
             // Removes all keys of this domain for the person.
-            TemporaryKeyHelper.DeleteTemporaryKeys(domain, personId);
+            SafeBlockingTasks.SafeBlock(() => TemporaryKeyHelper.DeleteTemporaryKeysAsync(domain, personId, System.Threading.CancellationToken.None));
         }
 
 
@@ -2641,7 +2641,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 AssociateCache associateCache = AssociateCache.GetCurrent();
                 if (associateCache.IsPersonAssociate(this.MainRow.PersonId))
                 {
-                    return associateCache.GetAssociate(associateCache.GetPersonAssociateId(this.MainRow.PersonId));
+                    return ZenreTix.CRM.Rows.Implementation.AssociateRowFromRecordData.Convert(associateCache.GetAssociate(associateCache.GetPersonAssociateId(this.MainRow.PersonId)));
                 }
                 return null;
             }

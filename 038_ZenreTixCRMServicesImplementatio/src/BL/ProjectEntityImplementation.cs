@@ -626,7 +626,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
         public void Merge(int sourceProjectId, int destinationProjectId, bool replaceEmptyFieldsOnDestination)
         {
-            EntityManagementFunctions.MergeProjects(sourceProjectId, destinationProjectId, replaceEmptyFieldsOnDestination, true /*logUserActivities*/);
+            ZenreTix.Threading.SafeBlockingTasks.SafeBlock(() => EntityManagementFunctions.MergeProjectsAsync(sourceProjectId, destinationProjectId, replaceEmptyFieldsOnDestination, true /*logUserActivities*/));
         }
 
         /// <summary>

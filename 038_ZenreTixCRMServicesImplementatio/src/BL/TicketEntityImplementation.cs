@@ -188,8 +188,8 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
                     TicketEntity retVal = new TicketEntity() { TableRight = RightsFactory.Get(tableRight, fieldRightData) };
 
-                    AssociateRow associateOwnerRow = AssociateCache.GetCurrent().GetAssociate(associateOwner.AssociateId[qeh.Reader]);
-                    AssociateRow associateCreatedRow = AssociateCache.GetCurrent().GetAssociate(associateCreated.AssociateId[qeh.Reader]);
+                    AssociateRow associateOwnerRow = ZenreTix.CRM.Rows.Implementation.AssociateRowFromRecordData.Convert(AssociateCache.GetCurrent().GetAssociate(associateOwner.AssociateId[qeh.Reader]));
+                    AssociateRow associateCreatedRow = ZenreTix.CRM.Rows.Implementation.AssociateRowFromRecordData.Convert(AssociateCache.GetCurrent().GetAssociate(associateCreated.AssociateId[qeh.Reader]));
 
                     // A missing associate becomes an empty Associate rather than null, so callers
                     // can read OwnedBy and CreatedBy without null checks.

@@ -180,7 +180,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
                     // [CreatedBy]
                     EjMessageRow updateRow = EjMessageRow.GetFromReader(qeh.Reader, ejMsgQuery.Table);
-                    AssociateRow createdByRow = AssociateCache.GetCurrent().GetAssociate(assoc1.AssociateId.GetValue(qeh.Reader));
+                    AssociateRow createdByRow = ZenreTix.CRM.Rows.Implementation.AssociateRowFromRecordData.Convert(AssociateCache.GetCurrent().GetAssociate(assoc1.AssociateId.GetValue(qeh.Reader)));
                     retVal.CreatedBy = AssociateImplementation.PopulateFromHDB(createdByRow);
 
                     // [Person] id->name
