@@ -828,7 +828,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             IUserCredentialPlugin credentialPlugin = CredentialsManager.GetCurrent().GetPlugin(credentialType);
             if (credentialPlugin == null || !credentialPlugin.CanCreatePerson)
                 return null;
-            PersonEntityDataContainer personEntityDataContainer = PersonEntityDataContainer.GetNewDataContainer(credentialPlugin.CreatePerson(contactId, credentialValue, credentialDisplayValue));
+            PersonEntityDataContainer personEntityDataContainer = PersonEntityDataContainer.GetNewDataContainer(SafeBlockingTasks.SafeBlock(() => credentialPlugin.CreatePersonAsync(contactId, credentialValue, credentialDisplayValue)));
             PersonEntity retVal = new PersonEntity();
             PopulateCarrierFromDataContainer(retVal, personEntityDataContainer);
             return retVal;
@@ -1210,7 +1210,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             using (SoConnection cnn = ConnectionFactory.GetConnection())
             {
                 cnn.Open();
-                using (QueryExecutionHelper qh = new QueryExecutionHelper(s, QueryExecutionHelper.ExecutionType.Reader, doAutoDispose: true, connection: cnn))
+                using (QueryExecutionHelper qh = new QueryExecutionHelper(s, QueryExecutionHelper.ExecutionType.Reader, ignoreSentry: false, explicitConnection: cnn))
                 {
                     if (qh.Reader.Read())
                     {

@@ -117,8 +117,8 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 				// back to person rows.
 				cs.JoinRestriction.InnerJoin(Argument.New(tiAssociate.AssociateId).Equal(tiHistory.RecordId));
 				cs.Restriction				= Argument.New(tiHistory.AssociateId).Equal(S.Parameter(uid))
-												.And(Argument.New(tiHistory.TableId).Equal(S.Parameter((int)TableIdCode.associate)))
-												.And(Argument.New(tiHistory.ExtraId).Equal(S.Parameter((int)TableIdCode.associate)))
+												.And(Argument.New(tiHistory.TableId).Equal(S.Parameter(tiAssociate.DictionaryTableNumber)))
+												.And(Argument.New(tiHistory.ExtraId).Equal(S.Parameter(tiAssociate.DictionaryTableNumber)))
 												.And(Argument.New(tiHistory.RecordId).UnEqual(S.Parameter(uid)))
 												.And(Argument.New(tiAssociate.Type).Equal(S.Parameter(0)))
                                                 .And(Argument.New(cs.PersonTableInfo.Retired).UnEqual(S.Parameter(1)));		// don't return retired persons.
@@ -137,7 +137,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 					// The key has the current login name appended, so each user's diary choice is
 					// stored under its own key as well as its own owner id.
 					csUserPreference.Restriction = Argument.New(csUserPreference.TableInfo.Prefsection).Like(S.Parameter("DiaryView"))
-						.And(Argument.New(csUserPreference.TableInfo.Prefkey).Like(S.Parameter("DiaryViewAssociates" + SoContext.CurrentPrincipal.Identity.Associate)))
+						.And(Argument.New(csUserPreference.TableInfo.Prefkey).Like(S.Parameter("DiaryViewAssociates" + SoContext.CurrentPrincipal.Associate)))
 						.And(Argument.New(csUserPreference.TableInfo.Deflevel).Equal(S.Parameter((int)PreferenceLevel.Individual)))
 						.And(Argument.New(csUserPreference.TableInfo.OwnerId).Equal(S.Parameter(uid)));
 					UserPreferenceRows rows = (UserPreferenceRows)csUserPreference;
@@ -242,7 +242,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 			CustomSearch cs = new CustomSearch();
 			// ContactOwner is used as an associate id. When no associate matches, the result is
 			// null.
-			cs.Restriction = Argument.New(cs.AssociateTableInfo.AssociateId).Equal(S.Parameter(SoContext.CurrentPrincipal.ContactOwner));
+			cs.Restriction = Argument.New(cs.AssociateTableInfo.AssociateId).Equal(S.Parameter(SoContext.CurrentPrincipal.ContactOwnerId));
 			Person[] persons = PersonImplementation.PopulateFromRDB(cs);
 			if (persons == null || persons.Length == 0) { return null; }
 
@@ -300,7 +300,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 		public static int ChangePersonRank(int personId, bool moveUp)
 		{
 			PersonRankHelper helper = new PersonRankHelper();
-			return helper.ChangePersonRank(personId, moveUp);
+			return ZenreTix.Threading.SafeBlockingTasks.SafeBlock(() => helper.ChangePersonRankAsync(personId, moveUp, System.Threading.CancellationToken.None));
 		}
 
 		/// <summary>
@@ -312,13 +312,13 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 		public static bool SetPersonRank(int personId, short desiredRank)
 		{
 			PersonRankHelper helper = new PersonRankHelper();
-			return helper.SetPersonRank(personId, desiredRank);
+			return ZenreTix.Threading.SafeBlockingTasks.SafeBlock(() => helper.SetPersonRankAsync(personId, desiredRank, System.Threading.CancellationToken.None));
 		}
 
 		public static bool NormalizeRanks(int contactId)
 		{
 			PersonRankHelper helper = new PersonRankHelper();
-			return helper.NormalizeRanks(contactId);
+			return ZenreTix.Threading.SafeBlockingTasks.SafeBlock(() => helper.NormalizeRanksAsync(contactId, System.Threading.CancellationToken.None));
 		}
 	}
 }

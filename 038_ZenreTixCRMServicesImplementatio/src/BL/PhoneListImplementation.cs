@@ -49,7 +49,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             // The history table appears only in the restriction, which compares it to the contact
             // id. Only this user's contact history entries select rows.
             contactCollection.Restriction = Argument.New(contactCollection.TableInfo.ContactId).Equal(tiHistory.RecordId)
-                .And(Argument.New(tiHistory.TableId).Equal(S.Parameter((int)TableIdCode.contact)))
+                .And(Argument.New(tiHistory.TableId).Equal(S.Parameter(contactCollection.TableInfo.DictionaryTableNumber)))
                 .And(Argument.New(tiHistory.AssociateId).Equal(S.Parameter(SoContext.CurrentPrincipal.AssociateId)));
             // Results are ordered by history rank, so the favourites keep the order in which they
             // rank in history.

@@ -443,12 +443,12 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
         public bool OfferAutoNextStatusOnApppointmentCompleted(int appointmentId)
         {
-            return ProjectGuideUtility.OfferAutoNextStageOnApppointmentCompleted(appointmentId);
+            return ZenreTix.Threading.SafeBlockingTasks.SafeBlock(() => ProjectGuideUtility.OfferAutoNextStageOnApppointmentCompletedAsync(appointmentId));
         }
 
         public int GetNextProjectStatus(int projectId)
         {
-            return ProjectGuideUtility.GetNextProjectStatus(projectId, false);
+            return ZenreTix.Threading.SafeBlockingTasks.SafeBlock(() => ProjectGuideUtility.GetNextProjectStatusAsync(projectId, false));
         }
 
         public bool HasGuide(int projectId)

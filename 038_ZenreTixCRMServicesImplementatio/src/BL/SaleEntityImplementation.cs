@@ -821,23 +821,23 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         public DateTime GetNextDueDate(int saleId)
         {
             // The time of day is dropped; only the calendar date is returned.
-            return SaleGuideUtility.CalculateNextDueDate(saleId).Date;
+            return ZenreTix.Threading.SafeBlockingTasks.SafeBlock(() => SaleGuideUtility.CalculateNextDueDateAsync(saleId)).Date;
         }
 
         public void BatchUpdateNextDueDate()
         {
             // Null arguments are passed to the batch update unchanged.
-            SaleGuideUtility.BatchUpdateNextDueDate(null, null);
+            ZenreTix.Threading.SafeBlockingTasks.SafeBlock(() => SaleGuideUtility.BatchUpdateNextDueDateAsync(null, null));
         }
 
         public bool OfferAutoNextStageOnApppointmentCompleted(int appointmentId)
         {
-            return SaleGuideUtility.OfferAutoNextStageOnApppointmentCompleted(appointmentId);
+            return ZenreTix.Threading.SafeBlockingTasks.SafeBlock(() => SaleGuideUtility.OfferAutoNextStageOnApppointmentCompletedAsync(appointmentId));
         }
 
         public int GetNextSaleStage(int saleId, bool includeCurrentStage)
         {
-            return SaleGuideUtility.GetNextSaleStage(saleId, includeCurrentStage);
+            return ZenreTix.Threading.SafeBlockingTasks.SafeBlock(() => SaleGuideUtility.GetNextSaleStageAsync(saleId, includeCurrentStage));
         }
 
         /// <summary>
