@@ -603,7 +603,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         public ZenreTix.CRM.Services.DuplicateEntry[] GetDuplicates(string name)
         {
             DuplicateDetector detector = new DuplicateDetector(typeof(IProjectDuplicateRule));
-            List<DuplicateEntryRow> duplicateEntryRows = detector.GetDuplicates(new String[] { name });
+            ZenreTix.CRM.Data.Util.Duplicates.DuplicateEntry[] duplicateEntryRows = detector.GetDuplicates(new String[] { name });
             return DuplicateEntryImplementation.GetDuplicateEntries(duplicateEntryRows);
         }
 

@@ -513,7 +513,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 targetTableNumber = QuadaDor.GetCurrent().Dictionary["contact"].TableNumber;
             }
 
-            SoTable selectionTable = QuadaDor.GetCurrent().Dictionary.GetFromTableNumber(targetTableNumber);
+            ZenreTix.Data.Dictionary.SoTable selectionTable = QuadaDor.GetCurrent().Dictionary.GetFromTableNumber(targetTableNumber);
             string name = selectionTable.Name.ToLowerInvariant();
 
 
@@ -707,11 +707,11 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 while (queryData.Count() > 0)
                 {
                     PersonRows.CustomSearch personQueryRows = new PersonRows.CustomSearch();
-                    personQueryRows.Restriction = personQueryRows.TableInfo.PersonId.In(queryData.Select(i => i.PersonId).ToArray().ToArguments());
+                    personQueryRows.Restriction = personQueryRows.TableInfo.PersonId.In(queryData.Select(i => i.PersonId));
                     var personEnumerator = personQueryRows.ToPersonRows().GetEnumerator();
                     while (personEnumerator.MoveNext())
                     {
-                        PersonRow row = personEnumerator.Current;
+                        PersonRow row = (PersonRow)personEnumerator.Current;
                         // Find returns the first entry with that person id. When the same person
                         // appears twice, only the first entry is updated.
                         contactPersonIds.Find(item => item.PersonId == row.PersonId).ContactId = row.ContactId;
@@ -1152,15 +1152,15 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 associateId = SoContext.CurrentPrincipal.AssociateId;
             // The template is forced to be a new to-do task, whatever the caller passed.
             appointmentEntity.AppointmentId = 0;
-            appointmentEntity.BookingType = BookingType.Task;
-            appointmentEntity.Type = AppointmentType.ToDo;
+            appointmentEntity.BookingType = BookingType.None;
+            appointmentEntity.Type = AppointmentType.inChecklist;
             AppointmentEntityImplementation aei = new AppointmentEntityImplementation();
             bool doSave = false;
             Dictionary<int, int> alreadySavedCompanies = new Dictionary<int, int>();
             int currentAssociateId = 0;
             // A single clone is reused for every member. Contact, person, participants and owners
             // are reset on each pass, so no member inherits the previous member's values.
-            AppointmentEntity cloneAppointmentEntity = aei.CreateDefaultAppointmentEntityByType(TaskType.FollowUp);
+            AppointmentEntity cloneAppointmentEntity = aei.CreateDefaultAppointmentEntityByType(TaskType.ToDo);
             cloneAppointmentEntity.StartDate = appointmentEntity.StartDate;
             cloneAppointmentEntity.EndDate = appointmentEntity.EndDate;
             cloneAppointmentEntity.Project = appointmentEntity.Project;
@@ -1981,7 +1981,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         public DuplicateEntry[] GetDuplicates(string name)
         {
             DuplicateDetector detector = new DuplicateDetector(typeof(ISelectionDuplicateRule));
-            ICollection<DuplicateEntry> duplicates = detector.GetDuplicates(new string[] { name });
+            ZenreTix.CRM.Data.Util.Duplicates.DuplicateEntry[] duplicates = detector.GetDuplicates(new string[] { name });
             return DuplicateEntryImplementation.GetDuplicateEntries(duplicates);
         }
 
