@@ -311,6 +311,22 @@ namespace ZenreTix.CRM.Archives
 		}
 
 		/// <summary>
+		/// The synchronous form of <see cref="GetPersonListItemAsync(int, CancellationToken)"/>.
+		/// </summary>
+		public static PersonListItem? GetPersonListItem(int personId)
+		{
+			return GetPersonListItemAsync(personId).GetAwaiter().GetResult();
+		}
+
+		/// <summary>
+		/// The synchronous form of <see cref="GetPersonListItemsAsync(int[], CancellationToken)"/>.
+		/// </summary>
+		public static PersonListItem[]? GetPersonListItems(int[] personIds)
+		{
+			return GetPersonListItemsAsync(personIds).GetAwaiter().GetResult();
+		}
+
+		/// <summary>
 		/// Overridden from ListItemBase
 		/// </summary>
 		protected override void Initialize()

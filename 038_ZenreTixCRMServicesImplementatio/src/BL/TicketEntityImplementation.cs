@@ -173,7 +173,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                     int category = qeh.Reader.GetInt32(query.Table.Category);
                     ETableRight tableRight;
                     string fieldRightData;
-                    (tableRight, fieldRightData) = TicketSentry.EvaluateTicketRights(qeh.Reader.Sentries.TableRight(query.Table), ticketId, ownedBy, category, TicketSentry.TicketIntent.Read);
+                    (tableRight, fieldRightData) = TicketSentry.EvaluateTicketRights(qeh.Reader.Sentries.TableRight(query.Table), ticketId, ownedBy, category, ticketRow.CreatedAt, ticketRow.CreatedBy, TicketSentry.TicketIntent.View);
 
                     // TIME users get full manage rights and empty field-right data, whatever the
                     // sentry says. Every other user without read right gets null, which is the
@@ -183,7 +183,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                         tableRight = ETableRight.FULL;
                         fieldRightData = "";
                     }
-                    else if(!tableRight.CanRead())
+                    else if(!ZenreTix.CRM.Security.TableRight.CanRead(tableRight))
                         return null;
 
                     TicketEntity retVal = new TicketEntity() { TableRight = RightsFactory.Get(tableRight, fieldRightData) };
@@ -207,7 +207,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                     // Only columns flagged as extra fields are copied. Values are turned into
                     // strings, and DB nulls are passed along as a flag rather than read.
                     retVal.ExtraFields = new StringDictionary(query.Table.All.Where(f => f.Definition.IsEjournalExtraField).ToDictionary(
-                        f => f.Name, f => ExtraFieldHelper.ConvertDbExtraFieldToString(qeh.Reader.GetValue(f), f.DataType, qeh.Reader.IsDBNull(f))));
+                        f => f.Name, f => ExtraFieldHelper.ConvertDbExtraFieldToString(qeh.Reader.GetValue(f), f, qeh.Reader.IsDBNull(f))));
                     // CustomFields is the same dictionary instance as ExtraFields, so the import
                     // keys written below also appear under CustomFields.
                     retVal.CustomFields = retVal.ExtraFields;
@@ -448,7 +448,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             // Ids of 0 or below, or an id with no matching category, become a placeholder with id
             // -1 rather than null.
             if(lookUpDefaultCategoryId > 0)
-                defaultEntity.Category = TicketCategoryListImplementation.GetTicketCategoryList(lookUpDefaultCategoryId).FirstOrDefault() ??
+                defaultEntity.Category = TicketCategoryListImplementation.GetTicketCategoryList(new[] { lookUpDefaultCategoryId }).FirstOrDefault() ??
                                          new TicketCategoryEntity { TicketCategoryId = -1 };
             else
                 defaultEntity.Category = new TicketCategoryEntity { TicketCategoryId = -1 };
@@ -461,7 +461,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             customSearch.OrderBy.Add(customSearch.TableInfo.SortOrder, OrderBySortType.Descending);
 
             var defaultPriority = TicketPriorityRows.GetFromCustomSearch(customSearch)
-                .FirstOrDefault(row => row is TicketPriorityRow priorityRow && priorityRow.Flags.HasFlag(TicketPriorityFlags.IsDefaultPriority)) as TicketPriorityRow;
+                .FirstOrDefault(row => row is TicketPriorityRow priorityRow && priorityRow.Flags.HasFlag(TicketPriorityFlags.Default)) as TicketPriorityRow;
             
             // With no flagged default, or an id of 0 or below, the priority becomes a -1
             // placeholder.
@@ -475,7 +475,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             // The lookup also runs for -1. An empty result gives a -1 placeholder, so Status is
             // never null afterwards.
-            TicketStatusEntity lookUpDefaultStatus = TicketStatusListImplementation.GetTicketStatusList(lookUpDefaultStatusId).FirstOrDefault();
+            TicketStatusEntity lookUpDefaultStatus = TicketStatusListImplementation.GetTicketStatusList(new[] { lookUpDefaultStatusId }).FirstOrDefault();
             if(lookUpDefaultStatus != null)
                 defaultEntity.Status = lookUpDefaultStatus;
             else
@@ -626,7 +626,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             retVal.ExtraFields = new StringDictionary(
                 ejCategory.All.Where(f => f.Definition.IsEjournalExtraField).ToDictionary(f => f.Name,
-                    f => ExtraFieldHelper.ConvertDbExtraFieldToString(qeh.Reader.GetValue(f), f.DataType, qeh.Reader.IsDBNull(f))));
+                    f => ExtraFieldHelper.ConvertDbExtraFieldToString(qeh.Reader.GetValue(f), f, qeh.Reader.IsDBNull(f))));
             retVal.CustomFields = retVal.ExtraFields;
         }
 

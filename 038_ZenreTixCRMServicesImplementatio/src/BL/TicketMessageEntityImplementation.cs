@@ -101,7 +101,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             ticketMessageEntity.Body = ticketMessageEntity.Body ?? "";
             ticketMessageEntity.SearchTitle = ticketMessageEntity.SearchTitle ?? FirstLine(ticketMessageEntity.Body) ?? "";
 
-            string jsonEntity = JsonConvert.SerializeObject(new JsonHelper<TicketMessageEntity>(ticketMessageEntity));
+            string jsonEntity = JsonConvert.SerializeObject(new { ticketMessageEntity });
 
             // The facade returns the saved id as JSON. The entity is then reloaded from the
             // database, so the caller gets stored values and rights rather than the object it
@@ -195,7 +195,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                     // [ExtraFields1..20]
                     retVal.ExtraFields = new StringDictionary(ejMsgQuery.Table.All
                         .Where(f => f.Definition.IsEjournalExtraField)
-                        .ToDictionary(f => f.Name, f => ZenreTix.CRM.Data.Util.ExtraFieldHelper.ConvertDbExtraFieldToString(qeh.Reader.GetValue(f), f.DataType, qeh.Reader.IsDBNull(f))));
+                        .ToDictionary(f => f.Name, f => ZenreTix.CRM.Data.Util.ExtraFieldHelper.ConvertDbExtraFieldToString(qeh.Reader.GetValue(f), f, qeh.Reader.IsDBNull(f))));
                     retVal.CustomFields = retVal.ExtraFields;
 
                     // Email header extra fields, replace or add in ExtraFields
@@ -203,9 +203,9 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                     foreach (string x in eh.Names)
                     {
                         var extraFieldNameAndValue = eh.GetExtraInfo(x);
-                        if (extraFieldNameAndValue.name != null)
+                        if (extraFieldNameAndValue.displayValueKey != null)
                         {
-                            retVal.ExtraFields[extraFieldNameAndValue.name] = extraFieldNameAndValue.value;
+                            retVal.ExtraFields[extraFieldNameAndValue.displayValueKey] = extraFieldNameAndValue.displayValue;
                         }
                     }
 
@@ -390,7 +390,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         {
             // Force UTF-8 output without BOM
             var utf8Encoding = new UTF8Encoding(encoderShouldEmitUTF8Identifier: false, throwOnInvalidBytes: false);
-            var updatedDocument = new DocumentBuilder(new Document());
+            var updatedDocument = new DocumentBuilder(new Aspose.Words.Document());
             // The handler must be set before InsertHtml so that images and other resources
             // referenced by the HTML go through it while the HTML is loaded.
             updatedDocument.Document.ResourceLoadingCallback = new ImageDummyHandler();
@@ -435,7 +435,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             query.JoinRestriction.InnerJoin(ejMsgQuery.EjMessageId.Equal(TicketAttachmentTableInfo.MessageId));
             query.JoinRestriction.InnerJoin(TicketAttachmentTableInfo.AttachmentId.Equal(AttachmentTableInfo.AttachmentId));
 
-            query.ReturnFields.Add(AttachmentTableInfo.AttachmentId, AttachmentTableInfo.Name, AttachmentTableInfo.ContentType, AttachmentTableInfo.AttSize, query.Table.TicketId, query.Table.OwnedBy, query.Table.Category, TicketAttachmentTableInfo.ContentId, TicketAttachmentTableInfo.InlineImage);
+            query.ReturnFields.Add(AttachmentTableInfo.AttachmentId, AttachmentTableInfo.Name, AttachmentTableInfo.ContentType, AttachmentTableInfo.AttSize, query.Table.TicketId, query.Table.OwnedBy, query.Table.Category, query.Table.CreatedAt, query.Table.CreatedBy, TicketAttachmentTableInfo.ContentId, TicketAttachmentTableInfo.InlineImage);
 
             using (QueryExecutionHelper qeh = new QueryExecutionHelper(query))
             {
@@ -454,7 +454,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
                         //lets shortcircuit rights evaluation time
 
-                        var (tableRight, tmp) = TicketSentry.EvaluateTicketRights(qeh.Reader.Sentries.TableRight(query.Table), ticketID, ownedby, cat, TicketSentry.TicketIntent.View);
+                        var (tableRight, tmp) = TicketSentry.EvaluateTicketRights(qeh.Reader.Sentries.TableRight(query.Table), ticketID, ownedby, cat, qeh.Reader.GetDateTime(query.Table.CreatedAt), qeh.Reader.GetInt32(query.Table.CreatedBy), TicketSentry.TicketIntent.View);
                         // If the user cannot view the ticket, reading stops before anything is
                         // added, so the result is empty rather than partial.
                         if (!ZenreTix.CRM.Security.TableRight.CanRead(tableRight))
@@ -481,7 +481,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         {
             // Unlike Save, this path does not default a null Body or SearchTitle before
             // serializing.
-            string jsonEntity = JsonConvert.SerializeObject(new JsonHelper<TicketMessageEntity>(ticketMessageEntity));
+            string jsonEntity = JsonConvert.SerializeObject(new { ticketMessageEntity });
 
             var savedId = JsonConvert.DeserializeObject<int>(ServiceFacade.CallService("Facade.Ticket.SaveTicketMessageEntityCore", jsonEntity));
 
