@@ -232,7 +232,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             // Flush ConfigurableScreenDelta for webpanels and userdefined fields
             var deltaIds = S.NewSelect<ConfigurableScreenDeltaTableInfo>(t =>
-                    t.DeltaType.In(DeltaType.WebPanels, DeltaType.CustomFields))
+                    t.DeltaType.In(DeltaType.WebPanel, DeltaType.CustomFields))
                 .Records(t => t.ConfigurableScreenDeltaId).Select(r => r.Table.ConfigurableScreenDeltaId[r]).ToArray();
             // Web panel and custom field deltas are removed in one bulk delete. The returned count
             // is reported as given.
@@ -251,7 +251,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             // This class creates a new draft for all userspecific published layouts, so that the one previously in use will be the draft to be applied when the user logs on.
 
             var cs = new ConfigurableScreenDeltaRows.CustomSearch();
-            cs.RestrictionAnd(cs.TableInfo.DeltaType.Equal(DeltaType.CustomizedLayout));
+            cs.RestrictionAnd(cs.TableInfo.DeltaType.Equal(DeltaType.Customized));
             cs.OrderBy.Add(cs.TableInfo.RecipeId);
             cs.OrderBy.Add(cs.TableInfo.AppliesTo);
             cs.OrderBy.Add(cs.TableInfo.DeltaState);
@@ -259,11 +259,11 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             // All customized-layout rows are read, drafts included, because draft rows decide
             // whether a published row already has a draft.
             var publishedLayouts = ConfigurableScreenDeltaRows.GetFromCustomSearch(cs);
-            var state = DeltaState.None;
+            var state = DeltaState.Unknown;
             var prevRecipeId = "";
             var prevAppliesTo = "";
             var newDrafts = ConfigurableScreenDeltaRows.CreateNew();
-            foreach (var draft in publishedLayouts)
+            foreach (ConfigurableScreenDeltaRow draft in publishedLayouts)
             {
                 // Change "everyone" to "default layout"
                 if (draft.AppliesTo == "X usergroup0 X")
@@ -288,7 +288,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             // from the already-renamed row.
             publishedLayouts.Save();
 
-            foreach (var draft in newDrafts)
+            foreach (ConfigurableScreenDeltaRow draft in newDrafts)
             {
                 var newDraft = ConfigurableScreenDeltaRow.CreateNew();
                 newDraft.DeltaState = DeltaState.Draft;
@@ -335,7 +335,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             } while (tenLicId == 0 && retry > 0);
 
             DateTime expirationDateTime;
-            var tenLic = LicenseManager.GetCurrent().GetCurrentLicense("zenretix", out expirationDateTime).ModuleLicenses.FirstOrDefault(ml => ml.ModuleName.Equals("ten", StringComparison.OrdinalIgnoreCase));
+            var tenLic = ZenreTix.Threading.SafeBlockingTasks.SafeBlock(() => ZenreTix.Factory.ClassFactory.CreateRequired<ZenreTix.License.ILicenseManager>().GetCurrentLicenseAsync("zenretix")).license.ModuleLicenses.FirstOrDefault(ml => ml.ModuleName.Equals("ten", StringComparison.OrdinalIgnoreCase));
 
             // Repeat check to give the DB settings some time to settle
             tenLicId = GetTenLicenseId();

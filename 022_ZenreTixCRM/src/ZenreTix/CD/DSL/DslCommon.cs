@@ -10,6 +10,18 @@ namespace ZenreTix.CD.DSL
 
 		/// <summary>Marks the task as failed.</summary>
 		void Fail(string message);
+
+		/// <summary>Starts the task <paramref name="name"/>, expecting <paramref name="estimate"/> items.</summary>
+		void Start(string name, long estimate);
+
+		/// <summary>Sets the number of items the task is expected to take.</summary>
+		void Estimate(long count);
+
+		/// <summary>Shows <paramref name="text"/> as what the task is doing now.</summary>
+		void Text(string text);
+
+		/// <summary>Marks the task <paramref name="name"/> as finished.</summary>
+		void Finish(string name);
 	}
 
 	/// <summary>
