@@ -226,26 +226,26 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         }
 
         /// <summary>
-        /// Unknown or future plugin field types fall back to Text, so a new enum member never
+        /// Unknown or future plugin field types fall back to String, so a new enum member never
         /// throws here.
         /// </summary>
         public static Data.ExtraDataFieldType ToServiceType(this ExtraDataFieldTypeInfo pluginType) => pluginType switch
         {
-            ExtraDataFieldTypeInfo.Date => Data.ExtraDataFieldType.Date,
-            ExtraDataFieldTypeInfo.Number => Data.ExtraDataFieldType.Number,
-            ExtraDataFieldTypeInfo.Text => Data.ExtraDataFieldType.Text,
-            _ => Data.ExtraDataFieldType.Text,
+            ExtraDataFieldTypeInfo.String => Data.ExtraDataFieldType.String,
+            ExtraDataFieldTypeInfo.Url => Data.ExtraDataFieldType.Url,
+            ExtraDataFieldTypeInfo.Image => Data.ExtraDataFieldType.Image,
+            _ => Data.ExtraDataFieldType.String,
         };
 
         /// <summary>
-        /// Same fallback as ToServiceType: any unlisted services type maps to Text.
+        /// Same fallback as ToServiceType: any unlisted services type maps to String.
         /// </summary>
         public static ExtraDataFieldTypeInfo ToPluginType(this Data.ExtraDataFieldType serviceType) => serviceType switch
         {
-            Data.ExtraDataFieldType.Date => ExtraDataFieldTypeInfo.Date,
-            Data.ExtraDataFieldType.Number => ExtraDataFieldTypeInfo.Number,
-            Data.ExtraDataFieldType.Text => ExtraDataFieldTypeInfo.Text,
-            _ => ExtraDataFieldTypeInfo.Text,
+            Data.ExtraDataFieldType.String => ExtraDataFieldTypeInfo.String,
+            Data.ExtraDataFieldType.Url => ExtraDataFieldTypeInfo.Url,
+            Data.ExtraDataFieldType.Image => ExtraDataFieldTypeInfo.Image,
+            _ => ExtraDataFieldTypeInfo.String,
         };
 
         /// <summary>
@@ -550,7 +550,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                     Reason = q.Reason,
                     Rights = q.Rights,
                     Rule = q.Rule,
-                    Status = q.Status,
+                    Status = (ZenreTix.CRM.QuoteStatusInfo)q.Status,
                     SubscriptionQuantity = q.SubscriptionQuantity,
                     SubscriptionStart = q.SubscriptionStart,
                     SubscriptionUnit = q.SubscriptionUnit,
@@ -565,7 +565,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                     UnitListPrice = q.UnitListPrice,
                     UnitMinimumPrice = q.UnitMinimumPrice,
                     Url = q.Url,
-                    UserValueOverride = q.UserValueOverride,
+                    UserValueOverride = (ZenreTix.CRM.ValueOverrideInfo)q.UserValueOverride,
                     VAT = q.VAT,
                     VATInfo = q.VATInfo
                 };
@@ -635,10 +635,10 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                     QuoteAlternativeId = q.QuoteAlternativeId,
                     QuoteVersionId = q.QuoteVersionId,
                     Reason = q.Reason,
-                    Status = q.Status,
+                    Status = (ZenreTix.CRM.QuoteStatusInfo)q.Status,
                     SubTotal = q.SubTotal,
                     TotalPrice = q.TotalPrice,
-                    UserValueOverride = q.UserValueOverride,
+                    UserValueOverride = (ZenreTix.CRM.ValueOverrideInfo)q.UserValueOverride,
                     VAT = q.VAT,
                     VATInfo = q.VATInfo
                 };
@@ -791,13 +791,13 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                     QuoteVersionId = q.QuoteVersionId,
                     Rank = q.Rank,
                     SentDate = q.SentDate,
-                    State = q.State,
-                    ArchivedState = q.ArchivedState,
+                    State = (global::QuoteVersionStateInfo)q.State,
+                    ArchivedState = (global::QuoteVersionStateInfo)q.ArchivedState,
                     ApprovedBy = q.ApprovedBy,
                     ApprovedRegisteredBy = q.ApprovedRegisteredBy,
                     ApprovedRegisteredDate = q.ApprovedRegisteredDate,
                     ApprovedText = q.ApprovedText,
-                    Status = q.Status,
+                    Status = (ZenreTix.CRM.QuoteStatusInfo)q.Status,
                     Reason = q.Reason,
                 };
             }
