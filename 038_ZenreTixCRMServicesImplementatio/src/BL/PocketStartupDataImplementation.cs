@@ -155,16 +155,16 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         {
             switch (type) 
             {
-                case NotificationMessageType.Appointment:
-                    return CentralServices.Data.Pocket.PushNotificationType.Appointment;
-                case NotificationMessageType.Invitation:
-                    return CentralServices.Data.Pocket.PushNotificationType.Invitation;
-                case NotificationMessageType.Sale:
-                    return CentralServices.Data.Pocket.PushNotificationType.Sale;
-                case NotificationMessageType.Ticket:
-                    return CentralServices.Data.Pocket.PushNotificationType.Invitation;
-                case NotificationMessageType.Insight:
-                    return CentralServices.Data.Pocket.PushNotificationType.Insight;
+                case NotificationMessageType.Message:
+                    return CentralServices.Data.Pocket.PushNotificationType.Message;
+                case NotificationMessageType.ImportantMessage:
+                    return CentralServices.Data.Pocket.PushNotificationType.ImportantMessage;
+                case NotificationMessageType.RemoteAction:
+                    return CentralServices.Data.Pocket.PushNotificationType.RemoteAction;
+                case NotificationMessageType.YesNoQuestion:
+                    return CentralServices.Data.Pocket.PushNotificationType.YesNoQuestion;
+                case NotificationMessageType.ShowWebPage:
+                    return CentralServices.Data.Pocket.PushNotificationType.ShowWebPage;
                 default:
                     ZenreTix.Diagnostics.SoLogger.LogInformation<PocketStartupData>("Unknown pushnotificationType: {pushnotificationType} ", type);
                     return (CentralServices.Data.Pocket.PushNotificationType)type;
@@ -374,6 +374,26 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             return result;
         }
 
+        /// <summary>
+        /// True for an invitation that still asks for the user's attention: the seen statuses are
+        /// left out of the count, as the invitation archive's "not seen by me" filter leaves them out.
+        /// </summary>
+        private static bool InvitationStatusValid(object rawStatus)
+        {
+            if (rawStatus == null)
+                return false;
+
+            switch ((AppointmentStatus)Convert.ToInt32(rawStatus))
+            {
+                case AppointmentStatus.BookingNewSeen:
+                case AppointmentStatus.BookingMovedSeen:
+                case AppointmentStatus.BookingTentativeSeen:
+                    return false;
+                default:
+                    return true;
+            }
+        }
+
         private static Dictionary<int, string> GetTableIdToListProviderMapping()
         {
             try
@@ -401,7 +421,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         {
             try
             {
-                Preference pref = PreferenceImplementation.GetPreferenceByName("PocketTasks", "LastLoggedIn", PreferenceLevel.StandardDeviceSpecific);
+                Preference pref = PreferenceImplementation.GetPreferenceByName("PocketTasks", "LastLoggedIn", PreferenceLevel.PC);
                 if (pref != null)
                 {
                     if (pref.UserPreferenceId <= 0)
@@ -409,7 +429,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                         pref = PreferenceImplementation.CreateDefault();
                         pref.Specification.Key = "LastLoggedIn";
                         pref.Specification.Section = "PocketTasks";
-                        pref.Level = PreferenceLevel.StandardDeviceSpecific;
+                        pref.Level = PreferenceLevel.PC;
                     }
                     pref.RawValue = DateTime.Now.ToString();
                     PreferenceImplementation.SavePreference(pref);
@@ -470,13 +490,13 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         public static void NotifyUsers(NotificationEventType notificationEventType, int id)
         {
             NotificationEventHandler hdl = new NotificationEventHandler();
-            hdl.NotifyUsers(notificationEventType, id);
+            ZenreTix.Threading.SafeBlockingTasks.SafeBlock(() => hdl.NotifyUsersAsync(notificationEventType, id));
         }
 
         public static void NotificationHandled(NotificationEventType notificationEventType, int id)
         {
             NotificationEventHandler hdl = new NotificationEventHandler();
-            hdl.NotificationHandled(notificationEventType, id);
+            ZenreTix.Threading.SafeBlockingTasks.SafeBlock(() => hdl.NotificationHandledAsync(notificationEventType, id));
         }
 
         public static void NotificationsHandled(NotificationEvent[] notificationEvents)
@@ -484,7 +504,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             NotificationEventHandler hdl = new NotificationEventHandler();
             foreach (NotificationEvent notificationEvent in notificationEvents)
             {
-                hdl.NotificationHandled(notificationEvent.Type, notificationEvent.Id);
+                ZenreTix.Threading.SafeBlockingTasks.SafeBlock(() => hdl.NotificationHandledAsync(notificationEvent.Type, notificationEvent.Id));
             }
         }
     }
