@@ -313,7 +313,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             {
                 fieldProperty = GetFieldProperty(MainRow.ForeignAppTableInfo.RegisteredAssociateId);
 
-                return _associateCache.GetAssociate(MainRow.RegisteredAssociateId);
+                return ZenreTix.CRM.Rows.Implementation.AssociateRowFromRecordData.Convert(_associateCache.GetAssociate(MainRow.RegisteredAssociateId));
             }
 
             /// <summary>
@@ -330,7 +330,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             {
                 fieldProperty = GetFieldProperty(MainRow.ForeignAppTableInfo.UpdatedAssociateId);
 
-                return _associateCache.GetAssociate(MainRow.UpdatedAssociateId);
+                return ZenreTix.CRM.Rows.Implementation.AssociateRowFromRecordData.Convert(_associateCache.GetAssociate(MainRow.UpdatedAssociateId));
             }
 
             /// <summary>

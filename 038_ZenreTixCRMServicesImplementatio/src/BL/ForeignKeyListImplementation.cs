@@ -92,8 +92,8 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             // deviceName match as patterns, not literally. The last condition drops rows whose
             // subkey is empty.
             query.Restriction = foreignAppTableInfo.Name.Like(applicationName)
-                .And(foreignAppTableInfo.ForeignappId == foreignDeviceTableInfo.ForeignappId)
-                .And(foreignDeviceTableInfo.ForeigndeviceId == foreignKeyTableInfo.ForeigndeviceId)
+                .And(foreignAppTableInfo.ForeignappId.Equal(foreignDeviceTableInfo.ForeignappId))
+                .And(foreignDeviceTableInfo.ForeigndeviceId.Equal(foreignKeyTableInfo.ForeigndeviceId))
                 .And(foreignKeyTableInfo.Subkey.NotLike(S.Parameter("")));
             // The device identifier is only applied when a device name is given; with no device
             // name every device of the application is searched.
@@ -146,7 +146,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             // GetApplicationKeys.
             query.IsDistinct = true;
             query.ReturnFields.Add(new Argument[] { foreignDeviceTableInfo.Name, foreignDeviceTableInfo.DeviceId });
-            query.Restriction = foreignAppTableInfo.Name.Like(applicationName).And(foreignAppTableInfo.ForeignappId == foreignDeviceTableInfo.ForeignappId);
+            query.Restriction = foreignAppTableInfo.Name.Like(applicationName).And(foreignAppTableInfo.ForeignappId.Equal(foreignDeviceTableInfo.ForeignappId));
             
             // Sorting by name and then identifier groups the keys of one device together in
             // GetApplicationKeys.

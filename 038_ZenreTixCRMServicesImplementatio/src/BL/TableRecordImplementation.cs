@@ -43,7 +43,7 @@ internal class TableRecordImplementation
                 // Every field of the table is returned, including the primary key and system
                 // fields, each converted to its string form with DB nulls passed on to the
                 // converter.
-                result.Values = new StringDictionary(tableInfo.All.ToDictionary(f => f.Name, f => ExtraFieldHelper.ConvertDbExtraFieldToString(qe.Reader[f], f.DataType, qe.Reader.IsDBNull(f))));
+                result.Values = new StringDictionary(tableInfo.All.ToDictionary(f => f.Name, f => ExtraFieldHelper.ConvertDbExtraFieldToString(qe.Reader[f], f, qe.Reader.IsDBNull(f))));
                 return result;
             }
         }

@@ -40,7 +40,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 // remainderMap is the same dictionary as userWeightMap, so users with existing
                 // rows are removed from it and only users without a row are inserted below.
                 var remainderMap = userWeightMap;
-                foreach (var x in existingUserWeights)
+                foreach (CategoryMembershipRow x in existingUserWeights)
                 {
                     // Each fetched row is indexed by the map before that user is removed, so a
                     // duplicate row for the same user in this category would throw
@@ -65,10 +65,10 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             if (membershipsToDelete != null && membershipsToDelete.Any())
             {
                 QueryExecutionHelper.ExecuteNonQuery(
-                    S.DeleteFromSelect(
+                    ZenreTix.Threading.SafeBlockingTasks.SafeBlock(() => S.DeleteFromSelectAsync(
                         S.NewSelect<ZenreTix.CRM.Data.CategoryMembershipTableInfo>(
                             t => t.CategoryId.Equal(ticketCategoryId)
-                                .And(t.UserId.In(membershipsToDelete.Select(x => GetEjUserId(assocToEjUserMap, x.User)))))));
+                                .And(t.UserId.In(membershipsToDelete.Select(x => GetEjUserId(assocToEjUserMap, x.User))))))));
             }
         }
 

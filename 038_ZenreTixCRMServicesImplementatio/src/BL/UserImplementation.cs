@@ -444,7 +444,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 case ZenreTix.License.UserType.External:
                     {
                         // Try to create person
-                        CRM.Entities.Person person = plugin.CreatePerson(contactId, credentialValue, credentialDisplayValue);
+                        CRM.Entities.Person person = ZenreTix.Threading.SafeBlockingTasks.SafeBlock(() => plugin.CreatePersonAsync(contactId, credentialValue, credentialDisplayValue));
                         if (person == null)
                             throw new SO.Exceptions.SoException(string.Format("Failed to create person from credential {1} ({0})", credentialValue, credentialDisplayValue));
 
