@@ -115,9 +115,9 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         /// <param name="fieldValue"></param>
         private static ZenreTix.CRM.BulkUpdate.FieldValueInfo PopulateFieldValueInfoToDataContainer(FieldValueInfo fieldValue)
         {
-            // The data container is created with the Key key type. Each field is identified by its
+            // The data container is created with the standard key type. Each field is identified by its
             // Key string.
-            ZenreTix.CRM.BulkUpdate.FieldValueInfo fieldValueInfo = new ZenreTix.CRM.BulkUpdate.FieldValueInfo(ZenreTix.CRM.BulkUpdate.FieldValueInfo.EKeyType.Key)
+            ZenreTix.CRM.BulkUpdate.FieldValueInfo fieldValueInfo = new ZenreTix.CRM.BulkUpdate.FieldValueInfo(ZenreTix.CRM.BulkUpdate.FieldValueInfo.EKeyType.kStandard)
             {
                 CanSupportMultiUse = fieldValue.CanSupportMultiUse,
                 CurrentOperationType = fieldValue.CurrentOperationType,

@@ -233,7 +233,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL {
     /// desiredColumns and normalizes the percent widths over the kept columns only.
     /// </summary>
     private static List<ArchiveColumnInfo> LookupAndNormalizeColumns(string[] desiredColumns, string providerName) {
-      Dictionary<string, ArchiveColumnInfo> lookupAvailable = ArchiveColumnInfo.ToNameDictionary(ArchiveProviderFactory.GetAvailableColumns(providerName, ""));
+      Dictionary<string, ArchiveColumnInfo> lookupAvailable = ArchiveColumnInfoExtensions.ToNameDictionary(ArchiveProviderFactory.GetAvailableColumns(providerName, ""));
       List<ArchiveColumnInfo> actualColumns = new List<ArchiveColumnInfo>(desiredColumns.Length);
       Array.ForEach(desiredColumns, delegate(string columnName) {
         if (lookupAvailable.ContainsKey(columnName)) {
@@ -306,7 +306,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL {
       // Create criteria provider and populate it
       IArchiveProvider criteriaProvider = ArchiveProviderFactory.Create("Criteria", String.Empty, true);
       ((IArchiveProviderHasColumns) criteriaProvider).SetRestriction(restrictions);
-      ((IArchiveProviderHasColumns) criteriaProvider).SetDesiredColumns(ArchiveColumnInfo.ToNameArray(((IArchiveProviderHasColumns) criteriaProvider).GetAvailableColumns()));
+      ((IArchiveProviderHasColumns) criteriaProvider).SetDesiredColumns(ArchiveColumnInfoExtensions.ToNameArray(((IArchiveProviderHasColumns) criteriaProvider).GetAvailableColumns()));
       List<ArchiveColumnInfo> archiveColumns = ((IArchiveProviderHasColumns) criteriaProvider).GetAvailableColumns();
       ArchiveColumnInfo.NormalizeColumnPercentWidths(archiveColumns);
       ArchiveResultInformation _dummy;
@@ -373,7 +373,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL {
       string[] returnFields = ReturnFieldsCalculator.CalculateReturnFields(providerName, searchFields);
       if (returnFields.Length == 0) {
         // Use default columns
-        string[] columnNames = ArchiveColumnInfo.ToNameArray(ArchiveProviderFactory.GetAvailableColumns(providerName, ""));
+        string[] columnNames = ArchiveColumnInfoExtensions.ToNameArray(ArchiveProviderFactory.GetAvailableColumns(providerName, ""));
         int numberOfColumnsToGrab = Math.Min(6, columnNames.Length);
         returnFields = new string[numberOfColumnsToGrab];
         Array.Copy(columnNames, returnFields, numberOfColumnsToGrab);
@@ -386,7 +386,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL {
     /// no sort order.
     /// </summary>
     private static ArchiveOrderByInfo[] CalculateOrderByFields(string providerName, string[] returnFields) {
-      Dictionary<string, ArchiveColumnInfo> availableColumns = ArchiveColumnInfo.ToNameDictionary(ArchiveProviderFactory.GetAvailableColumns(providerName, ""));
+      Dictionary<string, ArchiveColumnInfo> availableColumns = ArchiveColumnInfoExtensions.ToNameDictionary(ArchiveProviderFactory.GetAvailableColumns(providerName, ""));
       foreach (string returnField in returnFields) {
         ArchiveColumnInfo info;
         if (availableColumns.TryGetValue(returnField, out info) && info.CanOrderBy) {

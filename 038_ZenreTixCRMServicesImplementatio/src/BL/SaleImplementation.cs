@@ -13,7 +13,7 @@ public class SaleImplementation
 	public static Sale GetSale(int saleId)
 	{
 		Sale result = null;
-		SaleListItem saleListItem = SaleListItem.GetSaleListItem(saleId);
+		SaleListItem saleListItem = ZenreTix.Threading.SafeBlockingTasks.SafeBlock(() => SaleListItem.GetSaleListItemAsync(saleId));
 		// An unknown sale id gives null rather than throwing.
 		if (saleListItem != null)
 		{

@@ -112,7 +112,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 				{
 					return ZenreTix.Data.S.Parameter(s.SaleStakeholderId);
 				});
-			var saleStakeholderNewValues = stakeholders.CreateDictionaryFromArray((SaleStakeholder s) => s.SaleStakeholderId);
+			var saleStakeholderNewValues = ZenreTix.Util.CollectionOps.CreateDictionaryFromArray(stakeholders, (SaleStakeholder s) => s.SaleStakeholderId);
 			var searcher = new SaleStakeholderRows.CustomSearch();
 			searcher.Restriction = searcher.TableInfo.SaleStakeholderId.In(parameters);
 			var sh = searcher.ToSaleStakeholderRows();

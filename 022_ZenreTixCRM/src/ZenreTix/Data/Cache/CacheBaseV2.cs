@@ -136,6 +136,11 @@ public abstract class CacheBaseV2 : IInstanceContainerDisposable {
   internal System.Timers.Timer AbsoluteExpirationTimer { get; private set; } = default!;
 
   internal ICacheManagerInternal _cacheManager = default!;
+
+  /// <summary>
+  /// Flushes this cache through its cache manager, as the absolute expiration does: the data is loaded again on next use.
+  /// </summary>
+  public void Flush() => _cacheManager.Flush(this);
   private readonly SoftTrigger _softTrigger;
 
 
