@@ -36,7 +36,8 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             Select sql;
             HistoryTableInfo historyTable = TablesInfo.GetHistoryTableInfo();
-            sql = S.NewSelect(historyTable.TableId, historyTable.ExtraId);
+            sql = S.NewSelect();
+            sql.ReturnFields.Add(historyTable.TableId, historyTable.ExtraId);
             sql.IsDistinct = true;
             // Restricting to HistoryId > 0 together with the current associate gives only stored
             // rows that belong to this user.

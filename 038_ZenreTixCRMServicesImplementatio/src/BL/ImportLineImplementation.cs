@@ -72,18 +72,18 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             else
             {
                 importItemsResult = importerContacts.DoImport(
-                    importItems: importItems,
-                    columnDef: columnDefs,
-                    doImport: false,
+                    rows: importItems,
+                    columnDefs: columnDefs,
+                    saveForReal: false,
                     culture: culture,
                     isErpContact: isErpContact,
-                    isErpActor: isErpActor,
+                    isErpPerson: isErpActor,
                     connectionId: connectionId,
-                    erpActorType: t,
-                    saveNewIds: null,
-                    saveChangedIds: null,
-                    saveNewContactKeys: null,
-                    saveNewPersonKeys: null
+                    actorType: t,
+                    contactAndPersonsInserted: null,
+                    contactsAndPersonsUpdated: null,
+                    erpContactKeysToSync: null,
+                    erpPersonKeysToSync: null
                 );
             }
             // Importer results are mapped back to service lines with the same five fields that
@@ -168,15 +168,15 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             {
 
                 ImportItem[] importItemsResult = importerContacts.DoImport(
-                    importItems: importItems,
-                    columnDef: columnDefs,
-                    doImport: true,
+                    rows: importItems,
+                    columnDefs: columnDefs,
+                    saveForReal: true,
                     culture: culture,
                     isErpContact: isErpContact,
-                    isErpActor: isErpActor,
+                    isErpPerson: isErpActor,
                     connectionId: connectionId,
-                    erpActorType: eat,
-                    saveNewIds: list =>
+                    actorType: eat,
+                    contactAndPersonsInserted: list =>
                     {
                         var selectionBl = new SelectionEntityImplementation();
                         SelectionEntity selectionEntity = selectionBl.CreateDefault();
@@ -210,7 +210,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                         newRowsImported = list.Count;
 
                     },
-                    saveChangedIds: list =>
+                    contactsAndPersonsUpdated: list =>
                     {
                         var selectionBl = new SelectionEntityImplementation();
                         SelectionEntity selectionEntity = selectionBl.CreateDefault();
@@ -235,7 +235,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                         changedSelectionId = selectionEntity.SelectionId;
                         changedRowsImported = list.Count;
                     },
-                    saveNewContactKeys: contactKeys =>
+                    erpContactKeysToSync: contactKeys =>
                     {
                         ErpSyncEngineImplementation.ForceResyncBatchTask(
                             connectionId,
@@ -243,7 +243,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                             contactKeys.ToArray()
                         );
                     },
-                    saveNewPersonKeys: personKeys => ErpSyncEngineImplementation.ForceResyncBatchTask(
+                    erpPersonKeysToSync: personKeys => ErpSyncEngineImplementation.ForceResyncBatchTask(
                         connectionId,
                         eat,
                         personKeys.ToArray()

@@ -232,7 +232,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             // Flush ConfigurableScreenDelta for webpanels and userdefined fields
             var deltaIds = S.NewSelect<ConfigurableScreenDeltaTableInfo>(t =>
-                    t.DeltaType.In(DeltaType.WebPanel, DeltaType.CustomFields))
+                    t.DeltaType.In(new[] { DeltaType.WebPanel, DeltaType.CustomFields }))
                 .Records(t => t.ConfigurableScreenDeltaId).Select(r => r.Table.ConfigurableScreenDeltaId[r]).ToArray();
             // Web panel and custom field deltas are removed in one bulk delete. The returned count
             // is reported as given.

@@ -385,9 +385,9 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             switch ((AppointmentStatus)Convert.ToInt32(rawStatus))
             {
-                case AppointmentStatus.BookingNewSeen:
+                case AppointmentStatus.BookingSeen:
                 case AppointmentStatus.BookingMovedSeen:
-                case AppointmentStatus.BookingTentativeSeen:
+                case AppointmentStatus.AssignmentSeen:
                     return false;
                 default:
                     return true;

@@ -46,7 +46,7 @@ public class SaintConfigurationImplementation
 	{
 		List<SaintConfiguration> list = new List<SaintConfiguration>();
 		SaintConfigurationCache current = SaintConfigurationCache.GetCurrent();
-		Dictionary<SoTable, SaintConfigurationRow> configurationRows = current.ConfigurationRows;
+		IReadOnlyDictionary<SoTable, SaintConfigurationRow> configurationRows = current.ConfigurationRows;
 		// The dictionary indexer throws if the cache has no row for contact, person or project.
 		SaintConfigurationRow row = configurationRows[ZenreTix.Data.TablesInfo.GetContactTableInfo().Definition];
 		list.Add(PopulateFromRow(row));

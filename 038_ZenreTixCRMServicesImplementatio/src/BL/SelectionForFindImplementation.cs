@@ -52,7 +52,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             {
                 var sel = SelectionRow.CreateNew();
                 sel.SetDefaults();
-                sel.Seltype = (short)SelectionType.ReadWriteNoCreate;
+                sel.Seltype = (short)SelectionType.Dynamic;
                 sel.SystemType = SelectionSystemType.PersonalForFind;
                 sel.AssociateId = currentUser;
                 sel.TargetTableNumber = (short)targetTableNumber;

@@ -21,7 +21,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             var CategoryMembership = ZenreTix.Data.TablesInfo.GetCategoryMembershipTableInfo();
             int userId = ZenreTix.SoContext.CurrentPrincipal.EjUserId;
 
-            query.Restriction = EjCategory.EjCategoryId.In(ticketCategoryId);
+            query.Restriction = EjCategory.EjCategoryId.In(new[] { ticketCategoryId });
             query.JoinRestriction
                 .LeftOuterJoin(EjCategory.EjCategoryId.Equal(CategoryMembership.CategoryId),
                 CategoryMembership.UserId.Equal(userId));
@@ -277,12 +277,12 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
                 foreach (var p in result)
                 { 
-                    EjUserHelper.CalculateCategoryMembership(p.First, p.Second);
+                    ZenreTix.Threading.SafeBlockingTasks.SafeBlock(() => EjUserHelper.CalculateCategoryMembershipAsync(p.First, p.Second));
                 }
 
                 if (result.Length > 0)
                 {
-                    CacheImplementation.FlushCachesByName("EjCategoryCache");
+                    CacheImplementation.FlushCachesByName(new[] { "EjCategoryCache" });
                 }
             }
         }

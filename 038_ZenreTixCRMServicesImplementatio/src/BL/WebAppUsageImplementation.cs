@@ -22,7 +22,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         {
             // Saving runs on a background thread, so the caller returns before any row is written,
             // and failures are not reported back to the caller.
-            ThreadManager.StartNew(() =>
+            ThreadManager.StartNew<object>(null, _ =>
             {
                 // Major and minor are packed into a single number, for example 10.2 becomes 10 *
                 // 1000 + 2 = 10002. This only stays unique while the minor version is below 1000.
@@ -58,7 +58,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
                     record.Save();
                 }
-            }, false);
+            }, nameof(AddWebAppUsage), false);
         }
 
         public static bool WebAppUsageExistsInPeriod(int associateId, string viewState, DateTime dateTime)
