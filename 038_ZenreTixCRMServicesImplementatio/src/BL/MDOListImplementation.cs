@@ -64,7 +64,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
                 if (isFreetextEnabled)
                 {
-                    var freetextStatus = Cache.FreetextStatusCache.GetInstance();
+                    var freetextStatus = ZenreTix.Threading.SafeBlockingTasks.SafeBlock(() => ZenreTix.CRM.Cache.FreetextStatusCache.GetInstanceAsync());
                     isFreetextEnabled = freetextStatus.FreeTextEnabled;
                     if (freetextStatus.IsIndexerRunning)
                         isFreetextEnabled = false;
@@ -278,7 +278,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
         public static string[] GetListNames()
         {
-            List<string> listNames = SoListProviderFactory.KnownListProviders;
+            List<string> listNames = ZenreTix.Factory.ClassFactory.CreateRequired<ISoListProviderFactory>().KnownListProviders;
 
             return listNames.ToArray();
             

@@ -132,7 +132,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 		/// <returns></returns>
 		public static ProjectMember GetFromId(int projectMemberId)
 		{
-			ZenreTix.CRM.Entities.ProjectMember projectMember = new ZenreTix.CRM.Entities.ProjectMember.IdxProjectmemberId(projectMemberId).ToProjectMember();
+			ZenreTix.CRM.Entities.ProjectMember projectMember = ZenreTix.Threading.SafeBlockingTasks.SafeBlock(() => new ZenreTix.CRM.Entities.ProjectMember.IdxProjectmemberId(projectMemberId).ToProjectMemberAsync());
 			// An id with no stored row loads as a new entity, and that case is returned as null.
 			if(projectMember.IsNew)
 				return null;
@@ -148,7 +148,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 		{
 			// An id with no stored row gives a new entity, so the same call both creates and
 			// updates.
-			ZenreTix.CRM.Entities.ProjectMember projectMemberEntity = new ZenreTix.CRM.Entities.ProjectMember.IdxProjectmemberId(projectMember.ProjectmemberId).ToProjectMember();
+			ZenreTix.CRM.Entities.ProjectMember projectMemberEntity = ZenreTix.Threading.SafeBlockingTasks.SafeBlock(() => new ZenreTix.CRM.Entities.ProjectMember.IdxProjectmemberId(projectMember.ProjectmemberId).ToProjectMemberAsync());
 			projectMemberEntity.Project =  ProjectEntityImplementation.ProjectEntityDataContainer.GetDataContainerFromId(projectMember.ProjectId).Project;
 			projectMemberEntity.Contact =  ContactEntityImplementation.ContactEntityDataContainer.GetDataContainerFromId(projectMember.ContactId).Contact;
 			projectMemberEntity.Person =  PersonEntityImplementation.PersonEntityDataContainer.GetDataContainerFromId(projectMember.PersonId).Person;
@@ -167,7 +167,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 		/// <param name="projectMemberId"></param>
 		public static void Delete(int projectMemberId)
 		{
-			ZenreTix.CRM.Entities.ProjectMember projectMemberEntity = ZenreTix.CRM.Entities.ProjectMember.GetFromIdxProjectmemberId(projectMemberId);
+			ZenreTix.CRM.Entities.ProjectMember projectMemberEntity = ZenreTix.Threading.SafeBlockingTasks.SafeBlock(() => ZenreTix.CRM.Entities.ProjectMember.GetFromIdxProjectmemberIdAsync(projectMemberId));
 			projectMemberEntity.Delete();
 		}
 		/// <summary>

@@ -37,7 +37,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         public static ProjectMember GetProjectMember(int projectMemberId)
         {
             // Loads by primary key through the index class and converts it to the entity.
-            ProjectMemberEntity pm = (new ProjectMemberEntity.IdxProjectmemberId(projectMemberId)).ToProjectMember();
+            ProjectMemberEntity pm = ZenreTix.Threading.SafeBlockingTasks.SafeBlock(() => new ProjectMemberEntity.IdxProjectmemberId(projectMemberId).ToProjectMemberAsync());
 
             return ProjectMemberImplementation.PopulateFromRDBItem(pm);
         }
@@ -47,7 +47,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         /// </summary>
         public static ProjectMember UpdateProjectMember(ProjectMember projectMember)
         {
-            ProjectMemberEntity projectMemberEntity = (new ProjectMemberEntity.IdxProjectmemberId(projectMember.ProjectmemberId)).ToProjectMember();
+            ProjectMemberEntity projectMemberEntity = ZenreTix.Threading.SafeBlockingTasks.SafeBlock(() => new ProjectMemberEntity.IdxProjectmemberId(projectMember.ProjectmemberId).ToProjectMemberAsync());
 
             // Contact and person are replaced from the carrier's ids each time, so the caller has
             // to send the full current values, not just the changed fields.

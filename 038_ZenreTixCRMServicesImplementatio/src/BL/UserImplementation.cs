@@ -788,7 +788,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         {
             // A null app token is passed on as an empty string.
             appToken = appToken ?? "";
-            return SoContext.CurrentPrincipal.GetAccessToken(appToken, includeCS);
+            return SoContext.CurrentPrincipal.Principal.GetAccessToken(appToken, includeCS);
         }
 
         public static StringDictionary ValidateUser(CRM.Services.User user)

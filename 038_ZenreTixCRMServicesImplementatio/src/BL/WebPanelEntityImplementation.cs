@@ -227,7 +227,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             var retval = (mainMode.ToLowerInvariant() + windowName.ToLowerInvariant()).ToCharArray();
             for (int i = 0; i < retval.Length; i++)
             {
-                if (retval[i] != Dot[0] && !ContactCode.IsCharAlphaNumeric(retval[i]))
+                if (retval[i] != Dot[0] && !char.IsLetterOrDigit(retval[i]))
                     retval[i] = '-';
             }
 
@@ -277,7 +277,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             if (intEncoding >= 0 && intEncoding <= 3)
                 webPanelEntity.UrlEncoding = (UrlEncoding)intEncoding;
             else
-                webPanelEntity.UrlEncoding = UrlEncoding.UrlEscaping;
+                webPanelEntity.UrlEncoding = UrlEncoding.None;
 
             // A new row starts visible on Central only, while a stored row with no state flags is
             // treated as visible everywhere.
@@ -405,7 +405,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             var findExtApp = GetFindExtAppSql(progId);
             findExtApp.Item1.ReturnFields.Add(findExtApp.Item2.ExtAppId);
 
-            return GetFromId(findExtApp.Item1.ExecuteTypedScalar<int>());
+            return GetFromId(QueryExecutionHelper.ExecuteTypedScalar<int>(findExtApp.Item1));
         }
 
         private static List<int> GetExtappIdsForApp()
@@ -472,7 +472,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             // The token is hashed with the central database tag as key, so the same token gives
             // different device names in different databases.
-            return Convert.ToBase64String(new SoHash(QuadaDor.GetCurrent().CentralDbTag).HashData(1, closestToken));
+            return Convert.ToBase64String(new SoHash(QuadaDor.GetCurrent().CentralDbTag).HashData(1, System.Text.Encoding.Unicode.GetBytes(closestToken)));
         }
 
         private static int GetOrCreateForeignAppId()
