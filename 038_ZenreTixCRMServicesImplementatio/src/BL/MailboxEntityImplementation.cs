@@ -64,7 +64,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             {
                 // New IMAP mailboxes default to the Inbox folder, since the UI offers no way to
                 // set a path.
-                if (MailboxEntity.IsImapMailboxType(mailboxEntity.ServerType))
+                if (mailboxEntity.ServerType == MailboxType.Imap || mailboxEntity.ServerType == MailboxType.Imaps || mailboxEntity.ServerType == MailboxType.ImapOAuth)
                 {
                     const string inboxFolder = "/Inbox";
                     builder.Path = inboxFolder;
@@ -167,7 +167,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         private static void checkAccess()
         {
             // System associates skip the function-right check entirely.
-            bool isSystemOrWebService = (ZenreTix.SoContext.CurrentPrincipal.UserType == License.UserType.SystemAssociate);
+            bool isSystemOrWebService = (ZenreTix.SoContext.CurrentPrincipal.UserType == ZenreTix.License.UserType.SystemAssociate);
 
             if (isSystemOrWebService)
                 return;

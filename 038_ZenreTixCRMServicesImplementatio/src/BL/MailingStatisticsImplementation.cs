@@ -21,7 +21,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         {
             // Returns whatever the statistics routine returns. The default threshold of 100 is
             // passed through unchanged.
-            return MailingStatistics.CalculateMailingStatistics(shipmentId, massUpdateThreshold);
+            return ZenreTix.CRM.Entities.MailingStatistics.CalculateMailingStatistics(shipmentId, massUpdateThreshold);
         }
     }
 }

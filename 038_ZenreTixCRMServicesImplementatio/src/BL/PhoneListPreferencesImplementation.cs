@@ -77,7 +77,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         {
             // Anonymous associates may not store preferences. The exception is raised before any
             // key is written.
-            if ( SoContext.CurrentPrincipal.UserType == License.UserType.AnonymousAssociate )
+            if ( SoContext.CurrentPrincipal.UserType == ZenreTix.License.UserType.AnonymousAssociate )
                 throw new SoException("Unable to set user preferences for an anonymous user", true);
 
             int uid = SoContext.CurrentPrincipal.AssociateId;

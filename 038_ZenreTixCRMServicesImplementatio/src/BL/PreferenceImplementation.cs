@@ -215,7 +215,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
         public static void UpdateNetServicesStatus(string json_or_xml)
         {
-            NetServices.UpdateNetServicesStatus(json_or_xml);
+            ZenreTix.Threading.SafeBlockingTasks.SafeBlock(() => NetServices.UpdateNetServicesStatusAsync(json_or_xml));
         }
 
         internal static string[] GetXsrfPaths(string hostname)
