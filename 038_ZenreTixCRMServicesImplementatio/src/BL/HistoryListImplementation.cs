@@ -36,7 +36,8 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             Select sql;
             HistoryTableInfo historyTable = TablesInfo.GetHistoryTableInfo();
-            sql = S.NewSelect(historyTable.TableId, historyTable.ExtraId);
+            sql = S.NewSelect();
+            sql.ReturnFields.Add(historyTable.TableId, historyTable.ExtraId);
             sql.IsDistinct = true;
             // Restricting to HistoryId > 0 together with the current associate gives only stored
             // rows that belong to this user.
@@ -491,7 +492,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 								if (tableInfo == saleTable)
 								{
                                     SaleDone status = (SaleDone)qeh.Reader.GetInt16(saleTable.Done);
-                        	  		h.ItemInfo = "completed=" + (status == SaleDone.Completed ? "true" : "false");
+                        	  		h.ItemInfo = "completed=" + (status == SaleDone.Done ? "true" : "false");
                                 }
 								if (tableInfo == saleStakeholderTable)
 								{
@@ -613,7 +614,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
                 rows[i].AssociateId = SoContext.CurrentPrincipal.AssociateId;
                 rows[i].ExtraId = HistoryImplementation.ParseExtraId(history[i].ItemInfo);
-                rows[i].Rank = history[i].Rank;
+                rows[i].Rank = (short)history[i].Rank;
                 rows[i].RecordId = history[i].Id;
                 rows[i].TableId = (short)HistoryImplementation.GetTableIdFromName(historyName);
             }

@@ -64,7 +64,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             {
                 // New IMAP mailboxes default to the Inbox folder, since the UI offers no way to
                 // set a path.
-                if (MailboxEntity.IsImapMailboxType(mailboxEntity.ServerType))
+                if (mailboxEntity.ServerType == MailboxType.Imap || mailboxEntity.ServerType == MailboxType.Imaps || mailboxEntity.ServerType == MailboxType.ImapOAuth)
                 {
                     const string inboxFolder = "/Inbox";
                     builder.Path = inboxFolder;
@@ -81,11 +81,11 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 case MailboxType.Imap:
                     builder.Scheme = "imap";
                     break;
-                case MailboxType.PopSsl:
+                case MailboxType.Pops:
                     builder.Scheme = "pops";
                     break;
-                case MailboxType.ImapSsl:
-                case MailboxType.ImapOAuth2:
+                case MailboxType.Imaps:
+                case MailboxType.ImapOAuth:
                     builder.Scheme = "imaps";
 
                     // If the mail server is brand new then enable oauth2 authentication
@@ -167,7 +167,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         private static void checkAccess()
         {
             // System associates skip the function-right check entirely.
-            bool isSystemOrWebService = (ZenreTix.SoContext.CurrentPrincipal.UserType == License.UserType.SystemAssociate);
+            bool isSystemOrWebService = (ZenreTix.SoContext.CurrentPrincipal.UserType == ZenreTix.License.UserType.SystemAssociate);
 
             if (isSystemOrWebService)
                 return;

@@ -443,12 +443,12 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
         public bool OfferAutoNextStatusOnApppointmentCompleted(int appointmentId)
         {
-            return ProjectGuideUtility.OfferAutoNextStageOnApppointmentCompleted(appointmentId);
+            return ZenreTix.Threading.SafeBlockingTasks.SafeBlock(() => ProjectGuideUtility.OfferAutoNextStageOnApppointmentCompletedAsync(appointmentId));
         }
 
         public int GetNextProjectStatus(int projectId)
         {
-            return ProjectGuideUtility.GetNextProjectStatus(projectId, false);
+            return ZenreTix.Threading.SafeBlockingTasks.SafeBlock(() => ProjectGuideUtility.GetNextProjectStatusAsync(projectId, false));
         }
 
         public bool HasGuide(int projectId)
@@ -603,7 +603,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         public ZenreTix.CRM.Services.DuplicateEntry[] GetDuplicates(string name)
         {
             DuplicateDetector detector = new DuplicateDetector(typeof(IProjectDuplicateRule));
-            List<DuplicateEntryRow> duplicateEntryRows = detector.GetDuplicates(new String[] { name });
+            ZenreTix.CRM.Data.Util.Duplicates.DuplicateEntry[] duplicateEntryRows = detector.GetDuplicates(new String[] { name });
             return DuplicateEntryImplementation.GetDuplicateEntries(duplicateEntryRows);
         }
 
@@ -626,7 +626,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
         public void Merge(int sourceProjectId, int destinationProjectId, bool replaceEmptyFieldsOnDestination)
         {
-            EntityManagementFunctions.MergeProjects(sourceProjectId, destinationProjectId, replaceEmptyFieldsOnDestination, true /*logUserActivities*/);
+            ZenreTix.Threading.SafeBlockingTasks.SafeBlock(() => EntityManagementFunctions.MergeProjectsAsync(sourceProjectId, destinationProjectId, replaceEmptyFieldsOnDestination, true /*logUserActivities*/));
         }
 
         /// <summary>
@@ -719,7 +719,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 }
                 if (carrier.ProjectType == null)
                 {
-                    int defaultProjectType = MDODefaulter.GetDefaultMDOValue(MDOType.ProjectCategory);
+                    int defaultProjectType = MDODefaulter.GetDefaultMDOValue(MDOType.ProjectType);
                     carrier.ProjectType = new ProjectType() { Id = defaultProjectType };
                 }
                 if (carrier.ProjectStatus == null)
@@ -791,7 +791,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                     customSearch.TableInfo.ConceptualType.Like(ZenreTix.Data.S.Parameter("ProjectImage"))).And(
                     binaryObjectLinkTableInfo.OwnerTable.Equal(ZenreTix.Data.S.Parameter(projectTableInfo.Definition.TableNumber))).And(
                     binaryObjectLinkTableInfo.OwnerRecord.Equal(ZenreTix.Data.S.Parameter(project.ProjectId)));
-                _blobRow = customSearch;
+                _blobRow = customSearch.ToBinaryObjectRow();
                 // A row that is both new and deleted is set to null, so BlobRow is null and Save
                 // skips it.
                 if (_blobRow.IsNew && _blobRow.IsDeleted)

@@ -13,7 +13,7 @@ public class SaleImplementation
 	public static Sale GetSale(int saleId)
 	{
 		Sale result = null;
-		SaleListItem saleListItem = SaleListItem.GetSaleListItem(saleId);
+		SaleListItem saleListItem = ZenreTix.Threading.SafeBlockingTasks.SafeBlock(() => SaleListItem.GetSaleListItemAsync(saleId));
 		// An unknown sale id gives null rather than throwing.
 		if (saleListItem != null)
 		{
@@ -24,7 +24,7 @@ public class SaleImplementation
 
 	public static Sale[] PopulateFromRDB(SaleList.CustomSearch query, int count)
 	{
-		SaleList sl = (SaleList)(SaleList.SaleListQuery)query;
+		SaleList sl = ZenreTix.Threading.SafeBlockingTasks.SafeBlock(async () => await ((SaleList.SaleListQuery)query).ToSaleListAsync());
 		ArrayList arrayList = new ArrayList();
 		// -1 or a count above the list size means every item; otherwise only the first count items
 		// are taken.

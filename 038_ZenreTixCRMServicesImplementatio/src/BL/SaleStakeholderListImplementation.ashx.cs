@@ -112,17 +112,17 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 				{
 					return ZenreTix.Data.S.Parameter(s.SaleStakeholderId);
 				});
-			var saleStakeholderNewValues = stakeholders.CreateDictionaryFromArray((SaleStakeholder s) => s.SaleStakeholderId);
+			var saleStakeholderNewValues = ZenreTix.Util.CollectionOps.CreateDictionaryFromArray(stakeholders, (SaleStakeholder s) => s.SaleStakeholderId);
 			var searcher = new SaleStakeholderRows.CustomSearch();
 			searcher.Restriction = searcher.TableInfo.SaleStakeholderId.In(parameters);
-			var sh = SaleStakeholderRows.GetFromCustomSearch(searcher);
+			var sh = searcher.ToSaleStakeholderRows();
 			// Sized to the rows actually found, so ids that no longer exist are dropped silently
 			// instead of failing.
 			int[] ids = new int[sh.Count];
 			int ctr = 0;
 
 			// Update
-			foreach (var currentSaleStakeholder in sh)
+			foreach (SaleStakeholderRow currentSaleStakeholder in sh)
 			{
 				// Find struct for row
 				var newValue = saleStakeholderNewValues[currentSaleStakeholder.SaleStakeholderId];

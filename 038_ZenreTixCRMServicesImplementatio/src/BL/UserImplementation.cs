@@ -444,7 +444,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 case ZenreTix.License.UserType.External:
                     {
                         // Try to create person
-                        CRM.Entities.Person person = plugin.CreatePerson(contactId, credentialValue, credentialDisplayValue);
+                        CRM.Entities.Person person = ZenreTix.Threading.SafeBlockingTasks.SafeBlock(() => plugin.CreatePersonAsync(contactId, credentialValue, credentialDisplayValue));
                         if (person == null)
                             throw new SO.Exceptions.SoException(string.Format("Failed to create person from credential {1} ({0})", credentialValue, credentialDisplayValue));
 
@@ -788,7 +788,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         {
             // A null app token is passed on as an empty string.
             appToken = appToken ?? "";
-            return SoContext.CurrentPrincipal.GetAccessToken(appToken, includeCS);
+            return SoContext.CurrentPrincipal.Principal.GetAccessToken(appToken, includeCS);
         }
 
         public static StringDictionary ValidateUser(CRM.Services.User user)
