@@ -269,6 +269,14 @@ namespace ZenreTix.CRM
             return qc;
         }
 
+        /// <summary>
+        /// The connection of that id, as GetConnectionAsync; null when there is none.
+        /// </summary>
+        public QuoteConnection GetConnection(int quoteConnectionId)
+        {
+            return GetConnectionAsync(quoteConnectionId).GetAwaiter().GetResult();
+        }
+
         public QuoteConnection CreateConnection(string connectorName)
         {
             if (!SoContext.CurrentPrincipal.HasLicense("zenretix.quote"))

@@ -136,6 +136,16 @@ namespace ZenreTix.Factory
             return null;
         }
 
+        /// <summary>
+        /// The name the plugin's class is registered under by its plugin attribute, or null when
+        /// the object carries none.
+        /// </summary>
+        public static string GetPluginsAttributedName(object plugin)
+        {
+            var attribute = plugin == null ? null : (PluginAttribute)Attribute.GetCustomAttribute(plugin.GetType(), typeof(PluginAttribute), true);
+            return attribute?.Name;
+        }
+
         static PluginInfo[] GetPluginInfo(List<PluginInfo> info)
         {
             PluginInfo[] orderedInfo = new PluginInfo[info.Count];

@@ -430,7 +430,7 @@ namespace ZenreTix.CRM.Sale {
             // A non-Ok state is recorded on the version before rows are updated, as the existing
             // note requires.
             if(response.State != ResponseState.Ok)
-                response.CRMQuoteVersion.AddStatus(response.State, response.UserExplanation, null); //Sets the the status to error. OBS: Must be set BEFORE updating rows. Otherwise a loop will occure!
+                response.CRMQuoteVersion.AddStatus((QuoteStatusInfo)response.State, response.UserExplanation, null); //Sets the the status to error. OBS: Must be set BEFORE updating rows. Otherwise a loop will occure!
 
             QuoteVersionContextInfo versionContext = new QuoteVersionContextInfo();
             //Copy context
@@ -455,7 +455,7 @@ namespace ZenreTix.CRM.Sale {
                 throw new SoException(versionResponse.TechExplanation, null, versionResponse.UserExplanation);
 
             if(versionResponse.State != ResponseState.Ok)
-                versionResponse.CRMQuoteVersion.AddStatus(versionResponse.State, versionResponse.UserExplanation, null); //Sets the the status to error. OBS: Must be set BEFORE updating rows. Otherwise a loop will occure!
+                versionResponse.CRMQuoteVersion.AddStatus((QuoteStatusInfo)versionResponse.State, versionResponse.UserExplanation, null); //Sets the the status to error. OBS: Must be set BEFORE updating rows. Otherwise a loop will occure!
 
             //Update the QuoteVersion because the changes in the connector is needed before the next step!
             QuoteData.ApplyErpChangesToQuoteVersion(versionResponse.CRMQuoteVersion);
@@ -470,7 +470,7 @@ namespace ZenreTix.CRM.Sale {
                 throw new SoException(alternativeResponse.TechExplanation, null, alternativeResponse.UserExplanation);
 
             if(alternativeResponse.State != ResponseState.Ok)
-                alternativeResponse.CRMAlternativesWithLines[0].CRMAlternative.AddStatus(alternativeResponse.State, alternativeResponse.UserExplanation); //Sets the the status to error. OBS: Must be set BEFORE updating rows. Otherwise a loop will occure!
+                alternativeResponse.CRMAlternativesWithLines[0].CRMAlternative.AddStatus((QuoteStatusInfo)alternativeResponse.State, alternativeResponse.UserExplanation); //Sets the the status to error. OBS: Must be set BEFORE updating rows. Otherwise a loop will occure!
 
             // This needs a non-null alternative list from the connector. Only the line extraction
             // below is guarded against null.
@@ -636,7 +636,7 @@ namespace ZenreTix.CRM.Sale {
                     throw new SoException(response.TechExplanation, null, response.UserExplanation);
                 }
                 if(response != null && response.State != ResponseState.Ok)
-                    response.CRMQuoteVersion.AddStatus(response.State, response.UserExplanation, null); //Sets the the status to error. OBS: Must be set BEFORE updating rows. Otherwise a loop will occure!
+                    response.CRMQuoteVersion.AddStatus((QuoteStatusInfo)response.State, response.UserExplanation, null); //Sets the the status to error. OBS: Must be set BEFORE updating rows. Otherwise a loop will occure!
 
                 // - ErpSync
                 QuoteData.ApplyErpChangesToQuoteVersion(response.CRMQuoteVersion);
@@ -718,7 +718,7 @@ namespace ZenreTix.CRM.Sale {
             int upperRank = Int32.MaxValue;
 
             //Step 1, loop trough the given quotelines
-            foreach(var qLine in GetQuoteLineRows(target.QuoteAlternativeId)) {
+            foreach(QuoteLineRow qLine in GetQuoteLineRows(target.QuoteAlternativeId)) {
                 if(qLine.Rank < target.Rank) {
                     //Handle lower
                     hasLower = true;
@@ -1255,7 +1255,7 @@ namespace ZenreTix.CRM.Sale {
             //We need to update the db so we can return this.quoteData to the caller.
             this.QuoteData.SaveErpQuoteLineChanges(quoteAlternative.QuoteAlternativeId, changedQuoteLines);
 
-            changedQuoteLines.QuoteAlternativeHasChanged = this.QuoteData.ApplyErpChangesToQuoteAlternative(responseAlternativeLines.CRMAlternative, action == QuoteVersionButtonAction.Sold);
+            changedQuoteLines.QuoteAlternativeHasChanged = this.QuoteData.ApplyErpChangesToQuoteAlternative(responseAlternativeLines.CRMAlternative, action == QuoteVersionButtonAction.ValidateVersionAndPlaceOrderIfPossible);
             changedQuoteLines.QuoteAlternative = responseAlternativeLines.CRMAlternative;
 
             this.QuoteData.Save();
@@ -1300,12 +1300,12 @@ namespace ZenreTix.CRM.Sale {
             bool quoteHasChanged = false;
             // The Sold flag is passed on so ERP changes are applied even when the version would
             // otherwise be locked as sold.
-            quoteHasChanged = this.QuoteData.ApplyErpChangesToQuote(response.CRMQuote, action == QuoteVersionButtonAction.Sold);
+            quoteHasChanged = this.QuoteData.ApplyErpChangesToQuote(response.CRMQuote, action == QuoteVersionButtonAction.ValidateVersionAndPlaceOrderIfPossible);
 
             // The cast requires the connector's ValidateQuoteVersion to return a
             // QuoteVersionResponseInfo. Any other QuoteResponseInfo subtype throws
             // InvalidCastException here.
-            this.QuoteData.ApplyErpChangesToQuoteVersion(((QuoteVersionResponseInfo) response).CRMQuoteVersion, action == QuoteVersionButtonAction.Sold);
+            this.QuoteData.ApplyErpChangesToQuoteVersion(((QuoteVersionResponseInfo) response).CRMQuoteVersion, action == QuoteVersionButtonAction.ValidateVersionAndPlaceOrderIfPossible);
 
             #region FindChangedRows
             //Handle the changed rows by Connectors
@@ -1325,7 +1325,7 @@ namespace ZenreTix.CRM.Sale {
 
                     //Handle the changed rows by Connectors
                     connectorChangedQuoteLines.QuoteAlternative = alt.CRMAlternative;
-                    connectorChangedQuoteLines.QuoteAlternativeHasChanged = this.QuoteData.ApplyErpChangesToQuoteAlternative(alt.CRMAlternative, action == QuoteVersionButtonAction.Sold);
+                    connectorChangedQuoteLines.QuoteAlternativeHasChanged = this.QuoteData.ApplyErpChangesToQuoteAlternative(alt.CRMAlternative, action == QuoteVersionButtonAction.ValidateVersionAndPlaceOrderIfPossible);
                     // Only alternatives whose row or lines actually changed are reported back to
                     // the UI.
                     if(connectorChangedQuoteLines.QuoteAlternativeHasChanged || connectorChangedQuoteLines.QuoteLinesHasChanged)
@@ -1367,7 +1367,7 @@ namespace ZenreTix.CRM.Sale {
 
             //We must update the state on the version to Draft when the recalculate has been done -
             //   and if recalculation has an error it should be changed to a not calculated draft...
-            if(action == QuoteVersionButtonAction.SaveRecalculate) {
+            if(action == QuoteVersionButtonAction.ValidateVersion) {
                 row.State = QuoteVersionState.Draft;
             } else if(versionStatus.Status == QuoteStatusInfo.Error) {
                 row.State = response.State != ResponseState.Error ? (QuoteVersionState) theState : QuoteVersionState.DraftNotCalculated;
@@ -1377,9 +1377,9 @@ namespace ZenreTix.CRM.Sale {
             bool quoteVersionChanged = row.IsDirty;
             this.QuoteData.Save();
 
-            response.CRMQuoteVersion.State = row.State; //Get the new status
+            response.CRMQuoteVersion.State = (QuoteVersionStateInfo)row.State; //Get the new status
             response.CRMQuoteVersion.Reason = row.Reason;
-            response.CRMQuoteVersion.Status = row.Status;
+            response.CRMQuoteVersion.Status = (QuoteStatusInfo)row.Status;
 
             //Update the responses for the caller...
 
@@ -1401,15 +1401,10 @@ namespace ZenreTix.CRM.Sale {
 
         private QuoteAction GetAction(QuoteVersionButtonAction action) {
             switch(action) {
-                case QuoteVersionButtonAction.Cancel:
-                    return QuoteAction.Cancel;
-                case QuoteVersionButtonAction.Copy:
-                case QuoteVersionButtonAction.NewVersion:
-                    return QuoteAction.Copy;
-                case QuoteVersionButtonAction.Sold:
-                    return QuoteAction.Sold;
-                case QuoteVersionButtonAction.SaveRecalculate:
-                    return QuoteAction.CalculateNoAccept;
+                case QuoteVersionButtonAction.ValidateVersionAndPlaceOrderIfPossible:
+                    return QuoteAction.PlaceOrder;
+                case QuoteVersionButtonAction.ValidateVersion:
+                    return QuoteAction.Validate;
                 default:
                     return QuoteAction.Unknown;
             }
@@ -1503,7 +1498,7 @@ namespace ZenreTix.CRM.Sale {
             }
 
             // Validation runs as SaveRecalculate, so the stored version always ends in Draft.
-            var returnvalue = ValidateQuoteVersion(context, QuoteVersionButtonAction.SaveRecalculate);
+            var returnvalue = ValidateQuoteVersion(context, QuoteVersionButtonAction.ValidateVersion);
 
             // A warning or reason from the price update is put on top of the validation result.
             // This needs ChangedQuoteVersion to be non-null, which holds only when validation
@@ -1627,7 +1622,7 @@ namespace ZenreTix.CRM.Sale {
 
             //Handle quote version respond as well - must be last!
             quoteVersionResponse.CRMQuoteVersion.State = newQuoteVersionState;
-            quoteVersionResponse.CRMQuoteVersion.AddStatus(quoteVersionResponse.State, quoteVersionResponse.UserExplanation, null);
+            quoteVersionResponse.CRMQuoteVersion.AddStatus((QuoteStatusInfo)quoteVersionResponse.State, quoteVersionResponse.UserExplanation, null);
 
             return quoteVersionResponse;
         }
@@ -1657,7 +1652,7 @@ namespace ZenreTix.CRM.Sale {
         internal QuoteAlternativeWithLinesInfo ApplyWorkflowRules(QuoteVersionStateInfo originalQuoteVersionState, QuoteAlternativeWithLinesInfo quoteAlternativeResponse, ref QuoteVersionStateInfo newQuoteVersionState, QuoteVersionButtonAction action) {
             //obs: Do not apply workflow on approved quotes.
             bool doReturn = originalQuoteVersionState != QuoteVersionStateInfo.Draft && originalQuoteVersionState != QuoteVersionStateInfo.DraftNeedsApproval;
-            if(doReturn && action == QuoteVersionButtonAction.Sold)       //if action is Sold then allow Approved
+            if(doReturn && action == QuoteVersionButtonAction.ValidateVersionAndPlaceOrderIfPossible)       //if action is Sold then allow Approved
                 doReturn = originalQuoteVersionState != QuoteVersionStateInfo.DraftApproved && originalQuoteVersionState != QuoteVersionStateInfo.Sent;
             if(doReturn)
                 return quoteAlternativeResponse;
@@ -1676,7 +1671,7 @@ namespace ZenreTix.CRM.Sale {
             totalAlternativeDisount = totalSubTotal - totalPrice; // totalDiscountAmount;
             totalAlternativeDisount += quoteAlternativeResponse.CRMAlternative.DiscountAmount;
 
-            var saleType = SaleTypeRow.GetFromIdxSaleTypeId(this.QuoteData.SaleRow.SaleTypeId);
+            var saleType = ZenreTix.Threading.SafeBlockingTasks.SafeBlock(() => SaleTypeRow.GetFromIdxSaleTypeIdAsync(this.QuoteData.SaleRow.SaleTypeId));
 
             // The limits are checked only when both sums are positive. An empty alternative or a
             // zero subtotal skips approval, which also keeps the division away from zero.
@@ -1881,7 +1876,7 @@ namespace ZenreTix.CRM.Sale {
         private Appointment CreateApproveRejectAppointment(bool isApprove, Int32 ownerId, String text) {
             // Create a new appointment appointment
             Appointment appointmentToSave = Appointment.CreateNew();
-            appointmentToSave.SetDefaults(TaskType.QuoteFollowUp);
+            appointmentToSave.SetDefaults(TaskType.ToDo);
 
             // The owner and assigner are set with sentry checks ignored, so an approver can record
             // a task owned by another associate.
@@ -2261,7 +2256,7 @@ namespace ZenreTix.CRM.Sale {
             }
 
             //Run apiNew to set correct quote version state!
-            this.RecalculateQuoteAlternative(quoteAlternativeId, QuoteVersionButtonAction.Sold);
+            this.RecalculateQuoteAlternative(quoteAlternativeId, QuoteVersionButtonAction.ValidateVersionAndPlaceOrderIfPossible);
             this.QuoteData.Save();
 
             if(returnvalue.IsOk) {
@@ -2284,7 +2279,7 @@ namespace ZenreTix.CRM.Sale {
                 }
             }
 
-            WebhookManager.GetCurrent().SignalEvent(eventName, this.QuoteData.QuoteRow.QuoteId, "quote",
+            Webhooks.WebhookManager.GetCurrent().SignalEvent(eventName, this.QuoteData.QuoteRow.QuoteId, "quote",
                 changes, SoContext.CurrentPrincipal.AssociateId);
         }
 
@@ -2295,18 +2290,18 @@ namespace ZenreTix.CRM.Sale {
             AddressInfo[] addresses = QuoteConnector.GetAddresses(quoteContextInfo);
 
             if(addresses != null) {
-                // Address index 0 is the invoice address, stored as FreeAddress4. Index 1 is the
-                // delivery address, stored as FreeAddress5. A non-null array must hold at least
+                // Address index 0 is the invoice address, stored as the quote billing address. Index 1 is the
+                // delivery address, stored as the quote shipping address. A non-null array must hold at least
                 // two entries.
                 if(addresses[0] != null) {
                     QuoteData.GetVersionRow(QuoteData.ActiveQuoteVersionRow.QuoteVersionId).HasOwnInvoiceAddress = 1;
-                    QuoteData.SetOwnAddress(QuoteData.ActiveQuoteVersionRow, addresses[0], AddressType.FreeAddress4);
+                    QuoteData.SetOwnAddress(QuoteData.ActiveQuoteVersionRow, addresses[0], AddressType.QuoteBillingAddress);
 
                     updates++;
                 }
                 if(addresses[1] != null) {
                     QuoteData.GetVersionRow(QuoteData.ActiveQuoteVersionRow.QuoteVersionId).HasOwnDeliveryAddress = 1;
-                    QuoteData.SetOwnAddress(QuoteData.ActiveQuoteVersionRow, addresses[1], AddressType.FreeAddress5);
+                    QuoteData.SetOwnAddress(QuoteData.ActiveQuoteVersionRow, addresses[1], AddressType.QuoteShippingAddress);
 
                     updates++;
                 }
@@ -2328,20 +2323,20 @@ namespace ZenreTix.CRM.Sale {
             // Versions with their own address use the free addresses stored on the version,
             // otherwise the contact's invoice and postal addresses.
             if(context.CRMQuoteVersion.HasOwnInvoiceAddress)
-                invAddr = AddressRow.GetFromIdxOwnerIdAtypeIdx(versionId, AddressType.FreeAddress4);
+                invAddr = AddressRow.GetFromIdxOwnerIdAtypeIdx(versionId, AddressType.QuoteBillingAddress);
             else
                 invAddr = AddressRow.GetFromIdxOwnerIdAtypeIdx(contactId, AddressType.InvoiceAddress);
 
             if(context.CRMQuoteVersion.HasOwnDeliveryAddress)
-                delAddr = AddressRow.GetFromIdxOwnerIdAtypeIdx(versionId, AddressType.FreeAddress5);
+                delAddr = AddressRow.GetFromIdxOwnerIdAtypeIdx(versionId, AddressType.QuoteShippingAddress);
             else
                 delAddr = AddressRow.GetFromIdxOwnerIdAtypeIdx(contactId, AddressType.PostalAddress);
 
             var addresses = new ContactAddressData(contactRow, invAddr, delAddr);
             // Single requires exactly one invoice-type and one delivery-type address in the
             // combined data, or it throws.
-            AddressData invoiceData = addresses.Addresses.Single(a => a.AtypeIdx == AddressType.InvoiceAddress || (int) a.AtypeIdx == (int) AddressType.FreeAddress4);
-            AddressData deliveryData = addresses.Addresses.Single(a => a.AtypeIdx == AddressType.PostalAddress || (int) a.AtypeIdx == (int) AddressType.FreeAddress5);
+            AddressData invoiceData = addresses.Addresses.Single(a => a.AtypeIdx == AddressType.InvoiceAddress || (int) a.AtypeIdx == (int) AddressType.QuoteBillingAddress);
+            AddressData deliveryData = addresses.Addresses.Single(a => a.AtypeIdx == AddressType.PostalAddress || (int) a.AtypeIdx == (int) AddressType.QuoteShippingAddress);
 
             // The country follows the address source: the version's own country id, or else the
             // contact's country.
@@ -2445,11 +2440,11 @@ namespace ZenreTix.CRM.Sale {
                 // follow-up task is used, and the to-do preference can still override it.
                 if(theAppointment.Row.TaskIdx == 0) //We didnt find user settings so lets take the firstone available...
                 {
-                    var taskId = S.NewSelect<TaskTableInfo>(t => t.RecordType.Equal(TaskType.QuoteFollowUp).And(t.Deleted.IsFalse())).Records(t => t.TaskId).Select(r => r.Table.TaskId[r]).FirstOrDefault();
+                    var taskId = S.NewSelect<TaskTableInfo>(t => t.RecordType.Equal(TaskType.ToDo).And(t.Deleted.IsFalse())).Records(t => t.TaskId).Select(r => r.Table.TaskId[r]).FirstOrDefault();
                     theAppointment.Row.TaskIdx = SoPreference.GetInt("Defaults", "DefaultAppointmentToDoTaskId", taskId);
                 }
 
-                theAppointment.Type = AppointmentType.ToDo; //makes it follow the checkbox
+                theAppointment.Type = AppointmentType.inChecklist; //makes it follow the checkbox
                 theAppointment.Save();
 
                 returnvalue.Added.Add(GetUpdateInfo(theAppointment.Row));
@@ -2515,7 +2510,7 @@ namespace ZenreTix.CRM.Sale {
         private KeyValuePair<string, int> GetUpdateInfo(TableRowBase theRow) {
             // The first column of the table is taken as the row id and converted to int for the
             // caller.
-            return new KeyValuePair<String, int>(theRow.TableInfo.Definition.Name, StaticHelpers.Convert<int>(theRow.GetFieldValue(theRow.TableInfo.All[0]))); // Convert to int because the tableinfo says int 
+            return new KeyValuePair<String, int>(theRow.TableInfo.Definition.Name, Convert.ToInt32(theRow.GetFieldValue(theRow.TableInfo.All[0]))); // Convert to int because the tableinfo says int 
         }
         #endregion
 
@@ -2535,7 +2530,7 @@ namespace ZenreTix.CRM.Sale {
 
             // The whole order-state sync runs with sentry checks off, so the archived version and
             // the new lines can be written regardless of the user's row rights.
-            using(ThreadManager.BeginIgnoreSentry()) {
+            using(ZenreTix.Threading.ThreadManager.BeginIgnoreSentry()) {
                 QuoteVersionRow quoteVersionRow = this.QuoteData.GetVersionRow(quoteVersionId);
 
                 // Order state can only be fetched for a version in the Sold state.

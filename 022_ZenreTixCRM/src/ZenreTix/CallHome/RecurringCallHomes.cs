@@ -126,7 +126,7 @@ namespace ZenreTix.CallHome {
 					data.GroupByFieldValues = spec.GroupByFields.Select(gf => {
 						// Values are read back by group-by field name, so each name in
 						// GroupByFields must match a returned column.
-						return CultureDataFormatter.Encode(qeh.Reader.GetValue(gf));
+						return CultureDataFormatter.Encode(qeh.Reader[gf]);
 					}).ToArray();
 					data.Count = qeh.Reader.GetInt32(0);
 					counts.Add(data);

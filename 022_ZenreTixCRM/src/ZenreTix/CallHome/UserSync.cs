@@ -37,7 +37,7 @@ namespace ZenreTix.CallHome
             // Splitting "zenretix.user" on '.' and taking element 0 yields "zenretix", so this
             // restricts to the same owner name that the per-person licence query compares against.
             select.Restriction = ownerTable.OwnerName.Equal("zenretix.user".Split('.')[0])
-                                           .And(moduleTable.ExtraFlags.Equal(S.Parameter(ModuleLicenseExtraFlags.IsSubscription)))
+                                           .And(moduleTable.ExtraFlags.Equal(S.Parameter(License.ModuleLicenseExtraFlags.IsSubscription)))
                                            .And(select.Table.ValidFrom.LessThanOrEqual(DateTime.UtcNow))
                                            .And(select.Table.ValidTo.GreaterThanOrEqual(DateTime.UtcNow));
             // A person holding several matching subscription licences comes back once per licence,
@@ -141,7 +141,7 @@ namespace ZenreTix.CallHome
                         select2.RestrictionAnd(   select2.Table.ValidFrom.LessThanOrEqual(DateTime.UtcNow)
                                              .And(select2.Table.ValidTo.GreaterThanOrEqual(DateTime.UtcNow))
                                              .And(select2.Table.LicenseNumber.GreaterThan(S.Parameter(0u)))
-                                             .And(moduleTableInfo.ExtraFlags.Equal(S.Parameter(ModuleLicenseExtraFlags.IsSubscription)))
+                                             .And(moduleTableInfo.ExtraFlags.Equal(S.Parameter(License.ModuleLicenseExtraFlags.IsSubscription)))
                                              .And(ownerTableInfo.OwnerName.Equal("zenretix"))
                                         );
                         usp.Licenses = select2.Records(moduleTableInfo.ModuleName).Select(r => moduleTableInfo.ModuleName[r]).ToArray();

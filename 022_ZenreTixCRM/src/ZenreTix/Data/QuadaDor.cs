@@ -191,6 +191,25 @@ namespace ZenreTix.Data
         }
 
         /// <summary>
+        /// Adds the local database details to the environment info of a log entry. Nothing that
+        /// needs the database is read before it is initialised, so logging never opens a connection.
+        /// </summary>
+        internal void OnGetEnvironmentInfo(System.Collections.Specialized.NameValueCollection environmentInfo)
+        {
+            environmentInfo.Add("DatabaseName", Database);
+            environmentInfo.Add("DatabaseServer", Server);
+            if (IsInitialized)
+            {
+                environmentInfo.Add("DbTag", DbTag);
+                environmentInfo.Add("SerialNumber", SerialNumber);
+                // The expiry is read from the signed-in principal's server licence, as the remote
+                // path does.
+                if (SoContext.IsAuthenticated && SoContext.CurrentPrincipal != null)
+                    environmentInfo.Add("Database Expiration Date", ExpirationDate.ToLongDateString());
+            }
+        }
+
+        /// <summary>
         /// This is the database version.
         /// </summary>
 		/// <example>

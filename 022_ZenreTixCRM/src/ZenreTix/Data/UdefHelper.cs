@@ -737,7 +737,7 @@ namespace ZenreTix.Data
                 copy.LastVersionId = row.UDefFieldId;
                 copy.Save();
 
-                foreach (var group in UDefFieldGLRows.GetFromIdxUDefFieldId(row.UDefFieldId))
+                foreach (UDefFieldGLRow group in UDefFieldGLRows.GetFromIdxUDefFieldId(row.UDefFieldId))
                 {
                     // Group links above AdminPage1LineNo are admin-page entries left over from an
                     // earlier draft of this field. They are deleted rather than copied, so the new

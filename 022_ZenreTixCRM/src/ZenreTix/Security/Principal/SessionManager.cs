@@ -21,6 +21,6 @@ namespace ZenreTix.Security.Principal
 		/// Gets the soidentity associated with the current execution thread.
 		/// </summary>
 		[Obsolete("Use SoContext.CurrentPrincipal", false)]
-		public static SoIdentity Identity { get { return SoContext.CurrentIdentity; } }
+		public static System.Security.Claims.ClaimsIdentity Identity { get { return SoContext.CurrentIdentity; } }
 	}
 }

@@ -945,7 +945,7 @@ namespace ZenreTix.Security.Principal
                     //
                     // Need to update installed products cache
                     //
-                    QuadaDor.GetCurrent().UpdateProducts();
+                    QuadaDor.GetCurrent().ReloadCompanyInfo();
 
                     //
                     // Load "Sentry.dll" in order to have the freedom to make a check for permission to create a plugin.
@@ -967,7 +967,7 @@ namespace ZenreTix.Security.Principal
                 //
                 // Check licenses
                 //
-                LicenseManager manager = LicenseManager.GetCurrent();
+                ILicenseManager manager = ClassFactory.CreateRequired<ILicenseManager>();
                 // Licences are stored on the carrier before any check, so they stay there even
                 // when a check throws.
                 carrier.Licenses = manager.GetGrantedModuleLicenses(carrier.AssociateId);
