@@ -51,30 +51,30 @@ namespace ZenreTix.CRM.Notification
             }
 
             Dictionary<string, string> extraValues = new Dictionary<string, string>();
-            // Example: MeetingCreated becomes "meetingcreated". The lower-cased enum name is the
+            // Example: AppointmentInvitation becomes "appointmentinvitation". The lower-cased enum name is the
             // key value, so renaming an enum member changes what receivers get.
             extraValues.Add("notificationType", eventType.ToString().ToLower());
 
             switch (eventType)
             {
-                case NotificationEventType.MeetingCreated:
-                case NotificationEventType.MeetingUpdated:
-                case NotificationEventType.MeetingReminder:
+                case NotificationEventType.AppointmentInvitation:
+                case NotificationEventType.AppointmentMoved:
+                case NotificationEventType.AppointmentDeclined:
                     // DateTime.MaxValue stands for a handled message with no event date.
                     await HandleAppointmentEventAsync(PushNotificationType.NotificationHandled, recordId, DateTime.MaxValue, associateIds, extraValues, cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
                     break;
 
-                case NotificationEventType.TicketAssignedTo:
-                case NotificationEventType.TicketClosed:
-                case NotificationEventType.TicketReopened:
-                case NotificationEventType.TicketReminder:
+                case NotificationEventType.NewTicket:
+                case NotificationEventType.NewTicketMessage:
+                case NotificationEventType.TicketActivated:
+                case NotificationEventType.TicketEscalated:
                     // Ticket events take no associateIds, because the recipient comes from the
                     // notify row; the ids passed in are ignored here.
                     await HandleTicketEventAsync(PushNotificationType.NotificationHandled, recordId, DateTime.MaxValue, extraValues, cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
                     break;
 
-                case NotificationEventType.QuoteVersionStatusChangedByCustomer:
-                    // Only the customer status change has a handled form for quotes; other quote
+                case NotificationEventType.QuoteApprovalApproved:
+                    // Only the approval has a handled form for quotes; other quote
                     // events fall to the warning below.
                     await HandleQuoteEventAsync(PushNotificationType.NotificationHandled, recordId, DateTime.MaxValue, associateIds, extraValues, cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
                     break;
@@ -96,58 +96,58 @@ namespace ZenreTix.CRM.Notification
         }
 
         /// <summary>
-        /// Maps each event to its push type. Only MeetingDeleted passes extraValues on; every other
+        /// Maps each event to its push type. Only AppointmentCancelled passes extraValues on; every other
         /// case drops them.
         /// </summary>
         public async Task NotifyUsersAsync(NotificationEventType eventType, int recordId, DateTime eventDate, IEnumerable<int> associateIds = null, Dictionary<string, string> extraValues = null, CancellationToken cancellationToken = default(CancellationToken))
         {
             switch (eventType)
             {
-                case NotificationEventType.QuoteVersionDeleted:
-                    await HandleQuoteEventAsync(PushNotificationType.QuoteVersionDeleted, recordId, eventDate, associateIds, null, cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
+                case NotificationEventType.QuoteApprovalDenied:
+                    await HandleQuoteEventAsync(PushNotificationType.QuoteApprovalDenied, recordId, eventDate, associateIds, null, cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
                     break;
 
-                case NotificationEventType.QuoteVersionEvent:
-                    // QuoteVersionEvent is sent as QuoteVersionCreated.
-                    await HandleQuoteEventAsync(PushNotificationType.QuoteVersionCreated, recordId, eventDate, associateIds, null, cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
+                case NotificationEventType.QuoteApprovalRequest:
+                    // QuoteApprovalRequest is sent as QuoteApprovalNeeded.
+                    await HandleQuoteEventAsync(PushNotificationType.QuoteApprovalNeeded, recordId, eventDate, associateIds, null, cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
                     break;
 
-                case NotificationEventType.QuoteVersionStatusChangedByCustomer:
-                    await HandleQuoteEventAsync(PushNotificationType.QuoteVersionStatusUpdated, recordId, eventDate, associateIds, null, cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
+                case NotificationEventType.QuoteApprovalApproved:
+                    await HandleQuoteEventAsync(PushNotificationType.QuoteApprovalApproved, recordId, eventDate, associateIds, null, cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
                     break;
 
-                case NotificationEventType.TicketAssignedTo:
+                case NotificationEventType.NewTicket:
                     // Here recordId is a notify id, not a ticket id; the ticket id is looked up
                     // from the notify row.
-                    await HandleTicketEventAsync(PushNotificationType.TicketAssignedTo, recordId, eventDate, null, cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
+                    await HandleTicketEventAsync(PushNotificationType.NewTicket, recordId, eventDate, null, cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
                     break;
 
-                case NotificationEventType.TicketClosed:
-                    await HandleTicketEventAsync(PushNotificationType.TicketClosed, recordId, eventDate, null, cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
+                case NotificationEventType.NewTicketMessage:
+                    await HandleTicketEventAsync(PushNotificationType.NewTicketMessage, recordId, eventDate, null, cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
                     break;
 
-                case NotificationEventType.TicketReopened:
-                    await HandleTicketEventAsync(PushNotificationType.TicketReopened, recordId, eventDate, null, cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
+                case NotificationEventType.TicketActivated:
+                    await HandleTicketEventAsync(PushNotificationType.TicketActivated, recordId, eventDate, null, cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
                     break;
 
-                case NotificationEventType.TicketReminder:
-                    await HandleTicketEventAsync(PushNotificationType.TicketReminder, recordId, eventDate, null, cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
+                case NotificationEventType.TicketEscalated:
+                    await HandleTicketEventAsync(PushNotificationType.TicketEscalated, recordId, eventDate, null, cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
                     break;
 
-                case NotificationEventType.MeetingReminder:
-                    await HandleAppointmentEventAsync(PushNotificationType.MeetingReminder, recordId, eventDate, associateIds, null, cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
+                case NotificationEventType.AppointmentDeclined:
+                    await HandleAppointmentEventAsync(PushNotificationType.MeetingInvitationDeclined, recordId, eventDate, associateIds, null, cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
                     break;
 
-                case NotificationEventType.MeetingCreated:
-                    await HandleAppointmentEventAsync(PushNotificationType.MeetingCreated, recordId, eventDate, associateIds, null, cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
+                case NotificationEventType.AppointmentInvitation:
+                    await HandleAppointmentEventAsync(PushNotificationType.MeetingInvitation, recordId, eventDate, associateIds, null, cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
                     break;
 
-                case NotificationEventType.MeetingUpdated:
-                    await HandleAppointmentEventAsync(PushNotificationType.MeetingUpdated, recordId, eventDate, associateIds, null, cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
+                case NotificationEventType.AppointmentMoved:
+                    await HandleAppointmentEventAsync(PushNotificationType.MeetingChanged, recordId, eventDate, associateIds, null, cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
                     break;
 
-                case NotificationEventType.MeetingDeleted:
-                    await HandleAppointmentEventAsync(PushNotificationType.MeetingDeleted, recordId, eventDate, associateIds, extraValues, cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
+                case NotificationEventType.AppointmentCancelled:
+                    await HandleAppointmentEventAsync(PushNotificationType.MeetingCancelled, recordId, eventDate, associateIds, extraValues, cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
                     break;
 
                 default:

@@ -104,13 +104,13 @@ namespace ZenreTix.CRM.Ticket
             switch (notifyType)
             {
                 case NotifyType.NewTicket:
-                    return NotificationEventType.TicketNew;
-                case NotifyType.TakeOverTicket:
-                    return NotificationEventType.TicketInform;
-                case NotifyType.TicketStatus:
-                    return NotificationEventType.TicketStatus;
-                case NotifyType.TicketTransferred:
-                    return NotificationEventType.TicketTransfer;
+                    return NotificationEventType.NewTicket;
+                case NotifyType.NewTicketMessage:
+                    return NotificationEventType.NewTicketMessage;
+                case NotifyType.TicketActivated:
+                    return NotificationEventType.TicketActivated;
+                case NotifyType.TicketEscalated:
+                    return NotificationEventType.TicketEscalated;
             }
 
             return NotificationEventType.Unknown;
