@@ -32,6 +32,20 @@ namespace ZenreTix.Data
         Spam = 6,
 
         /// <summary>
+        /// The ticket is solved (shown green by TicketHelper.GetIconHint); takes 7, the next free
+        /// base status.
+        /// </summary>
+        [EnumMember]
+        Solved = 7,
+
+        /// <summary>
+        /// The ticket was closed as a problem; a parent relation in this status reports parent id
+        /// 0 (TicketRelationHelper). Takes 8, the next free base status.
+        /// </summary>
+        [EnumMember]
+        ProblemClosed = 8,
+
+        /// <summary>
         /// Values from 1001 upward form their own block, apart from the base statuses, so new base
         /// statuses can take 7 onward without a clash.
         /// </summary>

@@ -297,7 +297,7 @@ namespace ZenreTix.CRM.Ticket
             int numMessages = messages.Count;
             // Only public or internal messages created by a user id above 1 count as replies; all
             // messages count toward NumMessages.
-            int numReplies = messages.Count(m => ((m.Badge == BadgeType.Public || m.Badge == BadgeType.Internal) && m.CreatedBy > 1));
+            int numReplies = messages.Count(m => ((m.Badge == BadgeType.Reply || m.Badge == BadgeType.Comment) && m.CreatedBy > 1));
             // Time spent is summed over all messages, whatever their badge or author.
             int updatedMinutes = messages.Sum(m => m.TimeSpent);
 
@@ -337,7 +337,7 @@ namespace ZenreTix.CRM.Ticket
             upd.AdditionalRestriction = tti.OwnedBy.Equal(1);
             upd.SetPrimaryKey(tti.PrimaryKeyField);
             upd.FieldValuePairs.Add(tti.OwnedBy, S.Parameter(SoContext.CurrentPrincipal!.GetEjUserId()));
-            upd.SetTicketLogAction(TicketLogAction.TicketOwnershipGiven, null);
+            upd.SetTicketLogAction(TicketLogAction.Ticket_UserTakesOwnership, null);
 
             int defaultStatusWhenTakingOwnership = await SoPreference.GetIntAsync(
                 "serviceSettings", "statusReqAccept", 0, cancellationToken);
@@ -355,7 +355,7 @@ namespace ZenreTix.CRM.Ticket
             var q = S.NewSelect<TicketTableInfo>()
                 .SetOrderBy(t => t.Deadline);
 
-            var ownedBy = q.Table.OwnedBy.Equal(1);
+            Restriction ownedBy = q.Table.OwnedBy.Equal(1);
 
             if (await SoPreference.GetBoolAsync("request", "includeOwnTicketsInGetNext", false, cancellationToken))
             {

@@ -61,14 +61,14 @@ public static class TicketOwnerResolver
 					var ejCategoryCache = await ClassFactory.CreateRequired<ICacheManager>().GetOrCreateAsync<EjCategoryCache>(cancellationToken);
 					// A recent owner is reused only if that user is still in Normal status and
 					// still belongs to the category, as a member or as its master.
-					if (lastTicketOwner.Status == (short)EjUserStatus.Normal &&
+					if (lastTicketOwner.Status == (short)EjUserStatus.StatusNormal &&
 						ejCategoryCache.IsMemberOrMasterOfCategory(category.EjCategoryId, lastTicketOwnerId))
 						return lastTicketOwnerId;
 				}
 			}
 
 			//if customer has the flag is there any local customer support
-			if (ticketRow.CustId > 0 && category.Flags.HasFlag(TicketCategoryFlags.ForwardToSupport))
+			if (ticketRow.CustId > 0 && category.Flags.HasFlag(TicketCategoryFlags.DelegateToOurContact))
 			{
 				// The person's own support contact wins over the company's support contact.
 				int id = await GetCustomerSupportEjUserIdAsync(ticketRow.CustId, cancellationToken);
@@ -83,14 +83,14 @@ public static class TicketOwnerResolver
 			// RoundRobin shares the weighted path and only flattens every weight to 1.
 			switch (category.DelegateMethod)
 			{
-				case TicketCategoryDelegateMethod.RoundRobin:
+				case TicketCategoryDelegateMethod.Even:
 				case TicketCategoryDelegateMethod.Weighted:
 					// OwnedBy is always zero or less here, because positive owners returned
 					// earlier. So no member is actually excluded.
 					return await DelegateWeightedAsync(category, ticketRow.OwnedBy, ticketRow.TicketId, cancellationToken);
-				case TicketCategoryDelegateMethod.LeastTickets:
+				case TicketCategoryDelegateMethod.Unfair:
 					return await DelegateUnfairAsync(category, ticketRow.OwnedBy, cancellationToken);
-				case TicketCategoryDelegateMethod.Manual:
+				case TicketCategoryDelegateMethod.Not:
 					return ownerId;
 				default:
 					return ownerId;
@@ -166,7 +166,7 @@ public static class TicketOwnerResolver
 	private static async Task<int> DelegateWeightedAsync(EjCategoryRow category, int notUser, int ticketId, CancellationToken cancellationToken)
 	{
 		//get limit_ticket_delegation
-		string limitTicketDelegationStr = (await RegistryExtensions.GetRegistryRowAsync(Registry.ServiceDefaultLimitTicketDelegation, null, cancellationToken)).RegValue;
+		string limitTicketDelegationStr = (await RegistryExtensions.GetRegistryRowAsync(Registry.DelegateAlgorithm, null, cancellationToken)).RegValue;
 		var delegateMethod = category.DelegateMethod;
 
 		int catTicks = 0;
@@ -184,7 +184,7 @@ public static class TicketOwnerResolver
 		{
 			int userId = UserId;
 			short weight = Weight;
-			if (delegateMethod == TicketCategoryDelegateMethod.RoundRobin)
+			if (delegateMethod == TicketCategoryDelegateMethod.Even)
 				weight = 1;
 			// A weight of zero or less adds no entries, so that user is never picked.
 			for (int i = 0; i < weight; ++i)
@@ -199,7 +199,7 @@ public static class TicketOwnerResolver
 			if (notUser > 0)
 				return await DelegateWeightedAsync(category, -1, ticketId, cancellationToken);
 
-			if (category.Flags.HasFlag(TicketCategoryFlags.AssignToMaster))
+			if (category.Flags.HasFlag(TicketCategoryFlags.DefaultToCategoryMaster))
 			{
 				return category.CategoryMaster;
 			}
@@ -241,7 +241,7 @@ public static class TicketOwnerResolver
 
 		// Unlike the weighted path, this path also requires the master to be set (greater than 0)
 		// before using it.
-		if (category.Flags.HasFlag(TicketCategoryFlags.AssignToMaster) && category.CategoryMaster > 0)
+		if (category.Flags.HasFlag(TicketCategoryFlags.DefaultToCategoryMaster) && category.CategoryMaster > 0)
 			return category.CategoryMaster;
 
 		return 1;
@@ -286,13 +286,13 @@ public static class TicketOwnerResolver
 		qryCategoryMembership.RestrictionAnd(qryCategoryMembership.Table.CategoryId.Equal(category.EjCategoryId));
 		// Members must be in Normal status. A notUser of -1 matches no user, so nobody is
 		// excluded.
-		qryCategoryMembership.RestrictionAnd(ejUserTableInfo.Status.Equal((int)Convert.ToInt16(EjUserStatus.Normal)));
+		qryCategoryMembership.RestrictionAnd(ejUserTableInfo.Status.Equal((int)Convert.ToInt16(EjUserStatus.StatusNormal)));
 
 		//don't choose the previous user
 		qryCategoryMembership.RestrictionAnd(qryCategoryMembership.Table.UserId.UnEqual(notUser));
 
 		//idle status
-		if (category.Flags.HasFlag(TicketCategoryFlags.IdleStatus))
+		if (category.Flags.HasFlag(TicketCategoryFlags.OnlyLoggedInUsers))
 		{
 			LoginTableInfo loginTableInfo = TablesInfo.GetLoginTableInfo();
 			var idleThreshold = DateTime.Now;
@@ -304,8 +304,8 @@ public static class TicketOwnerResolver
 			qryCategoryMembership.JoinRestriction.InnerJoin(
 				ejUserTableInfo.EjuserId.Equal(loginTableInfo.UserId));
 
-			qryCategoryMembership.RestrictionAnd(loginTableInfo.Status.Equal(Convert.ToInt32(CsLoginStatus.Allowed)));
-			qryCategoryMembership.RestrictionAnd(loginTableInfo.LoginOrigin.Equal(Convert.ToInt32(CsLoginOrigin.User)));
+			qryCategoryMembership.RestrictionAnd(loginTableInfo.Status.Equal(Convert.ToInt32(CsLoginStatus.LoginStatusLogIn)));
+			qryCategoryMembership.RestrictionAnd(loginTableInfo.LoginOrigin.Equal(Convert.ToInt32(CsLoginOrigin.OriginWebPages)));
 			qryCategoryMembership.RestrictionAnd(loginTableInfo.Idle.GreaterThanOrEqual(idleThreshold));
 		}
 
