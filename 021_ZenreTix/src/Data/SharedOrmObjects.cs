@@ -383,7 +383,12 @@ public enum EmailAccountStatus : short
     [EnumMember] Deleted,
     [EnumMember] Failing,
     [EnumMember] Failed,
-    [EnumMember] Ok
+    [EnumMember] Ok,
+    /// <summary>
+    /// The account only pulls mail into an inbox and is never used as a from address
+    /// (MailAddressProvider); 5, after Ok.
+    /// </summary>
+    [EnumMember] PullInbox = 5
 }
 [DataContract(Namespace = "http://www.zenretix.net/ws/crm/NetServer/11.13.0.0")]
 public enum EmailFromType : short

@@ -131,7 +131,7 @@ namespace ZenreTix.CRM.Mail
             string sortString = string.Empty;
             switch (sortOrder)
             {
-                case MailSortCriterion.Sent:
+                case MailSortCriterion.SentDate:
                     // D10 only pads values to at least 10 digits. Tick counts are longer than
                     // that, so the strings sort correctly only while they all have the same digit
                     // count.
@@ -148,12 +148,12 @@ namespace ZenreTix.CRM.Mail
                     sortString = env.Size.ToString("D10") + " " + env.ServerId;
                     break;
 
-                case MailSortCriterion.Sender:
+                case MailSortCriterion.From:
                     sortString = env.From != null ? env.From.ToString() : string.Empty;
                     sortString +=" " + env.ServerId;
                     break;
 
-                case MailSortCriterion.FirstRecipient:
+                case MailSortCriterion.To:
                     // The subject and first-recipient keys have no separator before the id, so the
                     // id runs straight into the text.
                     sortString = (env.To != null && env.To.Length > 0) ? env.To[0].ToString() : string.Empty;
@@ -164,15 +164,15 @@ namespace ZenreTix.CRM.Mail
                     sortString = env.Priority.ToString() + " " + env.ServerId;
                     break;
 
-                case MailSortCriterion.ServerId:
+                case MailSortCriterion.OrdinalPosition:
                     sortString = env.ServerId.ToString();
                     break;
 
-                case MailSortCriterion.HasAttachment:
+                case MailSortCriterion.Attachment:
                     sortString = env.HasAttachment.ToString() + " " + env.ServerId;
                     break;
 
-                case MailSortCriterion.Flags:
+                case MailSortCriterion.Status:
                     sortString = env.Flags.ToString() + " " + env.ServerId;
                     break;
 
@@ -258,7 +258,7 @@ namespace ZenreTix.CRM.Mail
 
             Data.AppointmentTableInfo appTableInfo = TablesInfo.GetAppointmentTableInfo();
             Data.DocumentTableInfo docTableInfo = TablesInfo.GetDocumentTableInfo();
-            int foreignDeviceId = ZenreTix.Factory.ClassFactory.Create<MailSoInfoProvider.ForeignDeviceCache>().ForeignDeviceId;
+            int foreignDeviceId = MailSoInfo.ForeignDeviceRow.ForeigndeviceId;
 
 
             Rows.ForeignKeyRows.CustomSearch search = new Rows.ForeignKeyRows.CustomSearch();
@@ -266,7 +266,7 @@ namespace ZenreTix.CRM.Mail
             // appointment or document tables, count as archived.
             search.Restriction = search.TableInfo.ForeigndeviceId.Equal(S.Parameter(foreignDeviceId))
                 .And(search.TableInfo.Subkey.Like(S.Parameter("Message-Id")))
-                .And(search.TableInfo.TableId.In(ZenreTix.Data.SQL.Argument.ToArgumentArray(appTableInfo.Definition.TableNumber, docTableInfo.Definition.TableNumber)))
+                .And(search.TableInfo.TableId.In(ZenreTix.Data.SQL.Argument.ToArgumentArray(new int[] { appTableInfo.Definition.TableNumber, docTableInfo.Definition.TableNumber })))
                 .And(search.TableInfo.Subvalue.In(ZenreTix.Data.SQL.Argument.ToArgumentArray(normalizedMessageIds.ToArray())));
 
             CRM.Rows.ForeignKeyRows rows = search.ToForeignKeyRows();

@@ -15,6 +15,10 @@ namespace ZenreTix.CRM.Mail
 		bool Login( string userName, string password );
 		bool Login( string serverUri );
 		void Logout();
+		/// <summary>
+		/// The timeout of the server connection, as SoMail reads it from the config.
+		/// </summary>
+		void SetTimeout( int timeOut );
 		bool SelectFolder( string folderName, bool readOnly );
 		void Subscribe( string folderName, bool value );
 		void CreateFolder( string folderName );

@@ -10,6 +10,10 @@ namespace ZenreTix.CRM.Mail
 		bool Login( string userName, string password );
 		bool Login( string serverUri );
 		void Logout();
+		/// <summary>
+		/// The timeout of the server connection, as SoMail reads it from the config.
+		/// </summary>
+		void SetTimeout( int timeOut );
 		MailItem SendEMail( MailItem email );
 		/// <summary>
 		/// The sender and recipients are given apart from the raw RFC 822 text, so they need not

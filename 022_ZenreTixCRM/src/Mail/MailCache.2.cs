@@ -614,7 +614,7 @@ namespace ZenreTix.CRM.Mail
             ForeignAppTableInfo app = idQuery.JoinRestriction.AddJoin(idQuery.Table.ForeignappId_InnerJoin_ForeignApp);
             idQuery.RestrictionAnd(app.Name.Equal(ForeignApp));
 
-            idQuery.OrderBy.Add(idQuery.Table.ForeigndeviceId, app.ForeignappId);
+            idQuery.OrderBy.Add(new FieldInfo[] { idQuery.Table.ForeigndeviceId, app.ForeignappId });
             int deviceId = idQuery.Records(idQuery.Table.ForeigndeviceId, app.ForeignappId).Select(r => idQuery.Table.ForeigndeviceId[r]).FirstOrDefault();
             // An id of 0 means no device row was found, so the app and device rows are created
             // below.
@@ -1368,7 +1368,9 @@ namespace ZenreTix.CRM.Mail
                                                 incomingAuth.Username,
                                                 QuadaDor.GetCurrent().DecryptString(incomingAuth.Password),
                                                 incomingAuth.AuthType.ToLowerInvariant().Contains("ssl"),
-                                                folderName
+                                                folderName,
+                                                false,
+                                                false
                                             ).GetEMail(row.ServerId, true, true);
 
                 EmailAttachmentRows attachmentRows = EmailAttachmentRows.GetFromIdxEmailItemId(row.EmailItemId);

@@ -228,13 +228,13 @@ namespace ZenreTix.CRM.Mail
 
         public bool Answered
         {
-            get { return (Flags & (EMailFlags.HasBeenAnswered)) == (EMailFlags.HasBeenAnswered); }
+            get { return (Flags & (EMailFlags.Answered)) == (EMailFlags.Answered); }
             set
             {
                 if (value)
-                    Flags |= (EMailFlags.HasBeenAnswered);
+                    Flags |= (EMailFlags.Answered);
                 else
-                    Flags &= ~(EMailFlags.HasBeenAnswered);
+                    Flags &= ~(EMailFlags.Answered);
             }
         }
 

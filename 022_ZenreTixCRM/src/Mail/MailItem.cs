@@ -94,6 +94,11 @@ namespace ZenreTix.CRM.Mail
         public string Mime { get; set; }
         public string InReplyTo { get; set; }
         public DateTime RepliedAt { get; set; }
+        /// <summary>
+        /// The iCalendar text the mail carries (an invitation), as the mail cache stores it; not
+        /// serialized, like Mime.
+        /// </summary>
+        public string CalendarData { get; set; }
 
         /// <summary>
         /// Never returns null: a missing envelope is created lazily, so the delegating properties

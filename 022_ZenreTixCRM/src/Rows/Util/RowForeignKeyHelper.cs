@@ -401,6 +401,8 @@ namespace ZenreTix.CRM.Rows.Util
         /// <param name="appName"></param>
         /// <param name="cancellationToken"></param>
         /// <returns></returns>
+        public static ForeignAppRow GetForeignAppRow(string appName) => GetForeignAppRowAsync(appName).GetAwaiter().GetResult();
+
         public static async Task<ForeignAppRow> GetForeignAppRowAsync(string appName, CancellationToken cancellationToken=default )
         {
             ForeignAppRow.CustomSearch search = new ForeignAppRow.CustomSearch();
@@ -428,6 +430,8 @@ namespace ZenreTix.CRM.Rows.Util
         /// <param name="deviceId"></param>
         /// <param name="cancellationToken"></param>
         /// <returns></returns>
+        public static ForeignDeviceRow GetForeignDeviceRow(int foreignAppId, string deviceName, string deviceId) => GetForeignDeviceRowAsync(foreignAppId, deviceName, deviceId).GetAwaiter().GetResult();
+
         public static async Task<ForeignDeviceRow> GetForeignDeviceRowAsync(int foreignAppId, string deviceName, string deviceId, CancellationToken cancellationToken=default)
         {
             ForeignDeviceRow.CustomSearch search = new ForeignDeviceRow.CustomSearch();
