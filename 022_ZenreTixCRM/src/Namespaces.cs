@@ -990,7 +990,6 @@ namespace ZenreTix.SoDefinitions { }
 namespace ZenreTix.SoEntity { }
 namespace ZenreTix.SoGeneral { }
 namespace ZenreTix.SoLog { }
-namespace ZenreTix.SoMail.Rendering.Implementation.ObjectModel { }
 namespace ZenreTix.SoNet { }
 namespace ZenreTix.SoPerl { }
 namespace ZenreTix.SoQueryBuilder { }

@@ -285,7 +285,11 @@ public enum EMailMergeTargetType
     [EnumMember] Fax,
     [EnumMember] Printer,
     [EnumMember] Xml,
-    [EnumMember] XmlFax
+    [EnumMember] XmlFax,
+    /// <summary>
+    /// A test run of the electronic (mail, then fax) delivery; 7, after XmlFax.
+    /// </summary>
+    [EnumMember] MailAndFaxTest = 7
 }
 [DataContract(Namespace = "http://www.zenretix.net/ws/crm/NetServer/11.13.0.0")]
 public enum EMailPriority : short

@@ -362,6 +362,21 @@ namespace ZenreTix.CRM.Globalization
                 _appointment.InviteePersonId = personId;
         }
 
+        /// <summary>
+        /// Points the variables at another contact and person (the next mail merge recipient). Once
+        /// initiated, the current contact and person tags are made again for the new ids.
+        /// </summary>
+        public void SetContactPersonId(int contactId, int personId)
+        {
+            _contactId = contactId;
+            _personId = personId;
+            if (_bInitiated)
+            {
+                SetCurrentContact();
+                SetCurrentPerson();
+            }
+        }
+
         protected virtual void SetCurrentContact()
         {
             _currentContact = new ContactTags(_contactId, _personId);

@@ -5,7 +5,6 @@ using ZenreTix.CRM.Rows;
 using ZenreTix.Data;
 using ZenreTix.Exceptions;
 using ZenreTix.License;
-using ZenreTix.SoMail.Rendering.Implementation.ObjectModel;
 
 
 namespace ZenreTix.CRM.Lists

@@ -245,7 +245,7 @@ namespace ZenreTix.CRM.MailMerge
             List<MailMergeDeliveryBase> systems = new List<MailMergeDeliveryBase>();
             switch (type)
             {
-                case EMailMergeTargetType.MailAndFax:
+                case EMailMergeTargetType.Electronic:
                 case EMailMergeTargetType.MailAndFaxTest:
                     systems.Add(new MailMergeDeliveryMail(_data, _progress));
                     systems.Add(new MailMergeDeliveryFax(_data, _progress));
@@ -262,7 +262,7 @@ namespace ZenreTix.CRM.MailMerge
                 case EMailMergeTargetType.Xml:
                     systems.Add(new MailMergeDeliveryXml(_data, _progress));
                     break;
-                case EMailMergeTargetType.FaxSeparateDocument:
+                case EMailMergeTargetType.XmlFax:
                     MailMergeDeliveryXml xmlDelivery = new MailMergeDeliveryXml(_data, _progress);
                     xmlDelivery.UseFax = true;
                     systems.Add(xmlDelivery);
@@ -580,7 +580,7 @@ namespace ZenreTix.CRM.MailMerge
                         string interestText = string.Empty;
                         if (_settings.AddCompanyInterest != 0)
                         {
-                            ContIntRow interestRow = new ContIntRow.IdxContIntId(_settings.AddCompanyInterest);
+                            ContIntRow interestRow = new ContIntRow.IdxContIntId(_settings.AddCompanyInterest).ToContIntRow();
                             interestText = "Yes (" + interestRow.Name + ", " + interestRow.ContIntId + ")";
                         }
                         else
@@ -588,7 +588,7 @@ namespace ZenreTix.CRM.MailMerge
                         body += GetTableRow("Add company interest", interestText);
                         if (_settings.RemoveCompanyInterest != 0)
                         {
-                            ContIntRow interestRow = new ContIntRow.IdxContIntId(_settings.RemoveCompanyInterest);
+                            ContIntRow interestRow = new ContIntRow.IdxContIntId(_settings.RemoveCompanyInterest).ToContIntRow();
                             interestText = "Yes (" + interestRow.Name + ", " + interestRow.ContIntId + ")";
                         }
                         else

@@ -89,7 +89,7 @@ namespace ZenreTix.CRM.MailMerge
              string customSubject = String.Empty;
                 if (!String.IsNullOrEmpty(_data.Settings.CustomMailSubject))
                 {
-                    customSubject = Generator.GetGenerator(_data.Settings.CustomMailSubject, _data.TemplateVariables, GeneratorEncoding.Generic).Generate();
+                    customSubject = Generator.GetGenerator(_data.Settings.CustomMailSubject, _data.TemplateVariables, GeneratorEncoding.Text).Generate();
                 }
             return customSubject;
         }
@@ -113,7 +113,7 @@ namespace ZenreTix.CRM.MailMerge
                         // template variables here. When it is true, the text is used as it stands.
                         if (!this.MergeDocument)
                         {
-                            Generator generator = ZenreTix.IO.Generator.GetGenerator(reader.ReadToEnd(), _data.TemplateVariables, GeneratorEncoding.Generic);
+                            Generator generator = ZenreTix.IO.Generator.GetGenerator(reader.ReadToEnd(), _data.TemplateVariables, GeneratorEncoding.Text);
                             mail.PlainBody = generator.Generate();
                         }
                         else
@@ -128,7 +128,7 @@ namespace ZenreTix.CRM.MailMerge
                         StreamReader reader = new StreamReader(documentStream);
                         if (!this.MergeDocument)
                         {
-                            Generator generator = Generator.GetGenerator(reader.ReadToEnd(), _data.TemplateVariables, GeneratorEncoding.Generic);
+                            Generator generator = Generator.GetGenerator(reader.ReadToEnd(), _data.TemplateVariables, GeneratorEncoding.Text);
                             mail.HTMLBody = generator.Generate();
                         }
                         else
@@ -140,7 +140,7 @@ namespace ZenreTix.CRM.MailMerge
                     // becomes the body, and the document is attached.
                     if (!String.IsNullOrEmpty(_data.Settings.CustomMailBody))
                     {
-                        ZenreTix.IO.Generator generator = ZenreTix.IO.Generator.GetGenerator(_data.Settings.CustomMailBody, this._data.TemplateVariables, GeneratorEncoding.Generic);
+                        ZenreTix.IO.Generator generator = ZenreTix.IO.Generator.GetGenerator(_data.Settings.CustomMailBody, this._data.TemplateVariables, GeneratorEncoding.Text);
                         mail.HTMLBody = generator.Generate();
                     }
                     else

@@ -121,14 +121,14 @@ namespace ZenreTix.CRM.MailMerge
                 _doc.Save(xmlStream);
                 xmlStream.Position = 0;
 
-                ITempFileProvider plugin = TempFileProviderFactory.Create();
-                plugin.DeleteFile(this._data.Settings.ExtraInfo);
-                string tmpFile = plugin.CreateFile(this._data.Settings.ExtraInfo);
-                plugin.WriteFileComplete(tmpFile, xmlStream);
+                ZenreTix.IO.ITempFileProvider plugin = TempFileProviderFactory.Create();
+                plugin.DeleteFileAsync(this._data.Settings.ExtraInfo).GetAwaiter().GetResult();
+                string tmpFile = plugin.CreateFileAsync(this._data.Settings.ExtraInfo).GetAwaiter().GetResult();
+                plugin.WriteFileCompleteAsync(tmpFile, xmlStream).GetAwaiter().GetResult();
 
                 if (Path.GetFileName(tmpFile).ToLower() != _data.Settings.ExtraInfo.ToLower())
                 {
-                    plugin.DeleteFile(Path.GetFileName(tmpFile));
+                    plugin.DeleteFileAsync(Path.GetFileName(tmpFile)).GetAwaiter().GetResult();
                     throw new SoException("Unable to create mail merge description file. Wrong filename returned: '" +
                         tmpFile + "'.", true);
                 }
@@ -169,7 +169,7 @@ namespace ZenreTix.CRM.MailMerge
             string fax = string.Empty;
             if (!string.IsNullOrEmpty(_data.TemplateVariables.GetValue("faxs")))
             {
-                Generator generator = Generator.GetGenerator(this._faxFormat, (TagContainer)this._data.TemplateVariables, GeneratorEncoding.HTML);
+                ZenreTix.IO.Generator generator = ZenreTix.IO.Generator.GetGenerator(this._faxFormat, (ZenreTix.IO.TagContainer)this._data.TemplateVariables, GeneratorEncoding.Html);
                 fax  = this._faxProtocol + generator.Generate();
             }
             return fax;

@@ -108,7 +108,7 @@ namespace ZenreTix.CRM.MailMerge
             {
                 row = TextRow.CreateNew();
 
-                row.Type = ZenreTix.Data.TextType.CalendarTask;
+                row.Type = ZenreTix.Data.TextType.AppointmentText;
                 row.Text = this.Description;
             }
 
@@ -160,7 +160,7 @@ namespace ZenreTix.CRM.MailMerge
 
             appointment.TaskIdx = this.TypeId;
             appointment.PriorityIdx = this.PriorityId;
-            appointment.Type = ZenreTix.Data.AppointmentType.NormalAppointment;;
+            appointment.Type = ZenreTix.Data.AppointmentType.inDiary;;
 
             // Any status other than Completed yields a waiting appointment. A completed one is
             // stamped with the local current time, and ActiveDate follows that stamp instead of
@@ -173,7 +173,7 @@ namespace ZenreTix.CRM.MailMerge
             }
             else
             {
-                appointment.Status = ZenreTix.Data.AppointmentStatus.Waiting;
+                appointment.Status = ZenreTix.Data.AppointmentStatus.NotStarted;
                 appointment.Done = DateTime.MinValue;
                 appointment.ActiveDate = appointment.DoBy;
             }
@@ -183,13 +183,13 @@ namespace ZenreTix.CRM.MailMerge
             switch (this.Visibility)
             {
                 case (ZenreTix.Data.Visibility.All):
-                    appointment.Private = ZenreTix.Data.AppointmentPrivate.NotPrivate;
+                    appointment.Private = ZenreTix.Data.AppointmentPrivate.Public;
                     break;
                 case (ZenreTix.Data.Visibility.Associate):
-                    appointment.Private = ZenreTix.Data.AppointmentPrivate.WithUser;
+                    appointment.Private = ZenreTix.Data.AppointmentPrivate.PrivateUser;
                     break;
                 case (ZenreTix.Data.Visibility.Group):
-                    appointment.Private = ZenreTix.Data.AppointmentPrivate.WithUserGroup;
+                    appointment.Private = ZenreTix.Data.AppointmentPrivate.PrivateGroup;
                     break;
             }
 
