@@ -248,7 +248,7 @@ namespace ZenreTix.CRM.BatchProcessing
                 //We should not use this to retrieve a full result if the state is not done
                 result = PopulateBatchTaskInfoFromRow(task);
 
-                BatchTaskDefinitionRow definition = BatchTaskDefinitionRow.GetFromIdxBatchTaskDefinitionId(task.BatchTaskDefinitionId);
+                BatchTaskDefinitionRow definition = new BatchTaskDefinitionRow.IdxBatchTaskDefinitionId(task.BatchTaskDefinitionId).ToBatchTaskDefinitionRow();
                 if(definition != null)
                 {
                     result.Name = definition.Name;

@@ -75,7 +75,7 @@ namespace ZenreTix.CRM.BatchProcessing
 
             // Captured at construction, so metrics carry the context of whichever principal
             // created the factory.
-            _contextId = SoContext.CurrentPrincipal.DatabaseContextIdentifier;
+            _contextId = SoContext.CurrentPrincipal.ContextIdentifier;
         }
 
         public static BatchTaskFactory GetCurrent()
@@ -197,17 +197,17 @@ namespace ZenreTix.CRM.BatchProcessing
                 // If the associate is missing, the cache is flushed and the lookup retried once.
                 // After that a SoNotFoundException is raised, leaving the already registered entry
                 // with no Info.
-                AssociateRow row = AssociateCache.GetCurrent().GetAssociate(batchTaskInfo.AssociateId);
+                AssociateRecordData row = AssociateCache.GetCurrent().GetAssociate(batchTaskInfo.AssociateId);
                 if (row == null)
                 {
-                    AssociateCache.GetCurrent().Flush();
+                    ClassFactory.CreateRequired<ZenreTix.Data.Cache.ICacheManager>().Flush(AssociateCache.GetCurrent());
                     row = AssociateCache.GetCurrent().GetAssociate(batchTaskInfo.AssociateId);
                     if (row == null)
                         throw new SoNotFoundException("Associate {0} not found.".FormatWith(batchTaskInfo.AssociateId));
                 }
                 // Contact associates run under the current identity. Every other type runs
                 // impersonated as the associate's name for the duration of StartTask.
-                if (row.Type != AssociateType.Contact)
+                if (row.Type != AssociateType.ExternalPerson)
                 {
                     using (SoImpersonationContext.Impersonate(row.Name))
                         info = newSystemTask.StartTask(batchTaskInfo, context, new BatchTaskStatusChanged(UpdateTaskInfo));

@@ -125,7 +125,7 @@ namespace ZenreTix.Messaging {
 							// Plain SMS text is wrapped in an email so later mail processing sees
 							// one format, with the plugin name as subject.
 							EmailMessage msg = new EmailMessage();
-							msg.From = new Address(incomingMessage.From);
+							msg.From = new Quiksoft.EasyMail.SMTP.Address(incomingMessage.From);
 							msg.Recipients.Add(incomingMessage.To);
 							msg.Subject = incomingMessage.Plugin;
 							msg.BodyParts.Add(incomingMessage.Content);

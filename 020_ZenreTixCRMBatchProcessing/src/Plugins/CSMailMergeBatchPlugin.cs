@@ -51,7 +51,7 @@ namespace ZenreTix.CRM.BatchProcessing.Plugins
                     return false;
                 }
 
-                SShipmentRow shipmentRow = SShipmentRow.GetFromIdxSShipmentId(shipmentId);
+                SShipmentRow shipmentRow = new SShipmentRow.IdxSShipmentId(shipmentId);
 
                 // Shipments that are missing, or that were created without being stored, are not
                 // processed and the task ends with Error.
@@ -66,7 +66,7 @@ namespace ZenreTix.CRM.BatchProcessing.Plugins
                 // success and on failure.
                 shipmentRow.Save();
 
-                SMessageRow messageRow = SMessageRow.GetFromIdxSMessageId(shipmentRow.MessageId);
+                SMessageRow messageRow = new SMessageRow.IdxSMessageId(shipmentRow.MessageId).ToSMessageRow();
 
                 if (messageRow == null || messageRow.IsNew)
                 {
@@ -74,11 +74,11 @@ namespace ZenreTix.CRM.BatchProcessing.Plugins
                 }
 
                 //Get the user who registered the shipment
-                AssociateRow registeredAssoc = AssociateCache.GetCurrent().GetAssociate(shipmentRow.RegisteredAssociateId);
+                AssociateRecordData registeredAssoc = AssociateCache.GetCurrent().GetAssociate(shipmentRow.RegisteredAssociateId);
 
                 // The merge runs as the user who registered the shipment when impersonation is
                 // possible, but never as a system user group.
-                if (SoImpersonationContext.CanImpersonate() && registeredAssoc.Type != ZenreTix.Data.AssociateType.SystemUserGroup)
+                if (SoImpersonationContext.CanImpersonate() && registeredAssoc.Type != ZenreTix.Data.AssociateType.System)
                 {
                     using (SoImpersonationContext.Impersonate(registeredAssoc.Name))
                     {
@@ -96,7 +96,7 @@ namespace ZenreTix.CRM.BatchProcessing.Plugins
                 // shipmentId is 0, nothing is changed.
                 if (shipmentId > 0)
                 {
-                    SShipmentRow shipmentRow = SShipmentRow.GetFromIdxSShipmentId(shipmentId);
+                    SShipmentRow shipmentRow = new SShipmentRow.IdxSShipmentId(shipmentId);
                     shipmentRow.Status = ZenreTix.Data.ShipmentStatus.StatusFailed;
                     shipmentRow.CurrentSender = -1;
                     shipmentRow.Save();

@@ -38,6 +38,12 @@ namespace ZenreTix.Data
         [EnumMember]
         TooManyBounces = 11,
         [EnumMember]
-        TestMail = 12
+        TestMail = 12,
+        /// <summary>
+        /// The address failed in the mail merge and is skipped by it (CSMailMergeBatchPlugin); 13,
+        /// the next free value.
+        /// </summary>
+        [EnumMember]
+        Error = 13
     }
 }

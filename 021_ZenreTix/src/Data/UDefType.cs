@@ -25,5 +25,13 @@ namespace ZenreTix.Data
         Document = 13,
         [System.Runtime.Serialization.EnumMemberAttribute()]
         None = 14,
+        /// <summary>
+        /// The user-defined fields of ERP customers and ERP orders (their counts are logged by the
+        /// batch tasks' EnsureUdefs); 15 and 16, after None.
+        /// </summary>
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        ERPCustomer = 15,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        ERPOrder = 16,
     }
 }

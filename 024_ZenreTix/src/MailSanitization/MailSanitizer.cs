@@ -322,7 +322,7 @@ namespace ZenreTix.MailSanitization
 
                             foreach (var item2 in toBeRemoved)
                             {
-                                var removalIndex = cssStyleSheet.Rules.IndexOf(item2);
+                                var removalIndex = cssStyleSheet.Rules.IndexOf(r => r == item2, -1);
 
                                 if (removalIndex >= 0)
                                 {
@@ -419,7 +419,7 @@ namespace ZenreTix.MailSanitization
         private IHtmlDocument ParseDocument(string html)
         {
             // Each parse gets its own browsing context with the raw-value CSS setup.
-            var parser = new HtmlParser(context: GetBrowsingContext(withCss: true));
+            var parser = new HtmlParser(new HtmlParserOptions(), context: GetBrowsingContext(withCss: true));
             var doc = parser.ParseDocument(html);
             Validate(doc);
 
@@ -428,7 +428,7 @@ namespace ZenreTix.MailSanitization
 
         private IHtmlDocument ParseDocument(Stream html)
         {
-            var parser = new HtmlParser(context: GetBrowsingContext(withCss: true));
+            var parser = new HtmlParser(new HtmlParserOptions(), context: GetBrowsingContext(withCss: true));
             var doc = parser.ParseDocument(html);
             Validate(doc);
 
@@ -591,7 +591,7 @@ namespace ZenreTix.MailSanitization
 
         public static IBrowsingContext GetBrowsingContext(bool withCss = true)
         {
-            IConfiguration conf = new Configuration();
+            IConfiguration conf = new AngleSharp.Configuration();
 
             if (withCss)
             {

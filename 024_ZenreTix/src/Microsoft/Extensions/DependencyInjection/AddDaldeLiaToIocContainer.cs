@@ -17,10 +17,10 @@ namespace Microsoft.Extensions.DependencyInjection
             // TProtocolLogger.
             services.AddTransient<IProtocolLogger>(serviceProvider =>
                 ProtocolLoggerFactory.GetProtocolLogger<TProtocolLogger>(serviceProvider));
-            services.AddTransient<DaldeLiaKitIncomingMail>();
-            services.AddTransient<DaldeLiaKitOutgoingMail>();
+            services.AddTransient<SoMailKitIncomingMail>();
+            services.AddTransient<SoMailKitOutgoingMail>();
             services.AddTransient<MsgParser>();
-            services.AddTransient<DaldeliaParser>();
+            services.AddTransient<SomailParser>();
             services.AddTransient<SomParser>();
             services.AddTransient<MailParserMapper>();
             return services;
