@@ -99,6 +99,10 @@ namespace ZenreTix.CRM.Mail
         /// serialized, like Mime.
         /// </summary>
         public string CalendarData { get; set; }
+        /// <summary>
+        /// The iCalendar method (request, reply, cancel) of the calendar data; not serialized.
+        /// </summary>
+        public CalMethod CalendarMethod { get; set; }
 
         /// <summary>
         /// Never returns null: a missing envelope is created lazily, so the delegating properties

@@ -364,7 +364,7 @@ namespace ZenreTix.Util
             CalendarEvent calEvent = new CalendarEvent();
             calEvent.Transparency = "OPAQUE";
 
-            calEvent.IsAllDay = organizerAppointment.AlldayEvent == AllDayEvent.True;
+            calEvent.IsAllDay = organizerAppointment.AlldayEvent == AllDayEvent.Yes;
 
             calEvent.SetAllDateTimesFromAppointment(organizerAppointment);
 
@@ -673,7 +673,7 @@ namespace ZenreTix.Util
                 origStart = new DateTime(appointmentRow.DoBy.Year, appointmentRow.DoBy.Month, appointmentRow.DoBy.Day,
                     recurrenceIdTimeComponent.Hour, recurrenceIdTimeComponent.Minute, recurrenceIdTimeComponent.Second);
 
-            if (appointmentRow.AlldayEvent == AllDayEvent.False)
+            if (appointmentRow.AlldayEvent == AllDayEvent.No)
             {
                 calendarEvent.RecurrenceId = ConvertToCalDateTimeUTC(origStart, origStart);
             }
@@ -711,7 +711,7 @@ namespace ZenreTix.Util
                     {
                         switch (dailyType)
                         {
-                            case RecurrenceDailyPattern.Weekdays:
+                            case RecurrenceDailyPattern.EveryWorkday:
                                 recurrencePattern.ByDay = new List<WeekDay>()
                                 {
                                     new WeekDay(DayOfWeek.Monday),
@@ -721,7 +721,7 @@ namespace ZenreTix.Util
                                     new WeekDay(DayOfWeek.Friday)
                                 };
                                 break;
-                            case RecurrenceDailyPattern.Weekends:
+                            case RecurrenceDailyPattern.EveryWeekday:
                                 recurrencePattern.ByDay = new List<WeekDay>()
                                 {
                                     new WeekDay(DayOfWeek.Monday),
@@ -733,7 +733,7 @@ namespace ZenreTix.Util
                                     new WeekDay(DayOfWeek.Sunday)
                                 };
                                 break;
-                            case RecurrenceDailyPattern.Cyclic:
+                            case RecurrenceDailyPattern.EveryCyclicDay:
                                 // A Cyclic interval of 3 means every third day. Interval is
                                 // assumed to be at least 1 here.
                                 recurrencePattern.Interval = (int)recurrenceRuleRow.CyclicDay;
@@ -755,10 +755,10 @@ namespace ZenreTix.Util
                     {
                         switch (monthlyType)
                         {
-                            case RecurrenceMonthlyPattern.Day:
+                            case RecurrenceMonthlyPattern.DayOfMonth:
                                 recurrencePattern.ByMonthDay.Add((int)recurrenceRuleRow.CyclicDay);
                                 break;
-                            case RecurrenceMonthlyPattern.Position:
+                            case RecurrenceMonthlyPattern.WeekdayOfMonth:
                                 foreach (var weekday in GetWeekdaysFromAppointment(recurrenceRuleRow))
                                 {
                                     recurrencePattern.ByDay.Add(new WeekDay
@@ -778,11 +778,11 @@ namespace ZenreTix.Util
                     {
                         switch (yearlyType)
                         {
-                            case RecurrenceYearlyPattern.Date:
+                            case RecurrenceYearlyPattern.DayOfMonth:
                                 recurrencePattern.ByMonthDay.Add((int)recurrenceRuleRow.CyclicDay);
                                 recurrencePattern.ByMonth.Add((int)recurrenceRuleRow.CyclicMonth);
                                 break;
-                            case RecurrenceYearlyPattern.Position:
+                            case RecurrenceYearlyPattern.WeekdayOfMonth:
                                 recurrencePattern.ByMonth.Add((int)recurrenceRuleRow.CyclicMonth);
                                 foreach (var weekday in GetWeekdaysFromAppointment(recurrenceRuleRow))
                                 {
@@ -805,7 +805,7 @@ namespace ZenreTix.Util
                     foreach (var subId in subIds)
                     {
                         var motherRow = AppointmentRow.GetFromIdxAppointmentId(subId);
-                        var period = new Period(ConvertToCalDateTimeUTC(motherRow.DoBy, recurrenceRuleRow.StartDate),
+                        var period = new Ical.Net.DataTypes.Period(ConvertToCalDateTimeUTC(motherRow.DoBy, recurrenceRuleRow.StartDate),
                             ConvertToCalDateTimeUTC(motherRow.EndDate, recurrenceRuleRow.StartDate));
                         periodList.Add(period);
                     }
@@ -813,7 +813,7 @@ namespace ZenreTix.Util
                     calEvent.RecurrenceDates.Add(periodList);
                     recurrencePattern = null;
                     break;
-                case ZenreTix.Data.RecurrencePattern.None: // no recurrence
+                case ZenreTix.Data.RecurrencePattern.Unknown: // no recurrence
                 default:
                     return;
             }
@@ -920,7 +920,7 @@ namespace ZenreTix.Util
             var serializer = new Ical.Net.Serialization.CalendarSerializer(calendar);
             using (var stream = new MemoryStream())
             {
-                serializer.Serialize(calendar, stream, Encoding.UTF8);
+                serializer.Serialize(calendar, stream, System.Text.Encoding.UTF8);
                 var bytes = stream.ToByteArray();
                 // Serializing with Encoding.UTF8 writes a byte order mark (EF BB BF) first; it is
                 // stripped here so the attachment starts with "BEGIN:VCALENDAR". The length check
