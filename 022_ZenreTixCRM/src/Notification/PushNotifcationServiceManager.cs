@@ -578,9 +578,9 @@ namespace ZenreTix.CRM.Notification
                 else
                 {
                     // Devices on any other platform are not sent to in this branch.
-                    var iOSHandles = rows.Where(h => h.DevicePlatform == NotificationPlatform.Apns).Select(r => r.PNSHandle);
-                    var androidHandles = rows.Where(h => h.DevicePlatform == NotificationPlatform.Gcm).Select(r => r.PNSHandle);
-                    var wpHandles = rows.Where(h => h.DevicePlatform == NotificationPlatform.Mpns).Select(r => r.PNSHandle);
+                    var iOSHandles = rows.Where(h => h.DevicePlatform == NotificationPlatform.Apple).Select(r => r.PNSHandle);
+                    var androidHandles = rows.Where(h => h.DevicePlatform == NotificationPlatform.Google).Select(r => r.PNSHandle);
+                    var wpHandles = rows.Where(h => h.DevicePlatform == NotificationPlatform.Microsoft).Select(r => r.PNSHandle);
 
                     //send specified message
                     _azureClient.SendMessages(iOSHandles, androidHandles, wpHandles, message);
@@ -704,7 +704,7 @@ namespace ZenreTix.CRM.Notification
             {
                 _textResources = new Dictionary<int, Dictionary<PushNotificationTextResources, string>>();
 
-                LocalizedTextType pushNotificationTextType = LocalizedTextType.PushNotification;
+                LocalizedTextType pushNotificationTextType = LocalizedTextType.PushNotificationText;
 
                 LocaleTextRows.CustomSearch search = new LocaleTextRows.CustomSearch();
                 search.Restriction = search.TableInfo.TypeId.Equal((short)pushNotificationTextType);

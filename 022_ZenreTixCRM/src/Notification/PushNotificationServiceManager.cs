@@ -1061,7 +1061,7 @@ namespace ZenreTix.CRM.Notification
             if (_textResources == null)
             {
                 _textResources = new Dictionary<int, Dictionary<PushNotificationTextResources, string>>();
-                var textGroup = LocalizedTextType.PushNotification;
+                var textGroup = LocalizedTextType.PushNotificationText;
                 var search = new LocaleTextRows.CustomSearch
                 {
                     Restriction =  LocaleTextRows.Meta.TypeId.Equal((int)textGroup)

@@ -230,6 +230,8 @@ namespace ZenreTix.CRM.Rows {
             return (LocaleTextRows)ZenreTix.Factory.ClassFactory.Create(typeof(LocaleTextRows));
         }
 
+        public static LocaleTextRows GetFromCustomSearch(LocaleTextRows.CustomSearch query) => GetFromCustomSearchAsync(query).GetAwaiter().GetResult();
+
         public async static Task<LocaleTextRows> GetFromCustomSearchAsync(LocaleTextRows.CustomSearch query, System.Threading.CancellationToken cancellationToken = default(System.Threading.CancellationToken))
         {
             return await query.ToLocaleTextRowsAsync(cancellationToken);
