@@ -611,6 +611,44 @@ namespace ZenreTix.MailSanitization
                 e.Cancel = true;
             }
         }
+
+        // The form elements SanitizeForms takes out.
+        static readonly HashSet<string> FormTags = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        {
+            "form", "input", "button", "select", "option", "optgroup", "textarea", "label", "fieldset", "legend", "datalist", "output"
+        };
+
+        void RemovingTag(object sender, RemovingTagEventArgs e)
+        {
+            if (!SanitizeForms && FormTags.Contains(e.Tag.LocalName))
+            {
+                // Forms are only taken out when SanitizeForms is set; cancelling keeps the tag.
+                e.Cancel = true;
+            }
+        }
+
+        void PostProcessNode(object sender, PostProcessNodeEventArgs e)
+        {
+            if (!(e.Node is IElement element))
+                return;
+
+            // SanitizeLinks keeps the text of a link but drops where it points.
+            if (SanitizeLinks && element.LocalName.Equals("a", StringComparison.OrdinalIgnoreCase))
+                element.RemoveAttribute("href");
+
+            if (SanitizeForms && FormTags.Contains(element.LocalName))
+            {
+                // A form gives way to its content; the controls in it go with their labels.
+                if (element.LocalName.Equals("form", StringComparison.OrdinalIgnoreCase) ||
+                    element.LocalName.Equals("fieldset", StringComparison.OrdinalIgnoreCase))
+                {
+                    foreach (var child in element.ChildNodes.ToList())
+                        e.ReplacementNodes.Add(child);
+                }
+                if (e.ReplacementNodes.Count == 0)
+                    element.Remove();
+            }
+        }
     }
 
     class CssValue : ICssRawValue
