@@ -27,6 +27,12 @@ namespace ZenreTix.Data
 		[EnumMember]
 		Lost = 8,
 		[EnumMember]
-		Sold = 9
+		Sold = 9,
+		/// <summary>
+		/// A sent version that is being followed up; like Sent, a change to its lines reopens it
+		/// (QuoteData.SetVersionStateOnChange). 10, after Sold.
+		/// </summary>
+		[EnumMember]
+		Followup = 10
 	}
 }

@@ -271,7 +271,7 @@ namespace ZenreTix.CRM.Sale
                         return update;
                     }).ToArray();
 
-                new BatchSave(quoteAlternativeLines).ExecuteNonQuery(true);
+                QueryExecutionHelper.ExecuteNonQuery(new BatchSave(quoteAlternativeLines), true);
                 // Once the stored ordering has been written, the alternative footer is ordered by
                 // it below. This also stops a GroupBy tag from being put in front of the line
                 // order.
@@ -445,7 +445,7 @@ namespace ZenreTix.CRM.Sale
                             value = ((short)data.RawValue) != 0 ? "X" : "";
                         }
 
-                        value = value.ParseInlineElements(_culture.Name);
+                        value = CultureDataFormatter.ParseInlineElements(value, _culture.Name);
 
                         if (mapping.Key == "line/groupField")
                         {

@@ -172,6 +172,32 @@ namespace ZenreTix.CRM.Sale
         public static BinaryObjectLinkRow CloneBinaryObjectLinkRow(this BinaryObjectLinkRow row) => CopyFields(row, BinaryObjectLinkRow.CreateNew());
 
         /// <summary>
+        /// New attachment rows with the fields of the given ones, for a copied quote version.
+        /// </summary>
+        public static QuoteVersionAttachmentRows CloneQuoteVersionAttachmentRows(this QuoteVersionAttachmentRows rows)
+        {
+            var copy = QuoteVersionAttachmentRows.CreateNew();
+            foreach (QuoteVersionAttachmentRow row in rows)
+                copy.Add(CopyFields(row, QuoteVersionAttachmentRow.CreateNew()));
+            return copy;
+        }
+
+        /// <summary>
+        /// A new address row with the lines, city and zip code of an address the quote connector
+        /// gives; the country is set on the quote version by the caller.
+        /// </summary>
+        public static AddressRow ToAddressRow(this AddressInfo address)
+        {
+            var row = AddressRow.CreateNew();
+            row.Address1 = address.AddressLine1 ?? string.Empty;
+            row.Address2 = address.AddressLine2 ?? string.Empty;
+            row.Address3 = address.AddressLine3 ?? string.Empty;
+            row.City = address.City ?? string.Empty;
+            row.Zipcode = address.ZipCode ?? string.Empty;
+            return row;
+        }
+
+        /// <summary>
         /// Copies every field of <paramref name="source"/> into the new row <paramref name="copy"/>,
         /// except the primary key and the registered/updated bookkeeping, which the copy gets when
         /// it is saved.

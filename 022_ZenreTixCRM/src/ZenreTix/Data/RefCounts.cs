@@ -90,6 +90,8 @@ public sealed class RefCounts
     /// <param name="fieldInfo">The FieldInfo object for which to check uniqueness</param>
     /// <param name="recordId">The parent tables PK (Id)</param>
     /// <returns>A number</returns>
+    public static int GetNext(FieldInfo fieldInfo, int recordId = 0) => GetNextAsync(fieldInfo, recordId).GetAwaiter().GetResult();
+
     public static async Task<int> GetNextAsync(FieldInfo fieldInfo, int recordId = 0, CancellationToken cancellationToken = default)
     {
         RefCountsRow refCount = null;
