@@ -35,7 +35,7 @@ namespace ZenreTix.CRM.Notification
         public AppointmentAlarmBroker()
         {
             // can only execute under system
-            if (SoContext.CurrentPrincipal.RoleType != RoleType.System)
+            if (SoContext.CurrentPrincipal.RoleType != ZenreTix.CRM.Services.RoleType.System)
                 throw new SoIllegalOperationException("Only system users can execute AppointmentAlarmBroker");
 
             // Badge counts and sent-message counters are left untouched, since an alarm refresh is

@@ -7,6 +7,7 @@ using ZenreTix.CD.DSL;
 using ZenreTix.CD.DSL.ImportExport;
 using ZenreTix.CD.DSL.PhysicalDatabase;
 using ZenreTix.CD.DSL.V1.DatabaseModel;
+using ZenreTix.Exceptions;
 using ZenreTix.Util;
 
 namespace ZenreTix.CRM.Travel
