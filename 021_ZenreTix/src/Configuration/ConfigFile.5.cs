@@ -583,6 +583,17 @@ namespace ZenreTix.Configuration
             string DiagnosticsWebUri { get; set; }
             int TaskTimeout { get; set; }
             bool RunTasksInProcess { get; set; }
+            string ReporterPath { get; set; }
+            bool ImpersonateReporterPlugin { get; set; }
+        }
+
+        /// <summary>
+        /// Contract for the Reporter executable's folder and ODBC data source.
+        /// </summary>
+        public interface IReporterConfiguration
+        {
+            string ExePath { get; set; }
+            string ODBC { get; set; }
         }
 
         /// <summary>

@@ -231,6 +231,8 @@ namespace ZenreTix.Configuration
                 // together.
                 this.TaskTimeout = this.GetIntValue("TaskTimeout", -1, "ZenreTix:BatchService:TaskTimeout");
                 this.RunTasksInProcess = this.GetBoolValue("RunTasksInProcess", null, "ZenreTix:BatchService:RunTasksInProcess");
+                this.ReporterPath = this.GetStringValue("ReporterPath", string.Empty, false, null, "ZenreTix:BatchService:ReporterPath");
+                this.ImpersonateReporterPlugin = this.GetBoolValue("ImpersonateReporterPlugin", null, "ZenreTix:BatchService:ImpersonateReporterPlugin");
             }
 
             public override void SetValues()
@@ -244,6 +246,8 @@ namespace ZenreTix.Configuration
                 this.SetStringValue("DiagnosticsWebUri", this.DiagnosticsWebUri, "http://*:8001/", "ZenreTix:BatchService:DiagnosticsWebUri");
                 this.SetIntValue("TaskTimeout", this.TaskTimeout, -1, "ZenreTix:BatchService:TaskTimeout");
                 this.SetBoolValue("RunTasksInProcess", this.RunTasksInProcess, null, "ZenreTix:BatchService:RunTasksInProcess");
+                this.SetStringValue("ReporterPath", this.ReporterPath, string.Empty, "ZenreTix:BatchService:ReporterPath");
+                this.SetBoolValue("ImpersonateReporterPlugin", this.ImpersonateReporterPlugin, null, "ZenreTix:BatchService:ImpersonateReporterPlugin");
             }
 
             /// <summary>
@@ -256,6 +260,8 @@ namespace ZenreTix.Configuration
             public string DiagnosticsWebUri { get; set; }
             public int TaskTimeout { get; set; }
             public bool RunTasksInProcess { get; set; }
+            public string ReporterPath { get; set; }
+            public bool ImpersonateReporterPlugin { get; set; }
         }
 
         /// <summary>
@@ -275,6 +281,56 @@ namespace ZenreTix.Configuration
             public static string DiagnosticsWebUri { get => ClassFactory.CreateRequired<IBatchServiceConfiguration>().DiagnosticsWebUri; set => ClassFactory.CreateRequired<IBatchServiceConfiguration>().DiagnosticsWebUri = value; }
             public static int TaskTimeout { get => ClassFactory.CreateRequired<IBatchServiceConfiguration>().TaskTimeout; set => ClassFactory.CreateRequired<IBatchServiceConfiguration>().TaskTimeout = value; }
             public static bool RunTasksInProcess { get => ClassFactory.CreateRequired<IBatchServiceConfiguration>().RunTasksInProcess; set => ClassFactory.CreateRequired<IBatchServiceConfiguration>().RunTasksInProcess = value; }
+            /// <summary>
+            /// The folder the Reporter batch plug-in looks in last for the Reporter executable.
+            /// </summary>
+            public static string ReporterPath { get => ClassFactory.CreateRequired<IBatchServiceConfiguration>().ReporterPath; set => ClassFactory.CreateRequired<IBatchServiceConfiguration>().ReporterPath = value; }
+            /// <summary>
+            /// Whether the Reporter batch plug-in starts Reporter as the documents archive user.
+            /// </summary>
+            public static bool ImpersonateReporterPlugin { get => ClassFactory.CreateRequired<IBatchServiceConfiguration>().ImpersonateReporterPlugin; set => ClassFactory.CreateRequired<IBatchServiceConfiguration>().ImpersonateReporterPlugin = value; }
+        }
+
+        /// <summary>
+        /// Provides application settings from the configuration file
+        /// </summary>
+        [ExcludeFromCodeCoverage]
+        public static class Reporter
+        {
+            /// <summary>
+            /// The folder of the Reporter executable, relative to the application folder unless rooted.
+            /// </summary>
+            public static string ExePath { get => ClassFactory.CreateRequired<IReporterConfiguration>().ExePath; set => ClassFactory.CreateRequired<IReporterConfiguration>().ExePath = value; }
+            /// <summary>
+            /// The ODBC data source Reporter reads from; empty when none is given.
+            /// </summary>
+            public static string ODBC { get => ClassFactory.CreateRequired<IReporterConfiguration>().ODBC; set => ClassFactory.CreateRequired<IReporterConfiguration>().ODBC = value; }
+        }
+
+        /// <summary>
+        /// Settings for the Reporter executable the Reporter batch plug-in starts.
+        /// </summary>
+        [ExcludeFromCodeCoverage]
+        internal class ReporterSection : ConfigFileSection, IReporterConfiguration
+        {
+            public ReporterSection(IServiceScopeFactory serviceScopeFactory, IConfiguration configuration) : base(serviceScopeFactory, configuration, "ZenreTix/Reporter")
+            {
+            }
+
+            public override void GetValues()
+            {
+                this.ExePath = this.GetStringValue("ExePath", string.Empty, false, null, "ZenreTix:Reporter:ExePath");
+                this.ODBC = this.GetStringValue("ODBC", string.Empty, false, null, "ZenreTix:Reporter:ODBC");
+            }
+
+            public override void SetValues()
+            {
+                this.SetStringValue("ExePath", this.ExePath, string.Empty, "ZenreTix:Reporter:ExePath");
+                this.SetStringValue("ODBC", this.ODBC, string.Empty, "ZenreTix:Reporter:ODBC");
+            }
+
+            public string ExePath { get; set; }
+            public string ODBC { get; set; }
         }
 
         /// <summary>

@@ -63,6 +63,7 @@ static class ConfigFileExtensions
 		services.AddDatabaseScoped<IMessagingConfiguration, MessagingSection>();
 		services.AddDatabaseScoped<ISyncConfiguration, SyncSection>();
 		services.AddDatabaseScoped<IBatchServiceConfiguration, BatchServiceSection>();
+		services.AddDatabaseScoped<IReporterConfiguration, ReporterSection>();
 		services.AddDatabaseScoped<IIntellisyncConnectorConfiguration, IntellisyncConnectorSection>();
 
 		services.AddDatabaseScoped<ITimeZoneConfiguration, TimeZoneSection>();
