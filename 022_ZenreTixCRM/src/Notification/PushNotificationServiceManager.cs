@@ -886,8 +886,8 @@ namespace ZenreTix.CRM.Notification
                                     cachedMessages.Add((language, row.TimeZoneId, message.RecordIdentifier), messageForrecipient);
                                 }
 
-                                var recipient = GetRecipient(row.AssociateId, row.PNSHandle, row.DevicePlatform, row.Language, row.PocketVersion);
-                                Client.SendMessage(recipient, messageForrecipient);
+                                var recipient = GetRecipient(row.AssociateId, row.PNSHandle, (CentralServices.Data.Pocket.PushNotificationPlatform)row.DevicePlatform, row.Language, row.PocketVersion);
+                                Client.SendMessageAsync(recipient, messageForrecipient).GetAwaiter().GetResult();
                                 // Rows are recorded as successful only after their own send
                                 // returns, so counters reflect actual deliveries.
                                 overallSuccessRows.Add(row);
@@ -906,10 +906,10 @@ namespace ZenreTix.CRM.Notification
                     }
                     else
                     {
-                        var recipientList = rows.Select(row => GetRecipient(row.AssociateId, row.PNSHandle, row.DevicePlatform, row.Language, row.PocketVersion)).ToArray();
+                        var recipientList = rows.Select(row => GetRecipient(row.AssociateId, row.PNSHandle, (CentralServices.Data.Pocket.PushNotificationPlatform)row.DevicePlatform, row.Language, row.PocketVersion)).ToArray();
                         // Without predefined values all recipients get the same untranslated
                         // message in one batch call; a failure marks none of the rows as sent.
-                        Client.SendMessages(recipientList, message);
+                        Client.SendMessagesAsync(recipientList, message).GetAwaiter().GetResult();
                         overallSuccessRows.AddRange(rows);
                     }
                 }
