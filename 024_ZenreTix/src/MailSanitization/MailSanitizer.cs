@@ -322,7 +322,7 @@ namespace ZenreTix.MailSanitization
 
                             foreach (var item2 in toBeRemoved)
                             {
-                                var removalIndex = cssStyleSheet.Rules.IndexOf(item2);
+                                var removalIndex = cssStyleSheet.Rules.IndexOf(r => r == item2, -1);
 
                                 if (removalIndex >= 0)
                                 {
@@ -419,7 +419,7 @@ namespace ZenreTix.MailSanitization
         private IHtmlDocument ParseDocument(string html)
         {
             // Each parse gets its own browsing context with the raw-value CSS setup.
-            var parser = new HtmlParser(context: GetBrowsingContext(withCss: true));
+            var parser = new HtmlParser(new HtmlParserOptions(), context: GetBrowsingContext(withCss: true));
             var doc = parser.ParseDocument(html);
             Validate(doc);
 
@@ -428,7 +428,7 @@ namespace ZenreTix.MailSanitization
 
         private IHtmlDocument ParseDocument(Stream html)
         {
-            var parser = new HtmlParser(context: GetBrowsingContext(withCss: true));
+            var parser = new HtmlParser(new HtmlParserOptions(), context: GetBrowsingContext(withCss: true));
             var doc = parser.ParseDocument(html);
             Validate(doc);
 
@@ -591,7 +591,7 @@ namespace ZenreTix.MailSanitization
 
         public static IBrowsingContext GetBrowsingContext(bool withCss = true)
         {
-            IConfiguration conf = new Configuration();
+            IConfiguration conf = new AngleSharp.Configuration();
 
             if (withCss)
             {
@@ -609,6 +609,44 @@ namespace ZenreTix.MailSanitization
             {
                 // Cancelling the event keeps the comment in the output.
                 e.Cancel = true;
+            }
+        }
+
+        // The form elements SanitizeForms takes out.
+        static readonly HashSet<string> FormTags = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        {
+            "form", "input", "button", "select", "option", "optgroup", "textarea", "label", "fieldset", "legend", "datalist", "output"
+        };
+
+        void RemovingTag(object sender, RemovingTagEventArgs e)
+        {
+            if (!SanitizeForms && FormTags.Contains(e.Tag.LocalName))
+            {
+                // Forms are only taken out when SanitizeForms is set; cancelling keeps the tag.
+                e.Cancel = true;
+            }
+        }
+
+        void PostProcessNode(object sender, PostProcessNodeEventArgs e)
+        {
+            if (!(e.Node is IElement element))
+                return;
+
+            // SanitizeLinks keeps the text of a link but drops where it points.
+            if (SanitizeLinks && element.LocalName.Equals("a", StringComparison.OrdinalIgnoreCase))
+                element.RemoveAttribute("href");
+
+            if (SanitizeForms && FormTags.Contains(element.LocalName))
+            {
+                // A form gives way to its content; the controls in it go with their labels.
+                if (element.LocalName.Equals("form", StringComparison.OrdinalIgnoreCase) ||
+                    element.LocalName.Equals("fieldset", StringComparison.OrdinalIgnoreCase))
+                {
+                    foreach (var child in element.ChildNodes.ToList())
+                        e.ReplacementNodes.Add(child);
+                }
+                if (e.ReplacementNodes.Count == 0)
+                    element.Remove();
             }
         }
     }
