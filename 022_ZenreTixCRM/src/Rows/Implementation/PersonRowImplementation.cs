@@ -229,7 +229,7 @@ namespace ZenreTix.CRM.Rows.Implementation
 
         /// <summary>
         /// Returns 0 when there is no lead-management licence, no current category, no active rule,
-        /// or the persisted category is not in CategoryGroup.Both.
+        /// or the persisted category is not in CategoryGroup.PotentialCustomer.
         /// </summary>
         private async Task<int> GetAutoupdateCategoryAsync()
         {
@@ -239,7 +239,7 @@ namespace ZenreTix.CRM.Rows.Implementation
             int autoUpdateCategory = 0;
             if (_currentCategoryIdx > 0)
             {
-                var autoUpdateCategoryRow = await AutomatedCategoryUpdateRow.GetFromIdxTriggerTypeAsync(CategoryUpdateTrigger.Closing);
+                var autoUpdateCategoryRow = await AutomatedCategoryUpdateRow.GetFromIdxTriggerTypeAsync(CategoryUpdateTrigger.LeadStatusChanged);
 
                 // A rule that needs user confirmation (1) is never applied automatically.
                 bool autoUpdateOK = !autoUpdateCategoryRow.IsNew
@@ -248,7 +248,7 @@ namespace ZenreTix.CRM.Rows.Implementation
                 if (autoUpdateOK)
                 {
                     TargetedSelect<CategoryTableInfo> catQuery = S.NewSelect<CategoryTableInfo>(new int[] { _persistedCategoryIdx });
-                    autoUpdateOK = await catQuery.RecordsAsync(r => r.CategoryGroup).Select(c => c.Table.CategoryGroup[c]).FirstOrDefaultAsync() == CategoryGroup.Both;
+                    autoUpdateOK = await catQuery.RecordsAsync(r => r.CategoryGroup).Select(c => c.Table.CategoryGroup[c]).FirstOrDefaultAsync() == CategoryGroup.PotentialCustomer;
                 }
 
                 if (autoUpdateOK)

@@ -192,9 +192,9 @@ namespace ZenreTix.CRM.Rows.Implementation
 
 			if (_sqlType != SqlType.IsNoType)
 			{
-				// A new or force-completed sale is due on its own sale date, and any link to an
+				// A new or completed sale is due on its own sale date, and any link to an
 				// appointment is cleared.
-				if (IsNew || Done == SaleDone.Forced)
+				if (IsNew || Done == SaleDone.Done)
 				{
 					NextDueDate = Saledate;
 					NddAppointmentId = 0;
@@ -328,7 +328,7 @@ namespace ZenreTix.CRM.Rows.Implementation
 
 					if (assocChanged)
 					{
-						triggers.Add( CategoryUpdateTrigger.NewAssocForOpenSale );
+						triggers.Add( CategoryUpdateTrigger.SaleRegistered );
 					}
 
 					if (triggers.Count == 0)
@@ -388,9 +388,9 @@ namespace ZenreTix.CRM.Rows.Implementation
 							TargetedSelect<CategoryTableInfo> selectTop = S.NewSelect<CategoryTableInfo>( t => t.CategoryId.Equal( currentCategory ) );
 
 							CategoryGroup currentCatGroup = await (from c in selectTop.RecordsAsync( r => r.CategoryGroup ) select c.Table.CategoryGroup[c]).FirstOrDefaultAsync();
-							// Only categories in the Business group are replaced; other groups
+							// Only categories in the PotentialCustomer group are replaced; other groups
 							// stay as they are.
-							if (currentCatGroup == CategoryGroup.Business)
+							if (currentCatGroup == CategoryGroup.PotentialCustomer)
 							{
 								// apply new category
 								int toCategory = autoCatUpdateRow.DefaultCategory;

@@ -20,19 +20,19 @@ namespace ZenreTix.CRM.Rows.Implementation
 			if (!string.IsNullOrWhiteSpace( Text ))
 			{
 				if (
-					Type == TextType.ccm_link ||
-					Type == TextType.ccm_note ||
-					Type == TextType.doc_and_activity ||
-					Type == TextType.note_and_journal ||
-					Type == TextType.event_description ||
-					Type == TextType.task_description ||
-					Type == TextType.sms ||
-					Type == TextType.doc_template ||
-					Type == TextType.mini_merge_template ||
-					Type == TextType.mail_template ||
-					Type == TextType.sale_description ||
-					Type == TextType.allowed_emails ||
-					Type == TextType.ccm_event_description)
+					Type == TextType.ContactInfo ||
+					Type == TextType.PersonInfo ||
+					Type == TextType.DocumentText ||
+					Type == TextType.Notepad ||
+					Type == TextType.AppointmentText ||
+					Type == TextType.StatusMonitorDefaultTaskText ||
+					Type == TextType.ProjectText ||
+					Type == TextType.ProjectInfo ||
+					Type == TextType.SelectionInfo ||
+					Type == TextType.AudienceSignOnConfirmation ||
+					Type == TextType.SaleText ||
+					Type == TextType.AudienceSignOffConfirmation ||
+					Type == TextType.SaleInfo)
 				{
 					Text = StringHelper.NewlineNormalized( Text );
 				}
