@@ -17,7 +17,7 @@ namespace ZenreTix.CRM.Rows
   /// Static container class for Idx filters.
   /// </summary>
   [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-  public class InvoiceSumRows : TableRowsBase
+  public partial class InvoiceSumRows : TableRowsBase
   {
     #region private helpers
 
@@ -377,6 +377,7 @@ namespace ZenreTix.CRM.Rows
     /// <summary>
     /// Loads a new collection with one row per row in the table with the specified index.
     /// </summary>
+    [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
     public async static Task<InvoiceSumRows> GetFromCustomSearchAsync(CustomSearch query, System.Threading.CancellationToken cancellationToken = default)
     {
       return await query.ToInvoiceSumRowsAsync(cancellationToken);
