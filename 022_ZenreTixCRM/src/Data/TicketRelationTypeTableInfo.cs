@@ -190,7 +190,7 @@ namespace ZenreTix.CRM.Data
 			get
 			{
 				TicketRelationTableInfo tableInfo = ZenreTix.Data.TablesInfo.GetTicketRelationTableInfo();
-				return new TargetedLeftOuterJoin<TicketRelationTableInfo>(this.TicketRelationTypeId.Equal(tableInfo.RelationType));
+				return new TargetedLeftOuterJoin<TicketRelationTableInfo>(this.TicketRelationTypeId.Equal(tableInfo.TicketRelationDefId));
 			}
 		}
 
