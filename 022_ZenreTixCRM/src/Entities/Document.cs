@@ -73,11 +73,11 @@ namespace ZenreTix.CRM.Entities
 				if (Row.DocumentId != 0)
 				{
 					var current = LockSemantics;
-					// An existing document's lock can only move up: Exclusive stays Exclusive, and
-					// Additive cannot become Publish. A new document (id 0) may take any value, so
+					// An existing document's lock can only move up: Locking stays Locking, and
+					// Versioning cannot become None. A new document (id 0) may take any value, so
 					// defaults can be set before the first save.
-					if ((current == DocumentLockSemantics.Exclusive && value != DocumentLockSemantics.Exclusive) ||
-						(current == DocumentLockSemantics.Additive && value == DocumentLockSemantics.Publish))
+					if ((current == DocumentLockSemantics.Locking && value != DocumentLockSemantics.Locking) ||
+						(current == DocumentLockSemantics.Versioning && value == DocumentLockSemantics.None))
 						throw new SoIllegalOperationException("You cannnot 'downgrade' the lock semantics of a document (ID: " + Row.DocumentId + ")");
 				}
 				Row.UpdatedCount = (short)value;

@@ -403,11 +403,12 @@ namespace ZenreTix.CRM.Entities
             // Groups the person's meeting-booking appointments (non-zero MotherId) by mother. A
             // group with more than one row means the person was invited twice to the same meeting,
             // for example after a merge.
-            var duplicateGroups = await select.RecordsAsync(cancellationToken)
+            var duplicateGroups = (await select.RecordsAsync(cancellationToken)
                 .Select(r => new { AppointmentId = r.Table.AppointmentId[r], MotherId = r.Table.MotherId[r] })
+                .ToArrayAsync(cancellationToken))
                 .GroupBy(d => d.MotherId)
                 .Where(g => g.Count() > 1)
-                .ToArrayAsync(cancellationToken);
+                .ToArray();
 
             if (duplicateGroups.Length > 0)
             {
