@@ -857,7 +857,7 @@ namespace ZenreTix.CRM.Entities
 
             if (_selectionMembers != null)
             {
-                foreach (var item in _selectionMembers)
+                foreach (SelectionMemberRow item in _selectionMembers)
                 {
                     // While the selection has no id yet, members get -1 as a placeholder so the
                     // later id pass sees a mismatch and writes the real id; members already
@@ -973,7 +973,7 @@ namespace ZenreTix.CRM.Entities
 
             if (_selectionMembers != null)
             {
-                foreach (var item in _selectionMembers)
+                foreach (SelectionMemberRow item in _selectionMembers)
                 {
                     // Unlike the first pass, every member is forced to the final id, which
                     // replaces the -1 placeholders set earlier.
