@@ -296,16 +296,16 @@ namespace ZenreTix.CRM.Entities.Providers
                 string strList = string.Empty;
 
                 Person person = null;
-                foreach (Appointment append in this.Appointment.BookingMaster)
+                foreach (Appointment append in this.Appointment.GetBookingMasterAsync().GetAwaiter().GetResult())
                 {
                     // Cancelled bookings and bookings without an invited person are left out of
                     // the list.
-                    if (append.Status != AppointmentStatus.Cancelled && append.InvitedPerson != null)
+                    if (append.Status != AppointmentStatus.BookingDeleted && append.InvitedPerson != null)
                     {
                         person = append.InvitedPerson;
                         // People whose associate is an organization are skipped. Person.Associate
                         // is read without a null check.
-                        if (person != null && person.Associate.Type != AssociateType.Organization)
+                        if (person != null && person.Associate.Type != AssociateType.Resource)
                         {
                             string fullName = PersonNameFormatter.GetFullName(person.Firstname, person.MiddleName, person.Lastname);
                             strList += fullName;
@@ -348,11 +348,11 @@ namespace ZenreTix.CRM.Entities.Providers
 
                 Person person = null;
 
-                foreach (Appointment append in this.Appointment.BookingMaster)
+                foreach (Appointment append in this.Appointment.GetBookingMasterAsync().GetAwaiter().GetResult())
                 {
                     // Unlike InvitedList, this list is built from each booking's associate, not
                     // its invited person. Cancelled bookings are skipped.
-                    if (append.Status != AppointmentStatus.Cancelled && append.Associate != null)
+                    if (append.Status != AppointmentStatus.BookingDeleted && append.Associate != null)
                     {
                         person = new Person.IdxPersonId(append.Associate.PersonId);
 
@@ -376,15 +376,15 @@ namespace ZenreTix.CRM.Entities.Providers
                             switch (append.Status)
                             {
                                 case AppointmentStatus.Completed:
-                                case AppointmentStatus.DoWithin:
-                                case AppointmentStatus.NoInterest:
+                                case AppointmentStatus.Booking:
+                                case AppointmentStatus.BookingSeen:
                                 case AppointmentStatus.Started:
                                     strList += "TENTATIVE";
                                     break;
-                                case AppointmentStatus.Confirmed:
+                                case AppointmentStatus.NotStarted:
                                     strList += "ACCEPTED";
                                     break;
-                                case AppointmentStatus.Rejected:
+                                case AppointmentStatus.BookingDeclined:
                                     strList += "DECLINED";
                                     break;
                                 default:
@@ -504,7 +504,7 @@ namespace ZenreTix.CRM.Entities.Providers
                 string startDateLabel = string.Empty;
                 // Only fixed appointments are labelled with a date. All other types show a due
                 // label.
-                if (this.Appointment.Type == AppointmentType.Fixed)
+                if (this.Appointment.Type == AppointmentType.inDiary)
                 {
                     startDateLabel = "Date:";
                 }
@@ -689,7 +689,7 @@ namespace ZenreTix.CRM.Entities.Providers
                             break;
                         // None and Custom give no FREQ, so any RRULE built from this would have no
                         // frequency. RepeatingPattern leaves out Custom for this reason.
-                        case RecurrencePattern.None:
+                        case RecurrencePattern.Unknown:
                             //Not done in iCalendar world
                             break;
                         case RecurrencePattern.Custom:
@@ -738,12 +738,12 @@ namespace ZenreTix.CRM.Entities.Providers
                             RecurrenceDayPattern dp = ri.DayPattern;
                             switch (dp.Pattern)
                             {
-                                case RecurrenceDailyPattern.Weekdays:
+                                case RecurrenceDailyPattern.EveryWorkday:
                                     // The weekdays option is expressed as a fixed Monday-to-Friday
                                     // BYDAY list, with no INTERVAL.
                                     howOften = "BYDAY=MO,TU,WE,TH,FR;";
                                     break;
-                                case RecurrenceDailyPattern.Interval:
+                                case RecurrenceDailyPattern.EveryCyclicDay:
                                     howOften = "INTERVAL=" + dp.Cycle.ToString() + ";";
                                     break;
                             }
@@ -754,7 +754,7 @@ namespace ZenreTix.CRM.Entities.Providers
 
                             switch (ris.Pattern)
                             {
-                                case RecurrenceMonthlyPattern.Day:
+                                case RecurrenceMonthlyPattern.DayOfMonth:
                                     // INTERVAL is written only for intervals above one month,
                                     // since an interval of 1 is the iCalendar default.
                                     if (this.Appointment.RecurrenceRule.CyclicMonth > 1)
@@ -763,7 +763,7 @@ namespace ZenreTix.CRM.Entities.Providers
                                     howOften += "BYMONTHDAY=" + this.Appointment.RecurrenceRule.CyclicDay.ToString() + ";";
 
                                     break;
-                                case RecurrenceMonthlyPattern.WeekDay:
+                                case RecurrenceMonthlyPattern.WeekdayOfMonth:
                                     if (this.Appointment.RecurrenceRule.CyclicMonth > 1)
                                         howOften = "INTERVAL=" + this.Appointment.RecurrenceRule.CyclicMonth.ToString() + ";";
 
@@ -791,14 +791,14 @@ namespace ZenreTix.CRM.Entities.Providers
 
                             switch (ry.Pattern)
                             {
-                                case RecurrenceYearlyPattern.Day:
+                                case RecurrenceYearlyPattern.DayOfMonth:
                                     // Here Cycle is written out as the month number. For example,
                                     // Cycle 12 and Day 25 give "BYMONTH=12;BYMONTHDAY=25;".
                                     howOften += "BYMONTH=" + ry.Cycle.ToString() + ";";
                                     howOften += "BYMONTHDAY=" + ry.Day.ToString() + ";";
 
                                     break;
-                                case RecurrenceYearlyPattern.WeekDay:
+                                case RecurrenceYearlyPattern.WeekdayOfMonth:
                                     // This assignment replaces the string instead of appending to
                                     // it. That is harmless only because howOften is still empty at
                                     // this point.
@@ -1097,17 +1097,17 @@ namespace ZenreTix.CRM.Entities.Providers
             get
             {
                 string state = string.Empty;
-                // Only Confirmed and Cancelled have their own iCalendar STATUS values. Every other
+                // Only NotStarted (confirmed) and BookingDeleted (cancelled) have their own iCalendar STATUS values. Every other
                 // appointment status is reported as TENTATIVE.
                 switch (this.Appointment.Status)
                 {
-                    case AppointmentStatus.Confirmed:
+                    case AppointmentStatus.NotStarted:
                         {
                             state = "CONFIRMED";
                             break;
                         }
 
-                    case AppointmentStatus.Cancelled:
+                    case AppointmentStatus.BookingDeleted:
                         {
                             state = "CANCELLED";
                             break;
