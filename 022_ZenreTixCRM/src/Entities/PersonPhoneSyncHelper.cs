@@ -16,7 +16,7 @@ namespace ZenreTix.CRM.Entities
         /// Only these phone types are synced; entries of other types are dropped from the input and
         /// rows of other types are never read, reused or deleted.
         /// </summary>
-        private static readonly PhoneType[] _personPhones = new[] { PhoneType.Phone, PhoneType.Mobile, PhoneType.Office, PhoneType.Fax, PhoneType.LinkedIn };
+        private static readonly PhoneType[] _personPhones = new[] { PhoneType.PersonDirectPhone, PhoneType.Mobile, PhoneType.PersonPrivate, PhoneType.PersonDirectFax, PhoneType.PersonPager };
 
         ///<summary>Given an array of raw phone numbers and their associated PhoneTypes, modify the database by either creating, updating the ranking of and/or deleting these phone numbers in the SoPersonPhone table</summary>
         public static async Task SetPhonesAsync(int personId, (PhoneType type, String number)[] rawPhones)
