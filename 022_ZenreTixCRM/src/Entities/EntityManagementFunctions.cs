@@ -206,6 +206,8 @@ namespace ZenreTix.CRM.Entities
             }
         }
 
+        public static void DisconnectPersonNoSave(Person person, DateTime moveAfterDate, bool logOperation = true) => DisconnectPersonNoSaveAsync(person, moveAfterDate, logOperation).GetAwaiter().GetResult();
+
         public static async Task DisconnectPersonNoSaveAsync(Person person, DateTime moveAfterDate, bool logOperation = true, CancellationToken cancellationToken = default)
         {
             bool ignoreSentry = Sentry.IgnoreSentry();
@@ -277,6 +279,8 @@ namespace ZenreTix.CRM.Entities
         /// </summary>
         /// <param name="personId">The personId.</param>
         /// <param name="destinationContactId">The destination contact id.</param>
+        public static void MovePerson(int personId, int destinationContactId, DateTime moveAfterDate, bool logOperation) => MovePersonAsync(personId, destinationContactId, moveAfterDate, logOperation).GetAwaiter().GetResult();
+
         public static async Task MovePersonAsync(int personId, int destinationContactId, DateTime moveAfterDate, bool logOperation, CancellationToken cancellationToken = default)
         {
             bool ignoreSentry = Sentry.IgnoreSentry();
@@ -556,6 +560,8 @@ namespace ZenreTix.CRM.Entities
         /// <param name="sourceProjectId">The source project id</param>
         /// <param name="destinationProjectId">The destination project id</param>
         /// <param name="replaceEmptyFieldsOnDestination">If true is passed, and fields on destination are empty, the field will be filled with values from source if they exist.</param>
+        public static void MergeProjects(int sourceProjectId, int destinationProjectId, bool replaceEmptyFieldsOnDestination, bool logOperation) => MergeProjectsAsync(sourceProjectId, destinationProjectId, replaceEmptyFieldsOnDestination, logOperation).GetAwaiter().GetResult();
+
         public static async Task MergeProjectsAsync(int sourceProjectId, int destinationProjectId, bool replaceEmptyFieldsOnDestination, bool logOperation, CancellationToken cancellationToken = default)
         {
 
