@@ -2,7 +2,7 @@ namespace ZenreTix.CRM.Entities.Providers
 {
     using ZenreTix.CRM.Globalization;
     using ZenreTix.CRM.Rows;
-    using ZenreTix.Data;
+    using ZenreTix.Data.Dictionary;
     using System;
     using System.Text;
     using System.Threading;
@@ -46,6 +46,22 @@ namespace ZenreTix.CRM.Entities.Providers
                 object value = userdef2Id != 0 ? GetColumnValue(udefLarge, "string", fieldNo) : null;
                 return udefHelper.GetUserDefinedString(udefLarge.TableInfo.Definition.TableNumber, fieldNo, value as string);
             }
+        }
+
+        /// <summary>
+        /// The value of the numbered column prefix + fieldNo ("long07", "string41") of a
+        /// user-defined row; null when the table has no such column.
+        /// </summary>
+        private static object GetColumnValue(TableRowBase row, string columnPrefix, int fieldNo)
+        {
+            string columnName = columnPrefix + fieldNo.ToString("00");
+            SoTable definition = row != null ? row.TableInfo.Definition : null;
+            if (definition == null || !Array.Exists(definition.Fields, field => string.Equals(field.Name, columnName, StringComparison.OrdinalIgnoreCase)))
+            {
+                return null;
+            }
+
+            return row[columnName];
         }
 
         /// <summary>
