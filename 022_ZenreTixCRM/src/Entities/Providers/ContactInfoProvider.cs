@@ -69,7 +69,7 @@ namespace ZenreTix.CRM.Entities.Providers
                 // Formatted by the layout of the contact's country on every read: callers may
                 // replace the addresses or the country of the contact (the quote delivery and
                 // invoice addresses) after this provider was made.
-                return AddressFormatter.FormatContact(this.Contact);
+                return AddressFormatter.FormatContact(this.CountryId, this.Contact.PostalAddress, this.Contact.StreetAddress);
             }
         }
 
@@ -518,10 +518,19 @@ namespace ZenreTix.CRM.Entities.Providers
             }
         }
 
+        /// <summary>
+        /// The id of the contact's country; a country row put on the contact in its place (the
+        /// country of a quote delivery or invoice address) gives its own id.
+        /// </summary>
         public int CountryId
         {
             get
             {
+                if (this.CountryRow != null && this.CountryRow.CountryId != 0)
+                {
+                    return this.CountryRow.CountryId;
+                }
+
                 return this.Contact.Row.CountryId;
             }
         }
