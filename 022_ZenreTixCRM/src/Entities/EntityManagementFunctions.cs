@@ -734,6 +734,327 @@ namespace ZenreTix.CRM.Entities
             }
         }
 
+        /// <summary>
+        /// Merges one person into another. Phones, addresses, urls, emails, interests, udefs and notes are moved (or copied when the source is kept),
+        /// and activities, members, relations, consents and subscriptions are re-pointed to the destination person.
+        /// </summary>
+        /// <param name="sourcePersonId">The source person id</param>
+        /// <param name="destinationPersonId">The destination person id</param>
+        /// <param name="moveAfterDate">Activities from this date onward follow the merge; all of them when the source is deleted.</param>
+        /// <param name="deleteSource">If true, the source person is deleted after the merge.</param>
+        /// <param name="replaceEmptyFieldsOnDestination">If true is passed, and fields on destination are empty, the field will be filled with values from source if they exist.</param>
+        public static void MergePersons(int sourcePersonId, int destinationPersonId, DateTime moveAfterDate, bool deleteSource, bool replaceEmptyFieldsOnDestination, bool logOperation) => MergePersonsAsync(sourcePersonId, destinationPersonId, moveAfterDate, deleteSource, replaceEmptyFieldsOnDestination, logOperation).GetAwaiter().GetResult();
+
+        public static async Task MergePersonsAsync(int sourcePersonId, int destinationPersonId, DateTime moveAfterDate, bool deleteSource, bool replaceEmptyFieldsOnDestination, bool logOperation, CancellationToken cancellationToken = default)
+        {
+            if (sourcePersonId == 0 || destinationPersonId == 0)
+            {
+                throw new SoIllegalOperationException("source and destination person ids must not be 0");
+            }
+
+            if (sourcePersonId == destinationPersonId)
+            {
+                throw new SoIllegalOperationException("Cannot merge a person with itself");
+            }
+
+            PersonMergeParams mergeParams = new PersonMergeParams(
+                await Person.GetFromIdxPersonIdAsync(sourcePersonId, cancellationToken),
+                await Person.GetFromIdxPersonIdAsync(destinationPersonId, cancellationToken),
+                moveAfterDate, deleteSource);
+            Person sourcePerson = mergeParams.Source;
+            Person destinationPerson = mergeParams.Destination;
+
+            if (!Sentry.IgnoreSentry())
+            {
+                if (destinationPerson.IsNew || !destinationPerson.Row.Sentries.CanTableDo(destinationPerson.TableInfo, ETableRight.Update)
+                    || mergeParams.DeleteSource && !sourcePerson.IsNew && !sourcePerson.Row.Sentries.CanTableDo(sourcePerson.TableInfo, ETableRight.Delete))
+                {
+                    throw new SoIllegalOperationException("Lacking sentry rights for MergePersons operation");
+                }
+
+                if (mergeParams.DeleteSource && sourcePerson.Row.ActiveErpLinks > 0)
+                {
+                    throw new SoException("Cannot merge ERP linked person");
+                }
+            }
+
+            _ = SoContext.CurrentPrincipal;
+
+            using (Sentry.BeginIgnoreSentry())
+            {
+                int sourceContactId = sourcePerson.Row.ContactId;
+                int destinationContactId = destinationPerson.Row.ContactId;
+                // When the source is kept its detail rows are copied, otherwise they are moved.
+                bool copyInsteadOfMove = !mergeParams.DeleteSource;
+
+                // Tables the dedicated code below takes care of; the generic relation pass skips them.
+                ConcurrentDictionary<string, bool> manuallyHandled = new ConcurrentDictionary<string, bool>(StringComparer.OrdinalIgnoreCase);
+                Action<string> markAsManuallyHandled = name => manuallyHandled[name] = true;
+
+                if (!sourcePerson.IsNew)
+                {
+                    destinationPerson.Row.DoNotWriteTraveltransactionLog = true;
+                    destinationPerson.Row.Firstname = ChooseValue(sourcePerson.Row.Firstname, destinationPerson.Row.Firstname, replaceEmptyFieldsOnDestination);
+                    destinationPerson.Row.MiddleName = ChooseValue(sourcePerson.Row.MiddleName, destinationPerson.Row.MiddleName, replaceEmptyFieldsOnDestination);
+                    destinationPerson.Row.Lastname = ChooseValue(sourcePerson.Row.Lastname, destinationPerson.Row.Lastname, replaceEmptyFieldsOnDestination);
+                    destinationPerson.Row.Title = ChooseValue(sourcePerson.Row.Title, destinationPerson.Row.Title, replaceEmptyFieldsOnDestination);
+                    destinationPerson.Row.Department = ChooseValue(sourcePerson.Row.Department, destinationPerson.Row.Department, replaceEmptyFieldsOnDestination);
+                    destinationPerson.Row.Salutation = ChooseValue(sourcePerson.Row.Salutation, destinationPerson.Row.Salutation, replaceEmptyFieldsOnDestination);
+                    destinationPerson.Row.PositionIdx = ChooseValue(sourcePerson.Row.PositionIdx, destinationPerson.Row.PositionIdx, replaceEmptyFieldsOnDestination);
+                    destinationPerson.Row.BusinessIdx = ChooseValue(sourcePerson.Row.BusinessIdx, destinationPerson.Row.BusinessIdx, replaceEmptyFieldsOnDestination);
+                    destinationPerson.Row.CategoryIdx = ChooseValue(sourcePerson.Row.CategoryIdx, destinationPerson.Row.CategoryIdx, replaceEmptyFieldsOnDestination);
+                    destinationPerson.Row.CountryId = ChooseValue(sourcePerson.Row.CountryId, destinationPerson.Row.CountryId, replaceEmptyFieldsOnDestination);
+                    SetDestinationExtraFieldValues(sourcePerson.Row, destinationPerson.Row);
+
+                    //handle free text
+                    TextRow sourceNote = await GetTextFromOwnerAndTypeAsync(sourcePersonId, TextType.PersonInfo, cancellationToken);
+                    TextRow destinationNote = await GetTextFromOwnerAndTypeAsync(destinationPersonId, TextType.PersonInfo, cancellationToken);
+                    await ConcatenateTextRecordsAsync(sourceNote, destinationNote, row => destinationPerson.Row.TextId = row.TextId, destinationPersonId, cancellationToken);
+
+                    //Udefs
+                    await MergeUdefAsync(sourcePerson.UdefSmall, destinationPerson.UdefSmall, replaceEmptyFieldsOnDestination, async row =>
+                    {
+                        await row.SaveAsync();
+                        destinationPerson.Row.UserdefId = (int)row[0];
+                    });
+                    await MergeUdefAsync(sourcePerson.UdefLarge, destinationPerson.UdefLarge, replaceEmptyFieldsOnDestination, async row =>
+                    {
+                        await row.SaveAsync();
+                        destinationPerson.Row.Userdef2Id = (int)row[0];
+                    });
+                }
+
+                //Phonenumbers, one type at a time
+                foreach (PhoneType phoneType in new[] { PhoneType.PersonDirectPhone, PhoneType.PersonDirectFax, PhoneType.PersonPrivate, PhoneType.PersonMobile, PhoneType.PersonPager })
+                {
+                    PhoneRows sourcePhones = await GetPhonesFromOwnerAndTypesAsync(sourcePersonId, cancellationToken, phoneType);
+                    PhoneRows destinationPhones = await GetPhonesFromOwnerAndTypesAsync(destinationPersonId, cancellationToken, phoneType);
+                    await MovePhoneRowsAsync(sourcePhones, destinationPhones, row => row.OwnerId = destinationPersonId, copyInsteadOfMove, true, cancellationToken);
+                }
+
+                //Address
+                AddressRow sourceAddress = await GetAddressRowFromOwnerAndTypeAsync(sourcePersonId, AddressType.PersonPrivateAddress, cancellationToken);
+                AddressRow destinationAddress = await GetAddressRowFromOwnerAndTypeAsync(destinationPersonId, AddressType.PersonPrivateAddress, cancellationToken);
+                await MoveAddressRowAsync(sourceAddress, destinationAddress, row => row.OwnerId = destinationPersonId, copyInsteadOfMove, cancellationToken);
+
+                //Urls
+                URLRows sourceUrls = await URLRows.GetFromIdxPersonIdAsync(sourcePersonId, cancellationToken);
+                URLRows destinationUrls = await URLRows.GetFromIdxPersonIdAsync(destinationPersonId, cancellationToken);
+                await MoveUrlsAsync(sourceUrls, destinationUrls, row => { row.PersonId = destinationPersonId; row.ContactId = destinationContactId; }, copyInsteadOfMove, cancellationToken);
+
+                //Emails
+                EmailRows sourceEmails = await EmailRows.GetFromIdxPersonIdAsync(sourcePersonId, cancellationToken);
+                EmailRows destinationEmails = await EmailRows.GetFromIdxPersonIdAsync(destinationPersonId, cancellationToken);
+                await MoveEmailsAsync(sourceEmails, destinationEmails, row => { row.PersonId = destinationPersonId; row.ContactId = destinationContactId; }, copyInsteadOfMove, cancellationToken);
+
+                //Interests
+                await MovePersonInterestsAsync(await sourcePerson.GetInterestsAsync(cancellationToken), await destinationPerson.GetInterestsAsync(cancellationToken), row => row.PersonId = destinationPersonId, copyInsteadOfMove, cancellationToken);
+
+                //pictures
+                await CopyPictureAsync(QuadaDor.GetCurrent().Dictionary["person"].TableNumber, 2, sourcePersonId, destinationPersonId, mergeParams.DeleteSource, cancellationToken);
+
+                //Activities
+                await Task.WhenAll(
+                    UpdateAppointmentsForPersonMergeAsync(sourcePersonId, destinationPersonId, destinationContactId, mergeParams.MoveAfterDate, mergeParams.DeleteSource, markAsManuallyHandled, cancellationToken),
+                    UpdateSalesForPersonMergeAsync(sourcePersonId, destinationPersonId, destinationContactId, mergeParams.MoveAfterDate, mergeParams.DeleteSource, markAsManuallyHandled, cancellationToken),
+                    UpdateChatSessionsForPersonMergeAsync(sourcePersonId, destinationPersonId, destinationContactId, mergeParams.MoveAfterDate, mergeParams.DeleteSource, markAsManuallyHandled, cancellationToken),
+                    UpdateTicketsForPersonMergeAsync(sourcePersonId, destinationPersonId, destinationContactId, mergeParams.MoveAfterDate, mergeParams.DeleteSource, markAsManuallyHandled, cancellationToken)
+                );
+                // Participant rows are in the appointment table too, so they follow the appointment update.
+                await UpdateParticipantsForPersonMergeAsync(sourcePersonId, destinationPersonId, destinationContactId, mergeParams.MoveAfterDate, mergeParams.DeleteSource, markAsManuallyHandled, cancellationToken);
+
+                //Members
+                await UpdateProjectMembersForPersonMergeAsync(sourcePersonId, destinationPersonId, destinationContactId, markAsManuallyHandled, cancellationToken);
+                await UpdateSelectionMembersForPersonMergeAsync(sourcePersonId, destinationPersonId, destinationContactId, markAsManuallyHandled, cancellationToken);
+
+                //Consents and subscriptions
+                await UpdateConsentPersonForMergeAsync(sourcePersonId, destinationPersonId, mergeParams.DeleteSource, markAsManuallyHandled, cancellationToken);
+                await UpdateSubscriptionsForMergeAsync(sourcePersonId, destinationPersonId, mergeParams.DeleteSource, markAsManuallyHandled, cancellationToken);
+
+                //Relations that carry both person and contact
+                await UpdateCpRelationsForPersonMergeAsync(sourcePersonId, sourceContactId, destinationPersonId, destinationContactId, markAsManuallyHandled, cancellationToken);
+
+                // The destination may now be invited twice to the same meeting.
+                await DeleteMeetingBookingDuplicatesAsync(destinationPersonId, cancellationToken);
+
+                SoTable personTable = destinationPerson.TableInfo.Definition;
+                List<SoTable> handledTables = QuadaDor.GetCurrent().Dictionary.Tables.Cast<SoTable>().Where(t => manuallyHandled.ContainsKey(t.Name)).ToList();
+                await UpdateRelationsAsync(personTable, sourcePersonId, destinationPersonId, handledTables, cancellationToken);
+                await UpdateUniversalRelationsAsync(personTable, sourcePersonId, destinationPersonId, cancellationToken);
+                await UpdateLinksAsync(personTable, sourcePersonId, destinationPersonId, cancellationToken);
+                await UpdateEjournalSelectionsAsync("person", sourcePersonId, destinationPersonId, cancellationToken);
+
+                destinationPerson.Row.DoNotWriteTraveltransactionLog = true;
+                await destinationPerson.SaveAsync();
+
+                if (mergeParams.DeleteSource && !sourcePerson.IsNew)
+                {
+                    sourcePerson.Row.DoNotWriteTraveltransactionLog = true;
+                    await sourcePerson.DeleteAsync();
+                }
+
+                // As for projects, the log is written only after the merge has completed.
+                if (logOperation)
+                {
+                    MergeMoveLogRow log = MergeMoveLogRow.CreateNew();
+                    await log.SetDefaultsAsync(cancellationToken);
+                    log.TableNumber = (short)QuadaDor.GetCurrent().Dictionary["person"].TableNumber;
+                    log.Operation = 1;
+                    log.SourceRecord = sourcePersonId;
+                    log.DestinationRecord = destinationPersonId;
+                    NameValueCollection options = new();
+                    options["moveAfterDate"] = moveAfterDate.ToString();
+                    options["deleteSource"] = deleteSource.ToString();
+                    options["replaceEmptyFieldsOnDestination"] = replaceEmptyFieldsOnDestination.ToString();
+                    log.Options = NameValueCollectionOps.CreateNameValueString(options);
+                    await log.SaveAsync();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Merges one contact into another. Details are moved, persons are moved (or merged with an identical destination person),
+        /// activities, members and relations are re-pointed, and the source contact is deleted.
+        /// </summary>
+        /// <param name="sourceContactId">The source contact id</param>
+        /// <param name="destinationContactId">The destination contact id</param>
+        /// <param name="mergeIdenticalPersons">If true, a source person with the same first and last name as a destination person is merged into it.</param>
+        /// <param name="replaceEmptyFieldsOnDestination">If true is passed, and fields on destination are empty, the field will be filled with values from source if they exist.</param>
+        public static async Task MergeContactsAsync(int sourceContactId, int destinationContactId, bool mergeIdenticalPersons, bool replaceEmptyFieldsOnDestination, bool logOperation, CancellationToken cancellationToken = default)
+        {
+            if (sourceContactId == 0 || destinationContactId == 0)
+            {
+                throw new SoIllegalOperationException("source and destination contact ids must not be 0");
+            }
+
+            if (sourceContactId == destinationContactId)
+            {
+                throw new SoIllegalOperationException("Cannot merge a contact with itself");
+            }
+
+            ContactMergeParams mergeParams = new ContactMergeParams(
+                await Contact.GetFromIdxContactIdAsync(sourceContactId, cancellationToken),
+                await Contact.GetFromIdxContactIdAsync(destinationContactId, cancellationToken));
+            Contact sourceContact = mergeParams.Source;
+            Contact destinationContact = mergeParams.Destination;
+
+            if (!Sentry.IgnoreSentry())
+            {
+                if (destinationContact.IsNew || !destinationContact.Row.Sentries.CanTableDo(destinationContact.TableInfo, ETableRight.Update)
+                    || !sourceContact.IsNew && !sourceContact.Row.Sentries.CanTableDo(sourceContact.TableInfo, ETableRight.Delete))
+                {
+                    throw new SoIllegalOperationException("Lacking sentry rights for MergeContacts operation");
+                }
+            }
+
+            _ = SoContext.CurrentPrincipal;
+
+            using (Sentry.BeginIgnoreSentry())
+            {
+                if (!sourceContact.IsNew)
+                {
+                    destinationContact.Row.DoNotWriteTraveltransactionLog = true;
+                    destinationContact.Row.Name = ChooseValue(sourceContact.Row.Name, destinationContact.Row.Name, replaceEmptyFieldsOnDestination);
+                    destinationContact.Row.Department = ChooseValue(sourceContact.Row.Department, destinationContact.Row.Department, replaceEmptyFieldsOnDestination);
+                    destinationContact.Row.OrgNr = ChooseValue(sourceContact.Row.OrgNr, destinationContact.Row.OrgNr, replaceEmptyFieldsOnDestination);
+                    destinationContact.Row.Number1 = ChooseValue(sourceContact.Row.Number1, destinationContact.Row.Number1, replaceEmptyFieldsOnDestination);
+                    destinationContact.Row.Number2 = ChooseValue(sourceContact.Row.Number2, destinationContact.Row.Number2, replaceEmptyFieldsOnDestination);
+                    destinationContact.Row.BusinessIdx = ChooseValue(sourceContact.Row.BusinessIdx, destinationContact.Row.BusinessIdx, replaceEmptyFieldsOnDestination);
+                    destinationContact.Row.CategoryIdx = ChooseValue(sourceContact.Row.CategoryIdx, destinationContact.Row.CategoryIdx, replaceEmptyFieldsOnDestination);
+                    destinationContact.Row.CountryId = ChooseValue(sourceContact.Row.CountryId, destinationContact.Row.CountryId, replaceEmptyFieldsOnDestination);
+                    SetDestinationExtraFieldValues(sourceContact.Row, destinationContact.Row);
+
+                    //handle free text
+                    TextRow sourceNote = await GetTextFromOwnerAndTypeAsync(sourceContactId, TextType.ContactInfo, cancellationToken);
+                    TextRow destinationNote = await GetTextFromOwnerAndTypeAsync(destinationContactId, TextType.ContactInfo, cancellationToken);
+                    await ConcatenateTextRecordsAsync(sourceNote, destinationNote, row => destinationContact.Row.TextId = row.TextId, destinationContactId, cancellationToken);
+
+                    //Udefs
+                    await MergeUdefAsync(sourceContact.UdefSmall, destinationContact.UdefSmall, replaceEmptyFieldsOnDestination, async row =>
+                    {
+                        await row.SaveAsync();
+                        destinationContact.Row.UserdefId = (int)row[0];
+                    });
+                    await MergeUdefAsync(sourceContact.UdefLarge, destinationContact.UdefLarge, replaceEmptyFieldsOnDestination, async row =>
+                    {
+                        await row.SaveAsync();
+                        destinationContact.Row.Userdef2Id = (int)row[0];
+                    });
+                }
+
+                //Phonenumbers and faxes
+                await MovePhoneRowsAsync(sourceContact.Phones, destinationContact.Phones, row => row.OwnerId = destinationContactId, false, true, cancellationToken);
+                await MovePhoneRowsAsync(sourceContact.Faxes, destinationContact.Faxes, row => row.OwnerId = destinationContactId, false, true, cancellationToken);
+
+                //Addresses
+                await MoveAddressRowAsync(sourceContact.PostalAddress, destinationContact.PostalAddress, row => row.OwnerId = destinationContactId, false, cancellationToken);
+                await MoveAddressRowAsync(sourceContact.StreetAddress, destinationContact.StreetAddress, row => row.OwnerId = destinationContactId, false, cancellationToken);
+
+                //Urls and emails of the contact itself
+                await MoveUrlsAsync(await sourceContact.GetUrlsAsync(cancellationToken), await destinationContact.GetUrlsAsync(cancellationToken), row => row.ContactId = destinationContactId, false, cancellationToken);
+                await MoveEmailsAsync(await sourceContact.GetEmailsAsync(cancellationToken), await destinationContact.GetEmailsAsync(cancellationToken), row => row.ContactId = destinationContactId, false, cancellationToken);
+
+                //Interests
+                await MoveContactInterestsAsync(await sourceContact.GetInterestsAsync(cancellationToken), await destinationContact.GetInterestsAsync(cancellationToken), row => row.ContactId = destinationContactId, false, cancellationToken);
+
+                //pictures
+                await CopyPictureAsync(QuadaDor.GetCurrent().Dictionary["contact"].TableNumber, 2, sourceContactId, destinationContactId, true, cancellationToken);
+
+                //Persons: merged into an identical destination person when asked to, else moved
+                PersonRows destinationPersons = await PersonRows.GetFromIdxContactIdAsync(destinationContactId, cancellationToken);
+                PersonRows sourcePersons = await PersonRows.GetFromIdxContactIdAsync(sourceContactId, cancellationToken);
+                foreach (PersonRow sourcePerson in sourcePersons)
+                {
+                    PersonRow? identicalPerson = mergeIdenticalPersons
+                        ? destinationPersons.OfType<PersonRow>().FirstOrDefault(d => string.Equals(d.Firstname, sourcePerson.Firstname, StringComparison.OrdinalIgnoreCase) && string.Equals(d.Lastname, sourcePerson.Lastname, StringComparison.OrdinalIgnoreCase))
+                        : null;
+                    if (identicalPerson != null)
+                    {
+                        await MergePersonsAsync(sourcePerson.PersonId, identicalPerson.PersonId, DateTime.MinValue, true, replaceEmptyFieldsOnDestination, false, cancellationToken);
+                    }
+                    else
+                    {
+                        await MovePersonAsync(sourcePerson.PersonId, destinationContactId, DateTime.MinValue, false, cancellationToken);
+                    }
+                }
+
+                //Activities and members on contact level
+                await UpdateAppointmentsForContactMergeAsync(sourceContactId, destinationContactId, cancellationToken);
+                await UpdateSalesForContactMergeAsync(sourceContactId, destinationContactId, cancellationToken);
+                await UpdateProjectMemberForContactMergeAsync(sourceContactId, destinationContactId, cancellationToken);
+                await UpdateSelectionMemberForContactMergeAsync(sourceContactId, destinationContactId, cancellationToken);
+
+                SoTable contactTable = destinationContact.TableInfo.Definition;
+                await UpdateRelationsAsync(contactTable, sourceContactId, destinationContactId, null, cancellationToken);
+                await UpdateUniversalRelationsAsync(contactTable, sourceContactId, destinationContactId, cancellationToken);
+                await UpdateLinksAsync(contactTable, sourceContactId, destinationContactId, cancellationToken);
+                await UpdateEjournalSelectionsAsync("contact", sourceContactId, destinationContactId, cancellationToken);
+
+                await destinationContact.SaveAsync();
+
+                if (!sourceContact.IsNew)
+                {
+                    sourceContact.Row.DoNotWriteTraveltransactionLog = true;
+                    await sourceContact.DeleteAsync();
+                }
+
+                if (logOperation)
+                {
+                    MergeMoveLogRow log = MergeMoveLogRow.CreateNew();
+                    await log.SetDefaultsAsync(cancellationToken);
+                    log.TableNumber = (short)QuadaDor.GetCurrent().Dictionary["contact"].TableNumber;
+                    log.Operation = 1;
+                    log.SourceRecord = sourceContactId;
+                    log.DestinationRecord = destinationContactId;
+                    NameValueCollection options = new();
+                    options["mergeIdenticalPersons"] = mergeIdenticalPersons.ToString();
+                    options["replaceEmptyFieldsOnDestination"] = replaceEmptyFieldsOnDestination.ToString();
+                    log.Options = NameValueCollectionOps.CreateNameValueString(options);
+                    await log.SaveAsync();
+                }
+            }
+        }
+
         public static int CopyContact(int sourceContactId, string destinationContactName, string destinationContactDepartment, bool copyPersons) => CopyContactAsync(sourceContactId, destinationContactName, destinationContactDepartment, copyPersons).GetAwaiter().GetResult();
 
         public static async Task<int> CopyContactAsync(int sourceContactId, string destinationContactName, string destinationContactDepartment, bool copyPersons, CancellationToken cancellationToken = default)
