@@ -72,19 +72,19 @@ namespace ZenreTix.CRM.Entities
             if( setupConnections )
             {
                 var connections = AppointmentUtility.GetConnectionInfo();
-                if( connections.ReceiverSettings != null && connections.SenderSettings != null )
+                if( connections.IncommingAuth != null && connections.OutgoingAuth != null )
                 {
-                    var smtpServer = connections.SenderSettings?.Server;
-                    var imapServer = connections.ReceiverSettings?.Server;
+                    var smtpServer = connections.OutgoingAuth?.Server;
+                    var imapServer = connections.IncommingAuth?.Server;
 
                     // A port above zero is appended as "server:port", for example "mail.host" with
                     // 587 becomes "mail.host:587". Nothing is stored when either the sender or the
                     // receiver settings are absent.
-                    if( connections.SenderSettings.Port > 0 )
-                        smtpServer += ":" + connections.SenderSettings.Port.ToString();
-                    if( connections.ReceiverSettings.Port > 0 )
-                        imapServer += ":" + connections.ReceiverSettings.Port.ToString();
-                    SetSendMailToParticipants( sendEmailToParticipants, imapServer,  connections.ReceiverSettings?.Username, connections.ReceiverSettings?.Password, connections.ReceiverSettings?.AuthType?.ToLowerInvariant() == "ssl",  smtpServer, connections.SenderSettings?.Username, connections.SenderSettings?.Password, connections.SenderSettings?.AuthType?.ToLowerInvariant() == "ssl" ,connections.SentFolder );
+                    if( connections.OutgoingAuth.Port > 0 )
+                        smtpServer += ":" + connections.OutgoingAuth.Port.ToString();
+                    if( connections.IncommingAuth.Port > 0 )
+                        imapServer += ":" + connections.IncommingAuth.Port.ToString();
+                    SetSendMailToParticipants( sendEmailToParticipants, imapServer,  connections.IncommingAuth?.Username, connections.IncommingAuth?.Password, connections.IncommingAuth?.AuthType?.ToLowerInvariant() == "ssl",  smtpServer, connections.OutgoingAuth?.Username, connections.OutgoingAuth?.Password, connections.OutgoingAuth?.AuthType?.ToLowerInvariant() == "ssl" ,string.Empty ); // this version's connection info carries no sent folder
                 }
             }
             else

@@ -354,6 +354,8 @@ namespace ZenreTix.CRM.Globalization
 
         #endregion Method for checking legal tags
 
+        public void SetInviteePersonId(int personId) => SetInviteePersonIdAsync(personId).GetAwaiter().GetResult();
+
         public async Task SetInviteePersonIdAsync(int personId, CancellationToken cancellationToken = default)
         {
             await InitAsync(cancellationToken);
