@@ -45,6 +45,11 @@ namespace ZenreTix.Data
         /// If confirmed mode is off then all participants are accepted, otherwise only if the same user as current logged on user. 
         /// </summary>
         [EnumMember]
-        ExternalParticipantsDateTimeMismatch = 5
+        ExternalParticipantsDateTimeMismatch = 5,
+
+        // Warnings the booking code of another version sets and tests, which this version stores no
+        // value for (not part of the data contract; values kept clear of the stored ones).
+        Bussy = 101,
+        AllowAllDay = 102
     }
 }

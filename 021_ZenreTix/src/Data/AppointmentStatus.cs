@@ -92,6 +92,20 @@ namespace ZenreTix.Data
         /// Assignment has been declined
         /// </summary>
         [EnumMember]
-        AssignmentDeclined = 13
+        AssignmentDeclined = 13,
+
+        // Statuses the appointment code of another version filters on or sets, which this version's
+        // data has no value for (not part of the data contract; values kept clear of the stored ones).
+        Confidential = 101,
+        NeedsRescheduling = 102,
+        QuickAppointment = 103,
+        Workflow = 104,
+        WorkflowInitiated = 105,
+        OutAccepted = 106,
+        OutDeclined = 107,
+        OutTentative = 108,
+        DeletedByParticipant = 109,
+        RemovedFromParticipantList = 110,
+        CancelledAcknowledged = 111
     }
 }

@@ -19,6 +19,10 @@ namespace ZenreTix.Data
 		[EnumMember]
 		Yearly = 4,
 		[EnumMember]
-		Custom = 5
+		Custom = 5,
+
+		// Used by the recurrence code of another version to mark an occurrence split off its series;
+		// this version stores no value for it (kept clear of the stored ones).
+		BreakRecurrenceRelation = 101
 	}
 }

@@ -1014,6 +1014,19 @@ namespace ZenreTix.Data
         [EnumMember] MovedSeen = 8,
         [EnumMember] Declined = 9,
         [EnumMember] Cancelled = 10,
+
+        // States the appointment code of another version sets or tests, which this version has no
+        // value for (not part of the data contract; values kept clear of the stored ones).
+        Assigned = 101,
+        Undecided = 102,
+        Delegate = 103,
+        NotUpdated = 104,
+        Resource = 105,
+        NotShouldParticipate = 106,
+        ReviewCancelled = 107,
+        IDoNotWantToAttend = 108,
+        IAmUndecided = 109,
+        InMail = 110,
     }
 
 

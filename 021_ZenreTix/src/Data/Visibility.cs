@@ -12,5 +12,9 @@ namespace ZenreTix.Data
         Associate = 1,
         [System.Runtime.Serialization.EnumMemberAttribute()]
         Group = 2,
+
+        // Private to the owner, as the appointment code of another version uses it; this version
+        // stores no value for it (not part of the data contract; kept clear of the stored ones).
+        Personal = 101,
     }
 }

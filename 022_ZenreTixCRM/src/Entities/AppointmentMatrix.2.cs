@@ -214,15 +214,15 @@ namespace ZenreTix.CRM.Entities
                 // main booking.
                 if (_matrix.Width == 1)
                 {
-                    return BookingType.NotAnEnsembleOrJournalBooking;
+                    return BookingType.None;
                 }
                 else if (_mainBooking == _currentAppointment)
                 {
-                    return BookingType.Master;
+                    return BookingType.Owner;
                 }
                 else
                 {
-                    return BookingType.Slave;
+                    return BookingType.Participant;
                 }
             }
         }
@@ -239,8 +239,8 @@ namespace ZenreTix.CRM.Entities
                 // A one-column booking (NotAnEnsembleOrJournalBooking) still counts as master
                 // here, because once IsBooking holds, the only remaining participant is the
                 // organiser.
-                return IsBooking && (BookingType == BookingType.Master ||
-                                     BookingType == BookingType.NotAnEnsembleOrJournalBooking);
+                return IsBooking && (BookingType == BookingType.Owner ||
+                                     BookingType == BookingType.None);
             }
         }
 
@@ -367,7 +367,7 @@ namespace ZenreTix.CRM.Entities
                 // outcome: with no group relation the appointment goes to Everyone; otherwise it
                 // becomes Group and is rechecked by the recursive call, which runs the Group
                 // branch.
-                case Visibility.Restricted:
+                case Visibility.Associate:
                 {
                     foreach (ParticipantInfo participant in _matrix.GetColumnKeys())
                     {
@@ -871,7 +871,7 @@ namespace ZenreTix.CRM.Entities
         {
             // The consecutive operation reads orgStatus, which is only assigned by the first
             // operation; ModifyOnRows always runs the first one before the later ones.
-            AppointmentStatus orgStatus = AppointmentStatus.None;
+            AppointmentStatus orgStatus = AppointmentStatus.UnknownOrPostIt;
             ModifyOnRows(appointmentId, recurrenceUpdateMode, apt =>
             {
                 orgStatus = apt.Status;
@@ -944,7 +944,7 @@ namespace ZenreTix.CRM.Entities
                 // The first cell's status is captured before it is rejected; later cells are
                 // rejected only when they had a similar status to begin with.
                 bool first = true;
-                AppointmentStatus startStatus = AppointmentStatus.Default;
+                AppointmentStatus startStatus = AppointmentStatus.UnknownOrPostIt;
 
                 foreach (MatrixItem<ParticipantInfo, RecurrenceDate, AppointmentRow> appRow in
                     _matrix.GetColumn(participantInfo))
@@ -994,7 +994,7 @@ namespace ZenreTix.CRM.Entities
         {
             // The first row's status, read before rejecting it, decides which later rows are
             // rejected too.
-            AppointmentStatus orgStatus = AppointmentStatus.None;
+            AppointmentStatus orgStatus = AppointmentStatus.UnknownOrPostIt;
             ModifyOnRows(appointmentId, recurrenceUpdateMode, apt =>
             {
                 orgStatus = apt.Status;

@@ -670,7 +670,7 @@ namespace ZenreTix.CRM.Entities
                                 AppointmentStatus status = matrixItem.Item.Status;
                                 // A date stays when any associate's own invited row there is
                                 // neither declined nor deleted.
-                                if (matrixItem.Item.InvitedPersonId == participant.PersonId && status != AppointmentStatus.Declined && status != AppointmentStatus.Deleted)
+                                if (matrixItem.Item.InvitedPersonId == participant.PersonId && status != AppointmentStatus.BookingDeclined && status != AppointmentStatus.BookingDeleted)
                                 {
                                     //Appointment is still relevant for one of the participants.
                                     deleteMatrix = false;

@@ -51,7 +51,7 @@ namespace ZenreTix.CRM.Entities
                     {
                         // We only support cancelling bookings (not the rejecting of cancelled bookings)
                         // A reject of a booking is a response, but a cancellation is a new status for the array
-                        if (isBooking && !isBookingMaster && appointment.Status != AppointmentStatus.Cancelled)
+                        if (isBooking && !isBookingMaster && appointment.Status != AppointmentStatus.BookingDeleted)
                         {
                             BookingManager.RejectAppointment(appointment.Row, string.Empty);
                             return true; // cancelled --> do not delete from array
@@ -374,17 +374,17 @@ namespace ZenreTix.CRM.Entities
                             // message type.
                             if (addedParticipantsAssociates.Contains(participantInfo))
                             {
-                                pnt = PushNotificationType.AppointmentInvitationCreated;
+                                pnt = PushNotificationType.MeetingInvitation;
                                 title = "You have been invited to a meeting";
                             }
                             else if (modifiedParticipantsAssociates.Contains(participantInfo))
                             {
-                                pnt = PushNotificationType.AppointmentInvitationModified;
+                                pnt = PushNotificationType.MeetingChanged;
                                 title = "A meeting has changed";
                             }
                             else if (removedParticipantsAssociates.Contains(participantInfo))
                             {
-                                pnt = PushNotificationType.AppointmentInvitationCancelled;
+                                pnt = PushNotificationType.MeetingCancelled;
                                 title = "A meeting was cancelled";
                             }
 

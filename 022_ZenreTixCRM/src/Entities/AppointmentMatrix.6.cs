@@ -456,7 +456,7 @@ namespace ZenreTix.CRM.Entities
                         updateMainBooking = false;
                         try
                         {
-                            _mainBooking.Row.CautionWarning = AppointmentCautionWarning.CheckMailserverSettings;
+                            _mainBooking.Row.CautionWarning = AppointmentCautionWarning.NotNotifiedByEmail;
                             // The save owner is cleared for this direct save and restored in
                             // finally, even if Save throws.
                             _mainBooking.Row.SetSaveOwner(null);
@@ -485,11 +485,11 @@ namespace ZenreTix.CRM.Entities
 
                     // After a successful send or export, a warning left from an earlier failed
                     // attempt is cleared. The flag is saved only when it was actually set.
-                    if (updateMainBooking && _mainBooking.Row.CautionWarning == AppointmentCautionWarning.CheckMailserverSettings)
+                    if (updateMainBooking && _mainBooking.Row.CautionWarning == AppointmentCautionWarning.NotNotifiedByEmail)
                     {
                         try
                         {
-                            _mainBooking.Row.CautionWarning = AppointmentCautionWarning.None;
+                            _mainBooking.Row.CautionWarning = AppointmentCautionWarning.OK;
                             _mainBooking.Row.SetSaveOwner(null);
                             _mainBooking.Row.Save();
                         }
@@ -510,7 +510,7 @@ namespace ZenreTix.CRM.Entities
                     SoLogger.LogError<AppointmentMatrix>(ex, "SendEmail");
                     try
                     {
-                        _mainBooking.Row.CautionWarning = AppointmentCautionWarning.CheckMailserverSettings;
+                        _mainBooking.Row.CautionWarning = AppointmentCautionWarning.NotNotifiedByEmail;
                         _mainBooking.Row.SetSaveOwner(null);
                         _mainBooking.Row.Save();
                     }

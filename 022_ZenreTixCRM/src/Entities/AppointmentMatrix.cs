@@ -256,8 +256,8 @@ namespace ZenreTix.CRM.Entities
                 {
                     switch( appointment.BookingType )
                     {
-                        case BookingType.SubAppointment:
-                        case BookingType.MainAppointment:
+                        case BookingType.None:
+                        case BookingType.Owner:
                             // A main or sub appointment not found in the participant list is
                             // handled as having no master booking, and it then drives the
                             // recurrence manager itself.
@@ -272,7 +272,7 @@ namespace ZenreTix.CRM.Entities
                                 _mainBooking.SetSaveOwner( this );
                             }
                             break;
-                        case BookingType.RecepientAppointment:
+                        case BookingType.Participant:
                             // A participant copy finds the main booking through MotherId; if that
                             // booking is not found or is not listed, the master counts as missing.
                             _mainBooking = (Appointment) new Appointment.IdxAppointmentId( appointment.MotherId );
@@ -627,7 +627,7 @@ namespace ZenreTix.CRM.Entities
         {
             DemandOwnership( OwnershipIndex.OwnerSecretary );
             // Participant copies cannot move the booking even with enough ownership.
-            if( BookingType == BookingType.RecepientAppointment )
+            if( BookingType == BookingType.Participant )
                 throw new SoIllegalOperationException( "Participants can not move a booking" );
             LoadChildren();
             // The shift is measured from the main booking's start and applied to both start and

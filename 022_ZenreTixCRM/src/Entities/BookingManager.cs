@@ -38,7 +38,7 @@ namespace ZenreTix.CRM.Entities
                 childBooking.AssociateId = participant.AssociateId;
                 childBooking.InvitedPersonId = participant.PersonId;
                 childBooking.EmailId = participant.EmailId;
-                childBooking.Status = AppointmentStatus.Invited;
+                childBooking.Status = AppointmentStatus.Booking;
 
                 switch (GetParticipantType(participant))
                 {
@@ -49,11 +49,11 @@ namespace ZenreTix.CRM.Entities
                     case ParticipantType.ExternalPerson:
                         childBooking.PersonId = participant.PersonId;
                         childBooking.ContactId = participant.ContactId;
-                        participant.InvitationStatus = InvitationStatus.Invited;
+                        participant.InvitationStatus = InvitationStatus.Invitation;
                         childBooking.Status = ConvertInvitationToAppointmentStatus(participant);
                         break;
                     case ParticipantType.Resource:
-                        childBooking.Status = AppointmentStatus.Received;
+                        childBooking.Status = AppointmentStatus.NotStarted;
                         break;
                 }
 
@@ -73,15 +73,15 @@ namespace ZenreTix.CRM.Entities
                 (participant.InvitationStatus == InvitationStatus.Assigned) ||
                 (participant.InvitationStatus == InvitationStatus.Undecided) ||
                 (participant.InvitationStatus == InvitationStatus.Delegate))
-                return AppointmentStatus.Received;
-            else if (participant.InvitationStatus == InvitationStatus.Delegated)
-                return AppointmentStatus.Rejected;
-            else if (participant.InvitationStatus == InvitationStatus.Assigning)
-                return AppointmentStatus.InvitationSeen;
-            else if (participant.InvitationStatus == InvitationStatus.Invited)
-                return AppointmentStatus.Invited;
+                return AppointmentStatus.NotStarted;
+            else if (participant.InvitationStatus == InvitationStatus.Declined)
+                return AppointmentStatus.BookingDeclined;
+            else if (participant.InvitationStatus == InvitationStatus.Seen)
+                return AppointmentStatus.BookingSeen;
+            else if (participant.InvitationStatus == InvitationStatus.Invitation)
+                return AppointmentStatus.Booking;
             else
-                return AppointmentStatus.Received;
+                return AppointmentStatus.NotStarted;
         }
 
         /// <summary>
@@ -90,14 +90,14 @@ namespace ZenreTix.CRM.Entities
         /// </summary>
         public static InvitationStatus ConvertAppoinmentToInvitationStatus(AppointmentStatus appointmentStatus)
         {
-            if ((appointmentStatus == AppointmentStatus.NotVerified) || appointmentStatus == AppointmentStatus.Received)
+            if ((appointmentStatus == AppointmentStatus.UnknownOrPostIt) || appointmentStatus == AppointmentStatus.NotStarted)
                 return InvitationStatus.Assigned;
-            else if (appointmentStatus == AppointmentStatus.Rejected)
-                return InvitationStatus.Delegated;
-            else if ((appointmentStatus == AppointmentStatus.InvitationSeen) || (appointmentStatus == AppointmentStatus.Seen))
-                return InvitationStatus.Assigning;
-            else if (appointmentStatus == AppointmentStatus.Invited)
-                return InvitationStatus.Invited;
+            else if (appointmentStatus == AppointmentStatus.BookingDeclined)
+                return InvitationStatus.Declined;
+            else if ((appointmentStatus == AppointmentStatus.BookingSeen) || (appointmentStatus == AppointmentStatus.BookingMovedSeen))
+                return InvitationStatus.Seen;
+            else if (appointmentStatus == AppointmentStatus.Booking)
+                return InvitationStatus.Invitation;
             else
                 return InvitationStatus.Assigned;
         }
@@ -109,13 +109,13 @@ namespace ZenreTix.CRM.Entities
         public static bool SholdParticipate(ParticipantInfo participant)
         {
             if ((participant.InvitationStatus == InvitationStatus.Assigned) ||
-                (participant.InvitationStatus == InvitationStatus.Invited) ||
+                (participant.InvitationStatus == InvitationStatus.Invitation) ||
                 (participant.InvitationStatus == InvitationStatus.Undecided) ||
-                (participant.InvitationStatus == InvitationStatus.Assigning) ||
+                (participant.InvitationStatus == InvitationStatus.Seen) ||
                 (participant.InvitationStatus == InvitationStatus.Delegate))
                 return true;
             else if ((participant.InvitationStatus == InvitationStatus.NotShouldParticipate) ||
-                (participant.InvitationStatus == InvitationStatus.Delegated) ||
+                (participant.InvitationStatus == InvitationStatus.Declined) ||
                 (participant.InvitationStatus == InvitationStatus.Resource))
                 return false;
 
@@ -143,9 +143,9 @@ namespace ZenreTix.CRM.Entities
             if (appointmentRow.AppointmentId > 0)
             {
                 int tmpDoTime = appointmentRow.DoBy.Hour + appointmentRow.DoBy.Minute;
-                if (appointmentRow.Type == AppointmentType.AllDayEvent && tmpDoTime == 0 && appointmentRow.EndDate == appointmentRow.DoBy)
+                if (appointmentRow.Type == AppointmentType.inChecklist && tmpDoTime == 0 && appointmentRow.EndDate == appointmentRow.DoBy)
                 {
-                    appointmentRow.Type = AppointmentType.Appointment;
+                    appointmentRow.Type = AppointmentType.inDiary;
                 }
             }
         }
@@ -158,7 +158,7 @@ namespace ZenreTix.CRM.Entities
         /// </summary>
         public static bool IsAppointmentIncludedInParticipantList(AppointmentRow appointment)
         {
-            return appointment.Status != AppointmentStatus.Ignored && !appointment.IsMarkedForDelete;
+            return appointment.Status != AppointmentStatus.Hidden && !appointment.IsMarkedForDelete;
         }
 
         public static void SetAppointmentToRemovedFromParticipantList(AppointmentRow appointmentRow)
@@ -191,12 +191,12 @@ namespace ZenreTix.CRM.Entities
 
                 if (appointmentRow.AssociateId == 0 || appointmentRow.AssociateId == diaryOwner)
                 {
-                    if (GetBookingType(appointmentRow) == BookingType.MainBooking)
+                    if (GetBookingType(appointmentRow) == BookingType.Owner)
                     {
                         appointmentRow.IsMarkedForDelete = true;
                         return;
                     }
-                    if (GetBookingType(appointmentRow) == BookingType.Appointment && !appointmentRow.IsAppointmentAssignment())
+                    if (GetBookingType(appointmentRow) == BookingType.None && !appointmentRow.IsAppointmentAssignment())
                     {
                         appointmentRow.IsMarkedForDelete = true;
                         return;
@@ -205,13 +205,13 @@ namespace ZenreTix.CRM.Entities
 
                 switch (appointmentRow.Status)
                 {
-                    case AppointmentStatus.Invited:
-                    case AppointmentStatus.Rejected:
+                    case AppointmentStatus.Booking:
+                    case AppointmentStatus.BookingDeclined:
                         appointmentRow.IsMarkedForDelete = true;
                         break;
 
-                    case AppointmentStatus.Assigning:
-                    case AppointmentStatus.AssigningSeen:
+                    case AppointmentStatus.Assignment:
+                    case AppointmentStatus.AssignmentSeen:
                         {
                             // Appointment is owned by diary owner so we can set the status to rejected and some other data.
                             if (appointmentRow.AssociateId == 0 || appointmentRow.AssociateId == diaryOwner)
@@ -231,7 +231,7 @@ namespace ZenreTix.CRM.Entities
                             if (appointmentRow.AssociateId == 0 || appointmentRow.AssociateId == diaryOwner)
                                 RejectAppointment(appointmentRow, String.Empty);
                             else
-                                appointmentRow.Status = AppointmentStatus.Ignored;
+                                appointmentRow.Status = AppointmentStatus.Hidden;
                         }
                         break;
                 }
@@ -249,8 +249,8 @@ namespace ZenreTix.CRM.Entities
             if (appointmentRow.IsMarkedForDelete)
                 appointmentRow.IsMarkedForDelete = false;
 
-            if (appointmentRow.Status == AppointmentStatus.Ignored)
-                appointmentRow.Status = AppointmentStatus.Invited;
+            if (appointmentRow.Status == AppointmentStatus.Hidden)
+                appointmentRow.Status = AppointmentStatus.Booking;
         }
 
         public static AppointmentDeleteAction GetAppointmentDeleteAction(Appointment appointment, InvitationStatus invitationStatus)
@@ -274,11 +274,11 @@ namespace ZenreTix.CRM.Entities
             {
                 return AppointmentDeleteAction.MainBooking;
             }
-            else if (!appointmentRow.IsAppointmentDoByPast() && IsAppointmentChildBooking(appointmentRow) && appointmentRow.Status != AppointmentStatus.Ignored)
+            else if (!appointmentRow.IsAppointmentDoByPast() && IsAppointmentChildBooking(appointmentRow) && appointmentRow.Status != AppointmentStatus.Hidden)
             {
                 return AppointmentDeleteAction.ChildBooking;
             }
-            else if (!appointmentRow.IsAppointmentDoByPast() && IsAppointmentAssignment(appointmentRow) && appointmentRow.Status != AppointmentStatus.Ignored)
+            else if (!appointmentRow.IsAppointmentDoByPast() && IsAppointmentAssignment(appointmentRow) && appointmentRow.Status != AppointmentStatus.Hidden)
             {
                 return AppointmentDeleteAction.Assignment;
             }
@@ -304,11 +304,11 @@ namespace ZenreTix.CRM.Entities
         public static BookingType GetBookingType(int appointmentId, int motherId)
         {
             if (motherId == 0)
-                return BookingType.Appointment;
+                return BookingType.None;
             else if (motherId == appointmentId)
-                return BookingType.MainBooking;
+                return BookingType.Owner;
 
-            return BookingType.ChildBooking;
+            return BookingType.Participant;
         }
 
         public static bool IsAppointmentBooking(Appointment appointment)
@@ -379,7 +379,7 @@ namespace ZenreTix.CRM.Entities
             row.EmailId = participant.EmailId;
 
             row.RejectReason = "";
-            row.Status = AppointmentStatus.Assigning;
+            row.Status = AppointmentStatus.Assignment;
         }
 
         public static void AssignToExternalOrganizer(AppointmentRow row, ParticipantInfo participant)
@@ -394,7 +394,7 @@ namespace ZenreTix.CRM.Entities
                 row.InvitedPersonId = participant.PersonId;
                 row.EmailId = participant.EmailId;
                 row.RejectReason = "";
-                row.Status = AppointmentStatus.Received;
+                row.Status = AppointmentStatus.NotStarted;
             }
         }
 
@@ -412,7 +412,7 @@ namespace ZenreTix.CRM.Entities
         /// </summary>
         public static bool HasAccepted(AppointmentRow appointment)
         {
-            return (appointment.Status == AppointmentStatus.Received) || (appointment.Status == AppointmentStatus.Accepted);
+            return (appointment.Status == AppointmentStatus.NotStarted) || (appointment.Status == AppointmentStatus.Started);
         }
 
         /// <summary>
@@ -427,7 +427,7 @@ namespace ZenreTix.CRM.Entities
             // cleared, and it is accepted. A child booking is set to Reserv instead.
             if (IsAppointmentBooking(appointmentRow))
             {
-                if (BookingManager.GetBookingType(appointmentRow) == BookingType.MainBooking)
+                if (BookingManager.GetBookingType(appointmentRow) == BookingType.Owner)
                 {
                     // #81769
                     AssociateRow row = AssociateCache.GetCurrent().GetAssociate(appointmentRow.AssociateId);
@@ -442,7 +442,7 @@ namespace ZenreTix.CRM.Entities
                 {
                     using (appointmentRow.BeginIgnoreSentryCheck())
                     {
-                        appointmentRow.Status = AppointmentStatus.Reserv;
+                        appointmentRow.Status = AppointmentStatus.Completed;
                     }
                 }
             }
@@ -457,7 +457,7 @@ namespace ZenreTix.CRM.Entities
             if (HasAccepted(appointment))
                 return;
 
-            appointment.Status = AppointmentStatus.Received;
+            appointment.Status = AppointmentStatus.NotStarted;
             appointment.RejectReason = "";
 
             // Clearing AssignedBy ends any assignment, so later IsAppointmentAssignment checks
@@ -479,9 +479,9 @@ namespace ZenreTix.CRM.Entities
 
             // A booking that is not being assigned is just set to Rejected. Assignments fall
             // through and go back to whoever assigned them.
-            if (BookingManager.IsAppointmentBooking(appointmentRow) && appointmentRow.Status != AppointmentStatus.Assigning && appointmentRow.Status != AppointmentStatus.AssigningSeen)
+            if (BookingManager.IsAppointmentBooking(appointmentRow) && appointmentRow.Status != AppointmentStatus.Assignment && appointmentRow.Status != AppointmentStatus.AssignmentSeen)
             {
-                appointmentRow.Status = AppointmentStatus.Rejected;
+                appointmentRow.Status = AppointmentStatus.BookingDeclined;
                 return;
             }
 
@@ -502,7 +502,7 @@ namespace ZenreTix.CRM.Entities
                 appointmentRow.AssociateId = assignedId;
                 appointmentRow.GroupIdx = assigner.GroupIdx;
                 appointmentRow.InvitedPersonId = assigner.PersonId;
-                appointmentRow.Status = AppointmentStatus.Rep;
+                appointmentRow.Status = AppointmentStatus.AssignmentDeclined;
             }
         }
 
@@ -516,14 +516,14 @@ namespace ZenreTix.CRM.Entities
 
             switch (appointmentRow.Status)
             {
-                case AppointmentStatus.Delegated:
-                    appointmentRow.Status = AppointmentStatus.Seen;
+                case AppointmentStatus.BookingMoved:
+                    appointmentRow.Status = AppointmentStatus.BookingMovedSeen;
                     break;
-                case AppointmentStatus.Assigning:
-                    appointmentRow.Status = AppointmentStatus.AssigningSeen;
+                case AppointmentStatus.Assignment:
+                    appointmentRow.Status = AppointmentStatus.AssignmentSeen;
                     break;
-                case AppointmentStatus.Invited:
-                    appointmentRow.Status = AppointmentStatus.InvitationSeen;
+                case AppointmentStatus.Booking:
+                    appointmentRow.Status = AppointmentStatus.BookingSeen;
                     break;
             }
         }
@@ -577,23 +577,23 @@ namespace ZenreTix.CRM.Entities
                     (appointment.DoBy != _mainBooking.DoBy || appointment.EndDate != _mainBooking.EndDate || !String.Equals(childBookingLocation.Trim(), compLocation.Trim(), StringComparison.OrdinalIgnoreCase)) &&
                     _mainBooking.DoBy >= DateTime.Now &&
                     // Do not alter when already invited
-                    appointment.Status != AppointmentStatus.Invited)
+                    appointment.Status != AppointmentStatus.Booking)
                 {
                     switch (appointment.Status)
                     {
-                        case AppointmentStatus.Received:
-                        case AppointmentStatus.Reserv:
-                        case AppointmentStatus.InvitationSeen:
-                        case AppointmentStatus.Seen:
-                        case AppointmentStatus.Rejected:
+                        case AppointmentStatus.NotStarted:
+                        case AppointmentStatus.Completed:
+                        case AppointmentStatus.BookingSeen:
+                        case AppointmentStatus.BookingMovedSeen:
+                        case AppointmentStatus.BookingDeclined:
                             if (type == ParticipantType.Associate)
                             {
-                                appointment.Status = AppointmentStatus.Delegated;
+                                appointment.Status = AppointmentStatus.BookingMoved;
                                 appointment.RejectReason = "";
                             }
                             else if (type == ParticipantType.ExternalPerson) // this is an External participant
                             {
-                                appointment.Status = AppointmentStatus.Invited;
+                                appointment.Status = AppointmentStatus.Booking;
                                 appointment.RejectReason = "";
                             }
                             break;
@@ -604,23 +604,23 @@ namespace ZenreTix.CRM.Entities
                 // status at or below Reserv take the main booking's type unchanged. Other
                 // participants get the Booking variant of the type. Any other main type leaves the
                 // row's type as it was.
-                if (type == ParticipantType.Resource || appointment.Status <= AppointmentStatus.Reserv)
+                if (type == ParticipantType.Resource || appointment.Status <= AppointmentStatus.Completed)
                 {
                     appointment.Type = _mainBooking.Type;
                 }
-                else if (_mainBooking.Type == AppointmentType.AllDayEvent)
+                else if (_mainBooking.Type == AppointmentType.inChecklist)
                 {
-                    appointment.Type = AppointmentType.BookingAllDayEvent;
+                    appointment.Type = AppointmentType.BookingForChecklist;
                 }
-                else if (_mainBooking.Type == AppointmentType.Appointment)
+                else if (_mainBooking.Type == AppointmentType.inDiary)
                 {
-                    appointment.Type = AppointmentType.BookingAppointment;
+                    appointment.Type = AppointmentType.BookingForDiary;
                 }
 
                 // This is a invited external att 
-                if (type == ParticipantType.ExternalPerson && (int)_mainBooking.Status <= (int)AppointmentStatus.Ignored)
+                if (type == ParticipantType.ExternalPerson && (int)_mainBooking.Status <= (int)AppointmentStatus.Hidden)
                 {
-                    if ((appointment.Status == AppointmentStatus.Received) || (appointment.Status == AppointmentStatus.Accepted) || (appointment.Status == AppointmentStatus.Completed))
+                    if ((appointment.Status == AppointmentStatus.NotStarted) || (appointment.Status == AppointmentStatus.Started) || (appointment.Status == AppointmentStatus.Completed))
                     {
                         appointment.Status = _mainBooking.Status;
                         appointment.Done = _mainBooking.Done;
@@ -673,23 +673,23 @@ namespace ZenreTix.CRM.Entities
 
             switch (originalStaus)
             {
-                case AppointmentStatus.Assigning:
-                case AppointmentStatus.AssigningSeen:
-                    if (compareStatus == AppointmentStatus.Assigning || compareStatus == AppointmentStatus.AssigningSeen)
+                case AppointmentStatus.Assignment:
+                case AppointmentStatus.AssignmentSeen:
+                    if (compareStatus == AppointmentStatus.Assignment || compareStatus == AppointmentStatus.AssignmentSeen)
                         return true;
 
                     return false;
 
-                case AppointmentStatus.Delegated:
-                case AppointmentStatus.Seen:
-                    if (compareStatus == AppointmentStatus.Delegated || compareStatus == AppointmentStatus.Seen)
+                case AppointmentStatus.BookingMoved:
+                case AppointmentStatus.BookingMovedSeen:
+                    if (compareStatus == AppointmentStatus.BookingMoved || compareStatus == AppointmentStatus.BookingMovedSeen)
                         return true;
 
                     return false;
 
-                case AppointmentStatus.Invited:
-                case AppointmentStatus.InvitationSeen:
-                    if (compareStatus == AppointmentStatus.Invited || compareStatus == AppointmentStatus.InvitationSeen)
+                case AppointmentStatus.Booking:
+                case AppointmentStatus.BookingSeen:
+                    if (compareStatus == AppointmentStatus.Booking || compareStatus == AppointmentStatus.BookingSeen)
                         return true;
 
                     return false;

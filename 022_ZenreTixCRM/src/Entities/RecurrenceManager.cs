@@ -133,12 +133,12 @@ namespace ZenreTix.CRM.Entities
             };
             retval.EndDate = retval.StartDate.AddYears(1);
 
-            retval.Pattern = RecurrencePattern.Weeks;
+            retval.Pattern = RecurrencePattern.Weekly;
             retval.RecurrenceCounter = 1;
 
             retval.DayPattern = new RecurrenceDayPattern
             {
-                Pattern = RecurrenceDailyPattern.WeekDay,
+                Pattern = RecurrenceDailyPattern.EveryWorkday,
                 Cycle = 1
             };
 
@@ -150,7 +150,7 @@ namespace ZenreTix.CRM.Entities
 
             retval.MonthPattern = new RecurrenceMonthPattern
             {
-                Pattern = RecurrenceMonthlyPattern.DayOfTheMonth,
+                Pattern = RecurrenceMonthlyPattern.DayOfMonth,
                 Cycle = 1,
                 Day = date.Day,
                 Weekday = weekday,
@@ -159,14 +159,14 @@ namespace ZenreTix.CRM.Entities
 
             retval.YearPattern = new RecurrenceYearPattern
             {
-                Pattern = RecurrenceYearlyPattern.DayOfMonthInSpecifiedMonth,
+                Pattern = RecurrenceYearlyPattern.DayOfMonth,
                 Day = date.Day,
                 WeekOfMonth = (WeekOfMonth)(1 + (date.Day - 1) / 7),
                 Cycle = date.Month,
                 Weekday = weekday
             };
 
-            retval.RecurrenceEndType = RecurrenceEndType.UntilDate;
+            retval.RecurrenceEndType = RecurrenceEndType.EndDate;
 
             return retval;
         }
@@ -258,15 +258,15 @@ namespace ZenreTix.CRM.Entities
             // With no end type chosen, an end date after the start and less than five years away
             // is taken as an until-date rule; otherwise the rule falls back to a count of
             // occurrences, clamped to 1..1000, with 10 used when none is set.
-            if (_recurrenceInfo.RecurrenceEndType == RecurrenceEndType.Default)
+            if (_recurrenceInfo.RecurrenceEndType == RecurrenceEndType.Unknown)
             {
                 if ((_recurrenceInfo.EndDate > _recurrenceInfo.StartDate) && (_recurrenceInfo.EndDate < _recurrenceInfo.StartDate.AddYears(5)))
                 {
-                    _recurrenceInfo.RecurrenceEndType = RecurrenceEndType.UntilDate;
+                    _recurrenceInfo.RecurrenceEndType = RecurrenceEndType.EndDate;
                 }
                 else
                 {
-                    _recurrenceInfo.RecurrenceEndType = RecurrenceEndType.ForNumberOfOccurrences;
+                    _recurrenceInfo.RecurrenceEndType = RecurrenceEndType.Counter;
                     if (_recurrenceInfo.RecurrenceCounter <= 0)
                         _recurrenceInfo.RecurrenceCounter = 10;
                     else if (_recurrenceInfo.RecurrenceCounter > 1000)
@@ -290,14 +290,14 @@ namespace ZenreTix.CRM.Entities
             {
                 // Count-limited rules stop once maxCount dates are collected; until-date rules
                 // ignore the counter.
-                if ((_recurrenceInfo.RecurrenceEndType != RecurrenceEndType.UntilDate) && (list.Count >= maxCount))
+                if ((_recurrenceInfo.RecurrenceEndType != RecurrenceEndType.EndDate) && (list.Count >= maxCount))
                 {
                     break;
                 }
 
                 // Until-date rules include a date equal to EndDate and stop at the first one past
                 // it.
-                if ((_recurrenceInfo.RecurrenceEndType == RecurrenceEndType.UntilDate) && (d > _recurrenceInfo.EndDate))
+                if ((_recurrenceInfo.RecurrenceEndType == RecurrenceEndType.EndDate) && (d > _recurrenceInfo.EndDate))
                 {
                     break;
                 }
@@ -338,7 +338,7 @@ namespace ZenreTix.CRM.Entities
             // For count-based rules EndDate becomes the last generated date; for until-date rules
             // it is only moved forward, and only if the last date lies beyond it, which the
             // one-date fallback above can cause.
-            if ((_recurrenceInfo.RecurrenceEndType == RecurrenceEndType.ForNumberOfOccurrences) || (_recurrenceInfo.EndDate < d))
+            if ((_recurrenceInfo.RecurrenceEndType == RecurrenceEndType.Counter) || (_recurrenceInfo.EndDate < d))
             {
                 _recurrenceInfo.EndDate = d;
             }
@@ -366,10 +366,10 @@ namespace ZenreTix.CRM.Entities
 
             switch (_recurrenceInfo.Pattern)
             {
-                case RecurrencePattern.Days:
+                case RecurrencePattern.Daily:
                     switch (_recurrenceInfo.DayPattern.Pattern)
                     {
-                        case RecurrenceDailyPattern.WeekDay:
+                        case RecurrenceDailyPattern.EveryWorkday:
                             switch (date.DayOfWeek)
                             {
                                 case DayOfWeek.Saturday:
@@ -380,17 +380,17 @@ namespace ZenreTix.CRM.Entities
                                     return date.AddDays(1.0);
                             }
                             return date;
-                        case RecurrenceDailyPattern.AllDays:
-                        case RecurrenceDailyPattern.Specified:
+                        case RecurrenceDailyPattern.EveryWeekday:
+                        case RecurrenceDailyPattern.EveryCyclicDay:
                             return date;
                     }
                     break;
-                case RecurrencePattern.Weeks:
+                case RecurrencePattern.Weekly:
                     return date.AddDays(GetDaysToMatchInPattern(date));
-                case RecurrencePattern.Months:
+                case RecurrencePattern.Monthly:
                     switch (_recurrenceInfo.MonthPattern.Pattern)
                     {
-                        case RecurrenceMonthlyPattern.DayOfTheMonth:
+                        case RecurrenceMonthlyPattern.DayOfMonth:
                             // The wanted day has already passed this month, so the first
                             // occurrence is in the next month.
                             if (_recurrenceInfo.MonthPattern.Day < date.Day)
@@ -401,7 +401,7 @@ namespace ZenreTix.CRM.Entities
                                 return GetDayInMonth(_recurrenceInfo.MonthPattern.Day, date.AddMonths(1));
                             }
                             return GetDayInMonth(_recurrenceInfo.MonthPattern.Day, date);
-                        case RecurrenceMonthlyPattern.SpecifiedWeekdayInSpecifiedWeek:
+                        case RecurrenceMonthlyPattern.WeekdayOfMonth:
                             {
                                 DateTime dtWeekDay = GetWeekDayInMonth(_recurrenceInfo.MonthPattern.Weekday, (int)_recurrenceInfo.MonthPattern.WeekOfMonth, date);
                                 // Compared with date.Date so that a start date holding a time of
@@ -412,14 +412,14 @@ namespace ZenreTix.CRM.Entities
                             }
                     }
                     break;
-                case RecurrencePattern.Years:
+                case RecurrencePattern.Yearly:
                     {
                         // For yearly patterns YearPattern.Cycle holds the month number (1-12), not
                         // a repeat interval; it must be a valid month or this constructor throws.
                         DateTime dtMonth = new DateTime(date.Year, _recurrenceInfo.YearPattern.Cycle, 1);
                         switch (_recurrenceInfo.YearPattern.Pattern)
                         {
-                            case RecurrenceYearlyPattern.DayOfMonthInSpecifiedMonth:
+                            case RecurrenceYearlyPattern.DayOfMonth:
                                 {
                                     DateTime dtDay = GetDayInMonth(_recurrenceInfo.YearPattern.Day, dtMonth);
                                     if (dtDay >= date.Date)
@@ -428,7 +428,7 @@ namespace ZenreTix.CRM.Entities
                                     // date, so the same day a year later is used.
                                     return GetDayInMonth(_recurrenceInfo.YearPattern.Day, new DateTime(date.Year + 1, _recurrenceInfo.YearPattern.Cycle, 1));
                                 }
-                            case RecurrenceYearlyPattern.SpecifiedWeekdayInSpecifiedWeekInSpecifiedMonth:
+                            case RecurrenceYearlyPattern.WeekdayOfMonth:
                                 {
                                     DateTime dtWeekDay = GetWeekDayInMonth(_recurrenceInfo.YearPattern.Weekday, (int)_recurrenceInfo.YearPattern.WeekOfMonth, dtMonth);
                                     if (dtWeekDay >= date.Date)
@@ -455,12 +455,12 @@ namespace ZenreTix.CRM.Entities
 
             switch (_recurrenceInfo.Pattern)
             {
-                case RecurrencePattern.Days:
+                case RecurrencePattern.Daily:
                     switch (_recurrenceInfo.DayPattern.Pattern)
                     {
-                        case RecurrenceDailyPattern.AllDays:
+                        case RecurrenceDailyPattern.EveryWeekday:
                             return date.AddDays(1.0);
-                        case RecurrenceDailyPattern.WeekDay:
+                        case RecurrenceDailyPattern.EveryWorkday:
 
                             switch (date.DayOfWeek)
                             {
@@ -472,14 +472,14 @@ namespace ZenreTix.CRM.Entities
                                     return date.AddDays(2.0);
                             }
                             return date.AddDays(1.0);
-                        case RecurrenceDailyPattern.Specified:
+                        case RecurrenceDailyPattern.EveryCyclicDay:
                         default:
                             // Specified daily patterns step by DayPattern.Cycle days; a Cycle of 0
                             // would return the same date again, and RecalculateDays would then
                             // stop only at its 1000 cap or its occurrence count.
                             return date.AddDays((int)_recurrenceInfo.DayPattern.Cycle);
                     }
-                case RecurrencePattern.Weeks:
+                case RecurrencePattern.Weekly:
                     {
                         // calculate next valid weekday
                         DateTime nextDt = date.AddDays(1);
@@ -499,28 +499,28 @@ namespace ZenreTix.CRM.Entities
                             return date.AddDays((_recurrenceInfo.WeekPattern.Cycle - 1) * 7 + daysToMatch);
                         return date.AddDays(daysToMatch);
                     }
-                case RecurrencePattern.Months:
+                case RecurrencePattern.Monthly:
                     switch (_recurrenceInfo.MonthPattern.Pattern)
                     {
-                        case RecurrenceMonthlyPattern.DayOfTheMonth:
+                        case RecurrenceMonthlyPattern.DayOfMonth:
                             // Counting from the previous occurrence, so a month-end clamp (e.g. 28
                             // February) carries into AddMonths, while GetDayInMonth restores the
                             // configured Day where the later month is long enough.
                             return GetDayInMonth(_recurrenceInfo.MonthPattern.Day, date.AddMonths(_recurrenceInfo.MonthPattern.Cycle));
-                        case RecurrenceMonthlyPattern.SpecifiedWeekdayInSpecifiedWeek:
+                        case RecurrenceMonthlyPattern.WeekdayOfMonth:
                             return GetWeekDayInMonth(_recurrenceInfo.MonthPattern.Weekday, (int)_recurrenceInfo.MonthPattern.WeekOfMonth, date.AddMonths(_recurrenceInfo.MonthPattern.Cycle));
                     }
                     break;
-                case RecurrencePattern.Years:
+                case RecurrencePattern.Yearly:
                     {
                         // Yearly patterns always move to the configured month of the following
                         // year; they do not use a separate year interval.
                         DateTime newDate = new DateTime(date.Year + 1, _recurrenceInfo.YearPattern.Cycle, 1);
                         switch (_recurrenceInfo.YearPattern.Pattern)
                         {
-                            case RecurrenceYearlyPattern.DayOfMonthInSpecifiedMonth:
+                            case RecurrenceYearlyPattern.DayOfMonth:
                                 return GetDayInMonth(_recurrenceInfo.YearPattern.Day, newDate);
-                            case RecurrenceYearlyPattern.SpecifiedWeekdayInSpecifiedWeekInSpecifiedMonth:
+                            case RecurrenceYearlyPattern.WeekdayOfMonth:
                                 return GetWeekDayInMonth(_recurrenceInfo.YearPattern.Weekday, (int)_recurrenceInfo.YearPattern.WeekOfMonth, newDate);
                         }
                     }
@@ -1093,7 +1093,7 @@ namespace ZenreTix.CRM.Entities
 
             switch (recurrenceInfo.Pattern)
             {
-                case RecurrencePattern.Days:
+                case RecurrencePattern.Daily:
                     // update day pattern
                     recurrenceInfo.DayPattern = new RecurrenceDayPattern
                     {
@@ -1102,7 +1102,7 @@ namespace ZenreTix.CRM.Entities
                     };
                     break;
 
-                case RecurrencePattern.Weeks:
+                case RecurrencePattern.Weekly:
                     // update week pattern
                     recurrenceInfo.WeekPattern = new RecurrenceWeekPattern
                     {
@@ -1111,7 +1111,7 @@ namespace ZenreTix.CRM.Entities
                     };
                     break;
 
-                case RecurrencePattern.Months:
+                case RecurrencePattern.Monthly:
                     // update month pattern
                     recurrenceInfo.MonthPattern = new RecurrenceMonthPattern
                     {
@@ -1123,7 +1123,7 @@ namespace ZenreTix.CRM.Entities
                     };
                     break;
 
-                case RecurrencePattern.Years:
+                case RecurrencePattern.Yearly:
                     // update year pattern
                     recurrenceInfo.YearPattern = new RecurrenceYearPattern
                     {
@@ -1143,7 +1143,7 @@ namespace ZenreTix.CRM.Entities
                         doBy != DateTime.MinValue
                             ? doBy.Date
                             : DateTime.Now.Date);
-                    recurrenceInfo.Pattern = RecurrencePattern.Dates;
+                    recurrenceInfo.Pattern = RecurrencePattern.Custom;
                     recurrenceInfo.EndDate = recurrenceInfo.StartDate;
                     recurrenceInfo.Dates = new RecurrenceDate[]
                     {
@@ -1151,12 +1151,12 @@ namespace ZenreTix.CRM.Entities
                     };
                     recurrenceInfo.Dates[0].Date = recurrenceInfo.StartDate;
                     recurrenceInfo.RecurrenceCounter = 1;
-                    recurrenceInfo.RecurrenceEndType = RecurrenceEndType.ForNumberOfOccurrences;
+                    recurrenceInfo.RecurrenceEndType = RecurrenceEndType.Counter;
                     break;
 
                 // Explicit date lists have no sub-pattern stored in the row; their dates come from
                 // the repetitions.
-                case RecurrencePattern.Dates:
+                case RecurrencePattern.Custom:
                     break;
 
                 default:
@@ -1211,29 +1211,29 @@ namespace ZenreTix.CRM.Entities
             // row columns.
             switch (_recurrenceInfo.Pattern)
             {
-                case RecurrencePattern.Days:
+                case RecurrencePattern.Daily:
                     this._bookingMaster.RecurrenceRule.SubPattern = (short)_recurrenceInfo.DayPattern.Pattern;
                     this._bookingMaster.RecurrenceRule.CyclicDay = (short)_recurrenceInfo.DayPattern.Cycle;
                     break;
-                case RecurrencePattern.Weeks:
+                case RecurrencePattern.Weekly:
                     this._bookingMaster.RecurrenceRule.Weekdays = (short)_recurrenceInfo.WeekPattern.Weekdays;
                     this._bookingMaster.RecurrenceRule.CyclicWeek = (short)_recurrenceInfo.WeekPattern.Cycle;
                     break;
-                case RecurrencePattern.Months:
+                case RecurrencePattern.Monthly:
                     this._bookingMaster.RecurrenceRule.SubPattern = (short)_recurrenceInfo.MonthPattern.Pattern;
                     this._bookingMaster.RecurrenceRule.CyclicMonth = (short)_recurrenceInfo.MonthPattern.Cycle;
                     this._bookingMaster.RecurrenceRule.CyclicDay = (short)_recurrenceInfo.MonthPattern.Day;
                     this._bookingMaster.RecurrenceRule.Weekdays = (short)_recurrenceInfo.MonthPattern.Weekday;
                     this._bookingMaster.RecurrenceRule.CyclicWeek = (short)_recurrenceInfo.MonthPattern.WeekOfMonth;
                     break;
-                case RecurrencePattern.Years:
+                case RecurrencePattern.Yearly:
                     this._bookingMaster.RecurrenceRule.SubPattern = (short)_recurrenceInfo.YearPattern.Pattern;
                     this._bookingMaster.RecurrenceRule.CyclicDay = (short)_recurrenceInfo.YearPattern.Day;
                     this._bookingMaster.RecurrenceRule.CyclicWeek = (short)_recurrenceInfo.YearPattern.WeekOfMonth;
                     this._bookingMaster.RecurrenceRule.CyclicMonth = (short)_recurrenceInfo.YearPattern.Cycle;
                     this._bookingMaster.RecurrenceRule.Weekdays = (short)_recurrenceInfo.YearPattern.Weekday;
                     break;
-                case RecurrencePattern.Dates:
+                case RecurrencePattern.Custom:
                 case RecurrencePattern.BreakRecurrenceRelation:
                     break;
                 default:
@@ -1251,16 +1251,16 @@ namespace ZenreTix.CRM.Entities
             d.Assert(_recurrenceInfo.StartDate > DateTime.MinValue, "A vallid start date needs to be in place");
             switch (_recurrenceInfo.Pattern)
             {
-                case RecurrencePattern.Days:
+                case RecurrencePattern.Daily:
                     d.AssertNotNull(_recurrenceInfo.DayPattern, "DayPattern needs to be populated");
 
                     d.AssertNotEmpty(_recurrenceInfo.DayPattern.Pattern, "A vallid day pattern is required");
                     switch (_recurrenceInfo.DayPattern.Pattern)
                     {
-                        case RecurrenceDailyPattern.AllDays:
-                        case RecurrenceDailyPattern.WeekDay:
+                        case RecurrenceDailyPattern.EveryWeekday:
+                        case RecurrenceDailyPattern.EveryWorkday:
                             break;
-                        case RecurrenceDailyPattern.Specified:
+                        case RecurrenceDailyPattern.EveryCyclicDay:
                             d.AssertNotEmpty(_recurrenceInfo.DayPattern.Cycle, "A vallid cycle is required");
                             break;
                         default:
@@ -1268,22 +1268,22 @@ namespace ZenreTix.CRM.Entities
                             break;
                     }
                     break;
-                case RecurrencePattern.Weeks:
+                case RecurrencePattern.Weekly:
                     d.AssertNotNull(_recurrenceInfo.WeekPattern, "Week pattern needs to be populated");
                     d.AssertNotEmpty(_recurrenceInfo.WeekPattern.Weekdays, "Weekdays needs to be provided");
                     d.AssertNotEmpty(_recurrenceInfo.WeekPattern.Cycle, "A valid cycle is rtje3 equired");
                     break;
-                case RecurrencePattern.Months:
+                case RecurrencePattern.Monthly:
                     d.AssertNotNull(_recurrenceInfo.MonthPattern, "Month pattern needs to be populated");
 
                     d.AssertNotEmpty(_recurrenceInfo.MonthPattern.Pattern, "A month pattern is requred");
                     d.AssertNotEmpty(_recurrenceInfo.MonthPattern.Cycle, "Cycle is required");
                     switch (_recurrenceInfo.MonthPattern.Pattern)
                     {
-                        case RecurrenceMonthlyPattern.DayOfTheMonth:
+                        case RecurrenceMonthlyPattern.DayOfMonth:
                             d.AssertNotEmpty(_recurrenceInfo.MonthPattern.Day, "The day is required");
                             break;
-                        case RecurrenceMonthlyPattern.SpecifiedWeekdayInSpecifiedWeek:
+                        case RecurrenceMonthlyPattern.WeekdayOfMonth:
                             d.AssertNotEmpty(_recurrenceInfo.MonthPattern.Weekday, "Weekday is requred");
                             d.AssertNotEmpty(_recurrenceInfo.MonthPattern.WeekOfMonth, "Week of month is required");
                             break;
@@ -1292,7 +1292,7 @@ namespace ZenreTix.CRM.Entities
                             break;
                     }
                     break;
-                case RecurrencePattern.Years:
+                case RecurrencePattern.Yearly:
                     d.AssertNotNull(_recurrenceInfo.YearPattern, "Month pattern needs to be populated");
 
                     d.AssertNotEmpty(_recurrenceInfo.YearPattern.Pattern, "A month pattern is requred");
@@ -1301,10 +1301,10 @@ namespace ZenreTix.CRM.Entities
                     d.AssertNotEmpty(_recurrenceInfo.YearPattern.Cycle, "The month is required");
                     switch (_recurrenceInfo.YearPattern.Pattern)
                     {
-                        case RecurrenceYearlyPattern.DayOfMonthInSpecifiedMonth:
+                        case RecurrenceYearlyPattern.DayOfMonth:
                             d.AssertNotEmpty(_recurrenceInfo.YearPattern.Day, "The day is required");
                             break;
-                        case RecurrenceYearlyPattern.SpecifiedWeekdayInSpecifiedWeekInSpecifiedMonth:
+                        case RecurrenceYearlyPattern.WeekdayOfMonth:
                             d.AssertNotEmpty(_recurrenceInfo.YearPattern.WeekOfMonth, "The week of month is required");
                             d.AssertNotEmpty(_recurrenceInfo.YearPattern.Weekday, "The weekday is required");
                             break;
@@ -1313,7 +1313,7 @@ namespace ZenreTix.CRM.Entities
                             break;
                     }
                     break;
-                case RecurrencePattern.Dates:
+                case RecurrencePattern.Custom:
                 case RecurrencePattern.BreakRecurrenceRelation:
                     break;
                 default:

@@ -18,12 +18,12 @@ namespace ZenreTix.CRM.Entities.Private
     internal static class AppointmentDefaulter
     {
         /// <summary>
-        /// Uses TaskType.NA, so the row gets the general appointment length and no task-specific
+        /// Uses TaskType.Unknown, so the row gets the general appointment length and no task-specific
         /// text or all-day times.
         /// </summary>
         internal static async Task SetDefaultsAsync(Appointment entity, DefaulterStrategy strategy, System.Threading.CancellationToken cancellationToken = default)
         {
-            await SetDefaultsAsync(entity, TaskType.NA, strategy, cancellationToken);
+            await SetDefaultsAsync(entity, TaskType.Unknown, strategy, cancellationToken);
         }
 
         /// <summary>
@@ -73,7 +73,7 @@ namespace ZenreTix.CRM.Entities.Private
                     EntityVisibleForHelper.SetVisibleForTypeOnRow(visibleForHelper.Row, Visibility.All);
                 }
 
-                if (type != TaskType.NA)
+                if (type != TaskType.Unknown)
                 {
                     // Task defaults apply only while the task exists and isn't deleted, and they
                     // overwrite the all-day, free/busy, publish and color values set earlier.
@@ -99,7 +99,7 @@ namespace ZenreTix.CRM.Entities.Private
                         // All-day appointments keep their dates but take the preferred day-start
                         // and day-end times; with the defaults 28800 and 57600 seconds, an entry
                         // on a given day runs 08:00 to 16:00.
-                        if (row.AlldayEvent == AllDayEvent.AllDay)
+                        if (row.AlldayEvent == AllDayEvent.Yes)
                         {
                             var allDayPreferences = await GetAllDayPreferenceInSecondsAsync(cancellationToken);
                             row.DoBy = row.DoBy.Date.AddSeconds(allDayPreferences.startSeconds);
@@ -114,7 +114,7 @@ namespace ZenreTix.CRM.Entities.Private
                             title.Text = entity.AppointmentText.Text;
                         }
                     }
-                    else if (type == TaskType.Todo)
+                    else if (type == TaskType.ToDo)
                     {
                         if (entity.AppointmentText.Text == string.Empty)
                         {
@@ -140,12 +140,12 @@ namespace ZenreTix.CRM.Entities.Private
 
         internal static async Task SetDefaultsAsync(AppointmentRow row, DefaulterStrategy strategy, System.Threading.CancellationToken cancellationToken = default)
         {
-            await SetDefaultsAsync(row, TaskType.NA, strategy, cancellationToken);
+            await SetDefaultsAsync(row, TaskType.Unknown, strategy, cancellationToken);
         }
 
         /// <summary>
         /// Fills only empty fields (zero ids, MinValue dates, NotDefined type), apart from EndDate,
-        /// which TaskType.NA always replaces.
+        /// which TaskType.Unknown always replaces.
         /// </summary>
         internal static async Task SetDefaultsAsync(AppointmentRow row, TaskType type, DefaulterStrategy strategy, System.Threading.CancellationToken cancellationToken = default)
         {
@@ -160,7 +160,7 @@ namespace ZenreTix.CRM.Entities.Private
 
                 // External users aren't made the owner by default; their rows keep AssociateId 0
                 // and skip the lookups below.
-                if (row.AssociateId == 0 && (UserTypeHelper.GetAssociateType(SoContext.CurrentPrincipal.GetUserType()) & SoAssociateType.ExternalUser) == 0)
+                if (row.AssociateId == 0 && (UserTypeHelper.GetAssociateType(SoContext.CurrentPrincipal.GetUserType()) & ZenreTix.Data.AssociateType.ExternalPerson) == 0)
                 {
                     row.AssociateId = SoContext.CurrentPrincipal.GetAssociateId();
                 }
@@ -183,7 +183,7 @@ namespace ZenreTix.CRM.Entities.Private
                     }
                 }
 
-                if (row.Status == AppointmentStatus.New)
+                if (row.Status == AppointmentStatus.NotStarted)
                 {
                     // System will try to change empty value to default
                     row.Status = AppointmentStatus.NotStarted;
@@ -211,21 +211,21 @@ namespace ZenreTix.CRM.Entities.Private
                     }
                 }
 
-                if (type == TaskType.NA)
+                if (type == TaskType.Unknown)
                 {
                     // Unlike the typed branches, this overwrites any existing EndDate with DoBy
                     // plus the preferred length, 60 minutes by default.
                     row.EndDate = row.DoBy.AddMinutes(await SoPreference.GetIntAsync("Defaults", "DefaultAppointmentAppointLength", 60, cancellationToken));
-                    if (row.Type == Data.AppointmentType.NotDefined)
+                    if (row.Type == ZenreTix.Data.AppointmentType.Unknown)
                     {
-                        row.Type = Data.AppointmentType.Normal;
+                        row.Type = ZenreTix.Data.AppointmentType.inDiary;
                     }
                 }
                 else if (type == TaskType.Appointment)
                 {
-                    if (row.Type == Data.AppointmentType.NotDefined)
+                    if (row.Type == ZenreTix.Data.AppointmentType.Unknown)
                     {
-                        row.Type = Data.AppointmentType.Normal;
+                        row.Type = ZenreTix.Data.AppointmentType.inDiary;
                     }
 
                     if (row.TaskIdx <= 0)
@@ -240,9 +240,9 @@ namespace ZenreTix.CRM.Entities.Private
                 }
                 else if (type == TaskType.Phone)
                 {
-                    if (row.Type == Data.AppointmentType.NotDefined)
+                    if (row.Type == ZenreTix.Data.AppointmentType.Unknown)
                     {
-                        row.Type = Data.AppointmentType.Normal;
+                        row.Type = ZenreTix.Data.AppointmentType.inDiary;
                     }
 
                     if (row.TaskIdx <= 0)
@@ -257,11 +257,11 @@ namespace ZenreTix.CRM.Entities.Private
                         row.EndDate = row.DoBy.AddMinutes(await SoPreference.GetIntAsync("Defaults", "DefaultAppointmentPhoneLength", 15, cancellationToken));
                     }
                 }
-                else if (type == TaskType.Todo)
+                else if (type == TaskType.ToDo)
                 {
-                    if (row.Type == Data.AppointmentType.NotDefined)
+                    if (row.Type == ZenreTix.Data.AppointmentType.Unknown)
                     {
-                        row.Type = Data.AppointmentType.TimeBound;
+                        row.Type = ZenreTix.Data.AppointmentType.inChecklist;
                     }
 
                     // DoBy was already filled above, so this check can't be true here.
