@@ -43,7 +43,7 @@ namespace ZenreTix.CRM.Entities
                 switch (GetParticipantType(participant))
                 {
                     case ParticipantType.Associate:
-                        AssociateRow aRow = AssociateCache.GetCurrent().GetAssociate(participant.AssociateId);
+                        AssociateRow aRow = AssociateRowFromRecordData.Convert(AssociateCache.GetCurrent().GetAssociate(participant.AssociateId));
                         childBooking.GroupIdx = aRow.GroupIdx;
                         break;
                     case ParticipantType.ExternalPerson:
@@ -196,7 +196,7 @@ namespace ZenreTix.CRM.Entities
                         appointmentRow.IsMarkedForDelete = true;
                         return;
                     }
-                    if (GetBookingType(appointmentRow) == BookingType.None && !appointmentRow.IsAppointmentAssignment())
+                    if (GetBookingType(appointmentRow) == BookingType.None && !IsAppointmentAssignment(appointmentRow))
                     {
                         appointmentRow.IsMarkedForDelete = true;
                         return;
@@ -430,7 +430,7 @@ namespace ZenreTix.CRM.Entities
                 if (BookingManager.GetBookingType(appointmentRow) == BookingType.Owner)
                 {
                     // #81769
-                    AssociateRow row = AssociateCache.GetCurrent().GetAssociate(appointmentRow.AssociateId);
+                    AssociateRow row = AssociateRowFromRecordData.Convert(AssociateCache.GetCurrent().GetAssociate(appointmentRow.AssociateId));
 
                     appointmentRow.GroupIdx = row.GroupIdx;
                     appointmentRow.AssignedBy = 0;
@@ -497,7 +497,7 @@ namespace ZenreTix.CRM.Entities
             {
                 // Reject delegated/assigned to person.  
                 int assignedId = appointmentRow.AssignedBy;
-                AssociateRow assigner = AssociateCache.GetCurrent().GetAssociate(assignedId);
+                AssociateRow assigner = AssociateRowFromRecordData.Convert(AssociateCache.GetCurrent().GetAssociate(assignedId));
                 appointmentRow.AssignedBy = appointmentRow.AssociateId;
                 appointmentRow.AssociateId = assignedId;
                 appointmentRow.GroupIdx = assigner.GroupIdx;

@@ -124,7 +124,7 @@ namespace ZenreTix.CRM.Entities
             if (connections.IncommingAuth != null && connections.IncommingAuth.Port > 0)
                 imapServer += ":" + connections.IncommingAuth.Port.ToString();
 
-            SendMailQueueProcessor.SendMail(smtpServer, connections.OutgoingAuth.Username, connections.OutgoingAuth.Password, connections.OutgoingAuth.AuthType?.ToLowerInvariant() == "ssl",
+            SendMailQueue.SendMail(smtpServer, connections.OutgoingAuth.Username, connections.OutgoingAuth.Password, connections.OutgoingAuth.AuthType?.ToLowerInvariant() == "ssl",
                 imapServer, connections.IncommingAuth?.Username, connections.IncommingAuth?.Password, connections.IncommingAuth?.AuthType?.ToLowerInvariant() == "ssl", string.Empty, mail);
         }
 

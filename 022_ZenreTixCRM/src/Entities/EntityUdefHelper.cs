@@ -469,6 +469,8 @@ public sealed class EntityUdefHelper : UdefValueHelper {
             ClassFactory.CreateRequired<ICacheManager>().GetOrCreate<UDefFieldCache>().GetFromProgId(progId, _type),
             value);
 
+    public void CopyTo(EntityUdefHelper otherUdefHelper) => CopyToAsync(otherUdefHelper).GetAwaiter().GetResult();
+
     public async Task CopyToAsync(EntityUdefHelper otherUdefHelper) {
         List<string> progIds = await GetProgIdsAsync().ConfigureAwait(false);
         foreach (string progId in progIds)

@@ -119,6 +119,8 @@ namespace ZenreTix.CRM.Entities
         /// If the collection already has a similar row, the new row is not added to
         /// the collection.
         /// </summary>
+        public RelationsRow AddSimilarLink(RelationsRow relationsRow) => AddSimilarLinkAsync(relationsRow).GetAwaiter().GetResult();
+
         public async Task<RelationsRow> AddSimilarLinkAsync(RelationsRow relationsRow, CancellationToken cancellationToken = default)
         {
             // The copy carries no source table or record, so it can be compared and attached to
@@ -311,6 +313,8 @@ namespace ZenreTix.CRM.Entities
         /// Use this method if you are transferring contact or person records to another object.
         /// </summary>
         /// <param name="otherLinksHelper">The helper that receives the links.</param>
+        public void CopyTo(LinksHelper otherLinksHelper) => CopyToAsync(otherLinksHelper).GetAwaiter().GetResult();
+
         public async Task CopyToAsync(LinksHelper otherLinksHelper, CancellationToken cancellationToken = default)
         {
             // First, remove all previous links.
