@@ -618,7 +618,7 @@ namespace ZenreTix.CRM.Entities
                     {
                         // One real participant who has not declined or been deleted keeps the
                         // whole matrix.
-                        if (pInfo.AssociateId != 0 && pInfo.InvitationStatus != (InvitationStatus)BookingStatus.Declined && pInfo.InvitationStatus != (InvitationStatus)BookingStatus.Deleted)
+                        if (pInfo.AssociateId != 0 && pInfo.InvitationStatus != InvitationStatus.Declined && pInfo.InvitationStatus != InvitationStatus.Cancelled)
                         {
                             deleteMatrix = false;
                             break;
@@ -823,7 +823,7 @@ namespace ZenreTix.CRM.Entities
                 // successful save.
                 if (bSucceeded)
                 {
-                    _currentAppointment.InitBookingMaster();
+                    _currentAppointment.InitBookingMasterAsync().GetAwaiter().GetResult();
                     SendPushNotification();
                 }
 

@@ -68,7 +68,7 @@ namespace ZenreTix.CRM.Entities
 
                         return false;
                     },
-                    new ChildNestedPersistIterator((isBookingMaster, isBooking, date, appointment) => false),
+                    new ChildNestedPersistIterator((Appointment bookingMaster, ParticipantInfo participant, RecurrenceDate date, ref AppointmentRow appointment, ref VisibleForRow visibleFor) => false),
                     (removedItem, visibleFor) =>
                     {
                         // Only the current associate's own removed rows are marked for delete.

@@ -485,9 +485,9 @@ namespace ZenreTix.CRM.Entities
                 _previousAppointmentCount = PreviousAppointmentCount.Zero;
                 return;
             }
-            // The count is worked out only while it still reads Calculate, so later calls reuse
+            // The count is worked out only while it still reads Unknown (its initial value), so later calls reuse
             // the earlier result.
-            if( _previousAppointmentCount != PreviousAppointmentCount.Calculate )
+            if( _previousAppointmentCount != PreviousAppointmentCount.Unknown )
                 return;
             _previousAppointmentCount = PreviousAppointmentCount.Zero;
             if( _mainBooking.Row.RecurrenceRuleId == 0 )
