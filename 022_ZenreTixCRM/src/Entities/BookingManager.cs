@@ -43,7 +43,7 @@ namespace ZenreTix.CRM.Entities
                 switch (GetParticipantType(participant))
                 {
                     case ParticipantType.Associate:
-                        AssociateRow aRow = AssociateRowFromRecordData.Convert(AssociateCache.GetCurrent().GetAssociate(participant.AssociateId));
+                        AssociateRow aRow = ZenreTix.CRM.Rows.Implementation.AssociateRowFromRecordData.Convert(AssociateCache.GetCurrent().GetAssociate(participant.AssociateId));
                         childBooking.GroupIdx = aRow.GroupIdx;
                         break;
                     case ParticipantType.ExternalPerson:
@@ -430,7 +430,7 @@ namespace ZenreTix.CRM.Entities
                 if (BookingManager.GetBookingType(appointmentRow) == BookingType.Owner)
                 {
                     // #81769
-                    AssociateRow row = AssociateRowFromRecordData.Convert(AssociateCache.GetCurrent().GetAssociate(appointmentRow.AssociateId));
+                    AssociateRow row = ZenreTix.CRM.Rows.Implementation.AssociateRowFromRecordData.Convert(AssociateCache.GetCurrent().GetAssociate(appointmentRow.AssociateId));
 
                     appointmentRow.GroupIdx = row.GroupIdx;
                     appointmentRow.AssignedBy = 0;
@@ -497,7 +497,7 @@ namespace ZenreTix.CRM.Entities
             {
                 // Reject delegated/assigned to person.  
                 int assignedId = appointmentRow.AssignedBy;
-                AssociateRow assigner = AssociateRowFromRecordData.Convert(AssociateCache.GetCurrent().GetAssociate(assignedId));
+                AssociateRow assigner = ZenreTix.CRM.Rows.Implementation.AssociateRowFromRecordData.Convert(AssociateCache.GetCurrent().GetAssociate(assignedId));
                 appointmentRow.AssignedBy = appointmentRow.AssociateId;
                 appointmentRow.AssociateId = assignedId;
                 appointmentRow.GroupIdx = assigner.GroupIdx;
