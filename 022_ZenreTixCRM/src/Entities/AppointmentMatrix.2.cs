@@ -383,7 +383,7 @@ namespace ZenreTix.CRM.Entities
                                                                       .AssociateId,
                                                                   participant.AssociateId,
                                                                   out groupId) ==
-                                GroupRelation.None)
+                                UserGroupCache.GroupRelation.NoGroupsInCommon)
                             {
                                 _currentAppointment.VisibleForHelper.VisibleFor =
                                     Visibility.All;
