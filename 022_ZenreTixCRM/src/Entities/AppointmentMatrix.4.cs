@@ -618,7 +618,7 @@ namespace ZenreTix.CRM.Entities
                     {
                         // One real participant who has not declined or been deleted keeps the
                         // whole matrix.
-                        if (pInfo.AssociateId != 0 && pInfo.InvitationStatus != (InvitationStatus)BookingStatus.Declined && pInfo.InvitationStatus != (InvitationStatus)BookingStatus.Deleted)
+                        if (pInfo.AssociateId != 0 && pInfo.InvitationStatus != InvitationStatus.Declined && pInfo.InvitationStatus != InvitationStatus.Cancelled)
                         {
                             deleteMatrix = false;
                             break;
@@ -670,7 +670,7 @@ namespace ZenreTix.CRM.Entities
                                 AppointmentStatus status = matrixItem.Item.Status;
                                 // A date stays when any associate's own invited row there is
                                 // neither declined nor deleted.
-                                if (matrixItem.Item.InvitedPersonId == participant.PersonId && status != AppointmentStatus.Declined && status != AppointmentStatus.Deleted)
+                                if (matrixItem.Item.InvitedPersonId == participant.PersonId && status != AppointmentStatus.BookingDeclined && status != AppointmentStatus.BookingDeleted)
                                 {
                                     //Appointment is still relevant for one of the participants.
                                     deleteMatrix = false;
@@ -823,7 +823,7 @@ namespace ZenreTix.CRM.Entities
                 // successful save.
                 if (bSucceeded)
                 {
-                    _currentAppointment.InitBookingMaster();
+                    _currentAppointment.InitBookingMasterAsync().GetAwaiter().GetResult();
                     SendPushNotification();
                 }
 
