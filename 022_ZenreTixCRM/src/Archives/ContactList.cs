@@ -166,6 +166,22 @@ namespace ZenreTix.CRM.Archives
             }
 
             /// <summary>
+            /// The synchronous form of <see cref="ToContactListAsync(System.Threading.CancellationToken)"/>.
+            /// </summary>
+            public ContactList ToContactList()
+            {
+                return ToContactListAsync(default).GetAwaiter().GetResult();
+            }
+
+            /// <summary>
+            /// Converting a query to ContactList runs it against the database at that moment.
+            /// </summary>
+            public static implicit operator ContactList(ContactListQuery query)
+            {
+                return query.ToContactList();
+            }
+
+            /// <summary>
             /// The contact id argument is not used by this method; callers here pass -1.
             /// </summary>
             protected virtual void ParseQueryStructure(int contactid, bool includeOwnerInfo)

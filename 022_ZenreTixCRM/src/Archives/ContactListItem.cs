@@ -142,6 +142,14 @@ namespace ZenreTix.CRM.Archives
 			return contactList.Count >= 1 ? contactList[0] : null;
 		}
 
+		/// <summary>
+		/// The synchronous form of <see cref="GetContactListItemAsync(int, bool, CancellationToken)"/>.
+		/// </summary>
+		public static ContactListItem GetContactListItem(int contactId, bool includeOwnerInfo)
+		{
+			return GetContactListItemAsync(contactId, includeOwnerInfo).GetAwaiter().GetResult();
+		}
+
 		protected override void Initialize()
 		{
 			_contactId = 0;

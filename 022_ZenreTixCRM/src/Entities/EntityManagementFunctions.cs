@@ -727,6 +727,8 @@ namespace ZenreTix.CRM.Entities
             }
         }
 
+        public static void MergeContacts(int sourceContactId, int destinationContactId, bool mergeIdenticalPersons, bool replaceEmptyFieldsOnDestination, bool logOperation) => MergeContactsAsync(sourceContactId, destinationContactId, mergeIdenticalPersons, replaceEmptyFieldsOnDestination, logOperation).GetAwaiter().GetResult();
+
         public static int CopyContact(int sourceContactId, string destinationContactName, string destinationContactDepartment, bool copyPersons) => CopyContactAsync(sourceContactId, destinationContactName, destinationContactDepartment, copyPersons).GetAwaiter().GetResult();
 
         public static async Task<int> CopyContactAsync(int sourceContactId, string destinationContactName, string destinationContactDepartment, bool copyPersons, CancellationToken cancellationToken = default)

@@ -71,6 +71,7 @@ namespace ZenreTix.CRM.Rows
             return await query.ToRefCountsRowsAsync(cancellationToken);
         }
 
+        [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<RefCountsRows> GetFromIdxFieldIdAsync(Int32 fieldId, System.Threading.CancellationToken cancellationToken = default)
         {
             return await new RefCountsRows.IdxFieldId(fieldId).ToRefCountsRowsAsync(cancellationToken);

@@ -81,7 +81,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             // Builds the flag set from scratch, so a cleared option on the entity clears its flag
             // on the row.
-            RefcountFlags flags = RefcountFlags.None;
+            RefcountFlags flags = RefcountFlags.Unknown;
             if (refCountEntity.Allocate) flags |= RefcountFlags.Allocate;
             if (refCountEntity.AllowBlank) flags |= RefcountFlags.AllowBlank;
             if (refCountEntity.Unique) flags |= RefcountFlags.Unique;

@@ -6,6 +6,7 @@ using ZenreTix.CRM.Security;
 using ZenreTix.Data.SQL;
 using ZenreTix.Diagnostics;
 using ZenreTix.Exceptions;
+using Zomp.SyncMethodGenerator;
 
 namespace ZenreTix.Data;
 
@@ -29,7 +30,7 @@ namespace ZenreTix.Data;
 ///  with the primary key of the new table, see GetNext description.
 /// </summary>
 
-public sealed class RefCounts
+public sealed partial class RefCounts
 {
     private RefCounts()
     {
@@ -43,6 +44,7 @@ public sealed class RefCounts
     /// </remarks>
     /// <param name="fieldInfo">The FieldInfo object for which to check uniqueness</param>
     /// <returns>true if the reference count of the field is flagged as unique</returns>
+    [CreateSyncVersion]
     public static async Task<bool> UniqueAsync(FieldInfo fieldInfo, CancellationToken cancellationToken = default)
     {
         // With no counter row for the field, the result is false rather than an error.
@@ -67,6 +69,7 @@ public sealed class RefCounts
     /// </remarks>
     /// <param name="fieldInfo">The FieldInfo object for which to check uniqueness</param>
     /// <returns>true if the reference count of the field is flagged as Allow Blank</returns>
+    [CreateSyncVersion]
     public static async Task<bool> AllowBlankAsync(FieldInfo fieldInfo, CancellationToken cancellationToken = default)
     {
         var rows = await RefCountsRows.GetFromIdxFieldIdAsync(fieldInfo.Definition.FieldNumber, cancellationToken);
