@@ -66,11 +66,11 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 			string identifier = TranslateIdentifier(activityIdentifier);
 
 			// The check runs on the identifier as given, before translation. When it fails,
-			// nothing is changed and InProgress is returned.
+			// nothing is changed and NotStarted is returned.
 			if (IsCompletable(activityIdentifier) == false)
 			{
 				// This activity is not completable - do not modify the data.
-				return ActivityStatus.InProgress;
+				return ActivityStatus.NotStarted;
 			}
 			return ActivityStatusHelper.ToggleCompleted(identifier, true);
 		}
@@ -92,7 +92,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 				DocumentEntityImplementation documentBL = new DocumentEntityImplementation();
 				CheckoutInfo checkoutState = documentBL.GetCheckoutState(columnValue);
 				// No checkout info counts as not checked out, so the document is completable.
-				return (checkoutState == null || checkoutState.State == CheckoutState.None) ? true : false;
+				return (checkoutState == null || checkoutState.State == CheckoutState.NotCheckedOut) ? true : false;
 			}
 			else if (keyName.Equals("sale_id"))
 			{
@@ -106,7 +106,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 				{
 					// Toggle the sale, see if we can complete it
 					SaleDone done = saleRow.ToggleCompleted();
-					if (done == SaleDone.NotAllowed)
+					if (done == SaleDone.Unknown)
 					{
 						// Nope: not completable
 						return false;
@@ -131,7 +131,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 		/// </summary>
 		public static ActivityStatus ToggleActivities(string[] activityIdentifier)
 		{
-			// An empty set returns NotFound and changes nothing.
+			// An empty set returns Unknown and changes nothing.
 			if (activityIdentifier.Length > 0)
 			{
 				// Only the first activity's new status is returned; the others are toggled
@@ -144,7 +144,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
 				return status;
 			}
-			return ActivityStatus.NotFound;
+			return ActivityStatus.Unknown;
 		}
 
 		/// <summary>
@@ -158,7 +158,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 			activityIdentifiers = RemoveUncompletableSales(activityIdentifiers);
 
 			List<string> cannotComplete = new List<string>();
-			ActivityStatus status = ActivityStatus.NotFound;
+			ActivityStatus status = ActivityStatus.Unknown;
 
 			if (activityIdentifiers.Length > 0)
 			{
@@ -176,7 +176,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 				// If the first activity stayed in progress and no completed version was stored,
 				// completing it was refused. The others are still set to Completed, and the first
 				// one is reported.
-				if (status == ActivityStatus.InProgress && !storedCompletedPreviousVersion)
+				if (status == ActivityStatus.NotStarted && !storedCompletedPreviousVersion)
 				{
 					status = ActivityStatus.Completed;
 					cannotComplete.Add(activityIdentifiers[0]);
