@@ -611,6 +611,8 @@ namespace ZenreTix.CRM.Entities
             return _selectionMembers;
         }
 
+        public SelectionMemberRows SelectionMembers => GetSelectionMembersAsync().GetAwaiter().GetResult();
+
         public AssociateRow? CreatedAssociate
         {
             get

@@ -238,6 +238,17 @@ namespace ZenreTix.CRM.Entities
                 set { this.RowIdx.IsDistinct = value; }
             }
 			#endregion
+            public SelectionCollection ToSelectionCollection() => ToSelectionCollectionAsync().GetAwaiter().GetResult();
+
+            /// <summary>
+            /// The implicit operator that converts an Idx to a SelectionCollection.
+            /// Calling this operator is the same as calling ToSelectionCollection()
+            /// </summary>
+            public static implicit operator SelectionCollection(SelectionCollectionIdx pThis)
+            {
+                return pThis.ToSelectionCollection();
+            }
+
             /// <summary>
             /// Returns a new SelectionCollection instance based with the same index as this instance
             /// </summary>

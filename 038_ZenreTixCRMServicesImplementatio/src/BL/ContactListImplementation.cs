@@ -105,10 +105,10 @@ namespace ZenreTix.CRM.Services.Implementation.BL {
                 AppointmentTableInfo appInfo = TablesInfo.GetAppointmentTableInfo();
                 ContactList.CustomSearch appointmentQuery = new ContactList.CustomSearch();
                 appointmentQuery.JoinRestriction.InnerJoin(appointmentQuery.ContactTableInfo.ContactId.Equal(appInfo.ContactId));
-                // Covers appointments between today and tomorrow that are of type Next or Old.
+                // Covers appointments between today and tomorrow that are in the diary or the checklist.
                 appointmentQuery.Restriction = appInfo.AssociateId.Equal(S.Parameter(assocId))
                     .And(appInfo.DoBy.Between(S.Parameter(DateTime.Today), S.Parameter(DateTime.Today.AddDays(1))))
-                    .And(appInfo.Type.Equal(S.Parameter(AppointmentType.Next)).Or(appInfo.Type.Equal(S.Parameter(AppointmentType.Old))));
+                    .And(appInfo.Type.Equal(S.Parameter(AppointmentType.inDiary)).Or(appInfo.Type.Equal(S.Parameter(AppointmentType.inChecklist))));
 
                 contactList = AddItemsToHashTable(contactList, ContactImplementation.PopulateFromRDB(appointmentQuery));
             }
