@@ -43,7 +43,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             var dashboard = CreateDefault();
             dashboard.Caption = "Home";
             dashboard.AssociateId = associateId;
-            dashboard.Layout = DashboardLayout.AlignedTiles2;
+            dashboard.Layout = DashboardLayout.Four;
             dashboard = Save(dashboard);
 
             for (int i = 0; i < 4; i++)
@@ -82,7 +82,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
         public static Dashboard Save(Dashboard dashboard)
         {
-            var dashboardRow = dashboard.DashboardId <= 0 ? BinaryObjectRow.CreateNew() : new BinaryObjectRow.IdxBinaryObjectId(dashboard.DashboardId);
+            var dashboardRow = dashboard.DashboardId <= 0 ? BinaryObjectRow.CreateNew() : BinaryObjectRow.GetFromIdxBinaryObjectId(dashboard.DashboardId);
 
             var se = new DataContractSerializer(typeof(Dashboard), "Dashboard", DashboardNameSpace);
             var compressedStream = new MemoryStream();
@@ -117,7 +117,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             allLinkSearch.RestrictionAnd(allLinkSearch.TableInfo.OwnerTable.Equal(S.Parameter((Int16)QuadaDor.GetCurrent().Dictionary["BinaryObject"].TableNumber)));
             allLinkSearch.RestrictionAnd(allLinkSearch.TableInfo.OwnerRecord.Equal(S.Parameter(dashboardRow.BinaryObjectId)));
             allLinkSearch.RestrictionAnd(allLinkSearch.TableInfo.LinkType.Equal(S.Parameter(BlobLinkType.BlobReference)));
-            foreach (var dashboardLink in BinaryObjectLinkRows.GetFromCustomSearch(allLinkSearch))
+            foreach (BinaryObjectLinkRow dashboardLink in BinaryObjectLinkRows.GetFromCustomSearch(allLinkSearch))
             {
                 dashboardLink.Delete();
             }
@@ -134,7 +134,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                     tileLink.LinkType = BlobLinkType.BlobReference;
                     tileLink.OwnerTable = (Int16)QuadaDor.GetCurrent().Dictionary["BinaryObject"].TableNumber;
                     tileLink.OwnerRecord = dashboard.DashboardId;
-                    tileLink.BinaryObjectId = dashboard.Tiles[i].Type == DashboardTileType.Empty ? -1 : dashboard.Tiles[i].DashboardTileId;
+                    tileLink.BinaryObjectId = dashboard.Tiles[i].Type == DashboardTileType.None ? -1 : dashboard.Tiles[i].DashboardTileId;
                     tileLink.Rank = (Int16)i;
                     tileLink.LinkComment = "";
                     tileLink.Save();
@@ -170,7 +170,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
         public static void Delete(int dashboardId)
         {
-            var row = new BinaryObjectRow.IdxBinaryObjectId(dashboardId);
+            var row = BinaryObjectRow.GetFromIdxBinaryObjectId(dashboardId);
             if (row.IsNew)
                 return;
 
@@ -178,7 +178,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             tileloader.RestrictionAnd(tileloader.TableInfo.OwnerTable.Equal(S.Parameter((Int16)QuadaDor.GetCurrent().Dictionary["BinaryObject"].TableNumber)));
             tileloader.RestrictionAnd(tileloader.TableInfo.OwnerRecord.Equal(S.Parameter(row.BinaryObjectId)));
             tileloader.RestrictionAnd(tileloader.TableInfo.LinkType.Equal(S.Parameter(BlobLinkType.BlobReference)));
-            foreach (var dashboardLink in BinaryObjectLinkRows.GetFromCustomSearch(tileloader))
+            foreach (BinaryObjectLinkRow dashboardLink in BinaryObjectLinkRows.GetFromCustomSearch(tileloader))
             {
                 dashboardLink.Delete();
             }
@@ -187,7 +187,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             assocloader.RestrictionAnd(assocloader.TableInfo.OwnerTable.Equal(S.Parameter((Int16)QuadaDor.GetCurrent().Dictionary["associate"].TableNumber)));
             assocloader.RestrictionAnd(assocloader.TableInfo.BinaryObjectId.Equal(S.Parameter(dashboardId)));
             assocloader.RestrictionAnd(assocloader.TableInfo.LinkType.Equal(S.Parameter(BlobLinkType.Object)));
-            foreach (var assocLink in BinaryObjectLinkRows.GetFromCustomSearch(assocloader))
+            foreach (BinaryObjectLinkRow assocLink in BinaryObjectLinkRows.GetFromCustomSearch(assocloader))
             {
                 assocLink.Delete();
             }
@@ -197,7 +197,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
         public static Dashboard GetFromId(int dashboardId)
         {
-            var dashboardRow = new BinaryObjectRow.IdxBinaryObjectId(dashboardId);
+            var dashboardRow = BinaryObjectRow.GetFromIdxBinaryObjectId(dashboardId);
             if (dashboardRow.IsNew)
                 return CreateDefault();
 
@@ -218,7 +218,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             tileLoader.OrderBy.Add(tileLoader.TableInfo.Rank);
 
             int lowestPos = 0;
-            foreach (var tileLink in BinaryObjectLinkRows.GetFromCustomSearch(tileLoader))
+            foreach (BinaryObjectLinkRow tileLink in BinaryObjectLinkRows.GetFromCustomSearch(tileLoader))
             {
                 for (int i = lowestPos + 1; i < tileLink.Rank; i++)
                 {
@@ -256,19 +256,19 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         public static int TileCountFromLayout(DashboardLayout layout)
         {
             int tileCount = 0;
-            if (layout == DashboardLayout.AlignedTiles2)
+            if (layout == DashboardLayout.Four)
             {
                 tileCount = 4;
             }
-            else if (layout == DashboardLayout.OneLargeOneSmallH || layout == DashboardLayout.OneSmallOneLargeH)
+            else if (layout == DashboardLayout.ThreeESplit || layout == DashboardLayout.ThreeTSplit)
             {
                 tileCount = 3;
             }
-            else if (layout == DashboardLayout.OneLargeOneSmallV || layout == DashboardLayout.OneSmallOneLargeV)
+            else if (layout == DashboardLayout.TwoVerticalSplit || layout == DashboardLayout.TwoHorizontalSplit)
             {
                 tileCount = 2;
             }
-            else if (layout == DashboardLayout.OneLarge)
+            else if (layout == DashboardLayout.One)
             {
                 tileCount = 1;
             }
@@ -295,7 +295,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
         private static void InnerCheckUpdate()
         {
-            var t = SoPreference.GetPreference("Dashboard", "Version", 0, PreferenceLevel.System, true);
+            var t = SoPreference.GetPreference("Dashboard", "Version", 0, PreferenceLevel.SystemWide, true);
             int currVer = 0;
             int.TryParse(t, out currVer);
 
@@ -330,7 +330,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 {
                     if (currVer <= 0)
                     {
-                        foreach (var role in RoleEntityImplementation.GetAllRoles(RoleType.PredefinedType))
+                        foreach (var role in RoleEntityImplementation.GetAllRoles(RoleType.Employee))
                         {
                             RoleEntityImplementation.Save(RoleEntityImplementation.GetFromId(role.Id));
                         }
@@ -340,7 +340,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                     int groupIdx = -1;
 
                     AssociateRow.CustomSearch assocSearch = new AssociateRow.CustomSearch();
-                    assocSearch.RestrictionAnd(assocSearch.TableInfo.Type.Equal(S.Parameter(AssociateType.PersonPrimary)));
+                    assocSearch.RestrictionAnd(assocSearch.TableInfo.Type.Equal(S.Parameter(AssociateType.Employee)));
                     assocSearch.RestrictionAnd(assocSearch.TableInfo.Deleted.Equal(S.Parameter(0)));
                     assocSearch.OrderBy.Add(assocSearch.TableInfo.AssociateId);
                     var assocTuple = AssociateRow.GetFromCustomSearch(assocSearch);
@@ -362,7 +362,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                             tiles[i].GroupId = groupIdx;
                             tiles[i].VisibleFor = new VisibleFor[1];
                             tiles[i].VisibleFor[0] = new VisibleFor();
-                            tiles[i].VisibleFor[0].Visibility = Visibility.Public;
+                            tiles[i].VisibleFor[0].Visibility = Visibility.All;
                             tiles[i] = DashboardTileImplementation.Save(tiles[i]);
                         }
                         else
@@ -398,7 +398,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                         }
                     }
 
-                    SoPreference.SetPreference("Dashboard", "Version", Convert.ToString(latestVer), 0, PreferenceLevel.System, true, true);
+                    SoPreference.SetPreference("Dashboard", "Version", Convert.ToString(latestVer), 0, PreferenceLevel.SystemWide, true, true);
                 }
             }
         }
@@ -440,17 +440,17 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 {
                     var tileLoader = new BinaryObjectLinkRows.CustomSearch();
                     tileLoader.RestrictionAnd(tileLoader.TableInfo.LinkType.In(S.Parameter(BlobLinkType.Object), S.Parameter(BlobLinkType.BlobReference)));
-                    foreach (var dashboardLink in BinaryObjectLinkRows.GetFromCustomSearch(tileLoader))
+                    foreach (BinaryObjectLinkRow dashboardLink in BinaryObjectLinkRows.GetFromCustomSearch(tileLoader))
                     {
                         dashboardLink.Delete();
                     }
 
                     var dashboardLoader = new BinaryObjectRows.CustomSearch();
                     dashboardLoader.RestrictionAnd(dashboardLoader.TableInfo.MimeType.Like(S.Parameter("application/vnd.zenretix.dashboard%")));
-                    foreach (var dashboard in BinaryObjectRows.GetFromCustomSearch(dashboardLoader))
+                    foreach (BinaryObjectRow dashboard in BinaryObjectRows.GetFromCustomSearch(dashboardLoader))
                         dashboard.Delete();
                 }
-                SoPreference.SetPreference("Dashboard", "Version", Convert.ToString(0), 0, PreferenceLevel.System, true, true);
+                SoPreference.SetPreference("Dashboard", "Version", Convert.ToString(0), 0, PreferenceLevel.SystemWide, true, true);
             }
 
             checkUpdate();
@@ -461,7 +461,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             loader.RestrictionAnd(loader.TableInfo.OwnerRecord.Equal(S.Parameter(associateId)));
             loader.RestrictionAnd(loader.TableInfo.LinkType.Equal(S.Parameter(BlobLinkType.Object)));
             loader.OrderBy.Add(loader.TableInfo.BinaryObjectId);
-            foreach (var dashboardLink in BinaryObjectLinkRows.GetFromCustomSearch(loader))
+            foreach (BinaryObjectLinkRow dashboardLink in BinaryObjectLinkRows.GetFromCustomSearch(loader))
             {
                 var row = GetFromId(dashboardLink.BinaryObjectId);
                 dashboards.Add(row);
@@ -470,7 +470,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             if (dashboards.Count <= 0)
             {
                 InitDashboardsForUser(associateId);
-                foreach (var dashboardLink in BinaryObjectLinkRows.GetFromCustomSearch(loader))
+                foreach (BinaryObjectLinkRow dashboardLink in BinaryObjectLinkRows.GetFromCustomSearch(loader))
                 {
                     dashboards.Add(GetFromId(dashboardLink.BinaryObjectId));
                 }
