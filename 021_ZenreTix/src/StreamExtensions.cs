@@ -43,6 +43,14 @@ namespace ZenreTix
         }
 
         /// <summary>
+        /// A new memory stream holding a copy of the stream's bytes (as <see cref="ToByteArray(Stream)"/>), positioned at the start.
+        /// </summary>
+        public static MemoryStream CopyToNewStream(this Stream stream)
+        {
+            return new MemoryStream(stream.ToByteArray());
+        }
+
+        /// <summary>
         /// Copies the rest of the stream to <paramref name="target"/>, one buffer at a time.
         /// </summary>
         public static void WriteInChunksTo(this Stream stream, Stream target, int chunkSize = 81920)

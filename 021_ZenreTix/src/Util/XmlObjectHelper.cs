@@ -28,6 +28,14 @@ public static class XmlObjectHelper
         return value.Length != 0 && XmlConvert.ToBoolean(value);
     }
 
+    /// <summary>
+    /// The child element with the given local name, holding a nested object or list; a missing element gives an empty one.
+    /// </summary>
+    public static XElement GetObject(this XElement xml, string name)
+    {
+        return xml.Elements().FirstOrDefault(e => e.Name.LocalName == name) ?? new XElement(name);
+    }
+
     public static string GetStringValue(string xml, string name) => GetStringValue(XElement.Parse(xml), name);
 
     public static int GetIntValue(string xml, string name) => GetIntValue(XElement.Parse(xml), name);

@@ -41,8 +41,8 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
 			dashboardTile.VisibleFor[0] = new VisibleFor();
 
-			/* VisibilityType value for 'SpecificAssociate' */
-			dashboardTile.VisibleFor[0].Visibility = Visibility.SpecificAssociate;
+			/* VisibilityType value for 'Associate' */
+			dashboardTile.VisibleFor[0].Visibility = Visibility.Associate;
 
 			dashboardTile.VisibleFor[0].VisibleId = SoContext.CurrentPrincipal.AssociateId;
 
@@ -58,7 +58,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 	    /// <returns>The saved dashboardTile</returns>
 	    public static DashboardTile Save(DashboardTile dashboardTile)
 		{
-		    if (dashboardTile.Type == DashboardTileType.unknown)
+		    if (dashboardTile.Type == DashboardTileType.None)
 		    {
 		        return dashboardTile;
 		    }
@@ -73,14 +73,14 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
 		        dashboardTile.VisibleFor[0] = new VisibleFor();
 
-		        /* VisibilityType value for 'SpecificAssociate' */
-		        dashboardTile.VisibleFor[0].Visibility = Visibility.SpecificAssociate;
+		        /* VisibilityType value for 'Associate' */
+		        dashboardTile.VisibleFor[0].Visibility = Visibility.Associate;
 
 		        dashboardTile.VisibleFor[0].VisibleId = SoContext.CurrentPrincipal.AssociateId;
 		    }
 
 		    BinaryObjectRow row;
-		    BinaryObjectRow.IdxBinaryObjectId id = new BinaryObjectRow.IdxBinaryObjectId(dashboardTile.DashboardTileId);
+		    BinaryObjectRow id = BinaryObjectRow.GetFromIdxBinaryObjectId(dashboardTile.DashboardTileId);
 		    row = id;
 		    bool isNew = row.IsNew;
 		    if (isNew)
@@ -178,7 +178,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         /// <param name="dashboardTileId">The dashboardTile id</param>
         public static void Delete(int dashboardTileId)
 		{
-		    BinaryObjectRow.IdxBinaryObjectId id = new BinaryObjectRow.IdxBinaryObjectId(dashboardTileId);
+		    BinaryObjectRow id = BinaryObjectRow.GetFromIdxBinaryObjectId(dashboardTileId);
 		    BinaryObjectRow row = id;
 		    if (row.IsNew)
 		    {
@@ -241,7 +241,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 	    /// <returns>DashboardTile from id</returns>
 	    public static DashboardTile GetFromId(int dashboardTileId)
 	    {
-		    var id = new BinaryObjectRow.IdxBinaryObjectId(dashboardTileId);
+		    var id = BinaryObjectRow.GetFromIdxBinaryObjectId(dashboardTileId);
 		    BinaryObjectRow bRow = id;
 		    if (bRow.IsNew)
 		    {
@@ -365,7 +365,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             JArray queries;
 
             // The url dashboardtile does not contain any queries but must still return results
-            if (tile.EntityType == DashboardTileEntityType.url)
+            if (tile.EntityType == DashboardTileEntityType.WebPanel)
             {
                 // There is only 1 url tile, and it does not need any data to work
                 TileData tiledata = new TileData()
@@ -620,11 +620,11 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             dashboardTile.ChartId = xml.GetStringValue("ChartId");
             dashboardTile.Config = xml.GetStringValue("Config");
 
-            DashboardTileEntityType entityType = DashboardTileEntityType.contact;
+            DashboardTileEntityType entityType = DashboardTileEntityType.Company;
             Enum.TryParse(xml.GetStringValue("EntityType"), true, out entityType);
             dashboardTile.EntityType = entityType;
 
-            DashboardTileType type = DashboardTileType.unknown;
+            DashboardTileType type = DashboardTileType.None;
             Enum.TryParse(xml.GetStringValue("Type"), true, out type);
             dashboardTile.Type = type;
 
@@ -652,8 +652,8 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 dashboardTileOption.ListName = option.GetStringValue("ListName");
                 dashboardTileOption.Value = option.GetStringValue("Value");
 
-                dashboardTileOption.DefaultDataOption = option.GetBoolValue("DefaultDataOption");
-                DashboardTileOptionType optionType = DashboardTileOptionType.unknown;
+                dashboardTileOption.DefaultDataOption = option.GetStringValue("DefaultDataOption");
+                DashboardTileOptionType optionType = DashboardTileOptionType.None;
                 Enum.TryParse(option.GetStringValue("Type"), true, out optionType);
                 dashboardTileOption.Type = optionType;
                 dashboardTileOption.ListItems = LoadMDOListItemArrayFrom(option.GetObject("ListItems"));
@@ -700,7 +700,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             {
                 VisibleFor visibility = new VisibleFor();
                 visibility.DisplayValue = visiFor.GetStringValue("DisplayValue");
-                Visibility visibilityType = Visibility.unknown;
+                Visibility visibilityType = Visibility.All;
                 Enum.TryParse(visiFor.GetStringValue("Visibility"), true, out visibilityType);
                 visibility.Visibility = visibilityType;
                 visibility.VisibleId = visiFor.GetIntValue("VisibleId");
@@ -728,7 +728,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 return tileValue;
             }
 
-            tileValue = tileOption.Type == DashboardTileOptionType.Repository
+            tileValue = tileOption.Type == DashboardTileOptionType.List
                             ? tileOption.Value.Split(':')[1]
                             : tileOption.Value;
 
