@@ -655,20 +655,20 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             // A group type outside the three cases adds no group join or filter.
             switch ((DiaryGroupType)groupType)
             {
-                case DiaryGroupType.Individuals:
+                case DiaryGroupType.UserDefined:
                     returnCommand.JoinRestriction.InnerJoin(associate.AssociateId.Equal(diaryViewRow.AssocId));
                     // Excludes the current user's own entry from the group members.
                     returnCommand.RestrictionAnd(diaryViewRow.AssocId.UnEqual(S.Parameter(SoContext.CurrentPrincipal.AssociateId)));
                     returnCommand.RestrictionAnd(diaryViewRow.DiaryViewId.Equal(S.Parameter(groupId)));
                     break;
 
-                case DiaryGroupType.Group:
+                case DiaryGroupType.UserGroup:
                     returnCommand.JoinRestriction.InnerJoin(associate.AssociateId.Equal(userGroupLink.AssocId));
                     returnCommand.RestrictionAnd(userGroupLink.AssocId.UnEqual(S.Parameter(SoContext.CurrentPrincipal.AssociateId)));
                     returnCommand.RestrictionAnd(userGroupLink.UserGroupId.Equal(S.Parameter(groupId)));
                     break;
 
-                case DiaryGroupType.Category:
+                case DiaryGroupType.ResourceHeading:
                     returnCommand.JoinRestriction.InnerJoin(associate.AssociateId.Equal(associateHeadingLink.AssociateId));
                     returnCommand.RestrictionAnd(associateHeadingLink.AssociateId.UnEqual(S.Parameter(SoContext.CurrentPrincipal.AssociateId)));
                     returnCommand.RestrictionAnd(associateHeadingLink.HeadingId.Equal(S.Parameter(groupId)));

@@ -52,7 +52,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 Person = new Person(),
                 Project = new Services.Project(),
                 Sale = new Sale(),
-                Status = ChatSessionStatus.Started,
+                Status = ChatSessionStatus.PreChatForm,
                 Ticket = new Ticket(),
                 User = new Associate(),
                 ChatbotIsActive = false

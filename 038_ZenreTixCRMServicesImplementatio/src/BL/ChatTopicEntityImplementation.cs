@@ -122,7 +122,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             ent.WarnChatMessageMinutes = 1;
             ent.WarnManagerChatMessageMinutes = 5;
 
-            ent.Widget.Theme = WidgetTheme.Light;
+            ent.Widget.Theme = WidgetTheme.Classic;
             ent.Widget.Size = ChatWidgetSize.Normal;
             ent.Widget.Color = "#0080FF";
             ent.Widget.Font = "verdana";
@@ -199,7 +199,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             row.Flags = AddFlag(row.Flags, ChatTopicFlag.CollectConsent, entity.CollectConsent);
             row.Flags = AddFlag(row.Flags, ChatTopicFlag.OfflineCollectConsent, entity.OfflineCollectConsent);
-            row.Flags = AddFlag(row.Flags, ChatTopicFlag.CustomQueueTextEnabled, entity.CustomQueueTextEnabled);
+            row.Flags = AddFlag(row.Flags, ChatTopicFlag.UseCustomQueueMessage, entity.CustomQueueTextEnabled);
             row.Flags = AddFlag(row.Flags, ChatTopicFlag.UseQueueOfflineForm, entity.UseQueueOfflineForm);
 
             row.LanguageId = entity.Language?.Id ?? row.LanguageId;
@@ -284,7 +284,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 var ww = entity.Widget;
                 // Widget size is stored as the LargeWidget flag bit rather than its own column.
                 // Normal clears the bit.
-                row.Flags = AddFlag(row.Flags, ChatTopicFlag.LargeWidget, ww.Size == ChatWidgetSize.Large);
+                row.Flags = AddFlag(row.Flags, ChatTopicFlag.WidgetSizeLarge, ww.Size == ChatWidgetSize.Large);
                 row.WidgetAutoFaq = ww.AutoFaqEnabled.ToShort();
                 row.KbCategoryId = ww.AutoFaqCategory?.KbCategoryId ?? row.KbCategoryId;
                 row.WidgetColor = ww.Color ?? row.WidgetColor;
@@ -595,7 +595,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             ent.Description = row.Description;
             ent.CollectConsent = row.Flags.HasFlag(ChatTopicFlag.CollectConsent);
             ent.OfflineCollectConsent = row.Flags.HasFlag(ChatTopicFlag.OfflineCollectConsent);
-            ent.CustomQueueTextEnabled = row.Flags.HasFlag(ChatTopicFlag.CustomQueueTextEnabled);
+            ent.CustomQueueTextEnabled = row.Flags.HasFlag(ChatTopicFlag.UseCustomQueueMessage);
             ent.UseQueueOfflineForm = row.Flags.HasFlag(ChatTopicFlag.UseQueueOfflineForm);
             ent.Language = GetCustLang(row.LanguageId);
             ent.LastAccept = row.LastAccept;
@@ -670,7 +670,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 ww.PreFormMessage = row.WidgetPreMessage;
                 ww.RequiredFields = row.WidgetRequiredFields;
                 ww.ShowAgentPhoto = row.WidgetShowAgentPhoto.ToBool();
-                ww.Size = row.Flags.HasFlag(ChatTopicFlag.LargeWidget) ? ChatWidgetSize.Large : ChatWidgetSize.Normal;
+                ww.Size = row.Flags.HasFlag(ChatTopicFlag.WidgetSizeLarge) ? ChatWidgetSize.Large : ChatWidgetSize.Normal;
                 ww.Theme = row.WidgetTheme;
                 ww.WelcomeMessage = row.WidgetWelcomeMessage;
                 ww.WelcomeTitle = row.WidgetWelcomeTitle;

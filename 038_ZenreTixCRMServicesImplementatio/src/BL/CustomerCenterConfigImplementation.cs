@@ -111,7 +111,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             // Only the first options config with content is used for usage tracking.
             foreach (CustomerCenterConfig entity in customerCenterConfig)
                 // Ok, lets check if there are any options (code dependant)
-                if (entity.Type == ConfigType.CcOptions && config.IsNullOrEmpty())
+                if (entity.Type == ConfigType.Options && config.IsNullOrEmpty())
                     config = entity.Config;
             if (config != "")
             {

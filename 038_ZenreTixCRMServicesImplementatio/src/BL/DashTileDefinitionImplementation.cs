@@ -123,12 +123,12 @@ public class DashTileDefinitionImplementation
     public static void Delete(int dashTileDefinitionId)
     {
         var row = DashboardTileDefinitionRow.GetFromIdxDashboardTileDefinitionId(dashTileDefinitionId);
-        // Only selections of system type QuickTile belong to the tile and are deleted; shared or
+        // Only selections of system type DashboardTileSelection belong to the tile and are deleted; shared or
         // user selections are left alone.
         if (row.SelectionId > 0)
         {
             var selection = SelectionRow.GetFromIdxSelectionId(row.SelectionId);
-            if (selection.SelectionId > 0 && selection.SystemType == SelectionSystemType.QuickTile)
+            if (selection.SelectionId > 0 && selection.SystemType == SelectionSystemType.DashboardTileSelection)
             {
                 var entity = new SelectionEntityImplementation();
                 entity.Delete(row.SelectionId);
@@ -138,7 +138,7 @@ public class DashTileDefinitionImplementation
         if (row.SecondarySelectionId > 0)
         {
             var selection = SelectionRow.GetFromIdxSelectionId(row.SecondarySelectionId);
-            if (selection.SelectionId > 0 && selection.SystemType == SelectionSystemType.QuickTile)
+            if (selection.SelectionId > 0 && selection.SystemType == SelectionSystemType.DashboardTileSelection)
             {
                 var entity = new SelectionEntityImplementation();
                 entity.Delete(row.SecondarySelectionId);

@@ -212,12 +212,12 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
         public static int GetTempTileSelection(int selectionId)
         {
-            return DashTileImplementation.GetSpecifiedTempTileSelection(selectionId, SelectionSystemType.DashboardTemp);
+            return DashTileImplementation.GetSpecifiedTempTileSelection(selectionId, SelectionSystemType.PersonalForDashboard);
         }
 
         public static int GetSecondaryTempTileSelection(int selectionId)
         {
-            return DashTileImplementation.GetSpecifiedTempTileSelection(selectionId, SelectionSystemType.DashboardSecondaryTemp);
+            return DashTileImplementation.GetSpecifiedTempTileSelection(selectionId, SelectionSystemType.PersonalForDashboardSecondary);
         }
 
         /// <summary>
@@ -242,7 +242,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             SelectionRow newSelection = SelectionRow.CreateNew();
             newSelection.SetDefaults();
             newSelection.Seltype = (short)SelectionType.Dynamic;
-            newSelection.SystemType = SelectionSystemType.DashboardTilePersistent;
+            newSelection.SystemType = SelectionSystemType.DashboardTileSelection;
             newSelection.AssociateId = currentUser;
             newSelection.TargetTableNumber = (short)entityTableNumber;
             newSelection.Name = string.Format("For DashboardTile: {0} ({1}) - {2}", SoContext.CurrentPrincipal.Associate, currentUser, entityName);
@@ -297,7 +297,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             newSelection.SetDefaults();
             newSelection.Seltype = (short)SelectionType.Dynamic;
             newSelection.TargetTableNumber = oldSelection.TargetTableNumber;
-            newSelection.SystemType = SelectionSystemType.DashboardTilePersistent;
+            newSelection.SystemType = SelectionSystemType.DashboardTileSelection;
             newSelection.AssociateId = currentUser;
             newSelection.Name = oldSelection.Name;
             newSelection.Save();

@@ -50,7 +50,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                         // updating the one looked up by id.
                         if (!selection.Selection.IsNew)
                         {
-                            selection.VisibleForHelper.VisibleFor = Visibility.OpenForEveryOne;
+                            selection.VisibleForHelper.VisibleFor = Visibility.All;
                             selection.Save();
                         }
                     }

@@ -69,7 +69,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 			ValidateDocumentPlugin(documentPluginId);
 
 			var documentTemplateRows = new DocTmplRows.CustomSearch();
-			Equal idLetter = documentTemplateRows.TableInfo.RecordType.Equal(S.Parameter(DocTmplType.Letter));
+			Equal idLetter = documentTemplateRows.TableInfo.RecordType.Equal(S.Parameter(DocTmplType.Document));
 			Equal idEmail = documentTemplateRows.TableInfo.RecordType.Equal(S.Parameter(DocTmplType.Email));
 			documentTemplateRows.Restriction = idLetter.Or(idEmail);
 			documentTemplateRows.OrderBy.Add(documentTemplateRows.TableInfo.DocTmplId);

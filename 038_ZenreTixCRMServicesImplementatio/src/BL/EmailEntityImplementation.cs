@@ -3406,7 +3406,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 		{
 			return document != null &&
 				document.DocumentTemplate != null &&
-				document.DocumentTemplate.RecordType == DocTmplType.Mail;
+				document.DocumentTemplate.RecordType == DocTmplType.Email;
 		}
 
 		private static string GetDocumentFilename(int documentId)
