@@ -16,7 +16,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
     {
         private static TableRight GetTableRight(int topicId)
         {
-            if (SoContext.CurrentPrincipal == null || SoContext.CurrentPrincipal.UserType == License.UserType.AnonymousAssociate)
+            if (SoContext.CurrentPrincipal == null || SoContext.CurrentPrincipal.UserType == ZenreTix.License.UserType.AnonymousAssociate)
                 return new TableRight(ETableRight.None, "[SR_ADMIN_ROLE_ANONYMOUS]");
 
             bool isAdmin = SoContext.CurrentPrincipal?.HasFunctionRight("admin-all") ?? false;

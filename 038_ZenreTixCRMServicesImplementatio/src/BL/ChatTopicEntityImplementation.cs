@@ -33,7 +33,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             // A null principal is treated the same as an anonymous associate, so the
             // null-conditional calls further down never see null in practice.
             var principal = SoContext.CurrentPrincipal;
-            if (principal == null || principal.UserType == License.UserType.AnonymousAssociate)
+            if (principal == null || principal.UserType == ZenreTix.License.UserType.AnonymousAssociate)
             {
                 return new CRM.Security.TableRight(CRM.Security.ETableRight.None, "[SR_ADMIN_ROLE_ANONYMOUS]");
             }
