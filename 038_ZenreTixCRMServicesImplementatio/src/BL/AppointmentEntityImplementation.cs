@@ -173,7 +173,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             startDate = DateTime.Now.AddDays(daysFuture);
             startDate = RecalculateStartDate(startDate, associateId);
             
-            if (task.RecordType == TaskType.Task)
+            if (task.RecordType == TaskType.ToDo)
             {
                 appointment.DoBy = startDate.Date;
             }
@@ -806,7 +806,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                                  0,
                                  0,
                                  0,
-                                 AppointmentStatus.NotSet);
+                                 AppointmentStatus.UnknownOrPostIt);
 
                 //here we have the AGENTS associate
                 if (dataContainer.MainRow.AssociateId == carrier.Associate.AssociateId)
@@ -920,7 +920,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                         case TaskType.Phone:
                             carrier.Description = SoPreference.GetString("Defaults", "DefaultAppointmentPhoneText", "");
                             break;
-                        case TaskType.Task:
+                        case TaskType.ToDo:
                             carrier.Description = SoPreference.GetString("Defaults", "DefaultAppointmentToDoText", "");
                             break;
                     }
@@ -949,7 +949,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             // ZenreTix sends Transfer = 3, but that has the same enum value as archived.
             if (carrier.Type == AppointmentType.Transfer)
             {
-                dataContainer.MainRow.Status = AppointmentStatus.NotSet;
+                dataContainer.MainRow.Status = AppointmentStatus.UnknownOrPostIt;
             }
         }
 
@@ -962,7 +962,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 return AppointmentRow.GetCompletedStatus(dataContainer.MainRow.Status);
             }
 
-            return ActivityStatus.UnDefined;
+            return ActivityStatus.Unknown;
         }
 
         private void SetCompletedOnDataContainer(AppointmentEntityDataContainer dataContainer, AppointmentEntity carrier)
@@ -1083,7 +1083,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 return AppointmentRow.GetAssignmentStatus(dataContainer.MainRow.Status);
             }
 
-            return AssignmentStatus.NotSet;
+            return AssignmentStatus.Unknown;
         }
 
         private void SetAssignmentStatusOnDataContainer(AppointmentEntityDataContainer dataContainer, AppointmentEntity carrier)
@@ -1100,7 +1100,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 return AppointmentRow.GetInvitationStatus(dataContainer.MainRow.Status);
             }
             
-            return InvitationStatus.NotSet;
+            return InvitationStatus.Unknown;
         }
 
         private void SetInvitationStatusOnDataContainer(AppointmentEntityDataContainer dataContainer, AppointmentEntity carrier)
@@ -1116,7 +1116,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             {
                 return dataContainer.AppointmentMatrix.BookingType;
             }
-            return BookingType.Invalid;
+            return BookingType.Unknown;
         }
 
         private void SetBookingTypeOnDataContainer(AppointmentEntityDataContainer dataContainer, AppointmentEntity carrier)

@@ -226,7 +226,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         static bool IsAssignment(AppointmentStatus appStatus)
         {
             AssignmentStatus s = AppointmentRow.GetAssignmentStatus(appStatus);
-            return s == AssignmentStatus.Assigned || s == AssignmentStatus.AssignmentDeclined;
+            return s == AssignmentStatus.Assigning || s == AssignmentStatus.Declined;
         }
 
         /// <summary>
@@ -238,7 +238,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         static bool IsInvitation(AppointmentStatus appStatus)
         {
             InvitationStatus s = AppointmentRow.GetInvitationStatus(appStatus);
-            return s == InvitationStatus.Accepted || s == InvitationStatus.Invited;
+            return s == InvitationStatus.Accepted || s == InvitationStatus.Invitation;
         }
 
         /// <summary>
