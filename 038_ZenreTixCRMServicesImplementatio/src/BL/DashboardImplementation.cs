@@ -330,7 +330,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 {
                     if (currVer <= 0)
                     {
-                        foreach (var role in RoleEntityImplementation.GetAllRoles(RoleType.Employee))
+                        foreach (var role in RoleEntityImplementation.GetAllRoles(ZenreTix.Data.RoleType.Employee))
                         {
                             RoleEntityImplementation.Save(RoleEntityImplementation.GetFromId(role.Id));
                         }
