@@ -273,7 +273,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 }
                 else
                 {
-                    imageData = (BinaryObjectRow)(new BinaryObjectRow.IdxBinaryObjectId(imageRow.BinaryObjectId));
+                    imageData = BinaryObjectRow.GetFromIdxBinaryObjectId(imageRow.BinaryObjectId);
 
                     // If the BinaryObject is new or dirty or deleted a new one
                     if (imageData.IsNew || imageData.IsDirty || imageData.IsDeleted)

@@ -59,7 +59,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
 			// The cast runs the lookup by primary key; a row that is new, deleted or has unsaved
 			// changes is treated as not existing.
-			var blobRow = (BinaryObjectRow)new BinaryObjectRow.IdxBinaryObjectId(blobEntityId);
+			var blobRow = BinaryObjectRow.GetFromIdxBinaryObjectId(blobEntityId);
 			if ((blobRow.IsNew) || (blobRow.IsDeleted) || (blobRow.IsDirty))
 				throw new SoInvalidArgumentException("The BlobEntity with id " + blobEntityId.ToString() + " does not exsist in the database.",
 					typeof(int), blobEntityId);
@@ -112,7 +112,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
 		public static BlobEntity GetFromId(int blobEntityId)
 		{
-			return PopulateNewFromHDB((BinaryObjectRow)new BinaryObjectRow.IdxBinaryObjectId(blobEntityId));
+			return PopulateNewFromHDB(BinaryObjectRow.GetFromIdxBinaryObjectId(blobEntityId));
 		}
 
 		/// <summary>
@@ -121,7 +121,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 		/// <returns>The data stream that is stored in the db as a blob</returns>
 		public static Stream GetBlobStream(int blobEntityId)
 		{
-			var blobRow = (BinaryObjectRow)new BinaryObjectRow.IdxBinaryObjectId(blobEntityId);
+			var blobRow = BinaryObjectRow.GetFromIdxBinaryObjectId(blobEntityId);
 			if ((blobRow.IsNew) || (blobRow.IsDeleted) || (blobRow.IsDirty))
 				throw new SoInvalidArgumentException("The BlobEntity with id " + blobEntityId.ToString() + " does not exsist in the database.",
 					typeof(BlobEntity), blobEntityId);
@@ -190,7 +190,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 		/// </summary>
 		public static void SetBlobStream(int blobId, Stream stream)
 		{
-			var blobRow = (BinaryObjectRow)new BinaryObjectRow.IdxBinaryObjectId(blobId);
+			var blobRow = BinaryObjectRow.GetFromIdxBinaryObjectId(blobId);
 			if ((blobRow.IsNew) || (blobRow.IsDeleted) || (blobRow.IsDirty))
 				throw new SoInvalidArgumentException("The BlobEntity with id " + blobId.ToString() + " does not exist in the database.",
 					typeof(int), blobId);
@@ -694,7 +694,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 					 (tInfo.OwnerTable).Equal(S.Parameter(ownerTableId)) &
 					 (tInfo.OwnerRecord).Equal(S.Parameter(ownerId)));
 			};
-			row = (BinaryObjectRow)binaryObjectRow;
+			row = BinaryObjectRow.GetFromCustomSearch(binaryObjectRow);
 			return row;
 		}
 
@@ -808,7 +808,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 					}
 					else
 					{
-						blobRow = (BinaryObjectRow)new BinaryObjectRow.IdxBinaryObjectId(blobLinkRow.BinaryObjectId);
+						blobRow = BinaryObjectRow.GetFromIdxBinaryObjectId(blobLinkRow.BinaryObjectId);
 						if (blobRow.IsNew || blobRow.IsDirty || blobRow.IsDeleted)
 						{
 							blobRow = BinaryObjectRow.CreateNew();
@@ -1001,7 +1001,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 			// data is not touched here.
 			BinaryObjectRow blobRow = entity.BlobId == 0
 					? BinaryObjectRow.CreateNew()
-					: (BinaryObjectRow)new BinaryObjectRow.IdxBinaryObjectId(entity.BlobId);
+					: BinaryObjectRow.GetFromIdxBinaryObjectId(entity.BlobId);
 
 			blobRow.ConceptualType = entity.ConceptualType;
 			blobRow.MimeType = entity.MimeType;

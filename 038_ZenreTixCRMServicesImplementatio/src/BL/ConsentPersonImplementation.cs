@@ -8,7 +8,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 	{
 		public static ConsentPerson GetFromId(int consentPersonId)
 		{
-			return PopulateFromHDB((ConsentPersonRow)new ConsentPersonRow.IdxConsentPersonId(consentPersonId));
+			return PopulateFromHDB(ConsentPersonRow.GetFromIdxConsentPersonId(consentPersonId));
 		}
 
 		public static ConsentPerson PopulateFromHDB(ConsentPersonRow row)

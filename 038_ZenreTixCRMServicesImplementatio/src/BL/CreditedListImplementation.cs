@@ -2,6 +2,7 @@ using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Services;
 using ZenreTix.Data;
+using ZenreTix.Data.SQL;
 using ZenreTix.Diagnostics;
 using ZenreTix.Exceptions;
 using ZenreTix.Util;
