@@ -5,13 +5,15 @@ using ZenreTix.CRM.Rows;
 using ZenreTix.Exceptions;
 using ZenreTix.Data;
 using System.Data;
+using System.Threading;
+using System.Threading.Tasks;
 
 namespace ZenreTix.CRM.Entities
 {
     ///<summary>
     ///Provides access to selecting interests for a target contact or person.<br/>
     ///</summary>    
-    public abstract class InterestHelper : MDOProviderBase
+    public abstract class InterestHelper : MDOProviderBase, IInterestHelper
     {
         ///<summary>
         ///Rows holding the selected interests
@@ -441,6 +443,72 @@ namespace ZenreTix.CRM.Entities
         }
 
         #endregion Tree
+
+        #region IInterestHelper
+
+        ///<summary>
+        ///The tree and the selection are read by the constructor, so nothing is left to construct here.
+        ///</summary>
+        public Task ConstructAsync(CancellationToken cancellationToken = default)
+        {
+            return Task.CompletedTask;
+        }
+
+        ///<summary>
+        ///See <see cref="Refresh"/>.
+        ///</summary>
+        public Task RefreshAsync(CancellationToken cancellationToken = default)
+        {
+            Refresh();
+            return Task.CompletedTask;
+        }
+
+        ///<summary>
+        ///See <see cref="SetItemSelection(int, bool)"/>.
+        ///</summary>
+        public Task SetItemSelectionAsync(int interestId, bool isSelected, CancellationToken cancellationToken = default)
+        {
+            SetItemSelection(interestId, isSelected);
+            return Task.CompletedTask;
+        }
+
+        ///<summary>
+        ///See <see cref="SetItemSelection(ISelectableListItem)"/>.
+        ///</summary>
+        public Task SetItemSelectionAsync(ISelectableListItem item, CancellationToken cancellationToken = default)
+        {
+            SetItemSelection(item);
+            return Task.CompletedTask;
+        }
+
+        ///<summary>
+        ///See <see cref="SetItemSelection(ISoList)"/>.
+        ///</summary>
+        public Task SetItemSelectionAsync(ISoList list, CancellationToken cancellationToken = default)
+        {
+            SetItemSelection(list);
+            return Task.CompletedTask;
+        }
+
+        ///<summary>
+        ///See <see cref="SetItemSelection(List{ISelectableListItem})"/>.
+        ///</summary>
+        public Task SetItemSelectionAsync(List<ISelectableListItem> items, CancellationToken cancellationToken = default)
+        {
+            SetItemSelection(items);
+            return Task.CompletedTask;
+        }
+
+        ///<summary>
+        ///See <see cref="SetItemSelection(List{ISoListItem})"/>.
+        ///</summary>
+        public Task SetItemSelectionAsync(List<ISoListItem> selectableItems, CancellationToken cancellationToken = default)
+        {
+            SetItemSelection(selectableItems);
+            return Task.CompletedTask;
+        }
+
+        #endregion IInterestHelper
 
         #endregion Implementation
     }

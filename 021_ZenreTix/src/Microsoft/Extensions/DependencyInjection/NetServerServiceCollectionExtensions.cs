@@ -127,6 +127,9 @@ namespace Microsoft.Extensions.DependencyInjection
 
             services.AddSingleton<ISelfTest, SystemInfoSelfTest>();
 
+            // Contact.InterestHelper and Person.InterestHelper ask the class factory for this.
+            services.AddSingleton<ZenreTix.CRM.Entities.IInterestHelperFactory, ZenreTix.CRM.Entities.InterestHelperFactory>();
+
             // These containers are registered before the database scoped services because each
             // database scoped factory resolves DatabaseInstanceContainer when first asked for an
             // instance.
