@@ -8,7 +8,7 @@ namespace ZenreTix.CRM.Services
     /// </summary>
     [DataContract(Namespace="http://www.zenretix.net/ws/crm/NetServer/10.0.0.0")]
     [Serializable]
-    public class AppointmentEntity : Carrier
+    public class AppointmentEntity : Carrier, IExtraFieldCarrier, IPublishedCarrier, IVisibleForCarrier
     {
         public AppointmentEntity()
         {

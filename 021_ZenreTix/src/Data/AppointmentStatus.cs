@@ -92,6 +92,30 @@ namespace ZenreTix.Data
         /// Assignment has been declined
         /// </summary>
         [EnumMember]
-        AssignmentDeclined = 13
+        AssignmentDeclined = 13,
+
+        /// <summary>
+        /// A repeating invitation whose start has passed. Value chosen not to collide.
+        /// </summary>
+        [EnumMember]
+        Expired = 20,
+
+        /// <summary>
+        /// Tentative (not yet accepted) and started; counted as busy. Value chosen not to collide.
+        /// </summary>
+        [EnumMember]
+        TentativeStarted = 21,
+
+        /// <summary>
+        /// Booking seen and then changed; counted as busy. Value chosen not to collide.
+        /// </summary>
+        [EnumMember]
+        BookingSeenChanged = 22,
+
+        /// <summary>
+        /// Declined by all participants. Value chosen not to collide.
+        /// </summary>
+        [EnumMember]
+        DeclinedAll = 23
     }
 }

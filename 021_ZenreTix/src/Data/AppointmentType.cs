@@ -67,6 +67,48 @@ namespace ZenreTix.Data
         /// Appointment represent a merge final
         /// </summary>
         [EnumMember]
-        MergeFinal = 9
+        MergeFinal = 9,
+
+        /// <summary>
+        /// Type sent by a client for an item from a distributor; turned into AllDayEvent or Reminder on save. Not stored by this version's own code (value chosen not to collide).
+        /// </summary>
+        [EnumMember]
+        Distributor = 20,
+
+        /// <summary>
+        /// All-day event (a Distributor item starting at midnight). Value chosen not to collide.
+        /// </summary>
+        [EnumMember]
+        AllDayEvent = 21,
+
+        /// <summary>
+        /// Reminder (a Distributor item with a start time). Value chosen not to collide.
+        /// </summary>
+        [EnumMember]
+        Reminder = 22,
+
+        /// <summary>
+        /// Transfer, sent by clients to mark a task complete without archiving it. Value chosen not to collide.
+        /// </summary>
+        [EnumMember]
+        Transfer = 23,
+
+        /// <summary>
+        /// Conference task, counted among actual appointments. Value chosen not to collide.
+        /// </summary>
+        [EnumMember]
+        ConferenceTask = 24,
+
+        /// <summary>
+        /// E-mail document. Value chosen not to collide.
+        /// </summary>
+        [EnumMember]
+        EmailDocument = 25,
+
+        /// <summary>
+        /// Fax document. Value chosen not to collide.
+        /// </summary>
+        [EnumMember]
+        FaxDocument = 26
     }
 }

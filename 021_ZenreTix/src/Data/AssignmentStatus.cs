@@ -37,6 +37,12 @@ namespace ZenreTix.Data
         /// </summary>
 
         [EnumMember]
-        Declined = 13
+        Declined = 13,
+
+        /// <summary>
+        /// Sent by a client to assign the appointment to the given associate (the AGENTS associate). Value chosen not to collide with the assignment statuses 11-13 that mirror Appointment.Status.
+        /// </summary>
+        [EnumMember]
+        Agent = 20
     }
 }

@@ -1014,6 +1014,10 @@ namespace ZenreTix.Data
         [EnumMember] MovedSeen = 8,
         [EnumMember] Declined = 9,
         [EnumMember] Cancelled = 10,
+        /// <summary>
+        /// A repeating invitation. Value chosen not to collide.
+        /// </summary>
+        [EnumMember] Repeating = 20,
     }
 
 

@@ -30,6 +30,11 @@ namespace ZenreTix.CRM.Rows
 		SelectionSearchCategory = 9,
 
 		//Sale type
-		SaleType = 10
+		SaleType = 10,
+
+		/// <summary>
+		/// Short (at most one minute) appointment; no default task preference exists for it.
+		/// </summary>
+		Event = 20
 	}
 }

@@ -812,7 +812,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 if (dataContainer.MainRow.AssociateId == carrier.Associate.AssociateId)
                 {
                     //we should not change to AGENTS
-                    carrier.AssignmentStatus = AssignmentStatus.New;
+                    carrier.AssignmentStatus = AssignmentStatus.None;
                 }
                 else if (carrier.Associate.AssociateId > 0)
                 {
@@ -824,21 +824,21 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                     }
                     
                     carrier.RejectReason = string.Empty;
-                    carrier.AssignmentStatus = dataContainer.MainRow.Status;
+                    carrier.AssignmentStatus = (AssignmentStatus)dataContainer.MainRow.Status;
                 }
             }
 
             if (carrier.VisibleFor != null && carrier.VisibleFor.Length > 0)
             {
-                if (carrier.VisibleFor[0].Visibility == Visibility.Secret)
+                if (carrier.VisibleFor[0].Visibility == Visibility.Associate)
                 {
-                    carrier.Private = AppointmentPrivate.Private;
+                    carrier.Private = AppointmentPrivate.PrivateUser;
                 }
-                else if (carrier.VisibleFor[0].Visibility == Visibility.Public)
+                else if (carrier.VisibleFor[0].Visibility == Visibility.Group)
                 {
-                    carrier.Private = AppointmentPrivate.Company;
+                    carrier.Private = AppointmentPrivate.PrivateGroup;
                 }
-                else if (carrier.VisibleFor[0].Visibility == Visibility.Executive)
+                else if (carrier.VisibleFor[0].Visibility == Visibility.All)
                 {
                     carrier.Private = AppointmentPrivate.Public;
                 }
@@ -875,11 +875,11 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                     MDOType type = MDOType.Event;
                     if (diffTime.TotalMinutes > 1)
                     {
-                        type = MDOType.Appointment;
+                        type = MDOType.AppointmentTask;
                     }
                     if (diffTime.TotalMinutes > defaultTaskLength)
                     {
-                        type = MDOType.Task;
+                        type = MDOType.TodoTask;
                     }
 
                     int taskIdx = ZenreTix.CRM.Entities.Private.MDODefaulter.GetDefaultMDOValue(type);
@@ -895,7 +895,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                     carrier.Task.Value = taskRow.Name;
                     carrier.Task.IsDefaultFree = taskRow.DefaultFreeBusy == FreeBusy.Free;
                     carrier.Task.IsDefaultAlldayEvent = taskRow.DefaultAlldayEvent == AllDayEvent.Yes;
-                    carrier.Task.IsDefaultPublished = taskRow.DefaultPublishType == PublishType.PublishAppointment;
+                    carrier.Task.IsDefaultPublished = taskRow.DefaultPublishType == PublishType.External;
                 }
 
                 if (carrier.Type == AppointmentType.Distributor)

@@ -94,7 +94,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         /// <returns></returns>
         public static Appointment[] GetMyDiary(DateTime startTime, DateTime endTime, int count)
         {
-            return GetPersonAppointmentsByType(SoContext.CurrentPrincipal.PersonId, false, startTime, endTime, count, AppointmentType.Appointment);            
+            return GetPersonAppointmentsByType(SoContext.CurrentPrincipal.PersonId, false, startTime, endTime, count, AppointmentType.inDiary);            
         }
 
         /// <summary>
@@ -110,7 +110,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             Select returnCommand = AppointmentImplementation.GetAppointmentsListItemSelect(appntInfo, associateInfo);
 
             // Tasks carry no date filter here; only count limits the result.
-            returnCommand.RestrictionAnd(associateInfo.AssociateId.Equal(S.Parameter(SoContext.CurrentPrincipal.AssociateId)).And(appntInfo.Type.Equal(S.Parameter(AppointmentType.Task))));
+            returnCommand.RestrictionAnd(associateInfo.AssociateId.Equal(S.Parameter(SoContext.CurrentPrincipal.AssociateId)).And(appntInfo.Type.Equal(S.Parameter(AppointmentType.inChecklist))));
 
             return PopulateFromSelectCommand(returnCommand, count);
         }
@@ -160,7 +160,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         /// <returns>[out]</returns>
         public static Appointment[] GetPersonDiary(int personId, DateTime startTime, DateTime endTime, int count)
         {
-            return GetPersonAppointmentsByType(personId, false, startTime, endTime, count, AppointmentType.Appointment);
+            return GetPersonAppointmentsByType(personId, false, startTime, endTime, count, AppointmentType.inDiary);
         }
 
         /// <summary>
@@ -173,7 +173,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             Select returnCommand = AppointmentImplementation.GetAppointmentsListItemSelect(appntInfo, associateInfo);
 
-            returnCommand.RestrictionAnd(associateInfo.PersonId.Equal(S.Parameter(personId)).And(appntInfo.Type.Equal(S.Parameter(AppointmentType.Task))));
+            returnCommand.RestrictionAnd(associateInfo.PersonId.Equal(S.Parameter(personId)).And(appntInfo.Type.Equal(S.Parameter(AppointmentType.inChecklist))));
 
             return PopulateFromSelectCommand(returnCommand, count);
         }
@@ -644,8 +644,8 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             Select returnCommand = AppointmentImplementation.GetAppointmentsListItemSelect(appntInfo, associate);
             // The Or is grouped inside a single RestrictionAnd, so it does not weaken the
             // restrictions added later.
-            returnCommand.RestrictionAnd(appntInfo.Type.Equal(S.Parameter(AppointmentType.Appointment))
-                .Or(appntInfo.Type.Equal(S.Parameter(AppointmentType.ResourceBooking))));
+            returnCommand.RestrictionAnd(appntInfo.Type.Equal(S.Parameter(AppointmentType.inDiary))
+                .Or(appntInfo.Type.Equal(S.Parameter(AppointmentType.BookingForDiary))));
 
             // Joins the appointment owner to a second associate alias and fixes that alias to the
             // current user. As a result, only appointments owned by the current user can match.
@@ -825,12 +825,12 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 selectCommand.RestrictionAnd(apptInfo.EndDate.GreaterThanOrEqual(S.Parameter(startTime)));
 
                 // Ignores declined appointments
-                selectCommand.RestrictionAnd(apptInfo.Status.NotIn(S.Parameter(AppointmentStatus.Declined), S.Parameter(AppointmentStatus.DeclinedAll),
-                    S.Parameter(AppointmentStatus.Deleted), S.Parameter(AppointmentStatus.None)));
+                selectCommand.RestrictionAnd(apptInfo.Status.NotIn(S.Parameter(AppointmentStatus.BookingDeclined), S.Parameter(AppointmentStatus.DeclinedAll),
+                    S.Parameter(AppointmentStatus.BookingDeleted), S.Parameter(AppointmentStatus.UnknownOrPostIt)));
 
                 // Gets only actual appointments
-                selectCommand.RestrictionAnd(apptInfo.Type.In(S.Parameter(AppointmentType.Appointment),
-                    S.Parameter(AppointmentType.ResourceBooking), S.Parameter(AppointmentType.ConferenceTask)));
+                selectCommand.RestrictionAnd(apptInfo.Type.In(S.Parameter(AppointmentType.inDiary),
+                    S.Parameter(AppointmentType.BookingForDiary), S.Parameter(AppointmentType.ConferenceTask)));
 
                 selectCommand.RestrictionAnd(apptInfo.AssociateId.In(Argument.ToArgumentArray(associateIds)));
 

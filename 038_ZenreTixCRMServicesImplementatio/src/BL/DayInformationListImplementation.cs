@@ -278,8 +278,8 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             // ends on or after the range start and starts on or before the exclusive range end. So
             // appointments that start before the range or run past it are still caught.
             query.Restriction =
-                ((ZenreTix.Data.SQL.Argument)appTableInfo.AssociateId
-                .Equal(S.Parameter(taskInfo._associateId)))
+                ((ZenreTix.Data.SQL.Argument)appTableInfo.AssociateId)
+                .Equal(S.Parameter(taskInfo._associateId))
                 .And(((ZenreTix.Data.SQL.Argument)appTableInfo.Type)
                 .In(S.Parameter(AppointmentType.inDiary),
                     S.Parameter(AppointmentType.BookingForDiary)))
@@ -291,9 +291,9 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                                  S.Parameter(taskInfo._endDate)))
                 .And(((ZenreTix.Data.SQL.Argument)appTableInfo.Status)
                 .In(
-                    S.Parameter(AppointmentStatus.TentativeNotStarted),
+                    S.Parameter(AppointmentStatus.Booking),
                     S.Parameter(AppointmentStatus.TentativeStarted),
-                    S.Parameter(AppointmentStatus.BookingNewSeen),
+                    S.Parameter(AppointmentStatus.BookingSeen),
                     S.Parameter(AppointmentStatus.BookingMoved),
                     S.Parameter(AppointmentStatus.BookingSeenChanged),
                     S.Parameter(AppointmentStatus.BookingMovedSeen),
