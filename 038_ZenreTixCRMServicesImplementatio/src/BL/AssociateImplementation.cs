@@ -58,7 +58,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             var result = new List<string>();
 
             // Each text row of the note is returned as one element, in index order.
-            foreach (TextRow text in (TextRows)new TextRows.IdxOwnerIdType (associateId, TextType.AssociateNote))
+            foreach (TextRow text in (TextRows)new TextRows.IdxOwnerIdType (associateId, TextType.Notepad))
                 result.Add(text.Text);
 
             return result.ToArray();
@@ -71,7 +71,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         /// </summary>
         public static void SaveNote(int associateId, string[] note)
         {
-            var oldRows = (TextRows)new TextRows.IdxOwnerIdType(associateId, TextType.AssociateNote);
+            var oldRows = (TextRows)new TextRows.IdxOwnerIdType(associateId, TextType.Notepad);
             oldRows.IsMarkedForDelete = true;
             oldRows.Save();
 
@@ -81,7 +81,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 foreach (string s in note)
                 {
                     var newRow = TextRow.CreateNew();
-                    newRow.Type = TextType.AssociateNote;
+                    newRow.Type = TextType.Notepad;
                     newRow.OwnerId = associateId;
                     newRow.Text = s;
                     newRows.Add(newRow);

@@ -34,7 +34,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             _postSoCacheFlushes["FreetextIndexerProcessor"] = FreetextIndexerProcessor.FlushCache;
             _postSoCacheFlushes["FreetextIncrementalIndexer"] = FreetextIncrementalIndexer.FlushCache;
             _postSoCacheFlushes["RelationsSearchListProvider"] = RelationsSearchListProvider.FlushCache;
-            _postSoCacheFlushes["SoListProviderFactory"] = SoListProviderFactory.Flush;
+            _postSoCacheFlushes["SoListProviderFactory"] = () => ClassFactory.CreateRequired<ISoListProviderFactory>().Flush();
             // GetCurrent() runs once, in the static constructor, so this entry always flushes that
             // same instance.
             _postSoCacheFlushes["ListItemLookupHelper"] = ListItemLookupHelper.GetCurrent().Flush;
@@ -49,10 +49,10 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                     cf.Value();
                 }
 
-                var overrides = Configuration.ConfigFile.GetAllOverrides();
+                var overrides = ZenreTix.Configuration.ConfigFile.GetAllOverrides();
                 QuadaDorContext.GetCurrent().DisconnectDatabase();
 
-                Configuration.ConfigFile.AddOverrides(overrides);
+                ZenreTix.Configuration.ConfigFile.AddOverrides(overrides);
             };
             _postSoCacheFlushes["SystemInfo"] = () =>
             {

@@ -165,7 +165,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             ZenreTix.CRM.ArchiveLists.ArchiveProviderFactory.Flush();
             ZenreTix.CRM.ArchiveLists.RestrictionCriteriaStorage.Flush();
             ZenreTix.CRM.Lists.RelationsSearchListProvider.FlushCache();
-            ZenreTix.CRM.Lists.SoListProviderFactory.Flush();
+            ZenreTix.Factory.ClassFactory.CreateRequired<ZenreTix.CRM.Lists.ISoListProviderFactory>().Flush();
             ZenreTix.CRM.ArchiveLists.ListItemLookupHelper.GetCurrent().Flush();  //ERP-6748: Clear the cache, since the mapping config has been updated.
 
             // Reloads from the database, so the result reflects what was stored, including display
@@ -254,7 +254,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                     ZenreTix.CRM.ArchiveLists.ArchiveProviderFactory.Flush();
                     ZenreTix.CRM.ArchiveLists.RestrictionCriteriaStorage.Flush();
                     ZenreTix.CRM.Lists.RelationsSearchListProvider.FlushCache();
-                    ZenreTix.CRM.Lists.SoListProviderFactory.Flush();
+                    ZenreTix.Factory.ClassFactory.CreateRequired<ZenreTix.CRM.Lists.ISoListProviderFactory>().Flush();
                     ZenreTix.CRM.ArchiveLists.ListItemLookupHelper.GetCurrent().Flush();  //ERP-6748: Clear the cache, since the mapping config has been updated.
                 }
 
