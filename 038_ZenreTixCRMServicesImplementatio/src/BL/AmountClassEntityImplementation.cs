@@ -36,7 +36,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 		public static AmountClassEntity GetFromId(int amountClassEntityId)
 		{
 			AmountClassEntityImplementation.CheckPermissions();
-			return AmountClassEntityImplementation.GetFromRow(AmountClassRow.GetFromIdxAmountClassId(amountClassEntityId));
+			return AmountClassEntityImplementation.GetFromRow(new AmountClassRow.IdxAmountClassId(amountClassEntityId).ToAmountClassRow());
 		}
 
 		private static AmountClassEntity GetFromRow(AmountClassRow row)
@@ -95,7 +95,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 			}
 			// Loading by id gives a new row when no row with that id exists, and IsNew tells the
 			// two cases apart.
-			AmountClassRow amountClassRow1 = AmountClassRow.GetFromIdxAmountClassId(ac.AmountClassId);
+			AmountClassRow amountClassRow1 = new AmountClassRow.IdxAmountClassId(ac.AmountClassId).ToAmountClassRow();
 			bool isNew = amountClassRow1.IsNew;
 			// The entry's own id is excluded so saving it again does not count as a duplicate of
 			// itself.

@@ -23,7 +23,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             search.Restriction = search.TableInfo.AreaId.In(Argument.ToArgumentArray(areaIds));
             search.OrderBy.Add(search.TableInfo.Name);
 
-            AreaRows rows = AreaRows.GetFromCustomSearch(search);
+            AreaRows rows = search.ToAreaRows();
             Area[] areas = new Area[rows.Count];
             for (int i = 0; i < rows.Count; i++)
             {

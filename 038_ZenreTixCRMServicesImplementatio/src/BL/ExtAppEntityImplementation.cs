@@ -115,7 +115,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         {
             // A missing id gives a new row, which is returned as a default entity instead of
             // throwing.
-            var row = ExtAppRow.GetFromIdxExtAppId(extAppEntityId);
+            ExtAppRow row = new ExtAppRow.IdxExtAppId(extAppEntityId);
             if(!row.IsNew && row.AppType!=1)
                 throw new SoException(@"Error, the item you try to load is not an external application", true);
 

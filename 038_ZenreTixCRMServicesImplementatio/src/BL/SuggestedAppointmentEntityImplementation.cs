@@ -8,7 +8,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
     /// Business logic for suggested appointments: the follow-ups a sale stage or project status
     /// of a guide proposes, each of a task type.
     /// </summary>
-    public static class SuggestedAppointmentEntityImplementation
+    public class SuggestedAppointmentEntityImplementation
     {
         public static SuggestedAppointmentEntity CreateDefault()
         {
