@@ -821,7 +821,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         /// </summary>
         public static bool IsWithinOpeningHours(int chatTopicId)
         {
-            var isShowTimeZones = SoPreference.GetBool("Functions", "ShowTimeZones");
+            var isShowTimeZones = SoPreference.GetBool("Functions", "ShowTimeZones", false);
 
             var select = S.NewSelect<CRM.Data.ChatTopicTableInfo>(new int[] { chatTopicId });
 
@@ -1218,7 +1218,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             var chatTopicRow = ChatTopicRow.GetFromIdxChatTopicId(chatTopicId);
             if (chatTopicRow.IsNew)
             {
-                throw new SoNotFoundException(string.Format("Chat topic {0} does not exist", chatTopicId), logError: true);
+                throw new SoNotFoundException(string.Format("Chat topic {0} does not exist", chatTopicId), asUser: false);
             }
 
             var newChatSession = ChatSessionEntityImplementation.CreateDefault();

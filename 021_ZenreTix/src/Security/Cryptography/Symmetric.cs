@@ -32,7 +32,17 @@ namespace ZenreTix.Security.Cryptography
             var bytes = Convert.FromBase64String(encrypted);
             using (var aes = Aes.Create())
             using (var decryptor = aes.CreateDecryptor(Key, IV))
-                return decryptor.TransformFinalBlock(bytes, 0, bytes.Length);
+            {
+                try
+                {
+                    return decryptor.TransformFinalBlock(bytes, 0, bytes.Length);
+                }
+                catch (CryptographicException e)
+                {
+                    // Cipher text made with another key fails the padding check.
+                    throw new ZenreTix.Exceptions.SoInvalidSignatureException("The encrypted data does not match the installation's key.", e);
+                }
+            }
         }
 
         public static string EncryptUTF8(string plainText) => EncryptBytes(Encoding.UTF8.GetBytes(plainText ?? string.Empty));
