@@ -523,7 +523,15 @@ public enum DashTileType : short
     [EnumMember] WebPanel,
     [EnumMember] HTML,
     [EnumMember] Gauge,
-    [EnumMember] Funnel
+    [EnumMember] Funnel,
+    /// <summary>
+    /// Active timer tile; needs no dash licence to lay out. Value chosen not to collide.
+    /// </summary>
+    [EnumMember] ActiveTimer = 20,
+    /// <summary>
+    /// Archive tile; needs no dash licence to lay out. Value chosen not to collide.
+    /// </summary>
+    [EnumMember] Archive = 21
 }
 /// <summary>
 /// Usage is a flag set: a tile can be used on both a dashboard and a selection (value 3).

@@ -70,6 +70,12 @@ public sealed partial class DocumentListItem {
 
     return null;
 }
+    /// <summary>
+    /// The synchronous form of <see cref="GetDocumentListItemAsync(int, CancellationToken)"/>.
+    /// </summary>
+    public static DocumentListItem GetDocumentListItem(int documentId) {
+    return GetDocumentListItemAsync(documentId).GetAwaiter().GetResult();
+}
     protected override void Initialize() {
     _documentId          = 0;
     _attention           = "";

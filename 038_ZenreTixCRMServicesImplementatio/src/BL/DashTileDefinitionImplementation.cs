@@ -49,7 +49,7 @@ public class DashTileDefinitionImplementation
 
         // The original's type is checked, but the copy has the same type, so SaveDashTileHtmlList
         // accepts the list.
-        if (original.TileType == DashTileType.Custom)
+        if (original.TileType == DashTileType.HTML)
         {
             DashTileHtml[] htmlList = DashTileHtmlImplementation.GetDashTileHtmlList(original.DashboardTileDefinitionId);
             DashTileHtmlImplementation.SaveDashTileHtmlList(copy.DashboardTileDefinitionId, htmlList);
@@ -62,9 +62,9 @@ public class DashTileDefinitionImplementation
     {
         var row = DashboardTileDefinitionRow.CreateNew();
         row.SetDefaults();
-        // Usage is set explicitly after SetDefaults, so a new tile is always Normal whatever the
+        // Usage is set explicitly after SetDefaults, so a new tile is always a dashboard tile whatever the
         // row default is.
-        row.Usage = DashTileUsage.Normal;
+        row.Usage = DashTileUsage.Dashboard;
         return PopulateFromRow(row);
     }
 
@@ -149,7 +149,7 @@ public class DashTileDefinitionImplementation
         // row in memory.
         row.Delete();
 
-        if (row.TileType == DashTileType.Custom)
+        if (row.TileType == DashTileType.HTML)
         {
             // Delete custom tile html values (in binaryobjectlink and binaryobject tables)
             IEnumerable<(int binaryObjectId, int binaryObjectLinkId)> recordIds = S.NewSelect<BinaryObjectLinkTableInfo>(t =>
@@ -246,7 +246,7 @@ public class DashTileDefinitionImplementation
         var row = DashboardTileDefinitionRow.CreateNew();
         // Entity-specific defaults come from the row; Usage is not forced to Normal here as it is
         // in CreateDefault.
-        row.SetDefaults(row, entityName);
+        row.SetDefaultsAsync(row, entityName).GetAwaiter().GetResult();
         return PopulateFromRow(row);
     }
 

@@ -2561,7 +2561,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
 				foreach (EmailFolderRow temp in selectedFolders)
 				{
-					temp.Attributes = subscriptionStatus ? temp.Attributes | (int)EmailFolderAttributes.Subscribed : temp.Attributes & ~(int)EmailFolderAttributes.Subscribed;
+					temp.Attributes = subscriptionStatus ? temp.Attributes | (int)EMailFolderAttributeConstants.Subscribed : temp.Attributes & ~(int)EMailFolderAttributeConstants.Subscribed;
 					temp.Save();
 					ISoIncomingMailInterface incoming = GetMailReader(account, String.Empty, false, false);
 					if (incoming != null)
