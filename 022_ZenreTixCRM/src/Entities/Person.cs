@@ -1541,6 +1541,11 @@ namespace ZenreTix.CRM.Entities
 		public EmailRows Emails => GetEmailsAsync().GetAwaiter().GetResult();
 
 		/// <summary>
+		/// The InternetPhones list for the synchronous callers; loads it as GetInternetPhonesAsync does.
+		/// </summary>
+		public EmailRows InternetPhones => GetInternetPhonesAsync().GetAwaiter().GetResult();
+
+		/// <summary>
 		/// The person's rows of the ConsentPerson, PersonInterest, ShipmentTypeReservation and URL
 		/// tables, and its interest helper, for callers that are not async.
 		/// </summary>

@@ -231,7 +231,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 		/// <returns>An intialized <see cref="Country"/> object or null if name is not valid.</returns>
 		private static Country PopulateFromCountryCache(string name)
 		{
-			Globalization.Country country = CountryCache.GetCurrent().GetFromCountryName(name);
+			ZenreTix.CRM.Globalization.Country country = CountryCache.GetCurrent().GetFromCountryName(name);
 
 			if (country != null)
 			{
