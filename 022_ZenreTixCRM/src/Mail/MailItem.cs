@@ -96,6 +96,18 @@ namespace ZenreTix.CRM.Mail
         public DateTime RepliedAt { get; set; }
 
         /// <summary>
+        /// The calendar (iCalendar) part of a meeting invitation and its method; set by the parsers,
+        /// not kept by the serialized form.
+        /// </summary>
+        public string CalendarData { get; set; }
+        public ZenreTix.Data.CalMethod CalendarMethod { get; set; }
+
+        /// <summary>
+        /// Why the mail could not be read or sent, when it could not.
+        /// </summary>
+        public string ErrorMessage { get; set; }
+
+        /// <summary>
         /// Never returns null: a missing envelope is created lazily, so the delegating properties
         /// below are always usable.
         /// </summary>
