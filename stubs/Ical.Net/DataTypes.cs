@@ -15,6 +15,8 @@ namespace Ical.Net.DataTypes
         bool HasDate { get; set; }
         bool HasTime { get; set; }
         DateTime AsUtc { get; }
+        /// <summary>The moment in the local time of this machine.</summary>
+        DateTime AsSystemLocal { get; }
         DateTimeOffset AsDateTimeOffset { get; }
         DateTime Date { get; }
         int Hour { get; }
@@ -74,6 +76,8 @@ namespace Ical.Net.DataTypes
                 return LocalDateTime.FromDateTime(Value).InZoneLeniently(zone).ToDateTimeUtc();
             }
         }
+
+        public DateTime AsSystemLocal => AsUtc.ToLocalTime();
 
         public DateTimeOffset AsDateTimeOffset => new DateTimeOffset(AsUtc);
 

@@ -1005,7 +1005,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 				TemplateVariables data = new TemplateVariables(contactId, personId, 0, 0, 0, 0, projectId);
 				data.AddData(doc);
 
-				Generator generator = Generator.GetGenerator(stream, data, GeneratorEncoding.Unicode);
+				Generator generator = Generator.GetGenerator(stream, data, GeneratorEncoding.Text);
 				System.IO.MemoryStream buf = new System.IO.MemoryStream();
 
 				using (buf)
@@ -2151,7 +2151,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 			};
 			var noOfMessagesProcessed = 0;
 			var listOfSyncdFolders = new List<string>();
-			using (SoTimer timer = SoTimer.Start(SoTimerType.App, "Services", "Timeout for mail sync"))
+			using (SoTimer timer = SoTimer.Start(SoTimerType.BusinessLogic, "Services", "Timeout for mail sync"))
 			{
 				if (MailCache.GetCachingStarted(associate, credentials))
 				{
@@ -3169,7 +3169,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 						{
 							// We assume this is a meeting request
 							app.AppointmentId = 0;
-							app.InvitationStatus = InvitationStatus.Request;
+							app.InvitationStatus = InvitationStatus.Invitation;
 							if (string.IsNullOrEmpty(app.Description))
 							{
 								app.Description = iCalendarAppointmentUtility.GetAppointmentDescription(calEvent);
