@@ -1363,13 +1363,13 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 				service.EMailSOInfo = new EMailSOInfo();
 				if (item.Envelope.SOInfo != null)
 				{
-					service.EMailSOInfo.Archived = item.Envelope.SOInfo.Archived;
+					service.EMailSOInfo.Archived = item.Envelope.SOInfo.Archived.ToString();
 					service.EMailSOInfo.AppointmentId = item.Envelope.SOInfo.AppointmentId;
 					service.EMailSOInfo.DocumentId = item.Envelope.SOInfo.DocumentId;
 					service.EMailSOInfo.SaleId = item.Envelope.SOInfo.SaleId;
 					service.EMailSOInfo.ProjectId = item.Envelope.SOInfo.ProjectId;
 					service.EMailSOInfo.ArchivedAt = item.Envelope.SOInfo.ArchivedAt;
-					service.EMailSOInfo.ArchivedBy = item.Envelope.SOInfo.ArchivedBy;
+					service.EMailSOInfo.ArchivedBy = item.Envelope.SOInfo.ArchivedBy.ToString();
 					service.EMailSOInfo.ArchivedDisplayName = GetArchivedDisplayname(item.Envelope.SOInfo.ArchivedBy);
 				}
 				service.FolderName = folderName;
@@ -2654,7 +2654,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 								//Make sure we have no old envelopes in this list.
 								downloadedEnvelopes = downloadedEnvelopes.Where(t => t.ServerId > lastServerId).ToArray();
 								// take the latest messages on that folder
-								MailEnvelope[] latestToDownload = downloadedEnvelopes.Reverse().Take(NumberOfEnvelopesToDownload).ToArray();
+								MailEnvelope[] latestToDownload = Enumerable.Reverse(downloadedEnvelopes).Take(NumberOfEnvelopesToDownload).ToArray();
 
 								EMailHelper.PopulateEnvelopesCompanyPersonInfo(latestToDownload);
 								EMailHelper.PopulateEnvelopesArchivedInfo(latestToDownload);
