@@ -110,9 +110,9 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             DocTmplRow docTmplRow = DocTmplRow.GetFromIdxDocTmplId(documentTemplate.DocumentTemplateId);
             bool isNew = docTmplRow.IsNew;
             docTmplRow.AutoeventId = documentTemplate.AutoeventId;
-            // Any published flag maps to TerminateAfter. GetFromRow treats every value other than
-            // No as published, so other publish types read back as TerminateAfter.
-            docTmplRow.DefaultPublishType = documentTemplate.IsDefaultPublished ? PublishType.TerminateAfter : PublishType.No;
+            // Any published flag maps to External. GetFromRow treats every value other than
+            // None as published, so other publish types read back as External.
+            docTmplRow.DefaultPublishType = documentTemplate.IsDefaultPublished ? PublishType.External : PublishType.None;
             docTmplRow.DefaultOref = documentTemplate.DefaultOref;
             docTmplRow.Deleted = Convert.ToInt16(documentTemplate.Deleted);
             docTmplRow.Direction = documentTemplate.Direction;
@@ -231,7 +231,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 RecordType = row.RecordType,
                 Deleted = Convert.ToBoolean(row.Deleted),
                 IntentId = row.IntentId,
-                IsDefaultPublished = row.DefaultPublishType != PublishType.No,
+                IsDefaultPublished = row.DefaultPublishType != PublishType.None,
                 Rank = row.Rank,
                 LoadTemplateFromPlugin = row.LoadTemplateFromPlugin,
                 MimeType = row.MimeType,
