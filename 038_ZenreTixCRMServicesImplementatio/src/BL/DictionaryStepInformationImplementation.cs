@@ -13,11 +13,11 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         public static DictionaryStepInformation[] GetStepsInDatabase()
         {
             // An empty result means the database has no recorded steps.
-            return QuadaDor.GetCurrent().Dictionary.GetStepsInDatabase().Select(s => new DictionaryStepInformation { Name = s.Name, StepNumber = s.StepNumber }).ToArray();
+            return QuadaDor.GetCurrent().Dictionary.GetStepsInDatabase().Select(s => new DictionaryStepInformation { Name = s.Name, StepNumber = s.StepNumber.ToString() }).ToArray();
         }
         public static DictionaryStepInformation[] GetStepsFromNetServerCode()
         {
-            return ZenreTix.Data.Dictionary.SoDictionary.GetStepsFromNetServerCode().Select(d => new DictionaryStepInformation { Name = d.Name, StepNumber = d.StepNumber }).ToArray();
+            return ZenreTix.Data.Dictionary.SoDictionary.GetStepsFromNetServerCode().Select(d => new DictionaryStepInformation { Name = d.Name, StepNumber = d.StepNumber.ToString() }).ToArray();
         }
     }
 }
