@@ -38,5 +38,10 @@ namespace ZenreTix.Data
         /// </summary>
         [EnumMember]
         PersonalForDashboardSecondary = 5,
+        /// <summary>
+        /// Selection of the pick utility; the dashboard upgrade makes these visible for all. Value chosen not to collide.
+        /// </summary>
+        [EnumMember]
+        XpPickoplPickUtility = 20,
     }
 }
