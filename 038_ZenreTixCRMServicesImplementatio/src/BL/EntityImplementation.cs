@@ -190,7 +190,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
         public static void SetForeignKeyOnContainer(TableRowBase dataContainer, IExtraFieldCarrier carrier)
         {
-            SetForeignKeyOnContainer(dataContainer.ForeignKeyHelper, carrier);
+            SetForeignKeyOnContainer(dataContainer.GetForeignKeyHelperAsync().GetAwaiter().GetResult(), carrier);
         }
         public static void SetForeignKeyOnContainer(RowForeignKeyHelper helper, IExtraFieldCarrier carrier)
         {
@@ -219,11 +219,11 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                         // The value is written only when both the application and the
                         // device/version lookups return a row; otherwise that entry is silently
                         // dropped.
-                        ForeignAppRow foreignAppRow = RowForeignKeyHelper.GetForeignAppRow(appName);
+                        ForeignAppRow foreignAppRow = RowForeignKeyHelper.GetForeignAppRowAsync(appName).GetAwaiter().GetResult();
 
                         if (foreignAppRow != null)
                         {
-                            ForeignDeviceRow foreignDeviceRow = RowForeignKeyHelper.GetForeignDeviceRow(foreignAppRow.ForeignappId, deviceName, versionName);
+                            ForeignDeviceRow foreignDeviceRow = RowForeignKeyHelper.GetForeignDeviceRowAsync(foreignAppRow.ForeignappId, deviceName, versionName).GetAwaiter().GetResult();
                             if (foreignDeviceRow != null)
                             {
                                 helper.Set(foreignDeviceRow.ForeigndeviceId, fieldName, item.Value);
