@@ -30,7 +30,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             // These are the topics the agent is connected to.
             var userTopics = ChatTopicUserRows.GetFromIdxUserId(currentUserId);
 
-            var userTopicIds = userTopics
+            var userTopicIds = userTopics.Cast<ChatTopicUserRow>()
                 .Where(topic => topic.CanRespond == 1
                     || topic.Notifications == 1
                     || topic.CanListen == 1
