@@ -87,7 +87,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             var config = ArchiveConfigurationImplementation.GetArchiveConfiguration(guiName, providerName);
             return GetArchiveListByColumnsWithContext(
                 providerName,
-                ArchiveColumnInfo.ToNameArray(config.ArchiveColumnInfo),
+                ArchiveColumnInfoExtensions.ToNameArray(config.ArchiveColumnInfo),
                 sortOrder,
                 restriction,
                 entities,
@@ -113,7 +113,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             var restrictionArray = Parsers.ParseRestrictions(restrictions);
             var sortOrderArray = Parsers.ParseOrderBy(sortOrder);
             var entitiesArray = Parsers.ParseColumns(entities);
-            var columnNames = ArchiveColumnInfo.ToNameArray(config.ArchiveColumnInfo);
+            var columnNames = ArchiveColumnInfoExtensions.ToNameArray(config.ArchiveColumnInfo);
             return GetArchiveListByColumnsWithContext(
                 providerName, columnNames,
                 sortOrderArray, restrictionArray, entitiesArray,
@@ -496,7 +496,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                     legalFileName = providerName;
 
                 // ".xlsx" is appended before cleaning so the whole file name is made legal.
-                legalFileName = SoArc2Helper.MakeLegalFileName(legalFileName + ".xlsx");
+                legalFileName = FileNameHelper.MakeLegalFileName(legalFileName + ".xlsx");
 
                 // Only queues the batch task; the export itself runs later in the batch plugin,
                 // which reads the serialized parameters under this key.

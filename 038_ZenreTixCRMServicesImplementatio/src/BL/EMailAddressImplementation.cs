@@ -139,7 +139,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL {
         /// </summary>
         private static Person SenderPerson {
             get {
-                Person person = (Person) SoContext.CurrentPrincipal.GetCachedItem("emailsender");
+                Person person = SoContext.CurrentPrincipal.GetCachedItem<Person>("emailsender");
 
                 if (person == null) {
                     using (PersonAgent personAgent = new PersonAgent()) {
