@@ -112,6 +112,14 @@ namespace ZenreTix.CRM.Lists
 			}
 		}
 
+		/// <summary>
+		/// The synchronous form of <see cref="GetFlattenedListAsync"/>; the list steps run synchronously.
+		/// </summary>
+		public static IEnumerable<ISoListItem> GetFlattenedList(ISoList listToFlatten)
+		{
+			return System.Linq.AsyncEnumerable.ToEnumerable(GetFlattenedListAsync(listToFlatten));
+		}
+
 		private static IEnumerable<ISelectableListItem> Flatten(IEnumerable<ISoListItem> items)
 		{
 			foreach (var item in items)
