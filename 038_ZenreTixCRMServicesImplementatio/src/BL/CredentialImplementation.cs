@@ -113,7 +113,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
          IUserCredentialPlugin plugin = CredentialsManager.GetCurrent().GetPlugin(type);
          if (plugin == null)
             return new CredentialsGroupUsers();
-         return GetCredentialsGroupUsers(plugin.GetCredentialUsersInGroup(groupName));
+         return GetCredentialsGroupUsers(plugin.GetCredentialUsersInGroupAsync(groupName).GetAwaiter().GetResult());
       }
 
       /// <summary>
@@ -127,7 +127,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
          IUserCredentialPlugin plugin = CredentialsManager.GetCurrent().GetPlugin(type);
          if (plugin == null)
             return new CredentialsGroupUsers();
-         return GetCredentialsGroupUsers(plugin.FindCredentialUsers(searchString));
+         return GetCredentialsGroupUsers(plugin.FindCredentialUsersAsync(searchString).GetAwaiter().GetResult());
       }
 
       private static CredentialsGroupUsers GetCredentialsGroupUsers(UserCredentialList users)
