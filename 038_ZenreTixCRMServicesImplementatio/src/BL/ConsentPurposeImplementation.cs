@@ -132,7 +132,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 			// All three caches hold list data and must be flushed so readers see the change.
 			ListItemLookupHelper.GetCurrent().Flush();
 			MDOListTableCache.GetCurrent().Flush();
-			ConsentCache.GetCurrent().Flush();
+			ZenreTix.Factory.ClassFactory.CreateRequired<ZenreTix.Data.Cache.ICacheManager>().Flush(ConsentCache.GetCurrent());
 
 			return consentPurpose;
 		}

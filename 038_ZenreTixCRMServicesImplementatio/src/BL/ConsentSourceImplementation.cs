@@ -105,7 +105,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 			// Flushed after save so list lookups and consent data reflect the change.
 			ListItemLookupHelper.GetCurrent().Flush();
 			MDOListTableCache.GetCurrent().Flush();
-			ConsentCache.GetCurrent().Flush();
+			ZenreTix.Factory.ClassFactory.CreateRequired<ZenreTix.Data.Cache.ICacheManager>().Flush(ConsentCache.GetCurrent());
 
 			return consentSource;
 		}
