@@ -53,12 +53,12 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             // The internal key is set before either save so the CRM record and the ERP connection
             // store the same key.
             crmActor.ErpInternalKeyId = CrmConnectionHandlerFacade.GetInternalKey(crmActor.CrmRecordId, crmActor.CrmTableId);
-            crmHandler.SaveActors(crmActor);
+            crmHandler.SaveActors(new[] { crmActor });
 
             // CRM is saved before ERP; if the ERP save fails, the CRM changes and the new link are
             // already stored.
             ErpConnectionHandlerFacade erpHandler = ErpConnectionHandlerFacade.OpenConnection(erpConnectionId);
-            erpHandler.SaveActors(crmActor);
+            erpHandler.SaveActors(new[] { crmActor });
         }
 
         /// <summary>
@@ -90,10 +90,10 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 }
             }
             crmActor.ErpInternalKeyId = CrmConnectionHandlerFacade.GetInternalKey(crmActor.CrmRecordId, crmActor.CrmTableId);
-            crmHandler.SaveActors(crmActor);
+            crmHandler.SaveActors(new[] { crmActor });
 
             ErpConnectionHandlerFacade erpHandler = ErpConnectionHandlerFacade.OpenConnection(erpConnectionId);
-            erpHandler.SaveActors(crmActor);
+            erpHandler.SaveActors(new[] { crmActor });
 
             return true;
         }
