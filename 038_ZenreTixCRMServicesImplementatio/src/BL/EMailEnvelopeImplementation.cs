@@ -30,7 +30,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 				newEnvelope.Sent = envelope.Sent;
 				newEnvelope.Flags = envelope.Flags;
 				newEnvelope.Priority = envelope.Priority;
-				newEnvelope.Size = envelope.Size;
+				newEnvelope.Size = envelope.Size.ToString();
 				newEnvelope.EMailSOInfo = EMailSOInfoImplementation.GetEMailSOInfo(envelope.SOInfo);
 			}
 			return newEnvelope;
