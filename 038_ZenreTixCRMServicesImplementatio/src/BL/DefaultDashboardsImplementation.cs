@@ -90,7 +90,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 
                 // Make dashboards that are visible for nobody visible for all
                 var emptyDashIds = S.NewSelect<DashboardTableInfo>(
-                    t => t.VisibleForAll.Equal(false) & t.VisibleForAssociates.Equal(new int[0]) & t.VisibleForGroups.Equal(new int[0])).Records(t => t.DashboardId).Select(r => r.Table.DashboardId[r]);
+                    t => t.VisibleForAll.Equal(false) & t.VisibleForAssociates.Equal(S.Parameter(new int[0])) & t.VisibleForGroups.Equal(S.Parameter(new int[0]))).Records(t => t.DashboardId).Select(r => r.Table.DashboardId[r]);
                 // Each id is fetched again; a DashboardId of 0 means the dashboard could not be
                 // loaded and it is skipped.
                 foreach (var (id, item) in emptyDashIds.Select(s => (s, DashImplementation.GetFromId(s))))
