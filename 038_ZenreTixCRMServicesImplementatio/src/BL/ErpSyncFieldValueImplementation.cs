@@ -148,7 +148,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                                                               CrmFieldKey = x.CrmFieldKey,
                                                               SyncToCrm = x.SyncToCrm,
                                                               SyncToErp = x.SyncToErp,
-                                                              DisplayValue = x.FieldInfo.FieldType == FieldMetadataTypeInfo.CHECKBOX_DATATYPE 
+                                                              DisplayValue = x.FieldInfo.FieldType == FieldMetadataTypeInfo.Checkbox 
                                                                                 ? !string.IsNullOrEmpty(x.FieldValue) && Convert.ToInt32(x.TypedFieldValue) > 0 
                                                                                     ? "[SR_YES]"
                                                                                     : "[SR_NO]"
