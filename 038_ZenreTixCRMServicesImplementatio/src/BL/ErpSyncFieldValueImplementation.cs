@@ -122,7 +122,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         {
             ErpConnectionHandlerFacade erpHandler = ErpConnectionHandlerFacade.OpenConnection(erpConnectionId);
 
-            ErpSyncActor[] erpActors = erpHandler.GetActorsMapped(actorTypeErp, erpKey);
+            ErpSyncActor[] erpActors = erpHandler.GetActors(actorTypeErp, new[] { erpKey });
             if (erpActors.Length == 0)
             {
                 // Callers get null, not an empty array, when the ERP key is unknown.
