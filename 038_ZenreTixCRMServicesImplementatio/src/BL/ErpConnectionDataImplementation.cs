@@ -161,7 +161,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 		/// </summary>
 		private static Dictionary<string, FieldMetadata> GetShowInGuiErpFields(int erpConnectionId, ErpActorType erpActorType)
 		{
-			IErpConnection erpConnection = ErpConnectionHandlerFacade.OpenConnection(erpConnectionId);
+			ErpConnectionHandlerFacade erpConnection = ErpConnectionHandlerFacade.OpenConnection(erpConnectionId);
 			return PluginTypeConversion.GetServicesFieldMetadata(erpConnection.GetSelectedErpFields(false, erpActorType));
 		}
 
@@ -170,7 +170,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 		/// </summary>
 		private static Dictionary<string, FieldMetadata> GetPromptUserErpFields(int erpConnectionId, ErpActorType erpActorType)
 		{
-			IErpConnection erpConnection = ErpConnectionHandlerFacade.OpenConnection(erpConnectionId);
+			ErpConnectionHandlerFacade erpConnection = ErpConnectionHandlerFacade.OpenConnection(erpConnectionId);
 			return PluginTypeConversion.GetServicesFieldMetadata(erpConnection.GetSelectedErpFields(true, erpActorType));
 		}
 	}

@@ -381,6 +381,24 @@ namespace ZenreTix.ErpSync
         }
 
         /// <summary>
+        /// The stored fields of the actor type that are marked to ask the user for when a new ERP record is
+        /// made (promptUser) or else to show for a linked record, by field key.
+        /// </summary>
+        public Dictionary<string, FieldMetadataInfo> GetSelectedErpFields(bool promptUser, ErpActorType actorType)
+        {
+            var result = new Dictionary<string, FieldMetadataInfo>();
+            foreach (ErpFieldRow row in GetFieldRows(actorType))
+            {
+                if ((promptUser ? row.PromptUser : row.ShowInGui) != 1 || row.MissingInERP == 1)
+                    continue;
+                FieldMetadataInfo info = null;
+                FieldHelper.UpdateFieldMetadataInfoFromErpFieldRow(row, ref info);
+                result[info.FieldKey] = info;
+            }
+            return result;
+        }
+
+        /// <summary>
         /// True where the connector names fields of the actor type to search on.
         /// </summary>
         public bool SupportsAdvancedSearch(ErpActorType actorType)
