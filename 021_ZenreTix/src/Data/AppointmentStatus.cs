@@ -110,6 +110,26 @@ namespace ZenreTix.Data
         OutTentative = 108,
         DeletedByParticipant = 109,
         RemovedFromParticipantList = 110,
-        CancelledAcknowledged = 111
+        CancelledAcknowledged = 111,
+
+        /// <summary>
+        /// A repeating invitation whose start has passed. Value chosen not to collide.
+        /// </summary>
+        Expired = 20,
+
+        /// <summary>
+        /// Tentative (not yet accepted) and started; counted as busy. Value chosen not to collide.
+        /// </summary>
+        TentativeStarted = 21,
+
+        /// <summary>
+        /// Booking seen and then changed; counted as busy. Value chosen not to collide.
+        /// </summary>
+        BookingSeenChanged = 22,
+
+        /// <summary>
+        /// Declined by all participants. Value chosen not to collide.
+        /// </summary>
+        DeclinedAll = 23
     }
 }

@@ -1027,6 +1027,10 @@ namespace ZenreTix.Data
         IDoNotWantToAttend = 108,
         IAmUndecided = 109,
         InMail = 110,
+        /// <summary>
+        /// A repeating invitation. Value chosen not to collide.
+        /// </summary>
+        Repeating = 20,
     }
 
 

@@ -173,7 +173,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             startDate = DateTime.Now.AddDays(daysFuture);
             startDate = RecalculateStartDate(startDate, associateId);
             
-            if (task.RecordType == TaskType.Task)
+            if (task.RecordType == TaskType.ToDo)
             {
                 appointment.DoBy = startDate.Date;
             }
@@ -806,13 +806,13 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                                  0,
                                  0,
                                  0,
-                                 AppointmentStatus.NotSet);
+                                 AppointmentStatus.UnknownOrPostIt);
 
                 //here we have the AGENTS associate
                 if (dataContainer.MainRow.AssociateId == carrier.Associate.AssociateId)
                 {
                     //we should not change to AGENTS
-                    carrier.AssignmentStatus = AssignmentStatus.New;
+                    carrier.AssignmentStatus = AssignmentStatus.None;
                 }
                 else if (carrier.Associate.AssociateId > 0)
                 {
@@ -824,21 +824,21 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                     }
                     
                     carrier.RejectReason = string.Empty;
-                    carrier.AssignmentStatus = dataContainer.MainRow.Status;
+                    carrier.AssignmentStatus = (AssignmentStatus)dataContainer.MainRow.Status;
                 }
             }
 
             if (carrier.VisibleFor != null && carrier.VisibleFor.Length > 0)
             {
-                if (carrier.VisibleFor[0].Visibility == Visibility.Secret)
+                if (carrier.VisibleFor[0].Visibility == Visibility.Associate)
                 {
-                    carrier.Private = AppointmentPrivate.Private;
+                    carrier.Private = AppointmentPrivate.PrivateUser;
                 }
-                else if (carrier.VisibleFor[0].Visibility == Visibility.Public)
+                else if (carrier.VisibleFor[0].Visibility == Visibility.Group)
                 {
-                    carrier.Private = AppointmentPrivate.Company;
+                    carrier.Private = AppointmentPrivate.PrivateGroup;
                 }
-                else if (carrier.VisibleFor[0].Visibility == Visibility.Executive)
+                else if (carrier.VisibleFor[0].Visibility == Visibility.All)
                 {
                     carrier.Private = AppointmentPrivate.Public;
                 }
@@ -875,11 +875,11 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                     MDOType type = MDOType.Event;
                     if (diffTime.TotalMinutes > 1)
                     {
-                        type = MDOType.Appointment;
+                        type = MDOType.AppointmentTask;
                     }
                     if (diffTime.TotalMinutes > defaultTaskLength)
                     {
-                        type = MDOType.Task;
+                        type = MDOType.TodoTask;
                     }
 
                     int taskIdx = ZenreTix.CRM.Entities.Private.MDODefaulter.GetDefaultMDOValue(type);
@@ -895,7 +895,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                     carrier.Task.Value = taskRow.Name;
                     carrier.Task.IsDefaultFree = taskRow.DefaultFreeBusy == FreeBusy.Free;
                     carrier.Task.IsDefaultAlldayEvent = taskRow.DefaultAlldayEvent == AllDayEvent.Yes;
-                    carrier.Task.IsDefaultPublished = taskRow.DefaultPublishType == PublishType.PublishAppointment;
+                    carrier.Task.IsDefaultPublished = taskRow.DefaultPublishType == PublishType.External;
                 }
 
                 if (carrier.Type == AppointmentType.Distributor)
@@ -920,7 +920,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                         case TaskType.Phone:
                             carrier.Description = SoPreference.GetString("Defaults", "DefaultAppointmentPhoneText", "");
                             break;
-                        case TaskType.Task:
+                        case TaskType.ToDo:
                             carrier.Description = SoPreference.GetString("Defaults", "DefaultAppointmentToDoText", "");
                             break;
                     }
@@ -949,7 +949,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             // ZenreTix sends Transfer = 3, but that has the same enum value as archived.
             if (carrier.Type == AppointmentType.Transfer)
             {
-                dataContainer.MainRow.Status = AppointmentStatus.NotSet;
+                dataContainer.MainRow.Status = AppointmentStatus.UnknownOrPostIt;
             }
         }
 
@@ -962,7 +962,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 return AppointmentRow.GetCompletedStatus(dataContainer.MainRow.Status);
             }
 
-            return ActivityStatus.UnDefined;
+            return ActivityStatus.Unknown;
         }
 
         private void SetCompletedOnDataContainer(AppointmentEntityDataContainer dataContainer, AppointmentEntity carrier)
@@ -1083,7 +1083,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 return AppointmentRow.GetAssignmentStatus(dataContainer.MainRow.Status);
             }
 
-            return AssignmentStatus.NotSet;
+            return AssignmentStatus.Unknown;
         }
 
         private void SetAssignmentStatusOnDataContainer(AppointmentEntityDataContainer dataContainer, AppointmentEntity carrier)
@@ -1100,7 +1100,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 return AppointmentRow.GetInvitationStatus(dataContainer.MainRow.Status);
             }
             
-            return InvitationStatus.NotSet;
+            return InvitationStatus.Unknown;
         }
 
         private void SetInvitationStatusOnDataContainer(AppointmentEntityDataContainer dataContainer, AppointmentEntity carrier)
@@ -1116,7 +1116,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             {
                 return dataContainer.AppointmentMatrix.BookingType;
             }
-            return BookingType.Invalid;
+            return BookingType.Unknown;
         }
 
         private void SetBookingTypeOnDataContainer(AppointmentEntityDataContainer dataContainer, AppointmentEntity carrier)

@@ -1005,7 +1005,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 				TemplateVariables data = new TemplateVariables(contactId, personId, 0, 0, 0, 0, projectId);
 				data.AddData(doc);
 
-				Generator generator = Generator.GetGenerator(stream, data, GeneratorEncoding.Unicode);
+				Generator generator = Generator.GetGenerator(stream, data, GeneratorEncoding.Text);
 				System.IO.MemoryStream buf = new System.IO.MemoryStream();
 
 				using (buf)
@@ -1363,13 +1363,13 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 				service.EMailSOInfo = new EMailSOInfo();
 				if (item.Envelope.SOInfo != null)
 				{
-					service.EMailSOInfo.Archived = item.Envelope.SOInfo.Archived;
+					service.EMailSOInfo.Archived = item.Envelope.SOInfo.Archived.ToString();
 					service.EMailSOInfo.AppointmentId = item.Envelope.SOInfo.AppointmentId;
 					service.EMailSOInfo.DocumentId = item.Envelope.SOInfo.DocumentId;
 					service.EMailSOInfo.SaleId = item.Envelope.SOInfo.SaleId;
 					service.EMailSOInfo.ProjectId = item.Envelope.SOInfo.ProjectId;
 					service.EMailSOInfo.ArchivedAt = item.Envelope.SOInfo.ArchivedAt;
-					service.EMailSOInfo.ArchivedBy = item.Envelope.SOInfo.ArchivedBy;
+					service.EMailSOInfo.ArchivedBy = item.Envelope.SOInfo.ArchivedBy.ToString();
 					service.EMailSOInfo.ArchivedDisplayName = GetArchivedDisplayname(item.Envelope.SOInfo.ArchivedBy);
 				}
 				service.FolderName = folderName;
@@ -2151,7 +2151,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 			};
 			var noOfMessagesProcessed = 0;
 			var listOfSyncdFolders = new List<string>();
-			using (SoTimer timer = SoTimer.Start(SoTimerType.App, "Services", "Timeout for mail sync"))
+			using (SoTimer timer = SoTimer.Start(SoTimerType.BusinessLogic, "Services", "Timeout for mail sync"))
 			{
 				if (MailCache.GetCachingStarted(associate, credentials))
 				{
@@ -2561,7 +2561,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
 				foreach (EmailFolderRow temp in selectedFolders)
 				{
-					temp.Attributes = subscriptionStatus ? temp.Attributes | (int)EmailFolderAttributes.Subscribed : temp.Attributes & ~(int)EmailFolderAttributes.Subscribed;
+					temp.Attributes = subscriptionStatus ? temp.Attributes | (int)EMailFolderAttributeConstants.Subscribed : temp.Attributes & ~(int)EMailFolderAttributeConstants.Subscribed;
 					temp.Save();
 					ISoIncomingMailInterface incoming = GetMailReader(account, String.Empty, false, false);
 					if (incoming != null)
@@ -2654,7 +2654,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 								//Make sure we have no old envelopes in this list.
 								downloadedEnvelopes = downloadedEnvelopes.Where(t => t.ServerId > lastServerId).ToArray();
 								// take the latest messages on that folder
-								MailEnvelope[] latestToDownload = downloadedEnvelopes.Reverse().Take(NumberOfEnvelopesToDownload).ToArray();
+								MailEnvelope[] latestToDownload = Enumerable.Reverse(downloadedEnvelopes).Take(NumberOfEnvelopesToDownload).ToArray();
 
 								EMailHelper.PopulateEnvelopesCompanyPersonInfo(latestToDownload);
 								EMailHelper.PopulateEnvelopesArchivedInfo(latestToDownload);
@@ -3169,7 +3169,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 						{
 							// We assume this is a meeting request
 							app.AppointmentId = 0;
-							app.InvitationStatus = InvitationStatus.Request;
+							app.InvitationStatus = InvitationStatus.Invitation;
 							if (string.IsNullOrEmpty(app.Description))
 							{
 								app.Description = iCalendarAppointmentUtility.GetAppointmentDescription(calEvent);
@@ -3406,7 +3406,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 		{
 			return document != null &&
 				document.DocumentTemplate != null &&
-				document.DocumentTemplate.RecordType == DocTmplType.Mail;
+				document.DocumentTemplate.RecordType == DocTmplType.Email;
 		}
 
 		private static string GetDocumentFilename(int documentId)
