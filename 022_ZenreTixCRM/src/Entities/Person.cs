@@ -1542,10 +1542,6 @@ namespace ZenreTix.CRM.Entities
 		/// </summary>
 		public EmailRows Emails => GetEmailsAsync().GetAwaiter().GetResult();
 
-		/// <summary>
-		/// The InternetPhones list for the synchronous callers; loads it as GetInternetPhonesAsync does.
-		/// </summary>
-		public EmailRows InternetPhones => GetInternetPhonesAsync().GetAwaiter().GetResult();
 
 		/// <summary>
 		/// The person's rows of the ConsentPerson, PersonInterest, ShipmentTypeReservation and URL

@@ -104,12 +104,6 @@ namespace ZenreTix.CRM.Mail
         /// </summary>
         public CalMethod CalendarMethod { get; set; }
 
-        /// <summary>
-        /// The calendar (iCalendar) part of a meeting invitation and its method; set by the parsers,
-        /// not kept by the serialized form.
-        /// </summary>
-        public string CalendarData { get; set; }
-        public ZenreTix.Data.CalMethod CalendarMethod { get; set; }
 
         /// <summary>
         /// Why the mail could not be read or sent, when it could not.
