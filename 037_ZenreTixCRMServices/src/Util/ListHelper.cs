@@ -18,11 +18,11 @@ namespace ZenreTix.CRM.Services.Util
             VisibleFor visibleFor = new VisibleFor();
             visibleFor.Visibility = ZenreTix.CRM.Lists.ListHelper.GetVisibleForType(listId);
 
-            if (visibleFor.Visibility == Visibility.User)
+            if (visibleFor.Visibility == Visibility.Associate)
             {
                 visibleFor.VisibleId = listId;
             }
-            else if (visibleFor.Visibility == Visibility.UserGroup)
+            else if (visibleFor.Visibility == Visibility.Group)
             {
                 // User group lists carry a negative id, so negating it gives the group id; -12
                 // becomes 12.

@@ -61,7 +61,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
 
             // For this e-mail type the protocol is shown in the description slot. UpdateEmailRows
             // writes it back the same way.
-            if (row.Type == EmailType.Prop)
+            if (row.Type == EmailType.Chat)
                 pe.Description = row.Protocol;
             else
                 pe.Description = row.Description;
@@ -160,7 +160,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
                         row.EmailAddress = email.Value;
                     }
                     
-                    if (emailType == EmailType.Prop)
+                    if (emailType == EmailType.Chat)
                         row.Protocol = email.Description;
                     else
                         row.Description = email.Description;
@@ -314,7 +314,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
                         // list is large, the number of IN arguments grows with the count of
                         // removed links.
                         relRowSearch.Restriction = relRowSearch.TableInfo.RelationId.In(tempArgs);
-                        relRowSearch.Delete();
+                        RelationsRows.GetFromCustomSearchAsync(relRowSearch).GetAwaiter().GetResult().DeleteAsync().GetAwaiter().GetResult();
                     }
 
 

@@ -107,9 +107,9 @@ namespace ZenreTix.CRM.Services.Implementation.Util
             // Text containing "xyz" goes through the synchronous HTTP helper; all other text goes
             // through the async helper and blocks on its result.
             if (inputText.Contains("xyz"))
-                return HttpHelper.GetObjectFromHttpSync<Sentiment>(url, HttpHelper.HttpServiceJwtConfig.HugoAI, HttpHelper.RequestType.POST, req);
+                return HttpHelper.GetObjectFromHttpAsync<Sentiment>(url, HttpHelper.HttpServiceJwtConfig.HugoAI, HttpHelper.RequestType.POST, req).GetAwaiter().GetResult();
             else
-                return HttpHelper.GetObjectFromHttp<Sentiment>(url, HttpHelper.HttpServiceJwtConfig.HugoAI, HttpHelper.RequestType.POST, req).Result;
+                return HttpHelper.GetObjectFromHttpAsync<Sentiment>(url, HttpHelper.HttpServiceJwtConfig.HugoAI, HttpHelper.RequestType.POST, req).Result;
         }
 
         /// <summary>
@@ -167,7 +167,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
                 throw new ZenreTix.Exceptions.SoLicenseException("zenretix.aicategorization");
             }
 
-            return HttpHelper.GetObjectFromHttp<CategorizationStatusResponse>(ModelStatusUrl, HttpHelper.HttpServiceJwtConfig.HugoAI, HttpHelper.RequestType.GET, null).Result;
+            return HttpHelper.GetObjectFromHttpAsync<CategorizationStatusResponse>(ModelStatusUrl, HttpHelper.HttpServiceJwtConfig.HugoAI, HttpHelper.RequestType.GET, null).Result;
         }
 
         private class HugoAITextCarrier

@@ -79,7 +79,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
             if (fromIdxStatusDefId.StatusDefId > 0)
             {
                 // The name is stored under language 0 and keyed by the definition id.
-                LocaleTextRow fromIdxLanguageIdTypeIdResourceId = LocaleTextRow.GetFromIdxLanguageIdTypeIdResourceId(0, (short)LocalizedTextType.StatusMonitor, fromIdxStatusDefId.StatusDefId);
+                LocaleTextRow fromIdxLanguageIdTypeIdResourceId = LocaleTextRow.GetFromIdxLanguageIdTypeIdResourceId(0, (short)LocalizedTextType.StatusMonitorName, fromIdxStatusDefId.StatusDefId);
                 fromIdxLanguageIdTypeIdResourceId.Text = statusMonitor.Name;
                 fromIdxLanguageIdTypeIdResourceId.Save();
                 // Description and default task text are kept as separate text rows. Each is found
@@ -226,7 +226,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
                 }
                 select.Restriction = statusDefTableInfo.StatusDefId.Equal(S.Parameter(statusMonitorId));
             }
-            Restriction on = localeTextTableInfo.TypeId.Equal(S.Parameter(LocalizedTextType.StatusMonitor));
+            Restriction on = localeTextTableInfo.TypeId.Equal(S.Parameter(LocalizedTextType.StatusMonitorName));
             select.JoinRestriction.LeftOuterJoin(statusDefTableInfo.StatusDefId.Equal(localeTextTableInfo.ResourceId), on);
             Restriction on2 = textTableInfo.Type.Equal(S.Parameter(TextType.StatusMonitorInfo));
             select.JoinRestriction.LeftOuterJoin(statusDefTableInfo.StatusDefId.Equal(textTableInfo.OwnerId), on2);
@@ -552,7 +552,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
                     {
                         progressCallback((short)(progressPrevious * 100f + 70f * progressFraction + num8 * 10 * progressFraction / num9));
                     }
-                    Update update = S.NewUpdate();
+                    ZenreTix.Data.SQL.Update update = S.NewUpdate();
                     // Re-points a stale status value at a newly matched owner. Only the owner
                     // field is rewritten; the other two owner columns keep their old values.
                     update.FieldValuePairs.Add(updateField, S.Parameter(list[num8]));
@@ -587,7 +587,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
                     {
                         progressCallback((short)(progressPrevious * 100f + 80f * progressFraction + num10 * 10 * progressFraction / list3.Count));
                     }
-                    Update update2 = S.NewUpdate();
+                    ZenreTix.Data.SQL.Update update2 = S.NewUpdate();
                     update2.FieldValuePairs.Add(statusValueTableInfo.Updated, S.Parameter(dateTime));
                     update2.FieldValuePairs.Add(statusValueTableInfo.UpdatedAssociateId, S.Parameter(associateId));
                     update2.FieldValuePairs.Add(statusValueTableInfo.NeedsUpdate, S.Parameter(0));
@@ -672,7 +672,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
                     BatchSaveProcessor.ExecuteBatchSave(batchSave3);
                 }
                 StatusDefTableInfo statusDefTableInfo = TablesInfo.GetStatusDefTableInfo();
-                Update update3 = S.NewUpdate("statusDefRegenerateUpdate");
+                ZenreTix.Data.SQL.Update update3 = S.NewUpdate("statusDefRegenerateUpdate");
                 update3.FieldValuePairs.Add(statusDefTableInfo.NeedsUpdate, S.Parameter(0));
                 // num5 counts every archive row consumed, so it is the total number of records
                 // this monitor matches.

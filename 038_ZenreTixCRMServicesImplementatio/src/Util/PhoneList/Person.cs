@@ -66,7 +66,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util.PhoneList
             select.Restriction = personInfo.PersonId.Equal(S.Parameter(personId));
             // Left joins keep the company row when it has no default address or phone. With
             // several phones, the last row read wins.
-            select.JoinRestriction.LeftOuterJoin(contactInfo.ContactId.Equal(addrInfo.OwnerId), addrInfo.AtypeIdx.Equal(S.Parameter((int)AddressType.Default)));
+            select.JoinRestriction.LeftOuterJoin(contactInfo.ContactId.Equal(addrInfo.OwnerId), addrInfo.AtypeIdx.Equal(S.Parameter((int)AddressType.ContactPostalAddress)));
             select.JoinRestriction.LeftOuterJoin(contactInfo.ContactId.Equal(phoneInfo.OwnerId), phoneInfo.PtypeIdx.Equal(S.Parameter((int)PhoneType.ContactPhone)));
             select.JoinRestriction.InnerJoin(contactInfo.ContactId.Equal(personInfo.ContactId));
 
@@ -96,7 +96,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util.PhoneList
                                                                             phoneInfo.PtypeIdx.GreaterThan(S.Parameter(16384)));
                 // Only the first-ranked business e-mail is joined.
                 select2.JoinRestriction.LeftOuterJoin(personInfo.PersonId.Equal(emailInfo.PersonId),
-                                                                    emailInfo.Rank.Equal(S.Parameter(1)).And(emailInfo.Type.Equal(S.Parameter((int)EmailType.Business))));
+                                                                    emailInfo.Rank.Equal(S.Parameter(1)).And(emailInfo.Type.Equal(S.Parameter((int)EmailType.Email))));
                 select2.Restriction = personInfo.PersonId.Equal(S.Parameter(personId));                                                                        
 
                 SoCommand cmd2 = conn.CreateCommand();

@@ -16,13 +16,13 @@ namespace ZenreTix.Services.Util
                 return new FieldMetadata()
                 {
                     Access = (ZenreTix.Data.FieldAccess)fmInfo.Access,
-                    DefaultValue = fmInfo.DefaultValue,
+                    DefaultValue = int.TryParse(fmInfo.DefaultValue, out int defaultValue) ? defaultValue : 0,
                     DisplayDescription = fmInfo.DisplayDescription,
                     DisplayName = fmInfo.DisplayName,
                     FieldKey = fmInfo.FieldKey,
                     FieldType = (ZenreTix.Data.FieldMetadataType)fmInfo.FieldType,
                     ListName = fmInfo.ListName,
-                    Rank = fmInfo.Rank
+                    Rank = (short)fmInfo.Rank
                 };
             }
             return null;
