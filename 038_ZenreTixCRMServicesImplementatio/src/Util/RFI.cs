@@ -90,7 +90,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
 				PhoneTableInfo phoneTableInfo = ZenreTix.Data.TablesInfo.GetPhoneTableInfo();
 				// The phone is turned into its integer search form, so both queries compare
 				// normalized numbers rather than the raw text.
-				int searchPhoneNumber = Search.GetSearchPhone(phoneNumber);
+				int searchPhoneNumber = ZenreTix.CRM.Services.Util.Search.GetSearchPhone(phoneNumber);
 
 				// if also a contactname, find contacts with such phone numbers and name
 				if (contactName != null && contactName != string.Empty)
@@ -102,7 +102,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
 						                           .And(search.TableInfo.ContactId.Equal(phoneTableInfo.OwnerId))
 						                           .And(phoneTableInfo.PtypeIdx.LessThan(S.Parameter(16384))
 						                           .And(phoneTableInfo.SearchPhoneNumber.Like(S.Parameter(searchPhoneNumber))));
-					contacts = search;
+					contacts = ContactRows.GetFromCustomSearchAsync(search).GetAwaiter().GetResult();
 
 					// A hit on name plus phone is returned at once. Otherwise the code falls
 					// through to the name-only search below.
@@ -115,7 +115,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
 					contactsByPhoneSearch.Restriction = contactsByPhoneSearch.TableInfo.ContactId.Equal(phoneTableInfo.OwnerId)
 						                                           .And(phoneTableInfo.PtypeIdx.LessThan(S.Parameter(16384))
 						                                           .And(phoneTableInfo.SearchPhoneNumber.Like(S.Parameter(searchPhoneNumber))));
-					contacts = contactsByPhoneSearch;
+					contacts = ContactRows.GetFromCustomSearchAsync(contactsByPhoneSearch).GetAwaiter().GetResult();
 
 					// With no name given and no phone match, the name block below is skipped and
 					// an empty set is returned.
@@ -128,7 +128,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
 			{
 				ContactRows.CustomSearch search = new ContactRows.CustomSearch();
 				search.Restriction = search.TableInfo.Name.Like(S.Parameter(contactName + "%"));
-				contacts = search;
+				contacts = ContactRows.GetFromCustomSearchAsync(search).GetAwaiter().GetResult();
 
 				// If a contact found
 				if (contacts.Count > 0) return contacts;
@@ -168,14 +168,14 @@ namespace ZenreTix.CRM.Services.Implementation.Util
 			// if a phone number, check such existing phone numbers
 			if (phoneNumber != null && phoneNumber != string.Empty)
 			{
-				int searchPhoneNumber = Search.GetSearchPhone(phoneNumber);
+				int searchPhoneNumber = ZenreTix.CRM.Services.Util.Search.GetSearchPhone(phoneNumber);
 
 				PhoneRows.CustomSearch phones = new PhoneRows.CustomSearch();
 				// The phone match is an exact equality on the search number, unlike the Like used
 				// in FindContact.
 				phones.Restriction = phones.TableInfo.PtypeIdx.GreaterThan(S.Parameter(16384))
 					                           .And(phones.TableInfo.SearchPhoneNumber.Equal(S.Parameter(searchPhoneNumber)));
-				PhoneRows phoneRows = phones;
+				PhoneRows phoneRows = PhoneRows.GetFromCustomSearchAsync(phones).GetAwaiter().GetResult();
 
 				// if the phone number is already in use, return that person
 				if (phoneRows.Count > 0) return phoneRows[0].OwnerId;
@@ -217,8 +217,8 @@ namespace ZenreTix.CRM.Services.Implementation.Util
 
 			// The follow-up is created on the person's contact and assigned to that contact's
 			// responsible associate, not to the caller.
-			Appointment followUp = person.Contact.Appointments.AddNew();
-			followUp.Type = AppointmentType.FollowUp;
+			Appointment followUp = person.Contact.GetAppointmentsAsync().GetAwaiter().GetResult().AddNew();
+			followUp.Type = AppointmentType.inChecklist;
 			followUp.AppointmentText.Text = text;
 			followUp.Row.PersonId = person.PersonId;
 			// Start, due and end dates are all set to now, so the task shows up as due
@@ -227,7 +227,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
 			followUp.Row.AssociateId = person.Contact.Row.AssociateId;
 			followUp.DoBy = System.DateTime.Now;
 			followUp.EndDate = System.DateTime.Now;
-			followUp.Status = AppointmentStatus.Planned;
+			followUp.Status = AppointmentStatus.NotStarted;
 
 			followUp.Save();
 
@@ -348,13 +348,13 @@ namespace ZenreTix.CRM.Services.Implementation.Util
 
 		private static bool PersonHasPhone(int personId, string phoneNumber)
 		{
-			int searchPhoneNumber = Search.GetSearchPhone(phoneNumber);
+			int searchPhoneNumber = ZenreTix.CRM.Services.Util.Search.GetSearchPhone(phoneNumber);
 
 			PhoneRows.CustomSearch search = new PhoneRows.CustomSearch();
 			search.Restriction = search.TableInfo.OwnerId.Equal(S.Parameter(personId))
 				                           .And(search.TableInfo.PtypeIdx.GreaterThan(S.Parameter(16384)))
 				                           .And(search.TableInfo.SearchPhoneNumber.Like(S.Parameter(searchPhoneNumber)));
-			PhoneRows rows = search;
+			PhoneRows rows = PhoneRows.GetFromCustomSearchAsync(search).GetAwaiter().GetResult();
 			return rows.Count > 0;
 		}
 
