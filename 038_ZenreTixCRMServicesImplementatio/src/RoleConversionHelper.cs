@@ -87,7 +87,7 @@ namespace ZenreTix.CRM.Services.Implementation
             var role = new RoleEntity();
             // Defaults go onto the row before the rights are read, so the grid uses the defaulted
             // role type.
-            RowDefaulter.SetDefaults(soRole.Row, DefaulterStrategy.WithoutAutomat);
+            RowDefaulter.SetDefaults(soRole.Row, DefaulterStrategy.DefaultValues);
 
             role.DataRights = soRole.GetDataRights();
 
@@ -251,7 +251,7 @@ namespace ZenreTix.CRM.Services.Implementation
             }
 
             // go through all datarights and convert them to a matrix with the cruds
-            foreach (var row in soRole.DataRightRows)
+            foreach (DataRightRow row in soRole.DataRightRows)
             {
                 // Binary object rights are never shown in the grid.
                 if (row.TableId == QuadaDor.GetCurrent().Dictionary["binaryobject"].TableNumber)
@@ -462,21 +462,21 @@ namespace ZenreTix.CRM.Services.Implementation
         private static List<RoleRelationToOwner> GetRelationToOwnerByType(RoleType type)
         {
             List<RoleRelationToOwner> arrayToReturn;
-            // Admin and Agent share one column set; Default swaps department-based columns for
+            // Employee and System roles share one column set; external users swap department-based columns for
             // company and project ones.
-            if (type == RoleType.Admin || type == RoleType.Agent)
+            if (type == RoleType.Employee || type == RoleType.System)
             {
                 arrayToReturn = new List<RoleRelationToOwner>() {
                     RoleRelationToOwner.RowOwner, RoleRelationToOwner.RowThroughDepartment, RoleRelationToOwner.RowThroughGroupRelation,
                     RoleRelationToOwner.RowOwnerOrRowThroughDepartment, RoleRelationToOwner.RowThroughExternalAccess, RoleRelationToOwner.RowAny};
             }
-            else if (type == RoleType.Default)
+            else if (type == RoleType.ExternalUser)
             {
                 arrayToReturn = new List<RoleRelationToOwner>() {
                     RoleRelationToOwner.RowOwner, RoleRelationToOwner.RowThroughLinkToMyCompany, RoleRelationToOwner.RowThroughAccessInProject,
                     RoleRelationToOwner.RowThroughGroupRelation, RoleRelationToOwner.RowThroughExternalAccess, RoleRelationToOwner.RowAny};
             }
-            else if (type == RoleType.MultiTenancy)
+            else if (type == RoleType.Anonymous)
             {
                 arrayToReturn = new List<RoleRelationToOwner>() {
                     RoleRelationToOwner.RowThroughGroupRelation, RoleRelationToOwner.RowThroughExternalAccess, RoleRelationToOwner.RowAny };
