@@ -83,7 +83,7 @@ namespace ZenreTix.CRM.Services.Implementation
         /// <returns>A UserGroup</returns>
         public static CRM.Services.UserGroup SaveUserGroup(CRM.Services.UserGroup userGroup)
         {
-            if (SoContext.CurrentPrincipal.UserType != License.UserType.Admin &&
+            if (SoContext.CurrentPrincipal.UserType != ZenreTix.License.UserType.Administrator &&
                 !SoContext.CurrentPrincipal.HasFunctionRight("admin-all") &&
                 !SoContext.CurrentPrincipal.HasFunctionRight("admin-lists"))
             {
@@ -133,7 +133,7 @@ namespace ZenreTix.CRM.Services.Implementation
         /// <returns>A new UserGroup with default values.</returns>
         public static CRM.Services.UserGroup CreateUserGroup()
         {
-            if (SoContext.CurrentPrincipal.UserType != License.UserType.Admin &&
+            if (SoContext.CurrentPrincipal.UserType != ZenreTix.License.UserType.Administrator &&
                 !SoContext.CurrentPrincipal.HasFunctionRight("admin-all") &&
                 !SoContext.CurrentPrincipal.HasFunctionRight("admin-lists"))
             {
@@ -172,7 +172,7 @@ namespace ZenreTix.CRM.Services.Implementation
         /// <param name="userGroupToMoveTo">The user group id to move users to</param>
         public static void DeleteUserGroup(int userGroupToDelete, int userGroupToMoveTo)
         {
-            if (SoContext.CurrentPrincipal.UserType != License.UserType.Admin &&
+            if (SoContext.CurrentPrincipal.UserType != ZenreTix.License.UserType.Administrator &&
                           !SoContext.CurrentPrincipal.HasFunctionRight("admin-all") &&
                           !SoContext.CurrentPrincipal.HasFunctionRight("admin-lists"))
             {
