@@ -7,6 +7,7 @@ namespace ZenreTix.CRM.Services.Implementation
     using ZenreTix.CRM.Cache;
     using ZenreTix.CRM.Rows;
     using ZenreTix.Exceptions;
+    using ZenreTix.Factory;
     using ZenreTix.License;
 
     /// <summary>
@@ -28,7 +29,7 @@ namespace ZenreTix.CRM.Services.Implementation
                 throw new UnauthorizedAccessException(@"[SA_ERR_ACCESS_DENIED]");
             }
 
-            return LicenseManager.GetCurrent().GetLicenseForAllOwnersFromDB();
+            return ClassFactory.CreateRequired<ILicenseManager>().GetLicenseForAllOwnersFromDBAsync().GetAwaiter().GetResult();
         }
 
         /// <summary>
@@ -44,7 +45,7 @@ namespace ZenreTix.CRM.Services.Implementation
                 throw new UnauthorizedAccessException(@"[SA_ERR_ACCESS_DENIED]");
             }
 
-            ExtendedLicenseInfo licenseInfo = LicenseManager.GetCurrent().GetLicenseFromDB(ownerName);
+            ExtendedLicenseInfo licenseInfo = ClassFactory.CreateRequired<ILicenseManager>().GetLicenseFromDBAsync(ownerName).GetAwaiter().GetResult();
             // A record that has neither a current nor a new licence is reported as null, so
             // callers treat it the same as an owner with no licence row.
             if (licenseInfo != null && licenseInfo.Current == null && licenseInfo.New == null)
@@ -62,7 +63,7 @@ namespace ZenreTix.CRM.Services.Implementation
         /// <returns>the license info stored in the file.</returns>
         public static ExtendedLicenseInfo GetLicenseFromFile(string fileContent)
         {
-            return LicenseManager.GetCurrent().GetLicenseFromFile(fileContent);
+            return ClassFactory.CreateRequired<ILicenseManager>().GetLicenseFromFileAsync(fileContent, default).GetAwaiter().GetResult();
         }
 
         /// <summary>
@@ -80,7 +81,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
             // The second argument is passed as null here; the same call shape is used by the
             // status lookup below.
-            return LicenseManager.GetCurrent().GetLicenseFromLicenseServer(ownerName, null);
+            return ClassFactory.CreateRequired<ILicenseManager>().GetLicenseFromLicenseServerAsync(ownerName, null).GetAwaiter().GetResult();
         }
 
         /// <summary>
@@ -92,7 +93,7 @@ namespace ZenreTix.CRM.Services.Implementation
         {
             // Unlike the other server lookups, this one does no principal or satellite check
             // before calling the licence server.
-            return LicenseManager.GetCurrent().GetLicenseStateFromLicenseServer(ownerName, null);
+            return ClassFactory.CreateRequired<ILicenseManager>().GetLicenseStateFromLicenseServerAsync(ownerName, null).GetAwaiter().GetResult();
         }
 
         /// <summary>
@@ -117,7 +118,7 @@ namespace ZenreTix.CRM.Services.Implementation
             // message, so callers must check Succeeded rather than catch.
             try
             {
-                LicenseManager.GetCurrent().ChangeSerialNumber(newCompanyName, newSerialNumber);
+                ClassFactory.CreateRequired<ILicenseManager>().ChangeSerialNumberAsync(newCompanyName, newSerialNumber, default).GetAwaiter().GetResult();
                 return new LicenseResult { Succeeded = true, Reason = string.Empty };
             }
             catch (Exception ex)
@@ -140,7 +141,7 @@ namespace ZenreTix.CRM.Services.Implementation
                 throw new UnauthorizedAccessException(@"[SA_ERR_ACCESS_DENIED]");
             }
 
-            return LicenseManager.GetCurrent().GetModuleLicenseHistoryFromLicenseServer(licenseInfo, moduleLicense);
+            return ClassFactory.CreateRequired<ILicenseManager>().GetModuleLicenseHistoryFromLicenseServerAsync(licenseInfo, moduleLicense).GetAwaiter().GetResult();
         }
 
         /// <summary>
@@ -154,7 +155,7 @@ namespace ZenreTix.CRM.Services.Implementation
             // false with the message as Reason.
             try
             {
-                LicenseManager.GetCurrent().ValidateLicenseInfo(licenseInfo);
+                ClassFactory.CreateRequired<ILicenseManager>().ValidateLicenseInfo(licenseInfo);
                 return new LicenseResult { Succeeded = true, Reason = string.Empty };
             }
             catch (Exception ex)
@@ -181,7 +182,7 @@ namespace ZenreTix.CRM.Services.Implementation
             try
             {
                 // Both flags are passed as true on every activation made through this service.
-                LicenseManager.GetCurrent().ActivateLicenseInfo(licenseInfo, true, true);
+                ClassFactory.CreateRequired<ILicenseManager>().ActivateLicenseInfoAsync(licenseInfo, true, true).GetAwaiter().GetResult();
                 return new LicenseResult { Succeeded = true, Reason = string.Empty };
             }
             catch (Exception ex)
@@ -206,7 +207,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
             try
             {
-                LicenseManager.GetCurrent().RemoveLicenseFromDB(ownerName);
+                ClassFactory.CreateRequired<ILicenseManager>().RemoveLicenseFromDBAsync(ownerName).GetAwaiter().GetResult();
                 return new LicenseResult { Succeeded = true, Reason = string.Empty };
             }
             catch (Exception ex)
@@ -234,7 +235,7 @@ namespace ZenreTix.CRM.Services.Implementation
                 AssociateCache.GetCurrent().GetAssociateType(associateId));
 
             ModuleLicenseOwnerBase<AssociateModuleLicenseLink, LicenseAssocLinkRow>[] userLicenses =
-                LicenseManager.GetCurrent().GetUserLicenses(associateId, associateType);
+                ClassFactory.CreateRequired<ILicenseManager>().GetUserLicensesAsync(associateId, associateType).GetAwaiter().GetResult();
 
             return LicenseConvertionHelper.ConvertToLicenseOwner(userLicenses);
         }
@@ -253,7 +254,7 @@ namespace ZenreTix.CRM.Services.Implementation
             }
 
             ModuleLicenseOwnerBase<SatelliteModuleLicenseLink, LicenseSatlLinkRow>[] satelliteLicenses =
-                LicenseManager.GetCurrent().GetSatelliteLicenses(satelliteId, true);
+                ClassFactory.CreateRequired<ILicenseManager>().GetSatelliteLicensesAsync(satelliteId, true).GetAwaiter().GetResult();
 
             return LicenseConvertionHelper.ConvertToLicenseOwner(satelliteLicenses);
         }
@@ -265,7 +266,7 @@ namespace ZenreTix.CRM.Services.Implementation
         /// <returns>The shop URL.</returns>
         public static string GetShopUrl(string moduleOwner)
         {
-            return LicenseManager.GetCurrent().GetShopUrl(moduleOwner, string.Empty);
+            return ClassFactory.CreateRequired<ILicenseManager>().GetShopUrlAsync(moduleOwner, string.Empty, default).GetAwaiter().GetResult();
         }
 
         /// <summary>
@@ -275,8 +276,8 @@ namespace ZenreTix.CRM.Services.Implementation
         public static SelectableMDOListItem[] GetUserLicensesMDOList()
         {
             List<SelectableMDOListItem> list = new List<SelectableMDOListItem>();
-            LicenseManager licenseManager = LicenseManager.GetCurrent();
-            var mods = licenseManager.GetModuleOwners();
+            ILicenseManager licenseManager = ClassFactory.CreateRequired<ILicenseManager>();
+            var mods = licenseManager.GetModuleOwnersAsync(default).GetAwaiter().GetResult();
             // The running counter gives every list item, including the "all" item, owner rows and
             // module rows, a unique id starting at 1.
             int indexOffset;
@@ -299,7 +300,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
                 // This assumes every module owner has a licence in the database; a null result
                 // here would fail on ExtendedModuleLicenses.
-                var ownerInfo = licenseManager.GetLicenseFromDB(mod.OwnerName);
+                var ownerInfo = licenseManager.GetLicenseFromDBAsync(mod.OwnerName).GetAwaiter().GetResult();
                 var itemDict = new Dictionary<string, SelectableMDOListItem>();
                 var dependencies = new Dictionary<string, string>();
                 foreach (ExtendedModuleLicense eml in ownerInfo.ExtendedModuleLicenses)
@@ -422,7 +423,7 @@ namespace ZenreTix.CRM.Services.Implementation
             // Check permission
             user.DemandPermission(SoUser.PermissionType.UserChange);
 
-            return licenseOwner.Modules.Select(m => LicenseConvertionHelper.ConvertToModuleLicenseLink(m)).ToArray();
+            return licenseOwner.Modules.Select(m => LicenseConvertionHelper.ConvertToModuleLicenseLink<AssociateModuleLicenseLink, LicenseAssocLinkRow>(m)).ToArray();
         }
 
         private static bool TryGetUserAndLicenseOwner(int associateId, string moduleOwner, out SoUser user, out AssociateModuleLicenseOwner licenseOwner)
@@ -485,7 +486,7 @@ namespace ZenreTix.CRM.Services.Implementation
             // saved.
             user.Save();
 
-            return licenseOwner.Modules.Select(m => LicenseConvertionHelper.ConvertToModuleLicenseLink(m)).ToArray();
+            return licenseOwner.Modules.Select(m => LicenseConvertionHelper.ConvertToModuleLicenseLink<AssociateModuleLicenseLink, LicenseAssocLinkRow>(m)).ToArray();
         }
 
         /// <summary>
@@ -516,7 +517,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
             user.Save();
 
-            return licenseOwner.Modules.Select(m => LicenseConvertionHelper.ConvertToModuleLicenseLink(m)).ToArray();
+            return licenseOwner.Modules.Select(m => LicenseConvertionHelper.ConvertToModuleLicenseLink<AssociateModuleLicenseLink, LicenseAssocLinkRow>(m)).ToArray();
         }
 
         /// <summary>
