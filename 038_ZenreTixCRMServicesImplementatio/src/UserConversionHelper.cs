@@ -23,6 +23,7 @@ using ZenreTix.Exceptions;
 using ZenreTix.License;
 using ZenreTix.MailSanitization;
 using ZenreTix.Util;
+using CarrierUtility = ZenreTix.CRM.Services.Implementation.Util.CarrierUtility;
 
 namespace ZenreTix.CRM.Services.Implementation
 {

@@ -62,16 +62,16 @@ namespace ZenreTix.CRM.Administration
 		/// </summary>
 		public string LogonName { get => Name; set => Name = value; }
 
-		public int PersonId { get; protected set; }
+		public int PersonId { get; set; }
 
 		public UserType Type { get; set; }
 
 		public UserType UserType { get => Type; set => Type = value; }
 
 		/// <summary>
-		/// The associate row the user is stored in.
+		/// The associate table the user is stored in; its fields carry the user's field rights.
 		/// </summary>
-		public AssociateRow MainTable => _row;
+		public AssociateTableInfo MainTable => _row.AssociateTableInfo;
 
 		/// <summary>
 		/// The person of the user; a new person for a new user with none, null for a stored user with none.
@@ -324,6 +324,7 @@ namespace ZenreTix.CRM.Administration
 				}
 			}
 			await _licenseRows.SaveAsync();
+			await SaveServiceMembersAsync();
 		}
 
 		/// <summary>
