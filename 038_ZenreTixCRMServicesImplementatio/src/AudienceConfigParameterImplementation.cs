@@ -67,7 +67,7 @@ namespace ZenreTix.CRM.Services.Implementation
 				// The row number is passed to GetSubString together with the chunk size to pick
 				// this row's part of the value; the token appended here is removed again when
 				// reading.
-				row.ConfigValue = Utility.AppendWhiteSpaceToken( Utility.GetSubString( configParameter.Value, currentValueRowNumber, maxValueLength ) );
+				row.ConfigValue = Util.Utility.AppendWhiteSpaceToken( Util.Utility.GetSubString( configParameter.Value, currentValueRowNumber, maxValueLength ) );
 				row.Seqno = currentValueRowNumber;
 
 				currentValueRowNumber++;
@@ -193,7 +193,7 @@ namespace ZenreTix.CRM.Services.Implementation
 					first = true;
 				}
 
-				result.Value += Utility.RemoveWhiteSpaceToken( configRow.ConfigValue );
+				result.Value += Util.Utility.RemoveWhiteSpaceToken( configRow.ConfigValue );
 			}
 
 			return result;

@@ -81,7 +81,7 @@ namespace ZenreTix.CRM.Services.Implementation
 					first = true;
 				}
 
-				configParam.Value += Utility.RemoveWhiteSpaceToken(configRow.ConfigValue);
+				configParam.Value += Util.Utility.RemoveWhiteSpaceToken(configRow.ConfigValue);
 			}
 
 			// The loop only adds a parameter when the next name begins, so the last one is added
