@@ -450,7 +450,7 @@ namespace ZenreTix.CRM.Services.Implementation
             {
                 try
                 {
-                    soUser.OtherGroupIds = user.OtherGroups.ConvertToArray(i => i.Id);
+                    soUser.OtherGroupIds = user.OtherGroups.ConvertArray(i => i.Id);
                 }
                 catch (Exception ex)
                 {
