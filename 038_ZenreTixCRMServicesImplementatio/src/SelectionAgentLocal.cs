@@ -26,7 +26,7 @@ namespace ZenreTix.CRM.Services.Implementation {
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ReturnType = typeof(global::ZenreTix.CRM.Services.MailMergeSettings);
                     global::ZenreTix.Events.SoEventManager.SendEvent("BeforeCreateDefaultMailMergeSettings", false, ref __eventArguments, ref __eventSendArguments);
-                    global::ZenreTix.CRM.Services.MailMergeSettings returnValue = global::ZenreTix.CRM.Services.Implementation.BL.MailMergeSettingsImplementation.CreateDefault();
+                    global::ZenreTix.CRM.Services.MailMergeSettings returnValue = global::ZenreTix.CRM.Services.Implementation.MailMergeSettingsImplementation.CreateDefault();
                     __eventSendArguments.ReturnValue = returnValue;
                     global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateDefaultMailMergeSettings", false, ref __eventArguments, ref __eventSendArguments);
                     returnValue = ((global::ZenreTix.CRM.Services.MailMergeSettings)(__eventSendArguments.ReturnValue));
