@@ -3,7 +3,12 @@ using System.Linq;
 using System.Threading.Tasks;
 using ZenreTix.CRM.Entities;
 using ZenreTix.CRM.Rows;
+using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Security;
+using ZenreTix.Data.SQL;
+using ZenreTix.Exceptions;
+using ZenreTix.Factory;
+using ZenreTix.License;
 
 namespace ZenreTix.CRM.Administration
 {
@@ -18,6 +23,20 @@ namespace ZenreTix.CRM.Administration
 		private EntityCustomFieldsHelper _customFields;
 		private EjuserRow _ejuser;
 		private OtherGroupHelper _otherGroups;
+		private EjCategoryHelper _ejCategories;
+		private UserRoleLinkRow _roleLink;
+		private AssociateModuleLicenseOwner[] _licenseOwners;
+
+		/// <summary>
+		/// What a caller asks to be allowed to do with the user.
+		/// </summary>
+		public enum PermissionType
+		{
+			/// <summary>Change the user (the associate row).</summary>
+			UserChange,
+			/// <summary>Assign or revoke the user's module licences.</summary>
+			ModuleModify
+		}
 
 		/// <summary>
 		/// The sentries that give the rights on the associate row and its fields.
@@ -91,14 +110,102 @@ namespace ZenreTix.CRM.Administration
 			Save();
 		}
 
+		/// <summary>
+		/// The licences of the user, one per licence owner, with its modules; changes to the
+		/// modules are stored on <see cref="Save"/>.
+		/// </summary>
+		public AssociateModuleLicenseOwner[] Licenses
+		{
+			get
+			{
+				return _licenseOwners ??= ClassFactory.CreateRequired<ILicenseManager>().GetUserLicensesAsync(AssociateId, Type).GetAwaiter().GetResult()
+					?? new AssociateModuleLicenseOwner[0];
+			}
+		}
+
+		/// <summary>
+		/// The user's licences of the given owner (case ignored), or null.
+		/// </summary>
+		public AssociateModuleLicenseOwner GetLicenseOwner(string ownerName)
+		{
+			return Licenses.FirstOrDefault(o => string.Equals(o.Owner.OwnerName, ownerName, StringComparison.OrdinalIgnoreCase));
+		}
+
+		/// <summary>
+		/// Throws when the current principal may not do the given thing with the user: change the
+		/// associate row, or change its licence links.
+		/// </summary>
+		public void DemandPermission(PermissionType permission)
+		{
+			TableInfo table = permission == PermissionType.ModuleModify ? (TableInfo)QueryInfo?.LicenseAssocLinkTableInfo : MainTable;
+			Sentries.TableRight(table ?? MainTable).DemandRight(ETableRight.Update);
+		}
+
+		/// <summary>
+		/// The user-role link table the sentry of the user gives rights on; null when the user has
+		/// no associate sentry.
+		/// </summary>
+		public UserRoleLinkTableInfo UserRoleLinkTableInfo => QueryInfo?.UserRoleLinkTableInfo;
+
+		/// <summary>
+		/// The right on the user's password: the sentry's right on the credentials table.
+		/// </summary>
+		public FieldRight PasswordFieldRight => GetFieldRight(QueryInfo?.CredentialsTableInfo);
+
+		/// <summary>
+		/// The right on the user's licences: the sentry's right on the licence link table.
+		/// </summary>
+		public FieldRight LicenseFieldRight => GetFieldRight(QueryInfo?.LicenseAssocLinkTableInfo);
+
+		private AssociateSentryQueryInfo QueryInfo => Sentries?.GetSentryForTable(MainTable)?.SentryQueryInfo as AssociateSentryQueryInfo;
+
+		/// <summary>
+		/// A field right from a table right: read when the table may be read, update when an
+		/// existing user's row may be updated or a new user's row inserted.
+		/// </summary>
+		private FieldRight GetFieldRight(TableInfo table)
+		{
+			if (table == null)
+				return RightsFactory.Get(EFieldRight.Read, "");
+			var right = Sentries.TableRight(table);
+			var mask = EFieldRight.None;
+			if (TableRight.CanRead(right.Mask))
+				mask |= EFieldRight.Read;
+			if (AssociateId != 0 ? TableRight.CanUpdateSome(right.Mask) : TableRight.CanInsert(right.Mask))
+				mask |= EFieldRight.Update;
+			return RightsFactory.Get(mask, right.Reason);
+		}
+
+		/// <summary>
+		/// The user's row of the user-role link table; a new row when it has none.
+		/// </summary>
+		private UserRoleLinkRow RoleLink
+		{
+			get
+			{
+				if (_roleLink == null)
+				{
+					var search = new UserRoleLinkRow.CustomSearch();
+					search.Restriction = search.TableInfo.AssociateId.Equal(S.Parameter(AssociateId));
+					_roleLink = AssociateId != 0 ? search.ToUserRoleLinkRow() : UserRoleLinkRow.CreateNew();
+				}
+				return _roleLink;
+			}
+		}
+
+		private EjCategoryHelper GetEjCategories()
+		{
+			return _ejCategories ??= new EjCategoryHelper(EjUserId);
+		}
+
 		private OtherGroupHelper GetOtherGroups()
 		{
 			return _otherGroups ??= OtherGroupHelper.CreateAsync(AssociateId, default).GetAwaiter().GetResult();
 		}
 
 		/// <summary>
-		/// Stores the linked customer-service user and the other groups once the associate row has
-		/// its id.
+		/// Stores the linked customer-service user, the other groups, the role link, the ticket
+		/// categories and the licences once the associate row has its id.
 		/// </summary>
 		private async Task SaveServiceMembersAsync()
 		{
@@ -109,6 +216,29 @@ namespace ZenreTix.CRM.Administration
 			{
 				_otherGroups.AssociateId = _row.AssociateId;
 				await _otherGroups.SaveAsync();
+			}
+
+			if (_roleLink != null && _roleLink.IsDirty)
+			{
+				_roleLink.AssociateId = _row.AssociateId;
+				await _roleLink.SaveAsync();
+			}
+
+			if (_ejCategories != null && EjUserId != 0)
+			{
+				_ejCategories.EjUserId = EjUserId;
+				await _ejCategories.SaveAsync();
+			}
+
+			// The link rows are pointed at the user here, as a new user had no id when its licences
+			// were read.
+			if (_licenseOwners != null)
+			{
+				foreach (var module in _licenseOwners.SelectMany(o => o.Modules).Where(m => m.Link != null))
+				{
+					module.Link.AssocId = _row.AssociateId;
+					await module.Link.SaveAsync();
+				}
 			}
 		}
 	}

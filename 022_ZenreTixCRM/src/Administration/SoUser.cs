@@ -90,15 +90,8 @@ namespace ZenreTix.CRM.Administration
 		/// </summary>
 		public int[] EjCategoryIds
 		{
-			get
-			{
-				if (_row.EjUserId == 0)
-					return new int[0];
-				return S.NewSelect<CategoryMembershipTableInfo>(t => t.UserId.Equal(S.Parameter(_row.EjUserId)))
-					.Records(t => new Argument[] { t.CategoryId })
-					.Select(r => r.Table.CategoryId[r])
-					.ToArray();
-			}
+			get => GetEjCategories().EjCategoryIds ?? new int[0];
+			set => GetEjCategories().EjCategoryIds = value ?? new int[0];
 		}
 
 		/// <summary>
@@ -120,7 +113,7 @@ namespace ZenreTix.CRM.Administration
 			{
 				return CredentialRows.ToArray()
 					.Where(r => !r.IsMarkedForDelete)
-					.Select(r => new SoUserCredential(r, CredentialsManager.GetCurrent().GetPlugin(r.CredentialType)))
+					.Select(r => new SoUserCredential(r, CredentialsManager.GetCurrent().GetPlugin(r.CredentialType), Name))
 					.Where(c => c.Plugin != null)
 					.ToArray();
 			}
@@ -136,9 +129,9 @@ namespace ZenreTix.CRM.Administration
 		}
 
 		/// <summary>
-		/// The user's role, kept in the associate row's group index.
+		/// The user's role, kept in the user's row of the user-role link table.
 		/// </summary>
-		public int RoleIdx { get => _row.GroupIdx; set => _row.GroupIdx = value; }
+		public int RoleIdx { get => RoleLink.RoleId; set => RoleLink.RoleId = value; }
 
 		/// <summary>
 		/// Whether the user holds the login-right licence of its user type. Assigning counts against
