@@ -45,6 +45,11 @@ namespace ZenreTix.Data
         /// If confirmed mode is off then all participants are accepted, otherwise only if the same user as current logged on user. 
         /// </summary>
         [EnumMember]
-        ExternalParticipantsDateTimeMismatch = 5
+        ExternalParticipantsDateTimeMismatch = 5,
+
+        // One divergent date of the recurrence was deleted by an incoming cancellation; this
+        // version had no member for it.
+        [EnumMember]
+        OneDivergentRecurrenceDeleted = 6
     }
 }

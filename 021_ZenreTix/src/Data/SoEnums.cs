@@ -1014,6 +1014,9 @@ namespace ZenreTix.Data
         [EnumMember] MovedSeen = 8,
         [EnumMember] Declined = 9,
         [EnumMember] Cancelled = 10,
+        // A participant whose status is still to be checked against the appointment (the iCalendar
+        // import builds these); this version had no member for it.
+        [EnumMember] NotValidated = 11,
     }
 
 

@@ -5,6 +5,7 @@ using ZenreTix.CRM.Entities;
 using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Data;
 using ZenreTix.CRM.Security;
+using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using ZenreTix.Exceptions;
 using ZenreTix.Factory;

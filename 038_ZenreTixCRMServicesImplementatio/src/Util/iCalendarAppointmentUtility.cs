@@ -131,7 +131,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
                             // The instance is only marked with a caution warning. Its times are
                             // not changed from this mail, and an existing warning is never
                             // overwritten.
-                            if (appMatrix.MainBookingRow.CautionWarning == AppointmentCautionWarning.None)
+                            if (appMatrix.MainBookingRow.CautionWarning == AppointmentCautionWarning.OK)
                             {
                                 appMatrix.MainBookingRow.CautionWarning = AppointmentCautionWarning.OneDivergentRecurrenceDeleted;
                                 appMatrix.Save();
@@ -226,7 +226,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
 
             var select = S.NewSelect<CRM.Data.AppointmentTableInfo>();
             select.RestrictionAnd(select.Table.IdxRecurrenceRuleIdActiveDate(rid, dbt));
-            select.RestrictionAnd(select.Table.AppointmentId == select.Table.MotherId);
+            select.RestrictionAnd(select.Table.AppointmentId.Equal(select.Table.MotherId));
 
             return select.Records(r => r.AppointmentId).Select(r => r.Table.AppointmentId[r]).FirstOrDefault();
         }
@@ -314,20 +314,20 @@ namespace ZenreTix.CRM.Services.Implementation.Util
                         case "ACCEPTED":
                             foreach (AppointmentRow app in apps)
                             {
-                                app.Status = AppointmentStatus.Accepted;
+                                app.Status = AppointmentStatus.NotStarted;
                             }
                             break;
                         case "DECLINED":
                             foreach (AppointmentRow app in apps)
                             {
-                                app.Status = AppointmentStatus.Rejected;
+                                app.Status = AppointmentStatus.BookingDeclined;
                             }
                             break;
                         case "TENTATIVE":
                         default:
                             foreach (AppointmentRow app in apps)
                             {
-                                app.Status = AppointmentStatus.CheckedBy;
+                                app.Status = AppointmentStatus.BookingSeen;
                             }
                             break;
                     }
@@ -346,14 +346,14 @@ namespace ZenreTix.CRM.Services.Implementation.Util
             switch (status)
             {
                 case "ACCEPTED":
-                    AppointmentMatrix.Accept(appointmentId);
+                    AppointmentMatrix.Accept(appointmentId, RecurrenceUpdateMode.OnlyThis);
                     break;
                 case "DECLINED":
-                    AppointmentMatrix.Reject(appointmentId, comment: comment ?? "");
+                    AppointmentMatrix.Reject(appointmentId, RecurrenceUpdateMode.OnlyThis, comment ?? "");
                     break;
                 case "TENTATIVE":
                 default:
-                    AppointmentMatrix.SetSeen(appointmentId);
+                    AppointmentMatrix.SetSeen(appointmentId, RecurrenceUpdateMode.OnlyThis);
                     break;
             }
         }
@@ -774,7 +774,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
 
             app.AssignedBy = currentAssociateId;
             app.Description = GetAppointmentDescription(calEvent);
-            CRM.Rows.TaskRow task = CRM.Rows.TaskRow.GetFromIdxTaskId(MDODefaulter.GetDefaultMDOValue(CRM.Rows.MDOType.Invitation));
+            CRM.Rows.TaskRow task = CRM.Rows.TaskRow.GetFromIdxTaskId(MDODefaulter.GetDefaultMDOValue(CRM.Rows.MDOType.AppointmentTask));
             app.Task = task.Name;
             app.Type = AppointmentType.BookingForDiary;
 
@@ -1176,7 +1176,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
             appData.EndDate = endDate;
             appData.Location = calEvent.Location;
 
-            CRM.Rows.MDOType mdoType = CRM.Rows.MDOType.Invitation;
+            CRM.Rows.MDOType mdoType = CRM.Rows.MDOType.AppointmentTask;
             int defaultTask = SoPreference.GetInt("Defaults", "DefaultInvitationTaskId", MDODefaulter.GetDefaultMDOValue(mdoType));
 
             // The sentry check is bypassed only for setting task, type and status.
@@ -1184,7 +1184,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
             {
                 appData.TaskIdx = defaultTask;
                 appData.Type = AppointmentType.inDiary;
-                appData.Status = AppointmentStatus.Accepted;
+                appData.Status = AppointmentStatus.NotStarted;
             }
 
             if (TryGetMeetingUrlFromCalEvent(calEvent, out string videoMeetingUrl))
@@ -1213,7 +1213,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
 
             if (calEvent.Class == "PRIVATE")
             {
-                appMatrix.VisibleForHelper.VisibleFor = Visibility.Me;
+                appMatrix.VisibleForHelper.VisibleFor = Visibility.Associate;
             }
             else
             {
@@ -1340,7 +1340,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
                                     if (user != null)
                                     {
                                         AppointmentMatrix.ValidateParticipant(user);
-                                        user.InvitationStatus = InvitationStatus.CheckedBy;
+                                        user.InvitationStatus = InvitationStatus.Seen;
                                         am.UpdateParticipantInfo(user);
                                     }
                                     break;
