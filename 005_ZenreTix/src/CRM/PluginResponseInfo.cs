@@ -145,6 +145,11 @@ namespace ZenreTix.CRM
     /// </summary>
     public class FieldMetadataInfo
     {
+        /// <summary>
+        /// The start of the field key of a user-defined field, followed by its prog id.
+        /// </summary>
+        public const string UserDefinedFieldKeyPrefix = "UDEF_";
+
         public string FieldKey { get; set; }
         public string DisplayName { get; set; }
         public string DisplayDescription { get; set; }

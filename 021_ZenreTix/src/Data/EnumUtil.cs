@@ -36,5 +36,34 @@ namespace ZenreTix.Data
         {
             return MapEnums<FieldMetadataType, FieldMetadataTypeInfo>(fieldType);
         }
+
+        /// <summary>
+        /// The connector field type of a user-defined field type: numbers as integers, short and
+        /// long text as short and long strings, both date kinds as date-time, check boxes, lists,
+        /// decimals as doubles; anything else is unknown.
+        /// </summary>
+        public static FieldMetadataTypeInfo ToFieldMetadataTypeInfo(this UDefFieldType fieldType)
+        {
+            switch (fieldType)
+            {
+                case UDefFieldType.Number:
+                    return FieldMetadataTypeInfo.Integer;
+                case UDefFieldType.ShortText:
+                    return FieldMetadataTypeInfo.ShortString;
+                case UDefFieldType.LongText:
+                    return FieldMetadataTypeInfo.LongString;
+                case UDefFieldType.Date:
+                case UDefFieldType.UnlimitedDate:
+                    return FieldMetadataTypeInfo.Datetime;
+                case UDefFieldType.Checkbox:
+                    return FieldMetadataTypeInfo.Checkbox;
+                case UDefFieldType.List:
+                    return FieldMetadataTypeInfo.List;
+                case UDefFieldType.Decimal:
+                    return FieldMetadataTypeInfo.Double;
+                default:
+                    return FieldMetadataTypeInfo.Unknown;
+            }
+        }
     }
 }

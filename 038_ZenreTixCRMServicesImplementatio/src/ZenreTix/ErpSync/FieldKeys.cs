@@ -52,7 +52,7 @@ namespace ZenreTix.ErpSync
 			#region Add UDEFs
 			// Person user-defined fields are never added here; only other UDEF types contribute
 			// user-defined entries.
-			if (Udef != UDefType.UDEFPerson)
+			if (Udef != UDefType.Person)
 			{
 				var defs = UDefFieldCache.GetCurrent().GetFromType(Udef);
 
@@ -176,7 +176,7 @@ namespace ZenreTix.ErpSync
 		#region Overrides
 		protected override UDefType Udef
 		{
-			get { return UDefType.UDEFContact; }
+			get { return UDefType.Contact; }
 		}
 		#endregion Overrides
 
