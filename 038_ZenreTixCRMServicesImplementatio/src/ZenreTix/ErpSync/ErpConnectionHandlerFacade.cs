@@ -403,7 +403,7 @@ namespace ZenreTix.ErpSync
                 foreach (FieldMetadataInfo field in fields)
                 {
                     known.Add(field.FieldKey);
-                    ErpFieldRow row = rows.FirstOrDefault(r => string.Equals(r.ErpFieldKey, field.FieldKey, StringComparison.OrdinalIgnoreCase));
+                    ErpFieldRow row = rows.ToArray().FirstOrDefault(r => string.Equals(r.ErpFieldKey, field.FieldKey, StringComparison.OrdinalIgnoreCase));
                     if (row == null)
                     {
                         row = ErpFieldRow.CreateNew();
@@ -445,7 +445,7 @@ namespace ZenreTix.ErpSync
         /// </summary>
         private string[] GetFieldKeys(ErpActorType actorType)
         {
-            return GetFieldRows(actorType).Where(r => r.MissingInERP != 1).Select(r => r.ErpFieldKey).ToArray();
+            return GetFieldRows(actorType).ToArray().Where(r => r.MissingInERP != 1).Select(r => r.ErpFieldKey).ToArray();
         }
 
         #endregion

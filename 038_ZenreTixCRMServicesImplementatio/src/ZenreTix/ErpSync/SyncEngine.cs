@@ -78,7 +78,7 @@ namespace ZenreTix.ErpSync
                         ConnectionConfigFieldRows rows = ConnectionConfigFieldRows.GetFromCustomSearch(cR);
 
                         Dictionary<string, string> settings = [];
-                        foreach (var row in rows)
+                        foreach (ConnectionConfigFieldRow row in rows)
                         {
                             // Throws if the stored settings repeat a field key.
                             settings.Add(row.FieldKey, row.FieldValue);
@@ -334,7 +334,7 @@ namespace ZenreTix.ErpSync
 
                     var ks = ZenreTix.CRM.Rows.ErpInternalKeyRows.GetFromCustomSearch(cSearch);
 
-                    foreach (var k in ks)
+                    foreach (ZenreTix.CRM.Rows.ErpInternalKeyRow k in ks)
                     {
                         updatedActorList.Add(CrmConnection.GetActor(k.RecordId, k.TableId));
                     }
@@ -485,7 +485,7 @@ namespace ZenreTix.ErpSync
             {
                 var hf = conHf.Key;
                 // Saves go out in batches of at most 100 actors per target connection.
-                foreach (var syncActors in conHf.Value.SplitList(100))
+                foreach (var syncActors in conHf.Value.Batch(100))
                 {
                     var savedActors = hf.SaveActors(syncActors.ToArray(), noBlankValues);
 
