@@ -110,7 +110,7 @@ namespace ZenreTix.ErpSync
             ZenreTix.CRM.Rows.CompanyRow.CustomSearch cs = new CompanyRow.CustomSearch();
             ZenreTix.CRM.Rows.CompanyRow comp = CompanyRow.GetFromCustomSearch(cs);
             System.Diagnostics.Debug.WriteLine("CompanyRow created, CompanyId is: " + comp.CompanyId.ToString());
-            System.Diagnostics.Debug.WriteLine("... ContactRow created within that, CardId: " + comp.Contact.ContactId.ToString());
+            System.Diagnostics.Debug.WriteLine("... ContactRow created within that, CardId: " + comp.OwnerContactId.ToString());
 
             // A new company row means none was found. In that case ownerContactId keeps any
             // earlier value.

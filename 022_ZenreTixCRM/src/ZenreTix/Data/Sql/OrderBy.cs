@@ -47,7 +47,7 @@ namespace ZenreTix.Data.SQL
 			Add(arg, OrderBySortType.Ascending);
 		}
 
-		public void Add(FieldInfo[] fields)
+		public void Add(params FieldInfo[] fields)
 		{
 			if (fields == null) throw new ArgumentNullException("fields");
 

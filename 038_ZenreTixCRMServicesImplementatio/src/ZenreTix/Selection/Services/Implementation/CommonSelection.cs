@@ -83,7 +83,7 @@ namespace ZenreTix.Selection.Services.Implementation
                 sms.RestrictionAnd(sms.TableInfo.SelectionmemberId.In(argumentsBatch));
 
                 // Add retrieved rows to returned collection
-                foreach (var smr in sms.ToSelectionMemberRows())
+                foreach (SelectionMemberRow smr in sms.ToSelectionMemberRows())
                 {
                     selectionMemberRows.Add(smr);
                 }
@@ -153,7 +153,7 @@ namespace ZenreTix.Selection.Services.Implementation
         public string GetIdFieldFromtargetTableNumber(int targetTableNumber)
         {
             var dictionary = QuadaDor.GetCurrent().Dictionary;
-            TableDictionaryElement tblElem = dictionary.GetFromTableNumber(targetTableNumber);
+            ZenreTix.Data.Dictionary.SoTable tblElem = dictionary.GetFromTableNumber(targetTableNumber);
             // Builds the id column name from the table name, for example contact gives contactId.
             return tblElem.Name + "Id";
         }
@@ -161,7 +161,7 @@ namespace ZenreTix.Selection.Services.Implementation
         public string GetTableNameFromTableNumber(int targetTableNumber)
         {
             var dictionary = QuadaDor.GetCurrent().Dictionary;
-            TableDictionaryElement tblElem = dictionary.GetFromTableNumber(targetTableNumber);
+            ZenreTix.Data.Dictionary.SoTable tblElem = dictionary.GetFromTableNumber(targetTableNumber);
             return tblElem.Name;
         }
 

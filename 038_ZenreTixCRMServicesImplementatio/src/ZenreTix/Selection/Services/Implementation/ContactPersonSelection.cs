@@ -508,7 +508,7 @@ namespace ZenreTix.Selection.Services.Implementation
 
             //Database ops
             var operations = DatabaseOperations.GetCurrent();
-            operations.SetOptions(SoPreference.GetBool("System", "ReplicateSelection", false) && QuadaDor.GetCurrent().ShouldLogTransactions);
+            operations.SetOptions(SoPreference.GetBool("System", "ReplicateSelection", false) && QuadaDor.GetCurrent().ShouldLogTransactions, TtlFlags.None);
 
             // ImportTable consumes the lazy enumerator, and that is what fills killContactIdList,
             // so the cleanup below has to come after it.
