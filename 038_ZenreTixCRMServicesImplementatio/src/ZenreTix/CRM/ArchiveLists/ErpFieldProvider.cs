@@ -28,7 +28,7 @@ namespace ZenreTix.CRM.ArchiveLists
 		{
 			// The display name is URL-encoded because it can hold characters that would break the
 			// navigation query string.
-			row.AddLinkHint("nav=adminerpfield&adminerpfield_id=" + row.RowKey + "&adminerpfield_name=" + ZenreTix.Util.Encoding.UrlEncode(reader.GetString("DisplayName")));
+			row.AddLinkHint("nav=adminerpfield&adminerpfield_id=" + row.RowKey + "&adminerpfield_name=" + ZenreTix.Util.Encoding.UrlEncode(reader.GetString(reader.GetOrdinal("DisplayName"))));
 			base.InnerPopulateRowFromReader(reader, row);
 		}
 	}

@@ -45,7 +45,7 @@ namespace ZenreTix.CRM.Lists
                     { 
                         // The item id is the actor type's numeric value, and its text is the enum
                         // name.
-                        this.RawRootItems.Add(new SoListItem((int)actor, actor.ToString(), string.Empty, 0));
+                        this.RawRootItems.Add(new SoListItem((int)actor, actor.ToString(), string.Empty, 0, false));
                     }
                 }
             }

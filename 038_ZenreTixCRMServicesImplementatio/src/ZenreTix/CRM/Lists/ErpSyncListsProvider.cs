@@ -41,7 +41,7 @@ namespace ZenreTix.CRM.Lists
 			if(listNameParts[0].ToUpperInvariant() != Prefix)
 				return null;
 
-			return new ExternallyPopulatedList(listName, () =>
+			return new ExternallyPopulatedList(listName, cancellationToken =>
 			{
 				int erpConnectionId = 0;
 				System.Collections.Generic.Dictionary<string, string> lists = null;
@@ -65,7 +65,7 @@ namespace ZenreTix.CRM.Lists
 				int id = 1000;
 				// No connection or no matching connector gives an empty list instead of null.
 				lists = lists ?? new System.Collections.Generic.Dictionary<string, string>(0);
-				return lists.Select(i => new SoListItem(id++, i.Value, i.Value, (short)((id - 999)), false, string.Empty, 0, string.Empty, string.Empty, i.Key)); 
+				return lists.Select(i => new SoListItem(id++, i.Value, i.Value, (short)((id - 999)), false, string.Empty, 0, string.Empty, string.Empty, i.Key)).ToAsyncEnumerable(); 
 			});
 		}
 	}
