@@ -434,6 +434,39 @@ namespace ZenreTix.ErpSync
             return response.Items;
         }
 
+        /// <summary>
+        /// The fields this connection maps for the CRM record of the internal key: one per ERP
+        /// field row of the connection's actor types for the record's CRM actor type, with its keys
+        /// and sync directions; none for an unknown key.
+        /// </summary>
+        public ErpSyncActorField[] GetFieldsByInternalKeyId(int erpInternalKeyId)
+        {
+            ErpInternalKeyRow internalKey = ErpInternalKeyRow.GetFromIdxErpInternalKeyIdAsync(erpInternalKeyId).GetAwaiter().GetResult();
+            if (internalKey == null || internalKey.IsNew)
+                return new ErpSyncActorField[0];
+
+            CrmActorType crmActorType = CrmConnectionHandlerFacade.GetCrmActorTypeFromTableId(internalKey.TableId);
+            var fields = new List<ErpSyncActorField>();
+            foreach (ErpConnectionActorTypeRow actorTypeRow in ErpConnectionActorTypeRows.GetFromIdxErpConnectionIdActorTypeCrmAsync(ErpConnectionId, crmActorType).GetAwaiter().GetResult())
+            {
+                foreach (ErpFieldRow row in ErpFieldRows.GetFromIdxErpConnectionActorTypeIdAsync(actorTypeRow.ErpConnectionActorTypeId).GetAwaiter().GetResult())
+                {
+                    fields.Add(new ErpSyncActorField
+                    {
+                        ErpFieldId = row.ErpFieldId,
+                        ErpFieldKey = row.ErpFieldKey,
+                        CrmFieldKey = row.CrmFieldKey,
+                        SyncToCrm = row.SyncToCrm == 1,
+                        SyncToErp = row.SyncToErp == 1,
+                        ShowInGui = row.ShowInGui == 1,
+                        ShowInSearch = row.ShowInSearch == 1,
+                        ListReference = row.ListReference
+                    });
+                }
+            }
+            return fields.ToArray();
+        }
+
         private ErpFieldRows GetFieldRows(ErpActorType actorType)
         {
             ErpConnectionActorTypeRow actorTypeRow = ErpConnectionActorTypeRow.GetFromIdxErpConnectionIdActorTypeErp(ErpConnectionId, actorType);
