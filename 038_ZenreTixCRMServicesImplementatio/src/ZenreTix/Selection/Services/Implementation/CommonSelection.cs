@@ -105,7 +105,7 @@ namespace ZenreTix.Selection.Services.Implementation
                     // contact.
                     string dynamicSelectionProgId = string.Format("{0}DynamicSelection", targetTableName);
                     string dynamicSelectionCriteria = string.Format("selection={0}", selectionId);
-                    var restrictionResult = agent.GetCriteriaInformation("criteria", dynamicSelectionProgId, dynamicSelectionCriteria);
+                    var restrictionResult = agent.GetCriteriaInformation("criteria", dynamicSelectionProgId, dynamicSelectionCriteria, new string[0]);
                     // A dynamic selection counts as not empty when its criteria return any
                     // restriction, without running a member query.
                     if (restrictionResult.Restrictions.Length > 0)

@@ -43,7 +43,7 @@ namespace ZenreTix.Selection.Services.Implementation
             // The ids in original are also consumed by a sorted merge, so callers should pass them
             // in ascending order; the member readers and FindEntityRows all order by id ascending
             // for this reason.
-            numAdded = DatabaseOperations.GetCurrent().SetOptions(doReplicate, TtlFlags.None).ImportTable(QuadaDor.GetCurrent().Dictionary["selectionmember"], GetSelectionMemberRowsForBulkInsert(GetIdToSave(original, GetEntityIdsFromSelectionMemberRows(currentSelectionMembers).OrderBy(i => i)), sel.Row.TargetTableNumber, selectionId: selectionId));
+            numAdded = (int)DatabaseOperations.GetCurrent().SetOptions(doReplicate, TtlFlags.None).ImportTable(QuadaDor.GetCurrent().Dictionary["selectionmember"], GetSelectionMemberRowsForBulkInsert(GetIdToSave(original, GetEntityIdsFromSelectionMemberRows(currentSelectionMembers).OrderBy(i => i)), sel.Row.TargetTableNumber, selectionId: selectionId));
 
             // The count is adjusted by the number actually imported, so a call that adds nothing
             // leaves the count unchanged.
