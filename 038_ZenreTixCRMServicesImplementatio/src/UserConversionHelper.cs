@@ -23,6 +23,7 @@ using ZenreTix.Exceptions;
 using ZenreTix.License;
 using ZenreTix.MailSanitization;
 using ZenreTix.Util;
+using CarrierUtility = ZenreTix.CRM.Services.Implementation.Util.CarrierUtility;
 
 namespace ZenreTix.CRM.Services.Implementation
 {
@@ -449,7 +450,7 @@ namespace ZenreTix.CRM.Services.Implementation
             {
                 try
                 {
-                    soUser.OtherGroupIds = user.OtherGroups.ConvertToArray(i => i.Id);
+                    soUser.OtherGroupIds = user.OtherGroups.ConvertArray(i => i.Id);
                 }
                 catch (Exception ex)
                 {

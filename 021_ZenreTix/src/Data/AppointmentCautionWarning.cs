@@ -50,6 +50,9 @@ namespace ZenreTix.Data
         // Warnings the booking code of another version sets and tests, which this version stores no
         // value for (not part of the data contract; values kept clear of the stored ones).
         Bussy = 101,
-        AllowAllDay = 102
+        AllowAllDay = 102,
+        // One divergent date of the recurrence was deleted by an incoming cancellation; this
+        // version had no member for it.
+        OneDivergentRecurrenceDeleted = 6
     }
 }

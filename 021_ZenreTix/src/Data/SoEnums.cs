@@ -1031,6 +1031,9 @@ namespace ZenreTix.Data
         /// A repeating invitation. Value chosen not to collide.
         /// </summary>
         Repeating = 20,
+        // A participant whose status is still to be checked against the appointment (the iCalendar
+        // import builds these); this version had no member for it.
+        NotValidated = 11,
     }
 
 

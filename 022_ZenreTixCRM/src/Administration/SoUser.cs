@@ -62,16 +62,16 @@ namespace ZenreTix.CRM.Administration
 		/// </summary>
 		public string LogonName { get => Name; set => Name = value; }
 
-		public int PersonId { get; protected set; }
+		public int PersonId { get; set; }
 
 		public UserType Type { get; set; }
 
 		public UserType UserType { get => Type; set => Type = value; }
 
 		/// <summary>
-		/// The associate row the user is stored in.
+		/// The associate table the user is stored in; its fields carry the user's field rights.
 		/// </summary>
-		public AssociateRow MainTable => _row;
+		public AssociateTableInfo MainTable => _row.AssociateTableInfo;
 
 		/// <summary>
 		/// The person of the user; a new person for a new user with none, null for a stored user with none.
@@ -90,15 +90,8 @@ namespace ZenreTix.CRM.Administration
 		/// </summary>
 		public int[] EjCategoryIds
 		{
-			get
-			{
-				if (_row.EjUserId == 0)
-					return new int[0];
-				return S.NewSelect<CategoryMembershipTableInfo>(t => t.UserId.Equal(S.Parameter(_row.EjUserId)))
-					.Records(t => new Argument[] { t.CategoryId })
-					.Select(r => r.Table.CategoryId[r])
-					.ToArray();
-			}
+			get => GetEjCategories().EjCategoryIds ?? new int[0];
+			set => GetEjCategories().EjCategoryIds = value ?? new int[0];
 		}
 
 		/// <summary>
@@ -120,7 +113,7 @@ namespace ZenreTix.CRM.Administration
 			{
 				return CredentialRows.ToArray()
 					.Where(r => !r.IsMarkedForDelete)
-					.Select(r => new SoUserCredential(r, CredentialsManager.GetCurrent().GetPlugin(r.CredentialType)))
+					.Select(r => new SoUserCredential(r, CredentialsManager.GetCurrent().GetPlugin(r.CredentialType), Name))
 					.Where(c => c.Plugin != null)
 					.ToArray();
 			}
@@ -136,9 +129,9 @@ namespace ZenreTix.CRM.Administration
 		}
 
 		/// <summary>
-		/// The user's role, kept in the associate row's group index.
+		/// The user's role, kept in the user's row of the user-role link table.
 		/// </summary>
-		public int RoleIdx { get => _row.GroupIdx; set => _row.GroupIdx = value; }
+		public int RoleIdx { get => RoleLink.RoleId; set => RoleLink.RoleId = value; }
 
 		/// <summary>
 		/// Whether the user holds the login-right licence of its user type. Assigning counts against
@@ -324,6 +317,7 @@ namespace ZenreTix.CRM.Administration
 				}
 			}
 			await _licenseRows.SaveAsync();
+			await SaveServiceMembersAsync();
 		}
 
 		/// <summary>

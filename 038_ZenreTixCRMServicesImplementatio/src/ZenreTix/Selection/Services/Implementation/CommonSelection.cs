@@ -83,7 +83,7 @@ namespace ZenreTix.Selection.Services.Implementation
                 sms.RestrictionAnd(sms.TableInfo.SelectionmemberId.In(argumentsBatch));
 
                 // Add retrieved rows to returned collection
-                foreach (var smr in sms.ToSelectionMemberRows())
+                foreach (SelectionMemberRow smr in sms.ToSelectionMemberRows())
                 {
                     selectionMemberRows.Add(smr);
                 }
@@ -105,7 +105,7 @@ namespace ZenreTix.Selection.Services.Implementation
                     // contact.
                     string dynamicSelectionProgId = string.Format("{0}DynamicSelection", targetTableName);
                     string dynamicSelectionCriteria = string.Format("selection={0}", selectionId);
-                    var restrictionResult = agent.GetCriteriaInformation("criteria", dynamicSelectionProgId, dynamicSelectionCriteria);
+                    var restrictionResult = agent.GetCriteriaInformation("criteria", dynamicSelectionProgId, dynamicSelectionCriteria, new string[0]);
                     // A dynamic selection counts as not empty when its criteria return any
                     // restriction, without running a member query.
                     if (restrictionResult.Restrictions.Length > 0)
@@ -153,7 +153,7 @@ namespace ZenreTix.Selection.Services.Implementation
         public string GetIdFieldFromtargetTableNumber(int targetTableNumber)
         {
             var dictionary = QuadaDor.GetCurrent().Dictionary;
-            TableDictionaryElement tblElem = dictionary.GetFromTableNumber(targetTableNumber);
+            ZenreTix.Data.Dictionary.SoTable tblElem = dictionary.GetFromTableNumber(targetTableNumber);
             // Builds the id column name from the table name, for example contact gives contactId.
             return tblElem.Name + "Id";
         }
@@ -161,7 +161,7 @@ namespace ZenreTix.Selection.Services.Implementation
         public string GetTableNameFromTableNumber(int targetTableNumber)
         {
             var dictionary = QuadaDor.GetCurrent().Dictionary;
-            TableDictionaryElement tblElem = dictionary.GetFromTableNumber(targetTableNumber);
+            ZenreTix.Data.Dictionary.SoTable tblElem = dictionary.GetFromTableNumber(targetTableNumber);
             return tblElem.Name;
         }
 
