@@ -218,12 +218,15 @@ namespace ZenreTix.Data.Dialect
         private void ApplyCommands(DatabaseModel model, DatabaseManagement dbm, List<BuilderCommand> commandList)
         {
             var dictionary = new DatabaseModelApplicator(dbm.Log);
-            var tableApplicator = new PhysicalTableApplicator(dbm, new List<DatabaseManagement.DatabaseIndex>());
+            var indexes = new List<DatabaseManagement.DatabaseIndex>();
+            var tableApplicator = new PhysicalTableApplicator(dbm, indexes);
+            var indexApplicator = new PhysicalIndexApplicator(dbm, indexes, tableApplicator.CreatedTables);
 
             // The dictionary model is updated before the physical tables, and the model is then
             // saved again by the caller after it adjusts the numbers.
             dictionary.Apply(commandList, model);
             tableApplicator.Apply(commandList, model);
+            indexApplicator.Apply(commandList, model);
 
             dbm.SaveDatabaseModel(model);
         }

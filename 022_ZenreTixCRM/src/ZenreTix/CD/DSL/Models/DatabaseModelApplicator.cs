@@ -66,7 +66,7 @@ namespace ZenreTix.CD.DSL.Models
 			return table;
 		}
 
-		private static TableModel CreateTable(BuilderAddTableCommand command, int tableNumber)
+		internal static TableModel CreateTable(BuilderAddTableCommand command, int tableNumber)
 		{
 			return new TableModel
 			{
@@ -89,7 +89,7 @@ namespace ZenreTix.CD.DSL.Models
 			};
 		}
 
-		private static FieldModel CreateField(BuilderAddFieldCommand command)
+		internal static FieldModel CreateField(BuilderAddFieldCommand command)
 		{
 			return new FieldModel
 			{

@@ -64,7 +64,7 @@ namespace ZenreTix.CD.DSL.PhysicalDatabase
 			TablePrefix = tablePrefix;
 			_connection = connection;
 			Log = log ?? new NullLog();
-			Progress = progress;
+			Progress = progress ?? new ProgressHelper(null, true);
 		}
 
 		#region Creation
@@ -238,7 +238,7 @@ namespace ZenreTix.CD.DSL.PhysicalDatabase
 		/// <summary>
 		/// The kind of column a field type is stored in.
 		/// </summary>
-		protected static ColumnKind KindOf(DictFieldType type)
+		protected internal static ColumnKind KindOf(DictFieldType type)
 		{
 			switch (type)
 			{
@@ -312,7 +312,7 @@ namespace ZenreTix.CD.DSL.PhysicalDatabase
 			}
 		}
 
-		protected enum ColumnKind
+		protected internal enum ColumnKind
 		{
 			Key,
 			Integer,
@@ -385,9 +385,28 @@ namespace ZenreTix.CD.DSL.PhysicalDatabase
 		/// </summary>
 		internal IDbCommand CreateCommand(string sql, object args)
 		{
-			IDictionary<string, object> values = ArgumentValues(args);
+			IDbCommand command = CreateDbCommand();
+			ConvertSql(command, sql, args);
+			return command;
+		}
+
+		/// <summary>
+		/// A new command on the connection (opened if need be), with no text yet.
+		/// </summary>
+		public IDbCommand CreateDbCommand()
+		{
 			IDbCommand command = Connection.CreateCommand();
 			command.CommandTimeout = 3600;
+			return command;
+		}
+
+		/// <summary>
+		/// Sets the text of <paramref name="command"/> from an SQL template (see the class remarks),
+		/// adding a parameter for each {@name} with its value from <paramref name="args"/>.
+		/// </summary>
+		public void ConvertSql(IDbCommand command, string sql, object args = null)
+		{
+			IDictionary<string, object> values = ArgumentValues(args);
 			command.CommandText = Regex.Replace(sql, @"\{([^{}]+)\}", match =>
 			{
 				string name = match.Groups[1].Value.Trim();
@@ -408,7 +427,6 @@ namespace ZenreTix.CD.DSL.PhysicalDatabase
 					return QuoteName(name.Substring(dot + 1));
 				return QualifiedTableName(name);
 			});
-			return command;
 		}
 
 		private static IDictionary<string, object> ArgumentValues(object args)
@@ -437,6 +455,166 @@ namespace ZenreTix.CD.DSL.PhysicalDatabase
 			if (value is bool)
 				return (short)((bool)value ? 1 : 0);
 			return value;
+		}
+
+		#endregion
+
+		#region Copying rows
+
+		/// <summary>
+		/// The number of rows in a table.
+		/// </summary>
+		public long GetRowCount(string tableName)
+		{
+			return Convert.ToInt64(ExecuteScalar("SELECT COUNT(*) FROM {" + tableName + "}"), CultureInfo.InvariantCulture);
+		}
+
+		/// <summary>
+		/// Inserts every row of <paramref name="reader"/> into the table; the reader's field names
+		/// are the column names. Values are parameters of one insert statement, committed every
+		/// <see cref="BulkImportBatchSize"/> rows. Key values are inserted as they come, also into
+		/// auto-increment keys. Returns the number of rows inserted.
+		/// </summary>
+		public long BulkImport(string tableName, IDataReader reader)
+		{
+			int fieldCount = reader.FieldCount;
+			string[] columns = new string[fieldCount];
+			string[] markers = new string[fieldCount];
+			for (int i = 0; i < fieldCount; i++)
+			{
+				columns[i] = QuoteName(reader.GetName(i));
+				markers[i] = ParameterMarker("p" + i.ToString(CultureInfo.InvariantCulture));
+			}
+			string sql = "INSERT INTO " + QualifiedTableName(tableName) + " (" + string.Join(", ", columns) + ") VALUES (" + string.Join(", ", markers) + ")";
+
+			long rows = 0;
+			BeginExplicitKeyInsert(tableName);
+			try
+			{
+				IDbTransaction transaction = null;
+				try
+				{
+					using (IDbCommand command = CreateDbCommand())
+					{
+						command.CommandText = sql;
+						for (int i = 0; i < fieldCount; i++)
+						{
+							IDbDataParameter parameter = command.CreateParameter();
+							parameter.ParameterName = markers[i] == "?" ? "P" + i.ToString(CultureInfo.InvariantCulture) : markers[i];
+							command.Parameters.Add(parameter);
+						}
+						while (reader.Read())
+						{
+							if (transaction == null)
+							{
+								transaction = Connection.BeginTransaction();
+								command.Transaction = transaction;
+							}
+							for (int i = 0; i < fieldCount; i++)
+							{
+								object value = reader.GetValue(i);
+								((IDbDataParameter)command.Parameters[i]).Value = value is DBNull ? value : ParameterValue(value);
+							}
+							command.ExecuteNonQuery();
+							rows++;
+							if (rows % BulkImportBatchSize == 0)
+							{
+								transaction.Commit();
+								transaction.Dispose();
+								transaction = null;
+							}
+						}
+					}
+					if (transaction != null)
+						transaction.Commit();
+				}
+				finally
+				{
+					if (transaction != null)
+						transaction.Dispose();
+				}
+			}
+			finally
+			{
+				EndExplicitKeyInsert(tableName);
+			}
+			Log.Write("Database", "Imported " + rows.ToString(CultureInfo.InvariantCulture) + " rows into " + tableName);
+			return rows;
+		}
+
+		/// <summary>The number of rows BulkImport commits at a time.</summary>
+		protected virtual int BulkImportBatchSize
+		{
+			get { return 1000; }
+		}
+
+		/// <summary>
+		/// Lets BulkImport write the values of an auto-increment key, on databases that refuse them
+		/// otherwise.
+		/// </summary>
+		protected virtual void BeginExplicitKeyInsert(string tableName)
+		{
+		}
+
+		/// <summary>Ends what BeginExplicitKeyInsert began.</summary>
+		protected virtual void EndExplicitKeyInsert(string tableName)
+		{
+		}
+
+		#endregion
+
+		#region Unicode and fulltext
+
+		/// <summary>
+		/// True when the text columns this database creates hold Unicode text.
+		/// </summary>
+		protected internal virtual bool TextColumnsAreUnicode()
+		{
+			return false;
+		}
+
+		/// <summary>
+		/// Records in the model table whether the text of the database is Unicode (column isunicode
+		/// of the model's row, added when the table lacks it). The model must have been saved.
+		/// </summary>
+		public void WriteIsDatabaseUnicode(bool isUnicode)
+		{
+			List<Tuple<string, string, int>> columns;
+			if (!ReadCatalog().TryGetValue(ModelTableName, out columns))
+				throw new InvalidOperationException("The database " + this + " has no " + ModelTableName + " table; save the database model first");
+			if (!columns.Any(c => c.Item1 == "isunicode"))
+				ExecuteNonQuery("ALTER TABLE " + QualifiedTableName(ModelTableName) + " ADD " + QuoteName("isunicode") + " SMALLINT NULL");
+			ExecuteNonQuery("UPDATE {" + ModelTableName + "} SET {" + ModelTableName + ".isunicode} = {@isUnicode} WHERE {" + ModelTableName + ".id} = {@id}", new { isUnicode, id = 1 });
+			Log.Write("Model", "Database text is " + (isUnicode ? "Unicode" : "not Unicode"));
+		}
+
+		/// <summary>
+		/// Creates the fulltext indexes of the model's tables that are not in
+		/// <paramref name="indexes"/> yet, and adds them to it. Databases with no fulltext index of
+		/// their own log the indexes they leave out.
+		/// </summary>
+		public void ApplyFulltextIndexes(DatabaseModel model, List<DatabaseIndex> indexes)
+		{
+			foreach (TableModel table in model.Tables)
+			{
+				foreach (IndexModel index in table.Indexes.Where(i => i.IsFulltext))
+				{
+					if (indexes.Any(i => string.Equals(i.TableName, table.Name, StringComparison.OrdinalIgnoreCase) && string.Equals(i.Name, index.Name, StringComparison.OrdinalIgnoreCase)))
+						continue;
+					DatabaseIndex databaseIndex = new DatabaseIndex { TableName = table.Name, Name = index.Name, FieldNames = new List<string>(index.FieldNames), IsUnique = false };
+					if (CreateFulltextIndex(databaseIndex))
+						indexes.Add(databaseIndex);
+				}
+			}
+		}
+
+		/// <summary>
+		/// Creates a fulltext index; false when the database has none.
+		/// </summary>
+		protected virtual bool CreateFulltextIndex(DatabaseIndex index)
+		{
+			Log.Write("Database", "No fulltext index " + index.Name + " on " + index.TableName + ": " + Major + " has no fulltext index here");
+			return false;
 		}
 
 		#endregion
@@ -491,7 +669,9 @@ namespace ZenreTix.CD.DSL.PhysicalDatabase
 		{
 			CommandFromStepBuilder builder = new CommandFromStepBuilder();
 			DatabaseModelApplicator modelApplicator = new DatabaseModelApplicator(Log);
-			PhysicalTableApplicator tableApplicator = new PhysicalTableApplicator(this, new List<DatabaseIndex>());
+			List<DatabaseIndex> indexes = new List<DatabaseIndex>();
+			PhysicalTableApplicator tableApplicator = new PhysicalTableApplicator(this, indexes);
+			PhysicalIndexApplicator indexApplicator = new PhysicalIndexApplicator(this, indexes, tableApplicator.CreatedTables);
 			foreach (DictionaryStep step in steps)
 			{
 				DictionaryAttribute attribute = step.GetAttribute();
@@ -505,6 +685,7 @@ namespace ZenreTix.CD.DSL.PhysicalDatabase
 				List<BuilderCommand> commands = builder.BuildCommandList(step);
 				modelApplicator.Apply(commands, model);
 				tableApplicator.Apply(commands, model);
+				indexApplicator.Apply(commands, model);
 				SaveDatabaseModel(model);
 				if (progress != null)
 					progress.Step(1);
