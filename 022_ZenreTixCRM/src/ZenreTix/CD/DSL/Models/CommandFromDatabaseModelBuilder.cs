@@ -42,7 +42,8 @@ namespace ZenreTix.CD.DSL.Models
 				HasAutoIncrementPK = table.HasAutoIncrementPK,
 				OwnedByZenreTix = table.OwnedByZenreTix,
 			};
-			foreach (FieldModel field in table.PhysicalFields)
+			// Fields that exist in the model only get no column (as DatabaseManagement.CreateTable).
+			foreach (FieldModel field in table.PhysicalFields.Where(f => !f.IsCsVirtual))
 				command.FieldCommands.Add(FieldCommand(table.Name, field));
 			foreach (IndexModel index in table.Indexes)
 				command.IndexCommands.Add(new BuilderAddIndexCommand { TableName = table.Name, Name = index.Name, FieldNames = new List<string>(index.FieldNames), IsUnique = index.IsUnique });

@@ -1,5 +1,6 @@
 using System.Data;
 using System.Globalization;
+using System.Linq;
 using ZenreTix.CD.DSL.Logging;
 using ZenreTix.CD.DSL.V1.DatabaseModel;
 
@@ -19,6 +20,27 @@ namespace ZenreTix.CD.DSL.PhysicalDatabase
 		protected internal override string QuoteName(string name)
 		{
 			return "`" + name.ToUpperInvariant() + "`";
+		}
+
+		/// <summary>
+		/// Text columns take the character set of the database: Unicode when it is one of the
+		/// utf8, utf16, utf32 or ucs2 sets.
+		/// </summary>
+		protected internal override bool TextColumnsAreUnicode()
+		{
+			DataTable rows = ExecuteSelectAndCache("SELECT DEFAULT_CHARACTER_SET_NAME FROM INFORMATION_SCHEMA.SCHEMATA WHERE SCHEMA_NAME = {@schema}", new { schema = CatalogSchema });
+			if (rows.Rows.Count == 0 || rows.Rows[0][0] == System.DBNull.Value)
+				return false;
+			string characterSet = System.Convert.ToString(rows.Rows[0][0], CultureInfo.InvariantCulture).ToLowerInvariant();
+			return characterSet.StartsWith("utf") || characterSet == "ucs2";
+		}
+
+		protected override bool CreateFulltextIndex(DatabaseIndex index)
+		{
+			ExecuteNonQuery("CREATE FULLTEXT INDEX " + QuoteName(index.Name.Length > 64 ? index.Name.Substring(0, 64) : index.Name) + " ON " + QualifiedTableName(index.TableName) +
+				" (" + string.Join(", ", index.FieldNames.Select(QuoteName)) + ")");
+			Log.Write("Database", "Created fulltext index " + index.Name);
+			return true;
 		}
 
 		protected override string LongTextType
@@ -65,6 +87,31 @@ namespace ZenreTix.CD.DSL.PhysicalDatabase
 		internal MsSqlDatabaseManagement(string major, string minor, string tablePrefix, IDbConnection connection, ILog log, IProgressNotification progress)
 			: base(major, minor, tablePrefix, connection, log, progress)
 		{
+		}
+
+		/// <summary>Text columns are NVARCHAR.</summary>
+		protected internal override bool TextColumnsAreUnicode()
+		{
+			return true;
+		}
+
+		/// <summary>
+		/// An IDENTITY key takes given values only while IDENTITY_INSERT is on for its table.
+		/// </summary>
+		protected override void BeginExplicitKeyInsert(string tableName)
+		{
+			SetIdentityInsert(tableName, "ON");
+		}
+
+		protected override void EndExplicitKeyInsert(string tableName)
+		{
+			SetIdentityInsert(tableName, "OFF");
+		}
+
+		private void SetIdentityInsert(string tableName, string onOff)
+		{
+			string table = QualifiedTableName(tableName);
+			ExecuteNonQuery("IF OBJECTPROPERTY(OBJECT_ID({@table}), 'TableHasIdentity') = 1 SET IDENTITY_INSERT " + table + " " + onOff, new { table });
 		}
 
 		protected override string LongTextType
@@ -116,6 +163,12 @@ namespace ZenreTix.CD.DSL.PhysicalDatabase
 		protected override string ParameterMarker(string name)
 		{
 			return ":" + name;
+		}
+
+		/// <summary>Text columns are NVARCHAR2 and NCLOB.</summary>
+		protected internal override bool TextColumnsAreUnicode()
+		{
+			return true;
 		}
 
 		protected override string LongTextType
