@@ -98,6 +98,35 @@ namespace ZenreTix.Data
         /// The status is kept by Outlook
         /// </summary>
         [EnumMember]
-        StatusOutlook = 14
+        StatusOutlook = 14,
+
+        // Statuses the iCalendar code of another version maps to participation and event states,
+        // which this version's data has no value for (not part of the data contract; values kept
+        // clear of the stored ones and of the members 101-111 added for the appointment code).
+
+        /// <summary>
+        /// Tentatively accepted
+        /// </summary>
+        Tentative = 112,
+
+        /// <summary>
+        /// Appointment created by the system
+        /// </summary>
+        System = 113,
+
+        /// <summary>
+        /// Appointment has been deleted
+        /// </summary>
+        Deleted = 114,
+
+        /// <summary>
+        /// Appointment is past its time without being completed
+        /// </summary>
+        Overdue = 115,
+
+        /// <summary>
+        /// Event kept only in a local calendar
+        /// </summary>
+        LocalEvent = 116
     }
 }

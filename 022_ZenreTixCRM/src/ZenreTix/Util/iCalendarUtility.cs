@@ -46,7 +46,7 @@ namespace ZenreTix.Util
                 motherAppointment = Appointment.GetFromIdxAppointmentId(motherAppointment.MotherId);
 
             var participantRows = new List<AppointmentRow>();
-            foreach (var appointment in motherAppointment.BookingMaster)
+            foreach (Appointment appointment in motherAppointment.GetBookingMasterAsync().GetAwaiter().GetResult())
                 participantRows.Add(appointment.Row);
 
             Calendar newCalendar = new Calendar();
@@ -235,7 +235,15 @@ namespace ZenreTix.Util
 
         public static (int dayPreferenceSeconds, int calenderTimeZoneOffset) GetAllDayPreferenceInSeconds()
         {
-            return AppointmentDefaulter.GetAllDayPreferenceInSeconds();
+            // The all-day start preference (seconds after midnight) comes with the UTC offset, in
+            // seconds, of the current user's calendar time zone; 0 when time zones are not enabled,
+            // in which case the times are used as they are.
+            var allDayPreferences = AppointmentDefaulter.GetAllDayPreferenceInSecondsAsync().GetAwaiter().GetResult();
+            var calendarTimeZoneOffset = 0;
+            if (TimeConverter.IsTimezoneEnabled && TimeConverter.BaseTimeZoneData != null && TimeConverter.BaseTimeZoneData.TZLocationID > 0
+                && TimeConverter.TryGetTimeZoneDataById(SoContext.CurrentPrincipal.TimeZone, out var calendarTimeZoneData) && calendarTimeZoneData != null)
+                calendarTimeZoneOffset = calendarTimeZoneData.GetTZOffset(DateTime.Now) * 60;
+            return (allDayPreferences.startSeconds, calendarTimeZoneOffset);
         }
 
         public static Calendar CreateCancellation(this AppointmentRow organizerAppointment, AppointmentRow[] participants = null)
@@ -867,15 +875,15 @@ namespace ZenreTix.Util
                 case AppointmentStatus.Tentative:
                 case AppointmentStatus.System:
                     return "TENTATIVE";
-                case AppointmentStatus.InProgress:
-                case AppointmentStatus.Done:
-                case AppointmentStatus.Booked:
+                case AppointmentStatus.Started:
+                case AppointmentStatus.Completed:
+                case AppointmentStatus.BookingSeen:
                     return "ACCEPTED";
-                case AppointmentStatus.Cancelled:
+                case AppointmentStatus.BookingDeleted:
                 case AppointmentStatus.Deleted:
                     return "DECLINED";
-                case AppointmentStatus.Undefined:
-                case AppointmentStatus.Pending:
+                case AppointmentStatus.UnknownOrPostIt:
+                case AppointmentStatus.NotStarted:
                 case AppointmentStatus.Overdue:
                 case AppointmentStatus.LocalEvent:
                 default:
@@ -892,15 +900,15 @@ namespace ZenreTix.Util
         {
             switch (organizerAppointment.Status)
             {
-                case AppointmentStatus.InProgress:
-                case AppointmentStatus.Done:
-                case AppointmentStatus.Booked:
+                case AppointmentStatus.Started:
+                case AppointmentStatus.Completed:
+                case AppointmentStatus.BookingSeen:
                     return "CONFIRMED";
-                case AppointmentStatus.Cancelled:
+                case AppointmentStatus.BookingDeleted:
                 case AppointmentStatus.Deleted:
                     return "CANCELLED";
-                case AppointmentStatus.Undefined:
-                case AppointmentStatus.Pending:
+                case AppointmentStatus.UnknownOrPostIt:
+                case AppointmentStatus.NotStarted:
                 case AppointmentStatus.Overdue:
                 case AppointmentStatus.Tentative:
                 case AppointmentStatus.System:
