@@ -97,12 +97,44 @@ namespace ZenreTix.Data
         /// <summary>
         /// The status is kept by Outlook
         /// </summary>
-        [EnumMember]
         StatusOutlook = 14,
+        // Statuses the appointment code of another version filters on or sets, which this version's
+        // data has no value for (not part of the data contract; values kept clear of the stored ones).
+        Confidential = 101,
+        NeedsRescheduling = 102,
+        QuickAppointment = 103,
+        Workflow = 104,
+        WorkflowInitiated = 105,
+        OutAccepted = 106,
+        OutDeclined = 107,
+        OutTentative = 108,
+        DeletedByParticipant = 109,
+        RemovedFromParticipantList = 110,
+        CancelledAcknowledged = 111,
+
+        /// <summary>
+        /// A repeating invitation whose start has passed. Value chosen not to collide.
+        /// </summary>
+        Expired = 20,
+
+        /// <summary>
+        /// Tentative (not yet accepted) and started; counted as busy. Value chosen not to collide.
+        /// </summary>
+        TentativeStarted = 21,
+
+        /// <summary>
+        /// Booking seen and then changed; counted as busy. Value chosen not to collide.
+        /// </summary>
+        BookingSeenChanged = 22,
+
+        /// <summary>
+        /// Declined by all participants. Value chosen not to collide.
+        /// </summary>
+        DeclinedAll = 23,
 
         // Statuses the iCalendar code of another version maps to participation and event states,
         // which this version's data has no value for (not part of the data contract; values kept
-        // clear of the stored ones and of the members 101-111 added for the appointment code).
+        // clear of the stored ones and of the members above).
 
         /// <summary>
         /// Tentatively accepted

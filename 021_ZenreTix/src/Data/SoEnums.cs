@@ -1014,6 +1014,26 @@ namespace ZenreTix.Data
         [EnumMember] MovedSeen = 8,
         [EnumMember] Declined = 9,
         [EnumMember] Cancelled = 10,
+
+        // States the appointment code of another version sets or tests, which this version has no
+        // value for (not part of the data contract; values kept clear of the stored ones).
+        Assigned = 101,
+        Undecided = 102,
+        Delegate = 103,
+        NotUpdated = 104,
+        Resource = 105,
+        NotShouldParticipate = 106,
+        ReviewCancelled = 107,
+        IDoNotWantToAttend = 108,
+        IAmUndecided = 109,
+        InMail = 110,
+        /// <summary>
+        /// A repeating invitation. Value chosen not to collide.
+        /// </summary>
+        Repeating = 20,
+        // A participant whose status is still to be checked against the appointment (the iCalendar
+        // import builds these); this version had no member for it.
+        NotValidated = 11,
     }
 
 

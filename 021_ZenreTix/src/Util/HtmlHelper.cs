@@ -1,4 +1,3 @@
-using System;
 using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -7,94 +6,106 @@ using HtmlAgilityPack;
 namespace ZenreTix.Util
 {
     /// <summary>
-    /// Conversions between plain-text and HTML mail bodies.
+    /// Moves mail and text bodies between HTML and plain text.
     /// </summary>
     public static class HtmlHelper
     {
-        static readonly Regex _tag = new Regex(@"<\s*/?\s*[a-zA-Z][a-zA-Z0-9]*(\s[^<>]*)?/?\s*>", RegexOptions.Compiled);
+        private static readonly Regex TagPattern = new Regex(@"</?[a-zA-Z][a-zA-Z0-9]*(\s[^<>]*)?/?>", RegexOptions.Compiled);
+        private static readonly Regex LinkPattern = new Regex(@"\b(?:https?://|www\.)[^\s<>""]+", RegexOptions.Compiled | RegexOptions.IgnoreCase);
 
         /// <summary>
         /// True when the text holds at least one HTML tag.
         /// </summary>
         public static bool IsHtml(string text)
         {
-            return !string.IsNullOrEmpty(text) && _tag.IsMatch(text);
+            return !string.IsNullOrEmpty(text) && TagPattern.IsMatch(text);
         }
 
         /// <summary>
-        /// The plain text as an HTML body: characters encoded, line breaks as &lt;br/&gt;. With
-        /// bodyContentOnly the content is returned as it is, to be put inside another element;
-        /// otherwise it is wrapped in an html and body element.
+        /// The plain text of an HTML body: scripts, styles and comments dropped, line breaks where
+        /// the HTML breaks lines (br, paragraphs, divs, list items, table rows), entities decoded.
         /// </summary>
-        public static string GetHTMLBodyFromPlainText(string plainText, bool bodyContentOnly = false)
+        public static string GetPlainHTMLBody(string source)
         {
-            string content = WebUtility.HtmlEncode(plainText ?? string.Empty)
-                .Replace("\r\n", "\n").Replace("\r", "\n").Replace("\n", "<br/>");
-            return bodyContentOnly ? content : "<html><body>" + content + "</body></html>";
-        }
-
-        /// <summary>
-        /// The text of an HTML body, without tags, scripts and styles: block elements and
-        /// &lt;br&gt; become line breaks and entities are decoded.
-        /// </summary>
-        public static string GetPlainHTMLBody(string html)
-        {
-            if (string.IsNullOrEmpty(html))
+            if (string.IsNullOrEmpty(source))
                 return string.Empty;
 
-            var document = new HtmlDocument();
-            document.LoadHtml(html);
-            HtmlNode root = document.DocumentNode.SelectSingleNode("//body") ?? document.DocumentNode;
-            var text = new StringBuilder();
-            AppendText(root, text);
-            return Regex.Replace(text.ToString(), @"\n{3,}", "\n\n").Trim();
+            var doc = new HtmlDocument();
+            doc.LoadHtml(source);
+            var sb = new StringBuilder();
+            AppendText(doc.DocumentNode, sb);
+            return Regex.Replace(sb.ToString(), @"(\r?\n){3,}", "\r\n\r\n").Trim();
         }
 
-        static void AppendText(HtmlNode node, StringBuilder text)
+        private static void AppendText(HtmlNode node, StringBuilder sb)
         {
             switch (node.NodeType)
             {
                 case HtmlNodeType.Comment:
                     return;
                 case HtmlNodeType.Text:
-                    text.Append(WebUtility.HtmlDecode(Regex.Replace(((HtmlTextNode)node).Text, @"\s+", " ")));
+                    sb.Append(HtmlEntity.DeEntitize(Regex.Replace(((HtmlTextNode)node).Text, @"\s+", " ")));
                     return;
             }
 
-            string name = node.Name.ToLowerInvariant();
-            if (name == "script" || name == "style" || name == "head" || name == "title")
-                return;
-            if (name == "br")
+            switch (node.Name)
             {
-                text.Append('\n');
-                return;
+                case "script":
+                case "style":
+                case "head":
+                case "title":
+                    return;
+                case "br":
+                    sb.Append("\r\n");
+                    return;
             }
 
-            foreach (HtmlNode child in node.ChildNodes)
-                AppendText(child, text);
+            foreach (var child in node.ChildNodes)
+                AppendText(child, sb);
 
-            switch (name)
+            switch (node.Name)
             {
                 case "p":
                 case "div":
-                case "tr":
                 case "li":
+                case "tr":
                 case "h1":
                 case "h2":
                 case "h3":
                 case "h4":
                 case "h5":
                 case "h6":
+                case "blockquote":
+                case "pre":
                 case "table":
-                case "ul":
-                case "ol":
-                    text.Append('\n');
+                    sb.Append("\r\n");
                     break;
                 case "td":
                 case "th":
-                    text.Append('\t');
+                    sb.Append('\t');
                     break;
             }
+        }
+
+        /// <summary>
+        /// An HTML body for a plain text: the text encoded, its line breaks as br; with
+        /// <paramref name="makeLinks"/> the web addresses in it become links.
+        /// </summary>
+        public static string GetHTMLBodyFromPlainText(string plainText, bool makeLinks = false)
+        {
+            if (string.IsNullOrEmpty(plainText))
+                return string.Empty;
+
+            string html = WebUtility.HtmlEncode(plainText);
+            if (makeLinks)
+            {
+                html = LinkPattern.Replace(html, m =>
+                {
+                    string href = m.Value.StartsWith("www.", System.StringComparison.OrdinalIgnoreCase) ? "http://" + m.Value : m.Value;
+                    return "<a href=\"" + href + "\">" + m.Value + "</a>";
+                });
+            }
+            return html.Replace("\r\n", "\n").Replace("\r", "\n").Replace("\n", "<br />\r\n");
         }
     }
 }

@@ -72,19 +72,19 @@ namespace ZenreTix.CRM.Entities
             if( setupConnections )
             {
                 var connections = AppointmentUtility.GetConnectionInfo();
-                if( connections.ReceiverSettings != null && connections.SenderSettings != null )
+                if( connections.IncommingAuth != null && connections.OutgoingAuth != null )
                 {
-                    var smtpServer = connections.SenderSettings?.Server;
-                    var imapServer = connections.ReceiverSettings?.Server;
+                    var smtpServer = connections.OutgoingAuth?.Server;
+                    var imapServer = connections.IncommingAuth?.Server;
 
                     // A port above zero is appended as "server:port", for example "mail.host" with
                     // 587 becomes "mail.host:587". Nothing is stored when either the sender or the
                     // receiver settings are absent.
-                    if( connections.SenderSettings.Port > 0 )
-                        smtpServer += ":" + connections.SenderSettings.Port.ToString();
-                    if( connections.ReceiverSettings.Port > 0 )
-                        imapServer += ":" + connections.ReceiverSettings.Port.ToString();
-                    SetSendMailToParticipants( sendEmailToParticipants, imapServer,  connections.ReceiverSettings?.Username, connections.ReceiverSettings?.Password, connections.ReceiverSettings?.AuthType?.ToLowerInvariant() == "ssl",  smtpServer, connections.SenderSettings?.Username, connections.SenderSettings?.Password, connections.SenderSettings?.AuthType?.ToLowerInvariant() == "ssl" ,connections.SentFolder );
+                    if( connections.OutgoingAuth.Port > 0 )
+                        smtpServer += ":" + connections.OutgoingAuth.Port.ToString();
+                    if( connections.IncommingAuth.Port > 0 )
+                        imapServer += ":" + connections.IncommingAuth.Port.ToString();
+                    SetSendMailToParticipants( sendEmailToParticipants, imapServer,  connections.IncommingAuth?.Username, connections.IncommingAuth?.Password, connections.IncommingAuth?.AuthType?.ToLowerInvariant() == "ssl",  smtpServer, connections.OutgoingAuth?.Username, connections.OutgoingAuth?.Password, connections.OutgoingAuth?.AuthType?.ToLowerInvariant() == "ssl" ,string.Empty ); // this version's connection info carries no sent folder
                 }
             }
             else
@@ -256,8 +256,8 @@ namespace ZenreTix.CRM.Entities
                 {
                     switch( appointment.BookingType )
                     {
-                        case BookingType.SubAppointment:
-                        case BookingType.MainAppointment:
+                        case BookingType.None:
+                        case BookingType.Owner:
                             // A main or sub appointment not found in the participant list is
                             // handled as having no master booking, and it then drives the
                             // recurrence manager itself.
@@ -272,7 +272,7 @@ namespace ZenreTix.CRM.Entities
                                 _mainBooking.SetSaveOwner( this );
                             }
                             break;
-                        case BookingType.RecepientAppointment:
+                        case BookingType.Participant:
                             // A participant copy finds the main booking through MotherId; if that
                             // booking is not found or is not listed, the master counts as missing.
                             _mainBooking = (Appointment) new Appointment.IdxAppointmentId( appointment.MotherId );
@@ -485,9 +485,9 @@ namespace ZenreTix.CRM.Entities
                 _previousAppointmentCount = PreviousAppointmentCount.Zero;
                 return;
             }
-            // The count is worked out only while it still reads Calculate, so later calls reuse
+            // The count is worked out only while it still reads Unknown (its initial value), so later calls reuse
             // the earlier result.
-            if( _previousAppointmentCount != PreviousAppointmentCount.Calculate )
+            if( _previousAppointmentCount != PreviousAppointmentCount.Unknown )
                 return;
             _previousAppointmentCount = PreviousAppointmentCount.Zero;
             if( _mainBooking.Row.RecurrenceRuleId == 0 )
@@ -627,7 +627,7 @@ namespace ZenreTix.CRM.Entities
         {
             DemandOwnership( OwnershipIndex.OwnerSecretary );
             // Participant copies cannot move the booking even with enough ownership.
-            if( BookingType == BookingType.RecepientAppointment )
+            if( BookingType == BookingType.Participant )
                 throw new SoIllegalOperationException( "Participants can not move a booking" );
             LoadChildren();
             // The shift is measured from the main booking's start and applied to both start and

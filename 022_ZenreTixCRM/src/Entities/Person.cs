@@ -1542,6 +1542,7 @@ namespace ZenreTix.CRM.Entities
 		/// </summary>
 		public EmailRows Emails => GetEmailsAsync().GetAwaiter().GetResult();
 
+
 		/// <summary>
 		/// The person's rows of the ConsentPerson, PersonInterest, ShipmentTypeReservation and URL
 		/// tables, and its interest helper, for callers that are not async.

@@ -104,6 +104,12 @@ namespace ZenreTix.CRM.Mail
         /// </summary>
         public CalMethod CalendarMethod { get; set; }
 
+
+        /// <summary>
+        /// Why the mail could not be read or sent, when it could not.
+        /// </summary>
+        public string ErrorMessage { get; set; }
+
         /// <summary>
         /// Never returns null: a missing envelope is created lazily, so the delegating properties
         /// below are always usable.

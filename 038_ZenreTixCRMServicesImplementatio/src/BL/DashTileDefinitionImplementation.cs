@@ -49,7 +49,7 @@ public class DashTileDefinitionImplementation
 
         // The original's type is checked, but the copy has the same type, so SaveDashTileHtmlList
         // accepts the list.
-        if (original.TileType == DashTileType.Custom)
+        if (original.TileType == DashTileType.HTML)
         {
             DashTileHtml[] htmlList = DashTileHtmlImplementation.GetDashTileHtmlList(original.DashboardTileDefinitionId);
             DashTileHtmlImplementation.SaveDashTileHtmlList(copy.DashboardTileDefinitionId, htmlList);
@@ -62,9 +62,9 @@ public class DashTileDefinitionImplementation
     {
         var row = DashboardTileDefinitionRow.CreateNew();
         row.SetDefaults();
-        // Usage is set explicitly after SetDefaults, so a new tile is always Normal whatever the
+        // Usage is set explicitly after SetDefaults, so a new tile is always a dashboard tile whatever the
         // row default is.
-        row.Usage = DashTileUsage.Normal;
+        row.Usage = DashTileUsage.Dashboard;
         return PopulateFromRow(row);
     }
 
@@ -123,12 +123,12 @@ public class DashTileDefinitionImplementation
     public static void Delete(int dashTileDefinitionId)
     {
         var row = DashboardTileDefinitionRow.GetFromIdxDashboardTileDefinitionId(dashTileDefinitionId);
-        // Only selections of system type QuickTile belong to the tile and are deleted; shared or
+        // Only selections of system type DashboardTileSelection belong to the tile and are deleted; shared or
         // user selections are left alone.
         if (row.SelectionId > 0)
         {
             var selection = SelectionRow.GetFromIdxSelectionId(row.SelectionId);
-            if (selection.SelectionId > 0 && selection.SystemType == SelectionSystemType.QuickTile)
+            if (selection.SelectionId > 0 && selection.SystemType == SelectionSystemType.DashboardTileSelection)
             {
                 var entity = new SelectionEntityImplementation();
                 entity.Delete(row.SelectionId);
@@ -138,7 +138,7 @@ public class DashTileDefinitionImplementation
         if (row.SecondarySelectionId > 0)
         {
             var selection = SelectionRow.GetFromIdxSelectionId(row.SecondarySelectionId);
-            if (selection.SelectionId > 0 && selection.SystemType == SelectionSystemType.QuickTile)
+            if (selection.SelectionId > 0 && selection.SystemType == SelectionSystemType.DashboardTileSelection)
             {
                 var entity = new SelectionEntityImplementation();
                 entity.Delete(row.SecondarySelectionId);
@@ -149,7 +149,7 @@ public class DashTileDefinitionImplementation
         // row in memory.
         row.Delete();
 
-        if (row.TileType == DashTileType.Custom)
+        if (row.TileType == DashTileType.HTML)
         {
             // Delete custom tile html values (in binaryobjectlink and binaryobject tables)
             IEnumerable<(int binaryObjectId, int binaryObjectLinkId)> recordIds = S.NewSelect<BinaryObjectLinkTableInfo>(t =>
@@ -246,7 +246,7 @@ public class DashTileDefinitionImplementation
         var row = DashboardTileDefinitionRow.CreateNew();
         // Entity-specific defaults come from the row; Usage is not forced to Normal here as it is
         // in CreateDefault.
-        row.SetDefaults(row, entityName);
+        row.SetDefaultsAsync(row, entityName).GetAwaiter().GetResult();
         return PopulateFromRow(row);
     }
 

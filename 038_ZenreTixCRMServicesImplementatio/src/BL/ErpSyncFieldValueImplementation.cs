@@ -53,12 +53,12 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             // The internal key is set before either save so the CRM record and the ERP connection
             // store the same key.
             crmActor.ErpInternalKeyId = CrmConnectionHandlerFacade.GetInternalKey(crmActor.CrmRecordId, crmActor.CrmTableId);
-            crmHandler.SaveActors(crmActor);
+            crmHandler.SaveActors(new[] { crmActor });
 
             // CRM is saved before ERP; if the ERP save fails, the CRM changes and the new link are
             // already stored.
             ErpConnectionHandlerFacade erpHandler = ErpConnectionHandlerFacade.OpenConnection(erpConnectionId);
-            erpHandler.SaveActors(crmActor);
+            erpHandler.SaveActors(new[] { crmActor });
         }
 
         /// <summary>
@@ -90,10 +90,10 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 }
             }
             crmActor.ErpInternalKeyId = CrmConnectionHandlerFacade.GetInternalKey(crmActor.CrmRecordId, crmActor.CrmTableId);
-            crmHandler.SaveActors(crmActor);
+            crmHandler.SaveActors(new[] { crmActor });
 
             ErpConnectionHandlerFacade erpHandler = ErpConnectionHandlerFacade.OpenConnection(erpConnectionId);
-            erpHandler.SaveActors(crmActor);
+            erpHandler.SaveActors(new[] { crmActor });
 
             return true;
         }
@@ -122,7 +122,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         {
             ErpConnectionHandlerFacade erpHandler = ErpConnectionHandlerFacade.OpenConnection(erpConnectionId);
 
-            ErpSyncActor[] erpActors = erpHandler.GetActorsMapped(actorTypeErp, erpKey);
+            ErpSyncActor[] erpActors = erpHandler.GetActors(actorTypeErp, new[] { erpKey });
             if (erpActors.Length == 0)
             {
                 // Callers get null, not an empty array, when the ERP key is unknown.
@@ -148,7 +148,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                                                               CrmFieldKey = x.CrmFieldKey,
                                                               SyncToCrm = x.SyncToCrm,
                                                               SyncToErp = x.SyncToErp,
-                                                              DisplayValue = x.FieldInfo.FieldType == FieldMetadataTypeInfo.CHECKBOX_DATATYPE 
+                                                              DisplayValue = x.FieldInfo.FieldType == FieldMetadataTypeInfo.Checkbox 
                                                                                 ? !string.IsNullOrEmpty(x.FieldValue) && Convert.ToInt32(x.TypedFieldValue) > 0 
                                                                                     ? "[SR_YES]"
                                                                                     : "[SR_NO]"
