@@ -130,6 +130,35 @@ namespace ZenreTix.Data
         /// <summary>
         /// Declined by all participants. Value chosen not to collide.
         /// </summary>
-        DeclinedAll = 23
+        DeclinedAll = 23,
+
+        // Statuses the iCalendar code of another version maps to participation and event states,
+        // which this version's data has no value for (not part of the data contract; values kept
+        // clear of the stored ones and of the members above).
+
+        /// <summary>
+        /// Tentatively accepted
+        /// </summary>
+        Tentative = 112,
+
+        /// <summary>
+        /// Appointment created by the system
+        /// </summary>
+        System = 113,
+
+        /// <summary>
+        /// Appointment has been deleted
+        /// </summary>
+        Deleted = 114,
+
+        /// <summary>
+        /// Appointment is past its time without being completed
+        /// </summary>
+        Overdue = 115,
+
+        /// <summary>
+        /// Event kept only in a local calendar
+        /// </summary>
+        LocalEvent = 116
     }
 }
