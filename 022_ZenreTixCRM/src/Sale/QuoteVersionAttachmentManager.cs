@@ -1,4 +1,5 @@
 using System.Linq;
+using ZenreTix.Data;
 using ZenreTix.Data.SQL;
 using ZenreTix.CRM.Rows;
 

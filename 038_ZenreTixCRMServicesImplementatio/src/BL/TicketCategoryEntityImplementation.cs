@@ -121,7 +121,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             BatchSave batch = new BatchSave();
             foreach (int ticketId in ticketIds)
             {
-                Update update = S.NewUpdate("MoveAllTickets");
+                ZenreTix.Data.SQL.Update update = S.NewUpdate("MoveAllTickets");
                 update.SetPrimaryKey(ticketTable.TicketId);
                 update.SetPrimaryKeyValue(S.Parameter(ticketId));
                 update.FieldValuePairs.Add(ticketTable.Category, S.Parameter(toTicketCategoryId));

@@ -111,7 +111,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             BatchSave batch = new BatchSave();
             foreach (int ticketId in ticketIds)
             {
-                Update update = S.NewUpdate("GlobalChangeTicketStatus");
+                ZenreTix.Data.SQL.Update update = S.NewUpdate("GlobalChangeTicketStatus");
                 update.SetPrimaryKey(ticketTable.TicketId);
                 update.SetPrimaryKeyValue(S.Parameter(ticketId));
                 update.FieldValuePairs.Add(ticketTable.TicketStatus, S.Parameter(toTicketStatusId));
