@@ -1,5 +1,7 @@
 using ZenreTix.Util;
+using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Services;
+using ZenreTix.Data;
 
 namespace ZenreTix.CRM.Services.Implementation.BL
 {
@@ -46,6 +48,40 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             };
 
             return AccessGateway.SaveTokensToDb(clearTokenManagementInfo, "");
+        }
+
+        /// <summary>
+        /// Returns the tokens saved under the key (see <see cref="AccessGateway.SaveTokensToDb"/>)
+        /// as they are stored, encrypted with the installation's key, so that they can be handed
+        /// back to <see cref="DecryptAndSaveExternalTokens"/>. A key with no saved access token
+        /// gives null.
+        /// </summary>
+        public static TokenManagementInfo GetExternalTokens(string key)
+        {
+            if (string.IsNullOrEmpty(key))
+            {
+                return null;
+            }
+
+            ServiceAuthRow accessTokenRow = GetTokenRow(key, "AccessGatewayAccessToken");
+            if (accessTokenRow.IsNew)
+            {
+                return null;
+            }
+
+            ServiceAuthRow refreshTokenRow = GetTokenRow(key, "AccessGatewayRefreshToken");
+            TokenManagementInfo tokenManagementInfo = new TokenManagementInfo();
+            tokenManagementInfo.Provider = accessTokenRow.Server;
+            tokenManagementInfo.AccessToken = accessTokenRow.Password;
+            tokenManagementInfo.RefreshToken = refreshTokenRow.IsNew ? string.Empty : refreshTokenRow.Password;
+            return tokenManagementInfo;
+        }
+
+        static ServiceAuthRow GetTokenRow(string key, string authType)
+        {
+            ServiceAuthRow.CustomSearch search = new ServiceAuthRow.CustomSearch();
+            search.Restriction = search.TableInfo.Username.Equal(S.Parameter(key)).And(search.TableInfo.AuthType.Equal(S.Parameter(authType)));
+            return ServiceAuthRow.GetFromCustomSearch(search);
         }
     }
 }
