@@ -222,5 +222,83 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         {
             return QuoteLineImplementation.GetExtraInfo(quoteLineExtraData);
         }
+
+        /// <summary>
+        /// The image linked to the quote line with the given rank, or null when none is.
+        /// </summary>
+        public static System.Drawing.Image GetQuoteLineImage(int quoteLineId, int rank)
+        {
+            BinaryObjectLinkRows linkRows = BinaryObjectLinkRows.GetFromIdxOwnerTableOwnerRecordLinkTypeRank(
+                (short)TablesInfo.GetQuoteLineTableInfo().Definition.TableNumber, quoteLineId, BlobLinkType.QuoteLineImage, (short)rank);
+
+            foreach (BinaryObjectLinkRow linkRow in linkRows)
+            {
+                BinaryObjectRow binaryObjectRow = BinaryObjectRow.GetFromIdxBinaryObjectId(linkRow.BinaryObjectId);
+                if (binaryObjectRow.IsNew || binaryObjectRow.BinaryData == null || binaryObjectRow.BinaryData.Length == 0)
+                    continue;
+
+                binaryObjectRow.BinaryData.Position = 0;
+                return System.Drawing.Image.FromStream(binaryObjectRow.BinaryData);
+            }
+
+            return null;
+        }
+
+        /// <summary>
+        /// Replaces the quote line's image of the given rank: the image linked with that rank, if
+        /// any, is deleted with its link, and the new one is stored and linked with the rank. A
+        /// null image only removes the old one. GIF and PNG images are kept in their format,
+        /// others are stored as JPEG.
+        /// </summary>
+        public static void SaveQuoteLineImage(int quoteLineId, System.Drawing.Image image, int rank)
+        {
+            short quoteLineTable = (short)TablesInfo.GetQuoteLineTableInfo().Definition.TableNumber;
+            BinaryObjectLinkRows linkRows = BinaryObjectLinkRows.GetFromIdxOwnerTableOwnerRecordLinkTypeRank(
+                quoteLineTable, quoteLineId, BlobLinkType.QuoteLineImage, (short)rank);
+
+            int[] binaryIds = linkRows.Select(row => (row as BinaryObjectLinkRow).BinaryObjectId).ToArray();
+            if (binaryIds.Length > 0)
+            {
+                BinaryObjectRows.CustomSearch cs = new BinaryObjectRows.CustomSearch();
+                cs.Restriction = cs.TableInfo.BinaryObjectId.In(binaryIds);
+                BinaryObjectRows.GetFromCustomSearch(cs).Delete();
+            }
+            linkRows.Delete();
+
+            if (image == null)
+                return;
+
+            System.IO.MemoryStream stream = new System.IO.MemoryStream();
+            BinaryObjectRow binaryObjectRow = BinaryObjectRow.CreateNew();
+            if (image.RawFormat.Guid == System.Drawing.Imaging.ImageFormat.Gif.Guid)
+            {
+                binaryObjectRow.MimeType = "image/gif";
+                ZenreTix.CRM.Services.Util.TypeConversion.SaveImage(image, stream, System.Drawing.Imaging.ImageFormat.Gif);
+            }
+            else if (image.RawFormat.Guid == System.Drawing.Imaging.ImageFormat.Png.Guid)
+            {
+                binaryObjectRow.MimeType = "image/png";
+                ZenreTix.CRM.Services.Util.TypeConversion.SaveImage(image, stream, System.Drawing.Imaging.ImageFormat.Png);
+            }
+            else
+            {
+                binaryObjectRow.MimeType = "image/jpeg";
+                ZenreTix.CRM.Services.Util.TypeConversion.SaveImage(image, stream, System.Drawing.Imaging.ImageFormat.Jpeg);
+            }
+
+            binaryObjectRow.BinaryData = stream;
+            binaryObjectRow.OriginalSize = (uint)stream.Length;
+            binaryObjectRow.BlobSize = (uint)stream.Length;
+            binaryObjectRow.ConceptualType = "QuoteLineImage";
+            binaryObjectRow.Save();
+
+            BinaryObjectLinkRow binaryLinkRow = BinaryObjectLinkRow.CreateNew();
+            binaryLinkRow.BinaryObjectId = binaryObjectRow.BinaryObjectId;
+            binaryLinkRow.LinkType = BlobLinkType.QuoteLineImage;
+            binaryLinkRow.OwnerRecord = quoteLineId;
+            binaryLinkRow.OwnerTable = quoteLineTable;
+            binaryLinkRow.Rank = (short)rank;
+            binaryLinkRow.Save();
+        }
     }
 }
