@@ -8,6 +8,7 @@ using ZenreTix.CRM.Rows;
 using ZenreTix.Data;
 using ZenreTix.Exceptions;
 using ZenreTix.License;
+using ZenreTix.Threading;
 using ZenreTix.Util;
 
 namespace ZenreTix.CRM.Services.Implementation.BL
@@ -39,7 +40,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             if (!CheckAccess())
                 throw new SoIllegalOperationException("You do not have rights to get this form");
 
-            FormRow row = FormRow.GetFromIdxFormId(formEntityId);
+            FormRow row = (FormRow)new FormRow.IdxFormId(formEntityId);
             if (row.IsNew)
                 return null;
 
@@ -57,7 +58,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             if (!CheckAccess())
                 throw new SoIllegalOperationException("You do not have rights to save this form");
 
-            FormRow row = FormRow.GetFromIdxFormId(formEntity.FormId);
+            FormRow row = (FormRow)new FormRow.IdxFormId(formEntity.FormId);
             if (row.IsNew && formEntity.FormId != 0)
                 throw new SoException("The form " + formEntity.FormId + " does not exist.");
 
@@ -91,7 +92,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             row.Save();
 
-            return ToCarrier(FormRow.GetFromIdxFormId(row.FormId));
+            return ToCarrier((FormRow)new FormRow.IdxFormId(row.FormId));
         }
 
         /// <summary>
@@ -102,7 +103,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             if (!CheckAccess())
                 throw new SoIllegalOperationException("You do not have rights to delete this form");
 
-            FormRow row = FormRow.GetFromIdxFormId(formEntityId);
+            FormRow row = (FormRow)new FormRow.IdxFormId(formEntityId);
             if (!row.IsNew)
                 row.Delete();
         }
@@ -173,7 +174,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             // The form folders are picture folders (form.folder_id refers to s_picture_folder).
             if (row.FolderId > 0)
             {
-                SPictureFolderRow folderRow = SPictureFolderRow.GetFromIdxSPictureFolderId(row.FolderId);
+                SPictureFolderRow folderRow = SafeBlockingTasks.SafeBlock(async () => await SPictureFolderRow.GetFromIdxSPictureFolderIdAsync(row.FolderId));
                 if (!folderRow.IsNew)
                     carrier.FolderName = folderRow.Name;
             }
