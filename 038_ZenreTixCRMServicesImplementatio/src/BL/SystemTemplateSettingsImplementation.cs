@@ -45,7 +45,14 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         /// </summary>
         public static SystemTemplateSettings GetSystemTemplateSettings()
         {
-            Dictionary<int, string> values = LoadRows().ToDictionary(row => row.RegId, row => row.RegValue);
+            // Should a setting have more than one row, the first one read is used, as RegistryRows.Find
+            // does when saving.
+            Dictionary<int, string> values = new Dictionary<int, string>();
+            foreach (RegistryRow row in LoadRows())
+            {
+                if (!values.ContainsKey(row.RegId))
+                    values.Add(row.RegId, row.RegValue);
+            }
 
             SystemTemplateSettings settings = new SystemTemplateSettings();
             settings.CustomerNewCustomerTemplateId = GetInt(values, CSRegistryEntry.ReplyTemplateCustomerNewCustomer);
