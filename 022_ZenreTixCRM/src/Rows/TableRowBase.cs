@@ -662,6 +662,15 @@ namespace ZenreTix.CRM.Rows
         /// Raised by the generated rows before any field takes a new value, ahead of the field's own event.
         /// </summary>
         protected OnTableValueChange _onValueChange;
+
+        /// <summary>
+        /// Clients set this to get notification of a field about to take a new value (the generated rows raise _onValueChange).
+        /// </summary>
+        public event OnTableValueChange OnValueChanged
+        {
+            add { _onValueChange += value; }
+            remove { _onValueChange -= value; }
+        }
         #endregion
 
         /// <summary>
