@@ -21,7 +21,7 @@ namespace ZenreTix.CRM.Services
         public virtual string DisplayValue { get; set; }
 
         [DataMember]
-        public virtual int Columns { get; set; }
+        public virtual string[] Columns { get; set; }
 
         [DataMember]
         public virtual bool CanCreatePerson { get; set; }
@@ -45,7 +45,7 @@ namespace ZenreTix.CRM.Services
             else
                 result.Append(prefix + "DisplayValue = null \n");
 
-            result.Append(prefix + "Columns = " + this.Columns.ToString() + " \n");
+            result.Append(prefix + "Columns = " + this.Columns + " \n");
             result.Append(prefix + "CanCreatePerson = " + this.CanCreatePerson.ToString() + " \n");
 
             return result.ToString();

@@ -15,7 +15,7 @@ namespace ZenreTix.CRM.Services
         }
 
         [DataMember]
-        public virtual string Headings { get; set; }
+        public virtual string[] Headings { get; set; }
 
         [DataMember]
         public virtual CredentialUser[] Users { get; set; }

@@ -36,7 +36,7 @@ namespace ZenreTix.CRM.Services
         public virtual int EmailId { get; set; }
 
         [DataMember]
-        public virtual string DuplicatePersonIds { get; set; }
+        public virtual int[] DuplicatePersonIds { get; set; }
 
         [DataMember]
         public virtual string Name { get; set; }

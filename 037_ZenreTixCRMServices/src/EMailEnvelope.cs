@@ -18,7 +18,7 @@ namespace ZenreTix.CRM.Services
         public virtual int ServerId { get; set; }
 
         [DataMember]
-        public virtual int MessageId { get; set; }
+        public virtual string MessageId { get; set; }
 
         [DataMember]
         public virtual string Subject { get; set; }
@@ -54,7 +54,7 @@ namespace ZenreTix.CRM.Services
             System.Text.StringBuilder result = new System.Text.StringBuilder();
 
             result.Append(prefix + "ServerId = " + this.ServerId.ToString() + " \n");
-            result.Append(prefix + "MessageId = " + this.MessageId.ToString() + " \n");
+            result.Append(prefix + "MessageId = " + this.MessageId + " \n");
             if (this.Subject != null)
                 result.Append(prefix + "Subject = " + this.Subject.ToString() + " \n");
             else

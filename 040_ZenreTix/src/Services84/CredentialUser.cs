@@ -17,7 +17,7 @@ namespace ZenreTix.Services84
         }
 
         [DataMember(Order=12)]
-        public int Columns {
+        public string[] Columns {
             get; set;
         }
 

@@ -7,7 +7,7 @@ namespace ZenreTix.Services85
     public class CredentialsGroupUsers : Carrier
     {
         [DataMember(Order=10)]
-        public string Headings {
+        public string[] Headings {
             get; set;
         }
 

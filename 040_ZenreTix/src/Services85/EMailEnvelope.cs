@@ -12,7 +12,7 @@ namespace ZenreTix.Services85
         }
 
         [DataMember(Order=11)]
-        public int MessageId {
+        public string MessageId {
             get; set;
         }
 

@@ -17,7 +17,7 @@ namespace ZenreTix.Services86
         }
 
         [DataMember(Order=12)]
-        public int Columns {
+        public string[] Columns {
             get; set;
         }
 

@@ -12,7 +12,7 @@ namespace ZenreTix.Services86
         }
 
         [DataMember(Order=11)]
-        public int MessageId {
+        public string MessageId {
             get; set;
         }
 

@@ -42,7 +42,7 @@ namespace ZenreTix.Services87
         }
 
         [DataMember(Order=17)]
-        public string DuplicatePersonIds {
+        public int[] DuplicatePersonIds {
             get; set;
         }
 
