@@ -42,7 +42,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             // A missing id gives a new row and so a default entity rather than an error; only an
             // existing non-panel row throws.
-            if (!extAppRow.IsNew && extAppRow.AppType != (int)AppTypes.WebPanel)
+            if (!extAppRow.IsNew && extAppRow.AppType != (int)ApplicationType.URL)
                 throw new SoException("Error, the item you try to load is not a web panel", true);
 
             WebPanelEntity result;
@@ -78,7 +78,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             webPanelRow.Tooltip = webPanelEntity.Tooltip;
             webPanelRow.Url1 = webPanelEntity.Url;
             webPanelRow.WindowName = webPanelEntity.WindowName;
-            webPanelRow.AppType = (short)AppTypes.WebPanel;
+            webPanelRow.AppType = (short)ApplicationType.URL;
             webPanelRow.Navigation = webPanelEntity.VisibleIn;
             webPanelRow.Parameters =
                 Convert.ToInt16(webPanelEntity.UrlEncoding).ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -324,7 +324,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             {
                 // Filtered in memory because the search has no restriction and reads every ExtApp
                 // row.
-                if (webpanelRow.AppType == (int)AppTypes.WebPanel) //filter to only get webpanels
+                if (webpanelRow.AppType == (int)ApplicationType.URL) //filter to only get webpanels
                 {
                     WebPanelEntity entity;
                     GetFromRow(webpanelRow, out entity);
