@@ -7,6 +7,11 @@ namespace ZenreTix.Data
 	public enum ShipmentMessageType : short
     {
         /// <summary>
+        /// No format bit: the message is used as it is.
+        /// </summary>
+        UseAsIs = 0x0,
+
+        /// <summary>
         /// Each format is one bit, so Plain | Html is 3.
         /// </summary>
         Plain = 0x1,

@@ -576,10 +576,10 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             FieldInfo projectNumber = customSearch.TableInfo.ProjectNumber;
             if (string.IsNullOrEmpty(number))
             {
-                return projectNumber.AllowBlank();
+                return RefCounts.AllowBlank(projectNumber);
             }
 
-            if (projectNumber.Unique())
+            if (RefCounts.Unique(projectNumber))
             {
                 customSearch.Restriction = projectNumber.Equal(ZenreTix.Data.S.Parameter(number));
                 ProjectRow projectRow = ProjectRow.GetFromCustomSearch(customSearch);
