@@ -40,6 +40,13 @@ namespace ZenreTix.CRM.Administration
             return await CreateAsync(resourceId, cancellationToken);
         }
 
+        /// <summary>
+        /// The synchronous forms of the load and the save, for the callers that are not async.
+        /// </summary>
+        public static SoResource GetFromId(int resourceId) => GetFromIdAsync(resourceId).GetAwaiter().GetResult();
+
+        public void Save() => SaveAsync().GetAwaiter().GetResult();
+
         public async Task SaveAsync()
         {
             // Read before saving so the rank refresh reflects whether the row was new going into
