@@ -2,8 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Reflection;
-using Microsoft.Extensions.Configuration;
-using Microsoft.Extensions.DependencyInjection;
 using Xunit;
 using ZenreTix.CD.DSL.PhysicalDatabase;
 using ZenreTix.Data;
@@ -14,27 +12,17 @@ using ZenreTix.Data.SQL;
 namespace Enterprise.Tests.Data
 {
     /// <summary>The CRM's local-mode data layer on MariaDB: the MySql dialect's SQL and the driver connection.</summary>
+    [Collection(NetServerSetup.Collection)]
     public class DataLayerTests
     {
-        // The MySql settings of the program's config (the NetServer host's App.config).
-        static readonly Dictionary<string, string> Settings = new Dictionary<string, string>
+        public DataLayerTests()
         {
-            ["ZenreTix:Services:DefaultMode"] = "Local",
-            ["ZenreTix:Data:Database:DatabaseMajor"] = "MySql",
-            ["ZenreTix:Data:Database:DatabaseMinor"] = "10",
-            ["ZenreTix:Data:Database:Server"] = "127.0.0.1",
-            ["ZenreTix:Data:Database:Database"] = "crm",
-            ["ZenreTix:Data:Database:TablePrefix"] = "crm7",
-        };
+            _ = NetServerSetup.Provider;
+        }
 
         [Fact]
         public void MySqlDialectWritesSelectWithJoinAndRestriction()
         {
-            new ServiceCollection()
-                .AddNetServerCoreForSingleSessionProcess(new ConfigurationBuilder().AddInMemoryCollection(Settings).Build())
-                .BuildServiceProvider()
-                .RegisterWithNetServer();
-
             var tables = DictionaryTablesInfo.GetConceptualTableTableInfo();
             var databases = DictionaryTablesInfo.GetConceptualDatabaseTableInfo();
             Select select = S.NewSelect();
@@ -54,8 +42,8 @@ namespace Enterprise.Tests.Data
         public void MySqlSettingsGiveAnOpenMySqlConnectorConnection()
         {
             using (IDbConnection connection = DbConnectionProvider.GetConnection(
-                "Server=" + Settings["ZenreTix:Data:Database:Server"] + ";Database=" + Settings["ZenreTix:Data:Database:Database"] + ";User ID=crm;Password=crm",
-                Settings["ZenreTix:Data:Database:DatabaseMajor"], Settings["ZenreTix:Data:Database:DatabaseMinor"], null, null))
+                "Server=" + NetServerSetup.Settings["ZenreTix:Data:Database:Server"] + ";Database=" + NetServerSetup.Settings["ZenreTix:Data:Database:Database"] + ";User ID=crm;Password=crm",
+                NetServerSetup.Settings["ZenreTix:Data:Database:DatabaseMajor"], NetServerSetup.Settings["ZenreTix:Data:Database:DatabaseMinor"], null, null))
             {
                 Assert.IsType<MySqlConnector.MySqlConnection>(connection);
                 connection.Open();
@@ -68,7 +56,7 @@ namespace Enterprise.Tests.Data
         }
 
         // JalvoLorParameter shows its SQL and parameters only inside the program's assembly.
-        static T Internal<T>(object instance, string property) =>
+        internal static T Internal<T>(object instance, string property) =>
             (T)instance.GetType().GetProperty(property, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(instance);
     }
 }

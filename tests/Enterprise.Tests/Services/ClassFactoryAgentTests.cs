@@ -1,6 +1,4 @@
 using System;
-using Microsoft.Extensions.Configuration;
-using Microsoft.Extensions.DependencyInjection;
 using Xunit;
 using ZenreTix.Configuration;
 using ZenreTix.CRM.Services;
@@ -15,17 +13,12 @@ namespace Enterprise.Tests.Services
     /// asks for an agent: ClassFactory.Create of the agent interface, after the services are registered
     /// with RegisterWithNetServer.
     /// </summary>
+    [Collection(NetServerSetup.Collection)]
     public class ClassFactoryAgentTests
     {
-        static readonly Lazy<IServiceProvider> Provider = new Lazy<IServiceProvider>(() =>
-            new ServiceCollection()
-                .AddNetServerCoreForSingleSessionProcess(new ConfigurationBuilder().Build())
-                .BuildServiceProvider()
-                .RegisterWithNetServer());
-
         public ClassFactoryAgentTests()
         {
-            _ = Provider.Value;
+            _ = NetServerSetup.Provider;
         }
 
         [Fact]
