@@ -515,6 +515,10 @@ public static partial class ConfigFile
 
         public bool LogSuccessAudit { get; set; }
 
+        public bool LogWarning { get; set; }
+
+        public bool LogInformation { get; set; }
+
         public bool LogToEventLog { get; set; }
 
         public bool LogToFile { get; set; }
@@ -574,6 +578,8 @@ public static partial class ConfigFile
             // no default.
             LogFailureAudit = GetBoolValue("LogFailureAudit", true, null, "ZenreTix:Diagnostics:LogFailureAudit");
             LogSuccessAudit = GetBoolValue("LogSuccessAudit", null, "ZenreTix:Diagnostics:LogSuccessAudit");
+            LogWarning = GetBoolValue("LogWarning", null, "ZenreTix:Diagnostics:LogWarning");
+            LogInformation = GetBoolValue("LogInformation", null, "ZenreTix:Diagnostics:LogInformation");
             LogToEventLog = GetBoolValue("LogToEventLog", null, "ZenreTix:Diagnostics:LogToEventLog");
             LogToFile = GetBoolValue("LogToFile", null, "ZenreTix:Diagnostics:LogToFile");
             LogToTrace = GetBoolValue("LogToTrace", null, "ZenreTix:Diagnostics:LogToTrace");
@@ -611,6 +617,8 @@ public static partial class ConfigFile
             // These writes mirror GetValues line for line, with the same names, defaults and keys.
             SetBoolValue("LogFailureAudit", LogFailureAudit, true, null, "ZenreTix:Diagnostics:LogFailureAudit");
             SetBoolValue("LogSuccessAudit", LogSuccessAudit, null, "ZenreTix:Diagnostics:LogSuccessAudit");
+            SetBoolValue("LogWarning", LogWarning, null, "ZenreTix:Diagnostics:LogWarning");
+            SetBoolValue("LogInformation", LogInformation, null, "ZenreTix:Diagnostics:LogInformation");
             SetBoolValue("LogToEventLog", LogToEventLog, null, "ZenreTix:Diagnostics:LogToEventLog");
             SetBoolValue("LogToFile", LogToFile, null, "ZenreTix:Diagnostics:LogToFile");
             SetBoolValue("LogToTrace", LogToTrace, null, "ZenreTix:Diagnostics:LogToTrace");
@@ -673,6 +681,34 @@ public static partial class ConfigFile
             set
             {
                 ClassFactory.CreateRequired<IDiagnosticsConfiguration>().LogSuccessAudit = value;
+            }
+        }
+        /// <summary>
+        /// Save warning entries
+        /// </summary>
+        public static bool LogWarning
+        {
+            get
+            {
+                return ClassFactory.CreateRequired<IDiagnosticsConfiguration>().LogWarning;
+            }
+            set
+            {
+                ClassFactory.CreateRequired<IDiagnosticsConfiguration>().LogWarning = value;
+            }
+        }
+        /// <summary>
+        /// Save information entries
+        /// </summary>
+        public static bool LogInformation
+        {
+            get
+            {
+                return ClassFactory.CreateRequired<IDiagnosticsConfiguration>().LogInformation;
+            }
+            set
+            {
+                ClassFactory.CreateRequired<IDiagnosticsConfiguration>().LogInformation = value;
             }
         }
         /// <summary>

@@ -765,6 +765,8 @@ namespace ZenreTix.Configuration
         {
             bool LogFailureAudit { get; set; }
             bool LogSuccessAudit { get; set; }
+            bool LogWarning { get; set; }
+            bool LogInformation { get; set; }
             bool LogToEventLog { get; set; }
             bool LogToFile { get; set; }
             bool LogToTrace { get; set; }

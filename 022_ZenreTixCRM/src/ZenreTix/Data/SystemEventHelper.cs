@@ -199,6 +199,10 @@ namespace ZenreTix.Data
 
         public static SystemEventRow CreatePublishSystemEvent(UDefType type) => new SystemEventHelper().CreatePublishSystemEventAsync(type).GetAwaiter().GetResult();
 
+        public static bool IsAnyPublishEventActive() => new SystemEventHelper().IsAnyPublishEventActiveAsync().GetAwaiter().GetResult();
+
+        public static SystemEventRow CreatePublishStartSystemEvent(UDefType type) => new SystemEventHelper().CreatePublishStartSystemEventAsync(type).GetAwaiter().GetResult();
+
         public static void RemovePublishStartSystemEvent(UDefType type) => new SystemEventHelper().RemovePublishStartSystemEventAsync(type).GetAwaiter().GetResult();
 
         public static ScopedSystemEvent CreateFreetextRebuildEvent() => CreateFreetextRebuildEventAsync().GetAwaiter().GetResult();

@@ -151,6 +151,12 @@ namespace ZenreTix.Data.Dictionary
             }
         }
 
+        /// <summary>
+        /// For a field whose values are kept through another field (a Guid field), the field that
+        /// stores them; null for a field that stores its own values.
+        /// </summary>
+        public SoField UnderlyingType { get; internal set; }
+
         public Dictionary<string, string> AdditionalValues { get; internal set; }
         public HashSet<string> PrivacyTags { get; internal set; }
 
