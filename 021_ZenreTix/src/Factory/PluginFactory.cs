@@ -12,7 +12,10 @@ namespace ZenreTix.Factory
 
         static PluginFactory()
         {
-            ClassFactory.Init();
+            // The service registration (AddSingletonPlugin) adds plug-ins before the service provider is
+            // registered with NetServer; the factory check runs once it is.
+            if (ClassFactory.ServiceProviderFactory != null)
+                ClassFactory.Init();
         }
 
         public static IPlugin Create(Type type, string name)

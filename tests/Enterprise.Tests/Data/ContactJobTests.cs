@@ -35,7 +35,7 @@ namespace Enterprise.Tests.Data
                 Execute(connection, "DELETE FROM CREDENTIALS WHERE CREDENTIALS_ID = @id", associateId);
                 Execute(connection, "DELETE FROM ASSOCIATE WHERE ASSOCIATE_ID = @id", associateId);
                 Execute(connection, "INSERT INTO ASSOCIATE (ASSOCIATE_ID, NAME, DELETED, TYPE, PERSON_ID) VALUES (@id, @name, 0, @type, 0)",
-                    associateId, ("@name", name), ("@type", (int)AssociateType.Employee));
+                    associateId, ("@name", name), ("@type", (int)ZenreTix.Data.AssociateType.Employee));
                 Execute(connection, "INSERT INTO CREDENTIALS (CREDENTIALS_ID, ASSOCIATEID, CREDENTIALTYPE, SEARCHNAME, SECRET, VALIDFROM, VALIDTO, ISACTIVE) " +
                     "VALUES (@id, @id, 'CRM5/PASSWORD', @name, @secret, @from, @to, 1)",
                     associateId, ("@name", name), ("@secret", secret), ("@from", DateTime.UtcNow.AddDays(-1)), ("@to", DateTime.UtcNow.AddYears(1)));

@@ -1,0 +1,43 @@
+using System;
+using System.Collections.Generic;
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.DependencyInjection;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// The program's service registration, made once per test run as a single-session process does it:
+    /// local mode on the MariaDB that test.sh starts (the settings of the NetServer host's App.config).
+    /// </summary>
+    public static class NetServerSetup
+    {
+        public const string Collection = "NetServer";
+
+        public static readonly Dictionary<string, string> Settings = new Dictionary<string, string>
+        {
+            ["ZenreTix:Services:DefaultMode"] = "Local",
+            ["ZenreTix:Data:Database:DatabaseMajor"] = "MySql",
+            ["ZenreTix:Data:Database:DatabaseMinor"] = "10",
+            ["ZenreTix:Data:Database:Server"] = "127.0.0.1",
+            ["ZenreTix:Data:Database:Database"] = "crm",
+            ["ZenreTix:Data:Database:TablePrefix"] = "crm7",
+            ["ZenreTix:Data:Explicit:DBUser"] = "crm",
+            ["ZenreTix:Data:Explicit:DBPassword"] = "crm",
+        };
+
+        static readonly Lazy<IServiceProvider> _provider = new Lazy<IServiceProvider>(() =>
+            new ServiceCollection()
+                .AddNetServerCoreForSingleSessionProcess(new ConfigurationBuilder().AddInMemoryCollection(Settings).Build())
+                .BuildServiceProvider()
+                .RegisterWithNetServer());
+
+        public static IServiceProvider Provider => _provider.Value;
+    }
+
+    /// <summary>The tests that share the process-wide registration run one after the other.</summary>
+    [CollectionDefinition(NetServerSetup.Collection, DisableParallelization = true)]
+    public class NetServerCollection
+    {
+    }
+}
