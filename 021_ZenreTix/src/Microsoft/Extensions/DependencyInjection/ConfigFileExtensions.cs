@@ -1,5 +1,6 @@
 using System.Diagnostics.CodeAnalysis;
 using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.DependencyInjection.Extensions;
 using Microsoft.Extensions.Options;
 using static ZenreTix.Configuration.ConfigFile;
 using static ZenreTix.Configuration.ConfigFile.Data;
@@ -13,6 +14,9 @@ static class ConfigFileExtensions
 {
 	public static IServiceCollection AddConfigFile(this IServiceCollection services, IConfiguration configuration)
 	{
+		// The sections read the configuration given here; a host that registered its own keeps it.
+		services.TryAddSingleton(configuration);
+
 		// The "Online" section is bound to OnlineConfiguration and checked against its data
 		// annotations when the options are first resolved, not at registration.
 		services.AddOptions<OnlineConfiguration>()

@@ -143,6 +143,8 @@ namespace Microsoft.Extensions.DependencyInjection
             services.AddDatabaseScoped<ITicketPrincipalCache, TicketPrincipalCache>();
             services.AddDatabaseScoped<IUserValueCache, UserValueCache>();
             services.AddDatabaseScoped<IDocumentArchiveWindowsLogin, DocumentArchiveWindowsLogin>();
+            // The database of the scope (QuadaDor.GetCurrent), one per database.
+            services.AddDatabaseScoped<ZenreTix.Data.QuadaDor>();
 
             services.AddConfigFile(configuration);
             services.AddDatabaseScoped<ConfigFileFacade>();
