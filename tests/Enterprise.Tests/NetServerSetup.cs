@@ -22,6 +22,8 @@ namespace Enterprise.Tests
             ["ZenreTix:Data:Database:Server"] = "127.0.0.1",
             ["ZenreTix:Data:Database:Database"] = "crm",
             ["ZenreTix:Data:Database:TablePrefix"] = "crm7",
+            // MySql has no default connection string: the program fills in the placeholders from the settings here.
+            ["ZenreTix:Data:Database:ConnectionString"] = "Server=[@Server];Database=[@Database];User ID=[@User];Password=[@Password]",
             ["ZenreTix:Data:Explicit:DBUser"] = "crm",
             ["ZenreTix:Data:Explicit:DBPassword"] = "crm",
         };
