@@ -57,7 +57,7 @@ namespace Enterprise.Tests.Wcf
             };
             start.EnvironmentVariables["MONO_IOMAP"] = "all";
             var host = Process.Start(start);
-            var ready = Task.Run(() =>
+            var ready = System.Threading.Tasks.Task.Run(() =>
             {
                 string line;
                 while ((line = host.StandardOutput.ReadLine()) != null)
