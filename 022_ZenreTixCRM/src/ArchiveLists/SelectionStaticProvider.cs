@@ -79,16 +79,16 @@ namespace ZenreTix.CRM.ArchiveLists
             // depends on.
             SelectionRow row = SelectionRow.GetFromIdxSelectionId(selectionId);
 
-            if (row.Seltype == SelectionType.Contact || row.IsNew)
+            if (row.Seltype == (short)ZenreTix.Data.SelectionType.Static || row.IsNew)
             {
                 // For company selections, or when the selection is not found, the company-unique
                 // setting is added unless the caller gave one.
                 restrictions = ArchiveRestrictionInfo.AddRestrictionIfMissing(restrictions,
-                    new ArchiveRestrictionInfo(ContactSelectionInfo.UniqueContactOnly,
+                    new ArchiveRestrictionInfo("companyUnique",
                         "set", row.CompanyUnique.ToString()));
             }
 
-            _rowKind = new ArchiveColumnData(ArchiveProvider.StaticSelectionType, "[SR_SELECTION_STATIC]");
+            _rowKind = new ArchiveColumnData("blank", "[SR_SELECTION_STATIC]");
             // Tooltip hint built from the numeric id, such as selection_id with value 7.
             _selectionId = new ArchiveColumnData(selectionId.ToString(), TooltipProvider.MakeTooltipHint("selection_id", selectionId));
 
