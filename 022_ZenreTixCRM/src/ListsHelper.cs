@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
+using ZenreTix.CRM.Cache;
 using ZenreTix.CRM.Data;
+using ZenreTix.CRM.Globalization;
 using ZenreTix.CRM.Rows;
 using ZenreTix.Data;
 using ZenreTix.Data.Dictionary;
@@ -23,6 +25,158 @@ namespace ZenreTix.CRM
             public int Id { get; set; }
             public string Name { get; set; }
             public int Rank { get; set; }
+        }
+
+        /// <summary>
+        /// The id of the item named <paramref name="value"/> in a list, looked up by list name: a
+        /// table list ("category", "business", ...), a list definition's name, or "udlist&lt;id&gt;"
+        /// for a user-defined list. Names match without regard to case, and multi-language names
+        /// match in <paramref name="culture"/>; deleted items are not matched. A missing item is
+        /// inserted when <paramref name="create"/> is set (next sequence id, next rank), or, when
+        /// only <paramref name="fakeAdd"/> is set (a trial run), given a made-up id from the top
+        /// of the int range that is never written. The items read per list are kept in
+        /// <paramref name="mdoListCache"/> under the list name. Returns 0 when the list or the item
+        /// is not found and nothing is added.
+        /// </summary>
+        public static int FindCreateListItem(string listName, string value, bool create, bool fakeAdd,
+            ref Dictionary<string, Dictionary<string, MDOListTableCache.MDOCacheElement>> mdoListCache, string culture)
+        {
+            if (string.IsNullOrEmpty(listName) || string.IsNullOrEmpty(value) || value.Trim().Length == 0)
+            {
+                return 0;
+            }
+            string name = value.Trim();
+            if (mdoListCache == null)
+            {
+                mdoListCache = new Dictionary<string, Dictionary<string, MDOListTableCache.MDOCacheElement>>();
+            }
+
+            // The list's table, and its definition where the table is shared between lists.
+            UDListDefinitionRow definition = null;
+            int udListDefinitionId;
+            if (listName.StartsWith(ListNameConstants.UdList, StringComparison.OrdinalIgnoreCase)
+                && int.TryParse(listName.Substring(ListNameConstants.UdList.Length), System.Globalization.NumberStyles.None, System.Globalization.CultureInfo.InvariantCulture, out udListDefinitionId))
+            {
+                definition = UDListDefinitionRow.GetFromIdxUDListDefinitionId(udListDefinitionId);
+            }
+            else
+            {
+                definition = GetUDListDefinitionFromName(listName);
+            }
+
+            Select cmd = S.NewSelect("FindCreateListItem");
+            TableInfo tableInfo;
+            if (definition != null && !definition.IsNew)
+            {
+                int listTableId;
+                tableInfo = GetQueryFromListDefinition(definition.UDListDefinitionId, cmd, out listTableId);
+            }
+            else if (QuadaDor.GetCurrent().Dictionary.HasTable(listName))
+            {
+                definition = null;
+                tableInfo = QuadaDor.GetCurrent().Dictionary[listName].GetTableInfo();
+            }
+            else
+            {
+                return 0;
+            }
+
+            FieldInfo nameField = tableInfo.FindField("name");
+            FieldInfo rankField = tableInfo.FindField("rank");
+            FieldInfo deletedField = tableInfo.FindField("deleted");
+            if (nameField == null)
+            {
+                return 0;
+            }
+
+            Dictionary<string, MDOListTableCache.MDOCacheElement> items;
+            if (!mdoListCache.TryGetValue(listName, out items))
+            {
+                items = new Dictionary<string, MDOListTableCache.MDOCacheElement>(StringComparer.OrdinalIgnoreCase);
+                cmd.ReturnFields.Add(tableInfo.PrimaryKeyField);
+                cmd.ReturnFields.Add(nameField);
+                if (rankField != null)
+                {
+                    cmd.ReturnFields.Add(rankField);
+                }
+                if (deletedField != null)
+                {
+                    cmd.RestrictionAnd(deletedField.Equal(S.Parameter((short)0)));
+                }
+                using (var helper = new QueryExecutionHelper(cmd))
+                {
+                    while (helper.Reader.Read())
+                    {
+                        string itemName = helper.Reader.GetString(nameField);
+                        if (string.IsNullOrEmpty(itemName))
+                        {
+                            continue;
+                        }
+                        var element = new MDOListTableCache.MDOCacheElement(helper.Reader.GetInt32(tableInfo.PrimaryKeyField), itemName, string.Empty,
+                            rankField == null ? 0 : helper.Reader.GetInt32(rankField), false);
+                        string key = itemName.Trim();
+                        if (!items.ContainsKey(key))
+                        {
+                            items.Add(key, element);
+                        }
+                        if (!string.IsNullOrEmpty(culture))
+                        {
+                            string localName = CultureDataFormatter.ParseMultiLanguageString(itemName, culture);
+                            if (!string.IsNullOrEmpty(localName) && !items.ContainsKey(localName.Trim()))
+                            {
+                                items.Add(localName.Trim(), element);
+                            }
+                        }
+                    }
+                }
+                mdoListCache[listName] = items;
+            }
+
+            MDOListTableCache.MDOCacheElement found;
+            if (items.TryGetValue(name, out found))
+            {
+                return found.Id;
+            }
+            if (!create && !fakeAdd)
+            {
+                return 0;
+            }
+
+            int rank = rankField == null ? 0 : GetNextRank(tableInfo.TableName);
+            int id;
+            if (create)
+            {
+                id = Sequence.GetNext(tableInfo);
+                Insert insert = S.NewInsert("FindCreateListItem");
+                insert.FieldValuePairs.Add(tableInfo.PrimaryKeyField, S.Parameter(id));
+                insert.FieldValuePairs.Add(nameField, S.Parameter(name));
+                if (rankField != null)
+                {
+                    insert.FieldValuePairs.Add(rankField, S.Parameter((short)rank));
+                }
+                if (deletedField != null)
+                {
+                    insert.FieldValuePairs.Add(deletedField, S.Parameter((short)0));
+                }
+                if (definition != null && tableInfo.TableName.ToLowerInvariant() == ListNameConstants.UdList)
+                {
+                    insert.FieldValuePairs.Add(tableInfo.FindField("UDListDefinition_id"), S.Parameter(definition.UDListDefinitionId));
+                }
+                QueryExectionExtensions.ExecuteNonQuery(insert);
+            }
+            else
+            {
+                id = int.MaxValue;
+                foreach (MDOListTableCache.MDOCacheElement element in items.Values)
+                {
+                    if (element.Id > int.MaxValue - 1000000 && element.Id <= id)
+                    {
+                        id = element.Id - 1;
+                    }
+                }
+            }
+            items[name] = new MDOListTableCache.MDOCacheElement(id, name, string.Empty, rank, false);
+            return id;
         }
 
         /// <summary>
