@@ -375,7 +375,7 @@ public sealed class SoConnection : IDbConnection
     public SoCommand CreateCommand()
     {
         // The inner command is created for the wrapped provider connection, not for this wrapper.
-        var IDbCommand = (DbCommand)ClassFactory.Create(typeof(DbCommand), new object[] { _connection });
+        var IDbCommand = (DbCommand)ClassFactory.Create(typeof(IDbCommand), new object[] { _connection });
         if (IDbCommand == null)
             throw new SoException("Failed to create inner command for SoCommand", true);
         return new SoCommand(this, IDbCommand);

@@ -241,7 +241,7 @@ public class SoDictionary
             }
             else if (contactTable.MDOListInfo == null)
             {
-                SoLogger.LogError(typeof(SoDictionary), "Sanity check: Table contint does not have MDO info? {soTable}", JsonConvert.SerializeObject(contactTable, Formatting.Indented));
+                SoLogger.LogError(typeof(SoDictionary), "Sanity check: Table contint does not have MDO info? {soTable}", JsonConvert.SerializeObject(contactTable, Formatting.Indented, new JsonSerializerSettings { ReferenceLoopHandling = ReferenceLoopHandling.Ignore }));
             }
 
             // Runs last because it looks up tables by name, and the selection and selectionmember

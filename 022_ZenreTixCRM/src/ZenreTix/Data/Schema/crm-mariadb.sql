@@ -9859,3 +9859,9 @@ INSERT IGNORE INTO `SEQUENCE` (`ID`, `NEXT_ID`, `TABLENAME`, `TABLENUMBER`) VALU
   (537, 1, 'ibdd3rule', 527),
   (538, 1, 'ibdd3user', 528),
   (539, 1, 'ibdd3usro', 529);
+
+-- The rows a CRM database holds from its creation, which the data layer reads when it first connects
+-- (QuadaDor.Init): the owning company and the database's own travel identity (its tags).
+INSERT IGNORE INTO `COMPANY` (`COMPANY_ID`, `VERSION`, `REVISION`, `OWNERCONTACTID`, `DBCONTACTID`) VALUES (1, 0, 0, 0, 0);
+INSERT IGNORE INTO `TRAVELCURRENT` (`TRAVELCURRENT_ID`, `SYSTEMLEVEL`, `CURRENT_ID`, `CENTRAL_ID`, `AREA_ID`, `DBTAG`, `PARENTDBTAG`, `CENTRALDBTAG`)
+  VALUES (1, 0, 0, 0, 0, 'CRM7', '', 'CRM7');
