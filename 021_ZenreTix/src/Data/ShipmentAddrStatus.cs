@@ -44,6 +44,17 @@ namespace ZenreTix.Data
         /// the next free value.
         /// </summary>
         [EnumMember]
-        Error = 13
+        Error = 13,
+        /// <summary>
+        /// Delivery was put off by the receiving server and is tried again later; counted as sent
+        /// in the mailing preview.
+        /// </summary>
+        [EnumMember]
+        DeliveryPostponed = 14,
+        /// <summary>
+        /// Counted as delivered by hand, whatever the delivery reports say.
+        /// </summary>
+        [EnumMember]
+        ForcedCountAsDelivered = 15
     }
 }

@@ -28,6 +28,9 @@ namespace ZenreTix.CRM.ArchiveLists
 
         protected ArchiveColumnInfo _colLinkAssociateId = new ArchiveColumnInfo("associateId", "[SR_ACTIVITYARCHIVE_ASSOCIATEID]", "[SR_ACTIVITYARCHIVE_ASSOCIATEID_TOOLTIP]",
                                                                                "string", true, true, "10%", "associate");
+        // The person's own associate (person.associate_id), which the link associate column shows.
+        protected ArchiveColumnInfo _colAssociateId = new ArchiveColumnInfo("personAssociateId", "[SR_ACTIVITYARCHIVE_ASSOCIATEID]", "[SR_ACTIVITYARCHIVE_ASSOCIATEID_TOOLTIP]",
+                                                                               "associate", true, false, "8c", "associate");
         public PersonLinkExtender()
             : base(Features.None)
         {
@@ -40,6 +43,12 @@ namespace ZenreTix.CRM.ArchiveLists
         {
             // The base table is returned as it is, with no join added.
             return ((PersonTableInfo)TableToExtend);
+        }
+
+        protected override void InnerModifyQuery()
+        {
+            base.InnerModifyQuery();
+            MapSimpleReturnField(_ourTable.AssociateId, _colAssociateId);
         }
 
         /// <inheritdoc />

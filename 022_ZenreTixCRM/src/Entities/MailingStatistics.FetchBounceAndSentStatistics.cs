@@ -24,21 +24,21 @@ namespace ZenreTix.CRM.Entities
 
             AddCommonRestrictions(shipmentId, select, select.Table.ShipmentId, shipmentJoin.AreStatisticsDirty);
             select.GroupBy = new GroupBy(select.Table.ShipmentId);
-            // Column 1 counts delivered rows and column 2 counts distinct StatusDetail values
+            // Column 1 counts delivered (sent) rows and column 2 counts distinct addresses
             // among delivered rows, which becomes TotalSentNum. Column 3 counts rows whose status
             // is one of the bounce types. Count skips nulls, so a CASE with no ELSE counts only
             // matching rows.
             select.ReturnFields.Add(select.Table.ShipmentId,
-                                    S.FieldExpression.Count(S.FieldExpression.Case.When(select.Table.Status.Equal(ShipmentAddrStatus.Delivered))
-                                                               .Then(0)
-                                                               .End.CaseEnd),
-                                    S.FieldExpression.Count(S.FieldExpression.Case.When(select.Table.Status.Equal(ShipmentAddrStatus.Delivered))
-                                                               .Then(S.FieldExpression.Distinct(select.Table.StatusDetail)) //in this way, we're counting how many different recipients were used
+                                    S.FieldExpression.Count(S.FieldExpression.Case().When(select.Table.Status.Equal(ShipmentAddrStatus.Sent),
+                                                               S.Parameter(0))
+                                                               ),
+                                    S.FieldExpression.Count(S.FieldExpression.Case().When(select.Table.Status.Equal(ShipmentAddrStatus.Sent),
+                                                               S.FieldExpression.Distinct(select.Table.Address)) //in this way, we're counting how many different recipients were used
                                                                                                                             //when delivering a mail to a given entity.
-                                                               .End.CaseEnd),
-                                    S.FieldExpression.Count(S.FieldExpression.Case.When(select.Table.Status.In(bounceTypesToCheck))
-                                                                                           .Then(0)
-                                                                                           .End.CaseEnd)
+                                                               ),
+                                    S.FieldExpression.Count(S.FieldExpression.Case().When(select.Table.Status.In(bounceTypesToCheck),
+                                                                                           S.Parameter(0))
+                                                                                           )
                                     );
 
             foreach (TargetedDataRecord<SShipmentAddrTableInfo> row in select.Records())

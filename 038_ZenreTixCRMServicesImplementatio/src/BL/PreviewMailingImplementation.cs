@@ -68,9 +68,9 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             if (shipment == null)
                 return null;
 
-            // Only recipient rows whose status is above Delivered are counted, grouped by status,
+            // Only recipient rows whose status is above Sent (delivered) are counted, grouped by status,
             // so one query yields every per-status total.
-            var statusQuery = NewSelect<SShipmentAddrTableInfo>(t => t.ShipmentId.Equal(shipment.ShipmentId) & t.Status.GreaterThan(ShipmentAddrStatus.Delivered));
+            var statusQuery = NewSelect<SShipmentAddrTableInfo>(t => t.ShipmentId.Equal(shipment.ShipmentId) & t.Status.GreaterThan(ShipmentAddrStatus.Sent));
             statusQuery.GroupBy.Grouping.Add(statusQuery.Table.Status);
 
             var statusMap = statusQuery.Records(statusQuery.Table.Status, FieldExpression.Count(statusQuery.Table.Status)).ToDictionary(r => statusQuery.Table.Status[r], r => r.GetInt32(1));
@@ -80,8 +80,8 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             //number of transactions per status
             int opened = statusGetter(ShipmentAddrStatus.Opened);
-            int softBounced = statusGetter(ShipmentAddrStatus.DeliveryWarning);
-            int hardBounced = statusGetter(ShipmentAddrStatus.DeliveryFailed);
+            int softBounced = statusGetter(ShipmentAddrStatus.SoftBounced);
+            int hardBounced = statusGetter(ShipmentAddrStatus.Bounced);
 
             // Sent is the sum of postponed, soft bounced, hard bounced, opened and
             // forced-delivered. For example 3 postponed, 2 soft, 1 hard, 10 opened and 0 forced
@@ -100,7 +100,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 shipment.NumOpened = opened;
                 shipment.NumBounced = softBounced + hardBounced;
 
-                var liQuery = NewSelect<SLinkCustomerTableInfo>(t => t.ShipmentId.Equal(shipmentId) & t.LinkType.Equal(ShipmentLinkType.Click));
+                var liQuery = NewSelect<SLinkCustomerTableInfo>(t => t.ShipmentId.Equal(shipmentId) & t.LinkType.Equal(ShipmentLinkType.Link));
 
                 // Counts distinct customers, not click rows, so a recipient clicking several links
                 // or several times adds one. With no rows FirstOrDefault gives 0.
@@ -174,8 +174,8 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 // the earliest press time for each type.
                 var linkDict = liQuery.Records(t => new Argument[] { t.LinkType, FieldExpression.Count(t.Pressed), FieldExpression.Min(t.Pressed) }).ToDictionary(r => liQuery.Table.LinkType[r], r => new { Count = r.GetInt32(1), First = r.Reader.GetDateTime(2) });
 
-                linkDict.TryGetValue(ShipmentLinkType.Click, out var clicks);
-                linkDict.TryGetValue(ShipmentLinkType.BrowserViewAndRegisterResource, out var opened);
+                linkDict.TryGetValue(ShipmentLinkType.Link, out var clicks);
+                linkDict.TryGetValue(ShipmentLinkType.Image, out var opened);
 
                 if (opened != null)
                     shipment.Opened = opened.First;
