@@ -51,12 +51,13 @@ namespace ZenreTix.CRM.Entities
                     {
                         #region invitation master
                         AppointmentRow[] toBooking;
-                        Calendar bookingCalendar;
-                        Calendar invitationCalendar = null;
+                        CancelUpdateState cancelUpdateState;
+                        InvitationState invitationState = new InvitationState();
                         #region invitation master cancellations
-                        // toBooking is computed but not read again in this method.
+                        // toBooking, the other participants' rows, goes into every calendar built below.
                         toBooking = _matrix.GetRow(requiredDate).Where(r => r.Item != _currentAppointment.Row).Select(r => r.Item).ToArray();
-                        bookingCalendar = null;
+                        invitationState.participantRows = toBooking;
+                        cancelUpdateState = new CancelUpdateState();
                         try
                         {
                             // These are participants who are only in the removed matrix, want
@@ -85,10 +86,10 @@ namespace ZenreTix.CRM.Entities
                                 // participants only get the plain header mail built below.
                                 if (item.AssociateId <= 0)
                                 {
-                                    // invitationCalendar and bookingCalendar are passed by ref so
-                                    // that the sorted calendars are built once and reused for
+                                    // invitationState and cancelUpdateState are passed by ref so
+                                    // that the sorted events are built once and reused for
                                     // every removed participant in this loop.
-                                    var deletedCalendarEvents = SortParticipantEvents(this, ref invitationCalendar, ref bookingCalendar);
+                                    var deletedCalendarEvents = GetCancelAndUpdateEvents(ref invitationState, ref cancelUpdateState);
                                     if (deletedCalendarEvents.modifiedEvents != null &&
                                         deletedCalendarEvents.modifiedEvents.Any())
                                     {
@@ -172,9 +173,9 @@ namespace ZenreTix.CRM.Entities
 
                         #region invitation master invitations
                         // The calendar cache is reset here. The cancellation loop may have filled
-                        // invitationCalendar from a different source booking (this) than the one
+                        // invitationState from a different source booking (this) than the one
                         // used for new invitations (_mainBooking).
-                        invitationCalendar = null;
+                        invitationState.invitationCalendar = null;
                         try
                         {
                             var listNew = _sendNewInvitations.Where(p => p.SendEmail);
@@ -206,7 +207,7 @@ namespace ZenreTix.CRM.Entities
                                     if (item.AssociateId <= 0)
                                     {
                                         item1.AddAttachment(iCalendarUtility.CreateEmailAttachment(
-                                            SortParticipantEvents(_mainBooking, ref invitationCalendar)));
+                                            GetInvitationCalendar(_mainBooking, ref invitationState)));
                                     }
                                     mailItems.Add(item1);
                                     slaves.Add(item);
@@ -227,7 +228,8 @@ namespace ZenreTix.CRM.Entities
                                 IEnumerable<ParticipantInfo> list = _matrix.GetColumnKeys().Where(p => p.SendEmail);
                                 if (list.Count() > 0)
                                 {
-                                    Calendar updateCalendarEvents = null;
+                                    MailItemUpdater updater = new MailItemUpdater { participantRows = toBooking };
+                                    MailUpdateContext updateCalendarEvents = new MailUpdateContext();
                                     foreach (ParticipantInfo item in list)
                                     {
                                         // This skips participants who already got a new invitation
@@ -252,7 +254,7 @@ namespace ZenreTix.CRM.Entities
                                                 // updateCalendarEvents is shared by ref across all
                                                 // participants, so the updated events are built once
                                                 // for the loop.
-                                                var updatedCalendarEvents = SortUpdatedParticipantEvents(_currentAppointment, ref updateCalendarEvents);
+                                                var updatedCalendarEvents = GetUpdateCalendarEvents(ref updater, ref updateCalendarEvents);
                                                 if (updatedCalendarEvents != null)
                                                 {
                                                     foreach (var calEvent in updatedCalendarEvents)

@@ -84,7 +84,7 @@ public sealed partial class AppointmentMatrix : NestedPersist
                p.InvitationStatus != InvitationStatus.InMail;
     }
 
-    private (List<CalendarEvent>?, List<CalendarEvent>?) GetCancelAndUpdateEvents(ref InvitationState invitationState, ref CancelUpdateState eventState)
+    private (List<CalendarEvent>? deletedEvents, List<CalendarEvent>? modifiedEvents) GetCancelAndUpdateEvents(ref InvitationState invitationState, ref CancelUpdateState eventState)
     {
         // Results are cached in eventState, so later calls reuse the same lists instead of
         // rebuilding them; a call that produced neither list rebuilds on the next call.
