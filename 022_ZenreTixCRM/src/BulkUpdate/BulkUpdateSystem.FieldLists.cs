@@ -8,6 +8,8 @@ using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Security;
 using ZenreTix.Data;
 using Person = ZenreTix.CRM.Entities.Person;
+using Sale = ZenreTix.CRM.Entities.Sale;
+using Selection = ZenreTix.CRM.Entities.Selection;
 
 namespace ZenreTix.CRM.BulkUpdate
 {
