@@ -8,11 +8,13 @@ using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Security;
 using ZenreTix.Data;
 using Person = ZenreTix.CRM.Entities.Person;
-using Sale = ZenreTix.CRM.Entities.Sale;
-using Selection = ZenreTix.CRM.Entities.Selection;
 
 namespace ZenreTix.CRM.BulkUpdate
 {
+    // Inside the namespace, so that they win over the namespaces ZenreTix.CRM.Sale and ZenreTix.CRM.Selection.
+    using Sale = ZenreTix.CRM.Entities.Sale;
+    using Selection = ZenreTix.CRM.Entities.Selection;
+
     /// <summary>
     /// The bulk update field lists of contact, person, project, sale, document and selection that
     /// GetAvailableFields hands out, in the form of the appointment and ticket lists: each entry
