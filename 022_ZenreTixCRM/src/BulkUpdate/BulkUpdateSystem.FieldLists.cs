@@ -268,7 +268,7 @@ namespace ZenreTix.CRM.BulkUpdate
         /// </summary>
         static FieldValueInfo NewInterestField(string key, string table, string name, string iconHint, string listName, bool select, Func<object, IInterestHelper> interestHelper)
         {
-            FieldValueInfo fieldInfo = NewStdField(key, table, name, iconHint, true,
+            FieldValueInfo fieldInfo = NewStdField(key, table, name, iconHint, false,
                 new ControlInfo[] { new ControlInfo(select ? FieldTypes.AddInterests : FieldTypes.RemoveInterests, listName) },
                 new OperationInfo[] { new OperationInfo(select ? OperationTypes.AddItems : OperationTypes.RemoveItems, select ? "[SR_BULKUPDATE_OPERATION_ADDITEMS]" : "[SR_BULKUPDATE_OPERATION_REMOVEITEMS]") },
                 (i_Model, i_FieldValueInfo) =>
@@ -283,8 +283,6 @@ namespace ZenreTix.CRM.BulkUpdate
                     }
                 });
             fieldInfo.ValueType = ValueTypes.Multiple;
-            // Both interest entries need the bulk interests right.
-            fieldInfo.DefaultShowInGui = false;
             return fieldInfo;
         }
 
