@@ -155,5 +155,25 @@ namespace ZenreTix.Data
         PersonCard = 71,
         [EnumMember]
         Web = 72,
+        // Web client places: the company list menu, the result list menu, and the mini cards that
+        // have no extapp row of their own (the extapp parser keeps them as phantom mini cards).
+        [EnumMember]
+        CompanyMdo = 73,
+        [EnumMember]
+        resultList = 74,
+        [EnumMember]
+        EditPersonals = 75,
+        [EnumMember]
+        CompanySelector = 76,
+        [EnumMember]
+        EditCompany = 77,
+        [EnumMember]
+        AddTask = 78,
+        [EnumMember]
+        ViewTaskMiniCard = 79,
+        [EnumMember]
+        AddAppointment = 80,
+        [EnumMember]
+        ViewAppointmentMiniCard = 81,
     }
 }

@@ -22,7 +22,9 @@ namespace ZenreTix.Data
         /// <summary><c>STATUSBAR = 0x0400</c></summary>
         StatusBar = 0x0400,
         /// <summary><c>MENUBAR = 0x0800</c></summary>
-        MenuBar = 0x0800
+        MenuBar = 0x0800,
+        /// <summary>Web panel: the url is opened in an external (new) web browser window, the next free bit after the bars.</summary>
+        XWebBrowser = 0x1000
     }
 
     /// <summary>

@@ -207,6 +207,12 @@ namespace ZenreTix.Data
 
         public static ScopedSystemEvent CreateFreetextRebuildEvent() => CreateFreetextRebuildEventAsync().GetAwaiter().GetResult();
 
+        public static ScopedSystemEvent CreateScopedEvent(string key, Scope scope, int owner) => CreateScopedEventAsync(key, scope, owner).GetAwaiter().GetResult();
+
+        public static void RemoveScopedEvent(string key, Scope scope, int owner) => RemoveScopedEventAsync(key, scope, owner).GetAwaiter().GetResult();
+
+        public static bool IsScopedEventActive(string key, Scope scope, int owner) => IsScopedEventActiveAsync(key, scope, owner).GetAwaiter().GetResult();
+
         public async Task<bool> IsAnyPublishEventActiveAsync()
         {
             // These checks read the system event cache, not the table, so they can lag behind

@@ -22,7 +22,7 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
 
 		static ConfigurationCacheManager()
 		{
-			string masterDcfConfigHashKeyFormat = Client.MasterDcfConfigHashKeyFormat;
+			string masterDcfConfigHashKeyFormat = ConfigFile.Client.MasterDcfConfigHashKeyFormat;
 			if (string.IsNullOrWhiteSpace(masterDcfConfigHashKeyFormat))
 				masterDcfConfigHashKeyFormat = "{0}";
 
@@ -61,7 +61,7 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
 					throw new InvalidOperationException("NetServerVersion.Version is null");
 
 				// Add net server version hash to enforce unique
-				builder.Add((NetServerVersion.Version.ToString() + NetServerVersion.Build.ToString()).GetHashCode().ToString("x"));
+				builder.Add((NetServerVersion.Version.ToString() + NetServerVersion.BuildInfo.BuildLabel).GetHashCode().ToString("x"));
 
 				// A group-aware key needs a logged-in principal; without one key building throws
 				// instead of sharing a cache entry across users.

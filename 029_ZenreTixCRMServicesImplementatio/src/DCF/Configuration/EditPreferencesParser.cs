@@ -136,7 +136,7 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
                 // no information exists for this, make a dummy object
                 prefDesc = new PrefDescRecordData()
                 {
-                    AccessFlags = PrefDescAccessFlags.PreferenceRead | PrefDescAccessFlags.PreferenceReq | PrefDescAccessFlags.SectionRead | PrefDescAccessFlags.SectionReq,
+                    AccessFlags = PrefDescAccessFlags.adminGUI | PrefDescAccessFlags.CRMGUI,
                     IsBuiltin = 1,
                     MaxLevel = PreferenceLevel.Individual,
                     Name = section,

@@ -192,8 +192,8 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
 
                 foreach (var x in prefDescs.OrderBySectionThenId())
                 {
-                    // Only descriptions with a DeveloperFull access flag are kept.
-                    if ((x.AccessFlags & UserAccessFlags.DeveloperFull) != 0)
+                    // Only descriptions shown in a GUI (admin or CRM) are kept.
+                    if ((x.AccessFlags & (PrefDescAccessFlags.adminGUI | PrefDescAccessFlags.CRMGUI)) != 0)
                     {
                         Dictionary<string, PrefDescRecordData> sect;
                         if ( !_descriptions.TryGetValue(x.Prefsection, out sect))

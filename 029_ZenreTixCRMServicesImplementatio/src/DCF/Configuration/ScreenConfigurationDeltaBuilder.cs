@@ -156,21 +156,21 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
 
         private static ScopedSystemEvent CreateSystemEvent(string key)
         {
-            const SystemEventHelper.Scope globalLevel = SystemEventHelper.Scope.ApplicationSegment;
+            const SystemEventHelper.Scope globalLevel = SystemEventHelper.Scope.SystemWide;
             const int bound = 0; // Should always be globally set
             return SystemEventHelper.CreateScopedEvent(key, globalLevel, bound);
         }
 
         private static void RemoveSystemEvent(string key)
         {
-            const SystemEventHelper.Scope globalLevel = SystemEventHelper.Scope.ApplicationSegment;
+            const SystemEventHelper.Scope globalLevel = SystemEventHelper.Scope.SystemWide;
             const int bound = 0; // Should always be globally set
             SystemEventHelper.RemoveScopedEvent(key, globalLevel, bound);
         }
 
         private static bool IsSystemEventActive(string key)
         {
-            const SystemEventHelper.Scope globalLevel = SystemEventHelper.Scope.ApplicationSegment;
+            const SystemEventHelper.Scope globalLevel = SystemEventHelper.Scope.SystemWide;
             const int bound = 0; // Should always be globally set
             return SystemEventHelper.IsScopedEventActive(key, globalLevel, bound);
         }
@@ -410,7 +410,7 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
                 var query = S.NewSelect<ExtAppGroupLinkTableInfo>();
                 var usrGroupJoinTable = query.JoinRestriction.AddJoin<UserGroupTableInfo>(query.Table.GroupId_InnerJoin_UserGroup);
                 var extAppJoinTable = query.JoinRestriction.AddJoin<ExtAppTableInfo>(query.Table.ExtAppId_InnerJoin_ExtApp);
-                query.RestrictionAnd(usrGroupJoinTable.Deleted.UnEqual((short)1).And(extAppJoinTable.Deleted.UnEqual((short)1)).And(extAppJoinTable.AppType.Equal(S.Parameter((int)ExtAppType.WebUrl))));
+                query.RestrictionAnd(usrGroupJoinTable.Deleted.UnEqual((short)1).And(extAppJoinTable.Deleted.UnEqual((short)1)).And(extAppJoinTable.AppType.Equal(S.Parameter((int)ApplicationType.URL))));
 
                 // The loop depends on this ordering. A new recipe starts whenever group or
                 // navigation changes, and a group change also starts a new per-group array.
@@ -420,7 +420,7 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
                 query.ReturnFields.Add(extAppJoinTable.All);
                 query.ReturnFields.Add(usrGroupJoinTable.UserGroupId);
                 var setGroup = 0;
-                var navCurrent = Navigation.Undefined;
+                var navCurrent = Navigation.None;
                 var newWebpanel = new JObject();
                 foreach (var wpRecord in query.ExecuteReader())
                 {
@@ -489,12 +489,12 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
             }
             else
             {
-                var query = S.NewSelect<ExtAppTableInfo>(r => r.AppType.Equal(S.Parameter((int)ExtAppType.WebUrl)).And(r.Deleted.UnEqual((short)1)));
+                var query = S.NewSelect<ExtAppTableInfo>(r => r.AppType.Equal(S.Parameter((int)ApplicationType.URL)).And(r.Deleted.UnEqual((short)1)));
                 query.OrderBy.Add(query.Table.Navigation);
                 query.OrderBy.Add(query.Table.Rank);
                 query.ReturnFields.Add(query.Table.All);
 
-                var navCurrent = Navigation.Undefined;
+                var navCurrent = Navigation.None;
                 var newWebpanel = new JObject();
                 foreach (var wpRecord in query.ExecuteReader())
                 {
@@ -631,11 +631,11 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
         {
             // Any navigation other than person or sale binds to the Contact entity.
             string entityName = "Contact";
-            if (nav == Navigation.person)
+            if (nav == Navigation.Person)
             {
                 entityName = "Person";
             }
-            if (nav == Navigation.sale)
+            if (nav == Navigation.Sale)
             {
                 entityName = "Sale";
             }
@@ -677,7 +677,7 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
                         }
                         if (child.ContainsKey("showNewWindowUrl"))
                         {
-                            child["showNewWindowUrl"] = ((extApp.ShowState[t] & WebPanelShowState.XWebBrowser) != 0);
+                            child["showNewWindowUrl"] = ((extApp.ShowState[t] & ShowState.XWebBrowser) != 0);
                         }
                         if (child.ContainsKey("encoding"))
                         {
@@ -794,11 +794,11 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
 
             switch (udefField.FieldType)
             {
-                case UDefFieldType.Int:
+                case UDefFieldType.Number:
                     field = createNumberField("InputText", "integer", "number", "1");
                     break;
 
-                case UDefFieldType.Numeric:
+                case UDefFieldType.Decimal:
 
                     field = createDecimalField("NumericInputText", "decimal", 0.1, 2);
                     break;
@@ -808,23 +808,23 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
                     field["updateObject"] = true;
                     break;
 
-                case UDefFieldType.DateAndTime:
+                case UDefFieldType.UnlimitedDate:
                     field = createField("DateTimePicker", "datetime");
                     break;
 
-                case UDefFieldType.Bool:
+                case UDefFieldType.Checkbox:
                     field = createField("Checkbox", "integer");
                     field["useNumericValues"] = true;
                     break;
 
-                case UDefFieldType.String:
-                case UDefFieldType.StringUpper:
+                case UDefFieldType.ShortText:
+                case UDefFieldType.LongText:
                     field = new JObject {
                         { "type", "InputText"}
                     };
                     break;
 
-                case UDefFieldType.StringList:
+                case UDefFieldType.List:
                     field = createMdoListField(udefField.MdoListName, "unpublished", "", entity);
 
                     break;
@@ -839,7 +839,7 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
 
             field["dataPath"] = entity + "Entity.CustomFields." + udefField.ProgId;
 
-            if (udefField.FieldType != UDefFieldType.Bool)
+            if (udefField.FieldType != UDefFieldType.Checkbox)
                 field["caption"] = udefField.FieldLabel;
 
             field["id"] = udefField.ProgId;
@@ -1159,11 +1159,11 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
 
                     switch (customField.FieldType)
                     {
-                        case CustomFieldType.Int:
+                        case CustomFieldType.Integer:
                             field = createNumberField("InputText", "integer", "number", "1");
                             break;
 
-                        case CustomFieldType.Float:
+                        case CustomFieldType.Decimal:
 
                             var floatField = (FieldInfoDecimal)customField;
 
@@ -1183,7 +1183,7 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
                             field["useDateTimeFormat"] = true;
                             break;
 
-                        case CustomFieldType.Bool:
+                        case CustomFieldType.Checkbox:
                             field = createField("Checkbox", "integer");
                             field["useNumericValues"] = true;
                             break;
@@ -1222,7 +1222,7 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
                             break;
 
 
-                        case CustomFieldType.Relation:
+                        case CustomFieldType.RelationTo:
                             field = createMdoListField(((FieldInfoRelation)customField).MdoListName, customField.FieldName, entity + "Entity.CustomFields." + customField.FieldName, entity);
                             break;
 
@@ -1251,7 +1251,7 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
 
                     field["dataPath"] = entity + "Entity.CustomFields." + customField.FieldName;
 
-                    if (customField.FieldType != CustomFieldType.Bool)
+                    if (customField.FieldType != CustomFieldType.Checkbox)
                         field["caption"] = customField.DisplayName;
 
                     field["id"] = customField.FieldName;

@@ -399,7 +399,7 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
             }
             else
             {
-                udefFieldRows = Rows.UDefFieldAdminCache.GetCurrent().GetFromType(uci._type);
+                udefFieldRows = global::ZenreTix.Data.Cache.UDefFieldAdminCache.GetCurrent().GetFromType(uci._type);
             }
 
             if (udefFieldRows == null)
@@ -676,7 +676,7 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
                 XmlUtil.SafeSetChildNodeText(control, "datasource", GetDataHandler(uDefFieldRow, uci));
 
                 // Users holding this function right keep read-only fields editable.
-                bool allowReadOnlyOverride = Security.FunctionRightCache.GetCurrent().HasFunctionRight("allow-readonly-override");
+                bool allowReadOnlyOverride = global::ZenreTix.CRM.Security.FunctionRightCache.GetCurrent().HasFunctionRight("allow-readonly-override");
 
                 if (uDefFieldRow.ReadOnly == 1 && !allowReadOnlyOverride)
                 {
