@@ -89,12 +89,8 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
             /// </summary>
             private static List<ExtAppRecordData> GetWebExtApps(string navigation)
             {
-                Navigation wanted;
+                Navigation wanted = Navigation.None;
                 bool filterOnNavigation = !string.IsNullOrEmpty(navigation) && Enum.TryParse(navigation, true, out wanted);
-                if (!filterOnNavigation)
-                {
-                    wanted = Navigation.None;
-                }
 
                 return global::ZenreTix.CRM.Cache.ExtAppCache.GetCurrent().GetByAppType(false)
                     .Where(r => IsActuallyUrl(r))
