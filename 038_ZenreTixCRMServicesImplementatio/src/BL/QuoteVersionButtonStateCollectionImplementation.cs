@@ -26,8 +26,9 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             bool allowActions = true;
             // A non-empty ERP order key marks the quote as ordered. The loop below also counts any
-            // version that is Won or Ordered. Once the quote is ordered, the Draft, Created and
-            // Rejected branches add no buttons and the recalculate button is skipped.
+            // version that is Sold, or Archived from Sold (the order state sync archives the sold
+            // version). Once the quote is ordered, the Draft, DraftApproved and Archived branches
+            // add no buttons and the recalculate button is skipped.
             bool bQuoteIsLinkedToOrder = !string.IsNullOrEmpty(svcQuote.ERPOrderKey);
 
             // Check if one of the quote versions has been used to place an order.
@@ -35,7 +36,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             {
                 foreach (QuoteVersionInfo qv in quoteVersionManager.GetQuoteVersions())
                 {
-                    if (qv.State == QuoteVersionStateInfo.Won || qv.State == QuoteVersionStateInfo.Ordered)
+                    if (qv.State == QuoteVersionStateInfo.Sold || (qv.State == QuoteVersionStateInfo.Archived && qv.ArchivedState == QuoteVersionStateInfo.Sold))
                     {
                         bQuoteIsLinkedToOrder = true;
                         break;
@@ -49,10 +50,10 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             // of the buttons.
             result.StateImage = GetStateImageAndText(myQv);
 
-            // Active, Lost and Rejected versions are locked. The lock reason is set before the
+            // DraftNotApproved, Lost and Archived versions are locked. The lock reason is set before the
             // Error status check, so a locked version in error shows the lock reason, not the
             // error one.
-            bool locked = (qvState == QuoteVersionStateInfo.Active || qvState == QuoteVersionStateInfo.Lost || qvState == QuoteVersionStateInfo.Rejected);
+            bool locked = (qvState == QuoteVersionStateInfo.DraftNotApproved || qvState == QuoteVersionStateInfo.Lost || qvState == QuoteVersionStateInfo.Archived);
 
             string versionReasonDisabled = null;
             if (locked)
@@ -64,7 +65,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 versionReasonDisabled = "[SR_QUOTE_REASON_STATUSERROR_NOACTIONS]";
             }
 
-            var qa = new QuoteAgent();
+            var qa = new QuoteAgentLocal();
             string placeOrderDisabledReason = null;
             List<QuoteVersionButtonState> actions = new List<QuoteVersionButtonState>();
 
@@ -79,7 +80,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                         actions.Add(GetUpdatePrices(disabled));
                     }
                     break;
-                case QuoteVersionStateInfo.Created:
+                case QuoteVersionStateInfo.DraftApproved:
                     if (!bQuoteIsLinkedToOrder)
                     {
                         if (mySale.Status == SaleStatus.Won)
@@ -89,7 +90,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                         }
                         else if (mySale.Status == SaleStatus.Lost)
                         {
-                            // For a created version on a lost sale, no action buttons are added
+                            // For an approved version on a lost sale, no action buttons are added
                             // and the recalculate button is suppressed.
                             allowActions = false;
                         }
@@ -108,7 +109,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
                     }
                     break;
-                case QuoteVersionStateInfo.Rejected:
+                case QuoteVersionStateInfo.Archived:
                     if (!bQuoteIsLinkedToOrder)
                     {
                         // Make Active is always offered here. It is disabled with the sold or lost
@@ -140,7 +141,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                     }
 
                     break;
-                case QuoteVersionStateInfo.Prospective:
+                case QuoteVersionStateInfo.DraftNeedsApproval:
                     if (mySale.Status == SaleStatus.Lost)
                     {
                         allowActions = false;
@@ -183,10 +184,10 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                     }
 
                     break;
-                case QuoteVersionStateInfo.Active:
+                case QuoteVersionStateInfo.DraftNotApproved:
                     if (mySale.Status == SaleStatus.Won)
                     {
-                        // On a won sale an active version still shows Edit, but disabled, and no
+                        // On a won sale a not-approved version still shows Edit, but disabled, and no
                         // recalculate button is built.
                         actions.Add(GetEdit("[SR_QUOTE_REASON_SALEISSOLD]"));
                         allowActions = false;
@@ -201,8 +202,8 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                     }
 
                     break;
-                case QuoteVersionStateInfo.Won:
-                    // For a won version on a lost sale, the buttons stay visible but are disabled
+                case QuoteVersionStateInfo.Sold:
+                    // For a sold version on a lost sale, the buttons stay visible but are disabled
                     // with the sale-lost reason.
                     if (mySale.Status == SaleStatus.Lost)
                     {
@@ -262,7 +263,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
                 result.RecalculateButton = new QuoteVersionButtonState
                 {
-                    Action = QuoteVersionButtonAction.Recalculate,
+                    Action = QuoteVersionButtonAction.ValidateVersion,
                     ImageHint = "SmallIcon/Quote_Calculate",
                     DisplayText = "[SR_QUOTE_QUOTEDIALOG_RECALCULATE]",
                     TooltipText = tooltip,
@@ -287,7 +288,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             bool enabled = string.IsNullOrEmpty(disableWhyReason);
             return new QuoteVersionButtonState
             {
-                Action = QuoteVersionButtonAction.Recalculate,
+                Action = QuoteVersionButtonAction.UpdatePrices,
                 ImageHint = "SmallIcon/Quote_Calculate",
                 DisplayText = "[SR_QUOTE_DIALOGHEADER_UPDATEPRICES]",
                 TooltipText = !enabled ? disableWhyReason : "[SR_QUOTE_DIALOGHEADER_UPDATEPRICES_TOOLTIP]",
@@ -316,7 +317,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             bool enabled = string.IsNullOrEmpty(disableWhyReason);
             return new QuoteVersionButtonState
             {
-                Action = QuoteVersionButtonAction.RecalculateAndSend,
+                Action = QuoteVersionButtonAction.ValidateVersionAndSendIfPossible,
                 ImageHint = "SmallIcon/Quote_Send",
                 DisplayText = "[SR_QUOTE_DIALOGHEADER_SEND]",
                 TooltipText = !enabled ? disableWhyReason : "[SR_QUOTE_DIALOGHEADER_RECALCULATE_AND_SEND_TOOLTIP]",
@@ -401,7 +402,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             bool enabled = string.IsNullOrEmpty(disableWhyReason);
             return new QuoteVersionButtonState
             {
-                Action = QuoteVersionButtonAction.RecalculateAndPlaceOrder,
+                Action = QuoteVersionButtonAction.ValidateVersionAndPlaceOrderIfPossible,
                 ImageHint = "SmallIcon/Quote_Place",
                 DisplayText = "[SR_QUOTE_DIALOGHEADER_PLACEORDER]",
                 TooltipText = !enabled ? disableWhyReason : "[SR_QUOTE_DIALOGHEADER_RECALCULATE_AND_PLACEORDER_TOOLTIP]",
@@ -449,7 +450,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             return new QuoteVersionButtonState
             {
-                Action = QuoteVersionButtonAction.StateImageAndText,
+                Action = QuoteVersionButtonAction.None,
                 ImageHint = stateImage,
                 DisplayText = stateText,
                 TooltipText = stateTooltip,
