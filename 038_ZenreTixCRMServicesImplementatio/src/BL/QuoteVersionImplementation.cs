@@ -149,6 +149,86 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             return GetStatusInformation(quoteVersionId, quoteVersionRow != null ? quoteVersionRow.LikelyQuoteAlternativeId : 0);
         }
 
+        /// <summary>
+        /// The documents that go with a quote version when it is mailed: the quote's main document
+        /// (when asked for), a quoted products document made from the given template on the sale,
+        /// the ids of the included version attachments (comma separated), and the mail body and
+        /// subject with the sale's template variables filled in (in the quote's mail culture). The
+        /// mail goes to the sale's person. A failure to make the quoted products document is
+        /// returned in ErrorMessage; the other parts are still given.
+        /// </summary>
+        public static QuotePublishDocuments GenerateQuoteDocuments(int quoteVersionId, int emailBodyTemplateId, bool attachMainDocument, int quotedProductsTemplateId, bool includeAttachments, string rawMailSubject)
+        {
+            QuoteManager manager = QuoteManager.FromQuoteVersionId(quoteVersionId);
+            SaleRow saleRow = manager.SaleRow;
+            string culture = string.IsNullOrEmpty(manager.QuoteData.QuoteRow.PreferredEmailCulture) ? null : manager.QuoteData.QuoteRow.PreferredEmailCulture;
+            DocumentEntityImplementation documents = new DocumentEntityImplementation();
+
+            QuotePublishDocuments result = new QuotePublishDocuments();
+            if (attachMainDocument)
+                result.QuoteDocumentId = manager.QuoteData.QuoteRow.DocumentId;
+
+            if (quotedProductsTemplateId != 0)
+            {
+                try
+                {
+                    DocumentEntity document = documents.CreateDefault();
+                    document.DocumentTemplate = new DocumentTemplate { DocumentTemplateId = quotedProductsTemplateId };
+                    document.Header = new ZenreTix.CRM.Documents.DocumentTemplateInfo(quotedProductsTemplateId).Name;
+                    document.Contact = saleRow.ContactId != 0 ? new Contact { ContactId = saleRow.ContactId } : null;
+                    document.Person = saleRow.PersonId != 0 ? new Person { PersonId = saleRow.PersonId } : null;
+                    document.Project = saleRow.ProjectId != 0 ? new Project { ProjectId = saleRow.ProjectId } : null;
+                    document.Sale = new Sale { SaleId = saleRow.SaleId };
+                    document = documents.Save(document);
+                    document = documents.CreateNewPhysicalDocumentFromTemplate(saleRow.ContactId, saleRow.PersonId, 0, document.DocumentId, saleRow.SaleId, 0, saleRow.ProjectId, culture);
+                    result.QuotedProductsId = document.DocumentId;
+                }
+                catch (Exception ex)
+                {
+                    result.ErrorMessage = ex.Message;
+                }
+            }
+
+            if (includeAttachments)
+                result.QuoteAttachmentIds = string.Join(",", QuoteVersionAttachmentManager.CreateOrUpdateQuoteVersionAttachments(quoteVersionId).Where(row => row.Included != 0).Select(row => row.DocumentId.ToString()));
+
+            if (emailBodyTemplateId != 0)
+                result.MailBody = documents.SubstituteTemplateVariables(ReadTemplate(documents, emailBodyTemplateId, culture), ZenreTix.Data.GeneratorEncoding.Html, saleRow.ContactId, saleRow.PersonId, 0, 0, saleRow.SaleId, 0, saleRow.ProjectId, culture);
+            result.MailSubject = documents.SubstituteTemplateVariables(rawMailSubject, ZenreTix.Data.GeneratorEncoding.Text, saleRow.ContactId, saleRow.PersonId, 0, 0, saleRow.SaleId, 0, saleRow.ProjectId, culture);
+
+            if (saleRow.PersonId != 0)
+            {
+                PersonRow personRow = PersonRow.GetFromIdxPersonId(saleRow.PersonId);
+                result.ToFullName = ZenreTix.CRM.Globalization.PersonNameFormatter.GetFullName(personRow);
+                EmailRow emailRow = EmailRows.GetFromIdxPersonId(saleRow.PersonId).OrderBy(row => row.Rank).FirstOrDefault();
+                result.ToEmail = emailRow != null ? emailRow.EmailAddress : null;
+            }
+
+            return result;
+        }
+
+        /// <summary>
+        /// The order confirmation of a quote version: the confirmation template with the sale's
+        /// template variables filled in (in the quote's mail culture), as HTML.
+        /// </summary>
+        public static string GetOrderConfirmation(int quoteVersionId, int confirmationTemplateId)
+        {
+            QuoteManager manager = QuoteManager.FromQuoteVersionId(quoteVersionId);
+            SaleRow saleRow = manager.SaleRow;
+            string culture = string.IsNullOrEmpty(manager.QuoteData.QuoteRow.PreferredEmailCulture) ? null : manager.QuoteData.QuoteRow.PreferredEmailCulture;
+            DocumentEntityImplementation documents = new DocumentEntityImplementation();
+            return documents.SubstituteTemplateVariables(ReadTemplate(documents, confirmationTemplateId, culture), ZenreTix.Data.GeneratorEncoding.Html, saleRow.ContactId, saleRow.PersonId, 0, 0, saleRow.SaleId, 0, saleRow.ProjectId, culture);
+        }
+
+        /// <summary>
+        /// The text of a template (in the culture, else its default); empty when it has none.
+        /// </summary>
+        private static string ReadTemplate(DocumentEntityImplementation documents, int templateId, string culture)
+        {
+            using (System.IO.StreamReader reader = new System.IO.StreamReader(documents.GetTemplateStreamFromId(templateId, culture), System.Text.Encoding.UTF8, true))
+                return reader.ReadToEnd();
+        }
+
         private static QuoteVersionStatusInformation GetStatusInformation(int quoteVersionId, int quoteAlternativeId)
         {
             QuoteVersionStatusInfo statusInfo = QuoteManager.GetQuoteVersionStatus(quoteVersionId, quoteAlternativeId);
