@@ -355,6 +355,45 @@ namespace ZenreTix.CRM
         public string Name { get; set; }
         public string Value { get; set; }
         public ExtraDataFieldTypeInfo Type { get; set; }
+
+        /// <summary>
+        /// The extra values as the XML text that product and quote line rows keep in their
+        /// ExtraInfo column (read back by GetProductExtraDataFieldInfo); empty for no values.
+        /// </summary>
+        public static string GetXMLRepresentation(ProductExtraDataFieldInfo[] extraDataFields)
+        {
+            if (extraDataFields == null || extraDataFields.Length == 0)
+                return string.Empty;
+
+            using (var writer = new System.IO.StringWriter(System.Globalization.CultureInfo.InvariantCulture))
+            {
+                new System.Xml.Serialization.XmlSerializer(typeof(ProductExtraDataFieldInfo[])).Serialize(writer, extraDataFields);
+                return writer.ToString();
+            }
+        }
+    }
+
+    /// <summary>
+    /// Reads the extra values of a product or quote line back from the XML text of its ExtraInfo
+    /// column.
+    /// </summary>
+    public static class ProductExtraDataFieldInfoExtensions
+    {
+        /// <summary>
+        /// The extra values in the text written by ProductExtraDataFieldInfo.GetXMLRepresentation;
+        /// null when the text holds none.
+        /// </summary>
+        public static ProductExtraDataFieldInfo[] GetProductExtraDataFieldInfo(this string extraInfoXml)
+        {
+            if (string.IsNullOrWhiteSpace(extraInfoXml))
+                return null;
+
+            using (var reader = new System.IO.StringReader(extraInfoXml))
+            {
+                var extraDataFields = (ProductExtraDataFieldInfo[])new System.Xml.Serialization.XmlSerializer(typeof(ProductExtraDataFieldInfo[])).Deserialize(reader);
+                return extraDataFields != null && extraDataFields.Length > 0 ? extraDataFields : null;
+            }
+        }
     }
 
     /// <summary>
