@@ -190,7 +190,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             }
 
             if (includeAttachments)
-                result.QuoteAttachmentIds = string.Join(",", QuoteVersionAttachmentManager.CreateOrUpdateQuoteVersionAttachments(quoteVersionId).Where(row => row.Included != 0).Select(row => row.DocumentId.ToString()));
+                result.QuoteAttachmentIds = string.Join(",", QuoteVersionAttachmentManager.CreateOrUpdateQuoteVersionAttachments(quoteVersionId).Cast<QuoteVersionAttachmentRow>().Where(row => row.Included != 0).Select(row => row.DocumentId.ToString()));
 
             if (emailBodyTemplateId != 0)
                 result.MailBody = documents.SubstituteTemplateVariables(ReadTemplate(documents, emailBodyTemplateId, culture), ZenreTix.Data.GeneratorEncoding.Html, saleRow.ContactId, saleRow.PersonId, 0, 0, saleRow.SaleId, 0, saleRow.ProjectId, culture);
@@ -200,7 +200,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             {
                 PersonRow personRow = PersonRow.GetFromIdxPersonId(saleRow.PersonId);
                 result.ToFullName = ZenreTix.CRM.Globalization.PersonNameFormatter.GetFullName(personRow);
-                EmailRow emailRow = EmailRows.GetFromIdxPersonId(saleRow.PersonId).OrderBy(row => row.Rank).FirstOrDefault();
+                EmailRow emailRow = EmailRows.GetFromIdxPersonId(saleRow.PersonId).Cast<EmailRow>().OrderBy(row => row.Rank).FirstOrDefault();
                 result.ToEmail = emailRow != null ? emailRow.EmailAddress : null;
             }
 
