@@ -257,7 +257,9 @@ public enum Domain
     [EnumMember] UserGroups,
     [EnumMember] ExternalDocumentRelatedToSpmMessage,
     [EnumMember] Dashboards,
-    [EnumMember] EmailFlows
+    [EnumMember] EmailFlows,
+    [EnumMember] Document,
+    [EnumMember] Response
 }
 [DataContract(Namespace = "http://www.zenretix.net/ws/crm/NetServer/11.13.0.0")]
 public enum DurationUnit : short

@@ -158,6 +158,37 @@ namespace ZenreTix.CRM.Administration
 		/// </summary>
 		public FieldRight LicenseFieldRight => GetFieldRight(QueryInfo?.LicenseAssocLinkTableInfo);
 
+		/// <summary>
+		/// True when the user has a travel database out: a traveller row whose travel id is the
+		/// user's associate id.
+		/// </summary>
+		public bool IsOnTravel
+		{
+			get
+			{
+				if (AssociateId == 0)
+					return false;
+				var search = new TravellerRows.CustomSearch();
+				search.Restriction = search.TableInfo.TravelId.Equal(S.Parameter(AssociateId));
+				return TravellerRows.GetFromCustomSearchAsync(search).GetAwaiter().GetResult().Count > 0;
+			}
+		}
+
+		/// <summary>
+		/// Why the current principal may not change this user in full from the request (customer
+		/// service) side: a user linked to a customer-service user can be fully changed only by a
+		/// principal with the customer-service user administration right. Empty when nothing
+		/// blocks.
+		/// </summary>
+		public string GetRequestRestrictionBlockers()
+		{
+			if (EjUserId == 0)
+				return string.Empty;
+			if ((SoContext.CurrentPrincipal.GetEjAccessLevel() & EjAccess.AccessUserAdministration) != 0)
+				return string.Empty;
+			return "Need customer service user administration rights to change the customer service user";
+		}
+
 		private AssociateSentryQueryInfo QueryInfo => Sentries?.GetSentryForTable(MainTable)?.SentryQueryInfo as AssociateSentryQueryInfo;
 
 		/// <summary>

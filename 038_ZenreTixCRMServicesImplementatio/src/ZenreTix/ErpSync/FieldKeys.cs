@@ -83,26 +83,34 @@ namespace ZenreTix.ErpSync
 		}
 
 		/// <summary>
-		/// Currency, YesNo, Calc and Radio keep their own types, Date and DateTime both become
-		/// DateTime, and Text and Int both become Text; any other value throws.
+		/// The user-defined field types of this version have no calculated type; no field type
+		/// holds this value.
+		/// </summary>
+		private const short NoCalcFieldType = -1;
+
+		/// <summary>
+		/// Decimal becomes Currency, Checkbox YesNo, List Database; Date and UnlimitedDate both
+		/// become DateTime, and short text, long text and Number all become Text; any other value
+		/// throws.
 		/// </summary>
 		private FieldMetadataTypeInfo MetaTypeFromUdefFieldType(short udefFieldType)
 		{
 			switch (udefFieldType)
 			{
-				case UDefFieldRow.Currency:
+				case (short)UDefFieldType.Decimal:
 					return FieldMetadataTypeInfo.Currency;
-				case UDefFieldRow.YesNo:
+				case (short)UDefFieldType.Checkbox:
 					return FieldMetadataTypeInfo.YesNo;
-				case UDefFieldRow.Date:
-				case UDefFieldRow.DateTime:
+				case (short)UDefFieldType.Date:
+				case (short)UDefFieldType.UnlimitedDate:
 					return FieldMetadataTypeInfo.DateTime;
-				case UDefFieldRow.Calc:
+				case NoCalcFieldType:
 					return FieldMetadataTypeInfo.Calc;
-				case UDefFieldRow.Text:
-				case UDefFieldRow.Int:
+				case (short)UDefFieldType.ShortText:
+				case (short)UDefFieldType.LongText:
+				case (short)UDefFieldType.Number:
 					return FieldMetadataTypeInfo.Text;
-				case UDefFieldRow.Radio:
+				case (short)UDefFieldType.List:
 					return FieldMetadataTypeInfo.Database;
 				default:
 					throw new SoIllegalOperationException($"Udef field type {(int)udefFieldType} not handled");
