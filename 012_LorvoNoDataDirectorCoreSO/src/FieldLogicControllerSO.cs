@@ -138,9 +138,9 @@ namespace LorvoNo.DataDirector.Core.SO
             list.Add(new NodeDef((int)ESentryMask.Selection, "Selection"));
             list.Add(new NodeDef((int)ESentryMask.Ticket, "Ticket (Requests)"));
             list.Add(new NodeDef((int)ESentryMask.Quote, "Quote"));
-            list.Add(new NodeDef((int)ESentryMask.QuoteVersion, "Quote Version"));
-            list.Add(new NodeDef((int)ESentryMask.QuoteAlternative, "Quote Alternative"));
-            list.Add(new NodeDef((int)ESentryMask.QuoteLine, "Quote Line"));
+            list.Add(new NodeDef((int)ESentryMask.Quoteversion, "Quote Version"));
+            list.Add(new NodeDef((int)ESentryMask.Quotealternative, "Quote Alternative"));
+            list.Add(new NodeDef((int)ESentryMask.Quoteline, "Quote Line"));
             return list;
         }
 

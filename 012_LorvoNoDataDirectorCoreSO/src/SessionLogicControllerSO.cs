@@ -39,7 +39,7 @@ namespace LorvoNo.DataDirector.Core.SO
 
         #region PrivateVars
         private const string SentryId = "LorvoNo.DataDirector.Sentry";
-        private readonly Dictionary<string, TableInfo> CacheTableInfos;
+        private readonly Dictionary<string, TableInfo> CacheTableInfos = new Dictionary<string, TableInfo>();
         private static SessionLogicControllerSO _SLC = null;
         private static object _SLO = new object();
         #endregion
@@ -277,6 +277,17 @@ namespace LorvoNo.DataDirector.Core.SO
         #endregion
 
         #region Instance
+        /// <summary>
+        /// Built once, by GetInstance, over the NetServer table and field controllers.
+        /// </summary>
+        private SessionLogicControllerSO() : this(new TableLogicControllerSO(), new FieldLogicControllerSO())
+        {
+        }
+
+        private SessionLogicControllerSO(ITableLogicController TLC, BFieldLogicController FLC) : base(ref TLC, ref FLC)
+        {
+        }
+
         /// <summary>
         /// Double-checked locking: the outer test skips the lock once the instance exists, the
         /// inner test stops two racing callers from each building one.

@@ -91,8 +91,8 @@ namespace LorvoNo.DataDirector.Core.SO
             var R1 = new IBDD3RULESO();
             R1.rank = 9999;
             R1.ibdd3role_id = RoleId;
-            // A new rule starts with the Execute mask.
-            R1.type = ESentryMask.Execute;
+            // A new rule starts with no entity; the rule dialog has one picked.
+            R1.type = ESentryMask.None;
             return R1;
         }
 
@@ -165,7 +165,7 @@ namespace LorvoNo.DataDirector.Core.SO
         public List<IBDD3USER> GetAllUsers(bool AddRetired, bool OnlyEnabled)
         {
             var R1 = new List<IBDD3USER>();
-            var AssocIds = AssociateCache.GetCurrent().GetAssociateIds();
+            var AssocIds = AssociateCache.GetCurrent().GetAssociateIds().ToArray();
             // UBound gives the last index, so the loop runs inclusive up to it; an empty id array
             // gives -1 and no iterations.
             int loopTo = Information.UBound(AssocIds, 1);
@@ -249,7 +249,8 @@ namespace LorvoNo.DataDirector.Core.SO
                 var AC = AssociateCache.GetCurrent();
                 USER.name = AC.GetAssociate(AssociateId).Name;
                 USER._AssociateFullName = AC.GetAssociateFullName(AssociateId);
-                USER._AssociateCompanyName = AC.GetAssociateContact(AssociateId).NameDepartment;
+                var AssociateContact = AC.GetAssociateContact(AssociateId);
+                USER._AssociateCompanyName = ZenreTix.CRM.Globalization.ContactNameFormatter.GetFullName(AssociateContact.Name, AssociateContact.Department);
                 USER._AssociateRetired = AC.IsAssociateRetired(AssociateId);
                 USER._AssociateType = (short)AC.GetAssociateType(AssociateId);
                 // The description reads _AuthorizationEnabled, so it must come after that flag is
