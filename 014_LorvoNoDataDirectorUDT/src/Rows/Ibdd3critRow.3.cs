@@ -1539,7 +1539,7 @@ namespace LorvoNo.DataDirector.UDT.Rows
         /// </summary>
         protected override void OnSaved(bool bSucceeded)
         {
-            if (bSucceeded && (SqlType == SqlType.Update || SqlType == SqlType.Insert))
+            if (bSucceeded && (SqlType == SqlType.IsUpdate || SqlType == SqlType.IsInsert))
             {
                 _persistedIbdd3critId = _currentIbdd3critId;
                 _persistedIbdd3ruleId = _currentIbdd3ruleId;

@@ -1439,7 +1439,7 @@ namespace LorvoNo.DataDirector.UDT.Rows
 			// The persisted copy is refreshed only after a successful insert or update. After a
 			// failure, or after a delete, the persisted values stay as they were, so IsDirty and
 			// IsNew keep reporting the state before the save.
-			if (bSucceeded && (SqlType == ZenreTix.Data.SQL.SqlType.InsertInto || SqlType == ZenreTix.Data.SQL.SqlType.Update))
+			if (bSucceeded && (SqlType == ZenreTix.Data.SQL.SqlType.IsInsert || SqlType == ZenreTix.Data.SQL.SqlType.IsUpdate))
 			{
 				// The key is copied here as well, so after an insert where SetPrimaryKey assigned
 				// the new id, IsNew turns false.

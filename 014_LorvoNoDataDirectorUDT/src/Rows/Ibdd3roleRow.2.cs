@@ -1052,7 +1052,7 @@ namespace LorvoNo.DataDirector.UDT.Rows
 		{
 			// Only a successful insert or update promotes the current values; after a failure or
 			// any other SQL type the row stays dirty, so the same changes can be saved again.
-			if (bSucceeded && (this.SqlType == SqlType.Insert | this.SqlType == SqlType.Update))
+			if (bSucceeded && (this.SqlType == SqlType.IsInsert | this.SqlType == SqlType.IsUpdate))
 			{
 				// The persisted key must be set here for IsNew to turn false after an insert.
 				_persistedIbdd3roleId = _currentIbdd3roleId;

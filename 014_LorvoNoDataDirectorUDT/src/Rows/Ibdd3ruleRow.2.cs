@@ -773,7 +773,7 @@ namespace LorvoNo.DataDirector.UDT.Rows
 		{
 			// Persisted values catch up only after a successful insert or update. A failed save,
 			// or any other SQL type, leaves them as they were, so the edits still count as dirty.
-			if (bSucceeded && (SqlType == ZenreTix.Data.SQL.SqlType.Insert || SqlType == ZenreTix.Data.SQL.SqlType.Update))
+			if (bSucceeded && (SqlType == ZenreTix.Data.SQL.SqlType.IsInsert || SqlType == ZenreTix.Data.SQL.SqlType.IsUpdate))
 			{
 				_persistedIbdd3ruleId = _currentIbdd3ruleId;
 				_persistedIbdd3roleId = _currentIbdd3roleId;

@@ -1069,7 +1069,7 @@ namespace LorvoNo.DataDirector.UDT.Rows
         /// </summary>
         protected override void OnSaved(bool bSucceeded)
         {
-            if (bSucceeded && (SqlType == SqlType.Update || SqlType == SqlType.Insert))
+            if (bSucceeded && (SqlType == SqlType.IsUpdate || SqlType == SqlType.IsInsert))
             {
 				_persistedIbdd3userId = _currentIbdd3userId;
 				_persistedAssociateId = _currentAssociateId;
@@ -1292,7 +1292,7 @@ namespace LorvoNo.DataDirector.UDT.Rows
             {
                 // OrderBy is created once and exposed without a setter. Callers add sort terms to
                 // this same instance.
-                _orderBy = S.CreateOrderBy();
+                _orderBy = PrivateSelect.CreateOrderBy();
             }
 
             /// <summary>

@@ -574,7 +574,7 @@ namespace LorvoNo.DataDirector.UDT.Rows
 			// failed save, or any other SQL type, leaves the row dirty, so the same changes are
 			// sent again on the next save.
 			if (bSucceeded &&
-				(SqlType == ZenreTix.Data.SQL.SqlType.Insert || SqlType == ZenreTix.Data.SQL.SqlType.Update))
+				(SqlType == ZenreTix.Data.SQL.SqlType.IsInsert || SqlType == ZenreTix.Data.SQL.SqlType.IsUpdate))
 			{
 				_persistedIbdd3usroId = _currentIbdd3usroId;
 				_persistedIbdd3userId = _currentIbdd3userId;
