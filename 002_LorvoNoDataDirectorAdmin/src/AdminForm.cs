@@ -12,6 +12,8 @@ using LorvoNo.DataDirector.Core;
 using LorvoNo.DataDirector.Core.SO;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.DependencyInjection;
 namespace LorvoNo.DataDirector.Admin
 {
 	[global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
@@ -24,6 +26,12 @@ namespace LorvoNo.DataDirector.Admin
 		[STAThread]
 		public static void Main()
 		{
+			// NetServer serves a process only once its services are registered; the Admin is one
+			// user's process, and NetServer reads its settings from the program's own config.
+			new ServiceCollection()
+				.AddNetServerCoreForSingleSessionProcess(new ConfigurationBuilder().Build())
+				.BuildServiceProvider()
+				.RegisterWithNetServer();
 			Application.Run(LorvoNo.DataDirector.Admin.My.MyProject.Forms.AdminForm);
 		}
 		// Form overrides dispose to clean up the component list.
