@@ -1,6 +1,8 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Threading.Tasks;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
@@ -13,17 +15,20 @@ namespace Enterprise.Tests.Wcf
 {
     /// <summary>
     /// Remote mode: the web service host runs as its own process in local mode (its App.config:
-    /// MariaDB on 127.0.0.1, base URL http://127.0.0.1:8088/Remote/), and this process, switched to
-    /// remote mode, calls it through the Services88 proxy.
+    /// MariaDB on 127.0.0.1) with its Services88 services on a free port picked here, and this process,
+    /// switched to remote mode, calls it through the Services88 proxy.
     /// </summary>
     public class RemoteModeTests
     {
-        private const string RemoteBaseUrl = "http://127.0.0.1:8088/Remote/Services88/";
-
         [Fact]
-        public void TimeZoneProxyGetsTheBaseTimeZoneFromTheHost()
+        public void TooltipsProxyGetsATooltipFromTheHost()
         {
-            var host = StartHost();
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            var baseUrl = "http://127.0.0.1:" + port + "/Remote/";
+            var host = StartHost(baseUrl);
             try
             {
                 new ServiceCollection()
@@ -31,10 +36,11 @@ namespace Enterprise.Tests.Wcf
                     .BuildServiceProvider()
                     .RegisterWithNetServer();
                 ConfigFile.Services.DefaultMode = ServiceMode.Remote;
-                ConfigFile.WebServices.RemoteBaseURL = RemoteBaseUrl;
+                ConfigFile.WebServices.RemoteBaseURL = baseUrl + "Services88/";
 
-                // The test database holds no time zone data: the server then knows no base zone and answers 0.
-                Assert.Equal(0, new TimeZoneAgentWcfProxy().GetBaseTimeZoneId());
+                // A call that needs no database: the server's tooltip provider gives back the plain text of a
+                // hint as it is (only the {key=value} parts of a hint go to its plug-ins).
+                Assert.Equal("Plain text", new TooltipsAgentWcfProxy().GetTooltip("Plain text"));
             }
             finally
             {
@@ -44,12 +50,12 @@ namespace Enterprise.Tests.Wcf
         }
 
         /// <summary>
-        /// Starts the host beside the test assembly and waits until it tells that its services are open.
+        /// Starts the host beside the test assembly at the given base URL and waits until it tells that its services are open.
         /// </summary>
-        private static Process StartHost()
+        private static Process StartHost(string baseUrl)
         {
             var directory = Path.GetDirectoryName(typeof(RemoteModeTests).Assembly.Location);
-            var start = new ProcessStartInfo("mono", "\"" + Path.Combine(directory, "ZenreTix.NetServer.Host.exe") + "\"")
+            var start = new ProcessStartInfo("mono", "\"" + Path.Combine(directory, "ZenreTix.NetServer.Host.exe") + "\" " + baseUrl + " Services88")
             {
                 WorkingDirectory = directory,
                 UseShellExecute = false,
