@@ -42,7 +42,7 @@ namespace ZenreTix.CRM.Entities
         public void Regenerate()
         {
             DateTime generationStart = DateTime.Now;
-            SoDictionary dictionary = QuadaDor.GetCurrent().Dictionary;
+            var dictionary = QuadaDor.GetCurrent().Dictionary;
             IReadOnlyDictionary<SoTable, SaintConfigurationRow> configurationRows = SaintConfigurationCache.GetCurrent().ConfigurationRows;
 
             // Checked in this order: a project counter row may carry the contact id as well, and
