@@ -1428,12 +1428,11 @@ namespace ZenreTix.Data.Dialect
 		}
 
 		/// <summary>
-		/// Converts a value read from the database to the value the field expects.
+		/// Converts a value read from the database to the value the field expects. No row gives null,
+		/// which callers read as the type's zero (Convert.ToInt32(null) is 0).
 		/// </summary>
 		public virtual object ConvertFromDbType(object value, FieldDataType dataType)
 		{
-			if (value == null)
-				return DBNull.Value;
 			return value;
 		}
 

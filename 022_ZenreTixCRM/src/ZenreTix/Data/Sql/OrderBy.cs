@@ -52,7 +52,7 @@ namespace ZenreTix.Data.SQL
 			if (fields == null) throw new ArgumentNullException("fields");
 
 			foreach (FieldInfo fi in fields)
-				Add(fi);
+				Add((Argument)fi);
 		}
 
 		public void Add(Argument arg, OrderBySortType sortOrder)
