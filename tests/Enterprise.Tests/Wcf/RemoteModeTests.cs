@@ -18,6 +18,7 @@ namespace Enterprise.Tests.Wcf
     /// MariaDB on 127.0.0.1) with its Services88 services on a free port picked here, and this process,
     /// switched to remote mode, calls it through the Services88 proxy.
     /// </summary>
+    [Collection(NetServerSetup.Collection)]
     public class RemoteModeTests
     {
         [Fact]
@@ -31,10 +32,7 @@ namespace Enterprise.Tests.Wcf
             var host = StartHost(baseUrl);
             try
             {
-                new ServiceCollection()
-                    .AddNetServerCoreForAsyncLocalProcess(new ConfigurationBuilder().Build())
-                    .BuildServiceProvider()
-                    .RegisterWithNetServer();
+                _ = NetServerSetup.Provider;
                 ConfigFile.Services.DefaultMode = ServiceMode.Remote;
                 ConfigFile.WebServices.RemoteBaseURL = baseUrl + "Services88/";
 
@@ -44,6 +42,7 @@ namespace Enterprise.Tests.Wcf
             }
             finally
             {
+                ConfigFile.Services.DefaultMode = ServiceMode.Local;
                 host.Kill();
                 host.WaitForExit(10000);
             }
