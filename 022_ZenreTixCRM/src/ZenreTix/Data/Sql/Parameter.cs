@@ -273,8 +273,8 @@ namespace ZenreTix.Data.SQL
             p._param = null;
             p._useSqlParameter = _useSqlParameter;
 
-            // Every listed case copies the same reference. A type not listed leaves the copy's
-            // value null.
+            // Every listed case copies the same reference; so does every other type (a parameter
+            // takes its field's data type, and this version's fields name many more types).
             switch (_dataType)
             {
                 case FieldDataType.String:
@@ -301,6 +301,9 @@ namespace ZenreTix.Data.SQL
                 case FieldDataType.DateTime:
                 case FieldDataType.Guid:
                 case FieldDataType.Array:
+                    p._param = _param;
+                    break;
+                default:
                     p._param = _param;
                     break;
             }
