@@ -145,6 +145,10 @@ namespace Microsoft.Extensions.DependencyInjection
             services.AddDatabaseScoped<IDocumentArchiveWindowsLogin, DocumentArchiveWindowsLogin>();
             // The database of the scope (QuadaDor.GetCurrent), one per database.
             services.AddDatabaseScoped<ZenreTix.Data.QuadaDor>();
+            // The cache manager of the database, one per database (CacheManager.GetCurrent); the V2 caches ask for it by ICacheManager,
+            // older callers by ClassFactory.Create<CacheManager>(), which asks the container first.
+            services.AddTransient(_ => ZenreTix.Data.Cache.CacheManager.GetCurrent());
+            services.AddTransient<ZenreTix.Data.Cache.ICacheManager>(_ => ZenreTix.Data.Cache.CacheManager.GetCurrent());
 
             services.AddConfigFile(configuration);
             services.AddDatabaseScoped<ConfigFileFacade>();

@@ -19,7 +19,7 @@ namespace ZenreTix.Data.Cache
 	/// While the cache lived in ApplicationCache, it should only be instantiated once per DB.
 	/// </summary>
 	[SoInject("Database")]
-	public class CacheManager : IDisposable
+	public class CacheManager : IDisposable, ICacheManagerInternal
 	{
 		private readonly string _contextIdentifier; // To enter in timers, events...
 
@@ -68,8 +68,23 @@ namespace ZenreTix.Data.Cache
 					ForceRefreshTimerElapsed);
 		}
 
-		internal System.Timers.Timer CacheCheckTimer { get; }
-		internal System.Timers.Timer ForceRefreshTimer { get; }
+		/// <summary>
+		/// The manager of the current database: one per database, kept in the database instance container as its
+		/// SoInject("Database") says (the class factory's default binding would make a new one on every call).
+		/// </summary>
+		public static CacheManager GetCurrent()
+		{
+			var container = InstanceContainerManager.GetCurrent().GetContainer(InstanceContainers.Database);
+			lock (container.GetLockFor(typeof(CacheManager)))
+			{
+				if (!container.TryGetInstance(typeof(CacheManager), out object instance) || instance == null)
+					container.SetInstance(typeof(CacheManager), instance = new CacheManager());
+				return (CacheManager)instance;
+			}
+		}
+
+		public System.Timers.Timer CacheCheckTimer { get; }
+		public System.Timers.Timer ForceRefreshTimer { get; }
 
 		public void Dispose()
 		{
@@ -99,28 +114,117 @@ namespace ZenreTix.Data.Cache
 
 		public T Get<T>() where T : CacheBaseV2
 		{
-			return (T)Get(typeof(T));
+			return GetOrCreate<T>();
 		}
 
-		public IEnumerable<IFlushableV2> GetAllCachesInContext()
+		public T GetOrCreate<T>() where T : CacheBaseV2
+		{
+			var cache = (T)GetOrCreateInstance(typeof(T));
+			cache.Load();
+			return cache;
+		}
+
+		public async ValueTask<T> GetOrCreateAsync<T>(CancellationToken cancellationToken = default) where T : CacheBaseV2
+		{
+			var cache = (T)GetOrCreateInstance(typeof(T));
+			await cache.LoadAsync(cancellationToken);
+			return cache;
+		}
+
+		/// <summary>
+		/// The cache kept in the instance container of its type (Context unless its SoInject names another);
+		/// made through Get and handed this manager when there is none yet (or only a disposed one).
+		/// </summary>
+		private CacheBaseV2 GetOrCreateInstance(Type cacheType)
+		{
+			var container = GetCacheContainer(cacheType);
+			lock (container.GetLockFor(cacheType))
+			{
+				if (container.TryGetInstance(cacheType, out object instance) && instance is CacheBaseV2 existing && !existing.Disposed)
+					return existing;
+
+				var cache = Get(cacheType);
+				cache._cacheManager = this;
+				container.SetInstance(cacheType, cache);
+				return cache;
+			}
+		}
+
+		private static IInstanceContainer GetCacheContainer(Type cacheType)
+		{
+			var containerName = ((SoInjectAttribute)Attribute.GetCustomAttribute(cacheType, typeof(SoInjectAttribute), true))?.InstanceContainer;
+			return InstanceContainerManager.GetCurrent().GetContainer(containerName ?? InstanceContainers.Context);
+		}
+
+		public void Flush<T>() where T : CacheBaseV2
+		{
+			Flush(GetAllCachesInContext().OfType<T>().ToArray());
+		}
+
+		/// <summary>
+		/// Forgets each cache in its instance container and disposes it, so the next GetOrCreate makes and loads it again.
+		/// </summary>
+		public void Flush(params CacheBaseV2[] cache)
+		{
+			foreach (var c in cache.Where(c => c != null))
+			{
+				var container = GetCacheContainer(c.GetType());
+				lock (container.GetLockFor(c.GetType()))
+				{
+					if (container.TryGetInstance(c.GetType(), out object instance) && ReferenceEquals(instance, c))
+						container.RemoveInstance(c.GetType());
+				}
+
+				if (!c.Disposed)
+					c.InstanceDispose();
+			}
+		}
+
+		public IEnumerable<CacheBaseV2> GetAllCachesInContext()
 		{
 			var icm = InstanceContainerManager.GetCurrent();
-			var iflushable = typeof(IFlushableV2);
+			var cacheBaseType = typeof(CacheBaseV2);
 			return icm.GetContainerNames()
 				.Select(n => icm.GetContainer(n))
 				.SelectMany(container => container.GetTypesInContainer()
-					.Where(t => iflushable.IsAssignableFrom(t))
+					.Where(t => cacheBaseType.IsAssignableFrom(t))
 					.ToArray() // Create an array of remaining types, to avoid modifying while iterating
 					.Select(rt => container.TryGetInstance(rt, out object instance) ? instance : null))
-				.OfType<IFlushableV2>();
+				.OfType<CacheBaseV2>();
+		}
+
+		public IEnumerable<string> GetAllCacheNames()
+		{
+			return GetAllCachesInContext().Select(c => c.GetType().Name).Distinct();
+		}
+
+		public Task RegisterAsync(CacheBaseV2 cache, CancellationToken cancellationToken = default)
+		{
+			Register(cache);
+			return Task.CompletedTask;
+		}
+
+		public Task RegisterAsync(string[] cachedTables, CancellationToken cancellationToken = default)
+		{
+			Register(cachedTables);
+			return Task.CompletedTask;
+		}
+
+		public Task RegisterCacheInvalidationAsync(string tableName, CancellationToken cancellationToken = default)
+		{
+			RegisterCacheInvalidation(tableName);
+			return Task.CompletedTask;
 		}
 
 		internal void Register(CacheBaseV2 cache)
 		{
+			Register(cache.TableNames.ToArray());
+		}
+
+		private void Register(string[] cachedTables)
+		{
 			if (!_invalidationTableExists)
 				return;
-
-			var cachedTables = cache.TableNames.ToArray();
 
 			if (cachedTables.Length == 0)
 				return;
@@ -270,7 +374,7 @@ namespace ZenreTix.Data.Cache
 			}
 		}
 
-		internal void Unregister(CacheBaseV2 cache)
+		public void Unregister(CacheBaseV2 cache)
 		{
 			// enforce a future recreation of the object
 			ClassFactory.ForgetInstance(cache.GetType());
@@ -309,9 +413,9 @@ namespace ZenreTix.Data.Cache
 			CacheCheckTimer.Start();
 		}
 
-		private ILookup<string, CacheBaseV2> GetAllCachesByTableNames()
+		public ILookup<string, CacheBaseV2> GetAllCachesByTableNames()
 		{
-			return GetAllCachesInContext().Cast<CacheBaseV2>()
+			return GetAllCachesInContext()
 				.SelectMany(cb =>
 					(cb.TableNames.Count() > 0 ? cb.TableNames : new[] { cb.GetType().Name })
 						.Select(n => new { Name = n, Cache = cb }))
@@ -349,7 +453,8 @@ namespace ZenreTix.Data.Cache
 
 		private void CreateNewAndSwap(CacheBaseV2 oldCache)
 		{
-			var newCache = ClassFactory.CreateNew(oldCache.GetType());
+			var newCache = (CacheBaseV2)ClassFactory.CreateNew(oldCache.GetType());
+			newCache._cacheManager = this;
 
 			// Patch the instance container to serve an updated dataset
 			InstanceContainerManager.GetCurrent().GetContainer(oldCache.InstanceContainerName)
@@ -386,7 +491,7 @@ namespace ZenreTix.Data.Cache
 			}
 		}
 
-		private void AddAutoDisableTables(string[] namesToDisable)
+		public void AddAutoDisableTables(string[] namesToDisable)
 		{
 			lock (_autoUpdateDisabled)
 			{
@@ -396,6 +501,12 @@ namespace ZenreTix.Data.Cache
 					_autoUpdateDisabled[name] = i + 1;
 				}
 			}
+		}
+
+		public Task RemoveAutoDisableTablesAsync(string[] namesToReenable, CancellationToken cancellationToken = default)
+		{
+			RemoveAutoDisableTables(namesToReenable);
+			return Task.CompletedTask;
 		}
 
 		private void RemoveAutoDisableTables(string[] namesToReenable)
