@@ -58,9 +58,10 @@ namespace Enterprise.Tests.Data
             }
         }
 
-        // The login now passes the password and the role; it stops in the licence validation, whose licence cache is
-        // made through ICacheManager, which this version's CacheManager does not implement yet.
-        [Fact(Skip = "The licence validation of the login needs ICacheManager (CacheManager does not implement it yet)")]
+        // The login now passes the password and the role and gets the licence cache from the CacheManager (ICacheManager);
+        // the cache's SoftTrigger then fails: the webhook soft trigger plugin can only be made through the service provider,
+        // with an IWebhookManager that this version's WebhookManager does not implement yet.
+        [Fact(Skip = "The licence cache's SoftTrigger needs the webhook soft trigger plugin made with an IWebhookManager (WebhookManager does not implement it yet)")]
         public void ContactJobRunsFromLoginUpToTheLicenceRefusal()
         {
             AddUser(9001, "contactjob", "s3cret");
