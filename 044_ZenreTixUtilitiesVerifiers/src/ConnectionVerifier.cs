@@ -12,6 +12,7 @@ using System.Runtime.Remoting;
 using System.Reflection;
 using System.Security.Principal;
 using ZenreTix;
+using Microsoft.Extensions.DependencyInjection;
 using AssociateType = ZenreTix.Security.Principal.AssociateType;
 
 namespace ZenreTix.Utilities.Verifiers
@@ -26,7 +27,12 @@ namespace ZenreTix.Utilities.Verifiers
         public ConnectionVerifier()
             : base()
         {
-
+            // Made in the domain of the configuration file: NetServer serves it once its services are registered there,
+            // with the settings of that file, as in a program's Main.
+            new ServiceCollection()
+                .AddNetServerCoreForSingleSessionProcess(new Microsoft.Extensions.Configuration.ConfigurationBuilder().Build())
+                .BuildServiceProvider()
+                .RegisterWithNetServer();
         }
 
 
