@@ -26,6 +26,8 @@ namespace Enterprise.Tests
             ["ZenreTix:Data:Database:ConnectionString"] = "Server=[@Server];Database=[@Database];User ID=[@User];Password=[@Password]",
             ["ZenreTix:Data:Explicit:DBUser"] = "crm",
             ["ZenreTix:Data:Explicit:DBPassword"] = "crm",
+            // Queued batch tasks run in this process, as in the host.
+            ["ZenreTix:BatchService:RunTasksInProcess"] = "true",
         };
 
         static readonly Lazy<IServiceProvider> _provider = new Lazy<IServiceProvider>(() =>
