@@ -1258,6 +1258,7 @@ namespace ZenreTix.Data
                     }
                     else
                     {
+                        dr.Close();
                         var timestamp = DateTime.Now;
                         var nextId = Sequence.GetNext(preferenceTable);
                         var insertSql = S.NewInsert("InsertNewFollowUpDialogActive");
