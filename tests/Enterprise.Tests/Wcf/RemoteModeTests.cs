@@ -1,12 +1,18 @@
 using System;
 using System.Diagnostics;
+using System.IdentityModel.Tokens;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using Enterprise.Tests.Data;
 using Xunit;
 using ZenreTix.Configuration;
 using ZenreTix.CRM.Services;
 using ZenreTix.CRM.Services.WcfProxy.Services88;
+using ZenreTix.Exceptions;
+using ZenreTix.Factory;
+using ZenreTix.Security.Principal;
 
 namespace Enterprise.Tests.Wcf
 {
@@ -18,21 +24,17 @@ namespace Enterprise.Tests.Wcf
     [Collection(NetServerSetup.Collection)]
     public class RemoteModeTests
     {
+        public RemoteModeTests()
+        {
+            _ = NetServerSetup.Provider;
+        }
+
         [Fact]
         public void TooltipsProxyGetsATooltipFromTheHost()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            var baseUrl = "http://127.0.0.1:" + port + "/Remote/";
-            var host = StartHost(baseUrl);
+            var host = StartHost();
             try
             {
-                _ = NetServerSetup.Provider;
-                ConfigFile.Services.DefaultMode = ServiceMode.Remote;
-                ConfigFile.WebServices.RemoteBaseURL = baseUrl + "Services88/";
-
                 // A call that needs no database: the server's tooltip provider gives back the plain text of a
                 // hint as it is (only the {key=value} parts of a hint go to its plug-ins).
                 Assert.Equal("Plain text", new TooltipsAgentWcfProxy().GetTooltip("Plain text"));
@@ -45,11 +47,45 @@ namespace Enterprise.Tests.Wcf
             }
         }
 
-        /// <summary>
-        /// Starts the host beside the test assembly at the given base URL and waits until it tells that its services are open.
-        /// </summary>
-        private static Process StartHost(string baseUrl)
+        [Fact]
+        public void LoginThroughTheHostEndsAtThePasswordCheckOrTheLicenceCheck()
         {
+            ContactJobTests.AddUser(9200, "remotelogin", "s3cret");
+            var host = StartHost();
+            try
+            {
+                // The remote principal that the class factory makes in remote mode signs in through the Services88
+                // SoPrincipal proxy; the host runs the password and licence checks, and the client gets their refusal
+                // in the server's exception chain that the response carries.
+                var wrong = Assert.ThrowsAny<Exception>(() => ClassFactory.Create<SoPrincipal>(new UserNameSecurityToken("remotelogin", "wrong")).Authenticate());
+                Assert.Contains("No associate with user name remotelogin and matching password found", ServerMessages(wrong));
+
+                var right = Assert.ThrowsAny<Exception>(() => ClassFactory.Create<SoPrincipal>(new UserNameSecurityToken("remotelogin", "s3cret")).Authenticate());
+                Assert.Contains("Missing SERVER license", ServerMessages(right));
+            }
+            finally
+            {
+                ConfigFile.Services.DefaultMode = ServiceMode.Local;
+                host.Kill();
+                host.WaitForExit(10000);
+            }
+        }
+
+        // The messages of the server's exception chain, as the client's proxy got it.
+        private static string ServerMessages(Exception refusal)
+            => string.Join(" ", ExceptionHelper.Enumerate(Assert.IsType<SoServerException>(refusal.InnerException).ExceptionInfo).Select(info => info.Message));
+
+        /// <summary>
+        /// Starts the host beside the test assembly on a free port, waits until it tells that its services are open,
+        /// and switches this process to remote mode against it.
+        /// </summary>
+        private static Process StartHost()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            var baseUrl = "http://127.0.0.1:" + port + "/Remote/";
             var directory = Path.GetDirectoryName(typeof(RemoteModeTests).Assembly.Location);
             var start = new ProcessStartInfo("mono", "\"" + Path.Combine(directory, "ZenreTix.NetServer.Host.exe") + "\" " + baseUrl + " Services88")
             {
@@ -73,6 +109,8 @@ namespace Enterprise.Tests.Wcf
                     host.Kill();
                 throw new InvalidOperationException("The web service host did not open its services.");
             }
+            ConfigFile.Services.DefaultMode = ServiceMode.Remote;
+            ConfigFile.WebServices.RemoteBaseURL = baseUrl + "Services88/";
             return host;
         }
     }
