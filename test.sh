@@ -1,12 +1,14 @@
 #!/usr/bin/env bash
 # Builds everything and runs the tests: ./test.sh
-# Installs with apt-get what the build and the tests need and the machine lacks (Mono, Xvfb, MariaDB).
+# Installs with apt-get what the build and the tests need and the machine lacks (Mono, Xvfb, MariaDB, mail servers).
 set -euo pipefail
 cd "$(dirname "$0")"
 need=()
 command -v mono >/dev/null || need+=(mono-devel)
 command -v xvfb-run >/dev/null || need+=(xvfb xauth)
 command -v mariadbd >/dev/null || need+=(mariadb-server)
+command -v dovecot >/dev/null || need+=(dovecot-imapd)
+command -v exim4 >/dev/null || need+=(exim4-daemon-light)
 if [ ${#need[@]} -gt 0 ]; then
   apt-get update -q
   DEBIAN_FRONTEND=noninteractive apt-get install -y -q --no-install-recommends "${need[@]}"
@@ -21,6 +23,13 @@ mysql -e "CREATE DATABASE IF NOT EXISTS crm"
 # The CRM's tables, as its TableInfo classes define them, in the database that the config's TablePrefix names.
 mysql -e "CREATE DATABASE IF NOT EXISTS crm7"
 mysql crm7 < 022_ZenreTixCRM/src/ZenreTix/Data/Schema/crm-mariadb.sql
+# Mail for the CRM's e-mail job: IMAP (Dovecot) and SMTP (Exim, Debian's local-delivery set-up) on 127.0.0.1,
+# both for the mailbox of the system user crmmail (password crmmail); plain login, no TLS needed on loopback.
+id crmmail >/dev/null 2>&1 || { useradd -m crmmail && echo crmmail:crmmail | chpasswd; }
+echo "listen = 127.0.0.1" > /etc/dovecot/local.conf
+sed -i 's/^ssl = yes/ssl = no/; s/^ssl_cert =\|^ssl_key =/#&/' /etc/dovecot/conf.d/10-ssl.conf
+service dovecot status >/dev/null 2>&1 || service dovecot start >/dev/null 2>&1
+service exim4 status >/dev/null 2>&1 || service exim4 start >/dev/null 2>&1
 dotnet build Enterprise.sln -v q -clp:NoSummary
 cd tests/Enterprise.Tests/bin/Debug/net48
 # The runner stands beside the tests, as a program stands beside its plug-ins (Windows Forms programs
