@@ -24,11 +24,12 @@ mysql -e "CREATE DATABASE IF NOT EXISTS crm"
 mysql -e "CREATE DATABASE IF NOT EXISTS crm7"
 mysql crm7 < 022_ZenreTixCRM/src/ZenreTix/Data/Schema/crm-mariadb.sql
 # Mail for the CRM's e-mail job: IMAP (Dovecot) and SMTP (Exim, Debian's local-delivery set-up) on 127.0.0.1,
-# both for the mailbox of the system user crmmail (password crmmail); plain login, no TLS needed on loopback.
+# both for the mailbox of the system user crmmail (password crmmail, INBOX subscribed); plain login, no TLS on loopback.
 id crmmail >/dev/null 2>&1 || { useradd -m crmmail && echo crmmail:crmmail | chpasswd; }
 echo "listen = 127.0.0.1" > /etc/dovecot/local.conf
 sed -i 's/^ssl = yes/ssl = no/; s/^ssl_cert =\|^ssl_key =/#&/' /etc/dovecot/conf.d/10-ssl.conf
 service dovecot status >/dev/null 2>&1 || service dovecot start >/dev/null 2>&1
+doveadm mailbox subscribe -u crmmail INBOX
 service exim4 status >/dev/null 2>&1 || service exim4 start >/dev/null 2>&1
 dotnet build Enterprise.sln -v q -clp:NoSummary
 cd tests/Enterprise.Tests/bin/Debug/net48
