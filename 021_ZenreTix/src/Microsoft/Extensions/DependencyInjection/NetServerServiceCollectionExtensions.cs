@@ -131,6 +131,12 @@ namespace Microsoft.Extensions.DependencyInjection
 
             // Contact.InterestHelper and Person.InterestHelper ask the class factory for this.
             services.AddSingleton<ZenreTix.CRM.Entities.IInterestHelperFactory, ZenreTix.CRM.Entities.InterestHelperFactory>();
+            // The mail parsers and MailKit clients (MailParser asks for the MailParserMapper); mail is logged by no protocol logger.
+            services.AddDaldeLia<MailKit.NullProtocolLogger>();
+            // The agents' calls of the customer service application (ServiceFacade.CallService).
+            services.AddTransient<ZenreTix.CRM.Services.Implementation.ServiceFacades.ServiceFacade>();
+            // CustomerService asks for the customer service plug-in; the one of the highest priority answers.
+            services.AddTransient(_ => PluginFactory.CreateFirst<ZenreTix.CRM.ICustomerServicePlugin>());
 
             // These containers are registered before the database scoped services because each
             // database scoped factory resolves DatabaseInstanceContainer when first asked for an
