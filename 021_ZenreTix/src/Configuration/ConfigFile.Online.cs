@@ -75,12 +75,13 @@ public static partial class ConfigFile
             private string? _localServiceProxyUrl;
 
             /// <summary>
-            /// URL for the local service proxy server.
+            /// URL for the local service proxy server. The default names the loopback address, since the
+            /// .NET Framework's [Url] check refuses a host without a dot, such as localhost.
             /// </summary>
             [Url]
             public string LocalServiceProxyUrl
             {
-                get => _localServiceProxyUrl ?? "http://localhost:5123";
+                get => _localServiceProxyUrl ?? "http://127.0.0.1:5123";
                 set => _localServiceProxyUrl = value;
             }
 

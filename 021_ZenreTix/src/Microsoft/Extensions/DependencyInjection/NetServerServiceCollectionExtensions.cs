@@ -137,6 +137,8 @@ namespace Microsoft.Extensions.DependencyInjection
             services.AddTransient<ZenreTix.CRM.Services.Implementation.ServiceFacades.ServiceFacade>();
             // CustomerService asks for the customer service plug-in; the one of the highest priority answers.
             services.AddTransient(_ => PluginFactory.CreateFirst<ZenreTix.CRM.ICustomerServicePlugin>());
+            // The time zone data of TimeConverter, from the fetcher of the service mode (its private factories).
+            services.AddTransient<ZenreTix.TimeZone.ITimeConverterDataFetcher>(_ => ClassFactory.Create<ZenreTix.TimeZone.SoTimeConverterDataFetcher>());
 
             // These containers are registered before the database scoped services because each
             // database scoped factory resolves DatabaseInstanceContainer when first asked for an
