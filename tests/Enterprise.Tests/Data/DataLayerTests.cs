@@ -55,6 +55,20 @@ namespace Enterprise.Tests.Data
             }
         }
 
+        [Fact]
+        public void DictionaryFindsTheListTablesAndTheirLinkTables()
+        {
+            // Contact interests, and category, whose link tables sort after the table categoryfamily.
+            foreach (string name in new[] { "contint", "category" })
+            {
+                ListInfo list = QuadaDor.GetCurrent().Dictionary[name].MDOListInfo;
+                Assert.NotNull(list);
+                Assert.Equal(name + "grouplink", list.GroupLinkTable.TableName);
+                Assert.Equal("group_id", list.GroupLinkGroupKey.Name);
+                Assert.Equal(name + "headinglink", list.HeadingLinkTable.TableName);
+            }
+        }
+
         // JalvoLorParameter shows its SQL and parameters only inside the program's assembly.
         internal static T Internal<T>(object instance, string property) =>
             (T)instance.GetType().GetProperty(property, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(instance);

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using ZenreTix.CD.DSL.V1.StepModel;
 using ZenreTix.Data.SQL;
 
@@ -11,7 +12,9 @@ namespace ZenreTix.CD.Database
 	/// The product's core tables as a dictionary step. The tables and fields are those of the
 	/// generated table classes ([DatabaseTable] classes with [DatabaseField] fields) in the loaded
 	/// assemblies; the first field of each table is its key, and the kind of a field's FieldInfo
-	/// gives its type.
+	/// gives its type. As the product's dictionary has them, rank and deleted are integers (the
+	/// list tables' check asks it) and an integer field named after a table's key is a foreign key
+	/// to that table (registered_associate_id to associate; group_id is the user group's).
 	/// </summary>
 	[Dictionary("ZenreTix", 80, ReleaseState.Released)]
 	public class ZenreTix80 : DictionaryStep
@@ -21,7 +24,9 @@ namespace ZenreTix.CD.Database
 
 		public override void Structure()
 		{
-			foreach (KeyValuePair<string, List<KeyValuePair<string, Type>>> generated in GeneratedTables())
+			SortedDictionary<string, List<KeyValuePair<string, Type>>> tables = GeneratedTables();
+			// A list table's group link and heading link tables follow it, where the list tables' check looks for them.
+			foreach (KeyValuePair<string, List<KeyValuePair<string, Type>>> generated in tables.OrderBy(t => Regex.Replace(t.Key, "(group|heading)link$", string.Empty, RegexOptions.IgnoreCase), StringComparer.OrdinalIgnoreCase))
 			{
 				List<KeyValuePair<string, Type>> fields = generated.Value;
 				if (fields.Count == 0)
@@ -32,8 +37,13 @@ namespace ZenreTix.CD.Database
 				foreach (KeyValuePair<string, Type> field in fields.Skip(1))
 				{
 					DictFieldType type = FieldType(field.Value);
+					string primaryTable = type == DictFieldType.Int ? PrimaryTable(field.Key, tables) : null;
 					if (type == DictFieldType.String)
 						table.AddString(field.Key, string.Empty, StringLength);
+					else if (primaryTable != null)
+						table.AddForeignKey(field.Key, string.Empty, primaryTable, false);
+					else if (type == DictFieldType.UShort && (string.Equals(field.Key, "rank", StringComparison.OrdinalIgnoreCase) || string.Equals(field.Key, "deleted", StringComparison.OrdinalIgnoreCase)))
+						table.Legacy.AddField(DictFieldType.Integer, field.Key);
 					else
 						table.Legacy.AddField(type, field.Key);
 				}
@@ -79,6 +89,24 @@ namespace ZenreTix.CD.Database
 				}
 			}
 			return tables;
+		}
+
+		/// <summary>
+		/// The table a field named ..._id refers to: the one named by the rest of its name or by its
+		/// last parts; null when there is none.
+		/// </summary>
+		private static string PrimaryTable(string fieldName, SortedDictionary<string, List<KeyValuePair<string, Type>>> tables)
+		{
+			if (string.Equals(fieldName, "group_id", StringComparison.OrdinalIgnoreCase))
+				return "UserGroup";
+			string[] parts = fieldName.EndsWith("_id", StringComparison.OrdinalIgnoreCase) ? fieldName.Substring(0, fieldName.Length - 3).Split('_') : new string[0];
+			for (int i = 0; i < parts.Length; i++)
+			{
+				string name = string.Join("_", parts, i, parts.Length - i);
+				if (tables.ContainsKey(name))
+					return name;
+			}
+			return null;
 		}
 
 		/// <summary>
