@@ -21,7 +21,7 @@ for host in localhost 127.0.0.1; do
 done
 mysql -e "CREATE DATABASE IF NOT EXISTS crm"
 # The CRM's tables, as its TableInfo classes define them, in the database that the config's TablePrefix names.
-mysql -e "CREATE DATABASE IF NOT EXISTS crm7"
+mysql -e "DROP DATABASE IF EXISTS crm7; CREATE DATABASE crm7"
 mysql crm7 < 022_ZenreTixCRM/src/ZenreTix/Data/Schema/crm-mariadb.sql
 # Mail for the CRM's e-mail job: IMAP (Dovecot) and SMTP (Exim, Debian's local-delivery set-up) on 127.0.0.1,
 # both for the mailbox of the system user crmmail (password crmmail, INBOX subscribed); plain login, no TLS on loopback.
