@@ -26,7 +26,7 @@ namespace Enterprise.Tests.Data
 
         // A user as the admin client stores one: the associate row and its password credential, whose secret the
         // program derives from the password.
-        static void AddUser(int associateId, string name, string password)
+        internal static void AddUser(int associateId, string name, string password)
         {
             string secret = AssociateResolver.SecretFromPassword(associateId, password);
             using (var connection = new MySqlConnection("Server=127.0.0.1;Database=crm7;User ID=crm;Password=crm"))

@@ -115,7 +115,7 @@ namespace ZenreTix.Security.Principal
                         // The resolver sees the token list after phase 1 validators have run on
                         // it, so it may find tokens already removed.
                         System.Security.Claims.ClaimsIdentity resolved;
-                        (resolved, reason) = identityResolver.ResolveIdentityAsync(_claimsIdentities, dbConnection).GetAwaiter().GetResult();
+                        (resolved, reason) = ZenreTix.Threading.SafeBlockingTasks.SafeBlock(() => identityResolver.ResolveIdentityAsync(_claimsIdentities, dbConnection));
                         identity = resolved != null ? new ClaimsSoIdentity(resolved) : null;
                         if (reason != null)
                         {
