@@ -2,7 +2,6 @@ using System;
 using System.Threading;
 using System.Windows.Forms;
 using Enterprise.Tests.Data;
-using LorvoNo.DataDirector.Core;
 using LorvoNo.DataDirector.Core.SO;
 using Xunit;
 
@@ -26,7 +25,6 @@ namespace Enterprise.Tests.DataDirector
             var ui = new Thread(() =>
             {
                 SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-                session.Initialize(EGlobalClient.ClientAdmin, "");
                 try { session.SetCurrentUser("ddadmin", "wrong"); }
                 catch (Exception ex) { refusal = ex; }
             }) { IsBackground = true };
