@@ -16,6 +16,7 @@ using ZenreTix.Data;
 using ZenreTix.Data.Cache;
 using ZenreTix.Data.SQL;
 using ZenreTix.Factory;
+using IUserInfoService = ZenreTix.Security.Principal.IUserInfoService;
 
 using static ZenreTix.CRM.Globalization.PersonNameFormatter;
 
@@ -26,7 +27,7 @@ namespace ZenreTix.CRM.Cache
     /// All method need an AssociateID as input and then get information about that associate
     /// </summary>
     [CacheV2]
-    public class AssociateCache : CacheBaseV2
+    public class AssociateCache : CacheBaseV2, IUserInfoService
     {
         /// <summary>
         /// One scaled photo of a person at a requested size, with its PNG text filled in on first
@@ -638,6 +639,36 @@ namespace ZenreTix.CRM.Cache
             return currentCache._associates.ContainsKey(associateId);
         }
 
+
+        #region IUserInfoService: the user details the claims principal extensions ask for by associate id
+
+        void IUserInfoService.Flush() => ClassFactory.CreateRequired<ICacheManager>().Flush(this);
+        string IUserInfoService.GetUserName(int associateId) => GetAssociateName(associateId);
+        bool IUserInfoService.GetIsPerson(int associateId) => IsAssociateTypeSomeKindOfPerson(associateId);
+        int IUserInfoService.GetPersonId(int associateId) => GetAssociatePersonId(associateId);
+        int IUserInfoService.GetCountryId(int associateId) => GetAssociateCountry(associateId);
+        // As the login fills it: the person's country, else the database's.
+        int IUserInfoService.GetHomeCountryId(int associateId) => GetAssociateCountry(associateId) is var countryId && countryId != 0 ? countryId : QuadaDor.GetCurrent().DatabaseCountryId;
+        int IUserInfoService.GetContactId(int associateId) => GetAssociateContactId(associateId);
+        int IUserInfoService.GetGroupId(int associateId) => GetAssociate(associateId)?.GroupIdx ?? 0;
+        int IUserInfoService.GetContactOwnerId(int associateId) => GetAssociateOwnerId(associateId);
+        int IUserInfoService.GetRoleId(int associateId) => GetAssociateRoleId(associateId);
+        string IUserInfoService.GetRoleName(int associateId) => GetRole(associateId)?.Name ?? string.Empty;
+        string IUserInfoService.GetRoleDescription(int associateId) => GetRole(associateId)?.Tooltip ?? string.Empty;
+        RoleType IUserInfoService.GetRoleType(int associateId) => ZenreTix.CRM.Security.FunctionRightCache.GetCurrent().GetRoleType(GetAssociateRoleId(associateId));
+        string IUserInfoService.GetFullName(int associateId) => GetAssociateFullName(associateId);
+        string IUserInfoService.GetEMailAddress(int associateId) => GetAssociateEmailAddress(associateId) ?? string.Empty;
+        string[] IUserInfoService.GetFunctionRights(int associateId) => ZenreTix.CRM.Security.FunctionRightCache.GetCurrent().GetFunctionRights(GetAssociateRoleId(associateId));
+        int IUserInfoService.GetEjUserId(int associateId) => GetAssociateEjUserId(associateId);
+        EjAccess IUserInfoService.GetEjAccessLevel(int associateId) => (EjAccess)ZenreTix.Security.Principal.SoLocalPrincipal.CalculateAccessLevel(((IUserInfoService)this).GetFunctionRights(associateId));
+        EjUserStatus IUserInfoService.GetEjUserStatus(int associateId) => GetAssociateEjUserStatus(associateId);
+        int[] IUserInfoService.GetSecondaryGroups(int associateId) => ZenreTix.CRM.Security.UserGroupCache.GetCurrent().GetSecondaryGroupsForAssociate(associateId).ToArray();
+        HashSet<string> IUserInfoService.GetLicenses(int associateId)
+            => new HashSet<string>(ClassFactory.CreateRequired<ZenreTix.License.ILicenseManager>().GetGrantedModuleLicenses(associateId).Select(l => l.OwnerName + "." + l.Name), System.StringComparer.OrdinalIgnoreCase);
+
+        private RoleRecordData GetRole(int associateId) => ClassFactory.CreateRequired<ICacheManager>().GetOrCreate<RoleCache>().GetRoleFromId(GetAssociateRoleId(associateId));
+
+        #endregion
 
         /// <summary>
         /// Gets the full associate record for an associate.

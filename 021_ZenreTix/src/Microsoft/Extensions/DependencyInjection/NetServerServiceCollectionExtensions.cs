@@ -149,6 +149,9 @@ namespace Microsoft.Extensions.DependencyInjection
             // older callers by ClassFactory.Create<CacheManager>(), which asks the container first.
             services.AddTransient(_ => ZenreTix.Data.Cache.CacheManager.GetCurrent());
             services.AddTransient<ZenreTix.Data.Cache.ICacheManager>(_ => ZenreTix.Data.Cache.CacheManager.GetCurrent());
+            // BraviVanClaimsPrincipalExtensions asks for the user details by associate id (the function rights of
+            // HasFunctionRight); the associate cache of the database holds them.
+            services.AddTransient<IUserInfoService>(_ => AssociateCache.GetCurrent());
 
             services.AddConfigFile(configuration);
             services.AddDatabaseScoped<ConfigFileFacade>();
