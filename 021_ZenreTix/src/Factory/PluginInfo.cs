@@ -174,6 +174,11 @@ namespace ZenreTix.Factory {
             if (_factory != null) {
                 return _factory();
             }
+            // The service provider only uses public constructors; a plugin with none (list providers, SoArc) is
+            // made by its parameterless one.
+            if (PluginImplementationType.GetConstructors().Length == 0) {
+                return Create();
+            }
             return Microsoft.Extensions.DependencyInjection.ActivatorUtilities.CreateInstance(serviceProvider, PluginImplementationType) as IPlugin;
         }
 

@@ -4,7 +4,7 @@ using System.Threading.Tasks;
 
 namespace ZenreTix.CRM.Lists;
 
-public interface ISoListProvider : ISoList
+public interface ISoListProvider : ISoList, ZenreTix.Factory.IPlugin
 {
     /// <summary>
     /// Set onlyReadHistory to restrict loading to the given history ids; forceFlatList makes the
