@@ -152,6 +152,9 @@ namespace Microsoft.Extensions.DependencyInjection
             // BraviVanClaimsPrincipalExtensions asks for the user details by associate id (the function rights of
             // HasFunctionRight); the associate cache of the database holds them.
             services.AddTransient<IUserInfoService>(_ => AssociateCache.GetCurrent());
+            // The list providers' factory that SoListProviderFactory.Create, MDODefaulter, the list, MDO and history
+            // implementations and the cache flush ask for; it keeps the providers it found, one for the process.
+            services.AddSingleton<ZenreTix.CRM.Lists.ISoListProviderFactory, ZenreTix.CRM.Lists.SoListProviderFactory>();
 
             services.AddConfigFile(configuration);
             services.AddDatabaseScoped<ConfigFileFacade>();
