@@ -155,6 +155,9 @@ namespace Microsoft.Extensions.DependencyInjection
             // The list providers' factory that SoListProviderFactory.Create, MDODefaulter, the list, MDO and history
             // implementations and the cache flush ask for; it keeps the providers it found, one for the process.
             services.AddSingleton<ZenreTix.CRM.Lists.ISoListProviderFactory, ZenreTix.CRM.Lists.SoListProviderFactory>();
+            // FreetextStatusCache, TemporaryDbLock and TravelTransactionLogger ask for the operations of the database's
+            // dialect; each gets its own, since SetOptions changes them.
+            services.AddTransient<ZenreTix.Data.Dialect.IDatabaseOperations>(_ => ZenreTix.Data.Dialect.DatabaseOperations.GetCurrent());
 
             services.AddConfigFile(configuration);
             services.AddDatabaseScoped<ConfigFileFacade>();
