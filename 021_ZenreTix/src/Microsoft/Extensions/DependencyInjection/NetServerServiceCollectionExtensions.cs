@@ -158,6 +158,8 @@ namespace Microsoft.Extensions.DependencyInjection
             // FreetextStatusCache, TemporaryDbLock and TravelTransactionLogger ask for the operations of the database's
             // dialect; each gets its own, since SetOptions changes them.
             services.AddTransient<ZenreTix.Data.Dialect.IDatabaseOperations>(_ => ZenreTix.Data.Dialect.DatabaseOperations.GetCurrent());
+            // EntityUdefHelper asks whether a user-defined field publish is running.
+            services.AddSingleton<ZenreTix.Data.ISystemEventHelper, ZenreTix.Data.SystemEventHelper>();
 
             services.AddConfigFile(configuration);
             services.AddDatabaseScoped<ConfigFileFacade>();
