@@ -160,6 +160,8 @@ namespace Microsoft.Extensions.DependencyInjection
             services.AddTransient<ZenreTix.Data.Dialect.IDatabaseOperations>(_ => ZenreTix.Data.Dialect.DatabaseOperations.GetCurrent());
             // EntityUdefHelper asks whether a user-defined field publish is running.
             services.AddSingleton<ZenreTix.Data.ISystemEventHelper, ZenreTix.Data.SystemEventHelper>();
+            // QuoteConnectionManager.GetCurrentAsync asks for the managers of the database; Flush forgets it there.
+            services.AddDatabaseScoped<ZenreTix.CRM.QuoteConnectionManager.QcmCache>();
 
             services.AddConfigFile(configuration);
             services.AddDatabaseScoped<ConfigFileFacade>();
