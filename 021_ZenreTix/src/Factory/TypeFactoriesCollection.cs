@@ -107,6 +107,11 @@ internal sealed class TypeFactoriesCollection : ITypeFactoriesCollection
             // The plugins that are found by scanning register here, the rest with the service collection.
             if (!type.IsAbstract && PluginInfo.IsValidPlugin(type, a => a.IsAutoDiscoverable))
                 PluginFactory.Add(PluginInfo.Create(type));
+
+            // A class marked [SoInject] is bound to the instance container its attribute names, so the injection
+            // factory keeps its instances there (where ForgetInstance looks) and can inject it into constructors.
+            if (type.GetCustomAttribute<SoInjectAttribute>(false) is { } inject)
+                _injectionFactory.Bindings.AddBinding(new ClassFactoryBinding(type).WithInstanceContainer(inject.InstanceContainer), type);
         }
     }
 
