@@ -7,13 +7,15 @@ using ZenreTix.CRM.Services.IServices;
 using ZenreTix.Data;
 using ZenreTix.CRM.Logic;
 using ZenreTix.Diagnostics;
+using System.Threading;
+using Task = System.Threading.Tasks.Task;
 
 namespace ZenreTix.CRM.Entities
 {
     /// <summary>
     /// Business Logic for the appointments.
     /// </summary>
-    public class BookingManager
+    public class BookingManager : IBookingManager
     {
         private AppointmentRow _mainBooking;
 
@@ -707,6 +709,43 @@ namespace ZenreTix.CRM.Entities
 
             return false;
         }
+        #endregion
+
+        #region IBookingManager: the rules above, the main booking given with each call
+
+        Task IBookingManager.AcceptAppointmentAsync(AppointmentRow appointment, CancellationToken cancellationToken) { AcceptAppointment(appointment); return Task.CompletedTask; }
+        Task IBookingManager.AcceptRejectedAppointmentAsync(AppointmentRow appointmentRow, CancellationToken cancellationToken) { AcceptRejectedAppointment(appointmentRow); return Task.CompletedTask; }
+        Task IBookingManager.AssignToAsync(AppointmentRow row, ParticipantInfo participant, CancellationToken cancellationToken) { AssignTo(row, participant); return Task.CompletedTask; }
+        void IBookingManager.AssignToExternalOrganizer(AppointmentRow row, ParticipantInfo participant) => AssignToExternalOrganizer(row, participant);
+        System.Threading.Tasks.Task<AppointmentRow> IBookingManager.CreateAppointmentForParticipantAsync(AppointmentRow mainBooking, ParticipantInfo participant, CancellationToken cancellationToken)
+            => System.Threading.Tasks.Task.FromResult(new BookingManager(mainBooking).CreateAppointmentForParticipant(participant));
+        AppointmentDeleteAction IBookingManager.GetAppointmentDeleteAction(Appointment appointment, InvitationStatus invitationStatus) => GetAppointmentDeleteAction(appointment, invitationStatus);
+        AppointmentDeleteAction IBookingManager.GetAppointmentDeleteAction(AppointmentRow appointmentRow, InvitationStatus invitationStatus) => GetAppointmentDeleteAction(appointmentRow, invitationStatus);
+        BookingType IBookingManager.GetBookingType(Appointment appointment) => GetBookingType(appointment);
+        BookingType IBookingManager.GetBookingType(AppointmentRow appointmentRow) => GetBookingType(appointmentRow);
+        BookingType IBookingManager.GetBookingType(int appointmentId, int motherId) => GetBookingType(appointmentId, motherId);
+        bool IBookingManager.HasAccepted(AppointmentRow appointment) => HasAccepted(appointment);
+        bool IBookingManager.IsAppointmentAssignment(Appointment appointment) => IsAppointmentAssignment(appointment);
+        bool IBookingManager.IsAppointmentAssignment(AppointmentRow appointmentRow) => IsAppointmentAssignment(appointmentRow);
+        bool IBookingManager.IsAppointmentBooking(Appointment appointment) => IsAppointmentBooking(appointment);
+        bool IBookingManager.IsAppointmentBooking(AppointmentRow appointmentRow) => IsAppointmentBooking(appointmentRow);
+        bool IBookingManager.IsAppointmentChildBooking(Appointment appointment) => IsAppointmentChildBooking(appointment);
+        bool IBookingManager.IsAppointmentChildBooking(AppointmentRow appointmentRow) => IsAppointmentChildBooking(appointmentRow);
+        bool IBookingManager.IsAppointmentIncludedInParticipantList(AppointmentRow appointment) => IsAppointmentIncludedInParticipantList(appointment);
+        bool IBookingManager.IsAppointmentMainBooking(Appointment appointment) => IsAppointmentMainBooking(appointment);
+        bool IBookingManager.IsAppointmentMainBooking(AppointmentRow appointmentRow) => IsAppointmentMainBooking(appointmentRow);
+        bool IBookingManager.IsAppointmentStatusSimilar(AppointmentStatus originalStaus, AppointmentStatus compareStatus) => IsAppointmentStatusSimilar(originalStaus, compareStatus);
+        // As ParticipantInfo.IsEmailParticipant: no associate and no person, only an e-mail address.
+        bool IBookingManager.IsEmailParticipant(AppointmentRow appointment) => appointment.AssociateId == 0 && appointment.InvitedPersonId == 0 && appointment.EmailId != 0;
+        System.Threading.Tasks.Task<bool> IBookingManager.IsExternalPersonAsync(ParticipantInfo participantInfo, CancellationToken cancellationToken) => System.Threading.Tasks.Task.FromResult(IsExternalPerson(participantInfo));
+        BookingManagerModified IBookingManager.ModifyAppointmentForParticipant(AppointmentRow mainBooking, AppointmentRow childBooking) => new BookingManager(mainBooking).ModifyAppointmentForParticipant(childBooking);
+        Task IBookingManager.RejectAppointmentAsync(AppointmentRow appointmentRow, string rejectReason, CancellationToken cancellationToken) { RejectAppointment(appointmentRow, rejectReason); return Task.CompletedTask; }
+        void IBookingManager.SetAppointmentToIncludedInParticipantList(AppointmentRow appointmentRow) => SetAppointmentToIncludedInParticipantList(appointmentRow);
+        Task IBookingManager.SetAppointmentToRemovedFromParticipantListAsync(AppointmentRow appointmentRow, CancellationToken cancellationToken) { SetAppointmentToRemovedFromParticipantList(appointmentRow); return Task.CompletedTask; }
+        Task IBookingManager.SetAppointmentToRemovedFromParticipantListAsync(AppointmentRow appointmentRow, int diaryOwner, CancellationToken cancellationToken) { SetAppointmentToRemovedFromParticipantList(appointmentRow, diaryOwner); return Task.CompletedTask; }
+        void IBookingManager.SetSeen(AppointmentRow appointmentRow) => SetSeen(appointmentRow);
+        Task IBookingManager.ValidateAppointmentAsync(bool isBookingMaster, bool isBooking, AppointmentRow appointmentRow, CancellationToken cancellationToken) { ValidateAppointment(isBookingMaster, isBooking, appointmentRow); return Task.CompletedTask; }
+
         #endregion
 
         enum ParticipantType

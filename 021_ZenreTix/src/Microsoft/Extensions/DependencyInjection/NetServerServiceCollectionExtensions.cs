@@ -162,6 +162,9 @@ namespace Microsoft.Extensions.DependencyInjection
             services.AddSingleton<ZenreTix.Data.ISystemEventHelper, ZenreTix.Data.SystemEventHelper>();
             // QuoteConnectionManager.GetCurrentAsync asks for the managers of the database; Flush forgets it there.
             services.AddDatabaseScoped<ZenreTix.CRM.QuoteConnectionManager.QcmCache>();
+            // AppointmentEntity.BookingType asks (an appointment read back, AppointmentMatrix); the members take the main
+            // booking with each call, so one manager serves all.
+            services.AddSingleton<ZenreTix.CRM.Entities.IBookingManager>(_ => new ZenreTix.CRM.Entities.BookingManager(null));
 
             services.AddConfigFile(configuration);
             services.AddDatabaseScoped<ConfigFileFacade>();
