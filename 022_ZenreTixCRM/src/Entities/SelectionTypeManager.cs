@@ -15,7 +15,7 @@ namespace ZenreTix.CRM.Entities
 	/// keeping their own.
 	/// </summary>
 	[SoInject("Database")]
-	public class SelectionTypeManager
+	public class SelectionTypeManager : ISelectionTypeManager
 	{
 		/// <summary>
 		/// Keys are matched ignoring case, so "quoteline" and "QuoteLine" find the same kind; a
@@ -173,6 +173,12 @@ namespace ZenreTix.CRM.Entities
 				_ => selectionType.NameForSelection, 
 			};
 		}
+
+		string ISelectionTypeManager.GetProviderName(int selectionId) => GetProviderName(selectionId);
+
+		string ISelectionTypeManager.GetProviderNameByType(short selType, SelectionTypeInfo selTypeInfo) => GetProviderNameByType(selType, selTypeInfo);
+
+		string ISelectionTypeManager.GetSelectionMainHeading(short selType, int tableNumber) => GetSelectionMainHeading(selType, tableNumber);
 
 		private void AddSelectionTypeInfo(string entity, string dynamic, string staticP, string combined, string shadow, bool canSaveAsSelection, string icon, bool hasMailings, string nameForFind, string nameForFindFilterScreen, string nameForSelection, string tooltipForDropDown, string entityName, string primaryKey)
 		{

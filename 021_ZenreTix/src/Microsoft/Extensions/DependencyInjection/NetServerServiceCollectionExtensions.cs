@@ -168,6 +168,8 @@ namespace Microsoft.Extensions.DependencyInjection
             // TimeConverterData asks for the time zones and the base zone (a diary's defaults, each save of a field
             // converted to the base zone); the class factory gives the fetcher of the service mode.
             services.AddTransient<ZenreTix.TimeZone.ITimeConverterDataFetcher>(_ => ClassFactory.Create<ZenreTix.TimeZone.SoTimeConverterDataFetcher>());
+            // TableRowBase.SetDefaultsAsync of a dashboard tile asks (IDashAgent.CreateDefaultTileForEntity).
+            services.AddTransient<ZenreTix.CRM.Entities.ISelectionTypeManager>(_ => ClassFactory.Create<ZenreTix.CRM.Entities.SelectionTypeManager>());
 
             services.AddConfigFile(configuration);
             services.AddDatabaseScoped<ConfigFileFacade>();
