@@ -13,7 +13,7 @@ using ZenreTix.Events;
 
 namespace ZenreTix.CRM.Services.Implementation.BL
 {
-    internal static class CacheImplementation
+    internal sealed class CacheImplementation : ICacheFlusher
     {
         /// <summary>
         /// Both maps use case-insensitive keys, so names given to FlushCachesByName match whatever
@@ -136,6 +136,19 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                     }
                 }
             }
+        }
+
+        IEnumerable<KeyValuePair<string, Action>> ICacheFlusher.GetAllCaches() => GetAllCaches();
+
+        void ICacheFlusher.Flush(params string[] cacheNames) => ((ICacheFlusher)this).Flush((IEnumerable<string>)cacheNames);
+
+        /// <summary>
+        /// A table name (as a cache's soft trigger passes it) flushes the caches that watch that table.
+        /// </summary>
+        void ICacheFlusher.Flush(IEnumerable<string> cacheNames)
+        {
+            var byTable = ClassFactory.Create<CacheManager>().GetAllCachesByTableNames();
+            FlushCachesByName(cacheNames.Concat(cacheNames.SelectMany(n => byTable[n]).Select(c => c.GetType().Name)).Distinct(StringComparer.InvariantCultureIgnoreCase).ToArray());
         }
 
         internal static string GetCacheState(string[] cacheNames)

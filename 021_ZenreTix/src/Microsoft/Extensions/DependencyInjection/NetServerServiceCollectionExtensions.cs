@@ -170,6 +170,10 @@ namespace Microsoft.Extensions.DependencyInjection
             services.AddTransient<ZenreTix.TimeZone.ITimeConverterDataFetcher>(_ => ClassFactory.Create<ZenreTix.TimeZone.SoTimeConverterDataFetcher>());
             // TableRowBase.SetDefaultsAsync of a dashboard tile asks (IDashAgent.CreateDefaultTileForEntity).
             services.AddTransient<ZenreTix.CRM.Entities.ISelectionTypeManager>(_ => ClassFactory.Create<ZenreTix.CRM.Entities.SelectionTypeManager>());
+            // A cache whose table a save changes flushes and broadcasts through the plugin (CacheBaseV2), which flushes
+            // by name through the flusher that the diagnostics agent's flushes use.
+            services.AddSingleton<ZenreTix.Data.Cache.ICacheFlusher, ZenreTix.CRM.Services.Implementation.BL.CacheImplementation>();
+            services.AddSingleton<ZenreTix.Data.Cache.IFlushCacheAndBroadcastPlugin, ZenreTix.Data.Cache.CacheInvalidationFlushCacheAndBroadcastPlugin>();
 
             services.AddConfigFile(configuration);
             services.AddDatabaseScoped<ConfigFileFacade>();
