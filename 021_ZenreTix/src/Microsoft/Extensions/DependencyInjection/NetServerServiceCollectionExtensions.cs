@@ -174,6 +174,9 @@ namespace Microsoft.Extensions.DependencyInjection
             // by name through the flusher that the diagnostics agent's flushes use.
             services.AddSingleton<ZenreTix.Data.Cache.ICacheFlusher, ZenreTix.CRM.Services.Implementation.BL.CacheImplementation>();
             services.AddSingleton<ZenreTix.Data.Cache.IFlushCacheAndBroadcastPlugin, ZenreTix.Data.Cache.CacheInvalidationFlushCacheAndBroadcastPlugin>();
+            // The document plug-ins of the database (SoArc), which DocumentPlugins.GetCurrent asks the class factory for
+            // (a new template's plug-in, PhysicalDocument and PhysicalDocumentTemplate).
+            services.AddDatabaseScoped<ZenreTix.CRM.Documents.DocumentPlugins>();
 
             services.AddConfigFile(configuration);
             services.AddDatabaseScoped<ConfigFileFacade>();
