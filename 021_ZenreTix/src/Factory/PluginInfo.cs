@@ -174,8 +174,8 @@ namespace ZenreTix.Factory {
             if (_factory != null) {
                 return _factory();
             }
-            // The service provider only uses public constructors; a plugin with none (list providers, SoArc) is
-            // made by its parameterless one.
+            // The service provider only uses public constructors; a plugin with none (the list providers with
+            // internal ones) is made by its parameterless one.
             if (PluginImplementationType.GetConstructors().Length == 0) {
                 return Create();
             }
