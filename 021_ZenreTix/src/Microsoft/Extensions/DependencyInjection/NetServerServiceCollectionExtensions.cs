@@ -173,9 +173,6 @@ namespace Microsoft.Extensions.DependencyInjection
             // AppointmentEntity.BookingType asks (an appointment read back, AppointmentMatrix); the members take the main
             // booking with each call, so one manager serves all.
             services.AddSingleton<ZenreTix.CRM.Entities.IBookingManager>(_ => new ZenreTix.CRM.Entities.BookingManager(null));
-            // TimeConverterData asks for the time zones and the base zone (a diary's defaults, each save of a field
-            // converted to the base zone); the class factory gives the fetcher of the service mode.
-            services.AddTransient<ZenreTix.TimeZone.ITimeConverterDataFetcher>(_ => ClassFactory.Create<ZenreTix.TimeZone.SoTimeConverterDataFetcher>());
             // TableRowBase.SetDefaultsAsync of a dashboard tile asks (IDashAgent.CreateDefaultTileForEntity).
             services.AddTransient<ZenreTix.CRM.Entities.ISelectionTypeManager>(_ => ClassFactory.Create<ZenreTix.CRM.Entities.SelectionTypeManager>());
             // A cache whose table a save changes flushes and broadcasts through the plugin (CacheBaseV2), which flushes
