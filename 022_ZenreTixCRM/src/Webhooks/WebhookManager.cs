@@ -13,7 +13,7 @@ namespace ZenreTix.CRM.Webhooks
     /// Server-side dispatcher of webhooks.
     /// </summary>
     [SoInject("Database")]
-    public class WebhookManager
+    public class WebhookManager : IWebhookManager
     {
 
         /// <summary>
@@ -380,5 +380,38 @@ namespace ZenreTix.CRM.Webhooks
 
             return null;
         }
+
+        // IWebhookManager, over the members above.
+        Task<Webhook> IWebhookManager.SaveWebhookAsync( Webhook webhook ) => Task.FromResult( SaveWebhook( webhook ) );
+
+        Task IWebhookManager.DeleteWebhookAsync( int id, CancellationToken cancellationToken )
+        {
+            DeleteWebhook( id );
+            return Task.CompletedTask;
+        }
+
+        Task<Webhook> IWebhookManager.GetWebhookAsync( int id, CancellationToken cancellationToken ) => Task.FromResult( GetWebhook( id ) );
+
+        Task<IEnumerable<Webhook>> IWebhookManager.GetAllWebhooksAsync( string name, string eventName, string appToken, WebhookState? state, CancellationToken cancellationToken )
+            => Task.FromResult( GetAllWebhooks( name, eventName, appToken, state ) );
+
+        // The payload of this version carries the changes only, not the row's field values.
+        void IWebhookManager.Notify( ChangeType changeType, int primaryKey, string entityName, IDictionary<string, object> changes, int associateId, IDictionary<string, object> fieldValues )
+            => Notify( changeType, primaryKey, entityName, changes, associateId );
+
+        Task<WebhookResponse> IWebhookManager.TestWebhookAsync( Webhook webhook, CancellationToken cancellationToken ) => Task.FromResult( TestWebhook( webhook ) );
+
+        Task IWebhookManager.WaitForWebhooksToCompleteAsync( CancellationToken cancellationToken ) => Task.Run( () => GetDispatcher().WaitForWebhooksToComplete(), cancellationToken );
+
+        Task IWebhookManager.NotifyWebhooksAsync( IEnumerable<Webhook> webhooks, WebhookPayload eventInfo, CancellationToken cancellationToken )
+        {
+            GetDispatcher().Enqueue( new WebhookTaskInfo { eventInfo = eventInfo, webhooks = webhooks } );
+            return Task.CompletedTask;
+        }
+
+        Task<string> IWebhookManager.GetLastErrorAsync( int webhookId, CancellationToken cancellationToken ) => Task.FromResult( GetLastError( webhookId ) );
+
+        Task IWebhookManager.RecordResult( Webhook hook, WebhookResponse result, CancellationToken cancellationToken )
+            => _systemPlugin?.RecordResultAsync( hook, result, cancellationToken ) ?? Task.CompletedTask;
     }
 }

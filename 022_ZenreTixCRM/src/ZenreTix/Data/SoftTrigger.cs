@@ -26,7 +26,9 @@ namespace ZenreTix.Data
 
 		public SoftTrigger()
 		{
-			foreach (ISoftTriggerPlugin plugin in PluginFactory.Create<ISoftTriggerPlugin>())
+			// Through the service provider, which gives the plug-ins their constructor's services (the webhook plug-in's manager and logger).
+			var plugins = ClassFactory.ServiceProvider != null ? PluginFactory.Create<ISoftTriggerPlugin>(ClassFactory.ServiceProvider) : PluginFactory.Create<ISoftTriggerPlugin>();
+			foreach (ISoftTriggerPlugin plugin in plugins)
 				plugin.Initialize(this);
 		}
 

@@ -149,6 +149,8 @@ namespace Microsoft.Extensions.DependencyInjection
             // older callers by ClassFactory.Create<CacheManager>(), which asks the container first.
             services.AddTransient(_ => ZenreTix.Data.Cache.CacheManager.GetCurrent());
             services.AddTransient<ZenreTix.Data.Cache.ICacheManager>(_ => ZenreTix.Data.Cache.CacheManager.GetCurrent());
+            // The webhook manager of the database (WebhookManager.GetCurrent), for the webhook soft trigger plug-in.
+            services.AddTransient<ZenreTix.CRM.Webhooks.IWebhookManager>(_ => ZenreTix.CRM.Webhooks.WebhookManager.GetCurrent());
 
             services.AddConfigFile(configuration);
             services.AddDatabaseScoped<ConfigFileFacade>();
