@@ -80,7 +80,8 @@ public static partial class ConfigFile
             [Url]
             public string LocalServiceProxyUrl
             {
-                get => _localServiceProxyUrl ?? "http://localhost:5123";
+                // The same machine by its address: the Url check of .NET Framework takes no host name without a dot (localhost).
+                get => _localServiceProxyUrl ?? "http://127.0.0.1:5123";
                 set => _localServiceProxyUrl = value;
             }
 
