@@ -13,7 +13,7 @@ using System.Linq;
 
 namespace ZenreTix.Data
 {
-    public class UdefHelper
+    public class UdefHelper : IUdefHelper
     {
         /// <summary>
         /// This offset separates admin (draft) page-one line numbers from live ones, which both
@@ -22,7 +22,7 @@ namespace ZenreTix.Data
         /// </summary>
         public const int AdminPage1LineNo = 10000;
 
-        private UdefHelper()
+        public UdefHelper()
         {
         }
 
@@ -980,5 +980,58 @@ namespace ZenreTix.Data
             }
             rows.Save();
         }
+
+        #region IUdefHelper, over the members above
+
+        Task IUdefHelper.CheckRevisionAsync() { CheckRevision(); return Task.CompletedTask; }
+        Task IUdefHelper.CheckRevisionAsync(UDefType type) { CheckRevision(type); return Task.CompletedTask; }
+        bool IUdefHelper.CompareUdefRows(UDefFieldRow leftRow, UDefFieldRow rightRow) => CompareUdefRows(leftRow, rightRow);
+        short IUdefHelper.ConvertFromAdminLineNo(int lineNo) => ConvertFromAdminLineNo(lineNo);
+        short IUdefHelper.ConvertToAdminLineNo(int lineNo) => ConvertToAdminLineNo(lineNo);
+        Task<FieldInfo> IUdefHelper.FindAvailableFieldAsync(UDefType type, UDefFieldType fieldType) => Task.FromResult(FindAvailableField(type, fieldType));
+        Task<FieldInfo> IUdefHelper.FindAvailableFieldAsync(UDefType type, UDefFieldType fieldType, bool isIndexed) => Task.FromResult(FindAvailableField(type, fieldType, isIndexed));
+        Task<int> IUdefHelper.GetAdminVersionAsync(UDefType type) => Task.FromResult(GetAdminVersion(type));
+        Task<Dictionary<UDefType, int>> IUdefHelper.GetAdminVersionsAsync() => Task.FromResult(GetAdminVersions());
+        Task<Dictionary<UDefType, int>> IUdefHelper.GetAdminVersionsAsync(params UDefType[] types) => Task.FromResult(GetAdminVersions(types));
+        IEnumerable<FieldInfo> IUdefHelper.GetAllFields(UDefType type, UDefFieldType fieldType) => GetAllFields(type, fieldType);
+        Task<int> IUdefHelper.GetCurrentVersionAsync(UDefType type) => Task.FromResult(GetCurrentVersion(type));
+        Task<Dictionary<UDefType, int>> IUdefHelper.GetCurrentVersionsAsync() => Task.FromResult(GetCurrentVersions());
+        Task<Dictionary<UDefType, int>> IUdefHelper.GetCurrentVersionsAsync(params UDefType[] types) => Task.FromResult(GetCurrentVersions(types));
+
+        // No 'UDefDefaultValue' list ships with this version's resources, so a field with no default of its own has none.
+        object IUdefHelper.GetDefaultValue(UDefFieldRow definition) => string.IsNullOrEmpty(definition.FieldDefault) ? null : definition.FieldDefault;
+
+        // The list's name from its table, a user-defined list with its definition's id ("udlist" plus the id).
+        string IUdefHelper.GetListName(UDefFieldRow definition)
+        {
+            string name = ZenreTix.CRM.ListsHelper.GetTableName(definition.ListTableId, false);
+            return name == ListNameConstants.UdList && definition.UDListDefinitionId > 0 ? name + definition.UDListDefinitionId : name;
+        }
+
+        TableInfo IUdefHelper.GetTableInfo(UDefType type) => GetTableInfo(type);
+        TableInfo IUdefHelper.GetTableInfoLarge(UDefType type) => GetTableInfoLarge(type);
+        TableInfo IUdefHelper.GetTableInfoLargeOrSmall(UDefType type, UDefFieldType fieldType) => GetTableInfoLargeOrSmall(type, fieldType);
+        TableInfo IUdefHelper.GetTableInfoSmall(UDefType type) => GetTableInfoSmall(type);
+        string IUdefHelper.GetTemplateVariableName(UDefType udefType, UDefFieldType udefFieldType, int columnId) => GetTemplateVariableName(udefType, udefFieldType, columnId);
+        UDefType IUdefHelper.GetUdefType(int tableNumber) => GetUdefType(tableNumber);
+        UDefType IUdefHelper.GetUdefType(TableInfo tableInfo) => GetUdefType(tableInfo);
+        string IUdefHelper.GetUserPreferenceMDOListString(UDefType type) => GetUserPreferenceMDOListString(type);
+        string IUdefHelper.GetUserPreferenceMDOListStringAdmin(UDefType type) => GetUserPreferenceMDOListStringAdmin(type);
+        string IUdefHelper.GetVersionPreferenceAdmin(UDefType type) => GetVersionPreferenceAdmin(type);
+        string IUdefHelper.GetVersionPreferenceCurrent(UDefType type) => GetVersionPreferenceCurrent(type);
+        Task<int> IUdefHelper.IncrementAdminVersionAsync(UDefType type) => Task.FromResult(IncrementAdminVersion(type));
+        Task<int> IUdefHelper.IncrementCurrentVersionAsync(UDefType type) => Task.FromResult(IncrementCurrentVersion(type));
+        bool IUdefHelper.IsLargeTableColumn(int columnId) => IsLargeTableColumn(columnId);
+        Task<bool> IUdefHelper.IsPageOneMDOAsync(UDefType type, CancellationToken cancellationToken) => Task.FromResult(IsPageOneMDO(type));
+        bool IUdefHelper.IsSmallTableColumn(int columnId) => IsSmallTableColumn(columnId);
+        Task<bool> IUdefHelper.IsUnpublishedPageOneMDOAsync(UDefType type, CancellationToken cancellationToken) => Task.FromResult(IsUnpublishedPageOneMDO(type));
+        Task IUdefHelper.SetAdminVersionAsync(UDefType type, int version, CancellationToken cancellationToken) { SetAdminVersion(type, version); return Task.CompletedTask; }
+        Task IUdefHelper.SetCurrentVersionAsync(UDefType type, int version, CancellationToken cancellationToken) { SetCurrentVersion(type, version); return Task.CompletedTask; }
+        Task IUdefHelper.SetRankOnFieldsAsync(UDefType ownerType, int[] rankedFieldsIds) { SetRankOnFields(ownerType, rankedFieldsIds); return Task.CompletedTask; }
+        void IUdefHelper.SuggestLocation(UDefType type, out int labelLeft, out int labelTop, int labelWidth, int labelHeight, out int fieldLeft, out int fieldTop)
+            => SuggestLocation(type, out labelLeft, out labelTop, labelWidth, labelHeight, out fieldLeft, out fieldTop);
+        ZenreTix.Data.UDefFieldDatabaseType IUdefHelper.TranslateFieldTypeToDatabaseType(UDefFieldType fieldType) => (ZenreTix.Data.UDefFieldDatabaseType)TranslateFieldTypeToDatabaseType(fieldType);
+
+        #endregion
     }
 }

@@ -151,6 +151,11 @@ namespace Microsoft.Extensions.DependencyInjection
             services.AddTransient<ZenreTix.Data.Cache.ICacheManager>(_ => ZenreTix.Data.Cache.CacheManager.GetCurrent());
             // The webhook manager of the database (WebhookManager.GetCurrent), for the webhook soft trigger plug-in.
             services.AddTransient<ZenreTix.CRM.Webhooks.IWebhookManager>(_ => ZenreTix.CRM.Webhooks.WebhookManager.GetCurrent());
+            // The preferences that the service tables hold (SoPreference), and the helper of the user-defined fields.
+            services.AddSingleton<ZenreTix.Data.ServicePreferenceMappings>();
+            services.AddTransient<ZenreTix.Data.ServicePreferenceMapper>();
+            services.AddSingleton<ZenreTix.Data.IUdefHelper, ZenreTix.Data.UdefHelper>();
+            services.AddSingleton<ZenreTix.Data.ISystemEventHelper, ZenreTix.Data.SystemEventHelper>();
 
             services.AddConfigFile(configuration);
             services.AddDatabaseScoped<ConfigFileFacade>();
