@@ -191,7 +191,7 @@ namespace ZenreTix.CRM.Security
             {
                 if (fieldSet.Contains(MainTable.Name) && IsContactDatabaseOwner(rowId))
                 {
-                    FieldRight name_frame = RightsFactory.Get(GetFieldRight(_queryInfo.MainTable.Name).Mask & ~EFieldRight.Read, "[SR_ACCESS_FIELD_R_DB]");
+                    FieldRight name_frame = RightsFactory.Get(GetFieldRight(_queryInfo.MainTable.Name).Mask & ~EFieldRight.Write, "[SR_ACCESS_FIELD_R_DB]");
 
                     _fieldRights[_queryInfo.MainTable.Name] = name_frame;
                 }
@@ -201,7 +201,7 @@ namespace ZenreTix.CRM.Security
                     // or a system user.
                     if (!(SoContext.CurrentPrincipal.HasFunctionRight("admin-users") || SoContext.CurrentPrincipal.HasFunctionRight("admin-all") || SoContext.CurrentPrincipal.GetUserType() == UserType.SystemUser))
                     {
-                        FieldRight name_frame = RightsFactory.Get(GetFieldRight(_queryInfo.MainTable.AssociateId).Mask & ~EFieldRight.Read, "[SR_ACCESS_FIELD_R_DB]");
+                        FieldRight name_frame = RightsFactory.Get(GetFieldRight(_queryInfo.MainTable.AssociateId).Mask & ~EFieldRight.Write, "[SR_ACCESS_FIELD_R_DB]");
                         _fieldRights[_queryInfo.MainTable.AssociateId] = name_frame;
                     }
                 }
@@ -216,15 +216,15 @@ namespace ZenreTix.CRM.Security
                 if (contactFieldSet.Contains(contactTableInfo.Name))
                 {
                     FieldRight name_frame = _fieldRights[contactTableInfo.Name];
-                    if (name_frame.CanDo(EFieldRight.Read))
-                        _fieldRights[contactTableInfo.Name] = (name_frame & RightsFactory.Get(EFieldRight.Read, "[SR_ACCESS_MANDATORY]"));
+                    if (name_frame.CanDo(EFieldRight.Write))
+                        _fieldRights[contactTableInfo.Name] = (name_frame & RightsFactory.Get(EFieldRight.FULL | EFieldRight.UIHintMandatory, "[SR_ACCESS_MANDATORY]"));
                 }
 
                 if (contactFieldSet.Contains(contactTableInfo.CategoryIdx))
-                    _fieldRights[contactTableInfo.CategoryIdx] = _fieldRights[contactTableInfo.CategoryIdx] & RightsFactory.Get(EFieldRight.Read, "[SR_ACCESS_MANDATORY]");
+                    _fieldRights[contactTableInfo.CategoryIdx] = _fieldRights[contactTableInfo.CategoryIdx] & RightsFactory.Get(EFieldRight.FULL | EFieldRight.UIHintMandatory, "[SR_ACCESS_MANDATORY]");
 
                 if (contactFieldSet.Contains(contactTableInfo.BusinessIdx))
-                    _fieldRights[contactTableInfo.BusinessIdx] = _fieldRights[contactTableInfo.BusinessIdx] & RightsFactory.Get(EFieldRight.Read, "[SR_ACCESS_MANDATORY]");
+                    _fieldRights[contactTableInfo.BusinessIdx] = _fieldRights[contactTableInfo.BusinessIdx] & RightsFactory.Get(EFieldRight.FULL | EFieldRight.UIHintMandatory, "[SR_ACCESS_MANDATORY]");
             }
 
             // Grant/confirm access to table fields in the per table email/phone/url lists.  This is done when the caller

@@ -58,9 +58,9 @@ namespace ZenreTix.CRM.Security {
 			// An unknown field or an unlisted record id falls back to full access, so a missing
 			// hint never blocks editing.
 			if (field != null && _fromField.TryGetValue(field, out var fields)) {
-				return fields.TryGetValue(primaryKey, out var right) ? right : RightsFactory.Get(EFieldRight.Read, "");
+				return fields.TryGetValue(primaryKey, out var right) ? right : RightsFactory.Get(EFieldRight.FULL, "");
 			}
-			return RightsFactory.Get(EFieldRight.Read, "");
+			return RightsFactory.Get(EFieldRight.FULL, "");
 		}
 
 		/// <summary>
@@ -71,12 +71,12 @@ namespace ZenreTix.CRM.Security {
 		public FieldRight GetFieldRight(SoTable table) {
 			// The table right is the AND of every field right on that table, so one restricted
 			// field makes the table's entry restricted too.
-			return table != null && _fromTable.TryGetValue(table, out var right) ? right : RightsFactory.Get(EFieldRight.Read, "");
+			return table != null && _fromTable.TryGetValue(table, out var right) ? right : RightsFactory.Get(EFieldRight.FULL, "");
 		}
 		[AllowedMultitenantStatic]
-		static readonly FieldRight RightUIHintReadOnly = RightsFactory.Get(EFieldRight.Read, "[SR_ACCESS_NUMBERING]");
+		static readonly FieldRight RightUIHintReadOnly = RightsFactory.Get(EFieldRight.Read | EFieldRight.UIHintReadOnly, "[SR_ACCESS_NUMBERING]");
 		[AllowedMultitenantStatic]
-		static readonly FieldRight RightUIHintMandatory = RightsFactory.Get(EFieldRight.Read, "[SR_ACCESS_MANDATORY]");
+		static readonly FieldRight RightUIHintMandatory = RightsFactory.Get(EFieldRight.FULL | EFieldRight.UIHintMandatory, "[SR_ACCESS_MANDATORY]");
 
 		/// <inheritdoc/>
 		[CreateSyncVersion(OmitNullableDirective = true)]
@@ -114,7 +114,7 @@ namespace ZenreTix.CRM.Security {
 			_fromField = fromField.ToDictionary(o => o.Key, o => (IReadOnlyDictionary<int, FieldRight>)o.Value);
 		}
 		FieldRight GetFieldRight(RefCountsRecordData row) {
-			FieldRight right = RightsFactory.Get(EFieldRight.Read, "");
+			FieldRight right = RightsFactory.Get(EFieldRight.FULL, "");
 
 			// Flag bit 4 set marks the field read-only.
 			if (((int)row.Flags & 4) > 0)
@@ -130,7 +130,7 @@ namespace ZenreTix.CRM.Security {
 				case 1554:
 				case 2818:
 				case 3353:
-					right &= RightsFactory.Get(EFieldRight.Read, $"[SR_MANDATORY_FIELD_{row.FieldId}]");
+					right &= RightsFactory.Get(EFieldRight.FULL | EFieldRight.UIHintMandatory, $"[SR_MANDATORY_FIELD_{row.FieldId}]");
 					break;
 				default:
 					right &= RightUIHintMandatory;

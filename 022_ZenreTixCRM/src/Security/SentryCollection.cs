@@ -376,7 +376,7 @@ namespace ZenreTix.CRM.Security
 			// Disabled, ignored or null-field cases return Administrate without reading or filling
 			// the cache, so results cached while checks were active stay valid.
 			if (field == null || !_enabled || IsSentryIgnored || Sentry.IgnoreSentry())
-				return RightsFactory.Get(EFieldRight.Read);
+				return RightsFactory.Get(EFieldRight.FULL);
 
 			//  See if we can use a cache value
 			FieldRight retRight = _sentryCollectionLock.WithReaderLock(() =>
@@ -395,7 +395,7 @@ namespace ZenreTix.CRM.Security
 				return retRight;
 
 			//  initialize
-			FieldRight fieldRight = RightsFactory.Get(EFieldRight.Read);
+			FieldRight fieldRight = RightsFactory.Get(EFieldRight.FULL);
 
 			// Repeats the guard from the top in case ignoring began meanwhile; if so, a full
 			// Administrate right may end up cached.

@@ -63,7 +63,7 @@ namespace ZenreTix.CRM.Security
             return _standardFullTable;
         }
         private readonly TableRight _standardFullTable = RightsFactory.Get(ETableRight.FULL, string.Empty);
-        private readonly FieldRight _standardFullField = RightsFactory.Get(EFieldRight.Read, string.Empty);
+        private readonly FieldRight _standardFullField = RightsFactory.Get(EFieldRight.FULL, string.Empty);
         /// <summary>
         /// Returns the current associate's field right for a given input field. 
         /// </summary>
@@ -537,7 +537,7 @@ namespace ZenreTix.CRM.Security
                 else
                 {
                     // Default value in default
-                    TablePreference = RightsFactory.Get(EFieldRight.Read, string.Empty);
+                    TablePreference = RightsFactory.Get(EFieldRight.FULL, string.Empty);
                 }
 
                 if (rowId == 0)
@@ -605,7 +605,7 @@ namespace ZenreTix.CRM.Security
                 }
 
                 // Default
-                return RightsFactory.Get(EFieldRight.Read, string.Empty);
+                return RightsFactory.Get(EFieldRight.FULL, string.Empty);
             }
 
             public void ParseRecordData(UserPreferenceRecordData recordData)
