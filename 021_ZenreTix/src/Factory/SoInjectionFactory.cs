@@ -182,7 +182,10 @@ internal sealed class SoInjectionFactory : ISoInjectionFactory
         ClassFactoryBinding binding;
         if (!Bindings.TryGetBinding(type, out binding))
         {
+            // A type with no binding keeps its instances in the container its SoInject attribute names (where
+            // ForgetInstance looks for them), e.g. one per database for SoInject("Database").
             binding = new ClassFactoryBinding(type);
+            binding.InstanceContainer = type.GetCustomAttributes<SoInjectAttribute>(true).FirstOrDefault()?.InstanceContainer ?? binding.InstanceContainer;
         }
 
         Type boundType = binding.Type;
