@@ -182,6 +182,12 @@ namespace Microsoft.Extensions.DependencyInjection
             // The document plug-ins of the database (SoArc), which DocumentPlugins.GetCurrent asks the class factory for
             // (a new template's plug-in, PhysicalDocument and PhysicalDocumentTemplate).
             services.AddDatabaseScoped<ZenreTix.CRM.Documents.DocumentPlugins>();
+            // The webhook manager of the database (WebhookManager.GetCurrent), for the webhook soft trigger plug-in.
+            services.AddTransient<ZenreTix.CRM.Webhooks.IWebhookManager>(_ => ZenreTix.CRM.Webhooks.WebhookManager.GetCurrent());
+            // The preferences that the service tables hold (SoPreference), and the helper of the user-defined fields.
+            services.AddSingleton<ZenreTix.Data.ServicePreferenceMappings>();
+            services.AddTransient<ZenreTix.Data.ServicePreferenceMapper>();
+            services.AddSingleton<ZenreTix.Data.IUdefHelper, ZenreTix.Data.UdefHelper>();
 
             services.AddConfigFile(configuration);
             services.AddDatabaseScoped<ConfigFileFacade>();
