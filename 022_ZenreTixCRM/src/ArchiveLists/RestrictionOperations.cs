@@ -2797,6 +2797,7 @@ public static class RestrictionOperations
             case DictFieldType.HandledReference:
                 return S.Parameter(value);
             case DictFieldType.Short:
+            case DictFieldType.UShort:
             case DictFieldType.Flags16:
             case DictFieldType.Enum:
             case DictFieldType.ListItem:
@@ -2832,6 +2833,8 @@ public static class RestrictionOperations
                 {
                     return S.Parameter((int)(short)CultureDataFormatter.ParseEncodedInt(value));
                 }
+            case DictFieldType.Key:
+            case DictFieldType.ForeignKey:
             case DictFieldType.Int:
             case DictFieldType.Long:
             case DictFieldType.Flags32:
