@@ -37,6 +37,7 @@ namespace ZenreTix.Data.Private
         {
         }
 
+        [SoInjectConstructor]
         public FreetextIndexerLogic(IndexingMode mode)
         {
             _mode = mode;
