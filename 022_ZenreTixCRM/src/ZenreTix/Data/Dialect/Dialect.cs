@@ -1429,10 +1429,13 @@ namespace ZenreTix.Data.Dialect
 
 		/// <summary>
 		/// Converts a value read from the database to the value the field expects. No row gives null,
-		/// which callers read as the type's zero (Convert.ToInt32(null) is 0).
+		/// which callers read as the type's zero (Convert.ToInt32(null) is 0). An integer that the
+		/// database gives wider (MySQL's COUNT is a BIGINT) is the Int32 an integer argument reads as.
 		/// </summary>
 		public virtual object ConvertFromDbType(object value, FieldDataType dataType)
 		{
+			if (value is long && (dataType == FieldDataType.Integer || dataType == FieldDataType.Int))
+				return Convert.ToInt32(value, CultureInfo.InvariantCulture);
 			return value;
 		}
 
