@@ -89,6 +89,19 @@ namespace ZenreTix.Data.SQL
         }
 
         /// <summary>
+        /// The size of the field; a string field's is the length of its column in the dictionary.
+        /// </summary>
+        public override int Size
+        {
+            get
+            {
+                SoField definition = base.Size == 0 ? Definition : null;
+                return definition != null ? definition.Length : base.Size;
+            }
+            set { base.Size = value; }
+        }
+
+        /// <summary>
         /// True if the dictionary marks this field as the primary key of its table
         /// </summary>
         public bool IsPrimaryKey
