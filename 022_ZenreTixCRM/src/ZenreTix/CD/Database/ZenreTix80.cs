@@ -22,6 +22,12 @@ namespace ZenreTix.CD.Database
 		/// <summary>Strings of the generated classes have no length; they get this one.</summary>
 		private const int StringLength = 255;
 
+		/// <summary>
+		/// The free-text index's sources (table.field): the names the free-text searches look for (the contact's name and
+		/// department, the person's names, the project's and selection's name, the sale's heading).
+		/// </summary>
+		private static readonly string[] FreetextSources = { "contact.name", "contact.department", "person.firstname", "person.middleName", "person.lastname", "project.name", "selection.name", "sale.heading" };
+
 		public override void Structure()
 		{
 			SortedDictionary<string, List<KeyValuePair<string, Type>>> tables = GeneratedTables();
@@ -47,6 +53,8 @@ namespace ZenreTix.CD.Database
 					else
 						table.Legacy.AddField(type, field.Key);
 				}
+				foreach (string source in FreetextSources.Where(f => f.StartsWith(generated.Key + ".", StringComparison.OrdinalIgnoreCase)))
+					table.FindField(source.Substring(generated.Key.Length + 1)).Search = SearchFlags.FreeText;
 			}
 		}
 
