@@ -164,6 +164,7 @@ namespace Microsoft.Extensions.DependencyInjection
             services.AddTransient<ZenreTix.Data.ServicePreferenceMapper>();
             services.AddSingleton<ZenreTix.Data.IUdefHelper, ZenreTix.Data.UdefHelper>();
             services.AddSingleton<ZenreTix.Data.ISystemEventHelper, ZenreTix.Data.SystemEventHelper>();
+            services.AddSingleton<IUserInfoService, UserInfoService>();
 
             services.AddConfigFile(configuration);
             services.AddDatabaseScoped<ConfigFileFacade>();

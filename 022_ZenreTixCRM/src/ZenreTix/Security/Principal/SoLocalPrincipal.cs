@@ -343,7 +343,7 @@ namespace ZenreTix.Security.Principal
         /// <summary>
         /// Translates function rights string array to function right integer
         /// </summary>
-        private int CalculateAccessLevel(string[] functionRights)
+        internal static int CalculateAccessLevel(string[] functionRights)
         {
             // Each known right name ORs in its own bit; unknown names are skipped, so the result
             // is the union of the recognised rights.
