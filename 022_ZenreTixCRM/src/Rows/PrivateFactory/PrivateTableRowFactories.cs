@@ -875,6 +875,20 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
 		}
 	}
 
+	[ClassFactory(typeof(ZenreTix.CRM.Rows.ConsentPersonRows))]
+	[ExcludeFromCodeCoverage]
+	public class PrivateConsentPersonRowsFactory : IPrivateFactory
+	{
+		object IPrivateFactory.Create(Type type, Type[] constructorArgumentTypes, object[] constructorArguments)
+		{
+			if (constructorArguments.Length == 1 && constructorArguments[0] is ZenreTix.CRM.Rows.ConsentPersonRow.ConsentPersonRowIdxBase)
+				return new ZenreTix.CRM.Rows.ConsentPersonRows((ZenreTix.CRM.Rows.ConsentPersonRow.ConsentPersonRowIdxBase)constructorArguments[0]);
+			if (constructorArgumentTypes.Length == 0)
+				return new ZenreTix.CRM.Rows.ConsentPersonRows(null);
+			return null;
+		}
+	}
+
 	[ClassFactory(typeof(ZenreTix.CRM.Rows.ConsentPurposeRow))]
 	[ExcludeFromCodeCoverage]
 	public class PrivateConsentPurposeRowFactory : IPrivateFactory
@@ -4837,6 +4851,20 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
 				return new ZenreTix.CRM.Rows.PersonInterestRow((ZenreTix.CRM.Rows.PersonInterestRow.PersonInterestRowIdxBase)constructorArguments[0]);
 			if (constructorArgumentTypes.Length == 0)
 				return new ZenreTix.CRM.Rows.PersonInterestRow(null);
+			return null;
+		}
+	}
+
+	[ClassFactory(typeof(ZenreTix.CRM.Rows.PersonInterestRows))]
+	[ExcludeFromCodeCoverage]
+	public class PrivatePersonInterestRowsFactory : IPrivateFactory
+	{
+		object IPrivateFactory.Create(Type type, Type[] constructorArgumentTypes, object[] constructorArguments)
+		{
+			if (constructorArguments.Length == 1 && constructorArguments[0] is ZenreTix.CRM.Rows.PersonInterestRow.PersonInterestRowIdxBase)
+				return new ZenreTix.CRM.Rows.PersonInterestRows((ZenreTix.CRM.Rows.PersonInterestRow.PersonInterestRowIdxBase)constructorArguments[0]);
+			if (constructorArgumentTypes.Length == 0)
+				return new ZenreTix.CRM.Rows.PersonInterestRows(null);
 			return null;
 		}
 	}
