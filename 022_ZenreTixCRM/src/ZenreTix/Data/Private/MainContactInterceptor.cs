@@ -112,7 +112,7 @@ namespace ZenreTix.Data.Private
 			{
 				// The crm person object has persisted values memorized. We don't need the below query.
 				persistedContactId = (int)(p.GetPersistedFieldValue(p.PersonTableInfo.ContactId)!);
-				persistedRetired = (short)(p.GetPersistedFieldValue(p.PersonTableInfo.Retired)!);
+				persistedRetired = Convert.ToInt16(p.GetPersistedFieldValue(p.PersonTableInfo.Retired)); // the row gives its short fields as int
 				persistedDeletedDate = (DateTime)(p.GetPersistedFieldValue(p.PersonTableInfo.DeletedDate)!);
 
 				personNewContactId = p.ContactId;
