@@ -10526,3 +10526,16 @@ INSERT IGNORE INTO `SEQUENCE` (`ID`, `NEXT_ID`, `TABLENAME`, `TABLENUMBER`) VALU
 INSERT IGNORE INTO `COMPANY` (`COMPANY_ID`, `VERSION`, `REVISION`, `OWNERCONTACTID`, `DBCONTACTID`) VALUES (1, 0, 0, 0, 0);
 INSERT IGNORE INTO `TRAVELCURRENT` (`TRAVELCURRENT_ID`, `SYSTEMLEVEL`, `CURRENT_ID`, `CENTRAL_ID`, `AREA_ID`, `DBTAG`, `PARENTDBTAG`, `CENTRALDBTAG`)
   VALUES (1, 0, 0, 0, 0, 'CRM7', '', 'CRM7');
+-- The country that the globalization falls back to when it finds no other (CountryCache.GetFromIdWithFallback: id 578),
+-- with its address layout: the contact's postal and street address and the person's address, as the address formatter
+-- places them (line, position on the line, length).
+INSERT IGNORE INTO `COUNTRY` (`COUNTRY_ID`, `NAME`, `ENGLISH_NAME`, `ABBREV2`, `ABBREV3`, `DIALINPREFIX`, `ADDRESSLAYOUT`, `ADDRESSLAYOUTDOMESTIC`, `ADDRESSLAYOUTFOREIGN`)
+  VALUES (578, 'Norway', 'Norway', 'NO', 'NOR', '47', 1, 1, 1);
+INSERT IGNORE INTO `ADDRESSFORMAT` (`ADDRESSFORMAT_ID`, `NAME`, `LAYOUT_ID`, `ATYPE_IDX`, `ADDRESS1_LINE`, `ADDRESS1_SUBPOS`, `ADDRESS1_LENGTH`,
+  `ADDRESS2_LINE`, `ADDRESS2_SUBPOS`, `ADDRESS2_LENGTH`, `ADDRESS3_LINE`, `ADDRESS3_SUBPOS`, `ADDRESS3_LENGTH`,
+  `ZIP_LINE`, `ZIP_SUBPOS`, `ZIP_LENGTH`, `CITY_LINE`, `CITY_SUBPOS`, `CITY_LENGTH`) VALUES
+  (1, 'Norway', 1, 1, 1, 1, 40, 2, 1, 40, 3, 1, 40, 4, 1, 10, 4, 2, 30),
+  (2, 'Norway', 1, 2, 1, 1, 40, 2, 1, 40, 3, 1, 40, 4, 1, 10, 4, 2, 30),
+  (3, 'Norway', 1, 16387, 1, 1, 40, 2, 1, 40, 3, 1, 40, 4, 1, 10, 4, 2, 30);
+UPDATE `SEQUENCE` SET `NEXT_ID` = 579 WHERE `TABLENAME` = 'country' AND `NEXT_ID` < 579;
+UPDATE `SEQUENCE` SET `NEXT_ID` = 4 WHERE `TABLENAME` = 'addressformat' AND `NEXT_ID` < 4;
