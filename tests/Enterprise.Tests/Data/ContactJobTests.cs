@@ -1,5 +1,4 @@
 using System;
-using MySqlConnector;
 using Xunit;
 using ZenreTix;
 using ZenreTix.CRM.Rows;
@@ -8,13 +7,12 @@ using ZenreTix.Data;
 using ZenreTix.Data.Dialect;
 using ZenreTix.Data.SQL;
 using ZenreTix.Factory;
-using ZenreTix.Security.Principal;
 
 namespace Enterprise.Tests.Data
 {
     /// <summary>
-    /// The first agent job in local mode on MariaDB: login through the password credential plug-in, the licence check
-    /// that stands in the path, and the contact agent the factory hands out.
+    /// The first agent job in local mode on MariaDB: login through the password credential plug-in up to the licence check
+    /// that stands in the path, and the contacts job behind that check through the agents the factory hands out.
     /// </summary>
     [Collection(NetServerSetup.Collection)]
     public class ContactJobTests
@@ -24,61 +22,41 @@ namespace Enterprise.Tests.Data
             _ = NetServerSetup.Provider;
         }
 
-        // A user as the admin client stores one: the associate row and its password credential, whose secret the
-        // program derives from the password.
-        internal static void AddUser(int associateId, string name, string password)
-        {
-            string secret = AssociateResolver.SecretFromPassword(associateId, password);
-            using (var connection = new MySqlConnection("Server=127.0.0.1;Database=crm7;User ID=crm;Password=crm"))
-            {
-                connection.Open();
-                Execute(connection, "DELETE FROM CREDENTIALS WHERE CREDENTIALS_ID = @id", associateId);
-                Execute(connection, "DELETE FROM ASSOCIATE WHERE ASSOCIATE_ID = @id", associateId);
-                Execute(connection, "INSERT INTO ASSOCIATE (ASSOCIATE_ID, NAME, DELETED, TYPE, PERSON_ID) VALUES (@id, @name, 0, @type, 0)",
-                    associateId, ("@name", name), ("@type", (int)ZenreTix.Data.AssociateType.Employee));
-                Execute(connection, "DELETE FROM USERROLELINK WHERE USERROLELINK_ID = @id", associateId);
-                Execute(connection, "DELETE FROM ROLE WHERE ROLE_ID = @id", associateId);
-                Execute(connection, "INSERT INTO ROLE (ROLE_ID, NAME, DELETED, ROLETYPE) VALUES (@id, @name, 0, @type)",
-                    associateId, ("@name", name), ("@type", (int)ZenreTix.Data.RoleType.Employee));
-                Execute(connection, "INSERT INTO USERROLELINK (USERROLELINK_ID, ASSOCIATE_ID, ROLE_ID) VALUES (@id, @id, @id)", associateId);
-                Execute(connection, "INSERT INTO CREDENTIALS (CREDENTIALS_ID, ASSOCIATEID, CREDENTIALTYPE, SEARCHNAME, SECRET, VALIDFROM, VALIDTO, ISACTIVE) " +
-                    "VALUES (@id, @id, 'CRM5/PASSWORD', @name, @secret, @from, @to, 1)",
-                    associateId, ("@name", name), ("@secret", secret), ("@from", DateTime.UtcNow.AddDays(-1)), ("@to", DateTime.UtcNow.AddYears(1)));
-            }
-        }
-
-        static void Execute(MySqlConnection connection, string sql, int id, params (string Name, object Value)[] values)
-        {
-            using (var command = new MySqlCommand(sql, connection))
-            {
-                command.Parameters.AddWithValue("@id", id);
-                foreach (var (name, value) in values)
-                    command.Parameters.AddWithValue(name, value);
-                command.ExecuteNonQuery();
-            }
-        }
-
-        // The login now passes the password and the role and gets the licence cache from the CacheManager (ICacheManager);
-        // the cache's SoftTrigger then fails: the webhook soft trigger plugin can only be made through the service provider,
-        // with an IWebhookManager that this version's WebhookManager does not implement yet.
-        [Fact(Skip = "The licence cache's SoftTrigger needs the webhook soft trigger plugin made with an IWebhookManager (WebhookManager does not implement it yet)")]
+        // The login with the right password runs to the licence check, which refuses: no licence exists here.
+        [Fact]
         public void ContactJobRunsFromLoginUpToTheLicenceRefusal()
         {
-            AddUser(9001, "contactjob", "s3cret");
+            BehindTheLicenceCheck.AddUser(9001, "contactjob");
 
-            var refusal = Assert.ThrowsAny<Exception>(() => SoSession.Authenticate("contactjob", "s3cret"));
+            var refusal = Assert.ThrowsAny<Exception>(() => SoSession.Authenticate("contactjob", BehindTheLicenceCheck.Password));
             Assert.Contains("Missing SERVER license", refusal.ToString());
+        }
 
-            // Without a session the contact agent of local mode does not create the contact either.
-            IContactAgent agent = ClassFactory.Create<IContactAgent>();
-            Assert.IsType<ZenreTix.CRM.Services.Implementation.ContactAgentLocal>(agent);
-            Assert.ThrowsAny<Exception>(() => agent.CreateDefaultContactEntity());
+        // Behind the check: a contact with a name and a person on it is saved and read back by id.
+        [Fact]
+        public void ContactWithAPersonIsSavedAndReadBack()
+        {
+            BehindTheLicenceCheck.SignIn(9003, "contactjob3");
+            IContactAgent contacts = ClassFactory.Create<IContactAgent>();
+            IPersonAgent persons = ClassFactory.Create<IPersonAgent>();
+
+            ContactEntity contact = contacts.CreateDefaultContactEntity();
+            contact.Name = "Fjellheim Bygg AS";
+            contact = contacts.SaveContactEntity(contact);
+            PersonEntity person = persons.CreateDefaultByContactId(contact.ContactId);
+            person.Firstname = "Kari";
+            person.Lastname = "Nordmann";
+            person = persons.SavePersonEntity(person);
+
+            Assert.Equal("Fjellheim Bygg AS", contacts.GetContactEntity(contact.ContactId).Name);
+            PersonEntity read = persons.GetPersonEntity(person.PersonId);
+            Assert.Equal(("Kari", "Nordmann", contact.ContactId), (read.Firstname, read.Lastname, read.Contact.ContactId));
         }
 
         [Fact]
         public void WrongPasswordIsRefusedBeforeTheLicenceCheck()
         {
-            AddUser(9002, "contactjob2", "s3cret");
+            BehindTheLicenceCheck.AddUser(9002, "contactjob2");
 
             var refusal = Assert.ThrowsAny<Exception>(() => SoSession.Authenticate("contactjob2", "wrong"));
             Assert.Contains("No associate with user name contactjob2 and matching password found", refusal.ToString());

@@ -1,7 +1,6 @@
 using System;
 using System.Threading;
 using System.Windows.Forms;
-using Enterprise.Tests.Data;
 using LorvoNo.DataDirector.Core.SO;
 using Xunit;
 
@@ -18,7 +17,7 @@ namespace Enterprise.Tests.DataDirector
         public void WrongPasswordIsRefusedOnTheUiThread()
         {
             _ = NetServerSetup.Provider;
-            ContactJobTests.AddUser(9400, "ddadmin", "s3cret");
+            BehindTheLicenceCheck.AddUser(9400, "ddadmin", "s3cret");
 
             var session = SessionLogicControllerSO.GetInstance();
             Exception refusal = null;

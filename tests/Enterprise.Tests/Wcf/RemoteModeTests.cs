@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using Enterprise.Tests.Data;
 using Xunit;
 using ZenreTix.Configuration;
 using ZenreTix.CRM.Services;
@@ -50,7 +49,7 @@ namespace Enterprise.Tests.Wcf
         [Fact]
         public void LoginThroughTheHostEndsAtThePasswordCheckOrTheLicenceCheck()
         {
-            ContactJobTests.AddUser(9200, "remotelogin", "s3cret");
+            BehindTheLicenceCheck.AddUser(9200, "remotelogin", "s3cret");
             var host = StartHost();
             try
             {
