@@ -92,6 +92,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         {
             ErpConnectionActorTypeRow eac = ErpConnectionActorTypeRow.GetFromIdxErpConnectionIdActorTypeErp(mapping.ErpConnectionId, mapping.ActorTypeErp);
             MultiSave updateContainer = new MultiSave(eac);
+            eac.ActorTypeCrm = mapping.ActorTypeCrm;
             eac.IsActive = mapping.IsActive.ToShort();
 
             ErpFieldRows fieldRows = ErpFieldRows.GetFromIdxErpConnectionActorTypeId(eac.ErpConnectionActorTypeId);
