@@ -204,6 +204,9 @@ namespace Microsoft.Extensions.DependencyInjection
             services.AddSingleton<IServiceCallsRepository, ServiceCallsRepository>();
             services.AddSingleton<IDiagnosticSnapshot, ServiceCallsDiagnosticSnapshot>();
 
+            // The ERP sync's search result cache is kept per session ([Cache(1800, "Session")] ErpSearchResultCache).
+            AddSingletonPlugin<SessionInstanceContainer>(services);
+
             // TimeProvider is a system class
             // and can only have TimeProvider.System registered.
             //
