@@ -322,6 +322,9 @@ namespace ZenreTix.CRM.Rows
         /// <param name="reader"></param>
         public void Load(SoDataReader reader, TableInfo tableInfo)
         {
+            // A related row that a left outer join did not find (its key is NULL) stays the new row it was made as.
+            if (tableInfo.PrimaryKeyField is { } key && reader.GetIndexOfField(key) >= 0 && reader[key] == null)
+                return;
             if (reader.Sentries != null)
             {
                 _sentries = reader.Sentries.GetSentryCollectionForTable(tableInfo);
