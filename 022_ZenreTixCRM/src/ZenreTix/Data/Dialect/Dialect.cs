@@ -1433,6 +1433,9 @@ namespace ZenreTix.Data.Dialect
 		/// </summary>
 		public virtual object ConvertFromDbType(object value, FieldDataType dataType)
 		{
+			// An integer expression (COUNT) is an int even where the database gives a wider type (MySQL's BIGINT).
+			if (dataType == FieldDataType.Integer && value != null && value != DBNull.Value)
+				return Convert.ToInt32(value, CultureInfo.InvariantCulture);
 			return value;
 		}
 
