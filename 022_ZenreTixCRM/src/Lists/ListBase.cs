@@ -279,9 +279,13 @@ namespace ZenreTix.CRM.Lists
 
             if (carrier == null || carrier.FieldRight.CanDo(EFieldRight.Read))
             {
-                // Int16 columns are widened; any other non-Int32 type makes the unboxing cast
-                // throw.
-                if (val.GetType() == typeof(Int16))
+                // Int16 columns are widened and NULL (a row an outer join did not find) reads as 0;
+                // any other non-Int32 type makes the unboxing cast throw.
+                if (val == DBNull.Value)
+                {
+                    value = 0;
+                }
+                else if (val.GetType() == typeof(Int16))
                 {
                     value = (Int16)val;
                 }

@@ -204,19 +204,14 @@ namespace ZenreTix.Data
         }
 
         /// <summary>
-        /// The value of the argument in the current row converted to the type of its field info. NULL, as the columns
-        /// of a row that an outer join did not find, reads as the zero value of the column's type, since the rows read
-        /// every column as a value (the row loaded from them is a new one: its primary key is 0); null for a NULL of
-        /// another kind (binary).
+        /// The value of the argument in the current row converted to the type of its field info, or null
+        /// where the database has NULL.
         /// </summary>
         public object this[Argument argument]
         {
             get
             {
-                int index = IndexOf(argument);
-                object value = GetValue(index);
-                if (value == DBNull.Value && GetFieldType(index) is Type type)
-                    value = type == typeof(string) ? string.Empty : type.IsValueType ? Activator.CreateInstance(type) : null;
+                object value = GetValue(IndexOf(argument));
                 if (value == null || value == DBNull.Value)
                     return null;
 
@@ -261,12 +256,12 @@ namespace ZenreTix.Data
         public bool IsDBNull(FieldInfo field) { return IsDBNull(IndexOf(field)); }
 
         /// <summary>
-        /// The value, as the indexer reads it (NULL as its type's zero value), with the field property for reading it
+        /// The value with the field property for reading it (null for a column that is no field)
         /// </summary>
         public object GetValue(FieldInfo field, out FieldProperty fieldProperty)
         {
             fieldProperty = GetFieldProperty(field);
-            return this[field];
+            return GetValue(field);
         }
 
         public object GetValue(int i, out FieldProperty fieldProperty)
