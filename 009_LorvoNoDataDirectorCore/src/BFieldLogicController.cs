@@ -48,6 +48,8 @@ namespace LorvoNo.DataDirector.Core
 			try { AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(MyResolveEventHandler); }
 			catch { }
 
+			// The admin client initialises anew on each call (and a failed call is retried): the model is built again.
+			AllTables.Clear(); AllFields.Clear(); RelationsAvailable.Clear();
 			foreach (ESentryMask ST in (ESentryMask[])Enum.GetValues(typeof(ESentryMask)))
 			{
 				TableDef NoParent = null;
