@@ -12,6 +12,7 @@ using ZenreTix.Data;
 using ZenreTix.Data.Dictionary;
 using ZenreTix.Data.SQL;
 using ZenreTix.Data.Cache;
+using DictFieldType = ZenreTix.CD.DSL.V1.StepModel.DictFieldType;
 namespace LorvoNo.DataDirector.Core.SO
 {
     /// <summary>
@@ -434,30 +435,32 @@ namespace LorvoNo.DataDirector.Core.SO
                 // fields still at it, so not list links, are re-mapped by data type.
                 if (field.fieldtype == EFieldsType.Undefined)
                 {
-                    switch (_FieldInfo.DataType)
+                    // By the dictionary's type of the field: the data type a table info gives its field is a name of its own
+                    // (Number4, String255, ...), not the dictionary's type code.
+                    switch (_FieldInfo.Definition.ConceptualType)
                     {
-                        case (FieldDataType)2:
-                        case (FieldDataType)6:
+                        case DictFieldType.DateTime:
+                        case DictFieldType.DateZone:
                             field.fieldtype = EFieldsType.FTDate;
                             break;
-                        case (FieldDataType)3:
+                        case DictFieldType.Double: case DictFieldType.Money:
                             field.fieldtype = EFieldsType.FTDouble;
                             break;
-                        case (FieldDataType)4:
-                        case (FieldDataType)5:
-                        case (FieldDataType)10:
+                        case DictFieldType.Int:
+                        case DictFieldType.Key: case DictFieldType.ForeignKey: case DictFieldType.RecordNo: case DictFieldType.HashIndex: case DictFieldType.Enum:
+                        case DictFieldType.LongInt:
                             field.fieldtype = EFieldsType.FTInteger;
                             break;
-                        case (FieldDataType)1:
-                        case (FieldDataType)7:
-                        case (FieldDataType)8:
+                        case DictFieldType.FileNo:
+                        case DictFieldType.UShort: case DictFieldType.Bool:
+                        case DictFieldType.SmallInt: case DictFieldType.Country: case DictFieldType.Language:
                             field.fieldtype = EFieldsType.FTInteger;
                             break;
-                        case (FieldDataType)13:
+                        case DictFieldType.String: case DictFieldType.PhoneNumber:
                             field.fieldtype = EFieldsType.FTString;
                             break;
-                        case (FieldDataType)14:
-                        case (FieldDataType)15:
+                        case DictFieldType.Date:
+                        case DictFieldType.TimeStamp:
                             field.fieldtype = EFieldsType.FTDate;
                             break;
                     }
