@@ -190,7 +190,8 @@ namespace ZenreTix.Data.Cache
 					.Where(t => cacheBaseType.IsAssignableFrom(t))
 					.ToArray() // Create an array of remaining types, to avoid modifying while iterating
 					.Select(rt => container.TryGetInstance(rt, out object instance) ? instance : null))
-				.OfType<CacheBaseV2>();
+				.OfType<CacheBaseV2>()
+				.Distinct(); // Several container names can stand for one container (Context and Session: the principal's).
 		}
 
 		public IEnumerable<string> GetAllCacheNames()
