@@ -1,0 +1,143 @@
+using System;
+using System.IO;
+using System.Linq;
+using LorvoNo.DataDirector.Core;
+using LorvoNo.DataDirector.Core.SO;
+using LorvoNo.DataDirector.Licensing;
+using MySqlConnector;
+using Xunit;
+using ZenreTix.Data.Cache;
+using ZenreTix.Factory;
+
+namespace Enterprise.Tests.DataDirector
+{
+    /// <summary>
+    /// The Admin's screens behind its checks: the CRM login's (the session begins behind it) and the DataDirector
+    /// licence's (it refuses; the test acts as the panel would after it). Each job runs through the controllers as the
+    /// panels call them, once the main window has initialised the session logic for the admin client.
+    /// </summary>
+    [Collection(NetServerSetup.Collection)]
+    public class AdminScreensTests
+    {
+        static BSessionLogicController SignIn(int associateId, string name)
+        {
+            _ = NetServerSetup.Provider;
+            BehindTheLicenceCheck.SignIn(associateId, name);
+            var slc = SessionLogicControllerSO.GetInstance();
+            slc.Initialize(EGlobalClient.ClientAdmin);
+            return slc;
+        }
+
+        // Users panel: the user dialog's settings and roles pages, then its save (as the panel would after its licence check).
+        [Fact]
+        public void UserIsListedGivenARoleAndEnabled()
+        {
+            var slc = SignIn(9410, "ddusers");
+            // The users list shows employees with a person.
+            using (var connection = new MySqlConnection("Server=127.0.0.1;Database=crm7;User ID=crm;Password=crm"))
+            {
+                connection.Open();
+                var command = new MySqlCommand("DELETE FROM PERSON WHERE PERSON_ID = @id; INSERT INTO PERSON (PERSON_ID, FIRSTNAME, LASTNAME) VALUES (@id, 'Dd', 'Users'); " +
+                    "UPDATE ASSOCIATE SET PERSON_ID = @id WHERE ASSOCIATE_ID = @id", connection);
+                command.Parameters.AddWithValue("@id", 9410);
+                command.ExecuteNonQuery();
+            }
+            ClassFactory.CreateRequired<ICacheManager>().Flush(ClassFactory.CreateRequired<ICacheManager>().GetOrCreate<ZenreTix.CRM.Cache.AssociateCache>());
+            slc.ClearCaches();
+            IBDD3USER user = slc.TLC.GetAllUsers(false, false).Single(u => u.associate_id == 9410);
+            if (user.id > 0)
+                user.KillData(); // a former run's row and role links
+            user = slc.TLC.GetUser(9410, false);
+            var role = slc.TLC.GetNewROLE();
+            role.name = slc.GetUniqRoleName(role.id, "Users panel");
+            role.SaveData();
+
+            // The panel opens the user dialog only with a free DataDirector seat; without a licence there is none.
+            Assert.True(LicensingLogicController.GetLicensesTotal() - slc.GetUsersEnabled() < 1);
+            slc.SetUserEnabled(user.associate_id, true);
+            user._AuthorizationEnabled = slc.GetUserEnabled(user.associate_id);
+            user.mask = ESentryMask.Contact | ESentryMask.Person;
+            user.SaveData();
+            slc.TLC.AddUserRole(user.id, role.id);
+            user.description = slc.TLC.GetUserDescription(ref user);
+            user.SaveData();
+
+            slc.ClearCaches();
+            IBDD3USER read = slc.TLC.GetAllUsers(false, true).Single(u => u.associate_id == 9410);
+            slc.TLC.LoadFullUserData(ref read);
+            Assert.Equal((true, ESentryMask.Contact | ESentryMask.Person), (read._AuthorizationEnabled, read.mask));
+            Assert.Equal(role.id, Assert.Single(read._userroles).id);
+            Assert.Contains("Users panel", read.description);
+            slc.SetUserEnabled(9410, false);
+            role.KillData();
+        }
+
+        // Roles and rules panel: a role, a rule with a criterion and a result (the rule dialog's pages), read back;
+        // exported to XML and imported again.
+        [Fact]
+        public void RoleWithARuleIsSavedExportedAndImported()
+        {
+            var slc = SignIn(9411, "ddroles");
+            var role = slc.TLC.GetNewROLE();
+            role.name = slc.GetUniqRoleName(role.id, "Roles panel");
+            role.description = "contact names read only";
+            role.SaveData();
+            var rule = slc.TLC.GetNewRULE(role.id);
+            rule.type = ESentryMask.Contact;
+            rule.description = "no renaming";
+            rule.SaveData();
+            var critField = slc.FLC.GetCRITFields(rule.type)["contact.department"];
+            var crit = slc.TLC.GetNewCRIT(rule.id);
+            (crit.name, crit.type, crit.equalizer, crit.reserved2, crit.rank) = (critField.FieldPath, EEqualsType.Is_equal_to, "Sales", "Sales", 1);
+            (crit.tableid, crit.tablename, crit.fieldid, crit.fieldname) = (critField.table.tableid, critField.table.tablename, critField.fieldid, critField.fieldname);
+            crit.SaveData();
+            var restField = slc.FLC.GetRESTFields(rule.type)["contact.name"];
+            var rest = slc.TLC.GetNewREST(rule.id);
+            (rest.name, rest.mask, rest.rank, rest.type, rest.description) = (restField.FieldPath, EResultMask.Read, 1, restField.fieldtype, restField.fielddescription);
+            (rest.tableid, rest.tablename, rest.fieldid, rest.fieldname) = (restField.table.tableid, restField.table.tablename, restField.fieldid, restField.fieldname);
+            rest.SaveData();
+
+            IBDD3ROLE read = slc.TLC.GetAllRoles().Single(r => r.id == role.id);
+            slc.TLC.LoadFullRoleData(ref read);
+            AssertRole(read, role.name);
+
+            string path = Path.Combine(Path.GetTempPath(), "ddroles-export.xml");
+            TableLogicBase[] selected = { read };
+            slc.ELC.ExportData(path, ref selected, EGlobalSerializable.SerializableRoles);
+            string importedName = slc.GetUniqRoleName(0, role.name);
+            slc.ELC.ImportRoles(false, path);
+            IBDD3ROLE imported = slc.TLC.GetAllRoles().Single(r => r.name == importedName);
+            slc.TLC.LoadFullRoleData(ref imported);
+            AssertRole(imported, importedName);
+            Assert.NotEqual(role.id, imported.id);
+            role.KillData();
+            imported.KillData();
+        }
+
+        static void AssertRole(IBDD3ROLE role, string name)
+        {
+            Assert.Equal((name, "contact names read only"), (role.name, role.description));
+            var rule = Assert.Single(role._rolerules);
+            Assert.Equal((ESentryMask.Contact, "no renaming"), (rule.type, rule.description));
+            var crit = Assert.Single(rule._rulecrits);
+            Assert.Equal(("contact.department", EEqualsType.Is_equal_to, "Sales", "department"), (crit.name, crit.type, crit.equalizer, crit.fieldname));
+            var rest = Assert.Single(rule.GetFieldRests());
+            Assert.Equal(("contact", "name", EResultMask.Read), (rest.tablename, rest.fieldname, rest.mask));
+        }
+
+        // Status panel: the global switches are stored and read back; the licence info shows the refusal.
+        [Fact]
+        public void GlobalSwitchesAreStoredAndTheLicenceIsRefused()
+        {
+            var slc = SignIn(9412, "ddstatus");
+            foreach (EGlobalSetting setting in Enum.GetValues(typeof(EGlobalSetting)))
+            {
+                slc.SetGlobalSetting(setting, true);
+                Assert.True(slc.GetGlobalSetting(setting), setting.ToString());
+                slc.SetGlobalSetting(setting, false);
+                Assert.False(slc.GetGlobalSetting(setting), setting.ToString());
+            }
+            Assert.Equal("No product information was found.", LicensingLogicController.GetLicensesInfos(slc.GetUsersEnabled())["License status:"]);
+        }
+    }
+}
