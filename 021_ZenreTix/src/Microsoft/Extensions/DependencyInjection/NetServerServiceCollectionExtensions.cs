@@ -204,6 +204,9 @@ namespace Microsoft.Extensions.DependencyInjection
             services.AddSingleton<IServiceCallsRepository, ServiceCallsRepository>();
             services.AddSingleton<IDiagnosticSnapshot, ServiceCallsDiagnosticSnapshot>();
 
+            // The ticket statuses of the registry (default and queue statuses), for the ticket status list and the ticket queue.
+            services.AddTransient<ZenreTix.CRM.Ticket.ITicketStatusRegistryHelperFactory, ZenreTix.CRM.Ticket.TicketStatusRegistryHelperFactory>();
+
             // TimeProvider is a system class
             // and can only have TimeProvider.System registered.
             //
