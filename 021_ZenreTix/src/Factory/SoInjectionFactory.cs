@@ -421,7 +421,7 @@ internal sealed class SoInjectionFactory : ISoInjectionFactory
 
         foreach (var ci in allConstructors)
         {
-            if (ci.IsPublic)
+            if (ci.IsPublic || ci.IsAssembly || ci.IsFamilyOrAssembly)
             {
                 publicConstructors.Add(ci);
             }
