@@ -5,14 +5,16 @@ using ZenreTix.Data.SQL;
 using System;
 using System.Linq;
 using System.Security.Cryptography;
+using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 
 namespace ZenreTix.Security.Principal;
 
 /// <summary>
-/// The credential rows behind session tickets ("7T:{context}.{nonce}") and the last-used
-/// bookkeeping of any credential row.
+/// The credential rows behind session tickets ("7T:" and the base64 of the UTF-16 text "{context}.{nonce}", the form
+/// the customer service's copy of a ticket reads, CsSessionManager.EncryptNsTicket) and the last-used bookkeeping of
+/// any credential row.
 /// </summary>
 public static class SoCredentialsIdentityResolver
 {
@@ -106,7 +108,7 @@ public static class SoCredentialsIdentityResolver
         insCred.DoNotWriteTraveltransactionLog = true;
         QueryExecutionHelper.ExecuteNonQuery(insCred, true, null);
 
-        return new SoCredentials(TicketPrefix + QuadaDorContext.GetCurrent().ContextIdentifier + "." + nonce);
+        return new SoCredentials(TicketPrefix + Convert.ToBase64String(Encoding.Unicode.GetBytes(QuadaDorContext.GetCurrent().ContextIdentifier + "." + nonce)));
     }
 
     /// <summary>
@@ -119,7 +121,17 @@ public static class SoCredentialsIdentityResolver
             return string.Empty;
         }
 
-        int dot = ticket.LastIndexOf('.');
-        return dot > TicketPrefix.Length ? ticket.Substring(TicketPrefix.Length, dot - TicketPrefix.Length) : string.Empty;
+        string text;
+        try
+        {
+            text = Encoding.Unicode.GetString(Convert.FromBase64String(ticket.Substring(TicketPrefix.Length)));
+        }
+        catch (FormatException)
+        {
+            return string.Empty;
+        }
+
+        int dot = text.LastIndexOf('.');
+        return dot > 0 ? text.Substring(0, dot) : string.Empty;
     }
 }
