@@ -1,6 +1,8 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
 
 using ZenreTix.Data;
 using ZenreTix.CRM.Data;
@@ -13,8 +15,20 @@ namespace ZenreTix.CRM.CS
 	/// <summary>
 	/// Summary description for CsSessionManager
 	/// </summary>
-	public static class CsSessionManager
+	public class CsSessionManager : ICsSessionManager
 	{
+		Task<CSSessionInfo> ICsSessionManager.CreateCsSessionAsync(string remoteIp, CsLoginOrigin loginOrigin, CancellationToken cancellationToken)
+		{
+			CreateCsSession(remoteIp, loginOrigin, out string sessionKey, out int loginId, out int userId);
+			return Task.FromResult(new CSSessionInfo(sessionKey, loginId, userId));
+		}
+
+		Task ICsSessionManager.RemoveSessionAsync(int loginId, CancellationToken cancellationToken)
+		{
+			RemoveSession(loginId);
+			return Task.CompletedTask;
+		}
+
 		/// <summary>
 		/// Creates a CS session record
 		/// </summary>

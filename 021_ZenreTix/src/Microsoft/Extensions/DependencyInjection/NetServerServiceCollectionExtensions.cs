@@ -206,6 +206,8 @@ namespace Microsoft.Extensions.DependencyInjection
 
             // The ticket statuses of the registry (default and queue statuses), for the ticket status list and the ticket queue.
             services.AddTransient<ZenreTix.CRM.Ticket.ITicketStatusRegistryHelperFactory, ZenreTix.CRM.Ticket.TicketStatusRegistryHelperFactory>();
+            // The customer service sessions (CsSessionManager), for the access token that ServiceFacade hands the customer service.
+            services.AddSingleton<ZenreTix.CRM.CS.ICsSessionManager, ZenreTix.CRM.CS.CsSessionManager>();
 
             // TimeProvider is a system class
             // and can only have TimeProvider.System registered.
