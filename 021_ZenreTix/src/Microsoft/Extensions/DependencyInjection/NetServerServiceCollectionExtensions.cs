@@ -208,6 +208,8 @@ namespace Microsoft.Extensions.DependencyInjection
             services.AddTransient<ZenreTix.CRM.Ticket.ITicketStatusRegistryHelperFactory, ZenreTix.CRM.Ticket.TicketStatusRegistryHelperFactory>();
             // The customer service sessions (CsSessionManager), for the access token that ServiceFacade hands the customer service.
             services.AddSingleton<ZenreTix.CRM.CS.ICsSessionManager, ZenreTix.CRM.CS.CsSessionManager>();
+            // The database's cleaner of expired credentials (ExpiredCredentialCleaner), run when an access token is made.
+            services.AddDatabaseScoped<ZenreTix.Security.Principal.IExpiredCredentialCleaner, ZenreTix.Security.Principal.ExpiredCredentialCleaner>();
 
             // TimeProvider is a system class
             // and can only have TimeProvider.System registered.

@@ -9,7 +9,7 @@ using ZenreTix.Threading;
 
 namespace ZenreTix.Security.Principal {
     [SoInject("Database")]
-    public class ExpiredCredentialCleaner {
+    public class ExpiredCredentialCleaner : IExpiredCredentialCleaner {
         public static bool BlockCleanupDuringTestRuns;
         private DateTime _lastCleanupTime = DateTime.UtcNow;
         private const int _cleanupSecondsInterval = 60;
@@ -34,6 +34,13 @@ namespace ZenreTix.Security.Principal {
             if (startCleanup && !BlockCleanupDuringTestRuns) {
                 ThreadManager.SpawnThread(CleanupOldTickets, 0, nameof(ExpiredCredentialCleaner));
             }
+        }
+
+        void IExpiredCredentialCleaner.Cleanup() => Cleanup();
+
+        System.Threading.Tasks.Task IExpiredCredentialCleaner.CleanupOldTicketsAsync() {
+            CleanupOldTickets(null, 0);
+            return System.Threading.Tasks.Task.CompletedTask;
         }
 
         private void CleanupOldTickets(AsyncContext context, int dummy) {
