@@ -1491,7 +1491,8 @@ namespace ZenreTix.Data.Dialect
 		protected virtual object DataReaderGetItem(SoDataReader soReader, IDataReader innerReader, int i)
 		{
 			FieldDataType dataType = _returnFieldsIndexer != null ? _returnFieldsIndexer.GetArgumentFromIndex(i).DataType : FieldDataType.Unknown;
-			if (dataType == FieldDataType.IntegerArray || dataType == FieldDataType.Int32Array)
+			// An integer array field is decoded whatever data type it declares (the ticket's tags are VarSizeBinary).
+			if (dataType == FieldDataType.IntegerArray || dataType == FieldDataType.Int32Array || _returnFieldsIndexer?.GetArgumentFromIndex(i) is Int32ArrayFieldInfo)
 				return DataReaderGetInt32Array(soReader, innerReader, i);
 			return ConvertFromDbType(innerReader[i], dataType);
 		}
