@@ -23,6 +23,9 @@ mysql -e "CREATE DATABASE IF NOT EXISTS crm"
 # The CRM's tables, as its TableInfo classes define them, in the database that the config's TablePrefix names.
 mysql -e "DROP DATABASE IF EXISTS crm7; CREATE DATABASE crm7"
 mysql crm7 < 022_ZenreTixCRM/src/ZenreTix/Data/Schema/crm-mariadb.sql
+# The customer service settings (CONFIG): the address of its program folder, where the tests start the stand-in of its
+# ajax program (stubs/CsAjaxService) that the ticket and mailbox calls of the agents go to.
+mysql crm7 -e "INSERT INTO CONFIG (ID, CGI_URL_INTERNAL, CGI_BIN) VALUES (1, 'http://127.0.0.1:18019', '/scripts')"
 # Mail for the CRM's e-mail job: IMAP (Dovecot) and SMTP (Exim, Debian's local-delivery set-up) on 127.0.0.1,
 # both for the mailbox of the system user crmmail (password crmmail, INBOX subscribed); plain login, no TLS on loopback.
 id crmmail >/dev/null 2>&1 || { useradd -m crmmail && echo crmmail:crmmail | chpasswd; }
