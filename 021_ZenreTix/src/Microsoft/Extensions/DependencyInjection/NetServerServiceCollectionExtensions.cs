@@ -241,6 +241,8 @@ namespace Microsoft.Extensions.DependencyInjection
             services.AddSingleton<ZenreTix.CRM.CS.ICsSessionManager, ZenreTix.CRM.CS.CsSessionManager>();
             // The database's cleaner of expired credentials (ExpiredCredentialCleaner), run when an access token is made.
             services.AddDatabaseScoped<ZenreTix.Security.Principal.IExpiredCredentialCleaner, ZenreTix.Security.Principal.ExpiredCredentialCleaner>();
+            // The ERP sync's search result cache is kept per session ([Cache(1800, "Session")] ErpSearchResultCache).
+            AddSingletonPlugin<SessionInstanceContainer>(services);
 
             // TimeProvider is a system class
             // and can only have TimeProvider.System registered.
