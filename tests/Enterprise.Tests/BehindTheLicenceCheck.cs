@@ -19,6 +19,8 @@ namespace Enterprise.Tests
     /// Use, in a test of the NetServer collection with an associate id from your test-row range:
     /// <c>BehindTheLicenceCheck.SignIn(9010, "myjob");</c> then take the agents from <c>ClassFactory.Create&lt;I…Agent&gt;()</c>;
     /// they run as that user (an employee whose role has every data right) until the next SignIn.
+    /// A job behind a module's licence check as well names the module: <c>SignIn(9010, "myjob", "sale", "quote")</c> gives the
+    /// carrier those granted modules in memory, as the check would find them once it has passed; nothing is stored.
     /// </summary>
     public static class BehindTheLicenceCheck
     {
@@ -71,7 +73,7 @@ namespace Enterprise.Tests
         /// <summary>
         /// Adds the user and signs it in as the login would once the licence check has passed; returns the signed-in principal.
         /// </summary>
-        public static SoClaimsPrincipal SignIn(int associateId, string name)
+        public static SoClaimsPrincipal SignIn(int associateId, string name, params string[] modules)
         {
             ClassFactory.Init();
             AddUser(associateId, name);
@@ -82,7 +84,7 @@ namespace Enterprise.Tests
                 DatabaseContextIdentifier = QuadaDorContext.GetCurrent().ContextIdentifier,
                 Associate = name, AssociateId = associateId, UserType = UserType.Employee, IsPerson = true, UserName = "",
                 RoleId = associateId, RoleName = name, RoleDescription = "", RoleType = ZenreTix.CRM.Services.RoleType.Employee,
-                Licenses = new GrantedModuleLicense[0],
+                Licenses = modules.Select(module => new GrantedModuleLicense { OwnerName = "zenretix", Name = module }).ToArray(),
             };
 
             // The password identity that UserNameIdentityResolver gives, and the principal of local mode over it.
