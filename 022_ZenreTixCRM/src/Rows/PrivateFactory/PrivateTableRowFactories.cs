@@ -575,6 +575,22 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
 		}
 	}
 
+	[ClassFactory(typeof(ZenreTix.CRM.Rows.ChatTopicRows))]
+	[ExcludeFromCodeCoverage]
+	public class PrivateChatTopicRowsFactory : IPrivateFactory
+	{
+		object IPrivateFactory.Create(Type type, Type[] constructorArgumentTypes, object[] constructorArguments)
+		{
+			if (constructorArguments.Length == 2 && constructorArguments[0] is ZenreTix.CRM.Rows.ChatTopicRows.ChatTopicRowsIdx && (constructorArguments[1] is ITableRowLoadHandlerFactory || constructorArguments[1] == null))
+				return (((ZenreTix.CRM.Rows.ChatTopicRows.ChatTopicRowsIdx)constructorArguments[0])).ToChatTopicRows(constructorArguments[1] as ITableRowLoadHandlerFactory);
+			if (constructorArguments.Length == 1 && constructorArguments[0] is ZenreTix.CRM.Rows.ChatTopicRows.ChatTopicRowsIdx)
+				return new ZenreTix.CRM.Rows.ChatTopicRows((ZenreTix.CRM.Rows.ChatTopicRows.ChatTopicRowsIdx)constructorArguments[0]);
+			if (constructorArgumentTypes.Length == 0)
+				return new ZenreTix.CRM.Rows.ChatTopicRows(null);
+			return null;
+		}
+	}
+
 	[ClassFactory(typeof(ZenreTix.CRM.Rows.ChatTopicUserRow))]
 	[ExcludeFromCodeCoverage]
 	public class PrivateChatTopicUserRowFactory : IPrivateFactory
@@ -751,6 +767,20 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
 				return new ZenreTix.CRM.Rows.ComptrRows((ZenreTix.CRM.Rows.ComptrRows.ComptrRowsIdx)constructorArguments[0]);
 			if (constructorArgumentTypes.Length == 0)
 				return new ZenreTix.CRM.Rows.ComptrRows(null);
+			return null;
+		}
+	}
+
+	[ClassFactory(typeof(ZenreTix.CRM.Rows.ConfigRow))]
+	[ExcludeFromCodeCoverage]
+	public class PrivateConfigRowFactory : IPrivateFactory
+	{
+		object IPrivateFactory.Create(Type type, Type[] constructorArgumentTypes, object[] constructorArguments)
+		{
+			if (constructorArgumentTypes.Length == 1 && typeof(ZenreTix.CRM.Rows.ConfigRow.ConfigRowIdxBase).IsAssignableFrom(constructorArgumentTypes[0]))
+				return new ZenreTix.CRM.Rows.ConfigRow((ZenreTix.CRM.Rows.ConfigRow.ConfigRowIdxBase)constructorArguments[0]);
+			if (constructorArgumentTypes.Length == 0)
+				return new ZenreTix.CRM.Rows.ConfigRow(null);
 			return null;
 		}
 	}
@@ -1229,6 +1259,22 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
 				return new ZenreTix.CRM.Rows.DashboardRow((ZenreTix.CRM.Rows.DashboardRow.DashboardRowIdxBase)constructorArguments[0]);
 			if (constructorArgumentTypes.Length == 0)
 				return new ZenreTix.CRM.Rows.DashboardRow(null);
+			return null;
+		}
+	}
+
+	[ClassFactory(typeof(ZenreTix.CRM.Rows.DashboardRows))]
+	[ExcludeFromCodeCoverage]
+	public class PrivateDashboardRowsFactory : IPrivateFactory
+	{
+		object IPrivateFactory.Create(Type type, Type[] constructorArgumentTypes, object[] constructorArguments)
+		{
+			if (constructorArguments.Length == 2 && constructorArguments[0] is ZenreTix.CRM.Rows.DashboardRows.DashboardRowsIdx && (constructorArguments[1] is ITableRowLoadHandlerFactory || constructorArguments[1] == null))
+				return (((ZenreTix.CRM.Rows.DashboardRows.DashboardRowsIdx)constructorArguments[0])).ToDashboardRows(constructorArguments[1] as ITableRowLoadHandlerFactory);
+			if (constructorArguments.Length == 1 && constructorArguments[0] is ZenreTix.CRM.Rows.DashboardRows.DashboardRowsIdx)
+				return new ZenreTix.CRM.Rows.DashboardRows((ZenreTix.CRM.Rows.DashboardRows.DashboardRowsIdx)constructorArguments[0]);
+			if (constructorArgumentTypes.Length == 0)
+				return new ZenreTix.CRM.Rows.DashboardRows(null);
 			return null;
 		}
 	}
@@ -2013,6 +2059,22 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
 		}
 	}
 
+	[ClassFactory(typeof(ZenreTix.CRM.Rows.EjuserRows))]
+	[ExcludeFromCodeCoverage]
+	public class PrivateEjuserRowsFactory : IPrivateFactory
+	{
+		object IPrivateFactory.Create(Type type, Type[] constructorArgumentTypes, object[] constructorArguments)
+		{
+			if (constructorArguments.Length == 2 && constructorArguments[0] is ZenreTix.CRM.Rows.EjuserRows.EjuserRowsIdx && (constructorArguments[1] is ITableRowLoadHandlerFactory || constructorArguments[1] == null))
+				return (((ZenreTix.CRM.Rows.EjuserRows.EjuserRowsIdx)constructorArguments[0])).ToEjuserRows(constructorArguments[1] as ITableRowLoadHandlerFactory);
+			if (constructorArguments.Length == 1 && constructorArguments[0] is ZenreTix.CRM.Rows.EjuserRows.EjuserRowsIdx)
+				return new ZenreTix.CRM.Rows.EjuserRows((ZenreTix.CRM.Rows.EjuserRows.EjuserRowsIdx)constructorArguments[0]);
+			if (constructorArgumentTypes.Length == 0)
+				return new ZenreTix.CRM.Rows.EjuserRows(null);
+			return null;
+		}
+	}
+
 	[ClassFactory(typeof(ZenreTix.CRM.Rows.ElementProfileRow))]
 	[ExcludeFromCodeCoverage]
 	public class PrivateElementProfileRowFactory : IPrivateFactory
@@ -2747,6 +2809,22 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
 		}
 	}
 
+	[ClassFactory(typeof(ZenreTix.CRM.Rows.ExtTableRows))]
+	[ExcludeFromCodeCoverage]
+	public class PrivateExtTableRowsFactory : IPrivateFactory
+	{
+		object IPrivateFactory.Create(Type type, Type[] constructorArgumentTypes, object[] constructorArguments)
+		{
+			if (constructorArguments.Length == 2 && constructorArguments[0] is ZenreTix.CRM.Rows.ExtTableRows.ExtTableRowsIdx && (constructorArguments[1] is ITableRowLoadHandlerFactory || constructorArguments[1] == null))
+				return (((ZenreTix.CRM.Rows.ExtTableRows.ExtTableRowsIdx)constructorArguments[0])).ToExtTableRows(constructorArguments[1] as ITableRowLoadHandlerFactory);
+			if (constructorArguments.Length == 1 && constructorArguments[0] is ZenreTix.CRM.Rows.ExtTableRows.ExtTableRowsIdx)
+				return new ZenreTix.CRM.Rows.ExtTableRows((ZenreTix.CRM.Rows.ExtTableRows.ExtTableRowsIdx)constructorArguments[0]);
+			if (constructorArgumentTypes.Length == 0)
+				return new ZenreTix.CRM.Rows.ExtTableRows(null);
+			return null;
+		}
+	}
+
 	[ClassFactory(typeof(ZenreTix.CRM.Rows.ExternalDocumentRow))]
 	[ExcludeFromCodeCoverage]
 	public class PrivateExternalDocumentRowFactory : IPrivateFactory
@@ -3241,6 +3319,22 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
 		}
 	}
 
+	[ClassFactory(typeof(ZenreTix.CRM.Rows.FormRows))]
+	[ExcludeFromCodeCoverage]
+	public class PrivateFormRowsFactory : IPrivateFactory
+	{
+		object IPrivateFactory.Create(Type type, Type[] constructorArgumentTypes, object[] constructorArguments)
+		{
+			if (constructorArguments.Length == 2 && constructorArguments[0] is ZenreTix.CRM.Rows.FormRows.FormRowsIdx && (constructorArguments[1] is ITableRowLoadHandlerFactory || constructorArguments[1] == null))
+				return (((ZenreTix.CRM.Rows.FormRows.FormRowsIdx)constructorArguments[0])).ToFormRows(constructorArguments[1] as ITableRowLoadHandlerFactory);
+			if (constructorArguments.Length == 1 && constructorArguments[0] is ZenreTix.CRM.Rows.FormRows.FormRowsIdx)
+				return new ZenreTix.CRM.Rows.FormRows((ZenreTix.CRM.Rows.FormRows.FormRowsIdx)constructorArguments[0]);
+			if (constructorArgumentTypes.Length == 0)
+				return new ZenreTix.CRM.Rows.FormRows(null);
+			return null;
+		}
+	}
+
 	[ClassFactory(typeof(ZenreTix.CRM.Rows.FormSubmissionRow))]
 	[ExcludeFromCodeCoverage]
 	public class PrivateFormSubmissionRowFactory : IPrivateFactory
@@ -3327,6 +3421,20 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
 				return new ZenreTix.CRM.Rows.FreeTextStopWordsRows((ZenreTix.CRM.Rows.FreeTextStopWordsRows.FreeTextStopWordsRowsIdx)constructorArguments[0]);
 			if (constructorArgumentTypes.Length == 0)
 				return new ZenreTix.CRM.Rows.FreeTextStopWordsRows(null);
+			return null;
+		}
+	}
+
+	[ClassFactory(typeof(ZenreTix.CRM.Rows.FreeTextWordsRow))]
+	[ExcludeFromCodeCoverage]
+	public class PrivateFreeTextWordsRowFactory : IPrivateFactory
+	{
+		object IPrivateFactory.Create(Type type, Type[] constructorArgumentTypes, object[] constructorArguments)
+		{
+			if (constructorArgumentTypes.Length == 1 && typeof(ZenreTix.CRM.Rows.FreeTextWordsRow.FreeTextWordsRowIdxBase).IsAssignableFrom(constructorArgumentTypes[0]))
+				return new ZenreTix.CRM.Rows.FreeTextWordsRow((ZenreTix.CRM.Rows.FreeTextWordsRow.FreeTextWordsRowIdxBase)constructorArguments[0]);
+			if (constructorArgumentTypes.Length == 0)
+				return new ZenreTix.CRM.Rows.FreeTextWordsRow(null);
 			return null;
 		}
 	}
@@ -3661,6 +3769,22 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
 		}
 	}
 
+	[ClassFactory(typeof(ZenreTix.CRM.Rows.KbEntryCommentRows))]
+	[ExcludeFromCodeCoverage]
+	public class PrivateKbEntryCommentRowsFactory : IPrivateFactory
+	{
+		object IPrivateFactory.Create(Type type, Type[] constructorArgumentTypes, object[] constructorArguments)
+		{
+			if (constructorArguments.Length == 2 && constructorArguments[0] is ZenreTix.CRM.Rows.KbEntryCommentRows.KbEntryCommentRowsIdx && (constructorArguments[1] is ITableRowLoadHandlerFactory || constructorArguments[1] == null))
+				return (((ZenreTix.CRM.Rows.KbEntryCommentRows.KbEntryCommentRowsIdx)constructorArguments[0])).ToKbEntryCommentRows(constructorArguments[1] as ITableRowLoadHandlerFactory);
+			if (constructorArguments.Length == 1 && constructorArguments[0] is ZenreTix.CRM.Rows.KbEntryCommentRows.KbEntryCommentRowsIdx)
+				return new ZenreTix.CRM.Rows.KbEntryCommentRows((ZenreTix.CRM.Rows.KbEntryCommentRows.KbEntryCommentRowsIdx)constructorArguments[0]);
+			if (constructorArgumentTypes.Length == 0)
+				return new ZenreTix.CRM.Rows.KbEntryCommentRows(null);
+			return null;
+		}
+	}
+
 	[ClassFactory(typeof(ZenreTix.CRM.Rows.KbEntryKeywordRow))]
 	[ExcludeFromCodeCoverage]
 	public class PrivateKbEntryKeywordRowFactory : IPrivateFactory
@@ -3761,6 +3885,22 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
 				return new ZenreTix.CRM.Rows.KbEntryWordsRow((ZenreTix.CRM.Rows.KbEntryWordsRow.KbEntryWordsRowIdxBase)constructorArguments[0]);
 			if (constructorArgumentTypes.Length == 0)
 				return new ZenreTix.CRM.Rows.KbEntryWordsRow(null);
+			return null;
+		}
+	}
+
+	[ClassFactory(typeof(ZenreTix.CRM.Rows.KbEntryWordsRows))]
+	[ExcludeFromCodeCoverage]
+	public class PrivateKbEntryWordsRowsFactory : IPrivateFactory
+	{
+		object IPrivateFactory.Create(Type type, Type[] constructorArgumentTypes, object[] constructorArguments)
+		{
+			if (constructorArguments.Length == 2 && constructorArguments[0] is ZenreTix.CRM.Rows.KbEntryWordsRows.KbEntryWordsRowsIdx && (constructorArguments[1] is ITableRowLoadHandlerFactory || constructorArguments[1] == null))
+				return (((ZenreTix.CRM.Rows.KbEntryWordsRows.KbEntryWordsRowsIdx)constructorArguments[0])).ToKbEntryWordsRows(constructorArguments[1] as ITableRowLoadHandlerFactory);
+			if (constructorArguments.Length == 1 && constructorArguments[0] is ZenreTix.CRM.Rows.KbEntryWordsRows.KbEntryWordsRowsIdx)
+				return new ZenreTix.CRM.Rows.KbEntryWordsRows((ZenreTix.CRM.Rows.KbEntryWordsRows.KbEntryWordsRowsIdx)constructorArguments[0]);
+			if (constructorArgumentTypes.Length == 0)
+				return new ZenreTix.CRM.Rows.KbEntryWordsRows(null);
 			return null;
 		}
 	}
@@ -4139,6 +4279,22 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
 		}
 	}
 
+	[ClassFactory(typeof(ZenreTix.CRM.Rows.LeadstatusRows))]
+	[ExcludeFromCodeCoverage]
+	public class PrivateLeadstatusRowsFactory : IPrivateFactory
+	{
+		object IPrivateFactory.Create(Type type, Type[] constructorArgumentTypes, object[] constructorArguments)
+		{
+			if (constructorArguments.Length == 2 && constructorArguments[0] is ZenreTix.CRM.Rows.LeadstatusRows.LeadstatusRowsIdx && (constructorArguments[1] is ITableRowLoadHandlerFactory || constructorArguments[1] == null))
+				return (((ZenreTix.CRM.Rows.LeadstatusRows.LeadstatusRowsIdx)constructorArguments[0])).ToLeadstatusRows(constructorArguments[1] as ITableRowLoadHandlerFactory);
+			if (constructorArguments.Length == 1 && constructorArguments[0] is ZenreTix.CRM.Rows.LeadstatusRows.LeadstatusRowsIdx)
+				return new ZenreTix.CRM.Rows.LeadstatusRows((ZenreTix.CRM.Rows.LeadstatusRows.LeadstatusRowsIdx)constructorArguments[0]);
+			if (constructorArgumentTypes.Length == 0)
+				return new ZenreTix.CRM.Rows.LeadstatusRows(null);
+			return null;
+		}
+	}
+
 	[ClassFactory(typeof(ZenreTix.CRM.Rows.LegalBaseRow))]
 	[ExcludeFromCodeCoverage]
 	public class PrivateLegalBaseRowFactory : IPrivateFactory
@@ -4209,6 +4365,22 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
 				return new ZenreTix.CRM.Rows.MsTrashbinRow((ZenreTix.CRM.Rows.MsTrashbinRow.MsTrashbinRowIdxBase)constructorArguments[0]);
 			if (constructorArgumentTypes.Length == 0)
 				return new ZenreTix.CRM.Rows.MsTrashbinRow(null);
+			return null;
+		}
+	}
+
+	[ClassFactory(typeof(ZenreTix.CRM.Rows.MsTrashbinRows))]
+	[ExcludeFromCodeCoverage]
+	public class PrivateMsTrashbinRowsFactory : IPrivateFactory
+	{
+		object IPrivateFactory.Create(Type type, Type[] constructorArgumentTypes, object[] constructorArguments)
+		{
+			if (constructorArguments.Length == 2 && constructorArguments[0] is ZenreTix.CRM.Rows.MsTrashbinRows.MsTrashbinRowsIdx && (constructorArguments[1] is ITableRowLoadHandlerFactory || constructorArguments[1] == null))
+				return (((ZenreTix.CRM.Rows.MsTrashbinRows.MsTrashbinRowsIdx)constructorArguments[0])).ToMsTrashbinRows(constructorArguments[1] as ITableRowLoadHandlerFactory);
+			if (constructorArguments.Length == 1 && constructorArguments[0] is ZenreTix.CRM.Rows.MsTrashbinRows.MsTrashbinRowsIdx)
+				return new ZenreTix.CRM.Rows.MsTrashbinRows((ZenreTix.CRM.Rows.MsTrashbinRows.MsTrashbinRowsIdx)constructorArguments[0]);
+			if (constructorArgumentTypes.Length == 0)
+				return new ZenreTix.CRM.Rows.MsTrashbinRows(null);
 			return null;
 		}
 	}
@@ -4657,6 +4829,22 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
 				return new ZenreTix.CRM.Rows.PaymentTypeRow((ZenreTix.CRM.Rows.PaymentTypeRow.PaymentTypeRowIdxBase)constructorArguments[0]);
 			if (constructorArgumentTypes.Length == 0)
 				return new ZenreTix.CRM.Rows.PaymentTypeRow(null);
+			return null;
+		}
+	}
+
+	[ClassFactory(typeof(ZenreTix.CRM.Rows.PaymentTypeRows))]
+	[ExcludeFromCodeCoverage]
+	public class PrivatePaymentTypeRowsFactory : IPrivateFactory
+	{
+		object IPrivateFactory.Create(Type type, Type[] constructorArgumentTypes, object[] constructorArguments)
+		{
+			if (constructorArguments.Length == 2 && constructorArguments[0] is ZenreTix.CRM.Rows.PaymentTypeRows.PaymentTypeRowsIdx && (constructorArguments[1] is ITableRowLoadHandlerFactory || constructorArguments[1] == null))
+				return (((ZenreTix.CRM.Rows.PaymentTypeRows.PaymentTypeRowsIdx)constructorArguments[0])).ToPaymentTypeRows(constructorArguments[1] as ITableRowLoadHandlerFactory);
+			if (constructorArguments.Length == 1 && constructorArguments[0] is ZenreTix.CRM.Rows.PaymentTypeRows.PaymentTypeRowsIdx)
+				return new ZenreTix.CRM.Rows.PaymentTypeRows((ZenreTix.CRM.Rows.PaymentTypeRows.PaymentTypeRowsIdx)constructorArguments[0]);
+			if (constructorArgumentTypes.Length == 0)
+				return new ZenreTix.CRM.Rows.PaymentTypeRows(null);
 			return null;
 		}
 	}
@@ -6053,6 +6241,22 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
 		}
 	}
 
+	[ClassFactory(typeof(ZenreTix.CRM.Rows.SORTemplateRows))]
+	[ExcludeFromCodeCoverage]
+	public class PrivateSORTemplateRowsFactory : IPrivateFactory
+	{
+		object IPrivateFactory.Create(Type type, Type[] constructorArgumentTypes, object[] constructorArguments)
+		{
+			if (constructorArguments.Length == 2 && constructorArguments[0] is ZenreTix.CRM.Rows.SORTemplateRow.SORTemplateRowIdxBase && (constructorArguments[1] is ITableRowLoadHandlerFactory || constructorArguments[1] == null))
+				return new ZenreTix.CRM.Rows.SORTemplateRows((ZenreTix.CRM.Rows.SORTemplateRow.SORTemplateRowIdxBase)constructorArguments[0], constructorArguments[1] as ITableRowLoadHandlerFactory);
+			if (constructorArguments.Length == 1 && constructorArguments[0] is ZenreTix.CRM.Rows.SORTemplateRow.SORTemplateRowIdxBase)
+				return new ZenreTix.CRM.Rows.SORTemplateRows((ZenreTix.CRM.Rows.SORTemplateRow.SORTemplateRowIdxBase)constructorArguments[0]);
+			if (constructorArgumentTypes.Length == 0)
+				return new ZenreTix.CRM.Rows.SORTemplateRows(null);
+			return null;
+		}
+	}
+
 	[ClassFactory(typeof(ZenreTix.CRM.Rows.SShipmentAddrRow))]
 	[ExcludeFromCodeCoverage]
 	public class PrivateSShipmentAddrRowFactory : IPrivateFactory
@@ -6697,6 +6901,22 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
 		}
 	}
 
+	[ClassFactory(typeof(ZenreTix.CRM.Rows.ScreenDefinitionHiddenRows))]
+	[ExcludeFromCodeCoverage]
+	public class PrivateScreenDefinitionHiddenRowsFactory : IPrivateFactory
+	{
+		object IPrivateFactory.Create(Type type, Type[] constructorArgumentTypes, object[] constructorArguments)
+		{
+			if (constructorArguments.Length == 2 && constructorArguments[0] is ZenreTix.CRM.Rows.ScreenDefinitionHiddenRows.ScreenDefinitionHiddenRowsIdx && (constructorArguments[1] is ITableRowLoadHandlerFactory || constructorArguments[1] == null))
+				return (((ZenreTix.CRM.Rows.ScreenDefinitionHiddenRows.ScreenDefinitionHiddenRowsIdx)constructorArguments[0])).ToScreenDefinitionHiddenRows(constructorArguments[1] as ITableRowLoadHandlerFactory);
+			if (constructorArguments.Length == 1 && constructorArguments[0] is ZenreTix.CRM.Rows.ScreenDefinitionHiddenRows.ScreenDefinitionHiddenRowsIdx)
+				return new ZenreTix.CRM.Rows.ScreenDefinitionHiddenRows((ZenreTix.CRM.Rows.ScreenDefinitionHiddenRows.ScreenDefinitionHiddenRowsIdx)constructorArguments[0]);
+			if (constructorArgumentTypes.Length == 0)
+				return new ZenreTix.CRM.Rows.ScreenDefinitionHiddenRows(null);
+			return null;
+		}
+	}
+
 	[ClassFactory(typeof(ZenreTix.CRM.Rows.ScreenDefinitionLanguageRow))]
 	[ExcludeFromCodeCoverage]
 	public class PrivateScreenDefinitionLanguageRowFactory : IPrivateFactory
@@ -7191,6 +7411,22 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
 		}
 	}
 
+	[ClassFactory(typeof(ZenreTix.CRM.Rows.TZLocationRows))]
+	[ExcludeFromCodeCoverage]
+	public class PrivateTZLocationRowsFactory : IPrivateFactory
+	{
+		object IPrivateFactory.Create(Type type, Type[] constructorArgumentTypes, object[] constructorArguments)
+		{
+			if (constructorArguments.Length == 2 && constructorArguments[0] is ZenreTix.CRM.Rows.TZLocationRows.TZLocationRowsIdx && (constructorArguments[1] is ITableRowLoadHandlerFactory || constructorArguments[1] == null))
+				return (((ZenreTix.CRM.Rows.TZLocationRows.TZLocationRowsIdx)constructorArguments[0])).ToTZLocationRows(constructorArguments[1] as ITableRowLoadHandlerFactory);
+			if (constructorArguments.Length == 1 && constructorArguments[0] is ZenreTix.CRM.Rows.TZLocationRows.TZLocationRowsIdx)
+				return new ZenreTix.CRM.Rows.TZLocationRows((ZenreTix.CRM.Rows.TZLocationRows.TZLocationRowsIdx)constructorArguments[0]);
+			if (constructorArgumentTypes.Length == 0)
+				return new ZenreTix.CRM.Rows.TZLocationRows(null);
+			return null;
+		}
+	}
+
 	[ClassFactory(typeof(ZenreTix.CRM.Rows.TZStdRuleRow))]
 	[ExcludeFromCodeCoverage]
 	public class PrivateTZStdRuleRowFactory : IPrivateFactory
@@ -7277,6 +7513,22 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
 				return new ZenreTix.CRM.Rows.TicketRelationTypeRow((ZenreTix.CRM.Rows.TicketRelationTypeRow.TicketRelationTypeRowIdxBase)constructorArguments[0]);
 			if (constructorArgumentTypes.Length == 0)
 				return new ZenreTix.CRM.Rows.TicketRelationTypeRow(null);
+			return null;
+		}
+	}
+
+	[ClassFactory(typeof(ZenreTix.CRM.Rows.TicketRelationTypeRows))]
+	[ExcludeFromCodeCoverage]
+	public class PrivateTicketRelationTypeRowsFactory : IPrivateFactory
+	{
+		object IPrivateFactory.Create(Type type, Type[] constructorArgumentTypes, object[] constructorArguments)
+		{
+			if (constructorArguments.Length == 2 && constructorArguments[0] is ZenreTix.CRM.Rows.TicketRelationTypeRow.TicketRelationTypeRowIdxBase && (constructorArguments[1] is ITableRowLoadHandlerFactory || constructorArguments[1] == null))
+				return new ZenreTix.CRM.Rows.TicketRelationTypeRows((ZenreTix.CRM.Rows.TicketRelationTypeRow.TicketRelationTypeRowIdxBase)constructorArguments[0], constructorArguments[1] as ITableRowLoadHandlerFactory);
+			if (constructorArguments.Length == 1 && constructorArguments[0] is ZenreTix.CRM.Rows.TicketRelationTypeRow.TicketRelationTypeRowIdxBase)
+				return new ZenreTix.CRM.Rows.TicketRelationTypeRows((ZenreTix.CRM.Rows.TicketRelationTypeRow.TicketRelationTypeRowIdxBase)constructorArguments[0]);
+			if (constructorArgumentTypes.Length == 0)
+				return new ZenreTix.CRM.Rows.TicketRelationTypeRows(null);
 			return null;
 		}
 	}
@@ -8135,6 +8387,22 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
 		}
 	}
 
+	[ClassFactory(typeof(ZenreTix.CRM.Rows.UDefFieldGLRows))]
+	[ExcludeFromCodeCoverage]
+	public class PrivateUDefFieldGLRowsFactory : IPrivateFactory
+	{
+		object IPrivateFactory.Create(Type type, Type[] constructorArgumentTypes, object[] constructorArguments)
+		{
+			if (constructorArguments.Length == 2 && constructorArguments[0] is ZenreTix.CRM.Rows.UDefFieldGLRows.UDefFieldGLRowsIdx && (constructorArguments[1] is ITableRowLoadHandlerFactory || constructorArguments[1] == null))
+				return (((ZenreTix.CRM.Rows.UDefFieldGLRows.UDefFieldGLRowsIdx)constructorArguments[0])).ToUDefFieldGLRows(constructorArguments[1] as ITableRowLoadHandlerFactory);
+			if (constructorArguments.Length == 1 && constructorArguments[0] is ZenreTix.CRM.Rows.UDefFieldGLRows.UDefFieldGLRowsIdx)
+				return new ZenreTix.CRM.Rows.UDefFieldGLRows((ZenreTix.CRM.Rows.UDefFieldGLRows.UDefFieldGLRowsIdx)constructorArguments[0]);
+			if (constructorArgumentTypes.Length == 0)
+				return new ZenreTix.CRM.Rows.UDefFieldGLRows(null);
+			return null;
+		}
+	}
+
 	[ClassFactory(typeof(ZenreTix.CRM.Rows.UDefFieldRow))]
 	[ExcludeFromCodeCoverage]
 	public class PrivateUDefFieldRowFactory : IPrivateFactory
@@ -8419,6 +8687,22 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
 		}
 	}
 
+	[ClassFactory(typeof(ZenreTix.CRM.Rows.UtmParametersRows))]
+	[ExcludeFromCodeCoverage]
+	public class PrivateUtmParametersRowsFactory : IPrivateFactory
+	{
+		object IPrivateFactory.Create(Type type, Type[] constructorArgumentTypes, object[] constructorArguments)
+		{
+			if (constructorArguments.Length == 2 && constructorArguments[0] is ZenreTix.CRM.Rows.UtmParametersRows.UtmParametersRowsIdx && (constructorArguments[1] is ITableRowLoadHandlerFactory || constructorArguments[1] == null))
+				return (((ZenreTix.CRM.Rows.UtmParametersRows.UtmParametersRowsIdx)constructorArguments[0])).ToUtmParametersRows(constructorArguments[1] as ITableRowLoadHandlerFactory);
+			if (constructorArguments.Length == 1 && constructorArguments[0] is ZenreTix.CRM.Rows.UtmParametersRows.UtmParametersRowsIdx)
+				return new ZenreTix.CRM.Rows.UtmParametersRows((ZenreTix.CRM.Rows.UtmParametersRows.UtmParametersRowsIdx)constructorArguments[0]);
+			if (constructorArgumentTypes.Length == 0)
+				return new ZenreTix.CRM.Rows.UtmParametersRows(null);
+			return null;
+		}
+	}
+
 	[ClassFactory(typeof(ZenreTix.CRM.Rows.VisibleForRow))]
 	[ExcludeFromCodeCoverage]
 	public class PrivateVisibleForRowFactory : IPrivateFactory
@@ -8429,6 +8713,22 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
 				return new ZenreTix.CRM.Rows.VisibleForRow((ZenreTix.CRM.Rows.VisibleForRow.VisibleForRowIdxBase)constructorArguments[0]);
 			if (constructorArgumentTypes.Length == 0)
 				return new ZenreTix.CRM.Rows.VisibleForRow(null);
+			return null;
+		}
+	}
+
+	[ClassFactory(typeof(ZenreTix.CRM.Rows.VisibleForRows))]
+	[ExcludeFromCodeCoverage]
+	public class PrivateVisibleForRowsFactory : IPrivateFactory
+	{
+		object IPrivateFactory.Create(Type type, Type[] constructorArgumentTypes, object[] constructorArguments)
+		{
+			if (constructorArguments.Length == 2 && constructorArguments[0] is ZenreTix.CRM.Rows.VisibleForRows.VisibleForRowsIdx && (constructorArguments[1] is ITableRowLoadHandlerFactory || constructorArguments[1] == null))
+				return (((ZenreTix.CRM.Rows.VisibleForRows.VisibleForRowsIdx)constructorArguments[0])).ToVisibleForRows(constructorArguments[1] as ITableRowLoadHandlerFactory);
+			if (constructorArguments.Length == 1 && constructorArguments[0] is ZenreTix.CRM.Rows.VisibleForRows.VisibleForRowsIdx)
+				return new ZenreTix.CRM.Rows.VisibleForRows((ZenreTix.CRM.Rows.VisibleForRows.VisibleForRowsIdx)constructorArguments[0]);
+			if (constructorArgumentTypes.Length == 0)
+				return new ZenreTix.CRM.Rows.VisibleForRows(null);
 			return null;
 		}
 	}
@@ -8597,6 +8897,22 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
 		}
 	}
 
+	[ClassFactory(typeof(ZenreTix.CRM.Rows.WorkflowGoalRows))]
+	[ExcludeFromCodeCoverage]
+	public class PrivateWorkflowGoalRowsFactory : IPrivateFactory
+	{
+		object IPrivateFactory.Create(Type type, Type[] constructorArgumentTypes, object[] constructorArguments)
+		{
+			if (constructorArguments.Length == 2 && constructorArguments[0] is ZenreTix.CRM.Rows.WorkflowGoalRows.WorkflowGoalRowsIdx && (constructorArguments[1] is ITableRowLoadHandlerFactory || constructorArguments[1] == null))
+				return (((ZenreTix.CRM.Rows.WorkflowGoalRows.WorkflowGoalRowsIdx)constructorArguments[0])).ToWorkflowGoalRows(constructorArguments[1] as ITableRowLoadHandlerFactory);
+			if (constructorArguments.Length == 1 && constructorArguments[0] is ZenreTix.CRM.Rows.WorkflowGoalRows.WorkflowGoalRowsIdx)
+				return new ZenreTix.CRM.Rows.WorkflowGoalRows((ZenreTix.CRM.Rows.WorkflowGoalRows.WorkflowGoalRowsIdx)constructorArguments[0]);
+			if (constructorArgumentTypes.Length == 0)
+				return new ZenreTix.CRM.Rows.WorkflowGoalRows(null);
+			return null;
+		}
+	}
+
 	[ClassFactory(typeof(ZenreTix.CRM.Rows.WorkflowInstanceRow))]
 	[ExcludeFromCodeCoverage]
 	public class PrivateWorkflowInstanceRowFactory : IPrivateFactory
@@ -8727,6 +9043,22 @@ namespace ZenreTix.CRM.Rows.PrivateFactory
 				return new ZenreTix.CRM.Rows.WorkflowStepRow((ZenreTix.CRM.Rows.WorkflowStepRow.WorkflowStepRowIdxBase)constructorArguments[0]);
 			if (constructorArgumentTypes.Length == 0)
 				return new ZenreTix.CRM.Rows.WorkflowStepRow(null);
+			return null;
+		}
+	}
+
+	[ClassFactory(typeof(ZenreTix.CRM.Rows.WorkflowStepRows))]
+	[ExcludeFromCodeCoverage]
+	public class PrivateWorkflowStepRowsFactory : IPrivateFactory
+	{
+		object IPrivateFactory.Create(Type type, Type[] constructorArgumentTypes, object[] constructorArguments)
+		{
+			if (constructorArguments.Length == 2 && constructorArguments[0] is ZenreTix.CRM.Rows.WorkflowStepRows.WorkflowStepRowsIdx && (constructorArguments[1] is ITableRowLoadHandlerFactory || constructorArguments[1] == null))
+				return (((ZenreTix.CRM.Rows.WorkflowStepRows.WorkflowStepRowsIdx)constructorArguments[0])).ToWorkflowStepRows(constructorArguments[1] as ITableRowLoadHandlerFactory);
+			if (constructorArguments.Length == 1 && constructorArguments[0] is ZenreTix.CRM.Rows.WorkflowStepRows.WorkflowStepRowsIdx)
+				return new ZenreTix.CRM.Rows.WorkflowStepRows((ZenreTix.CRM.Rows.WorkflowStepRows.WorkflowStepRowsIdx)constructorArguments[0]);
+			if (constructorArgumentTypes.Length == 0)
+				return new ZenreTix.CRM.Rows.WorkflowStepRows(null);
 			return null;
 		}
 	}
