@@ -47,10 +47,9 @@ namespace ZenreTix.Data.SQL {
 					// the column's type rather than one inferred from the CLR value.
 					parameter.DataType = fieldArg.DataType;
 					if (fieldArg.DataType == FieldDataType.Date
-						|| fieldArg.DataType == FieldDataType.Long
 						|| fieldArg.DataType == FieldDataType.Datetime
 						|| fieldArg.DataType == FieldDataType.Datetimeoff) {
-						// Date-like columns, Long included, accept only a DateTime or DBNull; a
+						// Date-like columns accept only a DateTime or DBNull; a
 						// string or int date throws here rather than reaching the database.
 						if (!(parameter.Value is DateTime) && parameter.Value != DBNull.Value) {
 							throw new SoInvalidArgumentException(

@@ -20,9 +20,8 @@ namespace ZenreTix.Data.SQL {
 			// by definition a restriction for the between-statement.
 			if (min.GetType() == typeof(Parameter) && max.GetType() == typeof(Parameter)) {
 				if (Extensions.IsFieldInfo(left.GetType())) {
-					// For date-like fields, Long included, both bounds must be DateTime values.
+					// For date-like fields both bounds must be DateTime values.
 					if (((FieldInfo)left).DataType == FieldDataType.Date ||
-						((FieldInfo)left).DataType == FieldDataType.Long ||
 						((FieldInfo)left).DataType == FieldDataType.Datetime ||
 						((FieldInfo)left).DataType == FieldDataType.Datetimeoff) {
 						if (((Parameter)min).Value.GetType() != typeof(DateTime) || ((Parameter)max).Value.GetType() != typeof(DateTime)) {

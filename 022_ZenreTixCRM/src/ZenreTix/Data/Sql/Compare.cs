@@ -95,7 +95,6 @@ namespace ZenreTix.Data.SQL
                 return;
 
             if (fieldDataType == FieldDataType.Date
-                || fieldDataType == FieldDataType.Long
                 || fieldDataType == FieldDataType.Datetime
                 || fieldDataType == FieldDataType.Datetimeoff)
             {
