@@ -154,9 +154,9 @@ namespace ZenreTix.CRM.Security
             if (rowId == 0)
             { // For new records (RowId==0), we can't give delete rights nor restrict updates
 
-                // Rights are intersected with the default insert mask, so no delete comes through
+                // Rights are intersected with select, update and insert, so no delete comes through
                 // for an unsaved row.
-                rightsForMainTable = TableRight.And(rightsForMainTable, ETableRight.Insert);
+                rightsForMainTable = TableRight.And(rightsForMainTable, ETableRight.Select | ETableRight.Update | ETableRight.Insert);
             }
             else if (GetIntField(MainTable.ActiveErpLinks) > 0)
             {
@@ -207,7 +207,7 @@ namespace ZenreTix.CRM.Security
                 ETableRight right = ClassFactory.CreateRequired<ICacheManager>().GetOrCreate<Sentry.DataRightCache>().GetTableRight(projectMemberTablenumber, Sentry.GetRecordOwnershipIndex(AssociateId, GroupId));
                 if (RowId == 0)
                 { // For new records (RowId==0), we can't give delete rights nor restrict updates
-                    right = TableRight.And(right, ETableRight.Insert);
+                    right = TableRight.And(right, ETableRight.Select | ETableRight.Update | ETableRight.Insert);
                 }
                 // The & keeps the stricter of the project-derived and the cached member rights.
                 _tableRights[_queryInfo.MemberTableInfo] = _tableRights[_queryInfo.MemberTableInfo] & RightsFactory.Get(right, "");
