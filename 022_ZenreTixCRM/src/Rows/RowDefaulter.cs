@@ -44,10 +44,12 @@ namespace ZenreTix.CRM.Rows
             return Task.CompletedTask;
         }
 
-        /// <summary>Sets the defaults of an appointment row of the given task type.</summary>
-        public static Task SetDefaultsAsync(AppointmentRow row, TaskType type, DefaulterStrategy strategy, CancellationToken cancellationToken = default)
+        /// <summary>Sets the defaults of an appointment row of the given task type: the column defaults, then the appointment's own
+        /// (owner, group, status, start and end by the task type) that AppointmentDefaulter gives.</summary>
+        public static async Task SetDefaultsAsync(AppointmentRow row, TaskType type, DefaulterStrategy strategy, CancellationToken cancellationToken = default)
         {
-            return SetDefaultsAsync(row, strategy, cancellationToken);
+            await SetDefaultsAsync(row, strategy, cancellationToken);
+            await Entities.Private.AppointmentDefaulter.SetDefaultsAsync(row, type, strategy, cancellationToken);
         }
 
         /// <summary>Sets the defaults of a person row that belongs to the given contact.</summary>
