@@ -183,7 +183,7 @@ namespace ZenreTix.CRM.Entities.Private
                     }
                 }
 
-                if (row.Status == AppointmentStatus.NotStarted)
+                if (row.Status == AppointmentStatus.UnknownOrPostIt)
                 {
                     // System will try to change empty value to default
                     row.Status = AppointmentStatus.NotStarted;
