@@ -430,6 +430,7 @@ namespace ZenreTix.CRM.Entities
 
                 IterateForNestedPersist(delegate(bool isBookingMaster, bool isBooking, RecurrenceDate date, Appointment appointment)
                 {
+                    ((INestedPersist)appointment).OnPrimaryKeyRequest(pkContainer);
                     return true;
                 },
                 delegate(Appointment bookingMaster, ParticipantInfo participant, RecurrenceDate date, ref AppointmentRow item, ref VisibleForRow visibleFor)
@@ -461,6 +462,7 @@ namespace ZenreTix.CRM.Entities
 
                 IterateForNestedPersist(delegate(bool isBookingMaster, bool isBooking, RecurrenceDate date, Appointment appointment)
                 {
+                    ((INestedPersist)appointment).OnPrimaryKeyUpdate(pkContainer);
                     return true;
                 },
                 delegate(Appointment bookingMaster, ParticipantInfo participant, RecurrenceDate date, ref AppointmentRow item, ref VisibleForRow visibleFor)
@@ -800,6 +802,7 @@ namespace ZenreTix.CRM.Entities
 
                 IterateForNestedPersist(delegate(bool isBookingMaster, bool isBooking, RecurrenceDate date, Appointment appointment)
                 {
+                    ((INestedPersist)appointment).OnSave(batchSave);
                     return true;
                 },
                 delegate(Appointment bookingMaster, ParticipantInfo participant, RecurrenceDate date, ref AppointmentRow item, ref VisibleForRow visibleFor)
@@ -837,6 +840,7 @@ namespace ZenreTix.CRM.Entities
 
                 IterateForNestedPersist(delegate(bool isBookingMaster, bool isBooking, RecurrenceDate date, Appointment appointment)
                 {
+                    ((INestedPersist)appointment).OnSaved(bSucceeded);
                     return true;
                 },
                 delegate(Appointment bookingMaster, ParticipantInfo participant, RecurrenceDate date, ref AppointmentRow item, ref VisibleForRow visibleFor)
