@@ -256,12 +256,13 @@ namespace ZenreTix.Data
         public bool IsDBNull(FieldInfo field) { return IsDBNull(IndexOf(field)); }
 
         /// <summary>
-        /// The value with the field property for reading it (null for a column that is no field)
+        /// The value, as the indexer gives it in the field's type, with the field property for reading it (null for a column
+        /// that is no field)
         /// </summary>
         public object GetValue(FieldInfo field, out FieldProperty fieldProperty)
         {
             fieldProperty = GetFieldProperty(field);
-            return GetValue(field);
+            return this[field];
         }
 
         public object GetValue(int i, out FieldProperty fieldProperty)
