@@ -257,12 +257,13 @@ namespace ZenreTix.Data
 
         /// <summary>
         /// The value, as the indexer gives it in the field's type, with the field property for reading it (null for a column
-        /// that is no field)
+        /// that is no field). NULL, as the columns of a row that an outer join did not find, reads as the zero of the column's
+        /// type, since the callers cast the value to it (the diary list: the colour index of an appointment with no task).
         /// </summary>
         public object GetValue(FieldInfo field, out FieldProperty fieldProperty)
         {
             fieldProperty = GetFieldProperty(field);
-            return this[field];
+            return this[field] ?? (GetFieldType(IndexOf(field)) is { IsValueType: true } type ? Activator.CreateInstance(type) : null);
         }
 
         public object GetValue(int i, out FieldProperty fieldProperty)
