@@ -32,24 +32,29 @@ namespace Enterprise.Tests.Data
             Assert.Contains("Missing SERVER license", refusal.ToString());
         }
 
+        // A contact with a name and a person on it, saved through the contact and person agents (the other jobs' tests use it).
+        internal static (ContactEntity Contact, PersonEntity Person) SaveContactWithPerson(string name, string firstname, string lastname)
+        {
+            IContactAgent contacts = ClassFactory.Create<IContactAgent>();
+            IPersonAgent persons = ClassFactory.Create<IPersonAgent>();
+            ContactEntity contact = contacts.CreateDefaultContactEntity();
+            contact.Name = name;
+            contact = contacts.SaveContactEntity(contact);
+            PersonEntity person = persons.CreateDefaultByContactId(contact.ContactId);
+            person.Firstname = firstname;
+            person.Lastname = lastname;
+            return (contact, persons.SavePersonEntity(person));
+        }
+
         // Behind the check: a contact with a name and a person on it is saved and read back by id.
         [Fact]
         public void ContactWithAPersonIsSavedAndReadBack()
         {
             BehindTheLicenceCheck.SignIn(9003, "contactjob3");
-            IContactAgent contacts = ClassFactory.Create<IContactAgent>();
-            IPersonAgent persons = ClassFactory.Create<IPersonAgent>();
+            var (contact, person) = SaveContactWithPerson("Fjellheim Bygg AS", "Kari", "Nordmann");
 
-            ContactEntity contact = contacts.CreateDefaultContactEntity();
-            contact.Name = "Fjellheim Bygg AS";
-            contact = contacts.SaveContactEntity(contact);
-            PersonEntity person = persons.CreateDefaultByContactId(contact.ContactId);
-            person.Firstname = "Kari";
-            person.Lastname = "Nordmann";
-            person = persons.SavePersonEntity(person);
-
-            Assert.Equal("Fjellheim Bygg AS", contacts.GetContactEntity(contact.ContactId).Name);
-            PersonEntity read = persons.GetPersonEntity(person.PersonId);
+            Assert.Equal("Fjellheim Bygg AS", ClassFactory.Create<IContactAgent>().GetContactEntity(contact.ContactId).Name);
+            PersonEntity read = ClassFactory.Create<IPersonAgent>().GetPersonEntity(person.PersonId);
             Assert.Equal(("Kari", "Nordmann", contact.ContactId), (read.Firstname, read.Lastname, read.Contact.ContactId));
         }
 

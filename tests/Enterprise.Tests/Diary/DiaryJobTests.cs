@@ -1,0 +1,39 @@
+using System;
+using Xunit;
+using ZenreTix.CRM.Services;
+using ZenreTix.Factory;
+
+namespace Enterprise.Tests.Diary
+{
+    /// <summary>The diary job in local mode, behind the licence check: an appointment for the user with a contact's person.</summary>
+    [Collection(NetServerSetup.Collection)]
+    public class DiaryJobTests
+    {
+        public DiaryJobTests()
+        {
+            _ = NetServerSetup.Provider;
+        }
+
+        [Fact]
+        public void AppointmentIsSavedReadBackAndListedInTheUsersDiary()
+        {
+            BehindTheLicenceCheck.SignIn(9900, "diaryjob");
+            var (contact, person) = Data.ContactJobTests.SaveContactWithPerson("Solberg Regnskap AS", "Ola", "Solberg");
+            IAppointmentAgent appointments = ClassFactory.Create<IAppointmentAgent>();
+
+            DateTime start = DateTime.Today.AddDays(3).AddHours(10);
+            AppointmentEntity appointment = appointments.CreateDefaultAppointmentEntity();
+            appointment.Contact = new Contact { ContactId = contact.ContactId };
+            appointment.Person = new Person { PersonId = person.PersonId };
+            appointment.StartDate = start;
+            appointment.EndDate = start.AddHours(1);
+            appointment.Description = "Gjennomgang av regnskapet";
+            appointment = appointments.SaveAppointmentEntity(appointment);
+
+            AppointmentEntity read = appointments.GetAppointmentEntity(appointment.AppointmentId);
+            Assert.Equal((9900, contact.ContactId, person.PersonId, start, "Gjennomgang av regnskapet"),
+                (read.Associate.AssociateId, read.Contact.ContactId, read.Person.PersonId, read.StartDate, read.Description));
+            Assert.Contains(appointments.GetAssociateDiary(9900, start.Date, start.Date.AddDays(1), 100), a => a.AppointmentId == appointment.AppointmentId);
+        }
+    }
+}
