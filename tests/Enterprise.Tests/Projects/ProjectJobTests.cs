@@ -1,4 +1,3 @@
-using System.Linq;
 using Xunit;
 using ZenreTix.CRM.Services;
 using ZenreTix.Factory;
@@ -18,8 +17,7 @@ namespace Enterprise.Tests.Projects
         public void ProjectWithAMemberIsSavedAndReadBack()
         {
             // The project module's licences as their check grants them (ProjectSentry refuses a project without them).
-            BehindTheLicenceCheck.SignIn(9901, "projectjob").GetPrincipalCarrier().Licenses =
-                new[] { "project", "project-cal" }.Select(module => new GrantedModuleLicense { OwnerName = "zenretix", Name = module }).ToArray();
+            BehindTheLicenceCheck.SignIn(9901, "projectjob", "project", "project-cal");
             var (contact, person) = Data.ContactJobTests.SaveContactWithPerson("Haugen Elektro AS", "Kari", "Haugen");
             IProjectAgent projects = ClassFactory.Create<IProjectAgent>();
 
