@@ -86,6 +86,8 @@ namespace ZenreTix.CRM.Entities
                     entity.DocumentAppointment.Type = AppointmentType.Document;
 
                 await RowDefaulter.SetDefaultsAsync(entity.Row, strategy, cancellationToken).ConfigureAwait(false);
+                // The document's owner, date and status are those of its appointment.
+                await RowDefaulter.SetDefaultsAsync(entity.DocumentAppointment.Row, TaskType.Document, strategy, cancellationToken).ConfigureAwait(false);
 
                 if ((strategy & DefaulterStrategy.DefaultValues) == DefaulterStrategy.DefaultValues && entity.UdefHelper != null)
                     await entity.UdefHelper.SetDefaultsAsync().ConfigureAwait(false);
