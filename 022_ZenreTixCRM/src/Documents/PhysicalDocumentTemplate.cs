@@ -59,7 +59,8 @@ namespace ZenreTix.CRM.Documents
 
 		internal IDocumentPlugin2 GetPlugin()
 		{
-			if (_documentTemplateInfo != null)
+			// A template kept in the archive (SoDocumentType.Arc) has no plugin: it is read from the templates folder.
+			if (_documentTemplateInfo != null && _documentTemplateInfo.TemplateStoredInPluginId != SoDocumentType.Arc)
 				return DocumentPlugins.GetPlugin(_documentTemplateInfo.TemplateStoredInPluginId);
 			return null;
 		}
