@@ -361,8 +361,15 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         /// </summary>
         public DocumentEntity SetDocumentStream(DocumentEntity documentEntity, Stream stream, bool overwriteExistingData)
         {
-            bool isNew = documentEntity.DocumentId == 0;
-            if (isNew)
+            return SetDocumentStream(documentEntity, stream, overwriteExistingData, documentEntity.DocumentId == 0);
+        }
+
+        /// <summary>
+        /// isNew: the content is the document's first (a new physical document, under a file name of its own in the archive).
+        /// </summary>
+        DocumentEntity SetDocumentStream(DocumentEntity documentEntity, Stream stream, bool overwriteExistingData, bool isNew)
+        {
+            if (documentEntity.DocumentId == 0)
                 documentEntity = Save(documentEntity);
             PhysicalDocument document = GetPhysicalDocument(documentEntity.DocumentId);
             if (!isNew && !overwriteExistingData && document.Exists)
@@ -699,7 +706,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             if (template == null)
                 throw new SoException("Unable to find/read document template " + templateId, true);
             using (Stream merged = Merge(template, new DocumentTemplateInfo(templateId).ExternalReference, uiCulture, tags))
-                return SetDocumentStream(documentEntity, merged, true);
+                return SetDocumentStream(documentEntity, merged, true, true);
         }
         #endregion
 
