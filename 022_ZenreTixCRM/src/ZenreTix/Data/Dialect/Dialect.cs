@@ -4,6 +4,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Text;
 using ZenreTix.CD.DSL.V1.StepModel;
@@ -1391,6 +1392,9 @@ namespace ZenreTix.Data.Dialect
 				return (short)((bool)value ? 1 : 0);
 			if (value is int[])
 				return EncodeIntArray((int[])value);
+			// A binary column's stream goes as its bytes (Parameter.CopyTo sizes a blob by them).
+			if (value is Stream)
+				return ((Stream)value).ToByteArray();
 			return value;
 		}
 
@@ -1436,6 +1440,9 @@ namespace ZenreTix.Data.Dialect
 			// An integer expression (COUNT) is an int even where the database gives a wider type (MySQL's BIGINT).
 			if (dataType == FieldDataType.Integer && value != null && value != DBNull.Value)
 				return Convert.ToInt32(value, CultureInfo.InvariantCulture);
+			// A binary column is read as a stream of its bytes, as the rows cast it ((Stream)reader[field]).
+			if (value is byte[])
+				return new MemoryStream((byte[])value);
 			return value;
 		}
 

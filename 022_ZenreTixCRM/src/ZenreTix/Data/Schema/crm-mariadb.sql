@@ -12,7 +12,8 @@
 -- the end: TableName is the table's name, TableNumber its number in this file, id = TableNumber + 10
 -- (the dictionary's rule when it numbers sequences itself) and next_id = 1.
 -- Every column is NOT NULL with the zero value of its type as default (0, '', 0001-01-01): the rows read
--- each column as a value, never as NULL.
+-- each column as a value, never as NULL. Binary columns are the exception: a row writes a stream it has not
+-- got as NULL (Parameter(Stream)) and reads NULL back as no stream.
 -- Text columns are VARCHAR(255) (the length the CD layer gives a text field without a maximum length);
 -- long-text kinds and columns named for long content (text, body, settings, value ...) are LONGTEXT.
 -- Int32 fields are INT, UInt16/Int16 SMALLINT, DateTime DATETIME, Double DOUBLE, binary LONGBLOB, as the MySQL
@@ -573,7 +574,7 @@ CREATE TABLE IF NOT EXISTS `BINARYOBJECT` (
   `ISZIPPED` SMALLINT NOT NULL DEFAULT 0,
   `ISENCRYPTED` SMALLINT NOT NULL DEFAULT 0,
   `EXTRAINFO` LONGTEXT NOT NULL DEFAULT '',
-  `BINARYDATA` LONGBLOB NOT NULL DEFAULT '',
+  `BINARYDATA` LONGBLOB NULL,
   `REGISTERED` DATETIME NOT NULL DEFAULT '0001-01-01 00:00:00',
   `REGISTERED_ASSOCIATE_ID` INT NOT NULL DEFAULT 0,
   `UPDATED` DATETIME NOT NULL DEFAULT '0001-01-01 00:00:00',
@@ -1562,7 +1563,7 @@ CREATE TABLE IF NOT EXISTS `DATABASEMODEL` (
   `DATABASEMODEL_ID` INT NOT NULL,
   `MODELVERSION` VARCHAR(255) NOT NULL DEFAULT '',
   `ISDATABASEUNICODE` SMALLINT NOT NULL DEFAULT 0,
-  `MODELDATA` LONGBLOB NOT NULL DEFAULT '',
+  `MODELDATA` LONGBLOB NULL,
   PRIMARY KEY (`DATABASEMODEL_ID`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -3741,7 +3742,7 @@ CREATE TABLE IF NOT EXISTS `MODULEOWNER` (
   `OWNERDESCRIPTION` VARCHAR(255) NOT NULL DEFAULT '',
   `LICENSEURL` VARCHAR(255) NOT NULL DEFAULT '',
   `LICENSEVERSION` VARCHAR(255) NOT NULL DEFAULT '',
-  `SIGNEDPUBLICKEY` LONGBLOB NOT NULL DEFAULT '',
+  `SIGNEDPUBLICKEY` LONGBLOB NULL,
   `SIGNATURE` LONGTEXT NOT NULL DEFAULT '',
   `DEPLOYMENTTYPE` INT NOT NULL DEFAULT 0,
   `PRODUCTTYPE` VARCHAR(255) NOT NULL DEFAULT '',
