@@ -28,6 +28,8 @@ namespace Enterprise.Tests
             ["ZenreTix:Data:Explicit:DBPassword"] = "crm",
             // Queued batch tasks run in this process, as in the host.
             ["ZenreTix:BatchService:RunTasksInProcess"] = "true",
+            // The document archive (templates in its Template folder) beside the tests; the document tests make it.
+            ["ZenreTix:Documents:ArchivePath"] = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SO_Arc"),
         };
 
         static readonly Lazy<IServiceProvider> _provider = new Lazy<IServiceProvider>(() =>

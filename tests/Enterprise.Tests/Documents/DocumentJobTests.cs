@@ -1,0 +1,72 @@
+using System.IO;
+using System.Text;
+using MySqlConnector;
+using Xunit;
+using ZenreTix.CRM.Services;
+using ZenreTix.Data;
+using ZenreTix.Factory;
+
+namespace Enterprise.Tests.Documents
+{
+    /// <summary>
+    /// The documents job behind the licence check: a document of the test's contact made from a template in the archive that
+    /// the tests' settings name, merged with the contact's fields, then its text written and read back.
+    /// </summary>
+    [Collection(NetServerSetup.Collection)]
+    public class DocumentJobTests
+    {
+        public DocumentJobTests()
+        {
+            _ = NetServerSetup.Provider;
+        }
+
+        static Stream Text(string text) => new MemoryStream(Encoding.UTF8.GetBytes(text));
+
+        static string Read(Stream stream)
+        {
+            using (var reader = new StreamReader(stream))
+                return reader.ReadToEnd();
+        }
+
+        [Fact]
+        public void DocumentOfAContactIsMergedFromATemplateWrittenAndReadBack()
+        {
+            // The template as the admin client leaves it: its list row and its file in the archive's template folder.
+            string templates = Path.Combine(NetServerSetup.Settings["ZenreTix:Documents:ArchivePath"], "Template");
+            Directory.CreateDirectory(templates);
+            File.WriteAllText(Path.Combine(templates, "docjob-letter.txt"), "Dear <name>");
+            using (var connection = new MySqlConnection("Server=127.0.0.1;Database=crm7;User ID=crm;Password=crm"))
+            using (var command = new MySqlCommand("DELETE FROM DOCTMPL WHERE DOCTMPL_ID = @id; " +
+                "INSERT INTO DOCTMPL (DOCTMPL_ID, NAME, FILENAME, RECORD_TYPE) VALUES (@id, 'docjob letter', 'docjob-letter.txt', @type)", connection))
+            {
+                connection.Open();
+                command.Parameters.AddWithValue("@id", 10400);
+                command.Parameters.AddWithValue("@type", (short)DocTmplType.Document);
+                command.ExecuteNonQuery();
+            }
+            BehindTheLicenceCheck.SignIn(10400, "docjob");
+            ContactEntity contact = Data.ContactJobTests.SaveContactWithPerson("Fjellstue Bakeri", "Per", "Bakke").Contact;
+            IDocumentAgent documents = ClassFactory.Create<IDocumentAgent>();
+
+            // Two documents from the template: each is merged with the contact's fields into a file of its own.
+            DocumentEntity[] letters = new DocumentEntity[2];
+            for (int i = 0; i < letters.Length; i++)
+            {
+                DocumentEntity document = documents.CreateDefaultDocumentEntity();
+                document.Contact = ClassFactory.Create<IContactAgent>().GetContact(contact.ContactId);
+                document.DocumentTemplate = ClassFactory.Create<IListAgent>().GetDocumentTemplate(10400);
+                document.Header = "Letter to the bakery";
+                document.Name = "docjob-letter.txt";
+                document = documents.SaveDocumentEntity(document);
+                letters[i] = documents.CreateNewPhysicalDocumentFromTemplate(contact.ContactId, 0, 0, document.DocumentId, 0, 0, 0, null);
+            }
+            using (Stream content = Text("Dear Fjellstue Bakeri, thank you."))
+                documents.SetDocumentStream(letters[1], content, true);
+
+            DocumentEntity read = documents.GetDocumentEntity(letters[0].DocumentId);
+            Assert.Equal(("Letter to the bakery", contact.ContactId, 10400), (read.Header, read.Contact.ContactId, read.Associate.AssociateId));
+            Assert.Equal("Dear Fjellstue Bakeri", Read(documents.GetDocumentStream(letters[0].DocumentId)));
+            Assert.Equal("Dear Fjellstue Bakeri, thank you.", Read(documents.GetDocumentStream(letters[1].DocumentId)));
+        }
+    }
+}
