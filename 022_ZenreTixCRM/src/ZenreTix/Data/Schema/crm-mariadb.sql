@@ -10526,3 +10526,7 @@ INSERT IGNORE INTO `SEQUENCE` (`ID`, `NEXT_ID`, `TABLENAME`, `TABLENUMBER`) VALU
 INSERT IGNORE INTO `COMPANY` (`COMPANY_ID`, `VERSION`, `REVISION`, `OWNERCONTACTID`, `DBCONTACTID`) VALUES (1, 0, 0, 0, 0);
 INSERT IGNORE INTO `TRAVELCURRENT` (`TRAVELCURRENT_ID`, `SYSTEMLEVEL`, `CURRENT_ID`, `CENTRAL_ID`, `AREA_ID`, `DBTAG`, `PARENTDBTAG`, `CENTRALDBTAG`)
   VALUES (1, 0, 0, 0, 0, 'CRM7', '', 'CRM7');
+-- The base currency (CurrencyConversionHelper.BaseCurrency: the one whose rate equals its units), which a sale that
+-- names no currency is saved in (SaleEntityImplementation's data container).
+INSERT IGNORE INTO `CURRENCY` (`CURRENCY_ID`, `NAME`, `RANK`, `RATE`, `UNITS`, `ISOCODE`) VALUES (1, 'NOK', 1, 1, 1, 'NOK');
+UPDATE `SEQUENCE` SET `NEXT_ID` = 2 WHERE `TABLENAME` = 'currency' AND `NEXT_ID` < 2;
