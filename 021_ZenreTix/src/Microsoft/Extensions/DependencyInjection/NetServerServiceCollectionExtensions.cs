@@ -157,6 +157,37 @@ namespace Microsoft.Extensions.DependencyInjection
             // older callers by ClassFactory.Create<CacheManager>(), which asks the container first.
             services.AddTransient(_ => ZenreTix.Data.Cache.CacheManager.GetCurrent());
             services.AddTransient<ZenreTix.Data.Cache.ICacheManager>(_ => ZenreTix.Data.Cache.CacheManager.GetCurrent());
+            // BraviVanClaimsPrincipalExtensions asks for the user details by associate id (the function rights of
+            // HasFunctionRight); the associate cache of the database holds them.
+            services.AddTransient<IUserInfoService>(_ => AssociateCache.GetCurrent());
+            // The list providers' factory that SoListProviderFactory.Create, MDODefaulter, the list, MDO and history
+            // implementations and the cache flush ask for; it keeps the providers it found, one for the process.
+            services.AddSingleton<ZenreTix.CRM.Lists.ISoListProviderFactory, ZenreTix.CRM.Lists.SoListProviderFactory>();
+            // FreetextStatusCache, TemporaryDbLock and TravelTransactionLogger ask for the operations of the database's
+            // dialect; each gets its own, since SetOptions changes them.
+            services.AddTransient<ZenreTix.Data.Dialect.IDatabaseOperations>(_ => ZenreTix.Data.Dialect.DatabaseOperations.GetCurrent());
+            // EntityUdefHelper asks whether a user-defined field publish is running.
+            services.AddSingleton<ZenreTix.Data.ISystemEventHelper, ZenreTix.Data.SystemEventHelper>();
+            // QuoteConnectionManager.GetCurrentAsync asks for the managers of the database; Flush forgets it there.
+            services.AddDatabaseScoped<ZenreTix.CRM.QuoteConnectionManager.QcmCache>();
+            // AppointmentEntity.BookingType asks (an appointment read back, AppointmentMatrix); the members take the main
+            // booking with each call, so one manager serves all.
+            services.AddSingleton<ZenreTix.CRM.Entities.IBookingManager>(_ => new ZenreTix.CRM.Entities.BookingManager(null));
+            // TableRowBase.SetDefaultsAsync of a dashboard tile asks (IDashAgent.CreateDefaultTileForEntity).
+            services.AddTransient<ZenreTix.CRM.Entities.ISelectionTypeManager>(_ => ClassFactory.Create<ZenreTix.CRM.Entities.SelectionTypeManager>());
+            // A cache whose table a save changes flushes and broadcasts through the plugin (CacheBaseV2), which flushes
+            // by name through the flusher that the diagnostics agent's flushes use.
+            services.AddSingleton<ZenreTix.Data.Cache.ICacheFlusher, ZenreTix.CRM.Services.Implementation.BL.CacheImplementation>();
+            services.AddSingleton<ZenreTix.Data.Cache.IFlushCacheAndBroadcastPlugin, ZenreTix.Data.Cache.CacheInvalidationFlushCacheAndBroadcastPlugin>();
+            // The document plug-ins of the database (SoArc), which DocumentPlugins.GetCurrent asks the class factory for
+            // (a new template's plug-in, PhysicalDocument and PhysicalDocumentTemplate).
+            services.AddDatabaseScoped<ZenreTix.CRM.Documents.DocumentPlugins>();
+            // The webhook manager of the database (WebhookManager.GetCurrent), for the webhook soft trigger plug-in.
+            services.AddTransient<ZenreTix.CRM.Webhooks.IWebhookManager>(_ => ZenreTix.CRM.Webhooks.WebhookManager.GetCurrent());
+            // The preferences that the service tables hold (SoPreference), and the helper of the user-defined fields.
+            services.AddSingleton<ZenreTix.Data.ServicePreferenceMappings>();
+            services.AddTransient<ZenreTix.Data.ServicePreferenceMapper>();
+            services.AddSingleton<ZenreTix.Data.IUdefHelper, ZenreTix.Data.UdefHelper>();
 
             services.AddConfigFile(configuration);
             services.AddDatabaseScoped<ConfigFileFacade>();
