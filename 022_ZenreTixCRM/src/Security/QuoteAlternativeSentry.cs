@@ -188,7 +188,7 @@ namespace ZenreTix.CRM.Security
             if (RowId == 0)
             {
                 // For new records (RowId == 0), we can't give delete rights nor restrict updates
-                rightsForQuoteAlternativeTable = TableRight.And(rightsForParentTable, ETableRight.Insert);
+                rightsForQuoteAlternativeTable = TableRight.And(rightsForParentTable, ETableRight.Select | ETableRight.Update | ETableRight.Insert);
             }
             else
             {
