@@ -1,0 +1,78 @@
+using System.Linq;
+using Xunit;
+using ZenreTix.CRM.Services;
+using ZenreTix.Factory;
+
+namespace Enterprise.Tests.Sales
+{
+    /// <summary>
+    /// The sales jobs behind the licence check: a sale on a contact, and a quote on that sale.
+    /// </summary>
+    [Collection(NetServerSetup.Collection)]
+    public class SaleJobTests
+    {
+        public SaleJobTests()
+        {
+            _ = NetServerSetup.Provider;
+        }
+
+        // The licences of the modules on the jobs' path as their checks grant them, since the jobs begin behind them.
+        static GrantedModuleLicense[] Granted(params string[] modules) =>
+            modules.Select(module => new GrantedModuleLicense { OwnerName = "zenretix", Name = module }).ToArray();
+
+        // A contact made through the contact agent, and a sale on it saved through the sale agent.
+        static SaleEntity SaveSaleOnANewContact(string heading)
+        {
+            IContactAgent contacts = ClassFactory.Create<IContactAgent>();
+            ContactEntity contact = contacts.CreateDefaultContactEntity();
+            contact.Name = "Havbris Fisk AS";
+            contact = contacts.SaveContactEntity(contact);
+
+            ISaleAgent sales = ClassFactory.Create<ISaleAgent>();
+            SaleEntity sale = sales.CreateDefaultSaleEntity();
+            sale.Contact = new Contact { ContactId = contact.ContactId };
+            sale.Heading = heading;
+            sale.Amount = 125000;
+            return sales.SaveSaleEntity(sale);
+        }
+
+        [Fact]
+        public void SaleOnAContactIsSavedAndReadBack()
+        {
+            BehindTheLicenceCheck.SignIn(9700, "salejob").GetPrincipalCarrier().Licenses = Granted("sale", "sale-cal");
+            SaleEntity sale = SaveSaleOnANewContact("Ti tonn torsk");
+
+            SaleEntity read = ClassFactory.Create<ISaleAgent>().GetSaleEntity(sale.SaleId);
+            Assert.Equal(("Ti tonn torsk", 125000.0, sale.Contact.ContactId), (read.Heading, read.Amount, read.Contact.ContactId));
+            Assert.NotEqual(0, read.Contact.ContactId);
+        }
+
+        // A quote on a sale through a quote connection to an ERP's connector (which needs the integration licence, erp-sync):
+        // its first version and alternative and a line of a product from the connector, read back.
+        [Fact]
+        public void QuoteWithAVersionAndALineIsSavedAndReadBack()
+        {
+            BehindTheLicenceCheck.SignIn(9701, "quotejob").GetPrincipalCarrier().Licenses = Granted("sale", "sale-cal", "quote", "quote-cal", "erp-sync");
+            SaleEntity sale = SaveSaleOnANewContact("Fisk til kantina");
+            // The ERP's quote connector plug-in, loaded as a <DynamicLoad> entry of the config loads it.
+            ClassFactory.LoadAssembly("ErpQuoteConnector.dll");
+            IQuoteAgent quotes = ClassFactory.Create<IQuoteAgent>();
+            QuoteConnection connection = quotes.CreateConnectionFromConnectorName("ErpQuoteConnector");
+            connection.DisplayName = "ERP";
+            connection = quotes.SaveConnection(connection);
+
+            QuoteEntity quote = quotes.CreateAndSaveQuote(sale.SaleId, connection.QuoteConnectionId, "Alternativ A");
+            int alternativeId = quote.QuoteVersions[0].QuoteAlternatives[0].QuoteAlternativeId;
+            QuoteLine line = quotes.CreateQuoteLine(alternativeId, "TORSK-10");
+            line.Quantity = 3;
+            quotes.SaveQuoteLine(line);
+
+            QuoteEntity read = quotes.GetQuoteEntity(quote.QuoteId);
+            Assert.Equal((sale.SaleId, connection.QuoteConnectionId), (read.SaleId, read.QuoteConnectionId));
+            QuoteAlternative alternative = Assert.Single(Assert.Single(read.QuoteVersions).QuoteAlternatives);
+            Assert.Equal("Alternativ A", alternative.Name);
+            QuoteLine readLine = Assert.Single(quotes.GetQuoteLines(alternative.QuoteAlternativeId));
+            Assert.Equal(("TORSK-10", 3.0, 1800.0), (readLine.ERPProductKey, readLine.Quantity, readLine.TotalPrice));
+        }
+    }
+}
