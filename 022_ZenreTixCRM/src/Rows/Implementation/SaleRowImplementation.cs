@@ -106,9 +106,9 @@ namespace ZenreTix.CRM.Rows.Implementation
 
 				if (field != null && (field.Definition == quoteTable || field.Definition == saleTable))
 				{
-					// The cast to int assumes both quote columns hold a non-null integer here; Add
-					// throws if the same FieldInfo turns up twice.
-					aggregates.Add( field, (int)reader[field] );
+					// A sale with no quote reads NULL in both quote columns (the outer join), taken as 0;
+					// Add throws if the same FieldInfo turns up twice.
+					aggregates.Add( field, reader.GetInt32( field ) );
 				}
 			}
 
