@@ -1,4 +1,3 @@
-using System.Linq;
 using Xunit;
 using ZenreTix.CRM.Services;
 using ZenreTix.Factory;
@@ -15,10 +14,6 @@ namespace Enterprise.Tests.Sales
         {
             _ = NetServerSetup.Provider;
         }
-
-        // The licences of the modules on the jobs' path as their checks grant them, since the jobs begin behind them.
-        static GrantedModuleLicense[] Granted(params string[] modules) =>
-            modules.Select(module => new GrantedModuleLicense { OwnerName = "zenretix", Name = module }).ToArray();
 
         // A contact made through the contact agent, and a sale on it saved through the sale agent.
         static SaleEntity SaveSaleOnANewContact(string heading)
@@ -39,7 +34,7 @@ namespace Enterprise.Tests.Sales
         [Fact]
         public void SaleOnAContactIsSavedAndReadBack()
         {
-            BehindTheLicenceCheck.SignIn(9700, "salejob").GetPrincipalCarrier().Licenses = Granted("sale", "sale-cal");
+            BehindTheLicenceCheck.SignIn(9700, "salejob", "sale", "sale-cal");
             SaleEntity sale = SaveSaleOnANewContact("Ti tonn torsk");
 
             SaleEntity read = ClassFactory.Create<ISaleAgent>().GetSaleEntity(sale.SaleId);
@@ -52,7 +47,7 @@ namespace Enterprise.Tests.Sales
         [Fact]
         public void QuoteWithAVersionAndALineIsSavedAndReadBack()
         {
-            BehindTheLicenceCheck.SignIn(9701, "quotejob").GetPrincipalCarrier().Licenses = Granted("sale", "sale-cal", "quote", "quote-cal", "erp-sync");
+            BehindTheLicenceCheck.SignIn(9701, "quotejob", "sale", "sale-cal", "quote", "quote-cal", "erp-sync");
             SaleEntity sale = SaveSaleOnANewContact("Fisk til kantina");
             // The ERP's quote connector plug-in, loaded as a <DynamicLoad> entry of the config loads it.
             ClassFactory.LoadAssembly("ErpQuoteConnector.dll");
