@@ -10540,3 +10540,7 @@ INSERT IGNORE INTO `ADDRESSFORMAT` (`ADDRESSFORMAT_ID`, `NAME`, `LAYOUT_ID`, `AT
   (3, 'Norway', 1, 16387, 1, 1, 40, 2, 1, 40, 3, 1, 40, 4, 1, 10, 4, 2, 30);
 UPDATE `SEQUENCE` SET `NEXT_ID` = 579 WHERE `TABLENAME` = 'country' AND `NEXT_ID` < 579;
 UPDATE `SEQUENCE` SET `NEXT_ID` = 4 WHERE `TABLENAME` = 'addressformat' AND `NEXT_ID` < 4;
+-- The base currency (CurrencyConversionHelper.BaseCurrency: the one whose rate equals its units), which a sale that
+-- names no currency is saved in (SaleEntityImplementation's data container).
+INSERT IGNORE INTO `CURRENCY` (`CURRENCY_ID`, `NAME`, `RANK`, `RATE`, `UNITS`, `ISOCODE`) VALUES (1, 'NOK', 1, 1, 1, 'NOK');
+UPDATE `SEQUENCE` SET `NEXT_ID` = 2 WHERE `TABLENAME` = 'currency' AND `NEXT_ID` < 2;
