@@ -1,0 +1,131 @@
+using System;
+using System.Linq;
+using System.Threading;
+using MySqlConnector;
+using Xunit;
+using ZenreTix.CRM.ArchiveLists;
+using ZenreTix.CRM.Services;
+using ZenreTix.Data;
+using ZenreTix.Factory;
+
+namespace Enterprise.Tests.Batch
+{
+    /// <summary>
+    /// Batch tasks behind the licence check: each queued by the program's own call, run in this process
+    /// (RunTasksInProcess) to its end state in the BatchTask row, and its effect read back.
+    /// </summary>
+    [Collection(NetServerSetup.Collection)]
+    public class BatchJobTests
+    {
+        public BatchJobTests()
+        {
+            _ = NetServerSetup.Provider;
+        }
+
+        static object Query(string sql)
+        {
+            using (var connection = new MySqlConnection("Server=127.0.0.1;Database=crm7;User ID=crm;Password=crm"))
+            {
+                connection.Open();
+                return new MySqlCommand(sql, connection).ExecuteScalar();
+            }
+        }
+
+        /// <summary>Signs in a user whose role has the function right that the queuing call checks.</summary>
+        static void SignIn(int id, string name, string right = "admin-all", params string[] modules)
+        {
+            Query($"DELETE FROM FUNCTIONRIGHT WHERE FUNCTIONRIGHT_ID = {id}; DELETE FROM FUNCTIONRIGHTROLELINK WHERE FUNCTIONRIGHTROLELINK_ID = {id}; " +
+                $"INSERT INTO FUNCTIONRIGHT (FUNCTIONRIGHT_ID, NAME) VALUES ({id}, '{right}'); " +
+                $"INSERT INTO FUNCTIONRIGHTROLELINK (FUNCTIONRIGHTROLELINK_ID, ROLEID, FUNCTIONRIGHTID) VALUES ({id}, {id}, {id})");
+            BehindTheLicenceCheck.SignIn(id, name, modules);
+        }
+
+        /// <summary>Polls the task's row until it has ended (at most a minute), then deletes the task.</summary>
+        static BatchTaskInfo RunToEnd(int taskId)
+        {
+            IBatchAgent batch = ClassFactory.Create<IBatchAgent>();
+            try
+            {
+                BatchTaskInfo info;
+                for (DateTime until = DateTime.Now.AddMinutes(1); ; Thread.Sleep(100))
+                {
+                    info = batch.GetBatchTaskInfo(taskId);
+                    if (info.State == BatchTaskState.Succeeded || info.State == BatchTaskState.Failed || DateTime.Now > until)
+                        return info;
+                }
+            }
+            finally
+            {
+                batch.DeleteBatchTask(taskId);
+            }
+        }
+
+        [Fact]
+        public void QueuedTaskRunsToItsEndAndIsDeleted()
+        {
+            SignIn(10800, "batchjob");
+            IBatchAgent batch = ClassFactory.Create<IBatchAgent>();
+            int id = batch.StartBatchJob(new BatchTaskInfo { Name = "SaintRegenBatchPlugin", Description = "batchjob" });
+
+            BatchTaskInfo ended = RunToEnd(id);
+            Assert.Equal((id, "SaintRegenBatchPlugin", BatchTaskState.Succeeded, "Done"), (ended.Id, ended.Name, ended.State, ended.Result));
+            Assert.Null(batch.GetBatchTaskInfo(id));
+        }
+
+        [Fact]
+        public void FreeTextRegenerationIndexesAContactSavedAroundTheIndex()
+        {
+            SignIn(10801, "batchfreetext");
+            // A contact written straight into its table: only a rebuild puts its name into the index.
+            string word = "bft" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            Query($"DELETE FROM CONTACT WHERE CONTACT_ID = 10801; INSERT INTO CONTACT (CONTACT_ID, NAME, DELETED) VALUES (10801, '{word}', 0)");
+
+            BatchTaskInfo ended = RunToEnd(ClassFactory.Create<IFreeTextAgent>().RegenerateIndex(true).Id);
+            Assert.Equal(BatchTaskState.Succeeded, ended.State);
+            ArchiveListItem[] rows = ClassFactory.Create<IArchiveAgent>().GetArchiveListByColumns(FreetextContactResultProvider.ProviderName,
+                new[] { "name" }, null, new[] { new ArchiveRestrictionInfo("searchwords", "is", word) }, null, 0, 10);
+            Assert.Equal(10801, Assert.Single(rows).PrimaryKey);
+        }
+
+        [Fact]
+        public void BulkUpdateSetsAFieldOfTheGivenContacts()
+        {
+            SignIn(10803, "batchbulk", "allow-bulk-edit");
+            IContactAgent contacts = ClassFactory.Create<IContactAgent>();
+            ContactEntity contact = contacts.CreateDefaultContactEntity();
+            contact.Name = "batchbulk";
+            contact = contacts.SaveContactEntity(contact);
+
+            IBulkUpdateAgent bulk = ClassFactory.Create<IBulkUpdateAgent>();
+            FieldValueInfo department = bulk.GetAvailableFields("contact").Single(f => f.Key == "department");
+            department.IsActive = true;
+            department.CurrentOperationType = "set";
+            department.Values = new[] { "Innkjøp" };
+            BatchTaskInfo ended = RunToEnd(bulk.ExecuteByEntityIds(new[] { department }, "contact", "batchjob", contact.ContactId.ToString()));
+            Assert.Equal(BatchTaskState.Succeeded, ended.State);
+            Assert.Equal("Innkjøp", contacts.GetContactEntity(contact.ContactId).Department);
+        }
+
+        [Fact]
+        public void ArchiveExportWritesTheRowsToAnExcelBlob()
+        {
+            SignIn(10804, "batchexport");
+            IContactAgent contacts = ClassFactory.Create<IContactAgent>();
+            ContactEntity contact = contacts.CreateDefaultContactEntity();
+            contact.Name = "Eksport " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            contact = contacts.SaveContactEntity(contact);
+
+            ExportArchiveResult queued = ClassFactory.Create<IArchiveAgent>().ExportArchive(FindContactProviderConstants.ProviderName, "", null,
+                new[] { "contactId", "name" }, null, new[] { new ArchiveRestrictionInfo("contactId", "=", contact.ContactId) }, "Excel", null, 1);
+            BatchTaskInfo ended = RunToEnd(queued.BatchTaskId);
+            Assert.Equal(BatchTaskState.Succeeded, ended.State);
+            using (var file = new System.IO.MemoryStream())
+            {
+                ClassFactory.Create<IBLOBAgent>().GetBlobStream(int.Parse(ended.Result)).CopyTo(file);
+                file.Position = 0;
+                var row = (System.Collections.Generic.IDictionary<string, object>)MiniExcelLibs.MiniExcel.Query(file, useHeaderRow: true).Single();
+                Assert.Contains(contact.Name, row.Values);
+            }
+        }
+    }
+}
