@@ -1235,6 +1235,8 @@ namespace ZenreTix.Data.Dialect
 
 		protected virtual string ToSql(CountAll arg)
 		{
+			// The argument tells which table is counted: it is the FROM of a select with no other field.
+			_tables.Add(arg.GetMainField().Parent);
 			return "COUNT(*)";
 		}
 
