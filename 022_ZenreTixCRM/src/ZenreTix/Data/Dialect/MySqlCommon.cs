@@ -29,6 +29,14 @@ namespace ZenreTix.Data.Dialect
 		}
 
 		/// <summary>
+		/// Names are upper-cased inside backquotes, as the tables and fields below.
+		/// </summary>
+		protected override string QuoteName(string name)
+		{
+			return "`" + name.ToUpper() + "`";
+		}
+
+		/// <summary>
 		/// Outputs the Sql that represents a TableInfo object.
 		/// </summary>
 		/// <param name="tableInfo">The object to output SQL for.</param>
