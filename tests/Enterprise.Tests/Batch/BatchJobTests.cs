@@ -88,6 +88,41 @@ namespace Enterprise.Tests.Batch
         }
 
         [Fact]
+        public void SaintRegenerationRecountsACounterAndAStatusMonitor()
+        {
+            SignIn(10802, "batchsaint", "admin-all", "sale", "sale-cal");
+            ISaintAgent saint = ClassFactory.Create<ISaintAgent>();
+            short contactTable = (short)QuadaDor.GetCurrent().Dictionary["contact"].TableNumber;
+            // A contact with one sale, and its counter of all sales with a count that is off.
+            int contactId = Sales.SaleJobTests.SaveSaleOnANewContact("batchsaint").Contact.ContactId;
+            Query("DELETE FROM COUNTERVALUE WHERE COUNTERVALUE_ID = 10802; " +
+                $"INSERT INTO COUNTERVALUE (COUNTERVALUE_ID, CONTACT_ID, SALE_STATUS, TOTALREG) VALUES (10802, {contactId}, 1000, 7)");
+            SaintConfiguration configuration = saint.GetSaintConfigurations().Single(c => c.OwnerTable == contactTable);
+            configuration.Enabled = true;
+            saint.SaveSaintConfiguration(configuration);
+            StatusMonitor monitor = saint.CreateDefaultStatusMonitor();
+            monitor.OwnerTable = contactTable;
+            monitor.Name = "batchsaint";
+            monitor = saint.SaveStatusMonitor(monitor);
+            try
+            {
+                Assert.Equal(BatchTaskState.Succeeded, RunToEnd(saint.RegenerateCounters(true).Id).State);
+                Assert.Equal(1L, Convert.ToInt64(Query("SELECT TOTALREG FROM COUNTERVALUE WHERE COUNTERVALUE_ID = 10802")));
+
+                DateTime before = DateTime.Now.AddSeconds(-1);
+                Assert.Equal(BatchTaskState.Succeeded, RunToEnd(saint.RegenerateStatusMonitors(true).Id).State);
+                Assert.True(saint.GetStatusMonitor(monitor.StatusMonitorId).LastGenerated > before);
+            }
+            finally
+            {
+                configuration.Enabled = false;
+                saint.SaveSaintConfiguration(configuration);
+                monitor.Deleted = true;
+                saint.SaveStatusMonitor(monitor);
+            }
+        }
+
+        [Fact]
         public void BulkUpdateSetsAFieldOfTheGivenContacts()
         {
             SignIn(10803, "batchbulk", "allow-bulk-edit");
@@ -125,6 +160,43 @@ namespace Enterprise.Tests.Batch
                 file.Position = 0;
                 var row = (System.Collections.Generic.IDictionary<string, object>)MiniExcelLibs.MiniExcel.Query(file, useHeaderRow: true).Single();
                 Assert.Contains(contact.Name, row.Values);
+            }
+        }
+
+        [Fact]
+        public void UserDefinedFieldPublishMovesAFieldToItsNewType()
+        {
+            SignIn(10805, "batchudef");
+            IUserDefinedFieldInfoAgent udefs = ClassFactory.Create<IUserDefinedFieldInfoAgent>();
+            string label = "batch" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            UserDefinedFieldInfo field = udefs.CreateUserDefinedFieldInfo(UDefType.Project, UDefFieldType.ShortText);
+            field.FieldLabel = label;
+            field = udefs.SaveUserDefinedFieldInfo(field);
+            Publish(udefs);
+            try
+            {
+                // A new type moves the field to another column: its data is moved by the batch task.
+                field = udefs.GetUserDefinedFieldFromFieldLabel(label, UDefType.Project);
+                udefs.SaveUserDefinedFieldInfo(udefs.ChangeFieldType(field, UDefFieldType.Number, false));
+                Assert.True(udefs.DetectColumnIdChanges(UDefType.Project));
+                Publish(udefs);
+                Assert.Equal(UDefFieldType.Number, udefs.GetPublishedUserDefinedFieldFromFieldLabel(label, UDefType.Project).FieldType);
+            }
+            finally
+            {
+                udefs.DeleteUserDefinedFieldInfo(udefs.GetUserDefinedFieldFromFieldLabel(label, UDefType.Project).UDefFieldId);
+                Publish(udefs);
+            }
+        }
+
+        static void Publish(IUserDefinedFieldInfoAgent udefs)
+        {
+            udefs.SetPublishStartSystemEvent(UDefType.Project);
+            int taskId = udefs.Publish(UDefType.Project);
+            if (taskId != 0)
+            {
+                BatchTaskInfo ended = RunToEnd(taskId);
+                Assert.Equal((BatchTaskState.Succeeded, "Done"), (ended.State, ended.Result));
             }
         }
     }

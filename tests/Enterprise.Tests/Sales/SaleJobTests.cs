@@ -16,7 +16,7 @@ namespace Enterprise.Tests.Sales
         }
 
         // A contact made through the contact agent, and a sale on it saved through the sale agent.
-        static SaleEntity SaveSaleOnANewContact(string heading)
+        internal static SaleEntity SaveSaleOnANewContact(string heading)
         {
             IContactAgent contacts = ClassFactory.Create<IContactAgent>();
             ContactEntity contact = contacts.CreateDefaultContactEntity();
