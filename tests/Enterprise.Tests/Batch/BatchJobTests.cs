@@ -164,6 +164,24 @@ namespace Enterprise.Tests.Batch
         }
 
         [Fact]
+        public void ProductImageImportLinksAnImageAndAThumbnailToTheProduct()
+        {
+            SignIn(10806, "batchimage");
+            int productTable = QuadaDor.GetCurrent().Dictionary["product"].TableNumber;
+            string links = $"FROM BINARYOBJECTLINK WHERE OWNERTABLE = {productTable} AND OWNERRECORD = 10806";
+            Query($"DELETE {links}; DELETE FROM PRODUCT WHERE PRODUCT_ID = 10806; INSERT INTO PRODUCT (PRODUCT_ID, NAME) VALUES (10806, 'batchimage')");
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "batchimage.png");
+            using (var bitmap = new System.Drawing.Bitmap(4, 4))
+                bitmap.Save(file, System.Drawing.Imaging.ImageFormat.Png);
+
+            // The task's parameters name each product's image by its id, as the product import gives them.
+            int id = ClassFactory.Create<IBatchAgent>().StartBatchJob(new BatchTaskInfo { Name = "ImportProductImageBatchPlugin",
+                ParameterObject = new StringDictionary { ["10806"] = new Uri(file).AbsoluteUri } });
+            Assert.Equal(BatchTaskState.Succeeded, RunToEnd(id).State);
+            Assert.Equal(2L, Convert.ToInt64(Query("SELECT COUNT(*) " + links)));
+        }
+
+        [Fact]
         public void UserDefinedFieldPublishMovesAFieldToItsNewType()
         {
             SignIn(10805, "batchudef");
