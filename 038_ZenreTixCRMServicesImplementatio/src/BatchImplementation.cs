@@ -15,7 +15,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
         public static BatchTaskInfo[] GetBatchTaskInfosByAssociates(int[] associateIds)
         {
-            return BatchData.GetBatchTasks(associateIds, BatchTaskState.All);
+            return BatchData.GetBatchTasks(associateIds, BatchTaskState.Unknown);
         }
 
         public static int StartBatchJob(BatchTaskInfo batchTaskInfo)
@@ -66,7 +66,7 @@ namespace ZenreTix.CRM.Services.Implementation
         public static BatchTaskInfo[] GetBatchTaskInfosByNameAndAssociates(string name, int[] associateIds)
         {
             // The widest date range means no date filtering.
-            return BatchData.GetBatchTasks(name, associateIds, BatchTaskState.All, DateTime.MinValue, DateTime.MaxValue);
+            return BatchData.GetBatchTasks(name, associateIds, BatchTaskState.Unknown, DateTime.MinValue, DateTime.MaxValue);
         }
 
         public static BatchTaskInfo[] GetBatchTaskInfosByAssociatesAndState(int[] associateIds, BatchTaskState state)
