@@ -40,6 +40,10 @@ namespace Enterprise.Tests.Batch
             BehindTheLicenceCheck.SignIn(id, name, modules);
         }
 
+        /// <summary>The user's last task of the name, run to its end, for a queuing call that gives no id.</summary>
+        internal static BatchTaskInfo RunToEnd(string name, int associateId) =>
+            RunToEnd(ClassFactory.Create<IBatchAgent>().GetBatchTaskInfosByNameAndAssociates(name, new[] { associateId }).Max(t => t.Id));
+
         /// <summary>Polls the task's row until it has ended (at most a minute), then deletes the task.</summary>
         static BatchTaskInfo RunToEnd(int taskId)
         {

@@ -48,7 +48,8 @@ namespace Enterprise.Tests.ErpSync
         public void ConnectionListsItsCustomersAndOneIsSyncedToAContact()
         {
             BehindTheLicenceCheck.SignIn(9800, "erpsync");
-            string key = _erp.AddActor("Customer", new Dictionary<string, string> { ["name"] = "Havbris Fisk AS", ["number1"] = "K-1001" }).ErpKey;
+            var customer = _erp.AddActor("Customer", new Dictionary<string, string> { ["name"] = "Havbris Fisk AS", ["number1"] = "K-1001" });
+            string key = customer.ErpKey;
             _erp.AddActor("Customer", new Dictionary<string, string> { ["name"] = "Lyngen Tre AS", ["number1"] = "K-1002" });
             IErpSyncAgent sync = ClassFactory.Create<IErpSyncAgent>();
 
@@ -89,6 +90,12 @@ namespace Enterprise.Tests.ErpSync
 
                 ContactEntity synced = contacts.GetContactEntity(contact.ContactId);
                 Assert.Equal(("Havbris Fisk AS", "K-1001"), (synced.Name, synced.Number1));
+
+                // A resync of the connection queued as a batch task brings a later change in.
+                customer.FieldValues["number1"] = "K-2001";
+                sync.ForceResyncBatchTask(connection.ErpConnectionId, new int[0]);
+                Assert.Equal(BatchTaskState.Succeeded, Batch.BatchJobTests.RunToEnd("ErpForceResyncBatchPlugin", 9800).State);
+                Assert.Equal("K-2001", contacts.GetContactEntity(contact.ContactId).Number1);
             }
             finally
             {
