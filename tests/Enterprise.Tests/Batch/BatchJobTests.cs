@@ -186,6 +186,33 @@ namespace Enterprise.Tests.Batch
         }
 
         [Fact]
+        public void MailMergeSavesADocumentForTheSelectionsMember()
+        {
+            SignIn(10807, "batchmerge", "admin-all", "selection", "selection-cal");
+            // The merge document, made from a template of the archive (as the documents job makes one), and a selection of one contact.
+            Query($"DELETE FROM DOCTMPL WHERE DOCTMPL_ID = 10807; INSERT INTO DOCTMPL (DOCTMPL_ID, NAME, FILENAME, RECORD_TYPE) VALUES (10807, 'batchmerge', 'batchmerge.txt', {(int)DocTmplType.Document})");
+            System.IO.File.WriteAllText(System.IO.Path.Combine(System.IO.Directory.CreateDirectory(System.IO.Path.Combine(NetServerSetup.Settings["ZenreTix:Documents:ArchivePath"], "Template")).FullName, "batchmerge.txt"), "Dear <name>");
+            var (contact, person) = Data.ContactJobTests.SaveContactWithPerson("Flettebakeriet", "Kari", "Flett");
+            IDocumentAgent documents = ClassFactory.Create<IDocumentAgent>();
+            DocumentEntity document = documents.CreateDefaultDocumentEntity();
+            document.Contact = ClassFactory.Create<IContactAgent>().GetContact(contact.ContactId);
+            document.DocumentTemplate = ClassFactory.Create<IListAgent>().GetDocumentTemplate(10807);
+            document.Header = "batchmerge";
+            document.Name = "batchmerge.txt";
+            document = documents.CreateNewPhysicalDocumentFromTemplate(contact.ContactId, 0, 0, documents.SaveDocumentEntity(document).DocumentId, 0, 0, 0, null);
+            ISelectionAgent selections = ClassFactory.Create<ISelectionAgent>();
+            SelectionEntity selection = selections.CreateDefaultSelectionEntity();
+            selection.Name = "batchmerge";
+            selection = selections.SaveSelectionEntity(selection);
+            selections.AddContactSelectionMembers(selection.SelectionId, new[] { new ContactPersonId { ContactId = contact.ContactId, PersonId = person.PersonId } });
+
+            selections.StartMailMerge(new MailMergeSettings { SelectionId = selection.SelectionId, DocumentId = document.DocumentId,
+                MailMergeDeliveryType = EMailMergeTargetType.Printer, SaveDocument = true });
+            Assert.Equal(BatchTaskState.Succeeded, RunToEnd("MailMergeBatchPlugin", 10807).State);
+            Assert.Equal(2L, Convert.ToInt64(Query($"SELECT COUNT(*) FROM APPOINTMENT WHERE CONTACT_ID = {contact.ContactId} AND TYPE = {(int)AppointmentType.Document}")));
+        }
+
+        [Fact]
         public void UserDefinedFieldPublishMovesAFieldToItsNewType()
         {
             SignIn(10805, "batchudef");
