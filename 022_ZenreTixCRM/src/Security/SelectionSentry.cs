@@ -170,8 +170,10 @@ namespace ZenreTix.CRM.Security
             if (IsFindOrDashboardSelection)
                 return;
 
-            // Field rights are only adjusted while the row has no id, before it is first saved.
-            if (RowId != 0)
+            // Field rights are only adjusted while the row has no id, before it is first saved, and
+            // only where the query reads the owner (as ContactSentry does; a member list has no
+            // right for it).
+            if (RowId != 0 || !GetInterestingFieldsInTable(MainTable).Contains(MainTable.AssociateId))
                 return;
 
             var associateIdFR = _fieldRights[_queryInfo.MainTable.AssociateId];
