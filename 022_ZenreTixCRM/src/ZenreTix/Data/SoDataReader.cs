@@ -256,12 +256,14 @@ namespace ZenreTix.Data
         public bool IsDBNull(FieldInfo field) { return IsDBNull(IndexOf(field)); }
 
         /// <summary>
-        /// The value with the field property for reading it (null for a column that is no field)
+        /// The value, as the indexer gives it in the field's type, with the field property for reading it (null for a column
+        /// that is no field). NULL, as the columns of a row that an outer join did not find, reads as the zero of the column's
+        /// type, since the callers cast the value to it (the diary list: the colour index of an appointment with no task).
         /// </summary>
         public object GetValue(FieldInfo field, out FieldProperty fieldProperty)
         {
             fieldProperty = GetFieldProperty(field);
-            return GetValue(field);
+            return this[field] ?? (GetFieldType(IndexOf(field)) is { IsValueType: true } type ? Activator.CreateInstance(type) : null);
         }
 
         public object GetValue(int i, out FieldProperty fieldProperty)

@@ -235,6 +235,12 @@ namespace Microsoft.Extensions.DependencyInjection
             services.AddSingleton<IServiceCallsRepository, ServiceCallsRepository>();
             services.AddSingleton<IDiagnosticSnapshot, ServiceCallsDiagnosticSnapshot>();
 
+            // The ticket statuses of the registry (default and queue statuses), for the ticket status list and the ticket queue.
+            services.AddTransient<ZenreTix.CRM.Ticket.ITicketStatusRegistryHelperFactory, ZenreTix.CRM.Ticket.TicketStatusRegistryHelperFactory>();
+            // The customer service sessions (CsSessionManager), for the access token that ServiceFacade hands the customer service.
+            services.AddSingleton<ZenreTix.CRM.CS.ICsSessionManager, ZenreTix.CRM.CS.CsSessionManager>();
+            // The database's cleaner of expired credentials (ExpiredCredentialCleaner), run when an access token is made.
+            services.AddDatabaseScoped<ZenreTix.Security.Principal.IExpiredCredentialCleaner, ZenreTix.Security.Principal.ExpiredCredentialCleaner>();
             // The ERP sync's search result cache is kept per session ([Cache(1800, "Session")] ErpSearchResultCache).
             AddSingletonPlugin<SessionInstanceContainer>(services);
 

@@ -12,7 +12,8 @@
 -- the end: TableName is the table's name, TableNumber its number in this file, id = TableNumber + 10
 -- (the dictionary's rule when it numbers sequences itself) and next_id = 1.
 -- Every column is NOT NULL with the zero value of its type as default (0, '', 0001-01-01): the rows read
--- each column as a value, never as NULL.
+-- each column as a value, never as NULL. Binary columns are the exception: a row writes a stream it has not
+-- got as NULL (Parameter(Stream)) and reads NULL back as no stream.
 -- Text columns are VARCHAR(255) (the length the CD layer gives a text field without a maximum length);
 -- long-text kinds and columns named for long content (text, body, settings, value ...) are LONGTEXT.
 -- Int32 fields are INT, UInt16/Int16 SMALLINT, DateTime DATETIME, Double DOUBLE, binary LONGBLOB, as the MySQL
@@ -573,7 +574,7 @@ CREATE TABLE IF NOT EXISTS `BINARYOBJECT` (
   `ISZIPPED` SMALLINT NOT NULL DEFAULT 0,
   `ISENCRYPTED` SMALLINT NOT NULL DEFAULT 0,
   `EXTRAINFO` LONGTEXT NOT NULL DEFAULT '',
-  `BINARYDATA` LONGBLOB NOT NULL DEFAULT '',
+  `BINARYDATA` LONGBLOB NULL,
   `REGISTERED` DATETIME NOT NULL DEFAULT '0001-01-01 00:00:00',
   `REGISTERED_ASSOCIATE_ID` INT NOT NULL DEFAULT 0,
   `UPDATED` DATETIME NOT NULL DEFAULT '0001-01-01 00:00:00',
@@ -1562,7 +1563,7 @@ CREATE TABLE IF NOT EXISTS `DATABASEMODEL` (
   `DATABASEMODEL_ID` INT NOT NULL,
   `MODELVERSION` VARCHAR(255) NOT NULL DEFAULT '',
   `ISDATABASEUNICODE` SMALLINT NOT NULL DEFAULT 0,
-  `MODELDATA` LONGBLOB NOT NULL DEFAULT '',
+  `MODELDATA` LONGBLOB NULL,
   PRIMARY KEY (`DATABASEMODEL_ID`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -3741,7 +3742,7 @@ CREATE TABLE IF NOT EXISTS `MODULEOWNER` (
   `OWNERDESCRIPTION` VARCHAR(255) NOT NULL DEFAULT '',
   `LICENSEURL` VARCHAR(255) NOT NULL DEFAULT '',
   `LICENSEVERSION` VARCHAR(255) NOT NULL DEFAULT '',
-  `SIGNEDPUBLICKEY` LONGBLOB NOT NULL DEFAULT '',
+  `SIGNEDPUBLICKEY` LONGBLOB NULL,
   `SIGNATURE` LONGTEXT NOT NULL DEFAULT '',
   `DEPLOYMENTTYPE` INT NOT NULL DEFAULT 0,
   `PRODUCTTYPE` VARCHAR(255) NOT NULL DEFAULT '',
@@ -10526,3 +10527,20 @@ INSERT IGNORE INTO `SEQUENCE` (`ID`, `NEXT_ID`, `TABLENAME`, `TABLENUMBER`) VALU
 INSERT IGNORE INTO `COMPANY` (`COMPANY_ID`, `VERSION`, `REVISION`, `OWNERCONTACTID`, `DBCONTACTID`) VALUES (1, 0, 0, 0, 0);
 INSERT IGNORE INTO `TRAVELCURRENT` (`TRAVELCURRENT_ID`, `SYSTEMLEVEL`, `CURRENT_ID`, `CENTRAL_ID`, `AREA_ID`, `DBTAG`, `PARENTDBTAG`, `CENTRALDBTAG`)
   VALUES (1, 0, 0, 0, 0, 'CRM7', '', 'CRM7');
+-- The country that the globalization falls back to when it finds no other (CountryCache.GetFromIdWithFallback: id 578),
+-- with its address layout: the contact's postal and street address and the person's address, as the address formatter
+-- places them (line, position on the line, length).
+INSERT IGNORE INTO `COUNTRY` (`COUNTRY_ID`, `NAME`, `ENGLISH_NAME`, `ABBREV2`, `ABBREV3`, `DIALINPREFIX`, `ADDRESSLAYOUT`, `ADDRESSLAYOUTDOMESTIC`, `ADDRESSLAYOUTFOREIGN`)
+  VALUES (578, 'Norway', 'Norway', 'NO', 'NOR', '47', 1, 1, 1);
+INSERT IGNORE INTO `ADDRESSFORMAT` (`ADDRESSFORMAT_ID`, `NAME`, `LAYOUT_ID`, `ATYPE_IDX`, `ADDRESS1_LINE`, `ADDRESS1_SUBPOS`, `ADDRESS1_LENGTH`,
+  `ADDRESS2_LINE`, `ADDRESS2_SUBPOS`, `ADDRESS2_LENGTH`, `ADDRESS3_LINE`, `ADDRESS3_SUBPOS`, `ADDRESS3_LENGTH`,
+  `ZIP_LINE`, `ZIP_SUBPOS`, `ZIP_LENGTH`, `CITY_LINE`, `CITY_SUBPOS`, `CITY_LENGTH`) VALUES
+  (1, 'Norway', 1, 1, 1, 1, 40, 2, 1, 40, 3, 1, 40, 4, 1, 10, 4, 2, 30),
+  (2, 'Norway', 1, 2, 1, 1, 40, 2, 1, 40, 3, 1, 40, 4, 1, 10, 4, 2, 30),
+  (3, 'Norway', 1, 16387, 1, 1, 40, 2, 1, 40, 3, 1, 40, 4, 1, 10, 4, 2, 30);
+UPDATE `SEQUENCE` SET `NEXT_ID` = 579 WHERE `TABLENAME` = 'country' AND `NEXT_ID` < 579;
+UPDATE `SEQUENCE` SET `NEXT_ID` = 4 WHERE `TABLENAME` = 'addressformat' AND `NEXT_ID` < 4;
+-- The base currency (CurrencyConversionHelper.BaseCurrency: the one whose rate equals its units), which a sale that
+-- names no currency is saved in (SaleEntityImplementation's data container).
+INSERT IGNORE INTO `CURRENCY` (`CURRENCY_ID`, `NAME`, `RANK`, `RATE`, `UNITS`, `ISOCODE`) VALUES (1, 'NOK', 1, 1, 1, 'NOK');
+UPDATE `SEQUENCE` SET `NEXT_ID` = 2 WHERE `TABLENAME` = 'currency' AND `NEXT_ID` < 2;
