@@ -1,0 +1,53 @@
+using System;
+using System.Linq;
+using MySqlConnector;
+using Xunit;
+using ZenreTix.CRM.Security;
+using ZenreTix.CRM.Services;
+using ZenreTix.Data;
+using ZenreTix.Factory;
+
+namespace Enterprise.Tests.Lists
+{
+    /// <summary>The lists job in local mode, behind the licence check: a business added to its list, and a user-defined field of contacts.</summary>
+    [Collection(NetServerSetup.Collection)]
+    public class ListJobTests
+    {
+        public ListJobTests()
+        {
+            _ = NetServerSetup.Provider;
+        }
+
+        [Fact]
+        public void BusinessAndContactFieldAreSavedAndReadBack()
+        {
+            BehindTheLicenceCheck.SignIn(10001, "listjob");
+            // The business list's definition (as a database has one for each built-in list) and the user's right to administer (lists and user-defined fields ask it).
+            using (var connection = new MySqlConnection("Server=127.0.0.1;Database=crm7;User ID=crm;Password=crm"))
+            using (var command = new MySqlCommand("DELETE FROM UDLISTDEFINITION WHERE UDLISTDEFINITION_ID = 10001; DELETE FROM FUNCTIONRIGHT WHERE FUNCTIONRIGHT_ID = 10001; " +
+                "DELETE FROM FUNCTIONRIGHTROLELINK WHERE FUNCTIONRIGHTROLELINK_ID = 10001; INSERT INTO UDLISTDEFINITION (UDLISTDEFINITION_ID, NAME, LISTTABLEID) VALUES (10001, 'Business', @table); " +
+                "INSERT INTO FUNCTIONRIGHT (FUNCTIONRIGHT_ID, NAME) VALUES (10001, 'admin-all'); " +
+                "INSERT INTO FUNCTIONRIGHTROLELINK (FUNCTIONRIGHTROLELINK_ID, ROLEID, FUNCTIONRIGHTID) VALUES (10001, 10001, 10001)", connection))
+            {
+                command.Parameters.AddWithValue("@table", QuadaDor.GetCurrent().Dictionary["business"].TableNumber);
+                connection.Open();
+                command.ExecuteNonQuery();
+            }
+            FunctionRightCache.GetCurrent().Flush();
+            string name = "Bransje " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            IListAgent lists = ClassFactory.Create<IListAgent>();
+
+            ListItemEntity item = lists.SaveListItemEntity(new ListItemEntity { Name = name, Tooltip = "", UdListDefinitionId = 10001 });
+            Assert.Equal(name, lists.GetBusiness(item.Id).Value);
+            Assert.Contains(ClassFactory.Create<IMDOAgent>().GetList("business", true, "", false), i => i.Id == item.Id && i.Name == name);
+
+            IUserDefinedFieldInfoAgent fields = ClassFactory.Create<IUserDefinedFieldInfoAgent>();
+            UserDefinedFieldInfo field = fields.CreateUserDefinedFieldInfo(UDefType.Contact, UDefFieldType.ShortText);
+            field.FieldLabel = "Felt " + name;
+            field = fields.SaveUserDefinedFieldInfo(field);
+            UserDefinedFieldInfo read = fields.GetUserDefinedFieldInfo(field.UDefFieldId);
+            Assert.Equal((UDefType.Contact, UDefFieldType.ShortText, "Felt " + name), (read.Type, read.FieldType, read.FieldLabel));
+            Assert.Contains(fields.GetUserDefinedFieldList(UDefType.Contact), f => f.UDefFieldId == field.UDefFieldId);
+        }
+    }
+}
