@@ -28,6 +28,8 @@ namespace Enterprise.Tests
             ["ZenreTix:Data:Explicit:DBPassword"] = "crm",
             // Queued batch tasks run in this process, as in the host.
             ["ZenreTix:BatchService:RunTasksInProcess"] = "true",
+            // Webhooks are kept and sent (the system webhook plugin), as in the host.
+            ["ZenreTix:Webhooks:EnableWebhooks"] = "true",
         };
 
         static readonly Lazy<IServiceProvider> _provider = new Lazy<IServiceProvider>(() =>
