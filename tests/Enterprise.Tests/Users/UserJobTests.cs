@@ -1,0 +1,69 @@
+using System;
+using System.Linq;
+using MySqlConnector;
+using Xunit;
+using ZenreTix.CRM.Services;
+using ZenreTix.Data;
+using ZenreTix.Factory;
+
+namespace Enterprise.Tests.Users
+{
+    /// <summary>
+    /// Users, security, preferences, licence info and webhooks behind the licence check.
+    /// </summary>
+    [Collection(NetServerSetup.Collection)]
+    public class UserJobTests
+    {
+        public UserJobTests()
+        {
+            _ = NetServerSetup.Provider;
+        }
+
+        [Fact]
+        public void UserRightsPreferenceLicenceAndWebhookOfTheSignedInUser()
+        {
+            // A user group, and the function right of a webhook administrator for the role, as the admin client stores them.
+            using (var connection = new MySqlConnection("Server=127.0.0.1;Database=crm7;User ID=crm;Password=crm"))
+            using (var command = new MySqlCommand("DELETE FROM USERGROUP WHERE USERGROUP_ID = 10300; INSERT INTO USERGROUP (USERGROUP_ID, NAME, TOOLTIP) VALUES (10300, 'userjob group', ''); " +
+                "DELETE FROM FUNCTIONRIGHT WHERE FUNCTIONRIGHT_ID = 10300; INSERT INTO FUNCTIONRIGHT (FUNCTIONRIGHT_ID, NAME) VALUES (10300, 'admin-webhooks'); " +
+                "DELETE FROM FUNCTIONRIGHTROLELINK WHERE FUNCTIONRIGHTROLELINK_ID = 10300; INSERT INTO FUNCTIONRIGHTROLELINK (FUNCTIONRIGHTROLELINK_ID, ROLEID, FUNCTIONRIGHTID) VALUES (10300, 10300, 10300)", connection))
+            {
+                connection.Open();
+                command.ExecuteNonQuery();
+            }
+            BehindTheLicenceCheck.SignIn(10300, "userjob");
+            IUserAgent users = ClassFactory.Create<IUserAgent>();
+
+            User user = users.GetUserFromName("userjob");
+            Assert.Equal((10300, 10300, "userjob"), (user.AssociateId, user.Role.Id, user.Role.Value));
+            Assert.Equal("userjob", ClassFactory.Create<IAssociateAgent>().GetAssociate(10300).Name);
+
+            Assert.Equal("userjob group", users.GetUserGroup(10300).Value);
+            Assert.Equal("userjob", users.GetRole(10300).Value);
+
+            IPreferenceAgent preferences = ClassFactory.Create<IPreferenceAgent>();
+            string value = Guid.NewGuid().ToString("N");
+            preferences.SavePreference(new Preference { Specification = new PreferenceSpec { Section = "userjob", Key = "key" }, RawValue = value });
+            Assert.Equal(value, preferences.GetPreferenceByName("userjob", "key", PreferenceLevel.Individual).RawValue);
+
+            // The role's one data right: contacts, whatever their owner.
+            ZenreTix.CRM.Security.TableRight contact = ClassFactory.Create<ISentryAgent>().GetNewTableRight("contact");
+            Assert.True(contact.HasInsert);
+
+            // No licence exists.
+            Assert.Empty(ClassFactory.Create<ILicenseAgent>().GetLicenseForAllOwnersFromDB());
+            Assert.Empty(ClassFactory.Create<ILicenseAgent>().GetUserLicenses(10300).SelectMany(o => o.RestrictedModuleLicenses.Concat(o.UnrestrictedModuleLicenses)));
+
+            IWebhookAgent webhooks = ClassFactory.Create<IWebhookAgent>();
+            Webhook webhook = webhooks.CreateDefaultWebhook();
+            webhook.Name = "userjob hook";
+            webhook.Events = new[] { "contact.created" };
+            webhook.TargetUrl = "https://127.0.0.1:9/userjob";
+            webhook.State = WebhookState.Stopped;
+            webhook = webhooks.SaveWebhook(webhook);
+            Webhook read = webhooks.GetWebhook(webhook.WebhookId);
+            Assert.Equal(("userjob hook", "contact.created", "https://127.0.0.1:9/userjob"), (read.Name, read.Events.Single(), read.TargetUrl));
+            webhooks.DeleteWebhook(webhook.WebhookId);
+        }
+    }
+}
