@@ -61,13 +61,13 @@ namespace ZenreTix.CRM.Cache
 			select.JoinRestriction.InnerJoin( statusDefTableInfo.StatusDefId.Equal(localeTextTableInfo.ResourceId),	// Corresponding locale row
 				localeTextTableInfo.TypeId.Equal( S.Parameter((int)LocalizedTextType.StatusMonitorName))) ;
 
-			// A left join, so a definition without a description is still kept. The text table's
-			// columns are not in the return fields, which matters when TextRow reads them.
+			// A left join, so a definition without a description is still kept.
 			select.JoinRestriction.LeftOuterJoin( statusDefTableInfo.StatusDefId.Equal(textTableInfo.OwnerId),		// Corresponding text row
 				textTableInfo.Type.Equal(S.Parameter((int)TextType.StatusMonitorInfo)) );
 
 			select.ReturnFields.Add(statusDefTableInfo.All);
 			select.ReturnFields.Add(localeTextTableInfo.All);
+			select.ReturnFields.Add(textTableInfo.All);
             
 			using (QueryExecutionHelper reader = new QueryExecutionHelper(select)) 
 			{
