@@ -26,10 +26,10 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         private const int FolderAttributeArchive = 1024;
         private const int FolderAttributeDraft = 2048;
         private const int FolderAttributeFlagged = 4096;
-        private const int FolderAttributeInbox = 8192;
-        private const int FolderAttributeJunk = 16384;
-        private const int FolderAttributeSent = 32768;
-        private const int FolderAttributeTrash = 65536;
+        private const int FolderAttributeInbox = EMailFolderAttributeConstants.Inbox;
+        private const int FolderAttributeJunk = EMailFolderAttributeConstants.Junk;
+        private const int FolderAttributeSent = EMailFolderAttributeConstants.Sent;
+        private const int FolderAttributeTrash = EMailFolderAttributeConstants.Trash;
 
         public static EMailFolder CreateDefault()
         {
