@@ -25,7 +25,7 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
         static JsonFileConfigurationProvider()
         {
             // determine configuration directory
-            _basePath = AppDomain.CurrentDomain.BaseDirectory + @"App_Data";
+            _basePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"App_Data");
 
             // check for custom configuration
             string confPath = ClientConfigurationProvider.FilePath;

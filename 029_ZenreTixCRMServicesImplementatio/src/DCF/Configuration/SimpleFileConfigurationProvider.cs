@@ -28,7 +28,7 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
         {
             // Default location is App_Data under the application base directory. It is replaced
             // only when the configured path exists.
-            _basePath = AppDomain.CurrentDomain.BaseDirectory + "App_Data";
+            _basePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "App_Data");
             string basePath = ClientConfigurationProvider.FilePath;
             if (!string.IsNullOrEmpty(basePath))
             {
