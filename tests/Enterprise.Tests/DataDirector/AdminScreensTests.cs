@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using LorvoNo.DataDirector.Core;
@@ -26,6 +27,17 @@ namespace Enterprise.Tests.DataDirector
             var slc = SessionLogicControllerSO.GetInstance();
             slc.Initialize(EGlobalClient.ClientAdmin);
             return slc;
+        }
+
+        // A Report button: the HTML written from its template, then opened with the desktop's program for it (Mono has
+        // none here and says "Access denied").
+        static string Report<T>(BSessionLogicController slc, EGlobalFile template, T data, EGlobalSerializable root)
+        {
+            string path = Path.Combine(Path.GetTempPath(), template + ".htm");
+            File.Delete(path);
+            try { slc.ELC.ReportData(template, path, ref data, root); }
+            catch (Win32Exception) { }
+            return File.ReadAllText(path);
         }
 
         // Users panel: the user dialog's settings and roles pages, then its save (as the panel would after its licence check).
@@ -68,6 +80,7 @@ namespace Enterprise.Tests.DataDirector
             Assert.Equal((true, ESentryMask.Contact | ESentryMask.Person), (read._AuthorizationEnabled, read.mask));
             Assert.Equal(role.id, Assert.Single(read._userroles).id);
             Assert.Contains("Users panel", read.description);
+            Assert.Contains(role.name, Report(slc, EGlobalFile.ReportUsers_xsl, new TableLogicBase[] { read }, EGlobalSerializable.SerializableUsers));
             slc.SetUserEnabled(9410, false);
             role.KillData();
         }
@@ -100,6 +113,9 @@ namespace Enterprise.Tests.DataDirector
             IBDD3ROLE read = slc.TLC.GetAllRoles().Single(r => r.id == role.id);
             slc.TLC.LoadFullRoleData(ref read);
             AssertRole(read, role.name);
+            TableLogicBase[] rules = read._rolerules.ToArray();
+            Assert.Contains("no renaming", Report(slc, EGlobalFile.ReportRoles_xsl, new TableLogicBase[] { read }, EGlobalSerializable.SerializableRoles));
+            Assert.Contains("Sales", Report(slc, EGlobalFile.ReportRules_xsl, rules, EGlobalSerializable.SerializableRules));
 
             string path = Path.Combine(Path.GetTempPath(), "ddroles-export.xml");
             TableLogicBase[] selected = { read };
@@ -123,6 +139,29 @@ namespace Enterprise.Tests.DataDirector
             Assert.Equal(("contact.department", EEqualsType.Is_equal_to, "Sales", "department"), (crit.name, crit.type, crit.equalizer, crit.fieldname));
             var rest = Assert.Single(rule.GetFieldRests());
             Assert.Equal(("contact", "name", EResultMask.Read), (rest.tablename, rest.fieldname, rest.mask));
+        }
+
+        // Fields editor (shown with POINTYHAIREDBOSSMODE): a field's settings changed in its grid row and saved to
+        // DataDirectorFields.xml, then read back as the main window loads them over the model built anew.
+        [Fact]
+        public void FieldsEditorSavesAFieldsSettings()
+        {
+            var slc = SignIn(10900, "ddfields");
+            string file = slc.GetGlobalFile(EGlobalFile.DataDirectorFields_xml);
+            byte[] shipped = File.ReadAllBytes(file);
+            slc.FLC.LoadAllFields();
+            FieldDef field = slc.FLC.ListAllFields(ESentryMask.Contact, false).Single(f => f.FieldPath == "contact.department");
+            (field.fielddescription, field.canbecriteria) = ("Sales department", false);
+            field.candoresult.Remove(EResultMask.UIMandatory);
+            slc.FLC.SaveAllFields();
+
+            slc.Initialize(EGlobalClient.ClientAdmin);
+            slc.FLC.LoadAllFields();
+            File.WriteAllBytes(file, shipped);
+            FieldDef read = slc.FLC.ListAllFields(ESentryMask.Contact, false).Single(f => f.fieldid == field.fieldid && f.fieldname == "department");
+            Assert.Equal(("Sales department", false), (read.fielddescription, read.canbecriteria));
+            Assert.Equal(new[] { EResultMask.Read, EResultMask.Update, EResultMask.UIReadOnly }, read.candoresult.ToArray());
+            Assert.Contains("Sales department", Report(slc, EGlobalFile.ReportField_xsl, slc.FLC.ListAllFields(ESentryMask.Contact, true), EGlobalSerializable.SerializableField));
         }
 
         // Status panel: the global switches are stored and read back; the licence info shows the refusal.
