@@ -173,6 +173,11 @@ namespace ZenreTix.CRM.Security
                     }
                 }
             }
+
+            // A grouped select (a count per message, say) groups by the added fields as well, so each row the sentries judge
+            // is a row of the result and the select stays valid (every plain return field grouped).
+            if (select.GroupBy?.GetNumberOfItems() > 0 && _addedFields != null)
+                select.GroupBy.Grouping.AddRange(_addedFields.Values.SelectMany(f => f).Distinct().Where(f => !select.GroupBy.Contains(f)).ToArray());
         }
 
         /// <summary>

@@ -29,48 +29,44 @@ namespace Enterprise.Tests.CustomerService
             return new CsAjaxService(database.EJconfigCgiUrlInternal + database.EJconfigCgiBin + "/", Database);
         }
 
-        static object Query(string sql, params (string Name, object Value)[] values)
+        // The function right that the job asks of the user's role (the role and link with the user's id), as the admin client grants it.
+        static void Grant(int id, string functionRight)
         {
             using (var connection = new MySqlConnection(Database))
-            using (var command = new MySqlCommand(sql, connection))
+            using (var command = new MySqlCommand("DELETE FROM FUNCTIONRIGHTROLELINK WHERE FUNCTIONRIGHTROLELINK_ID = @id; DELETE FROM FUNCTIONRIGHT WHERE FUNCTIONRIGHT_ID = @id; " +
+                "INSERT INTO FUNCTIONRIGHT (FUNCTIONRIGHT_ID, NAME) VALUES (@id, @name); " +
+                "INSERT INTO FUNCTIONRIGHTROLELINK (FUNCTIONRIGHTROLELINK_ID, ROLEID, FUNCTIONRIGHTID) VALUES (@id, @id, @id)", connection))
             {
                 connection.Open();
-                foreach (var (name, value) in values)
-                    command.Parameters.AddWithValue(name, value);
-                return command.ExecuteScalar();
+                command.Parameters.AddWithValue("@id", id);
+                command.Parameters.AddWithValue("@name", functionRight);
+                command.ExecuteNonQuery();
             }
         }
 
-        // A ticket on a person, and a message on it, saved through the ticket agent and read back through the message. The
-        // ticket itself is not read back: reading a ticket needs the ticket module licence (TicketSentry), and none is held.
+        // A ticket on a person, and a message on it, saved through the ticket agent and read back by id.
         [Fact]
         public void TicketWithAMessageOnThePersonIsSavedAndReadBack()
         {
-            BehindTheLicenceCheck.SignIn(10100, "csticket");
-            IContactAgent contacts = ClassFactory.Create<IContactAgent>();
-            IPersonAgent persons = ClassFactory.Create<IPersonAgent>();
-            ContactEntity contact = contacts.CreateDefaultContactEntity();
-            contact.Name = "Havbris Kafé";
-            PersonEntity personEntity = persons.CreateDefaultByContactId(contacts.SaveContactEntity(contact).ContactId);
-            personEntity.Firstname = "Ola";
-            personEntity.Lastname = "Havbris";
-            Person person = persons.GetPerson(persons.SavePersonEntity(personEntity).PersonId);
+            BehindTheLicenceCheck.SignIn(10700, "csticket", "ej-mod-ticket");
+            var (_, person) = Data.ContactJobTests.SaveContactWithPerson("Havbris Kafé", "Ola", "Havbris");
 
             using (StartCustomerService())
             {
                 ITicketAgent tickets = ClassFactory.Create<ITicketAgent>();
                 TicketEntity ticket = tickets.CreateDefaultTicketEntity();
-                ticket.Title = "Coffee machine leaks " + Guid.NewGuid().ToString("N");
-                ticket.Person = person;
-                Assert.Null(tickets.SaveTicketEntity(ticket));
+                ticket.Title = "Coffee machine leaks";
+                ticket.Person = new Person { PersonId = person.PersonId };
+                ticket = tickets.GetTicketEntity(tickets.SaveTicketEntity(ticket).TicketId);
 
                 TicketMessageEntity message = tickets.CreateDefaultTicketMessageEntity();
-                message.Ticket.TicketId = Convert.ToInt32(Query("SELECT ID FROM TICKET WHERE TITLE = @title", ("@title", ticket.Title)));
-                message.Person = person;
+                message.Ticket.TicketId = ticket.TicketId;
+                message.Person = ticket.Person;
                 message.Body = "Water under the machine every morning.";
                 TicketMessageEntity read = tickets.GetTicketMessageEntity(tickets.SaveTicketMessageEntity(message).EjMessageId);
 
-                Assert.Equal((message.Body, ticket.Title, person.PersonId, person.PersonId), (read.Body, read.Ticket.Title, read.Ticket.CustId, read.Person.PersonId));
+                Assert.Equal(("Coffee machine leaks", person.PersonId), (ticket.Title, ticket.Person.PersonId));
+                Assert.Equal((message.Body, ticket.TicketId, person.PersonId), (read.Body, read.Ticket.TicketId, read.Person.PersonId));
             }
         }
 
@@ -79,10 +75,8 @@ namespace Enterprise.Tests.CustomerService
         [Fact]
         public void MailboxOfTheCustomerServiceIsListed()
         {
-            Query("DELETE FROM FUNCTIONRIGHTROLELINK WHERE FUNCTIONRIGHTROLELINK_ID = 10101; DELETE FROM FUNCTIONRIGHT WHERE FUNCTIONRIGHT_ID = 10101; " +
-                "INSERT INTO FUNCTIONRIGHT (FUNCTIONRIGHT_ID, NAME) VALUES (10101, 'cs-system'); " +
-                "INSERT INTO FUNCTIONRIGHTROLELINK (FUNCTIONRIGHTROLELINK_ID, ROLEID, FUNCTIONRIGHTID) VALUES (10101, 10101, 10101)");
-            BehindTheLicenceCheck.SignIn(10101, "csmailbox");
+            Grant(10701, "cs-system");
+            BehindTheLicenceCheck.SignIn(10701, "csmailbox");
 
             using (StartCustomerService())
             {
@@ -104,7 +98,7 @@ namespace Enterprise.Tests.CustomerService
         [Fact]
         public void ChatTopicIsRefusedWithoutTheChatLicence()
         {
-            BehindTheLicenceCheck.SignIn(10102, "cschat");
+            BehindTheLicenceCheck.SignIn(10702, "cschat");
 
             var refusal = Assert.ThrowsAny<Exception>(() => ClassFactory.Create<IChatAgent>().CreateDefaultChatTopicEntity());
             Assert.Equal("zenretix.chat", Assert.IsType<SoLicenseException>(refusal.InnerException).Message);
@@ -114,7 +108,7 @@ namespace Enterprise.Tests.CustomerService
         [Fact]
         public void CrmScriptIsRefusedWithoutTheBusinessLogicLicence()
         {
-            BehindTheLicenceCheck.SignIn(10103, "csscript");
+            BehindTheLicenceCheck.SignIn(10703, "csscript");
 
             var refusal = Assert.ThrowsAny<Exception>(() => ClassFactory.Create<ICRMScriptAgent>().CreateDefaultCRMScriptEntity());
             Assert.Equal("zenretix.ej-mod-blogic", Assert.IsType<SoLicenseException>(refusal.InnerException).Message);
