@@ -2,8 +2,8 @@
 // source). The app server's ServiceFacade (022 Services/Implementation/ServiceFacades) posts each call to it over HTTP: the
 // method in the query string (action=Facade.<Service>.<Method>), its arguments as one JSON object in the body, the result
 // as JSON in the answer, a failure as {"ExceptionName", "ExceptionMessage"}. It listens on 127.0.0.1 at the address the
-// CRM's customer-service settings name (CONFIG: CGI_URL_INTERNAL + CGI_BIN) and answers only the calls of the ticket and
-// mailbox jobs, over the CRM tables they name, taking new ids from the SEQUENCE table as the CRM does.
+// CRM's customer-service settings name (CONFIG: CGI_URL_INTERNAL + CGI_BIN) and answers only the calls of the ticket,
+// mailbox and chat jobs, over the CRM tables they name, taking new ids from the SEQUENCE table as the CRM does.
 using System;
 using System.IO;
 using System.Linq;
@@ -76,6 +76,12 @@ namespace ZenreTix.CustomerService.Ajax
                         return SaveTicketMessage(connection, (JObject)arguments["ticketMessageEntity"]);
                     case "Facade.CustomerService.GetMailboxes":
                         return GetMailboxes(connection);
+                    case "Facade.Chat.SaveChatSessionEntityCore":
+                        return SaveChatSession(connection, (JObject)arguments["chatSessionEntity"]);
+                    case "Facade.Chat.AddChatMessage":
+                        return AddChatMessage(connection, (int)arguments["chatSessionId"], (JObject)arguments["message"]);
+                    case "Facade.Chat.GetChatMessages":
+                        return GetChatMessages(connection, (int)arguments["chatSessionId"], (int)arguments["after"]);
                     default:
                         throw new NotSupportedException("The customer service stand-in does not answer " + action);
                 }
@@ -139,6 +145,54 @@ namespace ZenreTix.CustomerService.Ajax
                 while (reader.Read())
                     mailboxes.Add(new JObject { ["MailInFilterId"] = reader.GetInt32(0), ["Address"] = reader.GetString(1), ["CategoryName"] = reader.GetString(2), ["PriorityName"] = reader.GetString(3) });
                 return mailboxes;
+            }
+        }
+
+        // A new chat session's row in its topic (the CRM writes the rest of the session's values to the row itself, by the id
+        // returned); a saved session keeps its row. Its id.
+        int SaveChatSession(MySqlConnection connection, JObject session)
+        {
+            int id = (int)session["ChatSessionId"];
+            if (id != 0)
+                return id;
+            id = NextId(connection, "chat_session");
+            Execute(connection, "INSERT INTO CHAT_SESSION (ID, TOPIC_ID, USER_ID, STATUS, SESSION_KEY, WHEN_STARTED) VALUES (@id, @topic, @user, @status, @key, @started)",
+                ("@id", id), ("@topic", (int)session["TopicId"]), ("@user", EjUserId(connection, session, "User")), ("@status", (int)session["Status"]),
+                ("@key", (string)session["SessionKey"] ?? ""), ("@started", (DateTime)session["WhenStarted"]));
+            return id;
+        }
+
+        // The message's row in its chat session, posted now; the message with its id.
+        JObject AddChatMessage(MySqlConnection connection, int sessionId, JObject message)
+        {
+            message["ChatMessageId"] = NextId(connection, "chat_message");
+            message["ChatSessionId"] = sessionId;
+            message["WhenPosted"] = DateTime.Now;
+            Execute(connection, "INSERT INTO CHAT_MESSAGE (ID, SESSION_ID, MESSAGE, WHEN_POSTED, SPECIAL_TYPE, SPECIAL_PARAM, READ_BY_CUSTOMER, TYPE, AUTHOR) " +
+                "VALUES (@id, @session, @message, @posted, @specialType, @specialParam, @read, @type, @author)",
+                ("@id", (int)message["ChatMessageId"]), ("@session", sessionId), ("@message", (string)message["Message"] ?? ""), ("@posted", (DateTime)message["WhenPosted"]),
+                ("@specialType", (int)message["SpecialType"]), ("@specialParam", (string)message["SpecialParam"] ?? ""), ("@read", (int)message["ReadByCustomer"]),
+                ("@type", (int)message["Type"]), ("@author", (string)message["Author"] ?? ""));
+            return message;
+        }
+
+        // The messages of a chat session after the given message id, in the order they were posted.
+        static JArray GetChatMessages(MySqlConnection connection, int sessionId, int after)
+        {
+            using (var command = new MySqlCommand("SELECT ID, TYPE, MESSAGE, AUTHOR, READ_BY_CUSTOMER, SPECIAL_TYPE, SPECIAL_PARAM, WHEN_POSTED FROM CHAT_MESSAGE " +
+                "WHERE SESSION_ID = @session AND ID > @after ORDER BY ID", connection))
+            {
+                command.Parameters.AddWithValue("@session", sessionId);
+                command.Parameters.AddWithValue("@after", after);
+                using (var reader = command.ExecuteReader())
+                {
+                    var messages = new JArray();
+                    while (reader.Read())
+                        messages.Add(new JObject { ["ChatMessageId"] = reader.GetInt32(0), ["ChatSessionId"] = sessionId, ["Type"] = reader.GetInt16(1), ["Message"] = reader.GetString(2),
+                            ["Author"] = reader.GetString(3), ["ReadByCustomer"] = reader.GetInt16(4), ["SpecialType"] = reader.GetInt16(5), ["SpecialParam"] = reader.GetString(6),
+                            ["WhenPosted"] = reader.GetDateTime(7) });
+                    return messages;
+                }
             }
         }
 
