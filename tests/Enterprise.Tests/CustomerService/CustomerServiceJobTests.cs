@@ -4,14 +4,13 @@ using Xunit;
 using ZenreTix.CRM.Services;
 using ZenreTix.CustomerService.Ajax;
 using ZenreTix.Data;
-using ZenreTix.Exceptions;
 using ZenreTix.Factory;
 
 namespace Enterprise.Tests.CustomerService
 {
     /// <summary>
-    /// The customer service jobs behind the licence check: tickets and mailboxes through the customer service's ajax program
-    /// (its stand-in, where the database's customer-service settings point), chat and CRMScript up to their module licences.
+    /// The customer service jobs behind the licence check and the checks of their modules: tickets, mailboxes and chat through
+    /// the customer service's ajax program (its stand-in, where the database's customer-service settings point), and CRMScripts.
     /// </summary>
     [Collection(NetServerSetup.Collection)]
     public class CustomerServiceJobTests
@@ -94,24 +93,42 @@ namespace Enterprise.Tests.CustomerService
             }
         }
 
-        // A chat topic (and so its sessions and their messages) needs the chat licence, and none is held.
+        // A chat topic, kept by an administrator, with a session for it and a message in that session, read back by their ids.
         [Fact]
-        public void ChatTopicIsRefusedWithoutTheChatLicence()
+        public void ChatTopicWithASessionAndAMessageIsSavedAndReadBack()
         {
-            BehindTheLicenceCheck.SignIn(10702, "cschat");
+            Grant(10702, "admin-all");
+            BehindTheLicenceCheck.SignIn(10702, "cschat", "chat");
 
-            var refusal = Assert.ThrowsAny<Exception>(() => ClassFactory.Create<IChatAgent>().CreateDefaultChatTopicEntity());
-            Assert.Equal("zenretix.chat", Assert.IsType<SoLicenseException>(refusal.InnerException).Message);
+            using (StartCustomerService())
+            {
+                IChatAgent chat = ClassFactory.Create<IChatAgent>();
+                ChatTopicEntity topic = chat.CreateDefaultChatTopicEntity();
+                topic.Name = "Kundeservice " + Guid.NewGuid().ToString("N");
+                topic = chat.SaveChatTopicEntity(topic);
+                ChatSessionEntity session = chat.CreateChatSessionForTopic(topic.ChatTopicId);
+                chat.AddChatMessage(session.ChatSessionId, new ChatMessage { Type = ChatMessageType.ToCustomer, Author = "cschat", Message = "Hei, hva kan vi hjelpe med?" });
+
+                Assert.Equal(topic.Name, chat.GetChatTopicEntity(topic.ChatTopicId).Name);
+                Assert.Equal(topic.ChatTopicId, chat.GetChatSessionEntity(session.ChatSessionId).TopicId);
+                Assert.Equal("Hei, hva kan vi hjelpe med?", Assert.Single(chat.GetChatMessages(session.ChatSessionId, 0)).Message);
+            }
         }
 
-        // A CRMScript needs the business logic module licence, and none is held.
+        // A CRMScript, saved by a user whose role may administer the customer service, read back by id.
         [Fact]
-        public void CrmScriptIsRefusedWithoutTheBusinessLogicLicence()
+        public void CrmScriptIsSavedAndReadBack()
         {
-            BehindTheLicenceCheck.SignIn(10703, "csscript");
+            Grant(10703, "cs-system");
+            BehindTheLicenceCheck.SignIn(10703, "csscript", "ej-mod-blogic");
+            ICRMScriptAgent scripts = ClassFactory.Create<ICRMScriptAgent>();
 
-            var refusal = Assert.ThrowsAny<Exception>(() => ClassFactory.Create<ICRMScriptAgent>().CreateDefaultCRMScriptEntity());
-            Assert.Equal("zenretix.ej-mod-blogic", Assert.IsType<SoLicenseException>(refusal.InnerException).Message);
+            CRMScriptEntity script = scripts.CreateDefaultCRMScriptEntity();
+            script.Name = "Greeting";
+            script.Source = "print(\"Hei\");";
+            CRMScriptEntity read = scripts.GetCRMScriptEntity(scripts.SaveCRMScriptEntity(script).EjscriptId);
+
+            Assert.Equal(("Greeting", "print(\"Hei\");"), (read.Name, read.Source));
         }
     }
 }
