@@ -4,14 +4,13 @@ using Xunit;
 using ZenreTix.CRM.Services;
 using ZenreTix.CustomerService.Ajax;
 using ZenreTix.Data;
-using ZenreTix.Exceptions;
 using ZenreTix.Factory;
 
 namespace Enterprise.Tests.CustomerService
 {
     /// <summary>
-    /// The customer service jobs behind the licence check: tickets and mailboxes through the customer service's ajax program
-    /// (its stand-in, where the database's customer-service settings point), chat and CRMScript up to their module licences.
+    /// The customer service jobs behind the licence check and the checks of their modules: tickets, mailboxes and chat through
+    /// the customer service's ajax program (its stand-in, where the database's customer-service settings point), and CRMScripts.
     /// </summary>
     [Collection(NetServerSetup.Collection)]
     public class CustomerServiceJobTests
@@ -29,48 +28,44 @@ namespace Enterprise.Tests.CustomerService
             return new CsAjaxService(database.EJconfigCgiUrlInternal + database.EJconfigCgiBin + "/", Database);
         }
 
-        static object Query(string sql, params (string Name, object Value)[] values)
+        // The function right that the job asks of the user's role (the role and link with the user's id), as the admin client grants it.
+        static void Grant(int id, string functionRight)
         {
             using (var connection = new MySqlConnection(Database))
-            using (var command = new MySqlCommand(sql, connection))
+            using (var command = new MySqlCommand("DELETE FROM FUNCTIONRIGHTROLELINK WHERE FUNCTIONRIGHTROLELINK_ID = @id; DELETE FROM FUNCTIONRIGHT WHERE FUNCTIONRIGHT_ID = @id; " +
+                "INSERT INTO FUNCTIONRIGHT (FUNCTIONRIGHT_ID, NAME) VALUES (@id, @name); " +
+                "INSERT INTO FUNCTIONRIGHTROLELINK (FUNCTIONRIGHTROLELINK_ID, ROLEID, FUNCTIONRIGHTID) VALUES (@id, @id, @id)", connection))
             {
                 connection.Open();
-                foreach (var (name, value) in values)
-                    command.Parameters.AddWithValue(name, value);
-                return command.ExecuteScalar();
+                command.Parameters.AddWithValue("@id", id);
+                command.Parameters.AddWithValue("@name", functionRight);
+                command.ExecuteNonQuery();
             }
         }
 
-        // A ticket on a person, and a message on it, saved through the ticket agent and read back through the message. The
-        // ticket itself is not read back: reading a ticket needs the ticket module licence (TicketSentry), and none is held.
+        // A ticket on a person, and a message on it, saved through the ticket agent and read back by id.
         [Fact]
         public void TicketWithAMessageOnThePersonIsSavedAndReadBack()
         {
-            BehindTheLicenceCheck.SignIn(10100, "csticket");
-            IContactAgent contacts = ClassFactory.Create<IContactAgent>();
-            IPersonAgent persons = ClassFactory.Create<IPersonAgent>();
-            ContactEntity contact = contacts.CreateDefaultContactEntity();
-            contact.Name = "Havbris Kafé";
-            PersonEntity personEntity = persons.CreateDefaultByContactId(contacts.SaveContactEntity(contact).ContactId);
-            personEntity.Firstname = "Ola";
-            personEntity.Lastname = "Havbris";
-            Person person = persons.GetPerson(persons.SavePersonEntity(personEntity).PersonId);
+            BehindTheLicenceCheck.SignIn(10700, "csticket", "ej-mod-ticket");
+            var (_, person) = Data.ContactJobTests.SaveContactWithPerson("Havbris Kafé", "Ola", "Havbris");
 
             using (StartCustomerService())
             {
                 ITicketAgent tickets = ClassFactory.Create<ITicketAgent>();
                 TicketEntity ticket = tickets.CreateDefaultTicketEntity();
-                ticket.Title = "Coffee machine leaks " + Guid.NewGuid().ToString("N");
-                ticket.Person = person;
-                Assert.Null(tickets.SaveTicketEntity(ticket));
+                ticket.Title = "Coffee machine leaks";
+                ticket.Person = new Person { PersonId = person.PersonId };
+                ticket = tickets.GetTicketEntity(tickets.SaveTicketEntity(ticket).TicketId);
 
                 TicketMessageEntity message = tickets.CreateDefaultTicketMessageEntity();
-                message.Ticket.TicketId = Convert.ToInt32(Query("SELECT ID FROM TICKET WHERE TITLE = @title", ("@title", ticket.Title)));
-                message.Person = person;
+                message.Ticket.TicketId = ticket.TicketId;
+                message.Person = ticket.Person;
                 message.Body = "Water under the machine every morning.";
                 TicketMessageEntity read = tickets.GetTicketMessageEntity(tickets.SaveTicketMessageEntity(message).EjMessageId);
 
-                Assert.Equal((message.Body, ticket.Title, person.PersonId, person.PersonId), (read.Body, read.Ticket.Title, read.Ticket.CustId, read.Person.PersonId));
+                Assert.Equal(("Coffee machine leaks", person.PersonId), (ticket.Title, ticket.Person.PersonId));
+                Assert.Equal((message.Body, ticket.TicketId, person.PersonId), (read.Body, read.Ticket.TicketId, read.Person.PersonId));
             }
         }
 
@@ -79,10 +74,8 @@ namespace Enterprise.Tests.CustomerService
         [Fact]
         public void MailboxOfTheCustomerServiceIsListed()
         {
-            Query("DELETE FROM FUNCTIONRIGHTROLELINK WHERE FUNCTIONRIGHTROLELINK_ID = 10101; DELETE FROM FUNCTIONRIGHT WHERE FUNCTIONRIGHT_ID = 10101; " +
-                "INSERT INTO FUNCTIONRIGHT (FUNCTIONRIGHT_ID, NAME) VALUES (10101, 'cs-system'); " +
-                "INSERT INTO FUNCTIONRIGHTROLELINK (FUNCTIONRIGHTROLELINK_ID, ROLEID, FUNCTIONRIGHTID) VALUES (10101, 10101, 10101)");
-            BehindTheLicenceCheck.SignIn(10101, "csmailbox");
+            Grant(10701, "cs-system");
+            BehindTheLicenceCheck.SignIn(10701, "csmailbox");
 
             using (StartCustomerService())
             {
@@ -100,24 +93,42 @@ namespace Enterprise.Tests.CustomerService
             }
         }
 
-        // A chat topic (and so its sessions and their messages) needs the chat licence, and none is held.
+        // A chat topic, kept by an administrator, with a session for it and a message in that session, read back by their ids.
         [Fact]
-        public void ChatTopicIsRefusedWithoutTheChatLicence()
+        public void ChatTopicWithASessionAndAMessageIsSavedAndReadBack()
         {
-            BehindTheLicenceCheck.SignIn(10102, "cschat");
+            Grant(10702, "admin-all");
+            BehindTheLicenceCheck.SignIn(10702, "cschat", "chat");
 
-            var refusal = Assert.ThrowsAny<Exception>(() => ClassFactory.Create<IChatAgent>().CreateDefaultChatTopicEntity());
-            Assert.Equal("zenretix.chat", Assert.IsType<SoLicenseException>(refusal.InnerException).Message);
+            using (StartCustomerService())
+            {
+                IChatAgent chat = ClassFactory.Create<IChatAgent>();
+                ChatTopicEntity topic = chat.CreateDefaultChatTopicEntity();
+                topic.Name = "Kundeservice " + Guid.NewGuid().ToString("N");
+                topic = chat.SaveChatTopicEntity(topic);
+                ChatSessionEntity session = chat.CreateChatSessionForTopic(topic.ChatTopicId);
+                chat.AddChatMessage(session.ChatSessionId, new ChatMessage { Type = ChatMessageType.ToCustomer, Author = "cschat", Message = "Hei, hva kan vi hjelpe med?" });
+
+                Assert.Equal(topic.Name, chat.GetChatTopicEntity(topic.ChatTopicId).Name);
+                Assert.Equal(topic.ChatTopicId, chat.GetChatSessionEntity(session.ChatSessionId).TopicId);
+                Assert.Equal("Hei, hva kan vi hjelpe med?", Assert.Single(chat.GetChatMessages(session.ChatSessionId, 0)).Message);
+            }
         }
 
-        // A CRMScript needs the business logic module licence, and none is held.
+        // A CRMScript, saved by a user whose role may administer the customer service, read back by id.
         [Fact]
-        public void CrmScriptIsRefusedWithoutTheBusinessLogicLicence()
+        public void CrmScriptIsSavedAndReadBack()
         {
-            BehindTheLicenceCheck.SignIn(10103, "csscript");
+            Grant(10703, "cs-system");
+            BehindTheLicenceCheck.SignIn(10703, "csscript", "ej-mod-blogic");
+            ICRMScriptAgent scripts = ClassFactory.Create<ICRMScriptAgent>();
 
-            var refusal = Assert.ThrowsAny<Exception>(() => ClassFactory.Create<ICRMScriptAgent>().CreateDefaultCRMScriptEntity());
-            Assert.Equal("zenretix.ej-mod-blogic", Assert.IsType<SoLicenseException>(refusal.InnerException).Message);
+            CRMScriptEntity script = scripts.CreateDefaultCRMScriptEntity();
+            script.Name = "Greeting";
+            script.Source = "print(\"Hei\");";
+            CRMScriptEntity read = scripts.GetCRMScriptEntity(scripts.SaveCRMScriptEntity(script).EjscriptId);
+
+            Assert.Equal(("Greeting", "print(\"Hei\");"), (read.Name, read.Source));
         }
     }
 }
