@@ -2,6 +2,13 @@ using System;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Threading;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using LorvoNo.Common.GUI;
+using LorvoNo.DataDirector.Admin;
 using LorvoNo.DataDirector.Core;
 using LorvoNo.DataDirector.Core.SO;
 using LorvoNo.DataDirector.Licensing;
@@ -177,6 +184,49 @@ namespace Enterprise.Tests.DataDirector
                 Assert.False(slc.GetGlobalSetting(setting), setting.ToString());
             }
             Assert.Equal("No product information was found.", LicensingLogicController.GetLicensesInfos(slc.GetUsersEnabled())["License status:"]);
+        }
+
+        // The main window after the login (002 AdminForm): its constructor ends in the login, which closes the session begun
+        // behind the check; so its statements before LogOn run on a form made without it, then the program shows it.
+        [Fact]
+        public void MainWindowOpensWithTheSignedInUserAndTheLicenceRefusal()
+        {
+            SignIn(10950, "ddmain");
+            const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+            string info = null, status = null;
+            Exception failure = null;
+            var ui = new Thread(() =>
+            {
+                try
+                {
+                    var form = (AdminForm)FormatterServices.GetUninitializedObject(typeof(AdminForm));
+                    typeof(IBNavigationForm).GetConstructor(Type.EmptyTypes).Invoke(form, null);
+                    form.FormClosing += (FormClosingEventHandler)Delegate.CreateDelegate(typeof(FormClosingEventHandler), form, "AdminForm_FormClosing");
+                    foreach (var (name, value) in new (string, object)[] { ("SplashDialog", new IBSplashDialog()), ("LoginDialog", new IBLoginDialog()),
+                        ("AboutDialog", new IBAboutDialog()), ("PanelCollection", new IBNavigationPanelCollection()), ("UsersMicroChartItem", new MicroChartItem()),
+                        ("RulesMicroChartItem", new MicroChartItem()), ("InfoLabelItem", new LabelItem()), ("RefreshButtonItem", new ButtonItem()), ("AboutButtonItem", new ButtonItem()) })
+                        typeof(AdminForm).GetProperty(name, Any).SetValue(form, value);
+                    typeof(AdminForm).Assembly.GetType("LorvoNo.DataDirector.Admin.AdminMain").GetField("_AdminForm", Any).SetValue(null, form);
+                    MessageBoxEx.ButtonsDividerVisible = false;
+                    typeof(AdminForm).GetMethod("InitializeComponent", Any).Invoke(form, null);
+
+                    form.Shown += (s, e) =>
+                    {
+                        info = ((LabelItem)typeof(AdminForm).GetProperty("InfoLabelItem", Any).GetValue(form)).Text;
+                        var panels = (IBNavigationPanelCollection)typeof(AdminForm).GetProperty("PanelCollection", Any).GetValue(form);
+                        status = ((Control)panels.GetActivePanel()).Controls.Find("WarningBoxStatus", true).Single().Text;
+                        form.Close();
+                    };
+                    Application.Run(form);
+                }
+                catch (Exception ex) { failure = ex; }
+            }) { IsBackground = true };
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            Assert.True(ui.Join(TimeSpan.FromSeconds(60)), "the main window did not open and close");
+            Assert.Null(failure);
+            Assert.Equal("Logged in as: ddmain", info);
+            Assert.Contains("No product information was found.", status);
         }
     }
 }
