@@ -1,6 +1,14 @@
 using System;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Threading;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using LorvoNo.Common.GUI;
+using LorvoNo.DataDirector.Admin;
 using LorvoNo.DataDirector.Core;
 using LorvoNo.DataDirector.Core.SO;
 using LorvoNo.DataDirector.Licensing;
@@ -26,6 +34,17 @@ namespace Enterprise.Tests.DataDirector
             var slc = SessionLogicControllerSO.GetInstance();
             slc.Initialize(EGlobalClient.ClientAdmin);
             return slc;
+        }
+
+        // A Report button: the HTML written from its template, then opened with the desktop's program for it (Mono has
+        // none here and says "Access denied").
+        static string Report<T>(BSessionLogicController slc, EGlobalFile template, T data, EGlobalSerializable root)
+        {
+            string path = Path.Combine(Path.GetTempPath(), template + ".htm");
+            File.Delete(path);
+            try { slc.ELC.ReportData(template, path, ref data, root); }
+            catch (Win32Exception) { }
+            return File.ReadAllText(path);
         }
 
         // Users panel: the user dialog's settings and roles pages, then its save (as the panel would after its licence check).
@@ -68,6 +87,7 @@ namespace Enterprise.Tests.DataDirector
             Assert.Equal((true, ESentryMask.Contact | ESentryMask.Person), (read._AuthorizationEnabled, read.mask));
             Assert.Equal(role.id, Assert.Single(read._userroles).id);
             Assert.Contains("Users panel", read.description);
+            Assert.Contains(role.name, Report(slc, EGlobalFile.ReportUsers_xsl, new TableLogicBase[] { read }, EGlobalSerializable.SerializableUsers));
             slc.SetUserEnabled(9410, false);
             role.KillData();
         }
@@ -100,6 +120,9 @@ namespace Enterprise.Tests.DataDirector
             IBDD3ROLE read = slc.TLC.GetAllRoles().Single(r => r.id == role.id);
             slc.TLC.LoadFullRoleData(ref read);
             AssertRole(read, role.name);
+            TableLogicBase[] rules = read._rolerules.ToArray();
+            Assert.Contains("no renaming", Report(slc, EGlobalFile.ReportRoles_xsl, new TableLogicBase[] { read }, EGlobalSerializable.SerializableRoles));
+            Assert.Contains("Sales", Report(slc, EGlobalFile.ReportRules_xsl, rules, EGlobalSerializable.SerializableRules));
 
             string path = Path.Combine(Path.GetTempPath(), "ddroles-export.xml");
             TableLogicBase[] selected = { read };
@@ -125,6 +148,29 @@ namespace Enterprise.Tests.DataDirector
             Assert.Equal(("contact", "name", EResultMask.Read), (rest.tablename, rest.fieldname, rest.mask));
         }
 
+        // Fields editor (shown with POINTYHAIREDBOSSMODE): a field's settings changed in its grid row and saved to
+        // DataDirectorFields.xml, then read back as the main window loads them over the model built anew.
+        [Fact]
+        public void FieldsEditorSavesAFieldsSettings()
+        {
+            var slc = SignIn(10900, "ddfields");
+            string file = slc.GetGlobalFile(EGlobalFile.DataDirectorFields_xml);
+            byte[] shipped = File.ReadAllBytes(file);
+            slc.FLC.LoadAllFields();
+            FieldDef field = slc.FLC.ListAllFields(ESentryMask.Contact, false).Single(f => f.FieldPath == "contact.department");
+            (field.fielddescription, field.canbecriteria) = ("Sales department", false);
+            field.candoresult.Remove(EResultMask.UIMandatory);
+            slc.FLC.SaveAllFields();
+
+            slc.Initialize(EGlobalClient.ClientAdmin);
+            slc.FLC.LoadAllFields();
+            File.WriteAllBytes(file, shipped);
+            FieldDef read = slc.FLC.ListAllFields(ESentryMask.Contact, false).Single(f => f.fieldid == field.fieldid && f.fieldname == "department");
+            Assert.Equal(("Sales department", false), (read.fielddescription, read.canbecriteria));
+            Assert.Equal(new[] { EResultMask.Read, EResultMask.Update, EResultMask.UIReadOnly }, read.candoresult.ToArray());
+            Assert.Contains("Sales department", Report(slc, EGlobalFile.ReportField_xsl, slc.FLC.ListAllFields(ESentryMask.Contact, true), EGlobalSerializable.SerializableField));
+        }
+
         // Status panel: the global switches are stored and read back; the licence info shows the refusal.
         [Fact]
         public void GlobalSwitchesAreStoredAndTheLicenceIsRefused()
@@ -138,6 +184,49 @@ namespace Enterprise.Tests.DataDirector
                 Assert.False(slc.GetGlobalSetting(setting), setting.ToString());
             }
             Assert.Equal("No product information was found.", LicensingLogicController.GetLicensesInfos(slc.GetUsersEnabled())["License status:"]);
+        }
+
+        // The main window after the login (002 AdminForm): its constructor ends in the login, which closes the session begun
+        // behind the check; so its statements before LogOn run on a form made without it, then the program shows it.
+        [Fact]
+        public void MainWindowOpensWithTheSignedInUserAndTheLicenceRefusal()
+        {
+            SignIn(10950, "ddmain");
+            const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+            string info = null, status = null;
+            Exception failure = null;
+            var ui = new Thread(() =>
+            {
+                try
+                {
+                    var form = (AdminForm)FormatterServices.GetUninitializedObject(typeof(AdminForm));
+                    typeof(IBNavigationForm).GetConstructor(Type.EmptyTypes).Invoke(form, null);
+                    form.FormClosing += (FormClosingEventHandler)Delegate.CreateDelegate(typeof(FormClosingEventHandler), form, "AdminForm_FormClosing");
+                    foreach (var (name, value) in new (string, object)[] { ("SplashDialog", new IBSplashDialog()), ("LoginDialog", new IBLoginDialog()),
+                        ("AboutDialog", new IBAboutDialog()), ("PanelCollection", new IBNavigationPanelCollection()), ("UsersMicroChartItem", new MicroChartItem()),
+                        ("RulesMicroChartItem", new MicroChartItem()), ("InfoLabelItem", new LabelItem()), ("RefreshButtonItem", new ButtonItem()), ("AboutButtonItem", new ButtonItem()) })
+                        typeof(AdminForm).GetProperty(name, Any).SetValue(form, value);
+                    typeof(AdminForm).Assembly.GetType("LorvoNo.DataDirector.Admin.AdminMain").GetField("_AdminForm", Any).SetValue(null, form);
+                    MessageBoxEx.ButtonsDividerVisible = false;
+                    typeof(AdminForm).GetMethod("InitializeComponent", Any).Invoke(form, null);
+
+                    form.Shown += (s, e) =>
+                    {
+                        info = ((LabelItem)typeof(AdminForm).GetProperty("InfoLabelItem", Any).GetValue(form)).Text;
+                        var panels = (IBNavigationPanelCollection)typeof(AdminForm).GetProperty("PanelCollection", Any).GetValue(form);
+                        status = ((Control)panels.GetActivePanel()).Controls.Find("WarningBoxStatus", true).Single().Text;
+                        form.Close();
+                    };
+                    Application.Run(form);
+                }
+                catch (Exception ex) { failure = ex; }
+            }) { IsBackground = true };
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            Assert.True(ui.Join(TimeSpan.FromSeconds(60)), "the main window did not open and close");
+            Assert.Null(failure);
+            Assert.Equal("Logged in as: ddmain", info);
+            Assert.Contains("No product information was found.", status);
         }
     }
 }
