@@ -176,9 +176,10 @@ namespace ZenreTix.CRM.Security
             if (RowId != 0 || !GetInterestingFieldsInTable(MainTable).Contains(MainTable.AssociateId))
                 return;
 
-            // Only an owner field the user could already update (one the query reads, so it has a
-            // right) gets Insert and Read. The intersection never widens rights beyond what it already had.
-            if (_fieldRights.TryGetValue(_queryInfo.MainTable.AssociateId, out var associateIdFR) && associateIdFR.CanDo(EFieldRight.Update))
+            var associateIdFR = _fieldRights[_queryInfo.MainTable.AssociateId];
+            // Only an owner field the user could already update gets Insert and Read. The
+            // intersection never widens rights beyond what it already had.
+            if (associateIdFR.CanDo(EFieldRight.Update))
             {
                 var rights = associateIdFR & RightsFactory.Get(EFieldRight.Read | EFieldRight.Update | EFieldRight.Read, "");
                 _fieldRights[_queryInfo.MainTable.AssociateId] = rights;
