@@ -24,6 +24,8 @@ public sealed class FreetextRegenBatchPlugin : BatchTaskBase
         ZenreTix.Data.Private.FreetextRebuilder regenerator = ClassFactory.Create<ZenreTix.Data.Private.FreetextRebuilder>();
         regenerator.SetProgressCallback(ProgressCallback);
         regenerator.Rebuild();
+        // The rebuilder is the database's own: a later rebuild must not report to this task, which cancels it once ended.
+        regenerator.SetProgressCallback(null);
 
         SetResult("Done");
 
