@@ -181,9 +181,9 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                         var selectionBl = new SelectionEntityImplementation();
                         SelectionEntity selectionEntity = selectionBl.CreateDefault();
                         selectionEntity.SelectionType = SelectionType.Dynamic;
-                        // The contact table's number (5 in the product's dictionary) makes it a
-                        // contact selection.
-                        selectionEntity.TargetTableNumber = QuadaDor.GetCurrent().Dictionary["contact"].TableNumber;
+                        // Target table 5 is the value the selection code expects for contact
+                        // selections.
+                        selectionEntity.TargetTableNumber = 5;
                         if (isErpContact || isErpActor)
                         {
                             // ERP imports name the selection from the connection display name and
@@ -215,7 +215,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                         var selectionBl = new SelectionEntityImplementation();
                         SelectionEntity selectionEntity = selectionBl.CreateDefault();
                         selectionEntity.SelectionType = SelectionType.Dynamic;
-                        selectionEntity.TargetTableNumber = QuadaDor.GetCurrent().Dictionary["contact"].TableNumber;
+                        selectionEntity.TargetTableNumber = 5;
                         if (isErpContact || isErpActor)
                         {
                             selectionEntity.Name = ErpConnectionRow.GetFromIdxErpConnectionId(connectionId).DisplayName + "," + eat.ToString();

@@ -28,11 +28,17 @@ namespace ZenreTix.CD.Database
 		/// </summary>
 		private static readonly string[] FreetextSources = { "contact.name", "contact.department", "person.firstname", "person.middleName", "person.lastname", "project.name", "selection.name", "sale.heading" };
 
+		/// <summary>
+		/// The first tables in the product's numbering (1 company ... 15 personinterest, the blocks of DefaultFieldId), which the
+		/// code names by number (a contact selection targets table 5, a person's 6); the others follow by name.
+		/// </summary>
+		private static readonly string[] NumberedTables = { "company", "associate", "associategrouplink", "associateheadinglink", "contact", "person", "address", "phone", "appointment", "document", "project", "projectmember", "sale", "contactinterest", "personinterest" };
+
 		public override void Structure()
 		{
 			SortedDictionary<string, List<KeyValuePair<string, Type>>> tables = GeneratedTables();
 			// A list table's group link and heading link tables follow it, where the list tables' check looks for them.
-			foreach (KeyValuePair<string, List<KeyValuePair<string, Type>>> generated in tables.OrderBy(t => Regex.Replace(t.Key, "(group|heading)link$", string.Empty, RegexOptions.IgnoreCase), StringComparer.OrdinalIgnoreCase))
+			foreach (KeyValuePair<string, List<KeyValuePair<string, Type>>> generated in tables.OrderBy(t => Array.FindIndex(NumberedTables, n => string.Equals(n, t.Key, StringComparison.OrdinalIgnoreCase)) is int i && i >= 0 ? i : NumberedTables.Length).ThenBy(t => Regex.Replace(t.Key, "(group|heading)link$", string.Empty, RegexOptions.IgnoreCase), StringComparer.OrdinalIgnoreCase))
 			{
 				List<KeyValuePair<string, Type>> fields = generated.Value;
 				if (fields.Count == 0)
