@@ -181,6 +181,7 @@ namespace ZenreTix.Data.SQL
                 case FieldDataType.Boolean:
                 case FieldDataType.Enum: { return new UInt16FieldInfo(this, fdt, defField.Name); }
                 case FieldDataType.Float: { return new DoubleFieldInfo(this, fdt, defField.Name); }
+                case FieldDataType.Key:
                 case FieldDataType.Int4:
                 case FieldDataType.Int4Keyword: { return new Int32FieldInfo(this, fdt, defField.Name); }
                 case FieldDataType.Bytes:
