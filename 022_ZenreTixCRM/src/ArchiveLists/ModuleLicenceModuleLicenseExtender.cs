@@ -1,5 +1,6 @@
 using ZenreTix.CRM.Data;
 using ZenreTix.Data;
+using ZenreTix.Data.SQL;
 
 namespace ZenreTix.CRM.ArchiveLists
 {
@@ -8,10 +9,17 @@ namespace ZenreTix.CRM.ArchiveLists
     /// </summary>
     public class ModuleLicenceModuleLicenseExtender : ModuleLicenceExtenderBase
     {
+        private readonly ModuleLicenseTableInfo _primaryTable = TablesInfo.GetModuleLicenseTableInfo();
+
         protected override ModuleLicenseTableInfo SetJoin()
         {
             // No join: our table is the root of the query.
-            return TablesInfo.GetModuleLicenseTableInfo();
+            return (ModuleLicenseTableInfo)TableToExtend;
+        }
+
+        public override TableInfo TableToExtend
+        {
+            get { return _primaryTable; }
         }
     }
 }

@@ -1,5 +1,6 @@
 using ZenreTix.CRM.Data;
 using ZenreTix.Data;
+using ZenreTix.Data.SQL;
 
 namespace ZenreTix.CRM.ArchiveLists
 {
@@ -8,10 +9,17 @@ namespace ZenreTix.CRM.ArchiveLists
     /// </summary>
     public class ReportsReportsExtender : ReportsExtenderBase
     {
+        private readonly SORPublishTableInfo _primaryTable = TablesInfo.GetSORPublishTableInfo();
+
         protected override SORPublishTableInfo SetJoin()
         {
             // No join: our table is the root of the query.
-            return TablesInfo.GetSORPublishTableInfo();
+            return (SORPublishTableInfo)TableToExtend;
+        }
+
+        public override TableInfo TableToExtend
+        {
+            get { return _primaryTable; }
         }
     }
 }
