@@ -134,4 +134,40 @@ namespace ZenreTix.CRM.ArchiveLists
             }
         }
     }
+
+    /// <summary>
+    /// The contact twin of <see cref="EmailPersonAddressProvider"/>: the e-mail addresses of contacts.
+    /// </summary>
+    [ArchiveProvider("emailcontactaddress", 1073741823)]
+    public class EmailContactAddressProvider : EmailAddressProviderBase
+    {
+        public const string ProviderName = "emailcontactaddress";
+
+        private EmailMatchContactExtender _emailContact = null;
+        protected const string _contactEntity = "contact";
+
+        public EmailContactAddressProvider()
+            : base()
+        {
+            _emailContact = new EmailMatchContactExtender();
+            base.BaseExtender.AddExtensionProvider(_emailContact);
+            RegisterEntity(new ArchiveRowTypeInfo(_contactEntity, "[SR_PL_CONTACTS]", "", true, true));
+        }
+
+        /// <summary>
+        /// The match: the address or the contact's name begins with the text; only addresses of EmailType.Email.
+        /// </summary>
+        public override void PostProcessQuery()
+        {
+            base.PostProcessQuery();
+
+            if (RestrictionHelper.HasRestriction(EmailMatchRestriction))
+            {
+                string s = RestrictionHelper.GetRestriction(EmailMatchRestriction).ScalarValue.Replace("%", string.Empty) + "%";
+                EmailTableInfo et = BaseExtender.TableToExtend as EmailTableInfo;
+                ContactTableInfo ct = _emailContact.TableToExtend as ContactTableInfo;
+                RootQuery.Query.RestrictionAnd(et.EmailAddress.Like(s).Or(ct.Name.Like(s)).And(et.Type.Equal(S.Parameter(EmailType.Email))));
+            }
+        }
+    }
 }

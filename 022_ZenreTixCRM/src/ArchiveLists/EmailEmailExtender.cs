@@ -1,5 +1,6 @@
 using ZenreTix.CRM.Data;
 using ZenreTix.Data;
+using ZenreTix.Data.SQL;
 
 namespace ZenreTix.CRM.ArchiveLists
 {
@@ -8,10 +9,17 @@ namespace ZenreTix.CRM.ArchiveLists
     /// </summary>
     public class EmailEmailExtender : EmailExtenderBase
     {
+        private readonly EmailTableInfo _primaryTable = TablesInfo.GetEmailTableInfo();
+
         protected override EmailTableInfo SetJoin()
         {
             // No join: our table is the root of the query.
-            return TablesInfo.GetEmailTableInfo();
+            return (EmailTableInfo)TableToExtend;
+        }
+
+        public override TableInfo TableToExtend
+        {
+            get { return _primaryTable; }
         }
     }
 }
