@@ -26,6 +26,9 @@ namespace ZenreTix.CRM.ArchiveLists
 
             // The table is stored once here; TableToExtend and SetJoin both return it.
             this._primaryTable = this.ErpFieldTable;
+            // The provider reads DisplayName of every row, so the fields InnerModifyQuery always returns are
+            // queried when no column of ours is asked too.
+            ForceQueryNeeded = true;
 
         }
 
