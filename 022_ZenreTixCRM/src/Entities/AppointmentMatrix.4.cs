@@ -383,14 +383,10 @@ namespace ZenreTix.CRM.Entities
                     return true;
 
                 },
-                delegate(Appointment bookingMaster, ParticipantInfo participant, RecurrenceDate date, ref AppointmentRow item, ref VisibleForRow visibleFor)
-                {
-                    ((INestedPersist)item).OnPreIdUpdate();
-                    // A child row always leaves here with a visibility record, created if it was
-                    // null. The ref parameter lets the caller register it.
-                    VisibleForOnPreIdUpdate(item, ref visibleFor);
-                    return true;
-                },
+                // A child row always leaves here with a visibility record, created if it was null, and
+                // a missing row is made for an added participant or date. The ref parameters let the
+                // caller register them.
+                HandleParticipant,
                 delegate(AppointmentRow removedItem, VisibleForRow visibleFor)
                 {
                     ((INestedPersist)removedItem).OnPreIdUpdate();
@@ -436,6 +432,7 @@ namespace ZenreTix.CRM.Entities
                 delegate(Appointment bookingMaster, ParticipantInfo participant, RecurrenceDate date, ref AppointmentRow item, ref VisibleForRow visibleFor)
                 {
                     ((INestedPersist)item).OnPrimaryKeyRequest(pkContainer);
+                    ((INestedPersist)visibleFor).OnPrimaryKeyRequest(pkContainer);
                     return true;
                 },
                 delegate(AppointmentRow removedItem, VisibleForRow visibleFor)
@@ -468,6 +465,7 @@ namespace ZenreTix.CRM.Entities
                 delegate(Appointment bookingMaster, ParticipantInfo participant, RecurrenceDate date, ref AppointmentRow item, ref VisibleForRow visibleFor)
                 {
                     ((INestedPersist)item).OnPrimaryKeyUpdate(pkContainer);
+                    ((INestedPersist)visibleFor).OnPrimaryKeyUpdate(pkContainer);
                     return true;
                 },
                 delegate(AppointmentRow removedItem, VisibleForRow visibleFor)
@@ -761,11 +759,7 @@ namespace ZenreTix.CRM.Entities
                     return true;
 
                 },
-                delegate(Appointment bookingMaster, ParticipantInfo participant, RecurrenceDate date, ref AppointmentRow item, ref VisibleForRow visibleFor)
-                {
-                    ((INestedPersist)item).OnIdUpdate();
-                    return true;
-                },
+                UpdateParticipantAppointment,
                 delegate(AppointmentRow removedItem, VisibleForRow visibleFor)
                 {
                     ((INestedPersist)removedItem).OnIdUpdate();
@@ -808,6 +802,7 @@ namespace ZenreTix.CRM.Entities
                 delegate(Appointment bookingMaster, ParticipantInfo participant, RecurrenceDate date, ref AppointmentRow item, ref VisibleForRow visibleFor)
                 {
                     ((INestedPersist)item).OnSave(batchSave);
+                    ((INestedPersist)visibleFor).OnSave(batchSave);
                     return true;
                 },
                 delegate(AppointmentRow removedItem, VisibleForRow visibleFor)
@@ -846,6 +841,7 @@ namespace ZenreTix.CRM.Entities
                 delegate(Appointment bookingMaster, ParticipantInfo participant, RecurrenceDate date, ref AppointmentRow item, ref VisibleForRow visibleFor)
                 {
                     ((INestedPersist)item).OnSaved(bSucceeded);
+                    ((INestedPersist)visibleFor).OnSaved(bSucceeded);
                     return true;
                 },
                 delegate(AppointmentRow removedItem, VisibleForRow visibleFor)
