@@ -193,9 +193,10 @@ namespace ZenreTix.CRM.Security
 						{
 							int motherId = GetIntField(_queryInfo.MainTable.MotherId);
 							int motherAssociateId = GetIntField(_queryInfo.MainTable.MotherAssociateId);
-							// A booking copy (mother differs from this row and has an owner)
-							// cannot be updated; only the mother entry carries edits.
-							if(motherId != 0 && motherId != rowId && motherAssociateId > 0)
+							// Another's booking copy (mother differs from this row and has an owner)
+							// cannot be updated; only the mother entry carries edits. The copy's own
+							// associate may still answer it (the fields SetBookingFieldRights leaves).
+							if(motherId != 0 && motherId != rowId && motherAssociateId > 0 && associateId != SoContext.CurrentPrincipal.GetAssociateId())
 							{
 								right = TableRight.Subtract(right, ETableRight.Update);
 								errorMessage = "[SR_ACCESS_BOOKING]";
