@@ -292,7 +292,8 @@ namespace ZenreTix.CRM.ArchiveLists
 			MapAssociateField(_ourSaleTable.UpdatedAssociateId, _colUpdatedByFullName, false);
 
 			// These fields are always read in InnerPopulateRowFromReader for the overdue, stalled
-			// and icon logic, so they are returned whatever columns are shown.
+			// and icon logic and the completed right, so they are returned whatever columns are shown.
+			RootQuery.Query.ReturnFields.Add(_ourSaleTable.Done);
 			RootQuery.Query.ReturnFields.Add(_ourSaleTable.Saledate);
 			RootQuery.Query.ReturnFields.Add(_ourSaleTable.NextDueDate);
 			RootQuery.Query.ReturnFields.Add(_ourSaleTable.Status);
