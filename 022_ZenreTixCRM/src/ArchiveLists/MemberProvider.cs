@@ -33,6 +33,7 @@ namespace ZenreTix.CRM.ArchiveLists
         /// </summary>
         public override void PostProcessQuery()
         {
+            AddPersonAndContactIds();
             // Make sure person ID is returned whether it was explicitely asked for or not
             PersonTableInfo match1 = TablesInfo.GetPersonTableInfo();
             TableInfo personInfo = Array.Find<TableInfo>(RootQuery.Query.GetTableInfos(),
