@@ -58,13 +58,13 @@ namespace Enterprise.Tests.Archives
             try
             {
                 ArchiveListItem[] rows = _archives.GetArchiveListByColumns(provider, new[] { key }.Concat(columns).ToArray(), null, restrictions, null, 0, 50);
-                failure = rows.Any(r => id == 0 || r.PrimaryKey == id) ? null : "no row " + (id == 0 ? "" : id.ToString());
+                failure = rows.Any(r => id == 0 || r.PrimaryKey == id) ? null : "the row is not among the " + rows.Length + " rows";
             }
             catch (Exception e)
             {
                 while (e.InnerException != null)
                     e = e.InnerException;
-                failure = e.GetType().Name + ": " + e.Message.Split('\n')[0] + " @ " + (e.StackTrace ?? "").Split('\n')[0].Trim();
+                failure = e.GetType().Name + ": " + e.Message.Split('\n')[0] + " @ " + (e.StackTrace ?? "").Split('\n')[0].Split('[')[0].Trim();
             }
             if (failure == null)
                 return;
@@ -90,7 +90,8 @@ namespace Enterprise.Tests.Archives
         [Fact]
         public void EveryArchiveAnswersEveryColumnWithTheTestsRows()
         {
-            // The user's role may administer (relation definitions, chat topics) and the document template, as the admin client leaves them.
+            // The user's role may administer (relation definitions, chat topics), a document template and a module licence row
+            // (which the ModuleLicense list shows; no module name that a check asks for), as the admin client leaves them.
             string templates = Path.Combine(NetServerSetup.Settings["ZenreTix:Documents:ArchivePath"], "Template");
             Directory.CreateDirectory(templates);
             File.WriteAllText(Path.Combine(templates, "arccols.txt"), "Dear <name>");
