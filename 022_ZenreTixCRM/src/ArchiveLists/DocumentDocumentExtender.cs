@@ -27,10 +27,5 @@ namespace ZenreTix.CRM.ArchiveLists
             documentTable = TablesInfo.GetDocumentTableInfo();
             RootQuery.Query.JoinRestriction.InnerJoin(appointmentTable.DocumentId.Equal(documentTable.DocumentId));
         }
-
-        public override TableInfo TableToExtend
-        {
-            get { return _primaryTable; }
-        }
     }
 }

@@ -39,6 +39,8 @@ namespace ZenreTix.CRM.ArchiveLists
             // Status, dates and rights are read from the appointment table that the extender joins
             // with the document.
             _ourAppointmentTable = BaseExtender.AppointmentTable;
+            // AcceptRow reads the right of the document type on every row (in phase one too).
+            base.Query.Query.ReturnFields.Add(_ourAppointmentTable.TaskIdx);
 
             base.ProcessKindRestrictions(this._kind);
             this.ApplyStandardFilter();
@@ -72,6 +74,11 @@ namespace ZenreTix.CRM.ArchiveLists
                     _ourAppointmentTable.Status.In(new Argument[] { S.Parameter(AppointmentStatus.NotStarted), S.Parameter(AppointmentStatus.Started) }).And(                        
                         _ourAppointmentTable.ActiveDate.LessThanOrEqual(S.Parameter(date))));
             }
+        }
+
+        protected override FieldInfo[] RequiredPhaseOneFields()
+        {
+            return new FieldInfo[] { _ourAppointmentTable.TaskIdx };
         }
 
         protected override bool AcceptRow(SoDataReader reader)
