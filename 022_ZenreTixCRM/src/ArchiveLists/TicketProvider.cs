@@ -31,6 +31,9 @@ namespace ZenreTix.CRM.ArchiveLists
 			this.RegisterEntity(new ArchiveRowTypeInfo(_ticketEntityDisplayClosed, "[SR_TICKETARCHIVE_STATUS_CLOSED]", "", true, true));
             // Both entities are wanted by default.
             this.SetDesiredEntities(_ticketEntityName, _ticketEntityDisplayClosed);
+            // The link hint of every row reads the ticket's id and its customer.
+            _ourTicket = (TicketTableInfo)PrimaryTable;
+            this.Query.Query.ReturnFields.Add(_ourTicket.CustId);
 		}
 
 		protected override void InnerPopulateRowFromReader(SoDataReader reader, ArchiveRow row)
