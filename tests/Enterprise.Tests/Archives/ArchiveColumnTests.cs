@@ -117,18 +117,12 @@ namespace Enterprise.Tests.Archives
             person.Firstname = "Kari";
             person.Lastname = word;
             person = ClassFactory.Create<IPersonAgent>().SavePersonEntity(person);
-            ContactEntity partner = contacts.CreateDefaultContactEntity();
-            partner.Name = word + " Partner";
-            partner = contacts.SaveContactEntity(partner);
+            ContactEntity partner = Data.ContactJobTests.SaveContactWithPerson(word + " Partner", "Per", "Partner").Contact;
             ClassFactory.Create<IFavouriteAgent>().AddFavourite("contact", contact.ContactId, Id, "");
 
-            // A sale of a sale type (as a database's sales have one), an appointment with the contact's person, a document of the contact.
-            IListAgent lists = ClassFactory.Create<IListAgent>();
-            SaleTypeEntity saleType = lists.CreateDefaultSaleTypeEntity();
-            saleType.Name = word + " salgstype";
+            // A sale and an appointment with the contact's person, a document of the contact.
             ISaleAgent sales = ClassFactory.Create<ISaleAgent>();
             SaleEntity sale = sales.CreateDefaultSaleEntity();
-            sale.SaleType = new SaleType { Id = lists.SaveSaleTypeEntity(saleType).SaleTypeId };
             sale.Contact = new Contact { ContactId = contact.ContactId };
             sale.Person = new Person { PersonId = person.PersonId };
             sale.Heading = word + " salg";
@@ -157,6 +151,7 @@ namespace Enterprise.Tests.Archives
             project.ProjectMembers = new[] { new ProjectMember { PersonId = person.PersonId, ContactId = contact.ContactId } };
             project = projects.GetProjectEntity(projects.SaveProjectEntity(project).ProjectId);
 
+            IListAgent lists = ClassFactory.Create<IListAgent>();
             RelationDefinitionEntity definition = lists.CreateDefaultRelationDefinitionEntity();
             definition.Name = word + " eier";
             definition.PassiveText = "eies av";
