@@ -225,7 +225,7 @@ namespace ZenreTix.CRM.Security
 
             if (IsNew)
             {
-                required = EFieldRight.UIHintMandatory;
+                required = EFieldRight.UIHintMandatory | EFieldRight.Write;
                 typeRight = EFieldRight.UIHintMandatory;
                 // A principal who may manage any user type may fill in every interesting Associate
                 // field when creating a contact user.
@@ -275,7 +275,7 @@ namespace ZenreTix.CRM.Security
             var interestingFields = GetInterestingFieldsInTable(MainTable);
 
             if (interestingFields.Contains(MainTable.Name))
-                _fieldRights[MainTable.Name] &= RightsFactory.Get(EFieldRight.Read, "[SR_USERS_MUST_HAVE_UNIQUE_NAME]");
+                _fieldRights[MainTable.Name] &= RightsFactory.Get(required | EFieldRight.Read, "[SR_USERS_MUST_HAVE_UNIQUE_NAME]");
 
             if (interestingFields.Contains(MainTable.Type))
                 _fieldRights[MainTable.Type] &= RightsFactory.Get(required | EFieldRight.Read, "[SR_USERS_MUST_HAVE_TYPE]");
