@@ -335,6 +335,10 @@ namespace ZenreTix.CRM.Administration
 				row = CredentialRows.AddNew();
 				row.AssociateId = AssociateId;
 				row.PersonId = PersonId;
+				// Active from now with no end, as the login looks for it (AssociateResolver).
+				row.ValidFrom = DateTime.UtcNow;
+				row.ValidTo = DateTime.MaxValue;
+				row.IsActive = CredentialUsage.Active;
 			}
 			plugin.UpdateCredentialsRow(row, Name, value, displayValue);
 		}
