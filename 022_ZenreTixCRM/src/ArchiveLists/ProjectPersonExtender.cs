@@ -28,7 +28,7 @@ namespace ZenreTix.CRM.ArchiveLists
             SetLeftOuterOrInnerJoin(((ProjectTableInfo)Parent.TableToExtend).ProjectId.
                 Equal(_projectMemberInfo.ProjectId));
 
-            RootQuery.Query.JoinRestriction.InnerJoin(
+            RootQuery.Query.JoinRestriction.LeftOuterJoin(
                 _projectMemberInfo.PersonId.Equal(_personInfo.PersonId));
             // Distinct collapses the duplicates that appear when one person holds several member
             // rows in the same project.
