@@ -271,7 +271,7 @@ namespace ZenreTix.CRM.ArchiveLists
 			{
 				_ourSaleType = TablesInfo.GetSaleTypeTableInfo();
 
-				SetLeftOuterOrInnerJoin(_ourSaleTable.SaleTypeId.Equal(_ourSaleType.SaleTypeId));
+				RootQuery.Query.JoinRestriction.LeftOuterJoin(_ourSaleTable.SaleTypeId.Equal(_ourSaleType.SaleTypeId));
 				MapSimpleReturnField(_ourSaleType.HasGuide, _colHasGuide);
 				MapSimpleReturnField(_ourSaleType.HasStakeholders, _colHasStakeholders);
 			}
