@@ -1660,14 +1660,14 @@ namespace ZenreTix.CRM.ArchiveLists
 
                         if (bind.IsAssociate)
                         {
-                            // A NULL associate column arrives as DBNull and is rejected here just
-                            // like a wrongly typed value.
-                            if (!(value is int))
+                            // A NULL associate column (a row an outer join did not find) reads as
+                            // associate 0, as the reader reads a NULL int; other types are rejected.
+                            if (!(value is int) && !(value is DBNull))
                             {
                                 throw new SoException(String.Format("The column {0} is defined as an associate field, but is of type {1} instead of type int",
                                     name, value.GetType().Name), true);
                             }
-                            dataItem = GetAssociateData((int)value);
+                            dataItem = GetAssociateData(reader.GetInt32(bind.ColumnIndex));
                             AddDbInfo(dataItem, bind.FieldInfo.Definition.FieldNumber);
                         }
                         else if (bind.IsEjUser)
@@ -1727,10 +1727,10 @@ namespace ZenreTix.CRM.ArchiveLists
                             dataItem = new ArchiveColumnData(displayValue);
                             if (bind.ColumnInfo.DisplayType == "bool")
                             {
-                                // Non-bool values such as 0 or 1 integers are converted. The
-                                // display value becomes "1" or "0" through the culture formatter,
-                                // not the text of the boolean.
-                                bool raw = value is bool b ? b : Convert.ToBoolean(value);
+                                // Non-bool values such as 0 or 1 integers are converted, NULL (a row
+                                // an outer join did not find) as false. The display value becomes
+                                // "1" or "0" through the culture formatter, not the text of the boolean.
+                                bool raw = value is bool b ? b : reader.GetBoolean(bind.ColumnIndex);
                                 dataItem.RawValue = raw;
 
                                 if (PopulateDisplayValue)
