@@ -2466,7 +2466,7 @@ namespace ZenreTix.CRM.ArchiveLists
             if (this._idField != null)
             {
                 object primaryKey = reader[this._idField];
-                if (!(primaryKey is DBNull))
+                if (primaryKey != null)
                 {
                     // The tag has the form "<tablename>_id=<key>", for example "..._id=5". A key
                     // that is not an int throws on the cast.
