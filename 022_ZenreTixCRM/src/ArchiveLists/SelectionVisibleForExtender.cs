@@ -27,7 +27,7 @@ namespace ZenreTix.CRM.ArchiveLists
       _ourVisibleFor = TablesInfo.GetVisibleForTableInfo();
       SelectionTableInfo tiSelection = Parent.TableToExtend as SelectionTableInfo;
       // An inner join, so only selections that have at least one visibility row appear.
-      this.RootQuery.Query.JoinRestriction.InnerJoin(_ourVisibleFor.SelectionId.Equal(tiSelection.SelectionId));
+      this.RootQuery.Query.JoinRestriction.InnerJoin(tiSelection.SelectionId.Equal(_ourVisibleFor.SelectionId));
       
       return _ourVisibleFor;
     }
