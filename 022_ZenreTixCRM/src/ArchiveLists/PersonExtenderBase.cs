@@ -173,7 +173,7 @@ namespace ZenreTix.CRM.ArchiveLists
 
 			// The contact's name and department come from the contact extender's table.
 			if (_contactExtender != null && WantColumnForAnything(_colFullNameWithContact, _colNameAndDepartment))
-				_contactExtender.SetDesiredColumns(_colNameAndDepartment.Name);
+				_contactExtender.SetDesiredColumns(ArchiveColumnInfo.AddPrefixToName("nameDepartment", _contactExtender.NamePrefix));
 		}
 
 		protected override void InnerPopulateRowFromReader(SoDataReader reader, ArchiveRow row)
