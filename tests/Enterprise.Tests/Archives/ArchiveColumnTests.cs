@@ -50,15 +50,16 @@ namespace Enterprise.Tests.Archives
 
         static ArchiveRestrictionInfo[] Is(string column, int value) => new[] { new ArchiveRestrictionInfo(column, "=", value.ToString()) };
 
-        // The columns with the key, as the column chooser asks them; a group that fails or misses the row (id, or any row
-        // where 0) is asked again in halves, down to the one column whose failure is kept.
-        void Ask(string provider, string key, int id, ArchiveRestrictionInfo[] restrictions, string[] columns)
+        // The columns with the key, as the column chooser asks them; a group that fails or misses the row (of the entity and
+        // id, where given) is asked again in halves, down to the one column whose failure is kept.
+        void Ask(string provider, string key, string entity, int id, ArchiveRestrictionInfo[] restrictions, string[] columns)
         {
             string failure;
             try
             {
                 ArchiveListItem[] rows = _archives.GetArchiveListByColumns(provider, new[] { key }.Concat(columns).ToArray(), null, restrictions, null, 0, 50);
-                failure = rows.Any(r => id == 0 || r.PrimaryKey == id) ? null : "the row is not among the " + rows.Length + " rows";
+                failure = rows.Any(r => (entity ?? r.EntityName) == r.EntityName && (id == 0 || r.PrimaryKey == id)) ? null
+                    : "not " + entity + " " + id + " but [" + string.Join(", ", rows.Select(r => r.EntityName + " " + r.PrimaryKey).Take(5)) + "]";
             }
             catch (Exception e)
             {
@@ -72,19 +73,19 @@ namespace Enterprise.Tests.Archives
                 _failures.Add((provider, columns.FirstOrDefault(), failure));
             else
             {
-                Ask(provider, key, id, restrictions, columns.Take(columns.Length / 2).ToArray());
-                Ask(provider, key, id, restrictions, columns.Skip(columns.Length / 2).ToArray());
+                Ask(provider, key, entity, id, restrictions, columns.Take(columns.Length / 2).ToArray());
+                Ask(provider, key, entity, id, restrictions, columns.Skip(columns.Length / 2).ToArray());
             }
         }
 
         // Every available column but the get... pseudo-columns, in groups of 40.
-        void AskAll(string provider, string key, int id, ArchiveRestrictionInfo[] restrictions)
+        void AskAll(string provider, string key, string entity, int id, ArchiveRestrictionInfo[] restrictions)
         {
             string[] columns = _archives.GetAvailableColumns(provider, "").Select(c => c.Name).Where(c => !c.StartsWith("get") && c != key).ToArray();
             if (columns.Length == 0)
                 _failures.Add((provider, "", "no columns"));
             for (int i = 0; i < columns.Length; i += 40)
-                Ask(provider, key, id, restrictions, columns.Skip(i).Take(40).ToArray());
+                Ask(provider, key, entity, id, restrictions, columns.Skip(i).Take(40).ToArray());
         }
 
         [Fact]
@@ -227,23 +228,23 @@ namespace Enterprise.Tests.Archives
                     ChatSessionEntity session = chat.CreateChatSessionForTopic(chat.SaveChatTopicEntity(topic).ChatTopicId);
 
                     foreach (string provider in new[] { "FindSale", "SimpleSale" })
-                        AskAll(provider, "saleId", sale.SaleId, Is("saleId", sale.SaleId));
+                        AskAll(provider, "saleId", "sale", sale.SaleId, Is("saleId", sale.SaleId));
                     foreach (string provider in new[] { "DiaryAppointment", "SimpleAppointment" })
-                        AskAll(provider, "appointmentId", appointment.AppointmentId, Is("appointmentId", appointment.AppointmentId));
+                        AskAll(provider, "appointmentId", "appointment", appointment.AppointmentId, Is("appointmentId", appointment.AppointmentId));
                     foreach (string provider in new[] { "SimpleDocument", "Document" })
-                        AskAll(provider, "documentId", document.DocumentId, Is("documentId", document.DocumentId));
-                    AskAll("SimpleProject", "projectId", project.ProjectId, Is("projectId", project.ProjectId));
-                    AskAll("ProjectMember", "projectMemberId", project.ProjectMembers[0].ProjectmemberId, Is("projectId", project.ProjectId));
-                    AskAll("Relation", "relationId", relation.RelationId, Is("source/restrictionContactId", contact.ContactId));
-                    AskAll("ChatSession", "chatSessionId", session.ChatSessionId, Is("chatSessionId", session.ChatSessionId));
-                    AskAll("FindContact", "contactId", contact.ContactId, Is("contactId", contact.ContactId));
-                    AskAll("Favourites", "text", 0, Is("associateId", Id));
-                    AskAll("FindTicket", "ticketId", ticket.TicketId, Is("ticketId", ticket.TicketId));
-                    AskAll("Criteria", "key", 0, criteria);
-                    AskAll("ModuleLicense", "moduleLicenseId", Id, Is("moduleLicenseId", Id));
-                    AskAll("ErpField", "Id", 0, Is("ErpConnectionActorTypeId", actorType));
-                    AskAll("EmailAddress", "emailId", 0, new[] { new ArchiveRestrictionInfo("emailMatch", "begins", word) });
-                    AskAll("Reports", "reportId", report.ReportId, Is("reportId", report.ReportId));
+                        AskAll(provider, "documentId", "document", document.DocumentId, Is("documentId", document.DocumentId));
+                    AskAll("SimpleProject", "projectId", "project", project.ProjectId, Is("projectId", project.ProjectId));
+                    AskAll("ProjectMember", "projectMemberId", "projectMember", project.ProjectMembers[0].ProjectmemberId, Is("projectId", project.ProjectId));
+                    AskAll("Relation", "relationId", "relation", relation.RelationId, Is("source/restrictionContactId", contact.ContactId));
+                    AskAll("ChatSession", "chatSessionId", "chat", session.ChatSessionId, Is("chatSessionId", session.ChatSessionId));
+                    AskAll("FindContact", "contactId", "contact", contact.ContactId, Is("contactId", contact.ContactId));
+                    AskAll("Favourites", "text", "contact", 0, Is("associateId", Id));
+                    AskAll("FindTicket", "ticketId", "ticket", ticket.TicketId, Is("ticketId", ticket.TicketId));
+                    AskAll("Criteria", "key", null, 0, criteria);
+                    AskAll("ModuleLicense", "moduleLicenseId", null, Id, Is("moduleLicenseId", Id));
+                    AskAll("ErpField", "Id", null, 0, Is("ErpConnectionActorTypeId", actorType));
+                    AskAll("EmailAddress", "emailId", null, 0, new[] { new ArchiveRestrictionInfo("emailMatch", "begins", word) });
+                    AskAll("Reports", "reportId", null, report.ReportId, Is("reportId", report.ReportId));
                 }
             }
             finally
@@ -267,7 +268,7 @@ namespace Enterprise.Tests.Archives
             }
             // One line for each archive and failure, with the columns it stands for (the runner would cut a list short).
             Assert.True(_failures.Count == 0, string.Join("\n", _failures.GroupBy(f => f.Archive + ": " + f.Failure)
-                .Select(g => g.Key + " [" + g.Count() + " columns: " + string.Join(", ", g.Select(f => f.Column).Take(12)) + (g.Count() > 12 ? ", ..." : "") + "]")));
+                .Select(g => g.Key + " [" + g.Count() + " columns: " + string.Join(", ", g.Select(f => f.Column).Take(40)) + (g.Count() > 40 ? ", ..." : "") + "]")));
         }
     }
 }
