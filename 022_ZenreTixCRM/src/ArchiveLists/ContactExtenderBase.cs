@@ -158,6 +158,9 @@ namespace ZenreTix.CRM.ArchiveLists
 		protected override void InnerPopulateRowFromReader(SoDataReader reader, ArchiveRow row)
 		{
 			base.InnerPopulateRowFromReader(reader, row);
+			// The contact is a parent of the row (as the sale, appointment and document rows name theirs), so a company
+			// search shows a person row of its person part as this contact (FindContactProvider.InnerPopulateRow).
+			row.AddParent(reader, _ourTable);
 
 			if (WantColumnForOutput(_colNameAndDepartment))
 				AddDbInfo(row.AddOverlappingColumn(_colNameAndDepartment.Name, GetNameAndDepartment(reader)), -2);
