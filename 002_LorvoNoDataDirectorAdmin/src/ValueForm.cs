@@ -256,9 +256,13 @@ namespace LorvoNo.DataDirector.Admin
                                 values.Add(Conversions.ToString(item.Tag));
                         }
                     }
-                    else
+                    else if (ComboBoxExFTList.SelectedItem != null)
                     {
                         values.Add(Conversions.ToString(((NodeDef)ComboBoxExFTList.SelectedItem).id));
+                    }
+                    else
+                    {
+                        values.Add(Conversions.ToString(anything.id));
                     }
                     break;
                 case EFieldsType.FTString:
@@ -315,9 +319,13 @@ namespace LorvoNo.DataDirector.Admin
                                 values.Add(item.Text);
                         }
                     }
-                    else
+                    else if (ComboBoxExFTList.SelectedItem != null)
                     {
                         values.Add(((NodeDef)ComboBoxExFTList.SelectedItem).name);
+                    }
+                    else
+                    {
+                        values.Add(anything.name);
                     }
                     break;
                 case EFieldsType.FTString:
@@ -369,7 +377,7 @@ namespace LorvoNo.DataDirector.Admin
                 ComboBoxExFTRecord.Items.Clear();
                 // The "anything" entry always comes first in the search results.
                 ComboBoxExFTRecord.Items.Add(anything);
-                ComboBoxExFTRecord.Items.AddRange(AdminMain.GetSLC().FLC.EvaluateEqualsSearch(Equal, ComboBoxExFTRecord.Text).ToArray());
+                ComboBoxExFTRecord.Items.AddRange(AdminMain.GetSLC().FLC.EvaluateEqualsSearch(Equal, value).ToArray());
                 //restore value
                 ComboBoxExFTRecord.Text = value;
                 // The caret goes to the end so the user keeps typing where they left off.
