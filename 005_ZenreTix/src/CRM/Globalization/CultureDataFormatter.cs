@@ -101,7 +101,10 @@ namespace ZenreTix.CRM.Globalization
                 // A new buffer per chunk; only readCount bytes are encoded, so a short last chunk
                 // adds no stale bytes.
                 byte[] buffer = new byte[BufferLen];
-                readCount = data.Read(buffer, 0, buffer.Length);
+                readCount = 0;
+                int n;
+                while (readCount < buffer.Length && (n = data.Read(buffer, readCount, buffer.Length - readCount)) > 0)
+                    readCount += n;
                 builder.Append(Convert.ToBase64String(buffer, 0, readCount));
             } while (readCount == BufferLen);
 
@@ -550,9 +553,9 @@ namespace ZenreTix.CRM.Globalization
                     {
                         // try parse encode numeric int or boolean string
                         bool b;
-                        // val is empty for untagged input, so this test never succeeds here; only
-                        // the int TryParse below converts the value.
-                        if (bool.TryParse(val, out b) == true)
+                        // Boolean text is tried first; the int TryParse below handles numeric
+                        // input.
+                        if (bool.TryParse(input, out b) == true)
                             return EncodeInt(b ? 1 : 0);
                         if (TryParse(input, out int i))
                             return EncodeInt((i == 0) ? 0 : 1);
