@@ -81,7 +81,8 @@ namespace ZenreTix.ErpSync.ConnectorWS
 
         public static void DeleteData(string key)
         {
-            _configCache.Remove(key);
+            lock (_configCache)
+                _configCache.Remove(key);
             PluginFactory.CreateFirst<IConfigDataStore>().DeleteData(key);
         }   //DeleteData()
 
@@ -113,7 +114,9 @@ namespace ZenreTix.ErpSync.ConnectorWS
             //We recreate the object just as ConfigDataStore applications would so the
             //caching behavior is consistent (for DataDictionary types - that are typically
             //a reflection [ConfigField] object and not just config data)
-            _configCache[key] = GetData<ArgClass>(data);
+            var saved = GetData<ArgClass>(data);
+            lock (_configCache)
+                _configCache[key] = saved;
         }   //SaveData()
 
 
@@ -130,8 +133,9 @@ namespace ZenreTix.ErpSync.ConnectorWS
         public static ArgClass GetData<ArgClass>(string key) where ArgClass : new()
         {
             object objCache = null;
-            if (_configCache.TryGetValue(key, out objCache))
-                return (ArgClass)objCache;
+            lock (_configCache)
+                if (_configCache.TryGetValue(key, out objCache))
+                    return (ArgClass)objCache;
 
             var instance = new ArgClass();
 
@@ -157,7 +161,8 @@ namespace ZenreTix.ErpSync.ConnectorWS
                     value = ((int)value != 0);
                 instance.GetType().InvokeMember(keypair.Key, BindingFlags.SetField, null, instance, new object[] { value });
             }
-            _configCache[key] = instance;
+            lock (_configCache)
+                _configCache[key] = instance;
             return instance;
         }
 
@@ -177,7 +182,9 @@ namespace ZenreTix.ErpSync.ConnectorWS
                 if (keypair.Value.FieldType == FieldMetadataTypeInfo.Label)
                     continue;
 
-                object value = CultureDataFormatter.ParseEncoded(wireFormat[keypair.Key]);
+                string data = null;
+                wireFormat.TryGetValue(keypair.Key, out data);
+                object value = CultureDataFormatter.ParseEncoded(data);
                 if (keypair.Value.FieldType == FieldMetadataTypeInfo.Boolean
                     && value.GetType().IsAssignableFrom(typeof(int)))
                     value = ((int)value != 0);
