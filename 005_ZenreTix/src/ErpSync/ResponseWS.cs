@@ -24,14 +24,14 @@ namespace ZenreTix.ErpSync
 
         /// <summary>
         /// IsOk is derived from State; on deserialization State and IsOk both arrive, and the one
-        /// applied later wins, since the setter overwrites State.
+        /// applied later wins, since the setter overwrites State, except that true keeps OkWithInfo.
         /// </summary>
         [MessageBodyMember(Order = 2)]
         public bool IsOk
         {
             get { return State == ResponseStateWS.Ok || State == ResponseStateWS.OkWithInfo; }
-            // Assigning true always sets Ok, never OkWithInfo, and false always sets Error.
-            set { State = value ? ResponseStateWS.Ok : ResponseStateWS.Error; }
+            // Assigning true sets Ok unless the state is already OkWithInfo, and false always sets Error.
+            set { if (!value || State != ResponseStateWS.OkWithInfo) State = value ? ResponseStateWS.Ok : ResponseStateWS.Error; }
         }
 
         [MessageBodyMember(Order = 3)]
