@@ -81,8 +81,8 @@ namespace LorvoNo.DataDirector.Core
 
         public void Initialize(EGlobalClient InitClient, string InitType = "")
         {
-            // An admin client is set before the check below, so that check stays true for every
-            // later call.
+            // An admin client is set before the check below, so that check stays true while the
+            // admin client is set.
             if (InitClient == EGlobalClient.ClientAdmin)
             {
                 CurrentClient = InitClient;
@@ -117,6 +117,15 @@ namespace LorvoNo.DataDirector.Core
                             FLC.Initialize();
                         }
                     }
+                    else
+                    {
+                        CurrentClient = EGlobalClient.ClientWonderland;
+                    }
+                }
+                catch
+                {
+                    CurrentClient = EGlobalClient.ClientWonderland;
+                    throw;
                 }
                 finally
                 {
