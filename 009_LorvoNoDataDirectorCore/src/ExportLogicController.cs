@@ -106,7 +106,7 @@ namespace LorvoNo.DataDirector.Core
 		{
 			// Encoding="utf-16"
 			// Tranquilizers UNICODE = [&#x0000; - &#x0008; ; &#x000B; - &#x000C; ; &#x000E; - &#x001F;]
-			StringBuilder TranquilizersBuilder = new StringBuilder("&#(0");
+			StringBuilder TranquilizersBuilder = new StringBuilder("&#(0|x0");
 			int CounterIndex = 1;
 			do {
 				switch (CounterIndex) {
