@@ -10,7 +10,7 @@ namespace LorvoNo.DataDirector.Core.SO
 {
     /// <summary>
     /// Rule for the organisation number. It passes when the value is blank, or when none of this
-    /// associate's contacts already use the number.
+    /// associate's other contacts already use the number.
     /// </summary>
     public class DefaultExpression : IExpressionCriteria
     {
@@ -36,6 +36,8 @@ namespace LorvoNo.DataDirector.Core.SO
                 // Only this associate's contacts are counted, so the same number held under
                 // another associate does not fail the rule.
                 Q.RestrictionAnd(ti.AssociateId.Equal(S.Parameter(AssociateId)));
+                // The record being saved is not counted against itself.
+                Q.RestrictionAnd(ti.ContactId.UnEqual(S.Parameter(RecordId)));
                 // The automatic Sentry restrictions are not added for this table, so the count
                 // does not depend on the current user's rights.
                 Q.AddIgnoreAutoSentryTableInfo(ti);
