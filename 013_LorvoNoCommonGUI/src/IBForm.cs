@@ -118,8 +118,8 @@ namespace LorvoNo.Common.GUI
 
         /// <summary>
         /// The form is placed on the working area of the screen that holds the mouse, which leaves
-        /// out the taskbar. Left and top use 0 and not ScreenArea.Left or Top, so on a screen not
-        /// at the desktop origin the form lands on the primary screen edge.
+        /// out the taskbar. Left and top use ScreenArea.Left and Top, so the form stays on that
+        /// screen even when it is not at the desktop origin.
         /// </summary>
         public void MoveToScreenCorner(EScreenCorner ScreenCorner)
         {
@@ -131,16 +131,16 @@ namespace LorvoNo.Common.GUI
             switch(ScreenCorner)
             {
                 case EScreenCorner.TopLeft:
-                    this.Location = new Point(0, 0); // Top left
+                    this.Location = new Point(ScreenArea.Left, ScreenArea.Top); // Top left
                     break;
                 case EScreenCorner.TopRight:
-                    this.Location = new Point(ScreenArea.Right - this.Width, 0); // Top right
+                    this.Location = new Point(ScreenArea.Right - this.Width, ScreenArea.Top); // Top right
                     break;
                 case EScreenCorner.BottomRight:
                     this.Location = new Point(ScreenArea.Right - this.Width, ScreenArea.Bottom - this.Height); // Bottom right
                     break;
                 case EScreenCorner.BottomLeft:
-                    this.Location = new Point(0, ScreenArea.Bottom - this.Height); // Bottom left
+                    this.Location = new Point(ScreenArea.Left, ScreenArea.Bottom - this.Height); // Bottom left
                     break;
             }
         }
