@@ -185,6 +185,11 @@ namespace LorvoNo.Common.GUI
                 x = y;
                 y = Buffer;
             }
+            int NumX, NumY;
+            if (SortColumn == 0 && int.TryParse(((ListViewItem)x).Text, out NumX) && int.TryParse(((ListViewItem)y).Text, out NumY))
+            {
+                return NumX.CompareTo(NumY);
+            }
             return string.Compare(((ListViewItem)x).SubItems[SortColumn].Text, ((ListViewItem)y).SubItems[SortColumn].Text);
         }
     }
