@@ -142,8 +142,18 @@ namespace LorvoNo.Licensing.Data
 
         //********************************************************************************************
 
+        static readonly Dictionary<Type, XmlSerializer> serializers = new Dictionary<Type, XmlSerializer>();
+
         static XmlSerializer GetSerializer(Type t)
         {
+            lock (serializers)
+            {
+                XmlSerializer cached;
+                if (serializers.TryGetValue(t, out cached))
+                {
+                    return cached;
+                }
+            }
             // Properties without [DataMember] are ignored, so the XML carries the same fields as
             // the data contract. All six types are registered for nested objects, and the root
             // element is always "X".
@@ -160,7 +170,12 @@ namespace LorvoNo.Licensing.Data
                 }
             }
             XmlSerializerFactory factory = new XmlSerializerFactory();
-            return factory.CreateSerializer(t, overrides, types, new XmlRootAttribute("X"), null);
+            XmlSerializer serializer = factory.CreateSerializer(t, overrides, types, new XmlRootAttribute("X"), null);
+            lock (serializers)
+            {
+                serializers[t] = serializer;
+            }
+            return serializer;
         }
 
         //****************************************************************
