@@ -728,15 +728,15 @@ namespace ZenreTix.Utilities.Configurator
             try
             {
                 //Try to authenticate against network
-                WindowsIdentity identity = WindowsIdentityHelper.LogonUser(archiveDomain, archiveUsername, archivePassword,
+                WindowsIdentity identity = WindowsIdentityHelper.LogonUser(archiveUsername, archiveDomain, archivePassword,
                                     WindowsIdentityHelper.LogonType.NetworkCleartext, WindowsIdentityHelper.LogonProvider.Default);
 
                 if (identity.IsAuthenticated)
                 {
                     // Every right is granted in a separate call, and each call reads, changes and
                     // writes the folder's ACL again.
-                    AddDirectoryControl(archiveFolder, archiveUsername + "\\" + archiveDomain);
-                    AddDirectoryControl(temporaryFolder, archiveUsername + "\\" + archiveDomain);
+                    AddDirectoryControl(archiveFolder, archiveDomain + "\\" + archiveUsername);
+                    AddDirectoryControl(temporaryFolder, archiveDomain + "\\" + archiveUsername);
                 }
             }
             catch (Exception) { } //if unable to authenticate to directory server - fail silently...
