@@ -195,7 +195,7 @@ namespace ZenreTix.CRM.BatchProcessing
                     }
                 }
                 batchTaskList.AddRange(BatchTaskFactory.GetCurrent().GetRunningTasks(state, true, null));
-                return batchTaskList.ToArray();
+                return batchTaskList.Where(t => t.Created >= fromDate && t.Created <= toDate).ToArray();
             }
             finally
             {
