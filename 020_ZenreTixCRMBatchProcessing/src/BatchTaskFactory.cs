@@ -192,11 +192,13 @@ namespace ZenreTix.CRM.BatchProcessing
 
             BatchTaskInfo info = null;
 
+            try
+            {
             if (SoImpersonationContext.CanImpersonate())
             {
                 // If the associate is missing, the cache is flushed and the lookup retried once.
-                // After that a SoNotFoundException is raised, leaving the already registered entry
-                // with no Info.
+                // After that a SoNotFoundException is raised and the already registered entry is
+                // removed again.
                 AssociateRecordData row = AssociateCache.GetCurrent().GetAssociate(batchTaskInfo.AssociateId);
                 if (row == null)
                 {
@@ -225,6 +227,13 @@ namespace ZenreTix.CRM.BatchProcessing
             // Records the Info returned by the plugin, which may differ from the one passed in. A
             // null return would throw here.
             UpdateTaskInfo(info);
+            }
+            catch
+            {
+                lock (_knownTasks)
+                    _knownTasks.Remove(batchTaskInfo.Id);
+                throw;
+            }
             return info;
         }
         /// <summary>
@@ -294,8 +303,12 @@ namespace ZenreTix.CRM.BatchProcessing
         public bool IsTaskCompleted(int taskId)
         {
             BatchTaskInfo taskInfo = GetTaskInfo(taskId);
-            // Throws if the id is unknown or the task has no Info yet, because taskInfo is then
-            // null.
+            // An unknown or purged id counts as completed; a registered task with no Info yet does not.
+            if (taskInfo == null)
+            {
+                lock (_knownTasks)
+                    return !_knownTasks.ContainsKey(taskId);
+            }
             return taskInfo.State == BatchTaskState.FailedWithoutInitializing || taskInfo.State == BatchTaskState.Succeeded || taskInfo.State == BatchTaskState.Failed;
         }
 
