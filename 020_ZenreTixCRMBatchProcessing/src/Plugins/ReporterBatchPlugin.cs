@@ -185,6 +185,8 @@ namespace ZenreTix.CRM.BatchProcessing.Plugins
                 int msecs = 120000;
                 if (bothInArgs.ContainsKey("timeout"))
                     Int32.TryParse(bothInArgs["timeout"], out msecs);
+                var stdErrTask = p.StandardError.ReadToEndAsync();
+                var stdOutTask = p.StandardOutput.ReadToEndAsync();
                 p.WaitForExit(msecs);
 
                 bool hasSucceeded = true;
@@ -207,8 +209,8 @@ namespace ZenreTix.CRM.BatchProcessing.Plugins
 
                 if (p.HasExited)
                 {
-                    string stdErr = p.StandardError.ReadToEnd();
-                    string stdOut = p.StandardOutput.ReadToEnd();
+                    string stdErr = stdErrTask.Result;
+                    string stdOut = stdOutTask.Result;
                     if (p.ExitCode == 2) // 2 == No data in report
                         hasSucceeded = false;
 
