@@ -67,10 +67,12 @@ public class TimeZoneHintAttribute : Attribute
 	/// <param name="hint">Whether incoming dates are to be interpreted in local time</param>
 	public TimeZoneHintAttribute(TimeZoneInterpretation hint)
 	{
-		// The two years are left at 0 by this constructor, so both date parts would throw when
-		// read; only the year-taking constructor sets them.
+		// The two years are set to the int.MaxValue sentinel by this constructor, so both date
+		// parts follow the current day; only the year-taking constructor sets fixed years.
 		Hint = hint;
 		DiaryAdjust = TimeZoneDiaryAdjustment.None;
+		_outgoingYear = int.MaxValue;
+		_incomingYear = int.MaxValue;
 	}
 
 	/// <summary>
@@ -82,6 +84,8 @@ public class TimeZoneHintAttribute : Attribute
 	{
 		Hint = hint;
 		DiaryAdjust = diary;
+		_outgoingYear = int.MaxValue;
+		_incomingYear = int.MaxValue;
 	}
 
 	/// <summary>
