@@ -59,7 +59,7 @@ namespace ZenreTix.CRM.ArchiveLists
 		public Dictionary<string, ArchiveColumnData> ColumnData
 		{
 			get { return _columnData; }
-			set { _columnData = value; }
+			set { _columnData = value; _dataArray = null; _nameArray = null; }
 		}
 
 		public string RowType
@@ -131,6 +131,8 @@ namespace ZenreTix.CRM.ArchiveLists
 			}
 			else
 				_columnData.Add(name, data);
+			_dataArray = null;
+			_nameArray = null;
 			return data;
 		}
 		/// <summary>
@@ -146,6 +148,8 @@ namespace ZenreTix.CRM.ArchiveLists
 			}
 			else
 				_columnData.Add(name, data);
+			_dataArray = null;
+			_nameArray = null;
 			return data;
 		}
 
@@ -317,6 +321,8 @@ namespace ZenreTix.CRM.ArchiveLists
                 if (!_columnData.ContainsKey(columnName))
                     this._columnData.Add(columnName, null);
             }
+            _dataArray = null;
+            _nameArray = null;
         }
 
 
@@ -334,7 +340,7 @@ namespace ZenreTix.CRM.ArchiveLists
             this._styleHint = baseRow.StyleHint;
             this._linkHint = baseRow.LinkHint;
             this._rowRight = baseRow.RowRight;
-            if (includeData) this._columnData = baseRow.ColumnData;
+            if (includeData) { this._columnData = baseRow.ColumnData; _dataArray = null; _nameArray = null; }
         }
 
         /// <summary>
@@ -400,7 +406,7 @@ namespace ZenreTix.CRM.ArchiveLists
 
             ArchiveColumnData data;
 
-            if (_columnData.TryGetValue(columnName, out data))
+            if (_columnData.TryGetValue(columnName, out data) && data != null)
             {
                 // A new tooltip is put in front of any previous tooltip, unless it is already there.
                 if (String.IsNullOrEmpty(data.TooltipHint))
@@ -422,7 +428,7 @@ namespace ZenreTix.CRM.ArchiveLists
 
             ArchiveColumnData data;
 
-            if (_columnData.TryGetValue(columnName, out data))
+            if (_columnData.TryGetValue(columnName, out data) && data != null)
             {
                 data.LinkHint = CollectionOps.AddNamedValue(data.LinkHint, linkHint);
             }
