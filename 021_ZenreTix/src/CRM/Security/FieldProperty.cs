@@ -135,7 +135,7 @@ namespace ZenreTix.CRM.Security
         {
             // The right is cloned so that changing the copy's right leaves this instance
             // untouched; the Type object is shared.
-            return new FieldProperty((FieldRight)_fieldRight.Clone(), _fieldType, _fieldLength);
+            return new FieldProperty((FieldRight)_fieldRight.Clone(), _fieldType, _fieldLength, _fieldTypeString);
         }
 
         #endregion
