@@ -28,9 +28,10 @@ namespace ZenreTix.CRM.Security
 
 				//Try to obtain it from cache
 				int hash = GetHash((int)mask, reason);
-				// Read without the lock while writers may be adding. Any exception is swallowed,
+				// Read under the lock, since writers may be adding. Any exception is swallowed,
 				// and a fresh uncached right is returned instead.
-				var found = _TableCache?.TryGetValue(hash, out retval) ?? false;
+				bool found;
+				lock (_TableCache) found = _TableCache?.TryGetValue(hash, out retval) ?? false;
 				// A cache hit is used only if mask and reason match; on a collision the entry is
 				// replaced.
 				if (!found || retval == null || retval.Mask != mask || retval.Reason != reason)
@@ -60,7 +61,8 @@ namespace ZenreTix.CRM.Security
 
 				//Try to obtain it from cache
 				int hash = GetHash((int)mask, reason);
-				var found = _FieldCache?.TryGetValue(hash, out retval) ?? false;
+				bool found;
+				lock (_FieldCache) found = _FieldCache?.TryGetValue(hash, out retval) ?? false;
 				if (!found || retval == null || retval.Mask != mask || retval.Reason != reason)
 				{
 					//Cache the new object. 
