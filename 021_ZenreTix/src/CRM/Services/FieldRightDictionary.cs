@@ -64,8 +64,8 @@ namespace ZenreTix.CRM.Services
 
         public void ReadXml(XmlReader reader)
         {
-            // An empty element carries no pairs, so nothing is read and the dictionary stays as it
-            // was.
+            // An empty element carries no pairs, so it is only stepped past and the dictionary stays
+            // as it was.
             if (!reader.IsEmptyElement)
             {
                 XmlSerializer serializer = new XmlSerializer(typeof(FieldRightKeyValuePair));
@@ -83,6 +83,10 @@ namespace ZenreTix.CRM.Services
                         base.Add(pair.Key, pair.Value);
                     }
                 }
+            }
+            else
+            {
+                reader.Read();
             }
         }
 
