@@ -44,9 +44,9 @@ namespace ZenreTix.CRM.Services.Implementation
 		internal static bool FullServiceDump => _enableScaffolding;
 
 		/// <summary>
-		/// An empty LoggedServices setting still splits into one empty entry, so the dictionary
-		/// ends up with one key and the filter in LogCall only passes agents whose name matches an
-		/// entry.
+		/// Blank entries in LoggedServices are skipped, so an empty setting leaves the dictionary
+		/// empty and LogCall logs every agent; otherwise the filter in LogCall only passes agents
+		/// whose name matches an entry.
 		/// </summary>
 		static ServiceLogger()
         {
@@ -56,7 +56,8 @@ namespace ZenreTix.CRM.Services.Implementation
             string[] services = ConfigFile.Diagnostics.LoggedServices.Split(',');
             _loggedServices = new Dictionary<string, object>(services.Length, StringComparer.OrdinalIgnoreCase);
             foreach(var s in services)
-                _loggedServices.AddToDictionary(s.Trim(), null);
+                if (!string.IsNullOrWhiteSpace(s))
+                    _loggedServices.AddToDictionary(s.Trim(), null);
         }
 
         public static void LogCall(string agentName, string methodName,
