@@ -84,7 +84,7 @@ namespace ZenreTix.CRM.Services
         /// <summary>
         /// Ranges per branch: associate ids land in MinValue+1 and up, person ids in 1 to MaxValue,
         /// email ids count down from MaxValue. With id 5 these give int.MinValue+5, 5 and
-        /// int.MaxValue-5. The branch order mirrors the priority that Equals uses.
+        /// int.MaxValue-5. Person ids are checked before associate ids, so one person hashes alike with or without an associate id.
         /// </summary>
         public override int GetHashCode()
         {
@@ -94,10 +94,10 @@ namespace ZenreTix.CRM.Services
             // We therefore need to map these ids to a range where both ranges are positive, but still keep
             // unique and different ranges. Positive personIds are mapped "as is" starting at 0.
 
-            if (_associateId > 0)
-                return int.MinValue + _associateId;
-            else if (_personId > 0)
+            if (_personId > 0)
                 return _personId;
+            else if (_associateId > 0)
+                return int.MinValue + _associateId;
             // emailId can be negative but that is not expected
             else if (_emailId > 0)
                 return int.MaxValue - _emailId;
