@@ -162,7 +162,10 @@ namespace ZenreTix.CRM
 
 		private static string FilliCalPattern(string iCalPattern, string rulePattern)
 		{
-			// Needs the full pattern. Month is taken from offset 13 and the two-letter day from
+			// The short pattern "0200 25/03" gives BYMONTH=3 and BYMONTHDAY=25.
+			if (rulePattern.Length == 10)
+				return string.Format(iCalPattern.Replace(";BYDAY=", ";BYMONTHDAY="), getShortDay(CultureInfo.CurrentCulture.DateTimeFormat.FirstDayOfWeek.ToString()), int.Parse(rulePattern.Substring(8,2), CultureInfo.InvariantCulture), int.Parse(rulePattern.Substring(5,2), CultureInfo.InvariantCulture));
+			// For the full pattern, month is taken from offset 13 and the two-letter day from
 			// offset 9, so "0200 LST-SUN-MAR" gives MAR, SU and prefix L.
 			string month = rulePattern.Substring(13,3);
 			string day = rulePattern.Substring(9,2);
