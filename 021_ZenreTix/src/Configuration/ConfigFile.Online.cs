@@ -15,7 +15,7 @@ public static partial class ConfigFile
     /// computed defaults when they are not set.
     /// </summary>
     [ExcludeFromCodeCoverage]
-    public class OnlineConfiguration
+    public class OnlineConfiguration : IValidatableObject
         {
             public const string SectionName = "Online";
 
