@@ -71,7 +71,7 @@ namespace ZenreTix.Configuration
                 csDecrypt.Write(cipherBytes, 0, cipherBytes.Length);
                 csDecrypt.FlushFinalBlock();
                 byte[] output = outputStream.ToArray();
-                decrypted = Encoding.ASCII.GetString(output, 0, output.Length);
+                decrypted = Encoding.UTF8.GetString(output, 0, output.Length);
             }
             finally
             {
@@ -101,7 +101,7 @@ namespace ZenreTix.Configuration
             ICryptoTransform encryptor = rijndaelCipher.CreateEncryptor();
             CryptoStream csEncrypt = new CryptoStream(outputStream, encryptor, CryptoStreamMode.Write);
 
-            byte[] bytes = System.Text.Encoding.ASCII.GetBytes(plainText);
+            byte[] bytes = System.Text.Encoding.UTF8.GetBytes(plainText);
             csEncrypt.Write(bytes, 0, bytes.Length);
             csEncrypt.FlushFinalBlock();
 
