@@ -135,9 +135,12 @@ internal class ServiceCallsRepository : IServiceCallsRepository
     /// </summary>
     public Dictionary<string, AggregatedServiceCall> GetAggregatedServiceCalls(string contextIdentifier)
     {
-        if (_aggregatedServiceCalls.TryGetValue(contextIdentifier, out var data))
+        lock (_aggregatedServiceCalls)
         {
-            return data;
+            if (_aggregatedServiceCalls.TryGetValue(contextIdentifier, out var data))
+            {
+                return new Dictionary<string, AggregatedServiceCall>(data, data.Comparer);
+            }
         }
 
         return new Dictionary<string, AggregatedServiceCall>(StringComparer.OrdinalIgnoreCase);
@@ -221,6 +224,8 @@ internal class ServiceCallsRepository : IServiceCallsRepository
                     // Nothing to save, so exit
                     return;
                 }
+
+                endPointCalls = new Dictionary<string, AggregatedServiceCall>(endPointCalls);
             }
 
             // Best effort saving. This will be saved in a WebAppUsageV10-table, which is duplicate data only found in customers,
