@@ -70,10 +70,13 @@ namespace ZenreTix.Diagnostics
             while(true)
             {
 
-                // Once there are 100 consecutive write failures, or 10000 queued lines, the thread
+                // Once there are 100 consecutive write failures, the thread
                 // exits; it does not restart.
-                if (!CanLog)
-                    return;
+                lock (_theLock)
+                {
+                    if (_failCount >= MAX_FAIL_COUNT)
+                        return;
+                }
 
 
                 bool hadQueueItems = false;
