@@ -174,8 +174,8 @@ internal sealed class SoInjectionFactory : ISoInjectionFactory
     }
 
     /// <summary>
-    /// resolvingTypes is passed through recursive dependency creation but is not read or pushed
-    /// here.
+    /// resolvingTypes is passed through recursive dependency creation; PopulateParameterValues
+    /// pushes and checks it.
     /// </summary>
     private object CreateFromType(Type type, Type[] constructorArgumentTypes, object[] constructorArguments, Stack<Type> resolvingTypes, bool useInstanceRepository)
     {
@@ -402,7 +402,22 @@ internal sealed class SoInjectionFactory : ISoInjectionFactory
 
                 // Dependencies are always resolved with no arguments, so they may come from an
                 // instance container.
-                var val = CreateFromType(tvp.Type, noType, nothing, resolvingTypes, true);
+                resolvingTypes ??= new Stack<Type>();
+                if (resolvingTypes.Contains(tvp.Type))
+                {
+                    throw new InvalidOperationException($"Circular dependency detected while resolving type {tvp.Type.FullName}.");
+                }
+
+                resolvingTypes.Push(tvp.Type);
+                object val;
+                try
+                {
+                    val = CreateFromType(tvp.Type, noType, nothing, resolvingTypes, true);
+                }
+                finally
+                {
+                    resolvingTypes.Pop();
+                }
 
                 tvp.Value = val;
                 tvp.HasValue = true;
