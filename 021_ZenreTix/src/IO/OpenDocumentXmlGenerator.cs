@@ -128,9 +128,8 @@ namespace ZenreTix.IO
 			// Replace names
 			string newValue = ReplaceTags(value, match, tagValue);
 
-			// The search restarts where the value was inserted, so a value that itself contains a
-			// matching tag is expanded again.
-			return await ReplaceTagsAsync(newValue, tagRx, match.Index, cancellationToken);
+			// The search restarts after the inserted value, so the value itself is not scanned again.
+			return await ReplaceTagsAsync(newValue, tagRx, match.Index + (tagValue?.Length ?? 0), cancellationToken);
 		}
 
 		/// <summary>
