@@ -309,7 +309,7 @@ namespace ZenreTix.IO
                 foreach (TemplateTagAttribute attr in prop.GetCustomAttributes(typeof(TemplateTagAttribute), true) as TemplateTagAttribute[])
 				{
 					// Add attribute to dictionary under its TagName as key value
-					tagInfo.Add(attr.TagName, prop);
+					tagInfo.Add(attr.TagName.ToLowerInvariant(), prop);
 				}
 			}
 
@@ -336,7 +336,7 @@ namespace ZenreTix.IO
 					string tag = attr.TagName;
 
                     // Add attribute to dictionary under its TagName as key value
-                    tagInfo.Add(tag, method);
+                    tagInfo.Add(tag.ToLowerInvariant(), method);
 				}
 			}
 
