@@ -307,15 +307,26 @@ namespace ZenreTix.IO
             string rest = "";
             string tag = "";
             int index = int.MaxValue;
+            int endStart = int.MaxValue;
+            int startLength = 1;
+
+            foreach (var chars in StartTags)
+            {
+                if (chars.Length > startLength && line.StartsWith(chars, StringComparison.Ordinal))
+                {
+                    startLength = chars.Length;
+                }
+            }
 
             foreach (var chars in EndTags)
             {
-                // The search starts at 1 to skip the first character. Index ends up at the last
+                // The search starts after the start marker. Index ends up at the last
                 // character of the nearest end marker, e.g. "<ab>x" gives 3.
-                int potentialIndex = line.IndexOf(chars, 1, StringComparison.Ordinal);
+                int potentialIndex = line.IndexOf(chars, startLength, StringComparison.Ordinal);
                 if (potentialIndex != -1 && potentialIndex + chars.Length - 1 < index)
                 {
                     index = potentialIndex + chars.Length - 1;
+                    endStart = potentialIndex;
                 }
             }
 
@@ -327,17 +338,16 @@ namespace ZenreTix.IO
                 return line;
             }
 
-            // For a multi-character marker such as "&gt;" the tag is taken from after the first
-            // character up to the end marker's last char minus one, so marker characters can
-            // remain in the tag text.
+            // The tag is taken from after the start marker up to the first character of the end
+            // marker, so multi-character markers such as "&gt;" are excluded from the tag text.
             if (index < line.Length - 1)
             {
                 rest = line.Substring(index + 1);
-                tag = line.Substring(1, index - 1); // -1 to skip the '>'
+                tag = line.Substring(startLength, endStart - startLength); // skip the '>'
             }
             else
             {
-                tag = line.Substring(1, line.Length - 2); // Begin after '<' End before '>'
+                tag = line.Substring(startLength, endStart - startLength); // Begin after '<' End before '>'
             }
 
             int tagLength = tag.Length;
