@@ -83,7 +83,7 @@ namespace ZenreTix.MailSanitization
         {
             // Tab, line feed and carriage return are kept; they are handled separately where they
             // matter.
-            return Regex.Replace(str, @"[\x00\x08\x0B\x0C\x0E-\x1F]", "");
+            return Regex.Replace(str, @"[\x00-\x08\x0B\x0C\x0E-\x1F]", "");
         }
 	}
 }
