@@ -307,7 +307,7 @@ namespace Microsoft.Extensions.DependencyInjection
             {
                 // Special case: We pretend that the database scope is the request scope in the DI container.
                 var container = serviceProvider.GetRequiredService<DatabaseInstanceContainer>().GetContainer();
-                var type = typeof(TService);
+                var type = typeof(TImplementation);
 
                 // Check and create happen under one per-type lock so two threads cannot each
                 // create and store an instance for the same service type.
@@ -320,8 +320,8 @@ namespace Microsoft.Extensions.DependencyInjection
 
                     var i = ActivatorUtilities.CreateInstance<TImplementation>(serviceProvider);
 
-                    // The instance is cached under the service type, not the implementation type,
-                    // so two registrations of one service share a slot.
+                    // The instance is cached under the implementation type, so two registrations
+                    // of one service with different implementations keep separate slots.
                     container.SetInstance(type, i);
 
                     return i;
@@ -517,7 +517,9 @@ namespace Microsoft.Extensions.DependencyInjection
         {
             // A fixed instance gives its real runtime type, which is more precise than the
             // declared one.
-            Type? returnType = serviceDescriptor.ImplementationInstance?.GetType();
+            Type? returnType = serviceDescriptor.IsKeyedService
+                ? serviceDescriptor.KeyedImplementationInstance?.GetType()
+                : serviceDescriptor.ImplementationInstance?.GetType();
 
             if (returnType == null)
             {
