@@ -35,6 +35,7 @@ namespace ZenreTix
 		/// </summary>
 		internal readonly ConcurrentDictionary<string, (QuadaDorContext Context, ManualResetEventSlim ResetEvent, Exception InitializationException)> _contexts = new(StringComparer.OrdinalIgnoreCase);
 		readonly AsyncLocal<ImmutableStack<QuadaDorContext>> _contextOverrides = new();
+		readonly ConditionalWeakTable<QuadaDorContext, Exception> _initializationFailures = new();
 
 		public QuadaDorContextFactory(IServiceProvider serviceProvider, IEnumerable<IContextInitializer> contextInitializers, INSPrincipalAccessor principalAccessor)
 		{
@@ -85,6 +86,8 @@ namespace ZenreTix
 					item.ResetEvent.Wait(); //Wait for initialization to complete
 					if (item.InitializationException != null)
 						throw item.InitializationException;
+					if (_initializationFailures.TryGetValue(item.Context, out var initializationFailure))
+						throw initializationFailure;
 				}
 
 				context = item.Context;
@@ -100,6 +103,7 @@ namespace ZenreTix
 
 			if (_contexts.TryAdd(contextIdentifier, container))
 			{
+				var previousInitializingContext = _initializingContext.Value;
 				try
 				{
 					// While initializers run, the new context is pushed as an override so that
@@ -115,6 +119,7 @@ namespace ZenreTix
 					// The exception is stored before the event is set so waiting threads rethrow
 					// it, and the entry is removed so a later call can retry.
 					container.InitializationException = ex;
+					_initializationFailures.Add(container.Context, ex);
 					_contexts.TryRemove(contextIdentifier, out _);
 					throw;
 				}
@@ -125,7 +130,7 @@ namespace ZenreTix
 					// pinned.
 					lock (_contextOverrides)
 						_contextOverrides.Value = _contextOverrides.Value.Pop();
-					_initializingContext.Value = null;
+					_initializingContext.Value = previousInitializingContext;
 					container.ResetEvent.Set();
 				}
 				context = container.Context;
