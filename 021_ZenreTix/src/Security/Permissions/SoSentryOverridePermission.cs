@@ -119,10 +119,14 @@ namespace ZenreTix.Security.Permissions
             {
                 SoSentryOverridePermission operand = (SoSentryOverridePermission)target;
                 // An unrestricted target contains every row. Otherwise table and row must match
-                // exactly, and the unrestricted flag of this instance is not compared.
+                // exactly, and an unrestricted instance is not a subset of a restricted target.
                 if (operand.IsUnrestricted())
                 {
                     return true;
+                }
+                if (_unrestricted)
+                {
+                    return false;
                 }
                 if (_tableId != operand._tableId)
                 {
