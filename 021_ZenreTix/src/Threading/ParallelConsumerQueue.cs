@@ -21,7 +21,7 @@ public class ParallelConsumerQueue<T>(int maxCapacity) where T : class
 	/// <summary>
 	/// Counts items available to consumers; starts empty.
 	/// </summary>
-	private readonly SemaphoreSlim _dequeueGuard = new(0, maxCapacity);
+	private readonly SemaphoreSlim _dequeueGuard = new(0);
 	/// <summary>
 	/// Counts free slots; Enqueue blocks once maxCapacity items are waiting.
 	/// </summary>
@@ -29,6 +29,7 @@ public class ParallelConsumerQueue<T>(int maxCapacity) where T : class
 	private readonly ConcurrentQueue<T> _concurrentQueue = [];
 	private Task[]? _consumerTasks;
 	private bool _inTermination;
+	private readonly object _terminationLock = new();
 
 	/// <summary>
 	/// Enqueues an item to the queue
@@ -37,23 +38,30 @@ public class ParallelConsumerQueue<T>(int maxCapacity) where T : class
 	/// <exception cref="System.InvalidOperationException">If the queue is in termination</exception>
 	public void Enqueue(T item)
 	{
-		// Checked before blocking, so an Enqueue already waiting for a slot can still add after
-		// termination starts.
+		// Checked before blocking, and again under the lock once a slot is taken.
 		if(_inTermination)
 			throw new System.InvalidOperationException("Cannot Enqueue after termination has started");
 
 		_enqueueGuard.Wait();
-		_concurrentQueue.Enqueue(item);
-		_dequeueGuard.Release();
+		lock(_terminationLock)
+		{
+			if(_inTermination)
+			{
+				_enqueueGuard.Release();
+				throw new System.InvalidOperationException("Cannot Enqueue after termination has started");
+			}
+			_concurrentQueue.Enqueue(item);
+			_dequeueGuard.Release();
+		}
 	}
 
 	private T? Dequeue()
 	{
 		_dequeueGuard.Wait();
-		// A slot is freed as soon as a permit is taken, before the item is removed.
-		_enqueueGuard.Release();
-
 		_concurrentQueue.TryDequeue(out var item);
+		// A slot is freed once a real item is removed; stop signals never take a slot.
+		if(item != null)
+			_enqueueGuard.Release();
 		return item;
 	}
 
@@ -117,9 +125,15 @@ public class ParallelConsumerQueue<T>(int maxCapacity) where T : class
 	/// </summary>
 	public async Task WaitForConsumers()
 	{
-		for(int i = 0; i < _consumerTasks!.Length; i++)
-			Enqueue(null!);
-		_inTermination = true;
+		lock(_terminationLock)
+		{
+			_inTermination = true;
+			for(int i = 0; i < _consumerTasks!.Length; i++)
+			{
+				_concurrentQueue.Enqueue(null!);
+				_dequeueGuard.Release();
+			}
+		}
 
 		await Task.WhenAll(_consumerTasks);
 	}
