@@ -49,6 +49,7 @@ namespace ZenreTix.Threading
 
                     TWorkItem workItem = default(TWorkItem);
 
+                    lock (_bHasWorkToDoSync)
                     lock (Argument)
                     {
                         if (Argument.Count > 0)
@@ -57,8 +58,9 @@ namespace ZenreTix.Threading
                         }
                         else
                         {
-                            // Leaves the loop on an empty queue; the finally block still clears
-                            // the busy flag.
+                            // Clears the busy flag under both locks and leaves the loop on an
+                            // empty queue.
+                            _bIsInExecuteWorkOnWorkItem = false;
                             break;
                         }
                     }
