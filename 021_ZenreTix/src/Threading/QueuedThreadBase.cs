@@ -60,6 +60,7 @@ namespace ZenreTix.Threading
             WorkInfo currentWork = argument;
 
             QueuedThreadBase<TAsynchronousHandlerProcessor, TAsynchronousArgument> queuedHandler;
+            bool presenceCleared = false;
             try
             {
 
@@ -72,7 +73,11 @@ namespace ZenreTix.Threading
                         if (currentWork._workQueue.Count > 0)
                             queuedHandler = currentWork._workQueue.Dequeue();
                         else
+                        {
                             queuedHandler = null;
+                            currentWork._workThreadPresent = false;
+                            presenceCleared = true;
+                        }
                     }
 
                     if (queuedHandler != null)
@@ -84,8 +89,9 @@ namespace ZenreTix.Threading
             }
             finally
             {
-                lock (currentWork)
-                    currentWork._workThreadPresent = false;
+                if (!presenceCleared)
+                    lock (currentWork)
+                        currentWork._workThreadPresent = false;
             }
         }
     }
