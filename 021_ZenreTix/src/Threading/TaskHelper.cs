@@ -18,8 +18,8 @@ public static class TaskHelper
 	{
 		var cancellationTcs = new TaskCompletionSource<bool>();
 
-		// The registration is never disposed, so it stays on the token after the task completes.
-		cancellationToken.Register(() => cancellationTcs.TrySetCanceled(cancellationToken));
+		// The registration is disposed on return, so it does not stay on the token after the task completes.
+		using var registration = cancellationToken.Register(() => cancellationTcs.TrySetCanceled(cancellationToken));
 
 		// Awaiting the winner rethrows its outcome: the task's result or fault, or cancellation
 		// once the token fires.
