@@ -21,14 +21,14 @@ namespace ZenreTix.Util
         public static bool IsSystemAssembly( Assembly assembly )
         {
             // The check runs on FullName, which includes version, culture and key token, so
-            // "System" with no suffix only matches a bare name; names like "System, Version=..."
-            // match "System." only when followed by a dot.
+            // "System" matches a bare name or one followed by a comma, as in "System, Version=...";
+            // other names match "System." only when followed by a dot.
             string fullName = assembly.FullName;
 
             // "Microsoft.Extensions." is excluded before "Microsoft." would match; "protobuf-net",
             // "netstandard" and "mscorlib" are prefix matches, so any name that starts with them
             // counts too.
-            if( fullName.Equals( "System" ) ||
+            if( fullName.Equals( "System" ) || fullName.StartsWith( "System," ) ||
                 fullName.StartsWith( "System." ) ||
                 fullName.StartsWith( "OzCode." ) ||
                 fullName.StartsWith( "protobuf-net" ) ||
