@@ -94,7 +94,7 @@ namespace ZenreTix.Util
             if (requireValue)
                 return !string.IsNullOrEmpty(nameValueString.GetNamedValue(nameToFind));
             else
-                return (nameValueString.IndexOf(nameToFind) > -1);
+                return nameValueString.Split(new char[] { '&' }).Any(item => StringComparer.OrdinalIgnoreCase.Equals(item.Split(new char[] { '=' })[0], nameToFind));
         }
 
 
