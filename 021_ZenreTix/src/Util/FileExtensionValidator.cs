@@ -13,9 +13,8 @@ namespace ZenreTix.Util
 		{
 			if (prefValue == null) throw new ArgumentNullException();
 
-			// An empty preference falls back to the default block list only when online. Offline,
-			// it blocks nothing.
-			if (ConfigFile.IsOnline && prefValue.Trim() == "")
+			// An empty preference falls back to the default block list.
+			if (prefValue.Trim() == "")
 				prefValue = "msi,exe,com,bat,cmd,ps1,dll,scr,ocx,vbs,js,lnk,php";
 
 			// ".EXE;bat" becomes ["exe", "bat"].
