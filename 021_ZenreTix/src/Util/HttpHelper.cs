@@ -230,6 +230,8 @@ namespace ZenreTix.Util
                 }
                 catch (Exception e)
                 {
+                    // detach the shared content so disposing this request leaves it usable for the next attempt
+                    request.Content = null;
                     exceptions.Add(e);
                 }
             }
