@@ -19,6 +19,10 @@ namespace ZenreTix.Util
 	{
 		private static readonly Attribute[] _noDecorations = new Attribute[0];
 
+		// Objects currently being walked on this thread, outermost first.
+		[ThreadStatic]
+		private static List<object> _walking;
+
 		/// <summary>
 		/// Returns the replacement value. Decorations are the attributes of the member that holds
 		/// the value, and propertyName is that member's name, or "root" for the top object.
@@ -125,65 +129,80 @@ namespace ZenreTix.Util
 					return;
 				}
 
-				// Patch each public property.
-				foreach (var propertyItem in type.GetProperties(BindingFlags.Public | BindingFlags.Instance)
-					.Where(p => p.CanWrite && p.CanRead && (p.GetIndexParameters()?.Length ?? 0) == 0)
-					.Select(p => new
-					{
-						Property = p,
-						Decorations = p
-							.GetCustomAttributes(false)
-							.Where(a => typeof(Attribute).IsAssignableFrom(a.GetType()))
-							.Select(a => (Attribute)a)
-							.ToArray()
-					})
-					.ToList())
+				// An object already being walked higher up is a back-reference; it is not walked again.
+				_walking = _walking ?? new List<object>();
+				if (_walking.Any(o => ReferenceEquals(o, element)))
 				{
-					object propertyValue = propertyItem.Property.GetValue(element);
-
-					// cannot patch null values
-					if (propertyValue == null || propertyItem.Property.PropertyType.Name == "Byte[]")
-					{
-						continue;
-					}
-
-					ApplyActions(
-						propertyValue,
-						propertyItem.Decorations,
-						propertyItem.Property.Name,
-						actions,
-						v => propertyItem.Property.SetValue(element, v));
+					return;
 				}
 
-				// Patch each public field
-#pragma warning disable CA1806 // Do not ignore method results
-				foreach (var memberItem in type.GetFields()
-					.Where(p => p.IsPublic && !p.IsStatic)
-					.Select(p => new
-					{
-						Field = p,
-						Decorations = p
-							.GetCustomAttributes(false)
-							.Where(a => typeof(Attribute).IsAssignableFrom(a.GetType()))
-							.Select(a => (Attribute)a)
-							.ToArray()
-					})
-					.ToList())
-#pragma warning restore CA1806 // Do not ignore method results
+				_walking.Add(element);
+				try
 				{
-					object memberValue = memberItem.Field.GetValue(element);
-
-					if (memberValue == null)
+					// Patch each public property.
+					foreach (var propertyItem in type.GetProperties(BindingFlags.Public | BindingFlags.Instance)
+						.Where(p => p.CanWrite && p.CanRead && (p.GetIndexParameters()?.Length ?? 0) == 0)
+						.Select(p => new
+						{
+							Property = p,
+							Decorations = p
+								.GetCustomAttributes(false)
+								.Where(a => typeof(Attribute).IsAssignableFrom(a.GetType()))
+								.Select(a => (Attribute)a)
+								.ToArray()
+						})
+						.ToList())
 					{
-						continue;
+						object propertyValue = propertyItem.Property.GetValue(element);
+
+						// cannot patch null values
+						if (propertyValue == null || propertyItem.Property.PropertyType.Name == "Byte[]")
+						{
+							continue;
+						}
+
+						ApplyActions(
+							propertyValue,
+							propertyItem.Decorations,
+							propertyItem.Property.Name,
+							actions,
+							v => propertyItem.Property.SetValue(element, v));
 					}
 
-					ApplyActions(
-						memberValue,
-						memberItem.Decorations,
-						memberItem.Field.Name,
-						actions,
-						v => memberItem.Field.SetValue(element, v));
+					// Patch each public field
+#pragma warning disable CA1806 // Do not ignore method results
+					foreach (var memberItem in type.GetFields()
+						.Where(p => p.IsPublic && !p.IsStatic)
+						.Select(p => new
+						{
+							Field = p,
+							Decorations = p
+								.GetCustomAttributes(false)
+								.Where(a => typeof(Attribute).IsAssignableFrom(a.GetType()))
+								.Select(a => (Attribute)a)
+								.ToArray()
+						})
+						.ToList())
+#pragma warning restore CA1806 // Do not ignore method results
+					{
+						object memberValue = memberItem.Field.GetValue(element);
+
+						if (memberValue == null)
+						{
+							continue;
+						}
+
+						ApplyActions(
+							memberValue,
+							memberItem.Decorations,
+							memberItem.Field.Name,
+							actions,
+							v => memberItem.Field.SetValue(element, v));
+					}
+				}
+				finally
+				{
+					_walking.RemoveAt(_walking.Count - 1);
 				}
 			}
 		}
