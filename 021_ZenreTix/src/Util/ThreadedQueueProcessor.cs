@@ -143,7 +143,16 @@ namespace ZenreTix.Util
 			// Cleared under the same lock as AddWork, so an item added after the final check
 			// starts a new thread.
 			lock(this)
+			{
 				_workerThread = null;
+				if (_workQueue.Count > 0)
+				{
+					_workerThread = new Thread(ProcessQueue);
+					_workerThread.Name = _workerThreadName;
+					_workerThread.Start();
+					ThreadsCreated++;
+				}
+			}
 		}
 
 		public override string ToString()
