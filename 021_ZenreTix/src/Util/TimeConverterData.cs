@@ -22,6 +22,7 @@ namespace ZenreTix.Util
 		private Dictionary<int, TimeZoneData> _timeZoneDataById;
 		private Dictionary<string, TimeZoneData> _timeZoneDataByCode;
 		private TimeZoneData[] _timeZoneData;
+		private bool _reloadRequested;
 		private readonly object _isInitializingLock = new object();
 
 		[SoInjectConstructor]
@@ -79,21 +80,24 @@ namespace ZenreTix.Util
 		internal bool IsInitializing { get; private set; }
 
 		/// <summary>
-		/// Setting the by-id map to null is what lets InitalizeTimeZoneInfo rebuild all three
-		/// tables during the reload.
+		/// Setting the reload flag is what lets InitalizeTimeZoneInfo rebuild all three
+		/// tables during the reload; until then IsInitialized is false, so the fetcher reads
+		/// the database again instead of returning the cached data.
 		/// </summary>
 		internal void Clear()
 		{
-			_timeZoneDataById = null;
-			_timeZoneData = null;
-			Initialize();
+			lock (_isInitializingLock)
+			{
+				_reloadRequested = true;
+				Initialize();
+			}
 		}
 
 		internal bool IsInitialized
 		{
 			get
 			{
-				return _timeZoneDataById != null && _timeZoneDataByCode != null;
+				return _timeZoneDataById != null && _timeZoneDataByCode != null && !_reloadRequested;
 			}
 		}
 
@@ -105,23 +109,27 @@ namespace ZenreTix.Util
 		private void InitalizeTimeZoneInfo(TimeZoneData[] timeZoneData, int baseTimeZoneId)
 		{
 			_baseOffsetId = baseTimeZoneId;
-			// Once the tables are built they are kept, and only the base id is updated.
-			if (_timeZoneDataById != null)
+			// Once the tables are built they are kept unless a reload was requested, and only the base id is updated.
+			if (_timeZoneDataById != null && !_reloadRequested)
 			{
 				return;
 			}
 
-			_timeZoneData = timeZoneData;
-			_timeZoneDataById = new Dictionary<int, TimeZoneData>(timeZoneData.Length);
-			_timeZoneDataByCode = new Dictionary<string, TimeZoneData>(timeZoneData.Length, StringComparer.OrdinalIgnoreCase);
+			var timeZoneDataById = new Dictionary<int, TimeZoneData>(timeZoneData.Length);
+			var timeZoneDataByCode = new Dictionary<string, TimeZoneData>(timeZoneData.Length, StringComparer.OrdinalIgnoreCase);
 
 			foreach (var timeZone in timeZoneData)
 			{
 				// Add throws on a duplicate id or a null code. It also throws on codes that differ
 				// only by case, since the code map ignores case.
-				_timeZoneDataById.Add(timeZone.TZLocationID, timeZone);
-				_timeZoneDataByCode.Add(timeZone.TZLocationCode, timeZone);
+				timeZoneDataById.Add(timeZone.TZLocationID, timeZone);
+				timeZoneDataByCode.Add(timeZone.TZLocationCode, timeZone);
 			}
+
+			_timeZoneData = timeZoneData;
+			_timeZoneDataById = timeZoneDataById;
+			_timeZoneDataByCode = timeZoneDataByCode;
+			_reloadRequested = false;
 		}
 
 		internal TimeZoneData GetTimeZoneDataById(int timeZoneId)
