@@ -47,15 +47,15 @@ public class Zip
     private ZipType GetZipTypeFromContent()
     {
         var zType = ZipType.Unknown;
-        // Only streams longer than 4 bytes are inspected; shorter ones stay Unknown.
-        if (_inputStream is { Length: > 4 })
+        // Only seekable streams longer than 4 bytes are inspected; others stay Unknown.
+        if (_inputStream is { CanSeek: true, Length: > 4 })
         {
             var toCheck = new byte[4];
             _inputStream.Read(toCheck, 0, toCheck.Length);
             // Rewinding keeps the header bytes available for the decompressor.
             if (_inputStream.CanSeek)
                 _inputStream.Position = 0;
-            if (CompareBytes(toCheck, [0x1f, 0x8b, 0x08, 0x00]))
+            if (CompareBytes([toCheck[0], toCheck[1], toCheck[2]], [0x1f, 0x8b, 0x08]))
             {
                 zType = ZipType.GZip;
             }
