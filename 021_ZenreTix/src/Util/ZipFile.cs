@@ -57,7 +57,7 @@ namespace ZenreTix.Util
 		public ZipFile(string path) {
 			// The file is opened without being closed here, and it stays open for as long as the
 			// archive reads from it.
-			_file = new ICSharpCode.SharpZipLib.Zip.ZipFile(File.Open(path, FileMode.Open));
+			_file = new ICSharpCode.SharpZipLib.Zip.ZipFile(File.Open(path, FileMode.Open, FileAccess.Read, FileShare.Read));
 		}
 		public ZipFile(Stream inputStream) {
             // The input is buffered in memory so the archive does not depend on the caller's
