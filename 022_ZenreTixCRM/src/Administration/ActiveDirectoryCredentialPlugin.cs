@@ -106,7 +106,7 @@ namespace ZenreTix.CRM.Administration
             List<UserCredentialGroup> gci = null;
             try
             {
-                using (PrincipalContext Context = GetPrincipalContext())
+                using PrincipalContext Context = GetPrincipalContext();
                     using (GroupPrincipal gfilter = new GroupPrincipal(Context))
                     {
                         gfilter.IsSecurityGroup = true;
@@ -310,16 +310,20 @@ namespace ZenreTix.CRM.Administration
         public UserPrincipal GetUserFromSid(string sid)
         {
             using (PrincipalContext context = GetPrincipalContext())
+                return GetUserFromSid(context, sid);
+        }
+
+        /// <summary>The user's properties load from the context on first read, so keep it open while they are read.</summary>
+        private static UserPrincipal GetUserFromSid(PrincipalContext context, string sid)
+        {
+            try
             {
-                try
-                {
-                    return UserPrincipal.FindByIdentity(context, IdentityType.Sid, sid);
-                }
-                catch (Exception e)
-                {
-                    SoLogger.LogWarning<ActiveDirectoryCredentialPlugin>(e, "GetUserFromSid");
-                    return null;
-                }
+                return UserPrincipal.FindByIdentity(context, IdentityType.Sid, sid);
+            }
+            catch (Exception e)
+            {
+                SoLogger.LogWarning<ActiveDirectoryCredentialPlugin>(e, "GetUserFromSid");
+                return null;
             }
         }
 
@@ -328,7 +332,8 @@ namespace ZenreTix.CRM.Administration
         /// <returns>Returns a ZenreTix.CRM.Entities.Person instance containing the imported information. It is not saved. </returns>
         public Person CreatePerson(int contactId, string sid, string displayValue)
         {
-            UserPrincipal user = GetUserFromSid(sid);
+            using PrincipalContext context = GetPrincipalContext();
+            UserPrincipal user = GetUserFromSid(context, sid);
             if (user == null || !CanCreatePersonFromUser(user))
                 return null;
 
@@ -368,7 +373,8 @@ namespace ZenreTix.CRM.Administration
         {
             row.CredentialType = "ActiveDirectory";
             row.SearchName = sid;
-            UserPrincipal user = GetUserFromSid(sid);
+            using PrincipalContext context = GetPrincipalContext();
+            UserPrincipal user = GetUserFromSid(context, sid);
             if (user != null && !string.IsNullOrEmpty(user.UserPrincipalName))
                 row.DisplayName = user.UserPrincipalName;
             else
@@ -384,7 +390,8 @@ namespace ZenreTix.CRM.Administration
         {
             try
             {
-                UserPrincipal user = GetUserFromSid(row.SearchName);
+                using PrincipalContext context = GetPrincipalContext();
+                UserPrincipal user = GetUserFromSid(context, row.SearchName);
                 if (user != null)
                 {
                     if (!string.IsNullOrEmpty(user.UserPrincipalName))
