@@ -230,7 +230,7 @@ namespace ZenreTix.CRM.ArchiveLists
                     ArchiveColumnData rawColumnData;
                     // A null display value leaves this GroupBy column out of the change check, so
                     // the row joins the current group.
-                    if (rawRow.ColumnData.TryGetValue(spec.DataProviderColumn[0], out rawColumnData) && rawColumnData.DisplayValue != null)
+                    if (rawRow.ColumnData.TryGetValue(spec.DataProviderColumn[0], out rawColumnData) && rawColumnData != null && rawColumnData.DisplayValue != null)
                     {
                         var aggregatedData = spec.Implementation.AddItem(rawColumnData);
                         header.ColumnData[spec.DataProviderColumn[0]] = aggregatedData;
@@ -301,7 +301,7 @@ namespace ZenreTix.CRM.ArchiveLists
 				// footers and the grand total, aggregations report their accumulated values.
 				if (aspec.IsGroupBy && groupByColumnValues != null)
 					output = groupByColumnValues.ColumnData[aspec.DataProviderColumn[0]];
-				else if (!aspec.IsDetail && rowType != HeaderRowType)
+				else if (!aspec.IsDetail && !rowType.StartsWith(HeaderRowType, StringComparison.Ordinal))
 					output = aspec.Implementation.GetAggregatedValue();
 				h1.ColumnData[aspec.ClientColumn] = output;
 			}
