@@ -605,9 +605,9 @@ namespace ZenreTix.CRM.ArchiveLists
             if (WantColumnForOutput(_colVisibleInDiary))
             {
                 AppointmentType basicType = (AppointmentType)reader.GetInt16(_ourAppointmentTable.Type);
-                // The column is 1 for types other than inDiary and inChecklist, which is the
-                // reverse of the restriction filter; inDiary and inChecklist rows show 0.
-                bool visible = !(basicType == AppointmentType.inDiary || basicType == AppointmentType.inChecklist);
+                // The column is 1 for inDiary and inChecklist, matching the restriction filter;
+                // rows of all other types show 0.
+                bool visible = basicType == AppointmentType.inDiary || basicType == AppointmentType.inChecklist;
                 AddDbInfo(row.AddOverlappingColumn(_colVisibleInDiary.Name, CultureDataFormatter.EncodeInt(visible ? 1 : 0)).SetRawValue(visible),
                     _ourAppointmentTable.Type);
             }
