@@ -22,12 +22,13 @@ namespace ZenreTix.CRM.ArchiveLists
             string realOwnerKeys;
             string listOwner = guiControlName + (string.IsNullOrEmpty(context) ? "" : "_" + context);
             // If a selection has no rows yet, this returns the associate's rows. Saving with a
-            // selectionId then moves those rows onto the selection rather than copying them.
+            // selectionId then leaves those rows alone and adds new rows for the selection.
             SuperListColumnSizeRows rows = GetColumnRowsForControl(listOwner, selectionId, out realOwnerKeys);
             Dictionary<string, SuperListColumnSizeRow> namedLookup = new Dictionary<string, SuperListColumnSizeRow>(rows.Count);
             Dictionary<string, SuperListColumnSizeRow> namedRecordsNextToDelete = new Dictionary<string, SuperListColumnSizeRow>(rows.Count);
             // If two rows share a ListColumn, the last one wins here. The earlier duplicate is
             // neither reused nor deleted.
+            if (selectionId <= 0 || realOwnerKeys == string.Format("selection={0}", selectionId))
             foreach (SuperListColumnSizeRow culumnRow in rows)
             {
                 namedLookup[culumnRow.ListColumn] = culumnRow;
@@ -284,6 +285,10 @@ namespace ZenreTix.CRM.ArchiveLists
             Dictionary<string, SuperListColumnSizeRow> namedLookup = new Dictionary<string, SuperListColumnSizeRow>(rows.Count);
             foreach (SuperListColumnSizeRow chosenEntity in rows)
             {
+                if (selectionId > 0 && (chosenEntity.OwnerRecord != selectionId || chosenEntity.OwnerTable != selectionTable))
+                {
+                    continue;
+                }
                 namedLookup[chosenEntity.ListColumn] = chosenEntity;
             }
 
