@@ -395,11 +395,15 @@ namespace ZenreTix.CRM.ArchiveLists
             PluginInfo info = null;
             if (!String.IsNullOrEmpty(pluginName))
             {
-                // Reads _archiveProviders without the lock and without loading it, so it relies on
-                // the maps having been filled.
-                if (_archiveProviders.TryGetValue(pluginName, out info))
+                // Reads _archiveProviders under the lock, loading the maps first if needed.
+                lock (_exclusiveLock)
                 {
-                    return info.PluginImplementationType;
+                    if (_archiveProviders == null)
+                        FindArchiveProviders();
+                    if (_archiveProviders.TryGetValue(pluginName, out info))
+                    {
+                        return info.PluginImplementationType;
+                    }
                 }
             }
             return internalProvider;
