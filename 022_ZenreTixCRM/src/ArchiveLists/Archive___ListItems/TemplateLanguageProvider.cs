@@ -75,9 +75,9 @@ namespace ZenreTix.CRM.ArchiveLists.Archive___ListItems
         public IEnumerable<ArchiveRow> GetRows(string options)
         {
             // Each language string becomes a CultureInfo, so rows are sorted by the culture's
-            // native name rather than the stored code. A name that CultureInfo rejects throws
-            // ArgumentException here, before the loop runs, so the catch below does not cover it.
-            var languages = PhysicalDocument.GetTemplateLanguages(new DocumentTemplateInfo(_templateId)).Select(l => new CultureInfo(l)).OrderBy(l => l.NativeName);
+            // native name rather than the stored code. A name that CultureInfo rejects is logged
+            // and skipped, so the remaining languages are still listed.
+            var languages = PhysicalDocument.GetTemplateLanguages(new DocumentTemplateInfo(_templateId)).Select(l => GetCultureOrNull(l, options)).Where(l => l != null).OrderBy(l => l.NativeName);
             foreach (var lang in languages)
             {
                 ArchiveRow row = null;
@@ -110,6 +110,19 @@ namespace ZenreTix.CRM.ArchiveLists.Archive___ListItems
                 // The yield sits outside the try because C# forbids yield return inside a try that
                 // has a catch clause.
                 yield return row;
+            }
+        }
+
+        private static CultureInfo GetCultureOrNull(string name, string options)
+        {
+            try
+            {
+                return new CultureInfo(name);
+            }
+            catch (ArgumentException ex)
+            {
+                SoLogger.LogWarning<TemplateLanguageProvider>(ex, "GetRows {options}", options);
+                return null;
             }
         }
 
