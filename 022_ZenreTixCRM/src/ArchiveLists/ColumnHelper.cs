@@ -146,12 +146,12 @@ namespace ZenreTix.CRM.ArchiveLists
             }
 
             Dictionary<string, ArchiveColumnInfo> newColumns = 
-                new Dictionary<string,ArchiveColumnInfo> (_myColumns.Count + columns.Length);
+                new Dictionary<string,ArchiveColumnInfo> (_myColumns.Count + columns.Length, StringComparer.OrdinalIgnoreCase);
             foreach (KeyValuePair<string, ArchiveColumnInfo> kvp in _myColumns)
             {
                 newColumns.Add (kvp.Key, kvp.Value);
 
-                if (kvp.Key == addAfter)
+                if (string.Equals (kvp.Key, addAfter, StringComparison.OrdinalIgnoreCase))
                 {
                     foreach (ArchiveColumnInfo newCol in columns)
                     {
@@ -178,12 +178,12 @@ namespace ZenreTix.CRM.ArchiveLists
             }
 
             Dictionary<string, ArchiveColumnInfo> newColumns =
-                new Dictionary<string, ArchiveColumnInfo> (_myColumns.Count + columns.Length);
+                new Dictionary<string, ArchiveColumnInfo> (_myColumns.Count + columns.Length, StringComparer.OrdinalIgnoreCase);
             foreach (KeyValuePair<string, ArchiveColumnInfo> kvp in _myColumns)
             {
                 // Columns go in before the anchor, using the same skip rule as
                 // AddAvailableColumnsAfter.
-                if (kvp.Key == addBefore)
+                if (string.Equals (kvp.Key, addBefore, StringComparison.OrdinalIgnoreCase))
                 {
                     foreach (ArchiveColumnInfo newCol in columns)
                     {
@@ -276,7 +276,7 @@ namespace ZenreTix.CRM.ArchiveLists
             }
 
             // Re-keyed because PrefixBy changes the names.
-            Dictionary<string, ArchiveColumnInfo> newColumns = new Dictionary<string, ArchiveColumnInfo> (MyColumns.Count);
+            Dictionary<string, ArchiveColumnInfo> newColumns = new Dictionary<string, ArchiveColumnInfo> (MyColumns.Count, StringComparer.OrdinalIgnoreCase);
             foreach (ArchiveColumnInfo column in MyColumns.Values)
             {
                 column.PrefixBy (namePrefix, displayNamePrefix);
@@ -304,7 +304,7 @@ namespace ZenreTix.CRM.ArchiveLists
                 _displayPrefix = CultureDataFormatter.StripColon (displayNamePrefix);
             }
 
-            Dictionary<string, ArchiveColumnInfo> newColumns = new Dictionary<string, ArchiveColumnInfo> (MyColumns.Count);
+            Dictionary<string, ArchiveColumnInfo> newColumns = new Dictionary<string, ArchiveColumnInfo> (MyColumns.Count, StringComparer.OrdinalIgnoreCase);
             foreach (ArchiveColumnInfo column in MyColumns.Values)
             {
                 string columnName = column.Name;
