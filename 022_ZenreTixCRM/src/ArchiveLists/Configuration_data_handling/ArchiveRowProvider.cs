@@ -209,8 +209,9 @@ namespace ZenreTix.CRM.ArchiveLists.Configuration_data_handling
 				}
 				// Checked after each row, so the scan ends as soon as 500 items are added.
 				if (remainingItemCount == 0)
-					return;
+					break;
 			}
+			((IArchiveProviderHasRows)provider).Close();
 		}
 
 		private string ColumnListForException(string providerName)
