@@ -198,10 +198,11 @@ namespace ZenreTix.CRM.ArchiveLists
             MapSimpleReturnField(_ourAppointmentTable.SuggestedDocumentId, _colSuggestedDocument);
             MapReturnField(RootQuery, _ourAppointmentTable.Type, false, null, _colMailmergeDraft);
             MapReturnField(RootQuery, _ourAppointmentTable.Type, false, null, _colIcon, _colType);
-            // Icon and mail merge draft output, and mail merge draft filtering, need the template
-            // record type and direction, so the template table is joined only when one of them is
-            // requested.
-            if (WantColumnForOutput(_colIcon, _colMailmergeDraft) || WantColumnForRestriction(_colMailmergeDraft))
+            // Icon, mail merge draft and is-mail output, and mail merge draft and is-mail filtering,
+            // need the template record type and direction, so the template table is joined only
+            // when one of them is requested.
+            if (WantColumnForOutput(_colIcon, _colMailmergeDraft) || WantColumnForOutput(_colIsMail)
+                || WantColumnForRestriction(_colMailmergeDraft) || WantColumnForRestriction(_colIsMail))
             {
                 RootQuery.Query.JoinRestriction.LeftOuterJoin(_ourAppointmentTable.TaskIdx.Equal(_ourDocTmplTable.DocTmplId));
                 RootQuery.Query.ReturnFields.Add(_ourDocTmplTable.RecordType, _ourDocTmplTable.Direction);
