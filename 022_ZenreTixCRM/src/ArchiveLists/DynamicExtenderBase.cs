@@ -190,9 +190,8 @@ namespace ZenreTix.CRM.ArchiveLists
 		/// <returns>Restriction type name</returns>
 		private string GetDefaultRestrictionType(FieldInfo field)
 		{
-			// Unlike the display type, this reads Definition with no null check, so a field with
-			// no definition throws here.
-			if (field.Definition.ConceptualType == DictFieldType.tblbinarydata)
+			// As with the display type, a field with no definition is not treated as binary data.
+			if (field.Definition?.ConceptualType == DictFieldType.tblbinarydata)
 				return "intArray";
 
 			switch (GetDefaultDisplayType(field))
@@ -273,12 +272,11 @@ namespace ZenreTix.CRM.ArchiveLists
 						break;
 
 					case ArchiveJoinType.LeftJoin:
-						// The left-join case goes through JoinRestriction.InnerJoin rather than
-						// SetLeftOuterOrInnerJoin.
+						// The left-join case goes through SetLeftOuterOrInnerJoin.
 						if (Object.ReferenceEquals(idField.Parent, _ourTable))
-							RootQuery.Query.JoinRestriction.InnerJoin(joinField.Equal(idField));
+							SetLeftOuterOrInnerJoin(joinField.Equal(idField));
 						else
-							RootQuery.Query.JoinRestriction.InnerJoin(idField.Equal(joinField));
+							SetLeftOuterOrInnerJoin(idField.Equal(joinField));
 						break;
 
 					default:
