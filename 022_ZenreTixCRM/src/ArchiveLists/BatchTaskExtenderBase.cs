@@ -285,6 +285,7 @@ namespace ZenreTix.CRM.ArchiveLists
             // The updated-by column falls back on the registering associate when no update has
             // been recorded, which is why both ids are passed.
             AddUpdatedByMapping(_colUpdatedBy, _ourTable.RegisteredAssociateId, _ourTable.UpdatedAssociateId);
+            MapSimpleReturnField(_ourTable.Updated, _colUpdatedDate);
             // Registered-by and registered date are mapped together so the associate and the
             // timestamp come from the same record.
             AddRegisteredMapping(_colRegisteredBy, _ourTable.RegisteredAssociateId, _colRegisteredDate, _ourTable.Registered);

@@ -98,6 +98,7 @@ namespace ZenreTix.CRM.ArchiveLists
 
             //updated and registered info
             AddUpdatedByMapping(_colUpdatedBy, _ourTable.RegisteredAssociateId, _ourTable.UpdatedAssociateId);
+            MapSimpleReturnField(_ourTable.Updated, _colUpdatedDate);
             AddRegisteredMapping(_colRegisteredBy, _ourTable.RegisteredAssociateId, _colRegisteredDate, _ourTable.Registered);
         }
 

@@ -93,6 +93,7 @@ namespace ZenreTix.CRM.ArchiveLists
             MapSimpleReturnField(_ourTable.Deleted, _colDeleted);
 
             AddUpdatedByMapping(_colUpdatedBy, _ourTable.RegisteredAssociateId, _ourTable.UpdatedAssociateId);
+            MapSimpleReturnField(_ourTable.Updated, _colUpdatedDate);
             AddRegisteredMapping(_colRegisteredBy, _ourTable.RegisteredAssociateId, _colRegisteredDate, _ourTable.Registered);
         }
     }

@@ -23,6 +23,7 @@ namespace ZenreTix.CRM.ArchiveLists
             MapSimpleReturnField(_ourTable.URL, _colUrl);
             MapSimpleReturnField(_ourTable.DisplayName, _colName);
             AddUpdatedByMapping(_colUpdatedBy, _ourTable.RegisteredAssociateId, _ourTable.UpdatedAssociateId);
+            MapSimpleReturnField(_ourTable.Updated, _colUpdatedDate);
             AddRegisteredMapping(_colRegisteredBy, _ourTable.RegisteredAssociateId, _colRegisteredDate, _ourTable.Registered);
             // Id and Deleted are always returned, even when their columns are not asked for.
             RootQuery.Query.ReturnFields.Add(_ourTable.ErpConnectorId);

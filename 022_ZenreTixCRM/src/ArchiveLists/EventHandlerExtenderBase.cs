@@ -45,6 +45,7 @@ namespace ZenreTix.CRM.ArchiveLists
             MapSimpleReturnField(_ourTable.Enabled, _colEnabled);
             MapSimpleListReturnField(_ourTable.ScreenType, "EventHandlerType", _colScreenType);
             AddUpdatedByMapping(_colUpdatedBy, _ourTable.RegisteredAssociateId, _ourTable.UpdatedAssociateId);
+            MapSimpleReturnField(_ourTable.Updated, _colUpdatedDate);
             AddRegisteredMapping(_colRegisteredBy, _ourTable.RegisteredAssociateId, _colRegisteredDate, _ourTable.Registered);
         }
 

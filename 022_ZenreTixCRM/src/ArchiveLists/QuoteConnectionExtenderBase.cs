@@ -102,6 +102,7 @@ namespace ZenreTix.CRM.ArchiveLists
             // The updated-by mapping is also given RegisteredAssociateId alongside
             // UpdatedAssociateId.
             AddUpdatedByMapping(_colUpdatedBy, _ourTable.RegisteredAssociateId, _ourTable.UpdatedAssociateId);
+            MapSimpleReturnField(_ourTable.Updated, _colUpdatedDate);
             AddRegisteredMapping(_colRegisteredBy, _ourTable.RegisteredAssociateId, 
                 _colRegisteredDate, _ourTable.Registered);
 
