@@ -123,7 +123,7 @@ namespace ZenreTix.CRM.ArchiveLists
                     { ColAgent, new ArchiveColumnData(l.AgentName) },
                     { ColMethod, new ArchiveColumnData(l.MethodName) },
                     { ColParameters, new ArchiveColumnData(string.Join("\n", l.Parameters),
-                        string.Join("<br/>", l.Parameters).Replace("\n", "<br/>").Replace("\t", " "))},
+                        string.Join("<br/>", l.Parameters.Select(p => System.Net.WebUtility.HtmlEncode(Convert.ToString(p)))).Replace("\n", "<br/>").Replace("\t", " "))},
                     { ColRuntime, new ArchiveColumnData(CultureDataFormatter.EncodeInt(l.Runtime)) },
                     { ColAssocName, new ArchiveColumnData(l.AssocName) },
                     { ColAppToken, new ArchiveColumnData(l.AppToken) },
