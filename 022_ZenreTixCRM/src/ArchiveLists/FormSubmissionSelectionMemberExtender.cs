@@ -80,14 +80,16 @@ namespace ZenreTix.CRM.ArchiveLists
                 {
                     // This inner join keeps only records that belong to the given selection.
                     RootQuery.Query.JoinRestriction.InnerJoin(targetTable.All[0].Equal(_primaryTable.TargetRecordId),
-                        _primaryTable.SelectionId.Equal(S.Parameter(selId)));
+                        _primaryTable.SelectionId.Equal(S.Parameter(selId))
+                        .And(_primaryTable.TargetTableNumber.Equal(S.Parameter(targetTable.Definition.TableNumber))));
                 
                 }
                 else
                 {
                     // With no selection id, a record that is a member of any selection is kept,
                     // and it can appear once for each membership.
-                    RootQuery.Query.JoinRestriction.InnerJoin(targetTable.All[0].Equal(_primaryTable.TargetRecordId));
+                    RootQuery.Query.JoinRestriction.InnerJoin(targetTable.All[0].Equal(_primaryTable.TargetRecordId),
+                        _primaryTable.TargetTableNumber.Equal(S.Parameter(targetTable.Definition.TableNumber)));
                 }   
             }
 
