@@ -122,11 +122,11 @@ public static class FreetextMatchCalculator
         // remove duplicate owners during calculation or response serialization will fail.
         // Dictionary instead of 'List' because Dictionary is found faster with 'ContainsKey'-function 
         Dictionary<int, object> ownerTableNumbers = new Dictionary<int, object>(owners.Length);
-        // Adding a repeated owner table number throws, so owners must name distinct tables.
+        // A repeated owner table number is stored only once.
         foreach (string tableName in owners)
         {
             owner = QuadaDor.GetCurrent().Dictionary[tableName].TableNumber;
-            ownerTableNumbers.Add(owner, null);
+            ownerTableNumbers[owner] = null;
         }
 
         bool isCombinedContactNote = false;
@@ -172,6 +172,8 @@ public static class FreetextMatchCalculator
                     .And(ti.TableId.In(
                         ownerTableNumbers.Select(ownerTable => (short)ownerTable.Key)
                     ));
+                if (isCombinedContactNote || isCombinedPersonNote)
+                    sql.ReturnFields.Add(ti.ContactId);
             }
             else if (ownerTableNumbers.Count == 1)
             {
