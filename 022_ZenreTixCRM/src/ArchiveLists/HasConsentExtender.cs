@@ -353,7 +353,8 @@ namespace ZenreTix.CRM.ArchiveLists
 
 		private bool WithdrawnConsent(SoDataReader reader, ConsentColumnInfo consentColumn)
 		{
-			return (reader.GetInt32(consentColumn.TableInfo.LegalBaseId) == _purposeCache.WithdrawnBase);
+			return (!reader.IsDBNull(consentColumn.TableInfo.LegalBaseId)) &&
+				   (reader.GetInt32(consentColumn.TableInfo.LegalBaseId) == _purposeCache.WithdrawnBase);
 		}
 
 		internal void RequestSpecificConsent(string consentPurposeKey)
@@ -399,7 +400,8 @@ namespace ZenreTix.CRM.ArchiveLists
 			}
 			else
 			{
-				res = (reader.GetInt32(_mailingConsentPersonTableInfo.LegalBaseId) != _purposeCache.WithdrawnBase);
+				res = reader.IsDBNull(_mailingConsentPersonTableInfo.LegalBaseId)
+					  || (reader.GetInt32(_mailingConsentPersonTableInfo.LegalBaseId) != _purposeCache.WithdrawnBase);
 			}
 			return res;
 		}
