@@ -44,11 +44,11 @@ namespace ZenreTix.CRM.ArchiveLists
 	public class LinksContactBySourceLeftProvider : LinksBySourceProviderLeftBase<LinksContactBySourceLeftExtender>
 	{
 		/// <summary>
-		/// This entity name is written with a capital letter, while the right-side and destination
-		/// providers use lowercase "contact".
+		/// This entity name is written in lowercase "contact", as the right-side and destination
+		/// providers use.
 		/// </summary>
 		public LinksContactBySourceLeftProvider()
-			: base( new ArchiveRowTypeInfo( "Contact", "[SR_CONTACT]",false) )
+			: base( new ArchiveRowTypeInfo( "contact", "[SR_CONTACT]",false) )
 		{ }
 	}
 
