@@ -242,7 +242,8 @@ namespace ZenreTix.CRM.ArchiveLists
                     // we'll look up just this item again to refresh the list
                     if (((Dictionary<int, ISoListItem>)provider).Count >= 500)
                     {
-                        var provider_extended = await _listProviderFactory.CreateAsync(listName, string.Empty, new[] { id }, true, "", true, cancellationToken);
+                        var providerName = !_listProviderFactory.KnownSoListProviders.ContainsKey(listName) && listName.Contains("_") ? listName.UcToCamelCase() : listName;
+                        var provider_extended = await _listProviderFactory.CreateAsync(providerName, string.Empty, new[] { id }, true, "", true, cancellationToken);
                         if (provider_extended is not null)
                         {
                             var extended_matches = await provider_extended.GetHistoryItemsAsync(cancellationToken);
@@ -254,8 +255,13 @@ namespace ZenreTix.CRM.ArchiveLists
                                 {
                                     // The entry may have been flushed or replaced while the fetch
                                     // ran, so it is checked again under the lock before patching.
-                                    if (_listProviders.ContainsKey(listName) && _listProviders[listName] != null)
-                                        ((Dictionary<int, ISoListItem>)_listProviders[listName])[id] = extendedItem;
+                                    if (_listProviders.TryGetValue(listName, out object cached) && cached != null)
+                                    {
+                                        var patched = new Dictionary<int, ISoListItem>((Dictionary<int, ISoListItem>)cached);
+                                        patched[id] = extendedItem;
+                                        _listProviders[listName] = patched;
+                                        provider = patched;
+                                    }
                                 }
                                 finally
                                 {
