@@ -168,9 +168,9 @@ namespace ZenreTix.CRM.ArchiveLists
                     if (this._wantedColumns.ContainsKey(this._colArchived.Name))
                         res.AddOverlappingColumn(this._colArchived.Name, new ArchiveColumnData(envelope.SOInfo.Archived ? "Email_Archived" : string.Empty)).SetRawValue(envelope.SOInfo.Archived);
                     if (this._wantedColumns.ContainsKey(this._colCompany.Name))
-                        res.AddOverlappingColumn(this._colCompany.Name, new ArchiveColumnData(envelope.From.ContactName));
+                        res.AddOverlappingColumn(this._colCompany.Name, new ArchiveColumnData(envelope.From != null ? envelope.From.ContactName : string.Empty));
                     if (this._wantedColumns.ContainsKey(this._colPerson.Name))
-                        res.AddOverlappingColumn(this._colPerson.Name, new ArchiveColumnData(envelope.From.PersonName));
+                        res.AddOverlappingColumn(this._colPerson.Name, new ArchiveColumnData(envelope.From != null ? envelope.From.PersonName : string.Empty));
 
                     // The folder name is URL-encoded because it can contain delimiters or spaces
                     // that would break the navigation link.
@@ -564,6 +564,8 @@ namespace ZenreTix.CRM.ArchiveLists
         private string GetAddressDisplayString(MailAddress address)
         {
             string s = String.Empty;
+            if (address == null)
+                return s;
 
             // The display name falls back in order: name, person name, contact name, address, and
             // finally the raw header address.
