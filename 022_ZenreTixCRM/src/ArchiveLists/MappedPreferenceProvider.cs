@@ -426,10 +426,13 @@ namespace ZenreTix.CRM.ArchiveLists
                             var list = QuadaDor.GetCurrent().Dictionary[desc.MaxValue]?.Name;
                             if (list != null)
                             {
-                                // An enum value of -1 is looked up as 0; the result is used
-                                // without a null check.
+                                // An enum value of -1 is looked up as 0; a value missing from the
+                                // list keeps the default.
                                 var enu = ListItemLookupHelper.GetCurrent().LookupItem(list, intValue == -1 ? 0 : intValue);
-                                toReturn = (enu.Name, enu.Tooltip);
+                                if (enu != null)
+                                {
+                                    toReturn = (enu.Name, enu.Tooltip);
+                                }
                             }
                         }
                         break;
