@@ -230,8 +230,8 @@ namespace ZenreTix.CRM.ArchiveLists
         protected ProviderType RemoveSubProvider<ProviderType>(ProviderType subProvider)
             where ProviderType : IArchiveProvider
         {
-            // Returns default(ProviderType) when the source was not in the list. Its registered
-            // columns stay in _subProviderColumns.
+            // Returns default(ProviderType) when the source was not in the list. Otherwise its
+            // registered columns are dropped from _subProviderColumns as well.
             ProviderType removedProvider = default(ProviderType);
             if (_providers.Contains(subProvider))
             {
@@ -240,6 +240,7 @@ namespace ZenreTix.CRM.ArchiveLists
 
                 removedProvider = subProvider;
                 _providers.Remove(subProvider);
+                _subProviderColumns.Remove(subProvider);
             }
 
             return removedProvider;
