@@ -84,10 +84,10 @@ namespace ZenreTix.CRM.ArchiveLists
             row.ColumnData[@"numberOfAssociates"].DisplayValue = numOfPeople.ToString();
             row.ColumnData[@"numberOfAssociates"].RawValue = numOfPeople;
 
-            // Companies with associates or satellite status get only delete rights; empty,
-            // non-satellite ones get full control.
+            // Companies with associates or satellite status get full control without delete
+            // rights; empty, non-satellite ones get full control.
             if (numOfPeople > 0 || contactIdInSat > 0)
-                row.RowRight = RightsFactory.Get(ETableRight.Delete);
+                row.RowRight = RightsFactory.Get(ETableRight.FULL & ~ETableRight.Delete);
             else
                 row.RowRight = RightsFactory.Get(ETableRight.FULL);
         }
