@@ -130,9 +130,9 @@ namespace ZenreTix.CRM.ArchiveLists
 							rinfo.Values = new string[1] { fieldname };
 						}
 
-						// This is case-sensitive: ConvertOp returns "intArray...", which does not
-						// start with "intarr", so this branch never matches the names it produces.
-						if (rinfo.Operator.StartsWith("intarr"))
+						// This is case-sensitive: ConvertOp returns "intArray..." for the integer
+						// array operators, so this branch matches the names it produces.
+						if (rinfo.Operator.StartsWith("intArray", StringComparison.Ordinal))
 						{
 							// integer arrays ("in" syntax)
 							var intvals = rinfo.Values.Select((s) =>
