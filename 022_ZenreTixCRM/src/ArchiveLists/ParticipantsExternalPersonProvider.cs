@@ -49,8 +49,9 @@ namespace ZenreTix.CRM.ArchiveLists
                 RootQuery.Query.RestrictionAnd(_appntInfo.InvitedPersonId.UnEqual(S.Parameter(0)));
             }
 
-            _helper = new BookingParticipantsHelper(_appntInfo, IsExplicit);
-            _helper.PostProcessQuery(RootQuery);
+            _helper = _appntInfo != null ? new BookingParticipantsHelper(_appntInfo, IsExplicit) : null;
+            if (_helper != null)
+                _helper.PostProcessQuery(RootQuery);
 
             base.PostProcessQuery();
         }
@@ -59,7 +60,8 @@ namespace ZenreTix.CRM.ArchiveLists
         {
             base.InnerPopulateRowFromReader(reader, row);
 
-            _helper.InnerPopulateRowFromReader(reader, row);
+            if (_helper != null)
+                _helper.InnerPopulateRowFromReader(reader, row);
         }
 
         public override TableInfo TableToExtend
