@@ -239,9 +239,9 @@ namespace ZenreTix.CRM.ArchiveLists
             {
                 // With several parts only the first and last are used, and both must match: "Anna
                 // Maria Berg" becomes first name "Anna" and last name "Berg", and the middle part
-                // is ignored. Parts are not trimmed, so ", " input leaves a leading space on the
-                // last name.
-                string lastName = split[split.Length - 1]; // The last bit is the last name
+                // is ignored. The last name is trimmed, so ", " input still matches the last
+                // name.
+                string lastName = split[split.Length - 1].Trim(); // The last bit is the last name
                 ArchiveRestrictionInfo firstnameRestr = new ArchiveRestrictionInfo(restriction);
                 firstnameRestr.Values = new string[] { split[0] };
                 Restriction firstName = RestrictionOperations.CreateSqlRestriction(firstnameRestr, this._ourTable.Firstname);
