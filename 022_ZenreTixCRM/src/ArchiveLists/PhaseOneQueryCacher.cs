@@ -123,6 +123,8 @@ namespace ZenreTix.CRM.ArchiveLists
                 }
             }
 
+            try
+            {
             using (QuadaDorContext.EnterDatabaseContext(_contextIdentifier))
             {
                 var now = DateTime.UtcNow;
@@ -139,24 +141,31 @@ namespace ZenreTix.CRM.ArchiveLists
                     // soft trigger calls do not hold up cache readers.
                     addedSubs = _cache.Select(c => c.Value.TableNumber).Distinct().Except(_subscribedTables).ToList();
                     removedSubs = _subscribedTables.Except(_cache.Select(c => c.Value.TableNumber)).ToList();
-
-                    foreach (var tableToAdd in addedSubs)
-                        _subscribedTables.Add(tableToAdd);
-                    foreach (var tableToRemove in removedSubs)
-                        _subscribedTables.Remove(tableToRemove);
                 }
 
                 // Connect soft triggers
                 var softTrigger = ClassFactory.Create<SoftTrigger>();
                 foreach (var tbl in addedSubs)
+                {
                     softTrigger.SubscribeOnPostChange(tbl, OnTableChange);
+                    lock (_cache)
+                        _subscribedTables.Add(tbl);
+                }
 
                 // Disconnect soft triggers
                 foreach (var tbl in removedSubs)
+                {
                     softTrigger.UnsubscribeOnPostChange(tbl, OnTableChange);
+                    lock (_cache)
+                        _subscribedTables.Remove(tbl);
+                }
             }
-            // The timer is restarted at the end of this method
-            _lruTrimmer.Start();
+            }
+            finally
+            {
+                // The timer is restarted at the end of this method
+                _lruTrimmer.Start();
+            }
         }
 
         private void OnTableChange(SoTable table, SqlType sqlType, int primaryKey, PrivateSave save, SqlCommand orgSqlCommandInner)
