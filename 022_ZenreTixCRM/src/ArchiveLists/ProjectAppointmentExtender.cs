@@ -22,11 +22,9 @@ namespace ZenreTix.CRM.ArchiveLists
             AppointmentTableInfo ourTable = TablesInfo.GetAppointmentTableInfo();
             ProjectTableInfo prjInfo = (ProjectTableInfo)Parent.TableToExtend;
 
-            SetLeftOuterOrInnerJoin(prjInfo.ProjectId.Equal(ourTable.ProjectId));
-
-            // ANDed onto the whole query rather than the join, so only rows whose DocumentId is 0
-            // remain.
-            RootQuery.Query.RestrictionAnd(ourTable.DocumentId.Equal(S.Parameter(0)));
+            // DocumentId restriction is part of the join, so only appointments whose DocumentId is 0
+            // are joined.
+            SetLeftOuterOrInnerJoin(prjInfo.ProjectId.Equal(ourTable.ProjectId), ourTable.DocumentId.Equal(S.Parameter(0)));
             return ourTable;
         }
     }
