@@ -310,6 +310,7 @@ namespace ZenreTix.CRM.ArchiveLists
         /// </summary>        
         public virtual IEnumerable<ArchiveRow> GetRows(string options)
         {
+            this._rowsReadThisTime = 0;
             // getNoRows wins over every other check, including missing entities and missing
             // restrictions.
             if (_getNoRowsSpecified)
@@ -514,6 +515,8 @@ namespace ZenreTix.CRM.ArchiveLists
                     if (!eof) // No more rows in database
                     {
                         _opsTracker.AddInfo("After skip", "No more rows");
+                        // Offsets the skip count by the rows that were not there to skip.
+                        this._rowsReadThisTime -= currentPhaseOnePageNumber;
                         Close();
                         HaveReadToEnd = true;
                         yield break;
@@ -774,6 +777,7 @@ namespace ZenreTix.CRM.ArchiveLists
                 {
                     if (dummy == true)
                     {
+                        _rowCount = 0;
                         _countRowsContext = ThreadManager.SpawnThread(CountRows, this.PhaseOneQuery(this.RootQuery.Query, this._primaryKey), GetType().Name + "CountRows");
                     }
                 }
