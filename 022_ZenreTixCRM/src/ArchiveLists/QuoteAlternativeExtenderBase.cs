@@ -204,11 +204,10 @@ namespace ZenreTix.CRM.ArchiveLists
                 // total price + vatAmount
                 double lineTotalIncVat = totalPrice + lineTotalVat;
 
-                // Outputs the stored VAT value, so a recalculated amount appears only inside the
-                // total including VAT.
+                // Outputs the same VAT value that is used in the total including VAT.
                 if (WantColumnForOutput(_colAlternativeVATAmount))
                 {
-                    row.AddOverlappingDoubleColumn(_colAlternativeVATAmount.Name, vatAmount);
+                    row.AddOverlappingDoubleColumn(_colAlternativeVATAmount.Name, lineTotalVat);
                 }
 
                 if (WantColumnForOutput(_colTotalPriceIncVAT))
