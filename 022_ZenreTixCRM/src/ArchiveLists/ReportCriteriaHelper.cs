@@ -464,6 +464,7 @@ namespace ZenreTix.CRM.ArchiveLists
                 SORTemplateRows.CustomSearch templateRestrictions = new SORTemplateRows.CustomSearch();
                 templateRestrictions.Restriction = templateRestrictions.TableInfo.SORTemplateId.Equal(publish.SORTemplateId);
                 SORTemplateRows tempTemplates = SORTemplateRows.GetFromCustomSearch(templateRestrictions);
+                ForeignKeyRow fkRow = GetForeignKeyRow(tempPublishId, ReportType.Original);
 
                 SORCriteriaRows.CustomSearch criteriaRestrictions = new SORCriteriaRows.CustomSearch();
                 criteriaRestrictions.Restriction = criteriaRestrictions.TableInfo.SORPublishId.Equal(publish.SORPublishId);
@@ -474,6 +475,8 @@ namespace ZenreTix.CRM.ArchiveLists
                 tempTemplates.Delete();
                 tempCriteria.Delete();
                 publish.Delete();
+                if (fkRow != null && !fkRow.IsNew)
+                    fkRow.Delete();
             }
         }
 
@@ -1103,6 +1106,7 @@ namespace ZenreTix.CRM.ArchiveLists
 
             select.ReturnFields.Add(statusInfo.All);
             select.ReturnFields.Add(localeInfo.All);
+            select.ReturnFields.Add(textInfo.All);
 
             using (QueryExecutionHelper helper = new QueryExecutionHelper(select))
             {
