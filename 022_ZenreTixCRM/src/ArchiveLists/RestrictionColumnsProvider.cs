@@ -42,9 +42,9 @@ namespace ZenreTix.CRM.ArchiveLists
                         _restrictionStorageHandledColumns = CollectionOps.CreateDictionaryFromArray<string, string>(handledCols, delegate (string item) { return item; });
                     }
                 }
-                // If the storage or its handled list is null, the dictionary stays null and this
-                // throws NullReferenceException.
-                return _restrictionStorageHandledColumns.ContainsKey(column.Name);
+                // If the storage or its handled list is null, the dictionary stays null and no
+                // column is accepted.
+                return _restrictionStorageHandledColumns != null && _restrictionStorageHandledColumns.ContainsKey(column.Name);
             }
             else
             {
