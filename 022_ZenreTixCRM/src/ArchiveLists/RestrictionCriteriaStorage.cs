@@ -91,7 +91,7 @@ namespace ZenreTix.CRM.ArchiveLists
                     // leaving the old one in place.
                     if (restrictions.Length == 0)
                     {
-                        DeleteCriteria(providerName, storageKey);
+                        DeleteCriteria(providerName, storageKey, -1);
                         return;
                     }
 
@@ -177,6 +177,8 @@ namespace ZenreTix.CRM.ArchiveLists
 
                         // The group row's own ID is passed, so restrictions go into this group and
                         // not the default "Main" group.
+                        RestrictionOperations.PopulateColumnInfo(strippedProviderName, Context, restrictionGroup.Restrictions);
+                        RestrictionOperations.PopulateDisplayValues(restrictionGroup.Restrictions);
                         SaveCriteriaRestrictions(providerName, storageKey, restrictionGroup.Restrictions, searchCriteriaGroup.SearchCriteriaGroupId);
                     }
                 }
@@ -379,10 +381,10 @@ namespace ZenreTix.CRM.ArchiveLists
 
             if (searchCriteriaIds.Length != 0)
             {
-                // Every matching criteria row is deleted even when groupRank limits the groups, so
-                // deleting one group rank also removes the parent criteria row of the other
-                // groups.
-                batchDelete.AddRange(searchCriteriaIds.Select(id => SD.S.NewDelete<Data.SearchCriteriaTableInfo>(id)));
+                // The matching criteria rows are deleted only when every group is deleted, so
+                // deleting one group rank keeps the parent criteria row of the other groups.
+                if (groupRank == -1)
+                    batchDelete.AddRange(searchCriteriaIds.Select(id => SD.S.NewDelete<Data.SearchCriteriaTableInfo>(id)));
 
                 var qCriteriaGroup = SD.S.NewSelect<Data.SearchCriteriaGroupTableInfo>(t => {
                     SO.Restriction result = t.SearchCriteriaId.In(searchCriteriaIds);
@@ -475,7 +477,7 @@ namespace ZenreTix.CRM.ArchiveLists
         /// </summary>
         private void SaveCriteriaRestrictions(string providerName, string storageKey, ArchiveRestrictionInfo[] restrictions, int groupId = 0)
         {
-            // Without an explicit group, the first group of the owner's criteria is reused, or a
+            // Without an explicit group, the rank-0 group of the owner's criteria is reused, or a
             // criteria row with a "Main" group is created. A result of 0 means the storage key did
             // not resolve to an owner, and nothing is saved.
             groupId = groupId != 0 ? groupId : CreateCriteriaAndGroup(providerName, storageKey);
@@ -869,7 +871,8 @@ namespace ZenreTix.CRM.ArchiveLists
                 q.Restriction = sc.OwnerType.Equal(SD.S.Parameter((int)ownerType))
                     .And(sc.OwnerTable.Equal(SD.S.Parameter((int)ownerTable)))
                     .And(sc.OwnerId.Equal(SD.S.Parameter(ownerId)))
-                    .And(sc.OwnerGuiName.Like(SD.S.Parameter(guiName)));
+                    .And(sc.OwnerGuiName.Like(SD.S.Parameter(guiName)))
+                    .And(sg.Rank.Equal(0));
 
                 q.JoinRestriction.InnerJoin(sc.SearchCriteriaId.Equal(sg.SearchCriteriaId));
                 q.ReturnFields.Add(sg.SearchCriteriaGroupId);
@@ -985,8 +988,7 @@ namespace ZenreTix.CRM.ArchiveLists
                 // gather all the restrictions we have criterion values for
                 var restrictionsToReturn = new List<ArchiveRestrictionInfo>(requestedRestrictions.Length);
                 // Stored restrictions for requested columns are returned first. A default is then
-                // added for every requested column, including ones already returned with stored
-                // values.
+                // added for every requested column not already returned with stored values.
                 foreach (var restriction in restrictionList)
                 {
                     var name = restriction.GetComplexName();
@@ -995,7 +997,7 @@ namespace ZenreTix.CRM.ArchiveLists
                 }
 
                 // create default restrictions for any remaining values
-                foreach (var column in columnsToReturn.Values)
+                foreach (var column in columnsToReturn.Where(c => !restrictionsToReturn.Any(r => r.GetComplexName() == c.Key)).Select(c => c.Value))
                 {
                     restrictionsToReturn.Add(CreateDefaultRestrictionInfo(strippedProviderName, column));
                 }

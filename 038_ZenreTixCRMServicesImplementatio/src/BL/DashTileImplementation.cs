@@ -202,7 +202,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             if (oldtableSearchCriteria != 0)
             {
                 var criteria = ZenreTix.CRM.ArchiveLists.RestrictionStorageFactory.GetProvider("Criteria");
-                criteria.DeleteCriteria(tableInfo.DynamicProvider, $"selection={count}", 0);
+                criteria.DeleteCriteria(tableInfo.DynamicProvider, $"selection={count}", -1);
                 criteria.CopyCriteria(oldtableSearchCriteria,
                     ZenreTix.Data.QuadaDor.GetCurrent().Dictionary["selection"].TableNumber, count);
             }

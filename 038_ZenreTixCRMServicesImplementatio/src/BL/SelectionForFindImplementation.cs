@@ -108,7 +108,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 // Existing criteria are deleted before copying so repeated calls replace rather
                 // than accumulate criteria; if no criteria id was found, scIds is 0 when copied.
                 IRestrictionStorage criteriaProvider = RestrictionStorageFactory.GetProvider("Criteria");
-                criteriaProvider.DeleteCriteria(sff.ProviderName, $"selection={sff.SelectionId}", 0);
+                criteriaProvider.DeleteCriteria(sff.ProviderName, $"selection={sff.SelectionId}", -1);
                 criteriaProvider.CopyCriteria(scIds, QuadaDor.GetCurrent().Dictionary["selection"].TableNumber, sff.SelectionId);
             }
 
