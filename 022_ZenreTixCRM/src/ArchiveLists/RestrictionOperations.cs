@@ -724,7 +724,7 @@ public static class RestrictionOperations
         reporterOperatorConversionTable.Add("month", "Month");
         reporterOperatorConversionTable.Add("lastMonth", "Last month");
         reporterOperatorConversionTable.Add("thisMonth", "This month");
-        reporterOperatorConversionTable.Add("nextMonth", "next month");
+        reporterOperatorConversionTable.Add("nextMonth", "Next month");
 
         _reportCriteraMapping.Add("calendarMonth", reporterOperatorConversionTable);
     }
@@ -2645,9 +2645,8 @@ public static class RestrictionOperations
         }
         else
         {
-            // Unlike the other int-array operators, allOf matches raw values without list key
-            // translation.
-            return targetField.HasAll(TypedParameterArray(targetField.Definition, restriction.Values));
+            // Like the other int-array operators, allOf translates list keys before matching.
+            return targetField.HasAll(TypedParameterArray(targetField.Definition, LookupListKeysAsStrings(restriction, targetField)));
         }
     }
 
