@@ -50,7 +50,7 @@ namespace ZenreTix.CRM.ArchiveLists
             {
                 // Duplicate hashes make ToDictionary throw; the catch below logs it and returns
                 // whatever tokens were built so far. In that case this field keeps its previous
-                // value, or stays null on a fresh instance.
+                // value, or on a fresh instance gets every expansion so they are all and-ed on.
                 _unProcessedExpansions = expansion.ToDictionary((KeyValuePair<ArchiveRestrictionInfo, Restriction> e) => ArCompHash(e.Key), e => e.Value);
                 var expansionLookup = expansion.ToDictionary((KeyValuePair<ArchiveRestrictionInfo, Restriction> x) => ArCompHash(x.Key), x => x.Key);
                 
@@ -105,6 +105,14 @@ namespace ZenreTix.CRM.ArchiveLists
                 SoLogger.LogError<RestrictionParsingHelper>(e, "Duplicate identities for archive restrictions: Original {originalRestrictions}, Expanded: {expandedRestrictions}",
                     originalRestrictions,
                     expandedRestrictions);
+                if (_unProcessedExpansions == null)
+                {
+                    _unProcessedExpansions = new Dictionary<ulong, Restriction>();
+                    foreach (var value in expansion.Values)
+                    {
+                        _unProcessedExpansions[(ulong)_unProcessedExpansions.Count] = value;
+                    }
+                }
             }
             // A trailing And/Or has no right operand; the last restriction usually still carries
             // one, so strip it before parsing.
