@@ -119,8 +119,8 @@ namespace ZenreTix.CRM.ArchiveLists
 
 
         /// <summary>
-        /// One lock shared by all instances. SaveRestrictions and
-        /// GetSpecifiedRestrictionsWithDefaults both run their work inside its reader lock.
+        /// One lock shared by all instances. SaveRestrictions runs its work inside its writer lock,
+        /// and GetSpecifiedRestrictionsWithDefaults inside its reader lock.
         /// </summary>
         [AllowedMultitenantStatic]
         private static ReaderWriterLock _lock = new ReaderWriterLock();
@@ -171,7 +171,7 @@ namespace ZenreTix.CRM.ArchiveLists
             // from the id in the storage key.
             reportId = criteriaHelper.GetEditableId(reportId);
 
-            _lock.WithReaderLock(delegate
+            _lock.WithWriterLock(delegate
             {
                 Dictionary<String, ArchiveRestrictionInfo> infosToSave;
 
