@@ -27,7 +27,8 @@ namespace ZenreTix.CRM.ArchiveLists
 			}
 			set
 			{
-				_contactExtender.DropStoppedContacts = value;
+				if (_contactExtender != null)
+					_contactExtender.DropStoppedContacts = value;
 			}
 		}
 
