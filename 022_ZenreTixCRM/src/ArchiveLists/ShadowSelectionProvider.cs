@@ -335,7 +335,8 @@ namespace ZenreTix.CRM.ArchiveLists
         /// </summary>
         public void Close()
         {
-            _innerProvider.Close();
+            if (_innerProvider != null)
+                _innerProvider.Close();
         }
 
         /// <summary>
