@@ -99,11 +99,20 @@ namespace ZenreTix.CRM.ArchiveLists
 				else
 				{
 					// For filtering only, just the types named in the restriction are joined.
-					// Values that match no known type are ignored.
+					// Values that match no known type are ignored; if none match, every type is joined.
+					bool joined = false;
 					foreach (string v in RestrictionHelper.GetRestriction(_colSubscription.Name).Values)
 					{
 						int reservationtype = CultureDataFormatter.ParseEncodedInt(v);
 						if (_reservations.TryGetValue(reservationtype, out var ri))
+						{
+							RootQuery.Query.JoinRestriction.LeftOuterJoin(pti.PersonId.Equal(ri.ShipmentTypeReservationTableInfo.PersonId), ri.ShipmentTypeReservationTableInfo.ShipmentTypeId.Equal(ri.ShipmentTypeId));
+							joined = true;
+						}
+					}
+					if (!joined)
+					{
+						foreach (ReservationInfo ri in _reservations.Values)
 						{
 							RootQuery.Query.JoinRestriction.LeftOuterJoin(pti.PersonId.Equal(ri.ShipmentTypeReservationTableInfo.PersonId), ri.ShipmentTypeReservationTableInfo.ShipmentTypeId.Equal(ri.ShipmentTypeId));
 						}
@@ -180,7 +189,8 @@ namespace ZenreTix.CRM.ArchiveLists
 						}
 					}
 				}
-				RootQuery.Query.RestrictionAnd(restr);
+				if (restr != null)
+					RootQuery.Query.RestrictionAnd(restr);
 			}
 			else
 				throw new SoException("SubscriptionExtender.cs: ProcessSubscriptionRestriction: No such operator: " + restriction.Operator, true);
