@@ -25,9 +25,9 @@ namespace ZenreTix.CRM.ArchiveLists
         /// </summary>
         protected override void InnerModifyQuery()
         {
-            // The priority id is only mapped as the row id, so the declared priority id column is
-            // never filled from the query here.
+            // The priority id is mapped as the row id and also fills the declared priority id column.
             MapIdField(_ourTable.TicketPriorityId);
+            MapSimpleReturnField(_ourTable.TicketPriorityId, _colTicketPriorityId);
             MapSimpleReturnField(_ourTable.Name, _colName);
         }
     }
