@@ -405,7 +405,7 @@ namespace ZenreTix.CRM.Archives
                 // We always want to remove extra timestamped appointments that have the same motherid as another one
                 // Timestamped appointments have the same mother id as the appointment that created them
                 sel.Restriction = _a.AssociateId.UnEqual(S.Parameter(0))
-                    .And(_a.MotherId.Equal(S.Parameter(0))).Or(_a.MotherId.Equal(_a.AppointmentId))
+                    .And(_a.MotherId.Equal(S.Parameter(0)).Or(_a.MotherId.Equal(_a.AppointmentId)))
                     .And(_a.Type.In(S.Parameter(1), S.Parameter(2)));
 
                 // Adds restrictions if any
