@@ -124,15 +124,22 @@ public sealed class RelationsList : ListBase<RelationsList.RelationsListQuery, R
             {
                 RelationsList theList = new RelationsList();
                 SoConnection theCon = ConnectionFactory.GetConnection();
-                SoCommand theCmd = theCon.CreateCommand();
-                theCmd.SqlCommand = this;
-                theCon.Open();
-                SoDataReader reader = await theCmd.ExecuteReaderAsync(cancellationToken);
-                // The list reads every row before the connection is closed. The close calls are
-                // skipped if loading throws.
-                await theList.OnLoadAsync(this, reader, cancellationToken);
-                theCon.Close();
-                reader.Close();
+                SoDataReader reader = null;
+                try
+                {
+                    SoCommand theCmd = theCon.CreateCommand();
+                    theCmd.SqlCommand = this;
+                    theCon.Open();
+                    reader = await theCmd.ExecuteReaderAsync(cancellationToken);
+                    // The list reads every row before the connection is closed. The close calls
+                    // also run if loading throws.
+                    await theList.OnLoadAsync(this, reader, cancellationToken);
+                }
+                finally
+                {
+                    reader?.Close();
+                    theCon.Close();
+                }
                 return theList;
             }
             catch (Exception ex)
