@@ -233,17 +233,16 @@ public sealed class SaleList : ListBase<SaleList.SaleListQuery, SaleListItem>
         {
             IsDistinct = true;
 
-            // The list is distinct, but the quote outer join can still produce one row per quote
-            // for a single sale, since the quote id is one of the selected columns.
-            _fields.Add(_saleTableInfo.SaleId, _saleTableInfo.Saledate, _saleTableInfo.Probability, _saleTableInfo.Status, _saleTableInfo.Heading, _saleTableInfo.Amount, _contactTableInfo.Name, _currencyTableInfo.Name, _projectTableInfo.Name, _saleTableInfo.PersonId, _personTableInfo.Firstname, _personTableInfo.MiddleName, _personTableInfo.Lastname, _textTableInfo.Text, _saleTableInfo.ProjectId, _saleTableInfo.ContactId, _saleTableInfo.Earning, _saleTableInfo.EarningPercent, _saleTableInfo.AssociateId, _saleTableInfo.SaleTypeId, _saleTypeTableInfo.Name, _saleTableInfo.Done, _saleTableInfo.Number1, _saleTableInfo.GroupIdx, _saleTableInfo.Visibility, _saleTableInfo.Done, _saleTableInfo.SaleTypeId, _quoteTableInfo.QuoteId);
+            // The list is distinct, and no quote column is selected, so the quote outer join
+            // yields one row per sale.
+            _fields.Add(_saleTableInfo.SaleId, _saleTableInfo.Saledate, _saleTableInfo.Probability, _saleTableInfo.Status, _saleTableInfo.Heading, _saleTableInfo.Amount, _contactTableInfo.Name, _currencyTableInfo.Name, _projectTableInfo.Name, _saleTableInfo.PersonId, _personTableInfo.Firstname, _personTableInfo.MiddleName, _personTableInfo.Lastname, _textTableInfo.Text, _saleTableInfo.ProjectId, _saleTableInfo.ContactId, _saleTableInfo.Earning, _saleTableInfo.EarningPercent, _saleTableInfo.AssociateId, _saleTableInfo.SaleTypeId, _saleTypeTableInfo.Name, _saleTableInfo.Done, _saleTableInfo.Number1, _saleTableInfo.GroupIdx, _saleTableInfo.Visibility, _saleTableInfo.Done, _saleTableInfo.SaleTypeId);
             _joinRestriction.LeftOuterJoin(_saleTableInfo.CurrencyId.Equal(_currencyTableInfo.CurrencyId));
             _joinRestriction.LeftOuterJoin(_saleTableInfo.TextId.Equal(_textTableInfo.TextId));
             _joinRestriction.LeftOuterJoin(_saleTableInfo.ContactId.Equal(_contactTableInfo.ContactId));
             _joinRestriction.LeftOuterJoin(_saleTableInfo.ProjectId.Equal(_projectTableInfo.ProjectId));
             _joinRestriction.LeftOuterJoin(_saleTableInfo.PersonId.Equal(_personTableInfo.PersonId));
             _joinRestriction.LeftOuterJoin(_saleTableInfo.SaleTypeId.Equal(_saleTypeTableInfo.SaleTypeId));
-            // This is a left join, so sales without a quote are still listed, with a null quote
-            // id.
+            // This is a left join, so sales without a quote are still listed.
             _joinRestriction.LeftOuterJoin(_saleTableInfo.SaleId.Equal(_quoteTableInfo.SaleId));
 
             // Sales are sorted by heading. CustomSearch exposes OrderBy, so callers can replace
