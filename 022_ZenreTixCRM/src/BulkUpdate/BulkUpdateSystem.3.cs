@@ -806,6 +806,10 @@ public partial class BulkUpdateSystem
 		{
 			stringBuilder.Append("\\b");
 		}
+		if (i_SearchStr.IsNullOrEmpty())
+		{
+			return result;
+		}
 		char[] array = i_SearchStr.ToCharArray();
 		foreach (char c in array)
 		{
