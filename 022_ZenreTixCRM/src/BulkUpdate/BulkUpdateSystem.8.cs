@@ -231,6 +231,10 @@ namespace ZenreTix.CRM.BulkUpdate
         {
           CancelAsync();
         }
+        else if (!Done)
+        {
+          return;
+        }
         int nt = ThreadManager.RunningThreadCount;
         while (!Done)
         {
