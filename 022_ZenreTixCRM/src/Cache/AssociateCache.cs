@@ -116,7 +116,7 @@ namespace ZenreTix.CRM.Cache
         {
             // Changes to either table are passed to IsCacheInvalidatedAsync to decide whether to
             // reload.
-            get { return new string[] { "associate", "person" }; }
+            get { return new string[] { "associate", "person", "email", "ejuser", "userrolelink" }; }
         }
 
         /// <summary>
@@ -128,8 +128,8 @@ namespace ZenreTix.CRM.Cache
         /// <returns></returns>
         protected override Task<bool> IsCacheInvalidatedAsync(string tableName, int primaryKey, PrivateSave save, CancellationToken cancellationToken = default(CancellationToken))
         {
-            // If the changed table is the associate table, then of course this cache must be invalidated.
-            if (tableName.Equals("associate", System.StringComparison.OrdinalIgnoreCase))
+            // If the changed table is any table other than person, then of course this cache must be invalidated.
+            if (!tableName.Equals("person", System.StringComparison.OrdinalIgnoreCase))
                 return Task.FromResult(true);
 
             // If the changed record is a person associate, then again, the cache must be invalidated.
@@ -731,7 +731,10 @@ namespace ZenreTix.CRM.Cache
         {
             // A clone is returned so the caller may dispose it without disposing the image kept in
             // the size cache.
-            return ((await GetAssociateImageDataAsync(associateId, width, height))?.image.Clone()) as Image;
+            var data = await GetAssociateImageDataAsync(associateId, width, height);
+            if (width == 0 && height == 0)
+                return data?.image;
+            return (data?.image.Clone()) as Image;
         }
 
         private async Task<PersonImageData> GetAssociateImageDataAsync(int associateId, int width = 0, int height = 0)
@@ -753,7 +756,9 @@ namespace ZenreTix.CRM.Cache
                 // example, 64x64 and 64x48 are separate entries.
                 if (_personImages.TryGetValue(personId, out var personImages))
                 {
-                    var found = personImages.FirstOrDefault(i => i.width == width && i.height == height);
+                    PersonImageData found;
+                    lock (personImages)
+                        found = personImages.FirstOrDefault(i => i.width == width && i.height == height);
                     if (found != null && found.image != null)
                         return found;
                 }
@@ -780,10 +785,7 @@ namespace ZenreTix.CRM.Cache
                         );
                         // Each person gets a list on first use. Every later scaled size for that
                         // person is appended to the same list.
-                        if (!_personImages.TryGetValue(personId, out var list))
-                        {
-                            _personImages[personId] = new List<PersonImageData>();
-                        }
+                        var list = _personImages.GetOrAdd(personId, _ => new List<PersonImageData>());
                         var data = new PersonImageData
                         {
                             PersonId = personId,
@@ -791,7 +793,8 @@ namespace ZenreTix.CRM.Cache
                             width = width,
                             image = cropped
                         };
-                        _personImages[personId].Add(data);
+                        lock (list)
+                            list.Add(data);
                         return data;
                     }
                 }
@@ -825,10 +828,18 @@ namespace ZenreTix.CRM.Cache
 
             using (var stream = new System.IO.MemoryStream())
             {
-                data.image.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
-                // The result is meant for an img src attribute, as the summary says.
-                data.EncodedImage = CultureDataFormatter.EncodeBinary(stream);
-                return data.EncodedImage;
+                try
+                {
+                    data.image.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+                    // The result is meant for an img src attribute, as the summary says.
+                    data.EncodedImage = CultureDataFormatter.EncodeBinary(stream);
+                    return data.EncodedImage;
+                }
+                finally
+                {
+                    if (width == 0 && height == 0)
+                        data.image.Dispose();
+                }
             }
         }
 
