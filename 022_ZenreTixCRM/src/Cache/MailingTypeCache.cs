@@ -86,8 +86,14 @@ namespace ZenreTix.CRM.Cache
 
 		public List<MailingTypeRow> GetRows()
 		{
-			// Returns the live list rather than a copy, read without the reader lock.
-			return _allRows;
+			// Returns a copy of the list, taken under the reader lock.
+			List<MailingTypeRow> retVal = null;
+			Lock.WithReaderLock( ( ) =>
+			{
+				retVal = new List<MailingTypeRow>( _allRows );
+			} );
+
+			return retVal;
 		}
 	}
 }
