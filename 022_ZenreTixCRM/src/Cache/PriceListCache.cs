@@ -14,8 +14,8 @@ using System.Web;
 namespace ZenreTix.CRM.Cache
 {
     /// <summary>
-    /// Caches each sale's price lists, keyed by sale id and then by ERP price list key. Nothing in
-    /// this class takes a lock, and refresh keeps the entries, so only a flush drops them.
+    /// Caches each sale's price lists, keyed by sale id and then by ERP price list key. The outer
+    /// map is locked while read or changed, and refresh keeps the entries, so only a flush drops them.
     /// </summary>
     public sealed class PriceListCache : CacheBase
     {
@@ -51,7 +51,8 @@ namespace ZenreTix.CRM.Cache
 
         protected override void OnFlush()
         {
-            _theCache.Clear();
+            lock (_theCache)
+                _theCache.Clear();
         }
 
         /// <summary>
@@ -63,14 +64,19 @@ namespace ZenreTix.CRM.Cache
         public PriceListInfo GetPriceListInfo(int saleId, string erpPriceListKey)
         {
             // First, see if we have a price list for the specified sale ID in the cache
-            if (!_theCache.TryGetValue(saleId, out var saleIdLookup))
+            Dictionary<string, PriceListInfo> saleIdLookup;
+            lock (_theCache)
+                _theCache.TryGetValue(saleId, out saleIdLookup);
+            if (saleIdLookup is null)
             {
                 // Load quote manager on sale, and extract price lists, make it into a dictionary of the price list key and price list object
                 var qm = QuoteManager.FromSaleId(saleId);
                 // ToDictionary throws if one sale has two price lists with the same ERP key. The
                 // whole set for a sale is stored at once, so a key that is missing stays missing
                 // until a flush.
-                _theCache[saleId] = saleIdLookup = qm.GetAllPriceLists().ToDictionary(pl => pl.ERPPriceListKey);
+                saleIdLookup = qm.GetAllPriceLists().ToDictionary(pl => pl.ERPPriceListKey);
+                lock (_theCache)
+                    _theCache[saleId] = saleIdLookup;
             }
 
             // Try to get the price list info for the specified ERP price list key, may or may not return something
