@@ -77,7 +77,7 @@ namespace ZenreTix.CRM.Data {
     {
       _audienceLayoutLinkId = new Int32FieldInfo(this, FieldDataType.Int32, "AudienceLayoutLink_id");
       _audienceLayoutId = new Int32FieldInfo(this, FieldDataType.Int32, "audienceLayoutId");
-      _targetTable = new UInt16FieldInfo(this, FieldDataType.UInt32, "targetTable");
+      _targetTable = new UInt16FieldInfo(this, FieldDataType.UInt16, "targetTable");
       _targetRecord = new Int32FieldInfo(this, FieldDataType.Int32, "targetRecord");
       _comment = new StringFieldInfo(this, FieldDataType.String, "comment");
       _registered = new DateTimeFieldInfo(this, FieldDataType.DateTime, "registered");
