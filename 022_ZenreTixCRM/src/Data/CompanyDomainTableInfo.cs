@@ -53,9 +53,9 @@ namespace ZenreTix.CRM.Data
 			this._companyDomainId = new Int32FieldInfo(this, FieldDataType.Int, "id");
 			this._companyId = new Int32FieldInfo(this, FieldDataType.Int, "company_id");
 			this._domainName = new StringFieldInfo(this, FieldDataType.Varchar, "domain_name");
-			// The rank column is tagged with the Date data type but exposed through an Int32
+			// The rank column is tagged with the Int data type and exposed through an Int32
 			// descriptor.
-			this._rank = new Int32FieldInfo(this, FieldDataType.Date, "rank");
+			this._rank = new Int32FieldInfo(this, FieldDataType.Int, "rank");
 			// Every descriptor built above must be passed here, or the base class will not know
 			// the column exists.
 			RegisterFields(new FieldInfo[] { this._companyDomainId, this._companyId, this._domainName, this._rank });
