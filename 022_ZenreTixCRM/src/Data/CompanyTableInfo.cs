@@ -53,9 +53,9 @@ namespace ZenreTix.CRM.Data
 		internal CompanyTableInfo() : base("company")
 		{
 			this._companyId = new Int32FieldInfo(this, FieldDataType.Int, "company_id");
-			// The version column is tagged with the Date data type but exposed through an Int32
+			// The version column is tagged with the Int data type and exposed through an Int32
 			// descriptor, so queries compare it as an integer.
-			this._version = new Int32FieldInfo(this, FieldDataType.Date, "version");
+			this._version = new Int32FieldInfo(this, FieldDataType.Int, "version");
 			this._revision = new UInt16FieldInfo(this, FieldDataType.Byte, "revision");
 			// Several column names here are camelCase rather than snake_case; each string must
 			// match the stored column name exactly.
