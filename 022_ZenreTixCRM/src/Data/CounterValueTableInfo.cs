@@ -164,7 +164,7 @@ namespace ZenreTix.CRM.Data
 			_registeredAssociateId= new Int32FieldInfo(this, FieldDataType.Int, "registered_associate_id"); 
 			_updated= new DateTimeFieldInfo(this, FieldDataType.DatetimeTZ, "updated"); 
 			_updatedAssociateId= new Int32FieldInfo(this, FieldDataType.Int, "updated_associate_id"); 
-			_updatedCount= new UInt16FieldInfo(this, FieldDataType.Char, "updatedCount"); 
+			_updatedCount= new UInt16FieldInfo(this, FieldDataType.UShort, "updatedCount"); 
 
 			// Every field created above has to appear in this list to be registered with the base
 			// table. A column left out here is unknown to anything that goes through the
