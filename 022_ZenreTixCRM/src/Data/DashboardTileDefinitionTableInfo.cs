@@ -26,8 +26,8 @@ namespace ZenreTix.CRM.Data
 			_dashboardTileDefinitionId = new Int32FieldInfo(this, FieldDataType.INT, "dashboard_tile_definition_id");
 			_name			 = new StringFieldInfo(this, FieldDataType.NVARCHAR, "name");
 			_description	 = new StringFieldInfo(this, FieldDataType.NVARCHAR, "description");
-			_defaultWidth	 = new Int32FieldInfo(this, FieldDataType.MONEY, "default_width");
-			_defaultHeight	 = new Int32FieldInfo(this, FieldDataType.MONEY, "default_height");
+			_defaultWidth	 = new Int32FieldInfo(this, FieldDataType.INT, "default_width");
+			_defaultHeight	 = new Int32FieldInfo(this, FieldDataType.INT, "default_height");
 			_tileType		 = new DashTileTypeFieldInfo(this, FieldDataType.SMALLINT, "tile_type");
 			_entityType		 = new DashTileEntityTypeFieldInfo(this, FieldDataType.SMALLINT, "entity_type");
 			_registered = new DateTimeFieldInfo(this, FieldDataType.DATETIME, "registered");

@@ -23,8 +23,8 @@ namespace ZenreTix.CRM.Data
 		internal DashboardTileTableInfo() : base("dashboard_tile")
 		{
 			_dashboardTileId = new Int32FieldInfo(this, FieldDataType.INT, "dashboard_tile_id");
-			_width			 = new Int32FieldInfo(this, FieldDataType.MONEY, "width");
-			_height			 = new Int32FieldInfo(this, FieldDataType.MONEY, "height");
+			_width			 = new Int32FieldInfo(this, FieldDataType.INT, "width");
+			_height			 = new Int32FieldInfo(this, FieldDataType.INT, "height");
 			_dashboardId	 = new Int32FieldInfo(this, FieldDataType.INT, "dashboard_id");
 			_dashboardTileDefinitionId = new Int32FieldInfo(this, FieldDataType.INT, "dashboard_tile_definition_id");
 			_registered = new DateTimeFieldInfo(this, FieldDataType.DATETIME, "registered");
