@@ -115,7 +115,7 @@ namespace ZenreTix.CRM.Data
             _registeredAssociateId = new Int32FieldInfo(this, FieldDataType.Int32, "registered_associate_id") ;
             _updated = new DateTimeFieldInfo(this, FieldDataType.DateTime, "updated");
             _updatedAssociateId = new Int32FieldInfo(this, FieldDataType.Int32, "updated_associate_id");
-            _updatedCount = new UInt16FieldInfo(this, FieldDataType.Flags, "updatedCount");
+            _updatedCount = new UInt16FieldInfo(this, FieldDataType.UInt16, "updatedCount");
             // Every field built above must be listed here; a field left out is not registered with
             // the base TableInfo.
             RegisterFields(new FieldInfo[] { _areaId, _name, _parentAreaId, _allData, _dbType, _filterType, _encryptedComm, _maxDataAge, _registered, _registeredAssociateId, _updated, _updatedAssociateId, _updatedCount });

@@ -93,7 +93,7 @@ namespace ZenreTix.CRM.Data
             _registeredAssociateId = new Int32FieldInfo(this, FieldDataType.Int32, "registered_associate_id") ;
             _updated = new DateTimeFieldInfo(this, FieldDataType.DateTime, "updated");
             _updatedAssociateId = new Int32FieldInfo(this, FieldDataType.Int32, "updated_associate_id");
-            _updatedCount = new UInt16FieldInfo(this, FieldDataType.Flags, "updatedCount");
+            _updatedCount = new UInt16FieldInfo(this, FieldDataType.UInt16, "updatedCount");
             // Any field added above must also be listed here, or the base class will not know
             // about it.
             RegisterFields(new FieldInfo[] { _areauserassignmentId, _areaId, _associateId, _registered, _registeredAssociateId, _updated, _updatedAssociateId, _updatedCount });

@@ -99,7 +99,7 @@ namespace ZenreTix.CRM.Data
 			this._registeredAssociateId = new Int32FieldInfo(this, ZenreTix.Data.FieldDataType.Number, "registered_associate_id");
 			this._updated = new DateTimeFieldInfo(this, ZenreTix.Data.FieldDataType.Datetime, "updated");
 			this._updatedAssociateId = new Int32FieldInfo(this, ZenreTix.Data.FieldDataType.Number, "updated_associate_id");
-			this._updatedCount = new UInt16FieldInfo(this, ZenreTix.Data.FieldDataType.Bool, "updatedCount");
+			this._updatedCount = new UInt16FieldInfo(this, ZenreTix.Data.FieldDataType.UInt16, "updatedCount");
 			// The array order follows the declaration order of the columns; keep the two in step
 			// when adding or removing a column.
 			this.RegisterFields(new FieldInfo[]{

@@ -140,7 +140,7 @@ namespace ZenreTix.CRM.Data
 			_registeredAssociateId = new Int32FieldInfo(this, FieldDataType.Integer, "registered_associate_id");
 			_updated = new DateTimeFieldInfo(this, FieldDataType.SuperDateTime, "updated");
 			_updatedAssociateId = new Int32FieldInfo(this, FieldDataType.Integer, "updated_associate_id");
-			_updatedCount = new UInt16FieldInfo(this, FieldDataType.Flags, "updatedCount");
+			_updatedCount = new UInt16FieldInfo(this, FieldDataType.UInt16, "updatedCount");
 			_formId = new Int32FieldInfo(this, FieldDataType.Integer, "form_id");
 			_sLinkId = new Int32FieldInfo(this, FieldDataType.Integer, "s_link_id");
 			// A descriptor left out of this call is still created but is not registered with the

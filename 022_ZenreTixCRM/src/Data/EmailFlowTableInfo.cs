@@ -225,7 +225,7 @@ namespace ZenreTix.CRM.Data
 			_registeredAssociateId = new Int32FieldInfo(this, FieldDataType.Integer, "registered_associate_id");
 			_updated = new DateTimeFieldInfo(this, FieldDataType.SuperDateTime, "updated");
 			_updatedAssociateId = new Int32FieldInfo(this, FieldDataType.Integer, "updated_associate_id");
-			_updatedCount = new UInt16FieldInfo(this, FieldDataType.Flags, "updatedCount");
+			_updatedCount = new UInt16FieldInfo(this, FieldDataType.UInt16, "updatedCount");
 			_hierarchyId = new Int32FieldInfo(this, FieldDataType.Integer, "hierarchy_id");
 			_fromName = new StringFieldInfo(this, FieldDataType.String, "from_name");
 			_fromAddr = new StringFieldInfo(this, FieldDataType.String, "from_addr");

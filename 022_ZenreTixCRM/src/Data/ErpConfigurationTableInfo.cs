@@ -75,7 +75,7 @@ namespace ZenreTix.CRM.Data
             _registeredAssociateId = new Int32FieldInfo(this, FieldDataType.IncrementalInteger, "registered_associate_id");
             _updated = new DateTimeFieldInfo(this, FieldDataType.ServerLogged, "updated");
             _updatedAssociateId = new Int32FieldInfo(this, FieldDataType.IncrementalInteger, "updated_associate_id");
-            _updatedCount = new UInt16FieldInfo(this, FieldDataType.Boolean, "updatedCount");
+            _updatedCount = new UInt16FieldInfo(this, FieldDataType.UInt16, "updatedCount");
 
             // Registers every declared field with the base table info. A field omitted here is not
             // known to it, even though it has a property below.

@@ -93,7 +93,7 @@ public class ErpConnectionAccessTableInfo : TableInfo
         _registeredAssociateId = new Int32FieldInfo(this,FieldDataType.Int32, "registered_associate_id");
         _updated = new DateTimeFieldInfo(this,FieldDataType.Date, "updated");
         _updatedAssociateId = new Int32FieldInfo(this,FieldDataType.Int32, "updated_associate_id");
-        _updatedCount = new UInt16FieldInfo(this,FieldDataType.Boolean, "updatedCount");
+        _updatedCount = new UInt16FieldInfo(this,FieldDataType.UInt16, "updatedCount");
 
         // This registers every field declared above, in declaration order. A new column needs a
         // field, a construction line and an entry here.

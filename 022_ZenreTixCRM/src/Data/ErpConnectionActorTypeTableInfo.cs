@@ -83,7 +83,7 @@ public class ErpConnectionActorTypeTableInfo : TableInfo
         _registeredAssociateId = new Int32FieldInfo(this,FieldDataType.Int32, "registered_associate_id");
         _updated = new DateTimeFieldInfo(this,FieldDataType.Date, "updated");
         _updatedAssociateId = new Int32FieldInfo(this,FieldDataType.Int32, "updated_associate_id");
-        _updatedCount = new UInt16FieldInfo(this,FieldDataType.Boolean, "updatedCount");
+        _updatedCount = new UInt16FieldInfo(this,FieldDataType.UInt16, "updatedCount");
 
         // Registration order follows declaration order. Every column needs its field, its
         // construction line and an entry in this array.

@@ -84,7 +84,7 @@ public class ErpConnectorTableInfo : TableInfo
         _registeredAssociateId = new Int32FieldInfo(this,FieldDataType.Int32, "registered_associate_id");
         _updated = new DateTimeFieldInfo(this,FieldDataType.Date, "updated");
         _updatedAssociateId = new Int32FieldInfo(this,FieldDataType.Int32, "updated_associate_id");
-        _updatedCount = new UInt16FieldInfo(this,FieldDataType.Boolean, "updatedCount");
+        _updatedCount = new UInt16FieldInfo(this,FieldDataType.UInt16, "updatedCount");
 
         // Keep this array in step with the declared fields. A field left out here is declared but
         // not registered.

@@ -88,7 +88,7 @@ namespace ZenreTix.CRM.Data
 			_updatedAssociateId = new Int32FieldInfo(this, FieldDataType.Integer, "updated_associate_id");
 			// The column name keeps its camel case, unlike the snake case of the others. The name
 			// must match the stored column exactly.
-			_updatedCount = new UInt16FieldInfo(this, FieldDataType.Bit, "updatedCount");
+			_updatedCount = new UInt16FieldInfo(this, FieldDataType.UInt16, "updatedCount");
 			_isDefault = new UInt16FieldInfo(this, FieldDataType.Bit, "is_default");
 			_showInNew = new UInt16FieldInfo(this, FieldDataType.Bit, "show_in_new");
 			_excludeSignature = new UInt16FieldInfo(this, FieldDataType.Bit, "exclude_signature");
@@ -378,7 +378,7 @@ namespace ZenreTix.CRM.Data
 			_registeredAssociateId = new Int32FieldInfo(this, FieldDataType.Integer, "registered_associate_id");
 			_updated = new DateTimeFieldInfo(this, FieldDataType.Datetime, "updated");
 			_updatedAssociateId = new Int32FieldInfo(this, FieldDataType.Integer, "updated_associate_id");
-			_updatedCount = new UInt16FieldInfo(this, FieldDataType.Bit, "updatedCount");
+			_updatedCount = new UInt16FieldInfo(this, FieldDataType.UInt16, "updatedCount");
 			
 			RegisterFields(new FieldInfo[]{_ticketTypePriorityId, _ticketTypeId, _ticketPriorityId, _registered, _registeredAssociateId, _updated, _updatedAssociateId, _updatedCount});
 		}

@@ -99,7 +99,7 @@ namespace ZenreTix.CRM.Data
 			_updatedAssociateId = new Int32FieldInfo(this, FieldDataType.Int32, "updated_associate_id");
 			// UpdatedCount is typed Bool while held as UInt16FieldInfo, the same pairing used in
 			// the relations table.
-			_updatedCount = new UInt16FieldInfo(this, FieldDataType.Bool, "updatedCount");
+			_updatedCount = new UInt16FieldInfo(this, FieldDataType.UInt16, "updatedCount");
 
 			// Every field created above must appear in this array to be registered; the order
 			// follows the column order.

@@ -133,7 +133,7 @@ namespace ZenreTix.CRM.Data
 			// UpdatedCount is also typed Bool while held as UInt16FieldInfo; the field type and
 			// the declared data type differ on purpose here and should be kept together if either
 			// changes.
-			_updatedCount = new UInt16FieldInfo(this, FieldDataType.Bool, "updatedCount");
+			_updatedCount = new UInt16FieldInfo(this, FieldDataType.UInt16, "updatedCount");
 			_associateId = new Int32FieldInfo(this, FieldDataType.Int32, "associateId");
 
 			// RegisterFields receives the fields in column order; a new column needs its field

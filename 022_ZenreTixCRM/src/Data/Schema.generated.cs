@@ -587,7 +587,7 @@ namespace ZenreTix.CRM.Data
             _updatedAssociateId = new Int32FieldInfo(this, FieldDataType.Integer, "updated_associate_id");
             // Declared with the Logic data type and a UInt16FieldInfo, so it is handled with the
             // same type as the flag columns above.
-            _updatedCount = new UInt16FieldInfo(this, FieldDataType.Logic, "updatedCount");
+            _updatedCount = new UInt16FieldInfo(this, FieldDataType.UInt16, "updatedCount");
 
             /* all fields must be registered with the base class - a dependency of the greater environment. */
             RegisterFields(_typicalSearchId, _title, _tooltip, _entityName, _isEntityDefault, _includePerson, _source, _versionNumber, _registered, _registeredAssociateId, _updated, _updatedAssociateId, _updatedCount);

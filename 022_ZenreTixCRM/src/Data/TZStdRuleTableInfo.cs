@@ -97,8 +97,7 @@ namespace ZenreTix.CRM.Data
             // Bias is a SmallInt held as Int16, so any value stored must fit in -32768 to 32767.
             _bias = new Int16FieldInfo(this, FieldDataType.SmallInt, "bias");
             _description = new StringFieldInfo(this, FieldDataType.String, "description");
-            // Flag columns are typed as UInt16 here, both for isBuiltIn and for the updatedCount
-            // counter below.
+            // Flag columns are typed as UInt16 here, as is the updatedCount counter below.
             _isBuiltIn = new UInt16FieldInfo(this, FieldDataType.Flag, "isBuiltIn");
             // DateTimeAuto marks registered and updated as timestamps filled in automatically,
             // unlike validFrom, which is a plain DateTime set by the caller.
@@ -106,7 +105,7 @@ namespace ZenreTix.CRM.Data
             _registeredAssociateId = new Int32FieldInfo(this, FieldDataType.Integer, "registered_associate_id");
             _updated = new DateTimeFieldInfo(this, FieldDataType.DateTimeAuto, "updated");
             _updatedAssociateId = new Int32FieldInfo(this, FieldDataType.Integer, "updated_associate_id");
-            _updatedCount = new UInt16FieldInfo(this, FieldDataType.Flag, "updatedCount");
+            _updatedCount = new UInt16FieldInfo(this, FieldDataType.UInt16, "updatedCount");
             // Every descriptor built above must be passed here; a field left out of this list is
             // not registered with the table.
             RegisterFields(
