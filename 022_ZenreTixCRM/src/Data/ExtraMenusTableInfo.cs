@@ -95,9 +95,9 @@ namespace ZenreTix.CRM.Data
             _iconUrl = new StringFieldInfo(this, FieldDataType.String, "icon_url");
             _extraInfo = new StringFieldInfo(this, FieldDataType.String, "extra_info");
             _orderPos = new Int32FieldInfo(this, FieldDataType.Int32, "order_pos");
-            // The flags column uses the untyped FieldInfo with the Double data kind, unlike the
+            // The flags column uses the untyped FieldInfo with the Int32 data kind, like the
             // Int32 flags column in extra_fields.
-            _flags = new FieldInfo(this, FieldDataType.Double, "flags");
+            _flags = new FieldInfo(this, FieldDataType.Int32, "flags");
             _baseProgram = new UInt16FieldInfo(this, FieldDataType.UInt16, "base_program");
             // The nullable foreign key columns extra_table and group_id use AutoSequence so they
             // match the id columns they point to.
