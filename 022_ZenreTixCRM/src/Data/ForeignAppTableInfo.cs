@@ -77,7 +77,7 @@ namespace ZenreTix.CRM.Data
             _registeredAssociateId = new Int32FieldInfo(this, FieldDataType.Int32, "registered_associate_id");
             _updated = new DateTimeFieldInfo(this, FieldDataType.DateTime, "updated");
             _updatedAssociateId = new Int32FieldInfo(this, FieldDataType.Int32, "updated_associate_id");
-            _updatedCount = new UInt16FieldInfo(this, FieldDataType.Boolean, "updatedCount");
+            _updatedCount = new UInt16FieldInfo(this, FieldDataType.UInt16, "updatedCount");
             
             //Add fields to table
             RegisterFields(new FieldInfo[] { _foreignappId, _name, _registered, _registeredAssociateId, _updated, _updatedAssociateId, _updatedCount });
