@@ -110,7 +110,7 @@ namespace ZenreTix.CRM.Data
 			_rank = new ZenreTix.Data.SQL.UInt16FieldInfo (this, FieldDataType.UInt16, "rank");
 			_tooltip = new ZenreTix.Data.SQL.StringFieldInfo (this, FieldDataType.String, "tooltip");
 			_deleted = new ZenreTix.Data.SQL.UInt16FieldInfo (this, FieldDataType.UInt16, "deleted");
-			_listTableId = new ZenreTix.Data.SQL.UInt16FieldInfo (this, FieldDataType.Byte, "listTableId");
+			_listTableId = new ZenreTix.Data.SQL.UInt16FieldInfo (this, FieldDataType.UInt16, "listTableId");
 			_extraId = new ZenreTix.Data.SQL.Int32FieldInfo (this, FieldDataType.Int32, "extraId");
 			_registered = new ZenreTix.Data.SQL.DateTimeFieldInfo (this, FieldDataType.DateTime, "registered");
 			_registeredAssociateId = new ZenreTix.Data.SQL.Int32FieldInfo (this, FieldDataType.Int32, "registered_associate_id");
