@@ -107,9 +107,7 @@ namespace ZenreTix.CRM.Data
                 : base ("ImportObject")
         {            
             _importObjectId = new Int32FieldInfo(this, FieldDataType.Int32, "ImportObject_id");
-            // This descriptor is UInt16FieldInfo but is declared with FieldDataType.Int16. The two
-            // types are not the same.
-            _tableId = new UInt16FieldInfo(this, FieldDataType.Int16, "tableId");
+            _tableId = new UInt16FieldInfo(this, FieldDataType.UInt16, "tableId");
             _showInGui = new UInt16FieldInfo(this, FieldDataType.UInt16, "showInGui");
             _tag = new StringFieldInfo(this, FieldDataType.String, "tag");
             // extensionOf is a signed 32-bit column, the same width as ImportObject_id.
