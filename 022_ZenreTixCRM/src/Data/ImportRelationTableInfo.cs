@@ -107,10 +107,10 @@ namespace ZenreTix.CRM.Data
             _edgeColour = new UInt16FieldInfo(this, FieldDataType.UInt16, "edgeColour");
             _foreignKey = new Int32FieldInfo(this, FieldDataType.Dynint, "foreignKey");
             _forcePrimary = new UInt16FieldInfo(this, FieldDataType.UInt16, "forcePrimary");
-            // registered and updated are declared as Date rather than DateTime in this table.
-            _registered = new DateTimeFieldInfo(this, FieldDataType.Date, "registered");
+            // registered and updated are declared as DateTime, keeping the time of day.
+            _registered = new DateTimeFieldInfo(this, FieldDataType.DateTime, "registered");
             _registeredAssociateId = new Int32FieldInfo(this, FieldDataType.Dynint, "registered_associate_id");
-            _updated = new DateTimeFieldInfo(this, FieldDataType.Date, "updated");
+            _updated = new DateTimeFieldInfo(this, FieldDataType.DateTime, "updated");
             _updatedAssociateId = new Int32FieldInfo(this, FieldDataType.Dynint, "updated_associate_id");
             _updatedCount = new UInt16FieldInfo(this, FieldDataType.UInt16, "updatedCount");
             _isBuiltin = new UInt16FieldInfo(this, FieldDataType.UInt16, "isBuiltin");
