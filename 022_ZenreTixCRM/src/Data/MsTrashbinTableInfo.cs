@@ -69,9 +69,8 @@ namespace ZenreTix.CRM.Data
       _msTrashbinId = new Int32FieldInfo(this, FieldDataType.Integer, "id");
       _mailSorterId = new Int32FieldInfo(this, FieldDataType.Integer, "mail_sorter_id");
       _mailInFilterId = new Int32FieldInfo(this, FieldDataType.Integer, "mail_in_filter_id");
-      // Typed as Date, not DateTime, so the column is described by its date type rather than as a
-      // date with a time.
-      _whenTrashed = new DateTimeFieldInfo(this, FieldDataType.Date, "when_trashed");
+      // Typed as DateTime, so the column is described as a date with a time.
+      _whenTrashed = new DateTimeFieldInfo(this, FieldDataType.DateTime, "when_trashed");
       _subject = new StringFieldInfo(this, FieldDataType.String, "subject");
       // Fields that are declared but left out of this array are not registered with the table.
       RegisterFields(new FieldInfo[]{_msTrashbinId, _mailSorterId, _mailInFilterId, _whenTrashed, _subject});
