@@ -89,9 +89,9 @@ namespace ZenreTix.CRM.Data
             // The property for this column is named Startdate, matching the lower-case column
             // name.
             _startdate					= new FieldInfo(this, FieldDataType.DateTime, "startdate");
-            _registered					= new FieldInfo(this, FieldDataType.Boolean , "registered");
+            _registered					= new FieldInfo(this, FieldDataType.DateTime, "registered");
             _registeredAssociateId		= new FieldInfo(this, FieldDataType.Integer , "registered_associate_id");
-            _updated					= new FieldInfo(this, FieldDataType.Boolean , "updated");
+            _updated					= new FieldInfo(this, FieldDataType.DateTime, "updated");
             _updatedAssociateId			= new FieldInfo(this, FieldDataType.Integer , "updated_associate_id");
             _updatedCount				= new FieldInfo(this, FieldDataType.Int     , "updatedCount");
         }
