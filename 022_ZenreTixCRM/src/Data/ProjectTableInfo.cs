@@ -218,7 +218,7 @@ namespace ZenreTix.CRM.Data
 
 			_activeErpLinks = new Int32FieldInfo(this, FieldDataType.Byte, "activeErpLinks");
 
-			_eventId = new Int32FieldInfo(this, FieldDataType.Byte, "event_id");
+			_eventId = new Int32FieldInfo(this, FieldDataType.Long, "event_id");
 
 			_startDate = new DateTimeFieldInfo(this, FieldDataType.Date, "startDate");
 
