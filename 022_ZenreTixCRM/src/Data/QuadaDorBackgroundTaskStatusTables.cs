@@ -328,7 +328,7 @@ namespace ZenreTix.CRM.Data
 				_updated = new DateTimeFieldInfo(this, FieldDataType.DateTime, "updated"),
 				_updatedAssociateId = new Int32FieldInfo(this, FieldDataType.Int32, "updated_associate_id"),
 				_updatedCount = new UInt16FieldInfo(this, FieldDataType.UInt16, "updatedCount"),
-				_targetDimensionItemId = new Int32FieldInfo(this, FieldDataType.Int16, "target_dimension_item_id")
+				_targetDimensionItemId = new Int32FieldInfo(this, FieldDataType.Int32, "target_dimension_item_id")
 			);
 		}
 
