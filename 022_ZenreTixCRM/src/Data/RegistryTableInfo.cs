@@ -50,8 +50,8 @@ public class RegistryTableInfo : ZenreTix.Data.SQL.TableInfo
     internal RegistryTableInfo() : base("registry")
     {
         _registryId = new ZenreTix.Data.SQL.Int32FieldInfo(this, ZenreTix.Data.FieldDataType.Integer, "id");
-        // Declared as an Int32 field but given the String data type.
-        _regId = new ZenreTix.Data.SQL.Int32FieldInfo(this, ZenreTix.Data.FieldDataType.String, "reg_id");
+        // Declared as an Int32 field with the Integer data type.
+        _regId = new ZenreTix.Data.SQL.Int32FieldInfo(this, ZenreTix.Data.FieldDataType.Integer, "reg_id");
         _name = new ZenreTix.Data.SQL.StringFieldInfo(this, ZenreTix.Data.FieldDataType.Text, "name");
         _regValue = new ZenreTix.Data.SQL.StringFieldInfo(this, ZenreTix.Data.FieldDataType.Text, "value");
         // Registration order here is the column order the query builder uses.
