@@ -132,9 +132,8 @@ namespace ZenreTix.CRM.Data
 			_registeredAssociateId = new Int32FieldInfo(this, FieldDataType.Int32, "registered_associate_id");
 			_updated = new DateTimeFieldInfo(this, FieldDataType.DateTime, "updated");
 			_updatedAssociateId = new Int32FieldInfo(this, FieldDataType.Int32, "updated_associate_id");
-			// updatedCount is declared with the Boolean data type on a UInt16 field, the same
-			// pairing as enabled.
-			_updatedCount = new UInt16FieldInfo(this, FieldDataType.Boolean, "updatedCount");
+			// updatedCount is declared with the UInt16 data type, as it holds a count of updates.
+			_updatedCount = new UInt16FieldInfo(this, FieldDataType.UInt16, "updatedCount");
 			// Every field created above must be listed here, or it is not registered with the base
 			// TableInfo. The list follows the declaration order of the columns.
 			RegisterFields(_saintConfigurationId,_ownerTable,_enabled,_period1,_period2,_period3,_generationStart,_generationEnd,_rowsGenerated,_registered,_registeredAssociateId,_updated,_updatedAssociateId,_updatedCount);
