@@ -75,7 +75,7 @@ namespace ZenreTix.CRM.Data
 			_name = new StringFieldInfo(this, FieldDataType.Text, "name");
 			_textId = new Int32FieldInfo(this, FieldDataType.Integer, "textId");
 			_ownerType = new FieldInfo(this, FieldDataType.Short, "ownerType");
-			_ownerTable = new UInt16FieldInfo(this, FieldDataType.SignedShort, "ownerTable");
+			_ownerTable = new UInt16FieldInfo(this, FieldDataType.Short, "ownerTable");
 			_ownerId = new Int32FieldInfo(this, FieldDataType.Integer, "ownerId");
 			_registered = new DateTimeFieldInfo(this, FieldDataType.DateTime, "registered");
 			_registeredAssociateId = new Int32FieldInfo(this, FieldDataType.Integer, "registered_associate_id");
