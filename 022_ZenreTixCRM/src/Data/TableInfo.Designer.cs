@@ -29,7 +29,7 @@ namespace ZenreTix.CRM.Data {
 		internal HistTableInfo(): base("History") {
 			_historyId = new ZenreTix.Data.SQL.FieldInfo(this, ZenreTix.Data.FieldDataType.Integer, "history_id");
 			_associateId = new ZenreTix.Data.SQL.FieldInfo(this, ZenreTix.Data.FieldDataType.Integer, "associate_id");
-			_tableId = new ZenreTix.Data.SQL.FieldInfo(this, ZenreTix.Data.FieldDataType.Real, "table_id");
+			_tableId = new ZenreTix.Data.SQL.FieldInfo(this, ZenreTix.Data.FieldDataType.SmallInt, "table_id");
 			_recordId = new ZenreTix.Data.SQL.FieldInfo(this, ZenreTix.Data.FieldDataType.Integer, "record_id");
 			_extraId = new ZenreTix.Data.SQL.FieldInfo(this, ZenreTix.Data.FieldDataType.Integer, "extra_id");
 			_rank = new ZenreTix.Data.SQL.FieldInfo(this, ZenreTix.Data.FieldDataType.SmallInt, "rank");
@@ -193,7 +193,7 @@ namespace ZenreTix.CRM.Data {
 
 		internal PreferenTableInfo(): base("preference") {
 			_preferenceId = new ZenreTix.Data.SQL.FieldInfo(this, ZenreTix.Data.FieldDataType.Integer, "preference_id");
-			_type = new ZenreTix.Data.SQL.FieldInfo(this, ZenreTix.Data.FieldDataType.Real, "type");
+			_type = new ZenreTix.Data.SQL.FieldInfo(this, ZenreTix.Data.FieldDataType.SmallInt, "type");
 			_pdata = new ZenreTix.Data.SQL.FieldInfo(this, ZenreTix.Data.FieldDataType.String, "pdata");
 			_registered = new ZenreTix.Data.SQL.FieldInfo(this, ZenreTix.Data.FieldDataType.DateTime, "registered");
 			_registeredAssociateId = new ZenreTix.Data.SQL.FieldInfo(this, ZenreTix.Data.FieldDataType.Integer, "registered_associate_id");
