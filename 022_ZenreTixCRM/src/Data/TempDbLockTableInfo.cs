@@ -93,7 +93,7 @@ namespace ZenreTix.CRM.Data
 		internal TempDbLockTableInfo() : base("temp_db_lock")
 		{
 			_tempDbLockId = new Int32FieldInfo(this, FieldDataType.Integer, "temp_db_lock_id");
-			_tableNumber = new UInt16FieldInfo(this, FieldDataType.Long, "table_number");
+			_tableNumber = new UInt16FieldInfo(this, FieldDataType.Word, "table_number");
 			_key = new Int32FieldInfo(this, FieldDataType.Integer, "key");
 			_timeoutAt = new DateTimeFieldInfo(this, FieldDataType.Date, "timeout_at");
 			_registered = new DateTimeFieldInfo(this, FieldDataType.Date, "registered");
