@@ -91,7 +91,7 @@ namespace ZenreTix.CRM.Data
 			: base(DictionaryTableName)
 		{
 			_ticketLogId = new Int32FieldInfo(this, FieldDataType.Identity, "id");
-			_ticketId = new Int32FieldInfo(this, FieldDataType.Identity, "ticket_id");
+			_ticketId = new Int32FieldInfo(this, FieldDataType.Int32, "ticket_id");
 			_logCode = new UInt16FieldInfo(this, FieldDataType.Boolean, "log_code");
 			_logWho = new StringFieldInfo(this, FieldDataType.String, "log_who");
 			_logWhen = new DateTimeFieldInfo(this, FieldDataType.DateTime, "log_when");
