@@ -79,20 +79,20 @@ namespace ZenreTix.CRM.Data
 
 		internal TicketRelationTypeTableInfo(): base("ticket_relation_type")
 		{
-			// Integer id columns are declared with FieldDataType.Guid, while rank and updatedCount
+			// Integer id columns are declared with FieldDataType.Id, while rank and updatedCount
 			// use UInt16. Keep each column's data type in step with the dictionary when changing
 			// it.
-			_ticketRelationTypeId = new Int32FieldInfo(this, FieldDataType.Guid, "id");
+			_ticketRelationTypeId = new Int32FieldInfo(this, FieldDataType.Id, "id");
 			_name = new StringFieldInfo(this, FieldDataType.UnicodeText, "name");
-			_sourceType = new Int32FieldInfo(this, FieldDataType.Guid, "source_type");
-			_targetType = new Int32FieldInfo(this, FieldDataType.Guid, "target_type");
+			_sourceType = new Int32FieldInfo(this, FieldDataType.Id, "source_type");
+			_targetType = new Int32FieldInfo(this, FieldDataType.Id, "target_type");
 			_sourceLabel = new StringFieldInfo(this, FieldDataType.UnicodeText, "source_label");
 			_targetLabel = new StringFieldInfo(this, FieldDataType.UnicodeText, "target_label");
 			_rank = new UInt16FieldInfo(this, FieldDataType.UInt16, "rank");
 			_registered = new DateTimeFieldInfo(this, FieldDataType.DateTime, "registered");
-			_registeredAssociateId = new Int32FieldInfo(this, FieldDataType.Guid, "registered_associate_id");
+			_registeredAssociateId = new Int32FieldInfo(this, FieldDataType.Id, "registered_associate_id");
 			_updated = new DateTimeFieldInfo(this, FieldDataType.DateTime, "updated");
-			_updatedAssociateId = new Int32FieldInfo(this, FieldDataType.Guid, "updated_associate_id");
+			_updatedAssociateId = new Int32FieldInfo(this, FieldDataType.Id, "updated_associate_id");
 			_updatedCount = new UInt16FieldInfo(this, FieldDataType.UInt16, "updatedCount");
 
 			// Every field built above must be listed here. A field left out of this array is not
