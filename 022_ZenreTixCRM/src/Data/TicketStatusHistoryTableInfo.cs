@@ -133,11 +133,11 @@ namespace ZenreTix.CRM.Data
          // 2147483647 minutes, about 4085 years.
          _timespan = new Int32FieldInfo(this, FieldDataType.Int32, "timespan");
          _realTimespan = new Int32FieldInfo(this, FieldDataType.Int32, "real_timespan");
-         // Both date columns use FieldDataType.Date, not DateTime, though both are wrapped in
+         // Both date columns use FieldDataType.DateTime and are wrapped in
          // DateTimeFieldInfo. The registered and updated columns in ticket_relation_def use
          // DateTime.
-         _fromDatetime = new DateTimeFieldInfo(this, FieldDataType.Date, "from_datetime");
-         _toDatetime = new DateTimeFieldInfo(this, FieldDataType.Date, "to_datetime");
+         _fromDatetime = new DateTimeFieldInfo(this, FieldDataType.DateTime, "from_datetime");
+         _toDatetime = new DateTimeFieldInfo(this, FieldDataType.DateTime, "to_datetime");
          // Register the field info objects in the superclass, so it
          // doesn't have to filter them from all members using reflection.
          RegisterFields(_ticketStatusHistoryId, _ticketId, _ticketStatus, _timespan, _realTimespan, _fromDatetime, _toDatetime);
