@@ -81,11 +81,11 @@ namespace ZenreTix.CRM.Data
 			_startTime = new FieldInfo(this, FieldDataType.DateTime, "startTime");
 			_expectedEnd = new FieldInfo(this, FieldDataType.DateTime, "expectedEnd");
 			_operType = new FieldInfo(this, FieldDataType.Int, "operType");
-			// The registered and updated columns are described as Bit, not DateTime, so
-			// restrictions on them compare flag values.
-			_registered = new FieldInfo(this, FieldDataType.Bit, "registered");
+			// The registered and updated columns are described as DateTime, so
+			// restrictions on them compare timestamps.
+			_registered = new FieldInfo(this, FieldDataType.DateTime, "registered");
 			_registeredAssociateId = new FieldInfo(this, FieldDataType.Key, "registered_associate_id");
-			_updated = new FieldInfo(this, FieldDataType.Bit, "updated");
+			_updated = new FieldInfo(this, FieldDataType.DateTime, "updated");
 			_updatedAssociateId = new FieldInfo(this, FieldDataType.Key, "updated_associate_id");
 			_updatedCount = new FieldInfo(this, FieldDataType.Int, "updatedCount");
 		}
