@@ -94,8 +94,8 @@ namespace ZenreTix.CRM.Data
 			_databasetype = new UInt16FieldInfo(this, FieldDataType.UShort, "databasetype");
 			_areaId = new Int32FieldInfo(this, FieldDataType.Int, "area_id");
 			_lastLogId = new Int32FieldInfo(this, FieldDataType.Int, "lastLogId");
-			// generatedtime uses SQLTime, while registered and updated below use SQLDateTime.
-			_generatedtime = new DateTimeFieldInfo(this, FieldDataType.SQLTime, "generatedtime");
+			// generatedtime uses SQLDateTime, like registered and updated below.
+			_generatedtime = new DateTimeFieldInfo(this, FieldDataType.SQLDateTime, "generatedtime");
 			_state = new UInt16FieldInfo(this, FieldDataType.UShort, "state");
 			// dbTag is a CHAR(32) ANSI string, the same width as the tag columns in travelcurrent.
 			_dbTag = new StringFieldInfo(this, FieldDataType.AnsiString, "dbTag");
