@@ -68,10 +68,10 @@ namespace ZenreTix.CRM.Data
 
 		internal UsageStatsTableInfo(): base("UsageStats")
 		{
-			_usageStatsId = new Int32FieldInfo(this, FieldDataType.Guid, "UsageStats_id");
-			_assocId = new Int32FieldInfo(this, FieldDataType.Guid, "assoc_id");
-			_functionId = new Int32FieldInfo(this, FieldDataType.Guid, "functionId");
-			_subId = new Int32FieldInfo(this, FieldDataType.Guid, "subId");
+			_usageStatsId = new Int32FieldInfo(this, FieldDataType.Int32, "UsageStats_id");
+			_assocId = new Int32FieldInfo(this, FieldDataType.Int32, "assoc_id");
+			_functionId = new Int32FieldInfo(this, FieldDataType.Int32, "functionId");
+			_subId = new Int32FieldInfo(this, FieldDataType.Int32, "subId");
 			// "uses" is declared as a plain FieldInfo with DateOnly type, so it lacks the typed
 			// comparison helpers the other fields have.
 			_uses = new FieldInfo(this, FieldDataType.DateOnly, "uses");
