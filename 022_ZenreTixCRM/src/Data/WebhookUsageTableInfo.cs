@@ -98,11 +98,11 @@ namespace ZenreTix.CRM.Data
       : base(DictionaryTableName)
     {
       _webhookUsageId            = new Int32FieldInfo (this, FieldDataType.Integer,  @"webhook_usage_id");
-      // The three counters are declared with FieldDataType.Logical while being exposed through
+      // The three counters are declared with FieldDataType.Integer and exposed through
       // Int32FieldInfo; comparisons made through these descriptors take Int32 values.
-      _totalCalls                = new Int32FieldInfo (this, FieldDataType.Logical,  @"total_calls");
-      _totalErrors               = new Int32FieldInfo (this, FieldDataType.Logical,  @"total_errors");
-      _consecutiveErrors         = new Int32FieldInfo (this, FieldDataType.Logical,  @"consecutive_errors");
+      _totalCalls                = new Int32FieldInfo (this, FieldDataType.Integer,  @"total_calls");
+      _totalErrors               = new Int32FieldInfo (this, FieldDataType.Integer,  @"total_errors");
+      _consecutiveErrors         = new Int32FieldInfo (this, FieldDataType.Integer,  @"consecutive_errors");
       // Holds text only for the most recent error; earlier messages are not kept in this table.
       _lastError                 = new StringFieldInfo   (this, FieldDataType.VarChar,  @"last_error");
       _registered                = new DateTimeFieldInfo (this, FieldDataType.DateTime, @"registered");
