@@ -8,7 +8,7 @@ namespace ZenreTix.CRM.Documents
     {
         public void Move(string sourceFileName, string destinationFileName)
         {
-            File.Move(sourceFileName, destinationFileName);
+            File.Move(sourceFileName.ValidateSecureFilePath(), destinationFileName.ValidateSecureFilePath());
         }
 
         public void Copy(string sourceFileName, string destinationFileName, bool overwrite)
