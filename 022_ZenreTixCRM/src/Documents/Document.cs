@@ -53,9 +53,12 @@ namespace ZenreTix.CRM.Documents
                 // first byte.
                 if (inputStream.CanSeek && inputStream.Position != 0) inputStream.Position = 0;
 
-                // Only one Read call is made and whatever it returns is written, so a stream that
-                // returns fewer bytes than requested gives a shorter document.
-                int bytesRead = inputStream.Read(bytes, 0, bytes.Length);
+                // Read is repeated until the buffer is full or the stream ends, and everything
+                // read is written.
+                int bytesRead = 0;
+                int chunk;
+                while (bytesRead < bytes.Length && (chunk = inputStream.Read(bytes, bytesRead, bytes.Length - bytesRead)) > 0)
+                    bytesRead += chunk;
                 placeOutput.Write(bytes, 0, bytesRead);
 
                 // Free streams
