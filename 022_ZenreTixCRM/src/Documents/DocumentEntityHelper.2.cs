@@ -21,8 +21,8 @@ namespace ZenreTix.CRM.Documents
         {
             templateName ??= "";
             Stream stream;
-            string extension = Path.GetExtension(templateName);
-            // The extension check is case-sensitive, so ".HTML" is not sanitized.
+            string extension = Path.GetExtension(templateName).ToLowerInvariant();
+            // The extension check is case-insensitive, so ".HTML" is sanitized too.
             if (extension == ".htm" || extension == ".html")
             {
                 // The source stream is disposed here because its sanitized copy is returned
