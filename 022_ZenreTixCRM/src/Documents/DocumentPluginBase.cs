@@ -116,6 +116,8 @@ namespace ZenreTix.CRM.Documents
 				}
 				else
 				{
+					if(!System.IO.Directory.Exists(TemporaryFilePath))
+						System.IO.Directory.CreateDirectory(TemporaryFilePath);
 					FileStream createFileStream = System.IO.File.Create(documentFilePath);
 					createFileStream.Close();
 				}
