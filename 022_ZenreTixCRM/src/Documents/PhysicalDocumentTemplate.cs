@@ -149,8 +149,8 @@ namespace ZenreTix.CRM.Documents
 				templatePath = _fileAccess.TemplatesPath;
 
 			_fileAccess.CreateDirectoryIfNotExists(templatePath);
-			// Failures in writing are logged and swallowed, so callers never see a save error and
-			// the stream is not closed in that case.
+			// Failures in writing are logged, the stream is closed and the error is passed on to
+			// the caller.
 			try
 			{
 				string path = _fileAccess.PathCombine(templatePath, _templateName);
@@ -160,6 +160,8 @@ namespace ZenreTix.CRM.Documents
 			catch (Exception ex)
 			{
 				ClassFactory.CreateRequired<ILogger<PhysicalDocumentTemplate>>().LogError(ex, "");
+				template.Close();
+				throw;
 			}
 		}
 
