@@ -127,9 +127,9 @@ namespace ZenreTix.CRM.Documents
 				while(true)
 				{
 					int len = document.Read(buffer, 0, BufferSize);
-					fs.Write(buffer, 0, len);
-					if(len < BufferSize)
+					if(len <= 0)
 						break;
+					fs.Write(buffer, 0, len);
 				}
 			}
 			catch(Exception ex)
