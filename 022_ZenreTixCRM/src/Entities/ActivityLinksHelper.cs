@@ -26,6 +26,7 @@ namespace ZenreTix.CRM.Entities
         /// OnPreIdUpdateAsync and cleared in OnSavedAsync.
         /// </summary>
         private List<TableRowBase> _targetActiveLinksRows;
+        private Dictionary<(int, int), TableRowBase> _targetRowsByAddress;
         private readonly FieldInfo _activeLinksFieldInfo;
         private readonly int _appntNo = QuadaDor.GetCurrent().Dictionary["appointment"].TableNumber;
         private readonly int _saleNo = QuadaDor.GetCurrent().Dictionary["sale"].TableNumber;
@@ -92,7 +93,13 @@ namespace ZenreTix.CRM.Entities
 
         private async Task UpdateTargetLinksCountAsync(int tableNumber, int recordId, int delta)
         {
-            TableRowBase targetRow = await GetTargetRecordAsync(tableNumber, recordId);
+            TableRowBase targetRow;
+            bool known = _targetRowsByAddress.TryGetValue((tableNumber, recordId), out targetRow);
+            if (!known)
+            {
+                targetRow = await GetTargetRecordAsync(tableNumber, recordId);
+                _targetRowsByAddress[(tableNumber, recordId)] = targetRow;
+            }
             if (targetRow != null && !targetRow.IsNew)
             {
                 using (targetRow.BeginIgnoreSentryCheck())
@@ -106,7 +113,8 @@ namespace ZenreTix.CRM.Entities
                         targetRow["activeLinks"] = 0u;
                 }
                 // The changed target is saved along with this helper through GetFacadingItems.
-                _targetActiveLinksRows.Add(targetRow);
+                if (!known)
+                    _targetActiveLinksRows.Add(targetRow);
             }
         }
 
@@ -150,6 +158,7 @@ namespace ZenreTix.CRM.Entities
         {
             await base.OnPreIdUpdateAsync();
             _targetActiveLinksRows = new List<TableRowBase>();
+            _targetRowsByAddress = new Dictionary<(int, int), TableRowBase>();
             int tableNumber, recordId;
 
             foreach (RelationsRow relationsRow in Items)
