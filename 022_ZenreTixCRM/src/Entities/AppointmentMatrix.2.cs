@@ -438,7 +438,7 @@ namespace ZenreTix.CRM.Entities
                         }
                         else
                         {
-                            ownerId = _currentAppointment.Row.AssociateId;
+                            ownerId = _mainBooking.Associate.AssociateId;
                             assocIdToFindVisibleGroup =
                                 _currentAppointment.VisibleForHelper.AssociateId;
                         }
@@ -947,7 +947,7 @@ namespace ZenreTix.CRM.Entities
                 AppointmentStatus startStatus = AppointmentStatus.UnknownOrPostIt;
 
                 foreach (MatrixItem<ParticipantInfo, RecurrenceDate, AppointmentRow> appRow in
-                    _matrix.GetColumn(participantInfo))
+                    InnerMatrix.GetColumn(participantInfo))
                 {
                     if (first)
                     {
