@@ -39,7 +39,7 @@ namespace ZenreTix.CRM.Entities
                 // The first item in the column sets the status to match. Later dates are accepted
                 // only if their status is similar, so dates the user changed on their own are left
                 // as they are.
-                foreach (MatrixItem<ParticipantInfo, RecurrenceDate, AppointmentRow> item in _matrix.GetColumn(participantInfo))
+                foreach (MatrixItem<ParticipantInfo, RecurrenceDate, AppointmentRow> item in InnerMatrix.GetColumn(participantInfo))
                 {
                     if (justCurrent)
                     {
@@ -839,7 +839,7 @@ namespace ZenreTix.CRM.Entities
 
                         foreach (ParticipantInfo info in _addedParticipants)
                         {
-                            sb.AppendLine("<TR><TD>" + GetParticipantFullName(info) + "</TD></TR>");
+                            sb.AppendLine("<TR><TD>" + System.Net.WebUtility.HtmlEncode(GetParticipantFullName(info)) + "</TD></TR>");
                         }
 
                         sb.AppendLine("</TABLE>");
@@ -857,7 +857,7 @@ namespace ZenreTix.CRM.Entities
 
                         foreach (ParticipantInfo info in removedParticipants)
                         {
-                            sb.AppendLine("<TR><TD>" + GetParticipantFullName(info) + "</TD></TR>");
+                            sb.AppendLine("<TR><TD>" + System.Net.WebUtility.HtmlEncode(GetParticipantFullName(info)) + "</TD></TR>");
                         }
 
                         sb.AppendLine("</TABLE>");
