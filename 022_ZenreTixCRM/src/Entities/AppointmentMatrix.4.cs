@@ -391,6 +391,7 @@ namespace ZenreTix.CRM.Entities
                 {
                     ((INestedPersist)removedItem).OnPreIdUpdate();
                     VisibleForOnPreIdUpdate(removedItem, ref visibleFor);
+                    _visibleForRecords[removedItem] = visibleFor;
                 });
             }
         }
