@@ -237,6 +237,11 @@ namespace ZenreTix.CRM.Entities
             {
                 throw new SoException("Failed to process document template: " + templateName, e);
             }
+            finally
+            {
+                if (stream != null)
+                    stream.Close();
+            }
         }
 
         /// <summary>
