@@ -79,6 +79,8 @@ namespace ZenreTix.CRM.Entities
                                     continue;
 
                                 MailEnvelope env = GetMailEnvelope(item);
+                                if (env == null)
+                                    continue;
                                 var summaryAndDescription = iCalendarUtility.GetSummaryAndDescription(matrixItem.Item.TextId, matrixItem.Item.JoinVideomeetUrl);
                                 List<MailItem> headerMailItems = new List<MailItem>();
                                 // A participant with AssociateId at or below zero is taken here as
@@ -195,6 +197,8 @@ namespace ZenreTix.CRM.Entities
                                     // straight away with no null check.
                                     AppointmentRow current = _matrix[item, requiredDate];
                                     MailEnvelope env = GetMailEnvelope(item);
+                                    if (env == null)
+                                        continue;
                                     var summaryAndDescription = iCalendarUtility.GetSummaryAndDescription(current.TextId, current.JoinVideomeetUrl);
                                     MailItem item1 = iCalendarUtility.CreateEmail(
                                         env, CalMethod.Request,
