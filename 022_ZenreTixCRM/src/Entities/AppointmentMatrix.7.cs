@@ -207,8 +207,8 @@ public sealed partial class AppointmentMatrix : NestedPersist
         if (invitationState.invitationCalendar == null)
         {
             // The invitation spans from the main booking's start to the recurrence rule's end
-            // date.
-            invitationState.invitationCalendar = iCalendarUtility.CreateInvitation(appointment.Row, _mainBooking.DoBy, _mainBooking.RecurrenceRule.EndDate, null);
+            // date, or to the booking's own end date when there is no recurrence rule.
+            invitationState.invitationCalendar = iCalendarUtility.CreateInvitation(appointment.Row, _mainBooking.DoBy, _mainBooking.RecurrenceRule?.EndDate ?? _mainBooking.EndDate, null);
             iCalendarUtility.AddParticipants(invitationState.invitationCalendar, invitationState.participantRows);
         }
         return invitationState.invitationCalendar;

@@ -57,7 +57,7 @@ namespace ZenreTix.Util
             switch (method)
             {
                 case "REQUEST":
-                    newCalendar = motherAppointment.Row.CreateInvitation(motherAppointment.DoBy, motherAppointment.RecurrenceRule.EndDate,
+                    newCalendar = motherAppointment.Row.CreateInvitation(motherAppointment.DoBy, motherAppointment.RecurrenceRule?.EndDate ?? motherAppointment.EndDate,
                         participantRows.ToArray());
                     break;
                 case "REFRESH":
