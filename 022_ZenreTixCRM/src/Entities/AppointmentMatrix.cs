@@ -630,10 +630,11 @@ namespace ZenreTix.CRM.Entities
             if( BookingType == BookingType.Participant )
                 throw new SoIllegalOperationException( "Participants can not move a booking" );
             LoadChildren();
-            // The shift is measured from the main booking's start and applied to both start and
-            // end of the current appointment, so the length stays the same. The date handlers then
-            // move the other copies.
-            TimeSpan diff = newStartTime - _mainBooking.DoBy;
+            // The shift is measured from the main booking's start (or the current appointment's
+            // when the master is missing) and applied to both start and end of the current
+            // appointment, so the length stays the same. The date handlers then move the other
+            // copies.
+            TimeSpan diff = newStartTime - ( _mainBooking ?? _currentAppointment ).DoBy;
             _currentAppointment.DoBy += diff;
             _currentAppointment.EndDate += diff;
         }
