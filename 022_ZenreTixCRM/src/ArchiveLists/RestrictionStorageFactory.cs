@@ -48,8 +48,9 @@ namespace ZenreTix.CRM.ArchiveLists
         }
 
         /// <summary>
-        /// The restrictions with the key restriction replaced by the active restrictions stored
-        /// under "&lt;keyPrefix&gt;=&lt;key value&gt;"; unchanged when there is no key restriction.
+        /// The restrictions, the key restriction among them, followed by the active restrictions
+        /// stored under "&lt;keyPrefix&gt;=&lt;key value&gt;"; unchanged when there is no key restriction.
+        /// Callers count the key in (a selection with no criteria gives one restriction) or drop it.
         /// </summary>
         public static ArchiveRestrictionInfo[] GetRestrictionViaStorage(ArchiveRestrictionInfo[] restrictions, string providerName,
             string storageName, string keyRestrictionName, string keyPrefix)
@@ -62,7 +63,6 @@ namespace ZenreTix.CRM.ArchiveLists
             ArchiveRestrictionInfo[] stored = ArchiveRestrictionInfo.FilterInactive(
                 GetProvider(storageName).GetRestrictions(providerName, storageKey) ?? new ArchiveRestrictionInfo[0]);
             return restrictions
-                .Where(r => !string.Equals(r.Name, keyRestrictionName, StringComparison.OrdinalIgnoreCase))
                 .Concat(stored)
                 .ToArray();
         }
