@@ -51,6 +51,12 @@ namespace Enterprise.Tests.Archives
             Assert.Equal(new[] { first, second }, rows.Select(r => r.PrimaryKey));
             Assert.Equal(word + " Two", rows[1].ColumnData["name"].DisplayValue);
 
+            // The dynamic list left-joins the persons (':'): the two contacts have none and are listed all the same.
+            rows = ClassFactory.Create<IArchiveAgent>().GetArchiveListByColumns(DotSyntaxProvider.ProviderName,
+                new[] { "contact.contact_id", "contact:(person->contact_id).lastname" }, null,
+                new[] { new ArchiveRestrictionInfo("contact.contact_id", "oneOf", first, second) }, null, 0, 10);
+            Assert.Equal(new[] { first, second }, rows.Select(r => r.PrimaryKey).OrderBy(id => id));
+
             // Find by the whole name finds the one.
             FindResults found = ClassFactory.Create<IFindAgent>().FindFromRestrictionsColumns(new[] { new ArchiveRestrictionInfo("name", "is", word + " One") },
                 FindContactProviderConstants.ProviderName, new[] { "contactId", "name" }, 10, 0);
@@ -64,6 +70,41 @@ namespace Enterprise.Tests.Archives
 
             // A preview of the first.
             Assert.Contains(word + " One", ClassFactory.Create<IPreviewsAgent>().GetPreview("{contact_id=" + first + "}"));
+        }
+
+        [Fact]
+        public void FindProjectListsAProjectWithoutAppointmentsUnderAnAppointmentColumn()
+        {
+            BehindTheLicenceCheck.SignIn(10201, "archivejobproject", "project", "project-cal");
+            IProjectAgent projects = ClassFactory.Create<IProjectAgent>();
+            ProjectEntity project = projects.CreateDefaultProjectEntity();
+            project.Name = "arc" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            int id = projects.SaveProjectEntity(project).ProjectId;
+
+            // The project has no appointment; asking an appointment column keeps it in the list, with that column empty.
+            ArchiveListItem[] rows = ClassFactory.Create<IArchiveAgent>().GetArchiveListByColumns(FindProjectProviderConstants.ProviderName,
+                new[] { "projectId", "name", "appointment/endDate" }, null, new[] { new ArchiveRestrictionInfo("projectId", "=", id.ToString()) }, null, 0, 10);
+            Assert.Equal(project.Name, Assert.Single(rows).ColumnData["name"].DisplayValue);
+        }
+
+        [Fact]
+        public void StoredSearchGroupsAreSavedAndOneDeletedAlone()
+        {
+            BehindTheLicenceCheck.SignIn(10200, "archivejob");
+            string word = "grp" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            // A stored contact search of this run (the GUI name after "|"): its main criteria and two more groups.
+            string provider = "FindContact|" + word, key = "associate=10200";
+            IFindAgent find = ClassFactory.Create<IFindAgent>();
+            find.SaveRestrictions("Criteria", provider, key, new[] { new ArchiveRestrictionInfo("name", "begins", word) });
+            foreach (short rank in new short[] { 1, 2 })
+                find.SaveRestrictionGroup("Criteria", provider, key, new ArchiveRestrictionGroup("Group " + rank, rank)
+                    { Description = "", Restrictions = new[] { new ArchiveRestrictionInfo("name", "begins", word + rank) } }, "");
+
+            // Deleting the last group leaves the main group and the first, with its criterion.
+            find.DeleteRestrictionGroup("Criteria", provider, key, 2, "");
+            ArchiveRestrictionGroup[] groups = find.GetRestrictionGroups("Criteria", provider, key, "");
+            Assert.Equal(new short[] { 0, 1 }, groups.Select(g => g.Rank));
+            Assert.Equal(word + "1", Assert.Single(groups[1].Restrictions).Values[0]);
         }
     }
 }

@@ -68,5 +68,36 @@ namespace Enterprise.Tests.Documents
             Assert.Equal("Dear Fjellstue Bakeri", Read(documents.GetDocumentStream(letters[0].DocumentId)));
             Assert.Equal("Dear Fjellstue Bakeri, thank you.", Read(documents.GetDocumentStream(letters[1].DocumentId)));
         }
+
+        [Fact]
+        public void DocumentFromAnHtmlTemplateMergesItsEscapedTag()
+        {
+            // An HTML editor saves the tag typed as <name> with its brackets escaped.
+            string templates = Path.Combine(NetServerSetup.Settings["ZenreTix:Documents:ArchivePath"], "Template");
+            Directory.CreateDirectory(templates);
+            File.WriteAllText(Path.Combine(templates, "docjob-letter.htm"), "<p>Dear &lt;name&gt;</p>");
+            using (var connection = new MySqlConnection("Server=127.0.0.1;Database=crm7;User ID=crm;Password=crm"))
+            using (var command = new MySqlCommand("DELETE FROM DOCTMPL WHERE DOCTMPL_ID = @id; " +
+                "INSERT INTO DOCTMPL (DOCTMPL_ID, NAME, FILENAME, RECORD_TYPE) VALUES (@id, 'docjob html letter', 'docjob-letter.htm', @type)", connection))
+            {
+                connection.Open();
+                command.Parameters.AddWithValue("@id", 10401);
+                command.Parameters.AddWithValue("@type", (short)DocTmplType.Document);
+                command.ExecuteNonQuery();
+            }
+            BehindTheLicenceCheck.SignIn(10400, "docjob");
+            ContactEntity contact = Data.ContactJobTests.SaveContactWithPerson("Fjellstue Bakeri", "Per", "Bakke").Contact;
+            IDocumentAgent documents = ClassFactory.Create<IDocumentAgent>();
+
+            DocumentEntity document = documents.CreateDefaultDocumentEntity();
+            document.Contact = ClassFactory.Create<IContactAgent>().GetContact(contact.ContactId);
+            document.DocumentTemplate = ClassFactory.Create<IListAgent>().GetDocumentTemplate(10401);
+            document.Header = "Letter to the bakery";
+            document.Name = "docjob-letter.htm";
+            document = documents.SaveDocumentEntity(document);
+            DocumentEntity letter = documents.CreateNewPhysicalDocumentFromTemplate(contact.ContactId, 0, 0, document.DocumentId, 0, 0, 0, null);
+
+            Assert.Equal("<p>Dear Fjellstue Bakeri</p>", Read(documents.GetDocumentStream(letter.DocumentId)));
+        }
     }
 }

@@ -43,6 +43,11 @@ namespace Enterprise.Tests.Selections
             Assert.Equal("Statisk utvalg", selections.GetSelectionEntity(selection.SelectionId).Name);
             Assert.Equal(member, Members(selection.SelectionId));
             Assert.Equal(member, Members(dynamic.SelectionId));
+
+            // The dynamic selection's archive, which reads the stored criterion by the selection id, lists the contact too.
+            ArchiveListItem[] rows = ClassFactory.Create<IArchiveAgent>().GetArchiveListByColumns("ContactDynamicSelection", new[] { "contactId", "name" }, null,
+                new[] { new ArchiveRestrictionInfo("selectionId", "=", dynamic.SelectionId.ToString()) }, null, 0, 10);
+            Assert.Equal(new[] { name }, rows.Select(r => r.ColumnData["name"].DisplayValue));
         }
     }
 }
