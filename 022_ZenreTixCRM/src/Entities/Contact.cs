@@ -2110,12 +2110,19 @@ SaleHistory,
 		{
 			if (_utmParameters == null)
 			{
-				// Unlike the other collections, this one queries even for an unsaved contact, when
-				// the ContactId is still 0.
-				UtmParametersRows.CustomSearch cs = new UtmParametersRows.CustomSearch();
-				cs.Restriction = cs.TableInfo.CreatedContactId.Equal(S.Parameter(Row.ContactId));
-				var retVal = await UtmParametersRows.GetFromCustomSearchAsync(cs, cancellationToken);
-				_utmParameters = retVal;
+				// Like the other collections, an unsaved contact gets an empty collection, because
+				// it has no id yet to query by.
+				if (IsNew)
+				{
+					_utmParameters = UtmParametersRows.CreateNew();
+				}
+				else
+				{
+					UtmParametersRows.CustomSearch cs = new UtmParametersRows.CustomSearch();
+					cs.Restriction = cs.TableInfo.CreatedContactId.Equal(S.Parameter(Row.ContactId));
+					var retVal = await UtmParametersRows.GetFromCustomSearchAsync(cs, cancellationToken);
+					_utmParameters = retVal;
+				}
 
 				_utmParameters.SetSaveOwner(this);
 				_utmParameters.Sentries.Add(this._row.Sentries);

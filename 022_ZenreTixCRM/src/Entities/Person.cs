@@ -1613,14 +1613,21 @@ namespace ZenreTix.CRM.Entities
 		/// </summary>
 		public async Task<UtmParametersRows> GetUtmParametersAsync(CancellationToken cancellationToken = default)
 		{
-			// Unlike the other collections, this always queries, even for a new person, and then
-			// matches rows on PersonId 0.
 			if (_utmParameters == null)
 			{
-				var query = new UtmParametersRows.CustomSearch();
-				query.Restriction = query.TableInfo.CreatedPersonId.Equal(S.Parameter(Row.PersonId));
-				var retVal = await UtmParametersRows.GetFromCustomSearchAsync(query, cancellationToken);
-				_utmParameters = retVal;
+				// Like the other collections, a new person gets an empty collection, because it has
+				// no id yet to query by.
+				if (IsNew)
+				{
+					_utmParameters = UtmParametersRows.CreateNew();
+				}
+				else
+				{
+					var query = new UtmParametersRows.CustomSearch();
+					query.Restriction = query.TableInfo.CreatedPersonId.Equal(S.Parameter(Row.PersonId));
+					var retVal = await UtmParametersRows.GetFromCustomSearchAsync(query, cancellationToken);
+					_utmParameters = retVal;
+				}
 				_utmParameters.SetSaveOwner(this);
 				_utmParameters.Sentries.Add(_row.Sentries);
 			}
