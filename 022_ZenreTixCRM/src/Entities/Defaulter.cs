@@ -17,8 +17,7 @@ namespace ZenreTix.CRM.Entities
         private Defaulter() { }
 
         /// <summary>
-        /// The general EntityBase overloads return without touching the entity, so Person, Project
-        /// and ProjectMember calls that cast to EntityBase set no defaults.
+        /// The general EntityBase overloads return without touching the entity.
         /// </summary>
         public static Task SetDefaultsAsync(EntityBase entity, CancellationToken cancellationToken = default)
         {
@@ -96,9 +95,8 @@ namespace ZenreTix.CRM.Entities
 
         public static async Task SetDefaultsAsync(Person entity, CancellationToken cancellationToken = default)
         {
-            // The cast picks the EntityBase overload, which does nothing, rather than the Person
-            // overload with a strategy.
-            await SetDefaultsAsync((EntityBase)entity, DefaulterStrategy.CreateNew, cancellationToken).ConfigureAwait(false);
+            // CreateNew is the strategy used whenever the caller gives none.
+            await SetDefaultsAsync(entity, DefaulterStrategy.CreateNew, cancellationToken).ConfigureAwait(false);
         }
 
         public static async Task SetDefaultsAsync(Person entity, DefaulterStrategy strategy, CancellationToken cancellationToken = default)
@@ -178,9 +176,8 @@ namespace ZenreTix.CRM.Entities
 
         public static async Task SetDefaultsAsync(Project entity, CancellationToken cancellationToken = default)
         {
-            // The cast picks the EntityBase overload, which does nothing, rather than the Project
-            // overload with a strategy.
-            await SetDefaultsAsync((EntityBase)entity, DefaulterStrategy.CreateNew, cancellationToken).ConfigureAwait(false);
+            // CreateNew is the strategy used whenever the caller gives none.
+            await SetDefaultsAsync(entity, DefaulterStrategy.CreateNew, cancellationToken).ConfigureAwait(false);
         }
 
         public static async Task SetDefaultsAsync(Project entity, DefaulterStrategy strategy, CancellationToken cancellationToken = default)
@@ -196,9 +193,8 @@ namespace ZenreTix.CRM.Entities
 
         public static async Task SetDefaultsAsync(ProjectMember entity, CancellationToken cancellationToken = default)
         {
-            // The cast picks the EntityBase overload, which does nothing, rather than the
-            // ProjectMember overload with a strategy.
-            await SetDefaultsAsync((EntityBase)entity, DefaulterStrategy.CreateNew, cancellationToken).ConfigureAwait(false);
+            // CreateNew is the strategy used whenever the caller gives none.
+            await SetDefaultsAsync(entity, DefaulterStrategy.CreateNew, cancellationToken).ConfigureAwait(false);
         }
 
         public static async Task SetDefaultsAsync(ProjectMember entity, DefaulterStrategy strategy, CancellationToken cancellationToken = default)
