@@ -96,7 +96,9 @@ namespace ZenreTix.CRM.Entities
 			// there is no readable appointment.
 			if (lacyFetchIfNeeded)
 			{
-				relatedObjects.Add(await GetLinksHelperAsync(cancellationToken));
+				var linksHelper = await GetLinksHelperAsync(cancellationToken);
+				if (linksHelper != null)
+					relatedObjects.Add(linksHelper);
 				relatedObjects.Add(PublishHelper);
 			}
 			else
