@@ -194,12 +194,12 @@ namespace ZenreTix.CRM.Entities
 			// only these types; decimal precision beyond double is lost.
 			if (o is short || o is ushort)
 			{
-				o = (int)o;
+				o = Convert.ToInt32(o);
 			}
 
 			if (o is float || o is decimal)
 			{
-				o = (double)o;
+				o = Convert.ToDouble(o);
 			}
 
 			return CultureDataFormatter.Encode(o);
