@@ -2011,12 +2011,17 @@ namespace ZenreTix.CRM.Entities
                     bool setFirst = false;
                     bool setSecond = false;
 
-                    // Hash fields are always written back with their read values. If the field
-                    // being changed is itself a hash field, setFirst/setSecond record this and
-                    // skip the later Add, so the old value is written instead of the new one.
+                    // Hash fields are always written back, with their read values or with the new
+                    // value when the field being changed is itself a hash field. setFirst/setSecond
+                    // record this and skip the later Add, so the field is not added twice.
                     foreach (FieldInfo hashField in hashFields)
                     {
-                        u.FieldValuePairs.Add(hashField, S.Parameter(qeh.Reader.GetValue(hashField)));
+                        if (hashField == firstField)
+                            u.FieldValuePairs.Add(hashField, firstParam);
+                        else if (secondField != null && hashField == secondField)
+                            u.FieldValuePairs.Add(hashField, secondParam);
+                        else
+                            u.FieldValuePairs.Add(hashField, S.Parameter(qeh.Reader.GetValue(hashField)));
                         setFirst |= hashField == firstField;
                         setSecond |= hashField == secondField;
                     }
