@@ -109,7 +109,7 @@ namespace ZenreTix.CRM.Entities
 		/// </value>
 		public DateTime EventDate
 		{
-			get { return _currentEventDate; }
+			get { VerifyLoaded(); return _currentEventDate; }
 			set { VerifyLoaded(); _currentEventDate = value; }
 		}
 		
