@@ -77,13 +77,12 @@ namespace ZenreTix.CRM.Entities
             }
 
             // Write to db the values that have been changed
-            var update = S.NewUpdate();
-            update.SetPrimaryKey(primaryKeyField);
-
             // Only rows whose stored value changed are written. Gaps or duplicates in the stored
             // values therefore cause extra rows to be updated.
             foreach (var item in resultList.Where(item => item.OriginalOrderValue != item.NewOrderValue))
             {
+                var update = S.NewUpdate();
+                update.SetPrimaryKey(primaryKeyField);
                 update.SetPrimaryKeyValue(S.Parameter(item.PrimaryKey));
                 update.FieldValuePairs.Add(orderField, S.Parameter(item.NewOrderValue));
                 QueryExectionExtensions.ExecuteNonQuery(update);
@@ -92,7 +91,7 @@ namespace ZenreTix.CRM.Entities
 
         private static int SetNewPosition(int newPosition, int sortItemsCount)
         {
-            if (newPosition < 0)
+            if (newPosition <= 0)
                 return 0;
 
             if (newPosition >= sortItemsCount)
