@@ -253,7 +253,7 @@ public sealed class EntityUdefHelper : UdefValueHelper {
 
         var defaultValue = ClassFactory.CreateRequired<IUdefHelper>()
             .GetDefaultValue(udefFieldRow);
-        SetFieldContent(udefFieldRow, defaultValue);
+        SetFieldContent(udefFieldRow, ConvertSpecificToDbType(udefFieldRow, defaultValue));
 
         // Only list fields need their texts refreshed here. Reference texts for this field are not
         // rebuilt, unlike in SetValueAsync.
