@@ -271,7 +271,10 @@ namespace ZenreTix.CRM.Entities
             // source record matches when either side holds zero.
             if (FindChildInItems(ref compatibleRow))
             {
-                DeleteLinks(compatibleRow.RelationId);
+                if (compatibleRow.RelationId != 0)
+                    DeleteLinks(compatibleRow.RelationId);
+                else
+                    this.Remove(compatibleRow);
             }
         }
 
@@ -447,8 +450,8 @@ namespace ZenreTix.CRM.Entities
 
         protected override bool hasChanged(RelationsRow child1, RelationsRow child2)
         {
-            // Only the comment counts as a change. This throws if child1.Relcomment is null.
-            return !child1.Relcomment.Equals(child2.Relcomment);
+            // Only the comment counts as a change.
+            return !string.Equals(child1.Relcomment, child2.Relcomment);
         }
     }
 }
