@@ -66,8 +66,7 @@ namespace ZenreTix.CRM.Entities.Private
                 case MDOType.SaleType:
                     mdoListTable = TablesInfo.GetSaleTypeTableInfo().Definition;
                     mdoListName = "SaleType";
-                    // Sale type reads the same DefaultDocumentType preference as document type.
-                    txtRetVal = await SoPreference.GetIntAsync("Defaults", "DefaultDocumentType", 0, cancellationToken);
+                    txtRetVal = await SoPreference.GetIntAsync("Defaults", "DefaultSaleType", 0, cancellationToken);
                     break;
                 case MDOType.AppointmentTask:
                     mdoListTable = TablesInfo.GetTaskTableInfo().Definition;
