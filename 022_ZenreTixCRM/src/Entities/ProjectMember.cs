@@ -623,8 +623,8 @@ namespace ZenreTix.CRM.Entities
             // loaded or assigned; relations never touched are not persisted.
             relatedObjects.Add(_row);
 
-            // Project is not added to this list, although it is kept in step in the id update
-            // steps below.
+            // Project is added to this list like the other relations and is kept in step in the
+            // id update steps below.
             if (_person != null)
                 relatedObjects.Add(_person);
             if (_contact != null)
@@ -637,6 +637,8 @@ namespace ZenreTix.CRM.Entities
                 relatedObjects.Add(_text);
             if (_memberType != null)
                 relatedObjects.Add(_memberType);
+            if (_project != null)
+                relatedObjects.Add(_project);
 
             await GetAdditionalRelatedNestedPersistViaBaseClassAsync(relatedObjects, lacyFetchIfNeeded, cancellationToken);
         }
