@@ -17,9 +17,9 @@ public abstract class ContactInfoProviderRDBFactoryBase : IPrivateFactory
         int     id      = constructorArguments.OfType<int>().DefaultIfEmpty(int.MaxValue).First();
         Contact contact = constructorArguments.OfType<Contact>().FirstOrDefault();
 
-        // The contact is used only when its id matches the given id, so with no id passed this
-        // never matches and null lets the id factory take over.
-        if (contact != null && contact.ContactId == id)
+        // When an id is given, the contact is used only when its id matches it; a contact passed
+        // with no id is wrapped as it is.
+        if (contact != null && (id == int.MaxValue || contact.ContactId == id))
         {
             return new ContactInfoProvider(contact);
         }

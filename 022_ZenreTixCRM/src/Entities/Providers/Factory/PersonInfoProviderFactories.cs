@@ -12,14 +12,14 @@ namespace ZenreTix.CRM.Entities.Providers.Factory
     {
         object IPrivateFactory.Create(Type type, Type[] constructorArgumentTypes, object[] constructorArguments)
         {
-            // With no int argument the id becomes int.MaxValue, which never equals a real
-            // PersonId, so a Person alone is not enough here.
+            // With no int argument the id becomes int.MaxValue, which marks "no id given";
+            // a Person alone is then wrapped as it is.
             var id = constructorArguments.OfType<int>().DefaultIfEmpty(int.MaxValue).First();
             var person = constructorArguments.OfType<Person>().FirstOrDefault();
 
-            // The Person is wrapped only if its PersonId equals the requested id; a Person with
-            // any other id falls through to null.
-            if (person != null && person.PersonId == id)
+            // When an id is given, the Person is wrapped only if its PersonId equals it; a Person
+            // with any other id falls through to null.
+            if (person != null && (id == int.MaxValue || person.PersonId == id))
                 return new PersonInfoProvider(person);
 
             return null;

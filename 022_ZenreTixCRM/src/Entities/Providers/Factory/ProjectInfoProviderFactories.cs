@@ -14,8 +14,8 @@ namespace ZenreTix.CRM.Entities.Providers.Factory
             var id = constructorArguments.OfType<int>().DefaultIfEmpty(int.MaxValue).First();
             var project = constructorArguments.OfType<Project>().FirstOrDefault();
 
-            // Unlike the person factory, a Project passed without any int argument is accepted: id
-            // stays int.MaxValue and the project is wrapped whatever its ProjectId.
+            // A Project passed without any int argument is accepted: id stays int.MaxValue and the
+            // project is wrapped whatever its ProjectId.
             if (project != null)
                 if (project.ProjectId == id || id == int.MaxValue)
                     return new ProjectInfoProvider(project);
