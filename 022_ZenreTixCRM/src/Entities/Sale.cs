@@ -1399,6 +1399,8 @@ namespace ZenreTix.CRM.Entities
                 relatedObjects.Add(_udefSmall);
             if (_saleHistory != null)
                 relatedObjects.Add(_saleHistory);
+            if (_stakeholders != null)
+                relatedObjects.Add(_stakeholders);
             if (_currency != null)
                 relatedObjects.Add(_currency);
             if (_createdAssociate != null)
@@ -1549,6 +1551,17 @@ namespace ZenreTix.CRM.Entities
 				}
 	        }
 
+			if (_stakeholders != null)
+	        {
+				foreach (SaleStakeholderRow currentTableRow in _stakeholders)
+				{
+					if(currentTableRow.SaleId != Row.SaleId && Row.SaleId != 0)
+						currentTableRow.SaleId = Row.SaleId;
+					else if(Row.SaleId == 0)
+						currentTableRow.SaleId = -1;
+				}
+	        }
+
 			if (_currency != null)
 	        {
 				if (_currency.CurrencyId != 0)
@@ -1649,6 +1662,9 @@ namespace ZenreTix.CRM.Entities
 	        if(_probabilityRow != null && Row.ProbabilityIdx != 0)
 	        	Row.ProbabilityIdx = _probabilityRow.ProbId;
 			
+	        if(_saleType != null && Row.SaleTypeId != 0)
+	        	Row.SaleTypeId = _saleType.SaleTypeId;
+			
 	        if(_saleText != null)
 	        {
 	        	// TextId is only refreshed when it is non-zero. The owner of the text is always
@@ -1687,6 +1703,15 @@ namespace ZenreTix.CRM.Entities
  				{
 				    // History rows are re-pointed without checking for 0, because the sale id has
 				    // been assigned by this point.
+				    if(currentTableRow.SaleId != Row.SaleId)
+				    currentTableRow.SaleId = Row.SaleId;
+				}
+	        }
+
+	        if(_stakeholders != null)
+	        {
+				foreach (SaleStakeholderRow currentTableRow in _stakeholders)
+				{
 				    if(currentTableRow.SaleId != Row.SaleId)
 				    currentTableRow.SaleId = Row.SaleId;
 				}
