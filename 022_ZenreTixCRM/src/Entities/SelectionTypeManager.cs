@@ -143,9 +143,8 @@ namespace ZenreTix.CRM.Entities
 			string result = "";
 			if (tableInfo != null)
 			{
-				// A table the dictionary cannot resolve passes a null name, which
-				// GetSelectionType(string) gets as its key.
-				SelectionTypeInfo selectionType = ClassFactory.Create<SelectionTypeManager>().GetSelectionType(tableInfo.Table?.Name);
+				// A table the dictionary cannot resolve has no name and so gives no kind.
+				SelectionTypeInfo selectionType = tableInfo.Table?.Name == null ? null : ClassFactory.Create<SelectionTypeManager>().GetSelectionType(tableInfo.Table.Name);
 				if (selectionType != null)
 				{
 					// A kind registered without a combined provider returns an empty string for
