@@ -212,23 +212,23 @@ namespace ZenreTix.CRM.Globalization
                 Country value = new Country(row);
                 // Add throws on a duplicate CountryId.
                 fromId.Add(value.CountryId, value);
-                if (value.ISO3166Alpha2 != null && value.ISO3166Alpha2.Trim() != "" && !fromIso.ContainsKey(value.ISO3166Alpha2.Trim().ToLower()))
+                if (value.ISO3166Alpha2 != null && value.ISO3166Alpha2.Trim() != "" && !fromIso.ContainsKey(value.ISO3166Alpha2.Trim().ToLowerInvariant()))
                 {
-                    fromIso.Add(value.ISO3166Alpha2.Trim().ToLower(), value);
+                    fromIso.Add(value.ISO3166Alpha2.Trim().ToLowerInvariant(), value);
                 }
-                if (value.ISO3166Alpha3 != null && value.ISO3166Alpha3.Trim() != "" && !fromIso.ContainsKey(value.ISO3166Alpha3.Trim().ToLower()))
+                if (value.ISO3166Alpha3 != null && value.ISO3166Alpha3.Trim() != "" && !fromIso.ContainsKey(value.ISO3166Alpha3.Trim().ToLowerInvariant()))
                 {
-                    fromIso.Add(value.ISO3166Alpha3.Trim().ToLower(), value);
+                    fromIso.Add(value.ISO3166Alpha3.Trim().ToLowerInvariant(), value);
                 }
                 // English names go into the ISO map, not the name map, so GetFromIso also accepts
                 // them.
-                if (value.EnglishName != null && value.EnglishName.Trim() != "" && !fromIso.ContainsKey(value.EnglishName.Trim().ToLower()))
+                if (value.EnglishName != null && value.EnglishName.Trim() != "" && !fromIso.ContainsKey(value.EnglishName.Trim().ToLowerInvariant()))
                 {
-                    fromIso.Add(value.EnglishName.Trim().ToLower(), value);
+                    fromIso.Add(value.EnglishName.Trim().ToLowerInvariant(), value);
                 }
-                if (value.Name != null && value.Name.Trim() != "" && !fromName.ContainsKey(value.Name.Trim().ToLower()))
+                if (value.Name != null && value.Name.Trim() != "" && !fromName.ContainsKey(value.Name.Trim().ToLowerInvariant()))
                 {
-                    fromName.Add(value.Name.Trim().ToLower(), value);
+                    fromName.Add(value.Name.Trim().ToLowerInvariant(), value);
                 }
                 if (value.PhoneDialInPrefix != null && value.PhoneDialInPrefix.Trim() != "" && !fromPrefix.ContainsKey(value.PhoneDialInPrefix))
                 {
