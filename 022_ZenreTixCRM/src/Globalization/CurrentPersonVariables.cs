@@ -19,6 +19,12 @@ namespace ZenreTix.CRM.Globalization
         /// </summary>
         private static readonly SemaphoreSlim atsaLock = new(1, 1);
 
+        /// <summary>
+        /// Set while a call chain expands an attention-salutation tooltip, so an "atsa" nested in
+        /// that tooltip returns at once instead of waiting for the lock its own chain holds.
+        /// </summary>
+        private static readonly AsyncLocal<bool> atsaExpanding = new AsyncLocal<bool>();
+
         public CurrentPersonVariables(int personId, int contactId) : base(personId, contactId) { }
         public CurrentPersonVariables(IPersonInfo4 personInfo) : base(personInfo) { }
 
@@ -134,6 +140,10 @@ namespace ZenreTix.CRM.Globalization
         public async Task<string> GetAttentionSalutationAsync(CancellationToken cancellationToken)
         {
             var attentionSalutation = string.Empty;
+            if (atsaExpanding.Value)
+            {
+                return attentionSalutation;
+            }
             // Waiting honours the cancellation token, so cancellation can end the call before the
             // lock is taken. In that case nothing is released, because the try block has not been
             // entered yet.
@@ -152,6 +162,7 @@ namespace ZenreTix.CRM.Globalization
                         // the finally block. This holds for the whole expansion, including when
                         // generation throws.
                         recurrenceProtector.Flag = true;
+                        atsaExpanding.Value = true;
                         var mrMrsLocal = MrMrs;
                         // This starts as the raw Mr/Ms text so that the "not in list" branch below
                         // can append the last name to it.
@@ -200,6 +211,7 @@ namespace ZenreTix.CRM.Globalization
                         // The flag is cleared even on failure, so later calls in the same scope
                         // are not left returning the empty string.
                         recurrenceProtector.Flag = false;
+                        atsaExpanding.Value = false;
                     }
                 }
             }
