@@ -320,7 +320,7 @@ public class FadTags : TagContainer
                         specialCase = false;
                     }
                 }
-                else if (withNewLines.Substring(closeBranch + 5, 5) == bracketOpen)
+                else if (withNewLines.Length >= closeBranch + 10 && withNewLines.Substring(closeBranch + 5, 5) == bracketOpen)
                 {
                     generatedBuffer += withNewLines.Substring(charcount, openBranch - charcount);
                     charcount = closeBranch + 5;
