@@ -64,8 +64,8 @@ namespace ZenreTix.CRM.Globalization
                     if (_person == null) { throw new SoNotSupportedException("It is not possible to obtain person data in the given context."); }
 
                     // Only a zero contact id is replaced, so an id passed to the two-argument
-                    // constructor is kept; after the IPersonInfo4 constructor it is zero until
-                    // Person is first read.
+                    // constructor is kept; after the IPersonInfo4 constructor it is taken from
+                    // the given person when Contact is first read.
                     if (_contactId == 0)
                        _contactId = _person.ContactId;
                 }
@@ -80,8 +80,10 @@ namespace ZenreTix.CRM.Globalization
             {
                 if (_contact == null)
                 {
-                    // Uses _contactId as it stands, so when it is still zero, reading Person first
-                    // lets it take the person's contact id.
+                    // When _contactId is still zero and a person is already loaded, the person's
+                    // contact id is used.
+                    if (_contactId == 0 && _person != null)
+                        _contactId = _person.ContactId;
                     var dataScope = CollectionOps.AddToArray<object>((object[])Data, _contactId);
                     _contact = (IContactInfo2)ClassFactory.Create(typeof(IContactInfo2), dataScope);
                     if (_contact == null) { throw new SoNotSupportedException("It is not possible to obtain contact data in the given context."); }
