@@ -37,16 +37,26 @@ namespace ZenreTix.CRM.Globalization
 		}
 
 		/// <summary>
-		/// Always uses _contactInfo, which is null for every constructor except the info-object
-		/// one.
+		/// Uses _contactInfo when the info-object constructor supplied it, otherwise the
+		/// id-based behaviour of the base class.
 		/// </summary>
 		protected override void SetCurrentContact()
 		{
+			if (_contactInfo == null)
+			{
+				base.SetCurrentContact();
+				return;
+			}
 			_currentContact = new ContactTags(_contactInfo);
 		}
 
 		protected override void SetCurrentPerson()
 		{
+			if (_personInfo == null)
+			{
+				base.SetCurrentPerson();
+				return;
+			}
 			_currentPerson = new CurrentPersonVariables(_personInfo);
 		}
 
