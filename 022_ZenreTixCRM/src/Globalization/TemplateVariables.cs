@@ -389,6 +389,7 @@ namespace ZenreTix.CRM.Globalization
         {
             _currentPerson = new CurrentPersonVariables(_personId, _contactId);
             _currentPerson.AddData(Data);
+            _currentPerson.CurrentUiCulture = CurrentUiCulture;
         }
 
         protected override async Task InitAsync(CancellationToken cancellationToken = default)
