@@ -263,7 +263,7 @@ namespace ZenreTix.CRM.Globalization
             get
             {
                 string retVal = string.Empty;
-                if (!Document.PublishEndDate.IsNullOrEmpty())
+                if (!Document.PublishStartDate.IsNullOrEmpty())
                 {
                     // The stored value must be exactly eight digits in yyyyMMdd form, read with
                     // the invariant culture. For example, "20141203" gives 3 December 2014. Any
