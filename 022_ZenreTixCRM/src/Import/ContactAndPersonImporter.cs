@@ -1006,8 +1006,8 @@ namespace ZenreTix.CRM.Import
 			}
 			if (_columnsDictionary.TryGetValue("person.info", out pos))
 			{
-				// This passes the contact's duplicate action rather than the person's.
-				changed |= SaveInfo("person.info", importRow, newPerson, _duplicateContactAction, pos, isDupPerson, saveForReal);
+				// This passes the person's duplicate action.
+				changed |= SaveInfo("person.info", importRow, newPerson, _duplicatePersonAction, pos, isDupPerson, saveForReal);
 			}
 
 			// Set the birth date fields
@@ -1619,7 +1619,7 @@ namespace ZenreTix.CRM.Import
 		/// <summary>
 		/// Sets user-defined fields from their "type.progid" columns. Parse failures skip just that
 		/// field. List fields with no match fall back to the list default when the setting is
-		/// Default. anyChanges reflects the last list field handled, not all of them.
+		/// Default. anyChanges reflects whether any field was set.
 		/// </summary>
 		private bool SaveUDef(Dictionary<string, object> entity, ImportItem importRow, bool isDuplicate, ImportDuplicateAction duplicateAction, bool saveForReal, string culture, UDefType uDefType)
 		{
@@ -1683,7 +1683,7 @@ namespace ZenreTix.CRM.Import
 
 								if (oldUdefItem == currentUdefImportPosition)
 								{
-									anyChanges = false;
+									// Value already held; earlier changes stay recorded.
 								}
 								else
 								{
