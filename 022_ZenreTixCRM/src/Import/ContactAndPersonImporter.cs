@@ -1974,10 +1974,10 @@ namespace ZenreTix.CRM.Import
 			{
 				var personEmailToSort = new List<string>();
 				personEmail.ForEach(personEmailToSort.Add);
-				// A single value gets a trailing ";" and several are sorted and joined with ";",
-				// so "b@x;a@x" and "a@x;b@x" give the same key "A@X;B@X:" plus the contact key.
-				// Because of the trailing ";", one address never equals a joined key of several.
-				var pEmail = personEmail.Count == 1 ? personEmail[0] + ";" : String.Join(";", (personEmailToSort.OrderBy(q => q)).ToArray());
+				// The values are sorted and each gets a trailing ";", so "b@x;a@x" and "a@x;b@x"
+				// give the same key "A@X;B@X;:" plus the contact key, as DuplicateHelper builds it.
+				// No values give an empty string.
+				var pEmail = String.Concat(personEmailToSort.OrderBy(q => q).Select(q => q + ";"));
 				if (String.IsNullOrEmpty(pEmail))
 				{
 					personKeys = new List<string>();
@@ -1989,7 +1989,7 @@ namespace ZenreTix.CRM.Import
 			{
 				var personPhoneToSort = new List<string>();
 				personPhone.ForEach(personPhoneToSort.Add);
-				var pPhone = personPhone.Count == 1 ? personPhone[0] + ";" : String.Join(";", (personPhoneToSort.OrderBy(q => q)).ToArray());
+				var pPhone = String.Concat(personPhoneToSort.OrderBy(q => q).Select(q => q + ";"));
 				if (String.IsNullOrEmpty(pPhone))
 				{
 					personKeys = new List<string>();

@@ -384,7 +384,7 @@ namespace ZenreTix.CRM.Import
                         {
                             // Several addresses are sorted before they are joined, so the same
                             // addresses in a different column order give the same key.
-                            emailList = string.Join(";", emailsInInBatch.OrderBy(q => q).ToArray());
+                            emailList = string.Join(";", emailsInInBatch.OrderBy(q => q).ToArray()) + ";";
                         }
 
                         // The ":" before the contact key is always present, so this key is never
@@ -416,7 +416,7 @@ namespace ZenreTix.CRM.Import
                             // Same key scheme as for email, built from the mobile phone columns.
                             // These values go into the same argument list, because only one person
                             // match mode is active at a time.
-                            emailList = String.Join(";", phonesInInBatch.OrderBy(q => q).ToArray());
+                            emailList = String.Join(";", phonesInInBatch.OrderBy(q => q).ToArray()) + ";";
                         }
                         var personKey = $"{emailList}:{returnKey}".ToUpper();
                         if (personKey != "" && !personLookup.ContainsKey(personKey))
@@ -1246,8 +1246,13 @@ namespace ZenreTix.CRM.Import
                     {
                         if (_columnsDictionary.TryGetValue($"{"person.email"}{i.ToString(CultureInfo.InvariantCulture)}", out emailPos))
                         {
-                            _emailPos[i++] = emailPos;
+                            _emailPos[i] = emailPos;
                         }
+                        else
+                        {
+                            _emailPos[i] = -1;
+                        }
+                        i++;
                     }
                 }
                 else if (_personPhoneMatch && _columnsDictionary.TryGetValue("person.mobilephones", out var mobilePos))
@@ -1260,8 +1265,13 @@ namespace ZenreTix.CRM.Import
                     {
                         if (_columnsDictionary.TryGetValue($"{"person.mobilephones"}{i.ToString(CultureInfo.InvariantCulture)}", out mobilePos))
                         {
-                            _phonePos[i++] = mobilePos;
+                            _phonePos[i] = mobilePos;
                         }
+                        else
+                        {
+                            _phonePos[i] = -1;
+                        }
+                        i++;
                     }
                 }
             }
