@@ -54,7 +54,7 @@ namespace ZenreTix.CRM.Import
                 product[_productTableInfo.PrimaryKeyField.Name] = startId;
 
                 if (!product.ContainsKey(_productTableInfo.ERPProductKey.Name)
-                    || product[_productTableInfo.ERPProductKey.Name].ToString().IsNullOrEmpty())
+                    || Convert.ToString(product[_productTableInfo.ERPProductKey.Name]).IsNullOrEmpty())
                 {
                     // A product with no ERP key, or an empty one, gets "SUO_" plus its id, for
                     // example SUO_1042.
