@@ -148,8 +148,8 @@ namespace ZenreTix.CRM.Import
                             {
                                 // Text that is too long is cut to field.Length - 1 characters, so
                                 // a 10-character field keeps 9. A null text value throws here, and
-                                // a zero length would make Substring throw.
-                                if (((string)value).Length > field.Length)
+                                // a zero length leaves the text uncut.
+                                if (field.Length > 0 && ((string)value).Length > field.Length)
                                 {
                                     value = ((string)value).Substring(0, field.Length - 1);
                                 }

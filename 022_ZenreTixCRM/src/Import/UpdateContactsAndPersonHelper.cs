@@ -483,7 +483,7 @@ namespace ZenreTix.CRM.Import
                         if (field.ConceptualType == DictFieldType.Varchar ||
                             field.ConceptualType == DictFieldType.Text)
                         {
-                            if (((string)fieldValue).Length > field.Length)
+                            if (field.Length > 0 && ((string)fieldValue).Length > field.Length)
                             {
                                 fieldValue = ((string)fieldValue).Substring(0, field.Length - 1);
                             }
