@@ -97,8 +97,7 @@ namespace ZenreTix.CRM.Import
                 else
                 {
                     // Missing numeric-like fields get 0 and missing text fields get an empty
-                    // string. Other types, such as dates, are left untouched, so they keep
-                    // whatever the reused row held from the previous record.
+                    // string. Other types, such as dates, get null, as in a freshly created row.
                     switch (field.ConceptualType)
                     {
                         case DictFieldType.Bool:
@@ -114,7 +113,9 @@ namespace ZenreTix.CRM.Import
                         case DictFieldType.TextMultiline:
                             row[index] = string.Empty;
                             break;
-
+                        default:
+                            row[index] = null;
+                            break;
                     }
                 }
                 index++;
