@@ -183,6 +183,8 @@ namespace ZenreTix.CRM.Import
                     }
                 }
             }
+
+            ResolveImages(productLookup, productIdRestrictions, productIdLookup, saveForReal, blobIdDictionary);
         }
 
         /// <summary>
@@ -254,7 +256,7 @@ namespace ZenreTix.CRM.Import
             }
             else if (_productNameCodeMatch)
             {
-                upper = string.Format("{0},{1}", productRow.Name, productRow.Code).ToUpper();
+                upper = string.Format("{0},{1}", productRow.Name?.Trim(), productRow.Code?.Trim()).ToUpper();
             }
             else if (_productErpKeyMatch)
             {
@@ -269,7 +271,7 @@ namespace ZenreTix.CRM.Import
                 productLookup[upper] = ProductToDictionaryConverter.ProductDictionary(productRow);
 
                 // These ids go into productIdRestrictions, which GetDuplicates creates fresh on
-                // each call and does not use afterwards. productIdLookup maps each id back to its
+                // each call and passes to ResolveImages afterwards. productIdLookup maps each id back to its
                 // lookup key.
                 productIdRestrictions.Add(S.Parameter(productRow.ProductId));
                 productIdLookup[productRow.ProductId] = upper;
