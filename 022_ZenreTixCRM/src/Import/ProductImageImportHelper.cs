@@ -294,9 +294,11 @@ namespace ZenreTix.CRM.Import
 						{
 							if (Uri.TryCreate(imageUrl, UriKind.RelativeOrAbsolute, out var uri))
 							{
-								Image image = GetImageFromUri(uri);
-								if (image != null)
-									SetProductImage(_productNewLookup[Convert.ToInt32(productId)], image);
+								using (Image image = GetImageFromUri(uri))
+								{
+									if (image != null)
+										SetProductImage(_productNewLookup[Convert.ToInt32(productId)], image);
+								}
 							}
 						}
 					}
@@ -435,7 +437,10 @@ namespace ZenreTix.CRM.Import
 				{
 					using (var contentStream = response.GetResponseStream())
 					{
-						return Image.FromStream(contentStream);
+						var memoryStream = new MemoryStream();
+						contentStream.CopyTo(memoryStream);
+						memoryStream.Position = 0;
+						return Image.FromStream(memoryStream);
 					}
 				}
 			}
