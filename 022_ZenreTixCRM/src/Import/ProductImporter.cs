@@ -328,7 +328,7 @@ namespace ZenreTix.CRM.Import
                 // absent or holds "", the old value counts as empty.
                 if (IsSetableField(columnDef, isDuplicate, duplicateAction,
                         !entity.ContainsKey(fieldName) || entity[fieldName] as string == "",
-                        row, entity.ContainsKey(fieldName) ? entity[fieldName].ToString() : "") >= 0)
+                        row, entity.ContainsKey(fieldName) && entity[fieldName] != null ? entity[fieldName].ToString() : "") >= 0)
                 {
                     entity[fieldName] = row.Values[columnIndex];
                     AddProductFieldForUpdate(fieldToSet);
