@@ -468,6 +468,7 @@ namespace ZenreTix.CRM.Import
 
             foreach (var rowData in _rowsToInsertFrom)
             {
+                row = new object[table.Fields.Count()];
                 // Writing the new id into rowData is what lets ResolveExternalKeys and the
                 // TextId/Userdef lookups on contacts and persons find the database id after the
                 // insert.
