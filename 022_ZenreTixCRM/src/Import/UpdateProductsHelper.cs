@@ -157,7 +157,7 @@ namespace ZenreTix.CRM.Import
                     object value = entity[field.Name];
 
                     // Since methods such as LoadJson may change the size of the columns, we need to ensure that the data.Length is less than field.Size to avoid breaking changes
-                    if (field.DataType == FieldDataType.VarString && ((string)value).Length > field.Size)
+                    if (field.DataType == FieldDataType.VarString && value != null && ((string)value).Length > field.Size)
                     {
                         // Truncates only strings longer than the column size; shorter values are
                         // passed unchanged.
