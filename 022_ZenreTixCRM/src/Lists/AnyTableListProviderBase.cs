@@ -143,6 +143,10 @@ namespace ZenreTix.CRM.Lists
             // excludeHistory is read from AdditionalInfo rather than passed as a parameter.
             _excludeHistory = CollectionOps.GetNamedBoolValue(AdditionalInfo, "excludeHistory");
 
+            _historyItems = null;
+            _rootItems = null;
+            _headingItems.Clear();
+
             await InitAsync(cancellationToken);
         }
 
