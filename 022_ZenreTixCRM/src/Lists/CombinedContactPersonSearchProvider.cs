@@ -433,7 +433,7 @@ namespace ZenreTix.CRM.Lists
         {
             // Sorting and de-duplication only happen when there are search terms; otherwise the
             // read order stays as it is.
-            var ids = new HashSet<int>();
+            var ids = new HashSet<string>();
             if (_searchTerms != null && _searchTerms.Length > 0)
             {
                 items.Sort(delegate (ISoListItem x, ISoListItem y)
@@ -444,10 +444,9 @@ namespace ZenreTix.CRM.Lists
                 short idx = 1;
                 foreach (var item in items)
                 {
-                    var id = item.Id;
+                    var id = item.Type + ":" + item.Id;
                     // Only the first item with an id, in the sorted order, is kept. Contact and
-                    // person ids are not kept apart here, so a person can hide a contact that has
-                    // the same number.
+                    // person ids are kept apart by the item type.
                     if (!ids.Contains(id))
                     {
                         item.Rank = idx++;
