@@ -75,11 +75,13 @@ namespace ZenreTix.CRM.Lists
             // run soundex match if user has given short input
             // must be run even if we have a result already, to ensure all close matches are also
             // displayed after exact matches
-                if (rankLimit > 0 && allMatches.Count == 0 && ShouldSoundexSearch(_searchTerms))
+                if (rankLimit > 0 && ShouldSoundexSearch(_searchTerms))
                 {
-                    // The soundex retry is tried only when the normal match found nothing.
+                    // The soundex match is also tried when the normal match already found hits,
+                    // and its hits are added to those.
                     rankLimit = 2; // by exiting the search at this point, we get a high boost to exact matches
-                    allMatches = FreetextMatchCalculator.CalculateMatches(_searchTerms, new string[] { "contact" }, rankLimit, bucketSize, true);
+                    foreach (var soundexMatches in FreetextMatchCalculator.CalculateMatches(_searchTerms, new string[] { "contact" }, rankLimit, bucketSize, true))
+                        allMatches[soundexMatches.Key] = allMatches.TryGetValue(soundexMatches.Key, out var exactMatches) ? exactMatches.Union(soundexMatches.Value).ToList() : soundexMatches.Value;
                 }
 
             List<int> matchContacts;
