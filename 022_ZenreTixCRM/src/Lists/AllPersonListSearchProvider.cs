@@ -35,6 +35,8 @@ namespace ZenreTix.CRM.Lists
         {
             _hasWildcard = false;
             _usingContains = false;
+            _searchValue = null;
+            _searchTerms = null;
         }
 
         protected override TableInfo TableInfo
@@ -124,7 +126,7 @@ namespace ZenreTix.CRM.Lists
         {
             List<string> terms = new List<string>();
 
-            // A null or blank search leaves _searchTerms as it was, so SetSearchRestrictions below
+            // A null or blank search leaves _searchTerms null, so SetSearchRestrictions below
             // adds no term restrictions for this call.
             if( !String.IsNullOrWhiteSpace( searchValue ) )
             {

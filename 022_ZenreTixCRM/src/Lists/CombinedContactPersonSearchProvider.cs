@@ -31,6 +31,8 @@ namespace ZenreTix.CRM.Lists
         {
             _hasWildcard = false;
             _usingContains = false;
+            _searchValue = null;
+            _searchTerms = null;
         }
 
         protected override TableInfo TableInfo
@@ -138,8 +140,7 @@ namespace ZenreTix.CRM.Lists
 
                 _searchTerms = terms.ToArray();
             }
-            // Runs with _searchTerms from an earlier call when searchValue is blank, and with null
-            // terms if no search has run yet.
+            // Runs with null terms when searchValue is blank.
             SetSearchRestrictions(sql, _hasWildcard);
         }
 

@@ -46,6 +46,8 @@ namespace ZenreTix.CRM.Lists
             // The wildcard flag is reset for every run, because SetSearchRestriction only sets it
             // when the search value is non-blank.
             _hasWildcard = false;
+            _searchValue = null;
+            _searchTerms = null;
         }
 
         protected override Select GetMainQuery()

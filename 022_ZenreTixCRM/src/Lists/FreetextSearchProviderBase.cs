@@ -193,7 +193,9 @@ internal abstract class FreetextSearchProviderBase : AnyTableListProviderBase
     protected override void SetSearchRestriction(Select sql, string searchValue)
     {
         // _searchValue and _searchTerms are only assigned here when there are terms, so a blank
-        // search leaves whatever values a previous call set.
+        // search leaves them null.
+        _searchValue = null;
+        _searchTerms = null;
         var searchTerms = new List<string>();
         if (searchValue != null && searchValue.Trim() != string.Empty)
         {

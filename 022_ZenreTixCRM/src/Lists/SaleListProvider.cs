@@ -31,6 +31,7 @@ public class SaleListProvider : AnyTableListProviderBase
 	{
 		this.AdditionalInfo = this.AdditionalInfo ?? "";
 		_hasWildcard = false;
+		_searchValue = null;
 	}
 
 	/// <summary>
