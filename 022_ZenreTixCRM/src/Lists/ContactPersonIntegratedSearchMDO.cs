@@ -641,12 +641,17 @@ namespace ZenreTix.CRM.Lists
                 {
                     // word with comma implies that it is the last name
                     poss[0] = poss[0].Trim(',');
-                    // With the comma form under a last-name-first preference, both names stay
-                    // empty, so the later patterns are just "%".
+                    // With the comma form under a last-name-first preference, the names are
+                    // stored in the order that the switch below reads them.
                     if (!lastNameFirstPreference)
                     {
                         lastName = poss[0];
                         firstName = poss[1];
+                    }
+                    else
+                    {
+                        firstName = poss[0];
+                        lastName = pnf == PersonNameFormatter.NameFormatStylePreference.LastNameOnly ? poss[0] : poss[1];
                     }
                 }
                 else
