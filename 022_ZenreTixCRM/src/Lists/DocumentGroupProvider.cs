@@ -11,13 +11,12 @@ namespace ZenreTix.CRM.Lists
         protected override void AddItems()
         {
             // The ids 2, 3, 4, 7 and 8 are stored group values and are not consecutive. These
-            // labels have no brackets, unlike the other providers, and the last one ends in a
-            // space.
-            RawRootItems.Add(new SoListItem(2, "SR_REPORTER_DOCUMENT", string.Empty, string.Empty));
-            RawRootItems.Add(new SoListItem(3, "SR_REPORTER_E_MAIL", string.Empty, string.Empty));
-            RawRootItems.Add(new SoListItem(4, "SR_REPORTER_FAX", string.Empty, string.Empty));
-            RawRootItems.Add(new SoListItem(7, "SR_REPORTER_MAIL_MERGE_DRAFT", string.Empty, string.Empty));
-            RawRootItems.Add(new SoListItem(8, "SR_REPORTER_MAIL_MERGE_DOCUMENT ", string.Empty, string.Empty));
+            // labels are bracketed resource names, like the other providers.
+            RawRootItems.Add(new SoListItem(2, "[SR_REPORTER_DOCUMENT]", string.Empty, string.Empty));
+            RawRootItems.Add(new SoListItem(3, "[SR_REPORTER_E_MAIL]", string.Empty, string.Empty));
+            RawRootItems.Add(new SoListItem(4, "[SR_REPORTER_FAX]", string.Empty, string.Empty));
+            RawRootItems.Add(new SoListItem(7, "[SR_REPORTER_MAIL_MERGE_DRAFT]", string.Empty, string.Empty));
+            RawRootItems.Add(new SoListItem(8, "[SR_REPORTER_MAIL_MERGE_DOCUMENT]", string.Empty, string.Empty));
         }
     }
 }
