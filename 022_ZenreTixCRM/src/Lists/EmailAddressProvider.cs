@@ -151,7 +151,7 @@ namespace ZenreTix.CRM.Lists
       string contactName = this.searchContact == true ? reader.GetString(_contactTable.Name) : "";
       string contactDepartment = this.searchContact == true ? reader.GetString(_contactTable.Department) : "";
 
-      int contactID = this._personTable == null ? 0 : reader.GetInt32(_personTable.ContactId);
+      int contactID = this._personTable == null ? reader.GetInt32(_contactTable.ContactId) : reader.GetInt32(_personTable.ContactId);
       int personID = this._personTable == null ? 0 : reader.GetInt32(_personTable.PersonId);
       string firstname = this._personTable == null ? "" : reader.GetString(_personTable.Firstname);
       string middle = this._personTable == null ? "" : reader.GetString(_personTable.MiddleName);
