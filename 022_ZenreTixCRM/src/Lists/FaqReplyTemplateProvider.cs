@@ -136,7 +136,7 @@ namespace ZenreTix.CRM.Lists
                         // matches anywhere in the title or the question. For "refund" the pattern
                         // is "%refund%".
                         Restriction temp = kbEntryTI.Title.Like(S.Parameter("%" + _searchValue + "%"));
-                        temp.Or(kbEntryTI.Question.Like(S.Parameter("%" + _searchValue + "%")));
+                        temp = temp.Or(kbEntryTI.Question.Like(S.Parameter("%" + _searchValue + "%")));
                         select.Restriction = select.Restriction.And(temp);
                     }
                     else
