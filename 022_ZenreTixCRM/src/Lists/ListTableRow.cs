@@ -315,6 +315,7 @@ public class ListTableRow : TableRowBase, IMDOListElement
             : base(tableInfo)
         {
             _name = name;
+            _tableInfo = tableInfo;
         }
 
 
@@ -329,8 +330,8 @@ public class ListTableRow : TableRowBase, IMDOListElement
             get
             {
 
-                // Reads this class's own _tableInfo field, which the constructor never assigns,
-                // not the TableInfo passed to the base.
+                // Reads this class's own _tableInfo field, which the constructor sets to the
+                // same TableInfo passed to the base.
                 return new FieldInfo(_tableInfo, FieldDataType.UniqueIdentifier, "name").Equal(S.Parameter(_name));
             }
         }
