@@ -247,10 +247,7 @@ namespace ZenreTix.CRM.Lists
             }
             else
             {
-                if (_rootItems == null)
-                {
-                    _rootItems = new List<ISoListItem>();
-                }
+                _rootItems = new List<ISoListItem>();
 
                 if (_rawHistoryItems != null)
                 {
