@@ -286,7 +286,7 @@ namespace ZenreTix.CRM.Lists
             if (_participantpersonidlist.Length > 0)
             {
                 Select sql2 = S.NewSelect();
-                sql2.ReturnFields.Add(_personTableInfo.PersonId, _personTableInfo.Firstname, _personTableInfo.MiddleName, _personTableInfo.Lastname, _contactTableInfo.Name, _contactTableInfo.Department, _personTableInfo.Usepersonaddress);
+                sql2.ReturnFields.Add(_personTableInfo.PersonId, _personTableInfo.Firstname, _personTableInfo.MiddleName, _personTableInfo.Lastname, _contactTableInfo.Name, _contactTableInfo.Department, _personTableInfo.Usepersonaddress, _contactTableInfo.ContactId);
                 // Ordering by contact id first groups participants under their contact's item.
                 sql2.OrderBy.Add(_contactTableInfo.ContactId);
                 if (PersonNameFormatter.GetNameFormatStylePreference() == PersonNameFormatter.NameFormatStylePreference.LastNameFirstName)
