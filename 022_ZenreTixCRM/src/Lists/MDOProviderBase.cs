@@ -374,7 +374,7 @@ namespace ZenreTix.CRM.Lists
         /// <summary>
         /// When not flattened, left outer joins attach the heading link and the heading, so items
         /// without a heading still appear with null heading columns. Ordering puts heading rank
-        /// first and then the preferred item sort, so rows of the same heading arrive together.
+        /// first, then heading id, and then the preferred item sort, so rows of the same heading arrive together.
         /// BuildMdoCollectionsAsync depends on that grouping to start a new heading only when
         /// HeadingId changes. System associates skip the group filter. selectedIds is passed
         /// through to the group join.
@@ -422,6 +422,7 @@ namespace ZenreTix.CRM.Lists
                     query.RestrictionAnd(hti.Deleted.Equal(S.Parameter(0)).Or(hti.Deleted.IsNull()));
                 }
                 query.InternalOrderBy.Add(headingRank);
+                query.InternalOrderBy.Add(hti.HeadingId);
             }
 
             if (await GetPreferredSortOrderAsync(cancellationToken) == MDOSortOrder.ByRank)
