@@ -75,7 +75,7 @@ namespace ZenreTix.CRM.Lists
         protected override void OnPreGetRootItems(System.Collections.Generic.List<ISoListItem> items)
         {
             // Ensure the email template is always available in fallback.
-            items.Add(new SoListItem(-1, "mail.htm", "mail.htm", 0, false, DocTmplType.Email.ToString(), 0, string.Empty, string.Empty, string.Empty, ""));
+            items.Add(new SoListItem(-1, "mail.htm", "mail.htm", 0, false, ((short)DocTmplType.Email).ToString(System.Globalization.CultureInfo.InvariantCulture), 0, string.Empty, string.Empty, string.Empty, ""));
 
             base.OnPreGetRootItems(items);
         }
