@@ -222,7 +222,8 @@ namespace ZenreTix.CRM.Lists {
 
        // The ticket group comes last, so adding or dropping it never changes the ids of the groups
        // above it.
-       if(ZenreTix.Util.CollectionOps.GetNamedValue(ExtraInfo, "includeTickets") == "true") 
+       // The declared key includeTicket and the older includeTickets both add the ticket group.
+       if(ZenreTix.Util.CollectionOps.GetNamedValue(ExtraInfo, "includeTicket") == "true" || ZenreTix.Util.CollectionOps.GetNamedValue(ExtraInfo, "includeTickets") == "true") 
        { 
         #region Ticket
         heading = new SoListHeading (new SoListItem (0, "[SR_SINGULAR_TICKET]", string.Empty, "ticket"));
