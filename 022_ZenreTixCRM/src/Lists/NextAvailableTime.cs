@@ -1074,7 +1074,7 @@ namespace ZenreTix.CRM.Lists
                     }
                     else
                     {
-                        if (BoxInTimeSlot(date, supportedSlot.Intersect(available), suggestedSlot, availableTimeIdentified, AppointmentTimeType.DayPartRedDay))
+                        if (BoxInTimeSlot(date, supportedSlot.Intersect(available), suggestedSlot.Clone(), availableTimeIdentified, AppointmentTimeType.DayPartRedDay))
                         {
                             currentIdentified = ++countIdentified;
                             if (currentIdentified >= 5)
@@ -1124,7 +1124,7 @@ namespace ZenreTix.CRM.Lists
                     }
                     else
                     {
-                        if (BoxInTimeSlot(date, supportedSlot.Intersect(available), suggestedSlot, availableTimeIdentified, AppointmentTimeType.DayPartSaturday))
+                        if (BoxInTimeSlot(date, supportedSlot.Intersect(available), suggestedSlot.Clone(), availableTimeIdentified, AppointmentTimeType.DayPartSaturday))
                         {
                             currentIdentified = ++countIdentified;
                             if (currentIdentified >= 5)
@@ -1180,7 +1180,7 @@ namespace ZenreTix.CRM.Lists
                     }
                     else
                     {
-                        if (BoxInTimeSlot(date, supportedTimeSpan, suggestedSlot, availableTimeIdentified, AppointmentTimeType.DayPartBeforeWork))
+                        if (BoxInTimeSlot(date, supportedTimeSpan, suggestedSlot.Clone(), availableTimeIdentified, AppointmentTimeType.DayPartBeforeWork))
                         {
                             int currentIdentified = ++countIdentified;
                             if (currentIdentified >= 5)
@@ -1206,7 +1206,7 @@ namespace ZenreTix.CRM.Lists
                 if (!isSaturday && !isRed && available.IsOverlapping(afterWork))
                 {
                     TimeSpanSlot supportedTimeSpan = available.Intersect(afterWork);
-                    if (BoxInTimeSlot(date, supportedTimeSpan, suggestedSlot, availableTimeIdentified, AppointmentTimeType.DayPartAfterWork))
+                    if (BoxInTimeSlot(date, supportedTimeSpan, suggestedSlot.Clone(), availableTimeIdentified, AppointmentTimeType.DayPartAfterWork))
                     {
                         int currentIdentified = ++countIdentified;
                         if (currentIdentified >= 5)
@@ -1234,7 +1234,7 @@ namespace ZenreTix.CRM.Lists
                 if (!isSaturday && !isRed && available.IsOverlapping(longWorkDay))
                 {
                     TimeSpanSlot supportedTimeSpan = available.Intersect(longWorkDay);
-                    if (BoxInTimeSlot(date, supportedTimeSpan, conflictTimeSpan, availableTimeIdentified, AppointmentTimeType.DayPartStretchedBefore))
+                    if (BoxInTimeSlot(date, supportedTimeSpan, conflictTimeSpan.Clone(), availableTimeIdentified, AppointmentTimeType.DayPartStretchedBefore))
                     {
                         int currentIdentified = ++countIdentified;
                         if (currentIdentified >= 5)
@@ -1371,7 +1371,7 @@ namespace ZenreTix.CRM.Lists
                     // Only the free part of the morning is offered. The suggestion is aligned to
                     // its start, or shrunk by the 75% rule.
                     TimeSpanSlot supportedTimeSpan = _morning.Intersect(available);
-                    if (BoxInTimeSlot(date, supportedTimeSpan, suggestedSlot, availableTimeIdentified, AppointmentTimeType.DayPartMorning))
+                    if (BoxInTimeSlot(date, supportedTimeSpan, suggestedSlot.Clone(), availableTimeIdentified, AppointmentTimeType.DayPartMorning))
                     {
                         int currentIdentified = ++countIdentified;
                         if (currentIdentified >= 5)
@@ -1394,7 +1394,7 @@ namespace ZenreTix.CRM.Lists
                 if (!isSaturday && !isRed && available.IsOverlapping(_afternoon))
                 {
                     TimeSpanSlot supportedTimeSpan = _afternoon.Intersect(available);
-                    if (BoxInTimeSlot(date, supportedTimeSpan, suggestedSlot, availableTimeIdentified, AppointmentTimeType.DayPartAfternoon))
+                    if (BoxInTimeSlot(date, supportedTimeSpan, suggestedSlot.Clone(), availableTimeIdentified, AppointmentTimeType.DayPartAfternoon))
                     {
                         int currentIdentified = ++countIdentified;
                         if (currentIdentified >= 5)
@@ -1419,7 +1419,7 @@ namespace ZenreTix.CRM.Lists
                     // The window is the free part of the working day. An appointment extending
                     // outside the day is boxed into it.
                     TimeSpanSlot supportedTimeSpan = _workDay.Intersect(available);
-                    if (BoxInTimeSlot(date, supportedTimeSpan, suggestedSlot, availableTimeIdentified, AppointmentTimeType.DayPartLong))
+                    if (BoxInTimeSlot(date, supportedTimeSpan, suggestedSlot.Clone(), availableTimeIdentified, AppointmentTimeType.DayPartLong))
                     {
                         int currentIdentified = ++countIdentified;
                         if (currentIdentified >= 5)
