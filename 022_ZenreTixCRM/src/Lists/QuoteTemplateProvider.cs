@@ -60,7 +60,7 @@ namespace ZenreTix.CRM.Lists
             if (_quoteType == DocTmplQuoteType.None)
             {
                 // Document is not to be used for quotes. So only pick templates that aren't designated for quotes
-                query.RestrictionAnd(table.QuoteDocType.UnEqual(S.Parameter(_quoteType)));
+                query.RestrictionAnd(table.QuoteDocType.Equal(S.Parameter(_quoteType)));
             }
             else
             {
