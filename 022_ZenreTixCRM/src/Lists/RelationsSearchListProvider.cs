@@ -47,12 +47,12 @@ namespace ZenreTix.CRM.Lists
         }
 
         /// <summary>
-        /// Builds every relation list in one pass and keeps them on a shared instance; later calls
-        /// reuse AllLists once it has been set.
+        /// Builds every relation list in one pass and keeps them on a shared instance, unless group
+        /// restriction is on; later calls reuse AllLists once it has been set.
         /// </summary>
         RelationsCache ConstructMasterCache()
         {
-            var z = ClassFactory.Create<RelationsCache>();
+            var z = SoPreference.GetBool("MDOList", "relationdefinition", false) ? new RelationsCache() : ClassFactory.Create<RelationsCache>();
 
             if (z.AllLists == null)
             {
@@ -96,7 +96,7 @@ namespace ZenreTix.CRM.Lists
                 crossSelect.IsDistinct = true;
 
                 // When this preference is on, all three queries only return definitions linked to
-                // a group of the current associate, and that result is stored in the shared cache.
+                // a group of the current associate, and that result is built for this call only.
                 if (SoPreference.GetBool("MDOList", "relationdefinition", false))
                 {
                     RelationDefinitionGroupLinkTableInfo relGroupTable = TablesInfo.GetRelationDefinitionGroupLinkTableInfo();
@@ -260,9 +260,10 @@ namespace ZenreTix.CRM.Lists
         {
             get
             {
-                // The indexer throws KeyNotFoundException when no relation matched this list name,
-                // and it returns the cached list itself, not a copy.
-                return ConstructMasterCache().AllLists[_listName];
+                // An empty list is returned when no relation matched this list name; otherwise
+                // it returns the cached list itself, not a copy.
+                List<ISoListItem> items;
+                return ConstructMasterCache().AllLists.TryGetValue(_listName, out items) ? items : new List<ISoListItem>();
             }
         }
 
