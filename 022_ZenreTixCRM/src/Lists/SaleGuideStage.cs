@@ -54,13 +54,17 @@ namespace ZenreTix.CRM.Lists
                 int.TryParse(strSaleId, out saleId);
             }
 
-            // The saletype_id and prob_id texts are joined before parsing. If only one is given,
-            // that one is used. If both are given, the digits run together, for example "23" and
-            // "4" give 234.
-            string strSaleTypeId = CollectionOps.GetNamedValue(this.AdditionalInfo, "saletype_id") + CollectionOps.GetNamedValue(this.AdditionalInfo, "prob_id");
+            // The saletype_id and prob_id texts are parsed separately. The prob_id marks the
+            // current stage unless a sale is given, whose own stage then takes its place.
+            string strSaleTypeId = CollectionOps.GetNamedValue(this.AdditionalInfo, "saletype_id");
             if (!String.IsNullOrEmpty(strSaleTypeId))
             {
                 int.TryParse(strSaleTypeId, out saleTypeId);
+            }
+            string strProbId = CollectionOps.GetNamedValue(this.AdditionalInfo, "prob_id");
+            if (!String.IsNullOrEmpty(strProbId))
+            {
+                int.TryParse(strProbId, out _currentStageId);
             }
 
             Select sql = S.NewSelect("SaleStage MDO");
