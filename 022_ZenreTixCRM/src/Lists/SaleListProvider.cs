@@ -376,7 +376,7 @@ public class SaleListProvider : AnyTableListProviderBase
 	/// <summary>
 	/// Fallback passes run in order and stop early: whole-value contact, then project and then
 	/// heading-term searches run while there are few hits. Term searches run when nothing is found
-	/// or the value has a wildcard. A person search always tops up under 12 items.
+	/// or the value has a wildcard. A person search tops up under 12 items when there are search terms.
 	/// </summary>
 	protected override void OnPostGetRootItems(List<ISoListItem> items)
 	{
@@ -426,7 +426,7 @@ public class SaleListProvider : AnyTableListProviderBase
 				this.ExecuteQuery(resultQuery, items);
 			}
 		}
-		if (items.Count < 12)
+		if (items.Count < 12 && _searchTerms != null && _searchTerms.Length > 0)
 		{
 			_projectTable = null;
 			_personTable = TablesInfo.GetPersonTableInfo();
