@@ -130,12 +130,20 @@ namespace ZenreTix.CRM.Lists
             // Terms joined as "a.*\bb" must appear in the given order, each later one starting at
             // a word boundary; the anchored form below adds 200 more when the first term starts
             // the text.
-            string regSearch = string.Join(".*\\b", searchTerms.Select(t => RegexSafe(t)));
-            if (System.Text.RegularExpressions.Regex.IsMatch(fullName, regSearch, System.Text.RegularExpressions.RegexOptions.IgnoreCase))
-                totalScore += 100;
-            regSearch = "^" + regSearch;
-            if (System.Text.RegularExpressions.Regex.IsMatch(fullName, regSearch, System.Text.RegularExpressions.RegexOptions.IgnoreCase))
-                totalScore += 200;
+            // A term that still makes an invalid pattern only loses these bonuses.
+            try
+            {
+                string regSearch = string.Join(".*\\b", searchTerms.Select(t => RegexSafe(t)));
+                if (System.Text.RegularExpressions.Regex.IsMatch(fullName, regSearch, System.Text.RegularExpressions.RegexOptions.IgnoreCase))
+                    totalScore += 100;
+                regSearch = "^" + regSearch;
+                if (System.Text.RegularExpressions.Regex.IsMatch(fullName, regSearch, System.Text.RegularExpressions.RegexOptions.IgnoreCase))
+                    totalScore += 200;
+            }
+            catch (ArgumentException)
+            {
+                // Doesn't matter,
+            }
             // RemoveDiacritics returns a result that is not assigned, so st keeps its accents
             // here.
             foreach (string s in searchTerms)
