@@ -19,7 +19,7 @@ public static class SelectableListHelper
         if (selectedIds != null)
         {
             foreach (int id in selectedIds)
-                selected.Add(id, null);
+                selected[id] = null;
         }
         
         var sourceRootItems = await source.GetRootItemsAsync(cancellationToken);
