@@ -83,8 +83,8 @@ namespace ZenreTix.CRM.Lists
             if (TableID2PKMatches.TryGetValue(TableNumber, out ArchiveKeys))
             {
                 // With index hits, results are limited to the matched selection ids; the name
-                // pattern below is then ORed in, so name matches still show up.
-                sql.RestrictionAnd(selTi.SelectionId.In(ArchiveKeys.ToArray()));
+                // pattern is ORed with them, so name matches still show up.
+                sql.RestrictionAnd(selTi.SelectionId.In(ArchiveKeys.ToArray()).Or(selTi.Name.Like(S.Parameter(string.Join("%", _searchTerms) + "%"))));
             }
 
             if (!TableID2PKMatches.ContainsKey(TableNumber))
@@ -92,10 +92,6 @@ namespace ZenreTix.CRM.Lists
                 // Without index hits, terms are joined in order as a wildcard pattern, e.g. "big"
                 // and "deal" give "big%deal%".
                 sql.RestrictionAnd(selTi.Name.Like(S.Parameter(string.Join("%", _searchTerms) + "%")));
-            }
-            else
-            {
-                sql.RestrictionOr(selTi.Name.Like(S.Parameter(string.Join("%", _searchTerms) + "%")));
             }
         }
 
