@@ -314,21 +314,18 @@ namespace ZenreTix.CRM.Lists
             List<int> values;
             // The calculator returns matching ids keyed by table number; only the project table's
             // entry is used here.
-            if (matches.TryGetValue(tn, out values)) 
-            {
-                sql.RestrictionAnd(projectTable.ProjectId.In(values.ToArray()));
-            }
+            matches.TryGetValue(tn, out values);
 
             // With no matches, the name pattern is ANDed in. For terms "big" and "job" it becomes
-            // Name LIKE 'big%job%'. With matches, the same pattern is ORed in, so a name hit is
-            // found even when the id list misses it.
+            // Name LIKE 'big%job%'. With matches, the same pattern is ORed with the id list, so a
+            // name hit is found even when the id list misses it.
             if (!matches.ContainsKey(tn))
             {
                 sql.RestrictionAnd(projectTable.Name.Like(string.Join("%", terms) + '%'));
             }
             else
             {
-                sql.RestrictionOr(projectTable.Name.Like(string.Join("%", terms) + '%'));
+                sql.RestrictionAnd(projectTable.ProjectId.In(values.ToArray()).Or(projectTable.Name.Like(string.Join("%", terms) + '%')));
             }
         }
 
