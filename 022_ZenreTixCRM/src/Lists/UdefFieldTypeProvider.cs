@@ -51,8 +51,8 @@ namespace ZenreTix.CRM.Lists
     }
 
     /// <summary>
-    /// Extra info here is split on ';', not on the ',' declared in the attributes, so a
-    /// comma-separated value is read as one enum name and Enum.Parse fails.
+    /// Extra info here is split on the ',' declared in the attributes; ';' is also accepted
+    /// as a separator.
     /// </summary>
     protected override void AddItems()
     {
@@ -63,7 +63,7 @@ namespace ZenreTix.CRM.Lists
 
       if (!string.IsNullOrEmpty(ExtraInfo))
       {
-        string[] parts = ExtraInfo.Split(';');
+        string[] parts = ExtraInfo.Split(',', ';');
         ownerTableId = (UDefType) Enum.Parse(typeof (UDefType), parts[0]);
 
         if (parts.Length > 1)
