@@ -165,7 +165,7 @@ namespace ZenreTix.CRM.Mail
         /// <summary>
         /// Gets or sets the ProjectId.
         /// </summary>
-        public int ProjectId { get { return _projectId; } set { _projectId = value; } }
+        public int ProjectId { get { PopulateForeignKey(); return _projectId; } set { _projectId = value; } }
         /// <summary>
         /// Gets or sets the DocumentId.
         /// </summary>
