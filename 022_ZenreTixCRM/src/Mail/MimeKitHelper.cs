@@ -267,9 +267,9 @@ namespace ZenreTix.CRM.Mail
                 // Set unique local part, per RFC 2392
                 idxImage += 1;
 
-                // An img element with no src attribute makes this line throw. Only
+                // An img element with no src attribute is passed an empty source. Only
                 // data:image/...;base64 sources get changed.
-                html = ConvertImage(imageNode.Attributes["src"].Value, idxImage, related, html);
+                html = ConvertImage(imageNode.GetAttributeValue("src", string.Empty), idxImage, related, html);
             }
 
 
