@@ -211,7 +211,7 @@ namespace ZenreTix.CRM.MailMerge
                     string selectionArchiveName = QuadaDor.GetCurrent().Dictionary.GetFromTableNumber(selection.TargetTableNumber).Name;
                     // Shadow selection rows carry qualified column names. GetContactId and
                     // GetPersonId look up the contact/ and projectMember/ variants, and
-                    // SkipRecipient reads unqualified names whenever SelectionId > 0.
+                    // SkipRecipient uses these qualified names when the unqualified ones are absent.
                     string[] requestedFields = new string[] { "contact/contactId", "person/personId", "projectMember/contactId", "projectMember/personId", "contact/stop", "person/retired", "contact/contactNoMail", "person/personNoMail" };
                     ArchiveRestrictionInfo[] restrictions = new ArchiveRestrictionInfo[] { new ArchiveRestrictionInfo("selectionId", "=", _settings.SelectionId.ToString()) };
 
@@ -403,10 +403,10 @@ namespace ZenreTix.CRM.MailMerge
         {
             bool skip = false;
             // Test rows and selection rows use unqualified names, while project rows use paths.
-            // For shadow selection rows, whose columns are qualified, none of these names match,
-            // so every lookup returns an empty string and these checks do not skip the recipient.
-            string personNoMailColumn = _settings.TestOnly || _settings.SelectionId > 0 ? "personNoMail" : "person/personNoMail";
-            string contactNoMailColumn = _settings.TestOnly || _settings.SelectionId > 0 ? "contactNoMail" : "person/personContact/contactNoMail";
+            // Shadow selection rows carry qualified names, which are used when the unqualified
+            // names are absent from the row.
+            string personNoMailColumn = _settings.TestOnly || _settings.SelectionId > 0 ? (columnData.ContainsKey("personNoMail") ? "personNoMail" : "person/personNoMail") : "person/personNoMail";
+            string contactNoMailColumn = _settings.TestOnly || _settings.SelectionId > 0 ? (columnData.ContainsKey("contactNoMail") ? "contactNoMail" : "contact/contactNoMail") : "person/personContact/contactNoMail";
 
             if (!_settings.IncludeNoMailingsRecipients)
             {
@@ -417,14 +417,14 @@ namespace ZenreTix.CRM.MailMerge
             if (!_settings.IncludeRetiredRecipients)
             {
                 int retired;
-                string retiredColumn = _settings.TestOnly || _settings.SelectionId > 0 ? "retired" : "person/personContact/retired";
+                string retiredColumn = _settings.TestOnly || _settings.SelectionId > 0 ? (columnData.ContainsKey("retired") ? "retired" : "person/retired") : "person/personContact/retired";
                 skip |= (personId != 0 && CultureDataFormatter.TryParse(GetColumnDataValue(columnData, retiredColumn), out retired) && retired != 0);
             }
 
             if (!_settings.IncludeStoppedRecipients)
             {
                 int stop;
-                string stopColumn = _settings.TestOnly || _settings.SelectionId > 0 ? "stop" : "person/personContact/stop";
+                string stopColumn = _settings.TestOnly || _settings.SelectionId > 0 ? (columnData.ContainsKey("stop") ? "stop" : "contact/stop") : "person/personContact/stop";
                 skip |= (contactId != 0 && CultureDataFormatter.TryParse(GetColumnDataValue(columnData, stopColumn), out stop) && stop != 0);
             }
 
