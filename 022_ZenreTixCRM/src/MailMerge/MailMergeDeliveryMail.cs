@@ -212,7 +212,11 @@ namespace ZenreTix.CRM.MailMerge
 					_sendMailThreads.Add(context, parameters);
                 }
                 else
+                {
                     this.SendMailItems(null, parameters);
+                    if (!String.IsNullOrEmpty(parameters.Error))
+                        AppendError(parameters.Error);
+                }
 
                 _queuedMailItems.Clear();
             }
