@@ -142,11 +142,12 @@ namespace ZenreTix.CRM
                 }
 
                 int tmpProjId = 0;
-                // This query is not limited to milestone activities, unlike
-                // GetNextMilestoneDateAsync, so any open activity can set the date here.
+                // This query is limited to milestone activities, like
+                // GetNextMilestoneDateAsync, so only an open milestone can set the date here.
                 Select appQuery = GetQuery(appInfo, appInfo.ProjectId);
                 appQuery.ReturnFields.Add(appInfo.AppointmentId);
                 appQuery.JoinRestriction.InnerJoin(appInfo.ProjectId.Equal(projectInfo.ProjectId));
+                appQuery.RestrictionAnd(appInfo.IsMilestone.Equal(S.Parameter(1)));
 
                 if (estimateCB != null)
                     estimateCB(projects.Count);
