@@ -278,7 +278,7 @@ namespace ZenreTix.CRM.Notification
                     {
                         body += "    \"link_url\" : \"" + message.Url + "\",";
                     }
-                    body += "}}";
+                    body = body.TrimEnd(',') + "}}";
 
                     break;
 
@@ -313,7 +313,7 @@ namespace ZenreTix.CRM.Notification
                     {
                         body += "	\"link_url\" : \"" + message.Url + "\",";
                     }
-                    body += "}}";
+                    body = body.TrimEnd(',') + "}}";
 
                     break;
 
