@@ -112,15 +112,15 @@ namespace ZenreTix.CRM.Previews
             previewData.AddField("[SR_PROJECT_TYPE]", taskRow.Name);
             previewData.AddField("[SR_SALE_OWNER]", AssociateCache.GetCurrent().GetAssociateFullName(appointmentRow.AssociateId));
 
-            // Only the Hours and Minutes components are shown, so days are dropped: a 26h 15m span
-            // displays as 2 hours 15 minutes. A negative span gives negative components and falls
+            // Whole hours, days included, and the Minutes component are shown: a 26h 15m span
+            // displays as 26 hours 15 minutes. A negative span gives negative components and falls
             // to the "0" hours branch.
             TimeSpan duration = appointmentRow.EndDate - appointmentRow.ActiveDate;
             string dur = String.Empty;
 
-            if (duration.Hours > 0)
+            if ((int)duration.TotalHours > 0)
             {
-                dur += duration.Hours.ToString() + "[SR_DURATION_HOURS_POSTFIX] ";
+                dur += ((int)duration.TotalHours).ToString() + "[SR_DURATION_HOURS_POSTFIX] ";
             } else {
                 dur += "0" + "[SR_DURATION_HOURS_POSTFIX] ";
             }
