@@ -28,10 +28,10 @@ namespace ZenreTix.CRM.Previews
     public const string UpdatedHint = "updated";
 
     /// <summary>
-    /// Set on every GetPreview call; because plugins are shared instances, concurrent requests
-    /// would overwrite one another's hints.
+    /// Set on every GetPreview call; kept per thread because plugins are shared instances.
     /// </summary>
-    private Dictionary<string, List<string>> _hints;
+    [ThreadStatic]
+    private static Dictionary<string, List<string>> _hints;
 
     /// <summary>
     /// Generates and returns a preview.
@@ -48,8 +48,16 @@ namespace ZenreTix.CRM.Previews
     /// <returns></returns>
     public PreviewData GetPreview(Dictionary<string, List<string>> hints, PreviewData previewData)
     {
+      Dictionary<string, List<string>> previousHints = _hints;
       _hints = hints;
-      return InnerGetPreview(previewData);
+      try
+      {
+        return InnerGetPreview(previewData);
+      }
+      finally
+      {
+        _hints = previousHints;
+      }
     }
 
     /// <summary>
