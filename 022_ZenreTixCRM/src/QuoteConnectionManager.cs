@@ -78,7 +78,7 @@ namespace ZenreTix.CRM
             ClassFactory.ForgetInstance<QcmCache>();
         }
 
-        private readonly Dictionary<int, QuoteConnection> _connections = new Dictionary<int, QuoteConnection>();
+        private readonly ConcurrentDictionary<int, QuoteConnection> _connections = new ConcurrentDictionary<int, QuoteConnection>();
         private readonly Dictionary<int, PluginResponseInfo> _connectionStartupErrors = new Dictionary<int, PluginResponseInfo>();
         private bool _isInitialized = false;
 
@@ -416,7 +416,7 @@ namespace ZenreTix.CRM
                 await connectionRow.SaveAsync();
             }
 
-            _connections.Remove(quoteConnectionId);
+            _connections.TryRemove(quoteConnectionId, out _);
         }
 
         public async Task RestoreConnectionAsync(int quoteConnectionId, CancellationToken cancellationToken = default)
