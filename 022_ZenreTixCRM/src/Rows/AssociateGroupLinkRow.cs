@@ -423,6 +423,9 @@ namespace ZenreTix.CRM.Rows {
 		/// </summary>
 		public static new AssociateGroupLinkRow GetFromReader(ZenreTix.Data.SoDataReader reader, ZenreTix.CRM.Data.AssociateGroupLinkTableInfo tableInfo) {
 			AssociateGroupLinkRow row = AssociateGroupLinkRow.CreateNew();
+			if (tableInfo == null) {
+				tableInfo = ZenreTix.Data.TablesInfo.GetAssociateGroupLinkTableInfo();
+			}
 			// When the reader holds no primary key for this table, for example on an outer join
 			// with no match, the row is returned new and empty rather than loaded.
 			if (reader[tableInfo.AssociategrouplinkId] != null) {
