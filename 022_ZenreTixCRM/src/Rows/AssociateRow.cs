@@ -765,10 +765,8 @@ namespace ZenreTix.CRM.Rows
                         return _sentries.FieldRight(_tableInfo.UserName).CanDo(EFieldRight.Read) ? (object) _persistedUserName : String.Empty ;
                         
                     case "waitingforapproval":
-                        // This branch has no object cast, so both arms are typed int and the short
-                        // is widened: the boxed result is an int, unlike the other short fields,
-                        // which box as short.
-                        return _sentries.FieldRight(_tableInfo.WaitingForApproval).CanDo(EFieldRight.Read) ? _persistedWaitingForApproval : 0 ;
+                        // Both arms box as short, like the other short fields.
+                        return _sentries.FieldRight(_tableInfo.WaitingForApproval).CanDo(EFieldRight.Read) ? (object) _persistedWaitingForApproval : (short) 0 ;
                         
                   default: throw new ArgumentException("Unknown field: "+ field.Name);
                }

@@ -1345,7 +1345,7 @@ namespace ZenreTix.CRM.Rows {
 				case "consented":
 					return _sentries.FieldRight(_tableInfo.Consented).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)	? _persistedConsented	: (short)0;
 				case "chatbotisactive":
-					return _sentries.FieldRight(_tableInfo.ChatbotIsactive).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)	? _persistedChatbotIsactive	: (int)0;
+					return _sentries.FieldRight(_tableInfo.ChatbotIsactive).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)	? _persistedChatbotIsactive	: (short)0;
 				case "country":
 					return _sentries.FieldRight(_tableInfo.Country).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)	? _persistedCountry	: 0;
 				case "rating":

@@ -576,14 +576,14 @@ namespace ZenreTix.CRM.Rows
 					// a 0 here does not prove the column holds 0.
 					case "creditedid": return _sentries.FieldRight( _tableInfo.CreditedId ).CanDo( EFieldRight.Read ) == false ? 0 : _persistedCreditedId;
 					case "name": return _sentries.FieldRight( _tableInfo.Name ).CanDo( EFieldRight.Read ) == false ? string.Empty : _persistedName;
-					case "rank": return _sentries.FieldRight( _tableInfo.Rank ).CanDo( EFieldRight.Read ) == false ? 0 : _persistedRank;
+					case "rank": return _sentries.FieldRight( _tableInfo.Rank ).CanDo( EFieldRight.Read ) == false ? (short)0 : _persistedRank;
 					case "tooltip": return _sentries.FieldRight( _tableInfo.Tooltip ).CanDo( EFieldRight.Read ) == false ? string.Empty : _persistedTooltip;
-					case "deleted": return _sentries.FieldRight( _tableInfo.Deleted ).CanDo( EFieldRight.Read ) == false ? 0 : _persistedDeleted;
+					case "deleted": return _sentries.FieldRight( _tableInfo.Deleted ).CanDo( EFieldRight.Read ) == false ? (short)0 : _persistedDeleted;
 					case "registered": return _sentries.FieldRight( _tableInfo.Registered ).CanDo( EFieldRight.Read ) == false ? DateTime.MinValue : _persistedRegistered;
 					case "registeredassociateid": return _sentries.FieldRight( _tableInfo.RegisteredAssociateId ).CanDo( EFieldRight.Read ) == false ? 0 : _persistedRegisteredAssociateId;
 					case "updated": return _sentries.FieldRight( _tableInfo.Updated ).CanDo( EFieldRight.Read ) == false ? DateTime.MinValue : _persistedUpdated;
 					case "updatedassociateid": return _sentries.FieldRight( _tableInfo.UpdatedAssociateId ).CanDo( EFieldRight.Read ) == false ? 0 : _persistedUpdatedAssociateId;
-					case "updatedcount": return _sentries.FieldRight( _tableInfo.UpdatedCount ).CanDo( EFieldRight.Read ) == false ? 0 : _persistedUpdatedCount;
+					case "updatedcount": return _sentries.FieldRight( _tableInfo.UpdatedCount ).CanDo( EFieldRight.Read ) == false ? (short)0 : _persistedUpdatedCount;
 					default: throw new ArgumentException( "Unknown field: " + field.Name );
 				}
 			}

@@ -309,7 +309,7 @@ namespace ZenreTix.CRM.Rows
                             case "body":
                                 return _sentries.FieldRight(_tableInfo.Body).CanDo(EFieldRight.Read) ? _persistedBody : string.Empty;
                             case "htmloutput":
-                                return _sentries.FieldRight(_tableInfo.HtmlOutput).CanDo(EFieldRight.Read) ? _persistedHtmlOutput : 0;
+                                return _sentries.FieldRight(_tableInfo.HtmlOutput).CanDo(EFieldRight.Read) ? _persistedHtmlOutput : (short)0;
                             case "longdescription":
                                 return _sentries.FieldRight(_tableInfo.LongDescription).CanDo(EFieldRight.Read) ? _persistedLongDescription : string.Empty;
                             case "extramenusid":
@@ -325,7 +325,7 @@ namespace ZenreTix.CRM.Rows
                             case "updatedassociateid":
                                 return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId : default(int);
                             case "updatedcount":
-                                return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : 0;
+                                return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : (short)0;
                             case "type":
                                 return _sentries.FieldRight(_tableInfo.Type).CanDo(EFieldRight.Read) ? _persistedType : ScriptType.Unknown;
                             case "lastexechttp":

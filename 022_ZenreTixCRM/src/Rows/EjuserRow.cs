@@ -993,7 +993,7 @@ namespace ZenreTix.CRM.Rows
 					else
 						return _persistedSms;
 				case "newgui":
-					return (_sentries.FieldRight(_tableInfo.NewGui).CanDo( EFieldRight.Read )) ? _persistedNewGui : 0;
+					return (_sentries.FieldRight(_tableInfo.NewGui).CanDo( EFieldRight.Read )) ? _persistedNewGui : (short)0;
 				case "dbiagentid":
 					return (_sentries.FieldRight(_tableInfo.DbiAgentId).CanDo( EFieldRight.Read )) ? _persistedDbiAgentId : -1;
 				case "dbikey":
@@ -1008,9 +1008,9 @@ namespace ZenreTix.CRM.Rows
 				case "minuteoffset":
 					return (_sentries.FieldRight(_tableInfo.MinuteOffset).CanDo( EFieldRight.Read )) ? _persistedMinuteOffset : 60;
 				case "dateformat":
-					return (_sentries.FieldRight(_tableInfo.DateFormat).CanDo( EFieldRight.Read )) ? _persistedDateFormat : 4;
+					return (_sentries.FieldRight(_tableInfo.DateFormat).CanDo( EFieldRight.Read )) ? _persistedDateFormat : (short)4;
 				case "simultaneouslogin":
-					return (_sentries.FieldRight(_tableInfo.SimultaneousLogin).CanDo( EFieldRight.Read )) ? _persistedSimultaneousLogin : 0;
+					return (_sentries.FieldRight(_tableInfo.SimultaneousLogin).CanDo( EFieldRight.Read )) ? _persistedSimultaneousLogin : (short)0;
 				case "pictureid":
 					return (_sentries.FieldRight(_tableInfo.PictureId).CanDo( EFieldRight.Read )) ? _persistedPictureId : 0;
 				case "notpresent":

@@ -232,9 +232,9 @@ public partial class EmailAccountRow : TableRowBase
 					case "updatedassociateid":
 						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
 					case "updatedcount":
-						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : 0;
+						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : (short)0;
 					case "default":
-						return _sentries.FieldRight(_tableInfo.Default).CanDo(EFieldRight.Read) ? _persistedDefault : 0;
+						return _sentries.FieldRight(_tableInfo.Default).CanDo(EFieldRight.Read) ? _persistedDefault : (short)0;
 					case "accountstatus":
 						// A status the user may not read comes back as boxed int 0, not as an
 						// EmailAccountStatus value, so callers should not cast the result straight
@@ -249,7 +249,7 @@ public partial class EmailAccountRow : TableRowBase
 						if (!_sentries.FieldRight(_tableInfo.ErrorReason).CanDo(EFieldRight.Read)) return string.Empty;
 						return _persistedErrorReason;
 					case "simplemode":
-						return _sentries.FieldRight(_tableInfo.SimpleMode).CanDo(EFieldRight.Read) ? _persistedSimpleMode : 0;
+						return _sentries.FieldRight(_tableInfo.SimpleMode).CanDo(EFieldRight.Read) ? _persistedSimpleMode : (short)0;
 					case "lastfetch":
 						return _sentries.FieldRight(_tableInfo.LastFetch).CanDo(EFieldRight.Read) ? _persistedLastFetch : DateTime.MinValue;
 					default:

@@ -206,7 +206,7 @@ namespace ZenreTix.CRM.Rows
                         return _sentries.FieldRight(_tableInfo.ActorTypeCrm).CanDo(EFieldRight.Read) ? _persistedActorTypeCrm : 0;
 
                     case "isactive":
-                        return _sentries.FieldRight(_tableInfo.IsActive).CanDo(EFieldRight.Read) ? _persistedIsActive : 0;
+                        return _sentries.FieldRight(_tableInfo.IsActive).CanDo(EFieldRight.Read) ? _persistedIsActive : (short)0;
 
                     case "registered":
                         return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? _persistedRegistered : System.DateTime.MinValue;
@@ -221,7 +221,7 @@ namespace ZenreTix.CRM.Rows
                         return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
 
                     case "updatedcount":
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : 0;
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : (short)0;
 
                 }
                 throw new System.ArgumentException("Unknown field: " + field.Name);

@@ -212,7 +212,7 @@ namespace ZenreTix.CRM.Rows
                         return _sentries.FieldRight(_tableInfo.ChangedBy).CanDo(EFieldRight.Read) ? _persistedChangedBy : 0;
            	    
                     case "deleted":
-                        return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.Read) ? _persistedDeleted : 0;
+                        return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.Read) ? _persistedDeleted : (short)0;
            	    
                     case "smessage":
                         return _sentries.FieldRight(_tableInfo.SMessage).CanDo(EFieldRight.Read) ? _persistedSMessage : -1;

@@ -247,7 +247,7 @@ namespace ZenreTix.CRM.Rows
 					case "sourcekey":
 						return _sentries.FieldRight(_tableInfo.SourceKey).CanDo(EFieldRight.Read) ? _persistedSourceKey : string.Empty;
 					case "targettable":
-						return _sentries.FieldRight(_tableInfo.TargetTable).CanDo(EFieldRight.Read) ? _persistedTargetTable : 0;
+						return _sentries.FieldRight(_tableInfo.TargetTable).CanDo(EFieldRight.Read) ? _persistedTargetTable : (short)0;
 					case "targetrecord":
 						return _sentries.FieldRight(_tableInfo.TargetRecord).CanDo(EFieldRight.Read) ? _persistedTargetRecord : 0;
 					case "checksum":
@@ -261,7 +261,7 @@ namespace ZenreTix.CRM.Rows
 					case "updatedassociateid":
 						return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
 					case "updatedcount":
-						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : 0;
+						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : (short)0;
 					default:
 						throw new System.ArgumentException("Unknown field: " + field.Name);
 				}

@@ -623,7 +623,7 @@ namespace ZenreTix.CRM.Rows
 					case "timeposted":
 						return _sentries.FieldRight(_tableInfo.TimePosted).CanDo(EFieldRight.Read) ? _persistedTimePosted : DateTime.MinValue;
 					case "publishstatus":
-						return _sentries.FieldRight(_tableInfo.PublishStatus).CanDo(EFieldRight.Read) ? _persistedPublishStatus : 0;
+						return _sentries.FieldRight(_tableInfo.PublishStatus).CanDo(EFieldRight.Read) ? _persistedPublishStatus : (short)0;
 					case "author":
 						return _sentries.FieldRight(_tableInfo.Author).CanDo(EFieldRight.Read) ? _persistedAuthor : string.Empty;
 					case "customerid":

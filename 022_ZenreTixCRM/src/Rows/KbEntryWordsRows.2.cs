@@ -113,7 +113,7 @@ namespace ZenreTix.CRM.Rows
 					case "id": if(_sentries.FieldRight(_tableInfo.KbEntryWordsId).CanDo(EFieldRight.Read)){ return _persistedKbEntryWordsId; } else { return 0; }
 					case "word": if(_sentries.FieldRight(_tableInfo.Word).CanDo(EFieldRight.Read)){ return _persistedWord; } else { return string.Empty; }
 					case "score": if(_sentries.FieldRight(_tableInfo.Score).CanDo(EFieldRight.Read)){ return _persistedScore; } else { return 0; }
-					case "origin": if(_sentries.FieldRight(_tableInfo.EntryOrigin).CanDo(EFieldRight.Read)){ return _persistedEntryOrigin; } else { return 0; }
+					case "origin": if(_sentries.FieldRight(_tableInfo.EntryOrigin).CanDo(EFieldRight.Read)){ return _persistedEntryOrigin; } else { return (short)0; }
 					default: throw new ArgumentException("Unknown field: " + field.Name);
 				}
 			}

@@ -329,11 +329,11 @@ namespace ZenreTix.CRM.Rows
                     case "searchstring2":
                         return (this._sentries.FieldRight(_tableInfo.SearchString2).CanDo(EFieldRight.Read)) ? _persistedSearchString2 : string.Empty;
                     case "searchlocation":
-                        return (this._sentries.FieldRight(_tableInfo.SearchLocation).CanDo(EFieldRight.Read)) ? _persistedSearchLocation : 0;
+                        return (this._sentries.FieldRight(_tableInfo.SearchLocation).CanDo(EFieldRight.Read)) ? _persistedSearchLocation : (short)0;
                     case "action":
                         return (this._sentries.FieldRight(_tableInfo.Action).CanDo(EFieldRight.Read)) ? _persistedAction : 0;
                     case "actionwhen":
-                        return (this._sentries.FieldRight(_tableInfo.ActionWhen).CanDo(EFieldRight.Read)) ? _persistedActionWhen : 0;
+                        return (this._sentries.FieldRight(_tableInfo.ActionWhen).CanDo(EFieldRight.Read)) ? _persistedActionWhen : (short)0;
                     case "newpriority":
                         return (this._sentries.FieldRight(_tableInfo.NewPriority).CanDo(EFieldRight.Read)) ? _persistedNewPriority : -1;
                     case "newcategory":
@@ -357,7 +357,7 @@ namespace ZenreTix.CRM.Rows
                     case "flags":
                         return (this._sentries.FieldRight(_tableInfo.Flags).CanDo(EFieldRight.Read)) ? _persistedFlags : 0;
                     case "parsemode":
-                        return (this._sentries.FieldRight(_tableInfo.ParseMode).CanDo(EFieldRight.Read)) ? _persistedParseMode : 0;
+                        return (this._sentries.FieldRight(_tableInfo.ParseMode).CanDo(EFieldRight.Read)) ? _persistedParseMode : (short)0;
                     case "ejscript":
                         return (this._sentries.FieldRight(_tableInfo.Ejscript).CanDo(EFieldRight.Read)) ? _persistedEjscript : 0;
                     case "newtags":

@@ -434,14 +434,11 @@ namespace ZenreTix.CRM.Rows
                     case "numseqfailures": return _sentries.FieldRight(_tableInfo.NumSeqFailures).CanDo(EFieldRight.Read) ? _persistedNumSeqFailures : 0;
                     case "keepheaders": return _sentries.FieldRight(_tableInfo.KeepHeaders).CanDo(EFieldRight.Read) ? _persistedKeepHeaders : string.Empty;
                     case "languageid": return _sentries.FieldRight(_tableInfo.LanguageId).CanDo(EFieldRight.Read) ? _persistedLanguageId : 0;
-                    // Without a cast this returns an int 0 rather than a short, unlike Noautoreply
-                    // and Status above. The same applies to MailgunDsn, AiSuggestCategory and
-                    // AiTextAnalysis below.
-                    case "autofaq": return _sentries.FieldRight(_tableInfo.Autofaq).CanDo(EFieldRight.Read) ? _persistedAutofaq : 0;
+                    case "autofaq": return _sentries.FieldRight(_tableInfo.Autofaq).CanDo(EFieldRight.Read) ? _persistedAutofaq : (short)0;
                     case "autofaqkbcategory": return _sentries.FieldRight(_tableInfo.AutofaqKbCategory).CanDo(EFieldRight.Read) ? _persistedAutofaqKbCategory : -1;
-                    case "mailgundsn": return _sentries.FieldRight(_tableInfo.MailgunDsn).CanDo(EFieldRight.Read) ? _persistedMailgunDsn : 0;
-                    case "aisuggestcategory": return _sentries.FieldRight(_tableInfo.AiSuggestCategory).CanDo(EFieldRight.Read) ? _persistedAiSuggestCategory : 1;
-                    case "aitextanalysis": return _sentries.FieldRight(_tableInfo.AiTextAnalysis).CanDo(EFieldRight.Read) ? _persistedAiTextAnalysis : 1;
+                    case "mailgundsn": return _sentries.FieldRight(_tableInfo.MailgunDsn).CanDo(EFieldRight.Read) ? _persistedMailgunDsn : (short)0;
+                    case "aisuggestcategory": return _sentries.FieldRight(_tableInfo.AiSuggestCategory).CanDo(EFieldRight.Read) ? _persistedAiSuggestCategory : (short)1;
+                    case "aitextanalysis": return _sentries.FieldRight(_tableInfo.AiTextAnalysis).CanDo(EFieldRight.Read) ? _persistedAiTextAnalysis : (short)1;
                     case "tickettype": return _sentries.FieldRight(_tableInfo.TicketType).CanDo(EFieldRight.Read) ? _persistedTicketType : 0;
                     default: throw new ArgumentException("Unknown field: " + field.Name);
                 }

@@ -570,7 +570,7 @@ namespace ZenreTix.CRM.Rows
 					#region Opportunity.UpdatedCount
 					case "updatedcount":
 						if (!_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read))
-						    return 0;
+						    return (short)0;
 						else
 							return _persistedUpdatedCount;
 					#endregion

@@ -860,7 +860,7 @@ namespace ZenreTix.CRM.Rows
                             return this._sentries.FieldRight( _tableInfo.LastError ).CanDo( ZenreTix.CRM.Security.EFieldRight.Read ) ? this._persistedLastError : string.Empty;
 					
 						case "type":
-                            return this._sentries.FieldRight( _tableInfo.Type ).CanDo( ZenreTix.CRM.Security.EFieldRight.Read ) ? this._persistedType : default(int);
+                            return this._sentries.FieldRight( _tableInfo.Type ).CanDo( ZenreTix.CRM.Security.EFieldRight.Read ) ? this._persistedType : default(short);
 					
 						case "rfc822content":
                             return this._sentries.FieldRight( _tableInfo.Rfc822Content ).CanDo( ZenreTix.CRM.Security.EFieldRight.Read ) ? this._persistedRfc822Content : string.Empty;

@@ -649,7 +649,7 @@ namespace ZenreTix.CRM.Rows
 					case ("contactid"):
 						return _sentries.FieldRight(_tableInfo.ContactId).CanDo(EFieldRight.Read) ? this._persistedContactId : 0;
 					case ("rank"):
-						return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.Read) ? this._persistedRank : 0;
+						return _sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.Read) ? this._persistedRank : (short)0;
 					case ("lastname"):
 						return _sentries.FieldRight(_tableInfo.Lastname).CanDo(EFieldRight.Read) ? this._persistedLastname : string.Empty;
 					case ("firstname"):
@@ -663,13 +663,13 @@ namespace ZenreTix.CRM.Rows
 					case ("positionidx"):
 						return _sentries.FieldRight(_tableInfo.PositionIdx).CanDo(EFieldRight.Read) ? this._persistedPositionIdx : 0;
 					case ("yearofbirth"):
-						return _sentries.FieldRight(_tableInfo.YearOfBirth).CanDo(EFieldRight.Read) ? this._persistedYearOfBirth : 0;
+						return _sentries.FieldRight(_tableInfo.YearOfBirth).CanDo(EFieldRight.Read) ? this._persistedYearOfBirth : (short)0;
 					case ("monthofbirth"):
-						return _sentries.FieldRight(_tableInfo.MonthOfBirth).CanDo(EFieldRight.Read) ? this._persistedMonthOfBirth : 0;
+						return _sentries.FieldRight(_tableInfo.MonthOfBirth).CanDo(EFieldRight.Read) ? this._persistedMonthOfBirth : (short)0;
 					case ("dayofbirth"):
-						return _sentries.FieldRight(_tableInfo.DayOfBirth).CanDo(EFieldRight.Read) ? this._persistedDayOfBirth : 0;
+						return _sentries.FieldRight(_tableInfo.DayOfBirth).CanDo(EFieldRight.Read) ? this._persistedDayOfBirth : (short)0;
 					case ("phonepresent"):
-						return _sentries.FieldRight(_tableInfo.PhonePresent).CanDo(EFieldRight.Read) ? this._persistedPhonePresent : 0;
+						return _sentries.FieldRight(_tableInfo.PhonePresent).CanDo(EFieldRight.Read) ? this._persistedPhonePresent : (short)0;
 					case ("userdefid"):
 						return _sentries.FieldRight(_tableInfo.UserdefId).CanDo(EFieldRight.Read) ? this._persistedUserdefId : 0;
 					case ("registered"):
@@ -693,23 +693,23 @@ namespace ZenreTix.CRM.Rows
 					case ("post3"):
 						return _sentries.FieldRight(_tableInfo.Post3).CanDo(EFieldRight.Read) ? this._persistedPost3 : string.Empty;
 					case ("usepersonaddress"):
-						return _sentries.FieldRight(_tableInfo.Usepersonaddress).CanDo(EFieldRight.Read) ? this._persistedUsepersonaddress : 0;
+						return _sentries.FieldRight(_tableInfo.Usepersonaddress).CanDo(EFieldRight.Read) ? this._persistedUsepersonaddress : (short)0;
 					case ("middlename"):
 						return _sentries.FieldRight(_tableInfo.MiddleName).CanDo(EFieldRight.Read) ? this._persistedMiddleName : string.Empty;
 					case ("source"):
-						return _sentries.FieldRight(_tableInfo.Source).CanDo(EFieldRight.Read) ? this._persistedSource : 0;
+						return _sentries.FieldRight(_tableInfo.Source).CanDo(EFieldRight.Read) ? this._persistedSource : (short)0;
 					case ("nomailing"):
-						return _sentries.FieldRight(_tableInfo.Nomailing).CanDo(EFieldRight.Read) ? this._persistedNomailing : 0;
+						return _sentries.FieldRight(_tableInfo.Nomailing).CanDo(EFieldRight.Read) ? this._persistedNomailing : (short)0;
 					case ("countryid"):
 						return _sentries.FieldRight(_tableInfo.CountryId).CanDo(EFieldRight.Read) ? this._persistedCountryId : 0;
 					case ("userdef2id"):
 						return _sentries.FieldRight(_tableInfo.Userdef2Id).CanDo(EFieldRight.Read) ? this._persistedUserdef2Id : 0;
 					case ("retired"):
-						return _sentries.FieldRight(_tableInfo.Retired).CanDo(EFieldRight.Read) ? this._persistedRetired : 0;
+						return _sentries.FieldRight(_tableInfo.Retired).CanDo(EFieldRight.Read) ? this._persistedRetired : (short)0;
 					case ("activeinterests"):
-						return _sentries.FieldRight(_tableInfo.ActiveInterests).CanDo(EFieldRight.Read) ? this._persistedActiveInterests : 0;
+						return _sentries.FieldRight(_tableInfo.ActiveInterests).CanDo(EFieldRight.Read) ? this._persistedActiveInterests : (short)0;
 					case ("updatedcount"):
-						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? this._persistedUpdatedCount : 0;
+						return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? this._persistedUpdatedCount : (short)0;
 					case ("associateid"):
 						return _sentries.FieldRight(_tableInfo.AssociateId).CanDo(EFieldRight.Read) ? this._persistedAssociateId : 0;
 					case ("groupid"):
@@ -721,7 +721,7 @@ namespace ZenreTix.CRM.Rows
 					case ("initials"):
 						return _sentries.FieldRight(_tableInfo.Initials).CanDo(EFieldRight.Read) ? this._persistedInitials : string.Empty;
 					case ("gender"):
-						return _sentries.FieldRight(_tableInfo.Gender).CanDo(EFieldRight.Read) ? this._persistedGender : 0;
+						return _sentries.FieldRight(_tableInfo.Gender).CanDo(EFieldRight.Read) ? this._persistedGender : (short)0;
 					case ("businessidx"):
 						return _sentries.FieldRight(_tableInfo.BusinessIdx).CanDo(EFieldRight.Read) ? this._persistedBusinessIdx : 0;
 					case ("categoryidx"):
@@ -729,9 +729,9 @@ namespace ZenreTix.CRM.Rows
 					case ("tzlocationid"):
 						return _sentries.FieldRight(_tableInfo.TzLocationId).CanDo(EFieldRight.Read) ? this._persistedTzLocationId : 0;
 					case ("sentinfo"):
-						return _sentries.FieldRight(_tableInfo.SentInfo).CanDo(EFieldRight.Read) ? this._persistedSentInfo : 0;
+						return _sentries.FieldRight(_tableInfo.SentInfo).CanDo(EFieldRight.Read) ? this._persistedSentInfo : (short)0;
 					case ("showcontacttickets"):
-						return _sentries.FieldRight(_tableInfo.ShowContactTickets).CanDo(EFieldRight.Read) ? this._persistedShowContactTickets : 0;
+						return _sentries.FieldRight(_tableInfo.ShowContactTickets).CanDo(EFieldRight.Read) ? this._persistedShowContactTickets : (short)0;
 					case ("ticketpriorityid"):
 						return _sentries.FieldRight(_tableInfo.TicketPriorityId).CanDo(EFieldRight.Read) ? this._persistedTicketPriorityId : 0;
 					case ("supportlanguageid"):
@@ -747,7 +747,7 @@ namespace ZenreTix.CRM.Rows
 					case ("dbilastmodified"):
 						return _sentries.FieldRight(_tableInfo.DbiLastModified).CanDo(EFieldRight.Read) ? this._persistedDbiLastModified : DateTime.MinValue;
 					case ("blockemarketing"):
-						return _sentries.FieldRight(_tableInfo.BlockEmarketing).CanDo(EFieldRight.Read) ? this._persistedBlockEmarketing : 0;
+						return _sentries.FieldRight(_tableInfo.BlockEmarketing).CanDo(EFieldRight.Read) ? this._persistedBlockEmarketing : (short)0;
 					case ("activeerplinks"):
 						return _sentries.FieldRight(_tableInfo.ActiveErpLinks).CanDo(EFieldRight.Read) ? this._persistedActiveErpLinks : 0;
 					case ("deleteddate"):

@@ -167,13 +167,13 @@ namespace ZenreTix.CRM.Rows
 				case "updatedcount":
 					return      _sentries.FieldRight(_tableInfo.UpdatedCount            ).CanDo        (EFieldRight.Read) ?
 
-						_persistedUpdatedCount : 0;
+						_persistedUpdatedCount : (short)0;
 				case "description":
 					return (!   _sentries.FieldRight(_tableInfo.Description             ).CanDo        (EFieldRight.Read)) ?string.Empty :   _persistedDescription;
 				case "isbuiltin":
 					return      _sentries.FieldRight(_tableInfo.IsBuiltin               ).CanDo        (EFieldRight.Read) ?
 
-						_persistedIsBuiltin : 0;
+						_persistedIsBuiltin : (short)0;
 				default: throw new System.ArgumentException("Unknown field: " + field.Name);
 			}
 			return null;

@@ -530,11 +530,11 @@ namespace ZenreTix.CRM.Rows
                     case "subpattern":
                         return _sentries.FieldRight(_tableInfo.SubPattern).CanDo(EFieldRight.Read)
                                    ? _persistedSubPattern
-                                   : 0;
+                                   : (short)0;
                     case "weekdays":
                         return _sentries.FieldRight(_tableInfo.Weekdays).CanDo(EFieldRight.Read)
                                    ? _persistedWeekdays
-                                   : 0;
+                                   : (short)0;
                     case "startdate":
                         return _sentries.FieldRight(_tableInfo.StartDate).CanDo(EFieldRight.Read)
                                    ? _persistedStartDate
@@ -546,15 +546,15 @@ namespace ZenreTix.CRM.Rows
                     case "cyclicday":
                         return _sentries.FieldRight(_tableInfo.CyclicDay).CanDo(EFieldRight.Read)
                                    ? _persistedCyclicDay
-                                   : 0;
+                                   : (short)0;
                     case "cyclicweek":
                         return _sentries.FieldRight(_tableInfo.CyclicWeek).CanDo(EFieldRight.Read)
                                    ? _persistedCyclicWeek
-                                   : 0;
+                                   : (short)0;
                     case "cyclicmonth":
                         return _sentries.FieldRight(_tableInfo.CyclicMonth).CanDo(EFieldRight.Read)
                                    ? _persistedCyclicMonth
-                                   : 0;
+                                   : (short)0;
                     case "registered":
                         return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read)
                                    ? _persistedRegistered
@@ -574,7 +574,7 @@ namespace ZenreTix.CRM.Rows
                     case "updatedcount":
                         return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read)
                                    ? _persistedUpdatedCount
-                                   : 0;
+                                   : (short)0;
                     default:
                         throw new System.ArgumentException("Unknown field: " + field.Name);
                 }

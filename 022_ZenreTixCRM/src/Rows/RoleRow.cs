@@ -273,7 +273,7 @@ namespace ZenreTix.CRM.Rows
 						case "updated": return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) ? _persistedUpdated : (DateTime)DateTime.MinValue;
 						case "updatedassociateid": return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId : (int)0;
 						case "updatedcount": return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : (short)0;
-						case "usecategories": return _sentries.FieldRight(_tableInfo.UseCategories).CanDo(EFieldRight.Read) ? _persistedUseCategories : (int)0;
+						case "usecategories": return _sentries.FieldRight(_tableInfo.UseCategories).CanDo(EFieldRight.Read) ? _persistedUseCategories : (short)0;
 			 		default:
 						throw new System.ArgumentException("Unknown field: " + field.Name );
 				}

@@ -472,10 +472,7 @@ namespace ZenreTix.CRM.Rows
 					case "field":
 						return _sentries.FieldRight(_tableInfo.Field).CanDo(EFieldRight.Read) ? _persistedField : string.Empty;
 					case "operator":
-						// This returns the Operator without read right as a boxed int 0, while the
-						// readable path returns an Int16, so callers must not rely on the boxed
-						// type.
-						return _sentries.FieldRight(_tableInfo.Operator).CanDo(EFieldRight.Read) ? _persistedOperator : (int)0;
+						return _sentries.FieldRight(_tableInfo.Operator).CanDo(EFieldRight.Read) ? _persistedOperator : (Int16)0;
 					case "value":
 						return _sentries.FieldRight(_tableInfo.CriteriaValue).CanDo(EFieldRight.Read) ? _persistedCriteriaValue : string.Empty;
 					case "logop":

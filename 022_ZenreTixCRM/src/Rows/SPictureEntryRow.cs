@@ -215,7 +215,7 @@ namespace ZenreTix.CRM.Rows
                     case "flags":
                         return _sentries.FieldRight(_tableInfo.Flags).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedFlags : 0;
                     case "status":
-                        return _sentries.FieldRight(_tableInfo.Status).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedStatus : 0;
+                        return _sentries.FieldRight(_tableInfo.Status).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedStatus : (short)0;
                     case "hits":
                         return _sentries.FieldRight(_tableInfo.Hits).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedHits : 0;
                     case "registered":

@@ -246,7 +246,7 @@ namespace ZenreTix.CRM.Rows
                     case "description":
                         return _sentries.FieldRight(_tableInfo.Description).CanDo(EFieldRight.Read) ? _persistedDescription : String.Empty;
                     case "foldertype":
-                        return _sentries.FieldRight(_tableInfo.FolderType).CanDo(EFieldRight.Read) ? _persistedFolderType : -1;
+                        return _sentries.FieldRight(_tableInfo.FolderType).CanDo(EFieldRight.Read) ? _persistedFolderType : (short)-1;
                     case "registered":
                         return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? _persistedRegistered : DateTime.MinValue;
                     case "registeredassociateid":

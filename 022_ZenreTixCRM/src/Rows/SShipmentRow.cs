@@ -2239,7 +2239,7 @@ namespace ZenreTix.CRM.Rows
             return _sentries.FieldRight(_tableInfo.TotalbounceRate).CanDo(EFieldRight.Read) ? (System.Double)_persistedTotalbounceRate : (System.Double)0d;
           case "arestatisticsdirty":
             // The fallback of 1 matches the initial value of AreStatisticsDirty.
-            return _sentries.FieldRight(_tableInfo.AreStatisticsDirty).CanDo(EFieldRight.Read) ? (Int32)_persistedAreStatisticsDirty : (Int32)1;
+            return _sentries.FieldRight(_tableInfo.AreStatisticsDirty).CanDo(EFieldRight.Read) ? (Int16)_persistedAreStatisticsDirty : (Int16)1;
           case "sentnum":
             return _sentries.FieldRight(_tableInfo.SentNum).CanDo(EFieldRight.Read) ? (Int32)_persistedSentNum : (Int32)0;
           case "shipmenttypeid":

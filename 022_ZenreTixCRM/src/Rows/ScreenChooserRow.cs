@@ -185,7 +185,7 @@ namespace ZenreTix.CRM.Rows
 					case "id":
  					    return _sentries.FieldRight(_tableInfo.ScreenChooserId).CanDo(EFieldRight.Read) ? _persistedScreenChooserId : 0;
 					case "screentype":
- 					    return _sentries.FieldRight(_tableInfo.ScreenType).CanDo(EFieldRight.Read) ? _persistedScreenType : 0;
+ 					    return _sentries.FieldRight(_tableInfo.ScreenType).CanDo(EFieldRight.Read) ? _persistedScreenType : (short)0;
 					case "screentarget":
  					    return _sentries.FieldRight(_tableInfo.ScreenTarget).CanDo(EFieldRight.Read) ? _persistedScreenTarget : (int) -1;
 					case "ejscript":
@@ -193,7 +193,7 @@ namespace ZenreTix.CRM.Rows
 					case "description":
  					    return _sentries.FieldRight(_tableInfo.Description).CanDo(EFieldRight.Read) ? _persistedDescription : string.Empty;
 					case "enabled":
- 					    return _sentries.FieldRight(_tableInfo.Enabled).CanDo(EFieldRight.Read) ? _persistedEnabled : 0;
+ 					    return _sentries.FieldRight(_tableInfo.Enabled).CanDo(EFieldRight.Read) ? _persistedEnabled : (short)0;
 					case "uniqueidentifier":
  					    return _sentries.FieldRight(_tableInfo.UniqueIdentifier).CanDo(EFieldRight.Read) ? _persistedUniqueIdentifier : string.Empty;
 					case "registered":
@@ -205,7 +205,7 @@ namespace ZenreTix.CRM.Rows
 					case "updatedassociateid":
  					    return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
 					case "updatedcount":
- 					    return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : 0;
+ 					    return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : (short)0;
 					case "ejscriptid":
  					    return _sentries.FieldRight(_tableInfo.EjscriptId).CanDo(EFieldRight.Read) ? _persistedEjscriptId : 0;
 					default:

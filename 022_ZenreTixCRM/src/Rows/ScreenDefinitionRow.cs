@@ -309,9 +309,7 @@ namespace ZenreTix.CRM.Rows
                     case "screenkey":
                         return _sentries.FieldRight(_tableInfo.ScreenKey).CanDo(EFieldRight.Read) ? _persistedScreenKey : string.Empty;
                     case "layoutmodel":
-                        // LayoutModel and WarnOnNavigate are boxed as int here, while Autosave
-                        // stays a short. Callers that unbox the result must use the matching type.
-                        return _sentries.FieldRight(_tableInfo.LayoutModel).CanDo(EFieldRight.Read) ? (int)_persistedLayoutModel : 0;
+                        return _sentries.FieldRight(_tableInfo.LayoutModel).CanDo(EFieldRight.Read) ? _persistedLayoutModel : (short)0;
                     case "loadscriptbody":
                         return _sentries.FieldRight(_tableInfo.LoadScriptBody).CanDo(EFieldRight.Read) ? _persistedLoadScriptBody : string.Empty;
                     case "loadpostcgiscriptbody":
@@ -321,11 +319,11 @@ namespace ZenreTix.CRM.Rows
                     case "creationscript":
                         return _sentries.FieldRight(_tableInfo.CreationScript).CanDo(EFieldRight.Read) ? _persistedCreationScript : string.Empty;
                     case "warnonnavigate":
-                        return _sentries.FieldRight(_tableInfo.WarnOnNavigate).CanDo(EFieldRight.Read) ? (int)_persistedWarnOnNavigate : 1;
+                        return _sentries.FieldRight(_tableInfo.WarnOnNavigate).CanDo(EFieldRight.Read) ? _persistedWarnOnNavigate : (short)1;
                     case "description":
                         return _sentries.FieldRight(_tableInfo.Description).CanDo(EFieldRight.Read) ? _persistedDescription : string.Empty;
                     case "autosave":
-                        return _sentries.FieldRight(_tableInfo.Autosave).CanDo(EFieldRight.Read) ? _persistedAutosave : 0;
+                        return _sentries.FieldRight(_tableInfo.Autosave).CanDo(EFieldRight.Read) ? _persistedAutosave : (short)0;
                     default:
                         throw new ArgumentException("Unknown field: " + field.Name);
                 }

@@ -243,13 +243,13 @@ namespace ZenreTix.CRM.Rows
 								 : string.Empty;
 					case "oper":  return _sentries.FieldRight(_tableInfo.Oper).CanDo(EFieldRight.Read) 
 								 ? _persistedOper 
-								 : 0;
+								 : (short)0;
 					case "fieldvalue":  return _sentries.FieldRight(_tableInfo.Fieldvalue).CanDo(EFieldRight.Read) 
 								 ? _persistedFieldvalue 
 								 : string.Empty;
 					case "arrayindicator":  return _sentries.FieldRight(_tableInfo.Arrayindicator).CanDo(EFieldRight.Read) 
 								 ? _persistedArrayindicator 
-								 : 0;
+								 : (short)0;
 					case "registered":  return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) 
 								 ? _persistedRegistered 
 								 : DateTime.MinValue;
@@ -264,7 +264,7 @@ namespace ZenreTix.CRM.Rows
 								 : 0;
 					case "updatedcount":  return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) 
 								 ? _persistedUpdatedCount 
-								 : 0;
+								 : (short)0;
 					// An unknown name throws here. IsPersistedFieldValueKnown returns false for
 					// the same name instead.
 					default: throw new SoException("Unknown field: " + field.Name);

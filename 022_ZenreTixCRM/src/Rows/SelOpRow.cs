@@ -150,7 +150,7 @@ namespace ZenreTix.CRM.Rows
 					case "addremove":
 					{
 						if (_sentries.FieldRight(_tableInfo.AddRemove).CanDo(EFieldRight.Read) == false)
-							return 0;
+							return (short)0;
 						return _persistedAddRemove;
 					}
 					case "opdesc":
@@ -186,7 +186,7 @@ namespace ZenreTix.CRM.Rows
 					case "updatedcount":
 					{
 						if (_sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) == false)
-							return 0;
+							return (short)0;
 						return _persistedUpdatedCount;
 					}
 					default:

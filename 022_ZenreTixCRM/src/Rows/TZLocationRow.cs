@@ -247,13 +247,13 @@ namespace ZenreTix.CRM.Rows
                     case ("description"):
                         return _sentries.FieldRight(_tableInfo.Description).CanDo(EFieldRight.Read) ? _persistedDescription : string.Empty;
                     case ("isbuiltin"):
-                        return _sentries.FieldRight(_tableInfo.IsBuiltIn).CanDo(EFieldRight.Read) ? _persistedIsBuiltIn : 0;
+                        return _sentries.FieldRight(_tableInfo.IsBuiltIn).CanDo(EFieldRight.Read) ? _persistedIsBuiltIn : (short)0;
                     case ("isactive"):
-                        return _sentries.FieldRight(_tableInfo.IsActive).CanDo(EFieldRight.Read) ? _persistedIsActive : 0;
+                        return _sentries.FieldRight(_tableInfo.IsActive).CanDo(EFieldRight.Read) ? _persistedIsActive : (short)0;
                     case ("isdeleted"):
                         // Only "isdeleted" is matched here, unlike the indexer, which also accepts
                         // "deleted"; passing "deleted" falls through to the ArgumentException.
-                        return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.Read) ? _persistedDeleted : 0;
+                        return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.Read) ? _persistedDeleted : (short)0;
                     case ("registered"):
                         return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? _persistedRegistered : DateTime.MinValue;
                     case ("registeredassociateid"):
@@ -263,7 +263,7 @@ namespace ZenreTix.CRM.Rows
                     case ("updatedassociateid"):
                         return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
                     case ("updatedcount"):
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : 0;
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : (short)0;
                     default:
                         throw new ArgumentException("Unknown field: " + field.Name);
                 }

@@ -382,7 +382,7 @@ namespace ZenreTix.CRM.Rows {
 					case "custid": return _sentries.FieldRight(_tableInfo.CustId).CanDo(EFieldRight.Read) ? this._persistedCustId : -1;
 					case "priority": return _sentries.FieldRight(_tableInfo.Priority).CanDo(EFieldRight.Read) ? this._persistedPriority : -1;
 					case "origpriority": return _sentries.FieldRight(_tableInfo.OrigPriority).CanDo(EFieldRight.Read) ? this._persistedOrigPriority : 0;
-					case "alertlevel": return _sentries.FieldRight(_tableInfo.AlertLevel).CanDo(EFieldRight.Read) ? this._persistedAlertLevel : 1;
+					case "alertlevel": return _sentries.FieldRight(_tableInfo.AlertLevel).CanDo(EFieldRight.Read) ? this._persistedAlertLevel : (Int16)1;
 					case "alerttimeout": return _sentries.FieldRight(_tableInfo.AlertTimeout).CanDo(EFieldRight.Read) ? this._persistedAlertTimeout : DateTime.MinValue;
 					case "alertstop": return _sentries.FieldRight(_tableInfo.AlertStop).CanDo(EFieldRight.Read) ? this._persistedAlertStop : -1;
 					case "readbyowner": return _sentries.FieldRight(_tableInfo.ReadByOwner).CanDo(EFieldRight.Read) ? this._persistedReadByOwner : DateTime.MinValue;

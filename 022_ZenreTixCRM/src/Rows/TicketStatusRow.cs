@@ -288,9 +288,9 @@ namespace ZenreTix.CRM.Rows
 					case "timecounter":
 					{ return _sentries.FieldRight(_tableInfo.TimeCounter).CanDo(EFieldRight.Read) ? _persistedTimeCounter : default(TicketStatusTimeCounter); }
 					case "deleted":
-					{ return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.Read) ? _persistedDeleted : 0; }
+					{ return _sentries.FieldRight(_tableInfo.Deleted).CanDo(EFieldRight.Read) ? _persistedDeleted : (short)0; }
 					case "noemailreopen":
-					{ return _sentries.FieldRight(_tableInfo.NoEmailReopen).CanDo(EFieldRight.Read) ? _persistedNoEmailReopen : 0; }
+					{ return _sentries.FieldRight(_tableInfo.NoEmailReopen).CanDo(EFieldRight.Read) ? _persistedNoEmailReopen : (short)0; }
 					default:
 					{ throw new ArgumentException("Unknown field: " + field.Name); }
 				}

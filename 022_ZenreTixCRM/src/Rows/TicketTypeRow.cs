@@ -646,23 +646,20 @@ namespace ZenreTix.CRM.Rows
                 case "defaultstatus": return CanRead(_tableInfo.DefaultStatus) ? _persistedDefaultStatus : 0;
                 case "defaultpriority": return CanRead(_tableInfo.DefaultPriority) ? _persistedDefaultPriority : 0;
                 case "replytemplate": return CanRead(_tableInfo.ReplyTemplate) ? _persistedReplyTemplate : 0;
-                // Several short columns are boxed as int here, while Rank, UpdatedCount and
-                // IsDefault stay boxed as short. Unboxing to the wrong type throws, so callers
-                // must unbox each field to the type it is returned as.
-                case "isexternal": return CanRead(_tableInfo.IsExternal) ? (int)_persistedIsExternal : 0;
+                case "isexternal": return CanRead(_tableInfo.IsExternal) ? _persistedIsExternal : (short)0;
                 case "registered": return CanRead(_tableInfo.Registered) ? _persistedRegistered : DateTime.MinValue;
                 case "registeredassociateid": return CanRead(_tableInfo.RegisteredAssociateId) ? _persistedRegisteredAssociateId : 0;
                 case "updated": return CanRead(_tableInfo.Updated) ? _persistedUpdated : DateTime.MinValue;
                 case "updatedassociateid": return CanRead(_tableInfo.UpdatedAssociateId) ? _persistedUpdatedAssociateId : 0;
                 case "updatedcount": return CanRead(_tableInfo.UpdatedCount) ? _persistedUpdatedCount : (short)0;
                 case "isdefault": return CanRead(_tableInfo.IsDefault) ? _persistedIsDefault : (short)0;
-                case "showinnew": return CanRead(_tableInfo.ShowInNew) ? (int)_persistedShowInNew : 0;
-                case "excludesignature": return CanRead(_tableInfo.ExcludeSignature) ? (int)_persistedExcludeSignature : 0;
-                case "excludeemailrecipients": return CanRead(_tableInfo.ExcludeEmailRecipients) ? (int)_persistedExcludeEmailRecipients : 0;
-                case "externalasdefault": return CanRead(_tableInfo.ExternalAsDefault) ? (int)_persistedExternalAsDefault : 0;
+                case "showinnew": return CanRead(_tableInfo.ShowInNew) ? _persistedShowInNew : (short)0;
+                case "excludesignature": return CanRead(_tableInfo.ExcludeSignature) ? _persistedExcludeSignature : (short)0;
+                case "excludeemailrecipients": return CanRead(_tableInfo.ExcludeEmailRecipients) ? _persistedExcludeEmailRecipients : (short)0;
+                case "externalasdefault": return CanRead(_tableInfo.ExternalAsDefault) ? _persistedExternalAsDefault : (short)0;
                 case "visibleforgroups": return CanRead(_tableInfo.VisibleForGroups) ? _persistedVisibleForGroups : new int[0];
-                case "replyforwardnosignature": return CanRead(_tableInfo.ReplyForwardNoSignature) ? (int)_persistedReplyForwardNoSignature : 0;
-                case "replyexternalasdefault": return CanRead(_tableInfo.ReplyExternalAsDefault) ? (int)_persistedReplyExternalAsDefault : 0;
+                case "replyforwardnosignature": return CanRead(_tableInfo.ReplyForwardNoSignature) ? _persistedReplyForwardNoSignature : (short)0;
+                case "replyexternalasdefault": return CanRead(_tableInfo.ReplyExternalAsDefault) ? _persistedReplyExternalAsDefault : (short)0;
                 default:
                     throw new ArgumentException("Unknown field: " + field.Name);
             }

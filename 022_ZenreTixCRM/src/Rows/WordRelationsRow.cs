@@ -492,7 +492,7 @@ public partial class WordRelationsRow : TableRowBase
                          return (_sentries.FieldRight(_tableInfo.Used).CanDo(EFieldRight.Read)) ? _persistedUsed : 0;
 
                     case "origin":
-                         return (_sentries.FieldRight(_tableInfo.RelationOrigin).CanDo(EFieldRight.Read)) ? _persistedRelationOrigin : 0;
+                         return (_sentries.FieldRight(_tableInfo.RelationOrigin).CanDo(EFieldRight.Read)) ? _persistedRelationOrigin : (short)0;
 
                     default:
                          throw new ArgumentException ("Unknown field: " + field.Name);

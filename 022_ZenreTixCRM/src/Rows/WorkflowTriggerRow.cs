@@ -108,7 +108,7 @@ namespace ZenreTix.CRM.Rows
 					case "registeredassociateid": return (base._sentries.FieldRight(this._tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read)) ? this._persistedRegisteredAssociateId : 0;
 					case "updated": return (base._sentries.FieldRight(this._tableInfo.Updated).CanDo(EFieldRight.Read)) ? this._persistedUpdated : System.DateTime.MinValue;
 					case "updatedassociateid": return (base._sentries.FieldRight(this._tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read)) ? this._persistedUpdatedAssociateId : 0;
-					case "updatedcount": return (base._sentries.FieldRight(this._tableInfo.UpdatedCount).CanDo(EFieldRight.Read)) ? this._persistedUpdatedCount : 0;
+					case "updatedcount": return (base._sentries.FieldRight(this._tableInfo.UpdatedCount).CanDo(EFieldRight.Read)) ? this._persistedUpdatedCount : (short)0;
 					default: throw new System.ArgumentException("Unknown field: " + field.Name);
 				}
 			}

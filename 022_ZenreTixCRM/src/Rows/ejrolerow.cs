@@ -147,9 +147,7 @@ namespace ZenreTix.CRM.Rows
 					case "name":
 						return this._sentries.FieldRight(this._tableInfo.Name).CanDo(EFieldRight.Read) ? this._persistedName : string.Empty;
 					case "useusergroup":
-						// The short columns are returned boxed as int, unlike the indexer, which
-						// returns them as short.
-						return this._sentries.FieldRight(this._tableInfo.UseUserGroup).CanDo(EFieldRight.Read) ? (int)this._persistedUseUserGroup : 0;
+						return this._sentries.FieldRight(this._tableInfo.UseUserGroup).CanDo(EFieldRight.Read) ? this._persistedUseUserGroup : (short)0;
 					case "usergroup":
 						return this._sentries.FieldRight(this._tableInfo.UserGroup).CanDo(EFieldRight.Read) ? this._persistedUserGroup : -1;
 					case "accessmask":
@@ -157,7 +155,7 @@ namespace ZenreTix.CRM.Rows
 					case "accessvalues":
 						return this._sentries.FieldRight(this._tableInfo.AccessValues).CanDo(EFieldRight.Read) ? this._persistedAccessValues : 0;
 					case "usecategories":
-						return this._sentries.FieldRight(this._tableInfo.UseCategories).CanDo(EFieldRight.Read) ? (int)this._persistedUseCategories : 0;
+						return this._sentries.FieldRight(this._tableInfo.UseCategories).CanDo(EFieldRight.Read) ? this._persistedUseCategories : (short)0;
 					default:
 						throw new ArgumentException("Unknown field: " + field.Name);
 				}

@@ -159,7 +159,7 @@ namespace ZenreTix.CRM.Rows
                         // MinValue or -1), so a denied value looks the same as an unset one.
                         return _sentries.FieldRight(_tableInfo.SListId).CanDo(EFieldRight.Read) ? _persistedSListId : 0;
                     case "type":
-                        return _sentries.FieldRight(_tableInfo.Type).CanDo(EFieldRight.Read) ? _persistedType : 0;
+                        return _sentries.FieldRight(_tableInfo.Type).CanDo(EFieldRight.Read) ? _persistedType : (short)0;
                     case "name":
                         return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read) ? _persistedName : string.Empty;
                     case "washed":
