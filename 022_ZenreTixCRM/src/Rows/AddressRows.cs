@@ -217,9 +217,9 @@ namespace ZenreTix.CRM.Rows
 
                         case ZenreTix.Data.StringSearchType.Exact:
                         default:
-                            // Exact still uses LIKE, not Equal, so wildcard characters inside the
-                            // value are still matched as patterns.
-                            returnRestriction = TableInfo.Zipcode.Like(S.Parameter(_zipcode));
+                            // Exact uses Equal, so wildcard characters inside the value match
+                            // only themselves.
+                            returnRestriction = TableInfo.Zipcode.Equal(S.Parameter(_zipcode));
                             break;
                     }
                     return returnRestriction;
@@ -288,9 +288,9 @@ namespace ZenreTix.CRM.Rows
 
                         case ZenreTix.Data.StringSearchType.Exact:
                         default:
-                            // Exact still uses LIKE, not Equal, so wildcard characters inside the
-                            // value are still matched as patterns.
-                            returnRestriction = TableInfo.State.Like(S.Parameter(_state));
+                            // Exact uses Equal, so wildcard characters inside the value match
+                            // only themselves.
+                            returnRestriction = TableInfo.State.Equal(S.Parameter(_state));
                             break;
                     }
                     return returnRestriction;

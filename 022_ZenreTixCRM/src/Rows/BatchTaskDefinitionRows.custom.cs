@@ -120,7 +120,7 @@ namespace ZenreTix.CRM.Rows
         {
             private string _name;
             /// <summary>
-            /// With the default Equals the name is used as the LIKE pattern with nothing added.
+            /// With the default Exact the name is compared for equality, with nothing added.
             /// </summary>
             private ZenreTix.Data.StringSearchType _nameSearchType = ZenreTix.Data.StringSearchType.Exact;
 
@@ -186,9 +186,9 @@ namespace ZenreTix.CRM.Rows
                             sqlRest = TableInfo.Name.Like(ZenreTix.Data.S.Parameter("%" + _name + "%"));
                             break;
                         default:
-                            // Equals and any unlisted search type use LIKE with the bare term, so
-                            // '%' or '_' inside the name still act as wildcards.
-                            sqlRest = TableInfo.Name.Like(ZenreTix.Data.S.Parameter(_name));
+                            // Exact and any unlisted search type compare the bare term for
+                            // equality, so '%' or '_' inside the name match only themselves.
+                            sqlRest = TableInfo.Name.Equal(ZenreTix.Data.S.Parameter(_name));
                             break;
                     }
 
@@ -292,14 +292,14 @@ namespace ZenreTix.CRM.Rows
                             sqlRest = TableInfo.Name.Like(ZenreTix.Data.S.Parameter("%" + _name + "%"));
                             break;
                         default:
-                            sqlRest = TableInfo.Name.Like(ZenreTix.Data.S.Parameter(_name));
+                            sqlRest = TableInfo.Name.Equal(ZenreTix.Data.S.Parameter(_name));
                             break;
                     }
 
 
                     // Both columns must match, so a row needs the right name and the right
-                    // version. For example, "Exp" with StartsWith and "1.0" with Equals gives name
-                    // LIKE "Exp%" AND version LIKE "1.0".
+                    // version. For example, "Exp" with StartsWith and "1.0" with Exact gives name
+                    // LIKE "Exp%" AND version = "1.0".
                     switch (_assemblyVersionSearchType)
                     {
                         case ZenreTix.Data.StringSearchType.BeginsWith:
@@ -312,7 +312,7 @@ namespace ZenreTix.CRM.Rows
                             sqlRest = sqlRest.And(TableInfo.AssemblyVersion.Like(ZenreTix.Data.S.Parameter("%" + _assemblyVersion + "%")));
                             break;
                         default:
-                            sqlRest = sqlRest.And(TableInfo.AssemblyVersion.Like(ZenreTix.Data.S.Parameter(_assemblyVersion)));
+                            sqlRest = sqlRest.And(TableInfo.AssemblyVersion.Equal(ZenreTix.Data.S.Parameter(_assemblyVersion)));
                             break;
                     }
 
@@ -441,7 +441,7 @@ namespace ZenreTix.CRM.Rows
         [Zomp.SyncMethodGenerator.CreateSyncVersion(OmitNullableDirective = true)]
         public static async Task<BatchTaskDefinitionRows> GetFromIdxNameAsync(string name, CancellationToken cancellationToken = default)
         {
-            // Uses the constructor for an exact match, so the name is used as the LIKE pattern
+            // Uses the constructor for an exact match, so the name is compared for equality
             // unchanged.
             IdxName idx = new IdxName(name);
             return await idx.ToBatchTaskDefinitionRowsAsync(cancellationToken);
@@ -456,7 +456,7 @@ namespace ZenreTix.CRM.Rows
         /// <param name="cancellationToken"></param>
         public static async Task<BatchTaskDefinitionRows> GetFromIdxNameAssemblyVersionAsync(string name, string assemblyVersion, CancellationToken cancellationToken = default)
         {
-            // Both values are matched exactly, each as a LIKE pattern with no wildcard added.
+            // Both values are matched exactly, each compared for equality with no wildcard added.
             IdxNameAssemblyVersion idx = new IdxNameAssemblyVersion(name, assemblyVersion);
             return await idx.ToBatchTaskDefinitionRowsAsync(cancellationToken);
         }

@@ -258,10 +258,10 @@ namespace ZenreTix.CRM.Rows
                             cond1 = this.TableInfo.ConceptualType.Like(ZenreTix.Data.S.Parameter((("%" + (_conceptualType + "%")))));
                             break;
                         // Exact and any unlisted search type both fall through to here. The value
-                        // is still sent through LIKE with no wildcard added, so any % or _ already
-                        // inside the value still acts as a wildcard.
+                        // is compared for equality, so any % or _ inside the value matches only
+                        // itself.
                         default:
-                            cond1 = this.TableInfo.ConceptualType.Like(ZenreTix.Data.S.Parameter((_conceptualType)));
+                            cond1 = this.TableInfo.ConceptualType.Equal(ZenreTix.Data.S.Parameter((_conceptualType)));
                             break;
                     }
 
@@ -324,10 +324,10 @@ namespace ZenreTix.CRM.Rows
                         case ZenreTix.Data.StringSearchType.Contains:
                             cond1 = this.TableInfo.MimeType.Like(ZenreTix.Data.S.Parameter((("%" + (_mimeType + "%")))));
                             break;
-                        // Exact search uses LIKE with the raw value, so a % or _ in the MIME type
-                        // still matches as a pattern.
+                        // Exact search compares the raw value for equality, so a % or _ in the
+                        // MIME type matches only itself.
                         default:
-                            cond1 = this.TableInfo.MimeType.Like(ZenreTix.Data.S.Parameter((_mimeType)));
+                            cond1 = this.TableInfo.MimeType.Equal(ZenreTix.Data.S.Parameter((_mimeType)));
                             break;
                     }
 
@@ -390,10 +390,10 @@ namespace ZenreTix.CRM.Rows
                         case ZenreTix.Data.StringSearchType.Contains:
                             cond1 = this.TableInfo.ExtraInfo.Like(ZenreTix.Data.S.Parameter((("%" + (_extraInfo + "%")))));
                             break;
-                        // Exact search uses LIKE with the raw value, so a % or _ in the extra info
-                        // still matches as a pattern.
+                        // Exact search compares the raw value for equality, so a % or _ in the
+                        // extra info matches only itself.
                         default:
-                            cond1 = this.TableInfo.ExtraInfo.Like(ZenreTix.Data.S.Parameter((_extraInfo)));
+                            cond1 = this.TableInfo.ExtraInfo.Equal(ZenreTix.Data.S.Parameter((_extraInfo)));
                             break;
                     }
 

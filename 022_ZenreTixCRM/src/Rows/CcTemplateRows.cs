@@ -204,8 +204,7 @@ namespace ZenreTix.CRM.Rows
             private string _key;
             /// <summary>
             /// This defaults to the enum's default value. The one-argument constructor leaves it
-            /// there, and in InnerRestriction that default falls through to an unpadded LIKE on the
-            /// key.
+            /// there, and InnerRestriction searches the key according to that default.
             /// </summary>
             private StringSearchType _keySearchType;
 
@@ -261,8 +260,11 @@ namespace ZenreTix.CRM.Rows
                         case StringSearchType.Contains:
                             restriction = TableInfo.Key.Like(S.Parameter("%" + _key + "%"));
                             break;
+                        case StringSearchType.Exact:
+                            restriction = TableInfo.Key.Equal(S.Parameter(_key));
+                            break;
                         default:
-                            // Equals and any unlisted search type use LIKE without added
+                            // Any unlisted search type uses LIKE without added
                             // wildcards; this still matches by pattern if the key itself contains
                             // wildcard characters.
                             restriction = TableInfo.Key.Like(S.Parameter(_key));
