@@ -2145,13 +2145,12 @@ namespace ZenreTix.CRM.Rows
           }
           case "botenabled":
           {
-            // This case gives back int values, unlike the short returned for the other flag
-            // columns, so a caller unboxing it as short would fail.
+            // This case gives back short values, like the other flag columns.
             if (!_sentries.FieldRight(_tableInfo.BotEnabled).CanDo(EFieldRight.Read))
             {
-              return 0;
+              return (short)0;
             }
-            return (int)_persistedBotEnabled;
+            return _persistedBotEnabled;
           }
           case "botname":
           {
