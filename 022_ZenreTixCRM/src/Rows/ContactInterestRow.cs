@@ -787,11 +787,13 @@ namespace ZenreTix.CRM.Rows
 		/// Sets the row to be new
 		/// </summary>
 		public override void SetRowAsNew() {
+			// The current key takes the original key, so a deleted row saved again keeps its key.
+			if( _persistedContactinterestId != 0 ) {
+				_currentContactinterestId = _persistedContactinterestId;
+			}
 			// Clearing the persisted key makes the row new again.
 			_persistedContactinterestId = 0;
-            // Setting the current key to -1 keeps it different from the persisted 0, so IsDirty is
-            // true.
-            _currentContactinterestId = -1;
+            // The current key then differs from the persisted 0, so IsDirty is true.
 		}
 	
 		/// <summary>
@@ -889,11 +891,16 @@ namespace ZenreTix.CRM.Rows
 		/// <value>A System.Int32 instance</value>
 		public virtual int ContactId {
 			get {
+				if( !IsSaving && !_sentries.FieldRight( _tableInfo.ContactId ).CanDo( EFieldRight.Read ) ) {
+					return 0;
+				}
+
 				return _currentContactId;
 			}
 			set {
-				// Unlike the other fields, no write right is demanded here.
+				// The write right is checked only on a real change.
 				if(_currentContactId != value ) {
+					_sentries.FieldRight( _tableInfo.ContactId ).DemandRight( EFieldRight.Write );
 					_currentContactId = value;
 				}
 			}
