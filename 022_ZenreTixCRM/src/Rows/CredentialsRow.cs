@@ -559,7 +559,7 @@ namespace ZenreTix.CRM.Rows
         /// <summary>
         /// Only non-empty string fields are appended, each followed by ", ". For example, a new row
         /// with type "a" and name "b" gives "Credentials [New] [Dirty] (0) a, b, " with a trailing
-        /// separator. Secret and EncryptedCheck are included whenever they are non-empty.
+        /// separator. Secret and EncryptedCheck are shown only as a mask when they are non-empty.
         /// </summary>
         public override string ToString()
         {
@@ -583,11 +583,11 @@ namespace ZenreTix.CRM.Rows
             }
             if ((this._currentSecret != string.Empty))
             {
-                value = (value + (this._currentSecret + ", "));
+                value = (value + "***, ");
             }
             if ((this._currentEncryptedCheck != string.Empty))
             {
-                value = (value + (this._currentEncryptedCheck + ", "));
+                value = (value + "***, ");
             }
             if ((this._currentLastusedInfo != string.Empty))
             {
