@@ -154,62 +154,62 @@ namespace ZenreTix.CRM.Rows
         /// </summary>
         protected override void InternalSetValue(string fieldName, object value)
         {
-            // This method still goes through the public property setters, which demand WRITE when
-            // a value changes. The only thing skipped is the indexer.
+            // This method writes the current fields directly, so no WRITE right is demanded.
+            // The indexer is skipped as well.
             switch (fieldName.ToLowerInvariant().Replace("_", ""))
             {
                     case "dashboardid":
                         throw new SoException("It is not possible assign a value to the primary key.", true);
                     case "associateid":
-                        AssociateId = ((int)(value));
+                        _currentAssociateId = ((int)(value));
                         break;
                     case "name":
-                        Name = ((String)(value));
+                        _currentName = ((String)(value));
                         break;
                     case "description":
-                        Description = ((String)(value));
+                        _currentDescription = ((String)(value));
                         break;
                     case "dashboardthemeid":
-                        DashboardThemeId = ((int)(value));
+                        _currentDashboardThemeId = ((int)(value));
                         break;
                     case "registered":
-                        Registered = ((DateTime)(value));
+                        _currentRegistered = ((DateTime)(value));
                         break;
                     case "registeredassociateid":
-                        RegisteredAssociateId = ((int)(value));
+                        _currentRegisteredAssociateId = ((int)(value));
                         break;
                     case "updated":
-                        Updated = ((DateTime)(value));
+                        _currentUpdated = ((DateTime)(value));
                         break;
                     case "updatedassociateid":
-                        UpdatedAssociateId = ((int)(value));
+                        _currentUpdatedAssociateId = ((int)(value));
                         break;
                     case "updatedcount":
-                        UpdatedCount = ((short)(value));
+                        _currentUpdatedCount = ((short)(value));
                         break;
                     case "visibleforall":
-                        VisibleForAll = ((short)(value));
+                        _currentVisibleForAll = ((short)(value));
                         break;
                     case "visibleforassociates":
-                        VisibleForAssociates = ((int[])(value));
+                        _currentVisibleForAssociates = ((int[])(value));
                         break;
                     case "visibleforgroups":
-                        VisibleForGroups = ((int[])(value));
+                        _currentVisibleForGroups = ((int[])(value));
                         break;
                     case "pinforall":
-                        PinForAll = ((short)(value));
+                        _currentPinForAll = ((short)(value));
                         break;
                     case "pinforassociates":
-                        PinForAssociates = ((int[])(value));
+                        _currentPinForAssociates = ((int[])(value));
                         break;
                     case "pinforgroups":
-                        PinForGroups = ((int[])(value));
+                        _currentPinForGroups = ((int[])(value));
                         break;
                     case "columns":
-                        Columns = ((int)(value));
+                        _currentColumns = ((int)(value));
                         break;
                     case "guid":
-                        Guid = ((String)(value));
+                        _currentGuid = ((String)(value));
                         break;
                     
                 default:
