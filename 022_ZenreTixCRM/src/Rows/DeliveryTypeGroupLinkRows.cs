@@ -102,11 +102,18 @@ namespace ZenreTix.CRM.Rows
 		{
 			DeliveryTypeGroupLinkRows result = CreateNew();
 
-			// Rows are appended in reader order; an empty reader yields an empty collection, not
-			// null.
-			while (await reader.ReadAsync(cancellationToken))
+			try
 			{
-				result.Add(DeliveryTypeGroupLinkRow.GetFromReader(reader, tableInfo));
+				// Rows are appended in reader order; an empty reader yields an empty collection, not
+				// null.
+				while (await reader.ReadAsync(cancellationToken))
+				{
+					result.Add(DeliveryTypeGroupLinkRow.GetFromReader(reader, tableInfo));
+				}
+			}
+			finally
+			{
+				reader.Close();
 			}
 
 			return result;
