@@ -115,9 +115,16 @@ namespace ZenreTix.CRM.Rows
         {
             DiaryViewRows result = CreateNew();
             // Reads until the reader has no more rows, so an empty reader gives an empty
-            // collection. The reader is not closed here.
-            while (await reader.ReadAsync(cancellationToken))
-                result.Add(DiaryViewRow.GetFromReader(reader, tableInfo));
+            // collection. The reader is closed when reading ends, also on failure.
+            try
+            {
+                while (await reader.ReadAsync(cancellationToken))
+                    result.Add(DiaryViewRow.GetFromReader(reader, tableInfo));
+            }
+            finally
+            {
+                reader.Close();
+            }
             return result;
         }
 
