@@ -468,13 +468,13 @@ namespace ZenreTix.CRM.Rows
                     case "htmlbodyattachment": 
                          return _sentries.FieldRight(_tableInfo.HtmlBodyAttachment).CanDo(EFieldRight.Read) ? _persistedHtmlBodyAttachment : (int)-1;
                     case "htmlbodyinlineconverted": 
-                         // The short column is boxed as an int here. In both branches the caller
-                         // gets an int, not a short, which differs from the Important case below.
-                         return _sentries.FieldRight(_tableInfo.HtmlBodyInlineConverted).CanDo(EFieldRight.Read) ? (int)_persistedHtmlBodyInlineConverted : (int)0;
+                         // The short column is boxed as a short here. In both branches the caller
+                         // gets a short, the same as in the Important case below.
+                         return _sentries.FieldRight(_tableInfo.HtmlBodyInlineConverted).CanDo(EFieldRight.Read) ? _persistedHtmlBodyInlineConverted : (short)0;
                     case "inbox": 
                          return _sentries.FieldRight(_tableInfo.Inbox).CanDo(EFieldRight.Read) ? _persistedInbox : 0;
                     case "important": 
-                         // Unlike the inline-converted flag above, this returns a boxed short. A
+                         // Like the inline-converted flag above, this returns a boxed short. A
                          // caller that unboxes it must cast to short, not int.
                          return _sentries.FieldRight(_tableInfo.Important).CanDo(EFieldRight.Read) ? _persistedImportant : (short)0;
                     case "language": 

@@ -341,11 +341,11 @@ namespace ZenreTix.CRM.Rows
                 case "locked":
                 if (_sentries.FieldRight(_tableInfo.Locked).CanDo(EFieldRight.Read))
                 {
-                    return (int)_persistedLocked;
+                    return _persistedLocked;
                 }
                 else
                 {
-                    return 0;
+                    return (short)0;
                 }
                 
                 default:

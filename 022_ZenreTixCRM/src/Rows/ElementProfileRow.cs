@@ -643,19 +643,18 @@ namespace ZenreTix.CRM.Rows
                     case "id":
                         // Without read rights the column's default comes back instead, and the
                         // caller cannot tell it from a real value. Use IsPersistedFieldValueKnown
-                        // to tell them apart. The short columns are widened to int, so callers get
-                        // an int, not a short.
+                        // to tell them apart.
                         return (_sentries.FieldRight(_tableInfo.ElementProfileId).CanDo(EFieldRight.Read) ? _persistedElementProfileId : 0);
                     case "name":
                         return (_sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read) ? _persistedName : string.Empty);
                     case "staticelement":
-                        return (_sentries.FieldRight(_tableInfo.StaticElement).CanDo(EFieldRight.Read) ? (int)_persistedStaticElement : -1);
+                        return (_sentries.FieldRight(_tableInfo.StaticElement).CanDo(EFieldRight.Read) ? _persistedStaticElement : (short)-1);
                     case "screendefinitionelement":
                         return (_sentries.FieldRight(_tableInfo.ScreenDefinitionElement).CanDo(EFieldRight.Read) ? _persistedScreenDefinitionElement : -1);
                     case "profiletype":
-                        return (_sentries.FieldRight(_tableInfo.ProfileType).CanDo(EFieldRight.Read) ? (int)_persistedProfileType : 0);
+                        return (_sentries.FieldRight(_tableInfo.ProfileType).CanDo(EFieldRight.Read) ? _persistedProfileType : (short)0);
                     case "elementtype":
-                        return (_sentries.FieldRight(_tableInfo.ElementType).CanDo(EFieldRight.Read) ? (int)_persistedElementType : 0);
+                        return (_sentries.FieldRight(_tableInfo.ElementType).CanDo(EFieldRight.Read) ? _persistedElementType : (short)0);
                     case "ownedbyuser":
                         return (_sentries.FieldRight(_tableInfo.OwnedByUser).CanDo(EFieldRight.Read) ? _persistedOwnedByUser : -1);
                     case "config":

@@ -567,16 +567,16 @@ namespace ZenreTix.CRM.Rows
                             : (Int16)0);
                     case "asap":
                         return (_sentries.FieldRight(_tableInfo.Asap).CanDo(EFieldRight.Read)
-                            ? (int)_persistedAsap
-                            : 0);
+                            ? _persistedAsap
+                            : (Int16)0);
                     case "disabled":
                         return (_sentries.FieldRight(_tableInfo.Disabled).CanDo(EFieldRight.Read)
-                            ? (int)_persistedDisabled
-                            : 0);
+                            ? _persistedDisabled
+                            : (Int16)0);
                     case "stop":
                         return (_sentries.FieldRight(_tableInfo.Stop).CanDo(EFieldRight.Read)
-                            ? (int)_persistedStop
-                            : 0);
+                            ? _persistedStop
+                            : (Int16)0);
                     case "name":
                         return (_sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read)
                             ? _persistedName

@@ -271,9 +271,7 @@ namespace ZenreTix.CRM.Rows
 						return _sentries.FieldRight(_tableInfo.ScreenDefinition).CanDo(EFieldRight.Read) ? _persistedScreenDefinition : (object)0;
 					
 					case "elementtype":
-						// Short fields are boxed as int here, while the indexer returns them as
-						// short.
-						return _sentries.FieldRight(_tableInfo.ElementType).CanDo(EFieldRight.Read) ? (int)_persistedElementType : (object)0;
+						return _sentries.FieldRight(_tableInfo.ElementType).CanDo(EFieldRight.Read) ? _persistedElementType : (object)(short)0;
 					
 					case "description":
 						return _sentries.FieldRight(_tableInfo.Description).CanDo(EFieldRight.Read) ? _persistedDescription : (object)String.Empty;
@@ -288,7 +286,7 @@ namespace ZenreTix.CRM.Rows
 						return _sentries.FieldRight(_tableInfo.BaseTable).CanDo(EFieldRight.Read) ? _persistedBaseTable : (object)String.Empty;
 					
 					case "hide":
-						return _sentries.FieldRight(_tableInfo.Hide).CanDo(EFieldRight.Read) ? (int)_persistedHide : (object)0;
+						return _sentries.FieldRight(_tableInfo.Hide).CanDo(EFieldRight.Read) ? _persistedHide : (object)(short)0;
 					
 					default:
 						throw new ArgumentException(String.Concat("Unknown field: ", field.Name));

@@ -303,9 +303,7 @@ namespace ZenreTix.CRM.Rows
 					case "contentid":
 						return _sentries.FieldRight(_tableInfo.ContentId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedContentId : string.Empty;
 					case "inlineimage":
-						// InlineImage is returned boxed as int, not short, so callers comparing
-						// types must expect int.
-						return _sentries.FieldRight(_tableInfo.InlineImage).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? (int)_persistedInlineImage : 0;
+						return _sentries.FieldRight(_tableInfo.InlineImage).CanDo(ZenreTix.CRM.Security.EFieldRight.Read) ? _persistedInlineImage : (short)0;
 					default:
 						throw new ArgumentException("Unknown field: " + field.Name);
 				}

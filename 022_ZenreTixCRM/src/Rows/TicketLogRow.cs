@@ -206,9 +206,7 @@ namespace ZenreTix.CRM.Rows
                     // so callers cannot tell a hidden value from a real default.
                     case "id": return _sentries.FieldRight(_tableInfo.TicketLogId).CanDo(EFieldRight.Read) ? _persistedTicketLogId : 0;
                     case "ticketid": return _sentries.FieldRight(_tableInfo.TicketId).CanDo(EFieldRight.Read) ? _persistedTicketId : -1;
-                    // The short is widened to int here, so callers that cast the result must cast
-                    // to int, not to short.
-                    case "logcode": return _sentries.FieldRight(_tableInfo.LogCode).CanDo(EFieldRight.Read) ? (int)_persistedLogCode : 0;
+                    case "logcode": return _sentries.FieldRight(_tableInfo.LogCode).CanDo(EFieldRight.Read) ? _persistedLogCode : (short)0;
                     case "logwho": return !_sentries.FieldRight(_tableInfo.LogWho).CanDo(EFieldRight.Read) ? string.Empty : _persistedLogWho;
                     case "logwhen": return _sentries.FieldRight(_tableInfo.LogWhen).CanDo(EFieldRight.Read) ? _persistedLogWhen : DateTime.MinValue;
                     case "logdescription": return !_sentries.FieldRight(_tableInfo.LogDescription).CanDo(EFieldRight.Read) ? string.Empty : _persistedLogDescription;

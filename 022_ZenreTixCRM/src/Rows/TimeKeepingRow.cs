@@ -417,9 +417,7 @@ namespace ZenreTix.CRM.Rows
 					case "updated" : return this._sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) ? this._persistedUpdated : DateTime.MinValue;
 					case "updatedassociateid" : return this._sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? this._persistedUpdatedAssociateId : 0;
 					case "updatedcount" : return this._sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? this._persistedUpdatedCount : (short)0;
-					// OwnerTable is boxed as int here, while UpdatedCount stays a short. Callers
-					// that unbox the result must use the matching type, or the cast throws.
-					case "ownertable" : return this._sentries.FieldRight(_tableInfo.OwnerTable).CanDo(EFieldRight.Read) ? (int)this._persistedOwnerTable : 0;
+					case "ownertable" : return this._sentries.FieldRight(_tableInfo.OwnerTable).CanDo(EFieldRight.Read) ? this._persistedOwnerTable : (short)0;
 					case "ownerrecord" : return this._sentries.FieldRight(_tableInfo.OwnerRecord).CanDo(EFieldRight.Read) ? this._persistedOwnerRecord : 0;
 				default : throw new ArgumentException("Unknown field: " + field.Name);
 				}

@@ -437,12 +437,9 @@ namespace ZenreTix.CRM.Rows
 					case "userid":
 						return _sentries.FieldRight(_tableInfo.UserId).CanDo(EFieldRight.Read) ? _persistedUserId : -1;
 					case "weight":
-						// The Int16 fields are boxed as Int32 here, whereas the indexer returns
-						// them as Int16, so callers comparing the boxed objects must allow for
-						// both types.
-						return _sentries.FieldRight(_tableInfo.Weight).CanDo(EFieldRight.Read) ? (Int32)_persistedWeight : 1;
+						return _sentries.FieldRight(_tableInfo.Weight).CanDo(EFieldRight.Read) ? _persistedWeight : (Int16)1;
 					case "isdefinedbyusergroup":
-						return _sentries.FieldRight(_tableInfo.IsDefinedByUsergroup).CanDo(EFieldRight.Read) ? (Int32)_persistedIsDefinedByUsergroup : 0;
+						return _sentries.FieldRight(_tableInfo.IsDefinedByUsergroup).CanDo(EFieldRight.Read) ? _persistedIsDefinedByUsergroup : (Int16)0;
 					default:
 						throw new ArgumentException("Unknown field: " + field.Name);
 				}
