@@ -231,9 +231,9 @@ using ZenreTix.CRM.Services;
 								result = TableInfo.IncludeId.Like(S.Parameter("%" + _includeId + "%"));
 								break;
 							default:
-								// ExactMatch is also built with LIKE, not equality, so wildcard
-								// characters in the value still match patterns.
-								result = TableInfo.IncludeId.Like(S.Parameter(_includeId));
+								// ExactMatch is built with equality, so wildcard characters in
+								// the value are compared literally.
+								result = TableInfo.IncludeId.Equal(S.Parameter(_includeId));
 								break;
 						}
 						return result;
