@@ -63,8 +63,8 @@ namespace ZenreTix.CRM.Rows
     /// 	<include file='Row.Doc.xml' path='mDoc/messages/SkipGetterComment[@name="Obsolete"]/*' />
     public async static Task<EjselectionRows> GetFromIdxIncludeIdAsync(string includeId, CancellationToken cancellationToken = default)
     {
-      // A single-argument index uses the default search type, which the restriction turns into a
-      // LIKE on the value as given.
+      // A single-argument index uses the default search type, which the restriction turns into an
+      // exact comparison on the value as given.
       return await new IdxIncludeId(includeId).ToEjselectionRowsAsync(cancellationToken);
     }
 
@@ -259,9 +259,9 @@ namespace ZenreTix.CRM.Rows
               ret = TableInfo.IncludeId.Like(S.Parameter("%" + _includeId + "%"));
               break;
             default:
-              // Equals and any other search type fall back to LIKE without wildcards, so a % or _
-              // in the value still acts as a wildcard.
-              ret = TableInfo.IncludeId.Like(S.Parameter(_includeId));
+              // Equals and any other search type fall back to an exact comparison, so a % or _
+              // in the value is matched literally.
+              ret = TableInfo.IncludeId.Equal(S.Parameter(_includeId));
               break;
           }
           return ret;
