@@ -127,7 +127,7 @@ namespace ZenreTix.CRM.Rows
 		public static async Task<EjuserRows> GetFromIdxLoginnameAsync(string loginname, CancellationToken cancellationToken = default(CancellationToken))
 		{
 			// The one-argument index constructor is used, so the search type is the enum default,
-			// which the restriction turns into LIKE on the bare value.
+			// which the restriction turns into an equality test on the bare value.
 			EjuserRows result = await new IdxLoginname(loginname).ToEjuserRowsAsync(cancellationToken);
 			return result;
 		}
@@ -423,11 +423,11 @@ namespace ZenreTix.CRM.Rows
 						case StringSearchType.Contains:
 							result = TableInfo.Loginname.Like(S.Parameter("%" + _loginname + "%"));
 							break;
-						// Any search type not listed, including the enum default, compares with
-						// LIKE using the bare value, so wildcard characters inside it still match
-						// patterns.
+						// Any search type not listed, including the enum default, compares for
+						// equality with the bare value, so wildcard characters inside it match
+						// only themselves.
 						default:
-							result = TableInfo.Loginname.Like(S.Parameter(_loginname));
+							result = TableInfo.Loginname.Equal(S.Parameter(_loginname));
 							break;
 					}
 
@@ -528,7 +528,7 @@ namespace ZenreTix.CRM.Rows
 							result = TableInfo.Username.Like(S.Parameter("%" + _username + "%"));
 							break;
 						default:
-							result = TableInfo.Username.Like(S.Parameter(_username));
+							result = TableInfo.Username.Equal(S.Parameter(_username));
 							break;
 					}
 
@@ -592,7 +592,7 @@ namespace ZenreTix.CRM.Rows
 							result = TableInfo.Email.Like(S.Parameter("%" + _email + "%"));
 							break;
 						default:
-							result = TableInfo.Email.Like(S.Parameter(_email));
+							result = TableInfo.Email.Equal(S.Parameter(_email));
 							break;
 					}
 
@@ -800,7 +800,7 @@ namespace ZenreTix.CRM.Rows
 							result = TableInfo.DbiKey.Like(S.Parameter("%" + _dbiKey + "%"));
 							break;
 						default:
-							result = TableInfo.DbiKey.Like(S.Parameter(_dbiKey));
+							result = TableInfo.DbiKey.Equal(S.Parameter(_dbiKey));
 							break;
 					}
 

@@ -313,7 +313,7 @@ public sealed class IdxEmailAddress : EmailAccountRowsIdx {
 		{
 			Restriction predicate = null;
 
-			// The match is always built with Like, and the stored value is wrapped in % per search
+			// The partial matches are built with Like, and the stored value is wrapped in % per search
 			// type. For example "ann" becomes "ann%" for BEGIN_WITH, "%ann" for END_WITH and
 			// "%ann%" for CONTAINS.
 			switch (_emailAddressSearchType)
@@ -328,9 +328,9 @@ public sealed class IdxEmailAddress : EmailAccountRowsIdx {
 					predicate = TableInfo.EmailAddress.Like(S.Parameter("%" + _emailAddress + "%") as Argument);
 					break;
 				default:
-					// Any other search type passes the value through as the pattern unchanged,
-					// with no added wildcards.
-					predicate = TableInfo.EmailAddress.Like(S.Parameter(_emailAddress) as Argument);
+					// Any other search type compares for equality with the value unchanged, so
+					// a % or _ in it matches only itself.
+					predicate = TableInfo.EmailAddress.Equal(S.Parameter(_emailAddress) as Argument);
 
 					break;
 			}

@@ -449,11 +449,10 @@ public partial class EmailItemRows : TableRowsBase
                     case StringSearchType.Contains:
                         result = TableInfo.MessageId.Like(S.Parameter('%' + _messageId + '%'));
                         break;
-                    // Any other search type, MatchFull included, uses LIKE with no added
-                    // wildcards. Any % or _ already inside the message id still acts as a
-                    // wildcard.
+                    // Any other search type, MatchFull included, compares for equality, so a
+                    // % or _ inside the message id matches only itself.
                     default:
-                        result = TableInfo.MessageId.Like(S.Parameter(_messageId));
+                        result = TableInfo.MessageId.Equal(S.Parameter(_messageId));
                         break;
                 }
                 return result;

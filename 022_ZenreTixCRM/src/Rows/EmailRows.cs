@@ -461,8 +461,8 @@ namespace ZenreTix.CRM.Rows {
 				get {
 					Restriction r = null;
 					// The single-argument constructor leaves _protocolSearchType at the enum's
-					// default value. Any value not listed falls through to a plain Like with no
-					// wildcards added. Example: "smtp" gives "smtp%" for StartsWith, "%smtp" for
+					// default value. Any value not listed falls through to an equality test with
+					// no wildcards added. Example: "smtp" gives "smtp%" for StartsWith, "%smtp" for
 					// EndsWith and "%smtp%" for LeadingWildCard. A % or _ inside the given text
 					// still acts as a Like wildcard.
 					switch (_protocolSearchType) {
@@ -476,7 +476,7 @@ namespace ZenreTix.CRM.Rows {
 							r = TableInfo.Protocol.Like(S.Parameter('%' + _protocol + '%'));
 							break;
 						default:
-							r = TableInfo.Protocol.Like(S.Parameter(_protocol));
+							r = TableInfo.Protocol.Equal(S.Parameter(_protocol));
 							break;
 					}
 					return r;
@@ -541,7 +541,7 @@ namespace ZenreTix.CRM.Rows {
 							r = TableInfo.EmailAddress.Like(S.Parameter('%' + _emailAddress + '%'));
 							break;
 						default:
-							r = TableInfo.EmailAddress.Like(S.Parameter(_emailAddress));
+							r = TableInfo.EmailAddress.Equal(S.Parameter(_emailAddress));
 							break;
 					}
 					return r;

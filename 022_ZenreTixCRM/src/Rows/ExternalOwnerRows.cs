@@ -300,7 +300,7 @@ public class ExternalOwnerRows : TableRowsBase
         string _sourceKey;
         /// <summary>
         /// Left at the enum default by the one-argument constructor; InnerRestriction sends every
-        /// type but BeginsWith, EndsWith and Contains down its plain-LIKE branch.
+        /// type but BeginsWith, EndsWith and Contains down its equality branch.
         /// </summary>
         StringSearchType _sourceKeySearchType;
 
@@ -360,9 +360,9 @@ public class ExternalOwnerRows : TableRowsBase
                         restriction = TableInfo.SourceKey.Like(S.Parameter("%" + _sourceKey + "%"));
                         break;
                     default:
-                        // Exact search still uses LIKE, with the key as given and no added
-                        // wildcards, so any % or _ already inside the key still acts as a pattern.
-                        restriction = TableInfo.SourceKey.Like(S.Parameter(_sourceKey));
+                        // Exact search compares for equality with the key as given, so any % or _
+                        // inside the key matches only itself.
+                        restriction = TableInfo.SourceKey.Equal(S.Parameter(_sourceKey));
                         break;
                 }
                 

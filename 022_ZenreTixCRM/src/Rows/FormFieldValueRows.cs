@@ -324,9 +324,9 @@ namespace ZenreTix.CRM.Rows
 
 
 			/// <summary>
-			/// Every mode, exact included, compares with LIKE, so a wildcard character inside the
-			/// label still acts as a pattern. For "ab": prefix gives "ab%", suffix "%ab", contains
-			/// "%ab%".
+			/// The partial modes compare with LIKE, so a wildcard character inside the label still
+			/// acts as a pattern there; exact compares for equality. For "ab": prefix gives "ab%",
+			/// suffix "%ab", contains "%ab%".
 			/// </summary>
 			protected override ZenreTix.Data.SQL.Restriction InnerRestriction
 			{
@@ -345,7 +345,7 @@ namespace ZenreTix.CRM.Rows
 							returnValue = TableInfo.Label.Like(S.Parameter("%" + _label + "%"));
 							break;
 						default:
-							returnValue = TableInfo.Label.Like(S.Parameter(_label));
+							returnValue = TableInfo.Label.Equal(S.Parameter(_label));
 							break;
 					}
 
@@ -417,7 +417,7 @@ namespace ZenreTix.CRM.Rows
 							returnValue = TableInfo.Type.Like(S.Parameter("%" + _type + "%"));
 							break;
 						default:
-							returnValue = TableInfo.Type.Like(S.Parameter(_type));
+							returnValue = TableInfo.Type.Equal(S.Parameter(_type));
 							break;
 					}
 
@@ -510,7 +510,7 @@ namespace ZenreTix.CRM.Rows
 
 
 			/// <summary>
-			/// Exact mode also uses LIKE, so wildcards in the value are not taken literally.
+			/// Exact mode compares for equality, so wildcards in the value are taken literally.
 			/// </summary>
 			protected override ZenreTix.Data.SQL.Restriction InnerRestriction
 			{
@@ -529,7 +529,7 @@ namespace ZenreTix.CRM.Rows
 							returnValue = TableInfo.StringValue.Like(S.Parameter("%" + _stringValue + "%"));
 							break;
 						default:
-							returnValue = TableInfo.StringValue.Like(S.Parameter(_stringValue));
+							returnValue = TableInfo.StringValue.Equal(S.Parameter(_stringValue));
 							break;
 					}
 

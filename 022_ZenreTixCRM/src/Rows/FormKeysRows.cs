@@ -95,7 +95,7 @@ namespace ZenreTix.CRM.Rows
         public static async System.Threading.Tasks.Task<FormKeysRows> GetFromIdxFormKeyAsync(string formKey, System.Threading.CancellationToken cancellationToken = default(System.Threading.CancellationToken))
         {
             // Uses the default search type; see InnerRestriction in IdxFormKey for how that turns
-            // into a LIKE.
+            // into an equality test.
             return await new IdxFormKey(formKey).ToFormKeysRowsAsync(cancellationToken);
         }
 
@@ -265,10 +265,10 @@ namespace ZenreTix.CRM.Rows
                 case StringSearchType.Contains:
                     restriction = TableInfo.FormKey.Like(S.Parameter("%" + _formKey + "%"));
                     break;
-                // Exact and any other type still use LIKE with no added wildcard, so wildcard
-                // characters in the key still match patterns.
+                // Exact and any other type compare for equality, so wildcard characters in the
+                // key match only themselves.
                 default:
-                    restriction = TableInfo.FormKey.Like(S.Parameter(_formKey));
+                    restriction = TableInfo.FormKey.Equal(S.Parameter(_formKey));
                     break;
             }
         #endregion

@@ -278,10 +278,10 @@ public class FormRows : TableRowsBase
                     case StringSearchType.Contains:
                         restriction = TableInfo.FormKey.Like(S.Parameter("%" + _formKey + "%"));
                         break;
-                    // PerfectMatch and every other value fall through here: still a LIKE, but with
+                    // PerfectMatch and every other value fall through here: an equality test, with
                     // no added wildcards.
                     default:
-                        restriction = TableInfo.FormKey.Like(S.Parameter(_formKey));
+                        restriction = TableInfo.FormKey.Equal(S.Parameter(_formKey));
                         break;
                 }
                 return restriction;

@@ -47,8 +47,8 @@ namespace ZenreTix.CRM.Rows
                 get
                 {   
                     Restriction res = null;
-                    // Every branch uses LIKE, so % or _ inside the word acts as a wildcard even
-                    // for an exact search.
+                    // The partial branches use LIKE, so % or _ inside the word acts as a wildcard
+                    // there; an exact search compares for equality.
                     switch (_wordSearchType)
                     {
                         // LeftClosed fixes the start of the word: "abc" becomes "abc%".
@@ -65,7 +65,7 @@ namespace ZenreTix.CRM.Rows
                         // The one-argument constructor leaves the search type at its default,
                         // which lands here.
                         default:
-                            res = TableInfo.Word.Like(S.Parameter(_word));
+                            res = TableInfo.Word.Equal(S.Parameter(_word));
                             break;
                     }
                     return res;

@@ -322,9 +322,8 @@ namespace ZenreTix.CRM.Rows
 							restriction = TableInfo.Word.Like(S.Parameter('%' + _word + '%'));
 							break;
 						default:
-							// LIKE without wildcards behaves as equality, except that any '%' or
-							// '_' already present in _word still matches as a pattern.
-							restriction = TableInfo.Word.Like(S.Parameter(_word));
+							// Equality, so any '%' or '_' present in _word matches only itself.
+							restriction = TableInfo.Word.Equal(S.Parameter(_word));
 							break;
 					}
 					return restriction;
@@ -400,7 +399,7 @@ namespace ZenreTix.CRM.Rows
 							restriction = TableInfo.SoundEx.Like(S.Parameter('%' + _soundEx + '%'));
 							break;
 						default:
-							restriction = TableInfo.SoundEx.Like(S.Parameter(_soundEx));
+							restriction = TableInfo.SoundEx.Equal(S.Parameter(_soundEx));
 							break;
 					}
 					return restriction;

@@ -76,9 +76,8 @@ namespace ZenreTix.CRM.Rows
             
             /// <summary>
             /// The search type picks where '%' wildcards are added around the name. A value of "Ab"
-            /// with Contains becomes "%Ab%". With Equality, the default, the name is still matched
-            /// with LIKE and no wildcard is added, so any '%' or '_' inside the name still acts as
-            /// a pattern.
+            /// with Contains becomes "%Ab%". With Equality, the default, the name is compared for
+            /// equality, so any '%' or '_' inside the name matches only itself.
             /// </summary>
             protected override Restriction InnerRestriction
             {

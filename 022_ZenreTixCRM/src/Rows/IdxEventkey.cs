@@ -71,9 +71,9 @@ namespace ZenreTix.CRM.Rows {
                             break;
 
                         default:
-                            // Exact search still uses Like without added wildcards, so % or _ in
-                            // the key still match patterns.
-                            r = TableInfo.Eventkey.Like(S.Parameter(_eventkey));
+                            // Exact search compares for equality, so % or _ in the key match only
+                            // themselves.
+                            r = TableInfo.Eventkey.Equal(S.Parameter(_eventkey));
                             break;
                     }
                     return r;

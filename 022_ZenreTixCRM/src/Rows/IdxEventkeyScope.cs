@@ -77,7 +77,7 @@ namespace ZenreTix.CRM.Rows {
                             break;
 
                         default:
-                            r = TableInfo.Eventkey.Like(S.Parameter(_eventkey));
+                            r = TableInfo.Eventkey.Equal(S.Parameter(_eventkey));
                             break;
                     }
                     // Joined with And after the key condition, so for key "x" with BeginsWith and
