@@ -313,10 +313,10 @@ public class ExternalDocumentRows : TableRowsBase
                     case StringSearchType.Contains:
                         result = TableInfo.Title.Like(S.Parameter("%" + _title + "%"));
                         break;
-                    // Exact still goes through Like, so any % or _ inside the title act as
-                    // wildcards; for example "a_c" also matches "abc".
+                    // Exact compares with Equal, so any % or _ inside the title are matched
+                    // literally; for example "a_c" does not match "abc".
                     default: // Exact
-                        result = TableInfo.Title.Like(S.Parameter(_title));
+                        result = TableInfo.Title.Equal(S.Parameter(_title));
                         break;
                 }
                 return result;
