@@ -489,6 +489,7 @@ namespace ZenreTix.CRM.Rows
 		/// <returns>A new <code>ExternalEventRow</code> or <code>null</code> if the result set reader <code>IsEmpty</code>.</returns>
 		public static ExternalEventRow GetFromReader(SoDataReader reader, ExternalEventTableInfo tableInfo)
 		{
+			tableInfo = tableInfo ?? TablesInfo.GetExternalEventTableInfo();
 			var row = CreateNew();
             // The row is loaded only when the reader has a key value for this table. Otherwise the
             // freshly created row is returned as it is, still new, with its key 0.
