@@ -290,15 +290,15 @@ namespace ZenreTix.CRM.Rows {
 				get {
 					Restriction restr = null;
 					// The default branch covers Exact, which is what the one-argument constructor
-					// gets from the field's default value. Because it still uses LIKE, any % or _
-					// already in the value acts as a wildcard.
+					// gets from the field's default value. It compares for equality, so any % or _
+					// in the value matches only itself.
 					switch (this._subkeySearchType) {
 						// Head matches values that start with the text, e.g. "ab" becomes "ab%";
 						// Tail gives "%ab", and Body gives "%ab%".
 						case StringSearchType.BeginsWith: restr = TableInfo.Subkey.Like(S.Parameter(_subkey + "%")); break;
 						case StringSearchType.EndsWith: restr = TableInfo.Subkey.Like(S.Parameter("%" + _subkey)); break;
 						case StringSearchType.Contains: restr = TableInfo.Subkey.Like(S.Parameter("%" + _subkey + "%")); break;
-						default: restr = TableInfo.Subkey.Like(S.Parameter(_subkey)); break;
+						default: restr = TableInfo.Subkey.Equal(S.Parameter(_subkey)); break;
 					}
 					return restr;
 				}
@@ -341,12 +341,12 @@ namespace ZenreTix.CRM.Rows {
 				get {
 					Restriction restr = null;
 					// Same patterns as for sub-keys; the default branch also covers Exact, and any
-					// % or _ in the value is still a wildcard.
+					// % or _ in the value matches only itself.
 					switch (this._subvalueSearchType) {
 						case StringSearchType.BeginsWith: restr = TableInfo.Subvalue.Like(S.Parameter(_subvalue + "%")); break;
 						case StringSearchType.EndsWith: restr = TableInfo.Subvalue.Like(S.Parameter("%" + _subvalue)); break;
 						case StringSearchType.Contains: restr = TableInfo.Subvalue.Like(S.Parameter("%" + _subvalue + "%")); break;
-						default: restr = TableInfo.Subvalue.Like(S.Parameter(_subvalue)); break;
+						default: restr = TableInfo.Subvalue.Equal(S.Parameter(_subvalue)); break;
 					}
 					return restr;
 				}
