@@ -34,7 +34,7 @@ namespace ZenreTix.CRM.Rows.Implementation
 					Type == TextType.AudienceSignOffConfirmation ||
 					Type == TextType.SaleInfo)
 				{
-					Text = StringHelper.NewlineNormalized( Text );
+					base.Text = StringHelper.NewlineNormalized( Text );
 				}
 			}
 
