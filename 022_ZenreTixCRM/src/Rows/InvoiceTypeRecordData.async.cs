@@ -110,14 +110,5 @@ namespace ZenreTix.CRM.Rows
                 Flags = row.Flags,
             };
         }
-
-        /// <summary>
-        /// Convert from reader to InvoiceTypeRecordData
-        /// </summary>
-        public static IEnumerable<InvoiceTypeRecordData> FromSelect(this TargetedSelect<InvoiceTypeTableInfo> select)
-        {
-            return select.Records(select.Table.All)
-                .Select(record => record.FromRecord());
-        }
     }
 }
