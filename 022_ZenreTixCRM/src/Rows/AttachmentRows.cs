@@ -477,11 +477,10 @@ namespace ZenreTix.CRM.Rows
                             restriction = TableInfo.DbiKey.Like(S.Parameter("%" + _dbiKey + "%"));
                         break;
                         
-                        // StringSearchType.None and any other value fall here: the key is passed
-                        // to LIKE as given, so wildcards the caller put in it still act as
-                        // wildcards.
+                        // StringSearchType.None and any other value fall here: the key is compared
+                        // for equality, so a % or _ in it is matched literally.
                         default:
-                            restriction = TableInfo.DbiKey.Like(S.Parameter(_dbiKey));
+                            restriction = TableInfo.DbiKey.Equal(S.Parameter(_dbiKey));
                         break;
                     }
                     

@@ -453,7 +453,7 @@ namespace ZenreTix.CRM.Rows
 						res = TableInfo.DbiKey.Like(S.Parameter("%" + _dbiKey + "%"));
 						break;
 					default:
-						res = TableInfo.DbiKey.Like(S.Parameter(_dbiKey));
+						res = TableInfo.DbiKey.Equal(S.Parameter(_dbiKey));
 						break;
 					}
 					return res;

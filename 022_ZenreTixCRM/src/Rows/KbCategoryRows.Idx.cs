@@ -204,9 +204,9 @@ public partial class KbCategoryRows
                         restriction = TableInfo.DbiKey.Like(S.Parameter("%" + _dbiKey + "%"));
                         break;
                     default:
-                        // Any other type, including the default, still uses LIKE without added
-                        // wildcards. A % or _ already inside the key still acts as a wildcard.
-                        restriction = TableInfo.DbiKey.Like(S.Parameter(_dbiKey));
+                        // Any other type, including the default, compares for equality. A % or _
+                        // inside the key is matched literally.
+                        restriction = TableInfo.DbiKey.Equal(S.Parameter(_dbiKey));
                         break;
                 }
                 return restriction;

@@ -318,10 +318,10 @@ namespace ZenreTix.CRM.Rows
 						case StringSearchType.Contains:
 							rv = TableInfo.DbiKey.Like(S.Parameter("%" + _dbiKey + "%"));
 							break;
-						// Standard and any unlisted search type land here: LIKE with no wildcard
-						// added, so a "%" or "_" inside the key still acts as a wildcard.
+						// Standard and any unlisted search type land here: an equality test, so a
+						// "%" or "_" inside the key is matched literally.
 						default:
-							rv = TableInfo.DbiKey.Like(S.Parameter(_dbiKey));
+							rv = TableInfo.DbiKey.Equal(S.Parameter(_dbiKey));
 							break;
 					}
 					return rv; 

@@ -535,11 +535,10 @@ namespace ZenreTix.CRM.Rows
 						case StringSearchType.Contains:
 							restriction = TableInfo.DbiKey.Like(S.Parameter("%" + _dbiKey + "%"));
 							break;
-						// The exact case still uses LIKE with no added wildcards, so any % or _
-						// already in the value keeps its LIKE meaning instead of matching
-						// literally.
+						// The exact case compares for equality, so any % or _ in the value is
+						// matched literally.
 						default:
-							restriction = TableInfo.DbiKey.Like(S.Parameter(_dbiKey));
+							restriction = TableInfo.DbiKey.Equal(S.Parameter(_dbiKey));
 							break;
 					}
 					return restriction;

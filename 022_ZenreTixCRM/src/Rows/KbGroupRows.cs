@@ -236,10 +236,10 @@ namespace ZenreTix.CRM.Rows
 						case StringSearchType.Contains:
 							restriction = TableInfo.DbiKey.Like(S.Parameter("%" + _dbiKey + "%"));
 							break;
-						// Exact also goes through LIKE, not Equal, so with "abc" the parameter is
-						// "abc" and any wildcard characters in the key still apply.
+						// Exact compares for equality, so with "abc" the parameter is "abc" and
+						// any wildcard characters in the key are matched literally.
 						default:
-							restriction = TableInfo.DbiKey.Like(S.Parameter(_dbiKey));
+							restriction = TableInfo.DbiKey.Equal(S.Parameter(_dbiKey));
 							break;
 					}
 					return restriction;

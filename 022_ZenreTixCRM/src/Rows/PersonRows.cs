@@ -1076,7 +1076,7 @@ namespace ZenreTix.CRM.Rows
 							ret = TableInfo.DbiKey.Like(S.Parameter("%" + _dbiKey + "%"));
 							break;
 						default:
-							ret = TableInfo.DbiKey.Like(S.Parameter(_dbiKey)); 
+							ret = TableInfo.DbiKey.Equal(S.Parameter(_dbiKey)); 
 							break;
 					}
 					return ret;

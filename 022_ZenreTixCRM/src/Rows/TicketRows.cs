@@ -1186,10 +1186,10 @@ namespace ZenreTix.CRM.Rows
 						case StringSearchType.Contains:
 							result = TableInfo.DbiKey.Like(S.Parameter("%" + _dbiKey + "%"));
 							break;
-						// Every other search type, Exact included, uses LIKE with the key exactly
-						// as given, so no wildcard is added.
+						// Every other search type, Exact included, compares the key for equality,
+						// so a % or _ in it is matched literally.
 						default:
-							result = TableInfo.DbiKey.Like(S.Parameter(_dbiKey));
+							result = TableInfo.DbiKey.Equal(S.Parameter(_dbiKey));
 							break;
 					}
 
