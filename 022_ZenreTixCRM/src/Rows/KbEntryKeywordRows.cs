@@ -212,9 +212,9 @@ public class KbEntryKeywordRows : TableRowsBase
                     case StringSearchType.BeginsWith: r = TableInfo.Keyword.Like(S.Parameter(_keyword + "%")); break;
                     case StringSearchType.EndsWith: r = TableInfo.Keyword.Like(S.Parameter("%" + _keyword)); break;
                     case StringSearchType.Contains: r = TableInfo.Keyword.Like(S.Parameter("%" + _keyword + "%")); break;
-                    // Exact match still uses LIKE, so wildcard characters in the keyword are
-                    // honoured.
-                    default: r = TableInfo.Keyword.Like(S.Parameter(_keyword)); break;
+                    // Exact match compares for equality, so wildcard characters in the keyword are
+                    // taken literally.
+                    default: r = TableInfo.Keyword.Equal(S.Parameter(_keyword)); break;
                 }
                 return r;
             }
