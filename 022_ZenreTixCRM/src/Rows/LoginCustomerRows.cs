@@ -403,7 +403,7 @@ namespace ZenreTix.CRM.Rows
                      break;
 
                   default:
-                     restriction = TableInfo.SessionKey.Like(S.Parameter(_sessionKey));
+                     restriction = TableInfo.SessionKey.Equal(S.Parameter(_sessionKey));
                      break;
                }
 

@@ -305,7 +305,7 @@ public class OutgoingMessageRows : TableRowsBase
                         innerRestriction = TableInfo.SessionKey.Like(S.Parameter("%" + _sessionKey + "%"));
                         break;
                     default:
-                        innerRestriction = TableInfo.SessionKey.Like(S.Parameter(_sessionKey));
+                        innerRestriction = TableInfo.SessionKey.Equal(S.Parameter(_sessionKey));
                         break;
 
                 }

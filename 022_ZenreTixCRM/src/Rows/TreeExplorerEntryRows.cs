@@ -163,10 +163,9 @@ namespace ZenreTix.CRM.Rows
 							restriction = TableInfo.SessionKey.Like(S.Parameter("%" + _sessionKey + "%"));
 							break;
 						default:
-							// Every other search type, including an exact match, still goes
-							// through LIKE without wildcards, so any % or _ already in the key
-							// acts as a wildcard.
-							restriction = TableInfo.SessionKey.Like(S.Parameter(_sessionKey));
+							// Every other search type, including an exact match, compares for
+							// equality, so any % or _ in the key is matched literally.
+							restriction = TableInfo.SessionKey.Equal(S.Parameter(_sessionKey));
 							break;
 					}
 					return restriction;

@@ -187,9 +187,9 @@ namespace ZenreTix.CRM.Rows
 							restriction = TableInfo.SessionKey.Like(S.Parameter("%" + _sessionKey + "%"));
 							break;
 						default:
-							// The key is passed as the LIKE pattern itself, so any % or _ it
-							// contains still acts as a wildcard.
-							restriction = (TableInfo.SessionKey.Like(S.Parameter(_sessionKey)));
+							// The key is compared for equality, so any % or _ it contains is
+							// matched literally.
+							restriction = (TableInfo.SessionKey.Equal(S.Parameter(_sessionKey)));
 							break;
 					}
 					return restriction;
