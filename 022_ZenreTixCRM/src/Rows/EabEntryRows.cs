@@ -324,10 +324,9 @@ namespace ZenreTix.CRM.Rows
 						res = TableInfo.Name.Like(S.Parameter("%" + _name + "%"));
 						break;
 					default:
-						// Exact and any other unlisted search type still go through LIKE with the
-						// value as given. Any % or _ inside the value therefore still works as a
-						// wildcard, and the value is not matched as literal text.
-						res = TableInfo.Name.Like(S.Parameter(_name));
+						// Exact and any other unlisted search type compare for equality, so any %
+						// or _ inside the value is matched as literal text.
+						res = TableInfo.Name.Equal(S.Parameter(_name));
 						break;
 					}
 					return res;

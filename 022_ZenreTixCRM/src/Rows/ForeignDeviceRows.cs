@@ -326,8 +326,8 @@ namespace ZenreTix.CRM.Rows
 						result = TableInfo.Name.Like(S.Parameter("%" + _name + "%"));
 						break;
 					default:	//	Equal
-						// The equal case still uses LIKE, with no wildcards added by this code.
-						result = TableInfo.Name.Like(S.Parameter(_name));
+						// The equal case compares for equality, so wildcards in the name are literal.
+						result = TableInfo.Name.Equal(S.Parameter(_name));
 						break;
 				}
 				return result;

@@ -252,9 +252,9 @@ public partial class HierarchyRows : TableRowsBase
 						restriction = TableInfo.Name.Like(S.Parameter("%" + _name + "%"));
 						break;
 					default:
-						// Exact and any unlisted search type still go through LIKE, so wildcard
-						// characters in the name are treated as patterns.
-						restriction = TableInfo.Name.Like(S.Parameter(_name));
+						// Exact and any unlisted search type compare for equality, so wildcard
+						// characters in the name are matched literally.
+						restriction = TableInfo.Name.Equal(S.Parameter(_name));
 						break;
 				}
 				return restriction;

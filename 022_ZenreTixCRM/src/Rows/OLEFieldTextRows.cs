@@ -172,11 +172,10 @@ namespace ZenreTix.CRM.Rows
                         case StringSearchType.Contains:
                             res = TableInfo.Name.Like(S.Parameter("%" + _name + "%"));
                             break;
-                        // Equal, and any other search type, still uses LIKE without added
-                        // wildcards. Pattern characters in the name therefore keep their meaning
-                        // here too.
+                        // Equal, and any other search type, compares for equality, so pattern
+                        // characters in the name are matched literally.
                         default:
-                            res = TableInfo.Name.Like(S.Parameter(_name));
+                            res = TableInfo.Name.Equal(S.Parameter(_name));
                             break;
                     }
 

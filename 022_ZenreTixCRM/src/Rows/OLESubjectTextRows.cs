@@ -345,10 +345,10 @@ namespace ZenreTix.CRM.Rows
 						case StringSearchType.Contains:
 							restriction = TableInfo.Name.Like(S.Parameter("%"+_name+"%"));
 							break;
-						// The default search still uses LIKE rather than equality, so any wildcard
-						// characters already in the name act as wildcards.
+						// The default search uses equality, so any wildcard characters in the
+						// name are matched literally.
 						default:
-							restriction = TableInfo.Name.Like(S.Parameter(_name));
+							restriction = TableInfo.Name.Equal(S.Parameter(_name));
 							break;
 					}
 					return restriction;

@@ -284,11 +284,11 @@ namespace ZenreTix.CRM.Rows
 						case StringSearchType.Contains:
 							result = TableInfo.Name.Like(S.Parameter("%"+_name+"%"));
 							break;
-						// An exact match still uses LIKE, not equality, so any % or _ inside the
-						// given name acts as a wildcard. The same holds for the prefix, suffix and
-						// contains cases, which only add % around the raw text.
+						// An exact match compares for equality, so any % or _ inside the given
+						// name is matched literally. The prefix, suffix and contains cases only
+						// add % around the raw text, so there such characters act as wildcards.
 						default:
-							result = TableInfo.Name.Like(S.Parameter(_name));
+							result = TableInfo.Name.Equal(S.Parameter(_name));
 							break;
 					}
 					return result;

@@ -316,10 +316,10 @@ namespace ZenreTix.CRM.Rows
 						case StringSearchType.Contains:
 							_innerRestriction = TableInfo.Name.Like(S.Parameter("%" + _name + "%"));
 						    break;
-						// Equal is also matched with LIKE, so "%" or "_" inside the name still act
-						// as wildcards.
+						// Equal compares for equality, so "%" or "_" inside the name are matched
+						// literally.
 						default:
-							_innerRestriction = TableInfo.Name.Like(S.Parameter(_name));
+							_innerRestriction = TableInfo.Name.Equal(S.Parameter(_name));
 						    break;
 					}
                     return _innerRestriction;

@@ -332,10 +332,10 @@ public class SORLabelLayoutRows : TableRowsBase
           case ZenreTix.Data.StringSearchType.Contains:
             restr = TableInfo.Name.Like(S.Parameter("%" + _name + "%"));
             break;
-          // Equality and an unset search type both come here. The comparison still uses LIKE with
-          // no added wildcards, so wildcard characters in the name are not matched literally.
+          // Equality and an unset search type both come here. The comparison is an equality test,
+          // so wildcard characters in the name are matched literally.
           default: // Exact, and if type is not set
-            restr = TableInfo.Name.Like(S.Parameter(_name));
+            restr = TableInfo.Name.Equal(S.Parameter(_name));
             break;
         }
 

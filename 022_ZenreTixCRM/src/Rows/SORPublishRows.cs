@@ -265,10 +265,10 @@ namespace ZenreTix.CRM.Rows
 							result = TableInfo.Name.Like(S.Parameter("%" + _name + "%"));
 							break;
 						}
-						// An exact match still goes through LIKE without added wildcards, so any %
-						// or _ already in the name acts as a pattern character.
+						// An exact match compares for equality, so any % or _ in the name is
+						// matched literally.
 						default:{ // StringSearchType.Exact
-							result = TableInfo.Name.Like(S.Parameter(_name));
+							result = TableInfo.Name.Equal(S.Parameter(_name));
 							break;
 						}
 					}

@@ -334,10 +334,9 @@ namespace ZenreTix.CRM.Rows
                             res = TableInfo.Name.Like(S.Parameter("%" + _name + "%"));
                             break;
                         default:
-                            // Equal mode is also sent as LIKE without added wildcards, so a
-                            // wildcard character inside the name still matches more than one
-                            // value.
-                            res = TableInfo.Name.Like(S.Parameter(_name));
+                            // Equal mode compares for equality, so a wildcard character inside
+                            // the name is matched literally.
+                            res = TableInfo.Name.Equal(S.Parameter(_name));
                             break;
                     }
                     return res;

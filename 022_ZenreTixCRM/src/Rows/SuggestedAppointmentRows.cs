@@ -117,7 +117,7 @@ namespace ZenreTix.CRM.Rows
                             restriction = TableInfo.Name.Like(S.Parameter("%" + _name + "%"));
                             break;
                         default:
-                            restriction = TableInfo.Name.Like(S.Parameter(_name));
+                            restriction = TableInfo.Name.Equal(S.Parameter(_name));
                             break;
                     }
                     return restriction;

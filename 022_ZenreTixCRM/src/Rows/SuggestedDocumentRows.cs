@@ -241,11 +241,10 @@ namespace ZenreTix.CRM.Rows
 						case StringSearchType.Contains:
 							adc = TableInfo.Name.Like(S.Parameter("%" + _name + "%"));
 							break;
-						// Exact, and any search type not listed, compares with LIKE on the bare
-						// parameter, so wildcard characters inside the name still match as
-						// wildcards.
+						// Exact, and any search type not listed, compares for equality, so
+						// wildcard characters inside the name are matched literally.
 						default:
-							adc = TableInfo.Name.Like(S.Parameter(_name));
+							adc = TableInfo.Name.Equal(S.Parameter(_name));
 							break;
 					}
 					return adc;
