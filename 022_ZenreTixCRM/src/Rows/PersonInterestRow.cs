@@ -476,12 +476,15 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{
+				if( !IsSaving && !this._sentries.FieldRight(this._tableInfo.PersonId).CanDo(EFieldRight.Read) )
+					return 0;
 				return _currentPersonId;
 			}
 			set
 			{
 				if( _currentPersonId != value )
 				{
+					this._sentries.FieldRight(this._tableInfo.PersonId).DemandRight(EFieldRight.Update);
 					_currentPersonId = value;
 				}
 			}
