@@ -9,7 +9,8 @@ using ZenreTix.Factory;
 
 namespace Enterprise.Tests.Lists
 {
-    /// <summary>The lists job in local mode, behind the licence check: a business added to its list, and a user-defined field of contacts.</summary>
+    /// <summary>The lists job in local mode, behind the licence check: a business added to its list, a user-defined field of contacts, and the
+    /// e-mail address list.</summary>
     [Collection(NetServerSetup.Collection)]
     public class ListJobTests
     {
@@ -48,6 +49,25 @@ namespace Enterprise.Tests.Lists
             UserDefinedFieldInfo read = fields.GetUserDefinedFieldInfo(field.UDefFieldId);
             Assert.Equal((UDefType.Contact, UDefFieldType.ShortText, "Felt " + name), (read.Type, read.FieldType, read.FieldLabel));
             Assert.Contains(fields.GetUserDefinedFieldList(UDefType.Contact), f => f.UDefFieldId == field.UDefFieldId);
+            // The field types a published short-text field of contacts may take, its extra info in the declared comma form.
+            Assert.Contains(ClassFactory.Create<IMDOAgent>().GetList("UdefFieldType", true, "Contact,ShortText,true", false), i => i.Id == (int)UDefFieldType.ShortText);
+        }
+
+        // The e-mail address list searched by a company's name that no person's address matches: the company's own address
+        // is listed, pointing at the company.
+        [Fact]
+        public void CompanyAddressFoundByTheCompanyNameCarriesTheCompany()
+        {
+            BehindTheLicenceCheck.SignIn(10031, "listjob2");
+            string name = "Skarv " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            IContactAgent contacts = ClassFactory.Create<IContactAgent>();
+            ContactEntity contact = contacts.CreateDefaultContactEntity();
+            contact.Name = name;
+            contact.Emails = new[] { new EntityElement { Value = "post@skarv.example", Description = "" } };
+            contact = contacts.SaveContactEntity(contact);
+
+            MDOListItem item = Assert.Single(ClassFactory.Create<IMDOAgent>().GetListWithRestriction("emailaddress", "", name));
+            Assert.Equal("{contact_id=" + contact.ContactId + "}", item.ToolTip);
         }
     }
 }
