@@ -1,3 +1,4 @@
+using MySqlConnector;
 using Xunit;
 using ZenreTix.CRM.Services;
 using ZenreTix.Factory;
@@ -40,6 +41,41 @@ namespace Enterprise.Tests.Sales
             SaleEntity read = ClassFactory.Create<ISaleAgent>().GetSaleEntity(sale.SaleId);
             Assert.Equal(("Ti tonn torsk", 125000.0, sale.Contact.ContactId), (read.Heading, read.Amount, read.Contact.ContactId));
             Assert.NotEqual(0, read.Contact.ContactId);
+        }
+
+        // A sale saved with no sale type gets the one of the user's DefaultSaleType preference, not the first in the list.
+        [Fact]
+        public void SaleWithNoTypeGetsTheDefaultSaleTypeOfThePreference()
+        {
+            using (var connection = new MySqlConnection("Server=127.0.0.1;Database=crm7;User ID=crm;Password=crm"))
+            using (var command = new MySqlCommand("DELETE FROM SALETYPE WHERE SALETYPE_ID IN (9702, 9703); " +
+                "INSERT INTO SALETYPE (SALETYPE_ID, NAME, `RANK`) VALUES (9702, 'salejob first', 1), (9703, 'salejob second', 2)", connection))
+            {
+                connection.Open();
+                command.ExecuteNonQuery();
+            }
+            try
+            {
+                BehindTheLicenceCheck.SignIn(9702, "saletypejob", "sale", "sale-cal");
+                ClassFactory.Create<IPreferenceAgent>().SavePreference(new Preference { Specification = new PreferenceSpec { Section = "Defaults", Key = "DefaultSaleType" }, RawValue = "9703" });
+
+                ISaleAgent sales = ClassFactory.Create<ISaleAgent>();
+                SaleEntity sale = sales.CreateDefaultSaleEntity();
+                sale.Heading = "Sild";
+                sale.SaleType = null;
+                sale = sales.SaveSaleEntity(sale);
+
+                Assert.Equal(9703, sales.GetSaleEntity(sale.SaleId).SaleType.Id);
+            }
+            finally
+            {
+                using (var connection = new MySqlConnection("Server=127.0.0.1;Database=crm7;User ID=crm;Password=crm"))
+                using (var command = new MySqlCommand("DELETE FROM SALETYPE WHERE SALETYPE_ID IN (9702, 9703)", connection))
+                {
+                    connection.Open();
+                    command.ExecuteNonQuery();
+                }
+            }
         }
 
         // A quote on a sale through a quote connection to an ERP's connector (which needs the integration licence, erp-sync):
