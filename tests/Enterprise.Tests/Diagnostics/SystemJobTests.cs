@@ -5,6 +5,7 @@ using Xunit;
 using ZenreTix.CRM.ArchiveLists;
 using ZenreTix.CRM.Cache;
 using ZenreTix.CRM.Services;
+using ZenreTix.Data;
 using ZenreTix.Factory;
 
 namespace Enterprise.Tests.Diagnostics
@@ -68,6 +69,29 @@ namespace Enterprise.Tests.Diagnostics
             Assert.Equal("Nordland", replication.GetSatellite(10500).Area.Name);
             replication.SetFreetextSearchEnabledOnArea(10500, true);
             Assert.True(replication.GetArea(10500).FreetextEnabeled);
+        }
+
+        [Fact]
+        public void ImportPreviewFindsAPersonByTheLastOfItsEmailAddresses()
+        {
+            BehindTheLicenceCheck.SignIn(10501, "importjob");
+            // The user's import rule, as the admin client saves it: persons are matched by their e-mail addresses.
+            ClassFactory.Create<IPreferenceAgent>().SavePreference(new Preference { Specification = new PreferenceSpec { Section = "Import", Key = "AdminImportPersonDuplicate" },
+                RawValue = ((int)ImportPersonDuplicateMatch.EMailAddress).ToString() });
+            string word = "imp" + Guid.NewGuid().ToString("N").Substring(0, 12), mail = Guid.NewGuid().ToString("N").Substring(0, 12);
+            PersonEntity person = Data.ContactJobTests.SaveContactWithPerson(word, "Kari", "Lund").Person;
+            IPersonAgent persons = ClassFactory.Create<IPersonAgent>();
+            PersonEntity entity = persons.GetPersonEntity(person.PersonId);
+            entity.Emails = new[] { new EntityElement { Value = $"b.{mail}@kunde.example", Description = "" } };
+            persons.SavePersonEntity(entity);
+
+            // A line naming the stored address after one that sorts before it: the stored person is the one updated.
+            string[] header = { "contact.name", "person.firstname", "person.lastname", "person.title", "person.email", "person.email" };
+            IImportAgent import = ClassFactory.Create<IImportAgent>();
+            ImportLine line = import.CreateDefaultImportLine(header.Length);
+            line.Values = new[] { word, "Kari", "Lund", "Dr", $"a.{mail}@kunde.example", $"b.{mail}@kunde.example" };
+            line.Selected = true;
+            Assert.Equal(ImportAction.UpdatePerson, import.PreviewImport(new[] { line }, header, "en-US", "")[0].Operation & ImportAction.UpdatePerson);
         }
     }
 }

@@ -99,5 +99,32 @@ namespace Enterprise.Tests.Documents
 
             Assert.Equal("<p>Dear Fjellstue Bakeri</p>", Read(documents.GetDocumentStream(letter.DocumentId)));
         }
+
+        [Fact]
+        public void AttentionSalutationFromATooltipThatNamesItselfIsMerged()
+        {
+            // A Mr/Ms list item as the admin client stores it, its tooltip a template that names the attention salutation again.
+            using (var connection = new MySqlConnection("Server=127.0.0.1;Database=crm7;User ID=crm;Password=crm"))
+            using (var command = new MySqlCommand("DELETE FROM MRMRS WHERE MRMRS_ID = @id; " +
+                "INSERT INTO MRMRS (MRMRS_ID, NAME, TOOLTIP) VALUES (@id, 'docjob-mrs', 'Dear <atsa>')", connection))
+            {
+                connection.Open();
+                command.Parameters.AddWithValue("@id", 10402);
+                command.ExecuteNonQuery();
+            }
+            BehindTheLicenceCheck.SignIn(10400, "docjob");
+            ClassFactory.Create<IDiagnosticsAgent>().FlushCachesByName(new[] { "MDOListTableMrMrsCache" });
+            var (contact, person) = Data.ContactJobTests.SaveContactWithPerson("Fjellstue Bakeri", "Per", "Bakke");
+            IPersonAgent persons = ClassFactory.Create<IPersonAgent>();
+            PersonEntity entity = persons.GetPersonEntity(person.PersonId);
+            entity.Mrmrs = "docjob-mrs";
+            persons.SavePersonEntity(entity);
+
+            // The nested tag gives nothing rather than waiting for the expansion around it.
+            var merge = System.Threading.Tasks.Task.Run(() => ClassFactory.Create<IDocumentAgent>().SubstituteTemplateVariables("<atsa>",
+                GeneratorEncoding.Text, contact.ContactId, person.PersonId, 0, 0, 0, 0, 0, null));
+            Assert.True(merge.Wait(System.TimeSpan.FromSeconds(60)));
+            Assert.Equal("Dear ", merge.Result);
+        }
     }
 }
