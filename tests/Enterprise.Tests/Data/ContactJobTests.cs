@@ -56,6 +56,13 @@ namespace Enterprise.Tests.Data
             Assert.Equal("Fjellheim Bygg AS", ClassFactory.Create<IContactAgent>().GetContactEntity(contact.ContactId).Name);
             PersonEntity read = ClassFactory.Create<IPersonAgent>().GetPersonEntity(person.PersonId);
             Assert.Equal(("Kari", "Nordmann", contact.ContactId), (read.Firstname, read.Lastname, read.Contact.ContactId));
+
+            // The contact's info text is stored with its line breaks normalized to CR+LF.
+            IContactAgent contacts = ClassFactory.Create<IContactAgent>();
+            ContactEntity described = contacts.GetContactEntity(contact.ContactId);
+            described.Description = "Bygg og anlegg\nsiden 1952";
+            contacts.SaveContactEntity(described);
+            Assert.Equal("Bygg og anlegg\r\nsiden 1952", contacts.GetContactEntity(contact.ContactId).Description);
         }
 
         [Fact]
