@@ -212,6 +212,46 @@ namespace Enterprise.Tests.Batch
             Assert.Equal(2L, Convert.ToInt64(Query($"SELECT COUNT(*) FROM APPOINTMENT WHERE CONTACT_ID = {contact.ContactId} AND TYPE = {(int)AppointmentType.Document}")));
         }
 
+        // A merge over a selection of sales goes to the sales' contact persons, but not to one who has retired.
+        [Fact]
+        public void MailMergeOverASaleSelectionLeavesOutTheRetiredPerson()
+        {
+            SignIn(10808, "batchmergesale", "admin-all", "selection", "selection-cal", "sale", "sale-cal");
+            Query($"DELETE FROM DOCTMPL WHERE DOCTMPL_ID = 10808; INSERT INTO DOCTMPL (DOCTMPL_ID, NAME, FILENAME, RECORD_TYPE) VALUES (10808, 'batchmergesale', 'batchmerge.txt', {(int)DocTmplType.Document})");
+            System.IO.File.WriteAllText(System.IO.Path.Combine(System.IO.Directory.CreateDirectory(System.IO.Path.Combine(NetServerSetup.Settings["ZenreTix:Documents:ArchivePath"], "Template")).FullName, "batchmerge.txt"), "Dear <name>");
+            var kept = Data.ContactJobTests.SaveContactWithPerson("Kaiabakeriet", "Ola", "Kai");
+            var retired = Data.ContactJobTests.SaveContactWithPerson("Kaiabakeriet", "Per", "Kai");
+            Query($"UPDATE PERSON SET RETIRED = 1 WHERE PERSON_ID = {retired.Person.PersonId}");
+            ISaleAgent sales = ClassFactory.Create<ISaleAgent>();
+            int[] saleIds = new[] { kept, retired }.Select(member =>
+            {
+                SaleEntity sale = sales.CreateDefaultSaleEntity();
+                sale.Contact = new Contact { ContactId = member.Contact.ContactId };
+                sale.Person = new Person { PersonId = member.Person.PersonId };
+                sale.Heading = "batchmergesale";
+                return sales.SaveSaleEntity(sale).SaleId;
+            }).ToArray();
+            IDocumentAgent documents = ClassFactory.Create<IDocumentAgent>();
+            DocumentEntity document = documents.CreateDefaultDocumentEntity();
+            document.Contact = ClassFactory.Create<IContactAgent>().GetContact(kept.Contact.ContactId);
+            document.DocumentTemplate = ClassFactory.Create<IListAgent>().GetDocumentTemplate(10808);
+            document.Header = "batchmergesale";
+            document.Name = "batchmerge.txt";
+            document = documents.CreateNewPhysicalDocumentFromTemplate(kept.Contact.ContactId, 0, 0, documents.SaveDocumentEntity(document).DocumentId, 0, 0, 0, null);
+            ISelectionAgent selections = ClassFactory.Create<ISelectionAgent>();
+            SelectionEntity selection = selections.CreateDefaultSelectionEntity();
+            selection.Name = "batchmergesale";
+            selection.TargetTableNumber = QuadaDor.GetCurrent().Dictionary["sale"].TableNumber;
+            selection = selections.SaveSelectionEntity(selection);
+            selections.AddSelectionMembers(selection.SelectionId, saleIds);
+
+            selections.StartMailMerge(new MailMergeSettings { SelectionId = selection.SelectionId, DocumentId = document.DocumentId,
+                MailMergeDeliveryType = EMailMergeTargetType.Printer, SaveDocument = true });
+            Assert.Equal(BatchTaskState.Succeeded, RunToEnd("MailMergeBatchPlugin", 10808).State);
+            string documentsOf = $"SELECT COUNT(*) FROM APPOINTMENT WHERE TYPE = {(int)AppointmentType.Document} AND CONTACT_ID = ";
+            Assert.Equal((2L, 0L), (Convert.ToInt64(Query(documentsOf + kept.Contact.ContactId)), Convert.ToInt64(Query(documentsOf + retired.Contact.ContactId))));
+        }
+
         [Fact]
         public void UserDefinedFieldPublishMovesAFieldToItsNewType()
         {
