@@ -1006,8 +1006,8 @@ namespace ZenreTix.CRM.Import
 			}
 			if (_columnsDictionary.TryGetValue("person.info", out pos))
 			{
-				// This passes the contact's duplicate action rather than the person's.
-				changed |= SaveInfo("person.info", importRow, newPerson, _duplicateContactAction, pos, isDupPerson, saveForReal);
+				// This passes the person's duplicate action.
+				changed |= SaveInfo("person.info", importRow, newPerson, _duplicatePersonAction, pos, isDupPerson, saveForReal);
 			}
 
 			// Set the birth date fields
@@ -1619,7 +1619,7 @@ namespace ZenreTix.CRM.Import
 		/// <summary>
 		/// Sets user-defined fields from their "type.progid" columns. Parse failures skip just that
 		/// field. List fields with no match fall back to the list default when the setting is
-		/// Default. anyChanges reflects the last list field handled, not all of them.
+		/// Default. anyChanges reflects whether any field was set.
 		/// </summary>
 		private bool SaveUDef(Dictionary<string, object> entity, ImportItem importRow, bool isDuplicate, ImportDuplicateAction duplicateAction, bool saveForReal, string culture, UDefType uDefType)
 		{
@@ -1683,7 +1683,7 @@ namespace ZenreTix.CRM.Import
 
 								if (oldUdefItem == currentUdefImportPosition)
 								{
-									anyChanges = false;
+									// Value already held; earlier changes stay recorded.
 								}
 								else
 								{
@@ -1974,10 +1974,10 @@ namespace ZenreTix.CRM.Import
 			{
 				var personEmailToSort = new List<string>();
 				personEmail.ForEach(personEmailToSort.Add);
-				// A single value gets a trailing ";" and several are sorted and joined with ";",
-				// so "b@x;a@x" and "a@x;b@x" give the same key "A@X;B@X:" plus the contact key.
-				// Because of the trailing ";", one address never equals a joined key of several.
-				var pEmail = personEmail.Count == 1 ? personEmail[0] + ";" : String.Join(";", (personEmailToSort.OrderBy(q => q)).ToArray());
+				// The values are sorted and each gets a trailing ";", so "b@x;a@x" and "a@x;b@x"
+				// give the same key "A@X;B@X;:" plus the contact key, as DuplicateHelper builds it.
+				// No values give an empty string.
+				var pEmail = String.Concat(personEmailToSort.OrderBy(q => q).Select(q => q + ";"));
 				if (String.IsNullOrEmpty(pEmail))
 				{
 					personKeys = new List<string>();
@@ -1989,7 +1989,7 @@ namespace ZenreTix.CRM.Import
 			{
 				var personPhoneToSort = new List<string>();
 				personPhone.ForEach(personPhoneToSort.Add);
-				var pPhone = personPhone.Count == 1 ? personPhone[0] + ";" : String.Join(";", (personPhoneToSort.OrderBy(q => q)).ToArray());
+				var pPhone = String.Concat(personPhoneToSort.OrderBy(q => q).Select(q => q + ";"));
 				if (String.IsNullOrEmpty(pPhone))
 				{
 					personKeys = new List<string>();

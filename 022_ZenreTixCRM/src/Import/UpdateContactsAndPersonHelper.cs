@@ -468,6 +468,7 @@ namespace ZenreTix.CRM.Import
 
             foreach (var rowData in _rowsToInsertFrom)
             {
+                row = new object[table.Fields.Count()];
                 // Writing the new id into rowData is what lets ResolveExternalKeys and the
                 // TextId/Userdef lookups on contacts and persons find the database id after the
                 // insert.
@@ -483,7 +484,7 @@ namespace ZenreTix.CRM.Import
                         if (field.ConceptualType == DictFieldType.Varchar ||
                             field.ConceptualType == DictFieldType.Text)
                         {
-                            if (((string)fieldValue).Length > field.Length)
+                            if (field.Length > 0 && ((string)fieldValue).Length > field.Length)
                             {
                                 fieldValue = ((string)fieldValue).Substring(0, field.Length - 1);
                             }

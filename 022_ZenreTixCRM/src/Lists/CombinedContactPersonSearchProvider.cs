@@ -31,6 +31,8 @@ namespace ZenreTix.CRM.Lists
         {
             _hasWildcard = false;
             _usingContains = false;
+            _searchValue = null;
+            _searchTerms = null;
         }
 
         protected override TableInfo TableInfo
@@ -138,8 +140,7 @@ namespace ZenreTix.CRM.Lists
 
                 _searchTerms = terms.ToArray();
             }
-            // Runs with _searchTerms from an earlier call when searchValue is blank, and with null
-            // terms if no search has run yet.
+            // Runs with null terms when searchValue is blank.
             SetSearchRestrictions(sql, _hasWildcard);
         }
 
@@ -433,7 +434,7 @@ namespace ZenreTix.CRM.Lists
         {
             // Sorting and de-duplication only happen when there are search terms; otherwise the
             // read order stays as it is.
-            var ids = new HashSet<int>();
+            var ids = new HashSet<string>();
             if (_searchTerms != null && _searchTerms.Length > 0)
             {
                 items.Sort(delegate (ISoListItem x, ISoListItem y)
@@ -444,10 +445,9 @@ namespace ZenreTix.CRM.Lists
                 short idx = 1;
                 foreach (var item in items)
                 {
-                    var id = item.Id;
+                    var id = item.Type + ":" + item.Id;
                     // Only the first item with an id, in the sorted order, is kept. Contact and
-                    // person ids are not kept apart here, so a person can hide a contact that has
-                    // the same number.
+                    // person ids are kept apart by the item type.
                     if (!ids.Contains(id))
                     {
                         item.Rank = idx++;
