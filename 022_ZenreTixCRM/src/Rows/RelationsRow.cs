@@ -531,11 +531,10 @@ namespace ZenreTix.CRM.Rows
 			if (IsDirty)
 				s += "[Dirty] ";
 			s += "(" + this.RelationId.ToString() + ") ";
-			// The raw current comment is used here, with no read-right check, so ToString can show
-			// a comment that the Relcomment getter would hide. The key comes from RelationId,
-			// which has no rights check.
-			if (_currentRelcomment != string.Empty)
-				s += _currentRelcomment + ", ";
+			// The comment is read through the Relcomment getter, so it is hidden without read
+			// right. The key comes from RelationId, which has no rights check.
+			if (this.Relcomment != string.Empty)
+				s += this.Relcomment + ", ";
 			return s;
 		}
 
