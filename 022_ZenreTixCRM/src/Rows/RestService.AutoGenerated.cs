@@ -1091,15 +1091,20 @@ namespace ZenreTix.CRM.Rows {
         }
 
         /// <summary>
-        /// Unlike every other field, Usage has no read or write right check, so it reads and
-        /// assigns freely whatever the field rights say.
+        /// Like every other field, Usage is subject to the read and write right checks of its
+        /// field rights.
         /// </summary>
         public virtual ZenreTix.Data.DashTileUsage Usage {
             get {
+                if ((!(this.IsSaving) 
+                            && !(this._sentries.FieldRight(this._tableInfo.Usage).CanDo(ZenreTix.CRM.Security.EFieldRight.Read)))) {
+                    return ((ZenreTix.Data.DashTileUsage)(0));
+                }
                 return this._currentUsage;
             }
             set {
                 if ((this._currentUsage != value)) {
+                    this._sentries.FieldRight(this._tableInfo.Usage).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                     this._currentUsage = value;
                 }
             }
