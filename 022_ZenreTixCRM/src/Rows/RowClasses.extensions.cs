@@ -58,19 +58,18 @@ namespace ZenreTix.CRM.Rows
         /// <param name="record">The record from which to read the data.</param>
         public static OLESubjectRecordData FromRecord(this TargetedDataRecord<OLESubjectTableInfo> record)
         {
-            // Each value is cast directly to its field type, so the record must contain every
-            // column shown here.
+            // Each value is read only where the record holds its column and it is not NULL, so a
+            // column left out of the select keeps the default value.
             var ti = record.Table;
-            return new OLESubjectRecordData
-            {
-                OLESubjectId = (int)record.GetValue(ti.OLESubjectId),
-                Predefined = (short)record.GetValue(ti.Predefined),
-                Registered = (DateTime)record.GetValue(ti.Registered),
-                RegisteredAssociateId = (int)record.GetValue(ti.RegisteredAssociateId),
-                Updated = (DateTime)record.GetValue(ti.Updated),
-                UpdatedAssociateId = (int)record.GetValue(ti.UpdatedAssociateId),
-                UpdatedCount = (short)record.GetValue(ti.UpdatedCount)
-            };
+            var data = new OLESubjectRecordData();
+            record.Reader.TryGetValue(ti.OLESubjectId, ref data.OLESubjectId);
+            record.Reader.TryGetValue(ti.Predefined, ref data.Predefined);
+            record.Reader.TryGetValue(ti.Registered, ref data.Registered);
+            record.Reader.TryGetValue(ti.RegisteredAssociateId, ref data.RegisteredAssociateId);
+            record.Reader.TryGetValue(ti.Updated, ref data.Updated);
+            record.Reader.TryGetValue(ti.UpdatedAssociateId, ref data.UpdatedAssociateId);
+            record.Reader.TryGetValue(ti.UpdatedCount, ref data.UpdatedCount);
+            return data;
         }
 
         /// <summary>
