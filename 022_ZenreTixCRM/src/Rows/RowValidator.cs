@@ -210,7 +210,11 @@ namespace ZenreTix.CRM.Rows
                         // subclass such as MemoryStream is named "System.IO.MemoryStream" and does
                         // not match the Stream overload.
                         if (methodParameters[0].ParameterType.FullName == (methodParameters[0].ParameterType.IsByRef ? fieldType.FullName + "&" : fieldType.FullName))
-                            methodInfo.Invoke(this, new object[] { field, fieldInfo });
+                        {
+                            var args = new object[] { field, fieldInfo };
+                            methodInfo.Invoke(this, args);
+                            field = args[0];
+                        }
                     }
                 }
             }
