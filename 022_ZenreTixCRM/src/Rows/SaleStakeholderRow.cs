@@ -297,11 +297,19 @@ namespace ZenreTix.CRM.Rows
 		/// </summary>
 		public virtual int SaleId
 		{
-			get { return _currentSaleId; }
+			get
+			{
+				if (!IsSaving && !_sentries.FieldRight( _tableInfo.SaleId ).CanDo( EFieldRight.Read ))
+					return 0;
+				return _currentSaleId;
+			}
 			set
 			{
 				if (_currentSaleId != value)
+				{
+					_sentries.FieldRight( _tableInfo.SaleId ).DemandRight( EFieldRight.Write );
 					_currentSaleId = value;
+				}
 			}
 		}
 		
@@ -577,8 +585,8 @@ namespace ZenreTix.CRM.Rows
 			}		
 			set
 			{
-				// Goes through the public properties, so every field but SaleId demands write
-				// right when the value changes.
+				// Goes through the public properties, so every field demands write right when the
+				// value changes.
 				switch (fieldName.ToLowerInvariant().Replace("_","")) 
 				{
 					case "salestakeholderid":
