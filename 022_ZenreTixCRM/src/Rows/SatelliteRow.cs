@@ -368,10 +368,10 @@ namespace ZenreTix.CRM.Rows {
             // The DSN part is omitted when it is empty.
             retVal += "(" + this.SatelliteId.ToString() + ") ";
 
-		// Reads the backing field directly, so the DSN shows even when the caller lacks the right
-		// to read it through the property.
-		if (_currentDSN != string.Empty)
-			retVal += _currentDSN + ", ";
+		// Reads the DSN through the property, so it is left out when the caller lacks the right
+		// to read it.
+		if (this.DSN != string.Empty)
+			retVal += this.DSN + ", ";
 		
             return retVal;
         }
