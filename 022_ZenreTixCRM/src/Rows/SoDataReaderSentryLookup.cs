@@ -49,9 +49,8 @@ namespace ZenreTix.CRM.Rows
                     }
                     if (fields == null)
                     {
-                        // Returning here stops the whole loop, so tables after the first one
-                        // lacking a sentry are never read; fields already copied stay.
-                        return;
+                        // A table lacking a sentry is skipped; the tables after it are still read.
+                        continue;
                     }
                     foreach (FieldInfo field in fields)
                     {
