@@ -296,13 +296,12 @@ namespace ZenreTix.CRM.Rows
         {
             if (reader.Sentries != null)
             {
-                // Each load replaces the row's sentries with those of the reader for this table; a
-                // null here makes the later calls on _sentries throw.
+                // Each load replaces the row's sentries with those of the reader for this table.
                 _sentries = reader.Sentries.GetSentryCollectionForTable(index.InternalTableInfo);
             }
             else
             {
-                _sentries = null;
+                _sentries = new SentryCollection();
             }
 
             OnLoad(reader, index.InternalTableInfo);
@@ -331,7 +330,7 @@ namespace ZenreTix.CRM.Rows
             }
             else
             {
-                _sentries = null;
+                _sentries = new SentryCollection();
             }
 
             OnLoad(reader, tableInfo);
@@ -349,7 +348,7 @@ namespace ZenreTix.CRM.Rows
             }
             else
             {
-                _sentries = null;
+                _sentries = new SentryCollection();
             }
             OnLoad(reader, tableInfo);
             // OnLoaded runs before the right is taken from the index table, so field writes inside
@@ -1112,7 +1111,7 @@ namespace ZenreTix.CRM.Rows
                                 }
                                 else
                                 {
-                                    _sentries = null;
+                                    _sentries = new SentryCollection();
                                 }
 
                                 if ((_sentries != null) && (_sentries.Count > 0) && (_idx != null))
@@ -1154,8 +1153,7 @@ namespace ZenreTix.CRM.Rows
                     dbcon.Close();
                 }
 
-                // This runs after the connection closes; if the reader had no sentries, _sentries
-                // is null here and this call throws.
+                // This runs after the connection closes.
                 _sentries.AddLookup(this);
                 _sentries.ClearRights();
             }
