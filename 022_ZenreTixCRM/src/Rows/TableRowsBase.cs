@@ -544,9 +544,16 @@ namespace ZenreTix.CRM.Rows
         #region void IList.Insert(int i, object o)
         void IList.Insert(int i, object o)
         {
-            // The row is appended to the end, and the events report the position it really landed
-            // at.
-            int index = _innerList.Add(o);
+            // The row is inserted at the given position and set up the same way as in Add, and
+            // the events report that position.
+            TableRowBase row = (TableRowBase)o;
+            if (_idx != null && row.IsNew)
+                _idx.UpdateRow(row);
+            _innerList.Insert(i, row);
+            int index = i;
+            OnAdded(row, index);
+            row.SetSaveOwner(this);
+            row.Sentries.Add(_sentries);
             _onCollectionChanged?.Invoke(this, new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Add, o, index));
             ListChanged?.Invoke(this, new ListChangedEventArgs(ListChangedType.ItemAdded, index));
         }
