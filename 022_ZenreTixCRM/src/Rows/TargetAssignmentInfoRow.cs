@@ -748,9 +748,9 @@ namespace ZenreTix.CRM.Rows
         /// </remarks>
         public virtual int TargetDimensionItemId
         {
-            // Unlike the other columns, this getter and setter check no field rights.
             get
             {
+                if (!IsSaving && !_sentries.FieldRight(_tableInfo.TargetDimensionItemId).CanDo(EFieldRight.Read)) return 0;
                 return _currentTargetDimensionItemId;
             }
 
@@ -758,6 +758,7 @@ namespace ZenreTix.CRM.Rows
             {
                 if (_currentTargetDimensionItemId != value)
                 {
+                    _sentries.FieldRight(_tableInfo.TargetDimensionItemId).DemandRight(EFieldRight.Write);
                     _currentTargetDimensionItemId = value;
                 }
             }
