@@ -33,8 +33,8 @@ namespace ZenreTix.CRM.Rows
     }
 
     /// <summary>
-    /// Each cast is direct, so a DBNull or a column of another type throws InvalidCastException
-    /// rather than giving a default.
+    /// Each cast is direct, so a DBNull (except a NULL LogCode, read as 0) or a column of another
+    /// type throws InvalidCastException rather than giving a default.
     /// </summary>
     public static TicketLogRecordData FromRecord(this TargetedDataRecord<TicketLogTableInfo> record)
     {
@@ -43,7 +43,7 @@ namespace ZenreTix.CRM.Rows
       {
         TicketLogId = (int)record.Reader[ti.TicketLogId],
         TicketId = (int)record.Reader[ti.TicketId],
-        LogCode = (short)record.Reader[ti.LogCode],
+        LogCode = (short?)record.Reader[ti.LogCode] ?? 0,
         LogWho = (string)record.Reader[ti.LogWho],
         LogWhen = (DateTime)record.Reader[ti.LogWhen],
         LogDescription = (string)record.Reader[ti.LogDescription],
