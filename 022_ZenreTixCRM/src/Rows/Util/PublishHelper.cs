@@ -210,7 +210,7 @@ namespace ZenreTix.CRM.Rows.Util
 			{
 				return PublishSaveState.Delete;
 			}
-			if (_persistedPublishStart != _currentPublishStart || _persistedPublishEnd != _currentPublishEnd)
+			if (_currentIsPublished && (_persistedPublishStart != _currentPublishStart || _persistedPublishEnd != _currentPublishEnd))
 			{
 				return PublishSaveState.Update;
 			}
