@@ -83,7 +83,7 @@ namespace ZenreTix.CRM.Rows.Util
             getCol.SqlCommand = cols;
 
             object ret = getCol.ExecuteScalar();
-            if (ret == DBNull.Value || (int)ret == 0)
+            if (ret == null || ret == DBNull.Value || (int)ret == 0)
             {
                 // The lookup is tried three ways: the label exactly, then without a trailing
                 // colon, then with one added. The first match found is used.
@@ -104,8 +104,8 @@ namespace ZenreTix.CRM.Rows.Util
             }
 
             // When a row exists but ColumnId is 0, the value stays 0 and is returned as is. Only
-            // DBNull leads to the exception below.
-            if (ret == DBNull.Value || (int)ret == 0)
+            // a missing value leads to the exception below.
+            if (ret == null || ret == DBNull.Value || (int)ret == 0)
             {
                 // Check if the caller included a ":", if not add it to the search.
                 if (!fieldLabel.EndsWith(":"))
@@ -127,7 +127,7 @@ namespace ZenreTix.CRM.Rows.Util
             // skips the close.
             conn.Close();
 
-            if (ret == DBNull.Value)
+            if (ret == null || ret == DBNull.Value)
                 throw new SoInvalidArgumentException("The fieldLabel does not evaluate to a value", typeof(string), fieldLabel);
 
             return (int)ret;
