@@ -795,14 +795,18 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{
-				// From CurrentStep onward the properties have no field-right checks, so reads and
-				// writes always succeed for these columns.
+				// These columns follow the same read rights as the fields above.
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.CurrentStep).CanDo(EFieldRight.Read))
+				{
+					return 0;
+				}
 				return _currentCurrentStep;
 			}
 			set
 			{
 				if (_currentCurrentStep != value)
 				{
+					_sentries.FieldRight(_tableInfo.CurrentStep).DemandRight(EFieldRight.Write);
 					_currentCurrentStep = value;
 				}
 			}
@@ -815,12 +819,17 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.WaitUntil).CanDo(EFieldRight.Read))
+				{
+					return DateTime.MinValue;
+				}
 				return _currentWaitUntil;
 			}
 			set
 			{
 				if (_currentWaitUntil != value)
 				{
+					_sentries.FieldRight(_tableInfo.WaitUntil).DemandRight(EFieldRight.Write);
 					_currentWaitUntil = value;
 				}
 			}
@@ -833,12 +842,17 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.LastCommunicationStep).CanDo(EFieldRight.Read))
+				{
+					return 0;
+				}
 				return _currentLastCommunicationStep;
 			}
 			set
 			{
 				if (_currentLastCommunicationStep != value)
 				{
+					_sentries.FieldRight(_tableInfo.LastCommunicationStep).DemandRight(EFieldRight.Write);
 					_currentLastCommunicationStep = value;
 				}
 			}
@@ -851,12 +865,17 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.DropoutReason).CanDo(EFieldRight.Read))
+				{
+					return string.Empty;
+				}
 				return _currentDropoutReason;
 			}
 			set
 			{
 				if (_currentDropoutReason != value)
 				{
+					_sentries.FieldRight(_tableInfo.DropoutReason).DemandRight(EFieldRight.Write);
 					_currentDropoutReason = value;
 				}
 			}
@@ -869,12 +888,17 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.StepStarted).CanDo(EFieldRight.Read))
+				{
+					return DateTime.MinValue;
+				}
 				return _currentStepStarted;
 			}
 			set
 			{
 				if (_currentStepStarted != value)
 				{
+					_sentries.FieldRight(_tableInfo.StepStarted).DemandRight(EFieldRight.Write);
 					_currentStepStarted = value;
 				}
 			}
@@ -887,12 +911,17 @@ namespace ZenreTix.CRM.Rows
 		{
 			get
 			{
+				if (!IsSaving && !_sentries.FieldRight(_tableInfo.StepLevel).CanDo(EFieldRight.Read))
+				{
+					return 0;
+				}
 				return _currentStepLevel;
 			}
 			set
 			{
 				if (_currentStepLevel != value)
 				{
+					_sentries.FieldRight(_tableInfo.StepLevel).DemandRight(EFieldRight.Write);
 					_currentStepLevel = value;
 				}
 			}
