@@ -827,12 +827,18 @@ public class WorkflowRow : TableRowBase {
     /// Set/get the value of the UseWorkflowStart field.
     /// </summary>
     virtual public short UseWorkflowStart {
-        // This field and the ones after it have no field-right checks on get or set, unlike the
-        // fields above. Any caller can read or change them.
-        get { return _currentUseWorkflowStart; }
+        // This field and the ones after it check field rights on get and set, like the fields
+        // above.
+        get {
+            if (!IsSaving && !_sentries.FieldRight(_tableInfo.UseWorkflowStart).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
+                return 0;
+            return _currentUseWorkflowStart;
+        }
         set {
-            if (_currentUseWorkflowStart != value)
+            if (_currentUseWorkflowStart != value) {
+                _sentries.FieldRight(_tableInfo.UseWorkflowStart).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                 _currentUseWorkflowStart = value;
+            }
         }
     }
 
@@ -840,10 +846,16 @@ public class WorkflowRow : TableRowBase {
     /// Set/get the value of the WorkflowStart field.
     /// </summary>
     virtual public DateTime WorkflowStart {
-        get { return _currentWorkflowStart; }
+        get {
+            if (!IsSaving && !_sentries.FieldRight(_tableInfo.WorkflowStart).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
+                return DateTime.MinValue;
+            return _currentWorkflowStart;
+        }
         set {
-            if (_currentWorkflowStart != value)
+            if (_currentWorkflowStart != value) {
+                _sentries.FieldRight(_tableInfo.WorkflowStart).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                 _currentWorkflowStart = value;
+            }
         }
     }
 
@@ -851,10 +863,16 @@ public class WorkflowRow : TableRowBase {
     /// Set/get the value of the UseEnrollmentEnd field.
     /// </summary>
     virtual public short UseEnrollmentEnd {
-        get { return _currentUseEnrollmentEnd; }
+        get {
+            if (!IsSaving && !_sentries.FieldRight(_tableInfo.UseEnrollmentEnd).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
+                return 0;
+            return _currentUseEnrollmentEnd;
+        }
         set {
-            if (_currentUseEnrollmentEnd != value)
+            if (_currentUseEnrollmentEnd != value) {
+                _sentries.FieldRight(_tableInfo.UseEnrollmentEnd).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                 _currentUseEnrollmentEnd = value;
+            }
         }
     }
 
@@ -862,10 +880,16 @@ public class WorkflowRow : TableRowBase {
     /// Set/get the value of the EnrollmentEnd field.
     /// </summary>
     virtual public DateTime EnrollmentEnd {
-        get { return _currentEnrollmentEnd; }
+        get {
+            if (!IsSaving && !_sentries.FieldRight(_tableInfo.EnrollmentEnd).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
+                return DateTime.MinValue;
+            return _currentEnrollmentEnd;
+        }
         set {
-            if (_currentEnrollmentEnd != value)
+            if (_currentEnrollmentEnd != value) {
+                _sentries.FieldRight(_tableInfo.EnrollmentEnd).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                 _currentEnrollmentEnd = value;
+            }
         }
     }
 
@@ -873,10 +897,16 @@ public class WorkflowRow : TableRowBase {
     /// Set/get the value of the TzLocationId field.
     /// </summary>
     virtual public int TzLocationId {
-        get { return _currentTzLocationId; }
+        get {
+            if (!IsSaving && !_sentries.FieldRight(_tableInfo.TzLocationId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
+                return 0;
+            return _currentTzLocationId;
+        }
         set {
-            if (_currentTzLocationId != value)
+            if (_currentTzLocationId != value) {
+                _sentries.FieldRight(_tableInfo.TzLocationId).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                 _currentTzLocationId = value;
+            }
         }
     }
 
@@ -884,10 +914,16 @@ public class WorkflowRow : TableRowBase {
     /// Set/get the value of the RemoveFromFlows field.
     /// </summary>
     virtual public int[] RemoveFromFlows {
-        get { return _currentRemoveFromFlows; }
+        get {
+            if (!IsSaving && !_sentries.FieldRight(_tableInfo.RemoveFromFlows).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
+                return [];
+            return _currentRemoveFromFlows;
+        }
         set {
-            if (_currentRemoveFromFlows != value)
+            if (_currentRemoveFromFlows != value) {
+                _sentries.FieldRight(_tableInfo.RemoveFromFlows).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                 _currentRemoveFromFlows = value;
+            }
         }
     }
 
@@ -895,10 +931,16 @@ public class WorkflowRow : TableRowBase {
     /// Set/get the value of the BlockLists field.
     /// </summary>
     virtual public int[] BlockLists {
-        get { return _currentBlockLists; }
+        get {
+            if (!IsSaving && !_sentries.FieldRight(_tableInfo.BlockLists).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
+                return [];
+            return _currentBlockLists;
+        }
         set {
-            if (_currentBlockLists != value)
+            if (_currentBlockLists != value) {
+                _sentries.FieldRight(_tableInfo.BlockLists).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                 _currentBlockLists = value;
+            }
         }
     }
 
@@ -906,10 +948,16 @@ public class WorkflowRow : TableRowBase {
     /// Set/get the value of the ExitFlowId field.
     /// </summary>
     virtual public int ExitFlowId {
-        get { return _currentExitFlowId; }
+        get {
+            if (!IsSaving && !_sentries.FieldRight(_tableInfo.ExitFlowId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
+                return 0;
+            return _currentExitFlowId;
+        }
         set {
-            if (_currentExitFlowId != value)
+            if (_currentExitFlowId != value) {
+                _sentries.FieldRight(_tableInfo.ExitFlowId).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                 _currentExitFlowId = value;
+            }
         }
     }
 
@@ -917,10 +965,16 @@ public class WorkflowRow : TableRowBase {
     /// Set/get the value of the ExitSuccessFlowId field.
     /// </summary>
     virtual public int ExitSuccessFlowId {
-        get { return _currentExitSuccessFlowId; }
+        get {
+            if (!IsSaving && !_sentries.FieldRight(_tableInfo.ExitSuccessFlowId).CanDo(ZenreTix.CRM.Security.EFieldRight.Read))
+                return 0;
+            return _currentExitSuccessFlowId;
+        }
         set {
-            if (_currentExitSuccessFlowId != value)
+            if (_currentExitSuccessFlowId != value) {
+                _sentries.FieldRight(_tableInfo.ExitSuccessFlowId).DemandRight(ZenreTix.CRM.Security.EFieldRight.Write);
                 _currentExitSuccessFlowId = value;
+            }
         }
     }
 
