@@ -513,12 +513,19 @@ public partial class WorkflowStepOptionLinkRow: TableRowBase
     }
 
     public virtual int Rank {
-        // Rank, unlike the other fields, has no read or write right check, though
+        // Rank, like the other fields, has read and write right checks, and
         // GetPersistedFieldValue does check read right for it.
-        get => _currentRank;
+        get {
+            if (!IsSaving && !_sentries.FieldRight(_tableInfo.Rank).CanDo(EFieldRight.Read))
+                return 0;
+
+            return _currentRank;
+        }
         set {
-            if (_currentRank != value)
+            if (_currentRank != value) {
+                _sentries.FieldRight(_tableInfo.Rank).DemandRight(EFieldRight.Write);
                 _currentRank = value;
+            }
         }
     }
 
