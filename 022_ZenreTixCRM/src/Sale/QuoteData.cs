@@ -718,7 +718,7 @@ namespace ZenreTix.CRM.Sale
 
                 if (existingQuoteLineRows.Count > 0)
                 {
-                    CacheQuoteLines(newAlternativeRow.QuoteAlternativeId, existingQuoteLineRows);    
+                    CacheQuoteLines(newAlternativeRow.QuoteAlternativeId, clonedQuoteLineRows);    
                 }
             }
 
