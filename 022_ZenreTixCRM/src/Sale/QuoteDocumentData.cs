@@ -383,6 +383,9 @@ namespace ZenreTix.CRM.Sale
             // DateTime.MinValue is printed as "-" instead of a date.
             Func<string, object, String> GetLocalizedDateTime = (frm, dt) => ((DateTime) dt) == DateTime.MinValue ? "-" : String.Format(_culture, frm, dt);
 
+            if (provider == null)
+                return retVal;
+
             var rows = provider.GetRows(String.Empty);
             foreach (var row in rows)
             {
@@ -406,7 +409,7 @@ namespace ZenreTix.CRM.Sale
                         // A display value in square brackets is an encoded value. Numbers get
                         // ":0", ":2" and ":5" decimal variants, and dates get six short and long
                         // variants, all in the document culture.
-                        if (data.DisplayValue.StartsWith("[") && data.DisplayValue.EndsWith("]"))
+                        if (data.DisplayValue != null && data.DisplayValue.StartsWith("[") && data.DisplayValue.EndsWith("]"))
                         {
                             var parsedValue =
                                 data.RawValue != null
