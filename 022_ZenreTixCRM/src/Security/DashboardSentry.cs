@@ -105,8 +105,8 @@ namespace ZenreTix.CRM.Security
         }
 
         /// <summary>
-        /// Non-admins cannot change sharing or pinning; the associate list is read-only only when
-        /// the persisted owner matches the current owner field.
+        /// Non-admins cannot change sharing or pinning; the associate list is read-only unless
+        /// the persisted owner is the current user.
         /// </summary>
         protected override void ComputeFieldRights()
         {
@@ -116,7 +116,8 @@ namespace ZenreTix.CRM.Security
                 _fieldRights[MainTable.VisibleForAll] = RightsFactory.Get(EFieldRight.Read);
                 _fieldRights[MainTable.VisibleForGroups] = RightsFactory.Get(EFieldRight.Read);
 
-                if (GetPersistedIntField(_queryInfo.MainTable.AssociateId) == AssociateId)
+                if (SoContext.CurrentPrincipal == null ||
+                    GetPersistedIntField(_queryInfo.MainTable.AssociateId) != BraviVanClaimsPrincipalExtensions.GetAssociateId(SoContext.CurrentPrincipal))
                     _fieldRights[MainTable.VisibleForAssociates] = RightsFactory.Get(EFieldRight.Read);
 
                 _fieldRights[MainTable.PinForAll] = RightsFactory.Get(EFieldRight.Read);
