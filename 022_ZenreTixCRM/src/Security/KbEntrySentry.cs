@@ -150,7 +150,7 @@ namespace ZenreTix.CRM.Security
             // These fields must be selected for ComputeTableRights; without them GetIntField would
             // not find the values.
             sql.ReturnFields.Add(ti.KbEntryId, ti.CreatedBy, ti.AccessLevel,
-                kbCategoryTableInfo.InheritedAccessLevel, kbCategoryTableInfo.CreatedBy);
+                kbCategoryTableInfo.KbCategoryId, kbCategoryTableInfo.InheritedAccessLevel, kbCategoryTableInfo.CreatedBy);
         }
     }
 
