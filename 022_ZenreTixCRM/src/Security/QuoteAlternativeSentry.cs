@@ -233,12 +233,12 @@ namespace ZenreTix.CRM.Security
                         MainTable.DiscountAmount, MainTable.DiscountPercent, MainTable.VAT, MainTable.VATInfo, MainTable.EarningAmount, MainTable.EarningPercent, MainTable.TotalPrice,
                         MainTable.ExtraField1, MainTable.ExtraField2, MainTable.ExtraField3, MainTable.ExtraField4, MainTable.ExtraField5
                     };
-                    // The listed fields are limited to read with a read-only hint, and only those
-                    // the query reads are touched.
+                    // Fields the query reads, other than the listed ones, are limited to read with
+                    // a read-only hint.
                     FieldRight fieldRightsAvailableForFrozenQuote = RightsFactory.Get(EFieldRight.Read | EFieldRight.UIHintReadOnly, fieldRightsReason);
-                    foreach (FieldInfo fi in fieldsInAlternativeThatAreAllowedToStayWritableEvenForFrozenQuotes)
+                    foreach (FieldInfo fi in interestingFieldsInQuoteAlternativeTable)
                     {
-                        if (interestingFieldsInQuoteAlternativeTable.Contains(fi))
+                        if (!fieldsInAlternativeThatAreAllowedToStayWritableEvenForFrozenQuotes.Contains(fi))
                             _fieldRights[fi] = _fieldRights[fi] & fieldRightsAvailableForFrozenQuote;
                     }
                 }
