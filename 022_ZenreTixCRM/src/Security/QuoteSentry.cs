@@ -59,6 +59,7 @@ namespace ZenreTix.CRM.Security
             int saleId = GetIntField(_queryInfo.MainTable.SaleId);
             if (_queryInfo.SaleTableInfo == null && saleId != 0)
             {
+                _queryInfo.SaleTableInfo = saleQueryInfo.MainTable;
                 Select sale = S.NewSelect();
                 sale.ReturnFields.Add(_queryInfo.SaleTableInfo.SaleId);
                 sale.Restriction = _queryInfo.SaleTableInfo.SaleId.Equal(saleId);
@@ -140,7 +141,7 @@ namespace ZenreTix.CRM.Security
             int saleId = GetIntField(_queryInfo.MainTable.SaleId);
 
             // parent permissions
-            var saleSentry = new SaleSentry(_queryInfo.SaleTableInfo, sentryLookup);
+            var saleSentry = new SaleSentry(_queryInfo.SaleTableInfo ?? TablesInfo.GetSaleTableInfo(), sentryLookup);
             // Shares the visible-for instance so the sale sentry evaluates against the table
             // joined into this query.
             saleSentry.SentryQueryInfo.VisibleForTableInfo = _queryInfo.VisibleForTableInfo;
