@@ -38,11 +38,11 @@ namespace ZenreTix.CRM.Security {
 			if(save == null || (save.SqlType != SqlType.IsUpdate && save.SqlType != SqlType.IsInsert))
 				return Task.FromResult(true);
 
-			// Inserts and updates reload only when they touch the flag bits or the record id, the
-			// two columns the loaded rights depend on.
+			// Inserts and updates reload only when they touch the flag bits, the field id or the
+			// record id, the three columns the loaded rights depend on.
 			var rct = save.InternalPrimaryKey.Parent as RefCountsTableInfo;
 			if(rct != null) {
-				if(save.InternalFieldValuePairs.HasField(rct.Flags) || save.InternalFieldValuePairs.HasField(rct.RecordId))
+				if(save.InternalFieldValuePairs.HasField(rct.Flags) || save.InternalFieldValuePairs.HasField(rct.FieldId) || save.InternalFieldValuePairs.HasField(rct.RecordId))
 					return Task.FromResult(true);
 			}
 			return Task.FromResult(false);
