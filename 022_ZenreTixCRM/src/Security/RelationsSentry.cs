@@ -160,9 +160,9 @@ namespace ZenreTix.CRM.Security {
 		/// </summary>
 		public void ModifySelect(Select sql, TableInfo tableInfo) {
 			var relations = (RelationsTableInfo)tableInfo;
-			// These columns must be selected, because row id, group and registered values are read
+			// These columns must be selected, because row id, associate, group and registered values are read
 			// from them when rights are computed.
-			sql.ReturnFields.Add(relations.RelationId, relations.GroupIdx, relations.Registered, relations.RegisteredAssociateId);
+			sql.ReturnFields.Add(relations.RelationId, relations.AssociateId, relations.GroupIdx, relations.Registered, relations.RegisteredAssociateId);
 		}
 	}
 
