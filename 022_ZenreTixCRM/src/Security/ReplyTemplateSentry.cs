@@ -117,6 +117,10 @@ namespace ZenreTix.CRM.Security {
 					rights = ETableRight.None;
 					reason = "Access to entry denied.";
 				}
+				else if (!isPublicRead && ownerId != userId && accessLevel == (int)DocAccess.Read) {
+					rights &= ~(ETableRight.Update | ETableRight.Delete);
+					reason = "Entry is read-only.";
+				}
 			}
 			_tableRights[MainTable] = RightsFactory.Get(rights, reason);
 		}
