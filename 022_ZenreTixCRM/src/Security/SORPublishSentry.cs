@@ -15,6 +15,8 @@ namespace ZenreTix.CRM.Security
         public SORPublishSentry(SentryQueryInfo<SORPublishTableInfo> coveredTables)
 			: base(coveredTables)
 		{
+			_queryInfo = coveredTables as SORPublishSentryQueryInfo
+				?? new SORPublishSentryQueryInfo((SORPublishTableInfo)MainTable);
 		}
 
         public SORPublishSentry(SORPublishTableInfo relationsTableInfo)
