@@ -398,7 +398,7 @@ namespace ZenreTix.CRM.Security
 			FieldRight fieldRight = RightsFactory.Get(EFieldRight.FULL);
 
 			// Repeats the guard from the top in case ignoring began meanwhile; if so, a full
-			// Administrate right may end up cached.
+			// Administrate right is returned without being cached.
 			if (field != null && !IsSentryIgnored && !Sentry.IgnoreSentry() && _enabled)
 			{
 				foreach (Sentry sen in GetTableSentries(field.Parent))
@@ -409,6 +409,8 @@ namespace ZenreTix.CRM.Security
 					fieldRight &= otherFieldRight;
 				}
 			}
+			else
+				return fieldRight;
 
 			//  cache
 			retRight = fieldRight;
