@@ -120,9 +120,9 @@ namespace ZenreTix.CRM.Security
                 tableRight, rowId, ownedBy, category, createdAt, createdBy, TicketIntent.Edit);
 
             TableRight ticketRight;
-            // Only a result of All counts as a grant. A partial mask falls through to the next
+            // Any surviving right counts as a grant. A result of None falls through to the next
             // lower intent.
-            if (EditRightsMask == ETableRight.All)
+            if (EditRightsMask != ETableRight.None)
             {
                 // This is custom views of the ticket client and probably not appliable for core products
                 if (SoContext.CurrentPrincipal is null || !SoContext.CurrentPrincipal.HasLicense("zenretix.ej-client"))
@@ -135,13 +135,13 @@ namespace ZenreTix.CRM.Security
                 ticketRight = RightsFactory.Get(EditRightsMask, EditRightsReason);
                 _messageRight = RightsFactory.Get(EditRightsMask, EditRightsReason);
             }
-            else if (ViewRightsMask == ETableRight.All)
+            else if (ViewRightsMask != ETableRight.None)
             {
                 // View access gives read-only rights on both the ticket and its messages.
                 ticketRight = RightsFactory.Get(ETableRight.Read, EditRightsReason);
                 _messageRight = RightsFactory.Get(ETableRight.Read, EditRightsReason);
             }
-            else if (NoRightsMask == ETableRight.All)
+            else if (NoRightsMask != ETableRight.None)
             {
                 // List-only users can see the ticket row but not its messages.
                 ticketRight = RightsFactory.Get(ETableRight.Read, ViewRightsReason);
@@ -396,6 +396,19 @@ namespace ZenreTix.CRM.Security
                             )
                         )
                         .Or(takenbycreatedByme)
+                    );
+                }
+                else if (!user.HasFlag(EjAccess.AccessListOthers))
+                {
+                    //	Without list rights only owned tickets are shown, and members only categories still require membership
+                    sql.JoinRestriction.LeftOuterJoin(ticketTableInfo.Category.Equal(ejCategoryTableInfo.EjCategoryId), ejCategoryTableInfo.Flags.HasFlag(S.Parameter(TicketCategoryFlags.MembersOnly)));
+                    sql.JoinRestriction.LeftOuterJoin(ejCategoryTableInfo.EjCategoryId.Equal(categoryMembershipTableInfo.CategoryId), categoryMembershipTableInfo.UserId.Equal(userId));
+
+                    sql.RestrictionAnd(
+                        ticketTableInfo.OwnedBy.Equal(userId)
+                            .And(ejCategoryTableInfo.EjCategoryId.IsNull()
+                                .Or(ejCategoryTableInfo.CategoryMaster.Equal(userId).Or(categoryMembershipTableInfo.CategoryId.IsNotNull())))
+                            .Or(takenbycreatedByme)
                     );
                 }
                 else
