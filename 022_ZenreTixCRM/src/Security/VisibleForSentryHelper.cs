@@ -16,12 +16,12 @@ namespace ZenreTix.CRM.Security
     public static class VisibleForSentryHelper
     {
         /// <summary>
-        /// Appointments get VisibleFor joined in, but only sales and selections are filtered by it;
-        /// for appointments the VisibleFor columns are returned instead.
+        /// Appointments and sale history get VisibleFor joined in, but only sales and selections are filtered by it;
+        /// for appointments and sale history the VisibleFor columns are returned instead.
         /// </summary>
         private static bool HasVisibleFor(TableInfo tableInfo)
         {
-            return tableInfo.Definition.Name switch
+            return tableInfo.IsSameTable(TablesInfo.GetSaleHistTableInfo()) || tableInfo.Definition.Name switch
             {
                 "appointment" => true,
                 "sale" => true,
