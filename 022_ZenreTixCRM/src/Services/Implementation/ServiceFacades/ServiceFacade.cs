@@ -241,11 +241,15 @@ namespace ZenreTix.CRM.Services.Implementation.ServiceFacades
                 await process.StandardInput.BaseStream.FlushAsync(cancellationToken);
                 process.StandardInput.BaseStream.Close();
 
-                // Output is read only after exit, so a reply larger than the pipe buffer can block
+                // Output and error streams are drained while waiting, so a large reply cannot block
                 // the child before it exits.
+                Task<string> outputTask = process.StandardOutput.ReadToEndAsync();
+                Task<string> errorTask = process.StandardError.ReadToEndAsync();
                 await process.WaitForExitAsync(cancellationToken);
+                string output = await outputTask;
+                await errorTask;
 
-                using StreamReader sr = process.StandardOutput;
+                using StringReader sr = new(output);
                 // An "<error>" line counts only as the first output line; later lines starting
                 // that way are treated as headers.
                 bool parseStatus = true;
@@ -293,11 +297,11 @@ namespace ZenreTix.CRM.Services.Implementation.ServiceFacades
 
         static void CheckForServiceException(string? result, ILogger<ServiceFacade> logger)
         {
-            // XML is treated as an error unless it begins with "</response>"; both cases are
+            // XML is treated as an error unless it begins with "<response>"; both cases are
             // logged at error level.
             if (!result.IsNullOrEmpty() && result![0] == '<')
             {
-                bool isError = !result.StartsWith("</response>");
+                bool isError = !result.StartsWith("<response>");
                 logger.LogError("ServiceFacade received XML response: error={isError} {response}", isError, result);
                 if (isError)
                     throw new SoException(result);
