@@ -246,21 +246,31 @@ namespace ZenreTix.CRM.TimeZone
             BaseTZLocationTableInfo baseTimeZoneLocationTableInfo = TablesInfo.GetBaseTZLocationTableInfo();
 
             Select sql = S.NewSelect("Initialize timezone data");
-            // Only rows already in effect now, in server local time, are considered. The first row
-            // read wins, with no ordering applied.
+            // Only rows already in effect now, in server local time, are considered. The row with
+            // the latest start date wins.
             sql.Restriction = baseTimeZoneLocationTableInfo.ValidFrom.LessThanOrEqual(S.Parameter(DateTime.Now));
             sql.ReturnFields.Add(baseTimeZoneLocationTableInfo.TZLocationId);
+            sql.ReturnFields.Add(baseTimeZoneLocationTableInfo.ValidFrom);
 
+            int baseTimeZoneId = 0;
+            bool found = false;
+            DateTime latestValidFrom = DateTime.MinValue;
             using (QueryExecutionHelper helper = new QueryExecutionHelper(sql))
             {
-                if (helper.Reader.Read())
+                while (helper.Reader.Read())
                 {
-                    return helper.Reader.GetInt32(baseTimeZoneLocationTableInfo.TZLocationId);
+                    DateTime validFrom = helper.Reader.GetDateTime(baseTimeZoneLocationTableInfo.ValidFrom);
+                    if (!found || validFrom > latestValidFrom)
+                    {
+                        found = true;
+                        latestValidFrom = validFrom;
+                        baseTimeZoneId = helper.Reader.GetInt32(baseTimeZoneLocationTableInfo.TZLocationId);
+                    }
                 }
             }
 
             // 0 means no base time zone was found.
-            return 0;
+            return baseTimeZoneId;
         }
     }
 }
