@@ -43,9 +43,9 @@ namespace ZenreTix.CRM.Tooltips
                 {
                     if (helper.Reader.Read() && !helper.Reader.IsDBNull(child.ContactId))
                     {
-                        // When the contact differs from the mother's, the tooltip shows the mother
-                        // row's contact instead of the company on the requested row.
-                        if (helper.Reader.GetInt32(mother.ContactId) != helper.Reader.GetInt32(child.ContactId))
+                        // When the contact matches the mother's, the tooltip shows the mother
+                        // row instead of the requested row.
+                        if (helper.Reader.GetInt32(mother.ContactId) == helper.Reader.GetInt32(child.ContactId))
                         { // People beneath the child should not see the mother appointment contact information, which is a company.
                             appointmentId = helper.Reader.GetInt32(child.AppointmentId);
                         }
@@ -74,6 +74,8 @@ namespace ZenreTix.CRM.Tooltips
                     // Notes show only their text, with no dates or participants.
                     if (appointmentRow.Type == AppointmentType.Note)
                     {
+                        reader.Close();
+                        connection.Close();
                         return appointmentText.Text;
                     }
 
@@ -85,8 +87,7 @@ namespace ZenreTix.CRM.Tooltips
 
                     tooltip.Add(FormatParticipants(appointmentRow));
 
-                    // The reader and connection are closed only on this path; the early return for
-                    // notes leaves them open.
+                    // The reader and connection are closed before returning.
                     reader.Close();
                     connection.Close();
                     return tooltip.ToString();
