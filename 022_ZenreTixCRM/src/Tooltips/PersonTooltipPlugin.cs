@@ -160,9 +160,9 @@ namespace ZenreTix.CRM.Tooltips
             }
 
             parameterBuilder.Add(ContactNameFormatter.GetFullName(contactName, contactDepartment));
-            // Unlike the large form, this uses the result of the country lookup without a null
-            // check.
-            string name = CountryCache.GetCurrent().GetFromId(countryId).Name;
+            // As in the large form, the country is used only when the cache knows it.
+            Country country = CountryCache.GetCurrent().GetFromId(countryId);
+            string name = country != null ? country.Name : string.Empty;
             parameterBuilder.Add(ParameterBuilder.Format(", ", new string[] { city, name }));
             // An empty phone is turned into an empty string before formatting, so no formatted
             // number is made from nothing.
