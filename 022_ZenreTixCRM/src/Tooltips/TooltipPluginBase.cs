@@ -174,7 +174,7 @@ namespace ZenreTix.CRM.Tooltips
 					// All three joins are inner, so a consent missing its purpose, legal base or
 					// source returns no row and the tooltip is empty.
 					return query.Records(query.Table.Comment, purpose.Name, legal.Name, source.Name, purpose.PrivacyStatementUrl)
-					   .Select(r => string.Format("{0}: {1}<br>    {2}<br>    {3} / {4}<br>    {5}", purpose.Name[r], query.Table.Comment[r], legal.Name[r], source.Name[r], purpose.PrivacyStatementUrl[r]))
+					   .Select(r => string.Format("{0}: {1}<br>    {2} / {3}<br>    {4}", purpose.Name[r], query.Table.Comment[r], legal.Name[r], source.Name[r], purpose.PrivacyStatementUrl[r]))
 					   .FirstOrDefault() ?? "";
 				}
 			}
