@@ -87,7 +87,6 @@ namespace ZenreTix.CRM.Webhooks
         private void AddListSubscriptions(SoftTrigger softTrigger)
         {
             softTrigger.SubscribeOnPostChange("AmountClass", OnChanged);
-            softTrigger.SubscribeOnPostChange("associate", OnChanged);
             softTrigger.SubscribeOnPostChange("Business", OnChanged);
             softTrigger.SubscribeOnPostChange("Category", OnChanged);
             softTrigger.SubscribeOnPostChange("Comptr", OnChanged);
