@@ -206,6 +206,7 @@ namespace ZenreTix.CallHome
 
                 UsageStatClient client = CreateClient();
                 UsageStatResult result = null;
+                bool allChunksOk = true;
                 // There is always at least one chunk, even an empty one, so a request is sent and
                 // the result is set below.
                 foreach (var chunk in GenerateChunks(daTables))
@@ -213,15 +214,16 @@ namespace ZenreTix.CallHome
                     var daRequest = CreateRequest<DataAdditionRequest>();
                     daRequest.Tables = chunk;
                     result = client.DataAddition(daRequest);
+                    allChunksOk &= result.IsOk;
                     // Requests are sent one second apart.
                     Thread.Sleep(1000);
                 }
 
-                // The data is reported as exhaustive, so the next run starts from this week.
+                // The data is reported as exhaustive only when every chunk was accepted, so the next run starts from this week.
                 var collectionResult = new CollectionResult
                     {
                         PointInTime = 0, // Not collected point in time (yet) so data completeness advertised as accurately as past intervals.
-                        WasThisCollectionExhaustive = true, // Yeah I said exhaustive!
+                        WasThisCollectionExhaustive = allChunksOk, // Yeah I said exhaustive!
                         ResultFromServer = result
                     };
                
