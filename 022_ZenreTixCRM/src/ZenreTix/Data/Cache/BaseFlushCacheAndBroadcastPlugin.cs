@@ -34,6 +34,8 @@ public abstract class BaseFlushCacheAndBroadcastPlugin : IFlushCacheAndBroadcast
   /// </summary>
   private readonly Dictionary<string, Dictionary<string, string>> _cacheRevisionsPerContext = new(StringComparer.OrdinalIgnoreCase);
 
+  private readonly object _cacheRevisionsLock = new();
+
   public async Task FlushAndBroadcastAsync(IEnumerable<string> cacheNames, CancellationToken cancellationToken = default) {
     var allCaches = ClassFactory.CreateRequired<ICacheManager>().GetAllCachesInContext()
       .Cast<CacheBaseV2>()
@@ -58,7 +60,9 @@ public abstract class BaseFlushCacheAndBroadcastPlugin : IFlushCacheAndBroadcast
     var databaseContextId = QuadaDorContext.GetCurrent().ContextIdentifier;
     // Called only to make sure an entry exists for this context before the loop below indexes into
     // it.
-    GetCacheRevisions(databaseContextId);
+    lock (_cacheRevisionsLock) {
+      GetCacheRevisions(databaseContextId);
+    }
 
     _cacheFlusher.Flush(cacheNames);
 
@@ -67,7 +71,9 @@ public abstract class BaseFlushCacheAndBroadcastPlugin : IFlushCacheAndBroadcast
     foreach (var (changedTable, generation) in changedTables) {
       // The local revision is raised to the broadcast generation so an echo of our own broadcast
       // does not flush again.
-      _cacheRevisionsPerContext[databaseContextId][changedTable] = generation;
+      lock (_cacheRevisionsLock) {
+        _cacheRevisionsPerContext[databaseContextId][changedTable] = generation;
+      }
       await BroadcastAsync(changedTable, generation, cancellationToken);
     }
   }
@@ -84,20 +90,22 @@ public abstract class BaseFlushCacheAndBroadcastPlugin : IFlushCacheAndBroadcast
   protected internal void OnExternalFlush(string databaseContextId, string cacheName, string revisionId) {
     // Messages for a context this server does not hold are ignored.
     if (QuadaDorContext.HasDatabaseContext(databaseContextId)) {
-      var cacheRevisions = GetCacheRevisions(databaseContextId);
-      if (!cacheRevisions.TryGetValue(cacheName, out var currentGeneration)) {
-        // An unseen cache starts at generation "0", so any positive revision triggers a flush.
-        currentGeneration = cacheRevisions[cacheName] = "0";
-      }
-      // Both values must be integer strings; a non-numeric revision throws FormatException here.
-      var currentGenerationInt = int.Parse(currentGeneration!);
-      var revisionIdInt = int.Parse(revisionId);
-      // Only a strictly newer generation flushes; for example a stored 5 and received 5 or 4 do
-      // nothing, received 6 flushes and stores 6.
-      if (currentGenerationInt < revisionIdInt) {
-        using (QuadaDorContext.EnterDatabaseContext(databaseContextId)) {
-          _cacheFlusher.Flush(new[] { cacheName });
-          cacheRevisions[cacheName] = revisionId;
+      lock (_cacheRevisionsLock) {
+        var cacheRevisions = GetCacheRevisions(databaseContextId);
+        if (!cacheRevisions.TryGetValue(cacheName, out var currentGeneration)) {
+          // An unseen cache starts at generation "0", so any positive revision triggers a flush.
+          currentGeneration = cacheRevisions[cacheName] = "0";
+        }
+        // Both values must be integer strings; a non-numeric revision throws FormatException here.
+        var currentGenerationInt = int.Parse(currentGeneration!);
+        var revisionIdInt = int.Parse(revisionId);
+        // Only a strictly newer generation flushes; for example a stored 5 and received 5 or 4 do
+        // nothing, received 6 flushes and stores 6.
+        if (currentGenerationInt < revisionIdInt) {
+          using (QuadaDorContext.EnterDatabaseContext(databaseContextId)) {
+            _cacheFlusher.Flush(new[] { cacheName });
+            cacheRevisions[cacheName] = revisionId;
+          }
         }
       }
     }
@@ -106,7 +114,7 @@ public abstract class BaseFlushCacheAndBroadcastPlugin : IFlushCacheAndBroadcast
 
 
   /// <summary>
-  /// Creates the per-context map on first use; the dictionary is not synchronized.
+  /// Creates the per-context map on first use; callers hold _cacheRevisionsLock.
   /// </summary>
   private Dictionary<string, string> GetCacheRevisions(string databaseContextId) {
     if (!_cacheRevisionsPerContext.TryGetValue(databaseContextId, out var cacheRevisions)) {
