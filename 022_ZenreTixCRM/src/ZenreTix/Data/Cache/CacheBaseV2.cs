@@ -212,6 +212,8 @@ public abstract class CacheBaseV2 : IInstanceContainerDisposable {
         // Tables not present in the current database dictionary are skipped, so no trigger is
         // subscribed for them.
         var validCacheTables = TableNames.Where(n => QuadaDor.GetCurrent().Dictionary.HasTable(n));
+        UnregisterSoftTriggers();
+        ValidTableNames.Clear();
 
 
         foreach (var validTable in validCacheTables) {
@@ -232,6 +234,7 @@ public abstract class CacheBaseV2 : IInstanceContainerDisposable {
           int interval = attr.AbsoluteExpirationInSeconds * 1000;
           // AutoReset is false, so the timer fires once per load; the flush it triggers is what
           // leads to a fresh load.
+          AbsoluteExpirationTimer?.Dispose();
           AbsoluteExpirationTimer = new(interval) {
             AutoReset = false
           };
@@ -286,6 +289,8 @@ public abstract class CacheBaseV2 : IInstanceContainerDisposable {
         cbl.Register($"{GetType().Name}-{methodName} Load / Registered");
 
         var validCacheTables = TableNames.Where(n => QuadaDor.GetCurrent().Dictionary.HasTable(n));
+        UnregisterSoftTriggers();
+        ValidTableNames.Clear();
 
 
         foreach (var validTable in validCacheTables) {
@@ -299,6 +304,7 @@ public abstract class CacheBaseV2 : IInstanceContainerDisposable {
 
         if (attr.AbsoluteExpirationInSeconds > 0) {
           int interval = attr.AbsoluteExpirationInSeconds * 1000;
+          AbsoluteExpirationTimer?.Dispose();
           AbsoluteExpirationTimer = new(interval) {
             AutoReset = false
           };
