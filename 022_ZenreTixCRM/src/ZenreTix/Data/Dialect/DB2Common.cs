@@ -74,13 +74,25 @@ namespace ZenreTix.Data.Dialect {
 			// Reset from the command on every select, so a DISTINCT flag from an earlier query
 			// does not leak into BlockUpperInOrderBy for this one.
 			_queryHasDistinct = cmd.IsDistinct;
-			// Every ORDER BY argument is also appended to the returned fields, so with DISTINCT
-			// each sort expression is part of the selected columns. This mutates cmd, so rendering
-			// the same select twice adds the sort fields a second time.
-			foreach (Argument sort in cmd.InternalOrderBy.Argument)
-				cmd.InternalReturnFields.Add(sort);
+			// With DISTINCT every ORDER BY argument is also appended to the returned fields, so
+			// each sort expression is part of the selected columns. A sort field already among
+			// the returned fields is not added again.
+			if (cmd.IsDistinct) {
+				foreach (Argument sort in cmd.InternalOrderBy.Argument)
+					if (!ReturnFieldsContain(cmd, sort))
+						cmd.InternalReturnFields.Add(sort);
+			}
 
 			return base.SelectSql(cmd);
+		}
+
+		private static bool ReturnFieldsContain(PrivateSelect cmd, Argument arg) {
+			int count = cmd.InternalReturnFields.GetNumberOfItems();
+			for (int i = 0; i < count; i++) {
+				if (object.ReferenceEquals(cmd.InternalReturnFields[i], arg))
+					return true;
+			}
+			return false;
 		}
 
 		/// <summary>
@@ -518,10 +530,11 @@ namespace ZenreTix.Data.Dialect {
                 switch (dataType) {
 					case FieldDataType.Unsigned64:
 						return "CAST (NULL AS DECIMAL)";
+					case FieldDataType.Text255:
 					case FieldDataType.Text485:
 						return "CAST (NULL AS " + VarcharType + "(1))";
 					default:
-						// Every type not listed above, including Text255 and dates, becomes an
+						// Every type not listed above, including dates, becomes an
 						// Integer NULL.
 						return "CAST (NULL AS Integer)";
 				}
