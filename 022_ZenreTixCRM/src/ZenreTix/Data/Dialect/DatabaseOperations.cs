@@ -172,7 +172,7 @@ namespace ZenreTix.Data.Dialect
 
             int executionAssociateId = SoContext.CurrentPrincipal.AssociateId;
 
-            var tablePKs = new HashSet<ComplexKey>();
+            var tablePKs = new Dictionary<ComplexKey, int>();
 
 
             // When the table uses no sequence and its first field is a COUNTER, the database
@@ -255,7 +255,8 @@ namespace ZenreTix.Data.Dialect
                         {
                             statisticValues[i] = row[statisticIndices[i]];
                         }
-                        tablePKs.Add(new ComplexKey(statisticValues));
+                        var statisticKey = new ComplexKey(statisticValues);
+                        tablePKs[statisticKey] = tablePKs.TryGetValue(statisticKey, out var pending) ? pending + 1 : 1;
                     }
 
                     // Hand a full batch to the writer threads and start a fresh DataTable on the
@@ -286,7 +287,7 @@ namespace ZenreTix.Data.Dialect
 
             // With a generated key the new ids are unknown until written, so the table is read
             // back newest first and rows are matched by the values of their statistic fields; rows
-            // with equal values in those fields collapse to one key in the set.
+            // with equal values in those fields are counted under one key.
             if (areWebhooks && skipPKFields == 1)
             {
                 var select = S.NewSelect($"Webhook readback for BULK INSERT {table.Name}");
@@ -296,6 +297,7 @@ namespace ZenreTix.Data.Dialect
                 select.OrderBy.Add(new OrderBy(info.PrimaryKeyField, OrderBySortType.Descending));
 
                 var seen = 0;
+                var pendingRows = tablePKs.Values.Sum();
 
                 foreach (ISoDataRecord reader in select.ExecuteReader(false))
                 {
@@ -307,8 +309,9 @@ namespace ZenreTix.Data.Dialect
                     }
 
                     var key = new ComplexKey(row);
-                    if (tablePKs.Contains(key))
+                    if (tablePKs.TryGetValue(key, out var remaining) && remaining > 0)
                     {
+                        tablePKs[key] = remaining - 1;
                         seen++;
                         var desc = new Dictionary<string, object>(statisticIndices.Length);
                         for (int i = 0; i < statisticIndices.Length; i++) {
@@ -318,9 +321,9 @@ namespace ZenreTix.Data.Dialect
                         backendWebhookManger.Notify(ChangeType.Created, reader.GetInt32(info.PrimaryKeyField), table.Name, desc, executionAssociateId);
                     }
 
-                    // Stop once every buffered key has been matched, so only the newest part of
+                    // Stop once every buffered row has been matched, so only the newest part of
                     // the table is read; if some key never matches, the whole table is scanned.
-                    if (seen == tablePKs.Count)
+                    if (seen == pendingRows)
                     {
                         break;
                     }
