@@ -285,14 +285,6 @@ namespace ZenreTix.Data.Dialect
                             nextPopKey++;
                         }
 
-                        if (returnRowStatus)
-                        {
-                            // This reverse map turns the synthesized ids back into owner keys for
-                            // the returned row status. It is built only when new ids were
-                            // allocated.
-                            udefPkToOwnerPk = ownerFkValues.ToDictionary(ofk => ofk.Value, ofk => ofk.Key);
-                        }
-
                         // This recursive upsert writes the new references into the owner table,
                         // keyed on its primary key, and leaves unmatched owner rows alone.
                         var popResult = Upsert(someTargetTable.DbName, new[] { ownerPK.DbName, ownerFK.DbName }, new[] { ownerPK.DbName }, popData, UpsertNomatchAction.NoChange);
@@ -304,6 +296,13 @@ namespace ZenreTix.Data.Dialect
                         {
                             throw new SoMassOperationException($"Internal inconsistency when updating {someTargetTable.DbName} on behalf of {target.DbName}. Expected {needsPopping.Length:N0} updates, got: {popResult.Message}");
                         }
+                    }
+
+                    if (returnRowStatus)
+                    {
+                        // This reverse map turns the synthesized ids back into owner keys for
+                        // the returned row status. It covers both existing and newly allocated ids.
+                        udefPkToOwnerPk = ownerFkValues.ToDictionary(ofk => ofk.Value, ofk => ofk.Key);
                     }
 
                     // substitute column names and data that were read from udef tables
@@ -474,7 +473,7 @@ namespace ZenreTix.Data.Dialect
                         // Only rows whose key already matched, via the copied id, are compared.
                         // Identical rows move from KeyMatch to DataMatch and escape the update
                         // that follows.
-                        var udHaveSameDataFullSql = string.Join("\n", new[] { udJoinStatus, udJoin, udJoinCriteria, " AND " + udHaveSameDataValueColumns });
+                        var udHaveSameDataFullSql = string.Join("\n", new[] { udJoinStatus, udJoin, udJoinCriteria, valueFields.Count == 0 ? "" : " AND " + udHaveSameDataValueColumns });
                         var haveSameData = pdb.ExecuteNonQueryWithCount(udHaveSameDataFullSql, new { status = ERowStatus.DataMatch });
                         timer.Lap($"Match no-change-needed data on {haveSameData:N0} rows");
 
@@ -484,7 +483,7 @@ namespace ZenreTix.Data.Dialect
                         var fullUpdateSql = String.Join("\n", new[] { updateTargetSql, updateFields, udJoin, udJoinCriteria, updateFilter });
                         // Only rows still at KeyMatch are updated, which is why the data-equality
                         // pass must run first.
-                        var updateCount = pdb.ExecuteNonQueryWithCount(fullUpdateSql, new { status = ERowStatus.KeyMatch });
+                        var updateCount = valueFields.Count == 0 ? 0 : pdb.ExecuteNonQueryWithCount(fullUpdateSql, new { status = ERowStatus.KeyMatch });
                         timer.Lap($"UPDATE {updateCount:N0} target rows");
 
                         // the few fields we need from the temp table.
@@ -773,10 +772,10 @@ namespace ZenreTix.Data.Dialect
             // Create reverse indexing: table field index to column index
             int[] fieldsToColumnsMapping = Enumerable.Range(0, allTableFields.Length).Select(i => columns.IndexOf(c => allTableFields[i].DbName.Equals(c, StringComparison.OrdinalIgnoreCase), NotFoundIndicator)).ToArray();
             List<object> additionalColumnValues = new List<object>();
-            // This must run before key handling so that an absent primary key can still be marked
-            // as generated or ignored.
-            HandleUnassignedColumns(allTableFields, fieldsToColumnsMapping, additionalColumnValues, udefType: udefType);
+            // Key handling runs first so that an absent primary key is marked as generated or
+            // ignored rather than given a default.
             var startingPrimaryKey = HandlePrimaryKeyColumn(table, fieldsToColumnsMapping, data);
+            HandleUnassignedColumns(allTableFields, fieldsToColumnsMapping, additionalColumnValues, udefType: udefType);
 
             // Early sanity check
             var missingColumns = Enumerable.Range(0, allTableFields.Length).Where(i => fieldsToColumnsMapping[i] == NotFoundIndicator).Select(i => allTableFields[i].DbName).ToList();
