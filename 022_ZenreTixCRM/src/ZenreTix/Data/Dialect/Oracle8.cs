@@ -678,6 +678,8 @@ namespace ZenreTix.Data.Dialect
 				
 					if (value == System.DBNull.Value) 
 						return "0";
+					else if (value is DateTime)
+						return base.ConvertToDbType(value, dataType);
 					else 
 						return Convert.ToUInt32(value).ToString(); 
 				
