@@ -648,9 +648,9 @@ namespace ZenreTix.Data.Dialect
 					}
 					else if(value == System.DBNull.Value)
 					{
-						// A DBNull text value becomes the literal string "' '", quotes included,
+						// A DBNull text value is sent as a single space, like empty text,
 						// and not a database null.
-						value = "' '";
+						value = " ";
 						return value;
 					}
 					else
