@@ -93,7 +93,7 @@ public class SoDictionary
         {
             lock (this)
             {
-                // Built lazily and cached until RemoveTables clears it; callers share the same
+                // Built lazily and cached until tables are added or removed; callers share the same
                 // array instance.
                 _tableArray ??= _tableFromNumber.Values.ToArray();
                 return _tableArray;
@@ -427,6 +427,7 @@ public class SoDictionary
                     // the load failure exception.
                     _tableFromName.Add(tableName.ToLowerInvariant(), sotable);
                     _tableFromNumber.Add(sotable.TableNumber, sotable);
+                    _tableArray = null;
 
                     // Generated field names for this table are kept in tableFields for the
                     // per-field generation state; null when the table has no generated class.
