@@ -538,6 +538,7 @@ namespace ZenreTix.Data.Dictionary
         {
             switch (ConceptualType)
             {
+                case DictFieldType.Key:
                 case DictFieldType.ForeignKey:
                 case DictFieldType.FileNo:
                 case DictFieldType.RecordNo:
