@@ -33,8 +33,11 @@ namespace ZenreTix.Data.Dictionary
 
         public static bool operator ==(SoRelationDetail v1, SoRelationDetail v2)
         {
-            // Dereferences both sides, so comparing with null throws NullReferenceException
-            // instead of returning false.
+            // Two nulls are equal; a null and a non-null are not.
+            if (ReferenceEquals(v1, v2))
+                return true;
+            if ((object)v1 == null || (object)v2 == null)
+                return false;
             return v1._field.FieldNumber == v2._field.FieldNumber && v1._value == v2._value;
         }
 
@@ -56,9 +59,8 @@ namespace ZenreTix.Data.Dictionary
             if ((object)other != null)
                 return this == other;
 
-            // Comparing with anything that is not an SoRelationDetail, including null, throws
-            // instead of returning false; a null obj here also throws through GetType.
-            throw new SoIllegalOperationException("Can't compare an SoRelationDetail to a " + obj.GetType().Name, true);
+            // Anything that is not an SoRelationDetail, including null, is not equal.
+            return false;
         }
 
         /// <summary> compares two _details in a relation, can be used for sorting </summary>
