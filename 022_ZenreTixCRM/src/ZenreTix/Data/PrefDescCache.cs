@@ -251,9 +251,9 @@ namespace ZenreTix.Data
         /// <returns></returns>
         public static bool IsUserLevel(this PrefDescRecordData description)
         {
-            // Only Individual counts as user level. Every other MaxLevel value is treated as admin
-            // or sysop.
-            return description.MaxLevel == PreferenceLevel.Individual;
+            // Individual and any level above it count as user level. Lower MaxLevel values are
+            // treated as admin or sysop.
+            return description.MaxLevel >= PreferenceLevel.Individual;
         }
         /// <summary>
         /// Return only section header informarion. These are the entries where Prefkey is ".".
