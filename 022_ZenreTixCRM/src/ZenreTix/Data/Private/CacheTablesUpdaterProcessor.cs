@@ -85,10 +85,15 @@ namespace ZenreTix.Data.Private
     private void EvaluateSubKeyedExistingRow(PrivateSave singleSave, List<CTData> cachedKeys)
     {
       var cmd = S.NewSelect();
-      var tableinfo = TablesInfo.GetTableInfo(cachedKeys[0].SubKey.Table);
+      var tableinfo = TablesInfo.GetTableInfo(singleSave.InternalPrimaryKey.Parent.Definition);
       var dic = new Dictionary<SoField, FieldInfo>(cachedKeys.Count);
       foreach (var item in cachedKeys)
       {
+        if (item.SubKey == null)
+        {
+          _workList[item.PrimaryKey] = null;
+          continue;
+        }
         // Only the low eight bits of the field number index the table's field array.
         var fieldinfo = tableinfo.All[item.SubKey.FieldNumber & 255];
         dic[item.SubKey] = fieldinfo;
@@ -102,7 +107,7 @@ namespace ZenreTix.Data.Private
         {
           foreach (var item in cachedKeys)
           {
-            if (qeh.Reader.GetInt32(dic[item.SubKey]) == item.SubKeyValue)
+            if (item.SubKey != null && qeh.Reader.GetInt32(dic[item.SubKey]) == item.SubKeyValue)
               _workList[item.PrimaryKey] = null;
           }
         }
