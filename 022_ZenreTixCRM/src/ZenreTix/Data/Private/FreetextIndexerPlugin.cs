@@ -175,7 +175,10 @@ namespace ZenreTix.Data.Private
 						Insert insertIndex = S.NewInsert();
 						// Index ids are random too; a colliding insert is retried, and after 19
 						// failures the word is skipped without an error.
-						insertIndex.FieldValuePairs.Add(_indexInfo.FreetextindexId, S.Parameter(_randomNumberGenerator.Next(10000000, int.MaxValue)));
+						int newIndexId;
+						lock(_words)
+							newIndexId = _randomNumberGenerator.Next(10000000, int.MaxValue);
+						insertIndex.FieldValuePairs.Add(_indexInfo.FreetextindexId, S.Parameter(newIndexId));
 						insertIndex.FieldValuePairs.Add(_indexInfo.FreetextwordsId, S.Parameter(word.Value));
 						insertIndex.FieldValuePairs.Add(_indexInfo.TableId, S.Parameter(tableNumber));
 						insertIndex.FieldValuePairs.Add(_indexInfo.RecordId, S.Parameter(recordId));
