@@ -236,10 +236,11 @@ namespace ZenreTix.Data.Private
 			// In case, the main person is being retired or soft deleted choose a new main from remaining active persons, in this contact
 			if (singleSave.SqlType == SqlType.IsUpdate && isPersonBeingTakenOutOfOriginalContact && isPersonBeingRetired)
 			{
-				// The contact id used here is the new one; on an update that retires a person
-				// without moving them, it is the same as the stored one.
-				UpdateMainPersonId(personNewContactId, FindNewMainPersonId(personNewContactId, personId));
-				return;
+				// The successor is chosen in the stored contact the person was main of. A person
+				// who is also moved continues to the move handling below.
+				UpdateMainPersonId(persistedContactId, FindNewMainPersonId(persistedContactId, personId));
+				if (persistedContactId == personNewContactId)
+					return;
 			}
 
 			// In case, a main person is being unretired, place him first in line in the contact
