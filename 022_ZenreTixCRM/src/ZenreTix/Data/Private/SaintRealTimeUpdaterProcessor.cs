@@ -19,7 +19,7 @@ namespace ZenreTix.Data.Private
 		private static ContactTableInfo _contactInfo;
 		private static ProjectTableInfo _projectInfo;
 		/// <summary>
-		/// Keyed by table and primary key; Add throws if the same row appears twice in one batch.
+		/// Keyed by table and primary key; a row that appears twice in one batch is kept once.
 		/// </summary>
 		private Dictionary<KeyValuePair<SoTable, int>, TableRowBase> _previousData = new Dictionary<KeyValuePair<SoTable, int>, TableRowBase>(2);
 		private BatchSave _resultingQuery = new BatchSave();
@@ -80,7 +80,7 @@ namespace ZenreTix.Data.Private
 				ProjectRow dataRow = ProjectRow.GetFromIdxProjectId(primaryKey);
 				// Only rows that already exist in the database have previous data worth keeping.
 				if (!dataRow.IsNew)
-					_previousData.Add(new KeyValuePair<SoTable, int>(dataRow.TableInfo.Definition, primaryKey), dataRow);
+					_previousData[new KeyValuePair<SoTable, int>(dataRow.TableInfo.Definition, primaryKey)] = dataRow;
 			}
 		}
 
@@ -92,7 +92,7 @@ namespace ZenreTix.Data.Private
 				int primaryKey = (int) singleSave.InternalPrimaryKeyValue.Value;
 				ContactRow dataRow = ContactRow.GetFromIdxContactId(primaryKey);
 				if (!dataRow.IsNew)
-					_previousData.Add(new KeyValuePair<SoTable, int>(dataRow.TableInfo.Definition, primaryKey), dataRow);
+					_previousData[new KeyValuePair<SoTable, int>(dataRow.TableInfo.Definition, primaryKey)] = dataRow;
 			}
 		}
 
@@ -104,7 +104,7 @@ namespace ZenreTix.Data.Private
 				int primaryKey = (int) singleSave.InternalPrimaryKeyValue.Value;
 				SaleRow dataRow = SaleRow.GetFromIdxSaleId(primaryKey);
 				if (!dataRow.IsNew)
-					_previousData.Add(new KeyValuePair<SoTable, int>(dataRow.TableInfo.Definition, primaryKey), dataRow);
+					_previousData[new KeyValuePair<SoTable, int>(dataRow.TableInfo.Definition, primaryKey)] = dataRow;
 			}
 		}
 
@@ -116,7 +116,7 @@ namespace ZenreTix.Data.Private
 				int primaryKey = (int) singleSave.InternalPrimaryKeyValue.Value;
 				AppointmentRow dataRow = AppointmentRow.GetFromIdxAppointmentId(primaryKey);
 				if (!dataRow.IsNew)
-					_previousData.Add(new KeyValuePair<SoTable, int>(dataRow.TableInfo.Definition, primaryKey), dataRow);
+					_previousData[new KeyValuePair<SoTable, int>(dataRow.TableInfo.Definition, primaryKey)] = dataRow;
 			}
 		}
 		#endregion
@@ -128,7 +128,11 @@ namespace ZenreTix.Data.Private
 			_numInserts = 0;
 
 			foreach (PrivateSave command in _resultingQuery)
+			{
 				resultingQuery.Add(command);
+				if (command is Insert)
+					_numInserts++;
+			}
 
 			UpdatePrimaryKeys();
 		}
