@@ -173,8 +173,9 @@ namespace ZenreTix.Data.Private
           cvSearch.Restriction = cvSearch.Restriction.Or(projectRestriction);
       }
 
-      // With both ids at 0 no restriction is set, and the search runs with whatever restriction it
-      // already had.
+      // With both ids at 0 only counters with neither a contact nor a project match.
+      if (contactId == 0 && projectId == 0)
+        cvSearch.Restriction = details.And(cvSearch.TableInfo.ContactId.Equal(S.Parameter(0))).And(cvSearch.TableInfo.ProjectId.Equal(S.Parameter(0)));
       return CounterSet.FromCustomSearch(cvSearch);
     }
   }
