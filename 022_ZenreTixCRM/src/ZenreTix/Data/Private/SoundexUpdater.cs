@@ -66,9 +66,9 @@ namespace ZenreTix.Data.Private
                             }
                         }
 
-                        // The value must be a string Parameter, or the cast throws. The key is
-                        // limited to the target column's length.
-                        var soundEx = CRM.Globalization.Metaphone.GetMetaphone((string)((Parameter)entry.Value).Value, soundexField.Definition.Length);
+                        // The value must be a Parameter, or the cast throws; a null value is read
+                        // as an empty string. The key is limited to the target column's length.
+                        var soundEx = CRM.Globalization.Metaphone.GetMetaphone(Convert.ToString(((Parameter)entry.Value).Value), soundexField.Definition.Length);
 
                         // The key is written to the field values and to both commands, so
                         // whichever one is generated carries it.
