@@ -70,9 +70,9 @@ namespace ZenreTix.Data.Private.TicketLogging
                 if (tableName == "ticket_relation")
                 {
                     SetupTicketRelationLog(query);
-                    // A relation save returns at once, so any later commands in the same batch are
-                    // not examined.
-                    return _queries.Count > 0;
+                    // A relation save is handled here and the remaining commands in the batch are
+                    // still examined.
+                    continue;
                 }
                 if (tableName != "ticket" && tableName != "ej_message")
                 {
