@@ -40,9 +40,8 @@ namespace ZenreTix.Data.Private
             {
                 if (commandInner.SqlType == SqlType.IsSelect)
 				{
-					// This passes the outer commands rather than the inner pair, so a select is
-					// always processed as the whole command given to BeforeGenerate.
-					ProcessSelect((PrivateSelect)orgCommand, (PrivateSelect)command);
+					// This passes the inner pair, so each extracted select is processed on its own.
+					ProcessSelect((PrivateSelect)orgCommandInner, (PrivateSelect)commandInner);
 				}
 				else
 				{
@@ -76,9 +75,13 @@ namespace ZenreTix.Data.Private
                 }
                 foreach (FieldInfo conversionTarget in columnsToConvert)
                 {
-                    // Assumes every time-zone-enabled field holds a non-null DateTime parameter; a
-                    // DBNull or other value makes this cast throw.
-                    DateTime paramValue = (DateTime)((Parameter)singleSave.InternalFieldValuePairs[conversionTarget]).Value;
+                    // Fields whose value is not a DateTime parameter, such as a null date, are left as they are.
+                    Parameter fieldParameter = singleSave.InternalFieldValuePairs[conversionTarget] as Parameter;
+                    if (fieldParameter == null || !(fieldParameter.Value is DateTime))
+                    {
+                        continue;
+                    }
+                    DateTime paramValue = (DateTime)fieldParameter.Value;
                     DateTime baseTime = TimeConverter.ConvertLocalToBase(paramValue);
                     // The value is replaced with a new parameter rather than changed in place, so
                     // the original command keeps its local time.
