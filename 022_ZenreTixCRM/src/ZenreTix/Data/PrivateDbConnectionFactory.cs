@@ -84,11 +84,10 @@ namespace ZenreTix.Data
                     info.DynamicDriver = Assembly.LoadFrom(driverAssembly); // Won't load twice, but perhaps inefficient
                 }
 
-                // Uses the first public constructor with no arguments; a type without a
-                // parameterless first constructor fails at Invoke.
+                // Uses the public parameterless constructor; a type without one fails here.
                 return (IDbConnection)info.DynamicDriver
                     .GetType(driverType)
-                    .GetConstructors()[0]
+                    .GetConstructor(Type.EmptyTypes)
                     .Invoke(null);
             }
             catch (BadImageFormatException ex)
