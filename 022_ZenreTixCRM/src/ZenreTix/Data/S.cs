@@ -301,7 +301,8 @@ namespace ZenreTix.Data
 				.Records(t => getField(t))
 				.Select(r => r.GetValue(getField(r.Table)));
 
-			return (R)res.FirstOrDefault();
+			object value = res.FirstOrDefault();
+			return value == null ? default(R) : (R)value;
 		}
 
 		#region Insert
