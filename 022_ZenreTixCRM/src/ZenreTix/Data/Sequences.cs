@@ -188,11 +188,12 @@ namespace ZenreTix.Data
 					// yields the first number of the reserved block.
 					RetVal = ((int)nextId) - count;
 
+					tran.Commit();
+
 					// Setting triesLeft to zero makes the loop end after this pass; the decrement
 					// below only takes it negative.
 					triesLeft = 0;			// break outer 'while'
 
-					tran.Commit();
 					conn.Close();
 				}
 				catch (Exception ex)
@@ -233,8 +234,14 @@ namespace ZenreTix.Data
 				--triesLeft;
 			}
 
-			// Still -1 if every pass hit a deadlock, since nothing throws when the retries run
-			// out.
+			// triesLeft ends at zero only when every pass hit a deadlock; a successful pass
+			// leaves it negative.
+			if (triesLeft == 0)
+			{
+				conn.Close();
+				throw new SoDbException("Ran out of DEADLOCK retries");
+			}
+
 			return RetVal;
 		}
 
