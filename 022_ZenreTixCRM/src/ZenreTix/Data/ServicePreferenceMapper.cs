@@ -44,7 +44,9 @@ public class ServicePreferenceMapper {
         savedToCache.AddRange(FetchRegistryItems(section, _mappings, saveToCache));
         savedToCache.AddRange(FetchFieldItems<ConfigTableInfo>(section, _mappings, ServicePreferenceMappings.PreferenceMappingType.Config, ServicePreferenceMappings.PreferenceMappingType.ConfigFlag, PreferenceLevel.SystemWide, saveToCache));
         // Individual values are read only for the current principal's user row.
-        savedToCache.AddRange(FetchFieldItems<EjuserTableInfo>(section, _mappings, ServicePreferenceMappings.PreferenceMappingType.EjUser, ServicePreferenceMappings.PreferenceMappingType.EjUserFlag, PreferenceLevel.Individual, saveToCache, SoContext.CurrentPrincipal.GetEjUserId()));
+        var currentEjUserId = SoContext.CurrentPrincipal.GetEjUserId();
+        if (currentEjUserId != 0)
+            savedToCache.AddRange(FetchFieldItems<EjuserTableInfo>(section, _mappings, ServicePreferenceMappings.PreferenceMappingType.EjUser, ServicePreferenceMappings.PreferenceMappingType.EjUserFlag, PreferenceLevel.Individual, saveToCache, currentEjUserId));
         // Password rules live in two rows, 1 and 2, each fetched separately with the same mapping
         // types. None as the bitmask type means no flag mappings here.
         savedToCache.AddRange(FetchFieldItems<PasswordRulesTableInfo>(section, _mappings, ServicePreferenceMappings.PreferenceMappingType.PasswordRules, ServicePreferenceMappings.PreferenceMappingType.None, PreferenceLevel.SystemWide, saveToCache, 1));
@@ -432,7 +434,7 @@ public class ServicePreferenceMapper {
             return Array.Empty<string>();
 
         return rawValue
-            .Split(new[] { '\'' }, StringSplitOptions.RemoveEmptyEntries)
+            .Split(new[] { '\'' }, StringSplitOptions.None)
             .Select((part, index) => index % 2 == 0
                 ? part.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)
                 : new[] { "'" + part + "'" })
