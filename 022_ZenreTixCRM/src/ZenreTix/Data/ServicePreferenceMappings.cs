@@ -313,7 +313,7 @@ namespace ZenreTix.Data
             // The stored value is a fraction, shown as a percentage: "0.10" becomes "10". Blank or
             // unparsable values become "0".
             if (double.TryParse(rawValue, NumberStyles.Any, CultureInfo.InvariantCulture, out double decValue))
-                return (decValue * 100).ToString();
+                return (decValue * 100).ToString(CultureInfo.InvariantCulture);
             return "0";
         }
         string PercentEncoder(string key, string currentField, string newPreference)
@@ -321,9 +321,9 @@ namespace ZenreTix.Data
             if (string.IsNullOrWhiteSpace(newPreference))
                 return "0";
             // This is the reverse of PercentDecoder, written with two decimals: "15" becomes
-            // "0.15". Blank input, and input that does not parse as an integer, becomes "0".
-            if (int.TryParse(newPreference, NumberStyles.Any, CultureInfo.InvariantCulture, out int intValue))
-                return (intValue / 100.0).ToString("F2", CultureInfo.InvariantCulture);
+            // "0.15". Blank input, and input that does not parse as a number, becomes "0".
+            if (double.TryParse(newPreference, NumberStyles.Any, CultureInfo.InvariantCulture, out double numValue))
+                return (numValue / 100.0).ToString("F2", CultureInfo.InvariantCulture);
             return "0";
         }
 
