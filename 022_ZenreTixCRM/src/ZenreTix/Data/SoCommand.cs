@@ -736,6 +736,13 @@ namespace ZenreTix.Data
                     throw new SoException(errorMessage, e);
                 }
             }
+            catch (OperationCanceledException)
+            {
+                soTimer.End();
+                qp.AfterExecuteFailed();
+                CommitDefaultTransaction();
+                throw;
+            }
         }
 
         /// <summary>
