@@ -304,7 +304,7 @@ public static partial class SoPreference
         // UserPreference table.
         if (ClassFactory.CreateRequired<ServicePreferenceMapper>()
             .CheckForMappingAndFetchIntoCache(section).Any(x => x.Equals(key, StringComparison.OrdinalIgnoreCase)))
-            return principal!.GetCachedItem<string>(cacheKey) ?? defaultValue;
+            return principal?.GetCachedItem<string>(cacheKey) ?? defaultValue;
         else
             return await ReadSingleKeyFromDatabaseAsync(section, key, cancellationToken) ?? defaultValue;
     }
