@@ -254,7 +254,7 @@ namespace ZenreTix.Data.SQL {
 			// gives default(OutputType) and false.
 			if (argument != null && _argumentParameters.ContainsKey(argument)) {
 				object potentialParameter = _argumentParameters[argument];
-				if (potentialParameter != null && potentialParameter is Parameter) {
+				if (potentialParameter != null && potentialParameter is Parameter && ((Parameter)potentialParameter).Value != null) {
 					Parameter p = (Parameter)potentialParameter;
 
 					//try to directly convert it
