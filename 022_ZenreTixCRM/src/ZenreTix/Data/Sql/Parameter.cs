@@ -235,13 +235,13 @@ namespace ZenreTix.Data.SQL
 
             if (DataType == FieldDataType.AnsiBlob)
             {
-                // A missing blob value gets a size of 0. Any other value must be a byte[] or the
-                // cast throws.
+                // A missing blob value gets a size of 0. A byte[] value gets its length; any other
+                // value, such as a stream, keeps the size the provider gives it.
                 if (Value == null || Value == DBNull.Value)
                 {
                     parameter.Size = 0;
                 }
-                else
+                else if (Value is byte[])
                 {
                     parameter.Size = ((byte[])Value).Length;
                 }
