@@ -56,23 +56,23 @@ namespace ZenreTix.Data.SQL
 
         public void Add(params Argument[] arguments)
         {
-            // When the collection is empty, the whole array is added unfiltered. This means
-            // duplicate fields, or nulls, inside that first array are kept.
+            // Nulls and duplicate fields are dropped, whether or not the collection is empty.
             if (_returnFields.Count > 0)
             {
                 List<Argument> list = new List<Argument>(arguments.Length);
                 foreach (Argument item in arguments)
                 {
-                    // Each item is checked only against what is already stored, not against the
-                    // rest of the same batch. Duplicates within one batch therefore both go in
-                    // once the collection is non-empty.
-                    if (CheckIfFieldAlreadyExistsOnAdd(item))
+                    // Each item is checked against what is already stored and against the
+                    // fields taken earlier from the same batch.
+                    if (item != null && CheckIfFieldAlreadyExistsOnAdd(item) &&
+                        !(item is FieldInfo && list.Contains(item)))
                         list.Add(item);
                 }
                 _returnFields.AddRange(list);
             }
             else
-                _returnFields.AddRange(arguments);
+                foreach (Argument item in arguments)
+                    Add(item);
         }
 
         public void Remove(params Argument[] arguments)
