@@ -37,7 +37,7 @@ namespace ZenreTix.Data.SQL
         /// <returns>True if this collection contains tableinfos representing the table, False otherwise</returns>
         public bool HasAtLeastOneInstanceOf(SoTable definition)
         {
-            foreach (TableInfo ti in _tableInfos)
+            foreach (TableInfo ti in _tableInfos.Keys)
             {
                 // Every table in the collection must have a Definition; a dictionary table returns
                 // null here and causes a NullReferenceException.
@@ -57,7 +57,7 @@ namespace ZenreTix.Data.SQL
         /// <returns>A tableinfo for the specified table if any, or null otherwise</returns>
         public TableInfo GetFirstInstanceOf(SoTable definition)
         {
-            foreach (TableInfo ti in _tableInfos)
+            foreach (TableInfo ti in _tableInfos.Keys)
             {
                 if (ti.Definition.Name == definition.Name)
                     return ti;
@@ -75,7 +75,7 @@ namespace ZenreTix.Data.SQL
         /// <returns>A tableinfo for the specified table if any, or null otherwise</returns>
         public ReturnType GetTypedFirstInstanceOf<ReturnType>(SoTable definition) where ReturnType : TableInfo
         {
-            foreach (TableInfo ti in _tableInfos)
+            foreach (TableInfo ti in _tableInfos.Keys)
             {
                 // Only the first table with a matching name is tried; if it is not of ReturnType
                 // the method returns null without checking later matches.
@@ -192,10 +192,12 @@ namespace ZenreTix.Data.SQL
             if (!_tableInfos.ContainsKey(table))
             {
                 // The alias is "T" followed by the count before insertion: the first table gets T0
-                // and the second T1. Because nothing is removed from the numbering, aliases can
-                // repeat after Remove; for example, after removing T0 from {T0, T1}, the next
-                // table added gets T1 again.
-                return "T" + _tableInfos.Count;
+                // and the second T1. If that alias is already in use after a Remove, the number is
+                // raised until an unused alias is found.
+                int n = _tableInfos.Count;
+                while (_tableInfos.ContainsValue("T" + n))
+                    n++;
+                return "T" + n;
             }
 
             return GetAlias(table);
