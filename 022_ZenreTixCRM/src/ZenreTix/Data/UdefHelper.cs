@@ -203,6 +203,12 @@ namespace ZenreTix.Data
                 case UDefType.Sale:
                     key = "Udef3";
                     break;
+                case UDefType.Appointment:
+                    key = "Udef4";
+                    break;
+                case UDefType.Document:
+                    key = "Udef5";
+                    break;
                 default:
                     return false;
             }
