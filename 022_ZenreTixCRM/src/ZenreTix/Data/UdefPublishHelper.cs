@@ -52,17 +52,15 @@ namespace ZenreTix.Data
         }
 
         /// <summary>
-        /// A published field is blanked when no admin row points back to it or when no admin row
-        /// now uses its column.
+        /// A published field is blanked when no admin row now uses its column.
         /// </summary>
         private static List<UDefFieldRow> FindFieldsToNullify(UDefFieldRows sourceUdefRows, UDefFieldRows targetUdefRows)
         {
             var toNullify = new List<UDefFieldRow>();
             foreach (UDefFieldRow sourceUdefRow in sourceUdefRows)
             {
-                bool wasRemoved = targetUdefRows.Find(row => row.LastVersionId == sourceUdefRow.UDefFieldId) == null;
                 bool wasMoved = targetUdefRows.Find(row => row.ColumnId == sourceUdefRow.ColumnId) == null;
-                if (wasRemoved || wasMoved)
+                if (wasMoved)
                     toNullify.Add(sourceUdefRow);
             }
 
@@ -460,8 +458,8 @@ namespace ZenreTix.Data
                     #endregion Translate all target table values in to "current-rows"
 
                     #region Nullify "delete / move" fields
-                    // Nullify entries run after the mapped values for the same row, so a pair for
-                    // the same column may appear twice in one update.
+                    // Only columns that no admin row uses are nullified, so no pair here repeats a
+                    // column mapped above.
                     foreach (var rowToNullify in fieldsToNullify)
                     {
                         FieldInfo fi;
@@ -541,8 +539,8 @@ namespace ZenreTix.Data
             if (UDefFieldCache.GetCurrent().GetFromType(type).Count != udefAdminRows.Count)
                 return true;
 
-            bool currentGroupByUdefFieldId = SoPreference.GetBool("MDOList", UdefHelper.GetUserPreferenceMDOListString(type), false);
-            bool adminGroupByUdefFieldId = SoPreference.GetBool("MDOList", UdefHelper.GetUserPreferenceMDOListStringAdmin(type), false);
+            int currentGroupByUdefFieldId = SoPreference.GetInt("MDOList", UdefHelper.GetUserPreferenceMDOListString(type), 0);
+            int adminGroupByUdefFieldId = SoPreference.GetInt("MDOList", UdefHelper.GetUserPreferenceMDOListStringAdmin(type), 0);
             if (currentGroupByUdefFieldId != adminGroupByUdefFieldId)
                 return true;
 
