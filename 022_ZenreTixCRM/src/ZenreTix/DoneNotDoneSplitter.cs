@@ -39,15 +39,16 @@ namespace ZenreTix
             _useDoneToday = !Data.SoPreference.GetBool("Visual", "FilterCompletedFromTodo", false);
             _kind = kind;
             InnerProvider ip = ci.Invoke(new object[] { kind }) as InnerProvider;
-            // Only the first provider gets the registered extensions; the done-today provider is
-            // used as constructed.
+            // Each provider gets the registered extensions, including the done-today provider.
             ArchiveProviderFactory.AddExtensionsToProvider(ip);
             _unrestrictedOrNotDone = AddSubProvider<InnerProvider>(ip);
             // The split only applies to diary activities; other kinds use a single unrestricted
             // provider, and _doneToday stays null.
             if (kind == ActivityArchiveKind.DiaryActivity && _useDoneToday)
             {
-                _doneToday = AddSubProvider<InnerProvider>(ci.Invoke(new object[] { kind }) as InnerProvider);
+                InnerProvider doneIp = ci.Invoke(new object[] { kind }) as InnerProvider;
+                ArchiveProviderFactory.AddExtensionsToProvider(doneIp);
+                _doneToday = AddSubProvider<InnerProvider>(doneIp);
             }
 
         }
