@@ -50,6 +50,7 @@ namespace ZenreTix.Security.Principal {
                 // the running check if the interval had also elapsed.
                 _cleanupThreadRunning = true;
             }
+            try {
             // Selects access tokens and tickets that are locked and either not yet valid or
             // already expired.
             var credentialsToDelete = S.NewSelect<CredentialsTableInfo>(t => t.ValidFrom.GreaterThan(DateTime.UtcNow).Or(t.ValidTo.LessThan(DateTime.UtcNow)));
@@ -65,10 +66,11 @@ namespace ZenreTix.Security.Principal {
                 dbOp.SetOptions(false, ZenreTix.Data.TtlFlags.None);
                 dbOp.BulkDelete(credentialsToDelete.Table.Definition, teta);
             }
-
+            } finally {
             lock (this) // Don't start 10 different threads due to concurrency issues
             {
                 _cleanupThreadRunning = false;
+            }
             }
         }
     }
