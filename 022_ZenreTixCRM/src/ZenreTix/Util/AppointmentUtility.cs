@@ -474,7 +474,7 @@ namespace ZenreTix.Util
 			out int sequence)
 		{
 			var serie = GetRecurringSeriesOnlyMotherAppointments(recurrenceRuleId)
-	            .GetRecurringSubSeriesOfAppointmentId(appointmentId);
+	            ?.GetRecurringSubSeriesOfAppointmentId(appointmentId);
 			uid = serie?.InvitationRecordData.EventUid;
 			sequence = serie?.InvitationRecordData.EventSequence ?? 0;
 			return serie != null;
@@ -494,7 +494,7 @@ namespace ZenreTix.Util
 				int recurrenceRuleId)
 		{
 			// Ids of 0 or less return null, so callers must check for null.
-			// TryGetNearestUidOfAppointmentId uses '?.' only after the subseries lookup.
+			// TryGetNearestUidOfAppointmentId uses '?.' on the series and on the subseries lookup.
 			if (recurrenceRuleId <= 0)
 				return null;
 			var query = GetBaseRecurringSeriesQuery(
@@ -761,12 +761,11 @@ namespace ZenreTix.Util
 			foreach (var row in query
 				         .FromSelect())
 			{
-				// When the incoming and outgoing ids are the same, only incomingAuth is set and
-				// outgoingAuth stays null.
+				// When the incoming and outgoing ids are the same, both refer to the same row.
 				if (row.ServiceAuthId.Equals(
 					    incommingAuthId))
 					incomingAuth = row;
-				else if (row.ServiceAuthId.Equals(
+				if (row.ServiceAuthId.Equals(
 					         outgoingAuthId))
 					outgoingAuth = row;
 			}
@@ -785,7 +784,8 @@ namespace ZenreTix.Util
 				{
 				}
 
-			if (outgoingAuth != null)
+			if (outgoingAuth != null &&
+			    !ReferenceEquals(outgoingAuth, incomingAuth))
 				try
 				{
 					outgoingAuth.Password =
