@@ -43,13 +43,19 @@ namespace ZenreTix.Util
         {
             Stopwatch timer = Stopwatch.StartNew();
             // RootItems and Elapsed are written before Done is incremented, so a reader that sees
-            // Done above zero through Interlocked.Read should find them set.
-            RootItems = ListProvider.RootItems;
-            timer.Stop();
+            // Done above zero through Interlocked.Read should find them set (RootItems stays null if the provider throws).
+            try
+            {
+                RootItems = ListProvider.RootItems;
+            }
+            finally
+            {
+                timer.Stop();
 
-            Elapsed = timer.ElapsedMilliseconds;
+                Elapsed = timer.ElapsedMilliseconds;
 
-            Interlocked.Increment(ref Done);
+                Interlocked.Increment(ref Done);
+            }
         }
 
         public void Terminate()
