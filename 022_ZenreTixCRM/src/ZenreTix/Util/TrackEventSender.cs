@@ -217,7 +217,7 @@ namespace ZenreTix.Util
             var @event = new Dictionary<string, object>();
             @event["user_id"] = trackEvent.TrackEvent.UserId;
             @event["groups"] = new { trackEvent.TrackEvent.ContextIdentifier };
-            @event["session_id"] = Convert.ToInt64(trackEvent.AmplitudeSessionId);
+            @event["session_id"] = StringExtensions.IsNullOrEmpty(trackEvent.AmplitudeSessionId) ? 0L : Convert.ToInt64(trackEvent.AmplitudeSessionId);
             @event["language"] = trackEvent.LanguageIso2;
             // Device and app fields move out of UserProperties into the top level before the
             // remaining user properties are attached.
