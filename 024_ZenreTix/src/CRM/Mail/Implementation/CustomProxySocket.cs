@@ -55,13 +55,12 @@ namespace ZenreTix.CRM.Mail.Implementation
 
             var hasProxyConnected = false;
             using (var networkStream = new NetworkStream(socket))
-            using (var sr = new StreamReader(networkStream, Encoding.UTF8))
             {
                 string line;
                 var hasResponse = false;
-                while (!hasProxyConnected && (line = sr.ReadLine()) != null)
+                while (!hasProxyConnected && (line = ReadProxyLine(networkStream)) != null)
                 {
-                    if (line.StartsWith("HTTP/1.1 2", StringComparison.OrdinalIgnoreCase))
+                    if (line.StartsWith("HTTP/1.1 2", StringComparison.OrdinalIgnoreCase) || line.StartsWith("HTTP/1.0 2", StringComparison.OrdinalIgnoreCase))
                         hasResponse = true;
                     // The tunnel counts as open only after a 2xx status line followed by the blank
                     // line that ends the headers.
@@ -80,6 +79,17 @@ namespace ZenreTix.CRM.Mail.Implementation
             }
 
             return hasProxyConnected;
+        }
+
+        private static string ReadProxyLine(Stream stream)
+        {
+            var bytes = new MemoryStream();
+            int b;
+            while ((b = stream.ReadByte()) != -1 && b != '\n')
+                bytes.WriteByte((byte)b);
+            if (b == -1 && bytes.Length == 0)
+                return null;
+            return Encoding.UTF8.GetString(bytes.ToArray()).TrimEnd('\r');
         }
     }
 }
