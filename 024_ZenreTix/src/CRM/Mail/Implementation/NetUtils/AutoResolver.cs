@@ -59,8 +59,11 @@ namespace ZenreTix.CRM.Mail.Implementation.NetUtils
             spec = GetIncomingFromDB(firstMXRecord, ref doc);
             // An empty host is the "not found" signal used throughout. The database is tried first
             // with the MX host, then with the plain domain.
-            if (string.IsNullOrWhiteSpace(spec.host))
+            if (string.IsNullOrWhiteSpace(spec.host) && firstMXRecord != domain)
+            {
+                doc = null;
                 spec = GetIncomingFromDB(domain, ref doc);
+            }
             if (!string.IsNullOrWhiteSpace(spec.host))
                 return spec;
 
@@ -443,8 +446,8 @@ namespace ZenreTix.CRM.Mail.Implementation.NetUtils
 
         /// <summary>
         /// Only downloads when configXml is null. The document it loads is handed back through the
-        /// ref parameter so the outgoing lookup can reuse it. Because the lookup helper never
-        /// returns null, the domain retry in GuessIncoming parses the same document again.
+        /// ref parameter so the outgoing lookup can reuse it. The domain retry in GuessIncoming
+        /// clears it first, so the domain is downloaded and parsed on its own.
         /// </summary>
         static ConnectSpec GetIncomingFromDB(string host, ref XmlDocument configXml)
         {
