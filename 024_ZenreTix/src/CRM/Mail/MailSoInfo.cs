@@ -80,10 +80,9 @@ public class MailSoInfo
     public string MessageId => _messageId;
 
     /// <summary>
-    /// ProjectId is read from the node but its getter does not populate, so it stays 0 until
-    /// another key getter has run.
+    /// ProjectId is read from the node; its getter populates the keys like the other key getters.
     /// </summary>
-    public int ProjectId { get => _projectId; set => _projectId = value; }
+    public int ProjectId { get { PopulateForeignKey(); return _projectId; } set => _projectId = value; }
 
     public int DocumentId { get { PopulateForeignKey(); return _documentId; } set => _documentId = value; }
 
