@@ -321,7 +321,7 @@ namespace ZenreTix.CRM.Mail
                                     cal.ContentTransferEncoding = ContentEncoding.QuotedPrintable;
                                     cal.ContentType.Charset = System.Text.Encoding.UTF8.HeaderName;
                                     cal.ContentType.Name = "invite.ics";
-                                    cal.ContentType.Parameters.Add("method", email.CalendarMethod.ToString().ToUpperInvariant());
+                                    cal.ContentType.Parameters["method"] = email.CalendarMethod.ToString().ToUpperInvariant();
                                 }
                                 else
                                 {
