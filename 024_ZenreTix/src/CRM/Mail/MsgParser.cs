@@ -104,6 +104,7 @@ namespace ZenreTix.CRM.Mail
         {
             var ms = new MemoryStream();
             m.Save(ms);
+            ms.Position = 0;
 
             // The size is clamped to int.MaxValue.
             int size = (ms.Length > int.MaxValue) ? int.MaxValue : (int)ms.Length;
