@@ -173,7 +173,7 @@ namespace ZenreTix.CRM.Mail
                     _filename = _name;
                     // A name without any dot gets the subtype as extension, e.g. "report" with
                     // subtype "pdf" becomes "report.pdf".
-                    if (-1 == _filename.IndexOf('.'))
+                    if (-1 == _filename.IndexOf('.') && !string.IsNullOrEmpty(_contentSubType))
                     {
                         _filename += "." + _contentSubType.Trim();
                     }
