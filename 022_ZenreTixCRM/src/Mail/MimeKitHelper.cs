@@ -541,9 +541,9 @@ namespace ZenreTix.CRM.Mail
                 cid = rgx.Replace(filename, "");
             }
 
-            // A new Random created in quick succession can repeat its seed, so two calls close
-            // together may produce the same numbers.
-            Random r = new Random();
+            // TSRandom seeds each thread's generator once, so calls close together still give
+            // different numbers.
+            TSRandom r = new TSRandom();
 
             // Falls back to an eight-digit random number, for example "00042137", when the name
             // has no usable characters.

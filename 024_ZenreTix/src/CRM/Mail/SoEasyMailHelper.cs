@@ -427,13 +427,13 @@ namespace ZenreTix.CRM.Mail
 
                     foreach (global::Quiksoft.EasyMail.SMTP.CustomHeader header in attach.CustomHeaders)
                     {
-                        // Header names are compared case-sensitively, so "Content-type" matches
-                        // but "Content-Type" does not.
-                        if (string.Compare(header.Name, "Content-ID", false) == 0)
+                        // Header names are compared case-insensitively, so "Content-type" and
+                        // "Content-Type" both match.
+                        if (string.Compare(header.Name, "Content-ID", true) == 0)
                             contentID = header.Value;
-                        else if (string.Compare(header.Name, "Content-type", false) == 0)
+                        else if (string.Compare(header.Name, "Content-type", true) == 0)
                             contentType = header.Value;
-                        else if (string.Compare(header.Name, "Content-Disposition", false) == 0)
+                        else if (string.Compare(header.Name, "Content-Disposition", true) == 0)
                             disposition = (header.Value.IndexOf("inline;", StringComparison.OrdinalIgnoreCase) != -1 ? "inline" : disposition);
                     }
                     // The length is cast to int, so streams over 2 GB would overflow the size.
@@ -1026,6 +1026,8 @@ namespace ZenreTix.CRM.Mail
             return txt.Replace("\"", "").Replace("\\", "").Replace("'", "");
         }
 
+        private static readonly Random _cidRandom = new Random();
+
         private static string GetCID(string filename)
         {
             string ret = string.Empty;
@@ -1036,14 +1038,17 @@ namespace ZenreTix.CRM.Mail
                 // so the same file name gives different cids.
                 ret = new Regex("[^a-zA-Z0-9\\.]").Replace(filename, "");
             }
-            Random r = new Random();
-            if (string.IsNullOrEmpty(ret))
+            lock (_cidRandom)
             {
-                // When nothing is left of the file name, eight random digits take the place of the
-                // local part.
-                ret = r.Next(99999999).ToString("00000000");
+                Random r = _cidRandom;
+                if (string.IsNullOrEmpty(ret))
+                {
+                    // When nothing is left of the file name, eight random digits take the place of the
+                    // local part.
+                    ret = r.Next(99999999).ToString("00000000");
+                }
+                ret = ret + "@" + r.Next(99999999).ToString("00000000") + "." + r.Next(99999999).ToString("00000000");
             }
-            ret = ret + "@" + r.Next(99999999).ToString("00000000") + "." + r.Next(99999999).ToString("00000000");
             return ret;
         }
 
