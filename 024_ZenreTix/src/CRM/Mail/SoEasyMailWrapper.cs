@@ -743,12 +743,15 @@ namespace ZenreTix.CRM.Mail
                             MailboxStatus mailboxData = _imap4.GetMailboxStatus(folderName);
                             folderInfo.Add(new SoMailFolderInfo(folderName, mailboxData.UnseenCount, mailboxData.MessageCount));
                         }
-                        catch (IMAP4NoException)
+                        catch (IMAP4NoException noEx)
                         {
                             string altName;
 
                             if (!TryGetFolderName(folderName, out altName))
-                                throw;
+                            {
+                                SoLogger.LogWarning<SoEasyMailWrapper>(new SoException($"Failed to get status for folder: {folderName}", noEx), nameof(GetFolderInfo));
+                                continue;
+                            }
 
                             var mailboxData = _imap4.GetMailboxStatus(altName);
                             // The entry keeps the caller's spelling of the name even when the
