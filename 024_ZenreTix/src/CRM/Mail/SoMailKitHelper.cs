@@ -144,8 +144,8 @@ namespace ZenreTix.CRM.Mail {
             foreach (var part in ms.BodyParts) {
 
                 // The folder is looked up and the part fetched from the server once per body part.
-                // The cast assumes every fetched part is a MimePart.
-                var attachment = (MimePart)imap.GetFolder(folder).GetBodyPart(ms.UniqueId, part);
+                // The fetched part may be a MimePart or a MessagePart.
+                var attachment = imap.GetFolder(folder).GetBodyPart(ms.UniqueId, part);
                 if (MimeKitHelper.IsValidAttachment(attachment)) {
                     attachments.Add(GetMessageAttachment(attachment, index, true));
                 }
@@ -393,6 +393,7 @@ namespace ZenreTix.CRM.Mail {
             }
             //if content is included (requested) use the size of the content, else use the preset header file size value
             att.Size = includeStream ? System.Convert.ToInt32(att.Stream.Length) : summary.Size;
+            att.Stream.Position = 0;
 
 
             return att;
