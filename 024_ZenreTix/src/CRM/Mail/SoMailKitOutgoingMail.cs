@@ -168,7 +168,7 @@ namespace ZenreTix.CRM.Mail
 
                 //chain errors are only accepted when they come from revocation checks that could not be performed (e.g. offline).
                 //https://stackoverflow.com/questions/33112539/get-certificate-authority-that-raised-chain-policy-error
-                if ((sslPolicyErrors & SslPolicyErrors.RemoteCertificateChainErrors) != 0) {
+                if (sslPolicyErrors == SslPolicyErrors.RemoteCertificateChainErrors) {
                     if (chain != null)
                         if (chain.ChainStatus != null)
                             foreach (X509ChainStatus element in chain.ChainStatus) {
