@@ -91,6 +91,7 @@ namespace ZenreTix.CRM.Mail
                         {
                             entryStream.CopyTo(att.Stream);
                         }
+                        att.Stream.Seek(0, SeekOrigin.Begin);
 
                         _mailItem.AddAttachment(att);
                         contClass++;
