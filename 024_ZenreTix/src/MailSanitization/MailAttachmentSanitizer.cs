@@ -86,6 +86,11 @@ namespace ZenreTix.MailSanitization
                 multipart.Add(textPart);
             }
 
+            foreach (var nestedMultipart in multipart.OfType<Multipart>())
+            {
+                SanitizeAttachments(nestedMultipart);
+            }
+
             // Only nested messages with a multipart body are visited here. Their body and
             // attachments get the same treatment as the outer message, recursively.
             foreach (var emailAttachment in multipart.OfType<MessagePart>())
@@ -101,8 +106,9 @@ namespace ZenreTix.MailSanitization
         private bool IsSafeAttachment(MimePart part)
         {
             // Parts that MimeKitHelper does not count as attachments are kept whatever their
-            // extension. Only real attachments are checked against the validator.
-            return !MimeKitHelper.IsValidAttachment(part) || _validator.IsSafe(part.FileName);
+            // extension, and so are nameless ones (an inline image known only by its Content-Id).
+            // Only named attachments are checked against the validator.
+            return !MimeKitHelper.IsValidAttachment(part) || string.IsNullOrWhiteSpace(part.FileName) || _validator.IsSafe(part.FileName);
         }
     }
 }
