@@ -317,7 +317,8 @@ namespace ZenreTix.MailSanitization
 
                                 // Example: "body p" becomes ".StylesFixed_<guid>  p". The word
                                 // body is removed, so the rule applies inside the wrapper instead.
-                                rule.SelectorText = $".{className} " + Regex.Replace(rule.SelectorText, @"\bbody\b", string.Empty);
+                                rule.SelectorText = string.Join(",", Regex.Split(rule.SelectorText, @",(?![^()\[\]]*[)\]])")
+                                    .Select(part => $".{className} " + Regex.Replace(part, @"\bbody\b", string.Empty)));
                             }
 
                             foreach (var item2 in toBeRemoved)
