@@ -73,10 +73,13 @@ namespace SOPushService
                 webResponse = webRequest.GetResponse();
                 if (webResponse == null)
                     return null;
-                sr = new StreamReader(webResponse.GetResponseStream());
-                // Whitespace and line breaks around the reply are removed, so a reply of only
-                // whitespace comes back as an empty string.
-                return sr.ReadToEnd().Trim();
+                using (webResponse)
+                using (sr = new StreamReader(webResponse.GetResponseStream()))
+                {
+                    // Whitespace and line breaks around the reply are removed, so a reply of only
+                    // whitespace comes back as an empty string.
+                    return sr.ReadToEnd().Trim();
+                }
             }
             catch (WebException e)
             {
