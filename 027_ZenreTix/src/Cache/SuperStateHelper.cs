@@ -457,9 +457,8 @@ namespace ZenreTix.Cache
 		{
 			List<HistoryItem> currentArray;
 
-			// The key is lowercased here, but SetCurrent stores its key exactly as given. Keys
-			// with capitals set there are never found here.
-			if (_superState.Current.TryGetValue(entityKey.ToLowerInvariant(), out currentArray) && currentArray.Count > 0)
+			// The key is looked up exactly as given, as SetCurrent stores it, then lowercased.
+			if ((_superState.Current.TryGetValue(entityKey, out currentArray) || _superState.Current.TryGetValue(entityKey.ToLowerInvariant(), out currentArray)) && currentArray.Count > 0)
 				return currentArray[0];
 
 			return null;
