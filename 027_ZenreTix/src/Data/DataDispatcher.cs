@@ -144,6 +144,7 @@ namespace ZenreTix.Data
 				handler.IsNew = true;
 				handler.HasLoaded = true;
 			}
+			_soNullDataState.Clear();
 		}
 
 		/// <summary>
@@ -204,6 +205,7 @@ namespace ZenreTix.Data
 			IDataHandler dataHandler = GetDataHandler(DataHandlerId);
 			dataHandler.New(CarrierId);
 			dataHandler.HasLoaded = true;
+			_soNullDataState.Remove(DataHandlerId + "." + CarrierId);
 		}
 
 		/// <summary>
@@ -216,6 +218,7 @@ namespace ZenreTix.Data
 		{
 			IDataHandler dataHandler = GetDataHandler(DataHandlerId);
 			dataHandler.Load(CarrierId);
+			_soNullDataState.Remove(DataHandlerId + "." + CarrierId);
 		}
 
 		#region Save/Delete methods
@@ -570,7 +573,8 @@ namespace ZenreTix.Data
 		public void ClearSyncData(string index)
 		{
 			// Null or empty clears both caches entirely; _soNullDataState is never cleared here,
-			// so a carrier that once loaded as null keeps its read-only placeholder.
+			// so a carrier that once loaded as null keeps its read-only placeholder until it is
+			// created or loaded again through New or Load.
 			if (String.IsNullOrEmpty(index))
 			{
 				_soDataState.Clear();
