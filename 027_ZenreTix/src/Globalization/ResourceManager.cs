@@ -27,6 +27,8 @@ namespace ZenreTix.Globalization
         private static object _theLock = new object();
         private static bool _isEverythingInitialized = false;
         private static bool _areProvidersLoaded = false;
+        [ThreadStatic]
+        private static bool _isLoadingProvidersOnThisThread;
         public const string DEFAULT_CULTURE = "en-US";
 
         private static ProviderInfo[] _resourceProviders = null;
@@ -56,7 +58,7 @@ namespace ZenreTix.Globalization
         /// </summary>
         private static void Initialize()
         {
-            if (_isEverythingInitialized)
+            if (_isEverythingInitialized || _isLoadingProvidersOnThisThread)
                 return;
 
             List<ProviderInfo> providerInfos = new List<ProviderInfo>();
@@ -85,12 +87,18 @@ namespace ZenreTix.Globalization
                         _resourceProviders = providerInfos.ToArray();
 
                         SoLogger.LogTrace<ResourceManager>("ResourceManager Loaded={areProvidersLoaded} count={resourceProviderCount}", _areProvidersLoaded, providerInfos.Count);
-                        // This is raised only for the SetCulture call so that the re-entrant
-                        // Initialize returns at once, then lowered so the provider initialization
-                        // phase below still runs.
-                        _isEverythingInitialized = true;
-                        SetCulture(DEFAULT_CULTURE, DEFAULT_CULTURE);
-                        _isEverythingInitialized = false;
+                        // This per-thread flag is raised only for the SetCulture call so that the
+                        // re-entrant Initialize on this thread returns at once, then lowered so the
+                        // provider initialization phase below still runs.
+                        _isLoadingProvidersOnThisThread = true;
+                        try
+                        {
+                            SetCulture(DEFAULT_CULTURE, DEFAULT_CULTURE);
+                        }
+                        finally
+                        {
+                            _isLoadingProvidersOnThisThread = false;
+                        }
                     }
                 }
             }
