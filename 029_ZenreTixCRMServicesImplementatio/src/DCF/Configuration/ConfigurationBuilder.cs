@@ -14,7 +14,14 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
 		private static bool _cacheConfigurations;
 		public static bool CacheConfigurations
 		{
-			set { _cacheConfigurations = value; }
+			set
+			{
+				_cacheConfigurations = value;
+				if (value && _cacheManager == null)
+				{
+					_cacheManager = new ConfigurationCacheManager();
+				}
+			}
 			get { return _cacheConfigurations; }
 		}
 
@@ -106,7 +113,7 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
 		/// </summary>
 		public static void FlushAllCaches(string application, string instance)
 		{
-			// Flushing is a no-op when caching was disabled at startup.
+			// Flushing is a no-op when caching has never been enabled.
 			if(_cacheManager != null)
 			{
 				_cacheManager.ClearCachedConfigurations(application, instance, true);
