@@ -631,7 +631,10 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
 
         public void LoadFragment(XmlNode currentNode, string providerName, bool recursiveResolve)
         {
-            IConfigurationProvider providerToUse = GetProvider(providerName);
+            IConfigurationProvider providerToUse =
+                string.Equals(providerName, _providerManager.Name, StringComparison.InvariantCultureIgnoreCase)
+                ? _providerManager
+                : GetProvider(providerName);
 
             ReferenceResolver resolver = new ReferenceResolver();
             resolver.SetProviderInformation(
