@@ -1,9 +1,11 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using Xunit;
 using ZenreTix.CD.DSL.PhysicalDatabase;
+using ZenreTix.CRM.Rows;
 using ZenreTix.Data;
 using ZenreTix.Data.Dialect;
 using ZenreTix.Data.Dictionary;
@@ -67,6 +69,17 @@ namespace Enterprise.Tests.Data
                 Assert.Equal("group_id", list.GroupLinkGroupKey.Name);
                 Assert.Equal(name + "headinglink", list.HeadingLinkTable.TableName);
             }
+        }
+
+        [Fact]
+        public void RecordFromASelectOfTheKeyOnlyKeepsDefaults()
+        {
+            BehindTheLicenceCheck.SignIn(11391, "datalayerjob");
+            var record = new OLESubjectRecordData { UpdatedCount = 3 };
+            QueryExecutionHelper.ExecuteNonQuery(record.ToInsert());
+            var read = S.NewSelect<ZenreTix.CRM.Data.OLESubjectTableInfo>(t => t.OLESubjectId.Equal(S.Parameter(record.OLESubjectId)))
+                .Records(t => new Argument[] { t.OLESubjectId }).Select(r => r.FromRecord()).Single();
+            Assert.Equal((record.OLESubjectId, (short)0), (read.OLESubjectId, read.UpdatedCount));
         }
 
         // JalvoLorParameter shows its SQL and parameters only inside the program's assembly.
