@@ -41,6 +41,10 @@ namespace Enterprise.Tests.Dashboards
             theme.Name = "dashjob theme";
             dash.Theme = dashes.SaveDashTheme(theme);
             dash = dashes.SaveDash(dash);
+            // Its owner, no admin, shares the saved board with two associates.
+            dash.VisibleForAssociates = new[] { 10310, 10300 };
+            dashes.SaveDash(dash);
+            Assert.Equal(new[] { 10310, 10300 }, dashes.GetDash(dash.DashboardId).VisibleForAssociates);
             DashTileDefinition definition = dashes.CreateDefaultTileForEntity("contact").DashTileDefinition;
             definition.Name = "dashjob contacts";
             dashes.AddNewTileToDashboard(dash.DashboardId, definition);

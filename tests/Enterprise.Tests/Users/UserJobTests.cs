@@ -63,6 +63,28 @@ namespace Enterprise.Tests.Users
             webhook = webhooks.SaveWebhook(webhook);
             Webhook read = webhooks.GetWebhook(webhook.WebhookId);
             Assert.Equal(("userjob hook", "contact.created", "https://127.0.0.1:9/userjob"), (read.Name, read.Events.Single(), read.TargetUrl));
+            // Listening to associate changes, and made active in its table (a save as active first calls the target, which is not there): one change of the user's own associate is sent once.
+            read.Events = new[] { "associate.changed" };
+            webhooks.SaveWebhook(read);
+            using (var connection = new MySqlConnection("Server=127.0.0.1;Database=crm7;User ID=crm;Password=crm"))
+            using (var command = new MySqlCommand("UPDATE WEBHOOK SET STATE = 1 WHERE WEBHOOK_ID = @id", connection))
+            {
+                command.Parameters.AddWithValue("@id", webhook.WebhookId);
+                connection.Open();
+                command.ExecuteNonQuery();
+            }
+            ZenreTix.CRM.Webhooks.WebhookManager.GetCurrent().RefreshCache();
+            ZenreTix.CRM.Administration.SoUser self = ZenreTix.CRM.Administration.SoUser.ManageUser(10300);
+            self.Tooltip = value;
+            self.Save();
+            ZenreTix.CRM.Webhooks.WebhookManager.WaitForWebhooksToComplete();
+            using (var connection = new MySqlConnection("Server=127.0.0.1;Database=crm7;User ID=crm;Password=crm"))
+            using (var command = new MySqlCommand("SELECT TOTAL_CALLS FROM WEBHOOK_USAGE WHERE WEBHOOK_USAGE_ID = @id", connection))
+            {
+                command.Parameters.AddWithValue("@id", webhook.WebhookId);
+                connection.Open();
+                Assert.Equal(1, Convert.ToInt32(command.ExecuteScalar()));
+            }
             webhooks.DeleteWebhook(webhook.WebhookId);
         }
     }
