@@ -65,6 +65,23 @@ namespace Enterprise.Tests.Data
             Assert.Equal("Bygg og anlegg\r\nsiden 1952", contacts.GetContactEntity(contact.ContactId).Description);
         }
 
+        // A main person retired and moved to another contact in one save is main of neither contact afterwards.
+        [Fact]
+        public void RetiredMainPersonMovedAwayLeavesTheOldContactWithoutThatMain()
+        {
+            BehindTheLicenceCheck.SignIn(9035, "contactjob35");
+            var (from, leaving) = SaveContactWithPerson("Nordlys Regnskap AS", "Ola", "Hansen");
+            var (to, staying) = SaveContactWithPerson("Vestkyst Trafikk AS", "Eva", "Lund");
+
+            PersonRow row = PersonRow.GetFromIdxPersonId(leaving.PersonId);
+            row.Retired = 1;
+            row.ContactId = to.ContactId;
+            row.Save();
+
+            Assert.Equal(0, ContactRow.GetFromIdxContactId(from.ContactId).SupportPersonId);
+            Assert.Equal(staying.PersonId, ContactRow.GetFromIdxContactId(to.ContactId).SupportPersonId);
+        }
+
         [Fact]
         public void WrongPasswordIsRefusedBeforeTheLicenceCheck()
         {
