@@ -278,6 +278,40 @@ namespace Enterprise.Tests.Batch
             }
         }
 
+        [Fact]
+        public void UserDefinedFieldPublishGivesANewFieldInARemovedFieldsColumnItsDefault()
+        {
+            SignIn(10806, "batchudefcolumn", "admin-all", "project", "project-cal");
+            IUserDefinedFieldInfoAgent udefs = ClassFactory.Create<IUserDefinedFieldInfoAgent>();
+            string label = "batch" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            UserDefinedFieldInfo removed = udefs.CreateUserDefinedFieldInfo(UDefType.Project, UDefFieldType.ShortText);
+            removed.FieldLabel = label;
+            removed = udefs.SaveUserDefinedFieldInfo(removed);
+            Publish(udefs);
+            IProjectAgent projects = ClassFactory.Create<IProjectAgent>();
+            ProjectEntity project = projects.CreateDefaultProjectEntity();
+            project.Name = label;
+            project.UserDefinedFields[removed.ProgId] = "old";
+            project = projects.SaveProjectEntity(project);
+            // The field is removed and a new one, with a default, takes its column.
+            udefs.DeleteUserDefinedFieldInfo(udefs.GetUserDefinedFieldFromFieldLabel(label, UDefType.Project).UDefFieldId);
+            UserDefinedFieldInfo added = udefs.CreateUserDefinedFieldInfo(UDefType.Project, UDefFieldType.ShortText);
+            added.FieldLabel = label + "n";
+            added.FieldDefault = "new";
+            added = udefs.SaveUserDefinedFieldInfo(added);
+            try
+            {
+                Assert.Equal(removed.ColumnId, added.ColumnId);
+                Publish(udefs);
+                Assert.Equal("new", projects.GetProjectEntity(project.ProjectId).UserDefinedFields[added.ProgId]);
+            }
+            finally
+            {
+                udefs.DeleteUserDefinedFieldInfo(udefs.GetUserDefinedFieldFromFieldLabel(label + "n", UDefType.Project).UDefFieldId);
+                Publish(udefs);
+            }
+        }
+
         static void Publish(IUserDefinedFieldInfoAgent udefs)
         {
             udefs.SetPublishStartSystemEvent(UDefType.Project);
