@@ -75,6 +75,16 @@ namespace Enterprise.Tests.Mail
             mail.Delete(connection, new[] { sent.ServerId }, "");
         }
 
+        // A folder that is gone from the server is left out of the folder info; the folders that are there are still reported.
+        [Fact]
+        public void FolderInfoLeavesOutAFolderThatIsGone()
+        {
+            BehindTheLicenceCheck.SignIn(10600, "mailuser");
+            var connection = new EMailConnectionInfo { ServerName = "127.0.0.1", UserName = "crmmail", Password = "crmmail", Folder = "INBOX" };
+            EMailFolder[] folders = ClassFactory.Create<IEMailAgent>().GetFolderInfo(connection, new[] { "INBOX", "Gone" + Guid.NewGuid().ToString("N") });
+            Assert.Equal("INBOX", Assert.Single(folders).Name);
+        }
+
         // The new mail of the folder, asked for until the message with the subject has come (delivery takes a moment).
         static EMailEnvelope Arrived(IEMailAgent mail, int folderId, string subject)
         {
