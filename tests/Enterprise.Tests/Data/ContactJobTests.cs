@@ -82,6 +82,19 @@ namespace Enterprise.Tests.Data
             Assert.Equal(staying.PersonId, ContactRow.GetFromIdxContactId(to.ContactId).SupportPersonId);
         }
 
+        // A person put first into a contact's persons through IList, as data binding inserts, lands first and takes the contact.
+        [Fact]
+        public void PersonInsertedFirstIntoAContactsPersonsTakesTheContact()
+        {
+            BehindTheLicenceCheck.SignIn(9004, "contactjob4");
+            var (contact, _) = SaveContactWithPerson("Vik Trelast AS", "Ola", "Vik");
+            PersonRows persons = new PersonRows.IdxContactId(contact.ContactId).ToPersonRows();
+            PersonRow added = PersonRow.CreateNew();
+
+            ((System.Collections.IList)persons).Insert(0, added);
+            Assert.Equal((added, contact.ContactId), (persons[0], added.ContactId));
+        }
+
         [Fact]
         public void WrongPasswordIsRefusedBeforeTheLicenceCheck()
         {
