@@ -65,6 +65,36 @@ namespace Enterprise.Tests.Data
             Assert.Equal("Bygg og anlegg\r\nsiden 1952", contacts.GetContactEntity(contact.ContactId).Description);
         }
 
+        // A main person retired and moved to another contact in one save is main of neither contact afterwards.
+        [Fact]
+        public void RetiredMainPersonMovedAwayLeavesTheOldContactWithoutThatMain()
+        {
+            BehindTheLicenceCheck.SignIn(9035, "contactjob35");
+            var (from, leaving) = SaveContactWithPerson("Nordlys Regnskap AS", "Ola", "Hansen");
+            var (to, staying) = SaveContactWithPerson("Vestkyst Trafikk AS", "Eva", "Lund");
+
+            PersonRow row = PersonRow.GetFromIdxPersonId(leaving.PersonId);
+            row.Retired = 1;
+            row.ContactId = to.ContactId;
+            row.Save();
+
+            Assert.Equal(0, ContactRow.GetFromIdxContactId(from.ContactId).SupportPersonId);
+            Assert.Equal(staying.PersonId, ContactRow.GetFromIdxContactId(to.ContactId).SupportPersonId);
+        }
+
+        // A person put first into a contact's persons through IList, as data binding inserts, lands first and takes the contact.
+        [Fact]
+        public void PersonInsertedFirstIntoAContactsPersonsTakesTheContact()
+        {
+            BehindTheLicenceCheck.SignIn(9004, "contactjob4");
+            var (contact, _) = SaveContactWithPerson("Vik Trelast AS", "Ola", "Vik");
+            PersonRows persons = new PersonRows.IdxContactId(contact.ContactId).ToPersonRows();
+            PersonRow added = PersonRow.CreateNew();
+
+            ((System.Collections.IList)persons).Insert(0, added);
+            Assert.Equal((added, contact.ContactId), (persons[0], added.ContactId));
+        }
+
         [Fact]
         public void WrongPasswordIsRefusedBeforeTheLicenceCheck()
         {
