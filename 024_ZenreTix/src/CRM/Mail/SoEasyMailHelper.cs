@@ -1026,8 +1026,6 @@ namespace ZenreTix.CRM.Mail
             return txt.Replace("\"", "").Replace("\\", "").Replace("'", "");
         }
 
-        private static readonly Random _cidRandom = new Random();
-
         private static string GetCID(string filename)
         {
             string ret = string.Empty;
@@ -1038,17 +1036,16 @@ namespace ZenreTix.CRM.Mail
                 // so the same file name gives different cids.
                 ret = new Regex("[^a-zA-Z0-9\\.]").Replace(filename, "");
             }
-            lock (_cidRandom)
+            // TSRandom seeds each thread's generator once, so calls close together still give
+            // different numbers.
+            TSRandom r = new TSRandom();
+            if (string.IsNullOrEmpty(ret))
             {
-                Random r = _cidRandom;
-                if (string.IsNullOrEmpty(ret))
-                {
-                    // When nothing is left of the file name, eight random digits take the place of the
-                    // local part.
-                    ret = r.Next(99999999).ToString("00000000");
-                }
-                ret = ret + "@" + r.Next(99999999).ToString("00000000") + "." + r.Next(99999999).ToString("00000000");
+                // When nothing is left of the file name, eight random digits take the place of the
+                // local part.
+                ret = r.Next(99999999).ToString("00000000");
             }
+            ret = ret + "@" + r.Next(99999999).ToString("00000000") + "." + r.Next(99999999).ToString("00000000");
             return ret;
         }
 

@@ -79,20 +79,11 @@ namespace ZenreTix.Data.Dialect {
 			// the returned fields is not added again.
 			if (cmd.IsDistinct) {
 				foreach (Argument sort in cmd.InternalOrderBy.Argument)
-					if (!ReturnFieldsContain(cmd, sort))
+					if (!cmd.InternalReturnFields.GetReturnFieldList().Contains(sort))
 						cmd.InternalReturnFields.Add(sort);
 			}
 
 			return base.SelectSql(cmd);
-		}
-
-		private static bool ReturnFieldsContain(PrivateSelect cmd, Argument arg) {
-			int count = cmd.InternalReturnFields.GetNumberOfItems();
-			for (int i = 0; i < count; i++) {
-				if (object.ReferenceEquals(cmd.InternalReturnFields[i], arg))
-					return true;
-			}
-			return false;
 		}
 
 		/// <summary>
