@@ -297,9 +297,9 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
             }
 
             /// <summary>
-            /// After an element is inserted, every later element with the same xpath moves down one
-            /// slot, because the target node now has one more child. Earlier elements are left as
-            /// they are.
+            /// After an element is inserted, every later element with the same xpath whose slot is
+            /// not yet normalized moves down one slot, because the target node now has one more
+            /// child. Earlier and normalized elements are left as they are.
             /// </summary>
             public static void BumpSlotNumbers(List<CustomElement> elements, CustomElement reference)
             {
@@ -309,7 +309,7 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
                 {
                     if (pastReference)
                     {
-                        if (ce._xPath == reference._xPath)
+                        if (ce._xPath == reference._xPath && !ce._isSlotNoNormalized)
                         {
                             ce._slotNo++;
                         }
