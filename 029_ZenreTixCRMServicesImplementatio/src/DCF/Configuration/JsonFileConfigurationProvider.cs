@@ -104,6 +104,10 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
         {
             foreach (string basePath in GetPaths())
             {
+                if (!Directory.Exists(Path.Combine(Path.Combine(basePath, application), instance)))
+                {
+                    continue;
+                }
                 String filePath = ConstructFullPathFromBase(basePath, application, instance, ConstructFileName(elementName, elementType));
 
                 // A file that cannot be read is skipped, so a file later in the search order can
@@ -207,12 +211,18 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
         }
 
         /// <summary>
-        /// Writes to or deletes the first matching file under the base path only; alternate paths
-        /// are never changed. A null configXML deletes that file.
+        /// Writes to or deletes the first matching file under the base path only, or the file in the
+        /// application/instance folder when none matches; alternate paths are never changed. A null
+        /// configXML deletes that file.
         /// </summary>
         public void SetRawElementConfiguration(String application, String instance, String elementName, String elementType, String configXML)
         {
-            string filePath = ConstructFullPath(application, instance, ConstructFileName(elementName, elementType));
+            string fileName = ConstructFileName(elementName, elementType);
+            string filePath = ConstructFullPath(application, instance, fileName);
+            if (String.IsNullOrEmpty(filePath))
+            {
+                filePath = Path.Combine(Path.Combine(Path.Combine(_basePath, application), instance), _prefix + fileName + _extension);
+            }
             if (configXML == null)
             {
                 System.IO.File.Delete(filePath);
