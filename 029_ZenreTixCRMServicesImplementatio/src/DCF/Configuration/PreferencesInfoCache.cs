@@ -138,14 +138,13 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
                     _dataHandlerPage = XmlUtil.SafeGetRequiredAttribute(node, "datahandlerpage"),
                 };
                 
-                // "//config" searches from the document root, not from this card, so with several
-                // cards each may read the first card's config, section filter and icons.
-                XmlNode config = node.SelectSingleNode("//config");
+                // The config, section filter and icons are searched within this card only.
+                XmlNode config = node.SelectSingleNode(".//config");
                 if (config != null)
                 {
-                    retVal._sectionFilter = XmlUtil.GetNodeText(config.SelectSingleNode("//sectionfilter"));
+                    retVal._sectionFilter = XmlUtil.GetNodeText(config.SelectSingleNode(".//sectionfilter"));
 
-                    XmlNodeList icons = config.SelectNodes("//icons/icon");
+                    XmlNodeList icons = config.SelectNodes(".//icons/icon");
                     if (icons != null)
                     {
                         retVal._sectionIcons = new Dictionary<string, string>(icons.Count, 
@@ -168,8 +167,12 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
             internal string GetIconForSection(string section)
             {
                 string retVal;
-                // Throws if no icons were configured, because _sectionIcons is then null; returns
-                // null when neither section nor default matches.
+                // Returns null if no icons were configured, or when neither section nor default
+                // matches.
+                if (_sectionIcons == null)
+                {
+                    return null;
+                }
                 if (!_sectionIcons.TryGetValue(section, out retVal))
                 {
                     _sectionIcons.TryGetValue(string.Empty, out retVal);
