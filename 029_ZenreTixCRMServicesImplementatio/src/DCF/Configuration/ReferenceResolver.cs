@@ -80,11 +80,12 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
                         parameterList = paramsArea.ChildNodes;
                     }
 
-                    // An empty reference value is skipped without a merge, so unless
-                    // LoadAndMergeElement is skipped attributes stay and the outer loop finds them
-                    // again.
+                    // An empty reference value is skipped without a merge; its attribute is
+                    // removed so the outer loop does not find it again.
                     if (url != string.Empty)
                         LoadAndMergeElement(referenceNode, url, rootName, parameterList, refAttr.Name == "referenceWithIdUpdate");
+                    else
+                        refAttr.OwnerElement.RemoveAttributeNode(refAttr);
                 }
 
                 referenceNodeList = document.SelectNodes(xpath);
