@@ -130,6 +130,8 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
         private string DirSearch(string sDir, string filename)
         {
             string ret = "";
+            if (!Directory.Exists(sDir))
+                return ret;
             String[] DirectoryFiles = System.IO.Directory.GetFiles(sDir, filename);
             foreach (string f in DirectoryFiles)
             {
@@ -214,6 +216,8 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
             // Saving and deleting only use the base path, never the alternate paths. The file may
             // sit in a subfolder, because DirSearch locates it.
             String FilePath = ConstructFullPath(application, instance, ConstructFileName(elementName, elementType));
+            if (string.IsNullOrEmpty(FilePath))
+                FilePath = System.IO.Path.Combine(System.IO.Path.Combine(System.IO.Path.Combine(_basePath, application), instance), (_prefix + ConstructFileName(elementName, elementType)) + _extension);
 
             // null is a special "magic" value; it means delete the config file.
             if (configXML == null)
