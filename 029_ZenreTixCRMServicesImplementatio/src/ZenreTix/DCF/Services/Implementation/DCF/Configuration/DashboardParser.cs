@@ -116,7 +116,7 @@ namespace ZenreTix.DCF.Services.Implementation.DCF.Configuration
                 instanceConfigurationAsXml = instanceConfigurationAsXml.Replace("{{tiletooltip2}}", dashboard.Tiles.Length > 2 ? (!string.IsNullOrEmpty(dashboard.Tiles[2].Description) ? cdatawrap(dashboard.Tiles[2].Description) : (dashboard.Tiles[2].Caption != null ? cdatawrap(dashboard.Tiles[2].Caption) : "")) : "");
                 instanceConfigurationAsXml = instanceConfigurationAsXml.Replace("{{tiletooltip3}}", dashboard.Tiles.Length > 3 ? (!string.IsNullOrEmpty(dashboard.Tiles[3].Description) ? cdatawrap(dashboard.Tiles[3].Description) : (dashboard.Tiles[3].Caption != null ? cdatawrap(dashboard.Tiles[3].Caption) : "")) : "");
 
-                // Any placeholder text that still breaks the XML, such as "]]>" inside a caption,
+                // Any placeholder text that still breaks the XML
                 // makes LoadXml throw here.
                 tmpDoc.LoadXml(instanceConfigurationAsXml);
 
@@ -136,11 +136,11 @@ namespace ZenreTix.DCF.Services.Implementation.DCF.Configuration
         }
 
         /// <summary>
-        /// Does not escape "]]&gt;" inside str, which would end the CDATA section early.
+        /// Splits any "]]&gt;" inside str across two CDATA sections so it cannot end the section early.
         /// </summary>
         private string cdatawrap(string str)
         {
-            return "<![CDATA[" + str + "]]>";
+            return "<![CDATA[" + str.Replace("]]>", "]]]]><![CDATA[>") + "]]>";
         }
     }
 }
