@@ -21,13 +21,17 @@ namespace ZenreTix.Logging
         }
 
         public void AddScope(string scope) {
-            _scopes.Add(scope);
+            // Each call flow (thread or async flow) gets its own copy of the list, so scopes of one
+            // thread never show in another's lines and a published list is never changed.
+            _flowScopes.Value = new List<string>(Scopes) { scope };
         }
 
         public void RemoveScope(string scope) {
             // Removes only the first equal entry, so repeated scopes with the same text unwind one
             // per dispose.
-            _scopes.Remove(scope);
+            var scopes = new List<string>(Scopes);
+            scopes.Remove(scope);
+            _flowScopes.Value = scopes;
         }
 
         #region ILogger Members
@@ -41,6 +45,8 @@ namespace ZenreTix.Logging
         }
 
         private List<string> _scopes = new List<string>();
+        private readonly System.Threading.AsyncLocal<List<string>> _flowScopes = new System.Threading.AsyncLocal<List<string>>();
+        private List<string> Scopes => _flowScopes.Value ?? _scopes;
         private static object _lock = new object();
 
         public void Log<TState>(LogLevel logLevel, EventId eventId, TState state, Exception exception,
@@ -61,7 +67,7 @@ namespace ZenreTix.Logging
                 var text = new System.Text.StringBuilder();
 
                 // Outermost first, e.g. category "App" with scope "Job" gives "App>Job".
-                var categoryName = string.Join(">", _scopes.ToArray());
+                var categoryName = string.Join(">", Scopes.ToArray());
 
                 text.Append(logLevel);
                 text.Append("\t");
