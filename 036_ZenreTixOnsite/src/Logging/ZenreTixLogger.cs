@@ -34,12 +34,14 @@ namespace ZenreTix.Onsite.Logging
     }
 
     /// <summary>
-    /// The scope list is per instance and unsynchronised. Entries are joined with "&gt;" into the
-    /// scope column, category name first.
+    /// The scope list is kept per call flow (thread or async flow); a published list is never changed.
+    /// Entries are joined with "&gt;" into the scope column, category name first.
     /// </summary>
     public class SoLogger : ILogger
     {
         readonly List<string> _scopes = new List<string>();
+        readonly AsyncLocal<List<string>> _flowScopes = new AsyncLocal<List<string>>();
+        List<string> Scopes => _flowScopes.Value ?? _scopes;
 
         public SoLogger()
         {
@@ -53,14 +55,16 @@ namespace ZenreTix.Onsite.Logging
 
         public void AddScope(string scope)
         {
-            _scopes.Add(scope);
+            _flowScopes.Value = new List<string>(Scopes) { scope };
         }
 
         public void RemoveScope(string scope)
         {
             // Removes only the first equal entry. Duplicate scope texts are indistinguishable, so
             // the joined column comes out the same.
-            _scopes.Remove(scope);
+            var scopes = new List<string>(Scopes);
+            scopes.Remove(scope);
+            _flowScopes.Value = scopes;
         }
 
         public IDisposable BeginScope<TState>(TState state)
@@ -91,7 +95,7 @@ namespace ZenreTix.Onsite.Logging
             try
             {
                 StringBuilder sb = new StringBuilder();
-                var scope = String.Join(">", _scopes.ToArray());
+                var scope = String.Join(">", Scopes.ToArray());
 
                 sb.Append(logLevel);
                 sb.Append('\t');
