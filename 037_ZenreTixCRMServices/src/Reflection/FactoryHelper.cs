@@ -206,11 +206,11 @@ namespace ZenreTix.CRM.Services.Reflection
         {
             DumpAssemblyStatus();
 
-            _services.Clear();
-            _implementations.Clear();
-            _proxies.Clear();
-            _switches.Clear();
-            _parsedAssemblies.Clear();
+            lock (_services) _services.Clear();
+            lock (_implementations) _implementations.Clear();
+            lock (_proxies) _proxies.Clear();
+            lock (_switches) _switches.Clear();
+            lock (_parsedAssemblies) _parsedAssemblies.Clear();
 
             ParseAllServiceAssemblies();
 
