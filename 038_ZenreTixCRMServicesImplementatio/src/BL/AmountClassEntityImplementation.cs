@@ -113,6 +113,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 			amountClassRow1.Tooltip = ac.Tooltip;
 			amountClassRow1.CurrencyId = ac.CurrencyId;
 			amountClassRow1.Save();
+			ac.AmountClassId = amountClassRow1.AmountClassId;
 			if (isNew)
 			{
 				ListsHelper.RefreshListRank(amountClassRow1.TableInfo.DbName);
