@@ -136,6 +136,10 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             {
                 suggestedAppointmentRow = SuggestedAppointmentRow.GetFromIdxSuggestedAppointmentId(suggestedAppointmentId);
             }
+            else
+            {
+                suggestedAppointmentRow = SuggestedAppointmentRow.CreateNew();
+            }
 
             var appointment = ZenreTix.CRM.Entities.Appointment.CreateNew();
             TaskRow task = TaskRow.GetFromIdxTaskId(suggestedAppointmentRow.TaskId);
@@ -668,6 +672,11 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
         public RecurrenceInfo CalculateDays(AppointmentEntity appointmentEntity)
         {
+            if (appointmentEntity.Recurrence == null)
+            {
+                appointmentEntity.Recurrence = CreateDefaultRecurrenceByDate(appointmentEntity.StartDate);
+            }
+
             RecurrenceManager manager = new RecurrenceManager(appointmentEntity.Recurrence);
 
             manager.RecalculateDays();
