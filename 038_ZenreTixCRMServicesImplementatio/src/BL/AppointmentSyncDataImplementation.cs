@@ -98,6 +98,8 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         static ContactTableInfo participantContact = TablesInfo.GetContactTableInfo();
         static BusinessTableInfo participantContactBus = TablesInfo.GetBusinessTableInfo();
         static CategoryTableInfo participantContactCat = TablesInfo.GetCategoryTableInfo();
+
+        static readonly object syncLock = new object();
         #endregion
 
         /// <summary>
@@ -388,6 +390,8 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         /// <returns>AppointmentSyncData that match the period.</returns>
         public static AppointmentSyncData[] GetMySyncAppointments(DateTime startTime, DateTime endTime)
         {
+            lock (syncLock)
+            {
             #region Setup select
             // The base select comes from the list-item query built on the same ati and a
             // instances, so joins added here refer to its tables.
@@ -424,6 +428,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                                 participantContactCat.Name,
 
                                 ati2.Status,
+                                ati2.AssociateId,
                                 c.ContactId,
                                 c.Name,
                                 c.Department,
@@ -486,6 +491,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             // Populate AppointmentSyncData objects and return.
             return PopulateAppointmentSyncData(select);
+            }
         }
     }
 }
