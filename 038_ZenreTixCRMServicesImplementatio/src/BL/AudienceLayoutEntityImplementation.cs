@@ -93,10 +93,12 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             if (image == null)
             {
-                // The fallback is the shared static bitmap, not a copy. The same instance goes to
-                // every caller, and System.Drawing bitmaps cannot be used from several threads at
-                // once.
-                image = _defualtProject;
+                // The fallback is a copy of the shared static bitmap, made under a lock, because
+                // System.Drawing bitmaps cannot be used from several threads at once.
+                lock (_defualtProject)
+                {
+                    image = new Bitmap(_defualtProject);
+                }
             }
 
             return image;
@@ -117,7 +119,10 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             Bitmap image = GetImage(layoutName, ImageType.Person);
             if (image == null)
             {
-                image = _defualtPerson;
+                lock (_defualtPerson)
+                {
+                    image = new Bitmap(_defualtPerson);
+                }
             }
 
             return image;
@@ -133,7 +138,10 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             Bitmap image = GetImage(layoutName, ImageType.Flag);
             if (image == null)
             {
-                image = _defualtFlag;
+                lock (_defualtFlag)
+                {
+                    image = new Bitmap(_defualtFlag);
+                }
             }
 
             return image;
