@@ -19,9 +19,9 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
         public static string TrainCategoryGuesser(int selectionId, int maxItems, int maxTextLength)
         {
-            // Items are fetched with int.MaxValue for both limits. The helper's error text is
+            // Items are fetched with the given item and text-length limits. The helper's error text is
             // returned.
-            var items = ClassFactory.Create<CategoryGuessing>().GetCategorizationTrainingItems(selectionId, int.MaxValue, int.MaxValue);
+            var items = ClassFactory.Create<CategoryGuessing>().GetCategorizationTrainingItems(selectionId, maxItems, maxTextLength);
             var helper = new HugoAIHelper();
             var err = helper.TrainMLModel(items);
 
