@@ -168,7 +168,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             row.SaleId = entity.Sale?.SaleId ?? row.SaleId;
             if (row.UserId <= 0)
             {
-                row.UserId = entity.User?.AssociateId ?? row.UserId;
+                row.UserId = entity.User != null ? ChatTopicEntityImplementation.GetEjUserIdForAssocId(entity.User.AssociateId) : row.UserId;
             }
             if (row.SessionKey.IsNullOrEmpty())
             {
