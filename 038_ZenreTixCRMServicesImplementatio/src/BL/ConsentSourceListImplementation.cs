@@ -48,7 +48,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             return query.Records(t => t.All).Select(r => new ConsentSource
             {
                 ConsentSourceId = r.Table.ConsentSourceId[r],
-                Deleted = r.Table.ConsentSourceId[r] != 0,
+                Deleted = r.Table.Deleted[r] != 0,
                 Key = r.Table.Key[r],
                 MailTemplateId = r.Table.MailTemplateId[r],
                 Name = r.Table.Name[r],
