@@ -186,7 +186,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
         /// <summary>
         /// First occurrence of a company is stored and tagged with the action; later ones OR their
-        /// action flag in and keep the earlier action time and id.
+        /// action flag in and keep the later action time and id.
         /// </summary>
         static Hashtable AddItemsToHashTable(Hashtable contactList, ContactActivity[] list, ContactAction action)
         {
@@ -201,9 +201,9 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 {
                     ContactActivity oldContact = (ContactActivity)contactList[contact.ContactId];
                     oldContact.Action = oldContact.Action | action;
-                    // Keeps the earliest time per company: for example 10:00 then 09:30 leaves
-                    // 09:30 and that row's action id.
-                    if (oldContact.ActionTime > contact.ActionTime)
+                    // Keeps the latest time per company: for example 09:30 then 10:00 leaves
+                    // 10:00 and that row's action id.
+                    if (oldContact.ActionTime < contact.ActionTime)
                     {
                         oldContact.ActionTime = contact.ActionTime;
                         oldContact.ActionId = contact.ActionId;
