@@ -367,6 +367,9 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 }
             };
 
+            if (versionInfo == null)
+                return retVal;
+
             // Company quotes are formatted with the country-based contact layout and person quotes
             // with the person layout, matching how the addresses were chosen above.
             if (versionInfo.contactId > 0)
