@@ -43,6 +43,8 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             if (dashTile.DashTileDefinition != null)
             {
                 dashTile.DashTileDefinition = DashTileDefinitionImplementation.Save(dashTile.DashTileDefinition);
+                dashboardTileRow.DashboardTileDefinitionId = dashTile.DashTileDefinition.DashboardTileDefinitionId;
+                dashboardTileRow.Save();
             }
 
             return dashTile;
