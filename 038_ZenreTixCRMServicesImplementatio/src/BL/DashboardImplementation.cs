@@ -46,7 +46,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             dashboard.Layout = DashboardLayout.Four;
             dashboard = Save(dashboard);
 
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < 4 && i < tileList.Count; i++)
             {
                 var link = BinaryObjectLinkRow.CreateNew();
                 link.LinkType = BlobLinkType.BlobReference;
@@ -440,6 +440,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 {
                     var tileLoader = new BinaryObjectLinkRows.CustomSearch();
                     tileLoader.RestrictionAnd(tileLoader.TableInfo.LinkType.In(S.Parameter(BlobLinkType.Object), S.Parameter(BlobLinkType.BlobReference)));
+                    tileLoader.RestrictionAnd(tileLoader.TableInfo.OwnerTable.In(S.Parameter((Int16)QuadaDor.GetCurrent().Dictionary["associate"].TableNumber), S.Parameter((Int16)QuadaDor.GetCurrent().Dictionary["BinaryObject"].TableNumber)));
                     foreach (BinaryObjectLinkRow dashboardLink in BinaryObjectLinkRows.GetFromCustomSearch(tileLoader))
                     {
                         dashboardLink.Delete();
