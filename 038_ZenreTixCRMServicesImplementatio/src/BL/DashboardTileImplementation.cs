@@ -376,10 +376,11 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 tiledata.Columns[0].DisplayName = "url";
                 tiledata.Columns[0].Name = "url";
                 tiledata.Result = new ArchiveListResult();
-                tiledata.Result.Rows = new ArchiveListItem[] { new ArchiveListItem() };
+                tiledata.Result.Rows = new ArchiveListItem[] { new ArchiveListItem { ColumnData = new ColumnDataDictionary() } };
                 ArchiveColumnData columnData = new ArchiveColumnData();
                 columnData.DisplayValue = columnData.DisplayValue = string.Empty;
                 tiledata.Result.Rows[0].ColumnData.Add("url", columnData);
+                results.Add(tiledata);
                 return results.ToArray();
             }
 
