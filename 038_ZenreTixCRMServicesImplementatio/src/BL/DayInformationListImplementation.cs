@@ -88,9 +88,9 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             // totalDays is the last index, not the day count, because GenerateItems loops with <=.
             int totalDays = (int)(tEndDate - tStartDate).TotalDays - 1;
-            // This guard returns an empty array only when endDate is two or more days before
+            // This guard returns an empty array only when endDate is one or more days before
             // startDate.
-            if (tEndDate < tStartDate || tAssociateId < 0)
+            if (tEndDate <= tStartDate || tAssociateId < 0)
             {
                 return new DayInformationListItem[0];
             }
@@ -150,7 +150,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             int tAssociateId = 0 == associateId ? SoContext.CurrentPrincipal.AssociateId : associateId;
 
             int totalDays = (int)(tEndDate - tStartDate).TotalDays - 1;
-            if (tEndDate < tStartDate || tAssociateId < 0)
+            if (tEndDate <= tStartDate || tAssociateId < 0)
             {
                 return new ActivityInformationListItem[0];
             }
@@ -196,7 +196,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             int tAssociateId = 0 == associateId ? SoContext.CurrentPrincipal.AssociateId : associateId;
 
             int totalDays = (int)(tEndDate - tStartDate).TotalDays - 1;
-            if (tEndDate < tStartDate || tAssociateId < 0)
+            if (tEndDate <= tStartDate || tAssociateId < 0)
             {
                 return new RedLetterInformationListItem[0];
             }
