@@ -138,8 +138,8 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             item.YourRef = (string)reader[5];
             // Description and template come from left outer joins and can be null in the row; a
             // direct string cast of a DBNull value throws.
-            item.Description = (string)reader[6];
-            item.DocumentTemplate = (string)reader[7];
+            item.Description = reader.IsDBNull(6) ? null : (string)reader[6];
+            item.DocumentTemplate = reader.IsDBNull(7) ? null : (string)reader[7];
             // Column 8 is the publish id from the left outer join; a null means no matching
             // publish row, so the document is not published.
             item.IsPublished = !reader.IsDBNull(8) ? true : false;
