@@ -161,8 +161,8 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         /// <returns>Document List</returns>
         public static Document[] GetPublishedPersonDocumentsByDate(int personId, bool includeProjectDocuments, DateTime startTime, DateTime endTime, int count)
         {
-            // Heading 0 means no heading filter. This call adds no publish restriction of its own.
-            return GetPersonDocumentsByTemplateHeading(personId, includeProjectDocuments, startTime, endTime, count, 0);
+            // No heading filter is applied. The called method adds the publish restriction.
+            return GetPublishedDocumentsByDate(personId, includeProjectDocuments, startTime, endTime, count);
         }
 
         /// <summary>
