@@ -201,7 +201,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         }
         private static Dictionary<string, EmailFolderInfo> GetDBFolderFullNameLookup(Dictionary<int, EmailFolderInfo> dbFolderDbIdLookup)
         {
-            HashSet<string> uniqueness = new HashSet<string>();
+            HashSet<string> uniqueness = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
             var dbFolderFullNameLookup = dbFolderDbIdLookup.ToDictionary(item =>
             {
                 var folder = item.Value;
