@@ -63,6 +63,10 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 			
 			// Load or create the accounts.
 			EmailAccountRow eMailAccountRow = new EmailAccountRow.IdxEmailAccountId(eMailAccount.EMailAccountId);
+			if (!eMailAccountRow.IsNew && eMailAccountRow.AssociateId != SoContext.CurrentPrincipal.AssociateId)
+			{
+				throw new SoIllegalOperationException("[SR_USER_NOT_ALLOWED_TO_PERFORM_OPERATION]", "[SR_USER_NOT_ALLOWED_TO_PERFORM_OPERATION]");
+			}
 			eMailAccountRow.EmailAddress = eMailAccount.EMailAddress;
 			eMailAccountRow.AssociateId = eMailAccount.AssociateId;
 			
