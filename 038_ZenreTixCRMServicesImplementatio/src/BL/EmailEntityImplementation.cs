@@ -1011,6 +1011,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 				using (buf)
 				{
 					generator.Generate(buf);
+					buf.Seek(0, System.IO.SeekOrigin.Begin);
 					string extension = System.IO.Path.GetExtension(documentEntity.DocumentTemplate.Filename);
 					var item = MailParser.GetMailItem(buf, extension.TrimStart('.'));
 					if (documentEntity.DocumentId == 0)
@@ -1832,7 +1833,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 									if (item.ServerId > 0 && email.ServerId > 0)
 									{
 										incoming.Delete(new int[] { item.ServerId }, String.Empty);
-										DeleteEmailsFromDb(new int[] { item.ServerId });
+										DeleteEmailsFromDb(new int[] { item.ServerId }, EMailFolderImplementation.GetDraftsFolderName(account.EmailAccountId));
 									}
 
 									// save sent in sent items (if preference is set)
@@ -1992,7 +1993,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 			else
 			{
 				// replace linebreaks with <br/>'s
-				string plainbody = entity.PlainBody.Replace("\n", "<BR/>").Replace("\r", "");
+				string plainbody = HttpUtility.HtmlEncode(entity.PlainBody).Replace("\n", "<BR/>").Replace("\r", "");
 				toReturn.AppendLine(plainbody);
 			}
 
@@ -2083,7 +2084,9 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 					ISoIncomingMailInterface incoming = GetMailReader(account, imapFolder, false, false);
 					if (incoming != null)
 					{
-						incoming.SetFlags(new[] { item.ServerId }, EMailFlags.Answered);
+						MailEnvelope[] envelopes = incoming.GetPartialEnvelopes(new[] { item.ServerId }, "FLAGS");
+						EMailFlags serverFlags = envelopes != null && envelopes.Length > 0 ? envelopes[0].Flags : item.Flags;
+						incoming.SetFlags(new[] { item.ServerId }, serverFlags | EMailFlags.Answered);
 						incoming.Logout();
 					}
 				}
@@ -2271,7 +2274,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 							}
 
 							var cachedEnvelopesNotOnServer = cachedEnvelopes.Where(e => e.ServerId != 0 && !MailCache.FindMessageInIdList(e, messageIdOnTheServer)).Select(e => e.ServerId).ToArray();
-							DeleteEmailsFromDb(cachedEnvelopesNotOnServer);
+							DeleteEmailsFromDb(cachedEnvelopesNotOnServer, currentFolder);
 
 							cachedEnvelopes = cachedEnvelopes.Where(e => !cachedEnvelopesNotOnServer.Contains(e.ServerId)).ToArray(); // removing cachedenvelopes that doesnt exist on the server anymore.
 							changes = PerformFlagChangeCheck(changes, incoming, cachedEnvelopes, updatedEnvelopes); // check to see if there has been changes done to flags.
@@ -2369,15 +2372,17 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 			return dateTime.ToString("d-MMM-yyyy", System.Globalization.CultureInfo.CreateSpecificCulture("en-US"));
         }
 
-		private static void DeleteEmailsFromDb(int[] serverIdsToDelete)
+		private static void DeleteEmailsFromDb(int[] serverIdsToDelete, string folderName)
 		{
 			if (serverIdsToDelete.Length > 0)
 			{
 				int accountId = EMailAccountImplementation.GetCurrentAccountId();
+				int folderId = MailCache.findOrCreateEmailFolder(accountId, folderName).Last();
 
 				var search = new EmailItemRows.CustomSearch();
 				search.Restriction = search.TableInfo.ServerId.In(serverIdsToDelete)
-					.And(search.TableInfo.AccountId.Equal(accountId));
+					.And(search.TableInfo.AccountId.Equal(accountId))
+					.And(search.TableInfo.EmailFolderId.Equal(folderId));
 				EmailItemRows rows = search.ToEmailItemRows();
 				if (rows != null)
 				{
@@ -2666,7 +2671,10 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 							}
 						}
 					}
-
+					if (incoming != null)
+					{
+						incoming.Logout();
+					}
 				}
 				catch (Exception)
 				{
