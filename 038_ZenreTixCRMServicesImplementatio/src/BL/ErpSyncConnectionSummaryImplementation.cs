@@ -38,10 +38,13 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             ErpSyncLogTableInfo tableInfoLog = TablesInfo.GetErpSyncLogTableInfo();
             DateTime lastSync = DateTime.MinValue;
-            // This query has no connection restriction, so the last sync time is that of the
-            // newest log row overall.
+            // This query is restricted to the requested connection, so the last sync time is that
+            // of its newest log row.
             Select selectMaxLogId = S.NewSelect("GETLogTime");
             selectMaxLogId.ReturnFields.Add(tableInfoLog.Registered);
+            ErpExternalKeyTableInfo tableInfoKey = TablesInfo.GetErpExternalKeyTableInfo();
+            selectMaxLogId.JoinRestriction.InnerJoin(tableInfoLog.ErpExternalKeyId.Equal(tableInfoKey.ErpExternalKeyId));
+            selectMaxLogId.Restriction = tableInfoKey.ErpConnectionId.Equal(S.Parameter(eisConnectionId));
             selectMaxLogId.OrderBy.Add(tableInfoLog.ErpSyncLogId, OrderBySortType.DESC);
 
             // Only the first row is read, which is the highest log id; with no log rows lastSync
