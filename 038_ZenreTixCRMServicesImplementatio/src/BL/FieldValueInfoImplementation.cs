@@ -550,8 +550,8 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             else
             {
                 // With a single control, every value is looked up through the same list provider.
-                // Each found name overwrites DisplayValues[0], so the last value that resolves
-                // wins and the other slots stay null.
+                // Each found name is written to the slot of its value, and a value that does not
+                // resolve leaves its slot null.
                 if (fieldValue.ControlInfos.Length == 1)
                 {
                     string listProviderName = fieldValue.ControlInfos[0].ListProviderName;
@@ -564,7 +564,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                                 .LookupItem(listProviderName, intValue);
                             if (item != null)
                             {
-                                fieldValue.DisplayValues[0] = item.Name;
+                                fieldValue.DisplayValues[i] = item.Name;
                             }
                         }
                         // The early return only skips the end of the method, where nothing else
