@@ -41,7 +41,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL {
       // and 0-index is used to start the order.
       short rankToBeSaved = 0;
       // The groups are visited in ascending rank order. Ranks -1, 0 and 3 become 0, 1 and 2. The
-      // group at -1 is stored at 0 and then the group already at 0 is stored at 0 again, so each
+      // group at -1 is stored at 0 and then the group already at 0 is stored at 1, so each
       // save happens before the next group is handled. The group at 3 is deleted from rank 3 and
       // stored at 2.
       foreach (ArchiveRestrictionGroup restrictionGroup in restrictionGroups) {
@@ -53,8 +53,11 @@ namespace ZenreTix.CRM.Services.Implementation.BL {
           rankToBeSaved++;
         }
         else {
-          // Clean up old inputs if negative ranks existed.
-          DeleteRestrictionGroup(storageType, providerName, storageKey, restrictionGroup.Rank, context);
+          // Clean up old inputs if negative ranks existed. Ranks already reused by this loop hold a
+          // group that was just saved and are left alone.
+          if (restrictionGroup.Rank < 0 || restrictionGroup.Rank >= rankToBeSaved) {
+            DeleteRestrictionGroup(storageType, providerName, storageKey, restrictionGroup.Rank, context);
+          }
           // Save on correct rank
           restrictionGroup.Rank = rankToBeSaved;
           // The delete above runs before this save. Without it the group would stay stored under
