@@ -135,11 +135,15 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
 			ForeignDeviceTableInfo deviceTableInfo = TablesInfo.GetForeignDeviceTableInfo();
 			ForeignKeyRows.CustomSearch keySearch = new ForeignKeyRows.CustomSearch();
-			// Finds the rows already stored for this key and record on this device. They are
+			short keyTableId = 0;
+			if (!string.IsNullOrEmpty(foreignKey.TableName) && QuadaDor.GetCurrent().Dictionary.HasTable(foreignKey.TableName))
+				keyTableId = (short)(QuadaDor.GetCurrent().Dictionary[foreignKey.TableName].TableNumber);
+			// Finds the rows already stored for this key, table and record on this device. They are
 			// reused in place, so a resave overwrites the old chunks.
 			keySearch.Restriction = keySearch.TableInfo.ForeigndeviceId.Equal(S.Parameter(deviceRow.ForeigndeviceId))
 							  .And(keySearch.TableInfo.ForeigndeviceId.Equal(deviceTableInfo.ForeigndeviceId))
 							  .And(keySearch.TableInfo.Subkey.Like(S.Parameter(foreignKey.Key)))
+							  .And(keySearch.TableInfo.TableId.Equal(S.Parameter(keyTableId)))
 							  .And(keySearch.TableInfo.RecordId.Equal(S.Parameter(foreignKey.RecordId)))
 							  .And(deviceTableInfo.DeviceId.Like(S.Parameter(deviceIdentifier)));
 			ForeignKeyRows foreignKeyRows = keySearch;
