@@ -71,7 +71,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             var s = S.NewSelect();
             s.ReturnFields.Add(hTable.HeadingId);
             s.Restriction = hTable.Name.Equal(S.Parameter(headingEntity.Name));
-            s.RestrictionAnd(hTable.ListTableId.Equal(S.Parameter((Int32)row.ListTableId)));
+            s.RestrictionAnd(hTable.ListTableId.Equal(S.Parameter((Int32)headingRow.ListTableId)));
             // Excluding the heading's own id lets an existing heading be saved under its unchanged
             // name without counting as its own duplicate.
             s.RestrictionAnd(hTable.HeadingId.UnEqual(S.Parameter(headingEntity.HeadingId)));
@@ -91,14 +91,14 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             TableInfo tableInfoListTable;
             // These three list types map to a table other than the one the dictionary gives for
             // their number, so they are resolved explicitly.
-            if (row.ListTableId == (Int32)SoTableNo.TABLENO_EXTAPP)
+            if (headingRow.ListTableId == (Int32)SoTableNo.TABLENO_EXTAPP)
                 tableInfoListTable = TablesInfo.GetExtAppTableInfo();
-            else if (row.ListTableId == (Int32)SoTableNo.TABLENO_UD_LIST)
+            else if (headingRow.ListTableId == (Int32)SoTableNo.TABLENO_UD_LIST)
                 tableInfoListTable = TablesInfo.GetUDListTableInfo();
-            else if (row.ListTableId == (Int32)SoTableNo.TABLENO_DOCTMPL_GROUP)
+            else if (headingRow.ListTableId == (Int32)SoTableNo.TABLENO_DOCTMPL_GROUP)
                 tableInfoListTable = TablesInfo.GetDocTmplGroupLinkTableInfo();
             else
-                tableInfoListTable = QuadaDor.GetCurrent().Dictionary.GetFromTableNumber(row.ListTableId).GetTableInfo();
+                tableInfoListTable = QuadaDor.GetCurrent().Dictionary.GetFromTableNumber(headingRow.ListTableId).GetTableInfo();
 
             // Only user-defined lists and associates record which definition the heading belongs
             // to; other tables leave ExtraId untouched.
