@@ -305,8 +305,14 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                     // this is not the fastest method in the world
                     // (we *cannot* do this with SQL since we don't know the order it is returned...)      
                     s.Children = s.Children ?? new HierarchyEntity[0];
-                    // A child whose parent has not been seen yet is not attached and, having a
-                    // parent, is not returned as a root either.
+                }
+            }
+
+            foreach (var s in result.Values)
+            {
+                if (children)
+                {
+                    // Each child is attached to its parent once all rows have been read.
                     if (s.ParentId > 0)
                     {
                         HierarchyEntity parent;
