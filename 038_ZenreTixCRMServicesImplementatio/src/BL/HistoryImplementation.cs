@@ -229,7 +229,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
                 if (userGroupRows.Count > 0)
                 {
-                    current.ItemInfo = Convert.ToString(ZenreTix.Data.DiaryGroupType.CustomView);
+                    current.ItemInfo = Convert.ToString(ZenreTix.Data.DiaryGroupType.UserGroup);
                     current.Rank = 1;
                     current.Id = userGroupRows[0].UserGroupId;
                     current.Name = userGroupRows[0].Name;
@@ -413,16 +413,17 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                         SoDataReader reader = helper.Reader;
                         // Reader defaults to first record, when we have hits in the CURRENT table
                         // we should be free to scroll on, since it will qualify.
-                        while ((reader.Read()) && (reader.GetInt32(key) != id))
+                        bool found = false;
+                        while ((reader.Read()) && !(found = (reader.GetInt32(key) == id)))
                         {
                         }
 
                         nextPrevHistory.Id = id;
                         nextPrevHistory.HistoryName = historyName;
-                        nextPrevHistory.Name = reader.GetString(mainFields[0]);
+                        nextPrevHistory.Name = found ? reader.GetString(mainFields[0]) : currentString[0];
                         
                         // If there are no more (or prev) records, don't criss-cross to the end of the table, just show the same item again
-                        if (reader.GetInt32(key) == id)
+                        if (found)
                         {
                             while (reader.Read())
                             {
