@@ -497,13 +497,13 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 								if (tableInfo == saleStakeholderTable)
 								{
 									string personfirstname = string.Empty;
-									if (qeh.Reader.TryGetValue(nameFields[0], ref personfirstname) && string.IsNullOrEmpty(personfirstname))
+									if (qeh.Reader.TryGetValue(nameFields[0], ref personfirstname) && !string.IsNullOrEmpty(personfirstname))
 									{
 										h.Name = _GetPersonFullName(nameFields, qeh);
 									}
-									if (!string.IsNullOrEmpty(personfirstname))
+									if (string.IsNullOrEmpty(personfirstname))
 									{
-										h.Name = _GetContactFullName(nameFields, qeh);
+										h.Name = _GetContactFullName(nameFields.GetRange(3, 2), qeh);
 									}
 								}
 								if (tableInfo == ticketTable)
