@@ -53,8 +53,8 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 		public static LegalBase SaveLegalBase(LegalBase legalBase)
 		{
 			CheckPermissions();
-			// Key and Name are both required; a null Tooltip is not checked here and would fail at
-			// the length check below.
+			// Key and Name are both required; a null Tooltip is allowed and skips the length check
+			// below.
 			if (string.IsNullOrWhiteSpace(legalBase.Key) || string.IsNullOrWhiteSpace(legalBase.Name))
 			{
 				throw new SoException("[SR_ADMIN_NAME_AND_KEY_GDPR]", null, "[SR_ADMIN_NAME_AND_KEY_GDPR]");
@@ -75,7 +75,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 				legalBase.Name = legalBase.Name.Substring(0, row.TableInfo.FindField("name").Definition.Length);
 			}
 
-			if (legalBase.Tooltip.Length > row.TableInfo.FindField("tooltip").Definition.Length)
+			if (legalBase.Tooltip != null && legalBase.Tooltip.Length > row.TableInfo.FindField("tooltip").Definition.Length)
 			{
 				legalBase.Tooltip = legalBase.Tooltip.Substring(0, row.TableInfo.FindField("tooltip").Definition.Length);
 			}
