@@ -48,7 +48,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 }
                 entity.ListType = ListsHelper.GetTableName(row.ListTableId, false);
                 entity.UseGroupsAndHeadings =
-                    SoPreference.GetString("MDOList", tableName) ==
+                    SoPreference.GetString("MDOList", entity.ListType == "mailhtmltemplate" ? entity.ListType : tableName) ==
                     SupportMdoHeadingsOnGroupsValue;
                 entity.InUseByUserDefinedFields = IsUsedByUserDefinedField(row.UDListDefinitionId);
                 if (includeDeleted || !entity.Deleted) // only return the closed ones if this is true
