@@ -65,6 +65,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                     pref.RawValue = string.Empty;
                 }
                 var pdlr = pdc.GetDescription(pref.Specification.Section, pref.Specification.Key);
+                preferencesToDescribe.Remove((pref.Specification.Section, pref.Specification.Key));
                 if (pdlr is null)
                 {
                     pref.DisplayValue = pref.RawValue;
@@ -72,8 +73,6 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                     pref.DisplayType = PrefDescValueType.Undefined;
                     continue;
                 }
-
-                preferencesToDescribe.Remove((pref.Specification.Section, pref.Specification.Key));
 
                 switch (pdlr.ValueType)
                 {
