@@ -84,7 +84,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 throw new ZenreTix.Exceptions.SoException("ProjectEventEntity can not be saved because projectEventEntity.ProjectId = 0", true);
 
             var search = new ExternalEventRow.CustomSearch();
-            search.Restriction = search.TableInfo.ParentRecord.Like(S.Parameter(projectEventEntity.ProjectId));
+            search.Restriction = search.TableInfo.ParentTable.Equal(S.Parameter(ZenreTix.Data.QuadaDor.GetCurrent().Dictionary["project"].TableNumber)).And(search.TableInfo.ParentRecord.Equal(S.Parameter(projectEventEntity.ProjectId)));
             ExternalEventRow row = search.ToExternalEventRow();
 
             // Only a new row gets its parent set. An existing row found for the project keeps its
