@@ -84,19 +84,18 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             // Membership rule: enabled visibility rows controlled by the project table, matched
             // only against this person's membership of the project.
-            customSearch.JoinRestriction.LeftOuterJoin(customSearch.ProjectTable.ProjectId.Equal(categoriesAudienceVisibilityTable.ControllingRecord),
+            customSearch.JoinRestriction.LeftOuterJoin(customSearch.ProjectTable.ProjectId.Equal(categoriesAudienceVisibilityTable.SourceRecord),
                                                        (categoriesAudienceVisibilityTable.ControllingTable.Equal(S.Parameter(customSearch.ProjectTableNumber)))
                                                        .And(categoriesAudienceVisibilityTable.ConstraintEnabled.Equal(S.Parameter(1))));
             customSearch.JoinRestriction.LeftOuterJoin(categoriesAudienceVisibilityTable.ControllingRecord.Equal(projectMemberTable.ProjectId),
                                                        projectMemberTable.PersonId.Equal(S.Parameter(personId)));
 
-            // Each rule passes when no visibility row applies or the person matches it; the
-            // chained And and Or are combined in call order, which shapes how the three rules
-            // group.
+            // Each rule passes when no visibility row applies or the person matches it; all three
+            // rules must pass.
             customSearch.Restriction = projectAudienceVisibilityTable.AudienceVisibilityId.IsNull()
                                           .Or(personTable.PersonId.IsNotNull());
-            customSearch.Restriction = customSearch.Restriction.And(eventAudienceVisibilityTable.AudienceVisibilityId.IsNull()).Or(personInterestTable.PersoninterestId.IsNotNull());
-            customSearch.Restriction = customSearch.Restriction.And(categoriesAudienceVisibilityTable.AudienceVisibilityId.IsNull()).Or(projectMemberTable.ProjectmemberId.IsNotNull());
+            customSearch.Restriction = customSearch.Restriction.And(eventAudienceVisibilityTable.AudienceVisibilityId.IsNull().Or(personInterestTable.PersoninterestId.IsNotNull()));
+            customSearch.Restriction = customSearch.Restriction.And(categoriesAudienceVisibilityTable.AudienceVisibilityId.IsNull().Or(projectMemberTable.ProjectmemberId.IsNotNull()));
 
             // Yesterday is used as the bound, so events dated today are kept, since GreaterThan
             // excludes the bound itself.
