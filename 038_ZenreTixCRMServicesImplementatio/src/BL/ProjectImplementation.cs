@@ -75,18 +75,17 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 return null;
             }
             Project project = new Project();
-            // The casts throw on database nulls, and the select uses outer joins for type, text
-            // and URL, so those columns can be null.
+            // The select uses outer joins for type, text and URL, so those columns can be null
+            // and are read without a direct cast.
             project.ProjectId = (int)reader[0];
             project.Name = (string) reader[1];
-            project.Type = (string) reader[2];
-            project.Description = (string) reader[3];
+            project.Type = reader[2] as string;
+            project.Description = reader[3] as string;
             project.AssociateFullName = PersonNameFormatter.GetFullName((string) reader[4], (string) reader[5], (string) reader[6]);
-            // Two adjacent columns are joined as the URL, but the select shown lists ten fields,
-            // so index ten needs a query that returns eleven.
-            project.URL = (string) reader[7] + (string) reader[8];
-            project.AssociateId = (int)reader[9];
-            project.ProjectNumber = (string) reader[10];
+            // The select lists ten fields; the URL is a single column.
+            project.URL = reader[7] as string;
+            project.AssociateId = (int)reader[8];
+            project.ProjectNumber = (string) reader[9];
 
             return project;
         }
