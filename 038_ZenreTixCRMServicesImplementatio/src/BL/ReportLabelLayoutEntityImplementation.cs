@@ -62,7 +62,9 @@ internal class ReportLabelLayoutEntityImplementation
 		fromIdxSORLabelLayoutId.BottomMargin = reportLabelLayout.BottomMargin;
 		fromIdxSORLabelLayoutId.CountColumns = reportLabelLayout.CountColumns;
 		fromIdxSORLabelLayoutId.CountRows = reportLabelLayout.CountRows;
-		fromIdxSORLabelLayoutId.Description = reportLabelLayout.Description;
+		string storedDescription = fromIdxSORLabelLayoutId.Description;
+		int storedTail = storedDescription.IndexOf(';');
+		fromIdxSORLabelLayoutId.Description = reportLabelLayout.Description + (storedTail >= 0 ? storedDescription.Substring(storedTail) : "");
 		fromIdxSORLabelLayoutId.LeftMargin = reportLabelLayout.LeftMargin;
 		fromIdxSORLabelLayoutId.Name = reportLabelLayout.Name;
 		// The orientation enum is stored as a short; its values must fit in that range.
@@ -98,7 +100,7 @@ internal class ReportLabelLayoutEntityImplementation
 		reportLabelLayoutEntity.CountColumns = row.CountColumns;
 		reportLabelLayoutEntity.CountRows = row.CountRows;
 		// Only the text before the first ';' is returned, so anything after it is hidden from
-		// callers while Save writes the whole description back.
+		// callers while Save keeps that stored remainder after the new description.
 		reportLabelLayoutEntity.Description = row.Description.Split(';')[0];
 		reportLabelLayoutEntity.LeftMargin = row.LeftMargin;
 		reportLabelLayoutEntity.Name = row.Name;
