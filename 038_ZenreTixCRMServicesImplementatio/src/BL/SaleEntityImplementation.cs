@@ -133,6 +133,11 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 container.SetDefaults(DefaulterStrategy.CannotBeBlank);
             }
             container.Save();
+            if (saleEntity.SaleId == 0)
+            {
+                // A new sale has its id only now, so its stakeholders are saved after the sale.
+                SetSaleStakeholdersOnDataContainer(container, saleEntity);
+            }
 
             // The caller may be allowed to write a sale but not read it back; in that case null is
             // returned instead of a carrier holding data the caller may not see.
@@ -670,9 +675,10 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 dataContainer.SetReasonStalledIdx(carrier.ReasonStalled.Id);
             }
 
-            // Stakeholder rows are saved here, before the sale itself is saved, and may throw when
-            // the caller lacks table rights.
-            SetSaleStakeholdersOnDataContainer(dataContainer, carrier);
+            // For an existing sale, stakeholder rows are saved here, before the sale itself is saved,
+            // and may throw when the caller lacks table rights. A new sale saves them in Save.
+            if (carrier.SaleId != 0)
+                SetSaleStakeholdersOnDataContainer(dataContainer, carrier);
 
             if (dataContainer.UdefHelper != null)
             {
@@ -927,9 +933,8 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                     if (sk.PersonId != 0 && sk.ContactId == 0)
                         sk.ContactId = PersonRow.GetFromIdxPersonId(sk.PersonId).ContactId;
 
-                    // Every stakeholder is tied to the carrier's SaleId; for a new sale this is
-                    // still 0 here.
-                    sk.SaleId = carrier.SaleId;
+                    // Every stakeholder is tied to the SaleId of the container's sale row.
+                    sk.SaleId = dataContainer.MainRow.SaleId;
                     SaleStakeholderRow row = sk.ToRow();
 
                     // Existing rows need update rights and new rows need insert rights.
