@@ -72,8 +72,8 @@ public class TargetAssignmentImplementation
             out var associateTable);
         var userGroupBucket = new Dictionary<int, Dictionary<int, ValueCollection>>();
 
-        // Periods are added in reader order, and the select has no ordering, so a period's
-        // position in a collection is not guaranteed to match its period number.
+        // Periods are added in reader order, and the select has no ordering, so each collection
+        // is sorted by period number once all rows are read.
         foreach (var item in sqlQuery.Records())
         {
             var infoRow = TargetAssignmentInfoRow.GetFromReader(item.Reader, infoTable);
@@ -94,6 +94,11 @@ public class TargetAssignmentImplementation
             }
 
             userGroupBucket[groupId][infoRow.TargetAssignmentInfoId].Add(new PeriodValueData(periodRow, valueRow));
+        }
+
+        foreach (var collection in userGroupBucket.Values.SelectMany(g => g.Values))
+        {
+            collection.Sort((a, b) => a.PeriodRow.PeriodNumber.CompareTo(b.PeriodRow.PeriodNumber));
         }
 
         return userGroupBucket;
