@@ -200,7 +200,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL {
             result.Priority = ticket.Priority[qeh.Reader];
             result.FieldProperties.Add("Priority", new FieldProperty(qeh.Reader.Sentries.FieldRight(ticket.Priority), typeof(TicketPriorityEntity), IntLength));
             result.PriorityName = ticketPriorityInfo.Name[qeh.Reader];
-            result.FieldProperties.Add("PriorityName", new FieldProperty(qeh.Reader.Sentries.FieldRight(ticket.Priority), typeof(TicketPriorityEntity), IntLength));
+            result.FieldProperties.Add("PriorityName", new FieldProperty(qeh.Reader.Sentries.FieldRight(ticket.Priority), typeof(string), ticketPriorityInfo.Name.Definition.Length));
             
             result.AlertLevel = ticket.AlertLevel[qeh.Reader];
             result.FieldProperties.Add("AlertLevel", new FieldProperty(qeh.Reader.Sentries.FieldRight(ticket.AlertLevel), typeof(short), ShortLength));
