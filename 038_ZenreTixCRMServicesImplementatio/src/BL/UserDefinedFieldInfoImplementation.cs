@@ -1021,13 +1021,13 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             }
             else
-                if (info.ListTableId == 133 || info.ListTableId == 136)
+                if (info.ListTableId == 133 || info.ListTableId == 136 || info.ListTableId == 130)
             {
 
-                // For tables 133 and 136, the 3000x pair values name a list table, and the
+                // For tables 133, 136 and 130, the 3000x pair values name a list table, and the
                 // matching definition row is looked up. Any other definition id is the list id
                 // itself.
-                if (info.UDListDefinitionId == 30001 || info.UDListDefinitionId == 30002)
+                if (info.UDListDefinitionId == 30001 || info.UDListDefinitionId == 30002 || info.UDListDefinitionId == 30003)
                 {
 
                     UDListDefinitionRow.CustomSearch udListDefinitionRowSearch = new UDListDefinitionRow.CustomSearch();
