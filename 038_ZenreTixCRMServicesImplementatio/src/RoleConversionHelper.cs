@@ -166,8 +166,14 @@ namespace ZenreTix.CRM.Services.Implementation
             // outside this list are dropped.
             var arraysToSearch = GetRelationToOwnerByType(roleEntity.RoleType);
 
-            // Set all rows to Marked for delete
+            // Set all rows to Marked for delete, except rights that the grid never shows
             soRole.DataRightRows.IsMarkedForDelete = true;
+            foreach (DataRightRow row in soRole.DataRightRows)
+            {
+                if (row.TableId == QuadaDor.GetCurrent().Dictionary["binaryobject"].TableNumber ||
+                    (!FeatureToggle.IsOn<SalesTargets>() && row.TableId == QuadaDor.GetCurrent().Dictionary["target_assignment_info"].TableNumber))
+                    row.IsMarkedForDelete = false;
+            }
             // Update dataRightsRows based on role
             for (var t = 0; t < roleEntity.DataRights.RowsInfo.Length; t++)
             {
