@@ -535,7 +535,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
             // whose ContactId is not yet known, so their contact can be filled in from the person
             // table.
             var pmsWithKeys = from pm in projectMembers
-                              where pm.ContactId <= 0
+                              where pm != null && pm.ContactId <= 0
                               select pm.PersonId;
 
             Dictionary<int, int> personContacts = new Dictionary<int, int>();
