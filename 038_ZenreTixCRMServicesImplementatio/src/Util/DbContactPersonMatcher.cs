@@ -62,9 +62,9 @@ namespace ZenreTix.CRM.Services.Implementation.Util
             // point at a contact directly, through a person, or both.
             var contactInfo = TablesInfo.GetContactTableInfo();
             query.JoinRestriction.LeftOuterJoin(query.Table.ContactId.Equal(contactInfo.ContactId));
-            // Only the direct email contact is filtered here. A person whose own contact is
-            // stopped still comes back through the personContactInfo join.
+            // Both the direct email contact and the person's own contact are filtered here.
             FilterStoppedContacts(query, contactInfo);
+            FilterStoppedContacts(query, personContactInfo);
 
             // Get contact category for email contact.
             var categoryTableInfo = TablesInfo.GetCategoryTableInfo();
@@ -120,8 +120,8 @@ namespace ZenreTix.CRM.Services.Implementation.Util
             query.JoinRestriction.LeftOuterJoin(query.Table.PersonId.Equal(personInfo.PersonId));
             var personContactInfo = TablesInfo.GetContactTableInfo();
             query.JoinRestriction.LeftOuterJoin(personInfo.ContactId.Equal(personContactInfo.ContactId));
-            // Unlike the email search, the stopped filter here applies to the person's contact,
-            // not to the contact linked directly to the URL row.
+            // As in the email search, both the person's contact and the contact linked directly
+            // to the URL row are filtered.
             FilterStoppedContacts(query, personContactInfo);
 
             // Get person category with associated person contact.
@@ -130,6 +130,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
 
             var contactInfo = TablesInfo.GetContactTableInfo();
             query.JoinRestriction.LeftOuterJoin(query.Table.ContactId.Equal(contactInfo.ContactId));
+            FilterStoppedContacts(query, contactInfo);
 
             var categoryInfo = TablesInfo.GetCategoryTableInfo();
             query.JoinRestriction.LeftOuterJoin(contactInfo.CategoryIdx.Equal(categoryInfo.CategoryId), categoryInfo.Deleted.Equal(false));
