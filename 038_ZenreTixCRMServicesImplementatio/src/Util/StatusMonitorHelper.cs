@@ -438,10 +438,9 @@ namespace ZenreTix.CRM.Services.Implementation.Util
                 IEnumerable<ArchiveRow> rows = archiveProvider.GetRows("rowcount=true");
                 StatusValueRows.CustomSearch customSearch = new StatusValueRows.CustomSearch();
                 customSearch.Restriction = customSearch.TableInfo.StatusDefId.Equal(S.Parameter(statusdefId));
-                // Status values are always sorted by ContactId, even when the owner is a project
-                // or person. The merge below compares against ProjectId or PersonId in those
-                // cases, so it relies on that ordering lining up with the owner field.
-                customSearch.OrderBy.Add(customSearch.TableInfo.ContactId);
+                // Status values are sorted by the owner field that matches the table name, the
+                // same column the merge below compares against.
+                customSearch.OrderBy.Add((!(table == "Contact")) ? ((!(table == "Project")) ? customSearch.TableInfo.PersonId : customSearch.TableInfo.ProjectId) : customSearch.TableInfo.ContactId);
                 StatusValueRows fromCustomSearch = StatusValueRows.GetFromCustomSearch(customSearch);
                 List<int> list = new List<int>();
                 List<int> list2 = new List<int>();
