@@ -580,7 +580,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
                 {
                     motherAppointmentId = MapDatetimeToSingleRecurringInstance(motherAppointmentId, calEvent.RecurrenceId);
                 }
-                else if (calEvent.RecurrenceRules != null || calEvent.RecurrenceRules.Count != 0)
+                else if (calEvent.RecurrenceRules != null && calEvent.RecurrenceRules.Count != 0)
                 {
                     mode = RecurrenceUpdateMode.WholeSeries;
                 }
@@ -780,7 +780,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
 
             app.Location = calEvent.Location;
 
-            var result = calEvent.Attendees.First().ParticipationStatus;
+            var result = calEvent.Attendees.FirstOrDefault()?.ParticipationStatus;
 
             app.InvitationStatus = default(InvitationStatus);
 
