@@ -79,7 +79,7 @@ namespace ZenreTix.CRM.ArchiveLists
 
             {
                 // Without a positive connection id and a non-default actor type no connection is
-                // opened and hConnection stays null, so a later search on it would throw.
+                // opened and hConnection stays null, so a later search returns no rows.
                 if (this.ConnectionId > 0 && this.ActorType != default(ErpActorType))
                 {
                     hConnection = ErpConnectionHandlerFacade.OpenConnection(this.ConnectionId);
@@ -202,6 +202,11 @@ namespace ZenreTix.CRM.ArchiveLists
             if (archiveRows != null)
             {
                 return archiveRows;
+            }
+
+            if (this.hConnection == null)
+            {
+                return rows;
             }
 
             var actors = this.hConnection.SearchActors(this.ActorType, this.Restrictions, fieldKeys);
