@@ -160,11 +160,14 @@ public abstract class ErpFieldExtenderBase : TableExtenderBase<ErpFieldTableInfo
         // operators on this column are dropped and do not filter.
         if (promptOrDefaultRest != null && promptOrDefaultRest.Values.Length > 0 && promptOrDefaultRest.Operator == "=")
         {
-            // Any non-zero value means true. The condition then matches rows where either flag
-            // equals that value.
+            // Any non-zero value means true. True matches rows where either flag is set; false
+            // matches rows where both flags are zero.
             var value = Convert.ToInt32(promptOrDefaultRest.Values[0]) != 0;
 
-            RootQuery.Query.RestrictionAnd(ErpFieldTable.PromptUser.Equal(Convert.ToInt16(value)).Or(ErpFieldTable.HasFirstSyncDefaultValue.Equal(Convert.ToInt16(value))));
+            if (value)
+                RootQuery.Query.RestrictionAnd(ErpFieldTable.PromptUser.Equal(Convert.ToInt16(value)).Or(ErpFieldTable.HasFirstSyncDefaultValue.Equal(Convert.ToInt16(value))));
+            else
+                RootQuery.Query.RestrictionAnd(ErpFieldTable.PromptUser.Equal(Convert.ToInt16(value)).And(ErpFieldTable.HasFirstSyncDefaultValue.Equal(Convert.ToInt16(value))));
         }
 
         var actorTypeErpRest = RestrictionHelper.GetAndDropRestriction(_colActorTypeErp.Name);
