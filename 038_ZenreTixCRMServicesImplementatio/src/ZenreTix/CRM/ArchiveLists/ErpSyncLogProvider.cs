@@ -142,8 +142,8 @@ namespace ZenreTix.CRM.ArchiveLists
 
             // The tooltip hint is attached only to the cell that shows the CRM record, for example
             // "person_id" with the record id.
-            row.AddOverlappingColumn(_colSource.Name, (targetIsCrm == 0 ? erpValue : crmValue), targetIsCrm == 0 ? "" : TooltipProvider.MakeTooltipHint(crmActorType.ToString().ToLower() + "_id" , recordId));
-            row.AddOverlappingColumn(_colTarget.Name, (targetIsCrm == 0 ? crmValue : erpValue), targetIsCrm == 0 ? TooltipProvider.MakeTooltipHint(crmActorType.ToString().ToLower() + "_id", recordId) : "");
+            row.AddOverlappingColumn(_colSource.Name, (targetIsCrm == 0 ? crmValue : erpValue), targetIsCrm == 0 ? TooltipProvider.MakeTooltipHint(crmActorType.ToString().ToLower() + "_id" , recordId) : "");
+            row.AddOverlappingColumn(_colTarget.Name, (targetIsCrm == 0 ? erpValue : crmValue), targetIsCrm == 0 ? "" : TooltipProvider.MakeTooltipHint(crmActorType.ToString().ToLower() + "_id", recordId));
 
             if (link != null)
                 row.AddLinkHint(link.ToUrl());
