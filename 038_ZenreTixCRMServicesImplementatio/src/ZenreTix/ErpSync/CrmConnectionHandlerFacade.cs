@@ -528,7 +528,7 @@ namespace ZenreTix.ErpSync
 
             // Check if any actors already exists in the ErpInternalKey table
             // and update their timestamp in the database before returning
-            foreach (var g in updatedActors.Select(a => a.ErpInternalKeyId).Batch(1000))
+            foreach (var g in updatedActors.Select(a => a.ErpInternalKeyId).ToArray().Batch(1000))
             {
                 var ids = g.Select(r => S.Parameter(r)).ToArray();
 
@@ -977,7 +977,7 @@ namespace ZenreTix.ErpSync
                             // into an empty string below.
                             if (udfValue != null)
                             {
-                                if (!string.IsNullOrWhiteSpace(udfInfo.MdoListName))
+                                if (udfInfo != null && !string.IsNullOrWhiteSpace(udfInfo.MdoListName))
                                 {
                                     retVal.ListReference = udfInfo.MdoListName;
                                     retVal.FieldValue = "";
@@ -1052,7 +1052,9 @@ namespace ZenreTix.ErpSync
                             // The birth date is rebuilt from the three stored parts and encoded
                             // with CultureDataFormatter, matching ParseEncodedDate on the way
                             // back.
-                            retVal.FieldValue = CultureDataFormatter.EncodeDate(new DateTime(pers.YearOfBirth, pers.MonthOfBirth, pers.DayOfBirth));
+                            retVal.FieldValue = (pers.YearOfBirth > 0 && pers.MonthOfBirth > 0 && pers.DayOfBirth > 0)
+                                ? CultureDataFormatter.EncodeDate(new DateTime(pers.YearOfBirth, pers.MonthOfBirth, pers.DayOfBirth))
+                                : "";
                         } else if (key == PersonFieldKeys.EMAIL.FieldKey) {
                             retVal.FieldValue = (pers.Emails.Count > 0 ? pers.Emails.ToArray().FirstOrDefault().EmailAddress
                                                                        : "");
@@ -1112,7 +1114,7 @@ namespace ZenreTix.ErpSync
                             object udfValue = pers.UdefHelper.GetValue(udfp);
                             if (udfValue != null)
                             {
-                                if (!string.IsNullOrWhiteSpace(udfInfo.MdoListName))
+                                if (udfInfo != null && !string.IsNullOrWhiteSpace(udfInfo.MdoListName))
                                 {
                                     retVal.ListReference = udfInfo.MdoListName;
                                     retVal.FieldValue = "";
@@ -1207,7 +1209,7 @@ namespace ZenreTix.ErpSync
                             object udfValue = proj.UdefHelper.GetValue(udfp);
                             if (udfValue != null)
                             {
-                                if (!string.IsNullOrWhiteSpace(udfInfo.MdoListName))
+                                if (udfInfo != null && !string.IsNullOrWhiteSpace(udfInfo.MdoListName))
                                 {
                                     retVal.ListReference = udfInfo.MdoListName;
                                     retVal.FieldValue = "";
@@ -1609,6 +1611,7 @@ namespace ZenreTix.ErpSync
                 else if (fld.CrmFieldKey.StartsWith("UDEF_")) {
                     string udfp = fld.CrmFieldKey.Replace("UDEF_", "");
                     UserDefinedFieldInfo udfInfo = UserDefinedFieldInfoImplementation.GetUserDefinedFieldFromProgId(udfp, UDefType.Person);
+                    if (udfInfo == null) { continue; }
                     if (!string.IsNullOrWhiteSpace(udfInfo.MdoListName))
                     {
                         if (CanSetCrmListValueItem(fld.CrmListItemId, udfInfo.MdoListName))
@@ -1677,6 +1680,7 @@ namespace ZenreTix.ErpSync
                 {
                     string udfp = fld.CrmFieldKey.Replace("UDEF_", "");
                     UserDefinedFieldInfo udfInfo = UserDefinedFieldInfoImplementation.GetUserDefinedFieldFromProgId(udfp, UDefType.Project);
+                    if (udfInfo == null) { continue; }
                     if (!string.IsNullOrWhiteSpace(udfInfo.MdoListName))
                     {
                         if (CanSetCrmListValueItem(fld.CrmListItemId, udfInfo.MdoListName))
