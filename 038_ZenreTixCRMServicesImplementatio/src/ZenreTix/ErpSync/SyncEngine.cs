@@ -18,6 +18,7 @@ namespace ZenreTix.ErpSync
         Timer SyncTimer;
         DateTime SyncStartTime;
         bool SyncInProgress;
+        readonly object SyncLock = new();
         ErpConfigurationRow EisConfig;
         public List<CRM.PluginResponseInfo> InitErrors { get; private set; } = new List<CRM.PluginResponseInfo>();
         CrmConnectionHandlerFacade CrmConnection;
@@ -175,8 +176,13 @@ namespace ZenreTix.ErpSync
         //Run sync engine on all Connections (including CRM)
         public void RunSync(bool force = false)
         {
+            bool lockTaken = false;
             try
             {
+                System.Threading.Monitor.TryEnter(SyncLock, ref lockTaken);
+                if (!lockTaken)
+                    return;
+
                 // Timed and manual runs both give way to a forced resync.
                 if (ClassFactory.Create<SyncState>().ReSyncInProgress)
                     return;
@@ -219,12 +225,17 @@ namespace ZenreTix.ErpSync
                 // record claims it, so connections earlier in the manager's list win over later
                 // ones for the same record.
                 HashSet<int> internalKeys = [];
+                var previousTimestamps = connections.Select(pc => (con: pc, ts: pc.MostRecentTimestamp)).ToList();
                 foreach (ConnectionHandlerFacadeBase c in connections)
                 {
                     try
                     {
                         if (ClassFactory.Create<SyncState>().ReSyncInProgress)
+                        {
+                            foreach (var p in previousTimestamps)
+                                p.con.MostRecentTimestamp = p.ts;
                             return;
+                        }
 
                         // Checked before each connection so a forced resync that starts mid-run
                         // stops this run between connections instead of both writing at once.
@@ -265,7 +276,11 @@ namespace ZenreTix.ErpSync
             }
             finally
             {
-                SyncInProgress = false;
+                if (lockTaken)
+                {
+                    SyncInProgress = false;
+                    System.Threading.Monitor.Exit(SyncLock);
+                }
             }
         }
 
@@ -297,10 +312,9 @@ namespace ZenreTix.ErpSync
                     s.ReturnFields.Add(t1.ErpKey, t1.ActorType);
                     s.RestrictionAnd(t1.ErpConnectionId.Equal(S.Parameter(erpConnectionId)));
 
-                    // Replaces the connection filter set above, so a non-empty id list is matched
-                    // across all connections.
+                    // Narrows the connection filter set above to the given internal key ids.
                     if (internalKeyIds != null && internalKeyIds.Count() > 0)
-                        s.Restriction = t1.ErpInternalKeyId.In(internalKeyIds);
+                        s.RestrictionAnd(t1.ErpInternalKeyId.In(internalKeyIds));
 
                     var keys = s.ExecuteReader(false).Select(r => new { erpKey = r.GetString(t1.ErpKey), actorType = r.GetInt32(t1.ActorType) }).ToArray();
 
