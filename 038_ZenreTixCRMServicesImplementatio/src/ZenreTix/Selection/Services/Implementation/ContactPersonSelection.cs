@@ -297,9 +297,22 @@ namespace ZenreTix.Selection.Services.Implementation
                                 break;  //Done!
 
                             insertCpId = insertEnumerator.Current;
-                            // If this empties the destination, the outer loop handles the
-                            // remaining insert rows through the tail branch.
+                            // If this empties the destination, the row just read is returned
+                            // here and the outer loop handles the remaining insert rows through
+                            // the tail branch.
                             destinationEnd = !destinationEnumerator.MoveNext();
+                            if (destinationEnd)
+                            {
+                                if (lastCpId != null && uniqueContacts)
+                                {
+                                    if (insertCpId.ContactId != lastCpId.ContactId || insertCpId.ContactId == 0)
+                                        yield return insertCpId;
+                                }
+                                else
+                                    yield return insertCpId;
+
+                                lastCpId = insertCpId;
+                            }
                             continue;
                         }
 
@@ -815,7 +828,7 @@ namespace ZenreTix.Selection.Services.Implementation
                         }
 
                         //Companyrow with duplicate persons, remove both. The company row first
-                        if (isSameContact && currentPersonId > 0 && savedPersonId == 0)
+                        if (!uniqueContacts && isSameContact && currentPersonId > 0 && savedPersonId == 0)
                         {
                             duplicatesCount++; //The other one counted when saved
                             rows.Add(dups.Pop());
