@@ -558,12 +558,6 @@ namespace ZenreTix.Selection.Services.Implementation
             {
                 var targetTableNumber = row.ColumnData.ContainsKey("targetTableNumber") && row.ColumnData["targetTableNumber"] != null ? CultureDataFormatter.ParseEncodedInt(row.ColumnData["targetTableNumber"].DisplayValue) : 0;
                 var contactId = row.ColumnData.ContainsKey("contactId") && row.ColumnData["contactId"] != null ? CultureDataFormatter.ParseEncodedInt(row.ColumnData["contactId"].DisplayValue) : 0;
-                // For person members the contact id is yielded as well as the targetRecordId, so
-                // one row can produce two ids.
-                if (targetTableNumber == QuadaDor.GetCurrent().Dictionary["person"].TableNumber)
-                {
-                    yield return contactId;
-                }
                 var targetRecordId = 0;
                 if (row.ColumnData.ContainsKey("targetRecordId") && row.ColumnData["targetRecordId"] != null)
                 {
