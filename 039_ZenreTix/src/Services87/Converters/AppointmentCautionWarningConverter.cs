@@ -22,8 +22,13 @@ namespace ZenreTix.Services87.Converters
 
         public static ZenreTix.Services87.AppointmentCautionWarning[] ToServices87(this ZenreTix.Data.AppointmentCautionWarning[] source)
         {
-            // Unlike the field converters, this method has no null guard for the array. Each
+            // Like the field converters, a null array maps to null. Each
             // element is cast at the same index.
+            if (source == null)
+            {
+                return null;
+            }
+
             var array = new ZenreTix.Services87.AppointmentCautionWarning[source.Length];
             for (int i = 0; i < source.Length; i++)
             {
@@ -35,6 +40,11 @@ namespace ZenreTix.Services87.Converters
 
         public static ZenreTix.Data.AppointmentCautionWarning[] FromServices87(this ZenreTix.Services87.AppointmentCautionWarning[] source)
         {
+            if (source == null)
+            {
+                return null;
+            }
+
             var array = new ZenreTix.Data.AppointmentCautionWarning[source.Length];
             for (int i = 0; i < source.Length; i++)
             {
