@@ -167,10 +167,9 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services84
 			prepareRequest(request);
 
 			var response = Execute(delegate(TWcfService service) { return method(service, request); });
-			if (response.TimeZone != null)
+			if (response.TimeZone != null && SoContext.CurrentPrincipal != null)
 			{
-				// The server's time zone is copied back to the principal; this dereferences
-				// CurrentPrincipal without the null check used above.
+				// The server's time zone is copied back to the principal when one is set.
 				SoContext.CurrentPrincipal.TimeZone = response.TimeZone.SoTimeZoneId;
 			}
 			
