@@ -161,10 +161,10 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services85
             prepareRequest(request);
 
             var serviceResponse = Execute(service => method(service, request));
-            if (serviceResponse.TimeZone != null)
+            if (serviceResponse.TimeZone != null && SoContext.CurrentPrincipal != null)
             {
-                // Updates the current principal's time zone from the server; this assumes a
-                // principal exists whenever the response carries a time zone.
+                // Updates the current principal's time zone from the server when a principal
+                // exists and the response carries a time zone.
                 SoContext.CurrentPrincipal.TimeZone = serviceResponse.TimeZone.SoTimeZoneId;
             }
 
