@@ -160,7 +160,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services86
 					return method(service, request);
 				});
 			// change calling thread time zone
-			if (response.TimeZone != null)
+			if (response.TimeZone != null && ZenreTix.SoContext.CurrentPrincipal != null)
 				ZenreTix.SoContext.CurrentPrincipal.TimeZone = response.TimeZone.SoTimeZoneId;
 			return response;
 		}
