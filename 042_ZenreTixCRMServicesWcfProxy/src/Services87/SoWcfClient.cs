@@ -186,7 +186,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services87
 
 			// The server's time zone is written back to the current principal. This covers
 			// sign-ins that change it.
-			if (response.TimeZone != null)
+			if (response.TimeZone != null && SoContext.CurrentPrincipal != null)
 			{
 				// the time zone may have been changed (e.g. AuthenticateUsernamePassword), so we
 				// reset the console time zone
