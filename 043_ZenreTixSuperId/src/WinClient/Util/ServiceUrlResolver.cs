@@ -48,7 +48,7 @@ namespace ZenreTix.SuperId.WinClient.Util
         {
             var root = GetSiteRootUrlFor(installationUrl);
             var builder = new UriBuilder(root);
-            string adjustedPath = builder.Path + "Services/" + serviceName;
+            string adjustedPath = (builder.Path.EndsWith("/") ? builder.Path : builder.Path + "/") + "Services/" + serviceName;
             builder.Path = adjustedPath;
             return builder.Uri;
         }
