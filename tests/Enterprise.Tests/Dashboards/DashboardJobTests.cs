@@ -51,6 +51,20 @@ namespace Enterprise.Tests.Dashboards
             Assert.Equal(("dashjob board", "dashjob theme"), (dashes.GetDash(dash.DashboardId).Name, dashes.GetDash(dash.DashboardId).Theme.Name));
             DashTileDefinition tile = dashes.GetDashTiles(dash.DashboardId).Single().DashTileDefinition;
             Assert.Equal(("dashjob contacts", "contact"), (tile.Name, tile.EntityName));
+            // A tile saved with a new definition keeps it.
+            DashTile newTile = dashes.CreateDefaultTileForEntity("contact");
+            newTile.DashboardId = dash.DashboardId;
+            newTile.DashTileDefinition.Name = "dashjob saved tile";
+            newTile = dashes.SaveDashTile(newTile);
+            Assert.Equal("dashjob saved tile", dashes.GetDashTiles(dash.DashboardId).Single(t => t.DashboardTileId == newTile.DashboardTileId).DashTileDefinition.Name);
+            // A web panel tile of the dashboard contract answers its one url row.
+            IDashboardAgent boards = ClassFactory.Create<IDashboardAgent>();
+            DashboardTile web = boards.CreateDefaultDashboardTile();
+            web.Caption = "dashjob web";
+            web.Type = DashboardTileType.Web;
+            web.EntityType = DashboardTileEntityType.WebPanel;
+            web.Config = "{}";
+            Assert.Equal("url", Assert.Single(boards.GetData(boards.SaveDashboardTile(web).DashboardTileId, "")).Columns.Single().Name);
 
             ITargetsAgent targets = ClassFactory.Create<ITargetsAgent>();
             TargetGroup group = targets.CreateDefaultTargetGroup();

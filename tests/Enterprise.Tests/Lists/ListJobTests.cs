@@ -41,6 +41,13 @@ namespace Enterprise.Tests.Lists
             ListItemEntity item = lists.SaveListItemEntity(new ListItemEntity { Name = name, Tooltip = "", UdListDefinitionId = 10001 });
             Assert.Equal(name, lists.GetBusiness(item.Id).Value);
             Assert.Contains(ClassFactory.Create<IMDOAgent>().GetList("business", true, "", false), i => i.Id == item.Id && i.Name == name);
+            AmountClassEntity amount = lists.CreateDefaultAmountClassEntity();
+            amount.Name = "Beløp " + name;
+            amount.AmountTo = 1000;
+            amount = lists.SaveAmountClassEntity(amount);
+            Assert.Equal("Beløp " + name, lists.GetAmountClassEntity(amount.AmountClassId).Name);
+            ConsentSource source = lists.SaveConsentSource(new ConsentSource { Name = "Kilde " + name, Key = "kilde" + name.Substring(8), Tooltip = "" });
+            Assert.False(lists.GetAllConsentSource().Single(s => s.ConsentSourceId == source.ConsentSourceId).Deleted);
 
             IUserDefinedFieldInfoAgent fields = ClassFactory.Create<IUserDefinedFieldInfoAgent>();
             UserDefinedFieldInfo field = fields.CreateUserDefinedFieldInfo(UDefType.Contact, UDefFieldType.ShortText);
