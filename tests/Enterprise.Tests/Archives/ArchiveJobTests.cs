@@ -105,6 +105,11 @@ namespace Enterprise.Tests.Archives
             ArchiveRestrictionGroup[] groups = find.GetRestrictionGroups("Criteria", provider, key, "");
             Assert.Equal(new short[] { 0, 1 }, groups.Select(g => g.Rank));
             Assert.Equal(word + "1", Assert.Single(groups[1].Restrictions).Values[0]);
+
+            // A group put in front of them (rank -1) is stored first; the main group and the first move up behind it.
+            var front = new ArchiveRestrictionGroup("Front", -1) { Description = "", Restrictions = new[] { new ArchiveRestrictionInfo("name", "begins", word + "0") } };
+            groups = find.SaveRestrictionGroups("Criteria", provider, key, new[] { front }.Concat(groups).ToArray(), "");
+            Assert.Equal(new[] { (0, word + "0"), (1, word), (2, word + "1") }, groups.Select(g => ((int)g.Rank, Assert.Single(g.Restrictions).Values[0])));
         }
     }
 }

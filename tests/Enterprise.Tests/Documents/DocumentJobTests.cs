@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Text;
 using MySqlConnector;
@@ -45,7 +46,7 @@ namespace Enterprise.Tests.Documents
                 command.ExecuteNonQuery();
             }
             BehindTheLicenceCheck.SignIn(10400, "docjob");
-            ContactEntity contact = Data.ContactJobTests.SaveContactWithPerson("Fjellstue Bakeri", "Per", "Bakke").Contact;
+            var (contact, person) = Data.ContactJobTests.SaveContactWithPerson("Fjellstue Bakeri", "Per", "Bakke");
             IDocumentAgent documents = ClassFactory.Create<IDocumentAgent>();
 
             // Two documents from the template: each is merged with the contact's fields into a file of its own.
@@ -54,6 +55,7 @@ namespace Enterprise.Tests.Documents
             {
                 DocumentEntity document = documents.CreateDefaultDocumentEntity();
                 document.Contact = ClassFactory.Create<IContactAgent>().GetContact(contact.ContactId);
+                document.Person = ClassFactory.Create<IPersonAgent>().GetPerson(person.PersonId);
                 document.DocumentTemplate = ClassFactory.Create<IListAgent>().GetDocumentTemplate(10400);
                 document.Header = "Letter to the bakery";
                 document.Name = "docjob-letter.txt";
@@ -67,6 +69,10 @@ namespace Enterprise.Tests.Documents
             Assert.Equal(("Letter to the bakery", contact.ContactId, 10400), (read.Header, read.Contact.ContactId, read.Associate.AssociateId));
             Assert.Equal("Dear Fjellstue Bakeri", Read(documents.GetDocumentStream(letters[0].DocumentId)));
             Assert.Equal("Dear Fjellstue Bakeri, thank you.", Read(documents.GetDocumentStream(letters[1].DocumentId)));
+
+            // The letters are among the person's documents, but not among the person's published ones: none is published.
+            Assert.Contains(documents.GetPersonDocumentsByDate(person.PersonId, false, DateTime.MinValue, DateTime.MaxValue, 10), d => d.DocumentId == letters[0].DocumentId);
+            Assert.Empty(documents.GetPublishedPersonDocumentsByDate(person.PersonId, false, DateTime.MinValue, DateTime.MaxValue, 10));
         }
 
         [Fact]

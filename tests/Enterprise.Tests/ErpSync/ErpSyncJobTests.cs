@@ -96,6 +96,16 @@ namespace Enterprise.Tests.ErpSync
                 sync.ForceResyncBatchTask(connection.ErpConnectionId, new int[0]);
                 Assert.Equal(BatchTaskState.Succeeded, Batch.BatchJobTests.RunToEnd("ErpForceResyncBatchPlugin", 9800).State);
                 Assert.Equal("K-2001", contacts.GetContactEntity(contact.ContactId).Number1);
+
+                // The summary shows the connection's own last sync; another connection of the connector, never synced, shows none.
+                Assert.NotEqual(DateTime.MinValue, sync.GetErpSyncConnectionSummary(connection.ErpConnectionId).LastSync);
+                ErpConnection idle = sync.GetConnection(0);
+                idle.ErpConnectorId = connector.ErpConnectorId;
+                idle.DisplayName = "Idle";
+                idle = sync.SaveConnection(idle);
+                Assert.Equal(DateTime.MinValue, sync.GetErpSyncConnectionSummary(idle.ErpConnectionId).LastSync);
+                idle.Deleted = true;
+                sync.SaveConnection(idle);
             }
             finally
             {

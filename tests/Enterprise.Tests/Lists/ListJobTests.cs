@@ -58,6 +58,16 @@ namespace Enterprise.Tests.Lists
             Assert.Contains(fields.GetUserDefinedFieldList(UDefType.Contact), f => f.UDefFieldId == field.UDefFieldId);
             // The field types a published short-text field of contacts may take, its extra info in the declared comma form.
             Assert.Contains(ClassFactory.Create<IMDOAgent>().GetList("UdefFieldType", true, "Contact,ShortText,true", false), i => i.Id == (int)UDefFieldType.ShortText);
+
+            // A folder moved under a newer one keeps its subfolder in the domain's tree.
+            HierarchyEntity older = lists.SaveHierarchyEntity(new HierarchyEntity { Domain = Domain.Selections, Name = "Eldre " + name });
+            HierarchyEntity newer = lists.SaveHierarchyEntity(new HierarchyEntity { Domain = Domain.Selections, Name = "Nyere " + name });
+            older.ParentId = newer.HierarchyId;
+            older = lists.SaveHierarchyEntity(older);
+            HierarchyEntity sub = lists.SaveHierarchyEntity(new HierarchyEntity { Domain = Domain.Selections, Name = "Under " + name, ParentId = older.HierarchyId });
+            HierarchyEntity tree = lists.GetAllInDomain(Domain.Selections, true).Single(h => h.HierarchyId == newer.HierarchyId);
+            Assert.Equal(sub.HierarchyId, Assert.Single(Assert.Single(tree.Children).Children).HierarchyId);
+            lists.DeleteHierarchyEntity(newer.HierarchyId);
         }
 
         // The e-mail address list searched by a company's name that no person's address matches: the company's own address

@@ -3,6 +3,8 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Threading;
+using MailKit;
+using MailKit.Net.Imap;
 using MailKit.Net.Smtp;
 using MailKit.Security;
 using MimeKit;
@@ -69,6 +71,17 @@ namespace Enterprise.Tests.Mail
             EMailEntity sent = Assert.Single(mail.Send(new[] { reply }));
             Assert.Equal("Sent Items", sent.FolderName);
             EMailEnvelope answer = Arrived(mail, inbox, reply.Subject);
+            // The order, read, is marked answered: on the server it is both.
+            mail.MarkAsRead(connection, new[] { received.ServerId }, true);
+            mail.SetRepliedAt(opened.MessageID);
+            using (var imap = new ImapClient())
+            {
+                imap.Connect("127.0.0.1", 143, SecureSocketOptions.None);
+                imap.Authenticate("crmmail", "crmmail");
+                imap.Inbox.Open(FolderAccess.ReadOnly);
+                MessageFlags flags = imap.Inbox.Fetch(new[] { new UniqueId((uint)received.ServerId) }, MessageSummaryItems.Flags).Single().Flags.Value;
+                Assert.Equal(MessageFlags.Seen | MessageFlags.Answered, flags & (MessageFlags.Seen | MessageFlags.Answered));
+            }
 
             mail.Delete(connection, new[] { received.ServerId, answer.ServerId }, "");
             connection.Folder = sent.FolderName;
