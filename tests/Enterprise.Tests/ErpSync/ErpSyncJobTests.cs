@@ -80,6 +80,9 @@ namespace Enterprise.Tests.ErpSync
                 ArchiveListItem[] customers = ClassFactory.Create<IArchiveAgent>().GetArchiveListByColumnsWithContext(ErpEntityProvider.ProviderName, new[] { "ErpKey", "name" },
                     new ArchiveOrderByInfo[0], new ArchiveRestrictionInfo[0], new[] { ErpEntityProvider.RowTypeErpEntity }, 0, 50, "connectionid=" + connection.ErpConnectionId + "&erpactortype=Customer");
                 Assert.Equal(new[] { "Havbris Fisk AS", "Lyngen Tre AS" }, customers.Select(c => c.ColumnData["name"].DisplayValue).OrderBy(n => n));
+                // Without a connection the search finds no customers.
+                Assert.Empty(ClassFactory.Create<IArchiveAgent>().GetArchiveListByColumnsWithContext(ErpEntityProvider.ProviderName, new[] { "ErpKey", "name" },
+                    new ArchiveOrderByInfo[0], new ArchiveRestrictionInfo[0], new[] { ErpEntityProvider.RowTypeErpEntity }, 0, 50, "connectionid=0&erpactortype=Customer"));
 
                 IContactAgent contacts = ClassFactory.Create<IContactAgent>();
                 ContactEntity contact = contacts.CreateDefaultContactEntity();
@@ -90,6 +93,11 @@ namespace Enterprise.Tests.ErpSync
 
                 ContactEntity synced = contacts.GetContactEntity(contact.ContactId);
                 Assert.Equal(("Havbris Fisk AS", "K-1001"), (synced.Name, synced.Number1));
+                // The sync log shows the change as coming from the ERP customer into the contact.
+                ArchiveListItem logged = ClassFactory.Create<IArchiveAgent>().GetArchiveListByColumns(ErpSyncLogProvider.ProviderName, new[] { "source", "target", "newvalue" },
+                    new ArchiveOrderByInfo[0], new[] { new ArchiveRestrictionInfo("newvalue", "=", "Havbris Fisk AS") }, null, 0, 500)
+                    .Single(r => r.ColumnData["target"].DisplayValue == "CRM Contact " + contact.ContactId || r.ColumnData["source"].DisplayValue == "CRM Contact " + contact.ContactId);
+                Assert.Equal(("ERP Customer " + key, "CRM Contact " + contact.ContactId), (logged.ColumnData["source"].DisplayValue, logged.ColumnData["target"].DisplayValue));
 
                 // A resync of the connection queued as a batch task brings a later change in.
                 customer.FieldValues["number1"] = "K-2001";

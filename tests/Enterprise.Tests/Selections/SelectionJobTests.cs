@@ -48,6 +48,16 @@ namespace Enterprise.Tests.Selections
             ArchiveListItem[] rows = ClassFactory.Create<IArchiveAgent>().GetArchiveListByColumns("ContactDynamicSelection", new[] { "contactId", "name" }, null,
                 new[] { new ArchiveRestrictionInfo("selectionId", "=", dynamic.SelectionId.ToString()) }, null, 0, 10);
             Assert.Equal(new[] { name }, rows.Select(r => r.ColumnData["name"].DisplayValue));
+
+            // Made unique by company, a selection with the company row and its person keeps the company (listed with its person).
+            SelectionEntity unique = selections.CreateSelectionEntity("contact");
+            unique.Name = "Unikt utvalg";
+            unique = selections.SaveSelectionEntity(unique);
+            selections.AddContactSelectionMembers(unique.SelectionId, new[] { new ContactPersonId { ContactId = contact.ContactId }, new ContactPersonId { ContactId = contact.ContactId, PersonId = person.PersonId } });
+            unique = selections.GetSelectionEntity(unique.SelectionId);
+            unique.CompanyUnique = true;
+            selections.SaveSelectionEntity(unique);
+            Assert.Equal(member, Members(unique.SelectionId));
         }
     }
 }

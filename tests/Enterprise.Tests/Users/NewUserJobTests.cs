@@ -58,6 +58,21 @@ namespace Enterprise.Tests.Users
             Assert.Contains("Missing SERVER license", refusal.ToString());
         }
 
+        // A role saved again from its rights grid keeps the right on binary objects, which the grid does not show.
+        [Fact]
+        public void RoleSavedFromItsGridKeepsItsHiddenRight()
+        {
+            SignInAsAdministrator(11302, "newuserjob3");
+            IUserAgent users = ClassFactory.Create<IUserAgent>();
+            RoleEntity role = users.CreateDefaultRoleEntityFromType(ZenreTix.Data.RoleType.Employee);
+            role.Name = "newuserjob role " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            role = users.SaveRoleEntity(role);
+            users.SetDataRight(role.RoleId, "binaryobject", ZenreTix.CRM.Services.Util.RoleRelationToOwner.RowOwner, "R");
+
+            users.SaveRoleEntity(users.GetRoleEntity(role.RoleId));
+            Assert.Equal("R", users.GetDataRight(role.RoleId, "binaryobject", ZenreTix.CRM.Services.Util.RoleRelationToOwner.RowOwner));
+        }
+
         // A meeting room saved through the list agent and read back by id.
         [Fact]
         public void ResourceIsSavedAndReadBack()
