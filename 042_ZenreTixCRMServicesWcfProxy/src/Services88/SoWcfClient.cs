@@ -166,7 +166,7 @@ namespace ZenreTix.CRM.Services.WcfProxy.Services88
 
 			// If the server sent specific info about the Principal, set the values belonging to
 			// Services88.Principal service in the local SoPrincipal object.
-			if( response.TimeZone != null )
+			if( response.TimeZone != null && SoContext.CurrentPrincipal != null )
 				SoContext.CurrentPrincipal.TimeZone = response.TimeZone.SoTimeZoneId;
 
 			return response;
