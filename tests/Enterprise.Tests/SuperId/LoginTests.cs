@@ -43,6 +43,10 @@ namespace Enterprise.Tests.SuperId
             var requirements = new LoginHelper(new SuperIdLoginServiceFacade(), null, null).GetAuthenticationRequirements(_customerUrl);
             Assert.True(requirements.IsFederatedLoginRequired);
             Assert.Equal(FederatedLoginUrl, requirements.SuperIdLoginUrl);
+
+            // The site's own URL, with no slash after the site name, leads to the same service.
+            var site = new Uri(_customerUrl.GetLeftPart(UriPartial.Authority) + "/Cust1234");
+            Assert.True(new LoginHelper(new SuperIdLoginServiceFacade(), null, null).GetAuthenticationRequirements(site).IsFederatedLoginRequired);
         }
 
         [Fact]

@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.ServiceModel;
 using Xunit;
 using ZenreTix.Configuration;
 using ZenreTix.CRM.Services;
@@ -12,6 +13,8 @@ using ZenreTix.CRM.Services.WcfProxy.Services88;
 using ZenreTix.Exceptions;
 using ZenreTix.Factory;
 using ZenreTix.Security.Principal;
+using ZenreTix.Services88.Wcf;
+using ZenreTix.Services88.Wcf.WcfTooltipsService;
 
 namespace Enterprise.Tests.Wcf
 {
@@ -44,6 +47,37 @@ namespace Enterprise.Tests.Wcf
                 host.Kill();
                 host.WaitForExit(10000);
             }
+        }
+
+        [Fact]
+        public void TheServersTimeZoneReachesAClientWithNoPrincipalYet()
+        {
+            // After a sign-in the server sends its time zone back, while the caller that signed in has no principal
+            // yet (the login call itself); a stand-in service answers as such a server does.
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var baseUrl = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port + "/Remote/Services88/";
+            listener.Stop();
+            var host = new ServiceHost(new SignedInTooltips());
+            host.AddServiceEndpoint(typeof(IWcfTooltipsService), new BasicHttpBinding(), baseUrl + "Tooltips.svc");
+            host.Open();
+            try
+            {
+                ZenreTix.SoContext.CloseCurrentSession();
+                ConfigFile.WebServices.RemoteBaseURL = baseUrl;
+                Assert.Equal("Plain text", new TooltipsAgentWcfProxy().GetTooltip("Plain text"));
+            }
+            finally
+            {
+                host.Close();
+            }
+        }
+
+        [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
+        class SignedInTooltips : IWcfTooltipsService
+        {
+            public GetTooltipResponse GetTooltip(GetTooltipRequest request)
+                => new GetTooltipResponse(new SoTimeZoneHeader(7, string.Empty), request.TooltipHint) { Succeeded = true };
         }
 
         [Fact]
