@@ -100,9 +100,8 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
 
         private void GenerateSectionView(XmlNode target, PreferencesInfoCache.PreferencesConfigurationInfo config, string section)
         {
-            // Both "//views" and "//config/tabbedviews" search the whole document, not just this
-            // card. With several cards, every section goes into the first match.
-            var views = target.SelectSingleNode("//views");
+            // The views are searched within this card only.
+            var views = target.SelectSingleNode(".//views");
             if (views != null)
             {
                 var controls = GenerateViewControlGroup(views, config, section);
@@ -499,7 +498,7 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
 
         private void GenerateViewReference(XmlNode target, string section)
         {
-            var views = target.SelectSingleNode("//config/tabbedviews");
+            var views = target.SelectSingleNode(".//config/tabbedviews");
             if (views != null)
             {
                 var reference = target.OwnerDocument.CreateElement("viewref");
